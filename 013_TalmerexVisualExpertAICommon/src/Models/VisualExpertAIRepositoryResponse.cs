@@ -1,0 +1,6 @@
+namespace Talmerex.VisualExpert.AI.Common.Models
+{
+    public class VisualExpertAIRepositoryResponse:VisualExpertAIBaseResponse
+    {
+    }
+}

@@ -1,0 +1,67 @@
+using Talmerex.VisualExpert.AI.Common.Formatters.FromVE;
+using Talmerex.VisualExpert.AI.Common.Models;
+using Talmerex.VisualExpert.AI.Common.Models.FromVE.DescribeServiceOrScreenEvent;
+using Talmerex.VisualExpert.AI.Runtime;
+using Talmerex.VisualExpert.Common.Model;
+using Talmerex.VisualExpert.Common.Resources;
+using Talmerex.VisualExpert.Common.Tools;
+using Talmerex.VisualExpert.Engine.API.Common;
+using Talmerex.VisualExpert.Engine.Macro;
+using Talmerex.VisualExpert.Engine.Services.AssessmentService;
+using Talmerex.VisualExpert.Engine.Tools;
+using Talmerex.VisualExpert.Macros.Images;
+using Talmerex.VisualExpert.Macros.Resources;
+using Talmerex.VisualExpert.Macros.User.Macros.AI;
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Net.Http;
+using System.Windows;
+using static System.Runtime.InteropServices.JavaScript.JSType;
+
+namespace Talmerex.VisualExpert.Macros.AI
+{
+    /// <summary>
+    /// AI macro that returns a description of the selected object.
+    /// </summary>
+    internal class GetObjectDescription : CommonMacroBase
+    {
+        public GetObjectDescription() : base("AI_GetObjectDescription", VEMacroType.AI, new VEItemType[0])
+        {
+            // It has the same priority, 120, as GetApplicationOverview, and uses the same icon.
+            Priority = 120;
+            IsSingleSelectionMacro = true;
+        }
+
+        protected override Bitmap InitImg()
+        {
+            return Img.Describe_16;
+        }
+       
+        public override bool CanSupportedVeItem(VEItemUI veItem)
+        {
+            // Eligible exactly when CanSupportedAIMacros allows it, like the other object-level AI
+            // macros.
+            return veItem.CanSupportedAIMacros();
+        }
+
+        public override List<VEItemUI> GetResultCore(VEItemUI veitem)
+        {
+            // A null AI result gives an empty list instead of a null entry.
+            var veItem = GetAIResult(veitem, VEAIMacroType.OBJECT_DESCRIPTION);
+
+            var veItems = new List<VEItemUI>();
+            if (veItem != null)
+            {
+                veItems.Add(veItem);
+            }
+            return veItems;
+        }
+
+        public override List<VEItemUI> GetResultCore(List<VEItemUI> veitems)
+        {
+            throw new NotImplementedException();
+        }
+    }
+
+}

@@ -1,0 +1,52 @@
+using Microsoft.Data.SqlClient;
+using Talmerex.VisualExpert.Common.Model;
+using Talmerex.VisualExpert.Engine;
+using Talmerex.VisualExpert.Engine.API.Common;
+using Talmerex.VisualExpert.Engine.API.DebugMode;
+using Talmerex.VisualExpert.Macros.Images;
+using Talmerex.VisualExpert.Engine.Macro;
+using Talmerex.VisualExpert.Engine.Macro.Options;
+using System.Collections.Generic;
+using System.Windows;
+using Talmerex.VisualExpert.Engine.Configuration;
+using Talmerex.VisualExpert.Engine.Macro.Options.Presentation;
+using System.Drawing;
+using Talmerex.VisualExpert.Macros.Global.ImpactAnalysis;
+using VisualExpert.AI.Common;
+using Talmerex.VisualExpert.Common;
+
+namespace Talmerex.VisualExpert.Macros.CSharp.ImpactAnalysis
+{
+    /// <summary>
+    /// Permet de générer les information de type CallGraph dans la vue "Critical Path(s)" pour le C# .Net.
+    /// </summary>
+    /// <seealso cref="Talmerex.VisualExpert.Engine.Macro.Options.VEICalledTreeHierarchyExecution" />
+    /// <seealso cref="Global.ImpactAnalysis.GetCalledHierarchy" />
+    public class GetCalledHierarchy : Global.ImpactAnalysis.GetCalledHierarchy, VEICalledTreeHierarchyExecution
+    {
+        /// <summary>
+        /// This icon sets the called-hierarchy view apart from the calling one.
+        /// </summary>
+        protected override Bitmap InitImg()
+        {
+            return Talmerex.VisualExpert.Macros.Images.Img.Call_Graph_Treeview_16x16;
+        }
+
+        /// <summary>
+        /// NumberRefVEItemType items are excluded. The rest of the support rules come from the base
+        /// class.
+        /// </summary>
+        public override bool CanSupportedVeItem(VEItemUI veItem)
+        {
+            return base.CanSupportedVeItem(veItem) && !(veItem is NumberRefVEItemType);
+        }
+
+        /// <summary>
+        /// The tree is built by the inherited Execute.
+        /// </summary>
+        public override List<VEItemUI> GetResultCore(VEItemUI veitem)
+        {
+            return Execute(veitem);
+        }
+    }
+}

@@ -1,0 +1,321 @@
+using Talmerex.VisualExpert.Common.Model;
+using Talmerex.VisualExpert.Engine.API.Common;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+
+namespace Talmerex.VisualExpert.Macros
+{
+    /// <summary>
+    /// Groups vendor-specific item types into families so macros can test or query an item without
+    /// naming each database vendor.
+    /// </summary>
+    public static class CommonMacroBaseExt
+    {
+        #region Static members
+
+        /// <summary>
+        /// Every list is filled once in the static constructor and then only read, apart from the
+        /// returned references below.
+        /// </summary>
+        static List<VEItemType> AllTables = new();
+        readonly static List<VEItemType> AllColumns = new();
+        static List<VEItemType> AllViews = new();
+        static List<VEItemType> AllTriggers = new();
+        static List<VEItemType> AllProcedures = new();
+        static List<VEItemType> AllParameters = new();
+        static List<VEItemType> AllDatabaseItems = new();
+        static List<VEItemType> AllIndexs = new();
+        static List<VEItemType> AllSynonyms = new();
+        static List<VEItemType> AllComments = new();
+        static List<VEItemType> AllFunctions = new();
+        static List<VEItemType> AllSequences = new();
+        static List<VEItemType> AllTypes = new();
+        #endregion Static members
+
+        #region Constructors
+
+        /// <summary>
+        /// Order matters: AllDatabaseItems copies the table, column, view, trigger and procedure
+        /// lists, so those must be filled first.
+        /// </summary>
+        static CommonMacroBaseExt()
+        {
+            #region AllTables
+
+            AllTables.Add(VEItemType.SQLServer_Table);
+            AllTables.Add(VEItemType.Oracle_Table);
+            AllTables.Add(VEItemType.Db2_Table);
+            AllTables.Add(VEItemType.Sybase_Table);
+
+            #endregion AllTables
+
+            #region AllColumns
+
+            AllColumns.Add(VEItemType.SQLServer_Column);
+            AllColumns.Add(VEItemType.Oracle_Column);
+            AllColumns.Add(VEItemType.Db2_Column);
+            AllColumns.Add(VEItemType.Sybase_Column);
+
+            #endregion AllColumns
+
+            #region AllViews
+
+            AllViews.Add(VEItemType.SQLServer_View);
+            AllViews.Add(VEItemType.Oracle_View);
+            AllViews.Add(VEItemType.Db2_View);
+
+            #endregion AllViews
+
+            #region AllTriggers
+
+            AllTriggers.Add(VEItemType.SQLServer_Trigger);
+            AllTriggers.Add(VEItemType.Oracle_Trigger);
+            AllTriggers.Add(VEItemType.Db2_Trigger);
+
+            #endregion AllTriggers
+
+            #region AllProcedures
+
+            // Oracle_PackageProcedure is counted as a procedure too, so package members pass
+            // IsProcedure.
+            AllProcedures.Add(VEItemType.SQLServer_Procedure);
+            AllProcedures.Add(VEItemType.Oracle_Procedure);
+            AllProcedures.Add(VEItemType.Oracle_PackageProcedure);
+            AllProcedures.Add(VEItemType.Db2_Procedure);
+
+            #endregion AllProcedures
+
+            #region AllParameters
+
+            AllParameters.Add(VEItemType.SQLServer_Parameter);
+            AllParameters.Add(VEItemType.Oracle_Argument);
+            AllParameters.Add(VEItemType.Sybase_Parameter);
+            AllParameters.Add(VEItemType.Db2_Parameter);
+
+            #endregion AllParameters
+
+            #region AllDatabaseItems
+
+            // AddRange copies the entries at this moment; anything added to the family lists later
+            // does not appear here.
+            AllDatabaseItems.AddRange(AllTables);
+            AllDatabaseItems.AddRange(AllColumns);
+            AllDatabaseItems.AddRange(AllViews);
+            AllDatabaseItems.AddRange(AllTriggers);
+            AllDatabaseItems.AddRange(AllProcedures);
+
+            #endregion AllDatabaseItems
+
+            #region AllIndexs
+
+            AllIndexs.Add(VEItemType.Oracle_Index);
+            AllIndexs.Add(VEItemType.Sybase_Index);
+
+            #endregion AllIndexs
+
+            #region AllSynonyms
+
+            AllSynonyms.Add(VEItemType.Sybase_Synonym);
+            AllSynonyms.Add(VEItemType.Oracle_Synonym);
+
+            #endregion AllSynonyms
+
+            #region AllComments
+
+            AllComments.Add(VEItemType.XMLDescription);
+            AllComments.Add(VEItemType.Oracle_DirectDescription);
+            AllComments.Add(VEItemType.Oracle_ExternalDescription);
+            AllComments.Add(VEItemType.Sybase_Description);
+
+            #endregion AllComments
+
+            #region AllFunctions
+
+            AllFunctions.Add(VEItemType.Oracle_UserDefinedFunction);
+            AllFunctions.Add(VEItemType.Sybase_Function);
+            AllFunctions.Add(VEItemType.Db2_ScalarFunction);
+            AllFunctions.Add(VEItemType.SQLServer_TableFunction);
+            AllFunctions.Add(VEItemType.SQLServer_ScalarFunction);
+
+            #endregion AllFunctions
+
+            #region AllSequences
+
+            AllSequences.Add(VEItemType.Oracle_Sequence);
+            AllSequences.Add(VEItemType.Sybase_Sequence);
+
+            #endregion AllSequences
+
+            #region AllTypes
+
+            AllTypes.Add(VEItemType.Oracle_VarrayType);
+            AllTypes.Add(VEItemType.Oracle_NestedTable);
+            AllTypes.Add(VEItemType.Sybase_GenericType);
+
+            #endregion AllTypes
+        }
+
+        #endregion Constructors
+
+
+        #region Extension methods
+
+        /// <summary>
+        /// Keeps the first element for each key and drops later duplicates. The key set lives
+        /// inside the returned query, so enumerating it a second time finds every key already known
+        /// and yields nothing.
+        /// </summary>
+        public static IEnumerable<TSource> DistinctBy<TSource, TKey>
+        (this IEnumerable<TSource> source, Func<TSource, TKey> keySelector)
+        {
+            HashSet<TKey> knownKeys = new HashSet<TKey>();
+            return source.Where(element => knownKeys.Add(keySelector(element)));
+        }
+
+        #region Filters
+
+        /// <summary>
+        /// The macro argument is unused; it only makes this callable as an extension on a macro.
+        /// </summary>
+        public static bool IsTable(this IVCommonMacroBase macro, VEItemUI item)
+        {
+            return AllTables.Contains(item.Type);
+        }
+
+        public static bool IsColumn(this IVCommonMacroBase macro, VEItemUI item)
+        {
+            return AllColumns.Contains(item.Type);
+        }
+
+        public static bool IsView(this IVCommonMacroBase macro, VEItemUI item)
+        {
+            return AllViews.Contains(item.Type);
+        }
+
+        public static bool IsTrigger(this IVCommonMacroBase macro, VEItemUI item)
+        {
+            return AllTriggers.Contains(item.Type);
+        }
+
+        public static bool IsProcedure(this IVCommonMacroBase macro, VEItemUI item)
+        {
+            return AllProcedures.Contains(item.Type);
+        }
+
+
+        public static bool IsParameter(this IVCommonMacroBase macro, VEItemUI item)
+        {
+            return AllParameters.Contains(item.Type);
+        }
+
+        /// <summary>
+        /// True only for tables, columns, views, triggers and procedures; indexes, synonyms,
+        /// functions, sequences and types return false.
+        /// </summary>
+        public static bool IsDBItem(this IVCommonMacroBase macro, VEItemUI item)
+        {
+            return AllDatabaseItems.Contains(item.Type);
+        }
+
+        #endregion Filters
+
+        #region Lists
+
+        /// <summary>
+        /// These return the shared static list itself, so a caller that modifies it changes the
+        /// result for every later caller.
+        /// </summary>
+        public static List<VEItemType> AllTableTypes(this IVCommonMacroBase macro)
+        {
+            return AllTables;
+        }
+
+        public static List<VEItemType> AllColumnTypes(this IVCommonMacroBase macro)
+        {
+            return AllColumns;
+        }
+
+        public static List<VEItemType> AllProcedureTypes(this IVCommonMacroBase macro)
+        {
+            return AllProcedures;
+        }
+
+        public static List<VEItemType> AllTriggersTypes(this IVCommonMacroBase macro)
+        {
+            return AllTriggers;
+        }
+
+
+        public static List<VEItemType> AllParameterTypes(this IVCommonMacroBase macro)
+        {
+            return AllParameters;
+        }
+
+
+        public static List<VEItemType> AllViewTypes(this IVCommonMacroBase macro)
+        {
+            return AllViews;
+        }
+
+        /// <summary>
+        /// Retourne la liste des types de VEItems correspondant aux indexs.
+        /// </summary>
+        public static List<VEItemType> AllIndexTypes(this IVCommonMacroBase macro)
+        {
+            return AllIndexs;
+        }
+
+        public static List<VEItemType> AllSynonymTypes(this IVCommonMacroBase macro)
+        {
+            return AllSynonyms;
+        }
+
+        public static List<VEItemType> AllCommentTypes(this IVCommonMacroBase macro)
+        {
+            return AllComments;
+        }
+
+        public static List<VEItemType> AllFunctionTypes(this IVCommonMacroBase macro)
+        {
+            return AllFunctions;
+        }
+
+        /// <summary>
+        /// Retourne la liste des VEItemType correspondant aux fonctions sans l'interface.
+        /// </summary>
+        public static List<VEItemType> AllFunctionTypesExceptInterface(this IVCommonMacroBase macro)
+        {
+            // Works on a copy so the removal does not alter the shared AllFunctions list.
+            List<VEItemType> types = AllFunctions.ToList();
+            types.Remove(VEItemType.Oracle_UserDefinedFunction);
+            return types;
+        }
+
+        /// <summary>
+        /// Retourne la liste des VEItemType correspondant aux procédures sans l'interface.
+        /// </summary>
+        public static List<VEItemType> AllProcedureTypesExceptInterface(this IVCommonMacroBase macro)
+        {
+            // Works on a copy; only Oracle_Procedure is removed, and Oracle_PackageProcedure stays
+            // in the result.
+            List<VEItemType> types = AllProcedures.ToList();
+            types.Remove(VEItemType.Oracle_Procedure);
+            return types;
+        }
+
+        public static List<VEItemType> AllSequencesTypes(this IVCommonMacroBase macro)
+        {
+            return AllSequences;
+        }
+
+        public static List<VEItemType> AllTypesTypes(this IVCommonMacroBase macro)
+        {
+            return AllTypes;
+        }
+
+        #endregion Lists
+        #endregion Extension methods
+    }
+}

@@ -1,0 +1,192 @@
+using Talmerex.VisualExpert.Common;
+using Talmerex.VisualExpert.Common.Model;
+using Talmerex.VisualExpert.Engine.API.Common;
+using Talmerex.VisualExpert.Engine.API.Config;
+using Talmerex.VisualExpert.Engine.API.DataAccessLayer;
+using Talmerex.VisualExpert.Engine.Macro;
+using Talmerex.VisualExpert.Engine.Macro.WPF;
+using Talmerex.VisualExpert.Engine.Persistence.Common;
+using Talmerex.VisualExpert.Engine.Persistence.Windows;
+using Talmerex.VisualExpert.Macros.Global;
+using Talmerex.VisualExpert.Macros.Global.CodeCompare;
+using Talmerex.VisualExpert.Macros.Images;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Drawing;
+using Microsoft.Data.SqlClient;
+
+namespace Talmerex.VisualExpert.Macros.Database.CodeCompare
+{
+	/// <summary>
+	/// Compares the insert references of one item between the current analysis (AnalyseId) and the
+	/// compared analysis (CompareAnalyseId). Each result is styled as added, deleted or modified,
+	/// and the results are returned as a hierarchy.
+	/// </summary>
+	public class GetInsertReferencesDif : CodeCompareBase, IVEMacroComparaison
+	{
+		private VEItemComparer itemComparer;
+		private VEItemHashComparer itemHashComparer;
+		private VeItemContentComparer itemContentComparer;
+
+        public override bool CanSupportedVeItem(VEItemUI veItem)
+        {
+            // Number reference items are excluded even when the base class would accept them.
+            return base.CanSupportedVeItem(veItem) && !(veItem is NumberRefVEItemType);
+        }
+
+        protected override Bitmap InitImg()
+        {
+            return Img.PL_SQL_Insert;
+        }
+
+        public override List<VEItemUI> GetResultV1(VEItemUI veitem)
+        {
+            List<VEItemUI> itemUIList = new List<VEItemUI>();
+            using (SqlConnection conn = GetNewConnection())
+            {
+                // Cancellation is checked only once, before any query runs. Later steps run to
+                // completion.
+                CancelToken.ThrowIfCancellationRequested();
+                // Progress advances exactly four times on either branch (47, 52, 54, 88 or 47, 59,
+                // 67, 88), so the step count stays the same.
+                Progress.SetIncrease();
+                List<VEItemUI> old_Node = GetImpactAnalysisResultV1(AnalyseId, conn, veitem);
+                VEItemUI selectedItemInComparedAnalysis = this.GetSelectedItemInComparedAnalysis(conn, veitem);
+                // If the item does not exist in the compared analysis, everything it references
+                // counts as new. Nothing is marked deleted or modified.
+                if (selectedItemInComparedAnalysis is null)
+                {
+                    Progress.SetIncrease();
+                    old_Node.ForEach((Action<VEItemUI>)(x => x.SetAddedStyle()));
+                    Progress.SetIncrease();
+                    itemUIList.AddRange((IEnumerable<VEItemUI>)old_Node);
+                }
+                else
+                {
+                    Progress.SetIncrease();
+                    List<VEItemUI> oldList = GetImpactAnalysisResultV1(CompareAnalyseId, conn, selectedItemInComparedAnalysis);
+                    // Except returns distinct items, so duplicates in the current list collapse to
+                    // one added entry. list2 below is the mirror: compared-side items with no
+                    // match become deleted.
+                    List<VEItemUI> list1 = Enumerable.ToList<VEItemUI>(Enumerable.Except<VEItemUI>((IEnumerable<VEItemUI>)old_Node, (IEnumerable<VEItemUI>)oldList, (IEqualityComparer<VEItemUI>)itemComparer));
+                    list1.ForEach((Action<VEItemUI>)(x => x.SetAddedStyle()));
+                    List<VEItemUI> list2 = Enumerable.ToList<VEItemUI>(Enumerable.Except<VEItemUI>((IEnumerable<VEItemUI>)oldList, (IEnumerable<VEItemUI>)old_Node, (IEqualityComparer<VEItemUI>)itemComparer));
+                    list2.ForEach((Action<VEItemUI>)(x => x.SetDeletedStyle()));
+                    // Marks as modified the current-side items that itemContentComparer matches in
+                    // the compared list. It uses a different comparer from the Except calls, so
+                    // this list is not derived from list1 or list2 and can overlap them.
+                    List<VEItemUI> list3 = Enumerable.ToList<VEItemUI>(Enumerable.Intersect<VEItemUI>((IEnumerable<VEItemUI>)old_Node, (IEnumerable<VEItemUI>)oldList, (IEqualityComparer<VEItemUI>)itemContentComparer));
+                    list3.ForEach((Action<VEItemUI>)(x => x.SetModifiedStyle()));
+                    Progress.SetIncrease();
+                    itemUIList.AddRange((IEnumerable<VEItemUI>)list1);
+                    itemUIList.AddRange((IEnumerable<VEItemUI>)list2);
+                    itemUIList.AddRange((IEnumerable<VEItemUI>)list3);
+                }
+                // Set before filtering so every surviving item carries the compared analysis id
+                // into the hierarchy build.
+                itemUIList.ForEach((Action<VEItemUI>)(X =>
+                {
+                    X.AddRefHimSelf = true;
+                    X.CompareAnalysisId = CompareAnalyseId;
+                }));
+                bool addFunctions = false;
+                // A null Parameters leaves comments and undefined elements in the list and builds
+                // the hierarchy without functions. A Parameters of any other type throws on this
+                // cast.
+                CodeCompareFilterParameter parameters = (CodeCompareFilterParameter)Parameters;
+                if (parameters != null)
+                {
+                    addFunctions = parameters.DisplayCompleteHierarchy;
+                    // Filtering runs after styling and classification, so hidden items can still
+                    // have affected the comparison sets.
+                    if (!parameters.DisplayComments)
+                        itemUIList.RemoveAll((Predicate<VEItemUI>)(x => x.Type == VEItemType.TSqlCommentObject || x.Type == VEItemType.FileComment || x.Type == VEItemType.Comment || x.Type == VEItemType.PL_SQL_CommentMySQL));
+                    if (!parameters.ShowUndefinedElement)
+                        itemUIList.RemoveAll((Predicate<VEItemUI>)(x => x.Type == VEItemType.Undefined));
+                }
+                // Uses the same open connection as the queries above, so it must run inside the
+                // using block.
+                List<VEItemUI> list = IVEMacroBaseExt.TransformListToHierarchyForComparision((IVEMacroBase)this, conn, (List<VEItemUI>)itemUIList, addFunctions);
+                Progress.SetIncrease();
+                return list;
+            }
+        }
+
+		/// <summary>
+		/// Keeps only database objects, join elements, tables and sub-elements among the items that
+		/// reference the given item. The analyseId parameter selects which saved analysis is read.
+		/// </summary>
+		public List<VEItemUI> GetImpactAnalysisResultV1(int analyseId, SqlConnection conn, VEItemUI veitem)
+		{
+            return this.GetVEItemsByDestination(analyseId, conn, veitem).FindAll((Predicate<VEItemUI>)(X => X.DisplayIcon == IconsPackValue.Database_Object || X.DisplayIcon == IconsPackValue.Database_JoinElement || X.DisplayIcon == IconsPackValue.Modeling_Table || X.DisplayIcon == IconsPackValue.Database_SubElement));
+		}
+
+        /// <summary>
+        /// Hash-based variant of GetResultV1. The flow, progress steps and filters are identical,
+        /// so changes to one method usually need to be repeated in the other.
+        /// </summary>
+        public override List<VEItemUI> GetResultV2_ByHash(VEItemUI veitem)
+        {
+            List<VEItemUI> itemUIList = new List<VEItemUI>();
+            using (SqlConnection conn = GetNewConnection())
+            {
+                CancelToken.ThrowIfCancellationRequested();
+                Progress.SetIncrease();
+                List<VEItemUI> old_Node = this.GetImpactAnalysisResultV2(this.AnalyseId, conn, veitem);
+                VEItemUI selectedItemInComparedAnalysis = this.GetSelectedItemInComparedAnalysis(conn, veitem);
+                if (selectedItemInComparedAnalysis is null)
+                {
+                    Progress.SetIncrease();
+                    old_Node.ForEach((Action<VEItemUI>)(x => x.SetAddedStyle()));
+                    Progress.SetIncrease();
+                    itemUIList.AddRange((IEnumerable<VEItemUI>)old_Node);
+                }
+                else
+                {
+                    Progress.SetIncrease();
+                    List<VEItemUI> oldList = this.GetImpactAnalysisResultV2(this.CompareAnalyseId, conn, selectedItemInComparedAnalysis);
+                    List<VEItemUI> list1 = Enumerable.ToList<VEItemUI>(Enumerable.Except<VEItemUI>((IEnumerable<VEItemUI>)old_Node, (IEnumerable<VEItemUI>)oldList, (IEqualityComparer<VEItemUI>)this.itemComparer));
+                    list1.ForEach((Action<VEItemUI>)(x => x.SetAddedStyle()));
+                    List<VEItemUI> list2 = Enumerable.ToList<VEItemUI>(Enumerable.Except<VEItemUI>((IEnumerable<VEItemUI>)oldList, (IEnumerable<VEItemUI>)old_Node, (IEqualityComparer<VEItemUI>)this.itemComparer));
+                    list2.ForEach((Action<VEItemUI>)(x => x.SetDeletedStyle()));
+                    // Same scheme as in GetResultV1, except that modification is detected with
+                    // itemHashComparer instead of the content comparer.
+                    List<VEItemUI> list3 = Enumerable.ToList<VEItemUI>(Enumerable.Intersect<VEItemUI>((IEnumerable<VEItemUI>)old_Node, (IEnumerable<VEItemUI>)oldList, (IEqualityComparer<VEItemUI>)this.itemHashComparer));
+                    list3.ForEach((Action<VEItemUI>)(x => x.SetModifiedStyle()));
+                    Progress.SetIncrease();
+                    itemUIList.AddRange((IEnumerable<VEItemUI>)list1);
+                    itemUIList.AddRange((IEnumerable<VEItemUI>)list2);
+                    itemUIList.AddRange((IEnumerable<VEItemUI>)list3);
+                }
+                itemUIList.ForEach((Action<VEItemUI>)(X =>
+                {
+                    X.AddRefHimSelf = true;
+                    X.CompareAnalysisId = this.CompareAnalyseId;
+                }));
+                bool addFunctions = false;
+                CodeCompareFilterParameter parameters = (CodeCompareFilterParameter)Parameters;
+                if (parameters != null)
+                {
+                    addFunctions = parameters.DisplayCompleteHierarchy;
+                    if (!parameters.DisplayComments)
+                        itemUIList.RemoveAll((Predicate<VEItemUI>)(x => x.Type == VEItemType.TSqlCommentObject || x.Type == VEItemType.FileComment || x.Type == VEItemType.Comment || x.Type == VEItemType.PL_SQL_CommentMySQL));
+                    if (!parameters.ShowUndefinedElement)
+                        itemUIList.RemoveAll((Predicate<VEItemUI>)(x => x.Type == VEItemType.Undefined));
+                }
+                List<VEItemUI> list = IVEMacroBaseExt.TransformListToHierarchyForComparision((IVEMacroBase)this, conn, (List<VEItemUI>)itemUIList, addFunctions);
+                Progress.SetIncrease();
+                return list;
+            }
+        }
+
+		/// <summary>
+		/// Same icon filter as GetImpactAnalysisResultV1, applied to the GetVEItemsByDestinationEx
+		/// query instead.
+		/// </summary>
+		public List<VEItemUI> GetImpactAnalysisResultV2(int analyseId, SqlConnection conn, VEItemUI veitem)
+		{
+            return this.GetVEItemsByDestinationEx(analyseId, conn, veitem).FindAll((Predicate<VEItemUI>)(X => X.DisplayIcon == IconsPackValue.Database_Object || X.DisplayIcon == IconsPackValue.Database_JoinElement || X.DisplayIcon == IconsPackValue.Modeling_Table || X.DisplayIcon == IconsPackValue.Database_SubElement));
+		}
+	}
+}

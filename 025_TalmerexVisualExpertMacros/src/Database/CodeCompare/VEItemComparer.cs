@@ -1,0 +1,31 @@
+using System.Collections.Generic;
+using Talmerex.VisualExpert.Engine.API.Common;
+
+namespace Talmerex.VisualExpert.Macros.Database.CodeCompare
+{
+    /// <summary>
+    /// Treats items as equal when their ParserId values match.
+    /// </summary>
+    internal class VEItemComparer : IEqualityComparer<VEItemUI>
+    {
+        public bool Equals(VEItemUI x, VEItemUI y)
+        {
+            bool result = false;
+            if (x.ParserId == y.ParserId)
+            {
+                result = true;
+            }
+
+            return result;
+        }
+
+        /// <summary>
+        /// Includes Name, so two items with the same ParserId but different names hash differently
+        /// and may not be matched by LINQ set operations.
+        /// </summary>
+        public int GetHashCode(VEItemUI obj)
+        {
+            return string.Format("{0}_{1}", obj.Name, obj.ParserId).GetHashCode();
+        }
+    }
+}

@@ -1,0 +1,24 @@
+using System.Windows.Controls;
+using System.Windows.Media;
+using Talmerex.VisualExpert.Common.Model;
+using Talmerex.VisualExpert.Engine.API.Common;
+using Talmerex.VisualExpert.Engine.Macro;
+
+namespace Talmerex.VisualExpert.Macros.Database.Description
+{
+    /// <summary>
+    /// Number reference items are excluded from the column listing.
+    /// </summary>
+    public class GetAllDBColumns : CommonMacroBase
+    {
+        public override bool CanSupportedVeItem(VEItemUI veItem)
+        {
+            return base.CanSupportedVeItem(veItem) && (veItem is not NumberRefVEItemType);
+        }
+
+        protected override System.Drawing.Bitmap InitImg()
+        {
+            return Images.Img.ve_Column;
+        }
+    }
+}

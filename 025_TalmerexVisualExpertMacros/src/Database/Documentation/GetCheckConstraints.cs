@@ -1,0 +1,31 @@
+using System.Collections.Generic;
+using Microsoft.Data.SqlClient;
+using Talmerex.VisualExpert.Common.Model;
+using Talmerex.VisualExpert.Engine.API.Common;
+using Talmerex.VisualExpert.Engine.Macro;
+
+namespace Talmerex.VisualExpert.Macros.Database.Documentation
+{
+    public class GetCheckConstraints : CommonMacroBase
+    {
+        public GetCheckConstraints()
+            : base("DB_GetCheckConstraints", VEMacroType.ModelTransformation, new VEItemType[0])
+        {
+            // Marked as limited, unlike the listing macros.
+            this.IsLimitedMacro = true;
+        }
+
+        public override List<VEItemUI> GetResultCore(VEItemUI veitem)
+        {
+            List<VEItemUI> returned = new List<VEItemUI>();
+
+            using (SqlConnection c = this.GetNewConnection())
+            {
+                // Only direct children are read here, not the whole subtree.
+                returned = this.GetChildren(c, veitem, VEItemType.SQLRestriction, VEItemOrderByStrategy.Name);
+            }
+
+            return returned;
+        }
+    }
+}

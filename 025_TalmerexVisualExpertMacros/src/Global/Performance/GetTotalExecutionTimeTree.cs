@@ -1,0 +1,90 @@
+using Microsoft.Data.SqlClient;
+using Talmerex.VisualExpert.Common;
+using Talmerex.VisualExpert.Common.Model;
+using Talmerex.VisualExpert.Engine.API.Common;
+using Talmerex.VisualExpert.Engine.Macro;
+using Talmerex.VisualExpert.Engine.Macro.Options;
+using Talmerex.VisualExpert.Macros.Images;
+using System.Collections.Generic;
+using System.Drawing;
+using TreeViewItem = Talmerex.VisualExpert.Common.Model.TreeViewItem;
+
+namespace Talmerex.VisualExpert.Macros.Global.Performance;
+
+/// <summary>
+/// The macro get total ExecutionTime tree
+/// </summary>
+public abstract class GetTotalExecutionTimeTree : PerformanceMacroBase, VEITotalExecution
+{
+    #region Constructors
+
+    /// <summary>
+    ///     Initializes a new instance of the <see cref="GetTotalExecutionTimeTree" /> class.
+    /// </summary>
+    /// <param name="id">
+    ///     The id is used to arrange the macro in the treeview, and allow its use by the VisualExpertSonar service
+    ///     or SonarQube. Make sure to choose a unique id for new Macros. The default macros are numbered from 000-to 999. Add
+    ///     1000 to the number to avoid interfering with the default macros.
+    /// </param>
+    /// <param name="macroType">
+    ///     Global or local
+    /// </param>
+    /// <param name="supportedVEItems">
+    ///     The list of supported item types.
+    /// </param>
+    public GetTotalExecutionTimeTree(string id, VEMacroType macroType, VEItemType[] supportedVEItems, object parameters)
+        : base(id, macroType, supportedVEItems, parameters)
+    {
+        // Execution priority : low values execute before.
+        this.Priority = 546;
+        this.TotalStepDefault = 3;
+        this.SetParam(new PerformanceParameters());
+    }
+
+    #endregion Constructors
+
+    /// <summary>
+    ///     Initialises the Icon of the macro
+    /// </summary>
+    protected override Bitmap InitImg()
+    {
+        return Img.Performance_Highest;
+    }
+
+    /// <summary>
+    ///     Find the total execution time
+    /// </summary>
+    /// <param name="veitem">veitem</param>
+    public override List<VEItemUI> GetResult(VEItemUI veitem)
+    {
+        var result = new List<VEItemUI>();
+        using (var conn = this.GetNewConnection())
+        {
+            this.CancelToken.ThrowIfCancellationRequested();
+            this.Progress.SetIncrease();
+
+            // Every item type is turned into a hierarchy, not just PowerBuilder items.
+            var res = this.GetResult(conn, veitem);
+            result = this.TransformListToHierarchy(conn, res);
+        }
+        return result;
+    }
+
+    /// <summary>
+    ///     GetResult
+    /// </summary>
+    /// <param name="conn">conn</param>
+    /// <param name="veitem">veitem</param>
+    private List<VEItemUI> GetResult(SqlConnection conn, VEItemUI veitem)
+    {
+        var result = new List<VEItemUI>();
+        this.CancelToken.ThrowIfCancellationRequested();
+        var param = (PerformanceParameters)this.Parameters;
+
+        result = this.GetTotalExecutionTimeItemsTree(conn, veitem, 100, param.NumberOfItemsDisplayed, param.MinimumExecutionTime);
+        this.Progress.SetIncrease();
+        // Each row remembers its own HierarchyId as its origin.
+        result.ForEach(X => X.VeItemMacroOrigin = X.HierarchyId);
+        return result;
+    }
+}

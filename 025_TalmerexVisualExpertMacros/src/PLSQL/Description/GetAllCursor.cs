@@ -1,0 +1,38 @@
+using Microsoft.Data.SqlClient;
+using Talmerex.VisualExpert.Common.Model;
+using Talmerex.VisualExpert.Engine.API.Common;
+using Talmerex.VisualExpert.Engine.API.Model;
+using Talmerex.VisualExpert.Engine.Macro;
+using System.Collections.Generic;
+using System.Drawing;
+
+namespace Talmerex.VisualExpert.Macros.PLSQL.Description
+{
+	/// <summary>
+	/// Summary macro for items of the cursor type.
+	/// </summary>
+	public class GetAllCursor : CommonMacroBase
+	{
+		public GetAllCursor()
+		: base("Plsql_GetAllCursor", VEMacroType.Summary, new[] { VEItemType.PlsqlCursor }, null)
+		{
+			this.Priority = 115;
+			DefaultExecutionTypes.Add(VEItemType.PlsqlCursor);
+		}
+
+		protected override Bitmap InitImg()
+		{
+			return Images.Img.ve_all;
+		}
+
+		public override List<VEItemUI> GetResultCore(VEItemUI veitem)
+		{	
+			using (var cnx = GetNewConnection())
+			{
+				CancelToken.ThrowIfCancellationRequested();
+				// Queries variable items, not cursor items, under the selected item.
+				return this.GetAllVEItemListByType(cnx, veitem, VEItemType.PlsqlVariable);
+			}
+		}
+	}
+}

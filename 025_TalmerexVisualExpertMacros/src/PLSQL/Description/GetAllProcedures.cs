@@ -1,0 +1,88 @@
+using Microsoft.Data.SqlClient;
+using Talmerex.VisualExpert.Common.Model;
+using Talmerex.VisualExpert.Engine.API.Common;
+using Talmerex.VisualExpert.Engine.Macro;
+using Talmerex.VisualExpert.Macros.Images;
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+
+namespace Talmerex.VisualExpert.Macros.PLSQL.Description
+{
+    /// <summary>
+    /// Get All Procedures contained in packages, functions 
+    /// and DB
+    /// </summary>
+    public class GetAllProcedures : CommonMacroBase
+    {
+        /// <summary>
+        /// This overload lets GetDBProcedures reuse the same query under a different id and set of
+        /// supported types.
+        /// </summary>
+        public GetAllProcedures(string Id, VEMacroType macroType, VEItemType[] SupportedVEItems, object Parameters) : base(Id, macroType, SupportedVEItems, Parameters)
+        {
+        }
+
+        public GetAllProcedures()
+        : base
+        ("Plsql_GetAllProcedures",
+        VEMacroType.Standard,
+            new VEItemType[] { VEItemType.PLSQL_PROCEDURES },
+            null)
+        {
+            Priority = 109;
+            this.DefaultExecutionTypes.Add(VEItemType.PLSQL_PROCEDURES);
+        }
+
+        protected override Bitmap InitImg()
+        {
+            return Img.ve_all;
+        }
+
+        public override bool CanSupportedVeItem(VEItemUI veItem)
+        {
+            return base.CanSupportedVeItem(veItem);
+        }
+
+        public override List<VEItemUI> GetResultCore(VEItemUI veitem)
+        {
+            using SqlConnection connection = GetNewConnection();
+            CancelToken.ThrowIfCancellationRequested();
+            // Procedures and functions are returned together in a single list.
+            var result = this.GetAllVEItemListByType(connection, veitem, VEItemType.PLSQL_PROCEDURE, VEItemType.PLSQL_FUNCTION);
+            return result;
+        }
+
+    }
+
+    /// <summary>
+    /// Offered on package and database nodes, listing the procedures and functions beneath them.
+    /// </summary>
+    public class GetDBProcedures : GetAllProcedures
+    {
+        public GetDBProcedures()
+        : base
+        ("Plsql_GetDBProcedures",
+         VEMacroType.Standard,
+            new VEItemType[] 
+            {
+                VEItemType.PLSQL_PACKAGE,
+                VEItemType.PLSQL_DATABASE
+            },
+            null)
+        {
+            Priority = 109;
+        }
+
+        public override bool CanSupportedVeItem(VEItemUI veItem)
+        {
+            // Package and database nodes qualify only when they are not numbered references, which
+            // keeps this variant apart from the plain lists.
+            if(veItem.Type == VEItemType.PLSQL_DATABASE || veItem.Type == VEItemType.PLSQL_PACKAGE)
+            {
+                return !(veItem is NumberRefVEItemType);
+            }
+            return base.CanSupportedVeItem(veItem);
+        }
+    }
+}

@@ -1,0 +1,45 @@
+using Microsoft.Data.SqlClient;
+using Talmerex.VisualExpert.Common.Model;
+using Talmerex.VisualExpert.Engine.API.Common;
+using Talmerex.VisualExpert.Engine.Macro;
+using Talmerex.VisualExpert.Macros.Images;
+using System.Collections.Generic;
+using System.Drawing;
+
+namespace Talmerex.VisualExpert.Macros.PLSQL.Description
+{
+    /// <summary>
+    /// Get All Schemas contained in DB
+    /// </summary>
+    public class GetAllSchemas : CommonMacroBase
+    {
+        public GetAllSchemas()
+        : base
+        ("Plsql_GetAllSchemas",
+        VEMacroType.Standard,
+            new VEItemType[] { VEItemType.PLSQL_SCHEMA, VEItemType.PLSQL_SERVER },
+            null)
+        {
+            Priority = 110;
+            // Both schema and server nodes run this macro by default, so either one lists the
+            // schemas beneath it.
+            DefaultExecutionTypes.Add(VEItemType.PLSQL_SCHEMA);
+            DefaultExecutionTypes.Add(VEItemType.PLSQL_SERVER);
+        }
+
+        protected override Bitmap InitImg()
+        {
+            return Img.ve_all;
+        }
+
+        public override List<VEItemUI> GetResultCore(VEItemUI veitem)
+        {
+            using SqlConnection connection = GetNewConnection();
+            CancelToken.ThrowIfCancellationRequested();
+            // Schemas are stored as database items, so the query asks for the database type when
+            // it runs on a schema or server node.
+            return this.GetAllVEItemListByType(connection, veitem, VEItemType.PLSQL_DATABASE);
+        }
+
+    }
+}

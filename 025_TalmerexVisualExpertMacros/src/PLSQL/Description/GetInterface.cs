@@ -1,0 +1,43 @@
+using System.Collections.Generic;
+using Talmerex.VisualExpert.Common.Model;
+using Talmerex.VisualExpert.Engine.API.Common;
+using Talmerex.VisualExpert.Engine.Macro;
+using Talmerex.VisualExpert.Macros.Common;
+using Talmerex.VisualExpert.Macros.Images;
+using Talmerex.VisualExpert.Macros.PLSQL.Constant;
+using Talmerex.VisualExpert.Macros.Result;
+
+namespace Talmerex.VisualExpert.Macros.PLSQL.Description;
+
+public class GetInterface : CommonMacroBase
+{
+    protected override System.Drawing.Bitmap InitImg()
+    {
+        return Img.ve_definition;
+    }
+
+    public override bool CanSupportedVeItem(VEItemUI veItem)
+    {
+        return base.CanSupportedVeItem(veItem) && veItem is not NumberRefVEItemType;
+    }
+
+    /// <summary>
+    /// Returns the items linked to this one by a PL/SQL usage link, relabelled as inheritance so
+    /// they show as the implemented interface.
+    /// </summary>
+    public override List<VEItemUI> GetResultCore(VEItemUI veitem)
+    {
+        List<VEItemUI> itemList = new List<VEItemUI>();
+
+        using (var conn = GetNewConnection())
+        {
+            CancelToken.ThrowIfCancellationRequested();
+            itemList = this.GetChildrenByLinkType(conn, veitem, (VELinkType)VELinkTypePLSQL.Plsql_Usage);
+            // Results are relabelled inside the using block, while the connection is still open.
+            itemList.ForEach(X => X.LinkType = (LinkInfo)VELinkType.Inheritance);
+        }
+
+        return itemList;
+
+    }
+}

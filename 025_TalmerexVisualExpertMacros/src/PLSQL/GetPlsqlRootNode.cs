@@ -1,0 +1,173 @@
+using Microsoft.Data.SqlClient;
+using Talmerex.VisualExpert.Common.Model;
+using Talmerex.VisualExpert.Engine.API.Common;
+using Talmerex.VisualExpert.Engine.Macro;
+using Talmerex.VisualExpert.Macros.Images;
+using System.Collections.Generic;
+using System.Drawing;
+
+namespace Talmerex.VisualExpert.Macros.PLSQL
+{
+    /// <summary>
+    /// Tree macro that turns per-category counts for the selected item into one folder node per
+    /// PL/SQL category found.
+    /// </summary>
+    public class GetPlsqlRootNode : CommonMacroBase
+    {
+        public GetPlsqlRootNode() : base
+        (
+            name: "GetPlsqlRootNode",
+            type: VEMacroType.TreeView, 
+            allSrcVEItemTypes: new VEItemType[] { }, 
+            allTgtVEItemTypes: null
+            )
+        {            
+            // A category missing from the lookup adds no folder, and with every category missing
+            // the list comes back empty, which this setting keeps from being shown.
+            ShowIfEmptyResult = false;
+            // Lets the macro run on the tree root so the top-level folders can be built there.
+            CanExecuteOnTheRoot = true;
+            Priority = 3;
+        }
+
+        public override List<VEItemUI> GetResultCore(VEItemUI veitem)
+        {
+            // Only these categories are asked for; a type left out here never gets a folder even
+            // though a block below checks for it.
+            List<VEItemType> types = new List<VEItemType>()
+            {
+                VEItemType.PLSQL_FUNCTIONS,
+                VEItemType.PLSQL_PROCEDURES,
+                VEItemType.PLSQL_TRIGGERS,
+                VEItemType.PLSQL_ROLES,
+                VEItemType.PLSQL_PACKAGES,
+                VEItemType.PLSQL_SCHEMAS,
+                VEItemType.DATABASE_LINK,
+                VEItemType.PLSQL_TYPES,
+                VEItemType.PLSQL_SEQUENCES,
+                VEItemType.VISUAL_EXPERT_WITH_DBA_FICHIER_DA
+            };
+
+            List<NumberRefVEItemType> typeDots;
+            // The connection is disposed as soon as the counts are read, before any folder is
+            // built, so nothing below may touch the database through it.
+            using (SqlConnection veCnx = GetNewConnection())
+            {
+                typeDots = this.GetVEItemTypeRef(veCnx, veitem, types);
+            }
+
+            Dictionary<VEItemType, NumberRefVEItemType> veItemTypes = new();
+            // Add throws on a repeated key, so this relies on GetVEItemTypeRef returning at most
+            // one entry per type; a duplicate would abort the whole tree build.
+            typeDots.ForEach(X => veItemTypes.Add(X.Type, X));
+
+            List<VEItemUI> lst = new();
+            // The order of these blocks, not the order of the types list above, sets the order of
+            // folders in the tree: functions, procedures, schemas, triggers, types, roles,
+            // packages, sequences, files, then database links.
+            if (veItemTypes.ContainsKey(VEItemType.PLSQL_FUNCTIONS))
+            {
+                var itemFunctions = veItemTypes[VEItemType.PLSQL_FUNCTIONS];
+                itemFunctions.Name = "Functions";
+                // The count entry is reused as the folder node by overwriting its name, type and
+                // icon, so the object returned for the leaf type becomes a folder-typed item; any
+                // count it holds stays on it.
+                itemFunctions.Type = VEItemType.PLSQL_FUNCTIONS_FOLDER;
+                itemFunctions.DisplayIcon = VEDisplayIconType.PLSQL_FUNCTIONS_FOLDER;
+                lst.Add(itemFunctions);
+            }
+
+            if (veItemTypes.ContainsKey(VEItemType.PLSQL_PROCEDURES))
+            {
+                var itemProcedures = veItemTypes[VEItemType.PLSQL_PROCEDURES];
+                itemProcedures.Name = "Procedures";
+                itemProcedures.Type = VEItemType.PLSQL_PROCEDURES_FOLDER;
+                itemProcedures.DisplayIcon = VEDisplayIconType.PLSQL_PROCEDURES_FOLDER;
+                lst.Add(itemProcedures);
+            }
+
+            if (veItemTypes.ContainsKey(VEItemType.PLSQL_SCHEMAS))
+            {
+                var itemSchemas = veItemTypes[VEItemType.PLSQL_SCHEMAS];
+                itemSchemas.Name = "Schemas";
+                itemSchemas.Type = VEItemType.PLSQL_SCHEMAS_FOLDER;
+                itemSchemas.DisplayIcon = VEDisplayIconType.PLSQL_SCHEMAS_FOLDER;
+                lst.Add(itemSchemas);
+            }
+
+
+
+            if (veItemTypes.ContainsKey(VEItemType.PLSQL_TRIGGERS))
+            {
+                var itemTriggers = veItemTypes[VEItemType.PLSQL_TRIGGERS];
+                itemTriggers.Name = "Triggers";
+                itemTriggers.Type = VEItemType.PLSQL_TRIGGERS_FOLDER;
+                itemTriggers.DisplayIcon = VEDisplayIconType.PLSQL_TRIGGERS_FOLDER;
+                lst.Add(itemTriggers);
+            }
+
+            if (veItemTypes.ContainsKey(VEItemType.PLSQL_TYPES))
+            {
+                var itemTypes = veItemTypes[VEItemType.PLSQL_TYPES];
+                itemTypes.Name = "Types";
+                itemTypes.Type = VEItemType.PLSQL_TYPES_FOLDER;
+                itemTypes.DisplayIcon = VEDisplayIconType.PLSQL_TYPES_FOLDER;
+                lst.Add(itemTypes);
+            }
+
+            if (veItemTypes.ContainsKey(VEItemType.PLSQL_ROLES))
+            {
+                var itemRoles = veItemTypes[VEItemType.PLSQL_ROLES];
+                itemRoles.Name = "Roles";
+                itemRoles.Type = VEItemType.PLSQL_ROLES_FOLDER;
+                itemRoles.DisplayIcon = VEDisplayIconType.PLSQL_ROLES_FOLDER;
+                lst.Add(itemRoles);
+            }
+
+            if (veItemTypes.ContainsKey(VEItemType.PLSQL_PACKAGES))
+            {
+                var itemPackages = veItemTypes[VEItemType.PLSQL_PACKAGES];
+                itemPackages.Name = "Packages";
+                itemPackages.Type = VEItemType.PLSQL_PACKAGES_FOLDER;
+                itemPackages.DisplayIcon = VEDisplayIconType.PLSQL_PACKAGES_FOLDER;
+                lst.Add(itemPackages);
+            }
+
+            if (veItemTypes.ContainsKey(VEItemType.PLSQL_SEQUENCES))
+            {
+                var itemSequences = veItemTypes[VEItemType.PLSQL_SEQUENCES];
+                itemSequences.Name = "Sequences";
+                itemSequences.Type = VEItemType.PLSQL_SEQUENCES_FOLDER;
+                itemSequences.DisplayIcon = VEDisplayIconType.PLSQL_SEQUENCES_FOLDER;
+                lst.Add(itemSequences);
+            }
+
+            // The files category uses its own type name but is shown under the PL/SQL files folder
+            // type and icon.
+            if (veItemTypes.ContainsKey(VEItemType.VISUAL_EXPERT_WITH_DBA_FICHIER_DA))
+            {
+                var itemDaFiles = veItemTypes[VEItemType.VISUAL_EXPERT_WITH_DBA_FICHIER_DA];
+                itemDaFiles.Name = "Files";
+                itemDaFiles.Type = VEItemType.PLSQL_DA_FILES_FOLDER;
+                itemDaFiles.DisplayIcon = VEDisplayIconType.PLSQL_DA_FILES_FOLDER;
+                lst.Add(itemDaFiles);
+            }
+
+            if (veItemTypes.ContainsKey(VEItemType.DATABASE_LINK))
+            {
+                var itemDbLinks = veItemTypes[VEItemType.DATABASE_LINK];
+                itemDbLinks.Name = "Database Links";
+                itemDbLinks.Type = VEItemType.DATABASE_LINKS_FOLDER;
+                itemDbLinks.DisplayIcon = VEDisplayIconType.DATABASE_LINKS_FOLDER;
+                lst.Add(itemDbLinks);
+            }
+
+            return lst;
+        }
+
+        protected override Bitmap InitImg()
+        {
+            return Img.Undefined;
+        }
+    }
+}

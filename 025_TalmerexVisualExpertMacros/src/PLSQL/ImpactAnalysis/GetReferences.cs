@@ -1,0 +1,238 @@
+using Microsoft.Data.SqlClient;
+using Microsoft.SqlServer.Types;
+using Talmerex.VisualExpert.Common.Model;
+using Talmerex.VisualExpert.Common.Tools;
+using Talmerex.VisualExpert.Engine.API.Common;
+using Talmerex.VisualExpert.Engine.Macro;
+using Talmerex.VisualExpert.Engine.Macro.Options;
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Xml.Linq;
+
+namespace Talmerex.VisualExpert.Macros.PLSQL.ImpactAnalysis
+{
+    public class GetReferences : VEPLSQLMacroBase, VEIReferencesExecution
+    {
+        #region IMacro Members
+        // Stockage des paramètres de saisie de la macro
+        public PLReferencesConfiguration _parameter;
+
+        protected override Bitmap InitImg()
+        {
+            return Talmerex.VisualExpert.Macros.Images.Img.ve_referenced;
+        }
+        /// <summary>
+        /// Items of NumberRefVEItemType are excluded from this macro.
+        /// </summary>
+        public override bool CanSupportedVeItem(Talmerex.VisualExpert.Engine.API.Common.VEItemUI veItem)
+        {
+            return base.CanSupportedVeItem(veItem) && ((veItem is NumberRefVEItemType) == false);
+        }
+        /// <summary>
+        /// Returns the elements that reference veitem, filtered by the current
+        /// PLReferencesConfiguration. Cancellation is checked between the main phases.
+        /// </summary>
+        public override List<VEItemUI> GetResultCore(VEItemUI veitem)
+        {
+            _parameter = (PLReferencesConfiguration)Parameters;
+            using (SqlConnection sqlmeta = GetNewConnection())
+            {
+                VEItemUI sysObject = this.GetPLSQLSytemObjectRoot(sqlmeta);
+                SqlHierarchyId sqlIdPlRoot = sysObject.GetSqlHierarchyId();
+                List<VEItemUI> veitemsret1 = new List<VEItemUI>();
+                List<VEItemUI> veitemsret2 = new List<VEItemUI>();
+                CancelToken.ThrowIfCancellationRequested();
+                veitemsret1.AddRange(this.GetAllVEItemsReferencingIn(sqlmeta, veitem, VEAttributeType.SourceCodeDestLineNumber));
+                if (veitem.Type == VEItemType.SqlStatement)
+                {
+                    // For a statement item, each referencing element of a table type is followed
+                    // to the commands that reference it, so matching SQL commands are listed
+                    // beside the direct references.
+                    List<VEItemUI> plAssociated = veitemsret1.FindAll(X => this.AllTableTypes().ToArray().Contains(X.Type));
+                    foreach (VEItemUI VE in plAssociated)
+                    {
+                        List<VEItemUI> veitemsCmd = this.GetVEItemsByDestination(sqlmeta, VE, VELinkType.ReferenceReferenceble, VEAttributeType.SourceCode).FindAll(X => X.Type == VEItemType.Command);
+                        foreach (VEItemUI ve in veitemsCmd)
+                        {
+                            string vaClean = ve.GetAttribute(VEAttributeType.SourceCode);
+                            if (vaClean != null && !string.IsNullOrEmpty(vaClean))
+                            {
+                                // Only the first line of a multi-line statement's source is kept
+                                // (trimmed and lower-cased), since that line carries the insert,
+                                // update or delete verb tested below. A newline at index 0 falls
+                                // to the single-line branch.
+                                if (vaClean.IndexOf("\n") > 0)
+                                {
+                                    vaClean = vaClean.Trim().ToLower();
+                                    vaClean = vaClean.Substring(0, vaClean.IndexOf("\n"));
+                                }
+                                else
+                                {
+                                    // For single-line source the text is cut just before " on", so
+                                    // only the part ahead of the target table is searched for the
+                                    // verb. Text without " on" makes IndexOf return -1 and
+                                    // Substring throw.
+                                    vaClean = vaClean.Trim().ToLower();
+                                    vaClean = vaClean.Substring(0, vaClean.IndexOf(" on"));
+                                }
+                            }
+                            // vaClean is still null or empty here when the source-code attribute
+                            // is missing, and the IndexOf calls below need a non-null string. A
+                            // command is added only when its verb matches the icon of the selected
+                            // statement, so an insert statement pulls in insert commands only.
+                            if (veitem.DisplayIcon == VEItemIcon.TableInsert && vaClean.IndexOf("insert", StringComparison.InvariantCultureIgnoreCase) > -1)
+                            {
+                                veitemsret1.Add(ve);
+                            }
+                            if (veitem.DisplayIcon == VEItemIcon.TableUpdate && vaClean.IndexOf("update", StringComparison.InvariantCultureIgnoreCase) > -1)
+                            {
+                                veitemsret1.Add(ve);
+                            }
+                            if (veitem.DisplayIcon == VEItemIcon.TableDelete && vaClean.IndexOf("delete", StringComparison.InvariantCultureIgnoreCase) > -1)
+                            {
+                                veitemsret1.Add(ve);
+                            }
+                        }
+                    }
+                }
+                // A command may be reached through several tables and may also be a direct
+                // reference, so duplicates are collapsed by HierarchyId, keeping the first
+                // occurrence.
+                veitemsret1 = veitemsret1.GroupBy(X => X.HierarchyId).Select(Y => Y.FirstOrDefault()).ToList();
+                SqlHierarchyId hid = veitem.GetSqlHierarchyId();
+                // Elements inside the selected item's own subtree are dropped, so the item's own
+                // body is not listed as referencing it. A hierarchy id counts as its own
+                // descendant, so the item itself is dropped as well.
+                veitemsret1.RemoveAll(X => X.GetSqlHierarchyId().IsDescendantOf(hid).Value == true);
+                CancelToken.ThrowIfCancellationRequested();
+                // Table filter mode needs both TableId and Operation. Only the table and its
+                // PLSqlTypeDeclarationColumn children are kept, and the category flags are
+                // ignored.
+                if (!_parameter.TableId.IsNullOrEmpty() && !_parameter.Operation.IsNullOrEmpty())
+                {
+                    List<string> validIds = new List<string>();
+                    validIds.Add(_parameter.TableId);
+                    var table = this.GetVeItemById(sqlmeta, _parameter.TableId);
+                    if (table != null)
+                    {
+                        var associated = this.GetChildrenByLinkType(sqlmeta, table, VELinkType.PLSqlTypeDeclarationColumn);
+                        if (associated != null) associated.ForEach(x => validIds.Add(x.HierarchyId));
+                    }
+
+                    List<VEItemUI> veitemsret = veitemsret1.FindAll(X => validIds.Contains(X.HierarchyId));
+                    veitemsret2.AddRange(veitemsret);
+                }
+                else
+                {
+                    // ShowTableReferences keeps every reference except variables, parameters,
+                    // built-in types, code rules and untyped items, and skips the per-category
+                    // flags.
+                    if (_parameter.ShowTableReferences)
+                    {
+                        veitemsret1.RemoveAll(X => X.Type == VEItemType.CodeRule);
+                        veitemsret1.RemoveAll(X => X.Type == VEItemType.VarDeclaration);
+                        veitemsret1.RemoveAll(X => X.Type == VEItemType.TempVar);
+                        veitemsret1.RemoveAll(X => X.Type == VEItemType.ByRefParaDeclaration);
+                        veitemsret1.RemoveAll(X => X.Type == VEItemType.None);
+                        veitemsret1.RemoveAll(X => X.Type == VEItemType.TypeIndent);  // Built in type
+                        veitemsret2.AddRange(veitemsret1);
+
+                    }
+                    else
+                    {
+                        // Each flag adds its own category to the result. An item that matches two
+                        // enabled categories, such as a function that is also an insert statement,
+                        // is added twice because the list is not deduplicated again.
+                        if (_parameter.ShowCursors) { veitemsret2.AddRange(veitemsret1.FindAll(X => X.Type == VEItemType.Cursor)); }
+                        if (_parameter.ShowPackages) { veitemsret2.AddRange(veitemsret1.FindAll(X => X.Type == VEItemType.Package || X.Type == VEItemType.PackagesNode)); }
+                        if (_parameter.ShowFunctions)
+                        {
+                            veitemsret2.AddRange(veitemsret1.FindAll(X => X.Type == VEItemType.TemporaryFunction));
+                            // Functions are split by whether they sit under the PL/SQL system
+                            // object root: user functions go under ShowFunctions, system ones
+                            // under ShowSystemFunctions.
+                            veitemsret2.AddRange(veitemsret1.FindAll(X => X.Type == VEItemType.Function && X.GetSqlHierarchyId().IsDescendantOf(sqlIdPlRoot).Value == false));
+                        }
+                        if (_parameter.ShowParameters) { veitemsret2.AddRange(veitemsret1.FindAll(X => X.Type == VEItemType.ParaDeclaration)); }
+                        if (_parameter.ShowBlocks) { veitemsret2.AddRange(veitemsret1.FindAll(X => X.Type == VEItemType.NamedBlock)); };
+                        if (_parameter.ShowSystemTypes) { veitemsret2.AddRange(veitemsret1.FindAll(X => X.Type == VEItemType.TypeIndent)); }
+                        if (_parameter.ShowSystemFunctions)
+                        {
+                            veitemsret2.AddRange(veitemsret1.FindAll(X => X.Type == VEItemType.Function && X.GetSqlHierarchyId().IsDescendantOf(sqlIdPlRoot).Value == true));
+                        }
+                        if (_parameter.ShowProcedures)
+                        {
+                            veitemsret2.AddRange(veitemsret1.FindAll(X => X.Type == VEItemType.StoreProcedure || X.Type == VEItemType.TemporaryProcedure));
+                        }
+                        if (_parameter.ShowTriggers) { veitemsret2.AddRange(veitemsret1.FindAll(X => X.DisplayIcon == VEItemIcon.TableTrigger)); }
+                        if (_parameter.ShowSQLStmtSelect) { veitemsret2.AddRange(veitemsret1.FindAll(X => X.DisplayIcon == VEItemIcon.Select)); }
+                        if (_parameter.ShowSQLStmtInsert) { veitemsret2.AddRange(veitemsret1.FindAll(X => X.DisplayIcon == VEItemIcon.TableInsert)); }
+                        if (_parameter.ShowSQLStmtUpdate) { veitemsret2.AddRange(veitemsret1.FindAll(X => X.DisplayIcon == VEItemIcon.TableUpdate)); }
+                        if (_parameter.ShowSQLStmtDelete) { veitemsret2.AddRange(veitemsret1.FindAll(X => X.DisplayIcon == VEItemIcon.TableDelete)); }
+                        if (_parameter.ShowSequences) { veitemsret2.AddRange(veitemsret1.FindAll(X => X.Type == VEItemType.Sequence)); }
+                        if (_parameter.ShowVariables)
+                        {
+                            veitemsret2.AddRange(veitemsret1.FindAll(X => X.Type == VEItemType.VarDeclaration));
+                            veitemsret2.AddRange(veitemsret1.FindAll(X => X.Type == VEItemType.ByRefParaDeclaration));
+                            veitemsret2.AddRange(veitemsret1.FindAll(X => X.Type == VEItemType.TempVar));
+                        }
+                        if (_parameter.ShowViews) veitemsret2.AddRange(veitemsret1.FindAll(X => this.AllViewTypes().ToArray().Contains(X.Type)));
+                        if (_parameter.ShowColumns) veitemsret2.AddRange(veitemsret1.FindAll(X => this.AllColumnTypes().ToArray().Contains(X.Type)));
+                        if (_parameter.ShowTables) veitemsret2.AddRange(veitemsret1.FindAll(X => this.AllTableTypes().ToArray().Contains(X.Type)));
+                        if (_parameter.ShowTypeBodies) veitemsret2.AddRange(veitemsret1.FindAll(X => X.Type == VEItemType.TypeBody));
+                        if (_parameter.ShowTypeInterfaces) veitemsret2.AddRange(veitemsret1.FindAll(X => X.Type == VEItemType.TypeSpecification));
+                        if (_parameter.ShowCodeRules) veitemsret2.AddRange(veitemsret1.FindAll(X => X.Type == VEItemType.CodeRule));
+
+                        CancelToken.ThrowIfCancellationRequested();
+                        //Remove used or unsupported types
+                        veitemsret1.RemoveAll(X => X.Type == VEItemType.Cursor);
+                        veitemsret1.RemoveAll(X => X.Type == VEItemType.Function);
+                        veitemsret1.RemoveAll(X => X.Type == VEItemType.TemporaryFunction);
+                        veitemsret1.RemoveAll(X => X.Type == VEItemType.Package);
+                        veitemsret1.RemoveAll(X => X.Type == VEItemType.PackagesNode);
+                        veitemsret1.RemoveAll(X => X.Type == VEItemType.ParaDeclaration);
+                        veitemsret1.RemoveAll(X => X.Type == VEItemType.NamedBlock);
+                        veitemsret1.RemoveAll(X => X.Type == VEItemType.TypeIndent);  // Built in types
+                        veitemsret1.RemoveAll(X => X.Type == VEItemType.StoreProcedure);
+                        veitemsret1.RemoveAll(X => X.Type == VEItemType.TemporaryProcedure);
+                        veitemsret1.RemoveAll(X => X.Type == VEItemType.Command);
+                        veitemsret1.RemoveAll(X => X.DisplayIcon == VEItemIcon.TableInsert);
+                        veitemsret1.RemoveAll(X => X.DisplayIcon == VEItemIcon.TableUpdate);
+                        veitemsret1.RemoveAll(X => X.DisplayIcon == VEItemIcon.Select);
+                        veitemsret1.RemoveAll(X => X.DisplayIcon == VEItemIcon.TableDelete);
+                        veitemsret1.RemoveAll(X => X.Type == VEItemType.VarDeclaration);
+                        veitemsret1.RemoveAll(X => X.Type == VEItemType.ByRefParaDeclaration);
+                        veitemsret1.RemoveAll(X => X.Type == VEItemType.TempVar);
+                        veitemsret1.RemoveAll(X => this.AllViewTypes().ToArray().Contains(X.Type));
+                        veitemsret1.RemoveAll(X => this.AllTableTypes().ToArray().Contains(X.Type));
+                        veitemsret1.RemoveAll(X => this.AllColumnTypes().ToArray().Contains(X.Type));
+                        veitemsret1.RemoveAll(X => X.Type == VEItemType.TypeBody);
+                        veitemsret1.RemoveAll(X => X.Type == VEItemType.TypeSpecification);
+                        veitemsret1.RemoveAll(X => X.Type == VEItemType.CodeRule);
+
+                        if (_parameter.ShowOtherElements)
+                        {
+                            veitemsret2.AddRange(veitemsret1);     
+                        }
+                        CancelToken.ThrowIfCancellationRequested();
+                    }
+                }
+
+                // The display options are written onto the returned items themselves and point the
+                // source view at the selected item.
+                veitemsret2.ForEach(X =>
+                    {
+                        X.TemplateOption = VEItemTemplateOptions.AggregateFactorizesRelations;
+                        X.LinkType = LinkInfo.DeclarationReference;
+                        X.VeItemMacroOrigin = X.HierarchyId;
+                        X.DisplaySourceCodeView = veitem.HierarchyId;
+                    });
+                                                                               
+                return veitemsret2;
+            }
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,23 @@
+using Talmerex.VisualExpert.Engine.API.Common;
+using System.Collections.Generic;
+using System.Drawing;
+
+namespace Talmerex.VisualExpert.Macros.PLSQL.Performance
+{
+    /// <summary>
+    /// Execution time macro for the selected PL/SQL item; only the icon differs from the shared
+    /// base.
+    /// </summary>
+    public class GetSelectedItemExecutionTime : Global.Performance.GetSelectedItemExecutionTime
+    {
+        protected override Bitmap InitImg()
+        {
+            return Talmerex.VisualExpert.Macros.Images.Img.ve_GetExecutionTime;
+        }
+
+        public override List<VEItemUI> GetResult(VEItemUI veitem)
+        {
+            return base.GetResult(veitem);
+        }
+    }
+}

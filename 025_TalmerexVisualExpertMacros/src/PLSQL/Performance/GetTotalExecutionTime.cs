@@ -1,0 +1,23 @@
+using System.Collections.Generic;
+
+namespace Talmerex.VisualExpert.Macros.PLSQL.Performance
+{
+    using Talmerex.VisualExpert.Engine.API.Common;
+    using System.Drawing;
+
+    /// <summary>
+    /// Total execution time macro for PL/SQL items; only the icon differs from the shared base.
+    /// </summary>
+    public class GetTotalExecutionTime : Global.Performance.GetTotalExecutionTime
+    {
+        protected override Bitmap InitImg()
+        {
+            return Talmerex.VisualExpert.Macros.Images.Img.ve_TotalExecutionTime;
+        }
+
+        public override List<VEItemUI> GetResult(VEItemUI veitem)
+        {
+            return base.GetResult(veitem);
+        }
+    }
+}

@@ -1,0 +1,266 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Drawing;
+using System;
+using Microsoft.Data.SqlClient;
+
+namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeCompare
+{
+    using Talmerex.VisualExpert.Common.Model;
+    using Talmerex.VisualExpert.Engine.API.Common;
+    using Talmerex.VisualExpert.Engine.Macro;
+    using Talmerex.VisualExpert.Common;
+    using Talmerex.VisualExpert.Macros.Database.CodeCompare;
+    using Talmerex.VisualExpert.Macros.Global.CodeCompare;
+
+    /// <summary>
+    /// Compares code blocks of windows between source and target, either for one item or for every
+    /// mapped source/target pair from the root or a window.
+    /// </summary>
+    public class GetAllWindowCodeComparison: CompareSourcesBase, IVEMacroComparaison
+
+    {
+        public GetAllWindowCodeComparison(string id, VEItemType[] supportedItemTypes) : base(id, supportedItemTypes) { }
+
+        /// <summary>
+        /// Registered for windows only; subclasses pass their own id and item types through the
+        /// other constructor.
+        /// </summary>
+        public GetAllWindowCodeComparison() : base("PB_GetAllWindowCodeComparison", new VEItemType[] { Pb9ObjectVEItemType.Window })
+        {
+            Priority = 200;
+            // Five default progress steps; the root path adds three more per mapped pair on top of
+            // these.
+            TotalStepDefault = 5;
+            IsLongMacroExecution = true;
+        }
+        public override bool CanSupportedVeItem(VEItemUI veItem)
+        {
+            return base.CanSupportedVeItem(veItem);
+        }
+        protected override System.Drawing.Bitmap InitImg()
+        {
+            return Images.Img.ve_all;
+
+        }
+        /// <summary>
+        /// Builds the styled added/deleted/modified list, filters it by the parameters, then turns
+        /// it into a target-side hierarchy.
+        /// </summary>
+        public override List<VEItemUI> GetResult(VEItemUI veitem)
+        {
+            List<VEItemUI> lstitem = new List<VEItemUI>();
+            using (var conn = GetNewConnection())
+            {
+                CancelToken.ThrowIfCancellationRequested();
+                IVEProgressReporterHelper.SetIncrease(Progress);
+               VEItemType[] itemtype = {CodeVEItemType.CodeBloc};
+                // The pair-by-pair walk is used at the root and for windows; any other item goes
+                // through the single-item comparison.
+                if (veitem.HierarchyId != "/" && veitem.Type != Pb9ObjectVEItemType.Window)
+                    lstitem = GetSourcesComparisonResult(veitem, conn, itemtype);
+                else
+                {
+                    lstitem = GetSourcesComparisonResultAtRoot(veitem, conn, itemtype);
+                    // A single Legacy item is returned as-is, skipping the filters and the
+                    // hierarchy transform.
+                    if (lstitem.Count == 1)
+                        if (lstitem.FirstOrDefault().Type == Pb9ObjectVEItemType.Legacy)
+                            return lstitem;
+                    
+                }
+                IVEProgressReporterHelper.SetIncrease(Progress);                
+
+                    bool bCompleteHierarchy = false;
+                    // Without a CodeCompareFilterParameter nothing is filtered and the hierarchy
+                    // stays partial.
+                    var filterParameter= Parameters as CodeCompareFilterParameter;
+                    if (filterParameter!= null)
+                    {
+
+                        bCompleteHierarchy = filterParameter.DisplayCompleteHierarchy;
+                        if (!filterParameter.DisplayComments)
+                        {
+                            // Every comment type, whether SQL, parser style, parser or common, is
+                            // dropped together so no comment kind leaks through.
+                            lstitem.RemoveAll(x => x.Type == SqlVEItemType.Comment || x.Type == PB9Parser.Object.Standard.StandardVEItemType.CommentStyle || x.Type == PB9Parser.Object.Standard.StandardVEItemType.Comment || x.Type== CommonVEItemType.Comment);
+                        }
+
+                        if (!filterParameter.ShowUndefinedElement)
+                        {
+                            lstitem.RemoveAll(x => x.Type == CommonVEItemType.Unknown);
+                        }
+                    }
+
+
+
+                // Filtering happens before the transform, so removed items never appear as tree
+                // nodes.
+                List<VEItemUI> lstTransformed = this.TransformListToHierarchyTarget(conn, lstitem, bCompleteHierarchy);
+
+                IVEProgressReporterHelper.SetIncrease(Progress); //setincrease 2
+
+                return lstTransformed;
+
+
+            }
+        }
+
+       
+
+
+        /// <summary>
+        /// Walks every source/target mapping and collects added, deleted and modified blocks with
+        /// source priority.
+        /// </summary>
+        private List<VEItemUI> GetSourcesComparisonResultAtRoot(VEItemUI veitem, SqlConnection conn, VEItemType[] itemtype)
+        {
+            List<VEItemUI> lstitemresults = new List<VEItemUI>();
+
+            Dictionary<VEItemUI, VEItemUI> dicSourceTarget = GetSourcesMappingItems(conn, veitem);
+            // Three progress steps per pair, one each for added, deleted and updated; a null pair
+            // adds no steps, so the bar can end short.
+            Progress.TotalStep += dicSourceTarget.Count() * 3; //setincrease DeletedValue UpdatedValue AddedValue
+
+
+            foreach (var objectdict in dicSourceTarget)
+            {
+                var source = objectdict.Key;
+                var target = objectdict.Value;
+
+
+                // A pair missing either side yields a warning item instead of being compared.
+                if (source == null || target == null)
+                {
+                    lstitemresults.Add(CreateWarningItemSourceTargetNull());
+                }
+                else
+                {
+                    // Source priority is true here and false in the single-item path.
+                    bool sourcepriority= true;
+                    var ladded = GetAddedItemsWithInAnalysis(conn, veitem, 100, itemtype, source, target, sourcepriority);
+
+                    ladded.ForEach(x => SetAddedStyle(x));
+                    lstitemresults.AddRange(ladded);
+
+                    IVEProgressReporterHelper.SetIncrease(Progress);
+
+                    var ldeleted = GetDeletedItemsWithInAnalysis(conn, veitem, 100, itemtype, source, target, sourcepriority);
+
+                    ldeleted.ForEach(x => SetDeletedStyle(x));
+                    lstitemresults.AddRange(ldeleted);
+
+                    IVEProgressReporterHelper.SetIncrease(Progress);
+
+                    var lupdated = GetUpdatedItemsWithInAnalysis(conn, veitem, 100, itemtype, source, target, sourcepriority);
+
+                    lupdated.ForEach(x => SetModifiedStyle(x));
+                    lstitemresults.AddRange(lupdated);
+
+                    IVEProgressReporterHelper.SetIncrease(Progress); //setincrease DeletedValue UpdatedValue AddedValue
+
+
+                }
+            }
+            IVEProgressReporterHelper.SetIncrease(Progress);
+            return lstitemresults;
+        }
+        /// <summary>
+        /// Compares one item: it finds the counterpart parent on the other side and reports its
+        /// blocks or the whole item.
+        /// </summary>
+        private List<VEItemUI> GetSourcesComparisonResult(VEItemUI veitem, SqlConnection conn, VEItemType[] itemtype)
+        {
+                List<VEItemUI> lstitemresults = new List<VEItemUI>();
+
+                VEItemUI sourceparent = null;
+                VEItemUI targetparent = null;
+                // The branch depends on which side the item lives in; the other side is then
+                // looked up from it.
+                var itempresent = ItemPresentInSource(conn, veitem);
+
+                bool sourcepriority = false;
+
+                string strTargetName = string.Empty;
+            
+
+                if (itempresent)
+                {
+                    strTargetName = this.GetSourceTargetName(conn, veitem);
+                    targetparent = GetTargetParserIdFromSource(conn, veitem);
+                    sourceparent = GetItemParserId(conn, veitem);
+
+                    // With no target counterpart, the source parent itself is shown as deleted.
+                    if (targetparent == null && sourceparent != null)
+                    {
+                        lstitemresults.Add(sourceparent);
+                        SetDeletedStyle(sourceparent);
+                    }
+                    else if (targetparent != null && sourceparent != null)
+                    {
+                        var ladded = GetAddedItemsWithInAnalysis(conn, veitem, 100, itemtype, sourceparent, targetparent, sourcepriority);
+
+                        ladded.ForEach(x => SetAddedStyle(x));
+                        lstitemresults.AddRange(ladded);
+
+                        var ldeleted = GetDeletedItemsWithInAnalysis(conn, veitem, 100, itemtype, sourceparent, targetparent, sourcepriority);
+
+                        ldeleted.ForEach(x => SetDeletedStyle(x));
+                        lstitemresults.AddRange(ldeleted);
+
+                    }
+
+                    IVEProgressReporterHelper.SetIncrease(Progress); //setincrease DeletedValue UpdatedValue AddedValue
+                }
+                else
+                {
+
+                    strTargetName = this.GetSourceTargetName(conn, veitem);
+
+                    sourceparent = GetSourceParserIdFromTarget(conn, veitem);
+                    targetparent = GetItemParserId(conn, veitem);
+                    
+                    // With no source counterpart, the target parent itself is shown as added.
+                    if (sourceparent == null && targetparent != null)
+                    {
+                        lstitemresults.Add(targetparent);
+                        SetAddedStyle(targetparent);
+                    }
+                    else if (targetparent != null && sourceparent != null)
+                    {
+
+                        var ladded = GetAddedItemsWithInAnalysis(conn, veitem, 100, itemtype, sourceparent, targetparent, sourcepriority);
+
+                        ladded.ForEach(x => SetAddedStyle(x));
+                        lstitemresults.AddRange(ladded);
+
+                        var ldeleted = GetDeletedItemsWithInAnalysis(conn, veitem, 100, itemtype, sourceparent, targetparent, sourcepriority);
+
+                        ldeleted.ForEach(x => SetDeletedStyle(x));
+                        lstitemresults.AddRange(ldeleted);
+                    }
+                    IVEProgressReporterHelper.SetIncrease(Progress); //setincrease DeletedValue UpdatedValue AddedValue
+
+                }
+
+
+
+                // The macro's Name becomes the source/target name found in either branch.
+                Name = strTargetName;
+
+
+                // Updates are only looked for when both parents exist; otherwise only the
+                // whole-item entry is reported.
+                if (targetparent != null && sourceparent != null)
+                {
+
+                    var lupdated = GetUpdatedItemsWithInAnalysis(conn, veitem, 100, itemtype, sourceparent, targetparent, sourcepriority);
+
+                    lupdated.ForEach(x => SetModifiedStyle(x));
+                    lstitemresults.AddRange(lupdated);
+                }
+               
+                return lstitemresults;        
+        }
+    }
+}

@@ -1,0 +1,48 @@
+using Microsoft.Data.SqlClient;
+using Talmerex.VisualExpert.Common;
+using Talmerex.VisualExpert.Common.Model;
+using Talmerex.VisualExpert.Common.Tools;
+using Talmerex.VisualExpert.Engine.API.Common;
+using Talmerex.VisualExpert.Engine.Macro;
+
+using System.Collections.Generic;
+using System.Data.Common;
+
+namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview.Documentation
+{
+    /// <summary>
+    /// Get Duplicated Windows
+    /// </summary>
+    public class GetDuplicatedWindows : GetDuplicatedObjectsBase
+    {
+        #region Public constructor
+
+        /// <summary>
+        /// Constructeur
+        /// Instantiate a new instance of the GetDuplicatedWindows macro
+        /// </summary>
+        public GetDuplicatedWindows() : base("PB_GetDuplicatedWindows", new VEItemType[] { VEItemType.PBWindowsFolder })
+        {
+            // Priority 510 and two default steps match the other duplicated-object macros; the
+            // total is raised later, one step per row read.
+            Priority = 510;
+            TotalStepDefault = 2;
+        }
+        #endregion Public constructor
+
+        #region Public Methods
+        /// <summary>
+        /// Get Core Result
+        /// </summary>
+        /// <param name="veitem"></param>
+        /// <returns></returns>
+        public override List<VEItemUI> GetResultCore(VEItemUI veitem)
+        {
+            // PBWindow must be set before the base query runs, because the SQL filter on
+            // VeItemType_Id is built from ItemType.
+            SetItemType(VEItemType.PBWindow);
+            return base.GetResultCore(veitem);
+        }
+        #endregion Public Methods
+    }
+}

@@ -1,0 +1,25 @@
+using System.Collections.Generic;
+using Talmerex.VisualExpert.Common.Model;
+using Talmerex.VisualExpert.Engine.API.Common;
+using Talmerex.VisualExpert.Macros.Images;
+
+namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview.Documentation;
+
+/// <summary>
+/// Uncommented-object rule for PBFunction items. The shared query lives in
+/// GetUncommentedObjectsBase.
+/// </summary>
+public class GetUncommentedFunctionObjects : GetUncommentedObjectsBase
+{
+    public override List<VEItemUI> GetResultCore(VEItemUI veitem)
+    {
+        // ItemType has to be set before base.GetResultCore, which puts it into the SQL.
+        SetItemType(VEItemType.PBFunction);
+        return base.GetResultCore(veitem);
+    }
+
+    public override List<VEItemUI> GetResultCore(List<VEItemUI> veitems)
+    {
+        throw new System.NotImplementedException();
+    }
+}

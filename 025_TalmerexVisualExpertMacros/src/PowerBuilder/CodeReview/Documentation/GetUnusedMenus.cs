@@ -1,0 +1,16 @@
+using System.Collections.Generic;
+using Talmerex.VisualExpert.Common;
+using Talmerex.VisualExpert.Common.Model;
+using Talmerex.VisualExpert.Engine.API.Common;
+
+namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview.Documentation;
+
+public class GetUnusedMenus : GetUnusedObjectsBase
+{
+	public override List<VEItemUI> GetResultCore(VEItemUI veitem)
+	{
+		// Lists menus that nothing outside themselves references.
+		SetItemType(VEItemType.PBMenu);
+		return base.GetResultCore(veitem);
+	}
+}

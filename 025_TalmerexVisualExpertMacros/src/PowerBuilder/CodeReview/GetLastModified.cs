@@ -1,0 +1,90 @@
+namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
+{
+    using ActiproSoftware.Windows.Controls.Grids.PropertyEditors;
+    using Talmerex.VisualExpert.Common;
+    using Talmerex.VisualExpert.Common.Model;
+    using Talmerex.VisualExpert.Engine.API.Common;
+    using Talmerex.VisualExpert.Engine.Macro;
+    using Talmerex.VisualExpert.Engine.Tools;
+    using System;
+    using System.Drawing;
+
+    /// <summary>
+    /// Macro that keeps items whose LastModified attribute falls within the configured start and
+    /// end dates, both ends included.
+    /// </summary>
+    public class GetLastModified : CommonMacroBase
+    {
+        private LastModifiedConfiguration _parameters;
+
+        protected  override Bitmap InitImg()
+        {
+            return Macros.Images.Img.ve_history;
+        }
+
+        /// <summary>
+        /// A PBLibrary item that is a NumberRefVEItemType is refused; any other item is left to the
+        /// base check.
+        /// </summary>
+        public override bool CanSupportedVeItem(VEItemUI veItem)
+        {
+            return (base.CanSupportedVeItem(veItem) && (!(veItem is NumberRefVEItemType) || (veItem.Type != VEItemType.PBLibrary)));
+        }
+
+        /// <summary>
+        /// Maps a selected folder to the item type it holds, and an application to its libraries;
+        /// any other type falls back to PBLibrary.
+        /// </summary>
+        private VEItemType GetItemTypeForSelectedRoot(VEItemType vEItemType)
+        {
+            VEItemType result = VEItemType.PBLibrary;
+            switch (vEItemType)
+            {
+                case VEItemType.PBApplication:
+                    result = VEItemType.PBLibrary;
+                    break;
+                case VEItemType.PBWindowFolder:
+                    result = VEItemType.PBWindow;
+                    break;
+                case VEItemType.PBDataWindowFolder:
+                    result = VEItemType.PBDataWindow;
+                    break;
+                case VEItemType.PBUserObjectFolder:
+                    result = VEItemType.PBUserObject;
+                    break;
+                case VEItemType.PBStructureFolder:
+                    result = VEItemType.PBStructure;
+                    break;
+                case VEItemType.PBMenuFolder:
+                    result = VEItemType.PBMenu;
+                    break;
+                case VEItemType.PBFunctionFolder:
+                    result = VEItemType.PBFunction;
+                    break;
+                case VEItemType.PBQueryFolder:
+                    result = VEItemType.PBQuery;
+                    break;
+            }
+
+            return result;
+        }
+
+        /// <summary>
+        /// Items without a LastModified attribute are always excluded rather than treated as a
+        /// minimum date.
+        /// </summary>
+        private bool FilterResult(VEItemUI X)
+        {
+            if (!X.Attributes.ContainsKey(VEAttributeType.LastModified))
+                return false;
+
+            var d = DateTime.MinValue;
+
+            // The attribute holds ticks, so it is converted before being compared with the
+            // configured DateTime bounds.
+            d = DateTimeHelper.ConvertToDateTimeFromTicks(X.Attributes[VEAttributeType.LastModified]);
+
+            return _parameters.StartDate <= d && d <= _parameters.EndDate;
+        }
+    }
+}

@@ -1,0 +1,52 @@
+using Talmerex.VisualExpert.Common;
+using Talmerex.VisualExpert.Common.Model;
+using Talmerex.VisualExpert.Engine.API.Common;
+using Talmerex.VisualExpert.Engine.Macro;
+using Talmerex.VisualExpert.Macros.Images;
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using static Talmerex.VisualExpert.Engine.Macro.VEMacroBase;
+
+namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
+{
+    /// <summary>
+    /// Lists user objects: user-defined visual objects that carry the visual container display
+    /// icon.
+    /// </summary>
+    public class GetAllUserobjects : CommonMacroBase
+    {
+        public GetAllUserobjects() : base("PB_GetAllUserobjects",
+            VEMacroType.VEMacro,
+            [VEItemType.PowerBuilderUserObject])
+        {
+            Priority = 110;
+            DefaultExecutionTypes.Add(VEItemType.PowerBuilderUserObject);
+            TotalStepDefault = 2;
+        }
+
+        protected override Bitmap InitImg()
+        {
+            return Img.ve_all;
+        }
+
+        public override List<VEItemUI> GetResultCore(VEItemUI veitem)
+        {
+            using var cnx = GetNewConnection();
+
+            Progress.SetIncrease();
+            CancelToken.ThrowIfCancellationRequested();
+
+            var list = GetVEItemListByTypeDisplayIcon(cnx, veitem,
+                    VEItemType.PowerBuilderUserDefinedVisualObject,
+                    VEDisplayIconType.VisualContainer,
+                    VEAttributeType.SOURCE_CODE);
+
+            Progress.SetIncrease();
+            // Shows the source code on one line as the description.
+            list.ForEach(X => X.DescriptionDisplay = X.GetAttributeSingleLine(VEAttributeType.SOURCE_CODE));
+
+            return list;
+        }
+    }
+}

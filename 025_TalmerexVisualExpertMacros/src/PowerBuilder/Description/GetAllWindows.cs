@@ -1,0 +1,53 @@
+using Talmerex.VisualExpert.Common;
+using Talmerex.VisualExpert.Common.Model;
+using Talmerex.VisualExpert.Engine.API.Common;
+using Talmerex.VisualExpert.Engine.Macro;
+using Talmerex.VisualExpert.Macros.Images;
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using static Talmerex.VisualExpert.Engine.Macro.VEMacroBase;
+
+namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
+{
+    /// <summary>
+    /// Lists PowerBuilder windows under the selected item, with their source code as the
+    /// description.
+    /// </summary>
+    public class GetAllWindows : CommonMacroBase
+    {
+        public GetAllWindows() : base("PB_GetAllWindows",
+            VEMacroType.VEMacro,
+            [VEItemType.PowerBuilderWindowObject])
+        {
+            Priority = 110;
+            // Registers the window type as a default execution type as well as a supported one.
+            DefaultExecutionTypes.Add(VEItemType.PowerBuilderWindowObject);
+            TotalStepDefault = 2;
+        }
+
+        protected override Bitmap InitImg()
+        {
+            return Img.ve_all;
+        }
+
+        public override List<VEItemUI> GetResultCore(VEItemUI veitem)
+        {
+            using var cnx = GetNewConnection();
+
+            Progress.SetIncrease();
+            CancelToken.ThrowIfCancellationRequested();
+
+            var list = GetAllVEItemListByType(
+                    cnx, veitem,
+                    VEItemType.PowerBuilderWindow,
+                    VEAttributeType.SOURCE_CODE);
+
+            Progress.SetIncrease();
+            // Shows the source code on one line as the description.
+            list.ForEach(X => X.DescriptionDisplay = X.GetAttributeSingleLine(VEAttributeType.SOURCE_CODE));
+
+            return list;
+        }
+    }
+}

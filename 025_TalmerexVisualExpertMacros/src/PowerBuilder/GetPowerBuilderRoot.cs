@@ -1,0 +1,164 @@
+using Talmerex.VisualExpert.Common.Model;
+using Talmerex.VisualExpert.Engine.API.Common;
+using Talmerex.VisualExpert.Engine.Macro;
+using Talmerex.VisualExpert.Macros.Images;
+using Microsoft.Data.SqlClient;
+using System;
+using System.Collections.Generic;
+
+namespace Talmerex.VisualExpert.Macros.PowerBuilder
+{
+    /// <summary>
+    /// Builds the top-level folders by object kind, each with its count, for the root of a
+    /// PowerBuilder analysis.
+    /// </summary>
+    public class GetPowerBuilderRoot : CommonMacroBase
+    {
+        public GetPowerBuilderRoot()
+            : base("PB_GetPowerBuilderRoot", VEMacroType.Info)
+        {
+            this.Priority = 1;
+            this.CanExecuteOnTheRoot = true;
+            // When no kind has any items the list is empty and the macro is hidden.
+            this.ShowIfEmptyResult = false;
+        }
+
+        public override List<VEItemUI> GetResultCore(VEItemUI veitem)
+        {
+            List<NumberRefVEItemType> veItemTypeRefs = new List<NumberRefVEItemType>();
+
+            using (SqlConnection conn = GetNewConnection())
+            {
+                List<VEItemType> veItemTypesList = new List<VEItemType>();
+                veItemTypesList.Add(VEItemType.PBProjectRef);
+                veItemTypesList.Add(VEItemType.PBLibraryRef);
+                veItemTypesList.Add(VEItemType.PBApplicationRef);
+                veItemTypesList.Add(VEItemType.PBMenuRef);
+                veItemTypesList.Add(VEItemType.PBWindowRef);
+                veItemTypesList.Add(VEItemType.PBDataWindowRef);
+                veItemTypesList.Add(VEItemType.PBUserObjectRef);
+                veItemTypesList.Add(VEItemType.PBStructureRef);
+                // Each returned entry is a count reference for one of the requested kinds; kinds
+                // with no items are expected to be absent.
+                veItemTypeRefs = this.GetVEItemTypeRef(conn, veitem, veItemTypesList);
+
+                Dictionary<VEItemType, NumberRefVEItemType> veItemTypes = new Dictionary<VEItemType, NumberRefVEItemType>();
+                // Dictionary.Add throws if the same kind comes back twice, so one entry per kind
+                // is assumed.
+                veItemTypeRefs.ForEach(X => veItemTypes.Add(X.Type, X));
+
+                List<VEItemUI> veItemTypeList = new List<VEItemUI>();
+                // This flag is true exactly when the dictionary holds any of the eight requested
+                // kinds; each block below checks its own key anyway.
+                bool veItemTypesKeyExist = veItemTypes.ContainsKey(VEItemType.PBLibraryRef)
+                    || veItemTypes.ContainsKey(VEItemType.PBDataWindowRef)
+                    || veItemTypes.ContainsKey(VEItemType.PBStructureRef)
+                    || veItemTypes.ContainsKey(VEItemType.PBUserObjectRef)
+                    || veItemTypes.ContainsKey(VEItemType.PBMenuRef)
+                    || veItemTypes.ContainsKey(VEItemType.PBProjectRef)
+                    || veItemTypes.ContainsKey(VEItemType.PBApplicationRef)
+                    || veItemTypes.ContainsKey(VEItemType.PBWindowRef);
+                if (veItemTypesKeyExist)
+                {
+                    // Each reference entry is renamed and retyped in place to become a folder; the
+                    // reference-to-folder pairing must match GetDisplayIconTypeId, which maps
+                    // folders back to these ids.
+                    if (veItemTypes.ContainsKey(VEItemType.PBProjectRef))
+                    {
+                        // Folder PowerBuilder .Library
+                        VEItemUI veItemUI = veItemTypes[VEItemType.PBProjectRef];
+                        veItemUI.Name = "PBL";
+                        veItemUI.Type = VEItemType.PBLibrary;
+                        veItemUI.DisplayIcon = VEDisplayIconType.PBLibrary;
+                        veItemTypeList.Add(veItemUI);
+                    }
+
+                    if (veItemTypes.ContainsKey(VEItemType.PBLibraryRef))
+                    {
+                        // Folder Application Objects
+                        VEItemUI veItemUI = veItemTypes[VEItemType.PBLibraryRef];
+                        veItemUI.Name = "Application Object";
+                        veItemUI.Type = VEItemType.PBObjectApplicationObject;
+                        veItemUI.DisplayIcon = VEDisplayIconType.PBApplicationObject;
+                        veItemTypeList.Add(veItemUI);
+                    }
+
+                    if (veItemTypes.ContainsKey(VEItemType.PBApplicationRef))
+                    {
+                        // Folder Functions
+                        VEItemUI veItemUI = veItemTypes[VEItemType.PBApplicationRef];
+                        veItemUI.Name = "Functions objects";
+                        veItemUI.Type = VEItemType.PBFunctionObject;
+                        veItemUI.DisplayIcon = VEDisplayIconType.PBFunctionObject;
+                        veItemTypeList.Add(veItemUI);
+                    }
+
+                    if (veItemTypes.ContainsKey(VEItemType.PBMenuRef))
+                    {
+                        // Folder Menu
+                        VEItemUI veItemUI = veItemTypes[VEItemType.PBMenuRef];
+                        veItemUI.Name = "Menu";
+                        veItemUI.Type = VEItemType.PBObjectMenu;
+                        veItemUI.DisplayIcon = VEDisplayIconType.PBMenu;
+                        veItemTypeList.Add(veItemUI);
+                    }
+
+                    if (veItemTypes.ContainsKey(VEItemType.PBWindowRef))
+                    {
+                        // Folder Windows
+                        VEItemUI veItemUI = veItemTypes[VEItemType.PBWindowRef];
+                        veItemUI.Name = "Windows";
+                        veItemUI.Type = VEItemType.PBWindow;
+                        veItemUI.DisplayIcon = VEDisplayIconType.PBWindow;
+                        veItemTypeList.Add(veItemUI);
+                    }
+
+                    if (veItemTypes.ContainsKey(VEItemType.PBDataWindowRef))
+                    {
+                        // Folder DataWindows
+                        VEItemUI veItemUI = veItemTypes[VEItemType.PBDataWindowRef];
+                        veItemUI.Name = "DataWindows";
+                        veItemUI.Type = VEItemType.PBDataWindow;
+                        veItemUI.DisplayIcon = VEDisplayIconType.PBDataWindows;
+                        veItemTypeList.Add(veItemUI);
+                    }
+
+                    if (veItemTypes.ContainsKey(VEItemType.PBUserObjectRef))
+                    {
+                        // Folder User Objects
+                        VEItemUI veItemUI = veItemTypes[VEItemType.PBUserObjectRef];
+                        // The description shows how many items carry the global user object icon,
+                        // counted separately from the reference count.
+                        int iconNumber = GetVEItemListByTypeDisplayIcon(conn, veitem, VEItemType.PBUserObjectRef, VEDisplayIconType.PBUserObjectGlobalImageInString).Count;
+                        // The tab keeps the number and the label apart, for example "12\t
+                        // components".
+                        veItemUI.DescriptionDisplay = $"{iconNumber}\t components";
+                        veItemUI.Name = "UserObject";
+                        veItemUI.Type = VEItemType.PBObjectCustomVisualType;
+                        veItemUI.DisplayIcon = VEDisplayIconType.PBUserObject;
+                        veItemTypeList.Add(veItemUI);
+                    }
+
+                    if (veItemTypes.ContainsKey(VEItemType.PBStructureRef))
+                    {
+                        // Folder Structure
+                        VEItemUI veItemUI = veItemTypes[VEItemType.PBStructureRef];
+                        // Same count as for user objects, using the global structure icon.
+                        int iconNumber = GetVEItemListByTypeDisplayIcon(conn, veitem, VEItemType.PBStructureRef, VEDisplayIconType.PBStructureGlobalImageInString).Count;
+                        veItemUI.DescriptionDisplay = $"{iconNumber}\t components";
+                        veItemUI.Name = "Structures";
+                        veItemUI.Type = VEItemType.PBObjectStructure;
+                        veItemUI.DisplayIcon = VEDisplayIconType.PBStructure;
+                        veItemTypeList.Add(veItemUI);
+                    }
+                }
+                return veItemTypeList;
+            }
+        }
+
+        protected override System.Drawing.Bitmap InitImg()
+        {
+            return Img.ve_search;
+        }
+    }
+}

@@ -1,0 +1,28 @@
+using Talmerex.VisualExpert.Engine.API.Common;
+using Talmerex.VisualExpert.Common.Model;
+using Talmerex.VisualExpert.Engine.Macro;
+
+namespace Talmerex.VisualExpert.Macros.TransactSQL.Description
+{
+    /// <summary>
+    /// Trigger listing started from a database root or a SQL Server database item.
+    /// </summary>
+    public class GetDBTriggers : GetAllTriggers
+    {
+        public GetDBTriggers()
+            : base("TS_GetDBTriggers", VEMacroType.Queries, new VEItemType[] { VEItemType.DBRoot, VEItemType.SqlServerDB }, null)
+        {
+            Priority = 111;
+        }
+
+        public override bool CanSupportedVeItem(VEItemUI veItem)
+        {
+            // Number-reference root items are refused; other item types fall back to the base
+            // check.
+            if (veItem.Type == VEItemType.DBRoot)
+                return veItem is NumberRefVEItemType == false;
+            else
+                return base.CanSupportedVeItem(veItem);
+        }
+    }
+}

@@ -1,0 +1,161 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using Talmerex.VisualExpert.Engine.Macro;
+using Talmerex.VisualExpert.Common.Model;
+using Talmerex.VisualExpert.Engine.API.Common;
+
+using Microsoft.Data.SqlClient;
+
+
+namespace Talmerex.VisualExpert.Macros.TransactSQL
+{
+    /// <summary>
+    /// Groups the project's T-SQL objects into category nodes, one per object kind that has items.
+    /// </summary>
+    public class GetTSQLRoot : VETSQLMacroBase
+    {
+        public GetTSQLRoot()
+            : base("TS_GetTSQLRoot", VEMacroType.Kind_Database_Statistics, new VEItemType[] { }, null)
+        {
+            this.ShowIfEmptyResult = false;
+            // Only the public constructor lets the macro run on the root. Subclasses that use the
+            // protected constructor cannot.
+            this.CanExecuteOnTheRoot = true;
+            this.Priority = 4;
+        }
+
+        /// <summary>
+        /// This is for subclasses that reuse this grouping under their own id. They keep the
+        /// default priority and do not run on the root.
+        /// </summary>
+        protected GetTSQLRoot(string id)
+            : base(id, VEMacroType.Kind_Database_Statistics, new VEItemType[] { }, null)
+        {
+            this.ShowIfEmptyResult = false;
+            this.CanExecuteOnTheRoot = false;
+        }
+
+        public override List<VEItemUI> GetResultCore(VEItemUI veitem)
+        {
+            // These are the object kinds that are counted. A category appears below only if its
+            // kind has an entry in the counted results.
+            List<VEItemType> types = new List<VEItemType>();
+            types.Add(VEItemType.TS_Function);
+            types.Add(VEItemType.TS_Procedure);
+
+            types.Add(VEItemType.TS_Trigger);
+            types.Add(VEItemType.TS_Table);
+            types.Add(VEItemType.TS_Schema);
+
+            types.Add(VEItemType.TS_Sequence);
+            types.Add(VEItemType.TS_Type);
+            types.Add(VEItemType.TS_File);
+
+            List<NumberRefVEItemType> resultList = new List<NumberRefVEItemType>();
+            List<VEItemUI> filterItems = new List<VEItemUI>();
+            using (var connection = this.GetNewConnection())
+            {
+                // If no system-object root is found, nothing is counted and an empty list is
+                // returned.
+                VEItemUI rootSyst = this.GetTSQLSytemObjectRoot(connection);
+                if (rootSyst != null)
+                {
+                    filterItems = new List<VEItemUI>();
+                    filterItems.Add(rootSyst);
+                    // The system-object root is passed as the filter item.
+                    resultList = this.GetVEItemTypeRef(connection, veitem, types, filterItems);
+                }
+
+            }
+
+            Dictionary<VEItemType, NumberRefVEItemType> veItemTypes = new Dictionary<VEItemType, NumberRefVEItemType>();
+            // Each counted type must occur once, because Dictionary.Add throws on a duplicate key.
+            resultList.ForEach(X => veItemTypes.Add(X.Type, X));
+
+            // The order of the blocks below sets the order in which the categories are shown.
+            List<VEItemUI> list = new List<VEItemUI>();
+
+            if (veItemTypes.ContainsKey(VEItemType.TS_Function))
+            {
+                // The counted item is reused. Its name, type and icon are overwritten so it acts
+                // as the category node and keeps its count.
+                VEItemUI functions = veItemTypes[VEItemType.TS_Function];
+                functions.Name = "Functions";
+                functions.Type = VEItemType.TS_FunctionCategory;
+                functions.DisplayIcon = VEDisplayIconType.TS_FunctionCategory;
+                list.Add(functions);
+            }
+
+            if (veItemTypes.ContainsKey(VEItemType.TS_Procedure))
+            {
+                VEItemUI procedures = veItemTypes[VEItemType.TS_Procedure];
+                procedures.Name = "Procedures";
+                procedures.Type = VEItemType.TS_ProcedureCategory;
+                procedures.DisplayIcon = VEDisplayIconType.TS_ProcedureCategory;
+                list.Add(procedures);
+            }
+
+            if (veItemTypes.ContainsKey(VEItemType.TS_Index))
+            {
+                VEItemUI indexes = veItemTypes[VEItemType.TS_Index];
+                indexes.Name = "Indexes";
+                indexes.Type = VEItemType.TS_IndexCategory;
+                indexes.DisplayIcon = VEDisplayIconType.TS_IndexCategory;
+                list.Add(indexes);
+            }
+
+            if (veItemTypes.ContainsKey(VEItemType.TS_Schema))
+            {
+                VEItemUI tables = veItemTypes[VEItemType.TS_Schema];
+                tables.Name = "Schemas";
+                tables.Type = VEItemType.TS_SchemaCategory;
+                tables.DisplayIcon = VEDisplayIconType.TS_SchemaCategory;
+                list.Add(tables);
+            }
+
+            if (veItemTypes.ContainsKey(VEItemType.TS_Type))
+            {
+                VEItemUI dataTypes = veItemTypes[VEItemType.TS_Type];
+                dataTypes.Name = "Types";
+                dataTypes.Type = VEItemType.TS_TypeCategory;
+                dataTypes.DisplayIcon = VEDisplayIconType.TS_TypeCategory;
+                list.Add(dataTypes);
+            }
+
+            if (veItemTypes.ContainsKey(VEItemType.TS_Trigger))
+            {
+                VEItemUI triggers = veItemTypes[VEItemType.TS_Trigger];
+                triggers.Name = "Triggers";
+                triggers.Type = VEItemType.TS_TriggerCategory;
+                triggers.DisplayIcon = VEDisplayIconType.TS_TriggerCategory;
+                list.Add(triggers);
+            }
+
+            if (veItemTypes.ContainsKey(VEItemType.TS_Sequence))
+            {
+                VEItemUI sequences = veItemTypes[VEItemType.TS_Sequence];
+                sequences.Name = "Sequences";
+                sequences.Type = VEItemType.TS_SequenceCategory;
+                sequences.DisplayIcon = VEDisplayIconType.TS_SequenceCategory;
+                list.Add(sequences);
+            }
+
+            if (veItemTypes.ContainsKey(VEItemType.TS_File))
+            {
+                VEItemUI files = veItemTypes[VEItemType.TS_File];
+                files.Name = "Files";
+                files.Type = VEItemType.TS_FileCategory;
+                files.DisplayIcon = VEDisplayIconType.TS_FileCategory;
+                list.Add(files);
+            }
+
+            return list;
+        }
+
+        protected override Bitmap InitImg()
+        {
+            return Images.Img.Undefined;
+        }
+    }
+}

@@ -1,0 +1,22 @@
+using Microsoft.Data.SqlClient;
+using Talmerex.VisualExpert.Common;
+using Talmerex.VisualExpert.Common.Model;
+using Talmerex.VisualExpert.Engine.API.Common;
+using Talmerex.VisualExpert.Macros.Global.Performance;
+
+namespace Talmerex.VisualExpert.Macros.TransactSQL.Performance;
+
+public class GetAllSQLStatementExecutionTime : Global.Performance.GetAllSQLStatementExecutionTime
+{
+    /// <summary>
+    /// Limits the shared statement-timing metric to T-SQL procedures under its own macro name.
+    /// </summary>
+    public GetAllSQLStatementExecutionTime() : base("TS_GetAllSQLStatementExecutionTime",
+        VEMacroType.ComputedMetric, new VEItemType[] { VEItemType.TS_SQL_Proc })
+    { }
+
+    public override List<VEItemUI> GetResult(VEItemUI veitem)
+    {
+        return base.GetResult(veitem);
+    }
+}

@@ -1,0 +1,16 @@
+using Talmerex.VisualExpert.Common;
+using Talmerex.VisualExpert.Engine.API.Common;
+using Talmerex.VisualExpert.Macros.Global.Performance;
+
+namespace Talmerex.VisualExpert.Macros.TransactSQL.Performance;
+
+public class GetCalledHierarchyExecutionTime : Global.Performance.GetCalledHierarchyExecutionTime
+{
+    /// <summary>
+    /// Uses the shared call-hierarchy timing logic unchanged.
+    /// </summary>
+    public override List<VEItemUI> GetResult(VEItemUI veitem)
+    {
+        return base.GetResult(veitem);
+    }
+}

@@ -1,0 +1,24 @@
+using Talmerex.VisualExpert.Engine.API.Common;
+using System.Collections.Generic;
+
+namespace Talmerex.VisualExpert.Macros.TransactSQL.Performance
+{
+    /// <summary>
+    /// Transact-SQL variant of the highest-execution-time macro. Only the toolbar image differs
+    /// from the shared base.
+    /// </summary>
+    public class GetHighestExecutionTime : Talmerex.VisualExpert.Macros.Global.Performance.GetHighestExecutionTime
+    {
+        protected override System.Drawing.Bitmap InitImg()
+        {
+            return Images.Img.ve_HighestExecutionTime;
+        }
+
+        public override List<VEItemUI> GetResult(VEItemUI veitem)
+        {
+            // Adds only the Transact-SQL icon. The result comes entirely from the shared
+            // performance macro's GetResult.
+            return (base.GetResult(veitem));
+        }
+    }
+}

@@ -1,0 +1,11 @@
+using Microsoft.Extensions.Caching.Memory;
+
+namespace Talmerex.VisualGuard.WebConsole.Engine.Cache
+{
+    /// <summary>
+    /// Empty class with no members.
+    /// </summary>
+    public class VGLocalMemoryCache
+    {
+    }
+}

@@ -1,0 +1,19 @@
+using ProtoBuf;
+
+namespace Talmerex.VisualExpert.Common.Documentation.Style
+{
+    /// <summary>
+    /// Values are serialized by protobuf-net, so existing numbers must stay fixed and new formats
+    /// must take new numbers.
+    /// </summary>
+    [ProtoContract]
+    public enum VEDocumentationFormat
+    {
+        [ProtoEnum]
+        PDF = 0, 
+        [ProtoEnum]
+        HTML = 1, 
+        [ProtoEnum]
+        RTF = 2
+    }
+}

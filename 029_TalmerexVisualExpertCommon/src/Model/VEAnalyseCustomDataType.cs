@@ -1,0 +1,10 @@
+namespace Talmerex.VisualExpert.Common.Model
+{
+    /// <summary>
+    /// Kinds of custom data that can be stored for an analysis.
+    /// </summary>
+    public enum VEAnalyseCustomDataType
+    {
+        DefectSummary
+    }
+}

@@ -1,0 +1,875 @@
+using ProtoBuf;
+
+namespace Talmerex.VisualExpert.Common.Model
+{
+    /// <summary>
+    /// Serialized with protobuf-net; values are grouped by language or feature in numeric ranges
+    /// (100s common, 2000s PowerBuilder, 3000s PL/SQL, 4000s T-SQL, 8000s .NET, 10000s performance
+    /// and database, 11000s diagram and code rules). Never change an existing value; add new
+    /// entries inside the matching range.
+    /// </summary>
+    [ProtoContract]
+    public enum VEAttributeType
+    {
+        //
+        //For all items
+        //
+
+        /// <summary>
+        /// Unique Id
+        /// </summary>
+        ID = 100,
+        /// <summary>
+        /// e.g. apptest.apptest
+        /// </summary>
+        DeclaredType = 101,
+        /// <summary>
+        /// e.g. apptest , o_emp.of_test
+        /// </summary>
+        DeclarationName = 102,
+        /// <summary>
+        /// From enum VEItemType
+        /// </summary>
+        Type = 103,
+        /// <summary>
+        /// e.g. System.Text.UTF8Encoding
+        /// </summary>
+        Encoding = 104,
+        /// <summary>
+        /// Size in bytes
+        /// </summary>
+        Size = 105,
+        /// <summary>
+        /// e.g. apptest
+        /// </summary>
+        FileName = 106,
+        /// <summary>
+        /// e.g. C:\dev\addl\src\jpetstore-4.0.2\src\main\java\jpetstore.java
+        /// </summary>
+        PhysicalFullPath = 107,
+        /// <summary>
+        /// Holds VESourceCodeParserLocation id after extracting dataobjects.
+        /// </summary>
+        SourceCodeExtracted = 108,
+        /// <summary>
+        /// The image
+        /// </summary>
+        DisplayIcon = 109,
+        /// <summary>
+        /// 2017.08.10.1045
+        /// </summary>
+        Version = 110,
+        /// <summary>
+        /// Comment
+        /// </summary>
+        Comment = 111,
+        /// <summary>
+        /// Column precision
+        /// </summary>
+        ColumnPrecision = 112,
+        /// <summary>
+        /// Column precision changed
+        /// </summary>
+        PrecisionChanged = 113,
+        /// <summary>
+        /// Column datatype changed
+        /// </summary>
+        DataTypeChanged = 114,
+        /// <summary>
+        /// Column type changed
+        /// </summary>
+        ColumnTypeChanged = 115,
+        /// <summary>
+        /// Column index changed
+        /// </summary>
+        ColumnIndexChanged = 116,
+
+        /// <summary>
+        /// Continues the common 100 range after ColumnIndexChanged.
+        /// </summary>
+        SourceControlFullPath = 117,
+
+        /// <summary>
+        /// Last value in the common range; the next common attribute would take 119.
+        /// </summary>
+        LinkStartIndex = 118,
+        //
+        //For SQL Items only
+        //
+
+        /// <summary>
+        /// Execution count
+        /// </summary>
+        SQL_Record_Count = 200,
+
+        //
+        // For DataObjects
+        //
+
+        /// <summary>
+        /// Source Code Location Id (in Source Code Location table)
+        /// Hierarchy Ids form source code location and folder id in the location
+        ///     SourceCodeLocationId.SourceCodeLocationFolderId.ParentId
+        ///
+        /// For AI data Object, its a session id to knw what AI data object created from
+        /// </summary>
+        SourceCodeLocationId = 500,
+        /// <summary>
+        /// Application Id used for MatrixResult
+        /// </summary>
+        ApplicationId = 501,
+        /// <summary>
+        /// Type of the MatrixResult
+        /// </summary>
+        MatrixResultType = 502,
+        /// <summary>
+        /// Relevant identifier. ex. To know the SpeedCheck test the MatrixResult is linked to.
+        /// </summary>
+        ResultId = 503,
+        /// <summary>
+        /// Define if you want to display on screen or AEL allowing to run a macro on Dynamic enumerable results.
+        /// </summary>
+        DynamicEnumrableResult = 504,
+        /// <summary>
+        /// Content result
+        /// </summary>
+        Description = 505,
+
+        //
+        // For VE AI Data Object
+        //
+
+        /// <summary>
+        /// Value of AI Data Object AI Output
+        /// </summary>
+        AIOutputResult = 550,
+        /// <summary>
+        /// Value of AI Data Object AI Output Language, It's a VELanguage
+        /// </summary>
+        AIOutputSourceLanguage = 551,
+        /// <summary>
+        /// Value of Ai Data Object Source Storage, It's a VEStorageType
+        /// </summary>
+        AIStorage = 552,
+        /// <summary>
+        /// Value of Ai Data Object shows AI Code Rule Fixes, It's a bool
+        /// </summary>
+        ShowAICodeRuleFixes = 553,
+
+        /// <summary>
+        /// For Item Defects Object
+        /// </summary>
+        DefectsForItem = 700,
+        /// <summary>
+        /// For CodeRule Defects Object
+        /// </summary>
+        DefectsForCodeRule = 701,
+        /// <summary>
+        /// For Defect Object URL
+        /// </summary>
+        URL = 702,
+        /// <summary>
+        /// For Defect Object Filter, value is string
+        /// </summary>
+        DefectsFilter = 703,
+
+        //
+        // For PowerBuilder items/object
+        //
+
+        /// <summary>
+        /// The DataType.
+        /// </summary>
+        PB_DataType = 2000,
+
+        /// <summary>
+        /// The value for the initialized variable.
+        /// </summary>
+        PB_InitialValue = 2001,
+
+        /// <summary>
+        /// Scope of the variable.
+        /// </summary>
+        PB_VariableScope = 2002,
+
+        /// <summary>
+        /// The type of the function. Possible values are: Function, Subroutine.
+        /// </summary>
+        PB_FunctionType = 2003,
+
+        /// <summary>
+        /// The component name.
+        /// </summary>
+        PB_ComponentName = 2004,
+
+        /// <summary>
+        /// The component modification date.
+        /// </summary>
+        ModificationDate = 2005,
+
+        /// <summary>
+        /// The component size.
+        /// </summary>
+        PB_ComponentSize = 2006,
+
+        /// <summary>
+        /// The internal type.
+        /// </summary>
+        PB_InternalType = 2007,
+
+        /// <summary>
+        /// PowerBuilder component type.
+        /// </summary>
+        PB_Type = 2008,
+
+        /// <summary>
+        /// Doc Pbl
+        /// </summary>
+        PB_DOC_PBL = 2009,
+
+        /// <summary>
+        /// Doc Ancestor
+        /// </summary>
+        PB_DOC_ANSCESTOR = 2010,
+
+        /// <summary>
+        /// Doc Access
+        /// </summary>
+        PB_Access = 2011,
+
+        /// <summary>
+        /// Menu Short cut
+        /// </summary>
+        PB_MENU_SHORTCUT = 2012,
+
+        /// <summary>
+        /// Item is readonly and/or a reference
+        /// </summary>
+        PB_ReadOnlyAndRef = 2013,
+
+        /// <summary>
+        /// Item of Decimal type with precision
+        /// </summary>
+        PB_DecimalPrecision = 2014,
+
+        /// <summary>
+        /// Item array information
+        /// </summary>
+        PB_ArrayDetails = 2015,
+
+        /// <summary>
+        /// Datawindow Attribute name
+        /// </summary>
+        PBDWAttributeValue = 2016,
+
+        /// <summary>
+        /// Menu Text
+        /// </summary>
+        PB_MENU_TEXT = 2017,
+
+        /// <summary>
+        /// Item Is overriden
+        /// </summary>
+        PBOverridenEvent = 2018,
+
+        /// <summary>
+        /// Item is extended
+        /// </summary>
+        PBExtendedEvent = 2019,
+
+        /// <summary>
+        /// Item Is overriden
+        /// </summary>
+        PBOverridenFunction = 2020,
+
+        /// <summary>
+        /// Datawindow attribute
+        /// </summary>
+        PBDescendantOverriden = 2021,
+
+        /// <summary>
+        /// The 2022 to 2025 entries describe update settings of DataWindow columns.
+        /// </summary>
+        PBDWColumnUpdate = 2022,
+
+        PBDWColumnUpdateWhere = 2023,
+
+        PBDWColumnUpdateWhereClause = 2024,
+
+        PBDWColumnUpdateKeyInPlace = 2025,
+
+        PBExtendedMethod = 2026,
+
+        PBOverridenMethod = 2027,
+
+        PBRetrievePBSELECT = 2028,
+
+        PBWorkspacePath = 2029,
+
+        PB_Extended_System_Type = 2030,
+
+        PB_RPCFunction = 2031,
+
+        PBG_File = 2032,
+
+        /// <summary>
+        /// Last PowerBuilder value; the next one would take 2034.
+        /// </summary>
+        PB_Native = 2033,
+        //
+        // For PlSql item/object
+        //
+
+        /// <summary>
+        /// Parameters Type.
+        /// Possible values are: IN,OUT,IN OUT.
+        /// </summary>
+        PL_ParameterType = 3000,
+
+        /// <summary>
+        /// Parameter Data type.
+        /// </summary>
+        PL_ParameterDataType = 3001,
+
+        /// <summary>
+        /// Parameter Default value.
+        /// </summary>
+        PL_ParameterDefaultValue = 3002,
+
+        /// <summary>
+        /// Identify if a Database is a variable is a global or local connection.
+        /// </summary>
+        PL_USER_IS_GLOBAL = 3003,
+
+        /// <summary>
+        /// Identifies the user’s default table space.
+        /// </summary>
+        PL_USER_DEFAULT_TABLESPACE = 3004,
+
+        /// <summary>
+        /// Identifies the user’s temporary table space.
+        /// </summary>
+        PL_USER_TEMP_TABLESPACE = 3005,
+
+        /// <summary>
+        /// Function return type
+        /// </summary>
+        PL_FUNCTION_RETURN_TYPE = 3006,
+
+        /// <summary>
+        /// Function call spec
+        /// </summary>
+        PL_FUNCTION_CALL_SPEC = 3007,
+
+        /// <summary>
+        /// Function external references
+        /// </summary>
+        PL_FUNCTION_EXTERNAL_REFERENCE = 3008,
+
+        /// <summary>
+        /// Procedure call spec
+        /// </summary>
+        PL_PROCEDURE_CALL_SPEC = 3009,
+
+        /// <summary>
+        /// Procedure external references
+        /// </summary>
+        PL_PROCEDURE_EXTERNAL_REFERENCE = 3010,
+
+        /// <summary>
+        /// Type oid
+        /// </summary>
+        PL_TYPE_OID = 3011,
+
+        /// <summary>
+        /// Type Scope
+        /// </summary>
+        PL_TYPE_SCOPE = 3012,
+
+        /// <summary>
+        /// Trigger Type
+        /// </summary>
+        PL_TRIGGER_TYPE = 3013,
+
+        /// <summary>
+        /// Trigger Event
+        /// </summary>
+        PL_TRIGGER_EVENT = 3014,
+
+        /// <summary>
+        /// Trigger DML type
+        /// </summary>
+        PL_TRIGGER_DML_TYPE = 3015,
+
+        /// <summary>
+        /// Trigger State
+        /// </summary>
+        PL_TRIGGER_STATE = 3016,
+
+        /// <summary>
+        /// Trigger Condition
+        /// </summary>
+        PL_TRIGGER_CONDITION = 3017,
+
+        /// <summary>
+        /// Trigger Order
+        /// </summary>
+        PL_TRIGGER_ORDER = 3018,
+
+        /// <summary>
+        /// Synonm Scope
+        /// </summary>
+        PL_SYNONM_SCOPE = 3019,
+
+        /// <summary>
+        /// Synonm Source
+        /// </summary>
+        PL_SYNONM_SOURCE = 3020,
+
+        /// <summary>
+        /// Synonm External Source
+        /// </summary>
+        PL_SYNONM_EXTERNAL_SOURCE = 3021,
+
+        /// <summary>
+        /// Table Scope
+        /// </summary>
+        PL_TABLE_SCOPE = 3022,
+
+        /// <summary>
+        /// Table Type
+        /// </summary>
+        PL_TABLE_TYPE = 3023,
+
+        /// <summary>
+        /// Views Scope
+        /// </summary>
+        PL_VIEW_SCOPE = 3024,
+
+        /// <summary>
+        /// Databaselinks Scope
+        /// </summary>
+        PL_DATABASELINK_SCOPE = 3025,
+
+        /// <summary>
+        /// Column Type
+        /// </summary>
+        PL_COLUMN_TYPE = 3026,
+
+        /// <summary>
+        /// Column Datatype
+        /// </summary>
+        PL_COLUMN_DATATYPE = 3027,
+        /// <summary>
+        /// Column Default Values
+        /// </summary>
+        PL_COLUMN_DEFAULT_VALUE = 3028,
+        /// <summary>
+        /// Source Object
+        /// </summary>
+        PL_SOURCE_OBJECT = 3029,
+
+        /// <summary>
+        /// Ancestor Type
+        /// </summary>
+        PL_ANCESTOR_TYPE = 3030,
+        /// <summary>
+        /// Authid
+        /// </summary>
+        PL_AUTHID = 3031,
+        /// <summary>
+        /// Modifier Clause
+        /// </summary>
+        PL_MODIFIER_CLAUSE = 3032,
+
+        /// <summary>
+        /// SQL Types
+        /// </summary>
+        PL_SQL_TYPE = 3033,
+
+        /// <summary>
+        /// External Reference
+        /// </summary>
+        PL_EXTERNAL_REFERENCE = 3034,
+
+        /// <summary>
+        /// External Languages
+        /// </summary>
+        PL_EXTERNAL_LANGUAGE = 3035,
+
+        /// <summary>
+        /// External Using Reference
+        /// </summary>
+        PL_USING_REFERENCE = 3036,
+
+        /// <summary>
+        /// Data Type
+        /// </summary>
+        PL_DATA_TYPE = 3037,
+
+        /// <summary>
+        /// Default Value
+        /// </summary>
+        PL_DEFAULT_VALUE = 3038,
+
+        /// <summary>
+        /// Cursor Return Type
+        /// </summary>
+        PL_CURSOR_RETURN_TYPE = 3039,
+
+        /// <summary>
+        /// PlSql Block bLabels
+        /// </summary>
+        PL_PLSQL_BLOCK_LABELS = 3040,
+
+        /// <summary>
+        /// Pragmas Types
+        /// </summary>
+        PL_PRAGMA_TYPE = 3041,
+
+        /// <summary>
+        /// Pragmas Reference
+        /// </summary>
+        PL_PRAGMA_REFERENCE = 3042,
+
+        /// <summary>
+        /// Pragmas Value
+        /// </summary>
+        PL_PRAGMA_VALUE = 3043,
+
+        /// <summary>
+        /// Derived Table
+        /// </summary>
+        PL_DERIVED_TABLE = 3044,
+
+        /// <summary>
+        /// Foreign Key On Delete
+        /// </summary>
+        PL_FOREIGN_KEY_ON_DELETE = 3045,
+
+        /// <summary>
+        /// Unique Index
+        /// </summary>
+        PL_UNIQUE_INDEX = 3046,
+
+        /// <summary>
+        /// Bitmap Index
+        /// </summary>
+        PL_BITMAP_INDEX = 3047,
+
+        /// <summary>
+        /// Clustered Index
+        /// </summary>
+        PL_CLUSTERED_INDEX = 3048,
+        /// <summary>
+        /// Dataobject : owner of a DB Item
+        /// </summary>
+        PL_Object_Owner = 3049,
+        /// <summary>
+        /// Dataobject : comment attached to a DB Item
+        /// </summary>
+        PL_DatabaseObject_Comment = 3050,
+        //
+        // For TSql item/object
+        //
+
+        /// <summary>
+        /// On Delete attribute of a Foreign key.
+        /// </summary>
+        TS_FOREIGN_KEY_ON_DELETE = 4000,
+
+        /// <summary>
+        /// On Update attribute of Foreign key.
+        /// </summary>
+        TS_FOREIGN_KEY_ON_UPDATE = 4001,
+
+        /// <summary>
+        /// DataType attribute in a sql statement.
+        /// </summary>
+        TS_DATA_TYPE = 4002,
+
+        /// <summary>
+        /// Either trigger is FOR or INSTEAD OF.
+        /// </summary>
+        TS_TRIGGER_TYPE = 4003,
+
+        /// <summary>
+        /// The trigger event. Optional trigger events are delete, insert, update
+        /// </summary>
+        TS_TRIGGER_EVENT = 4004,
+
+        /// <summary>
+        /// Unique Index.
+        /// </summary>
+        TS_UNIQUE_INDEX = 4005,
+
+        /// <summary>
+        /// Clustered Index.
+        /// </summary>
+        TS_CLUSTERED_INDEX = 4006,
+
+        /// <summary>
+        /// Is the column - Identity.
+        /// </summary>
+        TS_IDENTITY_COLUMN = 4007,
+
+        /// <summary>
+        /// NonClustered Index.
+        /// </summary>
+        TS_NONCLUSTERED_INDEX = 4008,
+        //
+        // for DotNet server
+        //
+
+        /// <summary>
+        /// The type of resource declared in the project.
+        /// </summary>
+        CS_Resource_Type = 8001,
+
+        /// <summary>
+        /// Name of the images of the bitmap image list.
+        /// </summary>
+        CS_Resource_Multiple_Images = 8002,
+
+        /// <summary>
+        /// The modifiers of a CS code item.
+        /// </summary>
+        CS_Modifiers = 8003,
+
+        /// <summary>
+        /// Indicates if the item is overriden or not.
+        /// </summary>
+        CS_Overriden_Modifiers = 8004,
+
+        /// <summary>
+        /// Indicates if the item is abstract or not.
+        /// </summary>
+        CS_Abstract_Modifiers = 8005,
+
+        /// <summary>
+        /// SQL TYPE.
+        /// </summary>
+        SQL_SQL_TYPE = 9000,
+        /// <summary>
+        /// Flag Performance View
+        /// </summary>
+        SQL_Performance_View = 10001,
+        /// <summary>
+        /// Performance View average execution time
+        /// </summary>
+        SQL_Performance_View_AVG_ExecutionTime = 10002,
+        /// <summary>
+        /// Performance view execution total time
+        /// </summary>
+        SQL_Performance_View_Total_ExecutionTime = 10003,
+        /// <summary>
+        /// Performance view execution count
+        /// </summary>
+        SQL_Performance_View_Total_Instance = 10004,
+        /// <summary>
+        /// PLSQL Manual Performance View
+        /// </summary>
+        PLSQL_Performance_View_Manual = 10005,
+
+        /// <summary>
+        /// TSQL Manual Performance View
+        /// </summary>
+        TSQL_Performance_View_Manual = 10006,
+
+        /// <summary>
+        /// DB Object: object owner
+        /// </summary>
+        DB_Object_Owner = 10101,
+
+        /// <summary>
+        /// DB Object: object name
+        /// </summary>
+        DB_Object_Name = 10102,
+
+        /// <summary>
+        /// DB Object: database id
+        /// </summary>
+        DB_Object_DatabaseId = 10103,
+
+        /// <summary>
+        /// DB Object: object type
+        /// </summary>
+        DB_Object_Type = 10104,
+
+        /// <summary>
+        /// DB Object: database
+        /// </summary>
+        DB_Object_Database = 10105,
+
+        /// <summary>
+        /// DB Object: row count
+        /// </summary>
+        DB_Object_RowCount = 10106,
+
+        /// <summary>
+        /// DB Object: table size
+        /// </summary>
+        DB_Object_TableSize = 10107,
+
+        /// <summary>
+        /// Diagram connection
+        /// </summary>
+        Diagram_Connection = 11001,
+
+        /// <summary>
+        /// Diagram layout (sugiyama,tree...)
+        /// </summary>
+        Diagram_Layout = 11002,
+
+        /// <summary>
+        /// Connector color
+        /// </summary>
+        Diagram_ConnectorColor = 11003,
+
+        /// <summary>
+        /// HierarchyDiagram, DataModelDiagram
+        /// </summary>
+        Diagram_Type = 11004,
+
+        /// <summary>
+        /// CreateContainerItem
+        /// </summary>
+        Diagram_CreateContainerItem = 11005,
+
+        /// <summary>
+        /// VEDiagramItemInfo, mouse position
+        /// </summary>
+        Diagram_VEDiagramItemInfo = 11006,
+
+        /// <summary>
+        /// View Up/Down
+        /// </summary>
+        Diagram_View = 11007,
+
+        /// <summary>
+        /// Set table expanded (text or not)
+        /// </summary>
+        Diagram_SetTableExpanded = 11008,
+
+        /// <summary>
+        /// Set diagram item selected
+        /// </summary>
+        Diagram_SetDiagramItemSelected = 11009,
+
+        /// <summary>
+        /// Set diagram merged items
+        /// </summary>
+        Diagram_DiagramMergedItem = 11010,
+
+        /// <summary>
+        /// DiagramZoomFactorInfo
+        /// </summary>
+        Diagram_DiagramZoomFactorInfo = 11011,
+
+        /// <summary>
+        /// DiagramMousePositionInfo
+        /// </summary>
+        Diagram_DiagramMousePositionInfo = 11012,
+        /// <summary>
+        /// Code Rule Integrated Id
+        /// </summary>
+        CodeRule = 11100,
+        /// <summary>
+        /// Code Rule Name
+        /// </summary>
+        CodeRuleName = 11101,
+        /// <summary>
+        /// Target Language for Code Rule
+        /// </summary>
+        CodeRuleTargetLanguage = 11102,
+        /// <summary>
+        /// Category
+        /// </summary>
+        CodeRuleCategory = 11103,
+        /// <summary>
+        /// Severity
+        /// </summary>
+        CodeRuleSeverity = 11104,
+        /// <summary>
+        /// Html Descriptionss
+        /// </summary>
+        HtmlDescription = 11105,
+        /// <summary>
+        /// Code Rule Tech Debt
+        /// </summary>
+        CodeRuleTechDebt = 11106,
+        /// <summary>
+        /// Code Rule Remediation Cost
+        /// </summary>
+        CodeRuleRemediationCost = 11107,
+        /// <summary>
+        /// Powerbuilder Lines Comments Count
+        /// </summary>
+        PB_TotalComments = 11108,
+        /// <summary>
+        /// Powerbuilder Lines Count
+        /// </summary>
+        PB_TotalLines = 11109,
+        /// <summary>
+        /// PlSql Lines Comments Count
+        /// </summary>
+        PL_TotalComments = 11110,
+        /// <summary>
+        /// PlSql Lines Count
+        /// </summary>
+        PL_TotalLines = 11111,
+        /// <summary>
+        /// TSql Lines Comments Count
+        /// </summary>
+        TS_TotalComments = 11112,
+        /// <summary>
+        /// Tsql Lines Count
+        /// </summary>
+        TS_TotalLines = 11113,
+
+        /// <summary>
+        /// CodeRule Ranking
+        /// </summary>
+        CodeRuleRanking = 11114,
+
+        /// <summary>
+        /// Powerbuilder Only Commented Lines Count
+        /// </summary>
+        PB_OnlyCommentedLines = 11115,
+        /// <summary>
+        /// PlSql Only Commented Lines Count
+        /// </summary>
+        PL_OnlyCommentedLines = 11116,
+        /// <summary>
+        /// TSql Only Commented Lines Count
+        /// </summary>
+        TS_OnlyCommentedLines = 11117,
+
+
+        /// <summary>
+        /// Powerbuilder White space Count
+        /// </summary>
+        PB_WhiteSpaceLines = 11118,
+        /// <summary>
+        /// PlSql White space Count
+        /// </summary>
+        PL_WhiteSpaceLines = 11119,
+        /// <summary>
+        /// TSql White space Count
+        /// </summary>
+        TS_WhiteSpaceLines = 11120,
+
+        /// <summary>
+        /// Powerbuilder Total Commented Lines Count
+        /// </summary>
+        PB_TotalCommentedLines = 11121,
+        /// <summary>
+        /// PlSql Total Commented Lines Count
+        /// </summary>
+        PL_TotalCommentedLines = 11122,
+        /// <summary>
+        /// TSql Total Commented Lines Count
+        /// </summary>
+        TS_TotalCommentedLines = 11123
+    }
+}

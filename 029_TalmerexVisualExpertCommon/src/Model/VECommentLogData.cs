@@ -1,0 +1,14 @@
+using ProtoBuf;
+using Talmerex.VisualExpert.VEReport.Model;
+
+namespace Talmerex.VisualExpert.Common.Model;
+
+/// <summary>
+/// Tag 1 is the only field. Any new field needs a new, unused tag number.
+/// </summary>
+[ProtoContract]
+public class VECommentLogData
+{
+    [ProtoMember(1)]
+    public string Comment { get; set; }
+}

@@ -1,0 +1,19 @@
+namespace Talmerex.VisualExpert.Common.Model
+{
+    /// <summary>
+    /// The last three values filter by category rather than by state.
+    /// </summary>
+    public enum VEDefectFilterScope
+    {
+        All,
+        Active,
+        AssignedToMe,
+        NewDefects,
+        Assigned,
+        Unassigned,
+        RecentlyUpdated,
+        Code_Optimization,
+        Security,
+        Optimize_Query
+    };
+}

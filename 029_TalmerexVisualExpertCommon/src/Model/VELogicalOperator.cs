@@ -1,0 +1,10 @@
+namespace Talmerex.VisualExpert.Common.Model;
+
+/// <summary>
+/// Values are explicit, so the numeric codes stay fixed if members are reordered.
+/// </summary>
+public enum VELogicalOperator
+{
+    And = 0,
+    Or = 1,
+}

@@ -1,0 +1,14 @@
+using ProtoBuf;
+using Talmerex.VisualExpert.VEReport.Model;
+
+namespace Talmerex.VisualExpert.Common.Model;
+
+/// <summary>
+/// Tag 1 is part of the wire format. Keep it so saved payloads still load.
+/// </summary>
+[ProtoContract]
+public class VESharedTreeViewResolverData : VESharedCommonData
+{
+    [ProtoMember(1)]
+    public string? TabPanelData { get; set; }
+}

@@ -1,0 +1,14 @@
+namespace Talmerex.VisualExpert.Common.Model;
+
+/// <summary>
+/// Implicit values: Defect is 0.
+/// </summary>
+public enum VETaskType
+{
+    Defect,
+    TreeView,
+    Documentation,
+    Enhancement,
+    Support,
+    Other
+}

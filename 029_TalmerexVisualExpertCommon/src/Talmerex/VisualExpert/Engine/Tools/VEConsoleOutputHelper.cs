@@ -1,0 +1,50 @@
+using System.IO;
+using System.Runtime.InteropServices;
+
+namespace Talmerex.VisualExpert.Engine.Tools
+{
+    public class VEConsoleOutputHelper
+    {
+        #region Internal Invoke Methods
+
+        private static readonly StreamWriter _stdOutWriter;
+
+        private const int ATTACH_PARENT_PROCESS = -1;
+
+        [DllImport("kernel32.dll")]
+        private static extern bool AttachConsole(int dwProcessId);
+
+        /// <summary>
+        /// Any failure here is swallowed. AutoFlush pushes each line out at once, and
+        /// AttachConsole(-1) joins the parent process's console.
+        /// </summary>
+        static VEConsoleOutputHelper()
+        {
+            _stdOutWriter = null;
+            try
+            {
+                Stream outStream = System.Console.OpenStandardOutput();
+                _stdOutWriter = new StreamWriter(outStream);
+                _stdOutWriter.AutoFlush = true;
+                AttachConsole(ATTACH_PARENT_PROCESS);
+            }
+            catch (System.Exception)
+            {
+            }
+        }
+
+        public static void WriteLine(string line , bool needToWriteConsole = false)
+        {
+            // With needToWriteConsole the line is also written through Console, so it can appear
+            // twice.
+            _stdOutWriter.WriteLine(line);
+            if (needToWriteConsole)
+            {
+                System.Console.WriteLine(line);
+            }
+        }
+        #endregion
+
+
+    }
+}

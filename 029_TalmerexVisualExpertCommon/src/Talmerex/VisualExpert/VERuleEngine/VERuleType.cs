@@ -1,0 +1,16 @@
+using System;
+
+namespace Talmerex.VisualExpert.VERuleEngine;
+
+/// <summary>
+/// Implicit values: Bug is 0.
+/// </summary>
+[Serializable]
+public enum VERuleType
+{
+    Bug,
+    Maintainability,
+    Vulnerability,
+    SecurityWarning,
+    Metric,
+}

@@ -1,0 +1,59 @@
+using DevExpress.Diagram.Core;
+using DevExpress.Utils;
+using DevExpress.Xpf.Core;
+using DevExpress.Xpf.Diagram;
+using DevExpress.Xpf.Diagram.ObjectModel;
+using Talmerex.VisualExpert.Common;
+using Talmerex.VisualExpert.Common.Diagram;
+using Talmerex.VisualExpert.Common.Diagram.InputObjects;
+using Talmerex.VisualExpert.Common.Diagram.OutputObjects;
+using Talmerex.VisualExpert.DocumentationV3.API.Objects.Output;
+using Talmerex.VisualExpert.DocumentationV3.Repository.API;
+using Talmerex.VisualExpert.Engine.API.Common;
+using Talmerex.VisualExpert.Engine.API.Common.OutputObjects;
+using Talmerex.VisualExpert.UI.Controles.VueModele;
+using Talmerex.VisualExpert.UI.Diagram.Commands;
+using Talmerex.VisualExpert.UI.Diagram.Layout;
+using Talmerex.VisualExpert.UI.Diagram.Selectors;
+using Talmerex.VisualExpert.UI.Diagram.Services;
+using Talmerex.VisualExpert.UI.Editor;
+using Talmerex.VisualExpert.UI.Fenetres;
+using Talmerex.VisualExpert.UI.Managers;
+using Talmerex.VisualExpert.UI.Services;
+using Talmerex.VisualExpert.UI.Services.Invokation;
+using Talmerex.VisualExpert.UI.VueModeles;
+using Talmerex.VisualExpert.UI.VueModeles.EditeurSQL;
+using System;
+using System.Collections.Concurrent;
+using System.Windows;
+using VisualExpertManager.Constants;
+using static Talmerex.VisualExpert.UI.Diagram.Enums.Enums;
+
+namespace Talmerex.VisualExpert.UI.Diagram.Extensions
+{
+    /// <summary>
+    /// Sizes the control to its content and fits the drawing without zooming in past 100 %.
+    /// </summary>
+    internal static class DiagramControlSizeHelper
+    {
+        [Obsolete]
+        internal static void FitToItemsSize(this DiagramControl diagramControl, double fitToDrawingMargin = 24.0)
+        {
+            // An empty diagram has no item bounds, so the drawing bounds are used.
+            Rect rect = diagramControl.Items.Count == 0 ? diagramControl.Controller.ActualDrawingBounds : diagramControl.Controller.ItemsBounds;
+            // The margin is added on every side, so 24 adds 48 to both width and height.
+            rect = DiagramNativeMathHelper.InflateRect(rect, new ThicknessInfo(fitToDrawingMargin));
+            diagramControl.Height = rect.Height;
+            diagramControl.Width = rect.Width;
+            // Zoom is reset before fitting so FitToDrawing starts from a known scale.
+            diagramControl.ZoomFactor = 1.0;
+            diagramControl.FitToDrawing();
+            // Fitting may enlarge small drawings; zoom is capped at 1.0 so items never appear
+            // larger than their real size.
+            if (diagramControl.ZoomFactor > 1.0)
+            {
+                diagramControl.ZoomFactor = 1.0;
+            }
+        }
+    }
+}

@@ -1,0 +1,16 @@
+using Talmerex.VisualExpert.Common.Model;
+using Talmerex.VisualExpert.Engine.API.Common;
+
+namespace Talmerex.VisualExpert.Engine.Macro.Options
+{
+    /// <summary>
+    /// This export takes no arguments yet; it stands in as a placeholder type.
+    /// </summary>
+    public class VEExportMacroArgs
+    {
+        public VEExportMacroArgs()
+        {
+
+        }
+    }
+}

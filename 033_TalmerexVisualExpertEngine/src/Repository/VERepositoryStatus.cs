@@ -1,0 +1,17 @@
+namespace Talmerex.VisualExpert.Engine.Repository
+{
+    /// <summary>
+    /// InvalidServerConnection is 0, the default; Ready is the last value, 7.
+    /// </summary>
+    public enum VERepositoryStatus
+    {
+        InvalidServerConnection,
+        InvalidConnection,
+        InvalidRights,
+        NeedCreateDatabase,
+        NeedCreateSchema,
+        NeedMigrateSchema,
+        NeedUpdateInternalData,
+        Ready
+    }
+}

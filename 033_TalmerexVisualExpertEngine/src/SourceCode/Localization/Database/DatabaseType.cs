@@ -1,0 +1,21 @@
+using ProtoBuf;
+
+namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.Database
+{
+    /// <summary>
+    /// Defines a list of the supported database project
+    /// </summary>
+    [ProtoContract]
+    public enum DatabaseType
+    {
+        /// <summary>
+        /// protobuf-net stores the implicit values 0–2; keep the order.
+        /// </summary>
+        [ProtoEnum]
+        SqlServer,
+        [ProtoEnum]
+        Oracle,
+        [ProtoEnum]
+        ASE
+    }
+}

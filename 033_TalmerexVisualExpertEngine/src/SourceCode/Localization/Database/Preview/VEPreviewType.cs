@@ -1,0 +1,15 @@
+namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.Database.Preview
+{
+    /// <summary>
+    /// Allow the type of the preview
+    /// </summary>
+    public enum VEPreviewType
+    {
+        /// <summary>
+        /// Database is 0, the default preview type.
+        /// </summary>
+        Database,
+        GroupFilter,
+        Filter
+    }
+}

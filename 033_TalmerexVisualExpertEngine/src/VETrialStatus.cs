@@ -1,0 +1,15 @@
+namespace Talmerex.VisualExpert.Engine
+{
+    /// <summary>
+    /// Implicit values 0–5; inserting a member shifts every later value.
+    /// </summary>
+    public enum VETrialStatus
+    {
+        NO_KEY_LESS_30DAYS,
+        NO_KEY_AFTER_30DAYS,
+        TRIAL_KEY_ACTIVE,
+        NO_KEY_AFTER_30DAYS_USED_TRIALKEY,
+        PRODUCTION,
+        NOT_COMPATIBLE_VERSION
+    }
+}

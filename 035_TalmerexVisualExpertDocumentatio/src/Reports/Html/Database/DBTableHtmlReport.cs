@@ -1,0 +1,144 @@
+using MK.Commons.Attributes;
+
+using Talmerex.VisualExpert.Common.Model;
+using Talmerex.VisualExpert.DocumentationV3.DataTemplate;
+using Talmerex.VisualExpert.DocumentationV3.DataTemplate.Database;
+using Talmerex.VisualExpert.DocumentationV3.Exporter;
+using Talmerex.VisualExpert.DocumentationV3.Reports.Html.Common;
+using Talmerex.VisualExpert.DocumentationV3.Reports.Model;
+using Talmerex.VisualExpert.DocumentationV3.Settings;
+using Talmerex.VisualExpert.DocumentationV3.Tools;
+using Talmerex.VisualExpert.Engine.API.Common;
+using System.IO;
+using System.Text;
+
+namespace Talmerex.VisualExpert.DocumentationV3.Reports.Html.Database
+{
+    /// <summary>
+    /// This class provides the development methods of a Table or View page Html report
+    /// </summary>
+    internal class DBTableHtmlReport : VEHtmlReportBase, VEIReport
+    {
+        #region INTERFACE VEIReport IMPLEMENTATION
+
+        /// <summary>
+        /// This method provides a deep copy of the Html Report Model 
+        /// </summary>
+        /// <returns></returns>
+        public override VEIReport Clone()
+        {
+            // Returns a fresh instance with no data or settings. SetData and SetSetting must both
+            // be called before Generate.
+            return new DBTableHtmlReport();
+        }
+
+        /// <summary>
+        /// This method provides the report type Id
+        /// </summary>
+        public override VEReportType ReportTypeId { get { return VEReportType.DBTableHtmlReport; } }
+
+        /// <summary>
+        /// This method provides the data template type Id 
+        /// </summary>
+        public override VEDataTemplateType DataTemplateId { get { return VEDataTemplateType.DBTable; } }
+        
+        /// <summary>
+        /// This method sets the report data 
+        /// </summary>
+        /// <param name="node"></param>
+        /// <param name="data"></param>
+        public virtual void SetData(VEDocNode node, VEIDocDataTemplate data)
+        {
+            // The base class is set up before the typed data is stored.
+            base.SetData(node, data);
+            // This cast throws InvalidCastException if the data is not DBTableData.
+            this.DataReport = (DBTableData)data;
+        }
+
+        /// <summary>
+        /// Stays null until SetData runs, and Generate reads it directly.
+        /// </summary>
+        private DBTableData DataReport { get; set; }
+
+        /// <summary>
+        /// This method release the memory used by the object 
+        /// </summary>
+        public override void Dispose()
+        {
+            // Only the base class holds resources to release.
+            base.Dispose();
+        }
+
+        /// <summary>
+        /// This method sets the report settings
+        /// </summary>
+        /// <param name="dd"> the report settings</param>
+        public void SetSetting(VEDocumentationSettingBase dd)
+        {
+            // This cast throws InvalidCastException if the setting passed in is not a
+            // DBTableSetting.
+            this.Settings = (DBTableSetting)dd;
+        }
+
+        /// <summary>
+        /// Stays null until SetSetting runs. Every section in Generate checks one of its flags.
+        /// </summary>
+        internal DBTableSetting Settings { get; set; }
+
+        public SettingId SettingId { get { return SettingId.DBTable; } }
+
+        #endregion INTERFACE VEIReport IMPLEMENTATION
+        
+        /// <summary>
+        /// The script comes before the columns, indexes, constraints and triggers. Each section is
+        /// gated by its own flag, and the order of the appends is the order on the page. The column
+        /// listing is given VEItemType.DBTable.
+        /// </summary>
+        internal override void Generate(VEExporterBase docExporter, StreamWriter htmlPage)
+        {
+            StringBuilder strBuilderHtmlPage = new StringBuilder();
+            // The creator is disposed before the page is written, so all of its output must be
+            // appended inside this block.
+            using (VECommonHtmlCreator htmlCreator = new VECommonHtmlCreator(docExporter))
+            {
+                // Add the HTML START to build the report header in HTML
+                strBuilderHtmlPage.Append(htmlCreator.StartHtmlPage());
+                
+                // Add the page title
+                strBuilderHtmlPage.Append(htmlCreator.CreatePageTitle((string)this.DataReport.Name, this.DataReport.VEItem.DisplayIcon, this.DataReport.ItemLocationContainers));
+
+                //Add Clearfix
+                strBuilderHtmlPage.Append(htmlCreator.AddClearfix());
+
+                // Add Plsql Script
+                if (this.Settings.ShowPlSqlScript)strBuilderHtmlPage.Append(htmlCreator.CreateSourceCode(DataReport.PlSqlScript, "lang-sql"));
+
+                // Add Columns
+                if (this.Settings.ShowColumns)strBuilderHtmlPage.Append(htmlCreator.CreateColumnListing(this.DataReport.Columns, VEItemType.DBTable));
+
+                // Add Indexes
+                if (this.Settings.ShowIndexes)strBuilderHtmlPage.Append(htmlCreator.CreateIndexListing(this.DataReport.Indexes));
+
+                // Add Check Constraints
+                if (this.Settings.ShowCheckConstraints)strBuilderHtmlPage.Append(htmlCreator.CreateCheckConstraints(this.DataReport.CheckConstraints));
+
+                // Add Triggers
+                if (this.Settings.ShowTriggers)strBuilderHtmlPage.Append(htmlCreator.CreateTriggersListingForTableOrView(this.DataReport.Triggers));
+
+                // Add References
+                if (this.Settings.ShowReferences)strBuilderHtmlPage.Append(htmlCreator.CreateDBReferences(this.DataReport.References, this.DataReport.VEItem));
+
+                // Add Impacted Items
+                if (this.Settings.ShowImpactAnalysis)strBuilderHtmlPage.Append(htmlCreator.CreateDBImpactAnalysis(this.DataReport.ImpactAnalysis, this.DataReport.VEItem));
+
+                // Add the END template
+                strBuilderHtmlPage.Append(htmlCreator.EndHtmlPage());
+
+            }
+
+            // This is the single write to the stream, so a failure partway through leaves the
+            // stream untouched.
+            htmlPage.Write(strBuilderHtmlPage.ToString());
+        }
+    }
+}

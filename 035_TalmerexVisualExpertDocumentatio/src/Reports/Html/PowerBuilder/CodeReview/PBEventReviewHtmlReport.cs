@@ -1,0 +1,97 @@
+using System.IO;
+using System.Linq;
+using System.Text;
+using Talmerex.VisualExpert.DocumentationV3.Exporter;
+using Talmerex.VisualExpert.DocumentationV3.Reports.Model;
+using Talmerex.VisualExpert.DocumentationV3.DataTemplate.PowerBuilder.CodeReview;
+using Talmerex.VisualExpert.Engine.API.Common;
+using Talmerex.VisualExpert.DocumentationV3.Tools;
+using Talmerex.VisualExpert.DocumentationV3.DataTemplate;
+
+namespace Talmerex.VisualExpert.DocumentationV3.Reports.Html.PowerBuilder.CodeReview
+{
+    /// <summary>
+    /// Code review page for one PowerBuilder event: its source code followed by the code rules it
+    /// does not follow.
+    /// </summary>
+    class PBEventReviewHtmlReport : VEHtmlReportBase, VEIReport
+    {
+        #region Properties
+
+        public virtual void SetData(Engine.API.Common.VEDocNode node, VEIDocDataTemplate data)
+        {
+            base.SetData(node, data);
+
+            // The cast throws if the template is not PBEventReviewData.
+            this.DataReport = (PBEventReviewData)data;
+        }
+
+        private PBEventReviewData DataReport
+        {
+            get;
+            set;
+        }
+
+        #endregion Properties
+
+        #region Methods
+
+        public override void Dispose()
+        {
+            base.Dispose();
+        }
+
+        /// <summary>
+        /// Creates the clone.
+        /// </summary>
+        /// <returns>A newly created <see cref="VisualExpert.DocumentationV3.Reports.Html.PowerBuilder.CodeReview.PBEventReviewHtmlReport"/>.</returns>
+        public override VEIReport Clone()
+        {
+            return new PBEventReviewHtmlReport();
+        }
+
+        /// <summary>
+        /// Get the report Term identifier.
+        /// </summary>
+        public override VisualExpert.Common.Model.VEReportType ReportTypeId
+        {
+            get { return VisualExpert.Common.Model.VEReportType.PB_EventReview; }
+        }
+
+        public override VisualExpert.Common.Model.VEDataTemplateType DataTemplateId
+        {
+            get { return VisualExpert.Common.Model.VEDataTemplateType.PB_EventReview; }
+        }
+
+        /// <summary>
+        /// Generate html pages into HTML folder of XmlExtractionResult.
+        /// </summary>
+        /// <param name="htmlPage">The html page being generated.</param>
+        internal override void Generate(VEExporterBase docExporter, StreamWriter htmlPage)
+        {
+            // The page is built in memory and written once at the end.
+            StringBuilder sb = new StringBuilder();
+
+            using (VECommonHtmlCreator vecrea = new VECommonHtmlCreator(docExporter))
+            {
+                sb.Append(vecrea.StartHtmlPage());
+
+                sb.Append(vecrea.CreatePageTitle(this.DataReport.Name, this.DataReport.VEItem.DisplayIcon, this.DataReport.ItemLocationContainers));
+
+                sb.Append(vecrea.AddClearfix());
+
+                // "lang-pb" is passed to the source code section as a language marker for the
+                // PowerBuilder code shown.
+                sb.Append(vecrea.CreateSourceCode(this.DataReport.SourceCode, "lang-pb"));
+
+                sb.Append(vecrea.CreateCodeInspectionRulesListing(DataReport.CodeRulesNotFollowed));
+
+                sb.Append(vecrea.EndHtmlPage(false));
+            }
+
+            htmlPage.Write(sb.ToString());
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,242 @@
+using Talmerex.VisualExpert.Common.Model;
+using Talmerex.VisualExpert.Common;
+using Antlr.Runtime;
+
+namespace Talmerex.VisualExpert.ParserV2
+{
+	/// <summary>
+	/// Classe d'utilitaires sur les DBItemType communs entre Oracle et SqlServer
+	/// </summary>
+	public class CommonDBTypeManager
+	{
+		/// <summary>
+		/// Any type not listed, including null-like or unknown enum values, gives false. The server
+		/// types here match the Servers cases in GetItemGroup.
+		/// </summary>
+		public static bool IsServer(VEItemType itemType)
+		{
+			bool result = false;
+			switch (itemType)
+			{
+				case VEItemType.FakeOracleServer:
+				case VEItemType.OracleSp:
+				case VEItemType.MySqlSp:
+				case VEItemType.SQLServer:
+					result = true;
+					break;
+			}
+			return result;
+		}
+
+		/// <summary>
+		/// Covers the Oracle placeholder database and the instance, as well as the MySQL and SQL
+		/// Server databases. This list matches the Databases cases in GetItemGroup.
+		/// </summary>
+		public static bool IsDatabase(VEItemType itemType)
+		{
+			bool result = false;
+			switch (itemType)
+			{
+				case VEItemType.FakeOracleDatabase:
+				case VEItemType.OracleDatabaseInstance:
+				case VEItemType.MySqlDatabase:
+				case VEItemType.SqlServerDatabase:
+					result = true;
+					break;
+			}
+			return result;
+		}
+
+		/// <summary>
+		/// True for Oracle, MySQL and SQL Server schema-level types, including the Oracle
+		/// placeholder user. SqlServerDatabaseRoot and SqlServerUser are not in this list, although
+		/// GetItemGroup places them in Schemas.
+		/// </summary>
+		public static bool IsSchema(VEItemType itemType)
+		{
+			bool result = false;
+			switch (itemType)
+			{
+				case VEItemType.FakeOracleUser:
+				case VEItemType.OracleDatabaseRoot:
+				case VEItemType.MySqlSchema:
+				case VEItemType.OracleUser:
+				case VEItemType.OracleDatabaseUser:
+				case VEItemType.SqlServerDatabaseSchema:
+					result = true;
+					break;
+			}
+			return result;
+		}
+
+		/// <summary>
+		/// This list must match the SchemaObjects cases in GetItemGroup; a type added to only one
+		/// of the two makes the check and the grouping disagree.
+		/// </summary>
+		public static bool IsSchemaObject(VEItemType itemType)
+		{
+			switch (itemType)
+			{
+				// Oracle
+				case VEItemType.Element:
+				case VEItemType.OracleFakeProcedure:
+				case VEItemType.OracleFakeFunction:
+				case VEItemType.OracleAppUnknown:
+				case VEItemType.OracleStoredProcedure:
+				case VEItemType.OracleFunction:
+				case VEItemType.OraclePackage:
+				case VEItemType.OraclePackageBody:
+				case VEItemType.OracleType:
+				case VEItemType.OracleTypeBody:
+				case VEItemType.OracleTrigger:
+				case VEItemType.OracleUserTable:
+				case VEItemType.OracleView:
+				case VEItemType.OracleIndex:
+				case VEItemType.OracleSequence:
+				case VEItemType.OracleSynonym:
+				case VEItemType.OraclePublicSynonym:
+				case VEItemType.OracleMaterializedView:
+				case VEItemType.OracleDBLink:
+
+				// Mysql
+				case VEItemType.MySqlTable:
+
+				// SqlServer
+				case VEItemType.SqlServerTable:
+				case VEItemType.SqlServerView:
+				case VEItemType.SqlServerStoredProcedure:
+				case VEItemType.SqlServerScalarFunction:
+				case VEItemType.SqlServerTableFunction:
+				case VEItemType.SqlServerIndex:
+				case VEItemType.SqlServerTrigger:
+				case VEItemType.SqlServerInlineFunction:
+				case VEItemType.SqlServerSynonym:
+				case VEItemType.SqlServerSequence:
+				case VEItemType.SqlServerTableType:
+				case VEItemType.SqlServerDefinedType:
+				case VEItemType.SqlServerPartitionFunction:
+				case VEItemType.SqlServerExternalResourceFolder:
+				case VEItemType.SqlServerExternalObject:
+				case VEItemType.SqlServerExternalResourceGroup:
+                return (true);
+			}
+			return false;
+		}
+
+		/// <summary>
+		/// True only for the listed column types. SqlServerIndexColumn is not included, although
+		/// GetItemGroup returns Columns for it.
+		/// </summary>
+		public static bool IsColumnObject(VEItemType itemType)
+		{
+			switch(itemType)
+			{
+				case VEItemType.Column:
+				case VEItemType.OracleUserTableColumn:
+				case VEItemType.MySqlTableColumn:
+				case VEItemType.SqlServerTableColumn:
+				case VEItemType.SqlServerViewColumn:
+					return true;
+				default:
+					return false;
+			}
+		}
+
+		/// <summary>
+		/// Retourne la catégorie d'objets à laquelle appartient l'item passé en paramètre.
+		/// </summary>
+		/// <param name="itemType"></param>
+		/// <returns></returns>
+		public static DBItemGroup GetItemGroup(VEItemType itemType)
+		{
+			// Each type belongs to exactly one group, since every case returns directly.
+			// ApplicationRoot is a group of its own above servers.
+			switch (itemType)
+			{
+				case VEItemType.ApplicationRoot:
+					return DBItemGroup.Application;
+				// Serveurs
+				case VEItemType.FakeOracleServer:
+				case VEItemType.OracleSp:
+				case VEItemType.MySqlSp:
+				case VEItemType.SQLServer:
+					return DBItemGroup.Servers;
+
+				// Bases
+				case VEItemType.FakeOracleDatabase:
+				case VEItemType.OracleDatabaseInstance:
+				case VEItemType.MySqlDatabase:
+				case VEItemType.SqlServerDatabase:
+					return DBItemGroup.Databases;
+
+				// Schémas
+				case VEItemType.FakeOracleUser:
+				case VEItemType.OracleDatabaseRoot:
+				case VEItemType.OracleUser:
+				case VEItemType.OracleDatabaseUser:
+				case VEItemType.MySqlSchema:
+				case VEItemType.SqlServerDatabaseSchema:
+				// SqlServerDatabaseRoot and SqlServerUser count as schemas here, but IsSchema
+				// returns false for them, so grouping and the IsSchema test disagree for these two
+				// types.
+				case VEItemType.SqlServerDatabaseRoot:
+				case VEItemType.SqlServerUser:
+					return DBItemGroup.Schemas;
+				
+				// Objets des schémas
+				case VEItemType.Element:
+				case VEItemType.OracleFakeProcedure:
+				case VEItemType.OracleFakeFunction:
+				case VEItemType.OracleAppUnknown:
+				case VEItemType.OracleStoredProcedure:
+				case VEItemType.OracleFunction:
+				case VEItemType.OraclePackage:
+				case VEItemType.OraclePackageBody:
+				case VEItemType.OracleType:
+				case VEItemType.OracleTypeBody:
+				case VEItemType.OracleTrigger:
+				case VEItemType.OracleUserTable:
+				case VEItemType.OracleView:
+				case VEItemType.OracleIndex:
+				case VEItemType.OracleSequence:
+				case VEItemType.OracleSynonym:
+				case VEItemType.OraclePublicSynonym:
+				case VEItemType.OracleMaterializedView:
+				case VEItemType.OracleDBLink:
+				case VEItemType.MySqlTable:
+				case VEItemType.SqlServerTable:
+				case VEItemType.SqlServerView:
+				case VEItemType.SqlServerStoredProcedure:
+				case VEItemType.SqlServerScalarFunction:
+				case VEItemType.SqlServerTableFunction:
+				case VEItemType.SqlServerIndex:
+				case VEItemType.SqlServerTrigger:
+				case VEItemType.SqlServerInlineFunction:
+				case VEItemType.SqlServerSynonym:
+				case VEItemType.SqlServerSequence:
+				case VEItemType.SqlServerTableType:
+				case VEItemType.SqlServerDefinedType:
+				case VEItemType.SqlServerPartitionFunction:
+				case VEItemType.SqlServerExternalResourceFolder:
+				case VEItemType.SqlServerExternalObject:
+				case VEItemType.SqlServerExternalResourceGroup:
+                    return DBItemGroup.SchemaObjects;
+
+				// Colonnes des tables, types et packages
+
+				case VEItemType.Column:
+				case VEItemType.OracleUserTableColumn:
+				case VEItemType.MySqlTableColumn:
+				case VEItemType.SqlServerTableColumn:
+				// SqlServerIndexColumn is grouped with columns here, while IsColumnObject returns
+				// false for it.
+				case VEItemType.SqlServerIndexColumn:
+				case VEItemType.SqlServerViewColumn:
+					return DBItemGroup.Columns;
+			}
+			// Any type that is not listed, such as an unmapped or newly added enum value, falls
+			// here instead of raising an error.
+			return DBItemGroup.Others;
+		}
+	}
+}

@@ -1,0 +1,15 @@
+namespace Talmerex.VisualGuard.Security.CraftSystem.cache
+{
+    /// <summary>
+    /// VGCraftCacheTokenInternal
+    /// </summary>
+    class VGCraftCacheTokenInternal
+    {
+        /// <summary>
+        /// Constructor
+        /// </summary>
+        public VGCraftCacheTokenInternal()
+        {
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace Talmerex.VisualGuard.Security.CraftSystem.Cache
+{
+    /// <summary>
+    /// Has no members.
+    /// </summary>
+    internal class VGCraftCacheTokenInternal
+    {
+    }
+}

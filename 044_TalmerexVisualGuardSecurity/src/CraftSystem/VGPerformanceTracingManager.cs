@@ -1,0 +1,92 @@
+namespace Talmerex.VisualGuard.Security.CraftSystem
+{
+    using System;
+    using System.Collections.Generic;
+    using Talmerex.VisualGuard.Security.Logging;
+    using Talmerex.VisualGuard.Security.Common;
+
+    /// <summary>
+    /// VGPerformanceTracingManager
+    /// </summary>
+    internal sealed class VGPerformanceTracingManager
+    {
+        /// <summary>
+        /// The lock is taken only when adding a key; lookups, enumeration and Clear run without it.
+        /// </summary>
+        private volatile Dictionary<String, VGPerformanceTracingItemInformation> _lstPerformanceTracingItemInformation = new Dictionary<String, VGPerformanceTracingItemInformation>();
+        Object LOCK = new Object();
+
+        /// <summary>
+        /// Construct a new instance of the <see cref="VGPerformanceTracingManager"/> class.
+        /// </summary>
+        internal VGPerformanceTracingManager()
+        {
+        }
+
+        /// <summary>
+        /// Do memory contains the Performance Tracing Information for method
+        /// </summary>
+        /// <param name="methodName">Method Name</param>
+        /// <returns>True if its have information for methodname</returns>
+        internal Boolean ContainsMethod(String methodName)
+        {
+            return this._lstPerformanceTracingItemInformation.ContainsKey(methodName);
+        }
+
+        /// <summary>
+        /// Set Elapsed Time for Operation
+        /// </summary>
+        /// <param name="methodName">The Method Name</param>
+        /// <param name="elapsedTimeForOperation">The Elpased Time for Operation</param>
+        internal void SetElapsedTimeForOperation(String methodName, TimeSpan elapsedTimeForOperation)
+        {
+            VGPerformanceTracingItemInformation internalPerformanceTracingItemInformation = null;
+
+            // The check is made without the lock, followed by a second check under the lock when
+            // the key is absent.
+            if (this._lstPerformanceTracingItemInformation.ContainsKey(methodName))
+            {
+                internalPerformanceTracingItemInformation = this._lstPerformanceTracingItemInformation[methodName];
+            }
+            else
+            {
+                lock (this.LOCK)
+                {
+                    // The second check stops two threads from adding the same method at once,
+                    // since Dictionary.Add throws on a duplicate key.
+                    if (this._lstPerformanceTracingItemInformation.ContainsKey(methodName) == false)
+                    {
+                        internalPerformanceTracingItemInformation = new VGPerformanceTracingItemInformation(methodName);
+                        this._lstPerformanceTracingItemInformation.Add(methodName, internalPerformanceTracingItemInformation);
+                    }
+                }
+            }
+
+            // If another thread added the method between the two checks, the item stays null and
+            // this call's timing is not recorded.
+            if (internalPerformanceTracingItemInformation != null)
+            {
+                internalPerformanceTracingItemInformation.AddTimeTakenForOperation(elapsedTimeForOperation);
+            }
+        }
+
+        /// <summary>
+        /// Get All Performance Tracing Items
+        /// </summary>
+        /// <returns>List of VGPerformanceTracingItemInformation</returns>
+        internal List<VGPerformanceTracingItemInformation> GetAllPerformanceTracingItems()
+        {
+            // A new list is returned, so callers can keep it while the dictionary changes; the
+            // items themselves are shared.
+            return new List<VGPerformanceTracingItemInformation>(this._lstPerformanceTracingItemInformation.Values);
+        }
+
+        /// <summary>
+        /// Clear the Performance Tracing Information
+        /// </summary>
+        internal void Clear()
+        {
+            this._lstPerformanceTracingItemInformation.Clear();
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace Talmerex.VisualGuard.Security.Documentation
+{
+    /// <summary>
+    /// Adds nothing to the base flags.
+    /// </summary>
+    [System.SerializableAttribute()]
+    public class VGModuleDocumentationSettings : VGDocumentationSettingsBase
+    {
+    }
+}

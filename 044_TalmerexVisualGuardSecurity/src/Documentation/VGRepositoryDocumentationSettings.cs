@@ -1,0 +1,13 @@
+using Talmerex.VisualGuard.Security.Domain.Documentation;
+using Talmerex.VisualGuard.Security.Domain.Profiles;
+
+namespace Talmerex.VisualGuard.Security.Documentation
+{
+    /// <summary>
+    /// Adds nothing to the base flags.
+    /// </summary>
+    [System.SerializableAttribute()]
+    public class VGRepositoryDocumentationSettings : VGDocumentationSettingsBase
+    {
+    }
+}

@@ -1,0 +1,12 @@
+using Talmerex.VisualGuard.Security.Domain.Profiles;
+
+namespace Talmerex.VisualGuard.Security.Documentation
+{
+    /// <summary>
+    /// Adds nothing to the base flags.
+    /// </summary>
+    [System.SerializableAttribute()]
+    public class VGUserProfileAttributeDocumentationSettings : VGDocumentationSettingsBase
+    {
+    }
+}

@@ -1,0 +1,66 @@
+using System;
+
+using Talmerex.VisualGuard.Security.Caching;
+using Talmerex.VisualGuard.Security.Configuration;
+
+using System.Runtime.Serialization;
+using System.Security.Permissions;
+
+namespace Talmerex.VisualGuard.Security.IdentityServer.VGScopes.VGIdentityResources
+{
+    /// <summary>
+    /// Serializable scope for the list of accessible roles. The scope type goes through the shared
+    /// serialization values.
+    /// </summary>
+    [Serializable]
+    internal sealed class VGRolesScope : VGIdentityResource, VGIScope, ISerializable
+    {
+        private VGScopeType _scopeType;
+
+        public VGRolesScope()
+        {
+            ScopeType = VGScopeType.VGRoles;
+            // The scope name is taken from the enum member, so renaming that member changes the
+            // name clients request.
+            Name = ScopeType.ToString();
+            DisplayName = "VGRoles";
+            Description = "It requests access for the list of accessible roles";
+            // This lookup depends on ScopeType, so it has to stay after the assignment above.
+            UserClaims = VGIdentityServerCommonFunctions.GetMappedClaimsForVGScope(ScopeType);
+            Emphasize = false;
+        }
+
+        [PermissionSet(SecurityAction.LinkDemand, Name = "FullTrust")]
+        void ISerializable.GetObjectData(SerializationInfo info, StreamingContext context)
+        {
+            GetObjectData(info, context);
+
+            // This must come before LoadSerializationInfo, or the scope type is not written.
+            _serializationValues.SetValue<VGScopeType>("scopeType", ScopeType);
+
+            _serializationValues.LoadSerializationInfo(info);
+        }
+
+        internal VGRolesScope(SerializationInfo info, StreamingContext context)
+            : base(info, context)
+        {
+            // If the key is missing, ScopeType stays at its default enum value.
+            if (_serializationValues.ContainsKey("scopeType"))
+            {
+                ScopeType = _serializationValues.GetValue<VGScopeType>("scopeType");
+            }
+        }
+
+        public VGScopeType ScopeType
+        {
+            get
+            {
+                return _scopeType;
+            }
+            private set
+            {
+                _scopeType = value;
+            }
+        }
+    }
+}

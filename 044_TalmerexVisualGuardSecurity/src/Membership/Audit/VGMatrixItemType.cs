@@ -1,0 +1,13 @@
+namespace Talmerex.VisualGuard.Security.Membership.Audit
+{
+    /// <summary>
+    /// None is the zero default.
+    /// </summary>
+    public enum VGMatrixItemType
+    {
+        None,
+        Role,
+        Permission,
+        Group
+    }
+}

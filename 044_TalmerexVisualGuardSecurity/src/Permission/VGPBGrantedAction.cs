@@ -1,0 +1,151 @@
+using System;
+
+using System.Runtime.Serialization;
+using Talmerex.VisualGuard.Security.Common;
+
+namespace Talmerex.VisualGuard.Security.Permission
+{
+    [Serializable]
+    public class VGPBGrantedAction : VGIGrantedAction, ICloneable, ISerializable
+    {
+        /// <summary>
+        /// Keeps every value read from the stream, including keys this version does not know.
+        /// GetObjectData writes them back.
+        /// </summary>
+        private VGSerializationVersionning _serializationValues = new VGSerializationVersionning();
+
+        private Guid _id = Guid.Empty;
+
+        /// <summary>
+        /// Each new action gets its own id. Clone keeps the id instead.
+        /// </summary>
+        public VGPBGrantedAction()
+        {
+            _id = Guid.NewGuid();
+        }
+
+        private VGPBGrantedAction(SerializationInfo info, StreamingContext context)
+        {
+            _serializationValues = new VGSerializationVersionning(info);
+            if (_serializationValues.ContainsKey("Id"))
+            {
+                _id = _serializationValues.GetValue<Guid>("Id");
+            }
+            else
+            {
+                // Data without an "Id" gets a fresh id, so it differs every time such data is
+                // loaded.
+                _id = Guid.NewGuid();
+            }
+
+            // If one read fails, that property and every property after it stay null. The
+            // properties read before it keep their values.
+            try
+            {
+                ActionType = _serializationValues.GetValue<string>("ActionType");
+                DisplayName = _serializationValues.GetValue<string>("DisplayName");
+                Description = _serializationValues.GetValue<string>("Description");
+                CallingObj = _serializationValues.GetValue<string>("CallingObj");
+                CallingEvent = _serializationValues.GetValue<string>("CallingEvent");
+                Target = _serializationValues.GetValue<string>("Target");
+                EventToExecute = _serializationValues.GetValue<string>("EventToExecute");
+                Action = _serializationValues.GetValue<string>("Action");
+                ActionParam = _serializationValues.GetValue<string>("ActionParam");
+                ActionCondition = _serializationValues.GetValue<string>("ActionCondition");
+                Tag = _serializationValues.GetValue<string>("Tag");
+            }
+            catch { }
+        }
+
+        [System.Security.SecurityCritical] // auto-generated
+        public void GetObjectData(SerializationInfo info, StreamingContext context)
+        {
+            _serializationValues.SetValue("Id", Id);
+            _serializationValues.SetValue("ActionType", ActionType);
+            _serializationValues.SetValue("DisplayName", DisplayName);
+            _serializationValues.SetValue("Description", Description);
+            _serializationValues.SetValue("CallingObj", CallingObj);
+            _serializationValues.SetValue("CallingEvent", CallingEvent);
+            _serializationValues.SetValue("Target", Target);
+            _serializationValues.SetValue("EventToExecute", EventToExecute);
+            _serializationValues.SetValue("Action", Action);
+            _serializationValues.SetValue("ActionParam", ActionParam);
+            _serializationValues.SetValue("ActionCondition", ActionCondition);
+            _serializationValues.SetValue("Tag", Tag);
+
+            // Called after every SetValue, so the current property values replace the ones read at
+            // load time.
+            _serializationValues.LoadSerializationInfo(info);
+        }
+
+        public Guid Id
+        {
+            get
+            {
+                return _id;
+            }
+        }
+        public string ActionType
+        {
+            get;
+            set;
+        }
+        public string DisplayName
+        {
+            get;
+            set;
+        }
+        public string Description
+        {
+            get;
+            set;
+        }
+
+        public object Clone()
+        {
+            // Shallow copy: the clone has the same Id and shares the same _serializationValues
+            // instance with the original.
+            return MemberwiseClone();
+        }
+        public string CallingObj
+        {
+            get;
+            set;
+        }
+        public string CallingEvent
+        {
+            get;
+            set;
+        }
+        public string Target
+        {
+            get;
+            set;
+        }
+        public string EventToExecute
+        {
+            get;
+            set;
+        }
+        public string Action
+        {
+            get;
+            set;
+        }
+        public string ActionParam
+        {
+            get;
+            set;
+        }
+        public string ActionCondition
+        {
+            get;
+            set;
+        }
+        public string Tag
+        {
+            get;
+            set;
+        }
+    }
+}

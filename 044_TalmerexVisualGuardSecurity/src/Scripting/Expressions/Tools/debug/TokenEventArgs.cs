@@ -1,0 +1,10 @@
+using Talmerex.VisualGuard.Security.Scripting.Expressions.Tools.collections.impl;
+
+namespace Talmerex.VisualGuard.Security.Scripting.Expressions.Tools.debug {
+	using Talmerex.VisualGuard.Security.Scripting.Expressions.Tools.debug;
+
+    
+	/** WAS: ParserTokenEventSupport */
+    delegate void TokenEventHandler(object sender, TokenEventArgs e);
+
+}

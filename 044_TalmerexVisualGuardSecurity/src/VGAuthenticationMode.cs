@@ -1,0 +1,24 @@
+using System;
+using System.Diagnostics.CodeAnalysis;
+
+namespace Talmerex.VisualGuard.Security
+{
+	/// <summary>
+	/// Flags: modes combine by bitwise OR. All is 0xFF, exactly the union of the eight single bits.
+	/// </summary>
+	[Serializable]
+	[Flags]
+	public enum VGAuthenticationMode
+	{
+		None = 0,
+		VisualGuard = 1,
+		Windows = 2,
+		Database = 4,
+		WindowsByCredential = 8,
+		Federation = 0x10,
+		Custom = 0x20,
+		Passwordless = 0x40,
+		OKTA = 0x80,
+		All = 0xFF
+	}
+}

@@ -1,0 +1,10 @@
+using System.Diagnostics.CodeAnalysis;
+using Talmerex.VisualGuard.Security.Reporting.Log;
+
+namespace Talmerex.VisualGuard.Security
+{
+	/// <summary>
+	/// Callback signature raised before a log entry is written.
+	/// </summary>
+	public delegate void VGLogWritingEventHandler(object sender, VGLogWritingEventArgs e);
+}

@@ -1,0 +1,6 @@
+namespace Talmerex.VisualGuard.Security.VGMFAService.Entity
+{
+    public abstract class VGMFARequestBase : VGMFACoreBase
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace Talmerex.VisualGuard.Security.VGMFAService.Entity
+{
+    public class VGMFAResponseBase : VGMFACoreBase
+    {
+
+    }
+}

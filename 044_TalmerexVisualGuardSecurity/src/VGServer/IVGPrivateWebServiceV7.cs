@@ -1,0 +1,222 @@
+using System;
+
+namespace Talmerex.VisualGuard.Security.VGServer
+{
+	/// <summary>
+	/// Compared with IVGPrivateWebServiceV6, this contract adds UpdateAuthorization. Every other
+	/// member keeps the same signature.
+	/// </summary>
+	internal interface IVGPrivateWebServiceV7
+	{	
+		byte[] Authentication(byte[] credential);
+
+		byte[] ValidateCredential(byte[] credential);
+
+		/// <summary>
+		/// This member exists in this contract and later ones only. It takes a serialized update
+		/// request and returns a serialized result.
+		/// </summary>
+		byte[] UpdateAuthorization(byte[] updateRequest);
+
+		byte[] GetAuthorization(byte[] authorizationRequest);
+
+		byte[] MakeCustomAction(byte[] action);
+
+		byte[] DeployAction(byte[] deployParams);
+
+
+		byte[] GetRepository();
+
+		/// <summary>
+		/// Store information is fetched separately from the full repository.
+		/// </summary>
+		byte[] GetRepositoryStoreInformation();
+
+		byte[] UpdateRepository(byte[] repository);
+		
+		byte[] UpdatePasswordPolicy(byte[] passwordPolicy);
+
+		/// <summary>
+		/// The second array names the delete type and must be serialized alongside the repository.
+		/// </summary>
+		byte[] DeleteRepository(byte[] repository, byte[] type);
+
+		/// <summary>
+		/// The minimum versions cross as plain Version values.
+		/// </summary>
+		byte[] CheckRepositoryVersion(bool checkForConsole, Version minimumSchemaVersion, Version minimumSchemaVersionForConsole, Version minimumRepositoryVersion);
+
+		byte[] MigrateRepository();
+
+		byte[] GetSchemaVersion();
+
+		byte[] ResetSecurity();
+
+		byte[] IsOnline();
+
+		byte[] GetNow();
+
+		/// <summary>
+		/// Page index base and page size meaning must be identical on both ends.
+		/// </summary>
+		byte[] GetAllDBUser(int pageIndex, int pageSize);
+
+		/// <summary>
+		/// The int selector's numbering is shared by contract only.
+		/// </summary>
+		byte[] GetStatistic(int entity);
+
+
+
+		/// <summary>
+		/// The flag chooses whether module data is sent with each module.
+		/// </summary>
+		byte[] GetAllModules(bool isModuleDataNeeded);
+
+		byte[] FindModules(byte[] roleParam);
+
+		byte[] GetAllModuleInfos();
+
+		/// <summary>
+		/// isCreationMode decides between creating and replacing the module.
+		/// </summary>
+		byte[] CreateModule(byte[] moduleFile, bool isCreationMode);
+
+		byte[] UpdateModule(byte[] module);
+
+		byte[] DeleteModule(byte[] module);
+
+		byte[] MakeCustomModuleAction(byte[] action);
+
+
+		byte[] ValidateToken(byte[] token);
+        
+		byte[] GetUserIdByToken(byte[] token);
+
+
+		byte[] DeleteToken(byte[] token);
+        
+		/// <summary>
+		/// Unlike the other token members, this one takes a plain user id string.
+		/// </summary>
+		byte[] DeleteAllTokenByUserId(string userId);
+
+
+		byte[] MakeCustomActionToken(byte[] customActionToken);
+
+
+		byte[] CreateAdfsServer(byte[] adfsServer);
+		byte[] UpdateAdfsServer(byte[] adfsServer);
+		byte[] DeleteAdfsServer(byte[] adfsServer);
+		byte[] GetAdfsServer(Guid id);
+		byte[] GetAllAdfsServer(int pageIndex, int pageSize);
+
+
+		/// <summary>
+		/// Portals are created from plain strings but updated and deleted as serialized objects.
+		/// </summary>
+		byte[] CreateWebPortal(string name, string url);
+		byte[] UpdateWebPortal(byte[] webPortal);
+		byte[] DeleteWebPortal(byte[] webPortal);
+		byte[] GetAllWebPortal(int pageIndex, int pageSize);
+		byte[] GetWebPortal(Guid id);
+
+
+        byte[] CreatePermission(byte[] permParam);
+        byte[] GetPermissionById(Guid id);
+        byte[] UpdatePermission(byte[] perm);
+        byte[] DeletePermission(byte[] perm);
+        byte[] GetAllPermission(int pageIndex, int pageSize);
+        byte[] GetAllPermissionByAppId(Guid appId, int pageIndex, int pageSize);
+		/// <summary>
+		/// The parent Guid nests the folder inside the application's folder tree.
+		/// </summary>
+		byte[] CreatePermissionFolder(Guid appId, Guid parent, string name, string description);
+        byte[] UpdatePermissionFolder(byte[] folder);
+        byte[] DeletePermissionFolder(byte[] folder);
+        byte[] GetPermissionFolder(Guid folderId);
+        byte[] GetAllFolder(int pageIndex, int pageSize);
+        byte[] GetAllFolderByAppId(Guid app, int pageIndex, int pageSize);
+
+
+        byte[] FindPermissionSet(byte[] permSetParam);
+        byte[] CreatePermissionSet(byte[] permSetParam);
+        byte[] UpdatePermissionSet(byte[] permSet);
+        byte[] DeletePermissionSet(byte[] permSet);
+        byte[] GetPermissionSetById(Guid permId);
+        byte[] GetAllPermissionSet(int pageIndex, int pageSize);
+		byte[] MakeCustomActionPermissionSet(byte[] customAction);
+		
+        byte[] CreateRole(byte[] role);
+        byte[] UpdateRole(byte[] role);
+        byte[] DeleteRole(byte[] role);
+        byte[] GetRole(Guid roleId);
+        byte[] GetAllRoleByApplication(Guid appId);
+        byte[] GetAllRole();
+        byte[] FindRoles(byte[] roleParam);
+		byte[] MakeCustomActionRole(byte[] action);
+
+
+        byte[] CreateApplication(byte[] application);
+        byte[] GetAllApplication(int pageIndex, int pageSize);
+        byte[] DeleteApplicationById(Guid appId);
+        byte[] UpdateApplication(byte[] app);
+        /// <summary>
+        /// useUnsecure changes the read path for the application.
+        /// </summary>
+        byte[] GetApplication(Guid appid, bool useUnsecure);
+        byte[] CreateApplicationNewVersion(byte[] application, Version version);
+
+
+        /// <summary>
+        /// Principal and group travel as two separate serialized arrays.
+        /// </summary>
+        byte[] CreatePrincipal(byte[] principal, byte[] group);
+        byte[] UpdatePrincipal(byte[] principal);
+        /// <summary>
+        /// withCredential controls whether credential data comes back.
+        /// </summary>
+        byte[] GetPrincipal(string userId, bool withCredential);
+        byte[] DeletePrincipal(byte[] principal);
+        byte[] FindUsers(byte[] param);
+        byte[] GetNumberOfUser();
+		byte[] MakeCustomActionUser(byte[] userAction);
+
+
+        byte[] CreateGroup(byte[] group);
+        byte[] GetAllGroup(int pageIndex, int pageSize);
+        byte[] GetRootGroups();
+        byte[] GetAllGroupsByUser(byte[] user);
+        byte[] GetGroupsByUser(byte[] user);
+        byte[] GetDescendantGroupsFromGroup(byte[] group);
+        byte[] GetAllDescendantGroupsFromGroup(byte[] group);
+        byte[] GetGroup(Guid groupId);
+        byte[] UpdateGroup(byte[] group);
+        byte[] DeleteGroup(byte[] group);
+        byte[] RefreshGroup(byte[] group);
+        byte[] MakeCustomActionGroup(byte[] customActiongroup);
+
+
+        byte[] CreateDomain(byte[] domain);
+        byte[] GetDomain(Guid domainId);
+        byte[] UpdateDomain(byte[] domain);
+        byte[] GetAllDomains(int pageIndex, int pageSize);
+        byte[] GetRecentDomains(int pageIndex, int pageSize);
+        byte[] DeleteDomain(byte[] domain);
+
+
+        byte[] CreateWebUserInterface(byte[] userInterfaceType);
+        byte[] UpdateWebUserInterface(byte[] userInterface);
+        byte[] DeleteWebUserInterface(byte[] userInterface);
+        byte[] GetWebUserInterfaceById(Guid id);
+        byte[] GetAllWebUserInterface(int pageIndex, int pageSize);
+
+        byte[] ClearLog(byte[] param);
+        byte[] FindEventLog(byte[] param);
+        byte[] WriteLog(byte[] log);
+
+        byte[] GetCurrentForest();
+        byte[] FindActiveDirectoryDomains(byte[] param);
+        byte[] FindActiveDirectoryEntries(byte[] param);
+	}
+}

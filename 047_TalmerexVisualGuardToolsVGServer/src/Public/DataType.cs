@@ -1,0 +1,8 @@
+namespace Talmerex.VisualGuard.Tools.VGServer.Public
+{
+    public enum DataType
+    {
+        GET,
+        POST,
+    }
+}

@@ -1,0 +1,17 @@
+using Talmerex.VisualGuard.Security.Authentication;
+using Talmerex.VisualGuard.Security.Helpers;
+using Talmerex.VisualGuard.WebConsole.Areas.Configuration;
+using Talmerex.VisualGuard.WebConsole.Engine;
+using Pv2018.Public.publicAPI;
+
+namespace Talmerex.VisualGuard.WebConsole.Areas.Identity.Pages.Account
+{
+    /// <summary>
+    /// Holds one sign-in mode as a numeric Id and a display Name, for listing in a selector.
+    /// </summary>
+    public class AuthenticationModeModel
+    {
+        public int Id { get; set; }
+        public string Name { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace Talmerex.VisualGuard.WebConsole
+{
+    /// <summary>
+    /// Has no members.
+    /// </summary>
+    public class RoleContainer
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using System.Security.Claims;
+
+namespace Talmerex.VisualGuard.WebConsole
+{
+    /// <summary>
+    /// Has no members.
+    /// </summary>
+    public class UserManager
+    {
+    }
+}

@@ -1,0 +1,15 @@
+#pragma warning disable 1591
+
+namespace AspNetCore
+{
+    #line hidden
+    using Microsoft.AspNetCore.Mvc;
+    using Microsoft.AspNetCore.Mvc.Rendering;
+    using Microsoft.AspNetCore.Mvc.ViewFeatures;
+    #line 1 "/Areas/VGApplication/Views/_ViewImports.cshtml"
+    using Talmerex.VisualGuard.WebConsole.VGWebConsoleManager.Runtime;
+
+    #line default
+    #line hidden
+}
+#pragma warning restore 1591
