@@ -1,0 +1,44 @@
+#!/usr/bin/env bash
+# Builds Talmerex.sln and runs every test: net10 test projects with `dotnet test`,
+# net48 test projects under Mono with xunit.runner.console (a window under xvfb-run).
+set -euo pipefail
+cd "$(dirname "$0")"
+
+need=()
+command -v mono >/dev/null 2>&1 || need+=(mono-complete)
+command -v xvfb-run >/dev/null 2>&1 || need+=(xvfb)
+[ -e /usr/lib/libgdiplus.so ] || [ -e /usr/lib/x86_64-linux-gnu/libgdiplus.so.0 ] || need+=(libgdiplus)
+if [ ${#need[@]} -gt 0 ]; then
+  apt-get update -qq
+  DEBIAN_FRONTEND=noninteractive apt-get install -y -qq "${need[@]}" >/dev/null
+fi
+
+export MONO_IOMAP=all DOTNET_CLI_TELEMETRY_OPTOUT=1 DOTNET_NOLOGO=1
+dotnet build Talmerex.sln -nodeReuse:false -v:q -nologo
+
+dotnet restore tools/net48/XunitConsoleRunner.proj -v:q >/dev/null
+packages=$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')
+runner="$packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
+
+passed=0; failed=0; status=0
+for proj in tests/*/*.csproj; do
+  name=$(basename "$proj" .csproj)
+  if grep -q '<TargetFramework>net48</TargetFramework>' "$proj"; then
+    dll="$(dirname "$proj")/bin/Debug/net48/$name.dll"
+    out=$(xvfb-run -a mono "$runner" "$dll" -noshadow 2>&1) || status=1
+  else
+    out=$(dotnet test "$proj" --no-build -nologo 2>&1) || status=1
+  fi
+  echo "$out" | grep -E "Passed!|Failed!|Total:|\[FAIL\]|error" || true
+  if echo "$out" | grep -qE "Total: [0-9]+, Errors"; then
+    t=$(echo "$out" | sed -nE 's/.*Total: ([0-9]+), Errors: ([0-9]+), Failed: ([0-9]+), Skipped: ([0-9]+).*/\1 \2 \3 \4/p' | tail -1)
+    read -r tt te tf ts <<<"${t:-0 0 0 0}"
+    passed=$((passed + tt - te - tf - ts)); failed=$((failed + te + tf))
+  else
+    p=$(echo "$out" | sed -nE 's/.*Passed: +([0-9]+).*/\1/p' | head -1)
+    f=$(echo "$out" | sed -nE 's/.*Failed: +([0-9]+),.*/\1/p' | head -1)
+    passed=$((passed + ${p:-0})); failed=$((failed + ${f:-0}))
+  fi
+done
+echo "$passed passed, $failed failed"
+exit $status
