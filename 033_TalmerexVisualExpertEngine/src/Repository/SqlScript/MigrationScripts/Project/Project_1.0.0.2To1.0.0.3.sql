@@ -1,0 +1,2 @@
+-- The install script creates the latest schema; this step records the version.
+UPDATE [dbo].[Repository] SET [Data] = N'1.0.0.3' WHERE [Id] = N'SchemaVersion';

@@ -1,0 +1,1 @@
+CREATE DATABASE [_DatabaseName_]
