@@ -21,7 +21,7 @@ packages=$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //'
 runner="$packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 
 passed=0; failed=0; status=0
-for proj in tests/*/*.csproj; do
+for proj in $(dotnet sln Talmerex.sln list | grep -E '^tests/.*\.csproj$'); do
   name=$(basename "$proj" .csproj)
   if grep -q '<TargetFramework>net48</TargetFramework>' "$proj"; then
     dll="$(dirname "$proj")/bin/Debug/net48/$name.dll"

@@ -26,6 +26,10 @@ namespace Talmerex.VisualExpert.Licence
         /// <summary>
         /// Wrong licence.
         /// </summary>
-        WrongLicence = 8
+        WrongLicence = 8,
+        /// <summary>
+        /// Illegal licence (a key that must not be used).
+        /// </summary>
+        Illegal = 16
     }
 }

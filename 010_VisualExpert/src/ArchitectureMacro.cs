@@ -4,7 +4,7 @@ using System.Data.SqlClient;
 using Microsoft.SqlServer.Server;
 using Talmerex.VisualExpert.Common.Model;
 using Microsoft.SqlServer.Types;
-using Talmerex.VisualExpert.Common.Utils;
+using Talmerex.VisualExpert.Macros.SqlMacros;
 using System.Data.SqlTypes;
 using System.Diagnostics;
 using System.Data;
@@ -306,7 +306,7 @@ public static class ArchitectureMacro
             comm.CommandText = string.Format(sql, analyseId);
             comm.Parameters.Add(new SqlParameter("veItemId", veItemId));
             comm.Parameters.Add(new SqlParameter("linkType", (int)vELinkType));
-            comm.Parameters.Add(new SqlParameter("menuType", (int)VEItemType.PBMenuDefinition));
+            comm.Parameters.Add(new SqlParameter("menuType", (int)VEItemType.PBMenu));
 
             using (SqlDataReader reader = comm.ExecuteReader())
             {
@@ -348,13 +348,13 @@ public static class ArchitectureMacro
             if (eventsRequired == -1)
                 condition += Convert.ToString((int)VEDisplayIconType.Function) + ",";
             if (functionsRequired == -1)
-                condition += Convert.ToString((int)VEDisplayIconType.Event) + ",";
+                condition += Convert.ToString((int)VEDisplayIconType.PBEvent) + ",";
             if (localVarRequired == -1)
-                condition += Convert.ToString((int)VEDisplayIconType.LocalVariable) + ",";
+                condition += Convert.ToString((int)VEDisplayIconType.PBLocalVar) + ",";
             if (attributesRequired == -1)
-                condition += Convert.ToString((int)VEDisplayIconType.Property) + ",";
+                condition += Convert.ToString((int)VEDisplayIconType.PBAttribute) + ",";
             if (commentsRequired == -1)
-                condition += Convert.ToString((int)VEDisplayIconType.Comment) + ",";
+                condition += Convert.ToString((int)VEDisplayIconType.PBComment) + ",";
             // Example: events and comments both -1 gives "Function,Comment," with the enum values,
             // trimmed to two numbers for the NOT IN list. The values are enum ints, so only digits
             // and commas reach the SQL text.
@@ -422,8 +422,8 @@ public static class ArchitectureMacro
 
                 comm.CommandText = string.Format(sql, analyseId);
                 comm.Parameters.Add(new SqlParameter("veItemId", veItemId));
-                comm.Parameters.Add(new SqlParameter("attribute", (int)VEItemType.Attribute));
-                comm.Parameters.Add(new SqlParameter("linkType", (int)VELinkType.ASEOccurrenceOf));
+                comm.Parameters.Add(new SqlParameter("attribute", (int)VEItemType.PBAttribute));
+                comm.Parameters.Add(new SqlParameter("linkType", (int)VELinkType.PBDataObjectReference));
 
                 using (SqlDataReader reader = comm.ExecuteReader())
                 {
@@ -568,8 +568,8 @@ public static class ArchitectureMacro
 
             comm.CommandText = string.Format(sql, analyseId);
             comm.Parameters.Add(new SqlParameter("veItemId", veItemId));
-            comm.Parameters.Add(new SqlParameter("LinkType", (int)VELinkType.PBContains));
-            comm.Parameters.Add(new SqlParameter("SystemType", (int)VEItemType.System));
+            comm.Parameters.Add(new SqlParameter("LinkType", (int)VELinkType.PBContainer));
+            comm.Parameters.Add(new SqlParameter("SystemType", (int)VEItemType.PBSystemType));
 
             using (SqlDataReader reader = comm.ExecuteReader())
             {

@@ -31,6 +31,32 @@ namespace Talmerex.VisualExpert.Common
         [ProtoEnum]
         CSharp,
         [ProtoEnum]
-        GenericSQL
+        GenericSQL,
+        /// <summary>Sybase ASE database location.</summary>
+        Sybase = 6,
+        /// <summary>Java.</summary>
+        Java = 7,
+        /// <summary>COBOL.</summary>
+        Cobol = 8,
+        /// <summary>Visual Basic 6.</summary>
+        VisualBasic6 = 9,
+        /// <summary>TypeScript.</summary>
+        TypeScript = 10,
+        /// <summary>C++.</summary>
+        CPP = 11,
+        /// <summary>PowerShell.</summary>
+        PowerShell = 12,
+        /// <summary>web sources (HTML/JavaScript).</summary>
+        Web = 13,
+        /// <summary>Oracle Forms.</summary>
+        Forms = 14,
+        /// <summary>DataWindow sources.</summary>
+        Datawindow = 15,
+        /// <summary>APL.</summary>
+        Apl = 16,
+        /// <summary>AL (Business Central).</summary>
+        AL = 17,
+        /// <summary>every language (code-rule summary filter).</summary>
+        All = 99
     }
 }

@@ -5,6 +5,10 @@ namespace Talmerex.VisualExpert.Common
     /// </summary>
     public enum VEStorageType 
     {
-        File, DBE, PBL, SourceControl
+        File, DBE, PBL, SourceControl,
+        /// <summary>web service source.</summary>
+        WebService = 4,
+        /// <summary>source code text, told apart from local files in the same switch (VESourceCode).</summary>
+        Code = 5
     }
 }

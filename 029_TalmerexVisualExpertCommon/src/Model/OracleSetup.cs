@@ -1,4 +1,3 @@
-using Talmerex.VisualExpert.VEParser.Common.VEItemMapper;
 
 namespace Talmerex.VisualExpert.Common.Model;
 

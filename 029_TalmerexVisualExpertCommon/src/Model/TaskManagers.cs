@@ -7,6 +7,8 @@ namespace Talmerex.VisualExpert.Common.Model
     {
         Sequential,
         Parallel,
-        Multithreaded
+        Multithreaded,
+        /// <summary>Recompute the whole analysis (default process of an analysis).</summary>
+        RecomputeAll = 3
     }
 }

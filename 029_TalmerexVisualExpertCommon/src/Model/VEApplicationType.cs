@@ -5,6 +5,8 @@ namespace Talmerex.VisualExpert.Common.Model
     /// </summary>
     public enum VEApplicationType
     {
-        WinConsole, WebConsole
+        WinConsole, WebConsole,
+        /// <summary>Application type not known yet.</summary>
+        Undefined = -1
     }
 }

@@ -1,4 +1,3 @@
-using Talmerex.VisualExpert.VEParser.Common;
 
 namespace Talmerex.VisualExpert.Common.Model
 {

@@ -36,10 +36,10 @@ public class VEException
     public VEParserItemBase CategoryItem { get; set; }
 
     /// <summary>
-    /// True for both plain and system functions; every other item type gives false.
+    /// True for both custom and system functions; every other item type gives false.
     /// </summary>
     public bool IsFunctionException()
     {
-        return ExceptionItemType == VEExceptionItemType.Function || ExceptionItemType == VEExceptionItemType.SystemFunction;
+        return ExceptionItemType == VEExceptionItemType.CustomFunction || ExceptionItemType == VEExceptionItemType.SystemFunction;
     }
 }

@@ -13,4 +13,10 @@ public enum VEExceptionItemType
     [ProtoEnum] CustomAttribute = 1,
     [ProtoEnum] SystemFunction = 2,
     [ProtoEnum] SystemAttribute = 3,
+    /// <summary>PB command exceptions (PBCommandUnknown items).</summary>
+    Command = 4,
+    /// <summary>category node of PB command exceptions.</summary>
+    CommandCategory = 5,
+    /// <summary>category node of PB instruction exceptions.</summary>
+    InstructionCategory = 6
 }

@@ -486,5 +486,17 @@ namespace Talmerex.VisualExpert.Common.Model
         /// (71100).
         /// </summary>
         CodeRule = 80001,
+        /// <summary>build link.</summary>
+        Builds = 80101,
+        /// <summary>column to its data type.</summary>
+        SQLColumnIsOfTypeDatatype = 80102,
+        /// <summary>application relationship.</summary>
+        Application_Relationship = 80103,
+        /// <summary>DBC source link.</summary>
+        DbcSource_Dbc_Link = 80104,
+        /// <summary>DBC link.</summary>
+        Dbc_Link = 80105,
+        /// <summary>program to screen.</summary>
+        Program_Screen = 80106
     }
 }

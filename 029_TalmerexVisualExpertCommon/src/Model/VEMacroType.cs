@@ -40,4 +40,6 @@ public enum VEMacroType
     Diagram = 28,
     BetaFeatures = 100,
     WebUrl = 200,
+    /// <summary>code-inspection comparison macros, told apart from code comparison in the same switch.</summary>
+    CodeInspectionComparison = 29
 }

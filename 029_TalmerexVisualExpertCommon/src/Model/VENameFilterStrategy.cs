@@ -7,6 +7,7 @@ namespace Talmerex.VisualExpert.Common.Model
     {
         Start_With,
         Contains,
-        End_With
+        End_With,
+        IsEquals
     }
 }

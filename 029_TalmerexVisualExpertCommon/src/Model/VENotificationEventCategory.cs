@@ -59,6 +59,10 @@ public enum VENotificationChannel
     InApp = 1 << 0,
     Email = 1 << 1,
     Popup = 1 << 2,
+    /// <summary>Every channel (InApp, Email and Popup).</summary>
+    All = 7,
+    /// <summary>Microsoft Teams channel</summary>
+    Teams = 8
 }
 
 /// <summary>

@@ -68,4 +68,72 @@ public enum VENotificationEventType
 
     // Report
     Defect_WeeklySummary = (int)VENotificationEventGroup.Report + 1,
+    /// <summary>analysis cancelled (the Analysis group leaves +4 free).</summary>
+    Analysis_Cancelled = 204,
+    /// <summary>analysis results out of date.</summary>
+    Analysis_ResultsObsolete = 250,
+    /// <summary>quality gate reached.</summary>
+    Analysis_BaselineReachedQualityGate = 251,
+    /// <summary>project changed.</summary>
+    Project_Modified = 102,
+    /// <summary>status of a project process.</summary>
+    Project_ProcessStatus = 150,
+    /// <summary>user activated (the User group leaves +5 free).</summary>
+    User_Activated = 305,
+    /// <summary>user deactivated.</summary>
+    User_Deactivated = 307,
+    /// <summary>user data changed.</summary>
+    User_Changed = 308,
+    /// <summary>connection status of a user.</summary>
+    User_ConnectStatus = 350,
+    /// <summary>users logged in.</summary>
+    User_CurrentLoggedIn = 351,
+    /// <summary>user registered as Teams owner.</summary>
+    User_RegisterAsTeamsOwner = 352,
+    /// <summary>backup of a shared object.</summary>
+    Document_BackupShared = 550,
+    /// <summary>comment added on a task.</summary>
+    Task_CommentAdded = 650,
+    /// <summary>mail server unreachable.</summary>
+    System_EmailServerNotAvailable = 950,
+    /// <summary>plug-in update.</summary>
+    System_PluginUpdateAvailable = 951,
+    /// <summary>version mismatch.</summary>
+    System_VersionMismatch = 952,
+    /// <summary>environment check failed.</summary>
+    System_HealthCheckFailed = 953,
+    /// <summary>no product test.</summary>
+    System_NoProductTest = 954,
+    /// <summary>too many source-code analyses.</summary>
+    System_TooManySourceCodeAnalyses = 955,
+    /// <summary>new source code detected.</summary>
+    System_NewSourceCodeDetected = 956,
+    /// <summary>daily digest.</summary>
+    System_DailyDigest = 957,
+    /// <summary>knowledge base changed.</summary>
+    System_KnowledgeBaseModified = 958,
+    /// <summary>knowledge base out of date.</summary>
+    System_KnowledgeBaseOutdated = 959,
+    /// <summary>knowledge base watcher error.</summary>
+    System_KnowledgeBaseWatcherError = 960,
+    /// <summary>defect reopened.</summary>
+    Defect_Reopened = 450,
+    /// <summary>review assigned.</summary>
+    Review_Assigned = 1150,
+    /// <summary>review ending.</summary>
+    Review_Ending = 1151,
+    /// <summary>review ended.</summary>
+    Review_Ended = 1152,
+    /// <summary>review questions.</summary>
+    Review_Questions = 1153,
+    /// <summary>questions left.</summary>
+    Review_RemainingQuestions = 1154,
+    /// <summary>questions changed.</summary>
+    Review_QuestionsChanged = 1155,
+    /// <summary>upgrade available, told apart from a new release in the same switch (VENotificationEventCommon).</summary>
+    System_UpgradeAvailable = 961,
+    /// <summary>task modified, told apart from TASK_UPDATED in the same switches (VENotificationEventTask).</summary>
+    Task_Modified = 651,
+    /// <summary>task assigned, told apart from a status change in the same switch.</summary>
+    Task_Assigned = 652
 }

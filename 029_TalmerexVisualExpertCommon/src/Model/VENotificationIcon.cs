@@ -58,4 +58,18 @@ public enum VENotificationIcon
     System_SMTPUpdated = (int)VENotificationEventType.System_SMTPUpdated,
     System_SMTPTest = (int)VENotificationEventType.System_SMTPTest,
     System_Update = (int)VENotificationEventType.System_Update,
+    /// <summary>Icon of a share of this kind.</summary>
+    SHARE_PDF = 510,
+    /// <summary>Icon of a share of this kind.</summary>
+    SHARE_POWERPOINT = 511,
+    /// <summary>Icon of a share of this kind.</summary>
+    SHARE_CONFLUENCE = 512,
+    /// <summary>Icon of a share of this kind.</summary>
+    SHARE_SHAREPOINT = 513,
+    /// <summary>Icon of a share of this kind.</summary>
+    SHARE_YOUTUBE = 514,
+    /// <summary>Icon of a share of this kind.</summary>
+    SHARE_ARCHIEF = 515,
+    /// <summary>Icon of a share of this kind.</summary>
+    SHARE_SPREEDSHEET = 516
 }

@@ -1,5 +1,4 @@
 using ProtoBuf;
-using Talmerex.VisualExpert.VEReport.Model;
 
 namespace Talmerex.VisualExpert.Common.Model;
 

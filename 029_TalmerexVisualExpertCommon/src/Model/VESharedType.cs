@@ -25,5 +25,19 @@ namespace Talmerex.VisualExpert.Common.Model
         Discussion = 6,
         [ProtoEnum()]
         ObjectDependencyMatrix = 7,
+        /// <summary>A share of this kind.</summary>
+        PDF = 10,
+        /// <summary>A share of this kind.</summary>
+        POWERPOINT = 11,
+        /// <summary>A share of this kind.</summary>
+        CONFLUENCE = 12,
+        /// <summary>A share of this kind.</summary>
+        SHAREPOINT = 13,
+        /// <summary>A share of this kind.</summary>
+        GITHUBPAGE = 14,
+        /// <summary>A share of this kind.</summary>
+        ARCHIEF = 15,
+        /// <summary>A share of this kind.</summary>
+        SPREADSHEET = 16
     }
 }

@@ -10,5 +10,7 @@ public enum VETaskType
     Documentation,
     Enhancement,
     Support,
-    Other
+    Other,
+    /// <summary>forecast task, told apart from Methodology (Other) in the same switch.</summary>
+    Forecast = 6
 }

@@ -30,5 +30,7 @@ public enum VEUserStatus
     /// <summary>
     /// Deactivated by an admin.
     /// </summary>
-    Deleted = 3
+    Deleted = 3,
+    /// <summary>Anonymous account.</summary>
+    Anonymous = 4
 }

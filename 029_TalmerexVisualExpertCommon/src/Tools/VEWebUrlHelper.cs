@@ -105,7 +105,7 @@ namespace Talmerex.VisualExpert.Common.Tools
             // Fields are joined with underscores, so the token must not rely on containing one if
             // the receiver splits on it.
             string plainText = $"{userId}_{notificationId}_{token}";
-            string encryptedText = VEEncryptionHelper.EncryptFIPSCompliance(plainText);
+            string encryptedText = Talmerex.VisualExpert.AI.Common.Helper.EncryptionHelper.EncryptFIPSCompliance(plainText);
             // Escaping is needed because the encrypted text may contain characters such as '+',
             // '/' or '=' that would alter the query string.
             string escapedEncryptedText = Uri.EscapeDataString(encryptedText);

@@ -14,6 +14,9 @@ namespace Talmerex.VisualExpert.Common.Documentation.Style
         [ProtoEnum]
         HTML = 1, 
         [ProtoEnum]
-        RTF = 2
+        RTF = 2,
+        /// <summary>Opened with the program the shell associates with the file.</summary>
+        [ProtoEnum]
+        Auto = 3
     }
 }

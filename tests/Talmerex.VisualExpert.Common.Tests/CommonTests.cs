@@ -1,0 +1,39 @@
+using Talmerex.VisualExpert.AI.Common.Helper;
+using Talmerex.VisualExpert.Common.Tools;
+using Xunit;
+
+namespace Talmerex.VisualExpert.Common.Tests
+{
+    public class CommonTests
+    {
+        // The advanced-macro mode the user sets is saved to the config folder and read back by the
+        // next Get (protobuf file through VECommonSerializeHelper).
+        [Fact]
+        public void AdvancedMacroMode_IsSavedAndReadBack()
+        {
+            bool before = VEMacroConfig.Get().AdvancedMacroEnable;
+            try
+            {
+                VEMacroConfig.SetAdvanceMacroMode(!before);
+                Assert.Equal(!before, VEMacroConfig.Get().AdvancedMacroEnable);
+                VEMacroConfig.SetAdvanceMacroMode(before);
+                Assert.Equal(before, VEMacroConfig.Get().AdvancedMacroEnable);
+            }
+            finally
+            {
+                VEMacroConfig.SetAdvanceMacroMode(before);
+            }
+        }
+
+        // The reset-password link carries "user_notification_token" encrypted and URL-escaped.
+        [Fact]
+        public void ResetPasswordUrl_CarriesTheEncryptedToken()
+        {
+            string url = VEWebUrlHelper.GetResetPasswordUrl(12, 34, "abc");
+
+            Assert.StartsWith("account/reset-password?token=", url);
+            string token = Uri.UnescapeDataString(url.Substring("account/reset-password?token=".Length));
+            Assert.Equal("12_34_abc", EncryptionHelper.DecryptFIPSCompliance(token));
+        }
+    }
+}
