@@ -10,6 +10,7 @@ using System.Collections;
 using System.Linq;
 using System.Security.Principal;
 using System.Diagnostics;
+using Talmerex.VisualGuard.Security;
 
 namespace Talmerex.VisualGuard.Security.WorkFlow
 {
@@ -90,7 +91,7 @@ namespace Talmerex.VisualGuard.Security.WorkFlow
         /// <param name="runtime"></param>
         private void ImpersonateUserToExecuteWorkFlow(VGSecurityRuntime runtime)
         {
-            VGAuthorizationState state = new VGAuthorizationState(VGAuthorizationStatus.FailedUnknownUser);
+            VGAuthorizationState state = new VGAuthorizationState((VGAuthorizationStatus.Failure | VGAuthorizationStatus.UserNotFound));
 
 
             if (runtime.Principal != null && runtime.Principal.Token != null)
@@ -103,7 +104,7 @@ namespace Talmerex.VisualGuard.Security.WorkFlow
             string userName = "<#EMPTY>";
             // With no usable token, the configured workflow impersonation identity is used; if
             // none is configured the cycle throws before any workflow runs.
-            if (state.Status.HasFlag(VGAuthorizationStatus.FailedUnknownUser))
+            if (state.Status.HasFlag((VGAuthorizationStatus.Failure | VGAuthorizationStatus.UserNotFound)))
             {
                 wfimpIdentity = runtime.WorkFlow.GetWorkFlowImpersonatedUserIdentity();
 
@@ -223,7 +224,7 @@ namespace Talmerex.VisualGuard.Security.WorkFlow
             int totalCount;
             List<VGEventLog> eventsLogs = runtime.EventLogs.GetAllEventLogForWorkflow(LastCheck, DateTime.MaxValue, out totalCount);
             
-            List<VGWorkFlowProcess> eventWorkFlowProcesses = allWorkFlowProcesses.FindAll(X => X.Trigger.TriggerType == VGWorkFlowTriggerType.OnEventLog);
+            List<VGWorkFlowProcess> eventWorkFlowProcesses = allWorkFlowProcesses.FindAll(X => X.Trigger.TriggerType == VGWorkFlowTriggerType.EventLogId);
 
             List<int> eventNeedToBeScan = eventWorkFlowProcesses.ConvertAll(X => ((VGWorkFlowTriggerByEventLogId)X.Trigger).EventId);
             // Only events whose id matches some event-triggered process are kept, so the
@@ -254,7 +255,7 @@ namespace Talmerex.VisualGuard.Security.WorkFlow
                 }
             }
             
-            List<VGWorkFlowProcess> intervalWorkFlowProcesses = allWorkFlowProcesses.FindAll(X => X.Trigger.TriggerType == VGWorkFlowTriggerType.OnInterval);
+            List<VGWorkFlowProcess> intervalWorkFlowProcesses = allWorkFlowProcesses.FindAll(X => X.Trigger.TriggerType == VGWorkFlowTriggerType.Interval);
             DateTime currentTIme = DateTime.Now;
             foreach (VGWorkFlowProcess workFlowProcess in intervalWorkFlowProcesses)
             {
@@ -284,7 +285,7 @@ namespace Talmerex.VisualGuard.Security.WorkFlow
                 }
             }
 
-            List<VGWorkFlowProcess> schedularWorkFlowProcesses = allWorkFlowProcesses.FindAll(X => X.Trigger.TriggerType == VGWorkFlowTriggerType.BySchedule);
+            List<VGWorkFlowProcess> schedularWorkFlowProcesses = allWorkFlowProcesses.FindAll(X => X.Trigger.TriggerType == VGWorkFlowTriggerType.Schedule);
             DateTime utcCurrentTIme = DateTime.Now;
             // A scheduled process is recorded after its first run and never removed, so it runs at
             // most once per lifetime of this server process.

@@ -42,7 +42,7 @@ namespace Talmerex.VisualExpert.Macros
         /// </summary>
         private List<VEAIMacroType> requiredCodeDiffAIMacroTypes = new List<VEAIMacroType>()
         {
-            VEAIMacroType.GenerateExplanation, VEAIMacroType.GenerateRuleFixes
+            VEAIMacroType.Explain, VEAIMacroType.CodeRuleSolution
         };
         #endregion
 
@@ -60,6 +60,25 @@ namespace Talmerex.VisualExpert.Macros
             // This depends on Id having been set by the base constructor, because the resource
             // keys are built from it.
             this.PopulateGlobalizationMacros();
+        }
+        #endregion
+
+        #region Results
+        /// <summary>
+        /// A macro that works on one item at a time has no result for a selection of several items (the engine
+        /// calls this only when several items are selected).
+        /// </summary>
+        public override List<VEItemUI> GetResultCore(List<VEItemUI> veitems)
+        {
+            throw new NotImplementedException();
+        }
+
+        /// <summary>
+        /// A macro that works on a selection of items takes one item as a selection of one.
+        /// </summary>
+        public override List<VEItemUI> GetResultCore(VEItemUI veitem)
+        {
+            return GetResultCore(new List<VEItemUI> { veitem });
         }
         #endregion
 
@@ -100,18 +119,18 @@ namespace Talmerex.VisualExpert.Macros
             // Languages other than the four listed fall back to English.
             switch (VEUserLanguage.CurrentLanguage)
             {
-                case UserLanguage.English:
+                case UserLanguage.EN:
                     resourceManager = new ResourceManager("Talmerex.VisualExpert.Macros.LanguageTranslationResources.EnglishTranslation", typeof(Talmerex.VisualExpert.Macros.LanguageTranslationResources.EnglishTranslation).Assembly);
                     break;
 
-                case UserLanguage.French:
+                case UserLanguage.FR:
                     resourceManager = new ResourceManager("Talmerex.VisualExpert.Macros.LanguageTranslationResources.FrenchTranslation", typeof(Talmerex.VisualExpert.Macros.LanguageTranslationResources.FrenchTranslation).Assembly);
                     break;
 
-                case UserLanguage.Japanese:
+                case UserLanguage.JA:
                     resourceManager = new ResourceManager("Talmerex.VisualExpert.Macros.LanguageTranslationResources.JapaneseTranslation", typeof(Talmerex.VisualExpert.Macros.LanguageTranslationResources.JapaneseTranslation).Assembly);
                     break;
-                case UserLanguage.Spanish:
+                case UserLanguage.ES:
                     resourceManager = new ResourceManager("Talmerex.VisualExpert.Macros.LanguageTranslationResources.SpanishTranslation", typeof(Talmerex.VisualExpert.Macros.LanguageTranslationResources.SpanishTranslation).Assembly);
                     break;
                 default:
@@ -129,18 +148,18 @@ namespace Talmerex.VisualExpert.Macros
             ResourceManager resourceManager;
             switch (userLanguage)
             {
-                case UserLanguage.English:
+                case UserLanguage.EN:
                     resourceManager = new ResourceManager("Talmerex.VisualExpert.Macros.LanguageTranslationResources.EnglishTranslation", typeof(Talmerex.VisualExpert.Macros.LanguageTranslationResources.EnglishTranslation).Assembly);
                     break;
 
-                case UserLanguage.French:
+                case UserLanguage.FR:
                     resourceManager = new ResourceManager("Talmerex.VisualExpert.Macros.LanguageTranslationResources.FrenchTranslation", typeof(Talmerex.VisualExpert.Macros.LanguageTranslationResources.FrenchTranslation).Assembly);
                     break;
 
-                case UserLanguage.Japanese:
+                case UserLanguage.JA:
                     resourceManager = new ResourceManager("Talmerex.VisualExpert.Macros.LanguageTranslationResources.JapaneseTranslation", typeof(Talmerex.VisualExpert.Macros.LanguageTranslationResources.JapaneseTranslation).Assembly);
                     break;
-                case UserLanguage.Spanish:
+                case UserLanguage.ES:
                     resourceManager = new ResourceManager("Talmerex.VisualExpert.Macros.LanguageTranslationResources.SpanishTranslation", typeof(Talmerex.VisualExpert.Macros.LanguageTranslationResources.SpanishTranslation).Assembly);
                     break;
                 default:
@@ -177,14 +196,14 @@ namespace Talmerex.VisualExpert.Macros
             try
             {
                 //English
-                MacroGlobalization glob1 = GetMacroNameDecription(GetResourceManager(UserLanguage.English));
-                globalizationMacros.Add(UserLanguage.English, glob1);
-                MacroGlobalization glob2 = GetMacroNameDecription(GetResourceManager(UserLanguage.French));
-                globalizationMacros.Add(UserLanguage.French, glob2);
-                MacroGlobalization glob3 = GetMacroNameDecription(GetResourceManager(UserLanguage.Japanese));
-                globalizationMacros.Add(UserLanguage.Japanese, glob3);
-                MacroGlobalization glob4 = GetMacroNameDecription(GetResourceManager(UserLanguage.Spanish));
-                globalizationMacros.Add(UserLanguage.Spanish, glob4);
+                MacroGlobalization glob1 = GetMacroNameDecription(GetResourceManager(UserLanguage.EN));
+                globalizationMacros.Add(UserLanguage.EN, glob1);
+                MacroGlobalization glob2 = GetMacroNameDecription(GetResourceManager(UserLanguage.FR));
+                globalizationMacros.Add(UserLanguage.FR, glob2);
+                MacroGlobalization glob3 = GetMacroNameDecription(GetResourceManager(UserLanguage.JA));
+                globalizationMacros.Add(UserLanguage.JA, glob3);
+                MacroGlobalization glob4 = GetMacroNameDecription(GetResourceManager(UserLanguage.ES));
+                globalizationMacros.Add(UserLanguage.ES, glob4);
             }
             catch (Exception ex)
             {
@@ -610,16 +629,16 @@ and veitem.VeItemType_Id In ({vtypes})";
             // default value unchanged.
             switch (VEUserLanguage.CurrentLanguage)
             {
-                case UserLanguage.English:
+                case UserLanguage.EN:
                     request.UserLanguage = VEAILanguage.English;
                     break;
-                case UserLanguage.French:
+                case UserLanguage.FR:
                     request.UserLanguage = VEAILanguage.French;
                     break;
-                case UserLanguage.Spanish:
+                case UserLanguage.ES:
                     request.UserLanguage = VEAILanguage.Spanish;
                     break;
-                case UserLanguage.Japanese:
+                case UserLanguage.JA:
                     request.UserLanguage = VEAILanguage.Japanese;
                     break;
             }
@@ -632,7 +651,7 @@ and veitem.VeItemType_Id In ({vtypes})";
             if(!visualExpertAIRuntime.CheckConnection())
             {
                 string message = GetResourceManager().GetString("VEM_UnableToAccessVEAIService");
-                throw new VECustomException(message, ExceptionType.UNABLE_TO_ACCESS_VEAI_SERVICE);
+                throw new VECustomException(message, ExceptionType.UnableToAccessVEAIService);
             }
 
             /***
@@ -640,7 +659,7 @@ and veitem.VeItemType_Id In ({vtypes})";
              */
             VEItemUI veiteItem = null;
             VEContentAIOutputUI output = null;
-            if (macroType == VEAIMacroType.CreateApplicationOverview)
+            if (macroType == VEAIMacroType.ApplicationOverview)
             {
                 List<VESourceCodeExtracted> completesourcecode = this.Engine.CurrentProject.GetCompleteSourceCode();
                 List<VisualExpertAIContentRequest> listRequests = new List<VisualExpertAIContentRequest>();
@@ -794,7 +813,7 @@ and veitem.VeItemType_Id In ({vtypes})";
                         // Outputs that have an AIOuputSourceLanguage attribute hold the older
                         // VEAIOutput JSON. Other outputs hold VEContentAIOutputUI serialized with
                         // type names.
-                        if (veitem.Attributes.ContainsKey(VEAttributeType.AIOuputSourceLanguage)) // very old way of getting the sourcecode
+                        if (veitem.Attributes.ContainsKey(VEAttributeType.AIOutputSourceLanguage)) // very old way of getting the sourcecode
                         {
                             var source = VESerializeHelper.JsonDeserialize<VEAIOutput>(s);
                             if (source != null)
@@ -894,7 +913,7 @@ and veitem.VeItemType_Id In ({vtypes})";
                 var supportedrefs = new List<VEAISourceCodeRef>();
                 // Rule fixes send exactly one reference, holding the rule's plain description in
                 // place of code.
-                if (macroType == VEAIMacroType.GenerateRuleFixes)
+                if (macroType == VEAIMacroType.CodeRuleSolution)
                 {
                     // add rule description
                     var realitem = GetVeItemById(GetNewConnection(), veitem.VeItemMacroOrigin);
@@ -1011,7 +1030,7 @@ and veitem.VeItemType_Id In ({vtypes})";
             // attribute is missing or unparsable.
             if (veitem.Type == VEItemType.Output)
             {
-                veitem.Attributes.TryGetValue(VEAttributeType.AIOuputSourceLanguage, out string s);
+                veitem.Attributes.TryGetValue(VEAttributeType.AIOutputSourceLanguage, out string s);
                 VEAISourceCodeLanguage language = VEAISourceCodeLanguage.NotDefined;
                 Enum.TryParse(s, out language);
                 return language;
@@ -1020,7 +1039,7 @@ and veitem.VeItemType_Id In ({vtypes})";
             // first match wins.
             if (veitem.DisplayIcon.ToString().StartsWith("PL", StringComparison.InvariantCultureIgnoreCase))
             {
-                return VEAISourceCodeLanguage.PLSQL;
+                return VEAISourceCodeLanguage.Pl_Sql;
             }
             if (veitem.DisplayIcon.ToString().StartsWith("TS", StringComparison.InvariantCultureIgnoreCase))
             {
@@ -1108,7 +1127,7 @@ and veitem.VeItemType_Id In ({vtypes})";
 
                     var outputstring = VESerializeHelper.JsonSerialize(ouput, VESerializeHelper.JsonAutoTypeSetting);
                     item.Attributes.Add(VEAttributeType.AIOuputSource, outputstring);
-                    if (macroType == VEAIMacroType.GenerateRuleFixes)
+                    if (macroType == VEAIMacroType.CodeRuleSolution)
                     {
                         // A rule-fix output keeps the rule item's id, origin and parser id, so
                         // IsAICodeRuleFixesOutput and later rule-fix runs can find the rule again.
@@ -1219,11 +1238,11 @@ and veitem.VeItemType_Id In ({vtypes})";
                     }
                     else if (type.StartsWith("PL"))
                     {
-                        vELanguage = VELanguage.PLSQL;
+                        vELanguage = VELanguage.Pl_Sql;
                     }
                     else if (type.StartsWith("TS"))
                     {
-                        vELanguage = VELanguage.TransactSQL;
+                        vELanguage = VELanguage.SqlServer;
                     }
                     else if (type.StartsWith("CS"))
                     {
@@ -1246,11 +1265,11 @@ and veitem.VeItemType_Id In ({vtypes})";
                         }
                         else if (icon.StartsWith("PL"))
                         {
-                            vELanguage = VELanguage.PLSQL;
+                            vELanguage = VELanguage.Pl_Sql;
                         }
                         else if (icon.StartsWith("TS"))
                         {
-                            vELanguage = VELanguage.TransactSQL;
+                            vELanguage = VELanguage.SqlServer;
                         }
                         else if (icon.StartsWith("CS"))
                         {

@@ -45,8 +45,8 @@ namespace Talmerex.VisualExpert.Macros
             #region AllTables
 
             AllTables.Add(VEItemType.SQLServer_Table);
-            AllTables.Add(VEItemType.Oracle_Table);
-            AllTables.Add(VEItemType.Db2_Table);
+            AllTables.Add(VEItemType.PL_Table);
+            AllTables.Add(VEItemType.GenericTable);
             AllTables.Add(VEItemType.Sybase_Table);
 
             #endregion AllTables
@@ -54,8 +54,8 @@ namespace Talmerex.VisualExpert.Macros
             #region AllColumns
 
             AllColumns.Add(VEItemType.SQLServer_Column);
-            AllColumns.Add(VEItemType.Oracle_Column);
-            AllColumns.Add(VEItemType.Db2_Column);
+            AllColumns.Add(VEItemType.PL_Column);
+            AllColumns.Add(VEItemType.GenericColumn);
             AllColumns.Add(VEItemType.Sybase_Column);
 
             #endregion AllColumns
@@ -63,16 +63,16 @@ namespace Talmerex.VisualExpert.Macros
             #region AllViews
 
             AllViews.Add(VEItemType.SQLServer_View);
-            AllViews.Add(VEItemType.Oracle_View);
-            AllViews.Add(VEItemType.Db2_View);
+            AllViews.Add(VEItemType.PlsqlView);
+            AllViews.Add(VEItemType.DB_View);
 
             #endregion AllViews
 
             #region AllTriggers
 
             AllTriggers.Add(VEItemType.SQLServer_Trigger);
-            AllTriggers.Add(VEItemType.Oracle_Trigger);
-            AllTriggers.Add(VEItemType.Db2_Trigger);
+            AllTriggers.Add(VEItemType.PL_Trigger);
+            AllTriggers.Add(VEItemType.DB_Trigger);
 
             #endregion AllTriggers
 
@@ -81,9 +81,9 @@ namespace Talmerex.VisualExpert.Macros
             // Oracle_PackageProcedure is counted as a procedure too, so package members pass
             // IsProcedure.
             AllProcedures.Add(VEItemType.SQLServer_Procedure);
-            AllProcedures.Add(VEItemType.Oracle_Procedure);
+            AllProcedures.Add(VEItemType.PL_Procedure);
             AllProcedures.Add(VEItemType.Oracle_PackageProcedure);
-            AllProcedures.Add(VEItemType.Db2_Procedure);
+            AllProcedures.Add(VEItemType.DB_Procedure);
 
             #endregion AllProcedures
 
@@ -92,7 +92,7 @@ namespace Talmerex.VisualExpert.Macros
             AllParameters.Add(VEItemType.SQLServer_Parameter);
             AllParameters.Add(VEItemType.Oracle_Argument);
             AllParameters.Add(VEItemType.Sybase_Parameter);
-            AllParameters.Add(VEItemType.Db2_Parameter);
+            AllParameters.Add(VEItemType.GenericParameter);
 
             #endregion AllParameters
 
@@ -110,7 +110,7 @@ namespace Talmerex.VisualExpert.Macros
 
             #region AllIndexs
 
-            AllIndexs.Add(VEItemType.Oracle_Index);
+            AllIndexs.Add(VEItemType.PL_Index);
             AllIndexs.Add(VEItemType.Sybase_Index);
 
             #endregion AllIndexs
@@ -118,7 +118,7 @@ namespace Talmerex.VisualExpert.Macros
             #region AllSynonyms
 
             AllSynonyms.Add(VEItemType.Sybase_Synonym);
-            AllSynonyms.Add(VEItemType.Oracle_Synonym);
+            AllSynonyms.Add(VEItemType.PL_Synonym);
 
             #endregion AllSynonyms
 
@@ -143,7 +143,7 @@ namespace Talmerex.VisualExpert.Macros
 
             #region AllSequences
 
-            AllSequences.Add(VEItemType.Oracle_Sequence);
+            AllSequences.Add(VEItemType.PL_Sequence);
             AllSequences.Add(VEItemType.Sybase_Sequence);
 
             #endregion AllSequences
@@ -301,7 +301,7 @@ namespace Talmerex.VisualExpert.Macros
             // Works on a copy; only Oracle_Procedure is removed, and Oracle_PackageProcedure stays
             // in the result.
             List<VEItemType> types = AllProcedures.ToList();
-            types.Remove(VEItemType.Oracle_Procedure);
+            types.Remove(VEItemType.PL_Procedure);
             return types;
         }
 

@@ -84,7 +84,7 @@ namespace Talmerex.VisualExpert.Engine
             {
                 VELogArgument velogArgument = new VELogArgument();
                 Talmerex.VisualExpert.Engine.ADO.Project project = null;
-                using (VELogManager velogManager = new VELogManager(velogArgument))
+                using (VELogManager velogManager = new VELogManager(velogArgument, new VEProgressInfo()))
                 {
                     velogManager.GetVELog(out project);
                 }
@@ -341,7 +341,7 @@ namespace Talmerex.VisualExpert.Engine
                     {
                         throw new VECustomException(VEResourceManagerHelper.GetResourceValue("VEE_CustEx_Permission_NotAllowedToConnectRepo"), ExceptionType.RejectedUser);
                     }
-                    if (user.UserStatus == VEUserStatus.PendingForApproval)
+                    if (user.UserStatus == VEUserStatus.Pending)
                     {
                         throw new VECustomException(VEResourceManagerHelper.GetResourceValue("VEE_CustEx_Permission_PendingForApproval"), ExceptionType.PendingForApproval);
                     }
@@ -381,7 +381,7 @@ namespace Talmerex.VisualExpert.Engine
                 }
 
                 List<User> users = Users.GetAllUsers()
-                                        .Where(u => u.UserType != VEUserType.ServiceAccount && !u.UserName.EqualsIgnoreCase("NT AUTHORITY\\NETWORK SERVICE"))
+                                        .Where(u => u.UserType != VEUserType.Windows && !u.UserName.EqualsIgnoreCase("NT AUTHORITY\\NETWORK SERVICE"))
                                         .OrderBy(x => x.CreatedDate)
                                         .ToList<User>();
 
@@ -398,7 +398,7 @@ namespace Talmerex.VisualExpert.Engine
                     }
                 }
 
-                if (this.VESession.ApplicationType == VEApplicationType.Desktop)
+                if (this.VESession.ApplicationType == VEApplicationType.WinConsole)
                 {
                     AddOrUpdateVersion();
                 }
@@ -585,9 +585,9 @@ namespace Talmerex.VisualExpert.Engine
         public void OpenProject(Talmerex.VisualExpert.Engine.ADO.Project project)
         {
             // architecture switch
-            if (project != null && this.VESession.ApplicationType != VEApplicationType.Web)
+            if (project != null && this.VESession.ApplicationType != VEApplicationType.WebConsole)
             {
-                VETracking.Obs.SetVEVETrackingFilePath(VEApplicationType.Desktop, MasterDatabaseId, project.Id);
+                VETracking.Obs.SetVEVETrackingFilePath(VEApplicationType.WinConsole, MasterDatabaseId, project.Id);
             }
             if (project == null)
             {
@@ -647,7 +647,7 @@ namespace Talmerex.VisualExpert.Engine
             //Install the Sql Macro Service Utils
             try
             {
-                if (this.VESession.ApplicationType == VEApplicationType.Desktop)
+                if (this.VESession.ApplicationType == VEApplicationType.WinConsole)
                 {
                     Exception exception;
                     if (VEMacroManager.InstallSqlMacros(cs.ConnectionString, CurrentProject.CurrentProjectId, Version, out exception) == false)
@@ -870,9 +870,9 @@ namespace Talmerex.VisualExpert.Engine
         {
             switch (applicationType)
             {
-                case VEApplicationType.Desktop:
+                case VEApplicationType.WinConsole:
                     return "Desktop_Version";
-                case VEApplicationType.Web:
+                case VEApplicationType.WebConsole:
                     return "Web_Version";
                 default:
                     return "";
@@ -884,7 +884,7 @@ namespace Talmerex.VisualExpert.Engine
             bool state = false;
             try
             {
-                VEApplicationType veType = this.VESession.ApplicationType == VEApplicationType.Web ? VEApplicationType.Desktop : VEApplicationType.Web;
+                VEApplicationType veType = this.VESession.ApplicationType == VEApplicationType.WebConsole ? VEApplicationType.WinConsole : VEApplicationType.WebConsole;
 
                 System.Version otherVEVersion = this.GetVersion(veType);
                 System.Version currentVEVersion = this.Version;
@@ -1417,7 +1417,7 @@ namespace Talmerex.VisualExpert.Engine
                 if (string.IsNullOrEmpty(json))
                 {
                     SaveSMTPConfigFromMasterRepo(config, skipNotification: true);
-                    this.Notification.TriggerEvent<string>(VENotificationEventType.SMTPAutoConfigEmail, 
+                    this.Notification.TriggerEvent<string>(VENotificationEventType.System_SMTPUpdated, 
                         milestoneSeverity: VENotificationSeverity.Warning);
                 }
                 else
@@ -1443,7 +1443,7 @@ namespace Talmerex.VisualExpert.Engine
                 string json = smtpConfig.ProtobufSerializeToString();
                 Repository.AddUpdateData("SMTPConfiguration", json);
                 if (!skipNotification)
-                    this.Notification.TriggerEvent<string>(VENotificationEventType.SMTPManualConfigEmail, 
+                    this.Notification.TriggerEvent<string>(VENotificationEventType.System_SMTPUpdated, 
                             milestoneSeverity: VENotificationSeverity.Warning);
                 return true;
             }
@@ -1804,7 +1804,7 @@ namespace Talmerex.VisualExpert.Engine
             string error = string.Empty;
             switch (exx.ExceptionType)
             {
-                case ExceptionType.NoActiveSourceCodeFound:
+                case ExceptionType.NoActiveSourceCode:
                     error = VEResourceManagerHelper.GetResourceValue("VEM_NoActiveSourceCode_Message");
                     break;
             }

@@ -27,8 +27,8 @@ namespace Talmerex.VisualExpert.Engine
             this.ComputerId = System.Environment.MachineName;
             this.UserName = currentUser.Name;
             // Studio sessions are always created as standard users and counted as authenticated.
-            this.UserType = VEUserType.Standard;
-            this.ApplicationType = VEApplicationType.Studio;
+            this.UserType = VEUserType.Windows;
+            this.ApplicationType = VEApplicationType.WinConsole;
             this.IsAuthenticated = true;
             // A fresh GUID string per construction, so two Studio sessions of one user never share
             // an id.
@@ -55,7 +55,7 @@ namespace Talmerex.VisualExpert.Engine
             this.UserType = userType;
             this.SessionId = sessionId;
             // Server-built sessions are always tagged VisualExpert, whatever the caller passes.
-            this.ApplicationType = VEApplicationType.VisualExpert;
+            this.ApplicationType = VEApplicationType.WebConsole;
         }
 
         /// <summary>

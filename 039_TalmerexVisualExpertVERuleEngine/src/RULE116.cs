@@ -33,8 +33,8 @@ namespace Talmerex.VisualExpert.VERuleEngine
         }
 
         public VEPLSQLRule116()
-            : this(VERuleType.PLSQL, VERuleImpactLevel.NORMAL,
-                   VELanguage.PLSQL, true, VEMatchType.TextMatching, true, null)
+            : this(VERuleType.Maintainability, VERuleImpactLevel.Minor,
+                   VELanguage.Pl_Sql, true, VEMatchType.Text, true, null)
         {
             // Default parameters carry the pattern; without them Process would have no
             // RegexPattern to compile.
@@ -51,7 +51,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
             VERuleImpactLevel impactLevel,
             VELanguage veLanguage,
             bool active,
-            VEMatchType matchType = VEMatchType.TextMatching,
+            VEMatchType matchType = VEMatchType.Text,
             bool isIgnoreCase = true,
             List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)

@@ -28,8 +28,8 @@ namespace Talmerex.VisualExpert.VERuleEngine
         }
 
         public VEPLSQLRule118()
-            : this(VERuleType.PLSQL, VERuleImpactLevel.NORMAL,
-                   VELanguage.PLSQL, true, VEMatchType.TextMatching, true, null)
+            : this(VERuleType.Maintainability, VERuleImpactLevel.Minor,
+                   VELanguage.Pl_Sql, true, VEMatchType.Text, true, null)
         {
             // Default parameters supply the pattern compiled on first use.
             SetParameter(new VEPLSQLRule118Parameters());
@@ -40,7 +40,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
             VERuleImpactLevel impactLevel,
             VELanguage veLanguage,
             bool active,
-            VEMatchType matchType = VEMatchType.TextMatching,
+            VEMatchType matchType = VEMatchType.Text,
             bool isIgnoreCase = true,
             List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)

@@ -30,7 +30,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
 		/// Initializes a new instance of the <see cref="VETSQLRule8"/> class with its default settings.
 		/// </summary>
 		public VETSQLRule8()
-			: this(VERuleType.CodeSmell, VERuleImpactLevel.High, VELanguage.SqlServer, true)
+			: this(VERuleType.Maintainability, VERuleImpactLevel.Major, VELanguage.SqlServer, true)
 		{
 			TechDebt = 1;
 		}
@@ -42,7 +42,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
 		/// <param name="impactLevel">The impact level.</param>
 		/// <param name="veLanguage">The language.</param>
 		/// <param name="active">if set to <c>true</c> [active].</param>
-		public VETSQLRule8(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.None, bool isIgnoreCase = true, List<string> regexPatterns = null)
+		public VETSQLRule8(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null)
 			: base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
 		{
 		}
@@ -192,7 +192,7 @@ WHERE LastName LIKE @find;  ");
 		/// Initializes a new instance of the <see cref="VETSQLRule80"/> class with its default settings.
 		/// </summary>
 		public VETSQLRule80()
-			: this(VERuleType.Bug, VERuleImpactLevel.High, VELanguage.SqlServer, true)
+			: this(VERuleType.Bug, VERuleImpactLevel.Major, VELanguage.SqlServer, true)
 		{
 			RemediationCost = 15;
 		}
@@ -204,7 +204,7 @@ WHERE LastName LIKE @find;  ");
 		/// <param name="impactLevel">The impact level.</param>
 		/// <param name="veLanguage">The language.</param>
 		/// <param name="active">if set to <c>true</c> [active].</param>
-		public VETSQLRule80(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.None, bool isIgnoreCase = true, List<string> regexPatterns = null)
+		public VETSQLRule80(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null)
 			: base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
 		{
 		}
@@ -263,7 +263,7 @@ WHERE LastName LIKE @find;  ");
 		/// Initializes a new instance of the <see cref="VETSQLRule81"/> class with its default settings.
 		/// </summary>
 		public VETSQLRule81()
-			: this(VERuleType.CodeSmell, VERuleImpactLevel.Low, VELanguage.SqlServer, true)
+			: this(VERuleType.Maintainability, VERuleImpactLevel.Low, VELanguage.SqlServer, true)
 		{
 			TechDebt = 1;
 		}
@@ -275,7 +275,7 @@ WHERE LastName LIKE @find;  ");
 		/// <param name="impactLevel">The impact level.</param>
 		/// <param name="veLanguage">The language.</param>
 		/// <param name="active">if set to <c>true</c> [active].</param>
-		public VETSQLRule81(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.None, bool isIgnoreCase = true, List<string> regexPatterns = null)
+		public VETSQLRule81(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null)
 			: base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
 		{
 		}
@@ -454,7 +454,7 @@ WHERE LastName LIKE @find;  ");
 		/// Initializes a new instance of the <see cref="VETSQLRule82"/> class with its default settings.
 		/// </summary>
 		public VETSQLRule82()
-			: this(VERuleType.CodeSmell, VERuleImpactLevel.Low, VELanguage.SqlServer, true)
+			: this(VERuleType.Maintainability, VERuleImpactLevel.Low, VELanguage.SqlServer, true)
 		{
 			SetParameter(new VETSQLRule82Parameters());
 			TechDebt = 10;
@@ -467,7 +467,7 @@ WHERE LastName LIKE @find;  ");
 		/// <param name="impactLevel">The impact level.</param>
 		/// <param name="veLanguage">The language.</param>
 		/// <param name="active">if set to <c>true</c> [active].</param>
-		public VETSQLRule82(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.None, bool isIgnoreCase = true, List<string> regexPatterns = null)
+		public VETSQLRule82(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null)
 			: base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
 		{
 		}
@@ -622,7 +622,7 @@ WHERE LastName LIKE @find;  ");
 		/// Initializes a new instance of the <see cref="VETSQLRule83"/> class with its default settings.
 		/// </summary>
 		public VETSQLRule83()
-			: this(VERuleType.CodeSmell, VERuleImpactLevel.Low, VELanguage.SqlServer, true)
+			: this(VERuleType.Maintainability, VERuleImpactLevel.Low, VELanguage.SqlServer, true)
 		{
 			TechDebt = 5;
 		}
@@ -634,7 +634,7 @@ WHERE LastName LIKE @find;  ");
 		/// <param name="impactLevel">The impact level.</param>
 		/// <param name="veLanguage">The language.</param>
 		/// <param name="active">if set to <c>true</c> [active].</param>
-		public VETSQLRule83(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.None, bool isIgnoreCase = true, List<string> regexPatterns = null)
+		public VETSQLRule83(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null)
 			: base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
 		{
 		}
@@ -764,7 +764,7 @@ WHERE LastName LIKE @find;  ");
 		/// Initializes a new instance of the <see cref="VETSQLRule84"/> class with its default settings.
 		/// </summary>
 		public VETSQLRule84()
-			: this(VERuleType.CodeSmell, VERuleImpactLevel.Low, VELanguage.SqlServer, true)
+			: this(VERuleType.Maintainability, VERuleImpactLevel.Low, VELanguage.SqlServer, true)
 		{
 			TechDebt = 1;
 		}
@@ -776,7 +776,7 @@ WHERE LastName LIKE @find;  ");
 		/// <param name="impactLevel">The impact level.</param>
 		/// <param name="veLanguage">The language.</param>
 		/// <param name="active">if set to <c>true</c> [active].</param>
-		public VETSQLRule84(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.None, bool isIgnoreCase = true, List<string> regexPatterns = null)
+		public VETSQLRule84(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null)
 			: base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
 		{
 		}

@@ -13,7 +13,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
     /// </summary>
     public abstract class VECodeRule : VERule
     {
-        public VECodeRule(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Contains, bool isIgnoreCase = true, List<string> regexPatterns = null)
+        public VECodeRule(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
             // This runs in the base constructor, before a derived constructor body, so VERuleID
@@ -40,16 +40,16 @@ namespace Talmerex.VisualExpert.VERuleEngine
             ResourceManager rm;
             switch (VEUserLanguage.CurrentLanguage)
             {
-                case UserLanguage.English:
+                case UserLanguage.EN:
                     rm = new ResourceManager(typeof(EnglishTranslation).Namespace + ".EnglishTranslation", typeof(EnglishTranslation).Assembly);
                     break;
-                case UserLanguage.French:
+                case UserLanguage.FR:
                     rm = new ResourceManager(typeof(FrenchTranslation).Namespace + ".FrenchTranslation", typeof(FrenchTranslation).Assembly);
                     break;
-                case UserLanguage.Japanese:
+                case UserLanguage.JA:
                     rm = new ResourceManager(typeof(JapaneseTranslation).Namespace + ".JapaneseTranslation", typeof(JapaneseTranslation).Assembly);
                     break;
-                case UserLanguage.Spanish:
+                case UserLanguage.ES:
                     rm = new ResourceManager(typeof(SpanishTranslation).Namespace + ".SpanishTranslation", typeof(SpanishTranslation).Assembly);
                     break;
                 default:

@@ -10,9 +10,6 @@ using System;
 using System.Linq;
 using System.Windows.Controls;
 using System.Windows.Markup;
-using Talmerex.VisualExpert.Common.Log;
-using Talmerex.VisualExpert.Common.Code_Rule_Engine.Data;
-using Talmerex.VisualExpert.Common.Actions;
 using ProtoBuf;
 using Talmerex.VisualExpert.Engine.Tools;
 using Talmerex.VisualExpert.CodeRules;
@@ -60,7 +57,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
 			}
 		}
 
-		public VEPBRule7() : this(VERuleType.Vulnerability, VERuleImpactLevel.Blocker, VELanguage.PowerBuilder, true)
+		public VEPBRule7() : this(VERuleType.Vulnerability, VERuleImpactLevel.Critical, VELanguage.PowerBuilder, true)
 		{
 			SetParameter(new VEPBRule7Parameters());
 			// Matches only when the text opens with a DML keyword followed by a space, after any
@@ -70,7 +67,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
 			this.dmlStatementRegularExpression = new Regex("^([(\t\r\n ]*(SELECT |INSERT |UPDATE |DELETE |EXECUTE ))", RegexOptions.IgnoreCase | RegexOptions.ExplicitCapture | RegexOptions.Compiled, TimeSpan.FromSeconds(30));
 			this.RemediationCost = 5;
 		}
-		public VEPBRule7(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.LocalAndGlobal, bool isIgnoreCase = true, List<string> regexPatterns = null) : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
+		public VEPBRule7(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null) : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
 		{ }
 		public override List<string> Doc_GetNonCompliantCode()
 		{
@@ -169,7 +166,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
 					var newLink = VEPowerBuilderLink.New(data.SourceCodeExtractedId, sourceItem, link) as VEPowerBuilderLink;
 					searchMatch.CopyLocationInfoTo(newLink);
 					newLink.Destination = destinationItem;
-					newLink.TypeOfLink = VELinkType.RulePerformViolation;
+					newLink.TypeOfLink = VELinkType.CodeRule;
 					data.ComponentData.ComponentLinks.Add(newLink);
 				}
 			}
@@ -243,7 +240,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
 						if (this.IsNeedToIgnoreVariable(identifierName)) return;
 					}
 					// The whole string expression is reported, not the single literal.
-					failResults.Add(new SearchMatch(this.VERuleID, parent.SetLinkLocationInfo(), data.SourceCodeExtractedId, FindMatch.NotMatchMethod));
+					failResults.Add(new SearchMatch(this.VERuleID, parent.SetLinkLocationInfo(), data.SourceCodeExtractedId, FindMatch.Items));
 				}
 			}
 			foreach (RuleSet child in rule.Children)
@@ -283,7 +280,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
 						newLocationInfo.StartIndex = newLocationInfo.StartIndex + insertIndex + 1; 
 						newLocationInfo.EndIndex = newLocationInfo.StartIndex + 5; // Length of 'INTO ?'
 					}
-					failResults.Add(new SearchMatch(this.VERuleID, newLocationInfo, data.SourceCodeExtractedId, FindMatch.NotMatchMethod));
+					failResults.Add(new SearchMatch(this.VERuleID, newLocationInfo, data.SourceCodeExtractedId, FindMatch.Items));
 				} 
 			}
 		}

@@ -1,9 +1,7 @@
-using GlobalEnumerator;
 using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.ParserManagerV2;
 using Talmerex.VisualExpert.ParserV2.Model;
-using Talmerex.VisualExpert.ParserV3.Model;
 using System.Linq;
 
 namespace Talmerex.VisualExpert.VERuleEngine
@@ -23,13 +21,13 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// Defaults to an active, blocker-level security rule for PowerBuilder with a remediation
         /// cost of 5. All other settings use the full constructor's defaults.
         /// </summary>
-        public VEPBRule1() : this(VERuleType.SECURITY, VERuleImpactLevel.BLOCKER, VELanguage.PB, true)
+        public VEPBRule1() : this(VERuleType.Vulnerability, VERuleImpactLevel.Critical, VELanguage.PowerBuilder, true)
         {
             this.RemediationCost = 5;
 
         }
 
-        public VEPBRule1(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.REGEX, bool isIgnoreCase = true, System.Collections.Generic.List<string> regexPatterns = null) : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
+        public VEPBRule1(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Regex, bool isIgnoreCase = true, System.Collections.Generic.List<string> regexPatterns = null) : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
         }
 
@@ -128,7 +126,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
                                 // id. For example, GetURL on an inet becomes "inet_GetURL-"
                                 // followed by VERuleID.
                                 ruleLink.Name = newName + link.Name + "-" + this.VERuleID;
-                                ruleLink.TypeOfLink = VELinkType.LINK_DOCUMENTED_RULE;
+                                ruleLink.TypeOfLink = VELinkType.CodeRule;
 
                                 // Every matching link adds its own rule link, so repeated calls
                                 // give repeated findings.
@@ -189,14 +187,14 @@ namespace Talmerex.VisualExpert.VERuleEngine
 
             var dependantLink = link as VEDependantLink;
 
-            if (dependantLink.IsDerivable(GlobalEnumerator.Type.SoapConnectionStr, out pbItem))
+            if (VECodeRuleHelper.IsDerivable(dependantLink, GlobalEnumerator.Type.SoapConnectionStr, out pbItem))
             {
                 name = "soapConnection_";
 
                 return true;
             }
 
-            if (dependantLink.IsDerivable(GlobalEnumerator.Type.InetStr, out pbItem))
+            if (VECodeRuleHelper.IsDerivable(dependantLink, GlobalEnumerator.Type.InetStr, out pbItem))
             {
                 name = "inet_";
 

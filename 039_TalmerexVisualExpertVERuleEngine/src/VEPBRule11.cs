@@ -2,7 +2,6 @@ using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.ParserManagerV2;
 using Talmerex.VisualExpert.ParserV2.Model;
-using Talmerex.VisualExpert.ParserV3.Model;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -22,12 +21,12 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// <summary>
         /// Same defaults as the SOAP/inet rule, except the remediation cost is 10.
         /// </summary>
-        public VEPBRule11() : this(VERuleType.SECURITY, VERuleImpactLevel.BLOCKER, VELanguage.PB, true)
+        public VEPBRule11() : this(VERuleType.Vulnerability, VERuleImpactLevel.Critical, VELanguage.PowerBuilder, true)
         {
             this.RemediationCost = 10;
 
         }
-        public VEPBRule11(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.REGEX, bool isIgnoreCase = true, System.Collections.Generic.List<string> regexPatterns = null) : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
+        public VEPBRule11(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Regex, bool isIgnoreCase = true, System.Collections.Generic.List<string> regexPatterns = null) : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
         }
 
@@ -119,7 +118,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
                         }
 
                         // Only procedure-call links carry the argument list examined below.
-                        if (link.TypeOfLink == VELinkType.LINK_PBCALLPROCEDURE)
+                        if (link.TypeOfLink == VELinkType.PBFunction)
                         {
                             var pbLink = link as VEPowerBuilderLink;
 
@@ -151,7 +150,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
 
                                 link.CopyLocationInfoTo(ruleLink);
                                 ruleLink.Destination = ruleItem;
-                                ruleLink.TypeOfLink = VELinkType.LINK_DOCUMENTED_RULE;
+                                ruleLink.TypeOfLink = VELinkType.CodeRule;
                                 data.ComponentData.ComponentLinks.Add(ruleLink);
                             }
                         }

@@ -2,12 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Talmerex.VisualExpert.Common;
-using Talmerex.VisualExpert.Common.Extensions;
 using Talmerex.VisualExpert.Common.Model;
-using Talmerex.VisualExpert.Common.Services;
 using Talmerex.VisualExpert.ParserManagerV2;
 using Talmerex.VisualExpert.ParserV2.Model;
-using Talmerex.VisualExpert.ParserV3.Model.ParserLink;
 using PBToken = Talmerex.VisualExpert.ParserV3.PBToken;
 
 namespace Talmerex.VisualExpert.VERuleEngine
@@ -24,7 +21,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
 		}
 
 		public VEPBRule15() 
-			: this(VERuleType.CyberSecurity, VERuleImpactLevel.Normal, VELanguage.PowerBuilder, true) 
+			: this(VERuleType.Vulnerability, VERuleImpactLevel.Minor, VELanguage.PowerBuilder, true) 
             { this.RemediationCost = 1; }
 
 		public VEPBRule15(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Regex, bool isIgnoreCase = true, List<string> regexPatterns = null)
@@ -285,7 +282,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
 
             VEDependantLink dependantLink = link as VEDependantLink;
 
-            if (dependantLink.TypeOfLink != VELinkType.DependantMethodCall || dependantLink.Parameters == null || dependantLink.Parameters.Count == 0)
+            if (dependantLink.TypeOfLink != VELinkType.PBFunction || dependantLink.Parameters == null || dependantLink.Parameters.Count == 0)
                 return false;
 
             // Matches only the exact enum text rsa!, in any case; unlike IsRSAAlgorithm, plain rsa

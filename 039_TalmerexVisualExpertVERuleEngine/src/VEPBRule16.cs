@@ -3,7 +3,6 @@ using Talmerex.VisualExpert.ParserV2.Model;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Talmerex.VisualExpert.ParserV3;
 using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Common.Model;
 
@@ -23,11 +22,11 @@ namespace Talmerex.VisualExpert.VERuleEngine
             }
         }
 
-        public VEPBRule16() : this(VERuleType.Security, VERuleImpactLevel.Major, VELanguage.PowerBuilder, true)
+        public VEPBRule16() : this(VERuleType.Vulnerability, VERuleImpactLevel.Major, VELanguage.PowerBuilder, true)
         {
             RemediationCost = 3;
         }
-        public VEPBRule16(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.MatchesRegex,
+        public VEPBRule16(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Regex,
            bool isIgnoreCase = true, List<string> regexPatterns = null) : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
         }
@@ -194,7 +193,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
                     VEPowerBuilderLink? pbLink = VEPowerBuilderLink.New(data.SourceCodeExtractedId, parserItem, name) as VEPowerBuilderLink;
                     pair.Value.CopyLocationInfoTo(pbLink);
                     pbLink.Destination = knowItem;
-                    pbLink.TypeOfLink = VELinkType.Uses;
+                    pbLink.TypeOfLink = VELinkType.CodeRule;
                     componentData.ComponentLinks.Add(pbLink);
                 }
             }

@@ -3,7 +3,6 @@ using Talmerex.VisualExpert.ParserV2.Model;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Talmerex.VisualExpert.ParserV3;
 using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Common.Model;
 
@@ -23,11 +22,11 @@ namespace Talmerex.VisualExpert.VERuleEngine
             }
         }
 
-        public VEPBRule17() : this(VERuleType.Security, VERuleImpactLevel.Major, VELanguage.PowerBuilder, true)
+        public VEPBRule17() : this(VERuleType.Vulnerability, VERuleImpactLevel.Major, VELanguage.PowerBuilder, true)
         {
             RemediationCost = 5;
         }
-        public VEPBRule17(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.MatchesRegex,
+        public VEPBRule17(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Regex,
            bool isIgnoreCase = true, List<string> regexPatterns = null) : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
         }
@@ -97,7 +96,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
                         // Match calls are checked.
                         if (item1.Destination == null || !(item1.Destination is VEPowerBuilderObjectItem))
                         {
-                            if (item1.TypeOfLink == VELinkType.Calling)
+                            if (item1.TypeOfLink == VELinkType.PBFunction)
                             {
                                 // Match(string, pattern) takes exactly two arguments. Index 1 is
                                 // the pattern.
@@ -113,7 +112,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
                                         // of the pattern argument.
                                         pbLink!.EndIndex = regexParam.EndIndex;
                                         pbLink.Destination = knowItem;
-                                        pbLink.TypeOfLink = VELinkType.Uses;
+                                        pbLink.TypeOfLink = VELinkType.CodeRule;
                                         data.ComponentData.ComponentLinks.Add(pbLink);
                                     }
                                 }

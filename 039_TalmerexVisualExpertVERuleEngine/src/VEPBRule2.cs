@@ -1,6 +1,5 @@
 using Talmerex.VisualExpert.ParserManagerV2;
 using Talmerex.VisualExpert.ParserV2.Model;
-using Talmerex.VisualExpert.ParserV3;
 using System.Collections.Generic;
 using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Common.Model;
@@ -22,11 +21,11 @@ namespace Talmerex.VisualExpert.VERuleEngine
             }
         }
 
-        public VEPBRule2() : this(VERuleType.Security, VERuleImpactLevel.Major, VELanguage.PowerBuilder, true)
+        public VEPBRule2() : this(VERuleType.Vulnerability, VERuleImpactLevel.Major, VELanguage.PowerBuilder, true)
         {
             RemediationCost = 3;
         }
-        public VEPBRule2(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.MatchesRegex,
+        public VEPBRule2(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Regex,
           bool isIgnoreCase = true, List<string> regexPatterns = null) : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
         }
@@ -106,7 +105,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
                             {
                                 locationInfo.CopyLocationInfoTo(pbLink);
                             }
-                            pbLink.TypeOfLink = VELinkType.Uses;
+                            pbLink.TypeOfLink = VELinkType.CodeRule;
                             data.ComponentData.ComponentLinks.Add(pbLink);
                         }
                     }
@@ -133,7 +132,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
                         VEPowerBuilderItem? outBuilderItem = null;
                         // Only CryptAlgorithm references on objects derived from oleobject are
                         // checked.
-                        if (VECodeRuleHelper.IsDerivable(linkDependant, "oleobject", ref outBuilderItem))
+                        if (VECodeRuleHelper.IsDerivable(linkDependant, "oleobject", out outBuilderItem))
                         {
                             if (outBuilderItem != null)
                             {
@@ -150,7 +149,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
                                         VEPowerBuilderLink? pbLink = VEPowerBuilderLink.New(linkDependant, knowItem, objectItem) as VEPowerBuilderLink;
                                         pbLink.Name = $"{linkDependant.Name}-{VERuleID}";
                                         value.CopyLocationInfoTo(pbLink);
-                                        pbLink.TypeOfLink = VELinkType.Uses;
+                                        pbLink.TypeOfLink = VELinkType.CodeRule;
                                         data.ComponentData.ComponentLinks.Add(pbLink);
                                     }
                                 }
@@ -217,7 +216,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         private bool IsInValidCryptingLink(VEParserLinkBase link, out VEPowerBuilderItem referenceItem, VELocationInfo locationInfo)
         {
             referenceItem = null;
-            if (!(link is VEDependantLink) || link.TypeOfLink != VELinkType.Calling)
+            if (!(link is VEDependantLink) || link.TypeOfLink != VELinkType.PBFunction)
             {
                 return false;
             }
@@ -228,7 +227,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
             }
             // Only calls on objects derived from crypterobject count. The algorithm is always the
             // first argument, as in SymmetricEncrypt(DES!, ...).
-            if (VECodeRuleHelper.IsDerivable(dependantLinktem, "crypterobject", ref referenceItem))
+            if (VECodeRuleHelper.IsDerivable(dependantLinktem, "crypterobject", out referenceItem))
             {
                 locationInfo.CopyLocationInfoFrom(dependantLinktem.Parameters[0]);
                 return IsInValidAlgorithm(dependantLinktem.Parameters[0].Name);

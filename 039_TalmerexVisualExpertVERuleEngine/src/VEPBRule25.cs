@@ -26,7 +26,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// <summary>
         /// Create an instance of VEPBRule25 class
         /// </summary>
-        public VEPBRule25() : this(VERuleType.Implementation, VERuleImpactLevel.Major, VELanguage.Default, true)
+        public VEPBRule25() : this(VERuleType.Maintainability, VERuleImpactLevel.Major, VELanguage.PowerBuilder, true)
         {
             this.TechDebt = 5;
         }
@@ -35,7 +35,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// Create an instance of VEPBRule25 class
         /// </summary>
         public VEPBRule25(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active,
-            VEMatchType matchType = VEMatchType.UnCouple, bool isIgnoreCase = true, List<string> regexPatterns = null)
+            VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         { }
         #endregion
@@ -197,7 +197,7 @@ end variables");
                         // find the location informaiton in the module
                         detail.Value.CopyLocationInfoTo(link);
                         link.Destination = component;
-                        link.TypeOfLink = VELinkType.RuleViolatedType;
+                        link.TypeOfLink = VELinkType.CodeRule;
                         data.ComponentData.ComponentLinks.Add(link);
                     }
                 }

@@ -19,7 +19,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// <summary>
         /// Create an instance of VEPBRule26 class
         /// </summary>
-        public VEPBRule26() : this(VERuleType.Security, VERuleImpactLevel.Blocker, VELanguage.Default, true)
+        public VEPBRule26() : this(VERuleType.Vulnerability, VERuleImpactLevel.Critical, VELanguage.PowerBuilder, true)
         {
             this.RemediationCost = 1;
         }
@@ -28,7 +28,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// Create an instance of VEPBRule26 class
         /// </summary>
         public VEPBRule26(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active,
-            VEMatchType matchType = VEMatchType.UnCouple, bool isIgnoreCase = true, List<string> regexPatterns = null)
+            VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         { }
         #endregion
@@ -165,7 +165,7 @@ lblb_encrypt = lnv_CrypterObject.SymmetricEncrypt(AES!, lblb_data, lblb_key, &Op
                                 locationInfo.CopyLocationInfoTo(newLink);
                             }
 
-                            newLink.TypeOfLink = VELinkType.RuleViolatedType;
+                            newLink.TypeOfLink = VELinkType.CodeRule;
                             data.ComponentData.ComponentLinks.Add(newLink);
                         }
                     }
@@ -213,7 +213,7 @@ lblb_encrypt = lnv_CrypterObject.SymmetricEncrypt(AES!, lblb_data, lblb_key, &Op
                                     // find the location informaiton in the module
                                     itemInfo.CopyLocationInfoTo(newLink);
 
-                                    newLink.TypeOfLink = VELinkType.RuleViolatedType;
+                                    newLink.TypeOfLink = VELinkType.CodeRule;
                                     data.ComponentData.ComponentLinks.Add(newLink);
                                 }
                             }
@@ -360,7 +360,7 @@ lblb_encrypt = lnv_CrypterObject.SymmetricEncrypt(AES!, lblb_data, lblb_key, &Op
             }
 
             VEDependantLink symmetricEncrypt = link as VEDependantLink;
-            if (symmetricEncrypt.TypeOfLink != VELinkType.CallType || symmetricEncrypt.Parameters == null || symmetricEncrypt.Parameters.Count == 0)
+            if (symmetricEncrypt.TypeOfLink != VELinkType.PBFunction || symmetricEncrypt.Parameters == null || symmetricEncrypt.Parameters.Count == 0)
             {
                 return false;
             }

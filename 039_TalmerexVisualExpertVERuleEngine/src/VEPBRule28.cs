@@ -19,7 +19,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// <summary>
         /// Create an instance of VEPBRule28 class
         /// </summary>
-        public VEPBRule28() : this(VERuleType.Security, VERuleImpactLevel.Blocker, VELanguage.Default, true)
+        public VEPBRule28() : this(VERuleType.Vulnerability, VERuleImpactLevel.Critical, VELanguage.PowerBuilder, true)
         {
             this.RemediationCost = 1;
         }
@@ -28,7 +28,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// Create an instance of VEPBRule28 class
         /// </summary>
         public VEPBRule28(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active,
-            VEMatchType matchType = VEMatchType.UnCouple, bool isIgnoreCase = true, List<string> regexPatterns = null)
+            VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         { }
         #endregion
@@ -151,7 +151,7 @@ end function");
                 {
                     // conditon check
                     VEPowerBuilderItem dependencyPath = null;
-                    if (!VECodeRuleHelper.IsDerivable(link, "crypterobject", ref dependencyPath))
+                    if (!VECodeRuleHelper.IsDerivable(link, "crypterobject", out dependencyPath))
                     {
                         continue;
                     }
@@ -163,7 +163,7 @@ end function");
                         // find the location informaiton in the module
                         newLink.Name = link.Name + "-" + this.VERuleID;
 
-                        newLink.TypeOfLink = VELinkType.RuleViolatedType;
+                        newLink.TypeOfLink = VELinkType.CodeRule;
                         data.ComponentData.ComponentLinks.Add(newLink);
                     }
                 }
@@ -194,7 +194,7 @@ end function");
                                 locationInfo.CopyLocationInfoTo(newLink);
                             }
 
-                            newLink.TypeOfLink = VELinkType.RuleViolatedType;
+                            newLink.TypeOfLink = VELinkType.CodeRule;
                             data.ComponentData.ComponentLinks.Add(newLink);
                         }
                     }
@@ -211,13 +211,13 @@ end function");
             }
 
             VEDependantLink symmetricEncrypt = link as VEDependantLink;
-            if (symmetricEncrypt.TypeOfLink != VELinkType.CallType || symmetricEncrypt.Parameters == null || symmetricEncrypt.Parameters.Count == 0)
+            if (symmetricEncrypt.TypeOfLink != VELinkType.PBFunction || symmetricEncrypt.Parameters == null || symmetricEncrypt.Parameters.Count == 0)
             {
                 return false;
             }
 
             // conditon check
-            if (VECodeRuleHelper.IsDerivable(symmetricEncrypt, "crypterobject", ref pbItem)
+            if (VECodeRuleHelper.IsDerivable(symmetricEncrypt, "crypterobject", out pbItem)
                 && IsInValidAlgorithm(symmetricEncrypt.Parameters[0].Name))
             {
                 // The reported location is the algorithm argument, such as SHA1!.

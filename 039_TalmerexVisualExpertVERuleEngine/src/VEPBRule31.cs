@@ -25,7 +25,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// Constructor of VEPBRule31 Class
         /// </summary>
         public VEPBRule31()
-            : this(VERuleType.Maintainability, VERuleImpactLevel.Tip, VELanguage.POWERBUILDER, true)
+            : this(VERuleType.Maintainability, VERuleImpactLevel.Low, VELanguage.PowerBuilder, true)
         {
             RemediationCost = 5;
         }
@@ -39,7 +39,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// <param name="matchType"></param>
         /// <param name="isIgnoreCase"></param>
         /// <param name="regexPatterns"></param>
-        public VEPBRule31(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Exact, bool isIgnoreCase = true, List<string> regexPatterns = null)
+        public VEPBRule31(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
         }
@@ -202,7 +202,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
                     l = ParserV2.Model.VEPowerBuilderLink.New(data.SourceCodeExtractedId, containerItem, linkName) as ParserV2.Model.VEPowerBuilderLink;
                     res.CopyLocationInfoTo(l);
                     l.Destination = componentParserItem;
-                    l.TypeOfLink = VELinkType.PB_Code_Existence_Of_GOTO_Backwards;
+                    l.TypeOfLink = VELinkType.CodeRule;
 
                     data.ComponentData.ComponentLinks.Add(l);
                 }

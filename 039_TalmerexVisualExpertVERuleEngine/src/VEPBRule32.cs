@@ -27,7 +27,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// Constructor of VEPBRule32 Class
         /// </summary>
         public VEPBRule32()
-            : this(VERuleType.Reliability, VERuleImpactLevel.Tip, VELanguage.POWERBUILDER, true)
+            : this(VERuleType.Bug, VERuleImpactLevel.Low, VELanguage.PowerBuilder, true)
         {
             TechDebt = 1;
         }
@@ -41,7 +41,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// <param name="matchType"></param>
         /// <param name="isIgnoreCase"></param>
         /// <param name="regexPatterns"></param>
-        public VEPBRule32(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Exact, bool isIgnoreCase = true, List<string> regexPatterns = null)
+        public VEPBRule32(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
         }
@@ -158,7 +158,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
                     l = ParserV2.Model.VEPowerBuilderLink.New(data.SourceCodeExtractedId, containerItem, linkName) as ParserV2.Model.VEPowerBuilderLink;
                     res.CopyLocationInfoTo(l);
                     l.Destination = componentParserItem;
-                    l.TypeOfLink = VELinkType.PB_Code_MissingReturnStatementUnReachable;
+                    l.TypeOfLink = VELinkType.CodeRule;
 
                     data.ComponentData.ComponentLinks.Add(l);
                 }

@@ -12,10 +12,10 @@ namespace Talmerex.VisualExpert.VERuleEngine
 	/// PBRule46 VERule.
 	/// String literals should not be duplicated
 	/// </summary>
-	[VECategory(VERuleType.BadStyle, VELanguage.PowerBuilder, true, VEMatchType.None, true)]
+	[VECategory(VERuleType.Maintainability, VELanguage.PowerBuilder, true, VEMatchType.Text, true)]
 	[VEImpactLevel(VERuleImpactLevel.Low)]
-	[VERuleTargetItem(VEParserItemType.UserEvent
-			   , VEParserItemType.Function)]
+	[VERuleTargetItem(VEItemType.PBEvent
+			   , VEItemType.PBFunction)]
 	public class VEPBRule36 : VECodeRule
 	{
 		/// <summary>
@@ -37,7 +37,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
 		/// Default constructor
 		/// </summary>
 		public VEPBRule36() :
-			this(VERuleType.BadStyle, VERuleImpactLevel.Medium, VELanguage.PowerBuilder, true)
+			this(VERuleType.Maintainability, VERuleImpactLevel.Minor, VELanguage.PowerBuilder, true)
 		{
 			this.MAXLENGTH = 3;
 			this.TechDebt = 3;
@@ -47,7 +47,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
 		/// <summary>
 		/// Constructor
 		/// </summary>
-		public VEPBRule36(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.None, bool isIgnoreCase = true, List<string> regexPatterns = null) :
+		public VEPBRule36(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null) :
 			base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
 		{
 		}
@@ -188,7 +188,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
 					var link = VEPowerBuilderLink.New(data.SourceCodeExtractedId, containerItem, linkName) as VEPowerBuilderLink;
 					item.CopyLocationInfoTo(link);
 					link.Destination = powerObject;
-					link.TypeOfLink = VELinkType.DeclaredVariable;
+					link.TypeOfLink = VELinkType.CodeRule;
 					data.ComponentData.ComponentLinks.Add(link);
 				}
 			}

@@ -12,10 +12,10 @@ namespace Talmerex.VisualExpert.VERuleEngine
 	/// PBRule47 VERule.
 	/// Identical implementation for if/elseif/else blocks should be avoided.
 	/// </summary>
-	[VECategory(VERuleType.BadStyle, VELanguage.PowerBuilder, true, VEMatchType.None, true)]
+	[VECategory(VERuleType.Maintainability, VELanguage.PowerBuilder, true, VEMatchType.Text, true)]
 	[VEImpactLevel(VERuleImpactLevel.Low)]
-	[VERuleTargetItem(VEParserItemType.UserEvent
-			   , VEParserItemType.Function)]
+	[VERuleTargetItem(VEItemType.PBEvent
+			   , VEItemType.PBFunction)]
 	public class VEPBRule37 : VECodeRule
 	{
 		/// <summary>
@@ -30,7 +30,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
 		/// Default constructor
 		/// </summary>
 		public VEPBRule37() :
-			this(VERuleType.PortabilityOrEvolutivity, VERuleImpactLevel.Low, VELanguage.PowerBuilder, true)
+			this(VERuleType.Maintainability, VERuleImpactLevel.Low, VELanguage.PowerBuilder, true)
 		{
 			// This constructor passes a category and impact level that differ from the class
 			// attributes.
@@ -41,7 +41,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
 		/// <summary>
 		/// Constructor
 		/// </summary>
-		public VEPBRule37(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.None, bool isIgnoreCase = true, List<string> regexPatterns = null) :
+		public VEPBRule37(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null) :
 			base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
 		{
 		}
@@ -190,7 +190,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
 					var link = VEPowerBuilderLink.New(data.SourceCodeExtractedId, containerItem, linkName) as VEPowerBuilderLink;
 					item.CopyLocationInfoTo(link);
 					link.Destination = powerObject;
-					link.TypeOfLink = VELinkType.DeclaredVariable;
+					link.TypeOfLink = VELinkType.CodeRule;
 					data.ComponentData.ComponentLinks.Add(link);
 				}
 			}

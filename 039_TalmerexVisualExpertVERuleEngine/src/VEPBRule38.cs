@@ -12,10 +12,10 @@ namespace Talmerex.VisualExpert.VERuleEngine
 	/// PBRule48 VERule.
 	/// if/elseif and case clauses should not have the same condition
 	/// </summary>
-	[VECategory(VERuleType.BadStyle, VELanguage.PowerBuilder, true, VEMatchType.None, true)]
+	[VECategory(VERuleType.Maintainability, VELanguage.PowerBuilder, true, VEMatchType.Text, true)]
 	[VEImpactLevel(VERuleImpactLevel.Low)]
-	[VERuleTargetItem(VEParserItemType.UserEvent
-			   , VEParserItemType.Function)]
+	[VERuleTargetItem(VEItemType.PBEvent
+			   , VEItemType.PBFunction)]
 	public class VEPBRule38 : VECodeRule
 	{
 		/// <summary>
@@ -30,7 +30,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
 		/// Default constructor
 		/// </summary>
 		public VEPBRule38() :
-			this(VERuleType.PortabilityOrEvolutivity, VERuleImpactLevel.Low, VELanguage.PowerBuilder, true)
+			this(VERuleType.Maintainability, VERuleImpactLevel.Low, VELanguage.PowerBuilder, true)
 		{
 			this.TechDebt = 2;
 		}
@@ -39,7 +39,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
 		/// <summary>
 		/// Constructor
 		/// </summary>
-		public VEPBRule38(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.None, bool isIgnoreCase = true, List<string> regexPatterns = null) :
+		public VEPBRule38(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null) :
 			base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
 		{
 		}
@@ -171,7 +171,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
 					var link = VEPowerBuilderLink.New(data.SourceCodeExtractedId, containerItem, linkName) as VEPowerBuilderLink;
 					item.CopyLocationInfoTo(link);
 					link.Destination = powerObject;
-					link.TypeOfLink = VELinkType.DeclaredVariable;
+					link.TypeOfLink = VELinkType.CodeRule;
 					data.ComponentData.ComponentLinks.Add(link);
 				}
 			}

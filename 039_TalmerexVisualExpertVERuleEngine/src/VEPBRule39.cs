@@ -1,8 +1,5 @@
 using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Common.Model;
-using Talmerex.VisualExpert.CSharp3.Model.Tokens;
-using Talmerex.VisualExpert.ParserManagerV3;
-using Talmerex.VisualExpert.ParserV3.Model.Tokens;
 using Talmerex.VisualExpert.ParserV2;
 using Talmerex.VisualExpert.ParserV2.Model;
 using System;
@@ -29,7 +26,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// <summary>
         /// Default Constructor
         /// </summary>
-        public VEPBRule39() : this(VERuleType.Normalization, VERuleImpactLevel.Low, VELanguage.PowerBuilder, true, new VEMatchType(), true, null)
+        public VEPBRule39() : this(VERuleType.Maintainability, VERuleImpactLevel.Low, VELanguage.PowerBuilder, true, new VEMatchType(), true, null)
         {
             // TechDebt is set only by the parameterless constructor. The parameterized constructor
             // leaves it at the base value.
@@ -138,7 +135,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
             {
                 return;
             }
-            GlobalData globalData = data.GlobalData;
+            IParserData globalData = data.GlobalData;
             if (globalData is null)
             {
                 return;
@@ -176,7 +173,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
                     {
                         failResult.CopyLocationInfoTo(link);
                         link.Destination = selfItem;
-                        link.TypeOfLink = VELinkType.PBRule;
+                        link.TypeOfLink = VELinkType.CodeRule;
 
                         data.ComponentData.ComponentLinks.Add(link);
                     }

@@ -1,9 +1,6 @@
 using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Common.Model;
-using Talmerex.VisualExpert.CSharp3.Model.Tokens;
 using Talmerex.VisualExpert.ParserManagerV2;
-using Talmerex.VisualExpert.ParserManagerV3;
-using Talmerex.VisualExpert.ParserV3.Model.Tokens;
 using Talmerex.VisualExpert.ParserV2;
 using Talmerex.VisualExpert.ParserV2.Model;
 using System;
@@ -30,7 +27,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// <summary>
         /// Default Constructor
         /// </summary>
-        public VEPBRule4() : this(VERuleType.Security, VERuleImpactLevel.Blocking, VELanguage.PowerBuilder, true, new VEMatchType(), true, null)
+        public VEPBRule4() : this(VERuleType.Vulnerability, VERuleImpactLevel.Critical, VELanguage.PowerBuilder, true, new VEMatchType(), true, null)
         {
             // RemediationCost is set only by the parameterless constructor.
             RemediationCost = 3;
@@ -268,7 +265,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
                         globalLink.Name = VERuleID + "-" + veLink.Name;
                         result.CopyLocationInfoTo(globalLink);
 
-                        globalLink.TypeOfLink = VELinkType.PBRule;
+                        globalLink.TypeOfLink = VELinkType.CodeRule;
                         componentData.ComponentLinks.Add(globalLink);
                     }
                 }

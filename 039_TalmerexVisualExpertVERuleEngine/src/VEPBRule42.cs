@@ -26,7 +26,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// Initializes a new instance of the <see cref="VEPBRule42" /> class.
         /// </summary>
         public VEPBRule42()
-            : this(VERuleType.Reliability, VERuleImpactLevel.Normal, VELanguage.PowerBuilder, true)
+            : this(VERuleType.Bug, VERuleImpactLevel.Minor, VELanguage.PowerBuilder, true)
         {
             // TechDebt is a per-rule weight; this rule scores 1, while rule 43 uses 10 and rule 45
             // uses 5.
@@ -48,7 +48,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
             VERuleImpactLevel impactLevel,
             VELanguage veLanguage,
             bool active,
-            VEMatchType matchType = VEMatchType.RegEx,
+            VEMatchType matchType = VEMatchType.Regex,
             bool isIgnoreCase = true,
             List<string> regexPatterns = null) :
             base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
@@ -162,7 +162,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
                     failedItem.CopyLocationInfoTo(newLink);
 
                     newLink.Destination = destinationItem;
-                    newLink.TypeOfLink = VELinkType.RuleViolation;
+                    newLink.TypeOfLink = VELinkType.CodeRule;
 
                     data.ComponentData.ComponentLinks.Add(newLink);
                 }

@@ -23,7 +23,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// Initializes a new instance of the <see cref="VEPBRule43" /> class.
         /// </summary>
         public VEPBRule43()
-            : this(VERuleType.Maintainability, VERuleImpactLevel.Normal, VELanguage.PowerBuilder, true)
+            : this(VERuleType.Maintainability, VERuleImpactLevel.Minor, VELanguage.PowerBuilder, true)
         {
             // A GOTO weighs 10 units of tech debt, the highest of these rules.
             TechDebt = 10;
@@ -44,7 +44,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
             VERuleImpactLevel impactLevel,
             VELanguage veLanguage,
             bool active,
-            VEMatchType matchType = VEMatchType.RegEx,
+            VEMatchType matchType = VEMatchType.Regex,
             bool isIgnoreCase = true,
             List<string> regexPatterns = null) :
             base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
@@ -158,7 +158,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
                     failedItem.CopyLocationInfoTo(newLink);
 
                     newLink.Destination = destinationItem;
-                    newLink.TypeOfLink = VELinkType.RuleViolation;
+                    newLink.TypeOfLink = VELinkType.CodeRule;
 
                     data.ComponentData.ComponentLinks.Add(newLink);
                 }

@@ -24,7 +24,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// Initializes a new instance of the <see cref="VEPBRule44" /> class.
         /// </summary>
         public VEPBRule44()
-            : this(VERuleType.Maintainability, VERuleImpactLevel.Normal, VELanguage.PowerBuilder, true)
+            : this(VERuleType.Maintainability, VERuleImpactLevel.Minor, VELanguage.PowerBuilder, true)
         {
             TechDebt = 1;
         }
@@ -44,7 +44,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
             VERuleImpactLevel impactLevel,
             VELanguage veLanguage,
             bool active,
-            VEMatchType matchType = VEMatchType.RegEx,
+            VEMatchType matchType = VEMatchType.Regex,
             bool isIgnoreCase = true,
             List<string> regexPatterns = null) :
             base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
@@ -157,7 +157,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
                     failedItem.CopyLocationInfoTo(newLink);
 
                     newLink.Destination = destinationItem;
-                    newLink.TypeOfLink = VELinkType.RuleViolation;
+                    newLink.TypeOfLink = VELinkType.CodeRule;
 
                     data.ComponentData.ComponentLinks.Add(newLink);
                 }

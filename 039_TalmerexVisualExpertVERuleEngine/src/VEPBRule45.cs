@@ -24,7 +24,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// Initializes a new instance of the <see cref="VEPBRule45" /> class.
         /// </summary>
         public VEPBRule45()
-            : this(VERuleType.Maintainability, VERuleImpactLevel.Normal, VELanguage.PowerBuilder, true)
+            : this(VERuleType.Maintainability, VERuleImpactLevel.Minor, VELanguage.PowerBuilder, true)
         {
             // A GOTO within a loop weighs 5 units of tech debt, half of rule 43's plain GOTO.
             TechDebt = 5;
@@ -45,7 +45,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
             VERuleImpactLevel impactLevel,
             VELanguage veLanguage,
             bool active,
-            VEMatchType matchType = VEMatchType.RegEx,
+            VEMatchType matchType = VEMatchType.Regex,
             bool isIgnoreCase = true,
             List<string> regexPatterns = null) :
             base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
@@ -155,7 +155,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
                     failedItem.CopyLocationInfoTo(newLink);
 
                     newLink.Destination = destinationItem;
-                    newLink.TypeOfLink = VELinkType.RuleViolation;
+                    newLink.TypeOfLink = VELinkType.CodeRule;
 
                     data.ComponentData.ComponentLinks.Add(newLink);
                 }

@@ -48,7 +48,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// Initializes a new instance of the <see cref="VEPBRule46"/> class.
         /// </summary>
         public VEPBRule46()
-            : this(VERuleType.CodeRule, VERuleImpactLevel.Standard, VELanguage.PB, true, VEMatchType.Simple, true, null)
+            : this(VERuleType.Maintainability, VERuleImpactLevel.Minor, VELanguage.PowerBuilder, true, VEMatchType.Text, true, null)
         {
             // Each finding of this rule adds one unit of technical debt.
             this.TechDebt = 1;
@@ -64,7 +64,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// <param name="matchType">Type of match. Simple,regex etc.</param>
         /// <param name="isIgnoreCase">Is check ignore case.</param>
         /// <param name="regexPatterns">Simple Patter if any.</param>
-        public VEPBRule46(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Simple, bool isIgnoreCase = true, List<string> regexPatterns = null)
+        public VEPBRule46(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
         }
@@ -198,7 +198,7 @@ end function");
                 return;
             }
 
-            VEProjectItem globalData = data.GlobalData;
+            IParserData globalData = data.GlobalData;
             #endregion
 
             #region next steps
@@ -238,7 +238,7 @@ end function");
                     VEPowerBuilderLink link = VEPowerBuilderLink.New(data.SourceCodeExtractedId, componentItemBase, ruleKey) as VEPowerBuilderLink;
                     failResult.CopyLocationInfoTo(link);
                     link.Destination = item;
-                    link.TypeOfLink = VELinkType.RULE_LINK_CALL;
+                    link.TypeOfLink = VELinkType.CodeRule;
                     data.ComponentData.ComponentLinks.Add(link);
                 }
             } 
@@ -383,7 +383,7 @@ end function");
             // Each flagged branch becomes one match with its own location.
             foreach (VELocationInfo locationInfo in failHashSets)
             {
-                failResults.Add(new SearchMatch(this.VERuleID, locationInfo, sourceCodeExtractedId, FindMatch.Simple));
+                failResults.Add(new SearchMatch(this.VERuleID, locationInfo, sourceCodeExtractedId, FindMatch.Items));
             }
         }
 

@@ -56,7 +56,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// Initializes a new instance of the <see cref="VEPBRule47"/> class.
         /// </summary>
         public VEPBRule47()
-            : this(VERuleType.CodeRule, VERuleImpactLevel.Standard, VELanguage.PB, true, VEMatchType.Simple, true, null)
+            : this(VERuleType.Maintainability, VERuleImpactLevel.Minor, VELanguage.PowerBuilder, true, VEMatchType.Text, true, null)
         {
             // The default parameters start with a pattern of letters, digits and underscores and
             // ignore case.
@@ -74,7 +74,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// <param name="matchType">Type of match. Simple,regex etc.</param>
         /// <param name="isIgnoreCase">Is check ignore case.</param>
         /// <param name="regexPatterns">Simple Patter if any.</param>
-        public VEPBRule47(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Simple, bool isIgnoreCase = true, List<string> regexPatterns = null)
+        public VEPBRule47(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
         }
@@ -215,7 +215,7 @@ end function
                 return;
             }
 
-            VEProjectItem globalData = data.GlobalData;
+            IParserData globalData = data.GlobalData;
             #endregion
 
             #region next steps
@@ -251,7 +251,7 @@ end function
                     VEPowerBuilderLink link = VEPowerBuilderLink.New(data.SourceCodeExtractedId, componentItemBase, ruleKey) as VEPowerBuilderLink;
                     failResult.CopyLocationInfoTo(link);
                     link.Destination = item;
-                    link.TypeOfLink = VELinkType.RULE_LINK_CALL;
+                    link.TypeOfLink = VELinkType.CodeRule;
                     data.ComponentData.ComponentLinks.Add(link);
                 }
             } 
@@ -318,7 +318,7 @@ end function
 
                         if (match != null && !match.Success)
                         {
-                            failResults.Add(new SearchMatch(this.VERuleID, locationInfo, sourceCodeExtractedId, FindMatch.Simple));
+                            failResults.Add(new SearchMatch(this.VERuleID, locationInfo, sourceCodeExtractedId, FindMatch.Items));
                             break;
                         }
                     }

@@ -61,7 +61,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// Initializes a new instance of the <see cref="VEPBRule48"/> class.
         /// </summary>
         public VEPBRule48()
-            : this(VERuleType.CodeRule, VERuleImpactLevel.Standard, VELanguage.PB, true, VEMatchType.Simple, true, null)
+            : this(VERuleType.Maintainability, VERuleImpactLevel.Minor, VELanguage.PowerBuilder, true, VEMatchType.Text, true, null)
         {
             this.SetParameter(new VEPBRule48Parameters());
             // A finding of this rule carries five units of technical debt.
@@ -78,7 +78,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// <param name="matchType">Type of match. Simple,regex etc.</param>
         /// <param name="isIgnoreCase">Is check ignore case.</param>
         /// <param name="regexPatterns">Simple Patter if any.</param>
-        public VEPBRule48(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Simple, bool isIgnoreCase = true, List<string> regexPatterns = null)
+        public VEPBRule48(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
         }
@@ -239,7 +239,7 @@ end function", this.MaximumNoOfCASEClausesAllowed));
                 return;
             }
 
-            VEProjectItem globalData = data.GlobalData;
+            IParserData globalData = data.GlobalData;
             #endregion
 
             #region next steps
@@ -275,7 +275,7 @@ end function", this.MaximumNoOfCASEClausesAllowed));
                     VEPowerBuilderLink link = VEPowerBuilderLink.New(data.SourceCodeExtractedId, componentItemBase, ruleKey) as VEPowerBuilderLink;
                     failResult.CopyLocationInfoTo(link);
                     link.Destination = item;
-                    link.TypeOfLink = VELinkType.RULE_LINK_CALL;
+                    link.TypeOfLink = VELinkType.CodeRule;
                     data.ComponentData.ComponentLinks.Add(link);
                 }
             } 
@@ -302,7 +302,7 @@ end function", this.MaximumNoOfCASEClausesAllowed));
                         // ELSE node counts only if the parser gives it the CASE rule id.
                         if (rule.Children.Count(c => c.RuleId == RuleCase) > this.MaximumNoOfCASEClausesAllowed)
                         {
-                            failResults.Add(new SearchMatch(this.VERuleID, rule.SetLinkLocationInfo(), sourceCodeExtractedId, FindMatch.Simple));
+                            failResults.Add(new SearchMatch(this.VERuleID, rule.SetLinkLocationInfo(), sourceCodeExtractedId, FindMatch.Items));
                         }
                     }
 

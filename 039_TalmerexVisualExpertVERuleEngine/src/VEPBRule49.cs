@@ -2,9 +2,6 @@ using System;
 using System.Collections.Generic;
 using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Common.Model;
-using Talmerex.VisualExpert.Engine.Data;
-using Talmerex.VisualExpert.Engine.Model;
-using Talmerex.VisualExpert.Engine.Resources;
 using Talmerex.VisualExpert.Engine.Tools;
 using Talmerex.VisualExpert.ParserV2.Model;
 
@@ -33,7 +30,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         }
 
         public VEPBRule49(VERuleType cateotry, VERuleImpactLevel impactLevel,
-                                            VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.NONE,
+                                            VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text,
                                             bool isIgnoreCase = true, List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
@@ -138,7 +135,7 @@ end function"
             var link = VEPowerBuilderLink.New(urItem.SourceCodeExtractedId, VEPowerBuilderItem.New(urItem), key) as VEPowerBuilderLink;
             urItem.CopyLocationInfoTo(link);
             link.Destination = RuleItem;
-            link.TypeOfLink = VELinkType.Unused;
+            link.TypeOfLink = VELinkType.CodeRule;
             // The link is stored on the rule item's Links list, not in component links, because
             // this global pass has no current component.
             link.Destination.Links.Add(link);
@@ -158,7 +155,7 @@ end function"
                 //ignore if external
                 if (VESQLQueryHelper.GetAttributeValue(input, urItem.Parent.HierarchyId, VEAttributeType.VE_PB_ATTRIBUTE_EXTERNAL) != null)
                     return false;
-                var attribute = VESQLQueryHelper.GetAttributeValue(input, urItem.Parent.HierarchyId, VEAttributeType.VE_PB_ATTRIBUTE_DATATYPE);
+                var attribute = VESQLQueryHelper.GetAttributeValue(input, urItem.Parent.HierarchyId, VEAttributeType.PB_DataType);
                 if (attribute != null && string.Equals(attribute.AttributeValue, EXTERNAL_KEYWORD, StringComparison.CurrentCultureIgnoreCase))
                     return false;
 
@@ -176,7 +173,7 @@ end function"
         {
             if (parentItem == null)
                 return false;
-            var attribute= VESQLQueryHelper.GetAttributeValue(input, parentItem.HierarchyId, VEAttributeType.VE_PB_ATTRIBUTE_FUNCTION_PARAMETER_DATATYPE);
+            var attribute= VESQLQueryHelper.GetAttributeValue(input, parentItem.HierarchyId, VEAttributeType.PB_DataType);
             if (attribute == null)
                 return false;
             return true;

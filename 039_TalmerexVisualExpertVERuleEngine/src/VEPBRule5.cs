@@ -3,9 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Common.Model;
-using Talmerex.VisualExpert.Engine.Data;
-using Talmerex.VisualExpert.Engine.Model;
-using Talmerex.VisualExpert.Engine.Resources;
 using Talmerex.VisualExpert.Engine.Tools;
 using Talmerex.VisualExpert.ParserV2.Model;
 
@@ -27,13 +24,13 @@ namespace Talmerex.VisualExpert.VERuleEngine
         }
 
         public VEPBRule5()
-            : this(VERuleType.Reliability, VERuleImpactLevel.High, VELanguage.PowerBuilder, true)
+            : this(VERuleType.Bug, VERuleImpactLevel.Major, VELanguage.PowerBuilder, true)
         {
             this.RemediationCost = 1;
         }
 
         public VEPBRule5(VERuleType cateotry, VERuleImpactLevel impactLevel,
-                                            VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.NONE,
+                                            VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text,
                                             bool isIgnoreCase = true, List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
@@ -226,7 +223,7 @@ END IF"
                     var link = VEPowerBuilderLink.New(data.SourceCodeExtractedId, parentAuteurItem, key) as VEPowerBuilderLink;
                     kp.Value.CopyLocationInfoTo(link);
                     link.Destination = systemPowerObjectItem;
-                    link.TypeOfLink = VELinkType.Unused;
+                    link.TypeOfLink = VELinkType.CodeRule;
                     data.ComponentData.ComponentLinks.Add(link);
                 }
             }

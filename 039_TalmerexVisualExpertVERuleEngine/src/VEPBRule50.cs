@@ -1,9 +1,6 @@
 using System.Collections.Generic;
 using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Common.Model;
-using Talmerex.VisualExpert.Engine.Data;
-using Talmerex.VisualExpert.Engine.Model;
-using Talmerex.VisualExpert.Engine.Resources;
 using Talmerex.VisualExpert.Engine.Tools;
 using Talmerex.VisualExpert.ParserV2.Model;
 
@@ -26,7 +23,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         }
 
         public VEPBRule50(VERuleType cateotry, VERuleImpactLevel impactLevel,
-                                            VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.NONE,
+                                            VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text,
                                             bool isIgnoreCase = true, List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
@@ -89,7 +86,7 @@ end function"
 
             foreach (VEPowerBuilderObjectItem token in componentData.CurrentComponent.Comments)
             {
-                if (systemPowerObjectItem != null && token != null && token.Type == VEParserType.Comment)
+                if (systemPowerObjectItem != null && token != null && token.Type == VEItemType.PBComment)
                 {
                     string content = VECodeRuleHelper.GetContent(token.StartIndex, token.EndIndex, data.Contents, true);
                     if (!string.IsNullOrEmpty(content))
@@ -103,7 +100,7 @@ end function"
                             var link = VEPowerBuilderLink.New(data.SourceCodeExtractedId,token, key) as VEPowerBuilderLink;
                             token.CopyLocationInfoTo(link);
                             link.Destination = systemPowerObjectItem;
-                            link.TypeOfLink = VELinkType.Unused;
+                            link.TypeOfLink = VELinkType.CodeRule;
                             data.ComponentData.ComponentLinks.Add(link);
                         }
                     }

@@ -2,9 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
 using Talmerex.VisualExpert.Common;
-using Talmerex.VisualExpert.Engine.Data;
-using Talmerex.VisualExpert.Engine.Model;
-using Talmerex.VisualExpert.Engine.Resources;
 using Talmerex.VisualExpert.Engine.Tools;
 
 namespace Talmerex.VisualExpert.VERuleEngine
@@ -24,13 +21,13 @@ namespace Talmerex.VisualExpert.VERuleEngine
         }
 
         public VEPBRule51()
-            : this(VERuleType.Maintainability, VERuleImpactLevel.Low, VELanguage.PowerBuilder, true, VEMatchType.REGEX, true, new List<string>() { @"^[(]*(\(\(.*\))[$)*]"})
+            : this(VERuleType.Maintainability, VERuleImpactLevel.Low, VELanguage.PowerBuilder, true, VEMatchType.Regex, true, new List<string>() { @"^[(]*(\(\(.*\))[$)*]"})
         {
             this.TechDebt = 1;
         }
 
         public VEPBRule51(VERuleType cateotry, VERuleImpactLevel impactLevel,
-                                            VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.NONE,
+                                            VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text,
                                             bool isIgnoreCase = true, List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
@@ -142,7 +139,7 @@ end function"
                     var link = VEPowerBuilderLink.New(data.SourceCodeExtractedId, parent, name) as VEPowerBuilderLink;
                     kp.CopyLocationInfoTo(link);
                     link.Destination = systemPowerObjectItem;
-                    link.TypeOfLink = VELinkType.Unused;
+                    link.TypeOfLink = VELinkType.CodeRule;
                     data.ComponentData.ComponentLinks.Add(link);
                 }
             }

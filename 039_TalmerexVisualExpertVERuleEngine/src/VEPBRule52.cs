@@ -42,7 +42,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// Default constructor of rule elements
         /// </summary>
         public VEPBRule52()
-            : this(VERuleType.Maintenability, VERuleImpactLevel.Class, VELanguage.PowerBuilder, true)
+            : this(VERuleType.Maintainability, VERuleImpactLevel.Minor, VELanguage.PowerBuilder, true)
         {
             // Installs the defaults so the property above reads the parameter object rather than
             // its own fallback.
@@ -54,7 +54,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// Overridden default constructor of rule elements
         /// </summary>
         public VEPBRule52(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage,
-            bool active, VEMatchType matchType = VEMatchType.VERegex, bool isIgnoreCase = true, List<string> regexPatterns = null)
+            bool active, VEMatchType matchType = VEMatchType.Regex, bool isIgnoreCase = true, List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
 
@@ -181,7 +181,7 @@ private function string TestFunctionCall (s_parameters p)" +
                     var link = VEPowerBuilderLink.New(data.SourceCodeExtractedId, fromItem, linkName) as VEPowerBuilderLink;
                     failResult.CopyLocationInfoTo(link);
                     link.Destination = toItem;
-                    link.TypeOfLink = VELinkType.Params;
+                    link.TypeOfLink = VELinkType.CodeRule;
                     data.ComponentData.ComponentLinks.Add(link);
                 }
 

@@ -23,12 +23,12 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// Only TechDebt is set; this rule takes no parameters.
         /// </summary>
         public VEPBRule53()
-           : this(VERuleType.Maintenability, VERuleImpactLevel.Class, VELanguage.PowerBuilder, true)
+           : this(VERuleType.Maintainability, VERuleImpactLevel.Minor, VELanguage.PowerBuilder, true)
         {
             this.TechDebt = 3;
         }
         public VEPBRule53(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage,
-           bool active, VEMatchType matchType = VEMatchType.VERegex, bool isIgnoreCase = true, List<string> regexPatterns = null)
+           bool active, VEMatchType matchType = VEMatchType.Regex, bool isIgnoreCase = true, List<string> regexPatterns = null)
            : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
 
@@ -200,7 +200,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
                     var link = VEPowerBuilderLink.New(data.SourceCodeExtractedId, fromItem, linkName) as VEPowerBuilderLink;
                     failResult.CopyLocationInfoTo(link);
                     link.Destination = toItem;
-                    link.TypeOfLink = VELinkType.Params;
+                    link.TypeOfLink = VELinkType.CodeRule;
                     data.ComponentData.ComponentLinks.Add(link);
                 }
             }

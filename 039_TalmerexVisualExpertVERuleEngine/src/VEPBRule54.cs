@@ -24,7 +24,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// Default constructor of rule elements
         /// </summary>
         public VEPBRule54()
-            : this(VERuleType.Maintenability, VERuleImpactLevel.Class, VELanguage.PowerBuilder, true)
+            : this(VERuleType.Maintainability, VERuleImpactLevel.Minor, VELanguage.PowerBuilder, true)
         {
             this.TechDebt = 1;
         }
@@ -33,7 +33,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// Overridden default constructor of rule elements
         /// </summary>
         public VEPBRule54(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage,
-            bool active, VEMatchType matchType = VEMatchType.VERegex, bool isIgnoreCase = true, List<string> regexPatterns = null)
+            bool active, VEMatchType matchType = VEMatchType.Regex, bool isIgnoreCase = true, List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
 
@@ -196,7 +196,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
                     var link = VEPowerBuilderLink.New(data.SourceCodeExtractedId, fromItem, linkName) as VEPowerBuilderLink;
                     failResult.CopyLocationInfoTo(link);
                     link.Destination = toItem;
-                    link.TypeOfLink = VELinkType.Params;
+                    link.TypeOfLink = VELinkType.CodeRule;
                     data.ComponentData.ComponentLinks.Add(link);
                 }
             }

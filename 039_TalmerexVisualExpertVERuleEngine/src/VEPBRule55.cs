@@ -22,12 +22,12 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// Architecture impact level, unlike the Class level used by the neighbouring rules.
         /// </summary>
         public VEPBRule55()
-           : this(VERuleType.Maintenability, VERuleImpactLevel.Architecture, VELanguage.PowerBuilder, true)
+           : this(VERuleType.Maintainability, VERuleImpactLevel.Major, VELanguage.PowerBuilder, true)
         {
             this.TechDebt = 5;
         }
         public VEPBRule55(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage,
-           bool active, VEMatchType matchType = VEMatchType.VERegex, bool isIgnoreCase = true, List<string> regexPatterns = null)
+           bool active, VEMatchType matchType = VEMatchType.Regex, bool isIgnoreCase = true, List<string> regexPatterns = null)
            : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
 
@@ -136,7 +136,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
                     var link = VEPowerBuilderLink.New(data.SourceCodeExtractedId, fromItem, linkName) as VEPowerBuilderLink;
                     failResult.CopyLocationInfoTo(link);
                     link.Destination = toItem;
-                    link.TypeOfLink = VELinkType.Params;
+                    link.TypeOfLink = VELinkType.CodeRule;
                     data.ComponentData.ComponentLinks.Add(link);
                 }
             }

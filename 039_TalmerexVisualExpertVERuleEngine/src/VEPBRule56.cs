@@ -6,7 +6,6 @@ using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Engine.Tools;
 using Talmerex.VisualExpert.ParserManagerV2;
 using Talmerex.VisualExpert.ParserV2.Model;
-using Talmerex.VisualExpert.ParserV3;
 
 
 namespace Talmerex.VisualExpert.VERuleEngine
@@ -28,7 +27,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// <summary>
         /// Initializes an instance of the VE Rule 56
         /// </summary>
-        public VEPBRule56() : this(VERuleType.CONVENTION, VERuleImpactLevel.MINOR, VELanguage.PowerBuilder, true, VEMatchType.None, true, default(List<string>))
+        public VEPBRule56() : this(VERuleType.Maintainability, VERuleImpactLevel.Minor, VELanguage.PowerBuilder, true, VEMatchType.Text, true, default(List<string>))
         {
             this.TechDebt = 1;
         }
@@ -43,7 +42,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// <param name="matchType">Type of the match.</param>
         /// <param name="isIgnoreCase">if set to <c>true</c> [is ignore case].</param>
         /// <param name="regexPatterns">The regex pattern.</param>
-        public VEPBRule56(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.None, bool isIgnoreCase = true, List<string> regexPatterns = null)
+        public VEPBRule56(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
         }
@@ -203,7 +202,7 @@ end function");
                 VERuleExtensions.CopyLocationInfoTo(match, link);
 
                 link.Destination = target;
-                link.TypeOfLink = VELinkType.Unknown;
+                link.TypeOfLink = VELinkType.CodeRule;
 
                 data.ComponentData.ComponentLinks.Add(link);
             }
@@ -290,7 +289,7 @@ end function");
 
                 if (hasJumpStatement && !hasChilds)
                 {
-                    failResults.Add(new SearchMatch(this.VERuleID, locationInfo, sourceCodeExtractedId, FindMatch.Single));
+                    failResults.Add(new SearchMatch(this.VERuleID, locationInfo, sourceCodeExtractedId, FindMatch.Items));
                 }
             }
 

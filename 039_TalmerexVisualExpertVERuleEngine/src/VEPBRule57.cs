@@ -5,7 +5,6 @@ using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Engine.Tools;
 using Talmerex.VisualExpert.ParserManagerV2;
 using Talmerex.VisualExpert.ParserV2.Model;
-using Talmerex.VisualExpert.ParserV3;
 
 
 namespace Talmerex.VisualExpert.VERuleEngine
@@ -27,7 +26,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// <summary>
         /// Initializes an instance of the VE Rule 57
         /// </summary>
-        public VEPBRule57() : this(VERuleType.CONVENTION, VERuleImpactLevel.MINOR, VELanguage.PowerBuilder, true, VEMatchType.None, true, default(List<string>))
+        public VEPBRule57() : this(VERuleType.Maintainability, VERuleImpactLevel.Minor, VELanguage.PowerBuilder, true, VEMatchType.Text, true, default(List<string>))
         {
             this.TechDebt = 1;
         }
@@ -42,7 +41,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// <param name="matchType">Type of the match.</param>
         /// <param name="isIgnoreCase">if set to <c>true</c> [is ignore case].</param>
         /// <param name="regexPatterns">The regex pattern.</param>
-        public VEPBRule57(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.None, bool isIgnoreCase = true, List<string> regexPatterns = null)
+        public VEPBRule57(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
         }
@@ -196,7 +195,7 @@ end function");
                 VERuleExtensions.CopyLocationInfoTo(match, link);
 
                 link.Destination = target;
-                link.TypeOfLink = VELinkType.Unknown;
+                link.TypeOfLink = VELinkType.CodeRule;
 
                 data.ComponentData.ComponentLinks.Add(link);
             }
@@ -227,7 +226,7 @@ end function");
                         // negation keyword.
                         if (!this.IsValidBooleanCheck(rule.Children[1])) 
                         {
-                            failResults.Add(new SearchMatch(this.VERuleID, rule.SetLinkLocationInfo(), sourceCodeExtractedId, FindMatch.Single));
+                            failResults.Add(new SearchMatch(this.VERuleID, rule.SetLinkLocationInfo(), sourceCodeExtractedId, FindMatch.Items));
                         }
                     }
 

@@ -27,7 +27,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// <summary>
         /// Initializes an instance of the VE Rule 58
         /// </summary>
-        public VEPBRule58() : this(VERuleType.CONVENTION, VERuleImpactLevel.MINOR, VELanguage.PowerBuilder, true, VEMatchType.None, true, default(List<string>))
+        public VEPBRule58() : this(VERuleType.Maintainability, VERuleImpactLevel.Minor, VELanguage.PowerBuilder, true, VEMatchType.Text, true, default(List<string>))
         {
             this.TechDebt = 1;
         }
@@ -42,7 +42,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// <param name="matchType">Type of the match.</param>
         /// <param name="isIgnoreCase">if set to <c>true</c> [is ignore case].</param>
         /// <param name="regexPatterns">The regex pattern.</param>
-        public VEPBRule58(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.None, bool isIgnoreCase = true, List<string> regexPatterns = null)
+        public VEPBRule58(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
         }

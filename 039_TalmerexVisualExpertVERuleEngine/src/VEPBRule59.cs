@@ -37,7 +37,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// <summary>
         /// Initializes an instance of the VE Rule 59
         /// </summary>
-        public VEPBRule59() : this(VERuleType.CONVENTION, VERuleImpactLevel.MINOR, VELanguage.PowerBuilder, true, VEMatchType.None, true, default(List<string>))
+        public VEPBRule59() : this(VERuleType.Maintainability, VERuleImpactLevel.Minor, VELanguage.PowerBuilder, true, VEMatchType.Text, true, default(List<string>))
         {
             this.SetParameter(new VEPBRule59Parameters());
             this.TechDebt = 5;
@@ -53,7 +53,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// <param name="matchType">Type of the match.</param>
         /// <param name="isIgnoreCase">if set to <c>true</c> [is ignore case].</param>
         /// <param name="regexPatterns">The regex pattern.</param>
-        public VEPBRule59(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.None, bool isIgnoreCase = true, List<string> regexPatterns = null)
+        public VEPBRule59(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
         }
@@ -175,7 +175,7 @@ end function");
                 // When no target item can be found, no variable in the component is checked.
                 if (target != null)
                 {
-                    if (variable.Value != null && variable.Value.Type == PBTypes.Variable)
+                    if (variable.Value != null && variable.Value.Type == VEItemType.PBVariable)
                     {
                         // AncestorReturnValue is exempt from the naming check, so it is never
                         // reported whatever the pattern says.
@@ -202,7 +202,7 @@ end function");
                                             VERuleExtensions.CopyLocationInfoTo(variable.Value, link);
 
                                             link.Destination = target;
-                                            link.TypeOfLink = VELinkType.Unknown;
+                                            link.TypeOfLink = VELinkType.CodeRule;
 
                                             data.ComponentData.ComponentLinks.Add(link);
 

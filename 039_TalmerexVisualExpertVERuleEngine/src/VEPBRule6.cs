@@ -27,7 +27,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// Initializes an instance of the VE Rule 6
         /// </summary>
 
-        public VEPBRule6() : this(VERuleType.SECURITY_FLAW, VERuleImpactLevel.CRITICAL, VELanguage.PowerBuilder, true, VEMatchType.None, true, default(List<string>))
+        public VEPBRule6() : this(VERuleType.Vulnerability, VERuleImpactLevel.Critical, VELanguage.PowerBuilder, true, VEMatchType.Text, true, default(List<string>))
         {
             this.RemediationCost = 10;
         }
@@ -42,7 +42,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// <param name="matchType">Type of the match.</param>
         /// <param name="isIgnoreCase">if set to <c>true</c> [is ignore case].</param>
         /// <param name="regexPatterns">The regex pattern.</param>
-        public VEPBRule6(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.None, bool isIgnoreCase = true, List<string> regexPatterns = null)
+        public VEPBRule6(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
         }
@@ -167,7 +167,7 @@ end function");
                 {
                     // Only function and system function calls are checked; other link types in the
                     // group are ignored.
-                    if (link.TypeOfLink == PBLinkType.FunctionCall || link.TypeOfLink == PBLinkType.SystemFunctionCall)
+                    if (link.TypeOfLink == VELinkType.PBFunction || link.TypeOfLink == VELinkType.PBFunction)
                     {
                         if (link.Parameters != null && link.Parameters.Count>0)
                         {
@@ -177,7 +177,7 @@ end function");
                             // pass.
                             foreach (VEPowerBuilderLink parameter in link.Parameters)
                             {
-                                if ((parameter.Destination != null) && (parameter.Destination.Type == PBTypes.Variable)) 
+                                if ((parameter.Destination != null) && (parameter.Destination.Type == VEItemType.PBVariable)) 
                                 {
                                     isValid = true;
                                     break;
@@ -204,7 +204,7 @@ end function");
                                         VERuleExtensions.CopyLocationInfoTo(link, newLink);
 
                                         newLink.Destination = target;
-                                        newLink.TypeOfLink = VELinkType.Unknown;
+                                        newLink.TypeOfLink = VELinkType.CodeRule;
 
                                         data.ComponentData.ComponentLinks.Add(newLink);
 

@@ -12,7 +12,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         public override string Description =>
                     "Return of boolean expressions should not be wrapped into an if-then-else statement";        
 
-        public VEPBRule60() : this(VERuleType.ScienceandCode, VERuleImpactLevel.Major, VELanguage.PowerBuilder, true)
+        public VEPBRule60() : this(VERuleType.Maintainability, VERuleImpactLevel.Major, VELanguage.PowerBuilder, true)
             
         {
             
@@ -23,7 +23,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
                                 VERuleImpactLevel impactLevel,
                                 VELanguage veLanguage,
                                 bool active,
-                                VEMatchType matchType = VEMatchType.None,
+                                VEMatchType matchType = VEMatchType.Text,
                                 bool isIgnoreCase = true,
                                 List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
@@ -146,7 +146,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
                             failResults.Add(new SearchMatch(base.VERuleID,
                                                             rule.SetLinkLocationInfo(),
                                                             sourceCodeExtractedId,
-                                                            FindMatch.FullMatch));
+                                                            FindMatch.Items));
                         }
 
                     }

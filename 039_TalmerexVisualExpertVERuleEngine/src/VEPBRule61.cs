@@ -13,7 +13,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         public override string Description =>
                     "Boolean literals should not be redundant";        
 
-        public VEPBRule61() : this(VERuleType.ScienceandCode, VERuleImpactLevel.Major, VELanguage.PowerBuilder, true)
+        public VEPBRule61() : this(VERuleType.Maintainability, VERuleImpactLevel.Major, VELanguage.PowerBuilder, true)
             
         {
             
@@ -24,7 +24,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
                                 VERuleImpactLevel impactLevel,
                                 VELanguage veLanguage,
                                 bool active,
-                                VEMatchType matchType = VEMatchType.None,
+                                VEMatchType matchType = VEMatchType.Text,
                                 bool isIgnoreCase = true,
                                 List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
@@ -216,7 +216,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
                             failResults.Add(new SearchMatch(base.VERuleID,
                                                             rule.SetLinkLocationInfo(),
                                                             sourceCodeExtractedId,
-                                                            FindMatch.FullMatch));
+                                                            FindMatch.Items));
                         }
                     }
                 }

@@ -12,7 +12,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         public override string Description =>
                     "Track uses of TODO tags";        
 
-        public VEPBRule62() : this(VERuleType.ScienceandCode, VERuleImpactLevel.Information, VELanguage.PowerBuilder, true)
+        public VEPBRule62() : this(VERuleType.Maintainability, VERuleImpactLevel.Information, VELanguage.PowerBuilder, true)
             
         {
             
@@ -23,7 +23,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
                                 VERuleImpactLevel impactLevel,
                                 VELanguage veLanguage,
                                 bool active,
-                                VEMatchType matchType = VEMatchType.None,
+                                VEMatchType matchType = VEMatchType.Text,
                                 bool isIgnoreCase = true,
                                 List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
@@ -80,7 +80,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
             {
                 // Only ITEM_COMMENT entries are checked, and nothing is checked when there is no
                 // link target.
-                if (ruleItem != null && comment != null && comment.Type == TYPE_ITEM.ITEM_COMMENT)
+                if (ruleItem != null && comment != null && comment.Type == VEItemType.PBComment)
                 {
                     var content = VECodeRuleHelper.GetContent(comment.StartIndex, comment.EndIndex, data.Contents, true);
                     if (!string.IsNullOrEmpty(content))

@@ -11,7 +11,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         public override string Description =>
                     "IF ... ELSEIF constructs should end with ELSE clauses";        
 
-        public VEPBRule63() : this(VERuleType.ScienceandCode, VERuleImpactLevel.Medium, VELanguage.PowerBuilder, true)
+        public VEPBRule63() : this(VERuleType.Maintainability, VERuleImpactLevel.Minor, VELanguage.PowerBuilder, true)
             
         {
             
@@ -22,7 +22,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
                                 VERuleImpactLevel impactLevel,
                                 VELanguage veLanguage,
                                 bool active,
-                                VEMatchType matchType = VEMatchType.None,
+                                VEMatchType matchType = VEMatchType.Text,
                                 bool isIgnoreCase = true,
                                 List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
@@ -135,7 +135,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
                     failResults.Add(new SearchMatch(base.VERuleID,
                                                         rule.SetLinkLocationInfo(),
                                                         sourceCodeExtractedId,
-                                                        FindMatch.FullMatch));
+                                                        FindMatch.Items));
                 }
             }
 

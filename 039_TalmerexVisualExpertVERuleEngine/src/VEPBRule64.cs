@@ -12,7 +12,6 @@ namespace Talmerex.VisualExpert.VERuleEngine
     using Talmerex.VisualExpert.Engine.Tools;
     using Talmerex.VisualExpert.ParserManagerV2;
     using Talmerex.VisualExpert.ParserV2.Model;
-    using Talmerex.VisualExpert.ParserV3;
 
     /// <summary>
     /// This rule reports a violation of coding standards when Functions and Events parameters are not compliant with a naming convention
@@ -25,7 +24,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// then returns false and Process would fail on the null cast.
         /// </summary>
         public VEPBRule64() :
-            this(VERuleType.Pocketbuilder, VERuleImpactLevel.Low, VELanguage.Pocketbuilder, true)
+            this(VERuleType.Maintainability, VERuleImpactLevel.Low, VELanguage.PowerBuilder, true)
         {
             SetParameter(new VEPBRule64Parameters());
             TechDebt = 2;
@@ -39,7 +38,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// <param name="veLanguage">The rule language</param>
         /// <param name="active">The rule status</param>
         public VEPBRule64(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active,
-            VEMatchType matchType = VEMatchType.Normal, bool isIgnoreCase = true, List<string> regexPatterns = null) :
+            VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null) :
             base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
         }
@@ -201,7 +200,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
 
                     match.CopyLocationInfoTo(link);
                     link.Destination = VERuleItem;
-                    link.TypeOfLink = VELinkType.ViolateCodeRule;
+                    link.TypeOfLink = VELinkType.CodeRule;
                     data.ComponentData.ComponentLinks.Add(link);
                 }
             }
@@ -253,7 +252,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
                                                     failResults.Add(new SearchMatch(this.VERuleID,
                                                         locationInfoParamName,
                                                         sourceCodeExtractedId,
-                                                        FindMatch.Normal));
+                                                        FindMatch.Items));
 
                                                     break;
                                                 }

@@ -8,7 +8,6 @@ namespace Talmerex.VisualExpert.VERuleEngine
     using Talmerex.VisualExpert.Common.Model;
     using Talmerex.VisualExpert.ParserManagerV2;
     using Talmerex.VisualExpert.ParserV2.Model;
-    using Talmerex.VisualExpert.ParserV3;
 
     /// <summary>
     /// This rule reports a violation of coding standards when statements are not
@@ -28,7 +27,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// TechDebt 1 is the cost recorded for each violation of this rule.
         /// </summary>
         public VEPBRule65() :
-            this(VERuleType.Pocketbuilder, VERuleImpactLevel.Low, VELanguage.Pocketbuilder, true)
+            this(VERuleType.Maintainability, VERuleImpactLevel.Low, VELanguage.PowerBuilder, true)
         {
             TechDebt = 1;
         }
@@ -41,7 +40,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// <param name="veLanguage">The rule language</param>
         /// <param name="active">The rule status</param>
         public VEPBRule65(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active,
-            VEMatchType matchType = VEMatchType.Normal, bool isIgnoreCase = true, List<string> regexPatterns = null) :
+            VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null) :
             base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
         }
@@ -163,7 +162,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
 
                     match.CopyLocationInfoTo(link);
                     link.Destination = VERuleItem;
-                    link.TypeOfLink = VELinkType.ViolateCodeRule;
+                    link.TypeOfLink = VELinkType.CodeRule;
                     data.ComponentData.ComponentLinks.Add(link);
                 }
             }
@@ -188,7 +187,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
                         failResults.Add(new SearchMatch(this.VERuleID, 
                             locationInfoStatement,
                             sourceCodeExtractedId, 
-                            FindMatch.Normal));
+                            FindMatch.Items));
                     }
                 }
                 else

@@ -9,10 +9,8 @@ namespace Talmerex.VisualExpert.VERuleEngine
     using Talmerex.VisualExpert.Common.Code_Rule_Engine;
     using Talmerex.VisualExpert.Common.Model;
     using Talmerex.VisualExpert.Engine.Tools;
-    using Talmerex.VisualExpert.Parser.PB.Base;
     using Talmerex.VisualExpert.ParserManagerV2;
     using Talmerex.VisualExpert.ParserV2.Model;
-    using Talmerex.VisualExpert.ParserV3;
 
     /// <summary>
     /// This rule reports a violation of coding standards when CASE clauses
@@ -39,7 +37,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         }
 
         public VEPBRule66() :
-            this(VERuleType.Pocketbuilder, VERuleImpactLevel.Low, VELanguage.Pocketbuilder, true)
+            this(VERuleType.Maintainability, VERuleImpactLevel.Low, VELanguage.PowerBuilder, true)
         {
             SetParameter(new VEPBRule66Parameters());
             // TechDebt 5 is the cost recorded for each over-long CASE clause.
@@ -54,7 +52,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// <param name="veLanguage">The rule language</param>
         /// <param name="active">The rule status</param>
         public VEPBRule66(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active,
-            VEMatchType matchType = VEMatchType.Normal, bool isIgnoreCase = true, List<string> regexPatterns = null) :
+            VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null) :
             base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
         }
@@ -418,7 +416,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
 
                     match.CopyLocationInfoTo(link);
                     link.Destination = VERuleItem;
-                    link.TypeOfLink = VELinkType.ViolateCodeRule;
+                    link.TypeOfLink = VELinkType.CodeRule;
                     data.ComponentData.ComponentLinks.Add(link);
                 }
             }
@@ -442,7 +440,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
                         failResults.Add(new SearchMatch(this.VERuleID,
                             VERuleExtensions.SetLinkLocationInfo(rule),
                             sourceCodeExtractedId,
-                            FindMatch.Normal));
+                            FindMatch.Items));
                     }
                 }
             }

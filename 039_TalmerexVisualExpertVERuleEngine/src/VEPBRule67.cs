@@ -2,11 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text.RegularExpressions;
-using ActiproSoftware.Text;
 using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Common.Code_Rule_Engine;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Engine.Tools;
+using Talmerex.VisualExpert.CodeRules;
 using Talmerex.VisualExpert.ParserV2.Model;
 
 using ProtoBuf;
@@ -26,15 +26,15 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// each match roughly counts one non-empty line; blank lines between them are not counted.
         /// </summary>
         public VEPBRule67()
-            : this(VERuleType.Maintenability, VERuleImpactLevel.Essential, VELanguage.Powerbuiler,
-            true, VEMatchType.NonSensitive, true, new List<string>() { @"[^\r|^\n]+" })
+            : this(VERuleType.Maintainability, VERuleImpactLevel.Critical, VELanguage.PowerBuilder,
+            true, VEMatchType.Regex, true, new List<string>() { @"[^\r|^\n]+" })
         {
             SetParameter(new VEPBRule67Parameters());
             // Tech debt weight used by the rule engine for each failure of this rule.
             TechDebt = 30;
         }
 
-        public VEPBRule67(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.KeywordOnly,
+        public VEPBRule67(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text,
             bool isIgnoreCase = true, List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
@@ -306,7 +306,7 @@ end event
 
                     result.CopyLocationInfoTo(vePowerBuilderLink);
                     vePowerBuilderLink.Destination = powerObject;
-                    vePowerBuilderLink.TypeOfLink = VELinkType.VEPB_ExtendsLink;
+                    vePowerBuilderLink.TypeOfLink = VELinkType.CodeRule;
 
                     data.ComponentData.ComponentLinks.Add(vePowerBuilderLink);
                 }

@@ -1,9 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using ActiproSoftware.Text;
 using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Common.Code_Rule_Engine;
+using Talmerex.VisualExpert.CodeRules;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.ParserV2.Model;
 
@@ -19,14 +19,14 @@ namespace Talmerex.VisualExpert.VERuleEngine
     {
         #region constructor 
 
-        public VEPBRule68() : this(VERuleType.Maintenability, VERuleImpactLevel.Important, VELanguage.Powerbuiler,
-            true, VEMatchType.KeywordOnly, true)
+        public VEPBRule68() : this(VERuleType.Maintainability, VERuleImpactLevel.Major, VELanguage.PowerBuilder,
+            true, VEMatchType.Text, true)
         {
             SetParameter(new VEPBRule68Parameters());
             TechDebt = 3;
         }
 
-        public VEPBRule68(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.KeywordOnly
+        public VEPBRule68(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text
             ,bool isIgnoreCase = true, List<string> regexPatterns = null) : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase,
             regexPatterns)
         {
@@ -181,7 +181,7 @@ end function");
 
                     result.CopyLocationInfoTo(vePowerBuilderLink);
                     vePowerBuilderLink.Destination = powerObject;
-                    vePowerBuilderLink.TypeOfLink = VELinkType.VEPB_ExtendsLink;
+                    vePowerBuilderLink.TypeOfLink = VELinkType.CodeRule;
 
                     data.ComponentData.ComponentLinks.Add(vePowerBuilderLink);
                 }

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using ActiproSoftware.Text;
 using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Common.Code_Rule_Engine;
 using Talmerex.VisualExpert.Common.Model;
@@ -17,13 +16,13 @@ namespace Talmerex.VisualExpert.VERuleEngine
     {
         #region constructor 
 
-        public VEPBRule69() : this(VERuleType.Maintenability, VERuleImpactLevel.Important, VELanguage.Powerbuiler,
-            true, VEMatchType.KeywordOnly, true)
+        public VEPBRule69() : this(VERuleType.Maintainability, VERuleImpactLevel.Major, VELanguage.PowerBuilder,
+            true, VEMatchType.Text, true)
         {
             TechDebt = 5;
         }
 
-        public VEPBRule69(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.KeywordOnly
+        public VEPBRule69(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text
             , bool isIgnoreCase = true, List<string> regexPatterns = null) : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase,
             regexPatterns)
         {
@@ -114,7 +113,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
 
                     result.CopyLocationInfoTo(vePowerBuilderLink);
                     vePowerBuilderLink.Destination = powerObject;
-                    vePowerBuilderLink.TypeOfLink = VELinkType.VEPB_ExtendsLink;
+                    vePowerBuilderLink.TypeOfLink = VELinkType.CodeRule;
 
                     data.ComponentData.ComponentLinks.Add(vePowerBuilderLink);
                 }

@@ -10,9 +10,6 @@ using System.Windows.Markup;
 using System.Windows;
 using System.Linq;
 using System.Diagnostics;
-using Talmerex.VisualExpert.Common.Log;
-using Talmerex.VisualExpert.Common.Code_Rule_Engine.Data;
-using Talmerex.VisualExpert.Common.Actions;
 using Talmerex.VisualExpert.Engine.Tools;
 
 namespace Talmerex.VisualExpert.VERuleEngine
@@ -31,8 +28,8 @@ namespace Talmerex.VisualExpert.VERuleEngine
 			}
 		}
 
-		public VEPBRule70() : this( VERuleType.CodeSmell, 
-						VERuleImpactLevel.Medium, 
+		public VEPBRule70() : this( VERuleType.Maintainability, 
+						VERuleImpactLevel.Minor, 
 						VELanguage.PowerBuilder,
 						true
 					)
@@ -43,7 +40,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
 						VERuleImpactLevel impactLevel,
 						VELanguage veLanguage,
 						bool active,
-						VEMatchType matchType = VEMatchType.LocalAndGlobal,
+						VEMatchType matchType = VEMatchType.Text,
 						bool isIgnoreCase = true,
 						List<string> regexPatterns = null)
 						: base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns ) 
@@ -142,7 +139,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
 				if (comment == null) continue;
 				// Only comment start markers are tested, so a multi-line block is judged by where
 				// it opens.
-				if (comment.Type != VEParserItemTypes.CommentBegin) continue;
+				if (comment.Type != VEItemType.PBComment) continue;
 				// Empty comment text is skipped, so no link is made for it.
 				string commentContent = comment.StartIndex.GetContent(comment.EndIndex, data.Contents, true);
 				if (string.IsNullOrEmpty(commentContent)) continue;
@@ -155,7 +152,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
 					var newLink = VEPowerBuilderLink.New(data.SourceCodeExtractedId, comment, link) as VEPowerBuilderLink;
 					comment.CopyLocationInfoTo(newLink);
 					newLink.Destination = destinationItem;
-					newLink.TypeOfLink = VELinkType.RulePerformViolation;
+					newLink.TypeOfLink = VELinkType.CodeRule;
 					data.ComponentData.ComponentLinks.Add(newLink);
 				}
 			}

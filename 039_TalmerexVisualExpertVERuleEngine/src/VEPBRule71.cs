@@ -1,12 +1,10 @@
+using Talmerex.VisualExpert.ParserManagerV2;
 using System;
 using System.Collections.Generic;
 using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.ParserV2.Grammars;
 using Talmerex.VisualExpert.ParserV2.Model;
-using Talmerex.VisualExpert.ParserV3;
-using Talmerex.VisualExpert.ParserV3.Grammars.Language;
-using Talmerex.VisualExpert.ParserV3.Grammars.Lexeme;
 
 namespace Talmerex.VisualExpert.VERuleEngine
 {
@@ -24,14 +22,14 @@ namespace Talmerex.VisualExpert.VERuleEngine
             }
         }
 
-        public VEPBRule71() : this(VERuleType.BestPracticesAndImplementations, VERuleImpactLevel.Medium, VELanguage.PowerBuilder, true,
-                                 VEMatchType.Contains, true, null)
+        public VEPBRule71() : this(VERuleType.Maintainability, VERuleImpactLevel.Minor, VELanguage.PowerBuilder, true,
+                                 VEMatchType.Text, true, null)
         {
             TechDebt = 1;
         }
 
         public VEPBRule71(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active,
-                          VEMatchType matchType = VEMatchType.Contains, bool isIgnoreCase = true,
+                          VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true,
                           List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
@@ -110,7 +108,7 @@ end function");
                 return;
             }
 
-            VEDataStore globalData = data.GlobalData;
+            IParserData globalData = data.GlobalData;
 
             // The rule's own item is the link destination when set; otherwise the "powerobject"
             // system type stands in.
@@ -144,7 +142,7 @@ end function");
 
                     result.CopyLocationInfoTo(link);
                     link.Destination = destinationObject;
-                    link.TypeOfLink = VELinkType.SQLStringRef;
+                    link.TypeOfLink = VELinkType.CodeRule;
                     data.ComponentData.ComponentLinks.Add(link);
                 }
             }

@@ -1,3 +1,4 @@
+using Talmerex.VisualExpert.ParserManagerV2;
 using System;
 using System.Collections.Generic;
 using Talmerex.VisualExpert.Common;
@@ -6,9 +7,6 @@ using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.ParserV2.Grammars;
 using Talmerex.VisualExpert.ParserV2.Model;
 using Talmerex.VisualExpert.ParserV2.ParserSerializer;
-using Talmerex.VisualExpert.ParserV3;
-using Talmerex.VisualExpert.ParserV3.Grammars.Language;
-using Talmerex.VisualExpert.ParserV3.Grammars.Lexeme;
 
 namespace Talmerex.VisualExpert.VERuleEngine
 {
@@ -25,14 +23,14 @@ namespace Talmerex.VisualExpert.VERuleEngine
             }
         }
 
-        public VEPBRule72() : this(VERuleType.BestPracticesAndImplementations, VERuleImpactLevel.Medium, VELanguage.PowerBuilder, true,
-                                 VEMatchType.Contains, true, null)
+        public VEPBRule72() : this(VERuleType.Maintainability, VERuleImpactLevel.Minor, VELanguage.PowerBuilder, true,
+                                 VEMatchType.Text, true, null)
         {
             TechDebt = 1;
         }
 
         public VEPBRule72(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active,
-                          VEMatchType matchType = VEMatchType.Contains, bool isIgnoreCase = true,
+                          VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true,
                           List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
@@ -174,7 +172,7 @@ end function");
                 return;
             }
 
-            VEDataStore globalData = data.GlobalData;
+            IParserData globalData = data.GlobalData;
 
             // The rule's own item is the link destination when set; otherwise the "powerobject"
             // system type stands in.
@@ -191,7 +189,7 @@ end function");
                     VEParserItemBase item = data.ComponentData.ContainerFinder.FindItem(result);
                     // Only matches that resolve to a variable item are reported; other item types
                     // are ignored.
-                    if (item != null && item != null && item.Type == VEParserPowerBuilder.PB_VARIABLE)
+                    if (item != null && item != null && item.Type == VEItemType.PBVariable)
                     {
                         // A variable with no links at all counts as unused.
                         if (item.Links.Count <= 0)
@@ -204,7 +202,7 @@ end function");
 
                             result.CopyLocationInfoTo(link);
                             link.Destination = destinationObject;
-                            link.TypeOfLink = VELinkType.SQLStringRef;
+                            link.TypeOfLink = VELinkType.CodeRule;
                             data.ComponentData.ComponentLinks.Add(link);
                         }
                     }

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Talmerex.VisualExpert.Common;
-using Talmerex.VisualExpert.ParserV3.Grammars.Language;
 
 namespace Talmerex.VisualExpert.VERuleEngine
 {
@@ -19,13 +18,13 @@ namespace Talmerex.VisualExpert.VERuleEngine
             }
         }
 
-        public VEPBRule73() : this(VERuleType.Parsing, VERuleImpactLevel.Low, VELanguage.PowerBuilder, true,
-                         VEMatchType.Contains, true, null)
+        public VEPBRule73() : this(VERuleType.Maintainability, VERuleImpactLevel.Low, VELanguage.PowerBuilder, true,
+                         VEMatchType.Text, true, null)
         {
         }
 
         public VEPBRule73(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active,
-                          VEMatchType matchType = VEMatchType.Contains, bool isIgnoreCase = true,
+                          VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true,
                           List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {

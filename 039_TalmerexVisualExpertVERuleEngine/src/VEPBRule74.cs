@@ -4,11 +4,8 @@ using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.ParserManagerV2;
 using Talmerex.VisualExpert.ParserV2.Grammars;
-using Talmerex.VisualExpert.ParserV2.Grammars.FindAndReplace;
 using Talmerex.VisualExpert.ParserV2.Model;
 using Talmerex.VisualExpert.ParserV2.ParserSerializer;
-using Talmerex.VisualExpert.ParserV3.Grammars.Language;
-using Talmerex.VisualExpert.ParserV3.Grammars.Lexeme;
 
 namespace Talmerex.VisualExpert.VERuleEngine
 {
@@ -25,14 +22,14 @@ namespace Talmerex.VisualExpert.VERuleEngine
             }
         }
 
-        public VEPBRule74() : this(VERuleType.BestPracticesAndImplementations, VERuleImpactLevel.Medium, VELanguage.PowerBuilder, true,
-                         VEMatchType.Contains, true, null)
+        public VEPBRule74() : this(VERuleType.Maintainability, VERuleImpactLevel.Minor, VELanguage.PowerBuilder, true,
+                         VEMatchType.Text, true, null)
         {
             TechDebt = 3;
         }
 
         public VEPBRule74(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active,
-                          VEMatchType matchType = VEMatchType.Contains, bool isIgnoreCase = true,
+                          VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true,
                           List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
@@ -106,7 +103,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
             // Only items extracted from this source and of a script item type are considered.
             if (urItem.SourceCodeExtractedId == data.SourceCodeExtractedId && VERuleHelper.IsValidPBItemType(urItem.Type))
             {
-                DataAttribute attribute = VERuleHelper.GetAttributeValue(data, urItem.HierarchyId, VEAttributeType.PBFunctionItem);
+                DataAttribute attribute = VERuleHelper.GetAttributeValue(data, urItem.HierarchyId, VEAttributeType.PB_FunctionType);
                 // A function counts as such when its PBFunctionItem attribute has a non-empty
                 // value.
                 bool isFunction = attribute != null && !string.IsNullOrEmpty(attribute.AttributeValue);
@@ -139,8 +136,8 @@ namespace Talmerex.VisualExpert.VERuleEngine
                     {
                         // Type and declaration children do not make a script non-empty, nor do
                         // children marked with the PBMinus attribute; any other child does.
-                        if (child.Value.Type != VEParserPowerBuilder.PB_VARTYPE && child.Value.Type != VEParserPowerBuilder.PB_VARIABLEDECLARATION
-                            && !VESQLQueryHelper.IsPBAttribute(data, child.Value.HierarchyId, VEAttributeType.PBMinus))
+                        if (child.Value.Type != VEItemType.Datatype && child.Value.Type != VEItemType.PBLocalVar
+                            && !VESQLQueryHelper.IsPBAttribute(data, child.Value.HierarchyId, VEAttributeType.Type))
                         {
                             isContainItem = true;
                             break;
@@ -163,7 +160,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
 
                     urItem.CopyLocationInfoTo(link);
                     link.Destination = destinationObject;
-                    link.TypeOfLink = VELinkType.SQLStringRef;
+                    link.TypeOfLink = VELinkType.CodeRule;
                     data.ComponentData.ComponentLinks.Add(link);
                 }
             }
@@ -185,7 +182,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
 
             foreach (VEParserLinkBase item in sourceLinks)
             {
-                if (item.Destination != null && item.Destination.Type != VEParserPowerBuilder.PB_ENUMTYPE
+                if (item.Destination != null && item.Destination.Type != VEItemType.PBSystemType
                     && !destinationItems.Contains(item.Destination))
                 {
                     destinationItems.Add(item.Destination);
@@ -198,7 +195,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
                 {
                     // Only global links whose source has this script's hierarchy ID belong to it.
                     if (link.Source != null && string.Equals(link.Source.HierarchyId, hierarchyId) && link.Destination != null
-                        && link.Destination.Type != VEParserPowerBuilder.PB_ENUMTYPE
+                        && link.Destination.Type != VEItemType.PBSystemType
                         && !destinationItems.Contains(link.Destination))
                     {
                         destinationItems.Add(link.Destination);
@@ -211,7 +208,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
                 foreach (var link in item.Value)
                 {
                     if (link.Source != null && string.Equals(link.Source.HierarchyId, hierarchyId) && link.Destination != null
-                        && link.Destination.Type != VEParserPowerBuilder.PB_ENUMTYPE
+                        && link.Destination.Type != VEItemType.PBSystemType
                         && !destinationItems.Contains(link.Destination))
                     {
                         destinationItems.Add(link.Destination);
@@ -224,7 +221,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
                 foreach (var link in item.Value)
                 {
                     if (link.Source != null && string.Equals(link.Source.HierarchyId, hierarchyId) && link.Destination != null
-                        && link.Destination.Type != VEParserPowerBuilder.PB_ENUMTYPE
+                        && link.Destination.Type != VEItemType.PBSystemType
                         && !destinationItems.Contains(link.Destination))
                     {
                         destinationItems.Add(link.Destination);
@@ -237,7 +234,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
                 foreach (var link in item.Value)
                 {
                     if (link.Source != null && string.Equals(link.Source.HierarchyId, hierarchyId) && link.Destination != null
-                        && link.Destination.Type != VEParserPowerBuilder.PB_ENUMTYPE
+                        && link.Destination.Type != VEItemType.PBSystemType
                         && !destinationItems.Contains(link.Destination))
                     {
                         destinationItems.Add(link.Destination);
@@ -253,7 +250,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
                     // The source is read before the link itself is tested for null, so a null
                     // inner link fails here rather than being skipped.
                     if (link.Source != null && string.Equals(link.Source.HierarchyId, hierarchyId) && link != null && link.Destination != null
-                        && link.Destination.Type != VEParserPowerBuilder.PB_ENUMTYPE
+                        && link.Destination.Type != VEItemType.PBSystemType
                         && !destinationItems.Contains(link.Destination))
                     {
                         destinationItems.Add(link.Destination);
@@ -274,7 +271,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
             bool isValid = true;
             foreach (var sourceLink in sourceLinks)
             {
-                if (sourceLink.Destination != null && sourceLink.Destination.Type != VEParserPowerBuilder.PB_ENUMTYPE)
+                if (sourceLink.Destination != null && sourceLink.Destination.Type != VEItemType.PBSystemType)
                 {
                     isValid = false;
                     break;

@@ -44,8 +44,8 @@ namespace Talmerex.VisualExpert.VERuleEngine
             }
         }
 
-        public VEPBRule75() : this(VERuleType.BestPracticesAndImplementations, VERuleImpactLevel.Medium, VELanguage.PowerBuilder, true,
-                         VEMatchType.Contains, true, null)
+        public VEPBRule75() : this(VERuleType.Maintainability, VERuleImpactLevel.Minor, VELanguage.PowerBuilder, true,
+                         VEMatchType.Text, true, null)
         {
             // Only the parameterless constructor installs default parameters; the other leaves
             // them to the caller.
@@ -54,7 +54,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         }
 
         public VEPBRule75(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active,
-                          VEMatchType matchType = VEMatchType.Contains, bool isIgnoreCase = true,
+                          VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true,
                           List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
@@ -125,7 +125,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
             {
                 // A stored line count is preferred; the script text is counted only when that
                 // attribute is missing.
-                DataAttribute attribute = VERuleHelper.GetAttributeValue(data, urItem.HierarchyId, VEAttributeType.SourceExtractLinesCount);
+                DataAttribute attribute = VERuleHelper.GetAttributeValue(data, urItem.HierarchyId, VEAttributeType.PB_TotalLines);
 
                 int lineCount = 0;
                 if (attribute == null)
@@ -153,7 +153,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
 
                     urItem.CopyLocationInfoTo(link);
                     link.Destination = destinationObject;
-                    link.TypeOfLink = VELinkType.SQLStringRef;
+                    link.TypeOfLink = VELinkType.CodeRule;
                     data.ComponentData.ComponentLinks.Add(link);
                 }
             }

@@ -28,7 +28,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// Initializes a new instance of the <see cref="VEPBRule76"/> class.
         /// </summary>
         public VEPBRule76()
-            : this(VERuleType.Design, VERuleImpactLevel.Mineur, VELanguage.PowerBuilder, true, VEMatchType.Keyword, true, null)
+            : this(VERuleType.Maintainability, VERuleImpactLevel.Minor, VELanguage.PowerBuilder, true, VEMatchType.Text, true, null)
         {
             this.TechDebt = 5;
         }
@@ -45,7 +45,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// <param name="regexPatterns">The regular expressions.</param>
         public VEPBRule76(
             VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active,
-            VEMatchType matchType = VEMatchType.Keyword, bool isIgnoreCase = true, List<string> regexPatterns = null)
+            VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
         }
@@ -137,7 +137,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
                     VEPowerBuilderLink link = VEPowerBuilderLink.New(data.SourceCodeExtractedId, urItem, codeRuleName) as VEPowerBuilderLink;
                     urItem.CopyLocationInfoTo(link);
                     link.Destination = destinationObject;
-                    link.TypeOfLink = VELinkType.Violation;
+                    link.TypeOfLink = VELinkType.CodeRule;
                     data.ComponentData.ComponentLinks.Add(link);
                 }
             }

@@ -69,7 +69,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// Initializes a new instance of the <see cref="VEPBRule77"/> class.
         /// </summary>
         public VEPBRule77()
-            : this(VERuleType.Design, VERuleImpactLevel.Mineur, VELanguage.PowerBuilder, true, VEMatchType.Keyword, true, null)
+            : this(VERuleType.Maintainability, VERuleImpactLevel.Minor, VELanguage.PowerBuilder, true, VEMatchType.Text, true, null)
         {
             this.SetParameter(new VEPBRule77Parameters());
             this.TechDebt = 5;
@@ -87,7 +87,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// <param name="regexPatterns">The regular expressions.</param>
         public VEPBRule77(
             VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active,
-            VEMatchType matchType = VEMatchType.Keyword, bool isIgnoreCase = true, List<string> regexPatterns = null)
+            VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
         }
@@ -198,7 +198,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
             VEPowerBuilderLink link = VEPowerBuilderLink.New(urItem.SourceCodeExtractedId, VEPowerBuilderItem.New(urItem), codeRuleName) as VEPowerBuilderLink;
             urItem.CopyLocationInfoTo(link);
             link.Destination = this.RuleItem;
-            link.TypeOfLink = VELinkType.Violation;
+            link.TypeOfLink = VELinkType.CodeRule;
             link.Destination.Links.Add(link);
         }
 

@@ -23,7 +23,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// <summary>
         /// Default constructor
         /// </summary>
-        public VEPBRule78() : this(VERuleType.Logic, VERuleImpactLevel.Minor, VELanguage.PowerBuilder, true) => TechDebt = 3;
+        public VEPBRule78() : this(VERuleType.Bug, VERuleImpactLevel.Minor, VELanguage.PowerBuilder, true) => TechDebt = 3;
 
         /// <summary>
         /// Constructor
@@ -35,7 +35,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// <param name="matchType"></param>
         /// <param name="isIgnoreCase"></param>
         /// <param name="regexPatterns"></param>
-        public VEPBRule78(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Standard, bool isIgnoreCase = true, List<string> regexPatterns = null) : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
+        public VEPBRule78(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null) : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
         }
 
@@ -293,7 +293,7 @@ lb_signature = lnv_CrypterObject.AsymmetricSign(RSA!, lb_data, lb_privKey)");
                                 // links on the same call.
                                 dependantItem.Name = link.Name + "-" + VERuleID;
                                 location.CopyLocationInfoTo(dependantItem);
-                                dependantItem.TypeOfLink = VELinkType.Reference;
+                                dependantItem.TypeOfLink = VELinkType.CodeRule;
                                 data.ComponentData.ComponentLinks.Add(dependantItem);
                             }
                         }
@@ -440,7 +440,7 @@ lb_signature = lnv_CrypterObject.AsymmetricSign(RSA!, lb_data, lb_privKey)");
                 if (!string.IsNullOrEmpty(variableName) && hardCodedStringassignment.TryGetValue(currentBodyRule, out Dictionary<string, VELocationInfo> hardCodevariableName)
                      && hardCodevariableName.TryGetValue(variableName, out VELocationInfo variableLocationInfo))
                 {
-                    searchMatch = new SearchMatch(VERuleID, variableLocationInfo, sourceCodeExtractedId, FindMatch.InMultiple);
+                    searchMatch = new SearchMatch(VERuleID, variableLocationInfo, sourceCodeExtractedId, FindMatch.Items);
                 }
             }
             else
@@ -457,7 +457,7 @@ lb_signature = lnv_CrypterObject.AsymmetricSign(RSA!, lb_data, lb_privKey)");
                         // detect hard coded string assignment
                         if (VERuleHelper.CheckRuleExist(parameterRuleSet.Children[0], 154) == true)
                         {
-                            searchMatch = new SearchMatch(VERuleID, VERuleExtensions.SetLinkLocationInfo(assignmentRuleSet), sourceCodeExtractedId, FindMatch.InMultiple);
+                            searchMatch = new SearchMatch(VERuleID, VERuleExtensions.SetLinkLocationInfo(assignmentRuleSet), sourceCodeExtractedId, FindMatch.Items);
                         }
                     }
                 }

@@ -21,7 +21,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// <summary>
         /// Default constructor
         /// </summary>
-        public VEPBRule79() : this(VERuleType.Generic, VERuleImpactLevel.Major, VELanguage.PowerBuilder, true) => TechDebt = 10;
+        public VEPBRule79() : this(VERuleType.Maintainability, VERuleImpactLevel.Major, VELanguage.PowerBuilder, true) => TechDebt = 10;
 
         /// <summary>
         /// Constructor
@@ -33,7 +33,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// <param name="matchType"></param>
         /// <param name="isIgnoreCase"></param>
         /// <param name="regexPatterns"></param>
-        public VEPBRule79(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Standard, bool isIgnoreCase = true, List<string> regexPatterns = null) : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
+        public VEPBRule79(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null) : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
 
         }
@@ -137,7 +137,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
                             VEPowerBuilderLink power = VEPowerBuilderLink.New(item1.SourceCodeExtractedId, item1, name) as VEPowerBuilderLink;
                             item1.CopyLocationInfoTo(power);
                             power.Destination = this.RuleItem;
-                            power.TypeOfLink = VELinkType.Reference;
+                            power.TypeOfLink = VELinkType.CodeRule;
                             power.Destination.Links.Add(power);
                         }
                     }

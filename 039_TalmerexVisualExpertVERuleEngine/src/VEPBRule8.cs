@@ -3,11 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Common.Model;
-using Talmerex.VisualExpert.Metrics;
-using Talmerex.VisualExpert.ParserV3;
 using Talmerex.VisualExpert.ParserV2.Model;
-using Talmerex.VisualExpert.ParserV3.Ast;
-using SAP.PowerBuilder.Core.Syntax;
 
 namespace Talmerex.VisualExpert.VERuleEngine
 {
@@ -19,12 +15,12 @@ namespace Talmerex.VisualExpert.VERuleEngine
     {
         #region Constructors
         public VEPBRule8()
-            : this(VERuleType.ErrorHandling, VERuleImpactLevel.Low, VELanguage.PowerBuilder, true)
+            : this(VERuleType.Bug, VERuleImpactLevel.Low, VELanguage.PowerBuilder, true)
         {
             TechDebt = 2;
         }
 
-        public VEPBRule8(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.RegExp, bool isIgnoreCase = true, List<string> regexPatterns = null)
+        public VEPBRule8(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Regex, bool isIgnoreCase = true, List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         { }
 
@@ -150,7 +146,7 @@ END TRY   ");
                     VEPowerBuilderLink link = VEPowerBuilderLink.New(data.SourceCodeExtractedId, item, beginKey) as VEPowerBuilderLink;
                     match.CopyLocationInfoTo(link);
                     link.Destination = itemDest;
-                    link.TypeOfLink = VELinkType.VariableReferenced;
+                    link.TypeOfLink = VELinkType.CodeRule;
                     data.ComponentData.ComponentLinks.Add(link);
                 }
             }

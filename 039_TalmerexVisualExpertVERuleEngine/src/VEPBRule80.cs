@@ -39,7 +39,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// The default rule is an active, medium-impact technical-debt rule for PowerBuilder, with
         /// default parameters and a tech-debt weight of 5.
         /// </summary>
-        public VEPBRule80() : this(VERuleType.TECHDEBT, VERuleImpactLevel.MEDIUM, VELanguage.PowerBuilder, true)
+        public VEPBRule80() : this(VERuleType.Maintainability, VERuleImpactLevel.Minor, VELanguage.PowerBuilder, true)
         {
             SetParameter(new VEPBRule80Parameters());
             TechDebt = 5;
@@ -49,7 +49,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// Passes every setting to the base class unchanged. The match type, case flag and patterns
         /// default the same way the base expects.
         /// </summary>
-        public VEPBRule80(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Contains, bool isIgnoreCase = true, List<String> regexPatterns = null) : base(cateotry, impactLevel,veLanguage, active, matchType, isIgnoreCase, regexPatterns)
+        public VEPBRule80(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<String> regexPatterns = null) : base(cateotry, impactLevel,veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
         }
 
@@ -180,7 +180,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
                 urItem.CopyLocationInfoTo(newInvokeLink);
                 // Every finding from this rule shares the same destination, chosen once per run.
                 newInvokeLink.Destination = destinationObject;
-                newInvokeLink.TypeOfLink = VELinkType.PBRule80;
+                newInvokeLink.TypeOfLink = VELinkType.CodeRule;
 
                 // Each call appends a new link; nothing here removes an earlier one. The
                 // IsAlreadyProcessed guard is what keeps a run from reporting the same object
@@ -200,7 +200,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         {
 
             // The display icon decides the control kind for the listed checks below.
-            string displayIconAttribute = urItem.GetAttributeValue(VEAttributeType.DISPLAYICON);
+            string displayIconAttribute = urItem.GetAttributeValue(VEAttributeType.DisplayIcon);
 
             // Objects with no display icon attribute are never reported, not even through the
             // ancestry check. This return comes before that check is reached.

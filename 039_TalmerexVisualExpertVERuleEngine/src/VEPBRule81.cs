@@ -41,7 +41,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// <summary>
         /// Default Contructor of <see cref="VEPBRule81"/>
         /// </summary>
-        public VEPBRule81() : this(VERuleType.QA, VERuleImpactLevel.High, VELanguage.PowerBuilder, active: true)
+        public VEPBRule81() : this(VERuleType.Maintainability, VERuleImpactLevel.Major, VELanguage.PowerBuilder, active: true)
         {
             // Initialize default parameters
             this.SetParameter(new VEPBRule81Parameters());
@@ -132,7 +132,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// <param name="pbl">PBL item to check.</param>
         private void CheckPBLSize(VEParserItemBase pbl)
         {
-            var strPBLSize = pbl.GetAttributeValue(VEAttributeType.PBLSize);
+            var strPBLSize = pbl.GetAttributeValue(VEAttributeType.PB_ComponentSize);
             
             // A PBL with no PBLSize attribute cannot be measured, so it produces no finding
             // instead of being treated as size zero.
@@ -161,7 +161,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
             var link = VEPowerBuilderLink.New(urItem.SourceCodeExtractedId, VEPowerBuilderItem.New(urItem), key) as VEPowerBuilderLink;
             urItem.CopyLocationInfoTo(link);
             link.Destination = this.RuleItem;
-            link.TypeOfLink = VELinkType.CodeRulesLink;
+            link.TypeOfLink = VELinkType.CodeRule;
             // The link is attached to the rule item's own Links collection, not to component data,
             // since this rule runs outside any single component.
             link.Destination.Links.Add(link);

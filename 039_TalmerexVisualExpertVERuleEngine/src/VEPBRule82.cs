@@ -25,7 +25,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// Default Contructor of <see cref="VEPBRule82"/>
         /// </summary>
         public VEPBRule82()
-            : this(VERuleType.QA, VERuleImpactLevel.High, VELanguage.PowerBuilder, false)
+            : this(VERuleType.Maintainability, VERuleImpactLevel.Major, VELanguage.PowerBuilder, false)
         {
             this.TechDebt = 2;
         }
@@ -195,7 +195,7 @@ end on");
                 VEPowerBuilderLink link = VEPowerBuilderLink.New(data.SourceCodeExtractedId, container, key) as VEPowerBuilderLink;
                 result.CopyLocationInfoTo(link);
                 link.Destination = value;
-                link.TypeOfLink = VELinkType.CodeRulesLink;
+                link.TypeOfLink = VELinkType.CodeRule;
                 data.ComponentData.ComponentLinks.Add(link);
             }
         }

@@ -28,7 +28,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// <summary>
         /// Default Contructor of <see cref="VEPBRule83"/>
         /// </summary>
-        public VEPBRule83() : this(VERuleType.Security, VERuleImpactLevel.Low, VELanguage.PowerBuilder, true)
+        public VEPBRule83() : this(VERuleType.Vulnerability, VERuleImpactLevel.Low, VELanguage.PowerBuilder, true)
         {
             RemediationCost = 10;
         }
@@ -176,7 +176,7 @@ Li_rtn = Wb_1.Navigate(""http://www.site.example"") // Wb_1 is the WebBrowser co
                     VEPowerBuilderLink newLink = VEPowerBuilderLink.New(link, parserItemBase, veObject) as VEPowerBuilderLink;
                     newLink.Name = link.Name + " - " + this.VERuleID;
                     item.CopyLocationInfoTo(newLink);
-                    newLink.TypeOfLink = VELinkType.CodeRulesLink;
+                    newLink.TypeOfLink = VELinkType.CodeRule;
                     data.ComponentData.ComponentLinks.Add(newLink);
                 }                
             }
@@ -207,7 +207,7 @@ Li_rtn = Wb_1.Navigate(""http://www.site.example"") // Wb_1 is the WebBrowser co
                     VEPowerBuilderLink link = VEPowerBuilderLink.New(data.SourceCodeExtractedId, container, key) as VEPowerBuilderLink;
                     result.CopyLocationInfoTo(link);
                     link.Destination = value;
-                    link.TypeOfLink = VELinkType.CodeRulesLink;
+                    link.TypeOfLink = VELinkType.CodeRule;
                     data.ComponentData.ComponentLinks.Add(link);
                 }                
             }

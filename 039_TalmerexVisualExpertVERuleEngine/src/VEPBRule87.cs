@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 
 using Talmerex.VisualExpert.Common;
-using Talmerex.VisualExpert.Common.ExceptionExtensions;
-using Talmerex.VisualExpert.Common.Invariants;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Engine.Tools;
 using Talmerex.VisualExpert.ParserManagerV2;
@@ -27,7 +25,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
 		/// <summary>
 		/// Initializes a new instance of the <see cref="VEPBRule87"/> class.
 		/// </summary>
-		public VEPBRule87() : this(VERuleType.Best_Practice_Violation, VERuleImpactLevel.Minor, VELanguage.PowerBuilder, true)
+		public VEPBRule87() : this(VERuleType.Maintainability, VERuleImpactLevel.Minor, VELanguage.PowerBuilder, true)
 		{
 			this.TechDebt = 1;
 		}
@@ -42,7 +40,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
 		/// <param name="matchType">Defines the type of a match for a rule. Warning this parameter does not have value for all rules</param>
 		/// <param name="isIgnoreCase">Defines if pattern must be case sensitive or not for a rule that have a pattern parameter</param>
 		/// <param name="regexPatterns">The patterns needed for regular expression check (RegEx based rules only)</param>
-		public VEPBRule87(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.SubString, bool isIgnoreCase = true, List<string> regexPatterns = null) : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
+		public VEPBRule87(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null) : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
 		{
 		}
 
@@ -269,7 +267,7 @@ end function");
 				
 				link.Destination = theRightItem;
 				
-				link.TypeOfLink = VELinkType.References;
+				link.TypeOfLink = VELinkType.CodeRule;
 				
 				data.ComponentData.ComponentLinks.Add(link);
 			}

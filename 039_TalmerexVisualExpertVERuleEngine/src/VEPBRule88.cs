@@ -5,7 +5,6 @@ using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Engine.Tools;
 using Talmerex.VisualExpert.ParserManagerV2;
-using Talmerex.VisualExpert.ParserManagerV2.API;
 using Talmerex.VisualExpert.ParserV2;
 using Talmerex.VisualExpert.ParserV2.Model;
 
@@ -32,7 +31,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
 		/// <summary>
 		/// Initializes a new instance of the <see cref="VEPBRule88"/> class.
 		/// </summary>
-		public VEPBRule88() : this(VERuleType.Coding, VERuleImpactLevel.Minor, VELanguage.PowerBuilder, true)
+		public VEPBRule88() : this(VERuleType.Maintainability, VERuleImpactLevel.Minor, VELanguage.PowerBuilder, true)
 		{
 			this.TechDebt = 5;
 		}
@@ -47,7 +46,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
 		/// <param name="matchType">Defines the type of a match for a rule. Warning this parameter does not have value for all rules</param>
 		/// <param name="isIgnoreCase">Defines if pattern must be case sensitive or not for a rule that have a pattern parameter</param>
 		/// <param name="regexPatterns">The patterns needed for regular expression check (RegEx based rules only)</param>
-		public VEPBRule88(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.SubString, bool isIgnoreCase = true, List<string> regexPatterns = null) : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
+		public VEPBRule88(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null) : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
 		{			
 		}
 		
@@ -152,7 +151,7 @@ end event");
 			
 			link.Destination = this.RuleItem;
 			
-			link.TypeOfLink = VELinkType.References;
+			link.TypeOfLink = VELinkType.CodeRule;
 			
 			// The link is stored on the rule item, not on the component, so findings collect under
 			// the rule.
@@ -162,9 +161,9 @@ end event");
 		private bool IsValidParameterItem(VEPowerBuilderObjectItem urItem, VEPowerBuilderGlobalRuleInput input)
 		{
 			// Items with a source id of zero or below are not considered.
-			if ((int)urItem.Type == (int)VEPBTypes.EventArg && urItem.SourceCodeExtractedId > 0)
+			if ((int)urItem.Type == (int)VEItemType.PBParameter && urItem.SourceCodeExtractedId > 0)
 			{
-				if (urItem.Parent != null && (int)urItem.Parent.Type == (int)VEPBTypes.Event)
+				if (urItem.Parent != null && (int)urItem.Parent.Type == (int)VEItemType.PBEvent)
 				{
 					// Parameters of events that have an object-level description are excluded.
 					if (IsNativeDataType(urItem.Parent.Parent, input))
@@ -183,7 +182,7 @@ end event");
 				return false;
 			
 			// Any stored description counts, even an empty one; only a missing one returns false.
-			var declaration = VESQLQueryHelper.GetAttributeValue(input, parentItem.HierarchyId, VEAttributeType.objlvl_description);
+			var declaration = VESQLQueryHelper.GetAttributeValue(input, parentItem.HierarchyId, VEAttributeType.Description);
 				
 			if (declaration == null)
 				return false;				

@@ -18,7 +18,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// <Summary>
         /// Default constructor.
         /// </Summary>
-        public VEPLSQLRule10() : this(VERuleType.Bug, VERuleImpactLevel.Critical, VELanguage.PlSql, true) { RemediationCost = 1; }
+        public VEPLSQLRule10() : this(VERuleType.Bug, VERuleImpactLevel.Critical, VELanguage.Pl_Sql, true) { RemediationCost = 1; }
 
         /// <Summary>
         /// Constructor with parameters.
@@ -30,7 +30,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// <param name="regexPatterns"> The rule regular expression.</param>
         /// <param name="active">Is the rule activated ?</param>
         /// <param name="isIgnoreCase">Is case ignored ?</param>
-        public VEPLSQLRule10(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType= VEMatchType.Sequence, bool isIgnoreCase= true, List<string> regexPatterns= null)
+        public VEPLSQLRule10(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType= VEMatchType.Text, bool isIgnoreCase= true, List<string> regexPatterns= null)
             : base (cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
         }
@@ -127,7 +127,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
                                 // The match covers the whole datatype node, size included.
                                 VELocationInfo locationInfo = rule.SetLinkLocationInfo();
 
-                                SearchMatch searchMatch = new SearchMatch(VERuleID, locationInfo, sourceCodeExtractedId, FindMatch.FoundBadPattern);
+                                SearchMatch searchMatch = new SearchMatch(VERuleID, locationInfo, sourceCodeExtractedId, FindMatch.Items);
                                 searchMatch.ReferencedRule = this;
                                 failResults.Add(searchMatch);
                             }

@@ -27,7 +27,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// <Summary>
         /// Default constructor.
         /// </Summary>
-        public VEPLSQLRule101() : this(VERuleType.Rule, VERuleImpactLevel.Major, VELanguage.PlSql, true) { TechDebt = 1; }
+        public VEPLSQLRule101() : this(VERuleType.Maintainability, VERuleImpactLevel.Major, VELanguage.Pl_Sql, true) { TechDebt = 1; }
 
         /// <Summary>
         /// Constructor with parameters.
@@ -39,7 +39,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// <param name="regexPatterns"> The rule regular expression.</param>
         /// <param name="active">Is the rule activated ?</param>
         /// <param name="isIgnoreCase">Is case ignored ?</param>
-        public VEPLSQLRule101(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType= VEMatchType.Sequence, bool isIgnoreCase= true, List<string> regexPatterns= null)
+        public VEPLSQLRule101(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType= VEMatchType.Text, bool isIgnoreCase= true, List<string> regexPatterns= null)
             : base (cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
         }
@@ -134,10 +134,10 @@ namespace Talmerex.VisualExpert.VERuleEngine
         private void CheckIfParameterUsedOrNot(KeyValuePair<string, VESqlServerItem> urItem, List<SearchMatch> failResults)
         {
             //Filter out proc created by user himself, so that we don't flag the procs he created
-            if (urItem.Value.SourceCodeExtractedId != -1 && urItem.Value.Type == VESQLServerTypeEnum.VEParameter && 
+            if (urItem.Value.SourceCodeExtractedId != -1 && urItem.Value.Type == VEItemType.PL_Parameter && 
                 urItem.Value.IsPackageInterfaceItem() == false && urItem.Value.Links.Count == 0)
             {
-                SearchMatch searchMatch = new SearchMatch(VERuleID, urItem.Value.StartIndex, urItem.Value.EndIndex, urItem.Value.LineNumber, urItem.Value.CharPositionInLine, urItem.Value.SourceCodeExtractedId, FindMatch.FoundBadPattern);
+                SearchMatch searchMatch = new SearchMatch(VERuleID, urItem.Value.StartIndex, urItem.Value.EndIndex, urItem.Value.LineNumber, urItem.Value.CharPositionInLine, urItem.Value.SourceCodeExtractedId, FindMatch.Items);
                 searchMatch.ReferencedRule = this;
                 failResults.Add(searchMatch);
             }

@@ -18,7 +18,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// <Summary>
         /// Default constructor.
         /// </Summary>
-        public VEPLSQLRule102() : this(VERuleType.Rule, VERuleImpactLevel.Major, VELanguage.PlSql, true) { TechDebt = 5; }
+        public VEPLSQLRule102() : this(VERuleType.Maintainability, VERuleImpactLevel.Major, VELanguage.Pl_Sql, true) { TechDebt = 5; }
 
         /// <Summary>
         /// Constructor with parameters.
@@ -30,7 +30,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// <param name="regexPatterns"> The rule regular expression.</param>
         /// <param name="active">Is the rule activated ?</param>
         /// <param name="isIgnoreCase">Is case ignored ?</param>
-        public VEPLSQLRule102(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType= VEMatchType.Sequence, bool isIgnoreCase= true, List<string> regexPatterns= null)
+        public VEPLSQLRule102(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType= VEMatchType.Text, bool isIgnoreCase= true, List<string> regexPatterns= null)
             : base (cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
         }
@@ -105,7 +105,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
             {
                 // The match spans the whole WHERE clause, not just the EXISTS expression.
                 VELocationInfo locationInfo = rule.SetLinkLocationInfo();
-                SearchMatch searchMatch = new SearchMatch(VERuleID, locationInfo, sourceCodeExtractedId, FindMatch.FoundBadPattern);
+                SearchMatch searchMatch = new SearchMatch(VERuleID, locationInfo, sourceCodeExtractedId, FindMatch.Items);
                 searchMatch.ReferencedRule = this;
                 failResults.Add(searchMatch);
             }

@@ -1,3 +1,4 @@
+using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.ParserManagerV2;
 using Talmerex.VisualExpert.ParserV2.Model;
 
@@ -19,7 +20,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// <Summary>
         /// Default constructor.
         /// </Summary>
-        public VEPLSQLRule103() : this(VERuleType.Rule, VERuleImpactLevel.Major, VELanguage.PlSql, true) { TechDebt = 1; }
+        public VEPLSQLRule103() : this(VERuleType.Maintainability, VERuleImpactLevel.Major, VELanguage.Pl_Sql, true) { TechDebt = 1; }
 
         /// <Summary>
         /// Constructor with parameters.
@@ -31,7 +32,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// <param name="regexPatterns"> The rule regular expression.</param>
         /// <param name="active">Is the rule activated ?</param>
         /// <param name="isIgnoreCase">Is case ignored ?</param>
-        public VEPLSQLRule103(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType= VEMatchType.Sequence, bool isIgnoreCase= true, List<string> regexPatterns= null)
+        public VEPLSQLRule103(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType= VEMatchType.Text, bool isIgnoreCase= true, List<string> regexPatterns= null)
             : base (cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
         }
@@ -108,7 +109,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// <param name="contents">The contents</param>
         private void CheckFIXMETags(KeyValuePair<string, VESqlServerItem> urItem, List<SearchMatch> failResults, int sourceCodeExtractedId, string contents)
         {
-            if (urItem.Value.Type == VESQLServerTypeEnum.VESingleLineComment && urItem.Value.SourceCodeExtractedId == sourceCodeExtractedId)
+            if (urItem.Value.Type == VEItemType.PL_Comment && urItem.Value.SourceCodeExtractedId == sourceCodeExtractedId)
             {
                 string singleLineComment = VECodeRuleHelper.GetContent(urItem.Value.StartIndex, urItem.Value.EndIndex, contents, true);
                 if (!string.IsNullOrEmpty(singleLineComment))
@@ -116,7 +117,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
                     singleLineComment = VERuleHelper.TrimCommentString(singleLineComment);
                     if (!string.IsNullOrEmpty(singleLineComment) && singleLineComment.StartsWith("FIXME", StringComparison.OrdinalIgnoreCase))
                     {
-                        SearchMatch searchMatch = new SearchMatch(VERuleID, urItem.Value.StartIndex, urItem.Value.EndIndex, urItem.Value.LineNumber, urItem.Value.CharPositionInLine, sourceCodeExtractedId, FindMatch.FoundBadPattern);
+                        SearchMatch searchMatch = new SearchMatch(VERuleID, urItem.Value.StartIndex, urItem.Value.EndIndex, urItem.Value.LineNumber, urItem.Value.CharPositionInLine, sourceCodeExtractedId, FindMatch.Items);
                         searchMatch.ReferencedRule = this;
                         failResults.Add(searchMatch);
                     }

@@ -22,7 +22,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// <Summary>
         /// Default constructor.
         /// </Summary>
-        public VEPLSQLRule104() : this(VERuleType.Rule, VERuleImpactLevel.Major, VELanguage.PlSql, true, VEMatchType.AnyWordOf, true, new List<string>() { @"^[(]*(\(\(.*\))[$)*]" }) { TechDebt = 1; }
+        public VEPLSQLRule104() : this(VERuleType.Maintainability, VERuleImpactLevel.Major, VELanguage.Pl_Sql, true, VEMatchType.Regex, true, new List<string>() { @"^[(]*(\(\(.*\))[$)*]" }) { TechDebt = 1; }
 
         /// <Summary>
         /// Constructor with parameters.
@@ -34,7 +34,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// <param name="regexPatterns"> The rule regular expression.</param>
         /// <param name="active">Is the rule activated ?</param>
         /// <param name="isIgnoreCase">Is case ignored ?</param>
-        public VEPLSQLRule104(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType= VEMatchType.Sequence, bool isIgnoreCase= true, List<string> regexPatterns= null)
+        public VEPLSQLRule104(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType= VEMatchType.Text, bool isIgnoreCase= true, List<string> regexPatterns= null)
             : base (cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
         }
@@ -127,7 +127,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
                             Match match = regularExpression.Match(content);
                             if (match != null && match.Success)
                             {
-                                SearchMatch searchMatch = new SearchMatch(VERuleID, locationInfo, sourceCodeExtractedId, FindMatch.FoundBadPattern);
+                                SearchMatch searchMatch = new SearchMatch(VERuleID, locationInfo, sourceCodeExtractedId, FindMatch.Items);
                                 searchMatch.ReferencedRule = this;
                                 failResults.Add(searchMatch);
                                 break;

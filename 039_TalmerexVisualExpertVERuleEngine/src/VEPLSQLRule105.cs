@@ -31,13 +31,13 @@ namespace Talmerex.VisualExpert.VERuleEngine
         #endregion
 
         #region Constructors
-        public VEPLSQLRule105() : this(VERuleType.Indicateur, VERuleImpactLevel.MINEUR, VELanguage.PLSQL, true) 
+        public VEPLSQLRule105() : this(VERuleType.Metric, VERuleImpactLevel.Minor, VELanguage.Pl_Sql, true) 
         {
             MAXIMUMPARAMETERS = 10;
             TechDebt = 10;
         }
 
-        public VEPLSQLRule105(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.WordSearch, bool isIgnoreCase = true, List<string> regexPatterns = null)
+        public VEPLSQLRule105(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns) { }
         #endregion
 

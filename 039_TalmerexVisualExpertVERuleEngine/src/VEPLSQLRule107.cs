@@ -24,12 +24,12 @@ namespace Talmerex.VisualExpert.VERuleEngine
         #endregion
 
         #region Constructors
-        public VEPLSQLRule107() : this(VERuleType.Indicateur, VERuleImpactLevel.MINEUR, VELanguage.PLSQL, true) 
+        public VEPLSQLRule107() : this(VERuleType.Metric, VERuleImpactLevel.Minor, VELanguage.Pl_Sql, true) 
         {
             TechDebt = 1;
         }
 
-        public VEPLSQLRule107(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.WordSearch, bool isIgnoreCase = true, List<string> regexPatterns = null)
+        public VEPLSQLRule107(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns) { }
         #endregion
 

@@ -24,12 +24,12 @@ namespace Talmerex.VisualExpert.VERuleEngine
         #endregion
 
         #region Constructors
-        public VEPLSQLRule109() : this(VERuleType.Indicateur, VERuleImpactLevel.MAJEUR, VELanguage.PLSQL, true) 
+        public VEPLSQLRule109() : this(VERuleType.Metric, VERuleImpactLevel.Major, VELanguage.Pl_Sql, true) 
         {
             TechDebt = 5;
         }
 
-        public VEPLSQLRule109(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.WordSearch, bool isIgnoreCase = true, List<string> regexPatterns = null)
+        public VEPLSQLRule109(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns) { }
         #endregion
 

@@ -26,12 +26,12 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// remediation cost of 1.
         /// </summary>
         public VEPLSQLRule11()
-            : this(VERuleType.Bug, VERuleImpactLevel.BLOCKER, VELanguage.PLSQL, true)
+            : this(VERuleType.Bug, VERuleImpactLevel.Critical, VELanguage.Pl_Sql, true)
         {          
             this.RemediationCost = 1;
         }
 
-        public VEPLSQLRule11(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage,  bool active, VEMatchType matchType = VEMatchType.None,
+        public VEPLSQLRule11(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage,  bool active, VEMatchType matchType = VEMatchType.Text,
                                       bool isIgnoreCase = true, List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {

@@ -21,12 +21,12 @@ namespace Talmerex.VisualExpert.VERuleEngine
         }
 
         public VEPLSQLRule110()
-            : this(VERuleType.CodeSmell, VERuleImpactLevel.MAJOR, VELanguage.PLSQL, true)
+            : this(VERuleType.Maintainability, VERuleImpactLevel.Major, VELanguage.Pl_Sql, true)
         {
             this.TechDebt = 1;
         }
 
-        public VEPLSQLRule110(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage,  bool active, VEMatchType matchType = VEMatchType.None,
+        public VEPLSQLRule110(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage,  bool active, VEMatchType matchType = VEMatchType.Text,
                                       bool isIgnoreCase = true, List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.ParserV2.Model;
-using Talmerex.VisualExpert.ParserV3.CodeParser;
 
 namespace Talmerex.VisualExpert.VERuleEngine
 {
@@ -23,12 +22,12 @@ namespace Talmerex.VisualExpert.VERuleEngine
         }
 
         public VEPLSQLRule111()
-            : this(VERuleType.CodeSmell, VERuleImpactLevel.MAJOR, VELanguage.PLSQL, true)
+            : this(VERuleType.Maintainability, VERuleImpactLevel.Major, VELanguage.Pl_Sql, true)
         {
             this.TechDebt = 2;
         }
 
-        public VEPLSQLRule111(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage,  bool active, VEMatchType matchType = VEMatchType.None,
+        public VEPLSQLRule111(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage,  bool active, VEMatchType matchType = VEMatchType.Text,
                                       bool isIgnoreCase = true, List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {

@@ -1,3 +1,4 @@
+using Talmerex.VisualExpert.Common.Model;
 using System;
 using System.Collections.Generic;
 using Talmerex.VisualExpert.Common;
@@ -22,13 +23,13 @@ namespace Talmerex.VisualExpert.VERuleEngine
         }
 
         public VEPLSQLRule112()
-            : this(VERuleType.CodeSmell, VERuleImpactLevel.MAJOR, VELanguage.PLSQL, true, VEMatchType.RegularExpression,
+            : this(VERuleType.Maintainability, VERuleImpactLevel.Major, VELanguage.Pl_Sql, true, VEMatchType.Regex,
                                       true,new List<string>(){"[^\r|^\n]+"})
         {
             this.TechDebt = 1;
         }
 
-        public VEPLSQLRule112(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage,  bool active, VEMatchType matchType = VEMatchType.None,
+        public VEPLSQLRule112(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage,  bool active, VEMatchType matchType = VEMatchType.Text,
                                       bool isIgnoreCase = true, List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
@@ -94,7 +95,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         {
             // The global declarations can hold items from other extracted sources, so only items
             // from the current extraction are checked against this content.
-            if (urItem.Value.Type == ParserV2.Model.VESqlServerItem.ItemType.LINE_COMMENT &&
+            if (urItem.Value.Type == VEItemType.PL_Comment &&
                 urItem.Value.SourceCodeExtractedId == sourceCodeExtractedId)
             {
                 string comment = VECodeRuleHelper.GetContent(urItem.Value.StartIndex, urItem.Value.EndIndex, contents, true);

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.ParserV2.Model;
-using Talmerex.VisualExpert.ParserV3.CodeParser;
 
 namespace Talmerex.VisualExpert.VERuleEngine
 {
@@ -19,12 +18,12 @@ namespace Talmerex.VisualExpert.VERuleEngine
         }
 
         public VEPLSQLRule114()
-            : this(VERuleType.CodeSmell, VERuleImpactLevel.MAJOR, VELanguage.PLSQL, true)
+            : this(VERuleType.Maintainability, VERuleImpactLevel.Major, VELanguage.Pl_Sql, true)
         {
             this.TechDebt = 3;
         }
 
-        public VEPLSQLRule114(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage,  bool active, VEMatchType matchType = VEMatchType.None,
+        public VEPLSQLRule114(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage,  bool active, VEMatchType matchType = VEMatchType.Text,
                                       bool isIgnoreCase = true, List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {

@@ -3,7 +3,6 @@ using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Common.Code_Rule_Engine;
 using Talmerex.VisualExpert.CodeRules;
 using Talmerex.VisualExpert.ParserManagerV2;
-using Talmerex.VisualExpert.Parsers;
 using Talmerex.VisualExpert.Engine.Tools;
 using System;
 using System.Collections.Generic;
@@ -32,14 +31,14 @@ namespace Talmerex.VisualExpert.VERuleEngine
         public override string Description => "Types should follow a naming convention";
 
 
-        public VEPLSQLRule119() : this(VERuleType.ISO5055, VERuleImpactLevel.Low, VELanguage.PLSQL, true, VEMatchType.Ignore, true)
+        public VEPLSQLRule119() : this(VERuleType.Maintainability, VERuleImpactLevel.Low, VELanguage.Pl_Sql, true, VEMatchType.Text, true)
         {
             SetParameter(new VEPLSQLRule119Parameters());
             TechDebt = 5;
         }
 
         public VEPLSQLRule119(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active,
-                                        VEMatchType matchType = VEMatchType.Ignore,
+                                        VEMatchType matchType = VEMatchType.Text,
                                         bool isIgnoreCase = true,
                                         List<string> regexPatterns = null) : base(
             cateotry, impactLevel, veLanguage,

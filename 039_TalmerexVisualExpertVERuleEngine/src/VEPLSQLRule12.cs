@@ -15,14 +15,14 @@ namespace Talmerex.VisualExpert.VERuleEngine
         public override string Description => "Scale should not be specified for float types";
 
         public VEPLSQLRule12()
-            : this(VERuleType.Reliability, VERuleImpactLevel.ReliabilityZero, VELanguage.PLSQL, true,
-                   VEMatchType.Ignore, true)
+            : this(VERuleType.Bug, VERuleImpactLevel.Information, VELanguage.Pl_Sql, true,
+                   VEMatchType.Text, true)
         {
             RemediationCost = 1;
         }
 
         public VEPLSQLRule12(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active,
-                                        VEMatchType matchType = VEMatchType.Ignore,
+                                        VEMatchType matchType = VEMatchType.Text,
                                         bool isIgnoreCase = true,
                                         List<string> regexPatterns = null) : base(
             cateotry, impactLevel, veLanguage,

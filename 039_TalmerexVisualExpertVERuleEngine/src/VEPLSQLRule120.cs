@@ -3,7 +3,6 @@ using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Common.Code_Rule_Engine;
 using Talmerex.VisualExpert.CodeRules;
 using Talmerex.VisualExpert.ParserManagerV2;
-using Talmerex.VisualExpert.Parsers;
 using Talmerex.VisualExpert.Engine.Tools;
 using System;
 using System.Collections.Generic;
@@ -29,8 +28,8 @@ namespace Talmerex.VisualExpert.VERuleEngine
         public override string Description => "Cursor parameters should follow a naming convention";
 
 
-        public VEPLSQLRule120() : this(VERuleType.ISO5055, VERuleImpactLevel.Low, VELanguage.PLSQL, true,
-                                        VEMatchType.Ignore,
+        public VEPLSQLRule120() : this(VERuleType.Maintainability, VERuleImpactLevel.Low, VELanguage.Pl_Sql, true,
+                                        VEMatchType.Text,
                                         true)
         {
             SetParameter(new VEPLSQLRule120Parameters());
@@ -38,7 +37,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         }
 
         public VEPLSQLRule120(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active,
-                                        VEMatchType matchType = VEMatchType.Ignore,
+                                        VEMatchType matchType = VEMatchType.Text,
                                         bool isIgnoreCase = true,
                                         List<string> regexPatterns = null) : base(
             cateotry, impactLevel, veLanguage,

@@ -3,7 +3,6 @@ using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Common.Code_Rule_Engine;
 using Talmerex.VisualExpert.CodeRules;
 using Talmerex.VisualExpert.ParserManagerV2;
-using Talmerex.VisualExpert.Parsers;
 using Talmerex.VisualExpert.Engine.Tools;
 using System;
 using System.Collections.Generic;
@@ -32,8 +31,8 @@ namespace Talmerex.VisualExpert.VERuleEngine
         public override string Description => "Exceptions should follow a naming convention";
 
 
-        public VEPLSQLRule121() : this(VERuleType.ISO5055, VERuleImpactLevel.Low, VELanguage.PLSQL, true,
-                                        VEMatchType.Ignore,
+        public VEPLSQLRule121() : this(VERuleType.Maintainability, VERuleImpactLevel.Low, VELanguage.Pl_Sql, true,
+                                        VEMatchType.Text,
                                         true)
         {
             SetParameter(new VEPLSQLRule121Parameters());
@@ -41,7 +40,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         }
 
         public VEPLSQLRule121(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active,
-                                        VEMatchType matchType = VEMatchType.Ignore,
+                                        VEMatchType matchType = VEMatchType.Text,
                                         bool isIgnoreCase = true,
                                         List<string> regexPatterns = null) : base(
             cateotry, impactLevel, veLanguage,

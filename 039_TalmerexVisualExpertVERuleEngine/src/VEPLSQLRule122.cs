@@ -16,14 +16,14 @@ namespace Talmerex.VisualExpert.VERuleEngine
         public override string Description => "Variables should not be initialized with NULL";
 
         public VEPLSQLRule122()
-            : this(VERuleType.ISO5055, VERuleImpactLevel.Low, VELanguage.PLSQL, true,
-                  VEMatchType.Ignore, true)
+            : this(VERuleType.Maintainability, VERuleImpactLevel.Low, VELanguage.Pl_Sql, true,
+                  VEMatchType.Text, true)
         {
             TechDebt = 2;
         }
 
         public VEPLSQLRule122(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active,
-                                        VEMatchType matchType = VEMatchType.Ignore,
+                                        VEMatchType matchType = VEMatchType.Text,
                                         bool isIgnoreCase = true,
                                         List<string> regexPatterns = null) : base(
             cateotry, impactLevel, veLanguage,

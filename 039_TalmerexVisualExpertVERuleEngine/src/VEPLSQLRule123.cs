@@ -22,7 +22,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         ///     Default constructor.
         /// </summary>
         public VEPLSQLRule123()
-            : this(VERuleType.Check, VERuleImpactLevel.Medium,  VELanguage.PLSQL, true, VEMatchType.ExactMatch,
+            : this(VERuleType.Maintainability, VERuleImpactLevel.Minor,  VELanguage.Pl_Sql, true, VEMatchType.Text,
                 true, null)
         {
             TechDebt = 2;
@@ -38,7 +38,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// <param name="matchType">Match type of rule.</param>
         /// <param name="isIgnoreCase">Ignore case of rule.</param>
         /// <param name="regexPatterns">Regex patterns of rule.</param>
-        public VEPLSQLRule123(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.ExactMatch,
+        public VEPLSQLRule123(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text,
             bool isIgnoreCase = true, List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active
                 , matchType, isIgnoreCase, regexPatterns)
@@ -106,7 +106,7 @@ END;");
         /// Process the rule
         /// </summary>
         /// <param name="data">Rule data.</param>
-        public override void Process(Code_Rule_Engine.VERuleData data)
+        public override void Process(VERuleData data)
         {
             FindInvertedBooleanChecks(data);
         }
@@ -118,7 +118,7 @@ END;");
         /// <summary>
         /// Find inverted boolean checks
         /// </summary>
-        private void FindInvertedBooleanChecks(Code_Rule_Engine.VERuleData data)
+        private void FindInvertedBooleanChecks(VERuleData data)
         {
             // An empty tree means nothing was parsed, so the walk is skipped and no results are
             // added.
@@ -172,7 +172,7 @@ END;");
             {
                 // The match covers the whole negated_expression node, from NOT to the end of the
                 // comparison, not the enclosing IF.
-                SearchMatch match = new SearchMatch(this.VERuleID, rule.SetLinkLocationInfo(), sourceCodeExtractedId, FindMatch.None);
+                SearchMatch match = new SearchMatch(this.VERuleID, rule.SetLinkLocationInfo(), sourceCodeExtractedId, FindMatch.Items);
                 match.ReferencedRule = this;
                 failResults.Add(match);
             }

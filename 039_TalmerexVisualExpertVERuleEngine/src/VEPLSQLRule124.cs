@@ -1,3 +1,4 @@
+using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Common;
 using System.Collections.Generic;
 using Talmerex.VisualExpert.Common.Code_Rule_Engine;
@@ -28,7 +29,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         ///     Default constructor.
         /// </summary>
         public VEPLSQLRule124()
-            : this(VERuleType.Check, VERuleImpactLevel.Medium,  VELanguage.PLSQL, true, VEMatchType.ExactMatch,
+            : this(VERuleType.Maintainability, VERuleImpactLevel.Minor,  VELanguage.Pl_Sql, true, VEMatchType.Text,
                 true, null)
         {
             TechDebt = 1;
@@ -44,7 +45,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// <param name="matchType">Match type of rule.</param>
         /// <param name="isIgnoreCase">Ignore case of rule.</param>
         /// <param name="regexPatterns">Regex patterns of rule.</param>
-        public VEPLSQLRule124(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.ExactMatch,
+        public VEPLSQLRule124(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text,
             bool isIgnoreCase = true, List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active
                 , matchType, isIgnoreCase, regexPatterns)
@@ -110,7 +111,7 @@ END;");
         /// Process the rule
         /// </summary>
         /// <param name="data">Rule data.</param>
-        public override void Process(Code_Rule_Engine.VERuleData data)
+        public override void Process(VERuleData data)
         {
             // The declarations come from the global data shared by every source unit, so running
             // once per unit would report the same unused variable several times.
@@ -141,7 +142,7 @@ END;");
         /// <summary>
         /// Find unused local variables.
         /// </summary>
-        private void FindUnusedLocalVariables(Code_Rule_Engine.VERuleData data)
+        private void FindUnusedLocalVariables(VERuleData data)
         {
             // This guard uses the current unit's tree even though the scan below ignores it, so
             // the whole check is skipped if the first unit processed parsed empty.
@@ -167,12 +168,12 @@ END;");
         {
             // A declaration is flagged only if it has a known source (-1 marks none), is a local
             // variable, and has no links, meaning no reference was recorded to it.
-            if (urItem.Value.SourceCodeExtractedId != -1 && urItem.Value.Type == VEPLSQLType.LocalVariable && urItem.Value.Links.Count == 0)
+            if (urItem.Value.SourceCodeExtractedId != -1 && urItem.Value.Type == VEItemType.PL_Variable && urItem.Value.Links.Count == 0)
             {
                 // The location comes from the declaration itself rather than a tree node, so the
                 // match points at the declaring statement.
                 SearchMatch match = new SearchMatch(this.VERuleID, urItem.Value.StartIndex, urItem.Value.EndIndex, urItem.Value.LineNumber, urItem.Value.CharPositionInLine,
-                    urItem.Value.SourceCodeExtractedId, FindMatch.None);
+                    urItem.Value.SourceCodeExtractedId, FindMatch.Items);
 
                 match.ReferencedRule = this;
                 failResults.Add(match);

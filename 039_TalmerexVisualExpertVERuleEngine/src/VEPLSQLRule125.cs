@@ -38,7 +38,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         ///     Default constructor.
         /// </summary>
         public VEPLSQLRule125()
-            : this(VERuleType.Check, VERuleImpactLevel.Medium,  VELanguage.PLSQL, true, VEMatchType.ExactMatch,
+            : this(VERuleType.Maintainability, VERuleImpactLevel.Minor,  VELanguage.Pl_Sql, true, VEMatchType.Text,
                 true, null)
         {
             // The default parameters supply the built-in naming pattern. Constructors that pass
@@ -57,7 +57,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// <param name="matchType">Match type of rule.</param>
         /// <param name="isIgnoreCase">Ignore case of rule.</param>
         /// <param name="regexPatterns">Regex patterns of rule.</param>
-        public VEPLSQLRule125(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.ExactMatch,
+        public VEPLSQLRule125(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text,
             bool isIgnoreCase = true, List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active
                 , matchType, isIgnoreCase, regexPatterns)
@@ -125,7 +125,7 @@ END CUSTOMER_PACKAGE");
         /// Process the rule
         /// </summary>
         /// <param name="data">Rule data.</param>
-        public override void Process(Code_Rule_Engine.VERuleData data)
+        public override void Process(VERuleData data)
         {
             // The regexes are compiled from the parameters only once per run; Reset makes the next
             // run rebuild them, so edits to the pattern take effect.
@@ -155,7 +155,7 @@ END CUSTOMER_PACKAGE");
         /// <summary>
         /// Find package naming convention.
         /// </summary>
-        private void PackageNamingConvention(Code_Rule_Engine.VERuleData data)
+        private void PackageNamingConvention(VERuleData data)
         {
             if (data.ASTBuilder.Root.Children.Count == 0)
             {
@@ -198,7 +198,7 @@ END CUSTOMER_PACKAGE");
                                 // fails produces a single match, and the loop stops.
                                 if (match != null && match.Success == false)
                                 {
-                                    SearchMatch searchMatch = new SearchMatch(this.VERuleID, info,  sourceCodeExtractedId, FindMatch.None);
+                                    SearchMatch searchMatch = new SearchMatch(this.VERuleID, info,  sourceCodeExtractedId, FindMatch.Items);
                                     searchMatch.ReferencedRule = this;
                                     failResults.Add(searchMatch);
                                     break;

@@ -31,7 +31,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         ///     Default constructor.
         /// </summary>
         public VEPLSQLRule126()
-            : this(VERuleType.Check, VERuleImpactLevel.Medium, VELanguage.PLSQL, true, VEMatchType.ExactMatch,
+            : this(VERuleType.Maintainability, VERuleImpactLevel.Minor, VELanguage.Pl_Sql, true, VEMatchType.Text,
                 true, null)
         {
             // This installs the default variable-name pattern. The parameterized constructor
@@ -50,7 +50,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// <param name="matchType">Match type of rule.</param>
         /// <param name="isIgnoreCase">Ignore case of rule.</param>
         /// <param name="regexPatterns">Regex patterns of rule.</param>
-        public VEPLSQLRule126(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.ExactMatch,
+        public VEPLSQLRule126(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text,
             bool isIgnoreCase = true, List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active
                 , matchType, isIgnoreCase, regexPatterns)
@@ -107,7 +107,7 @@ END;");
         /// Process the rule
         /// </summary>
         /// <param name="data">Rule data.</param>
-        public override void Process(Code_Rule_Engine.VERuleData data)
+        public override void Process(VERuleData data)
         {
             // The regexes are built from the current parameters only on the first call after
             // Reset.
@@ -137,7 +137,7 @@ END;");
         /// <summary>
         /// Check the naming convention of the variables used in the source code.
         /// </summary>
-        private void CheckVariablesNamingConvention(Code_Rule_Engine.VERuleData data)
+        private void CheckVariablesNamingConvention(VERuleData data)
         {
             if (data.ASTBuilder.Root.Children.Count == 0)
             {
@@ -175,7 +175,7 @@ END;");
                             // A name is reported once, at the first regex it fails.
                             if (match != null && match.Success == false)
                             {
-                                SearchMatch searchMatch = new SearchMatch(this.VERuleID, loactionInfo, sourceCodeExtractedId, FindMatch.None);
+                                SearchMatch searchMatch = new SearchMatch(this.VERuleID, loactionInfo, sourceCodeExtractedId, FindMatch.Items);
                                 searchMatch.ReferencedRule = this;
                                 failResults.Add(searchMatch);
                                 break;

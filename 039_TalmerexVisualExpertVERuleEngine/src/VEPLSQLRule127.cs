@@ -24,7 +24,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         ///     Default constructor.
         /// </summary>
         public VEPLSQLRule127()
-            : this(VERuleType.Check, VERuleImpactLevel.Medium,  VELanguage.PLSQL, true, VEMatchType.ExactMatch,
+            : this(VERuleType.Maintainability, VERuleImpactLevel.Minor,  VELanguage.Pl_Sql, true, VEMatchType.Text,
                 true, null)
         {
             TechDebt = 2;
@@ -40,7 +40,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// <param name="matchType">Match type of rule.</param>
         /// <param name="isIgnoreCase">Ignore case of rule.</param>
         /// <param name="regexPatterns">Regex patterns of rule.</param>
-        public VEPLSQLRule127(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.ExactMatch,
+        public VEPLSQLRule127(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text,
             bool isIgnoreCase = true, List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active
                 , matchType, isIgnoreCase, regexPatterns)
@@ -86,7 +86,7 @@ END;");
         /// Process the rule
         /// </summary>
         /// <param name="data">Rule data.</param>
-        public override void Process(Code_Rule_Engine.VERuleData data)
+        public override void Process(VERuleData data)
         {
             FindIfThenElseStatementReturnofBooleanExpressions(data);
         }
@@ -98,7 +98,7 @@ END;");
         /// <summary>
         /// Find boolean expression variables
         /// </summary>
-        private void FindIfThenElseStatementReturnofBooleanExpressions(Code_Rule_Engine.VERuleData data)
+        private void FindIfThenElseStatementReturnofBooleanExpressions(VERuleData data)
         {
             if (data.ASTBuilder.Root.Children.Count == 0)
             {
@@ -141,7 +141,7 @@ END;");
                                 // same literal in both branches is also reported.
                                 if (CheckSeqOfStatements(ifStatement))
                                 {
-                                    SearchMatch match = new SearchMatch(this.VERuleID, rule.SetLinkLocationInfo(), sourceCodeExtractedId, FindMatch.None);
+                                    SearchMatch match = new SearchMatch(this.VERuleID, rule.SetLinkLocationInfo(), sourceCodeExtractedId, FindMatch.Items);
                                     match.ReferencedRule = this;
                                     failResults.Add(match);
                                 }

@@ -5,7 +5,6 @@ namespace Talmerex.VisualExpert.VERuleEngine
 	using System.Linq;
 	using Talmerex.VisualExpert.Common;
 	using Talmerex.VisualExpert.Common.Model;
-	using Talmerex.VisualExpert.ParserV3;
 
 	/// <summary>
 	/// Boolean literals should not be redundant.
@@ -33,7 +32,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
 		/// <summary>
 		/// Initializes a new instance of the <see cref="VEPLSQLRule128"/> class.
 		/// </summary>
-		public VEPLSQLRule128() : this(VERuleType.Reliability, VERuleImpactLevel.Medium, VELanguage.PLSQL, true, VEMatchType.ContainsString, true, null)
+		public VEPLSQLRule128() : this(VERuleType.Bug, VERuleImpactLevel.Minor, VELanguage.Pl_Sql, true, VEMatchType.Text, true, null)
 		{
 			this.TechDebt = 1;
 		}
@@ -48,7 +47,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
 		/// <param name="matchType">VEMatchType</param>
 		/// <param name="isIgnoreCase">Ignore case flag</param>
 		/// <param name="regexPatterns">RegexPatterns List</param>
-		public VEPLSQLRule128(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.ContainsString, bool isIgnoreCase = true, List<string> regexPatterns = null) :
+		public VEPLSQLRule128(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null) :
 					base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
 		{
 		}
@@ -212,7 +211,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// <param name="sourceCodeExtractedId">The identifier of source code</param>
         private void SetFailResults(VELocationInfo locationInfo, List<SearchMatch> failResults, int sourceCodeExtractedId)
         {
-            SearchMatch failMatch = new SearchMatch(this.VERuleID, locationInfo, sourceCodeExtractedId, FindMatch.Fail);
+            SearchMatch failMatch = new SearchMatch(this.VERuleID, locationInfo, sourceCodeExtractedId, FindMatch.Items);
             failMatch.ReferencedRule = this;
             failResults.Add(failMatch);
         }

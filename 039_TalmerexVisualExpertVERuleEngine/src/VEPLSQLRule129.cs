@@ -32,7 +32,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
 		/// <summary>
 		/// Initializes a new instance of the <see cref="VEPLSQLRule129"/> class.
 		/// </summary>
-		public VEPLSQLRule129() : this(VERuleType.Reliability, VERuleImpactLevel.Medium, VELanguage.PLSQL, true, VEMatchType.ContainsString, true, null)
+		public VEPLSQLRule129() : this(VERuleType.Bug, VERuleImpactLevel.Minor, VELanguage.Pl_Sql, true, VEMatchType.Text, true, null)
 		{
 			this.TechDebt = 2;
 		}
@@ -47,7 +47,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
 		/// <param name="matchType">VEMatchType</param>
 		/// <param name="isIgnoreCase">Ignore case flag</param>
 		/// <param name="regexPatterns">RegexPatterns List</param>
-		public VEPLSQLRule129(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.ContainsString, bool isIgnoreCase = true, List<string> regexPatterns = null) :
+		public VEPLSQLRule129(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null) :
 					base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
 		{
 		}
@@ -110,13 +110,13 @@ namespace Talmerex.VisualExpert.VERuleEngine
         {
             // The table may hold items from other extracted sources, so only comments from the
             // current source are checked.
-            if (urItem.Value.Type == VEVarType.COMMENT_SQL && urItem.Value.SourceCodeExtractedId == sourceCodeExtractedId)
+            if (urItem.Value.Type == VEItemType.PL_Comment && urItem.Value.SourceCodeExtractedId == sourceCodeExtractedId)
             {
                  string commentString = VECodeRuleHelper.GetContent(urItem.Value.StartIndex, urItem.Value.EndIndex, contents, true);
 
                  if (!string.IsNullOrEmpty(commentString) && commentString.IndexOf(VEPLSQLRule129.StartMultilineComments, 2) > -1)
 				 {
-						SearchMatch fail = new SearchMatch(this.VERuleID, urItem.Value.StartIndex, urItem.Value.EndIndex, urItem.Value.LineNumber, urItem.Value.CharPositionInLine, sourceCodeExtractedId, FindMatch.Fail);
+						SearchMatch fail = new SearchMatch(this.VERuleID, urItem.Value.StartIndex, urItem.Value.EndIndex, urItem.Value.LineNumber, urItem.Value.CharPositionInLine, sourceCodeExtractedId, FindMatch.Items);
 						fail.ReferencedRule = this;
 						
 						failResults.Add(fail);

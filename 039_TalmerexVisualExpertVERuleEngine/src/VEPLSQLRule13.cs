@@ -26,7 +26,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
 		/// <summary>
 		/// Initializes a new instance of the <see cref="VEPLSQLRule13"/> class.
 		/// </summary>
-		public VEPLSQLRule13() : this(VERuleType.Bug, VERuleImpactLevel.UnDefined, VELanguage.PLSQL, true, VEMatchType.ContainsString, true, null)
+		public VEPLSQLRule13() : this(VERuleType.Bug, VERuleImpactLevel.Information, VELanguage.Pl_Sql, true, VEMatchType.Text, true, null)
 		{
 			this.RemediationCost = 2;
 		}
@@ -41,7 +41,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
 		/// <param name="matchType">VEMatchType</param>
 		/// <param name="isIgnoreCase">Ignore case flag</param>
 		/// <param name="regexPatterns">RegexPatterns List</param>
-		public VEPLSQLRule13(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.ContainsString, bool isIgnoreCase = true, List<string> regexPatterns = null) :
+		public VEPLSQLRule13(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null) :
 					base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
 		{
 		}
@@ -98,7 +98,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
                     if (!rule.Children.Any(c => string.Equals("default_value_part", c.RuleName, StringComparison.OrdinalIgnoreCase)))
                     {
                         VELocationInfo locationInfo = rule.SetLinkLocationInfo();
-                        SearchMatch failMatch = new SearchMatch(this.VERuleID, locationInfo, sourceCodeExtractedId, FindMatch.Fail);
+                        SearchMatch failMatch = new SearchMatch(this.VERuleID, locationInfo, sourceCodeExtractedId, FindMatch.Items);
                         failMatch.ReferencedRule = this;
                         failResults.Add(failMatch);
                     }

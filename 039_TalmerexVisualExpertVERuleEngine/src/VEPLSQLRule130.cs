@@ -5,7 +5,6 @@ namespace Talmerex.VisualExpert.VERuleEngine
 	using System.Linq;
 	using Talmerex.VisualExpert.Common;
 	using Talmerex.VisualExpert.Common.Model;
-	using Talmerex.VisualExpert.ParserV3;
 
 	/// <summary>
 	/// DBMS_UTILITY.FORMAT_ERROR_STACK and FORMAT_ERROR_BACKTRACE should be used together.
@@ -34,7 +33,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
 		/// <summary>
 		/// Initializes a new instance of the <see cref="VEPLSQLRule130"/> class.
 		/// </summary>
-		public VEPLSQLRule130() : this(VERuleType.Reliability, VERuleImpactLevel.Medium, VELanguage.PLSQL, true, VEMatchType.ContainsString, true, null)
+		public VEPLSQLRule130() : this(VERuleType.Bug, VERuleImpactLevel.Minor, VELanguage.Pl_Sql, true, VEMatchType.Text, true, null)
 		{
 			this.TechDebt = 2;
 		}
@@ -49,7 +48,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
 		/// <param name="matchType">VEMatchType</param>
 		/// <param name="isIgnoreCase">Ignore case flag</param>
 		/// <param name="regexPatterns">RegexPatterns List</param>
-		public VEPLSQLRule130(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.ContainsString, bool isIgnoreCase = true, List<string> regexPatterns = null) :
+		public VEPLSQLRule130(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null) :
 					base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
 		{
 		}
@@ -102,7 +101,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
                 if (!this.IsValidExceptionStatement(contents, rule))
                 {
                     VELocationInfo locationInfo = rule.SetLinkLocationInfo();
-                    SearchMatch failMatch = new SearchMatch(this.VERuleID, locationInfo, sourceCodeExtractedId, FindMatch.Fail);
+                    SearchMatch failMatch = new SearchMatch(this.VERuleID, locationInfo, sourceCodeExtractedId, FindMatch.Items);
                     failMatch.ReferencedRule = this;
                     failResults.Add(failMatch);
                 }

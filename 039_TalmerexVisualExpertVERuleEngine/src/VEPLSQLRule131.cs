@@ -4,7 +4,6 @@ namespace Talmerex.VisualExpert.VERuleEngine
 	using System.Collections.Generic;
 	using System.Linq;
 	using Talmerex.VisualExpert.Common;
-	using Talmerex.VisualExpert.ParserV3;
 
 	/// <summary>
 	/// Procedures should not contain RETURN statements.
@@ -26,7 +25,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
 		/// <summary>
 		/// Initializes a new instance of the <see cref="VEPLSQLRule131"/> class.
 		/// </summary>
-		public VEPLSQLRule131() : this(VERuleType.Reliability, VERuleImpactLevel.Medium, VELanguage.PLSQL, true, VEMatchType.ContainsString, true, null)
+		public VEPLSQLRule131() : this(VERuleType.Bug, VERuleImpactLevel.Minor, VELanguage.Pl_Sql, true, VEMatchType.Text, true, null)
 		{
 			this.TechDebt = 1;
 		}
@@ -41,7 +40,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
 		/// <param name="matchType">VEMatchType</param>
 		/// <param name="isIgnoreCase">Ignore case flag</param>
 		/// <param name="regexPatterns">RegexPatterns List</param>
-		public VEPLSQLRule131(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.ContainsString, bool isIgnoreCase = true, List<string> regexPatterns = null) :
+		public VEPLSQLRule131(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null) :
 					base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
 		{
 		}
@@ -125,7 +124,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
                 if (string.Equals("statement", statement.RuleName, StringComparison.OrdinalIgnoreCase) &&
                     statement.Children.Count == 1 && string.Equals("return_statement", statement.Children[0].RuleName, StringComparison.OrdinalIgnoreCase))
                 {
-                    SearchMatch fail = new SearchMatch(this.VERuleID, statement.SetLinkLocationInfo(), sourceCodeExtractedId, FindMatch.Fail);
+                    SearchMatch fail = new SearchMatch(this.VERuleID, statement.SetLinkLocationInfo(), sourceCodeExtractedId, FindMatch.Items);
 					fail.ReferencedRule = this;
 					
 					failResults.Add(fail);

@@ -26,7 +26,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
 		/// <summary>
 		/// Initializes a new instance of the <see cref="VEPLSQLRule132"/> class.
 		/// </summary>
-		public VEPLSQLRule132() : this(VERuleType.Reliability, VERuleImpactLevel.Low, VELanguage.PLSQL, true, VEMatchType.ContainsString, true, null)
+		public VEPLSQLRule132() : this(VERuleType.Bug, VERuleImpactLevel.Low, VELanguage.Pl_Sql, true, VEMatchType.Text, true, null)
 		{
 			this.TechDebt = 1;
 		}
@@ -41,7 +41,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
 		/// <param name="matchType">VEMatchType</param>
 		/// <param name="isIgnoreCase">Ignore case flag</param>
 		/// <param name="regexPatterns">RegexPatterns List</param>
-		public VEPLSQLRule132(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.ContainsString, bool isIgnoreCase = true, List<string> regexPatterns = null) :
+		public VEPLSQLRule132(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null) :
 					base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
 		{
 		}
@@ -98,7 +98,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         {
             // As in the nested-comment rule, only comment items belonging to the current extracted
             // source are examined.
-            if (urItem.Value.Type == VEVarType.COMMENT_SQL && urItem.Value.SourceCodeExtractedId == sourceCodeExtractedId)
+            if (urItem.Value.Type == VEItemType.PL_Comment && urItem.Value.SourceCodeExtractedId == sourceCodeExtractedId)
             {
                 string commentString = VECodeRuleHelper.GetContent(urItem.Value.StartIndex, urItem.Value.EndIndex, contents, true);
 
@@ -108,7 +108,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
 
                     if (!string.IsNullOrEmpty(commentString) && commentString.StartsWith("TODO", StringComparison.OrdinalIgnoreCase))
                     {
-                        SearchMatch fail = new SearchMatch(this.VERuleID, urItem.Value.StartIndex, urItem.Value.EndIndex, urItem.Value.LineNumber, urItem.Value.CharPositionInLine, sourceCodeExtractedId, FindMatch.Fail);
+                        SearchMatch fail = new SearchMatch(this.VERuleID, urItem.Value.StartIndex, urItem.Value.EndIndex, urItem.Value.LineNumber, urItem.Value.CharPositionInLine, sourceCodeExtractedId, FindMatch.Items);
                         fail.ReferencedRule = this;
 
                         failResults.Add(fail);

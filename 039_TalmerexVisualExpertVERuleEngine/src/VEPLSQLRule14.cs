@@ -20,13 +20,13 @@ namespace Talmerex.VisualExpert.VERuleEngine
 			}
 		}
 
-		public VEPLSQLRule14() : this(VERuleType.LanguageSpecific, VERuleImpactLevel.High, VELanguage.PLSQL, true, VEMatchType.Exact, true, null)
+		public VEPLSQLRule14() : this(VERuleType.Maintainability, VERuleImpactLevel.Major, VELanguage.Pl_Sql, true, VEMatchType.Text, true, null)
 		{
 			this.RemediationCost = 2;
 		}
 
 		public VEPLSQLRule14(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active,
-							VEMatchType matchType = VEMatchType.Exact, bool isIgnoreCase = true,
+							VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true,
 							List<string> regexPatterns = null)
 			: base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
 		{

@@ -18,13 +18,13 @@ namespace Talmerex.VisualExpert.VERuleEngine
 			}
 		}
 
-		public VEPLSQLRule141() : this(VERuleType.Efficiency, VERuleImpactLevel.High, VELanguage.PLSQL, true, VEMatchType.Exact, true, null)
+		public VEPLSQLRule141() : this(VERuleType.Maintainability, VERuleImpactLevel.Major, VELanguage.Pl_Sql, true, VEMatchType.Text, true, null)
 		{
 			this.TechDebt = 5;
 		}
 
 		public VEPLSQLRule141(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active,
-							VEMatchType matchType = VEMatchType.Exact, bool isIgnoreCase = true,
+							VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true,
 							List<string> regexPatterns = null)
 			: base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
 		{

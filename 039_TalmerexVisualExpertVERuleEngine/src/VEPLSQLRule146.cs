@@ -37,7 +37,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// <summary>
         /// Initializes a new instance of the Talmerex.VisualExpert.VERuleEngine.VEPLSQLRule146 class
         /// </summary>
-        public VEPLSQLRule146() : this(VERuleType.Maintainability, VERuleImpactLevel.Blocker, VELanguage.PLSQL, true)
+        public VEPLSQLRule146() : this(VERuleType.Maintainability, VERuleImpactLevel.Critical, VELanguage.Pl_Sql, true)
         {
             // This sets the technical debt weight for this rule only when the parameterless
             // constructor is used.
@@ -54,7 +54,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// <param name="matchType">Indicates whether to match the entire SQL.</param>
         /// <param name="isIgnoreCase">if set to <c>true</c> [is ignore case].</param>
         /// <param name="regexPatterns">The regex patterns.</param>
-        public VEPLSQLRule146(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Equal, bool isIgnoreCase = true,
+        public VEPLSQLRule146(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true,
             List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
@@ -174,7 +174,7 @@ END CUSTOMER_TABLE_ITERATION;");
                 if(!IsValidExceptionClause(contents, exception_handlers))
                 {
                     VELocationInfo locInfo = rule.SetLinkLocationInfo();
-                    SearchMatch failResult = new SearchMatch(VERuleID, locInfo, sourceCodeExtractedId, FindMatch.BeginOnly);
+                    SearchMatch failResult = new SearchMatch(VERuleID, locInfo, sourceCodeExtractedId, FindMatch.Items);
                     failResult.ReferencedRule = this;
                     failResults.Add(failResult);
                 }

@@ -42,7 +42,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// <summary>
         /// Initializes a new instance of the Talmerex.VisualExpert.VERuleEngine.VEPLSQLRule148 class
         /// </summary>
-        public VEPLSQLRule148() : this(VERuleType.Maintainability, VERuleImpactLevel.Low, VELanguage.PLSQL, true)
+        public VEPLSQLRule148() : this(VERuleType.Maintainability, VERuleImpactLevel.Low, VELanguage.Pl_Sql, true)
         {
             // This technical debt value applies only with the parameterless constructor.
             TechDebt = 2;
@@ -58,7 +58,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// <param name="matchType">Indicates whether to match the entire SQL.</param>
         /// <param name="isIgnoreCase">if set to <c>true</c> [is ignore case].</param>
         /// <param name="regexPatterns">The regex patterns.</param>
-        public VEPLSQLRule148(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Equal, bool isIgnoreCase = true,
+        public VEPLSQLRule148(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true,
             List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
@@ -148,7 +148,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
             {
                 VELocationInfo locInfo = rule.SetLinkLocationInfo();
 
-                SearchMatch failResult = new SearchMatch(VERuleID, locInfo, sourceCodeExtractedId, FindMatch.BeginOnly);
+                SearchMatch failResult = new SearchMatch(VERuleID, locInfo, sourceCodeExtractedId, FindMatch.Items);
                 failResult.ReferencedRule = this;
                 failResults.Add(failResult);
             }

@@ -36,7 +36,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// <summary>
         /// Initializes a new instance of the Talmerex.VisualExpert.VERuleEngine.VEPLSQLRule149 class
         /// </summary>
-        public VEPLSQLRule149() : this(VERuleType.Maintainability, VERuleImpactLevel.Low, VELanguage.PLSQL, true)
+        public VEPLSQLRule149() : this(VERuleType.Maintainability, VERuleImpactLevel.Low, VELanguage.Pl_Sql, true)
         {
             // This technical debt value applies only with the parameterless constructor.
             TechDebt = 5;
@@ -52,7 +52,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// <param name="matchType">Indicates whether to match the entire SQL.</param>
         /// <param name="isIgnoreCase">if set to <c>true</c> [is ignore case].</param>
         /// <param name="regexPatterns">The regex patterns.</param>
-        public VEPLSQLRule149(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Equal, bool isIgnoreCase = true,
+        public VEPLSQLRule149(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true,
             List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
@@ -175,7 +175,7 @@ END;");
                 // a call written that way.
                 if (VERuleHelper.PLTSQLDeprecatedOracle12.Contains(functionName))
                 {
-                    SearchMatch failResult = new SearchMatch(VERuleID, locInfo, sourceCodeExtractedId, FindMatch.BeginOnly);
+                    SearchMatch failResult = new SearchMatch(VERuleID, locInfo, sourceCodeExtractedId, FindMatch.Items);
                     failResult.ReferencedRule = this;
                     failResults.Add(failResult);
                 }

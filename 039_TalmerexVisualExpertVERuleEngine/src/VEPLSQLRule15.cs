@@ -34,7 +34,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// <summary>
         /// Initializes a new instance of the Talmerex.VisualExpert.VERuleEngine.VEPLSQLRule15 class
         /// </summary>
-        public VEPLSQLRule15() : this(VERuleType.Performance, VERuleImpactLevel.Blocker, VELanguage.PLSQL, true)
+        public VEPLSQLRule15() : this(VERuleType.Maintainability, VERuleImpactLevel.Critical, VELanguage.Pl_Sql, true)
         {
             // This sets the remediation cost for this rule only; the other constructor leaves it
             // at whatever the base class sets.
@@ -51,7 +51,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// <param name="matchType">Indicates whether to match the entire SQL.</param>
         /// <param name="isIgnoreCase">if set to <c>true</c> [is ignore case].</param>
         /// <param name="regexPatterns">The regex patterns.</param>
-        public VEPLSQLRule15(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Equal, bool isIgnoreCase = true,
+        public VEPLSQLRule15(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true,
             List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
@@ -171,7 +171,7 @@ END;");
                     VELocationInfo locInfo = rule.SetLinkLocationInfo();
 
                     // The match is anchored at the beginning of the fetch statement's location.
-                    SearchMatch failResult = new SearchMatch(VERuleID, locInfo, sourceCodeExtractedId, FindMatch.BeginOnly);
+                    SearchMatch failResult = new SearchMatch(VERuleID, locInfo, sourceCodeExtractedId, FindMatch.Items);
                     failResult.ReferencedRule = this;
                     failResults.Add(failResult);                    
                 }

@@ -1,8 +1,6 @@
 using Talmerex.VisualExpert.Common;
-using Talmerex.VisualExpert.Common.Engines.Parsing;
 using System;
 using System.Collections.Generic;
-using static Talmerex.VisualExpert.Common.TransformCommandSPF;
 
 namespace Talmerex.VisualExpert.VERuleEngine
 {
@@ -31,12 +29,12 @@ namespace Talmerex.VisualExpert.VERuleEngine
         #region Constructors
 
         public VEPLSQLRule151()
-            : this(VERuleType.CodeRules, VERuleImpactLevel.NORMAL, VELanguage.PLSQL, true)
+            : this(VERuleType.Maintainability, VERuleImpactLevel.Minor, VELanguage.Pl_Sql, true)
         {
             TechDebt = 3;
         }
 
-        public VEPLSQLRule151(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.TextMatch, bool isIgnoreCase = true, List<string> regexPatterns = null)
+        public VEPLSQLRule151(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
         }

@@ -31,7 +31,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         #region Constructors
 
         public VEPLSQLRule152()
-            : this(VERuleType.CodeRules, VERuleImpactLevel.NORMAL, VELanguage.PLSQL, true)
+            : this(VERuleType.Maintainability, VERuleImpactLevel.Minor, VELanguage.Pl_Sql, true)
         {
             // Set only by the parameterless constructor; the other constructor leaves it at 0, so
             // any query with one or more columns would be flagged.
@@ -39,7 +39,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
             TechDebt = 5;
         }
 
-        public VEPLSQLRule152(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.TextMatch, bool isIgnoreCase = true, List<string> regexPatterns = null)
+        public VEPLSQLRule152(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
         }

@@ -1,7 +1,6 @@
 using Talmerex.VisualExpert.Common;
 using System;
 using System.Collections.Generic;
-using static Talmerex.VisualExpert.Common.Engines.Parsing.ASTBuilderSPF;
 
 namespace Talmerex.VisualExpert.VERuleEngine
 {
@@ -28,12 +27,12 @@ namespace Talmerex.VisualExpert.VERuleEngine
         #region Constructors
 
         public VEPLSQLRule153()
-            : this(VERuleType.CodeRules, VERuleImpactLevel.NORMAL, VELanguage.PLSQL, true)
+            : this(VERuleType.Maintainability, VERuleImpactLevel.Minor, VELanguage.Pl_Sql, true)
         {
             TechDebt = 1;
         }
 
-        public VEPLSQLRule153(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.TextMatch, bool isIgnoreCase = true, List<string> regexPatterns = null)
+        public VEPLSQLRule153(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
         }

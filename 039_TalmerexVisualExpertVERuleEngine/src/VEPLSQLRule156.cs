@@ -26,12 +26,12 @@ namespace Talmerex.VisualExpert.VERuleEngine
         #region Constructors
 
         public VEPLSQLRule156()
-            : this(VERuleType.CodeRules, VERuleImpactLevel.NORMAL, VELanguage.PLSQL, true)
+            : this(VERuleType.Maintainability, VERuleImpactLevel.Minor, VELanguage.Pl_Sql, true)
         {
             TechDebt = 5;
         }
 
-        public VEPLSQLRule156(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.TextMatch, bool isIgnoreCase = true, List<string> regexPatterns = null)
+        public VEPLSQLRule156(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
         }

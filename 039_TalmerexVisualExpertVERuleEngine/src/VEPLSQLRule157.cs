@@ -21,7 +21,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// VEPLSQLRule157
         /// </summary>
         public VEPLSQLRule157()
-             : this(VERuleType.BestPractice, VERuleImpactLevel.Minor, VELanguage.PLSQL, true)
+             : this(VERuleType.Maintainability, VERuleImpactLevel.Minor, VELanguage.Pl_Sql, true)
         {
             // The debt value applies only through the parameterless constructor; the full
             // constructor leaves TechDebt unchanged.
@@ -32,7 +32,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// <summary>
         /// VEPLSQLRule157
         /// </summary>
-        public VEPLSQLRule157(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.None, bool isIgnoreCase = true, List<string> regexPatterns = null)
+        public VEPLSQLRule157(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
         }
@@ -138,7 +138,7 @@ END;");
                     // loop then moves on, and the next statement is checked as if it had no label.
                     if (childRule.Children.Count > 0)
                     {
-                        labelName = VECodeRuleHelper.GetContent(childRule.Children[0], contents, isTrim: true);
+                        labelName = VECodeRuleHelper.GetContent(childRule.Children[0], contents, usedTrim: true);
                         if (!string.IsNullOrEmpty(labelName))
                         {
                             labelLocationInfo = childRule.SetLinkLocationInfo();
@@ -252,7 +252,7 @@ END;");
                     ruleLabelName = loopStatement.Children.LastOrDefault(c => string.Equals("label_name", c.RuleName, StringComparison.OrdinalIgnoreCase));
                     if (ruleLabelName != null)
                     {
-                        outerLabelName = VECodeRuleHelper.GetContent(ruleLabelName, contents, isTrim: true);
+                        outerLabelName = VECodeRuleHelper.GetContent(ruleLabelName, contents, usedTrim: true);
                         if (!string.Equals(outerLabelName, labelName, StringComparison.OrdinalIgnoreCase))
                         {
                             isValid = false;

@@ -21,7 +21,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// VEPLSQLRule158
         /// </summary>
         public VEPLSQLRule158()
-             : this(VERuleType.BestPractice, VERuleImpactLevel.Minor, VELanguage.PLSQL, true)
+             : this(VERuleType.Maintainability, VERuleImpactLevel.Minor, VELanguage.Pl_Sql, true)
         {
             // The debt value applies only through the parameterless constructor.
             base.TechDebt = 5;
@@ -31,7 +31,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// <summary>
         /// VEPLSQLRule158
         /// </summary>
-        public VEPLSQLRule158(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.None, bool isIgnoreCase = true, List<string> regexPatterns = null)
+        public VEPLSQLRule158(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
         }
@@ -159,7 +159,7 @@ END;");
                 {
                     if (childRule.Children.Count > 0)
                     {
-                        labelName = VECodeRuleHelper.GetContent(childRule.Children[0], contents, isTrim: true);
+                        labelName = VECodeRuleHelper.GetContent(childRule.Children[0], contents, usedTrim: true);
                         if (!string.IsNullOrEmpty(labelName))
                         {
                             labelLocationInfo = childRule.SetLinkLocationInfo();
@@ -264,7 +264,7 @@ END;");
                     ruleLabelName = bodyStatement.Children.LastOrDefault(c => string.Equals("label_name", c.RuleName, StringComparison.OrdinalIgnoreCase));
                     if (ruleLabelName != null)
                     {
-                        outerLabelName = VECodeRuleHelper.GetContent(ruleLabelName, contents, isTrim: true);
+                        outerLabelName = VECodeRuleHelper.GetContent(ruleLabelName, contents, usedTrim: true);
                         if (!string.Equals(outerLabelName, labelName, StringComparison.OrdinalIgnoreCase))
                         {
                             isValid = false;

@@ -25,7 +25,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// VEPLSQLRule159
         /// </summary>
         public VEPLSQLRule159()
-             : this(VERuleType.BestPractice, VERuleImpactLevel.Minor, VELanguage.PLSQL, true)
+             : this(VERuleType.Maintainability, VERuleImpactLevel.Minor, VELanguage.Pl_Sql, true)
         {
             // The debt value applies only through the parameterless constructor.
             base.TechDebt = 1;
@@ -35,7 +35,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// <summary>
         /// VEPLSQLRule159
         /// </summary>
-        public VEPLSQLRule159(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.None, bool isIgnoreCase = true, List<string> regexPatterns = null)
+        public VEPLSQLRule159(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
         }

@@ -31,7 +31,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// VEPLSQLRule160
         /// </summary>
         public VEPLSQLRule160()
-             : this(VERuleType.BestPractice, VERuleImpactLevel.Minor, VELanguage.PLSQL, true)
+             : this(VERuleType.Maintainability, VERuleImpactLevel.Minor, VELanguage.Pl_Sql, true)
         {
             // The debt value applies only through the parameterless constructor.
             base.TechDebt = 3;
@@ -41,7 +41,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// <summary>
         /// VEPLSQLRule160
         /// </summary>
-        public VEPLSQLRule160(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.None, bool isIgnoreCase = true, List<string> regexPatterns = null)
+        public VEPLSQLRule160(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
         }

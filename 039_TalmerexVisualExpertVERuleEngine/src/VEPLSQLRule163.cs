@@ -57,7 +57,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// VEPLSQLRule163
         /// </summary>
         public VEPLSQLRule163()
-             : this(VERuleType.BestPractice, VERuleImpactLevel.Minor, VELanguage.PLSQL, true)
+             : this(VERuleType.Maintainability, VERuleImpactLevel.Minor, VELanguage.Pl_Sql, true)
         {
             // Only the parameterless constructor sets the default parameters. With the other
             // constructor, Parameters stays unset and Process would dereference null.
@@ -69,7 +69,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// <summary>
         /// VEPLSQLRule163
         /// </summary>
-        public VEPLSQLRule163(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.None, bool isIgnoreCase = true, List<string> regexPatterns = null)
+        public VEPLSQLRule163(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
         }
@@ -185,7 +185,7 @@ END GetFullName");
                         {
                             // The name is trimmed, then quotes are removed before matching. For
                             // example, "fname_" is tested as fname_.
-                            outterParameterName = VECodeRuleHelper.GetContent(parameterName.SetLinkLocationInfo(), contents, isTrim: true);
+                            outterParameterName = VECodeRuleHelper.GetContent(parameterName.SetLinkLocationInfo(), contents, usedTrim: true);
                             if (!string.IsNullOrEmpty(outterParameterName) && this.RegularExpressions != null)
                             {
                                 try

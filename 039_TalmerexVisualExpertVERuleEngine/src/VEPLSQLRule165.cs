@@ -1,7 +1,6 @@
 namespace Talmerex.VisualExpert.VERuleEngine
 {
 	using Common;
-	using ParserV3;
 	using System;
 	using System.Collections.Generic;
 
@@ -19,12 +18,12 @@ namespace Talmerex.VisualExpert.VERuleEngine
 			get { return "UNION should be used with caution"; }
 		}
 
-		public VEPLSQLRule165() : this(VERuleType.CODING_RULE, VERuleImpactLevel.NORMAL, VELanguage.Sql, true, VEMatchType.DEFAULT, true, null)
+		public VEPLSQLRule165() : this(VERuleType.Maintainability, VERuleImpactLevel.Minor, VELanguage.Pl_Sql, true, VEMatchType.Text, true, null)
 		{
 			TechDebt = 5;
 		}
 
-		public VEPLSQLRule165(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.DEFAULT, bool isIgnoreCase = true, List<string> regexPatterns = null)
+		public VEPLSQLRule165(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null)
 			: base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
 		{
 		}
@@ -116,7 +115,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
 							locationInfo = rule.SetLinkLocationInfo();
 						}
 
-						SearchMatch searchMatch = new SearchMatch(this.VERuleID, locationInfo, sourceCodeExtractedId, FindMatch.Default);
+						SearchMatch searchMatch = new SearchMatch(this.VERuleID, locationInfo, sourceCodeExtractedId, FindMatch.Items);
 						searchMatch.ReferencedRule = this;
 						failResults.Add(searchMatch);
 					}

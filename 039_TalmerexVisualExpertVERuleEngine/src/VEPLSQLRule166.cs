@@ -1,7 +1,6 @@
 namespace Talmerex.VisualExpert.VERuleEngine
 {
 	using Common;
-	using ParserV3;
 	using System;
 	using System.Collections.Generic;
 	using System.Text.RegularExpressions;
@@ -17,12 +16,12 @@ namespace Talmerex.VisualExpert.VERuleEngine
 			get { return "GROUP BY should not be used in SQL SELECT statements"; }
 		}
 
-		public VEPLSQLRule166() : this(VERuleType.CODING_RULE, VERuleImpactLevel.NORMAL, VELanguage.Sql, true, VEMatchType.DEFAULT, true, null)
+		public VEPLSQLRule166() : this(VERuleType.Maintainability, VERuleImpactLevel.Minor, VELanguage.Pl_Sql, true, VEMatchType.Text, true, null)
 		{
 			TechDebt = 5;
 		}
 
-		public VEPLSQLRule166(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.DEFAULT, bool isIgnoreCase = true, List<string> regexPatterns = null)
+		public VEPLSQLRule166(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null)
 			: base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
 		{
 		}
@@ -85,7 +84,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
 		{
 			if (string.Equals(Group_by_clause, rule.RuleName, StringComparison.OrdinalIgnoreCase))
 			{
-				SearchMatch searchMatch = new SearchMatch(this.VERuleID, rule.SetLinkLocationInfo(), sourceCodeExtractedId, FindMatch.Default);
+				SearchMatch searchMatch = new SearchMatch(this.VERuleID, rule.SetLinkLocationInfo(), sourceCodeExtractedId, FindMatch.Items);
 				searchMatch.ReferencedRule = this;
 				failResults.Add(searchMatch);
 				return true;

@@ -1,7 +1,6 @@
 namespace Talmerex.VisualExpert.VERuleEngine
 {
 	using Common;
-	using ParserV3;
 	using System;
 	using System.Collections.Generic;
 
@@ -20,7 +19,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
 			get { return "Track breaches of an XPath rule"; }
 		}
 
-		public VEPLSQLRule167() : this(VERuleType.CODING_RULE, VERuleImpactLevel.NORMAL, VELanguage.Sql, true, VEMatchType.DEFAULT, true, null)
+		public VEPLSQLRule167() : this(VERuleType.Maintainability, VERuleImpactLevel.Minor, VELanguage.Pl_Sql, true, VEMatchType.Text, true, null)
 		{
 			// Only the parameterless constructor sets the default of 10. The full constructor
 			// leaves it at 0, which reports every non-empty identifier until a value is assigned.
@@ -28,7 +27,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
 			TechDebt = 5;
 		}
 
-		public VEPLSQLRule167(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.DEFAULT, bool isIgnoreCase = true, List<string> regexPatterns = null)
+		public VEPLSQLRule167(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null)
 			: base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
 		{
 		}
@@ -168,7 +167,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
 			{
 				if (identifierValue.Length >= MAXIMUMLENGTH)
 				{
-					SearchMatch searchMatch = new SearchMatch(VERuleID, rule.SetLinkLocationInfo(), sourceCodeExtractedId, FindMatch.Default);
+					SearchMatch searchMatch = new SearchMatch(VERuleID, rule.SetLinkLocationInfo(), sourceCodeExtractedId, FindMatch.Items);
 					searchMatch.ReferencedRule = this;
 					failResults.Add(searchMatch);
 				}

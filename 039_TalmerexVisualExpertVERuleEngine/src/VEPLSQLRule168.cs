@@ -1,9 +1,9 @@
+using Talmerex.VisualExpert.Common.Model;
 namespace Talmerex.VisualExpert.VERuleEngine
 {
 	using Common;
 	using Engine.Tools;
 	using ParserManagerV2;
-	using ParserV3;
 	using System;
 	using System.Collections.Generic;
 
@@ -15,12 +15,12 @@ namespace Talmerex.VisualExpert.VERuleEngine
 			get { return "Track uses of NOSONAR comments"; }
 		}
 
-		public VEPLSQLRule168() : this(VERuleType.CODING_RULE, VERuleImpactLevel.NORMAL, VELanguage.Sql, true, VEMatchType.DEFAULT, true, null)
+		public VEPLSQLRule168() : this(VERuleType.Maintainability, VERuleImpactLevel.Minor, VELanguage.Pl_Sql, true, VEMatchType.Text, true, null)
 		{
 			TechDebt = 1;
 		}
 
-		public VEPLSQLRule168(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.DEFAULT, bool isIgnoreCase = true, List<string> regexPatterns = null)
+		public VEPLSQLRule168(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null)
 			: base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
 		{
 		}
@@ -71,7 +71,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
 		{
 			// GlobalDeclarations is shared across extracted sources, so only comments belonging to
 			// the current SourceCodeExtractedId are considered.
-			if (urItem.Value.Type == Common.Model.VEParserItem.VEType.Comment && urItem.Value.SourceCodeExtractedId == sourceCodeExtractedId)
+			if (urItem.Value.Type == VEItemType.PL_Comment && urItem.Value.SourceCodeExtractedId == sourceCodeExtractedId)
 			{
 				string value = VECodeRuleHelper.GetContent(urItem.Value.StartIndex, urItem.Value.EndIndex, contents, true);
 
@@ -81,7 +81,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
 
 					if (!string.IsNullOrEmpty(value) && value.StartsWith(NOSONAR, StringComparison.OrdinalIgnoreCase))
 					{
-						SearchMatch searchMatch = new SearchMatch(this.VERuleID, urItem.Value.StartIndex, urItem.Value.EndIndex, urItem.Value.LineNumber, urItem.Value.CharPositionInLine, sourceCodeExtractedId, FindMatch.Default);
+						SearchMatch searchMatch = new SearchMatch(this.VERuleID, urItem.Value.StartIndex, urItem.Value.EndIndex, urItem.Value.LineNumber, urItem.Value.CharPositionInLine, sourceCodeExtractedId, FindMatch.Items);
 						searchMatch.ReferencedRule = this;
 						failResults.Add(searchMatch);
 					}

@@ -1,9 +1,9 @@
+using Talmerex.VisualExpert.Common.Model;
 namespace Talmerex.VisualExpert.VERuleEngine
 {
 	using Common;
 	using Engine.Tools;
 	using ParserManagerV2;
-	using ParserV3;
 	using System;
 	using System.Collections.Generic;
 	using System.Text.RegularExpressions;
@@ -22,12 +22,12 @@ namespace Talmerex.VisualExpert.VERuleEngine
 		/// The default pattern matches REVIEW in any case as a whole word, so "--Review" matches
 		/// and "REVIEWED" does not.
 		/// </summary>
-		public VEPLSQLRule169() : this(VERuleType.CODING_RULE, VERuleImpactLevel.NORMAL, VELanguage.Sql, true, VEMatchType.REGULAR_EXPRESSION, true, new List<string>() { @"(?<![\w\d])((?i)REVIEW(?-i))(?![\w\d])" })
+		public VEPLSQLRule169() : this(VERuleType.Maintainability, VERuleImpactLevel.Minor, VELanguage.Pl_Sql, true, VEMatchType.Regex, true, new List<string>() { @"(?<![\w\d])((?i)REVIEW(?-i))(?![\w\d])" })
 		{
 			TechDebt = 2;
 		}
 
-		public VEPLSQLRule169(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.DEFAULT, bool isIgnoreCase = true, List<string> regexPatterns = null)
+		public VEPLSQLRule169(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null)
 			: base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
 		{
 		}
@@ -75,7 +75,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
 
 		private void CheckComments(KeyValuePair<string, ParserV2.Model.VESqlServerItem> urItem, List<SearchMatch> failResults, int sourceCodeExtractedId, string contents)
 		{
-			if (urItem.Value.Type == Common.Model.VEParserItem.VEType.Comment && urItem.Value.SourceCodeExtractedId == sourceCodeExtractedId)
+			if (urItem.Value.Type == VEItemType.PL_Comment && urItem.Value.SourceCodeExtractedId == sourceCodeExtractedId)
 			{
 				string value = VECodeRuleHelper.GetContent(urItem.Value.StartIndex, urItem.Value.EndIndex, contents, true);
 
@@ -83,7 +83,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
 				{
 					SearchMatch searchMatch = new SearchMatch(this.VERuleID, urItem.Value.StartIndex,
 						urItem.Value.EndIndex,
-						urItem.Value.LineNumber, urItem.Value.CharPositionInLine, sourceCodeExtractedId, FindMatch.Default);
+						urItem.Value.LineNumber, urItem.Value.CharPositionInLine, sourceCodeExtractedId, FindMatch.Items);
 					searchMatch.ReferencedRule = this;
 					failResults.Add(searchMatch);
 				}

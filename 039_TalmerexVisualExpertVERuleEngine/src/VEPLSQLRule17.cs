@@ -1,7 +1,6 @@
 namespace Talmerex.VisualExpert.VERuleEngine
 {
 	using Common;
-	using ParserV3;
 	using System;
 	using System.Collections.Generic;
 	using System.Linq;
@@ -20,12 +19,12 @@ namespace Talmerex.VisualExpert.VERuleEngine
 		/// This rule is FUNCTIONAL with the default impact level, and it sets RemediationCost
 		/// rather than TechDebt.
 		/// </summary>
-		public VEPLSQLRule17() : this(VERuleType.FUNCTIONAL, default(VERuleImpactLevel), VELanguage.Sql, true)
+		public VEPLSQLRule17() : this(VERuleType.Bug, default(VERuleImpactLevel), VELanguage.Pl_Sql, true)
 		{
 			RemediationCost = 5;
 		}
 
-		public VEPLSQLRule17(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.DEFAULT, bool isIgnoreCase = true, List<string> regexPatterns = null)
+		public VEPLSQLRule17(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null)
 			: base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
 		{
 		}
@@ -77,7 +76,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
 				if (!rule.Children.Any(c => string.Equals("where_clause", c.RuleName, StringComparison.OrdinalIgnoreCase)))
 				{
 					VELocationInfo locationInfo = rule.SetLinkLocationInfo();
-					SearchMatch searchMatch = new SearchMatch(this.VERuleID, locationInfo, sourceCodeExtractedId, FindMatch.Default);
+					SearchMatch searchMatch = new SearchMatch(this.VERuleID, locationInfo, sourceCodeExtractedId, FindMatch.Items);
 					searchMatch.ReferencedRule = this;
 					failResults.Add(searchMatch);
 				}

@@ -3,7 +3,6 @@ namespace Talmerex.VisualExpert.VERuleEngine
 	using Common;
 	using Engine.Tools;
 	using ParserManagerV2;
-	using ParserV3;
 	using System;
 	using System.Collections.Generic;
 
@@ -17,12 +16,12 @@ namespace Talmerex.VisualExpert.VERuleEngine
 			get { return "Statements should be on separate lines"; }
 		}
 
-		public VEPLSQLRule170() : this(VERuleType.CODING_RULE, VERuleImpactLevel.NORMAL, VELanguage.Sql, true, VEMatchType.DEFAULT, true, null)
+		public VEPLSQLRule170() : this(VERuleType.Maintainability, VERuleImpactLevel.Minor, VELanguage.Pl_Sql, true, VEMatchType.Text, true, null)
 		{
 			TechDebt = 1;
 		}
 
-		public VEPLSQLRule170(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.DEFAULT, bool isIgnoreCase = true, List<string> regexPatterns = null)
+		public VEPLSQLRule170(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null)
 			: base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
 		{
 		}
@@ -149,7 +148,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
 						if (dict.ContainsKey(statementLocationInfo.LineNumber))
 						{
 							// The report covers the whole sequence, not the offending statement.
-							SearchMatch searchMatch = new SearchMatch(this.VERuleID, rule.SetLinkLocationInfo(), sourceCodeExtractedId, FindMatch.Default);
+							SearchMatch searchMatch = new SearchMatch(this.VERuleID, rule.SetLinkLocationInfo(), sourceCodeExtractedId, FindMatch.Items);
 							searchMatch.ReferencedRule = this;
 							failResults.Add(searchMatch);
 							// The break limits each sequence to one report, however many lines

@@ -1,6 +1,5 @@
 using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Common.Code_Rule_Engine;
-using Talmerex.VisualExpert.Common.Script_Indexing;
 using System.Collections.Generic;
 using System.Linq;
 
@@ -22,14 +21,14 @@ namespace Talmerex.VisualExpert.VERuleEngine
             }
         }
 
-        public VEPLSQLRule171() : this(VERuleType.Functionnal, VERuleImpactLevel.Low, VELanguage.PLSQL, true)
+        public VEPLSQLRule171() : this(VERuleType.Bug, VERuleImpactLevel.Low, VELanguage.Pl_Sql, true)
         {
             this.MAXIMUMWHENCLAUSESLINES = 6;
             this.TechDebt = 5;
         }
 
         public VEPLSQLRule171(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active,
-            VEMatchType matchType = VEMatchType.CaseSensitiveSearch, bool isIgnoreCase = true, List<string> regexPatterns = null)
+            VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
 

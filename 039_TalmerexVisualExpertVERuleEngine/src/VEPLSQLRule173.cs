@@ -1,6 +1,5 @@
 using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Common.Code_Rule_Engine;
-using Talmerex.VisualExpert.Common.Script_Indexing;
 using Talmerex.VisualExpert.Engine.Tools;
 using System;
 using System.Collections.Generic;
@@ -23,15 +22,15 @@ namespace Talmerex.VisualExpert.VERuleEngine
             }
         }
 
-        public VEPLSQLRule173() : this(VERuleType.Functionnal, VERuleImpactLevel.Low, VELanguage.PLSQL, true,
-            VEMatchType.RegularExpressionSearch, true, new List<string>() { @"[^\r|^\n]+" })
+        public VEPLSQLRule173() : this(VERuleType.Bug, VERuleImpactLevel.Low, VELanguage.Pl_Sql, true,
+            VEMatchType.Regex, true, new List<string>() { @"[^\r|^\n]+" })
         {
             this.MAXIMUMLINESOFCODEFROMFILE = 100;
             this.TechDebt = 15;
         }
 
         public VEPLSQLRule173(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active,
-            VEMatchType matchType = VEMatchType.CaseSensitiveSearch, bool isIgnoreCase = true, List<string> regexPatterns = null)
+            VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
 

@@ -1,7 +1,6 @@
 using ProtoBuf;
 using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Common.Code_Rule_Engine;
-using Talmerex.VisualExpert.Common.Script_Indexing;
 using Talmerex.VisualExpert.CodeRules;
 using System;
 using System.Collections.Generic;
@@ -34,7 +33,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
             }
         }
 
-        public VEPLSQLRule174() : this(VERuleType.Functionnal, VERuleImpactLevel.Medium, VELanguage.PLSQL, true)
+        public VEPLSQLRule174() : this(VERuleType.Bug, VERuleImpactLevel.Minor, VELanguage.Pl_Sql, true)
         {
             SetParameter(new VEPLSQLRule174Parameters());
 
@@ -42,7 +41,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         }
 
         public VEPLSQLRule174(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active,
-            VEMatchType matchType = VEMatchType.CaseSensitiveSearch, bool isIgnoreCase = true, List<string> regexPatterns = null)
+            VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
 

@@ -1,6 +1,5 @@
 using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Engine.Tools;
-using Talmerex.VisualExpert.ParserV3;
 using System.Collections.Generic;
 
 namespace Talmerex.VisualExpert.VERuleEngine
@@ -24,9 +23,9 @@ namespace Talmerex.VisualExpert.VERuleEngine
             }
         }
 
-        public VEPLSQLRule175() : this(VERuleType.BugFix, VERuleImpactLevel.Medium, VELanguage.VEPLSQL, true){RemediationCost = 3; }
+        public VEPLSQLRule175() : this(VERuleType.Bug, VERuleImpactLevel.Minor, VELanguage.Pl_Sql, true){RemediationCost = 3; }
 
-        public VEPLSQLRule175(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Match, bool isIgnoreCase = true, List<string> regexPatterns = null) : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns) { }
+        public VEPLSQLRule175(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null) : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns) { }
 
         /// <summary>
         /// Non compliant code to show in the Rules Repository.
@@ -139,7 +138,7 @@ END; "
                         {
                             foreach(RuleSet rule in rules)
                             {
-                                SearchMatch searchMatch = new SearchMatch(this.VERuleID, rule.SetLinkLocationInfo(), sourceCodeExtractedId, MatchData.FindMatch.Empty);
+                                SearchMatch searchMatch = new SearchMatch(this.VERuleID, rule.SetLinkLocationInfo(), sourceCodeExtractedId, FindMatch.Items);
                                 searchMatch.ReferencedRule = this;
                                 failResults.Add(searchMatch);
                             }

@@ -1,6 +1,5 @@
 using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Engine.Tools;
-using Talmerex.VisualExpert.ParserV3;
 using System;
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
@@ -28,9 +27,9 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// letter A to Z anywhere in the name matches. "new_Custid" matches and "new_custid" does
         /// not.
         /// </summary>
-        public VEPLSQLRule176() : this(VERuleType.Standard , VERuleImpactLevel.Medium , VELanguage.VEPLSQL, true, VEMatchType.RegEx, false, regexPatterns: new List<string>() { @".*[A-Z].*"}) { RemediationCost = 5; }
+        public VEPLSQLRule176() : this(VERuleType.Maintainability , VERuleImpactLevel.Minor , VELanguage.Pl_Sql, true, VEMatchType.Regex, false, regexPatterns: new List<string>() { @".*[A-Z].*"}) { RemediationCost = 5; }
 
-        public VEPLSQLRule176(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Match, bool isIgnoreCase = true, List<string> regexPatterns = null) : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns) { }
+        public VEPLSQLRule176(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null) : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns) { }
 
         /// <summary>
         /// Non compliant code to show in the Rules Repository.
@@ -220,7 +219,7 @@ END;");
                         Match match = regex.Match(identifier);
                         if (match != null && match.Success)
                         {
-                            SearchMatch searchMatch = new SearchMatch(this.VERuleID, rule.SetLinkLocationInfo(), sourceCodeExtractedId, MatchData.FindMatch.Empty);
+                            SearchMatch searchMatch = new SearchMatch(this.VERuleID, rule.SetLinkLocationInfo(), sourceCodeExtractedId, FindMatch.Items);
                             searchMatch.ReferencedRule = this;
                             failResults.Add(searchMatch);
                         }

@@ -1,6 +1,5 @@
 using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Engine.Tools;
-using Talmerex.VisualExpert.ParserV3;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -23,9 +22,9 @@ namespace Talmerex.VisualExpert.VERuleEngine
             }
         }
 
-        public VEPLSQLRule177() : this(VERuleType.Standard, VERuleImpactLevel.Medium, VELanguage.VEPLSQL, true) { TechDebt = 1; }
+        public VEPLSQLRule177() : this(VERuleType.Maintainability, VERuleImpactLevel.Minor, VELanguage.Pl_Sql, true) { TechDebt = 1; }
 
-        public VEPLSQLRule177(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Match, bool isIgnoreCase = true, List<string> regexPatterns = null) : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns) { }
+        public VEPLSQLRule177(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null) : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns) { }
 
         /// <summary>
         /// Non compliant code to show in the Rules Repository.
@@ -133,7 +132,7 @@ END;");
                                     // precision are not.
                                     if (int.TryParse(precision, out precNum) && precNum < 10)
                                     {
-                                        SearchMatch searchMatch = new SearchMatch(this.VERuleID, rule.SetLinkLocationInfo(), sourceCodeExtractedId, MatchData.FindMatch.Empty);
+                                        SearchMatch searchMatch = new SearchMatch(this.VERuleID, rule.SetLinkLocationInfo(), sourceCodeExtractedId, FindMatch.Items);
                                         searchMatch.ReferencedRule = this;
                                         failResults.Add(searchMatch);
                                     }

@@ -1,5 +1,4 @@
 using Talmerex.VisualExpert.Common;
-using Talmerex.VisualExpert.ParserV3;
 using System;
 using System.Collections.Generic;
 
@@ -21,9 +20,9 @@ namespace Talmerex.VisualExpert.VERuleEngine
             }
         }
 
-        public VEPLSQLRule179() : this(VERuleType.Standard, VERuleImpactLevel.Medium, VELanguage.VEPLSQL , true) { TechDebt = 2; }
+        public VEPLSQLRule179() : this(VERuleType.Maintainability, VERuleImpactLevel.Minor, VELanguage.Pl_Sql , true) { TechDebt = 2; }
 
-        public VEPLSQLRule179(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Match, bool isIgnoreCase = true, List<string> regexPatterns = null) : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns) { }
+        public VEPLSQLRule179(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null) : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns) { }
 
         /// <summary>
         /// Non compliant code to show in the Rules Repository.
@@ -97,7 +96,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
             // Every parameter node without a mode is reported, whichever routine it belongs to.
             if (string.Equals(@"parameter", rule.RuleName, StringComparison.OrdinalIgnoreCase) && !IsValidParameter(rule))
             {
-                SearchMatch searchMatch = new SearchMatch(this.VERuleID, rule.SetLinkLocationInfo(), sourceCodeExtractedId, MatchData.FindMatch.Empty);
+                SearchMatch searchMatch = new SearchMatch(this.VERuleID, rule.SetLinkLocationInfo(), sourceCodeExtractedId, FindMatch.Items);
                 searchMatch.ReferencedRule = this;
                 failResults.Add(searchMatch);
             }

@@ -1,5 +1,4 @@
 using Talmerex.VisualExpert.Common;
-using Talmerex.VisualExpert.ParserV3;
 using System;
 using System.Collections.Generic;
 
@@ -21,9 +20,9 @@ namespace Talmerex.VisualExpert.VERuleEngine
             }
         }
 
-        public VEPLSQLRule18() : this(VERuleType.BugFix, VERuleImpactLevel.Null, VELanguage.VEPLSQL, true) { RemediationCost = 1; }
+        public VEPLSQLRule18() : this(VERuleType.Bug, VERuleImpactLevel.Information, VELanguage.Pl_Sql, true) { RemediationCost = 1; }
 
-        public VEPLSQLRule18(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Match, bool isIgnoreCase = true, List<string> regexPatterns = null) : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns) { }
+        public VEPLSQLRule18(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null) : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns) { }
 
         /// <summary>
         /// Non compliant code to show in the Rules Repository.
@@ -111,7 +110,7 @@ END;");
             if (string.Equals("forall_statement", rule.RuleName, StringComparison.OrdinalIgnoreCase) && !IsFORALLClause(rule))
             {
                 VELocationInfo location = rule.SetLinkLocationInfo();
-                SearchMatch searchMatch = new SearchMatch(this.VERuleID, location, sourceCodeExtractedId, MatchData.FindMatch.Empty);
+                SearchMatch searchMatch = new SearchMatch(this.VERuleID, location, sourceCodeExtractedId, FindMatch.Items);
                 searchMatch.ReferencedRule = this;
                 failResults.Add(searchMatch);
             }

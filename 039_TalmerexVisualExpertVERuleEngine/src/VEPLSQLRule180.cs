@@ -56,7 +56,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// and the literal '|' and '^', so each match is roughly one physical line.
         /// </summary>
         public VEPLSQLRule180()
-            : this(VERuleType.CodeCompliance, VERuleImpactLevel.Medium, VELanguage.PL_SQL, true, VEMatchType.Regex, true, new List<string>() { "[^\r|^\n]+" })
+            : this(VERuleType.Maintainability, VERuleImpactLevel.Minor, VELanguage.Pl_Sql, true, VEMatchType.Regex, true, new List<string>() { "[^\r|^\n]+" })
         {
             // TechDebt is set only by this parameterless constructor; the full constructor leaves
             // it at the base default.
@@ -149,7 +149,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         {
             // Only items of type VESQLEnterpriseItem that belong to the current extracted source
             // are checked; items from other extracted sources in the same dictionary are skipped.
-            if (urItem.Value.Type == VESQLItemType.VESQLEnterpriseItem &&
+            if (urItem.Value.Type == VEItemType.PL_Comment &&
                 urItem.Value.SourceCodeExtractedId == sourceCodeExtractedId)
             {
                 string value = VECodeRuleHelper.GetContent(urItem.Value.StartIndex, urItem.Value.EndIndex, contents, true);
@@ -158,7 +158,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
                 if (!string.IsNullOrEmpty(value) && !value.StartsWith("--") && IsInValidComment(value))
                 {
                     var searchMatch = new SearchMatch(VERuleID, urItem.Value.StartIndex, urItem.Value.EndIndex, urItem.Value.LineNumber, urItem.Value.CharPositionInLine,
-                                                      sourceCodeExtractedId, FindMatch.UndeterminedRef);
+                                                      sourceCodeExtractedId, FindMatch.Items);
 
                     searchMatch.ReferencedRule = this;
                     failResults.Add(searchMatch);

@@ -17,7 +17,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         }
 
         public VEPLSQLRule181()
-            : this(VERuleType.CodeCompliance, VERuleImpactLevel.Medium, VELanguage.PL_SQL, true)
+            : this(VERuleType.Maintainability, VERuleImpactLevel.Minor, VELanguage.Pl_Sql, true)
         {
             // Compare rule 180, whose default constructor sets a TechDebt of 1.
             TechDebt = 5;
@@ -188,7 +188,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
 
         private void SetFailResult(VELocationInfo locationInfo, List<SearchMatch> failResults, int sourceCodeExtractedId)
         {
-            var searchMatch = new SearchMatch(VERuleID, locationInfo, sourceCodeExtractedId, FindMatch.UndeterminedRef);
+            var searchMatch = new SearchMatch(VERuleID, locationInfo, sourceCodeExtractedId, FindMatch.Items);
             searchMatch.ReferencedRule = this;
             failResults.Add(searchMatch);
         }

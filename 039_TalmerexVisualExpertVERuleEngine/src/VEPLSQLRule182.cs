@@ -18,7 +18,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         }
 
         public VEPLSQLRule182()
-            : this(VERuleType.CodeCompliance, VERuleImpactLevel.Medium, VELanguage.PL_SQL, true)
+            : this(VERuleType.Maintainability, VERuleImpactLevel.Minor, VELanguage.Pl_Sql, true)
         {
             TechDebt = 5;
         }
@@ -91,7 +91,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
                     {
                         locationInfo = rule.SetLinkLocationInfo();
                     }
-                    var searchMatch = new SearchMatch(VERuleID, locationInfo, sourceCodeExtractedId, FindMatch.UndeterminedRef);
+                    var searchMatch = new SearchMatch(VERuleID, locationInfo, sourceCodeExtractedId, FindMatch.Items);
                     searchMatch.ReferencedRule = this;
                     failResults.Add(searchMatch);
                 }

@@ -41,7 +41,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         }
 
         public VEPLSQLRule183()
-            : this(VERuleType.CodeCompliance, VERuleImpactLevel.Medium, VELanguage.PL_SQL, true)
+            : this(VERuleType.Maintainability, VERuleImpactLevel.Minor, VELanguage.Pl_Sql, true)
         {
             SetParameter(new VEPLSQLRule183Parameters());
             TechDebt = 5;
@@ -220,7 +220,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
 
                     if (regexMatch != null && !regexMatch.Success)
                     {
-                        var searchMatch = new SearchMatch(VERuleID, locationInfo, sourceCodeExtractedId, FindMatch.UndeterminedRef);
+                        var searchMatch = new SearchMatch(VERuleID, locationInfo, sourceCodeExtractedId, FindMatch.Items);
                         searchMatch.ReferencedRule = this;
                         failResults.Add(searchMatch);
                     }

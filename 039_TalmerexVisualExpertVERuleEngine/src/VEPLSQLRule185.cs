@@ -35,7 +35,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         }
 
         public VEPLSQLRule185()
-            : this(VERuleType.CodeCompliance, VERuleImpactLevel.Medium, VELanguage.PL_SQL, true)
+            : this(VERuleType.Maintainability, VERuleImpactLevel.Minor, VELanguage.Pl_Sql, true)
         {
             TechDebt = 1;
         }
@@ -107,13 +107,13 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// </summary>
         private void CheckCommentsAtTheEndofLine(KeyValuePair<string, VESqlServerItem> urItem, List<SearchMatch> failResults, int sourceCodeExtractedId, string contents)
         {
-            if (urItem.Value.Type == VESQLItemType.VESQLEnterpriseItem && urItem.Value.SourceCodeExtractedId == sourceCodeExtractedId)
+            if (urItem.Value.Type == VEItemType.PL_Comment && urItem.Value.SourceCodeExtractedId == sourceCodeExtractedId)
             {
                 string value = VECodeRuleHelper.GetContent(urItem.Value.StartIndex, urItem.Value.EndIndex, contents, true);
                 if (!string.IsNullOrEmpty(value) && value.StartsWith("--", StringComparison.OrdinalIgnoreCase) && IsInValidComment(value, contents, urItem.Value.StartIndex))
                 {
                     var searchMatch = new SearchMatch(VERuleID, urItem.Value.StartIndex, urItem.Value.EndIndex, urItem.Value.LineNumber, urItem.Value.CharPositionInLine,
-                                                      sourceCodeExtractedId, FindMatch.UndeterminedRef);
+                                                      sourceCodeExtractedId, FindMatch.Items);
 
                     searchMatch.ReferencedRule = this;
                     failResults.Add(searchMatch);

@@ -23,12 +23,12 @@ namespace Talmerex.VisualExpert.VERuleEngine
         #endregion
 
         #region Constructors
-        public VEPLSQLRule186() : this(VERuleType.DesignAndStructuralEvolution, VERuleImpactLevel.Information, VELanguage.PLSQL, true)
+        public VEPLSQLRule186() : this(VERuleType.Maintainability, VERuleImpactLevel.Information, VELanguage.Pl_Sql, true)
         {
             this.TechDebt = 1;
         }
 
-        public VEPLSQLRule186(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.AnythingButNot, bool isIgnoreCase = true, List<string> regexPatterns = null)
+        public VEPLSQLRule186(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
         }
@@ -118,7 +118,7 @@ Where ADDRESS like '%BUNGALOWS%';    <span style=""color:#008000;"";><b>--Compli
                 // An empty or missing slice is skipped rather than reported.
                 if (!string.IsNullOrEmpty(statement) && !IsValidStringLiterals(statement))
                 {
-                    var searchMatch = new SearchMatch(this.VERuleID, locationInfo, sourceCodeExtractedId, FindMatch.AnythingButNotFind);
+                    var searchMatch = new SearchMatch(this.VERuleID, locationInfo, sourceCodeExtractedId, FindMatch.Items);
                     searchMatch.ReferencedRule = this;
                     failResults.Add(searchMatch);
                 }

@@ -20,12 +20,12 @@ namespace Talmerex.VisualExpert.VERuleEngine
         #endregion
 
         #region Constructors
-        public VEPLSQLRule187() : this(VERuleType.DesignAndStructuralEvolution, VERuleImpactLevel.Error, VELanguage.PLSQL, true)
+        public VEPLSQLRule187() : this(VERuleType.Maintainability, VERuleImpactLevel.Major, VELanguage.Pl_Sql, true)
         {
             this.TechDebt = 1;
         }
 
-        public VEPLSQLRule187(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.AnythingButNot, bool isIgnoreCase = true, List<string> regexPatterns = null)
+        public VEPLSQLRule187(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
         }
@@ -114,7 +114,7 @@ END GetCustomerPhoneNumber;");
         {
             if (string.Equals(Relies_on_part, rule.RuleName, StringComparison.OrdinalIgnoreCase))
             {
-                var searchMatch = new SearchMatch(this.VERuleID, rule.SetLinkLocationInfo(), sourceCodeExtractedId, FindMatch.AnythingButNotFind);
+                var searchMatch = new SearchMatch(this.VERuleID, rule.SetLinkLocationInfo(), sourceCodeExtractedId, FindMatch.Items);
                 searchMatch.ReferencedRule = this;
                 failResults.Add(searchMatch);
             }

@@ -15,12 +15,12 @@ namespace Talmerex.VisualExpert.VERuleEngine
         #endregion
 
         #region Constructors
-        public VEPLSQLRule188() : this(VERuleType.Simple, VERuleImpactLevel.Information, VELanguage.PLSQL, true)
+        public VEPLSQLRule188() : this(VERuleType.Maintainability, VERuleImpactLevel.Information, VELanguage.Pl_Sql, true)
         {
             this.RemediationCost = 5;
         }
 
-        public VEPLSQLRule188(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.AnythingButNot, bool isIgnoreCase = true, List<string> regexPatterns = null)
+        public VEPLSQLRule188(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
         }
@@ -265,7 +265,7 @@ END;");
 
         private void SetFailResults(RuleSet rule, List<SearchMatch> failResults, int sourceCodeExtractedId)
         {
-            var searchMatch = new SearchMatch(this.VERuleID, rule.SetLinkLocationInfo(), sourceCodeExtractedId, FindMatch.AnythingButNotFind);
+            var searchMatch = new SearchMatch(this.VERuleID, rule.SetLinkLocationInfo(), sourceCodeExtractedId, FindMatch.Items);
             searchMatch.ReferencedRule = this;
             failResults.Add(searchMatch);
         }

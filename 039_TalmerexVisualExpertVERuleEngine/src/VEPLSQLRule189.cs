@@ -19,7 +19,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// <summary>
         /// A higher remediation cost than the other rules in this group is set here.
         /// </summary>
-        public VEPLSQLRule189() : this(VERuleType.Simple, VERuleImpactLevel.Information, VELanguage.PLSQL, true)
+        public VEPLSQLRule189() : this(VERuleType.Maintainability, VERuleImpactLevel.Information, VELanguage.Pl_Sql, true)
         {
             this.RemediationCost = 15;
         }
@@ -56,7 +56,7 @@ END;");
             return codeList;
         }
 
-        public VEPLSQLRule189(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.AnythingButNot, bool isIgnoreCase = true, List<string> regexPatterns = null)
+        public VEPLSQLRule189(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
         }

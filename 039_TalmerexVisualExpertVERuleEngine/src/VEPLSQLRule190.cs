@@ -22,12 +22,12 @@ namespace Talmerex.VisualExpert.VERuleEngine
         #endregion
 
         #region Constructors
-        public VEPLSQLRule190() : this(VERuleType.DesignAndStructuralEvolution, VERuleImpactLevel.Error, VELanguage.PLSQL, true)
+        public VEPLSQLRule190() : this(VERuleType.Maintainability, VERuleImpactLevel.Major, VELanguage.Pl_Sql, true)
         {
             this.TechDebt = 1;
         }
 
-        public VEPLSQLRule190(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.AnythingButNot, bool isIgnoreCase = true, List<string> regexPatterns = null)
+        public VEPLSQLRule190(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
         }
@@ -132,7 +132,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
                 {
                     // The result uses the item's own source id and positions, since this rule is
                     // not tied to the file passed to Process.
-                    var searchMatch = new SearchMatch(this.VERuleID, urItem.StartIndex, urItem.EndIndex, urItem.LineNumber, urItem.CharPositionInLine, urItem.SourceCodeExtractedId, FindMatch.AnythingButNotFind);
+                    var searchMatch = new SearchMatch(this.VERuleID, urItem.StartIndex, urItem.EndIndex, urItem.LineNumber, urItem.CharPositionInLine, urItem.SourceCodeExtractedId, FindMatch.Items);
                     searchMatch.ReferencedRule = this;
                     failResults.Add(searchMatch);
                 }

@@ -16,7 +16,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
     public class VEPLSQLRule191 : VECodeRule, IVERuleParameters
     {
         public VEPLSQLRule191()
-            : this(VERuleType.CodingRules, VERuleImpactLevel.M, VELanguage.PLSQL, true)
+            : this(VERuleType.Maintainability, VERuleImpactLevel.Minor, VELanguage.Pl_Sql, true)
         {
 
             SetParameter(new VEPLSQLRule191Parameters());
@@ -27,7 +27,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
             VERuleImpactLevel impactLevel,
             VELanguage veLanguage,
             bool active,
-            VEMatchType matchType = VEMatchType.LITERAL,
+            VEMatchType matchType = VEMatchType.Text,
             bool isIgnoreCase = true,
             List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)

@@ -17,7 +17,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         public bool IsAlreadyProcessed { get; set; }
 
         public VEPLSQLRule194()
-            : this(VERuleType.CodingRules, VERuleImpactLevel.M, VELanguage.PLSQL, true)
+            : this(VERuleType.Maintainability, VERuleImpactLevel.Minor, VELanguage.Pl_Sql, true)
         {
             TechDebt = 2; 
         }
@@ -26,7 +26,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
             VERuleImpactLevel impactLevel,
             VELanguage veLanguage,
             bool active,
-            VEMatchType matchType = VEMatchType.LITERAL,
+            VEMatchType matchType = VEMatchType.Text,
             bool isIgnoreCase = true,
             List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)

@@ -4,7 +4,6 @@ using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Common.Code_Rule_Engine;
 using Talmerex.VisualExpert.ParserV2.Model;
 using Talmerex.VisualExpert.ParserManagerV2;
-using Talmerex.VisualExpert.ParserV3.ANTLR;
 
 namespace Talmerex.VisualExpert.VERuleEngine
 {
@@ -23,14 +22,14 @@ namespace Talmerex.VisualExpert.VERuleEngine
 
         public override string Description => "Naming Conventions";
 
-        public VEPLSQLRule195() : this(VERuleType.Maintainability, VERuleImpactLevel.Major, VELanguage.PLSQL, true)
+        public VEPLSQLRule195() : this(VERuleType.Maintainability, VERuleImpactLevel.Major, VELanguage.Pl_Sql, true)
         {
             SetParameter(new VEPLSQLRule195Parameters());
             TechDebt = 5;
         }
 
         public VEPLSQLRule195(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active,
-            VEMatchType matchType = VEMatchType.Substring, bool isIgnoreCase = true,
+            VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true,
             List<string> regexPatterns = null) : base(cateotry, impactLevel, veLanguage, active, matchType,
             isIgnoreCase, regexPatterns)
         {

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 
 using Talmerex.VisualExpert.Common;
-using Talmerex.VisualExpert.ParserV3.ANTLR;
 
 namespace Talmerex.VisualExpert.VERuleEngine
 {
@@ -9,8 +8,8 @@ namespace Talmerex.VisualExpert.VERuleEngine
     {
         public override string Description => "This code rule identifies unsupported syntax errors found in the source code.";
 
-        public VEPLSQLRule196() : this(VERuleType.Reliability, VERuleImpactLevel.Blocker,
-            VELanguage.PLSQL, true)
+        public VEPLSQLRule196() : this(VERuleType.Bug, VERuleImpactLevel.Critical,
+            VELanguage.Pl_Sql, true)
         {
             RemediationCost = 15;
         }
@@ -25,7 +24,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
             return base.Doc_GetCompliantCode();
         }
         public VEPLSQLRule196(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active,
-            VEMatchType matchType = VEMatchType.Substring, bool isIgnoreCase = true,
+            VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true,
             List<string> regexPatterns = null) : base(cateotry, impactLevel, veLanguage, active, matchType,
             isIgnoreCase, regexPatterns)
         {

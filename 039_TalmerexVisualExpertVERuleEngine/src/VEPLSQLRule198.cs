@@ -16,13 +16,13 @@ namespace Talmerex.VisualExpert.VERuleEngine
         public const string DBMS_XMLQUERY = "DBMS_XMLQUERY";
 
         public VEPLSQLRule198()
-            : this(VERuleType.Maintainability, VERuleImpactLevel.Minor, VELanguage.PLSQL, true)
+            : this(VERuleType.Maintainability, VERuleImpactLevel.Minor, VELanguage.Pl_Sql, true)
         {
             TechDebt = 3;
         }
 
         public VEPLSQLRule198(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active,
-            VEMatchType matchType = VEMatchType.Substring, bool isIgnoreCase = true,
+            VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true,
             List<string> regexPatterns = null) : base(cateotry, impactLevel, veLanguage, active, matchType,
             isIgnoreCase, regexPatterns)
         {

@@ -13,13 +13,13 @@ namespace Talmerex.VisualExpert.VERuleEngine
         public override string Description => "DES and 3DES should not be used for encryption";
 
         public VEPLSQLRule2()
-            : this(VERuleType.Vulnerability, VERuleImpactLevel.Blocker, VELanguage.PLSQL, true)
+            : this(VERuleType.Vulnerability, VERuleImpactLevel.Critical, VELanguage.Pl_Sql, true)
         {
             RemediationCost = 2;
         }
 
         public VEPLSQLRule2(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active,
-            VEMatchType matchType = VEMatchType.Substring, bool isIgnoreCase = true,
+            VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true,
             List<string> regexPatterns = null) : base(cateotry, impactLevel, veLanguage, active, matchType,
             isIgnoreCase, regexPatterns)
         {

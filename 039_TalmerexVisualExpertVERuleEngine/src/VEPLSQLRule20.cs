@@ -16,13 +16,13 @@ namespace Talmerex.VisualExpert.VERuleEngine
         public override string Description => "GOTO should not be used to jump backwards";
 
         public VEPLSQLRule20()
-            : this(VERuleType.Maintainability, VERuleImpactLevel.Blocker, VELanguage.PLSQL, true)
+            : this(VERuleType.Maintainability, VERuleImpactLevel.Critical, VELanguage.Pl_Sql, true)
         {
             TechDebt = 5;
         }
 
         public VEPLSQLRule20(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active,
-            VEMatchType matchType = VEMatchType.Substring, bool isIgnoreCase = true,
+            VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true,
             List<string> regexPatterns = null) : base(cateotry, impactLevel, veLanguage, active, matchType,
             isIgnoreCase, regexPatterns)
         {
@@ -111,7 +111,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
                             {
                                 // The end index must also match, which ties the link to this exact
                                 // token.
-                                if (link.TypeOfLink == VELinkType.PlSqlGoLabels && link.EndIndex == searchMatch.EndIndex)
+                                if (link.TypeOfLink == VELinkType.PL_Label_Reference && link.EndIndex == searchMatch.EndIndex)
                                 {
                                     VESqlServerItem label = link.Destination as VESqlServerItem;
                                     // Backward is decided by line alone. A label on a lower line

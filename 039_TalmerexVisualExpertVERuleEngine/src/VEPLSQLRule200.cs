@@ -20,13 +20,13 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// Default rule: a PL/SQL coding rule at Menor impact, active, with a tech debt of 3 per
         /// match.
         /// </summary>
-        public VEPLSQLRule200() : this(VERuleType.CodingRule, VERuleImpactLevel.Menor, VELanguage.PLSQL, true)
+        public VEPLSQLRule200() : this(VERuleType.Maintainability, VERuleImpactLevel.Minor, VELanguage.Pl_Sql, true)
         {
             TechDebt = 3;
         }
 
         public VEPLSQLRule200(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage,
-                             bool active, VEMatchType matchType = VEMatchType.POINT,
+                             bool active, VEMatchType matchType = VEMatchType.Text,
                              bool isIgnoreCase = true, List<string> regexPatterns = null) :
             base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
@@ -194,7 +194,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         private void AddFailResult(RuleSet rule, List<SearchMatch> failResults, int sourceCodeExtractedId)
         {
             VELocationInfo locationInfo = rule.SetLinkLocationInfo();
-            SearchMatch searchMatch = new SearchMatch(VERuleID, locationInfo, sourceCodeExtractedId, FindMatch.ONE);
+            SearchMatch searchMatch = new SearchMatch(VERuleID, locationInfo, sourceCodeExtractedId, FindMatch.Items);
             searchMatch.ReferencedRule = (this as VERule);
             failResults.Add(searchMatch);
         }

@@ -16,7 +16,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// </summary>
         public const string DBMS_XDB = "DBMS_XDB";
         public override string Description => "Constants and subprograms are desupported from DBMS_XDB package and should not be used";
-        public VEPLSQLRule202() : this(VERuleType.CodingRule, VERuleImpactLevel.Menor, VELanguage.PLSQL, true)
+        public VEPLSQLRule202() : this(VERuleType.Maintainability, VERuleImpactLevel.Minor, VELanguage.Pl_Sql, true)
         {
             TechDebt = 3;
         }
@@ -33,7 +33,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
                                                                          "DELETESERVLETMAPPING", "DELETESERVLETSECROLE", "DELETEXMLEXTENSION", "GETFTPPORT", "GETHTTPPORT", "GETLISTENERENDPOINT",
                                                                          "SETFTPPORT", "SETHTTPPORT", "SETLISTENERENDPOINT", "SETLISTENERLOCALACCESS"};
         public VEPLSQLRule202(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage,
-                             bool active, VEMatchType matchType = VEMatchType.POINT,
+                             bool active, VEMatchType matchType = VEMatchType.Text,
                              bool isIgnoreCase = true, List<string> regexPatterns = null) :
             base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
@@ -158,7 +158,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
                     if (dbms_xdb_package.Equals(DBMS_XDB, StringComparison.InvariantCultureIgnoreCase) &&
                         subprogramUnsupported.Contains(routineName.ToUpper()))
                     {
-                        SearchMatch searchMatch = new SearchMatch(VERuleID, locationInfo, sourceCodeExtractedId, FindMatch.ONE);
+                        SearchMatch searchMatch = new SearchMatch(VERuleID, locationInfo, sourceCodeExtractedId, FindMatch.Items);
                         searchMatch.ReferencedRule = (this as VERule);
                         failResults.Add(searchMatch);
                     }
@@ -198,7 +198,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
                     if (dbms_xdb_package.Equals(DBMS_XDB, StringComparison.InvariantCultureIgnoreCase) &&
                         constantUnsupported.Contains(constantsName.ToUpper()))
                     {
-                        SearchMatch searchMatch = new SearchMatch(VERuleID, locationInfo, sourceCodeExtractedId, FindMatch.ONE);
+                        SearchMatch searchMatch = new SearchMatch(VERuleID, locationInfo, sourceCodeExtractedId, FindMatch.Items);
                         searchMatch.ReferencedRule = (this as VERule);
                         failResults.Add(searchMatch);
                     }

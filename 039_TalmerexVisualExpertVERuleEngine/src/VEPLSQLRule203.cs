@@ -15,7 +15,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// </summary>
         public const string DBMS_XMLSCHEMA = "DBMS_XMLSCHEMA";
         public override string Description => "Subprograms GENERATESCHEMA and GENERATESCHEMAS from DBMS_XMLSCHEMA package are desupported and should not be used";
-        public VEPLSQLRule203() : this(VERuleType.CodingRule, VERuleImpactLevel.Menor, VELanguage.PLSQL, true)
+        public VEPLSQLRule203() : this(VERuleType.Maintainability, VERuleImpactLevel.Minor, VELanguage.Pl_Sql, true)
         {
              TechDebt = 3;
         }
@@ -27,7 +27,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         public List<string> subprogramUnsupported = new List<string>() { "GENERATESCHEMAS",  "GENERATESCHEMA"};
 
         public VEPLSQLRule203(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage,
-                             bool active, VEMatchType matchType = VEMatchType.POINT,
+                             bool active, VEMatchType matchType = VEMatchType.Text,
                              bool isIgnoreCase = true, List<string> regexPatterns = null) :
             base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
@@ -100,7 +100,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
                     if (dbms_xmlschema_package.Equals(DBMS_XMLSCHEMA, StringComparison.InvariantCultureIgnoreCase) &&
                         subprogramUnsupported.Contains(routineName.ToUpper()))
                     {
-                        SearchMatch searchMatch = new SearchMatch(VERuleID, locationInfo, sourceCodeExtractedId, FindMatch.ONE);
+                        SearchMatch searchMatch = new SearchMatch(VERuleID, locationInfo, sourceCodeExtractedId, FindMatch.Items);
                         searchMatch.ReferencedRule = (this as VERule);
                         failResults.Add(searchMatch);
                     }

@@ -28,7 +28,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
 		/// Initializes a new instance of the <see cref='VEPLSQLRule204'/> class.
 		/// </summary>
 		public VEPLSQLRule204()
-			: this(VERuleType.Quality, VERuleImpactLevel.Major, VELanguage.PLSQL, true)
+			: this(VERuleType.Maintainability, VERuleImpactLevel.Major, VELanguage.Pl_Sql, true)
 		{
 			// Each finding of this rule is weighted at 3 units of technical debt.
 			TechDebt = 3;
@@ -44,7 +44,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
 		/// <param name="matchType">Type of search matching.</param>
 		/// <param name="isIgnoreCase">Is ignoring case for match.</param>
 		/// <param name="regexPatterns">Regex pattern for parameter.</param>
-		public VEPLSQLRule204(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Simple, bool isIgnoreCase = true, List<string> regexPatterns = null)
+		public VEPLSQLRule204(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null)
 			: base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
 		{
 		}

@@ -21,7 +21,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
 		/// Initializes a new instance of the <see cref='VEPLSQLRule21'/> class.
 		/// </summary>
 		public VEPLSQLRule21()
-			: this(VERuleType.Quality, VERuleImpactLevel.Minor, VELanguage.PLSQL, true)
+			: this(VERuleType.Maintainability, VERuleImpactLevel.Minor, VELanguage.Pl_Sql, true)
 		{
 			// Quoted identifiers are weighted at 5 units of debt each, more than the package
 			// rules, though they rank Minor.
@@ -38,7 +38,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
 		/// <param name="matchType">Type of search matching.</param>
 		/// <param name="isIgnoreCase">Is ignoring case for match.</param>
 		/// <param name="regexPatterns">Regex pattern for parameter.</param>
-		public VEPLSQLRule21(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Simple, bool isIgnoreCase = true, List<string> regexPatterns = null)
+		public VEPLSQLRule21(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null)
 			: base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
 		{
 		}

@@ -21,13 +21,13 @@ namespace Talmerex.VisualExpert.VERuleEngine
             get { return "Deprecated DBMS_RESULT_CACHE BLACK_LIST functions and procedures should not be used"; }
         }
 
-        public VEPLSQLRule210() : this(VERuleType.BESTPRACTICES, VERuleImpactLevel.error, VELanguage.PLSQL, true)
+        public VEPLSQLRule210() : this(VERuleType.Maintainability, VERuleImpactLevel.Major, VELanguage.Pl_Sql, true)
         {
             TechDebt = 3;
         }
 
         public VEPLSQLRule210(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active,
-            VEMatchType matchType = VEMatchType.NONE, bool isIgnoreCase = true, List<string> regexPatterns = null)
+            VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         { }
 

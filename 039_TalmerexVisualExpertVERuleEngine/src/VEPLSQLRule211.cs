@@ -19,13 +19,13 @@ namespace Talmerex.VisualExpert.VERuleEngine
             get { return "Deprecated or desupported package DBMS_XMLSTORE should not be used"; }
         }
 
-        public VEPLSQLRule211() : this(VERuleType.BESTPRACTICES, VERuleImpactLevel.error, VELanguage.PLSQL, true)
+        public VEPLSQLRule211() : this(VERuleType.Maintainability, VERuleImpactLevel.Major, VELanguage.Pl_Sql, true)
         {
             TechDebt = 3;
         }
 
         public VEPLSQLRule211(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active,
-            VEMatchType matchType = VEMatchType.NONE, bool isIgnoreCase = true, List<string> regexPatterns = null)
+            VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         { }
 

@@ -19,13 +19,13 @@ namespace Talmerex.VisualExpert.VERuleEngine
             get { return "Deprecated or desupported package DBMS_XMLGEN should not be used"; }
         }
 
-        public VEPLSQLRULE212() : this(VERuleType.BESTPRACTICES, VERuleImpactLevel.error, VELanguage.PLSQL, true)
+        public VEPLSQLRULE212() : this(VERuleType.Maintainability, VERuleImpactLevel.Major, VELanguage.Pl_Sql, true)
         {
             TechDebt = 3;
         }
 
         public VEPLSQLRULE212(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active,
-            VEMatchType matchType = VEMatchType.NONE, bool isIgnoreCase = true, List<string> regexPatterns = null)
+            VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         { }
 

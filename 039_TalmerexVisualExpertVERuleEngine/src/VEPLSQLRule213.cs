@@ -16,13 +16,13 @@ namespace Talmerex.VisualExpert.VERuleEngine
             get { return "DBMS_HANG_MANAGER package desupported"; }
         }
 
-        public VEPLSQLRule213() : this(VERuleType.BESTPRACTICES, VERuleImpactLevel.error, VELanguage.PLSQL, true)
+        public VEPLSQLRule213() : this(VERuleType.Maintainability, VERuleImpactLevel.Major, VELanguage.Pl_Sql, true)
         {
             TechDebt = 3;
         }
 
         public VEPLSQLRule213(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active,
-            VEMatchType matchType = VEMatchType.NONE, bool isIgnoreCase = true, List<string> regexPatterns = null)
+            VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         { }
 

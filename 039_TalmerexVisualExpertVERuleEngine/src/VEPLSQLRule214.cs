@@ -22,13 +22,13 @@ namespace Talmerex.VisualExpert.VERuleEngine
             get { return "UTL_FILE_DIR initialization parameter is desupported from the DBMS_LOGMNR_D package and should not be used"; }
         }
 
-        public VEPLSQLRule214() : this(VERuleType.BESTPRACTICES, VERuleImpactLevel.error, VELanguage.PLSQL, true)
+        public VEPLSQLRule214() : this(VERuleType.Maintainability, VERuleImpactLevel.Major, VELanguage.Pl_Sql, true)
         {
             TechDebt = 3;
         }
 
         public VEPLSQLRule214(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active,
-            VEMatchType matchType = VEMatchType.NONE, bool isIgnoreCase = true, List<string> regexPatterns = null)
+            VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         { }
 

@@ -1,4 +1,3 @@
-using Antlr4.Runtime;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -24,9 +23,9 @@ namespace Talmerex.VisualExpert.VERuleEngine
         #region constructors
 
         public VEPLSQLRule215() : this(
-          VERuleType.Rule,
+          VERuleType.Maintainability,
           VERuleImpactLevel.Critical,
-          Common.VELanguage.PLSQL,
+          Common.VELanguage.Pl_Sql,
           true,
           VEMatchType.Text,
           true, null)
@@ -164,7 +163,7 @@ END;
                             {
                                 // The match covers the routine name, not the package, so the
                                 // report points at the desupported call itself.
-                                SearchMatch match = new SearchMatch(this.VERuleID, location, sourceCodeExtractedId, FindMatch.Invalid);
+                                SearchMatch match = new SearchMatch(this.VERuleID, location, sourceCodeExtractedId, FindMatch.Items);
                                 match.ReferencedRule = this;
                                 failResults.Add(match);
                             }
@@ -206,7 +205,7 @@ END;
                                 //If function name an package name is like desupported one 
                                 if (packageName.Equals(DBMS_AUDIT_MGMT, StringComparison.InvariantCultureIgnoreCase) && functionUnsupported.Contains(functionName.ToUpper()))
                                 {
-                                    SearchMatch match = new SearchMatch(this.VERuleID, location, sourceCodeExtractedId, FindMatch.Invalid);
+                                    SearchMatch match = new SearchMatch(this.VERuleID, location, sourceCodeExtractedId, FindMatch.Items);
                                     match.ReferencedRule = this;
                                     failResults.Add(match);
                                 }

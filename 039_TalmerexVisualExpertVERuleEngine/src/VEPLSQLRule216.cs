@@ -1,4 +1,3 @@
-using Antlr4.Runtime;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -28,9 +27,9 @@ namespace Talmerex.VisualExpert.VERuleEngine
         #region constructors
 
         public VEPLSQLRule216() : this(
-          VERuleType.Rule,
+          VERuleType.Maintainability,
           VERuleImpactLevel.Critical,
-          Common.VELanguage.PLSQL,
+          Common.VELanguage.Pl_Sql,
           true,
           VEMatchType.Text,
           true, null)
@@ -119,7 +118,7 @@ END;
                 // as DBMS_LOGMNR.DICT_FROM_ONLINE_CATALOG + DBMS_LOGMNR.CONTINUOUS_MINE.
                 if (locationText.Equals(DBMS_LOGMNR_CONTINUOUS_MINE, StringComparison.InvariantCultureIgnoreCase) || locationText.Contains(DBMS_LOGMNR_CONTINUOUS_MINE, StringComparison.InvariantCultureIgnoreCase))
                 {
-                    SearchMatch match = new SearchMatch(this.VERuleID, location, sourceCodeExtractedId, FindMatch.Invalid);
+                    SearchMatch match = new SearchMatch(this.VERuleID, location, sourceCodeExtractedId, FindMatch.Items);
                     match.ReferencedRule = this;
                     failResults.Add(match);
                 }

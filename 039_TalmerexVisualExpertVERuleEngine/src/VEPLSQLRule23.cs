@@ -1,4 +1,3 @@
-using Antlr4.Runtime;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -24,9 +23,9 @@ namespace Talmerex.VisualExpert.VERuleEngine
         #region constructors
 
         public VEPLSQLRule23() : this(
-          VERuleType.Rule,
+          VERuleType.Maintainability,
           VERuleImpactLevel.Low,
-          Common.VELanguage.PLSQL,
+          Common.VELanguage.Pl_Sql,
           true,
           VEMatchType.Text,
           true, null)
@@ -213,7 +212,7 @@ END outerone; ");
                         startLinePos = 0;
                     }
                 }
-                SearchMatch match = new SearchMatch(this.VERuleID, startPosition, endPosition, startLine, startLinePos, sourceCodeExtractedId, FindMatch.Invalid);
+                SearchMatch match = new SearchMatch(this.VERuleID, startPosition, endPosition, startLine, startLinePos, sourceCodeExtractedId, FindMatch.Items);
                 match.ReferencedRule = this;
                 failResults.Add(match);
             }

@@ -3,10 +3,8 @@ using System.Collections.Generic;
 using System.Linq;
 using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Common.Code_Rule_Engine;
-using Talmerex.VisualExpert.Common.Collections;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Engine.Tools;
-using Talmerex.VisualExpert.ParserV2.Lexer;
 using Talmerex.VisualExpert.ParserV2.Model;
 
 namespace Talmerex.VisualExpert.VERuleEngine
@@ -36,7 +34,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         }
 
         public VEPLSQLRule24() :
-            this(VERuleType.Language_Instructions, VERuleImpactLevel.Major, VELanguage.C, true)
+            this(VERuleType.Maintainability, VERuleImpactLevel.Major, VELanguage.Pl_Sql, true)
         {
             // Installs the default parameters, whose constructor sets Ignore_NO_DATA_FOUND to
             // true.
@@ -45,7 +43,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         }
         public VEPLSQLRule24(VERuleType cateotry, VERuleImpactLevel impactLevel,
                           VELanguage veLanguage, Boolean active,
-                          VEMatchType matchType = VEMatchType.Sure,
+                          VEMatchType matchType = VEMatchType.Text,
                           Boolean isIgnoreCase = true,
                           List<string> regexPatterns = null) :
             base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
@@ -150,7 +148,7 @@ END CUSTOMER_TABLE_ITERATION;");
                     if (this.foundExceptionWihtoutStatement(seqofstatements))
                     {
                         var linkLocationInfo = rule.SetLinkLocationInfo();
-                        var match = new SearchMatch(this.VERuleID, linkLocationInfo, sourceCodeExtractedId, FindMatch.Sure);
+                        var match = new SearchMatch(this.VERuleID, linkLocationInfo, sourceCodeExtractedId, FindMatch.Items);
                         match.ReferencedRule = this;
                         failResults.Add(match);
                     }

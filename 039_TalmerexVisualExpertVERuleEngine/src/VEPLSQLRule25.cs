@@ -2,10 +2,8 @@ using System;
 using System.Collections.Generic;
 using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Common.Code_Rule_Engine;
-using Talmerex.VisualExpert.Common.Collections;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Engine.Tools;
-using Talmerex.VisualExpert.ParserV2.Lexer;
 using Talmerex.VisualExpert.ParserV2.Model;
 
 namespace Talmerex.VisualExpert.VERuleEngine
@@ -21,13 +19,13 @@ namespace Talmerex.VisualExpert.VERuleEngine
             get { return "COMMIT should not be used inside a loop"; }
         }
         public VEPLSQLRule25() :
-            this(VERuleType.Performance, VERuleImpactLevel.Major, VELanguage.C, true)
+            this(VERuleType.Maintainability, VERuleImpactLevel.Major, VELanguage.Pl_Sql, true)
         {
             this.RemediationCost = 2;
         }
         public VEPLSQLRule25(VERuleType cateotry, VERuleImpactLevel impactLevel,
                           VELanguage veLanguage, Boolean active,
-                          VEMatchType matchType = VEMatchType.Sure,
+                          VEMatchType matchType = VEMatchType.Text,
                           Boolean isIgnoreCase = true,
                           List<string> regexPatterns = null) :
             base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
@@ -103,7 +101,7 @@ END;");
                 && this.isCommitStatmentFound(rule))
             {
                 var linkLocationInfo = rule.SetLinkLocationInfo();
-                var match = new SearchMatch(this.VERuleID, linkLocationInfo, sourceCodeExtractedId, FindMatch.Sure);
+                var match = new SearchMatch(this.VERuleID, linkLocationInfo, sourceCodeExtractedId, FindMatch.Items);
                 match.ReferencedRule = this;
                 failResults.Add(match);
             }

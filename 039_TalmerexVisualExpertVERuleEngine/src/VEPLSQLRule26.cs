@@ -3,11 +3,8 @@ using System.Collections.Generic;
 using System.Linq;
 using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Common.Code_Rule_Engine;
-using Talmerex.VisualExpert.Common.Collections;
-using Talmerex.VisualExpert.Common.Helpers;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Engine.Tools;
-using Talmerex.VisualExpert.ParserV2.Lexer;
 using Talmerex.VisualExpert.ParserV2.Model;
 
 namespace Talmerex.VisualExpert.VERuleEngine
@@ -23,13 +20,13 @@ namespace Talmerex.VisualExpert.VERuleEngine
             get { return "Individual WHERE clause conditions should not be unconditionally true or false"; }
         }
         public VEPLSQLRule26() :
-            this(VERuleType.Performance, VERuleImpactLevel.Major, VELanguage.C, true)
+            this(VERuleType.Maintainability, VERuleImpactLevel.Major, VELanguage.Pl_Sql, true)
         {
             this.RemediationCost = 2;
         }
         public VEPLSQLRule26(VERuleType cateotry, VERuleImpactLevel impactLevel,
                           VELanguage veLanguage, Boolean active,
-                          VEMatchType matchType = VEMatchType.Sure,
+                          VEMatchType matchType = VEMatchType.Text,
                           Boolean isIgnoreCase = true,
                           List<string> regexPatterns = null) :
             base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
@@ -171,7 +168,7 @@ END;");
                     {
                         return;
                     }
-                    var link = new SearchMatch(this.VERuleID, equalityExp1.SetLinkLocationInfo(), sourceCodeExtractedId, FindMatch.Sure);
+                    var link = new SearchMatch(this.VERuleID, equalityExp1.SetLinkLocationInfo(), sourceCodeExtractedId, FindMatch.Items);
                     // MatchData belongs to the SearchMatch created just above, so this check only
                     // keeps a key from being added twice to that one match.
                     if (!link.MatchData.ContainsKey(content))
@@ -221,7 +218,7 @@ END;");
                 {
                     return;
                 }
-                var link = new SearchMatch(this.VERuleID, identicalExp2.SetLinkLocationInfo(), sourceCodeExtractedId, FindMatch.Sure);
+                var link = new SearchMatch(this.VERuleID, identicalExp2.SetLinkLocationInfo(), sourceCodeExtractedId, FindMatch.Items);
                 if (!link.MatchData.ContainsKey(condition1))
                 {
                     link.MatchData.Add(condition1, length);

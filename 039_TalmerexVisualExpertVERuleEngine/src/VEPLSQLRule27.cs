@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Talmerex.VisualExpert.Common;
-using Talmerex.VisualExpert.Common.Intl;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Engine.Tools;
 using Talmerex.VisualExpert.ParserV2.Model;
@@ -35,7 +34,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// case-insensitive matching and no regex patterns.
         /// </summary>
         public VEPLSQLRule27()
-            : this(VERuleType.Reliability, VERuleImpactLevel.Blocker, VELanguage.PLSQL, true, VEMatchType.Normal, true, null)
+            : this(VERuleType.Bug, VERuleImpactLevel.Critical, VELanguage.Pl_Sql, true, VEMatchType.Text, true, null)
         {
             this.RemediationCost = 2;
         }
@@ -45,7 +44,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
             VERuleImpactLevel impactLevel,
             VELanguage veLanguage,
             bool active,
-            VEMatchType matchType = VEMatchType.Normal,
+            VEMatchType matchType = VEMatchType.Text,
             bool isIgnoreCase = true,
             List<string> regexPatterns = null
             )
@@ -248,7 +247,7 @@ WHERE NAME NOT IN (SELECT NAME FROM VENDOR WHERE NAME IS NOT NULL);     <span st
 
                     if (isNotNullWhereClausePresent)
                     {
-                        var match = new SearchMatch(this.VERuleID, locationInfo, sourceCodeExtractedId, FindMatch.Normal);
+                        var match = new SearchMatch(this.VERuleID, locationInfo, sourceCodeExtractedId, FindMatch.Items);
                         // A new SearchMatch has its MatchData filled here, so the column is always
                         // added once.
                         if (!match.MatchData.ContainsKey(selectedColumn))
@@ -302,16 +301,16 @@ WHERE NAME NOT IN (SELECT NAME FROM VENDOR WHERE NAME IS NOT NULL);     <span st
                                                     vEParserLinkBase.EndIndex == currentMatch.EndIndex)
                                     {
                                         var tableItem = vEParserLinkBase.Destination as VESqlServerItem;
-                                        if (tableItem is not null && tableItem.Parent?.Type == VEParserItemType.Table && tableItem.Parent.Children.Count > 0)
+                                        if (tableItem is not null && tableItem.Parent?.Type == VEItemType.PL_Table && tableItem.Parent.Children.Count > 0)
                                         {
                                             // Find all the columns of this table
                                             foreach (var child in tableItem.Parent.Children)
                                             {
-                                                if (child.Value.Type == VEParserItemType.Column && currentMatch.MatchData.ContainsKey(child.Value.Name))
+                                                if (child.Value.Type == VEItemType.PL_Column && currentMatch.MatchData.ContainsKey(child.Value.Name))
                                                 {
                                                     // A column with no NOT NULL constraint child is
                                                     // nullable, and only then is the match linked.
-                                                    var anyNotNull = child.Value.Children.Any(c => c.Value.Type == VEParserItemType.Constraints_Column_IsNotNull);
+                                                    var anyNotNull = child.Value.Children.Any(c => c.Value.Type == VEItemType.PL_Not_Null_Key);
                                                     if (!anyNotNull)
                                                     {
                                                         var linkCR = VECodeRuleHelper.CreateCodeRuleLink(vEParserLinkBase.Source, currentMatch, true);

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Talmerex.VisualExpert.Common.Intl;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Common;
 using System.Linq;
@@ -19,7 +18,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// case-insensitive.
         /// </summary>
         public VEPLSQLRule28()
-            : this(VERuleType.Reliability, VERuleImpactLevel.Blocker, VELanguage.PLSQL, true, VEMatchType.Normal, true, null)
+            : this(VERuleType.Bug, VERuleImpactLevel.Critical, VELanguage.Pl_Sql, true, VEMatchType.Text, true, null)
         {
             this.RemediationCost = 1;
         }
@@ -29,7 +28,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
             VERuleImpactLevel impactLevel,
             VELanguage veLanguage,
             bool active,
-            VEMatchType matchType = VEMatchType.Normal,
+            VEMatchType matchType = VEMatchType.Text,
             bool isIgnoreCase = true,
             List<string> regexPatterns = null
             )
@@ -102,7 +101,7 @@ END;");
                 }
                 if ((rule2 != null) && !foundAutonomous_transaction_key && foundCommitOrRollback)
                 {
-                    var errors = new SearchMatch(this.VERuleID, locationInfo, sourceCodeExtractedId, FindMatch.Normal);
+                    var errors = new SearchMatch(this.VERuleID, locationInfo, sourceCodeExtractedId, FindMatch.Items);
                     errors.ReferencedRule = this;
                     failResults.Add(errors);
                 }

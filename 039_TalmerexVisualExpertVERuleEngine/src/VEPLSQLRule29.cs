@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Talmerex.VisualExpert.Common;
-using Talmerex.VisualExpert.Common.Intl;
 using Talmerex.VisualExpert.Common.Model;
 using System.Linq;
 
@@ -23,7 +22,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// case-insensitive.
         /// </summary>
         public VEPLSQLRule29()
-            : this(VERuleType.Reliability, VERuleImpactLevel.Blocker, VELanguage.PLSQL, true, VEMatchType.Normal, true, null)
+            : this(VERuleType.Bug, VERuleImpactLevel.Critical, VELanguage.Pl_Sql, true, VEMatchType.Text, true, null)
         {
             this.RemediationCost = 3;
         }
@@ -33,7 +32,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
             VERuleImpactLevel impactLevel,
             VELanguage veLanguage,
             bool active,
-            VEMatchType matchType = VEMatchType.Normal,
+            VEMatchType matchType = VEMatchType.Text,
             bool isIgnoreCase = true,
             List<string> regexPatterns = null
             )
@@ -109,7 +108,7 @@ END;");
                 if(isInValidFunctionArgument(function_arguments))
 				{
 					var locationInfo = rule.SetLinkLocationInfo();
-					var errors = new SearchMatch(this.VERuleID, locationInfo, sourceCodeExtractedId, FindMatch.Normal);
+					var errors = new SearchMatch(this.VERuleID, locationInfo, sourceCodeExtractedId, FindMatch.Items);
 					errors.ReferencedRule = this;
 					failResults.Add(errors);
 				}

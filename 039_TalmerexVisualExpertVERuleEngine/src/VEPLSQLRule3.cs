@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Talmerex.VisualExpert.Common;
-using Talmerex.VisualExpert.Common.Intl;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.ParserV2.Model;
 using System.Linq;
@@ -24,7 +23,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// case-insensitive.
         /// </summary>
         public VEPLSQLRule3()
-            : this(VERuleType.Reliability, VERuleImpactLevel.Blocker, VELanguage.PLSQL, true, VEMatchType.Normal, true, null)
+            : this(VERuleType.Bug, VERuleImpactLevel.Critical, VELanguage.Pl_Sql, true, VEMatchType.Text, true, null)
         {
             this.RemediationCost = 10;
         }
@@ -34,7 +33,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
             VERuleImpactLevel impactLevel,
             VELanguage veLanguage,
             bool active,
-            VEMatchType matchType = VEMatchType.Normal,
+            VEMatchType matchType = VEMatchType.Text,
             bool isIgnoreCase = true,
             List<string> regexPatterns = null
             )
@@ -183,20 +182,20 @@ END;");
                                 if (vEParserLinkBase.EndIndex == currentMatch.EndIndex )
                                 {
                                     var tableItem = vEParserLinkBase.Destination as VESqlServerItem;
-                                    if (tableItem is not null && tableItem?.Type == VEParserItemType.Table && tableItem.Children.Count > 0)
+                                    if (tableItem is not null && tableItem?.Type == VEItemType.PL_Table && tableItem.Children.Count > 0)
                                     {
                                         // Find all the columns of this table
                                         foreach (var child in tableItem.Children ?? Enumerable.Empty<System.Collections.Generic.KeyValuePair<string, VEParserItemBase>>())
                                         {
-                                            if (child.Value.Type == VEParserItemType.Column)
+                                            if (child.Value.Type == VEItemType.PL_Column)
                                             {
-                                                var anyNotNull = child.Value.Children.Any(c => c.Value.Type == VEParserItemType.Constraints_Column_IsNotNull);
+                                                var anyNotNull = child.Value.Children.Any(c => c.Value.Type == VEItemType.PL_Not_Null_Key);
                                                 // A NOT NULL column that is absent from the insert's
                                                 // column list gets a code-rule link, once per
                                                 // missing column.
                                                 if (anyNotNull && !currentMatch.MatchData.ContainsKey(child.Value.Name))
                                                 {
-                                                    var linkCR = VECodeRuleHelper.CreateCodeRuleLink(vEParserLinkBase, child.Value.Name, currentMatch, true);
+                                                    VECodeRuleHelper.CreateCodeRuleLink(vEParserLinkBase, child.Value.Name, currentMatch, true);
                                                 }
                                             }
                                         }

@@ -16,13 +16,13 @@ namespace Talmerex.VisualExpert.VERuleEngine
             get { return "Functions should end with RETURN statements"; }
         }
 
-        public VEPLSQLRule30() :this(VERuleType.Structure, VERuleImpactLevel.Normal, VELanguage.PLSQL, true)
+        public VEPLSQLRule30() :this(VERuleType.Maintainability, VERuleImpactLevel.Minor, VELanguage.Pl_Sql, true)
         {
             base.RemediationCost = 1;
         }
 
         public VEPLSQLRule30(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, 
-            bool active, VEMatchType matchType = VEMatchType.REGEX, 
+            bool active, VEMatchType matchType = VEMatchType.Regex, 
             bool isIgnoreCase = true, List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
@@ -121,7 +121,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
                         // The fail result points at the end token of the function, where the
                         // missing RETURN would be expected.
                         var locationInfo = VERuleExtensions.SetEndTokenLinkLocationInfo(rule);
-                        var searchResult = new SearchMatch(VERuleID, locationInfo, sourceCodeExtractedId, FindMatch.Code);
+                        var searchResult = new SearchMatch(VERuleID, locationInfo, sourceCodeExtractedId, FindMatch.Items);
                         searchResult.ReferencedRule = this;
                         failResults.Add(searchResult);
                     }

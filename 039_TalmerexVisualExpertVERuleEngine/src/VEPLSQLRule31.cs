@@ -23,13 +23,13 @@ namespace Talmerex.VisualExpert.VERuleEngine
         }
 
         public VEPLSQLRule31()
-            : this(VERuleType.Structure, VERuleImpactLevel.Normal, VELanguage.PLSQL, true)
+            : this(VERuleType.Maintainability, VERuleImpactLevel.Minor, VELanguage.Pl_Sql, true)
         {
             base.RemediationCost = 5;
         }
 
         public VEPLSQLRule31(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage,
-            bool active, VEMatchType matchType = VEMatchType.REGEX,
+            bool active, VEMatchType matchType = VEMatchType.Regex,
             bool isIgnoreCase = true, List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
@@ -210,7 +210,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
 
         private void SetFailResults(VELocationInfo locationInfo, List<SearchMatch> failResults, int sourceCodeExtractedId)
         {
-            var searchResult = new SearchMatch(VERuleID, locationInfo, sourceCodeExtractedId, FindMatch.Code);
+            var searchResult = new SearchMatch(VERuleID, locationInfo, sourceCodeExtractedId, FindMatch.Items);
             searchResult.ReferencedRule = this;
             failResults.Add(searchResult);
         }

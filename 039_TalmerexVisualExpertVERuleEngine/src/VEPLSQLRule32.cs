@@ -22,13 +22,13 @@ namespace Talmerex.VisualExpert.VERuleEngine
             get { return "Dynamically executing code is security-sensitive"; }
         }
 
-        public VEPLSQLRule32() : this(VERuleType.Security, VERuleImpactLevel.Normal, VELanguage.PLSQL, true)
+        public VEPLSQLRule32() : this(VERuleType.Vulnerability, VERuleImpactLevel.Minor, VELanguage.Pl_Sql, true)
         {
             base.RemediationCost = 5;
         }
 
         public VEPLSQLRule32(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage,
-            bool active, VEMatchType matchType = VEMatchType.REGEX,
+            bool active, VEMatchType matchType = VEMatchType.Regex,
             bool isIgnoreCase = true, List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
@@ -255,7 +255,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
 
         private void SetFailResults(VELocationInfo locationInfo, List<SearchMatch> failResults, int sourceCodeExtractedId)
         {
-            var searchResult = new SearchMatch(VERuleID, locationInfo, sourceCodeExtractedId, FindMatch.Code);
+            var searchResult = new SearchMatch(VERuleID, locationInfo, sourceCodeExtractedId, FindMatch.Items);
             searchResult.ReferencedRule = this;
             failResults.Add(searchResult);
         }

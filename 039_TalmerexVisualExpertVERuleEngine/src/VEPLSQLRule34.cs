@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Talmerex.VisualExpert.Common;
-using Talmerex.VisualExpert.ParserV3;
 
 namespace Talmerex.VisualExpert.VERuleEngine
 {
@@ -20,13 +19,13 @@ namespace Talmerex.VisualExpert.VERuleEngine
         }
 
         public VEPLSQLRule34()
-            :this(VERuleType.VEBestPracticeRule, VERuleImpactLevel.VELow, VELanguage.PLSQL, true, VEMatchType.VEMatcheRegEx, true, null)
+            :this(VERuleType.Maintainability, VERuleImpactLevel.Low, VELanguage.Pl_Sql, true, VEMatchType.Regex, true, null)
         {
             this.TechDebt = 5;
         }
 
         public VEPLSQLRule34(VERuleType cateotry, VERuleImpactLevel impactLevel,
-            VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.VEMatcheRegEx,
+            VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Regex,
             bool isIgnoreCase = true, List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType,
                   isIgnoreCase, regexPatterns)

@@ -23,12 +23,12 @@ namespace Talmerex.VisualExpert.VERuleEngine
                 return "EXCEPTION_INIT -20,NNN calls should be centralized";
             }
         }
-        public VEPLSQLRule39() : this(VERuleType.Blocker, VERuleImpactLevel.High, VELanguage.PLSQL, true)
+        public VEPLSQLRule39() : this(VERuleType.Bug, VERuleImpactLevel.Major, VELanguage.Pl_Sql, true)
         {
             TechDebt = 2;
         }
 
-        public VEPLSQLRule39(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.BeginsWith, bool isIgnoreCase = true, List<string> regexPatterns = null)
+        public VEPLSQLRule39(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
         }

@@ -20,12 +20,12 @@ namespace Talmerex.VisualExpert.VERuleEngine
             }
         }
         
-        public VEPLSQLRule4() : this(VERuleType.Bug, VERuleImpactLevel.High, VELanguage.PLSQL, true)
+        public VEPLSQLRule4() : this(VERuleType.Bug, VERuleImpactLevel.Major, VELanguage.Pl_Sql, true)
         {
             RemediationCost = 2;
         }
 
-        public VEPLSQLRule4(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.BeginsWith, bool isIgnoreCase = true, List<string> regexPatterns = null)
+        public VEPLSQLRule4(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
         }

@@ -17,12 +17,12 @@ namespace Talmerex.VisualExpert.VERuleEngine
             }
         }
 
-        public VEPLSQLRule40() : this(VERuleType.Blocker, VERuleImpactLevel.High, VELanguage.PLSQL, true)
+        public VEPLSQLRule40() : this(VERuleType.Bug, VERuleImpactLevel.Major, VELanguage.Pl_Sql, true)
         {
             TechDebt = 1;
         }
 
-        public VEPLSQLRule40(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.BeginsWith, bool isIgnoreCase = true, List<string> regexPatterns = null)
+        public VEPLSQLRule40(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
         }

@@ -28,13 +28,13 @@ namespace Talmerex.VisualExpert.VERuleEngine
         #region Constructors
 
         public VEPLSQLRule44()
-            : this(VERuleType.MAINTAINABILITY, VERuleImpactLevel.INFO, VELanguage.OracleStoreProcedure, true)
+            : this(VERuleType.Maintainability, VERuleImpactLevel.Information, VELanguage.Pl_Sql, true)
         {
             this.MAXDEEPLEVEL = 4;
             this.TechDebt = 5;
         }
 
-        public VEPLSQLRule44(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.String, bool isIgnoreCase = true, List<string> regexPatterns = null)
+        public VEPLSQLRule44(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
         }

@@ -24,12 +24,12 @@ namespace Talmerex.VisualExpert.VERuleEngine
         #region Constructors
 
         public VEPLSQLRule45()
-            : this(VERuleType.MAINTAINABILITY, VERuleImpactLevel.MINOR, VELanguage.OracleStoreProcedure, true)
+            : this(VERuleType.Maintainability, VERuleImpactLevel.Minor, VELanguage.Pl_Sql, true)
         {
             this.TechDebt = 2;
         }
 
-        public VEPLSQLRule45(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.String, bool isIgnoreCase = true, List<string> regexPatterns = null)
+        public VEPLSQLRule45(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
         }

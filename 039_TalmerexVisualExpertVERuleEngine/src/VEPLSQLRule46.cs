@@ -30,13 +30,13 @@ namespace Talmerex.VisualExpert.VERuleEngine
         #region Constructors
 
         public VEPLSQLRule46()
-            : this(VERuleType.MAINTAINABILITY, VERuleImpactLevel.CRITICAL, VELanguage.OracleStoreProcedure, true)
+            : this(VERuleType.Maintainability, VERuleImpactLevel.Critical, VELanguage.Pl_Sql, true)
         {
             this.MAXLENGTH = 3;
             this.TechDebt = 3;
         }
 
-        public VEPLSQLRule46(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.String, bool isIgnoreCase = true, List<string> regexPatterns = null)
+        public VEPLSQLRule46(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
         }

@@ -6,7 +6,6 @@ namespace Talmerex.VisualExpert.VERuleEngine
 
     using Talmerex.VisualExpert.Common;
     using Talmerex.VisualExpert.Common.Model;
-    using Talmerex.VisualExpert.Common.Rule;
     using Talmerex.VisualExpert.ParserV2.Model;
 
     /// <summary>
@@ -27,13 +26,13 @@ namespace Talmerex.VisualExpert.VERuleEngine
         #region Constructors
 
         public VEPLSQLRule48()
-            : this(VERuleType.BUG, VERuleImpactLevel.INFO, VELanguage.OracleStoreProcedure, true)
+            : this(VERuleType.Bug, VERuleImpactLevel.Information, VELanguage.Pl_Sql, true)
         {
             // This sets RemediationCost, not TechDebt as several other rules do.
             this.RemediationCost = 3;
         }
 
-        public VEPLSQLRule48(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.String, bool isIgnoreCase = true, List<string> regexPatterns = null)
+        public VEPLSQLRule48(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
         }

@@ -24,12 +24,12 @@ namespace Talmerex.VisualExpert.VERuleEngine
         #region Constructors
 
         public VEPLSQLRule49()
-            : this(VERuleType.BUG, VERuleImpactLevel.INFO, VELanguage.OracleStoreProcedure, true)
+            : this(VERuleType.Bug, VERuleImpactLevel.Information, VELanguage.Pl_Sql, true)
         {
             this.RemediationCost = 2;
         }
 
-        public VEPLSQLRule49(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.String, bool isIgnoreCase = true, List<string> regexPatterns = null)
+        public VEPLSQLRule49(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
         }

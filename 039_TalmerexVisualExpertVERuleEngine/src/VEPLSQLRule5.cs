@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Talmerex.VisualExpert.Common;
-using Talmerex.VisualExpert.ParserV3;
 
 namespace Talmerex.VisualExpert.VERuleEngine
 {      
@@ -12,7 +11,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
    /// </summary>
    public class VEPLSQLRule5 : VECodeRule
    {      
-         public VEPLSQLRule5() : this(VERuleType.Effective, VERuleImpactLevel.Error, VELanguage.PLSQL, true)
+         public VEPLSQLRule5() : this(VERuleType.Maintainability, VERuleImpactLevel.Major, VELanguage.Pl_Sql, true)
          {
 	          RemediationCost = 3;
          }
@@ -76,7 +75,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
                    if (!CheckVariableSizeSpecify(contents, rule.Parent))
                    {
                         VELocationInfo locationInfo = rule.Parent.SetLinkLocationInfo();
-                        SearchMatch searchMatch = new SearchMatch(VERuleID, locationInfo, sourceCodeExtractedId, FindMatch.Sample);
+                        SearchMatch searchMatch = new SearchMatch(VERuleID, locationInfo, sourceCodeExtractedId, FindMatch.Items);
                         searchMatch.ReferencedRule = this;
                         failResults.Add(searchMatch);
                    }

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using Talmerex.VisualExpert.Common;
-using Talmerex.VisualExpert.ParserV3;
 
 namespace Talmerex.VisualExpert.VERuleEngine
 {
@@ -18,7 +17,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
 
 		public const string Then_key = "then_key";
 
-		public VEPLSQLRule50() : this(VERuleType.Effective, VERuleImpactLevel.Warning, VELanguage.PLSQL, true)
+		public VEPLSQLRule50() : this(VERuleType.Maintainability, VERuleImpactLevel.Minor, VELanguage.Pl_Sql, true)
 		{
 			RemediationCost = 3;      
 		}
@@ -250,7 +249,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
 
       private void SetFailResult(VELocationInfo locationInfo, List<SearchMatch> failResults, int sourceCodeExtractedId)
       {
-			SearchMatch searchMatch = new SearchMatch(VERuleID, locationInfo, sourceCodeExtractedId, FindMatch.Sample);
+			SearchMatch searchMatch = new SearchMatch(VERuleID, locationInfo, sourceCodeExtractedId, FindMatch.Items);
 			searchMatch.ReferencedRule = this;
 			failResults.Add(searchMatch);
 		}

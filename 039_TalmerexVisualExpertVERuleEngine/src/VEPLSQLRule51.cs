@@ -1,11 +1,8 @@
-using Talmerex.VisualExpert.Common.Extensions;
-using Talmerex.VisualExpert.Common.Interface;
+using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Common.Tools;
 using Talmerex.VisualExpert.Engine.Tools;
 using Talmerex.VisualExpert.ParserV2.Model;
-using Talmerex.VisualExpert.VisualPro.Common;
-using Talmerex.VisualExpert.VisualPro.CoreModule.Rules;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -30,8 +27,8 @@ namespace Talmerex.VisualExpert.VERuleEngine
         }
 
         public VEPLSQLRule51()
-            : this(VERuleType.VE_DEFINITION, VERuleImpactLevel.VE_CODING_RULE_IMPACT_LEVEL_MAJOR, VELanguage.VE_LANG_PL_SQL, true
-                , VEMatchType.VE_PATTERN_MATCH
+            : this(VERuleType.Maintainability, VERuleImpactLevel.Major, VELanguage.Pl_Sql, true
+                , VEMatchType.Text
                 , true
             , null)
         {
@@ -49,7 +46,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// <param name="matchType">matchtype</param>
         /// <param name="isIgnoreCase">is ignore case to search</param>
         /// <param name="regexPatterns">regex pattern</param>
-        public VEPLSQLRule51(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.VE_PATTERN_MATCH, bool isIgnoreCase = true, List<string> regexPatterns = null): 
+        public VEPLSQLRule51(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null): 
             base(cateotry, impactLevel,veLanguage, active, matchType, isIgnoreCase,  regexPatterns)
         {
 
@@ -545,15 +542,15 @@ namespace Talmerex.VisualExpert.VERuleEngine
                                             // Only destinations whose parent is a database item
                                             // are considered. The columns are read from that
                                             // parent's children.
-                                            if (itemvarorAnother != null && itemvarorAnother.Parent != null && itemvarorAnother.Parent.Type == VEObjectTypes.VE_DATABASE && itemvarorAnother.Parent.Children.Count > 0)
+                                            if (itemvarorAnother != null && itemvarorAnother.Parent != null && itemvarorAnother.Parent.Type == VEItemType.PL_Table && itemvarorAnother.Parent.Children.Count > 0)
                                             {
                                                 foreach (KeyValuePair<string, VEParserItemBase> childItem in itemvarorAnother.Parent.Children)
                                                 {
                                                     // find columns in DDL
-                                                    if (childItem.Value.Type == VEObjectTypes.VE_TABLE_COLUMN)
+                                                    if (childItem.Value.Type == VEItemType.PL_Column)
                                                     {
                                                         // Get the column length attribute
-                                                        string fullclumnlength = childItem.Value.GetAttributeValue(VEAttributeType.LENGTH);
+                                                        string fullclumnlength = childItem.Value.GetAttributeValue(VEAttributeType.Size);
                                                         // Columns whose length cannot be parsed as a plain
                                                         // integer are skipped. For example, a length text
                                                         // such as "(30 CHAR)" fails int.TryParse.

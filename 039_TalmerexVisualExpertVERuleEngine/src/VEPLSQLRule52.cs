@@ -21,7 +21,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         }
 
         public VEPLSQLRule52()
-            : this(VERuleType.UserDefined, VERuleImpactLevel.Minor, VELanguage.PLSQL, true)
+            : this(VERuleType.Maintainability, VERuleImpactLevel.Minor, VELanguage.Pl_Sql, true)
         {
             RemediationCost = 2;   
         }
@@ -30,7 +30,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
                               VERuleImpactLevel impactLevel,
                               VELanguage veLanguage,
                               bool active,
-                              VEMatchType matchType = VEMatchType.NoMatch,
+                              VEMatchType matchType = VEMatchType.Text,
                               bool isIgnoreCase = true,
                               List<string> regexPatterns = null)
             : base( cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)

@@ -25,7 +25,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         }
 
 		public VEPLSQLRule53()
-            : this(VERuleType.UserDefined, VERuleImpactLevel.Minor, VELanguage.PLSQL, true)
+            : this(VERuleType.Maintainability, VERuleImpactLevel.Minor, VELanguage.Pl_Sql, true)
         {
             RemediationCost = 1;   
         }
@@ -34,7 +34,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
                               VERuleImpactLevel impactLevel,
                               VELanguage veLanguage,
                               bool active,
-                              VEMatchType matchType = VEMatchType.NoMatch,
+                              VEMatchType matchType = VEMatchType.Text,
                               bool isIgnoreCase = true,
                               List<string> regexPatterns = null)
             : base( cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)

@@ -28,9 +28,9 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// <summary>
         /// Constructor
         /// </summary>
-        public VEPLSQLRule56() : this(VERuleType.NonCompliant,
-                                      VERuleImpactLevel.Important,
-                                      VELanguage.PLSQL,
+        public VEPLSQLRule56() : this(VERuleType.Maintainability,
+                                      VERuleImpactLevel.Major,
+                                      VELanguage.Pl_Sql,
                                       true)
         {
             // Setting the cost here means only the parameterless constructor sets RemediationCost;
@@ -48,7 +48,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// <param name="matchType">Match type</param>
         /// <param name="isIgnoreCase">if set to <c>true</c> [is ignore case].</param>
         /// <param name="regexPatterns">The regex patterns.</param>
-        public VEPLSQLRule56(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.ExactMatch, bool isIgnoreCase = true, List<string> regexPatterns = null)
+        public VEPLSQLRule56(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         { }
 
@@ -158,7 +158,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
                         string.Equals(secondExpressionContent, NULL, StringComparison.OrdinalIgnoreCase))
                     {
                         VELocationInfo locationInfo = rule.SetLinkLocationInfo();
-                        SearchMatch searchMatch = new SearchMatch(this.VERuleID, locationInfo, sourceCodeExtractedId, FindMatch.None);
+                        SearchMatch searchMatch = new SearchMatch(this.VERuleID, locationInfo, sourceCodeExtractedId, FindMatch.Items);
                         searchMatch.ReferencedRule = this;
 
                         failResults.Add(searchMatch);
@@ -167,7 +167,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
                              string.Equals(secondExpressionContent, "''", StringComparison.OrdinalIgnoreCase))
                     {
                         VELocationInfo locationInfo = rule.SetLinkLocationInfo();
-                        SearchMatch searchMatch = new SearchMatch(this.VERuleID, locationInfo, sourceCodeExtractedId, FindMatch.None);
+                        SearchMatch searchMatch = new SearchMatch(this.VERuleID, locationInfo, sourceCodeExtractedId, FindMatch.Items);
                         searchMatch.ReferencedRule = this;
 
                         failResults.Add(searchMatch);

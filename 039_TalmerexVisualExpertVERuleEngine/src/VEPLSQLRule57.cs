@@ -33,9 +33,9 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// <summary>
         /// Constructor
         /// </summary>
-        public VEPLSQLRule57() : this(VERuleType.NonCompliant,
-                                      VERuleImpactLevel.Important,
-                                      VELanguage.PLSQL,
+        public VEPLSQLRule57() : this(VERuleType.Maintainability,
+                                      VERuleImpactLevel.Major,
+                                      VELanguage.Pl_Sql,
                                       true)
         {
             this.RemediationCost = 1;
@@ -51,7 +51,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// <param name="matchType">Match type</param>
         /// <param name="isIgnoreCase">if set to <c>true</c> [is ignore case].</param>
         /// <param name="regexPatterns">The regex patterns.</param>
-        public VEPLSQLRule57(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.ExactMatch, bool isIgnoreCase = true, List<string> regexPatterns = null)
+        public VEPLSQLRule57(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         { }
 
@@ -133,7 +133,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
                     locationInfo = rule.Parent.Parent.Parent.Parent.SetLinkLocationInfo();
                 }
 
-                SearchMatch searchMatch = new SearchMatch(this.VERuleID, locationInfo, sourceCodeExtractedId, FindMatch.None);
+                SearchMatch searchMatch = new SearchMatch(this.VERuleID, locationInfo, sourceCodeExtractedId, FindMatch.Items);
                 searchMatch.ReferencedRule = this;
 
                 failResults.Add(searchMatch);

@@ -41,9 +41,9 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// <summary>
         /// Constructor
         /// </summary>
-        public VEPLSQLRule59() : this(VERuleType.NonCompliant,
-                                      VERuleImpactLevel.Important,
-                                      VELanguage.PLSQL,
+        public VEPLSQLRule59() : this(VERuleType.Maintainability,
+                                      VERuleImpactLevel.Major,
+                                      VELanguage.Pl_Sql,
                                       true)
         {
             this.RemediationCost = 1;
@@ -59,7 +59,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// <param name="matchType">Match type</param>
         /// <param name="isIgnoreCase">if set to <c>true</c> [is ignore case].</param>
         /// <param name="regexPatterns">The regex patterns.</param>
-        public VEPLSQLRule59(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.ExactMatch, bool isIgnoreCase = true, List<string> regexPatterns = null)
+        public VEPLSQLRule59(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
         }
@@ -334,7 +334,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
 
         private void SetFailResult(VELocationInfo locationInfo, List<SearchMatch> failResults, int sourceCodeExtractedId)
         {
-            SearchMatch searchMatch = new SearchMatch(this.VERuleID, locationInfo, sourceCodeExtractedId, FindMatch.None);
+            SearchMatch searchMatch = new SearchMatch(this.VERuleID, locationInfo, sourceCodeExtractedId, FindMatch.Items);
             searchMatch.ReferencedRule = this;
 
             failResults.Add(searchMatch);

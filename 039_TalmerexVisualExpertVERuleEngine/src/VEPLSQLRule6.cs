@@ -22,9 +22,9 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// <summary>
         /// Constructor
         /// </summary>
-        public VEPLSQLRule6() : this(VERuleType.NonCompliant,
+        public VEPLSQLRule6() : this(VERuleType.Maintainability,
                                       VERuleImpactLevel.Critical,
-                                      VELanguage.PLSQL,
+                                      VELanguage.Pl_Sql,
                                       true)
         {
             // This rule has a higher cost (3) and impact (Critical) than most other rules in this
@@ -42,7 +42,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// <param name="matchType">Match type</param>
         /// <param name="isIgnoreCase">if set to <c>true</c> [is ignore case].</param>
         /// <param name="regexPatterns">The regex patterns.</param>
-        public VEPLSQLRule6(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.ExactMatch, bool isIgnoreCase = true, List<string> regexPatterns = null)
+        public VEPLSQLRule6(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         { }
 
@@ -165,7 +165,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
                         // a redeclared predefined name is caught.
                         if (!VERuleHelper.IsValidExceptionName(VECodeRuleHelper.GetContent(locationInfo, contents, true)))
                         {
-                            SearchMatch searchMatch = new SearchMatch(this.VERuleID, locationInfo, sourceCodeExtractedId, FindMatch.None);
+                            SearchMatch searchMatch = new SearchMatch(this.VERuleID, locationInfo, sourceCodeExtractedId, FindMatch.Items);
                             searchMatch.ReferencedRule = this;
 
                             failResults.Add(searchMatch);

@@ -36,9 +36,9 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// <summary>
         /// Constructor
         /// </summary>
-        public VEPLSQLRule60() : this(VERuleType.NonCompliant,
-                                      VERuleImpactLevel.Important,
-                                      VELanguage.PLSQL,
+        public VEPLSQLRule60() : this(VERuleType.Maintainability,
+                                      VERuleImpactLevel.Major,
+                                      VELanguage.Pl_Sql,
                                       true)
         {
             // This rule has a remediation cost of 3, higher than most other rules in this set.
@@ -55,7 +55,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// <param name="matchType">Match type</param>
         /// <param name="isIgnoreCase">if set to <c>true</c> [is ignore case].</param>
         /// <param name="regexPatterns">The regex patterns.</param>
-        public VEPLSQLRule60(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.ExactMatch, bool isIgnoreCase = true, List<string> regexPatterns = null)
+        public VEPLSQLRule60(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         { }
         #endregion Constructors
@@ -294,7 +294,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
             // all at the same clause location.
             if (hashList.Contains(hashCode))
             {
-                SearchMatch searchMatch = new SearchMatch(this.VERuleID, locationInfo, sourceCodeExtractedId, FindMatch.None);
+                SearchMatch searchMatch = new SearchMatch(this.VERuleID, locationInfo, sourceCodeExtractedId, FindMatch.Items);
                 searchMatch.ReferencedRule = this;
 
                 failResults.Add(searchMatch);

@@ -4,7 +4,6 @@ using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.ParserManagerV2;
 using Talmerex.VisualExpert.ParserV2;
 using Talmerex.VisualExpert.ParserV2.Model;
-using Talmerex.VisualExpert.ParserV3;
 
 namespace Talmerex.VisualExpert.VERuleEngine
 {
@@ -19,7 +18,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// Constructor for VEPLSQLRule65.
         /// </summary>
         public VEPLSQLRule65()
-            : this(VERuleType.BadPractice, VERuleImpactLevel.Important, VELanguage.PLSQL, true, VEMatchType.RegularExpression, true, null)
+            : this(VERuleType.Maintainability, VERuleImpactLevel.Major, VELanguage.Pl_Sql, true, VEMatchType.Regex, true, null)
         {
             base.RemediationCost = 1;
         }
@@ -31,10 +30,10 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// <param name="impactLevel">ImpactLevel: Impact level of the rule.</param>
         /// <param name="veLanguage"> veLanguage: The language of the rule.</param>
         /// <param name="active">Active: Indicates whether the rule is active at startup.</param>
-        /// <param name="matchType"> Type of the match: Match type of the rule. Default : VEMatchType.RegularExpression</param>
+        /// <param name="matchType"> Type of the match: Match type of the rule. Default : VEMatchType.Regex</param>
         /// <param name="isIgnoreCase">IgnoreCase : Set to ignore the case. Default : true.</param>
         /// <param name="regexPatterns">List of regular expression : List of regular expression patterns .Default : null.</param>
-        public VEPLSQLRule65(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.RegularExpression, bool isIgnoreCase = true, List<string> regexPatterns = null)
+        public VEPLSQLRule65(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Regex, bool isIgnoreCase = true, List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
 

@@ -15,13 +15,13 @@ namespace Talmerex.VisualExpert.VERuleEngine
             get { return "GOTO statements should not be used"; }
         }
     
-        public VEPLSQLRule66() : this(VERuleType.Architecture, VERuleImpactLevel.Major, VELanguage.PLSQL, true) 
+        public VEPLSQLRule66() : this(VERuleType.Maintainability, VERuleImpactLevel.Major, VELanguage.Pl_Sql, true) 
         {
             TechDebt = 5;
         }
 
         public VEPLSQLRule66(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, 
-            VEMatchType matchType = VEMatchType.Contains, bool isIgnoreCase = true, List<string> regexPatterns = null)
+            VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
 

@@ -18,13 +18,13 @@ namespace Talmerex.VisualExpert.VERuleEngine
             get { return "TO_NUMBER should be used with a format model"; }
         }
 
-        public VEPLSQLRule67() : this(VERuleType.Architecture, VERuleImpactLevel.Major, VELanguage.PLSQL, true) 
+        public VEPLSQLRule67() : this(VERuleType.Maintainability, VERuleImpactLevel.Major, VELanguage.Pl_Sql, true) 
         {
             TechDebt = 2;
         }
 
         public VEPLSQLRule67(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, 
-            VEMatchType matchType = VEMatchType.Contains, bool isIgnoreCase = true, List<string> regexPatterns = null)
+            VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
 

@@ -18,13 +18,13 @@ namespace Talmerex.VisualExpert.VERuleEngine
             get { return "FUNCTIONS should not have OUT parameters"; }
         }
 
-        public VEPLSQLRule69() : this(VERuleType.Architecture, VERuleImpactLevel.Major, VELanguage.PLSQL, true) 
+        public VEPLSQLRule69() : this(VERuleType.Maintainability, VERuleImpactLevel.Major, VELanguage.Pl_Sql, true) 
         {
             TechDebt = 2;
         }
 
         public VEPLSQLRule69(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, 
-            VEMatchType matchType = VEMatchType.Contains, bool isIgnoreCase = true, List<string> regexPatterns = null)
+            VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
 

@@ -17,13 +17,13 @@ namespace Talmerex.VisualExpert.VERuleEngine
             get { return "NOT NULL variables should be initialized"; }
         }
 
-        public VEPLSQLRule7() : this(VERuleType.Reliability, VERuleImpactLevel.Critical, VELanguage.PLSQL, true) 
+        public VEPLSQLRule7() : this(VERuleType.Bug, VERuleImpactLevel.Critical, VELanguage.Pl_Sql, true) 
         {
             RemediationCost = 2;
         }
 
         public VEPLSQLRule7(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, 
-            VEMatchType matchType = VEMatchType.Contains, bool isIgnoreCase = true, List<string> regexPatterns = null)
+            VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
 

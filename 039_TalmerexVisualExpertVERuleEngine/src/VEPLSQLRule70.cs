@@ -18,13 +18,13 @@ namespace Talmerex.VisualExpert.VERuleEngine
             get { return "Variables should be nullable"; }
         }
 
-        public VEPLSQLRule70() : this(VERuleType.Architecture, VERuleImpactLevel.Major, VELanguage.PLSQL, true) 
+        public VEPLSQLRule70() : this(VERuleType.Maintainability, VERuleImpactLevel.Major, VELanguage.Pl_Sql, true) 
         {
             TechDebt = 1;
         }
 
         public VEPLSQLRule70(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, 
-            VEMatchType matchType = VEMatchType.Contains, bool isIgnoreCase = true, List<string> regexPatterns = null)
+            VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
 

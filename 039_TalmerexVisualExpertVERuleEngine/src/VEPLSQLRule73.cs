@@ -1,5 +1,4 @@
 using Talmerex.VisualExpert.Common;
-using Talmerex.VisualExpert.ParserV3;
 using System;
 using System.Collections.Generic;
 
@@ -14,13 +13,13 @@ namespace Talmerex.VisualExpert.VERuleEngine
         public const string Data_manipulation_language_statements = "data_manipulation_language_statements";
         public override string Description => "FORALL should be used";
         public VEPLSQLRule73()
-            : this(VERuleType.BestPractices, VERuleImpactLevel.Suggestion, VELanguage.PLCode, true)
+            : this(VERuleType.Maintainability, VERuleImpactLevel.Low, VELanguage.Pl_Sql, true)
         {
             this.TechDebt = 5;
         }
 
         public VEPLSQLRule73(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active,
-            VEMatchType matchType = VEMatchType.Search, bool isIgnoreCase = true, List<string> regexPatterns = null)
+            VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
         }

@@ -1,8 +1,6 @@
 using Talmerex.VisualExpert.Common;
-using Talmerex.VisualExpert.ParserV3;
 using System;
 using System.Collections.Generic;
-using Talmerex.VisualExpert.SourceBrowser;
 
 
 
@@ -21,13 +19,13 @@ namespace Talmerex.VisualExpert.VERuleEngine
         public override string Description => "FETCH ... BULK COLLECT INTO should be used";
 
         public VEPLSQLRule74()
-            : this(VERuleType.BestPractices, VERuleImpactLevel.Suggestion, VELanguage.PLCode, true)
+            : this(VERuleType.Maintainability, VERuleImpactLevel.Low, VELanguage.Pl_Sql, true)
         {
             this.TechDebt = 5;
         }
 
         public VEPLSQLRule74(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active,
-            VEMatchType matchType = VEMatchType.Search, bool isIgnoreCase = true, List<string> regexPatterns = null)
+            VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
         }

@@ -1,9 +1,7 @@
 using Talmerex.VisualExpert.Common;
-using Talmerex.VisualExpert.ParserV3;
 using System;
 using System.Collections.Generic;
 
-using Talmerex.VisualExpert.SourceBrowser;
 
 
 
@@ -18,13 +16,13 @@ namespace Talmerex.VisualExpert.VERuleEngine
         public override string Description => "Column aliases should be defined using AS";
 
         public VEPLSQLRule75()
-            : this(VERuleType.BestPractices, VERuleImpactLevel.Suggestion, VELanguage.PLCode, true)
+            : this(VERuleType.Maintainability, VERuleImpactLevel.Low, VELanguage.Pl_Sql, true)
         {
             this.TechDebt = 1;
         }
 
         public VEPLSQLRule75(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active,
-            VEMatchType matchType = VEMatchType.Search, bool isIgnoreCase = true, List<string> regexPatterns = null)
+            VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
         }

@@ -1,10 +1,8 @@
 using Talmerex.VisualExpert.Common;
-using Talmerex.VisualExpert.ParserV3;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 
-using Talmerex.VisualExpert.SourceBrowser;
 
 
 
@@ -19,13 +17,13 @@ namespace Talmerex.VisualExpert.VERuleEngine
 		public override string Description => "Procedures and functions should be encapsulated in packages";
 
         public VEPLSQLRule76()
-            : this(VERuleType.BestPractices, VERuleImpactLevel.Suggestion, VELanguage.PLCode, true)
+            : this(VERuleType.Maintainability, VERuleImpactLevel.Low, VELanguage.Pl_Sql, true)
         {
             this.TechDebt = 5;
         }
 
         public VEPLSQLRule76(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active,
-            VEMatchType matchType = VEMatchType.Search, bool isIgnoreCase = true, List<string> regexPatterns = null)
+            VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
         }

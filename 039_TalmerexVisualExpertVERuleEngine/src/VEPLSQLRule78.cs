@@ -24,13 +24,13 @@ namespace Talmerex.VisualExpert.VERuleEngine
         public override string Description => "EXECUTE IMMEDIATE should be used instead of DBMS_SQL procedure calls";
 
         public VEPLSQLRule78()
-            : this(VERuleType.Standard, VERuleImpactLevel.Info, VELanguage.PLSQL, true)
+            : this(VERuleType.Maintainability, VERuleImpactLevel.Information, VELanguage.Pl_Sql, true)
         {
             this.TechDebt = 3;
         }
         public VEPLSQLRule78(VERuleType cateotry,
           VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active,
-          VEMatchType matchType = VEMatchType.RegularExpression, bool isIgnoreCase = true, List<string> regexPatterns = null)
+          VEMatchType matchType = VEMatchType.Regex, bool isIgnoreCase = true, List<string> regexPatterns = null)
           : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
         }

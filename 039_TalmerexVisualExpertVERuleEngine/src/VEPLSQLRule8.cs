@@ -16,13 +16,13 @@ namespace Talmerex.VisualExpert.VERuleEngine
         public override string Description => "NCHAR and NVARCHAR2 declarations should not specify BYTE length semantics";
 
         public VEPLSQLRule8()
-            : this(VERuleType.Reliability, VERuleImpactLevel.Low, VELanguage.PLSQL, true)
+            : this(VERuleType.Bug, VERuleImpactLevel.Low, VELanguage.Pl_Sql, true)
         {
             this.RemediationCost = 1;
         }
         public VEPLSQLRule8(VERuleType cateotry,
           VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active,
-          VEMatchType matchType = VEMatchType.RegularExpression, bool isIgnoreCase = true, List<string> regexPatterns = null)
+          VEMatchType matchType = VEMatchType.Regex, bool isIgnoreCase = true, List<string> regexPatterns = null)
           : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
         }

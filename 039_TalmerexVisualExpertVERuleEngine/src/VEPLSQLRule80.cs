@@ -13,13 +13,13 @@ namespace Talmerex.VisualExpert.VERuleEngine
         public override string Description => "END statements of labeled loops should be labeled";
 
         public VEPLSQLRule80()
-            : this(VERuleType.Standard, VERuleImpactLevel.Info, VELanguage.PLSQL, true)
+            : this(VERuleType.Maintainability, VERuleImpactLevel.Information, VELanguage.Pl_Sql, true)
         {
             this.TechDebt = 1;
         }
         public VEPLSQLRule80(VERuleType cateotry,
           VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active,
-          VEMatchType matchType = VEMatchType.RegularExpression, bool isIgnoreCase = true, List<string> regexPatterns = null)
+          VEMatchType matchType = VEMatchType.Regex, bool isIgnoreCase = true, List<string> regexPatterns = null)
           : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
         }

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Talmerex.VisualExpert.Common;
-using Talmerex.VisualExpert.ParserV3;
 
 namespace Talmerex.VisualExpert.VERuleEngine
 {
@@ -15,12 +14,12 @@ namespace Talmerex.VisualExpert.VERuleEngine
 
         public override string Description => "FOR loop end conditions should not be hard - coded";
 
-        public VEPLSQLRule83() : this(VERuleType.Maintainability, VERuleImpactLevel.Low, VELanguage.PLSQL, true)
+        public VEPLSQLRule83() : this(VERuleType.Maintainability, VERuleImpactLevel.Low, VELanguage.Pl_Sql, true)
         {
             TechDebt = 2;
         }
 
-        public VEPLSQLRule83(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.RuleName, bool isIgnoreCase = true, List<string> regexPatterns = null) : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
+        public VEPLSQLRule83(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null) : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
         }
 

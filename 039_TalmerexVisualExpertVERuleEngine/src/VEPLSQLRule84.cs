@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Talmerex.VisualExpert.Common;
-using Talmerex.VisualExpert.ParserV3;
 
 namespace Talmerex.VisualExpert.VERuleEngine
 {
@@ -21,7 +20,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
 
         public override string Description => "Large item lists should not be used with IN clauses";
 
-        public VEPLSQLRule84() : this(VERuleType.Maintainability, VERuleImpactLevel.Low, VELanguage.PLSQL, true)
+        public VEPLSQLRule84() : this(VERuleType.Maintainability, VERuleImpactLevel.Low, VELanguage.Pl_Sql, true)
         {
             // This default is set only by the parameterless constructor; the other constructor
             // leaves the limit at 0, which flags any IN list that has at least one item.
@@ -29,7 +28,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
             TechDebt = 5;
         }
 
-        public VEPLSQLRule84(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.RuleName, bool isIgnoreCase = true, List<string> regexPatterns = null) : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
+        public VEPLSQLRule84(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null) : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
         }
         public override List<string> Doc_GetNonCompliantCode() 

@@ -24,7 +24,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         }
 
         public VEPLSQLRule9()
-            : this(VERuleType.Bug, VERuleImpactLevel.High, VELanguage.PLSQL, true, VEMatchType.Regex)
+            : this(VERuleType.Bug, VERuleImpactLevel.Major, VELanguage.Pl_Sql, true, VEMatchType.Regex)
         {
             this.RemediationCost = 1;
         }

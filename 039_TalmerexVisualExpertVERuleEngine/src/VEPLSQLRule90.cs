@@ -27,7 +27,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// line.
         /// </summary>
         public VEPLSQLRule90()
-            : this(VERuleType.CodeSmell, VERuleImpactLevel.Low, VELanguage.PLSQL, true, VEMatchType.MultiLineRegex, true,
+            : this(VERuleType.Maintainability, VERuleImpactLevel.Low, VELanguage.Pl_Sql, true, VEMatchType.Regex, true,
                                new List<string>()
                                    {
                                        "[^\r|^\n]+",

@@ -20,7 +20,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         }
 
         public VEPLSQLRule91()
-            : this(VERuleType.CodeSmell, VERuleImpactLevel.Low, VELanguage.PLSQL, true, VEMatchType.Regex)
+            : this(VERuleType.Maintainability, VERuleImpactLevel.Low, VELanguage.Pl_Sql, true, VEMatchType.Regex)
         {
             this.TechDebt = 3;
         }

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Common.Code_Rule_Engine;
-using SearchResult = Talmerex.VisualExpert.Common.Search_Engine.SearchResult;
 
 namespace Talmerex.VisualExpert.VERuleEngine
 {
@@ -26,12 +25,12 @@ namespace Talmerex.VisualExpert.VERuleEngine
         ///     default constructor.
         /// </summary>
         public VEPLSQLRule93()
-            : this(VERuleType.DesignTime, VERuleImpactLevel.Low, VELanguage.PlSql, true)
+            : this(VERuleType.Maintainability, VERuleImpactLevel.Low, VELanguage.Pl_Sql, true)
         {
             TechDebt = 2;
         }
 
-        public VEPLSQLRule93(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Contains, bool isIgnoreCase = true, List<string> regexPatterns = null)
+        public VEPLSQLRule93(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
         }
@@ -109,7 +108,7 @@ ORDER BY CREDIT_LIMIT ASC; <span style=""color:#008000;"";><b>--Compliant code (
                             // The location is taken from the whole clause, so two numeric elements
                             // in one clause give two results at the same place.
                             var locationInfo = rule.SetLinkLocationInfo();
-                            var failResult = new SearchMatch(VERuleID, locationInfo, sourceCodeExtractedId, FindMatch.Regex) { ReferencedRule = this };
+                            var failResult = new SearchMatch(VERuleID, locationInfo, sourceCodeExtractedId, FindMatch.Items) { ReferencedRule = this };
                             failResults.Add(failResult);
                         }
                     }

@@ -27,7 +27,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         ///     default constructor.
         /// </summary>
         public VEPLSQLRule95()
-            : this(VERuleType.DesignTime, VERuleImpactLevel.Low, VELanguage.PlSql, true)
+            : this(VERuleType.Maintainability, VERuleImpactLevel.Low, VELanguage.Pl_Sql, true)
         {
             // With the default of 3, four tables fail and three pass, which matches the four-table
             // examples in the docs.
@@ -35,7 +35,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
             TechDebt = 5;
         }
 
-        public VEPLSQLRule95(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Contains, bool isIgnoreCase = true, List<string> regexPatterns = null)
+        public VEPLSQLRule95(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
         }
@@ -120,7 +120,7 @@ ORDER BY p.Name, v.Name, ad.State;", MAXIMUMNUMBERJOINEDTABLES));
                             locationInfo = rule.SetLinkLocationInfo();
                         }
                     
-                        var failResult = new SearchMatch(VERuleID, locationInfo, sourceCodeExtractedId, FindMatch.Regex) { ReferencedRule = this };
+                        var failResult = new SearchMatch(VERuleID, locationInfo, sourceCodeExtractedId, FindMatch.Items) { ReferencedRule = this };
                         failResults.Add(failResult);
                     }
                 }         

@@ -61,13 +61,13 @@ namespace Talmerex.VisualExpert.VERuleEngine
         ///     default constructor.
         /// </summary>
         public VEPLSQLRule96()
-            : this(VERuleType.DesignTime, VERuleImpactLevel.Low, VELanguage.PlSql, true)
+            : this(VERuleType.Maintainability, VERuleImpactLevel.Low, VELanguage.Pl_Sql, true)
         {
             SetParameter(new VEPLSQLRule96Parameters());
             TechDebt = 5;
         }
 
-        public VEPLSQLRule96(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Contains, bool isIgnoreCase = true, List<string> regexPatterns = null)
+        public VEPLSQLRule96(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
         }
@@ -185,7 +185,7 @@ END GetFullName");
                                 // keeps it to a single result per name.
                                 if (regMatch != null && !regMatch.Success)
                                 {
-                                    var failResult = new SearchMatch(VERuleID, locationInfo, sourceCodeExtractedId, FindMatch.Regex) { ReferencedRule = this };
+                                    var failResult = new SearchMatch(VERuleID, locationInfo, sourceCodeExtractedId, FindMatch.Items) { ReferencedRule = this };
                                     failResults.Add(failResult);
                                     break;
                                 }

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Common.Code_Rule_Engine;
-using SearchResult = Talmerex.VisualExpert.Common.Search_Engine.SearchResult;
 
 namespace Talmerex.VisualExpert.VERuleEngine
 {
@@ -25,12 +24,12 @@ namespace Talmerex.VisualExpert.VERuleEngine
         ///     default constructor.
         /// </summary>
         public VEPLSQLRule97()
-            : this(VERuleType.DesignTime, VERuleImpactLevel.Low, VELanguage.PlSql, true)
+            : this(VERuleType.Maintainability, VERuleImpactLevel.Low, VELanguage.Pl_Sql, true)
         {
             TechDebt = 3;
         }
 
-        public VEPLSQLRule97(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Contains, bool isIgnoreCase = true, List<string> regexPatterns = null)
+        public VEPLSQLRule97(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
         }
@@ -148,7 +147,7 @@ FROM
 
         private void SetFailResults(VELocationInfo locationInfo, List<SearchMatch> failResults, int sourceCodeExtractedId)
         {
-            var failResult = new SearchMatch(VERuleID, locationInfo, sourceCodeExtractedId, FindMatch.Regex) { ReferencedRule = this };
+            var failResult = new SearchMatch(VERuleID, locationInfo, sourceCodeExtractedId, FindMatch.Items) { ReferencedRule = this };
             failResults.Add(failResult);
         }
 

@@ -1,13 +1,9 @@
 using System;
 using System.Linq;
 
-using Talmerex.VisualExpert.Analysis.Matching;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.ParserManagerV2;
-using Talmerex.VisualExpert.ParserManagerV2.Linq;
 using Talmerex.VisualExpert.ParserV2.Model;
-using Talmerex.VisualExpert.ParserV2.PowerBuilderParserV2;
-using Talmerex.VisualExpert.ParserV3.PowerBuilder.Vx;
 
 namespace Talmerex.VisualExpert.VERuleEngine
 {

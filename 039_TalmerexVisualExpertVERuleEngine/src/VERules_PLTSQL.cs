@@ -14,12 +14,12 @@ namespace Talmerex.VisualExpert.VERuleEngine
         public override string Description => "SYNCHRONIZE should not be used";
 
         public VEPLSQLRule133()
-            :this(VERuleType.Reliability, VERuleImpactLevel.NONE, VELanguage.PLTSQL_Version1, true, VEMatchType.TextString, true, null)
+            :this(VERuleType.Bug, VERuleImpactLevel.Information, VELanguage.Pl_Sql, true, VEMatchType.Text, true, null)
         {
             RemediationCost = 1;
         }
 
-        public VEPLSQLRule133(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.TextString, bool isIgnoreCase = true, List<string> regexPatterns = null)
+        public VEPLSQLRule133(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null)
            : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns) { }
 
         public override List<string> Doc_GetNonCompliantCode()
@@ -111,12 +111,12 @@ namespace Talmerex.VisualExpert.VERuleEngine
         public override string Description => "Global public variables should not be defined";
 
         public VEPLSQLRule134()
-            : this(VERuleType.CodeSmells, VERuleImpactLevel.NONE, VELanguage.PLTSQL_Version1, true, VEMatchType.TextString, true, null)
+            : this(VERuleType.Maintainability, VERuleImpactLevel.Information, VELanguage.Pl_Sql, true, VEMatchType.Text, true, null)
         {
             TechDebt = 5;
         }
 
-        public VEPLSQLRule134(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.TextString, bool isIgnoreCase = true, List<string> regexPatterns = null)
+        public VEPLSQLRule134(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null)
            : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns) { }
 
         public override List<string> Doc_GetNonCompliantCode()
@@ -240,12 +240,12 @@ namespace Talmerex.VisualExpert.VERuleEngine
         public override string Description => "A primary key should be specified during table creation";
 
         public VEPLSQLRule135()
-            : this(VERuleType.CodeSmells, VERuleImpactLevel.NONE, VELanguage.PLTSQL_Version1, true, VEMatchType.TextString, true, null)
+            : this(VERuleType.Maintainability, VERuleImpactLevel.Information, VELanguage.Pl_Sql, true, VEMatchType.Text, true, null)
         {
             TechDebt = 2;
         }
 
-        public VEPLSQLRule135(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.TextString, bool isIgnoreCase = true, List<string> regexPatterns = null)
+        public VEPLSQLRule135(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null)
            : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns) { }
 
         public override List<string> Doc_GetNonCompliantCode()
@@ -379,12 +379,12 @@ namespace Talmerex.VisualExpert.VERuleEngine
         };
 
         public VEPLSQLRule137()
-            :this(VERuleType.Security, VERuleImpactLevel.NONE, VELanguage.PLTSQL_Version1, true, VEMatchType.TextString, true, null)
+            :this(VERuleType.Vulnerability, VERuleImpactLevel.Information, VELanguage.Pl_Sql, true, VEMatchType.Text, true, null)
         {
             RemediationCost = 2;
         }
 
-        public VEPLSQLRule137(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.TextString, bool isIgnoreCase = true, List<string> regexPatterns = null)
+        public VEPLSQLRule137(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns) { }
 
         public override List<string> Doc_GetNonCompliantCode()
@@ -565,12 +565,12 @@ namespace Talmerex.VisualExpert.VERuleEngine
         public override string Description => "Sensitive SYS owned functions should not be used";
 
         public VEPLSQLRule138()
-            : this(VERuleType.Security, VERuleImpactLevel.NONE, VELanguage.PLTSQL_Version1, true, VEMatchType.TextString, true, null)
+            : this(VERuleType.Vulnerability, VERuleImpactLevel.Information, VELanguage.Pl_Sql, true, VEMatchType.Text, true, null)
         {
             RemediationCost = 5;
         }
 
-        public VEPLSQLRule138(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.TextString, bool isIgnoreCase = true, List<string> regexPatterns = null)
+        public VEPLSQLRule138(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns) { }
 
         public override List<string> Doc_GetNonCompliantCode()
@@ -694,12 +694,12 @@ namespace Talmerex.VisualExpert.VERuleEngine
         public override string Description => "FORMS_DDL('COMMIT') and FORMS_DDL('ROLLBACK') should not be used";
 
         public VEPLSQLRule139()
-            :this(VERuleType.Reliability, VERuleImpactLevel.NONE, VELanguage.PLTSQL_Version1, true, VEMatchType.TextString, true, null)
+            :this(VERuleType.Bug, VERuleImpactLevel.Information, VELanguage.Pl_Sql, true, VEMatchType.Text, true, null)
         {
             RemediationCost = 5;
         }
 
-        public VEPLSQLRule139(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.TextString, bool isIgnoreCase = true, List<string> regexPatterns = null) 
+        public VEPLSQLRule139(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null) 
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns) { }
 
         public override List<string> Doc_GetNonCompliantCode()

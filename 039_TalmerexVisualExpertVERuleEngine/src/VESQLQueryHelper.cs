@@ -60,7 +60,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
 
             // The returned list is de-duplicated and sorted by name, so "first" means the
             // alphabetically first destination, not the first link met.
-            List<VEParserItemBase> destinationItems = item.GetDestinationItemsBySourceLinkByType(VELinkType.ParserLinkType_Interface);
+            List<VEParserItemBase> destinationItems = item.GetDestinationItemsBySourceLinkByType(VELinkType.TS_InterfaceBody_Reference);
 
             if (destinationItems == null || destinationItems.Count == 0)
             {
@@ -79,10 +79,10 @@ namespace Talmerex.VisualExpert.VERuleEngine
             // inside a body.
             switch (item.Type)
             {
-                case VEItemType.SQLServer_StoredProcedureBody:
-                case VEItemType.SQLServer_FunctionBody:
-                case VEItemType.SQLServer_TriggerBody:
-                case VEItemType.SQLServer_ViewBody:
+                case VEItemType.TS_ProcedureBody:
+                case VEItemType.TS_FunctionBody:
+                case VEItemType.TS_Trigger:
+                case VEItemType.TS_View:
                     return true;
                 default:
                     return false;
@@ -352,7 +352,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
             {
                 // Only the first IconOrImageIndex attribute of each item is checked; an item's
                 // Attributes must not be null.
-                VEParserAttributeBase iconAttributeItem = item.Attributes.FirstOrDefault(x => x.AttributeType == VEAttributeType.IconOrImageIndex);
+                VEParserAttributeBase iconAttributeItem = item.Attributes.FirstOrDefault(x => x.AttributeType == VEAttributeType.DisplayIcon);
                 if (iconAttributeItem != null && InsertStatementsDisplayIcons.Contains(VEConvert.TryParseInt32(iconAttributeItem.Value)))
                 {
                     return true;
@@ -377,7 +377,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
 
             foreach (VEParserItemBase item in items)
             {
-                VEParserAttributeBase iconAttributeItem = item.Attributes.FirstOrDefault(x => x.AttributeType == VEAttributeType.IconOrImageIndex);
+                VEParserAttributeBase iconAttributeItem = item.Attributes.FirstOrDefault(x => x.AttributeType == VEAttributeType.DisplayIcon);
                 if (iconAttributeItem != null && UpdateStatementsDisplayIcons.Contains(VEConvert.TryParseInt32(iconAttributeItem.Value)))
                 {
                     return true;
@@ -402,7 +402,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
 
             foreach (VEParserItemBase item in items)
             {
-                VEParserAttributeBase iconAttributeItem = item.Attributes.FirstOrDefault(x => x.AttributeType == VEAttributeType.IconOrImageIndex);
+                VEParserAttributeBase iconAttributeItem = item.Attributes.FirstOrDefault(x => x.AttributeType == VEAttributeType.DisplayIcon);
                 if (iconAttributeItem != null && DeleteStatementsDisplayIcons.Contains(VEConvert.TryParseInt32(iconAttributeItem.Value)))
                 {
                     return true;
@@ -516,7 +516,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
                     return result;
                 }
 
-                List<KeyValuePair<string, VEParserItemBase>> functionParams = functionItem.Children.Where(c => c.Value.Type == VEItemType.ParameterItem).ToList();
+                List<KeyValuePair<string, VEParserItemBase>> functionParams = functionItem.Children.Where(c => c.Value.Type == VEItemType.PBParameter).ToList();
                 int childrenCount = functionParams.Count();
                 foreach (var systemFunction in matchingSystemFunctions)
                 {
@@ -528,9 +528,9 @@ namespace Talmerex.VisualExpert.VERuleEngine
                         result = true;
                         for (int i = 0; i < childrenCount; i++)
                         {
-                            if (functionParams[i].Value is VEPowerBuilderObjectItem paramItem && paramItem.Ancestor != null && paramItem.Ancestor.Type == VEItemType.EnumerationItem)
+                            if (functionParams[i].Value is VEPowerBuilderObjectItem paramItem && paramItem.Ancestor != null && paramItem.Ancestor.Type == VEItemType.PBSystemType)
                             {
-                                var attribute = systemFunction.Value.Params[i].GetAttribute(VEAttributeType.ComponentType);
+                                var attribute = systemFunction.Value.Params[i].GetAttribute(VEAttributeType.PB_DataType);
                                 // A missing ComponentType attribute does not reject the overload.
                                 if (attribute != null && !string.Equals(attribute.Value, paramItem.Ancestor.Name, StringComparison.OrdinalIgnoreCase))
                                 {
@@ -576,9 +576,9 @@ namespace Talmerex.VisualExpert.VERuleEngine
             // returns false.
             if (componentData.Items.TryGetValue(id, out foundItem))
             {
-                List<KeyValuePair<string, VEParserItemBase>> functionParams = functionItem.Children.Where(c => c.Value.Type == VEItemType.ParameterItem).ToList();
+                List<KeyValuePair<string, VEParserItemBase>> functionParams = functionItem.Children.Where(c => c.Value.Type == VEItemType.PBParameter).ToList();
                 int paramsCount = functionParams.Count();
-                List<KeyValuePair<string, VEParserItemBase>> foundParams = foundItem.Children.Where(c => c.Value.Type == VEItemType.ParameterItem).ToList();
+                List<KeyValuePair<string, VEParserItemBase>> foundParams = foundItem.Children.Where(c => c.Value.Type == VEItemType.PBParameter).ToList();
 
                 if (paramsCount != foundParams.Count())
                 {
@@ -590,9 +590,9 @@ namespace Talmerex.VisualExpert.VERuleEngine
                 {
                     // Only positions where both parameters have an enumeration ancestor are
                     // compared. Any other pair is accepted as long as the counts are equal.
-                    if (functionParams[i].Value is VEPowerBuilderObjectItem paramItem && paramItem.Ancestor != null && paramItem.Ancestor.Type == VEItemType.EnumerationItem)
+                    if (functionParams[i].Value is VEPowerBuilderObjectItem paramItem && paramItem.Ancestor != null && paramItem.Ancestor.Type == VEItemType.PBSystemType)
                     {
-                        if (foundParams[i].Value is VEPowerBuilderObjectItem foundParamItem && foundParamItem.Ancestor != null && foundParamItem.Ancestor.Type == VEItemType.EnumerationItem)
+                        if (foundParams[i].Value is VEPowerBuilderObjectItem foundParamItem && foundParamItem.Ancestor != null && foundParamItem.Ancestor.Type == VEItemType.PBSystemType)
                         {
                             if (!string.Equals(foundParamItem.Ancestor.Name, paramItem.Ancestor.Name, StringComparison.OrdinalIgnoreCase))
                             {

@@ -14,7 +14,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
             "Conditionals should start on new lines";
 
         public VETSQLRule10() :
-            this(VERuleType.Inspection, VERuleImpactLevel.Information, VELanguage.TSQL, true)
+            this(VERuleType.Maintainability, VERuleImpactLevel.Information, VELanguage.SqlServer, true)
         {
             TechDebt = 1; // 1 minute.
         }
@@ -108,7 +108,7 @@ GO ");
                 if (conditionalsLines.ContainsKey(startLine))
                 {
                     VELocationInfo locationInfo = rule.SetLinkLocationInfo();
-                    var searchMatch = new SearchMatch(VERuleID, locationInfo, sourceCodeExtractedId, FindMatch.OnlyFirst);
+                    var searchMatch = new SearchMatch(VERuleID, locationInfo, sourceCodeExtractedId, FindMatch.Items);
                     searchMatch.ReferencedRule = this;
                     failResults.Add(searchMatch);
                 }

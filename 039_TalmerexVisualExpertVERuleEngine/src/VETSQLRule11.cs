@@ -19,7 +19,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         public const string Column_list = "column_list";
        
         public VETSQLRule11() :
-            this(VERuleType.Inspection, VERuleImpactLevel.Information, VELanguage.TSQL, true)
+            this(VERuleType.Maintainability, VERuleImpactLevel.Information, VELanguage.SqlServer, true)
         {
             TechDebt = 5; // 5 minutes.
         }
@@ -73,7 +73,7 @@ VALUES (N'Square Yards', N'Y2', GETDATE());");
                     if (!rule.Children.Any(c => string.Equals(Column_list, c.RuleName, StringComparison.OrdinalIgnoreCase)))
                     {
                         VELocationInfo locationInfo = rule.SetLinkLocationInfo();
-                        var searchMatch = new SearchMatch(VERuleID, locationInfo, sourceCodeExtractedId, FindMatch.OnlyFirst);
+                        var searchMatch = new SearchMatch(VERuleID, locationInfo, sourceCodeExtractedId, FindMatch.Items);
                         searchMatch.ReferencedRule = this;
                         failResults.Add(searchMatch);
                     }

@@ -1,7 +1,6 @@
 using Newtonsoft.Json.Linq;
 using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Parser;
-using Talmerex.VisualExpert.Parser.Language;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -19,7 +18,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
 
         public const string Output_key = "output_key";
         public VETSQLRule12() :
-            this(VERuleType.Functional, VERuleImpactLevel.MajorIssue, VELanguage.TSQL, true)
+            this(VERuleType.Bug, VERuleImpactLevel.Major, VELanguage.SqlServer, true)
         {
             RemediationCost = 3; // 3 minutes.
         }
@@ -101,7 +100,7 @@ END");
                             {
                                 VELocationInfo locationInfo = rule.SetLinkLocationInfo();
                                 var searchMatch = new SearchMatch(VERuleID, locationInfo, sourceCodeExtractedId,
-                                                                  FindMatch.OnlyFirst);
+                                                                  FindMatch.Items);
                                 searchMatch.ReferencedRule = this;
                                 failResults.Add(searchMatch);
                             }

@@ -23,7 +23,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         public const string Merge_statement = "merge_statement";
     
         public VETSQLRule13() :
-            this(VERuleType.Functional, VERuleImpactLevel.MajorIssue, VELanguage.TSQL, true)
+            this(VERuleType.Bug, VERuleImpactLevel.Major, VELanguage.SqlServer, true)
         {
             RemediationCost = 2; // 2 minutes.
         }
@@ -85,7 +85,7 @@ GO");
                         if (!rule.Children.Any(c => string.Equals(OrderByClause, c.RuleName, StringComparison.OrdinalIgnoreCase)))
                         {
                             VELocationInfo locationInfo = rule.SetLinkLocationInfo();
-                            var searchMatch = new SearchMatch(VERuleID, locationInfo, sourceCodeExtractedId, FindMatch.OnlyFirst);
+                            var searchMatch = new SearchMatch(VERuleID, locationInfo, sourceCodeExtractedId, FindMatch.Items);
                             searchMatch.ReferencedRule = this;
                             failResults.Add(searchMatch);
                         }
@@ -102,7 +102,7 @@ GO");
                 if (rule.Children.Any(c => string.Equals(Top_key, c.RuleName, StringComparison.OrdinalIgnoreCase)))
                 {
                     VELocationInfo locationInfo = rule.SetLinkLocationInfo();
-                    var searchMatch = new SearchMatch(VERuleID, locationInfo, sourceCodeExtractedId, FindMatch.OnlyFirst);
+                    var searchMatch = new SearchMatch(VERuleID, locationInfo, sourceCodeExtractedId, FindMatch.Items);
                     searchMatch.ReferencedRule = this;
                     failResults.Add(searchMatch);
                 }

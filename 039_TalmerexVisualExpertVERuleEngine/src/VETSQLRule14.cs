@@ -15,7 +15,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
             "All branches in a conditional structure should not have exactly the same implementation";
 
         public VETSQLRule14() :
-            this(VERuleType.Functional, VERuleImpactLevel.MajorIssue, VELanguage.TSQL, true)
+            this(VERuleType.Bug, VERuleImpactLevel.Major, VELanguage.SqlServer, true)
         {
             RemediationCost = 2; // 2 minutes.
         }
@@ -235,12 +235,12 @@ FROM OrderDetails;");
         }
 
         /// <summary>
-        /// Every result from this rule uses FindMatch.OnlyFirst and points back to this rule.
+        /// Every result from this rule uses FindMatch.Items and points back to this rule.
         /// </summary>
         private void SetFailResult(VELocationInfo locationInfo, 
             List<SearchMatch> failResults, int sourceCodeExtractedId)
         {
-            var searchMatch = new SearchMatch(VERuleID, locationInfo, sourceCodeExtractedId, FindMatch.OnlyFirst);
+            var searchMatch = new SearchMatch(VERuleID, locationInfo, sourceCodeExtractedId, FindMatch.Items);
             searchMatch.ReferencedRule = this;
             failResults.Add(searchMatch);
         }

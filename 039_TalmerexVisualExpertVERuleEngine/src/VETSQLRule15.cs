@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Talmerex.VisualExpert.Common;
-using Talmerex.VisualExpert.ParserV3;
-using Talmerex.VisualExpert.Plugin.Common;
 
 namespace Talmerex.VisualExpert.VERuleEngine
 {
@@ -25,7 +23,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// Xvea rule default construct 
         /// </summary>
         public VETSQLRule15()
-            : this(VERuleType.MAINTAINABILITY, VERuleImpactLevel.LOW, VELanguage.MicrosoftSQLServer, true, VEMatchType.Pattern, true, null)
+            : this(VERuleType.Maintainability, VERuleImpactLevel.Low, VELanguage.SqlServer, true, VEMatchType.Text, true, null)
         {
             this.RemediationCost = 2;
         }
@@ -34,7 +32,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// Every setting passes straight to the base rule; the parameterless constructor fills in
         /// the defaults used for this rule.
         /// </summary>
-        public VETSQLRule15(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Pattern, bool isIgnoreCase = true, List<string> regexPatterns = null)
+        public VETSQLRule15(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
 
@@ -447,7 +445,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         {
             // Matches are marked uncertain because the check works on operand text and parsed
             // literals, not on the real data types.
-            SearchMatch searchResult = new SearchMatch(this.VERuleID, locationinfo, sourceCodeExtractedId, FindMatch.Uncertain);
+            SearchMatch searchResult = new SearchMatch(this.VERuleID, locationinfo, sourceCodeExtractedId, FindMatch.Items);
             searchResult.ReferencedRule = this;
             failResults.Add(searchResult);
         }

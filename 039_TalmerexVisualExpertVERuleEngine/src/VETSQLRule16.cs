@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Talmerex.VisualExpert.Common;
-using Talmerex.VisualExpert.ParserV3;
-using Talmerex.VisualExpert.Plugin.Common;
 
 namespace Talmerex.VisualExpert.VERuleEngine
 {
@@ -28,12 +26,12 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// Xvea rule default construct 
         /// </summary>
         public VETSQLRule16()
-            : this(VERuleType.MAINTAINABILITY, VERuleImpactLevel.LOW, VELanguage.MicrosoftSQLServer, true, VEMatchType.Pattern, true, null)
+            : this(VERuleType.Maintainability, VERuleImpactLevel.Low, VELanguage.SqlServer, true, VEMatchType.Text, true, null)
         {
             this.RemediationCost = 1;
         }
 
-        public VETSQLRule16(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Pattern, bool isIgnoreCase = true, List<string> regexPatterns = null)
+        public VETSQLRule16(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
 
@@ -95,7 +93,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
                 if (rule.Children.Count( c => string.Equals(UnaryOperator, c.RuleName, StringComparison.OrdinalIgnoreCase)) > 1)
                 {
                     // The match covers the whole subexpression, not just the repeated operators.
-                    SearchMatch searchResult = new SearchMatch(this.VERuleID, rule.SetLinkLocationInfo(), sourceCodeExtractedId, FindMatch.Uncertain);
+                    SearchMatch searchResult = new SearchMatch(this.VERuleID, rule.SetLinkLocationInfo(), sourceCodeExtractedId, FindMatch.Items);
                     searchResult.ReferencedRule = this;
                     failResults.Add(searchResult);
                 }

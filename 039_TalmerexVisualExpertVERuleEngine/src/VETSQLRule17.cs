@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Talmerex.VisualExpert.Common;
-using Talmerex.VisualExpert.ParserV3;
-using Talmerex.VisualExpert.Plugin.Common;
 
 namespace Talmerex.VisualExpert.VERuleEngine
 {
@@ -24,12 +22,12 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// Xvea rule default construct 
         /// </summary>
         public VETSQLRule17()
-            : this(VERuleType.MAINTAINABILITY, VERuleImpactLevel.LOW, VELanguage.MicrosoftSQLServer, true, VEMatchType.Pattern, true, null)
+            : this(VERuleType.Maintainability, VERuleImpactLevel.Low, VELanguage.SqlServer, true, VEMatchType.Text, true, null)
         {
             this.RemediationCost = 1;
         }
 
-        public VETSQLRule17(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Pattern, bool isIgnoreCase = true, List<string> regexPatterns = null)
+        public VETSQLRule17(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
 
@@ -191,7 +189,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
             {
                 return;
             }
-            SearchMatch searchResult = new SearchMatch(this.VERuleID, locationInfo, sourceCodeExtractedId, FindMatch.Uncertain);
+            SearchMatch searchResult = new SearchMatch(this.VERuleID, locationInfo, sourceCodeExtractedId, FindMatch.Items);
             searchResult.ReferencedRule = this;
             failResults.Add(searchResult);
         }

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Talmerex.VisualExpert.Common;
-using Talmerex.VisualExpert.ParserV3;
-using Talmerex.VisualExpert.Plugin.Common;
 
 namespace Talmerex.VisualExpert.VERuleEngine
 {
@@ -29,12 +27,12 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// Xvea rule default construct 
         /// </summary>
         public VETSQLRule18()
-            : this(VERuleType.MAINTAINABILITY, VERuleImpactLevel.LOW, VELanguage.MicrosoftSQLServer, true, VEMatchType.Pattern, true, null)
+            : this(VERuleType.Maintainability, VERuleImpactLevel.Low, VELanguage.SqlServer, true, VEMatchType.Text, true, null)
         {
             this.RemediationCost = 2;
         }
 
-        public VETSQLRule18(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Pattern, bool isIgnoreCase = true, List<string> regexPatterns = null)
+        public VETSQLRule18(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
 
@@ -255,7 +253,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// </summary>
         private void SetFailResult(VELocationInfo locationInfo, List<SearchMatch> failResults, int sourceCodeExtractedId)
         {
-            SearchMatch searchResult = new SearchMatch(this.VERuleID, locationInfo, sourceCodeExtractedId, FindMatch.Uncertain);
+            SearchMatch searchResult = new SearchMatch(this.VERuleID, locationInfo, sourceCodeExtractedId, FindMatch.Items);
             searchResult.ReferencedRule = this;
             failResults.Add(searchResult);
         }

@@ -19,7 +19,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// <summary>
         /// constructer
         /// </summary>
-        public VETSQLRule19() : this(0, VERuleImpactLevel.Low, VELanguage.TransactSql, true) => RemediationCost = 2;
+        public VETSQLRule19() : this(0, VERuleImpactLevel.Low, VELanguage.SqlServer, true) => RemediationCost = 2;
 
         /// <summary>
         /// constructer
@@ -240,7 +240,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
                         {
                             // The finding points at the whole WHERE clause or joined table passed
                             // as parent, not at the repeated expression.
-                            SearchMatch result = new SearchMatch(VERuleID, parent.SetLinkLocationInfo(), sourceCodeExtractedId, FindMatch.NotEmpty);
+                            SearchMatch result = new SearchMatch(VERuleID, parent.SetLinkLocationInfo(), sourceCodeExtractedId, FindMatch.Items);
                             result.ReferencedRule = this;
                             failResults.Add(result);
                             return;

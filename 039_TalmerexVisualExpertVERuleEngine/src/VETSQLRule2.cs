@@ -18,7 +18,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// <summary>
         /// constructer
         /// </summary>
-        public VETSQLRule2() : this(0, VERuleImpactLevel.Blocker, VELanguage.TransactSql, true) => RemediationCost = 5;
+        public VETSQLRule2() : this(0, VERuleImpactLevel.Critical, VELanguage.SqlServer, true) => RemediationCost = 5;
 
         /// <summary>
         /// constructer
@@ -92,7 +92,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
                 if (!rule.Children.Any(c => string.Equals("whereClause_with_Current_of_operator", c.RuleName, StringComparison.OrdinalIgnoreCase)))
                 {
                     // The location reported is the whole statement node.
-                    SearchMatch result = new SearchMatch(VERuleID, rule.SetLinkLocationInfo(), sourceCodeExtractedId, FindMatch.NotEmpty);
+                    SearchMatch result = new SearchMatch(VERuleID, rule.SetLinkLocationInfo(), sourceCodeExtractedId, FindMatch.Items);
                     result.ReferencedRule = this;
                     failResults.Add(result);
                 }

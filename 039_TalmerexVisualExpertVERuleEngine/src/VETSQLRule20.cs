@@ -18,7 +18,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// <summary>
         /// constructer
         /// </summary>
-        public VETSQLRule20() : this(0, VERuleImpactLevel.Low, VELanguage.TransactSql, true) => RemediationCost = 1;
+        public VETSQLRule20() : this(0, VERuleImpactLevel.Low, VELanguage.SqlServer, true) => RemediationCost = 1;
 
         /// <summary>
         /// constructer
@@ -98,7 +98,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
                         locationInfo = rule.SetLinkLocationInfo();
                     }
 
-                    SearchMatch result = new SearchMatch(VERuleID, locationInfo, sourceCodeExtractedId, FindMatch.NotEmpty);
+                    SearchMatch result = new SearchMatch(VERuleID, locationInfo, sourceCodeExtractedId, FindMatch.Items);
                     result.ReferencedRule = this;
                     failResults.Add(result);
                 }

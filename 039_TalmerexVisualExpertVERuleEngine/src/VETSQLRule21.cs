@@ -18,7 +18,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// <summary>
         /// constructer
         /// </summary>
-        public VETSQLRule21() : this(0, VERuleImpactLevel.Low, VELanguage.TransactSql, true) => RemediationCost = 2;
+        public VETSQLRule21() : this(0, VERuleImpactLevel.Low, VELanguage.SqlServer, true) => RemediationCost = 2;
 
         /// <summary>
         /// constructer
@@ -214,7 +214,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// </summary>
         private void SetFailResult(VELocationInfo locationinfo, List<SearchMatch> failResults, int sourceCodeExtractedId)
         {
-            SearchMatch result = new SearchMatch(VERuleID, locationinfo, sourceCodeExtractedId, FindMatch.NotEmpty);
+            SearchMatch result = new SearchMatch(VERuleID, locationinfo, sourceCodeExtractedId, FindMatch.Items);
             result.ReferencedRule = this;
             failResults.Add(result);
         }

@@ -17,7 +17,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// <summary>
         /// constructer
         /// </summary>
-        public VETSQLRule22() : this(0, VERuleImpactLevel.Low, VELanguage.TransactSql, true) => RemediationCost = 1;
+        public VETSQLRule22() : this(0, VERuleImpactLevel.Low, VELanguage.SqlServer, true) => RemediationCost = 1;
 
         /// <summary>
         /// constructer
@@ -99,7 +99,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
                         // variable.
                         if (string.Equals(variableContent, expressionContent, StringComparison.OrdinalIgnoreCase))
                         {
-                            SearchMatch result = new SearchMatch(VERuleID, rule.SetLinkLocationInfo(), sourceCodeExtractedId, FindMatch.NotEmpty);
+                            SearchMatch result = new SearchMatch(VERuleID, rule.SetLinkLocationInfo(), sourceCodeExtractedId, FindMatch.Items);
                             result.ReferencedRule = this;
                             failResults.Add(result);
                         }

@@ -22,7 +22,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// <summary>
         /// constructer
         /// </summary>
-        public VETSQLRule23() : this(VERuleType.CodeSmell, VERuleImpactLevel.Low, VELanguage.TransactSql, true) => TechDebt = 5;
+        public VETSQLRule23() : this(VERuleType.Maintainability, VERuleImpactLevel.Low, VELanguage.SqlServer, true) => TechDebt = 5;
 
         /// <summary>
         /// constructer
@@ -85,7 +85,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
             // Every GOTO node is reported, wherever it appears. Labels are not checked.
             if (string.Equals(Goto_statement, rule.RuleName, StringComparison.OrdinalIgnoreCase))
             {
-                SearchMatch result = new SearchMatch(VERuleID, rule.SetLinkLocationInfo(), sourceCodeExtractedId, FindMatch.NotEmpty);
+                SearchMatch result = new SearchMatch(VERuleID, rule.SetLinkLocationInfo(), sourceCodeExtractedId, FindMatch.Items);
                 result.ReferencedRule = this;
                 failResults.Add(result);
             }

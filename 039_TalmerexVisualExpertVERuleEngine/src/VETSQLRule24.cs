@@ -15,7 +15,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// Initializes a new instance of the class VETSQLRule24.
         /// </summary> 
         public VETSQLRule24()
-            : this(VERuleType.CodeSmell, VERuleImpactLevel.Low, VELanguage.Tsql, true)
+            : this(VERuleType.Maintainability, VERuleImpactLevel.Low, VELanguage.SqlServer, true)
         {
             // Remediation effort weight for this rule; the other T-SQL rules here use 1 to 3.
             TechDebt = 2;
@@ -31,7 +31,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// <param name="matchType">Type of the match.</param>
         /// <param name="isIgnoreCase">if set to <c>true</c> [is ignore case].</param>
         /// <param name="regexPatterns">The regex patterns.</param>
-        public VETSQLRule24(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.None, bool isIgnoreCase = true,
+        public VETSQLRule24(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true,
                     List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {

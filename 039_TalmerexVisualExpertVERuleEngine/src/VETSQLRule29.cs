@@ -186,9 +186,9 @@ namespace Talmerex.VisualExpert.VERuleEngine
 
         #region Constructor
         public VETSQLRule29() : this(
-        VERuleType.CODE_SMELL,  // Category
-        VERuleImpactLevel.MAJOR, // ImpactLevel
-        VELanguage.TSQL, // Language
+        VERuleType.Maintainability,  // Category
+        VERuleImpactLevel.Major, // ImpactLevel
+        VELanguage.SqlServer, // Language
         true // Is Active
         )
         {
@@ -207,7 +207,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// <param name="matchType">Indicate if the search is word by word or using a regex matching</param>
         /// <param name="isIgnoreCase">Indicate the matching should be case sensitive or not</param>
         /// <param name="regexPatterns"> The regex patterns to match</param>
-        public VETSQLRule29(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.EXACT_MATCH, bool isIgnoreCase = true, List<string> regexPatterns = null) : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
+        public VETSQLRule29(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null) : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
         }
 
@@ -294,7 +294,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
                         //Its deprecated check 
                         if (!string.IsNullOrEmpty(textContent) && !IsValidSetStatement(textContent))
                         {
-                            var repSM = new SearchMatch(VERuleID, rule.SetLinkLocationInfo(), sourceCodeExtractedId, FindMatch.EXACT_MATCH);
+                            var repSM = new SearchMatch(VERuleID, rule.SetLinkLocationInfo(), sourceCodeExtractedId, FindMatch.Items);
                             repSM.ReferencedRule = this;
                             failResults.Add(repSM);
                         }
@@ -306,7 +306,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
                 // not reported, even if one of them is a string literal.
                 if (rule.Children.Count == 1 && string.Equals("stringLiteral", rule.Children[0].RuleName, StringComparison.OrdinalIgnoreCase))
                 {
-                    var repSM = new SearchMatch(VERuleID, rule.SetLinkLocationInfo(), sourceCodeExtractedId, FindMatch.EXACT_MATCH);
+                    var repSM = new SearchMatch(VERuleID, rule.SetLinkLocationInfo(), sourceCodeExtractedId, FindMatch.Items);
                     repSM.ReferencedRule = this;
                     failResults.Add(repSM);
                 }
@@ -317,7 +317,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
                 var textContent = VECodeRuleHelper.GetContent(locationInfo, contents);
                 if (!string.IsNullOrEmpty(textContent) && string.Equals(FASTFIRSTROW, textContent, StringComparison.OrdinalIgnoreCase))
                 {
-                    var repSM = new SearchMatch(VERuleID, locationInfo, sourceCodeExtractedId, FindMatch.EXACT_MATCH);
+                    var repSM = new SearchMatch(VERuleID, locationInfo, sourceCodeExtractedId, FindMatch.Items);
                     repSM.ReferencedRule = this;
                     failResults.Add(repSM);
                 }
@@ -335,7 +335,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
                         // flagged.
                         if (identifierRule.Children.Count(c => string.Equals(c.RuleName, "identifier", StringComparison.OrdinalIgnoreCase)) > 1)
                         {
-                            var repSM = new SearchMatch(VERuleID, identifierRule.SetLinkLocationInfo(), sourceCodeExtractedId, FindMatch.EXACT_MATCH);
+                            var repSM = new SearchMatch(VERuleID, identifierRule.SetLinkLocationInfo(), sourceCodeExtractedId, FindMatch.Items);
                             repSM.ReferencedRule = this;
                             failResults.Add(repSM);
                         }
@@ -358,7 +358,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
                         // dbo.sp_lock, or a bracketed name, does not match any entry in the list.
                         if (!string.IsNullOrEmpty(funcName) && !IsValidFunctionOrProcedure(funcName))
                         {
-                            var repSM = new SearchMatch(VERuleID, locationInfo, sourceCodeExtractedId, FindMatch.EXACT_MATCH);
+                            var repSM = new SearchMatch(VERuleID, locationInfo, sourceCodeExtractedId, FindMatch.Items);
                             repSM.ReferencedRule = this;
                             failResults.Add(repSM);
                         }
@@ -376,7 +376,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
                         var funcName = VECodeRuleHelper.GetContent(locationInfo, contents);
                         if (!string.IsNullOrEmpty(funcName) && !IsValidFunctionOrProcedure(funcName))
                         {
-                            var repSM = new SearchMatch(VERuleID, locationInfo, sourceCodeExtractedId, FindMatch.EXACT_MATCH);
+                            var repSM = new SearchMatch(VERuleID, locationInfo, sourceCodeExtractedId, FindMatch.Items);
                             repSM.ReferencedRule = this;
                             failResults.Add(repSM);
                         }
@@ -395,7 +395,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
                         var sev = rule.Children[1];
                         if (sev != null && string.Equals(SEVERITY_RAISE_ERROR, sev.RuleName, StringComparison.OrdinalIgnoreCase))
                         {
-                            var repSM = new SearchMatch(VERuleID, rule.SetLinkLocationInfo(), sourceCodeExtractedId, FindMatch.EXACT_MATCH);
+                            var repSM = new SearchMatch(VERuleID, rule.SetLinkLocationInfo(), sourceCodeExtractedId, FindMatch.Items);
                             repSM.ReferencedRule = this;
                             failResults.Add(repSM);
                         }
@@ -418,7 +418,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
             {
                 // Any node with one of these names is reported on its full span, whatever its
                 // content.
-                var repSM = new SearchMatch(VERuleID, rule.SetLinkLocationInfo(), sourceCodeExtractedId, FindMatch.EXACT_MATCH);
+                var repSM = new SearchMatch(VERuleID, rule.SetLinkLocationInfo(), sourceCodeExtractedId, FindMatch.Items);
                 repSM.ReferencedRule = this;
                 failResults.Add(repSM);
             }

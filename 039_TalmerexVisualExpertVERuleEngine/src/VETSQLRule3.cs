@@ -45,9 +45,9 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// Default constructor.
         /// </summary>
         public VETSQLRule3() : this(
-        VERuleType.DEFAULT,  // Category
-        VERuleImpactLevel.DEFAULT, // ImpactLevel
-        VELanguage.TSQL, // Language
+        VERuleType.Maintainability,  // Category
+        VERuleImpactLevel.Information, // ImpactLevel
+        VELanguage.SqlServer, // Language
         true // Is Active
         )
         {
@@ -66,7 +66,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// <param name="matchType">Indicate if the search is word by word or using a regex matching</param>
         /// <param name="isIgnoreCase">Indicate the matching should be case sensitive or not</param>
         /// <param name="regexPatterns"> The regex patterns to match</param>
-        public VETSQLRule3(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.EXACT_MATCH, bool isIgnoreCase = true, List<string> regexPatterns = null) : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
+        public VETSQLRule3(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null) : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
         }
 
@@ -202,7 +202,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
                             //Number of variables should match the number of columns
                             if (rule.Children.Count(c => string.Equals(Variable_clause, c.RuleName, StringComparison.OrdinalIgnoreCase)) != numberOfColumns)
                             {
-                                var repSM = new SearchMatch(VERuleID, rule.SetLinkLocationInfo(), sourceCodeExtractedId, FindMatch.EXACT_MATCH);
+                                var repSM = new SearchMatch(VERuleID, rule.SetLinkLocationInfo(), sourceCodeExtractedId, FindMatch.Items);
                                 repSM.ReferencedRule = this;
                                 failResults.Add(repSM);
                             }

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Talmerex.VisualExpert.Common;
-using Talmerex.VisualExpert.ParserV3;
 using System.Linq;
 using Talmerex.VisualExpert.Engine.Tools;
 
@@ -21,7 +20,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         #region Constructors
 
         public VETSQLRule30()
-            : this(VERuleType.ContentEditing, VERuleImpactLevel.Information, VELanguage.TSql, true)
+            : this(VERuleType.Maintainability, VERuleImpactLevel.Information, VELanguage.SqlServer, true)
         {
             // Five is the default technical debt for this check; the overloaded constructor leaves
             // TechDebt at whatever the base class sets.
@@ -29,7 +28,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         }
 
         public VETSQLRule30(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage,
-                                bool active, VEMatchType matchType = VEMatchType.RegularExpression,
+                                bool active, VEMatchType matchType = VEMatchType.Regex,
                                 bool isIgnoreCase = true, List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
@@ -159,7 +158,7 @@ GO");
                 {
                     // Every match reuses the same locationInfo object, so all results hold
                     // whatever location the last IF or WHILE copied into it.
-                    SearchMatch searchResult = new SearchMatch(this.VERuleID, locationInfo, sourceCodeExtractedId, FindMatch.Unknow);
+                    SearchMatch searchResult = new SearchMatch(this.VERuleID, locationInfo, sourceCodeExtractedId, FindMatch.Items);
                     searchResult.ReferencedRule = this;
                     failResults.Add(searchResult);
                 }

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Talmerex.VisualExpert.Common;
-using Talmerex.VisualExpert.ParserV3;
 using System.Linq;
 using Talmerex.VisualExpert.Engine.Tools;
 using System.Text.RegularExpressions;
@@ -26,7 +25,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// more matches count as a multi-line body.
         /// </summary>
         public VETSQLRule31()
-            : this(VERuleType.ContentEditing, VERuleImpactLevel.Information, VELanguage.TSql, true, VEMatchType.MultiLine,
+            : this(VERuleType.Maintainability, VERuleImpactLevel.Information, VELanguage.SqlServer, true, VEMatchType.Text,
                    true, new List<string>() { @"[^\r|^\n]+" })
         {
             // Two is the default technical debt; the other constructor does not set it.
@@ -34,7 +33,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         }
 
         public VETSQLRule31(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage,
-                               bool active, VEMatchType matchType = VEMatchType.RegularExpression,
+                               bool active, VEMatchType matchType = VEMatchType.Regex,
                                bool isIgnoreCase = true, List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
@@ -260,7 +259,7 @@ GO");
 
         private void SetFailResult(VELocationInfo locationInfo, List<SearchMatch> failResults, int sourceCodeExtractedId)
         {
-            SearchMatch searchResult = new SearchMatch(this.VERuleID, locationInfo, sourceCodeExtractedId, FindMatch.Unknow);
+            SearchMatch searchResult = new SearchMatch(this.VERuleID, locationInfo, sourceCodeExtractedId, FindMatch.Items);
             searchResult.ReferencedRule = this;
             failResults.Add(searchResult);
         }

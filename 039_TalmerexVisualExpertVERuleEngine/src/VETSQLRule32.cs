@@ -1,5 +1,4 @@
 using Talmerex.VisualExpert.Common;
-using Talmerex.VisualExpert.ParserV3;
 using Talmerex.VisualExpert.Engine.Tools;
 using System.Collections.Generic;
 using System.Linq;
@@ -21,14 +20,14 @@ namespace Talmerex.VisualExpert.VERuleEngine
         #region Constructors
 
         public VETSQLRule32()
-            : this(VERuleType.ContentEditing, VERuleImpactLevel.Information, VELanguage.TSql, true)
+            : this(VERuleType.Maintainability, VERuleImpactLevel.Information, VELanguage.SqlServer, true)
         {
             // One is the default technical debt; the other constructor leaves it unset.
             this.TechDebt = 1;
         }
 
         public VETSQLRule32(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage,
-                               bool active, VEMatchType matchType = VEMatchType.RegularExpression,
+                               bool active, VEMatchType matchType = VEMatchType.Regex,
                                bool isIgnoreCase = true, List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
@@ -207,7 +206,7 @@ ORDER by p.LastName;");
             // with a quote, so the first character after the quote is not what is examined here.
             if (literalString.StartsWith("%") || literalString.StartsWith("_"))
             {
-                SearchMatch searchResult = new SearchMatch(this.VERuleID, locationInfo, sourceCodeExtractedId, FindMatch.Unknow);
+                SearchMatch searchResult = new SearchMatch(this.VERuleID, locationInfo, sourceCodeExtractedId, FindMatch.Items);
                 searchResult.ReferencedRule = this;
                 failResults.Add(searchResult);
             }

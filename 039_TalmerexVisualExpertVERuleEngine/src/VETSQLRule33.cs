@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Talmerex.VisualExpert.Common;
-using Talmerex.VisualExpert.ParserV3;
 
 namespace Talmerex.VisualExpert.VERuleEngine
 {
@@ -29,7 +28,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         #region Constructors
 
         public VETSQLRule33()
-            : this(VERuleType.ContentEditing, VERuleImpactLevel.Information, VELanguage.TSql, true)
+            : this(VERuleType.Maintainability, VERuleImpactLevel.Information, VELanguage.SqlServer, true)
         {
             // Two is the default technical debt; the overloaded constructor leaves it unset.
             this.TechDebt = 2;
@@ -37,7 +36,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         }
 
         public VETSQLRule33(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage,
-                                bool active, VEMatchType matchType = VEMatchType.RegularExpression,
+                                bool active, VEMatchType matchType = VEMatchType.Regex,
                                 bool isIgnoreCase = true, List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
@@ -102,7 +101,7 @@ ORDER BY ListPrice; <span style=""color:#008000;"";><b> --Compliant code (Column
                         {
                             // The result points at the whole ORDER BY clause rather than at the
                             // constant.
-                            SearchMatch searchResult = new SearchMatch(this.VERuleID, rule.SetLinkLocationInfo(), sourceCodeExtractedId, FindMatch.Unknow);
+                            SearchMatch searchResult = new SearchMatch(this.VERuleID, rule.SetLinkLocationInfo(), sourceCodeExtractedId, FindMatch.Items);
                             searchResult.ReferencedRule = this;
                             failResults.Add(searchResult);
                         }

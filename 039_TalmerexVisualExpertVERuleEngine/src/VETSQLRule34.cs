@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Talmerex.VisualExpert.Common;
-using Talmerex.VisualExpert.ParserV3;
 using System.Linq;
 
 
@@ -32,7 +31,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         #region Constructors
 
         public VETSQLRule34()
-            : this(VERuleType.ContentEditing, VERuleImpactLevel.Information, VELanguage.TSql, true)
+            : this(VERuleType.Maintainability, VERuleImpactLevel.Information, VELanguage.SqlServer, true)
         {
             // With a limit of three, a FROM clause naming four tables, either as comma-separated
             // entries or through JOINs, is reported.
@@ -41,7 +40,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         }
 
         public VETSQLRule34(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage,
-                                bool active, VEMatchType matchType = VEMatchType.RegularExpression,
+                                bool active, VEMatchType matchType = VEMatchType.Regex,
                                 bool isIgnoreCase = true, List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
@@ -117,7 +116,7 @@ ORDER BY p.Name, v.Name, ad.State ;", this.MAXIMUMNUMBERJOINEDTABLES));
                     }
                     if (totalJoinedTables > this.MAXIMUMNUMBERJOINEDTABLES)
                     {
-                        SearchMatch searchResult = new SearchMatch(this.VERuleID, rule.SetLinkLocationInfo(), sourceCodeExtractedId, FindMatch.Unknow);
+                        SearchMatch searchResult = new SearchMatch(this.VERuleID, rule.SetLinkLocationInfo(), sourceCodeExtractedId, FindMatch.Items);
                         searchResult.ReferencedRule = this;
                         failResults.Add(searchResult);
                     }

@@ -39,7 +39,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// <summary>
         /// Default constructor
         /// </summary>
-        public VETSQLRule35() : this(VERuleType.CodeSmell, VERuleImpactLevel.Low, VELanguage.SqlServer, true, VEMatchType.Regex, true, null)
+        public VETSQLRule35() : this(VERuleType.Maintainability, VERuleImpactLevel.Low, VELanguage.SqlServer, true, VEMatchType.Regex, true, null)
         {
             this.SetParameter(new VETSQLRule35Parameters());
             this.TechDebt = 5;
@@ -244,7 +244,7 @@ END");
                         // A null Match result is not treated as a failure.
                         if (result != null && !result.Success)
                         {
-                            var searchMatch = new SearchMatch(this.VERuleID, vELocationInfo, sourceCodeExtractedId, FindMatch.Normal);
+                            var searchMatch = new SearchMatch(this.VERuleID, vELocationInfo, sourceCodeExtractedId, FindMatch.Items);
                             searchMatch.ReferencedRule = this;
                             failResults.Add(searchMatch);
                             break;

@@ -33,7 +33,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// <summary>
         /// Default constructor
         /// </summary>
-        public VETSQLRule36() : this(VERuleType.CodeSmell, VERuleImpactLevel.Low, VELanguage.SqlServer, true)
+        public VETSQLRule36() : this(VERuleType.Maintainability, VERuleImpactLevel.Low, VELanguage.SqlServer, true)
         {
             this.TechDebt = 2;
         }
@@ -159,7 +159,7 @@ ORDER BY ListPrice;");
                             {
                                 // The result points at the whole select clause, not just at the
                                 // select list.
-                                SearchMatch searchMatch = new SearchMatch(this.VERuleID, rule.SetLinkLocationInfo(), sourceCodeExtractedId, FindMatch.Normal);
+                                SearchMatch searchMatch = new SearchMatch(this.VERuleID, rule.SetLinkLocationInfo(), sourceCodeExtractedId, FindMatch.Items);
                                 searchMatch.ReferencedRule = this;
                                 failResults.Add(searchMatch);
                             }

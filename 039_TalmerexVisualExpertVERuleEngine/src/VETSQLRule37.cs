@@ -29,7 +29,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// <summary>
         /// Default constructor
         /// </summary>
-        public VETSQLRule37() : this(VERuleType.CodeSmell, VERuleImpactLevel.Low, VELanguage.SqlServer, true)
+        public VETSQLRule37() : this(VERuleType.Maintainability, VERuleImpactLevel.Low, VELanguage.SqlServer, true)
         {
             // The limit is inclusive: 10 WHEN branches pass, 11 are reported. The documented
             // example has 12 and is flagged.
@@ -160,7 +160,7 @@ FROM Products" );
                     // MAXIMUMNUMBERCASEWHEN is allowed.
                     if (count > MAXIMUMNUMBERCASEWHEN)
                     {
-                        SearchMatch searchMatch = new SearchMatch(this.VERuleID, rule.SetLinkLocationInfo(), sourceCodeExtractedId, FindMatch.Normal);
+                        SearchMatch searchMatch = new SearchMatch(this.VERuleID, rule.SetLinkLocationInfo(), sourceCodeExtractedId, FindMatch.Items);
                         searchMatch.ReferencedRule = this;
                         failResults.Add(searchMatch);
                     }

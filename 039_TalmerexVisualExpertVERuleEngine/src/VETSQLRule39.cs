@@ -1,3 +1,4 @@
+using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.ParserManagerV2;
 using Talmerex.VisualExpert.ParserV2.Model;
@@ -28,7 +29,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// <summary>
         /// Default constructor
         /// </summary>
-        public VETSQLRule39() : this(VERuleType.CodeSmell, VERuleImpactLevel.Low, VELanguage.SqlServer, true)
+        public VETSQLRule39() : this(VERuleType.Maintainability, VERuleImpactLevel.Low, VELanguage.SqlServer, true)
         {
             this.TechDebt = 3;
         }
@@ -156,7 +157,7 @@ END");
             // An id of -1 marks items that have no extracted source, so no location can be
             // reported for them.
             if (urItem.Value.SourceCodeExtractedId != -1
-                && urItem.Value.Type == SqlServerParserItemTypeEnum.UR_Parameter
+                && urItem.Value.Type == VEItemType.TS_Parameter
                 && urItem.Value.Links.Count == 0)
             {
                 // The result carries the parameter's own source id, so it can point into a file
@@ -164,7 +165,7 @@ END");
                 SearchMatch searchMatch = new SearchMatch(this.VERuleID,
                     urItem.Value.StartIndex, urItem.Value.EndIndex,
                     urItem.Value.LineNumber, urItem.Value.CharPositionInLine,
-                    urItem.Value.SourceCodeExtractedId, FindMatch.Normal);
+                    urItem.Value.SourceCodeExtractedId, FindMatch.Items);
                 searchMatch.ReferencedRule = this;
                 failResults.Add(searchMatch);
             }

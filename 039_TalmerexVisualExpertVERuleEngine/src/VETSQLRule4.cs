@@ -186,7 +186,7 @@ From RandomTable;
                         if (IsInValidExpression(c, contents))
                         {
                             // The result points at the input expression, not at the whole CASE.
-                            SearchMatch searchMatch = new SearchMatch(this.VERuleID, c.SetLinkLocationInfo(), sourceCodeExtractedId, FindMatch.Normal);
+                            SearchMatch searchMatch = new SearchMatch(this.VERuleID, c.SetLinkLocationInfo(), sourceCodeExtractedId, FindMatch.Items);
                             searchMatch.ReferencedRule = this;
                             failResults.Add(searchMatch);
                         }

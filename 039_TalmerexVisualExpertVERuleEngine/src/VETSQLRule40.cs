@@ -1,3 +1,4 @@
+using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.ParserManagerV2;
 using Talmerex.VisualExpert.ParserV2.Model;
@@ -22,7 +23,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// <summary>
         /// Default constructor
         /// </summary>
-        public VETSQLRule40() : this(VERuleType.CodeSmell, VERuleImpactLevel.Low, VELanguage.SqlServer, true)
+        public VETSQLRule40() : this(VERuleType.Maintainability, VERuleImpactLevel.Low, VELanguage.SqlServer, true)
         {
             this.TechDebt = 1;
         }
@@ -136,7 +137,7 @@ ORDER BY PostalCode ASC; --FIXME : No need to specify ASC because it is the defa
         {
             // Only comments belonging to the current source id are checked. Results from other
             // files come from their own Process calls.
-            if (urItem.Value.Type == SqlServerParserItemTypeEnum.UR_Comment && urItem.Value.SourceCodeExtractedId == sourceCodeExtractedId)
+            if (urItem.Value.Type == VEItemType.TS_Comment && urItem.Value.SourceCodeExtractedId == sourceCodeExtractedId)
             {
                 // Comment text is taken from contents by index, so the indexes must refer to this
                 // same contents string.
@@ -149,7 +150,7 @@ ORDER BY PostalCode ASC; --FIXME : No need to specify ASC because it is the defa
                         SearchMatch searchMatch = new SearchMatch(this.VERuleID,
                             urItem.Value.StartIndex, urItem.Value.EndIndex,
                             urItem.Value.LineNumber, urItem.Value.CharPositionInLine,
-                            sourceCodeExtractedId, FindMatch.Normal);
+                            sourceCodeExtractedId, FindMatch.Items);
                         searchMatch.ReferencedRule = this;
                         failResults.Add(searchMatch);
                     }

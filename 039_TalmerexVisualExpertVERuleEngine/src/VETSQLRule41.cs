@@ -19,7 +19,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         ////Rule is created with parameter
 
         public VETSQLRule41()
-            : this(VERuleType.CodeRules, VERuleImpactLevel.Normal, VELanguage.TSQL, true, VEMatchType.SingleLine, true, new List<string>() { @"^[(]*(\(\(.*\))[$)*]" })
+            : this(VERuleType.Maintainability, VERuleImpactLevel.Minor, VELanguage.SqlServer, true, VEMatchType.Regex, true, new List<string>() { @"^[(]*(\(\(.*\))[$)*]" })
         {
             // TechDebt set here rather than passed through the base constructor, so only the
             // parameterless constructor gets a value of 1.
@@ -38,7 +38,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// <param name="matchType">Match Type</param>
         /// <param name="isIgnoreCase">Is Ignore Case</param>
         /// <param name="regexPatterns">Regex Pattern</param>
-        public VETSQLRule41(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.None, bool isIgnoreCase = true, List<string> regexPatterns = null)
+        public VETSQLRule41(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
         }
@@ -130,7 +130,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
                             Match a = r.Match(code);
                             if (a != null && a.Success)
                             {
-                                var searchMatch = new SearchMatch(this.VERuleID, loc, sourceCodeExtractedId, FindMatch.None);
+                                var searchMatch = new SearchMatch(this.VERuleID, loc, sourceCodeExtractedId, FindMatch.Items);
                                 searchMatch.ReferencedRule = this;
                                 failResults.Add(searchMatch);
                                 // The first matching pattern is enough; stopping avoids reporting

@@ -20,7 +20,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         ////Rule is created with default constructor
 
         public VETSQLRule42()
-            : this(VERuleType.CodeRules, VERuleImpactLevel.Normal, VELanguage.TSQL, true)
+            : this(VERuleType.Maintainability, VERuleImpactLevel.Minor, VELanguage.SqlServer, true)
         {
             // The limit is inclusive: 10 parameters pass and 11 are flagged, because the check
             // uses "greater than".
@@ -40,7 +40,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// <param name="matchType">Match Type</param>
         /// <param name="isIgnoreCase">Is Ignore Case</param>
         /// <param name="regexPatterns">Regex Pattern</param>
-        public VETSQLRule42(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.None, bool isIgnoreCase = true, List<string> regexPatterns = null)
+        public VETSQLRule42(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
         }
@@ -120,7 +120,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
                     {
                         // The match is placed at the procedure statement node, so the whole
                         // definition is highlighted.
-                        var searchMatch = new SearchMatch(this.VERuleID, rule.SetLinkLocationInfo(), sourceCodeExtractedId, FindMatch.None);
+                        var searchMatch = new SearchMatch(this.VERuleID, rule.SetLinkLocationInfo(), sourceCodeExtractedId, FindMatch.Items);
                         searchMatch.ReferencedRule = this;
                         failResults.Add(searchMatch);
                     }
@@ -135,7 +135,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
                     var listOfParameters = rule.Children.Count(c => string.Equals("function_parameter", c.RuleName, StringComparison.OrdinalIgnoreCase));
                     if (listOfParameters > this.MAXIMUMPARAMETERS)
                     {
-                        var searchMatch = new SearchMatch(this.VERuleID, rule.SetLinkLocationInfo(), sourceCodeExtractedId, FindMatch.None);
+                        var searchMatch = new SearchMatch(this.VERuleID, rule.SetLinkLocationInfo(), sourceCodeExtractedId, FindMatch.Items);
                         searchMatch.ReferencedRule = this;
                         failResults.Add(searchMatch);
                     }

@@ -18,7 +18,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
 ////Rule is created with parameter
 
         public VETSQLRule43()
-            : this(VERuleType.CodeRules, VERuleImpactLevel.Normal, VELanguage.TSQL, true)
+            : this(VERuleType.Maintainability, VERuleImpactLevel.Minor, VELanguage.SqlServer, true)
         {
             // TechDebt is only set by the parameterless constructor.
             this.TechDebt = 3;
@@ -36,7 +36,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// <param name="matchType">Match Type</param>
         /// <param name="isIgnoreCase">Is Ignore Case</param>
         /// <param name="regexPatterns">Regex Pattern</param>
-        public VETSQLRule43(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.None, bool isIgnoreCase = true, List<string> regexPatterns = null)
+        public VETSQLRule43(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
         }
@@ -180,7 +180,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         private void AddToFailResults(RuleSet rule, List<SearchMatch> failResults, int sourceCodeExtractedId)
         {
             // The match is placed on the given node's location in the parsed source.
-            var searchMatch = new SearchMatch(this.VERuleID, rule.SetLinkLocationInfo(), sourceCodeExtractedId, FindMatch.None);
+            var searchMatch = new SearchMatch(this.VERuleID, rule.SetLinkLocationInfo(), sourceCodeExtractedId, FindMatch.Items);
             searchMatch.ReferencedRule = this;
             failResults.Add(searchMatch);
         }

@@ -22,7 +22,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         ////Rule is created with parameter
 
         public VETSQLRule46()
-            : this(VERuleType.CodeRules, VERuleImpactLevel.Major, VELanguage.TSQL, true)
+            : this(VERuleType.Maintainability, VERuleImpactLevel.Major, VELanguage.SqlServer, true)
         {
             // TechDebt is only set by the parameterless constructor.
             this.TechDebt = 2;
@@ -40,7 +40,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// <param name="matchType">Match Type</param>
         /// <param name="isIgnoreCase">Is Ignore Case</param>
         /// <param name="regexPatterns">Regex Pattern</param>
-        public VETSQLRule46(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.None, bool isIgnoreCase = true, List<string> regexPatterns = null)
+        public VETSQLRule46(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
         }
@@ -118,7 +118,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
                     // Two parts are allowed; three or more are reported.
                     if (dbObjectNameCount > 2)
                     {
-                        var searchMatch = new SearchMatch(this.VERuleID, rule.SetLinkLocationInfo(), sourceCodeExtractedId, FindMatch.None);
+                        var searchMatch = new SearchMatch(this.VERuleID, rule.SetLinkLocationInfo(), sourceCodeExtractedId, FindMatch.Items);
                         searchMatch.ReferencedRule = this;
                         failResults.Add(searchMatch);
                     }

@@ -24,7 +24,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         ////Rule is created with parameter
 
         public VETSQLRule47()
-            : this(VERuleType.CodeRules, VERuleImpactLevel.Major, VELanguage.TSQL, true)
+            : this(VERuleType.Maintainability, VERuleImpactLevel.Major, VELanguage.SqlServer, true)
         {
             // TechDebt is only set by the parameterless constructor.
             this.TechDebt = 2;
@@ -42,7 +42,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// <param name="matchType">Match Type</param>
         /// <param name="isIgnoreCase">Is Ignore Case</param>
         /// <param name="regexPatterns">Regex Pattern</param>
-        public VETSQLRule47(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.None, bool isIgnoreCase = true, List<string> regexPatterns = null)
+        public VETSQLRule47(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
         }
@@ -136,7 +136,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
             if (string.Equals("select_statement", rule.RuleName, StringComparison.OrdinalIgnoreCase) || string.Equals("fetch_statement", rule.RuleName, StringComparison.OrdinalIgnoreCase) || string.Equals(VETSQLRule47.Print_statement, rule.RuleName, StringComparison.OrdinalIgnoreCase))
             {
                 // The match is placed on the offending statement itself, not on the trigger.
-                var searchMatch = new SearchMatch(this.VERuleID, rule.SetLinkLocationInfo(), sourceCodeExtractedId, FindMatch.None);
+                var searchMatch = new SearchMatch(this.VERuleID, rule.SetLinkLocationInfo(), sourceCodeExtractedId, FindMatch.Items);
                 searchMatch.ReferencedRule = this;
                 failResults.Add(searchMatch);
             }

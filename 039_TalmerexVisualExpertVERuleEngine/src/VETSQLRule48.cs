@@ -13,12 +13,12 @@ public class VETSQLRule48 : VECodeRule
     public override string Description => "LIKE clauses should not be used without wildcards";
 
     public VETSQLRule48()
-        : this(VERuleType.QUALITY, VERuleImpactLevel.SERIOUS, VELanguage.TSQL, true)
+        : this(VERuleType.Maintainability, VERuleImpactLevel.Major, VELanguage.SqlServer, true)
     {
         this.TechDebt = 1;
     }
 
-    public VETSQLRule48(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.EXACT, bool isIgnoreCase = true, List<string> regexPatterns = null)
+    public VETSQLRule48(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null)
         : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
     {
     }

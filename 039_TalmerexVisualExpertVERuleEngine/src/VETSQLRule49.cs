@@ -14,12 +14,12 @@ public class VETSQLRule49 : VECodeRule
     public override string Description => "Jump statements should not be redundant";
 
     public VETSQLRule49()
-        : this(VERuleType.QUALITY, VERuleImpactLevel.SERIOUS, VELanguage.TSQL, true)
+        : this(VERuleType.Maintainability, VERuleImpactLevel.Major, VELanguage.SqlServer, true)
     {
         this.TechDebt = 2;
     }
 
-    public VETSQLRule49(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.EXACT, bool isIgnoreCase = true, List<string> regexPatterns = null)
+    public VETSQLRule49(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null)
         : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
     {
     }

@@ -21,7 +21,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
 
         public override string Description => "Nullable subqueries should not be used in NOT IN conditions";
 
-        public VETSQLRule5() : this(default(VERuleType), default(VERuleImpactLevel), VELanguage.TSQL, true)
+        public VETSQLRule5() : this(default(VERuleType), default(VERuleImpactLevel), VELanguage.SqlServer, true)
         {
             RemediationCost = 5;
         }
@@ -30,7 +30,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// Initializes a new instance of the class.
         /// </summary>
         public VETSQLRule5(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active,
-            VEMatchType matchType = VEMatchType.StringMatch, bool isIgnoreCase = true,
+            VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true,
             List<string>? regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {

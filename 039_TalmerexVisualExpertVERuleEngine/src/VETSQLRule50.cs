@@ -14,7 +14,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
 
         public override string Description => "CATCH clauses should do more than rethrow";
 
-        public VETSQLRule50() : this(VERuleType.Bug, VERuleImpactLevel.Major, VELanguage.TSQL, true)
+        public VETSQLRule50() : this(VERuleType.Bug, VERuleImpactLevel.Major, VELanguage.SqlServer, true)
         {
             TechDebt = 2;
         }
@@ -23,7 +23,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// Initializes a new instance of the class.
         /// </summary>
         public VETSQLRule50(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active,
-            VEMatchType matchType = VEMatchType.StringMatch, bool isIgnoreCase = true, List<string>? regexPatterns = null)
+            VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string>? regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
         }

@@ -12,7 +12,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
 
         public override string Description => "Boolean checks should not be inverted";
 
-        public VETSQLRule51() : this(VERuleType.Bug, VERuleImpactLevel.Major, VELanguage.TSQL, true)
+        public VETSQLRule51() : this(VERuleType.Bug, VERuleImpactLevel.Major, VELanguage.SqlServer, true)
         {
             TechDebt = 1;
         }
@@ -21,7 +21,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// Initializes a new instance of the class.
         /// </summary>
         public VETSQLRule51(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active,
-            VEMatchType matchType = VEMatchType.StringMatch, bool isIgnoreCase = true, List<string>? regexPatterns = null)
+            VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string>? regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
         }

@@ -6,16 +6,7 @@ namespace  Talmerex.VisualExpert.VERuleEngine
     using System.Text.RegularExpressions;
     using Talmerex.VisualExpert.Common.Model;
     using Talmerex.VisualExpert.ParserManagerV2;
-    using Talmerex.VisualExpert.Common.Model.Server;
-    using Talmerex.VisualExpert.Common.Compute.Metrics;
-    using Talmerex.VisualExpert.Common.Compute;
     using Talmerex.VisualExpert.Common;
-    using Talmerex.VisualExpert.Common.DataProvider;
-    using Talmerex.VisualExpert.Common.Metrics;
-    using Talmerex.VisualExpert.ParserV2.Model.Common;
-    using Talmerex.VisualExpert.ParserV2.Model.Oracle;
-    using Talmerex.VisualExpert.ParserV2.Model.SqlServer;
-    using Talmerex.VisualExpert.Common.Compute.Metrics.Impacting;
 
     /// <summary>
     /// Multiple variables should not be declared on the same line
@@ -28,7 +19,7 @@ namespace  Talmerex.VisualExpert.VERuleEngine
         /// Initializes a new instance of the <see cref="VETSQLRule52"/> class.
         /// </summary>
         public VETSQLRule52()
-            : this(VERuleType.AntiPattern, VERuleImpactLevel.Medium, VELanguage.Sql, true) 
+            : this(VERuleType.Maintainability, VERuleImpactLevel.Minor, VELanguage.SqlServer, true) 
         {
             this.TechDebt = 1;
         }
@@ -42,7 +33,7 @@ namespace  Talmerex.VisualExpert.VERuleEngine
         /// <param name="isIgnoreCase">is ignore case</param>
         /// <param name="cateotry">Category</param>
         /// <param name="impactLevel">Impact level</param>
-        public VETSQLRule52(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Custom, bool isIgnoreCase = true, List<string> regexPatterns = null) 
+        public VETSQLRule52(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null) 
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {   
         }
@@ -169,7 +160,7 @@ namespace  Talmerex.VisualExpert.VERuleEngine
                 {
                     // The match covers the whole declare statement, not the single variable that
                     // shares a line.
-                    var searchMatch = new SearchMatch(this.VERuleID, rule.SetLinkLocationInfo(), sourceCodeExtractedId, FindMatch.NotSpecified);
+                    var searchMatch = new SearchMatch(this.VERuleID, rule.SetLinkLocationInfo(), sourceCodeExtractedId, FindMatch.Items);
                     searchMatch.ReferencedRule = this;
                     failResults.Add(searchMatch);
                 }

@@ -5,16 +5,7 @@ namespace  Talmerex.VisualExpert.VERuleEngine
     using System.Text.RegularExpressions;
     using Talmerex.VisualExpert.Common.Model;
     using Talmerex.VisualExpert.ParserManagerV2;
-    using Talmerex.VisualExpert.Common.Model.Server;
-    using Talmerex.VisualExpert.Common.Compute.Metrics;
-    using Talmerex.VisualExpert.Common.Compute;
     using Talmerex.VisualExpert.Common;
-    using Talmerex.VisualExpert.Common.DataProvider;
-    using Talmerex.VisualExpert.Common.Metrics;
-    using Talmerex.VisualExpert.ParserV2.Model.Common;
-    using Talmerex.VisualExpert.ParserV2.Model.Oracle;
-    using Talmerex.VisualExpert.ParserV2.Model.SqlServer;
-    using Talmerex.VisualExpert.Common.Compute.Metrics.Impacting;
     
 
     /// <summary>
@@ -28,7 +19,7 @@ namespace  Talmerex.VisualExpert.VERuleEngine
         /// Initializes a new instance of the <see cref="VETSQLRule53"/> class.
         /// </summary>
         public VETSQLRule53()
-            : this(VERuleType.AntiPattern, VERuleImpactLevel.Medium, VELanguage.Sql, true) 
+            : this(VERuleType.Maintainability, VERuleImpactLevel.Minor, VELanguage.SqlServer, true) 
         {
             this.TechDebt = 1;
         }
@@ -42,7 +33,7 @@ namespace  Talmerex.VisualExpert.VERuleEngine
         /// <param name="isIgnoreCase">is ignore case</param>
         /// <param name="cateotry">Category</param>
         /// <param name="impactLevel">Impact level</param> 
-        public VETSQLRule53(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Custom, bool isIgnoreCase = true, List<string> regexPatterns = null) 
+        public VETSQLRule53(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null) 
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {   
         }
@@ -169,9 +160,9 @@ namespace  Talmerex.VisualExpert.VERuleEngine
         {
             // A declaration is unused when nothing links to it. Items with an extracted id of -1
             // are skipped, and only local variables are considered, not parameters.
-            if (urItem.Value.SourceCodeExtractedId != -1 && urItem.Value.Type == VESqlServerParserType.LocalVariable && urItem.Value.Links.Count == 0)
+            if (urItem.Value.SourceCodeExtractedId != -1 && urItem.Value.Type == VEItemType.TS_Variable && urItem.Value.Links.Count == 0)
             {
-                var searchMatch = new SearchMatch(this.VERuleID, urItem.Value.StartIndex, urItem.Value.EndIndex, urItem.Value.LineNumber, urItem.Value.CharPositionInLine, urItem.Value.SourceCodeExtractedId, FindMatch.NotSpecified);
+                var searchMatch = new SearchMatch(this.VERuleID, urItem.Value.StartIndex, urItem.Value.EndIndex, urItem.Value.LineNumber, urItem.Value.CharPositionInLine, urItem.Value.SourceCodeExtractedId, FindMatch.Items);
                 searchMatch.ReferencedRule = this;
                 failResults.Add(searchMatch);
             }           

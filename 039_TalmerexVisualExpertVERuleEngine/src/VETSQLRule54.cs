@@ -6,16 +6,7 @@ namespace  Talmerex.VisualExpert.VERuleEngine
     using System.Text.RegularExpressions;
     using Talmerex.VisualExpert.Common.Model;
     using Talmerex.VisualExpert.ParserManagerV2;
-    using Talmerex.VisualExpert.Common.Model.Server;
-    using Talmerex.VisualExpert.Common.Compute.Metrics;
-    using Talmerex.VisualExpert.Common.Compute;
     using Talmerex.VisualExpert.Common;
-    using Talmerex.VisualExpert.Common.DataProvider;
-    using Talmerex.VisualExpert.Common.Metrics;
-    using Talmerex.VisualExpert.ParserV2.Model.Common;
-    using Talmerex.VisualExpert.ParserV2.Model.Oracle;
-    using Talmerex.VisualExpert.ParserV2.Model.SqlServer;
-    using Talmerex.VisualExpert.Common.Compute.Metrics.Impacting;
     using ProtoBuf;
     using Talmerex.VisualExpert.Common.Code_Rule_Engine;
     using Talmerex.VisualExpert.CodeRules;
@@ -32,7 +23,7 @@ namespace  Talmerex.VisualExpert.VERuleEngine
         /// Initializes a new instance of the <see cref="VETSQLRule54"/> class.
         /// </summary>
         public VETSQLRule54()
-            : this(VERuleType.AntiPattern, VERuleImpactLevel.Medium, VELanguage.Sql, true) 
+            : this(VERuleType.Maintainability, VERuleImpactLevel.Minor, VELanguage.SqlServer, true) 
         {
              // The default constructor installs default parameters so that Process always finds a
              // pattern to compile.
@@ -49,7 +40,7 @@ namespace  Talmerex.VisualExpert.VERuleEngine
         /// <param name="isIgnoreCase">is ignore case</param>
         /// <param name="cateotry">Category</param>
         /// <param name="impactLevel">Impact level</param>
-        public VETSQLRule54(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Custom, bool isIgnoreCase = true, List<string> regexPatterns = null) 
+        public VETSQLRule54(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null) 
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
         }
@@ -254,7 +245,7 @@ namespace  Talmerex.VisualExpert.VERuleEngine
                                 // the second character is not a letter, digit or underscore.
                                 if (!match.Success)
                                 {
-                                    var searchMatch = new SearchMatch(this.VERuleID, linkInfo, sourceCodeExtractedId, FindMatch.NotSpecified);
+                                    var searchMatch = new SearchMatch(this.VERuleID, linkInfo, sourceCodeExtractedId, FindMatch.Items);
                                     searchMatch.ReferencedRule = this;
                                     failResults.Add(searchMatch);
                                     // Only one failure is reported per parameter, even when

@@ -5,16 +5,7 @@ namespace  Talmerex.VisualExpert.VERuleEngine
     using System.Text.RegularExpressions;
     using Talmerex.VisualExpert.Common.Model;
     using Talmerex.VisualExpert.ParserManagerV2;
-    using Talmerex.VisualExpert.Common.Model.Server;
-    using Talmerex.VisualExpert.Common.Compute.Metrics;
-    using Talmerex.VisualExpert.Common.Compute;
     using Talmerex.VisualExpert.Common;
-    using Talmerex.VisualExpert.Common.DataProvider;
-    using Talmerex.VisualExpert.Common.Metrics;
-    using Talmerex.VisualExpert.ParserV2.Model.Common;
-    using Talmerex.VisualExpert.ParserV2.Model.Oracle;
-    using Talmerex.VisualExpert.ParserV2.Model.SqlServer;
-    using Talmerex.VisualExpert.Common.Compute.Metrics.Impacting;
 
     /// <summary>
     /// Empty statements should be removed
@@ -27,7 +18,7 @@ namespace  Talmerex.VisualExpert.VERuleEngine
         /// Initializes a new instance of the <see cref="VETSQLRule55"/> class.
         /// </summary>
         public VETSQLRule55()
-            : this(VERuleType.AntiPattern, VERuleImpactLevel.Medium, VELanguage.Sql, true) 
+            : this(VERuleType.Maintainability, VERuleImpactLevel.Minor, VELanguage.SqlServer, true) 
         {
             this.TechDebt = 1;
         }
@@ -41,7 +32,7 @@ namespace  Talmerex.VisualExpert.VERuleEngine
         /// <param name="isIgnoreCase">is ignore case</param>
         /// <param name="cateotry">Category</param>
         /// <param name="impactLevel">Impact level</param> 
-        public VETSQLRule55(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Custom, bool isIgnoreCase = true, List<string> regexPatterns = null) 
+        public VETSQLRule55(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null) 
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {   
         }
@@ -192,7 +183,7 @@ namespace  Talmerex.VisualExpert.VERuleEngine
                                         index++;
 
                                         //// Add in fail match, in case of mixed code.
-                                        var searchmatch = new SearchMatch(this.VERuleID, startPosition, endPosition, lineNumber, 1, sourceCodeExtractedId, FindMatch.NotSpecified);
+                                        var searchmatch = new SearchMatch(this.VERuleID, startPosition, endPosition, lineNumber, 1, sourceCodeExtractedId, FindMatch.Items);
                                         searchmatch.ReferencedRule = this;
                                         failResults.Add(searchmatch);                                         
                                     }

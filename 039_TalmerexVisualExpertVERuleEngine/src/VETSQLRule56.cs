@@ -5,16 +5,7 @@ namespace  Talmerex.VisualExpert.VERuleEngine
     using System.Text.RegularExpressions;
     using Talmerex.VisualExpert.Common.Model;
     using Talmerex.VisualExpert.ParserManagerV2;
-    using Talmerex.VisualExpert.Common.Model.Server;
-    using Talmerex.VisualExpert.Common.Compute.Metrics;
-    using Talmerex.VisualExpert.Common.Compute;
     using Talmerex.VisualExpert.Common;
-    using Talmerex.VisualExpert.Common.DataProvider;
-    using Talmerex.VisualExpert.Common.Metrics;
-    using Talmerex.VisualExpert.ParserV2.Model.Common;
-    using Talmerex.VisualExpert.ParserV2.Model.Oracle;
-    using Talmerex.VisualExpert.ParserV2.Model.SqlServer;
-    using Talmerex.VisualExpert.Common.Compute.Metrics.Impacting;
     using System;
 
     /// <summary>
@@ -28,7 +19,7 @@ namespace  Talmerex.VisualExpert.VERuleEngine
         /// Initializes a new instance of the <see cref="VETSQLRule56"/> class.
         /// </summary>
         public VETSQLRule56()
-            : this(VERuleType.AntiPattern, VERuleImpactLevel.Low, VELanguage.Sql, true) 
+            : this(VERuleType.Maintainability, VERuleImpactLevel.Low, VELanguage.SqlServer, true) 
         {
             this.TechDebt = 1;
         }
@@ -42,7 +33,7 @@ namespace  Talmerex.VisualExpert.VERuleEngine
         /// <param name="isIgnoreCase">is ignore case</param>
         /// <param name="cateotry">Category</param>
         /// <param name="impactLevel">Impact level</param>
-        public VETSQLRule56(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Custom, bool isIgnoreCase = true, List<string> regexPatterns = null) 
+        public VETSQLRule56(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null) 
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {   
         }
@@ -139,7 +130,7 @@ namespace  Talmerex.VisualExpert.VERuleEngine
         {
             
             // Code parts with type guid_ve_class is the group of custom comment
-            if (urItem.Value.Type == VESqlServerParserType.GuidGuidVEClass && urItem.Value.SourceCodeExtractedId == sourceCodeExtractedId)
+            if (urItem.Value.Type == VEItemType.TS_Comment && urItem.Value.SourceCodeExtractedId == sourceCodeExtractedId)
             {
                 // The comment text is cut from the current file's contents using the item's start
                 // and end indexes.
@@ -152,7 +143,7 @@ namespace  Talmerex.VisualExpert.VERuleEngine
                       if (pTrimContents.StartsWith("TODO", System.StringComparison.OrdinalIgnoreCase))
                       {
                           // The match spans the whole comment group.
-                          var searchmatch = new SearchMatch(this.VERuleID, urItem.Value.StartIndex, urItem.Value.EndIndex, urItem.Value.LineNumber, urItem.Value.CharPositionInLine, sourceCodeExtractedId, FindMatch.NotSpecified);
+                          var searchmatch = new SearchMatch(this.VERuleID, urItem.Value.StartIndex, urItem.Value.EndIndex, urItem.Value.LineNumber, urItem.Value.CharPositionInLine, sourceCodeExtractedId, FindMatch.Items);
                           searchmatch.ReferencedRule = this;
                           failResults.Add(searchmatch);
                       }

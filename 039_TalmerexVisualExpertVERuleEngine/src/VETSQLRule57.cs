@@ -10,16 +10,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
     using System.Text.RegularExpressions;
     using Talmerex.VisualExpert.Common.Model;
     using Talmerex.VisualExpert.ParserManagerV2;
-    using Talmerex.VisualExpert.Common.Model.Server;
-    using Talmerex.VisualExpert.Common.Compute.Metrics;
-    using Talmerex.VisualExpert.Common.Compute;
     using Talmerex.VisualExpert.Common;
-    using Talmerex.VisualExpert.Common.DataProvider;
-    using Talmerex.VisualExpert.Common.Metrics;
-    using Talmerex.VisualExpert.ParserV2.Model.Common;
-    using Talmerex.VisualExpert.ParserV2.Model.Oracle;
-    using Talmerex.VisualExpert.ParserV2.Model.SqlServer;
-    using Talmerex.VisualExpert.Common.Compute.Metrics.Impacting;
 
     /// <summary>
     /// A primary key should be specified during table creation
@@ -32,7 +23,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// Initializes a new instance of the <see cref="VETSQLRule57"/> class.
         /// </summary>
         public VETSQLRule57()
-            : this(VERuleType.AntiPattern, VERuleImpactLevel.Major, VELanguage.Sql, true) 
+            : this(VERuleType.Maintainability, VERuleImpactLevel.Major, VELanguage.SqlServer, true) 
         {
             this.TechDebt = 2;
         }
@@ -45,7 +36,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// <param name="isIgnoreCase">is ignore case</param>
         /// <param name="cateotry">Category</param>
         /// <param name="impactLevel">Impact level</param>
-        public VETSQLRule57(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Custom, bool isIgnoreCase = true, List<string> regexPatterns = null) 
+        public VETSQLRule57(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null) 
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {   
         }
@@ -200,7 +191,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
                                 // The match covers the whole CREATE TABLE statement.
                                 if (!this.HasPrimaryKey(createTableColumnOptionsRules))
                                 {
-                                    var searchMatch = new SearchMatch(this.VERuleID, rule.SetLinkLocationInfo(), sourceCodeExtractedId, FindMatch.NotSpecified);
+                                    var searchMatch = new SearchMatch(this.VERuleID, rule.SetLinkLocationInfo(), sourceCodeExtractedId, FindMatch.Items);
                                     searchMatch.ReferencedRule = this;
                                     failResults.Add(searchMatch);
                                 }

@@ -1,5 +1,4 @@
 using Talmerex.VisualExpert.Common;
-using Talmerex.VisualExpert.ParserV3.GenericRule;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -23,12 +22,12 @@ namespace Talmerex.VisualExpert.VERuleEngine
         }
 
         public VETSQLRule59()
-            : this(VERuleType.Safety, VERuleImpactLevel.Normal, VELanguage.SQL, true, VEMatchType.Simple)
+            : this(VERuleType.Bug, VERuleImpactLevel.Minor, VELanguage.SqlServer, true, VEMatchType.Text)
         {
             TechDebt = 2;
         }
 
-        public VETSQLRule59(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Simple,
+        public VETSQLRule59(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text,
           bool isIgnoreCase = true, List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {

@@ -1,5 +1,4 @@
 using Talmerex.VisualExpert.Common;
-using Talmerex.VisualExpert.ParserV3.GenericRule;
 using System;
 using System.Collections.Generic;
 
@@ -25,13 +24,13 @@ namespace Talmerex.VisualExpert.VERuleEngine
         }
 
         public VETSQLRule61()
-            : this(VERuleType.CodeSmell, VERuleImpactLevel.Normal, VELanguage.SQL, true, VEMatchType.Simple)
+            : this(VERuleType.Maintainability, VERuleImpactLevel.Minor, VELanguage.SqlServer, true, VEMatchType.Text)
         {
             MAXDEEPLEVEL = 4;
             TechDebt = 5;
         }
 
-        public VETSQLRule61(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Simple,
+        public VETSQLRule61(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text,
           bool isIgnoreCase = true, List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {

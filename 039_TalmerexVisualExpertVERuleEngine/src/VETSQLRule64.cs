@@ -20,7 +20,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// <summary>
         /// constructer with category
         /// </summary>
-        public VETSQLRule64(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Sequentially, bool isIgnoreCase = true, List<String> regexPatterns = null)
+        public VETSQLRule64(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<String> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
         }
@@ -28,7 +28,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// <summary>
         /// constructor with no category
         /// </summary>
-        public VETSQLRule64() : this(VERuleType.BestPractices, VERuleImpactLevel.Info, VELanguage.TSQL, true)
+        public VETSQLRule64() : this(VERuleType.Maintainability, VERuleImpactLevel.Information, VELanguage.SqlServer, true)
         {
             TechDebt = 2;
         }
@@ -99,7 +99,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
                 {
                     // Each failing statement gives one match placed at the whole statement node,
                     // not at the branch that lacks the block.
-                    SearchMatch result = new SearchMatch(base.VERuleID, rule.SetLinkLocationInfo(), sourceCodeExtractedId, FindMatch.None);
+                    SearchMatch result = new SearchMatch(base.VERuleID, rule.SetLinkLocationInfo(), sourceCodeExtractedId, FindMatch.Items);
                     result.ReferencedRule = this;
                     failResults.Add(result);
                 }

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Common.Code_Rule_Engine;
-using Talmerex.VisualExpert.Common.Interfaces;
 using Talmerex.VisualExpert.Common.Model;
 
 namespace Talmerex.VisualExpert.VERuleEngine
@@ -97,7 +96,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// <summary>
         /// constructor with no category
         /// </summary>
-        public VETSQLRule65() : this(VERuleType.BestPractices, VERuleImpactLevel.Major, VELanguage.TSQL, true)
+        public VETSQLRule65() : this(VERuleType.Maintainability, VERuleImpactLevel.Major, VELanguage.SqlServer, true)
         {
             SetParameter(new VETSQLRule65Parameters());
             // Literals shorter than this value are never counted; the length is taken from the
@@ -109,7 +108,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// <summary>
         /// constructer with category
         /// </summary>
-        public VETSQLRule65(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Sequentially, bool isIgnoreCase = true, List<String> regexPatterns = null)
+        public VETSQLRule65(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<String> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
         }
@@ -232,7 +231,7 @@ GO ");
                         {
                             foreach (var node in item.Value)
                             {
-                                SearchMatch result = new SearchMatch(base.VERuleID, node.SetLinkLocationInfo(), sourceCodeExtractedId, FindMatch.None);
+                                SearchMatch result = new SearchMatch(base.VERuleID, node.SetLinkLocationInfo(), sourceCodeExtractedId, FindMatch.Items);
                                 result.ReferencedRule = this;
                                 failResults.Add(result);
                             }

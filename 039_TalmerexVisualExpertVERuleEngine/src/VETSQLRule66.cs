@@ -22,7 +22,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// <summary>
         /// constructor with no category
         /// </summary>
-        public VETSQLRule66() : this(VERuleType.BestPractices, VERuleImpactLevel.Info, VELanguage.TSQL, true)
+        public VETSQLRule66() : this(VERuleType.Maintainability, VERuleImpactLevel.Information, VELanguage.SqlServer, true)
         {
             // An expression is reported only with more than three logical operators, so exactly
             // three passes.
@@ -33,7 +33,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// <summary>
         /// constructer with category
         /// </summary>
-        public VETSQLRule66(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Sequentially, bool isIgnoreCase = true, List<String> regexPatterns = null)
+        public VETSQLRule66(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<String> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
         }
@@ -102,7 +102,7 @@ IF (@Number4 > 100 and @Number1 < 100) AND
                 // and is reported once at the outermost expression.
                 if (count > MIXIMUMCOUNT)
                 {
-                    SearchMatch result = new SearchMatch(base.VERuleID, rule.SetLinkLocationInfo(), sourceCodeExtractedId, FindMatch.None);
+                    SearchMatch result = new SearchMatch(base.VERuleID, rule.SetLinkLocationInfo(), sourceCodeExtractedId, FindMatch.Items);
                     result.ReferencedRule = this;
                     failResults.Add(result);
                 }

@@ -20,7 +20,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// <summary>
         /// constructor with no category
         /// </summary>
-        public VETSQLRule67() : this(VERuleType.AntiPatterns, VERuleImpactLevel.Minor, VELanguage.TSQL, true)
+        public VETSQLRule67() : this(VERuleType.Maintainability, VERuleImpactLevel.Minor, VELanguage.SqlServer, true)
         {
             RemediationCost = 2;
         }
@@ -28,7 +28,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// <summary>
         /// constructer with category
         /// </summary>
-        public VETSQLRule67(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Sequentially, bool isIgnoreCase = true, List<String> regexPatterns = null)
+        public VETSQLRule67(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<String> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
         }

@@ -58,7 +58,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// <summary>
         /// constructor with no category
         /// </summary>
-        public VETSQLRule68() : this(VERuleType.BestPractices, VERuleImpactLevel.Minor, VELanguage.TSQL, true)
+        public VETSQLRule68() : this(VERuleType.Maintainability, VERuleImpactLevel.Minor, VELanguage.SqlServer, true)
         {
             // Without this, the ignore pattern falls back to empty and the filter strategy to
             // IsEquals.
@@ -69,7 +69,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// <summary>
         /// constructer with category
         /// </summary>
-        public VETSQLRule68(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Sequentially, bool isIgnoreCase = true, List<String> regexPatterns = null)
+        public VETSQLRule68(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<String> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
         }
@@ -215,7 +215,7 @@ GO");
             {
                 // setRule is always assigned whenever isValid is false, so the match points at the
                 // offending SET statement.
-                SearchMatch result = new SearchMatch(base.VERuleID, setRule.SetLinkLocationInfo(), sourceCodeExtractedId, FindMatch.None);
+                SearchMatch result = new SearchMatch(base.VERuleID, setRule.SetLinkLocationInfo(), sourceCodeExtractedId, FindMatch.Items);
                 result.ReferencedRule = this;
                 failResults.Add(result);
             }

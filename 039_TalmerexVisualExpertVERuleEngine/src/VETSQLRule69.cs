@@ -15,7 +15,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         public override string Description => "Duplicate values should not be passed as arguments";
 
         /// <inheritdoc/>
-        public VETSQLRule69() : this(VERuleType.Category2, VERuleImpactLevel.Minor, VELanguage.TSQL, true)
+        public VETSQLRule69() : this(VERuleType.Maintainability, VERuleImpactLevel.Minor, VELanguage.SqlServer, true)
         {
             TechDebt = 5;
         }
@@ -23,7 +23,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// <summary>
         /// Builds a new instance of <see cref="VETSQLRule69"/>.
         /// </summary>
-        public VETSQLRule69(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.MatchAll, bool isIgnoreCase = true, List<string> regexPatterns = null)
+        public VETSQLRule69(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
         }
@@ -82,7 +82,7 @@ SET @name = dbo.GetText(@p, @p); <span style=""color:#FF0000"";><b>--Non complia
                         {
                             if (txts.ContainsKey(ruleText))
                             {
-                                var match = new SearchMatch(VERuleID, rule.SetLinkLocationInfo(), sourceCodeExtractedId, FindMatch.None);
+                                var match = new SearchMatch(VERuleID, rule.SetLinkLocationInfo(), sourceCodeExtractedId, FindMatch.Items);
                                 match.ReferencedRule = this;
                                 failResults.Add(match);
                                 // Only one match is reported per call, even if several arguments

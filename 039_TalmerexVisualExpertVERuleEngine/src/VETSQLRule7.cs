@@ -17,7 +17,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         public override string Description => "SELECT statements used as argument of EXISTS statements should be selective";
 
         /// <inheritdoc/>
-        public VETSQLRule7() : this(VERuleType.Category2, VERuleImpactLevel.None, VELanguage.TSQL, true)
+        public VETSQLRule7() : this(VERuleType.Maintainability, VERuleImpactLevel.Information, VELanguage.SqlServer, true)
         {
             TechDebt = 2;
         }
@@ -25,7 +25,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// <summary>
         /// Builds a new instance of <see cref="VETSQLRule7"/>.
         /// </summary>
-        public VETSQLRule7(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.MatchAll, bool isIgnoreCase = true, List<string> regexPatterns = null)
+        public VETSQLRule7(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
         }
@@ -100,7 +100,7 @@ GO"
                                 {
                                     // The match is placed at the outer WHERE clause, not at the
                                     // subquery, so the highlighted range covers the whole filter.
-                                    var match = new SearchMatch(VERuleID, rule.SetLinkLocationInfo(), sourceCodeExtractedId, FindMatch.None);
+                                    var match = new SearchMatch(VERuleID, rule.SetLinkLocationInfo(), sourceCodeExtractedId, FindMatch.Items);
                                     match.ReferencedRule = this;
                                     failResults.Add(match);
                                 }

@@ -20,8 +20,8 @@ namespace Talmerex.VisualExpert.VERuleEngine
         public override string Description => "Functions and stored procedure should not have too many lines of code";
 
         /// <inheritdoc/>
-        public VETSQLRule71() : this(VERuleType.Category2, VERuleImpactLevel.Minor, VELanguage.TSQL, active: true,
-            matchType: VEMatchType.Custom/*When 'Custom' is set then activates the SearchInWholeDocument field*/,
+        public VETSQLRule71() : this(VERuleType.Maintainability, VERuleImpactLevel.Minor, VELanguage.SqlServer, active: true,
+            matchType: VEMatchType.Text/*When 'Custom' is set then activates the SearchInWholeDocument field*/,
             isIgnoreCase: true,
             regexPatterns: new List<string> { @"[^\r|^\n]+" })
         {
@@ -34,7 +34,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// <summary>
         /// Builds a new instance of <see cref="VETSQLRule71"/>.
         /// </summary>
-        public VETSQLRule71(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.MatchAll, bool isIgnoreCase = true, List<string> regexPatterns = null)
+        public VETSQLRule71(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
         }
@@ -203,7 +203,7 @@ GO", MAXIMUM_LINES_OF_CODE));
                             // matches, which is greater than 100, so it is flagged.
                             if (regularExpression.Matches(content).Count > MAXIMUM_LINES_OF_CODE)
                             {
-                                var match = new SearchMatch(VERuleID, rule.SetLinkLocationInfo(), sourceCodeExtractedId, FindMatch.None);
+                                var match = new SearchMatch(VERuleID, rule.SetLinkLocationInfo(), sourceCodeExtractedId, FindMatch.Items);
                                 match.ReferencedRule = this;
                                 failResults.Add(match);
                             }

@@ -14,7 +14,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         public override string Description => "Statements should be on separate lines";
 
         /// <inheritdoc/>
-        public VETSQLRule73() : this(VERuleType.Category2, VERuleImpactLevel.Minor, VELanguage.TSQL, true)
+        public VETSQLRule73() : this(VERuleType.Maintainability, VERuleImpactLevel.Minor, VELanguage.SqlServer, true)
         {
             TechDebt = 1;
         }
@@ -22,7 +22,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// <summary>
         /// Builds a new instance of <see cref="VETSQLRule73"/>.
         /// </summary>
-        public VETSQLRule73(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.MatchAll, bool isIgnoreCase = true, List<string> regexPatterns = null)
+        public VETSQLRule73(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
         }
@@ -94,7 +94,7 @@ GO "
                 // example, DECLARE and SET on line 1 give one match, for the SET.
                 if (statementsLines.ContainsKey(locationInfo.LineNumber))
                 {
-                    var match = new SearchMatch(VERuleID, locationInfo, sourceCodeExtractedId, FindMatch.None);
+                    var match = new SearchMatch(VERuleID, locationInfo, sourceCodeExtractedId, FindMatch.Items);
                     match.ReferencedRule = this;
                     failResults.Add(match);
                 }

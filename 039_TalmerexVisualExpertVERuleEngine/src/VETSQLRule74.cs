@@ -21,8 +21,8 @@ namespace Talmerex.VisualExpert.VERuleEngine
         public override string Description => "WHEN clauses should not have too many lines of code";
 
         /// <inheritdoc/>
-        public VETSQLRule74() : this(VERuleType.Category2, VERuleImpactLevel.Minor, VELanguage.TSQL, active: true,
-            matchType: VEMatchType.Custom/*When 'Custom' is set then activates the SearchInWholeDocument field*/,
+        public VETSQLRule74() : this(VERuleType.Maintainability, VERuleImpactLevel.Minor, VELanguage.SqlServer, active: true,
+            matchType: VEMatchType.Text/*When 'Custom' is set then activates the SearchInWholeDocument field*/,
             isIgnoreCase: true,
             regexPatterns: new List<string> { @"[^\r|^\n]+" })
         {
@@ -35,7 +35,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// <summary>
         /// Builds a new instance of <see cref="VETSQLRule74"/>.
         /// </summary>
-        public VETSQLRule74(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.MatchAll, bool isIgnoreCase = true, List<string> regexPatterns = null)
+        public VETSQLRule74(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
         }
@@ -122,7 +122,7 @@ End", MAXIMUM_LINES_OF_CODE));
                                     // inner branches may each pass.
                                     if (regularExpression.Matches(content).Count > MAXIMUM_LINES_OF_CODE)
                                     {
-                                        var match = new SearchMatch(VERuleID, locationInfo, sourceCodeExtractedId, FindMatch.None);
+                                        var match = new SearchMatch(VERuleID, locationInfo, sourceCodeExtractedId, FindMatch.Items);
                                         match.ReferencedRule = this;
                                         failResults.Add(match);
                                     }

@@ -24,7 +24,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// line feed, '|' or '^', so blank lines are not counted and a line with a '|' counts more
         /// than once.
         /// </summary>
-        public VETSQLRule75() : this(VERuleType.CodeSmell, VERuleImpactLevel.Info, VELanguage.TSQL, true, VEMatchType.LINE, true, new List<string>() { "[^\r|^\n]+" })
+        public VETSQLRule75() : this(VERuleType.Maintainability, VERuleImpactLevel.Information, VELanguage.SqlServer, true, VEMatchType.Regex, true, new List<string>() { "[^\r|^\n]+" })
         {
             // Set after the chained constructor runs, so a rule built with the other constructor
             // keeps a limit of 0 and flags any file with a matched line.
@@ -32,7 +32,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
             this.TechDebt = 15;
         }
 
-        public VETSQLRule75(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.CODE, bool isIgnoreCase = true, List<string> regexPatterns = null)
+        public VETSQLRule75(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
         }

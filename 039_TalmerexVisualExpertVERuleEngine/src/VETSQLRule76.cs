@@ -32,13 +32,13 @@ namespace Talmerex.VisualExpert.VERuleEngine
             get { return "Lines should not be too long"; }
         }
 
-        public VETSQLRule76() : this(VERuleType.CodeSmell, VERuleImpactLevel.Minor, VELanguage.TSQL, true)
+        public VETSQLRule76() : this(VERuleType.Maintainability, VERuleImpactLevel.Minor, VELanguage.SqlServer, true)
         {
             this.SetParameter(new VETSQLRule76Parameters());
             this.TechDebt = 5;
         }
 
-        public VETSQLRule76(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.CODE, bool isIgnoreCase = true, List<string> regexPatterns = null)
+        public VETSQLRule76(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
         }

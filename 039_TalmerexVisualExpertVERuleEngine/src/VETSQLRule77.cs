@@ -46,12 +46,12 @@ namespace Talmerex.VisualExpert.VERuleEngine
             get { return "Reserved keywords should not be used as identifiers or object names"; }
         }
 
-        public VETSQLRule77() : this(VERuleType.CodeSmell, VERuleImpactLevel.Minor, VELanguage.TSQL, true)
+        public VETSQLRule77() : this(VERuleType.Maintainability, VERuleImpactLevel.Minor, VELanguage.SqlServer, true)
         {
             this.TechDebt = 3;
         }
 
-        public VETSQLRule77(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.CODE, bool isIgnoreCase = true, List<string> regexPatterns = null)
+        public VETSQLRule77(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
         }

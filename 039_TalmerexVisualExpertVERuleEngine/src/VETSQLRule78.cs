@@ -17,12 +17,12 @@ namespace Talmerex.VisualExpert.VERuleEngine
             get { return "Non-standard comparison operators should not be used"; }
         }
 
-        public VETSQLRule78() : this(VERuleType.CodeSmell, VERuleImpactLevel.Minor, VELanguage.TSQL, true)
+        public VETSQLRule78() : this(VERuleType.Maintainability, VERuleImpactLevel.Minor, VELanguage.SqlServer, true)
         {
             this.TechDebt = 3;
         }
 
-        public VETSQLRule78(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.CODE, bool isIgnoreCase = true, List<string> regexPatterns = null)
+        public VETSQLRule78(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
         }

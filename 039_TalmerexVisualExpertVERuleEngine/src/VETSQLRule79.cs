@@ -16,12 +16,12 @@ namespace Talmerex.VisualExpert.VERuleEngine
             get { return "Tabulation characters should not be used"; }
         }
 
-        public VETSQLRule79() : this(VERuleType.CodeSmell, VERuleImpactLevel.Minor, VELanguage.TSQL, true)
+        public VETSQLRule79() : this(VERuleType.Maintainability, VERuleImpactLevel.Minor, VELanguage.SqlServer, true)
         {
             this.TechDebt = 1;
         }
 
-        public VETSQLRule79(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.CODE, bool isIgnoreCase = true, List<string> regexPatterns = null)
+        public VETSQLRule79(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
         }

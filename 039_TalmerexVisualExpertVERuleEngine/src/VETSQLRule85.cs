@@ -21,12 +21,12 @@ namespace Talmerex.VisualExpert.VERuleEngine
         }
 
         public VETSQLRule85()
-            : this(VERuleType.Compliance, VERuleImpactLevel.Error, VELanguage.SQL, true)
+            : this(VERuleType.Maintainability, VERuleImpactLevel.Major, VELanguage.SqlServer, true)
         {
             this.TechDebt = 1;
         }
 
-        public VETSQLRule85(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Contains, bool isIgnoreCase = true, List<string> regexPatterns = null)
+        public VETSQLRule85(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
 

@@ -23,13 +23,13 @@ namespace Talmerex.VisualExpert.VERuleEngine
         }
 
         public VETSQLRule86()
-            : this(VERuleType.Compliance, VERuleImpactLevel.Error, VELanguage.SQL, true)
+            : this(VERuleType.Maintainability, VERuleImpactLevel.Major, VELanguage.SqlServer, true)
         {
             this.SetParameter(new VETSQLRule86Parameters());
             this.TechDebt = 5;
         }
 
-        public VETSQLRule86(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Contains, bool isIgnoreCase = true, List<string> regexPatterns = null)
+        public VETSQLRule86(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
 

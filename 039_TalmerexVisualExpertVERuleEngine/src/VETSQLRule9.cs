@@ -17,12 +17,12 @@ namespace Talmerex.VisualExpert.VERuleEngine
         }
 
         public VETSQLRule9()
-            : this(VERuleType.Compliance, VERuleImpactLevel.Minor, VELanguage.SQL, true)
+            : this(VERuleType.Maintainability, VERuleImpactLevel.Minor, VELanguage.SqlServer, true)
         {
             this.TechDebt = 2;
         }
 
-        public VETSQLRule9(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Contains, bool isIgnoreCase = true, List<string> regexPatterns = null)
+        public VETSQLRule9(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
 

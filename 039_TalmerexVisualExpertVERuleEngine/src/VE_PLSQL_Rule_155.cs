@@ -43,7 +43,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         #region Constructors
 
         public VEPLSQLRule155()
-            : this(VERuleType.CodeRules, VERuleImpactLevel.NORMAL, VELanguage.PLSQL, true)
+            : this(VERuleType.Maintainability, VERuleImpactLevel.Minor, VELanguage.Pl_Sql, true)
         {
             // Only the parameterless constructor attaches a parameters object; the other
             // constructor leaves the scale check off unless parameters are set later.
@@ -51,7 +51,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
             TechDebt = 1;
         }
 
-        public VEPLSQLRule155(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.TextMatch, bool isIgnoreCase = true, List<string> regexPatterns = null)
+        public VEPLSQLRule155(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
         }

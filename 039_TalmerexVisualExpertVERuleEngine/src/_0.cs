@@ -29,7 +29,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         ///     default constructor.
         /// </summary>
         public VEPLSQLRule98()
-            : this(VERuleType.DesignTime, VERuleImpactLevel.Low, VELanguage.PlSql, true)
+            : this(VERuleType.Maintainability, VERuleImpactLevel.Low, VELanguage.Pl_Sql, true)
         {          
             // With the default of 10, eleven WHEN branches fail and ten pass, because the check
             // below is strictly greater.
@@ -37,7 +37,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
             TechDebt = 5;
         }
 
-        public VEPLSQLRule98(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Contains, bool isIgnoreCase = true, List<string> regexPatterns = null)
+        public VEPLSQLRule98(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
         }
@@ -126,7 +126,7 @@ WHERE Id < 1000", MAXIMUMNUMBERCASEWHEN));
                     // The ELSE branch is not a WHEN part and is never counted toward the limit.
                     if (caseCount > MAXIMUMNUMBERCASEWHEN)
                     {
-                        var failResult = new SearchMatch(VERuleID, rule.SetLinkLocationInfo(), sourceCodeExtractedId, FindMatch.Regex) { ReferencedRule = this };
+                        var failResult = new SearchMatch(VERuleID, rule.SetLinkLocationInfo(), sourceCodeExtractedId, FindMatch.Items) { ReferencedRule = this };
                         failResults.Add(failResult);
                     }
                 }

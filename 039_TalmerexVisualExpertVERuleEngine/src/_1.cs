@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Common.Code_Rule_Engine;
-using SearchResult = Talmerex.VisualExpert.Common.Search_Engine.SearchResult;
 
 namespace Talmerex.VisualExpert.VERuleEngine
 {
@@ -26,12 +25,12 @@ namespace Talmerex.VisualExpert.VERuleEngine
         ///     default constructor.
         /// </summary>
         public VEPLSQLRule99()
-            : this(VERuleType.DesignTime, VERuleImpactLevel.Low, VELanguage.PlSql, true)
+            : this(VERuleType.Maintainability, VERuleImpactLevel.Low, VELanguage.Pl_Sql, true)
         {
             TechDebt = 3;
         }
 
-        public VEPLSQLRule99(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Contains, bool isIgnoreCase = true, List<string> regexPatterns = null)
+        public VEPLSQLRule99(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
         }
@@ -115,7 +114,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
                     }
                     // One result is added per LONG keyword found, so several LONG columns in one
                     // table give one result each.
-                    var failResult = new SearchMatch(VERuleID, locationInfo, sourceCodeExtractedId, FindMatch.Regex) { ReferencedRule = this };
+                    var failResult = new SearchMatch(VERuleID, locationInfo, sourceCodeExtractedId, FindMatch.Items) { ReferencedRule = this };
                     failResults.Add(failResult);
                 }
             }

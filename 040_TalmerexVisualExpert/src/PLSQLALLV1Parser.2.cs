@@ -16,7 +16,6 @@ using Antlr.Runtime;
 	using Hashtable 	= System.Collections.Hashtable;namespace  Talmerex.VisualExpert.ParserV2.Grammars 
 {
 using Talmerex.VisualExpert.Common;
-using Talmerex.VisualExpert.ParserV2.Tree;
 
 	using System;
 	using Antlr.Runtime;

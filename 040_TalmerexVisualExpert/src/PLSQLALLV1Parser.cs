@@ -15,16 +15,14 @@
 using Antlr.Runtime;
 using IList 		= System.Collections.IList;
 using ArrayList 	= System.Collections.ArrayList;
-using Stack 		= Antlr.Runtime.Collections.StackList;
 
 using IDictionary	= System.Collections.IDictionary;
 using Hashtable 	= System.Collections.Hashtable;
 
 
 using System.Collections.Generic;
-using Talmerex.VisualExpert.ParserV2.Parser;
 
-			using Talmerex.VisualExpert.ParserV2.Common;			using Talmerex.VisualExpert.ParserV2.TreeWalker;      namespace  Talmerex.VisualExpert.ParserV2.Grammars  {
+			      namespace  Talmerex.VisualExpert.ParserV2.Grammars  {
 	using System.Collections.Generic;
 
 	public partial class PLSQLALLV1Parser : BaseParser

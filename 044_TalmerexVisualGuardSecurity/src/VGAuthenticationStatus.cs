@@ -46,6 +46,8 @@ namespace Talmerex.VisualGuard.Security
 		MFA_AuthenticationRequired = 134217728uL,
 		MFA_EnrollmentRequired = 268435456uL,
 		UserAccountWithDuplicateEmail = 536870912uL,
-		LicenseError = 0x40000000
+		LicenseError = 0x40000000,
+		/// <summary>The multi-factor authentication of the user is not activated.</summary>
+		MFA_NotActivated = 0x80000000uL
 	}
 }

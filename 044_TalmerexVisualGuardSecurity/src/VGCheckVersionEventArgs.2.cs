@@ -1,5 +1,4 @@
 using System.Diagnostics.CodeAnalysis;
-using Talmerex.VisualGuard.Security.Reporting.Log;
 
 namespace Talmerex.VisualGuard.Security
 {

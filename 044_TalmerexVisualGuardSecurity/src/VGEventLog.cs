@@ -1,3 +1,4 @@
+using Talmerex.VisualGuard.Security.Membership;
 namespace Talmerex.VisualGuard.Security
 {
     using System;

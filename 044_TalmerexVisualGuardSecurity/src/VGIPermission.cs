@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics.CodeAnalysis;
+using Talmerex.VisualGuard.Security.Membership;
 
 namespace Talmerex.VisualGuard.Security
 {

@@ -1,4 +1,3 @@
-using Talmerex.VisualGuard.Security.Resources;
 using System;
 using System.Diagnostics.CodeAnalysis;
 

@@ -1,3 +1,4 @@
+using Talmerex.VisualGuard.Security.Common;
 namespace Talmerex.VisualGuard.Security
 {
     using System;

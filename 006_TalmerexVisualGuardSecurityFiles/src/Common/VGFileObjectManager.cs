@@ -4,7 +4,6 @@ using System.IO;
 using Talmerex.VisualGuard.Security.Common;
 using Talmerex.VisualGuard.Security.CraftSystem;
 using Talmerex.VisualGuard.Security.Domain;
-using Talmerex.VisualGuard.Security.EntLib.Cryptography;
 using Talmerex.VisualGuard.Security.Repository;
 using Talmerex.VisualGuard.Security.Files.Repository;
 using Talmerex.VisualGuard.Security.Files.Model;

@@ -1,6 +1,5 @@
 using System;
 using System.Xml.Serialization;
-using Talmerex.VisualGuard.Security.Application;
 using Talmerex.VisualGuard.Security.Common;
 using Talmerex.VisualGuard.Security.Files.Repository;
 using Talmerex.VisualGuard.Security.Group;

@@ -14,7 +14,6 @@ using Talmerex.VisualGuard.Security.Common;
 using Talmerex.VisualGuard.Security.CraftSystem;
 using Talmerex.VisualGuard.Security.Database;
 using Talmerex.VisualGuard.Security.Files.Common;
-using Talmerex.VisualGuard.Security.Files.Properties;
 using Talmerex.VisualGuard.Security.Group;
 using Talmerex.VisualGuard.Security.Logging;
 using Talmerex.VisualGuard.Security.Module;
@@ -25,7 +24,6 @@ using Talmerex.VisualGuard.Security.Repository.RepositoryData.Information;
 using Talmerex.VisualGuard.Security.Role;
 using Talmerex.VisualGuard.Security.UserInterface;
 using Talmerex.VisualGuard.Security.UserProfile;
-using Talmerex.VisualGuard.Security.WebService;
 
 namespace Talmerex.VisualGuard.Security.Files.Repository
 {

@@ -1,10 +1,7 @@
 namespace Talmerex.VisualGuard.Security.Core.ExecutionEngine
 {
     using System;
-    using Talmerex.VisualGuard.Security.Diagnostics;
     using Talmerex.VisualGuard.Security.Permission.Execution;
-    using Talmerex.VisualGuard.Security.Resources.LocalizationService;
-    using Talmerex.VisualGuard.Security.Resources;
 
     /// <summary>
     /// VGNetCoreExecutionEngine

@@ -1,16 +1,11 @@
 using Talmerex.VisualExpert.AI.Common.Models;
-using Talmerex.VisualExpert.AI.Common.Models.ApplicationOverview;
-using Talmerex.VisualExpert.AI.Common.Models.FromVE.DescribeServiceOrScreenEvent;
 using Talmerex.VisualExpert.AI.Runtime;
 using Talmerex.VisualExpert.Common.Model;
-using Talmerex.VisualExpert.Common.Resources;
 using Talmerex.VisualExpert.Common.Tools;
 using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.Engine.Macro;
 using Talmerex.VisualExpert.Engine.Tools;
 using Talmerex.VisualExpert.Macros.Images;
-using Talmerex.VisualExpert.Macros.Resources;
-using Talmerex.VisualExpert.Macros.User.Macros.AI;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -32,7 +27,7 @@ namespace Talmerex.VisualExpert.Macros.AI
         List<VEItemType> validTypes = new List<VEItemType>()
         { VEItemType.SOURCES_DIRECTORY, VEItemType.PURPOSE, VEItemType.SERVICE};  //Sources, Purpose, Services
 
-        public GetApplicationOverview() : base("AI_GetApplicationOverview", VEMacroType.AI, new VEItemType[0])
+        public GetApplicationOverview() : base("AI_GetApplicationOverview", VEMacroType.AI, new VEItemType[0], null)
         {
             Priority = 120;
             // Runs on one selected item at a time.
@@ -52,7 +47,7 @@ namespace Talmerex.VisualExpert.Macros.AI
         public override List<VEItemUI> GetResultCore(VEItemUI veitem)
         {
             // GetAIResult may return null; an empty list is then returned instead of a null entry.
-            var veItem = GetAIResult(veitem, VEAIMacroType.CHUNK_INSIGHTS_ON_PURPOSE);
+            var veItem = GetAIResult(veitem, VEAIMacroType.ApplicationOverview);
 
             var veItems = new List<VEItemUI>();
             if (veItem != null)

@@ -1,18 +1,12 @@
 using Talmerex.VisualExpert.AI.Common.Models;
-using Talmerex.VisualExpert.AI.Common.Models.FromVE.DescribeServiceOrScreenEvent;
-using Talmerex.VisualExpert.AI.Common.Models.XMLForCodePortAI;
 using Talmerex.VisualExpert.AI.Runtime;
 using Talmerex.VisualExpert.Common.Model;
-using Talmerex.VisualExpert.Common.Resources;
 using Talmerex.VisualExpert.Common.Tools;
 using Talmerex.VisualExpert.Engine;
 using Talmerex.VisualExpert.Engine.API.Common;
-using Talmerex.VisualExpert.Engine.Data;
 using Talmerex.VisualExpert.Engine.Macro;
 using Talmerex.VisualExpert.Engine.Tools;
 using Talmerex.VisualExpert.Macros.Images;
-using Talmerex.VisualExpert.Macros.Resources;
-using Talmerex.VisualExpert.Macros.User.Macros.AI;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -29,9 +23,9 @@ namespace Talmerex.VisualExpert.Macros.AI
         /// <summary>
         /// PB_FILE appears twice in this list.
         /// </summary>
-        List<VEItemType> pbFullSourceCode = new List<VEItemType>() { VEItemType.PB_FILE, VEItemType.PB_WINDOW, VEItemType.PB_USEROBJECT, VEItemType.PB_FILE, VEItemType.PB_MODULE, VEItemType.PB_DATAWINDOW, VEItemType.PB_PACKAGE, VEItemType.PB_APPLICATION };
+        List<VEItemType> pbFullSourceCode = new List<VEItemType>() { VEItemType.File, VEItemType.PBWindow, VEItemType.PBUserObject, VEItemType.File, VEItemType.PB_MODULE, VEItemType.PBDataWindow, VEItemType.PB_PACKAGE, VEItemType.PBApplicationObject };
 
-        public GetCodeRuleFixes() : base("AI_GetCodeRuleFixes", VEMacroType.AI, new VEItemType[0])
+        public GetCodeRuleFixes() : base("AI_GetCodeRuleFixes", VEMacroType.AI, new VEItemType[0], null)
         {
             Priority = 135;
             IsSingleSelectionMacro = true;
@@ -61,7 +55,7 @@ namespace Talmerex.VisualExpert.Macros.AI
                 veitemRef.VeItemMacroOrigin = veitem.VeItemMacroOrigin;
             }
 
-            var veItem = GetAIResult(veitemRef, VEAIMacroType.CODE_INSPECTION_ISSUE);
+            var veItem = GetAIResult(veitemRef, VEAIMacroType.CodeRuleSolution);
 
             var veItems = new List<VEItemUI>();
             if (veItem != null)

@@ -1,17 +1,11 @@
-using Talmerex.VisualExpert.AI.Common.Formatters.FromVE;
 using Talmerex.VisualExpert.AI.Common.Models;
-using Talmerex.VisualExpert.AI.Common.Models.FromVE.DescribeServiceOrScreenEvent;
 using Talmerex.VisualExpert.AI.Runtime;
 using Talmerex.VisualExpert.Common.Model;
-using Talmerex.VisualExpert.Common.Resources;
 using Talmerex.VisualExpert.Common.Tools;
 using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.Engine.Macro;
-using Talmerex.VisualExpert.Engine.Services.AssessmentService;
 using Talmerex.VisualExpert.Engine.Tools;
 using Talmerex.VisualExpert.Macros.Images;
-using Talmerex.VisualExpert.Macros.Resources;
-using Talmerex.VisualExpert.Macros.User.Macros.AI;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -26,7 +20,7 @@ namespace Talmerex.VisualExpert.Macros.AI
     /// </summary>
     internal class GetObjectDescription : CommonMacroBase
     {
-        public GetObjectDescription() : base("AI_GetObjectDescription", VEMacroType.AI, new VEItemType[0])
+        public GetObjectDescription() : base("AI_GetObjectDescription", VEMacroType.AI, new VEItemType[0], null)
         {
             // It has the same priority, 120, as GetApplicationOverview, and uses the same icon.
             Priority = 120;
@@ -48,7 +42,7 @@ namespace Talmerex.VisualExpert.Macros.AI
         public override List<VEItemUI> GetResultCore(VEItemUI veitem)
         {
             // A null AI result gives an empty list instead of a null entry.
-            var veItem = GetAIResult(veitem, VEAIMacroType.OBJECT_DESCRIPTION);
+            var veItem = GetAIResult(veitem, VEAIMacroType.Describe);
 
             var veItems = new List<VEItemUI>();
             if (veItem != null)

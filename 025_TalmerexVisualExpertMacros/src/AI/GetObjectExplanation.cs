@@ -1,15 +1,11 @@
 using Talmerex.VisualExpert.AI.Common.Models;
-using Talmerex.VisualExpert.AI.Common.Models.FromVE.DescribeServiceOrScreenEvent;
 using Talmerex.VisualExpert.AI.Runtime;
 using Talmerex.VisualExpert.Common.Model;
-using Talmerex.VisualExpert.Common.Resources;
 using Talmerex.VisualExpert.Common.Tools;
 using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.Engine.Macro;
 using Talmerex.VisualExpert.Engine.Tools;
 using Talmerex.VisualExpert.Macros.Images;
-using Talmerex.VisualExpert.Macros.Resources;
-using Talmerex.VisualExpert.Macros.User.Macros.AI;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -23,7 +19,7 @@ namespace Talmerex.VisualExpert.Macros.AI
     /// </summary>
     internal class GetObjectExplanation : CommonMacroBase
     {
-        public GetObjectExplanation() : base("AI_GetObjectExplanation", VEMacroType.AI, new VEItemType[0])
+        public GetObjectExplanation() : base("AI_GetObjectExplanation", VEMacroType.AI, new VEItemType[0], null)
         {
             // Priority 122 places it between description (120) and optimisation (125).
             Priority = 122;
@@ -44,7 +40,7 @@ namespace Talmerex.VisualExpert.Macros.AI
         public override List<VEItemUI> GetResultCore(VEItemUI veitem)
         {
             // An empty list is returned when the AI yields nothing.
-            var veItem = GetAIResult(veitem, VEAIMacroType.OBJECT_EXPLANATION);
+            var veItem = GetAIResult(veitem, VEAIMacroType.Explain);
 
             var veItems = new List<VEItemUI>();
             if (veItem != null)

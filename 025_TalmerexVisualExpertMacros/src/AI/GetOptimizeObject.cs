@@ -1,15 +1,11 @@
 using Talmerex.VisualExpert.AI.Common.Models;
-using Talmerex.VisualExpert.AI.Common.Models.FromVE.DescribeServiceOrScreenEvent;
 using Talmerex.VisualExpert.AI.Runtime;
 using Talmerex.VisualExpert.Common.Model;
-using Talmerex.VisualExpert.Common.Resources;
 using Talmerex.VisualExpert.Common.Tools;
 using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.Engine.Macro;
 using Talmerex.VisualExpert.Engine.Tools;
 using Talmerex.VisualExpert.Macros.Images;
-using Talmerex.VisualExpert.Macros.Resources;
-using Talmerex.VisualExpert.Macros.User.Macros.AI;
 using System;
 using System.Collections.Generic;
 using System.Net.Http;
@@ -26,10 +22,10 @@ namespace Talmerex.VisualExpert.Macros.AI
         /// <summary>
         /// The same PB type list as in GetCommentedObject, with PB_FILE listed twice.
         /// </summary>
-        List<VEItemType> pbFullSourceCode = new List<VEItemType>() { VEItemType.PB_FILE, VEItemType.PB_WINDOW, VEItemType.PB_USEROBJECT, VEItemType.PB_FILE, VEItemType.PB_MODULE, VEItemType.PB_DATAWINDOW, VEItemType.PB_PACKAGE, VEItemType.PB_APPLICATION };
+        List<VEItemType> pbFullSourceCode = new List<VEItemType>() { VEItemType.File, VEItemType.PBWindow, VEItemType.PBUserObject, VEItemType.File, VEItemType.PB_MODULE, VEItemType.PBDataWindow, VEItemType.PB_PACKAGE, VEItemType.PBApplicationObject };
 
 
-        public GetOptimizeObject() : base("AI_GetOptimizeObject", VEMacroType.AI, new VEItemType[0])
+        public GetOptimizeObject() : base("AI_GetOptimizeObject", VEMacroType.AI, new VEItemType[0], null)
         {
             Priority = 125;
             IsSingleSelectionMacro = true;
@@ -49,7 +45,7 @@ namespace Talmerex.VisualExpert.Macros.AI
         public override List<VEItemUI> GetResultCore(VEItemUI veitem)
         {
             // A null AI result leaves the returned list empty.
-            var veItem = GetAIResult(veitem, VEAIMacroType.OPTIMIZE_OBJECT);
+            var veItem = GetAIResult(veitem, VEAIMacroType.Optimize);
 
             var veItems = new List<VEItemUI>();
             if (veItem != null)

@@ -15,7 +15,7 @@ namespace Talmerex.VisualExpert.Macros.CSharp
     /// </summary>
     public class GetCSharpRoot : CommonMacroBase
     {
-        public GetCSharpRoot() : base("CS_GetCSharpRoot", VEMacroType.SEARCH)
+        public GetCSharpRoot() : base("CS_GetCSharpRoot", VEMacroType.Dotnet, new VEItemType[] { }, null)
         {
             // Because CanExecuteOnTheRoot is set, this macro can be offered on the root node.
             // Because ShowIfEmptyResult is off, it is hidden when no category exists.
@@ -38,16 +38,16 @@ namespace Talmerex.VisualExpert.Macros.CSharp
                 // Only these nine declaration kinds are queried. A kind not listed here never gets
                 // a category node, even when such items exist.
                 var veItemTypes = new List<VEItemType>();
-                veItemTypes.Add(VEItemType.CS_NamespaceDeclaration);
-                veItemTypes.Add(VEItemType.CS_ClassDeclaration);
-                veItemTypes.Add(VEItemType.CS_InterfaceDeclaration);
-                veItemTypes.Add(VEItemType.CS_AssemblyDeclaration);
+                veItemTypes.Add(VEItemType.CS_Namespace);
+                veItemTypes.Add(VEItemType.CS_Class);
+                veItemTypes.Add(VEItemType.CS_Interface);
+                veItemTypes.Add(VEItemType.CS_Assembly);
                 veItemTypes.Add(VEItemType.CS_ReferencedAssemblies);
-                veItemTypes.Add(VEItemType.CS_EnumDeclaration);
-                veItemTypes.Add(VEItemType.CS_DelegateDeclaration);
+                veItemTypes.Add(VEItemType.CS_Enum);
+                veItemTypes.Add(VEItemType.CS_Delegate);
                 veItemTypes.Add(VEItemType.CS_Library);
-                veItemTypes.Add(VEItemType.CS_StructDeclaration);
-                data = GetVEItemTypeRef(connection, veitem, veItemTypes);
+                veItemTypes.Add(VEItemType.CS_Struct);
+                data = this.GetVEItemTypeRef(connection, veitem, veItemTypes);
 
                 Dictionary<VEItemType, NumberRefVEItemType> veItemTypes2 = new Dictionary<VEItemType, NumberRefVEItemType>();
                 // Dictionary.Add throws if GetVEItemTypeRef returns two entries of the same type,
@@ -55,24 +55,24 @@ namespace Talmerex.VisualExpert.Macros.CSharp
                 data.ForEach(X => veItemTypes2.Add(((VEItem)X).Type, X));
 
                 // When none of the queried types is present, the list is returned empty.
-                if (veItemTypes2.ContainsKey(VEItemType.CS_NamespaceDeclaration) ||
-                    veItemTypes2.ContainsKey(VEItemType.CS_ClassDeclaration) ||
-                    veItemTypes2.ContainsKey(VEItemType.CS_InterfaceDeclaration) ||
-                    veItemTypes2.ContainsKey(VEItemType.CS_AssemblyDeclaration) ||
+                if (veItemTypes2.ContainsKey(VEItemType.CS_Namespace) ||
+                    veItemTypes2.ContainsKey(VEItemType.CS_Class) ||
+                    veItemTypes2.ContainsKey(VEItemType.CS_Interface) ||
+                    veItemTypes2.ContainsKey(VEItemType.CS_Assembly) ||
                     veItemTypes2.ContainsKey(VEItemType.CS_ReferencedAssemblies) ||
-                    veItemTypes2.ContainsKey(VEItemType.CS_EnumDeclaration) ||
-                    veItemTypes2.ContainsKey(VEItemType.CS_DelegateDeclaration) ||
+                    veItemTypes2.ContainsKey(VEItemType.CS_Enum) ||
+                    veItemTypes2.ContainsKey(VEItemType.CS_Delegate) ||
                     veItemTypes2.ContainsKey(VEItemType.CS_Library) ||
-                    veItemTypes2.ContainsKey(VEItemType.CS_StructDeclaration))
+                    veItemTypes2.ContainsKey(VEItemType.CS_Struct))
                 {
-                    if (veItemTypes2.ContainsKey(VEItemType.CS_AssemblyDeclaration))
+                    if (veItemTypes2.ContainsKey(VEItemType.CS_Assembly))
                     {
                         // The returned entry is changed in place. Its count data is kept, while
                         // its name, type and icon are replaced with the category-reference values.
-                        VEItem x = veItemTypes2[VEItemType.CS_AssemblyDeclaration];
+                        VEItem x = veItemTypes2[VEItemType.CS_Assembly];
                         x.Name = "Assembly";
-                        x.Type = VEItemType.CS_AssemblyDeclarationRef;
-                        x.DisplayIcon = VEDisplayIconType.CS_AssemblyDeclarationRef;
+                        x.Type = VEItemType.CS_Assembly;
+                        x.DisplayIcon = VEDisplayIconType.CS_Assembly;
                         // Results are added in this fixed order, starting with Assembly and
                         // Assembly Reference, then Class, Structure, Delegate, Enum, Interface,
                         // Library and Namespace, whatever order the query returns.
@@ -85,66 +85,66 @@ namespace Talmerex.VisualExpert.Macros.CSharp
                         // CS_AssemblyReferenceDeclarationRef. Lookups must use that name, not one
                         // built from the queried type.
                         x.Name = "Assembly Reference";
-                        x.Type = VEItemType.CS_AssemblyReferenceDeclarationRef;
-                        x.DisplayIcon = VEDisplayIconType.CS_AssemblyReferenceDeclarationRef;
+                        x.Type = VEItemType.CS_AssemblyReference;
+                        x.DisplayIcon = VEDisplayIconType.CS_AssemblyReference;
                         results.Add(x);
                     }
-                    if (veItemTypes2.ContainsKey(VEItemType.CS_ClassDeclaration))
+                    if (veItemTypes2.ContainsKey(VEItemType.CS_Class))
                     {
-                        VEItem x = veItemTypes2[VEItemType.CS_ClassDeclaration];
+                        VEItem x = veItemTypes2[VEItemType.CS_Class];
                         x.Name = "Class";
-                        x.Type = VEItemType.CS_ClassDeclarationRef;
-                        x.DisplayIcon = VEDisplayIconType.CS_ClassDeclarationRef;
+                        x.Type = VEItemType.CS_Class;
+                        x.DisplayIcon = VEDisplayIconType.CS_Class;
                         results.Add(x);
                     }
-                    if (veItemTypes2.ContainsKey(VEItemType.CS_StructDeclaration))
+                    if (veItemTypes2.ContainsKey(VEItemType.CS_Struct))
                     {
-                        VEItem x = veItemTypes2[VEItemType.CS_StructDeclaration];
+                        VEItem x = veItemTypes2[VEItemType.CS_Struct];
                         x.Name = "Structure";
-                        x.Type = VEItemType.CS_StructDeclarationRef;
-                        x.DisplayIcon = VEDisplayIconType.CS_StructDeclarationRef;
+                        x.Type = VEItemType.CS_Struct;
+                        x.DisplayIcon = VEDisplayIconType.CS_Struct;
                         results.Add(x);
                     }
-                    if (veItemTypes2.ContainsKey(VEItemType.CS_DelegateDeclaration))
+                    if (veItemTypes2.ContainsKey(VEItemType.CS_Delegate))
                     {
-                        VEItem x = veItemTypes2[VEItemType.CS_DelegateDeclaration];
+                        VEItem x = veItemTypes2[VEItemType.CS_Delegate];
                         x.Name = "Delegate";
-                        x.Type = VEItemType.CS_DelegateDeclarationRef;
-                        x.DisplayIcon = VEDisplayIconType.CS_DelegateDeclarationRef;
+                        x.Type = VEItemType.CS_Delegate;
+                        x.DisplayIcon = VEDisplayIconType.CS_Delegate;
                         results.Add(x);
                     }
-                    if (veItemTypes2.ContainsKey(VEItemType.CS_EnumDeclaration))
+                    if (veItemTypes2.ContainsKey(VEItemType.CS_Enum))
                     {
-                        VEItem x = veItemTypes2[VEItemType.CS_EnumDeclaration];
+                        VEItem x = veItemTypes2[VEItemType.CS_Enum];
                         x.Name = "Enum";
-                        x.Type = VEItemType.CS_EnumDeclarationRef;
-                        x.DisplayIcon = VEDisplayIconType.CS_EnumDeclarationRef;
+                        x.Type = VEItemType.CS_Enum;
+                        x.DisplayIcon = VEDisplayIconType.CS_Enum;
                         results.Add(x);
                     }
-                    if (veItemTypes2.ContainsKey(VEItemType.CS_InterfaceDeclaration))
+                    if (veItemTypes2.ContainsKey(VEItemType.CS_Interface))
                     {
-                        VEItem x = veItemTypes2[VEItemType.CS_InterfaceDeclaration];
+                        VEItem x = veItemTypes2[VEItemType.CS_Interface];
                         x.Name = "Interface";
-                        x.Type = VEItemType.CS_InterfaceDeclarationRef;
-                        x.DisplayIcon = VEDisplayIconType.CS_InterfaceDeclarationRef;
+                        x.Type = VEItemType.CS_Interface;
+                        x.DisplayIcon = VEDisplayIconType.CS_Interface;
                         results.Add(x);
                     }
                     if (veItemTypes2.ContainsKey(VEItemType.CS_Library))
                     {
                         VEItem x = veItemTypes2[VEItemType.CS_Library];
                         x.Name = "Library";
-                        x.Type = VEItemType.CS_LibraryRef;
-                        x.DisplayIcon = VEDisplayIconType.CS_LibraryRef;
+                        x.Type = VEItemType.CS_Library;
+                        x.DisplayIcon = VEDisplayIconType.CS_Library;
                         results.Add(x);
                     }
                     // Namespace is added last even though it is the first type queried, so the
                     // display order does not follow the query list.
-                    if (veItemTypes2.ContainsKey(VEItemType.CS_NamespaceDeclaration))
+                    if (veItemTypes2.ContainsKey(VEItemType.CS_Namespace))
                     {
-                        VEItem x = veItemTypes2[VEItemType.CS_NamespaceDeclaration];
+                        VEItem x = veItemTypes2[VEItemType.CS_Namespace];
                         x.Name = "Namespace";
-                        x.Type = VEItemType.CS_NamespaceDeclarationRef;
-                        x.DisplayIcon = VEDisplayIconType.CS_NamespaceDeclarationRef;
+                        x.Type = VEItemType.CS_Namespace;
+                        x.DisplayIcon = VEDisplayIconType.CS_Namespace;
                         results.Add(x);
                     }
                 }

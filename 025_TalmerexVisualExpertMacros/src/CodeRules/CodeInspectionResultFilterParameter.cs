@@ -2,7 +2,6 @@ using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.Engine.Macro;
 using Talmerex.VisualExpert.Engine.Macro.Options;
-using Talmerex.VisualExpert.Engine.Manager.Query;
 using Talmerex.VisualExpert.Engine.Tools;
 using System;
 using System.Resources;

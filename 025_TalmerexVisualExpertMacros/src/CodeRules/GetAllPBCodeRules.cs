@@ -2,8 +2,6 @@ using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.Engine.Macro;
-using Talmerex.VisualExpert.Engine.Manager.Query;
-using Talmerex.VisualExpert.Resource;
 using System.Collections.Generic;
 
 namespace Talmerex.VisualExpert.Macros.CodeRules
@@ -16,14 +14,14 @@ namespace Talmerex.VisualExpert.Macros.CodeRules
         /// <summary>
         /// Initializes a new instance of <see cref="GetAllPBCodeRules"/> class.
         /// </summary>
-        public GetAllPBCodeRules() : base("CR_GetAllPBCodeRules", VEMacroType.Special_GetCodeRuleDocumentation, new VEItemType[] { VEItemType.RootCodeRule })
+        public GetAllPBCodeRules() : base("CR_GetAllPBCodeRules", VEMacroType.CodeReview, new VEItemType[] { VEItemType.CodeRuleRoot }, null)
         {
             this.IsContextMenu = true;
             this.Priority = 110;
 
             // Runs by default on the code rule root even though it never offers itself for an
             // item.
-            this.DefaultExecutionTypes.Add(VEItemType.RootCodeRule);
+            this.DefaultExecutionTypes.Add(VEItemType.CodeRuleRoot);
 
             this.TotalStepDefault = 2;
         }

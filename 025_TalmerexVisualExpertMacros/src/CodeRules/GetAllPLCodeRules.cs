@@ -2,8 +2,6 @@ using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.Engine.Macro;
-using Talmerex.VisualExpert.Engine.Manager.Query;
-using Talmerex.VisualExpert.Resource;
 using System.Collections.Generic;
 
 namespace Talmerex.VisualExpert.Macros.CodeRules
@@ -16,14 +14,14 @@ namespace Talmerex.VisualExpert.Macros.CodeRules
         /// <summary>
         /// Initializes a new instance of <see cref="GetAllPLCodeRules"/> class.
         /// </summary>
-        public GetAllPLCodeRules() : base("CR_GetAllPLCodeRules", VEMacroType.Special_GetCodeRuleDocumentation, new VEItemType[] { VEItemType.RootCodeRule })
+        public GetAllPLCodeRules() : base("CR_GetAllPLCodeRules", VEMacroType.CodeReview, new VEItemType[] { VEItemType.CodeRuleRoot }, null)
         {
             this.IsContextMenu = true;
             this.Priority = 110;
 
             // Set as the default run on the code rule root, since CanSupportedVeItem never allows
             // it for an item.
-            this.DefaultExecutionTypes.Add(VEItemType.RootCodeRule);
+            this.DefaultExecutionTypes.Add(VEItemType.CodeRuleRoot);
             this.TotalStepDefault = 2;
         }
 

@@ -1,16 +1,14 @@
 using Microsoft.Data.SqlClient;
 using Talmerex.VisualExpert.Common;
-using Talmerex.VisualExpert.Common.Extension;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.Engine.Macro;
 using Talmerex.VisualExpert.Engine.Macro.Options;
-using Talmerex.VisualExpert.Engine.Manager.Query;
 using Talmerex.VisualExpert.Engine.Tools;
-using Talmerex.VisualExpert.Resource;
 using Talmerex.VisualExpert.VERuleEngine;
 using System;
 using System.Collections.Generic;
+using Talmerex.VisualExpert.Macros.CodeRules.Description;
 
 namespace Talmerex.VisualExpert.Macros.CodeRules
 {
@@ -28,7 +26,7 @@ namespace Talmerex.VisualExpert.Macros.CodeRules
         /// <summary>
         /// Initializes a new instance of <see cref="GetFailedCodeRules"/> class.
         /// </summary>
-        public GetFailedCodeRules() : base("CR_GetFailedCodeRules", VEMacroType.GetSingleElement, new VEItemType[] { VEItemType.RootCodeRule })
+        public GetFailedCodeRules() : base("CR_GetFailedCodeRules", VEMacroType.CodeReview, new VEItemType[] { VEItemType.CodeRuleRoot }, null)
         {
             this.IsContextMenu = true;
             this.Priority = 119;

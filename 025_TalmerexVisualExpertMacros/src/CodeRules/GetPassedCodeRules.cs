@@ -1,14 +1,12 @@
 using Talmerex.VisualExpert.Common;
-using Talmerex.VisualExpert.Common.Extension;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.Engine.Macro;
-using Talmerex.VisualExpert.Engine.Manager.Query;
 using Talmerex.VisualExpert.Engine.Tools;
-using Talmerex.VisualExpert.Resource;
 using Talmerex.VisualExpert.VERuleEngine;
 using System;
 using System.Collections.Generic;
+using Talmerex.VisualExpert.Macros.CodeRules.Description;
 
 namespace Talmerex.VisualExpert.Macros.CodeRules
 {
@@ -25,7 +23,7 @@ namespace Talmerex.VisualExpert.Macros.CodeRules
         /// <summary>
         /// Initializes a new instance of <see cref="GetPassedCodeRules"/> class.
         /// </summary>
-        public GetPassedCodeRules() : base("CR_GetPassedCodeRules", VEMacroType.GetSingleElement, new VEItemType[] { VEItemType.RootCodeRule })
+        public GetPassedCodeRules() : base("CR_GetPassedCodeRules", VEMacroType.CodeReview, new VEItemType[] { VEItemType.CodeRuleRoot }, null)
         {
             this.IsContextMenu = true;
             this.Priority = 118;

@@ -2,7 +2,6 @@ using Microsoft.Data.SqlClient;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Talmerex.VisualExpert.Common;
-using Talmerex.VisualExpert.Common.API.Parser;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Common.Tools;
 using Talmerex.VisualExpert.Engine.API.Common;
@@ -10,10 +9,7 @@ using Talmerex.VisualExpert.Engine.Macro;
 using Talmerex.VisualExpert.Engine.Tools;
 using Talmerex.VisualExpert.Macros.CodeRules.Description;
 using Talmerex.VisualExpert.Macros.CodeRules.ImpactAnalysis;
-using Talmerex.VisualExpert.Macros.CodeRules.ImpactAnalysisKPI;
-using Talmerex.VisualExpert.Macros.Helper;
 using Talmerex.VisualExpert.Macros.Images;
-using Talmerex.VisualExpert.Macros.KPI;
 using Talmerex.VisualExpert.VERuleEngine;
 using System;
 using System.Collections.Concurrent;
@@ -22,9 +18,7 @@ using System.Data;
 using System.Data.Odbc;
 using System.Linq;
 using System.Runtime.InteropServices;
-using Talmerex.VisualExpert.Common.Controls.Helper;
 using System.Windows.Controls;
-using Talmerex.VisualExpert.Common.Model.TreeViewParameters;
 using System.Windows;
 
 
@@ -253,7 +247,7 @@ Order By LinksCount.Description desc";
                     case VERuleType.BUGS:
                         typeInclude = parameters.ShowBugsIssues;
                         break;
-                    case VERuleType.MAINTAINABILITY:
+                    case VERuleType.Maintainability:
                         typeInclude = parameters.ShowMaintainabilityIssues;
                         break;
                     case VERuleType.SECURITY_VULNERABILITIES:
@@ -459,7 +453,7 @@ Order By LinksCount.Description desc";
                     displayIcon = VEDisplayIconType.VesqlBlueBug;
                     break;
 
-                case VERuleType.MAINTAINABILITY:
+                case VERuleType.Maintainability:
                     displayIcon = VEDisplayIconType.VesqlBlueBook;
                     break;
 

@@ -4,12 +4,10 @@ using System.Drawing;
 using System.Linq;
 using Microsoft.Data.SqlClient;
 using Talmerex.VisualExpert.Common;
-using Talmerex.VisualExpert.Common.Group;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.Engine.Macro;
 using Talmerex.VisualExpert.Macros.Images;
-using Talmerex.VisualExpert.Macros.Tools;
 using Talmerex.VisualExpert.Macros.TransactSQL;
 
 namespace Talmerex.VisualExpert.Macros.Database
@@ -19,7 +17,7 @@ namespace Talmerex.VisualExpert.Macros.Database
     /// </summary>
     public class GetDatabaseRoot : CommonMacroBase
     {
-        public GetDatabaseRoot() : base("DB_GetDatabaseRoot", VEMacroType.Describe, new VEItemType[]{}, null)
+        public GetDatabaseRoot() : base("DB_GetDatabaseRoot", VEMacroType.Database, new VEItemType[]{}, null)
         {
             // Nothing is shown when no counted type exists in the database.
             ShowIfEmptyResult = false;
@@ -39,12 +37,12 @@ namespace Talmerex.VisualExpert.Macros.Database
             List<VEItemType> types = new List<VEItemType>();
             
             types.Add(VEItemType.DatabaseTable);
-            types.Add(VEItemType.OracleTable);
+            types.Add(VEItemType.PL_Table);
             types.Add(VEItemType.Sql2008Table);
             types.Add(VEItemType.Sql2005Table);
-            types.Add(VEItemType.OracleView);
+            types.Add(VEItemType.PlsqlView);
             types.Add(VEItemType.Sql2008View);
-            types.Add(VEItemType.OracleSynonym);
+            types.Add(VEItemType.PL_Synonym);
             types.Add(VEItemType.Sql2008Synonym);
             types.Add(VEItemType.Sql2005Schema);
             types.Add(VEItemType.DatabaseSchema);
@@ -78,9 +76,9 @@ namespace Talmerex.VisualExpert.Macros.Database
                 {
                     NumberRefInType.Add(dctrVeItemTypes[VEItemType.Sql2008Table]);
                 }
-                if (dctrVeItemTypes.ContainsKey(VEItemType.OracleTable))
+                if (dctrVeItemTypes.ContainsKey(VEItemType.PL_Table))
                 {
-                    NumberRefInType.Add(dctrVeItemTypes[VEItemType.OracleTable]);
+                    NumberRefInType.Add(dctrVeItemTypes[VEItemType.PL_Table]);
                 }
                 if (dctrVeItemTypes.ContainsKey(VEItemType.Sql2005Table))
                 {
@@ -102,7 +100,7 @@ namespace Talmerex.VisualExpert.Macros.Database
                 }
                 if (0 < NumberRefInType.Count)
                 {
-                    NumberRefVEItemType SPs = new NumberRefVEItemType(VEItemType.Procedure, VEDisplayIconType.Procedure, NumberRefInType.Sum(X => X.Number));
+                    NumberRefVEItemType SPs = new NumberRefVEItemType(VEItemType.DB_Procedure, VEDisplayIconType.DB_Procedure, NumberRefInType.Sum(X => X.Number));
                     SPs.Name = "Stored Procedures";
                     retVal.Add(SPs);
                 }
@@ -112,9 +110,9 @@ namespace Talmerex.VisualExpert.Macros.Database
                 {
                     NumberRefInType.Add(dctrVeItemTypes[VEItemType.DatabaseView]);
                 }
-                if (dctrVeItemTypes.ContainsKey(VEItemType.OracleView))
+                if (dctrVeItemTypes.ContainsKey(VEItemType.PlsqlView))
                 {
-                    NumberRefInType.Add(dctrVeItemTypes[VEItemType.OracleView]);
+                    NumberRefInType.Add(dctrVeItemTypes[VEItemType.PlsqlView]);
                 }
                 if (dctrVeItemTypes.ContainsKey(VEItemType.Sql2008View))
                 {
@@ -140,9 +138,9 @@ namespace Talmerex.VisualExpert.Macros.Database
                 }
                 NumberRefInType.Clear();
 
-                if (dctrVeItemTypes.ContainsKey(VEItemType.OracleSynonym))
+                if (dctrVeItemTypes.ContainsKey(VEItemType.PL_Synonym))
                 {
-                    NumberRefInType.Add(dctrVeItemTypes[VEItemType.OracleSynonym]);
+                    NumberRefInType.Add(dctrVeItemTypes[VEItemType.PL_Synonym]);
                 }
                 if (dctrVeItemTypes.ContainsKey(VEItemType.Sql2008Synonym))
                 {
@@ -150,7 +148,7 @@ namespace Talmerex.VisualExpert.Macros.Database
                 }
                 if (0 < NumberRefInType.Count)
                 {
-                    NumberRefVEItemType Synonyms = new NumberRefVEItemType(VEItemType.Synonym, VEDisplayIconType.Synonym, NumberRefInType.Sum(X => X.Number));
+                    NumberRefVEItemType Synonyms = new NumberRefVEItemType(VEItemType.DB_Synonym, VEDisplayIconType.DB_Synonym, NumberRefInType.Sum(X => X.Number));
                     Synonyms.Name = "Synonyms";
                     retVal.Add(Synonyms);
                 }
@@ -166,7 +164,7 @@ namespace Talmerex.VisualExpert.Macros.Database
                 }
                 if (0 < NumberRefInType.Count)
                 {
-                    NumberRefVEItemType schemaId = new NumberRefVEItemType(VEItemType.Schema, VEDisplayIconType.Shema, NumberRefInType.Sum(X => X.Number));
+                    NumberRefVEItemType schemaId = new NumberRefVEItemType(VEItemType.Schema, VEDisplayIconType.GenericSchema, NumberRefInType.Sum(X => X.Number));
                     schemaId.Name = "Schemas";
                     retVal.Add(schemaId);
                 }

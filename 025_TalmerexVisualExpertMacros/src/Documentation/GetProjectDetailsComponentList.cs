@@ -19,7 +19,7 @@ namespace Talmerex.VisualExpert.Macros.Documentation
     {
         public GetProjectDetailsComponentList()
             : base("PS_Doc_GetProjectDetailsComponentList",
-                  VEMacroType.PS_Doc_GetProjectDetailsComponentList,
+                  VEMacroType.Documentation,
                   new VEItemType[] { VEItemType.PBLibrary, VEItemType.SQLDesignSpaceOverview }, null)
         {
             
@@ -95,14 +95,14 @@ namespace Talmerex.VisualExpert.Macros.Documentation
             lstVeItemType.AddRange(this.AllTriggersTypes());
             lstVeItemType.AddRange(this.AllSynonymTypes());
             lstVeItemType.Add(VEItemType.SQLSequence);
-            lstVeItemType.Add(VEItemType.PLSQL_Sequence);
+            lstVeItemType.Add(VEItemType.PL_Sequence);
             lstVeItemType.Add(VEItemType.SQLPackage);
-            lstVeItemType.Add(VEItemType.SQLFunction);
+            lstVeItemType.Add(VEItemType.SQL_FUNCTION);
             lstVeItemType.Add(VEItemType.SQLScalarFunction);
             lstVeItemType.Add(VEItemType.UserDefinedType);
             lstVeItemType.Add(VEItemType.DOT_UserDefinedType);
             lstVeItemType.Add(VEItemType.SQLStoredProcedure);
-            lstVeItemType.Add(VEItemType.PLSQL_StoreProc);
+            lstVeItemType.Add(VEItemType.PlsqlStoredProcedure);
             lstVeItemType.Add(VEItemType.StoredProcedure);
             
             // Only the listed types are counted; a type missing from this list never reaches the
@@ -124,14 +124,14 @@ namespace Talmerex.VisualExpert.Macros.Documentation
             // returned.
             if (0 < dctrVeItemTypes.Count)
             {
-                if (dctrVeItemTypes.ContainsKey(VEItemType.TABLE))
-                    lstCategoryNumberVEItemTypes.Add(dctrVeItemTypes[VEItemType.TABLE]);
-                if (dctrVeItemTypes.ContainsKey(VEItemType.SQLTable))
-                    lstCategoryNumberVEItemTypes.Add(dctrVeItemTypes[VEItemType.SQLTable]);
+                if (dctrVeItemTypes.ContainsKey(VEItemType.Table))
+                    lstCategoryNumberVEItemTypes.Add(dctrVeItemTypes[VEItemType.Table]);
+                if (dctrVeItemTypes.ContainsKey(VEItemType.SqlTable))
+                    lstCategoryNumberVEItemTypes.Add(dctrVeItemTypes[VEItemType.SqlTable]);
                 if (dctrVeItemTypes.ContainsKey(VEItemType.DOT_Table))
                     lstCategoryNumberVEItemTypes.Add(dctrVeItemTypes[VEItemType.DOT_Table]);
-                if (dctrVeItemTypes.ContainsKey(VEItemType.PLSQL_Table))
-                    lstCategoryNumberVEItemTypes.Add(dctrVeItemTypes[VEItemType.PLSQL_Table]);
+                if (dctrVeItemTypes.ContainsKey(VEItemType.PL_Table))
+                    lstCategoryNumberVEItemTypes.Add(dctrVeItemTypes[VEItemType.PL_Table]);
 
                 if (0 < lstCategoryNumberVEItemTypes.Count)
                 {
@@ -152,8 +152,8 @@ namespace Talmerex.VisualExpert.Macros.Documentation
                     lstCategoryNumberVEItemTypes.Add(dctrVeItemTypes[VEItemType.View]);
                 if (dctrVeItemTypes.ContainsKey(VEItemType.SQLView))
                     lstCategoryNumberVEItemTypes.Add(dctrVeItemTypes[VEItemType.SQLView]);
-                if (dctrVeItemTypes.ContainsKey(VEItemType.PLSQL_View))
-                    lstCategoryNumberVEItemTypes.Add(dctrVeItemTypes[VEItemType.PLSQL_View]);
+                if (dctrVeItemTypes.ContainsKey(VEItemType.PlsqlView))
+                    lstCategoryNumberVEItemTypes.Add(dctrVeItemTypes[VEItemType.PlsqlView]);
 
                 if (0 < lstCategoryNumberVEItemTypes.Count)
                 {
@@ -168,14 +168,14 @@ namespace Talmerex.VisualExpert.Macros.Documentation
                 // type synonym counts are fetched but never shown.
                 if (this.Engine.VESession.ApplicationType == VEApplicationType.NativeDotNet)
                 {
-                    if (dctrVeItemTypes.ContainsKey(VEItemType.Synonym))
-                        lstCategoryNumberVEItemTypes.Add(dctrVeItemTypes[VEItemType.Synonym]);
+                    if (dctrVeItemTypes.ContainsKey(VEItemType.TS_Synonym))
+                        lstCategoryNumberVEItemTypes.Add(dctrVeItemTypes[VEItemType.TS_Synonym]);
                     if (dctrVeItemTypes.ContainsKey(VEItemType.DOT_Synonym))
                         lstCategoryNumberVEItemTypes.Add(dctrVeItemTypes[VEItemType.DOT_Synonym]);
 
                     if (0 < lstCategoryNumberVEItemTypes.Count)
                     {
-                        NumberRefVEItemType numberVeItem = new NumberRefVEItemType(VEItemType.SynonymsCategory, VEDisplayIconType.SynonymsCategory, lstCategoryNumberVEItemTypes.Sum(X => X.Number)) { HierarchyId = lstCategoryNumberVEItemTypes.First().HierarchyId };
+                        NumberRefVEItemType numberVeItem = new NumberRefVEItemType(VEItemType.TSRootSynonym, VEDisplayIconType.TSRootSynonym, lstCategoryNumberVEItemTypes.Sum(X => X.Number)) { HierarchyId = lstCategoryNumberVEItemTypes.First().HierarchyId };
                         numberVeItem.Name = "Synonyms";
                         lstCounterComponentsVEItemType.Add(numberVeItem);
                     }
@@ -187,8 +187,8 @@ namespace Talmerex.VisualExpert.Macros.Documentation
                     lstCategoryNumberVEItemTypes.Add(dctrVeItemTypes[VEItemType.StoredProcedure]);
                 if (dctrVeItemTypes.ContainsKey(VEItemType.SQLStoredProcedure))
                     lstCategoryNumberVEItemTypes.Add(dctrVeItemTypes[VEItemType.SQLStoredProcedure]);
-                if (dctrVeItemTypes.ContainsKey(VEItemType.PLSQL_StoreProc))
-                    lstCategoryNumberVEItemTypes.Add(dctrVeItemTypes[VEItemType.PLSQL_StoreProc]);
+                if (dctrVeItemTypes.ContainsKey(VEItemType.PlsqlStoredProcedure))
+                    lstCategoryNumberVEItemTypes.Add(dctrVeItemTypes[VEItemType.PlsqlStoredProcedure]);
 
                 if (0 < lstCategoryNumberVEItemTypes.Count)
                 {
@@ -199,8 +199,8 @@ namespace Talmerex.VisualExpert.Macros.Documentation
 
                 lstCategoryNumberVEItemTypes.Clear();
 
-                if (dctrVeItemTypes.ContainsKey(VEItemType.SQLFunction))
-                    lstCategoryNumberVEItemTypes.Add(dctrVeItemTypes[VEItemType.SQLFunction]);
+                if (dctrVeItemTypes.ContainsKey(VEItemType.SQL_FUNCTION))
+                    lstCategoryNumberVEItemTypes.Add(dctrVeItemTypes[VEItemType.SQL_FUNCTION]);
                 if (dctrVeItemTypes.ContainsKey(VEItemType.SQLScalarFunction))
                     lstCategoryNumberVEItemTypes.Add(dctrVeItemTypes[VEItemType.SQLScalarFunction]);
 
@@ -223,8 +223,8 @@ namespace Talmerex.VisualExpert.Macros.Documentation
                     // under the SQLPackage key, but the object itself now reports PackageCategory.
                     NumberRefVEItemType numberVeItem = dctrVeItemTypes[VEItemType.SQLPackage];
                     numberVeItem.Name = "Packages";
-                    numberVeItem.Type = VEItemType.PackageCategory;
-                    numberVeItem.DisplayIcon = VEDisplayIconType.PackageCategory;
+                    numberVeItem.Type = VEItemType.RootPackage;
+                    numberVeItem.DisplayIcon = VEDisplayIconType.RootPackage;
 
                     lstCounterComponentsVEItemType.Add(numberVeItem);
                 }
@@ -233,8 +233,8 @@ namespace Talmerex.VisualExpert.Macros.Documentation
                     lstCategoryNumberVEItemTypes.Add(dctrVeItemTypes[VEItemType.Trigger]);
                 if (dctrVeItemTypes.ContainsKey(VEItemType.SQLTrigger))
                     lstCategoryNumberVEItemTypes.Add(dctrVeItemTypes[VEItemType.SQLTrigger]);
-                if (dctrVeItemTypes.ContainsKey(VEItemType.PLSQL_Trigger))
-                    lstCategoryNumberVEItemTypes.Add(dctrVeItemTypes[VEItemType.PLSQL_Trigger]);
+                if (dctrVeItemTypes.ContainsKey(VEItemType.PL_Trigger))
+                    lstCategoryNumberVEItemTypes.Add(dctrVeItemTypes[VEItemType.PL_Trigger]);
 
                 if (lstCategoryNumberVEItemTypes.Count > 0)
                 {
@@ -248,11 +248,11 @@ namespace Talmerex.VisualExpert.Macros.Documentation
 
                 if (dctrVeItemTypes.ContainsKey(VEItemType.SQLSequence))
                     lstCategoryNumberVEItemTypes.Add(dctrVeItemTypes[VEItemType.SQLSequence]);
-                if (dctrVeItemTypes.ContainsKey(VEItemType.PLSQL_Sequence))
-                    lstCategoryNumberVEItemTypes.Add(dctrVeItemTypes[VEItemType.PLSQL_Sequence]);
+                if (dctrVeItemTypes.ContainsKey(VEItemType.PL_Sequence))
+                    lstCategoryNumberVEItemTypes.Add(dctrVeItemTypes[VEItemType.PL_Sequence]);
                 if (0 < lstCategoryNumberVEItemTypes.Count)
                 {
-                    NumberRefVEItemType numberVeItem = new NumberRefVEItemType(VEItemType.SequencesCategory, VEDisplayIconType.SequencesCategory, lstCategoryNumberVEItemTypes.Sum(X => X.Number));
+                    NumberRefVEItemType numberVeItem = new NumberRefVEItemType(VEItemType.TSRootSequence, VEDisplayIconType.TSRootSequence, lstCategoryNumberVEItemTypes.Sum(X => X.Number));
                     numberVeItem.HierarchyId = lstCategoryNumberVEItemTypes.First().HierarchyId;
                     numberVeItem.Name = "Sequences";
                     lstCounterComponentsVEItemType.Add(numberVeItem);
@@ -295,11 +295,11 @@ namespace Talmerex.VisualExpert.Macros.Documentation
             lstVeItemType.Add(VEItemType.PBLibraryCategory);
             lstVeItemType.Add(VEItemType.Application);
             lstVeItemType.Add(VEItemType.Function);
-            lstVeItemType.Add(VEItemType.Menu);
-            lstVeItemType.Add(VEItemType.Window);
-            lstVeItemType.Add(VEItemType.Datawindow);
-            lstVeItemType.Add(VEItemType.NonVisualObject);
-            lstVeItemType.Add(VEItemType.Structure);
+            lstVeItemType.Add(VEItemType.PBMenu);
+            lstVeItemType.Add(VEItemType.PBWindow);
+            lstVeItemType.Add(VEItemType.PBDataWindow);
+            lstVeItemType.Add(VEItemType.PBNonVisualObject);
+            lstVeItemType.Add(VEItemType.PBStructure);
             lstVeItemType.Add(VEItemType.GlobalVariable);
             lstVeItemType.Add(VEItemType.GlobalFunction);
 
@@ -317,12 +317,12 @@ namespace Talmerex.VisualExpert.Macros.Documentation
             // than a page of zero rows.
             var IsExistAtLeastOneComponent = veItemTypes.ContainsKey(VEItemType.PBLibraryCategory) ||
                                                 veItemTypes.ContainsKey(VEItemType.Application) ||
-                                                veItemTypes.ContainsKey(VEItemType.Datawindow) ||
-                                                veItemTypes.ContainsKey(VEItemType.Structure) ||
-                                                veItemTypes.ContainsKey(VEItemType.Menu) ||
-                                                veItemTypes.ContainsKey(VEItemType.Window) ||
+                                                veItemTypes.ContainsKey(VEItemType.PBDataWindow) ||
+                                                veItemTypes.ContainsKey(VEItemType.PBStructure) ||
+                                                veItemTypes.ContainsKey(VEItemType.PBMenu) ||
+                                                veItemTypes.ContainsKey(VEItemType.PBWindow) ||
                                                 veItemTypes.ContainsKey(VEItemType.Function) ||
-                                                veItemTypes.ContainsKey(VEItemType.NonVisualObject) ||
+                                                veItemTypes.ContainsKey(VEItemType.PBNonVisualObject) ||
                                                 veItemTypes.ContainsKey(VEItemType.GlobalFunction) ||
                                                 veItemTypes.ContainsKey(VEItemType.GlobalVariable);
 
@@ -340,22 +340,22 @@ namespace Talmerex.VisualExpert.Macros.Documentation
                     lst.Add(item);
                 }
 
-                if (veItemTypes.ContainsKey(VEItemType.Window))
+                if (veItemTypes.ContainsKey(VEItemType.PBWindow))
                 {
-                    VEItemUI item = veItemTypes[VEItemType.Window];
+                    VEItemUI item = veItemTypes[VEItemType.PBWindow];
                     item.Name = "Windows";
-                    item.Type = VEItemType.WindowCategory;
-                    item.DisplayIcon = VEDisplayIconType.WindowCategory;
+                    item.Type = VEItemType.PBRootWindows;
+                    item.DisplayIcon = VEDisplayIconType.PBRootWindows;
                     lst.Add(item);
                 }
 
-                if (veItemTypes.ContainsKey(VEItemType.NonVisualObject))
+                if (veItemTypes.ContainsKey(VEItemType.PBNonVisualObject))
                 {
-                    VEItemUI item = veItemTypes[VEItemType.NonVisualObject];
+                    VEItemUI item = veItemTypes[VEItemType.PBNonVisualObject];
                     // The description is overwritten with a separate count of items shown with the
                     // NVOFolder icon, so the text can differ from the Number that GetVEItemTypeRef
                     // returned for the type.
-                    int count = this.GetVEItemListByTypeDisplayIcon(conn, veitem, VEItemType.NonVisualObject, VEDisplayIconType.NVOFolder).Count;
+                    int count = this.GetVEItemListByTypeDisplayIcon(conn, veitem, VEItemType.PBNonVisualObject, VEDisplayIconType.NVOFolder).Count;
                     item.DescriptionDisplay = string.Format("{0} components", count);
                     item.Name = "User Objects";
                     item.Type = VEItemType.NonVisualObjectCategory;
@@ -363,21 +363,21 @@ namespace Talmerex.VisualExpert.Macros.Documentation
                     lst.Add(item);
                 }
 
-                if (veItemTypes.ContainsKey(VEItemType.Datawindow))
+                if (veItemTypes.ContainsKey(VEItemType.PBDataWindow))
                 {
-                    VEItemUI item = veItemTypes[VEItemType.Datawindow];
+                    VEItemUI item = veItemTypes[VEItemType.PBDataWindow];
                     item.Name = "Datawindows";
-                    item.Type = VEItemType.DatawindowCategory;
-                    item.DisplayIcon = VEDisplayIconType.DatawindowCategory;
+                    item.Type = VEItemType.PBRootDataWindow;
+                    item.DisplayIcon = VEDisplayIconType.PBRootDataWindow;
                     lst.Add(item);
                 }
 
-                if (veItemTypes.ContainsKey(VEItemType.Menu))
+                if (veItemTypes.ContainsKey(VEItemType.PBMenu))
                 {
-                    VEItemUI item = veItemTypes[VEItemType.Menu];
+                    VEItemUI item = veItemTypes[VEItemType.PBMenu];
                     item.Name = "Menus";
-                    item.Type = VEItemType.MenuCategory;
-                    item.DisplayIcon = VEDisplayIconType.MenuCategory;
+                    item.Type = VEItemType.PBRootMenu;
+                    item.DisplayIcon = VEDisplayIconType.PBRootMenu;
                     lst.Add(item);
                 }
 
@@ -385,22 +385,22 @@ namespace Talmerex.VisualExpert.Macros.Documentation
                 {
                     VEItemUI item = veItemTypes[VEItemType.Function];
                     item.Name = "Function Objects";
-                    item.Type = VEItemType.FunctionCategory;
-                    item.DisplayIcon = VEDisplayIconType.FunctionCategory;
+                    item.Type = VEItemType.TSRootFunction;
+                    item.DisplayIcon = VEDisplayIconType.TSRootFunction;
                     lst.Add(item);
                 }
 
-                if (veItemTypes.ContainsKey(VEItemType.Structure))
+                if (veItemTypes.ContainsKey(VEItemType.PBStructure))
                 {
-                    VEItemUI item = veItemTypes[VEItemType.Structure];
+                    VEItemUI item = veItemTypes[VEItemType.PBStructure];
                     // As with user objects, the description counts only items with the
                     // StructureFolder icon, fetched by a second query on the same open connection.
-                    int count = this.GetVEItemListByTypeDisplayIcon(conn, veitem, VEItemType.Structure, VEDisplayIconType.StructureFolder).Count;
+                    int count = this.GetVEItemListByTypeDisplayIcon(conn, veitem, VEItemType.PBStructure, VEDisplayIconType.PBRootStructure).Count;
 
                     item.DescriptionDisplay = string.Format("{0} components", count);
                     item.Name = "Structures";
-                    item.Type = VEItemType.StructureCategory;
-                    item.DisplayIcon = VEDisplayIconType.StructureCategory;
+                    item.Type = VEItemType.PBRootStructure;
+                    item.DisplayIcon = VEDisplayIconType.PBRootStructure;
                     lst.Add(item);
                 }
 
@@ -408,8 +408,8 @@ namespace Talmerex.VisualExpert.Macros.Documentation
                 {
                     VEItemUI item = veItemTypes[VEItemType.Application];
                     item.Name = "Application Objects";
-                    item.Type = VEItemType.ApplicationCategory;
-                    item.DisplayIcon = VEDisplayIconType.ApplicationCategory;
+                    item.Type = VEItemType.PBRootApplicationObject;
+                    item.DisplayIcon = VEDisplayIconType.PBRootApplicationObject;
                     lst.Add(item);
                 }
 

@@ -18,7 +18,7 @@ namespace Talmerex.VisualExpert.Macros.Documentation
     public class GetProjectSummaryMain : CommonMacroBase
     {
         public GetProjectSummaryMain()
-            : base("PS_Doc_GetProjectSummaryMain", VEMacroType.Kind_Common_Analysis, new VEItemType[] { })
+            : base("PS_Doc_GetProjectSummaryMain", VEMacroType.Documentation, new VEItemType[] { }, null)
         {
             this.Name = "Test Macro";
         }

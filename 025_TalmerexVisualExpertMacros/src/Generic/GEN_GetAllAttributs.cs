@@ -13,7 +13,7 @@ namespace Talmerex.VisualExpert.Macros.Generic
     public class GEN_GetAllAttributs : CommonMacroBase
     {
         public GEN_GetAllAttributs()
-            : base("GEN_GetAllAttributs", VEMacroType.GenericBase, [])
+            : base("GEN_GetAllAttributs", VEMacroType.Generic, [], null)
         {
             this.Priority = 10;
         }

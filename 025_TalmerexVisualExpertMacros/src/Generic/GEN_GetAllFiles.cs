@@ -13,7 +13,7 @@ namespace Talmerex.VisualExpert.Macros.Generic
     public class GEN_GetAllFiles : CommonMacroBase
     {
         public GEN_GetAllFiles()
-            : base("GEN_GetAllFiles", VEMacroType.GenericBase, [])
+            : base("GEN_GetAllFiles", VEMacroType.Generic, [], null)
         {
             // Priority 1000 places it among the other debug macros, whose priorities range from 1
             // to 10000.

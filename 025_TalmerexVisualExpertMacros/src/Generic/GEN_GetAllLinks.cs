@@ -16,7 +16,7 @@ namespace Talmerex.VisualExpert.Macros.Generic
     public class GEN_GetAllLinks : CommonMacroBase
     {
         public GEN_GetAllLinks()
-            : base("GEN_GetAllLinks", VEMacroType.GenericBase, [])
+            : base("GEN_GetAllLinks", VEMacroType.Generic, [], null)
         {
             this.Priority = 100;
         }

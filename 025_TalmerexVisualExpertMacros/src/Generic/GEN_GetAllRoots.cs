@@ -14,7 +14,7 @@ namespace Talmerex.VisualExpert.Macros.Generic
     public class GEN_GetAllRoots : CommonMacroBase
     {
         public GEN_GetAllRoots()
-            : base("GEN_GetAllRoots", VEMacroType.GenericBase, [])
+            : base("GEN_GetAllRoots", VEMacroType.Generic, [], null)
         {
             this.Priority = 10000;
         }

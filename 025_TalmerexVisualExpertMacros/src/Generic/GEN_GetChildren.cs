@@ -13,7 +13,7 @@ namespace Talmerex.VisualExpert.Macros.Generic
     public class GEN_GetChildren : CommonMacroBase
     {
         public GEN_GetChildren()
-            : base("GEN_GetChildren", VEMacroType.GenericBase, [])
+            : base("GEN_GetChildren", VEMacroType.Generic, [], null)
         {
             this.Priority = 1;
         }

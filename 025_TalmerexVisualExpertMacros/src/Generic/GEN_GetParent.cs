@@ -14,7 +14,7 @@ namespace Talmerex.VisualExpert.Macros.Generic
     public class GEN_GetParent : CommonMacroBase
     {
         public GEN_GetParent()
-            : base("GEN_GetParent", VEMacroType.GenericBase, [])
+            : base("GEN_GetParent", VEMacroType.Generic, [], null)
         {
             this.Priority = 500;
         }

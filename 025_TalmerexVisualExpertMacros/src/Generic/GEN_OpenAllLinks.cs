@@ -13,7 +13,7 @@ namespace Talmerex.VisualExpert.Macros.Generic
     public class GEN_OpenAllLinks : CommonMacroBase
     {
         public GEN_OpenAllLinks()
-            : base("GEN_OpenAllLinks", VEMacroType.GenericBase, [])
+            : base("GEN_OpenAllLinks", VEMacroType.Generic, [], null)
         {
         }
         public override bool CanSupportedVeItem( VEItemUI veItem )

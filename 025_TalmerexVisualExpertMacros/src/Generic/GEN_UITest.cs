@@ -14,7 +14,7 @@ namespace Talmerex.VisualExpert.Macros.Generic
     public class GEN_UITest : CommonMacroBase
     {
         public GEN_UITest()
-            : base("GEN_UITest", VEMacroType.GenericBase, [])
+            : base("GEN_UITest", VEMacroType.Generic, [], null)
         {
             this.Priority = 2000;
             base.TotalStepDefault = 100;

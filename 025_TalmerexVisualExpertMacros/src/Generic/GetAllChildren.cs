@@ -14,7 +14,7 @@ namespace Talmerex.VisualExpert.Macros.Generic
     public class GetAllChildren : CommonMacroBase
     {
         public GetAllChildren()
-            : base("GetAllChildren", VEMacroType.GenericBase, [])
+            : base("GetAllChildren", VEMacroType.Generic, [], null)
         {
 
             this.Priority = 2;

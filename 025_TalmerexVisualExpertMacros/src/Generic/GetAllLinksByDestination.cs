@@ -13,7 +13,7 @@ namespace Talmerex.VisualExpert.Macros.Generic
     public class GetAllLinksByDestination : CommonMacroBase
     {
         public GetAllLinksByDestination()
-            : base("GetAllLinksByDestination", VEMacroType.GenericBase, [])
+            : base("GetAllLinksByDestination", VEMacroType.Generic, [], null)
         {
             // Priority 102 places it right after GetAllLinksBySource, which has 101.
             this.Priority = 102;

@@ -13,7 +13,7 @@ namespace Talmerex.VisualExpert.Macros.Generic
     public class GetAllLinksBySource : CommonMacroBase
     {
         public GetAllLinksBySource()
-            : base("GetAllLinksBySource", VEMacroType.GenericBase, [])
+            : base("GetAllLinksBySource", VEMacroType.Generic, [], null)
         {
             // Priority 101 places it between GEN_GetAllLinks (100) and GetAllLinksByDestination
             // (102).

@@ -13,7 +13,7 @@ namespace Talmerex.VisualExpert.Macros.Generic
     public class GetAllVEItemByType : CommonMacroBase
     {
         public GetAllVEItemByType()
-            : base("GetAllVEItemByType", VEMacroType.GenericBase, [])
+            : base("GetAllVEItemByType", VEMacroType.Generic, [], null)
         {
             this.Priority = 200;
         }

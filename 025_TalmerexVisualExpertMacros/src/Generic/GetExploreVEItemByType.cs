@@ -12,7 +12,7 @@ namespace Talmerex.VisualExpert.Macros.Generic
     public class GetExploreVEItemByType : CommonMacroBase
     {
         public GetExploreVEItemByType() : 
-            base("GetExploreVEItemByType", VEMacroType.Explore)
+            base("GetExploreVEItemByType", VEMacroType.Generic, new VEItemType[] { }, null)
         {
             Priority = 100;
             IsDefaultExecution = true;
@@ -24,7 +24,7 @@ namespace Talmerex.VisualExpert.Macros.Generic
             {
                 // The item's own Type is passed as the filter, so the list holds stored items of
                 // the same type as the chosen one.
-                return connection.GetAllVEItemListByType(veitem, veitem.Type);
+                return this.GetAllVEItemListByType(connection, veitem, veitem.Type);
             }
         }
 

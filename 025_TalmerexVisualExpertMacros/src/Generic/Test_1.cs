@@ -14,7 +14,7 @@ namespace Talmerex.VisualExpert.Macros.Generic
     public class Test_1 : CommonMacroBase
     {
         public Test_1() :
-            base("TEST_1", VEMacroType.Explore, VEItemType.VeItem_V3_Documentation_Section)
+            base("TEST_1", VEMacroType.Generic, VEItemType.VeItem_V3_Documentation_Section, null)
         {
             // Priority 40000, against 100 in the by-type explore action.
             Priority = 40000;

@@ -1,5 +1,4 @@
 using System.ComponentModel;
-using Talmerex.VisualExpert.ApplicationMessage;
 
 namespace Talmerex.VisualExpert.Macros.Global
 {

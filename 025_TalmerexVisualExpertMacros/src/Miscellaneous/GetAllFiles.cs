@@ -4,7 +4,6 @@ using Talmerex.VisualExpert.Engine.Macro;
 using Newtonsoft.Json;
 using System.Collections.Generic;
 using Talmerex.VisualExpert.Common;
-using static Talmerex.VisualExpert.Common.Constants;
 
 namespace Talmerex.VisualExpert.Macros.Miscellaneous
 {
@@ -13,9 +12,9 @@ namespace Talmerex.VisualExpert.Macros.Miscellaneous
 	/// </summary>
 	public class GetAllFiles : CommonMacroBase
 	{
-		public GetAllFiles() : base("GetAllFiles", VEMacroType.CommonMacro, new VEItemType[] { VEItemType.Project })
+		public GetAllFiles() : base("GetAllFiles", VEMacroType.Miscellaneous, new VEItemType[] { VEItemType.PBProject }, null)
 		{
-			DefaultExecutionTypes.Add(VEItemType.Project);
+			DefaultExecutionTypes.Add(VEItemType.PBProject);
 			// int.MaxValue is the highest possible priority value for this macro.
 			Priority = int.MaxValue;
 		}

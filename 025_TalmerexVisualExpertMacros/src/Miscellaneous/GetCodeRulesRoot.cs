@@ -7,7 +7,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel.Design;
 using System.Linq;
-using static Talmerex.VisualExpert.Common.Constants;
 
 
 namespace Talmerex.VisualExpert.Macros.Miscellaneous
@@ -22,7 +21,7 @@ namespace Talmerex.VisualExpert.Macros.Miscellaneous
 		/// An empty item-type list plus CanExecuteOnTheRoot lets this macro run at the root.
 		/// ShowIfEmptyResult hides it when no language has rules.
 		/// </summary>
-		public GetCodeRulesRoot() : base("CR_GetCodeRulesRoot", VEMacroType.CommonMacro, new VEItemType[] { })
+		public GetCodeRulesRoot() : base("CR_GetCodeRulesRoot", VEMacroType.Miscellaneous, new VEItemType[] { }, null)
 		{
 			ShowIfEmptyResult = false;
 			CanExecuteOnTheRoot = true;
@@ -64,23 +63,23 @@ namespace Talmerex.VisualExpert.Macros.Miscellaneous
 				}
 			}
 
-			if (languages.Contains(VELanguage.Oracle))
+			if (languages.Contains(VELanguage.Pl_Sql))
 			{
-				var _oracleRules = listItems.FindAll(X => X.DisplayIcon == VEDisplayIconType.CodeRuleOracleRoot);
+				var _oracleRules = listItems.FindAll(X => X.DisplayIcon == VEDisplayIconType.CodeRuleRoot);
 				if (_oracleRules != null && _oracleRules.Count > 0)
 				{
 					CancelToken.ThrowIfCancellationRequested();
 					VEItemUI _oracleCodeRules = base.CreateVeItem("Code Inspection for Oracle", VEItemType.OrphanRoot);
 					if (_oracleCodeRules != null)
 					{
-						_oracleCodeRules.DisplayIcon = VEDisplayIconType.CodeRuleOracleRoot;
+						_oracleCodeRules.DisplayIcon = VEDisplayIconType.CodeRuleRoot;
 						_oracleCodeRules.DescriptionDisplay = string.Format("{0}\t rules", _oracleRules.Count);
 						resultList.Add(_oracleCodeRules);
 					}
 				}
 			}
 
-			if (languages.Contains(VELanguage.TransactSql))
+			if (languages.Contains(VELanguage.SqlServer))
 			{
 				var _rules = listItems.FindAll(X => X.DisplayIcon == VEDisplayIconType.CodeRuleSqlServerRoot);
 				if (_rules != null && _rules.Count > 0)

@@ -7,7 +7,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel.Design;
 using System.Linq;
-using static Talmerex.VisualExpert.Common.Constants;
 
 namespace Talmerex.VisualExpert.Macros.Miscellaneous
 {
@@ -18,7 +17,7 @@ namespace Talmerex.VisualExpert.Macros.Miscellaneous
 	public class GetMiscellaneousRoot : CommonMacroBase
 	{
 
-		public GetMiscellaneousRoot() : base("M_GetMiscellaneousRoot", VEMacroType.CommonMacro, new VEItemType[] { })
+		public GetMiscellaneousRoot() : base("M_GetMiscellaneousRoot", VEMacroType.Miscellaneous, new VEItemType[] { }, null)
 		{
 			ShowIfEmptyResult = false;
 			CanExecuteOnTheRoot = true;
@@ -50,7 +49,7 @@ namespace Talmerex.VisualExpert.Macros.Miscellaneous
 				CancelToken.ThrowIfCancellationRequested();
 				// Only the first message file, taken in short-name order, is shown, and it is
 				// renamed to "Messages".
-				VEItemUI _messageFile = this.GetChildren(conn, _tblMessageFile, VEItemType.TableMessageFile, VEItemOrderByStrategy.ShortName).FirstOrDefault();
+				VEItemUI _messageFile = this.GetChildren(conn, _tblMessageFile, VEItemType.TableMessageFile, VEItemOrderByStrategy.ByName).FirstOrDefault();
 				if (_messageFile != null)
 				{
 					_messageFile.Name = "Messages";
@@ -64,7 +63,7 @@ namespace Talmerex.VisualExpert.Macros.Miscellaneous
 			// Project type.
 			if (existXaml)
 			{
-				var xmamlFiles = base.CreateVeItem("Files", VEItemType.Project);
+				var xmamlFiles = base.CreateVeItem("Files", VEItemType.PBProject);
 				resultList.Add(xmamlFiles);
 			}
 

@@ -17,7 +17,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL
         public GetPlsqlRootNode() : base
         (
             name: "GetPlsqlRootNode",
-            type: VEMacroType.TreeView, 
+            type: VEMacroType.PlSql, 
             allSrcVEItemTypes: new VEItemType[] { }, 
             allTgtVEItemTypes: null
             )
@@ -37,14 +37,14 @@ namespace Talmerex.VisualExpert.Macros.PLSQL
             List<VEItemType> types = new List<VEItemType>()
             {
                 VEItemType.PLSQL_FUNCTIONS,
-                VEItemType.PLSQL_PROCEDURES,
-                VEItemType.PLSQL_TRIGGERS,
-                VEItemType.PLSQL_ROLES,
-                VEItemType.PLSQL_PACKAGES,
-                VEItemType.PLSQL_SCHEMAS,
-                VEItemType.DATABASE_LINK,
+                VEItemType.RootStoredProcedure,
+                VEItemType.PLRootTrigger,
+                VEItemType.PLRootRole,
+                VEItemType.RootPackage,
+                VEItemType.PLRootSchema,
+                VEItemType.PL_DatabaseLink,
                 VEItemType.PLSQL_TYPES,
-                VEItemType.PLSQL_SEQUENCES,
+                VEItemType.PLRootSequence,
                 VEItemType.VISUAL_EXPERT_WITH_DBA_FICHIER_DA
             };
 
@@ -77,32 +77,32 @@ namespace Talmerex.VisualExpert.Macros.PLSQL
                 lst.Add(itemFunctions);
             }
 
-            if (veItemTypes.ContainsKey(VEItemType.PLSQL_PROCEDURES))
+            if (veItemTypes.ContainsKey(VEItemType.RootStoredProcedure))
             {
-                var itemProcedures = veItemTypes[VEItemType.PLSQL_PROCEDURES];
+                var itemProcedures = veItemTypes[VEItemType.RootStoredProcedure];
                 itemProcedures.Name = "Procedures";
-                itemProcedures.Type = VEItemType.PLSQL_PROCEDURES_FOLDER;
-                itemProcedures.DisplayIcon = VEDisplayIconType.PLSQL_PROCEDURES_FOLDER;
+                itemProcedures.Type = VEItemType.RootStoredProcedure;
+                itemProcedures.DisplayIcon = VEDisplayIconType.RootStoredProcedure;
                 lst.Add(itemProcedures);
             }
 
-            if (veItemTypes.ContainsKey(VEItemType.PLSQL_SCHEMAS))
+            if (veItemTypes.ContainsKey(VEItemType.PLRootSchema))
             {
-                var itemSchemas = veItemTypes[VEItemType.PLSQL_SCHEMAS];
+                var itemSchemas = veItemTypes[VEItemType.PLRootSchema];
                 itemSchemas.Name = "Schemas";
-                itemSchemas.Type = VEItemType.PLSQL_SCHEMAS_FOLDER;
-                itemSchemas.DisplayIcon = VEDisplayIconType.PLSQL_SCHEMAS_FOLDER;
+                itemSchemas.Type = VEItemType.PLRootSchema;
+                itemSchemas.DisplayIcon = VEDisplayIconType.PLRootSchema;
                 lst.Add(itemSchemas);
             }
 
 
 
-            if (veItemTypes.ContainsKey(VEItemType.PLSQL_TRIGGERS))
+            if (veItemTypes.ContainsKey(VEItemType.PLRootTrigger))
             {
-                var itemTriggers = veItemTypes[VEItemType.PLSQL_TRIGGERS];
+                var itemTriggers = veItemTypes[VEItemType.PLRootTrigger];
                 itemTriggers.Name = "Triggers";
-                itemTriggers.Type = VEItemType.PLSQL_TRIGGERS_FOLDER;
-                itemTriggers.DisplayIcon = VEDisplayIconType.PLSQL_TRIGGERS_FOLDER;
+                itemTriggers.Type = VEItemType.PLRootTrigger;
+                itemTriggers.DisplayIcon = VEDisplayIconType.PLRootTrigger;
                 lst.Add(itemTriggers);
             }
 
@@ -115,30 +115,30 @@ namespace Talmerex.VisualExpert.Macros.PLSQL
                 lst.Add(itemTypes);
             }
 
-            if (veItemTypes.ContainsKey(VEItemType.PLSQL_ROLES))
+            if (veItemTypes.ContainsKey(VEItemType.PLRootRole))
             {
-                var itemRoles = veItemTypes[VEItemType.PLSQL_ROLES];
+                var itemRoles = veItemTypes[VEItemType.PLRootRole];
                 itemRoles.Name = "Roles";
-                itemRoles.Type = VEItemType.PLSQL_ROLES_FOLDER;
-                itemRoles.DisplayIcon = VEDisplayIconType.PLSQL_ROLES_FOLDER;
+                itemRoles.Type = VEItemType.PLRootRole;
+                itemRoles.DisplayIcon = VEDisplayIconType.PLRootRole;
                 lst.Add(itemRoles);
             }
 
-            if (veItemTypes.ContainsKey(VEItemType.PLSQL_PACKAGES))
+            if (veItemTypes.ContainsKey(VEItemType.RootPackage))
             {
-                var itemPackages = veItemTypes[VEItemType.PLSQL_PACKAGES];
+                var itemPackages = veItemTypes[VEItemType.RootPackage];
                 itemPackages.Name = "Packages";
-                itemPackages.Type = VEItemType.PLSQL_PACKAGES_FOLDER;
-                itemPackages.DisplayIcon = VEDisplayIconType.PLSQL_PACKAGES_FOLDER;
+                itemPackages.Type = VEItemType.RootPackage;
+                itemPackages.DisplayIcon = VEDisplayIconType.RootPackage;
                 lst.Add(itemPackages);
             }
 
-            if (veItemTypes.ContainsKey(VEItemType.PLSQL_SEQUENCES))
+            if (veItemTypes.ContainsKey(VEItemType.PLRootSequence))
             {
-                var itemSequences = veItemTypes[VEItemType.PLSQL_SEQUENCES];
+                var itemSequences = veItemTypes[VEItemType.PLRootSequence];
                 itemSequences.Name = "Sequences";
-                itemSequences.Type = VEItemType.PLSQL_SEQUENCES_FOLDER;
-                itemSequences.DisplayIcon = VEDisplayIconType.PLSQL_SEQUENCES_FOLDER;
+                itemSequences.Type = VEItemType.PLRootSequence;
+                itemSequences.DisplayIcon = VEDisplayIconType.PLRootSequence;
                 lst.Add(itemSequences);
             }
 
@@ -153,12 +153,12 @@ namespace Talmerex.VisualExpert.Macros.PLSQL
                 lst.Add(itemDaFiles);
             }
 
-            if (veItemTypes.ContainsKey(VEItemType.DATABASE_LINK))
+            if (veItemTypes.ContainsKey(VEItemType.PL_DatabaseLink))
             {
-                var itemDbLinks = veItemTypes[VEItemType.DATABASE_LINK];
+                var itemDbLinks = veItemTypes[VEItemType.PL_DatabaseLink];
                 itemDbLinks.Name = "Database Links";
-                itemDbLinks.Type = VEItemType.DATABASE_LINKS_FOLDER;
-                itemDbLinks.DisplayIcon = VEDisplayIconType.DATABASE_LINKS_FOLDER;
+                itemDbLinks.Type = VEItemType.PLRootDatabaseLink;
+                itemDbLinks.DisplayIcon = VEDisplayIconType.PLRootDatabaseLink;
                 lst.Add(itemDbLinks);
             }
 

@@ -22,7 +22,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL
         /// SetParam registers the parameter object, and Parameters is then read back so that
         /// _parameter points at the registered instance.
         /// </summary>
-        public GetRolesByFilter() : base("Plsql_GetRolesByFilter", VEMacroType.Code, VEItemType.Roles)
+        public GetRolesByFilter() : base("Plsql_GetRolesByFilter", VEMacroType.PlSql, VEItemType.PLRootRole, null)
         {
             // On définit la priorité
             Priority = 120;
@@ -50,7 +50,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL
             {
                 CancelToken.ThrowIfCancellationRequested();
 
-                List<VEItemUI> roles = this.GetAllVEItemListByType(conn, veitem, VEItemType.Role);
+                List<VEItemUI> roles = this.GetAllVEItemListByType(conn, veitem, VEItemType.PL_Role);
 
                 // A null or empty filter keeps every role.
                 if (!string.IsNullOrEmpty(_parameter.FilterObjectName))

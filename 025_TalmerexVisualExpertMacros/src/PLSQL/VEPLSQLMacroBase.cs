@@ -35,12 +35,12 @@ namespace Talmerex.VisualExpert.Macros.PLSQL
         {
             try
             {
-                BodyTypes.Add(VEItemType.PL_Package_Body);
-                BodyTypes.Add(VEItemType.PL_Type_Body);
+                BodyTypes.Add(VEItemType.PL_PackageBody);
+                BodyTypes.Add(VEItemType.PL_TypeBody);
                 BodyTypes.Add(VEItemType.PL_Function);
                 BodyTypes.Add(VEItemType.PL_Procedure);
 
-                InterfaceTypes.Add(VEItemType.PL_TYPE);
+                InterfaceTypes.Add(VEItemType.PL_Type);
                 InterfaceTypes.Add(VEItemType.PL_Package_Interface);
                 InterfaceTypes.Add(VEItemType.PL_Function_Interface);
                 InterfaceTypes.Add(VEItemType.PL_Procedure_Interface);

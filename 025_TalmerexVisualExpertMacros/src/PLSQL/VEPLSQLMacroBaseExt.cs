@@ -101,7 +101,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL
 
             if (parameter.ShowViews)
             {
-                allowedTypes.Add(VEItemType.PL_SQL_View);
+                allowedTypes.Add(VEItemType.PlsqlView);
             }
 
             if (parameter.ShowSequences)
@@ -112,7 +112,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL
 
             if (parameter.ShowPackages)
             {
-                allowedTypes.Add(VEItemType.PL_SQL_Package);
+                allowedTypes.Add(VEItemType.PlsqlPackage);
                 allowedTypes.Add(VEItemType.PL_SQL_ExternalPackage);
             }
 
@@ -154,7 +154,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL
 
             if (parameter.ShowParameters)
             {
-                allowedTypes.Add(VEItemType.PL_SQL_Parameter);
+                allowedTypes.Add(VEItemType.PlsqlParameter);
             }
 
             if (parameter.GetCursors)
@@ -164,7 +164,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL
 
             if (parameter.GetBlocks)
             {
-                allowedTypes.Add(VEItemType.PL_SQL_Block);
+                allowedTypes.Add(VEItemType.PlsqlBlock);
             }
 
             if (parameter.ShowCodeRules)
@@ -259,15 +259,15 @@ namespace Talmerex.VisualExpert.Macros.PLSQL
             var restrictedTypes = new List<VEItemType>();
             restrictedTypes.Add(VEItemType.PL_SQL_Table);
             restrictedTypes.Add(VEItemType.PL_SQL_ExternalPackage);
-            restrictedTypes.Add(VEItemType.PL_SQL_Package);
+            restrictedTypes.Add(VEItemType.PlsqlPackage);
             restrictedTypes.Add(VEItemType.PL_SQL_Procedure);
             restrictedTypes.Add(VEItemType.PL_SQL_ExternalProcedure);
             restrictedTypes.Add(VEItemType.PL_SQL_Function);
             restrictedTypes.Add(VEItemType.PL_SQL_SystemFunction);
-            restrictedTypes.Add(VEItemType.PL_SQL_View);
+            restrictedTypes.Add(VEItemType.PlsqlView);
             restrictedTypes.Add(VEItemType.PL_SQL_Trigger);
             restrictedTypes.Add(VEItemType.PL_SQL_Cursor);
-            restrictedTypes.Add(VEItemType.PL_SQL_Block);
+            restrictedTypes.Add(VEItemType.PlsqlBlock);
             restrictedTypes.Add(VEItemType.PL_SQL_SQLStatement);
             return restrictedTypes;
         }
@@ -487,7 +487,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL
                                 From [dbo].[VeItem_{0}] as vi 
                                 Inner Join [dbo].[VeAttribute_{0}] as vatt on vatt.VeItem_Id = vi.Id and vatt.VeAttributType = {2}
                                 where vi.VeItemType_Id =  {1}   and (vi.Id.IsDescendantOf(@serverHierarchyId) = 1 or vi.Id.IsDescendantOf(@hierarchyId) = 1) ";
-                query = string.Format(query, macro.ExecuteQueryContext.AnalyseId, (int)VEItemType.PL_SQL_Application, (int)attributeType);
+                query = string.Format(query, macro.ExecuteQueryContext.AnalyseId, (int)VEItemType.PL_Application, (int)attributeType);
                 query = PrepareSQLQuery(query);
 
                 return VEMacroHelper.ExecuteScalar(conn, query, macro.CancelToken, false,

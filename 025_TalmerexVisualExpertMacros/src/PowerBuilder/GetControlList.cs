@@ -14,7 +14,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder
     public class GetControlList : VEPBMacroBase
     {
         public GetControlList()
-            : base("PB_GetControlList", VEMacroType.CheckLinked)
+            : base("PB_GetControlList", VEMacroType.PowerBuilder, new VEItemType[] { }, null)
         {
         }
 

@@ -17,7 +17,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder
         /// Initializes a new instance of the <see cref="GetPBL"/> class.
         /// </summary>
         public GetPBL()
-            : base("PB_GetPBL", VEMacroType.VEMSSQLHierarchy, new[] { VEItemType.PBObject }, null)
+            : base("PB_GetPBL", VEMacroType.PowerBuilder, new[] { VEItemType.PBObject }, null)
         {
             this.IsContextMenu = true;
             // MOST_IMPORTANT places this macro at the top of the item's context menu.

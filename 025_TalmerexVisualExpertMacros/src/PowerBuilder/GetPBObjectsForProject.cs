@@ -19,7 +19,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder
         /// Initializes a new instance of the <see cref="GetPBObjectsForProject"/> class.
         /// </summary>
         public GetPBObjectsForProject()
-            : base("PB_GetPBObjectsForProject", VEMacroType.VEMSSQL, new[] { Common.Model.VEItemType.PBProject, Common.Model.VEItemType.PBObjects }, null)
+            : base("PB_GetPBObjectsForProject", VEMacroType.PowerBuilder, new[] { Common.Model.VEItemType.PBProject, Common.Model.VEItemType.PBObjects }, null)
         {
             // Three steps, matching the three SetIncrease calls.
             this.TotalStepDefault = 3;

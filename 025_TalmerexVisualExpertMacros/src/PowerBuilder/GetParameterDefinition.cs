@@ -19,7 +19,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder
         public GetParameterDefinition()
             : base(
                 "PB_GetParameterDefinition", 
-                Common.Model.VEMacroType.VEMSSQL, 
+                Common.Model.VEMacroType.PowerBuilder, 
                 new[] { Common.Model.VEItemType.PBMethod }, 
                 null)
         {

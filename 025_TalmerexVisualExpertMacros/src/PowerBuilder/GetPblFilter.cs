@@ -24,7 +24,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder
         /// Initializes a new instance of the <see cref="GetPblFilter"/> macro.
         /// </summary>
         public GetPblFilter()
-            : base("PB_GetPblFilter", Common.Model.VEMacroType.VEMSSQL, new[] { Common.Model.VEItemType.PBCodeEntry }, null)
+            : base("PB_GetPblFilter", Common.Model.VEMacroType.PowerBuilder, new[] { Common.Model.VEItemType.PBCodeEntry }, null)
         {
             this.Priority = (int)MacroPriorityType.MOST_IMPORTANT;
             // SetParam may replace or copy the instance, so the field is reread from Parameters to

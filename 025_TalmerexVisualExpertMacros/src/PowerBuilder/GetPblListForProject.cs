@@ -19,7 +19,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder
         public GetPblListForProject()
             : base(
                 "PB_GetPblListForProject", 
-                Common.Model.VEMacroType.VEMSSQL, 
+                Common.Model.VEMacroType.PowerBuilder, 
                 new[] { Common.Model.VEItemType.PBProject, Common.Model.VEItemType.PBCodeEntry },
                 null)
         {
@@ -47,7 +47,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder
             using (SqlConnection conn = this.GetNewConnection())
             {
                 this.Progress.SetIncrease();
-                Common.Model.VEAttributeType[] pblExtraInfo = new[] { Common.Model.VEAttributeType.PBLComment };
+                Common.Model.VEAttributeType[] pblExtraInfo = new[] { Common.Model.VEAttributeType.Comment };
 
                 List<VEItemUI> result = new List<VEItemUI>();
                 this.CancelToken.ThrowIfCancellationRequested();
@@ -59,7 +59,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder
                 }
                 else
                 {
-                    result = this.GetChildren(conn, veitem, Common.Model.VEItemType.PBPbl, pblExtraInfo, VEItemOrderByStrategy.OrderByName);
+                    result = this.GetChildren(conn, veitem, Common.Model.VEItemType.PBPbl, pblExtraInfo, VEItemOrderByStrategy.ByName);
                 }
 
                 // Progress then moves once per library plus the final step.
@@ -70,7 +70,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder
                     this.Progress.SetIncrease();
                     // PBLComment is loaded with the query through pblExtraInfo, so reading it
                     // makes no further call.
-                    string desc = item.GetAttribute(Common.Model.VEAttributeType.PBLComment);
+                    string desc = item.GetAttribute(Common.Model.VEAttributeType.Comment);
                     item.DescriptionDisplay = desc;
                 }
 

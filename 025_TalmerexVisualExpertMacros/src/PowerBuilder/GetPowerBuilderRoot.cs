@@ -15,7 +15,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder
     public class GetPowerBuilderRoot : CommonMacroBase
     {
         public GetPowerBuilderRoot()
-            : base("PB_GetPowerBuilderRoot", VEMacroType.Info)
+            : base("PB_GetPowerBuilderRoot", VEMacroType.PowerBuilder, new VEItemType[] { }, null)
         {
             this.Priority = 1;
             this.CanExecuteOnTheRoot = true;
@@ -30,14 +30,14 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder
             using (SqlConnection conn = GetNewConnection())
             {
                 List<VEItemType> veItemTypesList = new List<VEItemType>();
-                veItemTypesList.Add(VEItemType.PBProjectRef);
+                veItemTypesList.Add(VEItemType.PBProject);
                 veItemTypesList.Add(VEItemType.PBLibraryRef);
-                veItemTypesList.Add(VEItemType.PBApplicationRef);
-                veItemTypesList.Add(VEItemType.PBMenuRef);
-                veItemTypesList.Add(VEItemType.PBWindowRef);
-                veItemTypesList.Add(VEItemType.PBDataWindowRef);
-                veItemTypesList.Add(VEItemType.PBUserObjectRef);
-                veItemTypesList.Add(VEItemType.PBStructureRef);
+                veItemTypesList.Add(VEItemType.PBApplicationObject);
+                veItemTypesList.Add(VEItemType.PBMenu);
+                veItemTypesList.Add(VEItemType.PBWindow);
+                veItemTypesList.Add(VEItemType.PBDataWindow);
+                veItemTypesList.Add(VEItemType.PBUserObject);
+                veItemTypesList.Add(VEItemType.PBStructure);
                 // Each returned entry is a count reference for one of the requested kinds; kinds
                 // with no items are expected to be absent.
                 veItemTypeRefs = this.GetVEItemTypeRef(conn, veitem, veItemTypesList);
@@ -51,22 +51,22 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder
                 // This flag is true exactly when the dictionary holds any of the eight requested
                 // kinds; each block below checks its own key anyway.
                 bool veItemTypesKeyExist = veItemTypes.ContainsKey(VEItemType.PBLibraryRef)
-                    || veItemTypes.ContainsKey(VEItemType.PBDataWindowRef)
-                    || veItemTypes.ContainsKey(VEItemType.PBStructureRef)
-                    || veItemTypes.ContainsKey(VEItemType.PBUserObjectRef)
-                    || veItemTypes.ContainsKey(VEItemType.PBMenuRef)
-                    || veItemTypes.ContainsKey(VEItemType.PBProjectRef)
-                    || veItemTypes.ContainsKey(VEItemType.PBApplicationRef)
-                    || veItemTypes.ContainsKey(VEItemType.PBWindowRef);
+                    || veItemTypes.ContainsKey(VEItemType.PBDataWindow)
+                    || veItemTypes.ContainsKey(VEItemType.PBStructure)
+                    || veItemTypes.ContainsKey(VEItemType.PBUserObject)
+                    || veItemTypes.ContainsKey(VEItemType.PBMenu)
+                    || veItemTypes.ContainsKey(VEItemType.PBProject)
+                    || veItemTypes.ContainsKey(VEItemType.PBApplicationObject)
+                    || veItemTypes.ContainsKey(VEItemType.PBWindow);
                 if (veItemTypesKeyExist)
                 {
                     // Each reference entry is renamed and retyped in place to become a folder; the
                     // reference-to-folder pairing must match GetDisplayIconTypeId, which maps
                     // folders back to these ids.
-                    if (veItemTypes.ContainsKey(VEItemType.PBProjectRef))
+                    if (veItemTypes.ContainsKey(VEItemType.PBProject))
                     {
                         // Folder PowerBuilder .Library
-                        VEItemUI veItemUI = veItemTypes[VEItemType.PBProjectRef];
+                        VEItemUI veItemUI = veItemTypes[VEItemType.PBProject];
                         veItemUI.Name = "PBL";
                         veItemUI.Type = VEItemType.PBLibrary;
                         veItemUI.DisplayIcon = VEDisplayIconType.PBLibrary;
@@ -78,58 +78,58 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder
                         // Folder Application Objects
                         VEItemUI veItemUI = veItemTypes[VEItemType.PBLibraryRef];
                         veItemUI.Name = "Application Object";
-                        veItemUI.Type = VEItemType.PBObjectApplicationObject;
+                        veItemUI.Type = VEItemType.PBApplicationObject;
                         veItemUI.DisplayIcon = VEDisplayIconType.PBApplicationObject;
                         veItemTypeList.Add(veItemUI);
                     }
 
-                    if (veItemTypes.ContainsKey(VEItemType.PBApplicationRef))
+                    if (veItemTypes.ContainsKey(VEItemType.PBApplicationObject))
                     {
                         // Folder Functions
-                        VEItemUI veItemUI = veItemTypes[VEItemType.PBApplicationRef];
+                        VEItemUI veItemUI = veItemTypes[VEItemType.PBApplicationObject];
                         veItemUI.Name = "Functions objects";
                         veItemUI.Type = VEItemType.PBFunctionObject;
                         veItemUI.DisplayIcon = VEDisplayIconType.PBFunctionObject;
                         veItemTypeList.Add(veItemUI);
                     }
 
-                    if (veItemTypes.ContainsKey(VEItemType.PBMenuRef))
+                    if (veItemTypes.ContainsKey(VEItemType.PBMenu))
                     {
                         // Folder Menu
-                        VEItemUI veItemUI = veItemTypes[VEItemType.PBMenuRef];
+                        VEItemUI veItemUI = veItemTypes[VEItemType.PBMenu];
                         veItemUI.Name = "Menu";
-                        veItemUI.Type = VEItemType.PBObjectMenu;
+                        veItemUI.Type = VEItemType.PBMenuItem;
                         veItemUI.DisplayIcon = VEDisplayIconType.PBMenu;
                         veItemTypeList.Add(veItemUI);
                     }
 
-                    if (veItemTypes.ContainsKey(VEItemType.PBWindowRef))
+                    if (veItemTypes.ContainsKey(VEItemType.PBWindow))
                     {
                         // Folder Windows
-                        VEItemUI veItemUI = veItemTypes[VEItemType.PBWindowRef];
+                        VEItemUI veItemUI = veItemTypes[VEItemType.PBWindow];
                         veItemUI.Name = "Windows";
                         veItemUI.Type = VEItemType.PBWindow;
                         veItemUI.DisplayIcon = VEDisplayIconType.PBWindow;
                         veItemTypeList.Add(veItemUI);
                     }
 
-                    if (veItemTypes.ContainsKey(VEItemType.PBDataWindowRef))
+                    if (veItemTypes.ContainsKey(VEItemType.PBDataWindow))
                     {
                         // Folder DataWindows
-                        VEItemUI veItemUI = veItemTypes[VEItemType.PBDataWindowRef];
+                        VEItemUI veItemUI = veItemTypes[VEItemType.PBDataWindow];
                         veItemUI.Name = "DataWindows";
                         veItemUI.Type = VEItemType.PBDataWindow;
-                        veItemUI.DisplayIcon = VEDisplayIconType.PBDataWindows;
+                        veItemUI.DisplayIcon = VEDisplayIconType.PBRootDataWindow;
                         veItemTypeList.Add(veItemUI);
                     }
 
-                    if (veItemTypes.ContainsKey(VEItemType.PBUserObjectRef))
+                    if (veItemTypes.ContainsKey(VEItemType.PBUserObject))
                     {
                         // Folder User Objects
-                        VEItemUI veItemUI = veItemTypes[VEItemType.PBUserObjectRef];
+                        VEItemUI veItemUI = veItemTypes[VEItemType.PBUserObject];
                         // The description shows how many items carry the global user object icon,
                         // counted separately from the reference count.
-                        int iconNumber = GetVEItemListByTypeDisplayIcon(conn, veitem, VEItemType.PBUserObjectRef, VEDisplayIconType.PBUserObjectGlobalImageInString).Count;
+                        int iconNumber = this.GetVEItemListByTypeDisplayIcon(conn, veitem, VEItemType.PBUserObject, VEDisplayIconType.PBUserObjectGlobalImageInString).Count;
                         // The tab keeps the number and the label apart, for example "12\t
                         // components".
                         veItemUI.DescriptionDisplay = $"{iconNumber}\t components";
@@ -139,15 +139,15 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder
                         veItemTypeList.Add(veItemUI);
                     }
 
-                    if (veItemTypes.ContainsKey(VEItemType.PBStructureRef))
+                    if (veItemTypes.ContainsKey(VEItemType.PBStructure))
                     {
                         // Folder Structure
-                        VEItemUI veItemUI = veItemTypes[VEItemType.PBStructureRef];
+                        VEItemUI veItemUI = veItemTypes[VEItemType.PBStructure];
                         // Same count as for user objects, using the global structure icon.
-                        int iconNumber = GetVEItemListByTypeDisplayIcon(conn, veitem, VEItemType.PBStructureRef, VEDisplayIconType.PBStructureGlobalImageInString).Count;
+                        int iconNumber = this.GetVEItemListByTypeDisplayIcon(conn, veitem, VEItemType.PBStructure, VEDisplayIconType.PBStructureGlobalImageInString).Count;
                         veItemUI.DescriptionDisplay = $"{iconNumber}\t components";
                         veItemUI.Name = "Structures";
-                        veItemUI.Type = VEItemType.PBObjectStructure;
+                        veItemUI.Type = VEItemType.PBStructureItem;
                         veItemUI.DisplayIcon = VEDisplayIconType.PBStructure;
                         veItemTypeList.Add(veItemUI);
                     }

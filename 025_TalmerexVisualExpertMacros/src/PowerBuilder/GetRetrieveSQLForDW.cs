@@ -17,7 +17,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder
         /// Initializes a new instance of the <see cref="GetRetrieveSQLForDW"/> class.
         /// </summary>
         public GetRetrieveSQLForDW()
-            : base("PB_GetRetrieveSQLForDW", Common.Model.VEMacroType.VEMSSQL, new Common.Model.VEItemType[] { }, null)
+            : base("PB_GetRetrieveSQLForDW", Common.Model.VEMacroType.PowerBuilder, new Common.Model.VEItemType[] { }, null)
         {
             // INVISIBLE keeps the macro out of menus; it runs only for DataWindow items through
             // its default execution types.
@@ -46,7 +46,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder
             using (SqlConnection conn = this.GetNewConnection())
             {
                 // The retrieve SQL is held as child items of the DataWindow, sorted by name.
-                result = this.GetChildren(conn, veitem, Common.Model.VEItemType.PBDwRetrieveSql, VEItemOrderByStrategy.OrderByName);
+                result = this.GetChildren(conn, veitem, Common.Model.VEItemType.PBDwRetrieveSql, VEItemOrderByStrategy.ByName);
             }
 
             return result;

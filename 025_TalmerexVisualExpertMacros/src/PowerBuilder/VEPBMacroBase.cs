@@ -29,7 +29,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder
         {
             // Only the first parent of the libraries-entry-point type is taken; when none exists
             // the result stays null and no link type is set.
-            VEItemUI? vEItemUI = ((IVEMacroBaseExt)this).GetFirstParent(conn, item, VEItemType.PBLibrariesEntryPoint);
+            VEItemUI? vEItemUI = ((IVEMacroBase)this).GetFirstParent(conn, item, VEItemType.PBLibrariesEntryPoint);
             if (vEItemUI != null)
                 vEItemUI.LinkType = LinkInfo.ParentOfPackage;
             return vEItemUI;
@@ -45,7 +45,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder
             VEItemUI? vEItemUI = null;
             // Items reached from this item through a PBAncestor link; a PowerBuilder object has at
             // most one direct ancestor, so only the first row is used.
-            List<VEItemUI> lstVeItems = ((IVEMacroBaseExt)this).GetVEItemsBySource(conn, item, VELinkType.PBAncestor);
+            List<VEItemUI> lstVeItems = ((IVEMacroBase)this).GetVEItemsBySource(conn, item, VELinkType.PBAncestor);
             // An empty list means the item has no recorded ancestor and null is returned.
             if (0 < lstVeItems.Count)
             {
@@ -88,7 +88,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder
             // Expands the #VELinkType placeholders inside the query text into their numeric ids
             // before execution.
             query = VEMacroBase.PrepareSQLQuery(query);
-            lstVeItems = ((IVEMacroBaseExt)this).ExecuteQuery(conn, query);
+            lstVeItems = ((IVEMacroBase)this).ExecuteQuery(conn, query);
             return lstVeItems;
         }
 
@@ -121,7 +121,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder
                             ORDER BY cte.recLevel";
             query = string.Format(query, AnalyseId, veitem.HierarchyId);
             query = VEMacroBase.PrepareSQLQuery(query);
-            lstVeItems = ((IVEMacroBaseExt)this).ExecuteQuery(conn, query);
+            lstVeItems = ((IVEMacroBase)this).ExecuteQuery(conn, query);
             if (GetFirstSystemTypeAncestor)
             {
                 // With ascending order the first system type found is the nearest one reached by
@@ -148,7 +148,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder
         /// <param name="item">Selected VE item.</param>
         protected List<VEItemUI> GetDescendants(SqlConnection conn, VEItemUI item)
         {
-            List<VEItemUI> lstVeItems = ((IVEMacroBaseExt)this).GetVEItemsByDestination(conn, item, VELinkType.PBAncestor);
+            List<VEItemUI> lstVeItems = ((IVEMacroBase)this).GetVEItemsByDestination(conn, item, VELinkType.PBAncestor);
             // Each descendant is labelled with the Uses link type; the assignment touches separate
             // objects, so running it in parallel does not share state.
             lstVeItems.AsParallel().ForAll(X => X.LinkType = LinkInfo.Uses);
@@ -178,7 +178,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder
         protected List<VEItemUI> Doc_GetChildrenWithAncestor(SqlConnection conn, VEItemUI veitem, VEItemType veitemType, VEAttributeType[] attributeTypes)
         {
             // Create dynamic query for attributes
-            VEDynamicAttributeQuery attrQuery = ((IVEMacroBaseExt)this).GetAttributeQuery(attributeTypes);
+            VEDynamicAttributeQuery attrQuery = ((IVEMacroBase)this).GetAttributeQuery(attributeTypes);
 
             // Direct children of the item (GetAncestor(1)) of one type, each joined to the name of
             // its PBAncestor destination as PB_DOC_ANSCESTOR_value; the dynamic attribute select
@@ -205,7 +205,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder
             lstAttributeTypes.Add(VEAttributeType.PBAncestor);
             attributeTypes = lstAttributeTypes.ToArray();
 
-            List<VEItemUI> lstVeItems = ((IVEMacroBaseExt)this).ExecuteQuery(conn, selectQuery, false, attributeTypes);
+            List<VEItemUI> lstVeItems = ((IVEMacroBase)this).ExecuteQuery(conn, selectQuery, false, attributeTypes);
             return lstVeItems;
         }
 
@@ -293,7 +293,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder
                                 CancelToken.ThrowIfCancellationRequested();
 
                                 // Transform SQL result into VEItem
-                                VEItemUI veObject = ((IVEMacroBaseExt)this).Transform(reader, context);
+                                VEItemUI veObject = ((IVEMacroBase)this).Transform(reader, context);
 
                                 veObject.IsOverriding = Convert.ToBoolean(reader["OverridesAncestor"]);
                                 veObject.IsOverridden = Convert.ToBoolean(reader["OverridenByDescendant"]);
@@ -366,7 +366,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder
 
                             while (reader.Read())
                             {
-                                VEItemUI veObject = ((IVEMacroBaseExt)this).Transform(reader, context);
+                                VEItemUI veObject = ((IVEMacroBase)this).Transform(reader, context);
                                 veObject.IsOverridden = Convert.ToBoolean(reader["IsOverridden"]);
                                 vEItems.Add(veObject);
                             }
@@ -416,7 +416,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder
 
                             while (reader.Read())
                             {
-                                VEItemUI veObject = ((IVEMacroBaseExt)this).Transform(reader, context);
+                                VEItemUI veObject = ((IVEMacroBase)this).Transform(reader, context);
                                 veObject.IsOverridden = Convert.ToBoolean(reader["IsOverridden"]);
                                 vEItems.Add(veObject);
                             }

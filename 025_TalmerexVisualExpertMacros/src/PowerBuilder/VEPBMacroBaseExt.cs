@@ -143,23 +143,23 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder
             switch (veitem.Type)
             {
                 case VEItemType.PBWindow:
-                    return Convert.ToString((int)VEItemType.PBWindowRef);
-                case VEItemType.PBObjectMenu:
-                    return Convert.ToString((int)VEItemType.PBMenuRef);
+                    return Convert.ToString((int)VEItemType.PBWindow);
+                case VEItemType.PBMenuItem:
+                    return Convert.ToString((int)VEItemType.PBMenu);
                 case VEItemType.PBFunctionObject:
-                    return Convert.ToString((int)VEItemType.PBApplicationRef);
-                case VEItemType.PBObjectApplicationObject:
+                    return Convert.ToString((int)VEItemType.PBApplicationObject);
+                case VEItemType.PBApplicationObject:
                     return Convert.ToString((int)VEItemType.PBLibraryRef);
-                case VEItemType.PBObjectStructure:
+                case VEItemType.PBStructureItem:
                     // Structures and user objects also cover the global icon, so two ids are
                     // returned as a comma list.
-                    return $"{(int)VEItemType.PBStructureRef}, {(int)VEDisplayIconType.PBStructureGlobalImageInString}";
+                    return $"{(int)VEItemType.PBStructure}, {(int)VEDisplayIconType.PBStructureGlobalImageInString}";
                 case VEItemType.PBObjectCustomVisualType:
-                    return $"{(int)VEDisplayIconType.PBUserObjectGlobalImageInString}, {(int)VEItemType.PBUserObjectRef}";
+                    return $"{(int)VEDisplayIconType.PBUserObjectGlobalImageInString}, {(int)VEItemType.PBUserObject}";
                 case VEItemType.PBLibrary:
-                    return Convert.ToString((int)VEItemType.PBProjectRef);
+                    return Convert.ToString((int)VEItemType.PBProject);
                 case VEItemType.PBDataWindow:
-                    return Convert.ToString((int)VEItemType.PBDataWindowRef);
+                    return Convert.ToString((int)VEItemType.PBDataWindow);
                 default:
                     // Unknown types give an empty list, which the sum query cannot use.
                     return string.Empty;

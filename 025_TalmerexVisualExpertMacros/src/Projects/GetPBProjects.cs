@@ -15,7 +15,7 @@ namespace Talmerex.VisualExpert.Macros.Projects
         #region Constructors
 
         public GetPBProjects()
-            : base("GetPBProjects", VEMacroType.Analysis, new VEItemType[0])
+            : base("GetPBProjects", VEMacroType.Generic, new VEItemType[0], null)
         {
             // This macro is not offered on the root item.
             CanExecuteOnTheRoot = false;

@@ -17,7 +17,7 @@ namespace Talmerex.VisualExpert.Macros.Projects
         /// are.
         /// </summary>
         public GetPLProjects()
-            : base("GetPLProjects", VEMacroType.Analysis, new VEItemType[0])
+            : base("GetPLProjects", VEMacroType.Generic, new VEItemType[0], null)
         {
             CanExecuteOnTheRoot = false;
             Priority = 0;

@@ -2,6 +2,7 @@ using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Engine.API.Common;
 using System;
 using System.Collections.Generic;
+using Talmerex.VisualExpert.Engine.Macro;
 
 
 namespace Talmerex.VisualExpert.Macros.Projects
@@ -14,7 +15,7 @@ namespace Talmerex.VisualExpert.Macros.Projects
         #region Constructors
 
         public GetProjects()
-            : base("GetProjects", VEMacroType.Analysis, new VEItemType[0])
+            : base("GetProjects", VEMacroType.Generic, new VEItemType[0], null)
         {
             // Unlike the PB and PL variants, this macro can run on the root.
             CanExecuteOnTheRoot = true;

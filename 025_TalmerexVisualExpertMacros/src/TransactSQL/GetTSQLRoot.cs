@@ -16,7 +16,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL
     public class GetTSQLRoot : VETSQLMacroBase
     {
         public GetTSQLRoot()
-            : base("TS_GetTSQLRoot", VEMacroType.Kind_Database_Statistics, new VEItemType[] { }, null)
+            : base("TS_GetTSQLRoot", VEMacroType.TransacSql, new VEItemType[] { }, null)
         {
             this.ShowIfEmptyResult = false;
             // Only the public constructor lets the macro run on the root. Subclasses that use the
@@ -30,7 +30,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL
         /// default priority and do not run on the root.
         /// </summary>
         protected GetTSQLRoot(string id)
-            : base(id, VEMacroType.Kind_Database_Statistics, new VEItemType[] { }, null)
+            : base(id, VEMacroType.TransacSql, new VEItemType[] { }, null)
         {
             this.ShowIfEmptyResult = false;
             this.CanExecuteOnTheRoot = false;
@@ -82,8 +82,8 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL
                 // as the category node and keeps its count.
                 VEItemUI functions = veItemTypes[VEItemType.TS_Function];
                 functions.Name = "Functions";
-                functions.Type = VEItemType.TS_FunctionCategory;
-                functions.DisplayIcon = VEDisplayIconType.TS_FunctionCategory;
+                functions.Type = VEItemType.TSRootFunction;
+                functions.DisplayIcon = VEDisplayIconType.TSRootFunction;
                 list.Add(functions);
             }
 
@@ -91,8 +91,8 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL
             {
                 VEItemUI procedures = veItemTypes[VEItemType.TS_Procedure];
                 procedures.Name = "Procedures";
-                procedures.Type = VEItemType.TS_ProcedureCategory;
-                procedures.DisplayIcon = VEDisplayIconType.TS_ProcedureCategory;
+                procedures.Type = VEItemType.TSRootProcedure;
+                procedures.DisplayIcon = VEDisplayIconType.TSRootProcedure;
                 list.Add(procedures);
             }
 
@@ -100,8 +100,8 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL
             {
                 VEItemUI indexes = veItemTypes[VEItemType.TS_Index];
                 indexes.Name = "Indexes";
-                indexes.Type = VEItemType.TS_IndexCategory;
-                indexes.DisplayIcon = VEDisplayIconType.TS_IndexCategory;
+                indexes.Type = VEItemType.TSRootIndex;
+                indexes.DisplayIcon = VEDisplayIconType.TSRootIndex;
                 list.Add(indexes);
             }
 
@@ -109,8 +109,8 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL
             {
                 VEItemUI tables = veItemTypes[VEItemType.TS_Schema];
                 tables.Name = "Schemas";
-                tables.Type = VEItemType.TS_SchemaCategory;
-                tables.DisplayIcon = VEDisplayIconType.TS_SchemaCategory;
+                tables.Type = VEItemType.TSRootSchema;
+                tables.DisplayIcon = VEDisplayIconType.TSRootSchema;
                 list.Add(tables);
             }
 
@@ -118,8 +118,8 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL
             {
                 VEItemUI dataTypes = veItemTypes[VEItemType.TS_Type];
                 dataTypes.Name = "Types";
-                dataTypes.Type = VEItemType.TS_TypeCategory;
-                dataTypes.DisplayIcon = VEDisplayIconType.TS_TypeCategory;
+                dataTypes.Type = VEItemType.TSRootType;
+                dataTypes.DisplayIcon = VEDisplayIconType.TSRootType;
                 list.Add(dataTypes);
             }
 
@@ -127,8 +127,8 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL
             {
                 VEItemUI triggers = veItemTypes[VEItemType.TS_Trigger];
                 triggers.Name = "Triggers";
-                triggers.Type = VEItemType.TS_TriggerCategory;
-                triggers.DisplayIcon = VEDisplayIconType.TS_TriggerCategory;
+                triggers.Type = VEItemType.TSRootTrigger;
+                triggers.DisplayIcon = VEDisplayIconType.TSRootTrigger;
                 list.Add(triggers);
             }
 
@@ -136,8 +136,8 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL
             {
                 VEItemUI sequences = veItemTypes[VEItemType.TS_Sequence];
                 sequences.Name = "Sequences";
-                sequences.Type = VEItemType.TS_SequenceCategory;
-                sequences.DisplayIcon = VEDisplayIconType.TS_SequenceCategory;
+                sequences.Type = VEItemType.TSRootSequence;
+                sequences.DisplayIcon = VEDisplayIconType.TSRootSequence;
                 list.Add(sequences);
             }
 
@@ -145,8 +145,8 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL
             {
                 VEItemUI files = veItemTypes[VEItemType.TS_File];
                 files.Name = "Files";
-                files.Type = VEItemType.TS_FileCategory;
-                files.DisplayIcon = VEDisplayIconType.TS_FileCategory;
+                files.Type = VEItemType.TSRootFile;
+                files.DisplayIcon = VEDisplayIconType.TSRootFile;
                 list.Add(files);
             }
 

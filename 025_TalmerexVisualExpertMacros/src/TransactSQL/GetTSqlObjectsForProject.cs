@@ -17,7 +17,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL
     public class GetTSqlObjectsForProject : CommonMacroBase
     {
         public GetTSqlObjectsForProject()
-            : base("TS_GetTSqlObjectsForProject", VEMacroType.Kind_Database_Statistics, new VEItemType[] { VEItemType.TS_Project, VEItemType.TSQL_SRTM_Source })
+            : base("TS_GetTSqlObjectsForProject", VEMacroType.TransacSql, new VEItemType[] { VEItemType.TS_Project, VEItemType.TSQL_SRTM_Source }, null)
         {
             this.Priority = 120;
 

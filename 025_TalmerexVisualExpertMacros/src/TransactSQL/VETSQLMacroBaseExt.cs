@@ -88,11 +88,11 @@ public static class VETSQLMacroBaseExt
             list.Add(VEItemType.TS_View);
 
         if (parameter.ShowSequences)
-            list.Add(VEItemType.TS_SEQUENCE);
+            list.Add(VEItemType.TS_Sequence);
 
         if (parameter.ShowProcedures)
         {
-            list.Add(VEItemType.TS_StoredProcedure);
+            list.Add(VEItemType.TS_Procedure);
         }
 
         // System functions share the function type, so it is kept here and
@@ -114,7 +114,7 @@ public static class VETSQLMacroBaseExt
         }
 
         if (parameter.ShowParameters)
-            list.Add(VEItemType.TS_Param);
+            list.Add(VEItemType.TS_Parameter);
 
         if (parameter.GetCursors)
             list.Add(VEItemType.TS_Cursor);
@@ -198,7 +198,7 @@ public static class VETSQLMacroBaseExt
     {
         List<VEItemType> filters = new List<VEItemType>();
         filters.Add(VEItemType.TS_Table);
-        filters.Add(VEItemType.TS_StoredProcedure);
+        filters.Add(VEItemType.TS_Procedure);
         filters.Add(VEItemType.TS_Function);
         filters.Add(VEItemType.TS_View);
         filters.Add(VEItemType.TS_Trigger);

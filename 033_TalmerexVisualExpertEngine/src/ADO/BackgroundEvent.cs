@@ -92,9 +92,9 @@ namespace Talmerex.VisualExpert.Engine.ADO
                 // including unknown ones, gives false.
                 switch (Event)
                 {
-                    case BackGroundEventId.DocumentNodeEvolutionClassTypeWithTFS:
-                    case BackGroundEventId.DocumentNodeEvolutionClassTypeWithSVN:
-                    case BackGroundEventId.DocumentCorpusRevEng:
+                    case BackGroundEventId.DocumentationStarted:
+                    case BackGroundEventId.DocumentationCompleted:
+                    case BackGroundEventId.DocumentationCancelled:
                         return true;
                     default:
                         return false;

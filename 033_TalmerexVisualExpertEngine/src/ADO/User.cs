@@ -81,7 +81,7 @@ namespace Talmerex.VisualExpert.Engine.ADO
         public class UserSettingsData
         {
             [ProtoMember(1)]
-            public UserLanguage Language { get; set; } = UserLanguage.English; 
+            public UserLanguage Language { get; set; } = UserLanguage.EN; 
             /// <summary>
             /// The parameterless constructor is the one used on deserialize, so preferences start
             /// empty rather than default.

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Media;
-using Talmerex.VisualExpert.Common.Model.API;
 using System.Globalization;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Engine.Tools;

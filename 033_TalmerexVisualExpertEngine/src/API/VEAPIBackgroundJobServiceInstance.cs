@@ -47,7 +47,7 @@ namespace Talmerex.VisualExpert.Engine.API
                     {
                         JobTypeEnum = (int)jobType,
                         Enabled = true,
-                        LastStatusEnum = (int)VEBackgroundJobStatus.Ready,
+                        LastStatusEnum = (int)VEBackgroundJobStatus.NeverRun,
                     };
 
                     context.BackgroundJobs.Add(job);
@@ -145,7 +145,7 @@ namespace Talmerex.VisualExpert.Engine.API
                     u.SetProperty(x => x.LastSuccessTime, now);
                     break;
 
-                case VEBackgroundJobStatus.Fail:
+                case VEBackgroundJobStatus.Failed:
                     u.SetProperty(x => x.LastFailTime, now);
                     u.SetProperty(x => x.LastMessage, job.LastMessage);
                     break;

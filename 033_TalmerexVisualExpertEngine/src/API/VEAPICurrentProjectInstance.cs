@@ -359,7 +359,7 @@ namespace Talmerex.VisualExpert.Engine.API
                         this.UpdateVeSharedAnalysis(analyse.Id, analyse.Name, VESharedStatus.Deleted);
                     }
 
-                    Engine.Notification.TriggerEvent<Analyse>(VENotificationEventType.AnalysisDeleted, analyse);
+                    Engine.Notification.TriggerEvent<Analyse>(VENotificationEventType.Analysis_Deleted, analyse);
                 }
                 catch (Exception ex)
                 {
@@ -1925,7 +1925,7 @@ namespace Talmerex.VisualExpert.Engine.API
                             case VELanguage.PowerBuilder:
                                 displayIcon = VEDisplayIconType.CodeRulesPowerBuilder;
                                 break;
-                            case VELanguage.Oracle:
+                            case VELanguage.Pl_Sql:
                                 displayIcon = VEDisplayIconType.CodeRulesOracle;
                                 break;
                             case VELanguage.SqlServer:
@@ -1933,7 +1933,7 @@ namespace Talmerex.VisualExpert.Engine.API
                                 break;
                         }
 
-                        var rulesItem = new VEItemUI() { DisplayIcon = displayIcon, Type = VEItemType.CodeRules };
+                        var rulesItem = new VEItemUI() { DisplayIcon = displayIcon, Type = VEItemType.CodeRuleRoot };
                         // One call fetches the issue counts for every rule of the language;
                         // int.MaxValue lifts the item limit.
                         var codeRuleItems = this.Engine.Macro.GetCodeRules(rulesItem, null, int.MaxValue);
@@ -2015,13 +2015,13 @@ namespace Talmerex.VisualExpert.Engine.API
                 VELanguage velanguage = default;
                 switch (applicationItem.Type)
                 {
-                    case VEItemType.PowerBuilderApplication:
+                    case VEItemType.Application:
                         velanguage = VELanguage.PowerBuilder;
                         break;
-                    case VEItemType.OracleApplication:
-                        velanguage = VELanguage.Oracle;
+                    case VEItemType.PL_Application:
+                        velanguage = VELanguage.Pl_Sql;
                         break;
-                    case VEItemType.SqlServerApplication:
+                    case VEItemType.TS_Application:
                         velanguage = VELanguage.SqlServer;
                         break;
                 }
@@ -2359,14 +2359,14 @@ END) AS SumValues
             {
                 switch (appItem.DisplayIcon)
                 {
-                    case VEDisplayIconType.PowerBuilderApplication:
+                    case VEDisplayIconType.Application:
                         language = VELanguage.PowerBuilder;
                         break;
-                    case VEDisplayIconType.SqlServerApplication:
+                    case VEDisplayIconType.TS_Application:
                         language = VELanguage.SqlServer;
                         break;
-                    case VEDisplayIconType.OracleApplication:
-                        language = VELanguage.Oracle;
+                    case VEDisplayIconType.PL_Application:
+                        language = VELanguage.Pl_Sql;
                         break;
                     default:
                         language = default;

@@ -9,7 +9,6 @@ using Talmerex.VisualExpert.Engine.ADO;
 using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.Engine.API.Defects;
 using Talmerex.VisualExpert.Engine.Macro;
-using Talmerex.VisualExpert.Engine.Rules;
 using Talmerex.VisualExpert.Engine.Tools;
 
 namespace Talmerex.VisualExpert.Engine.API
@@ -40,7 +39,7 @@ namespace Talmerex.VisualExpert.Engine.API
                     {
                         DefectId = defect.Id,
                         AnalysisId = lastAnalysis?.Id,
-                        OperationEnum = (int)VEDefectOperation.UpdateImpactLevel,
+                        OperationEnum = (int)VEDefectOperationType.SeverityChanged,
                         OldTableIdOrEnum = defect.SeverityEnum,
                         NewTableIdOrEnum = severity,
                         DataObj = new VECommentLogData()
@@ -102,7 +101,7 @@ namespace Talmerex.VisualExpert.Engine.API
                             {
                                 Comment = comment
                             },
-                            OperationEnum = (int)VEDefectOperation.UpdateTaskAssignee,
+                            OperationEnum = (int)VEDefectOperationType.TaskUpdated,
                             OldTableIdOrEnum = null,
                             NewTableIdOrEnum = task.Id,
                             OldValue = "Previous Assignee",
@@ -166,10 +165,10 @@ namespace Talmerex.VisualExpert.Engine.API
 
                     // This counts fixes made in this analysis only. The next count is every fixed
                     // defect, regardless of analysis.
-                    data.ResolvedDefectsInAnalysis = context.VEDefects.Count(x => x.StatusEnum == (int)VEDefectStatus.Fixed
+                    data.ResolvedDefectsInAnalysis = context.VEDefects.Count(x => x.StatusEnum == (int)VEDefectStatus.Resolved
                     && x.ResolvedAnalysisId == analyseId);
 
-                    data.ResolvedDefects = context.VEDefects.Count(x => x.StatusEnum == (int)VEDefectStatus.Fixed);
+                    data.ResolvedDefects = context.VEDefects.Count(x => x.StatusEnum == (int)VEDefectStatus.Resolved);
 
                     // group defects
                     data.TypeSeverityAndStatusData = context.VEDefects
@@ -200,7 +199,7 @@ namespace Talmerex.VisualExpert.Engine.API
                     data.NewDefectsInAnalysis = data.NewTypeAndSeverityData.Sum(x => x.Count);
 
                     // group defect aging
-                    var agingDates = VEDefectHelper.GetDefectAgingDates(VEDefectAging.ThreeMonths);
+                    var agingDates = VEDefectHelper.GetDefectAgingDates(VEDefectAging.Above90Days);
 
                     // Active defects created before agingDates.Item1 all fall into one bucket
                     // keyed by agingDates.Item2, while newer ones are grouped by calendar day. A
@@ -220,7 +219,7 @@ namespace Talmerex.VisualExpert.Engine.API
                     result = new VEAnalyseCustomData()
                     {
                         AnalysisId = analyseId,
-                        TypeEnum = (int)VEAnalyseCustomDataType.DefectSummaryData,
+                        TypeEnum = (int)VEAnalyseCustomDataType.DefectSummary,
                         DataObj = data,
                         CreatedDate = DateTime.UtcNow
                     };
@@ -306,7 +305,7 @@ namespace Talmerex.VisualExpert.Engine.API
                 {
                     int currentAnalyseId = lastAnalysis.Id;
 
-                    var data = Engine.CurrentProject.GetAnalyseCustomDataUpToAnalysis(currentAnalyseId, VEAnalyseCustomDataType.DefectSummaryData);
+                    var data = Engine.CurrentProject.GetAnalyseCustomDataUpToAnalysis(currentAnalyseId, VEAnalyseCustomDataType.DefectSummary);
 
                     // check if analysis has data
                     if (!data.Any(x => x.AnalysisId == currentAnalyseId))

@@ -4,16 +4,12 @@ using System.Linq;
 using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Common.Tools;
 using Talmerex.VisualExpert.Engine.ADO;
-using Talmerex.VisualExpert.Engine.Audit;
-using Talmerex.VisualExpert.Engine.Extensions;
-using Talmerex.VisualExpert.Engine.Product;
 using Talmerex.VisualExpert.Engine.Tools;
 using Talmerex.VisualExpert.VERuleEngine;
 using Oracle.ManagedDataAccess.Client;
 using System.Collections.Concurrent;
 using Newtonsoft.Json;
 using Talmerex.VisualExpert.Common.Model;
-using static Talmerex.VisualExpert.Common.Model.VEConstant;
 
 
 namespace Talmerex.VisualExpert.Engine.API
@@ -79,7 +75,7 @@ namespace Talmerex.VisualExpert.Engine.API
 							p.AnalyseName      = analyseTr?.Name;
 							p.NewDefects       = data.NewDefectsInAnalysis;
 							p.ActiveDefects    = data.GetDefectCount(VEDefectStatus.Open);
-							p.ResolvedDefects  = data.GetDefectCount(VEDefectStatus.Closed);
+							p.ResolvedDefects  = data.GetDefectCount(VEDefectStatus.Resolved);
 							p.CriticalDefects  = data.GetDefectCount(ActiveDefectStatus, new List<VERuleImpactLevel>{ VERuleImpactLevel.Critical});
 							p.MajorDefects     = data.GetDefectCount(ActiveDefectStatus, new List<VERuleImpactLevel>{ VERuleImpactLevel.Major });
 							trendChart.Add(p);

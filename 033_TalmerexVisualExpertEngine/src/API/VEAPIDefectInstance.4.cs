@@ -2,7 +2,6 @@ using Microsoft.Data.SqlClient;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Common.Tools;
 using Talmerex.VisualExpert.Engine.ADO;
-using Talmerex.VisualExpert.Engine.ADO.Common;
 using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.Engine.Tools;
 using Talmerex.VisualExpert.VERuleEngine;
@@ -28,8 +27,8 @@ namespace Talmerex.VisualExpert.Engine.API
 
             int[] ActiveDefectStatusEnums = new[]
             {
-                (int)VEDefectStatus.New,
-                (int)VEDefectStatus.Inprogress
+                (int)VEDefectStatus.Open,
+                (int)VEDefectStatus.PendingValidation
             };
 
             // Only New and Inprogress defects count. Grouping is on the pair of parser id and
@@ -46,9 +45,9 @@ namespace Talmerex.VisualExpert.Engine.API
                     Score = g.Sum(d => d.Occurrences * (
                         d.SeverityEnum == (int)VERuleImpactLevel.Critical ? VEDefectHelper.GetImpactWeight(VERuleImpactLevel.Critical) :
                         d.SeverityEnum == (int)VERuleImpactLevel.Major ? VEDefectHelper.GetImpactWeight(VERuleImpactLevel.Major) :
-                        d.SeverityEnum == (int)VERuleImpactLevel.Medium ? VEDefectHelper.GetImpactWeight(VERuleImpactLevel.Medium) :
                         d.SeverityEnum == (int)VERuleImpactLevel.Minor ? VEDefectHelper.GetImpactWeight(VERuleImpactLevel.Minor) :
-                        d.SeverityEnum == (int)VERuleImpactLevel.Recommendation ? VEDefectHelper.GetImpactWeight(VERuleImpactLevel.Recommendation) :
+                        d.SeverityEnum == (int)VERuleImpactLevel.Minor ? VEDefectHelper.GetImpactWeight(VERuleImpactLevel.Minor) :
+                        d.SeverityEnum == (int)VERuleImpactLevel.Information ? VEDefectHelper.GetImpactWeight(VERuleImpactLevel.Information) :
                         0))
                 })
                 .OrderByDescending(x => x.Score)
@@ -173,7 +172,7 @@ ORDER BY LogDate DESC, Id DESC;
             // row shows as "Defect created" rather than falling through to "Defect updated".
             var operation = Enum.IsDefined(typeof(VEDefectOperationType), log.OperationEnum)
                 ? (VEDefectOperationType)log.OperationEnum
-                : VEDefectOperationType.Create;
+                : VEDefectOperationType.Created;
 
             // LogBy is int.MinValue when the column was null in GetDefectLogs; whatever GetUser
             // returns for it, logUser is then dereferenced in every branch below.
@@ -181,7 +180,7 @@ ORDER BY LogDate DESC, Id DESC;
 
             return operation switch
             {
-                VEDefectOperationType.Create => new VEDefectHistoryItem
+                VEDefectOperationType.Created => new VEDefectHistoryItem
                 {
                     VEDefectId = log.DefectId,
                     Date = log.LogDate,
@@ -191,7 +190,7 @@ ORDER BY LogDate DESC, Id DESC;
                     IconClass = "dx-icon-event"
                 },
 
-                VEDefectOperationType.UpdateStatus => new VEDefectHistoryItem
+                VEDefectOperationType.StatusChanged => new VEDefectHistoryItem
                 {
                     VEDefectId = log.DefectId,
                     Date = log.LogDate,
@@ -201,7 +200,7 @@ ORDER BY LogDate DESC, Id DESC;
                     IconClass = "dx-icon-check"
                 },
 
-                VEDefectOperationType.UpdateSeverity => new VEDefectHistoryItem
+                VEDefectOperationType.SeverityChanged => new VEDefectHistoryItem
                 {
                     VEDefectId = log.DefectId,
                     Date = log.LogDate,
@@ -212,7 +211,7 @@ ORDER BY LogDate DESC, Id DESC;
                     IconClass = "dx-icon-info"
                 },
 
-                VEDefectOperationType.UpdateTask => new VEDefectHistoryItem
+                VEDefectOperationType.TaskUpdated => new VEDefectHistoryItem
                 {
                     VEDefectId = log.DefectId,
                     Date = log.LogDate,

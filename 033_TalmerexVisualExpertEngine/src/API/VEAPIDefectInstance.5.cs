@@ -53,19 +53,19 @@ namespace Talmerex.VisualExpert.Engine.API
                     DefectReport defectReport = new DefectReport()
                     {
                         AnalysisId = dashboard.AnalyseId,
-                        ReportType = ReportType.Public.ToString(),
+                        ReportType = ReportType.DefectSummaryBased.ToString(),
                         AnalysisDate = dashboard.AnalyseDate,
                         ProjectName = this.Engine.CurrentProject?.ProjectName,
                         Summary = new DefectReportSummary()
                         {
                             LinesOfCode = dashboard.LineOfCode,
-                            ActiveDefects = GetDefectReportCount(dashboard.ActiveDefects, baseUrl, VEWebUrlHelper.GetDefectListUrl(VEDefectFilterScope.End, (List<VEDefectStatus>)null, null, null)),
-                            CriticalAndMajorDefects = GetDefectReportCount(dashboard.CriticalMajorDefects, baseUrl, VEWebUrlHelper.GetDefectListUrl(VEDefectFilterScope.End, null, new List<VERuleImpactLevel>() { VERuleImpactLevel.Critical, VERuleImpactLevel.Major }, null, null)),
-                            NewDefects = GetDefectReportCount(dashboard.NewDefectsInAnalysis, baseUrl, VEWebUrlHelper.GetDefectListUrl(VEDefectFilterScope.LastAnalysisItem, (List<VEDefectStatus>)null, null, null)),
-                            Bugs = GetDefectReportCount(dashboard.Bugs, baseUrl, VEWebUrlHelper.GetDefectListUrl(VEDefectFilterScope.End, null, null, VERuleType.Bug)),
-                            Vulnerabilities = GetDefectReportCount(dashboard.Vulnerabilities, baseUrl, VEWebUrlHelper.GetDefectListUrl(VEDefectFilterScope.End, null, null, VERuleType.Vulnerability)),
-                            AssignedDefects = GetDefectReportCount(dashboard.AssignedDefects, baseUrl, VEWebUrlHelper.GetDefectListUrl(VEDefectFilterScope.MyDefect, ActiveDefectStatus)),
-                            ResolvedDefects = GetDefectReportCount(dashboard.ResolvedDefects, baseUrl, VEWebUrlHelper.GetDefectListUrl(null, VEDefectStatus.DEFECT_FIXED))
+                            ActiveDefects = GetDefectReportCount(dashboard.ActiveDefects, baseUrl, VEWebUrlHelper.GetDefectListUrl(VEDefectFilterScope.Active, (List<VEDefectStatus>)null, null, null)),
+                            CriticalAndMajorDefects = GetDefectReportCount(dashboard.CriticalMajorDefects, baseUrl, VEWebUrlHelper.GetDefectListUrl(VEDefectFilterScope.Active, null, new List<VERuleImpactLevel>() { VERuleImpactLevel.Critical, VERuleImpactLevel.Major }, null, null)),
+                            NewDefects = GetDefectReportCount(dashboard.NewDefectsInAnalysis, baseUrl, VEWebUrlHelper.GetDefectListUrl(VEDefectFilterScope.NewDefects, (List<VEDefectStatus>)null, null, null)),
+                            Bugs = GetDefectReportCount(dashboard.Bugs, baseUrl, VEWebUrlHelper.GetDefectListUrl(VEDefectFilterScope.Active, null, null, VERuleType.Bug)),
+                            Vulnerabilities = GetDefectReportCount(dashboard.Vulnerabilities, baseUrl, VEWebUrlHelper.GetDefectListUrl(VEDefectFilterScope.Active, null, null, VERuleType.Vulnerability)),
+                            AssignedDefects = GetDefectReportCount(dashboard.AssignedDefects, baseUrl, VEWebUrlHelper.GetDefectListUrl(VEDefectFilterScope.AssignedToMe, ActiveDefectStatus)),
+                            ResolvedDefects = GetDefectReportCount(dashboard.ResolvedDefects, baseUrl, VEWebUrlHelper.GetDefectListUrl(null, VEDefectStatus.Resolved))
                         },
                         DefectsBySeverity = dashboard.SeverityChart.Select(x =>
                         {
@@ -79,8 +79,8 @@ namespace Talmerex.VisualExpert.Engine.API
                             return new DefectReportBySeverity()
                            {
                                Severity = x.ArgumentName,
-                               ActiveDefects = GetDefectReportCount(x.ArgumentValue, baseUrl, VEWebUrlHelper.GetDefectListUrl(VEDefectFilterScope.End, null, severity, null, null)),
-                               NewDefects = GetDefectReportCount(newDefectsCount, baseUrl, VEWebUrlHelper.GetDefectListUrl(VEDefectFilterScope.LastAnalysisItem, null, severity, null, null)),
+                               ActiveDefects = GetDefectReportCount(x.ArgumentValue, baseUrl, VEWebUrlHelper.GetDefectListUrl(VEDefectFilterScope.Active, null, severity, null, null)),
+                               NewDefects = GetDefectReportCount(newDefectsCount, baseUrl, VEWebUrlHelper.GetDefectListUrl(VEDefectFilterScope.NewDefects, null, severity, null, null)),
                            };
                         }).ToList(),
                         DefectsByStatus = dashboard.StatusChart.Select(x =>
@@ -103,8 +103,8 @@ namespace Talmerex.VisualExpert.Engine.API
                             return new DefectReportByType()
                             {
                                 Type = x.DefectType.ToString(),
-                                ActiveDefects = GetDefectReportCount(x.TotalDefects, baseUrl, VEWebUrlHelper.GetDefectListUrl(VEDefectFilterScope.End, null, null, x.DefectType.Value)),
-                                NewDefects = GetDefectReportCount(newDefectsCount, baseUrl, VEWebUrlHelper.GetDefectListUrl(VEDefectFilterScope.LastAnalysisItem, null, null, x.DefectType.Value))
+                                ActiveDefects = GetDefectReportCount(x.TotalDefects, baseUrl, VEWebUrlHelper.GetDefectListUrl(VEDefectFilterScope.Active, null, null, x.DefectType.Value)),
+                                NewDefects = GetDefectReportCount(newDefectsCount, baseUrl, VEWebUrlHelper.GetDefectListUrl(VEDefectFilterScope.NewDefects, null, null, x.DefectType.Value))
                             };
                         }).ToList()
                     };

@@ -1,14 +1,9 @@
 using Talmerex.VisualExpert.Common;
-using Talmerex.VisualExpert.Common.Authentication;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Common.Tools;
 using Talmerex.VisualExpert.Engine.ADO;
 using Talmerex.VisualExpert.Engine.API.Common;
-using Talmerex.VisualExpert.Engine.API.Language;
-using Talmerex.VisualExpert.Engine.Authentication;
 using Talmerex.VisualExpert.Engine.Macro;
-using Talmerex.VisualExpert.Engine.Request;
-using Talmerex.VisualExpert.Engine.Request.Model;
 using Talmerex.VisualExpert.Engine.Tools;
 using Talmerex.VisualExpert.VERuleEngine;
 using System;

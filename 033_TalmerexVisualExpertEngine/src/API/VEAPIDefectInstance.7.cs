@@ -23,7 +23,7 @@ namespace Talmerex.VisualExpert.Engine.API
         /// sort objects in queryRequest are rewritten in place, so the caller sees the translated
         /// fields and operators afterwards.
         /// </summary>
-        public async Task<VEPagedQueryResult<VEDefect>> QueryVEDefectsQueryableAsync(VEQueryRequest queryRequest)
+        public async Task<VEPagedQueryResult<VEDefect>> QueryVEDefectsQueryableAsync(VEPagedQueryRequest queryRequest)
         {
             var defects = new List<VEDefect>();
             // Set when a CodeRuleName sort is asked for. The rule name is not a database column,
@@ -61,10 +61,10 @@ namespace Talmerex.VisualExpert.Engine.API
                                         ResolvedDate = x.ResolvedDate,
                                         RiskAcceptedDate = x.RiskAcceptedDate,
                                         Score = x.Occurrences * (x.SeverityEnum == 0 ? VEDefectHelper.GetImpactWeight(VERuleImpactLevel.Low) :
-                                                                 x.SeverityEnum == 1 ? VEDefectHelper.GetImpactWeight(VERuleImpactLevel.Medium) :
-                                                                 x.SeverityEnum == 2 ? VEDefectHelper.GetImpactWeight(VERuleImpactLevel.Severe) :
+                                                                 x.SeverityEnum == 1 ? VEDefectHelper.GetImpactWeight(VERuleImpactLevel.Minor) :
+                                                                 x.SeverityEnum == 2 ? VEDefectHelper.GetImpactWeight(VERuleImpactLevel.Major) :
                                                                  x.SeverityEnum == 3 ? VEDefectHelper.GetImpactWeight(VERuleImpactLevel.Critical) :
-                                                                 x.SeverityEnum == 4 ? VEDefectHelper.GetImpactWeight(VERuleImpactLevel.Blocking) : 0),
+                                                                 x.SeverityEnum == 4 ? VEDefectHelper.GetImpactWeight(VERuleImpactLevel.Critical) : 0),
                                         AssignedUserId = x.Task.AssignedUserId,
                                         ResolvedAnalysisId = x.ResolvedAnalysisId,
                                     });
@@ -85,7 +85,7 @@ namespace Talmerex.VisualExpert.Engine.API
                             .Select(r => r.Id)
                             .ToList();
 
-                        coderuleidFilter.Operator = VEFilterOperator.IN;
+                        coderuleidFilter.Operator = VEFilterOperator.In;
                         coderuleidFilter.Value = coderuleIds;
                     }
                 }
@@ -103,7 +103,7 @@ namespace Talmerex.VisualExpert.Engine.API
                             .ToList();
 
                         coderulegroupFilter.Field = "coderuleid";
-                        coderulegroupFilter.Operator = VEFilterOperator.IN;
+                        coderulegroupFilter.Operator = VEFilterOperator.In;
                         coderulegroupFilter.Value = coderuleIds;
                     }                    
                 }
@@ -134,17 +134,17 @@ namespace Talmerex.VisualExpert.Engine.API
 
                     if (long.TryParse(normalized, out long parsedDefectId))
                     {
-                        defectDisplayIdFilter.Operator = VEFilterOperator.EQUAL;
+                        defectDisplayIdFilter.Operator = VEFilterOperator.Equal;
                         defectDisplayIdFilter.Value = parsedDefectId;
                     }
                     else if (normalized.Length == 0)
                     {
-                        defectDisplayIdFilter.Operator = VEFilterOperator.GREATERTHAN;
+                        defectDisplayIdFilter.Operator = VEFilterOperator.GreaterThan;
                         defectDisplayIdFilter.Value = 0;
                     }
                     else
                     {
-                        defectDisplayIdFilter.Operator = VEFilterOperator.EQUAL;
+                        defectDisplayIdFilter.Operator = VEFilterOperator.Equal;
                         defectDisplayIdFilter.Value = -1;
                     }
                 }
@@ -172,17 +172,17 @@ namespace Talmerex.VisualExpert.Engine.API
 
                     if (long.TryParse(normalized, out long parsedTaskId))
                     {
-                        taskDisplayIdFilter.Operator = VEFilterOperator.EQUAL;
+                        taskDisplayIdFilter.Operator = VEFilterOperator.Equal;
                         taskDisplayIdFilter.Value = parsedTaskId;
                     }
                     else if (normalized.Length == 0)
                     {
-                        taskDisplayIdFilter.Operator = VEFilterOperator.GREATERTHAN;
+                        taskDisplayIdFilter.Operator = VEFilterOperator.GreaterThan;
                         taskDisplayIdFilter.Value = 0;
                     }
                     else
                     {
-                        taskDisplayIdFilter.Operator = VEFilterOperator.EQUAL;
+                        taskDisplayIdFilter.Operator = VEFilterOperator.Equal;
                         taskDisplayIdFilter.Value = -1;
                     }
                 }

@@ -1,21 +1,10 @@
 using Microsoft.EntityFrameworkCore;
-using Talmerex.VisualExpert.Common.Attributes;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Common.Tools;
 using Talmerex.VisualExpert.Engine.ADO;
 using Talmerex.VisualExpert.Engine.API.Common;
-using Talmerex.VisualExpert.Engine.API.Fluent;
-using Talmerex.VisualExpert.Engine.API.Fluent.Task;
-using Talmerex.VisualExpert.Engine.Common.DefaultSprintPhase;
-using Talmerex.VisualExpert.Engine.Common.Filtering;
-using Talmerex.VisualExpert.Engine.Common.TaskManager;
-using Talmerex.VisualExpert.Engine.Common.Methodology;
-using Talmerex.VisualExpert.Engine.Common.Requirement;
-using Talmerex.VisualExpert.Engine.Common;
-using Talmerex.VisualExpert.Engine.Export;
 using Talmerex.VisualExpert.Engine.Tools;
 using Talmerex.VisualExpert.Engine.Tools.Tracking;
-using Talmerex.VisualExpert.Engine.Utils;
 using Talmerex.VisualExpert.VERuleEngine;
 using Parlot.Fluent;
 using System;
@@ -38,8 +27,8 @@ namespace Talmerex.VisualExpert.Engine.API
         /// </summary>
         public VEEngine Engine { get; }
 
-        public List<VEDefectStatus> ActiveDefectStatus { get; private set; } = new List<VEDefectStatus> { VEDefectStatus.New, VEDefectStatus.NotAnIssueDetected };
-        public List<int> ActiveDefectStatusEnums { get; private set; } = new List<int> { (int)VEDefectStatus.New, (int)VEDefectStatus.NotAnIssueDetected };
+        public List<VEDefectStatus> ActiveDefectStatus { get; private set; } = new List<VEDefectStatus> { VEDefectStatus.Open, VEDefectStatus.FalsePositive };
+        public List<int> ActiveDefectStatusEnums { get; private set; } = new List<int> { (int)VEDefectStatus.Open, (int)VEDefectStatus.FalsePositive };
         public List<VERuleImpactLevel> CriticalMajorDefect { get; private set; } = new List<VERuleImpactLevel> { VERuleImpactLevel.Critical, VERuleImpactLevel.Major };
         public List<int> CriticalMajorDefectEnums { get; private set; } = new List<int> { (int)VERuleImpactLevel.Critical, (int)VERuleImpactLevel.Major };
 
@@ -73,7 +62,7 @@ namespace Talmerex.VisualExpert.Engine.API
             // VEDefectStatus set the two flags; any other value leaves them as they were.
             if (Enum.TryParse<VEDefectStatus>(defect.StatusEnum.ToString(), out var status))
             {
-                defect.AcceptedRisk = status == VEDefectStatus.AcceptedRisk;
+                defect.AcceptedRisk = status == VEDefectStatus.RiskAccepted;
                 defect.FalsePositive = status == VEDefectStatus.FalsePositive;
             }
 
@@ -336,12 +325,12 @@ namespace Talmerex.VisualExpert.Engine.API
 
             return scoreFilter.Operator switch
             {
-                VEFilterOperator.EqualTo => query.Where(x => (x.Occurrences * (x.SeverityEnum == 0 ? 1000 : (x.SeverityEnum == 1 ? 100 : (x.SeverityEnum == 2 ? 5 : (x.SeverityEnum == 3 ? 1 : (x.SeverityEnum == 4 ? 1 : 1)))))) == filterValue),
-                VEFilterOperator.NotEqualTo => query.Where(x => (x.Occurrences * (x.SeverityEnum == 0 ? 1000 : (x.SeverityEnum == 1 ? 100 : (x.SeverityEnum == 2 ? 5 : (x.SeverityEnum == 3 ? 1 : (x.SeverityEnum == 4 ? 1 : 1)))))) != filterValue),
+                VEFilterOperator.Equal => query.Where(x => (x.Occurrences * (x.SeverityEnum == 0 ? 1000 : (x.SeverityEnum == 1 ? 100 : (x.SeverityEnum == 2 ? 5 : (x.SeverityEnum == 3 ? 1 : (x.SeverityEnum == 4 ? 1 : 1)))))) == filterValue),
+                VEFilterOperator.NotEqual => query.Where(x => (x.Occurrences * (x.SeverityEnum == 0 ? 1000 : (x.SeverityEnum == 1 ? 100 : (x.SeverityEnum == 2 ? 5 : (x.SeverityEnum == 3 ? 1 : (x.SeverityEnum == 4 ? 1 : 1)))))) != filterValue),
                 VEFilterOperator.GreaterThan => query.Where(x => (x.Occurrences * (x.SeverityEnum == 0 ? 1000 : (x.SeverityEnum == 1 ? 100 : (x.SeverityEnum == 2 ? 5 : (x.SeverityEnum == 3 ? 1 : (x.SeverityEnum == 4 ? 1 : 1)))))) > filterValue),
-                VEFilterOperator.GreaterThanOrEqualTo => query.Where(x => (x.Occurrences * (x.SeverityEnum == 0 ? 1000 : (x.SeverityEnum == 1 ? 100 : (x.SeverityEnum == 2 ? 5 : (x.SeverityEnum == 3 ? 1 : (x.SeverityEnum == 4 ? 1 : 1)))))) >= filterValue),
+                VEFilterOperator.GreaterThanOrEqual => query.Where(x => (x.Occurrences * (x.SeverityEnum == 0 ? 1000 : (x.SeverityEnum == 1 ? 100 : (x.SeverityEnum == 2 ? 5 : (x.SeverityEnum == 3 ? 1 : (x.SeverityEnum == 4 ? 1 : 1)))))) >= filterValue),
                 VEFilterOperator.LessThan => query.Where(x => (x.Occurrences * (x.SeverityEnum == 0 ? 1000 : (x.SeverityEnum == 1 ? 100 : (x.SeverityEnum == 2 ? 5 : (x.SeverityEnum == 3 ? 1 : (x.SeverityEnum == 4 ? 1 : 1)))))) < filterValue),
-                VEFilterOperator.LessThanOrEqualTo => query.Where(x => (x.Occurrences * (x.SeverityEnum == 0 ? 1000 : (x.SeverityEnum == 1 ? 100 : (x.SeverityEnum == 2 ? 5 : (x.SeverityEnum == 3 ? 1 : (x.SeverityEnum == 4 ? 1 : 1)))))) <= filterValue),
+                VEFilterOperator.LessThanOrEqual => query.Where(x => (x.Occurrences * (x.SeverityEnum == 0 ? 1000 : (x.SeverityEnum == 1 ? 100 : (x.SeverityEnum == 2 ? 5 : (x.SeverityEnum == 3 ? 1 : (x.SeverityEnum == 4 ? 1 : 1)))))) <= filterValue),
                 _ => throw new NotSupportedException($"Operator '{scoreFilter.Operator}' is not supported for Score."),
             };
         }
@@ -371,9 +360,9 @@ namespace Talmerex.VisualExpert.Engine.API
                     CriticalHigh = g.Where(x => CriticalMajorDefectEnums.Contains(x.SeverityEnum) && ActiveDefectStatusEnums.Contains(x.StatusEnum)).Count(),
                     Unassigned = g.Where(x => x.TaskId == null && ActiveDefectStatusEnums.Contains(x.StatusEnum)).Count(),
                     AssignedToMe = g.Where(x => x.Task != null && x.Task.AssignedUserId == currentUserId && ActiveDefectStatusEnums.Contains(x.StatusEnum)).Count(),
-                    AcceptedRisks = g.Where(x => x.StatusEnum == (int)VEDefectStatus.AcceptedRisk).Count(),
+                    AcceptedRisks = g.Where(x => x.StatusEnum == (int)VEDefectStatus.RiskAccepted).Count(),
                     FalsePositives = g.Where(x => x.StatusEnum == (int)VEDefectStatus.FalsePositive).Count(),
-                    MarkAsFixed = g.Where(x => x.StatusEnum == (int)VEDefectStatus.Fixed).Count(),
+                    MarkAsFixed = g.Where(x => x.StatusEnum == (int)VEDefectStatus.Resolved).Count(),
                     RecentlyUpdated = g.Where(x => x.UpdatedDate != null && x.UpdatedDate >= twoDaysAgo).Count()
                 })
                 .FirstOrDefault();

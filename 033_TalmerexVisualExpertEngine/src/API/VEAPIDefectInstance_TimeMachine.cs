@@ -9,6 +9,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
+using Talmerex.VisualExpert.Common;
 
 namespace Talmerex.VisualExpert.Engine.API
 {
@@ -32,11 +33,11 @@ namespace Talmerex.VisualExpert.Engine.API
                 // not listed gives 0. For example, 4 occurrences at a weight of 5 give a score of
                 // 20.
                 defect.Score = defect.Occurrences * (defect.SeverityEnum == VEDefectSeverity.AIMajor
-                        ? VEDefectHelper.GetImpactWeight(VERuleEngine.VERuleImpactLevel.AIMajor)
+                        ? VEDefectHelper.GetImpactWeight(VERuleEngine.VERuleImpactLevel.Major)
                         : defect.SeverityEnum == VEDefectSeverity.Major
                             ? VEDefectHelper.GetImpactWeight(VERuleEngine.VERuleImpactLevel.Major)
                             : defect.SeverityEnum == VEDefectSeverity.Blocker
-                                ? VEDefectHelper.GetImpactWeight(VERuleEngine.VERuleImpactLevel.Blocker)
+                                ? VEDefectHelper.GetImpactWeight(VERuleEngine.VERuleImpactLevel.Critical)
                                 : defect.SeverityEnum == VEDefectSeverity.Minor
                                     ? VEDefectHelper.GetImpactWeight(VERuleEngine.VERuleImpactLevel.Minor)
                                     : defect.SeverityEnum == VEDefectSeverity.Critical
@@ -405,11 +406,11 @@ namespace Talmerex.VisualExpert.Engine.API
                 defectsData.AsParallel().ForAll(defect =>
                 {
                     defect.Score = defect.Occurrences * (defect.SeverityEnum == VEDefectSeverity.AIMajor
-                        ? VEDefectHelper.GetImpactWeight(VERuleEngine.VERuleImpactLevel.AIMajor)
+                        ? VEDefectHelper.GetImpactWeight(VERuleEngine.VERuleImpactLevel.Major)
                         : defect.SeverityEnum == VEDefectSeverity.Major
                             ? VEDefectHelper.GetImpactWeight(VERuleEngine.VERuleImpactLevel.Major)
                             : defect.SeverityEnum == VEDefectSeverity.Blocker
-                                ? VEDefectHelper.GetImpactWeight(VERuleEngine.VERuleImpactLevel.Blocker)
+                                ? VEDefectHelper.GetImpactWeight(VERuleEngine.VERuleImpactLevel.Critical)
                                 : defect.SeverityEnum == VEDefectSeverity.Minor
                                     ? VEDefectHelper.GetImpactWeight(VERuleEngine.VERuleImpactLevel.Minor)
                                     : defect.SeverityEnum == VEDefectSeverity.Critical

@@ -28,10 +28,10 @@ namespace Talmerex.VisualExpert.Engine.API
 
         public VEDocumentSettings()
         {
-            this.Format = VEDocumentationFormat.Rich;
+            this.Format = VEDocumentationFormat.RTF;
             this.StyleName = String.Empty;
             this.Location = String.Empty;
-            this.Content = VEDocumentationContent.Both;
+            this.Content = VEDocumentationContent.WholeProject;
             // The language key is captured from the current UI language at construction, so XML
             // deserialization overwrites it with the stored value.
             this.Language = new KeyValueDictionary()
@@ -76,7 +76,7 @@ namespace Talmerex.VisualExpert.Engine.API
         /// </summary>
         public VELastDocumentGenerated()
         {
-            this.Format = VEDocumentationFormat.Rich;
+            this.Format = VEDocumentationFormat.RTF;
             this.FilePath = String.Empty;
             this.DocStartedDateTime = String.Empty;
             this.DocDateTime = String.Empty;

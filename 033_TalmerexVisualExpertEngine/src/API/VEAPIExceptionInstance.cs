@@ -588,7 +588,7 @@ namespace Talmerex.VisualExpert.Engine.API
 			{
 				// Command and Instruction trees start from one synthetic "Powerbuilder" library
 				// node instead of a database query.
-				if (itemType == VEExceptionItemType.Command || itemType == VEExceptionItemType.Instruction)
+				if (itemType == VEExceptionItemType.Command || itemType == VEExceptionItemType.SystemFunction)
 				{
 					VEItemUI powerbuilderLibrary = new VEItemUI() { Name = "Powerbuilder", Type = VEItemType.VELibrary, DisplayIcon = VEDisplayIconType.LibraryDefaultIcon, LinkType = LinkInfo.Called };
 					result.Add(powerbuilderLibrary);
@@ -617,13 +617,13 @@ namespace Talmerex.VisualExpert.Engine.API
 			{
 				// A library node expands into fixed component categories; their types drive the
 				// mapping in the branch below.
-				result.Add(new VEItemUI() { Name = "Application Object", Type = VEItemType.PBApplication, DisplayIcon = VEDisplayIconType.ComponentApplication, LinkType = LinkInfo.Called });
-				result.Add(new VEItemUI() { Name = "DataWindow Object", Type = VEItemType.PBDataWindows, DisplayIcon = VEDisplayIconType.ComponentDataWindowObject, LinkType = LinkInfo.Called });
-				result.Add(new VEItemUI() { Name = "Function Object", Type = VEItemType.PBFunction, DisplayIcon = VEDisplayIconType.ComponentFunction, LinkType = LinkInfo.Called });
-				result.Add(new VEItemUI() { Name = "Menu", Type = VEItemType.PBMenu, DisplayIcon = VEDisplayIconType.ComponentMenu, LinkType = LinkInfo.Called });
-				result.Add(new VEItemUI() { Name = "Structure", Type = VEItemType.PBStructure, DisplayIcon = VEDisplayIconType.ComponenStructure, LinkType = LinkInfo.Called });
-				result.Add(new VEItemUI() { Name = "UserObject", Type = VEItemType.PBUserObject, DisplayIcon = VEDisplayIconType.ComponentUserObject, LinkType = LinkInfo.Called });
-				result.Add(new VEItemUI() { Name = "Windows", Type = VEItemType.PBWindows, DisplayIcon = VEDisplayIconType.ComponentWindow, LinkType = LinkInfo.Called });
+				result.Add(new VEItemUI() { Name = "Application Object", Type = VEItemType.Application, DisplayIcon = VEDisplayIconType.PBRootApplicationObject, LinkType = LinkInfo.Called });
+				result.Add(new VEItemUI() { Name = "DataWindow Object", Type = VEItemType.PBRootDataWindow, DisplayIcon = VEDisplayIconType.PBRootDataWindow, LinkType = LinkInfo.Called });
+				result.Add(new VEItemUI() { Name = "Function Object", Type = VEItemType.PBFunction, DisplayIcon = VEDisplayIconType.PBRootFunctionObject, LinkType = LinkInfo.Called });
+				result.Add(new VEItemUI() { Name = "Menu", Type = VEItemType.PBMenu, DisplayIcon = VEDisplayIconType.PBRootMenu, LinkType = LinkInfo.Called });
+				result.Add(new VEItemUI() { Name = "Structure", Type = VEItemType.PBStructure, DisplayIcon = VEDisplayIconType.PBRootStructure, LinkType = LinkInfo.Called });
+				result.Add(new VEItemUI() { Name = "UserObject", Type = VEItemType.PBUserObject, DisplayIcon = VEDisplayIconType.PBRootUserObject, LinkType = LinkInfo.Called });
+				result.Add(new VEItemUI() { Name = "Windows", Type = VEItemType.PBRootWindows, DisplayIcon = VEDisplayIconType.PBRootWindows, LinkType = LinkInfo.Called });
 			}
 			else if (parent.Type == VEItemType.PBMethod)//catecory => element
 			{
@@ -637,22 +637,22 @@ namespace Talmerex.VisualExpert.Engine.API
 			{
 				// Each category type maps to the item type searched beneath it; any other PB type
 				// searches for its own type.
-				VEItemType type = VEItemType.PBMenuItem;
+				VEItemType type = VEItemType.PBMenu;
 				switch (parent.Type)
 				{
-					case VEItemType.PBApplication: type = VEItemType.PBObject;
+					case VEItemType.Application: type = VEItemType.PBObject;
 						break;
-					case VEItemType.PBDataWindows: type = VEItemType.PBDataWindowItem;
+					case VEItemType.PBRootDataWindow: type = VEItemType.PBDataWindow;
 						break;
-					case VEItemType.PBFunction: type = VEItemType.PBFunctionItem;
+					case VEItemType.PBFunction: type = VEItemType.PBFunction;
 						break;
-					case VEItemType.PBMenu: type = VEItemType.PBMenuItem;
+					case VEItemType.PBMenu: type = VEItemType.PBMenu;
 						break;
-					case VEItemType.PBStructure: type = VEItemType.PBStructureItem;
+					case VEItemType.PBStructure: type = VEItemType.PBStructure;
 						break;
-					case VEItemType.PBUserObject: type = VEItemType.PBUserObjectItem;
+					case VEItemType.PBUserObject: type = VEItemType.PBUserObject;
 						break;
-					case VEItemType.PBWindows: type = VEItemType.PBWindowItem;
+					case VEItemType.PBRootWindows: type = VEItemType.PBWindow;
 						break;
 					default:
 						type = parent.Type;
@@ -677,7 +677,7 @@ namespace Talmerex.VisualExpert.Engine.API
 		public List<VEExceptionParameter> GetParameters(VEItemUI item)
 		{
 			// Only function prototypes have parameters; every other item gets an empty list.
-			if (item.Type != VEItemType.PBFunctionPrototype)
+			if (item.Type != VEItemType.PBFunction)
 			{
 				return new List<VEExceptionParameter>();
 			}
@@ -704,7 +704,7 @@ namespace Talmerex.VisualExpert.Engine.API
 			{
 				throw new InvalidOperationException("The item is null");
 			}
-			VEParentMacro macro = new VEParentMacro(VEItemType.PBFunctionPrototype);
+			VEParentMacro macro = new VEParentMacro(VEItemType.PBFunction);
 			VEItemMacroUI parentMacroItemResult = Engine.Macro.GetResult(macro, item).FirstOrDefault();
 			// Returns the single parent node produced by VEParentMacro, or null if it produced
 			// none.
@@ -731,7 +731,7 @@ namespace Talmerex.VisualExpert.Engine.API
 		private class VEExceptionMacro : VEMacroBase
 		{
 			public VEExceptionMacro(VEItemType type)
-				: base("ExceptionMacro", VEMacroType.MultipleVE, new VEItemType[0], null)
+				: base("ExceptionMacro", VEMacroType.Generic, new VEItemType[0], null)
 			{
 				SearchingType = type;
 			}
@@ -779,7 +779,7 @@ namespace Talmerex.VisualExpert.Engine.API
 						// other ExceptionType gives an empty list.
 						case VEExceptionItemType.CommandCategory: newResult = this.GetAllVEItemListByType(veitem, VEItemType.PBCommandUnknown);
 							break;
-						case VEExceptionItemType.InstructionCategory: newResult = this.GetAllVEItemListByType(veitem, VEItemType.PBFunctionPrototype);
+						case VEExceptionItemType.InstructionCategory: newResult = this.GetAllVEItemListByType(veitem, VEItemType.PBFunction);
 							break;
 						default:
 							break;
@@ -790,13 +790,13 @@ namespace Talmerex.VisualExpert.Engine.API
 				else
 				{
 					List<VEItemType> typeRoot = new List<VEItemType>();
-					typeRoot.Add(VEItemType.PBApplication);
-					typeRoot.Add(VEItemType.PBDataWindows);
+					typeRoot.Add(VEItemType.Application);
+					typeRoot.Add(VEItemType.PBRootDataWindow);
 					typeRoot.Add(VEItemType.PBFunction);
 					typeRoot.Add(VEItemType.PBMenu);
 					typeRoot.Add(VEItemType.PBStructure);
 					typeRoot.Add(VEItemType.PBUserObject);
-					typeRoot.Add(VEItemType.PBWindows);
+					typeRoot.Add(VEItemType.PBRootWindows);
 					// A component category is searched from the hierarchy root "/", so its results
 					// cover the whole project rather than that node.
 					if (typeRoot.Contains(veitem.Type))
@@ -821,7 +821,7 @@ namespace Talmerex.VisualExpert.Engine.API
 							// category searches above mark them as Called.
 							case VEExceptionItemType.Command: result = this.GetAllVEItemListByType(veitem, VEItemType.PBCommandUnknown);
 								break;
-							case VEExceptionItemType.Instruction: result = this.GetAllVEItemListByType(veitem, VEItemType.PBFunctionPrototype);
+							case VEExceptionItemType.SystemFunction: result = this.GetAllVEItemListByType(veitem, VEItemType.PBFunction);
 								break;
 							default:
 								break;
@@ -855,7 +855,7 @@ namespace Talmerex.VisualExpert.Engine.API
 						{
 							case VEExceptionItemType.CommandCategory: result = this.GetAllVEItemListByType(item, VEItemType.PBCommandUnknown);
 								break;
-							case VEExceptionItemType.InstructionCategory: result = this.GetAllVEItemListByType(item, VEItemType.PBFunctionPrototype);
+							case VEExceptionItemType.InstructionCategory: result = this.GetAllVEItemListByType(item, VEItemType.PBFunction);
 								break;
 							default:
 								break;
@@ -865,13 +865,13 @@ namespace Talmerex.VisualExpert.Engine.API
 					else
 					{
 						List<VEItemType> typeRoot = new List<VEItemType>();
-						typeRoot.Add(VEItemType.PBApplication);
-						typeRoot.Add(VEItemType.PBDataWindows);
+						typeRoot.Add(VEItemType.Application);
+						typeRoot.Add(VEItemType.PBRootDataWindow);
 						typeRoot.Add(VEItemType.PBFunction);
 						typeRoot.Add(VEItemType.PBMenu);
 						typeRoot.Add(VEItemType.PBStructure);
 						typeRoot.Add(VEItemType.PBUserObject);
-						typeRoot.Add(VEItemType.PBWindows);
+						typeRoot.Add(VEItemType.PBRootWindows);
 						if (typeRoot.Contains(item.Type))
 						{
 							VEItemUI root = new VEItemUI
@@ -889,7 +889,7 @@ namespace Talmerex.VisualExpert.Engine.API
 							{
 								case VEExceptionItemType.Command: result = this.GetAllVEItemListByType(item, VEItemType.PBCommandUnknown);
 									break;
-								case VEExceptionItemType.Instruction: result = this.GetAllVEItemListByType(item, VEItemType.PBFunctionPrototype);
+								case VEExceptionItemType.SystemFunction: result = this.GetAllVEItemListByType(item, VEItemType.PBFunction);
 									break;
 								default:
 									break;
@@ -907,7 +907,7 @@ namespace Talmerex.VisualExpert.Engine.API
 		private class VEExceptionParametersMacro : VEMacroBase
 		{
 			public VEExceptionParametersMacro(VEItemType type)
-				: base("ExceptionParametersMacro", VEMacroType.MultipleVE, new VEItemType[0], null)
+				: base("ExceptionParametersMacro", VEMacroType.Generic, new VEItemType[0], null)
 			{
 				VEItemType = type;
 			}
@@ -954,7 +954,7 @@ namespace Talmerex.VisualExpert.Engine.API
 		private class VEParentMacro : VEMacroBase
 		{
 			public VEParentMacro(VEItemType type)
-				: base("GetParentMacro", VEMacroType.MultipleVE, new VEItemType[0], null)
+				: base("GetParentMacro", VEMacroType.Generic, new VEItemType[0], null)
 			{
 
 			}

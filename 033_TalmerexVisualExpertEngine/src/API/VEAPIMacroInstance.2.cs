@@ -4,7 +4,6 @@ using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.Engine.Macro;
-using Talmerex.VisualExpert.Engine.Model;
 using Talmerex.VisualExpert.Engine.Tools;
 using Talmerex.VisualExpert.VERuleEngine;
 using System;
@@ -248,7 +247,7 @@ namespace Talmerex.VisualExpert.Engine.API
 
                 using (SqlCommand cmd = sqlconn.CreateCommand())
                 {
-                    cmd.Parameters.Add(new SqlParameter("pblType", (int)VEItemType.H_Pbl));
+                    cmd.Parameters.Add(new SqlParameter("pblType", (int)VEItemType.PBPbl));
                     cmd.CommandText = sqlstr;
 
                     using (var reader = cmd.ExecuteReader())

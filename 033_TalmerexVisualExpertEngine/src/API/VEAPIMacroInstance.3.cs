@@ -424,7 +424,7 @@ public sealed partial class VEAPIMacroInstance
             // The language is first taken from the type name's prefix, then from the icon name's
             // prefix. The order of the checks matters: "SQL" is tested before "PL" in neither
             // case, but the type is always tried before the icon.
-            sourceCodeLinks.Language = VELanguage.VEUnknown;
+            sourceCodeLinks.Language = VELanguage.Unknown;
             string typeName = veItemDisplay.Type.ToString().ToUpper();
             if (typeName.StartsWith("PB"))
             {
@@ -432,7 +432,7 @@ public sealed partial class VEAPIMacroInstance
             }
             else if (typeName.StartsWith("PL"))
             {
-                sourceCodeLinks.Language = VELanguage.PLSQL;
+                sourceCodeLinks.Language = VELanguage.Pl_Sql;
             }
             else if (typeName.StartsWith("TS"))
             {
@@ -444,9 +444,9 @@ public sealed partial class VEAPIMacroInstance
             }
             else if (typeName.StartsWith("SQL"))
             {
-                sourceCodeLinks.Language = VELanguage.SQLSERVER;
+                sourceCodeLinks.Language = VELanguage.SqlServer;
             }
-            else if (sourceCodeLinks.Language == VELanguage.VEUnknown)
+            else if (sourceCodeLinks.Language == VELanguage.Unknown)
             {
                 string iconName = veItemDisplay.DisplayIcon.ToString().ToUpper();
                 if (iconName.StartsWith("PB"))
@@ -459,7 +459,7 @@ public sealed partial class VEAPIMacroInstance
                 }
                 else if (iconName.StartsWith("PL"))
                 {
-                    sourceCodeLinks.Language = VELanguage.PLSQL;
+                    sourceCodeLinks.Language = VELanguage.Pl_Sql;
                 }
                 else if (iconName.StartsWith("TS"))
                 {

@@ -421,7 +421,7 @@ namespace Talmerex.VisualExpert.Engine.API
                                         {
                                             foreach (var item in result.Containers)
                                             {
-                                                if (!string.IsNullOrEmpty(item.ParserId) && item.Type != VEItemType.P1_EXEC_TOTP2 && item.Type != VEItemType.P1_EXEC_TOTP1 && item.Type != VEItemType.P1_JOB && item.Type != VEItemType.ZCALL_IMPL && item.Type != VEItemType.PBFunc)
+                                                if (!string.IsNullOrEmpty(item.ParserId) && item.Type != VEItemType.P1_EXEC_TOTP2 && item.Type != VEItemType.P1_EXEC_TOTP1 && item.Type != VEItemType.P1_JOB && item.Type != VEItemType.ZCALL_IMPL && item.Type != VEItemType.PBFunction)
                                                 {
                                                     changedContainer = item;
                                                     break;
@@ -492,7 +492,7 @@ namespace Talmerex.VisualExpert.Engine.API
                     } //Close if
 
                     #region get Language information
-                    result.Language = VELanguage.Unknow;
+                    result.Language = VELanguage.Unknown;
                     // The language comes from the type name prefix of the container, or of the
                     // display element when there is no container.
                     var containerType = veItemDisplay.Type.ToString().ToUpper();
@@ -507,11 +507,11 @@ namespace Talmerex.VisualExpert.Engine.API
                     }
                     else if (containerType.StartsWith("PL"))
                     {
-                        result.Language = VELanguage.PLSQL;
+                        result.Language = VELanguage.Pl_Sql;
                     }
                     else if (containerType.StartsWith("TS"))
                     {
-                        result.Language = VELanguage.TSQL;
+                        result.Language = VELanguage.SqlServer;
                     }
                     else if (containerType.StartsWith("CS"))
                     {
@@ -519,9 +519,9 @@ namespace Talmerex.VisualExpert.Engine.API
                     }
                     else if (containerType.StartsWith("SQL"))
                     {
-                        result.Language = VELanguage.SQL;
+                        result.Language = VELanguage.GenericSQL;
                     }
-                    else if (result.Language == VELanguage.Unknow)
+                    else if (result.Language == VELanguage.Unknown)
                     {
                         string DisplayIcon = veItemDisplay.DisplayIcon.ToString().ToUpper();
                         if (DisplayIcon.StartsWith("PB"))
@@ -534,11 +534,11 @@ namespace Talmerex.VisualExpert.Engine.API
                         }
                         else if (DisplayIcon.StartsWith("PL"))
                         {
-                            result.Language = VELanguage.PLSQL;
+                            result.Language = VELanguage.Pl_Sql;
                         }
                         else if (DisplayIcon.StartsWith("TS"))
                         {
-                            result.Language = VELanguage.TSQL;
+                            result.Language = VELanguage.SqlServer;
                         }
                         else if (DisplayIcon.StartsWith("CS"))
                         {

@@ -6,7 +6,6 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using DiffMatchPatch;
 using Microsoft.Data.SqlClient;
-using Talmerex.VisualExpert.Common.Core;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.Engine.Macro;
@@ -242,7 +241,7 @@ namespace Talmerex.VisualExpert.Engine.API
                 strQueryVELinkDestination = String.Format(strQueryVELinkDestination, this._engine.AnalyseId);
                 List<SqlParameter> lstQueryParameter = new List<SqlParameter>();
                 lstQueryParameter.Add(new SqlParameter("VeItemId", veItemDisplay.HierarchyId));
-                lstQueryParameter.Add(new SqlParameter("VeLinkType", (int)VELinkType.Inheritance));
+                lstQueryParameter.Add(new SqlParameter("VeLinkType", (int)VELinkType.PBAncestor));
 
                 IEnumerable<VEItemUI> lstVEItemUIDestinations = new List<VEItemUI>();
 

@@ -175,14 +175,14 @@ namespace Talmerex.VisualExpert.Engine.API
             sbInfo.AppendLine(VEUserFriendlynessHelper.GetUserFriendlyDisplayIconTypeName(item.DisplayIcon));
             // Text with Name, Database and Schema
 
-            if (item.Type == VEItemType.PhysicalSourceFile)
+            if (item.Type == VEItemType.File)
             {
                 // The builder holds only the one type-name line here, so replacing its newline
                 // appends the file name to that line before the newline.
                 sbInfo.Replace(Environment.NewLine, " " + item.Name + Environment.NewLine);
 
                 //Attribute types
-                VEAttributeType[] attributeTypes = { VEAttributeType.FileSize, VEAttributeType.FileFullPath, VEAttributeType.DateMaj };
+                VEAttributeType[] attributeTypes = { VEAttributeType.Size, VEAttributeType.PhysicalFullPath, VEAttributeType.ModificationDate };
 
                 string commaSeparatedAttributeTypes = string.Empty;
                 foreach (VEAttributeType attributeType in attributeTypes)
@@ -215,17 +215,17 @@ namespace Talmerex.VisualExpert.Engine.API
                 }
                 object o = new object();
                 string fileFullPath = string.Empty;
-                if (dictionary.TryGetValue(VEAttributeType.FileFullPath, out o))
+                if (dictionary.TryGetValue(VEAttributeType.PhysicalFullPath, out o))
                     fileFullPath = System.Convert.ToString(o);
                 sbInfo.AppendLine(string.Format("Fullpath = {0}", fileFullPath));
 
                 string fileDateMaj = string.Empty;
-                if (dictionary.TryGetValue(VEAttributeType.DateMaj, out o))
+                if (dictionary.TryGetValue(VEAttributeType.ModificationDate, out o))
                     fileDateMaj = System.Convert.ToString(o);
                 sbInfo.AppendLine(string.Format("Modification date = {0}", fileDateMaj));
 
                 string fileSize = string.Empty;
-                if (dictionary.TryGetValue(VEAttributeType.FileSize, out o))
+                if (dictionary.TryGetValue(VEAttributeType.Size, out o))
                     fileSize = System.Convert.ToString(o);
                 sbInfo.AppendLine(string.Format("Size = {0}", fileSize));
 
@@ -313,7 +313,7 @@ namespace Talmerex.VisualExpert.Engine.API
                 else
                     itemName = itemParentName;
 
-                if (item.Type == VEItemType.Function || item.Type == VEItemType.DBFunction)
+                if (item.Type == VEItemType.Function || item.Type == VEItemType.DB_Function)
                 {
                     sbInfo.AppendLine(string.Format("defined in database “{0}”", databaseName));
                 }
@@ -356,7 +356,7 @@ namespace Talmerex.VisualExpert.Engine.API
                                 AND VELinks.VeLinkType_Id = @VeLinkType", Engine.AnalyseId);
                     cmd.Parameters.Clear();
                     cmd.Parameters.Add(new SqlParameter("VeItemId", item.HierarchyId));
-                    cmd.Parameters.Add(new SqlParameter("VeLinkType", (int)VELinkType.BodyDefinitionItems));
+                    cmd.Parameters.Add(new SqlParameter("VeLinkType", (int)VELinkType.TS_InterfaceBody_Reference));
                     // ExecuteScalar returns null when no row matches, which Convert.ToString turns
                     // into an empty string, so the body line is skipped.
                     bodyName = System.Convert.ToString(cmd.ExecuteScalar());
@@ -366,7 +366,7 @@ namespace Talmerex.VisualExpert.Engine.API
                     if (!string.IsNullOrEmpty(itemParentName))
                         sbInfo.AppendLine(string.Format("defined in {0}", itemParentName));
                 }
-                else if (item.Type == VEItemType.Cursor || item.Type == VEItemType.Analytic_Function || item.Type == VEItemType.Query)
+                else if (item.Type == VEItemType.Cursor || item.Type == VEItemType.Analytic_Function || item.Type == VEItemType.PBQuery)
                 {
                     string interfaceName = string.Empty;
                     // Same link type as the package branch but followed forwards, from this item
@@ -378,7 +378,7 @@ namespace Talmerex.VisualExpert.Engine.API
                                 AND VELinks.VeLinkType_Id = @VeLinkType", Engine.AnalyseId);
                     cmd.Parameters.Clear();
                     cmd.Parameters.Add(new SqlParameter("VeItemId", item.HierarchyId));
-                    cmd.Parameters.Add(new SqlParameter("VeLinkType", (int)VELinkType.BodyDefinitionItems));
+                    cmd.Parameters.Add(new SqlParameter("VeLinkType", (int)VELinkType.TS_InterfaceBody_Reference));
                     interfaceName = System.Convert.ToString(cmd.ExecuteScalar());
                     if (!string.IsNullOrEmpty(interfaceName))
                         sbInfo.AppendLine(string.Format("Interface of the {0} {1}", VEUserFriendlynessHelper.GetUserFriendlyDisplayIconTypeName(item.DisplayIcon), interfaceName));
@@ -401,7 +401,7 @@ namespace Talmerex.VisualExpert.Engine.API
                                 ORDER BY Name", Engine.AnalyseId);
                     cmd.Parameters.Clear();
                     cmd.Parameters.Add(new SqlParameter("VeItemId", item.HierarchyId));
-                    cmd.Parameters.Add(new SqlParameter("VeLinkType", (int)VELinkType.BodyDeclarationItems));
+                    cmd.Parameters.Add(new SqlParameter("VeLinkType", (int)VELinkType.PL_InterfaceBody_Reference));
                     using (SqlDataReader reader = cmd.ExecuteReader())
                     {
                         if (reader.HasRows)
@@ -459,7 +459,7 @@ namespace Talmerex.VisualExpert.Engine.API
                     if (!string.IsNullOrWhiteSpace(result.Name))
                         sbInfo.AppendLine(string.Format("Triggered by {0}: {1}", VEUserFriendlynessHelper.GetUserFriendlyDisplayIconTypeName(result.DisplayIcon), result.Name));
                 }
-                else if (item.Type == VEItemType.Constant)
+                else if (item.Type == VEItemType.PL_Constant)
                 {
                     // Joins the type name with the parent text into one line, then adds the
                     // constant's type from the IdGraphParameter attribute.
@@ -471,7 +471,7 @@ namespace Talmerex.VisualExpert.Engine.API
                         returnType = System.Convert.ToString(innerReturnType);
                     sbInfo.AppendLine(string.Format("Type = {0}", returnType));
                 }
-                else if (item.Type == VEItemType.Column || item.Type == VEItemType.Select_Line || item.Type == VEItemType.Relation || item.Type == VEItemType.Field)
+                else if (item.Type == VEItemType.Column || item.Type == VEItemType.Select_Line || item.Type == VEItemType.Relation || item.Type == VEItemType.CS_Field)
                 {
                     // Turns the type-name line into "Type," so the "defined in" text reads as a
                     // continuation on the next line.
@@ -490,7 +490,7 @@ namespace Talmerex.VisualExpert.Engine.API
                     sbInfo.AppendLine(string.Format("Type = {0}", returnType));
 
                 }
-                else if (item.Type == VEItemType.Property)
+                else if (item.Type == VEItemType.CS_Property)
                 {
                     sbInfo.Replace(Environment.NewLine, "," + Environment.NewLine);
                     sbInfo.AppendLine(string.Format("defined in the {0} “{1}”", itemParentType, itemName));

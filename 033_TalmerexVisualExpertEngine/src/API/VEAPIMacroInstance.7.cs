@@ -9,11 +9,8 @@ namespace Talmerex.VisualExpert.Engine.API
     using System.Linq;
     using System.Net.Mail;
     using System.Net.Mime;
-    using Talmerex.VisualExpert.Common.Engine;
     using Talmerex.VisualExpert.Common.Model;
     using Common;
-    using Talmerex.Exceptions;
-    using Talmerex.Queries;
     using System.Text;
 	using Talmerex.VisualExpert.Engine.Tools;
 
@@ -34,16 +31,16 @@ namespace Talmerex.VisualExpert.Engine.API
             var stringBuilder = new StringBuilder();
             stringBuilder.AppendLine(VEUserFriendlynessHelper.GetUserFriendlyDisplayIconTypeName(item.DisplayIcon));
 
-            if (item.Type == VEItemType.T_SQL_FILE)
+            if (item.Type == VEItemType.TS_File)
             {
                 // The builder holds exactly one line break at this point, so this puts the item
                 // name on the first line, e.g. "<icon name> script.sql".
                 stringBuilder.Replace(Environment.NewLine, " " + item.Name + Environment.NewLine);
 
                 var addedAttributes = new[] {
-                    VEAttributeType.FileSizeInBytes,
-                    VEAttributeType.FilePath,
-                    VEAttributeType.LastModification
+                    VEAttributeType.Size,
+                    VEAttributeType.PhysicalFullPath,
+                    VEAttributeType.ModificationDate
                 };
                 var buildedAttributesString = string.Empty;
                 foreach (var attribute in addedAttributes)
@@ -89,19 +86,19 @@ namespace Talmerex.VisualExpert.Engine.API
                 var veValue = new object();
 
                 var fullPath = string.Empty;
-                if (veattributes.TryGetValue(VEAttributeType.FilePath, out veValue))
+                if (veattributes.TryGetValue(VEAttributeType.PhysicalFullPath, out veValue))
                     fullPath = Convert.ToString(veValue);
 
                 stringBuilder.AppendLine(string.Format("Fullpath = {0}", fullPath));
 
                 var fileModificationDate = string.Empty;
-                if (veattributes.TryGetValue(VEAttributeType.LastModification, out veValue))
+                if (veattributes.TryGetValue(VEAttributeType.ModificationDate, out veValue))
                     fileModificationDate = Convert.ToString(veValue);
 
                 stringBuilder.AppendLine(string.Format("Modification date = {0}", fileModificationDate));
 
                 var fileSize = string.Empty;
-                if (veattributes.TryGetValue(VEAttributeType.FileSizeInBytes, out veValue))
+                if (veattributes.TryGetValue(VEAttributeType.Size, out veValue))
                     fileSize = Convert.ToString(veValue);
 
                 stringBuilder.AppendLine(string.Format("Size = {0}", fileSize));
@@ -111,7 +108,7 @@ namespace Talmerex.VisualExpert.Engine.API
             }
 
             // SQL functions show only the icon line and their name, with no database lookups.
-            if (item.Type == VEItemType.SQL_FUNCTION)
+            if (item.Type == VEItemType.TS_Function)
             {
                 stringBuilder.AppendLine(item.Name);
                 return stringBuilder.ToString();
@@ -132,7 +129,7 @@ namespace Talmerex.VisualExpert.Engine.API
             cmd.CommandText = "SELECT DISTINCT(VeItem.Id), VeItem.Name, VeItem.Description, VeItem.SourceCodeExtracted_Id, \r\n                                    VeItem.LineNumber, VeItem.StartIndex, VeItem.EndIndex, VeItem.CharPositionInLine, VeItem.VeItemType_Id, \r\n                                    VeItem.DatabaseId, VeItem.Fullname, VeItem.SourceCodeId, VeItem.ApplicationId, VeItem.DisplayIcon, VeItem.Level " + availableItem.SelectQuery +
                               " FROM [dbo].[VeItem_{0}] VeItem WITH (NOLOCK) " + availableItem.FromQuery +
                               " WHERE Cast(@HierarchyId as HierarchyId).IsDescendantOf(VeItem.Id) = 1 \r\n                                AND (VeItem.Level >= \r\n\t                                    (SELECT Level \r\n\t                                    FROM [dbo].[VeItem_{0}] VeItem WITH (NOLOCK) \r\n\t                                    WHERE Cast(@HierarchyId as HierarchyId).IsDescendantOf(VeItem.Id) = 1 \r\n\t                                    AND DisplayIcon IN ({1}, {2}))) \r\n                                    OR \r\n                                    (VeItem.Id =\r\n                                        (SELECT Id \r\n                                        FROM [dbo].[VeItem_{0}] VeItem WITH (NOLOCK) \r\n                                        WHERE Cast(@HierarchyId as HierarchyId).IsDescendantOf(VeItem.Id) = 1 \r\n                                        AND DisplayIcon IN ({3}, {4}))) ";
-            cmd.CommandText = string.Format(cmd.CommandText, this.Engine.AnalyseId, (int)VEDisplayIconType.SERVER, (int)VEDisplayIconType.DATABASE, (int)VEDisplayIconType.PACKAGE_BODY, (int)VEDisplayIconType.PACKAGE);
+            cmd.CommandText = string.Format(cmd.CommandText, this.Engine.AnalyseId, (int)VEDisplayIconType.Server, (int)VEDisplayIconType.Database, (int)VEDisplayIconType.PL_PackageBody, (int)VEDisplayIconType.Package);
 
             cmd.Parameters.Clear();
             cmd.Parameters.AddWithValue("@HierarchyId", (object)item.HierarchyId ?? DBNull.Value);
@@ -159,9 +156,9 @@ namespace Talmerex.VisualExpert.Engine.API
                         if (veItemParent.HierarchyId.Equals(item.HierarchyId))
                             attributes = veItemParent.Attributes;
 
-                        if (veItemParent.DisplayIcon == VEDisplayIconType.PACKAGE_BODY || veItemParent.DisplayIcon == VEDisplayIconType.PACKAGE)
+                        if (veItemParent.DisplayIcon == VEDisplayIconType.PL_PackageBody || veItemParent.DisplayIcon == VEDisplayIconType.Package)
                             databaseName = veItemParent.Name;
-                        else if (veItemParent.DisplayIcon == VEDisplayIconType.SERVER || veItemParent.DisplayIcon == VEDisplayIconType.DATABASE)
+                        else if (veItemParent.DisplayIcon == VEDisplayIconType.Server || veItemParent.DisplayIcon == VEDisplayIconType.Database)
                             schemaAndDatabaseName = veItemParent.Name;
 
                         // The direct parent, one level up, gives the container name and its
@@ -180,11 +177,11 @@ namespace Talmerex.VisualExpert.Engine.API
             else
                 fullname = appName;
 
-            if (item.Type == VEItemType.PACKAGE_BODY || item.Type == VEItemType.PACKAGE)
+            if (item.Type == VEItemType.PL_PackageBody || item.Type == VEItemType.Package)
                 stringBuilder.AppendLine(string.Format("defined in database “{0}”", databaseName));
-            else if (item.Type == VEItemType.FUNCTION || item.Type == VEItemType.PROCEDURE || item.Type == VEItemType.PERIODIC_TASK)
+            else if (item.Type == VEItemType.Function || item.Type == VEItemType.DB_Procedure || item.Type == VEItemType.PERIODIC_TASK)
                 stringBuilder.AppendLine(string.Format("defined in schema “{0}”", schemaAndDatabaseName));
-            else if (item.Type == VEItemType.TABLE || item.Type == VEItemType.VIEW)
+            else if (item.Type == VEItemType.Table || item.Type == VEItemType.View)
             {
                 // Dropping the line break lets the " of the ..." text continue the first line,
                 // e.g. "<icon name> of the <container type> “<app>”".
@@ -215,7 +212,7 @@ namespace Talmerex.VisualExpert.Engine.API
                                 LEFT OUTER JOIN [dbo].[VeLink_{0}] as VELinks WITH (NOLOCK) on VeItem.Id = VELinks.Source_Id 
                             WHERE VELinks.Destination_Id = @HierarchyId
                                 AND VELinks.VeLinkType_Id = {1}",
-                        this.Engine.AnalyseId, (int)VELinkType.TRIGGERS);
+                        this.Engine.AnalyseId, (int)VELinkType.TS_Trigger_Target_Object);
                 cmd.Parameters.Clear();
                 cmd.Parameters.AddWithValue("@HierarchyId", (object)item.HierarchyId ?? DBNull.Value);
                 // When no TRIGGERS link exists, ExecuteScalar returns null, Convert.ToString turns
@@ -229,7 +226,7 @@ namespace Talmerex.VisualExpert.Engine.API
                 if (!string.IsNullOrEmpty(appName))
                     stringBuilder.AppendLine(string.Format("defined in {0}", appName));
             }
-            else if (item.Type == VEItemType.SQL_VARIABLE)
+            else if (item.Type == VEItemType.TS_Variable)
             {
 
                 var veItemToolTip = new VEItemUI();
@@ -249,7 +246,7 @@ namespace Talmerex.VisualExpert.Engine.API
                                     VeItem.Fullname, VeItem.SourceCodeId, VeItem.ApplicationId, VeItem.DisplayIcon, VeItem.Level " + availableItem.SelectQuery + @" FROM [dbo].[VeItem_{0}] as VeItem WITH (NOLOCK)
                                     LEFT OUTER JOIN [dbo].[VeLink_{0}] as VELinks WITH (NOLOCK) on VeItem.Id = VELinks.Destination_Id " + availableItem.FromQuery + @" WHERE VELinks.Source_Id = @HierarchyId
                                     AND VELinks.VeLinkType_Id = {1} 
-                                ORDER BY Name", this.Engine.AnalyseId, (int)VELinkType.CONTAINS_VARIABLE);
+                                ORDER BY Name", this.Engine.AnalyseId, (int)VELinkType.PBContainer);
 
                 cmd.Parameters.Clear();
                 cmd.Parameters.AddWithValue("@HierarchyId", (object)item.HierarchyId ?? DBNull.Value);
@@ -317,7 +314,7 @@ namespace Talmerex.VisualExpert.Engine.API
                 if(!string.IsNullOrWhiteSpace(veItemToolTip.Name))
                     stringBuilder.AppendLine(string.Format("Triggered by {0}: {1}", VEUserFriendlynessHelper.GetUserFriendlyDisplayIconTypeName(veItemToolTip.DisplayIcon), veItemToolTip.Name));
             }
-            else if (item.Type == VEItemType.FILE)
+            else if (item.Type == VEItemType.File)
             {
                 // The file's text continues on the first line after the icon name.
                 stringBuilder.Replace(Environment.NewLine, "");

@@ -7,22 +7,10 @@ using System.Linq;
 using System.Text;
 using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Common.Model;
-using Talmerex.VisualExpert.Common.Process;
 using Talmerex.VisualExpert.Common.Tools;
-using Talmerex.VisualExpert.Common.Tools.Parser;
-using Talmerex.VisualExpert.Common.VECommandProcess.Model;
-using Talmerex.VisualExpert.Common.VECommandProcess.Process;
 using Talmerex.VisualExpert.Engine.API.Common;
-using Talmerex.VisualExpert.Engine.API.Request;
-using Talmerex.VisualExpert.Engine.API.Response;
-using Talmerex.VisualExpert.Engine.DataBase;
 using Talmerex.VisualExpert.Engine.Macro;
-using Talmerex.VisualExpert.Engine.Model;
-using Talmerex.VisualExpert.Engine.Properties;
 using Talmerex.VisualExpert.Engine.Tools;
-using Talmerex.VisualExpert.Engine.Process;
-using Talmerex.VisualExpert.ParserV3;
-using Talmerex.VisualExpert.Common.VECommandProcess.Business;
 using System.Threading;
 using Talmerex.VisualExpert.VERuleEngine;
 
@@ -144,10 +132,10 @@ namespace Talmerex.VisualExpert.Engine.API
                                 ORDER BY I.Name";
                 // Only identifiers and integer enum values are formatted into the text; the
                 // hierarchy ids stay as SQL parameters.
-                query = string.Format(query, Engine.AnalyseId, displayIcon, attributeSeveritySelectField, attributeDescriptionSelectField, linkWhere, (int)VELinkType.CODING_DESCRIPTION, (int)VEAttributeType.HTML_DESCRIPTION, (int)VEAttributeType.CODE_RULE_SEVERITY, (int)VEAttributeType.CODE_RULE_TYPE);
+                query = string.Format(query, Engine.AnalyseId, displayIcon, attributeSeveritySelectField, attributeDescriptionSelectField, linkWhere, (int)VELinkType.CodeRule, (int)VEAttributeType.HtmlDescription, (int)VEAttributeType.CodeRuleSeverity, (int)VEAttributeType.CodeRuleCategory);
 
                 sqlConnection.Open();
-                result = VEMacroHelper.ExecuteQuery(new VEExecuteQueryContext(Engine.MasterDatabaseId, Engine.CurrentProject.Id, Engine.AnalyseId), sqlConnection, query, CancellationToken.None, false, false, true, false, new VEAttributeType[] { VEAttributeType.HTML_DESCRIPTION, VEAttributeType.CODE_RULE_TYPE, VEAttributeType.CODE_RULE_SEVERITY }, parameters.ToArray());
+                result = VEMacroHelper.ExecuteQuery(new VEExecuteQueryContext(Engine.MasterDatabaseId, Engine.CurrentProject.Id, Engine.AnalyseId), sqlConnection, query, CancellationToken.None, false, false, true, false, new VEAttributeType[] { VEAttributeType.HtmlDescription, VEAttributeType.CodeRuleCategory, VEAttributeType.CodeRuleSeverity }, parameters.ToArray());
 
                 // On filtre les codeRules sur un type précis si on en a besoin
                 List<VEItemUI> filteredResult = new List<VEItemUI>();
@@ -168,7 +156,7 @@ namespace Talmerex.VisualExpert.Engine.API
                         if (filterCodeRules.Name == "VERuleImpactLevel")
                         {
                             VERuleImpactLevel ruleImpactLevel = default(VERuleImpactLevel);
-                            if (Enum.TryParse<VERuleImpactLevel>(codeRules.GetAttribute(VEAttributeType.CODE_RULE_SEVERITY), out ruleImpactLevel))
+                            if (Enum.TryParse<VERuleImpactLevel>(codeRules.GetAttribute(VEAttributeType.CodeRuleSeverity), out ruleImpactLevel))
                             {
                                 if ((int)ruleImpactLevel == value)
                                 {
@@ -179,7 +167,7 @@ namespace Talmerex.VisualExpert.Engine.API
                         else if (filterCodeRules.Name == "VERuleType")
                         {
                             VERuleType ruleType = default(VERuleType);
-                            if (Enum.TryParse<VERuleType>(codeRules.GetAttribute(VEAttributeType.CODE_RULE_TYPE), out ruleType))
+                            if (Enum.TryParse<VERuleType>(codeRules.GetAttribute(VEAttributeType.CodeRuleCategory), out ruleType))
                             {
                                 if ((int)ruleType == value)
                                 {
@@ -204,9 +192,9 @@ namespace Talmerex.VisualExpert.Engine.API
                         codeRules.Tag = veitem.HierarchyId;
                     }
                     VERuleType ruleType = default(VERuleType);
-                    Enum.TryParse<VERuleType>(codeRules.GetAttribute(VEAttributeType.CODE_RULE_TYPE), out ruleType);
+                    Enum.TryParse<VERuleType>(codeRules.GetAttribute(VEAttributeType.CodeRuleCategory), out ruleType);
                     VERuleImpactLevel severity = default(VERuleImpactLevel);
-                    Enum.TryParse<VERuleImpactLevel>(codeRules.GetAttribute(VEAttributeType.CODE_RULE_SEVERITY), out severity);
+                    Enum.TryParse<VERuleImpactLevel>(codeRules.GetAttribute(VEAttributeType.CodeRuleSeverity), out severity);
                     codeRules.DescriptionDisplay = string.Format("{0}\t {1} - {2}", codeRules.Description, ruleType, severity);
                 }
                 // The SQL orders by name only; this re-sort applies the display icon and name
@@ -238,7 +226,7 @@ namespace Talmerex.VisualExpert.Engine.API
                 {
                     displayIconList.Add((int)VEItemDisplayIcon.CODE_RULE_UML_CLASS_JAVA);
                 }
-                if (applicableLanguages.Contains(VELanguage.Csharp))
+                if (applicableLanguages.Contains(VELanguage.CSharp))
                 {
                     displayIconList.Add((int)VEItemDisplayIcon.CODE_RULE_UML_CLASS_CSHARP);
                 }
@@ -264,10 +252,10 @@ namespace Talmerex.VisualExpert.Engine.API
                                         GROUP BY VELinks.Destination_Id) As Links ON Links.Destination_Id = I.Id 
                                 WHERE I.DisplayIcon IN ( {1} )                                                                       
                                 ORDER BY I.Name";
-                query = string.Format(query, Engine.AnalyseId, MachineLearningRuleID, attributeSeveritySelectField, attributeDescriptionSelectField, (int)VELinkType.CODING_DESCRIPTION, (int)VEAttributeType.HTML_DESCRIPTION, (int)VEAttributeType.CODE_RULE_SEVERITY, (int)VEAttributeType.CODE_RULE_TYPE);
+                query = string.Format(query, Engine.AnalyseId, MachineLearningRuleID, attributeSeveritySelectField, attributeDescriptionSelectField, (int)VELinkType.CodeRule, (int)VEAttributeType.HtmlDescription, (int)VEAttributeType.CodeRuleSeverity, (int)VEAttributeType.CodeRuleCategory);
 
                 sqlConnection.Open();
-                result = VEMacroHelper.ExecuteQuery(new VEExecuteQueryContext(Engine.MasterDatabaseId, Engine.CurrentProject.Id, Engine.AnalyseId), sqlConnection, query, CancellationToken.None, false, false, true, false, new VEAttributeType[] { VEAttributeType.HTML_DESCRIPTION, VEAttributeType.CODE_RULE_TYPE, VEAttributeType.CODE_RULE_SEVERITY });
+                result = VEMacroHelper.ExecuteQuery(new VEExecuteQueryContext(Engine.MasterDatabaseId, Engine.CurrentProject.Id, Engine.AnalyseId), sqlConnection, query, CancellationToken.None, false, false, true, false, new VEAttributeType[] { VEAttributeType.HtmlDescription, VEAttributeType.CodeRuleCategory, VEAttributeType.CodeRuleSeverity });
 
                 // On filtre les codeRules sur un type précis si on en a besoin
                 List<VEItemUI> filteredResult = new List<VEItemUI>();
@@ -278,7 +266,7 @@ namespace Talmerex.VisualExpert.Engine.API
                         if (filterCodeRules.Name == "VERuleImpactLevel")
                         {
                             VERuleImpactLevel ruleImpactLevel = default(VERuleImpactLevel);
-                            if (Enum.TryParse<VERuleImpactLevel>(codeRules.GetAttribute(VEAttributeType.CODE_RULE_SEVERITY), out ruleImpactLevel))
+                            if (Enum.TryParse<VERuleImpactLevel>(codeRules.GetAttribute(VEAttributeType.CodeRuleSeverity), out ruleImpactLevel))
                             {
                                 if ((int)ruleImpactLevel == value)
                                 {
@@ -289,7 +277,7 @@ namespace Talmerex.VisualExpert.Engine.API
                         else if (filterCodeRules.Name == "VERuleType")
                         {
                             VERuleType ruleType = default(VERuleType);
-                            if (Enum.TryParse<VERuleType>(codeRules.GetAttribute(VEAttributeType.CODE_RULE_TYPE), out ruleType))
+                            if (Enum.TryParse<VERuleType>(codeRules.GetAttribute(VEAttributeType.CodeRuleCategory), out ruleType))
                             {
                                 if ((int)ruleType == value)
                                 {
@@ -307,9 +295,9 @@ namespace Talmerex.VisualExpert.Engine.API
                 foreach (VEItemUI codeRules in filteredResult)
                 {
                     VERuleType ruleType = default(VERuleType);
-                    Enum.TryParse<VERuleType>(codeRules.GetAttribute(VEAttributeType.CODE_RULE_TYPE), out ruleType);
+                    Enum.TryParse<VERuleType>(codeRules.GetAttribute(VEAttributeType.CodeRuleCategory), out ruleType);
                     VERuleImpactLevel severity = default(VERuleImpactLevel);
-                    Enum.TryParse<VERuleImpactLevel>(codeRules.GetAttribute(VEAttributeType.CODE_RULE_SEVERITY), out severity);
+                    Enum.TryParse<VERuleImpactLevel>(codeRules.GetAttribute(VEAttributeType.CodeRuleSeverity), out severity);
                     codeRules.DescriptionDisplay = string.Format("{0}\t {1} - {2}", codeRules.Description, ruleType, severity);
                 }
                 filteredResult.SortByDisplayIconAndName();
@@ -423,7 +411,7 @@ namespace Talmerex.VisualExpert.Engine.API
                             Where VELinks.Destination_Id = @hierarchyId
                             AND VELinks.VeLinkType_Id = {1} 
                             ORDER BY Name";
-                    query = string.Format(query, analyseId, (int)VELinkType.CHECK_PARAM);
+                    query = string.Format(query, analyseId, (int)VELinkType.CodeRule);
 
                     List<VEItemUI> veItemList = VEMacroHelper.ExecuteQuery(new VEExecuteQueryContext(Engine.MasterDatabaseId, Engine.CurrentProject.Id, analyseId), sqlConnection, query, CancellationToken.None, false, CreateHierarchyParameter("@hierarchyId", item.HierarchyId));
                     return veItemList.FirstOrDefault();

@@ -6,27 +6,21 @@ using System.Text;
 using System.Windows;
 using System.Windows.Controls;
 using Talmerex.VisualExpert.Common.Model;
-using Talmerex.VisualExpert.Common.Works;
 using Talmerex.VisualExpert.Engine.API.Common;
 using VE = Talmerex.VisualExpert.Common.Model;
-using Talmerex.VisualExpert.Engine.Analyser;
-using veObject;
 using Talmerex.VisualExpert.Engine.Tools;
 using Talmerex.VisualExpert.Engine.ADO;
 using Talmerex.VisualExpert.Common.Tools;
-using Talmerex.VisualExpert.Common.Works.wp4.Major.com.talmerex.libwork.shared.objects.repository;
 using System.Data;
 using Talmerex.VisualExpert.Engine.API.Helper;
 using Talmerex.VisualExpert.Engine.Tools.Tracking;
 using System.Threading.Tasks;
-using Talmerex.VisualExpert.Engine.API.Authentication;
 using Microsoft.EntityFrameworkCore;
 using Talmerex.VisualExpert.Engine.Macro;
 using Newtonsoft.Json;
 using Talmerex.VisualExpert.Engine.Macro.Options;
 using System.Windows.Threading;
 using System.Security.AccessControl;
-using Talmerex.VisualExpert.Common.Works.wp4.end.distribution.veworkCore.see;
 
 
 namespace Talmerex.VisualExpert.Engine.API
@@ -63,51 +57,51 @@ namespace Talmerex.VisualExpert.Engine.API
             _engine = engine;
 
             #region IconType containing code
-            _findSourceCode.Add(VEDisplayIconType.PACKAGE);
-            _findSourceCode.Add(VEDisplayIconType.FUNCTION);
-            _findSourceCode.Add(VEDisplayIconType.PROCEDURE);
-            _findSourceCode.Add(VEDisplayIconType.VIEW);
+            _findSourceCode.Add(VEDisplayIconType.Package);
+            _findSourceCode.Add(VEDisplayIconType.Function);
+            _findSourceCode.Add(VEDisplayIconType.DB_Procedure);
+            _findSourceCode.Add(VEDisplayIconType.View);
             _findSourceCode.Add(VEDisplayIconType.TABLE_ANALYZED);
             #endregion
 
             #region VEItem's type can be block container
             // VEItemType
-            _blockContainers.Add(VEItemType.VE_LIBRARYITEM_TYPE);    //544
-            _blockContainers.Add(VEItemType.VE_FILE_TYPE);   //530
-            _blockContainers.Add(VEItemType.VE_FUNC_TYPE);   //5009
-            _blockContainers.Add(VEItemType.VE_METHOD_TYPE); //5028
-            _blockContainers.Add(VEItemType.VE_PROC_TYPE);   //5006
-            _blockContainers.Add(VEItemType.VE_JAVAMETHOD_TYPE); // 5027
-            _blockContainers.Add(VEItemType.VE_PACKAGE_TYPE); //5007
-            _blockContainers.Add(VEItemType.VE_PACKAGEBODY_TYPE); //5008
-            _blockContainers.Add(VEItemType.VE_VIEW_TYPE); // 7010
-            _blockContainers.Add(VEItemType.VE_TRIGGER_TYPE); // 7028
-            _blockContainers.Add(VEItemType.VE_TABLE_TYPE); // 7027
-            _blockContainers.Add(VEItemType.VE_INDEX_TYPE); // 7029
-            _blockContainers.Add(VEItemType.VE_SEQUENCE_TYPE); // 7015
+            _blockContainers.Add(VEItemType.PBEvent);    //544
+            _blockContainers.Add(VEItemType.PBFunction);   //530
+            _blockContainers.Add(VEItemType.PL_Procedure);   //5009
+            _blockContainers.Add(VEItemType.PL_ProcedureBody); //5028
+            _blockContainers.Add(VEItemType.PL_Function);   //5006
+            _blockContainers.Add(VEItemType.PL_FunctionBody); // 5027
+            _blockContainers.Add(VEItemType.PL_Package); //5007
+            _blockContainers.Add(VEItemType.PL_PackageBody); //5008
+            _blockContainers.Add(VEItemType.TS_Procedure); // 7010
+            _blockContainers.Add(VEItemType.TS_ProcedureBody); // 7028
+            _blockContainers.Add(VEItemType.TS_Function); // 7027
+            _blockContainers.Add(VEItemType.TS_FunctionBody); // 7029
+            _blockContainers.Add(VEItemType.TS_Trigger); // 7015
             #endregion
 
-            containerTypes.Add(VEItemType.VE_FILE_TYPE);   //530
-            containerTypes.Add(VEItemType.VE_LIBRARYITEM_TYPE);    //544
-            containerTypes.Add(VEItemType.VE_SRC_STRUCTURE_TYPE); //1010
-            containerTypes.Add(VEItemType.VE_RDFPROJECT_TYPE); //5012
-            containerTypes.Add(VEItemType.VE_FUNC_TYPE);   //5009
-            containerTypes.Add(VEItemType.VE_METHOD_TYPE); //5028
-            containerTypes.Add(VEItemType.VE_PROC_TYPE);   //5006
-            containerTypes.Add(VEItemType.VE_JAVAMETHOD_TYPE); // 5027
-            containerTypes.Add(VEItemType.VE_PACKAGE_TYPE); //5007
-            containerTypes.Add(VEItemType.VE_PACKAGEBODY_TYPE); //5008
-            containerTypes.Add(VEItemType.VE_JAVAPROJECT_TYPE);  //5047
-            containerTypes.Add(VEItemType.VE_COBOLPROGRAM_TYPE);  //5048
-            containerTypes.Add(VEItemType.VE_SRC_FOLDER_TYPE); // 5020
-            containerTypes.Add(VEItemType.VE_SEQUENCE_TYPE); // 7015
-            containerTypes.Add(VEItemType.VE_VIEW_TYPE); // 7010
-            containerTypes.Add(VEItemType.VE_TRIGGER_TYPE); // 7028
-            containerTypes.Add(VEItemType.VE_TABLE_TYPE); // 7027
-            containerTypes.Add(VEItemType.VE_INDEX_TYPE); // 7029
-            containerTypes.Add(VEItemType.VE_DATABASE_TYPE); // 7007
-            containerTypes.Add(VEItemType.VE_SCHEMA_TYPE); // 7026
-            containerTypes.Add(VEItemType.VE_ENTITIE_TYPE); // 8017
+            containerTypes.Add(VEItemType.PBFunction);   //530
+            containerTypes.Add(VEItemType.PBEvent);    //544
+            containerTypes.Add(VEItemType.PB_SQL); //1010
+            containerTypes.Add(VEItemType.PL_Trigger); //5012
+            containerTypes.Add(VEItemType.PL_Procedure);   //5009
+            containerTypes.Add(VEItemType.PL_ProcedureBody); //5028
+            containerTypes.Add(VEItemType.PL_Function);   //5006
+            containerTypes.Add(VEItemType.PL_FunctionBody); // 5027
+            containerTypes.Add(VEItemType.PL_Package); //5007
+            containerTypes.Add(VEItemType.PL_PackageBody); //5008
+            containerTypes.Add(VEItemType.PL_View);  //5047
+            containerTypes.Add(VEItemType.PL_SQL);  //5048
+            containerTypes.Add(VEItemType.PL_Cursor); // 5020
+            containerTypes.Add(VEItemType.TS_Trigger); // 7015
+            containerTypes.Add(VEItemType.TS_Procedure); // 7010
+            containerTypes.Add(VEItemType.TS_ProcedureBody); // 7028
+            containerTypes.Add(VEItemType.TS_Function); // 7027
+            containerTypes.Add(VEItemType.TS_FunctionBody); // 7029
+            containerTypes.Add(VEItemType.TS_View); // 7007
+            containerTypes.Add(VEItemType.TS_SQL); // 7026
+            containerTypes.Add(VEItemType.CS_Method); // 8017
 
             TaskScheduler tc = new VETaskScheduler(10);
             macroTaskFactory = new TaskFactory(tc);
@@ -440,7 +434,7 @@ namespace Talmerex.VisualExpert.Engine.API
             macroUI.IsExpanded = true;
             macroUI.Name = macro.Name;
 
-                if (Engine.VESession.ApplicationType == VEApplicationType.Desktop)
+                if (Engine.VESession.ApplicationType == VEApplicationType.WinConsole)
                 {
                     macro.CancelToken = macroUI.CancelToken;
                 }
@@ -493,7 +487,7 @@ namespace Talmerex.VisualExpert.Engine.API
 
                     args.AddResultTargetMapping(macroUI, target);
                 }
-                if (Engine.VESession.ApplicationType == VEApplicationType.Web)
+                if (Engine.VESession.ApplicationType == VEApplicationType.WebConsole)
                 {
                     module.ExecuteSynchronouslyWithoutDispatcher();
                 }
@@ -548,7 +542,7 @@ namespace Talmerex.VisualExpert.Engine.API
                     int l = message.Length;
                     ret.DescriptionDisplay = message.Substring(0, Math.Min(l,150));
                     ret.ToolTip = ex.Message;
-                    ret.Type = VEItemType.VE_ERROR;
+                    ret.Type = VEItemType.Error;
                     ret.TemplateOption = VEItemTemplateOptions.RedDescription;
                     items.Add(ret);
                 }

@@ -5,7 +5,7 @@ using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Common.Model.Configuration;
 using Talmerex.VisualExpert.Common.Tools;
 using Talmerex.VisualExpert.Engine.ADO;
-using Talmerex.VisualExpert.Engine.ADO.User;
+using static Talmerex.VisualExpert.Engine.ADO.User;
 using Talmerex.VisualExpert.Engine.Analysis;
 using Talmerex.VisualExpert.Engine.API.Helper;
 using Talmerex.VisualExpert.Engine.Notification;
@@ -14,6 +14,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
+using Talmerex.VisualExpert.Engine.API.Managers;
 
 namespace Talmerex.VisualExpert.Engine.API
 {
@@ -81,15 +82,15 @@ namespace Talmerex.VisualExpert.Engine.API
                 case VENotificationEventType.None:
                     defaultEventChannel = VENotificationChannel.None;
                     break;
-                case VENotificationEventType.ForgotPassword:
-                case VENotificationEventType.DefectReopened:
+                case VENotificationEventType.Auth_ForgotPassword:
+                case VENotificationEventType.Defect_Reopened:
                     defaultEventChannel = VENotificationChannel.Email;
                     break;
-                case VENotificationEventType.EmailServerNotAvailable:
+                case VENotificationEventType.System_EmailServerNotAvailable:
                     defaultEventChannel = VENotificationChannel.All & ~VENotificationChannel.Email;
                     break;
-                case VENotificationEventType.CurrentLoggedInUsers:
-                case VENotificationEventType.VisualExpertVersionIsMismatch:
+                case VENotificationEventType.User_CurrentLoggedIn:
+                case VENotificationEventType.System_VersionMismatch:
                     defaultEventChannel = VENotificationChannel.Email;
                     break;
                 default:
@@ -112,7 +113,7 @@ namespace Talmerex.VisualExpert.Engine.API
         /// <param name="severity">To annrecommend weight of notification</param>
         /// <param name="sendNow">Whether to trigger notification email after add event</param>
         /// <returns>True if successfully added otherwise false</returns>
-        public bool TriggerEvent<T>(VENotificationEventType eventType, T eventData = default, VENotificationSeverity severity = VENotificationSeverity.Low, bool sendNow = false, List<int> notifyUserIds = null, string eventKind = null)
+        public bool TriggerEvent<T>(VENotificationEventType eventType, T eventData = default, VENotificationSeverity severity = VENotificationSeverity.Information, bool sendNow = false, List<int> notifyUserIds = null, string eventKind = null)
         {
             try
             {
@@ -216,7 +217,7 @@ namespace Talmerex.VisualExpert.Engine.API
             {
                 using (SonataMasterBaseEntities context = new SonataMasterBaseEntities(Engine.MasterDatabaseEDMX))
                 {
-                    count = context.VENotifications.Where(x => x.UserId == Engine.VESession.UserId && x.ChannelEnum == (int)channel && x.StatusEnum == (int)VENotificationStatus.Display).Count();
+                    count = context.VENotifications.Where(x => x.UserId == Engine.VESession.UserId && x.ChannelEnum == (int)channel && x.StatusEnum == (int)VENotificationStatus.Unread).Count();
                 }
             }
             catch (Exception ex)
@@ -237,7 +238,7 @@ namespace Talmerex.VisualExpert.Engine.API
             {
                 using (SonataMasterBaseEntities context = new SonataMasterBaseEntities(Engine.MasterDatabaseEDMX))
                 {
-                    context.VENotifications.Where(x => x.UserId == Engine.VESession.UserId && (x.StatusEnum == (int)VENotificationStatus.Display || x.StatusEnum == (int)VENotificationStatus.Pending))
+                    context.VENotifications.Where(x => x.UserId == Engine.VESession.UserId && (x.StatusEnum == (int)VENotificationStatus.Unread || x.StatusEnum == (int)VENotificationStatus.DeliveryPending))
                                         .ExecuteUpdate(x =>
                                         {
                                             x.SetProperty(u => u.UpdatedDate, u => DateTime.UtcNow);
@@ -265,7 +266,7 @@ namespace Talmerex.VisualExpert.Engine.API
             {
                 using (SonataMasterBaseEntities context = new SonataMasterBaseEntities(Engine.MasterDatabaseEDMX))
                 {
-                    context.VENotifications.Where(x => x.VENotificationEventId == notificationEventId && x.UserId == Engine.VESession.UserId && (x.StatusEnum == (int)VENotificationStatus.Display || x.StatusEnum == (int)VENotificationStatus.Pending))
+                    context.VENotifications.Where(x => x.VENotificationEventId == notificationEventId && x.UserId == Engine.VESession.UserId && (x.StatusEnum == (int)VENotificationStatus.Unread || x.StatusEnum == (int)VENotificationStatus.DeliveryPending))
                                         .ExecuteUpdate(x =>
                                         {
                                             x.SetProperty(u => u.UpdatedDate, u => DateTime.UtcNow);
@@ -295,7 +296,7 @@ namespace Talmerex.VisualExpert.Engine.API
                 {
                     DateTime lastWeekDate = DateTime.UtcNow.AddDays(-3);
                     bool? isSuccess = null;
-                    var notificationStatus = VENotificationStatus.Failed;
+                    var notificationStatus = VENotificationStatus.DeliveryFailed;
                     DateTime nextActionDate = notification.NextActionDate ?? DateTime.Now;
 
                     if (notification.CreatedDate > lastWeekDate)
@@ -322,17 +323,17 @@ namespace Talmerex.VisualExpert.Engine.API
                                     if (emailConfig.RetryCount > ++(notification.DataObj.RetryCount))
                                     {
                                         nextActionDate = DateTime.UtcNow.AddMinutes(emailConfig.RetryIntervalMinutes);
-                                        notificationStatus = VENotificationStatus.Retry;
+                                        notificationStatus = VENotificationStatus.DeliveryPending;
                                     }
                                     else
                                     {
-                                        notificationStatus = VENotificationStatus.RetryTimeout;
+                                        notificationStatus = VENotificationStatus.DeliveryAttemptsExceeded;
                                     }
 
                                     if (emailConfig != null && !VECommonHelper.IsNullOrEmpty(emailMessage.ToAddress))
                                     {
                                         // to trigger notif If email server not available
-                                        this.TriggerEvent<string>(VENotificationEventType.EmailServerNotAvailable);
+                                        this.TriggerEvent<string>(VENotificationEventType.System_EmailServerNotAvailable);
                                     }
                                 }
                             }
@@ -340,12 +341,12 @@ namespace Talmerex.VisualExpert.Engine.API
                         else
                         {
                             VETraceHelper.Write("Notification email message can not empty");
-                            notificationStatus = VENotificationStatus.NotSend;
+                            notificationStatus = VENotificationStatus.DeliveryPending;
                         }
                     }
                     else
                     {
-                        notificationStatus = VENotificationStatus.NotSend;
+                        notificationStatus = VENotificationStatus.DeliveryPending;
                     }
 
                     // Update event status at the end so we can retry send email
@@ -400,7 +401,7 @@ namespace Talmerex.VisualExpert.Engine.API
 
                 var data = new VENotificationTemplateData() 
                 { 
-                    EventType = VENotificationEventType.TestEmailNotification,
+                    EventType = VENotificationEventType.System_SMTPTest,
                     Language = language,
                     Recipient = recipient,
                     VEWebBaseUrl = Engine.GetVEWebBaseUrl(),
@@ -440,7 +441,7 @@ namespace Talmerex.VisualExpert.Engine.API
 
             using (SonataMasterBaseEntities context = new SonataMasterBaseEntities(Engine.MasterDatabaseEDMX))
             {
-                List<int> pendingNotificationStatus = new List<int>() { (int)VENotificationStatus.Write, (int)VENotificationStatus.Retry };
+                List<int> pendingNotificationStatus = new List<int>() { (int)VENotificationStatus.Unread, (int)VENotificationStatus.DeliveryPending };
                 var pendingEmailSendEvents = context.VENotifications.Include(x => x.VENotificationEvent)
                                             .Where(x => x.ChannelEnum == (int)VENotificationChannel.Email && pendingNotificationStatus.Contains(x.StatusEnum) && (x.NextActionDate == null || x.NextActionDate <= DateTime.UtcNow))
                                             .OrderBy(x => x.NextActionDate) // Prioritize record that wait longest to execute
@@ -470,7 +471,7 @@ namespace Talmerex.VisualExpert.Engine.API
             try
             {
 
-                List<int> allowedNotificationEventStatus = new List<int>() { (int)VENotificationEventStatus.Live, (int)VENotificationEventStatus.Recap };
+                List<int> allowedNotificationEventStatus = new List<int>() { (int)VENotificationEventStatus.Active, (int)VENotificationEventStatus.Archived };
 
                 using (SonataMasterBaseEntities context = new SonataMasterBaseEntities(Engine.MasterDatabaseEDMX))
                 {
@@ -483,14 +484,14 @@ namespace Talmerex.VisualExpert.Engine.API
                     {
                         VENotificationEventBase eventClass = GetNotificationEventClass(notification.VENotificationEvent.EventType, notification.VENotificationEvent.Severity, notification.VENotificationEvent.DataObj?.EventKind);
 
-                        if (notificationActionRequest.ActionType != VENotificationActionType.Get && notification.VENotificationEvent.DataObj.ActionStatus != VENotificationActionStatus.Allowed)
+                        if (notificationActionRequest.ActionType != VENotificationActionType.None && notification.VENotificationEvent.DataObj.ActionStatus != VENotificationActionStatus.Completed)
                         {
-                            if (notification.VENotificationEvent.DataObj.ActionStatus == VENotificationActionStatus.Success)
+                            if (notification.VENotificationEvent.DataObj.ActionStatus == VENotificationActionStatus.Completed)
                             {
                                 customException = new VECustomException(ExceptionType.NotificationActionAlreadyExecuted);
                                 notification.ActionResult = eventClass.GetNotificationActionAlreadyExecutedResult(notification);
                             }
-                            else if (notification.VENotificationEvent.DataObj.ActionStatus == VENotificationActionStatus.Failure)
+                            else if (notification.VENotificationEvent.DataObj.ActionStatus == VENotificationActionStatus.Failed)
                             {
                                 customException = new VECustomException(ExceptionType.NotificationActionAlreadyFailed);
                                 notification.ActionResult = eventClass.GetNotificationActionAlreadyFailedResult(notification);
@@ -503,7 +504,7 @@ namespace Talmerex.VisualExpert.Engine.API
                             //Although all those action will marked as read, we not going to store that as action. At least not yet
                             this.MarkAsRead(notification.VENotificationEventId);
 
-                            if (notification.ActionResult?.Status == VENotificationActionStatus.Success)
+                            if (notification.ActionResult?.Status == VENotificationActionStatus.Completed)
                             {
                                 context.SaveChanges();
                             }
@@ -556,13 +557,13 @@ namespace Talmerex.VisualExpert.Engine.API
             VENotificationAccessResponse response = new VENotificationAccessResponse();
             object eventData = null;
             List<int> notifyUserIds = new List<int>();
-            VENotificationSeverity severity = VENotificationSeverity.Low;
+            VENotificationSeverity severity = VENotificationSeverity.Information;
 
             try
             {
                 switch (accessRequest.EventType)
                 {
-                    case VENotificationEventType.AccessRequested:
+                    case VENotificationEventType.Document_Requested:
                         if (Guid.TryParse(accessRequest.Id, out Guid sharedDocGuid))
                         {
                             VEShared sharedDocument = this.Engine.Shared.GetShared(sharedDocGuid);
@@ -763,40 +764,40 @@ namespace Talmerex.VisualExpert.Engine.API
 
             switch (eventType)
             {
-                case VENotificationEventType.ProjectProcessStatus:
+                case VENotificationEventType.Project_ProcessStatus:
                     return new VENotificationEventProject(eventParams);
                 // Analysis event and result
-                case VENotificationEventType.AnalysisStarted:
-                case VENotificationEventType.AnalysisFinished:
-                case VENotificationEventType.AnalysisBaselineReachedQualityGate:
-                case VENotificationEventType.AnalysisResultsObsolete:
+                case VENotificationEventType.Analysis_Started:
+                case VENotificationEventType.Analysis_Completed:
+                case VENotificationEventType.Analysis_BaselineReachedQualityGate:
+                case VENotificationEventType.Analysis_ResultsObsolete:
                     return new VENotificationEventAnalysis(eventParams);
                 // User events
-                case VENotificationEventType.UserCreated:
-                case VENotificationEventType.UserDeleted:
-                case VENotificationEventType.UserConnectStatus:
-                case VENotificationEventType.CurrentLoggedInUsers:
-                case VENotificationEventType.VisualExpertVersionIsMismatch:
-                case VENotificationEventType.NewVersionAvailable:
+                case VENotificationEventType.User_Registered:
+                case VENotificationEventType.User_Deleted:
+                case VENotificationEventType.User_ConnectStatus:
+                case VENotificationEventType.User_CurrentLoggedIn:
+                case VENotificationEventType.System_VersionMismatch:
+                case VENotificationEventType.System_Update:
                     return new VENotificationEventUser(eventParams);
                 // Object defect re-open status
-                case VENotificationEventType.DefectReopened:
+                case VENotificationEventType.Defect_Reopened:
                     return new VENotificationEventDefect(eventParams);
                 // Merge and share objects
-                case VENotificationEventType.ShareBackupObject:
-                case VENotificationEventType.AccessRequested:
+                case VENotificationEventType.Document_BackupShared:
+                case VENotificationEventType.Document_Requested:
                     return new VENotificationEventShared(eventParams);
                 // Task
-                case VENotificationEventType.TaskNewlyAssigned:
-                case VENotificationEventType.TaskChangedStatus:
-                case VENotificationEventType.CommentAddedOnTask:
+                case VENotificationEventType.Task_Assigned:
+                case VENotificationEventType.Task_Changed:
+                case VENotificationEventType.Task_CommentAdded:
                     return new VENotificationEventTask(eventParams);
                 // Forgot password event
-                case VENotificationEventType.ForgotPassword:
+                case VENotificationEventType.Auth_ForgotPassword:
                     return new VENotificationEventForgotPassword(eventParams);
                 // License events
-                case VENotificationEventType.LicenseAboutToExpire:
-                case VENotificationEventType.LicenseExpired:
+                case VENotificationEventType.License_ExpiringSoon:
+                case VENotificationEventType.License_Expired:
                     return new VENotificationEventLicense(eventParams);
                 default:
                     return new VENotificationEventCommon(eventParams);

@@ -542,7 +542,7 @@ DROP DATABASE [{quotedName}];";
                 // or not a row already existed.
                 admins.ForEach(x =>
                 {
-                    this.UpdateUserProjectPermission(project, x.UserId, (int)VEAPIPermission.All);
+                    this.UpdateUserProjectPermission(project, x.UserId, (int)VEAPIPermission.FullRights);
                 });
 
                 // Check the anonymous access
@@ -1220,7 +1220,7 @@ DROP DATABASE [{quotedName}];";
         }
 
 
-        public List<Common.Model.VECodeReviewProfile> GetAllCodeReviewProfiles()
+        public List<Talmerex.VisualExpert.Common.Model.VECodeReviewProfile> GetAllCodeReviewProfiles()
         {
             List<Common.Model.VECodeReviewProfile> allProfiles = new List<VECodeReviewProfile>();
 
@@ -1270,7 +1270,7 @@ DROP DATABASE [{quotedName}];";
             return allQualityLevels;
         }
 
-        public Common.Model.VECodeReviewProfile GetCodeReviewProfiles(int profileId)
+        public Talmerex.VisualExpert.Common.Model.VECodeReviewProfile GetCodeReviewProfiles(int profileId)
         {
             Common.Model.VECodeReviewProfile result = null;
             try
@@ -1529,9 +1529,9 @@ DROP DATABASE [{quotedName}];";
                     foreach (var share in shares)
                     {
                         // We need to update the status before updating the name. Otherwise there will be always an update to the project name.
-                        if (status == VESharedStatus.Modified)
+                        if (status == VESharedStatus.Available)
                         {
-                            share.SharedStatusEnum = (int)VESharedStatus.Modified;
+                            share.SharedStatusEnum = (int)VESharedStatus.Available;
                         }
                         else
                         {

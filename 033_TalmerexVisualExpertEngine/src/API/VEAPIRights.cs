@@ -135,15 +135,15 @@ namespace Talmerex.VisualExpert.Engine.API
                 if (VEEditionTools.IsTrial)
                 {
                     // fonctions trial.
-                    if (VEEditionTools.Language == Talmerex.VisualExpert.Common.VELanguage.PLSQL)
+                    if (VEEditionTools.Language == Talmerex.VisualExpert.Common.VELanguage.Pl_Sql)
                     {
                         AllowAnalyzePLSQLCode = true;
                     }
-                    else if (VEEditionTools.Language == Talmerex.VisualExpert.Common.VELanguage.TSQL)
+                    else if (VEEditionTools.Language == Talmerex.VisualExpert.Common.VELanguage.SqlServer)
                     {
                         AllowAnalyzeTSQLCode = true;
                     }
-                    else if (VEEditionTools.Language == Talmerex.VisualExpert.Common.VELanguage.POWERBUILDER)
+                    else if (VEEditionTools.Language == Talmerex.VisualExpert.Common.VELanguage.PowerBuilder)
                     {
                         AllowAnalyzePBCode = true;
                     }

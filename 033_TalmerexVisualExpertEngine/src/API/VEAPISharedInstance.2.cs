@@ -6,14 +6,8 @@ using Talmerex.VisualExpert.Common.Model.Shared;
 using Talmerex.VisualExpert.Common.Tools;
 using Talmerex.VisualExpert.Engine.ADO;
 using Talmerex.VisualExpert.Engine.API.Common;
-using Talmerex.VisualExpert.Engine.API.DTO;
-using Talmerex.VisualExpert.Engine.API.Tools.Helpers;
 using Talmerex.VisualExpert.Engine.Analysis;
 using Talmerex.VisualExpert.Engine.Macro;
-using Talmerex.VisualExpert.Engine.Object;
-using Talmerex.VisualExpert.Engine.Object.Extensions;
-using Talmerex.VisualExpert.Engine.Repository.User;
-using Talmerex.VisualExpert.Engine.Security;
 using Talmerex.VisualExpert.Engine.Tools;
 using Talmerex.VisualExpert.Engine.Tools.Tracking;
 using System;
@@ -25,7 +19,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.VisualStudio.Services.Common;
-using Talmerex.VisualExpert.Engine.Agent.Service;
 
 
 namespace Talmerex.VisualExpert.Engine.API
@@ -55,7 +48,7 @@ namespace Talmerex.VisualExpert.Engine.API
 
                 using (SonataMasterBaseEntities context = new SonataMasterBaseEntities(_engine.MasterDatabaseEDMX))
                 {
-                    users = context.Users.Where(user => !skipUsers.Contains(user.Id) && user.UserTypeEnum != (int)VEUserType.Guest && user.StatusEnum == (int)VEUserStatus.Activate).ToList();
+                    users = context.Users.Where(user => !skipUsers.Contains(user.Id) && user.UserTypeEnum != (int)VEUserType.Anonymous && user.StatusEnum == (int)VEUserStatus.Approved).ToList();
                 }
 
             }
@@ -108,7 +101,7 @@ namespace Talmerex.VisualExpert.Engine.API
 
             try
             {
-                IEnumerable<User> allUsers = this.Engine.Users.GetAllUsers().Where(x => x.UserTypeEnum != (int)VEUserType.Guest);
+                IEnumerable<User> allUsers = this.Engine.Users.GetAllUsers().Where(x => x.UserTypeEnum != (int)VEUserType.Anonymous);
                 using (SonataMasterBaseEntities context = new SonataMasterBaseEntities(this.Engine.MasterDatabaseEDMX))
                 {
 
@@ -123,7 +116,7 @@ namespace Talmerex.VisualExpert.Engine.API
                     VEShared share = context.VEShareds.FirstOrDefault(x => x.UniqueId == uniqueId);
                     if (share != null)
                     {
-                        if (share.SharedScope == VESharedScope.Project)
+                        if (share.SharedScope == VESharedScope.ProjectUsers)
                         {
                             List<User> projectUsers = this.Engine.Users.GetProjectUsers(share.ProjectId.Value);
                             projectUsers.ForEach((x) =>
@@ -184,7 +177,7 @@ namespace Talmerex.VisualExpert.Engine.API
             {
                 using (SonataMasterBaseEntities context = new SonataMasterBaseEntities(this.Engine.MasterDatabaseEDMX))
                 {
-                    VESharedType[] itemLocationSharedTypes = new VESharedType[] { VESharedType.DataInUsage };
+                    VESharedType[] itemLocationSharedTypes = new VESharedType[] { VESharedType.ObjectDependencyMatrix };
 
                     VEShared shared = context.VEShareds.FirstOrDefault(shareView => shareView.UniqueId.ToString() == uniqueIdOrUrlSlug || shareView.UrlSlug == uniqueIdOrUrlSlug);
 
@@ -399,13 +392,13 @@ namespace Talmerex.VisualExpert.Engine.API
             Guid uniqueId = default;
             try
             {
-                if (veShared.SharedScope == VESharedScope.Public)
+                if (veShared.SharedScope == VESharedScope.Anyone)
                 {
                     veShared.SharedScopeRoleEnum = (int)VESharedRole.None;
                 }
-                else if (veShared.SharedScope != VESharedScope.Public && veShared.SharedScopeRole == VESharedRole.None)
+                else if (veShared.SharedScope != VESharedScope.Anyone && veShared.SharedScopeRole == VESharedRole.None)
                 {
-                    veShared.SharedScopeRoleEnum = (int)VESharedRole.Reader;
+                    veShared.SharedScopeRoleEnum = (int)VESharedRole.CanView;
                 }
 
                 using (SonataMasterBaseEntities context = new SonataMasterBaseEntities(this.Engine.MasterDatabaseEDMX))
@@ -438,7 +431,7 @@ namespace Talmerex.VisualExpert.Engine.API
                             CreatedDate = DateTime.UtcNow,
                             UrlSlug = urlSlug,
                             ViewCount = 1,
-                            SharedStatusEnum = (int)VESharedStatus.Private,
+                            SharedStatusEnum = (int)VESharedStatus.Available,
                             LocationHash = veShared.LocationHash
                         };
 
@@ -476,7 +469,7 @@ namespace Talmerex.VisualExpert.Engine.API
                             });
                         }
 
-                        notifyProjectUsers = veSharedDB.SharedScope == VESharedScope.Project;
+                        notifyProjectUsers = veSharedDB.SharedScope == VESharedScope.ProjectUsers;
 
                         if (!VECommonHelper.IsNullOrEmpty(veShared.Items))
                         {
@@ -510,7 +503,7 @@ namespace Talmerex.VisualExpert.Engine.API
                         VESharedRole currentUserRole = CheckCurrentUserHasEditPermission(veSharedDB);
                         string urlSlug = CheckUrlSlugIsExists(veShared.UrlSlug, veSharedDB.UniqueId);
 
-                        notifyProjectUsers = veShared.SharedScope == VESharedScope.Project && !(veSharedDB.SharedScopeEnum == veShared.SharedScopeEnum);
+                        notifyProjectUsers = veShared.SharedScope == VESharedScope.ProjectUsers && !(veSharedDB.SharedScopeEnum == veShared.SharedScopeEnum);
 
                         veSharedDB.Name = veShared.Name;
                         veSharedDB.Description = veShared.Description;
@@ -605,7 +598,7 @@ namespace Talmerex.VisualExpert.Engine.API
 
                     if (!VECommonHelper.IsNullOrEmpty(notifyUserIds))
                     {
-                        this.Engine.Notification.TriggerEvent(VENotificationEventType.Shared_Shared, veSharedDB, VENotificationSeverity.Information, false, notifyUserIds);
+                        this.Engine.Notification.TriggerEvent(VENotificationEventType.Document_Shared, veSharedDB, VENotificationSeverity.Information, false, notifyUserIds);
                     }
 
                     return uniqueId;
@@ -711,7 +704,7 @@ namespace Talmerex.VisualExpert.Engine.API
 
                         if (notifyUser && sharedRole != VESharedRole.None)
                         {
-                            this.Engine.Notification.TriggerEvent(VENotificationEventType.Shared_Shared, veShared, VENotificationSeverity.Information, false, new List<int>() { userId });
+                            this.Engine.Notification.TriggerEvent(VENotificationEventType.Document_Shared, veShared, VENotificationSeverity.Information, false, new List<int>() { userId });
                         }
                     }
                 }
@@ -780,41 +773,41 @@ namespace Talmerex.VisualExpert.Engine.API
             var currentUserId = this.Engine.VESession.UserId;
 
             // Get projects for filtering
-            var currentUserProjectIds = docType == VESharedDocType.ProjectShared ? this.Engine.Projects.GetCurrentUserProjects()?.Select(p => p.Id).ToList() : null;
+            var currentUserProjectIds = docType == VESharedDocType.Project ? this.Engine.Projects.GetCurrentUserProjects()?.Select(p => p.Id).ToList() : null;
 
             IQueryable<VEShared> sharedQuery;
 
             // Build query based on doc type
             switch (docType)
             {
-                case VESharedDocType.MyAllShared:
+                case VESharedDocType.My:
                     sharedQuery = context.VEShareds
                         .Include(x => x.VESharedVEUserMaps)
                         .Where(shared => shared.OwnerId == currentUserId);
                     break;
 
-                case VESharedDocType.WithMyShared:
+                case VESharedDocType.SharedWithMe:
                     sharedQuery = context.VESharedVEUserMaps
                         .Where(map => map.UserId == currentUserId)
                         .Include(map => map.VEShared!.VESharedVEUserMaps)
                         .Select(map => map.VEShared!);
                     break;
 
-                case VESharedDocType.ProjectShared:
+                case VESharedDocType.Project:
                     sharedQuery = context.VEShareds.Where(shared =>
                         shared.OwnerId == currentUserId &&
-                        shared.SharedScopeEnum == (int)VESharedScope.Project &&
+                        shared.SharedScopeEnum == (int)VESharedScope.ProjectUsers &&
                         shared.ProjectId.HasValue &&
                         currentUserProjectIds!.Contains(shared.ProjectId.Value));
                     break;
 
-                case VESharedDocType.FavoriteShared:
+                case VESharedDocType.Favorites:
                     sharedQuery = context.VESharedVEUserMaps
                         .Where(map => map.UserId == currentUserId && map.IsFavorite == true)
                         .Select(map => map.VEShared!);
                     break;
 
-                case VESharedDocType.RecentShared:
+                case VESharedDocType.All:
                     sharedQuery = context.VEShareds
                         .Join(context.VESharedVEUserMaps,
                             shared => shared.Id,
@@ -1005,7 +998,7 @@ namespace Talmerex.VisualExpert.Engine.API
 
                 projectedBase = projectedBase.OrderBy(queryRequest.Sorts);
             }
-            else if (docType == VESharedDocType.RecentShared)
+            else if (docType == VESharedDocType.All)
             {
                 projectedBase = projectedBase.OrderByDescending(x => x.LastOpened);
             }
@@ -1133,7 +1126,7 @@ namespace Talmerex.VisualExpert.Engine.API
 
                     if (veShared != null)
                     {
-                        if (status == VESharedStatus.Trash.ToString())
+                        if (status == VESharedStatus.Deleted.ToString())
                         {
                             if (veShared.VESharedVEUserMaps != null && veShared.VESharedVEUserMaps.Count > 0)
                             {
@@ -1161,9 +1154,9 @@ namespace Talmerex.VisualExpert.Engine.API
                         {
                             veShared.SharedStatusEnum = (int)VESharedStatus.Deleted;
                         }
-                        else if (status == VESharedStatus.Private.ToString())
+                        else if (status == VESharedStatus.Available.ToString())
                         {
-                            veShared.SharedStatusEnum = (int)VESharedStatus.Private;
+                            veShared.SharedStatusEnum = (int)VESharedStatus.Available;
                         }
                     }
 
@@ -1242,7 +1235,7 @@ namespace Talmerex.VisualExpert.Engine.API
                 if (veShared is not null &&
                      veShared.CurrentUserSharedRole == VESharedRole.Owner &&
                      veShared is not null &&
-                     veShared.SharedStatus == VESharedStatus.Private &&
+                     veShared.SharedStatus == VESharedStatus.Available &&
                      veShared.LocationHash == locationHash)
                 {
                     veSharedUniqueId = veShared.UniqueId;

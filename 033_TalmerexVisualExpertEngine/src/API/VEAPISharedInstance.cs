@@ -5,11 +5,7 @@ using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Common.Model.Shared;
 using Talmerex.VisualExpert.Common.Tools;
 using Talmerex.VisualExpert.Engine.ADO;
-using Talmerex.VisualExpert.Engine.API.DTO;
-using Talmerex.VisualExpert.Engine.API.Tools.Helpers;
 using Talmerex.VisualExpert.Engine.Analysis;
-using Talmerex.VisualExpert.Engine.Repository.User;
-using Talmerex.VisualExpert.Engine.Security;
 using Talmerex.VisualExpert.Engine.Tools;
 using Talmerex.VisualExpert.Engine.Tools.Tracking;
 using Parlot.Fluent;
@@ -54,7 +50,7 @@ namespace Talmerex.VisualExpert.Engine.API
         {
             return HasAccess(
                 currentUserSharedRole,
-                VESharedRole.Editor,
+                VESharedRole.CanEdit,
                 VESharedRole.Owner
             );
         }

@@ -16,8 +16,6 @@ namespace Talmerex.VisualExpert.Engine.API
 {
     public sealed partial class VEAPITaskInstance
     {
-        public VEEngine Engine { get; }
-
         // Get Task List
         public async Task<VEPagedQueryResult<VETask>> GetTasksAsync(VETaskFilterScope? filterScope, VEPagedQueryRequest queryRequest, CancellationToken cancellationToken = default)
         {
@@ -173,7 +171,7 @@ namespace Talmerex.VisualExpert.Engine.API
                             task.VETaskLogs.Add(new VETaskLog
                             {
                                 TaskId = task.Id,
-                                OperationEnum = (int)VETaskOperationType.Status,
+                                OperationEnum = (int)VETaskOperationType.StatusChanged,
                                 OldTableIdOrEnum = task.StatusEnum,
                                 NewTableIdOrEnum = status,
                                 DataObj = new VECommentLogData
@@ -209,14 +207,14 @@ namespace Talmerex.VisualExpert.Engine.API
                     // changed tasks are sent together as one bulk event.
                     if (isSingleTask && updatedTaskDetails.Count == 1)
                     {
-                        this.Engine.Notification.TriggerEvent(VENotificationEventType.TaskInformationUpdated, updatedTaskDetails[0]);
+                        this.Engine.Notification.TriggerEvent(VENotificationEventType.Task_Changed, updatedTaskDetails[0]);
                     }
                     else if (updatedTaskDetails.Count > 1)
                     {
                         VEBulkTaskNotificationData taskData = new VEBulkTaskNotificationData
                         {
                             UpdatedTasks = updatedTaskDetails.ToList(),
-                            OperationType = VETaskOperationType.Status
+                            OperationType = VETaskOperationType.StatusChanged
                         };
 
                         // Bulk notifications go to the distinct assignees of the changed tasks;
@@ -227,7 +225,7 @@ namespace Talmerex.VisualExpert.Engine.API
                             .Distinct()
                             .ToList();
                             
-                        this.Engine.Notification.TriggerEvent(VENotificationEventType.TaskInformationUpdated, taskData, userIds: notifyUserId, className: "Bulk");
+                        this.Engine.Notification.TriggerEvent(VENotificationEventType.Task_Changed, taskData, userIds: notifyUserId, className: "Bulk");
                     }
                 }
             }
@@ -260,7 +258,7 @@ namespace Talmerex.VisualExpert.Engine.API
                             task.VETaskLogs.Add(new VETaskLog
                             {
                                 TaskId = task.Id,
-                                OperationEnum = (int)VETaskOperationType.Priority,
+                                OperationEnum = (int)VETaskOperationType.PriorityChanged,
                                 OldTableIdOrEnum = task.PriorityEnum,
                                 NewTableIdOrEnum = priority,
                                 OldValue = VETaskHelper.GetTaskPriority((VETaskPriority)task.PriorityEnum),
@@ -286,14 +284,14 @@ namespace Talmerex.VisualExpert.Engine.API
 
                         if (isSingleTask && updatedTaskDetails.Count == 1)
                         {
-                            this.Engine.Notification.TriggerEvent(VENotificationEventType.TaskInformationUpdated, updatedTaskDetails[0]);
+                            this.Engine.Notification.TriggerEvent(VENotificationEventType.Task_Changed, updatedTaskDetails[0]);
                         }
                         else if (updatedTaskDetails.Count > 1)
                         {
                             VEBulkTaskNotificationData taskData = new VEBulkTaskNotificationData
                             {
                                 UpdatedTasks = updatedTaskDetails,
-                                OperationType = VETaskOperationType.Priority
+                                OperationType = VETaskOperationType.PriorityChanged
                             };
 
                             List<int> notifyUserIds = updatedTaskDetails
@@ -302,7 +300,7 @@ namespace Talmerex.VisualExpert.Engine.API
                                 .Distinct()
                                 .ToList();
 
-                            this.Engine.Notification.TriggerEvent(VENotificationEventType.TaskInformationUpdated, taskData, userIds: notifyUserIds, className: "Bulk");
+                            this.Engine.Notification.TriggerEvent(VENotificationEventType.Task_Changed, taskData, userIds: notifyUserIds, className: "Bulk");
                         }
                     }
 
@@ -344,7 +342,7 @@ namespace Talmerex.VisualExpert.Engine.API
                         context.VETaskLogs.Add(new VETaskLog
                         {
                             TaskId = task.Id,
-                            OperationEnum = isAssignee ? (int)VETaskOperationType.Assignee : (int)VETaskOperationType.Reporter,
+                            OperationEnum = isAssignee ? (int)VETaskOperationType.AssignedChanged : (int)VETaskOperationType.ReporterChanged,
                             OldTableIdOrEnum = oldUserId,
                             NewTableIdOrEnum = userId,
                             OldValue = oldUser == null ? null : $"{oldUser.FirstName} {oldUser.LastName}".Trim(),
@@ -371,14 +369,14 @@ namespace Talmerex.VisualExpert.Engine.API
                 // The same single-versus-bulk rule applies as for status and priority.
                 if (isSingleTask && updatedTaskDetails.Count == 1)
                 {
-                    this.Engine.Notification.TriggerEvent(VENotificationEventType.TaskInformationUpdated, updatedTaskDetails[0]);
+                    this.Engine.Notification.TriggerEvent(VENotificationEventType.Task_Changed, updatedTaskDetails[0]);
                 }
                 else if (updatedTaskDetails.Count > 1)
                 {
                     VEBulkTaskNotificationData taskData = new VEBulkTaskNotificationData
                     {
                         UpdatedTasks = updatedTaskDetails,
-                        OperationType = isAssignee ? VETaskOperationType.Assignee : VETaskOperationType.Reporter
+                        OperationType = isAssignee ? VETaskOperationType.AssignedChanged : VETaskOperationType.ReporterChanged
                     };
 
                     // Bulk recipients are the assignees after the change, also when the reporter
@@ -389,7 +387,7 @@ namespace Talmerex.VisualExpert.Engine.API
                         .Distinct()
                         .ToList();
 
-                    this.Engine.Notification.TriggerEvent(VENotificationEventType.TaskInformationUpdated, taskData, userIds: notifyUserIds, className: "Bulk");
+                    this.Engine.Notification.TriggerEvent(VENotificationEventType.Task_Changed, taskData, userIds: notifyUserIds, className: "Bulk");
                 }
             }
         }

@@ -17,7 +17,6 @@ namespace Talmerex.VisualExpert.Engine.API
 {
     public sealed partial class VEAPITaskInstance
     {
-        public VEEngine Engine { get; }
         public async Task<VEPagedQueryResult<VEDiscussionThread>> GetTaskDiscussionsAsync(VEPagedQueryRequest queryRequest, int taskId, CancellationToken cancellationToken = default)
         {
             List<VEDiscussionThread> taskDiscussionThread = new List<VEDiscussionThread>();
@@ -238,7 +237,7 @@ ORDER BY LogDate DESC, Id DESC;
         {
             // Operation codes that aren't defined in the enum are shown as CREATE. The default
             // branch below is reached only by defined operations that have no case of their own.
-            VETaskOperationType operationType = Enum.IsDefined(typeof(VETaskOperationType), log.OperationEnum) ? (VETaskOperationType)log.OperationEnum : VETaskOperationType.CREATE;
+            VETaskOperationType operationType = Enum.IsDefined(typeof(VETaskOperationType), log.OperationEnum) ? (VETaskOperationType)log.OperationEnum : VETaskOperationType.Created;
 
             // A null LogBy is read as int.MinValue, so the lookup is given that value instead of a
             // missing id. The name is built from this user in every branch below.
@@ -251,7 +250,7 @@ ORDER BY LogDate DESC, Id DESC;
 
             switch (operationType)
             {
-                case VETaskOperationType.CREATE:
+                case VETaskOperationType.Created:
                     item = new VETaskHistoryItem
                     {
                         VETaskId = log.TaskId,
@@ -263,7 +262,7 @@ ORDER BY LogDate DESC, Id DESC;
                     };
                     break;
 
-                case VETaskOperationType.CHANGE_STATUS:
+                case VETaskOperationType.StatusChanged:
                     item = new VETaskHistoryItem
                     {
                         VETaskId = log.TaskId,
@@ -275,7 +274,7 @@ ORDER BY LogDate DESC, Id DESC;
                     };
                     break;
 
-                case VETaskOperationType.CHANGE_PRIORITY:
+                case VETaskOperationType.PriorityChanged:
                     item = new VETaskHistoryItem
                     {
                         VETaskId = log.TaskId,
@@ -287,7 +286,7 @@ ORDER BY LogDate DESC, Id DESC;
                     };
                     break;
 
-                case VETaskOperationType.CHANGE_REPORTER:
+                case VETaskOperationType.ReporterChanged:
                     // The stored text wins. Only when it is null or empty is the name resolved
                     // from the user id. If the user has no first or last name, the joined " " is
                     // whitespace, so the user name is used instead. For example, with FirstName ""
@@ -334,7 +333,7 @@ ORDER BY LogDate DESC, Id DESC;
                     };
                     break;
 
-                case VETaskOperationType.CHANGE_ASSIGNEE:
+                case VETaskOperationType.AssignedChanged:
                     // This follows the same name resolution as the reporter case above, applied to
                     // the old assignee.
                     oldPersonName = log.OldValue;
@@ -377,7 +376,7 @@ ORDER BY LogDate DESC, Id DESC;
                     };
                     break;
 
-                case VETaskOperationType.CHANGE_DUE_DATE:
+                case VETaskOperationType.DueDateChanged:
                     item = new VETaskHistoryItem
                     {
                         VETaskId = log.TaskId,

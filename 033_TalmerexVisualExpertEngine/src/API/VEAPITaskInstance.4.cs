@@ -3,7 +3,6 @@ using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Common.Model.Task;
 using Talmerex.VisualExpert.Engine.ADO;
 using Talmerex.VisualExpert.Engine.API.Common;
-using Talmerex.VisualExpert.Engine.Model;
 using Talmerex.VisualExpert.Engine.Tools;
 using System;
 using System.Collections.Generic;
@@ -21,8 +20,6 @@ namespace Talmerex.VisualExpert.Engine.API
     /// engine automation or integration workflows.</remarks>
     public sealed partial class VEAPITaskInstance
     {
-        public VEEngine Engine { get; }
-
         /// <summary>
         /// Gets a task by its new sequential TaskId from the project database.
         /// </summary>
@@ -119,7 +116,7 @@ namespace Talmerex.VisualExpert.Engine.API
                     {
                         // Raised only after SaveChanges succeeds. A failed save skips every
                         // notification.
-                        Engine.Notification.TriggerEvent<VETask>(VENotificationEventType.TaskDeleted, task);
+                        Engine.Notification.TriggerEvent<VETask>(VENotificationEventType.Task_Deleted, task);
                     }
                 }
             }
@@ -297,7 +294,7 @@ namespace Talmerex.VisualExpert.Engine.API
                 // Stays a relative root unless the session runs as Server, where an absolute web
                 // base URL is used.
                 string baseUrl = "/";
-                if (Engine.VESession?.ApplicationType == VEApplicationType.Server)
+                if (Engine.VESession?.ApplicationType == VEApplicationType.WebConsole)
                 {
                     baseUrl = Engine.GetVEWebBaseUrl();
                 }
@@ -308,7 +305,7 @@ namespace Talmerex.VisualExpert.Engine.API
 
                 switch (taskType)
                 {
-                    case VETaskType.DefectList:
+                    case VETaskType.Defect:
                         var defects = GetDefectList(task.Id);
                         foreach (var defect in defects)
                         {
@@ -327,7 +324,7 @@ namespace Talmerex.VisualExpert.Engine.API
                             {
                                 Title = $"{defect.Item.Type} - {defect.Item.FullName}",
                                 Description = defect.Item.Description ?? "",
-                                TaskLinkedType = VETaskLinkedType.Item,
+                                TaskLinkedType = VETaskLinkedType.Code,
                                 URL = $"{baseUrl}documentation/{projectId}/{analysisId}/complete?id={defect.Item.HierarchyId}"
                             };
                             linkedDefects.Add(itemItem);
@@ -336,20 +333,20 @@ namespace Talmerex.VisualExpert.Engine.API
                             {
                                 Title = defect.CodeRule.VERuleID + " : " + defect.CodeRule.Name,
                                 Description = defect.Item.Description ?? "",
-                                TaskLinkedType = VETaskLinkedType.Rule,
+                                TaskLinkedType = VETaskLinkedType.CodeRule,
                                 URL = $"{baseUrl}codeinspection/{projectId}/{analysisId}/rules/defects/{defect.CodeRule.VERuleID}?itemId={defect.Item.HierarchyId}"
                             };
                             linkedDefects.Add(codeRuleItem);
                         }
                         break;
                     // These task types currently produce no linked items.
-                    case VETaskType.Item:
+                    case VETaskType.TreeView:
                         break;
-                    case VETaskType.Requirement:
+                    case VETaskType.Enhancement:
                         break;
-                    case VETaskType.Methodology:
+                    case VETaskType.Other:
                         break;
-                    case VETaskType.Report:
+                    case VETaskType.Documentation:
                         break;
                     case VETaskType.Forecast:
                         break;
@@ -431,7 +428,7 @@ namespace Talmerex.VisualExpert.Engine.API
                             context.VETaskLogs.Add(new VETaskLog
                             {
                                 TaskId = task.Id,
-                                OperationEnum = (int)VETaskOperationType.ChangeExpectedDate,
+                                OperationEnum = (int)VETaskOperationType.DueDateChanged,
                                 OldValue = oldDueDate?.ToString("dd/MM/yyyy"),
                                 NewValue = expectedDate?.ToString("dd/MM/yyyy"),
                                 OldTableIdOrEnum = null,
@@ -453,7 +450,7 @@ namespace Talmerex.VisualExpert.Engine.API
                     // Trigger notifications: single → TaskUpdated, bulk → TaskUpdated with the "Bulk" variant
                     if (isSingleTask && updatedTaskDetails.Count == 1)
                     {
-                        Engine.Notification.TriggerEvent<VETask>(VENotificationEventType.TaskUpdated, updatedTaskDetails[0]);
+                        Engine.Notification.TriggerEvent<VETask>(VENotificationEventType.Task_Changed, updatedTaskDetails[0]);
                     }
                     else if (updatedTaskDetails.Count > 1)
                     {
@@ -461,7 +458,7 @@ namespace Talmerex.VisualExpert.Engine.API
                         VEBulkTaskNotificationData taskData = new VEBulkTaskNotificationData
                         {
                             UpdatedTasks = updatedTaskDetails.ToList(),
-                            OperationType = VETaskOperationType.ChangeExpectedDate
+                            OperationType = VETaskOperationType.DueDateChanged
                         };
 
                         // Each assignee appears once even if several of their tasks changed.
@@ -474,7 +471,7 @@ namespace Talmerex.VisualExpert.Engine.API
                         {
                             // The "Bulk" variant carries every changed task in one event instead
                             // of one event per task.
-                            Engine.Notification.TriggerEvent<VEBulkTaskNotificationData>(VENotificationEventType.TaskUpdated, taskData, userIds: notifyUserId, eventVariant: "Bulk");
+                            Engine.Notification.TriggerEvent<VEBulkTaskNotificationData>(VENotificationEventType.Task_Changed, taskData, userIds: notifyUserId, eventVariant: "Bulk");
                         }
                     }
                 }

@@ -16,7 +16,6 @@ namespace Talmerex.VisualExpert.Engine.API
 
     public sealed partial class VEAPITaskInstance
     {
-        public VEEngine Engine { get; }
         /// <summary>
         /// Assigns each selected defect to userId: defects with no task get a new Open task,
         /// defects with a task have it reassigned, and both get log entries. Any exception,
@@ -204,8 +203,8 @@ namespace Talmerex.VisualExpert.Engine.API
                 // A notification goes out only when an explicit user was given and at least one
                 // task changed. Defects that kept their own assignee notify nobody.
                 if (userId.HasValue && (createdTaskDetails.Count > 0 || updatedTaskDetails.Count > 0))
-                    Engine.Notification.TriggerEvent(VENotificationEventType.BulkTask_Assigned, taskData,
-                        VENotificationSeverity.Info, false, notifyUserId, "Bulk");
+                    Engine.Notification.TriggerEvent(VENotificationEventType.Task_Assigned, taskData,
+                        VENotificationSeverity.Information, false, notifyUserId, "Bulk");
             }
             catch (Exception ex)
             {

@@ -6,7 +6,6 @@ using System.Threading.Tasks;
 
 using Microsoft.EntityFrameworkCore;
 
-using Talmerex.VisualExpert.Common.Enumeration.Reporting;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Engine.ADO;
 using Talmerex.VisualExpert.Engine.Tools.Tracking;
@@ -40,7 +39,7 @@ public sealed partial class VEAPITaskInstance
                 context.VETaskLogs.Add(new VETaskLog
                 {
                     TaskId = task.Id,
-                    OperationEnum = (int)VERestLogOperationEnum.VETask_Update,
+                    OperationEnum = (int)VETaskOperationType.Updated,
                     LogDate = DateTime.UtcNow,
                     DataObj = new VECommentLogData { Comment = comment },
                     LogBy = currentUserId
@@ -77,7 +76,7 @@ public sealed partial class VEAPITaskInstance
                     {
                         DefectId = defect.Id,
                         AnalysisId = analysis?.Id,
-                        OperationEnum = (int)VERestLogOperationEnum.VEDefect_AssignTask,
+                        OperationEnum = (int)VEDefectOperationType.TaskUpdated,
                         OldValue = "No Task Associated",
                         NewValue = $"Created Task #{task.Id}",
                         NewTableIdOrEnum = task.Id,
@@ -94,7 +93,7 @@ public sealed partial class VEAPITaskInstance
 
                     // Fired right after the task's insert is saved, so it is raised even if a
                     // later save fails.
-                    Engine.Notification.TriggerEvent(VENotificationEventType.VETask_Created,
+                    Engine.Notification.TriggerEvent(VENotificationEventType.Task_Created,
                         task);
                     VETracking.Obs.AddEvent(VETrackingEventId.Software_Project_Execution_Step3_Task_Created,$"{task.Type}|{defect.CodeRuleId}");
                 }
@@ -114,7 +113,7 @@ public sealed partial class VEAPITaskInstance
                         context.VETaskLogs.Add(new VETaskLog
                         {
                             TaskId = task.Id,
-                            OperationEnum = (int)VERestLogOperationEnum.VETask_Update,
+                            OperationEnum = (int)VETaskOperationType.Updated,
                             LogDate = DateTime.UtcNow,
                             LogBy = currentUserId
                         });

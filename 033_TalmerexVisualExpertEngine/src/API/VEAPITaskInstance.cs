@@ -17,12 +17,12 @@ namespace Talmerex.VisualExpert.Engine.API
         /// <summary>
         /// Gets the list of TaskStatus considered as "in progress" (active).
         /// </summary>
-        public List<VETaskStatus> ActiveTaskStatus { get; private set; } = new List<VETaskStatus>() { VETaskStatus.New, VETaskStatus.Ongoing };
+        public List<VETaskStatus> ActiveTaskStatus { get; private set; } = new List<VETaskStatus>() { VETaskStatus.Open, VETaskStatus.InProgress };
 
         /// <summary>
         /// Gets the list of TaskStatus considered as "in progress" (active).
         /// </summary>
-        public List<int> ActiveTaskStatusEnums { get; private set; } = new List<int>() { (int)VETaskStatus.New, (int)VETaskStatus.Ongoing };
+        public List<int> ActiveTaskStatusEnums { get; private set; } = new List<int>() { (int)VETaskStatus.Open, (int)VETaskStatus.InProgress };
 
         /// <summary>
         /// Initializes a new instance of the <see cref="VEAPITaskInstance"/> class.

@@ -117,7 +117,7 @@ namespace Talmerex.VisualExpert.Engine.API
         public VEUserStatus CreateNewVEUser(string emailid, string userName, string firstName, string lastName, string password)
         {
             string encryptPass = VEPasswordEncryptionHelper.EncryptPassword(password);
-            Talmerex.VisualExpert.Engine.ADO.User user = CreateNewUser(VEUserType.Normal, emailid, emailid, userName, firstName, lastName, encryptPass);
+            Talmerex.VisualExpert.Engine.ADO.User user = CreateNewUser(VEUserType.VEUser, emailid, emailid, userName, firstName, lastName, encryptPass);
             return user.UserStatus;
         }
 
@@ -140,7 +140,7 @@ namespace Talmerex.VisualExpert.Engine.API
                     };
 
                     // Auto approve windows users and users of pre-approved domains.
-                    var userStatus = VEUserStatus.PendingForApproval;
+                    var userStatus = VEUserStatus.Pending;
                     if (userType == VEUserType.Windows)
                     {
                         userStatus = VEUserStatus.Approved;
@@ -181,13 +181,13 @@ namespace Talmerex.VisualExpert.Engine.API
                         // trigger notification events.
                         if (user.StatusEnum == (int)VEUserStatus.Approved)
                         {
-                            _engine.Notification.TriggerEvent(VENotificationEventType.SignUpSuccessful, user, VENotificationSeverity.Information, false, null);
-                            _engine.Notification.TriggerEvent(VENotificationEventType.Web_FirstTimeLogin, user, VENotificationSeverity.Information, false, null);
+                            _engine.Notification.TriggerEvent(VENotificationEventType.User_Registered, user, VENotificationSeverity.Information, false, null);
+                            _engine.Notification.TriggerEvent(VENotificationEventType.User_Welcome, user, VENotificationSeverity.Information, false, null);
                         }
-                        else if (user.StatusEnum == (int)VEUserStatus.PendingForApproval)
+                        else if (user.StatusEnum == (int)VEUserStatus.Pending)
                         {
-                            _engine.Notification.TriggerEvent(VENotificationEventType.SignUpPending, user, VENotificationSeverity.Information, false, null);
-                            _engine.Notification.TriggerEvent(VENotificationEventType.User_Signup, user, VENotificationSeverity.Information, false, null);
+                            _engine.Notification.TriggerEvent(VENotificationEventType.User_RegisteredButWatingForApproval, user, VENotificationSeverity.Information, false, null);
+                            _engine.Notification.TriggerEvent(VENotificationEventType.User_Registered, user, VENotificationSeverity.Information, false, null);
                         }
                     }
 
@@ -248,7 +248,7 @@ namespace Talmerex.VisualExpert.Engine.API
         {
             using (var context = new SonataMasterBaseEntities(_engine.MasterDatabaseEDMX))
             {
-                return context.Users.Where(user => user.UserTypeEnum == (int)VEUserType.AnonymousUser).FirstOrDefault();
+                return context.Users.Where(user => user.UserTypeEnum == (int)VEUserType.Anonymous).FirstOrDefault();
             }
         }
 
@@ -312,7 +312,7 @@ namespace Talmerex.VisualExpert.Engine.API
                 using (var context = new SonataMasterBaseEntities(_engine.MasterDatabaseEDMX))
                 {
                     var users = (from user in context.Users
-                                 where user.StatusEnum == (int)VEUserStatus.Approved && user.UserTypeEnum != (int)VEUserType.AnonymousUser
+                                 where user.StatusEnum == (int)VEUserStatus.Approved && user.UserTypeEnum != (int)VEUserType.Anonymous
                                  select user);
                     return users.ToList();
                 }
@@ -435,7 +435,7 @@ namespace Talmerex.VisualExpert.Engine.API
                         user.DataObject = new User.UserData(false) { UserId = user.Id, UserName = user.UserName, SecureTokens = new List<User.UserSecureToken>()};
                         user.StatusEnum = (int)VEUserStatus.Deleted;
                         context.SaveChanges();
-                        _engine.Notification.TriggerEvent(VENotificationEventType.UserDeactivation, user, VENotificationSeverity.Information, false, null);
+                        _engine.Notification.TriggerEvent(VENotificationEventType.User_Deactivated, user, VENotificationSeverity.Information, false, null);
                     }
                 }
 
@@ -622,7 +622,7 @@ namespace Talmerex.VisualExpert.Engine.API
             });
 
             var AllEvents = userPreferences
-                .Where(p => p.EventType != VENotificationEventType.Unknown)
+                .Where(p => p.EventType != VENotificationEventType.None)
                 .Select(p => new VENotificationEventSettings
                 {
                     EventType = p.EventType,
@@ -651,7 +651,7 @@ namespace Talmerex.VisualExpert.Engine.API
 
         private string GetEventName(VENotificationEventType eventType)
         {
-            if (eventType == VENotificationEventType.Unknown) return string.Empty;
+            if (eventType == VENotificationEventType.None) return string.Empty;
 
             var key = $"VEE_Notification_Event_{eventType}_Title";
 
@@ -660,7 +660,7 @@ namespace Talmerex.VisualExpert.Engine.API
 
         private string GetGroupName(VENotificationEventGroup group)
         {
-            if (group == VENotificationEventGroup.UnKnown) return string.Empty;
+            if (group == VENotificationEventGroup.All) return string.Empty;
 
             var key = $"VEE_Notification_Group_{group}_Title";
 
@@ -673,8 +673,8 @@ namespace Talmerex.VisualExpert.Engine.API
 
             VENotificationChannel channels = VENotificationChannel.None;
 
-            if (events.All(e => e.Channel.HasFlag(VENotificationChannel.App)))
-                channels |= VENotificationChannel.App;
+            if (events.All(e => e.Channel.HasFlag(VENotificationChannel.InApp)))
+                channels |= VENotificationChannel.InApp;
 
             if (events.All(e => e.Channel.HasFlag(VENotificationChannel.Email)))
                 channels |= VENotificationChannel.Email;
@@ -690,7 +690,7 @@ namespace Talmerex.VisualExpert.Engine.API
             if (node == null) return;
 
             // Dropbox notifications are not available in App.
-            if (node.EventGroup == VENotificationEventGroup.DropBox)
+            if (node.EventGroup == VENotificationEventGroup.Shared)
                 node.AvailableInApp = false;
             else
                 node.AvailableInApp = true;
@@ -701,7 +701,7 @@ namespace Talmerex.VisualExpert.Engine.API
                 node.AvailableInApp = parentNode.AvailableInApp;
             }
 
-            node.InApp = node.AvailableInApp ? node.Channel.HasFlag(VENotificationChannel.App) : false;
+            node.InApp = node.AvailableInApp ? node.Channel.HasFlag(VENotificationChannel.InApp) : false;
             node.Email = node.Channel.HasFlag(VENotificationChannel.Email);
             node.Popup = node.Channel.HasFlag(VENotificationChannel.Popup);
 
@@ -883,7 +883,7 @@ where proj.Id = @projectId";
                         LastName = string.Empty,
                         FirstName = string.Empty,
                         EmailId = string.Empty,
-                        UserTypeEnum = (int)VEUserType.AnonymousUser,
+                        UserTypeEnum = (int)VEUserType.Anonymous,
                         CreatedDate = DateTime.UtcNow,
                         StatusEnum = (int)VEUserStatus.Approved
                     };
@@ -1126,12 +1126,12 @@ where proj.Id = @projectId";
                     context.SaveChanges();
                     if (userStatus == VEUserStatus.Approved)
                     {
-                        _engine.Notification.TriggerEvent(VENotificationEventType.SignUpSuccessful, user, VENotificationSeverity.Information, false, null);
-                        _engine.Notification.TriggerEvent(VENotificationEventType.Web_FirstTimeLogin, user, VENotificationSeverity.Information, false, null);
+                        _engine.Notification.TriggerEvent(VENotificationEventType.User_Registered, user, VENotificationSeverity.Information, false, null);
+                        _engine.Notification.TriggerEvent(VENotificationEventType.User_Welcome, user, VENotificationSeverity.Information, false, null);
                     }
                     else if (userStatus == VEUserStatus.Rejected)
                     {
-                        _engine.Notification.TriggerEvent(VENotificationEventType.SignUpRejected, user, VENotificationSeverity.Information, false, null);
+                        _engine.Notification.TriggerEvent(VENotificationEventType.User_RegistrationRejected, user, VENotificationSeverity.Information, false, null);
                     }
                     return true;
                 }
@@ -1185,7 +1185,7 @@ where proj.Id = @projectId";
                     }
                     user.Password = encryptedPassword;
                     context.SaveChanges();
-                    _engine.Notification.TriggerEvent(VENotificationEventType.PasswordChanged, user, VENotificationSeverity.Information, false, new List<int> { user.Id });
+                    _engine.Notification.TriggerEvent(VENotificationEventType.Auth_PasswordChanged, user, VENotificationSeverity.Information, false, new List<int> { user.Id });
                     return true;
                 }
             }
@@ -1286,7 +1286,7 @@ where proj.Id = @projectId";
             {
                 using (var context = new SonataMasterBaseEntities(_engine.MasterDatabaseEDMX))
                 {
-                    var users = context.Users.Where(x => x.UserTypeEnum == (int) VEUserType.Normal).ToList();
+                    var users = context.Users.Where(x => x.UserTypeEnum == (int) VEUserType.VEUser).ToList();
                     foreach (var user in users)
                     {
                         var userData = user.DataObject;
@@ -1412,7 +1412,7 @@ where proj.Id = @projectId";
                 }
                 else
                 {
-                    allUsers = this.GetAllUsers().Where(u => u.UserType != VEUserType.AnonymousUser && !u.UserName.EqualsIgnoreCase("NT AUTHORITY\\NETWORK SERVICE")).OrderBy(x => x.CreatedDate).ToList();
+                    allUsers = this.GetAllUsers().Where(u => u.UserType != VEUserType.Anonymous && !u.UserName.EqualsIgnoreCase("NT AUTHORITY\\NETWORK SERVICE")).OrderBy(x => x.CreatedDate).ToList();
                 }
 
                 if (excludeDeletedUser)
@@ -1468,7 +1468,7 @@ where proj.Id = @projectId";
             try
             {
                 var currentUser = this.GetCurrentUser();
-                var allUsers = this.GetAllUsers().Where(u => u.UserType != VEUserType.AnonymousUser && !u.UserName.EqualsIgnoreCase("NT AUTHORITY\\NETWORK SERVICE")).OrderBy(x => x.CreatedDate).ToList();
+                var allUsers = this.GetAllUsers().Where(u => u.UserType != VEUserType.Anonymous && !u.UserName.EqualsIgnoreCase("NT AUTHORITY\\NETWORK SERVICE")).OrderBy(x => x.CreatedDate).ToList();
                 var deletedUsers = allUsers.Where(x => x.UserStatus == VEUserStatus.Deleted);
                 foreach (var dbuser in deletedUsers)
                 {
@@ -1533,7 +1533,7 @@ where proj.Id = @projectId";
                             user.Permissions.ForEach(p =>
                             {
                                 // Anonymous user will not have project authorities.
-                                if (p.IsCurrentUser || p.IsUserWithFullAccessControl || p.UserType == VEUserType.AnonymousUser)
+                                if (p.IsCurrentUser || p.IsUserWithFullAccessControl || p.UserType == VEUserType.Anonymous)
                                 {
                                     p.CanGrantRightsToOther = false;
                                 }
@@ -1542,7 +1542,7 @@ where proj.Id = @projectId";
                                     p.CanGrantRightsToOther = !p.IsOwner && currentVEUser.FullAccessControl;
                                 }
 
-                                if (p.UserType == VEUserType.AnonymousUser)
+                                if (p.UserType == VEUserType.Anonymous)
                                 {
                                     p.CanGrantRightsToOtherAndAnonymous = true;
                                 }
@@ -1577,7 +1577,7 @@ where proj.Id = @projectId";
 
                             user.Permissions.ForEach(p =>
                             {
-                                if (p.IsCurrentUser || p.IsUserWithFullAccessControl || p.UserType == VEUserType.AnonymousUser)
+                                if (p.IsCurrentUser || p.IsUserWithFullAccessControl || p.UserType == VEUserType.Anonymous)
                                 {
                                     p.CanGrantRightsToOther = false;
                                 }
@@ -1586,7 +1586,7 @@ where proj.Id = @projectId";
                                     p.CanGrantRightsToOther = !p.IsOwner && allowedAccessControl.Any(x=>x.ProjectId == p.ProjectId);
                                 }
 
-                                if (p.UserType == VEUserType.AnonymousUser)
+                                if (p.UserType == VEUserType.Anonymous)
                                 {
                                     p.CanGrantRightsToOtherAndAnonymous = true;
                                 }
@@ -1725,7 +1725,7 @@ where proj.Id = @projectId";
             {
                 using (var context = new SonataMasterBaseEntities(_engine.MasterDatabaseEDMX))
                 {
-                    users = context.UserProjects.Where(x => x.ProjectId == projectId && ((x.Rights & (int)VEAPIPermission.CanOpen) == (int)VEAPIPermission.CanOpen)).Select(x=> x.User).Where(x=> x.UserTypeEnum != (int)VEUserType.AnonymousUser && x.StatusEnum == (int)VEUserStatus.Approved).ToList();
+                    users = context.UserProjects.Where(x => x.ProjectId == projectId && ((x.Rights & (int)VEAPIPermission.CanOpen) == (int)VEAPIPermission.CanOpen)).Select(x=> x.User).Where(x=> x.UserTypeEnum != (int)VEUserType.Anonymous && x.StatusEnum == (int)VEUserStatus.Approved).ToList();
                 }
             }
             catch (Exception exception)

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Talmerex.VisualExpert.Common.Model.API;
 
 namespace Talmerex.VisualExpert.Engine.API
 {

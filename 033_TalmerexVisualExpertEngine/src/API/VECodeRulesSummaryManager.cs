@@ -7,7 +7,6 @@ using Microsoft.Data.SqlClient;
 using Talmerex.VisualExpert.Engine.Tools;
 using System.Data;
 using Talmerex.VisualExpert.VERuleEngine;
-using Talmerex.VisualExpert.Common.Query;
 using Talmerex.VisualExpert.Engine.Analysis;
 using Talmerex.VisualExpert.Engine.API.Common;
 using System.Data.Common;
@@ -59,9 +58,9 @@ namespace Talmerex.VisualExpert.Engine.API
                         // are bound only when ExecuteReader runs, which is why @TypeTotalLines and
                         // @TypeTotalComments can be added after their SQL is appended.
                         cmd.Parameters.Add(new SqlParameter("AnalyseId", analyseId));
-                        cmd.Parameters.Add(new SqlParameter("TypeHistoricalAnalysis", (int)VERuleEngine.VECodeRuleSummaryType.TotalIssues));
-                        cmd.Parameters.Add(new SqlParameter("TypeTechnicalDebt", (int)VERuleEngine.VECodeRuleSummaryType.TechnicalDebt));
-                        cmd.Parameters.Add(new SqlParameter("TypeRemediationCost", (int)VERuleEngine.VECodeRuleSummaryType.RemediationCost));
+                        cmd.Parameters.Add(new SqlParameter("TypeHistoricalAnalysis", (int)VERuleEngine.VECodeRuleSummaryType.IssuesHistoricalAnalysis));
+                        cmd.Parameters.Add(new SqlParameter("TypeTechnicalDebt", (int)VERuleEngine.VECodeRuleSummaryType.IssuesAnalysisTechnicalDebt));
+                        cmd.Parameters.Add(new SqlParameter("TypeRemediationCost", (int)VERuleEngine.VECodeRuleSummaryType.IssuesAnalysisRemediationCost));
                         cmd.Parameters.Add(new SqlParameter("AnalysisDate", (int)VERuleEngine.VECodeRuleSummaryType.AnalysisDate));
                         cmd.Parameters.Add(new SqlParameter("LanguageId", (int)velanguage));
                         StringBuilder query = new StringBuilder();
@@ -197,9 +196,9 @@ Where [AnalyseId]= {0}", analysis.Id);
                         using (SqlCommand cmd = connection.CreateCommand())
                         {
                             cmd.Parameters.Add(new SqlParameter("AnalyseId", analysis.Id));
-                            cmd.Parameters.Add(new SqlParameter("TypeHistoricalAnalysis", (int)VERuleEngine.VECodeRuleSummaryType.TotalIssues));
-                            cmd.Parameters.Add(new SqlParameter("TypeTechnicalDebt", (int)VERuleEngine.VECodeRuleSummaryType.TechnicalDebt));
-                            cmd.Parameters.Add(new SqlParameter("TypeRemediationCost", (int)VERuleEngine.VECodeRuleSummaryType.RemediationCost));
+                            cmd.Parameters.Add(new SqlParameter("TypeHistoricalAnalysis", (int)VERuleEngine.VECodeRuleSummaryType.IssuesHistoricalAnalysis));
+                            cmd.Parameters.Add(new SqlParameter("TypeTechnicalDebt", (int)VERuleEngine.VECodeRuleSummaryType.IssuesAnalysisTechnicalDebt));
+                            cmd.Parameters.Add(new SqlParameter("TypeRemediationCost", (int)VERuleEngine.VECodeRuleSummaryType.IssuesAnalysisRemediationCost));
                             cmd.Parameters.Add(new SqlParameter("AnalysisDate", (int)VERuleEngine.VECodeRuleSummaryType.AnalysisDate));
                             cmd.Parameters.Add(new SqlParameter("LanguageId", (int)velanguage));
                             // Same shape as the query in GetCodeRulesSummary, with @AnalyseId set
@@ -302,9 +301,9 @@ Where [AnalyseId]= {0}", analysis.Id);
                         using (SqlCommand cmd = connection.CreateCommand())
                         {
                             cmd.Parameters.Add(new SqlParameter("AnalyseId", analysis.Id));
-                            cmd.Parameters.Add(new SqlParameter("TypeHistoricalAnalysis", (int)VERuleEngine.VECodeRuleSummaryType.TotalIssues));
-                            cmd.Parameters.Add(new SqlParameter("TypeTechnicalDebt", (int)VERuleEngine.VECodeRuleSummaryType.TechnicalDebt));
-                            cmd.Parameters.Add(new SqlParameter("TypeRemediationCost", (int)VERuleEngine.VECodeRuleSummaryType.RemediationCost));
+                            cmd.Parameters.Add(new SqlParameter("TypeHistoricalAnalysis", (int)VERuleEngine.VECodeRuleSummaryType.IssuesHistoricalAnalysis));
+                            cmd.Parameters.Add(new SqlParameter("TypeTechnicalDebt", (int)VERuleEngine.VECodeRuleSummaryType.IssuesAnalysisTechnicalDebt));
+                            cmd.Parameters.Add(new SqlParameter("TypeRemediationCost", (int)VERuleEngine.VECodeRuleSummaryType.IssuesAnalysisRemediationCost));
                             cmd.Parameters.Add(new SqlParameter("AnalysisDate", (int)VERuleEngine.VECodeRuleSummaryType.AnalysisDate));
                             cmd.Parameters.Add(new SqlParameter("LanguageId", (int)velanguage));
                             // A null HierarchyId is sent as an empty string, which matches rows
@@ -366,9 +365,9 @@ Where [AnalyseId]= {0}", analysis.Id);
                     using (SqlCommand cmd = connection.CreateCommand())
                     {
                         cmd.Parameters.Add(new SqlParameter("AnalyseId", analyseId));
-                        cmd.Parameters.Add(new SqlParameter("TypeHistoricalAnalysis", (int)VERuleEngine.VECodeRuleSummaryType.TotalIssues));
-                        cmd.Parameters.Add(new SqlParameter("TypeTechnicalDebt", (int)VERuleEngine.VECodeRuleSummaryType.TechnicalDebt));
-                        cmd.Parameters.Add(new SqlParameter("TypeRemediationCost", (int)VERuleEngine.VECodeRuleSummaryType.RemediationCost));
+                        cmd.Parameters.Add(new SqlParameter("TypeHistoricalAnalysis", (int)VERuleEngine.VECodeRuleSummaryType.IssuesHistoricalAnalysis));
+                        cmd.Parameters.Add(new SqlParameter("TypeTechnicalDebt", (int)VERuleEngine.VECodeRuleSummaryType.IssuesAnalysisTechnicalDebt));
+                        cmd.Parameters.Add(new SqlParameter("TypeRemediationCost", (int)VERuleEngine.VECodeRuleSummaryType.IssuesAnalysisRemediationCost));
                         cmd.Parameters.Add(new SqlParameter("AnalysisDate", (int)VERuleEngine.VECodeRuleSummaryType.AnalysisDate));
                         cmd.Parameters.Add(new SqlParameter("LanguageId", (int)velanguage));
                         // The HierarchyId is passed as a parameter here. The write side formats
@@ -487,7 +486,7 @@ Where [AnalyseId]= {0}", analysis.Id);
             int analyseId = Convert.ToInt32(reader["AnalyseId"]);
             switch (veCodeRuleType)
             {
-                case VERuleEngine.VECodeRuleSummaryType.IssueType:
+                case VERuleEngine.VECodeRuleSummaryType.IssuesByType:
                     // Keys not among the VERuleType names are dropped. They add nothing to the
                     // dictionary or to the three totals.
                     if (veCodeRulesSummary.CodeRuleIssuesByType.TryGetValue(key, out VECodeRuleDetails veCodeRuleDetails))
@@ -511,13 +510,13 @@ Where [AnalyseId]= {0}", analysis.Id);
                         }
                     }
                     break;
-                case VERuleEngine.VECodeRuleSummaryType.Severity:
+                case VERuleEngine.VECodeRuleSummaryType.IssuesBySeverity:
                     if (veCodeRulesSummary.CodeRuleIssuesBySeverity.TryGetValue(key, out VECodeRuleDetails bySeverity))
                     {
                         bySeverity.ItemValue += value;
                     }
                     break;
-                case VERuleEngine.VECodeRuleSummaryType.TotalIssues:
+                case VERuleEngine.VECodeRuleSummaryType.IssuesHistoricalAnalysis:
                     // Only the current and previous analyses reach this method, so any other
                     // AnalyseId is the previous completed one.
                     if (analyseId != currentAnalysisId)
@@ -525,7 +524,7 @@ Where [AnalyseId]= {0}", analysis.Id);
                     else
                         veCodeRulesSummary.TotalIssues = value;
                     break;
-                case VERuleEngine.VECodeRuleSummaryType.TechnicalDebt:
+                case VERuleEngine.VECodeRuleSummaryType.IssuesAnalysisTechnicalDebt:
                     // The previous analysis's debt is summed across all its severity rows into one
                     // total. Example: 30 + 90 minutes gives 120. Current rows set the per-severity
                     // entry and add to the total.
@@ -545,7 +544,7 @@ Where [AnalyseId]= {0}", analysis.Id);
                         }
                     }
                     break;
-                case VERuleEngine.VECodeRuleSummaryType.TechnicalDebtPerIssue:
+                case VERuleEngine.VECodeRuleSummaryType.IssuesAnalysisTechnicalDebtByType:
                     // Per-category debt, per-category cost and the "actual values" rows are only
                     // kept for the current analysis. The read queries never fetch these types for
                     // the previous analysis anyway.
@@ -557,7 +556,7 @@ Where [AnalyseId]= {0}", analysis.Id);
                         }
                     }
                     break;
-                case VERuleEngine.VECodeRuleSummaryType.RemediationCost:
+                case VERuleEngine.VECodeRuleSummaryType.IssuesAnalysisRemediationCost:
                     // Same split as TechnicalDebt: the previous analysis is summed into one total,
                     // while current rows are kept per severity and summed into
                     // TotalRemediationCostMinutes.
@@ -574,7 +573,7 @@ Where [AnalyseId]= {0}", analysis.Id);
                         }
                     }
                     break;
-                case VERuleEngine.VECodeRuleSummaryType.RemediationCostPerIssue:
+                case VERuleEngine.VECodeRuleSummaryType.IssuesAnalysisRemediationCostByType:
 
                     if (analyseId == currentAnalysisId)
                     {
@@ -584,7 +583,7 @@ Where [AnalyseId]= {0}", analysis.Id);
                         }
                     }
                     break;
-                case VERuleEngine.VECodeRuleSummaryType.RemediationCostActualValuesBySeverityPerAnalysis:
+                case VERuleEngine.VECodeRuleSummaryType.ActualRemediationCostBySeverityPerAnalysis:
                     if (analyseId == currentAnalysisId)
                     {
                         if (veCodeRulesSummary.ActualValuesOfRemediationCostBySeverityPerAnalysis.TryGetValue(key, out VECodeRuleDetails byAnalysisRemediationCostBySeverity))
@@ -593,7 +592,7 @@ Where [AnalyseId]= {0}", analysis.Id);
                         }
                     }
                     break;
-                case VERuleEngine.VECodeRuleSummaryType.TechDebtActualValuesBySeverityPerAnalysis:
+                case VERuleEngine.VECodeRuleSummaryType.ActualTechnicalDebtBySeverityPerAnalysis:
                     if (analyseId == currentAnalysisId)
                     {
                         if (veCodeRulesSummary.ActualValuesOfTechnicalDebtBySeverityPerAnalysis.TryGetValue(key, out VECodeRuleDetails byAnalysisTechDebtBySeverity))
@@ -603,7 +602,7 @@ Where [AnalyseId]= {0}", analysis.Id);
                     }
                     break;
 
-                case VERuleEngine.VECodeRuleSummaryType.RemediationCostActualValuesNoOfIssuesPerSeverityPerAnalysis:
+                case VERuleEngine.VECodeRuleSummaryType.ActualNoOfIssuesInRemediationCostBySeverityPerAnalysis:
                     if (analyseId == currentAnalysisId)
                     {
                         if (veCodeRulesSummary.ActualValuesOfNoOfIssuesInRemediationCostBySeverityPerAnalysis.TryGetValue(key, out VECodeRuleDetails byNoOfIssuesRemediationCostBySeverity))
@@ -612,7 +611,7 @@ Where [AnalyseId]= {0}", analysis.Id);
                         }
                     }
                     break;
-                case VERuleEngine.VECodeRuleSummaryType.TechDebtActualValuesNoOfIssuesPerSeverityPerAnalysis:
+                case VERuleEngine.VECodeRuleSummaryType.ActualNoOfIssuesInTechnicalDebtBySeverityPerAnalysis:
                     if (analyseId == currentAnalysisId)
                     {
                         if (veCodeRulesSummary.ActualValuesOfNoOfIssuesInTechnicalDebtBySeverityPerAnalysis.TryGetValue(key, out VECodeRuleDetails byNoOfIssuesTechDebtBySeverity))
@@ -636,7 +635,7 @@ Where [AnalyseId]= {0}", analysis.Id);
                 case VERuleEngine.VECodeRuleSummaryType.TotalLines:
                     veCodeRulesSummary.TotalLines = value;
                     break;
-                case VERuleEngine.VECodeRuleSummaryType.CodeScore:
+                case VERuleEngine.VECodeRuleSummaryType.TotalScore:
                     veCodeRulesSummary.TotalScore = value;
                     break;
 
@@ -662,32 +661,32 @@ Where [AnalyseId]= {0}", analysis.Id);
                     {
                         // One parameter set serves every statement run on this command. SQL Server
                         // accepts declared parameters that a statement does not reference.
-                        cmd.Parameters.Add(new SqlParameter("VeLinkType", VELinkType.VEPlatformLink));
-                        cmd.Parameters.Add(new SqlParameter("VeItemType", VEItemType.VeCodeRule));
-                        cmd.Parameters.Add(new SqlParameter("VeAttributTypeCodeRuleCategory", VEAttributType.VeCodeRuleCategory));
-                        cmd.Parameters.Add(new SqlParameter("VeAttributTypeCodeRuleSeverity", VEAttributType.VeCodeRuleSeverity));
-                        cmd.Parameters.Add(new SqlParameter("VeAttributTypeCodeRuleTechDebt", VEAttributType.VeCodeRuleTechDebt));
-                        cmd.Parameters.Add(new SqlParameter("VeAttributTypeCodeRuleRemediationCost", VEAttributType.VeCodeRuleRemediationCost));
-                        cmd.Parameters.Add(new SqlParameter("PB_VETotalCommentedLines", VEAttributType.VEPBNbLinesComment));
-                        cmd.Parameters.Add(new SqlParameter("PB_VETotalLines", VEAttributType.VEPBNbLinesTotal));
-                        cmd.Parameters.Add(new SqlParameter("TS_VETotalCommentedLines", VEAttributType.VETSQLNbLinesComment));
-                        cmd.Parameters.Add(new SqlParameter("TS_VETotalLines", VEAttributType.VETSQLNbLinesTotal));
-                        cmd.Parameters.Add(new SqlParameter("PL_VETotalCommentedLines", VEAttributType.VEPLSQLNbLinesComment));
-                        cmd.Parameters.Add(new SqlParameter("PL_VETotalLines", VEAttributType.VEPLSQLNbLinesTotal));
-                        cmd.Parameters.Add(new SqlParameter("VeAttributTypeCodeRuleRanking", VEAttributType.VeCodeRuleRanking));
-                        cmd.Parameters.Add(new SqlParameter("PL_File", VEItemType.PlsqlFile));
-                        cmd.Parameters.Add(new SqlParameter("TS_File", VEItemType.TsqFile));
+                        cmd.Parameters.Add(new SqlParameter("VeLinkType", VELinkType.CodeRule));
+                        cmd.Parameters.Add(new SqlParameter("VeItemType", VEItemType.CodeRule));
+                        cmd.Parameters.Add(new SqlParameter("VeAttributTypeCodeRuleCategory", VEAttributeType.CodeRuleCategory));
+                        cmd.Parameters.Add(new SqlParameter("VeAttributTypeCodeRuleSeverity", VEAttributeType.CodeRuleSeverity));
+                        cmd.Parameters.Add(new SqlParameter("VeAttributTypeCodeRuleTechDebt", VEAttributeType.CodeRuleTechDebt));
+                        cmd.Parameters.Add(new SqlParameter("VeAttributTypeCodeRuleRemediationCost", VEAttributeType.CodeRuleRemediationCost));
+                        cmd.Parameters.Add(new SqlParameter("PB_VETotalCommentedLines", VEAttributeType.PB_TotalCommentedLines));
+                        cmd.Parameters.Add(new SqlParameter("PB_VETotalLines", VEAttributeType.PB_TotalLines));
+                        cmd.Parameters.Add(new SqlParameter("TS_VETotalCommentedLines", VEAttributeType.TS_TotalCommentedLines));
+                        cmd.Parameters.Add(new SqlParameter("TS_VETotalLines", VEAttributeType.TS_TotalLines));
+                        cmd.Parameters.Add(new SqlParameter("PL_VETotalCommentedLines", VEAttributeType.PL_TotalCommentedLines));
+                        cmd.Parameters.Add(new SqlParameter("PL_VETotalLines", VEAttributeType.PL_TotalLines));
+                        cmd.Parameters.Add(new SqlParameter("VeAttributTypeCodeRuleRanking", VEAttributeType.CodeRuleRanking));
+                        cmd.Parameters.Add(new SqlParameter("PL_File", VEItemType.PL_File));
+                        cmd.Parameters.Add(new SqlParameter("TS_File", VEItemType.TS_File));
                         // Item types whose line and comment attributes count toward PowerBuilder
                         // totals. The list is inlined as an IN list of enum integers, so only
                         // numbers enter the SQL text.
                         string vbType = $"({(int)VEItemType.Class}," +
                                         $"{(int)VEItemType.ClassInterface}," +
-                                        $"{(int)VEItemType.CSharpAssembly}," +
-                                        $"{(int)VEItemType.CSharpNamespace}," +
-                                        $"{(int)VEItemType.CSharpClass}," +
+                                        $"{(int)VEItemType.CS_Assembly}," +
+                                        $"{(int)VEItemType.CS_Namespace}," +
+                                        $"{(int)VEItemType.CS_Class}," +
                                         $"{(int)VEItemType.CSharpCompilationUnit}," +
-                                        $"{(int)VEItemType.CSharpInterface}," +
-                                        $"{(int)VEItemType.CSharpMethod}," +
+                                        $"{(int)VEItemType.CS_Interface}," +
+                                        $"{(int)VEItemType.CS_Method}," +
                                         $"{(int)VEItemType.VbProjectGroup}," +
                                         $"{(int)VEItemType.VisualBasicModule})";
 
@@ -697,7 +696,7 @@ Where [AnalyseId]= {0}", analysis.Id);
                         // builder into an empty string, which the execution loop skips.
                         bool isAnalyseDateDone = false;
 
-                        foreach (LineCounterScripting file in codeRuleAnalysisSettings.SourceCodeLanguages)
+                        foreach (VELanguage file in codeRuleAnalysisSettings.SourceCodeLanguages)
                         {
                             StringBuilder insertAllIssues = new StringBuilder(512);
                             StringBuilder insertAllIssuesByType = new StringBuilder(512);
@@ -722,7 +721,7 @@ Where [AnalyseId]= {0}", analysis.Id);
                             // parser filter. The line and comment builders stay empty here. Their
                             // statements become empty strings and are skipped, and the read side
                             // instead sums those totals from the per-language rows.
-                            if (file == LineCounterScripting.All)
+                            if (file == VELanguage.Unknown)
                             {
                                 pbTypeWhereclause = string.Empty;
                                 insertAllIssues.Append($"Insert into [dbo].[CodeRuleSummary] ([AnalyseId], [Type], [Key], [Value], [LanguageId])\r\n                                            select {{0}}, {{1}}, CAST('Analysis' AS varchar) + ISNULL(CAST({{0}} AS varchar), ''), count(vl.Id) as TotalIssues, {{2}} \r\n                                            from VeLink_{{0}} vl where vl.VeLinkType_Id = @VeLinkType");
@@ -731,7 +730,7 @@ Where [AnalyseId]= {0}", analysis.Id);
                             {
                                 switch (file)
                                 {
-                                    case LineCounterScripting.PowerBuilder:
+                                    case VELanguage.PowerBuilder:
                                         // The ParserId prefix limits rule items to the rules of
                                         // one language. The same fragment is appended to every
                                         // per-language statement below.
@@ -743,12 +742,12 @@ Where [AnalyseId]= {0}", analysis.Id);
                                         totalComments = $@" @PB_VETotalCommentedLines where vi.VeItemType_Id in {vbType};";
                                         totalLines = $@" @PB_VETotalLines where vi.VeItemType_Id in {vbType};";
                                         break;
-                                    case LineCounterScripting.TransactSql:
+                                    case VELanguage.SqlServer:
                                         pbTypeWhereclause = $@" and vi.ParserId like 'VETSQLRULE%'";
                                         totalComments = $@" @TS_VETotalCommentedLines where vi.VeItemType_Id =  @TS_File;";
                                         totalLines = $@" @TS_VETotalLines where vi.VeItemType_Id =  @TS_File;";
                                         break;
-                                    case LineCounterScripting.PlSql:
+                                    case VELanguage.Pl_Sql:
                                         pbTypeWhereclause = $@" and vi.ParserId like 'VEPLSQLRULE%'";
                                         totalComments = $@" @PL_VETotalCommentedLines where vi.VeItemType_Id =  @PL_File;";
                                         totalLines = $@" @PL_VETotalLines where vi.VeItemType_Id =  @PL_File;";
@@ -848,18 +847,18 @@ Where [AnalyseId]= {0}", analysis.Id);
 
                             // The insertion order only sets the order of the progress steps. Each
                             // statement is independent of the others.
-                            queries.Add(string.Format(insertAllIssuesByType.ToString(), codeRuleAnalysisSettings.AnalyseId, (int)VECodeRuleSummaryType.IssueType, (int)file));
-                            queries.Add(string.Format(insertAllIssuesBySeverity.ToString(), codeRuleAnalysisSettings.AnalyseId, (int)VECodeRuleSummaryType.Severity, (int)file));
-                            queries.Add(string.Format(insertAllIssues.ToString(), codeRuleAnalysisSettings.AnalyseId, (int)VECodeRuleSummaryType.TotalIssues, (int)file));
-                            queries.Add(string.Format(insertAllIssuesByTechDebt.ToString(), codeRuleAnalysisSettings.AnalyseId, (int)VECodeRuleSummaryType.TechnicalDebt, (int)file));
-                            queries.Add(string.Format(insertActualValuesOfRemediationCostBySeverity.ToString(), codeRuleAnalysisSettings.AnalyseId, (int)VECodeRuleSummaryType.RemediationCost, (int)file));
-                            queries.Add(string.Format(insertActualValuesOfRemediationCostPerIssue.ToString(), codeRuleAnalysisSettings.AnalyseId, (int)VECodeRuleSummaryType.RemediationCostActualValuesBySeverityPerAnalysis, (int)file));
-                            queries.Add(string.Format(insertActualValuesOfTechnicalDebtCostPerIssue.ToString(), codeRuleAnalysisSettings.AnalyseId, (int)VECodeRuleSummaryType.TechDebtActualValuesBySeverityPerAnalysis, (int)file));
-                            queries.Add(string.Format(insertActualValuesOfNoOfIssuesInRemediationCostByType.ToString(), codeRuleAnalysisSettings.AnalyseId, (int)VECodeRuleSummaryType.RemediationCostActualValuesNoOfIssuesPerSeverityPerAnalysis, (int)file));
-                            queries.Add(string.Format(insertActualValuesOfNoOfIssuesInTechDebtByType.ToString(), codeRuleAnalysisSettings.AnalyseId, (int)VECodeRuleSummaryType.TechDebtActualValuesNoOfIssuesPerSeverityPerAnalysis, (int)file));
-                            queries.Add(string.Format(insertAllIssuesByRemediationCost.ToString(), codeRuleAnalysisSettings.AnalyseId, (int)VECodeRuleSummaryType.TechnicalDebtPerIssue, (int)file));
-                            queries.Add(string.Format(insertRemediationCostByCategory.ToString(), codeRuleAnalysisSettings.AnalyseId, (int)VECodeRuleSummaryType.RemediationCostPerIssue, (int)file));
-                            queries.Add(string.Format(insertAllTotalScore.ToString(), codeRuleAnalysisSettings.AnalyseId, (int)VECodeRuleSummaryType.CodeScore, (int)file));
+                            queries.Add(string.Format(insertAllIssuesByType.ToString(), codeRuleAnalysisSettings.AnalyseId, (int)VECodeRuleSummaryType.IssuesByType, (int)file));
+                            queries.Add(string.Format(insertAllIssuesBySeverity.ToString(), codeRuleAnalysisSettings.AnalyseId, (int)VECodeRuleSummaryType.IssuesBySeverity, (int)file));
+                            queries.Add(string.Format(insertAllIssues.ToString(), codeRuleAnalysisSettings.AnalyseId, (int)VECodeRuleSummaryType.IssuesHistoricalAnalysis, (int)file));
+                            queries.Add(string.Format(insertAllIssuesByTechDebt.ToString(), codeRuleAnalysisSettings.AnalyseId, (int)VECodeRuleSummaryType.IssuesAnalysisTechnicalDebt, (int)file));
+                            queries.Add(string.Format(insertActualValuesOfRemediationCostBySeverity.ToString(), codeRuleAnalysisSettings.AnalyseId, (int)VECodeRuleSummaryType.IssuesAnalysisRemediationCost, (int)file));
+                            queries.Add(string.Format(insertActualValuesOfRemediationCostPerIssue.ToString(), codeRuleAnalysisSettings.AnalyseId, (int)VECodeRuleSummaryType.ActualRemediationCostBySeverityPerAnalysis, (int)file));
+                            queries.Add(string.Format(insertActualValuesOfTechnicalDebtCostPerIssue.ToString(), codeRuleAnalysisSettings.AnalyseId, (int)VECodeRuleSummaryType.ActualTechnicalDebtBySeverityPerAnalysis, (int)file));
+                            queries.Add(string.Format(insertActualValuesOfNoOfIssuesInRemediationCostByType.ToString(), codeRuleAnalysisSettings.AnalyseId, (int)VECodeRuleSummaryType.ActualNoOfIssuesInRemediationCostBySeverityPerAnalysis, (int)file));
+                            queries.Add(string.Format(insertActualValuesOfNoOfIssuesInTechDebtByType.ToString(), codeRuleAnalysisSettings.AnalyseId, (int)VECodeRuleSummaryType.ActualNoOfIssuesInTechnicalDebtBySeverityPerAnalysis, (int)file));
+                            queries.Add(string.Format(insertAllIssuesByRemediationCost.ToString(), codeRuleAnalysisSettings.AnalyseId, (int)VECodeRuleSummaryType.IssuesAnalysisTechnicalDebtByType, (int)file));
+                            queries.Add(string.Format(insertRemediationCostByCategory.ToString(), codeRuleAnalysisSettings.AnalyseId, (int)VECodeRuleSummaryType.IssuesAnalysisRemediationCostByType, (int)file));
+                            queries.Add(string.Format(insertAllTotalScore.ToString(), codeRuleAnalysisSettings.AnalyseId, (int)VECodeRuleSummaryType.TotalScore, (int)file));
                             // The analysis date template uses only {0} and {1}, so the language
                             // argument is not passed.
                             queries.Add(string.Format(insertAnalysisDate.ToString(), codeRuleAnalysisSettings.AnalyseId, (int)VECodeRuleSummaryType.AnalysisDate));
@@ -925,29 +924,29 @@ Where [AnalyseId]= {0}", analysis.Id);
                     connection.Open();
                     using (SqlCommand cmd = connection.CreateCommand())
                     {
-                        cmd.Parameters.Add(new SqlParameter("VeLinkType", VELinkType.VEPlatformLink));
-                        cmd.Parameters.Add(new SqlParameter("VeItemType", VEItemType.VeCodeRule));
-                        cmd.Parameters.Add(new SqlParameter("VeAttributTypeCodeRuleCategory", VEAttributType.VeCodeRuleCategory));
-                        cmd.Parameters.Add(new SqlParameter("VeAttributTypeCodeRuleSeverity", VEAttributType.VeCodeRuleSeverity));
-                        cmd.Parameters.Add(new SqlParameter("VeAttributTypeCodeRuleTechDebt", VEAttributType.VeCodeRuleTechDebt));
-                        cmd.Parameters.Add(new SqlParameter("VeAttributTypeCodeRuleRemediationCost", VEAttributType.VeCodeRuleRemediationCost));
-                        cmd.Parameters.Add(new SqlParameter("PB_VETotalCommentedLines", VEAttributType.VEPBNbLinesComment));
-                        cmd.Parameters.Add(new SqlParameter("PB_VETotalLines", VEAttributType.VEPBNbLinesTotal));
-                        cmd.Parameters.Add(new SqlParameter("TS_VETotalCommentedLines", VEAttributType.VETSQLNbLinesComment));
-                        cmd.Parameters.Add(new SqlParameter("TS_VETotalLines", VEAttributType.VETSQLNbLinesTotal));
-                        cmd.Parameters.Add(new SqlParameter("PL_VETotalCommentedLines", VEAttributType.VEPLSQLNbLinesComment));
-                        cmd.Parameters.Add(new SqlParameter("PL_VETotalLines", VEAttributType.VEPLSQLNbLinesTotal));
-                        cmd.Parameters.Add(new SqlParameter("VeAttributTypeCodeRuleRanking", VEAttributType.VeCodeRuleRanking));
-                        cmd.Parameters.Add(new SqlParameter("PL_File", VEItemType.PlsqlFile));
-                        cmd.Parameters.Add(new SqlParameter("TS_File", VEItemType.TsqFile));
+                        cmd.Parameters.Add(new SqlParameter("VeLinkType", VELinkType.CodeRule));
+                        cmd.Parameters.Add(new SqlParameter("VeItemType", VEItemType.CodeRule));
+                        cmd.Parameters.Add(new SqlParameter("VeAttributTypeCodeRuleCategory", VEAttributeType.CodeRuleCategory));
+                        cmd.Parameters.Add(new SqlParameter("VeAttributTypeCodeRuleSeverity", VEAttributeType.CodeRuleSeverity));
+                        cmd.Parameters.Add(new SqlParameter("VeAttributTypeCodeRuleTechDebt", VEAttributeType.CodeRuleTechDebt));
+                        cmd.Parameters.Add(new SqlParameter("VeAttributTypeCodeRuleRemediationCost", VEAttributeType.CodeRuleRemediationCost));
+                        cmd.Parameters.Add(new SqlParameter("PB_VETotalCommentedLines", VEAttributeType.PB_TotalCommentedLines));
+                        cmd.Parameters.Add(new SqlParameter("PB_VETotalLines", VEAttributeType.PB_TotalLines));
+                        cmd.Parameters.Add(new SqlParameter("TS_VETotalCommentedLines", VEAttributeType.TS_TotalCommentedLines));
+                        cmd.Parameters.Add(new SqlParameter("TS_VETotalLines", VEAttributeType.TS_TotalLines));
+                        cmd.Parameters.Add(new SqlParameter("PL_VETotalCommentedLines", VEAttributeType.PL_TotalCommentedLines));
+                        cmd.Parameters.Add(new SqlParameter("PL_VETotalLines", VEAttributeType.PL_TotalLines));
+                        cmd.Parameters.Add(new SqlParameter("VeAttributTypeCodeRuleRanking", VEAttributeType.CodeRuleRanking));
+                        cmd.Parameters.Add(new SqlParameter("PL_File", VEItemType.PL_File));
+                        cmd.Parameters.Add(new SqlParameter("TS_File", VEItemType.TS_File));
                         string vbType = $"({(int)VEItemType.Class}," +
                                 $"{(int)VEItemType.ClassInterface}," +
-                                $"{(int)VEItemType.CSharpAssembly}," +
-                                $"{(int)VEItemType.CSharpNamespace}," +
-                                $"{(int)VEItemType.CSharpClass}," +
+                                $"{(int)VEItemType.CS_Assembly}," +
+                                $"{(int)VEItemType.CS_Namespace}," +
+                                $"{(int)VEItemType.CS_Class}," +
                                 $"{(int)VEItemType.CSharpCompilationUnit}," +
-                                $"{(int)VEItemType.CSharpInterface}," +
-                                $"{(int)VEItemType.CSharpMethod}," +
+                                $"{(int)VEItemType.CS_Interface}," +
+                                $"{(int)VEItemType.CS_Method}," +
                                 $"{(int)VEItemType.VbProjectGroup}," +
                                 $"{(int)VEItemType.VisualBasicModule})";
 
@@ -963,11 +962,11 @@ Where [AnalyseId]= {0}", analysis.Id);
                                 language = 1;
                                 break;
                             //PL/SQL
-                            case VEItemType.SoftwareSystem:
+                            case VEItemType.PL_Application:
                                 language = 3;
                                 break;
                             //TSQL
-                            case VEItemType.TSQLServer:
+                            case VEItemType.TS_Application:
                                 language = 2;
                                 break;
                             default:
@@ -1126,18 +1125,18 @@ Where [AnalyseId]= {0}", analysis.Id);
                             // For types the read side sums (such as TechnicalDebt), one row per
                             // severity is written. Scalar types get one row per application and
                             // analysis.
-                            queries.Add(string.Format(insertAllIssuesByType.ToString(), codeRuleAnalysisSettings.AnalyseId, (int)VECodeRuleSummaryType.IssueType, language, applicationHID, sourceLocationId));
-                            queries.Add(string.Format(insertAllIssuesBySeverity.ToString(), codeRuleAnalysisSettings.AnalyseId, (int)VECodeRuleSummaryType.Severity, language, applicationHID, sourceLocationId));
-                            queries.Add(string.Format(insertAllIssues.ToString(), codeRuleAnalysisSettings.AnalyseId, (int)VECodeRuleSummaryType.TotalIssues, language, applicationHID, sourceLocationId));
-                            queries.Add(string.Format(insertAllIssuesByTechDebt.ToString(), codeRuleAnalysisSettings.AnalyseId, (int)VECodeRuleSummaryType.TechnicalDebt, language, applicationHID, sourceLocationId));
-                            queries.Add(string.Format(insertActualValuesOfRemediationCostBySeverity.ToString(), codeRuleAnalysisSettings.AnalyseId, (int)VECodeRuleSummaryType.RemediationCost, language, applicationHID, sourceLocationId));
-                            queries.Add(string.Format(insertAllIssuesByRemediationCost.ToString(), codeRuleAnalysisSettings.AnalyseId, (int)VECodeRuleSummaryType.TechnicalDebtPerIssue, language, applicationHID, sourceLocationId));
-                            queries.Add(string.Format(insertRemediationCostByCategory.ToString(), codeRuleAnalysisSettings.AnalyseId, (int)VECodeRuleSummaryType.RemediationCostPerIssue, language, applicationHID, sourceLocationId));
-                            queries.Add(string.Format(insertActualValuesOfRemediationCostPerIssue.ToString(), codeRuleAnalysisSettings.AnalyseId, (int)VECodeRuleSummaryType.RemediationCostActualValuesBySeverityPerAnalysis, language, applicationHID, sourceLocationId));
-                            queries.Add(string.Format(insertActualValuesOfTechnicalDebtCostPerIssue.ToString(), codeRuleAnalysisSettings.AnalyseId, (int)VECodeRuleSummaryType.TechDebtActualValuesBySeverityPerAnalysis, language, applicationHID, sourceLocationId));
-                            queries.Add(string.Format(insertActualValuesOfNoOfIssuesInRemediationCostByType.ToString(), codeRuleAnalysisSettings.AnalyseId, (int)VECodeRuleSummaryType.RemediationCostActualValuesNoOfIssuesPerSeverityPerAnalysis, language, applicationHID, sourceLocationId));
-                            queries.Add(string.Format(insertActualValuesOfNoOfIssuesInTechDebtByType.ToString(), codeRuleAnalysisSettings.AnalyseId, (int)VECodeRuleSummaryType.TechDebtActualValuesNoOfIssuesPerSeverityPerAnalysis, language, applicationHID, sourceLocationId));
-                            queries.Add(string.Format(insertAllTotalScore.ToString(), codeRuleAnalysisSettings.AnalyseId, (int)VECodeRuleSummaryType.CodeScore, language, applicationHID, sourceLocationId));
+                            queries.Add(string.Format(insertAllIssuesByType.ToString(), codeRuleAnalysisSettings.AnalyseId, (int)VECodeRuleSummaryType.IssuesByType, language, applicationHID, sourceLocationId));
+                            queries.Add(string.Format(insertAllIssuesBySeverity.ToString(), codeRuleAnalysisSettings.AnalyseId, (int)VECodeRuleSummaryType.IssuesBySeverity, language, applicationHID, sourceLocationId));
+                            queries.Add(string.Format(insertAllIssues.ToString(), codeRuleAnalysisSettings.AnalyseId, (int)VECodeRuleSummaryType.IssuesHistoricalAnalysis, language, applicationHID, sourceLocationId));
+                            queries.Add(string.Format(insertAllIssuesByTechDebt.ToString(), codeRuleAnalysisSettings.AnalyseId, (int)VECodeRuleSummaryType.IssuesAnalysisTechnicalDebt, language, applicationHID, sourceLocationId));
+                            queries.Add(string.Format(insertActualValuesOfRemediationCostBySeverity.ToString(), codeRuleAnalysisSettings.AnalyseId, (int)VECodeRuleSummaryType.IssuesAnalysisRemediationCost, language, applicationHID, sourceLocationId));
+                            queries.Add(string.Format(insertAllIssuesByRemediationCost.ToString(), codeRuleAnalysisSettings.AnalyseId, (int)VECodeRuleSummaryType.IssuesAnalysisTechnicalDebtByType, language, applicationHID, sourceLocationId));
+                            queries.Add(string.Format(insertRemediationCostByCategory.ToString(), codeRuleAnalysisSettings.AnalyseId, (int)VECodeRuleSummaryType.IssuesAnalysisRemediationCostByType, language, applicationHID, sourceLocationId));
+                            queries.Add(string.Format(insertActualValuesOfRemediationCostPerIssue.ToString(), codeRuleAnalysisSettings.AnalyseId, (int)VECodeRuleSummaryType.ActualRemediationCostBySeverityPerAnalysis, language, applicationHID, sourceLocationId));
+                            queries.Add(string.Format(insertActualValuesOfTechnicalDebtCostPerIssue.ToString(), codeRuleAnalysisSettings.AnalyseId, (int)VECodeRuleSummaryType.ActualTechnicalDebtBySeverityPerAnalysis, language, applicationHID, sourceLocationId));
+                            queries.Add(string.Format(insertActualValuesOfNoOfIssuesInRemediationCostByType.ToString(), codeRuleAnalysisSettings.AnalyseId, (int)VECodeRuleSummaryType.ActualNoOfIssuesInRemediationCostBySeverityPerAnalysis, language, applicationHID, sourceLocationId));
+                            queries.Add(string.Format(insertActualValuesOfNoOfIssuesInTechDebtByType.ToString(), codeRuleAnalysisSettings.AnalyseId, (int)VECodeRuleSummaryType.ActualNoOfIssuesInTechnicalDebtBySeverityPerAnalysis, language, applicationHID, sourceLocationId));
+                            queries.Add(string.Format(insertAllTotalScore.ToString(), codeRuleAnalysisSettings.AnalyseId, (int)VECodeRuleSummaryType.TotalScore, language, applicationHID, sourceLocationId));
                             queries.Add(string.Format(insertAnalysisDate.ToString(), codeRuleAnalysisSettings.AnalyseId, (int)VECodeRuleSummaryType.AnalysisDate, applicationHID, sourceLocationId));
                             queries.Add(string.Format(insertAllTotalCommentsA.ToString(), codeRuleAnalysisSettings.AnalyseId, (int)VECodeRuleSummaryType.TotalComments, language, applicationHID, sourceLocationId));
                             queries.Add(string.Format(insertAllTotalLinesA.ToString(), codeRuleAnalysisSettings.AnalyseId, (int)VECodeRuleSummaryType.TotalLines, language, applicationHID, sourceLocationId));

@@ -185,7 +185,7 @@ namespace Talmerex.VisualExpert.Engine.Analysis
             {
                 if (item.Value.PLServerResult != null)
                 {
-                    FillAnalysisResults(analysisResults, VELanguage.PlServer, item.Value.PLServerResult.Values);
+                    FillAnalysisResults(analysisResults, VELanguage.Pl_Sql, item.Value.PLServerResult.Values);
                 }
 
                 if (item.Value.SqlServerResult != null)

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Common.Model.DB;
-using Talmerex.VisualExpert.Common.pbl;
 using Talmerex.VisualExpert.Common.Tools;
 using Talmerex.VisualExpert.Engine.Tools;
 

@@ -5,7 +5,6 @@ using System.Globalization;
 using System.Linq;
 using System.Text;
 using System.Threading;
-using Talmerex.PACS.Track.Client;
 using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Engine.ADO;
@@ -362,7 +361,7 @@ namespace Talmerex.VisualExpert.Engine.Analysis
             #endregion
 
             #endregion
-            Engine.Notification.TriggerEvent(VENotificationEventType.NewAnalysis, analyse);
+            Engine.Notification.TriggerEvent(VENotificationEventType.Analysis_Started, analyse);
             CancelToken.ThrowIfCancellationRequested();
             try
             {
@@ -597,7 +596,7 @@ namespace Talmerex.VisualExpert.Engine.Analysis
                         });
                     }
 
-                    Engine.Notification.TriggerEvent(VENotificationEventType.AnalyseCompleted, analyse);
+                    Engine.Notification.TriggerEvent(VENotificationEventType.Analysis_Completed, analyse);
                 }
                 else if (unhandledExceptionStatus == Status.Aborted)
                 {
@@ -610,7 +609,7 @@ namespace Talmerex.VisualExpert.Engine.Analysis
                     info.Title = "Fatal error";
                     info.Title = "Fatal error occurred in analysis";
                     info.Status = TraceLevel.Error;
-                    Engine.Notification.TriggerEvent(VENotificationEventType.AnalyseFailed, analyse);
+                    Engine.Notification.TriggerEvent(VENotificationEventType.Analysis_Failed, analyse);
                 }
 
                 //write back ground event
@@ -802,9 +801,9 @@ namespace Talmerex.VisualExpert.Engine.Analysis
                 "Inserting PowerBuilder data...");
 
             PowerBuilderSetup powerBuilderSetup = new PowerBuilderSetup();
-            // VELanguage.None is always put in the language list, and so is each application's
+            // VELanguage.Unknown is always put in the language list, and so is each application's
             // language, each only once.
-            var language = (int)VELanguage.None;
+            var language = (int)VELanguage.Unknown;
             
             if (!codeRuleAnalysisSettings.SourceCodeLanguages.Contains(language)) codeRuleAnalysisSettings.SourceCodeLanguages.Add(language);
             foreach (SourceCodeLocation sc in appsSequence)
@@ -823,7 +822,7 @@ namespace Talmerex.VisualExpert.Engine.Analysis
 
                 pbSystemTypes = new VEItemRecorder();
                 pbSystemTypes.Children = new Dictionary<string, VEParserItemBase>();
-                pbSystemTypes.Type = VEItemType.PowerBuilderSystemObject;
+                pbSystemTypes.Type = VEItemType.PBSystemType;
                 pbSystemTypes.Name = "PowerBuilder System Objects";
                 pbSystemTypes.SourceCodeExtractedId = -1;
                 pbSystemTypes.ParserId = "PBL_BUILTIN_TYPE";
@@ -856,7 +855,7 @@ namespace Talmerex.VisualExpert.Engine.Analysis
             {
                 Name = "DLL Items",
                 ParserId = "DLLItems",
-                Type = VEItemType.Windows_DLLs,
+                Type = VEItemType.RootDll,
                 Children = new Dictionary<string, VEParserItemBase>(),
                 ApplicationId = 0
             };
@@ -869,7 +868,7 @@ namespace Talmerex.VisualExpert.Engine.Analysis
             {
                 Name = "Exception Root",
                 ParserId = "ExceptionRoot",
-                Type = VEItemType.ExceptionNode,
+                Type = VEItemType.ExceptionRoot,
                 Children = new Dictionary<string, VEParserItemBase>(),
                 ApplicationId = 0
             };
@@ -881,7 +880,7 @@ namespace Talmerex.VisualExpert.Engine.Analysis
             {
                 Name = "msg",
                 ParserId = exceptionRoot.ParserId + "|" + "MsgExceptionRoot",
-                Type = VEItemType.ExceptionMessageNode,
+                Type = VEItemType.ExceptionMsgRoot,
                 Children = new Dictionary<string, VEParserItemBase>(),
                 ApplicationId = 0
             };
@@ -899,7 +898,7 @@ namespace Talmerex.VisualExpert.Engine.Analysis
             sqlServerSetup.Scheme = "<No Schema>";
             sqlServerSetup.Server = "<No Server>";
             var sqlServerSystemType = new VETSQLSystemType();
-            sqlServerSystemType.Type = VEItemType.TSqlServerSystemObject;
+            sqlServerSystemType.Type = VEItemType.TS_SQL_SystemObject;
             sqlServerSystemType.Name = "TSQL System Objects";
             sqlServerSystemType.SourceCodeExtractedId = -1;
             sqlServerSystemType.ParserId = "TSQL_BUILTIN_TYPE";
@@ -909,7 +908,7 @@ namespace Talmerex.VisualExpert.Engine.Analysis
             {
                 // SQL Server, Oracle and generic SQL system types load with fixed versions: 10.0,
                 // 11.2 and 1.0.
-                var RootBuiltinType = (Dictionary<string, VETSQLSystemType>)vemanager.GetRootBuiltInType(VELanguage.TSQLServer, new Version(10, 0));
+                var RootBuiltinType = (Dictionary<string, VETSQLSystemType>)vemanager.GetRootBuiltInType(VELanguage.SqlServer, new Version(10, 0));
                 sqlServerSetup.SystemTypesRootNode = sqlServerSystemType;
                 sqlServerSetup.SystemTypes = RootBuiltinType;
                 VEParserItemBase tsqlobject = (sqlServerSetup.SystemTypes as Dictionary<string, VETSQLSystemType>)["tsqlobject"];
@@ -927,7 +926,7 @@ namespace Talmerex.VisualExpert.Engine.Analysis
 
             IVEProgressReporterHelper.SetProgress(progressReport.Secondary, 4, "Inserting PL/Sql Node");
             var oracleSystemType = new VEPLSQLSystemType();
-            oracleSystemType.Type = VEItemType.PLSqlSystemObject;
+            oracleSystemType.Type = VEItemType.PL_SQL_SystemObject;
             oracleSystemType.Name = "Oracle System Objects";
             oracleSystemType.SourceCodeExtractedId = -1;
             oracleSystemType.ParserId = "PLSQL_BUILTIN_TYPE";
@@ -937,7 +936,7 @@ namespace Talmerex.VisualExpert.Engine.Analysis
             CancelToken.ThrowIfCancellationRequested();
             using (var vemanager = new VEParserManagerV2(provider))
             {
-                var RootBuiltinType = (Dictionary<string, VEPLSQLSystemType>)vemanager.GetRootBuiltInType(VELanguage.PLSQL, new Version(11, 2));
+                var RootBuiltinType = (Dictionary<string, VEPLSQLSystemType>)vemanager.GetRootBuiltInType(VELanguage.Pl_Sql, new Version(11, 2));
                 oracleSetup.SystemTypesRootNode = oracleSystemType;
                 oracleSetup.SystemTypes = RootBuiltinType;
                 VEParserItemBase plsqlobject = (oracleSetup.SystemTypes as Dictionary<string, VEPLSQLSystemType>)["oracleobject"];
@@ -946,7 +945,7 @@ namespace Talmerex.VisualExpert.Engine.Analysis
             }
 
             var genericSQLSystemType = new VEGSQLSystemType();
-            genericSQLSystemType.Type = VEItemType.GSQLSystemObject;
+            genericSQLSystemType.Type = VEItemType.GenericSQLSystemObject;
             genericSQLSystemType.Name = "Generic SQL System Objects";
             genericSQLSystemType.SourceCodeExtractedId = -1;
             genericSQLSystemType.ParserId = "GSQL_BUILTIN_TYPE";
@@ -956,7 +955,7 @@ namespace Talmerex.VisualExpert.Engine.Analysis
             Dictionary<string, VEGSQLSystemType> genericSQLRootNode; 
             using (var vemanager = new VEParserManagerV2(provider))
             {
-                genericSQLRootNode = (Dictionary<string, VEGSQLSystemType>)vemanager.GetRootBuiltInType(VELanguage.GSQL, new Version(1, 0));
+                genericSQLRootNode = (Dictionary<string, VEGSQLSystemType>)vemanager.GetRootBuiltInType(VELanguage.GenericSQL, new Version(1, 0));
                 VEParserItemBase gsqlObject = genericSQLRootNode["GSQLobject"];
                 genericSQLSystemType.Children.Add(gsqlObject.ParserId, gsqlObject);
                 VEPowerBuilderItemExtensions.GenerateHierarchyId(gsqlObject, genericSQLSystemType.HierarchyId, 0);
@@ -977,9 +976,9 @@ namespace Talmerex.VisualExpert.Engine.Analysis
             var analysisSequence = new List<VELanguage>
             {
                 VELanguage.CSharp,
-                VELanguage.TSQLServer,
-                VELanguage.PLSQL,
-                VELanguage.GSQL,
+                VELanguage.SqlServer,
+                VELanguage.Pl_Sql,
+                VELanguage.GenericSQL,
                 VELanguage.PowerBuilder
             };
 
@@ -1014,8 +1013,8 @@ namespace Talmerex.VisualExpert.Engine.Analysis
             // them.
             analyzerSetup.ExceptionInfo.Exceptions.Add(new VEException
             {
-                ExceptionType = VEExceptionType.Message,
-                ExceptionItemType = VEExceptionItemType.VEPowerBuilderMethod,
+                ExceptionType = VEExceptionType.ShowMessage,
+                ExceptionItemType = VEExceptionItemType.SystemFunction,
                 ItemName = "messagebox",
                 Parameters = new List<string> { "2" },
                 ParentName = "PBBuiltInType!systemfunctions#F_messagebox",
@@ -1023,8 +1022,8 @@ namespace Talmerex.VisualExpert.Engine.Analysis
             });
             analyzerSetup.ExceptionInfo.Exceptions.Add(new VEException
             {
-                ExceptionType = VEExceptionType.Message,
-                ExceptionItemType = VEExceptionItemType.VEPowerBuilderAttribute,
+                ExceptionType = VEExceptionType.ShowMessage,
+                ExceptionItemType = VEExceptionItemType.SystemAttribute,
                 ItemName = "messageboxDataWindowAttributeException",
                 Parameters = new List<string> {"1"},
                 ParentName = "PBBuiltInType!powerobject",
@@ -1054,8 +1053,8 @@ namespace Talmerex.VisualExpert.Engine.Analysis
             DatabaseSuperRoot = new VEItemRecorder();
             DatabaseSuperRoot.Name = "Server";
             DatabaseSuperRoot.ParserId = "DBS";
-            DatabaseSuperRoot.Type = VEItemType.DatabaseServer;
-            DatabaseSuperRoot.DisplayIcon = VEDisplayIconType.DatabaseServer;
+            DatabaseSuperRoot.Type = VEItemType.DatabaseServersRootNode;
+            DatabaseSuperRoot.DisplayIcon = VEDisplayIconType.DatabaseServersRootNode;
             DatabaseSuperRoot.Children = new Dictionary<string, VEParserItemBase>();
             DatabaseSuperRoot.ApplicationId = 0;
             VEParserItemBaseExt.AddNode(DLLRoot, DatabaseSuperRoot);
@@ -1087,14 +1086,14 @@ namespace Talmerex.VisualExpert.Engine.Analysis
             if (appsSequence.Count == 2 &&
                 (appsSequence.TrueForAll(X => X.SourceCodeLocationRefSources.Count == 0)))
             {
-                if (appsSequence.Count(X => X.VELanguage == (int)VELanguage.PLSQL) > 0
+                if (appsSequence.Count(X => X.VELanguage == (int)VELanguage.Pl_Sql) > 0
                     && appsSequence.Count(X => X.VELanguage == (int)VELanguage.PowerBuilder) > 0)
 
                 {
                     // PowerBuilder2Oracle case
                     mixAppExists = true;
                 }
-                else if (appsSequence.Count(X => X.VELanguage == (int)VELanguage.TSQLServer) > 0
+                else if (appsSequence.Count(X => X.VELanguage == (int)VELanguage.SqlServer) > 0
                          && appsSequence.Count(X => X.VELanguage == (int)VELanguage.PowerBuilder) > 0)
                 {
                     // PowerBuilder2Server case
@@ -1114,18 +1113,18 @@ namespace Talmerex.VisualExpert.Engine.Analysis
                     // id goes into currentAppResult.
                     var mixApp = appsSequence.First(X => X.VELanguage == (int)VELanguage.PowerBuilder);
                     SourceCodeLocation plsqlApp;
-                    if (appsSequence.Any(X => X.VELanguage == (int)VELanguage.PLSQL))
+                    if (appsSequence.Any(X => X.VELanguage == (int)VELanguage.Pl_Sql))
                     {
                         // In the mixed case, approximate function resolution follows only the
                         // Oracle application's own setting.
-                        plsqlApp = appsSequence.First(X => X.VELanguage == (int)VELanguage.PLSQL);
+                        plsqlApp = appsSequence.First(X => X.VELanguage == (int)VELanguage.Pl_Sql);
                         analyzerSetup.OracleInfo.IsApproximateFunctionResolutionsEnabled = plsqlApp.Source.PLServerConf.IsEnableApproximateFunctionResolutions;
                     }
                     else
                     {
                         // When no Oracle application is present, the mixed partner is the SQL
                         // Server application, although the variable is still named plsqlApp.
-                        plsqlApp = appsSequence.First(X => X.VELanguage == (int)VELanguage.TSQLServer);
+                        plsqlApp = appsSequence.First(X => X.VELanguage == (int)VELanguage.SqlServer);
                     }
 
                     VEResultStorage mixResult = null;
@@ -1138,7 +1137,7 @@ namespace Talmerex.VisualExpert.Engine.Analysis
                 {
                     // In the normal path, approximate function resolution is switched on for every
                     // application as soon as any Oracle application enables it.
-                    bool IsSetApproximateFunctionResolutionEnabled = appsSequence.Any(X => X.VELanguage == (int) VELanguage.PLSQL &&
+                    bool IsSetApproximateFunctionResolutionEnabled = appsSequence.Any(X => X.VELanguage == (int) VELanguage.Pl_Sql &&
                                                                                            X.Source
                                                                                                .PLServerConf
                                                                                                .IsEnableApproximateFunctionResolutions);
@@ -1223,14 +1222,14 @@ namespace Talmerex.VisualExpert.Engine.Analysis
                             }
                             break;
 
-                        case VELanguage.PLSQL:
+                        case VELanguage.Pl_Sql:
                             if (totalLineOfCode > 6000)
                             {
                                 throw new InvalidOperationException(
                                     "PLSQL Sample project source code is modified. Stop processing further.");
                             }
                             break;
-                        case VELanguage.TSQLServer:
+                        case VELanguage.SqlServer:
                             if (totalLineOfCode > 5000)
                             {
                                 throw new InvalidOperationException(
@@ -1243,7 +1242,7 @@ namespace Talmerex.VisualExpert.Engine.Analysis
                 {
                     // For two applications the limit is 360000 lines either way; any pair without
                     // Oracle is treated as PowerBuilder plus SQL Server.
-                    if (apps.Any(x => x.VELanguage == VELanguage.PLSQL))
+                    if (apps.Any(x => x.VELanguage == VELanguage.Pl_Sql))
                     {
                         if (totalLineOfCode > 360000)
                         {
@@ -1328,7 +1327,7 @@ namespace Talmerex.VisualExpert.Engine.Analysis
                     break;
                 case VELanguage.Java:
                     break;
-                case VELanguage.PLSQL:
+                case VELanguage.Pl_Sql:
                     VEItemRecorder plsqlServerNode = AddPlServerNode(rootNodeAnalyse, provider, analyzeSetupInfo.OracleInfo,
                         VEParserItemBaseExt.GetAppId(appNodeRoot));
                     analyzeSetupInfo.OracleInfo.Applications.Add(plsqlServerNode.ParserId);
@@ -1342,7 +1341,7 @@ namespace Talmerex.VisualExpert.Engine.Analysis
                 case VELanguage.PowerBuilder:
                     // The PowerBuilder database dialect is overridden only when the location names
                     // one; otherwise the value from the previous application remains.
-                    if (currentSourceApp.DatabaseParserLanguage != VELanguage.None)
+                    if (currentSourceApp.DatabaseParserLanguage != VELanguage.Unknown)
                         analyzeSetupInfo.PowerBuilderInfo.DatabaseParserLanguage = currentSourceApp.DatabaseParserLanguage;
                     analyzeSetupInfo.PowerBuilderInfo.ApplicationRootBase = appNodeRoot;
                     analyzeSetupInfo.PowerBuilderInfo.VirtualItemRootNode = virtualNode;
@@ -1351,7 +1350,7 @@ namespace Talmerex.VisualExpert.Engine.Analysis
                     // not under the application node.
                     AddServerNode(DatabaseSuperRoot, provider, analyzeSetupInfo, VEParserItemBaseExt.GetAppId(appNodeRoot));
                     break;
-                case VELanguage.TSQLServer:
+                case VELanguage.SqlServer:
                     VEItemRecorder sqlServerNode = AddSqlServerNode(rootNodeAnalyse, provider,
                         analyzeSetupInfo.SqlServerInfo, VEParserItemBaseExt.GetAppId(appNodeRoot));
                     analyzeSetupInfo.SqlServerInfo.Applications.Add(sqlServerNode.ParserId);
@@ -1361,7 +1360,7 @@ namespace Talmerex.VisualExpert.Engine.Analysis
                     analyzeSetupInfo.OracleInfo.VirtualRootNode = analyzeSetupInfo.SqlServerInfo.VirtualRootNode;
                     analyzeSetupInfo.OracleInfo.FileSqlRoot = analyzeSetupInfo.SqlServerInfo.FileSqlRoot;
                     break;
-                case VELanguage.None:
+                case VELanguage.Unknown:
                 default:
                     break;
             }
@@ -1455,8 +1454,8 @@ namespace Talmerex.VisualExpert.Engine.Analysis
             {
                 Name = "Servers",
                 ParserId = "Servers_" + appId,
-                Type = VEItemType.SqlServerNode,
-                DisplayIcon = VEDisplayIconType.SqlServerNode,
+                Type = VEItemType.DatabaseServerRootNode,
+                DisplayIcon = VEDisplayIconType.DatabaseServerRootNode,
                 Children = new Dictionary<string, VEParserItemBase>(),
                 ApplicationId = appId
             };
@@ -1526,8 +1525,8 @@ namespace Talmerex.VisualExpert.Engine.Analysis
             {
                 Name = "SqlServers",
                 ParserId = "SqlServers_" + appId,
-                Type = VEItemType.SqlSqlServerNode,
-                DisplayIcon = VEDisplayIconType.SqlSqlServerNode,
+                Type = VEItemType.SqlServerRootNode,
+                DisplayIcon = VEDisplayIconType.SqlServerRootNode,
                 Children = new Dictionary<string, VEParserItemBase>(),
                 ApplicationId = appId
             };
@@ -1576,8 +1575,8 @@ namespace Talmerex.VisualExpert.Engine.Analysis
             {
                 Name = "Oracle",
                 ParserId = "Oracles_" + appId,
-                Type = VEItemType.OracleNode,
-                DisplayIcon = VEDisplayIconType.OracleNode,
+                Type = VEItemType.PlSqlServerRootNode,
+                DisplayIcon = VEDisplayIconType.PlSqlServerRootNode,
                 Children = new Dictionary<string, VEParserItemBase>(),
                 ApplicationId = appId
             };
@@ -1619,7 +1618,7 @@ namespace Talmerex.VisualExpert.Engine.Analysis
         {
             isGlobalCodeRulesEnabled = false;
             CancelToken.ThrowIfCancellationRequested();
-            VEItemRecorder codeRuleRootNode = CreateItem("Code Rule Items", "CodeRuleItems", VEItemType.CodeRuleRootNode);
+            VEItemRecorder codeRuleRootNode = CreateItem("Code Rule Items", "CodeRuleItems", VEItemType.CodeRuleRoot);
             // Rules are ordered by name, so tree order and the description count do not depend on
             // how the rules are loaded.
             var rules = VECodeRulesLoader.Instance.Rules.Values.OrderBy(x => x.Name);
@@ -1663,7 +1662,7 @@ namespace Talmerex.VisualExpert.Engine.Analysis
                 });
                 System.IO.File.WriteAllText(@"D:\Projects\Sonata\CodeRules\PB_Rules.txt", sb.ToString());
 
-                var plRules = rules.Where(x => x.VELanguage == VELanguage.PLSQL);
+                var plRules = rules.Where(x => x.VELanguage == VELanguage.Pl_Sql);
                 sb = new StringBuilder();                
                 plRules.ForEach(x =>
                 {
@@ -1672,7 +1671,7 @@ namespace Talmerex.VisualExpert.Engine.Analysis
 
                 System.IO.File.WriteAllText(@"D:\Projects\Sonata\CodeRules\PL_Rules.txt", sb.ToString());
 
-                var tSqlRules = rules.Where(x => x.VELanguage == VELanguage.TSQLServer);
+                var tSqlRules = rules.Where(x => x.VELanguage == VELanguage.SqlServer);
                 sb = new StringBuilder();
                 tSqlRules.ForEach(x =>
                 {
@@ -1753,11 +1752,11 @@ namespace Talmerex.VisualExpert.Engine.Analysis
                         ruleName += @" (PowerBuilder)";
                         break;
 
-                    case VELanguage.TSQLServer:
+                    case VELanguage.SqlServer:
                         ruleName += @" (SQL Server)";
                         break;
 
-                    case VELanguage.PLSQL:
+                    case VELanguage.Pl_Sql:
                         ruleName += @" (Oracle)";
                         break;                    
                 }
@@ -1786,10 +1785,10 @@ namespace Talmerex.VisualExpert.Engine.Analysis
                     case VELanguage.PowerBuilder:
                         languageFolder = POWER_BUILDER_FOLDER_HTML;
                         break;
-                    case VELanguage.PLSQL:
+                    case VELanguage.Pl_Sql:
                         languageFolder = ORACLE_FOLDER_HTML;
                         break;
-                    case VELanguage.TSQLServer:
+                    case VELanguage.SqlServer:
                         languageFolder = SQLSERVER_FOLDER_HTML;
                         break;
                     case VELanguage.CSharp:
@@ -1929,11 +1928,11 @@ namespace Talmerex.VisualExpert.Engine.Analysis
                             string pbFolder = currentLanguageFolder = Path.Combine(codeRuleHtmlFolder, POWER_BUILDER_FOLDER_HTML);
                             GenerateTablePage("PowerBuilder.php", pbFolder, "PowerBuilder <span class=\"hidden-xs\">Code</span> Rules", ruleGrouped.ToList());
                             break;
-                        case VELanguage.PLSQL:
+                        case VELanguage.Pl_Sql:
                             string plFolder = currentLanguageFolder = Path.Combine(codeRuleHtmlFolder, ORACLE_FOLDER_HTML);
                             GenerateTablePage("Oracle.php", plFolder, "Oracle <span class=\"hidden-xs\">Code</span> Rules", ruleGrouped.ToList());
                             break;
-                        case VELanguage.TSQLServer:
+                        case VELanguage.SqlServer:
                             string tsqlFolder = currentLanguageFolder = Path.Combine(codeRuleHtmlFolder, SQLSERVER_FOLDER_HTML);
                             GenerateTablePage("SqlServer.php", tsqlFolder, "SqlServer <span class=\"hidden-xs\">Code</span> Rules", ruleGrouped.ToList());
                             break;
@@ -2110,15 +2109,15 @@ namespace Talmerex.VisualExpert.Engine.Analysis
                             sourceCodeLanguage = "Power Builder Rules";
                             language = "Power Builder";
                             break;
-                        case VELanguage.TSQLServer:
+                        case VELanguage.SqlServer:
                             sourceCodeLanguage = "SqlServer Rules";
                             language = "SqlServer";
                             break;
-                        case VELanguage.PLSQL:
+                        case VELanguage.Pl_Sql:
                             sourceCodeLanguage = "Oracle Rules";
                             language = "Oracle";
                             break;
-                        case VELanguage.None:
+                        case VELanguage.Unknown:
                             break;
                         case VELanguage.CSharp:
                             break;
@@ -2230,7 +2229,7 @@ namespace Talmerex.VisualExpert.Engine.Analysis
 </div>
 </div>
 
-</div>", value[VELanguage.PowerBuilder], value[VELanguage.PLSQL], value[VELanguage.TSQLServer]);
+</div>", value[VELanguage.PowerBuilder], value[VELanguage.Pl_Sql], value[VELanguage.SqlServer]);
                 var htmlPath = Talmerex.VisualExpert.Common.Tools.VEFileSystemHelper.GetHTMLTemplateFolder();
                 var fileName = "EN.php";
                 var path = Path.Combine(htmlPath, fileName);
@@ -2262,15 +2261,15 @@ namespace Talmerex.VisualExpert.Engine.Analysis
                             sourceCodeLanguage = "Power Builder Rules";
                             language = "Power Builder";
                             break;
-                        case VELanguage.TSQLServer:
+                        case VELanguage.SqlServer:
                             sourceCodeLanguage = "SqlServer Rules";
                             language = "SqlServer";
                             break;
-                        case VELanguage.PLSQL:
+                        case VELanguage.Pl_Sql:
                             sourceCodeLanguage = "Oracle Rules";
                             language = "Oracle";
                             break;
-                        case VELanguage.None:
+                        case VELanguage.Unknown:
                             break;
                         case VELanguage.CSharp:
                             break;
@@ -2382,36 +2381,36 @@ namespace Talmerex.VisualExpert.Engine.Analysis
             {
                 Name = rule.Name,
                 ParserId = rule.VERuleID,
-                Type = VEItemType.CodeRuleNode,
+                Type = VEItemType.CodeRule,
                 Links = new List<VEParserLinkBase>(),
                 Description = rule.Description
             };
 
             SetCodeRuleItemAttribute(ruleNode, VEAttributeType.CodeRuleUniqueID, rule.VERuleID);
-            SetCodeRuleItemAttribute(ruleNode, VEAttributeType.CodeRuleVELanguage, rule.VELanguage.ToString());
+            SetCodeRuleItemAttribute(ruleNode, VEAttributeType.CodeRuleTargetLanguage, rule.VELanguage.ToString());
             SetCodeRuleItemAttribute(ruleNode, VEAttributeType.CodeRuleCategory, rule.Category.ToString());
-            SetCodeRuleItemAttribute(ruleNode, VEAttributeType.CodeRuleImpactLevel, rule.ImpactLevel.ToString());            
+            SetCodeRuleItemAttribute(ruleNode, VEAttributeType.CodeRuleSeverity, rule.ImpactLevel.ToString());            
             SetCodeRuleItemAttribute(ruleNode, VEAttributeType.CodeRuleTechDebt, rule.TechDebt.ToString());
             SetCodeRuleItemAttribute(ruleNode, VEAttributeType.CodeRuleRemediationCost, rule.RemediationCost.ToString());
             // The ranking is derived from category and severity; see CalculateRanking.
             SetCodeRuleItemAttribute(ruleNode, VEAttributeType.CodeRuleRanking, CalculateRanking(rule.Category, rule.ImpactLevel));
             var description = rule.GetHTMLDescriptionInformation();
-            SetCodeRuleItemAttribute(ruleNode, VEAttributeType.CodeRuleExplanation, description);            
+            SetCodeRuleItemAttribute(ruleNode, VEAttributeType.HtmlDescription, description);            
             switch (rule.VELanguage)
             {
-                case VELanguage.PLSQL:
-                    ruleNode.DisplayIcon = VEDisplayIconType.OracleCodeRule;
+                case VELanguage.Pl_Sql:
+                    ruleNode.DisplayIcon = VEDisplayIconType.PL_CodeRule;
                     break;
                 case VELanguage.PowerBuilder:
-                    ruleNode.DisplayIcon = VEDisplayIconType.PowerBuilderCodeRule;
+                    ruleNode.DisplayIcon = VEDisplayIconType.PBCodeRule;
                     break;
-                case VELanguage.TSQLServer:
-                    ruleNode.DisplayIcon = VEDisplayIconType.SQLServerCodeRule;
+                case VELanguage.SqlServer:
+                    ruleNode.DisplayIcon = VEDisplayIconType.TS_CodeRule;
                     break;
                 // Languages other than Oracle, PowerBuilder and SQL Server use the generic
                 // code-rule icon.
                 default:
-                    ruleNode.DisplayIcon = VEDisplayIconType.CodeRuleItems;
+                    ruleNode.DisplayIcon = VEDisplayIconType.CodeRule;
                     break;
             }
             return ruleNode;

@@ -98,7 +98,7 @@ internal static class VEParserItemBaseExt
             return recorder.ApplicationId;
         }
         var app = item.Attributes
-            .FirstOrDefault(X => X.AttributeType == VEAttributeType.VEItemAnalyzerApplicationId);
+            .FirstOrDefault(X => X.AttributeType == VEAttributeType.ApplicationId);
 
         if (app != null)
         {

@@ -65,7 +65,7 @@ namespace Talmerex.VisualExpert.Engine.Install
                 if (VEEditionTools.IsTrial)
                 {
                     initSQLServer = VEEditionTools.Language == VELanguage.SqlServer;
-                    initOracle = VEEditionTools.Language == VELanguage.Oracle;
+                    initOracle = VEEditionTools.Language == VELanguage.Pl_Sql;
                     initPowerBuilder = VEEditionTools.Language == VELanguage.PowerBuilder;
                 }
 
@@ -185,7 +185,7 @@ namespace Talmerex.VisualExpert.Engine.Install
 
                                     var entries1 = new List<EntryFileSystem>();
                                     entries1.Add(new EntryFileSystem(new DirectoryInfo(sampleForOraclePath)) { Mask = ".plsql,.veperf" });
-                                    var oracleSourceCodeLocation = new VESourceCodeLocationFileSystem("PL SAMPLE", entries1, VELanguage.Oracle)
+                                    var oracleSourceCodeLocation = new VESourceCodeLocationFileSystem("PL SAMPLE", entries1, VELanguage.Pl_Sql)
                                     {
                                         VersionStr = (new Version(11, 5)).ToString()
                                     };
@@ -255,7 +255,7 @@ namespace Talmerex.VisualExpert.Engine.Install
                                     // The Oracle location is added before the PB location. Its
                                     // returned location is needed for the reference created
                                     // afterwards.
-                                    var oracleSourceCodeLocation = new VESourceCodeLocationFileSystem("Oracle SAMPLE", entries1, VELanguage.Oracle)
+                                    var oracleSourceCodeLocation = new VESourceCodeLocationFileSystem("Oracle SAMPLE", entries1, VELanguage.Pl_Sql)
                                     {
                                         VersionStr = (new Version(11, 2)).ToString()
                                     };
@@ -275,7 +275,7 @@ namespace Talmerex.VisualExpert.Engine.Install
                                     };
                                     // SQL inside the PowerBuilder code is parsed as Oracle, to
                                     // match the referenced location.
-                                    powerbuilderSourceCodeLocation.DatabaseParserLanguage = VELanguage.Oracle;
+                                    powerbuilderSourceCodeLocation.DatabaseParserLanguage = VELanguage.Pl_Sql;
                                     powerbuilderSourceCodeLocation.PLServerConf.Schema = "VEUser";
                                     powerbuilderSourceCodeLocation.SqlServerConf.Schema = "VEUser";
 

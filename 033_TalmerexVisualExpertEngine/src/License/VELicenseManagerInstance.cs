@@ -9,10 +9,8 @@ using Talmerex.VisualExpert.Common.Tools;
 using Talmerex.VisualExpert.Engine.ADO;
 using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.Engine.Config;
-using Talmerex.VisualExpert.Engine.Exceptions;
 using Talmerex.VisualExpert.Engine.Tools;
 using Talmerex.VisualExpert.Licence;
-using Talmerex.VisualExpert.Notification.Email.Runtime;
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -65,7 +63,7 @@ namespace Talmerex.VisualExpert.Engine.License
 
             // Only Windows clients keep their session alive on a timer. Every 2 minutes it updates
             // UpdatedDate, so other instances do not treat the row as expired.
-            if (_engine.VESession.ApplicationType == VEApplicationType.Windows)
+            if (_engine.VESession.ApplicationType == VEApplicationType.WinConsole)
             {
                 var refreshInterval = new TimeSpan(0, VELicenseManagerInstance.VALIDATE_CURRENT_USER_INMIN, 0);
                 aTimer = new Timer(refreshInterval.TotalMilliseconds);
@@ -231,7 +229,7 @@ namespace Talmerex.VisualExpert.Engine.License
 
                 // Only default users are checked for removal. If their row has gone, for example
                 // after a web console kick, CurrentUserRemoved is raised instead of refreshing.
-                if (Engine.VESession.UserType == VEUserType.Default &&
+                if (Engine.VESession.UserType == VEUserType.Windows &&
                     IsCurrentActiveUsers(_currentUserId) == false)
                 {
                     if (this.CurrentUserRemoved != null)
@@ -390,9 +388,9 @@ namespace Talmerex.VisualExpert.Engine.License
                     if (this.Engine.CurrentProject.IsSample == false)
                     {
                         keyChecker.NeedPB = languages.Contains(VELanguage.PowerBuilder);
-                        keyChecker.NeedPL = languages.Contains(VELanguage.PlSql);
-                        keyChecker.NeedTS = languages.Contains(VELanguage.TSql);
-                        keyChecker.NeedDotnet = languages.Contains(VELanguage.Dotnet);
+                        keyChecker.NeedPL = languages.Contains(VELanguage.Pl_Sql);
+                        keyChecker.NeedTS = languages.Contains(VELanguage.SqlServer);
+                        keyChecker.NeedDotnet = languages.Contains(VELanguage.CSharp);
                     }
 
                     currentProjectLanguages = languages;
@@ -1307,7 +1305,7 @@ namespace Talmerex.VisualExpert.Engine.License
                         // The event type depends on whether the end date is still in the future,
                         // not on which reminder offset matched.
                         VENotificationEventType notificationEvent =
-                            endOfLicense > utcNow ? VENotificationEventType.LicenseReminder : VENotificationEventType.LicenseExpired;
+                            endOfLicense > utcNow ? VENotificationEventType.License_ExpiringSoon : VENotificationEventType.License_Expired;
 
                         //Get our next notification
                         DateTime? nextReminder = notificationDates
@@ -1631,7 +1629,7 @@ namespace Talmerex.VisualExpert.Engine.License
         /// Only call this method on successful AI calls to avoid abuse 
         /// of the developer user to request a new credit quote !
         /// </summary>
-        /// <return>VEAICreditQuoteStatus.QuoteRequested if the request is valid or any other status value otherwise</return>
+        /// <return>VEAICreditQuoteStatus.SUCCESS if the request is valid or any other status value otherwise</return>
         public VEAICreditQuoteStatus RequestVEAICreditQuote()
         {
             try
@@ -1669,7 +1667,7 @@ namespace Talmerex.VisualExpert.Engine.License
                             {
                                 VEAILicenseId = aiLicenseId,
                                 VEAIRepositoryID = veaiRepositoryId,
-                                RequestType = VEAILicenseRequestType.FREECREDIT,
+                                RequestType = VEAILicenseRequestType.Quotation,
                                 VELicenseInformation = visualExpertLicenseInformationRequest
                             };
 
@@ -1681,17 +1679,17 @@ namespace Talmerex.VisualExpert.Engine.License
                     this._engine.Repository.AddUpdateData("VEAILastCreditQuoteRequest",
                         DateTimeHelper.ConvertToStringInUniversalFormat(DateTime.UtcNow));
 
-                    return VEAICreditQuoteStatus.QuoteRequested;
+                    return VEAICreditQuoteStatus.SUCCESS;
                 }
                 else
                 {
-                    return VEAICreditQuoteStatus.AlreadyRequested;
+                    return VEAICreditQuoteStatus.ALREADY_EXISTS;
                 }
             }
             catch (Exception e)
             {
                 VETraceHelper.WriteException(e);
-                return VEAICreditQuoteStatus.RequestFailed;
+                return VEAICreditQuoteStatus.FAIL;
             }
         }
 

@@ -1,18 +1,9 @@
 using Microsoft.Data.SqlClient;
 using Newtonsoft.Json;
 using Talmerex.VisualExpert.Common.Model;
-using Talmerex.VisualExpert.Common.ServerCommunication;
 using Talmerex.VisualExpert.Common.Tools;
 using Talmerex.VisualExpert.Engine.API.Common;
-using Talmerex.VisualExpert.Engine.API.Configuration;
-using Talmerex.VisualExpert.Engine.API.Macros;
-using Talmerex.VisualExpert.Engine.API.Metamodel;
-using Talmerex.VisualExpert.Engine.API.Parsing.FuncDep;
-using Talmerex.VisualExpert.Engine.API.Vql;
-using Talmerex.VisualExpert.Engine.Db;
-using Talmerex.VisualExpert.Engine.Managers;
 using Talmerex.VisualExpert.Engine.Tools;
-using SoftTechnology.Tools;
 
 namespace Talmerex.VisualExpert.Engine.Macro;
 
@@ -365,7 +356,7 @@ public static partial class IVEMacroBaseExt
         // destination. CodeRuleToError is among them, so rule-violation links never appear here
         // and are read by GetAllCodeRuleItemsForVEItem instead.
         var veLinkTypes = new List<VELinkType> { VELinkType.Application_Relationship, VELinkType.DbcSource_Dbc_Link, VELinkType.Dbc_Link,
-            VELinkType.Program_Screen, VELinkType.CodeRuleToError};
+            VELinkType.Program_Screen, VELinkType.CodeRule};
         string linkTypes = string.Join(",", veLinkTypes.ConvertAll(x => (int)x));
 
         // LineNumber comes from the link, not from the item, so the same destination can appear
@@ -430,12 +421,12 @@ LEFT OUTER JOIN [dbo].[VeAttribute_{0}] as CodeRuleCategory WITH (NOLOCK) on VeI
 Where VeItem_1.Id ='{2}'
 ORDER BY Name";
 
-        select = string.Format(select, macro.ExecuteQueryContext.AnalyseId, (int)VELinkType.CodeRuleToError, EscapeSqlLiteral(veitem.HierarchyId), (int)VEAttributeType.CodeRule_Description, (int)VEAttributeType.CodeRule_Severity, (int)VEAttributeType.CodeRule_Category);
+        select = string.Format(select, macro.ExecuteQueryContext.AnalyseId, (int)VELinkType.CodeRule, EscapeSqlLiteral(veitem.HierarchyId), (int)VEAttributeType.HtmlDescription, (int)VEAttributeType.CodeRuleSeverity, (int)VEAttributeType.CodeRuleCategory);
 
         macro.CancelToken.ThrowIfCancellationRequested();
         // includeAttributes and the two attribute types make the severity and category columns get
         // mapped onto each item.
-        return VEMacroHelper.ExecuteQuery(macro.ExecuteQueryContext, conn: conn, sqlCommand: select, cancelToken: macro.CancelToken, cacheFlag: false, includeAttributes: true, attributeTypes: new[] { VEAttributeType.CodeRule_Severity, VEAttributeType.CodeRule_Category });
+        return VEMacroHelper.ExecuteQuery(macro.ExecuteQueryContext, conn: conn, sqlCommand: select, cancelToken: macro.CancelToken, cacheFlag: false, includeAttributes: true, attributeTypes: new[] { VEAttributeType.CodeRuleSeverity, VEAttributeType.CodeRuleCategory });
     }
 
     /// <summary>

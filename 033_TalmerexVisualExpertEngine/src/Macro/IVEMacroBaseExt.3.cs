@@ -118,7 +118,7 @@ ORDER BY Name";
                     VEItemType.Region,
                     VEItemType.CSharpOrVB,
                     VEItemType.VisualStudioSolution,
-                    VEItemType.AssemblyDll,
+                    VEItemType.CS_Assembly,
                     VEItemType.SourceForge,
                     VEItemType.Nuget,
                     VEItemType.PackagePython,

@@ -2,7 +2,6 @@ using Microsoft.Data.SqlClient;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Common.Tools;
 using Talmerex.VisualExpert.Engine.API.Common;
-using Talmerex.VisualExpert.Engine.Data.Helpers;
 using Talmerex.VisualExpert.Engine.Tools;
 using System;
 using System.Collections.Generic;
@@ -78,11 +77,11 @@ allCRUDlinks.VeLinkType_Id <> {4}
                 sql,
                 macro.ExecuteQueryContext.AnalyseId, // {0}
                 veitem.HierarchyId,  // {1}
-                (int)VELinkType.TableReads, //{2}
-                (int)VELinkType.CRUDLinkDWRetrieve, //{3}
-                (int)VELinkType.ColumnsInCRUDDWRetrieve, // {4}
+                (int)VELinkType.PBDWDBTable, //{2}
+                (int)VELinkType.PBDWREADReference, //{3}
+                (int)VELinkType.PBDWDBColumn, // {4}
                 (int)VEItemType.DWSection, // {5}
-                (int)VEItemType.DataWindowObject, // {6}
+                (int)VEItemType.PBDataWindow, // {6}
                 (int)VEItemType.MethodTable // {7}
                 );
 
@@ -289,7 +288,7 @@ allCRUDlinks.VeLinkType_Id <> {4}
                     where = " And VELinks.Source_Id.IsDescendantOf(@AppItemId) = 1 ";
                     args.Add(new SqlParameter("AppItemId", (object)appItem.HierarchyId ?? DBNull.Value));
                 }
-                else if (appItem.Type == VEItemType.Datawindow || appItem.Type == VEItemType.DatawindowSourceCode)
+                else if (appItem.Type == VEItemType.PBDataWindow || appItem.Type == VEItemType.DatawindowSourceCode)
                 {
                     where = " And (VELinks.Source_Id.IsDescendantOf(@AppItemId) = 1 or VELinks.Source_Id.IsDescendantOf(@ServerHid) = 1)";
                     // Datawindow items also accept sources under serverHid, so server-side callers
@@ -343,7 +342,7 @@ allCRUDlinks.VeLinkType_Id <> {4}
                     where = " And VELinks.Source_Id.IsDescendantOf(@AppItemId) = 1 ";
                     args.Add(new SqlParameter("AppItemId", (object)appItem.HierarchyId ?? DBNull.Value));
                 }
-                else if (appItem.Type == VEItemType.Datawindow || appItem.Type == VEItemType.DatawindowSourceCode)
+                else if (appItem.Type == VEItemType.PBDataWindow || appItem.Type == VEItemType.DatawindowSourceCode)
                 {
                     where = " And (VELinks.Source_Id.IsDescendantOf(@AppItemId) = 1 or VELinks.Source_Id.IsDescendantOf(@ServerHid) = 1)";
                     args.Add(new SqlParameter("AppItemId", (object)appItem.HierarchyId ?? DBNull.Value));

@@ -6,7 +6,6 @@ using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Common.Tools;
 using Talmerex.VisualExpert.Engine.API.Common;
-using Talmerex.VisualExpert.Engine.Query;
 using Talmerex.VisualExpert.Engine.Tools;
 
 namespace Talmerex.VisualExpert.Engine.Macro;

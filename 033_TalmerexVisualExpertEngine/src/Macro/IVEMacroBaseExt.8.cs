@@ -1,9 +1,7 @@
-using Talmerex.VisualExpert.API.Common;
 using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Engine.API;
 using Talmerex.VisualExpert.Engine.API.Common;
-using Talmerex.VisualExpert.Engine.API.Filter;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -149,8 +149,8 @@ allCRUDlinks.VeLinkType_Id <> {4}
         // two data window item types. {7} is the member variable type. {1} is not used in the
         // text. The range test depends on the enum values between select and truncate being
         // contiguous.
-        req = string.Format(req, macro.ExecuteQueryContext.AnalyseId, veitem.HierarchyId, (int)VELinkType.VEREVersion2_Table_Select, (int)VELinkType.VEREVersion2_Table_Truncate,
-            (int)VELinkType.VEREVersion2_Table_Update, (int)VEItemType.Service_UI_DataWindow, (int)VEItemType.Service_UI_dotNet_AspNetWinForms_DataWindow, (int)VEItemType.MemberVariable);
+        req = string.Format(req, macro.ExecuteQueryContext.AnalyseId, veitem.HierarchyId, (int)VELinkType.PBDWREADReference, (int)VELinkType.PBDWDELETEReference,
+            (int)VELinkType.PBDWUPDATEReference, (int)VEItemType.Service_UI_DataWindow, (int)VEItemType.Service_UI_dotNet_AspNetWinForms_DataWindow, (int)VEItemType.MemberVariable);
         macro.CancelToken.ThrowIfCancellationRequested();
 
         using SqlCommand sqlCmd = new(req, conn);

@@ -154,7 +154,7 @@ public static partial class IVEMacroBaseExt
                             JOIN [dbo].[VeLink_{0}] as VELinks WITH (NOLOCK) on VeItem.Id = VELinks.Source_Id and (VELinks.VeLinkType_Id <> {2} or VELinks.SourceCodeExtracted_Id > 0)
                             Where VELinks.Destination_Id = @VeItemId 
                             Order by VeItemType_Id";
-        req = string.Format(req, macro.ExecuteQueryContext.AnalyseId, veitem.HierarchyId, (int)VELinkType.InternaltypeReferenceDeclaration);
+        req = string.Format(req, macro.ExecuteQueryContext.AnalyseId, veitem.HierarchyId, (int)VELinkType.PBDataType);
         macro.CancelToken.ThrowIfCancellationRequested();
         return VEMacroHelper.ExecuteQuery(macro.ExecuteQueryContext, conn, req, macro.CancelToken, false, new SqlParameter("VeItemId", veitem.HierarchyId));
     }

@@ -1,6 +1,5 @@
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Engine.API.Common;
-using Talmerex.VisualExpert.Engine.Properties;
 using System.Collections.Generic;
 
 namespace Talmerex.VisualExpert.Engine.Macro

@@ -5,7 +5,6 @@ using Talmerex.VisualExpert.Common.Language;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Common.Tools;
 using Talmerex.VisualExpert.Engine.API.Common;
-using Talmerex.VisualExpert.Engine.BLL;
 using Talmerex.VisualExpert.Engine.Macro.Options;
 using Talmerex.VisualExpert.Engine.Macro.Parameters;
 using Talmerex.VisualExpert.Engine.Tools;
@@ -138,7 +137,7 @@ namespace Talmerex.VisualExpert.Engine.Macro
 
         private string _description = string.Empty;
 
-        private VEMacroType _macroType = VEMacroType.Unknow;
+        private VEMacroType _macroType = VEMacroType.Generic;
         private string _id = string.Empty;
         private string _name = string.Empty;
         protected Dictionary<string, DocumentationResultItem> cachingMacroResult = new Dictionary<string, DocumentationResultItem>();
@@ -193,33 +192,33 @@ namespace Talmerex.VisualExpert.Engine.Macro
         public bool ShowIfEmptyResult { get; set; }
         private void PopulateMacroGroupName()
         {
-            System.Resources.ResourceManager rmEngl = GetResourceManager(UserLanguage.English);
-            if (globalizationMacros.ContainsKey(UserLanguage.English))
+            System.Resources.ResourceManager rmEngl = GetResourceManager(UserLanguage.EN);
+            if (globalizationMacros.ContainsKey(UserLanguage.EN))
             {
-                MacroGlobalization englishMacro = globalizationMacros[UserLanguage.English];
+                MacroGlobalization englishMacro = globalizationMacros[UserLanguage.EN];
                 englishMacro.GroupName = rmEngl.GetString("VEM_" + Convert.ToString(this.MacroType) + "_MacroType");
             }
 
-            System.Resources.ResourceManager rmFr = GetResourceManager(UserLanguage.French);
+            System.Resources.ResourceManager rmFr = GetResourceManager(UserLanguage.FR);
 
-            if (globalizationMacros.ContainsKey(UserLanguage.French))
+            if (globalizationMacros.ContainsKey(UserLanguage.FR))
             {
-                MacroGlobalization frenchMacro = globalizationMacros[UserLanguage.French];
+                MacroGlobalization frenchMacro = globalizationMacros[UserLanguage.FR];
                 frenchMacro.GroupName = rmFr.GetString("VEM_" + Convert.ToString(this.MacroType) + "_MacroType");
             }
 
-            System.Resources.ResourceManager rmJp = GetResourceManager(UserLanguage.Japanese);
+            System.Resources.ResourceManager rmJp = GetResourceManager(UserLanguage.JA);
 
-            if (globalizationMacros.ContainsKey(UserLanguage.Japanese))
+            if (globalizationMacros.ContainsKey(UserLanguage.JA))
             {
-                MacroGlobalization japaneseMacro = globalizationMacros[UserLanguage.Japanese];
+                MacroGlobalization japaneseMacro = globalizationMacros[UserLanguage.JA];
                 japaneseMacro.GroupName = rmJp.GetString("VEM_" + Convert.ToString(this.MacroType) + "_MacroType");
             }
 
-            System.Resources.ResourceManager rmSp = GetResourceManager(UserLanguage.Spanish);
-            if (globalizationMacros.ContainsKey(UserLanguage.Spanish))
+            System.Resources.ResourceManager rmSp = GetResourceManager(UserLanguage.ES);
+            if (globalizationMacros.ContainsKey(UserLanguage.ES))
             {
-                MacroGlobalization spanishMacro = globalizationMacros[UserLanguage.Spanish];
+                MacroGlobalization spanishMacro = globalizationMacros[UserLanguage.ES];
                 spanishMacro.GroupName = rmSp.GetString("VEM_" + Convert.ToString(this.MacroType) + "_MacroType");
             }
         }
@@ -229,19 +228,19 @@ namespace Talmerex.VisualExpert.Engine.Macro
             System.Resources.ResourceManager rm = null;
             switch (userLanguage)
             {
-                case (UserLanguage.English):
+                case (UserLanguage.EN):
                     rm = new System.Resources.ResourceManager("Talmerex.VisualExpert.Engine.LanguageTranslationResources.EnglishTranslation", typeof(Talmerex.VisualExpert.Engine.LanguageTranslationResources.EnglishTranslation).Assembly);
                     break;
 
-                case (UserLanguage.French):
+                case (UserLanguage.FR):
                     rm = new System.Resources.ResourceManager("Talmerex.VisualExpert.Engine.LanguageTranslationResources.FrenchTranslation", typeof(Talmerex.VisualExpert.Engine.LanguageTranslationResources.FrenchTranslation).Assembly);
                     break;
 
-                case (UserLanguage.Japanese):
+                case (UserLanguage.JA):
                     rm = new System.Resources.ResourceManager("Talmerex.VisualExpert.Engine.LanguageTranslationResources.JapaneseTranslation", typeof(Talmerex.VisualExpert.Engine.LanguageTranslationResources.JapaneseTranslation).Assembly);
                     break;
 
-                case (UserLanguage.Spanish):
+                case (UserLanguage.ES):
                     rm = new System.Resources.ResourceManager("Talmerex.VisualExpert.Engine.LanguageTranslationResources.SpanishTranslation", typeof(Talmerex.VisualExpert.Engine.LanguageTranslationResources.SpanishTranslation).Assembly);
                     break;
             }
@@ -253,28 +252,28 @@ namespace Talmerex.VisualExpert.Engine.Macro
             switch (VEUserLanguage.CurrentLanguage)
             {
                   
-                    case (UserLanguage.English):
+                    case (UserLanguage.EN):
                     {
                         System.Resources.ResourceManager rm;
                         rm = new System.Resources.ResourceManager("Talmerex.VisualExpert.Engine.LanguageTranslationResources.EnglishTranslation", typeof(Talmerex.VisualExpert.Engine.LanguageTranslationResources.EnglishTranslation).Assembly);
                         GroupName = rm.GetString("VEM_" + Convert.ToString(this.MacroType) + "_MacroType");
                         break;
                     }
-                case (UserLanguage.French):
+                case (UserLanguage.FR):
                     {
                         System.Resources.ResourceManager rm;
                         rm = new System.Resources.ResourceManager("Talmerex.VisualExpert.Engine.LanguageTranslationResources.FrenchTranslation", typeof(Talmerex.VisualExpert.Engine.LanguageTranslationResources.FrenchTranslation).Assembly);
                         GroupName = rm.GetString("VEM_" + Convert.ToString(this.MacroType) + "_MacroType");
                         break;
                     }
-                case (UserLanguage.Japanese):
+                case (UserLanguage.JA):
                     {
                         System.Resources.ResourceManager rm;
                         rm = new System.Resources.ResourceManager("Talmerex.VisualExpert.Engine.LanguageTranslationResources.JapaneseTranslation", typeof(Talmerex.VisualExpert.Engine.LanguageTranslationResources.JapaneseTranslation).Assembly);
                         GroupName = rm.GetString("VEM_" + Convert.ToString(this.MacroType) + "_MacroType");
                         break;
                     }
-                case (UserLanguage.Spanish):
+                case (UserLanguage.ES):
                     {
                         System.Resources.ResourceManager rm;
                         rm = new System.Resources.ResourceManager("Talmerex.VisualExpert.Engine.LanguageTranslationResources.SpanishTranslation", typeof(Talmerex.VisualExpert.Engine.LanguageTranslationResources.SpanishTranslation).Assembly);
@@ -322,12 +321,12 @@ namespace Talmerex.VisualExpert.Engine.Macro
 
                     try
                     {
-                        VEDebugHelper.WriteDebug(string.Format("<MacroManager> Load assembly path:{0}", file));
+                        VETraceHelper.WriteInDebug(string.Format("<MacroManager> Load assembly path:{0}", file));
                         AssemblyName assemblyName = AssemblyName.GetAssemblyName(file);
-                        VEDebugHelper.WriteDebug(string.Format("<MacroManager> Get Assembly Name:{0}", assemblyName.FullName));
+                        VETraceHelper.WriteInDebug(string.Format("<MacroManager> Get Assembly Name:{0}", assemblyName.FullName));
                         byte[] assemblyBytes = System.IO.File.ReadAllBytes(file);
                         Assembly assembly = AppDomain.CurrentDomain.Load(assemblyBytes);
-                        VEDebugHelper.WriteDebug("<MacroManager> AssemblyName is loaded");
+                        VETraceHelper.WriteInDebug("<MacroManager> AssemblyName is loaded");
                     }
                     catch(Exception ex)
                     {
@@ -901,7 +900,7 @@ namespace Talmerex.VisualExpert.Engine.Macro
             {
                 switch (this.MacroType)
                 {
-                    case VEMacroType.VBComparison:
+                    case VEMacroType.CodeCompare:
                     case VEMacroType.CodeInspectionComparison:
                         retour = true;
                         break;
@@ -929,7 +928,7 @@ namespace Talmerex.VisualExpert.Engine.Macro
             {
                 switch (this.MacroType)
                 {
-                    case VEMacroType.VBComparison:
+                    case VEMacroType.CodeCompare:
                         retour = !Engine.Rights.AllowCompareCode || !Engine.Rights.AllowUnlimitedMacroResult;
                         break;
                     case VEMacroType.CodeInspectionComparison:
@@ -1214,10 +1213,10 @@ namespace Talmerex.VisualExpert.Engine.Macro
 
             switch (veitem.Type)
             {
-                case VEItemType.CSharpEvent:
+                case VEItemType.CS_Event:
                     prototype = string.Format("event {0}{1}{2}", sReturnType, veitem.Name, paramList);
                     break;
-                case VEItemType.CSharpMethod:
+                case VEItemType.CS_Method:
                     prototype = string.Format("{0}function {1}{2}{3}", sModifier, sReturnType, veitem.Name, paramList);
                     break;
                 default:

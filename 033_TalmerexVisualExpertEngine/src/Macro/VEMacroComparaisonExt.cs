@@ -360,8 +360,8 @@ namespace Talmerex.VisualExpert.Engine.Macro
 			string linktype = string.Empty;
 			List<VELinkType> linktypes = new List<VELinkType>();
 			linktypes.Add(VELinkType.SQLColumnIsOfTypeDatatype);
-			linktypes.Add(VELinkType.SQLForeignKeyOn);
-			linktypes.Add(VELinkType.SQLPrimaryKeyOn);
+			linktypes.Add(VELinkType.TS_Foreign_Key_Reference);
+			linktypes.Add(VELinkType.TS_Primary_Key_Reference);
 			// The list was just filled, so this branch always runs.
 			if (linktypes.Count > 0)
 			{
@@ -439,14 +439,14 @@ namespace Talmerex.VisualExpert.Engine.Macro
 			macro.CancelToken.ThrowIfCancellationRequested();
 			List<VEItemUI> items_res = VEMacroHelper.ExecuteQuery(macro.ExecuteQueryContext, conn, query1, macro.CancelToken,
 				attributeTypes:new VEAttributeType[] 
-				{ VEAttributeType.ModifiedPrecisionChangeValue, VEAttributeType.ModifiedDatatypeChangeValue, VEAttributeType.ModifiedColumnTypeChangeValue});
+				{ VEAttributeType.PrecisionChanged, VEAttributeType.DataTypeChanged, VEAttributeType.ColumnTypeChanged});
 
 			// Each "old,new" value is split on ','. A data type name that contains a comma, such
 			// as "decimal(10,2)", breaks the split, and the extra parts are lost from the text.
 			foreach (VEItemUI item in items_res)
 			{
 				string DescriptionDisplay = string.Empty;
-				string precisionValue = item.GetAttribute(VEAttributeType.ModifiedPrecisionChangeValue);
+				string precisionValue = item.GetAttribute(VEAttributeType.PrecisionChanged);
 				if (!string.IsNullOrEmpty(precisionValue))
 				{
 					var precisionVal = precisionValue.Split(',');
@@ -454,7 +454,7 @@ namespace Talmerex.VisualExpert.Engine.Macro
 					DescriptionDisplay = "Precision value changed from " + precisionVal[0] + " to " + precisionVal[1] ;
 				}
 
-				string dataTypeValue = item.GetAttribute(VEAttributeType.ModifiedDatatypeChangeValue);
+				string dataTypeValue = item.GetAttribute(VEAttributeType.DataTypeChanged);
 				if (!string.IsNullOrEmpty(dataTypeValue))
 				{
 					if (!string.IsNullOrEmpty(DescriptionDisplay))
@@ -463,7 +463,7 @@ namespace Talmerex.VisualExpert.Engine.Macro
 					DescriptionDisplay += "Data type changed from " + typesVal[0] + " to " + typesVal[1];
 				}
 
-				string columnTypeValue = item.GetAttribute(VEAttributeType.ModifiedColumnTypeChangeValue);
+				string columnTypeValue = item.GetAttribute(VEAttributeType.ColumnTypeChanged);
 				if (!string.IsNullOrEmpty(columnTypeValue))
 				{
 					if (!string.IsNullOrEmpty(DescriptionDisplay))
@@ -530,12 +530,12 @@ namespace Talmerex.VisualExpert.Engine.Macro
 
 			macro.CancelToken.ThrowIfCancellationRequested();
 			List<VEItemUI> items_res = VEMacroHelper.ExecuteQuery(macro.ExecuteQueryContext, conn, query1, macro.CancelToken,
-				attributeTypes: new VEAttributeType[] { VEAttributeType.ModifiedColumnIndexChangeValue});
+				attributeTypes: new VEAttributeType[] { VEAttributeType.ColumnIndexChanged});
 
 			foreach (VEItemUI item in items_res)
 			{
 				string DescriptionDisplay = string.Empty;
-				string indexValue = item.GetAttribute(VEAttributeType.ModifiedColumnIndexChangeValue);
+				string indexValue = item.GetAttribute(VEAttributeType.ColumnIndexChanged);
 				if (!string.IsNullOrEmpty(indexValue))
 				{
 					var indeciesVal = indexValue.Split(',');
@@ -1323,8 +1323,8 @@ namespace Talmerex.VisualExpert.Engine.Macro
 			string linktype = string.Empty;
 			List<VELinkType> linktypes = new List<VELinkType>();
 			linktypes.Add(VELinkType.SQLColumnIsOfTypeDatatype);
-			linktypes.Add(VELinkType.SQLForeignKeyOn);
-			linktypes.Add(VELinkType.SQLPrimaryKeyOn);
+			linktypes.Add(VELinkType.TS_Foreign_Key_Reference);
+			linktypes.Add(VELinkType.TS_Primary_Key_Reference);
 			if (linktypes.Count > 0)
 			{
 				string types = string.Join(",", linktypes.ConvertAll(x => (int)x));
@@ -1389,19 +1389,19 @@ namespace Talmerex.VisualExpert.Engine.Macro
 			macro.CancelToken.ThrowIfCancellationRequested();
 			List<VEItemUI> items_res = VEMacroHelper.ExecuteQuery(macro.ExecuteQueryContext, conn, query1, macro.CancelToken,
 				attributeTypes: new VEAttributeType[]
-				{ VEAttributeType.ModifiedPrecisionChangeValue, VEAttributeType.ModifiedDatatypeChangeValue, VEAttributeType.ModifiedColumnTypeChangeValue });
+				{ VEAttributeType.PrecisionChanged, VEAttributeType.DataTypeChanged, VEAttributeType.ColumnTypeChanged });
 
 			foreach (VEItemUI item in items_res)
 			{
 				string DescriptionDisplay = string.Empty;
-				string precisionValue = item.GetAttribute(VEAttributeType.ModifiedPrecisionChangeValue);
+				string precisionValue = item.GetAttribute(VEAttributeType.PrecisionChanged);
 				if (!string.IsNullOrEmpty(precisionValue))
 				{
 					var precisionVal = precisionValue.Split(',');
 					DescriptionDisplay = "Precision value changed from " + precisionVal[0] + " to " + precisionVal[1];
 				}
 
-				string dataTypeValue = item.GetAttribute(VEAttributeType.ModifiedDatatypeChangeValue);
+				string dataTypeValue = item.GetAttribute(VEAttributeType.DataTypeChanged);
 				if (!string.IsNullOrEmpty(dataTypeValue))
 				{
 					if (!string.IsNullOrEmpty(DescriptionDisplay))
@@ -1410,7 +1410,7 @@ namespace Talmerex.VisualExpert.Engine.Macro
 					DescriptionDisplay += "Data type changed from " + typesVal[0] + " to " + typesVal[1];
 				}
 
-				string columnTypeValue = item.GetAttribute(VEAttributeType.ModifiedColumnTypeChangeValue);
+				string columnTypeValue = item.GetAttribute(VEAttributeType.ColumnTypeChanged);
 				if (!string.IsNullOrEmpty(columnTypeValue))
 				{
 					if (!string.IsNullOrEmpty(DescriptionDisplay))
@@ -1475,7 +1475,7 @@ namespace Talmerex.VisualExpert.Engine.Macro
 
 				// The types in this list are left out so the representative item is taken from the
 				// contents of the source, not its container or file-level entries.
-				List<VEItemType> itemsToExclude = new List<VEItemType>() {VEItemType.PBLCodeFile, VEItemType.Structure, VEItemType.NATDdm, VEItemType.Class, VEItemType.IntelliFile, VEItemType.IntelliMapItem, VEItemType.PBLInstanceVariable, VEItemType.PBLApplication};
+				List<VEItemType> itemsToExclude = new List<VEItemType>() {VEItemType.PBLCodeFile, VEItemType.PBStructure, VEItemType.NATDdm, VEItemType.Class, VEItemType.IntelliFile, VEItemType.IntelliMapItem, VEItemType.PBVariable, VEItemType.PBLApplication};
 				string types = string.Join(",", itemsToExclude.ConvertAll(x => (int)x));
 				Dictionary<VEItemUI, VEItemUI> SourceRes = new Dictionary<VEItemUI, VEItemUI>();
 				foreach (KeyValuePair<string, string> kvp in sourceDic)
@@ -1523,7 +1523,7 @@ namespace Talmerex.VisualExpert.Engine.Macro
 		public static bool ItemPresentInSource(this IVEMacroComparaison macro, SqlConnection conn, VEItemUI veitem)
 		{
 			bool isItemFound = false;
-			List<VEItemType> itemsToExclude = new List<VEItemType>() {VEItemType.PBLCodeFile, VEItemType.Structure, VEItemType.NATDdm, VEItemType.PBLApplication };
+			List<VEItemType> itemsToExclude = new List<VEItemType>() {VEItemType.PBLCodeFile, VEItemType.PBStructure, VEItemType.NATDdm, VEItemType.PBLApplication };
 			string types = string.Join(",", itemsToExclude.ConvertAll(x => (int)x));
 			string query = @"Select Top 1 vi.* 
                                 From VeItem_{0} vi
@@ -1558,7 +1558,7 @@ namespace Talmerex.VisualExpert.Engine.Macro
 		{
 			
 			bool isItemFound = false;
-			List<VEItemType> itemsToExclude = new List<VEItemType>() { VEItemType.PBLCodeFile, VEItemType.Structure, VEItemType.NATDdm, VEItemType.PBLApplication };
+			List<VEItemType> itemsToExclude = new List<VEItemType>() { VEItemType.PBLCodeFile, VEItemType.PBStructure, VEItemType.NATDdm, VEItemType.PBLApplication };
 			string types = string.Join(",", itemsToExclude.ConvertAll(x => (int)x));
 			string query = @"Select Top 1 vi.* 
                                 From VeItem_{0} vi
@@ -1588,7 +1588,7 @@ namespace Talmerex.VisualExpert.Engine.Macro
 
 		public static VEItemUI GetTargetParserIdFromSource(this IVEMacroComparaison macro, SqlConnection conn, VEItemUI veitem)
         {
-			List<VEItemType> itemsToExclude = new List<VEItemType>() { VEItemType.PBLCodeFile, VEItemType.Structure, VEItemType.NATDdm, VEItemType.PBLApplication };
+			List<VEItemType> itemsToExclude = new List<VEItemType>() { VEItemType.PBLCodeFile, VEItemType.PBStructure, VEItemType.NATDdm, VEItemType.PBLApplication };
 			string types = string.Join(",", itemsToExclude.ConvertAll(x => (int)x));
 			string query = @"Select Top 1 vi2.* 
                                 From VeItem_{0} vi
@@ -1624,7 +1624,7 @@ namespace Talmerex.VisualExpert.Engine.Macro
 		/// </summary>
 		public static VEItemUI GetSourceParserIdFromTarget(this IVEMacroComparaison macro, SqlConnection conn, VEItemUI veitem)
 		{
-			List<VEItemType> itemsToExclude = new List<VEItemType>() { VEItemType.PBLCodeFile, VEItemType.Structure, VEItemType.NATDdm, VEItemType.PBLApplication};
+			List<VEItemType> itemsToExclude = new List<VEItemType>() { VEItemType.PBLCodeFile, VEItemType.PBStructure, VEItemType.NATDdm, VEItemType.PBLApplication};
 			string types = string.Join(",", itemsToExclude.ConvertAll(x => (int)x));
 			string query = @"Select Top 1 vi2.* 
                                 From VeItem_{0} vi
@@ -1948,7 +1948,7 @@ namespace Talmerex.VisualExpert.Engine.Macro
         {
 			string source2 = string.Empty;
 
-			List<VEItemType> itemsToExclude = new List<VEItemType>() { VEItemType.PBLCodeFile, VEItemType.Structure, VEItemType.NATDdm, VEItemType.PBLApplication, VEItemType.SFFieldInRecordStructure };
+			List<VEItemType> itemsToExclude = new List<VEItemType>() { VEItemType.PBLCodeFile, VEItemType.PBStructure, VEItemType.NATDdm, VEItemType.PBLApplication, VEItemType.SFFieldInRecordStructure };
 			string types = string.Join(",", itemsToExclude.ConvertAll(x => (int)x));
 			string query = @"Select Top 1 vi.* 
                                 From VeItem_{0} vi

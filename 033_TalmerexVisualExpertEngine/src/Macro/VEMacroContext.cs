@@ -1,7 +1,5 @@
-using Talmerex.VisualExpert.ParserV3;
 using Talmerex.VisualExpert.Engine.Tools;
 using System.Collections.Concurrent;
-using Talmerex.VisualExpert.Common.Providers;
 using Microsoft.Data.SqlClient;
 using Talmerex.VisualExpert.Common.Tools;
 

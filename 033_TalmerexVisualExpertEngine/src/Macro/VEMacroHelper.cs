@@ -997,7 +997,7 @@ WHERE VELinksAnsTmp.VeLinkType_Id = 5151 " +
             if (context.HasVELinkStartIndex)
             {
                 string value = reader["LinkStartIndex"].ToString();
-                item.Attributes.Add(VEAttributeType.LINKSTARTINDEX_start_index, value);
+                item.Attributes.Add(VEAttributeType.LinkStartIndex, value);
             }
 
             if (attributes != null && 0 < attributes.Count)

@@ -152,22 +152,22 @@ namespace Talmerex.VisualExpert.Engine.Macro
                     {                        
                         try
                         {                            
-                            VEDebugHelper.WriteDebug(string.Format("<MacroManager> Load assembly path:{0}", fsi));
+                            VETraceHelper.WriteInDebug(string.Format("<MacroManager> Load assembly path:{0}", fsi));
                             AssemblyName assName = AssemblyName.GetAssemblyName(fsi);                            
-                            VEDebugHelper.WriteDebug(string.Format("<MacroManager> Get Assembly Name:{0}", assName.FullName));
+                            VETraceHelper.WriteInDebug(string.Format("<MacroManager> Get Assembly Name:{0}", assName.FullName));
                             Console.WriteLine(assName.FullName);
                             // Loading from raw bytes leaves the file on disk unlocked, so a later
                             // startup can overwrite it with File.Copy.
                             byte[] rawAssembly = File.ReadAllBytes(fsi);
                             Assembly ass = AppDomain.CurrentDomain.Load(rawAssembly);
-                            VEDebugHelper.WriteDebug("<MacroManager> AssemblyName is loaded");
+                            VETraceHelper.WriteInDebug("<MacroManager> AssemblyName is loaded");
                             
                             foreach (Type type in ass.GetTypes())
                             {
-                                VEDebugHelper.WriteDebug(string.Format("<MacroManager>Type :{0}, {1}", type.FullName, type.AssemblyQualifiedName));
+                                VETraceHelper.WriteInDebug(string.Format("<MacroManager>Type :{0}, {1}", type.FullName, type.AssemblyQualifiedName));
                                 if (type.IsSubclassOf(typeof(VEMacroBase)))
                                 {
-                                    VEDebugHelper.WriteDebug(string.Format("<MacroManager>Inside If cond: Add type in macro list:{0}", type.FullName));
+                                    VETraceHelper.WriteInDebug(string.Format("<MacroManager>Inside If cond: Add type in macro list:{0}", type.FullName));
                                     types.Add(type);
                                 }
                             }
@@ -183,7 +183,7 @@ namespace Talmerex.VisualExpert.Engine.Macro
                 }
             }
 
-            VEDebugHelper.WriteDebug(string.Format("Macro getType time={0} ", sw.Elapsed));
+            VETraceHelper.WriteInDebug(string.Format("Macro getType time={0} ", sw.Elapsed));
             foreach (Type type in types)
             {
                 // Abstract subclasses are skipped because Activator cannot instantiate them; each
@@ -202,7 +202,7 @@ namespace Talmerex.VisualExpert.Engine.Macro
                     }
                     else
                     {
-                        VEDebugHelper.WriteDebug(string.Format("Macro (Id:{0} Name:{1}) add in the MacroManager ", macro.Id, macro.Name));
+                        VETraceHelper.WriteInDebug(string.Format("Macro (Id:{0} Name:{1}) add in the MacroManager ", macro.Id, macro.Name));
 
                         _macros.Add(macro);
                     }
@@ -215,7 +215,7 @@ namespace Talmerex.VisualExpert.Engine.Macro
             _macros.ForEach(X => X.SetLanguage());
 
             sw.Stop();
-            VEDebugHelper.WriteDebug(string.Format("Macro loaded time={0} ", sw.Elapsed));
+            VETraceHelper.WriteInDebug(string.Format("Macro loaded time={0} ", sw.Elapsed));
             #endregion /Load Dlls
         }
 

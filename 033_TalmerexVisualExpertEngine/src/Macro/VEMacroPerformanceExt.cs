@@ -36,7 +36,7 @@ namespace Talmerex.VisualExpert.Engine.Macro
             if (macro.IsPBItem(veitem))
             {
                 List<VEItemType> listItemTypes = new List<VEItemType>();
-                if (finalVEItemType == VEItemType.PBApplication)
+                if (finalVEItemType == VEItemType.Application)
                 {
                     listItemTypes.Add(VEItemType.PBFiledataobject);
                     listItemTypes.Add(VEItemType.PBDataObject);
@@ -73,11 +73,11 @@ namespace Talmerex.VisualExpert.Engine.Macro
                                 order by SQL_Performance_View_AVG_ExecutionTime_value DESC";
                 // These types filter the descendant rows and are separate from listItemTypes,
                 // which filters the ancestor row.
-                List<VEItemType> types = new List<VEItemType>() { VEItemType.Window, VEItemType.DataObject, VEItemType.FileDataObject };
+                List<VEItemType> types = new List<VEItemType>() { VEItemType.PBWindow, VEItemType.DataObject, VEItemType.FileDataObject };
                 string itemTypeToSearch2 = string.Join(",", types.ConvertAll(x => (int)x));
                 query = string.Format(query,
                     macro.ExecuteQueryContext.AnalyseId,
-                    (int)VEAttributeType.AVG_ExecutionTime,
+                    (int)VEAttributeType.SQL_Performance_View_AVG_ExecutionTime,
                     minimumDuration.ToString(System.Globalization.CultureInfo.InvariantCulture),
                     itemTypeToSearch2,
                     itemTypeToSearch,
@@ -105,7 +105,7 @@ namespace Talmerex.VisualExpert.Engine.Macro
                 }
                 query = string.Format(query,
                     macro.ExecuteQueryContext.AnalyseId,
-                                       (int)VEAttributeType.AVG_ExecutionTime,
+                                       (int)VEAttributeType.SQL_Performance_View_AVG_ExecutionTime,
                      minimumDuration.ToString(System.Globalization.CultureInfo.InvariantCulture),
                      (int)finalVEItemType,
                     numberOfItemsDisplayed, filter);
@@ -123,12 +123,12 @@ namespace Talmerex.VisualExpert.Engine.Macro
                                     and CASE WHEN ISNUMERIC(vatt.Value) = 1 THEN CONVERT(float,vatt.Value) ELSE NULL END > {2} 
                                 order by SQL_Performance_View_AVG_ExecutionTime_value DESC";
                 
-                List<VEItemType> types = new List<VEItemType>() { VEItemType.PackageBody, VEItemType.TypeBody };
+                List<VEItemType> types = new List<VEItemType>() { VEItemType.PL_PackageBody, VEItemType.PL_TypeBody };
                 string itemTypeToSearch = string.Join(",", types.ConvertAll(x => (int)x));
 
                 query = string.Format(query,
                     macro.ExecuteQueryContext.AnalyseId,
-                    (int)VEAttributeType.AVG_ExecutionTime,
+                    (int)VEAttributeType.SQL_Performance_View_AVG_ExecutionTime,
                     minimumDuration.ToString(System.Globalization.CultureInfo.InvariantCulture),
                     escapeSqlLiteral(veitem.HierarchyId),
                     itemTypeToSearch,
@@ -137,10 +137,10 @@ namespace Talmerex.VisualExpert.Engine.Macro
             else
             {
 
-                List<VELinkType> listLinkType = new List<VELinkType>() { VELinkType.Builds, VELinkType.Triggers };
+                List<VELinkType> listLinkType = new List<VELinkType>() { VELinkType.Builds, VELinkType.TS_Trigger_Target_Object };
                 string linkTypeToSearch = string.Join(",", listLinkType.ConvertAll(x => (int)x));
 
-                List<VEItemType> listItemTypes = new List<VEItemType>() { VEItemType.PackageBody, VEItemType.TypeBody };
+                List<VEItemType> listItemTypes = new List<VEItemType>() { VEItemType.PL_PackageBody, VEItemType.PL_TypeBody };
                 string itemTypeToSearch = string.Join(",", listItemTypes.ConvertAll(x => (int)x));
 
                 // The first half returns descendants and direct link targets. The second half
@@ -168,7 +168,7 @@ namespace Talmerex.VisualExpert.Engine.Macro
 
                 //find the children whith the highest Execution Time
                 query = string.Format(query, macro.ExecuteQueryContext.AnalyseId,
-                                           (int)VEAttributeType.AVG_ExecutionTime,
+                                           (int)VEAttributeType.SQL_Performance_View_AVG_ExecutionTime,
                                             minimumDuration.ToString(System.Globalization.CultureInfo.InvariantCulture),
                                             itemTypeToSearch,
                                             escapeSqlLiteral(veitem.HierarchyId),
@@ -180,7 +180,7 @@ namespace Talmerex.VisualExpert.Engine.Macro
             // database.
             macro.CancelToken.ThrowIfCancellationRequested();
 
-            result = VEMacroHelper.ExecuteQuery(macro.ExecuteQueryContext, conn, query, macro.CancelToken, false, false, false, false, new VEAttributeType[] { VEAttributeType.AVG_ExecutionTime });
+            result = VEMacroHelper.ExecuteQuery(macro.ExecuteQueryContext, conn, query, macro.CancelToken, false, false, false, false, new VEAttributeType[] { VEAttributeType.SQL_Performance_View_AVG_ExecutionTime });
 
             macro.CancelToken.ThrowIfCancellationRequested();
 
@@ -195,7 +195,7 @@ namespace Talmerex.VisualExpert.Engine.Macro
                 VEItemUI first = (from x in result select x).FirstOrDefault();
                 // The value is read without a key or emptiness check, so a first row missing
                 // AVG_ExecutionTime throws here.
-                parentExecutionTime = System.Convert.ToDouble(first.Attributes[VEAttributeType.AVG_ExecutionTime]);
+                parentExecutionTime = System.Convert.ToDouble(first.Attributes[VEAttributeType.SQL_Performance_View_AVG_ExecutionTime]);
 
                 setAverageExecutionTime(macro, result, parentExecutionTime);
             }
@@ -224,7 +224,7 @@ namespace Talmerex.VisualExpert.Engine.Macro
 
             string query = string.Empty;
             List<VEItemType> listItemTypes = new List<VEItemType>();
-            if (finalVEItemType == VEItemType.PBApplication)
+            if (finalVEItemType == VEItemType.Application)
             {
                 listItemTypes.Add(VEItemType.PBFiledataobject);
                 listItemTypes.Add(VEItemType.PBDataObject);
@@ -243,7 +243,7 @@ namespace Talmerex.VisualExpert.Engine.Macro
             string filter = string.Empty;
             // Unlike the non-tree variant, the subtree filter applies only when the node itself is
             // a PBApplication. Other nodes search across all ancestors of the listed types.
-            if (veitem.Type == VEItemType.PBApplication)
+            if (veitem.Type == VEItemType.Application)
             {
                 filter = string.Format("and vi.Id.IsDescendantOf('{0}') = 1", escapeSqlLiteral(veitem.HierarchyId));
             }
@@ -257,11 +257,11 @@ namespace Talmerex.VisualExpert.Engine.Macro
                                     {6}
                                     and CASE WHEN ISNUMERIC(vatt.Value) = 1 THEN CONVERT(float,vatt.Value) ELSE NULL END > {2}
                                 order by SQL_Performance_View_AVG_ExecutionTime_value DESC";
-            List<VEItemType> types = new List<VEItemType>() { VEItemType.Window, VEItemType.DataObject, VEItemType.FileDataObject };
+            List<VEItemType> types = new List<VEItemType>() { VEItemType.PBWindow, VEItemType.DataObject, VEItemType.FileDataObject };
             string itemTypeToSearch2 = string.Join(",", types.ConvertAll(x => (int)x));
             query = string.Format(query,
                 macro.ExecuteQueryContext.AnalyseId,
-                (int)VEAttributeType.AVG_ExecutionTime,
+                (int)VEAttributeType.SQL_Performance_View_AVG_ExecutionTime,
                 minimumDuration.ToString(System.Globalization.CultureInfo.InvariantCulture),
                 itemTypeToSearch2,
                 itemTypeToSearch,
@@ -270,7 +270,7 @@ namespace Talmerex.VisualExpert.Engine.Macro
 
             macro.CancelToken.ThrowIfCancellationRequested();
 
-            List<VEItemUI> result = VEMacroHelper.ExecuteQuery(macro.ExecuteQueryContext, conn, query, macro.CancelToken, false, false, false, false, new VEAttributeType[] { VEAttributeType.AVG_ExecutionTime });
+            List<VEItemUI> result = VEMacroHelper.ExecuteQuery(macro.ExecuteQueryContext, conn, query, macro.CancelToken, false, false, false, false, new VEAttributeType[] { VEAttributeType.SQL_Performance_View_AVG_ExecutionTime });
 
             macro.CancelToken.ThrowIfCancellationRequested();
 
@@ -282,7 +282,7 @@ namespace Talmerex.VisualExpert.Engine.Macro
             if ((veitem.HierarchyId == "/" || isRootType) && result.Count > 0)
             {
                 VEItemUI first = (from x in result select x).FirstOrDefault();
-                parentExecutionTime = System.Convert.ToDouble(first.Attributes[VEAttributeType.AVG_ExecutionTime]);
+                parentExecutionTime = System.Convert.ToDouble(first.Attributes[VEAttributeType.SQL_Performance_View_AVG_ExecutionTime]);
 
                 setAverageExecutionTime(macro, result, parentExecutionTime);
             }
@@ -311,7 +311,7 @@ namespace Talmerex.VisualExpert.Engine.Macro
 
             string query = string.Empty;
             List<VEItemType> listItemTypes = new List<VEItemType>();
-            if (finalVEItemType == VEItemType.PBApplication)
+            if (finalVEItemType == VEItemType.Application)
             {
                 listItemTypes.Add(VEItemType.PBFiledataobject);
                 listItemTypes.Add(VEItemType.PBDataObject);
@@ -328,7 +328,7 @@ namespace Talmerex.VisualExpert.Engine.Macro
             string itemTypeToSearch = string.Join(",", listItemTypes.ConvertAll(x => (int)x));
 
             string filter = string.Empty;
-            if (veitem.Type == VEItemType.PBApplication)
+            if (veitem.Type == VEItemType.Application)
             {
                 filter = string.Format("and vi.Id.IsDescendantOf('{0}') = 1", escapeSqlLiteral(veitem.HierarchyId));
             }
@@ -342,11 +342,11 @@ namespace Talmerex.VisualExpert.Engine.Macro
                                     {6}
                                     and CASE WHEN ISNUMERIC(vatt.Value) = 1 THEN CONVERT(float,vatt.Value) ELSE NULL END > {2}
                                 order by SQL_Performance_View_Total_ExecutionTime_value DESC";
-            List<VEItemType> types = new List<VEItemType>() { VEItemType.Window, VEItemType.DataObject, VEItemType.FileDataObject };
+            List<VEItemType> types = new List<VEItemType>() { VEItemType.PBWindow, VEItemType.DataObject, VEItemType.FileDataObject };
             string itemTypeToSearch2 = string.Join(",", types.ConvertAll(x => (int)x));
             query = string.Format(query,
                 macro.ExecuteQueryContext.AnalyseId,
-                (int)VEAttributeType.Total_ExecutionTime,
+                (int)VEAttributeType.SQL_Performance_View_Total_ExecutionTime,
                 minimumDuration.ToString(System.Globalization.CultureInfo.InvariantCulture),
                 itemTypeToSearch2,
                 itemTypeToSearch,
@@ -355,7 +355,7 @@ namespace Talmerex.VisualExpert.Engine.Macro
 
             macro.CancelToken.ThrowIfCancellationRequested();
 
-            List<VEItemUI> result = VEMacroHelper.ExecuteQuery(macro.ExecuteQueryContext, conn, query, macro.CancelToken, false, false, false, false, new VEAttributeType[] { VEAttributeType.Total_ExecutionTime });
+            List<VEItemUI> result = VEMacroHelper.ExecuteQuery(macro.ExecuteQueryContext, conn, query, macro.CancelToken, false, false, false, false, new VEAttributeType[] { VEAttributeType.SQL_Performance_View_Total_ExecutionTime });
 
             macro.CancelToken.ThrowIfCancellationRequested();
 
@@ -365,7 +365,7 @@ namespace Talmerex.VisualExpert.Engine.Macro
             if ((veitem.HierarchyId == "/" || isRootType) && result.Count > 0)
             {
                 VEItemUI first = (from x in result select x).FirstOrDefault();
-                parentExecutionTime = System.Convert.ToDouble(first.Attributes[VEAttributeType.Total_ExecutionTime]);
+                parentExecutionTime = System.Convert.ToDouble(first.Attributes[VEAttributeType.SQL_Performance_View_Total_ExecutionTime]);
 
                 setTotalExecutionTime(macro, result, parentExecutionTime);
             }
@@ -427,13 +427,13 @@ namespace Talmerex.VisualExpert.Engine.Macro
                                 Order by SQL_Performance_View_AVG_ExecutionTime_value DESC";
 
             query_Links = string.Format(query_Links, macro.ExecuteQueryContext.AnalyseId, escapeSqlLiteral(veitem.HierarchyId),
-                                                (int)VEAttributeType.AVG_ExecutionTime,
+                                                (int)VEAttributeType.SQL_Performance_View_AVG_ExecutionTime,
                                                 minimumDuration.ToString(System.Globalization.CultureInfo.InvariantCulture));
 
             macro.CancelToken.ThrowIfCancellationRequested();
 
             List<VEItemUI> result = VEMacroHelper.ExecuteQuery(macro.ExecuteQueryContext, conn, query_Links,
-                macro.CancelToken, false, false, false, false, new VEAttributeType[] { VEAttributeType.AVG_ExecutionTime });
+                macro.CancelToken, false, false, false, false, new VEAttributeType[] { VEAttributeType.SQL_Performance_View_AVG_ExecutionTime });
 
             macro.CancelToken.ThrowIfCancellationRequested();
 
@@ -445,7 +445,7 @@ namespace Talmerex.VisualExpert.Engine.Macro
 
                 // The first row has the highest time because of the descending order, so it is the
                 // reference maximum.
-                double parentExecutionTime = System.Convert.ToDouble(first.Attributes[VEAttributeType.AVG_ExecutionTime]);
+                double parentExecutionTime = System.Convert.ToDouble(first.Attributes[VEAttributeType.SQL_Performance_View_AVG_ExecutionTime]);
 
                 setAverageExecutionTime(macro, result, parentExecutionTime);
             }
@@ -478,7 +478,7 @@ namespace Talmerex.VisualExpert.Engine.Macro
             if (macro.IsPBItem(veitem))
             {
                 List<VEItemType> listItemTypes = new List<VEItemType>();
-                if (finalVEItemType == VEItemType.PBApplication)
+                if (finalVEItemType == VEItemType.Application)
                 {
                     listItemTypes.Add(VEItemType.PBFiledataobject);
                     listItemTypes.Add(VEItemType.PBDataObject);
@@ -508,11 +508,11 @@ namespace Talmerex.VisualExpert.Engine.Macro
                                     {6}
                                     and CASE WHEN ISNUMERIC(vatt.Value) = 1 THEN CONVERT(float,vatt.Value) ELSE NULL END > {2}
                                 order by SQL_Performance_View_Total_ExecutionTime_value DESC";
-                List<VEItemType> types = new List<VEItemType>() { VEItemType.Window, VEItemType.DataObject, VEItemType.FileDataObject };
+                List<VEItemType> types = new List<VEItemType>() { VEItemType.PBWindow, VEItemType.DataObject, VEItemType.FileDataObject };
                 string itemTypeToSearch2 = string.Join(",", types.ConvertAll(x => (int)x));
                 query = string.Format(query,
                     macro.ExecuteQueryContext.AnalyseId,
-                    (int)VEAttributeType.Total_ExecutionTime,
+                    (int)VEAttributeType.SQL_Performance_View_Total_ExecutionTime,
                     minimumDuration.ToString(System.Globalization.CultureInfo.InvariantCulture),
                     itemTypeToSearch2,
                     itemTypeToSearch,
@@ -538,7 +538,7 @@ namespace Talmerex.VisualExpert.Engine.Macro
                 }
                 query = string.Format(query,
                     macro.ExecuteQueryContext.AnalyseId,
-                                       (int)VEAttributeType.Total_ExecutionTime,
+                                       (int)VEAttributeType.SQL_Performance_View_Total_ExecutionTime,
                      minimumDuration.ToString(System.Globalization.CultureInfo.InvariantCulture),
                      (int)finalVEItemType,
                     numberOfItemsDisplayed, filter);
@@ -557,12 +557,12 @@ namespace Talmerex.VisualExpert.Engine.Macro
                                 order by SQL_Performance_View_Total_ExecutionTime_value DESC";
 
                 //All Type used to find Builds and Triggers  
-                List<VEItemType> types = new List<VEItemType>() { VEItemType.PackageBody, VEItemType.TypeBody };
+                List<VEItemType> types = new List<VEItemType>() { VEItemType.PL_PackageBody, VEItemType.PL_TypeBody };
                 string itemTypeToSearch = string.Join(",", types.ConvertAll(x => (int)x));
 
                 query = string.Format(query,
                     macro.ExecuteQueryContext.AnalyseId,
-                    (int)VEAttributeType.Total_ExecutionTime,
+                    (int)VEAttributeType.SQL_Performance_View_Total_ExecutionTime,
                     minimumDuration.ToString(System.Globalization.CultureInfo.InvariantCulture),
                     escapeSqlLiteral(veitem.HierarchyId),
                     itemTypeToSearch,
@@ -571,11 +571,11 @@ namespace Talmerex.VisualExpert.Engine.Macro
             else
             {
                 //All linkTypes used to find Builds and Triggers          
-                List<VELinkType> listLinkType = new List<VELinkType>() { VELinkType.Builds, VELinkType.Triggers };
+                List<VELinkType> listLinkType = new List<VELinkType>() { VELinkType.Builds, VELinkType.TS_Trigger_Target_Object };
                 string linkTypeToSearch = string.Join(",", listLinkType.ConvertAll(x => (int)x));
 
                 //All types considered as PBBody
-                List<VEItemType> types = new List<VEItemType>() { VEItemType.PackageBody, VEItemType.TypeBody };
+                List<VEItemType> types = new List<VEItemType>() { VEItemType.PL_PackageBody, VEItemType.PL_TypeBody };
                 string itemTypeToSearch = string.Join(",", types.ConvertAll(x => (int)x));
 
                 query = @"(select Distinct top {5} (viall.Id), viall.*
@@ -601,7 +601,7 @@ namespace Talmerex.VisualExpert.Engine.Macro
 
                 //find the children whith the highest Execution Time
                 query = string.Format(query, macro.ExecuteQueryContext.AnalyseId,
-                                           (int)VEAttributeType.Total_ExecutionTime,
+                                           (int)VEAttributeType.SQL_Performance_View_Total_ExecutionTime,
                                             minimumDuration.ToString(System.Globalization.CultureInfo.InvariantCulture),
                                             itemTypeToSearch,
                                             escapeSqlLiteral(veitem.HierarchyId),
@@ -611,7 +611,7 @@ namespace Talmerex.VisualExpert.Engine.Macro
 
             macro.CancelToken.ThrowIfCancellationRequested();
 
-            result = VEMacroHelper.ExecuteQuery(macro.ExecuteQueryContext, conn, query, macro.CancelToken, false, false, false, false, new VEAttributeType[] { VEAttributeType.Total_ExecutionTime });
+            result = VEMacroHelper.ExecuteQuery(macro.ExecuteQueryContext, conn, query, macro.CancelToken, false, false, false, false, new VEAttributeType[] { VEAttributeType.SQL_Performance_View_Total_ExecutionTime });
 
             macro.CancelToken.ThrowIfCancellationRequested();
 
@@ -623,7 +623,7 @@ namespace Talmerex.VisualExpert.Engine.Macro
             if ((veitem.HierarchyId == "/" || isRootType || veitem.Type == VEItemType.Package) && result.Count > 0)
             {
                 VEItemUI first = (from x in result select x).FirstOrDefault();
-                parentExecutionTime = System.Convert.ToDouble(first.Attributes[VEAttributeType.Total_ExecutionTime]);
+                parentExecutionTime = System.Convert.ToDouble(first.Attributes[VEAttributeType.SQL_Performance_View_Total_ExecutionTime]);
 
                 setTotalExecutionTime(macro, result, parentExecutionTime);
             }
@@ -880,12 +880,12 @@ namespace Talmerex.VisualExpert.Engine.Macro
                                     attributeQuery.SelectQuery?.ToString()+" FROM [dbo].[VeItem_{0}] as I WITH (NOLOCK) " +
                                     attributeQuery.FromQuery?.ToString()+" JOIN [dbo].[VeLink_{0}] as VELinks WITH (NOLOCK) on I.Id = VELinks.Source_Id \r\n                                LEFT OUTER JOIN VeAttribute_{0} vatt on vatt.VeItem_Id = I.Id and vatt.VeAttributType In ({2}) \r\n                                Where VELinks.Destination_Id = '{1}'                                \r\n                                ORDER BY Name";
             query = String.Format(query,
-                   macro.ExecuteQueryContext.AnalyseId, escapeSqlLiteral(veitem.HierarchyId), (int)VEAttributeType.AVG_ExecutionTime);
+                   macro.ExecuteQueryContext.AnalyseId, escapeSqlLiteral(veitem.HierarchyId), (int)VEAttributeType.SQL_Performance_View_AVG_ExecutionTime);
 
             List<VEAttributeType> newAttributeTypesList = attributeTypes.ToList();
             // AVG_ExecutionTime is added so Transform fills it in. The timing step below reads
             // that attribute.
-            if (!newAttributeTypesList.Contains(VEAttributeType.AVG_ExecutionTime)) newAttributeTypesList.Add(VEAttributeType.AVG_ExecutionTime);
+            if (!newAttributeTypesList.Contains(VEAttributeType.SQL_Performance_View_AVG_ExecutionTime)) newAttributeTypesList.Add(VEAttributeType.SQL_Performance_View_AVG_ExecutionTime);
             VEAttributeType[] newAttributeTypes = newAttributeTypesList.ToArray();
             using (var cmd = new Microsoft.Data.SqlClient.SqlCommand(query, conn))
             {
@@ -934,12 +934,12 @@ namespace Talmerex.VisualExpert.Engine.Macro
 
             query = string.Format(query,
                                     macro.ExecuteQueryContext.AnalyseId,
-                                    (int)VEAttributeType.AVG_ExecutionTime,
+                                    (int)VEAttributeType.SQL_Performance_View_AVG_ExecutionTime,
                                     escapeSqlLiteral(veitem.HierarchyId));
 
             macro.CancelToken.ThrowIfCancellationRequested();
 
-            List<VEItemUI> results = VEMacroHelper.ExecuteQuery(macro.ExecuteQueryContext, conn, query, macro.CancelToken, false, false, false, false, new VEAttributeType[] { VEAttributeType.AVG_ExecutionTime });
+            List<VEItemUI> results = VEMacroHelper.ExecuteQuery(macro.ExecuteQueryContext, conn, query, macro.CancelToken, false, false, false, false, new VEAttributeType[] { VEAttributeType.SQL_Performance_View_AVG_ExecutionTime });
 
 
             // The id is unique, so there is at most one row. If there is none, or the node has no
@@ -948,15 +948,15 @@ namespace Talmerex.VisualExpert.Engine.Macro
 
             if (result != null)
             {
-                if (result.Attributes.ContainsKey(VEAttributeType.AVG_ExecutionTime) && !string.IsNullOrEmpty(result.Attributes[VEAttributeType.AVG_ExecutionTime]))
+                if (result.Attributes.ContainsKey(VEAttributeType.SQL_Performance_View_AVG_ExecutionTime) && !string.IsNullOrEmpty(result.Attributes[VEAttributeType.SQL_Performance_View_AVG_ExecutionTime]))
                 {
                     try
                     {
-                        result.ItemExecutionTime = System.Convert.ToDouble(result.Attributes[VEAttributeType.AVG_ExecutionTime]);
+                        result.ItemExecutionTime = System.Convert.ToDouble(result.Attributes[VEAttributeType.SQL_Performance_View_AVG_ExecutionTime]);
                     }
                     catch (OverflowException f)
                     {
-                        VETraceHelper.Write("Execution Time Value : {0}", result.Attributes[VEAttributeType.AVG_ExecutionTime]);
+                        VETraceHelper.Write("Execution Time Value : {0}", result.Attributes[VEAttributeType.SQL_Performance_View_AVG_ExecutionTime]);
                         VETraceHelper.WriteException(f);
                         // TimeSpan.MaxValue.Milliseconds is only the milliseconds component of
                         // that span (a value from 0 to 999), not its full length in milliseconds.
@@ -990,26 +990,26 @@ namespace Talmerex.VisualExpert.Engine.Macro
 
             query = string.Format(query,
                                     macro.ExecuteQueryContext.AnalyseId,
-                                    (int)VEAttributeType.Total_ExecutionTime,
+                                    (int)VEAttributeType.SQL_Performance_View_Total_ExecutionTime,
                                     escapeSqlLiteral(veitem.HierarchyId));
             macro.CancelToken.ThrowIfCancellationRequested();
             
             List<VEItemUI> results = VEMacroHelper.ExecuteQuery(macro.ExecuteQueryContext, conn, query,
-                macro.CancelToken, false, false, false, false, new VEAttributeType[] { VEAttributeType.Total_ExecutionTime });
+                macro.CancelToken, false, false, false, false, new VEAttributeType[] { VEAttributeType.SQL_Performance_View_Total_ExecutionTime });
 
             VEItemUI result = (from x in results select x).FirstOrDefault();
 
             if (result != null)
             {
-                if (result.Attributes.ContainsKey(VEAttributeType.Total_ExecutionTime))
+                if (result.Attributes.ContainsKey(VEAttributeType.SQL_Performance_View_Total_ExecutionTime))
                 {
                     try
                     {
-                        result.ItemExecutionTime = System.Convert.ToDouble(result.Attributes[VEAttributeType.Total_ExecutionTime]);
+                        result.ItemExecutionTime = System.Convert.ToDouble(result.Attributes[VEAttributeType.SQL_Performance_View_Total_ExecutionTime]);
                     }
                     catch (OverflowException f)
                     {
-                        VETraceHelper.Write("Execution Time Value : {0}", result.Attributes[VEAttributeType.Total_ExecutionTime]);
+                        VETraceHelper.Write("Execution Time Value : {0}", result.Attributes[VEAttributeType.SQL_Performance_View_Total_ExecutionTime]);
                         VETraceHelper.WriteException(f);
                         result.ItemExecutionTime = TimeSpan.MaxValue.Milliseconds;
 
@@ -1052,9 +1052,9 @@ namespace Talmerex.VisualExpert.Engine.Macro
             // The default is the maximum already stored on the node. It is kept when neither the
             // parent nor a child has a usable value.
             double parentExecutionTime = veitem.MaximumExecutionTime;
-            if (parent != null && parent.Attributes.ContainsKey(VEAttributeType.AVG_ExecutionTime) && !string.IsNullOrEmpty(parent.Attributes[VEAttributeType.AVG_ExecutionTime]))
+            if (parent != null && parent.Attributes.ContainsKey(VEAttributeType.SQL_Performance_View_AVG_ExecutionTime) && !string.IsNullOrEmpty(parent.Attributes[VEAttributeType.SQL_Performance_View_AVG_ExecutionTime]))
             {
-                parentExecutionTime = System.Convert.ToDouble(parent.Attributes[VEAttributeType.AVG_ExecutionTime]);
+                parentExecutionTime = System.Convert.ToDouble(parent.Attributes[VEAttributeType.SQL_Performance_View_AVG_ExecutionTime]);
             }
             else if (parent == null && macro.IsPBItem(veitem))
             {
@@ -1063,9 +1063,9 @@ namespace Talmerex.VisualExpert.Engine.Macro
                 if (result.Count > 0)
                 {
                     VEItemUI child = (from x in result select x).FirstOrDefault();
-                    if (child.Attributes.ContainsKey(VEAttributeType.AVG_ExecutionTime) && !string.IsNullOrEmpty(child.Attributes[VEAttributeType.AVG_ExecutionTime]))
+                    if (child.Attributes.ContainsKey(VEAttributeType.SQL_Performance_View_AVG_ExecutionTime) && !string.IsNullOrEmpty(child.Attributes[VEAttributeType.SQL_Performance_View_AVG_ExecutionTime]))
                     {
-                        parentExecutionTime = System.Convert.ToDouble(child.Attributes[VEAttributeType.AVG_ExecutionTime]);
+                        parentExecutionTime = System.Convert.ToDouble(child.Attributes[VEAttributeType.SQL_Performance_View_AVG_ExecutionTime]);
                     }
                 }
             }
@@ -1074,15 +1074,15 @@ namespace Talmerex.VisualExpert.Engine.Macro
             foreach (VEItemUI item in result)
             {
                 macro.CancelToken.ThrowIfCancellationRequested();
-                if (item.Attributes.ContainsKey(VEAttributeType.AVG_ExecutionTime) && !string.IsNullOrEmpty(item.Attributes[VEAttributeType.AVG_ExecutionTime]))
+                if (item.Attributes.ContainsKey(VEAttributeType.SQL_Performance_View_AVG_ExecutionTime) && !string.IsNullOrEmpty(item.Attributes[VEAttributeType.SQL_Performance_View_AVG_ExecutionTime]))
                 {
                     try
                     {
-                        item.ItemExecutionTime = System.Convert.ToDouble(item.Attributes[VEAttributeType.AVG_ExecutionTime]) * ponderation;
+                        item.ItemExecutionTime = System.Convert.ToDouble(item.Attributes[VEAttributeType.SQL_Performance_View_AVG_ExecutionTime]) * ponderation;
                     }
                     catch (OverflowException f)
                     {
-                        VETraceHelper.Write("Execution Time Value : {0}", item.Attributes[VEAttributeType.AVG_ExecutionTime]);
+                        VETraceHelper.Write("Execution Time Value : {0}", item.Attributes[VEAttributeType.SQL_Performance_View_AVG_ExecutionTime]);
                         VETraceHelper.WriteException(f);
                         // TimeSpan.MaxValue.Milliseconds is the milliseconds component (0 to 999),
                         // not the span's total milliseconds, so an overflowing value is shown as
@@ -1119,26 +1119,26 @@ namespace Talmerex.VisualExpert.Engine.Macro
             {
                 // Unlike the average variant, this reads the attribute without checking that the
                 // key exists or is non-empty. A parent without Total_ExecutionTime throws here.
-                parentExecutionTime = System.Convert.ToDouble(parent.Attributes[VEAttributeType.Total_ExecutionTime]);
+                parentExecutionTime = System.Convert.ToDouble(parent.Attributes[VEAttributeType.SQL_Performance_View_Total_ExecutionTime]);
             }
             else if (parent == null && macro.IsPBItem(veitem))
             {
                 // Only reached when result is non-empty, because the callers check Count before
                 // calling. The first row is the largest, since queries order by descending time.
-                parentExecutionTime = System.Convert.ToDouble(result.FirstOrDefault().Attributes[VEAttributeType.Total_ExecutionTime]);
+                parentExecutionTime = System.Convert.ToDouble(result.FirstOrDefault().Attributes[VEAttributeType.SQL_Performance_View_Total_ExecutionTime]);
             }
             foreach (VEItemUI item in result)
             {
                 macro.CancelToken.ThrowIfCancellationRequested();
-                if (item.Attributes.ContainsKey(VEAttributeType.Total_ExecutionTime) && !string.IsNullOrEmpty(item.Attributes[VEAttributeType.Total_ExecutionTime]))
+                if (item.Attributes.ContainsKey(VEAttributeType.SQL_Performance_View_Total_ExecutionTime) && !string.IsNullOrEmpty(item.Attributes[VEAttributeType.SQL_Performance_View_Total_ExecutionTime]))
                 {
                     try
                     {
-                        item.ItemExecutionTime = System.Convert.ToDouble(item.Attributes[VEAttributeType.Total_ExecutionTime]);
+                        item.ItemExecutionTime = System.Convert.ToDouble(item.Attributes[VEAttributeType.SQL_Performance_View_Total_ExecutionTime]);
                     }
                     catch (OverflowException f)
                     {
-                        VETraceHelper.Write("Execution Time Value : {0}", item.Attributes[VEAttributeType.Total_ExecutionTime]);
+                        VETraceHelper.Write("Execution Time Value : {0}", item.Attributes[VEAttributeType.SQL_Performance_View_Total_ExecutionTime]);
                         VETraceHelper.WriteException(f);
                         item.ItemExecutionTime = TimeSpan.MaxValue.Milliseconds;
                     }
@@ -1167,28 +1167,28 @@ namespace Talmerex.VisualExpert.Engine.Macro
             VEItemType result;
             switch (item.Type)
             {
-                case VEItemType.PBFunctionGlobalRoot:
-                    result = VEItemType.PBFunctionGlobal;
+                case VEItemType.PBRootFunctionObject:
+                    result = VEItemType.PBFunctionObject;
                     isRootType = true;
                     break;
-                case VEItemType.TypeBodyRoot:
-                    result = VEItemType.TypeBody;
+                case VEItemType.PLRootTypeBody:
+                    result = VEItemType.PL_TypeBody;
                     isRootType = true;
                     break;
                 case VEItemType.PBEventRoot:
                     result = VEItemType.PBEvent;
                     isRootType = true;
                     break;
-                case VEItemType.PackageBodyRoot:
-                    result = VEItemType.PackageBody;
+                case VEItemType.PLRootPackageBody:
+                    result = VEItemType.PL_PackageBody;
                     isRootType = true;
                     break;
                 case VEItemType.PBFunctionLocalRoot:
-                    result = VEItemType.PBFunctionLocal;
+                    result = VEItemType.PBFunction;
                     isRootType = true;
                     break;
-                case VEItemType.ProcedureRoot:
-                    result = VEItemType.Procedure;
+                case VEItemType.RootStoredProcedure:
+                    result = VEItemType.DB_Procedure;
                     isRootType = true;
                     break;
                 case VEItemType.PBDataObjectRoot:
@@ -1207,7 +1207,7 @@ namespace Talmerex.VisualExpert.Engine.Macro
                     result = VEItemType.PBFiledataobject;
                     isRootType = true;
                     break;
-                case VEItemType.PBWindowRoot:
+                case VEItemType.PBRootWindows:
                     result = VEItemType.PBWindow;
                     isRootType = true;
                     break;
@@ -1218,7 +1218,7 @@ namespace Talmerex.VisualExpert.Engine.Macro
                 case VEItemType.ApplicationsRoot:
                     // An applications root searches PB applications, and the callers expand
                     // PBApplication into its member object types.
-                    result = VEItemType.PBApplication;
+                    result = VEItemType.Application;
                     isRootType = true;
                     break;
                 default:
@@ -1238,15 +1238,15 @@ namespace Talmerex.VisualExpert.Engine.Macro
             {
 
                 macro.CancelToken.ThrowIfCancellationRequested();
-                if (item.Attributes.ContainsKey(VEAttributeType.AVG_ExecutionTime) && !string.IsNullOrEmpty(item.Attributes[VEAttributeType.AVG_ExecutionTime]))
+                if (item.Attributes.ContainsKey(VEAttributeType.SQL_Performance_View_AVG_ExecutionTime) && !string.IsNullOrEmpty(item.Attributes[VEAttributeType.SQL_Performance_View_AVG_ExecutionTime]))
                 {
                     try
                     {
-                        item.ItemExecutionTime = System.Convert.ToDouble(item.Attributes[VEAttributeType.AVG_ExecutionTime]);
+                        item.ItemExecutionTime = System.Convert.ToDouble(item.Attributes[VEAttributeType.SQL_Performance_View_AVG_ExecutionTime]);
                     }
                     catch (OverflowException f)
                     {
-                        VETraceHelper.Write("Execution Time Value : {0}", item.Attributes[VEAttributeType.AVG_ExecutionTime]);
+                        VETraceHelper.Write("Execution Time Value : {0}", item.Attributes[VEAttributeType.SQL_Performance_View_AVG_ExecutionTime]);
                         VETraceHelper.WriteException(f);
                         item.ItemExecutionTime = TimeSpan.MaxValue.Milliseconds;
                     }
@@ -1264,15 +1264,15 @@ namespace Talmerex.VisualExpert.Engine.Macro
             foreach (VEItemUI item in result)
             {
                 macro.CancelToken.ThrowIfCancellationRequested();
-                if (item.Attributes.ContainsKey(VEAttributeType.Total_ExecutionTime))
+                if (item.Attributes.ContainsKey(VEAttributeType.SQL_Performance_View_Total_ExecutionTime))
                 {
                     try
                     {
-                        item.ItemExecutionTime = System.Convert.ToDouble(item.Attributes[VEAttributeType.Total_ExecutionTime]);
+                        item.ItemExecutionTime = System.Convert.ToDouble(item.Attributes[VEAttributeType.SQL_Performance_View_Total_ExecutionTime]);
                     }
                     catch (OverflowException f)
                     {
-                        VETraceHelper.Write("Execution Time Value : {0}", item.Attributes[VEAttributeType.Total_ExecutionTime]);
+                        VETraceHelper.Write("Execution Time Value : {0}", item.Attributes[VEAttributeType.SQL_Performance_View_Total_ExecutionTime]);
                         VETraceHelper.WriteException(f);
                         item.ItemExecutionTime = TimeSpan.MaxValue.Milliseconds;
                     }

@@ -12,9 +12,9 @@ namespace Talmerex.VisualExpert.Engine.Notification
     using Talmerex.VisualExpert.Common.Tools;
     using Talmerex.VisualExpert.Engine.Analysis;
     using Talmerex.VisualExpert.Engine.API.Helper;
-    using Talmerex.VisualExpert.Engine.Constants;
     using Talmerex.VisualExpert.Engine.ADO;
     using Talmerex.VisualExpert.Engine.Tools;
+    using Talmerex.VisualExpert.Engine.API.Managers;
 
     /// <summary>
     /// Class for managing notifications via API.
@@ -60,7 +60,7 @@ namespace Talmerex.VisualExpert.Engine.Notification
                         const string caption = "Visual Expert";
                         // The popup is shown only in the desktop application. Other application
                         // types get only the trace entry.
-                        if (this.Engine.VESession.ApplicationType == VEApplicationType.Desktop)
+                        if (this.Engine.VESession.ApplicationType == VEApplicationType.WinConsole)
                         {
                             _ = System.Windows.Forms.MessageBox.Show(message, caption, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
                         }
@@ -71,7 +71,7 @@ namespace Talmerex.VisualExpert.Engine.Notification
                     {
                         string message = $"VE Notification Service is installed and running successfully.";
                         const string caption = "Visual Expert";
-                        if (this.Engine.VESession.ApplicationType == VEApplicationType.Desktop)
+                        if (this.Engine.VESession.ApplicationType == VEApplicationType.WinConsole)
                         {
                             _ = System.Windows.Forms.MessageBox.Show(message, caption, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
                         }
@@ -119,10 +119,10 @@ namespace Talmerex.VisualExpert.Engine.Notification
             VENotificationChannel preference = eventType switch
             {
                 VENotificationEventType.None => VENotificationChannel.None,
-                VENotificationEventType.UserForgotPassword => VENotificationChannel.Email,
-                VENotificationEventType.NotificationEmailSendFailed => VENotificationChannel.InApp | VENotificationChannel.Teams,
-                VENotificationEventType.AcademyUserActivation => VENotificationChannel.Email,
-                VENotificationEventType.AcademyUserInactivation => VENotificationChannel.Email,
+                VENotificationEventType.Auth_ForgotPassword => VENotificationChannel.Email,
+                VENotificationEventType.System_EmailSendingFailed => VENotificationChannel.InApp | VENotificationChannel.Teams,
+                VENotificationEventType.User_Activated => VENotificationChannel.Email,
+                VENotificationEventType.User_Deactivated => VENotificationChannel.Email,
                 _ => VENotificationChannel.InApp | VENotificationChannel.Email | VENotificationChannel.Teams
             };
 
@@ -148,7 +148,7 @@ namespace Talmerex.VisualExpert.Engine.Notification
         /// <param name="sendNow">If true send the email now, else send it later.</param>
         /// <param name="notifyUserIds">List of UserIds on which the notification should be sent. This is optional, if null or empty, then all are notified.</param>
         /// <returns>True if success else false.</returns>
-        public bool TriggerEvent<T>(VENotificationEventType eventType, T eventData = default, VENotificationSeverity severity = VENotificationSeverity.None, bool sendNow = false, List<int> notifyUserIds = null)
+        public bool TriggerEvent<T>(VENotificationEventType eventType, T eventData = default, VENotificationSeverity severity = VENotificationSeverity.Information, bool sendNow = false, List<int> notifyUserIds = null)
         {
             try
             {
@@ -306,7 +306,7 @@ namespace Talmerex.VisualExpert.Engine.Notification
                 {
                     // This covers every channel for the current user and also turns
                     // SentSuccessfully rows into Read, so sent emails are marked read too.
-                    _ = context.VENotifications.Where(x => x.UserId == this.Engine.VESession.UserId && (x.StatusEnum == (int)VENotificationStatus.Unread || x.StatusEnum == (int)VENotificationStatus.SentSuccessfully)).ExecuteUpdate(x =>
+                    _ = context.VENotifications.Where(x => x.UserId == this.Engine.VESession.UserId && (x.StatusEnum == (int)VENotificationStatus.Unread || x.StatusEnum == (int)VENotificationStatus.Delivered)).ExecuteUpdate(x =>
                     {
                         x.SetProperty(u => u.UpdatedDate, u => DateTime.UtcNow);
                         x.SetProperty(u => u.StatusEnum, u => (int)VENotificationStatus.Read);
@@ -335,7 +335,7 @@ namespace Talmerex.VisualExpert.Engine.Notification
                 {
                     // All of the user's notifications under one event are marked read, whatever
                     // their channel.
-                    _ = context.VENotifications.Where(x => x.VENotificationEventId == notificationEventId && x.UserId == this.Engine.VESession.UserId && (x.StatusEnum == (int)VENotificationStatus.Unread || x.StatusEnum == (int)VENotificationStatus.SentSuccessfully))
+                    _ = context.VENotifications.Where(x => x.VENotificationEventId == notificationEventId && x.UserId == this.Engine.VESession.UserId && (x.StatusEnum == (int)VENotificationStatus.Unread || x.StatusEnum == (int)VENotificationStatus.Delivered))
                         .ExecuteUpdate(x =>
                         {
                             x.SetProperty(u => u.UpdatedDate, u => DateTime.UtcNow);
@@ -378,7 +378,7 @@ namespace Talmerex.VisualExpert.Engine.Notification
                     // none has been set yet.
                     var isSuccess = this.SendEmail(emailMessage, false);
 
-                    var notificationStatus = VENotificationStatus.SentSuccessfully;
+                    var notificationStatus = VENotificationStatus.Delivered;
                     // A retry is scheduled from the notification's own next action date, or from
                     // now if it has none. Repeated failures therefore push the date forward one
                     // interval at a time. For example, with a 10 minute interval, 12:00 becomes
@@ -401,11 +401,11 @@ namespace Talmerex.VisualExpert.Engine.Notification
                         {
                             // suspend for configured time and retry
                             nextActionDate = nextActionDate.AddMinutes(smtpConfig.RetryIntervalMinutes);
-                            notificationStatus = VENotificationStatus.SuspendedForRetry;
+                            notificationStatus = VENotificationStatus.DeliveryPending;
                         }
                         else
                         {
-                            notificationStatus = VENotificationStatus.SendingFailed;
+                            notificationStatus = VENotificationStatus.DeliveryFailed;
                         }
 
                         // send email send fail raised event
@@ -414,7 +414,7 @@ namespace Talmerex.VisualExpert.Engine.Notification
                             // This failure event is raised without sendNow, so it is only stored.
                             // Its default channels are in-app and Teams, which do not include
                             // Email, so a failed email does not directly produce another email.
-                            _ = this.TriggerEvent<string>(VENotificationEventType.NotificationEmailSendFailed);
+                            _ = this.TriggerEvent<string>(VENotificationEventType.System_EmailSendingFailed);
                         }
                     }
 
@@ -472,7 +472,7 @@ namespace Talmerex.VisualExpert.Engine.Notification
 
                 var viewModel = new VENotificationTemplateData()
                 {
-                    EventType = VENotificationEventType.SMTPTestMessage,
+                    EventType = VENotificationEventType.System_SMTPTest,
                     Language = userLanguage,
                     Recipient = userModel,
                     VEWebBaseUrl = this.Engine.GetVEWebBaseUrl(),
@@ -519,7 +519,7 @@ namespace Talmerex.VisualExpert.Engine.Notification
 
             using (var context = new SonataMasterBaseEntities(this.Engine.MasterDatabaseEDMX))
             {
-                var pendingNotificaitonStatus = new List<int>() { (int)VENotificationStatus.Pending, (int)VENotificationStatus.SuspendedForRetry };
+                var pendingNotificaitonStatus = new List<int>() { (int)VENotificationStatus.DeliveryPending, (int)VENotificationStatus.DeliveryPending };
 
                 // Rows are loaded untracked and ordered by next action date, with null dates
                 // first. Each one is then updated by id through a separate context inside
@@ -544,7 +544,7 @@ namespace Talmerex.VisualExpert.Engine.Notification
         /// <returns>VENotification result object.</returns>
         public (VENotification, VECustomException) ExecuteNotificationAction(VENotificationActionRequest notificationActionRequest)
         {
-            var allowedNotificationEventStatus = new List<int> { (int)VENotificationEventStatus.New, (int)VENotificationEventStatus.InProgress };
+            var allowedNotificationEventStatus = new List<int> { (int)VENotificationEventStatus.Active, (int)VENotificationEventStatus.Active };
             SonataMasterBaseEntities context = null;
             VENotification notification = null;
             VECustomException customException = null;
@@ -567,15 +567,15 @@ namespace Talmerex.VisualExpert.Engine.Notification
                         // A Status request always reaches the event handler. Any other action is
                         // rejected once the event's action status has left Active. Succeed and
                         // Error each produce their own exception and result.
-                        if (notificationActionRequest.ActionType != VENotificationActionType.Status &&
-                            notification.VENotificationEvent.DataObj.ActionStatus != VENotificationActionStatus.Active)
+                        if (notificationActionRequest.ActionType != VENotificationActionType.None &&
+                            notification.VENotificationEvent.DataObj.ActionStatus != VENotificationActionStatus.ActionRequired)
                         {
-                            if (notification.VENotificationEvent.DataObj.ActionStatus == VENotificationActionStatus.Succeed)
+                            if (notification.VENotificationEvent.DataObj.ActionStatus == VENotificationActionStatus.Completed)
                             {
                                 customException = new VECustomException(ExceptionType.NotificationActionAlreadyExecuted);
                                 notification.ActionResult = notificationEvent.GetNotificationActionAlreadyExecutedResult(notification);
                             }
-                            else if (notification.VENotificationEvent.DataObj.ActionStatus == VENotificationActionStatus.Error)
+                            else if (notification.VENotificationEvent.DataObj.ActionStatus == VENotificationActionStatus.Failed)
                             {
                                 customException = new VECustomException(ExceptionType.NotificationActionAlreadyFailed);
                                 notification.ActionResult = notificationEvent.GetNotificationActionAlreadyFailedResult(notification);
@@ -588,7 +588,7 @@ namespace Talmerex.VisualExpert.Engine.Notification
                             // is therefore committed even when the action fails and SaveChanges
                             // below is skipped.
                             _ = this.MarkAsRead(notification.VENotificationEventId);
-                            if (notification.ActionResult?.Status == VENotificationActionStatus.Succeed)
+                            if (notification.ActionResult?.Status == VENotificationActionStatus.Completed)
                             {
                                 // Changes the handler made to tracked entities are saved only when
                                 // the action succeeded. Otherwise they are discarded when the
@@ -646,13 +646,13 @@ namespace Talmerex.VisualExpert.Engine.Notification
 
             object eventData = null;
             List<int> notifyUserIds = [];
-            VENotificationSeverity severity = VENotificationSeverity.None;
+            VENotificationSeverity severity = VENotificationSeverity.Information;
 
             try
             {
                 // Only document access requests resolve a shared object and an owner to notify.
                 // Every other event type is raised with no data and an empty user list.
-                if (accessRequest.EventType == VENotificationEventType.AccessRequestedForDocument)
+                if (accessRequest.EventType == VENotificationEventType.Document_Requested)
                 {
                     // user id is already there in request
                     if (Guid.TryParse(accessRequest.Id, out Guid sharedId))
@@ -880,11 +880,11 @@ namespace Talmerex.VisualExpert.Engine.Notification
             // case here if it has to be handled differently.
             return eventType switch
             {
-                VENotificationEventType.ProjectModified => new VENotificationEventProject(parameters),
-                VENotificationEventType.AnalysisStarted or VENotificationEventType.AnalysisCancelled or VENotificationEventType.AnalysisFinished or VENotificationEventType.AnalysisCancellationRequested => new VENotificationEventAnalysis(parameters),
-                VENotificationEventType.UserActivated or VENotificationEventType.UserActivationRequest or VENotificationEventType.UserDeactivated or VENotificationEventType.AcademyUserActivation or VENotificationEventType.AcademyUserInactivation or VENotificationEventType.UserRegisterAsTeamsOwner => new VENotificationEventUser(parameters),
-                VENotificationEventType.SharableLinkAccessRequested or VENotificationEventType.AccessRequestedForDocument => new VENotificationEventShared(parameters),
-                VENotificationEventType.UserForgotPassword => new VENotificationEventForgotPassword(parameters),
+                VENotificationEventType.Project_Modified => new VENotificationEventProject(parameters),
+                VENotificationEventType.Analysis_Started or VENotificationEventType.Analysis_Cancelled or VENotificationEventType.Analysis_Completed or VENotificationEventType.Analysis_Cancelled => new VENotificationEventAnalysis(parameters),
+                VENotificationEventType.User_Activated or VENotificationEventType.User_RegistrationRequested or VENotificationEventType.User_Deactivated or VENotificationEventType.User_Activated or VENotificationEventType.User_Deactivated or VENotificationEventType.User_RegisterAsTeamsOwner => new VENotificationEventUser(parameters),
+                VENotificationEventType.Document_Requested or VENotificationEventType.Document_Requested => new VENotificationEventShared(parameters),
+                VENotificationEventType.Auth_ForgotPassword => new VENotificationEventForgotPassword(parameters),
                 _ => new VENotificationEventCommon(parameters),
             };
         }

@@ -3,10 +3,7 @@ using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Common.Tools;
 using Talmerex.VisualExpert.Engine;
 using Talmerex.VisualExpert.Engine.ADO;
-using Talmerex.VisualExpert.Engine.Licensing.Tools;
 using Talmerex.VisualExpert.Engine.Notification;
-using Talmerex.VisualExpert.Engine.Notifier;
-using Types = Talmerex.VisualExpert.Engine.Licensing.Model.Types;
 
 namespace Talmerex.VisualExpert.Engine.Notification
 {
@@ -23,7 +20,7 @@ namespace Talmerex.VisualExpert.Engine.Notification
         /// </summary>
         protected override List<User> GetNotifyUsers<T>(T eventData)
         {
-            if (EventType == VENotificationEventType.BeforeAnalysisDeleting)
+            if (EventType == VENotificationEventType.Analysis_Deleted)
             {
                 return Engine.Users.GetProjectUsers(Engine.CurrentProject.Id);
             }
@@ -43,7 +40,7 @@ namespace Talmerex.VisualExpert.Engine.Notification
                 // project when the event is built, not from the analysis.
                 notificationEvent.DataObj = new VENotificationEventAnalysisData()
                 {
-                    ActionStatus = VENotificationActionStatus.NotPerformed,
+                    ActionStatus = VENotificationActionStatus.NotRequired,
                     ProjectId = Engine.CurrentProject.Id,
                     ProjectName = Engine.CurrentProject.ProjectName,
                     AnalyseName = analyse.Name,
@@ -78,8 +75,8 @@ namespace Talmerex.VisualExpert.Engine.Notification
 
                 switch (notification.VENotificationEvent.EventType)
                 {
-                    case VENotificationEventType.BeforeAnalysisDeleting:
-                        if (notificationActionRequest.ActionType == VENotificationActionType.OpenTarget)
+                    case VENotificationEventType.Analysis_Deleted:
+                        if (notificationActionRequest.ActionType == VENotificationActionType.Open)
                         {
                             // Opens the project with this analysis before it is deleted.
                             redirectionUrl = VEWebUrlHelper.GetOpenProjectUrl(eventData.ProjectId, eventData.AnalyseId);

@@ -10,6 +10,7 @@ using Talmerex.VisualExpert.Engine.API;
 using Talmerex.VisualExpert.Engine.API.Helper;
 using Talmerex.VisualExpert.Engine.Notification;
 using Talmerex.VisualExpert.Engine.Tools;
+using Talmerex.VisualExpert.Engine.API.Managers;
 
 namespace Talmerex.VisualExpert.Engine.Notification;
 
@@ -137,7 +138,7 @@ public abstract class VENotificationEventBase : IVENotificationEvent
         {
             EventTypeEnum = (int)EventType,
             SeverityEnum = (int)Severity,
-            StatusEnum = (int)VENotificationStatus.New,
+            StatusEnum = (int)VENotificationStatus.Unread,
             ProjectId = projectId,
             AnalysisId = analysisId,
             TriggerBy = triggerBy,
@@ -184,7 +185,7 @@ public abstract class VENotificationEventBase : IVENotificationEvent
 
                 foreach (var channel in channels)
                 {
-                    var status = VENotificationStatus.New;
+                    var status = VENotificationStatus.Unread;
                     DateTime? nextActionDate = null;
 
                     // Email notifications start as scheduled with an action date of now, so the
@@ -192,7 +193,7 @@ public abstract class VENotificationEventBase : IVENotificationEvent
                     // action date.
                     if (channel == VENotificationChannel.Email)
                     {
-                        status = VENotificationStatus.AScheduledEmail;
+                        status = VENotificationStatus.DeliveryPending;
                         nextActionDate = DateTime.UtcNow;
                     }
 
@@ -266,7 +267,7 @@ public abstract class VENotificationEventBase : IVENotificationEvent
 
         // Both null links are read as not executed. When the action has already run, the action
         // list is left empty and an already-executed result is attached instead.
-        bool isActionAlreadyExecuted = notification.VENotificationEvent?.DataObj?.ActionStatus == VENotificationActionStatus.AlreadyExecuted;
+        bool isActionAlreadyExecuted = notification.VENotificationEvent?.DataObj?.ActionStatus == VENotificationActionStatus.Completed;
 
         if (withActions && !isActionAlreadyExecuted)
         {
@@ -765,7 +766,7 @@ public abstract class VENotificationEventBase : IVENotificationEvent
 
         // Absolute links are used for the Pro application type and for any email, since an email
         // is opened outside the web app. Otherwise links stay relative to the site root.
-        bool isExternalRequired = Engine.VESession?.ApplicationType == VEApplicationType.Pro || notification.Channel == VENotificationChannel.Email;
+        bool isExternalRequired = Engine.VESession?.ApplicationType == VEApplicationType.WinConsole || notification.Channel == VENotificationChannel.Email;
 
         var templateData = new VENotificationTemplateData
         {
@@ -848,10 +849,10 @@ public abstract class VENotificationEventBase : IVENotificationEvent
         TimeSpan? priorNotificationEventDuration = null;
         switch (EventType)
         {
-            case VENotificationEventType.NoProductTest:
+            case VENotificationEventType.System_NoProductTest:
                 priorNotificationEventDuration = TimeSpan.FromDays(1);
                 break;
-            case VENotificationEventType.NewSourceCodeDetection:
+            case VENotificationEventType.System_NewSourceCodeDetected:
                 priorNotificationEventDuration = TimeSpan.FromHours(1);
                 break;
             default:
@@ -892,7 +893,7 @@ public abstract class VENotificationEventBase : IVENotificationEvent
         {
             // The Business application type gets a root-relative path. Other types need a
             // configured base URL and throw when it is missing.
-            if (Engine.VESession.ApplicationType == VEApplicationType.Business)
+            if (Engine.VESession.ApplicationType == VEApplicationType.WebConsole)
             {
                 fullRedirectUrl = $"/{redirectUrl}";
             }
@@ -973,37 +974,37 @@ public abstract class VENotificationEventBase : IVENotificationEvent
         // The listed types offer no actions. Any type not listed gets OpenWebApp by default.
         switch (EventType)
         {
-            case VENotificationEventType.ReviewEnded:
-            case VENotificationEventType.DailyDigest:
-            case VENotificationEventType.QuestionsChanged:
-            case VENotificationEventType.ReviewQuestions:
-            case VENotificationEventType.RemainingQuestions:
-            case VENotificationEventType.KnowledgeBaseModification:
-            case VENotificationEventType.TooManyVEESourceCodeAnalyze:
-            case VENotificationEventType.KnowledgeBaseFileWatcherError:
-            case VENotificationEventType.NewSourceCodeDetection:
+            case VENotificationEventType.Review_Ended:
+            case VENotificationEventType.System_DailyDigest:
+            case VENotificationEventType.Review_QuestionsChanged:
+            case VENotificationEventType.Review_Questions:
+            case VENotificationEventType.Review_RemainingQuestions:
+            case VENotificationEventType.System_KnowledgeBaseModified:
+            case VENotificationEventType.System_TooManySourceCodeAnalyses:
+            case VENotificationEventType.System_KnowledgeBaseWatcherError:
+            case VENotificationEventType.System_NewSourceCodeDetected:
                 break;
-            case VENotificationEventType.KnowledgeBaseOutdated:
-                actions.Add(VENotificationActionType.OpenWebApp);
-                actions.Add(VENotificationActionType.StartReview);
-                actions.Add(VENotificationActionType.ResumeReview);
+            case VENotificationEventType.System_KnowledgeBaseOutdated:
+                actions.Add(VENotificationActionType.Open);
+                actions.Add(VENotificationActionType.Open);
+                actions.Add(VENotificationActionType.Open);
                 break;
-            case VENotificationEventType.ReviewAssigned:
-                actions.Add(VENotificationActionType.StartReview);
-                actions.Add(VENotificationActionType.ResumeReview);
+            case VENotificationEventType.Review_Assigned:
+                actions.Add(VENotificationActionType.Open);
+                actions.Add(VENotificationActionType.Open);
                 break;
-            case VENotificationEventType.ReviewEnding:
-                actions.Add(VENotificationActionType.OpenWebApp);
+            case VENotificationEventType.Review_Ending:
+                actions.Add(VENotificationActionType.Open);
                 break;
-            case VENotificationEventType.EnvironmentHealthCheckTestFailed:
-                actions.Add(VENotificationActionType.OpenWebApp);
+            case VENotificationEventType.System_HealthCheckFailed:
+                actions.Add(VENotificationActionType.Open);
                 break;
-            case VENotificationEventType.PluginUpdateAvailable:
-            case VENotificationEventType.VisualExpertUpdateAvailable:
-                actions.Add(VENotificationActionType.OpenWebApp);
+            case VENotificationEventType.System_PluginUpdateAvailable:
+            case VENotificationEventType.System_Update:
+                actions.Add(VENotificationActionType.Open);
                 break;
             default:
-                actions.Add(VENotificationActionType.OpenWebApp);
+                actions.Add(VENotificationActionType.Open);
                 break;
         }
 

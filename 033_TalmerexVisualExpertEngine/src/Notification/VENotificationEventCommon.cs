@@ -25,10 +25,10 @@ namespace Talmerex.VisualExpert.Engine.Notification
         {
             switch (EventType)
             {
-                case VENotificationEventType.UserNew:
-                case VENotificationEventType.UserUpdate:
-                case VENotificationEventType.NewRelease:
-                case VENotificationEventType.UpgradeAvailable:
+                case VENotificationEventType.User_Registered:
+                case VENotificationEventType.User_Changed:
+                case VENotificationEventType.System_Update:
+                case VENotificationEventType.System_UpgradeAvailable:
                     return Engine.Users.GetFullAccessUsers();
                 default:
                     return new List<User>();
@@ -43,8 +43,8 @@ namespace Talmerex.VisualExpert.Engine.Notification
         {
             switch (EventType)
             {
-                case VENotificationEventType.UserUpdate:
-                case VENotificationEventType.NewRelease:
+                case VENotificationEventType.User_Changed:
+                case VENotificationEventType.System_Update:
                     notificationEvent.UniqueId = EventType.ToInt().ToString();
                     break;
             }
@@ -67,7 +67,7 @@ namespace Talmerex.VisualExpert.Engine.Notification
         /// </summary>
         internal override string GetNotificationActionUrl(VENotificationActionType actionType, VENotificationTemplateData templateData, string reference = null)
         {
-            if (EventType == VENotificationEventType.UpgradeAvailable && actionType == VENotificationActionType.ActionUrl && Engine.VESession?.ApplicationType != VEApplicationType.Web)
+            if (EventType == VENotificationEventType.System_UpgradeAvailable && actionType == VENotificationActionType.Open && Engine.VESession?.ApplicationType != VEApplicationType.WebConsole)
             {
                 return Engine.GetProductDownloadURL();
             }
@@ -88,17 +88,17 @@ namespace Talmerex.VisualExpert.Engine.Notification
                 string url = null;
                 switch (notification.VENotificationEvent.EventType)
                 {
-                    case VENotificationEventType.UserNew:
-                    case VENotificationEventType.UserUpdate:
-                        if (notificationActionRequest.ActionType == VENotificationActionType.ActionUrl)
+                    case VENotificationEventType.User_Registered:
+                    case VENotificationEventType.User_Changed:
+                        if (notificationActionRequest.ActionType == VENotificationActionType.Open)
                         {
                             // User notices open the SMTP configuration page of the general
                             // settings.
                             url = VEWebUrlHelper.GetGeneralSettingUrl("SmtpConfiguration");
                         }
                         break;
-                    case VENotificationEventType.UpgradeAvailable:
-                        if (notificationActionRequest.ActionType == VENotificationActionType.ActionUrl)
+                    case VENotificationEventType.System_UpgradeAvailable:
+                        if (notificationActionRequest.ActionType == VENotificationActionType.Open)
                         {
                             url = Engine.GetProductDownloadURL();
                         }

@@ -7,6 +7,7 @@ using Talmerex.VisualExpert.Common.Tools;
 using Talmerex.VisualExpert.Engine.ADO;
 using Talmerex.VisualExpert.Engine.API;
 using Talmerex.VisualExpert.VERuleEngine;
+using Talmerex.VisualExpert.Engine.API.Managers;
 
 namespace Talmerex.VisualExpert.Engine.Notification
 {
@@ -71,7 +72,7 @@ namespace Talmerex.VisualExpert.Engine.Notification
                 var culture = VECommonHelper.GetCulture(language);
                 switch (EventType)
                 {
-                    case VENotificationEventType.DefectSummaryWeekly:
+                    case VENotificationEventType.Defect_WeeklySummary:
                     {
                         // The Add calls fail if a key already exists, so this must run once per
                         // notification.
@@ -87,7 +88,7 @@ namespace Talmerex.VisualExpert.Engine.Notification
                         // template gets counts but no URLs.
                         if (!VECommonHelper.IsNullOrEmpty(notification.TemplateData.VEWebBaseUrl))
                         {
-                            var actionType = VENotificationActionType.ActionUrl;
+                            var actionType = VENotificationActionType.Open;
                             var urlKey = "Url";
                             // The reference strings must match, ignoring case, the names that
                             // NotificationActionExecution handles.
@@ -115,7 +116,7 @@ namespace Talmerex.VisualExpert.Engine.Notification
 
             switch (EventType)
             {
-                case VENotificationEventType.DefectSummaryWeekly:
+                case VENotificationEventType.Defect_WeeklySummary:
                 {
                     list.AddRange(new[]
                     {
@@ -167,9 +168,9 @@ namespace Talmerex.VisualExpert.Engine.Notification
                 string url = null;
                 switch (notification.VENotificationEvent.EventType)
                 {
-                    case VENotificationEventType.DefectSummaryWeekly:
+                    case VENotificationEventType.Defect_WeeklySummary:
                         {
-                            if (notificationActionRequest.ActionType == VENotificationActionType.ActionUrl)
+                            if (notificationActionRequest.ActionType == VENotificationActionType.Open)
                             {
                                 // ProjectId.Value throws if the event has no project id.
                                 var project = Engine.Projects.GetProject(notification.VENotificationEvent.ProjectId.Value);
@@ -190,15 +191,15 @@ namespace Talmerex.VisualExpert.Engine.Notification
                                             switch (strReferenceValue.ToLower())
                                             {
                                                 case "active":
-                                                    reference = VEWebUrlHelper.GetDefectListUrl(VEDefectFilterScope.ActiveDefects);
+                                                    reference = VEWebUrlHelper.GetDefectListUrl(VEDefectFilterScope.Active);
                                                     break;
                                                 case "criticalmajor":
                                                     // Critical and major means active defects of the
                                                     // Critic and Major impact levels.
-                                                    reference = VEWebUrlHelper.GetDefectListUrl(VEDefectFilterScope.ActiveDefects, null, [VERuleImpactLevel.Critic, VERuleImpactLevel.Major]);
+                                                    reference = VEWebUrlHelper.GetDefectListUrl(VEDefectFilterScope.Active, null, [VERuleImpactLevel.Critical, VERuleImpactLevel.Major]);
                                                     break;
                                                 case "newdefects":
-                                                    reference = VEWebUrlHelper.GetDefectListUrl(VEDefectFilterScope.DefectsInAnalysis);
+                                                    reference = VEWebUrlHelper.GetDefectListUrl(VEDefectFilterScope.NewDefects);
                                                     break;
                                                 case "resolved":
                                                     // Resolved uses only the status filter, with no
@@ -206,10 +207,10 @@ namespace Talmerex.VisualExpert.Engine.Notification
                                                     reference = VEWebUrlHelper.GetDefectListUrl(status: VEDefectStatus.Resolved);
                                                     break;
                                                 case "bugs":
-                                                    reference = VEWebUrlHelper.GetDefectListUrl(VEDefectFilterScope.ActiveDefects, vulnerability: VERuleType.Bug);
+                                                    reference = VEWebUrlHelper.GetDefectListUrl(VEDefectFilterScope.Active, vulnerability: VERuleType.Bug);
                                                     break;
                                                 case "vulnerabilities":
-                                                    reference = VEWebUrlHelper.GetDefectListUrl(VEDefectFilterScope.ActiveDefects, vulnerability: VERuleType.Vulnerability);
+                                                    reference = VEWebUrlHelper.GetDefectListUrl(VEDefectFilterScope.Active, vulnerability: VERuleType.Vulnerability);
                                                     break;
                                             }
                                             if (!VECommonHelper.IsNullOrEmpty(reference))

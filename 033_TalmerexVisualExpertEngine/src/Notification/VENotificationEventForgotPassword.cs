@@ -43,7 +43,7 @@ namespace Talmerex.VisualExpert.Engine.Notification
             notificationEvent.DataObj = new VENotificationEventForgotPasswordData
             {
                 TriggerBy = Engine.Notification.GetNotificationUserData(user.Id),
-                ActionStatus = VENotificationActionStatus.Initial,
+                ActionStatus = VENotificationActionStatus.ActionRequired,
                 Token = Guid.NewGuid().ToString()
             };
         }
@@ -55,7 +55,7 @@ namespace Talmerex.VisualExpert.Engine.Notification
 
         internal override string GetNotificationActionUrl(VENotificationActionType actionType, VENotificationTemplateData templateData, string reference = null)
         {
-            if (actionType == VENotificationActionType.ActionUrl)
+            if (actionType == VENotificationActionType.Open)
             {
                 var eventData = templateData.Data as VENotificationEventForgotPasswordData;
                 // The link carries user id, notification id and token; the token is checked again
@@ -87,14 +87,14 @@ namespace Talmerex.VisualExpert.Engine.Notification
 
             // Only the reset action closes the event and notification; any other action type with
             // a valid token returns null and changes nothing.
-            if (notificationActionRequest.ActionType == VENotificationActionType.ResetPassword)
+            if (notificationActionRequest.ActionType == VENotificationActionType.Open)
             {
-                notification.VENotificationEvent.StatusEnum = VENotificationEventStatus.Done.ToInt();
-                notification.StatusEnum = VENotificationStatus.EventProcessed.ToInt();
+                notification.VENotificationEvent.StatusEnum = VENotificationEventStatus.Archived.ToInt();
+                notification.StatusEnum = VENotificationStatus.Delivered.ToInt();
 
                 return new VENotificationActionResult
                 {
-                    Status = VENotificationActionStatus.ActionComplete
+                    Status = VENotificationActionStatus.Completed
                 };
             }
 

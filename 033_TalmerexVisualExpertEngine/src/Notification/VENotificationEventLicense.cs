@@ -47,7 +47,7 @@ namespace Talmerex.VisualExpert.Engine.Notification
         /// </summary>
         internal override string GetNotificationActionUrl(VENotificationActionType actionType, VENotificationTemplateData templateData, string reference = null)
         {
-            if (actionType == VENotificationActionType.ActionUrl)
+            if (actionType == VENotificationActionType.Open)
             {
                 return string.Empty;
             }

@@ -35,7 +35,7 @@ namespace Talmerex.VisualExpert.Engine.Notification
                 {
                     notificationEvent.DataObj = new VENotificationEventProjectData
                     {
-                        ActionStatus = VENotificationActionStatus.None,
+                        ActionStatus = VENotificationActionStatus.NotRequired,
                         ProjectId = project.Id,
                         ProjectName = project.Name,
                         Description = project.Description,

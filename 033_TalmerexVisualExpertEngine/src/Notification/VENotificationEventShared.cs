@@ -1,7 +1,6 @@
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Common.Tools;
 using Talmerex.VisualExpert.Engine.ADO;
-using Talmerex.VisualExpert.Engine.Common;
 
 namespace Talmerex.VisualExpert.Engine.Notification
 {
@@ -9,7 +8,7 @@ namespace Talmerex.VisualExpert.Engine.Notification
     /// Classe <c>VENotifcationEventShared</c>
     /// - Classe pour la gestion des notifications liées au partage
     ///</Summary>
-    public class VENotificationEventShared : VENotificationEventBase
+    public partial class VENotificationEventShared : VENotificationEventBase
     {
         #region CONSTRUCTORS
 
@@ -37,7 +36,7 @@ namespace Talmerex.VisualExpert.Engine.Notification
                 {
                     VENotificationEventSharedData notifEventSharedData = new VENotificationEventSharedData()
                     {
-                        ActionStatus = VENotificationActionStatus.NONE,
+                        ActionStatus = VENotificationActionStatus.NotRequired,
                         UniqueId = share.UniqueId,
                         Name = share.Name,
                         Description = share.Description,
@@ -48,11 +47,11 @@ namespace Talmerex.VisualExpert.Engine.Notification
                     };
                     // A pending share is an access request: the current session user is the
                     // requester, not the sharer.
-                    if (EventType == VENotificationEventType.SHAREPENDING)
+                    if (EventType == VENotificationEventType.Document_Requested)
                     {
                         // PENDING is what makes the VALIDATE and REJECT actions meaningful later
                         // in NotificationActionExecution.
-                        notifEventSharedData.ActionStatus = VENotificationActionStatus.PENDING;
+                        notifEventSharedData.ActionStatus = VENotificationActionStatus.ActionRequired;
                         // NotificationActionExecution reads RequestedBy.UserId when the request is
                         // approved, so it must be set for this event type.
                         notifEventSharedData.RequestedBy = Engine.Notification.GetNotificationUserData(Engine.VESession.UserId);
@@ -114,34 +113,34 @@ namespace Talmerex.VisualExpert.Engine.Notification
                 {
                     // A validated share only offers navigation to the shared item in the web
                     // viewer.
-                    case VENotificationEventType.SHAREVALIDATED:
-                        if (notificationActionRequest.ActionType == VENotificationActionType.ACCESS_GOTO)
+                    case VENotificationEventType.Document_Shared:
+                        if (notificationActionRequest.ActionType == VENotificationActionType.Open)
                         {
                             urlForRedirection = VEWebUrlHelper.GetShareViewerUrl(notifEventSharedData.UniqueId.ToString());
                         }
                         break;
-                    case VENotificationEventType.SHAREPENDING:
+                    case VENotificationEventType.Document_Requested:
                         switch (notificationActionRequest.ActionType)
                         {
-                            case VENotificationActionType.ACCESS_GOTO:
+                            case VENotificationActionType.Open:
                                 urlForRedirection = VEWebUrlHelper.GetShareViewerUrl(notifEventSharedData.UniqueId.ToString());
                                 break;
                             // Approval grants the requester VIEW rights on the share before the
                             // notification state changes.
-                            case VENotificationActionType.VALIDATE:
-                                Engine.Shared.AddOrUpdateVESharedUser(notifEventSharedData.UniqueId, notifEventSharedData.RequestedBy.UserId, VESharedRole.VIEW);
+                            case VENotificationActionType.Confirm:
+                                Engine.Shared.AddOrUpdateVESharedUser(notifEventSharedData.UniqueId, notifEventSharedData.RequestedBy.UserId, VESharedRole.CanView);
 
                                 // Marking the request as handled keeps it from being approved or
                                 // rejected again from the same notification.
-                                notifEventSharedData.ActionStatus = VENotificationActionStatus.VALIDATE;
+                                notifEventSharedData.ActionStatus = VENotificationActionStatus.Completed;
                                 notifEventSharedData.ActionResult = GetActionResultData(notificationActionRequest.ActionType);
                                 notification.VENotificationEvent.DataObj = notifEventSharedData;
                                 result = GetNotificationActionResult(notification);
                                 break;
                             // Rejection grants nothing but still sets the status to VALIDATE, so
                             // the request shows as processed just like an approval.
-                            case VENotificationActionType.REJECT:
-                                notifEventSharedData.ActionStatus = VENotificationActionStatus.VALIDATE;
+                            case VENotificationActionType.Decline:
+                                notifEventSharedData.ActionStatus = VENotificationActionStatus.Completed;
                                 notifEventSharedData.ActionResult = GetActionResultData(notificationActionRequest.ActionType);
                                 notification.VENotificationEvent.DataObj = notifEventSharedData;
                                 result = GetNotificationActionResult(notification);
@@ -173,7 +172,7 @@ namespace Talmerex.VisualExpert.Engine.Notification
                 case VESharedType.GITHUBPAGE: return VENotificationIcon.SHARE_YOUTUBE;
                 case VESharedType.ARCHIEF: return VENotificationIcon.SHARE_ARCHIEF;
                 case VESharedType.SPREADSHEET: return VENotificationIcon.SHARE_SPREEDSHEET;
-                default: return VENotificationIcon.SHARE_OTHERS;
+                default: return VENotificationIcon.Document_Shared;
             }
         }
 

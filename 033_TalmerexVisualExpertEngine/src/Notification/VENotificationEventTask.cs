@@ -3,13 +3,12 @@ using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Common.Model.Task;
 using Talmerex.VisualExpert.Common.Tools;
 using Talmerex.VisualExpert.Engine.ADO;
-using Talmerex.VisualExpert.Engine.API.APIException;
 using Talmerex.VisualExpert.Engine.API.Helper;
 using Talmerex.VisualExpert.Engine.API.Common;
-using Talmerex.VisualExpert.Engine.Common.UserExceptions;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Talmerex.VisualExpert.Engine.API.Managers;
 
 namespace Talmerex.VisualExpert.Engine.Notification
 {
@@ -122,7 +121,7 @@ namespace Talmerex.VisualExpert.Engine.Notification
                     UpdatedTasks = taskLists.updatedTaskList,
                     TotalCreatedTasks = taskLists.totalCreatedTasks,
                     TotalUpdatedTasks = taskLists.totalUpdatedTasks,
-                    ExpectedDate = taskData.ExpectedDate ?? (taskData.OperationType == VETaskOperationType.EDIT_EXPECTEDDATE ? firstTask.ExpectedDate : null),
+                    ExpectedDate = taskData.ExpectedDate ?? (taskData.OperationType == VETaskOperationType.DueDateChanged ? firstTask.ExpectedDate : null),
                     AssignedUser = new VENotificationUserModel()
                     {
                         UserId = assignedUser.Id,
@@ -131,8 +130,8 @@ namespace Talmerex.VisualExpert.Engine.Notification
                         UserName = assignedUser.UserName
                     },
                     OperationType = taskData.OperationType,
-                    Priority = taskData.OperationType == VETaskOperationType.EDIT_PRIORITY ? firstTask.Priority : null,
-                    Status = taskData.OperationType == VETaskOperationType.EDIT_STATUS ? firstTask.Status : null,
+                    Priority = taskData.OperationType == VETaskOperationType.PriorityChanged ? firstTask.Priority : null,
+                    Status = taskData.OperationType == VETaskOperationType.StatusChanged ? firstTask.Status : null,
                     EventKind = "Bulk"
                 };
             }
@@ -172,7 +171,7 @@ namespace Talmerex.VisualExpert.Engine.Notification
 
                 // For a modification, the newest log entry tells which field changed and its
                 // previous value.
-                if (EventType == VENotificationEventType.TASK_MODIFIED && !task.VETaskLogs.IsNullOrEmpty())
+                if (EventType == VENotificationEventType.Task_Modified && !task.VETaskLogs.IsNullOrEmpty())
                 {
                     VETaskLog log = task.VETaskLogs.OrderByDescending(x => x.LogDate).FirstOrDefault();
                     if (log != null)
@@ -221,23 +220,23 @@ namespace Talmerex.VisualExpert.Engine.Notification
                 // no MoreTextUrl or BaseTaskUrl.
                 if (!VECommonHelper.IsNullOrEmpty(notification.TemplateData.VEWebBaseUrl))
                 {
-                    string moreTextUrl = GetNotificationActionUrl(VENotificationActionType.ACCESS_GOTO, notification.TemplateData);
+                    string moreTextUrl = GetNotificationActionUrl(VENotificationActionType.Open, notification.TemplateData);
                     notification.TemplateData.CustomData.Add("MoreTextUrl", moreTextUrl);
 
                     // The empty third argument yields a base URL that the template presumably
                     // completes per task.
-                    string baseTaskUrl = GetNotificationActionUrl(VENotificationActionType.ACCESS_GOTO, notification.TemplateData, string.Empty);
+                    string baseTaskUrl = GetNotificationActionUrl(VENotificationActionType.Open, notification.TemplateData, string.Empty);
                     notification.TemplateData.CustomData.Add("BaseTaskUrl", baseTaskUrl);
                 }
 
                 switch (EventType)
                 {
-                    case VENotificationEventType.TASK_CREATED:
+                    case VENotificationEventType.Task_Created:
                         // pas de message à ce stade, seule la liste des tâches créées sera utilisée dans le template
 
                         break;
 
-                    case VENotificationEventType.TASK_UPDATED:
+                    case VENotificationEventType.Task_Changed:
 
                         // "L'assigné de ces tâches à été mise à jour." (reprise du détail)
                         if (bulkTaskData.AssignedUser != null)
@@ -264,8 +263,8 @@ namespace Talmerex.VisualExpert.Engine.Notification
 
                         break;
 
-                    case VENotificationEventType.TASK_MODIFIED:
-                        if (bulkTaskData.OperationType == VETaskOperationType.EDIT_PRIORITY)
+                    case VENotificationEventType.Task_Modified:
+                        if (bulkTaskData.OperationType == VETaskOperationType.PriorityChanged)
                         {
                             // Priorité : "La priorité des tâches à été défini à {Priority}." (reprise du détail)
                             if (bulkTaskData.Priority.HasValue)
@@ -275,7 +274,7 @@ namespace Talmerex.VisualExpert.Engine.Notification
                                 taskDetails.Add(VENotificationTemplateManager.Instance.RenderUsingRegex(updatedPriorityDetail, notification.TemplateData));
                             }
                         }
-                        else if (bulkTaskData.OperationType == VETaskOperationType.EDIT_STATUS)
+                        else if (bulkTaskData.OperationType == VETaskOperationType.StatusChanged)
                         {
                             // Statut : "Le statut de ces tâches à été défini sur {Statut}." (reprise du détail)
                             if (bulkTaskData.Status.HasValue)
@@ -285,7 +284,7 @@ namespace Talmerex.VisualExpert.Engine.Notification
                                 taskDetails.Add(VENotificationTemplateManager.Instance.RenderUsingRegex(updatedStatusDetail, notification.TemplateData));
                             }
                         }
-                        else if (bulkTaskData.OperationType == VETaskOperationType.EDIT_EXPECTEDDATE)
+                        else if (bulkTaskData.OperationType == VETaskOperationType.DueDateChanged)
                         {
                             // Date d'échéance : "La date d'échéance à été défini à date du {DateEchéance}." (reprise du détail)
                             if (bulkTaskData.ExpectedDate.HasValue)
@@ -295,7 +294,7 @@ namespace Talmerex.VisualExpert.Engine.Notification
                                 taskDetails.Add(VENotificationTemplateManager.Instance.RenderUsingRegex(updatedExpectedDateDetail, notification.TemplateData));
                             }
                         }
-                        else if (bulkTaskData.OperationType == VETaskOperationType.EDIT_ASSIGNEE)
+                        else if (bulkTaskData.OperationType == VETaskOperationType.AssignedChanged)
                         {
                             // Assigné : "L'assigné de ces tâches à été mise à jour." (reprise du détail)
                             string updatedAssigneeDetail = VEResourceManagerHelper.GetResourceValue("VEE_Notification_Tasks_Updated_Assignee_Detail", userLanguage);
@@ -321,7 +320,7 @@ namespace Talmerex.VisualExpert.Engine.Notification
                         // -------------------------------------------- //
                         // GESTION DES NOTIFICATIONS POUR LA TÂCHE UPDATED
                         // -------------------------------------------- //
-                        case VENotificationEventType.TASK_UPDATED:
+                        case VENotificationEventType.Task_Changed:
                             // Resource keys are built from ResourceKey; a missing key depends on
                             // what GetResourceValue returns.
                             notification.TemplateData.CustomData.Add("Title", VEResourceManagerHelper.GetResourceValue($"VEE_Notification_{ResourceKey}_Title", userLanguage));
@@ -336,7 +335,7 @@ namespace Talmerex.VisualExpert.Engine.Notification
                             actionText = VEResourceManagerHelper.GetResourceValue($"VEE_Notification_{ResourceKey}_Action_Open", userLanguage);
                             // Only the ACCESS_GOTO actions are relabelled; a null action list is
                             // skipped.
-                            notification.TemplateData.Actions?.Where(a => a.Type == VENotificationActionType.ACCESS_GOTO).ToList().ForEach(a => a.Text = actionText);
+                            notification.TemplateData.Actions?.Where(a => a.Type == VENotificationActionType.Open).ToList().ForEach(a => a.Text = actionText);
 
                             // Message_2 is rendered after Priority is added, because the text may
                             // use it.
@@ -346,18 +345,18 @@ namespace Talmerex.VisualExpert.Engine.Notification
                         // ------------------------------------------------ //
                         // GESTION DES NOTIFICATIONS POUR LA TÂCHE MODIFIÉE
                         // ------------------------------------------------ //
-                        case VENotificationEventType.TASK_MODIFIED:
-                            if (taskData.OperationType == VETaskOperationType.EDIT_PRIORITY)
+                        case VENotificationEventType.Task_Modified:
+                            if (taskData.OperationType == VETaskOperationType.PriorityChanged)
                             {
                                 //priorité
                                 notification.TemplateData.CustomData.Add("Priority", GetTaskPriorityResourceValue(taskData.Priority, userLanguage));
                             }
-                            else if (taskData.OperationType == VETaskOperationType.EDIT_STATUS)
+                            else if (taskData.OperationType == VETaskOperationType.StatusChanged)
                             {
                                 //statut
                                 notification.TemplateData.CustomData.Add("Status", GetTaskStatusResourceValue(taskData.Status, userLanguage));
                             }
-                            else if (taskData.OperationType == VETaskOperationType.EDIT_EXPECTEDDATE && taskData.ExpectedDate.HasValue)
+                            else if (taskData.OperationType == VETaskOperationType.DueDateChanged && taskData.ExpectedDate.HasValue)
                             {
                                 //date d'échéance
                                 notification.TemplateData.CustomData.Add("ExpectedDate", VEDateTimeHelper.ToDisplayFormat(taskData.ExpectedDate.Value, userLanguage.ToString(), false));
@@ -414,7 +413,7 @@ namespace Talmerex.VisualExpert.Engine.Notification
                     Analyse analyse = Engine.Projects.GetLastAnalyseCompleted(project);
                     if (analyse is not null)
                     {
-                        if (actionType == VENotificationActionType.ACCESS_GOTO)
+                        if (actionType == VENotificationActionType.Open)
                         {
                             if (notifEventDataObj is VENotificationEventBulkTaskData eventBulkTaskData)
                             {
@@ -427,7 +426,7 @@ namespace Talmerex.VisualExpert.Engine.Notification
                                 }
                                 else
                                 {
-                                    urlForRedirection = VEWebUrlHelper.GetTaskDashboardUrlByFilter(project.Id, analyse.Id, VETaskFilterScope.TOME);
+                                    urlForRedirection = VEWebUrlHelper.GetTaskDashboardUrlByFilter(project.Id, analyse.Id, VETaskFilterScope.MyTasks);
                                 }
                             }
                             else if (notifEventDataObj is VENotificationEventTaskData eventTaskData)

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using Talmerex.VisualExpert.Common.Constants;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Common.Tools;
 using Talmerex.VisualExpert.Engine.ADO;
@@ -35,7 +34,7 @@ namespace Talmerex.VisualExpert.Engine.Notification
 				// A sign-up request goes to every user returned as an approver who also holds full
 				// access control or can approve or reject; a user without a DataObject is left
 				// out, because the null-conditional comparison is false.
-				case VENotificationEventType.VENotificationEventUserDemand:
+				case VENotificationEventType.User_RegistrationRequested:
 					// All search users that can approve the new user
 					var users = Engine.Users.GetAllApproveUsers();
 					return users.Where(x =>
@@ -45,15 +44,15 @@ namespace Talmerex.VisualExpert.Engine.Notification
 						.ToList();
 				// A change or a validation goes to the full-access users only, not to the wider
 				// set of approvers.
-				case VENotificationEventType.VENotificationEventUserChanged:
-				case VENotificationEventType.VENotificationEventUserValidated:
+				case VENotificationEventType.User_Changed:
+				case VENotificationEventType.User_Activated:
 					// All administrators
 					return Engine.Users.GetFullAccessUsers();
 				// These events reach only the user they concern, passed as the event data; when
 				// eventData is not a User, the list holds a single null entry.
-				case VENotificationEventType.VENotificationEventUserAccepted:
-				case VENotificationEventType.VENotificationEventUserDeny:
-				case VENotificationEventType.VENotificationEventUserPasswordReset:
+				case VENotificationEventType.User_Registered:
+				case VENotificationEventType.User_RegistrationRejected:
+				case VENotificationEventType.Auth_PasswordChanged:
 					// The concerned user
 					var user = eventData as User;
 					return new List<User> { user };
@@ -79,8 +78,8 @@ namespace Talmerex.VisualExpert.Engine.Notification
 			// default action status.
 			switch (EventType)
 			{
-				case VENotificationEventType.VENotificationEventUserDemand:
-					data.ActionStatus = VENotificationActionStatus.Required;
+				case VENotificationEventType.User_RegistrationRequested:
+					data.ActionStatus = VENotificationActionStatus.ActionRequired;
 					break;
 			}
 			notificationEvent.DataObj = data;
@@ -124,44 +123,44 @@ namespace Talmerex.VisualExpert.Engine.Notification
 				string redirection = null;
 				switch (notification.VENotificationEvent.EventType)
 				{
-					case VENotificationEventType.VENotificationEventUserChanged:
-					case VENotificationEventType.VENotificationEventUserValidated:
+					case VENotificationEventType.User_Changed:
+					case VENotificationEventType.User_Activated:
 						// Redirection is the only action these events answer; any other action
 						// type leaves the result null.
-						if (notificationActionRequest.ActionType == VENotificationActionType.Redirection)
+						if (notificationActionRequest.ActionType == VENotificationActionType.Open)
 						{
 							redirection = VEWebUrlHelper.GetUsersUrl();
 						}
 						break;
 
-					case VENotificationEventType.VENotificationEventUserAccepted:
-						if (notificationActionRequest.ActionType == VENotificationActionType.Redirection)
+					case VENotificationEventType.User_Registered:
+						if (notificationActionRequest.ActionType == VENotificationActionType.Open)
 						{
 							redirection = VEWebUrlHelper.GetWelcomeUrl();
 						}
 						break;
 
 					// Decision about the user
-					case VENotificationEventType.VENotificationEventUserDemand:
+					case VENotificationEventType.User_RegistrationRequested:
 						switch (notificationActionRequest.ActionType)
 						{
-							case VENotificationActionType.Accept:
-								if (Engine.Users.UpdateUserStatus(notificationEventUserData.User.UserId, VEUserStatus.Accepted))
+							case VENotificationActionType.Confirm:
+								if (Engine.Users.UpdateUserStatus(notificationEventUserData.User.UserId, VEUserStatus.Approved))
 								{
 									// Marking the action Done and storing its result on the event
 									// data keeps later viewers of the same event from acting on
 									// the request a second time.
-									notificationEventUserData.ActionStatus = VENotificationActionStatus.Done;
+									notificationEventUserData.ActionStatus = VENotificationActionStatus.Completed;
 									notificationEventUserData.ActionResult = GetActionResultData(notificationActionRequest.ActionType); 
 									notification.VENotificationEvent.DataObj = notificationEventUserData;
 									notificationActionResult = GetNotificationActionResult(notification);
 								}
 								break;
 
-							case VENotificationActionType.Deny:
-								if (Engine.Users.UpdateUserStatus(notificationEventUserData.User.UserId, VEUserStatus.Denied))
+							case VENotificationActionType.Decline:
+								if (Engine.Users.UpdateUserStatus(notificationEventUserData.User.UserId, VEUserStatus.Rejected))
 								{
-									notificationEventUserData.ActionStatus = VENotificationActionStatus.Done;
+									notificationEventUserData.ActionStatus = VENotificationActionStatus.Completed;
 									notificationEventUserData.ActionResult = GetActionResultData(notificationActionRequest.ActionType); 
 									notification.VENotificationEvent.DataObj = notificationEventUserData;
 									notificationActionResult = GetNotificationActionResult(notification);

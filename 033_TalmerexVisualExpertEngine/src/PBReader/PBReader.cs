@@ -128,7 +128,7 @@ namespace PBReader
         /// </summary>
         public List<VESourceCodeExtracted> GetAllSourceCodeExtracted(VESourceCode SourceCode, IVEProgressInformationReporterAddInfo reporter)
         {
-            string fullPath = SourceCode.GetMetadata<string>(VEAttributeType.FullPath);
+            string fullPath = SourceCode.GetMetadata<string>(VEAttributeType.PhysicalFullPath);
 
             string powerBuilderObjectNameFilter = SourceCode.GetMetadata<string>(VEAttributeType.Exp_PowerBuilderObjectsNameFilter);
             if (!string.IsNullOrEmpty(powerBuilderObjectNameFilter))
@@ -163,12 +163,12 @@ namespace PBReader
             }
 
             bool SourceCode_DataEncodingUsesBOM = false;
-            if (SourceCode.Metadata.ContainsKey(VEAttributeType.DataEncoding_UsedEncodingCodePage))
+            if (SourceCode.Metadata.ContainsKey(VEAttributeType.Encoding))
             {
                 // Only code page 932 turns on the BOM flag passed to PblReader. Any other code
                 // page, or no code page, leaves it false. The stored value must be a boxed int or
                 // the cast throws.
-                if ((int)SourceCode.Metadata[VEAttributeType.DataEncoding_UsedEncodingCodePage] == 932)
+                if ((int)SourceCode.Metadata[VEAttributeType.Encoding] == 932)
                 {
                     SourceCode_DataEncodingUsesBOM = true;
                 }
@@ -211,29 +211,29 @@ namespace PBReader
                     Dictionary<VEAttributeType, object> metaData = new Dictionary<VEAttributeType, object>();
                     // Title comes from Name, while deduplication uses ObjectName. SourceSize and
                     // ObjectSize both hold the same ObjectSize value.
-                    metaData.Add(VEAttributeType.Title, entry.Name);
-                    metaData.Add(VEAttributeType.PBType, entry.Type);
+                    metaData.Add(VEAttributeType.PB_ComponentName, entry.Name);
+                    metaData.Add(VEAttributeType.PB_Type, entry.Type);
                     metaData.Add(VEAttributeType.PBIdentifiedType, entry.Type);
-                    metaData.Add(VEAttributeType.LastRevisionDate, entry.Timestamp);
-                    metaData.Add(VEAttributeType.SourceSize, entry.ObjectSize);
-                    metaData.Add(VEAttributeType.PBVersion, entry.PblVersion);
-                    metaData.Add(VEAttributeType.ObjectSize, entry.ObjectSize);
+                    metaData.Add(VEAttributeType.ModificationDate, entry.Timestamp);
+                    metaData.Add(VEAttributeType.Size, entry.ObjectSize);
+                    metaData.Add(VEAttributeType.Version, entry.PblVersion);
+                    metaData.Add(VEAttributeType.PB_ComponentSize, entry.ObjectSize);
                     metaData.Add(VEAttributeType.PowerBuilderLibraryName, Path.GetFileNameWithoutExtension(fullPath));
-                    metaData.Add(VEAttributeType.FullPath, fullPath);
+                    metaData.Add(VEAttributeType.PhysicalFullPath, fullPath);
                     metaData.Add(VEAttributeType.Description, entry.Comment);
 
                     string PBVersion = entry.PblVersion;
-                    VEParserType parserType = VEParserType.None;
+                    VEParserType parserType = VEParserType.Unknown;
 
                     // Only windows get the window parser; every other object type goes to the
                     // general PowerBuilder parser.
                     switch (entry.Type)
                     {
-                        case Talmerex.VisualExpert.Common.PowerBuilder.PBTypeReader.PBWindow:
-                            parserType = VEParserType.PowerBuilderWindow;
+                        case Talmerex.VisualExpert.Common.PowerBuilder.PBTypeReader.e_PbType_WINDOW:
+                            parserType = VEParserType.PowerBuilderScript;
                             break;
                         default:
-                            parserType = VEParserType.PowerBuilder;
+                            parserType = VEParserType.PowerBuilderScript;
                             break;
                     }
 
@@ -273,10 +273,10 @@ namespace PBReader
                 List<VESourceCodeExtracted> list = new List<VESourceCodeExtracted>();
                 PBTypeReader pbType = PblReader.GetTypeByExtension(extension);
 
-                if ((int)pbType== -101 || pbType == PBTypeReader.PBUnKnown)
+                if ((int)pbType== -101 || pbType == PBTypeReader.e_PbType_UNKNOWN)
                     return list;
 
-                string fullPath = sourceCode.GetMetadata<string>(VEAttributeType.FullPath);
+                string fullPath = sourceCode.GetMetadata<string>(VEAttributeType.PhysicalFullPath);
                 if (string.IsNullOrEmpty(fullPath))
                     throw new InvalidOperationException(string.Format("The FullPath attribute doesn't exist ! (Source Description=>{0})",sourceCode.Description));
 
@@ -296,36 +296,36 @@ namespace PBReader
                 string description = sourceCode.Description;
                 string fileName = Path.GetFileNameWithoutExtension(fullPath);
 
-                metaData.Add(VEAttributeType.Title, fileName);
-                metaData.Add(VEAttributeType.PBType, pbType);
-                metaData.Add(VEAttributeType.PBDeclaredType, pbType);
+                metaData.Add(VEAttributeType.PB_ComponentName, fileName);
+                metaData.Add(VEAttributeType.PB_Type, pbType);
+                metaData.Add(VEAttributeType.DeclaredType, pbType);
                 metaData.Add(VEAttributeType.PBIdentifiedType, pbType);
-                metaData.Add(VEAttributeType.LastRevisionDate, File.GetLastWriteTime(fullPath));
+                metaData.Add(VEAttributeType.ModificationDate, File.GetLastWriteTime(fullPath));
                 // Loose exported files have no library size data, so both sizes are recorded as 0.
-                metaData.Add(VEAttributeType.SourceSize, 0);
-                metaData.Add(VEAttributeType.ObjectSize, 0);
+                metaData.Add(VEAttributeType.Size, 0);
+                metaData.Add(VEAttributeType.PB_ComponentSize, 0);
                 metaData.Add(VEAttributeType.PowerBuilderLibraryName, Path.GetFileNameWithoutExtension(fullPath));
-                metaData.Add(VEAttributeType.FullPath, fullPath);
+                metaData.Add(VEAttributeType.PhysicalFullPath, fullPath);
 
 
-                VEParserType parserType = VEParserType.None;
+                VEParserType parserType = VEParserType.Unknown;
 
                 switch (pbType)
                 {
-                    case Talmerex.VisualExpert.Common.PowerBuilder.PBTypeReader.PBWindow:
-                        parserType = VEParserType.PowerBuilderWindow;
+                    case Talmerex.VisualExpert.Common.PowerBuilder.PBTypeReader.e_PbType_WINDOW:
+                        parserType = VEParserType.PowerBuilderScript;
                         break;
                     default:
-                        parserType = VEParserType.PowerBuilder;
+                        parserType = VEParserType.PowerBuilderScript;
                         break;
                 }
 
                 // UTF-8 applies only when no code page is stored. Encoding.GetEncoding throws for
                 // a code page that isn't available in the process.
                 Encoding encoding = Encoding.UTF8;
-                if (sourceCode.Metadata.ContainsKey(VEAttributeType.DataEncoding_UsedEncodingCodePage))
+                if (sourceCode.Metadata.ContainsKey(VEAttributeType.Encoding))
                 {
-                    int encodingCodePage = sourceCode.GetMetadata<int>(VEAttributeType.DataEncoding_UsedEncodingCodePage);
+                    int encodingCodePage = sourceCode.GetMetadata<int>(VEAttributeType.Encoding);
                     encoding = Encoding.GetEncoding(encodingCodePage);
                 }
 
@@ -361,9 +361,9 @@ namespace PBReader
             List<VESourceCodeExtracted> sourceCodeExtracteds = new List<VESourceCodeExtracted>();
             // A null encoding lets CreateSourceCode choose one per file.
             Encoding encoding = null;
-            if (sourceCode.Metadata.ContainsKey(VEAttributeType.DataEncoding_UsedEncodingCodePage))
+            if (sourceCode.Metadata.ContainsKey(VEAttributeType.Encoding))
             {
-                int encodingCodePage = sourceCode.GetMetadata<int>(VEAttributeType.DataEncoding_UsedEncodingCodePage);
+                int encodingCodePage = sourceCode.GetMetadata<int>(VEAttributeType.Encoding);
                 encoding = Encoding.GetEncoding(encodingCodePage);
             }
 
@@ -387,9 +387,9 @@ namespace PBReader
         {
             List<VESourceCodeExtracted> sourceCodeExtracteds = new List<VESourceCodeExtracted>();
             Encoding encoding = null;
-            if (sourceCode.Metadata.ContainsKey(VEAttributeType.DataEncoding_UsedEncodingCodePage))
+            if (sourceCode.Metadata.ContainsKey(VEAttributeType.Encoding))
             {
-                int encodingCodePage = sourceCode.GetMetadata<int>(VEAttributeType.DataEncoding_UsedEncodingCodePage);
+                int encodingCodePage = sourceCode.GetMetadata<int>(VEAttributeType.Encoding);
                 encoding = Encoding.GetEncoding(encodingCodePage);
             }
 
@@ -422,7 +422,7 @@ namespace PBReader
         {
             VESourceCode VEsource = new VESourceCode(fileName);
 
-            VEsource.SetMetadata(VEAttributeType.FullPath, fileName);
+            VEsource.SetMetadata(VEAttributeType.PhysicalFullPath, fileName);
             VEsource.SetMetadata(VEAttributeType.PowerBuilderLibraryName, fileName);
             VEsource.Description = string.Format("From file system path:{0}", fileName);
             VEsource.Id = sourceCodeId;
@@ -449,7 +449,7 @@ namespace PBReader
             }
 
             if(fileEncoding != null)
-                VEsource.SetMetadata(VEAttributeType.DataEncoding_UsedEncodingCodePage, fileEncoding.CodePage);
+                VEsource.SetMetadata(VEAttributeType.Encoding, fileEncoding.CodePage);
 
             return VEsource;
         }

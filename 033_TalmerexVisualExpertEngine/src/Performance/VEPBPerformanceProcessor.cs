@@ -3,7 +3,6 @@ using Microsoft.Data.SqlClient;
 using Microsoft.VisualStudio.Services.Common;
 using Newtonsoft.Json;
 using Talmerex.VisualExpert.Common;
-using Talmerex.VisualExpert.Common.Configurations;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Common.Tools;
 using Talmerex.VisualExpert.Engine.API.Common;
@@ -49,7 +48,7 @@ namespace Talmerex.VisualExpert.Engine.Performance
                 VEPBPerformanceData performanceData = VEPBPerformanceManager.ReadDataFromPBPerformanceFile(pbPerformanceFilePath);
                 VETraceHelper.WriteInDebug($"Timing for ReadDataFromPBPerformanceFile : {watch.Elapsed}");
                 watch.Restart();
-                var eventsPerformanceData = performanceData.Sources.Where(x => x.ActivityType == TraceTreeNodeActivityType.EventRunning).ToList();
+                var eventsPerformanceData = performanceData.Sources.Where(x => x.ActivityType == TraceTreeNodeActivityType.ActRoutine).ToList();
                 //Create a hash of the performance data to avoid searching loop
                 foreach (VEPBPerformanceSource data in eventsPerformanceData)
                 {
@@ -353,12 +352,12 @@ namespace Talmerex.VisualExpert.Engine.Performance
 
             switch (item.Type)
             {
-                case VEItemType.PBFunctionPrototype:
+                case VEItemType.PBFunction:
                     valid = true;
                     break;
-                case VEItemType.PBEventPrototype:
+                case VEItemType.PBEvent:
                     valid = true;
-                    item.Attributes.TryGetValue(VEAttributeType.PBDataType, out ancestorType);
+                    item.Attributes.TryGetValue(VEAttributeType.PB_DataType, out ancestorType);
                     break;
             }
 
@@ -375,11 +374,11 @@ namespace Talmerex.VisualExpert.Engine.Performance
         {
             string veitemName = Path.GetFileNameWithoutExtension(pbPerformanceFilePath);
             List<VEItemUI> list = engine.CurrentProject.GetApplicationVEItem(engine.AnalyseId);
-            VEItemUI veItemUI = list.FirstOrDefault(x => x.Type == VEItemType.PBApplication);
+            VEItemUI veItemUI = list.FirstOrDefault(x => x.Type == VEItemType.Application);
 
             VEItemUIPerf rootNode = new VEItemUIPerf(veItemUI, veitemName)
             {
-                Type = VEItemType.PBLibrary,
+                Type = VEItemType.PBPbl,
                 ItemNodeType = ItemNodeType.Performance
             };
 
@@ -428,7 +427,7 @@ namespace Talmerex.VisualExpert.Engine.Performance
                             Orignal_Elapsed_Time = performanceSource.Elapsed_Time,
                         };
 
-                        if (performanceSource.ActivityType == TraceTreeNodeActivityType.SourceCodeLineRunning)
+                        if (performanceSource.ActivityType == TraceTreeNodeActivityType.ActLine)
                         {
                             newVEItemPerf.ActivityLineNumber = performanceSource.Argument;
                             // A line's share of its parent, rounded to 2 decimals, e.g. 25 of 80
@@ -439,7 +438,7 @@ namespace Talmerex.VisualExpert.Engine.Performance
                         var timeSpan = newVEItemPerf.ItemExecutionTime.GetTimeSpan();
                         newVEItemPerf.Description = timeSpan.GetTimeSpanDescription();
 
-                        if (performanceSource.ActivityType == TraceTreeNodeActivityType.SourceCodeLineRunning)
+                        if (performanceSource.ActivityType == TraceTreeNodeActivityType.ActLine)
                         {
                             // Source line entries are kept apart in ActLineChildren, so they never
                             // count towards Children totals or percentages.
@@ -453,7 +452,7 @@ namespace Talmerex.VisualExpert.Engine.Performance
                         // Line entries are never registered as parents. For a duplicate ObjectId
                         // the first node keeps the key, so later children attach to that first
                         // node.
-                        if (performanceSource.ActivityType != TraceTreeNodeActivityType.SourceCodeLineRunning && !mapParentItems.ContainsKey(newVEItemPerf.ObjectId))
+                        if (performanceSource.ActivityType != TraceTreeNodeActivityType.ActLine && !mapParentItems.ContainsKey(newVEItemPerf.ObjectId))
                             mapParentItems.Add(newVEItemPerf.ObjectId, newVEItemPerf);
                     }
                     else
@@ -469,7 +468,7 @@ namespace Talmerex.VisualExpert.Engine.Performance
                             Orignal_Elapsed_Time = performanceSource.Elapsed_Time
                         };
 
-                        if (performanceSource.ActivityType == TraceTreeNodeActivityType.SourceCodeLineRunning)
+                        if (performanceSource.ActivityType == TraceTreeNodeActivityType.ActLine)
                         {
                             newVEItemPerf.ActivityLineNumber = performanceSource.Argument;
                         }
@@ -477,7 +476,7 @@ namespace Talmerex.VisualExpert.Engine.Performance
                         var timeSpan = newVEItemPerf.ItemExecutionTime.GetTimeSpan();
                         newVEItemPerf.Description = timeSpan.GetTimeSpanDescription();
 
-                        if (performanceSource.ActivityType == TraceTreeNodeActivityType.SourceCodeLineRunning)
+                        if (performanceSource.ActivityType == TraceTreeNodeActivityType.ActLine)
                         {
                             rootNode.ActLineChildren.Add(newVEItemPerf);
                         }
@@ -486,7 +485,7 @@ namespace Talmerex.VisualExpert.Engine.Performance
                             rootNode.Children.Add(newVEItemPerf);
                         }
 
-                        if (performanceSource.ActivityType != TraceTreeNodeActivityType.SourceCodeLineRunning && !mapParentItems.ContainsKey(newVEItemPerf.ObjectId)) mapParentItems.Add(newVEItemPerf.ObjectId, newVEItemPerf);
+                        if (performanceSource.ActivityType != TraceTreeNodeActivityType.ActLine && !mapParentItems.ContainsKey(newVEItemPerf.ObjectId)) mapParentItems.Add(newVEItemPerf.ObjectId, newVEItemPerf);
                     }
                 }
                 else
@@ -502,7 +501,7 @@ namespace Talmerex.VisualExpert.Engine.Performance
                         Orignal_Elapsed_Time = performanceSource.Elapsed_Time
                     };
 
-                    if (performanceSource.ActivityType == TraceTreeNodeActivityType.SourceCodeLineRunning)
+                    if (performanceSource.ActivityType == TraceTreeNodeActivityType.ActLine)
                     {
                         newVEItemPerf.ActivityLineNumber = performanceSource.Argument;
                     }
@@ -510,7 +509,7 @@ namespace Talmerex.VisualExpert.Engine.Performance
                     var timeSpan = newVEItemPerf.ItemExecutionTime.GetTimeSpan();
                     newVEItemPerf.Description = timeSpan.GetTimeSpanDescription();
 
-                    if (performanceSource.ActivityType == TraceTreeNodeActivityType.SourceCodeLineRunning)
+                    if (performanceSource.ActivityType == TraceTreeNodeActivityType.ActLine)
                     {
                         rootNode.ActLineChildren.Add(newVEItemPerf);
                     }
@@ -519,7 +518,7 @@ namespace Talmerex.VisualExpert.Engine.Performance
                         rootNode.Children.Add(newVEItemPerf);
                     }
 
-                    if (performanceSource.ActivityType != TraceTreeNodeActivityType.SourceCodeLineRunning && !mapParentItems.ContainsKey(newVEItemPerf.ObjectId))
+                    if (performanceSource.ActivityType != TraceTreeNodeActivityType.ActLine && !mapParentItems.ContainsKey(newVEItemPerf.ObjectId))
                     {
                         mapParentItems.Add(newVEItemPerf.ObjectId, newVEItemPerf);
                     }
@@ -709,14 +708,14 @@ namespace Talmerex.VisualExpert.Engine.Performance
                             {1}
                             ORDER BY ve.Name";
 
-            queryVEItem = string.Format(queryVEItem, executeQueryContext.AnalyseId, veItemSqlCondition, (int)VEAttributeType.PBDataType);
+            queryVEItem = string.Format(queryVEItem, executeQueryContext.AnalyseId, veItemSqlCondition, (int)VEAttributeType.PB_DataType);
 
 
             // Checked before the query is run, so a request already cancelled never reaches the
             // database.
             cancellationToken.ThrowIfCancellationRequested();
 
-            return VEMacroHelper.ExecuteQuery(executeQueryContext, conn, queryVEItem, cancellationToken, false, new[] { VEAttributeType.PBDataType });
+            return VEMacroHelper.ExecuteQuery(executeQueryContext, conn, queryVEItem, cancellationToken, false, new[] { VEAttributeType.PB_DataType });
         }
     }
 }

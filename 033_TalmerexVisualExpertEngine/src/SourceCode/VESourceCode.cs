@@ -4,8 +4,6 @@ using Talmerex.VisualExpert.Common.Tools;
 using Talmerex.VisualExpert.Engine.ADO;
 using Talmerex.VisualExpert.Engine.Analysis;
 using Talmerex.VisualExpert.Engine.Tools;
-using Talmerex.VisualExpert.ParserV3;
-using Talmerex.VisualExpert.ParserV3.Model;
 using ProtoBuf;
 using System;
 using System.Collections.Concurrent;
@@ -227,10 +225,10 @@ namespace Talmerex.VisualExpert.Engine.SourceCode
             newVEItem.Attributes.AddRange(this.GetAttributsV2(this.GetMetadata()));
             switch (VEStorageType)
             {
-                case VEStorageType.Database:
+                case VEStorageType.DBE:
                     switch (Language)
                     {
-                        case VELanguage.Sql:
+                        case VELanguage.GenericSQL:
                             newVEItem.Type = VEItemType.Sql;
                             newVEItem.DisplayIcon = VEDisplayIconType.Sql;
                             newVEItem.Name = this.Description;
@@ -242,7 +240,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode
                             break;
                     }
                     break;
-                case VEStorageType.LocalFile:
+                case VEStorageType.File:
                     if (0 < extractedSourceCodeId)
                     {
                         newVEItem.SourceCodeExtractedId = extractedSourceCodeId;
@@ -253,7 +251,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode
 
                     switch (Language)
                     {
-                        case VELanguage.Sql:
+                        case VELanguage.GenericSQL:
                             newVEItem.Type = VEItemType.Sql;
                             newVEItem.DisplayIcon = VEDisplayIconType.Sql;
                             break;
@@ -282,7 +280,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode
 
                     switch (Language)
                     {
-                        case VELanguage.Sql:
+                        case VELanguage.GenericSQL:
                             newVEItem.Type = VEItemType.Sql;
                             newVEItem.DisplayIcon = VEDisplayIconType.Sql;
                             break;
@@ -316,7 +314,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode
             //Change de type when the extension is a VEPerf file.
             try
             {
-                if (this.VEStorageType == VEStorageType.LocalFile)
+                if (this.VEStorageType == VEStorageType.File)
                 {
                     var input = newVEItem.FullName;
                     char L_Char = '_';

@@ -56,7 +56,7 @@ namespace Talmerex.VisualExpert.Engine.Tools
             {
                 VEItemType.Variable,
                 VEItemType.ConstVariable,
-                VEItemType.LocalVariable,
+                VEItemType.PBLocalVar,
                 VEItemType.EntityVariable,
                 VEItemType.DataElementInItemList,
                 VEItemType.DataElementInProcess,

@@ -96,7 +96,7 @@ namespace Talmerex.VisualExpert.Engine.Tools
         private static bool _isProfessional = false;
         private static bool _isEnterprise = false;
         private static string _editionType = null;
-        private static VELanguage _language = VELanguage.None;
+        private static VELanguage _language = VELanguage.Unknown;
 
         private static bool IsSpecial
         {
@@ -162,7 +162,7 @@ namespace Talmerex.VisualExpert.Engine.Tools
                                 _language = (VELanguage)VELanguage.Parse(typeof(VELanguage), langEdition, true);
                                 // Languages outside the four listed give an empty prefix, leaving
                                 // a leading space in the edition name.
-                                string lang = _language == VELanguage.Dotnet ? ".Net" : _language == VELanguage.Oracle ? "Oracle" : _language == VELanguage.SqlServer ? "SqlServer" : _language == VELanguage.PowerBuilder ? "PowerBuilder" : "";
+                                string lang = _language == VELanguage.CSharp ? ".Net" : _language == VELanguage.Pl_Sql ? "Oracle" : _language == VELanguage.SqlServer ? "SqlServer" : _language == VELanguage.PowerBuilder ? "PowerBuilder" : "";
                                 _editionType = lang + " " + _editionType;
                             }
                         }
@@ -177,7 +177,7 @@ namespace Talmerex.VisualExpert.Engine.Tools
                 {
                     // Any read or parse failure leaves the product treated as a non-special
                     // edition.
-                    _language = VELanguage.None;
+                    _language = VELanguage.Unknown;
                     _isSpecial = false;
                 }
                 return _isSpecial.Value;
@@ -276,7 +276,7 @@ namespace Talmerex.VisualExpert.Engine.Tools
                 {
                     return _language;
                 }
-                return VELanguage.None;
+                return VELanguage.Unknown;
             }
         }
     }

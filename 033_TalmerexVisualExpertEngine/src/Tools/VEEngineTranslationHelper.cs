@@ -16,16 +16,16 @@ namespace Talmerex.VisualExpert.Engine.Tools
     {
       switch (Talmerex.VisualExpert.Common.Language.VEUserLanguage.CurrentLanguage)
       {
-        case Talmerex.VisualExpert.Common.Language.UserLanguage.English:
+        case Talmerex.VisualExpert.Common.Language.UserLanguage.EN:
           resourceManager = new ResourceManager("Talmerex.VisualExpert.Engine.LanguageTranslationResources.EnglishTranslation", typeof(EnglishTranslation).Assembly);
           break;
-        case Talmerex.VisualExpert.Common.Language.UserLanguage.French:
+        case Talmerex.VisualExpert.Common.Language.UserLanguage.FR:
           resourceManager = new ResourceManager("Talmerex.VisualExpert.Engine.LanguageTranslationResources.FrenchTranslation", typeof(FrenchTranslation).Assembly);
           break;
-        case Talmerex.VisualExpert.Common.Language.UserLanguage.Japanese:
+        case Talmerex.VisualExpert.Common.Language.UserLanguage.JA:
           resourceManager = new ResourceManager("Talmerex.VisualExpert.Engine.LanguageTranslationResources.JapaneseTranslation", typeof(JapaneseTranslation).Assembly);
           break;
-        case Talmerex.VisualExpert.Common.Language.UserLanguage.Spanish:
+        case Talmerex.VisualExpert.Common.Language.UserLanguage.ES:
           resourceManager = new ResourceManager("Talmerex.VisualExpert.Engine.LanguageTranslationResources.SpanishTranslation", typeof(SpanishTranslation).Assembly);
           break;
         default:

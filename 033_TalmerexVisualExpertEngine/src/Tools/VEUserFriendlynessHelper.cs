@@ -24,7 +24,7 @@ namespace Talmerex.VisualExpert.Engine.Tools
 				case VEItemType.Application:
 					typeName = "Application";
 					break;
-				case VEItemType.ApplicationObject:
+				case VEItemType.PBApplicationObject:
 					typeName = "Application object";
 					break;
 				case VEItemType.Class:
@@ -42,16 +42,16 @@ namespace Talmerex.VisualExpert.Engine.Tools
 				case VEItemType.DatabaseProject:
 					typeName = "Database Project";
 					break;
-				case VEItemType.DataType:
+				case VEItemType.Datatype:
 					typeName = "Datatype";
 					break;
 				case VEItemType.Dll:
 					typeName = "Dll";
 					break;
-				case VEItemType.Exception:
+				case VEItemType.ExceptionItem:
 					typeName = "Exception";
 					break;
-				case VEItemType.ExceptionMessage:
+				case VEItemType.ExceptionMsg:
 					typeName = "Exception Message";
 					break;
 				case VEItemType.ExceptionOthers:
@@ -68,441 +68,441 @@ namespace Talmerex.VisualExpert.Engine.Tools
 				case VEItemType.GlobalFunction:
 					typeName = "Global Function";
 					break;
-				case VEItemType.LogicalCursor:
+				case VEItemType.LogicalCursorName:
 					typeName = "Logical Cursor";
 					break;
-				case VEItemType.LogicalProcedure:
+				case VEItemType.LogicalProcName:
 					typeName = "Logical Procedure";
 					break;
 				case VEItemType.Method:
 					typeName = "Method";
 					break;
-				case VEItemType.Namespace:
+				case VEItemType.NameSpace:
 					typeName = "Namespace";
 					break;
-				case VEItemType.Animation:
+				case VEItemType.PBAnimation:
 					typeName = "Animation";
 					break;
-				case VEItemType.Attribute:
+				case VEItemType.PBAttribute:
 					typeName = "Attribute";
 					break;
-				case VEItemType.AttributeParent:
+				case VEItemType.PBAttributeParent:
 					typeName = "Attribute Parent";
 					break;
-				case VEItemType.CheckBox:
+				case VEItemType.PBCheckbox:
 					typeName = "Checkbox";
 					break;
-				case VEItemType.CommandButton:
+				case VEItemType.PBCommandButton:
 					typeName = "Command Button";
 					break;
-				case VEItemType.Comment:
+				case VEItemType.PBComment:
 					typeName = "Comment";
 					break;
-				case VEItemType.Constructor:
+				case VEItemType.PBConstructor:
 					typeName = "Constructor";
 					break;
-				case VEItemType.Content:
+				case VEItemType.PBContent:
 					typeName = "Content";
 					break;
 				// The PB-prefixed codes carry a "PB" label so they can be told apart from the
 				// general codes of the same kind. For example, Method gives "Method" and PBMethod
 				// gives "PB Method".
-				case VEItemType.PbCursor:
+				case VEItemType.PBCursor:
 					typeName = "PB Cursor";
 					break;
-				case VEItemType.PbDll:
+				case VEItemType.PBDLL:
 					typeName = "PB DLL";
 					break;
-				case VEItemType.DwAttribute:
+				case VEItemType.PBDWAttribute:
 					typeName = "Datawindow Attribute";
 					break;
-				case VEItemType.DwBitmap:
+				case VEItemType.PBDWBitmap:
 					typeName = "Datawindow Bitmap";
 					break;
-				case VEItemType.DwButton:
+				case VEItemType.PBDWButton:
 					typeName = "Datawindow Button";
 					break;
-				case VEItemType.DwColumnTable:
+				case VEItemType.PBDWColumnTable:
 					typeName = "Datawindow Column Table";
 					break;
-				case VEItemType.DwColumnUi:
+				case VEItemType.PBDWColumnUI:
 					typeName = "Datawindow Column UI";
 					break;
-				case VEItemType.DwCompute:
+				case VEItemType.PBDWCompute:
 					typeName = "Datawindow Compute";
 					break;
-				case VEItemType.DwCrosstab:
+				case VEItemType.PBDWCrosstab:
 					typeName = "Datawindow Crosstab";
 					break;
-				case VEItemType.DwData:
+				case VEItemType.PBDWData:
 					typeName = "Datawindow Data";
 					break;
 				// DwDataSource is labelled "Datawindow Retrieve SQL" in this method, while the
 				// icon method gives the same-named icon code "Datawindow DataSource". The two
 				// methods do not always agree.
-				case VEItemType.DwDataSource:
+				case VEItemType.PBDWDataSource:
 					typeName = "Datawindow Retrieve SQL";
 					break;
-				case VEItemType.DwDatawindow:
+				case VEItemType.PBDWDataWindow:
 					typeName = "Datawindow Datawindow";
 					break;
-				case VEItemType.DwDetail:
+				case VEItemType.PBDWDetail:
 					typeName = "Datawindow Detail";
 					break;
-				case VEItemType.DwEllipse:
+				case VEItemType.PBDWEllipse:
 					typeName = "Datawindow Ellipse";
 					break;
-				case VEItemType.DwExport:
+				case VEItemType.PBDWExport:
 					typeName = "Datawindow Export";
 					break;
-				case VEItemType.DwField:
+				case VEItemType.PBDWField:
 					typeName = "Datawindow Field";
 					break;
-				case VEItemType.DwFooter:
+				case VEItemType.PBDWFooter:
 					typeName = "Datawindow Footer";
 					break;
-				case VEItemType.DwGraph:
+				case VEItemType.PBDWGraph:
 					typeName = "Datawindow Graph";
 					break;
-				case VEItemType.DwGroup:
+				case VEItemType.PBDWGroup:
 					typeName = "Datawindow Group";
 					break;
-				case VEItemType.DwGroupbox:
+				case VEItemType.PBDWGroupbox:
 					typeName = "Datawindow Groupbox";
 					break;
-				case VEItemType.DwHeader:
+				case VEItemType.PBDWHeader:
 					typeName = "Datawindow Header";
 					break;
-				case VEItemType.DwLine:
+				case VEItemType.PBDWLine:
 					typeName = "Datawindow Line";
 					break;
-				case VEItemType.DwObject:
+				case VEItemType.PBDWObject:
 					typeName = "DW Object";
 					break;
-				case VEItemType.DwOle:
+				case VEItemType.PBDWOle:
 					typeName = "Datawindow OLE";
 					break;
-				case VEItemType.DwOval:
+				case VEItemType.PBDWOval:
 					typeName = "Datawindow Oval";
 					break;
-				case VEItemType.DwRectangle:
+				case VEItemType.PBDWRectangle:
 					typeName = "Datawindow Rectangle";
 					break;
-				case VEItemType.DwReport:
+				case VEItemType.PBDWReport:
 					typeName = "Datawindow Report";
 					break;
-				case VEItemType.DwRoundRectangle:
+				case VEItemType.PBDWRoundrectangle:
 					typeName = "Datawindow Round Rectangle";
 					break;
-				case VEItemType.DwSummary:
+				case VEItemType.PBDWSummary:
 					typeName = "Datawindow Summary";
 					break;
-				case VEItemType.DwTable:
+				case VEItemType.PBDWTable:
 					typeName = "Datawindow Table";
 					break;
-				case VEItemType.DwTableBlob:
+				case VEItemType.PBDWTableblob:
 					typeName = "Datawindow TableBlob";
 					break;
-				case VEItemType.DwText:
+				case VEItemType.PBDWText:
 					typeName = "Datawindow Text";
 					break;
-				case VEItemType.DwTree:
+				case VEItemType.PBDWTree:
 					typeName = "Datawindow Tree";
 					break;
-				case VEItemType.DsObject:
+				case VEItemType.PBDataStore:
 					typeName = "DataStore";
 					break;
-				case VEItemType.DataWindow:
+				case VEItemType.PBDataWindow:
 					typeName = "Datawindow Object";
 					break;
-				case VEItemType.DatePicker:
+				case VEItemType.PBDatePicker:
 					typeName = "Date Picker";
 					break;
-				case VEItemType.Destructor:
+				case VEItemType.PBDestructor:
 					typeName = "Destructor";
 					break;
-				case VEItemType.DropdownListbox:
+				case VEItemType.PBDropdownListbox:
 					typeName = "Dropdown Listbox";
 					break;
-				case VEItemType.DropdownPictureListbox:
+				case VEItemType.PBDropdownPictureListbox:
 					typeName = "Dropdown PictureListbox";
 					break;
-				case VEItemType.EditMask:
+				case VEItemType.PBEditMask:
 					typeName = "Edit Mask";
 					break;
-				case VEItemType.Event:
+				case VEItemType.PBEvent:
 					typeName = "Event";
 					break;
 				case VEItemType.Function:
 					typeName = "Function";
 					break;
-				case VEItemType.FunctionObject:
+				case VEItemType.PBFunctionObject:
 					typeName = "Function Object";
 					break;
 				// The Sql-prefixed codes reuse the plain labels "Column", "Database" and so on.
 				// Because of this, a label is not unique and cannot be turned back into a single
 				// code.
-				case VEItemType.SqlColumn:
+				case VEItemType.TS_Column:
 					typeName = "Column";
 					break;
-				case VEItemType.SqlDatabase:
+				case VEItemType.TS_Database:
 					typeName = "Database";
 					break;
-				case VEItemType.SqlParameter:
+				case VEItemType.TS_Parameter:
 					typeName = "Parameter";
 					break;
-				case VEItemType.SqlSchema:
+				case VEItemType.Schema:
 					typeName = "Schema";
 					break;
-				case VEItemType.SqlServer:
+				case VEItemType.Server:
 					typeName = "Server";
 					break;
-				case VEItemType.SqlSystemObject:
+				case VEItemType.TS_SystemObject:
 					typeName = "SQL System Object";
 					break;
-				case VEItemType.SqlTable:
+				case VEItemType.Table:
 					typeName = "Table";
 					break;
-				case VEItemType.GraphAxis:
+				case VEItemType.PBGrAxis:
 					typeName = "Graph Axis";
 					break;
-				case VEItemType.GraphDisplayAttributes:
+				case VEItemType.PBGrDispAttr:
 					typeName = "Graph Display Attributes";
 					break;
-				case VEItemType.Graph:
+				case VEItemType.PBGraph:
 					typeName = "Graph";
 					break;
-				case VEItemType.GraphicObject:
+				case VEItemType.PBGraphicObject:
 					typeName = "Graphic Object";
 					break;
-				case VEItemType.Groupbox:
+				case VEItemType.PBGroupbox:
 					typeName = "Groupbox";
 					break;
-				case VEItemType.HProgressbar:
+				case VEItemType.PBHprogressbar:
 					typeName = "H Progressbar";
 					break;
-				case VEItemType.HScrollbar:
+				case VEItemType.PBHscrollbar:
 					typeName = "H Scrollbar";
 					break;
-				case VEItemType.HTrackbar:
+				case VEItemType.PBHtrackbar:
 					typeName = "H Trackbar";
 					break;
-				case VEItemType.InkEdit:
+				case VEItemType.PBInkEdit:
 					typeName = "Ink Edit";
 					break;
-				case VEItemType.InkPicture:
+				case VEItemType.PBInkPicture:
 					typeName = "Ink Picture";
 					break;
-				case VEItemType.Line:
+				case VEItemType.PBLine:
 					typeName = "Line";
 					break;
-				case VEItemType.Listview:
+				case VEItemType.PBListView:
 					typeName = "Listview";
 					break;
-				case VEItemType.Listbox:
+				case VEItemType.PBListbox:
 					typeName = "Listbox";
 					break;
-				case VEItemType.LocalVariable:
+				case VEItemType.PBLocalVar:
 					typeName = "Local Variable";
 					break;
-				case VEItemType.MDIClient:
+				case VEItemType.PBMdiClient:
 					typeName = "MDI Client";
 					break;
-				case VEItemType.Menu:
+				case VEItemType.PBMenu:
 					typeName = "Menu";
 					break;
-				case VEItemType.MenuCascade:
+				case VEItemType.PBMenuCascade:
 					typeName = "Menu Cascade";
 					break;
 				case VEItemType.PBMethod:
 					typeName = "PB Method";
 					break;
-				case VEItemType.MonthCalendar:
+				case VEItemType.PBMonthCalendar:
 					typeName = "Month Calendar";
 					break;
-				case VEItemType.MultilineEdit:
+				case VEItemType.PBMultilineEdit:
 					typeName = "Multiline Edit";
 					break;
-				case VEItemType.NonVisualObject:
+				case VEItemType.PBNonVisualObject:
 					typeName = "Non Visual Object";
 					break;
-				case VEItemType.OleControl:
+				case VEItemType.PBOleControl:
 					typeName = "OLE Control";
 					break;
-				case VEItemType.OleCustomControl:
+				case VEItemType.PBOleCustomControl:
 					typeName = "OLE Custom Control";
 					break;
-				case VEItemType.OmControl:
+				case VEItemType.PBOmControl:
 					typeName = "OM Control";
 					break;
-				case VEItemType.OmCustomControl:
+				case VEItemType.PBOmCustomControl:
 					typeName = "OM Custom Control";
 					break;
-				case VEItemType.OmEmbeddedControl:
+				case VEItemType.PBOmEmbeddedControl:
 					typeName = "OM Embedded Control";
 					break;
-				case VEItemType.Oval:
+				case VEItemType.PBOval:
 					typeName = "Oval";
 					break;
-				case VEItemType.Parameter:
+				case VEItemType.PBParameter:
 					typeName = "Parameter";
 					break;
-				case VEItemType.Pbl:
+				case VEItemType.PBPbl:
 					typeName = "Pbl";
 					break;
-				case VEItemType.Picture:
+				case VEItemType.PBPicture:
 					typeName = "Picture";
 					break;
-				case VEItemType.PictureButton:
+				case VEItemType.PBPictureButton:
 					typeName = "Picture Button";
 					break;
-				case VEItemType.PictureHyperlink:
+				case VEItemType.PBPictureHyperlink:
 					typeName = "Picture Hyperlink";
 					break;
-				case VEItemType.PictureListbox:
+				case VEItemType.PBPictureListbox:
 					typeName = "Picture Listbox";
 					break;
-				case VEItemType.Pipeline:
+				case VEItemType.PBPipeLine:
 					typeName = "Pipeline";
 					break;
-				case VEItemType.PbProject:
+				case VEItemType.PBProject:
 					typeName = "PB Project";
 					break;
-				case VEItemType.Query:
+				case VEItemType.PBQuery:
 					typeName = "Query";
 					break;
-				case VEItemType.RadioButton:
+				case VEItemType.PBRadioButton:
 					typeName = "Radio Button";
 					break;
-				case VEItemType.Rectangle:
+				case VEItemType.PBRectangle:
 					typeName = "Rectangle";
 					break;
-				case VEItemType.RetrieveArgument:
+				case VEItemType.PBRetrieveArgument:
 					typeName = "Retrieve Argument";
 					break;
-				case VEItemType.RichTextEdit:
+				case VEItemType.PBRichTextEdit:
 					typeName = "Rich Text Edit";
 					break;
 				// Of the Root group codes, only RootApplicationObjectGroup gets a label in this
 				// method. The others fall through and return an empty string, even though the icon
 				// method gives them labels.
-				case VEItemType.RootApplicationObjectGroup:
+				case VEItemType.PBRootApplicationObject:
 					typeName = "Application Object";
 					break;
-				case VEItemType.RootDataWindowGroup:
+				case VEItemType.PBRootDataWindow:
 					break;
-				case VEItemType.RootFunctionGroup:
+				case VEItemType.PBRootFunctionObject:
 					break;
-				case VEItemType.RootMenuGroup:
+				case VEItemType.PBRootMenu:
 					break;
-				case VEItemType.RootPBLGroup:
+				case VEItemType.PBRootPBL:
 					break;
-				case VEItemType.RootStructureGroup:
+				case VEItemType.PBRootStructure:
 					break;
-				case VEItemType.RootUserObjectGroup:
+				case VEItemType.PBRootUserObject:
 					break;
-				case VEItemType.RootUserObjectControl:
+				case VEItemType.PBRootUserObjectControl:
 					break;
-				case VEItemType.RootWindowGroup:
+				case VEItemType.PBRootWindows:
 					break;
-				case VEItemType.RoundRectangle:
+				case VEItemType.PBRoundRectangle:
 					typeName = "Round Rectangle";
 					break;
-				case VEItemType.SingleLineEdit:
+				case VEItemType.PBSingleLineEdit:
 					typeName = "Single Line Edit";
 					break;
-				case VEItemType.PbSql:
+				case VEItemType.PBSql:
 					typeName = "PB Sql";
 					break;
-				case VEItemType.StaticHyperlink:
+				case VEItemType.PBStaticHyperlink:
 					typeName = "Static Hyperlink";
 					break;
-				case VEItemType.StaticText:
+				case VEItemType.PBStaticText:
 					typeName = "Static Text";
 					break;
-				case VEItemType.PbStoredProcedure:
+				case VEItemType.PBStoredProcedure:
 					typeName = "PB Stored Procedure";
 					break;
-				case VEItemType.PbStructure:
+				case VEItemType.PBStructure:
 					typeName = "PB Structure";
 					break;
-				case VEItemType.PbSubroutine:
+				case VEItemType.PBSubroutine:
 					typeName = "PB Subroutine";
 					break;
-				case VEItemType.SystemObjectApplication:
+				case VEItemType.PBSystemObjectApplication:
 					typeName = "System Object Application";
 					break;
 				case VEItemType.SystemElement:
 					typeName = "System Element";
 					break;
-				case VEItemType.Tab:
+				case VEItemType.PBTab:
 					typeName = "Tab";
 					break;
-				case VEItemType.Treeview:
+				case VEItemType.PBTreeView:
 					typeName = "Treeview";
 					break;
-				case VEItemType.UserObject:
+				case VEItemType.PBUserObject:
 					typeName = "UserObject";
 					break;
 				case VEItemType.Variable:
 					typeName = "Variable";
 					break;
-				case VEItemType.VProgressbar:
+				case VEItemType.PBVprogressbar:
 					typeName = "V Progressbar";
 					break;
-				case VEItemType.VScrollbar:
+				case VEItemType.PBVscrollbar:
 					typeName = "V Scrollbar";
 					break;
-				case VEItemType.VTrackbar:
+				case VEItemType.PBVtrackbar:
 					typeName = "V Trackbar";
 					break;
-				case VEItemType.Window:
+				case VEItemType.PBWindow:
 					typeName = "Window";
 					break;
-				case VEItemType.KmPackage:
+				case VEItemType.Package:
 					typeName = "Package";
 					break;
-				case VEItemType.KpPblPath:
+				case VEItemType.PblPath:
 					typeName = "PBL Path";
 					break;
-				case VEItemType.KpPlsqlIndex:
+				case VEItemType.PlSqlIndex:
 					typeName = "PLSQL Index";
 					break;
-				case VEItemType.KpPlsqlPath:
+				case VEItemType.PlSqlPath:
 					typeName = "PLSQL Path";
 					break;
 				// These PL/SQL and Kv codes have cases that only break, so they return an empty
 				// string. Setting typeName in any of these cases changes what is shown for them.
 				case VEItemType.KpPlsqlScript:
 					break;
-				case VEItemType.KpPlsqlType:
+				case VEItemType.PlSqlType:
 					break;
-				case VEItemType.KpPlsqlVirtualElement:
+				case VEItemType.PlSqlVirtualType:
 					break;
-				case VEItemType.KvBlock:
+				case VEItemType.PlsqlBlock:
 					break;
-				case VEItemType.KvMainBlock:
+				case VEItemType.PlsqlMainBlock:
 					break;
 				case VEItemType.KvView:
 					break;
-				case VEItemType.PlsqlDatabase:
+				case VEItemType.PL_Database:
 					break;
 				case VEItemType.PlsqlDatafile:
 					break;
-				case VEItemType.PlsqlPackage:
+				case VEItemType.PL_Package:
 					break;
-				case VEItemType.PlsqlParameter:
+				case VEItemType.PL_Parameter:
 					break;
-				case VEItemType.PlsqlSchema:
+				case VEItemType.PL_Schema:
 					typeName = "Schema";
 					break;
-				case VEItemType.PlsqlServer:
+				case VEItemType.PL_Server:
 					typeName = "Server";
 					break;
-				case VEItemType.PlsqlSpecialKeyword:
+				case VEItemType.Specialkeyword:
 					typeName = "Special Keyword";
 					break;
-				case VEItemType.PlsqlSql:
+				case VEItemType.PL_SQL:
 					typeName = "Sql";
 					break;
 				// PlsqlStorage and PlsqlStorageType are set to an empty string on purpose, which
@@ -513,16 +513,16 @@ namespace Talmerex.VisualExpert.Engine.Tools
 				case VEItemType.PlsqlStorageType:
 					typeName = "";
 					break;
-				case VEItemType.PlsqlStoredProcedure:
+				case VEItemType.PL_Procedure:
 					typeName = "Stored Procedure";
 					break;
-				case VEItemType.PlsqlUddl:
+				case VEItemType.TSAseFile:
 					typeName = "ASE File";
 					break;
-				case VEItemType.PlsqlUddlBlock:
+				case VEItemType.TSBlock:
 					typeName = "Block";
 					break;
-				case VEItemType.PlsqlUddlIndex:
+				case VEItemType.TSIndex:
 					typeName = "TS Index";
 					break;
 				// The Uddl codes from Instance through TableInstance return an empty string.
@@ -543,7 +543,7 @@ namespace Talmerex.VisualExpert.Engine.Tools
 					break;
 				case VEItemType.PlsqlUddlTableInstance:
 					break;
-				case VEItemType.PlsqlUddlType:
+				case VEItemType.TSType:
 					typeName = "TS Type";
 					break;
 				// PlsqlUddlView is labelled "Table", not "View". Any change here also changes the
@@ -551,13 +551,13 @@ namespace Talmerex.VisualExpert.Engine.Tools
 				case VEItemType.PlsqlUddlView:
 					typeName = "Table";
 					break;
-				case VEItemType.KlTag:
+				case VEItemType.Tag:
 					typeName = "Tag";
 					break;
-				case VEItemType.KtTrigger:
+				case VEItemType.Trigger:
 					typeName = "Trigger";
 					break;
-				case VEItemType.PlsqlUser:
+				case VEItemType.PL_User:
 					typeName = "User";
 					break;
 				case VEItemType.KlVariable:
@@ -569,58 +569,58 @@ namespace Talmerex.VisualExpert.Engine.Tools
 				case VEItemType.KiVirtualElement:
 					typeName = "Virtual Element";
 					break;
-				case VEItemType.SoAssembly:
+				case VEItemType.CS_Assembly:
 					typeName = "Assembly";
 					break;
-				case VEItemType.SoAssemblyRef:
+				case VEItemType.CS_AssemblyReference:
 					typeName = "Assembly Reference";
 					break;
-				case VEItemType.SoClass:
+				case VEItemType.CS_Class:
 					typeName = "Class";
 					break;
-				case VEItemType.SoConstructor:
+				case VEItemType.CS_Constructor:
 					typeName = "Constructor";
 					break;
-				case VEItemType.SoDelegate:
+				case VEItemType.CS_Delegate:
 					typeName = "Delegate";
 					break;
-				case VEItemType.SoEnum:
+				case VEItemType.CS_Enum:
 					typeName = "Enum";
 					break;
-				case VEItemType.SoEvent:
+				case VEItemType.CS_Event:
 					typeName = "Event";
 					break;
-				case VEItemType.SoField:
+				case VEItemType.CS_Field:
 					typeName = "Field";
 					break;
-				case VEItemType.SoInterface:
+				case VEItemType.CS_Interface:
 					typeName = "Interface";
 					break;
-				case VEItemType.SoLibrary:
+				case VEItemType.CS_Library:
 					typeName = "Library";
 					break;
-				case VEItemType.SoMethod:
+				case VEItemType.CS_Method:
 					typeName = "Method";
 					break;
-				case VEItemType.SoNamespace:
+				case VEItemType.CS_Namespace:
 					typeName = "Namespace";
 					break;
-				case VEItemType.SoObject:
+				case VEItemType.CS_Object:
 					typeName = "Object";
 					break;
-				case VEItemType.SoParameter:
+				case VEItemType.CS_Parameter:
 					typeName = "Parameter";
 					break;
-				case VEItemType.SoProperty:
+				case VEItemType.CS_Property:
 					typeName = "Property";
 					break;
-				case VEItemType.SoStaticClass:
+				case VEItemType.CS_StaticClass:
 					typeName = "Static Class";
 					break;
-				case VEItemType.SoStructure:
+				case VEItemType.CS_Struct:
 					typeName = "Structure";
 					break;
-				case VEItemType.SoVariable:
+				case VEItemType.CS_Variable:
 					typeName = "Variable";
 					break;
 				case VEItemType.PbWorkspace:
@@ -665,13 +665,13 @@ namespace Talmerex.VisualExpert.Engine.Tools
 			{
 				// Icon codes starting with "Icon" map to the same labels as the matching codes
 				// without the prefix. For example, IconCheckBox and CheckBox both give "Checkbox".
-				case VEDisplayIconType.IconAnimation:
+				case VEDisplayIconType.PBAnimation:
 					typeName = "Animation";
 					break;
-				case VEDisplayIconType.ApplicationObject:
+				case VEDisplayIconType.PBApplicationObject:
 					typeName = "Application object";
 					break;
-				case VEDisplayIconType.IconCheckBox:
+				case VEDisplayIconType.PBCheckbox:
 					typeName = "Checkbox";
 					break;
 				case VEDisplayIconType.Class:
@@ -680,105 +680,105 @@ namespace Talmerex.VisualExpert.Engine.Tools
 				case VEDisplayIconType.Column:
 					typeName = "Column";
 					break;
-				case VEDisplayIconType.IconCommandButton:
+				case VEDisplayIconType.PBCommandButton:
 					typeName = "Command Button";
 					break;
 				case VEDisplayIconType.Cursor:
 					typeName = "Cursor";
 					break;
-				case VEDisplayIconType.IconDwBitmap:
+				case VEDisplayIconType.PBDWBitmap:
 					typeName = "Datawindow Bitmap";
 					break;
-				case VEDisplayIconType.IconDwButton:
+				case VEDisplayIconType.PBDWButton:
 					typeName = "Datawindow Button";
 					break;
-				case VEDisplayIconType.IconDwColumnTable:
+				case VEDisplayIconType.PBDWColumnTable:
 					typeName = "Datawindow Column Table";
 					break;
-				case VEDisplayIconType.IconDwColumnUi:
+				case VEDisplayIconType.PBDWColumnUI:
 					typeName = "Datawindow Column UI";
 					break;
-				case VEDisplayIconType.IconDwCompute:
+				case VEDisplayIconType.PBDWCompute:
 					typeName = "Datawindow Compute";
 					break;
-				case VEDisplayIconType.IconDwCrosstab:
+				case VEDisplayIconType.PBDWCrosstab:
 					typeName = "Datawindow Crosstab";
 					break;
-				case VEDisplayIconType.IconDwData:
+				case VEDisplayIconType.PBDWData:
 					typeName = "Datawindow Data";
 					break;
-				case VEDisplayIconType.IconDwDatawindow:
+				case VEDisplayIconType.PBDWDataWindow:
 					typeName = "Datawindow Datawindow";
 					break;
-				case VEDisplayIconType.IconDwDetail:
+				case VEDisplayIconType.PBDWDetail:
 					typeName = "Datawindow Detail";
 					break;
-				case VEDisplayIconType.IconDwEllipse:
+				case VEDisplayIconType.PBDWEllipse:
 					typeName = "Datawindow Ellipse";
 					break;
-				case VEDisplayIconType.IconDwExport:
+				case VEDisplayIconType.PBDWExport:
 					typeName = "Datawindow Export";
 					break;
-				case VEDisplayIconType.IconDwFooter:
+				case VEDisplayIconType.PBDWFooter:
 					typeName = "Datawindow Footer";
 					break;
-				case VEDisplayIconType.IconDwGraph:
+				case VEDisplayIconType.PBDWGraph:
 					typeName = "Datawindow Graph";
 					break;
-				case VEDisplayIconType.IconDwGroup:
+				case VEDisplayIconType.PBDWGroup:
 					typeName = "Datawindow Group";
 					break;
-				case VEDisplayIconType.IconDwGroupbox:
+				case VEDisplayIconType.PBDWGroupbox:
 					typeName = "Datawindow Groupbox";
 					break;
-				case VEDisplayIconType.IconDwHeader:
+				case VEDisplayIconType.PBDWHeader:
 					typeName = "Datawindow Header";
 					break;
-				case VEDisplayIconType.IconDwLine:
+				case VEDisplayIconType.PBDWLine:
 					typeName = "Datawindow Line";
 					break;
-				case VEDisplayIconType.IconDwObject:
+				case VEDisplayIconType.PBDWObject:
 					typeName = "DW Object";
 					break;
-				case VEDisplayIconType.IconDwOle:
+				case VEDisplayIconType.PBDWOle:
 					typeName = "Datawindow OLE";
 					break;
-				case VEDisplayIconType.IconDwOval:
+				case VEDisplayIconType.PBDWOval:
 					typeName = "Datawindow Oval";
 					break;
-				case VEDisplayIconType.IconDwRectangle:
+				case VEDisplayIconType.PBDWRectangle:
 					typeName = "Datawindow Rectangle";
 					break;
-				case VEDisplayIconType.IconDwReport:
+				case VEDisplayIconType.PBDWReport:
 					typeName = "Datawindow Report";
 					break;
-				case VEDisplayIconType.IconDwRoundRectangle:
+				case VEDisplayIconType.PBDWRoundrectangle:
 					typeName = "Datawindow Round Rectangle";
 					break;
-				case VEDisplayIconType.IconDwSummary:
+				case VEDisplayIconType.PBDWSummary:
 					typeName = "Datawindow Summary";
 					break;
-				case VEDisplayIconType.IconDwTable:
+				case VEDisplayIconType.PBDWTable:
 					typeName = "Datawindow Table";
 					break;
-				case VEDisplayIconType.IconDwTableBlob:
+				case VEDisplayIconType.PBDWTableblob:
 					typeName = "Datawindow TableBlob";
 					break;
-				case VEDisplayIconType.IconDwText:
+				case VEDisplayIconType.PBDWText:
 					typeName = "Datawindow Text";
 					break;
-				case VEDisplayIconType.IconDwTree:
+				case VEDisplayIconType.PBDWTree:
 					typeName = "Datawindow Tree";
 					break;
-				case VEDisplayIconType.DatastoreObject:
+				case VEDisplayIconType.PBDataStore:
 					typeName = "Datastore";
 					break;
-				case VEDisplayIconType.IconDataWindow:
+				case VEDisplayIconType.PBDataWindow:
 					typeName = "Datawindow Object";
 					break;
 				// The two "Decendent" codes are spelled that way in the enum. DecendentDll is
 				// labelled "DLL" here, while the item-type method labels Dll as "Dll".
-				case VEDisplayIconType.DecendentDwObject:
+				case VEDisplayIconType.DataWindowControl:
 					typeName = "Datawindow Control";
 					break;
 				case VEDisplayIconType.Database:
@@ -787,28 +787,28 @@ namespace Talmerex.VisualExpert.Engine.Tools
 				case VEDisplayIconType.DatabaseProject:
 					typeName = "Database Project";
 					break;
-				case VEDisplayIconType.DataType:
+				case VEDisplayIconType.Datatype:
 					typeName = "Datatype";
 					break;
-				case VEDisplayIconType.IconDatePicker:
+				case VEDisplayIconType.PBDatePicker:
 					typeName = "Date Picker";
 					break;
-				case VEDisplayIconType.DecendentDll:
+				case VEDisplayIconType.Dll:
 					typeName = "DLL";
 					break;
-				case VEDisplayIconType.IconDropdownListbox:
+				case VEDisplayIconType.PBDropdownListbox:
 					typeName = "Dropdown Listbox";
 					break;
-				case VEDisplayIconType.IconDropdownPictureListbox:
+				case VEDisplayIconType.PBDropdownPictureListbox:
 					typeName = "Dropdown PictureListbox";
 					break;
-				case VEDisplayIconType.IconEditMask:
+				case VEDisplayIconType.PBEditMask:
 					typeName = "Edit Mask";
 					break;
-				case VEDisplayIconType.Exception:
+				case VEDisplayIconType.ExceptionItem:
 					typeName = "Exception";
 					break;
-				case VEDisplayIconType.ExceptionMessage:
+				case VEDisplayIconType.ExceptionMsg:
 					typeName = "Exception Message";
 					break;
 				// ExceptionOthers and ExceptionSql have cases that only break, so they return an
@@ -823,55 +823,55 @@ namespace Talmerex.VisualExpert.Engine.Tools
 				case VEDisplayIconType.GlobalFunction:
 					typeName = "Global Function";
 					break;
-				case VEDisplayIconType.IconGraphAxis:
+				case VEDisplayIconType.PBGrAxis:
 					typeName = "Graph Axis";
 					break;
-				case VEDisplayIconType.IconGraphDisplayAttribute:
+				case VEDisplayIconType.PBGrDispAttr:
 					typeName = "Graph Display Attribute";
 					break;
-				case VEDisplayIconType.IconGraph:
+				case VEDisplayIconType.PBGraph:
 					typeName = "Graph";
 					break;
-				case VEDisplayIconType.IconGroupbox:
+				case VEDisplayIconType.PBGroupbox:
 					typeName = "Groupbox";
 					break;
-				case VEDisplayIconType.IconHProgressbar:
+				case VEDisplayIconType.PBHprogressbar:
 					typeName = "H Progressbar";
 					break;
-				case VEDisplayIconType.IconHScrollbar:
+				case VEDisplayIconType.PBHscrollbar:
 					typeName = "H Scrollbar";
 					break;
-				case VEDisplayIconType.IconHTrackbar:
+				case VEDisplayIconType.PBHtrackbar:
 					typeName = "H Trackbar";
 					break;
-				case VEDisplayIconType.IconInkEdit:
+				case VEDisplayIconType.PBInkEdit:
 					typeName = "Ink Edit";
 					break;
-				case VEDisplayIconType.IconInkPicture:
+				case VEDisplayIconType.PBInkPicture:
 					typeName = "Ink Picture";
 					break;
-				case VEDisplayIconType.IconLine:
+				case VEDisplayIconType.PBLine:
 					typeName = "Line";
 					break;
-				case VEDisplayIconType.IconListview:
+				case VEDisplayIconType.PBListView:
 					typeName = "Listview";
 					break;
-				case VEDisplayIconType.IconListbox:
+				case VEDisplayIconType.PBListbox:
 					typeName = "Listbox";
 					break;
-				case VEDisplayIconType.LogicalCursor:
+				case VEDisplayIconType.LogicalCursorName:
 					typeName = "Logical Cursor";
 					break;
-				case VEDisplayIconType.LogicalProcedure:
+				case VEDisplayIconType.LogicalProcName:
 					typeName = "Logical Procedure";
 					break;
-				case VEDisplayIconType.IconMDIClient:
+				case VEDisplayIconType.PBMdiClient:
 					typeName = "MDI Client";
 					break;
-				case VEDisplayIconType.IconMenu:
+				case VEDisplayIconType.PBMenu:
 					typeName = "Menu";
 					break;
-				case VEDisplayIconType.IconMenuCascade:
+				case VEDisplayIconType.PBMenuCascade:
 					typeName = "Menu Cascade";
 					break;
 				case VEDisplayIconType.MenuCascadeControl:
@@ -885,163 +885,163 @@ namespace Talmerex.VisualExpert.Engine.Tools
 				case VEDisplayIconType.Method:
 					typeName = "PB Method";
 					break;
-				case VEDisplayIconType.IconMonthCalendar:
+				case VEDisplayIconType.PBMonthCalendar:
 					typeName = "Month Calendar";
 					break;
-				case VEDisplayIconType.IconMultilineEdit:
+				case VEDisplayIconType.PBMultilineEdit:
 					typeName = "Multiline Edit";
 					break;
-				case VEDisplayIconType.Namespace:
+				case VEDisplayIconType.NameSpace:
 					typeName = "Namespace";
 					break;
-				case VEDisplayIconType.IconNonVisualObject:
+				case VEDisplayIconType.PBNonVisualObject:
 					typeName = "Non Visual Object";
 					break;
-				case VEDisplayIconType.IconOleControl:
+				case VEDisplayIconType.PBOleControl:
 					typeName = "OLE Control";
 					break;
-				case VEDisplayIconType.IconOleCustomControl:
+				case VEDisplayIconType.PBOleCustomControl:
 					typeName = "OLE Custom Control";
 					break;
-				case VEDisplayIconType.IconOmControl:
+				case VEDisplayIconType.PBOmControl:
 					typeName = "OM Control";
 					break;
-				case VEDisplayIconType.IconOmCustomControl:
+				case VEDisplayIconType.PBOmCustomControl:
 					typeName = "OM Custom Control";
 					break;
-				case VEDisplayIconType.IconOmEmbeddedControl:
+				case VEDisplayIconType.PBOmEmbeddedControl:
 					typeName = "OM Embedded Control";
 					break;
-				case VEDisplayIconType.IconOval:
+				case VEDisplayIconType.PBOval:
 					typeName = "Oval";
 					break;
 				case VEDisplayIconType.Animation:
 					typeName = "Animation";
 					break;
-				case VEDisplayIconType.Attribute:
+				case VEDisplayIconType.PBAttribute:
 					typeName = "Attribute";
 					break;
-				case VEDisplayIconType.AttributeParent:
+				case VEDisplayIconType.PBAttributeParent:
 					typeName = "Attribute Parent";
 					break;
-				case VEDisplayIconType.CheckBox:
+				case VEDisplayIconType.Checkbox:
 					typeName = "Checkbox";
 					break;
 				case VEDisplayIconType.CommandButton:
 					typeName = "Command Button";
 					break;
-				case VEDisplayIconType.Comment:
+				case VEDisplayIconType.PBComment:
 					typeName = "Comment";
 					break;
-				case VEDisplayIconType.Constant:
+				case VEDisplayIconType.PBConstant:
 					typeName = "Constant";
 					break;
-				case VEDisplayIconType.Constructor:
+				case VEDisplayIconType.PBConstructor:
 					typeName = "Constructor";
 					break;
-				case VEDisplayIconType.Content:
+				case VEDisplayIconType.PBContent:
 					typeName = "Content";
 					break;
-				case VEDisplayIconType.PbCursor:
+				case VEDisplayIconType.PBCursor:
 					typeName = "PB Cursor";
 					break;
-				case VEDisplayIconType.PbDll:
+				case VEDisplayIconType.PBDLL:
 					typeName = "PB DLL";
 					break;
-				case VEDisplayIconType.DwAttribute:
+				case VEDisplayIconType.PBDWAttribute:
 					typeName = "Datawindow Attribute";
 					break;
-				case VEDisplayIconType.DwBitmap:
+				case VEDisplayIconType.DWBitmap:
 					typeName = "Datawindow Bitmap";
 					break;
-				case VEDisplayIconType.DwButton:
+				case VEDisplayIconType.DWButton:
 					typeName = "Datawindow Button";
 					break;
-				case VEDisplayIconType.DwColumnTable:
+				case VEDisplayIconType.DWColumnTable:
 					typeName = "Datawindow Column Table";
 					break;
-				case VEDisplayIconType.DwColumnUi:
+				case VEDisplayIconType.DWColumnUI:
 					typeName = "Datawindow Column UI";
 					break;
-				case VEDisplayIconType.DwCompute:
+				case VEDisplayIconType.DWCompute:
 					typeName = "Datawindow Compute";
 					break;
-				case VEDisplayIconType.DwCrosstab:
+				case VEDisplayIconType.DWCrosstab:
 					typeName = "Datawindow Crosstab";
 					break;
-				case VEDisplayIconType.DwData:
+				case VEDisplayIconType.DWData:
 					typeName = "Datawindow Data";
 					break;
-				case VEDisplayIconType.DwDataSource:
+				case VEDisplayIconType.PBDWDataSource:
 					typeName = "Datawindow DataSource";
 					break;
-				case VEDisplayIconType.DwDatawindow:
+				case VEDisplayIconType.DWDataWindow:
 					typeName = "Datawindow Datawindow";
 					break;
-				case VEDisplayIconType.DwDetail:
+				case VEDisplayIconType.DWDetail:
 					typeName = "Datawindow Detail";
 					break;
-				case VEDisplayIconType.DwEllipse:
+				case VEDisplayIconType.DWEllipse:
 					typeName = "Datawindow Ellipse";
 					break;
-				case VEDisplayIconType.DwExport:
+				case VEDisplayIconType.DWExport:
 					typeName = "Datawindow Export";
 					break;
-				case VEDisplayIconType.DwField:
+				case VEDisplayIconType.PBDWField:
 					typeName = "Datawindow Field";
 					break;
-				case VEDisplayIconType.DwFooter:
+				case VEDisplayIconType.DWFooter:
 					typeName = "Datawindow Footer";
 					break;
-				case VEDisplayIconType.DwGraph:
+				case VEDisplayIconType.DWGraph:
 					typeName = "Datawindow Graph";
 					break;
-				case VEDisplayIconType.DwGroup:
+				case VEDisplayIconType.DWGroup:
 					typeName = "Datawindow Group";
 					break;
-				case VEDisplayIconType.DwGroupbox:
+				case VEDisplayIconType.DWGroupbox:
 					typeName = "Datawindow Groupbox";
 					break;
-				case VEDisplayIconType.DwHeader:
+				case VEDisplayIconType.DWHeader:
 					typeName = "Datawindow Header";
 					break;
-				case VEDisplayIconType.DwLine:
+				case VEDisplayIconType.DWLine:
 					typeName = "Datawindow Line";
 					break;
-				case VEDisplayIconType.DwObject:
+				case VEDisplayIconType.DWObject:
 					typeName = "DW Object";
 					break;
-				case VEDisplayIconType.DwOle:
+				case VEDisplayIconType.DWOle:
 					typeName = "Datawindow OLE";
 					break;
-				case VEDisplayIconType.DwOval:
+				case VEDisplayIconType.DWOval:
 					typeName = "Datawindow Oval";
 					break;
-				case VEDisplayIconType.DwRectangle:
+				case VEDisplayIconType.DWRectangle:
 					typeName = "Datawindow Rectangle";
 					break;
-				case VEDisplayIconType.DwReport:
+				case VEDisplayIconType.DWReport:
 					typeName = "Datawindow Report";
 					break;
-				case VEDisplayIconType.DwRoundRectangle:
+				case VEDisplayIconType.DWRoundrectangle:
 					typeName = "Datawindow Round Rectangle";
 					break;
-				case VEDisplayIconType.DwSummary:
+				case VEDisplayIconType.DWSummary:
 					typeName = "Datawindow Summary";
 					break;
-				case VEDisplayIconType.DwTable:
+				case VEDisplayIconType.DWTable:
 					typeName = "Datawindow Table";
 					break;
-				case VEDisplayIconType.DwTableBlob:
+				case VEDisplayIconType.DWTableblob:
 					typeName = "Datawindow TableBlob";
 					break;
-				case VEDisplayIconType.DwText:
+				case VEDisplayIconType.DWText:
 					typeName = "Datawindow Text";
 					break;
-				case VEDisplayIconType.DwTree:
+				case VEDisplayIconType.DWTree:
 					typeName = "Datawindow Tree";
 					break;
-				case VEDisplayIconType.DsObject:
+				case VEDisplayIconType.DataStore:
 					typeName = "DataStore";
 					break;
 				case VEDisplayIconType.DataWindow:
@@ -1050,7 +1050,7 @@ namespace Talmerex.VisualExpert.Engine.Tools
 				case VEDisplayIconType.DatePicker:
 					typeName = "Date Picker";
 					break;
-				case VEDisplayIconType.Destructor:
+				case VEDisplayIconType.PBDestructor:
 					typeName = "Destructor";
 					break;
 				case VEDisplayIconType.DropdownListbox:
@@ -1062,40 +1062,40 @@ namespace Talmerex.VisualExpert.Engine.Tools
 				case VEDisplayIconType.EditMask:
 					typeName = "Edit Mask";
 					break;
-				case VEDisplayIconType.Event:
+				case VEDisplayIconType.PBEvent:
 					typeName = "Event";
 					break;
 				case VEDisplayIconType.Function:
 					typeName = "Function";
 					break;
-				case VEDisplayIconType.FunctionObject:
+				case VEDisplayIconType.PBFunctionObject:
 					typeName = "Function Object";
 					break;
-				case VEDisplayIconType.GraphAxis:
+				case VEDisplayIconType.GrAxis:
 					typeName = "Graph Axis";
 					break;
-				case VEDisplayIconType.GraphDisplayAttribute:
+				case VEDisplayIconType.GrDispAttr:
 					typeName = "Graph Display Attribute";
 					break;
 				case VEDisplayIconType.Graph:
 					typeName = "Graph";
 					break;
-				case VEDisplayIconType.GraphicObject:
+				case VEDisplayIconType.PBGraphicObject:
 					typeName = "Graphic Object";
 					break;
 				case VEDisplayIconType.Groupbox:
 					typeName = "Groupbox";
 					break;
-				case VEDisplayIconType.HProgressbar:
+				case VEDisplayIconType.Hprogressbar:
 					typeName = "H Progressbar";
 					break;
-				case VEDisplayIconType.HScrollbar:
+				case VEDisplayIconType.Hscrollbar:
 					typeName = "H Scrollbar";
 					break;
-				case VEDisplayIconType.HTrackbar:
+				case VEDisplayIconType.Htrackbar:
 					typeName = "H Trackbar";
 					break;
-				case VEDisplayIconType.Information:
+				case VEDisplayIconType.PBInformation:
 					typeName = "Information";
 					break;
 				case VEDisplayIconType.InkEdit:
@@ -1104,22 +1104,22 @@ namespace Talmerex.VisualExpert.Engine.Tools
 				case VEDisplayIconType.InkPicture:
 					typeName = "Ink Picture";
 					break;
-				case VEDisplayIconType.Instance:
+				case VEDisplayIconType.PBInstance:
 					typeName = "Instance";
 					break;
 				case VEDisplayIconType.Line:
 					typeName = "Line";
 					break;
-				case VEDisplayIconType.Listview:
+				case VEDisplayIconType.ListView:
 					typeName = "Listview";
 					break;
 				case VEDisplayIconType.Listbox:
 					typeName = "Listbox";
 					break;
-				case VEDisplayIconType.LocalVariable:
+				case VEDisplayIconType.PBLocalVar:
 					typeName = "Local Variable";
 					break;
-				case VEDisplayIconType.MDIClient:
+				case VEDisplayIconType.MdiClient:
 					typeName = "MDI Client";
 					break;
 				case VEDisplayIconType.Menu:
@@ -1158,10 +1158,10 @@ namespace Talmerex.VisualExpert.Engine.Tools
 				case VEDisplayIconType.Oval:
 					typeName = "Oval";
 					break;
-				case VEDisplayIconType.Parameter:
+				case VEDisplayIconType.PBParameter:
 					typeName = "Parameter";
 					break;
-				case VEDisplayIconType.Pbl:
+				case VEDisplayIconType.PBPbl:
 					typeName = "PBL";
 					break;
 				case VEDisplayIconType.Picture:
@@ -1176,13 +1176,13 @@ namespace Talmerex.VisualExpert.Engine.Tools
 				case VEDisplayIconType.PictureListbox:
 					typeName = "Picture Listbox";
 					break;
-				case VEDisplayIconType.Pipeline:
+				case VEDisplayIconType.PBPipeLine:
 					typeName = "Pipeline";
 					break;
-				case VEDisplayIconType.PbProject:
+				case VEDisplayIconType.PBProject:
 					typeName = "PB Project";
 					break;
-				case VEDisplayIconType.Query:
+				case VEDisplayIconType.PBQuery:
 					typeName = "Query";
 					break;
 				case VEDisplayIconType.RadioButton:
@@ -1191,39 +1191,39 @@ namespace Talmerex.VisualExpert.Engine.Tools
 				case VEDisplayIconType.Rectangle:
 					typeName = "Rectangle";
 					break;
-				case VEDisplayIconType.RetrieveArgument:
+				case VEDisplayIconType.PBRetrieveArgument:
 					typeName = "Retrieve Argument";
 					break;
 				case VEDisplayIconType.RichTextEdit:
 					typeName = "Rich Text Edit";
 					break;
-				case VEDisplayIconType.RootApplicationObjectGroup:
+				case VEDisplayIconType.PBRootApplicationObject:
 					typeName = "Application Object";
 					break;
 				// In this method the Root group codes have labels, while the item-type method
 				// leaves most of them blank.
-				case VEDisplayIconType.RootDataWindowGroup:
+				case VEDisplayIconType.PBRootDataWindow:
 					typeName = "DataWindow";
 					break;
-				case VEDisplayIconType.RootFunctionGroup:
+				case VEDisplayIconType.PBRootFunctionObject:
 					typeName = "Function Object";
 					break;
-				case VEDisplayIconType.RootMenuGroup:
+				case VEDisplayIconType.PBRootMenu:
 					typeName = "Menu";
 					break;
-				case VEDisplayIconType.RootPBLGroup:
+				case VEDisplayIconType.PBRootPBL:
 					typeName = "PBL";
 					break;
-				case VEDisplayIconType.RootStructureGroup:
+				case VEDisplayIconType.PBRootStructure:
 					typeName = "Structure";
 					break;
-				case VEDisplayIconType.RootUserObjectGroup:
+				case VEDisplayIconType.PBRootUserObject:
 					typeName = "UserObject";
 					break;
-				case VEDisplayIconType.RootUserObjectControl:
+				case VEDisplayIconType.PBRootUserObjectControl:
 					typeName = "UserObject Control";
 					break;
-				case VEDisplayIconType.RootWindowGroup:
+				case VEDisplayIconType.PBRootWindows:
 					typeName = "Window";
 					break;
 				case VEDisplayIconType.RoundRectangle:
@@ -1232,7 +1232,7 @@ namespace Talmerex.VisualExpert.Engine.Tools
 				case VEDisplayIconType.SingleLineEdit:
 					typeName = "Single Line Edit";
 					break;
-				case VEDisplayIconType.PbSql:
+				case VEDisplayIconType.PBSql:
 					typeName = "PB Sql";
 					break;
 				case VEDisplayIconType.StaticHyperlink:
@@ -1241,16 +1241,16 @@ namespace Talmerex.VisualExpert.Engine.Tools
 				case VEDisplayIconType.StaticText:
 					typeName = "Static Text";
 					break;
-				case VEDisplayIconType.PbStoredProcedure:
+				case VEDisplayIconType.PBStoredProcedure:
 					typeName = "PB Stored Procedure";
 					break;
-				case VEDisplayIconType.PbStructure:
+				case VEDisplayIconType.PBStructure:
 					typeName = "PB Structure";
 					break;
-				case VEDisplayIconType.PbSubroutine:
+				case VEDisplayIconType.PBSubroutine:
 					typeName = "PB Subroutine";
 					break;
-				case VEDisplayIconType.SystemObjectApplication:
+				case VEDisplayIconType.PBSystemObjectApplication:
 					typeName = "System Object Application";
 					break;
 				case VEDisplayIconType.SystemElement:
@@ -1259,7 +1259,7 @@ namespace Talmerex.VisualExpert.Engine.Tools
 				case VEDisplayIconType.Tab:
 					typeName = "Tab";
 					break;
-				case VEDisplayIconType.Treeview:
+				case VEDisplayIconType.TreeView:
 					typeName = "Treeview";
 					break;
 				case VEDisplayIconType.UserObject:
@@ -1268,13 +1268,13 @@ namespace Talmerex.VisualExpert.Engine.Tools
 				case VEDisplayIconType.Variable:
 					typeName = "Variable";
 					break;
-				case VEDisplayIconType.VProgressbar:
+				case VEDisplayIconType.Vprogressbar:
 					typeName = "V Progressbar";
 					break;
-				case VEDisplayIconType.VScrollbar:
+				case VEDisplayIconType.Vscrollbar:
 					typeName = "V Scrollbar";
 					break;
-				case VEDisplayIconType.VTrackbar:
+				case VEDisplayIconType.Vtrackbar:
 					typeName = "V Trackbar";
 					break;
 				case VEDisplayIconType.Window:
@@ -1283,74 +1283,74 @@ namespace Talmerex.VisualExpert.Engine.Tools
 				// PbSqlSelect gives "PB SQL Statement" and PbSqlSelectBlob gives "PB SQL Select
 				// Statement". The labels follow the strings as written, not the names of the
 				// codes.
-				case VEDisplayIconType.PbSqlSelect:
+				case VEDisplayIconType.PB_SQL_Select:
 					typeName = "PB SQL Statement";
 					break;
-				case VEDisplayIconType.PbSqlInsert:
+				case VEDisplayIconType.PB_SQL_Insert:
 					typeName = "PB SQL Insert Statement";
 					break;
-				case VEDisplayIconType.PbSqlDelete:
+				case VEDisplayIconType.PB_SQL_Delete:
 					typeName = "PB SQL Delete Statement";
 					break;
-				case VEDisplayIconType.PbSqlUpdate:
+				case VEDisplayIconType.PB_SQL_Update:
 					typeName = "PB SQL Update Statement";
 					break;
 				case VEDisplayIconType.PbSqlSelectBlob:
 					typeName = "PB SQL Select Statement";
 					break;
-				case VEDisplayIconType.PbSqlExecute:
+				case VEDisplayIconType.PB_SQL_Execute:
 					typeName = "PB SQL Execute Statement";
 					break;
-				case VEDisplayIconType.KmPackage:
+				case VEDisplayIconType.Package:
 					typeName = "Package";
 					break;
-				case VEDisplayIconType.KpPblPath:
+				case VEDisplayIconType.PblPath:
 					typeName = "Pbl Path";
 					break;
-				case VEDisplayIconType.IconPicture:
+				case VEDisplayIconType.PBPicture:
 					typeName = "Picture";
 					break;
-				case VEDisplayIconType.IconPictureButton:
+				case VEDisplayIconType.PBPictureButton:
 					typeName = "Picture Button";
 					break;
-				case VEDisplayIconType.IconPictureHyperlink:
+				case VEDisplayIconType.PBPictureHyperlink:
 					typeName = "Picture Hyperlink";
 					break;
-				case VEDisplayIconType.IconPictureListbox:
+				case VEDisplayIconType.PBPictureListbox:
 					typeName = "Picture Listbox";
 					break;
-				case VEDisplayIconType.KpPlsqlIndex:
+				case VEDisplayIconType.PlSqlIndex:
 					typeName = "PLSQL Index";
 					break;
-				case VEDisplayIconType.KpPlsqlPath:
+				case VEDisplayIconType.PlSqlPath:
 					typeName = "PLSQL Path";
 					break;
 				case VEDisplayIconType.KpPlsqlScript:
 					break;
-				case VEDisplayIconType.KpPlsqlType:
+				case VEDisplayIconType.PlSqlType:
 					// The trailing space in "PLSQL Type " is part of the label. It will show up in
 					// any comparison or layout that uses the text exactly.
 					typeName = "PLSQL Type ";
 					break;
-				case VEDisplayIconType.KpPlsqlVirtualElement:
+				case VEDisplayIconType.PlSqlVirtualType:
 					typeName = "PLSQL Virtual Element";
 					break;
-				case VEDisplayIconType.KvBlock:
+				case VEDisplayIconType.PlsqlBlock:
 					typeName = "PLSQL Block";
 					break;
-				case VEDisplayIconType.KvMainBlock:
+				case VEDisplayIconType.PlsqlMainBlock:
 					typeName = "PLSQL Main Block";
 					break;
 				case VEDisplayIconType.KvView:
 					typeName = "PLSQL View";
 					break;
-				case VEDisplayIconType.IconRadioButton:
+				case VEDisplayIconType.PBRadioButton:
 					typeName = "Radio Button";
 					break;
-				case VEDisplayIconType.IconRectangle:
+				case VEDisplayIconType.PBRectangle:
 					typeName = "Rectangle";
 					break;
-				case VEDisplayIconType.IconRichTextEdit:
+				case VEDisplayIconType.PBRichTextEdit:
 					typeName = "Rich Text Edit";
 					break;
 				// These PL/SQL codes have cases that only break, so they return an empty string.
@@ -1362,7 +1362,7 @@ namespace Talmerex.VisualExpert.Engine.Tools
 					break;
 				case VEDisplayIconType.PlsqlParameter:
 					break;
-				case VEDisplayIconType.IconRoundRectangle:
+				case VEDisplayIconType.PBRoundRectangle:
 					typeName = "Round Rectangle";
 					break;
 				case VEDisplayIconType.PlsqlSchema:
@@ -1371,25 +1371,25 @@ namespace Talmerex.VisualExpert.Engine.Tools
 				case VEDisplayIconType.PlsqlServer:
 					typeName = "Server";
 					break;
-				case VEDisplayIconType.IconSingleLineEdit:
+				case VEDisplayIconType.PBSingleLineEdit:
 					typeName = "Single Line Edit";
 					break;
-				case VEDisplayIconType.PlsqlSpecialKeyword:
+				case VEDisplayIconType.Specialkeyword:
 					typeName = "Special Keyword";
 					break;
 				case VEDisplayIconType.PlsqlSql:
 					typeName = "SQL";
 					break;
-				case VEDisplayIconType.PlsqlServerGroup:
+				case VEDisplayIconType.SqlServerRootNode:
 					typeName = "SQL Server Node";
 					break;
-				case VEDisplayIconType.PlsqlServerRoot:
+				case VEDisplayIconType.SqlServerSuperRootNode:
 					typeName = "SQL Server Super Root Node";
 					break;
-				case VEDisplayIconType.IconStaticHyperlink:
+				case VEDisplayIconType.PBStaticHyperlink:
 					typeName = "Static Hyperlink";
 					break;
-				case VEDisplayIconType.IconStaticText:
+				case VEDisplayIconType.PBStaticText:
 					typeName = "Static Text";
 					break;
 				// PlsqlStoredProcedure gives "PB Stored Procedure" here, while the item-type
@@ -1397,19 +1397,19 @@ namespace Talmerex.VisualExpert.Engine.Tools
 				case VEDisplayIconType.PlsqlStoredProcedure:
 					typeName = "PB Stored Procedure";
 					break;
-				case VEDisplayIconType.IconPbStructure:
+				case VEDisplayIconType.Structure:
 					typeName = "PB Structure";
 					break;
 				case VEDisplayIconType.Search:
 					typeName = "Search";
 					break;
-				case VEDisplayIconType.PlsqlUddl:
+				case VEDisplayIconType.TSAseFile:
 					typeName = "ASE File";
 					break;
-				case VEDisplayIconType.PlsqlUddlBlock:
+				case VEDisplayIconType.TSBlock:
 					typeName = "Block";
 					break;
-				case VEDisplayIconType.PlsqlUddlIndex:
+				case VEDisplayIconType.TSIndex:
 					typeName = "TS Index";
 					break;
 				// The Uddl codes from Instance through TableInstance return an empty string, the
@@ -1430,28 +1430,28 @@ namespace Talmerex.VisualExpert.Engine.Tools
 					break;
 				case VEDisplayIconType.PlsqlUddlTableInstance:
 					break;
-				case VEDisplayIconType.PlsqlUddlType:
+				case VEDisplayIconType.TSType:
 					typeName = "TS Type";
 					break;
-				case VEDisplayIconType.IconTab:
+				case VEDisplayIconType.PBTab:
 					typeName = "Tab";
 					break;
 				case VEDisplayIconType.PlsqlUddlView:
 					typeName = "Table";
 					break;
-				case VEDisplayIconType.KlTag:
+				case VEDisplayIconType.Tag:
 					typeName = "Tag";
 					break;
-				case VEDisplayIconType.IconTreeview:
+				case VEDisplayIconType.PBTreeView:
 					typeName = "Treeview";
 					break;
-				case VEDisplayIconType.KtTrigger:
+				case VEDisplayIconType.Trigger:
 					typeName = "Trigger";
 					break;
 				case VEDisplayIconType.PlsqlUser:
 					typeName = "User";
 					break;
-				case VEDisplayIconType.IconUserObject:
+				case VEDisplayIconType.PBUserObject:
 					typeName = "UserObject";
 					break;
 				case VEDisplayIconType.UserObjectControl:
@@ -1468,49 +1468,49 @@ namespace Talmerex.VisualExpert.Engine.Tools
 				case VEDisplayIconType.KiVirtualElement:
 					typeName = "Undefined Item";
 					break;
-				case VEDisplayIconType.IconVProgressbar:
+				case VEDisplayIconType.PBVprogressbar:
 					typeName = "V Progressbar";
 					break;
-				case VEDisplayIconType.IconVScrollbar:
+				case VEDisplayIconType.PBVscrollbar:
 					typeName = "V Scrollbar";
 					break;
-				case VEDisplayIconType.IconVTrackbar:
+				case VEDisplayIconType.PBVtrackbar:
 					typeName = "V Trackbar";
 					break;
-				case VEDisplayIconType.IconWindow:
+				case VEDisplayIconType.PBWindow:
 					typeName = "Window";
 					break;
-				case VEDisplayIconType.SqlColumn:
+				case VEDisplayIconType.GenericColumn:
 					typeName = "Column";
 					break;
-				case VEDisplayIconType.SqlDatabase:
+				case VEDisplayIconType.GenericDatabase:
 					typeName = "Database";
 					break;
-				case VEDisplayIconType.SqlParameter:
+				case VEDisplayIconType.GenericParameter:
 					typeName = "Parameter";
 					break;
-				case VEDisplayIconType.SqlSchema:
+				case VEDisplayIconType.GenericSchema:
 					typeName = "Schema";
 					break;
-				case VEDisplayIconType.SqlServer:
+				case VEDisplayIconType.GenericServer:
 					typeName = "Server";
 					break;
-				case VEDisplayIconType.SqlSystemObject:
+				case VEDisplayIconType.GenericSQLSystemObject:
 					typeName = "SQL System Object";
 					break;
-				case VEDisplayIconType.SqlTable:
+				case VEDisplayIconType.GenericTable:
 					typeName = "Table";
 					break;
-				case VEDisplayIconType.KyAlias:
+				case VEDisplayIconType.PL_Alias:
 					typeName = "Alias";
 					break;
-				case VEDisplayIconType.KyPseudoRecord:
+				case VEDisplayIconType.PL_PseudoRecord:
 					typeName = "PseudoRecord";
 					break;
-				case VEDisplayIconType.KyConstraint:
+				case VEDisplayIconType.PL_Constraint:
 					typeName = "Constraint";
 					break;
-				case VEDisplayIconType.KyCheck:
+				case VEDisplayIconType.PL_Check:
 					typeName = "Check";
 					break;
 				// In the Ky block many codes get labels that do not match their names: KyWorkspace
@@ -1518,451 +1518,451 @@ namespace Talmerex.VisualExpert.Engine.Tools
 				// gives "Sequence", KyType gives "Constant", KyReference gives "Cursor" and so on.
 				// Each label is the text shown for its code, so when you edit a case, go by the
 				// string and not by the enum name.
-				case VEDisplayIconType.KyInstance:
+				case VEDisplayIconType.PL_Reserved_Word:
 					typeName = "Oracle Keywords";
 					break;
-				case VEDisplayIconType.KyExecImmediate:
+				case VEDisplayIconType.PL_SQL_Execute_Immediate:
 					typeName = "SQL Execute Immediate";
 					break;
-				case VEDisplayIconType.KyServer:
+				case VEDisplayIconType.PL_Server:
 					typeName = "Server";
 					break;
-				case VEDisplayIconType.KyDatabase:
+				case VEDisplayIconType.PL_Database:
 					typeName = "Database";
 					break;
-				case VEDisplayIconType.KyApplication:
+				case VEDisplayIconType.PL_Schema:
 					typeName = "Schema";
 					break;
-				case VEDisplayIconType.KyWorkspace:
+				case VEDisplayIconType.PL_Role:
 					typeName = "Role";
 					break;
-				case VEDisplayIconType.KyNamespace:
+				case VEDisplayIconType.PL_Table:
 					typeName = "Table";
 					break;
-				case VEDisplayIconType.KyClass:
+				case VEDisplayIconType.PL_Function:
 					typeName = "Function";
 					break;
-				case VEDisplayIconType.KyProcedure:
+				case VEDisplayIconType.PL_Package:
 					typeName = "Package";
 					break;
-				case VEDisplayIconType.KyCursor:
+				case VEDisplayIconType.PL_PackageBody:
 					typeName = "Package";
 					break;
-				case VEDisplayIconType.KyStoredProcedure:
+				case VEDisplayIconType.PL_Procedure:
 					typeName = "Procedure";
 					break;
-				case VEDisplayIconType.KyEvent:
+				case VEDisplayIconType.PL_Type:
 					typeName = "Type";
 					break;
-				case VEDisplayIconType.KyFunction:
+				case VEDisplayIconType.PL_TypeBody:
 					typeName = "Type";
 					break;
-				case VEDisplayIconType.KyMethod:
+				case VEDisplayIconType.PL_Trigger:
 					typeName = "Trigger";
 					break;
-				case VEDisplayIconType.KyTrigger:
+				case VEDisplayIconType.PL_Sequence:
 					typeName = "Sequence";
 					break;
 				// KySequence falls through with the synonym codes and is shown as "Synonym".
 				// KyTrigger, above, is the case that shows "Sequence".
-				case VEDisplayIconType.KySequence:
+				case VEDisplayIconType.PL_Synonym:
 				case VEDisplayIconType.KySynonymServer:
 				case VEDisplayIconType.KySynonymColumn:
-				case VEDisplayIconType.KySynonymFunction:
-				case VEDisplayIconType.KySynonymView:
-				case VEDisplayIconType.KySynonymTable:
-				case VEDisplayIconType.KySynonymProcedure:
-				case VEDisplayIconType.KySynonymPackage:
-				case VEDisplayIconType.KySynonymSequence:
+				case VEDisplayIconType.PL_FunctionBody_Synonym:
+				case VEDisplayIconType.PL_View_Synonym:
+				case VEDisplayIconType.PL_Table_Synonym:
+				case VEDisplayIconType.PL_ProcedureBody_Synonym:
+				case VEDisplayIconType.PL_PackageBody_Synonym:
+				case VEDisplayIconType.PL_Sequence_Synonym:
 					typeName = "Synonym";
 					break;
 				// KySynonnym, spelled that way in the enum, is labelled "Column", not "Synonym".
-				case VEDisplayIconType.KySynonnym:
+				case VEDisplayIconType.PL_Column:
 					typeName = "Column";
 					break;
-				case VEDisplayIconType.KyConstant:
+				case VEDisplayIconType.PL_Parameter:
 					typeName = "Parameter";
 					break;
-				case VEDisplayIconType.KyVariable:
+				case VEDisplayIconType.PL_Variable:
 					typeName = "Variable";
 					break;
-				case VEDisplayIconType.KyType:
+				case VEDisplayIconType.PL_Constant:
 					typeName = "Constant";
 					break;
-				case VEDisplayIconType.KySubtype:
+				case VEDisplayIconType.PL_Subtype:
 					typeName = "Subtype";
 					break;
-				case VEDisplayIconType.KyReference:
+				case VEDisplayIconType.PL_Cursor:
 					typeName = "Cursor";
 					break;
-				case VEDisplayIconType.KyException:
+				case VEDisplayIconType.PL_Exception_Variable:
 					typeName = "Exception Variable";
 					break;
-				case VEDisplayIconType.KyPragma:
+				case VEDisplayIconType.PL_Pragma_Variable:
 					typeName = "Pragma Variable";
 					break;
-				case VEDisplayIconType.KyTypeRecord:
+				case VEDisplayIconType.PL_Record_Variable:
 					typeName = "Record Variable";
 					break;
-				case VEDisplayIconType.KyTypeRowRecord:
+				case VEDisplayIconType.PL_Record_Rowtype_Variable:
 					typeName = "Record Rowtype Variable";
 					break;
-				case VEDisplayIconType.KySubtypeTab:
+				case VEDisplayIconType.PL_Table_Variable:
 					typeName = "Table Variable";
 					break;
-				case VEDisplayIconType.KyBlock:
+				case VEDisplayIconType.PL_Block:
 					typeName = "Block";
 					break;
-				case VEDisplayIconType.KyBlockFunction:
+				case VEDisplayIconType.PL_FunctionBody:
 					typeName = "Function";
 					break;
-				case VEDisplayIconType.KyBlockProcedure:
+				case VEDisplayIconType.PL_ProcedureBody:
 					typeName = "Procedure";
 					break;
-				case VEDisplayIconType.KyUpdateStatement:
+				case VEDisplayIconType.PL_SQL_Update:
 					typeName = "Update Statement";
 					break;
-				case VEDisplayIconType.KyDeleteStatement:
+				case VEDisplayIconType.PL_SQL_Delete:
 					typeName = "Delete Statement";
 					break;
-				case VEDisplayIconType.KyGrantStatement:
+				case VEDisplayIconType.PL_Grant:
 					typeName = "Grant";
 					break;
-				case VEDisplayIconType.KyInsertStatement:
+				case VEDisplayIconType.PL_SQL_Insert:
 					typeName = "Insert Statement";
 					break;
-				case VEDisplayIconType.KyMergeStatement:
+				case VEDisplayIconType.PL_Merge:
 					typeName = "Merge Statement";
 					break;
-				case VEDisplayIconType.KyLocktableStatement:
+				case VEDisplayIconType.PL_LockTable:
 					typeName = "LockTable";
 					break;
-				case VEDisplayIconType.KyRollBackStatement:
+				case VEDisplayIconType.PL_RollBack:
 					typeName = "Rollback";
 					break;
-				case VEDisplayIconType.KySetConstraintStatement:
+				case VEDisplayIconType.PL_Set_Constraint:
 					typeName = "Set Constraint";
 					break;
-				case VEDisplayIconType.KySetRoleStatement:
+				case VEDisplayIconType.PL_Set_Role:
 					typeName = "Set Role";
 					break;
-				case VEDisplayIconType.KySetTransactionStatement:
+				case VEDisplayIconType.PL_Set_Transaction:
 					typeName = "Set Transaction";
 					break;
-				case VEDisplayIconType.KyTruncateTableStatement:
+				case VEDisplayIconType.PL_Truncate_Table:
 					typeName = "Truncate Table";
 					break;
-				case VEDisplayIconType.KyCommentStatement:
+				case VEDisplayIconType.PL_Comment:
 					typeName = "Comment";
 					break;
-				case VEDisplayIconType.KyCommitStatement:
+				case VEDisplayIconType.PL_Commit:
 					typeName = "Commit";
 					break;
-				case VEDisplayIconType.KySelectStatement:
+				case VEDisplayIconType.PL_SQL_Select:
 					typeName = "Select Statement";
 					break;
-				case VEDisplayIconType.KyUser:
+				case VEDisplayIconType.PL_User:
 					typeName = "User";
 					break;
-				case VEDisplayIconType.KyTablespace:
+				case VEDisplayIconType.PL_Tablespace:
 					typeName = "Tablespace";
 					break;
-				case VEDisplayIconType.KyDatabaseLink:
+				case VEDisplayIconType.PL_DatabaseLink:
 					typeName = "Database link";
 					break;
-				case VEDisplayIconType.KyIndex:
+				case VEDisplayIconType.PL_Index:
 					typeName = "Index";
 					break;
-				case VEDisplayIconType.KyView:
+				case VEDisplayIconType.PL_View:
 					typeName = "View";
 					break;
 				// KyMaterializedView is shown as "Materialized View Log".
-				case VEDisplayIconType.KyMaterializedView:
+				case VEDisplayIconType.PL_Materialized_View_Log:
 					typeName = "Materialized View Log";
 					break;
-				case VEDisplayIconType.KyStatement:
+				case VEDisplayIconType.PL_SQL:
 					typeName = "SQL Statement";
 					break;
-				case VEDisplayIconType.KyPlsqlSystemType:
+				case VEDisplayIconType.PL_SQL_SystemObject:
 					typeName = "PL/SQL System type";
 					break;
-				case VEDisplayIconType.KyConstructor:
+				case VEDisplayIconType.PL_Constructor:
 					typeName = "Constructor";
 					break;
-				case VEDisplayIconType.KyConstructorBody:
+				case VEDisplayIconType.PL_ConstructorBody:
 					typeName = "Constructorbody";
 					break;
-				case VEDisplayIconType.KyPlsqlFile:
+				case VEDisplayIconType.PL_File:
 					typeName = "PL/SQL File";
 					break;
-				case VEDisplayIconType.KyRecordType:
+				case VEDisplayIconType.PL_RecordType:
 					typeName = "Record Type";
 					break;
-				case VEDisplayIconType.KyTableType:
+				case VEDisplayIconType.PL_TableType:
 					typeName = "Table Type";
 					break;
-				case VEDisplayIconType.KyUndefinedProcedure:
+				case VEDisplayIconType.PL_VirtualProcedure:
 					typeName = "Undefined Procedure";
 					break;
-				case VEDisplayIconType.KyPk:
+				case VEDisplayIconType.PL_Primary_Key:
 					typeName = "Primary Key";
 					break;
-				case VEDisplayIconType.KyFk:
+				case VEDisplayIconType.PL_Foreign_Key:
 					typeName = "Foreign Key";
 					break;
-				case VEDisplayIconType.KyUnique:
+				case VEDisplayIconType.PL_Unique_Key:
 					typeName = "Unique Key";
 					break;
-				case VEDisplayIconType.KyNot:
+				case VEDisplayIconType.PL_Not_Null_Key:
 					typeName = "Not Null Key";
 					break;
-				case VEDisplayIconType.KyNull:
+				case VEDisplayIconType.PL_Null_Key:
 					typeName = "Null Key";
 					break;
-				case VEDisplayIconType.KyPkFk:
+				case VEDisplayIconType.PL_Primary_Foreign_Key:
 					typeName = "Primary Foreign Key";
 					break;
-				case VEDisplayIconType.KzTable:
+				case VEDisplayIconType.DB_Table:
 					typeName = "Table";
 					break;
-				case VEDisplayIconType.KzProcedure:
+				case VEDisplayIconType.DB_Procedure:
 					typeName = "Procedure";
 					break;
-				case VEDisplayIconType.KzTrigger:
+				case VEDisplayIconType.DB_Trigger:
 					typeName = "Trigger";
 					break;
-				case VEDisplayIconType.KzFunction:
+				case VEDisplayIconType.DB_Function:
 					typeName = "Function";
 					break;
-				case VEDisplayIconType.KzColumn:
+				case VEDisplayIconType.DB_Column:
 					typeName = "Column";
 					break;
-				case VEDisplayIconType.KzUser:
+				case VEDisplayIconType.DB_User:
 					typeName = "User";
 					break;
-				case VEDisplayIconType.KzView:
+				case VEDisplayIconType.DB_View:
 					typeName = "View";
 					break;
-				case VEDisplayIconType.KzPackage:
+				case VEDisplayIconType.DB_Package:
 					typeName = "Package";
 					break;
-				case VEDisplayIconType.KzCursor:
+				case VEDisplayIconType.DB_Cursor:
 					typeName = "Cursor";
 					break;
-				case VEDisplayIconType.KzSynonym:
+				case VEDisplayIconType.DB_Synonym:
 					typeName = "Synonym";
 					break;
-				case VEDisplayIconType.MSqlNull:
+				case VEDisplayIconType.TS_Null_Key:
 					typeName = "Null Key";
 					break;
-				case VEDisplayIconType.MSqlMerge:
+				case VEDisplayIconType.TS_SQL_Merge:
 					typeName = "Merge Statement";
 					break;
-				case VEDisplayIconType.MSqlComputedColumn:
+				case VEDisplayIconType.TS_Column_Calculated:
 					typeName = "Column Calculated";
 					break;
-				case VEDisplayIconType.MSqlConstraint:
+				case VEDisplayIconType.TS_Constraint:
 					typeName = "Constraint";
 					break;
-				case VEDisplayIconType.MSqlServer:
+				case VEDisplayIconType.TS_Server:
 					typeName = "Server";
 					break;
-				case VEDisplayIconType.MSqlDatabase:
+				case VEDisplayIconType.TS_Database:
 					typeName = "Database";
 					break;
-				case VEDisplayIconType.MSqlSchema:
+				case VEDisplayIconType.TS_Schema:
 					typeName = "Schema";
 					break;
-				case VEDisplayIconType.MSqlRole:
+				case VEDisplayIconType.TS_Role:
 					typeName = "Role";
 					break;
-				case VEDisplayIconType.MSqlTable:
+				case VEDisplayIconType.TS_Table:
 					typeName = "Table";
 					break;
-				case VEDisplayIconType.MSqlFunction:
+				case VEDisplayIconType.TS_Function:
 					typeName = "Function";
 					break;
-				case VEDisplayIconType.MSqlStoredProcedure:
+				case VEDisplayIconType.TS_ProcedureBody:
 					typeName = "Procedure";
 					break;
-				case VEDisplayIconType.MSqlType:
+				case VEDisplayIconType.TS_Type:
 					typeName = "Type";
 					break;
-				case VEDisplayIconType.MSqlTrigger:
+				case VEDisplayIconType.TS_Trigger:
 					typeName = "Trigger";
 					break;
-				case VEDisplayIconType.MSqlSequence:
+				case VEDisplayIconType.TS_Sequence:
 					typeName = "Sequence";
 					break;
 				// All the MSql synonym codes share a single "Synonym" label through fall-through.
-				case VEDisplayIconType.MSqlSynonym:
+				case VEDisplayIconType.TS_Synonym:
 				case VEDisplayIconType.MSqlServerSynonym:
 				case VEDisplayIconType.MSqlColumnSynonym:
-				case VEDisplayIconType.MSqlFunctionSynonym:
-				case VEDisplayIconType.MSqlViewSynonym:
-				case VEDisplayIconType.MSqlTableSynonym:
-				case VEDisplayIconType.MSqlProcedureSynonym:
+				case VEDisplayIconType.TS_Function_Synonym:
+				case VEDisplayIconType.TS_View_Synonym:
+				case VEDisplayIconType.TS_Table_Synonym:
+				case VEDisplayIconType.TS_Procedure_Synonym:
 					typeName = "Synonym";
 					break;
-				case VEDisplayIconType.MSqlTypeColumn:
+				case VEDisplayIconType.TS_TypeColumn:
 					typeName = "Type Column";
 					break;
-				case VEDisplayIconType.MSqlColumn:
+				case VEDisplayIconType.TS_Column:
 					typeName = "Column";
 					break;
-				case VEDisplayIconType.MSqlParameter:
+				case VEDisplayIconType.TS_Parameter:
 					typeName = "Parameter";
 					break;
-				case VEDisplayIconType.MSqlScalarFunction:
+				case VEDisplayIconType.TS_FunctionBody:
 					typeName = "Function";
 					break;
-				case VEDisplayIconType.MSqlProcedure:
+				case VEDisplayIconType.TS_Procedure:
 					typeName = "Procedure";
 					break;
-				case VEDisplayIconType.MSqlUpdate:
+				case VEDisplayIconType.TS_SQL_Update:
 					typeName = "Update Statement";
 					break;
-				case VEDisplayIconType.MSqlDelete:
+				case VEDisplayIconType.TS_SQL_Delete:
 					typeName = "Delete Statement";
 					break;
-				case VEDisplayIconType.MSqlInsert:
+				case VEDisplayIconType.TS_SQL_Insert:
 					typeName = "Insert Statement";
 					break;
-				case VEDisplayIconType.MSqlComment:
+				case VEDisplayIconType.TS_Comment:
 					typeName = "Comment";
 					break;
-				case VEDisplayIconType.MSqlSelect:
+				case VEDisplayIconType.TS_SQL_Select:
 					typeName = "Select Statement";
 					break;
-				case VEDisplayIconType.MSqlUser:
+				case VEDisplayIconType.TS_User:
 					typeName = "User";
 					break;
-				case VEDisplayIconType.MSqlIndex:
+				case VEDisplayIconType.TS_Index:
 					typeName = "Index";
 					break;
-				case VEDisplayIconType.MSqlView:
+				case VEDisplayIconType.TS_View:
 					typeName = "View";
 					break;
-				case VEDisplayIconType.MSqlStatement:
+				case VEDisplayIconType.TS_SQL:
 					typeName = "Transact SQL Statement";
 					break;
-				case VEDisplayIconType.MSqlFile:
+				case VEDisplayIconType.TS_File:
 					typeName = "Transact SQL File";
 					break;
-				case VEDisplayIconType.MSqlUndefinedProcedure:
+				case VEDisplayIconType.TS_VirtualProcedure:
 					typeName = "Undefined Procedure";
 					break;
-				case VEDisplayIconType.MSqlPk:
+				case VEDisplayIconType.TS_Primary_Key:
 					typeName = "Primary Key";
 					break;
-				case VEDisplayIconType.MSqlFk:
+				case VEDisplayIconType.TS_Foreign_Key:
 					typeName = "Foreign Key";
 					break;
-				case VEDisplayIconType.MSqlUnique:
+				case VEDisplayIconType.TS_Unique_Key:
 					typeName = "Unique Key";
 					break;
-				case VEDisplayIconType.MSqlNot:
+				case VEDisplayIconType.TS_Not_Null_Key:
 					typeName = "Not Null Key";
 					break;
-				case VEDisplayIconType.MSqlReadText:
+				case VEDisplayIconType.TS_SQL_ReadText:
 					typeName = "Read Text";
 					break;
-				case VEDisplayIconType.MSqlWriteText:
+				case VEDisplayIconType.TS_SQL_WriteText:
 					typeName = "Write Text";
 					break;
-				case VEDisplayIconType.MSqlUpdateText:
+				case VEDisplayIconType.TS_SQL_UpdateText:
 					typeName = "Update Text";
 					break;
-				case VEDisplayIconType.MSqlBlock:
+				case VEDisplayIconType.TS_Block:
 					typeName = "Block";
 					break;
-				case VEDisplayIconType.MSqlTryBlock:
+				case VEDisplayIconType.TS_Block_Try:
 					typeName = "Try Block";
 					break;
-				case VEDisplayIconType.MSqlCatchBlock:
+				case VEDisplayIconType.TS_Block_Catch:
 					typeName = "Catch Block";
 					break;
-				case VEDisplayIconType.MSqlVariableDeclare:
+				case VEDisplayIconType.TS_Variable:
 					typeName = "Variable";
 					break;
 				// MSqlInstruction is shown as "Raise Error", and MSqlProcedureCall, below, as
 				// "Execute Statement".
-				case VEDisplayIconType.MSqlInstruction:
+				case VEDisplayIconType.TS_Error_Raise:
 					typeName = "Raise Error";
 					break;
-				case VEDisplayIconType.MSqlProcedureCall:
+				case VEDisplayIconType.TS_Execute:
 					typeName = "Execute Statement";
 					break;
-				case VEDisplayIconType.MSqlSystemType:
+				case VEDisplayIconType.TS_SQL_SystemObject:
 					typeName = "TSQL System type";
 					break;
-				case VEDisplayIconType.MSqlAlter:
+				case VEDisplayIconType.TS_SQL_Alter:
 					typeName = "Alter";
 					break;
-				case VEDisplayIconType.MSqlDrop:
+				case VEDisplayIconType.TS_SQL_Drop:
 					typeName = "Drop";
 					break;
-				case VEDisplayIconType.SoAssembly:
+				case VEDisplayIconType.CS_Assembly:
 					typeName = "Assembly";
 					break;
-				case VEDisplayIconType.SoAssemblyRef:
+				case VEDisplayIconType.CS_AssemblyReference:
 					typeName = "Assembly Reference";
 					break;
-				case VEDisplayIconType.SoClass:
+				case VEDisplayIconType.CS_Class:
 					typeName = "Class";
 					break;
-				case VEDisplayIconType.SoConstructor:
+				case VEDisplayIconType.CS_Constructor:
 					typeName = "Constructor";
 					break;
-				case VEDisplayIconType.SoDelegate:
+				case VEDisplayIconType.CS_Delegate:
 					typeName = "Delegate";
 					break;
-				case VEDisplayIconType.SoEnum:
+				case VEDisplayIconType.CS_Enum:
 					typeName = "Enum";
 					break;
-				case VEDisplayIconType.SoEvent:
+				case VEDisplayIconType.CS_Event:
 					typeName = "Event";
 					break;
-				case VEDisplayIconType.SoField:
+				case VEDisplayIconType.CS_Field:
 					typeName = "Field";
 					break;
-				case VEDisplayIconType.SoInterface:
+				case VEDisplayIconType.CS_Interface:
 					typeName = "Interface";
 					break;
-				case VEDisplayIconType.SoLibrary:
+				case VEDisplayIconType.CS_Library:
 					typeName = "Library";
 					break;
-				case VEDisplayIconType.SoMethod:
+				case VEDisplayIconType.CS_Method:
 					typeName = "Method";
 					break;
-				case VEDisplayIconType.SoNamespace:
+				case VEDisplayIconType.CS_Namespace:
 					typeName = "Namespace";
 					break;
-				case VEDisplayIconType.SoObject:
+				case VEDisplayIconType.CS_Object:
 					typeName = "Object";
 					break;
-				case VEDisplayIconType.SoParameter:
+				case VEDisplayIconType.CS_Parameter:
 					typeName = "Parameter";
 					break;
-				case VEDisplayIconType.SoProperty:
+				case VEDisplayIconType.CS_Property:
 					typeName = "Property";
 					break;
-				case VEDisplayIconType.SoStaticClass:
+				case VEDisplayIconType.CS_StaticClass:
 					typeName = "Static Class";
 					break;
-				case VEDisplayIconType.SoStructure:
+				case VEDisplayIconType.CS_Struct:
 					typeName = "Structure";
 					break;
-				case VEDisplayIconType.SoVariable:
+				case VEDisplayIconType.CS_Variable:
 					typeName = "Variable";
 					break;
-				case VEDisplayIconType.CsResource:
+				case VEDisplayIconType.CS_Resource:
 					typeName = "Resource";
 					break;
-				case VEDisplayIconType.CsResourceFolder:
+				case VEDisplayIconType.CS_ResourceFolder:
 					typeName = "Resource Folder";
 					break;
-				case VEDisplayIconType.CsReferenceFolder:
+				case VEDisplayIconType.CS_ReferenceFolder:
 					typeName = "Reference Folder";
 					break;
 				case VEDisplayIconType.PbWorkspace:
@@ -1971,7 +1971,7 @@ namespace Talmerex.VisualExpert.Engine.Tools
 				case VEDisplayIconType.RootCnApplication:
 					typeName = "Application";
 					break;
-				case VEDisplayIconType.CnVirtual:
+				case VEDisplayIconType.Virtual:
 					typeName = "Virtual";
 					break;
 				// Output message codes have no label, so they return an empty string.
@@ -1983,125 +1983,125 @@ namespace Talmerex.VisualExpert.Engine.Tools
 					break;
 				case VEDisplayIconType.OutputMessageWarning:
 					break;
-				case VEDisplayIconType.MSqlCursor:
+				case VEDisplayIconType.TS_Cursor:
 					typeName = "Cursor";
 					break;
-				case VEDisplayIconType.Uncommented:
+				case VEDisplayIconType.PBUncomment:
 					typeName = "Uncommented";
 					break;
 				// SummaryObjects and Uncommented are summary codes and not kinds of items. The
 				// statistics method gives them their own captions.
-				case VEDisplayIconType.SummaryObjects:
+				case VEDisplayIconType.NumberOfObjects:
 					typeName = "Objects";
 					break;
-				case VEDisplayIconType.SqlStatement:
+				case VEDisplayIconType.SQL_SQL:
 					typeName = "SQL Statement";
 					break;
-				case VEDisplayIconType.SqlInsertStatement:
+				case VEDisplayIconType.SQL_Insert:
 					typeName = "SQL Insert Statement";
 					break;
-				case VEDisplayIconType.SqlDeleteStatement:
+				case VEDisplayIconType.SQL_Delete:
 					typeName = "SQL Delete Statement";
 					break;
-				case VEDisplayIconType.SqlUpdateStatement:
+				case VEDisplayIconType.SQL_Update:
 					typeName = "SQL Update Statement";
 					break;
-				case VEDisplayIconType.SqlSelectStatement:
+				case VEDisplayIconType.SQL_Select:
 					typeName = "SQL Select Statement";
 					break;
 				// The execution plan step codes map to the operator names that appear in query
 				// plans.
-				case VEDisplayIconType.ExecutionPlanClusteredIndexScan:
+				case VEDisplayIconType.EP_ClusteredIndexScan:
 					typeName = "Clustered Index Scan";
 					break;
-				case VEDisplayIconType.ExecutionPlanComputeScalar:
+				case VEDisplayIconType.EP_ComputeScalar:
 					typeName = "Compute Scalar";
 					break;
-				case VEDisplayIconType.ExecutionPlanDistinctSort:
+				case VEDisplayIconType.EP_DistinctSort:
 					typeName = "Distinct Sort";
 					break;
-				case VEDisplayIconType.ExecutionPlanFullOuterJoin:
+				case VEDisplayIconType.EP_FullOuterJoin:
 					typeName = "Full Outer Join";
 					break;
-				case VEDisplayIconType.ExecutionPlanIndexScan:
+				case VEDisplayIconType.EP_IndexScan:
 					typeName = "Index Scan";
 					break;
-				case VEDisplayIconType.ExecutionPlanInnerJoin:
+				case VEDisplayIconType.EP_InnerJoin:
 					typeName = "Inner Join";
 					break;
-				case VEDisplayIconType.ExecutionPlanLeftOuterJoin:
+				case VEDisplayIconType.EP_LeftOuterJoin:
 					typeName = "Left Outer Join";
 					break;
-				case VEDisplayIconType.ExecutionPlanRidLookup:
+				case VEDisplayIconType.EP_RIDLookup:
 					typeName = "RID Lookup";
 					break;
-				case VEDisplayIconType.ExecutionPlanRightOuterJoin:
+				case VEDisplayIconType.EP_RightOuterJoin:
 					typeName = "Right Outer Join";
 					break;
-				case VEDisplayIconType.ExecutionPlanFilter:
+				case VEDisplayIconType.EP_Filter:
 					typeName = "Filter";
 					break;
-				case VEDisplayIconType.ExecutionPlanMergeJoin:
+				case VEDisplayIconType.EP_MergeJoin:
 					typeName = "Merge Join";
 					break;
-				case VEDisplayIconType.ExecutionPlanKeyLookup:
+				case VEDisplayIconType.EP_KeyLookup:
 					typeName = "Key Lookup";
 					break;
-				case VEDisplayIconType.ExecutionPlanHashMatch:
+				case VEDisplayIconType.EP_HashMatch:
 					typeName = "Hash Match";
 					break;
-				case VEDisplayIconType.ExecutionPlanTableScan:
+				case VEDisplayIconType.EP_TableScan:
 					typeName = "Table Scan";
 					break;
-				case VEDisplayIconType.ExecutionPlanHashJoin:
+				case VEDisplayIconType.EP_HashJoin:
 					typeName = "Hash Join";
 					break;
-				case VEDisplayIconType.ExecutionPlanNestedLoops:
+				case VEDisplayIconType.EP_NestedLoops:
 					typeName = "Nested Loops";
 					break;
-				case VEDisplayIconType.ExecutionPlanAccessPredicate:
+				case VEDisplayIconType.EP_AccessPredicate:
 					typeName = "Access Predicate";
 					break;
-				case VEDisplayIconType.ExecutionPlanFilterPredicate:
+				case VEDisplayIconType.EP_FilterPredicate:
 					typeName = "Filter Predicate";
 					break;
-				case VEDisplayIconType.ExecutionPlanSort:
+				case VEDisplayIconType.EP_Sort:
 					typeName = "Sort";
 					break;
-				case VEDisplayIconType.ExecutionPlanTableAccess:
+				case VEDisplayIconType.EP_TableAccess:
 					typeName = "Table Access";
 					break;
-				case VEDisplayIconType.ExecutionPlanIndexSeek:
+				case VEDisplayIconType.EP_IndexSeek:
 					typeName = "Index Seek";
 					break;
-				case VEDisplayIconType.ExecutionPlanClusteredIndexSeek:
+				case VEDisplayIconType.EP_ClusteredIndexSeek:
 					typeName = "Clustered Index Seek";
 					break;
-				case VEDisplayIconType.ExecutionPlanStreamAggregate:
+				case VEDisplayIconType.EP_StreamAggregate:
 					typeName = "Stream Aggregate";
 					break;
-				case VEDisplayIconType.ExecutionPlanTop:
+				case VEDisplayIconType.EP_Top:
 					typeName = "Top";
 					break;
-				case VEDisplayIconType.ExecutionPlanUdx:
+				case VEDisplayIconType.EP_UDX:
 					typeName = "UDX";
 					break;
-				case VEDisplayIconType.ExecutionPlanUnionAll:
+				case VEDisplayIconType.EP_UnionAll:
 					typeName = "Union All";
 					break;
-				case VEDisplayIconType.ExecutionPlanViewOn:
+				case VEDisplayIconType.EP_ViewOn:
 					typeName = "View On";
 					break;
-				case VEDisplayIconType.ExecutionPlanHashGroup:
+				case VEDisplayIconType.EP_HashGroupBy:
 					typeName = "Hash Group By";
 					break;
-				case VEDisplayIconType.ExecutionPlanUnionAllPushPredicate:
+				case VEDisplayIconType.EP_UnionAllPushedPredicate:
 					typeName = "Union All Pushed Predicate";
 					break;
-				case VEDisplayIconType.ExecutionPlanAssign:
+				case VEDisplayIconType.EP_Assign:
 					typeName = "Assign";
 					break;
-				case VEDisplayIconType.ExecutionPlanTableValuedFunction:
+				case VEDisplayIconType.EP_TableValuedFunction:
 					typeName = "Table Valued Function";
 					break;
 				case VEDisplayIconType.KyOracleWorkspace:
@@ -2110,22 +2110,22 @@ namespace Talmerex.VisualExpert.Engine.Tools
 				case VEDisplayIconType.MSqlWorkspace:
 					typeName = "SQL Server Project";
 					break;
-				case VEDisplayIconType.MSqlVariableTable:
+				case VEDisplayIconType.TS_Variable_Table:
 					typeName = "Variable Table";
 					break;
-				case VEDisplayIconType.MSqlTableAlias:
+				case VEDisplayIconType.TS_Alias_Table:
 					typeName = "Alias Table";
 					break;
-				case VEDisplayIconType.MSqlCommonTableExpression:
+				case VEDisplayIconType.TS_CommonTableExp_Table:
 					typeName = "Common Table Expression";
 					break;
-				case VEDisplayIconType.KyWithAlias:
+				case VEDisplayIconType.PL_Alias_Table:
 					typeName = "Alias Table";
 					break;
-				case VEDisplayIconType.KzAlias:
+				case VEDisplayIconType.SQL_Alias_Table:
 					typeName = "Alias Table";
 					break;
-				case VEDisplayIconType.KzVirtualTable:
+				case VEDisplayIconType.TS_Temporary_Table:
 					typeName = "Temporary Table";
 					break;
 				// All four Adr codes share the single label "CodeRule" through fall-through.
@@ -2150,18 +2150,18 @@ namespace Talmerex.VisualExpert.Engine.Tools
 			string typeName = string.Empty;
 			switch (displayIconType)
 			{
-				case VEDisplayIconType.SummaryObjects:
+				case VEDisplayIconType.NumberOfObjects:
 					// Each caption ends in " : " so that a count can be appended directly after
 					// it. For example, with 42 objects the line reads "Number of objects : 42".
 					typeName = "Number of objects : ";
 					break;
-				case VEDisplayIconType.Event:
+				case VEDisplayIconType.PBEvent:
 					typeName = "Number of events : ";
 					break;
 				case VEDisplayIconType.Function:
 					typeName = "Number of functions : ";
 					break;
-				case VEDisplayIconType.Constant:
+				case VEDisplayIconType.PBConstant:
 					typeName = "Number of constants : ";
 					break;
 				case VEDisplayIconType.Variable:
@@ -2169,10 +2169,10 @@ namespace Talmerex.VisualExpert.Engine.Tools
 					break;
 				// Comment and Uncommented are used in pairs, as the counts of scripts with
 				// comments and without comments.
-				case VEDisplayIconType.Comment:
+				case VEDisplayIconType.PBComment:
 					typeName = "Scripts with comments : ";
 					break;
-				case VEDisplayIconType.Uncommented:
+				case VEDisplayIconType.PBUncomment:
 					typeName = "Uncommented scripts : ";
 					break;
 			}

@@ -10,7 +10,6 @@ using Talmerex.VisualExpert.Common.PowerBuilder;
 using Talmerex.VisualExpert.Common.Tools;
 using Talmerex.VisualExpert.Engine.ADO;
 using Talmerex.VisualExpert.Engine.ADO.Tools;
-using Talmerex.VisualExpert.Engine.API.SourceCode;
 using Talmerex.VisualExpert.Engine.Config;
 using Talmerex.VisualExpert.Engine.SourceCode;
 using Talmerex.VisualExpert.Engine.SourceCode.Localization;
@@ -477,7 +476,7 @@ namespace Talmerex.VisualExpert.Engine.VELog
                             {
                                 int sourcecodeLocationId = Convert.ToInt32(reader["SourceCodeLocation_Id"]);
                                 var metaData = VESourceCodeExtracted.GetMetadata(item.BinaryData);
-                                metaData.Add(VEAttributeType.SourceCodeLocationID, sourcecodeLocationId);
+                                metaData.Add(VEAttributeType.SourceCodeLocationId, sourcecodeLocationId);
                                 item.BinaryData = VESourceCodeExtracted.SetMetadata(metaData);
                             }
                             catch
@@ -884,11 +883,11 @@ namespace Talmerex.VisualExpert.Engine.VELog
                     }
                     else
                     {
-                        if (!dictionary.ContainsKey(VEAttributeType.IDAttr) || !dictionary.ContainsKey(VEAttributeType.ObjectName)
+                        if (!dictionary.ContainsKey(VEAttributeType.ID) || !dictionary.ContainsKey(VEAttributeType.ObjectName)
                             || !dictionary.ContainsKey(VEAttributeType.Name))
                             continue;
 
-                        PBTypeReader srcType = (PBTypeReader)dictionary[VEAttributeType.IDAttr];
+                        PBTypeReader srcType = (PBTypeReader)dictionary[VEAttributeType.ID];
                         string path = dictionary[VEAttributeType.ObjectName].ToString();
                         string name = dictionary[VEAttributeType.Name].ToString();
                         string key = $"{name}_{path}_{srcType}";
@@ -902,15 +901,15 @@ namespace Talmerex.VisualExpert.Engine.VELog
                         {
                             var dat1 = DateTime.MaxValue;
                             var dat2 = DateTime.MinValue;
-                            if (dictionary.ContainsKey(VEAttributeType.SourceModified))
+                            if (dictionary.ContainsKey(VEAttributeType.ModificationDate))
                             {
-                                dat1 = dictionary[VEAttributeType.SourceModified].ConvertToDateTimeFromTicks();
+                                dat1 = dictionary[VEAttributeType.ModificationDate].ConvertToDateTimeFromTicks();
                             }
                             var exsitingItem = hitList[key];
                             var exsitingItemDic = VESourceCodeExtracted.GetMetadata(exsitingItem.BinaryData);
-                            if (exsitingItemDic.ContainsKey(VEAttributeType.SourceModified))
+                            if (exsitingItemDic.ContainsKey(VEAttributeType.ModificationDate))
                             {
-                                dat2 = exsitingItemDic[VEAttributeType.SourceModified].ConvertToDateTimeFromTicks();
+                                dat2 = exsitingItemDic[VEAttributeType.ModificationDate].ConvertToDateTimeFromTicks();
                             }
                             if (dat2 < dat1)
                             {
@@ -959,43 +958,43 @@ namespace Talmerex.VisualExpert.Engine.VELog
 
                 string sourceFilePath;
                 // for PB file with *.src* extension
-                if (dictionary.ContainsKey(VEAttributeType.IDAttr))
+                if (dictionary.ContainsKey(VEAttributeType.ID))
                 {
                     if (dictionary.ContainsKey(VEAttributeType.ObjectName))
                     {
                         path = dictionary[VEAttributeType.ObjectName].ToString();
                     }
-                    PBTypeReader srcType = (PBTypeReader)dictionary[VEAttributeType.IDAttr];
+                    PBTypeReader srcType = (PBTypeReader)dictionary[VEAttributeType.ID];
                     switch (srcType)
                     {
-                        case PBTypeReader.QuerySrcReader:
+                        case PBTypeReader.e_PbType_APPLICATION:
                             path += ".sra";
                             break;
-                        case PBTypeReader.DataStoreSrcReader:
+                        case PBTypeReader.e_PbType_DATAWINDOW:
                             path += ".srd";
                             break;
-                        case PBTypeReader.FunctionSrcReader:
+                        case PBTypeReader.e_PbType_FUNCTION:
                             path += ".srf";
                             break;
-                        case PBTypeReader.MenuSrcReader:
+                        case PBTypeReader.e_PbType_MENU:
                             path += ".srm";
                             break;
-                        case PBTypeReader.PipelineSrcReader:
+                        case PBTypeReader.e_PbType_PIPELINE:
                             path += ".srp";
                             break;
-                        case PBTypeReader.ProjectSrcReader:
+                        case PBTypeReader.e_PbType_PROJECT:
                             path += ".srj";
                             break;
-                        case PBTypeReader.ProxySrcReader:
+                        case PBTypeReader.e_PbType_QUERY:
                             path += ".srq";
                             break;
-                        case PBTypeReader.StructureSrcReader:
+                        case PBTypeReader.e_PbType_STRUCTURE:
                             path += ".srs";
                             break;
-                        case PBTypeReader.UserObjectSrcReader:
+                        case PBTypeReader.e_PbType_USEROBJECT:
                             path += ".sru";
                             break;
-                        case PBTypeReader.WindowSrcReader:
+                        case PBTypeReader.e_PbType_WINDOW:
                             path += ".srw";
                             break;
                     }
@@ -1099,9 +1098,9 @@ namespace Talmerex.VisualExpert.Engine.VELog
                         {
                             name = dictionary[VEAttributeType.Name].ToString();
                         }
-                        if(dictionary.ContainsKey(VEAttributeType.SourceCodeLocationID))
+                        if(dictionary.ContainsKey(VEAttributeType.SourceCodeLocationId))
                         {
-                            sourcecodeLocationId = Convert.ToInt32(dictionary[VEAttributeType.SourceCodeLocationID]);
+                            sourcecodeLocationId = Convert.ToInt32(dictionary[VEAttributeType.SourceCodeLocationId]);
                         }
                         if (dictionary.ContainsKey(VEAttributeType.VELanguageAttr))
                         {
@@ -1122,7 +1121,7 @@ namespace Talmerex.VisualExpert.Engine.VELog
 
                     string sourceFilePath;
                     // for PB file with *.src* extension
-                    if (dictionary.ContainsKey(VEAttributeType.IDAttr))
+                    if (dictionary.ContainsKey(VEAttributeType.ID))
                     {
                         if (dictionary.ContainsKey(VEAttributeType.ObjectName))
                         {
@@ -1131,37 +1130,37 @@ namespace Talmerex.VisualExpert.Engine.VELog
                         // The stored attribute is converted through Int64 before the enum cast, so
                         // any boxed integer type works. The export side keeps values of whatever
                         // type the metadata holds.
-                        PBTypeReader srcType = (PBTypeReader)Convert.ToInt64(dictionary[VEAttributeType.IDAttr]);
+                        PBTypeReader srcType = (PBTypeReader)Convert.ToInt64(dictionary[VEAttributeType.ID]);
                         switch (srcType)
                         {
-                            case PBTypeReader.QuerySrcReader:
+                            case PBTypeReader.e_PbType_APPLICATION:
                                 path += ".sra";
                                 break;
-                            case PBTypeReader.DataStoreSrcReader:
+                            case PBTypeReader.e_PbType_DATAWINDOW:
                                 path += ".srd";
                                 break;
-                            case PBTypeReader.FunctionSrcReader:
+                            case PBTypeReader.e_PbType_FUNCTION:
                                 path += ".srf";
                                 break;
-                            case PBTypeReader.MenuSrcReader:
+                            case PBTypeReader.e_PbType_MENU:
                                 path += ".srm";
                                 break;
-                            case PBTypeReader.PipelineSrcReader:
+                            case PBTypeReader.e_PbType_PIPELINE:
                                 path += ".srp";
                                 break;
-                            case PBTypeReader.ProjectSrcReader:
+                            case PBTypeReader.e_PbType_PROJECT:
                                 path += ".srj";
                                 break;
-                            case PBTypeReader.ProxySrcReader:
+                            case PBTypeReader.e_PbType_QUERY:
                                 path += ".srq";
                                 break;
-                            case PBTypeReader.StructureSrcReader:
+                            case PBTypeReader.e_PbType_STRUCTURE:
                                 path += ".srs";
                                 break;
-                            case PBTypeReader.UserObjectSrcReader:
+                            case PBTypeReader.e_PbType_USEROBJECT:
                                 path += ".sru";
                                 break;
-                            case PBTypeReader.WindowSrcReader:
+                            case PBTypeReader.e_PbType_WINDOW:
                                 path += ".srw";
                                 break;
                         }
@@ -1179,11 +1178,11 @@ namespace Talmerex.VisualExpert.Engine.VELog
                         {
                             extension = ".veperf";
                         }
-                        else if (string.IsNullOrEmpty(extension) && sourceLocation.VELanguage == VELanguage.SQL)
+                        else if (string.IsNullOrEmpty(extension) && sourceLocation.VELanguage == VELanguage.GenericSQL)
                         {
                             extension = ".SQL";
                         }
-                        else if (string.IsNullOrEmpty(extension) && sourceLocation.VELanguage == VELanguage.PLSQL)
+                        else if (string.IsNullOrEmpty(extension) && sourceLocation.VELanguage == VELanguage.Pl_Sql)
                         {
                             extension = ".PLSQL";
                         }

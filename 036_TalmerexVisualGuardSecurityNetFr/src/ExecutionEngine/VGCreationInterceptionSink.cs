@@ -3,7 +3,6 @@ using System.Runtime.Remoting.Activation;
 using System.ComponentModel;
 using System.Security.Principal;
 using System.Runtime.Remoting.Contexts;
-using Talmerex.VisualGuard.Security.Identity;
 using Talmerex.VisualGuard.Security.Module;
 using Talmerex.VisualGuard.Security.Module.ModuleOptions;
 

@@ -16,7 +16,6 @@ using System.Threading;
 using System.Windows.Forms;
 
 using Talmerex.VisualGuard.Security.Common;
-using Talmerex.VisualGuard.Security.Resources;
 
 namespace Talmerex.VisualGuard.Security.NetFramework.ExecutionEngine
 {

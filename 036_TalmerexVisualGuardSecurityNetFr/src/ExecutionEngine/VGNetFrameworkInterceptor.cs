@@ -9,7 +9,6 @@ using System.Runtime.Remoting.Channels;
 using System.Runtime.Remoting.Messaging;
 using System.Text.RegularExpressions;
 using System.Threading;
-using Talmerex.VisualGuard.Security.Resources;
 using Talmerex.VisualGuard.Security.Common;
 
 namespace Talmerex.VisualGuard.Security.NetFramework.ExecutionEngine

@@ -1,5 +1,4 @@
 using System;
-using Talmerex.VisualGuard.Security.AssemblySystem.AppDomainSystem.VGAppDomain;
 using Talmerex.VisualGuard.Security.Common.PlatformPlugIns.Interfaces;
 
 namespace Talmerex.VisualGuard.Security.NetFramework.PlatformPlugIns

@@ -1,23 +1,14 @@
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Common.Model.DB;
-using Talmerex.VisualExpert.CSharpParser.AST;
-using Talmerex.VisualExpert.CSharpParser.CSharpItemRecorder;
 using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Engine.Tools;
 using Talmerex.VisualExpert.ParserManagerV2.Resolvers;
-using Talmerex.VisualExpert.ParserManagerV2.Model;
+using Talmerex.VisualExpert.ParserManagerV2.CSharp;
 using Talmerex.VisualExpert.ParserV2;
-using Talmerex.VisualExpert.ParserV2.GenericSQL.CommonTables;
 using Talmerex.VisualExpert.ParserV2.ItemRecorder;
 using Talmerex.VisualExpert.ParserV2.Model;
-using Talmerex.VisualExpert.ParserV2.PowerBuilder.DWAnalysers;
 using Talmerex.VisualExpert.ParserV2.PowerBuilder.Extensions;
-using Talmerex.VisualExpert.ParserV2.PowerBuilder.Items;
-using Talmerex.VisualExpert.ParserV2.SQL.APIs.Model;
-using Talmerex.VisualExpert.ParserV2.SQL.APIs.Tools;
-using Talmerex.VisualExpert.ParserV2.SQL.SQLType;
 using Talmerex.VisualExpert.ParserV2.LocalTests;
-using Talmerex.VisualExpert.Toolbox.File;
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -55,7 +46,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
             setup.TasksCancellationToken.ThrowIfCancellationRequested();
             // The item serializer is set up before any parser runs, because parsers may serialize
             // items.
-            ParserSerializer.ParserItemSerializer.Setup();
+            ParserV2.ParserSerializer.ParserItemSerializer.Setup();
             LogAnalyzeStarted();
             RunLanguageParsers(codeSources, setup);
             setup.TasksCancellationToken.ThrowIfCancellationRequested();
@@ -102,11 +93,11 @@ namespace Talmerex.VisualExpert.ParserManagerV2
             {
                 case VELanguage.PowerBuilder:
                     return "Parsing PowerBuilder Components";
-                case VELanguage.TSQL:
+                case VELanguage.SqlServer:
                     return "Parsing Sql Server SQL";
-                case VELanguage.GSQL:
+                case VELanguage.GenericSQL:
                     return "Parsing Generic SQL";
-                case VELanguage.Oracle:
+                case VELanguage.Pl_Sql:
                     return "Parsing PL-SQL";
                 case VELanguage.CSharp:
                     return "Parsing C#";
@@ -221,10 +212,10 @@ namespace Talmerex.VisualExpert.ParserManagerV2
             {
                 switch (parser.Language)
                 {
-                    case VELanguage.TSQL:
-                        if (parser is SqlServerParser)
+                    case VELanguage.SqlServer:
+                        if (parser is SqlServerParserV2)
                         {
-                            SqlServerParser sqlServerParser = parser as SqlServerParser;
+                            SqlServerParserV2 sqlServerParser = parser as SqlServerParserV2;
                             if (sqlServerParser.CrossAppData != null)
                                 serverResults.Add(sqlServerParser.CrossAppData);
                             else
@@ -242,14 +233,14 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                             isV2 = true;
                         }
                         break;
-                    case VELanguage.GSQL:
+                    case VELanguage.GenericSQL:
                         GenericSqlParser genericParser = parser as GenericSqlParser;
                         if (genericParser.CrossAppData != null)
                             serverResults.Add(genericParser.CrossAppData);
                         else
                             serverResults.Add(genericParser.Data.GetParserResultData());
                         break;
-                    case VELanguage.Oracle:
+                    case VELanguage.Pl_Sql:
                         PlSqlParser plSqlParser = parser as PlSqlParser;
                         if (plSqlParser.CrossAppData != null)
                             serverResults.Add(plSqlParser.CrossAppData);
@@ -285,7 +276,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                         mainSqlServerDataCreateCrossApp.GenerateHierarchyIds();
                     // Anything that is not Oracle is recorded as generic SQL, even when it came
                     // from T-SQL.
-                    mainSqlServerDataCreateCrossApp.Record(Engine, isOracle ? VELanguage.Oracle : VELanguage.GSQL, isV2);
+                    mainSqlServerDataCreateCrossApp.Record(Engine, isOracle ? VELanguage.Pl_Sql : VELanguage.GenericSQL, isV2);
                 }
                 else
                 {
@@ -318,10 +309,10 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                         mainSqlServerDataCreateCrossApp = new SqlServerCrossAppParserGlobalData(mainSqlServerData, AnalyzeInfo);
                     mainSqlServerDataCreateCrossApp.Fill(mainSqlServerData);
                     if(mergedData is PlSqlCrossAppParserGlobalData)
-                        mainSqlServerDataCreateCrossApp.GenerateHierarchyIds(VELanguage.Oracle);
+                        mainSqlServerDataCreateCrossApp.GenerateHierarchyIds(VELanguage.Pl_Sql);
                     else
                         mainSqlServerDataCreateCrossApp.GenerateHierarchyIds();
-                    mainSqlServerDataCreateCrossApp.Record(Engine, isOracle ? VELanguage.Oracle : VELanguage.GSQL, isV2);
+                    mainSqlServerDataCreateCrossApp.Record(Engine, isOracle ? VELanguage.Pl_Sql : VELanguage.GenericSQL, isV2);
                     mainSqlServerData.DisposeDataStructures();
                 }
                 // The final merged result is published on either the Oracle info or the SQL Server
@@ -389,15 +380,15 @@ namespace Talmerex.VisualExpert.ParserManagerV2
             {
                 // CSharp literals to Sql
                 case VELanguage.CSharp:
-                    dependantParsers.Add(VELanguage.TSQL);
+                    dependantParsers.Add(VELanguage.SqlServer);
                     break;
-                case VELanguage.Oracle:
+                case VELanguage.Pl_Sql:
                     break;
                 case VELanguage.PowerBuilder:
                     VELanguage pbDatabaseLanugage = GetPowerBuilderDatabaseLanguage(setup);
                     dependantParsers.Add(pbDatabaseLanugage);
                     break;
-                case VELanguage.TSQL:
+                case VELanguage.SqlServer:
                     break;
                 case VELanguage.Unknown:
                     break;
@@ -412,7 +403,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
             // With no setup or no PowerBuilder info, PowerBuilder literals are parsed as generic
             // SQL.
             if (setup == null || setup.PowerBuilderInfo == null)
-                return VELanguage.GSQL;
+                return VELanguage.GenericSQL;
             else
                 return setup.PowerBuilderInfo.DatabaseParserLanguage;
         }
@@ -524,16 +515,16 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                 case VELanguage.PowerBuilder:
                     parser = new PowerBuilderParser(Engine, setupInfo);
                     break;
-                case VELanguage.TSQL:
+                case VELanguage.SqlServer:
                     // T-SQL always uses the V2 SQL Server parser here.
                     parser = new SqlServerParserV2(Engine, setupInfo);
                     SqlParsers.Add(parser); 
                     break;
-                case VELanguage.GSQL:
+                case VELanguage.GenericSQL:
                     parser = new GenericSqlParser(Engine, setupInfo);
                     SqlParsers.Add(parser);
                     break;
-                case VELanguage.Oracle:
+                case VELanguage.Pl_Sql:
                     parser = new PlSqlParser(Engine, setupInfo);
                     SqlParsers.Add(parser);
                     break;
@@ -610,10 +601,10 @@ namespace Talmerex.VisualExpert.ParserManagerV2
             {
                 case VELanguage.PowerBuilder:
                     return setup.PowerBuilderInfo.VirtualItemRootNode;
-                case VELanguage.TSQL:
-                case VELanguage.GSQL:
+                case VELanguage.SqlServer:
+                case VELanguage.GenericSQL:
                     return setup.SqlServerInfo.VirtualRootNode;
-                case VELanguage.Oracle:
+                case VELanguage.Pl_Sql:
                     return setup.OracleInfo.VirtualRootNode;
                 case VELanguage.CSharp:
                 case VELanguage.Unknown:

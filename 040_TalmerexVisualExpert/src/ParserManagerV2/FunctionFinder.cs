@@ -138,7 +138,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
             {
                 if (parameter.Destination != null)
                 {
-                    if (parameter.Destination.Type == VEItemType.NONE)
+                    if (parameter.Destination.Type == VEItemType.None)
                     {
                         residualTemplatedList = true;
                         break;

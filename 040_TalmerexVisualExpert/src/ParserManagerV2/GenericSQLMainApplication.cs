@@ -1,6 +1,6 @@
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.ParserV2.Model;
-using PBGrammarMainApplication;
+using static Talmerex.VisualExpert.ParserManagerV2.PBGrammarMainApplication;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -282,39 +282,38 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                     return VELinkType.GSQLLinkType_DatabaseUse;
                 case VEItemType.DBDefinedType:
                     return VELinkType.GSQLLinkType_DBDefinedTypeUse;
-                case VEItemType.DBFunction:
+                case VEItemType.DB_Function:
                     return VELinkType.GSQLLinkType_DBFunctionCall;
-                case VEItemType.DBSequence:
+                case VEItemType.DB_Sequence:
                     return VELinkType.GSQLLinkType_DBSequence;
-                case VEItemType.DBView:
+                case VEItemType.DB_View:
                 case VEItemType.View:
                 case VEItemType.ViewVariable:
                     return VELinkType.GSQLLinkType_ViewUse;
-                case VEItemType.DBTable:
+                case VEItemType.DB_Table:
                 case VEItemType.CTE:
                 case VEItemType.SQLVariableWithType_TableVariable:
                     return VELinkType.GSQLLinkType_DatasourceUse;
-                case VEItemType.DBSchema:
+                case VEItemType.DB_Schema:
                 case VEItemType.Schema:
                 case VEItemType.SchemaVariable:
                     return VELinkType.GSQLLinkType_SchemaUse;
-                case VEItemType.DBColumn:
+                case VEItemType.DB_Column:
                 case VEItemType.Column:
                 case VEItemType.ComputedColumn:
                     return VELinkType.GSQLLinkType_ColumnUse;
-                case VEItemType.DBProcedure:
-                case VEItemType.Procedure:
+                case VEItemType.DB_Procedure:
                 case VEItemType.ProcedureVariable:
                     return VELinkType.GSQLLinkType_ProcedureCall;
                 case VEItemType.DBExternalProcedure:
                 case VEItemType.ExternalProcedure:
                     return VELinkType.GSQLLinkType_DBExternalProcedureCall;
-                case VEItemType.DBTrigger:
+                case VEItemType.DB_Trigger:
                 case VEItemType.Trigger:
                 case VEItemType.TriggerVariable:
                     return VELinkType.GSQLLinkType_TriggerExecution;
                 case VEItemType.Package:
-                case VEItemType.DBPackage:
+                case VEItemType.DB_Package:
                     return VELinkType.GSQLLinkType_PackageUse;
 
                 default:

@@ -39,7 +39,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
             public GenericSqlParser(IVEProvider iVEEngine, AnalyzeSetup setupInfo)
                 : base(iVEEngine, setupInfo)
             {
-                this.Data = new SqlServerParserGlobalData(setupInfo, VELanguage.GENERICSQL);
+                this.Data = new SqlServerParserGlobalData(setupInfo, VELanguage.GenericSQL);
                 Engine = iVEEngine;
                 IsLargeData = true;
                 this.SystemTypes = GetGenericSQLSystemTypes();
@@ -52,7 +52,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
             {
                 get
                 {
-                    return VELanguage.GENERICSQL;
+                    return VELanguage.GenericSQL;
                 }
             }
     
@@ -125,7 +125,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                         string exceptionDetails = "Error in Parsing Generic Sql SourceCode. Task Id:" + t.ID + ",Link Details: " + (t.Data == null ? "NULL" : t.Data.ToString());
                         // The exception is logged and swallowed so the remaining sources still get
                         // parsed.
-                        LogException(exceptionMessge1, exceptionMessage2, exceptionDetails, e);
+                        LogException(exceptionMessge1, exceptionMessage2, exceptionDetails, e, System.Diagnostics.TraceLevel.Warning);
                     }
                     return t;
                 });
@@ -150,7 +150,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                         string exceptionMessge1 = "Error in Parsing Generic Sql SourceCode.";
                         string exceptionMessage2 = e.Message;
                         string exceptionDetails = "Error in Parsing Generic Sql SourceCode. Task Id:" + t.ID + ",Link Details: " + (t.Data == null ? "NULL" : t.Data.ToString());
-                        LogException(exceptionMessge1, exceptionMessage2, exceptionDetails, e);
+                        LogException(exceptionMessge1, exceptionMessage2, exceptionDetails, e, System.Diagnostics.TraceLevel.Warning);
                     }
                     finally
                     {
@@ -215,7 +215,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                         string exceptionMessge1 = "Error in Parsing Generic Sql Literal.";
                         string exceptionMessage2 = e.Message;
                         string exceptionDetails = "Error in Parsing Generic Sql Literal. Task Id:" + t.ID + ",Link Details: " + (t.Data == null ? "NULL" : t.Data.ToString());
-                        LogException(exceptionMessge1, exceptionMessage2, exceptionDetails, e);
+                        LogException(exceptionMessge1, exceptionMessage2, exceptionDetails, e, System.Diagnostics.TraceLevel.Warning);
                     }
                     finally
                     {
@@ -244,7 +244,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                         string exceptionMessge1 = "Error in Parsing Generic Sql Literal.";
                         string exceptionMessage2 = e.Message;
                         string exceptionDetails = "Error in Parsing Generic Sql Literal. Task Id:" + t.ID + ",Link Details: " + (t.Data == null ? "NULL" : t.Data.ToString());
-                        LogException(exceptionMessge1, exceptionMessage2, exceptionDetails, e);
+                        LogException(exceptionMessge1, exceptionMessage2, exceptionDetails, e, System.Diagnostics.TraceLevel.Warning);
                     }
                     finally
                     {
@@ -305,8 +305,8 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                     CommonTokenStream tokens = new CommonTokenStream(lexer);
                     GenericSQLParser parser = new GenericSQLParser(tokens, Engine);
                     lexer.Parser = parser;
-                    lexer.Language = VELanguage.GENERICSQL;
-                    parser.Language = VELanguage.GENERICSQL;
+                    lexer.Language = VELanguage.GenericSQL;
+                    parser.Language = VELanguage.GenericSQL;
     
                     // Each call builds new node objects copied from the global nodes. Parallel
                     // parses therefore never add children to shared instances.
@@ -411,7 +411,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                                 crosSReferentedLinks,
                                 crossAppReferenceItems,
                                 crossAppUnresolvedColRef,
-                                VELanguage.GENERICSQL);
+                                VELanguage.GenericSQL);
 
                         // The AST is stored for code rules and then detached from the parser, so
                         // the parser no longer refers to it once the result is returned.
@@ -419,7 +419,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                         {
                             parser.AstBuilder.Type = VEGrammarType.GSQL;
                             parser.AstBuilder.SourceCodeExtractedId = sourceCodeId;
-                            VECodeRulesRecorder.StoreRuleASTData(setup, VELanguage.GENERICSQL, parser.AstBuilder);
+                            VECodeRulesRecorder.StoreRuleASTData(setup, VELanguage.GenericSQL, parser.AstBuilder);
                             parser.AstBuilder = null;
                         }
 
@@ -439,13 +439,13 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                                 parser.MyApplication.GroupedUnresolvedReferences, //Normal Links
                                 parser.MyApplication.GroupedUnresolvedDeclarations,
                                 parser.MyApplication.GroupedUnResolvedColumnReferences,
-                                VELanguage.GENERICSQL);
+                                VELanguage.GenericSQL);
 
                         if (this.AnalyzeInfo.EnableCodeRulesAnalysis)
                         {
                             parser.AstBuilder.Type = VEGrammarType.GSQL;
                             parser.AstBuilder.SourceCodeExtractedId = sourceCodeId;
-                            VECodeRulesRecorder.StoreRuleASTData(setup, VELanguage.GENERICSQL, parser.AstBuilder);
+                            VECodeRulesRecorder.StoreRuleASTData(setup, VELanguage.GenericSQL, parser.AstBuilder);
                             parser.AstBuilder = null;                       
                         }
                         return result;
@@ -457,7 +457,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                     string exceptionMessge1 = "Error in Parsing Generic Sql Code.";
                     string exceptionMessage2 = e.Message;
                     string exceptionDetails = "Error in Parsing Generic Sql Code. File: " + fileName;
-                    LogException(exceptionMessge1, exceptionMessage2, exceptionDetails, e);
+                    LogException(exceptionMessge1, exceptionMessage2, exceptionDetails, e, System.Diagnostics.TraceLevel.Warning);
                 }
                 return null;
             }
@@ -544,7 +544,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
             }
             public Dictionary<string, VEGSQLSystemType> GetGenericSQLSystemTypes()
             {
-                return this.AnalyzeInfo.CommonInfo.GenericSQLSystemTypes;
+                return (Dictionary<string, VEGSQLSystemType>)this.AnalyzeInfo.CommonInfo.GenericSQLSystemTypes;
             }
             /// <summary>
             /// Gives every distinct (ParserId, SourceCodeExtractedId) pair its own parser ID. Keys

@@ -299,7 +299,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                                 return;
                             }
                             break;
-                        case VELinkType.Reference:
+                        case VELinkType.CodeRule:
                             if (ResolveDependantReference(links, link, dependencyLevel) == false) {
                                 return;
                             }
@@ -321,7 +321,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                     VEParserItemBase globalType = FindReferenceInGlobalVariables(link);
                     if (globalType != null) {
                         SetDependantLink(link, globalType);
-                        SetDependantLinks(links, link, globalType, VELinkType.Reference, level);
+                        SetDependantLinks(links, link, globalType, VELinkType.CodeRule, level);
                         return true;
                     }
                     else {
@@ -333,8 +333,8 @@ namespace Talmerex.VisualExpert.ParserManagerV2
 
             // The DataWindow special cases run before the ordinary lookup, because "Object",
             // "DataObject" and shortcut names would otherwise be resolved as plain properties.
-            if (ResolveDataWindowObjectPropertyReference(links, link, VELinkType.Reference, level)) return true;
-            if (ResolveDataWindowDataObjectPropertyReference(links, link, VELinkType.Reference, level)) return true;
+            if (ResolveDataWindowObjectPropertyReference(links, link, VELinkType.CodeRule, level)) return true;
+            if (ResolveDataWindowDataObjectPropertyReference(links, link, VELinkType.CodeRule, level)) return true;
             if (ResolveShortcutReference(link)) return true;
 
             // An unresolved qualifier makes everything after it unresolvable, so the rest of the
@@ -358,7 +358,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                 return false;
             }
             SetDependantLink(link, referenceItem);
-            SetDependantLinks(links, link, referenceItem, VELinkType.Reference, level);
+            SetDependantLinks(links, link, referenceItem, VELinkType.CodeRule, level);
             return true;
         }
 
@@ -1248,7 +1248,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                 case VELinkType.Function:
                     ResolveFunction(links, link);
                     break;
-                case VELinkType.Reference:
+                case VELinkType.CodeRule:
                     ResolveReference(links, link);
                     break;
                 case VELinkType.DynamicWindowOpen:
@@ -1304,7 +1304,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
         /// </summary>
         private void ResolveReference(List<VEPowerBuilderLink> list, VEPowerBuilderLink link) {
             if (ResolveSuperReference(list, link)) return;
-            if (ResolveDataWindowObjectPropertyReference(list, link, VELinkType.Reference)) return;
+            if (ResolveDataWindowObjectPropertyReference(list, link, VELinkType.CodeRule)) return;
             if (ResolveReferenceInAncestorScript(list, link)) return;
             if (!ResolveReferenceInGlobalVariables(list, link)) {
                 if (!ResolveReferenceInInstanceVariables(list, link))
@@ -1328,7 +1328,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                     link.Destination = CreateVirtual(link);
                 else
                     link.Destination = ancestor;
-                SetLinksBySource(list, link, link.Destination, VELinkType.Reference);
+                SetLinksBySource(list, link, link.Destination, VELinkType.CodeRule);
                 return true;
             }
             else if (link.Name.Equals("parent", StringComparison.OrdinalIgnoreCase)) {
@@ -1338,7 +1338,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                     link.Destination = CreateVirtual(link);
                 else
                     link.Destination = container;
-                SetLinksBySource(list, link, link.Destination, VELinkType.Reference);
+                SetLinksBySource(list, link, link.Destination, VELinkType.CodeRule);
                 return true;
             }
             return false;
@@ -1356,7 +1356,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                     VEParserItemBase scriptEvent;
                     string eventId = GenerateID(containerScriptId, link.Name);
                     if (scriptType.Children.TryGetValue(eventId, out scriptEvent) && scriptEvent.Type == VEPowerBuilderItemType.UserVariable) {
-                        SetLinksBySource(list, link, scriptEvent, VELinkType.Reference);
+                        SetLinksBySource(list, link, scriptEvent, VELinkType.CodeRule);
                         return true;
                     }
                 }
@@ -1375,7 +1375,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
             if (ancestor.Events.TryGetValue(link.Source.Name, out systemEvent)) {
                 VEParserItemBase scriptEvent;
                 if (systemEvent.Children.TryGetValue(link.Name, out scriptEvent) && scriptEvent.Type == VEPowerBuilderItemType.UserVariable) {
-                    SetLinksBySource(list, link, scriptEvent, VELinkType.Reference);
+                    SetLinksBySource(list, link, scriptEvent, VELinkType.CodeRule);
                     return true;
                 }
             }
@@ -1387,7 +1387,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
             VEParserItemBase reference;
             string id = component.ParserId.GenerateID(link.Name);
             if (component.Children.TryGetValue(id, out reference)) {
-                SetLinksBySource(list, link, reference, VELinkType.Reference);
+                SetLinksBySource(list, link, reference, VELinkType.CodeRule);
                 return true;
             }
             return false;
@@ -1396,13 +1396,13 @@ namespace Talmerex.VisualExpert.ParserManagerV2
         private bool ResolveReferenceInGlobalVariables(List<VEPowerBuilderLink> list, VEPowerBuilderLink link) {
             VEPowerBuilderObjectItem parameterReference;
             if (Data.GlobalVariables.TryGetValue(link.Name, out parameterReference)) {
-                SetLinksBySource(list, link, parameterReference, VELinkType.Reference);
+                SetLinksBySource(list, link, parameterReference, VELinkType.CodeRule);
                 return true;
             }
             else {
                 foreach (var item in Data.PreviousAnalyzeResults) {
                     if (item.GlobalVariables.TryGetValue(link.Name, out parameterReference)) {
-                        SetLinksBySource(list, link, parameterReference, VELinkType.Reference);
+                        SetLinksBySource(list, link, parameterReference, VELinkType.CodeRule);
                         return true;
                     }
                 }
@@ -1433,7 +1433,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                 string referencedID = GenerateID(ancestor.ParserId, link.Name);
                 VEParserItemBase foundItem;
                 if (ancestor.Children.TryGetValue(referencedID, out foundItem)) {
-                    SetLinksBySource(list, link, foundItem, VELinkType.Reference);
+                    SetLinksBySource(list, link, foundItem, VELinkType.CodeRule);
                     return true;
                 }
                 ancestor = ancestor.Ancestor;
@@ -1442,7 +1442,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                 var systemType = ancestor as VEPowerBuilderSystemType;
                 VEPowerBuilderSystemType systemTypeVariable;
                 if (systemType.SystemAttributes.TryGetValue(link.Name, out systemTypeVariable)) {
-                    SetLinksBySource(list, link, systemTypeVariable, VELinkType.Reference);
+                    SetLinksBySource(list, link, systemTypeVariable, VELinkType.CodeRule);
                     return true;
                 }
                 ancestor = ancestor.Ancestor;
@@ -1813,7 +1813,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
         /// The search starts at the Ancestor of the parent, so the script's own type is skipped.
         /// </summary>
         private bool ResolveReferenceInSourceAncestors(List<VEPowerBuilderLink> list, VEPowerBuilderLink link) {
-            if (link.TypeOfLink != VELinkType.Reference) return false;
+            if (link.TypeOfLink != VELinkType.CodeRule) return false;
 
             //Check is inside a script, event or function
             if (link.Source.Type != VEPowerBuilderItemType.UserScript) return false;
@@ -1828,7 +1828,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                     VEParserItemBase scriptEvent;
                     string eventId = GenerateID(containerScriptId, link.Name);
                     if (scriptType.Children.TryGetValue(eventId, out scriptEvent) && scriptEvent.Type == VEPowerBuilderItemType.UserVariable) {
-                        SetLinksBySource(list, link, scriptEvent, VELinkType.Reference);
+                        SetLinksBySource(list, link, scriptEvent, VELinkType.CodeRule);
                         return true;
                     }
                 }
@@ -1939,7 +1939,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
         /// </summary>
         private bool ResolveAllInSystemTypeAncestor(List<VEPowerBuilderLink> list, VEPowerBuilderLink link, VEPowerBuilderSystemType systemType) {
             switch (link.TypeOfLink) {
-                case VELinkType.Reference:
+                case VELinkType.CodeRule:
                     return ResolveReferenceInSystemTypes(list, link, systemType);
                 case VELinkType.Sendmessage:
                     return ResolveMethodInSystemTypes(list, link, systemType);
@@ -1994,7 +1994,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                 VEParserItemBase systemVariable;
                 string variableId = link.Name;
                 if (systemEvent.Children.TryGetValue(variableId, out systemVariable) && systemVariable.Type == VEPowerBuilderItemType.UserVariable) {
-                    SetLinksBySource(list, link, systemVariable, VELinkType.Reference);
+                    SetLinksBySource(list, link, systemVariable, VELinkType.CodeRule);
                     return true;
                 }
             }

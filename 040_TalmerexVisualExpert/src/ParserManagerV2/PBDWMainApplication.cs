@@ -807,7 +807,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
             link.Name = arg;
             link.NamedParameter = parameter.NamedParameter;
             link.TypeOfLink = VELinkType.ParameterArgument;
-            link.DestinationType = VEItemType.SystemType;
+            link.DestinationType = VEItemType.PBSystemType;
             link.IsResolved = true;
             ParameterLinks.Add(link);
         }
@@ -1045,7 +1045,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
             link.Name = arg.Name;
             link.NamedParameter = arg.NamedParameter;
             link.TypeOfLink = VELinkType.ParameterArgument;
-            link.DestinationType = VEItemType.SystemType;
+            link.DestinationType = VEItemType.PBSystemType;
             link.IsResolved = true;
             ParameterLinks.Add(link);
         }

@@ -210,7 +210,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                             // When ignoreSystemType is true, a window that derives straight from a
                             // system type gets no link. This method is only called with false
                             // here.
-                            if (ignoreSystemType && targetWindowParentType.Type == VEItemType.SystemType)
+                            if (ignoreSystemType && targetWindowParentType.Type == VEItemType.PBSystemType)
                             {
                                 continue;
                             }
@@ -271,7 +271,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                             continue;
                         }
 
-                        if (ignoreSystemType && targetWindowParentType.Type == VEItemType.SystemType) {
+                        if (ignoreSystemType && targetWindowParentType.Type == VEItemType.PBSystemType) {
                             continue;
                         }
 
@@ -453,7 +453,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                             }
 
                             break;
-                        case VELinkType.Reference:
+                        case VELinkType.CodeRule:
                             if (!this.ResolveDependantReference(links, link, level))
                             {
                                 return;
@@ -487,7 +487,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                     if (globalVariable != null)
                     {
                         SetDependantLink(link, globalVariable);
-                        SetDependantLinks(links, link, globalVariable, VELinkType.Reference, level);
+                        SetDependantLinks(links, link, globalVariable, VELinkType.CodeRule, level);
                         return true;
                     }
 
@@ -498,13 +498,13 @@ namespace Talmerex.VisualExpert.ParserManagerV2
             }
 
             //Specila case for dw_1.Object
-            if(this.ResolveDataWindowObjectPropertyReference(links, link, VELinkType.Reference, level)) {
+            if(this.ResolveDataWindowObjectPropertyReference(links, link, VELinkType.CodeRule, level)) {
                 // dw_1.Object.<column>: a synthetic data-object link is spliced into the chain, so
                 // the rest of the chain resolves against the DataWindow rather than the control.
                 return true;
             }
 
-            if (ResolveDataWindowDataObjectPropertyReference(links, link, VELinkType.Reference, level))
+            if (ResolveDataWindowDataObjectPropertyReference(links, link, VELinkType.CodeRule, level))
             {
                 return true;
             }
@@ -551,7 +551,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
             }
 
             SetDependantLink(link, type);
-            SetDependantLinks(links, link, type, VELinkType.Reference, level);
+            SetDependantLinks(links, link, type, VELinkType.CodeRule, level);
             return true;
         }
 
@@ -637,7 +637,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                     // member name at the same level and whose qualifier points to the same
                     // destination, so each is handled once.
                     foreach(VEDependantLink dependantLink in list) {
-                        VEDependantLink linkAtLevel = dependantLink.GetDependantLinkAtLevel(dependencyLevel);
+                        VEDependantLink linkAtLevel = GetDependantLinkAtLevel(dependantLink, dependencyLevel);
                         if(linkAtLevel == null) {
                             continue;
                         }
@@ -1652,7 +1652,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                 case VELinkType.FunctionCall:
                     this.ResolveFunction(links, link);
                     break;
-                case VELinkType.Reference:
+                case VELinkType.CodeRule:
                     this.ResolveReference(links, link);
                     break;
                 case VELinkType.OpenSheetLink:
@@ -1716,7 +1716,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
         private void ResolveReference(List<VEPowerBuilderLink> list, VEPowerBuilderLink link) {
             if (ResolveSuperReference(list, link)) return;
 
-            if (this.ResolveDataWindowObjectPropertyReference(list, link, VELinkType.Reference)) return;
+            if (this.ResolveDataWindowObjectPropertyReference(list, link, VELinkType.CodeRule)) return;
 
             if (ResolveReferenceInAncestorScript(list, link)) return;
 
@@ -1742,7 +1742,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                 if (destinationType == null) link.Destination = CreateVirtual(link);
                 else link.Destination = destinationType;
 
-                SetLinksBySource(list, link, link.Destination, VELinkType.Reference);
+                SetLinksBySource(list, link, link.Destination, VELinkType.CodeRule);
 
                 return true;
             }
@@ -1754,7 +1754,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                 if (container == null) link.Destination = CreateVirtual(link);
                 else link.Destination = container;
 
-                SetLinksBySource(list, link, link.Destination, VELinkType.Reference);
+                SetLinksBySource(list, link, link.Destination, VELinkType.CodeRule);
 
                 return true;
             }
@@ -1774,7 +1774,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                     VEParserItemBase variable;
                     string key1 = key0.GenerateID(link.Name);
                     if(script.Children.TryGetValue(key1, out variable) && variable.Type == VEItemType.Variable) {
-                        this.SetLinksBySource(list, link, variable, VELinkType.Reference);
+                        this.SetLinksBySource(list, link, variable, VELinkType.CodeRule);
                         return true;
                     }
                 }
@@ -1796,7 +1796,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
             if(ancestor.Events.TryGetValue(link.Source.Name, out script)) {
                 VEParserItemBase variable;
                 if(script.Children.TryGetValue(link.Name, out variable) && variable.Type == VEItemType.Variable) {
-                    this.SetLinksBySource(list, link, variable, VELinkType.Reference);
+                    this.SetLinksBySource(list, link, variable, VELinkType.CodeRule);
                     return true;
                 }
             }
@@ -1809,7 +1809,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
             VEParserItemBase variable;
             string key = Parser.ParserExtensions.GenerateID(component.ParserId, link.Name);
             if(component.Children.TryGetValue(key, out variable)) {
-                this.SetLinksBySource(list, link, variable, VELinkType.Reference);
+                this.SetLinksBySource(list, link, variable, VELinkType.CodeRule);
                 return true;
             }
 
@@ -1819,7 +1819,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
         private bool ResolveReferenceInGlobalVariables(List<VEPowerBuilderLink> list, VEPowerBuilderLink link) {
             VEPowerBuilderObjectItem gVariable;
             if(Data.GlobalVariables.TryGetValue(link.Name, out gVariable)) {
-                SetLinksBySource(list, link, gVariable, VELinkType.Reference);
+                SetLinksBySource(list, link, gVariable, VELinkType.CodeRule);
                 return true;
             }
 
@@ -1853,7 +1853,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                 VEParserItemBase variable;
 
                 if(ancestor.Children.TryGetValue(key, out variable)) {
-                    this.SetLinksBySource(list, link, variable, VELinkType.Reference);
+                    this.SetLinksBySource(list, link, variable, VELinkType.CodeRule);
                     return true;
                 }
 
@@ -1866,7 +1866,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                 VEPowerBuilderSystemType sAttribute;
 
                 if(systemAncestor.SystemAttributes.TryGetValue(link.Name, out sAttribute)) {
-                    this.SetLinksBySource(list, link, sAttribute, VELinkType.Reference);
+                    this.SetLinksBySource(list, link, sAttribute, VELinkType.CodeRule);
                     return true;
                 }
 
@@ -2279,7 +2279,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
         #region Foudn Links
 
         private bool ResolveReferenceInSourceAncestors(List<VEPowerBuilderLink> list, VEPowerBuilderLink link) {
-            if(link.TypeOfLink != VELinkType.Reference) return false;
+            if(link.TypeOfLink != VELinkType.CodeRule) return false;
 
             if(link.Source.Type != VEItemType.ObjectItem) return false;
 
@@ -2293,7 +2293,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                     VEParserItemBase variable;
                     string key1 = key0.GenerateID(link.Name);
                     if(script.Children.TryGetValue(key1, out variable) && variable.Type == VEItemType.Variable) {
-                        this.SetLinksBySource(list, link, variable, VELinkType.Reference);
+                        this.SetLinksBySource(list, link, variable, VELinkType.CodeRule);
                         return true;
                     }
                 }
@@ -2425,7 +2425,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
         /// </summary>
         private bool ResolveAllInSystemTypeAncestor(List<VEPowerBuilderLink> list, VEPowerBuilderLink link, VEPowerBuilderSystemType systemType) {
             switch(link.TypeOfLink) {
-                case VELinkType.Reference:
+                case VELinkType.CodeRule:
                     return this.ResolveReferenceInSystemTypes(list, link, systemType);
                 case VELinkType.Method:
                     return this.ResolveMethodInSystemTypes(list, link, systemType);
@@ -2496,7 +2496,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                 string key1 = link.Name;
 
                 if(script.Children.TryGetValue(key1, out variable) && variable.Type == VEItemType.Variable) {
-                    SetLinksBySource(list, link, variable, VELinkType.Reference);
+                    SetLinksBySource(list, link, variable, VELinkType.CodeRule);
                     return true;
                 }
             }

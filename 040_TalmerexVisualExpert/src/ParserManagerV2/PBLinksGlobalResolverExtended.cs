@@ -1,5 +1,4 @@
 using Talmerex.VisualExpert.Common;
-using Talmerex.VisualExpert.Common.Formatters.V2;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Common.Model.DB;
 using Talmerex.VisualExpert.Common.Tools;
@@ -7,13 +6,9 @@ using Talmerex.VisualExpert.ParserV2;
 using Talmerex.VisualExpert.ParserV2.DataRecorder;
 using Talmerex.VisualExpert.ParserV2.Model;
 using Talmerex.VisualExpert.ParserV2.ParserSerializer;
-using Talmerex.VisualExpert.ParserV2.PowerBuilder.CodeComments;
-using Talmerex.VisualExpert.ParserV2.PowerBuilder.Controls;
-using Talmerex.VisualExpert.ParserV2.PowerBuilder.CRUD;
 using Talmerex.VisualExpert.ParserV2.PowerBuilder.Extensions;
 using Talmerex.VisualExpert.VERuleEngine;
 using Talmerex.VisualExpert.VERuleEngine.Debug;
-using Talmerex.VisualExpert.VERuleEngineCIClient;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -1102,7 +1097,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
             if (link.IsResolved) return;
 
             VEDBAttribute attribute = null;
-            if (link.Source.Type == VEItemType.Event)
+            if (link.Source.Type == VEItemType.PBEvent)
             {
                 attribute = PBOverridenLinkResolver.ResolveEvent(link, CurrentData, DecendentOverriden);
             }
@@ -1343,7 +1338,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
         {
             VEPowerBuilderItem foundSystemType;
             var function = ancestor.FindItemInCurrentComponentOrAncestors(link.Name,
-                CurrentData, VEItemType.FunctionObject, link, Finder, out foundSystemType);
+                CurrentData, VEItemType.PBFunctionObject, link, Finder, out foundSystemType);
 
             if (function != null)
             {
@@ -1426,7 +1421,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
         {
             VEPowerBuilderItem foundSystemType;
             var item = ancestor.FindItemInCurrentComponentOrAncestors(link.Name, CurrentData,
-                VEItemType.Event, link, null, out foundSystemType);
+                VEItemType.PBEvent, link, null, out foundSystemType);
 
             if (item != null)
             {
@@ -1446,10 +1441,10 @@ namespace Talmerex.VisualExpert.ParserManagerV2
 
         private VEParserItemBase FindEventInOverloads(VEParserItemBase foundItem)
         {
-            if (foundItem.Type == VEItemType.Event) return foundItem;
+            if (foundItem.Type == VEItemType.PBEvent) return foundItem;
             var item = foundItem as VEPowerBuilderItem;
             if (foundItem.Overloads == null) return null;
-            return foundItem.Overloads.FirstOrDefault(overload => overload.Type == VEItemType.Event);
+            return foundItem.Overloads.FirstOrDefault(overload => overload.Type == VEItemType.PBEvent);
         }
 
         private void ResolveReference(List<VEPowerBuilderLink> references)
@@ -1670,7 +1665,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
         private bool ResolveInAncestorScriptReference(List<VEPowerBuilderLink> references, VEPowerBuilderLink link)
         {
             // Only scripts of events have arguments that can be referenced.
-            if (link.Source.Type != VEItemType.Event) return false;
+            if (link.Source.Type != VEItemType.PBEvent) return false;
 
             var parent = (link.Source as VEPowerBuilderObjectItem).Parent;
             var eventId = GetLastPartInID(link.Source.ParserId);
@@ -2675,7 +2670,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
         {
             // Event arguments are in scope only when the reference comes from an event script.
             // Here the event is identified by the last part of its parser id.
-            if (link.Source.Type != VEItemType.Event) return null;
+            if (link.Source.Type != VEItemType.PBEvent) return null;
 
             var parent = (link.Source as VEPowerBuilderObjectItem).Parent;
             var eventId = GetLastPartInID(link.Source.ParserId);
@@ -2896,7 +2891,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                     {
                         if (!innerlink.IsDerivableFromWindow()) continue;
                         var parent = (innerlink.Destination as VEPowerBuilderObjectItem).Ancestor;
-                        if (ignoreSystemType && parent.Type == VEItemType.SystemType) continue;
+                        if (ignoreSystemType && parent.Type == VEItemType.PBSystemType) continue;
 
                         var source = Components[link.SourceCodeExtractedId];
                         var l = VEPowerBuilderLink.New(link, parent as VEPowerBuilderItem, source);
@@ -2929,7 +2924,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                             (innerlink.Destination as VEPowerBuilderItem).Ancestor.IsDerivable("string"))
                         {
                             var dataWindowcomponent = innerlink.Name.FindComponentByType(Data, VEItemType.ObjectType, "window"); if (dataWindowcomponent == null) continue;
-                            if (ignoreSystemType && dataWindowcomponent.Type == VEItemType.SystemType) continue;
+                            if (ignoreSystemType && dataWindowcomponent.Type == VEItemType.PBSystemType) continue;
 
                             var dataWindowSource = Components[innerlink.SourceCodeExtractedId];
                             var dataWindowLink2 = VEPowerBuilderLink.New(innerlink, dataWindowcomponent as VEPowerBuilderItem, dataWindowSource);
@@ -2969,7 +2964,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
 
                         var parent = (innerlink.Destination as VEPowerBuilderObjectItem).Ancestor;
                         if (parent == null) continue;
-                        if (ignoreSystemType && parent.Type == VEItemType.SystemType) continue;
+                        if (ignoreSystemType && parent.Type == VEItemType.PBSystemType) continue;
 
                         var source = link.Source as VEPowerBuilderObjectItem;
                         var l = VEPowerBuilderLink.New(link, parent as VEPowerBuilderItem, source);
@@ -3047,7 +3042,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                         }
 
                         if (httpClientType == null) continue;
-                        if (ignoreSystemType && httpClientType.Type == VEItemType.SystemType) continue;
+                        if (ignoreSystemType && httpClientType.Type == VEItemType.PBSystemType) continue;
 
                         var source = link.Source as VEPowerBuilderObjectItem;
                         var restApiLink = VEPowerBuilderLink.New(link, httpClientType, source);
@@ -3094,7 +3089,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                         }
 
                         if (restClientType == null) continue;
-                        if (ignoreSystemType && restClientType.Type == VEItemType.SystemType) continue;
+                        if (ignoreSystemType && restClientType.Type == VEItemType.PBSystemType) continue;
 
                         var source = link.Source as VEPowerBuilderObjectItem;
                         var restApiLink = VEPowerBuilderLink.New(link, restClientType, source);
@@ -3138,7 +3133,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                         }
 
                         if (iNetType == null) continue;
-                        if (ignoreSystemType && iNetType.Type == VEItemType.SystemType) continue;
+                        if (ignoreSystemType && iNetType.Type == VEItemType.PBSystemType) continue;
 
                         var source = link.Source as VEPowerBuilderObjectItem;
                         var restApiLink = VEPowerBuilderLink.New(link, iNetType, source);
@@ -3358,15 +3353,15 @@ namespace Talmerex.VisualExpert.ParserManagerV2
         {
             switch (destination.Type)
             {
-                case VEItemType.FunctionObject:
+                case VEItemType.PBFunctionObject:
                 case VEItemType.Variable:
                 case VEItemType.Argument:
                 case VEItemType.Enumerator:
-                case VEItemType.Event:
+                case VEItemType.PBEvent:
                 case VEItemType.SystemEvent:
                     return destination.Ancestor;
                 case VEItemType.Function:
-                case VEItemType.Parameter:
+                case VEItemType.PBParameter:
                     return destination;
             }
 

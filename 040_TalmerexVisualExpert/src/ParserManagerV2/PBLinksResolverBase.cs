@@ -328,7 +328,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
             switch (sourceType)
             {
                 case VEItemType.EventBody:
-                case VEItemType.FunctionBody:
+                case VEItemType.PL_FunctionBody:
                 case VEItemType.StructureBody:
                 case VEItemType.ExternalFunctionBody:
                 case VEItemType.ExternalSubroutineBody:

@@ -1,6 +1,5 @@
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Common.Model.DB;
-using Talmerex.VisualExpert.ParserManagerV2.Base;
 using Talmerex.VisualExpert.ParserV2.ItemRecorder;
 using Talmerex.VisualExpert.ParserV2.Model;
 using Talmerex.VisualExpert.ParserV2.PowerBuilder.Extensions;

@@ -102,7 +102,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                 return null;
 
             var item = parentType.FindItemInCurrentComponentOrAncestors(eventName, CurrentData,
-                                                                        VEItemType.Event, link, null, out VEPowerBuilderItem parentItem);
+                                                                        VEItemType.PBEvent, link, null, out VEPowerBuilderItem parentItem);
 
             return item;
         }

@@ -296,7 +296,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
 
             while (ancestor != null)
             {
-                if (ancestor.Type == VEItemType.PLSQLRecordType)
+                if (ancestor.Type == VEItemType.PL_RecordType)
                 {
                     break;
                 }

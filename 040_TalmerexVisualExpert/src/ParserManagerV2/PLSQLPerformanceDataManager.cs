@@ -1,10 +1,7 @@
 using System.Collections.Generic;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.ParserV2.Model;
-using Talmerex.VisualExpert.Common.ParserV2;
 using Talmerex.VisualExpert.Common;
-using Talmerex.VisualExpert.Common.Resources;
-using Talmerex.VisualExpert.Common.Extension;
 using Talmerex.VisualExpert.Common.Tools;
 
 namespace Talmerex.VisualExpert.ParserManagerV2

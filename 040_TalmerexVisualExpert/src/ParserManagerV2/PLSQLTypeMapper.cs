@@ -1,6 +1,5 @@
 using System;
 using Talmerex.VisualExpert.Common.Model;
-using Talmerex.VisualExpert.Common.Properties;
 using Talmerex.VisualExpert.ParserV2.Model;
 using System.Collections.Generic;
 using Talmerex.VisualExpert.ParserManagerV2;

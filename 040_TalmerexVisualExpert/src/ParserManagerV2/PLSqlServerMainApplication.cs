@@ -4,7 +4,7 @@ using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.ParserV2.Model;
 using Antlr.Runtime;
 using Talmerex.VisualExpert.ParserV2;
-using PBGrammarMainApplication;
+using static Talmerex.VisualExpert.ParserManagerV2.PBGrammarMainApplication;
 
 namespace Talmerex.VisualExpert.ParserManagerV2
 {

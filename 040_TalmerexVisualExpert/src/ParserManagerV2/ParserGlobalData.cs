@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.ParserV2.Model;
-using Talmerex.VisualExpert.ParserV2.Extensions;
 using Talmerex.VisualExpert.ParserV2.GenericSQL.Extensions;
 using Talmerex.VisualExpert.VERuleEngine;
 using Talmerex.VisualExpert.Common.Model;

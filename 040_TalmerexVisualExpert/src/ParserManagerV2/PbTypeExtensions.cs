@@ -1103,7 +1103,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
         /// Any class name containing "http" matches, so the xmlhttp test is already covered by the
         /// http one.
         /// </summary>
-        internal static bool IsHttp(string oleObjectType)
+        internal static bool IsHttp(this string oleObjectType)
         {
             if (string.IsNullOrEmpty(oleObjectType))
                 return false;

@@ -1,11 +1,9 @@
 using System.Collections.Generic;
 using Talmerex.VisualExpert.ParserV2.Model;
 using Talmerex.VisualExpert.Common.Model;
-using Talmerex.VisualExpert.ParserV2.Extensions;
 using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.VERuleEngine;
 using System.Collections;
-using Talmerex.VisualExpert.ParserManagerV2.PowerBuilder;
 
 namespace Talmerex.VisualExpert.ParserManagerV2 {
     /// <summary>
@@ -27,13 +25,13 @@ namespace Talmerex.VisualExpert.ParserManagerV2 {
         }
         
         public void GenerateHierarchyIds() {
-            GenerateHierarchyIds(VELanguage.PlSql);
+            GenerateHierarchyIds(VELanguage.Pl_Sql);
         }
 
         public void Record(IVEProvider Engine, VELanguage language) {
             // The language argument is ignored; recording always uses PlSql with the final flag
             // false.
-            Record(Engine,VELanguage.PlSql,false);
+            Record(Engine,VELanguage.Pl_Sql,false);
         }
 
 

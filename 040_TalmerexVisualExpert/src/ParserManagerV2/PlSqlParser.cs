@@ -24,7 +24,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
         public PlSqlParser(IVEProvider iVEEngine, AnalyzeSetup setupInfo) : base(iVEEngine, setupInfo)
         {
             SystemTypes = setupInfo.OracleInfo.SystemTypes as Dictionary<string, VEPLSQLSystemType>;
-            Data = new PlSqlParserGlobalData(setupInfo, VELanguage.PlSql, SystemTypes);
+            Data = new PlSqlParserGlobalData(setupInfo, VELanguage.Pl_Sql, SystemTypes);
             Engine = iVEEngine;
             IsLargeData = true;
         }
@@ -59,7 +59,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
         {
             get
             {
-                return VELanguage.PlSql;
+                return VELanguage.Pl_Sql;
             }
         }
 
@@ -114,7 +114,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                 // GlobalApplication are skipped.
                 switch(child.Type)
                 {
-                    case VEItemType.PLSQLPackage:
+                    case VEItemType.PlsqlPackage:
                     case VEItemType.SqlServer_LogicalServer:
                     case VEItemType.DB2_WORKSTATION:
                     case VEItemType.DataBaseMapping:
@@ -343,9 +343,9 @@ namespace Talmerex.VisualExpert.ParserManagerV2
             {
                 lexer = new PLSQLALLV1Lexer(new ANTLRStringStream(contents), Engine);
                 tokens = new CommonTokenStream(lexer);
-                lexer.Language = VELanguage.PlSql;
+                lexer.Language = VELanguage.Pl_Sql;
                 parser = new PLSQLALLV1Parser(tokens, Engine);
-                parser.Language = VELanguage.PlSql;
+                parser.Language = VELanguage.Pl_Sql;
 
                 var switchSchema = false;
 
@@ -399,10 +399,10 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                     ParentId = Data.GlobalSchema.ParentId
                 };
 
-                appItem.Type = VEItemType.SqlServer_Application;
+                appItem.Type = VEItemType.SqlServerApplication;
                 serverItem.Type = VEItemType.SqlServer_LogicalServer;
-                dbItem.Type = VEItemType.SqlServer_Database;
-                schemaItem.Type = VEItemType.SqlServer_Schema;
+                dbItem.Type = VEItemType.TS_Database;
+                schemaItem.Type = VEItemType.TS_Schema;
 
                 appItem.Children.Add(serverItem.ParserId, serverItem);
                 serverItem.Children.Add(dbItem.ParserId, dbItem);
@@ -491,7 +491,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                     // the owner schema replaced the global one.
                     if (switchSchema)
                         this.UpdateTableReferneces(parser.MyApplication.GroupedUnResolvedColumnReferences, schemaName);
-                    var globalData = new PlSqlParserGlobalData(appItem, serverItem, dbItem, schemaItem, declarations, references, unresolvedDeclarations, columnReferences, dependantReferences, intermediateAncestors, intermediateAssociationReferences, parser.MyApplication.PublicSynonyms, VELanguage.PlSql);
+                    var globalData = new PlSqlParserGlobalData(appItem, serverItem, dbItem, schemaItem, declarations, references, unresolvedDeclarations, columnReferences, dependantReferences, intermediateAncestors, intermediateAssociationReferences, parser.MyApplication.PublicSynonyms, VELanguage.Pl_Sql);
                     globalData.SourceItem = defaultSourceItem;
                     if (AnalyzeInfo.EnableCodeRulesAnalysis)
                     {
@@ -499,7 +499,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                         parser.AstBuilder.SourceCodeExtractedId = sourceCodeId;
                         // AstBuilder is dropped after its data is stored so the tree can be freed
                         // before the parser result is kept.
-                        VECodeRulesRecorder.StoreRuleASTData(setup, VELanguage.PlSql, parser.AstBuilder);
+                        VECodeRulesRecorder.StoreRuleASTData(setup, VELanguage.Pl_Sql, parser.AstBuilder);
                         parser.AstBuilder = null;
                     }
 
@@ -508,12 +508,12 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                 }
                 else
                 {
-                    var globalData = new PlSqlParserGlobalData(appItem, serverItem, dbItem, schemaItem, parser.MyApplication.Declarations, parser.MyApplication.GroupedUnresolvedReferences, parser.MyApplication.GroupedUnresolvedDeclarations, parser.MyApplication.GroupedUnResolvedColumnReferences, parser.MyApplication.GroupedIntermediateDependantReferences, parser.MyApplication.GroupedIntermediateAncestors, parser.MyApplication.GroupedIntermediateAssociationReferences, parser.MyApplication.PublicSynonyms, VELanguage.PlSql);
+                    var globalData = new PlSqlParserGlobalData(appItem, serverItem, dbItem, schemaItem, parser.MyApplication.Declarations, parser.MyApplication.GroupedUnresolvedReferences, parser.MyApplication.GroupedUnresolvedDeclarations, parser.MyApplication.GroupedUnResolvedColumnReferences, parser.MyApplication.GroupedIntermediateDependantReferences, parser.MyApplication.GroupedIntermediateAncestors, parser.MyApplication.GroupedIntermediateAssociationReferences, parser.MyApplication.PublicSynonyms, VELanguage.Pl_Sql);
                     if (AnalyzeInfo.EnableCodeRulesAnalysis)
                     {
                         parser.AstBuilder.Type = VEGrammarType.PLSQL;
                         parser.AstBuilder.SourceCodeExtractedId = sourceCodeId;
-                        VECodeRulesRecorder.StoreRuleASTData(setup, VELanguage.PlSql, parser.AstBuilder);
+                        VECodeRulesRecorder.StoreRuleASTData(setup, VELanguage.Pl_Sql, parser.AstBuilder);
                         parser.AstBuilder = null;
                     }
                     return globalData;

@@ -11,10 +11,8 @@ using Antlr.Runtime;
 using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Common.PowerBuilder;
-using Talmerex.VisualExpert.Common.Services;
 using Talmerex.VisualExpert.ParserManagerV2.Resolvers;
 using Talmerex.VisualExpert.ParserV2;
-using Talmerex.VisualExpert.ParserV2.Filters;
 using Talmerex.VisualExpert.ParserV2.Grammars;
 using Talmerex.VisualExpert.ParserV2.Grammars.Common;
 using Talmerex.VisualExpert.ParserV2.ItemRecorder;
@@ -84,7 +82,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
         /// </summary>
         public VELanguage Language
         {
-            get { return VELanguage.PB; }
+            get { return VELanguage.PowerBuilder; }
         }
 
         public IParserData Run(List<VESourceCodeParserLocation> sourceCodeFiles, AnalyzeSetup setup)
@@ -355,8 +353,8 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                 var parser = new PBTypesGrammarV3ExtParser(tokens, antlrLexer, this.Engine);
                 antlrLexer.Parser = parser;             
 
-                antlrLexer.Language = VELanguage.PB;
-                parser.Language = VELanguage.PB;
+                antlrLexer.Language = VELanguage.PowerBuilder;
+                parser.Language = VELanguage.PowerBuilder;
 
                 VEPowerBuilderObjectItem LocalApplication = new VEPowerBuilderObjectItem() { Name = this.Data.GlobalApplication.Name, ParserId = this.Data.GlobalApplication.ParserId };
 
@@ -443,7 +441,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                     parser.AstBuilder.SourceCodeExtractedId = sourceCodeId;
                     // The AST is stored right after parsing and then dropped from the parser, so
                     // rule data does not stay in memory with the result.
-                    VECodeRulesRecorder.StoreRuleASTData(setup, VELanguage.PB, parser.AstBuilder);
+                    VECodeRulesRecorder.StoreRuleASTData(setup, VELanguage.PowerBuilder, parser.AstBuilder);
                     parser.AstBuilder = null;
                 }
 
@@ -476,8 +474,8 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                 var antlrLexer = new DataWindowLexer(new ANTLRStringStream(contents), this.Engine);
                 var tokens = new CommonTokenStream(antlrLexer);
                 var parser = new DataWindowParser(tokens, this.Engine);
-                antlrLexer.Language = VELanguage.PB;
-                parser.Language = VELanguage.PB;
+                antlrLexer.Language = VELanguage.PowerBuilder;
+                parser.Language = VELanguage.PowerBuilder;
                 VEPowerBuilderObjectItem LocalApplication = new VEPowerBuilderObjectItem() { Name = this.Data.GlobalApplication.Name, ParserId = this.Data.GlobalApplication.ParserId };
                 if (String.IsNullOrEmpty(componentName))
                     componentName = "Component" + sourceCodeId;
@@ -494,7 +492,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                 parser.SetSourceInfo(sourceInfo);
                 CopyAttributesTo(LocalComponent, sourceCode);
                 LocalApplication.Type = VEItemType.Application;
-                LocalComponent.Type = VEItemType.DataWindow;
+                LocalComponent.Type = VEItemType.PBDataWindow;
                 LocalApplication.SourceCodeExtractedId = sourceCodeId;
                 LocalComponent.SourceCodeExtractedId = sourceCodeId;
                 parser.SourceCodeId = sourceCodeId;
@@ -559,7 +557,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                 {
                     parser.AstBuilder.Type = VEGrammarType.PowerBuilderDataWindow;
                     parser.AstBuilder.SourceCodeExtractedId = sourceCodeId;
-                    VECodeRulesRecorder.StoreRuleASTData(setup, VELanguage.PB, parser.AstBuilder);
+                    VECodeRulesRecorder.StoreRuleASTData(setup, VELanguage.PowerBuilder, parser.AstBuilder);
                     parser.AstBuilder = null;
                 }
 
@@ -622,15 +620,15 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                     }
                 case PBTypeReader.INVOBJECT:
                     {
-                        return VEItemType.UserObject;
+                        return VEItemType.PBUserObject;
                     }
                 case PBTypeReader.VISUALOBJECT:
                     {
-                        return VEItemType.Window;
+                        return VEItemType.PBWindow;
                     }
                 case PBTypeReader.MENU:
                     {
-                        return VEItemType.Menu;
+                        return VEItemType.PBMenu;
                     }
                 case PBTypeReader.USERVISUALOBJECT:
                     {
@@ -646,11 +644,11 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                     }
                 case PBTypeReader.DATAWINDOW:
                     {
-                        return VEItemType.DataWindow;
+                        return VEItemType.PBDataWindow;
                     }
                 case PBTypeReader.STRUCTURE:
                     {
-                        return VEItemType.Structure;
+                        return VEItemType.PBStructure;
                     }
                 case PBTypeReader.FUNCTION:
                     {
@@ -732,7 +730,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
         /// <returns></returns>
         public Dictionary<string, VEPowerBuilderSystemType> GetPowerBuilderSystemTypes()
         {
-            return AnalyzeInfo.PowerBuilderInfo.SystemTypes;
+            return (Dictionary<string, VEPowerBuilderSystemType>)AnalyzeInfo.PowerBuilderInfo.SystemTypes;
         }
 
         private void StoreResult(PowerBuilderParserGlobalData result, int index)
@@ -773,7 +771,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
 
             foreach (VEParserItemBase child in applicationItem.Children.Values)
             {
-                if (child.Type == VEItemType.DLL)
+                if (child.Type == VEItemType.Dll)
                 {
                     clonedChildren.Add(child.ParserId, child);
                     // DLL children get an id under the DLL root node instead of under the
@@ -876,7 +874,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                     }
                 }
                 // Only DLL items and the analyze root may lack a hierarchy id.
-                if (String.IsNullOrEmpty(component.Value.HierarchyId) && component.Value.Type != VEItemType.DLL)
+                if (String.IsNullOrEmpty(component.Value.HierarchyId) && component.Value.Type != VEItemType.Dll)
                 {
                     if (!(component.Value == this.AnalyzeInfo.AnalyzeRootBase))
                     {

@@ -555,9 +555,9 @@ namespace Talmerex.VisualExpert.ParserManagerV2
             {
                 switch(item.Type)
                 {
-                    case VEItemType.PowerBuilderStructure:
+                    case VEItemType.PBStructure:
                     case VEItemType.PowerBuilderVisualControl:
-                    case VEItemType.PowerBuilderMenu:
+                    case VEItemType.PBMenu:
                     case VEItemType.PowerBuilderStructuretype:
                     case VEItemType.PowerBuilderUserType:
                     case VEItemType.PowerBuilderBasicNonvisualObject:
@@ -568,24 +568,24 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                     case VEItemType.PowerBuilderVisualObject:
                     case VEItemType.PowerBuilderToolbar:
                     case VEItemType.PowerBuilderRemoteExternalExceptionObject:
-                    case VEItemType.PowerBuilderCheckbox:
-                    case VEItemType.PowerBuilderCommandButton:
+                    case VEItemType.PBCheckbox:
+                    case VEItemType.PBCommandButton:
                     case VEItemType.PowerBuilderEnumerated:
                     case VEItemType.PowerBuilderExternalDataSource:
                     case VEItemType.PowerBuilderGroup:
-                    case VEItemType.PowerBuilderHScrollbar:
-                    case VEItemType.PowerBuilderMultilineEdit:
-                    case VEItemType.PowerBuilderPicture:
-                    case VEItemType.PowerBuilderPictureButton:
-                    case VEItemType.PowerBuilderRadioButton:
+                    case VEItemType.PBHscrollbar:
+                    case VEItemType.PBMultilineEdit:
+                    case VEItemType.PBPicture:
+                    case VEItemType.PBPictureButton:
+                    case VEItemType.PBRadioButton:
                     case VEItemType.PowerBuilderRemoteControl:
                     case VEItemType.PowerBuilderRemoteOleObject:
                     case VEItemType.PowerBuilderRemoteServerObject:
-                    case VEItemType.PowerBuilderSingleLineEdit:
+                    case VEItemType.PBSingleLineEdit:
                     case VEItemType.PowerBuilderSingleLineListBox:
-                    case VEItemType.PowerBuilderStaticText:
+                    case VEItemType.PBStaticText:
                     case VEItemType.PowerBuilderUserControl:
-                    case VEItemType.PowerBuilderVScrollbar:
+                    case VEItemType.PBVscrollbar:
                     case VEItemType.PowerBuilderMultiLineListBox:
                     case VEItemType.PowerBuilderMailBatch:
                     case VEItemType.PowerBuilderMailSession:
@@ -594,27 +594,27 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                     case VEItemType.PowerBuilderZIPPerson:
                     case VEItemType.PowerBuilderAnimatedButton:
                     case VEItemType.PowerBuilderCalendar:
-                    case VEItemType.PowerBuilderDropDownListBox:
-                    case VEItemType.PowerBuilderEditMask:
+                    case VEItemType.PBDropdownListbox:
+                    case VEItemType.PBEditMask:
                     case VEItemType.PowerBuilderHTMLUserVisualObject:
                     case VEItemType.PowerBuilderLinkedList:
-                    case VEItemType.PowerBuilderListView:
+                    case VEItemType.PBListView:
                     case VEItemType.PowerBuilderODBCQueueTransaction:
                     case VEItemType.PowerBuilderOLEEmbedded:
                     case VEItemType.PowerBuilderOLELinked:
                     case VEItemType.PowerBuilderPicCaptionButton:
                     case VEItemType.PowerBuilderPicHyperLink:
-                    case VEItemType.PowerBuilderPictureListBox:
+                    case VEItemType.PBPictureListbox:
                     case VEItemType.PowerBuilderRemoteMessageTransaction:
                     case VEItemType.PowerBuilderRemoteRPCTransaction:
-                    case VEItemType.PowerBuilderRichTextEdit:
-                    case VEItemType.PowerBuilderTab:
+                    case VEItemType.PBRichTextEdit:
+                    case VEItemType.PBTab:
                     case VEItemType.PowerBuilderUser:
                     case VEItemType.PowerBuilderTabPage:
                     case VEItemType.PowerBuilderCodeBUtton:
                     case VEItemType.PowerBuilderCommPort:
                     case VEItemType.PowerBuilderDataPipeLine:
-                    case VEItemType.PowerBuilderDataStore:
+                    case VEItemType.PBDataStore:
                     case VEItemType.PowerBuilderDateColumn:
                     case VEItemType.PowerBuilderDropDownDateWithTime:
                     case VEItemType.PowerBuilderHTMLUserObject:
@@ -622,14 +622,14 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                     case VEItemType.PowerBuilderManualResultSet:
                     case VEItemType.PowerBuilderMonetaryColumn:
                     case VEItemType.PowerBuilderNumberColumn:
-                    case VEItemType.PowerBuilderPictureHyperLink:
+                    case VEItemType.PBPictureHyperlink:
                     case VEItemType.PowerBuilderPointerColumn:
                     case VEItemType.PowerBuilderResultColumn:
                     case VEItemType.PowerBuilderResultSet:
                     case VEItemType.PowerBuilderStringColumn:
                     case VEItemType.PowerBuilderTimeColumn:
                     case VEItemType.PowerBuilderTimeStampColumn:
-                    case VEItemType.PowerBuilderTreeView:
+                    case VEItemType.PBTreeView:
                         AddToPowerBuilderTypes( item );
                         break;
                     default: break;

@@ -1,5 +1,4 @@
 using System;
-using Talmerex.VisualExpert.Common.Properties;
 
 
 

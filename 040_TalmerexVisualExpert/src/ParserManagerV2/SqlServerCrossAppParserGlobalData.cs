@@ -4,15 +4,11 @@ using System.Linq;
 using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Common.Model.DB;
-using Talmerex.VisualExpert.Common.Model.Utils;
 using Talmerex.VisualExpert.ParserV2;
 using Talmerex.VisualExpert.ParserV2.ItemRecorder;
 using Talmerex.VisualExpert.ParserV2.Model;
-using Talmerex.VisualExpert.ParserV2.Oracle;
-using Talmerex.VisualExpert.ParserV2.Oracle.ItemRecorder;
 using Talmerex.VisualExpert.ParserV2.PowerBuilder;
 using Talmerex.VisualExpert.ParserV2.PowerBuilder.Extensions;
-using Talmerex.VisualExpert.ParserV3.SQLServer;
 
 namespace Talmerex.VisualExpert.ParserManagerV2
 {
@@ -194,7 +190,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                     case VEItemType.ServerFile://Should be replaced by View/Function/StoredProc etc - see SqlServerParserGlobalData.SetCodeNodeInBlock()
                         ServerFileNodes.Add(item.ParserId, item);
                         break;
-                    case VEItemType.UnDefined:
+                    case VEItemType.Undefined:
                         ServerVirtualNodes.Add(item.ParserId, item);
                         break;
                     default:
@@ -217,15 +213,14 @@ namespace Talmerex.VisualExpert.ParserManagerV2
             {
                 case VELanguage.CSharp:
                     break;
-                case VELanguage.PLSQL:
+                case VELanguage.Pl_Sql:
                     GenerateHierarchyIds(ServerNodes, AnalyzeInfo.OracleInfo.ServerRootNode);
                     GenerateHierarchyIds(ServerVirtualNodes, AnalyzeInfo.OracleInfo.VirtualRootNode);
                     GenerateHierarchyIds(ServerFileNodes, AnalyzeInfo.OracleInfo.FileSqlRoot);
                     break;
                 case VELanguage.VBNet:
                     break;
-                case VELanguage.SQLServer:
-                case VELanguage.TSQL:
+                case VELanguage.SqlServer:
                     GenerateHierarchyIds(ServerNodes, AnalyzeInfo.SqlServerInfo.ServerRootNode);
                     GenerateHierarchyIds(ServerVirtualNodes, AnalyzeInfo.SqlServerInfo.VirtualRootNode);
                     GenerateHierarchyIds(ServerFileNodes, AnalyzeInfo.SqlServerInfo.FileSqlRoot);
@@ -313,7 +308,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
 
             // add all system types
             AddAllGSqlSystemItems(ref allItems);
-            if (language == VELanguage.PLSQL)
+            if (language == VELanguage.Pl_Sql)
                 AddAllPlSqlSystemItems(ref allItems);
 
             if (isSqlFound)
@@ -362,7 +357,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                 VEParserItemBase temp;
                 if (!ServerVirtualNodes.TryGetValue(id, out temp))
                 {
-                    temp = VESqlServerItem.CreateVirtualItem("Virtual Node", id, VEItemType.UnDefined);
+                    temp = VESqlServerItem.CreateVirtualItem("Virtual Node", id, VEItemType.Undefined);
                     ServerVirtualNodes.Add(temp.ParserId, temp);
 
                     // A new virtual node has no hierarchy ID yet. This call gives it one before

@@ -62,7 +62,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                     string databaseLinkId = appName + "|" + serverName + "|" + databaseName + "|" + link.Name;
                     link.LinkID = databaseLinkId;
                     link.Source = source;
-                    link.DestinationType = VEItemType.Namespace;
+                    link.DestinationType = VEItemType.NameSpace;
                     link.StartIndex = token.StartIndex;
                     link.EndIndex = token.StopIndex;
                     link.LineNumber = token.Line;
@@ -112,7 +112,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                     databaseLinkId = serverLinkId + "|" + link.Name;
                     link.LinkID = databaseLinkId;
                     link.Source = source;
-                    link.DestinationType = VEItemType.Namespace;
+                    link.DestinationType = VEItemType.NameSpace;
                     link.StartIndex = token.StartIndex;
                     link.EndIndex = token.StopIndex;
                     link.LineNumber = token.Line;
@@ -173,7 +173,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                     databaseLinkId = serverLinkId + "|" + link.Name;
                     link.LinkID = databaseLinkId;
                     link.Source = source;
-                    link.DestinationType = VEItemType.Namespace;
+                    link.DestinationType = VEItemType.NameSpace;
                     link.StartIndex = token.StartIndex;
                     link.EndIndex = token.StopIndex;
                     link.LineNumber = token.Line;

@@ -250,7 +250,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                 case VEItemType.Method:
                     return VELinkType.Method;
 
-                case VEItemType.Field:
+                case VEItemType.CS_Field:
                     return VELinkType.Field;
 
                 case VEItemType.Rule:
@@ -262,31 +262,31 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                     return VELinkType.Variable;
 
                 case VEItemType.Server:
-                case VEItemType.PlSqlServer:
+                case VEItemType.PlsqlServer:
                 case VEItemType.BigQueryServer:
                     return VELinkType.Server;
 
                 case VEItemType.Database:
-                case VEItemType.PlSqlDatabase:
+                case VEItemType.PlsqlDatabase:
                 case VEItemType.BigQueryDatabase:
                     return VELinkType.Database;
 
-                case VEItemType.Namespace:
-                case VEItemType.PlSqlSchema:
+                case VEItemType.NameSpace:
+                case VEItemType.PlsqlSchema:
                 case VEItemType.BigQueryDataset:
                     return VELinkType.Schema;
 
                 case VEItemType.Table:
-                case VEItemType.PlSqlTable:
+                case VEItemType.PL_Table:
                 case VEItemType.BigQueryTable:
                     return VELinkType.Table;
 
                 case VEItemType.View:
-                case VEItemType.PlSqlView:
+                case VEItemType.PlsqlView:
                     return VELinkType.View;
 
                 case VEItemType.Column:
-                case VEItemType.PlSqlColumn:
+                case VEItemType.PL_Column:
                 case VEItemType.BigQueryColumn:
                     return VELinkType.Column;
 

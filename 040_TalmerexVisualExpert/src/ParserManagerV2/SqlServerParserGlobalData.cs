@@ -87,8 +87,8 @@ public class SqlServerParserGlobalData : IParserData
 
 	    GlobalApplication.Type = VEItemType.Application;
         GlobalServer.Type = VEItemType.SqlServerServer;
-        GlobalDatabase.Type = VEItemType.SqlServerDatabase;
-        GlobalSchema.Type = VEItemType.SqlServerSchema;
+        GlobalDatabase.Type = VEItemType.TS_Database;
+        GlobalSchema.Type = VEItemType.TS_Schema;
         GlobalApplication.Children.Add(GlobalServer.ParserId, GlobalServer);
         GlobalServer.Children.Add(GlobalDatabase.ParserId, GlobalDatabase);
         GlobalDatabase.Children.Add(GlobalSchema.ParserId, GlobalSchema);
@@ -174,18 +174,18 @@ public class SqlServerParserGlobalData : IParserData
                 case VEItemType.ANSISQL92Server:
                     AddToServers(g.ToList());
                     break;
-                case VEItemType.SqlServerDatabase:
+                case VEItemType.TS_Database:
                 case VEItemType.BusinessObjectsDataDatabase:
                 case VEItemType.ANSISQL92Database:
                     AddToDatabases(g.ToList());
                     break;
-                case VEItemType.SqlServerSchema:
+                case VEItemType.TS_Schema:
                 case VEItemType.BusinessObjectsDataSchema:
                 case VEItemType.ANSISQL92Schema:
                     AddToSchemas(g.ToList());
                     break;
-                case VEItemType.SqlServerTable:
-                case VEItemType.SqlServerView:
+                case VEItemType.TS_Table:
+                case VEItemType.TS_View:
                 case VEItemType.SqlServerStoredFunction:
                 case VEItemType.SqlServerStoredProcedure:
                 case VEItemType.SqlServerExtendedStoredProcedure:
@@ -197,10 +197,10 @@ public class SqlServerParserGlobalData : IParserData
                 case VEItemType.ANSISQL92ExtendedStoredProcedure:
                     AddToTables(g.ToList());
                     break;
-                case VEItemType.SqlServerFunction:
+                case VEItemType.TS_Function:
                     AddToMethods(g.ToList());
                     break;
-                case VEItemType.SqlServerColumn:
+                case VEItemType.TS_Column:
                 case VEItemType.BusinessObjectsDataColumn:
                 case VEItemType.ANSISQL92Column:
                     AddToColumns(g.ToList());

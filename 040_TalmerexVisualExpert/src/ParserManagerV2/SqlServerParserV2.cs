@@ -1,9 +1,7 @@
 using Antlr.Runtime;
 using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Common.Model;
-using Talmerex.VisualExpert.ParserManagerV2.Engines;
 using Talmerex.VisualExpert.ParserManagerV2.Resolvers;
-using Talmerex.VisualExpert.ParserV2.Dba;
 using Talmerex.VisualExpert.ParserV2.Grammars;
 using Talmerex.VisualExpert.ParserV2.Grammars.Common;
 using Talmerex.VisualExpert.ParserV2.ItemRecorder;
@@ -353,7 +351,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
 
 				application.Type = VEItemType.Application;
 				server.Type = VEItemType.SqlServerDatabaseEngine;
-				database.Type = VEItemType.SqlServerDatabase;
+				database.Type = VEItemType.TS_Database;
 				schema.Type = VEItemType.SqlServerDatabaseSchema;
 
 				application.Children.Add(server.ParserId, server);

@@ -4,7 +4,6 @@ using System.Linq;
 
 using Talmerex.VisualExpert.ParserV2.Grammars;
 using Talmerex.VisualExpert.Common.Model;
-using Talmerex.VisualExpert.Common.OutOfNetFwk;
 
 namespace Talmerex.VisualExpert.ParserManagerV2
 {

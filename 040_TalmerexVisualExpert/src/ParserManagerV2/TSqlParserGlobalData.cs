@@ -3,13 +3,11 @@ using System.Collections.Generic;
 
 using Antlr.Runtime.Tree;
 
-using MsSql.Code.TCData.ServerData;
 
+using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.ParserManagerV2.CSharp;
 using Talmerex.VisualExpert.ParserV2.Model;
-using Talmerex.VisualExpert.ParserV2.ModelV3;
-using Talmerex.VisualExpert.ParserV2.TSql.Model;
 
 namespace Talmerex.VisualExpert.ParserManagerV2
 {
@@ -94,7 +92,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
 			: base(applicationName, applicationParserId, serverName, databaseName, schemaName, language)
 		{
 			// Fixes the item type of each global node after the base constructor has created them.
-			GlobalApplication.Type = VEItemType.VEApplication;
+			GlobalApplication.Type = VEItemType.PBApplicationObject;
 			GlobalServer.Type = VEItemType.VESQLServer;
 			GlobalDatabase.Type = VEItemType.VESQLDatabase;
 			GlobalSchema.Type = VEItemType.VESQLSchema;

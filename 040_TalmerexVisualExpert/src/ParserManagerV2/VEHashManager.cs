@@ -1,5 +1,6 @@
 using System;
 using System.Data.HashFunction;
+using System.Data.HashFunction.xxHash;
 using System.Text;
 
 namespace Talmerex.VisualExpert.ParserManagerV2
@@ -17,8 +18,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
 
         private VEHashManager()
         {
-            this.Hash = new xxHash();
-            this.Hash.InitVal = INITIAL_VALUE;
+            this.Hash = xxHashFactory.Instance.Create(new xxHashConfig() { HashSizeInBits = 32, Seed = INITIAL_VALUE });
         }
 
         public static VEHashManager Instance
@@ -26,14 +26,14 @@ namespace Talmerex.VisualExpert.ParserManagerV2
             get { return instance; }
         }
 
-        public xxHash Hash { get; private set; }
+        public IxxHash Hash { get; private set; }
 
         public string Compute(string text)
         {
             try
             {
                 var buffer = Encoding.Unicode.GetBytes(text);
-                var hashresult = this.Hash.ComputeHash(buffer);
+                var hashresult = this.Hash.ComputeHash(buffer).Hash;
                 var transformed = Convert.ToBase64String(hashresult);
 
                 // Base64 of a 32-bit hash is 8 characters ending in "==", so trimming two gives a

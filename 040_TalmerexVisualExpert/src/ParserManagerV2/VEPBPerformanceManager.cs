@@ -3,17 +3,11 @@ using System.Collections.Generic;
 using System.Data;
 using System.Text;
 using Talmerex.VisualExpert.Common;
-using Talmerex.VisualExpert.Common.Resources;
-using Talmerex.VisualExpert.Common.Repository.Component;
-using Talmerex.VisualExpert.Common.Interface.Repository;
 using Talmerex.VisualExpert.Common.Model;
-using Talmerex.VisualExpert.DBExtractorManager;
 using Talmerex.VisualExpert.Engine;
-using Talmerex.VisualExpert.Common.Extension;
 using Talmerex.VisualExpert.Common.Tools;
 using Talmerex.VisualExpert.Engine.Tools;
 using System.Globalization;
-using Talmerex.VisualExpert.Common.GlobalObjectKey;
 using System.IO;
 
 namespace Talmerex.VisualExpert.ParserManagerV2
@@ -141,7 +135,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                 {
                     // Line activity records are parsed but never totalled. Only named, non-line
                     // activities contribute.
-                    if (string.IsNullOrEmpty(pbPerformanceDataSource.FullName) || pbPerformanceDataSource.ActivityType == TraceTreeNodeActivityType.ACTLINE)
+                    if (string.IsNullOrEmpty(pbPerformanceDataSource.FullName) || pbPerformanceDataSource.ActivityType == TraceTreeNodeActivityType.ActLine)
                     {
                         //avoid invalid statement coming from file.
                         continue;
@@ -328,31 +322,31 @@ namespace Talmerex.VisualExpert.ParserManagerV2
             switch (tsid)
             {
                 case "ACTBEGIN!":
-                    activiTypeEnum = TraceTreeNodeActivityType.ACTBEGIN;
+                    activiTypeEnum = TraceTreeNodeActivityType.ActBegin;
                     break;
                 case "ACTERROR!":
-                    activiTypeEnum = TraceTreeNodeActivityType.ACTERROR;
+                    activiTypeEnum = TraceTreeNodeActivityType.ActError;
                     break;
                 case "ACTESQL!":
-                    activiTypeEnum = TraceTreeNodeActivityType.ACTESQL;
+                    activiTypeEnum = TraceTreeNodeActivityType.ActESQL;
                     break;
                 case "ACTGARBAGECOLLECT!":
-                    activiTypeEnum = TraceTreeNodeActivityType.ACTGARBAGECOLLECT;
+                    activiTypeEnum = TraceTreeNodeActivityType.ActGarbageCollect;
                     break;
                 case "ACTLINE!":
-                    activiTypeEnum = TraceTreeNodeActivityType.ACTLINE;
+                    activiTypeEnum = TraceTreeNodeActivityType.ActLine;
                     break;
                 case "ACTOBJECTCREATE!":
-                    activiTypeEnum = TraceTreeNodeActivityType.ACTOBJECTCREATE;
+                    activiTypeEnum = TraceTreeNodeActivityType.ActObjectCreate;
                     break;
                 case "ACTOBJECTDESTROY!":
-                    activiTypeEnum = TraceTreeNodeActivityType.ACTOBJECTDESTROY;
+                    activiTypeEnum = TraceTreeNodeActivityType.ActObjectDestroy;
                     break;
                 case "ACTROUTINE!":
-                    activiTypeEnum = TraceTreeNodeActivityType.ACTROUTINE;
+                    activiTypeEnum = TraceTreeNodeActivityType.ActRoutine;
                     break;
                 case "ACTUSER!":
-                    activiTypeEnum = TraceTreeNodeActivityType.ACTUSER;
+                    activiTypeEnum = TraceTreeNodeActivityType.ActUser;
                     break;
             }
             if (activiTypeEnum == TraceTreeNodeActivityType.ACTUNKNOWN)
@@ -375,7 +369,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
 
             switch (activiTypeEnum)
             {
-                case TraceTreeNodeActivityType.ACTROUTINE:
+                case TraceTreeNodeActivityType.ActRoutine:
 
                     // Convert.ToBoolean accepts only "True" or "False" in any case, and throws
                     // FormatException on any other text.
@@ -406,7 +400,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                     }
                     break;
 
-                case TraceTreeNodeActivityType.ACTGARBAGECOLLECT:
+                case TraceTreeNodeActivityType.ActGarbageCollect:
 
                     if (!string.IsNullOrEmpty(lines[1])) classDefinition = lines[1].Trim();
                     if (!string.IsNullOrEmpty(lines[2]))
@@ -424,8 +418,8 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                     }
                     break;
 
-                case TraceTreeNodeActivityType.ACTOBJECTCREATE:
-                case TraceTreeNodeActivityType.ACTOBJECTDESTROY:
+                case TraceTreeNodeActivityType.ActObjectCreate:
+                case TraceTreeNodeActivityType.ActObjectDestroy:
                     if (!string.IsNullOrEmpty(lines[1])) classDefinition = lines[1].Trim();
                     if (!string.IsNullOrEmpty(lines[2])) className = lines[2].Trim();
                     if (!string.IsNullOrEmpty(lines[3])) int.TryParse(lines[3], out IsCreate);
@@ -449,7 +443,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                     }
                     break;
 
-                case TraceTreeNodeActivityType.ACTESQL:
+                case TraceTreeNodeActivityType.ActESQL:
                     if (!string.IsNullOrEmpty(lines[1])) isEvent = Convert.ToBoolean(lines[1].Trim());
                     if (!string.IsNullOrEmpty(lines[2])) classDefinition = lines[2].Trim();
                     if (!string.IsNullOrEmpty(lines[3])) className = lines[3].Trim();
@@ -473,7 +467,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                         ParentObjectId = lines[9].Trim();
                     }
                     break;
-                case TraceTreeNodeActivityType.ACTERROR:
+                case TraceTreeNodeActivityType.ActError:
                     if (!string.IsNullOrEmpty(lines[1])) isEvent = Convert.ToBoolean(lines[1].Trim());
                     if (!string.IsNullOrEmpty(lines[2])) classDefinition = lines[2].Trim();
                     if (!string.IsNullOrEmpty(lines[3])) className = lines[3].Trim();
@@ -495,7 +489,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                     }
                     break;
 
-                case TraceTreeNodeActivityType.ACTLINE:
+                case TraceTreeNodeActivityType.ActLine:
                     if (!string.IsNullOrEmpty(lines[1])) isEvent = Convert.ToBoolean(lines[1].Trim());
                     if (!string.IsNullOrEmpty(lines[2])) className = lines[2].Trim();
                     if (!string.IsNullOrEmpty(lines[3])) libraryName = lines[3].Trim();
@@ -514,7 +508,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                         ParentObjectId = lines[7].Trim();
                     }
                     break;
-                case TraceTreeNodeActivityType.ACTUSER:
+                case TraceTreeNodeActivityType.ActUser:
                     if (!string.IsNullOrEmpty(lines[1])) isEvent = Convert.ToBoolean(lines[1].Trim());
                     if (!string.IsNullOrEmpty(lines[2])) classDefinition = lines[2].Trim();
                     if (!string.IsNullOrEmpty(lines[3])) className = lines[3].Trim();

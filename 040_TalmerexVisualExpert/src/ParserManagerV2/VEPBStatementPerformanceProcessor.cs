@@ -190,7 +190,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                 case VEItemType.GlobalFunction:
                     found = true;
                     break;
-                case VEItemType.Event:
+                case VEItemType.PBEvent:
                     found = true;
                     if (item.Ancestor != null)
                         ancestorType = item.Ancestor.Name;
@@ -266,9 +266,9 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                 case VEItemType.DataObject:
                 case VEItemType.ClassDefinition:
                 case VEItemType.MenuDefinition:
-                case VEItemType.UserObject:
-                case VEItemType.Window:
-                case VEItemType.DataWindow:
+                case VEItemType.PBUserObject:
+                case VEItemType.PBWindow:
+                case VEItemType.PBDataWindow:
                 case VEItemType.CustomVisualObject:
                 case VEItemType.StructDefinition:
                 case VEItemType.Application:

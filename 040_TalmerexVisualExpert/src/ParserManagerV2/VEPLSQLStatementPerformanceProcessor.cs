@@ -8,7 +8,6 @@ using Talmerex.VisualExpert.Common.Tools;
 using Talmerex.VisualExpert.ParserV2.Model;
 using Talmerex.VisualExpert.Engine.Tools;
 using Talmerex.VisualExpert.ParserV2;
-using Antlr3.Runtime.Tree;
 using System.Text.RegularExpressions;
 using Talmerex.VisualExpert.ParserV2.PLSQL.Extensions;
 
@@ -220,7 +219,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
             switch (link.Destination.Type)
             {
                 case VEItemType.PLSQL_LOCAL_VARIABLE:
-                case VEItemType.PLSQL_PARAMETER:
+                case VEItemType.PlsqlParameter:
                 case VEItemType.PLSQL_CURSOR_PARAMETER:
                 case VEItemType.PLSQL_PACKAGE_ATTRIBUTE:
                 case VEItemType.PLSQL_PACKAGE_BODY_ATTRIBUTE:
@@ -395,7 +394,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                 // Group source links by destination item
                 var linksByItem = item.SourceLinks
                                         .Where(l => l.Destination != null &&
-                                                    l.Destination.Type != VEItemType.UNKNOWN &&
+                                                    l.Destination.Type != VEItemType.Unknown &&
                                                     !(l.Destination is VEPLSQLSystemType))
                                         .GroupBy(l => l.Destination);
                 // Links are grouped by destination so each distinct callee is resolved only once,
@@ -472,7 +471,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
         private static VESqlServerItem GetItem(VEParserLinkBase link, PLSQLSQLLinksResolver resolver)
         {
             if (link.Destination == null ||
-                    link.Destination.Type == VEItemType.UNKNOWN ||
+                    link.Destination.Type == VEItemType.Unknown ||
                     link.Destination is VEPLSQLSystemType)
             {
                 return null;
@@ -540,14 +539,14 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                 case VEItemType.PLSQL_PACKAGE_BODY_FUNCTION:
                 case VEItemType.PLSQL_PACKAGE_PROCEDURE:
                 case VEItemType.PLSQL_PACKAGE_BODY_PROCEDURE:
-                case VEItemType.PLSQL_FUNCTION:
-                case VEItemType.PLSQL_PROCEDURE:
-                case VEItemType.PLSQL_TRIGGER:
+                case VEItemType.PL_Function:
+                case VEItemType.PL_Procedure:
+                case VEItemType.PL_Trigger:
                 case VEItemType.PLSQL_STANDALONE_LOCAL_FUNCTION:
                 case VEItemType.PLSQL_STANDALONE_LOCAL_PROCEDURE:
                 case VEItemType.PLSQL_STANDALONE_LOCAL_PACKAGE_FUNCTION:
                 case VEItemType.PLSQL_STANDALONE_LOCAL_PACKAGE_PROCEDURE:
-                case VEItemType.PLSQL_CURSOR:
+                case VEItemType.PL_Cursor:
                 case VEItemType.PLSQL_PACKAGE_CURSOR:
                 case VEItemType.PLSQL_PACKAGE_BODY_CURSOR:
                 case VEItemType.SQL_STATEMENT:
@@ -574,8 +573,8 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                 case VEItemType.PLSQL_PACKAGE_BODY_FUNCTION:
                 case VEItemType.PLSQL_PACKAGE_PROCEDURE:
                 case VEItemType.PLSQL_PACKAGE_BODY_PROCEDURE:
-                case VEItemType.PLSQL_FUNCTION:
-                case VEItemType.PLSQL_PROCEDURE:
+                case VEItemType.PL_Function:
+                case VEItemType.PL_Procedure:
                 case VEItemType.PLSQL_STANDALONE_LOCAL_FUNCTION:
                     return true;
             }
@@ -596,7 +595,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
 
             switch (item.Type)
             {
-                case VEItemType.PLSQL_CURSOR:
+                case VEItemType.PL_Cursor:
                 case VEItemType.PLSQL_PACKAGE_CURSOR:
                 case VEItemType.PLSQL_PACKAGE_BODY_CURSOR:
                 case VEItemType.SQL_STATEMENT:

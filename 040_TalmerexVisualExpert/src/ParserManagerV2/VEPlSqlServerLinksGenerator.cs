@@ -95,7 +95,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2 {
 
             // The synthetic statement borrows Container and Alias so that generated links get the
             // same source item and scope as the real statement.
-            VEPlSqlStatement result = new VEPlSqlStatement(isSqlStatement: true);
+            VEPlSqlStatement result = new VEPlSqlStatement(isSql: true);
             result.TableLinks = tablesLinks;
             result.Container = sqlStatement.Container;
             result.Alias = sqlStatement.Alias;
@@ -1052,7 +1052,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2 {
                         SourceCodeExtractedId = sourceItem.SourceCodeExtractedId,
                     };
 
-                    dummyLink.LinkLocationType = VELinkLocationType.DerivedTable;
+                    dummyLink.LinkLocationType = VELinkLocationType.SQL_From;
 
                     AddAliasLinkToCurrentLinkScope(dummyLink);
 

@@ -89,14 +89,14 @@ namespace Talmerex.VisualExpert.ParserManagerV2
             // Values are written with the invariant culture so the decimal separator does not
             // depend on the machine locale.
             item.AddOrUpdateAttribute(VEAttributeType.ExecutionTime, source.AvgExecutionTime.ToString(CultureInfo.InvariantCulture));
-            item.AddOrUpdateAttribute(VEAttributeType.TotalExecutionTime, source.TotalExecutionTime.ToString(CultureInfo.InvariantCulture));
+            item.AddOrUpdateAttribute(VEAttributeType.Total_ExecutionTime, source.TotalExecutionTime.ToString(CultureInfo.InvariantCulture));
             item.AddOrUpdateAttribute(VEAttributeType.RecordCount, source.TotalInstance.ToString(CultureInfo.InvariantCulture));
         }
 
         internal static void SetPerformanceAttributes(VEPowerBuilderItem item, Source source)
         {
             item.AddOrUpdateAttribute(VEAttributeType.ExecutionTime, source.AvgExecutionTime.ToString(CultureInfo.InvariantCulture));
-            item.AddOrUpdateAttribute(VEAttributeType.TotalExecutionTime, source.TotalExecutionTime.ToString(CultureInfo.InvariantCulture));
+            item.AddOrUpdateAttribute(VEAttributeType.Total_ExecutionTime, source.TotalExecutionTime.ToString(CultureInfo.InvariantCulture));
             item.AddOrUpdateAttribute(VEAttributeType.RecordCount, source.TotalInstance.ToString(CultureInfo.InvariantCulture));
         }
     }

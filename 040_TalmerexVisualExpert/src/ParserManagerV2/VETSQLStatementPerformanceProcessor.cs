@@ -89,7 +89,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                     string itemText;
                     // Procedures, functions and packages are matched by their name, not by their
                     // body text.
-                    if (item.Type == VEItemType.ProcedureTSQL || item.Type == VEItemType.FunctionTSQL || item.Type == VEItemType.PlSqlPackage)
+                    if (item.Type == VEItemType.ProcedureTSQL || item.Type == VEItemType.FunctionTSQL || item.Type == VEItemType.PlsqlPackage)
                         itemText = item.Name.Trim().ToUpper();
                     else
                         itemText = GetItemText(data.Contents, item.StartIndex, item.EndIndex);
@@ -195,8 +195,8 @@ namespace Talmerex.VisualExpert.ParserManagerV2
         {
             switch (item.Type)
             {
-                case VEItemType.TSql:
-                case VEItemType.PlSql:
+                case VEItemType.T_SQL:
+                case VEItemType.PL_SQL:
                 case VEItemType.Delete:
                 case VEItemType.Merge:
                 case VEItemType.Insert:
@@ -204,7 +204,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                 case VEItemType.Update:
                 case VEItemType.ProcedureTSQL:
                 case VEItemType.FunctionTSQL:
-                case VEItemType.PlSqlPackage:
+                case VEItemType.PlsqlPackage:
                     return true;
             }
             return false;
@@ -224,8 +224,8 @@ namespace Talmerex.VisualExpert.ParserManagerV2
             switch (link.Destination.Type)
             {
                 case VEItemType.Variable:
-                case VEItemType.PlSqlParameter:
-                case VEItemType.Parameter:
+                case VEItemType.PlsqlParameter:
+                case VEItemType.PBParameter:
                     return true;
             }
             return false;

@@ -40,7 +40,7 @@ namespace Talmerex.VisualExpert.ParserV2
 				case VEItemType.FakeOracleDatabase:
 				case VEItemType.OracleDatabaseInstance:
 				case VEItemType.MySqlDatabase:
-				case VEItemType.SqlServerDatabase:
+				case VEItemType.TS_Database:
 					result = true;
 					break;
 			}
@@ -82,18 +82,18 @@ namespace Talmerex.VisualExpert.ParserV2
 				case VEItemType.OracleFakeProcedure:
 				case VEItemType.OracleFakeFunction:
 				case VEItemType.OracleAppUnknown:
-				case VEItemType.OracleStoredProcedure:
-				case VEItemType.OracleFunction:
+				case VEItemType.PlsqlStoredProcedure:
+				case VEItemType.PL_Function:
 				case VEItemType.OraclePackage:
-				case VEItemType.OraclePackageBody:
+				case VEItemType.PL_PackageBody:
 				case VEItemType.OracleType:
-				case VEItemType.OracleTypeBody:
-				case VEItemType.OracleTrigger:
+				case VEItemType.PL_TypeBody:
+				case VEItemType.PL_Trigger:
 				case VEItemType.OracleUserTable:
-				case VEItemType.OracleView:
+				case VEItemType.PlsqlView:
 				case VEItemType.OracleIndex:
-				case VEItemType.OracleSequence:
-				case VEItemType.OracleSynonym:
+				case VEItemType.PL_Sequence:
+				case VEItemType.PL_Synonym:
 				case VEItemType.OraclePublicSynonym:
 				case VEItemType.OracleMaterializedView:
 				case VEItemType.OracleDBLink:
@@ -102,16 +102,16 @@ namespace Talmerex.VisualExpert.ParserV2
 				case VEItemType.MySqlTable:
 
 				// SqlServer
-				case VEItemType.SqlServerTable:
-				case VEItemType.SqlServerView:
+				case VEItemType.TS_Table:
+				case VEItemType.TS_View:
 				case VEItemType.SqlServerStoredProcedure:
 				case VEItemType.SqlServerScalarFunction:
 				case VEItemType.SqlServerTableFunction:
 				case VEItemType.SqlServerIndex:
-				case VEItemType.SqlServerTrigger:
+				case VEItemType.TS_Trigger:
 				case VEItemType.SqlServerInlineFunction:
-				case VEItemType.SqlServerSynonym:
-				case VEItemType.SqlServerSequence:
+				case VEItemType.TS_Synonym:
+				case VEItemType.TS_Sequence:
 				case VEItemType.SqlServerTableType:
 				case VEItemType.SqlServerDefinedType:
 				case VEItemType.SqlServerPartitionFunction:
@@ -166,7 +166,7 @@ namespace Talmerex.VisualExpert.ParserV2
 				case VEItemType.FakeOracleDatabase:
 				case VEItemType.OracleDatabaseInstance:
 				case VEItemType.MySqlDatabase:
-				case VEItemType.SqlServerDatabase:
+				case VEItemType.TS_Database:
 					return DBItemGroup.Databases;
 
 				// Schémas
@@ -180,7 +180,7 @@ namespace Talmerex.VisualExpert.ParserV2
 				// returns false for them, so grouping and the IsSchema test disagree for these two
 				// types.
 				case VEItemType.SqlServerDatabaseRoot:
-				case VEItemType.SqlServerUser:
+				case VEItemType.TS_User:
 					return DBItemGroup.Schemas;
 				
 				// Objets des schémas
@@ -188,32 +188,32 @@ namespace Talmerex.VisualExpert.ParserV2
 				case VEItemType.OracleFakeProcedure:
 				case VEItemType.OracleFakeFunction:
 				case VEItemType.OracleAppUnknown:
-				case VEItemType.OracleStoredProcedure:
-				case VEItemType.OracleFunction:
+				case VEItemType.PlsqlStoredProcedure:
+				case VEItemType.PL_Function:
 				case VEItemType.OraclePackage:
-				case VEItemType.OraclePackageBody:
+				case VEItemType.PL_PackageBody:
 				case VEItemType.OracleType:
-				case VEItemType.OracleTypeBody:
-				case VEItemType.OracleTrigger:
+				case VEItemType.PL_TypeBody:
+				case VEItemType.PL_Trigger:
 				case VEItemType.OracleUserTable:
-				case VEItemType.OracleView:
+				case VEItemType.PlsqlView:
 				case VEItemType.OracleIndex:
-				case VEItemType.OracleSequence:
-				case VEItemType.OracleSynonym:
+				case VEItemType.PL_Sequence:
+				case VEItemType.PL_Synonym:
 				case VEItemType.OraclePublicSynonym:
 				case VEItemType.OracleMaterializedView:
 				case VEItemType.OracleDBLink:
 				case VEItemType.MySqlTable:
-				case VEItemType.SqlServerTable:
-				case VEItemType.SqlServerView:
+				case VEItemType.TS_Table:
+				case VEItemType.TS_View:
 				case VEItemType.SqlServerStoredProcedure:
 				case VEItemType.SqlServerScalarFunction:
 				case VEItemType.SqlServerTableFunction:
 				case VEItemType.SqlServerIndex:
-				case VEItemType.SqlServerTrigger:
+				case VEItemType.TS_Trigger:
 				case VEItemType.SqlServerInlineFunction:
-				case VEItemType.SqlServerSynonym:
-				case VEItemType.SqlServerSequence:
+				case VEItemType.TS_Synonym:
+				case VEItemType.TS_Sequence:
 				case VEItemType.SqlServerTableType:
 				case VEItemType.SqlServerDefinedType:
 				case VEItemType.SqlServerPartitionFunction:

@@ -79,7 +79,7 @@ namespace Talmerex.VisualExpert.ParserV2
                      * 3. If found merge the item with existing
                      * 4. If not found add it to the schema itself.
                      **/
-                    if (item.Type == VEItemType.PROCEDURE)
+                    if (item.Type == VEItemType.DB_Procedure)
                     {
                         VEParserItemBase schemachilditem = null;
                         if (FindPackageItem(GlobalData, item, plSqlItem, out schemachilditem))
@@ -108,7 +108,7 @@ namespace Talmerex.VisualExpert.ParserV2
         private bool FindItem(VEParserItemBase genericSqlItem, VEParserItemBase plSqlParentItem, out VEParserItemBase globalChild)
         {
             string id = genericSqlItem.ParserId;
-            if (genericSqlItem.Type == VEItemType.FUNCTION || genericSqlItem.Type == VEItemType.STORED_PROCEDURE)
+            if (genericSqlItem.Type == VEItemType.Function || genericSqlItem.Type == VEItemType.StoredProcedure)
             {
                 // Only these two types have the "##" suffix removed; a FUNCTION in a
                 // SQL_SERVER_FUNCTION parent is renamed only when added, so ids of already-renamed
@@ -175,52 +175,52 @@ namespace Talmerex.VisualExpert.ParserV2
                 case VEItemType.PLSQL_PACKAGE_SPECIFICATION:
                     // A specification met against a package or combined package yields
                     // PLSQL_PACKAGE, e.g. PACKAGE + PLSQL_PACKAGE_SPECIFICATION.
-                    if (globalItem.Type == VEItemType.PACKAGE || globalItem.Type == VEItemType.PLSQL_PACKAGE)
-                        globalItem.Type = VEItemType.PLSQL_PACKAGE;
+                    if (globalItem.Type == VEItemType.Package || globalItem.Type == VEItemType.PlsqlPackage)
+                        globalItem.Type = VEItemType.PlsqlPackage;
                     break;
-                case VEItemType.PACKAGE:
-                    if (globalItem.Type == VEItemType.PLSQL_PACKAGE_SPECIFICATION || globalItem.Type == VEItemType.PLSQL_PACKAGE)
-                        globalItem.Type = VEItemType.PLSQL_PACKAGE;
+                case VEItemType.Package:
+                    if (globalItem.Type == VEItemType.PLSQL_PACKAGE_SPECIFICATION || globalItem.Type == VEItemType.PlsqlPackage)
+                        globalItem.Type = VEItemType.PlsqlPackage;
                     break;
 
-                case VEItemType.PLSQL_PACKAGE_BODY:
+                case VEItemType.PL_PackageBody:
                     // A body only upgrades a body-like item; it never turns a plain package into a
                     // body.
-                    if (globalItem.Type == VEItemType.PACKAGE_BODY || globalItem.Type == VEItemType.PLSQL_PACKAGE_BODY_ROUTINE)
+                    if (globalItem.Type == VEItemType.PL_PackageBody || globalItem.Type == VEItemType.PLSQL_PACKAGE_BODY_ROUTINE)
                         globalItem.Type = VEItemType.PLSQL_PACKAGE_BODY_ROUTINE;
                     break;
 
-                case VEItemType.PACKAGE_BODY:
-                    if (globalItem.Type == VEItemType.PLSQL_PACKAGE_BODY || globalItem.Type == VEItemType.PLSQL_PACKAGE)
-                        globalItem.Type = VEItemType.PLSQL_PACKAGE;
+                case VEItemType.PL_PackageBody:
+                    if (globalItem.Type == VEItemType.PL_PackageBody || globalItem.Type == VEItemType.PlsqlPackage)
+                        globalItem.Type = VEItemType.PlsqlPackage;
                     break;
-                case VEItemType.PROCEDURE:
+                case VEItemType.DB_Procedure:
                     // PROCEDURE and SQL_SERVER_FUNCTION meeting each other, in either order,
                     // become SQL_SERVER_ROUTINE.
-                    if (globalItem.Type == VEItemType.SQL_SERVER_FUNCTION || globalItem.Type == VEItemType.SQL_SERVER_ROUTINE)
+                    if (globalItem.Type == VEItemType.TS_Function || globalItem.Type == VEItemType.SQL_SERVER_ROUTINE)
                         globalItem.Type = VEItemType.SQL_SERVER_ROUTINE;
                     break;
-                case VEItemType.SQL_SERVER_FUNCTION:
-                    if (globalItem.Type == VEItemType.PROCEDURE || globalItem.Type == VEItemType.SQL_SERVER_ROUTINE)
+                case VEItemType.TS_Function:
+                    if (globalItem.Type == VEItemType.DB_Procedure || globalItem.Type == VEItemType.SQL_SERVER_ROUTINE)
                         globalItem.Type = VEItemType.SQL_SERVER_ROUTINE;
                     break;
-                case VEItemType.TRIGGER:
-                    if (globalItem.Type == VEItemType.SQL_SERVER_TRIGGER || globalItem.Type == VEItemType.PLSQL_TRIGGER_ROUTINE)
+                case VEItemType.Trigger:
+                    if (globalItem.Type == VEItemType.TS_Trigger || globalItem.Type == VEItemType.PLSQL_TRIGGER_ROUTINE)
                         globalItem.Type = VEItemType.PLSQL_TRIGGER_ROUTINE;
                     break;
-                case VEItemType.SQL_SERVER_TRIGGER:
-                    if (globalItem.Type == VEItemType.TRIGGER || globalItem.Type == VEItemType.PLSQL_TRIGGER_ROUTINE)
+                case VEItemType.TS_Trigger:
+                    if (globalItem.Type == VEItemType.Trigger || globalItem.Type == VEItemType.PLSQL_TRIGGER_ROUTINE)
                         globalItem.Type = VEItemType.PLSQL_TRIGGER_ROUTINE;
                     break;
                 case VEItemType.TYPE:
-                    if (globalItem.Type == VEItemType.PLSQL_TYPE || globalItem.Type == VEItemType.SQL_SERVER_TYPE_ROUTINE)
+                    if (globalItem.Type == VEItemType.PlSqlType || globalItem.Type == VEItemType.SQL_SERVER_TYPE_ROUTINE)
                         globalItem.Type = VEItemType.SQL_SERVER_TYPE_ROUTINE;
                     break;
-                case VEItemType.PLSQL_TYPE:
+                case VEItemType.PlSqlType:
                     if (globalItem.Type == VEItemType.TYPE || globalItem.Type == VEItemType.SQL_SERVER_TYPE_ROUTINE)
                         globalItem.Type = VEItemType.SQL_SERVER_TYPE_ROUTINE;
                     break;
-                case VEItemType.PLSQL_TYPE_BODY:
+                case VEItemType.PL_TypeBody:
                     break;
             }
         }
@@ -253,8 +253,8 @@ namespace Talmerex.VisualExpert.ParserV2
 
             switch (item.Type)
             {
-                case VEItemType.FUNCTION:
-                case VEItemType.STORED_PROCEDURE:
+                case VEItemType.Function:
+                case VEItemType.StoredProcedure:
                 case VEItemType.SQL_SERVER_TABLE_VALUED_FUNCTION:
                     return true;
             }
@@ -269,7 +269,7 @@ namespace Talmerex.VisualExpert.ParserV2
 
             switch (parent.Type)
             {
-                case VEItemType.SQL_SERVER_FUNCTION:
+                case VEItemType.TS_Function:
                 case VEItemType.SQL_SERVER_ROUTINE:
                     return false;
             }
@@ -306,12 +306,12 @@ namespace Talmerex.VisualExpert.ParserV2
 
             // A function or procedure nested in a SQL Server function is retyped, which also makes
             // it overloadable in IsOverlodSupported.
-            if (parent.Type == VEItemType.SQL_SERVER_FUNCTION)
+            if (parent.Type == VEItemType.TS_Function)
             {
                 switch (item.Type)
                 {
-                    case VEItemType.FUNCTION:
-                    case VEItemType.STORED_PROCEDURE:
+                    case VEItemType.Function:
+                    case VEItemType.StoredProcedure:
                         item.Type = VEItemType.SQL_SERVER_TABLE_VALUED_FUNCTION;
                         break;
                 }

@@ -282,13 +282,13 @@ namespace Talmerex.VisualExpert.ParserV2
                     break;
                 case VEItemType.Tsql_ParameterVariable:
                     if (globalItem.Type == VEItemType.Tsql_ProcedureParameter 
-                        || globalItem.Type == VEItemType.PlSql_Parameter)
-                        globalItem.Type = VEItemType.PlSql_Parameter;
+                        || globalItem.Type == VEItemType.PlsqlParameter)
+                        globalItem.Type = VEItemType.PlsqlParameter;
                     break;
                 case VEItemType.Tsql_ProcedureParameter:
                     if (globalItem.Type == VEItemType.Tsql_ParameterVariable 
-                        || globalItem.Type == VEItemType.PlSql_Parameter)
-                        globalItem.Type = VEItemType.PlSql_Parameter;
+                        || globalItem.Type == VEItemType.PlsqlParameter)
+                        globalItem.Type = VEItemType.PlsqlParameter;
                     break;
                 case VEItemType.Tsql_LabelVariable:
                     if (globalItem.Type == VEItemType.Tsql_TableReference 
@@ -300,7 +300,7 @@ namespace Talmerex.VisualExpert.ParserV2
                         || globalItem.Type == VEItemType.PlSql_LabelDeclaration)
                         globalItem.Type = VEItemType.PlSql_LabelDeclaration;
                     break;
-                case VEItemType.PlSql_TableVariable:
+                case VEItemType.PL_Table_Variable:
                     break;
             }
         }

@@ -6,7 +6,7 @@ using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.ParserV2.Model;
 using Talmerex.VisualExpert.ParserV2.PLSQL.Extensions;
 using Talmerex.VisualExpert.Common;
-using Talmerex.VisualExpert.Common.Model.OracleSetup;
+using static Talmerex.VisualExpert.Common.Model.OracleSetup;
 
 namespace Talmerex.VisualExpert.ParserV2
 {
@@ -194,7 +194,7 @@ namespace Talmerex.VisualExpert.ParserV2
 
                 // A synonym has no members of its own. The column is looked up in the table named
                 // by its SynonymTableName attribute.
-                if (prevLink != null && prevLink.Destination != null && prevLink.Destination.Type == VEItemType.Synonym)
+                if (prevLink != null && prevLink.Destination != null && prevLink.Destination.Type == VEItemType.TS_Synonym)
                 {
                     var synonymTable = prevLink.Destination.Attributes.FirstOrDefault(x => x.AttributeType == (VEAttributeType)VEAttributeType.ExtendedAttributeType.SynonymTableName);
                     if (synonymTable != null && !string.IsNullOrEmpty(synonymTable.Value))
@@ -1130,7 +1130,7 @@ namespace Talmerex.VisualExpert.ParserV2
                         case VELinkType.SchemaTable:
                             ResolveTable(link);
                             break;
-                        case VELinkType.SchemaReference:
+                        case VELinkType.Schema_Reference:
                             ResolveSchema(link);
                             break;
                         case VELinkType.DBReference:
@@ -1213,7 +1213,7 @@ namespace Talmerex.VisualExpert.ParserV2
 
             // Only the first identifier of a chain can be a schema, so dependant links skip this
             // lookup.
-            if (link.Previous == null && (link.TypeOfLink == VELinkType.SchemaReference || link.DestinationType == VEItemType.GlobalSchema))
+            if (link.Previous == null && (link.TypeOfLink == VELinkType.Schema_Reference || link.DestinationType == VEItemType.GlobalSchema))
             {
                 item = Finder.FindDatabaseObject(link);
                 if (item != null)
@@ -1286,7 +1286,7 @@ namespace Talmerex.VisualExpert.ParserV2
                                         return;
                                 }
 
-                                if (link.Previous == null && (link.TypeOfLink == VELinkType.UnqualifiedMethod || link.TypeOfLink == VELinkType.SchemaReference))
+                                if (link.Previous == null && (link.TypeOfLink == VELinkType.UnqualifiedMethod || link.TypeOfLink == VELinkType.Schema_Reference))
                                 {
                                     if (link.TypeOfLink == VELinkType.UnqualifiedMethod)
                                     {
@@ -1340,7 +1340,7 @@ namespace Talmerex.VisualExpert.ParserV2
                                                 // after the try in both cases.
                                                 try
                                                 {
-                                                    Finder.SetApproximateResolutionEnabledFlag(enable: true);
+                                                    Finder.SetApproximateResolutionEnabledFlag(flag: true);
                                                     ResolveLinkInPLSQLContext(link, isApproximateResolutionEnabled: true);                                                   
                                                 }
                                                 catch { }
@@ -1551,7 +1551,7 @@ namespace Talmerex.VisualExpert.ParserV2
                         }
                         else
                         {
-                            if (prevLink.Destination.Type == VEItemType.Synonym)
+                            if (prevLink.Destination.Type == VEItemType.TS_Synonym)
                             {
                                 var synonymItem = prevLink.Destination as VESqlServerItem;
                                 // A synonym's outgoing links point at its targets. The member is
@@ -1587,7 +1587,7 @@ namespace Talmerex.VisualExpert.ParserV2
                         {
                             try
                             {
-                                Finder.SetApproximateResolutionEnabledFlag(enable: true);
+                                Finder.SetApproximateResolutionEnabledFlag(flag: true);
                                 ResolveDependantLink(link, prevLink, isApproximateResolutionEnabled: true);
                             }
                             catch { }
@@ -1796,7 +1796,7 @@ namespace Talmerex.VisualExpert.ParserV2
 
                 if (linkTarget.IsTargetDatabase)
                 {
-                    link.TypeOfLink = VELinkType.DatabaseReference;
+                    link.TypeOfLink = VELinkType.Database_Reference;
                     link.DestinationType = VEItemType.GlobalServer;
                     var dbItem = Finder.FindObject(Data.GlobalServer, link.Name);
                     if (dbItem == null)
@@ -1807,7 +1807,7 @@ namespace Talmerex.VisualExpert.ParserV2
                 }
                 else
                 {
-                    link.TypeOfLink = VELinkType.SchemaReference;
+                    link.TypeOfLink = VELinkType.Schema_Reference;
                     link.DestinationType = VEItemType.GlobalSchema;
                     ResolveSchema(link);
                 }
@@ -1944,7 +1944,7 @@ namespace Talmerex.VisualExpert.ParserV2
         private void UpdateDisplayIcon(VEParserItemBase item, VEPlSqlServerLink link)
         {
             //Update Display Icon only if Source is a synonym
-            if (link.Source != null && link.Source.Type == VEItemType.Synonym)
+            if (link.Source != null && link.Source.Type == VEItemType.TS_Synonym)
             {
                 VEDataLineageIconType iconType = default;
                 switch (item.Type)
@@ -1957,7 +1957,7 @@ namespace Talmerex.VisualExpert.ParserV2
                     case VEItemType.GlobalFunction:
                         iconType = VEDataLineageIconType.UserFunction;
                         break;
-                    case VEItemType.Procedure:
+                    case VEItemType.DB_Procedure:
                     case VEItemType.GlobalProcedure:
                         iconType = VEDataLineageIconType.Procedure;
                         break;
@@ -1967,14 +1967,14 @@ namespace Talmerex.VisualExpert.ParserV2
                     case VEItemType.SQLView:
                         iconType = VEDataLineageIconType.View;
                         break;
-                    case VEItemType.Sequence:
+                    case VEItemType.DB_Sequence:
                         iconType = VEDataLineageIconType.Sequence;
                         break;
                     case VEItemType.RowType:
                         iconType = VEDataLineageIconType.RowType;
                         break;
-                    case VEItemType.Type:
-                    case VEItemType.TypeBody:
+                    case VEItemType.DB_Type:
+                    case VEItemType.PL_TypeBody:
                         iconType = VEDataLineageIconType.Type;
                         break;
                     default:
@@ -2065,7 +2065,7 @@ namespace Talmerex.VisualExpert.ParserV2
                     if (parentItem.Ancestor != null)
                     {
                         parentItem = parentItem.Ancestor;
-                        if (parentItem.Type == VEItemType.TypeBody)
+                        if (parentItem.Type == VEItemType.PL_TypeBody)
                         {
                             var ancestorItem = FindTypeFromTypeBody(parentItem);
                             if (ancestorItem != null)
@@ -2144,7 +2144,7 @@ namespace Talmerex.VisualExpert.ParserV2
                     return CreateVirtualItemOnly(link, VEItemType.GlobalDatabaseLink, Data.GlobalSchema);
                 case VELinkType.SchemaTable:
                     return CreateItemsAll(link);
-                case VELinkType.SchemaReference:
+                case VELinkType.Schema_Reference:
                     return CreateVirtualItemOnly(link, VEItemType.GlobalSchema, Data.GlobalDatabase);
                 default:
                     return CreateVirtualItemOnly(link, VEItemType.Undefined, Data.GlobalApplication);
@@ -2361,7 +2361,7 @@ namespace Talmerex.VisualExpert.ParserV2
                         }
                         else CreateItemTo(containerSchemaItem as VESqlServerItem ?? Data.GlobalSchema, link);
                         break;
-                    case VELinkType.SchemaReference:
+                    case VELinkType.Schema_Reference:
                         CreateItemTo(Data.GlobalDatabase, link);
                         break;
                     default:
@@ -2490,9 +2490,9 @@ namespace Talmerex.VisualExpert.ParserV2
         {
             switch (typeOfLink)
             {
-                case VELinkType.SchemaReference:
+                case VELinkType.Schema_Reference:
                     return VEItemType.GlobalSchema;
-                case VELinkType.DatabaseReference:
+                case VELinkType.Database_Reference:
                     return VEItemType.GlobalServer;
                 case VELinkType.DBReference:
                     return VEItemType.GlobalDatabaseLink;

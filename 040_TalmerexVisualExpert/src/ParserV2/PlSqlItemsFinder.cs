@@ -1,6 +1,5 @@
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.ParserManagerV2;
-using Talmerex.VisualExpert.ParserManagerV2.Helper;
 using Talmerex.VisualExpert.ParserV2.Model;
 using Talmerex.VisualExpert.ParserV2.PLSQL;
 using Talmerex.VisualExpert.ParserV2.PLSQL.Extensions;
@@ -516,8 +515,8 @@ namespace Talmerex.VisualExpert.ParserV2
             if (link.Source != null && link.Source.Type == VEItemType.RowSet &&
                 (foundItem.Type == VEItemType.TableBasis ||
                 foundItem.Type == VEItemType.Index ||
-                foundItem.Type == VEItemType.PLSQLPackage ||
-                foundItem.Type == VEItemType.PLSQLPackageBody ||
+                foundItem.Type == VEItemType.PlsqlPackage ||
+                foundItem.Type == VEItemType.PL_PackageBody ||
                 foundItem.Type == VEItemType.IndexByBinaryDouble ||
                 foundItem.Type == VEItemType.IndexByBinaryFloat ||
                 foundItem.Type == VEItemType.IndexByBinaryInteger ||
@@ -534,7 +533,7 @@ namespace Talmerex.VisualExpert.ParserV2
                     // For a call from a function, a candidate whose name differs from that
                     // function's return type is accepted only at top level or directly inside a
                     // package basis.
-                    if (link.Source.Type == VEItemType.PLSQLFunction && IsNotReturnType(foundItem, link.Source))
+                    if (link.Source.Type == VEItemType.PL_Function && IsNotReturnType(foundItem, link.Source))
                     {
                         VEParserItemBase parent = GetParent(foundItem);
 
@@ -564,7 +563,7 @@ namespace Talmerex.VisualExpert.ParserV2
             switch (link.TypeOfLink)
             {
                 case VELinkType.FunctionCallingLink:
-                    if (link.Source.Type == VEItemType.PLSQLFunction && IsNotReturnType(foundItem, link.Source))
+                    if (link.Source.Type == VEItemType.PL_Function && IsNotReturnType(foundItem, link.Source))
                     {
                         if (container == null)
                             return true;
@@ -1402,7 +1401,7 @@ namespace Talmerex.VisualExpert.ParserV2
                 sb.Append(".");
                 sb.Append(vItem.Name);
 
-                if (vItem.Type == VEItemType.PLSQLPackage || vItem.Type == VEItemType.PLSQLPackageBody)
+                if (vItem.Type == VEItemType.PlsqlPackage || vItem.Type == VEItemType.PL_PackageBody)
                 {
                     package = vItem;
 
@@ -1539,7 +1538,7 @@ namespace Talmerex.VisualExpert.ParserV2
             // Only direct children are scanned, and the first block carrying the label wins.
             foreach (VEParserItemBase item in parent.Children.Values)
             {
-                if (item.Type != VEItemType.Block)
+                if (item.Type != VEItemType.PlsqlBlock)
                 {
                     continue;
                 }
@@ -1554,7 +1553,7 @@ namespace Talmerex.VisualExpert.ParserV2
             if (plObject == null)
                 return false;
 
-            if (plObject.Type != VEItemType.Block)
+            if (plObject.Type != VEItemType.PlsqlBlock)
                 return true;
 
             VESqlServerItem vesqlItem = plObject as VESqlServerItem;

@@ -836,7 +836,7 @@ namespace Talmerex.VisualExpert.ParserV2
                                     else
                                     {
                                         parentLink.Description = "Table";
-                                        parentLink.Type = VEItemType.TSQLTable;
+                                        parentLink.Type = VEItemType.TS_Table;
                                             SetTableDisplayIcon(parentLink as VESqlServerItem);
                                         }
                                 }
@@ -859,7 +859,7 @@ namespace Talmerex.VisualExpert.ParserV2
                             {
                                 if ((link.Name == item || parentLink.Type == VEItemType.TSQLDatabaseIdentifier 
                                     || parentLink.Type == 
-                                    VEItemType.SQLDatabase) 
+                                    VEItemType.SqlDatabase) 
                                     && (link.TypeOfLink == VELinkType.VirtualFieldRelatedTo))
                                 {
                                     if (link.DestinationType == VEItemType.SQLFile)
@@ -869,7 +869,7 @@ namespace Talmerex.VisualExpert.ParserV2
                                     }
                                     else {
                                         localDestination.Description = "Table";
-                                    localDestination.Type = VEItemType.TSQLTable;
+                                    localDestination.Type = VEItemType.TS_Table;
                                         SetTableDisplayIcon((VESqlServerItem) localDestination);
                                     }
                                 }
@@ -1233,7 +1233,7 @@ namespace Talmerex.VisualExpert.ParserV2
                 if ((link.DestinationType == VEItemType.TSQLFROMVirtualFieldSubQueryIdentifier ||
                      link.TypeOfLink == VELinkType.SelectFieldSubQueryReference) &&
                     (children.Value.Type == VEItemType.TSQLViewIdentifier ||
-                     children.Value.Type == VEItemType.TSQLTable))
+                     children.Value.Type == VEItemType.TS_Table))
                 {
                     isIdenfiedAsTable = true;
                 }
@@ -1436,7 +1436,7 @@ namespace Talmerex.VisualExpert.ParserV2
                 // Columns and variables may reference a built-in data type. When one matches, it
                 // resolves the link and also becomes the source's ancestor.
                 if (ancestorLink.Source != null && (ancestorLink.Source.Type == VEItemType.TSQLTableColumn ||
-                    ancestorLink.Source.Type == VEItemType.TSQLVariable))
+                    ancestorLink.Source.Type == VEItemType.TS_Variable))
                 {
                     VETSQLSystemType sysObject;
                     FindSystemObject(ancestorLink, out sysObject);
@@ -1543,7 +1543,7 @@ namespace Talmerex.VisualExpert.ParserV2
                     }
                     // A table or file already present under this id keeps its type. Only a newly
                     // typed placeholder becomes a file or a table.
-                    if (tableItem.Type != VEItemType.SQLFile && tableItem.Type != VEItemType.TSQLTable)
+                    if (tableItem.Type != VEItemType.SQLFile && tableItem.Type != VEItemType.TS_Table)
                     {
                         if (link.DestinationType == VEItemType.SQLFile)
                         {
@@ -1553,7 +1553,7 @@ namespace Talmerex.VisualExpert.ParserV2
                         }
                         else
                         {
-                            tableItem.Type = VEItemType.TSQLTable;
+                            tableItem.Type = VEItemType.TS_Table;
                             tableItem.Description = "Table";
                             SetTableDisplayIcon(tableItem); 
                         }
@@ -1591,7 +1591,7 @@ namespace Talmerex.VisualExpert.ParserV2
                 case VELinkType.ExecuteStatementContextObject:
                     // Executed objects that are tables, views or files are placed in the schema.
                     // Anything else is placed under the application.
-                    if (link.DestinationType == VEItemType.TSQLTable || link.DestinationType == VEItemType.SQLView ||
+                    if (link.DestinationType == VEItemType.TS_Table || link.DestinationType == VEItemType.SQLView ||
                         link.DestinationType == VEItemType.SQLFile)
                     {
                         VESqlServerItem schemaItem = null;
@@ -1604,7 +1604,7 @@ namespace Talmerex.VisualExpert.ParserV2
                             schemaItem = CreateItemTo(Data.GlobalSchema, link);
                         }
 
-                        if (schemaItem.Type != VEItemType.SQLFile && schemaItem.Type != VEItemType.TSQLTable)
+                        if (schemaItem.Type != VEItemType.SQLFile && schemaItem.Type != VEItemType.TS_Table)
                         {
                             if (link.DestinationType == VEItemType.SQLFile)
                             {
@@ -1613,7 +1613,7 @@ namespace Talmerex.VisualExpert.ParserV2
                             }
                             else
                             {
-                                schemaItem.Type = VEItemType.TSQLTable;
+                                schemaItem.Type = VEItemType.TS_Table;
                                 schemaItem.Description = "Table";
                                 SetTableDisplayIcon(schemaItem);
                             }
@@ -1684,7 +1684,7 @@ namespace Talmerex.VisualExpert.ParserV2
                 {
                     SetSchemaDescription(resultItem, parentItem);
                 }
-                else if (resultItem.Type == VEItemType.TSQLTable)
+                else if (resultItem.Type == VEItemType.TS_Table)
                 {
                     resultItem.Description = "Table";
                     SetTableDisplayIcon((VESqlServerItem)resultItem);
@@ -1692,7 +1692,7 @@ namespace Talmerex.VisualExpert.ParserV2
 
                 // A new child created under a table is treated as a column and typed and described
                 // as a virtual column.
-                if (parentItem.Type == VEItemType.TSQLTable)
+                if (parentItem.Type == VEItemType.TS_Table)
                     SetColumnTypeAndDescription(resultItem as VESqlServerItem);
             }
             SetLinkItem(link, resultItem as VESqlServerItem);
@@ -1744,21 +1744,21 @@ namespace Talmerex.VisualExpert.ParserV2
             // Only links whose source is a view change an icon, and it is the view's icon (the
             // link source) that changes, chosen by the kind of item it points at. Column, index,
             // parameter and view targets leave it unchanged.
-            if (link.Source != null && link.Source.Type == VEItemType.TSQLView)
+            if (link.Source != null && link.Source.Type == VEItemType.TS_View)
             {
                 switch (item.Type)
                 {
-                    case VEItemType.TSQLColumn:
+                    case VEItemType.TS_Column:
                         AddOrUpdateDisplayIcon(link.Source, ((int) VEDisplayIconType.TSQLDatabaseIdentifier).ToString());
                         break;
                     case VEItemType.TSQLColumnRelatedToInsertINTO:
                         AddOrUpdateDisplayIcon(link.Source, ((int) VEDisplayIconType.TSQLViewOnInsertInto).ToString());
                         break;
-                    case VEItemType.TSQLTable:
+                    case VEItemType.TS_Table:
                         AddOrUpdateDisplayIcon(link.Source, ((int) VEDisplayIconType.TSQLViewOnTable).ToString());
                         break;
                     case VEItemType.SQLFile:
-                        AddOrUpdateDisplayIcon(link.Source, ((int) VEDisplayIconType.TSQLView).ToString());
+                        AddOrUpdateDisplayIcon(link.Source, ((int) VEDisplayIconType.TS_View).ToString());
                         break;
                     case VEItemType.TSQLVirtualIdentifier:
                         AddOrUpdateDisplayIcon(link.Source, ((int) VEDisplayIconType.VirtualField).ToString());
@@ -1770,9 +1770,9 @@ namespace Talmerex.VisualExpert.ParserV2
                         break;
                     case VEItemType.TSQLIndex:
                         break;
-                    case VEItemType.TSQLParameter:
+                    case VEItemType.TS_Parameter:
                         break;
-                    case VEItemType.TSQLView:
+                    case VEItemType.TS_View:
                         break;
                 }
             }
@@ -1904,15 +1904,15 @@ namespace Talmerex.VisualExpert.ParserV2
             switch (item.Type)
             {
                 case VEItemType.TSQLDatabaseIdentifier:
-                    iconid = ((int)VEDisplayIconType.TSQLSchema);
+                    iconid = ((int)VEDisplayIconType.TS_Schema);
                     break;
-                case VEItemType.TSQLTable:
-                    iconid = ((int)VEDisplayIconType.TSQLTable);
+                case VEItemType.TS_Table:
+                    iconid = ((int)VEDisplayIconType.TS_Table);
                     break;
                 case VEItemType.SQLProcedure:
                     iconid = ((int)VEDisplayIconType.PFSqlProcedure);
                     break;
-                case VEItemType.TSQLFunction:
+                case VEItemType.TS_Function:
                     iconid = ((int)VEDisplayIconType.PFSqlFunction);
                     break;
                 case VEItemType.TSQLIncrementalVariable:
@@ -1921,21 +1921,21 @@ namespace Talmerex.VisualExpert.ParserV2
                 case VEItemType.TSQLDeclaredVariable:
                     iconid = ((int)VEDisplayIconType.PFSqlDeclaredVariable);
                     break;
-                case VEItemType.TSQLTrigger:
-                    iconid = ((int)VEDisplayIconType.TSQLTrigger);
+                case VEItemType.TS_Trigger:
+                    iconid = ((int)VEDisplayIconType.TS_Trigger);
                     break;
-                case VEItemType.TSQLSequence:
-                    iconid = ((int)VEDisplayIconType.TSQLSequence);
+                case VEItemType.TS_Sequence:
+                    iconid = ((int)VEDisplayIconType.TS_Sequence);
                     break;
-                case VEItemType.TSQLSynonym:
-                    iconid = ((int)VEDisplayIconType.TSQLSynonym);
+                case VEItemType.TS_Synonym:
+                    iconid = ((int)VEDisplayIconType.TS_Synonym);
                     break;
                 case VEItemType.TSQLColumnRelatedToInsertINTO:
                     // An extracted source id of -1 means the item was not found in source code, so
                     // the not-found icon is used instead of the column icon.
                     iconid = (item.SourceCodeExtractedId == -1 ? ((int)VEDisplayIconType.TSQLNotfound) : ((int)VEDisplayIconType.TSQLColumnRelatedToInsertIntoStatement));
                     break;
-                case VEItemType.TSQLColumn:
+                case VEItemType.TS_Column:
                     iconid = (item.SourceCodeExtractedId == -1 ? ((int)VEDisplayIconType.TSQLNotfound) : ((int)VEDisplayIconType.TSQLTableColumn));
                     break;
                 case VEItemType.PFSqlCursorDeclaration:
@@ -1946,8 +1946,8 @@ namespace Talmerex.VisualExpert.ParserV2
                     break;
                 // Items with no icon definition
                 case VEItemType.TSQLSchemaIdentifier:
-                case VEItemType.TSQLParameter:
-                case VEItemType.TSQLView:
+                case VEItemType.TS_Parameter:
+                case VEItemType.TS_View:
                 case VEItemType.TSQLVirtualIdentifier:
                 case VEItemType.PFVirtualIdentifier:
                 case VEItemType.TSQLViewIdentifier:
@@ -1966,7 +1966,7 @@ namespace Talmerex.VisualExpert.ParserV2
         /// </summary>
         private void SetDisplayIcon(VESqlServerItem item)
         {
-            if (item.Type == VEItemType.TSQLTable)
+            if (item.Type == VEItemType.TS_Table)
             {
                 SetTableDisplayIcon(item);
             }
@@ -1989,7 +1989,7 @@ namespace Talmerex.VisualExpert.ParserV2
             else if (tableName.StartsWith("@")) {
                 SetDisplayIconOfTable(tableItem, VEDisplayIconType.TSQLTableVariable);
             } else {
-                SetDisplayIconOfTable(tableItem, VEDisplayIconType.TSQLTable);
+                SetDisplayIconOfTable(tableItem, VEDisplayIconType.TS_Table);
             }
         }
 

@@ -14,7 +14,6 @@
 using Antlr.Runtime;
 using IList 				= System.Collections.IList;
 using ArrayList 			= System.Collections.ArrayList;
-using Stack 				= Antlr.Runtime.Collections.StackList;
 
 using IDictionary			= System.Collections.IDictionary;
 using Hashtable 			= System.Collections.Hashtable;
@@ -23,7 +22,7 @@ namespace  Talmerex.VisualExpert.ParserV2
 {
 namespace Grammars 
 {
-public partial class TransactSQLParser : Talmerex.VisualExpert.ParserV2.BaseParser
+public partial class TransactSQLParser : Talmerex.VisualExpert.ParserV2.Grammars.BaseParser
 {
 	#region Synpreds synpred80_TransactSQL
 

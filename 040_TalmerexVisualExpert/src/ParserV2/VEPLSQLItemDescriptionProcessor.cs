@@ -40,23 +40,23 @@ namespace Talmerex.VisualExpert.ParserV2
             // Types with no case keep whatever Description they already had.
             switch (item.Type)
             {
-                case VEItemType.SqlServerDatabase:
+                case VEItemType.TS_Database:
                     SetDatabaseDescription(item);
                     break;
 
-                case VEItemType.SqlServerSchema:
+                case VEItemType.TS_Schema:
                     SetSchemaDescription(item);
                     break;
 
-                case VEItemType.SqlServerTable:
+                case VEItemType.TS_Table:
                     SetTableDescription(item);
                     break;
 
-                case VEItemType.SqlServerColumn:
+                case VEItemType.TS_Column:
                     SetColumnDescription(item);
                     break;
 
-                case VEItemType.SqlServerView:
+                case VEItemType.TS_View:
                     SetViewDescription(item);
                     break;
 
@@ -68,7 +68,7 @@ namespace Talmerex.VisualExpert.ParserV2
                     SetPackageInterfaceDescription(item);
                     break;
 
-                case VEItemType.SqlServerFunction:
+                case VEItemType.TS_Function:
                     SetFunctionBodyDescription(item);
                     break;
 
@@ -76,7 +76,7 @@ namespace Talmerex.VisualExpert.ParserV2
                     SetFunctionInterfaceDescription(item);
                     break;
 
-                case VEItemType.SqlServerProcedure:
+                case VEItemType.TS_Procedure:
                     SetProcedureBodyDescription(item);
                     break;
 
@@ -84,15 +84,15 @@ namespace Talmerex.VisualExpert.ParserV2
                     SetProcedureInterfaceDescription(item);
                     break;
 
-                case VEItemType.SqlServerTrigger:
+                case VEItemType.TS_Trigger:
                     SetTriggerDescription(item);
                     break;
 
-                case VEItemType.SqlServerParameter:
+                case VEItemType.TS_Parameter:
                     SetParameterDescription(item);
                     break;
 
-                case VEItemType.SqlServerCursor:
+                case VEItemType.TS_Cursor:
                     SetCursorDescription(item);
                     break;
 
@@ -108,7 +108,7 @@ namespace Talmerex.VisualExpert.ParserV2
                     SetTypeInterfaceDescription(item);
                     break;
 
-                case VEItemType.SqlServerSubType:
+                case VEItemType.TS_Subtype:
                     SetSubTypeDescription(item);
                     break;
 
@@ -121,8 +121,8 @@ namespace Talmerex.VisualExpert.ParserV2
                     break;
 
                 // All variable kinds share one description: the ancestor (type) name.
-                case VEItemType.SqlServerVariable:
-                case VEItemType.SqlServerExceptionVariable:
+                case VEItemType.TS_Variable:
+                case VEItemType.TS_Exception_Variable:
                 case VEItemType.SqlServerForLoopCounterVariable:
                 case VEItemType.SqlServerRecordVariable:
                 case VEItemType.SqlServerTableVariable:
@@ -197,21 +197,21 @@ namespace Talmerex.VisualExpert.ParserV2
 
             switch (item.Type)
             {
-                case VEItemType.SqlServerSchema:
+                case VEItemType.TS_Schema:
                     item.Description = "PL/SQL System Schema";
                     break;
 
-                case VEItemType.SqlServerTable:
+                case VEItemType.TS_Table:
                     item.Description = "PL/SQL System Table";
                     break;
 
-                case VEItemType.SqlServerColumn:
+                case VEItemType.TS_Column:
                     // Returns early so the combining step below does not run.
                     // SetSystemColumnDescription already keeps the earlier text itself.
                     SetSystemColumnDescription(item);
                     return;
 
-                case VEItemType.SqlServerView:
+                case VEItemType.TS_View:
                     item.Description = "PL/SQL System View";
                     break;
 
@@ -219,11 +219,11 @@ namespace Talmerex.VisualExpert.ParserV2
                     item.Description = "PL/SQL System Function";
                     break;
 
-                case VEItemType.SqlServerParameter:
+                case VEItemType.TS_Parameter:
                     item.Description = "PL/SQL System Parameter";
                     break;
 
-                case VEItemType.SqlServerSubType:
+                case VEItemType.TS_Subtype:
                     item.Description = "PL/SQL System Subtype";
                     break;
 
@@ -231,11 +231,11 @@ namespace Talmerex.VisualExpert.ParserV2
                     item.Description = "PL/SQL System Synonym";
                     break;
 
-                case VEItemType.SqlServerVariable:
+                case VEItemType.TS_Variable:
                     item.Description = "PL/SQL System Variable";
                     break;
 
-                case VEItemType.SqlServerExceptionVariable:
+                case VEItemType.TS_Exception_Variable:
                     item.Description = "PL/SQL System Exception Variable";
                     break;
 
@@ -305,7 +305,7 @@ namespace Talmerex.VisualExpert.ParserV2
             StringBuilder description = new StringBuilder(64);
             description.Append(item.Name);
             description.Append("(");
-            var parameters = item.Children.Values.Where(x => x.Type == VEItemType.SqlServerParameter).ToList();
+            var parameters = item.Children.Values.Where(x => x.Type == VEItemType.TS_Parameter).ToList();
             if (parameters.Count > 0)
             {
                 // The last parameter is appended after the loop, so no comma trails the list.
@@ -432,7 +432,7 @@ namespace Talmerex.VisualExpert.ParserV2
 
             if (item.Parent == null)
                 item.Description = "Virtual column";
-            else if(item.Parent.Type == VEItemType.SqlServerView)
+            else if(item.Parent.Type == VEItemType.TS_View)
                 item.Description = "View column";
             else
                 item.Description = "Column";
@@ -453,7 +453,7 @@ namespace Talmerex.VisualExpert.ParserV2
 
             if (item.Parent == null)
                 item.Description = "Virtual column";
-            else if (item.Parent.Type == VEItemType.SqlServerView)
+            else if (item.Parent.Type == VEItemType.TS_View)
                 item.Description = "PL/SQL System View column";
             else
                 item.Description = "PL/SQL System Column";

@@ -43,7 +43,7 @@ namespace Talmerex.VisualExpert.ParserV2
         /// <param name="setup">The setup full or parameter driven</param>
         public void Analyse(List<VESourceCodeParserLocation> codeSources, AnalyzeSetup setup)
         {
-            new Parser(_engine).Analyze(codeSources, setup);
+            new ParserManagerV2.Parser(_engine).Analyze(codeSources, setup);
         }
         /// <summary>
         /// Get root built in types 
@@ -57,13 +57,13 @@ namespace Talmerex.VisualExpert.ParserV2
                 case VELanguage.PowerBuilder:
                     PowerBuilderRulesReader pbReader = new PowerBuilderRulesReader(version);
                     return pbReader.ReadAllSystemTypes();
-                case VELanguage.PLSQL:
+                case VELanguage.Pl_Sql:
                     PLSQLRulesReader plsqlReader = new PLSQLRulesReader(version);
                     return plsqlReader.ReadAllSystemTypes();
-                case VELanguage.GSQL:
+                case VELanguage.GenericSQL:
                     GSQLRulesReader gsqlReader = new GSQLRulesReader(version);
                     return gsqlReader.ReadAllSystemTypes();
-                case VELanguage.TSQL:
+                case VELanguage.SqlServer:
                     TSQLRulesReader tsqlReader = new TSQLRulesReader(version);
                     return tsqlReader.ReadAllSystemTypes();
                 default:

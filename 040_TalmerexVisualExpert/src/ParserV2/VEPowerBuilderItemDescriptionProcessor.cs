@@ -92,7 +92,7 @@ namespace Talmerex.VisualExpert.ParserV2
             }
 
             VEDisplayIconType iconType = item.GetDisplayIconAttribute();
-            if (iconType == VEDisplayIconType.Constant)
+            if (iconType == VEDisplayIconType.PBConstant)
             {
                 item.Description = Constant_Keyword + item.Description;
             }

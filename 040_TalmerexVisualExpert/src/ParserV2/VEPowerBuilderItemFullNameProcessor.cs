@@ -3,7 +3,6 @@ using System.Linq;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.ParserManagerV2;
 using Talmerex.VisualExpert.ParserV2.Model;
-using Talmerex.VisualExpert.ParserV2.PowerBuilder.Model;
 
 namespace Talmerex.VisualExpert.ParserV2
 {

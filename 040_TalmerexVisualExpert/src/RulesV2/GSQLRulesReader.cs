@@ -189,7 +189,7 @@ namespace Talmerex.VisualExpert.RulesV2
             switch (itemType.ToLower())
             {
                 case "schema":
-                    item.Type = VEItemType.GSQL_Schema;
+                    item.Type = VEItemType.GenericSchema;
                     break;
 
                 default:

@@ -39,7 +39,7 @@ namespace Talmerex.VisualExpert.RulesV2
 
                     // Only variable attributes have their own attributes and overloads expanded
                     // further.
-                    if (attributeOfAttribute.Type != VEItemType.PLSQL_Variable)
+                    if (attributeOfAttribute.Type != VEItemType.PL_Variable)
                     {
                         continue;
                     }
@@ -80,7 +80,7 @@ namespace Talmerex.VisualExpert.RulesV2
                     }
                 }
 
-                if (attribute.Type != VEItemType.PLSQL_Variable)
+                if (attribute.Type != VEItemType.PL_Variable)
                 {
                     continue;
                 }

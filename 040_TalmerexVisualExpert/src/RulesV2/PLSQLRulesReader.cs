@@ -140,7 +140,7 @@ namespace Talmerex.VisualExpert.RulesV2
                                 VEPLSQLSystemType functionMember = new VEPLSQLSystemType();
                                 functionMember.Name = memberName;
                                 functionMember.ParserId = objSystemType.ParserId + "#F_" + functionMember.Name;
-                                functionMember.Type = VEItemType.PlSQLFunction;
+                                functionMember.Type = VEItemType.PL_Function;
                                 functionMember.ParentId = ancestor;
                                 functionMember.SetAttribute(VEAttributeType.ParentParserId, functionMember.ParentId);
                                 functionMember.Parent = objSystemType;
@@ -153,7 +153,7 @@ namespace Talmerex.VisualExpert.RulesV2
                                     VEPLSQLSystemType objParam = new VEPLSQLSystemType();
                                     objParam.Name = pElement.Value;
                                     objParam.ParserId = functionMember.ParserId + "#P_" + objParam.Name;
-                                    objParam.Type = VEItemType.PlSQLParameter;
+                                    objParam.Type = VEItemType.PlsqlParameter;
                                     objParam.ParentId = pElement.Attribute("Type").GetValue();
                                     objParam.SetAttribute(VEAttributeType.ParentParserId, objParam.ParentId);
                                     objParam.Parent = functionMember;
@@ -205,7 +205,7 @@ namespace Talmerex.VisualExpert.RulesV2
                                 VEPLSQLSystemType objSystemTypeVarMember = new VEPLSQLSystemType();
                                 objSystemTypeVarMember.Name = memberName;
                                 objSystemTypeVarMember.ParserId = objSystemType.ParserId + "#V_" + objSystemTypeVarMember.Name;
-                                objSystemTypeVarMember.Type = VEItemType.PlSQLVariable;
+                                objSystemTypeVarMember.Type = VEItemType.PL_Variable;
                                 objSystemTypeVarMember.ParentId = ancestor;
                                 objSystemTypeVarMember.SetAttribute(VEAttributeType.ParentParserId, objSystemTypeVarMember.ParentId);
                                 objSystemTypeVarMember.Description = string.Format("{0}", objSystemTypeVarMember.ParentId);
@@ -225,7 +225,7 @@ namespace Talmerex.VisualExpert.RulesV2
                                 VEPLSQLSystemType objSystemTypeSubtypeMember = new VEPLSQLSystemType();
                                 objSystemTypeSubtypeMember.Name = memberName;
                                 objSystemTypeSubtypeMember.ParserId = objSystemType.ParserId + "#ST_" + objSystemTypeSubtypeMember.Name;
-                                objSystemTypeSubtypeMember.Type = VEItemType.PlSQLSubType;
+                                objSystemTypeSubtypeMember.Type = VEItemType.PL_Subtype;
                                 objSystemTypeSubtypeMember.ParentId = ancestor;
                                 objSystemTypeSubtypeMember.SetAttribute(VEAttributeType.ParentParserId, objSystemTypeSubtypeMember.ParentId);
                                 objSystemTypeSubtypeMember.Parent = objSystemType;
@@ -252,7 +252,7 @@ namespace Talmerex.VisualExpert.RulesV2
                                 VEPLSQLSystemType objSystemTypeTable = new VEPLSQLSystemType();
                                 objSystemTypeTable.Name = memberName;
                                 objSystemTypeTable.ParserId = objSystemType.ParserId + "#T_" + objSystemTypeTable.Name;
-                                objSystemTypeTable.Type = VEItemType.PlSQLTable;
+                                objSystemTypeTable.Type = VEItemType.PL_Table;
                                 objSystemTypeTable.Parent = objSystemType;
                                 this.GetSubTypeMembersFromXElement(element, objSystemTypeTable);
                                 objSystemType.SystemAttributes.Add(objSystemTypeTable.Name, objSystemTypeTable);
@@ -263,7 +263,7 @@ namespace Talmerex.VisualExpert.RulesV2
                                 VEPLSQLSystemType objSystemTypeView = new VEPLSQLSystemType();
                                 objSystemTypeView.Name = memberName;
                                 objSystemTypeView.ParserId = objSystemType.ParserId + "#VW_" + objSystemTypeView.Name;
-                                objSystemTypeView.Type = VEItemType.PlSQLView;
+                                objSystemTypeView.Type = VEItemType.PlsqlView;
                                 objSystemTypeView.Parent = objSystemType;
                                 this.GetSubTypeMembersFromXElement(element, objSystemTypeView);
                                 objSystemType.SystemAttributes.Add(objSystemTypeView.Name, objSystemTypeView);
@@ -274,7 +274,7 @@ namespace Talmerex.VisualExpert.RulesV2
                                 VEPLSQLSystemType objSystemTypeSynonym = new VEPLSQLSystemType();
                                 objSystemTypeSynonym.Name = memberName;
                                 objSystemTypeSynonym.ParserId = objSystemType.ParserId + "#SY_" + objSystemTypeSynonym.Name;
-                                objSystemTypeSynonym.Type = VEItemType.PlSQLSynonym;
+                                objSystemTypeSynonym.Type = VEItemType.PL_Synonym;
                                 objSystemTypeSynonym.ParentId = ancestor;
                                 objSystemTypeSynonym.SetAttribute(VEAttributeType.ParentParserId, objSystemTypeSynonym.ParentId);
                                 objSystemTypeSynonym.Description = string.Format("Synonym {0} {1}", objSystemTypeSynonym.Name, objSystemTypeSynonym.ParentId);
@@ -287,7 +287,7 @@ namespace Talmerex.VisualExpert.RulesV2
                                 VEPLSQLSystemType objSystemTypeReservedword = new VEPLSQLSystemType();
                                 objSystemTypeReservedword.Name = memberName;
                                 objSystemTypeReservedword.ParserId = objSystemType.ParserId + "#RW_" + objSystemTypeReservedword.Name;
-                                objSystemTypeReservedword.Type = VEItemType.PlSQLReservedWord;
+                                objSystemTypeReservedword.Type = VEItemType.PL_Reserved_Word;
                                 objSystemTypeReservedword.ParentId = ancestor;
                                 objSystemTypeReservedword.SetAttribute(VEAttributeType.ParentParserId, objSystemTypeReservedword.ParentId);
                                 objSystemTypeReservedword.Description = string.Format("Reservedword {0} {1}", objSystemTypeReservedword.Name, objSystemTypeReservedword.ParentId);
@@ -301,7 +301,7 @@ namespace Talmerex.VisualExpert.RulesV2
                                 objSystemTypePackage.Name = memberName;
                                 // Packages reuse the "#SY_" ParserId prefix.
                                 objSystemTypePackage.ParserId = objSystemType.ParserId + "#SY_" + objSystemTypePackage.Name;
-                                objSystemTypePackage.Type = VEItemType.PlSQLPackage;
+                                objSystemTypePackage.Type = VEItemType.PlsqlPackage;
                                 objSystemTypePackage.ParentId = ancestor;
                                 objSystemTypePackage.SetAttribute(VEAttributeType.ParentParserId, objSystemTypePackage.ParentId);
                                 objSystemTypePackage.Description = string.Format("Package {0} {1}", objSystemTypePackage.Name, objSystemTypePackage.ParentId);
@@ -363,7 +363,7 @@ namespace Talmerex.VisualExpert.RulesV2
                 return currentType;
             string type = typeElement.Value.Trim().ToLower();
             if (type == "systempackage")
-                return VEItemType.PlSQLPackage;
+                return VEItemType.PlsqlPackage;
             return currentType;
         }
         /// <summary>
@@ -378,7 +378,7 @@ namespace Talmerex.VisualExpert.RulesV2
             switch (itemType.ToLower())
             {
                 case "schema":
-                    item.Type = VEItemType.PlSQLSchema;
+                    item.Type = VEItemType.PlsqlSchema;
                     break;
             }
         }
@@ -396,15 +396,15 @@ namespace Talmerex.VisualExpert.RulesV2
                     this.SetAncestorItemAndLink(systemAttCurrent, systemTypes);
                     switch (systemAttCurrent.Type)
                     {
-                        case VEItemType.PlSQLSubType:
+                        case VEItemType.PL_Subtype:
                             foreach (VEPLSQLSystemType child in systemAttCurrent.SystemAttributes.Values)
                             {
                                 this.SetAncestorItemAndLink(child, systemTypes);
                             }
                             break;
-                        case VEItemType.PlSQLFunction:
+                        case VEItemType.PL_Function:
                             // This check always holds inside this case.
-                            if (systemAttCurrent.Type == VEItemType.PlSQLFunction)
+                            if (systemAttCurrent.Type == VEItemType.PL_Function)
                             {
                                 foreach (VEPLSQLSystemType child in systemAttCurrent.SystemAttributes.Values)
                                 {
@@ -465,7 +465,7 @@ namespace Talmerex.VisualExpert.RulesV2
                     // Function parameters and subtype members point at their declaring function or
                     // subtype. The lookup moves up one level, so the ancestor is searched among
                     // the members of the enclosing system type.
-                    if (sourcePLSQLItemParent != null && (sourcePLSQLItemParent.Type == VEItemType.PlSQLFunction || sourcePLSQLItemParent.Type == VEItemType.PlSQLSubType))
+                    if (sourcePLSQLItemParent != null && (sourcePLSQLItemParent.Type == VEItemType.PL_Function || sourcePLSQLItemParent.Type == VEItemType.PL_Subtype))
                         sourcePLSQLItemParent = sourcePLSQLItemParent.Parent as VEPLSQLSystemType;
                     // A pipe-qualified ParentId names another type and a member in it; only the
                     // part after the last pipe is looked up as the member key. For example
@@ -519,11 +519,11 @@ namespace Talmerex.VisualExpert.RulesV2
                 {
                     case "variable":
                         subTypeMember.ParserId = objSystemType.ParserId + "#V_" + subTypeMember.Name;
-                        subTypeMember.Type = VEItemType.PlSQLVariable;
+                        subTypeMember.Type = VEItemType.PL_Variable;
                         break;
                     case "column":
                         subTypeMember.ParserId = objSystemType.ParserId + "#C_" + subTypeMember.Name;
-                        subTypeMember.Type = VEItemType.PlSQLColumn;
+                        subTypeMember.Type = VEItemType.PL_Column;
                         break;
                 }
 

@@ -342,7 +342,7 @@ namespace Talmerex.VisualExpert.RulesV2
             switch (itemType.ToLower())
             {
                 case "schema":
-                    item.Type = VEItemType.SQL_SCHEMA;
+                    item.Type = VEItemType.SqlSchema;
                     break;
             }
         }
@@ -378,7 +378,7 @@ namespace Talmerex.VisualExpert.RulesV2
 
                     case "column":
                         objVESystemType.ParserId = objSystemType.ParserId + "#C_" + objVESystemType.Name;
-                        objVESystemType.Type = VEItemType.SQL_COLUMN;
+                        objVESystemType.Type = VEItemType.SqlColumn;
                         break;
                 }
 

@@ -66,7 +66,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
                 {
                     switch (searchRule.MatchType)
                     {
-                        case VEMatchType.String:
+                        case VEMatchType.Text:
                         {
                             // Match indexes are relative to the matched span, not to the whole
                             // contents; line and column come from the rule start.
@@ -104,7 +104,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
                             }
                             break;
                         }
-                        case VEMatchType.RegularExpression:
+                        case VEMatchType.Regex:
                         {
                             if (searchRule.RegularExpression != null)
                             {

@@ -27,12 +27,12 @@ namespace Talmerex.VisualExpert.VERuleEngine
 
                 // An empty or missing rule set ends the method before any progress is reported or
                 // AST files are touched.
-                List<VERule> rules = VERulesCache.GetRulesByLanguage(VELanguage.PLSQL, setup);
+                List<VERule> rules = VERulesCache.GetRulesByLanguage(VELanguage.Pl_Sql, setup);
                 if (rules == null || rules.Count == 0) return;
 
                 // A null list stops processing, but an empty list still runs the later steps with
                 // zero failures.
-                List<string> rulesFilesInVE_CODE_RULES = VECodeRulesRecorder.GetASTsList(setup, VELanguage.PLSQL);
+                List<string> rulesFilesInVE_CODE_RULES = VECodeRulesRecorder.GetASTsList(setup, VELanguage.Pl_Sql);
                 if (rulesFilesInVE_CODE_RULES == null) return;
 
                 Stopwatch codeRuleProcessingWatch = new Stopwatch();
@@ -68,7 +68,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
                     ruleWatch = Stopwatch.StartNew();
                     // Source text is read once per AST and shared by all rules run against it in
                     // parallel.
-                    string contents = VERuleManager.GetSourceCode(setup, VELanguage.PLSQL, astBuilder.Key);
+                    string contents = VERuleManager.GetSourceCode(setup, VELanguage.Pl_Sql, astBuilder.Key);
 
                     List<SearchMatch> FailResults = new List<SearchMatch>();
                     // Rules for one AST run in parallel, but ASTs are processed one after another.
@@ -150,11 +150,11 @@ namespace Talmerex.VisualExpert.VERuleEngine
                 int syntaxErrors = 0;
                 // Syntax errors go into the same per-source dictionary and are added to the
                 // failure total before the links are created.
-                VESyntaxErrorsRulesManager.ProcessSyntaxErrors(VELanguage.PLSQL, allFrontFailResults, out syntaxErrors);
+                VESyntaxErrorsRulesManager.ProcessSyntaxErrors(VELanguage.Pl_Sql, allFrontFailResults, out syntaxErrors);
                 totalFailResult += syntaxErrors;
 
                 //Remove the ASTs files.
-                VECodeRulesRecorder.RemoveASTs(setup, VELanguage.PLSQL);
+                VECodeRulesRecorder.RemoveASTs(setup, VELanguage.Pl_Sql);
 
                 rulesProcessingWatch.Stop();
 
@@ -215,7 +215,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
                 if (input.IsNullOrEmpty())
                     return involvedItems;
 
-                List<VERule> rules = VERulesCache.GetGlobalRulesByLanguage(VELanguage.PLSQL, setup);
+                List<VERule> rules = VERulesCache.GetGlobalRulesByLanguage(VELanguage.Pl_Sql, setup);
                 if (rules == null || rules.Count == 0) return involvedItems;
 
                 int count = rules.Count;
@@ -253,7 +253,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
                 if (input.IsNullOrEmpty())
                     return involvedItems;
 
-                List<VERule> rules = VERulesCache.GetGlobalRulesSingleProcessingByLanguage(VELanguage.PLSQL, setup);
+                List<VERule> rules = VERulesCache.GetGlobalRulesSingleProcessingByLanguage(VELanguage.Pl_Sql, setup);
                 if (rules == null || rules.Count == 0) return involvedItems;
 
                 int count = rules.Count;

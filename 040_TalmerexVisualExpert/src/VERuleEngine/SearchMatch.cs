@@ -68,7 +68,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         {
         }
 
-        public SearchMatch(string ruleId, int startIndex, int endIndex, int lineNumber, int charPosition, int sourceCodeExtractedId, FindMatch findMatchFrom = FindMatch.None)
+        public SearchMatch(string ruleId, int startIndex, int endIndex, int lineNumber, int charPosition, int sourceCodeExtractedId, FindMatch findMatchFrom = FindMatch.Items)
         {
             this.RuleId = ruleId;
             this.StartIndex = startIndex;
@@ -84,7 +84,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// The chained constructor already sets RuleId and the location; this body adds the
         /// extracted-source id and origin.
         /// </summary>
-        public SearchMatch(string ruleId, VELocationInfo location, int sourceCodeExtractedId, FindMatch findMatchFrom = FindMatch.None)
+        public SearchMatch(string ruleId, VELocationInfo location, int sourceCodeExtractedId, FindMatch findMatchFrom = FindMatch.Items)
             : this(ruleId, location.StartIndex, location.EndIndex, location.LineNumber, location.CharPositionInLine)
         {
             this.RuleId = ruleId;

@@ -35,7 +35,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
 
             // The regex is built once here, so later changes to FindText or IsIgnoreCase do not
             // rebuild it.
-            if (this.MatchType == VEMatchType.RegularExpression)
+            if (this.MatchType == VEMatchType.Regex)
             {
                 this.InitializeRegularExpression();
             }

@@ -9,7 +9,6 @@ using Talmerex.VisualExpert.Common.Tools;
 using Talmerex.VisualExpert.Engine.Tools;
 using Talmerex.VisualExpert.VERuleEngine.Debug;
 using Talmerex.VisualExpert.ParserV2.ParserSerializer;
-using Talmerex.VisualExpert.ParserV3.Grammars;
 using Talmerex.VisualExpert.ParserManagerV2;
 
 namespace Talmerex.VisualExpert.VERuleEngine
@@ -33,14 +32,14 @@ namespace Talmerex.VisualExpert.VERuleEngine
                     return;
                 }
 
-                var rulesList = VERulesCache.GetRulesByLanguage(VELanguage.SQLServer, setup);
+                var rulesList = VERulesCache.GetRulesByLanguage(VELanguage.SqlServer, setup);
 
                 if (rulesList == null || rulesList.Count == 0)
                 {
                     return;
                 }
 
-                var astsList = VECodeRulesRecorder.GetASTsList(setup, VELanguage.SQLServer);
+                var astsList = VECodeRulesRecorder.GetASTsList(setup, VELanguage.SqlServer);
 
                 if (astsList == null)
                 {
@@ -89,7 +88,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
                     var localRuleProcessingTime = new Stopwatch();
                     localRuleProcessingTime = Stopwatch.StartNew();
 
-                    string contents = VERuleManager.GetSourceCode(setup, VELanguage.SQLServer, astBuilderManaged.Key);
+                    string contents = VERuleManager.GetSourceCode(setup, VELanguage.SqlServer, astBuilderManaged.Key);
 
                     // Collected per script and merged into the per-item dictionary only after all
                     // rules for that script have run.
@@ -171,11 +170,11 @@ namespace Talmerex.VisualExpert.VERuleEngine
                 var sqlServerSyntaxErrorsCount = 0;
                 // Syntax errors are added into the same dictionary before links are created, so
                 // both kinds are linked in one pass.
-                VESyntaxErrorsRulesManager.ProcessSyntaxErrors(VELanguage.SQLServer, resultsPerSourceCodeItemId, out sqlServerSyntaxErrorsCount);
+                VESyntaxErrorsRulesManager.ProcessSyntaxErrors(VELanguage.SqlServer, resultsPerSourceCodeItemId, out sqlServerSyntaxErrorsCount);
                 errorsCount += sqlServerSyntaxErrorsCount;
 
                 // The ASTs are removed only after every script has been processed.
-                VECodeRulesRecorder.RemoveASTs(setup, VELanguage.SQLServer);
+                VECodeRulesRecorder.RemoveASTs(setup, VELanguage.SqlServer);
 
                 sqlServerCodeRuleTotalProcessingTime.Stop();
 
@@ -242,7 +241,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
                 {
                     return errors;
                 }
-                var rulesList = VERulesCache.GetGlobalRulesByLanguage(VELanguage.SQLServer, setup);
+                var rulesList = VERulesCache.GetGlobalRulesByLanguage(VELanguage.SqlServer, setup);
 
                 if (rulesList == null || rulesList.Count == 0)
                 {
@@ -286,7 +285,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
                     return errors;
                 }
 
-                var rulesList = VERulesCache.GetGlobalRulesSingleProcessingByLanguage(VELanguage.SQLServer, setup);
+                var rulesList = VERulesCache.GetGlobalRulesSingleProcessingByLanguage(VELanguage.SqlServer, setup);
 
                 if (rulesList == null || rulesList.Count == 0)
                 {

@@ -7,7 +7,6 @@ using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.ParserV2.Model;
 using Talmerex.VisualExpert.VERuleEngine;
 using Talmerex.VisualExpert.ParserManagerV2;
-using Talmerex.VisualExpert.Common.Helper;
 using Talmerex.VisualExpert.ParserV2.ParserSerializer;
 
 namespace Talmerex.VisualExpert.VERuleEngine
@@ -125,7 +124,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         public static Dictionary<int, VEParserItemBase> GetPLSFiles(VEParserItemBase globalApplication)
         {
             Dictionary<int, VEParserItemBase> plsqlFilesItems = new Dictionary<int, VEParserItemBase>();
-            List<VEParserItemBase> plsFiles = globalApplication.Children.Values.Where(c => c.Type == VEItemType.PlSqlFile).ToList();
+            List<VEParserItemBase> plsFiles = globalApplication.Children.Values.Where(c => c.Type == VEItemType.PlsqlFile).ToList();
            
             foreach (VEParserItemBase plssqlItem in plsFiles)
             {

@@ -206,7 +206,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
                 case VELanguage.SqlServer:
                     directoryPath = FileHelper.CreateDirectoryIfNotExists(null, setup.CommonInfo.AnalysisDataCodeRuleASTsDirectory, SqlServer);
                     break;
-                case VELanguage.Oracle:
+                case VELanguage.Pl_Sql:
                     // Oracle trees are kept under the PlSql folder name, not Oracle.
                     directoryPath = FileHelper.CreateDirectoryIfNotExists(null, setup.CommonInfo.AnalysisDataCodeRuleASTsDirectory, PlSql);
                     break;

@@ -4,7 +4,6 @@ using System.IO;
 using System.Linq;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Common.Model.DB;
-using Talmerex.VisualExpert.Model.DB.Enums;
 using Talmerex.VisualExpert.ParserManagerV2;
 using Talmerex.VisualExpert.ParserV2.Model;
 using Talmerex.VisualExpert.ParserV2.ParserSerializer;
@@ -88,7 +87,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
 
       // Ids are turned into object references only after all three sources are merged, so merged
       // links can resolve to merged items.
-      componentData.FromIdToObjects(globalDeclarations, AnalyzeInfo.PowerBuilderInfo.SystemTypes, AnalyzeInfo, true);
+      componentData.FromIdToObjects(globalDeclarations, (Dictionary<string, VEPowerBuilderSystemType>)AnalyzeInfo.PowerBuilderInfo.SystemTypes, AnalyzeInfo, true);
 
       if (componentData.Items != null && componentData.Items.Count > 0)
       {
@@ -116,7 +115,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
       if (inMemoryAnalysisDataContainer != null)
       {
         // The container resolves ids against its own global declarations.
-        inMemoryAnalysisDataContainer.FromIdToObjects(inMemoryAnalysisDataContainer.GlobalDeclarations, analyzeInfo.PowerBuilderInfo.SystemTypes, analyzeInfo);
+        inMemoryAnalysisDataContainer.FromIdToObjects(inMemoryAnalysisDataContainer.GlobalDeclarations, (Dictionary<string, VEPowerBuilderSystemType>)analyzeInfo.PowerBuilderInfo.SystemTypes, analyzeInfo);
       }
       return inMemoryAnalysisDataContainer;
     }

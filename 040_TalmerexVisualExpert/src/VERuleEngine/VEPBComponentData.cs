@@ -1,7 +1,4 @@
 using System.Collections.Generic;
-using Talmerex.VisualExpert.Common.ExtensionMethods;
-using Talmerex.VisualExpert.Common.Helpers;
-using Talmerex.VisualExpert.Common.LanguageProvider;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.ParserV2.Model;
 using Talmerex.VisualExpert.ParserV2.ParserSerializer;

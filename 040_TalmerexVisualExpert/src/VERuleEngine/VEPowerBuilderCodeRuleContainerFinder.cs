@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Collections.Generic;
 using Talmerex.VisualExpert.Common.Model;
-using Talmerex.VisualExpert.ParserV2.Helper;
 using Talmerex.VisualExpert.ParserV2.Model;
 using Talmerex.VisualExpert.ParserV2.ParserSerializer;
 

@@ -42,7 +42,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
             this.DataAttributes = dataAttributes;
             this.GlobalDeclarations = globalDeclarations;
             this.SetupInfo = setupInfo;
-            this.SystemTypes = setupInfo.PowerBuilderInfo.SystemTypes; 
+            this.SystemTypes = (Dictionary<string, VEPowerBuilderSystemType>)setupInfo.PowerBuilderInfo.SystemTypes; 
             this.ComponentList = loadedComponents;
             MaxComponentsLimit = maxComponentsToBeLoaded;
             // Builds the link index once, up front, so lookups by destination later avoid scanning

@@ -8,7 +8,6 @@ using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Common.Code_Rule_Engine;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Common.Tools;
-using Talmerex.VisualExpert.Common.Exceptions;
 using Talmerex.VisualExpert.Engine.Tools;
 
 
@@ -168,7 +167,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
 
         private string _longDescription;
 
-        public VERule(VERuleType category, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Rule, bool isIgnoreCase = true, List<string> regexPatterns = null, int techDebt = 0, int remediationCost = 0)
+        public VERule(VERuleType category, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active, VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null, int techDebt = 0, int remediationCost = 0)
         {
             VERuleID = GetType().Name.ToUpperInvariant();
             Category = category;
@@ -181,7 +180,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
             TechDebt = techDebt;
             RemediationCost = remediationCost;
 
-            if (MatchType == VEMatchType.RegularExpression)
+            if (MatchType == VEMatchType.Regex)
             {
                 InitializeRegularExpression();
             }

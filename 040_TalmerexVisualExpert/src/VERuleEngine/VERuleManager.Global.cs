@@ -44,11 +44,11 @@ namespace Talmerex.VisualExpert.VERuleEngine
                         ProcessTSQLGlobalRules(engine, kvp.Value, setup, allItems);
                         break;
 
-                    case VELanguage.PL_SQL:
+                    case VELanguage.Pl_Sql:
                         ProcessPLSQLGlobalRules(engine, kvp.Value, setup, allItems);
                         break;
 
-                    case VELanguage.POWERBUILDER:
+                    case VELanguage.PowerBuilder:
                         // PowerBuilder is passed no allItems list, so its items are never part of
                         // the final CleanupResults call.
                         ProcessPowerBuilderGlobalRules(engine, kvp.Value, setup);
@@ -146,7 +146,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
                 result.AddRange(result2);
             }
 
-            VERulesCache.Cleanup(VELanguage.PL_SQL);
+            VERulesCache.Cleanup(VELanguage.Pl_Sql);
             VEGlobalCodeRuleHelper.RecordCodeRuleLinks(engine, result, setup);
             allItems.AddRange(nodes);
 
@@ -333,7 +333,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
             // cache is released.
             VEGlobalCodeRuleHelper.RecordLinks(engine, codeRuleFailResultLinks, setup);
 
-            VERulesCache.Cleanup(VELanguage.POWERBUILDER);
+            VERulesCache.Cleanup(VELanguage.PowerBuilder);
 
             stopwatch.Stop();
             var title = "PowerBuilder Global Code Rules Processing Total Time ";

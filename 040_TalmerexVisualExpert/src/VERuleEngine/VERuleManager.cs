@@ -1,4 +1,3 @@
-using ICSharpCode.NRefactory.CSharp;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.ParserV2;
 using Talmerex.VisualExpert.ParserV2.Model;
@@ -50,8 +49,8 @@ namespace Talmerex.VisualExpert.VERuleEngine
             plsqlRulesProcessor.Start(data, setup);
             // Cleanup runs only after the processor has finished, so the cached syntax errors and
             // rules stay available for the whole PL/SQL pass.
-            VESyntaxErrorsRulesManager.CleanupSyntaxErrors(VELanguage.PL_SQL);
-            VERulesCache.Cleanup(VELanguage.PL_SQL);
+            VESyntaxErrorsRulesManager.CleanupSyntaxErrors(VELanguage.Pl_Sql);
+            VERulesCache.Cleanup(VELanguage.Pl_Sql);
         }
 
         /// <summary>
@@ -73,7 +72,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
             {
                 var genSQLRulesProcessor = new GenericSQLRulesProcessor();
                 genSQLRulesProcessor.Start(data);
-                VERulesCache.Cleanup(VELanguage.GENERIC_SQL);
+                VERulesCache.Cleanup(VELanguage.GenericSQL);
             }
             else
             {
@@ -102,8 +101,8 @@ namespace Talmerex.VisualExpert.VERuleEngine
             var rulesInLanguage = new List<VERule>();
             switch (language)
             {
-                case VELanguage.POWERBUILDER:
-                case VELanguage.PL_SQL:
+                case VELanguage.PowerBuilder:
+                case VELanguage.Pl_Sql:
                 // A null setup returns every loaded rule, not only those of the requested
                 // language; only the setup path filters by language.
                 case VELanguage.T_SQL:
@@ -116,7 +115,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
                     break;
                 // Generic SQL and binary sources fall through with an empty list, so callers get
                 // no rules rather than null.
-                case VELanguage.GENERIC_SQL:
+                case VELanguage.GenericSQL:
                     break;
                 case VELanguage.BINARY:
                 default:
@@ -235,29 +234,29 @@ namespace Talmerex.VisualExpert.VERuleEngine
             var searchRules = new List<SearchRule>();
             switch (language)
             {
-                case VELanguage.POWERBUILDER:
+                case VELanguage.PowerBuilder:
                     // Both the "IdFindbyText" and "dataStoreFindByRegex" ids are repeated across
                     // entries, so an id does not identify a single search rule.
                     searchRules.Add(new SearchRule("IdFindbyText", "body_rule", "string dataobject =", VEMatchType.StartWith, true));
                     searchRules.Add(new SearchRule("IdFindbyText", "body_rule", "id", VEMatchType.StartWith, true));
-                    searchRules.Add(new SearchRule("dataStoreFindByRegex", "body_rule", "DataStore\\s+\\w+", VEMatchType.RegularExpression, true));
-                    searchRules.Add(new SearchRule("dataStoreFindByRegex", "body_rule", "windowtype\\s+\\w+", VEMatchType.RegularExpression, true));
-                    searchRules.Add(new SearchRule("dataStoreFindByRegex", "body_rule", "fontpitch\\s+\\w+", VEMatchType.RegularExpression, true));
-                    searchRules.Add(new SearchRule("dataStoreFindByRegex", "body_rule", "fontfamily\\s+\\w+", VEMatchType.RegularExpression, true));
-                    searchRules.Add(new SearchRule("dataStoreFindByRegex", "body_rule", "integer\\s+\\w+", VEMatchType.RegularExpression, true));
-                    searchRules.Add(new SearchRule("dataStoreFindByRegex", "body_rule", "boolean\\s+\\w+", VEMatchType.RegularExpression, true));
-                    searchRules.Add(new SearchRule("dataStoreFindByRegex", "body_rule", "string\\s+\\w+", VEMatchType.RegularExpression, true));
-                    searchRules.Add(new SearchRule("dataStoreFindByRegex", "body_rule", "borderstyle\\s+\\w+", VEMatchType.RegularExpression, true));
+                    searchRules.Add(new SearchRule("dataStoreFindByRegex", "body_rule", "DataStore\\s+\\w+", VEMatchType.Regex, true));
+                    searchRules.Add(new SearchRule("dataStoreFindByRegex", "body_rule", "windowtype\\s+\\w+", VEMatchType.Regex, true));
+                    searchRules.Add(new SearchRule("dataStoreFindByRegex", "body_rule", "fontpitch\\s+\\w+", VEMatchType.Regex, true));
+                    searchRules.Add(new SearchRule("dataStoreFindByRegex", "body_rule", "fontfamily\\s+\\w+", VEMatchType.Regex, true));
+                    searchRules.Add(new SearchRule("dataStoreFindByRegex", "body_rule", "integer\\s+\\w+", VEMatchType.Regex, true));
+                    searchRules.Add(new SearchRule("dataStoreFindByRegex", "body_rule", "boolean\\s+\\w+", VEMatchType.Regex, true));
+                    searchRules.Add(new SearchRule("dataStoreFindByRegex", "body_rule", "string\\s+\\w+", VEMatchType.Regex, true));
+                    searchRules.Add(new SearchRule("dataStoreFindByRegex", "body_rule", "borderstyle\\s+\\w+", VEMatchType.Regex, true));
                     break;
 
                 // T-SQL and any other language get an empty list here.
-                case VELanguage.PL_SQL:
+                case VELanguage.Pl_Sql:
                     searchRules.Add(new SearchRule("IdFindbyText", "statement", "select", VEMatchType.StartWith, true));
                     searchRules.Add(new SearchRule("IdFindbyText", "statement", "for", VEMatchType.StartWith, true));
-                    searchRules.Add(new SearchRule("dataStoreFindByRegex", "statement", "if.+then", VEMatchType.RegularExpression, true));
-                    searchRules.Add(new SearchRule("dataStoreFindByRegex", "statement", "for.+loop", VEMatchType.RegularExpression, true));
-                    searchRules.Add(new SearchRule("dataStoreFindByRegex", "statement", "whileif.+end", VEMatchType.RegularExpression, true));
-                    searchRules.Add(new SearchRule("dataStoreFindByRegex", "statement", "return", VEMatchType.RegularExpression, true));
+                    searchRules.Add(new SearchRule("dataStoreFindByRegex", "statement", "if.+then", VEMatchType.Regex, true));
+                    searchRules.Add(new SearchRule("dataStoreFindByRegex", "statement", "for.+loop", VEMatchType.Regex, true));
+                    searchRules.Add(new SearchRule("dataStoreFindByRegex", "statement", "whileif.+end", VEMatchType.Regex, true));
+                    searchRules.Add(new SearchRule("dataStoreFindByRegex", "statement", "return", VEMatchType.Regex, true));
                     searchRules.Add(new SearchRule("IdFindbyText", "statement", ":=", VEMatchType.StartWith, true));
                     searchRules.Add(new SearchRule("IdFindbyText", "statement", "insert", VEMatchType.StartWith, true));
                     searchRules.Add(new SearchRule("IdFindbyText", "statement", "update", VEMatchType.StartWith, true));

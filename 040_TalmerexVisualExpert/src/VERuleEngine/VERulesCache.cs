@@ -5,7 +5,7 @@ using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.ParserV2.Model;
 using Talmerex.VisualExpert.VERuleEngine;
-using Talmerex.VisualExpert.Engine.Repository;
+
 
 namespace Talmerex.VisualExpert.VERuleEngine
 {

@@ -3,10 +3,8 @@ using System.Collections.Generic;
 using System.Linq;
 
 using Talmerex.VisualExpert.Common;
-using Talmerex.VisualExpert.Common.Extension;
 using Talmerex.VisualExpert.Common.Model;
-using Talmerex.VisualExpert.Common.Model.OracleSetup;
-using Talmerex.VisualExpert.Common.Resources;
+using static Talmerex.VisualExpert.Common.Model.OracleSetup;
 using Talmerex.VisualExpert.ParserV2.Model;
 
 

@@ -37,9 +37,9 @@ namespace Talmerex.VisualExpert.VERuleEngine
             {
                 case VELanguage.PowerBuilder:
                     return VEPBRULE73;
-                case VELanguage.TransactSQL:
+                case VELanguage.SqlServer:
                     return VETSQLRULE80;
-                case VELanguage.PLSQL:
+                case VELanguage.Pl_Sql:
                     return VEPLSQLRULE189;
                 default:
                     break;
@@ -51,7 +51,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         {
             switch (language)
             {
-                case VELanguage.PLSQL:
+                case VELanguage.Pl_Sql:
                     return VEPLSQLRULE196;
                 default:
                     break;

@@ -28,17 +28,17 @@ namespace Talmerex.VisualExpert.VERuleEngine
 
             switch (item.Type)
             {
-                case VEItemType.SQLSERVER_ASSEMBLY: //7027
-                case VEItemType.SQLSERVER_FUNCTION: //7010
+                case VEItemType.TS_Assembly: //7027
+                case VEItemType.TS_Function: //7010
                 case VEItemType.SQLSERVER_INLINE_TABLE_FUNCTION: //7011
                 case VEItemType.SQLSERVER_METHOD: //7020
-                case VEItemType.SQLSERVER_PROCEDURE: //7019
+                case VEItemType.TS_Procedure: //7019
                 case VEItemType.SQLSERVER_QUERY: //7026
                 case VEItemType.SQLSERVER_TABLE_TRIGGER:
-                case VEItemType.SQLSERVER_TRIGGER: //7029
-                case VEItemType.SQLSERVER_VIEW: // 7018
+                case VEItemType.TS_Trigger: //7029
+                case VEItemType.TS_View: // 7018
                 case VEItemType.SQLSERVER_STATEMENT: // 7021
-                case VEItemType.SQLSERVER_TABLE: // 7015
+                case VEItemType.TS_Table: // 7015
                 case VEItemType.SQLSERVER_DATAWINDOW: //7049
                     return true;
                 default:

@@ -3,7 +3,6 @@ using CodeDom = System.CodeDom;
 using System.ComponentModel;
 using System.Reflection.Emit;
 using Talmerex.VisualGuard.Security.Permission;
-using Talmerex.VisualGuard.Security.Scripting.Error;
 using Talmerex.VisualGuard.Security.Scripting.Expressions;
 
 namespace Talmerex.VisualGuard.Security.Action

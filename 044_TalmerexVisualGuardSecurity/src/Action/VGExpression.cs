@@ -13,7 +13,6 @@ using Talmerex.VisualGuard.Security.Scripting.Expressions;
 using Talmerex.VisualGuard.Security.Scripting.Expressions.Tools;
 using Talmerex.VisualGuard.Security.Scripting.Expressions.Reflection.Dynamic;
 using Talmerex.VisualGuard.Security.Common;
-using Talmerex.VisualGuard.Security.Resources;
 
 namespace Talmerex.VisualGuard.Security.Action
 {

@@ -2,7 +2,6 @@ using System;
 using System.Diagnostics.CodeAnalysis;
 using Talmerex.VisualGuard.Security.Permission;
 using System.Reflection;
-using Talmerex.VisualGuard.Security.Scripting.Expressions.Compilation;
 using Talmerex.VisualGuard.Security.Scripting.Expressions.Reflection.Dynamic;
 using System.ComponentModel;
 

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Runtime.Serialization;
 
-using Talmerex.VisualGuard.Security.Resources;
 
 namespace Talmerex.VisualGuard.Security.Action
 {

@@ -10,7 +10,7 @@ using Talmerex.VisualGuard.Security.Permission;
 using System.ComponentModel;
 using Talmerex.VisualGuard.Security.Scripting.Expressions;
 using System.CodeDom.Compiler;
-using Trace = Talmerex.VisualGuard.Security.Common.VGTrace;
+using Trace = Talmerex.VisualGuard.Security.VGTrace;
 using Talmerex.VisualGuard.Security.Common.PlatformPlugIns;
 using System.Globalization;
 

@@ -4,6 +4,8 @@ using System.Security.Principal;
 using System.Collections.Generic;
 using Talmerex.VisualGuard.Security.Common;
 using Talmerex.VisualGuard.Security.Membership;
+using Talmerex.VisualGuard.Security.MFA;
+using Talmerex.VisualGuard.Security;
 
 namespace Talmerex.VisualGuard.Security.Authentication
 {

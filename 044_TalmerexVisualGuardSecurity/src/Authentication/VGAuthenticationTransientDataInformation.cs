@@ -6,6 +6,7 @@ using Talmerex.VisualGuard.Security.MFA.Enrollment;
 using Talmerex.VisualGuard.Security.Common;
 using Talmerex.VisualGuard.Security.Membership;
 using Talmerex.VisualGuard.Security.VGDistributedTransientData;
+using Talmerex.VisualGuard.Security.MFA;
 
 namespace Talmerex.VisualGuard.Security.Authentication
 {

@@ -61,7 +61,7 @@ namespace Talmerex.VisualGuard.Security.Authentication
             }
             catch (Exception ex)
             {
-                Security.Common.VGTrace.TraceException(ex);
+                Security.VGTrace.TraceException(ex);
             }
 
 

@@ -1,6 +1,7 @@
 using System;
 using System.Drawing.Drawing2D;
 using Talmerex.VisualGuard.Security.Repository;
+using Talmerex.MelviBex.Security.Common;
 
 namespace Talmerex.VisualGuard.Security.Common
 {
@@ -8,7 +9,7 @@ namespace Talmerex.VisualGuard.Security.Common
 	/// Define <see cref="VGInformationManager{T}"/> class.
 	/// </summary>
 	/// <typeparam name="T">Type of the Information</typeparam>
-	internal abstract class VGInformationManager<T> : VGIInformationManager, IDisposable
+	internal abstract partial class VGInformationManager<T> : VGIInformationManager, IDisposable
 	{
 		/// <summary>
 		/// Check if an identifier already exists in database.

@@ -2,13 +2,11 @@ using System;
 using System.ComponentModel;
 using System.Runtime.Serialization;
 using Talmerex.VisualGuard.Security.Authentication;
-using Talmerex.VisualGuard.Security.Authorization;
 using Talmerex.VisualGuard.Security.Common;
-using Talmerex.VisualGuard.Security.Repository.Information;
 using Talmerex.VisualGuard.Security.WorkFlow;
-using Talmerex.VisualGuard.Security.Cascading;
 using Talmerex.VisualGuard.Security.Repository;
 using Talmerex.VisualGuard.Security.Repository.License;
+using Talmerex.VisualGuard.Security;
 
 namespace Talmerex.VisualGuard.Security.Common
 {
@@ -56,7 +54,13 @@ namespace Talmerex.VisualGuard.Security.Common
 		/// <summary>
 		/// The user last modification dates.
 		/// </summary>
-		LastModificationDate
+		LastModificationDate,
+		/// <summary>Display name (directories).</summary>
+		Name,
+		DisplayName,
+		/// <summary>Logon name (directories).</summary>
+		LoginName,
+		Company
 	}
 
 	/// <summary>

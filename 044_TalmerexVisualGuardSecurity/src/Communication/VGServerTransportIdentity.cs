@@ -1,3 +1,5 @@
+using Talmerex.VisualGuard.Security;
+using Talmerex.VisualGuard.Security.Common;
 namespace Talmerex.VisualGuard.Security.Communication
 {
     using System;

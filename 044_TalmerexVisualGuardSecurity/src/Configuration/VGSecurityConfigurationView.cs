@@ -3,6 +3,7 @@ using System.Configuration;
 using Talmerex.VisualGuard.Security.EntLib.Configuration;
 
 using Talmerex.VisualGuard.Security.Repository.Configuration;
+using Talmerex.VisualGuard.Security;
 
 namespace Talmerex.VisualGuard.Security.Configuration
 {

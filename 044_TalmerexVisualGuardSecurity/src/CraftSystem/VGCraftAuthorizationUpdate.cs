@@ -7,8 +7,8 @@ using System.Runtime.Serialization;
 using Talmerex.VisualGuard.Security.Token;
 using Talmerex.VisualGuard.Security.Role;
 using Newtonsoft.Json;
-using Talmerex.VisualGuard.Security.Common.Json;
 using Talmerex.VisualGuard.Security.Common;
+using Talmerex.VisualGuard.Security;
 
 namespace Talmerex.VisualGuard.Security.CraftSystem
 {

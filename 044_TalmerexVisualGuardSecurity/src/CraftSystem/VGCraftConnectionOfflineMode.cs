@@ -10,7 +10,6 @@ using Talmerex.VisualGuard.Security.Token;
 using Talmerex.VisualGuard.Security.Logging;
 using Talmerex.VisualGuard.Security.UserProfile;
 using Talmerex.VisualGuard.Security.Group;
-using Talmerex.VisualGuard.Security.Private.Helper;
 using Talmerex.VisualGuard.Security.Folder;
 using Talmerex.VisualGuard.Security.Domain;
 using Talmerex.VisualGuard.Security.Repository;
@@ -22,12 +21,11 @@ using Talmerex.VisualGuard.Security.Database;
 using Talmerex.VisualGuard.Security.UserInterface;
 using Talmerex.VisualGuard.Security.WebPortal;
 using Talmerex.VisualGuard.Security.ADFS;
-using Talmerex.VisualGuard.Security.Logging.FileSystem;
 using Talmerex.VisualGuard.Security.CraftSystem.Action;
 using Talmerex.VisualGuard.Security.Domain.ActiveDirectory;
 using Talmerex.VisualGuard.Security.CraftSystem.Common;
 using Talmerex.VisualGuard.Security.CraftSystem.Cache;
-using Talmerex.VisualGuard.Security.Http;
+using Talmerex.VisualGuard.Security;
 
 namespace Talmerex.VisualGuard.Security.CraftSystem
 {

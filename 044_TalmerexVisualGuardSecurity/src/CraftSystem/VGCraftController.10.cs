@@ -3,20 +3,15 @@ using System.Collections.Generic;
 using System.Diagnostics;
 
 using Talmerex.VisualGuard.Security.Authentication;
-using Talmerex.VisualGuard.Security.Authentication.Forms;
 using Talmerex.VisualGuard.Security.Common;
-using Talmerex.VisualGuard.Security.CraftSystem.Authentication;
 using Talmerex.VisualGuard.Security.CraftSystem.Controller;
-using Talmerex.VisualGuard.Security.CraftSystem.EventLogs;
 using Talmerex.VisualGuard.Security.CraftSystem.Options;
 using Talmerex.VisualGuard.Security.CraftSystem.Security;
-using Talmerex.VisualGuard.Security.CraftSystem.UserProfile;
 using Talmerex.VisualGuard.Security.Group;
 using Talmerex.VisualGuard.Security.IdentityModule;
 using Talmerex.VisualGuard.Security.IdentityModule.IdentityInformationOptions;
 using Talmerex.VisualGuard.Security.Repository;
 using Talmerex.VisualGuard.Security.Repository.Principal;
-using Talmerex.VisualGuard.Security.Repository.Role;
 using Talmerex.VisualGuard.Security.Role;
 using Talmerex.VisualGuard.Security.UserProfile;
 

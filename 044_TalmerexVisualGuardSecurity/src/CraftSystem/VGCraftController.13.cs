@@ -3,14 +3,10 @@ namespace Talmerex.VisualGuard.Security.CraftSystem
     using System;
     using Talmerex.VisualGuard.Security;
     using Talmerex.VisualGuard.Security.Logging;
-    using Talmerex.VisualGuard.Security.Logging.Configuration;
     using Talmerex.VisualGuard.Security.Repository;
     using Talmerex.VisualGuard.Security.Repository.Configuration;
-    using Talmerex.VisualGuard.Security.Repository.Internal;
     using Talmerex.VisualGuard.Security.CraftSystem.Security;
     using Talmerex.VisualGuard.Security.CraftSystem.Controller;
-    using Talmerex.VisualGuard.Security.Cryptography.Configuration;
-    using Talmerex.VisualGuard.Security.Cryptography;
     using Talmerex.VisualGuard.Security.Common;
     using Talmerex.VisualGuard.Security.CraftSystem.Cache;
     using Talmerex.VisualGuard.Security.CraftSystem.Cache.SubCache;

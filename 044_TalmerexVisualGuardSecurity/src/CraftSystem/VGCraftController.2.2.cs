@@ -1,39 +1,19 @@
 using System;
 using Talmerex.VisualGuard.Security.Common;
 using Talmerex.VisualGuard.Security.Repository;
-using Talmerex.VisualGuard.Security.SqlRepository;
 using Talmerex.VisualGuard.Security.Role;
 using Talmerex.VisualGuard.Security.Logging;
-using Talmerex.VisualGuard.Security.Persistent;
 using Talmerex.VisualGuard.Security.Folder;
 using Talmerex.VisualGuard.Security.Permission;
-using Talmerex.VisualGuard.Security.Resource;
-using Talmerex.VisualGuard.Security.Container;
 using Talmerex.VisualGuard.Security.CraftSystem.Controller;
 using Talmerex.VisualGuard.Security.App;
-using Talmerex.VisualGuard.Security.Backup;
-using Talmerex.VisualGuard.Security.Query;
-using Talmerex.VisualGuard.Security.PermissionSet;
-using Talmerex.VisualGuard.Security.Security;
 using Talmerex.VisualGuard.Security.User;
-using Talmerex.VisualGuard.Security.SecurityContext;
-using Talmerex.VisualGuard.Security.Backup.Folder;
-using Talmerex.VisualGuard.Security.Backup.UserInterface;
-using Talmerex.VisualGuard.Security.Backup.Application.Permission;
-using Talmerex.VisualGuard.Security.Backup.Application;
-using Talmerex.VisualGuard.Security.Backup.Application.Role;
-using Talmerex.VisualGuard.Security.Backup.Application.PermissionEntry;
-using Talmerex.VisualGuard.Security.Backup.Container;
-using Talmerex.VisualGuard.Security.Backup.Identification;
-using Talmerex.VisualGuard.Security.Backup.Backup;
 using System.IO.Compression;
-using Talmerex.VisualGuard.Security.Identification;
-using Talmerex.VisualGuard.Security.Query.Connection;
 using Talmerex.VisualGuard.Security.Configuration;
 using Talmerex.VisualGuard.Security.Authentication;
-using Talmerex.VisualGuard.Security.Authentication.Encryption;
 using Talmerex.VisualGuard.Security.CraftSystem.Security;
 using Newtonsoft.Json;
+using VGPermission = Talmerex.VisualGuard.Security.Membership.VGPermission;
 
 namespace Talmerex.VisualGuard.Security.CraftSystem
 {

@@ -18,7 +18,6 @@ namespace Talmerex.VisualGuard.Security.CraftSystem
     using Talmerex.VisualGuard.Security.IdentityModule.VGModule.WorkflowIdentity;
     using Talmerex.VisualGuard.Security.Logging;
     using Talmerex.VisualGuard.Security.Repository;
-    using Talmerex.VisualGuard.Security.Resources;
     using Talmerex.VisualGuard.Security.Role;
     using Talmerex.VisualGuard.Security.Token;
     using Talmerex.VisualGuard.Security.UserProfile;

@@ -4,7 +4,6 @@ using Talmerex.VisualGuard.Security.Group;
 using Talmerex.VisualGuard.Security.Role;
 using Talmerex.VisualGuard.Security.Common;
 using Talmerex.VisualGuard.Security.Repository;
-using Talmerex.VisualGuard.Security.Application;
 using System.Diagnostics;
 using Talmerex.VisualGuard.Security.CommonProfileAttribute;
 

@@ -6,28 +6,21 @@ using Talmerex.VisualGuard.Security.CraftSystem.Action;
 using Talmerex.VisualGuard.Security.CraftSystem.Controller;
 using Talmerex.VisualGuard.Security.CraftSystem.Options;
 using Talmerex.VisualGuard.Security.CraftSystem.Security;
-using Talmerex.VisualGuard.Security.EnvironmentSecurity.Helper;
 using Talmerex.VisualGuard.Security.IdentityServer;
 using Talmerex.VisualGuard.Security.License;
 using Talmerex.VisualGuard.Security.Logging;
 using Talmerex.VisualGuard.Security.Membership;
-using Talmerex.VisualGuard.Security.MFA.Location;
 using Talmerex.VisualGuard.Security.MFA.Policy;
-using Talmerex.VisualGuard.Security.Org;
 using Talmerex.VisualGuard.Security.Permission;
 using Talmerex.VisualGuard.Security.Repository;
 using Talmerex.VisualGuard.Security.Role;
-using Talmerex.VisualGuard.Security.Service;
-using Talmerex.VisualGuard.Security.Service.Account;
-using Talmerex.VisualGuard.Security.Service.Client;
-using Talmerex.VisualGuard.Security.Session;
-using Talmerex.VisualGuard.Security.Setting;
 using Talmerex.VisualGuard.Security.User;
 using System;
 using System.Text;
 using System.Collections.Generic;
 using System.Linq;
 using System.Security.Cryptography.X509Certificates;
+using VGPermissionSet = Talmerex.VisualGuard.Security.Permission.VGPermissionSet;
 
 namespace Talmerex.VisualGuard.Security.CraftSystem
 {

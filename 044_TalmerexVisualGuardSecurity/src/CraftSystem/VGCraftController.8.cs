@@ -11,7 +11,6 @@ using Talmerex.VisualGuard.Security.Repository;
 using Talmerex.VisualGuard.Security.CraftSystem.Controller;
 using Talmerex.VisualGuard.Security.UserProfile;
 using Talmerex.VisualGuard.Security.Role;
-using Talmerex.VisualGuard.Security.Principal;
 using Talmerex.VisualGuard.Security.IdentityModule;
 using Talmerex.VisualGuard.Security.IdentityModule.ModuleOptions;
 using Talmerex.VisualGuard.Security.CraftSystem.Security;

@@ -19,18 +19,12 @@ using System.Reflection;
 using System.Reflection.Emit;
 using System.Security.Principal;
 using System.Text;
-using Talmerex.VisualGuard.Security.UserManagement;
 using Talmerex.VisualGuard.Security.CommonProfileAttribute;
-using Talmerex.VisualGuard.Security.AuditingModule;
 using Talmerex.VisualGuard.Security.IdentityModule.ModuleOptions;
-using Talmerex.VisualGuard.Security.Profile;
 using Talmerex.VisualGuard.Security.AuthenticationModule;
 using Talmerex.VisualGuard.Security.Authentication;
 using System.Linq;
-using Talmerex.VisualGuard.Security.IMDOptions;
-using Talmerex.VisualGuard.Security.DelegationModule;
 using Talmerex.VisualGuard.Security.MFA;
-using Talmerex.VisualGuard.Security.IMD;
 using Talmerex.VisualGuard.Security.IdentityModule.IdentityInformationOptions;
 using Talmerex.VisualGuard.Security.IdentityModule.VGModule.MFAIdentity;
 using Talmerex.VisualGuard.Security.IdentityModule.VGModule.WorkflowIdentity;
@@ -38,6 +32,8 @@ using Talmerex.VisualGuard.Security.IdentityModule.VGModule.IdentityServerIdenti
 using Talmerex.VisualGuard.Security.IdentityModule.Profile;
 using Talmerex.VisualGuard.Security.Role;
 using Talmerex.VisualGuard.Security.Token;
+using Talmerex.VisualGuard.Security.CraftSystem.controller;
+using Talmerex.VisualGuard.Security;
 
 namespace Talmerex.VisualGuard.Security.CraftSystem {
 	internal sealed partial class VGCraftController : VGICraftConnection, VGICraftGetController {
@@ -51,8 +47,6 @@ namespace Talmerex.VisualGuard.Security.CraftSystem {
 		private VGIRepositoryConnection GetNewConnection() {
 			return this._connection.Clone(this.Runtime);
 		}
-
-		internal VGIRepositoryInformation							Repository { get; }
 
 		private VGCraftActiveDirectoryHelper						_activeDirectoryHelper					= null;
 
@@ -191,7 +185,7 @@ namespace Talmerex.VisualGuard.Security.CraftSystem {
 					// the storage is usable, so the repository data is read from it below. The
 					// listed statuses mean the storage is missing, empty, failed or of another
 					// version, and the default data is used instead.
-					if ((storageStatus != VGConnectionStorageStatus.ConnectionFailed) && (storageStatus != VGConnectionStorageStatus.NotFound) && (storageStatus != VGConnectionStorageStatus.NotExist) && (storageStatus != VGConnectionStorageStatus.Empty) && (storageStatus != VGConnectionStorageStatus.VersionMismatch)) { }
+					if ((storageStatus != VGConnectionStorageStatus.ConnectionFailed) && (storageStatus != VGConnectionStorageStatus.NeedDatabase) && (storageStatus != VGConnectionStorageStatus.NeedDatabase) && (storageStatus != VGConnectionStorageStatus.NeedSchema) && (storageStatus != VGConnectionStorageStatus.SchemaFailed)) { }
 					else {
 						restD = VGRepositoryDataInformation.Default;
 						VGTrace.WriteWarning("RepositoryDataInformation object set to 'VGRepositoryDataInformation.Default' for the case - when new storage is created.", ClassName, "Initialize");

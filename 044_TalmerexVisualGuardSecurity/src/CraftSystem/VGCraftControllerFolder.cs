@@ -16,6 +16,7 @@ using Talmerex.VisualGuard.Security.CraftSystem.Controller;
 using Talmerex.VisualGuard.Security.CraftSystem.Security;
 using Talmerex.VisualGuard.Security.CraftSystem.Options;
 using Talmerex.VisualGuard.Security.CraftSystem.Action;
+using Talmerex.VisualGuard.Security.UserProfile;
 
 namespace Talmerex.VisualGuard.Security.CraftSystem
 {
@@ -643,13 +644,13 @@ namespace Talmerex.VisualGuard.Security.CraftSystem
 		                ciLog.AppendLine(String.Format("Role Description Modified: New Value: '{0}' ", newRole.Description));
 		            }
 
-		            foreach (VGProfileValue.VGCommonProfileValue newProfileValue in newRole.ProfileValueCollection)
+		            foreach (Talmerex.VisualGuard.Security.CommonProfileAttribute.VGProfileValue.VGCommonProfileValue newProfileValue in newRole.ProfileValueCollection)
 		            {
 		                newProfileValue.LastModification = now;
 
 		                if (oldRole.ProfileValueCollection.Contains(newProfileValue.ProfileAttributeId))
 		                {
-		                    VGProfileValue.VGCommonProfileValue oldProfileValue =
+		                    Talmerex.VisualGuard.Security.CommonProfileAttribute.VGProfileValue.VGCommonProfileValue oldProfileValue =
 		                        oldRole.ProfileValueCollection[newProfileValue.ProfileAttributeId];
 
 

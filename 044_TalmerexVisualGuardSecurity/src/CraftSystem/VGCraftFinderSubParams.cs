@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Security.Principal;
-using Talmerex.VisualGuard.Properties;
 using Talmerex.VisualGuard.Security.Common;
 using Talmerex.VisualGuard.Security.Deployment;
 using Talmerex.VisualGuard.Security.Deployment.Common;
@@ -270,7 +269,7 @@ namespace Talmerex.VisualGuard.Security.CraftSystem
         /// <summary>
         /// Gets a list of eventIds defined by VGEventObject. All the entries logged will have an EventId from this list. 
         /// </summary>
-        public static VGCraftFinderSubParams GetVGEventIds(List<Talmerex.VisualGuard.Security.Membership.VGEventId> lstEventId)
+        public static VGCraftFinderSubParams GetVGEventIds(List<Talmerex.VisualGuard.Security.VGEventId> lstEventId)
         {
             return new VGCraftFinderSubParams { ParamType = VGCraftFinderParamType.VGEventIds, Value = lstEventId };
         }
@@ -959,7 +958,7 @@ namespace Talmerex.VisualGuard.Security.CraftSystem
         /// Gets the eventId where VGEventLogEntry.EventId can be mapped to an event defined in VGEventId structure.
         /// <para>identifier that qualifies a message description. Together with the event log source and an impersonation level, the category identifies a string resource within a message resource file that is used to build a human-readable message to be displayed in an event viewer.</para>Default is zero.
         /// </summary>
-        public static VGCraftFinderSubParams GetVGEventId(Talmerex.VisualGuard.Security.Membership.VGEventId eventId)
+        public static VGCraftFinderSubParams GetVGEventId(Talmerex.VisualGuard.Security.VGEventId eventId)
         {
             // Holds a VGEventId under the VGEventId tag. GetEventId takes a plain int under a
             // different tag.

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 
 using Newtonsoft.Json;
 
-using Talmerex.VisualGuard.Security.Common.Json;
 using Talmerex.VisualGuard.Security.Common.Serializer;
 
 namespace Talmerex.VisualGuard.Security.CraftSystem

@@ -7,6 +7,7 @@ using Talmerex.VisualGuard.Security.Database;
 using Talmerex.VisualGuard.Security.Repository;
 using Talmerex.VisualGuard.Security.Token;
 using System;
+using Talmerex.VisualGuard.Security;
 
 namespace Talmerex.VisualGuard.Security.CraftSystem
 {

@@ -29,13 +29,14 @@ using Talmerex.VisualGuard.Security.UserProfile;
 using Talmerex.VisualGuard.Security.VGDistributedTransientData;
 using Talmerex.VisualGuard.Security.WebPortal;
 using Talmerex.VisualGuard.Security.WorkFlow;
+using Talmerex.VisualGuard.Security;
 
 namespace Talmerex.VisualGuard.Security.CraftSystem
 {
     /// <summary>
     /// Base class for react database repository connection
     /// </summary>
-    public abstract class VGRepositoryConnectionBase : VGIRepositoryConnection
+    public abstract partial class VGRepositoryConnectionBase : VGIRepositoryConnection
     {
         /// <summary>
         /// The Entities manager.

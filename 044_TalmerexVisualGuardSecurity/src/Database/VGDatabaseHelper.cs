@@ -9,6 +9,7 @@ using System.Security;
 using System.Security.Permissions;
 using System.Text;
 using Talmerex.VisualGuard.Security.Common;
+using Talmerex.VisualGuard.Security.Data;
 
 namespace Talmerex.VisualGuard.Security.Database
 {

@@ -7,6 +7,7 @@ using Talmerex.VisualGuard.Security.Database;
 using Talmerex.VisualGuard.Security.Deployment.Storage;
 using Talmerex.VisualGuard.Security.Logging;
 using System.Configuration;
+using Talmerex.VisualGuard.Security;
 
 namespace Talmerex.VisualGuard.Security.Deployment
 {
@@ -165,7 +166,7 @@ namespace Talmerex.VisualGuard.Security.Deployment
 
 			// An unused or partially created database cannot take an import; it has to be created
 			// or upgraded first.
-			if (databaseExistenceStatus == VGDatabaseExistenceStatus.Unused || databaseExistenceStatus == VGDatabaseExistenceStatus.DatabasePartiallyCreated)
+			if (databaseExistenceStatus == VGDatabaseExistenceStatus.DatabaseCreatedWithoutData || databaseExistenceStatus == VGDatabaseExistenceStatus.DatabasePartiallyCreated)
 			{
 				throw VGTrace.TraceException(new InvalidOperationException("NeedCreateOrUpdateDatabase"));
 			}

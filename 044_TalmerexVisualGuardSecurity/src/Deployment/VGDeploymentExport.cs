@@ -1,6 +1,7 @@
 using Talmerex.VisualGuard.Security.Common;
 using Talmerex.VisualGuard.Security.CraftSystem;
 using Talmerex.VisualGuard.Security.Repository;
+using Talmerex.VisualGuard.Security;
 
 namespace Talmerex.VisualGuard.Security.Deployment
 {

@@ -2,6 +2,7 @@ using Talmerex.VisualGuard.Security.Repository;
 using Talmerex.VisualGuard.Security.Deployment.Storage;
 using Talmerex.VisualGuard.Security.CraftSystem;
 using Talmerex.VisualGuard.Security.Common;
+using Talmerex.VisualGuard.Security;
 
 namespace Talmerex.VisualGuard.Security.Deployment
 {

@@ -4,6 +4,7 @@ using System.IO;
 using Talmerex.VisualGuard.Security.Common;
 using Talmerex.VisualGuard.Security.CraftSystem;
 using VGIProgressReporter = Talmerex.VisualGuard.Security.Common.VGIProgressReporter;
+using Talmerex.VisualGuard.Security;
 
 // ReSharper disable once CheckNamespace
 namespace Talmerex.VisualGuard.Security.Deployment

@@ -1,5 +1,4 @@
 using Talmerex.VisualGuard.Security.Domain;
-using Talmerex.VisualGuard.Security.Domain.Profiles;
 
 namespace Talmerex.VisualGuard.Security.Documentation
 {

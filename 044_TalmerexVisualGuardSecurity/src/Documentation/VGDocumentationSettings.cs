@@ -1,7 +1,5 @@
 using System.IO.IsolatedStorage;
 using Talmerex.VisualGuard.Security.Domain;
-using Talmerex.VisualGuard.Security.Domain.Documentation;
-using Talmerex.VisualGuard.Security.Domain.Profiles;
 
 namespace Talmerex.VisualGuard.Security.Documentation
 {

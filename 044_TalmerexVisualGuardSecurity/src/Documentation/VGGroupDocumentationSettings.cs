@@ -1,4 +1,3 @@
-using Talmerex.VisualGuard.Security.Domain.Profiles;
 using Talmerex.VisualGuard.Security.Domain;
 
 namespace Talmerex.VisualGuard.Security.Documentation

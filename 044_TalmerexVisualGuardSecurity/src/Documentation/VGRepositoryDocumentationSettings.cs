@@ -1,5 +1,3 @@
-using Talmerex.VisualGuard.Security.Domain.Documentation;
-using Talmerex.VisualGuard.Security.Domain.Profiles;
 
 namespace Talmerex.VisualGuard.Security.Documentation
 {

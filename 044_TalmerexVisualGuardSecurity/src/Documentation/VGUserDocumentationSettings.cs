@@ -1,5 +1,4 @@
 using System.IO.IsolatedStorage;
-using Talmerex.VisualGuard.Security.Domain.Profiles;
 using Talmerex.VisualGuard.Security.Domain;
 
 namespace Talmerex.VisualGuard.Security.Documentation

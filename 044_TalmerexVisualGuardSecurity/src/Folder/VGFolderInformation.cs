@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.Serialization;
 using Talmerex.VisualGuard.Security.Common;
-using Talmerex.VisualGuard.Security.Tool;
 using System.ComponentModel;
 
 namespace Talmerex.VisualGuard.Security.Folder

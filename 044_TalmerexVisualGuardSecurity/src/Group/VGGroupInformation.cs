@@ -10,13 +10,7 @@ using System.Runtime.Serialization;
 
 using Talmerex.VisualGuard.Security;
 using Talmerex.VisualGuard.Security.Common;
-using Talmerex.VisualGuard.Security.Supervision;
-using Talmerex.VisualGuard.Security.Wrapper;
-using Talmerex.VisualGuard.Security.Rights;
 using Talmerex.VisualGuard.Security.Role;
-using Talmerex.VisualGuard.Security.Profile;
-using Talmerex.VisualGuard.Security.Mapping;
-using Talmerex.VisualGuard.Security.ProcessHistory;
 using Talmerex.VisualGuard.Security.CommonProfileAttribute.VGProfileValue;
 
 namespace Talmerex.VisualGuard.Security.Group

@@ -8,6 +8,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Security.Principal;
+using Talmerex.VisualGuard.Security;
 
 namespace Talmerex.VisualGuard.Security.IdentityModule
 {

@@ -1842,7 +1842,7 @@ namespace Talmerex.VisualGuard.Security.IdentityModule
             VGCraftCacheGenericEntity<VGModuleBase> vgModules = Controller.Cache.Module;
             List<VGModuleBase> modules = vgModules.ToList();
 
-            modules.RemoveAll(delegate(VGModuleBase module) { return module.ModuleType != VGModuleType.IdentityModule; });
+            modules.RemoveAll(delegate(VGModuleBase module) { return module.ModuleType != VGModuleType.Identity; });
 
             Dictionary<string, VGIIdentityModule> dicModules = new Dictionary<string, VGIIdentityModule>();
 

@@ -7,6 +7,7 @@ using Talmerex.VisualGuard.Security.Common.Crypto;
 using Talmerex.VisualGuard.Security.Common.Serializer;
 using Talmerex.VisualGuard.Security.Common;
 using Talmerex.VisualGuard.Security.CraftSystem.Security;
+using Talmerex.VisualGuard.Security;
 
 namespace Talmerex.VisualGuard.Security.IdentityServer
 {

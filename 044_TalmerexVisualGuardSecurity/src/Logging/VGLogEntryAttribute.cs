@@ -6,6 +6,7 @@ using Talmerex.VisualGuard.Security.CommonProfileAttribute;
 using Talmerex.VisualGuard.Security.Common;
 using Talmerex.VisualGuard.Security.UserProfile;
 using VGprofileDataType = Talmerex.VisualGuard.Security.UserProfile.VGProfileDataType;
+using Talmerex.VisualGuard.Security;
 
 namespace Talmerex.VisualGuard.Security.Logging
 {

@@ -162,7 +162,7 @@ namespace Talmerex.VisualGuard.Security.Logging
                 {
                     // A bad format string is traced and the text is returned with its brace
                     // placeholders still in place, instead of throwing.
-                    Common.VGTrace.TraceException(new FormatException(SR.LogFormatException(exception.Message), exception));
+                    VGTrace.TraceException(new FormatException(SR.LogFormatException(exception.Message), exception));
                 }                
             }
             return textToParse;

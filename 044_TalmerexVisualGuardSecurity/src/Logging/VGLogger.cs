@@ -1,5 +1,6 @@
 using System;
 using Talmerex.VisualGuard.Security.Common;
+using Talmerex.VisualGuard.Security;
 
 namespace Talmerex.VisualGuard.Security.Logging
 {

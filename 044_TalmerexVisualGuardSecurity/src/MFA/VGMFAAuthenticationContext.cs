@@ -9,6 +9,7 @@ using Talmerex.VisualGuard.Security.IdentityModule.VGModule.MFAIdentity;
 using Talmerex.VisualGuard.Security.MFA.Policy;
 using Talmerex.VisualGuard.Security.Repository.License;
 using Talmerex.VisualGuard.Security.Role;
+using Talmerex.VisualGuard.Security;
 
 namespace Talmerex.VisualGuard.Security.MFA
 {

@@ -11,6 +11,7 @@ using Talmerex.VisualGuard.Security.Repository.License;
 using Talmerex.VisualGuard.Security.Role;
 using System.Collections.Generic;
 using System.Diagnostics;
+using Talmerex.VisualGuard.Security;
 
 namespace Talmerex.VisualGuard.Security.MFA
 {

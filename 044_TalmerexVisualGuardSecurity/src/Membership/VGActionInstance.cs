@@ -2,6 +2,7 @@ using Talmerex.VisualGuard.Security.Common;
 using Talmerex.VisualGuard.Security.Permission;
 using System;
 using System.Collections.Generic;
+using Talmerex.VisualGuard.Security;
 
 namespace Talmerex.VisualGuard.Security.Membership
 {

@@ -1,9 +1,9 @@
 using Talmerex.VisualGuard.Security.ADFS;
 using Talmerex.VisualGuard.Security.Common;
-using Talmerex.VisualGuard.Security.Principal;
 using System;
 using System.Collections.Generic;
 using System.Security.Cryptography.X509Certificates;
+using Talmerex.VisualGuard.Security;
 
 namespace Talmerex.VisualGuard.Security.Membership
 {

@@ -1,11 +1,10 @@
 using Talmerex.VisualGuard.Security.App;
-using Talmerex.VisualGuard.Security.Audit;
 using Talmerex.VisualGuard.Security.Common;
 using Talmerex.VisualGuard.Security.CraftSystem.Security;
-using Talmerex.VisualGuard.Security.Plateform;
 using Talmerex.VisualGuard.Security.Repository.License;
 using System;
 using System.Diagnostics.CodeAnalysis;
+using Talmerex.VisualGuard.Security;
 
 namespace Talmerex.VisualGuard.Security.Membership
 {

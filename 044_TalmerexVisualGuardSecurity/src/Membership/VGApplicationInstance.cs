@@ -5,6 +5,7 @@ using Talmerex.VisualGuard.Security.CraftSystem.Action;
 using Talmerex.VisualGuard.Security.Scripting;
 using System;
 using System.Collections.Generic;
+using Talmerex.VisualGuard.Security;
 namespace Talmerex.VisualGuard.Security.Membership
 {
     /// <summary>

@@ -4,6 +4,7 @@ using Talmerex.VisualGuard.Security.Common;
 using Talmerex.VisualGuard.Security.Membership;
 using Talmerex.VisualGuard.Security.Role;
 using Talmerex.VisualGuard.Security.Permission;
+using Talmerex.VisualGuard.Security;
 namespace Talmerex.VisualGuard.Security.Membership
 {
 	[Serializable]

@@ -6,6 +6,7 @@ using Talmerex.VisualGuard.Security.CraftSystem.Action;
 using System.Linq;
 using Newtonsoft.Json;
 using Talmerex.VisualGuard.Security.IdentityServer;
+using Talmerex.VisualGuard.Security;
 
 namespace Talmerex.VisualGuard.Security.Membership
 {

@@ -1,6 +1,7 @@
 using System;
 using Talmerex.VisualGuard.Security.CommonProfileAttribute;
 using Newtonsoft.Json;
+using Talmerex.VisualGuard.Security;
 
 namespace Talmerex.VisualGuard.Security.Membership
 {

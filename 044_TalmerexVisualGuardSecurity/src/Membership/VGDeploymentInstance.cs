@@ -4,7 +4,7 @@ using Talmerex.VisualGuard.Security.Common;
 using Talmerex.VisualGuard.Security.Deployment;
 using Talmerex.VisualGuard.Security.Deployment.Actions;
 using Talmerex.VisualGuard.Security.Deployment.Common;
-using Talmerex.VisualGuard.Security.Exceptions;
+using Talmerex.VisualGuard.Security;
 
 namespace Talmerex.VisualGuard.Security.Membership {
     /// <summary>

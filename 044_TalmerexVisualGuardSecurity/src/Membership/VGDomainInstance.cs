@@ -5,6 +5,7 @@ using Talmerex.VisualGuard.Security.Common;
 using Talmerex.VisualGuard.Security.Domain;
 using Talmerex.VisualGuard.Security.Domain.Entra;
 using Talmerex.VisualGuard.Security.Domain.ActiveDirectory;
+using Talmerex.VisualGuard.Security;
 
 namespace Talmerex.VisualGuard.Security.Membership
 {

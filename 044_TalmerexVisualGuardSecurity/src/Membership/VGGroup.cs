@@ -2,23 +2,14 @@ using System;
 using System.Collections.Generic;
 using Talmerex.VisualGuard.Security.Configuration;
 using Talmerex.VisualGuard.Security.Group;
-using Talmerex.VisualGuard.Security.Authorization.FileProvider;
 using Talmerex.VisualGuard.Security.Common;
-using Talmerex.VisualGuard.Security.Configuration.FileProvider;
-using Talmerex.VisualGuard.Security.AuthenticateAttribute.FormsProvider;
-using Talmerex.VisualGuard.Security.AuthenticateAttribute;
 using System.Diagnostics;
 using Talmerex.VisualGuard.Security.Permission;
 using Talmerex.VisualGuard.Security.User;
 using Talmerex.VisualGuard.Security.CommonProfileAttribute.VGProfileValue;
 using Talmerex.VisualGuard.Security.Role;
-using Talmerex.VisualGuard.Security.Audit;
 using Talmerex.VisualGuard.Security.Membership.Audit;
-using Talmerex.VisualGuard.Security.StandardAudit;
-using Talmerex.VisualGuard.Security.Permission.Authorization;
-using Talmerex.VisualGuard.Security.Statistics;
-using Talmerex.VisualGuard.Security.Task;
-using Talmerex.VisualGuard.Security.Authorization;
+using Talmerex.VisualGuard.Security;
 
 namespace Talmerex.VisualGuard.Security.Membership
 {

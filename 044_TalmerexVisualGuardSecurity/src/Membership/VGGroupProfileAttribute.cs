@@ -1,5 +1,6 @@
 using System;
 using Talmerex.VisualGuard.Security.Group;
+using Talmerex.VisualGuard.Security;
 
 namespace Talmerex.VisualGuard.Security.Membership
 {

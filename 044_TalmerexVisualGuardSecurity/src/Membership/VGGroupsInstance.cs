@@ -9,6 +9,7 @@ using Talmerex.VisualGuard.Security.CraftSystem;
 using Talmerex.VisualGuard.Security.Membership;
 using Talmerex.VisualGuard.Security.Role;
 using Talmerex.VisualGuard.Security.CraftSystem.Action;
+using Talmerex.VisualGuard.Security;
 
 namespace Talmerex.VisualGuard.Security.Membership
 {

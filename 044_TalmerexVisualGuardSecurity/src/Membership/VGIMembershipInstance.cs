@@ -1,3 +1,4 @@
+using Talmerex.VisualGuard.Security;
 namespace Talmerex.VisualGuard.Security.Membership
 {
     /// <summary>

@@ -95,7 +95,7 @@ namespace Talmerex.VisualGuard.Security.Membership
                }
                catch (ArgumentOutOfRangeException ex)
                {
-                  Common.VGTrace.TraceException(ex);
+                  VGTrace.TraceException(ex);
                   // If the shifted time is out of range, fall back to the server-zone value rather
                   // than failing the getter.
                   return LastModification;

@@ -15,6 +15,8 @@ using Talmerex.VisualGuard.Security.Repository;
 using Talmerex.VisualGuard.Security.Repository.License;
 using Talmerex.VisualGuard.Security.VGDistributedTransientData;
 using Talmerex.VisualGuard.Security.VGMFAService.Entity;
+using Talmerex.VisualGuard.Security.MFA;
+using Talmerex.VisualGuard.Security;
 
 namespace Talmerex.VisualGuard.Security.Membership
 {

@@ -4,15 +4,14 @@ using Talmerex.VisualGuard.Security.Common;
 using Talmerex.VisualGuard.Security.CraftSystem;
 using Talmerex.VisualGuard.Security.Domain;
 using Talmerex.VisualGuard.Security.Domain.ActiveDirectory;
-using Talmerex.VisualGuard.Security.ExternalService;
 using Talmerex.VisualGuard.Security.Group;
 using Talmerex.VisualGuard.Security.IdentityModule;
 using Talmerex.VisualGuard.Security.IdentityModule.IdentityInformationOptions;
 using Talmerex.VisualGuard.Security.IdentityModule.VGModule.WindowsIdentity;
-using Talmerex.VisualGuard.Security.Principal;
 using Talmerex.VisualGuard.Security.Role;
 using Talmerex.VisualGuard.Security.Runtime;
 using Talmerex.VisualGuard.Security.UserProfile;
+using Talmerex.MelviBex.Security.Membership;
 
 namespace Talmerex.VisualGuard.Security.Membership;
 

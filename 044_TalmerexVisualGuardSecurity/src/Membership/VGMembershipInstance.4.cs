@@ -2,8 +2,6 @@ using System;
 using System.Linq;
 using Talmerex.VisualGuard.Security.CraftSystem;
 using Talmerex.VisualGuard.Security.Common;
-using Talmerex.VisualGuard.Security.IdentityModel;
-using Talmerex.VisualGuard.Security.GroupSystem;
 
 namespace Talmerex.VisualGuard.Security.Membership
 {

@@ -1,3 +1,5 @@
+using Talmerex.MelviBex.Security.Membership;
+using Talmerex.VisualGuard.Security;
 namespace Talmerex.VisualGuard.Security.Membership
 {
 	using System;

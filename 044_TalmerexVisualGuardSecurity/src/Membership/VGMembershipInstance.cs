@@ -2,7 +2,6 @@ using Talmerex.VisualGuard.Security.Common;
 using Talmerex.VisualGuard.Security.CraftSystem;
 using Talmerex.VisualGuard.Security.CraftSystem.Action;
 using Talmerex.VisualGuard.Security.Domain;
-using Talmerex.VisualGuard.Security.Domain.BusinessEntities;
 using Talmerex.VisualGuard.Security.Domain.ActiveDirectory;
 using Talmerex.VisualGuard.Security.Group;
 using Talmerex.VisualGuard.Security.IdentityModule;
@@ -12,7 +11,7 @@ using System;
 using System.Linq;
 using System.Security;
 using System.Security.Principal;
-using Talmerex.VisualGuard.Security.Group.BusinessEntity;
+using Talmerex.VisualGuard.Security;
 
 namespace Talmerex.VisualGuard.Security.Membership
 {

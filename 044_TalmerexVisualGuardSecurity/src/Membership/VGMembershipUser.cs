@@ -7,12 +7,13 @@ using Talmerex.VisualGuard.Security.IdentityModule;
 using Talmerex.VisualGuard.Security.IdentityModule.IdentityInformationOptions;
 using Talmerex.VisualGuard.Security.IdentityModule.ModuleOptions;
 using Talmerex.VisualGuard.Security.Permission;
-using Talmerex.VisualGuard.Security.Principal;
 using Talmerex.VisualGuard.Security.Role;
 using Talmerex.VisualGuard.Security.UserProfile;
 using System.Diagnostics;
 using System.Runtime.Serialization;
 using System.Security;
+using Talmerex.MelviBex.Security.Membership;
+using Talmerex.VisualGuard.Security;
 
 namespace Talmerex.VisualGuard.Security.Membership
 {

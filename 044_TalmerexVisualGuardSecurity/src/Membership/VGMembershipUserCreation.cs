@@ -1,4 +1,5 @@
 using Talmerex.VisualGuard.Security.IdentityModule;
+using IdentityInformationOptions = Talmerex.VisualGuard.Security.IdentityModule.IdentityInformationOptions;
 
 namespace Talmerex.VisualGuard.Security.Membership
 {

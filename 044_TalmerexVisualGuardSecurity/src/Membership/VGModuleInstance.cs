@@ -7,6 +7,7 @@ using Talmerex.VisualGuard.Security.CraftSystem.Action;
 using Talmerex.VisualGuard.Security.Module;
 using Talmerex.VisualGuard.Security.Module.ModuleOptions;
 using Talmerex.VisualGuard.Security.Module.ModuleFeaturesInformation;
+using Talmerex.VisualGuard.Security;
 
 namespace Talmerex.VisualGuard.Security.Membership
 {

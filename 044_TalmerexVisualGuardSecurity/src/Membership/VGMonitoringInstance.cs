@@ -5,6 +5,7 @@ using Talmerex.VisualGuard.Security.CraftSystem.Action;
 using Talmerex.VisualGuard.Security.Common;
 using Talmerex.VisualGuard.Security.Monitoring.Graphs;
 using Talmerex.VisualGuard.Security.Monitoring.Graphs.GraphSeriesContainer;
+using Talmerex.VisualGuard.Security;
 
 namespace Talmerex.VisualGuard.Security.Membership
 {

@@ -3,6 +3,7 @@ using Talmerex.VisualGuard.Security.Authentication;
 using Talmerex.VisualGuard.Security.CraftSystem;
 using Talmerex.VisualGuard.Security.Module;
 using Talmerex.VisualGuard.Security.Repository;
+using Talmerex.VisualGuard.Security;
 
 namespace Talmerex.VisualGuard.Security.Membership
 {

@@ -6,7 +6,6 @@ using System.Xml.Serialization;
 using Talmerex.VisualGuard.Security.Common;
 using Talmerex.VisualGuard.Security.Configuration;
 using Talmerex.VisualGuard.Security.Permission;
-using Talmerex.VisualGuard.Security.Authorization;
 using System.Runtime.CompilerServices;
 using System.Security.Principal;
 using Talmerex.VisualGuard.Security.Membership;

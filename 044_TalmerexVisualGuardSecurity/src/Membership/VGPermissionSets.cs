@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Talmerex.VisualGuard.Security.Common;
+using Talmerex.VisualGuard.Security;
 
 namespace Talmerex.VisualGuard.Security.Membership
 {

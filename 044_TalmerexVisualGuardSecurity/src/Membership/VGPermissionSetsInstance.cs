@@ -5,6 +5,7 @@ using Talmerex.VisualGuard.Security.Permission;
 using Talmerex.VisualGuard.Security.Role;
 using System;
 using System.Collections.Generic;
+using Talmerex.VisualGuard.Security;
 
 namespace Talmerex.VisualGuard.Security.Membership
 {

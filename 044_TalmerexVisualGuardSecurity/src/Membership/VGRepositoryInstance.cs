@@ -8,6 +8,7 @@ using Talmerex.VisualGuard.Security.License;
 using Talmerex.VisualGuard.Security.Repository;
 using System;
 using System.Collections.Generic;
+using Talmerex.VisualGuard.Security;
 
 namespace Talmerex.VisualGuard.Security.Membership
 {

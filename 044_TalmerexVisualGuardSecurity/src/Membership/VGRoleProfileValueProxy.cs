@@ -1,6 +1,7 @@
 using System;
 using Talmerex.VisualGuard.Security.CommonProfileAttribute.VGProfileValue;
 using System.Runtime.Serialization;
+using Talmerex.VisualGuard.Security;
 
 namespace Talmerex.VisualGuard.Security.Membership
 {

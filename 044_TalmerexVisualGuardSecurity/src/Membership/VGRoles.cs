@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Security.Principal;
 using Talmerex.VisualGuard.Security.Common;
 using Talmerex.VisualGuard.Security.Role;
+using Talmerex.VisualGuard.Security;
 
 #endregion
 

@@ -6,17 +6,13 @@ using System.Collections;
 using Talmerex.VisualGuard.Security.Role;
 using Talmerex.VisualGuard.Security.Common;
 using Talmerex.VisualGuard.Security.CommonProfileAttribute;
-using Talmerex.VisualGuard.Security.CraftSystem.Role;
-using Talmerex.VisualGuard.Security.CraftSystem.Profile;
-using Talmerex.VisualGuard.Security.CraftSystem.PermissionSet;
 using System.Configuration.Provider;
 using Talmerex.VisualGuard.Security.CraftSystem.Action;
 using Talmerex.VisualGuard.Security.CraftSystem;
-using Talmerex.VisualGuard.Security.CraftSystem.Action.RoleProfileAttribute;
-using Talmerex.VisualGuard.Security.Administration;
 using System.Globalization;
 using Talmerex.VisualGuard.Security.UserProfile;
 using Talmerex.VisualGuard.Security.Permission;
+using Talmerex.VisualGuard.Security;
 
 namespace Talmerex.VisualGuard.Security.Membership
 {

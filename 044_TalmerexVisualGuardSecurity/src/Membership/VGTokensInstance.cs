@@ -4,6 +4,7 @@ using Talmerex.VisualGuard.Security.CraftSystem.Action;
 using Talmerex.VisualGuard.Security.Common;
 using Talmerex.VisualGuard.Security.Token;
 using System;
+using Talmerex.VisualGuard.Security;
 
 namespace Talmerex.VisualGuard.Security.Membership
 {

@@ -1,8 +1,8 @@
 using System;
 using System.Collections.Generic;
 using Talmerex.VisualGuard.Security.WebPortal;
-using Talmerex.VisualGuard.Security.Exceptions;
 using Talmerex.VisualGuard.Security.RuntimeModule.ModuleOptions;
+using Talmerex.VisualGuard.Security;
 
 namespace Talmerex.VisualGuard.Security.Membership
 {

@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using Talmerex.VisualGuard.Security.CraftSystem;
 using System.Drawing;
+using Talmerex.VisualGuard.Security;
 
 namespace Talmerex.VisualGuard.Security.Membership
 {

@@ -12,7 +12,7 @@ using Talmerex.VisualGuard.Security.IdentityModule.VGModule.WorkflowIdentity;
 using System.Security.Principal;
 using Talmerex.VisualGuard.Security.IdentityModule.VGModule;
 using Talmerex.VisualGuard.Security.WorkFlow.Triggers;
-using Talmerex.VisualGuard.Security.IdentityModule.VGModule.IntrinsicIdentity;
+using Talmerex.VisualGuard.Security;
 
 namespace Talmerex.VisualGuard.Security.Membership
 {

@@ -1,3 +1,4 @@
+using Talmerex.VisualGuard.Security;
 namespace Talmerex.VisualGuard.Security.Module
 {
     using System;
@@ -17,7 +18,6 @@ namespace Talmerex.VisualGuard.Security.Module
     using Talmerex.VisualGuard.Security.IdentityModule;
     using Talmerex.VisualGuard.Security.IdentityModule.VGModule.MFAIdentity;
     using Talmerex.VisualGuard.Security.IdentityModule.VGModule.VGUserIdentity;
-    using Talmerex.VisualGuard.Security.ModuleContainerSystem.VG.VGModuleContainer;
 
     /// <summary>
     /// VGModule manager.

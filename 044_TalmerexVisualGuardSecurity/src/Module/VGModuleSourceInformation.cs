@@ -9,7 +9,7 @@ namespace Talmerex.VisualGuard.Security.Module
     /// helper so field sets can change between releases.
     /// </summary>
     [Serializable]
-    public class VGModuleSourceInformation : VGIInformation, ISerializable
+    public partial class VGModuleSourceInformation : VGIInformation, ISerializable
     {
         public VGModuleSourceInformation()
         {

@@ -5,6 +5,7 @@ using Talmerex.VisualGuard.Security;
 using Talmerex.VisualGuard.Security.Common;
 using System.Runtime.Serialization;
 using Talmerex.VisualGuard.Security.Permission;
+using Talmerex.VisualGuard.Security.Membership;
 
 namespace Talmerex.VisualGuard.Security.Permission
 {

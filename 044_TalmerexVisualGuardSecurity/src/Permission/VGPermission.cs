@@ -4,6 +4,7 @@ using System.Runtime.Serialization;
 using Talmerex.VisualGuard.Security.App;
 using Talmerex.VisualGuard.Security.Common;
 using Talmerex.VisualGuard.Security.Permission.Extension;
+using Talmerex.VisualGuard.Security.Membership;
 
 namespace Talmerex.VisualGuard.Security.Permission
 {

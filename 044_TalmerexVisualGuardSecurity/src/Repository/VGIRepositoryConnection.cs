@@ -16,7 +16,6 @@ using Talmerex.VisualGuard.Security.Common;
 using Talmerex.VisualGuard.Security.Repository.RepositoryData;
 using Talmerex.VisualGuard.Security.Repository.RepositoryData.Information;
 using Talmerex.VisualGuard.Security.Monitoring;
-using Talmerex.VisualGuard.Security.Role.Credential;
 using Talmerex.VisualGuard.Security.Permission;
 using Talmerex.VisualGuard.Security.Module;
 using Talmerex.VisualGuard.Security.UserProfile;
@@ -32,6 +31,7 @@ using Talmerex.VisualGuard.Security.PowerBuilder.PBLStructure;
 using Talmerex.VisualGuard.Security.VGDistributedTransientData;
 using Talmerex.VisualGuard.Security.PowerBuilder.DBComponentMapping;
 using Talmerex.VisualGuard.Security.MFA.Policy;
+using Talmerex.VisualGuard.Security;
 
 namespace Talmerex.VisualGuard.Security.Repository
 {

@@ -3,6 +3,7 @@ using System.Configuration;
 using System.IO;
 using Talmerex.VisualGuard.Security.Common;
 using Talmerex.VisualGuard.Security.Repository.Configuration;
+using Talmerex.VisualGuard.Security;
 
 
 namespace Talmerex.VisualGuard.Security.Repository

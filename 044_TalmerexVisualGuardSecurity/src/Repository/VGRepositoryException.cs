@@ -3,11 +3,10 @@ using System.Security.Permissions;
 using Talmerex.VisualGuard.Security.Common;
 using Talmerex.VisualGuard.Security.Authentication;
 using Talmerex.VisualGuard.Security.Logging;
-using Talmerex.VisualGuard.Security.Resources;
-using Talmerex.VisualGuard.Security.SecurityException;
 using System.Linq;
 using System.ComponentModel;
 using System.Runtime.Serialization;
+using Talmerex.MelviBex.Security.Common;
 
 
 namespace Talmerex.VisualGuard.Security.Repository

@@ -13,6 +13,7 @@ using Talmerex.VisualGuard.Security.Membership;
 using Talmerex.VisualGuard.Security.Repository.Configuration;
 using Talmerex.VisualGuard.Security.Repository.RepositoryData;
 using Talmerex.VisualGuard.Security.Repository.RepositoryData.Information;
+using Talmerex.VisualGuard.Security;
 
 namespace Talmerex.VisualGuard.Security.Repository;
 
@@ -125,7 +126,7 @@ public sealed class VGRepositoryManager : VGICreateStorageInfo, VGISchemaMigrati
         this._runtime = new VGSecurityRuntime(this._vgRepositoryData);
         this._craftConnection = VGCraftFactory.Get(this._runtime, this._vgRepositoryData);
 
-        this._craftConnection.Initialize(VGCraftCustomInitialize.Init);
+        this._craftConnection.Initialize(new VGCraftCustomAction<VGCraftCustomInitialize>(VGCraftCustomInitialize.Init));
         this.CanMigrateStorageDefault = true;
     }
 
@@ -150,7 +151,7 @@ public sealed class VGRepositoryManager : VGICreateStorageInfo, VGISchemaMigrati
                 }
 
                 var craftConnection = VGCraftFactory.Get(this._runtime, this._vgRepositoryData);
-                craftConnection.Initialize(VGCraftCustomInitialize.Init);
+                craftConnection.Initialize(new VGCraftCustomAction<VGCraftCustomInitialize>(VGCraftCustomInitialize.Init));
                 this._controller = (VGCraftController) craftConnection;
             }
 
@@ -311,7 +312,7 @@ public sealed class VGRepositoryManager : VGICreateStorageInfo, VGISchemaMigrati
             }
         }
 
-        return updateStatus != VGRepositoryUpgradeAction.None;
+        return updateStatus != VGRepositoryUpgradeAction.NoUpgradeNeeded;
     }
 
     public VGRepositoryData GetUpdatedRepositoryData()

@@ -18,7 +18,7 @@ namespace Talmerex.VisualGuard.Security.Role
 #pragma warning disable SYSLIB0050 // Le type ou le membre est obsolète
     [Serializable]
     [EditorBrowsable(EditorBrowsableState.Never)]
-    internal sealed class VGMFAPrincipalInformation : VGPrincipalInformationBase, VGIPrincipalInformation, ICloneable, VGINamedInformation, VGIInformation, ISerializable, VGIIdentityModuleUserIdentity
+    internal sealed partial class VGMFAPrincipalInformation : VGPrincipalInformationBase, VGIPrincipalInformation, ICloneable, VGINamedInformation, VGIInformation, ISerializable, VGIIdentityModuleUserIdentity
     {
         private string description = string.Empty;
         private string firstName = string.Empty;

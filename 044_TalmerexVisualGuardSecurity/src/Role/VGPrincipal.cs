@@ -20,6 +20,8 @@ using Talmerex.VisualGuard.Security.Membership;
 using Talmerex.VisualGuard.Security.App;
 using System.Linq;
 using Talmerex.VisualGuard.Security.IdentityModule.IdentityInformationOptions;
+using Talmerex.VisualGuard.Security;
+using VGPermission = Talmerex.VisualGuard.Security.Membership.VGPermission;
 
 namespace Talmerex.VisualGuard.Security.Role
 {

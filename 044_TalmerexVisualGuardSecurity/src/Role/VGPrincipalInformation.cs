@@ -4,8 +4,6 @@ using System.Globalization;
 using System;
 using System.Runtime.CompilerServices;
 using Talmerex.VisualGuard.Security.Logging;
-using Talmerex.VisualGuard.Security.RepositoryService;
-using Talmerex.VisualGuard.Security.Rule;
 using Talmerex.VisualGuard.Security.Common;
 using Talmerex.VisualGuard.Security.IdentityModule.IdentityInformationOptions;
 

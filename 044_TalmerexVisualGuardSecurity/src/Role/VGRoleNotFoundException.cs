@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Runtime.Serialization;
-using Talmerex.VisualGuard.Security.Resource;
 
 namespace Talmerex.VisualGuard.Security.Role
 {

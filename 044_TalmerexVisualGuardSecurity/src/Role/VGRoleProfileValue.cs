@@ -2,6 +2,7 @@ using System;
 using System.Runtime.Serialization;
 using Talmerex.VisualGuard.Security.Common;
 using Talmerex.VisualGuard.Security.CommonProfileAttribute.VGProfileValue;
+using Talmerex.VisualGuard.Security;
 
 namespace Talmerex.VisualGuard.Security.Role
 {

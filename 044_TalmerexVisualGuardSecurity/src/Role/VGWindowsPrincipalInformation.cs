@@ -4,7 +4,6 @@ using System.Runtime.Serialization;
 using System.ComponentModel;
 using System.Security.Permissions;
 using System.Security;
-using Talmerex.VisualGuard.Security.Resource;
 using Talmerex.VisualGuard.Security.Common;
 using Talmerex.VisualGuard.Security.IdentityModule.IdentityInformationOptions;
 using Talmerex.VisualGuard.Security.IdentityModule.ModuleOptions;

@@ -1,4 +1,5 @@
 using System;
+using Talmerex.VisualGuard.Security.CraftSystem.Controller;
 
 namespace Talmerex.VisualGuard.Security.Token
 {
@@ -54,7 +55,7 @@ namespace Talmerex.VisualGuard.Security.Token
         /// <summary>
         /// Decrypts on every read, using the token string as input; nothing is cached.
         /// </summary>
-        internal VGTokequariNiaInformation SecureInfo
+        internal VGTokenSecureInformation SecureInfo
         {
             get
             {

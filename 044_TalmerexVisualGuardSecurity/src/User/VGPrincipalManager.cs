@@ -1,6 +1,5 @@
 using Talmerex.VisualGuard.Security;
 using Talmerex.VisualGuard.Security.User;
-using Talmerex.VisualGuard.Security.SecurityService;
 using Talmerex.VisualGuard.Security.Common;
 using System.Security.Principal;
 

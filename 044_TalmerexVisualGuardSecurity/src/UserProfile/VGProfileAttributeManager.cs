@@ -1,8 +1,5 @@
 using System;
-using Talmerex.VisualGuard.Security.Common.SecurityService;
-using Talmerex.VisualGuard.Security.SecurityService;
 using Talmerex.VisualGuard.Security.Common;
-using Talmerex.VisualGuard.Security.Authorization;
 
 namespace Talmerex.VisualGuard.Security.UserProfile
 {

@@ -4,6 +4,7 @@ using System.Collections;
 using System.Linq;
 using Talmerex.VisualGuard.Security.Common;
 using Talmerex.VisualGuard.Security.Membership;
+using Talmerex.VisualGuard.Security;
 
 namespace Talmerex.VisualGuard.Security.UserProfile
 {

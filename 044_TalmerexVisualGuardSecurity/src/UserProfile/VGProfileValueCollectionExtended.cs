@@ -5,6 +5,8 @@ using Talmerex.VisualGuard.Security.Common;
 using Talmerex.VisualGuard.Security.CraftSystem.Action;
 using Talmerex.VisualGuard.Security.CraftSystem;
 using Talmerex.VisualGuard.Security.Membership;
+using Talmerex.MelviBex.Security.Membership;
+using Talmerex.VisualGuard.Security;
 
 namespace Talmerex.VisualGuard.Security.UserProfile
 {

@@ -2,6 +2,7 @@ using Talmerex.VisualGuard.Security.Common;
 using Talmerex.VisualGuard.Security.Common.Crypto;
 using System;
 using System.IO;
+using Talmerex.VisualGuard.Security;
 
 namespace Talmerex.VisualGuard.Security.VGServer
 {

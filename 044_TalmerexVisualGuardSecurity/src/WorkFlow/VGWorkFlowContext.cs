@@ -3,6 +3,7 @@ using System;
 using System.Linq;
 using System.Runtime.Serialization;
 using System.Security;
+using Talmerex.VisualGuard.Security;
 
 
 namespace Talmerex.VisualGuard.Security.WorkFlow

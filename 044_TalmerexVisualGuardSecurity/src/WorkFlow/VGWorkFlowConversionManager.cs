@@ -7,6 +7,7 @@ using Talmerex.VisualGuard.Security.IdentityModule;
 using Talmerex.VisualGuard.Security.Common;
 using Talmerex.VisualGuard.Security.IdentityModule.ModuleOptions;
 using Talmerex.VisualGuard.Security.IdentityModule.IdentityInformationOptions;
+using Talmerex.VisualGuard.Security;
 
 namespace Talmerex.VisualGuard.Security.WorkFlow
 {

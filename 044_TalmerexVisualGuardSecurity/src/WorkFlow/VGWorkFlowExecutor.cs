@@ -6,6 +6,7 @@ using Talmerex.VisualGuard.Security.CraftSystem;
 using Talmerex.VisualGuard.Security.Common;
 using Talmerex.VisualGuard.Security.Logging;
 using Talmerex.VisualGuard.Security.WorkFlow.Nodes;
+using Talmerex.VisualGuard.Security;
 
 
 namespace Talmerex.VisualGuard.Security.WorkFlow

@@ -4,6 +4,7 @@ using System.Runtime.Serialization;
 using System.Security;
 using Talmerex.VisualGuard.Security.WorkFlow.Nodes;
 using Talmerex.VisualGuard.Security.Common;
+using Talmerex.VisualGuard.Security;
 
 namespace Talmerex.VisualGuard.Security.WorkFlow
 {

@@ -3,18 +3,11 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using Microsoft.Data.SqlClient;
-using PrivaLia.MacroProvider;
 using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Common.Model;
-using Talmerex.VisualExpert.Common.IO;
 using Talmerex.VisualExpert.Engine.API.Common;
-using Talmerex.VisualExpert.Engine.API.Impact;
-using Talmerex.VisualExpert.Engine.Common;
 using Talmerex.VisualExpert.Engine.Macro;
-using Talmerex.VisualExpert.Engine.Options;
 using Talmerex.VisualExpert.Engine.Tools;
-using Talmerex.VisualExpert.Macros.Helpers;
-using Talmerex.VisualExpert.Macros.Labelling;
 using Talmerex.VisualExpert.Macros.Images;
 using Talmerex.VisualExpert.Engine.API;
 
@@ -28,7 +21,7 @@ namespace Talmerex.VisualExpert.Macros.CSharp.Architecture
     {
         #region Constructors
 
-        public GetAncestorHierarchy() : base("CS_GetAncestorHierarchy",  VEMacroType.CSharpArchitecture,  new VEItemType[] {VEItemType.CSMethod, VEItemType.CSEvent})
+        public GetAncestorHierarchy() : base("CS_GetAncestorHierarchy",  VEMacroType.Architecture,  new VEItemType[] {VEItemType.CS_Method, VEItemType.CS_Event}, null)
         {
             IsContextMenu = true;
             Priority = 326;

@@ -2,18 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using Microsoft.Data.SqlClient;
-using PrivaLia.MacroProvider;
 using Talmerex.VisualExpert.Common;
-using Talmerex.VisualExpert.Common.IO;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Engine.API.Common;
-using Talmerex.VisualExpert.Engine.API.Impact;
-using Talmerex.VisualExpert.Engine.Common;
 using Talmerex.VisualExpert.Engine.Macro;
 using Talmerex.VisualExpert.Engine.Tools;
-using Talmerex.VisualExpert.Macros.Helpers;
 using Talmerex.VisualExpert.Macros.Images;
-using Talmerex.VisualExpert.Macros.Labelling;
 
 namespace Talmerex.VisualExpert.Macros.CSharp.Architecture
 {
@@ -23,6 +17,11 @@ namespace Talmerex.VisualExpert.Macros.CSharp.Architecture
     /// </summary>
     public class GetArchitecture : CommonMacroBase
     {
+        public GetArchitecture()
+            : base("CS_GetArchitecture", VEMacroType.Architecture, new VEItemType[] { }, null)
+        {
+        }
+
         #region Fields
 
         private CSArchitectureConfiguration _parameter;
@@ -62,7 +61,7 @@ namespace Talmerex.VisualExpert.Macros.CSharp.Architecture
         private List<VEItemUI> GetRecursiveArchitecture(SqlConnection conn, VEItemUI veitem)
         {
             var children = new List<VEItemUI>();
-            children = this.GetChildren(conn, veitem, VEItemOrderByStrategy.OrderByName);
+            children = this.GetChildren(conn, veitem, VEItemOrderByStrategy.ByName);
             // Items with no type are dropped before filtering, so ShowOtherElements can never
             // bring them back.
             children.RemoveAll(X => X.Type == VEItemType.None);
@@ -92,34 +91,34 @@ namespace Talmerex.VisualExpert.Macros.CSharp.Architecture
             var res = new List<VEItemUI>();
             if (_parameter.ShowEvents)
             {
-                res.AddRange(children.FindAll(X => X.Type == VEItemType.CSEvent));
+                res.AddRange(children.FindAll(X => X.Type == VEItemType.CS_Event));
             }
-            children.RemoveAll(X => X.Type == VEItemType.CSEvent);
+            children.RemoveAll(X => X.Type == VEItemType.CS_Event);
             if (_parameter.ShowMethods)
             {
-                res.AddRange(children.FindAll(X => X.Type == VEItemType.CSMethod));
+                res.AddRange(children.FindAll(X => X.Type == VEItemType.CS_Method));
             }
-            children.RemoveAll(X => X.Type == VEItemType.CSMethod);
+            children.RemoveAll(X => X.Type == VEItemType.CS_Method);
             if (_parameter.ShowProperties)
             {
-                res.AddRange(children.FindAll(X => X.Type == VEItemType.CSProperty));
+                res.AddRange(children.FindAll(X => X.Type == VEItemType.CS_Property));
             }
-            children.RemoveAll(X => X.Type == VEItemType.CSProperty);
+            children.RemoveAll(X => X.Type == VEItemType.CS_Property);
             if (_parameter.ShowVariables)
             {
-                res.AddRange(children.FindAll(X => X.Type == VEItemType.CSVariable));
+                res.AddRange(children.FindAll(X => X.Type == VEItemType.CS_Variable));
             }
-            children.RemoveAll(X => X.Type == VEItemType.CSVariable);
+            children.RemoveAll(X => X.Type == VEItemType.CS_Variable);
             if (_parameter.ShowParameters)
             {
-                res.AddRange(children.FindAll(X => X.Type == VEItemType.CSParameter));
+                res.AddRange(children.FindAll(X => X.Type == VEItemType.CS_Parameter));
             }
-            children.RemoveAll(X => X.Type == VEItemType.CSParameter);
+            children.RemoveAll(X => X.Type == VEItemType.CS_Parameter);
             if (_parameter.ShowFields)
             {
-                res.AddRange(children.FindAll(X => X.Type == VEItemType.CSField));
+                res.AddRange(children.FindAll(X => X.Type == VEItemType.CS_Field));
             }
-            children.RemoveAll(X => X.Type == VEItemType.CSField);
+            children.RemoveAll(X => X.Type == VEItemType.CS_Field);
             if (_parameter.ShowOtherElements)
             {
                 res.AddRange(children);

@@ -6,7 +6,6 @@ using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
 using System.Windows.Media;
-using static Talmerex.VisualExpert.Common.Constants;
 
 namespace Talmerex.VisualExpert.Macros.CSharp.Architecture
 {
@@ -16,6 +15,11 @@ namespace Talmerex.VisualExpert.Macros.CSharp.Architecture
 	/// </summary>
 	public class GetInheritanceDependencies : VECSharpMacroBase
 	{
+	    public GetInheritanceDependencies()
+	        : base("CS_GetInheritanceDependencies", VEMacroType.Architecture, new VEItemType[] { }, null)
+	    {
+	    }
+
 
 		CSInheritanceDepConfig _parameter;
 

@@ -1,8 +1,6 @@
 using System;
-using Talmerex.VisualExpert.Common.IO;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Engine.API.Common;
-using Talmerex.VisualExpert.Macros.Labelling;
 
 namespace Talmerex.VisualExpert.Macros.CSharp.CodeMetrics
 {

@@ -4,13 +4,10 @@ using System.Data.Common;
 using System.Linq;
 using Microsoft.Data.SqlClient;
 using Talmerex.VisualExpert.Common;
-using Talmerex.VisualExpert.Common.DataAccess;
-using Talmerex.VisualExpert.Common.Macros;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Common.Tools;
 using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.Engine.Macro;
-using Talmerex.VisualExpert.Macros.Helper;
 using Talmerex.VisualExpert.Macros.Images;
 using Talmerex.VisualExpert.Macros.PowerBuilder.CodeMetrics;
 
@@ -22,6 +19,11 @@ namespace Talmerex.VisualExpert.Macros.CSharp.CodeMetrics
 	/// </summary>
 	public class GetLinesOfCode : VECSharpMacroBase
 	{
+	    public GetLinesOfCode()
+	        : this("CS_GetLinesOfCode", VEMacroType.CodeMetrics, new VEItemType[] { }, null)
+	    {
+	    }
+
 		/// <summary>
 		/// When set, the NumberRefVEItemType exclusion is dropped and the fast count works over all
 		/// items of a type instead of one hierarchy node.
@@ -97,7 +99,7 @@ namespace Talmerex.VisualExpert.Macros.CSharp.CodeMetrics
 				// Maps the collection node to its member type; any other type leaves the id at 0.
 				switch (veitem.Type)
 				{
-					case VEItemType.CS_Methods:
+					case VEItemType.CSRootMethod:
 						veItemTypeId = (int)VEItemType.CS_Method;
 						break;
 					case VEItemType.CS_Properties:
@@ -106,7 +108,7 @@ namespace Talmerex.VisualExpert.Macros.CSharp.CodeMetrics
 					case VEItemType.CS_Fields:
 						veItemTypeId = (int)VEItemType.CS_Field;
 						break;
-					case VEItemType.CS_Classes:
+					case VEItemType.CSRootClass:
 						veItemTypeId = (int)VEItemType.CS_Class;
 						break;
 				}

@@ -1,13 +1,9 @@
 using Talmerex.VisualExpert.Common;
-using Talmerex.VisualExpert.Common.DataAccess;
 using Talmerex.VisualExpert.Common.Language;
-using Talmerex.VisualExpert.Common.Macros;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.Engine.Macro;
-using Talmerex.VisualExpert.Macros.CSharp.CodeReferences;
 using Talmerex.VisualExpert.Macros.LanguageTranslationResources;
-using Talmerex.VisualExpert.Macros.PowerBuilder.CodeReferences;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -21,7 +17,7 @@ namespace Talmerex.VisualExpert.Macros.CSharp.CodeReview
 	/// </summary>
 	public class GetNamespaceHierarchy : CommonMacroBase
 	{
-		public GetNamespaceHierarchy() : base("CS_GetNamespaceHierarchy", VEMacroType.GetClass, new VEItemType[2] { VEItemType.CS_Classes, VEItemType.CS_Class }, null)
+		public GetNamespaceHierarchy() : base("CS_GetNamespaceHierarchy", VEMacroType.CodeReview, new VEItemType[2] { VEItemType.CSRootClass, VEItemType.CS_Class }, null)
 		{
 			base.IsContextMenu = true;
 			base.Priority = 111;
@@ -41,7 +37,7 @@ namespace Talmerex.VisualExpert.Macros.CSharp.CodeReview
 		/// </summary>
 		public override bool CanSupportedVeItem(VEItemUI veItem)
 		{
-			if (veItem.Type == VEItemType.CS_Classes)
+			if (veItem.Type == VEItemType.CSRootClass)
 			{
 				return base.CanSupportedVeItem(veItem);
 			}
@@ -72,7 +68,7 @@ namespace Talmerex.VisualExpert.Macros.CSharp.CodeReview
 				classes.SortByTypeAndName();
 				switch (veitem.Type)
 				{
-					case VEItemType.CS_Classes:
+					case VEItemType.CSRootClass:
 						{
 							// Each root gets its own clone of the list, so children attached while
 							// building one tree never leak into the next.
@@ -116,25 +112,25 @@ namespace Talmerex.VisualExpert.Macros.CSharp.CodeReview
 			string result = string.Empty;
 			switch (VEUserLanguage.CurrentLanguage)
 			{
-				case UserLanguage.English:
+				case UserLanguage.EN:
 					{
 						ResourceManager resourceManager = new ResourceManager(typeof(EnglishTranslation));
 						result = resourceManager.GetString(identifier);
 						break;
 					}
-				case UserLanguage.French:
+				case UserLanguage.FR:
 					{
 						ResourceManager resourceManager = new ResourceManager(typeof(FrenchTranslation));
 						result = resourceManager.GetString(identifier);
 						break;
 					}
-				case UserLanguage.Japan:
+				case UserLanguage.JA:
 					{
 						ResourceManager resourceManager = new ResourceManager(typeof(JapaneseTranslation));
 						result = resourceManager.GetString(identifier);
 						break;
 					}
-				case UserLanguage.Spanish:
+				case UserLanguage.ES:
 					{
 						ResourceManager resourceManager = new ResourceManager(typeof(SpanishTranslation));
 						result = resourceManager.GetString(identifier);

@@ -1,12 +1,8 @@
 using Talmerex.VisualExpert.Common;
-using Talmerex.VisualExpert.Common.DataAccess;
-using Talmerex.VisualExpert.Common.Macros;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Common.Tools;
 using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.Engine.Macro;
-using Talmerex.VisualExpert.Macros.CSharp.CodeContains;
-using Talmerex.VisualExpert.Macros.Helper;
 using Talmerex.VisualExpert.Macros.Images;
 using System;
 using System.Collections.Generic;
@@ -21,6 +17,11 @@ namespace Talmerex.VisualExpert.Macros.CSharp.CodeReview
 	/// </summary>
 	public class GetOverrides : VECSharpMacroBase
 	{
+	    public GetOverrides()
+	        : base("CS_GetOverrides", VEMacroType.CodeReview, new VEItemType[] { }, null)
+	    {
+	    }
+
 		protected override System.Drawing.Bitmap InitImg()
 		{
 			return Img.ve_ancestor;

@@ -18,7 +18,7 @@ namespace Talmerex.VisualExpert.Macros.CSharp.Description
     {
         public GetAllAssembly()
             : base("CS_GetAllAssembly",
-                  VEMacroType.VISUALEXPERT,
+                  VEMacroType.Description,
                   [VEItemType.CS_Solution],
                   null)
         {

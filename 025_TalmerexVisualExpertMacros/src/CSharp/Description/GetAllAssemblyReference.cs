@@ -18,7 +18,7 @@ namespace Talmerex.VisualExpert.Macros.CSharp.Description
     {
         public GetAllAssemblyReference()
             : base("CS_GetAllAssemblyReference",
-                  VEMacroType.VISUALEXPERT,
+                  VEMacroType.Description,
                   [VEItemType.CS_SolutionReference],
                   null)
         {

@@ -12,6 +12,11 @@ namespace Talmerex.VisualExpert.Macros.CSharp.Description
 {
     public class GetAllClasses : VECSharpMacroBase
     {
+        public GetAllClasses()
+            : base("CS_GetAllClasses", VEMacroType.Description, new VEItemType[] { VEItemType.CS_Namespace, VEItemType.CS_Class }, null)
+        {
+        }
+
         public override bool CanSupportedVeItem(VEItemUI veItem)
         {
             // Generic class nodes skip the NumberRefVEItemType exclusion that applies to every

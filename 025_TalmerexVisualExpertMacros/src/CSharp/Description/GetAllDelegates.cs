@@ -16,6 +16,11 @@ namespace Talmerex.VisualExpert.Macros.CSharp.Description
     /// <seealso cref="Talmerex.VisualExpert.Engine.Macro.VEMacroBase" />
     public class GetAllDelegates : CommonMacroBase
     {
+        public GetAllDelegates()
+            : base("CS_GetAllDelegates", VEMacroType.Description, new VEItemType[] { VEItemType.CS_Namespace, VEItemType.CS_Class }, null)
+        {
+        }
+
         protected override Bitmap InitImg()
         {
             return Img.CS_delegate;
@@ -24,7 +29,7 @@ namespace Talmerex.VisualExpert.Macros.CSharp.Description
         public override bool CanSupportedVeItem(VEItemUI veItem)
         {
             // Generic delegate nodes skip the NumberRefVEItemType exclusion.
-            if (veItem.Type == VEItemType.CS_GenericDelegate) return base.CanSupportedVeItem(veItem);
+            if (veItem.Type == VEItemType.CS_Delegate) return base.CanSupportedVeItem(veItem);
             else return base.CanSupportedVeItem(veItem) && !(veItem is NumberRefVEItemType);
         }
 
@@ -45,7 +50,7 @@ namespace Talmerex.VisualExpert.Macros.CSharp.Description
                         // A depth of 100 reaches delegates nested at any depth under the item.
                         veitems = this.GetAllChildren(conn, veitem, 100, VEItemType.CS_Delegate); break;
 
-                    case VEItemType.CS_GenericDelegate:
+                    case VEItemType.CS_Delegate:
                         veitems = this.GetAllVEItemListByType(conn, veitem, VEItemType.CS_Delegate); break;
                 }
 

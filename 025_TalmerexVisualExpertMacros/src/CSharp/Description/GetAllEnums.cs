@@ -16,6 +16,11 @@ namespace Talmerex.VisualExpert.Macros.CSharp.Description
     /// <seealso cref="Talmerex.VisualExpert.Engine.Macro.VEMacroBase" />
     public class GetAllEnums : CommonMacroBase
     {
+        public GetAllEnums()
+            : base("CS_GetAllEnums", VEMacroType.Description, new VEItemType[] { VEItemType.CS_Namespace, VEItemType.CS_Class }, null)
+        {
+        }
+
         protected override Bitmap InitImg()
         {
             return Img.CS_enumerator;
@@ -24,7 +29,7 @@ namespace Talmerex.VisualExpert.Macros.CSharp.Description
         public override bool CanSupportedVeItem(VEItemUI veItem)
         {
             // Generic enum nodes skip the NumberRefVEItemType exclusion.
-            if (veItem.Type == VEItemType.CS_GenericEnum) return base.CanSupportedVeItem(veItem);
+            if (veItem.Type == VEItemType.CS_Enum) return base.CanSupportedVeItem(veItem);
             else return base.CanSupportedVeItem(veItem) && !(veItem is NumberRefVEItemType);
         }
 
@@ -45,7 +50,7 @@ namespace Talmerex.VisualExpert.Macros.CSharp.Description
                         // A depth of 100 reaches enums nested at any depth under the item.
                         veitems = this.GetAllChildren(conn, veitem, 100, VEItemType.CS_Enum); break;
 
-                    case VEItemType.CS_GenericEnum:
+                    case VEItemType.CS_Enum:
                         veitems = this.GetAllVEItemListByType(conn, veitem, VEItemType.CS_Enum); break;
                 }
 

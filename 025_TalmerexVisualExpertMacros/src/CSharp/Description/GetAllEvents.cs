@@ -14,7 +14,7 @@ namespace Talmerex.VisualExpert.Macros.CSharp.Description
         /// <summary>
         /// Only classes and interfaces are supported as starting items.
         /// </summary>
-        public GetAllEvents() : base("CS_GetAllEvents", VEMacroType.VISUALEXPERT, [VEItemType.CS_Class, VEItemType.CS_Interface], null)
+        public GetAllEvents() : base("CS_GetAllEvents", VEMacroType.Description, [VEItemType.CS_Class, VEItemType.CS_Interface], null)
         {
             Priority = 121;
         }

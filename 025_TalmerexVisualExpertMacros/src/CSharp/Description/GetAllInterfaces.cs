@@ -12,6 +12,11 @@ namespace Talmerex.VisualExpert.Macros.CSharp.Description
 {
     public class GetAllInterfaces : CommonMacroBase
     {
+        public GetAllInterfaces()
+            : base("CS_GetAllInterfaces", VEMacroType.Description, new VEItemType[] { VEItemType.CS_Namespace, VEItemType.CS_Class }, null)
+        {
+        }
+
         protected override Bitmap InitImg()
         {
             return Img.CS_interface;
@@ -20,7 +25,7 @@ namespace Talmerex.VisualExpert.Macros.CSharp.Description
         public override bool CanSupportedVeItem(VEItemUI veItem)
         {
             // Generic interface nodes skip the NumberRefVEItemType exclusion.
-            if (veItem.Type == VEItemType.CS_GenericInterface) return base.CanSupportedVeItem(veItem);
+            if (veItem.Type == VEItemType.CS_Interface) return base.CanSupportedVeItem(veItem);
             else return base.CanSupportedVeItem(veItem) && !(veItem is NumberRefVEItemType);
         }
 
@@ -41,7 +46,7 @@ namespace Talmerex.VisualExpert.Macros.CSharp.Description
                         // A depth of 100 reaches interfaces nested at any depth under the item.
                         veitems = this.GetAllChildren(conn, veitem, 100, VEItemType.CS_Interface); break;
 
-                    case VEItemType.CS_GenericInterface:
+                    case VEItemType.CS_Interface:
                         veitems = this.GetAllVEItemListByType(conn, veitem, VEItemType.CS_Interface); break;
                 }
 

@@ -6,15 +6,11 @@ using System.Linq;
 using System.Drawing;
 
 using Talmerex.VisualExpert.Macros.Images;
-using Talmerex.VisualExpert.Macros.Helper;
 using Talmerex.VisualExpert.Engine.API.Common;
-using Talmerex.VisualExpert.Engine.Analyse;
 using Talmerex.VisualExpert.Engine.Macro;
 using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Common.Model;
-using Talmerex.VisualExpert.Engine.Features.Reference.Domain.Enum;
 using Talmerex.VisualExpert.Engine.Tools;
-using Talmerex.VisualExpert.Engine.Features.Reference.Repository;
 
 
 namespace Talmerex.VisualExpert.Macros.CSharp.Description
@@ -26,7 +22,7 @@ namespace Talmerex.VisualExpert.Macros.CSharp.Description
     public class GetAllItems : CommonMacroBase
     {
         public GetAllItems()
-            : base("CS_GetAllItems", VEMacroType.DESCRIPTION, new VEItemType[] { })
+            : base("CS_GetAllItems", VEMacroType.Description, new VEItemType[] { }, null)
         {
             this.Priority = 100;
 

@@ -4,15 +4,11 @@ using System.Collections.Generic;
 using Microsoft.Data.SqlClient;
 using System.Drawing;
 
-using Talmerex.VisualExpert.Macros.Helper;
 using Talmerex.VisualExpert.Macros.Images;
 using Talmerex.VisualExpert.Engine.API.Common;
-using Talmerex.VisualExpert.Engine.Analyse;
 using Talmerex.VisualExpert.Engine.Macro;
 using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Common.Model;
-using Talmerex.VisualExpert.Engine.Features.Reference.Repository;
-using Talmerex.VisualExpert.Engine.Features.Reference.Domain.Enum;
 
 
 namespace Talmerex.VisualExpert.Macros.CSharp.Description
@@ -23,10 +19,10 @@ namespace Talmerex.VisualExpert.Macros.CSharp.Description
     public class GetAllLibrary : CommonMacroBase
     {
         public GetAllLibrary()
-            : base("CS_GetAllLibrary", VEMacroType.DESCRIPTION, new VEItemType[] { VEItemType.CS_FILE })
+            : base("CS_GetAllLibrary", VEMacroType.Description, new VEItemType[] { VEItemType.File }, null)
         {
             this.Priority = 114;
-            this.DefaultExecutionTypes.Add(VEItemType.CS_FILE);
+            this.DefaultExecutionTypes.Add(VEItemType.File);
             this.TotalStepDefault = 2;
         }
 

@@ -7,7 +7,6 @@ using Talmerex.VisualExpert.Macros.Images;
 using Microsoft.Data.SqlClient;
 using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Engine.Macro;
-using Talmerex.VisualExpert.Macros.Helper;
 
 
 namespace Talmerex.VisualExpert.Macros.CSharp.Description
@@ -17,6 +16,11 @@ namespace Talmerex.VisualExpert.Macros.CSharp.Description
     /// </summary>
     public class GetAllMethods : VECSharpMacroBase
     {
+        public GetAllMethods()
+            : base("CS_GetAllMethods", VEMacroType.Description, new VEItemType[] { VEItemType.CS_Interface, VEItemType.CS_Class }, null)
+        {
+        }
+
         public override bool CanSupportedVeItem(VEItemUI veItem)
         {
             // Count rows are refused except for the CS_IF_MACRO type, which keeps the base check
@@ -39,13 +43,13 @@ namespace Talmerex.VisualExpert.Macros.CSharp.Description
                 CancelToken.ThrowIfCancellationRequested();
                 // Classes and interfaces look only at direct children (depth 1); other types
                 // search by item type.
-                if (veitem.Type == VEItemType.CS_INTERFACE || veitem.Type == VEItemType.CS_CLASS)
+                if (veitem.Type == VEItemType.CS_Interface || veitem.Type == VEItemType.CS_Class)
                 {
-                    veis = this.GetAllChildrenWithAtrributeValue(Connection, veitem, 1, VEItemType.CS_METHOD);
+                    veis = this.GetAllChildrenWithAtrributeValue(Connection, veitem, 1, VEItemType.CS_Method);
                 }
                 else
                 {
-                    veis = this.GetAllVEItemListByTypeWithAtrributeValue(Connection, veitem, VEItemType.CS_METHOD);
+                    veis = this.GetAllVEItemListByTypeWithAtrributeValue(Connection, veitem, VEItemType.CS_Method);
                 }
 
                 CancelToken.ThrowIfCancellationRequested();
@@ -54,7 +58,7 @@ namespace Talmerex.VisualExpert.Macros.CSharp.Description
                 // For non-interfaces, a method whose access modifier is not internal, public or
                 // private gets that modifier as its description; the others keep their
                 // description.
-                if (veitem.Type != VEItemType.CS_INTERFACE)
+                if (veitem.Type != VEItemType.CS_Interface)
                 {
                     string AccessModifier = string.Empty;
                     string[] modifierToSkip = { "internal", "public", "private" };

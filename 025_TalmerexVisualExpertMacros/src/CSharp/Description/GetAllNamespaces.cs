@@ -3,15 +3,11 @@ using System.Collections.Generic;
 using Microsoft.Data.SqlClient;
 using System.Drawing;
 using System.Linq;
-using Talmerex.VisualExpert.Macros.Helper;
 using Talmerex.VisualExpert.Macros.Images;
 using Talmerex.VisualExpert.Engine.API.Common;
-using Talmerex.VisualExpert.Engine.Analyse;
 using Talmerex.VisualExpert.Engine.Macro;
 using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Common.Model;
-using Talmerex.VisualExpert.Engine.Features.Reference.Repository;
-using Talmerex.VisualExpert.Engine.Features.Reference.Domain.Enum;
 
 
 namespace Talmerex.VisualExpert.Macros.CSharp.Description
@@ -22,17 +18,17 @@ namespace Talmerex.VisualExpert.Macros.CSharp.Description
     public class GetAllNamespaces : CommonMacroBase
     {
         public GetAllNamespaces()
-            : base("CS_GetAllNamespaces", VEMacroType.DESCRIPTION, new VEItemType[] { VEItemType.CS_NAMESPACE_MACRO, VEItemType.SOLUTION })
+            : base("CS_GetAllNamespaces", VEMacroType.Description, new VEItemType[] { VEItemType.CS_Namespace, VEItemType.SOLUTION }, null)
         {
             this.Priority = 110;
-            this.DefaultExecutionTypes.Add(VEItemType.CS_NAMESPACE_MACRO);
+            this.DefaultExecutionTypes.Add(VEItemType.CS_Namespace);
             this.TotalStepDefault = 2;
         }
 
         public override bool CanSupportedVeItem(VEItemUI veItem)
         {
             // Count rows are accepted only for the namespace group type.
-            if (veItem.Type == VEItemType.CS_NAMESPACE_MACRO)
+            if (veItem.Type == VEItemType.CS_Namespace)
                 return base.CanSupportedVeItem(veItem);
             else
                 return base.CanSupportedVeItem(veItem)
@@ -59,12 +55,12 @@ namespace Talmerex.VisualExpert.Macros.CSharp.Description
                 // Any other type leaves the list empty, so an empty result is returned.
                 switch ((VEItemType)veitem.Type)
                 {
-                    case VEItemType.CS_NAMESPACE_MACRO:
-                        veis = this.GetAllVEItemListByType(Connection,veitem, VEItemType.CS_NAMESPACE);
+                    case VEItemType.CS_Namespace:
+                        veis = this.GetAllVEItemListByType(Connection,veitem, VEItemType.CS_Namespace);
                         break;
                     case VEItemType.SOLUTION:
                         // For a solution, namespaces are searched up to depth 100 below it.
-                        veis = this.GetAllChildren(Connection, veitem, 100, VEItemType.CS_NAMESPACE);
+                        veis = this.GetAllChildren(Connection, veitem, 100, VEItemType.CS_Namespace);
                         break;
                 }
 

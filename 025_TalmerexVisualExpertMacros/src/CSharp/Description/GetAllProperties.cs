@@ -14,7 +14,7 @@ namespace Talmerex.VisualExpert.Macros.CSharp.Description
     public class GetAllProperties : CommonMacroBase
     {
         public GetAllProperties()
-            : base("CS_GetAllProperties", VEMacroType.DESCRIPTION, new VEItemType[] { VEItemType.CS_CLASS, VEItemType.CS_INTERFACE })
+            : base("CS_GetAllProperties", VEMacroType.Description, new VEItemType[] { VEItemType.CS_Class, VEItemType.CS_Interface }, null)
         {
             this.Priority = 121;
         }

@@ -7,7 +7,6 @@ using Talmerex.VisualExpert.Macros.Images;
 using Microsoft.Data.SqlClient;
 using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Engine.Macro;
-using Talmerex.VisualExpert.Macros.Helper;
 
 namespace Talmerex.VisualExpert.Macros.CSharp.Description
 {
@@ -16,6 +15,11 @@ namespace Talmerex.VisualExpert.Macros.CSharp.Description
     /// </summary>
     public class GetAllStructures : CommonMacroBase
     {
+        public GetAllStructures()
+            : base("CS_GetAllStructures", VEMacroType.Description, new VEItemType[] { }, null)
+        {
+        }
+
         protected override Bitmap InitImg()
         {
             return Img.CS_structure;
@@ -32,7 +36,7 @@ namespace Talmerex.VisualExpert.Macros.CSharp.Description
             this.Progress.SetIncrease();
             using (SqlConnection Connection = GetNewConnection())
             {
-                veis = this.GetAllChildren(Connection,veitem, 100, VEItemType.CS_GENERIC_STRUCTURE);
+                veis = this.GetAllChildren(Connection,veitem, 100, VEItemType.CS_Struct);
                 CancelToken.ThrowIfCancellationRequested();
                 this.Progress.SetIncrease();
             }

@@ -19,10 +19,10 @@ namespace Talmerex.VisualExpert.Macros.CSharp.Description
     public class GetCSharpObjectsForProject : CommonMacroBase
     {
         public GetCSharpObjectsForProject()
-            : base("CS_GetCSharpObjectsForProject", VEMacroType.DESCRIPTION,
+            : base("CS_GetCSharpObjectsForProject", VEMacroType.Description,
                  new VEItemType[] { VEItemType.CS_COMPILATION_UNIT }
 
-        )
+        , null)
         {
             this.TotalStepDefault = 3;
             this.Priority = 140;

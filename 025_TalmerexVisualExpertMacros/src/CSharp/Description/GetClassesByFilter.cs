@@ -8,7 +8,6 @@ using System.ComponentModel;
 using Microsoft.Data.SqlClient;
 using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Engine.Macro;
-using Talmerex.VisualExpert.Macros.Helper;
 
 namespace Talmerex.VisualExpert.Macros.CSharp.Description
 {
@@ -20,7 +19,7 @@ namespace Talmerex.VisualExpert.Macros.CSharp.Description
         private ClasseFilterParemeter _parameter = new ClasseFilterParemeter();
 
         public GetClassesByFilter() :
-            base("CS_GetClassesByFilter", VEMacroType.DESCRIPTION, new VEItemType[] { VEItemType.CS_CLASS_MACRO })
+            base("CS_GetClassesByFilter", VEMacroType.Description, new VEItemType[] { VEItemType.CS_Class }, null)
         {
             this.Priority = 120;
             // The base may hold its own instance, so the field is re-read from Parameters to edit
@@ -41,7 +40,7 @@ namespace Talmerex.VisualExpert.Macros.CSharp.Description
             using (SqlConnection Connection = GetNewConnection())
             {
                 CancelToken.ThrowIfCancellationRequested();
-                List<VEItemUI> results = this.GetAllVEItemListByType(Connection,veitem, VEItemType.CS_CLASS);
+                List<VEItemUI> results = this.GetAllVEItemListByType(Connection,veitem, VEItemType.CS_Class);
                 // A null or empty filter keeps every class.
                 if (!string.IsNullOrEmpty(_parameter.FilterObjectName))
                 {

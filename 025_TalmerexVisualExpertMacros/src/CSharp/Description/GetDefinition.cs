@@ -3,7 +3,6 @@ using Talmerex.VisualExpert.Common.Model;
 using System.Drawing;
 using Talmerex.VisualExpert.Macros.Images;
 using Talmerex.VisualExpert.Common;
-using Talmerex.VisualExpert.Macros.Helper;
 using Talmerex.VisualExpert.Engine.Macro;
 
 namespace Talmerex.VisualExpert.Macros.CSharp.Description
@@ -13,6 +12,11 @@ namespace Talmerex.VisualExpert.Macros.CSharp.Description
     /// </summary>
     public class GetDefinition : VECSharpMacroBase
     {
+        public GetDefinition()
+            : base("CS_GetDefinition", VEMacroType.Description, new VEItemType[] { }, null)
+        {
+        }
+
         public override bool CanSupportedVeItem(VEItemUI veItem)
         {
             return base.CanSupportedVeItem(veItem)

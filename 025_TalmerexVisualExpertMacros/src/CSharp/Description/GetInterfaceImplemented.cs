@@ -5,13 +5,11 @@ using System.Collections.Generic;
 using Microsoft.SqlServer.Types;
 using Talmerex.VisualExpert.Common;
 using System.Drawing;
-using Talmerex.VisualExpert.Macros.Base.Build;
 using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.Common.Model;
 using Microsoft.Data.SqlClient;
 using Talmerex.VisualExpert.Engine.Macro;
 using Talmerex.VisualExpert.Macros.Images;
-using Talmerex.VisualExpert.Macros.CSharp.VEBuild;
 
 #endregion
 
@@ -26,10 +24,10 @@ namespace Talmerex.VisualExpert.Macros.CSharp.Description
         #region Construtor
 
         public GetInterfaceImplemented()
-            : base("CS_GetInterfaceImplemented", VEMacroType.Process,
+            : base("CS_GetInterfaceImplemented", VEMacroType.Description,
                    new VEItemType[]
                     {
-                        VEItemType.Interface
+                        VEItemType.CS_Interface
                     }, null)
         {
             // TotalStepDefault matches the two SetIncrease calls made in GetResultCore.

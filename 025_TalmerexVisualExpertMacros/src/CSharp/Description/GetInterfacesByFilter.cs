@@ -7,8 +7,6 @@ using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.Engine.Macro;
-using Talmerex.VisualExpert.Macros.Base.Build;
-using Talmerex.VisualExpert.Macros.CSharp.VEBuild;
 using Talmerex.VisualExpert.Macros.Images;
 
 namespace Talmerex.VisualExpert.Macros.CSharp.Description
@@ -19,6 +17,11 @@ namespace Talmerex.VisualExpert.Macros.CSharp.Description
     /// </summary>
     public class GetInterfacesByFilter : CommonMacroBase
     {
+        public GetInterfacesByFilter()
+            : base("CS_GetInterfacesByFilter", VEMacroType.Description, new VEItemType[] { VEItemType.NameSpace, VEItemType.Class }, null)
+        {
+        }
+
 
         /// <summary>
         /// Init the image of the macro
@@ -67,14 +70,14 @@ namespace Talmerex.VisualExpert.Macros.CSharp.Description
                 switch (veitem.Type)
                 {
                     case VEItemType.Project:
-                    case VEItemType.Namespace:
+                    case VEItemType.NameSpace:
                     case VEItemType.Class:
                         // Searches descendants up to a depth argument of 100 and keeps only
                         // interfaces.
-                        resultList = this.GetAllChildren(connection, veitem, 100, VEItemType.Interface);
+                        resultList = this.GetAllChildren(connection, veitem, 100, VEItemType.CS_Interface);
                         break;
                     case VEItemType.InterfaceMain:
-                        resultList = this.GetAllVEItemListByType(connection, veitem, VEItemType.Interface);
+                        resultList = this.GetAllVEItemListByType(connection, veitem, VEItemType.CS_Interface);
                         break;
                 }
 

@@ -6,8 +6,6 @@ using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.Engine.Macro;
-using Talmerex.VisualExpert.Macros.Base.Build;
-using Talmerex.VisualExpert.Macros.CSharp.VEBuild;
 using Talmerex.VisualExpert.Macros.Images;
 
 namespace Talmerex.VisualExpert.Macros.CSharp.Description
@@ -22,7 +20,7 @@ namespace Talmerex.VisualExpert.Macros.CSharp.Description
         /// Runs on the C# root category node and builds one summary node per main object category.
         /// </summary>
         public GetMainCSharpObjects()
-            : base("CS_GetMainCSharpObjects", VEMacroType.Process,
+            : base("CS_GetMainCSharpObjects", VEMacroType.Description,
                    new VEItemType[]
                        {
                            VEItemType.MainCSharpObject
@@ -56,10 +54,10 @@ namespace Talmerex.VisualExpert.Macros.CSharp.Description
             using (SqlConnection connection = GetNewConnection())
             {
                 var listObjectType = new List<VEItemType>();
-                listObjectType.Add(VEItemType.Namespace);
+                listObjectType.Add(VEItemType.NameSpace);
                 listObjectType.Add(VEItemType.Class);
                 listObjectType.Add(VEItemType.Method);
-                listObjectType.Add(VEItemType.Interface);
+                listObjectType.Add(VEItemType.CS_Interface);
                 listObjectType.Add(VEItemType.Object);
 
                 CancelToken.ThrowIfCancellationRequested();
@@ -74,9 +72,9 @@ namespace Talmerex.VisualExpert.Macros.CSharp.Description
 
                 // The checks run in a fixed order, so the output always lists namespaces, classes,
                 // methods, interfaces, then objects, whatever order the query used.
-                if (veItemTypes.ContainsKey(VEItemType.Namespace))
+                if (veItemTypes.ContainsKey(VEItemType.NameSpace))
                 {
-                    var assignmentRefType = veItemTypes[VEItemType.Namespace];
+                    var assignmentRefType = veItemTypes[VEItemType.NameSpace];
                     // The fetched entry is changed in place into its ...Main category type, with a
                     // fixed name and icon, so that the macros for that category can open it.
                     assignmentRefType.Name = "Namespace";
@@ -103,9 +101,9 @@ namespace Talmerex.VisualExpert.Macros.CSharp.Description
                     resultList.Add(assignmentRefType);
                 }
 
-                if (veItemTypes.ContainsKey(VEItemType.Interface))
+                if (veItemTypes.ContainsKey(VEItemType.CS_Interface))
                 {
-                    var assignmentRefType = veItemTypes[VEItemType.Interface];
+                    var assignmentRefType = veItemTypes[VEItemType.CS_Interface];
                     assignmentRefType.Name = "Interface";
                     assignmentRefType.Type = VEItemType.InterfaceMain;
                     assignmentRefType.DisplayIcon = VEDisplayIconType.InterfaceMain;

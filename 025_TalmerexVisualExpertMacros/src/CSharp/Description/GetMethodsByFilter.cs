@@ -7,8 +7,6 @@ using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.Engine.Macro;
-using Talmerex.VisualExpert.Macros.Base.Build;
-using Talmerex.VisualExpert.Macros.CSharp.VEBuild;
 using Talmerex.VisualExpert.Macros.Images;
 using System.ComponentModel.Design;
 
@@ -23,7 +21,7 @@ namespace Talmerex.VisualExpert.Macros.CSharp.Description
         private MethodFilterParemeter _parameter = new MethodFilterParemeter();
 
         public GetMethodsByFilter()
-            : base("CS_GetMethodsByFilter", VEMacroType.Process,
+            : base("CS_GetMethodsByFilter", VEMacroType.Description,
                    new VEItemType[]
                        {
                            VEItemType.MethodMain

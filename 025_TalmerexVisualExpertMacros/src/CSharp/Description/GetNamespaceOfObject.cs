@@ -6,8 +6,6 @@ using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.Engine.Macro;
-using Talmerex.VisualExpert.Macros.Base.Build;
-using Talmerex.VisualExpert.Macros.CSharp.VEBuild;
 using Talmerex.VisualExpert.Macros.Images;
 
 namespace Talmerex.VisualExpert.Macros.CSharp.Description
@@ -17,6 +15,11 @@ namespace Talmerex.VisualExpert.Macros.CSharp.Description
     /// </summary>
     public class GetNamespaceOfObject : CommonMacroBase
     {
+        public GetNamespaceOfObject()
+            : base("CS_GetNamespaceOfObject", VEMacroType.Description, new VEItemType[] { }, null)
+        {
+        }
+
 
         /// <summary>
         /// Init the image of the macro
@@ -53,7 +56,7 @@ namespace Talmerex.VisualExpert.Macros.CSharp.Description
                 CancelToken.ThrowIfCancellationRequested();
                 // Collects every ancestor of type Namespace, so a nested namespace returns each
                 // enclosing level.
-                resultList = this.GetAllParent(connection, veitem, VEItemType.Namespace);
+                resultList = this.GetAllParent(connection, veitem, VEItemType.NameSpace);
                 IVEProgressReporterHelper.SetIncrease(Progress);
 
                 foreach (var item in resultList)

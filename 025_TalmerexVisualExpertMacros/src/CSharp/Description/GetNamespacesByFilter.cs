@@ -7,8 +7,6 @@ using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.Engine.Macro;
-using Talmerex.VisualExpert.Macros.Base.Build;
-using Talmerex.VisualExpert.Macros.CSharp.VEBuild;
 using Talmerex.VisualExpert.Macros.Images;
 using System.ComponentModel.Design;
 
@@ -23,7 +21,7 @@ namespace Talmerex.VisualExpert.Macros.CSharp.Description
         private NamespaceFilterParemeter _parameter = new NamespaceFilterParemeter();
 
         public GetNamespacesByFilter()
-            : base("CS_GetNamespacesByFilter", VEMacroType.Process,
+            : base("CS_GetNamespacesByFilter", VEMacroType.Description,
                    new VEItemType[]
                        {
                            VEItemType.NamespaceMain
@@ -63,7 +61,7 @@ namespace Talmerex.VisualExpert.Macros.CSharp.Description
             using (SqlConnection connection = GetNewConnection())
             {
                 CancelToken.ThrowIfCancellationRequested();
-                List<VEItemUI> resultList = this.GetAllVEItemListByType(connection, veitem, VEItemType.Namespace);
+                List<VEItemUI> resultList = this.GetAllVEItemListByType(connection, veitem, VEItemType.NameSpace);
 
                 if (!string.IsNullOrEmpty(_parameter.FilterObjectName))
                 {

@@ -7,8 +7,6 @@ using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.Engine.Macro;
-using Talmerex.VisualExpert.Macros.Base.Build;
-using Talmerex.VisualExpert.Macros.CSharp.VEBuild;
 using Talmerex.VisualExpert.Macros.Images;
 
 namespace Talmerex.VisualExpert.Macros.CSharp.Description
@@ -19,6 +17,11 @@ namespace Talmerex.VisualExpert.Macros.CSharp.Description
     /// </summary>
     public class GetStructuresByFilter : CommonMacroBase
     {
+        public GetStructuresByFilter()
+            : base("CS_GetStructuresByFilter", VEMacroType.Description, new VEItemType[] { }, null)
+        {
+        }
+
 
         /// <summary>
         /// Init the image of the macro
@@ -58,7 +61,7 @@ namespace Talmerex.VisualExpert.Macros.CSharp.Description
             using (SqlConnection connection = GetNewConnection())
             {
                 // Only items of type Struct are kept, whatever the type of the starting item.
-                resultList = this.GetAllChildren(connection, veitem, 100, VEItemType.Struct);
+                resultList = this.GetAllChildren(connection, veitem, 100, VEItemType.CS_Struct);
 
                 CancelToken.ThrowIfCancellationRequested();
                 IVEProgressReporterHelper.SetIncrease(Progress);

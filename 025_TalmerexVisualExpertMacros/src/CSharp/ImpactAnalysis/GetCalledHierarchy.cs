@@ -2,14 +2,11 @@ using Microsoft.Data.SqlClient;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Engine;
 using Talmerex.VisualExpert.Engine.API.Common;
-using Talmerex.VisualExpert.Engine.API.DebugMode;
 using Talmerex.VisualExpert.Macros.Images;
 using Talmerex.VisualExpert.Engine.Macro;
 using Talmerex.VisualExpert.Engine.Macro.Options;
 using System.Collections.Generic;
 using System.Windows;
-using Talmerex.VisualExpert.Engine.Configuration;
-using Talmerex.VisualExpert.Engine.Macro.Options.Presentation;
 using System.Drawing;
 using Talmerex.VisualExpert.Macros.Global.ImpactAnalysis;
 using VisualExpert.AI.Common;
@@ -24,6 +21,11 @@ namespace Talmerex.VisualExpert.Macros.CSharp.ImpactAnalysis
     /// <seealso cref="Global.ImpactAnalysis.GetCalledHierarchy" />
     public class GetCalledHierarchy : Global.ImpactAnalysis.GetCalledHierarchy, VEICalledTreeHierarchyExecution
     {
+        public GetCalledHierarchy()
+            : base("CS_GetCalledHierarchy", VEMacroType.ImpactAnalysis, new VEItemType[] { }, null)
+        {
+        }
+
         /// <summary>
         /// This icon sets the called-hierarchy view apart from the calling one.
         /// </summary>

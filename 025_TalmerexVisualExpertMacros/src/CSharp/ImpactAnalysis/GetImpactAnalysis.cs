@@ -16,6 +16,11 @@ namespace Talmerex.VisualExpert.Macros.CSharp.ImpactAnalysis
     /// <seealso cref="Talmerex.VisualExpert.Engine.Macro.Options.VEIImpactAnalysisExecution" />
     public class GetImpactAnalysis : CommonMacroBase, VEIImpactAnalysisExecution
     {
+        public GetImpactAnalysis()
+            : base("CS_GetImpactAnalysis", VEMacroType.ImpactAnalysis, new VEItemType[] { }, null)
+        {
+        }
+
         public override bool CanSupportedVeItem(VEItemUI veItem)
         {
             // Items at Level 1 (libraries) are refused before any base check runs.
@@ -45,7 +50,7 @@ namespace Talmerex.VisualExpert.Macros.CSharp.ImpactAnalysis
                 });
 
                 // The flat list is turned into a tree rooted at the analysed item.
-                return this.TransformListToHierarchy(conn, listItemsReferencedInChildren, veitem.HierarchyId);
+                return this.TransformListToHierarchy(conn, listItemsReferencedInChildren, veitem.HierarchyId, null);
             }
         }
 

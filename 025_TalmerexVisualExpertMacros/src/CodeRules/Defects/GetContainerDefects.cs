@@ -2,18 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using Talmerex.VisualExpert.Engine.API.Common;
-using Talmerex.VisualExpert.Macros.Resources;
-using Talmerex.VisualExpert.Common.Resources;
 using Talmerex.VisualExpert.Common.Tools;
-using Talmerex.VisualExpert.Health.HealthManager.Service.Health;
-using Talmerex.VisualExpert.Datamart.Datamart.Service.Query;
 using Talmerex.VisualExpert.Common.Model;
-using Talmerex.VisualExpert.Datamart.Datamart.Model.Health;
-using Talmerex.VisualExpert.Datamart.Datamart.Model;
-using Talmerex.VisualExpert.Datamart.Datamart.Model.Shared;
 using static System.Runtime.InteropServices.JavaScript.JSType;
-using Talmerex.VisualExpert.Datamart.Datamart.Service.SQL;
-using Talmerex.VisualExpert.Settings.Common.Enums;
 using Talmerex.VisualExpert.Engine.Macro;
 using Talmerex.VisualExpert.Macros.Images;
 using Talmerex.VisualExpert.Engine.Tools;
@@ -27,7 +18,7 @@ namespace Talmerex.VisualExpert.Macros.CodeRules.Defects
     public class GetContainerDefects : VEDefectMacroBase
     {
         public GetContainerDefects()
-            : base("DE_GetContainerDefects", VEMacroType.DEFECTS_DETAILS, new VEItemType[0])
+            : base("DE_GetContainerDefects", VEMacroType.CodeReview, new VEItemType[0], null)
         {
             IsContextMenu = true;
             Priority = 122;
@@ -38,7 +29,7 @@ namespace Talmerex.VisualExpert.Macros.CodeRules.Defects
 
 
             // Accepts any valid container, plus code rules and their implementations.
-            return veItem.Type.IsValidContainer() || veItem.Type == VEItemType.CODE_RULE || veItem.Type == VEItemType.CODE_RULE_IMPLEMENTATION;
+            return veItem.Type.IsValidContainer() || veItem.Type == VEItemType.CodeRule || veItem.Type == VEItemType.CODE_RULE_IMPLEMENTATION;
         }
 
         public override List<VEItemUI> GetResultCore(VEItemUI veitem)
@@ -59,7 +50,7 @@ namespace Talmerex.VisualExpert.Macros.CodeRules.Defects
                 var urlToOpen = string.Empty;
                 // URLs are built relative, beginning with "/".
                 var separator = "/";
-                if (veitem.Type == VEItemType.CODE_RULE)
+                if (veitem.Type == VEItemType.CodeRule)
                 {
                     urlToOpen = $"{separator}codeinspection/{projectId}/{analyseId}/rules/defects/{veitem.ParserId}";
                     macroResultTreeview.Name = "View Defects for " + veitem.Name;
@@ -71,7 +62,7 @@ namespace Talmerex.VisualExpert.Macros.CodeRules.Defects
                     // VeItemMacroOrigin points to the item this one was produced from; when that
                     // is a code rule, the defects are filtered by that rule.
                     var parent = Engine.CurrentProject.GetVeItemById(veitem.VeItemMacroOrigin);
-                    if (parent != null && parent.Type == VEItemType.CODE_RULE)
+                    if (parent != null && parent.Type == VEItemType.CodeRule)
                     {
                         if (veitem.Type == VEItemType.CODE_RULE_IMPLEMENTATION)
                         {
@@ -107,7 +98,7 @@ namespace Talmerex.VisualExpert.Macros.CodeRules.Defects
                 // ParserId is overwritten with the parent's value, so everything below filters on
                 // the parent found through HierarchyId; the change is visible to the caller.
                 veitem.ParserId = veParent.ParserId;
-                if (veitem.Type == VEItemType.CODE_RULE)
+                if (veitem.Type == VEItemType.CodeRule)
                 {
                     var filter = new VEFilterField()
                     {
@@ -121,7 +112,7 @@ namespace Talmerex.VisualExpert.Macros.CodeRules.Defects
                 else
                 {
                     var veItemCodeRule = Engine.CurrentProject.GetVeItemById(veitem.VeItemMacroOrigin);
-                    if (veItemCodeRule != null && veItemCodeRule.Type == VEItemType.CODE_RULE)
+                    if (veItemCodeRule != null && veItemCodeRule.Type == VEItemType.CodeRule)
                     {
                         var itemClick = veitem;
                         if (veitem.Type == VEItemType.CODE_RULE_IMPLEMENTATION)

@@ -1,11 +1,8 @@
 using Talmerex.VisualExpert.Engine.API.Common;
-using Talmerex.VisualExpert.Macros.Resources;
 using System;
 using System.Collections.Generic;
-using Talmerex.VisualExpert.Common.Resources;
 using Talmerex.VisualExpert.Common.Model;
 using System.Drawing;
-using Talmerex.VisualExpert.Health.HealthManager.Service.Health;
 using Talmerex.VisualExpert.Macros.Images;
 
 namespace Talmerex.VisualExpert.Macros.CodeRules.Defects
@@ -20,7 +17,7 @@ namespace Talmerex.VisualExpert.Macros.CodeRules.Defects
         /// <summary>
         /// Restricted to WEBURI items through the supported-type array.
         /// </summary>
-        public OpenDefectsURL() : base("DE_OpenDefectsURL", VEMacroType.DEFECTS_OPEN_IN_BROWSER, new VEItemType[1] { VEItemType.WEBURI })
+        public OpenDefectsURL() : base("DE_OpenDefectsURL", VEMacroType.CodeReview, new VEItemType[1] { VEItemType.WEBURI }, null)
         {
             Priority = 125;
             TotalStepDefault = 2;

@@ -18,7 +18,7 @@ namespace Talmerex.VisualExpert.Macros.CodeRules.Description
         private CodeRuleConfig _parameter = new CodeRuleConfig();
 
         public GetAllCodeRules()
-            : base("CR_GetAllCodeRules", VEMacroType.CodeRules, new[] { VEItemType.Source })
+            : base("CR_GetAllCodeRules", VEMacroType.Description, new[] { VEItemType.Source }, null)
         {
             IsContextMenu = true;
             Priority = 110;

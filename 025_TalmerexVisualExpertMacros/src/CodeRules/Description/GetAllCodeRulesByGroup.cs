@@ -17,7 +17,7 @@ namespace Talmerex.VisualExpert.Macros.CodeRules.Description
         private CodeRuleConfigBase _parameter = new CodeRuleConfigBase();
 
         public GetAllCodeRulesByGroup()
-            : base("CR_GetAllCodeRulesByGroup", VEMacroType.CodeRules, new[] { VEItemType.Source })
+            : base("CR_GetAllCodeRulesByGroup", VEMacroType.Description, new[] { VEItemType.Source }, null)
         {
             IsContextMenu = true;
             Priority = 117;

@@ -16,7 +16,7 @@ namespace Talmerex.VisualExpert.Macros.CodeRules.Description
         private CodeRuleConfigBase _parameter = new CodeRuleConfigBase();
 
         public GetAllCodeRulesBySeverity()
-            : base("CR_GetAllCodeRulesBySeverity", VEMacroType.CodeRules, new[] { VEItemType.Source })
+            : base("CR_GetAllCodeRulesBySeverity", VEMacroType.Description, new[] { VEItemType.Source }, null)
         {
             IsContextMenu = true;
             Priority = 114;

@@ -16,7 +16,7 @@ namespace Talmerex.VisualExpert.Macros.CodeRules.Description
         private CodeRuleConfigBase _parameter = new CodeRuleConfigBase();
 
         public GetAllCodeRulesByType()
-            : base("CR_GetAllCodeRulesByType", VEMacroType.CodeRules, new[] { VEItemType.Source })
+            : base("CR_GetAllCodeRulesByType", VEMacroType.Description, new[] { VEItemType.Source }, null)
         {
             IsContextMenu = true;
             Priority = 112;

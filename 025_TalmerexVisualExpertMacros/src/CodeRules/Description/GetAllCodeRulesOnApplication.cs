@@ -16,6 +16,11 @@ namespace Talmerex.VisualExpert.Macros.CodeRules.Description
     /// </summary>
     public class GetAllCodeRulesOnApplication : VECodeRulesBase, VEICodeInspectionIssueForContainerExecution
     {
+        public GetAllCodeRulesOnApplication()
+            : base("CR_GetAllCodeRulesOnApplication", VEMacroType.Description, new VEItemType[] { }, null)
+        {
+        }
+
         private CodeRuleConfig _parameter;
 
         protected override Bitmap InitImg()

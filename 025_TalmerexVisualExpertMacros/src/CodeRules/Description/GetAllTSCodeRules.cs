@@ -1,14 +1,11 @@
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.Macros.Images;
-using Talmerex.VisualExpert.Macros.Resources;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using Talmerex.VisualExpert.Common.Resources;
 using System.Drawing;
 using Talmerex.VisualExpert.Common.Tools;
-using Talmerex.VisualExpert.Common.Attributes;
 
 namespace Talmerex.VisualExpert.Macros.CodeRules.Description
 {
@@ -18,7 +15,7 @@ namespace Talmerex.VisualExpert.Macros.CodeRules.Description
     public class GetAllTSCodeRules : VECodeRulesBase
     {
 
-        public GetAllTSCodeRules() : base("CR_GetAllTSCodeRules", VEMacroType.CODERULES_DESCRIPTION, new VEItemType[1] { VEItemType.COMPONENT_TS })
+        public GetAllTSCodeRules() : base("CR_GetAllTSCodeRules", VEMacroType.Description, new VEItemType[1] { VEItemType.COMPONENT_TS }, null)
         {
             IsContextMenu = true;
             Priority = 110;

@@ -4,7 +4,6 @@ using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.Engine.Macro;
 using Talmerex.VisualExpert.Engine.Macro.Options;
-using Talmerex.VisualExpert.Engine.Manager.Query;
 using Talmerex.VisualExpert.Engine.Tools;
 using Talmerex.VisualExpert.VERuleEngine;
 using System.Collections.Generic;
@@ -21,7 +20,7 @@ namespace Talmerex.VisualExpert.Macros.CodeRules.Description
         /// Initializes a new instance of the <see cref="GetCodeRuleHTMLDescription"/> class.
         /// </summary>
         public GetCodeRuleHTMLDescription()
-            : base("CR_GetCodeRuleHTMLDescription", VEMacroType.GetSingleElement, new VEItemType[] { VEItemType.CodeRuleResultDocumentation })
+            : base("CR_GetCodeRuleHTMLDescription", VEMacroType.Description, new VEItemType[] { VEItemType.CodeRuleResultDocumentation }, null)
         {
             this.IsContextMenu = true;
             this.Priority = 120;

@@ -4,7 +4,6 @@ using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.Engine.Macro;
 using Talmerex.VisualExpert.Engine.Macro.Options;
-using Talmerex.VisualExpert.Engine.Manager.Query;
 using Talmerex.VisualExpert.Engine.Tools;
 using Talmerex.VisualExpert.VERuleEngine;
 using System;
@@ -18,6 +17,11 @@ namespace Talmerex.VisualExpert.Macros.CodeRules.Description
     /// </summary>
     public class GetCodeRuleIssues : Macros.CommonMacroBase, IVEMacroBase, VEICodeInspectionIssueForContainerExecution
     {
+        public GetCodeRuleIssues()
+            : base("CR_GetCodeRuleIssues", VEMacroType.Description, new VEItemType[] { VEItemType.Server }, null)
+        {
+        }
+
         /// <summary>
         /// Check if the given VEItem can be supported by this macro.
         /// </summary>
@@ -64,9 +68,9 @@ namespace Talmerex.VisualExpert.Macros.CodeRules.Description
                 // Container types are expanded one level: each child gets its filtered issues as
                 // children, and children with no surviving issue are dropped.
                 if(veitem.Type == VEItemType.CodeRuleResult || veitem.Type == VEItemType.RootServers
-                    || veitem.Type == VEItemType.Server || veitem.Type == VEItemType.Project)
+                    || veitem.Type == VEItemType.Server || veitem.Type == VEItemType.PBProject)
                 {
-                    List<VEItemUI> projects = this.GetChildren(connection, veitem, VEItemOrderByStrategy.Name);
+                    List<VEItemUI> projects = this.GetChildren(connection, veitem, VEItemOrderByStrategy.ByName);
                     // The step total grows as work is discovered, first by the child count and
                     // then by each child's issue count, so the bar may move back as the total
                     // rises.
@@ -169,19 +173,19 @@ namespace Talmerex.VisualExpert.Macros.CodeRules.Description
 
                 switch(severity)
                 {
-                    case VERuleImpactLevel.CRITICAL:
+                    case VERuleImpactLevel.Critical:
                         filterSeverity = parameters.ShowCriticalIssues;
                         break;
                     case VERuleImpactLevel.HIGH:
                         filterSeverity = parameters.ShowMajorIssues;
                         break;
-                    case VERuleImpactLevel.MEDIUM:
+                    case VERuleImpactLevel.Minor:
                         filterSeverity = parameters.ShowMinorIssues;
                         break;
-                    case VERuleImpactLevel.LOW:
+                    case VERuleImpactLevel.Low:
                         filterSeverity = parameters.ShowLowIssues;
                         break;
-                    case VERuleImpactLevel.INFORMATION:
+                    case VERuleImpactLevel.Information:
                         filterSeverity = parameters.ShowInformationIssues;
                         break;
                 }
@@ -200,7 +204,7 @@ namespace Talmerex.VisualExpert.Macros.CodeRules.Description
 
                 bool filterTypes = false;
 
-                Enum.TryParse(codeRuleItem.GetAttribute(VEAttributeType.CodeRuleType), out VERuleType type);
+                Enum.TryParse(codeRuleItem.GetAttribute(VEAttributeType.CODE_RULE_TYPE), out VERuleType type);
 
                 switch(type)
                 {
@@ -213,7 +217,7 @@ namespace Talmerex.VisualExpert.Macros.CodeRules.Description
                     case VERuleType.Vulnerability:
                         filterTypes = parameters.ShowSecurityVulnerabilitiesIssues;
                         break;
-                    case VERuleType.Security_Warning:
+                    case VERuleType.SecurityWarning:
                         filterTypes = parameters.ShowSecurityWarningsIssues;
                         break;
                     case VERuleType.Metrics:

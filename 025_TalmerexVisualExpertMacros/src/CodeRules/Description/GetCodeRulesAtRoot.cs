@@ -4,7 +4,6 @@ using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.Engine.Macro;
 using Talmerex.VisualExpert.Engine.Macro.Options;
-using Talmerex.VisualExpert.Engine.Manager.Query;
 using Talmerex.VisualExpert.Engine.Tools;
 using Talmerex.VisualExpert.VERuleEngine;
 using System;
@@ -18,6 +17,11 @@ namespace Talmerex.VisualExpert.Macros.CodeRules.Description
     /// </summary>
     public partial class GetCodeRulesAtRoot : Macros.CommonMacroBase, IVEMacroBase, VEICodeInspectionIssueForContainerExecution
     {
+        public GetCodeRulesAtRoot()
+            : base("CR_GetCodeRulesAtRoot", VEMacroType.Description, new VEItemType[] { }, null)
+        {
+        }
+
         /// <summary>
         /// Check if the given VEItem can be supported by this macro.
         /// </summary>
@@ -69,9 +73,9 @@ namespace Talmerex.VisualExpert.Macros.CodeRules.Description
                     if(project.Type == VEItemType.CodeRuleResult ||
                     project.Type == VEItemType.RootServers ||
                     project.Type == VEItemType.Server ||
-                    project.Type == VEItemType.Project)
+                    project.Type == VEItemType.PBProject)
                     {
-                        List<VEItemUI> files = this.GetChildren(connection, project, VEItemOrderByStrategy.Name);
+                        List<VEItemUI> files = this.GetChildren(connection, project, VEItemOrderByStrategy.ByName);
 
                         // One step per file is added and then taken after the file is done,
                         // whether or not it had any issues.
@@ -181,19 +185,19 @@ namespace Talmerex.VisualExpert.Macros.CodeRules.Description
 
                 switch(severity)
                 {
-                    case VERuleImpactLevel.CRITICAL:
+                    case VERuleImpactLevel.Critical:
                         filterSeverity = parameters.ShowCriticalIssues;
                         break;
                     case VERuleImpactLevel.HIGH:
                         filterSeverity = parameters.ShowMajorIssues;
                         break;
-                    case VERuleImpactLevel.MEDIUM:
+                    case VERuleImpactLevel.Minor:
                         filterSeverity = parameters.ShowMinorIssues;
                         break;
-                    case VERuleImpactLevel.LOW:
+                    case VERuleImpactLevel.Low:
                         filterSeverity = parameters.ShowLowIssues;
                         break;
-                    case VERuleImpactLevel.INFORMATION:
+                    case VERuleImpactLevel.Information:
                         filterSeverity = parameters.ShowInformationIssues;
                         break;
                 }
@@ -212,7 +216,7 @@ namespace Talmerex.VisualExpert.Macros.CodeRules.Description
 
                 bool filterTypes = false;
 
-                Enum.TryParse(codeRuleItem.GetAttribute(VEAttributeType.CodeRuleType), out VERuleType type);
+                Enum.TryParse(codeRuleItem.GetAttribute(VEAttributeType.CODE_RULE_TYPE), out VERuleType type);
 
                 switch(type)
                 {
@@ -225,7 +229,7 @@ namespace Talmerex.VisualExpert.Macros.CodeRules.Description
                     case VERuleType.Vulnerability:
                         filterTypes = parameters.ShowSecurityVulnerabilitiesIssues;
                         break;
-                    case VERuleType.Security_Warning:
+                    case VERuleType.SecurityWarning:
                         filterTypes = parameters.ShowSecurityWarningsIssues;
                         break;
                     case VERuleType.Metrics:

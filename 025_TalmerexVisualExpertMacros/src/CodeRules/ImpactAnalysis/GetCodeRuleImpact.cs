@@ -15,7 +15,7 @@ namespace Talmerex.VisualExpert.Macros.CodeRules.ImpactAnalysis
     public class GetCodeRuleImpact : CommonMacroBase, VEICodeInspectionIssueFoundExecution
     {
         public GetCodeRuleImpact()
-            : base("CR_GetCodeRuleImpact", VEMacroType.CodeRulesImpact, new[] { VEItemType.CodeRule })
+            : base("CR_GetCodeRuleImpact", VEMacroType.ImpactAnalysis, new[] { VEItemType.CodeRule }, null)
         {
             IsContextMenu = true;
             Priority = 120;
@@ -66,7 +66,7 @@ namespace Talmerex.VisualExpert.Macros.CodeRules.ImpactAnalysis
                 veItems.ForEach(X => X.Tag = "CodeRuleImp:" + veitem.HierarchyId);
                 // Hierarchy building comes last so it sees results that already carry the origin,
                 // link type and tag set above.
-                veItems = this.TransformListToHierarchy(sqlConnection, veItems, veitem.HierarchyId);
+                veItems = this.TransformListToHierarchy(sqlConnection, veItems, veitem.HierarchyId, null);
                 
             }
 

@@ -34,7 +34,7 @@ namespace Talmerex.VisualExpert.Macros.CodeRules.ImpactAnalysis
         
 
         public GetMostIssueItems()
-            : base("CR_GetMostIssueItem", VEMacroType.CodeRulesImpact, new[] { VEItemType.CodeRule })
+            : base("CR_GetMostIssueItem", VEMacroType.ImpactAnalysis, new[] { VEItemType.CodeRule }, null)
         {
             IsContextMenu = true;
             Priority = 121;

@@ -17,7 +17,7 @@ namespace Talmerex.VisualExpert.Macros.CodeRules.IssuesByType
     /// </summary>
     public class GetBugCodeRules : VECodeRulesBase
     {
-        public GetBugCodeRules() : base("CR_GetBugCodeRules", VEMacroType.VECustomMacro, new VEItemType[1] { VEItemType.VeanaArchitectureRoot }, null)
+        public GetBugCodeRules() : base("CR_GetBugCodeRules", VEMacroType.CodeReview, new VEItemType[1] { VEItemType.VeanaArchitectureRoot }, null)
         {
             IsContextMenu = true;
             Priority = (int)CodeRulesMacroPriority.MaxCodeRules;

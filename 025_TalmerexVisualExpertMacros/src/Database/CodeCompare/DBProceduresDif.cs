@@ -18,6 +18,11 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeCompare
     /// </summary>
     public class GetAllDBProceduresDif : Global.CodeCompare.CodeCompareBase, IVEMacroComparaison, VEICompareDefaultExecution
     {
+        public GetAllDBProceduresDif()
+            : this("DB_GetAllDBProceduresDif", new VEItemType[] { })
+        {
+        }
+
         public GetAllDBProceduresDif(string id, VEItemType[] supportedItemTypes) : base(id, supportedItemTypes)
         {
         }
@@ -95,7 +100,7 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeCompare
                     }
                     if (!parameterEx.ShowUndefinedElement)
                     {
-                        result.RemoveAll(x => x.Type == VEItemType.UNDEFINED);
+                        result.RemoveAll(x => x.Type == VEItemType.Undefined);
                     }
                 }
 
@@ -159,7 +164,7 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeCompare
 
                     if (!parameterEx.ShowUndefinedElement)
                     {
-                        result.RemoveAll(x => x.Type == VEItemType.UNDEFINED);
+                        result.RemoveAll(x => x.Type == VEItemType.Undefined);
                     }
                 }
 
@@ -177,6 +182,11 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeCompare
     /// </summary>
     public class GetDBProceduresDif : GetAllDBProceduresDif
     {
+        public GetDBProceduresDif()
+            : base("DB_GetDBProceduresDif", new VEItemType[] { })
+        {
+        }
+
         public override bool CanSupportedVeItem(VEItemUI veItem)
         {
             // Calls CanSupportedVeItemBase rather than base.CanSupportedVeItem, so any check added

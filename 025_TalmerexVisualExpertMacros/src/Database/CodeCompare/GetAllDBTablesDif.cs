@@ -29,7 +29,7 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeCompare
         /// classes may pass their own id and item types through the other constructor.
         /// </summary>
         public GetAllDBTablesDif()
-            : base("DB_GetAllDBTablesDif", new[] { VEItemType.DATABASE, VEItemType.DB_PROJECT })
+            : base("DB_GetAllDBTablesDif", new[] { VEItemType.Database, VEItemType.DB_PROJECT })
         {
             this.Priority = 100;
             // Five progress steps: the initial increase, one after each of the three table
@@ -44,7 +44,7 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeCompare
         {
             // A database item is accepted whenever the base check passes; any other type is also
             // rejected when it is a NumberRefVEItemType.
-            if (veItem.Type == VEItemType.DATABASE)
+            if (veItem.Type == VEItemType.Database)
                 return this.CanSupportedVeItemBase(veItem);
             else
                 return this.CanSupportedVeItemBase(veItem) && !(veItem is NumberRefVEItemType);
@@ -130,13 +130,13 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeCompare
                     // INDEX_COMMENT items.
                     if (par.DisplayComments == false)
                     {
-                        result.RemoveAll(x => (x.Type == VEItemType.PROCEDURE || x.Type == VEItemType.PACKAGE || x.Type == VEItemType.FUNCTION) ||
+                        result.RemoveAll(x => (x.Type == VEItemType.DB_Procedure || x.Type == VEItemType.Package || x.Type == VEItemType.Function) ||
                         (x.Type == VEItemType.INDEX_COMMENT));
                     }
                     if (par.ShowUndefinedElement == false)
                     {
                         // Items of type NONE count as undefined elements.
-                        result.RemoveAll(x => x.Type == VEItemType.NONE);
+                        result.RemoveAll(x => x.Type == VEItemType.None);
                     }
                 }
 
@@ -204,12 +204,12 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeCompare
                     displayCompleteHierarchy = par.DisplayCompleteHierarchy;
                     if (par.DisplayComments == false)
                     {
-                        result.RemoveAll(x => (x.Type == VEItemType.PROCEDURE || x.Type == VEItemType.PACKAGE || x.Type == VEItemType.FUNCTION) ||
+                        result.RemoveAll(x => (x.Type == VEItemType.DB_Procedure || x.Type == VEItemType.Package || x.Type == VEItemType.Function) ||
                         (x.Type == VEItemType.INDEX_COMMENT));
                     }
                     if (par.ShowUndefinedElement == false)
                     {
-                        result.RemoveAll(x => x.Type == VEItemType.NONE);
+                        result.RemoveAll(x => x.Type == VEItemType.None);
                     }
                 }
 

@@ -19,6 +19,11 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeCompare
     /// </summary>
     public class GetAllDBTriggersDif : CodeCompareBase, IVEMacroComparaison, VEICompareDefaultExecution
     {
+        public GetAllDBTriggersDif()
+            : this("DB_GetAllDBTriggersDif", new VEItemType[] { })
+        {
+        }
+
         public GetAllDBTriggersDif(string id, VEItemType[] supportedItemTypes) : base(id, supportedItemTypes)
         {
         }
@@ -80,12 +85,12 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeCompare
                     {
                         // With comments hidden, procedures, packages and functions are dropped
                         // along with index comments.
-                        result.RemoveAll(x => (x.Type == VEItemType.PROCEDURE || x.Type == VEItemType.PACKAGE || x.Type == VEItemType.FUNCTION) ||
+                        result.RemoveAll(x => (x.Type == VEItemType.DB_Procedure || x.Type == VEItemType.Package || x.Type == VEItemType.Function) ||
                         (x.Type == VEItemType.INDEX_COMMENT));
                     }
                     if (par.ShowUndefinedElement == false)
                     {
-                        result.RemoveAll(x => x.Type == VEItemType.NONE);
+                        result.RemoveAll(x => x.Type == VEItemType.None);
                     }
                 }
 
@@ -134,12 +139,12 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeCompare
                     displayCompleteHierarchy = par.DisplayCompleteHierarchy;
                     if (par.DisplayComments == false)
                     {
-                        result.RemoveAll(x => (x.Type == VEItemType.PROCEDURE || x.Type == VEItemType.PACKAGE || x.Type == VEItemType.FUNCTION) ||
+                        result.RemoveAll(x => (x.Type == VEItemType.DB_Procedure || x.Type == VEItemType.Package || x.Type == VEItemType.Function) ||
                         (x.Type == VEItemType.INDEX_COMMENT));
                     }
                     if (par.ShowUndefinedElement == false)
                     {
-                        result.RemoveAll(x => x.Type == VEItemType.NONE);
+                        result.RemoveAll(x => x.Type == VEItemType.None);
                     }
                 }
 

@@ -3,7 +3,6 @@ using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.Engine.Macro;
-using Talmerex.VisualExpert.Engine.Macro.Parameter;
 using Talmerex.VisualExpert.Macros.Global.CodeCompare;
 using Talmerex.VisualExpert.Macros.Images;
 using System;
@@ -61,16 +60,16 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeCompare
                 CancelToken.ThrowIfCancellationRequested();
                 // The 100 and the view type set are passed the same way to the added, deleted and
                 // updated queries, so the three lists are built under the same rules.
-                List<VEItemUI> added = GetAddedItems(conn, veitem, 100, AllViewTypes().ToArray());
-                added.ForEach(x => SetAddedStyle(x));
+                List<VEItemUI> added = this.GetAddedItems(conn, veitem, 100, this.AllViewTypes().ToArray());
+                added.ForEach(x => x.SetAddedStyle());
                 Progress.SetIncrease();
 
-                List<VEItemUI> deleted = GetDeletedItems(conn, veitem, 100, AllViewTypes().ToArray());
-                deleted.ForEach(x => SetDeletedStyle(x));
+                List<VEItemUI> deleted = this.GetDeletedItems(conn, veitem, 100, this.AllViewTypes().ToArray());
+                deleted.ForEach(x => x.SetDeletedStyle());
                 Progress.SetIncrease();
 
-                List<VEItemUI> updated = GetUpdatedItems(conn, veitem, 100, AllViewTypes().ToArray());
-                updated.ForEach(x => SetModifiedStyle(x));
+                List<VEItemUI> updated = this.GetUpdatedItems(conn, veitem, 100, this.AllViewTypes().ToArray());
+                updated.ForEach(x => x.SetModifiedStyle());
                 Progress.SetIncrease();
 
                 result.AddRange(added);
@@ -97,7 +96,7 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeCompare
                     {
                         //Delete the Element identified as a comment of Source
                         result.RemoveAll(x => ((x.Type == VEItemType.Rem ||
-                         x.Type == VEItemType.Comment ||
+                         x.Type == VEItemType.PBComment ||
                          x.Type == VEItemType.Doc) ||
                          x.Type == VEItemType.Rem2));
                     }
@@ -110,7 +109,7 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeCompare
 
                 // Filtering has to happen before this call, or removed items would still show up
                 // in the hierarchy.
-                List<VEItemUI> resultList = TransformListToHierarchyForComparision(conn, result, DisplayCompleteHierarchy);
+                List<VEItemUI> resultList = this.TransformListToHierarchyForComparision(conn, result, DisplayCompleteHierarchy);
                 Progress.SetIncrease();
 
                 return resultList;
@@ -132,16 +131,16 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeCompare
 
                 CancelToken.ThrowIfCancellationRequested();
 
-                List<VEItemUI> added = GetAddedItemsEx(conn, veitem, 100, AllViewTypes().ToArray());
-                added.ForEach(x => SetAddedStyle(x));
+                List<VEItemUI> added = this.GetAddedItemsEx(conn, veitem, 100, this.AllViewTypes().ToArray());
+                added.ForEach(x => x.SetAddedStyle());
                 Progress.SetIncrease();
 
-                List<VEItemUI> deleted = GetDeletedItemsEx(conn, veitem, 100, AllViewTypes().ToArray());
-                deleted.ForEach(x => SetDeletedStyle(x));
+                List<VEItemUI> deleted = this.GetDeletedItemsEx(conn, veitem, 100, this.AllViewTypes().ToArray());
+                deleted.ForEach(x => x.SetDeletedStyle());
                 Progress.SetIncrease();
 
-                List<VEItemUI> updated = GetUpdatedItemsEx(conn, veitem, 100, AllViewTypes().ToArray());
-                updated.ForEach(x => SetModifiedStyle(x));
+                List<VEItemUI> updated = this.GetUpdatedItemsEx(conn, veitem, 100, this.AllViewTypes().ToArray());
+                updated.ForEach(x => x.SetModifiedStyle());
                 Progress.SetIncrease();
 
                 result.AddRange(added);
@@ -166,7 +165,7 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeCompare
                     {
                         //Delete the Element identified as a comment of Source
                         result.RemoveAll(x => ((x.Type == VEItemType.Rem ||
-                         x.Type == VEItemType.Comment ||
+                         x.Type == VEItemType.PBComment ||
                          x.Type == VEItemType.Doc) ||
                          x.Type == VEItemType.Rem2));
                     }
@@ -177,7 +176,7 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeCompare
                     }
                 }
 
-                List<VEItemUI> resultList = TransformListToHierarchyForComparision(conn, result, DisplayCompleteHierarchy);
+                List<VEItemUI> resultList = this.TransformListToHierarchyForComparision(conn, result, DisplayCompleteHierarchy);
                 Progress.SetIncrease();
 
                 return resultList;

@@ -3,7 +3,6 @@ using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.Engine.Macro;
-using Talmerex.VisualExpert.Engine.Macro.Parameter;
 using Talmerex.VisualExpert.Macros.Global.CodeCompare;
 using Talmerex.VisualExpert.Macros.Images;
 using System;
@@ -25,7 +24,7 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeCompare
 
         public GetAllFunctionCodeComparison() : base(
             "DB_GetAllFunctionCodeComparison",
-            new[] { VEItemType.Procedure, VEItemType.Function })
+            new[] { VEItemType.DB_Procedure, VEItemType.Function })
         {
             Priority = 200;
             TotalStepDefault = 5;
@@ -53,7 +52,7 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeCompare
                 // Only an item that is not at the root and is not itself a function or procedure
                 // gets the single-item comparison; every other item goes through the full mapping
                 // at the root.
-                if (veitem.HierarchyId != "/" && veitem.Type != VEItemType.Function && veitem.Type != VEItemType.Procedure)
+                if (veitem.HierarchyId != "/" && veitem.Type != VEItemType.Function && veitem.Type != VEItemType.DB_Procedure)
                 {
                     result = GetSourcesComparisonResult(veitem, conn);
                 }
@@ -77,7 +76,7 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeCompare
                     {
                         //Delete the Element identified as a comment of Source
                         result.RemoveAll(x => ((x.Type == VEItemType.Rem ||
-                         x.Type == VEItemType.Comment ||
+                         x.Type == VEItemType.PBComment ||
                          x.Type == VEItemType.Doc) ||
                          x.Type == VEItemType.Rem2));
                     }
@@ -89,7 +88,7 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeCompare
                 }
 
                 // Unlike the view comparison, the hierarchy is built on the target side.
-                List<VEItemUI> resultList = TransformListToHierarchyTarget(conn, result, DisplayCompleteHierarchy);
+                List<VEItemUI> resultList = this.TransformListToHierarchyTarget(conn, result, DisplayCompleteHierarchy);
                 Progress.SetIncrease();
                 return resultList;
             }
@@ -124,18 +123,18 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeCompare
                     // GetSourcesComparisonResult.
                     bool addRefHimSelf = true;
 
-                    List<VEItemUI> added = GetAddedItemsWithInAnalysis(conn, veitem, 100, AllFunctionTypes().ToArray(), source, target, addRefHimSelf);
-                    added.ForEach(x => SetAddedStyle(x));
+                    List<VEItemUI> added = this.GetAddedItemsWithInAnalysis(conn, veitem, 100, this.AllFunctionTypes().ToArray(), source, target, addRefHimSelf);
+                    added.ForEach(x => x.SetAddedStyle());
                     listPbcs.AddRange(added);
                     Progress.SetIncrease();
 
-                    List<VEItemUI> deleted = GetDeletedItemsWithInAnalysis(conn, veitem, 100, AllFunctionTypes().ToArray(), source, target, addRefHimSelf);
-                    deleted.ForEach(x => SetDeletedStyle(x));
+                    List<VEItemUI> deleted = this.GetDeletedItemsWithInAnalysis(conn, veitem, 100, this.AllFunctionTypes().ToArray(), source, target, addRefHimSelf);
+                    deleted.ForEach(x => x.SetDeletedStyle());
                     listPbcs.AddRange(deleted);
                     Progress.SetIncrease();
 
-                    List<VEItemUI> updated = GetUpdatedItemsWithInAnalysis(conn, veitem, 100, AllFunctionTypes().ToArray(), source, target, addRefHimSelf);
-                    updated.ForEach(x => SetModifiedStyle(x));
+                    List<VEItemUI> updated = this.GetUpdatedItemsWithInAnalysis(conn, veitem, 100, this.AllFunctionTypes().ToArray(), source, target, addRefHimSelf);
+                    updated.ForEach(x => x.SetModifiedStyle());
                     listPbcs.AddRange(updated);
                     Progress.SetIncrease();
                 }
@@ -175,11 +174,11 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeCompare
                 }
                 else if (target != null && source != null)
                 {
-                    List<VEItemUI> added = GetAddedItemsWithInAnalysis(conn, veitem, 100, AllFunctionTypes().ToArray(), source, target, addRefHimSelf);
-                    added.ForEach(x => SetAddedStyle(x));
+                    List<VEItemUI> added = this.GetAddedItemsWithInAnalysis(conn, veitem, 100, this.AllFunctionTypes().ToArray(), source, target, addRefHimSelf);
+                    added.ForEach(x => x.SetAddedStyle());
                     listPbcs.AddRange(added);
-                    List<VEItemUI> deleted = GetDeletedItemsWithInAnalysis(conn, veitem, 100, AllFunctionTypes().ToArray(), source, target, addRefHimSelf);
-                    deleted.ForEach(x => SetDeletedStyle(x));
+                    List<VEItemUI> deleted = this.GetDeletedItemsWithInAnalysis(conn, veitem, 100, this.AllFunctionTypes().ToArray(), source, target, addRefHimSelf);
+                    deleted.ForEach(x => x.SetDeletedStyle());
                     listPbcs.AddRange(deleted);
                 }
                 Progress.SetIncrease();
@@ -196,11 +195,11 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeCompare
                 }
                 else if (target != null && source != null)
                 {
-                    List<VEItemUI> added = GetAddedItemsWithInAnalysis(conn, veitem, 100, AllFunctionTypes().ToArray(), source, target, addRefHimSelf);
-                    added.ForEach(x => SetAddedStyle(x));
+                    List<VEItemUI> added = this.GetAddedItemsWithInAnalysis(conn, veitem, 100, this.AllFunctionTypes().ToArray(), source, target, addRefHimSelf);
+                    added.ForEach(x => x.SetAddedStyle());
                     listPbcs.AddRange(added);
-                    List<VEItemUI> deleted = GetDeletedItemsWithInAnalysis(conn, veitem, 100, AllFunctionTypes().ToArray(), source, target, addRefHimSelf);
-                    deleted.ForEach(x => SetDeletedStyle(x));
+                    List<VEItemUI> deleted = this.GetDeletedItemsWithInAnalysis(conn, veitem, 100, this.AllFunctionTypes().ToArray(), source, target, addRefHimSelf);
+                    deleted.ForEach(x => x.SetDeletedStyle());
                     listPbcs.AddRange(deleted);
                 }
                 Progress.SetIncrease();
@@ -210,8 +209,8 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeCompare
             // found.
             if (target != null && source != null)
             {
-                List<VEItemUI> updated = GetUpdatedItemsWithInAnalysis(conn, veitem, 100, AllFunctionTypes().ToArray(), source, target, addRefHimSelf);
-                updated.ForEach(x => SetModifiedStyle(x));
+                List<VEItemUI> updated = this.GetUpdatedItemsWithInAnalysis(conn, veitem, 100, this.AllFunctionTypes().ToArray(), source, target, addRefHimSelf);
+                updated.ForEach(x => x.SetModifiedStyle());
                 listPbcs.AddRange(updated);
             }
 

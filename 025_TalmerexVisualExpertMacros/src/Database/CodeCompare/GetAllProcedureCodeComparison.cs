@@ -9,7 +9,6 @@ using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.Engine.Macro;
 using Talmerex.VisualExpert.Macros.Global.CodeCompare;
 using Talmerex.VisualExpert.Macros.Images;
-using Talmerex.VisualExpert.Macros.Ui;
 using System.Drawing;
 using System.Linq;
 
@@ -20,6 +19,11 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeCompare
     /// </summary>
     public class GetAllProcedureCodeComparison : CompareSourcesBase
     {
+        public GetAllProcedureCodeComparison()
+            : this("DB_GetAllProcedureCodeComparison", new VEItemType[] { })
+        {
+        }
+
         /// <summary>
         /// GetAllProcedureCodeComparison constructor.
         /// </summary>
@@ -98,7 +102,7 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeCompare
                         // With comments hidden, columns, keys, key indexes and variables are
                         // removed before the hierarchy is built, so they never appear as children
                         // either.
-                        items.RemoveAll(x => x.Type == VEItemType.Column || x.Type == VEItemType.DbKey || x.Type == VEItemType.DbKeyIndex || x.Type == VEItemType.Var);
+                        items.RemoveAll(x => x.Type == VEItemType.Column || x.Type == VEItemType.DbKey || x.Type == VEItemType.DbKeyIndex || x.Type == VEItemType.Variable);
                     }
 
                     if (!filter.ShowUndefinedElement)
@@ -144,17 +148,17 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeCompare
                 // comparison below.
                 bool placeAtRoot = true;
                 var addeditems = this.GetAddedItemsWithInAnalysis(conn, veitem, 100, this.AllProcedureTypes().ToArray(), src, dst, placeAtRoot); // Get the items added in target with method...
-                addeditems.ForEach(x => this.SetAddedStyle(x));
+                addeditems.ForEach(x => x.SetAddedStyle());
                 items.AddRange(addeditems);
                 IVEProgressReporterHelper.SetIncrease(Progress);
 
                 var deleteitems = this.GetDeletedItemsWithInAnalysis(conn, veitem, 100, this.AllProcedureTypes().ToArray(), src, dst, placeAtRoot);
-                deleteitems.ForEach(x => this.SetDeletedStyle(x));
+                deleteitems.ForEach(x => x.SetDeletedStyle());
                 items.AddRange(deleteitems);
                 IVEProgressReporterHelper.SetIncrease(Progress);
 
                 var updateditems = this.GetUpdatedItemsWithInAnalysis(conn, veitem, 100, this.AllProcedureTypes().ToArray(), src, dst, placeAtRoot);
-                updateditems.ForEach(x => this.SetModifiedStyle(x));
+                updateditems.ForEach(x => x.SetModifiedStyle());
                 items.AddRange(updateditems);
                 IVEProgressReporterHelper.SetIncrease(Progress);
             }
@@ -190,17 +194,17 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeCompare
                 if (outgt == null && ousrc != null)
                 {
                     items.Add(ousrc);
-                    this.SetDeletedStyle(ousrc);
+                    ousrc.SetDeletedStyle();
                 }
                 else if (outgt != null && ousrc != null)
                 {
 
                     var addeditems = this.GetAddedItemsWithInAnalysis(conn, veitem, 100, this.AllProcedureTypes().ToArray(), ousrc, outgt, placeAtRoot); // Get the items added in target with method...
-                    addeditems.ForEach(x => this.SetAddedStyle(x));
+                    addeditems.ForEach(x => x.SetAddedStyle());
                     items.AddRange(addeditems);
 
                     var deleteitems = this.GetDeletedItemsWithInAnalysis(conn, veitem, 100, this.AllProcedureTypes().ToArray(), ousrc, outgt, placeAtRoot);
-                    deleteitems.ForEach(x => this.SetDeletedStyle(x));
+                    deleteitems.ForEach(x => x.SetDeletedStyle());
                     items.AddRange(deleteitems);
                 }
 
@@ -216,16 +220,16 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeCompare
                 if (ousrc == null && outgt != null)
                 {
                     items.Add(outgt);
-                    this.SetAddedStyle(outgt);
+                    outgt.SetAddedStyle();
                 }
                 else if (outgt != null && ousrc != null)
                 {
                     var addeditems = this.GetAddedItemsWithInAnalysis(conn, veitem, 100, this.AllProcedureTypes().ToArray(), ousrc, outgt, placeAtRoot);
-                    addeditems.ForEach(x => this.SetAddedStyle(x));
+                    addeditems.ForEach(x => x.SetAddedStyle());
                     items.AddRange(addeditems);
 
                     var deleteitems = this.GetDeletedItemsWithInAnalysis(conn, veitem, 100, this.AllProcedureTypes().ToArray(), ousrc, outgt, placeAtRoot);
-                    deleteitems.ForEach(x => this.SetDeletedStyle(x));
+                    deleteitems.ForEach(x => x.SetDeletedStyle());
                     items.AddRange(deleteitems);
                 }
 
@@ -241,7 +245,7 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeCompare
             if (outgt != null && ousrc != null)
             {
                 var updateditems = this.GetUpdatedItemsWithInAnalysis(conn, veitem, 100, this.AllProcedureTypes().ToArray(), ousrc, outgt, placeAtRoot);
-                updateditems.ForEach(x => this.SetModifiedStyle(x));
+                updateditems.ForEach(x => x.SetModifiedStyle());
                 items.AddRange(updateditems);
             }
 

@@ -9,7 +9,6 @@ using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.Engine.Macro;
 using Talmerex.VisualExpert.Macros.Global.CodeCompare;
 using Talmerex.VisualExpert.Macros.Images;
-using Talmerex.VisualExpert.Macros.Ui;
 using System.Drawing;
 
 namespace Talmerex.VisualExpert.Macros.Database.CodeCompare
@@ -20,6 +19,11 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeCompare
     /// </summary>
     public class GetAllSchemaCodeComparison : CompareSourcesBase
     {
+        public GetAllSchemaCodeComparison()
+            : this("DB_GetAllSchemaCodeComparison", new VEItemType[] { })
+        {
+        }
+
         
         public GetAllSchemaCodeComparison(string id, VEItemType[] supportedItemTypes) : base(id, supportedItemTypes)
         {
@@ -33,6 +37,25 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeCompare
         protected override Bitmap InitImg()
         {
             return Img.ve_all;
+        }
+
+        /// <summary>
+        /// An item below the root that is not itself a schema gets the per-item comparison; the root and the
+        /// schemas themselves go through the full mapping, as in the other source comparisons.
+        /// </summary>
+        public override List<VEItemUI> GetResult(VEItemUI veitem)
+        {
+            VEItemType[] types = new VEItemType[] { VEItemType.DB_Schema };
+            using (SqlConnection conn = GetNewConnection())
+            {
+                CancelToken.ThrowIfCancellationRequested();
+                Progress.SetIncrease();
+                if (veitem.HierarchyId != "/" && !types.Contains(veitem.Type))
+                {
+                    return GetSourcesComparisonResult(veitem, conn, types);
+                }
+                return GetSourcesComparisonResultAtRoot(veitem, conn, types);
+            }
         }
 
         /// <summary>
@@ -62,17 +85,17 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeCompare
 
                 bool placeAtRoot = true;
                 var addeditems = this.GetAddedItemsWithInAnalysis(conn, veitem, 100, schemas, src, dst, placeAtRoot); // Get the items added in target with method...
-                addeditems.ForEach(x => this.SetAddedStyle(x));
+                addeditems.ForEach(x => x.SetAddedStyle());
                 items.AddRange(addeditems);
                 IVEProgressReporterHelper.SetIncrease(Progress);
 
                 var deleteitems = this.GetDeletedItemsWithInAnalysis(conn, veitem, 100, schemas, src, dst, placeAtRoot);
-                deleteitems.ForEach(x => this.SetDeletedStyle(x));
+                deleteitems.ForEach(x => x.SetDeletedStyle());
                 items.AddRange(deleteitems);
                 IVEProgressReporterHelper.SetIncrease(Progress);
 
                 var updateditems = this.GetUpdatedItemsWithInAnalysis(conn, veitem, 100, schemas, src, dst, placeAtRoot);
-                updateditems.ForEach(x => this.SetModifiedStyle(x));
+                updateditems.ForEach(x => x.SetModifiedStyle());
                 items.AddRange(updateditems);
                 IVEProgressReporterHelper.SetIncrease(Progress);
             }
@@ -106,17 +129,17 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeCompare
                 if (outgt == null && ousrc != null)
                 {
                     items.Add(ousrc);
-                    this.SetDeletedStyle(ousrc);
+                    ousrc.SetDeletedStyle();
                 }
                 else if (outgt != null && ousrc != null)
                 {
 
                     var addeditems = this.GetAddedItemsWithInAnalysis(conn, veitem, 100, schemas, ousrc, outgt, placeAtRoot); // Get the items added in target with method...
-                    addeditems.ForEach(x => this.SetAddedStyle(x));
+                    addeditems.ForEach(x => x.SetAddedStyle());
                     items.AddRange(addeditems);
 
                     var deleteitems = this.GetDeletedItemsWithInAnalysis(conn, veitem, 100, schemas, ousrc, outgt, placeAtRoot);
-                    deleteitems.ForEach(x => this.SetDeletedStyle(x));
+                    deleteitems.ForEach(x => x.SetDeletedStyle());
                     items.AddRange(deleteitems);
                 }
 
@@ -132,16 +155,16 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeCompare
                 if (ousrc == null && outgt != null)
                 {
                     items.Add(outgt);
-                    this.SetAddedStyle(outgt);
+                    outgt.SetAddedStyle();
                 }
                 else if (outgt != null && ousrc != null)
                 {
                     var addeditems = this.GetAddedItemsWithInAnalysis(conn, veitem, 100, schemas, ousrc, outgt, placeAtRoot);
-                    addeditems.ForEach(x => this.SetAddedStyle(x));
+                    addeditems.ForEach(x => x.SetAddedStyle());
                     items.AddRange(addeditems);
 
                     var deleteitems = this.GetDeletedItemsWithInAnalysis(conn, veitem, 100, schemas, ousrc, outgt, placeAtRoot);
-                    deleteitems.ForEach(x => this.SetDeletedStyle(x));
+                    deleteitems.ForEach(x => x.SetDeletedStyle());
                     items.AddRange(deleteitems);
                 }
 
@@ -154,7 +177,7 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeCompare
             if (outgt != null && ousrc != null)
             {
                 var updateditems = this.GetUpdatedItemsWithInAnalysis(conn, veitem, 100, schemas, ousrc, outgt, placeAtRoot);
-                updateditems.ForEach(x  => this.SetModifiedStyle(x));
+                updateditems.ForEach(x  => x.SetModifiedStyle());
                 items.AddRange(updateditems);
             }
 

@@ -9,11 +9,8 @@ using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.Engine.Macro;
-using Talmerex.VisualExpert.Macros.Database.Analysis;
-using Talmerex.VisualExpert.Macros.Database.CodeGenerator;
 using Talmerex.VisualExpert.Macros.Global.CodeCompare;
 using Talmerex.VisualExpert.Macros.Images;
-using Talmerex.VisualExpert.Macros.Oracle.CodeGenerator;
 
 namespace Talmerex.VisualExpert.Macros.Database.CodeCompare
 {
@@ -111,7 +108,7 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeCompare
                     {
                         // All four comment kinds are removed together, so hiding comments never
                         // leaves one kind behind.
-                        list.RemoveAll(x => x.Type == VEItemType.Comment || x.Type == VEItemType.CommentCode || x.Type == VEItemType.CommentText || x.Type == VEItemType.HTMLCommentBlock);
+                        list.RemoveAll(x => x.Type == VEItemType.PBComment || x.Type == VEItemType.CommentCode || x.Type == VEItemType.CommentText || x.Type == VEItemType.HTMLCommentBlock);
                     }
                     if (!filter.ShowUndefinedElement)
                     {
@@ -328,7 +325,7 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeCompare
         /// Initializes a new instance of the <see cref="GetSequenceCodeComparison" /> class.
         /// </summary>
         public GetSequenceCodeComparison()
-            : base("DB_GetSequenceCodeComparison", new VEItemType[] { VEItemType.Sequence, VEItemType.AlphabeticCombinaison })
+            : base("DB_GetSequenceCodeComparison", new VEItemType[] { VEItemType.DB_Sequence, VEItemType.AlphabeticCombinaison })
         {
             // TotalStepDefault is set again here. IsLongMacroExecution is not set in this
             // constructor, so only the parameterless all-sequences constructor shown above sets

@@ -9,11 +9,8 @@ using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.Engine.Macro;
-using Talmerex.VisualExpert.Macros.Database.Analysis;
-using Talmerex.VisualExpert.Macros.Database.CodeGenerator;
 using Talmerex.VisualExpert.Macros.Global.CodeCompare;
 using Talmerex.VisualExpert.Macros.Images;
-using Talmerex.VisualExpert.Macros.Oracle.CodeGenerator;
 
 namespace Talmerex.VisualExpert.Macros.Database.CodeCompare
 {
@@ -22,6 +19,11 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeCompare
     /// </summary>
     public class GetAllSynonymCodeComparison : CompareSourcesBase
     {
+        public GetAllSynonymCodeComparison()
+            : this("DB_GetAllSynonymCodeComparison", new VEItemType[] { })
+        {
+        }
+
         /// <summary>
         /// Initializes a new instance of the <see cref="GetAllSynonymCodeComparison"/> class with the specified id and
         /// supported item types.
@@ -99,7 +101,7 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeCompare
                     {
                         // Comment, CommentCode, CommentText and HTMLCommentBlock are dropped
                         // together.
-                        list.RemoveAll(x => x.Type == VEItemType.Comment || x.Type == VEItemType.CommentCode || x.Type == VEItemType.CommentText || x.Type == VEItemType.HTMLCommentBlock);
+                        list.RemoveAll(x => x.Type == VEItemType.PBComment || x.Type == VEItemType.CommentCode || x.Type == VEItemType.CommentText || x.Type == VEItemType.HTMLCommentBlock);
                     }
                     if (!filter.ShowUndefinedElement)
                     {

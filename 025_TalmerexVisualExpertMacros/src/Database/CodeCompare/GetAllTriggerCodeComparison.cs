@@ -27,7 +27,7 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeCompare
         /// DTTAfterDDLTrigger items and starts with 5 progress steps.
         /// </summary>
         public GetAllTriggerCodeComparison() : this("DB_GetAllTriggerCodeComparison", new[] {
-                                                                                        VEItemType.DTTrigger,
+                                                                                        VEItemType.DB_Trigger,
                                                                                         VEItemType.DTTAfterDDLTrigger
                                                                                         })
         {
@@ -64,7 +64,7 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeCompare
                 // A non-root item that is not itself a trigger is compared against its own mapped
                 // counterpart; the root and trigger items go through the per-mapping comparison
                 // instead.
-                if (veitem.HierarchyId != "/" && veitem.Type != VEItemType.DTTAfterDDLTrigger && veitem.Type != VEItemType.DTTrigger)
+                if (veitem.HierarchyId != "/" && veitem.Type != VEItemType.DTTAfterDDLTrigger && veitem.Type != VEItemType.DB_Trigger)
                 {
                     returnedResult = GetSourcesComparisonResult(veitem, conn);
                 }
@@ -96,7 +96,7 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeCompare
                     {
                         // All four comment kinds are dropped together, so a new comment type must
                         // be added here to be hidden as well.
-                        returnedResult.RemoveAll(x => x.Type == VEItemType.Comment || x.Type == VEItemType.DtDatabaseComment || x.Type == VEItemType.DtSchemaComment || x.Type == VEItemType.DTTriggerComment);
+                        returnedResult.RemoveAll(x => x.Type == VEItemType.PBComment || x.Type == VEItemType.DtDatabaseComment || x.Type == VEItemType.DtSchemaComment || x.Type == VEItemType.DTTriggerComment);
                     }
 
                     if (!paramCC.ShowUndefinedElement)

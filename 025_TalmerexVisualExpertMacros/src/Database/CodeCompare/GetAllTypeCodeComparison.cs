@@ -1,9 +1,6 @@
 using Microsoft.Data.SqlClient;
 using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Common.Model;
-using Talmerex.VisualExpert.Common.Model.Base;
-using Talmerex.VisualExpert.Common.Model.ExtendedAttribute;
-using Talmerex.VisualExpert.Common.Parameter;
 using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.Engine.Macro;
 using Talmerex.VisualExpert.Macros.Global.CodeCompare;

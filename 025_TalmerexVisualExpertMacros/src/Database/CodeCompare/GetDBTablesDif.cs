@@ -15,6 +15,11 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeCompare
     /// </summary>
     public class GetDBTablesDif : GetAllDBTablesDif
     {
+        public GetDBTablesDif()
+            : base("DB_GetDBTablesDif", new VEItemType[] { })
+        {
+        }
+
         public override bool CanSupportedVeItem(VEItemUI veItem)
         {
             return this.CanSupportedVeItemBase(veItem) && !(veItem is NumberRefVEItemType);

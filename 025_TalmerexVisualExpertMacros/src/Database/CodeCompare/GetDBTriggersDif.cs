@@ -10,7 +10,7 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeCompare
     /// </summary>
     public class GetDBTriggersDif : GetAllDBTriggersDif
     {
-        public GetDBTriggersDif() : base("DB_GetDBTriggersDif", new[] { VEItemType.TRIGGERS_LIST, VEItemType.TABLE })
+        public GetDBTriggersDif() : base("DB_GetDBTriggersDif", new[] { VEItemType.RootTrigger, VEItemType.Table })
         {
             this.Priority = 100;
             this.TotalStepDefault = 5;

@@ -9,6 +9,11 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeCompare
     /// </summary>
     public class GetDBViewsDif : GetAllDBViewsDif
     {
+        public GetDBViewsDif()
+            : base("DB_GetDBViewsDif", new VEItemType[] { })
+        {
+        }
+
         public override bool CanSupportedVeItem(VEItemUI veItem)
         {
             // Skips the override in GetAllDBViewsDif and calls CanSupportedVeItemBase directly.

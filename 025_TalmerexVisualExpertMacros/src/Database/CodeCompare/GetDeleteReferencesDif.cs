@@ -5,7 +5,6 @@ using System.Linq;
 using Microsoft.SqlServer.Types;
 using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Common.Model;
-using Talmerex.VisualExpert.Common.Tool;
 using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.Engine.Macro;
 using Talmerex.VisualExpert.Macros.Global.CodeCompare;
@@ -19,6 +18,11 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeCompare
          /// </summary>
          public class GetDeleteReferencesDif : CodeCompareBase
     {
+             public GetDeleteReferencesDif()
+                 : base("DB_GetDeleteReferencesDif", new VEItemType[] { })
+             {
+             }
+
                       /// <summary>
                       /// Matches items by ParserId only, so it decides which items exist in both
                       /// snapshots.

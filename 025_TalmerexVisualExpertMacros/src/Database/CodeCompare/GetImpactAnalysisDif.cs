@@ -4,7 +4,6 @@ using Microsoft.Data.SqlClient;
 using System.Linq;
 using Microsoft.SqlServer.Types;
 using Talmerex.VisualExpert.Common.Model;
-using Talmerex.VisualExpert.Common.Tool;
 using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.Engine.Macro;
 using Talmerex.VisualExpert.Macros.Images;
@@ -17,8 +16,13 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeCompare
     /// Diff of the full impact analysis for the selected item. Unlike the Dif macros, it reports
     /// added and deleted items only, never modified ones.
     /// </summary>
-    public class GetImpactAnalysisDif : CommonMacroBase
+    public class GetImpactAnalysisDif : CommonMacroBase, IVEMacroComparaison
     {
+        public GetImpactAnalysisDif()
+            : base("DB_GetImpactAnalysisDif", VEMacroType.CodeCompare, new VEItemType[] { }, null)
+        {
+        }
+
         protected CodeCompareFilterParameter _parameter;
 
         #region Common

@@ -1,12 +1,7 @@
 using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Engine.API.Common;
-using Talmerex.VisualExpert.Engine.API.Config;
-using Talmerex.VisualExpert.Engine.API.DataAccessLayer;
 using Talmerex.VisualExpert.Engine.Macro;
-using Talmerex.VisualExpert.Engine.Macro.WPF;
-using Talmerex.VisualExpert.Engine.Persistence.Common;
-using Talmerex.VisualExpert.Engine.Persistence.Windows;
 using Talmerex.VisualExpert.Macros.Global;
 using Talmerex.VisualExpert.Macros.Global.CodeCompare;
 using Talmerex.VisualExpert.Macros.Images;
@@ -25,6 +20,11 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeCompare
 	/// </summary>
 	public class GetInsertReferencesDif : CodeCompareBase, IVEMacroComparaison
 	{
+	    public GetInsertReferencesDif()
+	        : base("DB_GetInsertReferencesDif", new VEItemType[] { })
+	    {
+	    }
+
 		private VEItemComparer itemComparer;
 		private VEItemHashComparer itemHashComparer;
 		private VeItemContentComparer itemContentComparer;
@@ -101,7 +101,7 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeCompare
                     // Filtering runs after styling and classification, so hidden items can still
                     // have affected the comparison sets.
                     if (!parameters.DisplayComments)
-                        itemUIList.RemoveAll((Predicate<VEItemUI>)(x => x.Type == VEItemType.TSqlCommentObject || x.Type == VEItemType.FileComment || x.Type == VEItemType.Comment || x.Type == VEItemType.PL_SQL_CommentMySQL));
+                        itemUIList.RemoveAll((Predicate<VEItemUI>)(x => x.Type == VEItemType.TSqlCommentObject || x.Type == VEItemType.FileComment || x.Type == VEItemType.PBComment || x.Type == VEItemType.PL_SQL_CommentMySQL));
                     if (!parameters.ShowUndefinedElement)
                         itemUIList.RemoveAll((Predicate<VEItemUI>)(x => x.Type == VEItemType.Undefined));
                 }
@@ -119,7 +119,7 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeCompare
 		/// </summary>
 		public List<VEItemUI> GetImpactAnalysisResultV1(int analyseId, SqlConnection conn, VEItemUI veitem)
 		{
-            return this.GetVEItemsByDestination(analyseId, conn, veitem).FindAll((Predicate<VEItemUI>)(X => X.DisplayIcon == IconsPackValue.Database_Object || X.DisplayIcon == IconsPackValue.Database_JoinElement || X.DisplayIcon == IconsPackValue.Modeling_Table || X.DisplayIcon == IconsPackValue.Database_SubElement));
+            return this.GetVEItemsByDestination(analyseId, conn, veitem).FindAll((Predicate<VEItemUI>)(X => X.DisplayIcon == VEDisplayIconType.GenericDatabase || X.DisplayIcon == IconsPackValue.Database_JoinElement || X.DisplayIcon == IconsPackValue.Modeling_Table || X.DisplayIcon == IconsPackValue.Database_SubElement));
 		}
 
         /// <summary>
@@ -170,7 +170,7 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeCompare
                 {
                     addFunctions = parameters.DisplayCompleteHierarchy;
                     if (!parameters.DisplayComments)
-                        itemUIList.RemoveAll((Predicate<VEItemUI>)(x => x.Type == VEItemType.TSqlCommentObject || x.Type == VEItemType.FileComment || x.Type == VEItemType.Comment || x.Type == VEItemType.PL_SQL_CommentMySQL));
+                        itemUIList.RemoveAll((Predicate<VEItemUI>)(x => x.Type == VEItemType.TSqlCommentObject || x.Type == VEItemType.FileComment || x.Type == VEItemType.PBComment || x.Type == VEItemType.PL_SQL_CommentMySQL));
                     if (!parameters.ShowUndefinedElement)
                         itemUIList.RemoveAll((Predicate<VEItemUI>)(x => x.Type == VEItemType.Undefined));
                 }
@@ -186,7 +186,7 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeCompare
 		/// </summary>
 		public List<VEItemUI> GetImpactAnalysisResultV2(int analyseId, SqlConnection conn, VEItemUI veitem)
 		{
-            return this.GetVEItemsByDestinationEx(analyseId, conn, veitem).FindAll((Predicate<VEItemUI>)(X => X.DisplayIcon == IconsPackValue.Database_Object || X.DisplayIcon == IconsPackValue.Database_JoinElement || X.DisplayIcon == IconsPackValue.Modeling_Table || X.DisplayIcon == IconsPackValue.Database_SubElement));
+            return this.GetVEItemsByDestinationEx(analyseId, conn, veitem).FindAll((Predicate<VEItemUI>)(X => X.DisplayIcon == VEDisplayIconType.GenericDatabase || X.DisplayIcon == IconsPackValue.Database_JoinElement || X.DisplayIcon == IconsPackValue.Modeling_Table || X.DisplayIcon == IconsPackValue.Database_SubElement));
 		}
 	}
 }

@@ -3,13 +3,11 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeCompare
 	using Microsoft.Data.SqlClient;
 	using Talmerex.VisualExpert.Common;
 	using Talmerex.VisualExpert.Common.Model;
-	using Talmerex.VisualExpert.Common.View;
 	using Talmerex.VisualExpert.Engine;
 	using Talmerex.VisualExpert.Engine.API.Common;
 	using Talmerex.VisualExpert.Engine.Macro;
 
 	using Talmerex.VisualExpert.Macros.Global.CodeCompare;
-	using Talmerex.VisualExpert.Macros.Database.Sql;
 	using Talmerex.VisualExpert.Macros.Images;
 
 	/// <summary>

@@ -4,7 +4,6 @@ using Talmerex.VisualExpert.Engine;
 using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.Engine.Macro;
 using Talmerex.VisualExpert.Macros.Global.CodeCompare;
-using Talmerex.VisualExpert.Macros.Ui;
 
 namespace Talmerex.VisualExpert.Macros.Database.CodeCompare
 {
@@ -13,6 +12,11 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeCompare
     /// </summary>
     public class GetProcedureCodeComparison : GetAllProcedureCodeComparison
     {
+        public GetProcedureCodeComparison()
+            : base("DB_GetProcedureCodeComparison", new VEItemType[] { })
+        {
+        }
+
         /// <summary>
         /// Same support as the parent, but never offered for NumberRefVEItemType items, so only a
         /// single selected procedure is compared.

@@ -4,7 +4,6 @@ using Talmerex.VisualExpert.Engine;
 using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.Engine.Macro;
 using Talmerex.VisualExpert.Macros.Global.CodeCompare;
-using Talmerex.VisualExpert.Macros.Ui;
 
 namespace Talmerex.VisualExpert.Macros.Database.CodeCompare
 {
@@ -13,6 +12,11 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeCompare
     /// </summary>
     public class GetSchemaCodeComparison : GetAllSchemaCodeComparison
     {
+        public GetSchemaCodeComparison()
+            : base("DB_GetSchemaCodeComparison", new VEItemType[] { })
+        {
+        }
+
         /// <summary>
         /// Excludes NumberRefVEItemType items, so only a single schema item is compared.
         /// </summary>

@@ -5,7 +5,6 @@ using Microsoft.Data.SqlClient;
 using Talmerex.VisualExpert.Engine.Macro;
 using Talmerex.VisualExpert.Macros.Global.CodeCompare;
 using Talmerex.VisualExpert.Engine.API.Common;
-using Talmerex.VisualExpert.Engine.API.Database.Relational;
 using Talmerex.VisualExpert.Macros.Images;
 using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Common.Model;
@@ -15,6 +14,11 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeCompare
 {
     public class GetSelectReferencesDif : CodeCompareBase, IVEMacroComparaison
     {
+        public GetSelectReferencesDif()
+            : base("DB_GetSelectReferencesDif", new VEItemType[] { })
+        {
+        }
+
         VEItemComparer itemComparer;        
         VEItemHashComparer itemHashComparer; 
         VeItemContentComparer itemContentComparer;        
@@ -112,9 +116,9 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeCompare
                 // and schemas, then columns and aliases. An item matching both the icon and type
                 // filters is added twice.
                 result.AddRange(listRoot.FindAll(X => X.DisplayIcon == VEDisplayIcon.CARD || X.DisplayIcon == VEDisplayIcon.VISUAL ||
-                           X.DisplayIcon == VEDisplayIcon.OBJECTS || X.DisplayIcon == VEDisplayIcon.PACKAGE));
-                result.AddRange(listRoot.FindAll(X => X.Type == VEItemType.TABLE || X.Type == VEItemType.VIEW || X.Type == VEItemType.SCHEMA));
-                result.AddRange(listRoot.FindAll(X => X.Type == VEItemType.COLUMN || X.Type == VEItemType.SQL_ALIAS));
+                           X.DisplayIcon == VEDisplayIcon.OBJECTS || X.DisplayIcon == VEDisplayIconType.Package));
+                result.AddRange(listRoot.FindAll(X => X.Type == VEItemType.Table || X.Type == VEItemType.View || X.Type == VEItemType.Schema));
+                result.AddRange(listRoot.FindAll(X => X.Type == VEItemType.Column || X.Type == VEItemType.SQL_ALIAS));
             }
 
             return result;
@@ -189,9 +193,9 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeCompare
             {
                 var listRoot = this.GetVEItemsByDestinationEx(analyseId, conn, veitem);
                 result.AddRange(listRoot.FindAll(X => X.DisplayIcon == VEDisplayIcon.CARD || X.DisplayIcon == VEDisplayIcon.VISUAL ||
-                           X.DisplayIcon == VEDisplayIcon.OBJECTS || X.DisplayIcon == VEDisplayIcon.PACKAGE));
-                result.AddRange(listRoot.FindAll(X => X.Type == VEItemType.TABLE || X.Type == VEItemType.VIEW || X.Type == VEItemType.SCHEMA));
-                result.AddRange(listRoot.FindAll(X => X.Type == VEItemType.COLUMN || X.Type == VEItemType.SQL_ALIAS));
+                           X.DisplayIcon == VEDisplayIcon.OBJECTS || X.DisplayIcon == VEDisplayIconType.Package));
+                result.AddRange(listRoot.FindAll(X => X.Type == VEItemType.Table || X.Type == VEItemType.View || X.Type == VEItemType.Schema));
+                result.AddRange(listRoot.FindAll(X => X.Type == VEItemType.Column || X.Type == VEItemType.SQL_ALIAS));
             }
             return result;
         }

@@ -17,6 +17,11 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeCompare
     */
     public class GetAllTableCodeComparison : CompareSourcesBase, IVEMacroComparaison, IVEMacroBase
     {
+        public GetAllTableCodeComparison()
+            : this("DB_GetAllTableCodeComparison", new VEItemType[] { })
+        {
+        }
+
         /// <summary>
         /// Concrete macros pass their macro id and the item types they start from.
         /// </summary>
@@ -118,17 +123,17 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeCompare
                 var parseSourceTarget = true;
                 // Every call is capped at 100 items and limited to table types.
                 var added = this.GetAddedItemsWithInAnalysis(conn, veitem, 100, this.AllTableTypes().ToArray(), source, target, parseSourceTarget);
-                added.ForEach(x => this.SetAddedStyle(x));
+                added.ForEach(x => x.SetAddedStyle());
                 result.AddRange(added);
                 Progress.SetIncrease();
 
                 var deleted = this.GetDeletedItemsWithInAnalysis(conn, veitem, 100, this.AllTableTypes().ToArray(), source, target, parseSourceTarget);
-                deleted.ForEach(x => this.SetDeletedStyle(x));
+                deleted.ForEach(x => x.SetDeletedStyle());
                 result.AddRange(deleted);
                 Progress.SetIncrease();
 
                 var updated = this.GetUpdatedItemsWithInAnalysis(conn, veitem, 100, this.AllTableTypes().ToArray(), source, target, parseSourceTarget);
-                updated.ForEach(x => this.SetModifiedStyle(x));
+                updated.ForEach(x => x.SetModifiedStyle());
                 result.AddRange(updated);
                 Progress.SetIncrease();
             }
@@ -158,16 +163,16 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeCompare
                 if (target == null && source != null)
                 {
                     result.Add(source);
-                    this.SetDeletedStyle(source);
+                    source.SetDeletedStyle();
                 }
                 else if (target != null && source != null)
                 {
                     var added = this.GetAddedItemsWithInAnalysis(conn, veitem, 100, this.AllTableTypes().ToArray(), source, target, parseSourceTarget);
-                    added.ForEach(x => this.SetAddedStyle(x));
+                    added.ForEach(x => x.SetAddedStyle());
                     result.AddRange(added);
 
                     var deleted = this.GetDeletedItemsWithInAnalysis(conn, veitem, 100, this.AllTableTypes().ToArray(), source, target, parseSourceTarget);
-                    deleted.ForEach(x => this.SetDeletedStyle(x));
+                    deleted.ForEach(x => x.SetDeletedStyle());
                     result.AddRange(deleted);
                 }
                 Progress.SetIncrease();
@@ -181,16 +186,16 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeCompare
                 if (source == null && target != null)
                 {
                     result.Add(target);
-                    this.SetAddedStyle(target);
+                    target.SetAddedStyle();
                 }
                 else if (target != null && source != null)
                 {
                     var added = this.GetAddedItemsWithInAnalysis(conn, veitem, 100, this.AllTableTypes().ToArray(), source, target, parseSourceTarget);
-                    added.ForEach(x => this.SetAddedStyle(x));
+                    added.ForEach(x => x.SetAddedStyle());
                     result.AddRange(added);
 
                     var deleted = this.GetDeletedItemsWithInAnalysis(conn, veitem, 100, this.AllTableTypes().ToArray(), source, target, parseSourceTarget);
-                    deleted.ForEach(x => this.SetDeletedStyle(x));
+                    deleted.ForEach(x => x.SetDeletedStyle());
                     result.AddRange(deleted);
                 }
                 Progress.SetIncrease();
@@ -201,7 +206,7 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeCompare
             if (target != null && source != null)
             {
                 var updated = this.GetUpdatedItemsWithInAnalysis(conn, veitem, 100, this.AllTableTypes().ToArray(), source, target, parseSourceTarget);
-                updated.ForEach(x => this.SetModifiedStyle(x));
+                updated.ForEach(x => x.SetModifiedStyle());
                 result.AddRange(updated);
             }
 
@@ -211,6 +216,11 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeCompare
 
     public class GetTableCodeComparison : GetAllTableCodeComparison
     {
+        public GetTableCodeComparison()
+            : base("DB_GetTableCodeComparison", new VEItemType[] { })
+        {
+        }
+
         public override bool CanSupportedVeItem(VEItemUI veItem)
         {
             return base.CanSupportedVeItem(veItem) && !(veItem is NumberRefVEItemType);

@@ -18,7 +18,7 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeCompare
         /// Registered for DTTTrigger and EBTrigger items, with its own macro id; all of the
         /// comparison work is inherited.
         /// </summary>
-        public GetTriggerCodeComparison() : base("DB_GetTriggerCodeComparison", new[] { VEItemType.DTTTrigger, VEItemType.EBTrigger })
+        public GetTriggerCodeComparison() : base("DB_GetTriggerCodeComparison", new[] { VEItemType.DTTTrigger, VEItemType.DB_Trigger })
         {
             Priority = PriorityLevel.Available;
 

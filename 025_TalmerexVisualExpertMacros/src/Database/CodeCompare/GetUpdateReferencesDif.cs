@@ -1,8 +1,6 @@
 using ActiproSoftware.Windows.Controls.Grids;
 using Microsoft.Data.SqlClient;
 using Talmerex.VisualExpert.Common;
-using Talmerex.VisualExpert.Common.Configuration;
-using Talmerex.VisualExpert.Common.i18n;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.Engine.Macro;
@@ -24,6 +22,11 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeCompare
     public class GetUpdateReferencesDif : CodeCompareBase
 
     {
+        public GetUpdateReferencesDif()
+            : base("DB_GetUpdateReferencesDif", new VEItemType[] { })
+        {
+        }
+
         VEItemComparer itemComparer;
         VEItemHashComparer itemHashComparer;
         VeItemContentComparer itemContentComparer;
@@ -110,11 +113,11 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeCompare
                     {
                         // Filtering happens before the hierarchy is built, so removed items never
                         // become nodes in it.
-                        results.RemoveAll(x => x.Type == VEItemType.Comment || x.Type == VEItemType.BlockComment || x.Type == VEItemType.FullLineComment || x.Type == VEItemType.CS_Comment);
+                        results.RemoveAll(x => x.Type == VEItemType.PBComment || x.Type == VEItemType.BlockComment || x.Type == VEItemType.FullLineComment || x.Type == VEItemType.CS_Comment);
                     }
                     if (!parameters.ShowUndefinedElement)
                     {
-                        results.RemoveAll(x => x.Type == VEItemType.UNDEFINED);
+                        results.RemoveAll(x => x.Type == VEItemType.Undefined);
                     }
                 }
 
@@ -133,7 +136,7 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeCompare
         public List<VEItem> GetImpactAnalysisResultV1(int analyseId, SqlConnection conn, VEItem veitem)
         {
             List<VEItem> resultList = new List<VEItem>();
-            var _veItems = GetVEItemsByDestination(analyseId, conn, veitem);
+            var _veItems = this.GetVEItemsByDestination(analyseId, conn, veitem);
 
             resultList.AddRange(_veItems.FindAll(X =>
                 X.DisplayIcon == VEDisplayIconType.DB_Table ||
@@ -206,11 +209,11 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeCompare
 
                     if (!parameters.DisplayComments)
                     {
-                        results.RemoveAll(x => x.Type == VEItemType.Comment || x.Type == VEItemType.BlockComment || x.Type == VEItemType.FullLineComment || x.Type == VEItemType.CS_Comment);
+                        results.RemoveAll(x => x.Type == VEItemType.PBComment || x.Type == VEItemType.BlockComment || x.Type == VEItemType.FullLineComment || x.Type == VEItemType.CS_Comment);
                     }
                     if (!parameters.ShowUndefinedElement)
                     {
-                        results.RemoveAll(x => x.Type == VEItemType.UNDEFINED);
+                        results.RemoveAll(x => x.Type == VEItemType.Undefined);
                     }
                 }
                 var results_ = this.TransformListToHierarchyForComparision( conn, results, displayCompleteHierarchy);
@@ -229,7 +232,7 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeCompare
         public List<VEItem> GetImpactAnalysisResultV2(int analyseId, SqlConnection conn, VEItem veitem)
         {
             List<VEItem> resultList = new List<VEItem>();
-            var _veItems = GetVEItemsByDestinationEx(analyseId, conn, veitem);
+            var _veItems = this.GetVEItemsByDestinationEx(analyseId, conn, veitem);
             resultList.AddRange(_veItems.FindAll(X =>
                 X.DisplayIcon == VEDisplayIconType.DB_Table ||
                 X.DisplayIcon == VEDisplayIconType.DB_View ||

@@ -11,6 +11,11 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeCompare
     /// </summary>
     public class GetViewCodeComparison : GetAllViewCodeComparison
     {
+        public GetViewCodeComparison()
+            : base("DB_GetViewCodeComparison", new VEItemType[] { })
+        {
+        }
+
          public override bool CanSupportedVeItem(VEItemUI veItem)
          {
               return base.CanSupportedVeItem(veItem) && veItem is not NumberRefVEItemType;

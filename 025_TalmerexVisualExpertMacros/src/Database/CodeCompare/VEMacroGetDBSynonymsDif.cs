@@ -27,7 +27,7 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeCompare
         /// <summary>
         /// Default registration for SYNONYME items.
         /// </summary>
-        public GetAllDBSynonymsDif() : base("DB_GetAllDBSynonymsDif", new VEItemType[] { VEItemType.SYNONYME })
+        public GetAllDBSynonymsDif() : base("DB_GetAllDBSynonymsDif", new VEItemType[] { VEItemType.DB_Synonym })
         {
             this.Priority = 100;
             // This must match the five SetIncrease calls in GetResultV1 and GetResultV2_ByHash.
@@ -108,7 +108,7 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeCompare
                     {
                         // Filtering is done after styling and merging, so removing undefined items
                         // affects all three change kinds equally.
-                        result.RemoveAll(x => x.Type == VEItemType.UNDEFINED);
+                        result.RemoveAll(x => x.Type == VEItemType.Undefined);
                     }
                 }
 
@@ -173,7 +173,7 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeCompare
 
                     if (!parameterEx.ShowUndefinedElement)
                     {
-                        result.RemoveAll(x => x.Type == VEItemType.UNDEFINED);
+                        result.RemoveAll(x => x.Type == VEItemType.Undefined);
                     }
                 }
                 var res = this.TransformListToHierarchyForComparision(cnn, result, displayCompleteHierarchy);
@@ -190,7 +190,7 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeCompare
     /// </summary>
     public class GetDBSynonymsDif : GetAllDBSynonymsDif
     {
-        public GetDBSynonymsDif() : base("DB_GetDBSynonymsDif", new[] { VEItemType.REF_DB_SYNONYME, VEItemType.SQL_SYNONYM })
+        public GetDBSynonymsDif() : base("DB_GetDBSynonymsDif", new[] { VEItemType.DB_Synonym, VEItemType.SQL_SYNONYM })
         {
             this.Priority = 100;
             // Five steps, matching the SetIncrease calls in the inherited result methods.

@@ -17,6 +17,11 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeReview
     /// </summary>
     public class GetDataDictionary : CommonMacroBase
     {
+        public GetDataDictionary()
+            : base("DB_GetDataDictionary", VEMacroType.CodeReview, new VEItemType[] { }, null)
+        {
+        }
+
         /// <summary>
         /// The macro parameters
         /// </summary>
@@ -45,7 +50,7 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeReview
         {
             _parameter = (DataDictionaryConfig)Parameters;
             List<VEItemUI> dataDictionary = new();            
-            SetIncrease(Progress);            
+            IVEProgressReporterHelper.SetIncrease(Progress);            
 
             // Each type list becomes a comma-separated run of integer ids, so the concatenation
             // below can go straight into a SQL IN clause.
@@ -129,7 +134,7 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeReview
                     new VEMacroSQLQueryParameter("#NumberOfObjects", Convert.ToString(_parameter.MinimumOccurances)),
                 };
                 query = PrepareSQLQuery(query, parameters);
-                SetIncrease(Progress);
+                IVEProgressReporterHelper.SetIncrease(Progress);
                 CancelToken.ThrowIfCancellationRequested();
                 dataDictionary = this.ExecuteQuery(conn, query);
                 // Rows named "*" are removed after the query, so they never become dictionary
@@ -179,7 +184,7 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeReview
                     X.DescriptionDisplay = $"Unique occurrence";
                 });
                 CancelToken.ThrowIfCancellationRequested();
-                SetIncrease(Progress);
+                IVEProgressReporterHelper.SetIncrease(Progress);
             }
             return dataDictionary;
         }

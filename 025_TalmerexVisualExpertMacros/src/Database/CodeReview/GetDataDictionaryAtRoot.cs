@@ -18,6 +18,11 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeReview
     /// </summary>
     public class GetDataDictionaryAtRoot : CommonMacroBase
     {
+        public GetDataDictionaryAtRoot()
+            : base("DB_GetDataDictionaryAtRoot", VEMacroType.CodeReview, new VEItemType[] { }, null)
+        {
+        }
+
         /// <summary>
         /// The macro parameters
         /// </summary>
@@ -42,7 +47,7 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeReview
             // The same minimum count limits both the parent query and the children query below.
             _parameter = (DataDictionaryRootConfig)Parameters;
             List<VEItemUI> dataDictionary = new();
-            SetIncrease(Progress);
+            IVEProgressReporterHelper.SetIncrease(Progress);
 
             List<VEMacroSQLQueryParameter> parameters = new()
             {
@@ -52,7 +57,7 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeReview
             string ParameterTypes = string.Join(",", Array.ConvertAll(this.AllParameterTypes(this).ToArray(), item => (int)item));
             // Package ids are built by hand as a pair of ints instead of coming from a helper
             // list.
-            string PackageTypes = $"{(int)Common.Model.VEItemType.PS_PACKAGE},{(int)Common.Model.VEItemType.TS_PACKAGE}";
+            string PackageTypes = $"{(int)Common.Model.VEItemType.DB_Package},{(int)Common.Model.VEItemType.Package}";
             string TableTypes = string.Join(",", Array.ConvertAll(this.AllTableTypes().ToArray(), item => (int)item));
             string FunctionTypes = string.Join(",", Array.ConvertAll(this.AllFunctionTypesExceptInterface().ToArray(), item => (int)item));
             string ProcedureTypes = string.Join(",", Array.ConvertAll(this.AllProcedureTypesExceptInterface().ToArray(), item => (int)item));
@@ -93,7 +98,7 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeReview
                 }
                 else if (veitem.Type == Common.Model.VEItemType.PS_FOLDER_PACKAGE)
                 {
-                    ItemTypes = ((int)Common.Model.VEItemType.PL_PACKAGE).ToString();
+                    ItemTypes = ((int)Common.Model.VEItemType.PL_Package).ToString();
                     ChildrenTypes = string.Join(",", ColumnTypes, ParameterTypes, TableTypes, FunctionTypes, ProcedureTypes, TriggersTypes, SynonymTypes, ViewTypes);
                     queryChildren = string.Format(queryChildrenTemplate, AnalyseId, ChildrenTypes, ItemTypes);
                 }
@@ -102,17 +107,17 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeReview
                     ItemTypes = TableTypes;
                     queryChildren = string.Format(queryChildrenTemplate, AnalyseId, ColumnTypes, ItemTypes);
                 }
-                else if ((veitem.Type == Common.Model.VEItemType.PS_FOLDER_PROC) || (veitem.Type == Common.Model.VEItemType.PS_PROC) || (veitem.Type == Common.Model.VEItemType.PS_FOLDER_STOREDPROC))
+                else if ((veitem.Type == Common.Model.VEItemType.RootStoredProcedure) || (veitem.Type == Common.Model.VEItemType.DB_Procedure) || (veitem.Type == Common.Model.VEItemType.PS_FOLDER_STOREDPROC))
                 {
                     ItemTypes = ProcedureTypes;
                     queryChildren = string.Format(queryChildrenTemplate, AnalyseId, ParameterTypes, ItemTypes);
                 }
-                else if ((veitem.Type == Common.Model.VEItemType.PS_FOLDER_FUNCTION) || (veitem.Type == Common.Model.VEItemType.PS_FUNCTION))
+                else if ((veitem.Type == Common.Model.VEItemType.PS_FOLDER_FUNCTION) || (veitem.Type == Common.Model.VEItemType.DB_Function))
                 {
                     ItemTypes = FunctionTypes;
                     queryChildren = string.Format(queryChildrenTemplate, AnalyseId, ParameterTypes, ItemTypes);
                 }
-                else if ((veitem.Type == Common.Model.VEItemType.PS_FOLDER_TRIGGER) || (veitem.Type == Common.Model.VEItemType.PS_TRIGGER))
+                else if ((veitem.Type == Common.Model.VEItemType.PS_FOLDER_TRIGGER) || (veitem.Type == Common.Model.VEItemType.DB_Trigger))
                 {
                     // Trigger and synonym scopes build no children query, so only the direct query
                     // runs.
@@ -142,7 +147,7 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeReview
 
                 query = String.Format(query, AnalyseId, ItemTypes);
                 query = PrepareSQLQuery(query, parameters);
-                SetIncrease(Progress);
+                IVEProgressReporterHelper.SetIncrease(Progress);
                 CancelToken.ThrowIfCancellationRequested();
                 dataDictionary = this.ExecuteQuery(conn, query);
                 // The children query runs only when a branch built it, and its counts are merged
@@ -150,7 +155,7 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeReview
                 if (!string.IsNullOrEmpty(queryChildren))
                 {
                     queryChildren = PrepareSQLQuery(queryChildren, parameters);
-                    SetIncrease(Progress);
+                    IVEProgressReporterHelper.SetIncrease(Progress);
                     CancelToken.ThrowIfCancellationRequested();
                     List<VEItemUI> childrenDataDictionary = this.ExecuteQuery(conn, queryChildren);                    
                     dataDictionary = MergeItems(dataDictionary, childrenDataDictionary);
@@ -209,7 +214,7 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeReview
                     X.DescriptionDisplay = $"Unique occurrence";                    
                 });
                 CancelToken.ThrowIfCancellationRequested();
-                SetIncrease(Progress);
+                IVEProgressReporterHelper.SetIncrease(Progress);
             }
 
             return dataDictionary;

@@ -5,10 +5,10 @@ using System.Linq;
 using Microsoft.Data.SqlClient;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Engine.API.Common;
-using Talmerex.VisualExpert.Engine.API.MacroAPI;
 using Talmerex.VisualExpert.Engine.Macro;
 using Talmerex.VisualExpert.Engine.Macro.Options;
 using Talmerex.VisualExpert.Macros.Images;
+using Talmerex.VisualExpert.Common;
 namespace Talmerex.VisualExpert.Macros.Database.CodeReview
 {
     /// <summary>
@@ -17,6 +17,11 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeReview
     /// </summary>
     public class GetUnusedIndex : CommonMacroBase, VEIUnusedIndexesExecution
     {
+        public GetUnusedIndex()
+            : base("DB_GetUnusedIndex", VEMacroType.CodeReview, new VEItemType[] { }, null)
+        {
+        }
+
         protected override Bitmap InitImg()
         {
             return Img.PL_Index;
@@ -55,7 +60,7 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeReview
                 // list.
                 var veTypeList = string.Join(",", Array.ConvertAll(this.AllColumnTypes().ToArray(), x => (int)x));
 
-                List<VELinkLocationType> locationTypeToRemove = new List<VELinkLocationType>() { VELinkLocationType.Update, VELinkLocationType.Select, VELinkLocationType.Delete, VELinkLocationType.Modify, VELinkLocationType.WhereClause };
+                List<VELinkLocationType> locationTypeToRemove = new List<VELinkLocationType>() { VELinkLocationType.SQL_Updated_Table, VELinkLocationType.SQL_Select_Column, VELinkLocationType.SQL_Deleted_Table, VELinkLocationType.Modify, VELinkLocationType.SQL_Where };
 
                 selectQuery = string.Format(selectQuery, this.AnalyseId, veTypeList);
 
@@ -70,7 +75,7 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeReview
 
                 foreach (var item in veItems)
                 {
-                    VELinkLocationType locationType = VELinkLocationType.NotSet;
+                    VELinkLocationType locationType = VELinkLocationType.None;
 
                     // Rows whose location type does not parse stay in the result.
                     if (Enum.TryParse(item.GetAttribute(VEAttributeType.LinkLocationType), out locationType))

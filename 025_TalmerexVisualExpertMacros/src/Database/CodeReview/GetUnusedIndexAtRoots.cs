@@ -5,10 +5,10 @@ using System.Linq;
 using Microsoft.Data.SqlClient;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Engine.API.Common;
-using Talmerex.VisualExpert.Engine.API.MacroAPI;
 using Talmerex.VisualExpert.Engine.Macro;
 using Talmerex.VisualExpert.Engine.Macro.Options;
 using Talmerex.VisualExpert.Macros.Images;
+using Talmerex.VisualExpert.Common;
 namespace Talmerex.VisualExpert.Macros.Database.CodeReview
 {
 
@@ -19,7 +19,7 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeReview
     public class GetUnusedIndexAtRoots : CommonMacroBase, VEIUnusedIndexesExecution
     {
         public GetUnusedIndexAtRoots()
-            : base("DB_GetUnusedIndexAtRoots", VEMacroType.AnalyseTable, new[] { VEItemType.RootTable })
+            : base("DB_GetUnusedIndexAtRoots", VEMacroType.CodeReview, new[] { VEItemType.RootTable }, null)
         {
             Priority = 352;
             TotalStepDefault = 4;
@@ -58,7 +58,7 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeReview
                 }
                 var veTypeList = string.Join(",", Array.ConvertAll(this.AllColumnTypes().ToArray(), x => (int)x));
 
-                List<VELinkLocationType> locationTypeToRemove = new List<VELinkLocationType>() { VELinkLocationType.Update, VELinkLocationType.Select, VELinkLocationType.Delete, VELinkLocationType.Modify, VELinkLocationType.WhereClause };
+                List<VELinkLocationType> locationTypeToRemove = new List<VELinkLocationType>() { VELinkLocationType.SQL_Updated_Table, VELinkLocationType.SQL_Select_Column, VELinkLocationType.SQL_Deleted_Table, VELinkLocationType.Modify, VELinkLocationType.SQL_Where };
 
                 // {2} carries the optional descendant filter, which here tests the index itself,
                 // not the column.
@@ -74,7 +74,7 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeReview
 
                 foreach (var item in veItems)
                 {
-                    VELinkLocationType locationType = VELinkLocationType.NotSet;
+                    VELinkLocationType locationType = VELinkLocationType.None;
 
                     if (Enum.TryParse(item.GetAttribute(VEAttributeType.LinkLocationType), out locationType))
                     {

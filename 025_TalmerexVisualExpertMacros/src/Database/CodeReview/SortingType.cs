@@ -1,4 +1,3 @@
-using Talmerex.VisualExpert.Common.Resources;
 
 namespace Talmerex.VisualExpert.Macros.Database.CodeReview
 {

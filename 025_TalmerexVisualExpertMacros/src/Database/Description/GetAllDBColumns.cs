@@ -11,6 +11,11 @@ namespace Talmerex.VisualExpert.Macros.Database.Description
     /// </summary>
     public class GetAllDBColumns : CommonMacroBase
     {
+        public GetAllDBColumns()
+            : base("DB_GetAllDBColumns", VEMacroType.Description, new VEItemType[] { }, null)
+        {
+        }
+
         public override bool CanSupportedVeItem(VEItemUI veItem)
         {
             return base.CanSupportedVeItem(veItem) && (veItem is not NumberRefVEItemType);

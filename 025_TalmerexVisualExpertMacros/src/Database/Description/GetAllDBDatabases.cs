@@ -11,6 +11,11 @@ namespace Talmerex.VisualExpert.Macros.Database.Description;
 /// </summary>
 public class GetAllDBDatabases : CommonMacroBase
 {
+    public GetAllDBDatabases()
+        : base("DB_GetAllDBDatabases", VEMacroType.Description, new VEItemType[] { }, null)
+    {
+    }
+
     protected override System.Drawing.Bitmap InitImg()
     {
         return Images.Img.ve_all;

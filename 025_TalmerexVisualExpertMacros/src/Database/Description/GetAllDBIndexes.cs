@@ -11,6 +11,11 @@ namespace Talmerex.VisualExpert.Macros.Database.Description
     /// </summary>
     public class GetAllDBIndexes : CommonMacroBase
     {
+        public GetAllDBIndexes()
+            : base("DB_GetAllDBIndexes", VEMacroType.Description, new VEItemType[] { }, null)
+        {
+        }
+
         protected override System.Drawing.Bitmap InitImg()
         {
             return Images.Img.ve_all;

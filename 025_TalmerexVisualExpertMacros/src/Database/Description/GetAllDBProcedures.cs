@@ -15,7 +15,7 @@ namespace Talmerex.VisualExpert.Macros.Database.Description
         /// Assign the type of the veitem on a macro will be executed
         /// </summary>
         public GetAllDBProcedures()
-            : base("DB_GetAllDBProcedures", VEMacroType.Trigger, [VEItemType.File])
+            : base("DB_GetAllDBProcedures", VEMacroType.Description, [VEItemType.File], null)
         {
             // Registered as a trigger macro on File items with priority 100.
             Priority = 100;
@@ -35,7 +35,7 @@ namespace Talmerex.VisualExpert.Macros.Database.Description
                 // Searches the descendants of the selection for procedures, with a depth or limit
                 // argument of 100.
                 lstFinalResult =
-                    IVEMacroBaseExt.GetAllChildren(this, realsqlconn, veitem, 100, VEItemType.Procedure);
+                    IVEMacroBaseExt.GetAllChildren(this, realsqlconn, veitem, 100, VEItemType.DB_Procedure);
             }
 
             return lstFinalResult;

@@ -10,6 +10,11 @@ namespace Talmerex.VisualExpert.Macros.Database.Description
 {
     public class GetAllDBSchemas : CommonMacroBase
     {
+        public GetAllDBSchemas()
+            : base("DB_GetAllDBSchemas", VEMacroType.Description, new VEItemType[] { VEItemType.DB_Procedure }, null)
+        {
+        }
+
         protected override System.Drawing.Bitmap InitImg()
         {
             return Images.Img.ve_all;
@@ -22,7 +27,7 @@ namespace Talmerex.VisualExpert.Macros.Database.Description
         public override bool CanSupportedVeItem(VEItemUI veItem)
         {
             // Keep procedure and function type because we want Schemas with Owner
-            if (veItem.Type == VEItemType.DBProcedure || veItem.Type == VEItemType.DBTriggerFile)
+            if (veItem.Type == VEItemType.DB_Procedure || veItem.Type == VEItemType.DBTriggerFile)
             {
                 // This uses the base check directly, skipping the number reference test that the
                 // other item types get.
@@ -47,8 +52,8 @@ namespace Talmerex.VisualExpert.Macros.Database.Description
                 // Plain schemas and schemas referenced by a database are both returned, sorted by
                 // name.
                 lstResult = IVEMacroBaseExt.GetAllChildren(this, realsqlconn, veitem, 100,
-                    new[] { VEItemType.DBSchema, VEItemType.DBSchemaRefBDD },
-                    VEItemOrderByStrategy.Name);
+                    new[] { VEItemType.DB_Schema, VEItemType.DBSchemaRefBDD },
+                    VEItemOrderByStrategy.ByName);
             }
 
             return lstResult;

@@ -9,6 +9,11 @@ namespace Talmerex.VisualExpert.Macros.Database.Description
 {
     public class GetAllDBSynonyms : CommonMacroBase
     {
+        public GetAllDBSynonyms()
+            : base("DB_GetAllDBSynonyms", VEMacroType.Description, new VEItemType[] { }, null)
+        {
+        }
+
         protected override System.Drawing.Bitmap InitImg()
         {
             return Images.Img.ve_all;
@@ -20,7 +25,7 @@ namespace Talmerex.VisualExpert.Macros.Database.Description
             using (var realsqlconn = GetNewConnection())
             {
                 lstFinalResult = IVEMacroBaseExt.GetAllChildren(this, realsqlconn, veitem, 100,
-                    CommonMacroBaseExt.AllSynonymTypes(this).ToArray(), VEItemOrderByStrategy.Name);
+                    CommonMacroBaseExt.AllSynonymTypes(this).ToArray(), VEItemOrderByStrategy.ByName);
                 // Marks each synonym so that a reference to the item itself is added.
                 lstFinalResult.ForEach(X => X.AddRefHimSelf = true);
             }

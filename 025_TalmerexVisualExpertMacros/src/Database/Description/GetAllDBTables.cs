@@ -11,6 +11,11 @@ namespace Talmerex.VisualExpert.Macros.Database.Description
 {
     public class GetAllDBTables : CommonMacroBase
     {
+        public GetAllDBTables()
+            : base("DB_GetAllDBTables", VEMacroType.Description, new VEItemType[] { }, null)
+        {
+        }
+
         protected override System.Drawing.Bitmap InitImg()
         {
             return Images.Img.ve_all;
@@ -33,7 +38,7 @@ namespace Talmerex.VisualExpert.Macros.Database.Description
             using (var realsqlconn = GetNewConnection())
             {
                 lstRes = IVEMacroBaseExt.GetAllChildren(this, realsqlconn, veitem, 100,
-                    CommonMacroBaseExt.AllTableTypes(this).ToArray(), VEItemOrderByStrategy.Name);
+                    CommonMacroBaseExt.AllTableTypes(this).ToArray(), VEItemOrderByStrategy.ByName);
             }
 
             // Filter selection by parameters

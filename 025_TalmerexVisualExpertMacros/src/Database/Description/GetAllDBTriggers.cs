@@ -15,7 +15,7 @@ namespace Talmerex.VisualExpert.Macros.Database.Description
         /// Assign the type of the veitem on a macro will be executed
         /// </summary>
         public GetAllDBTriggers()
-            : base("DB_GetAllDBTriggers", VEMacroType.Trigger, [VEItemType.TriggerFile])
+            : base("DB_GetAllDBTriggers", VEMacroType.Description, [VEItemType.TriggerFile], null)
         {
             // Registered as a trigger macro on TriggerFile items with priority 100.
             Priority = 100;

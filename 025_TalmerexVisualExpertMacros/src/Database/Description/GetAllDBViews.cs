@@ -9,6 +9,11 @@ namespace Talmerex.VisualExpert.Macros.Database.Description
 {
     public class GetAllDBViews : CommonMacroBase
     {
+        public GetAllDBViews()
+            : base("DB_GetAllDBViews", VEMacroType.Description, new VEItemType[] { }, null)
+        {
+        }
+
         protected override System.Drawing.Bitmap InitImg()
         {
             return Images.Img.ve_all;
@@ -21,7 +26,7 @@ namespace Talmerex.VisualExpert.Macros.Database.Description
             {
                 // All view types, sorted by name.
                 lstFinalResult = IVEMacroBaseExt.GetAllChildren(this, realsqlconn, veitem, 100,
-                    CommonMacroBaseExt.AllViewTypes(this).ToArray(), VEItemOrderByStrategy.Name);
+                    CommonMacroBaseExt.AllViewTypes(this).ToArray(), VEItemOrderByStrategy.ByName);
             }
 
             return lstFinalResult;

@@ -11,6 +11,11 @@ namespace Talmerex.VisualExpert.Macros.Database.Description
     /// </summary>
     public class GetDBColumnsFilter : CommonMacroBase, VEIFilterMacro
     {
+        public GetDBColumnsFilter()
+            : base("DB_GetDBColumnsFilter", VEMacroType.Description, new VEItemType[] { }, null)
+        {
+        }
+
         private GetDBColumnFilterParameter _parameter;
 
         public override bool CanSupportedVeItem(VEItemUI veItem)

@@ -21,7 +21,7 @@ namespace Talmerex.VisualExpert.Macros.Database.Description
         /// </summary>
         private DBProcedureFilterParameter _parameter = new DBProcedureFilterParameter();
 
-        public GetDBProceduresFilter() : base("DB_GetDBProceduresFilter", VEMacroType.Transformation, new VEItemType[] { VEItemType.DbBase })
+        public GetDBProceduresFilter() : base("DB_GetDBProceduresFilter", VEMacroType.Description, new VEItemType[] { VEItemType.DbBase }, null)
         {
             Priority = 120;
             // SetParam registers the options, and the next line reads them back so the field

@@ -21,7 +21,7 @@ namespace Talmerex.VisualExpert.Macros.Database.Description
         /// </summary>
         private DBSynonymFilterParameter _parameter = new DBSynonymFilterParameter();
 
-        public GetDBSynonymsFilter() : base("DB_GetDBSynonymsFilter", VEMacroType.Transformation, new VEItemType[] { VEItemType.DbSynonym })
+        public GetDBSynonymsFilter() : base("DB_GetDBSynonymsFilter", VEMacroType.Description, new VEItemType[] { VEItemType.DB_Synonym }, null)
         {
             Priority = 120;
             // SetParam registers the options, and the next line reads them back so the field

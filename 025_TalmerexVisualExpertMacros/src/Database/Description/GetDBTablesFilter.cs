@@ -16,7 +16,7 @@ namespace Talmerex.VisualExpert.Macros.Database.Description
     /// </summary>
     public class GetDBTablesFilter : CommonMacroBase, VEIFilterMacro
     {
-        public GetDBTablesFilter() : base("DB_GetDBTablesFilter", VEMacroType.Transformation, new VEItemType[] { VEItemType.DbTable })
+        public GetDBTablesFilter() : base("DB_GetDBTablesFilter", VEMacroType.Description, new VEItemType[] { VEItemType.DB_Table }, null)
         {
             Priority = 120;
             // This macro keeps no field; each run reads the options through Parameters.

@@ -20,7 +20,7 @@ namespace Talmerex.VisualExpert.Macros.Database.Description
         /// </summary>
         private DBViewFilterParameter _parameter = new DBViewFilterParameter();
 
-        public GetDBViewsFilter() : base("DB_GetDBViewsFilter", VEMacroType.Transformation, new VEItemType[] { VEItemType.DbView })
+        public GetDBViewsFilter() : base("DB_GetDBViewsFilter", VEMacroType.Description, new VEItemType[] { VEItemType.DB_View }, null)
         {
             Priority = 120;
             // SetParam registers the options, and the next line reads them back so the field

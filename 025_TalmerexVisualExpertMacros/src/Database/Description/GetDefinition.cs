@@ -11,6 +11,11 @@ namespace Talmerex.VisualExpert.Macros.Database.Description
 {
     internal class GetDefinition : CommonMacroBase
     {
+        public GetDefinition()
+            : base("DB_GetDefinition", VEMacroType.Description, new VEItemType[] { }, null)
+        {
+        }
+
         protected override Bitmap InitImg()
         {
             return Img.ve_definition;

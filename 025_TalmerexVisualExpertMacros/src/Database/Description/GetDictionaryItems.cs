@@ -3,19 +3,9 @@ using Microsoft.VisualBasic;
 using Newtonsoft.Json.Linq;
 using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Common.Model;
-using Talmerex.VisualExpert.Common.Route;
 using Talmerex.VisualExpert.Common.Tools;
-using Talmerex.VisualExpert.Common.VEException;
-using Talmerex.VisualExpert.Engine.API.Battleship;
 using Talmerex.VisualExpert.Engine.API.Common;
-using Talmerex.VisualExpert.Engine.API.Engine;
-using Talmerex.VisualExpert.Engine.API.Results;
-using Talmerex.VisualExpert.Engine.API.Route;
-using Talmerex.VisualExpert.Engine.Application;
 using Talmerex.VisualExpert.Engine.Macro;
-using Talmerex.VisualExpert.Engine.Macro.Data;
-using Talmerex.VisualExpert.Engine.OutputDirectory;
-using Talmerex.VisualExpert.Engine.Service.Route;
 using Talmerex.VisualExpert.Engine.Tools;
 using Talmerex.VisualExpert.Macros.Images;
 using System;
@@ -29,7 +19,7 @@ namespace Talmerex.VisualExpert.Macros.Database.Description
     public class GetDictionaryItems : CommonMacroBase
     {
         public GetDictionaryItems()
-            : base("DB_" + nameof(GetDictionaryItems), VEMacroType.Analysis, new VEItemType[] { VEItemType.Table })
+            : base("DB_" + nameof(GetDictionaryItems), VEMacroType.Description, new VEItemType[] { VEItemType.Table }, null)
         {
             IsContextMenu = true;
             Priority = 320;
@@ -66,9 +56,9 @@ namespace Talmerex.VisualExpert.Macros.Database.Description
                 // The item type comes from the ItemType attribute, not from the item itself.
                 // Enum.Parse throws on a name it does not know, and that exception is caught by
                 // the general handler below, which leaves the result empty.
-                if (veitem.Attributes.ContainsKey(VEAttributeType.ItemType))
+                if (veitem.Attributes.ContainsKey(VEAttributeType.Type))
                 {
-                    forcedType = (VEItemType)Enum.Parse(typeof(VEItemType), veitem.Attributes[VEAttributeType.ItemType]);
+                    forcedType = (VEItemType)Enum.Parse(typeof(VEItemType), veitem.Attributes[VEAttributeType.Type]);
                 }
 
                 // Without an item type no filter can be built. InvalidOperationException is
@@ -146,13 +136,13 @@ namespace Talmerex.VisualExpert.Macros.Database.Description
                         string.Empty, listVEItemTypeIdToInclude);
                         break;
                     case VEItemType.Package:
-                    case VEItemType.Procedure:
-                    case VEItemType.Procedures:
+                    case VEItemType.DB_Procedure:
+                    case VEItemType.RootStoredProcedure:
                         listVEItemTypeIdToInclude = strProcTypeIds;
                         findDicoItemQuery = string.Format(dictionaryQueryTemplate, AnalyseId, strParamTypeIds,
                         string.Empty, listVEItemTypeIdToInclude);
                         break;
-                    case VEItemType.Type:
+                    case VEItemType.DB_Type:
                     case VEItemType.Function:
                         listVEItemTypeIdToInclude = strFunctionTypeIds;
                         findDicoItemQuery = string.Format(dictionaryQueryTemplate, AnalyseId, strParamTypeIds,
@@ -173,7 +163,7 @@ namespace Talmerex.VisualExpert.Macros.Database.Description
                         listVEItemTypeIdToInclude = strSynonymTypeIds;
                         break;
                     case VEItemType.FavoritesGroup:
-                        listVEItemTypeIdToInclude = Convert.ToString((int)VEItemType.UserFolder);
+                        listVEItemTypeIdToInclude = Convert.ToString((int)VEItemType.RootUser);
                         // The leading OR widens the child type filter so that children whose
                         // DisplayIcon is a database folder icon also match.
                         subGroupFilter = string.Format(" OR VIChildren.DisplayIcon IN ({0})", databaseIcons);
@@ -238,7 +228,7 @@ namespace Talmerex.VisualExpert.Macros.Database.Description
                     if (forcedType == VEItemType.SQLServerConnection || forcedType == VEItemType.OracleConnection
                        || forcedType == VEItemType.s1003_Column || forcedType == VEItemType.s3007_Column
                        || forcedType == VEItemType.view
-                       || forcedType == VEItemType.UserFolder || forcedType == VEItemType.FavoritesFolder)
+                       || forcedType == VEItemType.RootUser || forcedType == VEItemType.FavoritesFolder)
                     {
                         if (forcedType == VEItemType.SQLServerConnection || forcedType == VEItemType.OracleConnection
                        || forcedType == VEItemType.s1003_Column || forcedType == VEItemType.s3007_Column
@@ -246,7 +236,7 @@ namespace Talmerex.VisualExpert.Macros.Database.Description
                         {
                             listVEItemTypeIdToInclude = string.Join(",", new string[] { strColumnTypeIds, strParamTypeIds, strTableTypeIds, strFunctionTypeIds, strProcTypeIds, strTriggerTypeIds, strSynonymTypeIds, strViewTypeIds });
                         }
-                        else if (forcedType == VEItemType.UserFolder 
+                        else if (forcedType == VEItemType.RootUser 
                             || forcedType == VEItemType.FavoritesFolder)
                         {
                             listVEItemTypeIdToInclude = favoritesIconTypeIds;

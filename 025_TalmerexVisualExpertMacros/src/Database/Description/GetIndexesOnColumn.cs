@@ -1,6 +1,5 @@
 using Microsoft.Data.SqlClient;
 using Talmerex.VisualExpert.Common.Model;
-using Talmerex.VisualExpert.Common.VEException;
 using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.Engine.Macro;
 using Talmerex.VisualExpert.Engine.Tools;
@@ -15,7 +14,7 @@ namespace Talmerex.VisualExpert.Macros.Database.Description
     public class GetIndexesOnColumn : CommonMacroBase
     {
         public GetIndexesOnColumn()
-            : base("DB_" + nameof(GetIndexesOnColumn), VEMacroType.Structure, new[] { VEItemType.Column, VEItemType.sioc_Column })
+            : base("DB_" + nameof(GetIndexesOnColumn), VEMacroType.Description, new[] { VEItemType.Column, VEItemType.sioc_Column }, null)
         {
             Priority = 102;
         }

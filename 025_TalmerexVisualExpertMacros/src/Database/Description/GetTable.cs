@@ -5,6 +5,7 @@ using Microsoft.Data.SqlClient;
 using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.Engine.Macro;
 using Talmerex.VisualExpert.Macros.Images;
+using Talmerex.VisualExpert.Common.Model;
 
 
 namespace Talmerex.VisualExpert.Macros.Database.Description
@@ -14,6 +15,11 @@ namespace Talmerex.VisualExpert.Macros.Database.Description
 	/// </summary>
 	public class GetTable : CommonMacroBase
 	{
+	    public GetTable()
+	        : base("DB_GetTable", VEMacroType.Description, new VEItemType[] { }, null)
+	    {
+	    }
+
 		protected override Bitmap InitImg()
 		{
 			return Img.ve_Table;

@@ -18,7 +18,7 @@ namespace Talmerex.VisualExpert.Macros.Database.Description
 		/// <summary>
 		/// Default constructor
 		/// </summary>
-		public GetTableInformation() : base("DB_GetTableInformation", VEMacroType.Description, new[] { VEItemType.SQL_TABLE_FILE, VEItemType.PL_TABLE })
+		public GetTableInformation() : base("DB_GetTableInformation", VEMacroType.Description, new[] { VEItemType.SQL_TABLE_FILE, VEItemType.PL_Table }, null)
 		{
 			// TotalStepDefault reports two progress steps for this macro.
 			Priority = 150;

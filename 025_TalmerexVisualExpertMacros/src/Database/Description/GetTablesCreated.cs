@@ -16,7 +16,7 @@ namespace Talmerex.VisualExpert.Macros.Database.Description
 		/// <summary>
 		/// Default constructor
 		/// </summary>
-		public GetTablesCreated() : base("DB_GetTablesCreated", VEMacroType.Description, new[] { VEItemType.CATEGORY_TABLE_ITEM })
+		public GetTablesCreated() : base("DB_GetTablesCreated", VEMacroType.Description, new[] { VEItemType.CATEGORY_TABLE_ITEM }, null)
 		{
 			// Priority decides this macro's place among the other macros.
 			Priority = 125;

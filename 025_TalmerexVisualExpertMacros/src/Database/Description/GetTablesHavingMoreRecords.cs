@@ -19,7 +19,7 @@ namespace Talmerex.VisualExpert.Macros.Database.Description
 	public class GetTablesHavingMoreRecords : CommonMacroBase, IVEMacroBase, IVEPLSQLMacroBaseExt
 	{
 		private TableRecordsConfig _parameter = new TableRecordsConfig();
-		public GetTablesHavingMoreRecords() : base("DB_GetTablesHavingMoreRecords", VEMacroType.Statistics, new[] { VEItemType.CATEGORY_TABLE_ITEM }) 
+		public GetTablesHavingMoreRecords() : base("DB_GetTablesHavingMoreRecords", VEMacroType.Statistics, new[] { VEItemType.CATEGORY_TABLE_ITEM }, null) 
 		{
 			Priority = 361;
 

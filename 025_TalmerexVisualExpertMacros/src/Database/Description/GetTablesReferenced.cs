@@ -17,7 +17,7 @@ namespace Talmerex.VisualExpert.Macros.Database.Description
 		/// <summary>
 		/// Default constructor
 		/// </summary>
-		public GetTablesReferenced() : base("DB_GetTablesReferenced", VEMacroType.Description, new[] { VEItemType.CATEGORY_TABLE_ITEM })
+		public GetTablesReferenced() : base("DB_GetTablesReferenced", VEMacroType.Description, new[] { VEItemType.CATEGORY_TABLE_ITEM }, null)
 		{
 			Priority = 130;
 			// Marked as a limited macro.

@@ -19,7 +19,7 @@ namespace Talmerex.VisualExpert.Macros.Database.Description
 	public class GetTablesSize : CommonMacroBase, IVEMacroBase, IVEPLSQLMacroBaseExt
 	{
 		private TableSizeConfig _parameter = new TableSizeConfig();
-		public GetTablesSize() : base("DB_GetTablesSize", VEMacroType.Statistics, new[] { VEItemType.CATEGORY_TABLE_ITEM }) 
+		public GetTablesSize() : base("DB_GetTablesSize", VEMacroType.Statistics, new[] { VEItemType.CATEGORY_TABLE_ITEM }, null) 
 		{
 			Priority = 362;
 

@@ -14,7 +14,7 @@ namespace Talmerex.VisualExpert.Macros.Database.Description
     public class GetViewsBasedOnViews : CommonMacroBase
     {
         public GetViewsBasedOnViews() :
-          base("Plsql_GetViewsBasedOnViews", VEMacroType.Analysis, new VEItemType[] { VEItemType.PL_View })
+          base("Plsql_GetViewsBasedOnViews", VEMacroType.Description, new VEItemType[] { VEItemType.PL_View }, null)
         {
             this.Priority = 150;
             IsLimitedMacro = true;

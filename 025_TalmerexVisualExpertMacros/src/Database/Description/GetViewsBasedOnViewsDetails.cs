@@ -18,7 +18,7 @@ namespace Talmerex.VisualExpert.Macros.Database.Description
         private ViewHierarachyParameter _parameter = new ViewHierarachyParameter();
 
         public GetViewsBasedOnViewsDetails() :
-          base("Plsql_GetViewsBasedOnViewsDetails", VEMacroType.Details, new VEItemType[] { VEItemType.PL_View })
+          base("Plsql_GetViewsBasedOnViewsDetails", VEMacroType.Description, new VEItemType[] { VEItemType.PL_View }, null)
         {
             this.Priority = 151;
             base.SetParam(this._parameter);

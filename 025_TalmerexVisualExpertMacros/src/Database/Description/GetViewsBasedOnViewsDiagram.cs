@@ -18,6 +18,11 @@ namespace Talmerex.VisualExpert.Macros.Database.Description
     /// </summary>
     public class GetViewsBasedOnViewsDiagram : CommonDiagramMacroBase, VEIDataModelDiagramExecution, IVEMacroBase, VEIMultipleItemsSupported
     {
+        public GetViewsBasedOnViewsDiagram()
+            : base("DB_GetViewsBasedOnViewsDiagram", VEMacroType.Description, new VEItemType[] { }, null)
+        {
+        }
+
         protected override System.Drawing.Bitmap InitImg()
         {
             return Talmerex.VisualExpert.Macros.Images.Img.ve_relationships;
@@ -192,8 +197,8 @@ namespace Talmerex.VisualExpert.Macros.Database.Description
             // layout and diagram type to use.
             VEItemUI configItem = CreateVeItem(veitem.Name, VEItemType.DataModelDiagram, DiagramOption.None.ToString(), "/0/", VEDisplayIconType.DataModelDiagram);
             configItem.ItemNodeType = ItemNodeType.Group;
-            configItem.Attributes.Add(VEAttributeType.DiagramLayout, diagramLayout.ToString());
-            configItem.Attributes.Add(VEAttributeType.DiagramType, VEDiagramType.Custom_Relationship_Diagram.ToString());
+            configItem.Attributes.Add(VEAttributeType.Diagram_Layout, diagramLayout.ToString());
+            configItem.Attributes.Add(VEAttributeType.Diagram_Type, VEDiagramType.Custom_Relationship_Diagram.ToString());
 
             Dictionary<string, VEItemUI> result = new Dictionary<string, VEItemUI>();
             foreach (VEItemUI element in tempResult)

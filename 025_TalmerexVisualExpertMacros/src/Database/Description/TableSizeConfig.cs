@@ -1,9 +1,6 @@
 using System;
 using System.ComponentModel;
-using Talmerex.VisualExpert.Common.CustomProperty;
 using Talmerex.VisualExpert.Engine.Macro;
-using Talmerex.VisualExpert.Macros.Common;
-using Talmerex.VisualExpert.Macros.Properties;
 
 
 namespace Talmerex.VisualExpert.Macros.Database.Description

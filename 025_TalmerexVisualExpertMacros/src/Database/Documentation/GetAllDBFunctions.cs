@@ -39,7 +39,7 @@ namespace Talmerex.VisualExpert.Macros.Database.Documentation
 
                 // Collects database and PB database functions below the root, with 100 passed as
                 // the search limit argument.
-                return this.GetAllChildren(conn, veitem, 100, new VEItemType[] { VEItemType.DBFunction, VEItemType.PBDBFunction });
+                return this.GetAllChildren(conn, veitem, 100, new VEItemType[] { VEItemType.DB_Function, VEItemType.PBDBFunction });
             }
          }
     }

@@ -39,7 +39,7 @@ namespace Talmerex.VisualExpert.Macros.Database.Documentation
 
                 // Sequences and pointers are both collected, with 100 passed as the search limit
                 // argument.
-                return this.GetAllChildren(conn, veitem, 100, new VEItemType[] { VEItemType.OracleSequence, VEItemType.OraclePointer });
+                return this.GetAllChildren(conn, veitem, 100, new VEItemType[] { VEItemType.PL_Sequence, VEItemType.OraclePointer });
             }
         }
     }

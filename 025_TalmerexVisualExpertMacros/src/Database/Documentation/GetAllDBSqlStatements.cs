@@ -11,7 +11,7 @@ namespace Talmerex.VisualExpert.Macros.Database.Documentation
     public class GetAllDBSqlStatements : CommonMacroBase
     {
         public GetAllDBSqlStatements()
-            : base("DB_Doc_GetAllDBSqlStatements", VEMacroType.ModelTransformation, new VEItemType[0])
+            : base("DB_Doc_GetAllDBSqlStatements", VEMacroType.Documentation, new VEItemType[0], null)
         {
         }
 
@@ -34,7 +34,7 @@ namespace Talmerex.VisualExpert.Macros.Database.Documentation
                 // Collects SQL statements of both kinds up to depth 100 below the item, by name;
                 // the same statement reached by two paths would appear twice, so duplicates are
                 // dropped by HierarchyId next.
-                sqlTemp = this.GetAllChildren(conn, veitem, 100, new VEItemType[] { VEItemType.SQLStatement, VEItemType.DatabaseTableSQLStatement }, VEItemOrderByStrategy.Name);
+                sqlTemp = this.GetAllChildren(conn, veitem, 100, new VEItemType[] { VEItemType.SQLStatement, VEItemType.DatabaseTableSQLStatement }, VEItemOrderByStrategy.ByName);
                 sqlTemp = sqlTemp.DistinctBy(X => X.HierarchyId).ToList();
 
                 //Order the results

@@ -10,7 +10,7 @@ namespace Talmerex.VisualExpert.Macros.Database.Documentation
     public class GetAllDBSynonyms : CommonMacroBase
     {
         public GetAllDBSynonyms()
-            : base("DB_Doc_GetAllDBSynonyms", VEMacroType.ModelTransformation, new VEItemType[0])
+            : base("DB_Doc_GetAllDBSynonyms", VEMacroType.Documentation, new VEItemType[0], null)
         {
         }
 
@@ -32,7 +32,7 @@ namespace Talmerex.VisualExpert.Macros.Database.Documentation
                 this.CancelToken.ThrowIfCancellationRequested();
                 // Both resolved synonyms and those not resolved yet are listed, up to depth 100,
                 // by name.
-                return this.GetAllChildren(c, veitem, 100, new VEItemType[] { VEItemType.SQLServerSynonyms, VEItemType.SQLServerSynonymsNotResolvedYet }, VEItemOrderByStrategy.Name);
+                return this.GetAllChildren(c, veitem, 100, new VEItemType[] { VEItemType.SQLServerSynonyms, VEItemType.SQLServerSynonymsNotResolvedYet }, VEItemOrderByStrategy.ByName);
             }
         }
     }

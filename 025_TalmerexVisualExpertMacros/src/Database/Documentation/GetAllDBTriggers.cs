@@ -11,7 +11,7 @@ namespace Talmerex.VisualExpert.Macros.Database.Documentation
     public class GetAllDBTriggers : CommonMacroBase
     {
         public GetAllDBTriggers()
-            : base("DB_Doc_GetAllDBTriggers", VEMacroType.ModelTransformation, new VEItemType[0])
+            : base("DB_Doc_GetAllDBTriggers", VEMacroType.Documentation, new VEItemType[0], null)
         {
         }
 

@@ -10,7 +10,7 @@ namespace Talmerex.VisualExpert.Macros.Database.Documentation
     public class GetAllDBTypes : CommonMacroBase
     {
         public GetAllDBTypes()
-            : base("DB_Doc_GetAllDBTypes", VEMacroType.ModelTransformation, new VEItemType[0])
+            : base("DB_Doc_GetAllDBTypes", VEMacroType.Documentation, new VEItemType[0], null)
         {
         }
 
@@ -31,7 +31,7 @@ namespace Talmerex.VisualExpert.Macros.Database.Documentation
                 this.CancelToken.ThrowIfCancellationRequested();
                 // Covers both built-in and user-defined SQL Server types, up to depth 100, sorted
                 // by name.
-                return this.GetAllChildren(c, veitem, 100, new VEItemType[] { VEItemType.SQLTypeSQLServer, VEItemType.SQLTypeSQLServerSQLDefined }, VEItemOrderByStrategy.Name);
+                return this.GetAllChildren(c, veitem, 100, new VEItemType[] { VEItemType.SQLTypeSQLServer, VEItemType.SQLTypeSQLServerSQLDefined }, VEItemOrderByStrategy.ByName);
             }
         }
     }

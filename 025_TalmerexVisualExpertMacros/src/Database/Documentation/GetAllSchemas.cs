@@ -10,7 +10,7 @@ namespace Talmerex.VisualExpert.Macros.Database.Documentation
     public class GetAllSchemas : CommonMacroBase
     {
         public GetAllSchemas()
-            : base("DB_Doc_GetAllSchemas", VEMacroType.ModelTransformation, new VEItemType[0])
+            : base("DB_Doc_GetAllSchemas", VEMacroType.Documentation, new VEItemType[0], null)
         {
         }
 

@@ -9,10 +9,15 @@ namespace Talmerex.VisualExpert.Macros.Database.Documentation
     public class GetCheckConstraints : CommonMacroBase
     {
         public GetCheckConstraints()
-            : base("DB_GetCheckConstraints", VEMacroType.ModelTransformation, new VEItemType[0])
+            : base("DB_GetCheckConstraints", VEMacroType.Documentation, new VEItemType[0], null)
         {
             // Marked as limited, unlike the listing macros.
             this.IsLimitedMacro = true;
+        }
+
+        protected override System.Drawing.Bitmap InitImg()
+        {
+            return Images.Img.Undefined;
         }
 
         public override List<VEItemUI> GetResultCore(VEItemUI veitem)
@@ -22,7 +27,7 @@ namespace Talmerex.VisualExpert.Macros.Database.Documentation
             using (SqlConnection c = this.GetNewConnection())
             {
                 // Only direct children are read here, not the whole subtree.
-                returned = this.GetChildren(c, veitem, VEItemType.SQLRestriction, VEItemOrderByStrategy.Name);
+                returned = this.GetChildren(c, veitem, VEItemType.SQLRestriction, VEItemOrderByStrategy.ByName);
             }
 
             return returned;

@@ -10,7 +10,7 @@ namespace Talmerex.VisualExpert.Macros.Database.Documentation
     public class GetCursors : CommonMacroBase
     {
         public GetCursors()
-            : base("DB_GetCursors", VEMacroType.ModelTransformation, new VEItemType[0])
+            : base("DB_GetCursors", VEMacroType.Documentation, new VEItemType[0], null)
         {
         }
 
@@ -26,7 +26,7 @@ namespace Talmerex.VisualExpert.Macros.Database.Documentation
             using (SqlConnection c = this.GetNewConnection())
             {
                 // Both declared cursors and fetch statements are listed, up to depth 100.
-                returned = this.GetAllChildren(c, veitem, 100, new VEItemType[] { VEItemType.SQLDeclareCursor, VEItemType.SQLFETCHFROM }, VEItemOrderByStrategy.Name);
+                returned = this.GetAllChildren(c, veitem, 100, new VEItemType[] { VEItemType.SQLDeclareCursor, VEItemType.SQLFETCHFROM }, VEItemOrderByStrategy.ByName);
 
                 foreach (VEItemUI item in returned)
                 {

@@ -6,7 +6,6 @@ using Talmerex.VisualExpert.Engine.Macro;
 using Talmerex.VisualExpert.Engine.Macro.Sorter;
 using Talmerex.VisualExpert.Macros.Images;
 using Talmerex.VisualExpert.Macros.PLSQL;
-using Talmerex.VisualExpert.Macros.SQLServer;
 
 namespace Talmerex.VisualExpert.Macros.Database.Documentation
 {
@@ -16,7 +15,7 @@ namespace Talmerex.VisualExpert.Macros.Database.Documentation
     public class GetDBImpactAnalysis : VEPLSQLMacroBase
     {
         public GetDBImpactAnalysis()
-            : base("DB_Doc_GetImpactAnalysis", VEMacroType.ModelTransformation, new VEItemType[0])
+            : base("DB_Doc_GetImpactAnalysis", VEMacroType.Documentation, new VEItemType[0], null)
         {
             this.IsLimitedMacro = true;
         }

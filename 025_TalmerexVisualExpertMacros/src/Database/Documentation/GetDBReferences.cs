@@ -15,7 +15,7 @@ namespace Talmerex.VisualExpert.Macros.Database.Documentation
     public class GetDBReferences : CommonMacroBase
     {
         public GetDBReferences()
-            : base("DB_Doc_GetReferences", VEMacroType.Undefined, Array.Empty<VEItemType>())
+            : base("DB_Doc_GetReferences", VEMacroType.Documentation, Array.Empty<VEItemType>(), null)
         {
             IsLimitedMacro = true;
         }

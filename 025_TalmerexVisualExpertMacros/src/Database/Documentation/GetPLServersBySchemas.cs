@@ -12,7 +12,7 @@ namespace Talmerex.VisualExpert.Macros.Database.Documentation
     internal class GetPLServersBySchemas : CommonMacroBase
     {
         public GetPLServersBySchemas()
-            : base("DB_GetPLServersBySchemas", VEMacroType.Undefined, Array.Empty<VEItemType>())
+            : base("DB_GetPLServersBySchemas", VEMacroType.Documentation, Array.Empty<VEItemType>(), null)
         {
         }
 

@@ -17,7 +17,7 @@ namespace Talmerex.VisualExpert.Macros.Database.Documentation
         /// Constructor
         /// </summary>
         public GetParameters()
-            : base("DB_GetParameters", VEMacroType.Undefined, Array.Empty<VEItemType>())
+            : base("DB_GetParameters", VEMacroType.Documentation, Array.Empty<VEItemType>(), null)
         {
         }
 
@@ -45,7 +45,7 @@ namespace Talmerex.VisualExpert.Macros.Database.Documentation
                 // Each parameter carries its type and direction attributes, and the list is
                 // ordered by name.
                 toReturn = IVEMacroBaseExt.GetChildren(this, realsqlconn, veitem, lstTypes,
-                    [VEAttributeType.ParameterType, VEAttributeType.ParameterDirection], VEItemOrderByStrategy.Name);
+                    [VEAttributeType.ParameterType, VEAttributeType.ParameterDirection], VEItemOrderByStrategy.ByName);
             }
 
             return toReturn;

@@ -16,7 +16,7 @@ namespace Talmerex.VisualExpert.Macros.Database.Documentation
         /// The macro is not bound to any item type at construction.
         /// </summary>
         public GetSchemaComponents()
-            : base("DB_GetSchemaComponents", VEMacroType.Undefined, Array.Empty<VEItemType>())
+            : base("DB_GetSchemaComponents", VEMacroType.Documentation, Array.Empty<VEItemType>(), null)
         {
         }
 
@@ -33,7 +33,7 @@ namespace Talmerex.VisualExpert.Macros.Database.Documentation
                 // Checks for cancellation before any query is run.
                 CancelToken.ThrowIfCancellationRequested();
                 lstFinalResult.AddRange(
-                    IVEMacroBaseExt.GetChildren(this, realsqlconn, veitem, VEItemOrderByStrategy.Name));
+                    IVEMacroBaseExt.GetChildren(this, realsqlconn, veitem, VEItemOrderByStrategy.ByName));
                 // The folders are captured before their contents are appended, so only one level
                 // of folders is expanded.
                 List<VEItemUI> folders = lstFinalResult.FindAll(X => X.Type == VEItemType.Folder);
@@ -42,7 +42,7 @@ namespace Talmerex.VisualExpert.Macros.Database.Documentation
                     // Folder contents go after all direct children, so the list is not sorted by
                     // name as a whole.
                     lstFinalResult.AddRange(IVEMacroBaseExt.GetChildren(this, realsqlconn, fold,
-                        VEItemOrderByStrategy.Name));
+                        VEItemOrderByStrategy.ByName));
                 }
             }
 

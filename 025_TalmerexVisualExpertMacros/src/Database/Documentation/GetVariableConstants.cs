@@ -15,7 +15,7 @@ namespace Talmerex.VisualExpert.Macros.Database.Documentation
         /// Constructor
         /// </summary>
         public GetVariableConstants()
-            : base("DB_GetVariableConstants", VEMacroType.Undefined, Array.Empty<VEItemType>())
+            : base("DB_GetVariableConstants", VEMacroType.Documentation, Array.Empty<VEItemType>(), null)
         {
             // Marked as limited, like the references macro.
             IsLimitedMacro = true;

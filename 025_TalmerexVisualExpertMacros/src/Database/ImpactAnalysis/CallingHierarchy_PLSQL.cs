@@ -20,7 +20,7 @@ namespace Talmerex.VisualExpert.Macros.Database.ImpactAnalysis
         private PLHierarchyMacroConfiguration _parameter =  new PLHierarchyMacroConfiguration();
 
         public GetCalledHierarchy() : base("DB_GetCalledHierarchy", 
-             VEMacroType.LIST, new[] { VEItemType.PlSqlCompilationUnit })
+             VEMacroType.ImpactAnalysis, new[] { VEItemType.PlSqlCompilationUnit }, null)
         {
             IsContextMenu = true;
             Priority = 230;
@@ -51,7 +51,7 @@ namespace Talmerex.VisualExpert.Macros.Database.ImpactAnalysis
         private PLHierarchyMacroConfiguration _parameter = new PLHierarchyMacroConfiguration();
 
         public GetCallingHierarchy() : base("DB_GetCallingHierarchy",
-             VEMacroType.LIST, new[] { VEItemType.PlSqlCompilationUnit })
+             VEMacroType.ImpactAnalysis, new[] { VEItemType.PlSqlCompilationUnit }, null)
         {
             IsContextMenu = true;
             Priority = 230;

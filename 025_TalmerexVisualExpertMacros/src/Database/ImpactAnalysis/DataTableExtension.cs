@@ -4,7 +4,6 @@ using System.Data;
 using System.Dynamic;
 using System.Linq;
 
-using Talmerex.VisualExpert.Macros.Export;
 
 namespace Talmerex.VisualExpert.Macros.Database.ImpactAnalysis
 {

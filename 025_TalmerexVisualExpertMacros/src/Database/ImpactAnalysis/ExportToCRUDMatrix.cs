@@ -2,7 +2,6 @@ using ClosedXML.Excel;
 using Microsoft.Data.SqlClient;
 using Microsoft.SqlServer.Types;
 using Talmerex.VisualExpert.Common;
-using Talmerex.VisualExpert.Common.Data;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Common.Tools;
 using Talmerex.VisualExpert.Engine;
@@ -23,6 +22,13 @@ namespace Talmerex.VisualExpert.Macros.Database.ImpactAnalysis
 {
     public partial class ExportToCRUDMatrix : CommonMacroBase, VEIExportMacro, VEICRUDMatrixExecution
     {
+        public ExportToCRUDMatrix()
+            : base("DB_ExportToCRUDMatrix", VEMacroType.ImpactAnalysis, new VEItemType[] { }, null)
+        {
+        }
+
+        public ExportToCRUDMatrix(string Id, VEMacroType macroType, VEItemType[] SupportedVEItems, object Parameters) : base(Id, macroType, SupportedVEItems, Parameters) { }
+
         #region variables
 
         private const string CRUD_Matrix_Insert = "insertrow";
@@ -119,7 +125,7 @@ namespace Talmerex.VisualExpert.Macros.Database.ImpactAnalysis
             {
                 this.Progress.SetIncrease();
                 var Dwattributes = new List<VEItemUI>();
-                Dwattributes.AddRange(this.GetChildren(conn, veitem, VEItemOrderByStrategy.Type));
+                Dwattributes.AddRange(this.GetChildren(conn, veitem, VEItemOrderByStrategy.ByVeItemType_Id));
                 this.Progress.SetIncrease();
 
                 //Items of dw : Source code (Select attributes)
@@ -758,7 +764,6 @@ namespace Talmerex.VisualExpert.Macros.Database.ImpactAnalysis
             switch (itemType)
             {
                 case VEItemType.PBFunction:
-                case VEItemType.PBDWEvent:
                 case VEItemType.PBEvent:
                 case VEItemType.PBWindowFunction:
                 case VEItemType.PBWindowEvent:
@@ -780,7 +785,7 @@ namespace Talmerex.VisualExpert.Macros.Database.ImpactAnalysis
             foreach (VEItemUI item in impact)
             {
                 // Switch 'Update' procedure instead of procedures with Insert/Update/Delete methods
-                if (item.Type == VEItemType.DbStoredProcedure && item.Name.Equals(CRUD_Matrix_Update, StringComparison.InvariantCultureIgnoreCase)) // #36067
+                if (item.Type == VEItemType.DB_Procedure && item.Name.Equals(CRUD_Matrix_Update, StringComparison.InvariantCultureIgnoreCase)) // #36067
                 {
                     result.Add(item);
                 }
@@ -788,7 +793,7 @@ namespace Talmerex.VisualExpert.Macros.Database.ImpactAnalysis
                 {
                     result.Add(item);
                 }
-                else if (item.Type == VEItemType.PBDWTable || item.Type == VEItemType.SQL_Table || item.Type == VEItemType.DbView || item.Type == VEItemType.DbTable)
+                else if (item.Type == VEItemType.PBDWTable || item.Type == VEItemType.SqlTable || item.Type == VEItemType.DB_View || item.Type == VEItemType.DB_Table)
                 {
                     result.Add(item);
                 }
@@ -863,7 +868,7 @@ namespace Talmerex.VisualExpert.Macros.Database.ImpactAnalysis
                     result = "R";
                     break;
 
-                case VEDisplayIconType.DbStoredProcedure:
+                case VEDisplayIconType.DB_Procedure:
                 case VEDisplayIconType.PB_Update_DW:
                 case VEDisplayIconType.PB_Update_DW_Dynamic:
                 case VEDisplayIconType.DbStoredProcedure_Update:
@@ -949,7 +954,7 @@ namespace Talmerex.VisualExpert.Macros.Database.ImpactAnalysis
                     result = "R";
                     break;
 
-                case VEDisplayIconType.DbStoredProcedure:
+                case VEDisplayIconType.DB_Procedure:
                 case VEDisplayIconType.PB_Update_DW:
                     result = "U";
                     break;

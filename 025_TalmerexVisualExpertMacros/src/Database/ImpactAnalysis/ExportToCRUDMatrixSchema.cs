@@ -5,11 +5,8 @@ using System.Linq;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.Engine.Macro.Options;
-using Talmerex.VisualExpert.Engine.Macro.Report;
-using Talmerex.VisualExpert.Macros.Report;
 
 using static Talmerex.VisualExpert.Engine.Macro.IVEMacroBaseExt;
-using static Talmerex.VisualExpert.Macros.Database.CommonMacroBaseExt;
 
 
 namespace Talmerex.VisualExpert.Macros.Database.ImpactAnalysis
@@ -18,8 +15,13 @@ namespace Talmerex.VisualExpert.Macros.Database.ImpactAnalysis
     /// Widens each selected schema into its tables, procedures, functions and columns, according to
     /// the options, before building the base matrix.
     /// </summary>
-    public class ExportToCRUDMatrixSchema : Report.ExportToCRUDMatrix
+    public class ExportToCRUDMatrixSchema : ExportToCRUDMatrix
     {
+        public ExportToCRUDMatrixSchema()
+            : base("DB_ExportToCRUDMatrixSchema", VEMacroType.ImpactAnalysis, new VEItemType[] { }, null)
+        {
+        }
+
 
         VEExportToCRUDMatrixSchemaConfig _parameter;
 

@@ -19,8 +19,8 @@ namespace Talmerex.VisualExpert.Macros.Database.ImpactAnalysis
 
         public GetAllSchemaExtenalReferences()
             : base("DB_GetAllSchemaExtenalReferences",
-                  VEMacroType.LIST,
-                  new[] { VEItemType.SqlServerSchema, VEItemType.OracleSchema })
+                  VEMacroType.ImpactAnalysis,
+                  new[] { VEItemType.TS_Schema, VEItemType.PlsqlSchema }, null)
         {
             IsContextMenu = true;
             Priority = 99;
@@ -50,7 +50,7 @@ namespace Talmerex.VisualExpert.Macros.Database.ImpactAnalysis
                 // Each result is tagged with the schema it came from before the hierarchy is
                 // built.
                 resultVeItemUis.ForEach(x => x.VeItemMacroOrigin = veitem.HierarchyId);
-                veitemUIHierarcyResult = this.TransformListToHierarchy(connection, resultVeItemUis, veitem.HierarchyId);
+                veitemUIHierarcyResult = this.TransformListToHierarchy(connection, resultVeItemUis, veitem.HierarchyId, null);
                 // Grouping nodes for all tables and for databases are dropped from the top level
                 // only.
                 veitemUIHierarcyResult.RemoveAll(X => X.Type == VEItemType.AllTable || X.Type == VEItemType.Database);

@@ -12,6 +12,11 @@ namespace Talmerex.VisualExpert.Macros.Database.ImpactAnalysis
 {
     public class GetAllSQLStatements : CommonMacroBase
     {
+        public GetAllSQLStatements()
+            : base("DB_GetAllSQLStatements", VEMacroType.ImpactAnalysis, new VEItemType[] { }, null)
+        {
+        }
+
         public override bool CanSupportedVeItem(VEItemUI veItem)
         {
             return base.CanSupportedVeItem(veItem) && !(veItem is VisualExpert.Engine.Macro.NumberRefVEItemType);
@@ -108,7 +113,7 @@ namespace Talmerex.VisualExpert.Macros.Database.ImpactAnalysis
                 Common.IVEProgressReporterHelper.SetIncrease(Progress); CancelToken.ThrowIfCancellationRequested();
                 // The flat list is turned into a tree under the selected object; this runs last,
                 // after the children were attached to the functions.
-                resultVeItemUis = this.TransformListToHierarchy(connection, resultVeItemUis, veitem.HierarchyId);
+                resultVeItemUis = this.TransformListToHierarchy(connection, resultVeItemUis, veitem.HierarchyId, null);
 
 
 

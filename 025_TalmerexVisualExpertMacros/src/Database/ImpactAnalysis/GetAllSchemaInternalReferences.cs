@@ -17,8 +17,8 @@ namespace Talmerex.VisualExpert.Macros.Database.ImpactAnalysis
     {
         public GetAllSchemaInternalReferences() :
             base("DB_GetAllSchemaInternalReferences",
-                VEMacroType.LIST,
-                new[] { VEItemType.SqlServerSchema, VEItemType.OracleSchema })
+                VEMacroType.ImpactAnalysis,
+                new[] { VEItemType.TS_Schema, VEItemType.PlsqlSchema }, null)
         {
             IsContextMenu = true;
             Priority = 99;
@@ -43,7 +43,7 @@ namespace Talmerex.VisualExpert.Macros.Database.ImpactAnalysis
                 tempResult = this.GetAllSchemaInternalReferences(connection, veitem,
                     Common.Model.VELinkType.UsesSchemaDeclaredInSchema, Common.Model.VELinkType.UsesSQLUnitDeclaredInSchema);
 
-                resultVeItemUis = this.TransformListToHierarchy(connection, tempResult, veitem.HierarchyId);
+                resultVeItemUis = this.TransformListToHierarchy(connection, tempResult, veitem.HierarchyId, null);
 
 
                 CancelToken.ThrowIfCancellationRequested();

@@ -1,6 +1,5 @@
 using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Common.Diagram;
-using Talmerex.VisualExpert.Common.Global;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.Engine.Macro;
@@ -13,12 +12,16 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
-using static Talmerex.VisualExpert.Common.CommonTools;
 
 namespace Talmerex.VisualExpert.Macros.Database.ImpactAnalysis
 {
     public partial class GetDataModelDiagram : CommonDiagramMacroBase, VEIDataModelDiagramExecution, IVEMacroBase, VEIMultipleItemsSupported
     {
+        public GetDataModelDiagram()
+            : base("DB_GetDataModelDiagram", VEMacroType.ImpactAnalysis, new VEItemType[] { }, null)
+        {
+        }
+
         public override bool CanSupportedVeItem(VEItemUI veItem)
         {
             // Table types are accepted directly; anything else must pass the base check and carry
@@ -206,7 +209,7 @@ namespace Talmerex.VisualExpert.Macros.Database.ImpactAnalysis
                             // columns of this table.
                             parent.Children.Add(CreateDummyVEItem(parent.HierarchyId));
 
-                            List<VEItemUI> childrenColumn = this.GetChildren(conn, parent, this.AllColumnTypes().ToArray(), VEItemOrderByStrategy.AscByName);
+                            List<VEItemUI> childrenColumn = this.GetChildren(conn, parent, this.AllColumnTypes().ToArray(), VEItemOrderByStrategy.ByName);
 
                             foreach (var ch in childrenColumn)
                             {
@@ -313,7 +316,7 @@ namespace Talmerex.VisualExpert.Macros.Database.ImpactAnalysis
 
                     nodeParent.Children.Add(CreateDummyVEItem(nodeParent.HierarchyId));
 
-                    List<VEItemUI> childrenColumn = this.GetChildren(conn, nodeParent, this.AllColumnTypes().ToArray(), VEItemOrderByStrategy.AscByName);
+                    List<VEItemUI> childrenColumn = this.GetChildren(conn, nodeParent, this.AllColumnTypes().ToArray(), VEItemOrderByStrategy.ByName);
 
                     foreach (var childColumn in childrenColumn)
                     {
@@ -380,7 +383,7 @@ namespace Talmerex.VisualExpert.Macros.Database.ImpactAnalysis
                 table.IsExpanded = false;
                 allTables.Add(table.HierarchyId, table);
 
-                List<VEItemUI> veColumns = this.GetChildren(conn, table, this.AllColumnTypes().ToArray(), VEItemOrderByStrategy.AscByName);
+                List<VEItemUI> veColumns = this.GetChildren(conn, table, this.AllColumnTypes().ToArray(), VEItemOrderByStrategy.ByName);
 
                 // A table without columns is flagged as having no result and gets no placeholder
                 // child, so the diagram can show it as empty.
@@ -489,7 +492,7 @@ namespace Talmerex.VisualExpert.Macros.Database.ImpactAnalysis
                 {
                     veitem.Children.Add(CreateDummyVEItem(veitem.HierarchyId));
 
-                    List<VEItemUI> veColumns = this.GetChildren(conn, veitem, this.AllColumnTypes().ToArray(), VEItemOrderByStrategy.AscByName);
+                    List<VEItemUI> veColumns = this.GetChildren(conn, veitem, this.AllColumnTypes().ToArray(), VEItemOrderByStrategy.ByName);
 
                     foreach (var veColumn in veColumns)
                     {
@@ -557,7 +560,7 @@ namespace Talmerex.VisualExpert.Macros.Database.ImpactAnalysis
             VEItemUI configItem = CreateVeItem(veitem.Name, VEItemType.VELineage, "None", "/0/", VEDisplayIconType.dt_DiagramFolder);
             configItem.ItemNodeType = ItemNodeType.Diagram;
             configItem.Attributes.Add(VEAttributeType.VEDiagramDescription, parameters.DiagramLayout.ToString());
-            configItem.Attributes.Add(VEAttributeType.VEDiagramType, VEDiagramType.TreeView.ToString());
+            configItem.Attributes.Add(VEAttributeType.Diagram_Type, VEDiagramType.TreeView.ToString());
             result.Add(configItem);
 
             child.ForEach(x => configItem.Children.Add(x));

@@ -19,6 +19,11 @@ namespace Talmerex.VisualExpert.Macros.Database.ImpactAnalysis
     /// </summary>
     public class GetDeleteStatements : CommonMacroBase
     {
+        public GetDeleteStatements()
+            : base("DB_GetDeleteStatements", VEMacroType.ImpactAnalysis, new VEItemType[] { }, null)
+        {
+        }
+
         /// <summary>
         /// Determines whether this macro can be called over a given VEItem
         /// </summary>
@@ -83,7 +88,7 @@ namespace Talmerex.VisualExpert.Macros.Database.ImpactAnalysis
 
                 // Only items whose icon marks a SQL, PL/SQL or PowerBuilder delete are kept; other
                 // statements pointing at the item are dropped.
-                deletes = this.GetVEItemsByDestination(connection, veitem).FindAll(X => X.DisplayIcon == VEDisplayIconType.SQLDelete || X.DisplayIcon == VEDisplayIconType.PLSQLDELETE || X.DisplayIcon == VEDisplayIconType.PowerBuilder5000_Delete);
+                deletes = this.GetVEItemsByDestination(connection, veitem).FindAll(X => X.DisplayIcon == VEDisplayIconType.SQL_Delete || X.DisplayIcon == VEDisplayIconType.PL_SQL_Delete || X.DisplayIcon == VEDisplayIconType.PowerBuilder5000_Delete);
                 IVEProgressReporterHelper.SetIncrease(Progress);
                 deletes.ForEach(X => X.LinkType = LinkInfo.RelationshipReference);
                 // Each delete records the selected item as its origin, so later views can trace it
@@ -131,10 +136,10 @@ namespace Talmerex.VisualExpert.Macros.Database.ImpactAnalysis
                 CancelToken.ThrowIfCancellationRequested();
                 // Grouping into a hierarchy happens before foreign keys are appended, so the
                 // foreign key entries below stay flat at the top level.
-                deletes = this.TransformListToHierarchy(connection, deletes, veitem.HierarchyId);
+                deletes = this.TransformListToHierarchy(connection, deletes, veitem.HierarchyId, null);
                 //ForeignKeys
 
-                var foreignKeys = this.GetChildren(connection, veitem, VEItemType.ReferentialLink, new VEAttributeType[] { VEAttributeType.EJB_ForeignKey_Deletion_Rule }, VEItemOrderByStrategy.Name).FindAll(X => X.DisplayIcon == VEDisplayIconType.ReferentialLink);
+                var foreignKeys = this.GetChildren(connection, veitem, VEItemType.ReferentialLink, new VEAttributeType[] { VEAttributeType.EJB_ForeignKey_Deletion_Rule }, VEItemOrderByStrategy.ByName).FindAll(X => X.DisplayIcon == VEDisplayIconType.ReferentialLink);
 
                 foreach (var foreignKey in foreignKeys)
                 {
@@ -156,7 +161,7 @@ namespace Talmerex.VisualExpert.Macros.Database.ImpactAnalysis
                             // Customer.Id".
                             foreignKey.Name += ": " + fatherColumn.FullName;
                             foreignKey.AddRefHimSelf = true;
-                            var childs = this.GetVEItemsByDestination(connection, fk).FindAll(X => X.DisplayIcon == VEDisplayIconType.SQLDelete);
+                            var childs = this.GetVEItemsByDestination(connection, fk).FindAll(X => X.DisplayIcon == VEDisplayIconType.SQL_Delete);
                             // A cascading key is listed only when at least one delete statement
                             // targets its column, so cascades with no deletes leave no entry.
                             if (childs.Count > 0)
@@ -168,7 +173,7 @@ namespace Talmerex.VisualExpert.Macros.Database.ImpactAnalysis
                                     // than to the selected item.
                                     X.VeItemMacroOrigin = fatherColumn.HierarchyId;
                                 });
-                                var child = this.TransformListToHierarchy(connection, childs, fatherColumn.HierarchyId);
+                                var child = this.TransformListToHierarchy(connection, childs, fatherColumn.HierarchyId, null);
 
                                 child.ForEach(X => foreignKey.Children.Add(X));
                                 deletes.Add(foreignKey);
@@ -198,7 +203,7 @@ namespace Talmerex.VisualExpert.Macros.Database.ImpactAnalysis
 
                 // Both sides of this test check the same icon, so only Transact-SQL deletes are
                 // kept.
-                deletes = this.GetVEItemsByDestination(connection, veitem).FindAll(X => X.DisplayIcon == VEDisplayIconType.TransactSQLDelete || X.DisplayIcon == VEDisplayIconType.TransactSQLDelete);
+                deletes = this.GetVEItemsByDestination(connection, veitem).FindAll(X => X.DisplayIcon == VEDisplayIconType.TS_SQL_Delete || X.DisplayIcon == VEDisplayIconType.TS_SQL_Delete);
                 IVEProgressReporterHelper.SetIncrease(Progress);
                 deletes.ForEach(X => X.LinkType = LinkInfo.RelationshipReference);
                 deletes.ForEach(X => X.VeItemMacroOrigin = veitem.HierarchyId);
@@ -234,10 +239,10 @@ namespace Talmerex.VisualExpert.Macros.Database.ImpactAnalysis
                 IVEProgressReporterHelper.SetIncrease(Progress);
                 CancelToken.ThrowIfCancellationRequested();
                 // Grouped before foreign keys are added, as in the PowerBuilder and PL/SQL path.
-                deletes = this.TransformListToHierarchy(connection, deletes, veitem.HierarchyId);
+                deletes = this.TransformListToHierarchy(connection, deletes, veitem.HierarchyId, null);
                 //ForeignKeys
 
-                var foreignKeys = this.GetChildren(connection, veitem, VEItemType.TransactSQLForeignKeyReferencesLink, new VEAttributeType[] { VEAttributeType.DataBase_ForeignKey_Deletion_Rule }, VEItemOrderByStrategy.Name).FindAll(X => X.DisplayIcon == VEDisplayIconType.TransactSQLForeignKey);
+                var foreignKeys = this.GetChildren(connection, veitem, VEItemType.TransactSQLForeignKeyReferencesLink, new VEAttributeType[] { VEAttributeType.DataBase_ForeignKey_Deletion_Rule }, VEItemOrderByStrategy.ByName).FindAll(X => X.DisplayIcon == VEDisplayIconType.TS_Foreign_Key);
 
                 foreach (var foreignKey in foreignKeys)
                 {
@@ -257,7 +262,7 @@ namespace Talmerex.VisualExpert.Macros.Database.ImpactAnalysis
                             foreignKey.AddRefHimSelf = true;
                             // Only Transact-SQL delete statements against the key column are
                             // gathered for each cascading key.
-                            var childs = this.GetVEItemsByDestination(connection, fk).FindAll(X => X.DisplayIcon == VEDisplayIconType.TransactSQLDelete);
+                            var childs = this.GetVEItemsByDestination(connection, fk).FindAll(X => X.DisplayIcon == VEDisplayIconType.TS_SQL_Delete);
                             if (childs.Count > 0)
                             {
                                 childs.ForEach(X =>
@@ -265,7 +270,7 @@ namespace Talmerex.VisualExpert.Macros.Database.ImpactAnalysis
                                     X.LinkType = LinkInfo.RelationshipReference;
                                     X.VeItemMacroOrigin = fatherColumn.HierarchyId;
                                 });
-                                var child = this.TransformListToHierarchy(connection, childs, fatherColumn.HierarchyId);
+                                var child = this.TransformListToHierarchy(connection, childs, fatherColumn.HierarchyId, null);
 
                                 child.ForEach(X => foreignKey.Children.Add(X));
                                 deletes.Add(foreignKey);

@@ -17,6 +17,11 @@ namespace Talmerex.VisualExpert.Macros.Database.ImpactAnalysis
     /// </summary>
     public class GetForeignKeys : CommonMacroBase
     {
+        public GetForeignKeys()
+            : base("DB_GetForeignKeys", VEMacroType.ImpactAnalysis, new VEItemType[] { }, null)
+        {
+        }
+
         /// <summary>
         /// Determines whether this macro can be called over a given VEItem
         /// </summary>
@@ -75,12 +80,12 @@ namespace Talmerex.VisualExpert.Macros.Database.ImpactAnalysis
                 else
                 {
                     VEItemType[] cols = this.AllColumnTypes().ToArray();
-                    VEDisplayIconType[] types = new VEDisplayIconType[] { VEDisplayIconType.ReferentialLink, VEDisplayIconType.TransactSQLForeignKey };
+                    VEDisplayIconType[] types = new VEDisplayIconType[] { VEDisplayIconType.ReferentialLink, VEDisplayIconType.TS_Foreign_Key };
 
-                    var childs = this.GetChildren(connection, veitem, cols, types, VEItemOrderByStrategy.Name);
+                    var childs = this.GetChildren(connection, veitem, cols, types, VEItemOrderByStrategy.ByName);
                     // Every key is given the Transact-SQL foreign key label, including PL/SQL
                     // referential links.
-                    string description = VEUserFriendlynessHelper.GetUserFriendlyDisplayIconTypeName(VEDisplayIconType.TransactSQLForeignKey);
+                    string description = VEUserFriendlynessHelper.GetUserFriendlyDisplayIconTypeName(VEDisplayIconType.TS_Foreign_Key);
                     childs.ForEach(X => X.DescriptionDisplay = description);
                     foreach (var foreign in childs)
                     {

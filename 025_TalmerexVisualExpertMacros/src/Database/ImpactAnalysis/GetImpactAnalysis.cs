@@ -13,6 +13,11 @@ namespace Talmerex.VisualExpert.Macros.Database.ImpactAnalysis
     /// </summary>
     public class GetImpactAnalysis : Global.ImpactAnalysis.GetImpactAnalysis, VEIImpactAnalysisExecution, IVEMacroBase
     {
+        public GetImpactAnalysis()
+            : this("DB_GetImpactAnalysis", VEMacroType.ImpactAnalysis, new VEItemType[] { }, null)
+        {
+        }
+
 
         /// <summary>
         /// All arguments go unchanged to the shared impact analysis base.

@@ -3,6 +3,7 @@ using Talmerex.VisualExpert.Engine.Macro;
 using Talmerex.VisualExpert.Engine.Macro.Options;
 using System.Collections.Generic;
 using System.Linq;
+using Talmerex.VisualExpert.Common.Model;
 
 namespace Talmerex.VisualExpert.Macros.Database.ImpactAnalysis
 {
@@ -12,6 +13,11 @@ namespace Talmerex.VisualExpert.Macros.Database.ImpactAnalysis
     /// </summary>
     public class GetImpactAnalysisDiagram : GetImpactAnalysis, VEIImpactAnalysisDiagramExecution
     {
+        public GetImpactAnalysisDiagram()
+            : base("DB_GetImpactAnalysisDiagram", VEMacroType.ImpactAnalysis, new VEItemType[] { }, null)
+        {
+        }
+
         public override bool CanSupportedVeItem(VEItemUI veItem)
         {
             return base.CanSupportedVeItem(veItem) && !(veItem is NumberRefVEItemType);

@@ -6,6 +6,7 @@ using Talmerex.VisualExpert.Engine.Macro;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Talmerex.VisualExpert.Common.Model;
 
 namespace Talmerex.VisualExpert.Macros.Database.ImpactAnalysis
 {
@@ -15,6 +16,11 @@ namespace Talmerex.VisualExpert.Macros.Database.ImpactAnalysis
     /// </summary>
     public class GetInsertStatements : CommonMacroBase
     {
+        public GetInsertStatements()
+            : base("DB_GetInsertStatements", VEMacroType.ImpactAnalysis, new VEItemType[] { }, null)
+        {
+        }
+
         public override bool CanSupportedVeItem(VEItemUI veItem)
         {
             return base.CanSupportedVeItem(veItem) && !(veItem is NumberRefVEItemType);
@@ -90,7 +96,7 @@ namespace Talmerex.VisualExpert.Macros.Database.ImpactAnalysis
                 this.CancelToken.ThrowIfCancellationRequested();
 
                 // The results are added into a tree
-                items = this.TransformListToHierarchy(conn, items, veitem.HierarchyId);
+                items = this.TransformListToHierarchy(conn, items, veitem.HierarchyId, null);
             }
            
             return items;

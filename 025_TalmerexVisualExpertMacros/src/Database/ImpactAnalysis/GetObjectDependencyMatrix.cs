@@ -10,6 +10,11 @@ namespace Talmerex.VisualExpert.Macros.Database.ImpactAnalysis
     /// </summary>
     public class GetObjectDependencyMatrix : Talmerex.VisualExpert.Macros.Global.ImpactAnalysis.GetObjectDependencyMatrix
     {
+        public GetObjectDependencyMatrix()
+            : this("DB_GetObjectDependencyMatrix", VEMacroType.ImpactAnalysis, new VEItemType[] { }, null)
+        {
+        }
+
         public GetObjectDependencyMatrix(string Id, VEMacroType macroType, VEItemType[] SupportedVEItems, object Parameters) : base(Id, macroType, SupportedVEItems, Parameters)
         {
             this.IsLimitedMacro = true;

@@ -4,6 +4,7 @@ using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.Engine.Macro;
 using Talmerex.VisualExpert.Engine.Macro.Options;
 using System.Collections.Generic;
+using Talmerex.VisualExpert.Common.Model;
 
 namespace Talmerex.VisualExpert.Macros.Database.ImpactAnalysis
 {
@@ -12,6 +13,11 @@ namespace Talmerex.VisualExpert.Macros.Database.ImpactAnalysis
     /// </summary>
     public class GetReferences : CommonMacroBase, VEIReferencesExecution
     {
+        public GetReferences()
+            : base("DB_GetReferences", VEMacroType.ImpactAnalysis, new VEItemType[] { }, null)
+        {
+        }
+
         public override bool CanSupportedVeItem(VEItemUI veItem)
         {
             return base.CanSupportedVeItem(veItem) && !(veItem is NumberRefVEItemType);
@@ -36,7 +42,7 @@ namespace Talmerex.VisualExpert.Macros.Database.ImpactAnalysis
 
                 // Each referencing item is its own origin, and its source view opens on the
                 // analyzed item so the reference can be located.
-                items.ForEach(X => { X.TemplateOption = VEItemTemplateOptions.ShowByDefault; X.LinkType = LinkInfo.ReferencedTo; X.VeItemMacroOrigin = X.HierarchyId; X.DisplaySourceCodeView = veitem.HierarchyId; });
+                items.ForEach(X => { X.TemplateOption = VEItemTemplateOptions.ShowByDefault; X.LinkType = LinkInfo.Referenced; X.VeItemMacroOrigin = X.HierarchyId; X.DisplaySourceCodeView = veitem.HierarchyId; });
 
                 IVEProgressReporterHelper.SetIncrease(this.Progress);
                 this.CancelToken.ThrowIfCancellationRequested();

@@ -20,7 +20,7 @@ namespace Talmerex.VisualExpert.Macros.Database.ImpactAnalysis
         /// Null parameters go to the base; the real parameter object is set just below through
         /// SetParam.
         /// </summary>
-        public GetSchemaObjectDependencyMatrix() : base("DB_GetSchemaObjectDependencyMatrix", VEMacroType.VEContextMenuMacroType, new VEItemType[] { VEItemType.TablesDeclaration, VEItemType.PowerbuilderWorkspaceData }, null)
+        public GetSchemaObjectDependencyMatrix() : base("DB_GetSchemaObjectDependencyMatrix", VEMacroType.ImpactAnalysis, new VEItemType[] { VEItemType.GenericTable, VEItemType.PowerbuilderWorkspaceData }, null)
         {
             this.IsContextMenu = true;
             this.Priority = 270;

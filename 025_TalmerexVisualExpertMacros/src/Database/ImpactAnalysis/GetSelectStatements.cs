@@ -18,6 +18,11 @@ namespace Talmerex.VisualExpert.Macros.Database.ImpactAnalysis
     /// </summary>
     public class GetSelectStatements : CommonMacroBase
     {
+        public GetSelectStatements()
+            : base("DB_GetSelectStatements", VEMacroType.ImpactAnalysis, new VEItemType[] { }, null)
+        {
+        }
+
         public override bool CanSupportedVeItem(VEItemUI veItem)
         {
             
@@ -44,8 +49,8 @@ namespace Talmerex.VisualExpert.Macros.Database.ImpactAnalysis
                 result.AddRange(listDestination.FindAll(X => (int)X.DisplayIcon == 6200 || (int)X.DisplayIcon == 5042 || (int)X.DisplayIcon == 1011 || (int)X.DisplayIcon == 7018));
                 // An item matching both this filter and the icon filter is added twice; only the
                 // function owners below are checked for duplicates.
-                result.AddRange(listDestination.FindAll(X => X.Type == VEItemType.DBMaterializedView || X.Type == VEItemType.DataWindow || X.Type == VEItemType.DBView));
-                result.AddRange(listDestination.FindAll(X => X.Type == VEItemType.DBCursor || X.Type == VEItemType.View));
+                result.AddRange(listDestination.FindAll(X => X.Type == VEItemType.DBMaterializedView || X.Type == VEItemType.PBDataWindow || X.Type == VEItemType.DB_View));
+                result.AddRange(listDestination.FindAll(X => X.Type == VEItemType.DB_Cursor || X.Type == VEItemType.View));
 
                 IVEProgressReporterHelper.SetIncrease(Progress);
 
@@ -97,7 +102,7 @@ namespace Talmerex.VisualExpert.Macros.Database.ImpactAnalysis
 
                 // Runs last so the functions and their appended children are laid out under the
                 // analysed item.
-                result = this.TransformListToHierarchy(conn, result, veitem.HierarchyId);
+                result = this.TransformListToHierarchy(conn, result, veitem.HierarchyId, null);
             }
 
             return result;

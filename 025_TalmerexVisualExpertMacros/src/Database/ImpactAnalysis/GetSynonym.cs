@@ -15,6 +15,11 @@ namespace Talmerex.VisualExpert.Macros.Database.ImpactAnalysis
     /// </summary>
     public class GetSynonym : CommonMacroBase
     {
+        public GetSynonym()
+            : base("DB_GetSynonym", VEMacroType.ImpactAnalysis, new VEItemType[] { VEItemType.DB_Synonym }, null)
+        {
+        }
+
         public override bool CanSupportedVeItem(VEItemUI veItem)
         {
             return base.CanSupportedVeItem(veItem) && !(veItem is NumberRefVEItemType);
@@ -41,7 +46,7 @@ namespace Talmerex.VisualExpert.Macros.Database.ImpactAnalysis
 
                 // Only a synonym is followed through its path parts, so the tables behind it are
                 // listed too.
-                if (veitem.Type == VEItemType.DBSynonym)
+                if (veitem.Type == VEItemType.DB_Synonym)
                 {
                     List<VEItemUI> destination = this.GetChildrenByLinkType(conn, veitem, VELinkType.PartOfPath);
                     if (destination.Count > 0)

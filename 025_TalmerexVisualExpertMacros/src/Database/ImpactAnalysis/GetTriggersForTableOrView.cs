@@ -15,6 +15,11 @@ namespace Talmerex.VisualExpert.Macros.Database.ImpactAnalysis
     /// </summary>
     public class GetTriggersForTableOrView : CommonMacroBase
     {
+        public GetTriggersForTableOrView()
+            : base("DB_GetTriggersForTableOrView", VEMacroType.ImpactAnalysis, new VEItemType[] { }, null)
+        {
+        }
+
         public override bool CanSupportedVeItem(VEItemUI veItem)
         {
             

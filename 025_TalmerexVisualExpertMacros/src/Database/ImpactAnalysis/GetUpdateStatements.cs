@@ -17,6 +17,11 @@ namespace Talmerex.VisualExpert.Macros.Database.ImpactAnalysis
     /// </summary>
     public class GetUpdateStatements : CommonMacroBase
     {
+        public GetUpdateStatements()
+            : base("DB_GetUpdateStatements", VEMacroType.ImpactAnalysis, new VEItemType[] { }, null)
+        {
+        }
+
         public override bool CanSupportedVeItem(VEItemUI veItem)
         {
            
@@ -93,7 +98,7 @@ namespace Talmerex.VisualExpert.Macros.Database.ImpactAnalysis
 
                 // Builds the final tree under the analysed item, including functions and their
                 // children.
-                result = this.TransformListToHierarchy(conn, result, veitem.HierarchyId);
+                result = this.TransformListToHierarchy(conn, result, veitem.HierarchyId, null);
             }
 
            

@@ -15,7 +15,7 @@ namespace Talmerex.VisualExpert.Macros.Database.ImpactAnalysis
     public class GetViews : CommonMacroBase
     {
         public GetViews()
-            : base("DB_GetViews", VEMacroType.ImpactAnalysis, new VEItemType[] { VEItemType.DBTable, VEItemType.Table }, null)
+            : base("DB_GetViews", VEMacroType.ImpactAnalysis, new VEItemType[] { VEItemType.DB_Table, VEItemType.Table }, null)
         {
             Priority = 266;
             TotalStepDefault = 3;
@@ -42,7 +42,7 @@ namespace Talmerex.VisualExpert.Macros.Database.ImpactAnalysis
                 // the table are ignored.
                 result = this.GetVEItemsByDestination(conn, veitem, VELinkType.PartOfTable, VELinkType.PartOfView);
 
-                result = result.FindAll(X => X.Type == VEItemType.DBView || X.Type == VEItemType.View);
+                result = result.FindAll(X => X.Type == VEItemType.DB_View || X.Type == VEItemType.View);
             }
             // Set after the connection is closed; it only touches the items in memory.
             result.ForEach(X => X.VeItemMacroOrigin = veitem.HierarchyId);

@@ -4,14 +4,17 @@ using Microsoft.Data.SqlClient;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.Engine.Macro;
-using Talmerex.VisualExpert.Engine.Macro.QueryExecutionShape;
 using Talmerex.VisualExpert.Macros.Images;
-using static Talmerex.VisualExpert.Macros.CommonMacroBaseExtMethods;
 
 namespace Talmerex.VisualExpert.Macros.Database.Miscellaneous
 {
     public class GetLocation : CommonMacroBase
     {
+        public GetLocation()
+            : base("DB_GetLocation", VEMacroType.Miscellaneous, new VEItemType[] { }, null)
+        {
+        }
+
         //Evaluate Macro
         public override bool CanSupportedVeItem(VEItemUI veItem)
         {

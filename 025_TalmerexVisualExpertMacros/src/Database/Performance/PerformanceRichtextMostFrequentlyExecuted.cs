@@ -8,19 +8,21 @@ using Microsoft.Data.SqlClient;
 using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Engine.API.Common;
-using Talmerex.VisualExpert.Engine.API.Common.Filter;
 using Talmerex.VisualExpert.Engine.Macro;
 using Talmerex.VisualExpert.Engine.Macro.Options;
-using Talmerex.VisualExpert.Engine.Macro.QueryExecutionShape;
 using Talmerex.VisualExpert.Macros.Global.Performance;
 using Talmerex.VisualExpert.Macros.Images;
-using static Talmerex.VisualExpert.Macros.CommonMacroBaseExtMethods;
 using static Talmerex.VisualExpert.Macros.CommonMacroBaseExt;
 
 namespace Talmerex.VisualExpert.Macros.Database.Performance
 {
     public class GetMostFrequentlyExecuted : PerformanceMacroBase  , VEIMostFrequentlyExecuted
     {
+        public GetMostFrequentlyExecuted()
+            : base("DB_GetMostFrequentlyExecuted", VEMacroType.Performance, new VEItemType[] { VEItemType.DB_Procedure, VEItemType.GlobalFunction, VEItemType.Trigger }, null)
+        {
+        }
+
         private MostFrequentlyExecutedConfig _parameter;
         protected override System.Drawing.Bitmap InitImg() { return Img.MostFrequentlyExecuted16X16; }
 
@@ -47,7 +49,7 @@ namespace Talmerex.VisualExpert.Macros.Database.Performance
                 // hierarchy position.
                 string typeStep = string.Empty;
 
-                if (veitem.Type == VEItemType.UserFunction || veitem.Type == VEItemType.Procedure || veitem.Type == VEItemType.Main)
+                if (veitem.Type == VEItemType.UserFunction || veitem.Type == VEItemType.DB_Procedure || veitem.Type == VEItemType.Main)
                 {
                     typeList = typeListProcedure; //Procedure + UserFunction + Main
                 }

@@ -3,7 +3,6 @@ using Microsoft.Data.SqlClient;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Engine.API;
 using Talmerex.VisualExpert.Engine.API.Common;
-using Talmerex.VisualExpert.Engine.API.Data;
 using Talmerex.VisualExpert.Engine.Macro;
 using Talmerex.VisualExpert.Macros.Database.CodeCompare;
 
@@ -18,7 +17,7 @@ namespace Talmerex.VisualExpert.Macros.Global.CodeCompare
         #region Constructor
 
         public CodeCompareBase(string id, VEItemType[] supportedVEItems)
-            : base(id, VEMacroType.CodeCompare, supportedVEItems)
+            : base(id, VEMacroType.CodeCompare, supportedVEItems, null)
         {
             // The context caches the hash-column check so the database is queried again only when
             // either analysis id changes.

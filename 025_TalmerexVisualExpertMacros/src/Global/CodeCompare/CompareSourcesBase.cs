@@ -56,7 +56,7 @@ namespace Talmerex.VisualExpert.Macros.Global.CodeCompare
             // Function is added twice; Contains gives the same answer either way.
             rootItems.Add(VEItemType.Function);
             rootItems.Add(VEItemType.TableFunction);
-            rootItems.Add(VEItemType.Procedure);
+            rootItems.Add(VEItemType.DB_Procedure);
             rootItems.Add(VEItemType.RemoteProcedure);
             rootItems.Add(VEItemType.Trigger);
             rootItems.Add(VEItemType.DatabaseTrigger);

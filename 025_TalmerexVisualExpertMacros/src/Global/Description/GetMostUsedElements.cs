@@ -3,7 +3,6 @@ using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Engine.API;
 using Talmerex.VisualExpert.Engine.API.Common;
-using Talmerex.VisualExpert.Engine.API.Data;
 using Talmerex.VisualExpert.Engine.Macro;
 using Talmerex.VisualExpert.Macros.Images;
 using System;
@@ -12,9 +11,7 @@ using System.Linq;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Engine.API;
 using Talmerex.VisualExpert.Engine.API.Common;
-using Talmerex.VisualExpert.Engine.API.Data;
 using Talmerex.VisualExpert.Macros.Images;
-using Talmerex.VisualExpert.Common.Culture;
 using Talmerex.VisualExpert.Macros.PLSQL;
 using Microsoft.Data.SqlClient;
 
@@ -26,6 +23,11 @@ namespace Talmerex.VisualExpert.Macros.Global.Description
     /// </summary>
     public class GetMostUsedElements : CommonMacroBase, IVEPLSQLMacroBaseExt
     {
+        public GetMostUsedElements()
+            : base("DB_GetMostUsedElements", VEMacroType.Description, new VEItemType[] { VEItemType.PL_Table, VEItemType.PL_Function, VEItemType.Trigger, VEItemType.PBWindow }, null)
+        {
+        }
+
         private MostUsedElementsConfig _parameter;
 
         protected override Bitmap InitImg()
@@ -64,7 +66,7 @@ namespace Talmerex.VisualExpert.Macros.Global.Description
                 {
                     entityTitle = entityTypes;
                 }
-                else if (veitem.Type == VEItemType.Project)
+                else if (veitem.Type == VEItemType.PBProject)
                 {
                     // A project is ranked across both procedures and functions, limited to the
                     // project's own hierarchy by the overload that takes the selected item.
@@ -72,12 +74,12 @@ namespace Talmerex.VisualExpert.Macros.Global.Description
                     ProcessPLObjects(conn, veitem, entityTitle, result);
                     processed = true;
                 }
-                else if (veitem.Type == VEItemType.PLTable || veitem.Type == VEItemType.TableTable || veitem.Type == VEItemType.Item)
+                else if (veitem.Type == VEItemType.PL_Table || veitem.Type == VEItemType.TableTable || veitem.Type == VEItemType.Item)
                 {
                     entityTitle = procedureTypes;
                     // Only PL items go through the body/interface counting; TableTable and Item
                     // fall through to the generic link-count query with procedure types.
-                    if (veitem.Type == VEItemType.PLTable) // for SqlItem for example (not supported yet by VE)
+                    if (veitem.Type == VEItemType.PL_Table) // for SqlItem for example (not supported yet by VE)
                     {
                         // For PL/SQL, PL/GEN, PL/SQL 2000: Case procedure is a head of the package --> Take all procedures in
                         //   Body, if not present, take all procedures in Head
@@ -85,10 +87,10 @@ namespace Talmerex.VisualExpert.Macros.Global.Description
                         processed = true;
                     }
                 }
-                else if (veitem.Type == VEItemType.PLFunction || veitem.Type == VEItemType.TableFunction)
+                else if (veitem.Type == VEItemType.PL_Function || veitem.Type == VEItemType.TableFunction)
                 {
                     entityTitle = functionTypes;
-                    if (veitem.Type == VEItemType.PLFunction)// for SqlItem for example (not supported yet by VE)
+                    if (veitem.Type == VEItemType.PL_Function)// for SqlItem for example (not supported yet by VE)
                     {
                         // For PL/SQL, PL/GEN, PL/SQL 2000: Case function is a head of the package --> Take all functions in
                         //   Body, if not present, take all functions in Head
@@ -112,7 +114,7 @@ namespace Talmerex.VisualExpert.Macros.Global.Description
                 {
                     // Forms, pages, panels and windows rank one fixed kind of child control each,
                     // using that single type id.
-                    entityTitle = Convert.ToString((int)VEItemType.Button);
+                    entityTitle = Convert.ToString((int)VEItemType.PBDWButton);
                 }
                 else if (veitem.Type == VEItemType.Page)
                 {
@@ -122,9 +124,9 @@ namespace Talmerex.VisualExpert.Macros.Global.Description
                 {
                     entityTitle = Convert.ToString((int)VEItemType.Label);
                 }
-                else if (veitem.Type == VEItemType.Window)
+                else if (veitem.Type == VEItemType.PBWindow)
                 {
-                    entityTitle = Convert.ToString((int)VEItemType.Menu);
+                    entityTitle = Convert.ToString((int)VEItemType.PBMenu);
                 }
 
                 // Any item type not matched above leaves entityTitle empty, so this query would
@@ -264,7 +266,7 @@ namespace Talmerex.VisualExpert.Macros.Global.Description
                         {
                             List<VEItemUI> affectedElem = this.GetVEItemsByDestination(conn, sqlCode).FindAll(delegate(VEItemUI X)
                             {
-                                return X.Type == VEItemType.Table || X.Type == VEItemType.PLDbTable || X.Type == VEItemType.TableDbTable || X.Type == VEItemType.Entity;
+                                return X.Type == VEItemType.Table || X.Type == VEItemType.PL_Table || X.Type == VEItemType.TableDbTable || X.Type == VEItemType.Entity;
                             });
 
                             //For each SQLCode emitter, if its an insert then add to description
@@ -272,12 +274,12 @@ namespace Talmerex.VisualExpert.Macros.Global.Description
                             {
                                 lstDesc.AddRange(affectedElem.FindAll(delegate(VEItemUI X)
                                 {
-                                    return X.DisplayIcon == VEItemType.TABLE;
+                                    return X.DisplayIcon == VEItemType.Table;
                                 }));
 
                                 lstDesc.AddRange(affectedElem.FindAll(delegate(VEItemUI X)
                                 {
-                                    return X.DisplayIcon == VEItemType.PLTABLE;
+                                    return X.DisplayIcon == VEItemType.PL_Table;
                                 }));
 
                                 lstDesc.AddRange(affectedElem.FindAll(delegate(VEItemUI X)
@@ -440,7 +442,7 @@ namespace Talmerex.VisualExpert.Macros.Global.Description
 
             // limit recovry of item in clause where, for domains is not used (all items must be retrieved)
             // otherwise this query is used for projects and query must be limited to project's perimeter
-            if (selectedItem.Type == VEItemType.Project)
+            if (selectedItem.Type == VEItemType.PBProject)
             {
                 addClause = " and VI.Id.IsDescendantOf(@hierarchyId) = 1 ";
                 // The hierarchy id is passed as a string parameter for IsDescendantOf rather than

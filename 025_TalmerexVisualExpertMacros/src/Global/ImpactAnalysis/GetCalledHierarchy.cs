@@ -1,19 +1,13 @@
 using Microsoft.Data.SqlClient;
 using Microsoft.SqlServer.Types;
 using Talmerex.VisualExpert.Common;
-using Talmerex.VisualExpert.Common.Data;
 using Talmerex.VisualExpert.Common.Diagram;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Common.Tools;
 using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.Engine.Macro;
-using Talmerex.VisualExpert.Engine.Macro.Gui;
-using Talmerex.VisualExpert.Engine.Macro.Gui.GlobalView;
-using Talmerex.VisualExpert.Engine.Macro.Gui.UI;
-using Talmerex.VisualExpert.Engine.Macro.Gui.UserInput.Params;
 using Talmerex.VisualExpert.Engine.Macro.Options;
 using Talmerex.VisualExpert.Engine.Tools;
-using Talmerex.VisualExpert.Macros.Common.DesignPattern;
 using Talmerex.VisualExpert.Macros.PLSQL;
 using Talmerex.VisualExpert.Macros.PowerBuilder;
 using Talmerex.VisualExpert.Macros.TransactSQL;
@@ -32,6 +26,8 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
 {
     public abstract partial class GetCalledHierarchy : CommonDiagramMacroBase, IVEPLSQLMacroBaseExt, IVETSQLMacroBaseExt, IVEPBMacroBaseExt, VEICalledTreeHierarchyExecution
     {
+        public GetCalledHierarchy(string Id, VEMacroType macroType, VEItemType[] SupportedVEItems, object Parameters) : base(Id, macroType, SupportedVEItems, Parameters) { }
+
         #region Attributes
 
         /// <summary>
@@ -95,16 +91,16 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
         /// <summary>
         /// Type lists are read by several threads and never changed after construction.
         /// </summary>
-        private readonly List<VEItemType> _typeOfSqlContainers = new List<VEItemType>() { VEItemType.TS_PROCEDURE, VEItemType.PL_PROCEDURE, VEItemType.PL_PACKAGE, VEItemType.PL_TABLETRIGGER };
-        private readonly List<VEItemType> _typeOfCodeContainers = new List<VEItemType>() { VEItemType.PB_FUNCTION, VEItemType.PB_EVENT, VEItemType.PL_FUNCTION, VEItemType.PL_TRIGGER, VEItemType.CS_CONSTRUCTOR, VEItemType.CS_GETTER, VEItemType.CS_METHOD, VEItemType.CS_SETTER, VEItemType.PB_LABEL, VEItemType.PB_LOCALFUNCTION, VEItemType.TS_FUNCTION, VEItemType.TS_TRIGGER_FOR, VEItemType.TS_TRIGGER_AFTER, VEItemType.TS_TRIGGER_INSTEADOF, VEItemType.CS_FUNCTION };
-        private readonly List<VEItemType> _typeOfItemInSQL = new List<VEItemType>() { VEItemType.TS_PROCEDURE, VEItemType.PL_PROCEDURE, VEItemType.PL_PACKAGE };
-        private readonly List<VEItemType> _typeContainsInterface = new List<VEItemType>() { VEItemType.CS_CONSTRUCTOR, VEItemType.CS_GETTER, VEItemType.CS_METHOD, VEItemType.CS_SETTER, VEItemType.TRIGGERFUNCTION };
+        private readonly List<VEItemType> _typeOfSqlContainers = new List<VEItemType>() { VEItemType.TS_Procedure, VEItemType.PL_Procedure, VEItemType.PL_Package, VEItemType.PL_TABLETRIGGER };
+        private readonly List<VEItemType> _typeOfCodeContainers = new List<VEItemType>() { VEItemType.PBFunction, VEItemType.PBEvent, VEItemType.PL_Function, VEItemType.PL_Trigger, VEItemType.CS_Constructor, VEItemType.CS_GETTER, VEItemType.CS_Method, VEItemType.CS_SETTER, VEItemType.PB_LABEL, VEItemType.PB_LOCALFUNCTION, VEItemType.TS_Function, VEItemType.TS_TRIGGER_FOR, VEItemType.TS_TRIGGER_AFTER, VEItemType.TS_TRIGGER_INSTEADOF, VEItemType.Function };
+        private readonly List<VEItemType> _typeOfItemInSQL = new List<VEItemType>() { VEItemType.TS_Procedure, VEItemType.PL_Procedure, VEItemType.PL_Package };
+        private readonly List<VEItemType> _typeContainsInterface = new List<VEItemType>() { VEItemType.CS_Constructor, VEItemType.CS_GETTER, VEItemType.CS_Method, VEItemType.CS_SETTER, VEItemType.TRIGGERFUNCTION };
         private VEItemCompareByStartIndex compareByStartIndex;
 
         /// <summary>
         /// It contains all display icons of tables, which contains column name macro (mouse over of icon)
         /// </summary>
-        private readonly List<VEDisplayIconType> _tableDisplayIcon = new List<VEDisplayIconType> { VEDisplayIconType.GLOBAL_TABLE, VEDisplayIconType.GLOBAL_TABLE_VIEW, VEDisplayIconType.TS_TABLE, VEDisplayIconType.TS_VIEW };
+        private readonly List<VEDisplayIconType> _tableDisplayIcon = new List<VEDisplayIconType> { VEDisplayIconType.GLOBAL_TABLE, VEDisplayIconType.GLOBAL_TABLE_VIEW, VEDisplayIconType.TS_Table, VEDisplayIconType.TS_View };
 
         private const int MaxParallelDepth = 1;
         private const int DefaultMaxDegreeOfParallelism = 4;
@@ -370,38 +366,38 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
                 // items keep the type they inherited and are marked recursive instead.
                 if (target.Type == VEItemType.PB_SQL)
                 {
-                    if (target.DisplayIcon == VEDisplayIconType.PB_SQL_SELECT)
+                    if (target.DisplayIcon == VEDisplayIconType.PB_SQL_Select)
                     {
                         type = SqlType.SELECT;
                     }
-                    else if (target.DisplayIcon == VEDisplayIconType.PB_SQL_INSERT)
+                    else if (target.DisplayIcon == VEDisplayIconType.PB_SQL_Insert)
                     {
                         type = SqlType.INSERT;
                     }
-                    else if (target.DisplayIcon == VEDisplayIconType.PB_SQL_UPDATE)
+                    else if (target.DisplayIcon == VEDisplayIconType.PB_SQL_Update)
                     {
                         type = SqlType.UPDATE;
                     }
-                    else if (target.DisplayIcon == VEDisplayIconType.PB_SQL_DELETE)
+                    else if (target.DisplayIcon == VEDisplayIconType.PB_SQL_Delete)
                     {
                         type = SqlType.DELETE;
                     }
                 }
-                else if (target.Type == VEItemType.CS_SQL)
+                else if (target.Type == VEItemType.Sql)
                 {
-                    if (target.DisplayIcon == VEDisplayIconType.CS_SQL_SELECT)
+                    if (target.DisplayIcon == VEDisplayIconType.SQL_Select)
                     {
                         type = SqlType.SELECT;
                     }
-                    else if (target.DisplayIcon == VEDisplayIconType.CS_SQL_INSERT)
+                    else if (target.DisplayIcon == VEDisplayIconType.SQL_Insert)
                     {
                         type = SqlType.INSERT;
                     }
-                    else if (target.DisplayIcon == VEDisplayIconType.CS_SQL_UPDATE)
+                    else if (target.DisplayIcon == VEDisplayIconType.SQL_Update)
                     {
                         type = SqlType.UPDATE;
                     }
-                    else if (target.DisplayIcon == VEDisplayIconType.CS_SQL_DELETE)
+                    else if (target.DisplayIcon == VEDisplayIconType.SQL_Delete)
                     {
                         type = SqlType.DELETE;
                     }
@@ -413,8 +409,8 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
 
                 CancelToken.ThrowIfCancellationRequested();
 
-                var children = this.GetVEItemsBySource(conn, target,VEItemOrderByStrategy.ByStartColumn);
-                var sqlChildren = this.GetChildren(conn, target, new VEItemType[] { VEItemType.PB_SQL, VEItemType.CS_SQL }, VEItemOrderByStrategy.ByStartColumn);
+                var children = this.GetVEItemsBySource(conn, target,VEItemOrderByStrategy.ByStartIndex);
+                var sqlChildren = this.GetChildren(conn, target, new VEItemType[] { VEItemType.PB_SQL, VEItemType.Sql }, VEItemOrderByStrategy.ByStartIndex);
                 if (sqlChildren.Count > 0)
                     children.AddRange(sqlChildren);
 
@@ -424,7 +420,7 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
                 children.RemoveAll(x => x.GetSqlHierarchyId().IsDescendantOf(args.PBRoot).IsTrue);
 
                 // Don't explore local variables (fonction based)
-                children.RemoveAll(x => x.Type == VEItemType.PB_LOCALVARIABLE);
+                children.RemoveAll(x => x.Type == VEItemType.PBLocalVar);
 
                 // References and SQL children can overlap, so duplicates are removed before
                 // sorting by start position.
@@ -554,14 +550,14 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
 
         private List<VEItemUI> GetCallingTSTrigger(SqlConnection conn, VEItemUI tableView, SqlType type)
         {
-            var result = this.GetVEItemsByDestination(conn, tableView, new VEAttributeType[] { VEAttributeType.TRIGGEREVENT, VEAttributeType.TRIGGERFORM });
+            var result = this.GetVEItemsByDestination(conn, tableView, new VEAttributeType[] { VEAttributeType.TS_TRIGGER_EVENT, VEAttributeType.TRIGGERFORM });
 
             // Select all triggers
             result.RemoveAll(x => x.Type != VEItemType.TRIGGERFUNCTION);
 
             // Filter Select, Delete, Insert, Update
             if (type != SqlType.NONE)
-                result = result.Where(x => x.Attributes.ContainsKey(VEAttributeType.TRIGGEREVENT) && x.Attributes[VEAttributeType.TRIGGEREVENT].ToString().ToUpperInvariant().Contains(type.ToString())).DistinctBy(x=>x.HierarchyId).ToList();
+                result = result.Where(x => x.Attributes.ContainsKey(VEAttributeType.TS_TRIGGER_EVENT) && x.Attributes[VEAttributeType.TS_TRIGGER_EVENT].ToString().ToUpperInvariant().Contains(type.ToString())).DistinctBy(x=>x.HierarchyId).ToList();
 
             return result;
         }
@@ -589,7 +585,7 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
             {
                 // C# children are read ordered by end column and are not sorted again, unlike the
                 // PB path.
-                List<VEItemUI> children = GetVEItemsBySource(conn, target,VEItemOrderByStrategy.ByEndColumn);
+                List<VEItemUI> children = this.GetVEItemsBySource(conn, target,VEItemOrderByStrategy.ByEndColumn);
                 // C# children outside the supported list are dropped. Other languages pass
                 // through.
                 children.RemoveAll(x => x.Type.ToString().StartsWith("CS") && !args.CSTypeSupported.Contains(x.Type));

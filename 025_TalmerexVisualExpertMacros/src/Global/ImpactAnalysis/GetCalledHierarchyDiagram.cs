@@ -16,6 +16,11 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
 {
     public class GetCalledHierarchyDiagram : GetCalledHierarchy, VEICalledHierarchyDiagramExecution
     {
+        public GetCalledHierarchyDiagram()
+            : base("Global_GetCalledHierarchyDiagram", VEMacroType.ImpactAnalysis, new VEItemType[] { }, null)
+        {
+        }
+
         #region variables and properties members
         private VEDiagramControlParams _parameter;
         private int _resultcount;
@@ -144,7 +149,7 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
             // the diagram consumer reads to lay out nodes bottom-up.
             configItem.Attributes.Add(VEAttributeType.LayoutAlgorithm, parameters.DiagramLayout.ToString());
             configItem.Attributes.Add(
-                VEAttributeType.DiagramType,
+                VEAttributeType.Diagram_Type,
                 VEDiagramType.REVERSEDIAGRAM.ToString()); // Reverse = bottom-up
 
             var itemDictionary = new Dictionary<string, VEItemUI>(); // will be used to quickly look-up some objects.

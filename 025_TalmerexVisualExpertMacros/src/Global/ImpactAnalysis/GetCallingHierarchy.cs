@@ -68,13 +68,13 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
         {
             // The PL/SQL and Transact-SQL containers kept together, so both explorers share one
             // list.
-            _typeOfSqlContainers.Add(VEItemType.PLSQL_COLUMN_DEFINITION);
-            _typeOfSqlContainers.Add(VEItemType.PLSQL_STORED_PROCEDURE);
-            _typeOfSqlContainers.Add(VEItemType.PLSQL_FUNCTION_DEFINITION);
-            _typeOfSqlContainers.Add(VEItemType.PLSQL_FUNCTION);
-            _typeOfSqlContainers.Add(VEItemType.PLSQL_TRIGGER);
-            _typeOfSqlContainers.Add(VEItemType.PLSQL_VIEW);
-            _typeOfSqlContainers.Add(VEItemType.PLSQL_CURSOR);
+            _typeOfSqlContainers.Add(VEItemType.PL_Column);
+            _typeOfSqlContainers.Add(VEItemType.PlsqlStoredProcedure);
+            _typeOfSqlContainers.Add(VEItemType.PL_Function);
+            _typeOfSqlContainers.Add(VEItemType.PL_Function);
+            _typeOfSqlContainers.Add(VEItemType.PL_Trigger);
+            _typeOfSqlContainers.Add(VEItemType.PlsqlView);
+            _typeOfSqlContainers.Add(VEItemType.PL_Cursor);
 
             _typeOfSqlContainers.Add(VEItemType.Transac_SQL_DATABASE);
             _typeOfSqlContainers.Add(VEItemType.Transac_SQL_Stored_Procedure);
@@ -85,10 +85,10 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
             _typeOfSqlContainers.Add(VEItemType.Transac_SQL_Sequence);
 
 
-            _typeContainsInterface.Add(VEItemType.PLSQL_FUNCTION);
-            _typeContainsInterface.Add(VEItemType.PLSQL_STORED_PROCEDURE);
-            _typeContainsInterface.Add(VEItemType.PLSQL_PACKAGE);
-            _typeContainsInterface.Add(VEItemType.PLSQL_TYPE_BODY);
+            _typeContainsInterface.Add(VEItemType.PL_Function);
+            _typeContainsInterface.Add(VEItemType.PlsqlStoredProcedure);
+            _typeContainsInterface.Add(VEItemType.PlsqlPackage);
+            _typeContainsInterface.Add(VEItemType.PL_TypeBody);
 
             _tableDisplayIcon.Add(VEDisplayIconType.SQL_TABLE_DEFINITION);
             _tableDisplayIcon.Add(VEDisplayIconType.Transac_SQL_TABLE_DEFINITION);
@@ -124,17 +124,17 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
                 // Only these desktop types are followed. Other types whose names start with "PB"
                 // are dropped in PB_RecursiveExplorer.
                 args.PBTypeSupported.Add(VEItemType.Object_PFC_Class);
-                args.PBTypeSupported.Add(VEItemType.Object_Event);
+                args.PBTypeSupported.Add(VEItemType.PBEvent);
                 args.PBTypeSupported.Add(VEItemType.Autres_Objets_SQL_Source);
                 args.PBTypeSupported.Add(VEItemType.Object_PB_Select_Statement);
                 args.PBTypeSupported.Add(VEItemType.Autres_Objets_Component);
 
                 // Only these C# types are followed. Other types whose names start with "CS" are
                 // dropped in CSharp_RecursiveExplorer.
-                args.CSTypeSupported.Add(VEItemType.CS_INTERFACE);
-                args.CSTypeSupported.Add(VEItemType.CS_CLASS);
-                args.CSTypeSupported.Add(VEItemType.CS_STRUCT);
-                args.CSTypeSupported.Add(VEItemType.CS_ENUM);
+                args.CSTypeSupported.Add(VEItemType.CS_Interface);
+                args.CSTypeSupported.Add(VEItemType.CS_Class);
+                args.CSTypeSupported.Add(VEItemType.CS_Struct);
+                args.CSTypeSupported.Add(VEItemType.CS_Enum);
 
                 // Types that can become an attach point. Callers found below them nest under them
                 // rather than under the caller that was last attached.
@@ -190,7 +190,7 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
             List<VEItemType> returnAllowedTypes = new List<VEItemType>();
             returnAllowedTypes.AddRange(this.GetAllowedPLTypesForHierarchyMacros(parameter));
             returnAllowedTypes.AddRange(this.GetAllowedTSTypesForHierarchyMacros(parameter));
-            if (returnAllowedTypes.Contains(VEItemType.PLSQL_COLUMN_DEFINITION)) returnAllowedTypes.Remove(VEItemType.PLSQL_COLUMN_DEFINITION);
+            if (returnAllowedTypes.Contains(VEItemType.PL_Column)) returnAllowedTypes.Remove(VEItemType.PL_Column);
             return returnAllowedTypes;
         }
 
@@ -355,7 +355,7 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
 
             // Packages are shown as leaves and not walked when ShowPackages is on, except at the
             // root.
-            if ((source.Type == VEItemType.PLSQL_PACKAGE_BODY || source.Type == VEItemType.PLSQL_PACKAGE) && args.Params.ShowPackages)
+            if ((source.Type == VEItemType.PL_PackageBody || source.Type == VEItemType.PlsqlPackage) && args.Params.ShowPackages)
             {
                 explore = true;
             }
@@ -365,7 +365,7 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
             // every other element by ShowSystemTypes.
             if (source.GetSqlHierarchyId().IsDescendantOf(args.SqlIdPlRoot))
             {
-                if (source.Type == VEItemType.PLSQL_TYPE)
+                if (source.Type == VEItemType.PlSqlType)
                 {
                     if (!args.Params.ShowSystemFunctions)
                     {
@@ -432,17 +432,17 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
                     // Adds the containing procedure, view or trigger as a caller. Reversing the
                     // ancestor list decides which matching container FirstOrDefault picks. None is
                     // added if no ancestor is a container.
-                    var parents = GetAllParents(args.Conn, source);
+                    var parents = this.GetAllParents(args.Conn, source);
                     parents.Reverse();
                     var targets = parents.FirstOrDefault(X => _typeOfSqlContainers.Contains(X.Type));
                     if (targets != null) items.Add(targets);
                     break;
-                case VEItemType.PLSQL_PACKAGE:
+                case VEItemType.PlsqlPackage:
                     needAttach = args.Params.ShowPackages;
                     break;
-                case VEItemType.PLSQL_CURSOR:
+                case VEItemType.PL_Cursor:
                     needAttach = args.Params.GetCursors;
-                    var parents2 = GetAllParents(args.Conn, source);
+                    var parents2 = this.GetAllParents(args.Conn, source);
                     parents2.Reverse();
                     var targets2 = parents2.FirstOrDefault(X => _typeOfSqlContainers.Contains(X.Type));
                     if (targets2 != null) items.Add(targets2);
@@ -451,7 +451,7 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
                     needAttach = args.Params.GetBlocks;
                     break;
                 case VEItemType.PLSQL_FUNCTION:
-                case VEItemType.PLSQL_STORED_PROCEDURE:
+                case VEItemType.PlsqlStoredProcedure:
                     // Adds the interface of the function or procedure as a caller when it has one.
                     var interfaceOf = this.GetInterface(args.Conn, source);
                     if (interfaceOf != null)
@@ -466,7 +466,7 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
                         case VEItemType.PLSQL_FUNCTION:
                             needAttach = args.Params.ShowFunctions;
                             break;
-                        case VEItemType.PLSQL_STORED_PROCEDURE:
+                        case VEItemType.PlsqlStoredProcedure:
                             needAttach = args.Params.ShowProcedures;
                             break;
                     }
@@ -474,41 +474,41 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
                 case VEItemType.PLSQL_SQL_STATEMENT_ARGUMENT:
                     needAttach = args.Params.ShowParameters;
                     break;
-                case VEItemType.PLSQL_COLUMN_DEFINITION:
-                case VEItemType.PLSQL_FUNCTION_DEFINITION:
-                case VEItemType.PLSQL_PACKAGE_BODY:
+                case VEItemType.PL_Column:
+                case VEItemType.PL_Function:
+                case VEItemType.PL_PackageBody:
                 case VEItemType.PLSQL_PACKAGE_PROCEDURE_DEFINITION:
                     needAttach = false;
                     break;
 
-                case VEItemType.PLSQL_SEQUENCE:
+                case VEItemType.PL_Sequence:
                     needAttach = args.Params.ShowSequences;
                     break;
                 case VEItemType.PLSQL_TABLE_COLUMN:
                 case VEItemType.Transac_SQL_TABLE_COLUMN:
                     needAttach = args.Params.ShowTableColumns;
                     break;
-                case VEItemType.PLSQL_TABLE:
+                case VEItemType.PL_Table:
                 case VEItemType.PLSQL_VIEW_BODY_DEPENDENCY:
                 case VEItemType.Transac_SQL_TABLE:
                     needAttach = args.Params.ShowTables;
                     break;
-                case VEItemType.PLSQL_TYPE_BODY:
+                case VEItemType.PL_TypeBody:
                     needAttach = args.Params.ShowTypeBodies;
                     break;
                 case VEItemType.PLSQL_SQL_STATEMENT_VARIABLE:
                     needAttach = args.Params.ShowVariables;
                     break;
-                case VEItemType.PLSQL_VIEW:
+                case VEItemType.PlsqlView:
                     type = SqlType.SELECT;
                     needAttach = args.Params.ShowViews;
                     break;
-                case VEItemType.PLSQL_TRIGGER:
+                case VEItemType.PL_Trigger:
                     needAttach = args.Params.GetTriggers;
                     // A trigger takes its operation from its timing event text. UPDATE is checked
                     // first, so "INSERT OR UPDATE" counts as UPDATE. Text with none of the three
                     // leaves the incoming type unchanged.
-                    var attributes = GetAttributeValues(args.Conn, source, new VEAttributeType[] { VEAttributeType.PLSQL_TABLE_TRIGGER_TIMING_EVENT }, false);
+                    var attributes = this.GetAttributeValues(args.Conn, source, new VEAttributeType[] { VEAttributeType.PLSQL_TABLE_TRIGGER_TIMING_EVENT }, false);
                     var m = attributes.FirstOrDefault();
                     if (m != null)
                     {
@@ -530,7 +530,7 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
                 case VEItemType.PLSQL_TABLE_CASCADE_DELETE_STATEMENTS:
                     needAttach = true;
                     break;
-                case VEItemType.PLSQL_TYPE:
+                case VEItemType.PlSqlType:
                     needAttach = args.Params.ShowSystemTypes;
                     break;
                 case VEItemType.CodeRule:
@@ -569,7 +569,7 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
 
             this.CancelToken.ThrowIfCancellationRequested();
             // Gets every element that uses this one.
-            var rels = GetVEItemsByDestination(args.Conn, source, true);
+            var rels = this.GetVEItemsByDestination(args.Conn, source, true);
             // For a table, only the statements matching the operation are kept. For example, a
             // table reached from an UPDATE trigger keeps only update statements. NONE and EXECUTE
             // keep all kinds, including triggers.
@@ -587,12 +587,12 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
                 else if (type == SqlType.DELETE)
                 {
                     items.AddRange(rels.FindAll(X => X.DisplayIcon == VEDisplayIconType.Object_PB_DELETE || X.DisplayIcon == VEDisplayIconType.SQL_Statement_Delete || X.DisplayIcon == VEDisplayIconType.Object_Data_Window_SQL_DELETE));
-                    items.AddRange(GetChildren(args.Conn, source, VEItemType.PLSQL_TABLE_CASCADE_DELETE_STATEMENTS, new VEAttributeType[] { VEAttributeType.PLSQL_TABLE_REFERENCEKEY_DEFINITION }, VEItemOrderByStrategy.AS_STORED_IN_DB).FindAll(X => X.DisplayIcon == VEDisplayIconType.PLSQL_TABLE_CASCADE_DELETE_STATEMENTS));
+                    items.AddRange(this.GetChildren(args.Conn, source, VEItemType.PLSQL_TABLE_CASCADE_DELETE_STATEMENTS, new VEAttributeType[] { VEAttributeType.PLSQL_TABLE_REFERENCEKEY_DEFINITION }, VEItemOrderByStrategy.None).FindAll(X => X.DisplayIcon == VEDisplayIconType.PLSQL_TABLE_CASCADE_DELETE_STATEMENTS));
                 }
                 else if (type == SqlType.SELECT)
                 {
                     items.AddRange(rels.FindAll(X => X.DisplayIcon == VEDisplayIconType.Object_PB_SELECT || X.DisplayIcon == VEDisplayIconType.SQL_Statement_Select || X.DisplayIcon == VEDisplayIconType.Object_Data_Window_SQL_SELECT));
-                    items.AddRange(rels.FindAll(X => X.Type == VEItemType.PLSQL_CURSOR || X.Type == VEItemType.Virtual_Table || X.Type == VEItemType.PLSQL_VIEW));
+                    items.AddRange(rels.FindAll(X => X.Type == VEItemType.PL_Cursor || X.Type == VEItemType.VirtualTable || X.Type == VEItemType.PlsqlView));
                 }
                 else
                 {
@@ -600,10 +600,10 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
                     items.AddRange(rels.FindAll(X => X.DisplayIcon == VEDisplayIconType.Object_PB_UPDATE || X.DisplayIcon == VEDisplayIconType.SQL_Statement_Update || X.DisplayIcon == VEDisplayIconType.Object_Data_Window_SQL_UPDATE));
                     items.AddRange(rels.FindAll(X => X.Type == VEItemType.Object_PB_Statement && X.Name.Equals("update", StringComparison.InvariantCultureIgnoreCase)));
                     items.AddRange(rels.FindAll(X => X.DisplayIcon == VEDisplayIconType.Object_PB_DELETE || X.DisplayIcon == VEDisplayIconType.SQL_Statement_Delete || X.DisplayIcon == VEDisplayIconType.Object_Data_Window_SQL_DELETE));
-                    items.AddRange(GetChildren(args.Conn, source, VEItemType.PLSQL_TABLE_CASCADE_DELETE_STATEMENTS, new VEAttributeType[] { VEAttributeType.PLSQL_TABLE_REFERENCEKEY_DEFINITION }, VEItemOrderByStrategy.AS_STORED_IN_DB).FindAll(X => X.DisplayIcon == VEDisplayIconType.PLSQL_TABLE_CASCADE_DELETE_STATEMENTS));
+                    items.AddRange(this.GetChildren(args.Conn, source, VEItemType.PLSQL_TABLE_CASCADE_DELETE_STATEMENTS, new VEAttributeType[] { VEAttributeType.PLSQL_TABLE_REFERENCEKEY_DEFINITION }, VEItemOrderByStrategy.None).FindAll(X => X.DisplayIcon == VEDisplayIconType.PLSQL_TABLE_CASCADE_DELETE_STATEMENTS));
                     items.AddRange(rels.FindAll(X => X.DisplayIcon == VEDisplayIconType.Object_PB_SELECT || X.DisplayIcon == VEDisplayIconType.SQL_Statement_Select || X.DisplayIcon == VEDisplayIconType.Object_Data_Window_SQL_SELECT));
-                    items.AddRange(rels.FindAll(X => X.Type == VEItemType.PLSQL_CURSOR || X.Type == VEItemType.Virtual_Table || X.Type == VEItemType.PLSQL_VIEW));
-                    items.AddRange(rels.FindAll(X => X.Type == VEItemType.PLSQL_TRIGGER));
+                    items.AddRange(rels.FindAll(X => X.Type == VEItemType.PL_Cursor || X.Type == VEItemType.VirtualTable || X.Type == VEItemType.PlsqlView));
+                    items.AddRange(rels.FindAll(X => X.Type == VEItemType.PL_Trigger));
                 }
 
                 // Cleared so the unfiltered relations are not added back below.
@@ -611,7 +611,7 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
             }
 
             // A trigger's callers include the tables linked to it.
-            if (source.DisplayIcon == VEDisplayIconType.PLSQL_TRIGGER)
+            if (source.DisplayIcon == VEDisplayIconType.PL_Trigger)
             {
                 items.AddRange(this.GetPLTriggerLink(args.Conn, source));
             }
@@ -663,7 +663,7 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
             if (!string.IsNullOrEmpty(xml_definition_cascade) && xml_definition_cascade.IndexOf("cascade", StringComparison.InvariantCultureIgnoreCase) > -1)
             {
                 var columns = this.GetVEItemsBySource(conn, source, VELinkType.TableColumnRelations);
-                var table = this.GetVEItemsBySource(conn, columns.FirstOrDefault(), VEItemOrderByStrategy.PLSQL_ORDER_TABLE).Find(X => X.DisplayIcon == VEDisplayIconType.PLSQL_TABLE);
+                var table = this.GetVEItemsBySource(conn, columns.FirstOrDefault(), VEItemOrderByStrategy.PLSQL_ORDER_TABLE).Find(X => X.DisplayIcon == VEDisplayIconType.PL_Table);
                 if (table != null)
                 {
                     var me = this.GetFirstParent(conn, table);
@@ -800,7 +800,7 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
                     args.Conn,
                     target,
                     new VEItemType[] { VEItemType.Autres_Objets_SQL_Source, VEItemType.Object_PB_Select_Statement },
-                    VEItemOrderByStrategy.AS_STORED_IN_DB);
+                    VEItemOrderByStrategy.None);
 
             if (0 < childrens.Count)
             {
@@ -902,7 +902,7 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
                             break;
                     }
 
-                    var parents = GetAllParents(args.Conn, source);
+                    var parents = this.GetAllParents(args.Conn, source);
                     parents.Reverse();
                     var targets = parents.FirstOrDefault(X => _typeOfSqlContainers.Contains(X.Type));
                     if (targets != null) items.Add(targets);
@@ -912,14 +912,14 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
                 case VEItemType.Transac_SQL_STATEMENT_SET:
                     type = SqlType.EXECUTE;
                     needAttach = args.Params.ShowSqlStatementExecute;
-                    var parents3 = GetAllParents(args.Conn, source);
+                    var parents3 = this.GetAllParents(args.Conn, source);
                     parents3.Reverse();
                     var targets3 = parents3.FirstOrDefault(X => _typeOfSqlContainers.Contains(X.Type));
                     if (targets3 != null) items.Add(targets3);
                     break;
                 case VEItemType.Transac_SQL_Cursor:
                     needAttach = args.Params.GetCursors;
-                    var parents2 = GetAllParents(args.Conn, source);
+                    var parents2 = this.GetAllParents(args.Conn, source);
                     parents2.Reverse();
                     var targets2 = parents2.FirstOrDefault(X => _typeOfSqlContainers.Contains(X.Type));
                     if (targets2 != null) items.Add(targets2);
@@ -954,7 +954,7 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
                     break;
                 case VEItemType.Transac_SQL_TRIGGER:
                     needAttach = args.Params.GetTriggers;
-                    var attributes = GetAttributeValues(args.Conn, source, new VEAttributeType[] { VEAttributeType.Transac_SQL_TABLE_TRIGGER_TIMING_EVENT }, false);
+                    var attributes = this.GetAttributeValues(args.Conn, source, new VEAttributeType[] { VEAttributeType.Transac_SQL_TABLE_TRIGGER_TIMING_EVENT }, false);
                     var m = attributes.FirstOrDefault();
                     if (m != null)
                     {
@@ -1012,7 +1012,7 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
             }
 
             this.CancelToken.ThrowIfCancellationRequested();
-            var rels = GetVEItemsByDestination(args.Conn, source, true);
+            var rels = this.GetVEItemsByDestination(args.Conn, source, true);
             // Table callers are filtered by operation, as in the PL/SQL explorer. EXECUTE keeps
             // only set and execute statements.
             if (_tableDisplayIcon.Contains(source.DisplayIcon))
@@ -1029,16 +1029,16 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
                 else if (type == SqlType.DELETE)
                 {
                     items.AddRange(rels.FindAll(X => X.DisplayIcon == VEDisplayIconType.Object_PB_DELETE || X.DisplayIcon == VEDisplayIconType.Transac_SQL_Delete || X.DisplayIcon == VEDisplayIconType.SQL_Statement_Delete || X.DisplayIcon == VEDisplayIconType.Object_Data_Window_SQL_DELETE));
-                    items.AddRange(GetChildren(args.Conn, source, VEItemType.Transac_SQL_TABLE_CASCADE_DELETE_STATEMENTS, new VEAttributeType[] { VEAttributeType.Transac_SQL_STORAGE }, VEItemOrderByStrategy.AS_STORED_IN_DB).FindAll(X => X.DisplayIcon == VEDisplayIconType.Transac_SQL_TABLE_CASCADE_DELETE_STATEMENTS));
+                    items.AddRange(this.GetChildren(args.Conn, source, VEItemType.Transac_SQL_TABLE_CASCADE_DELETE_STATEMENTS, new VEAttributeType[] { VEAttributeType.Transac_SQL_STORAGE }, VEItemOrderByStrategy.None).FindAll(X => X.DisplayIcon == VEDisplayIconType.Transac_SQL_TABLE_CASCADE_DELETE_STATEMENTS));
                 }
                 else if (type == SqlType.SELECT)
                 {
                     items.AddRange(rels.FindAll(X => X.DisplayIcon == VEDisplayIconType.Object_PB_SELECT || X.DisplayIcon == VEDisplayIconType.Transac_SQL_Statement_Select || X.DisplayIcon == VEDisplayIconType.SQL_Statement_Select || X.DisplayIcon == VEDisplayIconType.Object_Data_Window_SQL_SELECT));
-                    items.AddRange(rels.FindAll(X => X.Type == VEItemType.Transac_SQL_Cursor || X.Type == VEItemType.Virtual_Table || X.Type == VEItemType.Transac_SQL_View));
+                    items.AddRange(rels.FindAll(X => X.Type == VEItemType.Transac_SQL_Cursor || X.Type == VEItemType.VirtualTable || X.Type == VEItemType.Transac_SQL_View));
                 }
                 else if (type == SqlType.EXECUTE)
                 {
-                    items.AddRange(rels.FindAll(X => X.DisplayIcon == VEDisplayIconType.Transac_SQL_Statement_Set || X.DisplayIcon == VEDisplayIconType.SQL_Execute));
+                    items.AddRange(rels.FindAll(X => X.DisplayIcon == VEDisplayIconType.Transac_SQL_Statement_Set || X.DisplayIcon == VEDisplayIconType.PB_SQL_Execute));
                 }
                 else
                 {
@@ -1046,9 +1046,9 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
                     items.AddRange(rels.FindAll(X => X.DisplayIcon == VEDisplayIconType.Object_PB_UPDATE || X.DisplayIcon == VEDisplayIconType.Transac_SQL_Update || X.DisplayIcon == VEDisplayIconType.SQL_Statement_Update || X.DisplayIcon == VEDisplayIconType.Object_Data_Window_SQL_UPDATE));
                     items.AddRange(rels.FindAll(X => X.Type == VEItemType.Object_PB_Statement && X.Name.Equals("update", StringComparison.InvariantCultureIgnoreCase)));
                     items.AddRange(rels.FindAll(X => X.DisplayIcon == VEDisplayIconType.Object_PB_DELETE || X.DisplayIcon == VEDisplayIconType.Transac_SQL_Delete || X.DisplayIcon == VEDisplayIconType.SQL_Statement_Delete || X.DisplayIcon == VEDisplayIconType.Object_Data_Window_SQL_DELETE));
-                    items.AddRange(GetChildren(args.Conn, source, VEItemType.Transac_SQL_TABLE_CASCADE_DELETE_STATEMENTS, new VEAttributeType[] { VEAttributeType.Transac_SQL_STORAGE }, VEItemOrderByStrategy.AS_STORED_IN_DB).FindAll(X => X.DisplayIcon == VEDisplayIconType.Transac_SQL_TABLE_CASCADE_DELETE_STATEMENTS));
+                    items.AddRange(this.GetChildren(args.Conn, source, VEItemType.Transac_SQL_TABLE_CASCADE_DELETE_STATEMENTS, new VEAttributeType[] { VEAttributeType.Transac_SQL_STORAGE }, VEItemOrderByStrategy.None).FindAll(X => X.DisplayIcon == VEDisplayIconType.Transac_SQL_TABLE_CASCADE_DELETE_STATEMENTS));
                     items.AddRange(rels.FindAll(X => X.DisplayIcon == VEDisplayIconType.Object_PB_SELECT || X.DisplayIcon == VEDisplayIconType.Transac_SQL_Statement_Select || X.DisplayIcon == VEDisplayIconType.SQL_Statement_Select || X.DisplayIcon == VEDisplayIconType.Object_Data_Window_SQL_SELECT));
-                    items.AddRange(rels.FindAll(X => X.Type == VEItemType.Transac_SQL_Cursor || X.Type == VEItemType.Virtual_Table || X.Type == VEItemType.Transac_SQL_View));
+                    items.AddRange(rels.FindAll(X => X.Type == VEItemType.Transac_SQL_Cursor || X.Type == VEItemType.VirtualTable || X.Type == VEItemType.Transac_SQL_View));
                     items.AddRange(rels.FindAll(X => X.Type == VEItemType.Transac_SQL_TRIGGER));
                 }
 
@@ -1107,7 +1107,7 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
             if (!string.IsNullOrEmpty(xml_definition_cascade) && xml_definition_cascade.IndexOf("cascade", StringComparison.InvariantCultureIgnoreCase) > -1)
             {
                 var columns = this.GetVEItemsBySource(conn, source, VELinkType.TableColumnRelations);
-                var table = this.GetVEItemsBySource(conn, columns.FirstOrDefault(), VEItemOrderByStrategy.PLSQL_ORDER_TABLE).Find(X => X.DisplayIcon == VEDisplayIconType.PLSQL_TABLE);
+                var table = this.GetVEItemsBySource(conn, columns.FirstOrDefault(), VEItemOrderByStrategy.PLSQL_ORDER_TABLE).Find(X => X.DisplayIcon == VEDisplayIconType.PL_Table);
                 if (table != null)
                 {
                     var me = this.GetFirstParent(conn, table);

@@ -145,7 +145,7 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
                 // transforms list of PB items into a hierarchy (filter in Impact Analysis)
                 if (getHierarchicalResult)
                 {
-                    List<VEItemUI> hierarchy = this.TransformListToHierarchy(conn, result, veitem.HierarchyId);
+                    List<VEItemUI> hierarchy = this.TransformListToHierarchy(conn, result, veitem.HierarchyId, null);
                     hierarchy.SortByTypeAndName();
                     return hierarchy;
                 }
@@ -190,7 +190,7 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
                     finalResult.AddRange(items);
                 else
                 {
-                    items = this.TransformListToHierarchy(conn, items, veitem.HierarchyId);
+                    items = this.TransformListToHierarchy(conn, items, veitem.HierarchyId, null);
                     items.ForEach(X => function.Children.Add(X));
                 }
 
@@ -281,34 +281,34 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
                 if (parameters == null)
                 {
                     result.AddRange(tempResult);
-                    return this.TransformListToHierarchy(conn, result, veitem.HierarchyId);
+                    return this.TransformListToHierarchy(conn, result, veitem.HierarchyId, null);
                 }
 
                 // Organization of the result should be done here
                 if (parameters.ShowTables)
-                    result.AddRange(tempResult.FindAll((X) => X.Type == VEItemType.Table || X.Type == VEItemType.TSQLTable || X.Type == VEItemType.PLTable || X.Type == VEItemType.PLTableFromService));
+                    result.AddRange(tempResult.FindAll((X) => X.Type == VEItemType.Table || X.Type == VEItemType.TS_Table || X.Type == VEItemType.PL_Table || X.Type == VEItemType.PLTableFromService));
                 if (parameters.ShowColumns)
                     result.AddRange(tempResult.FindAll((X) => X.Type == VEItemType.TableColumn || X.Type == VEItemType.PLTableColumn));
                 if (parameters.ShowViews)
-                    result.AddRange(tempResult.FindAll((X) => X.Type == VEItemType.View || X.Type == VEItemType.PLView || X.Type == VEItemType.TSQLView));
+                    result.AddRange(tempResult.FindAll((X) => X.Type == VEItemType.View || X.Type == VEItemType.PL_View || X.Type == VEItemType.TS_View));
                 if (parameters.ShowSQLStmtSelect)
-                    result.AddRange(tempResult.FindAll((X) => (X.DisplayIcon == VEDisplayIconType.TSQLSelect || X.DisplayIcon == VEDisplayIconType.SQLSelect || X.DisplayIcon == VEDisplayIconType.PLSelect)));
+                    result.AddRange(tempResult.FindAll((X) => (X.DisplayIcon == VEDisplayIconType.TSQLSelect || X.DisplayIcon == VEDisplayIconType.SQL_Select || X.DisplayIcon == VEDisplayIconType.PLSelect)));
                 if (parameters.ShowSQLStmtInsert)
-                    result.AddRange(tempResult.FindAll((X) => (X.DisplayIcon == VEDisplayIconType.TSQLInsert || X.DisplayIcon == VEDisplayIconType.SQLInsert || X.DisplayIcon == VEDisplayIconType.PLInsert)));
+                    result.AddRange(tempResult.FindAll((X) => (X.DisplayIcon == VEDisplayIconType.TSQLInsert || X.DisplayIcon == VEDisplayIconType.SQL_Insert || X.DisplayIcon == VEDisplayIconType.PLInsert)));
                 if (parameters.ShowSQLStmtUpdate)
-                    result.AddRange(tempResult.FindAll((X) => (X.DisplayIcon == VEDisplayIconType.TSQLUpdate || X.DisplayIcon == VEDisplayIconType.SQLUpdate || X.DisplayIcon == VEDisplayIconType.PLUpdate)));
+                    result.AddRange(tempResult.FindAll((X) => (X.DisplayIcon == VEDisplayIconType.TSQLUpdate || X.DisplayIcon == VEDisplayIconType.SQL_Update || X.DisplayIcon == VEDisplayIconType.PLUpdate)));
                 if (parameters.ShowSQLStmtDelete)
-                    result.AddRange(tempResult.FindAll((X) => (X.DisplayIcon == VEDisplayIconType.TSQLDelete || X.DisplayIcon == VEDisplayIconType.SQLDelete || X.DisplayIcon == VEDisplayIconType.PLDelete)));
+                    result.AddRange(tempResult.FindAll((X) => (X.DisplayIcon == VEDisplayIconType.TSQLDelete || X.DisplayIcon == VEDisplayIconType.SQL_Delete || X.DisplayIcon == VEDisplayIconType.PLDelete)));
 
                 // Delete all objects which have already been added or which is not wanted
-                tempResult.RemoveAll((X) => X.Type == VEItemType.View || X.Type == VEItemType.TSQLView || X.Type == VEItemType.PLView ||
+                tempResult.RemoveAll((X) => X.Type == VEItemType.View || X.Type == VEItemType.TS_View || X.Type == VEItemType.PL_View ||
                 X.Type == VEItemType.TableColumn || X.Type == VEItemType.PLTableColumn ||
-                X.Type == VEItemType.Table || X.Type == VEItemType.TSQLTable || X.Type == VEItemType.PLTable || X.Type == VEItemType.PLTableFromService ||
+                X.Type == VEItemType.Table || X.Type == VEItemType.TS_Table || X.Type == VEItemType.PL_Table || X.Type == VEItemType.PLTableFromService ||
                 X.Type == VEItemType.PLTableFromService ||
-                X.DisplayIcon == VEDisplayIconType.TSQLSelect || X.DisplayIcon == VEDisplayIconType.SQLSelect || X.DisplayIcon == VEDisplayIconType.PLSelect ||
-                X.DisplayIcon == VEDisplayIconType.TSQLInsert || X.DisplayIcon == VEDisplayIconType.SQLInsert || X.DisplayIcon == VEDisplayIconType.PLInsert ||
-                X.DisplayIcon == VEDisplayIconType.TSQLUpdate || X.DisplayIcon == VEDisplayIconType.SQLUpdate || X.DisplayIcon == VEDisplayIconType.PLUpdate ||
-                X.DisplayIcon == VEDisplayIconType.TSQLDelete || X.DisplayIcon == VEDisplayIconType.SQLDelete || X.DisplayIcon == VEDisplayIconType.PLDelete);
+                X.DisplayIcon == VEDisplayIconType.TSQLSelect || X.DisplayIcon == VEDisplayIconType.SQL_Select || X.DisplayIcon == VEDisplayIconType.PLSelect ||
+                X.DisplayIcon == VEDisplayIconType.TSQLInsert || X.DisplayIcon == VEDisplayIconType.SQL_Insert || X.DisplayIcon == VEDisplayIconType.PLInsert ||
+                X.DisplayIcon == VEDisplayIconType.TSQLUpdate || X.DisplayIcon == VEDisplayIconType.SQL_Update || X.DisplayIcon == VEDisplayIconType.PLUpdate ||
+                X.DisplayIcon == VEDisplayIconType.TSQLDelete || X.DisplayIcon == VEDisplayIconType.SQL_Delete || X.DisplayIcon == VEDisplayIconType.PLDelete);
 
                 if (parameters.ShowOtherElements)
                     result.AddRange(tempResult);
@@ -316,7 +316,7 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
                 CancelToken.ThrowIfCancellationRequested();
 
                 if (getHierarchicalResult)
-                    return this.TransformListToHierarchy(conn, result, veitem.HierarchyId);
+                    return this.TransformListToHierarchy(conn, result, veitem.HierarchyId, null);
                 else
                     return result;
             }
@@ -416,22 +416,22 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
             TSImpactAnalysisConfiguration parameters = this.Parameters as TSImpactAnalysisConfiguration;
             if (parameters.ShowFunctions)
             {
-                result.AddRange(tempResult.FindAll((X) => X.Type == VEItemType.TSQLFunction));
+                result.AddRange(tempResult.FindAll((X) => X.Type == VEItemType.TS_Function));
                 // With ShowFunctions on, non-system functions are added a second time here, since
                 // the line above already added every TSQLFunction. System functions end up in
                 // result even when ShowSystemFunctions is off.
-                result.AddRange(tempResult.FindAll((X) => X.Type == VEItemType.TSQLFunction
+                result.AddRange(tempResult.FindAll((X) => X.Type == VEItemType.TS_Function
                     && !X.GetSqlHierarchyId().IsDescendantOf(sqlIdTSRoot).Value));
             }
             else
             {
-                filteredContainers.Add(VEItemType.TSQLFunction);// only non System function can be filtered
+                filteredContainers.Add(VEItemType.TS_Function);// only non System function can be filtered
                 filteredSystemFunction = false;
             }
 
             if (parameters.ShowParameters)
             {
-                result.AddRange(tempResult.FindAll((X) => X.Type == VEItemType.TSQLParameter));
+                result.AddRange(tempResult.FindAll((X) => X.Type == VEItemType.TS_Parameter));
             }
 
             if (parameters.ShowBlocks)
@@ -445,62 +445,62 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
             
             if (parameters.ShowSystemTypes)
             {
-                result.AddRange(tempResult.FindAll((X) => X.Type == VEItemType.SystemType));// System types can't be filtered
+                result.AddRange(tempResult.FindAll((X) => X.Type == VEItemType.PBSystemType));// System types can't be filtered
             }
 
 
             if (parameters.ShowSystemFunctions)
             {
-                result.AddRange(tempResult.FindAll((X) => X.Type == VEItemType.TSQLFunction
+                result.AddRange(tempResult.FindAll((X) => X.Type == VEItemType.TS_Function
                     && X.GetSqlHierarchyId().IsDescendantOf(sqlIdTSRoot).Value));
             }
             else
             {
                 // TSQLFunction may be added to filteredContainers twice, once here and once when
                 // ShowFunctions is off.
-                filteredContainers.Add(VEItemType.TSQLFunction);// Only Range System functions can be filtered
+                filteredContainers.Add(VEItemType.TS_Function);// Only Range System functions can be filtered
                 filteredSystemFunction = true;
             }
 
 
             if (parameters.ShowProcedures)
             {
-                result.AddRange(tempResult.FindAll((X) => X.Type == VEItemType.TSQLProcedure));
+                result.AddRange(tempResult.FindAll((X) => X.Type == VEItemType.TS_Procedure));
             }
             else
             {
-                filteredContainers.Add(VEItemType.TSQLProcedure);// Only Procedures can be filtered
+                filteredContainers.Add(VEItemType.TS_Procedure);// Only Procedures can be filtered
             }
 
 
             if (parameters.ShowTriggers)
             {
-                result.AddRange(tempResult.FindAll((X) => X.Type == VEItemType.TSQLTrigger));
+                result.AddRange(tempResult.FindAll((X) => X.Type == VEItemType.TS_Trigger));
             }
             else
             {
-                filteredContainers.Add(VEItemType.TSQLTrigger);// Only triggers can be filtered
+                filteredContainers.Add(VEItemType.TS_Trigger);// Only triggers can be filtered
             }
 
 
             if (parameters.ShowSQLStmtSelect)
             {
-                result.AddRange(tempResult.FindAll((X) => (X.DisplayIcon == VEDisplayIconType.TSQLSelect || X.DisplayIcon == VEDisplayIconType.SQLSelect || X.DisplayIcon == VEDisplayIconType.PLSelect)));
+                result.AddRange(tempResult.FindAll((X) => (X.DisplayIcon == VEDisplayIconType.TSQLSelect || X.DisplayIcon == VEDisplayIconType.SQL_Select || X.DisplayIcon == VEDisplayIconType.PLSelect)));
             }
 
             if (parameters.ShowSQLStmtInsert)
             {
-                result.AddRange(tempResult.FindAll((X) => (X.DisplayIcon == VEDisplayIconType.TSQLInsert || X.DisplayIcon == VEDisplayIconType.SQLInsert || X.DisplayIcon == VEDisplayIconType.PLInsert)));
+                result.AddRange(tempResult.FindAll((X) => (X.DisplayIcon == VEDisplayIconType.TSQLInsert || X.DisplayIcon == VEDisplayIconType.SQL_Insert || X.DisplayIcon == VEDisplayIconType.PLInsert)));
             }
 
             if (parameters.ShowSQLStmtUpdate)
             {
-                result.AddRange(tempResult.FindAll((X) => (X.DisplayIcon == VEDisplayIconType.TSQLUpdate || X.DisplayIcon == VEDisplayIconType.SQLUpdate || X.DisplayIcon == VEDisplayIconType.PLUpdate)));
+                result.AddRange(tempResult.FindAll((X) => (X.DisplayIcon == VEDisplayIconType.TSQLUpdate || X.DisplayIcon == VEDisplayIconType.SQL_Update || X.DisplayIcon == VEDisplayIconType.PLUpdate)));
             }
 
             if (parameters.ShowSQLStmtDelete)
             {
-                result.AddRange(tempResult.FindAll((X) => (X.DisplayIcon == VEDisplayIconType.TSQLDelete || X.DisplayIcon == VEDisplayIconType.SQLDelete || X.DisplayIcon == VEDisplayIconType.PLDelete)));
+                result.AddRange(tempResult.FindAll((X) => (X.DisplayIcon == VEDisplayIconType.TSQLDelete || X.DisplayIcon == VEDisplayIconType.SQL_Delete || X.DisplayIcon == VEDisplayIconType.PLDelete)));
             }
 
             if (parameters.ShowSQLStmtOther)
@@ -511,16 +511,16 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
 
             if (parameters.ShowVariables)
             {
-                result.AddRange(tempResult.FindAll((X) => X.Type == VEItemType.TSQLVariable));
+                result.AddRange(tempResult.FindAll((X) => X.Type == VEItemType.TS_Variable));
             }
 
             if (parameters.ShowViews)
             {
-                result.AddRange(tempResult.FindAll((X) => X.Type == VEItemType.TSQLView));
+                result.AddRange(tempResult.FindAll((X) => X.Type == VEItemType.TS_View));
             }
             else
             {
-                filteredContainers.Add(VEItemType.TSQLView);// Only view can be filtered
+                filteredContainers.Add(VEItemType.TS_View);// Only view can be filtered
             }
 
 
@@ -532,7 +532,7 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
 
             if (parameters.ShowTables)
             {
-                result.AddRange(tempResult.FindAll((X) => X.Type == VEItemType.TSQLTable));
+                result.AddRange(tempResult.FindAll((X) => X.Type == VEItemType.TS_Table));
             }
 
 
@@ -544,11 +544,11 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
 
             if (parameters.ShowSynonyms)
             {
-                result.AddRange(tempResult.FindAll((X) => X.Type == VEItemType.TSQLSynonym));
+                result.AddRange(tempResult.FindAll((X) => X.Type == VEItemType.TS_Synonym));
             }
             else
             {
-                filteredContainers.Add(VEItemType.TSQLSynonym);// Only synonyms can be filtered
+                filteredContainers.Add(VEItemType.TS_Synonym);// Only synonyms can be filtered
             }
 
 
@@ -557,28 +557,28 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
 
             // The removals must run after all the adds above, or the categorised items would no
             // longer be found; anything left afterwards is treated as "other".
-            tempResult.RemoveAll((X) => X.Type == VEItemType.TSQLFunction);
-            tempResult.RemoveAll((X) => X.Type == VEItemType.TSQLParameter);
+            tempResult.RemoveAll((X) => X.Type == VEItemType.TS_Function);
+            tempResult.RemoveAll((X) => X.Type == VEItemType.TS_Parameter);
             tempResult.RemoveAll((X) => X.Type == VEItemType.TSQLRangeBlock);
-            tempResult.RemoveAll((X) => X.Type == VEItemType.SystemType);
-            tempResult.RemoveAll((X) => X.Type == VEItemType.TSQLProcedure);
-            tempResult.RemoveAll((X) => X.Type == VEItemType.TSQLTrigger);
-            tempResult.RemoveAll((X) => (X.DisplayIcon == VEDisplayIconType.TSQLInsert || X.DisplayIcon == VEDisplayIconType.SQLInsert || X.DisplayIcon == VEDisplayIconType.PLInsert));
-            tempResult.RemoveAll((X) => (X.DisplayIcon == VEDisplayIconType.TSQLUpdate || X.DisplayIcon == VEDisplayIconType.SQLUpdate || X.DisplayIcon == VEDisplayIconType.PLUpdate));
-            tempResult.RemoveAll((X) => (X.DisplayIcon == VEDisplayIconType.TSQLSelect || X.DisplayIcon == VEDisplayIconType.SQLSelect || X.DisplayIcon == VEDisplayIconType.PLSelect));
-            tempResult.RemoveAll((X) => (X.DisplayIcon == VEDisplayIconType.TSQLDelete || X.DisplayIcon == VEDisplayIconType.SQLDelete || X.DisplayIcon == VEDisplayIconType.PLDelete));
+            tempResult.RemoveAll((X) => X.Type == VEItemType.PBSystemType);
+            tempResult.RemoveAll((X) => X.Type == VEItemType.TS_Procedure);
+            tempResult.RemoveAll((X) => X.Type == VEItemType.TS_Trigger);
+            tempResult.RemoveAll((X) => (X.DisplayIcon == VEDisplayIconType.TSQLInsert || X.DisplayIcon == VEDisplayIconType.SQL_Insert || X.DisplayIcon == VEDisplayIconType.PLInsert));
+            tempResult.RemoveAll((X) => (X.DisplayIcon == VEDisplayIconType.TSQLUpdate || X.DisplayIcon == VEDisplayIconType.SQL_Update || X.DisplayIcon == VEDisplayIconType.PLUpdate));
+            tempResult.RemoveAll((X) => (X.DisplayIcon == VEDisplayIconType.TSQLSelect || X.DisplayIcon == VEDisplayIconType.SQL_Select || X.DisplayIcon == VEDisplayIconType.PLSelect));
+            tempResult.RemoveAll((X) => (X.DisplayIcon == VEDisplayIconType.TSQLDelete || X.DisplayIcon == VEDisplayIconType.SQL_Delete || X.DisplayIcon == VEDisplayIconType.PLDelete));
             tempResult.RemoveAll((X) => (X.DisplayIcon == VEDisplayIconType.TSQLSyntaxError));
             tempResult.RemoveAll((X) => (X.DisplayIcon == VEDisplayIconType.TSQLImport));
             tempResult.RemoveAll((X) => (X.DisplayIcon == VEDisplayIconType.TSQLNewInstanceObject));
             tempResult.RemoveAll((X) => (X.DisplayIcon == VEDisplayIconType.TSQLPrint));
-            tempResult.RemoveAll((X) => X.Type == VEItemType.TSQLVariable);
+            tempResult.RemoveAll((X) => X.Type == VEItemType.TS_Variable);
             tempResult.RemoveAll((X) => this.AllViewTypes().Contains(X.Type));
             tempResult.RemoveAll((X) => this.AllTableTypes().Contains(X.Type));
             tempResult.RemoveAll((X) => this.AllColumnTypes().Contains(X.Type));
-            tempResult.RemoveAll((X) => X.Type == VEItemType.TSQLView);
-            tempResult.RemoveAll((X) => X.Type == VEItemType.TSQLTable);
+            tempResult.RemoveAll((X) => X.Type == VEItemType.TS_View);
+            tempResult.RemoveAll((X) => X.Type == VEItemType.TS_Table);
             tempResult.RemoveAll((X) => X.Type == VEItemType.TSQLTypeInterface);
-            tempResult.RemoveAll((X) => X.Type == VEItemType.TSQLSynonym);
+            tempResult.RemoveAll((X) => X.Type == VEItemType.TS_Synonym);
 
             if (parameters.ShowOtherElements)
                 result.AddRange(tempResult);
@@ -598,7 +598,7 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
 
             result.ForEach(X => X.VeItemMacroOrigin = veitem.HierarchyId);
 
-            if (veitem.Type == VEItemType.TSQLTrigger)
+            if (veitem.Type == VEItemType.TS_Trigger)
             {
 
                 bool filteredOpenRowSet = false;
@@ -642,21 +642,21 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
                             if (odbcstate.IndexOf("insert", StringComparison.InvariantCultureIgnoreCase) > -1)
                             {
                                 result.AddRange(outStoredBlockCalls.FindAll((X) => X.DisplayIcon == VEDisplayIconType.TSQLInsert));
-                                result.AddRange(outStoredBlockCalls.FindAll((X) => X.DisplayIcon == VEDisplayIconType.SQLInsert));
+                                result.AddRange(outStoredBlockCalls.FindAll((X) => X.DisplayIcon == VEDisplayIconType.SQL_Insert));
                                 result.AddRange(outStoredBlockCalls.FindAll((X) => X.DisplayIcon == VEDisplayIconType.Insert));
                                 result.AddRange(outStoredBlockCalls.FindAll((X) => X.DisplayIcon == VEDisplayIconType.PLInsert));
                             }
                             if (odbcstate.IndexOf("update", StringComparison.InvariantCultureIgnoreCase) > -1)
                             {
                                 result.AddRange(outStoredBlockCalls.FindAll((X) => X.DisplayIcon == VEDisplayIconType.TSQLUpdate));
-                                result.AddRange(outStoredBlockCalls.FindAll((X) => X.DisplayIcon == VEDisplayIconType.SQLUpdate));
+                                result.AddRange(outStoredBlockCalls.FindAll((X) => X.DisplayIcon == VEDisplayIconType.SQL_Update));
                                 result.AddRange(outStoredBlockCalls.FindAll((X) => X.DisplayIcon == VEDisplayIconType.Update));
                                 result.AddRange(outStoredBlockCalls.FindAll((X) => X.DisplayIcon == VEDisplayIconType.PLUpdate));
                             }
                             if (odbcstate.IndexOf("delete", StringComparison.InvariantCultureIgnoreCase) > -1)
                             {
                                 result.AddRange(outStoredBlockCalls.FindAll((X) => X.DisplayIcon == VEDisplayIconType.TSQLDelete));
-                                result.AddRange(outStoredBlockCalls.FindAll((X) => X.DisplayIcon == VEDisplayIconType.SQLDelete));
+                                result.AddRange(outStoredBlockCalls.FindAll((X) => X.DisplayIcon == VEDisplayIconType.SQL_Delete));
                                 result.AddRange(outStoredBlockCalls.FindAll((X) => X.DisplayIcon == VEDisplayIconType.Delete));
                                 result.AddRange(outStoredBlockCalls.FindAll((X) => X.DisplayIcon == VEDisplayIconType.PLDelete));
                             }
@@ -670,7 +670,7 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
             // Each synonym gets its own dependents filtered with the same display options and
             // attached under it as children, so synonyms show as expandable nodes. The system root
             // is fetched on every iteration.
-            IEnumerable<VEItemUI> pbDestWin = result.Where(x => x.Type == VEItemType.TSQLSynonym);
+            IEnumerable<VEItemUI> pbDestWin = result.Where(x => x.Type == VEItemType.TS_Synonym);
 
             foreach (VEItemUI item in pbDestWin)
             {
@@ -755,11 +755,11 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
             PLImpactAnalysisConfiguration parameters = this.Parameters as PLImpactAnalysisConfiguration;
             if (parameters.ShowCursors)
             {
-                result.AddRange(tempResult.FindAll((X) => X.Type == VEItemType.PLCursor));
+                result.AddRange(tempResult.FindAll((X) => X.Type == VEItemType.PL_Cursor));
             }
             else
             {
-                filteredContainers.Add(VEItemType.PLCursor);// Only cursors can be filtered
+                filteredContainers.Add(VEItemType.PL_Cursor);// Only cursors can be filtered
             }
 
             if (parameters.ShowPackages)
@@ -774,7 +774,7 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
 
             if (parameters.ShowFunctions)
             {
-                result.AddRange(tempResult.FindAll((X) => X.Type == VEItemType.PLFunction));
+                result.AddRange(tempResult.FindAll((X) => X.Type == VEItemType.PL_Function));
                 // Only external functions outside the PL system-object root are included here;
                 // those inside it are governed by ShowSystemFunctions.
                 result.AddRange(tempResult.FindAll((X) => X.Type == VEItemType.PLExternalFunction 
@@ -782,7 +782,7 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
             }
             else
             {
-                filteredContainers.Add(VEItemType.PLFunction);// Only non system PL functions can be filtered
+                filteredContainers.Add(VEItemType.PL_Function);// Only non system PL functions can be filtered
                 filteredContainers.Add(VEItemType.PLExternalFunction);// Only non system PL functions can be filtered
                 filteredSystemFunction = false;
             }
@@ -790,7 +790,7 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
             // there is alot of parameters in the treeview
             if (parameters.ShowParameters)
             {
-                result.AddRange(tempResult.FindAll((X) => X.Type == VEItemType.PLParameter));
+                result.AddRange(tempResult.FindAll((X) => X.Type == VEItemType.PL_Parameter));
             }
 
             if (parameters.ShowBlocks)
@@ -822,46 +822,46 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
 
             if (parameters.ShowProcedures)
             {
-                result.AddRange(tempResult.FindAll((X) => X.Type == VEItemType.PLSQLProcedure || X.Type == VEItemType.PLExternalProcedure));
+                result.AddRange(tempResult.FindAll((X) => X.Type == VEItemType.PL_Procedure || X.Type == VEItemType.PLExternalProcedure));
             }
             else
             {
-                filteredContainers.Add(VEItemType.PLSQLProcedure);// Only PL Procedures can be filtered
+                filteredContainers.Add(VEItemType.PL_Procedure);// Only PL Procedures can be filtered
                 filteredContainers.Add(VEItemType.PLExternalProcedure);// Only PL Procedures can be filtered
             }
 
             if (parameters.ShowTriggers)
             {
-                result.AddRange(tempResult.FindAll((X) => X.Type == VEItemType.PLTrigger));
+                result.AddRange(tempResult.FindAll((X) => X.Type == VEItemType.PL_Trigger));
             }
             else
             {
-                filteredContainers.Add(VEItemType.PLTrigger);// Only PL triggers can be filtered
+                filteredContainers.Add(VEItemType.PL_Trigger);// Only PL triggers can be filtered
             }
 
             if (parameters.ShowSQLStmtSelect)
             {
-                result.AddRange(tempResult.FindAll((X) => (X.DisplayIcon == VEDisplayIconType.TSQLSelect || X.DisplayIcon == VEDisplayIconType.SQLSelect || X.DisplayIcon == VEDisplayIconType.PLSelect)));
+                result.AddRange(tempResult.FindAll((X) => (X.DisplayIcon == VEDisplayIconType.TSQLSelect || X.DisplayIcon == VEDisplayIconType.SQL_Select || X.DisplayIcon == VEDisplayIconType.PLSelect)));
             }
 
             if (parameters.ShowSQLStmtInsert)
             {
-                result.AddRange(tempResult.FindAll((X) => (X.DisplayIcon == VEDisplayIconType.TSQLInsert || X.DisplayIcon == VEDisplayIconType.SQLInsert || X.DisplayIcon == VEDisplayIconType.PLInsert)));
+                result.AddRange(tempResult.FindAll((X) => (X.DisplayIcon == VEDisplayIconType.TSQLInsert || X.DisplayIcon == VEDisplayIconType.SQL_Insert || X.DisplayIcon == VEDisplayIconType.PLInsert)));
             }
 
             if (parameters.ShowSQLStmtUpdate)
             {
-                result.AddRange(tempResult.FindAll((X) => (X.DisplayIcon == VEDisplayIconType.TSQLUpdate || X.DisplayIcon == VEDisplayIconType.SQLUpdate || X.DisplayIcon == VEDisplayIconType.PLUpdate)));
+                result.AddRange(tempResult.FindAll((X) => (X.DisplayIcon == VEDisplayIconType.TSQLUpdate || X.DisplayIcon == VEDisplayIconType.SQL_Update || X.DisplayIcon == VEDisplayIconType.PLUpdate)));
             }
 
             if (parameters.ShowSQLStmtDelete)
             {
-                result.AddRange(tempResult.FindAll((X) => (X.DisplayIcon == VEDisplayIconType.TSQLDelete || X.DisplayIcon == VEDisplayIconType.SQLDelete || X.DisplayIcon == VEDisplayIconType.PLDelete)));
+                result.AddRange(tempResult.FindAll((X) => (X.DisplayIcon == VEDisplayIconType.TSQLDelete || X.DisplayIcon == VEDisplayIconType.SQL_Delete || X.DisplayIcon == VEDisplayIconType.PLDelete)));
             }
 
             if (parameters.ShowVariables)
             {
-                result.AddRange(tempResult.FindAll((X) => X.Type == VEItemType.PLVariable));
+                result.AddRange(tempResult.FindAll((X) => X.Type == VEItemType.PL_Variable));
             }
 
             if (parameters.ShowViews)
@@ -870,7 +870,7 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
             }
             else
             {
-                filteredContainers.Add(VEItemType.PLView);// Only view can be filtered
+                filteredContainers.Add(VEItemType.PL_View);// Only view can be filtered
                 filteredContainers.Add(VEItemType.PLExternalView);// Only view can be filtered
             }
 
@@ -886,11 +886,11 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
 
             if (parameters.ShowTypeBodies)
             {
-                result.AddRange(tempResult.FindAll((X) => X.Type == VEItemType.PLTypeBody));
+                result.AddRange(tempResult.FindAll((X) => X.Type == VEItemType.PL_TypeBody));
             }
             else
             {
-                filteredContainers.Add(VEItemType.PLTypeBody);// Only PL Type Bodies can be filtered
+                filteredContainers.Add(VEItemType.PL_TypeBody);// Only PL Type Bodies can be filtered
             }
 
             if (parameters.ShowTypeInterfaces)
@@ -904,31 +904,31 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
 
             if (parameters.ShowSynonyms)
             {
-                result.AddRange(tempResult.FindAll((X) => X.Type == VEItemType.PLSynonym));
+                result.AddRange(tempResult.FindAll((X) => X.Type == VEItemType.PL_Synonym));
             }
             else
             {
-                filteredContainers.Add(VEItemType.PLSynonym);// Only synonyms can be filtered
+                filteredContainers.Add(VEItemType.PL_Synonym);// Only synonyms can be filtered
             }
 
             CancelToken.ThrowIfCancellationRequested();
 
-            tempResult.RemoveAll((X) => X.Type == VEItemType.PLCursor);
+            tempResult.RemoveAll((X) => X.Type == VEItemType.PL_Cursor);
             tempResult.RemoveAll((X) => X.Type == VEItemType.PLExternalFunction);
-            tempResult.RemoveAll((X) => X.Type == VEItemType.PLFunction);
+            tempResult.RemoveAll((X) => X.Type == VEItemType.PL_Function);
             tempResult.RemoveAll((X) => X.Type == VEItemType.PLSpecification);
             tempResult.RemoveAll((X) => X.Type == VEItemType.PLBody);
-            tempResult.RemoveAll((X) => X.Type == VEItemType.PLParameter);
+            tempResult.RemoveAll((X) => X.Type == VEItemType.PL_Parameter);
             tempResult.RemoveAll((X) => X.Type == VEItemType.PLRange);
             tempResult.RemoveAll((X) => X.Type == VEItemType.PLSystemType);
             tempResult.RemoveAll((X) => X.Type == VEItemType.PLExternalProcedure);
-            tempResult.RemoveAll((X) => X.Type == VEItemType.PLSQLProcedure);
-            tempResult.RemoveAll((X) => X.Type == VEItemType.PLTrigger);
-            tempResult.RemoveAll((X) => (X.DisplayIcon == VEDisplayIconType.TSQLInsert || X.DisplayIcon == VEDisplayIconType.SQLInsert || X.DisplayIcon == VEDisplayIconType.PLInsert));
-            tempResult.RemoveAll((X) => (X.DisplayIcon == VEDisplayIconType.TSQLUpdate || X.DisplayIcon == VEDisplayIconType.SQLUpdate || X.DisplayIcon == VEDisplayIconType.PLUpdate));
-            tempResult.RemoveAll((X) => (X.DisplayIcon == VEDisplayIconType.TSQLSelect || X.DisplayIcon == VEDisplayIconType.SQLSelect || X.DisplayIcon == VEDisplayIconType.PLSelect));
-            tempResult.RemoveAll((X) => (X.DisplayIcon == VEDisplayIconType.TSQLDelete || X.DisplayIcon == VEDisplayIconType.SQLDelete || X.DisplayIcon == VEDisplayIconType.PLDelete));
-            tempResult.RemoveAll((X) => X.Type == VEItemType.PLVariable);
+            tempResult.RemoveAll((X) => X.Type == VEItemType.PL_Procedure);
+            tempResult.RemoveAll((X) => X.Type == VEItemType.PL_Trigger);
+            tempResult.RemoveAll((X) => (X.DisplayIcon == VEDisplayIconType.TSQLInsert || X.DisplayIcon == VEDisplayIconType.SQL_Insert || X.DisplayIcon == VEDisplayIconType.PLInsert));
+            tempResult.RemoveAll((X) => (X.DisplayIcon == VEDisplayIconType.TSQLUpdate || X.DisplayIcon == VEDisplayIconType.SQL_Update || X.DisplayIcon == VEDisplayIconType.PLUpdate));
+            tempResult.RemoveAll((X) => (X.DisplayIcon == VEDisplayIconType.TSQLSelect || X.DisplayIcon == VEDisplayIconType.SQL_Select || X.DisplayIcon == VEDisplayIconType.PLSelect));
+            tempResult.RemoveAll((X) => (X.DisplayIcon == VEDisplayIconType.TSQLDelete || X.DisplayIcon == VEDisplayIconType.SQL_Delete || X.DisplayIcon == VEDisplayIconType.PLDelete));
+            tempResult.RemoveAll((X) => X.Type == VEItemType.PL_Variable);
             // Cursor parameters and exception handlers have no display option of their own, so
             // they are dropped here and never shown, even with ShowOtherElements.
             tempResult.RemoveAll((X) => X.Type == VEItemType.PLCursorParameter);
@@ -936,9 +936,9 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
             tempResult.RemoveAll((X) => this.AllViewTypes().Contains(X.Type));
             tempResult.RemoveAll((X) => this.AllTableTypes().Contains(X.Type));
             tempResult.RemoveAll((X) => this.AllColumnTypes().Contains(X.Type));
-            tempResult.RemoveAll((X) => X.Type == VEItemType.PLTypeBody);
+            tempResult.RemoveAll((X) => X.Type == VEItemType.PL_TypeBody);
             tempResult.RemoveAll((X) => X.Type == VEItemType.PLTypeInterface);
-            tempResult.RemoveAll((X) => X.Type == VEItemType.PLSynonym);
+            tempResult.RemoveAll((X) => X.Type == VEItemType.PL_Synonym);
 
 
             if (parameters.ShowOtherElements)
@@ -997,9 +997,9 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
                 }
             }
 
-            if (veitem.Type == VEItemType.PLTrigger)
+            if (veitem.Type == VEItemType.PL_Trigger)
             {
-                string text = this.GetAttributValue(conn, veitem, VEAttributeType.PLSQLTriggerCondition);
+                string text = this.GetAttributValue(conn, veitem, VEAttributeType.PL_TRIGGER_CONDITION);
 
                 if (!string.IsNullOrEmpty(text))
                 {
@@ -1029,21 +1029,21 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
                         if (text.IndexOf("insert", StringComparison.InvariantCultureIgnoreCase) > -1)
                         {
                             result.AddRange(outStoredBlockCalls.FindAll((X) => X.DisplayIcon == VEDisplayIconType.TSQLInsert));
-                            result.AddRange(outStoredBlockCalls.FindAll((X) => X.DisplayIcon == VEDisplayIconType.SQLInsert));
+                            result.AddRange(outStoredBlockCalls.FindAll((X) => X.DisplayIcon == VEDisplayIconType.SQL_Insert));
                             result.AddRange(outStoredBlockCalls.FindAll((X) => X.DisplayIcon == VEDisplayIconType.Insert));
                             result.AddRange(outStoredBlockCalls.FindAll((X) => X.DisplayIcon == VEDisplayIconType.PLInsert));
                         }
                         if (text.IndexOf("update", StringComparison.InvariantCultureIgnoreCase) > -1)
                         {
                             result.AddRange(outStoredBlockCalls.FindAll((X) => X.DisplayIcon == VEDisplayIconType.TSQLUpdate));
-                            result.AddRange(outStoredBlockCalls.FindAll((X) => X.DisplayIcon == VEDisplayIconType.SQLUpdate));
+                            result.AddRange(outStoredBlockCalls.FindAll((X) => X.DisplayIcon == VEDisplayIconType.SQL_Update));
                             result.AddRange(outStoredBlockCalls.FindAll((X) => X.DisplayIcon == VEDisplayIconType.Update));
                             result.AddRange(outStoredBlockCalls.FindAll((X) => X.DisplayIcon == VEDisplayIconType.PLUpdate));
                         }
                         if (text.IndexOf("delete", StringComparison.InvariantCultureIgnoreCase) > -1)
                         {
                             result.AddRange(outStoredBlockCalls.FindAll((X) => X.DisplayIcon == VEDisplayIconType.TSQLDelete));
-                            result.AddRange(outStoredBlockCalls.FindAll((X) => X.DisplayIcon == VEDisplayIconType.SQLDelete));
+                            result.AddRange(outStoredBlockCalls.FindAll((X) => X.DisplayIcon == VEDisplayIconType.SQL_Delete));
                             result.AddRange(outStoredBlockCalls.FindAll((X) => X.DisplayIcon == VEDisplayIconType.Delete));
                             result.AddRange(outStoredBlockCalls.FindAll((X) => X.DisplayIcon == VEDisplayIconType.PLDelete));
                         }
@@ -1051,7 +1051,7 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
                 }
             }
 
-            IEnumerable<VEItemUI> pckgparent = result.Where(x => x.Type == VEItemType.PLSynonym);
+            IEnumerable<VEItemUI> pckgparent = result.Where(x => x.Type == VEItemType.PL_Synonym);
 
             foreach (VEItemUI item in pckgparent)
             {
@@ -1126,7 +1126,7 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
             // create a VEItem to get and set configuration for each diagram
             VEItemUI configItem = CreateVeItem(veitem.Name, VEItemType.ConfUserDefined, "None", "/0/", VEDisplayIconType.ConfUserDefined);
             configItem.ItemNodeType = ItemNodeType.Custom;
-            configItem.Attributes.Add(VEAttributeType.DiagramLayout, diagramLayout.ToString());
+            configItem.Attributes.Add(VEAttributeType.Diagram_Layout, diagramLayout.ToString());
 
             internalResult.Add(configItem);
 
@@ -1177,7 +1177,7 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
             VEItemUI configItem = CreateVeItem(veitem.Name, VEItemType.ConfUserDefined, "None", "/0/", VEDisplayIconType.ConfUserDefined);
             configItem.ItemNodeType = ItemNodeType.Custom;
 
-            configItem.Attributes.Add(VEAttributeType.DiagramLayout, diagramLayout.ToString());
+            configItem.Attributes.Add(VEAttributeType.Diagram_Layout, diagramLayout.ToString());
 
             internalResult.Add(configItem);
 
@@ -1226,7 +1226,7 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
             VEItemUI configItem = CreateVeItem(veitem.Name, VEItemType.ConfUserDefined, "None", "/0/", VEDisplayIconType.ConfUserDefined);
             configItem.ItemNodeType = ItemNodeType.Custom;
 
-            configItem.Attributes.Add(VEAttributeType.DiagramLayout, diagramLayout.ToString());
+            configItem.Attributes.Add(VEAttributeType.Diagram_Layout, diagramLayout.ToString());
 
             internalResult.Add(configItem);
 

@@ -259,7 +259,7 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
 
                 dt.TableName = objectdependencyMatrixTitleToBeShowed;
 
-                bool isWebRequest = Engine.VESession.ApplicationType == VEApplicationType.Web;
+                bool isWebRequest = Engine.VESession.ApplicationType == VEApplicationType.WebConsole;
                 var ws = GenerateWorksheetForMatrix(dt, isWebRequest);
 
                 // The path comes back empty only when the worksheet step threw before the path was
@@ -304,7 +304,7 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
                     matrixDescription = string.Format(matrixDescription, DateTime.UtcNow.ToString("yyyy/MM/dd"), Engine.VESession.UserName);
                     resAnalysis.Attributes.Add(VEAttributeType.MatrixDescription, matrixDescription);
                     resAnalysis.Attributes.Add(VEAttributeType.MatrixData, JsonConvert.SerializeObject(resultData));
-                    resAnalysis.Attributes.Add(VEAttributeType.MatrixResultType, VEMatrixResultType.ObjectDependencyMatrix.ToString());
+                    resAnalysis.Attributes.Add(VEAttributeType.MatrixResultType, VEMatrixResultType.ObjectDependecyMatrix.ToString());
                     resAnalysis.Attributes.Add(VEAttributeType.MatrixId, Guid.NewGuid().ToString());
                 }
             }

@@ -21,7 +21,7 @@ namespace Talmerex.VisualExpert.Macros.Global.Miscellaneous
 
         private object LOCK = new Object();
 
-        public GetItemContainers() : base("GLOBAL_GetItemContainers", VEMacroType.Coupling, new VEItemType[] { })
+        public GetItemContainers() : base("GLOBAL_GetItemContainers", VEMacroType.Miscellaneous, new VEItemType[] { }, null)
         { }
 
         protected override System.Drawing.Bitmap InitImg()

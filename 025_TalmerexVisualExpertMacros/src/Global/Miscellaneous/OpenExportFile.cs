@@ -1,4 +1,3 @@
-using Talmerex.VisualExpert.Common.LibraryEnum;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.Engine.Macro;
@@ -13,7 +12,7 @@ namespace Talmerex.VisualExpert.Macros.Global.Miscellaneous
 {
     public class OpenExportFile : CommonMacroBase, VEIOpenExportFile
     {
-        public OpenExportFile() : base("GLOBAL_OpenExportFile", VEMacroType.Coupling, new VEItemType[] { VEItemType.Attribute })
+        public OpenExportFile() : base("GLOBAL_OpenExportFile", VEMacroType.Miscellaneous, new VEItemType[] { VEItemType.PBAttribute }, null)
         {
             IsDefaultExecution = true;
             IsContextMenu = true;
@@ -60,7 +59,7 @@ namespace Talmerex.VisualExpert.Macros.Global.Miscellaneous
                 else 
                 {
                     // A missing file yields a single error item instead of an exception.
-                    result.Add(new VEItemUI() { DisplayIcon = VEDisplayIconType.MacroError, Type = VEItemType.MacroError, Name = "Error", DescriptionDisplay = string.Format("The File '{0}' don't exist any more.", path) });
+                    result.Add(new VEItemUI() { DisplayIcon = VEDisplayIconType.Error, Type = VEItemType.Error, Name = "Error", DescriptionDisplay = string.Format("The File '{0}' don't exist any more.", path) });
                 }
             }
 

@@ -73,7 +73,7 @@ namespace Talmerex.VisualExpert.Macros.Global.Performance
                 // not listed in a group is discarded.
                 executedStatementList.AddRange(resQueryUi.FindAll(X => X.Type == VEItemType.TableFunction
                                             || X.Type == VEItemType.Function || X.Type == VEItemType.StoredProcedure || X.Type == VEItemType.BusinessProcess
-                                            || X.Type == VEItemType.Package || X.Type == VEItemType.Query));
+                                            || X.Type == VEItemType.Package || X.Type == VEItemType.PBQuery));
 
                 executedStatementList.AddRange(resQueryUi.FindAll(X => X.Type == VEItemType.Cursor || X.Type == VEItemType.Trigger
                                             || X.Type == VEItemType.FrontEndObjectsExecutingQuery));

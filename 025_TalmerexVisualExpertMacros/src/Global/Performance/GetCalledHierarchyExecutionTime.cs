@@ -6,7 +6,6 @@ using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.Engine.Macro;
 using Talmerex.VisualExpert.Engine.Macro.Options;
-using Talmerex.VisualExpert.Macros.Global.ImpactAnalysis.GetCalledHierarchy;
 using Talmerex.VisualExpert.Macros.Images;
 using Talmerex.VisualExpert.Macros.PLSQL;
 using Talmerex.VisualExpert.Macros.PowerBuilder;
@@ -30,33 +29,33 @@ namespace Talmerex.VisualExpert.Macros.Global.Performance
 
         public GetCalledHierarchyExecutionTime(string Id, VEMacroType macroType, VEItemType[] SupportedVEItems, object Parameters) : base(Id, macroType, SupportedVEItems, Parameters)
         {
-            _typeOfSqlContainers.Add(VEItemType.PL_FUNCTION);
-            _typeOfSqlContainers.Add(VEItemType.PL_TYPE_BODY);
-            _typeOfSqlContainers.Add(VEItemType.PL_PROCEDURE);
-            _typeOfSqlContainers.Add(VEItemType.PL_PACKAGE_BODY);
-            _typeOfSqlContainers.Add(VEItemType.PL_TRIGGER);
+            _typeOfSqlContainers.Add(VEItemType.PL_Function);
+            _typeOfSqlContainers.Add(VEItemType.PL_TypeBody);
+            _typeOfSqlContainers.Add(VEItemType.PL_Procedure);
+            _typeOfSqlContainers.Add(VEItemType.PL_PackageBody);
+            _typeOfSqlContainers.Add(VEItemType.PL_Trigger);
             _typeOfSqlContainers.Add(VEItemType.PL_JOB);
             _typeOfSqlContainers.Add(VEItemType.PL_SQLSCRIPT);
-            _typeOfSqlContainers.Add(VEItemType.TS_PROCEDURE);
+            _typeOfSqlContainers.Add(VEItemType.TS_Procedure);
             _typeOfSqlContainers.Add(VEItemType.TS_DEFAULT_CONSTRAINT);
             _typeOfSqlContainers.Add(VEItemType.TS_SQLSCRIPT);
-            _typeOfSqlContainers.Add(VEItemType.TS_TRIGGER);
-            _typeOfSqlContainers.Add(VEItemType.TS_FUNCTION);
+            _typeOfSqlContainers.Add(VEItemType.TS_Trigger);
+            _typeOfSqlContainers.Add(VEItemType.TS_Function);
             _typeOfSqlContainers.Add(VEItemType.TS_JOB);
             _typeOfSqlContainers.Add(VEItemType.TS_DDL_TRIGGER);
             // Code containers are copied before TS_CHECK_CONSTRAINT is added, so check constraints
             // count as SQL containers but not as code containers.
             _typeOfCodeContainers.AddRange(_typeOfSqlContainers);
             _typeOfSqlContainers.Add(VEItemType.TS_CHECK_CONSTRAINT);
-            _typeOfItemInSQL.Add(VEItemType.TS_TABLE);
-            _typeOfItemInSQL.Add(VEItemType.TS_VIEW);
-            _typeOfItemInSQL.Add(VEItemType.TS_SYNONYM);
-            _typeOfItemInSQL.Add(VEItemType.TS_FUNCTION);
-            _typeContainsInterface.Add(VEItemType.PL_PACKAGE_BODY);
-            _typeContainsInterface.Add(VEItemType.PL_TYPE_BODY);
-            _typeContainsInterface.Add(VEItemType.PL_PACKAGE);
-            _typeContainsInterface.Add(VEItemType.PL_TYPE);
-            _tableDisplayIcon.Add(VEDisplayIconType.TABLE);
+            _typeOfItemInSQL.Add(VEItemType.TS_Table);
+            _typeOfItemInSQL.Add(VEItemType.TS_View);
+            _typeOfItemInSQL.Add(VEItemType.TS_Synonym);
+            _typeOfItemInSQL.Add(VEItemType.TS_Function);
+            _typeContainsInterface.Add(VEItemType.PL_PackageBody);
+            _typeContainsInterface.Add(VEItemType.PL_TypeBody);
+            _typeContainsInterface.Add(VEItemType.PL_Package);
+            _typeContainsInterface.Add(VEItemType.PL_Type);
+            _tableDisplayIcon.Add(VEDisplayIconType.Table);
             _tableDisplayIcon.Add(VEDisplayIconType.TABLE_VIEW);
             Priority = 548;
         }
@@ -83,7 +82,7 @@ namespace Talmerex.VisualExpert.Macros.Global.Performance
                 args.Params.GetTriggers = true;
 
                 args.PBTypeSupported.Add(VEItemType.PB_INTERFACE);
-                args.PBTypeSupported.Add(VEItemType.Window);
+                args.PBTypeSupported.Add(VEItemType.PBWindow);
                 args.PBTypeSupported.Add(VEItemType.Table_PF);
                 args.PBTypeSupported.Add(VEItemType.Reference_Part_PF);
                 args.PBTypeSupported.Add(VEItemType.Function_PF);
@@ -158,9 +157,9 @@ namespace Talmerex.VisualExpert.Macros.Global.Performance
             supportedTypes.AddRange(this.GetAllowedTSTypesForHierarchyMacros(parameter));
             // PL_FUNCTION is removed from the attachable types, while it is still listed as an SQL
             // container in the constructor.
-            if (supportedTypes.Contains(VEItemType.PL_FUNCTION))
+            if (supportedTypes.Contains(VEItemType.PL_Function))
             {
-                supportedTypes.Remove(VEItemType.PL_FUNCTION);
+                supportedTypes.Remove(VEItemType.PL_Function);
             }
 
             return supportedTypes;
@@ -168,7 +167,7 @@ namespace Talmerex.VisualExpert.Macros.Global.Performance
 
         private void RecursiveExplorer(Args args, VEItemUI parentAttach, VEItemUI itemOrigin, VEItemUI parentOrigin, VEItemUI target, Dictionary<string, VEItemUI> alreadyParsed, SqlType type, bool firstCall)
         {
-            target.LinkType = LinkInfo.CALLING;
+            target.LinkType = LinkInfo.Calling;
 
             // The source-code view points at the enclosing container when one exists, and
             // otherwise at the item that started this branch. A separate connection is opened for
@@ -193,7 +192,7 @@ namespace Talmerex.VisualExpert.Macros.Global.Performance
 
             // Deal with already parsed items
             string hierarchyId = target.HierarchyId;
-            if (target.DisplayIcon == VEDisplayIconType.TABLE)
+            if (target.DisplayIcon == VEDisplayIconType.Table)
             {
                 // Tables are keyed per SQL operation, so the same table reached via SELECT and via
                 // UPDATE is explored once for each; other items are keyed on HierarchyId alone.
@@ -321,7 +320,7 @@ namespace Talmerex.VisualExpert.Macros.Global.Performance
             List<VEItemUI> callingTrigger = new List<VEItemUI>();
 
             callingTrigger = this.GetVEItemsByDestination(conn, tableView, VEAttributeType.ENTITY_WARNING, VEAttributeType.TABLE_INFO_TO_LINK);
-            callingTrigger.RemoveAll(X => X.Type != VEItemType.PL_TRIGGER);
+            callingTrigger.RemoveAll(X => X.Type != VEItemType.PL_Trigger);
             if (type != SqlType.NONE)
             {
                 // With a specific operation, only triggers whose ENTITY_WARNING text contains the
@@ -381,7 +380,7 @@ namespace Talmerex.VisualExpert.Macros.Global.Performance
                 MaximumExectionTime = target.ItemExecutionTime;
             }
 
-            target.LinkType = LinkInfo.CALLING;
+            target.LinkType = LinkInfo.Calling;
             target.VeItemMacroOrigin = target.HierarchyId;
 
             // Table and reference-part controls set the SQL operation passed down to their
@@ -473,7 +472,7 @@ namespace Talmerex.VisualExpert.Macros.Global.Performance
             List<VEItemUI> callingTrigger = new List<VEItemUI>();
 
             callingTrigger = this.GetVEItemsByDestination(conn, tableView, VEAttributeType.ENTITY_HISTORY, VEAttributeType.ENTITY_INSERT);
-            callingTrigger.RemoveAll(X => X.Type != VEItemType.TS_TRIGGER);
+            callingTrigger.RemoveAll(X => X.Type != VEItemType.TS_Trigger);
             if (type != SqlType.NONE)
             {
                 // Same filter as the PL version, but applied to the ENTITY_HISTORY attribute text.
@@ -490,12 +489,12 @@ namespace Talmerex.VisualExpert.Macros.Global.Performance
 
             target.AddRefHimSelf = true;
             parentAttach.Children.Add(target);
-            target.LinkType = LinkInfo.CALLING;
+            target.LinkType = LinkInfo.Calling;
 
             target.VeItemMacroOrigin = target.HierarchyId;
 
             CancelToken.ThrowIfCancellationRequested();
-            List<VEItemUI> children = this.GetVEItemsBySource(args.Conn, target, VEItemOrderByStrategy.BY_NAME);
+            List<VEItemUI> children = this.GetVEItemsBySource(args.Conn, target, VEItemOrderByStrategy.ByName);
 
             // CSTypeSupported is created empty and nothing is added to it here, so with an empty
             // list every CS-prefixed child is removed and only children of other technologies

@@ -10,7 +10,6 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
-using TreeViewItem = Talmerex.VisualExpert.Common.Model.TreeViewItem;
 
 namespace Talmerex.VisualExpert.Macros.Global.Performance;
 
@@ -153,7 +152,7 @@ public abstract class GetHighestExecutionTime : PerformanceMacroBase, VEIHighest
             X.VeItemMacroOrigin = X.HierarchyId;
             if (param.ShowCallerFullName)
             {
-                X.TemplateOption = VEItemTemplateOptions.FullName;
+                X.TemplateOption = VEItemTemplateOptions.Fullname;
             }
         });
 

@@ -10,7 +10,6 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
-using TreeViewItem = Talmerex.VisualExpert.Common.Model.TreeViewItem;
 
 namespace Talmerex.VisualExpert.Macros.Global.Performance;
 
@@ -143,7 +142,7 @@ public abstract partial class GetTotalExecutionTime : PerformanceMacroBase, VEIT
                 var itemType = this.GetItemType(veitem, out isSubType);
                 if (veitem.HierarchyId == "/" || isSubType)
                 {
-                    var list = this.GetAllVEItemListByType(conn, veitem, itemType, VEAttributeType.SQLPerformanceView);
+                    var list = this.GetAllVEItemListByType(conn, veitem, itemType, VEAttributeType.SQL_Performance_View);
                     // Two steps are reserved per child, but only one is reported here; the other
                     // comes from the per-child query.
                     this.Progress.TotalStep += (list.Count * 2);
@@ -213,7 +212,7 @@ public abstract partial class GetTotalExecutionTime : PerformanceMacroBase, VEIT
             X.VeItemMacroOrigin = X.HierarchyId;
             if (param.ShowCallerFullName)
             {
-                X.TemplateOption = VEItemTemplateOptions.FullName;
+                X.TemplateOption = VEItemTemplateOptions.Fullname;
             }
         });
         return result;

@@ -7,7 +7,6 @@ using Talmerex.VisualExpert.Engine.Macro.Options;
 using Talmerex.VisualExpert.Macros.Images;
 using System.Collections.Generic;
 using System.Drawing;
-using TreeViewItem = Talmerex.VisualExpert.Common.Model.TreeViewItem;
 
 namespace Talmerex.VisualExpert.Macros.Global.Performance;
 

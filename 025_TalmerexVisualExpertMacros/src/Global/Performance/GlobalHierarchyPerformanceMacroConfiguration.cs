@@ -1,4 +1,3 @@
-using Talmerex.VisualExpert.Macros.Local.SQL;
 using System;
 
 namespace Talmerex.VisualExpert.Macros.Global.Performance;

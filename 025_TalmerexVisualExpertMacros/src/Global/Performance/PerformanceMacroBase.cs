@@ -3,14 +3,13 @@ using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.Engine.Macro;
 using Talmerex.VisualExpert.Macros.Images;
-using Talmerex.VisualExpert.Macros.Local.DDL;
 using System;
 using System.Collections.Generic;
 
 
 namespace Talmerex.VisualExpert.Macros.Global.Performance;
 
-public abstract class PerformanceMacroBase : CommonMacroBase
+public abstract class PerformanceMacroBase : CommonMacroBase, IVEMacroPerformance
 {
     public abstract List<VEItemUI> GetResult(VEItemUI veitem);
 

@@ -13,7 +13,7 @@ namespace Talmerex.VisualExpert.Macros.Miscellaneous.Description
 	public class GetAllTags : CommonMacroBase
 	{
 		public GetAllTags()
-			: base("GetAllTags", VEMacroType.PowerBuilderMacro, VEItemType.RootTagsType)
+			: base("GetAllTags", VEMacroType.Description, VEItemType.RootTagsType, null)
         {
 			IsContextMenu = true;
 			Priority = 110;

@@ -15,8 +15,8 @@ namespace Talmerex.VisualExpert.Macros.Miscellaneous.ImpactAnalysis
     public class GetLinks : CommonMacroBase
     {
         public GetLinks()
-            : base("GetLinks", VEMacroType.Item, 
-			VEItemType.TagType)
+            : base("GetLinks", VEMacroType.ImpactAnalysis, 
+			VEItemType.TagType, null)
         {
 			IsContextMenu = true;
 			Priority = 250;

@@ -30,7 +30,7 @@ namespace Talmerex.VisualExpert.Macros.Miscellaneous.Search
         /// Construction of the instance
         /// </summary>
         public Search()
-            : base("Search", VEMacroType.DB_SEARCH, new VEItemType[0], null)
+            : base("Search", VEMacroType.Miscellaneous, new VEItemType[0], null)
         {
             SetParam(new VESearchArgs());
             Priority = 760;
@@ -172,7 +172,7 @@ namespace Talmerex.VisualExpert.Macros.Miscellaneous.Search
                     }
                     // These integer lists are put directly into the SQL text. That is acceptable
                     // only because they come from enum values, never from user input.
-                    List<int> Standard_list = new List<int> { (int)VEItemType.CSharp_Namespace, (int)VEItemType.JAVA_PACKAGE, (int)VEItemType.DEL_PACKAGE };
+                    List<int> Standard_list = new List<int> { (int)VEItemType.CSharpNamespace, (int)VEItemType.JAVA_PACKAGE, (int)VEItemType.DEL_PACKAGE };
                     string str_Standard_list = String.Join(",", Standard_list);
                     List<int> Sources_Exclusion_list = new List<int> { (int)VEItemType.CS_FileSource, (int)VEItemType.JavaSource };
                     string str_Source_Exclusion_list = String.Join(",", Sources_Exclusion_list);
@@ -260,31 +260,31 @@ Order by vei.VeItemType_Id ";
 
                         //make a bloc for the options "search into files - header - method -class"
                         List<VEItemType> lstveVEITemType = new List<VEItemType>(searchArgs.FindInto);
-                        bool containFiles = lstveVEITemType.Contains(VEItemType.Files);
+                        bool containFiles = lstveVEITemType.Contains(VEItemType.TSRootFile);
                         if (containFiles)
                         {
                             lstveVEITemType.Add(VEItemType.VINTAGE_COBOL_LOC);
                             lstveVEITemType.Add(VEItemType.VINTAGE_COBOL_COPY);
                             lstveVEITemType.Add(VEItemType.VINTAGE_ASM_FILE);
-                            lstveVEITemType.Remove(VEItemType.Files);
+                            lstveVEITemType.Remove(VEItemType.TSRootFile);
                         }
                         bool containHeaders = lstveVEITemType.Contains(VEItemType.Headers);
                         if (containHeaders)
                         {
                             lstveVEITemType.Add(VEItemType.VINTAGE_COBOL_CALLSUB);
                             lstveVEITemType.Add(VEItemType.VINTAGE_COBOL_RTN);
-                            lstveVEITemType.Add(VEItemType.PB_HEADER);
+                            lstveVEITemType.Add(VEItemType.PBDWHeader);
                             lstveVEITemType.Add(VEItemType.JAVA_HEADER);
                             lstveVEITemType.Remove(VEItemType.Headers);
 
                         }
-                        bool containMethods = lstveVEITemType.Contains(VEItemType.Methods);
+                        bool containMethods = lstveVEITemType.Contains(VEItemType.CSRootMethod);
                         if (containMethods)
                         {
                             lstveVEITemType.Add(VEItemType.VINTAGE_COBOL_SECTION);
                             lstveVEITemType.Add(VEItemType.VINTAGE_COBOL_PARAGRAPH);
                             lstveVEITemType.Add(VEItemType.VINTAGE_IBM_CALLDC_FUNCTION);
-                            lstveVEITemType.Remove(VEItemType.Methods);
+                            lstveVEITemType.Remove(VEItemType.CSRootMethod);
                         }
                         bool containClass = lstveVEITemType.Contains(VEItemType.Classes);
                         if (containClass)
@@ -295,20 +295,20 @@ Order by vei.VeItemType_Id ";
                             lstveVEITemType.Add(VEItemType.JAVA_CLASS);
                             lstveVEITemType.Remove(VEItemType.Classes);
                         }
-                        bool containFunctions = lstveVEITemType.Contains(VEItemType.Functions);
+                        bool containFunctions = lstveVEITemType.Contains(VEItemType.TSRootFunction);
                         if (containFunctions)
                         {
-                            lstveVEITemType.Add(VEItemType.CS_FUNCTION);
+                            lstveVEITemType.Add(VEItemType.Function);
                             lstveVEITemType.Add(VEItemType.CS_LOCAL_FUNCTION);
-                            lstveVEITemType.Add(VEItemType.PB_FUNCTION);
+                            lstveVEITemType.Add(VEItemType.PBFunction);
                             lstveVEITemType.Add(VEItemType.JAVA_FUNCTION);
-                            lstveVEITemType.Remove(VEItemType.Functions);
+                            lstveVEITemType.Remove(VEItemType.TSRootFunction);
                         }
                         bool containVariables = lstveVEITemType.Contains(VEItemType.Variables);
                         if (containVariables)
                         {
                             lstveVEITemType.Add(VEItemType.VINTAGE_VARIABLE);
-                            lstveVEITemType.Add(VEItemType.CS_VARIABLE);
+                            lstveVEITemType.Add(VEItemType.CS_Variable);
                             lstveVEITemType.Add(VEItemType.JAVA_VARIABLE);
                             lstveVEITemType.Add(VEItemType.Variables);
                         }
@@ -317,14 +317,14 @@ Order by vei.VeItemType_Id ";
                         {
                             lstveVEITemType.Add(VEItemType.PB_PROPERTY);
                             lstveVEITemType.Add(VEItemType.JAVA_PROPERTY);
-                            lstveVEITemType.Add(VEItemType.CS_PROPERTY);
+                            lstveVEITemType.Add(VEItemType.CS_Property);
                             lstveVEITemType.Remove(VEItemType.Properties);
                         }
                         bool containEvents = lstveVEITemType.Contains(VEItemType.Events);
                         if (containEvents)
                         {
-                            lstveVEITemType.Add(VEItemType.PB_EVENT);
-                            lstveVEITemType.Add(VEItemType.CS_EVENT);
+                            lstveVEITemType.Add(VEItemType.PBEvent);
+                            lstveVEITemType.Add(VEItemType.CS_Event);
                             lstveVEITemType.Add(VEItemType.JAVA_EVENT);
                             lstveVEITemType.Remove(VEItemType.Events);
                         }

@@ -17,7 +17,7 @@ namespace Talmerex.VisualExpert.Macros.Oracle.Description
         #region Constructors
 
         public GetOracleObjectsForProject()
-            : base("Plsql_GetOracleObjectsForProject", VEMacroType.Description, new VEItemType[] { VEItemType.Oracle_Project, VEItemType.PowerDesigner_Workspace })
+            : base("Plsql_GetOracleObjectsForProject", VEMacroType.Description, new VEItemType[] { VEItemType.Oracle_Project, VEItemType.PowerDesigner_Workspace }, null)
         {
             Priority = 120;
         }

@@ -19,7 +19,7 @@ namespace Talmerex.VisualExpert.Macros.Oracle.Description
         #region Constructors
 
         public GetPackagesForProject()
-            : base("Plsql_GetPackagesForProject", VEMacroType.DescendantsQuery, new VEItemType[] { })
+            : base("Plsql_GetPackagesForProject", VEMacroType.Description, new VEItemType[] { }, null)
         {
             IsContextMenu = true;
             Priority = 120;
@@ -42,7 +42,7 @@ namespace Talmerex.VisualExpert.Macros.Oracle.Description
 
                 // The argument 100 is passed through to GetAllChildren; its meaning is defined
                 // there.
-                return this.GetAllChildren(conn, veitem, 100, VEItemType.Oracle_Package);
+                return this.GetAllChildren(conn, veitem, 100, VEItemType.PlsqlPackage);
             }
         }
         #endregion

@@ -8,7 +8,6 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Architecture
     using Talmerex.VisualExpert.Common.Model;
     using Talmerex.VisualExpert.Engine.API.Common;
     using Talmerex.VisualExpert.Engine.Macro;
-    using Talmerex.VisualExpert.Macros.Common;
     using Talmerex.VisualExpert.Macros.Images;
     using Microsoft.Win32;
     using Talmerex.VisualExpert.Common;
@@ -20,6 +19,11 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Architecture
     /// </summary>
     public class GetArchitecture : CommonMacroBase
     {
+        public GetArchitecture()
+            : base("Plsql_GetArchitecture", VEMacroType.Architecture, new VEItemType[] { }, null)
+        {
+        }
+
         /// <summary>
         /// Set at the start of every GetResultCore call. Both filter methods read it, so neither
         /// may run before that assignment.
@@ -102,7 +106,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Architecture
 
                             //Si la destination des interfaces n'est pas coché alors on ajoute dans temp_item
                             //pour pouvoir l'afficher dans l'arbre
-                            if (!_parameter.ShowProcedureInterfaces && destinationBody.Type == VEItemType.PLSQLProcedure)
+                            if (!_parameter.ShowProcedureInterfaces && destinationBody.Type == VEItemType.PL_Procedure)
                             {
                                 // At top level the body opens the selected item's source, and its
                                 // origin points to the interface it came from.
@@ -110,13 +114,13 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Architecture
                                 destinationBody.VeItemMacroOrigin = item.HierarchyId;
                                 temp_result.Add(destinationBody);
                             }
-                            else if (!_parameter.ShowFunctionInterfaces && destinationBody.Type == VEItemType.PLSQLFunction)
+                            else if (!_parameter.ShowFunctionInterfaces && destinationBody.Type == VEItemType.PL_Function)
                             {
                                 destinationBody.DisplaySourceCodeView = veitem.HierarchyId;
                                 destinationBody.VeItemMacroOrigin = item.HierarchyId;
                                 temp_result.Add(destinationBody);
                             }
-                            else if (!_parameter.ShowTypeInterfaces && destinationBody.Type == VEItemType.PLSQLType)
+                            else if (!_parameter.ShowTypeInterfaces && destinationBody.Type == VEItemType.PlSqlType)
                             {
                                 destinationBody.DisplaySourceCodeView = veitem.HierarchyId;
                                 destinationBody.VeItemMacroOrigin = item.HierarchyId;
@@ -133,9 +137,9 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Architecture
                 {
                     // Only the first child of a linked cursor is attached, ordered by source and
                     // start index.
-                    if (item.Type == VEItemType.PLSQLCursor)
+                    if (item.Type == VEItemType.PL_Cursor)
                     {
-                        List<VEItemUI> cursorChildren = (this as IVEMacroBase).GetChildren(conn, item, VEItemOrderByStrategy.BySourceAndStartIndex);
+                        List<VEItemUI> cursorChildren = (this as IVEMacroBase).GetChildren(conn, item, VEItemOrderByStrategy.ByStartIndex);
                         if (cursorChildren != null && cursorChildren.Count > 0)
                         {
                             item.Children.Add(cursorChildren.FirstOrDefault());
@@ -192,7 +196,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Architecture
             List<VEItemUI> children = new List<VEItemUI>();
             // The empty list created above is replaced at once by this query result, which this
             // method then edits in place.
-            children = (this as IVEMacroBase).GetChildren(conn, veitem, VEItemOrderByStrategy.BySourceAndLineNumber);
+            children = (this as IVEMacroBase).GetChildren(conn, veitem, VEItemOrderByStrategy.ByStartIndex);
             children.RemoveAll(X => X.Type == VEItemType.Source);
             children.ForEach(X => X.DisplaySourceCodeView = veitem.HierarchyId);
             children.ForEach(X => X.VeItemMacroOrigin = X.HierarchyId);
@@ -226,10 +230,10 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Architecture
             //On récupère tous les éléments
             if (_parameter.ShowFunctionBodies)
             {
-                result.AddRange(children.FindAll(X => X.Type == VEItemType.PLSQLFunction));
+                result.AddRange(children.FindAll(X => X.Type == VEItemType.PL_Function));
             }
             //On retire directement de la liste la sélection pour éviter les doublons
-            children.RemoveAll(X => X.Type == VEItemType.PLSQLFunction);
+            children.RemoveAll(X => X.Type == VEItemType.PL_Function);
             
             if (_parameter.ShowFunctionInterfaces)
             {
@@ -240,10 +244,10 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Architecture
 
             if (_parameter.ShowProcedureBodies)
             {
-                result.AddRange(children.FindAll(X => X.Type == VEItemType.PLSQLProcedure));
+                result.AddRange(children.FindAll(X => X.Type == VEItemType.PL_Procedure));
             }
             //On retire directement de la liste la sélection pour éviter les doublons
-            children.RemoveAll(X => X.Type == VEItemType.PLSQLProcedure);
+            children.RemoveAll(X => X.Type == VEItemType.PL_Procedure);
 
             if (_parameter.ShowProcedureInterfaces)
             {
@@ -254,10 +258,10 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Architecture
 
             if (_parameter.ShowTypeBodies)
             {
-                result.AddRange(children.FindAll(X => X.Type == VEItemType.PLSQLType));
+                result.AddRange(children.FindAll(X => X.Type == VEItemType.PlSqlType));
             }
             //On retire directement de la liste la sélection pour éviter les doublons
-            children.RemoveAll(X => X.Type == VEItemType.PLSQLType);
+            children.RemoveAll(X => X.Type == VEItemType.PlSqlType);
             if (_parameter.ShowTypeInterfaces)
             {
                 result.AddRange(children.FindAll(X => X.Type == VEItemType.PLSQLTypeInterface));
@@ -267,31 +271,31 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Architecture
 
             if (_parameter.ShowBlocks)
             {
-                result.AddRange(children.FindAll(X => X.Type == VEItemType.PLSQLBlock));
+                result.AddRange(children.FindAll(X => X.Type == VEItemType.PlsqlBlock));
             }
             //On retire directement de la liste la sélection pour éviter les doublons
-            children.RemoveAll(X => X.Type == VEItemType.PLSQLBlock);
+            children.RemoveAll(X => X.Type == VEItemType.PlsqlBlock);
 
             if (_parameter.ShowVariables)
             {
-                result.AddRange(children.FindAll(X => X.Type == VEItemType.PLSQLVariable));
+                result.AddRange(children.FindAll(X => X.Type == VEItemType.PL_Variable));
             }
             //On retire directement de la liste la sélection pour éviter les doublons
-            children.RemoveAll(X => X.Type == VEItemType.PLSQLVariable);
+            children.RemoveAll(X => X.Type == VEItemType.PL_Variable);
 
             if (_parameter.ShowConstants)
             {
-                result.AddRange(children.FindAll(X => X.Type == VEItemType.PLSQLConstant));
+                result.AddRange(children.FindAll(X => X.Type == VEItemType.PL_Constant));
             }
             //On retire directement de la liste la sélection pour éviter les doublons
-            children.RemoveAll(X => X.Type == VEItemType.PLSQLConstant);
+            children.RemoveAll(X => X.Type == VEItemType.PL_Constant);
 
             if (_parameter.ShowCursors)
             {
-                result.AddRange(children.FindAll(X => X.Type == VEItemType.PLSQLCursor));
+                result.AddRange(children.FindAll(X => X.Type == VEItemType.PL_Cursor));
             }
             //On retire directement de la liste la sélection pour éviter les doublons
-            children.RemoveAll(X => X.Type == VEItemType.PLSQLCursor);
+            children.RemoveAll(X => X.Type == VEItemType.PL_Cursor);
 
             if (_parameter.ShowSQLStmt)
             {
@@ -325,10 +329,10 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Architecture
             //On récupère tous les éléments
             if (_parameter.ShowFunctionBodies)
             {
-                result.AddRange(children.FindAll(X => X.Type == VEItemType.PLSQLFunction));
+                result.AddRange(children.FindAll(X => X.Type == VEItemType.PL_Function));
             }
             //On retire directement de la liste la sélection pour éviter les doublons
-            children.RemoveAll(X => X.Type == VEItemType.PLSQLFunction);
+            children.RemoveAll(X => X.Type == VEItemType.PL_Function);
 
             if (_parameter.ShowFunctionInterfaces)
             {
@@ -339,10 +343,10 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Architecture
 
             if (_parameter.ShowProcedureBodies)
             {
-                result.AddRange(children.FindAll(X => X.Type == VEItemType.PLSQLProcedure));
+                result.AddRange(children.FindAll(X => X.Type == VEItemType.PL_Procedure));
             }
             //On retire directement de la liste la sélection pour éviter les doublons
-            children.RemoveAll(X => X.Type == VEItemType.PLSQLProcedure);
+            children.RemoveAll(X => X.Type == VEItemType.PL_Procedure);
 
             if (_parameter.ShowProcedureInterfaces)
             {
@@ -353,10 +357,10 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Architecture
 
             if (_parameter.ShowTypeBodies)
             {
-                result.AddRange(children.FindAll(X => X.Type == VEItemType.PLSQLType));
+                result.AddRange(children.FindAll(X => X.Type == VEItemType.PlSqlType));
             }
             //On retire directement de la liste la sélection pour éviter les doublons
-            children.RemoveAll(X => X.Type == VEItemType.PLSQLType);
+            children.RemoveAll(X => X.Type == VEItemType.PlSqlType);
 
             if (_parameter.ShowTypeInterfaces)
             {
@@ -367,31 +371,31 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Architecture
 
             if (_parameter.ShowBlocks)
             {
-                result.AddRange(children.FindAll(X => X.Type == VEItemType.PLSQLBlock));
+                result.AddRange(children.FindAll(X => X.Type == VEItemType.PlsqlBlock));
             }
             //On retire directement de la liste la sélection pour éviter les doublons
-            children.RemoveAll(X => X.Type == VEItemType.PLSQLBlock);
+            children.RemoveAll(X => X.Type == VEItemType.PlsqlBlock);
 
             if (_parameter.ShowVariables)
             {
-                result.AddRange(children.FindAll(X => X.Type == VEItemType.PLSQLVariable));
+                result.AddRange(children.FindAll(X => X.Type == VEItemType.PL_Variable));
             }
             //On retire directement de la liste la sélection pour éviter les doublons
-            children.RemoveAll(X => X.Type == VEItemType.PLSQLVariable);
+            children.RemoveAll(X => X.Type == VEItemType.PL_Variable);
 
             if (_parameter.ShowConstants)
             {
-                result.AddRange(children.FindAll(X => X.Type == VEItemType.PLSQLConstant));
+                result.AddRange(children.FindAll(X => X.Type == VEItemType.PL_Constant));
             }
             //On retire directement de la liste la sélection pour éviter les doublons
-            children.RemoveAll(X => X.Type == VEItemType.PLSQLConstant);
+            children.RemoveAll(X => X.Type == VEItemType.PL_Constant);
 
             if (_parameter.ShowCursors)
             {
-                result.AddRange(children.FindAll(X => X.Type == VEItemType.PLSQLCursor));
+                result.AddRange(children.FindAll(X => X.Type == VEItemType.PL_Cursor));
             }
             //On retire directement de la liste la sélection pour éviter les doublons
-            children.RemoveAll(X => X.Type == VEItemType.PLSQLCursor);
+            children.RemoveAll(X => X.Type == VEItemType.PL_Cursor);
 
             if (_parameter.ShowSQLStmt)
             {

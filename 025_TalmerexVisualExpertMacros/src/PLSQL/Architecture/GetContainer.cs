@@ -13,6 +13,11 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Architecture
     /// </summary>
     public class GetContainer : CommonMacroBase
     {
+        public GetContainer()
+            : base("Plsql_GetContainer", VEMacroType.Architecture, new VEItemType[] { }, null)
+        {
+        }
+
         protected override Bitmap InitImg()
         {
             return Img.ve_container;

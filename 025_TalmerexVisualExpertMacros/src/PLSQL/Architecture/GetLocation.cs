@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.Engine.Macro;
 using Microsoft.Data.SqlClient;
+using Talmerex.VisualExpert.Common.Model;
 
 namespace Talmerex.VisualExpert.Macros.PLSQL.Architecture
 {
@@ -11,10 +12,15 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Architecture
     /// </summary>
     public class GetLocation : CommonMacroBase
     {
+        public GetLocation()
+            : base("PlSql_GetLocation", VEMacroType.Architecture, new VEItemType[] { }, null)
+        {
+        }
+
         public override bool CanSupportedVeItem(VEItemUI veItem)
         {
             // Top-level PL/SQL functions are rejected before the base check runs.
-            if (veItem.Type == Common.Model.VEItemType.PLSQLFunction && veItem.Level == 1) return false;
+            if (veItem.Type == Common.Model.VEItemType.PL_Function && veItem.Level == 1) return false;
             return base.CanSupportedVeItem(veItem) && !(veItem is NumberRefVEItemType);
         }
         protected override System.Drawing.Bitmap InitImg()

@@ -62,7 +62,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.CodeCompare
 
                 // Only functions and procedures are queried, so package-level items are never part
                 // of the flat list.
-                var type = new[] { VEItemType.Function, VEItemType.Procedure };
+                var type = new[] { VEItemType.Function, VEItemType.DB_Procedure };
 
                 //recuperation des ajoutés
                 List<VEItemUI> added = this.GetAddedItems(connection, veitem, 100, type);
@@ -106,7 +106,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.CodeCompare
                     {
                         // Comment rows of all four kinds are dropped only when DisplayComments is
                         // false.
-                        result.RemoveAll(x => (x.Type == VEItemType.LineComment || x.Type == VEItemType.Comment || x.Type == VEItemType.PLSqlTableComment || x.Type == VEItemType.PLSqlColumnComment));
+                        result.RemoveAll(x => (x.Type == VEItemType.LineComment || x.Type == VEItemType.PBComment || x.Type == VEItemType.PLSqlTableComment || x.Type == VEItemType.PLSqlColumnComment));
                     }
                     if (!param.ShowUndefinedElement)
                     {
@@ -135,7 +135,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.CodeCompare
                 IVEProgressReporterHelper.SetIncrease(Progress);
                 CancelToken.ThrowIfCancellationRequested();
 
-                var type = new[] { VEItemType.Function, VEItemType.Procedure };
+                var type = new[] { VEItemType.Function, VEItemType.DB_Procedure };
 
                 //recuperation des ajoutés
                 List<VEItemUI> added = this.GetAddedItemsEx(connection, veitem, 100, type);
@@ -171,7 +171,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.CodeCompare
                     displayComplete = param.DisplayCompleteHierarchy;
                     if (!param.DisplayComments)
                     {
-                        result.RemoveAll(x => (x.Type == VEItemType.LineComment || x.Type == VEItemType.Comment || x.Type == VEItemType.PLSqlTableComment || x.Type == VEItemType.PLSqlColumnComment));
+                        result.RemoveAll(x => (x.Type == VEItemType.LineComment || x.Type == VEItemType.PBComment || x.Type == VEItemType.PLSqlTableComment || x.Type == VEItemType.PLSqlColumnComment));
                     }
                     if (!param.ShowUndefinedElement)
                     {

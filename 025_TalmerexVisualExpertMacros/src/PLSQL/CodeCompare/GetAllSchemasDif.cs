@@ -21,7 +21,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.CodeCompare
         /// Accepts both Schema and DBSchema items; the derived column action uses the other
         /// constructor.
         /// </summary>
-        public GetAllSchemasDif() : base("Plsql_GetAllSchemasDif", new[] { VEItemType.Schema, VEItemType.DBSchema })
+        public GetAllSchemasDif() : base("Plsql_GetAllSchemasDif", new[] { VEItemType.Schema, VEItemType.DB_Schema })
         {
             this.Priority = 109;
             // Five steps, matching the five SetIncrease calls in either result method.
@@ -94,7 +94,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.CodeCompare
                     displayComplete = param.DisplayCompleteHierarchy;
                     if (!param.DisplayComments)
                     {
-                        result.RemoveAll(x => (x.Type == VEItemType.LineComment || x.Type == VEItemType.Comment || x.Type == VEItemType.PLSqlTableComment || x.Type == VEItemType.PLSqlColumnComment));
+                        result.RemoveAll(x => (x.Type == VEItemType.LineComment || x.Type == VEItemType.PBComment || x.Type == VEItemType.PLSqlTableComment || x.Type == VEItemType.PLSqlColumnComment));
                     }
                     if (!param.ShowUndefinedElement)
                     {
@@ -160,7 +160,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.CodeCompare
                     displayComplete = param.DisplayCompleteHierarchy;
                     if (!param.DisplayComments)
                     {
-                        result.RemoveAll(x => (x.Type == VEItemType.LineComment || x.Type == VEItemType.Comment || x.Type == VEItemType.PLSqlTableComment || x.Type == VEItemType.PLSqlColumnComment));
+                        result.RemoveAll(x => (x.Type == VEItemType.LineComment || x.Type == VEItemType.PBComment || x.Type == VEItemType.PLSqlTableComment || x.Type == VEItemType.PLSqlColumnComment));
                     }
                     if (!param.ShowUndefinedElement)
                     {

@@ -6,6 +6,7 @@ using Talmerex.VisualExpert.Engine.Macro;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Macros.Images;
 using Talmerex.VisualExpert.Macros.Database.CodeCompare;
+using Talmerex.VisualExpert.Common;
 
 namespace Talmerex.VisualExpert.Macros.PLSQL.CodeCompare
 {
@@ -22,7 +23,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.CodeCompare
         public GetAllSequencesDif(String id, VEItemType[] supportedItemTypes) : base(id, supportedItemTypes)
         {
         }
-        public GetAllSequencesDif() : base("Plsql_GetAllSequencesDif", new VEItemType[] { VEItemType.Sequence })
+        public GetAllSequencesDif() : base("Plsql_GetAllSequencesDif", new VEItemType[] { VEItemType.PL_Sequence })
         {
             Priority = 111;
 

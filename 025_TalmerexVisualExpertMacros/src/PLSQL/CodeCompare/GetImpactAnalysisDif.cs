@@ -15,8 +15,13 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.CodeCompare
     /// Shows how the items that depend on the selected item differ between the current analysis and
     /// the compared one.
     /// </summary>
-    public class GetImpactAnalysisDif : VEPLSQLMacroBase
+    public class GetImpactAnalysisDif : VEPLSQLMacroBase, IVEMacroComparaison
     {
+        public GetImpactAnalysisDif()
+            : base("Plsql_GetImpactAnalysisDif", VEMacroType.CodeCompare, new VEItemType[] { VEItemType.Table }, null)
+        {
+        }
+
         protected CodeCompareFilterParameter _parameter;
 
         public override bool CanSupportedVeItem(VEItemUI veItem)
@@ -206,7 +211,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.CodeCompare
                 foreach (var tableDestination in tablesDestinations)
                 {
                     // Only the triggers that depend on each functional destination are considered.
-                    var triggerDestination = GetVEItemsByDestination(analyseId, conn, tableDestination).FindAll(X => X.Type == VEItemType.Trigger);
+                    var triggerDestination = this.GetVEItemsByDestination(analyseId, conn, tableDestination).FindAll(X => X.Type == VEItemType.Trigger);
 
                     //según el tipo de trigger filtrar destino, por ejemplo si el trigger es para un insert mostrar solo triggers que tengan el evento respectivo
                     if (triggersTypeAttribute.IndexOf("insert", StringComparison.InvariantCultureIgnoreCase) > -1)

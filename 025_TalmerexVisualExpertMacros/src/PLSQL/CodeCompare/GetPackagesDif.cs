@@ -13,7 +13,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.CodeCompare
         /// Targets a single function or procedure instead of a package, while inheriting the
         /// package comparison pipeline.
         /// </summary>
-        public GetPackagesDif() : base("Plsql_GetPackagesDif", new VEItemType[] { VEItemType.Function, VEItemType.Procedure})
+        public GetPackagesDif() : base("Plsql_GetPackagesDif", new VEItemType[] { VEItemType.Function, VEItemType.DB_Procedure})
         {
             this.Priority = 107;
             this.TotalStepDefault = 5;

@@ -1,13 +1,10 @@
 using Microsoft.Data.SqlClient;
 using Talmerex.VisualExpert.Common;
-using Talmerex.VisualExpert.Common.Database;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Common.Tools;
 using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.Engine.Macro;
 using Talmerex.VisualExpert.Engine.Macro.Options;
-using Talmerex.VisualExpert.Macros.Database.CodeMetrics;
-using Talmerex.VisualExpert.Macros.Global.CodeMetrics;
 using Talmerex.VisualExpert.Macros.Images;
 
 using System;
@@ -47,6 +44,11 @@ public class PLLinesOfCode
 /// </summary>
 public class GetLinesOfCodeAtRootItems : GetLinesOfCode, VEILineOfCodeExecution
 {
+    public GetLinesOfCodeAtRootItems()
+        : base("PL_GetLinesOfCodeAtRootItems", VEMacroType.CodeMetrics, new VEItemType[] { VEItemType.PL_Application, VEItemType.PL_File, VEItemType.PL_Package, VEItemType.PL_Procedure }, null)
+    {
+    }
+
     public override bool CanSupportedVeItem(VEItemUI veItem)
     {
         return base.CanSupportedVeItem(veItem);

@@ -6,13 +6,8 @@ using Talmerex.VisualExpert.Macros.Images;
 using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Engine.Macro;
 using Talmerex.VisualExpert.Common.Model;
-using Talmerex.VisualExpert.Common.AST;
-using Talmerex.VisualExpert.Assistants.Engine.Common;
 using Talmerex.VisualExpert.Common.Tools;
 using Talmerex.VisualExpert.Engine.API.Common;
-using Talmerex.VisualExpert.Common.AST.Logical;
-using Talmerex.VisualExpert.Common.AST.Physical;
-using Talmerex.VisualExpert.Engine.API.Engine;
 using System.Xml.Serialization;
 using Talmerex.VisualExpert.Engine.Macro.Options;
 using Talmerex.VisualExpert.Macros.PowerBuilder.CodeMetrics;
@@ -25,6 +20,11 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.CodeMetrics
     /// </summary>
     public class GetLinesOfCode : VEPLSQLMacroBase, VEILineOfCodeExecution
     {
+        public GetLinesOfCode()
+            : this("PL_GetLinesOfCode", VEMacroType.CodeMetrics, new VEItemType[] { VEItemType.Unknown }, null)
+        {
+        }
+
         /// <summary>
         /// When true, counts cover every child of a folder kind and number-reference items are also
         /// accepted.
@@ -134,7 +134,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.CodeMetrics
                 int children = 0;
                 switch (veitem.Type)
                 {
-                    case VEItemType.PL_ProcedureFolder:
+                    case VEItemType.RootStoredProcedure:
                         {
                             children = (int)VEItemType.PL_Procedure;
                         }
@@ -144,12 +144,12 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.CodeMetrics
                             children = (int)VEItemType.PL_Function;
                         }
                         break;
-                    case VEItemType.PL_TriggerFolder:
+                    case VEItemType.PLRootTrigger:
                         {
                             children = (int)VEItemType.PL_Trigger;
                         }
                         break;
-                    case VEItemType.PL_PackageFolder:
+                    case VEItemType.RootPackage:
                         {
                             children = (int)VEItemType.PL_Package;
                         }

@@ -20,6 +20,11 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.CodeReview;
 /// </summary>
 public class GetDuplicatedComponents : CommonMacroBase, VEIDuplicateComponentExecution
 {
+    public GetDuplicatedComponents()
+        : base("Plsql_GetDuplicatedComponents", VEMacroType.CodeReview, new VEItemType[] { VEItemType.PL_PackageBody, VEItemType.PL_Procedure, VEItemType.PL_Function }, null)
+    {
+    }
+
 
     #region InitImg
 
@@ -41,7 +46,7 @@ public class GetDuplicatedComponents : CommonMacroBase, VEIDuplicateComponentExe
     {
 
         // can be executed on all package, function and procedure.
-        if (veItem.Type == VEItemType.PL_Package_Body ||
+        if (veItem.Type == VEItemType.PL_PackageBody ||
             veItem.Type == VEItemType.PL_Package_Header ||
             veItem.Type == VEItemType.PL_Procedure ||
             veItem.Type == VEItemType.PL_Function)
@@ -103,9 +108,9 @@ public class GetDuplicatedComponents : CommonMacroBase, VEIDuplicateComponentExe
                         type = [VEItemType.PL_Procedure];
                         break;
 
-                    case VEItemType.PL_Package_Body:
+                    case VEItemType.PL_PackageBody:
                     case VEItemType.PL_Procedure:
-                        type = [VEItemType.PL_Procedure, VEItemType.PL_Package_Body];
+                        type = [VEItemType.PL_Procedure, VEItemType.PL_PackageBody];
 
                         widtwhere = " AND lower(I.Name) = lower(@itemName)  AND I.Id <> @itemHierarchyId ";
                         break;
@@ -253,9 +258,9 @@ public class GetDuplicatedComponents : CommonMacroBase, VEIDuplicateComponentExe
                 type = [VEItemType.PL_Procedure];
                 break;
 
-            case VEItemType.PL_Package_Body:
+            case VEItemType.PL_PackageBody:
             case VEItemType.PL_Procedure:
-                type = [VEItemType.PL_Procedure, VEItemType.PL_Package_Body];
+                type = [VEItemType.PL_Procedure, VEItemType.PL_PackageBody];
 
                 widtwhere = " AND VeItem.Id <> @itemHierarchyId ";
                 break;

@@ -14,6 +14,11 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.CodeReview;
 
 public partial class GetEmptyMethods : CommonMacroBase, VEIEmptyMethodsExecution
 {
+    public GetEmptyMethods()
+        : base("Plsql_GetEmptyMethods", VEMacroType.CodeReview, new VEItemType[] { VEItemType.PL_Package }, null)
+    {
+    }
+
 
     #region InitImg
 
@@ -79,14 +84,14 @@ public partial class GetEmptyMethods : CommonMacroBase, VEIEmptyMethodsExecution
                 // Package nodes show routines and SQL statements. Trigger folders show only
                 // statements, because triggers are not routines.
                 case VEItemType.PL_Package:
-                case VEItemType.PL_Package_Folder:
+                case VEItemType.RootPackage:
                     //We display the following types : Procedure, Function or SQL Statement.
                     returnList.AddRange(codeRuleResults.Where(
                         x => x.Type is VEItemType.PL_Procedure or VEItemType.PL_Function
                             or VEItemType.PL_SQL_Statement));
                     break;
 
-                case VEItemType.PL_Trigger_Folder:
+                case VEItemType.PLRootTrigger:
                     //we display the following types : Statement
                     returnList.AddRange(codeRuleResults.Where(x => x.Type is VEItemType.PL_SQL_Statement));
                     break;

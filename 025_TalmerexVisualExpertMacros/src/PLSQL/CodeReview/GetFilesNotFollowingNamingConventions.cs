@@ -22,7 +22,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.CodeReview
     {
         private PLSQLFileNamingConfiguration _parameter = new Common.Macro.PLSQLFileNamingConfiguration();
 
-        public GetFilesNotFollowingNamingConventions() : base("PL_GetFilesNotFollowingNamingConventions", VEMacroType.Reverse, new VEItemType[] { VEItemType.DirectoryFile }, null)
+        public GetFilesNotFollowingNamingConventions() : base("PL_GetFilesNotFollowingNamingConventions", VEMacroType.CodeReview, new VEItemType[] { VEItemType.DirectoryFile }, null)
         {
             this.Priority = 540;
             this.TotalStepDefault = 3;

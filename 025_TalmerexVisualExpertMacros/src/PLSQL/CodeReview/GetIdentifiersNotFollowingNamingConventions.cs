@@ -18,6 +18,11 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.CodeReview
     /// </summary>
     public class GetIdentifiersNotFollowingNamingConventions : VEPLSQLMacroBase
     {
+        public GetIdentifiersNotFollowingNamingConventions()
+            : base("PL_GetIdentifiersNotFollowingNamingConventions", VEMacroType.CodeReview, new VEItemType[] { }, null)
+        {
+        }
+
         protected override System.Drawing.Bitmap InitImg()
         {
             return Img.PL_SQL;
@@ -214,12 +219,12 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.CodeReview
         /// </summary>
         private void SetDescription(SqlConnection conn, List<VEItemUI> result, VEPLSQLRule195Parameters parameters)
         {
-            result.FindAll(X => X.Type == VEItemType.Parameter).ForEach(X => X.Description = string.Format("Prefix {0} required", parameters.ParameterPrefix));
-            result.FindAll(X => X.Type == VEItemType.Constant).ForEach(X => X.Description = string.Format("Prefix {0} required", parameters.ConstantPrefix));
+            result.FindAll(X => X.Type == VEItemType.PBParameter).ForEach(X => X.Description = string.Format("Prefix {0} required", parameters.ParameterPrefix));
+            result.FindAll(X => X.Type == VEItemType.PL_Constant).ForEach(X => X.Description = string.Format("Prefix {0} required", parameters.ConstantPrefix));
             result.FindAll(X => X.Type == VEItemType.Cursor).ForEach(X => X.Description = string.Format("Prefix {0} required", parameters.CursorPrefix));
-            result.FindAll(X => X.Type == VEItemType.RecordVariable).ForEach(X => X.Description = string.Format("Prefix {0} required", parameters.RecordVariablePrefix));
-            result.FindAll(X => X.Type == VEItemType.RecordType).ForEach(X => X.Description = string.Format("Suffix {0} required", parameters.RecordTypeSuffix));
-            result.FindAll(X => X.Type == VEItemType.TableType).ForEach(X => X.Description = string.Format("Suffix {0} required", parameters.TableTypeSuffix));
+            result.FindAll(X => X.Type == VEItemType.PL_Record_Variable).ForEach(X => X.Description = string.Format("Prefix {0} required", parameters.RecordVariablePrefix));
+            result.FindAll(X => X.Type == VEItemType.PL_RecordType).ForEach(X => X.Description = string.Format("Suffix {0} required", parameters.RecordTypeSuffix));
+            result.FindAll(X => X.Type == VEItemType.PL_TableType).ForEach(X => X.Description = string.Format("Suffix {0} required", parameters.TableTypeSuffix));
             // Variables are checked here by name. Their parent type decides whether the global or
             // the local prefix applies.
             var localIdentifiers = result.FindAll(X => X.Type == VEItemType.Variable);
@@ -232,7 +237,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.CodeReview
                 var haveParent = Enum.TryParse(item.ParentId, true, out VEItemType parentId);
                 // Variables declared directly in a package file, body or spec are globals;
                 // everything else counts as local.
-                if ((parentId == VEItemType.Package_File || parentId == VEItemType.PackageBody || parentId == VEItemType.PackageSpec))
+                if ((parentId == VEItemType.Package_File || parentId == VEItemType.PL_PackageBody || parentId == VEItemType.PackageSpec))
                 {
                     // Comparison ignores case, so "G_x" and "g_x" both match a "g_" prefix.
                     if (item.Name.StartsWith(parameters.GlobalIdentifierPrefix, StringComparison.InvariantCultureIgnoreCase))
@@ -268,25 +273,25 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.CodeReview
         {
             // Each RemoveAll must run before the matching FindAll, so that the message is written
             // only on items that still violate the rule.
-            result.RemoveAll(X => X.Type == VEItemType.Parameter && X.Name.StartsWith(parameters.ParameterPrefix, StringComparison.InvariantCultureIgnoreCase));
-            result.FindAll(X => X.Type == VEItemType.Parameter).ForEach(X => X.Description = string.Format("Prefix {0} required", parameters.ParameterPrefix));
-            result.RemoveAll(X => X.Type == VEItemType.Constant && X.Name.StartsWith(parameters.ConstantPrefix, StringComparison.InvariantCultureIgnoreCase));
-            result.FindAll(X => X.Type == VEItemType.Constant).ForEach(X => X.Description = string.Format("Prefix {0} required", parameters.ConstantPrefix));
+            result.RemoveAll(X => X.Type == VEItemType.PBParameter && X.Name.StartsWith(parameters.ParameterPrefix, StringComparison.InvariantCultureIgnoreCase));
+            result.FindAll(X => X.Type == VEItemType.PBParameter).ForEach(X => X.Description = string.Format("Prefix {0} required", parameters.ParameterPrefix));
+            result.RemoveAll(X => X.Type == VEItemType.PL_Constant && X.Name.StartsWith(parameters.ConstantPrefix, StringComparison.InvariantCultureIgnoreCase));
+            result.FindAll(X => X.Type == VEItemType.PL_Constant).ForEach(X => X.Description = string.Format("Prefix {0} required", parameters.ConstantPrefix));
             result.RemoveAll(X => X.Type == VEItemType.Cursor && X.Name.StartsWith(parameters.CursorPrefix, StringComparison.InvariantCultureIgnoreCase));
             result.FindAll(X => X.Type == VEItemType.Cursor).ForEach(X => X.Description = string.Format("Prefix {0} required", parameters.CursorPrefix));
-            result.RemoveAll(X => X.Type == VEItemType.RecordVariable && X.Name.StartsWith(parameters.RecordVariablePrefix, StringComparison.InvariantCultureIgnoreCase));
-            result.FindAll(X => X.Type == VEItemType.RecordVariable).ForEach(X => X.Description = string.Format("Prefix {0} required", parameters.RecordVariablePrefix));
+            result.RemoveAll(X => X.Type == VEItemType.PL_Record_Variable && X.Name.StartsWith(parameters.RecordVariablePrefix, StringComparison.InvariantCultureIgnoreCase));
+            result.FindAll(X => X.Type == VEItemType.PL_Record_Variable).ForEach(X => X.Description = string.Format("Prefix {0} required", parameters.RecordVariablePrefix));
             // Record and table types are checked by suffix with EndsWith, while every other kind
             // is checked by prefix.
-            result.RemoveAll(X => X.Type == VEItemType.RecordType && X.Name.EndsWith(parameters.RecordTypeSuffix, StringComparison.InvariantCultureIgnoreCase));
-            result.FindAll(X => X.Type == VEItemType.RecordType).ForEach(X => X.Description = string.Format("Suffix {0} required", parameters.RecordTypeSuffix));
-            result.RemoveAll(X => X.Type == VEItemType.TableType && X.Name.EndsWith(parameters.TableTypeSuffix, StringComparison.InvariantCultureIgnoreCase));
-            result.FindAll(X => X.Type == VEItemType.TableType).ForEach(X => X.Description = string.Format("Suffix {0} required", parameters.TableTypeSuffix));
+            result.RemoveAll(X => X.Type == VEItemType.PL_RecordType && X.Name.EndsWith(parameters.RecordTypeSuffix, StringComparison.InvariantCultureIgnoreCase));
+            result.FindAll(X => X.Type == VEItemType.PL_RecordType).ForEach(X => X.Description = string.Format("Suffix {0} required", parameters.RecordTypeSuffix));
+            result.RemoveAll(X => X.Type == VEItemType.PL_TableType && X.Name.EndsWith(parameters.TableTypeSuffix, StringComparison.InvariantCultureIgnoreCase));
+            result.FindAll(X => X.Type == VEItemType.PL_TableType).ForEach(X => X.Description = string.Format("Suffix {0} required", parameters.TableTypeSuffix));
             var localIdentifiers = result.FindAll(X => X.Type == VEItemType.Variable);
             foreach (var item in localIdentifiers)
             {
                 var haveParent = Enum.TryParse(item.ParentId, true, out VEItemType parentId);
-                if ((parentId == VEItemType.Package_File || parentId == VEItemType.PackageBody || parentId == VEItemType.PackageSpec))
+                if ((parentId == VEItemType.Package_File || parentId == VEItemType.PL_PackageBody || parentId == VEItemType.PackageSpec))
                 {
                     if (item.Name.StartsWith(parameters.GlobalIdentifierPrefix, StringComparison.InvariantCultureIgnoreCase))
                     {

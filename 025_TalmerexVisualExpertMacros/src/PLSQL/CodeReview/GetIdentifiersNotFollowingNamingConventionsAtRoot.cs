@@ -13,6 +13,11 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.CodeReview
 {
     public class GetIdentifiersNotFollowingNamingConventionsAtRoot : VEPLSQLMacroBase
     {
+        public GetIdentifiersNotFollowingNamingConventionsAtRoot()
+            : base("PL_GetIdentifiersNotFollowingNamingConventionsAtRoot", VEMacroType.CodeReview, new VEItemType[] { VEItemType.Column, VEItemType.DB_Procedure, VEItemType.Function, VEItemType.Package }, null)
+        {
+        }
+
         protected override Bitmap InitImg()
         {
             return Img.PL_SQL;
@@ -83,7 +88,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.CodeReview
                     // For a column, the immediate parent must be a table.
                     parameters.Add(new VEMacroSQLQueryParameter("#VeItemType", Convert.ToString((int)VEItemType.Table)));
                     break;
-                case VEItemType.Procedure:
+                case VEItemType.DB_Procedure:
                     parameters.Add(new VEMacroSQLQueryParameter("#VeItemType", Convert.ToString((int)VEItemType.VEPLProcedure)));
                     break;
                 case VEItemType.Function:
@@ -154,9 +159,9 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.CodeReview
             result.FindAll(X => X.Type == VEItemType.VEPLParameter).ForEach(X => X.DescriptionDisplay = string.Format("Prefix {0} required", parameters.ParameterPrefix));
             result.FindAll(X => X.Type == VEItemType.VEPLConstant).ForEach(X => X.DescriptionDisplay = string.Format("Prefix {0} required", parameters.ConstantPrefix));
             result.FindAll(X => X.Type == VEItemType.VEPLCursor).ForEach(X => X.DescriptionDisplay = string.Format("Prefix {0} required", parameters.CursorPrefix));
-            result.FindAll(X => X.Type == VEItemType.VEPLRecordVariable).ForEach(X => X.DescriptionDisplay = string.Format("Prefix {0} required", parameters.RecordVariablePrefix));
-            result.FindAll(X => X.Type == VEItemType.RecordType).ForEach(X => X.DescriptionDisplay = string.Format("Suffix {0} required", parameters.RecordTypeSuffix));
-            result.FindAll(X => X.Type == VEItemType.TableType).ForEach(X => X.DescriptionDisplay = string.Format("Suffix {0} required", parameters.TableTypeSuffix));
+            result.FindAll(X => X.Type == VEItemType.PL_Record_Variable).ForEach(X => X.DescriptionDisplay = string.Format("Prefix {0} required", parameters.RecordVariablePrefix));
+            result.FindAll(X => X.Type == VEItemType.PL_RecordType).ForEach(X => X.DescriptionDisplay = string.Format("Suffix {0} required", parameters.RecordTypeSuffix));
+            result.FindAll(X => X.Type == VEItemType.PL_TableType).ForEach(X => X.DescriptionDisplay = string.Format("Suffix {0} required", parameters.TableTypeSuffix));
             
             VEItemType parentVeItemType;
             // FindAll returns a separate list, so removing items from result inside this loop does
@@ -208,13 +213,13 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.CodeReview
             result.FindAll(X => X.Type == VEItemType.VEPLConstant).ForEach(X => X.DescriptionDisplay = string.Format("Prefix {0} required", parameters.ConstantPrefix));
             result.RemoveAll(X => X.Type == VEItemType.VEPLCursor && X.Name.StartsWith(parameters.CursorPrefix, StringComparison.InvariantCultureIgnoreCase));
             result.FindAll(X => X.Type == VEItemType.VEPLCursor).ForEach(X => X.DescriptionDisplay = string.Format("Prefix {0} required", parameters.CursorPrefix));
-            result.RemoveAll(X => X.Type == VEItemType.VEPLRecordVariable && X.Name.StartsWith(parameters.RecordVariablePrefix, StringComparison.InvariantCultureIgnoreCase));
-            result.FindAll(X => X.Type == VEItemType.VEPLRecordVariable).ForEach(X => X.DescriptionDisplay = string.Format("Prefix {0} required", parameters.RecordVariablePrefix));
+            result.RemoveAll(X => X.Type == VEItemType.PL_Record_Variable && X.Name.StartsWith(parameters.RecordVariablePrefix, StringComparison.InvariantCultureIgnoreCase));
+            result.FindAll(X => X.Type == VEItemType.PL_Record_Variable).ForEach(X => X.DescriptionDisplay = string.Format("Prefix {0} required", parameters.RecordVariablePrefix));
             // Record and table types are checked by suffix with EndsWith, not by prefix.
-            result.RemoveAll(X => X.Type == VEItemType.RecordType && X.Name.EndsWith(parameters.RecordTypeSuffix, StringComparison.InvariantCultureIgnoreCase));
-            result.FindAll(X => X.Type == VEItemType.RecordType).ForEach(X => X.DescriptionDisplay = string.Format("Suffix {0} required", parameters.RecordTypeSuffix));
-            result.RemoveAll(X => X.Type == VEItemType.TableType && X.Name.EndsWith(parameters.TableTypeSuffix, StringComparison.InvariantCultureIgnoreCase));
-            result.FindAll(X => X.Type == VEItemType.TableType).ForEach(X => X.DescriptionDisplay = string.Format("Suffix {0} required", parameters.TableTypeSuffix));
+            result.RemoveAll(X => X.Type == VEItemType.PL_RecordType && X.Name.EndsWith(parameters.RecordTypeSuffix, StringComparison.InvariantCultureIgnoreCase));
+            result.FindAll(X => X.Type == VEItemType.PL_RecordType).ForEach(X => X.DescriptionDisplay = string.Format("Suffix {0} required", parameters.RecordTypeSuffix));
+            result.RemoveAll(X => X.Type == VEItemType.PL_TableType && X.Name.EndsWith(parameters.TableTypeSuffix, StringComparison.InvariantCultureIgnoreCase));
+            result.FindAll(X => X.Type == VEItemType.PL_TableType).ForEach(X => X.DescriptionDisplay = string.Format("Suffix {0} required", parameters.TableTypeSuffix));
 
             VEItemType parentVeItemType;
             foreach (VEItemUI veitem in result.FindAll(X => X.Type == VEItemType.VEPLPLSQLVariable))

@@ -6,7 +6,6 @@ using Talmerex.VisualExpert.Engine.Macro;
 using Talmerex.VisualExpert.Engine.Macro.Options;
 using Talmerex.VisualExpert.Macros.Images;
 using Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview;
-using Talmerex.VisualExpert.Macros.Rule;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -18,6 +17,11 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.CodeReview
     public class GetLargeScripts : CommonMacroBase,
                                    VEILargeScriptExecution
     {
+        public GetLargeScripts()
+            : base("PL_GetLargeScripts", VEMacroType.CodeReview, new VEItemType[] { VEItemType.PL_Database }, null)
+        {
+        }
+
         private LargeScriptParameter _parameter;
 
         protected override Bitmap InitImg()
@@ -209,12 +213,12 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.CodeReview
                                     veItemType = Convert.ToString((int)VEItemType.PL_Function);
                                     break;
                                 }
-                            case VEItemType.PL_PackageFolder:
+                            case VEItemType.RootPackage:
                                 {
                                     veItemType = Convert.ToString((int)VEItemType.PL_PackageBody);
                                     break;
                                 }
-                            case VEItemType.PL_ProcedureFolder:
+                            case VEItemType.RootStoredProcedure:
                                 {
                                     veItemType = Convert.ToString((int)VEItemType.PL_Procedure);
                                     break;
@@ -404,12 +408,12 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.CodeReview
                             veItemTypeFilter = Convert.ToString((int)VEItemType.PL_Function);
                             break;
                         }
-                    case VEItemType.PL_PackageFolder:
+                    case VEItemType.RootPackage:
                         {
                             veItemTypeFilter = Convert.ToString((int)VEItemType.PL_PackageBody);
                             break;
                         }
-                    case VEItemType.PL_ProcedureFolder:
+                    case VEItemType.RootStoredProcedure:
                         {
                             veItemTypeFilter = Convert.ToString((int)VEItemType.PL_Procedure);
                             break;

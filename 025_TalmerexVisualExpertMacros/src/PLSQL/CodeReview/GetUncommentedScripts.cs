@@ -19,7 +19,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.CodeReview
     public class GetUncommentedScripts : CommonMacroBase, VEIUncommentedScriptExecution
     {
         public GetUncommentedScripts() :
-            base("PL_GetUncommentedScripts", VEMacroType.GetItem, [VEItemType.PL_Package])
+            base("PL_GetUncommentedScripts", VEMacroType.CodeReview, [VEItemType.PL_Package], null)
         {
             this.Priority = 370;
             this.TotalStepDefault = 2;

@@ -17,6 +17,11 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.CodeReview
     /// </summary>
     public class GetUncommentedScriptsAtRoots : CommonMacroBase, VEIUncommentedScriptExecution
     {
+        public GetUncommentedScriptsAtRoots()
+            : base("PL_GetUncommentedScriptsAtRoots", VEMacroType.CodeReview, new VEItemType[] { VEItemType.PL_Package, VEItemType.PL_Schema }, null)
+        {
+        }
+
 
         protected override System.Drawing.Bitmap InitImg()
         {
@@ -57,12 +62,12 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.CodeReview
                     case VEItemType.PL_Package_Head_Part:
                         itemType = Convert.ToString((int)VEItemType.PL_FunctionBody);
                         break;
-                    case VEItemType.PL_Package_Body_Part:
+                    case VEItemType.PL_PackageBody:
                         // This mapping is never used by the queries below, because the
                         // package-body-part input takes the grouping branch instead.
                         itemType = Convert.ToString((int)VEItemType.PL_Package); 
                         break;
-                    case VEItemType.PL_PackageBodies_Part:
+                    case VEItemType.PLRootPackageBody:
                         itemType = Convert.ToString((int)VEItemType.PL_PackageBody);
                         break;
                     case VEItemType.PL_Package:
@@ -83,7 +88,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.CodeReview
                 }
 
                 //S'il s'agit d'un PackageBody on va chercher tous les élement (trigger, cursor, fonctions ,...) qui sont dans le package pour trouvé s'il y a des éléments au scripts incommentés.
-                if ((int)veitem.Type == (int)VEItemType.PL_Package_Body_Part)
+                if ((int)veitem.Type == (int)VEItemType.PL_PackageBody)
                 {
                     qry = @"SELECT DISTINCT(I.Id), I.Id.ToString() as IdString, I.Name, I.SourceCodeExtracted_Id, I.LineNumber, 
                                 I.StartIndex, I.EndIndex, I.VeItemType_Id, I.CharPositionInLine, I.DatabaseId, I.Fullname, I.SourceCodeId, 
@@ -235,7 +240,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.CodeReview
             string itemTypeToSearchString = string.Join<int>(",", itemTypeToSearch);
             // Groups code rule hits under their package body, mirroring the repository path. Hits
             // whose direct parent is not a package body are dropped by the INNER JOIN.
-            if ((int)veitem.Type == (int)VEItemType.PL_Package_Body_Part)
+            if ((int)veitem.Type == (int)VEItemType.PL_PackageBody)
             {
                 string qry = @"SELECT  DISTINCT(VeItem.Id), VeItem.Name,VeItem.Description, VeItem.SourceCodeExtracted_Id, VeItem.LineNumber, VeItem.StartIndex, VeItem.EndIndex, 
                                 VeItem.CharPositionInLine, VeItem.VeItemType_Id, VeItem.DatabaseId,
@@ -301,10 +306,10 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.CodeReview
                     case VEItemType.PL_Package_Head_Part:
                         itemType = Convert.ToString((int)VEItemType.PL_FunctionBody);
                         break;
-                    case VEItemType.PL_Package_Body_Part:
+                    case VEItemType.PL_PackageBody:
                         itemType = Convert.ToString((int)VEItemType.PL_Package);
                         break;
-                    case VEItemType.PL_PackageBodies_Part:
+                    case VEItemType.PLRootPackageBody:
                         itemType = Convert.ToString((int)VEItemType.PL_PackageBody);
                         break;
                     case VEItemType.PL_Package:

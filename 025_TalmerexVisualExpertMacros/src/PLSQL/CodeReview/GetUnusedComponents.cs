@@ -19,6 +19,11 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.CodeReview {
     /// rule VEPLSQLRULE193 when that rule is enabled.
     /// </summary>
     public class GetUnusedComponents : VEPLSQLMacroBase, VEIUnusedComponentsExecution {
+        public GetUnusedComponents()
+            : base("Plsql_GetUnusedComponents", VEMacroType.CodeReview, new VEItemType[] { }, null)
+        {
+        }
+
         protected override System.Drawing.Bitmap InitImg() {
             return Img.ve_unused;
         }

@@ -19,13 +19,18 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.CodeReview {
     /// group or root node selected.
     /// </summary>
     public class GetUnusedComponentsAtRoots : VEPLSQLMacroBase, VEIUnusedComponentsExecution {
+        public GetUnusedComponentsAtRoots()
+            : base("Plsql_GetUnusedComponentsAtRoots", VEMacroType.CodeReview, new VEItemType[] { VEItemType.Table, VEItemType.View }, null)
+        {
+        }
+
         protected override System.Drawing.Bitmap InitImg() {
             return Img.ve_unused;
         }
         public override bool CanSupportedVeItem(VEItemUI veItem) {
             // Application nodes are accepted directly here, skipping the base check, unless they
             // are NumberRefVEItemType.
-            if (veItem.Type == VEItemType.VeApplication || veItem.Type == VEItemType.VeApplicationClient) {
+            if (veItem.Type == VEItemType.PL_Application || veItem.Type == VEItemType.VeApplicationClient) {
                 return veItem is not NumberRefVEItemType;
             } else {
                 return base.CanSupportedVeItem(veItem);
@@ -46,7 +51,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.CodeReview {
             // Each node kind maps to the item types it may list; kinds with no case leave the list
             // empty, which yields an empty IN clause.
             switch (veitem.Type) {
-                case VEItemType.PL_PackageGroup:
+                case VEItemType.RootPackage:
                     veItemTypes = new List<VEItemType>()
                     {
                         VEItemType.PL_Procedure,
@@ -66,7 +71,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.CodeReview {
                     typeItemString = string.Join(", ", veItemTypes.ConvertAll(X => (int)X));
                     typeItemString = string.Join(",", typeItemString);
                     break;
-                case VEItemType.VeApplication:
+                case VEItemType.PL_Application:
                 case VEItemType.VeApplicationClient:
                     veItemTypes = new List<VEItemType>()
                     {
@@ -106,7 +111,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.CodeReview {
                     };
 
                     break;
-                case VEItemType.PL_TableGroup:
+                case VEItemType.PLRootTable:
                     veItemTypes = new List<VEItemType>()
                     {
                         VEItemType.PL_Table
@@ -126,7 +131,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.CodeReview {
                     };
 
                     break;
-                case VEItemType.PL_SequenceGroup:
+                case VEItemType.PLRootSequence:
                     veItemTypes = new List<VEItemType>()
                     {
                         VEItemType.PL_Sequence
@@ -140,7 +145,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.CodeReview {
 
             // Package groups keep only items whose direct parent is a package body, and the query
             // takes no hierarchy filter.
-            if (veitem.Type == VEItemType.PL_PackageGroup) {
+            if (veitem.Type == VEItemType.RootPackage) {
                 sqlQuery = @"SELECT  DISTINCT(VeItem.Id), VeItem.Name,VeItem.Description, VeItem.SourceCodeExtracted_Id, VeItem.LineNumber, VeItem.StartIndex, VeItem.EndIndex, 
                                 VeItem.CharPositionInLine, VeItem.VeItemType_Id, VeItem.DatabaseId,
                                 VeItem.Fullname, VeItem.SourceCodeId, VeItem.ApplicationId, VeItem.DisplayIcon , VeItem.Level 

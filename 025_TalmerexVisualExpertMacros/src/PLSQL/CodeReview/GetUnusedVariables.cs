@@ -18,8 +18,8 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.CodeReview {
     public class GetUnusedVariables : VEPLSQLMacroBase {
         public GetUnusedVariables()
             : base("PL_GetUnusedVariables",
-                  VEMacroType.Helper,
-                  new VEItemType[] { }) {
+                  VEMacroType.CodeReview,
+                  new VEItemType[] { }, null) {
             // TotalStepDefault of 3 sets the expected number of progress steps for this macro.
             Priority = 360;
             TotalStepDefault = 3;

@@ -1,7 +1,6 @@
 using Microsoft.Data.SqlClient;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Engine.API.Common;
-using Talmerex.VisualExpert.Engine.API.Model;
 using Talmerex.VisualExpert.Engine.Macro;
 using System.Collections.Generic;
 using System.Drawing;
@@ -14,10 +13,10 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Description
 	public class GetAllCursor : CommonMacroBase
 	{
 		public GetAllCursor()
-		: base("Plsql_GetAllCursor", VEMacroType.Summary, new[] { VEItemType.PlsqlCursor }, null)
+		: base("Plsql_GetAllCursor", VEMacroType.Description, new[] { VEItemType.PL_Cursor }, null)
 		{
 			this.Priority = 115;
-			DefaultExecutionTypes.Add(VEItemType.PlsqlCursor);
+			DefaultExecutionTypes.Add(VEItemType.PL_Cursor);
 		}
 
 		protected override Bitmap InitImg()
@@ -31,7 +30,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Description
 			{
 				CancelToken.ThrowIfCancellationRequested();
 				// Queries variable items, not cursor items, under the selected item.
-				return this.GetAllVEItemListByType(cnx, veitem, VEItemType.PlsqlVariable);
+				return this.GetAllVEItemListByType(cnx, veitem, VEItemType.PL_Variable);
 			}
 		}
 	}

@@ -21,10 +21,10 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Description
 	    }
 
         public GetAllDatabaseLinks()
-            : base("PL_GetAllDatabaseLinks", VEMacroType.Summary, new[] { VEItemType.PlsqlDatabaseLinks }, null)
+            : base("PL_GetAllDatabaseLinks", VEMacroType.Description, new[] { VEItemType.PLRootDatabaseLink }, null)
         {
             this.Priority = 115;
-            DefaultExecutionTypes.Add(VEItemType.PlsqlDatabaseLinks);
+            DefaultExecutionTypes.Add(VEItemType.PLRootDatabaseLink);
         }
 
         protected override Bitmap InitImg()
@@ -45,7 +45,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Description
             using (var cnx = GetNewConnection())
             {
                 CancelToken.ThrowIfCancellationRequested();
-                var vres = this.GetAllVEItemListByType(cnx, veitem, VEItemType.PlsqlDatabaseLink);
+                var vres = this.GetAllVEItemListByType(cnx, veitem, VEItemType.PL_DatabaseLink);
                 return vres;
             }
         }
@@ -62,7 +62,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Description
 	    }
 
         public GetDBDatabaseLinks()
-            : base("PL_GetDBDatabaseLinks", VEMacroType.Summary, new[] { VEItemType.Database }, null)
+            : base("PL_GetDBDatabaseLinks", VEMacroType.Description, new[] { VEItemType.Database }, null)
         {
             this.Priority = 115;
         }

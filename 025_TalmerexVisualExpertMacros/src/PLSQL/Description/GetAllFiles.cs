@@ -13,7 +13,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Description
 	public class GetAllFiles : CommonMacroBase
 	{
 		public GetAllFiles()
-		: base("Plsql_GetAllFiles", VEMacroType.Summary, new[] { VEItemType.PlsqlFile }, null)
+		: base("Plsql_GetAllFiles", VEMacroType.Description, new[] { VEItemType.PlsqlFile }, null)
 		{
 			this.Priority = 115;
 			DefaultExecutionTypes.Add(VEItemType.PlsqlFile);

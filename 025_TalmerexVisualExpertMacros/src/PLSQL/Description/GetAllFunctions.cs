@@ -1,7 +1,6 @@
 using Microsoft.Data.SqlClient;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Engine.API.Common;
-using Talmerex.VisualExpert.Engine.API.Model;
 using Talmerex.VisualExpert.Engine.Macro;
 using System.Collections.Generic;
 using System.Drawing;
@@ -20,10 +19,10 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Description
 	    }
 
         public GetAllFunctions()
-            : base("Plsql_GetAllFunctions", VEMacroType.Summary, new[] { VEItemType.PlsqlFunction }, null)
+            : base("Plsql_GetAllFunctions", VEMacroType.Description, new[] { VEItemType.PL_Function }, null)
 		{
 			this.Priority = 110;
-			DefaultExecutionTypes.Add(VEItemType.PlsqlFunction);
+			DefaultExecutionTypes.Add(VEItemType.PL_Function);
 		}
 
 		protected override Bitmap InitImg()
@@ -43,7 +42,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Description
 				CancelToken.ThrowIfCancellationRequested();
                 // Procedures are queried as well, but only those shown with the function extension
                 // icon survive the filter below.
-                var vres = this.GetAllVEItemListByType(cnx, veitem, new[] { VEItemType.PlsqlFunctionOutside, VEItemType.PlsqlProcedure });
+                var vres = this.GetAllVEItemListByType(cnx, veitem, new[] { VEItemType.PlsqlFunctionOutside, VEItemType.PL_Procedure });
                 vres.RemoveAll(X => X.DisplayIcon != VEItemType.PlsqlFunctionOutside 
                     && X.DisplayIcon != ExtensionFolderDisplay.FunctionExtensionVePlSql);
 
@@ -56,11 +55,16 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Description
     /// </summary>
     public class GetDBFunctions : GetAllFunctions
     {
+        public GetDBFunctions()
+            : base("Plsql_GetDBFunctions", VEMacroType.Description, new VEItemType[] { VEItemType.Database, VEItemType.PL_PackageBody }, null)
+        {
+        }
+
         public override bool CanSupportedVeItem(VEItemUI veItem)
         {
             // These two types are accepted unless the item is a number reference; every other type
             // goes to the base check.
-            if (veItem.Type == VEItemType.Database || veItem.Type == VEItemType.PlsqlPackageBody)
+            if (veItem.Type == VEItemType.Database || veItem.Type == VEItemType.PL_PackageBody)
             {
                 return !(veItem is NumberRefVEItemType);
             }

@@ -17,8 +17,8 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Description
         public GetAllGlobalVariable()
         : base
         ("Plsql_GetAllGlobalVariable",
-        VEMacroType.Standard,
-            new VEItemType[] { VEItemType.PLSQL_PACKAGES,
+        VEMacroType.Description,
+            new VEItemType[] { VEItemType.RootPackage,
                                VEItemType.PACKAGE_VARIABLE },
             null)
         {
@@ -37,7 +37,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Description
             CancelToken.ThrowIfCancellationRequested();
             // Only variables held under package bodies are gathered, even though package variables
             // can also be picked as the starting node.
-            List<VEItemUI> items = this.GetAllGlobalVariableInPackages(connection, veitem, VEItemType.PLSQL_PACKAGE_BODY);
+            List<VEItemUI> items = this.GetAllGlobalVariableInPackages(connection, veitem, VEItemType.PL_PackageBody);
             items.ForEach(item =>
             {
                 // The parent of the variable's hierarchy id is its enclosing package body, so the

@@ -16,7 +16,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Description
         public GetAllItems()
         : base
         ("PL_GetAllItems",
-        VEMacroType.Standard,
+        VEMacroType.Description,
             [],
             null)
         {
@@ -62,7 +62,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Description
             List<VEItemUI> VEItemChildren = new();
             // For a file node, the children are read directly by display icon. For any other node,
             // the query below finds every PL file under it.
-            if (veitem.Type == VEItemType.PL_FILE)
+            if (veitem.Type == VEItemType.PL_File)
             {
                 VEItemChildren = this.GetVEItemListByDisplayIcon(connection, veitem, veitem.DisplayIcon);
             }

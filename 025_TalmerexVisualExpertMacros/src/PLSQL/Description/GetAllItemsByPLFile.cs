@@ -20,7 +20,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Description
         public GetAllItemsByPLFile()
         : base
         ("Plsql_GetAllItemsByPLFile",
-            VEMacroType.Standard,
+            VEMacroType.Description,
             [],
             null)
         {

@@ -25,12 +25,12 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Description
         public GetAllPackages()
         : base
         ("Plsql_GetAllPackages",
-        VEMacroType.Standard,
-            new VEItemType[] { VEItemType.PLSQL_PACKAGES },
+        VEMacroType.Description,
+            new VEItemType[] { VEItemType.RootPackage },
             null)
         {
             Priority = 108;
-            this.DefaultExecutionTypes.Add(VEItemType.PLSQL_PACKAGES);
+            this.DefaultExecutionTypes.Add(VEItemType.RootPackage);
         }
 
         protected override Bitmap InitImg()
@@ -47,7 +47,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Description
             using SqlConnection connection = GetNewConnection();
             CancelToken.ThrowIfCancellationRequested();
             // Every package found under the selected node is listed.
-            var result = this.GetAllVEItemListByType(connection, veitem, VEItemType.PLSQL_PACKAGE);
+            var result = this.GetAllVEItemListByType(connection, veitem, VEItemType.PlsqlPackage);
             return result;
         }
     }
@@ -60,8 +60,8 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Description
         public GetDBPackages()
         : base
         ("Plsql_GetDBPackages",
-        VEMacroType.Standard,
-            new VEItemType[] { VEItemType.PLSQL_DATABASE },
+        VEMacroType.Description,
+            new VEItemType[] { VEItemType.PlsqlDatabase },
             null)
         {
             Priority = 108;
@@ -69,7 +69,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Description
 
         public override bool CanSupportedVeItem(VEItemUI veItem)
         {
-            if (veItem.Type == VEItemType.PLSQL_DATABASE)
+            if (veItem.Type == VEItemType.PlsqlDatabase)
             {
                 // Only a database node that is not a numbered reference qualifies. Other node
                 // types fall back to the base rule.

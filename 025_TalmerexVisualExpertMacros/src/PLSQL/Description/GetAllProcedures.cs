@@ -26,12 +26,12 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Description
         public GetAllProcedures()
         : base
         ("Plsql_GetAllProcedures",
-        VEMacroType.Standard,
-            new VEItemType[] { VEItemType.PLSQL_PROCEDURES },
+        VEMacroType.Description,
+            new VEItemType[] { VEItemType.RootStoredProcedure },
             null)
         {
             Priority = 109;
-            this.DefaultExecutionTypes.Add(VEItemType.PLSQL_PROCEDURES);
+            this.DefaultExecutionTypes.Add(VEItemType.RootStoredProcedure);
         }
 
         protected override Bitmap InitImg()
@@ -49,7 +49,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Description
             using SqlConnection connection = GetNewConnection();
             CancelToken.ThrowIfCancellationRequested();
             // Procedures and functions are returned together in a single list.
-            var result = this.GetAllVEItemListByType(connection, veitem, VEItemType.PLSQL_PROCEDURE, VEItemType.PLSQL_FUNCTION);
+            var result = this.GetAllVEItemListByType(connection, veitem, VEItemType.PL_Procedure, VEItemType.PL_Function);
             return result;
         }
 
@@ -63,11 +63,11 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Description
         public GetDBProcedures()
         : base
         ("Plsql_GetDBProcedures",
-         VEMacroType.Standard,
+         VEMacroType.Description,
             new VEItemType[] 
             {
-                VEItemType.PLSQL_PACKAGE,
-                VEItemType.PLSQL_DATABASE
+                VEItemType.PlsqlPackage,
+                VEItemType.PlsqlDatabase
             },
             null)
         {
@@ -78,7 +78,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Description
         {
             // Package and database nodes qualify only when they are not numbered references, which
             // keeps this variant apart from the plain lists.
-            if(veItem.Type == VEItemType.PLSQL_DATABASE || veItem.Type == VEItemType.PLSQL_PACKAGE)
+            if(veItem.Type == VEItemType.PlsqlDatabase || veItem.Type == VEItemType.PlsqlPackage)
             {
                 return !(veItem is NumberRefVEItemType);
             }

@@ -16,14 +16,14 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Description
         public GetAllRoles()
         : base
         ("Plsql_GetAllRoles",
-        VEMacroType.Standard,
-            new VEItemType[] { VEItemType.PLSQL_ROLES },
+        VEMacroType.Description,
+            new VEItemType[] { VEItemType.PLRootRole },
             null)
         {
             Priority = 115;
             // Running by default on roles nodes means the list appears without the user asking for
             // it.
-            this.DefaultExecutionTypes.Add(VEItemType.PLSQL_ROLES);
+            this.DefaultExecutionTypes.Add(VEItemType.PLRootRole);
         }
 
         protected override Bitmap InitImg()
@@ -37,7 +37,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Description
 
             CancelToken.ThrowIfCancellationRequested();
             // Roles are found anywhere below the selected roles node.
-            List<VEItemUI> items = this.GetAllVEItemListByType(connection, veitem, VEItemType.PLSQL_ROLE);
+            List<VEItemUI> items = this.GetAllVEItemListByType(connection, veitem, VEItemType.PL_Role);
             return items;
         }
     }

@@ -16,15 +16,15 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Description
         public GetAllSchemas()
         : base
         ("Plsql_GetAllSchemas",
-        VEMacroType.Standard,
-            new VEItemType[] { VEItemType.PLSQL_SCHEMA, VEItemType.PLSQL_SERVER },
+        VEMacroType.Description,
+            new VEItemType[] { VEItemType.PlsqlSchema, VEItemType.PlsqlServer },
             null)
         {
             Priority = 110;
             // Both schema and server nodes run this macro by default, so either one lists the
             // schemas beneath it.
-            DefaultExecutionTypes.Add(VEItemType.PLSQL_SCHEMA);
-            DefaultExecutionTypes.Add(VEItemType.PLSQL_SERVER);
+            DefaultExecutionTypes.Add(VEItemType.PlsqlSchema);
+            DefaultExecutionTypes.Add(VEItemType.PlsqlServer);
         }
 
         protected override Bitmap InitImg()
@@ -38,7 +38,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Description
             CancelToken.ThrowIfCancellationRequested();
             // Schemas are stored as database items, so the query asks for the database type when
             // it runs on a schema or server node.
-            return this.GetAllVEItemListByType(connection, veitem, VEItemType.PLSQL_DATABASE);
+            return this.GetAllVEItemListByType(connection, veitem, VEItemType.PlsqlDatabase);
         }
 
     }

@@ -24,12 +24,12 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Description
         public GetAllSequences()
         : base
         ("Plsql_GetAllSequences",
-        VEMacroType.Standard,
-            new VEItemType[] { VEItemType.PLSQL_SEQUENCE },
+        VEMacroType.Description,
+            new VEItemType[] { VEItemType.PL_Sequence },
             null)
         {
             Priority = 114;
-            this.DefaultExecutionTypes.Add(VEItemType.PLSQL_SEQUENCE);
+            this.DefaultExecutionTypes.Add(VEItemType.PL_Sequence);
         }
 
         protected override Bitmap InitImg()
@@ -49,7 +49,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Description
             CancelToken.ThrowIfCancellationRequested();
             // The query asks for the PL_ sequence type, not the PLSQL_ group type used to pick the
             // node.
-            List<VEItemUI> items = this.GetAllVEItemListByType(connection, veitem, VEItemType.PL_SEQUENCE);
+            List<VEItemUI> items = this.GetAllVEItemListByType(connection, veitem, VEItemType.PL_Sequence);
             return items;
         }
 
@@ -63,8 +63,8 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Description
         public GetDBSequences()
         : base
         ("Plsql_GetDBSequences",
-        VEMacroType.Standard,
-            new VEItemType[] { VEItemType.PLSQL_DATABASE },
+        VEMacroType.Description,
+            new VEItemType[] { VEItemType.PlsqlDatabase },
             null)
         {
             Priority = 114;
@@ -72,7 +72,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Description
 
         public override bool CanSupportedVeItem(VEItemUI veItem)
         {
-            if (veItem.Type == VEItemType.PLSQL_DATABASE)
+            if (veItem.Type == VEItemType.PlsqlDatabase)
             {
                 return !(veItem is NumberRefVEItemType);
             }

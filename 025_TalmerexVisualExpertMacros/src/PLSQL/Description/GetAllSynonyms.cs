@@ -24,12 +24,12 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Description
         public GetAllSynonyms()
         : base
         ("Plsql_GetAllSynonyms",
-        VEMacroType.Standard,
-            new VEItemType[] { VEItemType.PLSQL_SYNONYM },
+        VEMacroType.Description,
+            new VEItemType[] { VEItemType.PL_Synonym },
             null)
         {
             Priority = 113;
-            this.DefaultExecutionTypes.Add(VEItemType.PLSQL_SYNONYM);
+            this.DefaultExecutionTypes.Add(VEItemType.PL_Synonym);
         }
 
         protected override Bitmap InitImg()
@@ -47,7 +47,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Description
             CancelToken.ThrowIfCancellationRequested();
             // The query asks for the PL_ synonym type, not the PLSQL_ group type used to pick the
             // node.
-            var result = this.GetAllVEItemListByType(connection, veitem, VEItemType.PL_SYNONYM);
+            var result = this.GetAllVEItemListByType(connection, veitem, VEItemType.PL_Synonym);
             return result;
         }
     }
@@ -60,8 +60,8 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Description
         public GetDBSynonyms()
         : base
         ("Plsql_GetDBSynonyms",
-        VEMacroType.Standard,
-            new VEItemType[] { VEItemType.PLSQL_DATABASE },
+        VEMacroType.Description,
+            new VEItemType[] { VEItemType.PlsqlDatabase },
             null)
         {
             Priority = 113;
@@ -69,7 +69,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Description
 
         public override bool CanSupportedVeItem(VEItemUI veItem)
         {
-            if (veItem.Type == VEItemType.PLSQL_DATABASE)
+            if (veItem.Type == VEItemType.PlsqlDatabase)
             {
                 return !(veItem is NumberRefVEItemType);
             }

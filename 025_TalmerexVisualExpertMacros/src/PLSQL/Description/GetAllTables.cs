@@ -23,12 +23,12 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Description
         public GetAllTables()
         : base
         ("Plsql_GetAllTables",
-        VEMacroType.Standard,
-            new VEItemType[] { VEItemType.PLSQL_FILE },
+        VEMacroType.Description,
+            new VEItemType[] { VEItemType.PlsqlFile },
             null)
         {
             Priority = 106;
-            this.DefaultExecutionTypes.Add(VEItemType.PLSQL_FILE);
+            this.DefaultExecutionTypes.Add(VEItemType.PlsqlFile);
         }
 
         protected override Bitmap InitImg()
@@ -61,8 +61,8 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Description
         public GetDBTables()
         : base
         ("Plsql_GetDBTables",
-         VEMacroType.Standard,
-            new VEItemType[] { VEItemType.PLSQL_DATABASE, VEItemType.PLSQL_DATASET },
+         VEMacroType.Description,
+            new VEItemType[] { VEItemType.PlsqlDatabase, VEItemType.PLSQL_DATASET },
             null)
         {
             Priority = 106;
@@ -71,7 +71,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Description
 
         public override bool CanSupportedVeItem(VEItemUI veItem)
         {
-            if (veItem.Type == VEItemType.PLSQL_DATABASE || veItem.Type == VEItemType.PLSQL_DATASET)
+            if (veItem.Type == VEItemType.PlsqlDatabase || veItem.Type == VEItemType.PLSQL_DATASET)
             {
                 // Database and dataset nodes qualify only when they are not numbered references.
                 // Any other node falls back to the base rule.

@@ -52,7 +52,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Description
                 CancelToken.ThrowIfCancellationRequested();
                 // Asks only for the two attributes read below, so the indexer lookups further down
                 // refer to these keys.
-                temp = this.GetAllVEItemListByType(conn, veitem, VEItemType.TriggerHeader, new[] { VEAttributeType.TriggerType, VEAttributeType.TriggeringEvent });
+                temp = this.GetAllVEItemListByType(conn, veitem, VEItemType.TriggerHeader, new[] { VEAttributeType.PL_TRIGGER_TYPE, VEAttributeType.PL_TRIGGER_EVENT });
 
                 foreach (VEItemUI item in temp)
                 {
@@ -62,8 +62,8 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Description
                     // Items with no attributes loaded are passed through without a description.
                     if (item.Attributes.Count > 0)
                     {
-                        if (item.Attributes[VEAttributeType.TriggerType] != null) strTriggerType = Convert.ToString(item.Attributes[VEAttributeType.TriggerType]);
-                        if (item.Attributes[VEAttributeType.TriggeringEvent] != null) strTriggeringEvent = Convert.ToString(item.Attributes[VEAttributeType.TriggeringEvent]);
+                        if (item.Attributes[VEAttributeType.PL_TRIGGER_TYPE] != null) strTriggerType = Convert.ToString(item.Attributes[VEAttributeType.PL_TRIGGER_TYPE]);
+                        if (item.Attributes[VEAttributeType.PL_TRIGGER_EVENT] != null) strTriggeringEvent = Convert.ToString(item.Attributes[VEAttributeType.PL_TRIGGER_EVENT]);
 
                         if (!String.IsNullOrEmpty(strTriggerType) && !String.IsNullOrEmpty(strTriggeringEvent))
                         {

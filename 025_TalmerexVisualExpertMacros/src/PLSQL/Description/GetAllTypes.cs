@@ -23,10 +23,10 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Description
         { }
 
         public GetAllTypes()
-            : base("Plsql_GetAllTypes", VEMacroType.Description, new VEItemType[] { VEItemType.DataType }, null) //Types
+            : base("Plsql_GetAllTypes", VEMacroType.Description, new VEItemType[] { VEItemType.Datatype }, null) //Types
         {
             Priority = 112;
-            DefaultExecutionTypes.Add(VEItemType.DataType);
+            DefaultExecutionTypes.Add(VEItemType.Datatype);
         }
 
         protected override Bitmap InitImg()

@@ -24,10 +24,10 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Description
         { }
 
         public GetAllViews()
-            : base("Plsql_GetAllViews", VEMacroType.Description, new VEItemType[] { VEItemType.ViewFolder }, null)
+            : base("Plsql_GetAllViews", VEMacroType.Description, new VEItemType[] { VEItemType.PLRootView }, null)
         {
             Priority = 107;
-            DefaultExecutionTypes.Add(VEItemType.ViewFolder);
+            DefaultExecutionTypes.Add(VEItemType.PLRootView);
         }
 
         protected override Bitmap InitImg()

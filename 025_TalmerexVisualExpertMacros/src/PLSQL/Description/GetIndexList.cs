@@ -2,14 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using Microsoft.Data.SqlClient;
-using Talmerex.VisualExpert.Common.Constant.VELink;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.Engine.Macro;
-using Talmerex.VisualExpert.Macros.Common;
 using Talmerex.VisualExpert.Macros.Images;
-using Talmerex.VisualExpert.Macros.PLSQL.Constant;
-using Talmerex.VisualExpert.Macros.Result;
 
 namespace Talmerex.VisualExpert.Macros.PLSQL.Description;
 
@@ -19,7 +15,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Description;
 /// </summary>
 public class GetIndexList : CommonMacroBase
 {
-    public GetIndexList() : base("GetIndexList", VEMacroType.Source,
+    public GetIndexList() : base("GetIndexList", VEMacroType.Description,
         new[] { VEItemType.Plsql_Object }, // input
         null // output
     )
@@ -47,7 +43,7 @@ public class GetIndexList : CommonMacroBase
             CancelToken.ThrowIfCancellationRequested();
             // The connection is disposed when the using block ends, so the item list must be fully
             // built before returning.
-            return this.GetAllVEItemListByType(veSqlConnection, veitem, (VEItemType)VEItemTypePLSQL.PLSQL_Index);
+            return this.GetAllVEItemListByType(veSqlConnection, veitem, (VEItemType)VEItemType.PlSqlIndex);
         }
     }
 

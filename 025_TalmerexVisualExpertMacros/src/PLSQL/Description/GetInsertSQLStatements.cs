@@ -3,15 +3,17 @@ using System.Linq;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.Engine.Macro;
-using Talmerex.VisualExpert.Macros.Common;
 using Talmerex.VisualExpert.Macros.Images;
-using Talmerex.VisualExpert.Macros.PLSQL.Constant;
-using Talmerex.VisualExpert.Macros.Result;
 
 namespace Talmerex.VisualExpert.Macros.PLSQL.Description;
 
 public class GetInsertSQLStatements: VEPLSQLMacroBase
 {
+    public GetInsertSQLStatements()
+        : base("Plsql_GetInsertSQLStatements", VEMacroType.Description, new VEItemType[] { }, null)
+    {
+    }
+
     protected override System.Drawing.Bitmap InitImg()
     {
         return Img.PL_SQL_Insert;
@@ -32,7 +34,7 @@ public class GetInsertSQLStatements: VEPLSQLMacroBase
         List<VEItemUI> files = new List<VEItemUI>();
         using (var conn = GetNewConnection())
         {
-            if (veitem.Type == VEItemTypePLSQL.Plsql_File)
+            if (veitem.Type == VEItemType.PL_File)
             {
                 files = this.GetFileComponents(conn, veitem);
                 // Action calls sitting directly in the file are kept as they are, then removed so

@@ -2,15 +2,17 @@ using System.Collections.Generic;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.Engine.Macro;
-using Talmerex.VisualExpert.Macros.Common;
 using Talmerex.VisualExpert.Macros.Images;
-using Talmerex.VisualExpert.Macros.PLSQL.Constant;
-using Talmerex.VisualExpert.Macros.Result;
 
 namespace Talmerex.VisualExpert.Macros.PLSQL.Description;
 
 public class GetInterface : CommonMacroBase
 {
+    public GetInterface()
+        : base("Plsql_GetInterface", VEMacroType.Description, new VEItemType[] { }, null)
+    {
+    }
+
     protected override System.Drawing.Bitmap InitImg()
     {
         return Img.ve_definition;
@@ -34,7 +36,7 @@ public class GetInterface : CommonMacroBase
             CancelToken.ThrowIfCancellationRequested();
             itemList = this.GetChildrenByLinkType(conn, veitem, (VELinkType)VELinkTypePLSQL.Plsql_Usage);
             // Results are relabelled inside the using block, while the connection is still open.
-            itemList.ForEach(X => X.LinkType = (LinkInfo)VELinkType.Inheritance);
+            itemList.ForEach(X => X.LinkType = (LinkInfo)VELinkType.PBAncestor);
         }
 
         return itemList;

@@ -1,14 +1,10 @@
 using System.Collections.Generic;
 using System.Windows;
 using Microsoft.Data.SqlClient;
-using Talmerex.VisualExpert.Common.Constant.VELink;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.Engine.Macro;
-using Talmerex.VisualExpert.Macros.Common;
 using Talmerex.VisualExpert.Macros.Images;
-using Talmerex.VisualExpert.Macros.PLSQL.Constant;
-using Talmerex.VisualExpert.Macros.Result;
 
 namespace Talmerex.VisualExpert.Macros.PLSQL.Description;
 
@@ -18,14 +14,14 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Description;
 /// </summary>
 public class GetMainPLSQLObjects : VEPLSQLMacroBase
 {
-    public GetMainPLSQLObjects() : base("Plsql_GetMainPLSQLObjects", VEMacroType.Planning,
-        new[] { VEItemType.Base, VEItemTypePLSQL.Plsql_Schema },
+    public GetMainPLSQLObjects() : base("Plsql_GetMainPLSQLObjects", VEMacroType.Description,
+        new[] { VEItemType.Base, VEItemType.PL_Schema },
         null)
     {
         Priority = 100;
 
         // Schemas run this macro by default.
-        DefaultExecutionTypes.Add(VEItemTypePLSQL.Plsql_Schema);
+        DefaultExecutionTypes.Add(VEItemType.PL_Schema);
     }
 
     protected override System.Drawing.Bitmap InitImg()
@@ -42,21 +38,21 @@ public class GetMainPLSQLObjects : VEPLSQLMacroBase
         using (var conn = GetNewConnection())
         {
             List<VEItemType> lstType = new List<VEItemType>();
-            lstType.Add(VEItemTypePLSQL.Plsql_Table);
-            lstType.Add(VEItemTypePLSQL.Plsql_Function);
-            lstType.Add(VEItemTypePLSQL.Plsql_Procedure);
-            lstType.Add(VEItemTypePLSQL.PLSQL_View);
-            lstType.Add(VEItemTypePLSQL.PLSQL_Synonym);
-            lstType.Add(VEItemTypePLSQL.Plsql_Trigger);
+            lstType.Add(VEItemType.PL_Table);
+            lstType.Add(VEItemType.PL_Function);
+            lstType.Add(VEItemType.PL_Procedure);
+            lstType.Add(VEItemType.PlsqlView);
+            lstType.Add(VEItemType.PL_Synonym);
+            lstType.Add(VEItemType.PL_Trigger);
             lstType.Add(VEItemTypePLSQL.Plsql_UserTypeDef);
-            lstType.Add(VEItemTypePLSQL.Plsql_Roles);
-            lstType.Add(VEItemTypePLSQL.Plsql_Package);
-            lstType.Add(VEItemTypePLSQL.Plsql_Sequence);
+            lstType.Add(VEItemType.PLRootRole);
+            lstType.Add(VEItemType.PL_Package);
+            lstType.Add(VEItemType.PL_Sequence);
             
             // A schemas folder only makes sense above schema level, so the type is requested only
             // for a base item.
             if(veitem.Type == VEItemType.Base)
-                lstType.Add(VEItemTypePLSQL.Plsql_Schema);
+                lstType.Add(VEItemType.PL_Schema);
 
             CancelToken.ThrowIfCancellationRequested();
             VeItemRefList = this.GetPLSQLItemTypeRef(conn, veitem, lstType); 
@@ -72,24 +68,24 @@ public class GetMainPLSQLObjects : VEPLSQLMacroBase
             CancelToken.ThrowIfCancellationRequested();
             // A kind with no objects has no entry and gets no folder, so an empty schema yields an
             // empty list.
-            if (veItemTypes.ContainsKey(VEItemTypePLSQL.Plsql_Table))
+            if (veItemTypes.ContainsKey(VEItemType.PL_Table))
             {
                 // The reference node itself is reused as the folder: name, type and icon are
                 // overwritten rather than copied.
-                var node = veItemTypes[VEItemTypePLSQL.Plsql_Table];
+                var node = veItemTypes[VEItemType.PL_Table];
                 node.Name = "Tables";
                 // Tables reuse the generic project type and icon instead of a PL/SQL-specific
                 // folder type.
                 node.Type = VEItemType.Project;
-                node.DisplayIcon = VEDisplayIconType.Project;
+                node.DisplayIcon = VEDisplayIconType.PBProject;
 
                 itemList.Add(node)  ;
 
             }
 
-            if (veItemTypes.ContainsKey(VEItemTypePLSQL.Plsql_Function))
+            if (veItemTypes.ContainsKey(VEItemType.PL_Function))
             {
-                var node = veItemTypes[VEItemTypePLSQL.Plsql_Function];
+                var node = veItemTypes[VEItemType.PL_Function];
                 node.Name = "Functions";
                 node.Type = VEItemTypePLSQL.Plsql_Functions;
                 node.DisplayIcon = VEDisplayIconTypePLSQL.PLSQL_Functions;
@@ -98,33 +94,33 @@ public class GetMainPLSQLObjects : VEPLSQLMacroBase
 
             }
 
-            if (veItemTypes.ContainsKey(VEItemTypePLSQL.Plsql_Procedure))
+            if (veItemTypes.ContainsKey(VEItemType.PL_Procedure))
             {
 
-                var node = veItemTypes[VEItemTypePLSQL.Plsql_Procedure];
+                var node = veItemTypes[VEItemType.PL_Procedure];
                 node.Name = "Procedures";
-                node.Type = VEItemTypePLSQL.Plsql_Procedures;
-                node.DisplayIcon = VEDisplayIconTypePLSQL.PLSQL_Procedures;
+                node.Type = VEItemType.RootStoredProcedure;
+                node.DisplayIcon = VEDisplayIconType.RootStoredProcedure;
 
                 itemList.Add(node);
 
             }
 
-            if (veItemTypes.ContainsKey(VEItemTypePLSQL.Plsql_Schema))
+            if (veItemTypes.ContainsKey(VEItemType.PL_Schema))
             {
 
-                var node = veItemTypes[VEItemTypePLSQL.Plsql_Schema];
+                var node = veItemTypes[VEItemType.PL_Schema];
                 node.Name = "Schemas";
-                node.Type = VEItemTypePLSQL.Plsql_Schemas;
-                node.DisplayIcon = VEDisplayIconTypePLSQL.PLSQL_Schemas;
+                node.Type = VEItemType.PLRootSchema;
+                node.DisplayIcon = VEDisplayIconType.PLRootSchema;
 
                 itemList.Add(node);
             }
 
-            if (veItemTypes.ContainsKey(VEItemTypePLSQL.PLSQL_View))
+            if (veItemTypes.ContainsKey(VEItemType.PlsqlView))
             {
 
-                var node = veItemTypes[VEItemTypePLSQL.PLSQL_View];
+                var node = veItemTypes[VEItemType.PlsqlView];
                 node.Name = "Views";
                 // Views and synonyms use the generic item types and icons.
                 node.Type = VEItemType.View;
@@ -133,24 +129,24 @@ public class GetMainPLSQLObjects : VEPLSQLMacroBase
                 itemList.Add(node);
             }
 
-            if (veItemTypes.ContainsKey(VEItemTypePLSQL.PLSQL_Synonym))
+            if (veItemTypes.ContainsKey(VEItemType.PL_Synonym))
             {
 
-                var node = veItemTypes[VEItemTypePLSQL.PLSQL_Synonym];
+                var node = veItemTypes[VEItemType.PL_Synonym];
                 node.Name = "Synonyms";
-                node.Type = VEItemType.Synonym;
-                node.DisplayIcon = VEDisplayIconType.Synonym;
+                node.Type = VEItemType.PL_Synonym;
+                node.DisplayIcon = VEDisplayIconType.PL_Synonym;
 
                 itemList.Add(node);
             }
 
-            if (veItemTypes.ContainsKey(VEItemTypePLSQL.Plsql_Trigger))
+            if (veItemTypes.ContainsKey(VEItemType.PL_Trigger))
             {
 
-                var node = veItemTypes[VEItemTypePLSQL.Plsql_Trigger];
+                var node = veItemTypes[VEItemType.PL_Trigger];
                 node.Name = "Triggers";
-                node.Type = VEItemTypePLSQL.Plsql_Triggers;
-                node.DisplayIcon = VEDisplayIconTypePLSQL.PLSQL_Triggers;
+                node.Type = VEItemType.PLRootTrigger;
+                node.DisplayIcon = VEDisplayIconType.PLRootTrigger;
 
                 itemList.Add(node);
             }
@@ -166,10 +162,10 @@ public class GetMainPLSQLObjects : VEPLSQLMacroBase
                 itemList.Add(node);
             }
 
-            if (veItemTypes.ContainsKey(VEItemTypePLSQL.Plsql_Roles))
+            if (veItemTypes.ContainsKey(VEItemType.PLRootRole))
             {
 
-                var node = veItemTypes[VEItemTypePLSQL.Plsql_Roles];
+                var node = veItemTypes[VEItemType.PLRootRole];
                 node.Name = "Roles";
                 // Roles map to the user-roles folder type, whose name differs from the source
                 // type.
@@ -179,24 +175,24 @@ public class GetMainPLSQLObjects : VEPLSQLMacroBase
                 itemList.Add(node);
             }
 
-            if (veItemTypes.ContainsKey(VEItemTypePLSQL.Plsql_Package))
+            if (veItemTypes.ContainsKey(VEItemType.PL_Package))
             {
 
-                var node = veItemTypes[VEItemTypePLSQL.Plsql_Package];
+                var node = veItemTypes[VEItemType.PL_Package];
                 node.Name = "Packages";
-                node.Type = VEItemTypePLSQL.Plsql_Packages;
-                node.DisplayIcon = VEDisplayIconTypePLSQL.PLSQL_Packages;
+                node.Type = VEItemType.RootPackage;
+                node.DisplayIcon = VEDisplayIconType.RootPackage;
 
                 itemList.Add(node);
             }
 
-            if (veItemTypes.ContainsKey(VEItemTypePLSQL.Plsql_Sequence))
+            if (veItemTypes.ContainsKey(VEItemType.PL_Sequence))
             {
 
-                var node = veItemTypes[VEItemTypePLSQL.Plsql_Sequence];
+                var node = veItemTypes[VEItemType.PL_Sequence];
                 node.Name = "Sequences";
-                node.Type = VEItemTypePLSQL.Plsql_Sequences;
-                node.DisplayIcon = VEDisplayIconTypePLSQL.PLSQL_Sequences;
+                node.Type = VEItemType.PLRootSequence;
+                node.DisplayIcon = VEDisplayIconType.PLRootSequence;
 
                 itemList.Add(node);
             }

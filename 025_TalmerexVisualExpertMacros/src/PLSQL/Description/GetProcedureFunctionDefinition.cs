@@ -19,6 +19,11 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Description
     /// </summary>
     public class GetProcedureFunctionDefinition : VEPLSQLMacroBase
     {
+        public GetProcedureFunctionDefinition()
+            : base("Plsql_GetProcedureFunctionDefinition", VEMacroType.Description, new VEItemType[] { VEItemType.Package }, null)
+        {
+        }
+
         private ProcedureFunctionDefinitionConfiguration _parameter;
 
         protected override Bitmap InitImg()
@@ -66,7 +71,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Description
                 this.CancelToken.ThrowIfCancellationRequested();
                 // Every child is fetched once. Each filter below then moves its kind out of this
                 // list, so the list ends up holding only the kinds no switch covers.
-                result.AddRange(((IVEMacroBase)this).GetChildren(conn, veitem, VEItemOrderByStrategy.TypeAndName));
+                result.AddRange(((IVEMacroBase)this).GetChildren(conn, veitem, VEItemOrderByStrategy.ByVeItemType_Id));
 
                 if (_parameter.ShowSQLStmtSelect)
                 {
@@ -97,9 +102,9 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Description
 
                 if (_parameter.ShowParameters)
                 {
-                    resultTmp.AddRange(result.FindAll(X => X.Type == VEItemType.Parameter));
+                    resultTmp.AddRange(result.FindAll(X => X.Type == VEItemType.PBParameter));
                 }
-                result.RemoveAll(X => X.Type == VEItemType.Parameter);
+                result.RemoveAll(X => X.Type == VEItemType.PBParameter);
 
                 if (_parameter.ShowVariables)
                 {
@@ -109,9 +114,9 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Description
 
                 if (_parameter.ShowBlocks)
                 {
-                    resultTmp.AddRange(result.FindAll(X => X.Type == VEItemType.Block));
+                    resultTmp.AddRange(result.FindAll(X => X.Type == VEItemType.PlsqlBlock));
                 }
-                result.RemoveAll(X => X.Type == VEItemType.Block);
+                result.RemoveAll(X => X.Type == VEItemType.PlsqlBlock);
 
                 if (_parameter.ShowConstants)
                 {
@@ -128,17 +133,17 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Description
                 // Type bodies and inner type bodies share a single switch.
                 if (_parameter.ShowTypeBodies)
                 {
-                    resultTmp.AddRange(result.FindAll(X => X.Type == VEItemType.TypeBody ||
+                    resultTmp.AddRange(result.FindAll(X => X.Type == VEItemType.PL_TypeBody ||
                                                                   X.Type == VEItemType.TypeBodyInner));
                 }
-                result.RemoveAll(X => X.Type == VEItemType.TypeBody ||
+                result.RemoveAll(X => X.Type == VEItemType.PL_TypeBody ||
                                         X.Type == VEItemType.TypeBodyInner);
 
                 if (_parameter.ShowTypeInterfaces)
                 {
-                    resultTmp.AddRange(result.FindAll(X => X.Type == VEItemType.Type));
+                    resultTmp.AddRange(result.FindAll(X => X.Type == VEItemType.PL_Type));
                 }
-                result.RemoveAll(X => X.Type == VEItemType.Type);
+                result.RemoveAll(X => X.Type == VEItemType.PL_Type);
 
                 // What is left here is every child that none of the filters above matched. With
                 // the default options this rest is dropped.

@@ -28,7 +28,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Description
         /// <summary>
         /// Accepts both real and virtual schemas.
         /// </summary>
-        public GetSchemaDefinition() : base("Plsql_GetSchemaDefinition", VEMacroType.Code,
+        public GetSchemaDefinition() : base("Plsql_GetSchemaDefinition", VEMacroType.Description,
             VEItemType.Schema, VEItemType.SchemaVirtual)
         {
             IsContextMenu = true;
@@ -86,7 +86,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Description
                 this.CancelToken.ThrowIfCancellationRequested();
                 // Every child is fetched once. Each filter below moves its kind out of this list,
                 // so what remains at the end is only the kinds no switch covers.
-                result.AddRange(((IVEMacroBase)this).GetChildren(conn, veitem, VEItemOrderByStrategy.TypeAndName));
+                result.AddRange(((IVEMacroBase)this).GetChildren(conn, veitem, VEItemOrderByStrategy.ByVeItemType_Id));
 
                 if (_parameter.ShowTables)
                 {
@@ -116,21 +116,21 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Description
                 // caught by this switch and can only appear through ShowOtherElements.
                 if (_parameter.ShowTypeBodies)
                 {
-                    resultTmp.AddRange(result.FindAll(X => X.Type == VEItemType.TypeBody));
+                    resultTmp.AddRange(result.FindAll(X => X.Type == VEItemType.PL_TypeBody));
                 }
-                result.RemoveAll(X => X.Type == VEItemType.TypeBody);
+                result.RemoveAll(X => X.Type == VEItemType.PL_TypeBody);
 
                 if (_parameter.ShowTypeInterfaces)
                 {
-                    resultTmp.AddRange(result.FindAll(X => X.Type == VEItemType.Type));
+                    resultTmp.AddRange(result.FindAll(X => X.Type == VEItemType.PL_Type));
                 }
-                result.RemoveAll(X => X.Type == VEItemType.Type);
+                result.RemoveAll(X => X.Type == VEItemType.PL_Type);
 
                 if (_parameter.ShowPackageBodies)
                 {
-                    resultTmp.AddRange(result.FindAll(X => X.Type == VEItemType.PackageBody));
+                    resultTmp.AddRange(result.FindAll(X => X.Type == VEItemType.PL_PackageBody));
                 }
-                result.RemoveAll(X => X.Type == VEItemType.PackageBody);
+                result.RemoveAll(X => X.Type == VEItemType.PL_PackageBody);
 
                 if (_parameter.ShowPackageInterfaces)
                 {
@@ -140,21 +140,21 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Description
 
                 if (_parameter.ShowProcedureBodies)
                 {
-                    resultTmp.AddRange(result.FindAll(X => X.Type == VEItemType.ProcedureBody));
+                    resultTmp.AddRange(result.FindAll(X => X.Type == VEItemType.PL_ProcedureBody));
                 }
-                result.RemoveAll(X => X.Type == VEItemType.ProcedureBody);
+                result.RemoveAll(X => X.Type == VEItemType.PL_ProcedureBody);
 
                 if (_parameter.ShowProcedureInterfaces)
                 {
-                    resultTmp.AddRange(result.FindAll(X => X.Type == VEItemType.Procedure));
+                    resultTmp.AddRange(result.FindAll(X => X.Type == VEItemType.DB_Procedure));
                 }
-                result.RemoveAll(X => X.Type == VEItemType.Procedure);
+                result.RemoveAll(X => X.Type == VEItemType.DB_Procedure);
 
                 if (_parameter.ShowFunctionBodies)
                 {
-                    resultTmp.AddRange(result.FindAll(X => X.Type == VEItemType.FunctionBody));
+                    resultTmp.AddRange(result.FindAll(X => X.Type == VEItemType.PL_FunctionBody));
                 }
-                result.RemoveAll(X => X.Type == VEItemType.FunctionBody);
+                result.RemoveAll(X => X.Type == VEItemType.PL_FunctionBody);
 
                 if (_parameter.ShowFunctionInterfaces)
                 {

@@ -1,9 +1,7 @@
 using Microsoft.Data.SqlClient;
 using Talmerex.VisualExpert.Common.Model;
-using Talmerex.VisualExpert.Datas.Custom_Exceptions;
 using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.Engine.Macro;
-using Talmerex.VisualExpert.Engine.Macro.Exceptions;
 using Talmerex.VisualExpert.Macros.Images;
 using System;
 using System.Collections.Generic;
@@ -19,7 +17,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Description
         /// Offered only on PL_Database items and lists their Schema children. The priority sets
         /// where the macro sits among the others.
         /// </summary>
-        public GetSchemasByFilter() : base("Plsql_GetSchemasByFilter", VEMacroType.Parsing, new VEItemType[] { VEItemType.PL_Database })
+        public GetSchemasByFilter() : base("Plsql_GetSchemasByFilter", VEMacroType.Description, new VEItemType[] { VEItemType.PL_Database }, null)
         {
             Priority = 120;
             // SetParam registers the default instance, then the field is read back from Parameters

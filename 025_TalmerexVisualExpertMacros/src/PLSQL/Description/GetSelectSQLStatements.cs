@@ -11,6 +11,11 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Description
 {
     public class GetSelectSQLStatements : VEPLSQLMacroBase
     {
+        public GetSelectSQLStatements()
+            : base("Plsql_GetSelectSQLStatements", VEMacroType.Description, new VEItemType[] { }, null)
+        {
+        }
+
         protected override System.Drawing.Bitmap InitImg()
         {
             return Img.PL_SQL_Select;

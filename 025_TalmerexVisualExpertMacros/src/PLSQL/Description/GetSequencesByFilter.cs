@@ -1,9 +1,7 @@
 using Microsoft.Data.SqlClient;
 using Talmerex.VisualExpert.Common.Model;
-using Talmerex.VisualExpert.Datas.Custom_Exceptions;
 using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.Engine.Macro;
-using Talmerex.VisualExpert.Engine.Macro.Exceptions;
 using Talmerex.VisualExpert.Macros.Images;
 using System;
 using System.Collections.Generic;
@@ -19,7 +17,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Description
         /// Same filter as the schema one, but offered on PL_Sequence items and listing Sequence
         /// items.
         /// </summary>
-        public GetSequencesByFilter() : base("Plsql_GetSequencesByFilter", VEMacroType.Parsing, new VEItemType[] { VEItemType.PL_Sequence })
+        public GetSequencesByFilter() : base("Plsql_GetSequencesByFilter", VEMacroType.Description, new VEItemType[] { VEItemType.PL_Sequence }, null)
         {
             Priority = 120;
             // The field is read back from Parameters after registration so it refers to the
@@ -40,7 +38,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Description
             using (SqlConnection conn = GetNewConnection())
             {
                 CancelToken.ThrowIfCancellationRequested();
-                List<VEItemUI> result = this.GetAllVEItemListByType(conn, veitem, VEItemType.Sequence);
+                List<VEItemUI> result = this.GetAllVEItemListByType(conn, veitem, VEItemType.PL_Sequence);
 
                 // An empty or null filter returns every sequence.
                 if (!String.IsNullOrEmpty(_parameter.FilterObjectName))

@@ -1,7 +1,6 @@
 using Microsoft.Data.SqlClient;
 using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Common.Model;
-using Talmerex.VisualExpert.Datas.Custom_Exceptions;
 using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.Engine.Macro;
 using Talmerex.VisualExpert.Macros.Images;
@@ -20,7 +19,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Description
 		/// by CanSupportedVeItem alone.
 		/// </summary>
 		public GetSourcecodeFile() :
-			base("Plsql_GetSourcecodeFile", VEMacroType.Parsing, new VEItemType[] { })
+			base("Plsql_GetSourcecodeFile", VEMacroType.Description, new VEItemType[] { }, null)
 		{
 			Priority = 205;
 			base.SetParam(_parameter);

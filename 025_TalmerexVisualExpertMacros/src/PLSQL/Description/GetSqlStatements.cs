@@ -6,6 +6,8 @@ using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Common.Tools;
 using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.Macros.Extensions;
+using Talmerex.VisualExpert.Common.Model;
+using Talmerex.VisualExpert.Engine.Macro;
 
 namespace Talmerex.VisualExpert.Macros.PLSQL.Description
 {
@@ -16,6 +18,11 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Description
     /// </summary>
     public class GetSqlStatements : VEPLSQLMacroBase
     {
+        public GetSqlStatements()
+            : base("Plsql_GetSqlStatements", VEMacroType.Description, new VEItemType[] { }, null)
+        {
+        }
+
 
         SQLStatementConfiguration _parameter;
 

@@ -6,6 +6,7 @@ using Microsoft.Data.SqlClient;
 using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.Engine.Macro;
+using Talmerex.VisualExpert.Common.Model;
 
 namespace Talmerex.VisualExpert.Macros.PLSQL.Description
 {
@@ -15,7 +16,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Description
         private StoredProcFilterParameter _parameter = new StoredProcFilterParameter();
 
         public GetStoredProcByFilter()
-            : base("Plsql_GetStoredProcFilter", VEMacroType.Filter, new[] { VEProcedureType.VeItemType })
+            : base("Plsql_GetStoredProcFilter", VEMacroType.Description, new[] { VEProcedureType.VeItemType }, null)
         {
             Priority = 120;
             

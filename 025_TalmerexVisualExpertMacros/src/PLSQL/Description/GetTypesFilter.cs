@@ -5,7 +5,6 @@ using System.Linq;
 using Microsoft.Data.SqlClient;
 using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Engine.API.Common;
-using Talmerex.VisualExpert.Engine.API.Model;
 using Talmerex.VisualExpert.Engine.Macro;
 using Talmerex.VisualExpert.Macros.Images;
 
@@ -71,7 +70,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Description
 				CancelToken.ThrowIfCancellationRequested();
 
 				// get the types
-                 List<VEItemUI> vlListRes = this.GetAllVEItemListByType(conn, veitem, Common.Model.VEItemType.PLSQLTYPE);
+                 List<VEItemUI> vlListRes = this.GetAllVEItemListByType(conn, veitem, Common.Model.VEItemType.PlSqlType);
 
 				// An empty or null filter keeps every type under the node.
 				if (!string.IsNullOrEmpty(_parameter.FilterObjectName))

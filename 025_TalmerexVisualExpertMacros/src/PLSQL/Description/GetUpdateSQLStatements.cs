@@ -15,6 +15,11 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Description
 	/// </summary>
 	public class GetUpdateSQLStatements : VEPLSQLMacroBase
 	{
+	    public GetUpdateSQLStatements()
+	        : base("Plsql_GetUpdateSQLStatements", VEMacroType.Description, new VEItemType[] { VEItemType.PlsqlFile }, null)
+	    {
+	    }
+
 		#region Methods
 
 		/// <summary>
@@ -50,7 +55,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Description
 			{
 				// A file is handled in two steps: its direct UPDATE components first, then the
 				// UPDATEs nested under the remaining components.
-				if (veitem.Type == VEItemType.PLSQLFILE)
+				if (veitem.Type == VEItemType.PlsqlFile)
 				{
 					veicomponents = this.GetFileComponents(conn, veitem);
 					result.AddRange(veicomponents.FindAll(X => X.DisplayIcon == VEDisplayIconType.PL_SQL_STATEMENT_UPDATE));

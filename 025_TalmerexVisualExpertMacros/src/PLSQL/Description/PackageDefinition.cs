@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.Engine.Macro;
 using System.Linq;
-using Talmerex.VisualExpert.Common.Constant;
 using Talmerex.VisualExpert.Common.Model;
 using System;
 using Microsoft.Data.SqlClient;
@@ -19,7 +18,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Description
         PackageDefinitionConfiguration _parameter = new PackageDefinitionConfiguration();
 
         public GetPackageDefinition()
-            : base("Plsql_GetPackageDefinition", VEMacroType.Restricted, new VEItemType[] { VEItemType.PackageBody, VEItemType.PackageInterface }, null)
+            : base("Plsql_GetPackageDefinition", VEMacroType.Description, new VEItemType[] { VEItemType.PL_PackageBody, VEItemType.PackageInterface }, null)
         {
             this.IsContextMenu = true;
             this.Priority = 105;
@@ -66,7 +65,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Description
                         resultInitial.Add(container);
                 }
 
-                if (veitem.Type == VEItemType.PackageBody)
+                if (veitem.Type == VEItemType.PL_PackageBody)
                 {
                     VEItemUI body = this.GetBody(connection, veitem);
 
@@ -82,7 +81,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Description
                     {
                         // Interface children are fetched ordered by name and later attached to
                         // pkgInterface.Children, not to the returned list.
-                        pkgInterfaceChildren = this.GetChildren(connection, pkgInterface, VEItemOrderByStrategy.Name);
+                        pkgInterfaceChildren = this.GetChildren(connection, pkgInterface, VEItemOrderByStrategy.ByName);
                         resultInitial.Add(pkgInterface);
                     }
                 }
@@ -97,33 +96,33 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Description
                 //Blocks
                 if (_parameter.ShowBlocks)
                 {
-                    resultInitial.AddRange(result.FindAll(X => X.Type == VEItemType.Block));
+                    resultInitial.AddRange(result.FindAll(X => X.Type == VEItemType.PlsqlBlock));
 
                     if(pkgInterfaceChildren != null)
                     {
                         // The interface's own blocks go to pkgInterfaceBlocks and are removed from
                         // pkgInterfaceChildren so the final catch-all cannot add them a second
                         // time.
-                        pkgInterfaceBlocks.AddRange(pkgInterfaceChildren.FindAll(X => X.Type == VEItemType.Block));
-                        pkgInterfaceChildren.RemoveAll(X => X.Type == VEItemType.Block);
+                        pkgInterfaceBlocks.AddRange(pkgInterfaceChildren.FindAll(X => X.Type == VEItemType.PlsqlBlock));
+                        pkgInterfaceChildren.RemoveAll(X => X.Type == VEItemType.PlsqlBlock);
                     }
                 }
 
-                result.RemoveAll(X => X.Type == VEItemType.Block);
+                result.RemoveAll(X => X.Type == VEItemType.PlsqlBlock);
 
                 //Constants
                 if (_parameter.ShowConstants)
                 {
-                    resultInitial.AddRange(result.FindAll(X => X.Type == VEItemType.Constant));
+                    resultInitial.AddRange(result.FindAll(X => X.Type == VEItemType.PL_Constant));
 
                     if (pkgInterfaceChildren != null)
                     {
-                        pkgInterfaceBlocks.AddRange(pkgInterfaceChildren.FindAll(X => X.Type == VEItemType.Constant));
-                        pkgInterfaceChildren.RemoveAll(X => X.Type == VEItemType.Constant);
+                        pkgInterfaceBlocks.AddRange(pkgInterfaceChildren.FindAll(X => X.Type == VEItemType.PL_Constant));
+                        pkgInterfaceChildren.RemoveAll(X => X.Type == VEItemType.PL_Constant);
                     }
                 }
 
-                result.RemoveAll(X => X.Type == VEItemType.Constant);
+                result.RemoveAll(X => X.Type == VEItemType.PL_Constant);
 
                 //Cursors
                 if (_parameter.ShowCursors)
@@ -142,7 +141,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Description
                 //Type
                 if (_parameter.ShowTypeBodies)
                 {
-                    resultInitial.AddRange(result.FindAll(X => X.Type == VEItemType.TypeBody));
+                    resultInitial.AddRange(result.FindAll(X => X.Type == VEItemType.PL_TypeBody));
 
                     if (pkgInterfaceChildren != null)
                     {
@@ -151,38 +150,38 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Description
                     }
                 }
 
-                result.RemoveAll(X => X.Type == VEItemType.TypeBody);
+                result.RemoveAll(X => X.Type == VEItemType.PL_TypeBody);
                 result.RemoveAll(X => X.Type == VEItemType.TypeInterface);
 
                 //Procedure
                 if (_parameter.ShowProcedureBodies)
                 {
-                    resultInitial.AddRange(result.FindAll(X => X.Type == VEItemType.PROCEDUREBODY));
+                    resultInitial.AddRange(result.FindAll(X => X.Type == VEItemType.PL_ProcedureBody));
 
                     if (pkgInterfaceChildren != null)
                     {
-                        pkgInterfaceBlocks.AddRange(pkgInterfaceChildren.FindAll(X => X.Type == VEItemType.PROCEDURE));
-                        pkgInterfaceChildren.RemoveAll(X => X.Type == VEItemType.PROCEDURE);
+                        pkgInterfaceBlocks.AddRange(pkgInterfaceChildren.FindAll(X => X.Type == VEItemType.DB_Procedure));
+                        pkgInterfaceChildren.RemoveAll(X => X.Type == VEItemType.DB_Procedure);
                     }
                 }
 
-                result.RemoveAll(X => X.Type == VEItemType.PROCEDUREBODY);
-                result.RemoveAll(X => X.Type == VEItemType.PROCEDURE);
+                result.RemoveAll(X => X.Type == VEItemType.PL_ProcedureBody);
+                result.RemoveAll(X => X.Type == VEItemType.DB_Procedure);
 
                 //Fonction
                 if (_parameter.ShowFunctionBodies)
                 {
-                    resultInitial.AddRange(result.FindAll(X => X.Type == VEItemType.FUNCTIONBODY));
+                    resultInitial.AddRange(result.FindAll(X => X.Type == VEItemType.PL_FunctionBody));
 
                     if (pkgInterfaceChildren != null)
                     {
-                        pkgInterfaceBlocks.AddRange(pkgInterfaceChildren.FindAll(X => X.Type == VEItemType.FUNCTION));
-                        pkgInterfaceChildren.RemoveAll(X => X.Type == VEItemType.FUNCTION);
+                        pkgInterfaceBlocks.AddRange(pkgInterfaceChildren.FindAll(X => X.Type == VEItemType.Function));
+                        pkgInterfaceChildren.RemoveAll(X => X.Type == VEItemType.Function);
                     }
                 }
 
-                result.RemoveAll(X => X.Type == VEItemType.FUNCTIONBODY);
-                result.RemoveAll(X => X.Type == VEItemType.FUNCTION);
+                result.RemoveAll(X => X.Type == VEItemType.PL_FunctionBody);
+                result.RemoveAll(X => X.Type == VEItemType.Function);
 
                 //Variable
                 if (_parameter.ShowVariables)

@@ -17,7 +17,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Description
     {
         PackageFilterParemeter _parameter = new PackageFilterParemeter();
 
-        public GetPackagesByFilter(): base("Plsql_GetPackagesByFilter", VEMacroType.Restricted, new VEItemType[] { VEItemType.Package }, null)
+        public GetPackagesByFilter(): base("Plsql_GetPackagesByFilter", VEMacroType.Description, new VEItemType[] { VEItemType.Package }, null)
         {
             this.Priority = 120;
             SetParam(_parameter);

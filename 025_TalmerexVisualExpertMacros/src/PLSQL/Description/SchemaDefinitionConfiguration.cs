@@ -1,6 +1,5 @@
 using Microsoft.Data.SqlClient;
 using Talmerex.VisualExpert.Common.Model;
-using Talmerex.VisualExpert.Datas.Custom_Exceptions;
 using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.Engine.Macro;
 using Talmerex.VisualExpert.Macros.Images;

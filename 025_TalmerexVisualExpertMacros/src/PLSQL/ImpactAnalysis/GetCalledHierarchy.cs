@@ -14,6 +14,11 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.ImpactAnalysis
     /// </summary>
     public class GetCalledHierarchy : Global.ImpactAnalysis.GetCalledHierarchy, VEICalledTreeHierarchyExecution
     {
+        public GetCalledHierarchy()
+            : this("Plsql_GetCalledHierarchy", VEMacroType.ImpactAnalysis, new VEItemType[] { }, null)
+        {
+        }
+
         private PLHierarchyMacroConfiguration _parameter = new PLHierarchyMacroConfiguration();
 
         public GetCalledHierarchy(string Id, VEMacroType macroType, VEItemType[] SupportedVEItems, Object Parameters) : base(Id, macroType, SupportedVEItems, Parameters) { }

@@ -4,14 +4,11 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.ImpactAnalysis
 {
     using Engine.API.Common;
     using Engine.Macro;
-    using Engine.Macro.Common;
     using Engine.Macro.Options;
     using Engine.Tools;
     using Microsoft.Data.SqlClient;
     using Newtonsoft.Json;
     using Talmerex.VisualExpert.Common.Model;
-    using Talmerex.VisualExpert.Engine.Database;
-    using Talmerex.VisualExpert.Engine.Extensions;
     using Talmerex.VisualExpert.Macros.Database;
     using System;
     using System.Collections.Generic;
@@ -24,6 +21,11 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.ImpactAnalysis
     /// </summary>
     public class GetCalledHierarchyDiagram : GetCalledHierarchy, VEICalledHierarchyDiagramExecution
     {
+        public GetCalledHierarchyDiagram()
+            : base("PlSql_GetCalledHierarchyDiagram", VEMacroType.ImpactAnalysis, new VEItemType[] { }, null)
+        {
+        }
+
         private VEPLCalledHierarchyDiagramControlParams _parameter;
         private int _resultcount;
 

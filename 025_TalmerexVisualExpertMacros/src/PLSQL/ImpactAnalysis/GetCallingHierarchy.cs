@@ -15,6 +15,11 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.ImpactAnalysis
     /// </summary>
     public class GetCallingHierarchy : Global.ImpactAnalysis.GetCallingHierarchy, VEIReverseCallGraphExecution
     {
+        public GetCallingHierarchy()
+            : base("Plsql_GetCallingHierarchy", VEMacroType.ImpactAnalysis, new VEItemType[] { }, null)
+        {
+        }
+
 
         #region Private fields
         private PLHierarchyMacroConfiguration _parameter;

@@ -5,7 +5,6 @@ using Microsoft.SqlServer.Types;
 using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Engine.API.Common;
-using Talmerex.VisualExpert.Engine.Localization;
 using Talmerex.VisualExpert.Engine.Macro;
 using Talmerex.VisualExpert.Engine.Macro.Options;
 using Talmerex.VisualExpert.Engine.Macro.Parameters;
@@ -21,6 +20,11 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.ImpactAnalysis
     /// </summary>
     public class GetImpactAnalysisDiagram : GetImpactAnalysis, VEIImpactAnalysisDiagramExecution
     {
+        public GetImpactAnalysisDiagram()
+            : base("Plsql_GetImpactAnalysisDiagram", VEMacroType.ImpactAnalysis, new VEItemType[] { VEItemType.PL_Cursor }, null)
+        {
+        }
+
 
       protected override Bitmap InitImg() { return Img.ve_impact_analysis; }
 

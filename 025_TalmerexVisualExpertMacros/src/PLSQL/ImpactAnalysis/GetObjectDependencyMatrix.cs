@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Engine.API.Common;
-using Talmerex.VisualExpert.Engine.Localization;
 using Talmerex.VisualExpert.Engine.Macro;
 using Talmerex.VisualExpert.Macros.Global.ImpactAnalysis;
 
@@ -13,6 +12,11 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.ImpactAnalysis
     /// </summary>
     public class GetObjectDependencyMatrix : Global.ImpactAnalysis.GetObjectDependencyMatrix
     {
+        public GetObjectDependencyMatrix()
+            : this("PL_GetObjectDependencyMatrix", VEMacroType.ImpactAnalysis, new VEItemType[] { VEItemType.PL_Cursor }, null)
+        {
+        }
+
         public GetObjectDependencyMatrix(string Id, VEMacroType macroType, VEItemType[] SupportedVEItems, object Parameters)
             : base(Id, macroType, SupportedVEItems, Parameters)
         {

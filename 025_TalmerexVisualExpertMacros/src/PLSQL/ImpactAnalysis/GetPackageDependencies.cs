@@ -5,8 +5,6 @@ using Microsoft.Data.SqlClient;
 using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Engine.API.Common;
-using Talmerex.VisualExpert.Engine.API.Common.Exceptions;
-using Talmerex.VisualExpert.Engine.Localization;
 using Talmerex.VisualExpert.Engine.Macro;
 using Talmerex.VisualExpert.Macros.Images;
 
@@ -20,7 +18,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.ImpactAnalysis
     {
 
         public GetPackageDependencies()
-            : base("Plsql_GetPackageDependencies", VEMacroType.Action, new VEItemType[] { VEItemType.PL_PackageBody }, null)
+            : base("Plsql_GetPackageDependencies", VEMacroType.ImpactAnalysis, new VEItemType[] { VEItemType.PL_PackageBody }, null)
         {
             this.Priority = 225;
             this.TotalStepDefault = 3;

@@ -6,8 +6,6 @@ using Microsoft.Data.SqlClient;
 using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Engine.API.Common;
-using Talmerex.VisualExpert.Engine.API.Common.Exceptions;
-using Talmerex.VisualExpert.Engine.Localization;
 using Talmerex.VisualExpert.Engine.Macro;
 using Talmerex.VisualExpert.Macros.Images;
 
@@ -21,7 +19,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.ImpactAnalysis
     {
 
         public GetPackageDependenciesForRootPackage()
-            : base("Plsql_GetPackageDependenciesForRootPackage", VEMacroType.Action, new VEItemType[] { VEItemType.PL_Macro_ApplicationPackages }, null)
+            : base("Plsql_GetPackageDependenciesForRootPackage", VEMacroType.ImpactAnalysis, new VEItemType[] { VEItemType.PL_Macro_ApplicationPackages }, null)
         {
             this.Priority = 225;
             this.TotalStepDefault = 3;

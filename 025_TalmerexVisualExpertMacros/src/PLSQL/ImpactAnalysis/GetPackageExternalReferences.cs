@@ -3,8 +3,6 @@ using Microsoft.Data.SqlClient;
 using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Engine.API.Common;
-using Talmerex.VisualExpert.Engine.API.Common.Exceptions;
-using Talmerex.VisualExpert.Engine.Localization;
 using Talmerex.VisualExpert.Engine.Macro;
 using Talmerex.VisualExpert.Engine.Macro.Options;
 using Talmerex.VisualExpert.Macros.Images;
@@ -18,7 +16,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.ImpactAnalysis
     {
 
         public GetPackageExternalReferences()
-            : base("PL_GetPackageExternalReferences", VEMacroType.Action, new VEItemType[] { VEItemType.PL_PackageBody }, null)
+            : base("PL_GetPackageExternalReferences", VEMacroType.ImpactAnalysis, new VEItemType[] { VEItemType.PL_PackageBody }, null)
         {
             this.Priority = 235;
             this.TotalStepDefault = 3;
@@ -49,7 +47,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.ImpactAnalysis
                 children = this.GetChildren(dbConn, veitem, VEItemOrderByStrategy.HasChildrenDesc);
                 foreach (var child in children)
                 {
-                    results = this.GetVEItemsBySource(dbConn, child, VEItemOrderByStrategy.Name);
+                    results = this.GetVEItemsBySource(dbConn, child, VEItemOrderByStrategy.ByName);
                     // Drops references that point back inside this package body, so only external
                     // targets are left.
                     results.RemoveAll(X => X.GetSqlHierarchyId().IsDescendantOf(veitem.GetSqlHierarchyId()).IsTrue);

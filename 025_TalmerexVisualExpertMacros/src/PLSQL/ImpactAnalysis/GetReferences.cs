@@ -15,6 +15,11 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.ImpactAnalysis
 {
     public class GetReferences : VEPLSQLMacroBase, VEIReferencesExecution
     {
+        public GetReferences()
+            : base("Plsql_GetReferences", VEMacroType.ImpactAnalysis, new VEItemType[] { }, null)
+        {
+        }
+
         #region IMacro Members
         // Stockage des paramètres de saisie de la macro
         public PLReferencesConfiguration _parameter;
@@ -132,7 +137,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.ImpactAnalysis
                     if (_parameter.ShowTableReferences)
                     {
                         veitemsret1.RemoveAll(X => X.Type == VEItemType.CodeRule);
-                        veitemsret1.RemoveAll(X => X.Type == VEItemType.VarDeclaration);
+                        veitemsret1.RemoveAll(X => X.Type == VEItemType.PL_Variable);
                         veitemsret1.RemoveAll(X => X.Type == VEItemType.TempVar);
                         veitemsret1.RemoveAll(X => X.Type == VEItemType.ByRefParaDeclaration);
                         veitemsret1.RemoveAll(X => X.Type == VEItemType.None);
@@ -146,7 +151,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.ImpactAnalysis
                         // enabled categories, such as a function that is also an insert statement,
                         // is added twice because the list is not deduplicated again.
                         if (_parameter.ShowCursors) { veitemsret2.AddRange(veitemsret1.FindAll(X => X.Type == VEItemType.Cursor)); }
-                        if (_parameter.ShowPackages) { veitemsret2.AddRange(veitemsret1.FindAll(X => X.Type == VEItemType.Package || X.Type == VEItemType.PackagesNode)); }
+                        if (_parameter.ShowPackages) { veitemsret2.AddRange(veitemsret1.FindAll(X => X.Type == VEItemType.Package || X.Type == VEItemType.RootPackage)); }
                         if (_parameter.ShowFunctions)
                         {
                             veitemsret2.AddRange(veitemsret1.FindAll(X => X.Type == VEItemType.TemporaryFunction));
@@ -164,24 +169,24 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.ImpactAnalysis
                         }
                         if (_parameter.ShowProcedures)
                         {
-                            veitemsret2.AddRange(veitemsret1.FindAll(X => X.Type == VEItemType.StoreProcedure || X.Type == VEItemType.TemporaryProcedure));
+                            veitemsret2.AddRange(veitemsret1.FindAll(X => X.Type == VEItemType.StoredProcedure || X.Type == VEItemType.TemporaryProcedure));
                         }
                         if (_parameter.ShowTriggers) { veitemsret2.AddRange(veitemsret1.FindAll(X => X.DisplayIcon == VEItemIcon.TableTrigger)); }
                         if (_parameter.ShowSQLStmtSelect) { veitemsret2.AddRange(veitemsret1.FindAll(X => X.DisplayIcon == VEItemIcon.Select)); }
                         if (_parameter.ShowSQLStmtInsert) { veitemsret2.AddRange(veitemsret1.FindAll(X => X.DisplayIcon == VEItemIcon.TableInsert)); }
                         if (_parameter.ShowSQLStmtUpdate) { veitemsret2.AddRange(veitemsret1.FindAll(X => X.DisplayIcon == VEItemIcon.TableUpdate)); }
                         if (_parameter.ShowSQLStmtDelete) { veitemsret2.AddRange(veitemsret1.FindAll(X => X.DisplayIcon == VEItemIcon.TableDelete)); }
-                        if (_parameter.ShowSequences) { veitemsret2.AddRange(veitemsret1.FindAll(X => X.Type == VEItemType.Sequence)); }
+                        if (_parameter.ShowSequences) { veitemsret2.AddRange(veitemsret1.FindAll(X => X.Type == VEItemType.PL_Sequence)); }
                         if (_parameter.ShowVariables)
                         {
-                            veitemsret2.AddRange(veitemsret1.FindAll(X => X.Type == VEItemType.VarDeclaration));
+                            veitemsret2.AddRange(veitemsret1.FindAll(X => X.Type == VEItemType.PL_Variable));
                             veitemsret2.AddRange(veitemsret1.FindAll(X => X.Type == VEItemType.ByRefParaDeclaration));
                             veitemsret2.AddRange(veitemsret1.FindAll(X => X.Type == VEItemType.TempVar));
                         }
                         if (_parameter.ShowViews) veitemsret2.AddRange(veitemsret1.FindAll(X => this.AllViewTypes().ToArray().Contains(X.Type)));
                         if (_parameter.ShowColumns) veitemsret2.AddRange(veitemsret1.FindAll(X => this.AllColumnTypes().ToArray().Contains(X.Type)));
                         if (_parameter.ShowTables) veitemsret2.AddRange(veitemsret1.FindAll(X => this.AllTableTypes().ToArray().Contains(X.Type)));
-                        if (_parameter.ShowTypeBodies) veitemsret2.AddRange(veitemsret1.FindAll(X => X.Type == VEItemType.TypeBody));
+                        if (_parameter.ShowTypeBodies) veitemsret2.AddRange(veitemsret1.FindAll(X => X.Type == VEItemType.PL_TypeBody));
                         if (_parameter.ShowTypeInterfaces) veitemsret2.AddRange(veitemsret1.FindAll(X => X.Type == VEItemType.TypeSpecification));
                         if (_parameter.ShowCodeRules) veitemsret2.AddRange(veitemsret1.FindAll(X => X.Type == VEItemType.CodeRule));
 
@@ -191,24 +196,24 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.ImpactAnalysis
                         veitemsret1.RemoveAll(X => X.Type == VEItemType.Function);
                         veitemsret1.RemoveAll(X => X.Type == VEItemType.TemporaryFunction);
                         veitemsret1.RemoveAll(X => X.Type == VEItemType.Package);
-                        veitemsret1.RemoveAll(X => X.Type == VEItemType.PackagesNode);
+                        veitemsret1.RemoveAll(X => X.Type == VEItemType.RootPackage);
                         veitemsret1.RemoveAll(X => X.Type == VEItemType.ParaDeclaration);
                         veitemsret1.RemoveAll(X => X.Type == VEItemType.NamedBlock);
                         veitemsret1.RemoveAll(X => X.Type == VEItemType.TypeIndent);  // Built in types
-                        veitemsret1.RemoveAll(X => X.Type == VEItemType.StoreProcedure);
+                        veitemsret1.RemoveAll(X => X.Type == VEItemType.StoredProcedure);
                         veitemsret1.RemoveAll(X => X.Type == VEItemType.TemporaryProcedure);
                         veitemsret1.RemoveAll(X => X.Type == VEItemType.Command);
                         veitemsret1.RemoveAll(X => X.DisplayIcon == VEItemIcon.TableInsert);
                         veitemsret1.RemoveAll(X => X.DisplayIcon == VEItemIcon.TableUpdate);
                         veitemsret1.RemoveAll(X => X.DisplayIcon == VEItemIcon.Select);
                         veitemsret1.RemoveAll(X => X.DisplayIcon == VEItemIcon.TableDelete);
-                        veitemsret1.RemoveAll(X => X.Type == VEItemType.VarDeclaration);
+                        veitemsret1.RemoveAll(X => X.Type == VEItemType.PL_Variable);
                         veitemsret1.RemoveAll(X => X.Type == VEItemType.ByRefParaDeclaration);
                         veitemsret1.RemoveAll(X => X.Type == VEItemType.TempVar);
                         veitemsret1.RemoveAll(X => this.AllViewTypes().ToArray().Contains(X.Type));
                         veitemsret1.RemoveAll(X => this.AllTableTypes().ToArray().Contains(X.Type));
                         veitemsret1.RemoveAll(X => this.AllColumnTypes().ToArray().Contains(X.Type));
-                        veitemsret1.RemoveAll(X => X.Type == VEItemType.TypeBody);
+                        veitemsret1.RemoveAll(X => X.Type == VEItemType.PL_TypeBody);
                         veitemsret1.RemoveAll(X => X.Type == VEItemType.TypeSpecification);
                         veitemsret1.RemoveAll(X => X.Type == VEItemType.CodeRule);
 

@@ -13,12 +13,12 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.ImpactAnalysis
 	public class GetTriggeredByForTrigger : CommonMacroBase
 	{
 		public GetTriggeredByForTrigger()
-		: base("PL_GetTriggeredByForTrigger", VEMacroType.ImpactAnalysis, new[] { VEItemType.PlsqlTrigger}, null)
+		: base("PL_GetTriggeredByForTrigger", VEMacroType.ImpactAnalysis, new[] { VEItemType.PL_Trigger}, null)
 		{
 			this.Priority = 250;
 			// Default step count used for progress reporting.
 			this.TotalStepDefault = 3;
-			DefaultExecutionTypes.Add(VEItemType.PlsqlTrigger);
+			DefaultExecutionTypes.Add(VEItemType.PL_Trigger);
 			IsLimitedMacro = true;
 		}
 
@@ -39,7 +39,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.ImpactAnalysis
 
 			using (SqlConnection cnx = GetNewConnection())
 			{
-				vres = GetVEItemsBySource(cnx, veitem, VELinkType.TriggerProcedure);
+				vres = this.GetVEItemsBySource(cnx, veitem, VELinkType.TriggerProcedure);
 			}
 
 			// Every result is marked as a trigger link and points the source view at the trigger

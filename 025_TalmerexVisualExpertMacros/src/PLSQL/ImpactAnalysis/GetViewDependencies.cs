@@ -37,7 +37,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.ImpactAnalysis
 			using (SqlConnection cnx = GetNewConnection())
 			{
 				// Results come back in alphabetical order; the filter below keeps that order.
-				vres = GetVEItemsBySource(cnx, veitem, VEItemOrderByStrategy.Alphabetical);
+				vres = this.GetVEItemsBySource(cnx, veitem, VEItemOrderByStrategy.ByName);
 
 				// Linked items of any type other than view are dropped.
 				vres.RemoveAll(X => X.Type != VEItemType.PlsqlView);

@@ -17,7 +17,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Performance
     public class GetAllSQLStatementExecutionTime : Talmerex.VisualExpert.Macros.Global.Performance.GetAllSQLStatementExecutionTime
     {
         public GetAllSQLStatementExecutionTime()
-            : base("Plsql_GetAllSQLStatementExecutionTime", VEMacroType.GetRootElements, new VEItemType[] { VEItemType.PL_File }, null)
+            : base("Plsql_GetAllSQLStatementExecutionTime", VEMacroType.Performance, new VEItemType[] { VEItemType.PL_File }, null)
         {
         }
 

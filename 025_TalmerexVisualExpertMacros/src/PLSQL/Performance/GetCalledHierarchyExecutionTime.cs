@@ -1,6 +1,7 @@
 using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.Macros.Global.Performance;
 using System.Collections.Generic;
+using Talmerex.VisualExpert.Common.Model;
 
 namespace Talmerex.VisualExpert.Macros.PLSQL.Performance
 {
@@ -10,6 +11,11 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Performance
     /// </summary>
     public class GetCalledHierarchyExecutionTime : Talmerex.VisualExpert.Macros.Global.Performance.GetCalledHierarchyExecutionTime
     {
+        public GetCalledHierarchyExecutionTime()
+            : base("PL_GetCalledHierarchyExecutionTime", VEMacroType.Performance, new VEItemType[] { }, null)
+        {
+        }
+
         public override List<VEItemUI> GetResult(VEItemUI veitem)
         {
             return base.GetResult(veitem);

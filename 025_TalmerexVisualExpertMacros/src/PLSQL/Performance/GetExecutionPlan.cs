@@ -9,7 +9,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Performance
     using Talmerex.VisualExpert.Engine.SourceCode.Localization;
     using Talmerex.VisualExpert.Engine.SourceCode.Localization.Database;
     using Talmerex.VisualExpert.Engine.Tools;
-    using Oracle.ManagedDataAccess.Client;
+    using global::Oracle.ManagedDataAccess.Client;
     using System;
     using System.Collections.Generic;
     using System.Drawing;
@@ -21,7 +21,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Performance
     /// </summary>
     public class GetExecutionPlan : CommonMacroBase, VEIExecutionPlanExecution
     {
-        public GetExecutionPlan() : base("PL_GetExecutionPlan", VEMacroType.PLSQL_ExecutionPlan, new VEItemType[] { VEItemType.PackageSegment }, null)
+        public GetExecutionPlan() : base("PL_GetExecutionPlan", VEMacroType.Performance, new VEItemType[] { VEItemType.PackageSegment }, null)
         {
             Priority = 340;
             IsLimitedMacro = true;
@@ -63,7 +63,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Performance
                 {
                     Name = message,
                     Description = string.Empty,
-                    DisplayIcon = VEDisplayIconType.Information
+                    DisplayIcon = VEDisplayIconType.PBInformation
 
 
 ,

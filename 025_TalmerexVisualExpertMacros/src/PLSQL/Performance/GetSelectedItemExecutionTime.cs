@@ -1,6 +1,7 @@
 using Talmerex.VisualExpert.Engine.API.Common;
 using System.Collections.Generic;
 using System.Drawing;
+using Talmerex.VisualExpert.Common.Model;
 
 namespace Talmerex.VisualExpert.Macros.PLSQL.Performance
 {
@@ -10,6 +11,11 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Performance
     /// </summary>
     public class GetSelectedItemExecutionTime : Global.Performance.GetSelectedItemExecutionTime
     {
+        public GetSelectedItemExecutionTime()
+            : base("PL_GetSelectedItemExecutionTime", VEMacroType.Performance, new VEItemType[] { }, null)
+        {
+        }
+
         protected override Bitmap InitImg()
         {
             return Talmerex.VisualExpert.Macros.Images.Img.ve_GetExecutionTime;

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using Talmerex.VisualExpert.Common.Model;
 
 namespace Talmerex.VisualExpert.Macros.PLSQL.Performance
 {
@@ -10,6 +11,11 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Performance
     /// </summary>
     public class GetTotalExecutionTime : Global.Performance.GetTotalExecutionTime
     {
+        public GetTotalExecutionTime()
+            : base("Plsql_GetTotalExecutionTime", VEMacroType.Performance, new VEItemType[] { }, null)
+        {
+        }
+
         protected override Bitmap InitImg()
         {
             return Talmerex.VisualExpert.Macros.Images.Img.ve_TotalExecutionTime;

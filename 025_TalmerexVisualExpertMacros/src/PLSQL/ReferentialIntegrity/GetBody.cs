@@ -14,6 +14,11 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.ReferentialIntegrity
     /// </summary>
     public class GetBody : CommonMacroBase
     {
+        public GetBody()
+            : base("Plsql_GetBody", VEMacroType.CrossReferences, new VEItemType[] { }, null)
+        {
+        }
+
         #region Overrides of CommonMacroBase
 
         protected override Bitmap InitImg()

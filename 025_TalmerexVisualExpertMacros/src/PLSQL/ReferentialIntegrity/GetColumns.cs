@@ -17,7 +17,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.ReferentialIntegrity
         #region methods
 
         public GetColumns()
-            : base("Plsql_GetColumns", VEMacroType.ReferentialIntegrity, new VEItemType[] { }, null)
+            : base("Plsql_GetColumns", VEMacroType.CrossReferences, new VEItemType[] { }, null)
         {
             Priority = 120;
         }
@@ -48,7 +48,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.ReferentialIntegrity
             using (SqlConnection conn = GetNewConnection())
             {
                 // No cancellation check is made before this query.
-                result = this.GetChildren(conn, veitem, VEItemType.Column, VEItemOrderByStrategy.Name);
+                result = this.GetChildren(conn, veitem, VEItemType.Column, VEItemOrderByStrategy.ByName);
             }
 
             return result;

@@ -16,6 +16,11 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.ReferentialIntegrity
     /// </summary>
     public class GetDefinition : VEPLSQLMacroBase
     {
+        public GetDefinition()
+            : base("Plsql_GetDefinition", VEMacroType.CrossReferences, new VEItemType[] { }, null)
+        {
+        }
+
         #region Overrides of VEPLSQLMacroBase
 
         protected override Bitmap InitImg()
@@ -65,7 +70,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.ReferentialIntegrity
                         result.Add(body);
 
                     CancelToken.ThrowIfCancellationRequested();
-                    result.AddRange(this.GetChildren(cnx, veitem, VEItemOrderByStrategy.Name));
+                    result.AddRange(this.GetChildren(cnx, veitem, VEItemOrderByStrategy.ByName));
 
                     // Every result points back to the source item for the code view and records
                     // its own hierarchy id as origin. The file branch does not set these.

@@ -16,6 +16,11 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.ReferentialIntegrity
     /// </summary>
     public class GetDeleteSQLStatements : VEPLSQLMacroBase
     {
+        public GetDeleteSQLStatements()
+            : base("Plsql_GetDeleteSQLStatements", VEMacroType.CrossReferences, new VEItemType[] { }, null)
+        {
+        }
+
         #region Overrides of VEPLSQLMacroBase
 
         protected override Bitmap InitImg()

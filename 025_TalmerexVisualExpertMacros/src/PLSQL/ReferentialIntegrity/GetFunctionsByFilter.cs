@@ -5,6 +5,7 @@ using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.Engine.Macro;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Macros.Images;
+using Talmerex.VisualExpert.Macros.PLSQL.Description;
 
 namespace Talmerex.VisualExpert.Macros.PLSQL.ReferentialIntegrity
 {
@@ -17,7 +18,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.ReferentialIntegrity
         private FunctionFilterParameter _parameter = new FunctionFilterParameter();
 
         public GetFunctionsByFilter()
-            : base("Plsql_GetFunctionsByFilter", VEMacroType.ReferentialIntegrity, new[] { VEItemType.PLFunction }, null)
+            : base("Plsql_GetFunctionsByFilter", VEMacroType.CrossReferences, new[] { VEItemType.PL_Function }, null)
         {
             Priority = 120;
             SetParam(_parameter);

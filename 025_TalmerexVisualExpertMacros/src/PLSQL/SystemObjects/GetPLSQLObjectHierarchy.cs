@@ -20,7 +20,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.SystemObjects
         #region Constructeur
 
         public GetPLSQLObjectHierarchy()
-            : base("PL_GetPLSQLObjectHierarchy", VEMacroType.Function, new VEItemType[] { VEItemType.PL_SQL_SystemObject, VEItemType.PL_SQL_LayerSystem }, null)
+            : base("PL_GetPLSQLObjectHierarchy", VEMacroType.System, new VEItemType[] { VEItemType.PL_SQL_SystemObject, VEItemType.PL_SQL_LayerSystem }, null)
         {
             this.Priority = 190;
             // Three fixed progress steps: locate the root, build the tree, finish; each child

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Engine.API.Common;
-using Talmerex.VisualExpert.Engine.Model.Option;
 
 namespace Talmerex.VisualExpert.Macros.PowerBuilder.AddressBar;
 
@@ -17,6 +16,11 @@ using Images;
 /// </summary>
 public class GetDefinition : CommonMacroBase
 {
+    public GetDefinition()
+        : base("PB_GetDefinition", VEMacroType.AddressBar, new VEItemType[] { }, null)
+    {
+    }
+
     protected override Bitmap InitImg()
     {
         return Img.ve_definition;

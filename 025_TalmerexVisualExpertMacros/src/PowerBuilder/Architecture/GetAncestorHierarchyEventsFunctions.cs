@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Collections.Generic;
 using Talmerex.VisualExpert.Common;
-using Talmerex.VisualExpert.Macros.Properties;
 using Talmerex.VisualExpert.Engine.Macro.Options;
 using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.Common.Model;
@@ -22,7 +21,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Architecture
         /// <summary>
         /// Expansion macro limited to windows and user objects.
         /// </summary>
-        public GetAncestorHierarchyEventsFunctions() : base("PB_GetAncestorsHierarchyEventsFunctions", VEMacroType.Expansion, new VEItemType[] {	VEItemType.PbForm, VEItemType.PbUserObject }, null) 
+        public GetAncestorHierarchyEventsFunctions() : base("PB_GetAncestorsHierarchyEventsFunctions", VEMacroType.Architecture, new VEItemType[] {	VEItemType.PbForm, VEItemType.PBUserObject }, null) 
         { 
             Priority = 330; 
             TotalStepDefault = 5; 

@@ -23,6 +23,11 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Architecture
 	/// </summary>
     public class GetArchitecture : CommonMacroBase
     {
+        public GetArchitecture()
+            : base("PB_GetArchitecture", VEMacroType.Architecture, new VEItemType[] { }, null)
+        {
+        }
+
 
         GetArchitectureConfiguration _parameter;
         protected override System.Drawing.Bitmap InitImg() { return Img.ve_architecture; }
@@ -114,7 +119,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Architecture
                 if (exc != null) throw exc;
 
                 // Function rows are dropped even when FunctionsRequired is on.
-                result.RemoveAll(X => X.DisplayIcon == VEDisplayIcon.PbFunction);
+                result.RemoveAll(X => X.DisplayIcon == VEDisplayIconType.PBFunction);
                  result = TransformToHierarchy(connection, result, veitem); 
                 IVEProgressReporterHelper.SetIncrease(Progress);
                 return result;

@@ -20,7 +20,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Architecture
     ///
     /// Destination Object(s) : 538 - VEMethod, .
     /// </summary>
-    public GetContainerHierarchy() : base("PB_GetContainerHierarchy", VEMacroType.Hierarchy, new VEItemType[] { VEItemType.PBControlContainer })
+    public GetContainerHierarchy() : base("PB_GetContainerHierarchy", VEMacroType.Architecture, new VEItemType[] { VEItemType.PBControlContainer }, null)
     {
       Priority = 340;
       this.TotalStepDefault = 3;

@@ -1,7 +1,6 @@
 using Microsoft.Data.SqlClient;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Engine.API.Common;
-using Talmerex.VisualExpert.Engine.Attribute;
 using Talmerex.VisualExpert.Engine.Macro;
 using Talmerex.VisualExpert.Engine.Macro.Sorter;
 using System;
@@ -17,6 +16,11 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Architecture
     /// </summary>
     public class GetDWUsed : CommonMacroBase
     {
+        public GetDWUsed()
+            : base("PB_GetDWUsed", VEMacroType.Architecture, new VEItemType[] { VEItemType.PBAttribute }, null)
+        {
+        }
+
         protected override Bitmap InitImg()
         {
             return Images.Img.PBDataWindow;

@@ -1,9 +1,7 @@
 using Microsoft.Data.SqlClient;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Engine.API.Common;
-using Talmerex.VisualExpert.Engine.Attribute;
 using Talmerex.VisualExpert.Engine.Macro;
-using Talmerex.VisualExpert.Macros.SPM.Architecture;
 using System.Collections.Generic;
 using System.Drawing;
 
@@ -15,7 +13,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Architecture
     /// </summary>
     public class GetDWUsedAtRoot : CommonMacroBase
     {
-        public GetDWUsedAtRoot() : base("PB_GetDWUsedAtRoot", VEMacroType.Report, new VEItemType[] { VEItemType.PBProject }, null) 
+        public GetDWUsedAtRoot() : base("PB_GetDWUsedAtRoot", VEMacroType.Architecture, new VEItemType[] { VEItemType.PBProject }, null) 
         {
             this.Priority = 550;
             IsLimitedMacro = true;
@@ -44,7 +42,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Architecture
                 query = string.Format(query, this.AnalyseId);
                 query = VEMacroBase.PrepareSQLQuery(query);
                 results = this.ExecuteQuery(conn, query, false, true, false);
-                finalResults = GetAllVEItemListByType(conn, VEItemType.PBWindow);
+                finalResults = this.GetAllVEItemListByType(conn, VEItemType.PBWindow);
 
                 foreach(var DW in results)
                 {

@@ -7,6 +7,7 @@ using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
+using Talmerex.VisualExpert.Engine.Macro;
 
 namespace Talmerex.VisualExpert.Macros.PowerBuilder.Architecture
 {
@@ -15,6 +16,11 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Architecture
   /// </summary>
   public class GetDescendants : CommonMacroBase
   {
+      public GetDescendants()
+          : base("PB_GetDescendants", VEMacroType.Architecture, new VEItemType[] { VEItemType.PBEvent, VEItemType.Function }, null)
+      {
+      }
+
     public override List<VEItemUI> GetResultCore(VEItemUI veitem)
     {
       var result = new List<VEItemUI>();
@@ -28,7 +34,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Architecture
         IVEProgressReporterHelper.SetIncrease(this.Progress);
         switch (veitem.Type)
         {
-          case VEItemType.UserEvent:
+          case VEItemType.PBEvent:
             // The type of the selected item decides which kind of child methods become the roots
             // to explore. Any other type leaves localResult empty and returns nothing.
             localResult = this.GetAllChildren(conn, veitem, 3, VEItemType.PBMethodOverridable);

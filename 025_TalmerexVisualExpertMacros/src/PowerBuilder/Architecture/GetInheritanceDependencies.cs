@@ -1,7 +1,6 @@
 using Microsoft.Data.SqlClient;
 using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Common.Model;
-using Talmerex.VisualExpert.Engine.API.Business;
 using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.Engine.Macro;
 using System;
@@ -18,6 +17,11 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Architecture
     /// </summary>
     public class GetInheritanceDependencies : VEPBMacroBase
     {
+        public GetInheritanceDependencies()
+            : base("PB_GetInheritanceDependencies", VEMacroType.Architecture, new VEItemType[] { }, null)
+        {
+        }
+
         InheritanceDepConfig _parameter;
 
         protected override Bitmap InitImg()
@@ -116,7 +120,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Architecture
             Progress.TotalStep += 1;
             this.Progress.SetIncrease();
             CancelToken.ThrowIfCancellationRequested();
-            List<VEItemUI> li = GetVEItemsByDestination(conn, veitem, VELinkType.BasedOnAncestor);
+            List<VEItemUI> li = this.GetVEItemsByDestination(conn, veitem, VELinkType.BasedOnAncestor);
             li.RemoveAll(X => X.Type != typeSearch);
             Progress.TotalStep = li.Count;
 

@@ -21,7 +21,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Architecture
 
 		public GetMenuArchitecture()
 	        :
-            base("PB_GetMenuArchitecture", VEMacroType.Explorer,new [] { VEItemType.PBMdi}, null)
+            base("PB_GetMenuArchitecture", VEMacroType.Architecture,new [] { VEItemType.PBMdi}, null)
         {
 
             SetParam(_parameters); // To add in all macro constructor. To allow get parameters in external API.
@@ -60,7 +60,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Architecture
 
                 // Only children showing the menu icon are roots here; their menu text becomes the
                 // display name.
-                lstVEMenu.AddRange(this.GetChildren(conn, veitem, VEItemType.PBMenu, new[] { VEAttributeType.PBTextMenu }, VEItemOrderByStrategy.None).FindAll(X => X.DisplayIcon == VEIconType.PBMenu));
+                lstVEMenu.AddRange(this.GetChildren(conn, veitem, VEItemType.PBMenu, new[] { VEAttributeType.PBTextMenu }, VEItemOrderByStrategy.None).FindAll(X => X.DisplayIcon == VEDisplayIconType.PBMenu));
                 Talmerex.VisualExpert.Common.IVEProgressReporterHelper.SetIncrease(Progress);
                 foreach (VEItemUI ve in lstVEMenu)
                 {
@@ -107,7 +107,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Architecture
             {
                 // The shared list keeps growing, so menus found on earlier levels are walked again
                 // and may be added to result more than once.
-                menus.AddRange(this.GetChildren(conn, ancestor, VEItemType.PBMenu, new[] { VEAttributeType.PBTextMenu }, VEItemOrderByStrategy.None).FindAll(X => X.DisplayIcon == VEIconType.PBMenu));
+                menus.AddRange(this.GetChildren(conn, ancestor, VEItemType.PBMenu, new[] { VEAttributeType.PBTextMenu }, VEItemOrderByStrategy.None).FindAll(X => X.DisplayIcon == VEDisplayIconType.PBMenu));
                 result.Sort(VEItemSorters.ByDisplayIconAndName);
                 foreach (VEItemUI ve in menus)
                 {

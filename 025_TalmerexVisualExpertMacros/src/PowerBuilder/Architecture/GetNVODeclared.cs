@@ -16,6 +16,11 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Architecture
     /// </summary>
     public class GetNVODeclared : VEPBMacroBase
     {
+        public GetNVODeclared()
+            : base("PB_GetNVODeclared", VEMacroType.Architecture, new VEItemType[] { }, null)
+        {
+        }
+
         NVODeclaredConfiguration _parameter;
         protected override Bitmap InitImg()
         {

@@ -17,6 +17,11 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Architecture
     /// </summary>
     public class GetPBOpenHierarchy : VEPBMacroBase
     {
+        public GetPBOpenHierarchy()
+            : base("PB_GetPBOpenHierarchy", VEMacroType.Architecture, new VEItemType[] { }, null)
+        {
+        }
+
         List<VEItemType> _typesSearching;
         List<string> _functionName;
         public override bool CanSupportedVeItem(VEItemUI veItem)

@@ -1,13 +1,11 @@
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Engine.API.Common;
-using Talmerex.VisualExpert.Engine.Model.Option;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
 using Microsoft.Data.SqlClient;
 using System.Linq;
 using Talmerex.VisualExpert.Engine.Macro;
-using Talmerex.VisualExpert.Engine.Macro.DataBase;
 using Talmerex.VisualExpert.Engine.Tools;
 using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Macros.Images;
@@ -19,6 +17,11 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Architecture;
 /// </summary>
 public class GetPBOpenHierarchyRootItems : VEPBMacroBase
 {
+    public GetPBOpenHierarchyRootItems()
+        : base("PB_GetPBOpenHierarchyRootItems", VEMacroType.Architecture, new VEItemType[] { }, null)
+    {
+    }
+
     private List<VEItemType> _typesSearching;
     private List<string> _functionName;
 
@@ -35,14 +38,14 @@ public class GetPBOpenHierarchyRootItems : VEPBMacroBase
             IVEProgressReporterHelper.SetIncrease(Progress);
             switch (veitem.Type)
             {
-                case VEItemType.VEApplication:
+                case VEItemType.PBApplicationObject:
                     vEItemUIsToExplore = this.GetAllVEItemListByType(conn, veitem, VEItemType.PBLibrary);
                     break;
-                case VEItemType.VEProject:
+                case VEItemType.PBProject:
                     vEItemUIsToExplore = this.GetAllVEItemListByType(conn, veitem, VEItemType.PBDataWindow);
                     break;
                 case VEItemType.VESource:
-                    vEItemUIsToExplore = this.GetAllVEItemListByType(conn, veitem, VEItemType.PBProcedure);
+                    vEItemUIsToExplore = this.GetAllVEItemListByType(conn, veitem, VEItemType.PBStoredProcedure);
                     break;
                 default:
                     vEItemUIsToExplore.Add(veitem);

@@ -1,4 +1,3 @@
-using Talmerex.VisualExpert.Engine.Attribute;
 using System;
 using System.ComponentModel;
 

@@ -1,7 +1,6 @@
 using Microsoft.Data.SqlClient;
 using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Common.Model;
-using Talmerex.VisualExpert.Model;
 
 namespace Talmerex.VisualExpert.Macros.PowerBuilder.Architecture
 {

@@ -9,7 +9,6 @@ using Talmerex.VisualExpert.Engine.Macro.Options;
 using Talmerex.VisualExpert.Macros.Database.CodeCompare;
 using Talmerex.VisualExpert.Macros.Global.CodeCompare;
 using Talmerex.VisualExpert.Macros.Images;
-using Talmerex.VisualExpert.Macros.Resources;
 
 namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeCompare
 {
@@ -25,7 +24,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeCompare
         { }
 
         public GetAllDataWindowsDif()
-            : base("PB_GetAllDataWindowsDif", new[] { VEItemType.WindowObject })
+            : base("PB_GetAllDataWindowsDif", new[] { VEItemType.PBWindow })
         {
             Priority = 110;
             TotalStepDefault = 5;

@@ -11,7 +11,6 @@ using Talmerex.VisualExpert.Engine.Macro;
 using Talmerex.VisualExpert.Macros.Database.CodeCompare;
 using Talmerex.VisualExpert.Macros.Global.CodeCompare;
 using Talmerex.VisualExpert.Macros.Images;
-using Talmerex.VisualExpert.Macros.Resources;
 #endregion
 
 namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeCompare
@@ -100,7 +99,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeCompare
                     }
                 }
                 // Filtering must finish before the hierarchy is built from the list.
-                var result = TransformListToHierarchyTarget(conn, resultlist, displaycompletehierarchy);
+                var result = this.TransformListToHierarchyTarget(conn, resultlist, displaycompletehierarchy);
                 IVEProgressReporterHelper.SetIncrease(Progress);
 
                 return result;

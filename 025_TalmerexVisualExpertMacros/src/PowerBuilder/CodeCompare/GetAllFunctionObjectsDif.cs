@@ -6,6 +6,7 @@ using Talmerex.VisualExpert.Macros.Global.CodeCompare;
 using System.Collections.Generic;
 using System.Drawing;
 using Img = Talmerex.VisualExpert.Macros.Images.Img;
+using Talmerex.VisualExpert.Common;
 
 namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeCompare
 {

@@ -7,6 +7,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using Img = Talmerex.VisualExpert.Macros.Images.Img;
+using Talmerex.VisualExpert.Common;
 
 namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeCompare
 {

@@ -42,6 +42,25 @@ public class GetAllPBLsCodeComparison : CompareSourcesBase, IVEMacroComparaison
     }
 
     /// <summary>
+    /// An item below the root that is not itself a PBL gets the per-item comparison; the root and the PBLs
+    /// themselves go through the full mapping, as in the other source comparisons.
+    /// </summary>
+    public override List<VEItemUI> GetResult(VEItemUI veitem)
+    {
+        VEItemType[] types = new VEItemType[] { VEItemType.PBPbl };
+        using (SqlConnection conn = GetNewConnection())
+        {
+            CancelToken.ThrowIfCancellationRequested();
+            Progress.SetIncrease();
+            if (veitem.HierarchyId != "/" && !types.Contains(veitem.Type))
+            {
+                return GetSourcesComparisonResult(veitem, conn, types);
+            }
+            return GetSourcesComparisonResultAtRoot(veitem, conn, types);
+        }
+    }
+
+    /// <summary>
     /// Compares every mapped source/target pair; the total progress grows by three steps per pair,
     /// one each for added, deleted and modified.
     /// </summary>

@@ -24,7 +24,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeCompare
         {
         }
 
-        public GetAllStructuresDif() : base("PB_GetAllStructuresDif", new VEItemType[] { VEItemType.PB_LIBRARY })
+        public GetAllStructuresDif() : base("PB_GetAllStructuresDif", new VEItemType[] { VEItemType.PBLibrary })
         {
             Priority = 110;
             TotalStepDefault = 5;
@@ -53,7 +53,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeCompare
 
                 //I - Get all added Items
                 CancelToken.ThrowIfCancellationRequested();
-                VEItemType[] itemtype = new VEItemType[]{ VEItemType.PB_PROCEDURE };
+                VEItemType[] itemtype = new VEItemType[]{ VEItemType.PBStoredProcedure };
                 List<VEItemUI> addeditem = this.GetAddedItemsByTypeAndDisplayIcon(conn, veitem, 100, itemtype, VEDisplayIconType.AddedItem);
                 addeditem.ForEach(x => VEMacroComparaisonExt.SetAddedStyle(x));
 
@@ -92,7 +92,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeCompare
                     hierarchyMode = parameters.DisplayCompleteHierarchy;
                     if (!parameters.DisplayComments)
                     {
-                        _ = veitems.RemoveAll(x => x.Type == VEItemType.SOURCE_DOC || x.Type == VEItemType.LINE || x.Type == VEItemType.BLOCK_COMMENT || x.Type == VEItemType.SQL_COMMENTS);
+                        _ = veitems.RemoveAll(x => x.Type == VEItemType.SOURCE_DOC || x.Type == VEItemType.PBLine || x.Type == VEItemType.BLOCK_COMMENT || x.Type == VEItemType.SQL_COMMENTS);
                     }
                     if (!parameters.ShowUndefinedElement)
                     {
@@ -123,7 +123,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeCompare
 
                 //I - Get all added Items
                 CancelToken.ThrowIfCancellationRequested();
-                VEItemType[] itemtype = new VEItemType[]{ VEItemType.PB_PROCEDURE };
+                VEItemType[] itemtype = new VEItemType[]{ VEItemType.PBStoredProcedure };
                 List<VEItemUI> addeditem = this.GetAddedItemsEx(conn, veitem, 100, itemtype);
                 addeditem.ForEach(x => VEMacroComparaisonExt.SetAddedStyle(x));
 
@@ -162,7 +162,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeCompare
                     hierarchyMode = parameters.DisplayCompleteHierarchy;
                     if (!parameters.DisplayComments)
                     {
-                        _ = veitems.RemoveAll(x => x.Type == VEItemType.SOURCE_DOC || x.Type == VEItemType.LINE || x.Type == VEItemType.BLOCK_COMMENT || x.Type == VEItemType.SQL_COMMENTS);
+                        _ = veitems.RemoveAll(x => x.Type == VEItemType.SOURCE_DOC || x.Type == VEItemType.PBLine || x.Type == VEItemType.BLOCK_COMMENT || x.Type == VEItemType.SQL_COMMENTS);
                     }
                     if (!parameters.ShowUndefinedElement)
                     {

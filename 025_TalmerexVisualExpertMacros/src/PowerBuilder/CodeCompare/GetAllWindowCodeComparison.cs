@@ -83,12 +83,12 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeCompare
                         {
                             // Every comment type, whether SQL, parser style, parser or common, is
                             // dropped together so no comment kind leaks through.
-                            lstitem.RemoveAll(x => x.Type == SqlVEItemType.Comment || x.Type == PB9Parser.Object.Standard.StandardVEItemType.CommentStyle || x.Type == PB9Parser.Object.Standard.StandardVEItemType.Comment || x.Type== CommonVEItemType.Comment);
+                            lstitem.RemoveAll(x => x.Type == SqlVEItemType.Comment || x.Type == PB9Parser.Object.Standard.StandardVEItemType.CommentStyle || x.Type == PB9Parser.Object.Standard.StandardVEItemType.Comment || x.Type== VEItemType.PBComment);
                         }
 
                         if (!filterParameter.ShowUndefinedElement)
                         {
-                            lstitem.RemoveAll(x => x.Type == CommonVEItemType.Unknown);
+                            lstitem.RemoveAll(x => x.Type == VEItemType.Unknown);
                         }
                     }
 
@@ -117,7 +117,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeCompare
         {
             List<VEItemUI> lstitemresults = new List<VEItemUI>();
 
-            Dictionary<VEItemUI, VEItemUI> dicSourceTarget = GetSourcesMappingItems(conn, veitem);
+            Dictionary<VEItemUI, VEItemUI> dicSourceTarget = this.GetSourcesMappingItems(conn, veitem);
             // Three progress steps per pair, one each for added, deleted and updated; a null pair
             // adds no steps, so the bar can end short.
             Progress.TotalStep += dicSourceTarget.Count() * 3; //setincrease DeletedValue UpdatedValue AddedValue
@@ -132,29 +132,29 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeCompare
                 // A pair missing either side yields a warning item instead of being compared.
                 if (source == null || target == null)
                 {
-                    lstitemresults.Add(CreateWarningItemSourceTargetNull());
+                    lstitemresults.Add(this.CreateWarningItemSourceTargetNull());
                 }
                 else
                 {
                     // Source priority is true here and false in the single-item path.
                     bool sourcepriority= true;
-                    var ladded = GetAddedItemsWithInAnalysis(conn, veitem, 100, itemtype, source, target, sourcepriority);
+                    var ladded = this.GetAddedItemsWithInAnalysis(conn, veitem, 100, itemtype, source, target, sourcepriority);
 
-                    ladded.ForEach(x => SetAddedStyle(x));
+                    ladded.ForEach(x => x.SetAddedStyle());
                     lstitemresults.AddRange(ladded);
 
                     IVEProgressReporterHelper.SetIncrease(Progress);
 
-                    var ldeleted = GetDeletedItemsWithInAnalysis(conn, veitem, 100, itemtype, source, target, sourcepriority);
+                    var ldeleted = this.GetDeletedItemsWithInAnalysis(conn, veitem, 100, itemtype, source, target, sourcepriority);
 
-                    ldeleted.ForEach(x => SetDeletedStyle(x));
+                    ldeleted.ForEach(x => x.SetDeletedStyle());
                     lstitemresults.AddRange(ldeleted);
 
                     IVEProgressReporterHelper.SetIncrease(Progress);
 
-                    var lupdated = GetUpdatedItemsWithInAnalysis(conn, veitem, 100, itemtype, source, target, sourcepriority);
+                    var lupdated = this.GetUpdatedItemsWithInAnalysis(conn, veitem, 100, itemtype, source, target, sourcepriority);
 
-                    lupdated.ForEach(x => SetModifiedStyle(x));
+                    lupdated.ForEach(x => x.SetModifiedStyle());
                     lstitemresults.AddRange(lupdated);
 
                     IVEProgressReporterHelper.SetIncrease(Progress); //setincrease DeletedValue UpdatedValue AddedValue
@@ -177,7 +177,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeCompare
                 VEItemUI targetparent = null;
                 // The branch depends on which side the item lives in; the other side is then
                 // looked up from it.
-                var itempresent = ItemPresentInSource(conn, veitem);
+                var itempresent = this.ItemPresentInSource(conn, veitem);
 
                 bool sourcepriority = false;
 
@@ -187,25 +187,25 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeCompare
                 if (itempresent)
                 {
                     strTargetName = this.GetSourceTargetName(conn, veitem);
-                    targetparent = GetTargetParserIdFromSource(conn, veitem);
-                    sourceparent = GetItemParserId(conn, veitem);
+                    targetparent = this.GetTargetParserIdFromSource(conn, veitem);
+                    sourceparent = this.GetItemParserId(conn, veitem);
 
                     // With no target counterpart, the source parent itself is shown as deleted.
                     if (targetparent == null && sourceparent != null)
                     {
                         lstitemresults.Add(sourceparent);
-                        SetDeletedStyle(sourceparent);
+                        sourceparent.SetDeletedStyle();
                     }
                     else if (targetparent != null && sourceparent != null)
                     {
-                        var ladded = GetAddedItemsWithInAnalysis(conn, veitem, 100, itemtype, sourceparent, targetparent, sourcepriority);
+                        var ladded = this.GetAddedItemsWithInAnalysis(conn, veitem, 100, itemtype, sourceparent, targetparent, sourcepriority);
 
-                        ladded.ForEach(x => SetAddedStyle(x));
+                        ladded.ForEach(x => x.SetAddedStyle());
                         lstitemresults.AddRange(ladded);
 
-                        var ldeleted = GetDeletedItemsWithInAnalysis(conn, veitem, 100, itemtype, sourceparent, targetparent, sourcepriority);
+                        var ldeleted = this.GetDeletedItemsWithInAnalysis(conn, veitem, 100, itemtype, sourceparent, targetparent, sourcepriority);
 
-                        ldeleted.ForEach(x => SetDeletedStyle(x));
+                        ldeleted.ForEach(x => x.SetDeletedStyle());
                         lstitemresults.AddRange(ldeleted);
 
                     }
@@ -217,26 +217,26 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeCompare
 
                     strTargetName = this.GetSourceTargetName(conn, veitem);
 
-                    sourceparent = GetSourceParserIdFromTarget(conn, veitem);
-                    targetparent = GetItemParserId(conn, veitem);
+                    sourceparent = this.GetSourceParserIdFromTarget(conn, veitem);
+                    targetparent = this.GetItemParserId(conn, veitem);
                     
                     // With no source counterpart, the target parent itself is shown as added.
                     if (sourceparent == null && targetparent != null)
                     {
                         lstitemresults.Add(targetparent);
-                        SetAddedStyle(targetparent);
+                        targetparent.SetAddedStyle();
                     }
                     else if (targetparent != null && sourceparent != null)
                     {
 
-                        var ladded = GetAddedItemsWithInAnalysis(conn, veitem, 100, itemtype, sourceparent, targetparent, sourcepriority);
+                        var ladded = this.GetAddedItemsWithInAnalysis(conn, veitem, 100, itemtype, sourceparent, targetparent, sourcepriority);
 
-                        ladded.ForEach(x => SetAddedStyle(x));
+                        ladded.ForEach(x => x.SetAddedStyle());
                         lstitemresults.AddRange(ladded);
 
-                        var ldeleted = GetDeletedItemsWithInAnalysis(conn, veitem, 100, itemtype, sourceparent, targetparent, sourcepriority);
+                        var ldeleted = this.GetDeletedItemsWithInAnalysis(conn, veitem, 100, itemtype, sourceparent, targetparent, sourcepriority);
 
-                        ldeleted.ForEach(x => SetDeletedStyle(x));
+                        ldeleted.ForEach(x => x.SetDeletedStyle());
                         lstitemresults.AddRange(ldeleted);
                     }
                     IVEProgressReporterHelper.SetIncrease(Progress); //setincrease DeletedValue UpdatedValue AddedValue
@@ -254,9 +254,9 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeCompare
                 if (targetparent != null && sourceparent != null)
                 {
 
-                    var lupdated = GetUpdatedItemsWithInAnalysis(conn, veitem, 100, itemtype, sourceparent, targetparent, sourcepriority);
+                    var lupdated = this.GetUpdatedItemsWithInAnalysis(conn, veitem, 100, itemtype, sourceparent, targetparent, sourcepriority);
 
-                    lupdated.ForEach(x => SetModifiedStyle(x));
+                    lupdated.ForEach(x => x.SetModifiedStyle());
                     lstitemresults.AddRange(lupdated);
                 }
                

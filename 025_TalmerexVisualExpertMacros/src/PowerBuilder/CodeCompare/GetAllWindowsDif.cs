@@ -54,20 +54,20 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeCompare
 
                 VEItemType[] itemtype = { CodeVEItemType.CodeBloc };
                
-                var lstAdded = GetAddedItems(conn, veitem, 100, itemtype);
+                var lstAdded = this.GetAddedItems(conn, veitem, 100, itemtype);
                 // The style is set before merging so each item keeps its change colour after
                 // filtering.
-                lstAdded.ForEach(x => SetAddedStyle(x));
+                lstAdded.ForEach(x => x.SetAddedStyle());
 
                 IVEProgressReporterHelper.SetIncrease(Progress); //setincrease DeletedValue UpdatedValue AddedValue
 
-                var lstDeleted = GetDeletedItems(conn, veitem, 100, itemtype);
-                lstDeleted.ForEach(x => SetDeletedStyle(x));
+                var lstDeleted = this.GetDeletedItems(conn, veitem, 100, itemtype);
+                lstDeleted.ForEach(x => x.SetDeletedStyle());
 
                 IVEProgressReporterHelper.SetIncrease(Progress); //setincrease DeletedValue UpdatedValue AddedValue
 
-                var lstUpdated = GetUpdatedItems(conn, veitem, 100, itemtype);
-                lstUpdated.ForEach(x => SetModifiedStyle(x));
+                var lstUpdated = this.GetUpdatedItems(conn, veitem, 100, itemtype);
+                lstUpdated.ForEach(x => x.SetModifiedStyle());
 
                 IVEProgressReporterHelper.SetIncrease(Progress); //setincrease DeletedValue UpdatedValue AddedValue
 
@@ -86,12 +86,12 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeCompare
                     bDisplayCompleteHierarchy = filterParameter.DisplayCompleteHierarchy;
                     if (!filterParameter.DisplayComments)
                     {
-                        lstitem.RemoveAll(x => x.Type == SqlVEItemType.Comment || x.Type == PB9Parser.Object.Standard.StandardVEItemType.CommentStyle || x.Type == PB9Parser.Object.Standard.StandardVEItemType.Comment || x.Type == CommonVEItemType.Comment);
+                        lstitem.RemoveAll(x => x.Type == SqlVEItemType.Comment || x.Type == PB9Parser.Object.Standard.StandardVEItemType.CommentStyle || x.Type == PB9Parser.Object.Standard.StandardVEItemType.Comment || x.Type == VEItemType.PBComment);
                     }
 
                     if (!filterParameter.ShowUndefinedElement)
                     {
-                        lstitem.RemoveAll(x => x.Type == CommonVEItemType.Unknown);
+                        lstitem.RemoveAll(x => x.Type == VEItemType.Unknown);
                     }
 
                 }
@@ -127,18 +127,18 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeCompare
                 VEItemType[] itemtype = { CodeVEItemType.CodeBloc };
 
 
-                var lstAdded = GetAddedItemsEx(conn, veitem, 100, itemtype);
-                lstAdded.ForEach(x => SetAddedStyle(x));
+                var lstAdded = this.GetAddedItemsEx(conn, veitem, 100, itemtype);
+                lstAdded.ForEach(x => x.SetAddedStyle());
 
                 IVEProgressReporterHelper.SetIncrease(Progress); //setincrease DeletedValue UpdatedValue AddedValue
 
-                var lstDeleted = GetDeletedItemsEx(conn, veitem, 100, itemtype);
-                lstDeleted.ForEach(x => SetDeletedStyle(x));
+                var lstDeleted = this.GetDeletedItemsEx(conn, veitem, 100, itemtype);
+                lstDeleted.ForEach(x => x.SetDeletedStyle());
 
                 IVEProgressReporterHelper.SetIncrease(Progress); //setincrease DeletedValue UpdatedValue AddedValue
 
-                var lstUpdated = GetUpdatedItemsEx(conn, veitem, 100, itemtype);
-                lstUpdated.ForEach(x => SetModifiedStyle(x));
+                var lstUpdated = this.GetUpdatedItemsEx(conn, veitem, 100, itemtype);
+                lstUpdated.ForEach(x => x.SetModifiedStyle());
 
                 IVEProgressReporterHelper.SetIncrease(Progress); //setincrease DeletedValue UpdatedValue AddedValue
 
@@ -156,12 +156,12 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeCompare
                     bDisplayCompleteHierarchy = filterParameter.DisplayCompleteHierarchy;
                     if (!filterParameter.DisplayComments)
                     {
-                        lstitem.RemoveAll(x => x.Type == SqlVEItemType.Comment || x.Type == PB9Parser.Object.Standard.StandardVEItemType.CommentStyle || x.Type == PB9Parser.Object.Standard.StandardVEItemType.Comment || x.Type == CommonVEItemType.Comment);
+                        lstitem.RemoveAll(x => x.Type == SqlVEItemType.Comment || x.Type == PB9Parser.Object.Standard.StandardVEItemType.CommentStyle || x.Type == PB9Parser.Object.Standard.StandardVEItemType.Comment || x.Type == VEItemType.PBComment);
                     }
 
                     if (!filterParameter.ShowUndefinedElement)
                     {
-                        lstitem.RemoveAll(x => x.Type == CommonVEItemType.Unknown);
+                        lstitem.RemoveAll(x => x.Type == VEItemType.Unknown);
                     }
 
                 }

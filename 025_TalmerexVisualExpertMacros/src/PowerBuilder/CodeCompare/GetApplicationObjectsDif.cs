@@ -11,7 +11,6 @@ using Talmerex.VisualExpert.Engine.Macro.Options;
 using Talmerex.VisualExpert.Macros.Database;
 using Talmerex.VisualExpert.Macros.Database.CodeCompare;
 using Talmerex.VisualExpert.Macros.Global.CodeCompare;
-using Talmerex.VisualExpert.Macros.Helper;
 using Talmerex.VisualExpert.Macros.Images;
 
 namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeCompare
@@ -33,7 +32,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeCompare
         /// The parameterless constructor registers the macro for whole applications. The
         /// protected-style constructor lets subclasses reuse the same diff for other item types.
         /// </summary>
-        public GetAllApplicationObjectsDif() : base("PB_GetAllApplicationObjectsDif", new VEItemType[] { VEItemType.PBApplication })
+        public GetAllApplicationObjectsDif() : base("PB_GetAllApplicationObjectsDif", new VEItemType[] { VEItemType.Application })
         {
             Priority = 110;
             // The five default steps match the five SetIncrease calls in each GetResult variant:

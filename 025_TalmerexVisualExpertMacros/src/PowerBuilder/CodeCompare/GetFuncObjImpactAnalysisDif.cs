@@ -4,8 +4,6 @@ using System.Linq;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Engine;
 using Talmerex.VisualExpert.Engine.API.Common;
-using Talmerex.VisualExpert.Engine.Conf;
-using Talmerex.VisualExpert.Engine.Core;
 using Talmerex.VisualExpert.Engine.Macro;
 using Talmerex.VisualExpert.Macros.Database.CodeCompare;
 using Talmerex.VisualExpert.Macros.Images;
@@ -22,10 +20,10 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeCompare
 
         #region Constructor
 
-        public GetFuncObjImpactAnalysisDif() : base("PB_GetFuncObjImpactAnalysisDif", VEMacroType.ChildFunction, new[]
+        public GetFuncObjImpactAnalysisDif() : base("PB_GetFuncObjImpactAnalysisDif", VEMacroType.CodeCompare, new[]
         {
-            VEItemType.FunctionObject
-        })
+            VEItemType.PBFunctionObject
+        }, null)
         {
             Priority = 210;
             SetParam(_parameter);
@@ -110,13 +108,13 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeCompare
                         {
                             // All four comment-like types are removed together, so hiding comments
                             // leaves no partial documentation behind.
-                            sequenceToReturn.RemoveAll(x => (x.Type == VEItemType.Documentation) || (x.Type == VEItemType.Comment) || 
+                            sequenceToReturn.RemoveAll(x => (x.Type == VEItemType.Documentation) || (x.Type == VEItemType.PBComment) || 
                                 (x.Type == VEItemType.UndefinedComment) || (x.Type == VEItemType.GroupComment));
                         }
 
                         if (!_parameter.ShowUndefinedElement )
                         {
-                            sequenceToReturn.RemoveAll(x => x.Type == VEItemType.UndefinedItem);
+                            sequenceToReturn.RemoveAll(x => x.Type == VEItemType.Undefined);
                         }
                     }
 
@@ -124,7 +122,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeCompare
 
                     // Filtering has to happen before the hierarchy is built, or removed items
                     // could still appear as parents.
-                    var listOfItemsInHierarchy = TransformListToHierarchyForComparision(conn, sequenceToReturn, DisplayCompleteHierarchy);
+                    var listOfItemsInHierarchy = this.TransformListToHierarchyForComparision(conn, sequenceToReturn, DisplayCompleteHierarchy);
 
 
                     return listOfItemsInHierarchy;
@@ -141,7 +139,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeCompare
         /// </summary>
         public List<VEItemUI> GetImpactAnalysisResult(int analyseId, Microsoft.Data.SqlClient.SqlConnection conn, VEItemUI veitem)
         {
-            var functions = GetChildren(analyseId, conn, veitem, VEItemType.ScriptObject, new VEAttributeType[] { });
+            var functions = this.GetChildren(analyseId, conn, veitem, VEItemType.ScriptObject, new VEAttributeType[] { });
             foreach (var function in functions)
             {
                 CancelToken.ThrowIfCancellationRequested();

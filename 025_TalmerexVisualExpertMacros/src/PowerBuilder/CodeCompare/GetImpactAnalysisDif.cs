@@ -3,8 +3,6 @@ using System.Linq;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Engine;
 using Talmerex.VisualExpert.Engine.API.Common;
-using Talmerex.VisualExpert.Engine.Conf;
-using Talmerex.VisualExpert.Engine.Core;
 using Talmerex.VisualExpert.Engine.Macro;
 using Talmerex.VisualExpert.Macros.Database.CodeCompare;
 using Talmerex.VisualExpert.Macros.Images;
@@ -25,7 +23,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeCompare
         /// <summary>
         /// An empty type list is passed here; acceptance is decided entirely by CanSupportedVeItem.
         /// </summary>
-        public GetImpactAnalysisDif() : base("PB_GetImpactAnalysisDif", VEMacroType.ChildFunction, new VEItemType[] { })
+        public GetImpactAnalysisDif() : base("PB_GetImpactAnalysisDif", VEMacroType.CodeCompare, new VEItemType[] { }, null)
         {
             Priority = 210;
             unsupported = new List<VEItemType>();
@@ -43,7 +41,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeCompare
         {
             // Undefined items are accepted before the PowerBuilder check, because they may not
             // pass IsPbVeItem. Number references and export-file placeholders are still excluded.
-            if (veItem.Type == VEItemType.UndefinedItem && !(veItem is NumberRefVEItemType) && veItem.DisplayIcon !=  VEDisplayIconType.ExportFileDefinition 
+            if (veItem.Type == VEItemType.Undefined && !(veItem is NumberRefVEItemType) && veItem.DisplayIcon !=  VEDisplayIconType.ExportFile 
                                                                                                                     &&  veItem.DisplayIcon != VEDisplayIconType.MissingExportFile)
             {
                 return true;
@@ -86,7 +84,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeCompare
 
             unsupported.Add(VEItemType.DataMapping);
 
-            unsupported.Add(VEItemType.FunctionObject);
+            unsupported.Add(VEItemType.PBFunctionObject);
             unsupported.Add(VEItemType.DWBand);
             unsupported.Add(VEItemType.DWBlob);
             unsupported.Add(VEItemType.DWBox);
@@ -203,18 +201,18 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeCompare
                         DisplayCompleteHierarchy = _parameter.DisplayCompleteHierarchy;
                         if (!_parameter.DisplayComments)
                         {
-                            sequenceToReturn.RemoveAll(x => (x.Type == VEItemType.Documentation) || (x.Type == VEItemType.Comment) || (x.Type == VEItemType.UndefinedComment) || (x.Type == VEItemType.GroupComment));
+                            sequenceToReturn.RemoveAll(x => (x.Type == VEItemType.Documentation) || (x.Type == VEItemType.PBComment) || (x.Type == VEItemType.UndefinedComment) || (x.Type == VEItemType.GroupComment));
                         }
 
                         if (!_parameter.ShowUndefinedElement )
                         {
-                            sequenceToReturn.RemoveAll(x => x.Type == VEItemType.UndefinedItem);
+                            sequenceToReturn.RemoveAll(x => x.Type == VEItemType.Undefined);
                         }
                     }
 
                     // Filters run before this step, so the hierarchy contains only the items that
                     // remain visible.
-                    var listOfItemsInHierarchy = TransformListToHierarchyForComparision(conn, sequenceToReturn, DisplayCompleteHierarchy);
+                    var listOfItemsInHierarchy = this.TransformListToHierarchyForComparision(conn, sequenceToReturn, DisplayCompleteHierarchy);
 
 
                     return listOfItemsInHierarchy;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Talmerex.VisualExpert.Common;
-using Talmerex.VisualExpert.Macros.Properties;
 using Talmerex.VisualExpert.Engine.Macro.Options;
 using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.Common.Model;
@@ -91,7 +90,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeCompare
                     lresult.RemoveAll(x => 
                         (x.Type == VEItemType.PbAttributeDeclarationBlock ||
                         x.Type == VEItemType.FullComment ||
-                        x.Type == VEItemType.Comment ) ||
+                        x.Type == VEItemType.PBComment ) ||
                         x.Type == VEItemType.ScriptComment);
                 }
 
@@ -145,7 +144,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeCompare
                         lresult.RemoveAll(x =>
                             (x.Type == VEItemType.PbAttributeDeclarationBlock ||
                             x.Type == VEItemType.FullComment ||
-                            x.Type == VEItemType.Comment) ||
+                            x.Type == VEItemType.PBComment) ||
                             x.Type == VEItemType.ScriptComment);
                     }
 

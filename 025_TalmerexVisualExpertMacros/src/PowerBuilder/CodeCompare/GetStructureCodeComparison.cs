@@ -10,7 +10,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeCompare
     /// </summary>
     public class GetStructureCodeComparison : GetAllStructureCodeComparison
     {
-        public GetStructureCodeComparison() : base("PB_GetStructureCodeComparison", [VEItemType.PB_PROCEDURE])
+        public GetStructureCodeComparison() : base("PB_GetStructureCodeComparison", [VEItemType.PBStoredProcedure])
         {
             Priority = 200;
             TotalStepDefault = 5;

@@ -10,7 +10,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeCompare
     /// </summary>
     public class GetStructuresDif : GetAllStructuresDif
     {
-        public GetStructuresDif() : base("PB_GetStructuresDif", new VEItemType[] { VEItemType.PB_PROCEDURE })
+        public GetStructuresDif() : base("PB_GetStructuresDif", new VEItemType[] { VEItemType.PBStoredProcedure })
         {
             Priority = 110;
             TotalStepDefault = 5;

@@ -4,9 +4,6 @@ using System.Linq;
 using Microsoft.Data.SqlClient;
 using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Common.Model;
-using Talmerex.VisualExpert.Common.Option;
-using Talmerex.VisualExpert.Common.Logging;
-using Talmerex.VisualExpert.Common.Exceptions;
 using Talmerex.VisualExpert.Engine.Macro;
 using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.Macros;
@@ -39,7 +36,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeCompare
         /// Constructor
         /// </summary>
         public GetAllApplicationObjectCodeComparison()
-            : base("PB_GetAllApplicationObjectCodeComparison", new VEItemType[] { VEItemType.PB_Application })
+            : base("PB_GetAllApplicationObjectCodeComparison", new VEItemType[] { VEItemType.PBApplicationObject })
         {
             // Marked as a long execution with five default progress steps.
             Priority = 200;
@@ -86,11 +83,11 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeCompare
 
                 IVEProgressReporterHelper.SetIncrease(this.Progress);
 
-                VEItemType[] itemTypes = new VEItemType[] { VEItemType.PB_ApplicationLibrary };
+                VEItemType[] itemTypes = new VEItemType[] { VEItemType.PBApplicationObject };
 
                 // Any item other than the root or the application itself is compared as one
                 // object; the root and application compare every mapped source/target pair.
-                if ((veitem.HierarchyId != "/") && (veitem.Type != VEItemType.PB_Application))
+                if ((veitem.HierarchyId != "/") && (veitem.Type != VEItemType.PBApplicationObject))
                 {
                     ret = GetSourcesComparisonResult(veitem, conn, itemTypes);
                 }
@@ -122,7 +119,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeCompare
                     if (!codeCompareParameter.DisplayComments)
                     { 
                         // remove comments
-                        ret.RemoveAll(x => x.Type == VEItemType.PB_Comment
+                        ret.RemoveAll(x => x.Type == VEItemType.PBComment
                             || x.Type == VEItemType.PB_CommentTxt
                             || x.Type == VEItemType.VE_Comments
                             || x.Type == VEItemType.PB_ArrayDecl);
@@ -304,7 +301,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeCompare
         /// Constructor
         /// </summary>
         public GetApplicationObjectCodeComparison()
-            : base("PB_GetApplicationObjectCodeComparison", new VEItemType[] { VEItemType.PB_ApplicationLibrary })
+            : base("PB_GetApplicationObjectCodeComparison", new VEItemType[] { VEItemType.PBApplicationObject })
         {
             // Same priority and step count as the base, but it applies to a library and does not
             // set IsLongMacroExecution.

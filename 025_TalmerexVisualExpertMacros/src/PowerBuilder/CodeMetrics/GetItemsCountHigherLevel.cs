@@ -16,6 +16,11 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeMetrics
 {
     public class GetItemsCountHigherLevel : CommonMacroBase
     {
+        public GetItemsCountHigherLevel()
+            : base("PB_GetItemsCountHigherLevel", VEMacroType.CodeMetrics, new VEItemType[] { VEItemType.PBProject, VEItemType.PBUserObject, VEItemType.PBWindow, VEItemType.PBFunctionObject, VEItemType.PBApplicationObject, VEItemType.PBMenu }, null)
+        {
+        }
+
         public override bool CanSupportedVeItem(VEItemUI veItem)
         {
             return base.CanSupportedVeItem(veItem);
@@ -105,7 +110,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeMetrics
                             VEDisplayIconType displayIconType = (VEDisplayIconType)iconType;
                             long nbOccurences = reader.GetInt32(1);
 
-                            var item = new NumberRefVEItemType(VEItemType.UNKNOWN, displayIconType, nbOccurences)
+                            var item = new NumberRefVEItemType(VEItemType.Unknown, displayIconType, nbOccurences)
                             {
                                 HierarchyId = veitem.HierarchyId
                             };
@@ -117,7 +122,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeMetrics
                                 item.DisplayIcon == VEDisplayIconType.FunctionRegrouping ||
                                 item.DisplayIcon == VEDisplayIconType.VariableRegrouping ||
                                 item.DisplayIcon == VEDisplayIconType.PBExternalFunction ||
-                                item.DisplayIcon == VEDisplayIconType.PBInstanceVariable ||
+                                item.DisplayIcon == VEDisplayIconType.PBVariable ||
                                 item.DisplayIcon == VEDisplayIconType.Regrouping)
                             {
                                 globalCount += nbOccurences;
@@ -128,7 +133,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeMetrics
                         }
                         base.Progress.SetIncrease();
 
-                        results.Add(new NumberRefVEItemType(VEItemType.UNKNOWN, VEDisplayIconType.PBEvent2, globalCount));
+                        results.Add(new NumberRefVEItemType(VEItemType.Unknown, VEDisplayIconType.PBEvent, globalCount));
                     }
                 }
 
@@ -173,13 +178,13 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeMetrics
                             int functionsWithComments = additionalCountReader.GetInt32(0);
                             int functionsWithNoComments = additionalCountReader.GetInt32(1);
 
-                            var item2 = new NumberRefVEItemType(VEItemType.UNKNOWN, VEDisplayIconType.FunctionEventsWithComments, functionsWithComments)
+                            var item2 = new NumberRefVEItemType(VEItemType.Unknown, VEDisplayIconType.FunctionEventsWithComments, functionsWithComments)
                             {
                                 HierarchyId = veitem.HierarchyId
                             };
                             results.Add(item2);
 
-                            var item3 = new NumberRefVEItemType(VEItemType.UNKNOWN, VEDisplayIconType.FunctionEventsWithoutComments, functionsWithNoComments)
+                            var item3 = new NumberRefVEItemType(VEItemType.Unknown, VEDisplayIconType.FunctionEventsWithoutComments, functionsWithNoComments)
                             {
                                 HierarchyId = veitem.HierarchyId
                             };

@@ -19,6 +19,11 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeMetrics
     /// </summary>
     public class GetItemsCountObjectLevel : CommonMacroBase
     {
+        public GetItemsCountObjectLevel()
+            : base("PB_GetItemsCountObjectLevel", VEMacroType.CodeMetrics, new VEItemType[] { }, null)
+        {
+        }
+
         protected override Bitmap InitImg()
         {
             return Img.ve_info;
@@ -83,7 +88,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeMetrics
                             // no matching rows returns no row, so it never appears in the results.
                             long nbOccurences = reader.GetInt32(1);
 
-                            var item = new NumberRefVEItemType(VEItemType.UNKNOWN, displayIconType, nbOccurences)
+                            var item = new NumberRefVEItemType(VEItemType.Unknown, displayIconType, nbOccurences)
                             {
                                 HierarchyId = veitem.HierarchyId
                             };
@@ -140,13 +145,13 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeMetrics
                             int functionsWithComments = additionalCountReader.GetInt32(0);
                             int functionsWithNoComments = additionalCountReader.GetInt32(1);
 
-                            var item2 = new NumberRefVEItemType(VEItemType.UNKNOWN, VEDisplayIconType.FunctionEventsWithComments, functionsWithComments)
+                            var item2 = new NumberRefVEItemType(VEItemType.Unknown, VEDisplayIconType.FunctionEventsWithComments, functionsWithComments)
                             {
                                 HierarchyId = veitem.HierarchyId
                             };
                             results.Add(item2);
 
-                            var item3 = new NumberRefVEItemType(VEItemType.UNKNOWN, VEDisplayIconType.FunctionEventsWithoutComments, functionsWithNoComments)
+                            var item3 = new NumberRefVEItemType(VEItemType.Unknown, VEDisplayIconType.FunctionEventsWithoutComments, functionsWithNoComments)
                             {
                                 HierarchyId = veitem.HierarchyId
                             };

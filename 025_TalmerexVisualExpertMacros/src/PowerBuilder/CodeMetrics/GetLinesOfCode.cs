@@ -20,6 +20,11 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeMetrics
   /// </summary>
   public class GetLinesOfCode : VEPBMacroBase, VEILineOfCodeExecution
   {
+      public GetLinesOfCode()
+          : this("PB_GetLinesOfCode", VEMacroType.CodeMetrics, new VEItemType[] { VEItemType.PBWindow, VEItemType.PBUserObject, VEItemType.PBFunctionObject, VEItemType.PBMenu, VEItemType.PBStructure, VEItemType.PBApplicationObject, VEItemType.PBProject, VEItemType.Virtual, VEItemType.PBMethod, VEItemType.PBEvent }, null)
+      {
+      }
+
     /// <summary>
     /// When true, number reference items are accepted as well; when false (the default), they are
     /// always rejected on top of the base check.
@@ -276,30 +281,30 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeMetrics
       {
         methodCondition = " AND VEMethods.Id.IsDescendantOf(@HierarchyId) = 1 ";
       }
-      else if (veitem.Type == VEItemType.PBStructureInstance
-        || veitem.Type == VEItemType.PBWindowInstance
-        || veitem.Type == VEItemType.PBMenuInstance
-        || veitem.Type == VEItemType.PBApplicationObjectInstance)
+      else if (veitem.Type == VEItemType.PBStructure
+        || veitem.Type == VEItemType.PBWindow
+        || veitem.Type == VEItemType.PBMenu
+        || veitem.Type == VEItemType.PBApplicationObject)
       {
         // For instance items, methods are matched by an ancestor of the mapped definition type.
         // Types not mapped below keep Virtual.
         string parentType = "#VEItemType.Virtual";
 
-        if (veitem.Type == VEItemType.PBWindowInstance)
+        if (veitem.Type == VEItemType.PBWindow)
         {
           parentType = "#VEItemType.PBWindow";
 
         }
-        else if (veitem.Type == VEItemType.PBMenuInstance)
+        else if (veitem.Type == VEItemType.PBMenu)
         {
           parentType = "#VEItemType.PBMenu";
         }
-        else if (veitem.Type == VEItemType.PBStructureInstance)
+        else if (veitem.Type == VEItemType.PBStructure)
         {
           parentType = "#VEItemType.PBFunctionObject";
 
         }
-        else if (veitem.Type == VEItemType.PBApplicationObjectInstance)
+        else if (veitem.Type == VEItemType.PBApplicationObject)
         {
           parentType = "#VEItemType.PBApplicationObject";
         }
@@ -308,7 +313,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeMetrics
                                                 ON VEMethods.Id.IsDescendantOf(VEParentType.Id) = 1  
 		                                            AND VEParentType.VeItemType_Id = {1} ", this.AnalyseId, parentType);
       } 
-      else if (veitem.Type == VEItemType.PBUserObjectInstance
+      else if (veitem.Type == VEItemType.PBUserObject
         || veitem.Type == VEItemType.PBStructureInstanceExternal)
       {
         // For these two instance types, the ancestor is matched by either of two display icons
@@ -316,7 +321,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeMetrics
         string displayIcon = string.Empty;
         string displayIconExternal = string.Empty;
 
-        if (veitem.Type == VEItemType.PBUserObjectInstance)
+        if (veitem.Type == VEItemType.PBUserObject)
         {
           displayIcon = "#VEDisplayIconType.UserObject";
           displayIconExternal = "#VEDisplayIconType.PBUserObject";
@@ -457,7 +462,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeMetrics
         List<VEItemUI> children = this.GetAllChildren(conn,
                                                         veitem,
                                                         100,
-                                                        supportedVEItemTypes.ToArray(), VEItemOrderByStrategy.LineNumber);
+                                                        supportedVEItemTypes.ToArray(), VEItemOrderByStrategy.ByStartIndex);
 
         allMethods.AddRange(children);
       }
@@ -504,7 +509,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeMetrics
     {
       PBLinesOfCodeInfo result = new PBLinesOfCodeInfo();
 
-      string sourceCode = GetSourceCode(conn, veitem, false);
+      string sourceCode = this.GetSourceCode(conn, veitem, false);
 
       PBLinesOfCode numberOfLines = new PBLinesOfCode();
 
@@ -527,7 +532,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeMetrics
       Progress.TotalStep++;
       IVEProgressReporterHelper.SetIncrease(Progress);
 
-      List<VEItemUI> allCommentChilds = GetAllChildren(conn,
+      List<VEItemUI> allCommentChilds = this.GetAllChildren(conn,
                                                           veitem,
                                                           100, VEItemType.PBComment); // Comment type.
 

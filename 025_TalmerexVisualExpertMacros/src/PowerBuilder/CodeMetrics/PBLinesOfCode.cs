@@ -1,8 +1,6 @@
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.Engine.Macro.Options;
-using Talmerex.VisualExpert.Macros.PowerBuilder.Reports.Alignment;
-using Talmerex.VisualExpert.Macros.PowerBuilder.Reports.Headers;
 using System;
 
 namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeMetrics

@@ -6,15 +6,11 @@ using System.ComponentModel;
 using System.Drawing;
 using Microsoft.Data.SqlClient;
 using Talmerex.VisualExpert.Common;
-using Talmerex.VisualExpert.Common.FileSystem;
-using Talmerex.VisualExpert.Common.Logging;
 using Talmerex.VisualExpert.Common.Model;
-using Talmerex.VisualExpert.Common.Option;
 using Talmerex.VisualExpert.Engine;
 using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.Engine.Macro;
 using Talmerex.VisualExpert.Engine.Macro.Options;
-using Talmerex.VisualExpert.Macros.Database.CodeMetrics;
 using Talmerex.VisualExpert.Macros.Images;
 
 namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeMetrics
@@ -90,6 +86,11 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeMetrics
     /// </summary>
     public class GetLinesOfCodeAtRootItems : GetLinesOfCode, VEILineOfCodeExecution
     {
+        public GetLinesOfCodeAtRootItems()
+            : base("PB_GetLinesOfCodeAtRootItems", VEMacroType.CodeMetrics, new VEItemType[] { VEItemType.PbWorkspace, VEItemType.PBDataWindow, VEItemType.PBApplicationObject, VEItemType.PBMenu, VEItemType.PBStructure, VEItemType.PBWindow, VEItemType.PBUserObject }, null)
+        {
+        }
+
         /// <summary>
         /// Applicative Method to decide if the macro is applicable on this VeItem
         /// </summary>
@@ -238,7 +239,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeMetrics
 
             switch (veitem.Type)
             {
-                case VEItemType.PB_Workspace:
+                case VEItemType.PbWorkspace:
                     // A workspace is measured as the sum of all application files in the analysis,
                     // not only those under this item.
                     veitems = this.GetAllVEItemListByType(conn, VEItemType.PB_ApplicationFile);
@@ -246,24 +247,24 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeMetrics
                 case VEItemType.PB_ApplicationFile:
                     veitems = this.GetChildren(conn, veitem);
                     break;
-                case VEItemType.PB_DataWindow:
+                case VEItemType.PBDataWindow:
                     veitems = this.GetAllVEItemListByType(conn, VEItemType.VE_DeclInterVariable);
                     break;
-                case VEItemType.PB_Application:
-                    veitems = this.GetAllVEItemListByType(conn, VEItemType.PB_ApplicationLibrary);
+                case VEItemType.PBApplicationObject:
+                    veitems = this.GetAllVEItemListByType(conn, VEItemType.PBApplicationObject);
                     break;
-                case VEItemType.PB_Menu:
+                case VEItemType.PBMenu:
                     veitems = this.GetAllVEItemListByType(conn, VEItemType.PB_MenuScript);
                     break;
-                case VEItemType.PB_Structure:
+                case VEItemType.PBStructure:
                     veitems = this.GetAllVEItemListByType(conn, VEItemType.PB_EnumerationItem);
                     break;
-                case VEItemType.PB_Window:
-                    veitems = this.GetVEItemListByTypeDisplayIcon(conn, veitem, VEItemType.PB_Event,
-                        VEDisplayIconType.PB_Event);
+                case VEItemType.PBWindow:
+                    veitems = this.GetVEItemListByTypeDisplayIcon(conn, veitem, VEItemType.PBEvent,
+                        VEDisplayIconType.PBEvent);
                     break;
-                case VEItemType.PB_UserObject:
-                    veitems = this.GetVEItemListByTypeDisplayIcon(conn, veitem, VEItemType.PB_Constructor,
+                case VEItemType.PBUserObject:
+                    veitems = this.GetVEItemListByTypeDisplayIcon(conn, veitem, VEItemType.PBConstructor,
                         VEDisplayIconType.PB_UserObjectConstructor);
                     break;
                 default:

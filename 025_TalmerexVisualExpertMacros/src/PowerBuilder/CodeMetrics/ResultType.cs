@@ -1,19 +1,9 @@
-using Talmerex.VisualExpert.Common.Clone;
-using Talmerex.VisualExpert.Common.Delegate;
 using Talmerex.VisualExpert.Common.Model;
-using Talmerex.VisualExpert.Common.Objects.Workspace;
-using Talmerex.VisualExpert.Common.Objects.Workspace.Extensions;
-using Talmerex.VisualExpert.Common.Resources;
 using Talmerex.VisualExpert.Common.Tools;
 using Talmerex.VisualExpert.Common.UI;
 using Talmerex.VisualExpert.Engine.API.Common;
-using Talmerex.VisualExpert.Engine.API.Enums;
-using Talmerex.VisualExpert.Engine.Bridges;
-using Talmerex.VisualExpert.Engine.Data;
 using Talmerex.VisualExpert.Engine.Macro;
 using Talmerex.VisualExpert.Engine.Tools;
-using Talmerex.VisualExpert.Macros.Resources;
-using Talmerex.VisualExpert.Macros.UI.ExportToClipboard;
 namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeMetrics
 {
     /// <summary>

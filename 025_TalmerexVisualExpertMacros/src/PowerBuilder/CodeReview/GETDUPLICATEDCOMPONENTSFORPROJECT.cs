@@ -1,8 +1,6 @@
 using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.Engine.Macro;
-using Talmerex.VisualExpert.Macros.PowerBuilder.Sql;
 using Talmerex.VisualExpert.Common.Model;
-using Talmerex.VisualExpert.Common.IDE.Tools;
 using Talmerex.VisualExpert.Engine.Macro.Options;
 using Talmerex.VisualExpert.Common.Tools;
 using System.Data;
@@ -10,7 +8,6 @@ using Microsoft.Data.SqlClient;
 using System.Collections.Generic;
 using System.Linq;
 using Talmerex.VisualExpert.Common;
-using Talmerex.VisualExpert.API.Common;
 using System;
 
 
@@ -25,7 +22,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
         /// Constructor.
         /// </summary>
         public GetDuplicatedComponentsForProject()
-            : base("PB_GetDuplicatedComponentsForProject", VEMacroType.SQLQuery, new VEItemType[] { VEItemType.PBPROJECT, VEItemType.PBWORKSPACE })
+            : base("PB_GetDuplicatedComponentsForProject", VEMacroType.CodeReview, new VEItemType[] { VEItemType.PBProject, VEItemType.PbWorkspace }, null)
         {
             this.Priority = 551;
             TotalStepDefault = 2;

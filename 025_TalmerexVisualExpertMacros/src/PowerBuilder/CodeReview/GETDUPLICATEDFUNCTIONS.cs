@@ -6,7 +6,6 @@ using Microsoft.Data.SqlClient;
 using System.Collections.Generic;
 using System.Linq;
 using Talmerex.VisualExpert.Common;
-using Talmerex.VisualExpert.API.Common;
 
 namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
 {
@@ -19,7 +18,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
         /// Constructor
         /// </summary>
         public GetDuplicatedFunctions()
-            : base("PB_GetDuplicatedFunctions", VEMacroType.SQLQuery, new VEItemType[] { VEItemType.PBAPPLICATIONOBJECT })
+            : base("PB_GetDuplicatedFunctions", VEMacroType.CodeReview, new VEItemType[] { VEItemType.PBApplicationObject }, null)
         {
             IsContextMenu = true;
             Priority = 551;

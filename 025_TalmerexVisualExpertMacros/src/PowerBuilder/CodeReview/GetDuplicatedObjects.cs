@@ -1,8 +1,6 @@
 using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.Engine.Macro;
-using Talmerex.VisualExpert.Macros.PowerBuilder.Sql;
 using Talmerex.VisualExpert.Common.Model;
-using Talmerex.VisualExpert.Common.IDE.Tools;
 using Talmerex.VisualExpert.Engine.Macro.Options;
 using Talmerex.VisualExpert.Common.Tools;
 using System.Data;
@@ -10,7 +8,6 @@ using Microsoft.Data.SqlClient;
 using System.Collections.Generic;
 using System.Linq;
 using Talmerex.VisualExpert.Common;
-using Talmerex.VisualExpert.API.Common;
 using System;
 
 namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
@@ -21,6 +18,11 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
     /// </summary>
     public class GetDuplicatedObjects : CommonMacroBase, VEIDuplicateComponentExecution
     {
+        public GetDuplicatedObjects()
+            : base("PB_GetDuplicatedObjects", VEMacroType.CodeReview, new VEItemType[] { VEItemType.PBUserObject, VEItemType.PBWindow, VEItemType.PBFunctionObject, VEItemType.PBApplicationObject, VEItemType.PBMenu, VEItemType.PBDataWindow }, null)
+        {
+        }
+
         protected override System.Drawing.Bitmap InitImg()
         {
             return Macros.Images.Img.ve_duplicate;
@@ -98,27 +100,27 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
                 // other type, all duplicate kinds are kept.
                 switch (veitem.Type)
                 {
-                    case VEItemType.PBUSEROBJECT:
+                    case VEItemType.PBUserObject:
                         veitems.RemoveAll((X) => X.Type != VEItemType.PBUserObject);
                         break;
-                    case VEItemType.PBWINDOW:
+                    case VEItemType.PBWindow:
                         veitems.RemoveAll((X) => X.Type != VEItemType.PBWindow);
                         break;
-                    case VEItemType.PBFUNCTIONOBJECT:
+                    case VEItemType.PBFunctionObject:
                         veitems.RemoveAll((X) => X.Type != VEItemType.PBFunctionObject);
                         break;
-                    case VEItemType.PBAPPLICATIONOBJECT:
+                    case VEItemType.PBApplicationObject:
                         veitems.RemoveAll((X) => X.Type != VEItemType.PBApplicationObject);
                         break;
                     // PBTable is not in the query's type list, so this case always leaves the list
                     // empty.
                     case VEItemType.PBTABLE:
-                        veitems.RemoveAll((X) => X.Type != VEItemType.PBTable);
+                        veitems.RemoveAll((X) => X.Type != VEItemType.PBDWTable);
                         break;
-                    case VEItemType.PBMENU:
+                    case VEItemType.PBMenu:
                         veitems.RemoveAll((X) => X.Type != VEItemType.PBMenu);
                         break;
-                    case VEItemType.PBDATAWINDOW:
+                    case VEItemType.PBDataWindow:
                         veitems.RemoveAll((X) => X.Type != VEItemType.PBDataWindow);
                         break;
                 }
@@ -177,25 +179,25 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
 
             switch (veitem.Type)
             {
-                case VEItemType.PBUSEROBJECT:
+                case VEItemType.PBUserObject:
                     type = Convert.ToString((int)VEItemType.PBUserObject);
                     break;
-                case VEItemType.PBWINDOW:
+                case VEItemType.PBWindow:
                     type = Convert.ToString((int)VEItemType.PBWindow);
                     break;
-                case VEItemType.PBFUNCTIONOBJECT:
+                case VEItemType.PBFunctionObject:
                     type = Convert.ToString((int)VEItemType.PBFunctionObject);
                     break;
-                case VEItemType.PBAPPLICATIONOBJECT:
+                case VEItemType.PBApplicationObject:
                     type = Convert.ToString((int)VEItemType.PBApplicationObject);
                     break;
                 case VEItemType.PBTABLE:
-                    type = Convert.ToString((int)VEItemType.PBTable);
+                    type = Convert.ToString((int)VEItemType.PBDWTable);
                     break;
-                case VEItemType.PBMENU:
+                case VEItemType.PBMenu:
                     type = Convert.ToString((int)VEItemType.PBMenu);
                     break;
-                case VEItemType.PBDATAWINDOW:
+                case VEItemType.PBDataWindow:
                     type = Convert.ToString((int)VEItemType.PBDataWindow);
                     break;
             }

@@ -5,7 +5,6 @@ using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.Engine.Macro;
 using Talmerex.VisualExpert.Engine.Macro.Options;
 using Talmerex.VisualExpert.Macros.Images;
-using Talmerex.VisualExpert.PowerBuilder.Base.Common.Macros;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -19,6 +18,11 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
     [VEMacro("a8d8d4c8-7b3b-41bd-a57b-d8c6feec2f18", "PowerBuilder_CodeReview_EmptyMethods", MacroCategory.PbCodeReview, "PB Empty methods", "Get the empty methods (functions and events)")]
     public class GetEmptyMethods : CommonMacroBase, VEIEmptyMethodsExecution
     {
+        public GetEmptyMethods()
+            : base("PB_GetEmptyMethods", VEMacroType.CodeReview, new VEItemType[] { }, null)
+        {
+        }
+
         protected override Bitmap InitImg()
         {
             return Img.empty;
@@ -89,7 +93,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
                         || (!isExtensionMethod && subStatementLinks.Count > 0));
                     if (isCorrectCandidate
                         && (subStatements.Count == 0
-                        || subStatements.All(x => (x.Type == VEItemType.PBLocalVariable || x.Type == VEItemType.PBGetSetVariable)
+                        || subStatements.All(x => (x.Type == VEItemType.PBLocalVar || x.Type == VEItemType.PBGetSetVariable)
                             || x.DisplayIcon == VEDisplayIconType.PBPragma)))
                     {
                         results.Add(item);

@@ -5,7 +5,6 @@ using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.Engine.Macro;
 using Talmerex.VisualExpert.Engine.Macro.Options;
 using Talmerex.VisualExpert.Macros.Images;
-using Talmerex.VisualExpert.PowerBuilder.Base.Common.Macros;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -19,6 +18,11 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
     [VEMacro("b42da144-0685-4c73-ab40-67cc23b3a297", "PowerBuilder_CodeReview_EmptyMethodsAtRootItem", MacroCategory.Empty, "PB Empty methods at root items", "Get the empty methods (functions and events)", false)]
     public class GetEmptyMethodsAtRootItems : CommonMacroBase, VEIEmptyMethodsExecution
     {
+        public GetEmptyMethodsAtRootItems()
+            : base("PB_GetEmptyMethodsAtRootItems", VEMacroType.CodeReview, new VEItemType[] { VEItemType.Application, VEItemType.PBProject, VEItemType.PBUserObject, VEItemType.PBMenu }, null)
+        {
+        }
+
         protected override Bitmap InitImg()
         {
             return Img.empty;
@@ -52,10 +56,10 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
                 switch (veitem.Type)
                 {
                     case VEItemType.Application:
-                        displayIconTypes.Add(VEDisplayIconType.PBApplication);
+                        displayIconTypes.Add(VEDisplayIconType.PBApplicationObject);
                         break;
                     case VEItemType.Platform:
-                        displayIconTypes.Add(VEDisplayIconType.PBNetApplication);
+                        displayIconTypes.Add(VEDisplayIconType.PBApplicationObject);
                         break;
                     case VEItemType.PBProject:
                         displayIconTypes.Add(VEDisplayIconType.PBProject);
@@ -165,7 +169,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
                         || (!isExtensionMethod && subStatementLinks.Count > 0));
 
                     if (isCorrectCandidate
-                        && (subStatements.Count == 0 || subStatements.All(x => (x.Type == VEItemType.PBLocalVariable || x.Type == VEItemType.PBGetSetVariable)
+                        && (subStatements.Count == 0 || subStatements.All(x => (x.Type == VEItemType.PBLocalVar || x.Type == VEItemType.PBGetSetVariable)
                                                                                 || x.DisplayIcon == VEDisplayIconType.PBPragma)))
                     {
                         results.Add(item);
@@ -197,10 +201,10 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
             switch (veitem.Type)
             {
                 case VEItemType.Application:
-                    displayIconTypes.Add(VEDisplayIconType.PBApplication);
+                    displayIconTypes.Add(VEDisplayIconType.PBApplicationObject);
                     break;
                 case VEItemType.Platform:
-                    displayIconTypes.Add(VEDisplayIconType.PBNetApplication);
+                    displayIconTypes.Add(VEDisplayIconType.PBApplicationObject);
                     break;
                 case VEItemType.PBProject:
                     displayIconTypes.Add(VEDisplayIconType.PBProject);

@@ -19,6 +19,11 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
     /// </summary>
     public class GetItemNamesDictionary : CommonMacroBase
     {
+        public GetItemNamesDictionary()
+            : base("PB_GetItemNamesDictionary", VEMacroType.CodeReview, new VEItemType[] { VEItemType.PBPbl, VEItemType.Application, VEItemType.PBDataWindows, VEItemType.PBWindows }, null)
+        {
+        }
+
         private DataDictionaryRootConfig _parameter;
         protected override System.Drawing.Bitmap InitImg()
         {
@@ -28,7 +33,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
         {
             // Rejects a library node reached through a number reference; other supported items
             // pass through the base check.
-            return base.CanSupportedVeItem(veItem) && !(veItem is NumberRefVEItemType && veItem.Type == VEItemType.PBPBL);
+            return base.CanSupportedVeItem(veItem) && !(veItem is NumberRefVEItemType && veItem.Type == VEItemType.PBPbl);
         }
 
         public override System.Collections.Generic.List<VEItemUI> GetResultCore(VEItemUI veitem)
@@ -51,10 +56,10 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
             string hierarchyId = string.Empty;
             string literalPBType = string.Format(@"{0},{1},{2},{3},{4},{5},{6},{7}",
                 (int)VEItemType.PBFunction, (int)VEItemType.PBEvent, (int)VEItemType.PBWindow, (int)VEItemType.PBStructure,
-                (int)VEItemType.PBUserObject, (int)VEItemType.PBMenu, (int)VEItemType.PBDataWindow, (int)VEItemType.PBInstanceVariable);
+                (int)VEItemType.PBUserObject, (int)VEItemType.PBMenu, (int)VEItemType.PBDataWindow, (int)VEItemType.PBLInstanceVariable);
             string literalPBDisplayIconType = string.Format(@"{0},{1},{2},{3}",
                 (int)VEDisplayIconType.DM_PbGlobalFunction, (int)VEDisplayIconType.DM_PbQuery,
-                (int)VEDisplayIconType.DM_PbPipeline, (int)VEDisplayIconType.DM_PbGlobalExternalFunction);
+                (int)VEDisplayIconType.PBPipeLine, (int)VEDisplayIconType.DM_PbGlobalExternalFunction);
             // Template for names found among descendants of container objects. {0} is the analysis
             // id, {1} the child item types, {2} an optional OR clause on child display icons, {3}
             // the container types. Each name group keeps only its smallest Id as a representative
@@ -87,7 +92,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
                     // A library or an application searches its own subtree for all object kinds.
                     // Global functions, queries and pipelines are matched by display icon instead,
                     // so filterIcon ORs them in.
-                    if (veitem.Type == VEItemType.PBPBL || veitem.Type == VEItemType.PBApplication)
+                    if (veitem.Type == VEItemType.PBPbl || veitem.Type == VEItemType.Application)
                     {
                         vetypes = literalPBType;
                         filterIcon = string.Format(" OR VI.DisplayIcon IN ({0})", literalPBDisplayIconType);
@@ -98,7 +103,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
                         // The library-list node counts names of members inside every library, so
                         // only the children query is meaningful here. Its names query groups the
                         // library items themselves.
-                        vetypes = Convert.ToString((int)(VEItemType.PBPBL));
+                        vetypes = Convert.ToString((int)(VEItemType.PBPbl));
                         childrenFilterIcon = string.Format(" OR VIChildren.DisplayIcon IN ({0})", literalPBDisplayIconType);
                         childrenSQLQuery = string.Format(commonSQLQuery, AnalyseId, literalPBType, childrenFilterIcon, vetypes);
 
@@ -110,29 +115,29 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
                     else if (veitem.Type == VEItemType.PBWindows)
                     {
                         vetypes = Convert.ToString((int)(VEItemType.PBWindow));
-                        string childrenTypes = string.Format("{0},{1},{2}", (int)VEItemType.PBFunction, (int)VEItemType.PBEvent, (int)VEItemType.PBInstanceVariable);
+                        string childrenTypes = string.Format("{0},{1},{2}", (int)VEItemType.PBFunction, (int)VEItemType.PBEvent, (int)VEItemType.PBLInstanceVariable);
                         childrenSQLQuery = string.Format(commonSQLQuery, AnalyseId, 
                             childrenTypes, string.Empty, vetypes);
                     }
-                    else if (veitem.Type == VEItemType.PBMenus)
+                    else if (veitem.Type == VEItemType.PBRootMenu)
                     {
                         vetypes = Convert.ToString((int)(VEItemType.PBMenu));
-                        string childrenTypes = string.Format("{0},{1},{2}", (int)VEItemType.PBFunction, (int)VEItemType.PBEvent, (int)VEItemType.PBInstanceVariable);
+                        string childrenTypes = string.Format("{0},{1},{2}", (int)VEItemType.PBFunction, (int)VEItemType.PBEvent, (int)VEItemType.PBLInstanceVariable);
                         childrenSQLQuery = string.Format(commonSQLQuery, AnalyseId, 
                             childrenTypes, string.Empty, vetypes);
                     }
                     else if (veitem.Type == VEItemType.PBUserObjects)
                     {
                         vetypes = Convert.ToString((int)(VEItemType.PBUserObject));
-                        string childrenTypes = string.Format("{0},{1},{2}", (int)VEItemType.PBFunction, (int)VEItemType.PBEvent, (int)VEItemType.PBInstanceVariable);
+                        string childrenTypes = string.Format("{0},{1},{2}", (int)VEItemType.PBFunction, (int)VEItemType.PBEvent, (int)VEItemType.PBLInstanceVariable);
                         childrenSQLQuery = string.Format(commonSQLQuery, AnalyseId, 
                             childrenTypes, string.Empty, vetypes);
                     }
                     else if (veitem.Type == VEItemType.PBGlobalFunctions)
                     {
                         displayIcons = string.Format("{0},{1}", (int)VEDisplayIconType.DM_PbGlobalExternalFunction, (int)VEDisplayIconType.DM_PbGlobalFunction);
-                        vetypes = Convert.ToString((int)(VEItemType.PBGlobalFunction));
-                        string childrenTypes = string.Format("{0},{1},{2}", (int)VEItemType.PBFunction, (int)VEItemType.PBEvent, (int)VEItemType.PBInstanceVariable);
+                        vetypes = Convert.ToString((int)(VEItemType.GlobalFunction));
+                        string childrenTypes = string.Format("{0},{1},{2}", (int)VEItemType.PBFunction, (int)VEItemType.PBEvent, (int)VEItemType.PBLInstanceVariable);
                         childrenSQLQuery = string.Format(commonSQLQuery, AnalyseId, 
                             childrenTypes, string.Empty, vetypes);
                     }
@@ -141,12 +146,12 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
                         // Queries and pipelines have no item type of their own here, so vetypes
                         // stays empty and only the display-icon query further down is used.
                         displayIcons = string.Format("{0},{1}", 
-                            (int)VEDisplayIconType.DM_PbQuery, (int)VEDisplayIconType.DM_PbPipeline);
+                            (int)VEDisplayIconType.DM_PbQuery, (int)VEDisplayIconType.PBPipeLine);
                     }
-                    else if (veitem.Type == VEItemType.PBStructures)
+                    else if (veitem.Type == VEItemType.PBRootStructure)
                     {
                         vetypes = Convert.ToString((int)(VEItemType.PBStructure));
-                        string childrenTypes = string.Format("{0}", (int)VEItemType.PBInstanceVariable);
+                        string childrenTypes = string.Format("{0}", (int)VEItemType.PBLInstanceVariable);
                         childrenSQLQuery = string.Format(commonSQLQuery, AnalyseId, 
                             childrenTypes, string.Empty, vetypes);
                     }
@@ -243,7 +248,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
                     results.FindAll(X => !X.FullName.Equals("1")).ForEach(delegate(VEItemUI X)
                           {
                               X.Type = VEItemType.PBVariable;
-                              X.DisplayIcon = VEDisplayIconType.PbComputed;
+                              X.DisplayIcon = VEDisplayIconType.PBDWCompute;
                               X.SourceCodeExtractedId = -1;
                               X.HierarchyId = veitem.HierarchyId;
                               X.DescriptionDisplay = string.Format("{0}\t objects", X.FullName);
@@ -253,7 +258,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
 
                     // Only rows skipped above keep their original icon, so this labels exactly the
                     // single-occurrence rows.
-                    results.FindAll(X => !X.DisplayIcon.Equals(VEDisplayIconType.PbComputed)).ForEach(delegate(VEItemUI X)
+                    results.FindAll(X => !X.DisplayIcon.Equals(VEDisplayIconType.PBDWCompute)).ForEach(delegate(VEItemUI X)
                      {
                          X.DescriptionDisplay = @"Unique occurrence";
                      });

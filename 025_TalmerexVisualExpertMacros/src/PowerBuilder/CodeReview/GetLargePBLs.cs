@@ -7,10 +7,8 @@ using Newtonsoft.Json.Linq;
 using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Engine.API.Common;
-using Talmerex.VisualExpert.Engine.API.Common.MemoryMode;
 using Talmerex.VisualExpert.Engine.Macro;
 using Talmerex.VisualExpert.Engine.Tools;
-using Talmerex.VisualExpert.Engine.Tools.Perf;
 
 namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
 {
@@ -23,8 +21,8 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
         private LargePBLParameter _parameter = new LargePBLParameter();
 
         public GetLargePBLs()
-            : base("PB_GetLargePBLs", VEMacroType.ApplicationAnalysis,
-                  new[] { VEItemType.PBApplication, VEItemType.PBPBLs })
+            : base("PB_GetLargePBLs", VEMacroType.CodeReview,
+                  new[] { VEItemType.Application, VEItemType.PBPBLs }, null)
         {
             Priority = 554;
             this.SetParam(
@@ -58,7 +56,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
                 CancelToken.ThrowIfCancellationRequested();
 
                 Progress.SetIncrease();
-                var result = this.GetAllPBLsSize(conn, VEItemType.PBPBL, VEAttributeType.Size);
+                var result = this.GetAllPBLsSize(conn, VEItemType.PBPbl, VEAttributeType.Size);
 
                 Progress.TotalStep += result.Count;
 
@@ -132,7 +130,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
                             AND I.VeItemType_Id = {3} 
                             ORDER BY CAST(Size.Value AS decimal) DESC";
 
-			commonSQLQuery = string.Format(commonSQLQuery, AnalyseId, GetLargePBLCodeRuleParserId(), (int)VELinkType.UsesOutboundLink,(int)VEItemType.PBPBL);
+			commonSQLQuery = string.Format(commonSQLQuery, AnalyseId, GetLargePBLCodeRuleParserId(), (int)VELinkType.UsesOutboundLink,(int)VEItemType.PBPbl);
             commonSQLQuery = VEMacroBase.PrepareSQLQuery(commonSQLQuery);
 
             CancelToken.ThrowIfCancellationRequested();

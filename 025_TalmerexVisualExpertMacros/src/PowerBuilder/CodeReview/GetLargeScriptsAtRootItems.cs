@@ -2,17 +2,14 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Microsoft.Data.SqlClient;
-using Talmerex.VisualExpert.Common.Collections;
 using Talmerex.VisualExpert.Engine.API.Common;
-using Talmerex.VisualExpert.Engine.API.Common.User;
 using Talmerex.VisualExpert.Engine.Macro;
 using Talmerex.VisualExpert.Engine.Macro.Options;
 using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Macros.Images;
 using System.Drawing;
 using System.ComponentModel;
-using Talmerex.VisualExpert.Engine.Macro.Attributes;
-using Talmerex.VisualExpert.Engine.SourceCode.WidgetViewer;
+using Talmerex.VisualExpert.Common.Model;
 
 namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
 {
@@ -22,6 +19,11 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
 	/// </summary>
 	public class GetLargeScriptsAtRootItems : VEPBMacroBase, VEILargeScriptExecution
 	{
+	    public GetLargeScriptsAtRootItems()
+	        : base("PB_GetLargeScriptsAtRootItems", VEMacroType.CodeReview, new VEItemType[] { VEItemType.PBEvent, VEItemType.PBFunction }, null)
+	    {
+	    }
+
 		private LargeScriptParameter _parameter;
 
 		protected override Bitmap InitImg()

@@ -15,6 +15,11 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
     /// </summary>
     public class GetLastModified : CommonMacroBase
     {
+        public GetLastModified()
+            : base("PB_GetLastModified", VEMacroType.CodeReview, new VEItemType[] { }, null)
+        {
+        }
+
         private LastModifiedConfiguration _parameters;
 
         protected  override Bitmap InitImg()
@@ -40,25 +45,25 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
             VEItemType result = VEItemType.PBLibrary;
             switch (vEItemType)
             {
-                case VEItemType.PBApplication:
+                case VEItemType.Application:
                     result = VEItemType.PBLibrary;
                     break;
-                case VEItemType.PBWindowFolder:
+                case VEItemType.PBWindow:
                     result = VEItemType.PBWindow;
                     break;
-                case VEItemType.PBDataWindowFolder:
+                case VEItemType.PBDataWindow:
                     result = VEItemType.PBDataWindow;
                     break;
-                case VEItemType.PBUserObjectFolder:
+                case VEItemType.PBUserObject:
                     result = VEItemType.PBUserObject;
                     break;
-                case VEItemType.PBStructureFolder:
+                case VEItemType.PBRootStructure:
                     result = VEItemType.PBStructure;
                     break;
-                case VEItemType.PBMenuFolder:
+                case VEItemType.PBMenu:
                     result = VEItemType.PBMenu;
                     break;
-                case VEItemType.PBFunctionFolder:
+                case VEItemType.PBRootFunctionObject:
                     result = VEItemType.PBFunction;
                     break;
                 case VEItemType.PBQueryFolder:

@@ -12,6 +12,11 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
     /// </summary>
     public class GetNonInheritedObjects : CommonMacroBase
     {
+        public GetNonInheritedObjects()
+            : base("PB_GetNonInheritedObjects", VEMacroType.CodeReview, new VEItemType[] { VEItemType.Application, VEItemType.PBLibrary }, null)
+        {
+        }
+
         public override bool CanSupportedVeItem(VEItemUI veItem)
         {
             return (base.CanSupportedVeItem(veItem) && (!(veItem is NumberRefVEItemType) || (veItem.Type != VEItemType.PBLibrary)));
@@ -55,7 +60,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
 
                 // At application level no hierarchy filter is added, so every matching object in
                 // the analysis is returned.
-                if (veitem.Type == VEItemType.PBApplication)
+                if (veitem.Type == VEItemType.Application)
                 {
                     criteria = @"AND VeItem.DisplayIcon IN (#VEDisplayIconType.PBWindow, #VEDisplayIconType.UserObject, #VEDisplayIconType.PBUserObject, #VEDisplayIconType.PBMenu) ";
                 }
@@ -71,15 +76,15 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
                     // Folder types narrow the display icon but add no hierarchy filter. Any other
                     // type leaves criteria empty, so only the ancestor and system type conditions
                     // apply.
-                    if (veitem.Type == VEItemType.PBWindowFolder)
+                    if (veitem.Type == VEItemType.PBWindow)
                     {
                         criteria = @"AND VeItem.DisplayIcon = #VEDisplayIconType.PBWindow";
                     }
-                    else if (veitem.Type == VEItemType.PBMenuFolder)
+                    else if (veitem.Type == VEItemType.PBMenu)
                     {
                         criteria = @"AND VeItem.DisplayIcon = #VEDisplayIconType.PBMenu";
                     }
-                    else if (veitem.Type == VEItemType.PBUserObjectFolder)
+                    else if (veitem.Type == VEItemType.PBUserObject)
                     {
                         criteria = @"AND VeItem.DisplayIcon IN (#VEDisplayIconType.UserObject, #VEDisplayIconType.PBUserObject) ";
                     }

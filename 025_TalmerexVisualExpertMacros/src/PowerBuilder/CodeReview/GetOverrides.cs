@@ -15,6 +15,11 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
     /// </summary>
     public class GetOverrides : VEPBMacroBase
     {
+        public GetOverrides()
+            : this("PB_GetOverrides", VEMacroType.CodeReview, new VEItemType[] { }, null)
+        {
+        }
+
         /// <summary>
         /// Four progress steps by default; the macro is marked as limited.
         /// </summary>
@@ -131,6 +136,11 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
     /// </summary>
     public class GetOverridesAtRootItems : GetOverrides
     {
+        public GetOverridesAtRootItems()
+            : base("PB_GetOverridesAtRootItems", VEMacroType.CodeReview, new VEItemType[] { }, null)
+        {
+        }
+
         /// <summary>
         /// Only the base item-type check applies here, without the Collection, Synchronization and
         /// NumberRef rules of GetOverrides.

@@ -17,7 +17,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
         /// An empty supported-types list and null parameters are passed to the base.
         /// </summary>
         public GetPossiblyUnusedComponents() 
-            : base("PB_GetPossiblyUnusedComponents", VEMacroType.Review, new VEItemType[0], null)
+            : base("PB_GetPossiblyUnusedComponents", VEMacroType.CodeReview, new VEItemType[0], null)
         {
             Priority = 510;
             IsLimitedMacro = true;
@@ -31,13 +31,13 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
 
             switch (veitem.Type)
             {
-                case VEItemType.PBMenuFolder:
+                case VEItemType.PBMenu:
                     type = VEItemType.PBMenu;
                     break;
-                case VEItemType.PBWindowFolder:
+                case VEItemType.PBWindow:
                     type = VEItemType.PBWindow;
                     break;
-                case VEItemType.PBUserObjectFolder:
+                case VEItemType.PBUserObject:
                     type = VEItemType.PBUserObject;
                     break;
                 case VEItemType.PBQueryFolder:

@@ -9,6 +9,7 @@ using Talmerex.VisualExpert.Macros.Images;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Talmerex.VisualExpert.Common.Model;
 
 namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
 {
@@ -17,6 +18,11 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
     /// </summary>
     public class GetUncommentedScripts : CommonMacroBase, VEIUncommentedScriptExecution
     {
+        public GetUncommentedScripts()
+            : base("PB_GetUncommentedScripts", VEMacroType.CodeReview, new VEItemType[] { }, null)
+        {
+        }
+
         /// <summary>
         /// Items of type NumberRefVEItemType are refused here even when the base class accepts
         /// them.

@@ -10,6 +10,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Linq;
+using Talmerex.VisualExpert.Common.Model;
 
 namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
 {
@@ -18,6 +19,11 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
     /// </summary>
     public class GetUncommentedScriptsAtRootItems : CommonMacroBase, VEIUncommentedScriptExecution
     {
+        public GetUncommentedScriptsAtRootItems()
+            : base("PB_GetUncommentedScriptsAtRootItems", VEMacroType.CodeReview, new VEItemType[] { VEItemType.Application, VEItemType.PBApplicationObject, VEItemType.PBWindow, VEItemType.PBUserObject, VEItemType.PBMenu, VEItemType.PBFunctionObject, VEItemType.PBStructure }, null)
+        {
+        }
+
         protected override System.Drawing.Bitmap InitImg()
         {
             return Img.PBUncommented;
@@ -87,7 +93,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
                     {
                         whereClause = @" WHERE VeRootTypes.DisplayIcon IN (#VEDisplayIconType.PBUserObject, #VEDisplayIconType.PBStructure, #VEDisplayIconType.PBWindow, #VEDisplayIconType.PBFunctionObject, #VEDisplayIconType.PBApplicationObject, #VEDisplayIconType.PBMenu, #VEDisplayIconType.PBDataWindow )";
                     }
-                    else if (veitem.Type == VEItemType.PBApplication || veitem.Type == VEItemType.PBImportFile)
+                    else if (veitem.Type == VEItemType.Application || veitem.Type == VEItemType.PBImportFile)
                     {
                         // An application or import file uses the same icon filter but only takes
                         // roots below the selected item.
@@ -182,7 +188,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
             {
                 whereClause = @" AND VeRootTypes.DisplayIcon IN (#VEDisplayIconType.PBUserObject, #VEDisplayIconType.PBStructure, #VEDisplayIconType.PBWindow, #VEDisplayIconType.PBFunctionObject, #VEDisplayIconType.PBApplicationObject, #VEDisplayIconType.PBMenu, #VEDisplayIconType.PBDataWindow )";
             }
-            else if (veitem.Type == VEItemType.PBApplication || veitem.Type == VEItemType.PBImportFile)
+            else if (veitem.Type == VEItemType.Application || veitem.Type == VEItemType.PBImportFile)
             {
                 whereClause = @" AND VeRootTypes.DisplayIcon IN (#VEDisplayIconType.PBUserObject, #VEDisplayIconType.PBStructure, #VEDisplayIconType.PBWindow, #VEDisplayIconType.PBFunctionObject, #VEDisplayIconType.PBApplicationObject, #VEDisplayIconType.PBMenu, #VEDisplayIconType.PBDataWindow )
                                        AND VeRootTypes.Id.IsDescendantOf(@hierarchyId) = 1";

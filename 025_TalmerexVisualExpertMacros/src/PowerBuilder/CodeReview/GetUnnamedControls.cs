@@ -10,6 +10,7 @@ using Talmerex.VisualExpert.Engine.API;
 using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.Engine.Macro;
 using Talmerex.VisualExpert.Macros.Images;
+using Talmerex.VisualExpert.Common.Model;
 
 namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
 {
@@ -19,6 +20,11 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
     /// </summary>
     public class GetUnnamedControls : VEPBMacroBase
     {
+        public GetUnnamedControls()
+            : base("PB_GetUnnamedControls", VEMacroType.CodeReview, new VEItemType[] { }, null)
+        {
+        }
+
         public override void ChangeProject()
         {
             base.ChangeProject();

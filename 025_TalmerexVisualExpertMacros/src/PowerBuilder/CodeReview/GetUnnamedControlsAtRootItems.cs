@@ -7,6 +7,7 @@ using Talmerex.VisualExpert.Common.Code_Rule_Engine;
 using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.Engine.Macro;
 using Talmerex.VisualExpert.Macros.Images;
+using Talmerex.VisualExpert.Common.Model;
 
 namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
 {
@@ -16,6 +17,11 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
     /// </summary>
     public class GetUnnamedControlsAtRootItems : VEPBMacroBase
     {
+        public GetUnnamedControlsAtRootItems()
+            : base("PB_GetUnnamedControlsAtRootItems", VEMacroType.CodeReview, new VEItemType[] { }, null)
+        {
+        }
+
         protected override Bitmap InitImg()
         {
             return Img.Tag;
@@ -89,7 +95,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
             if (veitem.Type == VEItemTypeRefConstants.Component)
             {
             }
-            else if (veitem.Type == VEItemTypeRefConstants.WindowItem || veitem.Type == VEItemTypeRefConstants.CustomVisualItem)
+            else if (veitem.Type == VEItemType.PBWindow || veitem.Type == VEItemTypeRefConstants.CustomVisualItem)
             {
                 // The scope is limited to the selected window or custom visual item and everything
                 // beneath it in the hierarchy.
@@ -101,21 +107,21 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
                 // The icon of the chosen root kind limits the scan to controls under roots of that
                 // kind. A selection type not listed here leaves 0, which is used as the icon
                 // filter.
-                if (veitem.Type == VEItemTypeRefConstants.PBProject)
-                    intDisplayIconFilter = VEPBIcon.Application;
+                if (veitem.Type == VEItemType.PBProject)
+                    intDisplayIconFilter = VEDisplayIconType.Application;
 
-                else if (veitem.Type == VEItemTypeRefConstants.PBObject)
-                    intDisplayIconFilter = VEPBIcon.Menu;
-                else if (veitem.Type == VEItemTypeRefConstants.PBFunction)
-                    intDisplayIconFilter = VEPBIcon.Function;
+                else if (veitem.Type == VEItemType.PBObject)
+                    intDisplayIconFilter = VEDisplayIconType.Menu;
+                else if (veitem.Type == VEItemType.PBFunction)
+                    intDisplayIconFilter = VEDisplayIconType.Function;
                 else if (veitem.Type == VEItemTypeRefConstants.PBUserEvent)
                     intDisplayIconFilter = VEPBIcon.SQLType;
-                else if (veitem.Type == VEItemTypeRefConstants.PBStructure)
-                    intDisplayIconFilter = VEPBIcon.Structure;
+                else if (veitem.Type == VEItemType.PBStructure)
+                    intDisplayIconFilter = VEDisplayIconType.Structure;
                 else if (veitem.Type == VEItemTypeRefConstants.VisualItem)
-                    intDisplayIconFilter = VEPBIcon.Window;
-                else if (veitem.Type == VEItemTypeRefConstants.NonVisual)
-                    intDisplayIconFilter = VEPBIcon.UserObject;
+                    intDisplayIconFilter = VEDisplayIconType.Window;
+                else if (veitem.Type == VEItemType.PBNonVisualObject)
+                    intDisplayIconFilter = VEDisplayIconType.UserObject;
 
                 // The join keeps only controls that lie beneath some root item carrying that icon.
                 joinCondition = string.Format("INNER JOIN VeItem_{0} VeRootTypes WITH (NOLOCK) ON VeItemScripts.Id.IsDescendantOf(VeRootTypes.Id) = 1 AND VeRootTypes.DisplayIcon = {1} ", AnalyseId, intDisplayIconFilter);
@@ -165,85 +171,85 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
             // reported.
             var conditions = new List<string>();
             if (!string.IsNullOrWhiteSpace(parameters.VScrollBarPrefix))
-                conditions.Add($"(VeItemScripts.DisplayIcon={VEPBIcon.VScrollBar} AND VeItemScripts.Name NOT LIKE '{EscapeLikePrefix(parameters.VScrollBarPrefix)}%')");
+                conditions.Add($"(VeItemScripts.DisplayIcon={(int)VEDisplayIconType.Vscrollbar} AND VeItemScripts.Name NOT LIKE '{EscapeLikePrefix(parameters.VScrollBarPrefix)}%')");
             if (!string.IsNullOrWhiteSpace(parameters.HTrackBarPrefix))
-                conditions.Add($"(VeItemScripts.DisplayIcon={VEPBIcon.HTrackBar} AND VeItemScripts.Name NOT LIKE '{EscapeLikePrefix(parameters.HTrackBarPrefix)}%')");
+                conditions.Add($"(VeItemScripts.DisplayIcon={(int)VEDisplayIconType.Htrackbar} AND VeItemScripts.Name NOT LIKE '{EscapeLikePrefix(parameters.HTrackBarPrefix)}%')");
             if (!string.IsNullOrWhiteSpace(parameters.VTrackBarPrefix))
-                conditions.Add($"(VeItemScripts.DisplayIcon={VEPBIcon.VTrackBar} AND VeItemScripts.Name NOT LIKE '{EscapeLikePrefix(parameters.VTrackBarPrefix)}%')");
+                conditions.Add($"(VeItemScripts.DisplayIcon={(int)VEDisplayIconType.Vtrackbar} AND VeItemScripts.Name NOT LIKE '{EscapeLikePrefix(parameters.VTrackBarPrefix)}%')");
             if (!string.IsNullOrWhiteSpace(parameters.HProgressBarPrefix))
-                conditions.Add($"(VeItemScripts.DisplayIcon={VEPBIcon.HProgressBar} AND VeItemScripts.Name NOT LIKE '{EscapeLikePrefix(parameters.HProgressBarPrefix)}%')");
+                conditions.Add($"(VeItemScripts.DisplayIcon={(int)VEDisplayIconType.Hprogressbar} AND VeItemScripts.Name NOT LIKE '{EscapeLikePrefix(parameters.HProgressBarPrefix)}%')");
             if (!string.IsNullOrWhiteSpace(parameters.VProgressBarPrefix))
-                conditions.Add($"(VeItemScripts.DisplayIcon={VEPBIcon.VProgressBar} AND VeItemScripts.Name NOT LIKE '{EscapeLikePrefix(parameters.VProgressBarPrefix)}%')");
+                conditions.Add($"(VeItemScripts.DisplayIcon={(int)VEDisplayIconType.Vprogressbar} AND VeItemScripts.Name NOT LIKE '{EscapeLikePrefix(parameters.VProgressBarPrefix)}%')");
             if (!string.IsNullOrWhiteSpace(parameters.DropDownListBoxPrefix))
-                conditions.Add($"(VeItemScripts.DisplayIcon={VEPBIcon.DropDownListBox} AND VeItemScripts.Name NOT LIKE '{EscapeLikePrefix(parameters.DropDownListBoxPrefix)}%')");
+                conditions.Add($"(VeItemScripts.DisplayIcon={(int)VEDisplayIconType.DropdownListbox} AND VeItemScripts.Name NOT LIKE '{EscapeLikePrefix(parameters.DropDownListBoxPrefix)}%')");
             if (!string.IsNullOrWhiteSpace(parameters.DropDownPictureListBoxPrefix))
-                conditions.Add($"(VeItemScripts.DisplayIcon={VEPBIcon.DropDownPictureListBox} AND VeItemScripts.Name NOT LIKE '{EscapeLikePrefix(parameters.DropDownPictureListBoxPrefix)}%')");
+                conditions.Add($"(VeItemScripts.DisplayIcon={(int)VEDisplayIconType.DropdownPictureListbox} AND VeItemScripts.Name NOT LIKE '{EscapeLikePrefix(parameters.DropDownPictureListBoxPrefix)}%')");
             if (!string.IsNullOrWhiteSpace(parameters.ListBoxPrefix))
-                conditions.Add($"(VeItemScripts.DisplayIcon={VEPBIcon.ListBox} AND VeItemScripts.Name NOT LIKE '{EscapeLikePrefix(parameters.ListBoxPrefix)}%')");
+                conditions.Add($"(VeItemScripts.DisplayIcon={(int)VEDisplayIconType.Listbox} AND VeItemScripts.Name NOT LIKE '{EscapeLikePrefix(parameters.ListBoxPrefix)}%')");
             if (!string.IsNullOrWhiteSpace(parameters.PictureListBoxPrefix))
-                conditions.Add($"(VeItemScripts.DisplayIcon={VEPBIcon.PictureListBox} AND VeItemScripts.Name NOT LIKE '{EscapeLikePrefix(parameters.PictureListBoxPrefix)}%')");
+                conditions.Add($"(VeItemScripts.DisplayIcon={(int)VEDisplayIconType.PictureListbox} AND VeItemScripts.Name NOT LIKE '{EscapeLikePrefix(parameters.PictureListBoxPrefix)}%')");
             if (!string.IsNullOrWhiteSpace(parameters.ListViewPrefix))
-                conditions.Add($"(VeItemScripts.DisplayIcon={VEPBIcon.ListView} AND VeItemScripts.Name NOT LIKE '{EscapeLikePrefix(parameters.ListViewPrefix)}%')");
+                conditions.Add($"(VeItemScripts.DisplayIcon={(int)VEDisplayIconType.ListView} AND VeItemScripts.Name NOT LIKE '{EscapeLikePrefix(parameters.ListViewPrefix)}%')");
             if (!string.IsNullOrWhiteSpace(parameters.TreeViewPrefix))
-                conditions.Add($"(VeItemScripts.DisplayIcon={VEPBIcon.TreeView} AND VeItemScripts.Name NOT LIKE '{EscapeLikePrefix(parameters.TreeViewPrefix)}%')");
+                conditions.Add($"(VeItemScripts.DisplayIcon={(int)VEDisplayIconType.TreeView} AND VeItemScripts.Name NOT LIKE '{EscapeLikePrefix(parameters.TreeViewPrefix)}%')");
             if (!string.IsNullOrWhiteSpace(parameters.DataWindowPrefix))
-                conditions.Add($"(VeItemScripts.DisplayIcon={VEPBIcon.DataWindow} AND VeItemScripts.Name NOT LIKE '{EscapeLikePrefix(parameters.DataWindowPrefix)}%')");
+                conditions.Add($"(VeItemScripts.DisplayIcon={(int)VEDisplayIconType.DataWindow} AND VeItemScripts.Name NOT LIKE '{EscapeLikePrefix(parameters.DataWindowPrefix)}%')");
             if (!string.IsNullOrWhiteSpace(parameters.GraphPrefix))
                 conditions.Add($"(VeItemScripts.DisplayIcon={VEPBIcon.GraphControl} AND VeItemScripts.Name NOT LIKE '{EscapeLikePrefix(parameters.GraphPrefix)}%')");
             if (!string.IsNullOrWhiteSpace(parameters.OleControlPrefix))
-                conditions.Add($"(VeItemScripts.DisplayIcon={VEPBIcon.OleControl} AND VeItemScripts.Name NOT LIKE '{EscapeLikePrefix(parameters.OleControlPrefix)}%')");
+                conditions.Add($"(VeItemScripts.DisplayIcon={(int)VEDisplayIconType.OleControl} AND VeItemScripts.Name NOT LIKE '{EscapeLikePrefix(parameters.OleControlPrefix)}%')");
             if (!string.IsNullOrWhiteSpace(parameters.UserObjectPrefix))
-                conditions.Add($"(VeItemScripts.DisplayIcon={VEPBIcon.UserObject} AND VeItemScripts.Name NOT LIKE '{EscapeLikePrefix(parameters.UserObjectPrefix)}%')");
+                conditions.Add($"(VeItemScripts.DisplayIcon={(int)VEDisplayIconType.UserObject} AND VeItemScripts.Name NOT LIKE '{EscapeLikePrefix(parameters.UserObjectPrefix)}%')");
             if (!string.IsNullOrWhiteSpace(parameters.TabControlPrefix))
                 conditions.Add($"(VeItemScripts.DisplayIcon={VEPBIcon.TabControl} AND VeItemScripts.Name NOT LIKE '{EscapeLikePrefix(parameters.TabControlPrefix)}%')");
             if (!string.IsNullOrWhiteSpace(parameters.TabPagePrefix))
-                conditions.Add($"(VeItemScripts.DisplayIcon={VEPBIcon.Tab} AND VeItemScripts.Name NOT LIKE '{EscapeLikePrefix(parameters.TabPagePrefix)}%')");
+                conditions.Add($"(VeItemScripts.DisplayIcon={(int)VEDisplayIconType.Tab} AND VeItemScripts.Name NOT LIKE '{EscapeLikePrefix(parameters.TabPagePrefix)}%')");
             if (!string.IsNullOrWhiteSpace(parameters.DatePickerPrefix))
-                conditions.Add($"(VeItemScripts.DisplayIcon={VEPBIcon.DatePicker} AND VeItemScripts.Name NOT LIKE '{EscapeLikePrefix(parameters.DatePickerPrefix)}%')");
+                conditions.Add($"(VeItemScripts.DisplayIcon={(int)VEDisplayIconType.DatePicker} AND VeItemScripts.Name NOT LIKE '{EscapeLikePrefix(parameters.DatePickerPrefix)}%')");
             if (!string.IsNullOrWhiteSpace(parameters.InkEditPrefix))
-                conditions.Add($"(VeItemScripts.DisplayIcon={VEPBIcon.InkEdit} AND VeItemScripts.Name NOT LIKE '{EscapeLikePrefix(parameters.InkEditPrefix)}%')");
+                conditions.Add($"(VeItemScripts.DisplayIcon={(int)VEDisplayIconType.InkEdit} AND VeItemScripts.Name NOT LIKE '{EscapeLikePrefix(parameters.InkEditPrefix)}%')");
             if (!string.IsNullOrWhiteSpace(parameters.InkPicturePrefix))
-                conditions.Add($"(VeItemScripts.DisplayIcon={VEPBIcon.InkPicture} AND VeItemScripts.Name NOT LIKE '{EscapeLikePrefix(parameters.InkPicturePrefix)}%')");
+                conditions.Add($"(VeItemScripts.DisplayIcon={(int)VEDisplayIconType.InkPicture} AND VeItemScripts.Name NOT LIKE '{EscapeLikePrefix(parameters.InkPicturePrefix)}%')");
             if (!string.IsNullOrWhiteSpace(parameters.CommandButtonPrefix))
-                conditions.Add($"(VeItemScripts.DisplayIcon={VEPBIcon.CommandButton} AND VeItemScripts.Name NOT LIKE '{EscapeLikePrefix(parameters.CommandButtonPrefix)}%')");
+                conditions.Add($"(VeItemScripts.DisplayIcon={(int)VEDisplayIconType.CommandButton} AND VeItemScripts.Name NOT LIKE '{EscapeLikePrefix(parameters.CommandButtonPrefix)}%')");
             if (!string.IsNullOrWhiteSpace(parameters.PictureButtonPrefix))
-                conditions.Add($"(VeItemScripts.DisplayIcon={VEPBIcon.PictureButton} AND VeItemScripts.Name NOT LIKE '{EscapeLikePrefix(parameters.PictureButtonPrefix)}%')");
+                conditions.Add($"(VeItemScripts.DisplayIcon={(int)VEDisplayIconType.PictureButton} AND VeItemScripts.Name NOT LIKE '{EscapeLikePrefix(parameters.PictureButtonPrefix)}%')");
             if (!string.IsNullOrWhiteSpace(parameters.CheckBoxPrefix))
-                conditions.Add($"(VeItemScripts.DisplayIcon={VEPBIcon.CheckBox} AND VeItemScripts.Name NOT LIKE '{EscapeLikePrefix(parameters.CheckBoxPrefix)}%')");
+                conditions.Add($"(VeItemScripts.DisplayIcon={(int)VEDisplayIconType.Checkbox} AND VeItemScripts.Name NOT LIKE '{EscapeLikePrefix(parameters.CheckBoxPrefix)}%')");
             if (!string.IsNullOrWhiteSpace(parameters.RadioButtonPrefix))
-                conditions.Add($"(VeItemScripts.DisplayIcon={VEPBIcon.RadioButton} AND VeItemScripts.Name NOT LIKE '{EscapeLikePrefix(parameters.RadioButtonPrefix)}%')");
+                conditions.Add($"(VeItemScripts.DisplayIcon={(int)VEDisplayIconType.RadioButton} AND VeItemScripts.Name NOT LIKE '{EscapeLikePrefix(parameters.RadioButtonPrefix)}%')");
             if (!string.IsNullOrWhiteSpace(parameters.StaticTextPrefix))
-                conditions.Add($"(VeItemScripts.DisplayIcon={VEPBIcon.StaticText} AND VeItemScripts.Name NOT LIKE '{EscapeLikePrefix(parameters.StaticTextPrefix)}%')");
+                conditions.Add($"(VeItemScripts.DisplayIcon={(int)VEDisplayIconType.StaticText} AND VeItemScripts.Name NOT LIKE '{EscapeLikePrefix(parameters.StaticTextPrefix)}%')");
             if (!string.IsNullOrWhiteSpace(parameters.StaticHyperLinkPrefix))
-                conditions.Add($"(VeItemScripts.DisplayIcon={VEPBIcon.StaticHyperLink} AND VeItemScripts.Name NOT LIKE '{EscapeLikePrefix(parameters.StaticHyperLinkPrefix)}%')");
+                conditions.Add($"(VeItemScripts.DisplayIcon={(int)VEDisplayIconType.StaticHyperlink} AND VeItemScripts.Name NOT LIKE '{EscapeLikePrefix(parameters.StaticHyperLinkPrefix)}%')");
             if (!string.IsNullOrWhiteSpace(parameters.PicturePrefix))
-                conditions.Add($"(VeItemScripts.DisplayIcon={VEPBIcon.Picture} AND VeItemScripts.Name NOT LIKE '{EscapeLikePrefix(parameters.PicturePrefix)}%')");
+                conditions.Add($"(VeItemScripts.DisplayIcon={(int)VEDisplayIconType.Picture} AND VeItemScripts.Name NOT LIKE '{EscapeLikePrefix(parameters.PicturePrefix)}%')");
             if (!string.IsNullOrWhiteSpace(parameters.PictureHyperLinkPrefix))
-                conditions.Add($"(VeItemScripts.DisplayIcon={VEPBIcon.PictureHyperLink} AND VeItemScripts.Name NOT LIKE '{EscapeLikePrefix(parameters.PictureHyperLinkPrefix)}%')");
+                conditions.Add($"(VeItemScripts.DisplayIcon={(int)VEDisplayIconType.PictureHyperlink} AND VeItemScripts.Name NOT LIKE '{EscapeLikePrefix(parameters.PictureHyperLinkPrefix)}%')");
             if (!string.IsNullOrWhiteSpace(parameters.GroupBoxPrefix))
-                conditions.Add($"(VeItemScripts.DisplayIcon={VEPBIcon.GroupBox} AND VeItemScripts.Name NOT LIKE '{EscapeLikePrefix(parameters.GroupBoxPrefix)}%')");
+                conditions.Add($"(VeItemScripts.DisplayIcon={(int)VEDisplayIconType.Groupbox} AND VeItemScripts.Name NOT LIKE '{EscapeLikePrefix(parameters.GroupBoxPrefix)}%')");
             if (!string.IsNullOrWhiteSpace(parameters.LinePrefix))
-                conditions.Add($"(VeItemScripts.DisplayIcon={VEPBIcon.Line} AND VeItemScripts.Name NOT LIKE '{EscapeLikePrefix(parameters.LinePrefix)}%')");
+                conditions.Add($"(VeItemScripts.DisplayIcon={(int)VEDisplayIconType.Line} AND VeItemScripts.Name NOT LIKE '{EscapeLikePrefix(parameters.LinePrefix)}%')");
             if (!string.IsNullOrWhiteSpace(parameters.OvalPrefix))
-                conditions.Add($"(VeItemScripts.DisplayIcon={VEPBIcon.Oval} AND VeItemScripts.Name NOT LIKE '{EscapeLikePrefix(parameters.OvalPrefix)}%')");
+                conditions.Add($"(VeItemScripts.DisplayIcon={(int)VEDisplayIconType.Oval} AND VeItemScripts.Name NOT LIKE '{EscapeLikePrefix(parameters.OvalPrefix)}%')");
             if (!string.IsNullOrWhiteSpace(parameters.RectanglePrefix))
-                conditions.Add($"(VeItemScripts.DisplayIcon={VEPBIcon.Rectangle} AND VeItemScripts.Name NOT LIKE '{EscapeLikePrefix(parameters.RectanglePrefix)}%')");
+                conditions.Add($"(VeItemScripts.DisplayIcon={(int)VEDisplayIconType.Rectangle} AND VeItemScripts.Name NOT LIKE '{EscapeLikePrefix(parameters.RectanglePrefix)}%')");
             if (!string.IsNullOrWhiteSpace(parameters.RoundRectanglePrefix))
-                conditions.Add($"(VeItemScripts.DisplayIcon={VEPBIcon.RoundRectangle} AND VeItemScripts.Name NOT LIKE '{EscapeLikePrefix(parameters.RoundRectanglePrefix)}%')");
+                conditions.Add($"(VeItemScripts.DisplayIcon={(int)VEDisplayIconType.RoundRectangle} AND VeItemScripts.Name NOT LIKE '{EscapeLikePrefix(parameters.RoundRectanglePrefix)}%')");
             if (!string.IsNullOrWhiteSpace(parameters.SingleLineEditPrefix))
-                conditions.Add($"(VeItemScripts.DisplayIcon={VEPBIcon.SingleLineEdit} AND VeItemScripts.Name NOT LIKE '{EscapeLikePrefix(parameters.SingleLineEditPrefix)}%')");
+                conditions.Add($"(VeItemScripts.DisplayIcon={(int)VEDisplayIconType.SingleLineEdit} AND VeItemScripts.Name NOT LIKE '{EscapeLikePrefix(parameters.SingleLineEditPrefix)}%')");
             if (!string.IsNullOrWhiteSpace(parameters.EditMaskPrefix))
-                conditions.Add($"(VeItemScripts.DisplayIcon={VEPBIcon.EditMask} AND VeItemScripts.Name NOT LIKE '{EscapeLikePrefix(parameters.EditMaskPrefix)}%')");
+                conditions.Add($"(VeItemScripts.DisplayIcon={(int)VEDisplayIconType.EditMask} AND VeItemScripts.Name NOT LIKE '{EscapeLikePrefix(parameters.EditMaskPrefix)}%')");
             if (!string.IsNullOrWhiteSpace(parameters.MultiLineEditPrefix))
-                conditions.Add($"(VeItemScripts.DisplayIcon={VEPBIcon.MultiLineEdit} AND VeItemScripts.Name NOT LIKE '{EscapeLikePrefix(parameters.MultiLineEditPrefix)}%')");
+                conditions.Add($"(VeItemScripts.DisplayIcon={(int)VEDisplayIconType.MultilineEdit} AND VeItemScripts.Name NOT LIKE '{EscapeLikePrefix(parameters.MultiLineEditPrefix)}%')");
             if (!string.IsNullOrWhiteSpace(parameters.RichTextEditPrefix))
-                conditions.Add($"(VeItemScripts.DisplayIcon={VEPBIcon.RichTextEdit} AND VeItemScripts.Name NOT LIKE '{EscapeLikePrefix(parameters.RichTextEditPrefix)}%')");
+                conditions.Add($"(VeItemScripts.DisplayIcon={(int)VEDisplayIconType.RichTextEdit} AND VeItemScripts.Name NOT LIKE '{EscapeLikePrefix(parameters.RichTextEditPrefix)}%')");
             if (!string.IsNullOrWhiteSpace(parameters.HScrollBarPrefix))
-                conditions.Add($"(VeItemScripts.DisplayIcon={VEPBIcon.HScrollBar} AND VeItemScripts.Name NOT LIKE '{EscapeLikePrefix(parameters.HScrollBarPrefix)}%')");
+                conditions.Add($"(VeItemScripts.DisplayIcon={(int)VEDisplayIconType.Hscrollbar} AND VeItemScripts.Name NOT LIKE '{EscapeLikePrefix(parameters.HScrollBarPrefix)}%')");
             if (!string.IsNullOrWhiteSpace(parameters.AnimationPrefix))
-                conditions.Add($"(VeItemScripts.DisplayIcon={VEPBIcon.Animation} AND VeItemScripts.Name NOT LIKE '{EscapeLikePrefix(parameters.AnimationPrefix)}%')");
+                conditions.Add($"(VeItemScripts.DisplayIcon={(int)VEDisplayIconType.Animation} AND VeItemScripts.Name NOT LIKE '{EscapeLikePrefix(parameters.AnimationPrefix)}%')");
             if (!string.IsNullOrWhiteSpace(parameters.MonthCalendarPrefix))
-                conditions.Add($"(VeItemScripts.DisplayIcon={VEPBIcon.MonthCalendar} AND VeItemScripts.Name NOT LIKE '{EscapeLikePrefix(parameters.MonthCalendarPrefix)}%')");
+                conditions.Add($"(VeItemScripts.DisplayIcon={(int)VEDisplayIconType.MonthCalendar} AND VeItemScripts.Name NOT LIKE '{EscapeLikePrefix(parameters.MonthCalendarPrefix)}%')");
 
             string parameterCondition = string.Empty;
             if (conditions.Count > 0)
@@ -285,27 +291,27 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
             if (veitem.Type == VEItemTypeRefConstants.Component)
             {
             }
-            else if (veitem.Type == VEItemTypeRefConstants.WindowItem || veitem.Type == VEItemTypeRefConstants.CustomVisualItem)
+            else if (veitem.Type == VEItemType.PBWindow || veitem.Type == VEItemTypeRefConstants.CustomVisualItem)
             {
                 whereCondition = $" AND VeItemScripts.Id.IsDescendantOf('{veitem.HierarchyId}') = 1";
             }
             else
             {
                 int intDisplayIconFilter = 0;
-                if (veitem.Type == VEItemTypeRefConstants.PBProject)
-                    intDisplayIconFilter = VEPBIcon.Application;
-                if (veitem.Type == VEItemTypeRefConstants.PBObject)
-                    intDisplayIconFilter = VEPBIcon.Menu;
-                else if (veitem.Type == VEItemTypeRefConstants.PBFunction)
-                    intDisplayIconFilter = VEPBIcon.Function;
+                if (veitem.Type == VEItemType.PBProject)
+                    intDisplayIconFilter = VEDisplayIconType.Application;
+                if (veitem.Type == VEItemType.PBObject)
+                    intDisplayIconFilter = VEDisplayIconType.Menu;
+                else if (veitem.Type == VEItemType.PBFunction)
+                    intDisplayIconFilter = VEDisplayIconType.Function;
                 else if (veitem.Type == VEItemTypeRefConstants.PBUserEvent)
                     intDisplayIconFilter = VEPBIcon.SQLType;
-                else if (veitem.Type == VEItemTypeRefConstants.PBStructure)
-                    intDisplayIconFilter = VEPBIcon.Structure;
+                else if (veitem.Type == VEItemType.PBStructure)
+                    intDisplayIconFilter = VEDisplayIconType.Structure;
                 else if (veitem.Type == VEItemTypeRefConstants.VisualItem)
-                    intDisplayIconFilter = VEPBIcon.Window;
-                else if (veitem.Type == VEItemTypeRefConstants.NonVisual)
-                    intDisplayIconFilter = VEPBIcon.UserObject;
+                    intDisplayIconFilter = VEDisplayIconType.Window;
+                else if (veitem.Type == VEItemType.PBNonVisualObject)
+                    intDisplayIconFilter = VEDisplayIconType.UserObject;
 
                 joinCondition = $" INNER JOIN VeItem_{AnalyseId} VeRootTypes WITH (NOLOCK) ON VeItemScripts.Id.IsDescendantOf(VeRootTypes.Id) = 1 AND VeRootTypes.DisplayIcon = {intDisplayIconFilter} ";
 
@@ -367,51 +373,51 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
         {
 
             string prefix = string.Empty;
-            if (item.DisplayIcon == VEPBIcon.VScrollBar)
+            if (item.DisplayIcon == VEDisplayIconType.Vscrollbar)
             {
                 prefix = parameters.VScrollBarPrefix;
             }
-            else if (item.DisplayIcon == VEPBIcon.HTrackBar)
+            else if (item.DisplayIcon == VEDisplayIconType.Htrackbar)
             {
                 prefix = parameters.HTrackBarPrefix;
             }
-            else if (item.DisplayIcon == VEPBIcon.VTrackBar)
+            else if (item.DisplayIcon == VEDisplayIconType.Vtrackbar)
             {
                 prefix = parameters.VTrackBarPrefix;
             }
-            else if (item.DisplayIcon == VEPBIcon.HProgressBar)
+            else if (item.DisplayIcon == VEDisplayIconType.Hprogressbar)
             {
                 prefix = parameters.HProgressBarPrefix;
             }
-            else if (item.DisplayIcon == VEPBIcon.VProgressBar)
+            else if (item.DisplayIcon == VEDisplayIconType.Vprogressbar)
             {
                 prefix = parameters.VProgressBarPrefix;
             }
-            else if (item.DisplayIcon == VEPBIcon.DropDownListBox)
+            else if (item.DisplayIcon == VEDisplayIconType.DropdownListbox)
             {
                 prefix = parameters.DropDownListBoxPrefix;
             }
-            else if (item.DisplayIcon == VEPBIcon.DropDownPictureListBox)
+            else if (item.DisplayIcon == VEDisplayIconType.DropdownPictureListbox)
             {
                 prefix = parameters.DropDownPictureListBoxPrefix;
             }
-            else if (item.DisplayIcon == VEPBIcon.ListBox)
+            else if (item.DisplayIcon == VEDisplayIconType.Listbox)
             {
                 prefix = parameters.ListBoxPrefix;
             }
-            else if (item.DisplayIcon == VEPBIcon.PictureListBox)
+            else if (item.DisplayIcon == VEDisplayIconType.PictureListbox)
             {
                 prefix = parameters.PictureListBoxPrefix;
             }
-            else if (item.DisplayIcon == VEPBIcon.ListView)
+            else if (item.DisplayIcon == VEDisplayIconType.ListView)
             {
                 prefix = parameters.ListViewPrefix;
             }
-            else if (item.DisplayIcon == VEPBIcon.TreeView)
+            else if (item.DisplayIcon == VEDisplayIconType.TreeView)
             {
                 prefix = parameters.TreeViewPrefix;
             }
-            else if (item.DisplayIcon == VEPBIcon.DataWindow)
+            else if (item.DisplayIcon == VEDisplayIconType.DataWindow)
             {
                 prefix = parameters.DataWindowPrefix;
             }
@@ -419,11 +425,11 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
             {
                 prefix = parameters.GraphPrefix;
             }
-            else if (item.DisplayIcon == VEPBIcon.OleControl)
+            else if (item.DisplayIcon == VEDisplayIconType.OleControl)
             {
                 prefix = parameters.OleControlPrefix;
             }
-            else if ((item.DisplayIcon == VEPBIcon.UserObject) || (item.DisplayIcon == VEPBIcon.NonVisualUserObject))
+            else if ((item.DisplayIcon == VEDisplayIconType.UserObject) || (item.DisplayIcon == VEPBIcon.NonVisualUserObject))
             {
                 prefix = parameters.UserObjectPrefix;
             }
@@ -431,99 +437,99 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
             {
                 prefix = parameters.TabControlPrefix;
             }
-            else if (item.DisplayIcon == VEPBIcon.Tab)
+            else if (item.DisplayIcon == VEDisplayIconType.Tab)
             {
                 prefix = parameters.TabPagePrefix;
             }
-            else if (item.DisplayIcon == VEPBIcon.DatePicker)
+            else if (item.DisplayIcon == VEDisplayIconType.DatePicker)
             {
                 prefix = parameters.DatePickerPrefix;
             }
-            else if (item.DisplayIcon == VEPBIcon.InkEdit)
+            else if (item.DisplayIcon == VEDisplayIconType.InkEdit)
             {
                 prefix = parameters.InkEditPrefix;
             }
-            else if (item.DisplayIcon == VEPBIcon.InkPicture)
+            else if (item.DisplayIcon == VEDisplayIconType.InkPicture)
             {
                 prefix = parameters.InkPicturePrefix;
             }
-            else if (item.DisplayIcon == VEPBIcon.CommandButton)
+            else if (item.DisplayIcon == VEDisplayIconType.CommandButton)
             {
                 prefix = parameters.CommandButtonPrefix;
             }
-            else if (item.DisplayIcon == VEPBIcon.PictureButton)
+            else if (item.DisplayIcon == VEDisplayIconType.PictureButton)
             {
                 prefix = parameters.PictureButtonPrefix;
             }
-            else if (item.DisplayIcon == VEPBIcon.RadioButton)
+            else if (item.DisplayIcon == VEDisplayIconType.RadioButton)
             {
                 prefix = parameters.RadioButtonPrefix;
             }
-            else if (item.DisplayIcon == VEPBIcon.StaticText)
+            else if (item.DisplayIcon == VEDisplayIconType.StaticText)
             {
                 prefix = parameters.StaticTextPrefix;
             }
-            else if (item.DisplayIcon == VEPBIcon.StaticHyperLink)
+            else if (item.DisplayIcon == VEDisplayIconType.StaticHyperlink)
             {
                 prefix = parameters.StaticHyperLinkPrefix;
             }
-            else if (item.DisplayIcon == VEPBIcon.Picture)
+            else if (item.DisplayIcon == VEDisplayIconType.Picture)
             {
                 prefix = parameters.PicturePrefix;
             }
-            else if (item.DisplayIcon == VEPBIcon.PictureHyperLink)
+            else if (item.DisplayIcon == VEDisplayIconType.PictureHyperlink)
             {
                 prefix = parameters.PictureHyperLinkPrefix;
             }
-            else if (item.DisplayIcon == VEPBIcon.GroupBox)
+            else if (item.DisplayIcon == VEDisplayIconType.Groupbox)
             {
                 prefix = parameters.GroupBoxPrefix;
             }
-            else if (item.DisplayIcon == VEPBIcon.Line)
+            else if (item.DisplayIcon == VEDisplayIconType.Line)
             {
                 prefix = parameters.LinePrefix;
             }
-            else if (item.DisplayIcon == VEPBIcon.Oval)
+            else if (item.DisplayIcon == VEDisplayIconType.Oval)
             {
                 prefix = parameters.OvalPrefix;
             }
-            else if (item.DisplayIcon == VEPBIcon.Rectangle)
+            else if (item.DisplayIcon == VEDisplayIconType.Rectangle)
             {
                 prefix = parameters.RectanglePrefix;
             }
-            else if (item.DisplayIcon == VEPBIcon.RoundRectangle)
+            else if (item.DisplayIcon == VEDisplayIconType.RoundRectangle)
             {
                 prefix = parameters.RoundRectanglePrefix;
             }
-            else if (item.DisplayIcon == VEPBIcon.SingleLineEdit)
+            else if (item.DisplayIcon == VEDisplayIconType.SingleLineEdit)
             {
                 prefix = parameters.SingleLineEditPrefix;
             }
-            else if (item.DisplayIcon == VEPBIcon.EditMask)
+            else if (item.DisplayIcon == VEDisplayIconType.EditMask)
             {
                 prefix = parameters.EditMaskPrefix;
             }
-            else if (item.DisplayIcon == VEPBIcon.MultiLineEdit)
+            else if (item.DisplayIcon == VEDisplayIconType.MultilineEdit)
             {
                 prefix = parameters.MultiLineEditPrefix;
             }
-            else if (item.DisplayIcon == VEPBIcon.RichTextEdit)
+            else if (item.DisplayIcon == VEDisplayIconType.RichTextEdit)
             {
                 prefix = parameters.RichTextEditPrefix;
             }
-            else if (item.DisplayIcon == VEPBIcon.HScrollBar)
+            else if (item.DisplayIcon == VEDisplayIconType.Hscrollbar)
             {
                 prefix = parameters.HScrollBarPrefix;
             }
-            else if (item.DisplayIcon == VEPBIcon.Animation)
+            else if (item.DisplayIcon == VEDisplayIconType.Animation)
             {
                 prefix = parameters.AnimationPrefix;
             }
-            else if (item.DisplayIcon == VEPBIcon.MonthCalendar)
+            else if (item.DisplayIcon == VEDisplayIconType.MonthCalendar)
             {
                 prefix = parameters.MonthCalendarPrefix;
             }
-            else if (item.DisplayIcon == VEPBIcon.CheckBox)
+            else if (item.DisplayIcon == VEDisplayIconType.Checkbox)
             {
                 prefix = parameters.CheckBoxPrefix;
             }
@@ -857,7 +863,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
             string whereCondition = string.Empty;
             string joinCondition = string.Empty;
 
-            if (veitem.Type == VEItemTypeRefConstants.WindowItem || veitem.Type == VEItemTypeRefConstants.CustomVisualItem)
+            if (veitem.Type == VEItemType.PBWindow || veitem.Type == VEItemTypeRefConstants.CustomVisualItem)
             {
                 // The hierarchyid IsDescendantOf test also returns true for the node itself, so
                 // the selected item is within its own scope.
@@ -866,20 +872,20 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
             else
             {
                 var displayIconFilter = 0;
-                if (veitem.Type == VEItemTypeRefConstants.PBProject)
-                    displayIconFilter = VEPBIcon.Application;
-                else if (veitem.Type == VEItemTypeRefConstants.PBObject)
-                    displayIconFilter = VEPBIcon.Menu;
-                else if (veitem.Type == VEItemTypeRefConstants.PBFunction)
-                    displayIconFilter = VEPBIcon.Function;
+                if (veitem.Type == VEItemType.PBProject)
+                    displayIconFilter = VEDisplayIconType.Application;
+                else if (veitem.Type == VEItemType.PBObject)
+                    displayIconFilter = VEDisplayIconType.Menu;
+                else if (veitem.Type == VEItemType.PBFunction)
+                    displayIconFilter = VEDisplayIconType.Function;
                 else if (veitem.Type == VEItemTypeRefConstants.PBUserEvent)
                     displayIconFilter = VEPBIcon.SQLType;
-                else if (veitem.Type == VEItemTypeRefConstants.PBStructure)
-                    displayIconFilter = VEPBIcon.Structure;
+                else if (veitem.Type == VEItemType.PBStructure)
+                    displayIconFilter = VEDisplayIconType.Structure;
                 else if (veitem.Type == VEItemTypeRefConstants.VisualItem)
-                    displayIconFilter = VEPBIcon.Window;
-                else if (veitem.Type == VEItemTypeRefConstants.NonVisual)
-                    displayIconFilter = VEPBIcon.UserObject;
+                    displayIconFilter = VEDisplayIconType.Window;
+                else if (veitem.Type == VEItemType.PBNonVisualObject)
+                    displayIconFilter = VEDisplayIconType.UserObject;
 
                 joinCondition = string.Format(" INNER JOIN VeItem_{0} VeRootTypes WITH (NOLOCK) ON VeItem.Id.IsDescendantOf(VeRootTypes.Id) = 1 AND VeRootTypes.DisplayIcon = {1} ", AnalyseId, displayIconFilter);
                 // The extra link join is added only in descendant mode. It refers to the "vel"

@@ -8,13 +8,8 @@ using System.Windows.Controls;
 using System.Windows.Media;
 using Microsoft.SqlServer.Types;
 using Talmerex.VisualExpert.Engine.Macro.Options;
-using Talmerex.VisualExpert.Common.DBAccess;
-using Talmerex.VisualExpert.AI.Common.Entities;
 using Talmerex.VisualExpert.AI.Common;
-using Talmerex.VisualExpert.Common.Logging;
 using Talmerex.VisualExpert.Common.Model;
-using Talmerex.VisualExpert.Engine.Parsing.Member;
-using Talmerex.VisualExpert.Engine.Parsing.Service;
 
 namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
 {
@@ -23,6 +18,11 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
 	/// </summary>
 	public class GetUnusedItems : VEPBMacroBase, VEIUnusedComponentsExecution
     {
+	    public GetUnusedItems()
+	        : base("PB_GetUnusedItems", VEMacroType.CodeReview, new VEItemType[] { VEItemType.NameSpace, VEItemType.PBUserObject }, null)
+	    {
+	    }
+
 		private UnusedItemsConfig _parameter = null;
 
         protected override System.Drawing.Bitmap InitImg()
@@ -54,7 +54,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
                 // This cast throws if Parameters holds anything other than an UnusedItemsConfig.
                 _parameter = (UnusedItemsConfig)Parameters;
 
-                if ((veitem.Type == VEItemType.NameSpace) || (veitem.Type == VEItemType.WindowType) || (veitem.Type == VEItemType.UserObject) || (veitem.Type == VEItemType.UserObjectFunction) || (veitem.Type == VEItemType.DataStore))
+                if ((veitem.Type == VEItemType.NameSpace) || (veitem.Type == VEItemType.WindowType) || (veitem.Type == VEItemType.PBUserObject) || (veitem.Type == VEItemType.UserObjectFunction) || (veitem.Type == VEItemType.PBDataStore))
                 {
                     List<VEItemUI> unusedItems = new List<VEItemUI>();
 
@@ -114,7 +114,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
 
                         foreach (VEItemUI ev in events)
                         {
-                            eventDescendants = this.GetChildren(conn, ev, new VEItemType[] { VEItemType.Function, VEItemType.Event });
+                            eventDescendants = this.GetChildren(conn, ev, new VEItemType[] { VEItemType.Function, VEItemType.PBEvent });
 
                             foreach (VEItemUI eventDescendant in eventDescendants)
                             {
@@ -161,7 +161,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
 
                     hits.AddRange(this.ExecuteQuery(conn, query, false, CreateHierarchyIdParameter(veitem)));
                 }
-                else if (veitem.Type == VEItemType.UserObjectInstance)
+                else if (veitem.Type == VEItemType.PBUserObject)
                 {
                     // For an instance, only direct children whose type id equals the attribute
                     // display-icon value are reported.
@@ -189,22 +189,22 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
                 // folder and instance results as to the component results.
                 if (!_parameter.CheckUnusedVariPara)
                 {
-                    hits.RemoveAll(X => (X.Type == VEItemType.Variable) || (X.Type == VEItemType.Parameter));
+                    hits.RemoveAll(X => (X.Type == VEItemType.Variable) || (X.Type == VEItemType.PBParameter));
                 }
 
                 if (!_parameter.CheckUnusedMethods)
                 {
-                    hits.RemoveAll(X => (X.Type == VEItemType.Event) || (X.Type == VEItemType.Function));
+                    hits.RemoveAll(X => (X.Type == VEItemType.PBEvent) || (X.Type == VEItemType.Function));
                 }
 
                 if (!_parameter.CheckUnusedAttributes)
                 {
-                    hits.RemoveAll(X => (X.Type == VEItemType.Attribute));
+                    hits.RemoveAll(X => (X.Type == VEItemType.PBAttribute));
                 }
 
                 // Only component-level results are rebuilt into a tree and sorted; folder and
                 // instance results are returned flat in query order.
-                if ((veitem.Type == VEItemType.NameSpace) || (veitem.Type == VEItemType.WindowType) || (veitem.Type == VEItemType.UserObject) || (veitem.Type == VEItemType.UserObjectFunction) || (veitem.Type == VEItemType.DataStore))
+                if ((veitem.Type == VEItemType.NameSpace) || (veitem.Type == VEItemType.WindowType) || (veitem.Type == VEItemType.PBUserObject) || (veitem.Type == VEItemType.UserObjectFunction) || (veitem.Type == VEItemType.PBDataStore))
                 {
                     hits.ForEach(X => X.TemplateOption |= VEItemTemplateOptions.ShowAttribute);
 

@@ -15,6 +15,11 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
     /// </summary>
     public class GetUnusedObjects : CommonMacroBase, VEIUnusedComponentsExecution
     {
+        public GetUnusedObjects()
+            : base("PB_GetUnusedObjects", VEMacroType.CodeReview, new VEItemType[] { }, null)
+        {
+        }
+
         protected override Bitmap InitImg() { return Img.ve_unused; }
 
         public override bool CanSupportedVeItem(VEItemUI veItem)
@@ -69,8 +74,8 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
                     case VEItemType.PBFunctionObject:
                         items = this.GetFunctionsForFunctionObjects(conn);
                         break;
-                    case VEItemType.PBApplication:
-                        veDisplayIconTypes.Add(VEDisplayIconType.PBApplication);
+                    case VEItemType.Application:
+                        veDisplayIconTypes.Add(VEDisplayIconType.PBApplicationObject);
                         break;
                     case VEItemType.PBStructure:
                         veDisplayIconTypes.Add(VEDisplayIconType.PBStructure);
@@ -86,9 +91,9 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
                         veDisplayIconTypes.Add(VEDisplayIconType.PBQuery);
                         veDisplayIconTypes.Add(VEDisplayIconType.PBFunctionObject);
                         break;
-                    case VEItemType.PBWorkspace:
+                    case VEItemType.PbWorkspace:
                     case VEItemType.PBTarget:
-                        veDisplayIconTypes.Add(VEDisplayIconType.PBApplication);
+                        veDisplayIconTypes.Add(VEDisplayIconType.PBApplicationObject);
                         veDisplayIconTypes.Add(VEDisplayIconType.PBMenu);
                         veDisplayIconTypes.Add(VEDisplayIconType.PBDataWindow);
                         veDisplayIconTypes.Add(VEDisplayIconType.PBUserObject);
@@ -108,7 +113,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
                 if ((VEItemType)veitem.Type != VEItemType.PBPbl &&
                     (VEItemType)veitem.Type != VEItemType.PBFunctionObject)
                 {
-                    items.AddRange(GetAllChildren(conn, veitem, 5, veDisplayIconTypes.ToArray(), true));
+                    items.AddRange(this.GetAllChildren(conn, veitem, 5, veDisplayIconTypes.ToArray(), true));
                 }                
 
                 this.Progress.SetIncrease();
@@ -205,7 +210,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
             List<VEItemUI> veItemUIs = new List<VEItemUI>();
             List<VEDisplayIconType> veDisplayIconTypes = new List<VEDisplayIconType>()
                 {
-                    VEDisplayIconType.PBApplication, VEDisplayIconType.PBMenu, VEDisplayIconType.PBDataWindow,
+                    VEDisplayIconType.PBApplicationObject, VEDisplayIconType.PBMenu, VEDisplayIconType.PBDataWindow,
                     VEDisplayIconType.PBUserObject, VEDisplayIconType.PBMiscObject, VEDisplayIconType.PBStructure,
                     VEDisplayIconType.PBQuery, VEDisplayIconType.PBFunctionObject
                 };
@@ -233,7 +238,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
 
             Query = string.Format(Query, AnalyseId, displaytypes);
             Query = VEMacroBase.PrepareSQLQuery(Query);
-            veItemUIs = ExecuteQuery(conn, Query, false);
+            veItemUIs = this.ExecuteQuery(conn, Query, false);
 
             // AddData Window functions.
             veItemUIs.AddRange(this.GetFunctionsForFunctionObjects(conn));
@@ -250,7 +255,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
             List<VEItemUI> veItemUIs = new List<VEItemUI>();
             List<VEDisplayIconType> displayIconTypes = new List<VEDisplayIconType>()
                 {
-                    VEDisplayIconType.PBApplication, VEDisplayIconType.PBMenu, VEDisplayIconType.PBDataWindow,
+                    VEDisplayIconType.PBApplicationObject, VEDisplayIconType.PBMenu, VEDisplayIconType.PBDataWindow,
                     VEDisplayIconType.PBUserObject, VEDisplayIconType.PBMiscObject, VEDisplayIconType.PBStructure,
                     VEDisplayIconType.PBQuery, VEDisplayIconType.PBFunctionObject
                 };
@@ -280,7 +285,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
 
             Query = string.Format(Query, AnalyseId, GetunusedItemsCodeRuleParserId(), (int)VELinkType.CreateReferences, displayIconTypeAsString);
             Query = VEMacroBase.PrepareSQLQuery(Query);
-            veItemUIs = ExecuteQuery(conn, Query, false);
+            veItemUIs = this.ExecuteQuery(conn, Query, false);
 
             // Add Data Window functions.
             veItemUIs.AddRange(this.GetFunctionsForFunctionObjectsFromCodeRules(conn));
@@ -308,7 +313,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
 
             Query = string.Format(Query, AnalyseId);
             Query = VEMacroBase.PrepareSQLQuery(Query);
-            veItemUIs = ExecuteQuery(conn, Query, false);
+            veItemUIs = this.ExecuteQuery(conn, Query, false);
 
             return veItemUIs;
         }
@@ -333,7 +338,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
 
             Query = string.Format(Query, AnalyseId, GetunusedItemsCodeRuleParserId(), (int)VELinkType.CreateReferences); ;
             Query = VEMacroBase.PrepareSQLQuery(Query);
-            veItemUIs = ExecuteQuery(conn, Query, false);
+            veItemUIs = this.ExecuteQuery(conn, Query, false);
 
             return veItemUIs;
         }
@@ -365,8 +370,8 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
                     result = this.GetFunctionsForFunctionObjectsFromCodeRules(conn);
                     break;
 
-                case VEItemType.PBApplication:
-                    veDisplayIconTypes.Add(VEDisplayIconType.PBApplication);
+                case VEItemType.Application:
+                    veDisplayIconTypes.Add(VEDisplayIconType.PBApplicationObject);
                     break;
 
                 case VEItemType.PBStructure:
@@ -387,9 +392,9 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
                     veDisplayIconTypes.Add(VEDisplayIconType.PBFunctionObject);
                     break;
 
-                case VEItemType.PBWorkspace:
+                case VEItemType.PbWorkspace:
                 case VEItemType.PBTarget:
-                    veDisplayIconTypes.Add(VEDisplayIconType.PBApplication);
+                    veDisplayIconTypes.Add(VEDisplayIconType.PBApplicationObject);
                     veDisplayIconTypes.Add(VEDisplayIconType.PBMenu);
                     veDisplayIconTypes.Add(VEDisplayIconType.PBDataWindow);
                     veDisplayIconTypes.Add(VEDisplayIconType.PBUserObject);

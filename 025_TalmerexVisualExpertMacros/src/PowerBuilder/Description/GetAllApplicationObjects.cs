@@ -18,13 +18,13 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
     public class GetAllApplicationObjects : CommonMacroBase
     {
         public GetAllApplicationObjects() : base("PB_GetAllApplicationObjects",
-            VEMacroType.VEMacro,
-            [VEItemType.APPLICATION])
+            VEMacroType.Description,
+            [VEItemType.Application], null)
         {
             Priority = 110;
             // Also registers the application type as a default execution type, beyond the
             // supported types passed to the base.
-            DefaultExecutionTypes.Add(VEItemType.APPLICATION);
+            DefaultExecutionTypes.Add(VEItemType.Application);
             // Two steps, each matched by one SetIncrease call below.
             TotalStepDefault = 2;
         }
@@ -41,7 +41,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
             Progress.SetIncrease();
             CancelToken.ThrowIfCancellationRequested();
 
-            var list = GetAllVEItemListByType(
+            var list = this.GetAllVEItemListByType(
                     cnx, veitem,
                     VEItemType.PowerBuilderSourceCode,
                     VEAttributeType.SOURCE_CODE);

@@ -18,8 +18,8 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
     public class GetAllDWDynamicProperties : CommonMacroBase
     {
         public GetAllDWDynamicProperties() : base("PB_GetAllDWDynamicProperties",
-            VEMacroType.VEMacro,
-            [VEItemType.PowerBuilderDataWindowObject])
+            VEMacroType.Description,
+            [VEItemType.PowerBuilderDataWindowObject], null)
         {
             Priority = 260;
             TotalStepDefault = 3;
@@ -55,7 +55,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
             sqlString = PrepareSQLQuery(sqlString);
 
             CancelToken.ThrowIfCancellationRequested();
-            listAttribute = ExecuteQuery(cnx, sqlString);
+            listAttribute = this.ExecuteQuery(cnx, sqlString);
             // The step total grows by one per attribute, since each loop pass calls SetIncrease
             // once: with 5 attributes the total becomes 3 + 5 = 8.
             Progress.TotalStep += listAttribute.Count;
@@ -65,7 +65,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
                 CancelToken.ThrowIfCancellationRequested();
                 Progress.SetIncrease();
 
-                var listFolder = GetVEItemsBySource(cnx, attribute, VELinkType.DeclareLocalDynamicProperty);
+                var listFolder = this.GetVEItemsBySource(cnx, attribute, VELinkType.DeclareLocalDynamicProperty);
                 // Attributes with no declared dynamic properties are dropped from the result.
                 if (0 < listFolder.Count)
                 {
@@ -80,7 +80,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
 
             Progress.SetIncrease();
             // Rebuilds the parents above the kept attributes before sorting by type and name.
-            results = TransformListToHierarchy(cnx, results);
+            results = this.TransformListToHierarchy(cnx, results);
             results.SortByTypeAndName();
 
             return results;

@@ -18,8 +18,8 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
     public class GetAllDataWindows : CommonMacroBase
     {
         public GetAllDataWindows() : base("PB_GetAllDataWindows",
-            VEMacroType.VEMacro,
-            [VEItemType.PowerBuilderDataWindowObject])
+            VEMacroType.Description,
+            [VEItemType.PowerBuilderDataWindowObject], null)
         {
             Priority = 110;
             DefaultExecutionTypes.Add(VEItemType.PowerBuilderDataWindowObject);
@@ -33,7 +33,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
             Progress.SetIncrease();
             CancelToken.ThrowIfCancellationRequested();
 
-            var list = GetAllVEItemListByType(
+            var list = this.GetAllVEItemListByType(
                     cnx, veitem,
                     VEItemType.PowerBuilderDataWindow,
                     VEAttributeType.SOURCE_CODE)

@@ -18,8 +18,8 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
     public class GetAllFunctionObjects : CommonMacroBase
     {
         public GetAllFunctionObjects() : base("PB_GetAllFunctionObjects",
-            VEMacroType.VEMacro,
-            [VEItemType.PowerBuilderFunctionObject])
+            VEMacroType.Description,
+            [VEItemType.PowerBuilderFunctionObject], null)
         {
             Priority = 110;
             // Registers the function object type as a default execution type as well as a
@@ -40,7 +40,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
             Progress.SetIncrease();
             CancelToken.ThrowIfCancellationRequested();
 
-            var list = GetAllVEItemListByType(
+            var list = this.GetAllVEItemListByType(
                     cnx, veitem,
                     VEItemType.PowerBuilderSourceCodeObject,
                     VEAttributeType.SOURCE_CODE);

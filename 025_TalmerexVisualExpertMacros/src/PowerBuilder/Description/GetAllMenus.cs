@@ -16,8 +16,8 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
     public class GetAllMenus : CommonMacroBase
     {
         public GetAllMenus() : base("PB_GetAllMenus",
-            VEMacroType.VEMacro,
-            [VEItemType.PowerBuilderMenuObject])
+            VEMacroType.Description,
+            [VEItemType.PowerBuilderMenuObject], null)
         {
             Priority = 110;
             DefaultExecutionTypes.Add(VEItemType.PowerBuilderMenuObject);
@@ -41,7 +41,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
 
             CancelToken.ThrowIfCancellationRequested();
 
-            var list = GetAllChildren(
+            var list = this.GetAllChildren(
                     cnx, veitem,
                     level,
                     VEItemType.PowerBuilderMenuSourceCode,

@@ -17,8 +17,8 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
     public class GetAllStructures : CommonMacroBase
     {
         public GetAllStructures() : base("PB_GetAllStructures",
-            VEMacroType.VEMacro,
-            [VEItemType.PowerBuilderUserdefinedDatatypeVariableObject])
+            VEMacroType.Description,
+            [VEItemType.PowerBuilderUserdefinedDatatypeVariableObject], null)
         {
             Priority = 110;
             DefaultExecutionTypes.Add(VEItemType.PowerBuilderUserdefinedDatatypeVariableObject);
@@ -36,7 +36,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
             Progress.SetIncrease();
             CancelToken.ThrowIfCancellationRequested();
 
-            var list = GetVEItemListByTypeDisplayIcon(cnx, veitem,
+            var list = this.GetVEItemListByTypeDisplayIcon(cnx, veitem,
                     VEItemType.PowerBuilderUserdefinedDatatypeVariable,
                     VEDisplayIconType.Structure,
                     VEAttributeType.SOURCE_CODE);

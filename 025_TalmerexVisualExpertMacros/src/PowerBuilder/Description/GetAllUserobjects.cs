@@ -17,8 +17,8 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
     public class GetAllUserobjects : CommonMacroBase
     {
         public GetAllUserobjects() : base("PB_GetAllUserobjects",
-            VEMacroType.VEMacro,
-            [VEItemType.PowerBuilderUserObject])
+            VEMacroType.Description,
+            [VEItemType.PowerBuilderUserObject], null)
         {
             Priority = 110;
             DefaultExecutionTypes.Add(VEItemType.PowerBuilderUserObject);
@@ -37,7 +37,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
             Progress.SetIncrease();
             CancelToken.ThrowIfCancellationRequested();
 
-            var list = GetVEItemListByTypeDisplayIcon(cnx, veitem,
+            var list = this.GetVEItemListByTypeDisplayIcon(cnx, veitem,
                     VEItemType.PowerBuilderUserDefinedVisualObject,
                     VEDisplayIconType.VisualContainer,
                     VEAttributeType.SOURCE_CODE);

@@ -17,8 +17,8 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
     public class GetAllWindows : CommonMacroBase
     {
         public GetAllWindows() : base("PB_GetAllWindows",
-            VEMacroType.VEMacro,
-            [VEItemType.PowerBuilderWindowObject])
+            VEMacroType.Description,
+            [VEItemType.PowerBuilderWindowObject], null)
         {
             Priority = 110;
             // Registers the window type as a default execution type as well as a supported one.
@@ -38,7 +38,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
             Progress.SetIncrease();
             CancelToken.ThrowIfCancellationRequested();
 
-            var list = GetAllVEItemListByType(
+            var list = this.GetAllVEItemListByType(
                     cnx, veitem,
                     VEItemType.PowerBuilderWindow,
                     VEAttributeType.SOURCE_CODE);

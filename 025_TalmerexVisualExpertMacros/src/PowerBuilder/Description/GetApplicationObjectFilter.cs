@@ -59,8 +59,8 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
         private GetApplicationObjFilterParameter _parameter = new GetApplicationObjFilterParameter();
 
         public GetApplicationObjectFilter() : base("PB_GetApplicationObjectFilter",
-            VEMacroType.VEMacro,
-            [VEItemType.APPLICATION])
+            VEMacroType.Description,
+            [VEItemType.Application], null)
         {
             Priority = 120;
 
@@ -89,7 +89,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
             CancelToken.ThrowIfCancellationRequested();
             // Whole-word and case options here apply only to the source text; matching on name is
             // done afterwards.
-            results = GetVEItemFilter(cnx,
+            results = this.GetVEItemFilter(cnx,
                 veitem,
                 VEItemType.PowerBuilderSourceCode,
                 _parameter.FilterSourcecodeText,

@@ -15,7 +15,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
 	public class GetComponentList : CommonMacroBase
 	{
 		public GetComponentList()
-			: base("PB_GetComponentList", VEMacroType.UserDefine, new[] {VEItemType.Workspace}, null)
+			: base("PB_GetComponentList", VEMacroType.Description, new[] {VEItemType.Workspace}, null)
 		{
 			IsContextMenu = true;
 			Priority = 110;

@@ -15,7 +15,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
 	public class GetContainer : CommonMacroBase
 	{
 		public GetContainer()
-			: base("PB_GetContainer", VEMacroType.UserDefine, new[] {VEItemType.Application}, null)
+			: base("PB_GetContainer", VEMacroType.Description, new[] {VEItemType.Application}, null)
 		{
 			this.Priority = 200;
 			// Two steps, matching the two SetIncrease calls around the query.

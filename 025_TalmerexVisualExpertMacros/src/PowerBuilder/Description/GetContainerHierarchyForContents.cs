@@ -17,7 +17,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
 	public class GetContainerHierarchyForContents : CommonMacroBase
 	{
 		public GetContainerHierarchyForContents() 
-			: base("PB_GetContainerHierarchyForContents", VEMacroType.UserDefine, new[] {VEItemType.Application}, null)
+			: base("PB_GetContainerHierarchyForContents", VEMacroType.Description, new[] {VEItemType.Application}, null)
 		{
 			Priority = 210;
 			IsLimitedMacro = true;
@@ -117,7 +117,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
 					}
 					topItem = lastItem;
 				}
-				Results = TransformListToHierarchy(SqlConnection, Results);
+				Results = this.TransformListToHierarchy(SqlConnection, Results);
 				return Results;
 			}
 		}

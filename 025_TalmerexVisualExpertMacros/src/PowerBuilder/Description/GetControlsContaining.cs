@@ -16,7 +16,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
 	public class GetControlsContaining : VEPBMacroBase
 	{
 		public GetControlsContaining()
-			: base("PB_GetControlsContaining", VEMacroType.MultipleItems, new[] {VEItemType.PBControl}, null)
+			: base("PB_GetControlsContaining", VEMacroType.Description, new[] {VEItemType.PBControl}, null)
 		{
 			Priority = 219;
 			// Two steps, matching the two SetIncrease calls around the lookup.

@@ -15,7 +15,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
     /// </summary>
     public class GetDWAttributes : CommonMacroBase
     {
-        public GetDWAttributes() : base("PB_GetDWAttributes", VEMacroType.Limited, new VEItemType[] { VEItemType.AttributeDeclareDatawindow }, null)
+        public GetDWAttributes() : base("PB_GetDWAttributes", VEMacroType.Description, new VEItemType[] { VEItemType.AttributeDeclareDatawindow }, null)
         {
             Priority = 145;
             // Matches the three SetIncrease calls in GetResultCore.
@@ -49,14 +49,14 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
                 queryParent = string.Format(queryParent, AnalyseId);
 
                 CancelToken.ThrowIfCancellationRequested();
-                result.AddRange(ExecuteQuery(sqlcn, queryParent, false, new SqlParameter("@hierarchyId", veitem.HierarchyId.ToString())));
+                result.AddRange(this.ExecuteQuery(sqlcn, queryParent, false, new SqlParameter("@hierarchyId", veitem.HierarchyId.ToString())));
 
                 CancelToken.ThrowIfCancellationRequested();
                 IVEProgressReporterHelper.SetIncrease(Progress);
 
                 // A reset clone of the selected item is passed as the hierarchy root, so the
                 // caller's item is not changed by the transformation.
-                result = TransformListToHierarchy(sqlcn, result, veitem.ResetClone());
+                result = this.TransformListToHierarchy(sqlcn, result, veitem.ResetClone());
 
                 IVEProgressReporterHelper.SetIncrease(Progress);
 

@@ -18,7 +18,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
     public class GetDWAttributesWithExpression : Talmerex.VisualExpert.Macros.CommonMacroBase
     {
         public GetDWAttributesWithExpression()
-           : base("PB_GetDWAttributesWithExpression", VEMacroType.ServerMacro, new[] { VEItemType.PBDataWindowView })
+           : base("PB_GetDWAttributesWithExpression", VEMacroType.Description, new[] { VEItemType.PBDataWindowView }, null)
         {
             Priority = 140;
             TotalStepDefault = 2;

@@ -15,7 +15,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
     public class GetDWColumns : Talmerex.VisualExpert.Macros.CommonMacroBase
     {
         public GetDWColumns()
-           : base("PB_GetDWColumns", VEMacroType.ServerMacro, new VEItemType[] { VEItemType.PBDataWindowView })
+           : base("PB_GetDWColumns", VEMacroType.Description, new VEItemType[] { VEItemType.PBDataWindowView }, null)
         {
             Priority = 130;
             // Registered as a default macro for data window views, unlike the dynamic-attribute

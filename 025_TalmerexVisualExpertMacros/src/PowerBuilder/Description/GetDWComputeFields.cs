@@ -19,7 +19,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
     public class GetDWComputeFields : Talmerex.VisualExpert.Macros.CommonMacroBase
     {
         public GetDWComputeFields()
-           : base("PB_GetDWComputeFields", VEMacroType.ServerMacro, new VEItemType[] { VEItemType.PBDataWindowView })
+           : base("PB_GetDWComputeFields", VEMacroType.Description, new VEItemType[] { VEItemType.PBDataWindowView }, null)
         {
             Priority = 135;
             DefaultExecutionTypes.Add(VEItemType.PBDataWindowView);
@@ -73,7 +73,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
 
                     CancelToken.ThrowIfCancellationRequested();
 
-                    var veitemsbysource = this.GetVEItemsBySource(connection, expr, VEItemOrderByStrategy.Name);
+                    var veitemsbysource = this.GetVEItemsBySource(connection, expr, VEItemOrderByStrategy.ByName);
 
                     // Unlike the dynamic-attribute listing, an expression with no referenced items
                     // is still kept.

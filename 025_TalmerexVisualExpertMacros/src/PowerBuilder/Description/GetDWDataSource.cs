@@ -25,7 +25,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
         /// Default constructor.
         /// </summary>
         public GetDWDataSource()
-            : base("PB_GetDWDataSource", VEMacroType.Description, new VEItemType[] { VEItemType.PBDataWindow })
+            : base("PB_GetDWDataSource", VEMacroType.Description, new VEItemType[] { VEItemType.PBDataWindow }, null)
         {
             this.Priority = 115;
             this.SetParam(this._parameter);
@@ -66,7 +66,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
             {
                 IVEProgressReporterHelper.SetIncrease(this.Progress);
                 List<VEItemUI> children = new List<VEItemUI>();
-                children.AddRange(this.GetChildren(conn, veitem, VEItemOrderByStrategy.TYPE));
+                children.AddRange(this.GetChildren(conn, veitem, VEItemOrderByStrategy.ByVeItemType_Id));
 
                 IVEProgressReporterHelper.SetIncrease(this.Progress);
 
@@ -304,7 +304,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
         /// </summary>
         private void GetParameters(SqlConnection conn, VEItemUI proc, VEItemUI datawindow)
         {
-            List<VEItemUI> argments = this.GetChildren(conn, proc, this.AllParameterTypes().ToArray(), VEItemOrderByStrategy.TYPE);
+            List<VEItemUI> argments = this.GetChildren(conn, proc, this.AllParameterTypes().ToArray(), VEItemOrderByStrategy.ByVeItemType_Id);
             foreach (VEItemUI arg in argments)
             {
                 // The lookup uses only the procedure kind, not the argument, so every argument of
@@ -322,10 +322,10 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
         private VEItemUI GetDWColumnByArguments(SqlConnection conn, VEDisplayIconType procType, VEItemUI datawindow)
         {
             VEItemUI columnSelectArg = new VEItemUI();
-            var objs = this.GetChildren(conn, datawindow, VEItemType.PBDWSQLSelect, VEItemOrderByStrategy.TYPE).FirstOrDefault();
+            var objs = this.GetChildren(conn, datawindow, VEItemType.PBDWSQLSelect, VEItemOrderByStrategy.ByVeItemType_Id).FirstOrDefault();
             if (objs == null)
                 return columnSelectArg;
-            List<VEItemUI> veitems = this.GetChildren(conn, objs, VEItemType.PBDWSQLSelectColumn, VEItemOrderByStrategy.TYPE);
+            List<VEItemUI> veitems = this.GetChildren(conn, objs, VEItemType.PBDWSQLSelectColumn, VEItemOrderByStrategy.ByVeItemType_Id);
             if (veitems.Count > 0)
             {
                 VEItemUI selectArg = new VEItemUI();

@@ -17,7 +17,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
         /// Default constructor.
         /// </summary>
         public GetDWDataSourceCode()
-            : base("PB_GetDWDataSourceCode", VEMacroType.Description, new VEItemType[0])
+            : base("PB_GetDWDataSourceCode", VEMacroType.Description, new VEItemType[0], null)
         {
             this.Priority = 3000;
             this.TotalStepDefault = 2;

@@ -8,7 +8,6 @@ using System.Drawing.Design;
 
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Common;
-using Talmerex.VisualExpert.Engine.AI;
 using Talmerex.VisualExpert.Engine.Macro;
 using Talmerex.VisualExpert.Engine;
 using Talmerex.VisualExpert.Engine.API.Common;
@@ -26,7 +25,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
         /// Registered as a manual macro that applies only to PBDW items.
         /// </summary>
         public GetDWDefinition()
-            : base("PB_GetDWDefinition", VEMacroType.Manual, new VEItemType[] { VEItemType.PBDW }, null)
+            : base("PB_GetDWDefinition", VEMacroType.Description, new VEItemType[] { VEItemType.PBDWObject }, null)
         {
             SetParam(_parameter);
             _parameter = (DWDefinitionConfiguration)Parameters;
@@ -204,7 +203,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
                    	List<VEItemUI> props = this.ExecuteQuery(Connexion, query, false, new SqlParameter("@HierarchyId", Convert.ToString((object)veitem.HierarchyId)));
 					// Marked as a generic link because these rows come from the hierarchy rather
 					// than from a VeLink row.
-					props.ForEach(X => X.LinkType = LinkInfo.GenericLink);
+					props.ForEach(X => X.LinkType = LinkInfo.Link);
                     otherelements.AddRange(props);
                 }
                 
@@ -226,7 +225,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
                 // Projects and nested DataWindows are dropped from every group here, so
                 // PBDWDataWindow in the control list never reaches the output even with
                 // ShowControls on.
-                list.RemoveAll(X => X.Type == VEItemType.Project || X.Type == VEItemType.PBDWDataWindow);
+                list.RemoveAll(X => X.Type == VEItemType.PBProject || X.Type == VEItemType.PBDWDataWindow);
                 
                 // Each result remembers its own hierarchy id as the macro origin.
                 list.ForEach(X => X.VeItemMacroOrigin = X.HierarchyId);
@@ -254,26 +253,26 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
                 VEItemType.PBDWComputedField,
                 VEItemType.PBDWLine,
                 VEItemType.PBDWOval,
-                VEItemType.PBDWGroupBox,
-                VEItemType.PBDWPicture,
-                VEItemType.PBDWPictureButton,
-                VEItemType.PBDWRoundRectangle,
+                VEItemType.PBDWGroupbox,
+                VEItemType.PBPicture,
+                VEItemType.PBPictureButton,
+                VEItemType.PBDWRoundrectangle,
                 VEItemType.PBDWDrawObject,
                 VEItemType.PBDWGraph,
                 VEItemType.PBDWListBox,
                 VEItemType.PBDWDataWindow,
                 VEItemType.PBDWTextOfSpecial_P,
-                VEItemType.Report,
+                VEItemType.REPORT,
                 VEItemType.PBDWOliveObject,
                 VEItemType.PBDWRepeatingBlock,
                 VEItemType.PBDWDropDownListBox,
                 VEItemType.PBDWDropDownDataWindow,
-                VEItemType.PBDWEditMask,
+                VEItemType.PBEditMask,
                 VEItemType.PBDWPenCanvas,
                 VEItemType.PBDWPage,
                 VEItemType.PBDWPhantomText,
-                VEItemType.PBDWCheckBox,
-                VEItemType.PBDWRadioButton
+                VEItemType.PBCheckbox,
+                VEItemType.PBRadioButton
             };
     	}
     }

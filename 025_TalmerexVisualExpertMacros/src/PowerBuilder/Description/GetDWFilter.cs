@@ -8,7 +8,6 @@ using System.Linq;
 using System.ComponentModel;
 using Microsoft.Data.SqlClient;
 using Talmerex.VisualExpert.Common.Model;
-using Talmerex.VisualExpert.Engine.Integration.Interface;
 using Talmerex.VisualExpert.Engine.Macro;
 using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.Macros.Images;
@@ -204,7 +203,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
 
 		#region Constructors
 		public GetDWFilter()
-			: base("PB_GetDWFilter", VEMacroType.Filter, new[] { VEItemType.PBPowerbuilderLibrary })
+			: base("PB_GetDWFilter", VEMacroType.Description, new[] { VEItemType.PBPowerbuilderLibrary }, null)
 		{
 			Priority = 120;
 			SetParam(_parameter);
@@ -307,7 +306,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
 				if ((_parameter.RetrieveProcedure || _parameter.InsertProcedure || _parameter.DeleteProcedure ||
 					_parameter.UpdateProcedure))
 				{
-					List<VEItemType> procedureTypes = AllProcedureTypes();
+					List<VEItemType> procedureTypes = this.AllProcedureTypes();
 					string veItemTypes = string.Empty;
 					foreach (VEItemType strProc in procedureTypes)
 					{

@@ -20,6 +20,11 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
     /// </summary>
     public class GetDWProperties : CommonMacroBase
 	{
+        public GetDWProperties()
+            : base("PB_GetDWProperties", VEMacroType.Description, new VEItemType[] { }, null)
+        {
+        }
+
 		public override bool CanSupportedVeItem(VEItemUI veItem)
 		{
 			// Number reference items are excluded even when the base check accepts them.

@@ -21,7 +21,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
 	public class GetDWRetrieveArguments : CommonMacroBase
 	{
 		public GetDWRetrieveArguments()
-			: base("PB_GetDWRetrieveArguments", VEMacroType.Filter,new[] { VEItemType.PBDataWindow })
+			: base("PB_GetDWRetrieveArguments", VEMacroType.Description,new[] { VEItemType.PBDataWindow }, null)
 		{
 			Priority = 120;
 			// Two progress steps match the two SetIncrease calls in GetResultCore.

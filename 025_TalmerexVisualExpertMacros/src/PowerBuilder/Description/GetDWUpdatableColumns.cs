@@ -4,7 +4,6 @@ using Microsoft.Data.SqlClient;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.Engine.Macro;
-using Talmerex.VisualExpert.Macros.PowerBuilder.Common;
 
 namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
 {

@@ -19,6 +19,11 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
     /// </summary>
     public class GetDefinition : VEPBMacroBase
     {
+        public GetDefinition()
+            : base("PB_GetDefinition", VEMacroType.Description, new VEItemType[] { }, null)
+        {
+        }
+
         DefinitionConfiguration _parameter;
 
         public override bool CanSupportedVeItem(VEItemUI veItem)
@@ -64,7 +69,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
 
                 if (!_parameter.ShowParentMethods)
                 {
-                    veitems.RemoveAll(X => (int)X.Type == (int)VEItemType.MethodDecl || (int)X.Type == (int)VEItemType.MethodEvent);
+                    veitems.RemoveAll(X => (int)X.Type == (int)VEItemType.PBMethod || (int)X.Type == (int)VEItemType.MethodEvent);
                 }
 
                 veitems.ForEach(X => X.TemplateOption |= VEItemTemplateOptions.ReadOnly);
@@ -83,7 +88,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
                 if (_parameter.ShowObjectControls)
                 {
                     CancelToken.ThrowIfCancellationRequested();
-                    children.AddRange(GetVEItemsByDestination(sqlcn, veitem, VELinkType.ControlReference).Where(X => (int)X.Type == (int)VEItemType.Control));
+                    children.AddRange(this.GetVEItemsByDestination(sqlcn, veitem, VELinkType.ControlReference).Where(X => (int)X.Type == (int)VEItemType.Control));
                 }
                 else
                 {
@@ -99,7 +104,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
 
                 if (!_parameter.ShowObjectMethods)
                 {
-                    children.RemoveAll(X => (int)X.Type == (int)VEItemType.MethodDecl || (int)X.Type == (int)VEItemType.MethodEvent);
+                    children.RemoveAll(X => (int)X.Type == (int)VEItemType.PBMethod || (int)X.Type == (int)VEItemType.MethodEvent);
                 }
 
                 CancelToken.ThrowIfCancellationRequested();
@@ -110,12 +115,12 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
 
                 IVEProgressReporterHelper.SetIncrease(Progress);
 
-                if ((int)veitem.DisplayIcon == (int)VEDisplayIconType.Window || (int)veitem.DisplayIcon == (int)VEDisplayIconType.Datawindow)
+                if ((int)veitem.DisplayIcon == (int)VEDisplayIconType.Window || (int)veitem.DisplayIcon == (int)VEDisplayIconType.DataWindow)
                 {
                     CancelToken.ThrowIfCancellationRequested();
                     // The match on "dataobject" ignores case under the current culture. When no
                     // such child exists, the data object references are skipped.
-                    VEItemUI dataObject = this.GetChildren(sqlcn, veitem, VEItemOrderByStrategy.ByOrderName).Find(X => X.Name.Equals("dataobject", StringComparison.CurrentCultureIgnoreCase));
+                    VEItemUI dataObject = this.GetChildren(sqlcn, veitem, VEItemOrderByStrategy.ByName).Find(X => X.Name.Equals("dataobject", StringComparison.CurrentCultureIgnoreCase));
                     if (dataObject != null)
                         result.AddRange(this.GetVEItemsBySource(sqlcn, dataObject, VELinkType.DataobjectReference));
                 }
@@ -197,8 +202,8 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
                     if (_parameter.ShowInstanceAttrs)
                     {
                         // Built-in attributes are the ones with SourceCodeExtractedId == -1.
-                        var allVEItemReferencingAncestors = GetAllVEItemsReferencingIn(sqlcn, veitem);
-                        builtInAttributes = allVEItemReferencingAncestors.FindAll(X => (int)X.Type == (int)VEItemType.Attribute && X.SourceCodeExtractedId == -1);
+                        var allVEItemReferencingAncestors = this.GetAllVEItemsReferencingIn(sqlcn, veitem);
+                        builtInAttributes = allVEItemReferencingAncestors.FindAll(X => (int)X.Type == (int)VEItemType.PBAttribute && X.SourceCodeExtractedId == -1);
 
                         builtInAttributes.ForEach(X =>
                         {
@@ -217,8 +222,8 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
                         List<VEItemUI> allAncestors = GetAllAncestors(sqlcn, veitem, false);
                         foreach (VEItemUI ancestor in allAncestors)
                         {
-                            var allVEItemReferencingAncestors2 = GetAllVEItemsReferencingIn(sqlcn, ancestor);
-                            var builtInAttributes2 = allVEItemReferencingAncestors2.FindAll(X => (int)X.Type == (int)VEItemType.Attribute && X.SourceCodeExtractedId == -1);
+                            var allVEItemReferencingAncestors2 = this.GetAllVEItemsReferencingIn(sqlcn, ancestor);
+                            var builtInAttributes2 = allVEItemReferencingAncestors2.FindAll(X => (int)X.Type == (int)VEItemType.PBAttribute && X.SourceCodeExtractedId == -1);
                             builtInAttributes2.ForEach(t =>
                             {
                                 if (builtInAttributes.Any(x => x.FullName == t.FullName)) return;
@@ -238,20 +243,20 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
                     CancelToken.ThrowIfCancellationRequested();
                     // Referencing and export-declaration attributes are fetched only when
                     // ShowBuiltIn is set.
-                    var referrencingAttrs = GetAttributeValues(sqlcn, veitem, new VEAttributeType[] {VEAttributeType.ReferencingAttrs, VEAttributeType.ExportDeclaration });
+                    var referrencingAttrs = this.GetAttributeValues(sqlcn, veitem, new VEAttributeType[] {VEAttributeType.ReferencingAttrs, VEAttributeType.ExportDeclaration });
                     referrencingAttrs.ForEach(X => X.LinkType = LinkInfo.Reference);
                     result.AddRange(referrencingAttrs);
                 }
 
-                if ((int)veitem.Type == (int)VEItemType.MethodDecl)
+                if ((int)veitem.Type == (int)VEItemType.PBMethod)
                 {
                     IVEProgressReporterHelper.SetIncrease(Progress);
                     var overloadedMethods = new List<VEItemUI>();
                     CancelToken.ThrowIfCancellationRequested();
                     // Overloads are matched by exact, case-sensitive name among method
                     // declarations that the selected method references.
-                    overloadedMethods.AddRange(GetVEItemsBySource(sqlcn, veitem, VELinkType.Reference).FindAll(X =>
-                            X.Name.Equals(veitem.Name) && (int)X.Type == (int)VEItemType.MethodDecl));
+                    overloadedMethods.AddRange(this.GetVEItemsBySource(sqlcn, veitem, VELinkType.CodeRule).FindAll(X =>
+                            X.Name.Equals(veitem.Name) && (int)X.Type == (int)VEItemType.PBMethod));
                     overloadedMethods.ForEach(X => X.TemplateOption |= VEItemTemplateOptions.ReadOnly);
                     overloadedMethods.ForEach(X => X.LinkType = LinkInfo.Ancestor);
                     overloadedMethods.ForEach(X => X.DescriptionDisplay = "{Overloaded Method}");
@@ -274,7 +279,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
                 if ((int)veitem.Type == (int)VEItemType.Control)
                 {
                     CancelToken.ThrowIfCancellationRequested();
-                    var userDefinedAttributes = GetChildren(sqlcn, veitem, VEItemType.Attribute, new VEAttributeType[] { VEAttributeType.SwLocalAttribute }, VEItemOrderByStrategy.ByOrderName);
+                    var userDefinedAttributes = this.GetChildren(sqlcn, veitem, VEItemType.PBAttribute, new VEAttributeType[] { VEAttributeType.SwLocalAttribute }, VEItemOrderByStrategy.ByName);
                     foreach (var item in userDefinedAttributes)
                     {
                         // CompareTo == 0 is used as the duplicate test, so user-defined attributes

@@ -10,7 +10,6 @@ using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Engine;
 using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.Engine.Macro;
-using Talmerex.VisualExpert.Macros.PowerBuilder.Common;
 
 namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
 {
@@ -145,7 +144,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
 
             // Children are always added, whatever the options; their origin is set to their own
             // hierarchy id.
-            List<VEItemUI> vec = this.GetChildren(connection, veitem, VEItemOrderByStrategy.Fullname);
+            List<VEItemUI> vec = this.GetChildren(connection, veitem, VEItemOrderByStrategy.ByName);
             vec.ForEach(X => X.VeItemMacroOrigin = X.HierarchyId);
             linkUIList.AddRange(vec);
             // Default event and function icons, and display icon 20057, are dropped from every

@@ -6,7 +6,6 @@ using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Engine;
 using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.Engine.Macro;
-using Talmerex.VisualExpert.Macros.PowerBuilder.Common;
 
 namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
 {   

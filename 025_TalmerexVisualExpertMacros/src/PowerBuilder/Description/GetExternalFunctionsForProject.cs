@@ -8,7 +8,6 @@ using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Engine;
 using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.Engine.Macro;
-using Talmerex.VisualExpert.Macros.PowerBuilder.Common;
 
 namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
 {
@@ -24,7 +23,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
         public GetExternalFunctionsForProject() : base("PB_GetExternalFunctionsForProject",
             VEMacroType.Description
             , new[] {
-                VEItemType.PBApplication
+                VEItemType.Application
             }, null)
         {
             Priority = 170;

@@ -6,7 +6,6 @@ using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.Engine.Macro;
 using Talmerex.VisualExpert.Macros.Images;
-using Talmerex.VisualExpert.Macros.PowerBuilder.HierarchyOfWorkspace;
 
 namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
 {
@@ -19,7 +18,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
         /// Initializes a new instance GetGlobalFunctionsForProject class.
         /// </summary>
         public GetGlobalFunctionsForProject()
-            : base(VEMacroLabelErrorType.PB_GetGlobalFunctionsForProject, VEMacroType.Macro, new VEItemType[] { VEItemType.Connection })
+            : base(VEMacroLabelErrorType.PB_GetGlobalFunctionsForProject, VEMacroType.Description, new VEItemType[] { VEItemType.Connection }, null)
         {
             // Priority, default step count and the limited flag are read by the macro engine; only
             // the values are set here.

@@ -6,7 +6,6 @@ using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.Engine.Macro;
 using Talmerex.VisualExpert.Macros.Images;
-using Talmerex.VisualExpert.Macros.PowerBuilder.HierarchyOfWorkspace;
 
 namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
 {
@@ -19,7 +18,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
         /// Initializes a new instance GetGlobalVariablesForProject class.
         /// </summary>
         public GetGlobalVariablesForProject()
-            : base(VEMacroLabelErrorType.PB_GetGlobalVariablesForProject, VEMacroType.Macro, new VEItemType[] { VEItemType.Connection })
+            : base(VEMacroLabelErrorType.PB_GetGlobalVariablesForProject, VEMacroType.Description, new VEItemType[] { VEItemType.Connection }, null)
         {
             // Same setup as the global functions macro, with a slightly different priority value.
             this.Priority = 150;

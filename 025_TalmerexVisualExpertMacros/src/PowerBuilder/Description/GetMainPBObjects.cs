@@ -6,7 +6,6 @@ using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.Engine.Macro;
 using Talmerex.VisualExpert.Macros.Images;
-using Talmerex.VisualExpert.Macros.PowerBuilder.HierarchyOfWorkspace;
 
 namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
 {
@@ -18,8 +17,8 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
     {
         public GetMainPBObjects()
             : base(VEMacroLabelErrorType.PB_GetMainPBObjects,
-                    VEMacroType.Macro,
-                   new VEItemType[] { })
+                    VEMacroType.Description,
+                   new VEItemType[] { }, null)
         {
             // An empty supported-type list is passed to the base, so eligibility is decided
             // entirely by CanSupportedVeItem below.
@@ -36,11 +35,11 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
                 var vetypes = new List<VEItemType>();
                 vetypes.Add(VEItemType.Application);
                 vetypes.Add(VEItemType.Function);
-                vetypes.Add(VEItemType.Menu);
-                vetypes.Add(VEItemType.Window);
-                vetypes.Add(VEItemType.DataWindow);
-                vetypes.Add(VEItemType.UserObject);
-                vetypes.Add(VEItemType.Structure);
+                vetypes.Add(VEItemType.PBMenu);
+                vetypes.Add(VEItemType.PBWindow);
+                vetypes.Add(VEItemType.PBDataWindow);
+                vetypes.Add(VEItemType.PBUserObject);
+                vetypes.Add(VEItemType.PBStructure);
 
                 this.CancelToken.ThrowIfCancellationRequested();
                 // Returns one count item per kind that exists; kinds with no objects are simply
@@ -55,12 +54,12 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
                 var resultList = new List<VEItemUI>();
                 // If none of the seven kinds exists the result stays empty rather than null.
                 if (veItemTypes.ContainsKey(VEItemType.Application) ||
-                        veItemTypes.ContainsKey(VEItemType.DataWindow) ||
-                        veItemTypes.ContainsKey(VEItemType.Structure) ||
-                        veItemTypes.ContainsKey(VEItemType.Window) ||
+                        veItemTypes.ContainsKey(VEItemType.PBDataWindow) ||
+                        veItemTypes.ContainsKey(VEItemType.PBStructure) ||
+                        veItemTypes.ContainsKey(VEItemType.PBWindow) ||
                         veItemTypes.ContainsKey(VEItemType.Function) ||
-                        veItemTypes.ContainsKey(VEItemType.Menu) ||
-                        veItemTypes.ContainsKey(VEItemType.UserObject))
+                        veItemTypes.ContainsKey(VEItemType.PBMenu) ||
+                        veItemTypes.ContainsKey(VEItemType.PBUserObject))
                 {
                     this.CancelToken.ThrowIfCancellationRequested();
                     if (veItemTypes.ContainsKey(VEItemType.Application))
@@ -69,8 +68,8 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
                         // The count item is reused as the group node: its name, type and icon are
                         // overwritten in place, so the original object type is not kept on it.
                         appVEitem.Name = "Application Object";
-                        appVEitem.Type = VEItemType.ApplicationGroup;
-                        appVEitem.DisplayIcon = VEDisplayIconType.ApplicationGroup;
+                        appVEitem.Type = VEItemType.PBRootApplicationObject;
+                        appVEitem.DisplayIcon = VEDisplayIconType.PBRootApplicationObject;
                         resultList.Add(appVEitem);
                     }
 
@@ -80,62 +79,62 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
                     {
                         var funcVEitem = veItemTypes[VEItemType.Function];
                         funcVEitem.Name = "Functions objects";
-                        funcVEitem.Type = VEItemType.FunctionGroup;
-                        funcVEitem.DisplayIcon = VEDisplayIconType.FunctionGroup;
+                        funcVEitem.Type = VEItemType.PBRootFunctionObject;
+                        funcVEitem.DisplayIcon = VEDisplayIconType.PBRootFunctionObject;
                         resultList.Add(funcVEitem);
                     }
 
-                    if (veItemTypes.ContainsKey(VEItemType.Menu))
+                    if (veItemTypes.ContainsKey(VEItemType.PBMenu))
                     {
-                        var menuVEitem = veItemTypes[VEItemType.Menu];
+                        var menuVEitem = veItemTypes[VEItemType.PBMenu];
                         menuVEitem.Name = "Menu";
-                        menuVEitem.Type = VEItemType.MenuGroup;
-                        menuVEitem.DisplayIcon = VEDisplayIconType.MenuGroup;
+                        menuVEitem.Type = VEItemType.PBRootMenu;
+                        menuVEitem.DisplayIcon = VEDisplayIconType.PBRootMenu;
                         resultList.Add(menuVEitem);
                     }
 
-                    if (veItemTypes.ContainsKey(VEItemType.Window))
+                    if (veItemTypes.ContainsKey(VEItemType.PBWindow))
                     {
-                        var windowVEitem = veItemTypes[VEItemType.Window];
+                        var windowVEitem = veItemTypes[VEItemType.PBWindow];
                         windowVEitem.Name = "Windows";
-                        windowVEitem.Type = VEItemType.WindowGroup;
-                        windowVEitem.DisplayIcon = VEDisplayIconType.WindowGroup;
+                        windowVEitem.Type = VEItemType.PBRootWindows;
+                        windowVEitem.DisplayIcon = VEDisplayIconType.PBRootWindows;
                         resultList.Add(windowVEitem);
                     }
 
-                    if (veItemTypes.ContainsKey(VEItemType.DataWindow))
+                    if (veItemTypes.ContainsKey(VEItemType.PBDataWindow))
                     {
-                        var dataWindowVEitem = veItemTypes[VEItemType.DataWindow];
+                        var dataWindowVEitem = veItemTypes[VEItemType.PBDataWindow];
                         dataWindowVEitem.Name = "DataWindows";
-                        dataWindowVEitem.Type = VEItemType.DataWindowGroup;
-                        dataWindowVEitem.DisplayIcon = VEDisplayIconType.DataWindowGroup;
+                        dataWindowVEitem.Type = VEItemType.PBRootDataWindow;
+                        dataWindowVEitem.DisplayIcon = VEDisplayIconType.PBRootDataWindow;
                         resultList.Add(dataWindowVEitem);
                     }
 
-                    if (veItemTypes.ContainsKey(VEItemType.UserObject))
+                    if (veItemTypes.ContainsKey(VEItemType.PBUserObject))
                     {
-                        var uo = veItemTypes[VEItemType.UserObject];
+                        var uo = veItemTypes[VEItemType.PBUserObject];
                         // A second query counts only user objects shown with the component icon;
                         // with 4 such items the description reads "4" followed by a tab and
                         // "components".
-                        int nb = this.GetVEItemListByTypeDisplayIcon(cnx, veitem, VEItemType.UserObject, VEDisplayIconType.Component).Count;
+                        int nb = this.GetVEItemListByTypeDisplayIcon(cnx, veitem, VEItemType.PBUserObject, VEDisplayIconType.Component).Count;
                         uo.DescriptionDisplay = string.Format("{0}\t components", nb);
                         uo.Name = "UserObject";
-                        uo.Type = VEItemType.UserObjectGroup;
-                        uo.DisplayIcon = VEDisplayIconType.UserObjectGroup;
+                        uo.Type = VEItemType.PBRootUserObject;
+                        uo.DisplayIcon = VEDisplayIconType.PBRootUserObject;
                         resultList.Add(uo);
                     }
 
-                    if (veItemTypes.ContainsKey(VEItemType.Structure))
+                    if (veItemTypes.ContainsKey(VEItemType.PBStructure))
                     {
-                        var st = veItemTypes[VEItemType.Structure];
+                        var st = veItemTypes[VEItemType.PBStructure];
                         // Structures are counted by the structure-folder icon, so the description
                         // shows folder entries rather than every structure.
-                        int nb = this.GetVEItemListByTypeDisplayIcon(cnx, veitem, VEItemType.Structure, VEDisplayIconType.StructureFolder).Count;
+                        int nb = this.GetVEItemListByTypeDisplayIcon(cnx, veitem, VEItemType.PBStructure, VEDisplayIconType.PBRootStructure).Count;
                         st.DescriptionDisplay = string.Format("{0}\t components", nb);
                         st.Name = "Structures";
-                        st.Type = VEItemType.StructureGroup;
-                        st.DisplayIcon = VEDisplayIconType.StructureGroup;
+                        st.Type = VEItemType.PBRootStructure;
+                        st.DisplayIcon = VEDisplayIconType.PBRootStructure;
                         resultList.Add(st);
                     }
                 }

@@ -7,7 +7,6 @@ using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.Engine.Macro;
 using Talmerex.VisualExpert.Macros.Images;
-using Talmerex.VisualExpert.Macros.PowerBuilder.HierarchyOfWorkspace;
 
 namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
 {
@@ -17,7 +16,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
     public class GetMembers : CommonMacroBase
     {
         public GetMembers()
-            : base(VEMacroLabelErrorType.PB_GetMembers, VEMacroType.Macro, new VEItemType[] { VEItemType.Structure })
+            : base(VEMacroLabelErrorType.PB_GetMembers, VEMacroType.Description, new VEItemType[] { VEItemType.PBStructure }, null)
         {
             this.IsContextMenu = true;
             this.Priority = 125;
@@ -33,7 +32,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
         {
             // Runs by default only when every selected item is a structure or a structure folder;
             // an empty selection also yields true.
-            this.IsDefaultExecution = veItems.All(X => X.DisplayIcon == VEDisplayIconType.Structure || X.DisplayIcon == VEDisplayIconType.StructureFolder);
+            this.IsDefaultExecution = veItems.All(X => X.DisplayIcon == VEDisplayIconType.Structure || X.DisplayIcon == VEDisplayIconType.PBRootStructure);
         }
 
         /// <inheritdoc />
@@ -42,7 +41,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
             using (var cnx = this.GetNewConnection())
             {
                 this.CancelToken.ThrowIfCancellationRequested();
-                var children = this.GetChildren(cnx, veitem, VEItemType.Attribute, new VEAttributeType[] { VEAttributeType.PBNAME }, VEItemOrderByStrategy.Id);
+                var children = this.GetChildren(cnx, veitem, VEItemType.PBAttribute, new VEAttributeType[] { VEAttributeType.PBNAME }, VEItemOrderByStrategy.Id);
                 // Each member records its own hierarchy id as its origin so later macros can trace
                 // where it came from.
                 children.ForEach(x => x.VeItemMacroOrigin = x.HierarchyId);
@@ -53,7 +52,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
         public override bool CanSupportedVeItem(VEItemUI veItem)
         {
             // Structure folders are accepted even when the base type check rejects them.
-            return (base.CanSupportedVeItem(veItem) && !(veItem is NumberRefVEItemType)) || veItem.DisplayIcon == VEDisplayIconType.StructureFolder;
+            return (base.CanSupportedVeItem(veItem) && !(veItem is NumberRefVEItemType)) || veItem.DisplayIcon == VEDisplayIconType.PBRootStructure;
         }
 
         public override bool CanGetVeItemContains(VEItemUI container)

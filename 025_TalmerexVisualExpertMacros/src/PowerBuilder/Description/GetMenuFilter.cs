@@ -6,7 +6,6 @@ using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.Engine.Macro;
 using Talmerex.VisualExpert.Macros.Images;
-using Talmerex.VisualExpert.Macros.PowerBuilder.HierarchyOfWorkspace;
 
 namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
 {
@@ -20,7 +19,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
         /// Initializes a new instance GetMenuFilter class.
         /// </summary>
         public GetMenuFilter()
-            : base(VEMacroLabelErrorType.PB_GetMenuFilter, VEMacroType.Macro, new VEItemType[] { VEItemType.MenuGroup })
+            : base(VEMacroLabelErrorType.PB_GetMenuFilter, VEMacroType.Description, new VEItemType[] { VEItemType.PBRootMenu }, null)
         {
             this.Priority = 120;
             // Registers the default parameter object, then reads it back through Parameters so the
@@ -55,7 +54,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
                 var resultList = new List<VEItemUI>();
 
                 this.CancelToken.ThrowIfCancellationRequested();
-                resultList = this.GetVEItemFilter(cnx, veitem, VEItemType.Menu, _parameter.FilterSourcecodeText, _parameter.MatchWholeWordOnly, _parameter.MatchCaseSourcecode, _parameter.PBLContainingMenus);
+                resultList = this.GetVEItemFilter(cnx, veitem, VEItemType.PBMenu, _parameter.FilterSourcecodeText, _parameter.MatchWholeWordOnly, _parameter.MatchCaseSourcecode, _parameter.PBLContainingMenus);
 
                 // An empty name filter keeps every menu returned by the source query.
                 if (!string.IsNullOrEmpty(_parameter.FilterMenuObjectName))

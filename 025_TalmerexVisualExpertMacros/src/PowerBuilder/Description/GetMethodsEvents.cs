@@ -7,14 +7,17 @@ using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.Engine.Macro;
 using Talmerex.VisualExpert.Macros.Images;
-using Talmerex.VisualExpert.Macros.PowerBuilder.HierarchyOfWorkspace.MultiConnection;
 using System.Windows;
-using Talmerex.VisualExpert.Macros.PowerBuilder.HierarchyOfWorkspace;
 
 namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
 {
     public partial class GetMethodsEvents : VEPBMacroBase
     {
+        public GetMethodsEvents()
+            : base("PB_GetMethodsEvents", VEMacroType.Description, new VEItemType[] { }, null)
+        {
+        }
+
 
         /// <summary>
         /// Refreshed from Parameters on every run; holds which own and inherited members to show.
@@ -34,7 +37,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
         {
             // Default execution only when all selected items are user objects that are not
             // component folders.
-            this.IsDefaultExecution = veItems.All(X => X.Type == VEItemType.UserObject && X.DisplayIcon != VEDisplayIconType.ComponentFolder);
+            this.IsDefaultExecution = veItems.All(X => X.Type == VEItemType.PBUserObject && X.DisplayIcon != VEDisplayIconType.ComponentFolder);
         }
 
         protected override Bitmap InitImg()
@@ -84,11 +87,11 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
             }
             if (_parameter.ShowObjectEvents)
             {
-                objectEventsFunctionsResults.AddRange(cachedMembers.FindAll(X => X.Type == VEItemType.Event));
+                objectEventsFunctionsResults.AddRange(cachedMembers.FindAll(X => X.Type == VEItemType.PBEvent));
             }
             if (_parameter.ShowParentEvents)
             {
-                objectResults.AddRange(parentResults.FindAll(X => X.Type == VEItemType.Event));
+                objectResults.AddRange(parentResults.FindAll(X => X.Type == VEItemType.PBEvent));
             }          
             objectResults.AddRange(this.TransformListToHierarchy(cnx, objectEventsFunctionsResults, veitem));
             // The combined list is sorted by icon, then name, so parent and own members are

@@ -3,11 +3,8 @@ using System.Drawing;
 using Microsoft.Data.SqlClient;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Engine.API.Common;
-using Talmerex.VisualExpert.Engine.AppHelper;
 using Talmerex.VisualExpert.Engine.Macro;
 using Talmerex.VisualExpert.Macros.Images;
-using Talmerex.VisualExpert.Macros.Language;
-using Talmerex.VisualExpert.Macros.PowerBuilder.Sql;
 
 namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
 {
@@ -18,7 +15,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
         /// GetWindowsContaining.
         /// </summary>
         public GetUpdatedTableForDW()
-            : base("PB_GetUpdatedTableForDW", VEMacroType.Others, new VEItemType[0])
+            : base("PB_GetUpdatedTableForDW", VEMacroType.Description, new VEItemType[0], null)
         {
             IsContextMenu = true;
             Priority = 170;

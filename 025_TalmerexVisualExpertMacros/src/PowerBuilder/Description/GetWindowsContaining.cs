@@ -3,10 +3,8 @@ using System.Drawing;
 using Microsoft.Data.SqlClient;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Engine.API.Common;
-using Talmerex.VisualExpert.Engine.AppHelper;
 using Talmerex.VisualExpert.Engine.Macro;
 using Talmerex.VisualExpert.Macros.Images;
-using Talmerex.VisualExpert.Macros.Language;
 
 namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
 {
@@ -17,10 +15,10 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
     public class GetWindowsContaining : CommonMacroBase
     {
         public GetWindowsContaining()
-            : base("PB_GetWindowsContaining", VEMacroType.ItemToFilter, new[]
+            : base("PB_GetWindowsContaining", VEMacroType.Description, new[]
             {
                 VEItemType.WINDOW_FROM_PBD
-            })
+            }, null)
         {
             Priority = 130;
             IsLimitedMacro = true;
@@ -46,7 +44,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
                 CancelToken.ThrowIfCancellationRequested();
                 // The destination lookup can return several object types; only plain WINDOW items
                 // are kept.
-                result = this.GetVEItemsByDestination(conn, veitem).FindAll(X => X.Type == VEItemType.WINDOW);
+                result = this.GetVEItemsByDestination(conn, veitem).FindAll(X => X.Type == VEItemType.PBWindow);
             }
 
             return result;

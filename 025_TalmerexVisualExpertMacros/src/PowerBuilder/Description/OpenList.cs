@@ -6,10 +6,8 @@ using Microsoft.Data.SqlClient;
 using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Engine.API.Common;
-using Talmerex.VisualExpert.Engine.AppHelper;
 using Talmerex.VisualExpert.Engine.Macro;
 using Talmerex.VisualExpert.Macros.Images;
-using Talmerex.VisualExpert.Macros.PowerBuilder.Sql;
 
 namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
 {
@@ -20,7 +18,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
     public class OpenList : CommonMacroBase
     {
         public OpenList()
-            : base("OpenList", VEMacroType.ItemToFilter, new VEItemType[0])
+            : base("OpenList", VEMacroType.Description, new VEItemType[0], null)
         {
             Priority = 100;
             IsDefaultExecution = true;
@@ -40,8 +38,8 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
             itemTypes.Remove(VEItemType.Resource);
             itemTypes.Remove(VEItemType.MenuFilter);
             itemTypes.Remove(VEItemType.LIBRARYLIST);
-            itemTypes.Remove(VEItemType.Structure);
-            itemTypes.Remove(VEItemType.UserObject);
+            itemTypes.Remove(VEItemType.PBStructure);
+            itemTypes.Remove(VEItemType.PBUserObject);
             itemTypes.Remove(VEItemType.ResourceFILE);
             itemTypes.Remove(VEItemType.ResourcePBL);
             itemTypes.Remove(VEItemType.PBLFilterForFindComponent);

@@ -6,11 +6,8 @@ using ActiproSoftware.Windows.Controls.Grids.PropertyEditors;
 using Microsoft.Data.SqlClient;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Engine.API.Common;
-using Talmerex.VisualExpert.Engine.AppHelper;
 using Talmerex.VisualExpert.Engine.Macro;
 using Talmerex.VisualExpert.Macros.Images;
-using Talmerex.VisualExpert.Macros.Language;
-using Talmerex.VisualExpert.Macros.PowerBuilder.Sql;
 
 namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
 {
@@ -23,10 +20,10 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
         private GetStructureFilterParameter _parameter = new GetStructureFilterParameter();
 
         public GetStructuresFilter()
-            : base("PB_GetStructuresFilter", VEMacroType.ItemToFilter, new[]
+            : base("PB_GetStructuresFilter", VEMacroType.Description, new[]
             {
-                VEItemType.Structure
-            })
+                VEItemType.PBStructure
+            }, null)
         {
             Priority = 120;
             SetParam(_parameter);

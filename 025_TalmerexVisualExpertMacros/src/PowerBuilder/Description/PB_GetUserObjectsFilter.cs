@@ -6,11 +6,8 @@ using ActiproSoftware.Windows.Controls.Grids.PropertyEditors;
 using Microsoft.Data.SqlClient;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Engine.API.Common;
-using Talmerex.VisualExpert.Macros.PowerBuilder.Sql;
-using Talmerex.VisualExpert.Engine.AppHelper;
 using Talmerex.VisualExpert.Engine.Macro;
 using Talmerex.VisualExpert.Macros.Images;
-using Talmerex.VisualExpert.Macros.Language;
 
 namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
 {
@@ -23,10 +20,10 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
         private GetUserObjFilterParameter _parameter = new GetUserObjFilterParameter();
 
         public GetUserObjectsFilter()
-            : base("PB_GetUserObjectsFilter", VEMacroType.ItemToFilter, new[]
+            : base("PB_GetUserObjectsFilter", VEMacroType.Description, new[]
             {
-                VEItemType.UserObject
-            })
+                VEItemType.PBUserObject
+            }, null)
         {
             Priority = 120;
             SetParam(_parameter);

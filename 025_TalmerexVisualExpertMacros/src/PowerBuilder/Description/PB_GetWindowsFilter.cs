@@ -6,11 +6,8 @@ using ActiproSoftware.Windows.Controls.Grids.PropertyEditors;
 using Microsoft.Data.SqlClient;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Engine.API.Common;
-using Talmerex.VisualExpert.Engine.AppHelper;
 using Talmerex.VisualExpert.Engine.Macro;
 using Talmerex.VisualExpert.Macros.Images;
-using Talmerex.VisualExpert.Macros.Language;
-using Talmerex.VisualExpert.Macros.PowerBuilder.Sql;
 
 namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
 {
@@ -23,10 +20,10 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
         private GetWindowFilterParameter _parameter = new GetWindowFilterParameter();
 
         public GetWindowsFilter()
-            : base("PB_GetWindowsFilter", VEMacroType.ItemToFilter, new[]
+            : base("PB_GetWindowsFilter", VEMacroType.Description, new[]
             {
                 VEItemType.WindowFilter
-            })
+            }, null)
         {
             Priority = 120;
             SetParam(_parameter);
@@ -64,7 +61,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
                 result = this.GetVEItemFilter(
                     conn,
                     veitem,
-                    VEItemType.WINDOW,
+                    VEItemType.PBWindow,
                     _parameter.FilterSourcecodeText,
                     _parameter.MatchWholeWordOnly,
                     _parameter.MatchCaseSourcecode,

@@ -107,7 +107,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Documentation
 
                 // Complex objects, parameters and untyped items are walked through but not listed
                 // as containers.
-                if (item.Type == VEItemType.PbComplexObject || item.Type == VEItemType.PbParameter || item.Type == VEItemType.NONE)
+                if (item.Type == VEItemType.PbComplexObject || item.Type == VEItemType.PBParameter || item.Type == VEItemType.None)
                 {
                     continue;
                 }

@@ -17,7 +17,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Documentation
         /// <summary>
         /// The empty item type array is passed to the base class unchanged.
         /// </summary>
-        public GetDWDetails() : base("PB_GetDWDetails", VEMacroType.PostAnalysis, new VEItemType[] { })
+        public GetDWDetails() : base("PB_GetDWDetails", VEMacroType.Documentation, new VEItemType[] { }, null)
         {
         }
 
@@ -112,10 +112,10 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Documentation
                         this.CreateDescriptionCheckbox(attributes, uiColumn);
                     else this.CreateDescriptionField(attributes, uiColumn);
                     break;
-                case VEItemType.PBDW_Text:
+                case VEItemType.PBDWText:
                     uiColumn.Description = "Static Text";
                     break;
-                case VEItemType.PBDW_Compute:
+                case VEItemType.PBDWCompute:
                     uiColumn.Description = "Compute" + Environment.NewLine;
                     // Trim('"') strips every quote at both ends, so quotes inside the value stay.
                     if (attributes.ContainsKey(DWAttribute.expression))
@@ -453,13 +453,13 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Documentation
         /// </summary>
         private List<VEItemType> GetItemTypesToList() =>
             new List<VEItemType>() { VEItemType.PBDW_BandFooter, VEItemType.PBDW_BandHeader, VEItemType.PBDW_BandDetail,
-                VEItemType.PBDW_BandSummary, VEItemType.PBDW_Text, VEItemType.PBDW_Graph, VEItemType.PBDW_Line,
-                VEItemType.PBDW_Ole, VEItemType.PBDW_Rectangle, VEItemType.PBDW_RoundedRectangle, VEItemType.PBDW_DWOControl,
-                VEItemType.PBDW_Chart, VEItemType.PBDW_DrawObject, VEItemType.PBDW_Compute, VEItemType.PBDW_Picture,
-                VEItemType.PBDW_Column, VEItemType.PBDW_GraphicObject, VEItemType.PBDW_TextNotEditable, 
-                VEItemType.PBDW_NumberNotEditable, VEItemType.PBDW_LineEditNotEditable, VEItemType.PBDW_Table, 
-                VEItemType.PBDW_Table_Joint, VEItemType.PBDW_Report, VEItemType.PBDW_ReportParameter,
-                VEItemType.PBDW_Button, VEItemType.PBDW_GroupBox, VEItemType.PBDW_InkPicture
+                VEItemType.PBDW_BandSummary, VEItemType.PBDWText, VEItemType.PBDWGraph, VEItemType.PBDWLine,
+                VEItemType.PBDWOle, VEItemType.PBDWRectangle, VEItemType.PBRoundRectangle, VEItemType.PBDW_DWOControl,
+                VEItemType.PBDW_Chart, VEItemType.PBDW_DrawObject, VEItemType.PBDWCompute, VEItemType.PBPicture,
+                VEItemType.PBDW_Column, VEItemType.PBGraphicObject, VEItemType.PBDW_TextNotEditable, 
+                VEItemType.PBDW_NumberNotEditable, VEItemType.PBDW_LineEditNotEditable, VEItemType.PBDWTable, 
+                VEItemType.PBDW_Table_Joint, VEItemType.PBDWReport, VEItemType.PBDW_ReportParameter,
+                VEItemType.PBDWButton, VEItemType.PBDWGroupbox, VEItemType.PBInkPicture
             };
 
         protected List<VEItemUI> GetFirstParentVEItemsBySource(SqlConnection conn, VEItemUI veitem, VELinkType type)

@@ -35,7 +35,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Documentation
                 {
                     // Parameter children are taken in line order, and one query per child reads
                     // its source code.
-                    lstRes.AddRange(this.GetChildren(connection, veitem, VEItemType.PARAM, VEItemOrderByStrategy.Line));
+                    lstRes.AddRange(this.GetChildren(connection, veitem, VEItemType.PBParameter, VEItemOrderByStrategy.ByStartIndex));
                     foreach (var item in lstRes)
                     {
                         // The name is overwritten with a fixed label for display.

@@ -14,7 +14,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Documentation
     {
       #region Constructors
 
-        public GetEventsForUserWindowObjects() : base("PB_GetEventsForUserWindowObjects", VEMacroType.Relational)
+        public GetEventsForUserWindowObjects() : base("PB_GetEventsForUserWindowObjects", VEMacroType.Documentation, new VEItemType[] { }, null)
         {
             
         }

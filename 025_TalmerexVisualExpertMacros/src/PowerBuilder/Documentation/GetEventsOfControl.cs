@@ -15,7 +15,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Documentation
         #region Constructors
 
         public GetEventsOfControl()
-            : base("PB_GetEventsOfControl", VEMacroType.Empty)
+            : base("PB_GetEventsOfControl", VEMacroType.Documentation, new VEItemType[] { }, null)
         {
         }
 

@@ -15,7 +15,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Documentation
          #region Constructors
 
         public GetFunctionParameters()
-            : base("PB_GetFunctionParameters", VEMacroType.Empty)
+            : base("PB_GetFunctionParameters", VEMacroType.Documentation, new VEItemType[] { }, null)
         {
         }
 

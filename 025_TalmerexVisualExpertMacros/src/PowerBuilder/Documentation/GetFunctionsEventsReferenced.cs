@@ -22,7 +22,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Documentation
         /// the link source.
         /// </summary>
         public GetFunctionsEventsReferenced()
-            : base("PB_GetFunctionsEventsReferenced", VEMacroType.Empty)
+            : base("PB_GetFunctionsEventsReferenced", VEMacroType.Documentation, new VEItemType[] { }, null)
         {
         }
 

@@ -22,7 +22,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Documentation
         /// links point at the given item.
         /// </summary>
         public GetFunctionsEventsReferencing()
-            : base("PB_GetFunctionsEventsReferencing", VEMacroType.Empty)
+            : base("PB_GetFunctionsEventsReferencing", VEMacroType.Documentation, new VEItemType[] { }, null)
         {
         }
 

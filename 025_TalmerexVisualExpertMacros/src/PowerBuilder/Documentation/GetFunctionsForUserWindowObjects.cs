@@ -13,7 +13,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Documentation
     {
       #region Constructors
 
-        public GetFunctionsForUserWindowObjects() : base("PB_GetFunctionsForUserWindowObjects", VEMacroType.Empty)
+        public GetFunctionsForUserWindowObjects() : base("PB_GetFunctionsForUserWindowObjects", VEMacroType.Documentation, new VEItemType[] { }, null)
         {
             
         }

@@ -14,7 +14,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Documentation
         #region Constructors
 
         public GetGeneralInfoFunEve()
-            : base("PB_GetGeneralInfoFunEve", VEMacroType.Empty)
+            : base("PB_GetGeneralInfoFunEve", VEMacroType.Documentation, new VEItemType[] { }, null)
         {
         }
 
@@ -37,7 +37,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Documentation
 
             using (var connection = GetNewConnection())
             {
-                var item = CreateVeItem("Description", VEItemType.CSNamespace);
+                var item = CreateVeItem("Description", VEItemType.CS_Namespace);
                 result.Add(item);
                 return result;
             }

@@ -17,7 +17,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Documentation
         /// Registered as "PB_GetGeneralInformation". Only the image is defined here.
         /// </summary>
         public GetGeneralInformation()
-            : base("PB_GetGeneralInformation", VEMacroType.Empty)
+            : base("PB_GetGeneralInformation", VEMacroType.Documentation, new VEItemType[] { }, null)
         {
         }
 

@@ -20,7 +20,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Documentation
         /// destination is that item.
         /// </summary>
         public GetGlobalFunMethodsReferencing()
-            : base("PB_GetGlobalFunMethodsReferencing", VEMacroType.Empty)
+            : base("PB_GetGlobalFunMethodsReferencing", VEMacroType.Documentation, new VEItemType[] { }, null)
         {
         }
 

@@ -15,7 +15,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Documentation
         #region Constructors
 
         public GetInstanceAttrForAppObject()
-            : base("PB_GetInstanceAttrForAppObject", VEMacroType.Empty)
+            : base("PB_GetInstanceAttrForAppObject", VEMacroType.Documentation, new VEItemType[] { }, null)
         {
         }
 

@@ -15,7 +15,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Documentation
         #region Constructors
 
         public GetInstanceAttributes()
-            : base("PB_GetInstanceAttributes", VEMacroType.Empty)
+            : base("PB_GetInstanceAttributes", VEMacroType.Documentation, new VEItemType[] { }, null)
         {
         }
 
@@ -42,7 +42,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Documentation
                 result = this.GetChildren(connection, veitem, VEItemType.PBAttribute, attributeTypes, VEItemOrderByStrategy.Order);
                 // Only children whose icon is PBLocalVariable are kept, so any other attribute
                 // children are dropped.
-                result = result.FindAll(X => X.DisplayIcon == VEDisplayIconType.PBLocalVariable);
+                result = result.FindAll(X => X.DisplayIcon == VEDisplayIconType.PBLocalVar);
                 return result;
 
             }

@@ -15,7 +15,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Documentation
          #region Constructors
 
         public GetLocalVariables()
-            : base("PB_GetLocalVariables", VEMacroType.Empty)
+            : base("PB_GetLocalVariables", VEMacroType.Documentation, new VEItemType[] { }, null)
         {
         }
 

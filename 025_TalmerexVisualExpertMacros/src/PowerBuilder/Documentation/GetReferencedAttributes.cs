@@ -18,7 +18,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Documentation
         #region Constructors
 
         public GetReferencedAttributes()
-            : base("PB_GetReferencedAttributes", VEMacroType.Empty)
+            : base("PB_GetReferencedAttributes", VEMacroType.Documentation, new VEItemType[] { }, null)
         {
         }
 
@@ -78,7 +78,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Documentation
                         case VEDisplayIconType.PBParameter:
                             veItemUI.Description = "Parameter";
                             break;
-                        case VEDisplayIconType.PBLocalVariable:
+                        case VEDisplayIconType.PBLocalVar:
                             veItemUI.Description = "Local Variable";
                             break;
                         case VEDisplayIconType.PBInstance:

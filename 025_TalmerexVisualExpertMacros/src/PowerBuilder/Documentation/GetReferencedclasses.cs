@@ -17,7 +17,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Documentation
         #region Constructors
 
         public GetReferencedClasses()
-            : base("PB_GetReferencedclasses", VEMacroType.Empty)
+            : base("PB_GetReferencedclasses", VEMacroType.Documentation, new VEItemType[] { }, null)
         {
         }
 

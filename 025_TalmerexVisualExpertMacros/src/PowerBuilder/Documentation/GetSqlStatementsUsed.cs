@@ -18,8 +18,8 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Documentation
     public class GetSqlStatementsUsed : CommonMacroBase
     {
         public GetSqlStatementsUsed() : base("PB_GetSqlStatementsUsed",
-            VEMacroType.VEMacro,
-            [])
+            VEMacroType.Documentation,
+            [], null)
         {
             Priority = 240;
             TotalStepDefault = 3;
@@ -57,7 +57,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Documentation
             sqlString = PrepareSQLQuery(sqlString);
             // A null hierarchy id is sent as DBNull, so the CAST yields NULL, IsDescendantOf is
             // not 1, and the result is empty.
-            results = ExecuteQuery(cnx, sqlString, false, new SqlParameter("@HierarchyId", (object)veitem.HierarchyId ?? DBNull.Value));
+            results = this.ExecuteQuery(cnx, sqlString, false, new SqlParameter("@HierarchyId", (object)veitem.HierarchyId ?? DBNull.Value));
 
             return results;
         }

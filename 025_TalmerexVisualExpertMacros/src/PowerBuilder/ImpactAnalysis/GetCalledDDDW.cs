@@ -2,7 +2,6 @@ using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.Engine.Macro;
-using Talmerex.VisualExpert.Engine.XmlLoaderSave;
 using Talmerex.VisualExpert.Macros.Images;
 using System;
 using System.Collections.Generic;
@@ -21,7 +20,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
                                       new[]
                                       {
                                           VEItemType.PowerBuilder_DW,
-                                      })
+                                      }, null)
         {
             // TotalStepDefault of 3 covers the fixed progress increases before, between and after
             // the two query phases; one more step is added per row read.

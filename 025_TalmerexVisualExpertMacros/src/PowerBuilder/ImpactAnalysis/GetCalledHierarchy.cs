@@ -2,7 +2,6 @@ using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.Engine.Macro;
 using Talmerex.VisualExpert.Engine.Macro.Options;
-using Talmerex.VisualExpert.Engine.XmlLoaderSave;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -22,7 +21,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
                                            {
                                                VEItemType.PowerBuilder_Function,
                                                VEItemType.PowerBuilder_Script
-                                           })
+                                           }, null)
         {
             // Offered in the context menu; the call tree itself is built by the base macro's
             // Execute.

@@ -17,7 +17,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
         /// Default constructor.
         /// </summary>
         public GetDBReferences()
-            : base("PB_GetDBReferences", VEMacroType.PowerBuilder, new[] { VEItemType.PowerBuilder_Findable })
+            : base("PB_GetDBReferences", VEMacroType.PowerBuilder, new[] { VEItemType.PowerBuilder_Findable }, null)
         {
             // Findable items are also added to the default execution types, in addition to the
             // supported types passed to the base constructor.

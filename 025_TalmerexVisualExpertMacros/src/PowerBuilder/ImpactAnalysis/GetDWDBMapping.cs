@@ -17,7 +17,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
     /// </summary>
     public class GetDWDBMapping : CommonMacroBase
     {
-        public GetDWDBMapping() : base("PB_GetDWDBMapping", VEMacroType.ImpactAnalysis, new VEItemType[] { VEItemType.PBDataWindow })
+        public GetDWDBMapping() : base("PB_GetDWDBMapping", VEMacroType.ImpactAnalysis, new VEItemType[] { VEItemType.PBDataWindow }, null)
         {
             Priority = 230;
             // Matches the number of progress steps this macro reports.

@@ -14,6 +14,11 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
     /// </summary>
     public class GetDWImpactAnalysis : CommonMacroBase
     {
+        public GetDWImpactAnalysis()
+            : base("PB_GetDWImpactAnalysis", VEMacroType.ImpactAnalysis, new VEItemType[] { }, null)
+        {
+        }
+
         /// <summary>
         /// Nous indique si le type d'objet est supporté
         /// </summary>

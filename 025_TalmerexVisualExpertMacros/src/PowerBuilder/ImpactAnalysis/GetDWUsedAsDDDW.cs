@@ -23,7 +23,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
         /// Constructor of GetDWUsedAsDDDW
         /// </summary>
         public GetDWUsedAsDDDW()
-            : base("PB_GetDWUsedAsDDDW", VEMacroType.Root, [VEItemType.PBDataWindowsRoot], null)
+            : base("PB_GetDWUsedAsDDDW", VEMacroType.ImpactAnalysis, [VEItemType.PBDataWindow], null)
         {
             // Progress starts at three fixed steps; each column row read later adds one more step
             // so the bar keeps pace with the per-DataWindow query.
@@ -170,7 +170,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
             this.Progress.SetIncrease();
             // The hierarchy is built only once all children are attached, so the per-item queries
             // above use the flat list.
-            listdwdddw = TransformListToHierarchy(connection, listdwdddw);
+            listdwdddw = this.TransformListToHierarchy(connection, listdwdddw);
             listdwdddw.SortByTypeAndName();
             return listdwdddw;
         }

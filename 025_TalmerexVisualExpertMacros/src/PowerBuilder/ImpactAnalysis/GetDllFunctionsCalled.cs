@@ -18,6 +18,11 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
     /// </summary>
     public class GetDllFunctionsCalled : VEPBMacroBase, VEIDLLFunctionsCalledExecution
     {
+        public GetDllFunctionsCalled()
+            : base("PB_GetDllFunctionsCalled", VEMacroType.ImpactAnalysis, new VEItemType[] { }, null)
+        {
+        }
+
         /// <summary>
         /// Initialisation de l'icone de le macro
         /// </summary>
@@ -59,11 +64,11 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
                     // From the root every PBL in the analysis is loaded; from a library only its
                     // child PBLs. For any other type the list stays empty and no PBL grouping
                     // happens.
-                    pbls = this.GetAllVEItemListByType(cnn, VEItemType.PB_PBL);
+                    pbls = this.GetAllVEItemListByType(cnn, VEItemType.PBPbl);
                 }
                 else if ((veitem.Type as VEItemType?) == VEItemType.Pbl)
                 {
-                    pbls = this.GetChildren(cnn, veitem, VEItemType.PB_PBL, VEItemOrderByStrategy.MemorizedQueryOrder);
+                    pbls = this.GetChildren(cnn, veitem, VEItemType.PBPbl, VEItemOrderByStrategy.None);
                 }
 
                 //Get all external functions
@@ -92,7 +97,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
                 externalFunctions.ForEach(X => X.LinkType = LinkInfo.Inherit);
 
                 // Get parents of external functions
-                if ((veitem.Type as VEItemType?) == VEItemType.Project)
+                if ((veitem.Type as VEItemType?) == VEItemType.PBProject)
                 {
                     // For a project the project itself is the only parent node, so its external
                     // functions hang straight under a clone of it.
@@ -195,7 +200,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
 
                 parent.Children.SortByDisplayIconAndName();
 
-                if ((veitem.Type as VEItemType?) == VEItemType.Project)
+                if ((veitem.Type as VEItemType?) == VEItemType.PBProject)
                 {
                     // For a project the project node itself is not returned; its children become
                     // the top level.

@@ -20,7 +20,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
         /// Constructor of GetDynamicDW
         /// </summary>
         public GetDynamicDW()
-            : base("PB_GetDynamicDW", VEMacroType.Root, [VEItemType.PBDataWindowsRoot], null)
+            : base("PB_GetDynamicDW", VEMacroType.ImpactAnalysis, [VEItemType.PBDataWindow], null)
         {
             this.Priority = 160;
             this.IsLimitedMacro = true;
@@ -65,7 +65,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
             CancelToken.ThrowIfCancellationRequested();
             // Builds the hierarchy and sorts before the dynamic DataObject items are appended, so
             // the items added below stay unsorted at the end.
-            listdw = TransformListToHierarchy(connection, listdw);
+            listdw = this.TransformListToHierarchy(connection, listdw);
             listdw.SortByTypeAndName();
 
 
@@ -100,7 +100,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
                         // DataWindow was set.
                         itemdw.VeItemMacroOrigin = item.HierarchyId;
                         tempdw.Add(itemdw);
-                        tempdw = TransformListToHierarchy(connection, tempdw);
+                        tempdw = this.TransformListToHierarchy(connection, tempdw);
                         // If TransformListToHierarchy returns an empty list, a null child is added
                         // here.
                         item.Children.Add(tempdw.FirstOrDefault());

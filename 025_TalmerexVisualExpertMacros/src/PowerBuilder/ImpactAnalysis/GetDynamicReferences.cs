@@ -17,7 +17,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
         /// Constructor of GetDynamicReferences
         /// </summary>
         public GetDynamicReferences()
-            : base("PB_GetDynamicReferences", VEMacroType.Impacts, [VEItemType.PBDWColumnUI], null)
+            : base("PB_GetDynamicReferences", VEMacroType.ImpactAnalysis, [VEItemType.PBDWColumnUI], null)
         {
             this.Priority = 220;
             this.IsLimitedMacro = true;
@@ -45,10 +45,10 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
                 CancelToken.ThrowIfCancellationRequested();
                 // Returns items linked to the selected column by an application dynamic reference,
                 // as seen from the column as destination.
-                dicoDynamicReference = GetVEItemsByDestination(connection, veitem, VELinkType.PBApplicationDynamicReference);
+                dicoDynamicReference = this.GetVEItemsByDestination(connection, veitem, VELinkType.PBApplicationDynamicReference);
                 // set VeItemMacroOrigin to get it on GetResult method
                 dicoDynamicReference.ForEach(X => X.VeItemMacroOrigin = veitem.HierarchyId);
-                dicoDynamicReference = TransformListToHierarchy(connection, dicoDynamicReference);
+                dicoDynamicReference = this.TransformListToHierarchy(connection, dicoDynamicReference);
             }
 
             List<VEItemUI> result = dicoDynamicReference;

@@ -40,7 +40,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
         /// <summary>
         /// Constructor for GetImpactAnalysis.
         /// </summary>
-        public GetImpactAnalysis() : this("PB_GetImpactAnalysis", VEMacroType.Impacts, new VEItemType[] { }, null)
+        public GetImpactAnalysis() : this("PB_GetImpactAnalysis", VEMacroType.ImpactAnalysis, new VEItemType[] { }, null)
         {
             // These are the default execution types; the supported-type array passed to the base
             // is empty, so support is decided only by CanSupportedVeItem.
@@ -48,7 +48,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
             this.Priority = 210;
             base.DefaultExecutionTypes.Add(VEItemType.PBSourceCodeFolder);
             base.DefaultExecutionTypes.Add(VEItemType.PBProject);
-            base.DefaultExecutionTypes.Add(VEItemType.PBApplicationUI);
+            base.DefaultExecutionTypes.Add(VEItemType.PBApplicationObject);
             base.DefaultExecutionTypes.Add(VEItemType.PBLibraryUI);
             base.SetParam(new VEImpactAnalysisConfig());
             IsLimitedMacro = true;
@@ -82,7 +82,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
 
                 // Roots, files and fine-grained PowerBuilder items are refused; any other
                 // PowerBuilder type passes. The list is rebuilt on every call.
-                List<VEItemType> veItemTypesToExclude = new List<VEItemType> { VEItemType.PBApplicationsRoot, VEItemType.PBDataWindowsRoot, VEItemType.PBUserObjectsRoot, VEItemType.PBMenusRoot, VEItemType.PBWindowsRoot, VEItemType.PBStructuresRoot, VEItemType.PBQueriesRoot, VEItemType.PBFunctionsRoot, VEItemType.PBSourceCodeFile, VEItemType.PBVisualElementUI, VEItemType.PBPipelinesRoot, VEItemType.PBWindow, VEItemType.PBUserObject, VEItemType.PBMenu, VEItemType.PBFunction, VEItemType.PBEvent, VEItemType.PBControl, VEItemType.PBDatastore, VEItemType.PBDWColumn, VEItemType.PBStructure, VEItemType.PBDWAttribute, VEItemType.PBVariableUI, VEItemType.PBVariable, VEItemType.PBNvo, VEItemType.PBAttribute, VEItemType.PBArray, VEItemType.PBBuiltinFunction, VEItemType.PBDynamicType, VEItemType.PBDynamicField, VEItemType.PBDynamicExtension, VEItemType.PBNativeProperty, VEItemType.PBDynamicValue, VEItemType.PBOLEControl, VEItemType.PBMenuItemUI, VEItemType.PBDataWindow, VEItemType.PBTransaction, VEItemType.PBLibraryDefinitionUI, VEItemType.PBObjectReference, VEItemType.PBSQLReference, VEItemType.PBQuery, VEItemType.PBPipeline, VEItemType.PBProxy, VEItemType.PBExternalFunction, VEItemType.PBProxiesRoot };
+                List<VEItemType> veItemTypesToExclude = new List<VEItemType> { VEItemType.PBRootApplicationObject, VEItemType.PBDataWindow, VEItemType.PBUserObjectsRoot, VEItemType.PBRootMenu, VEItemType.PBRootWindows, VEItemType.PBRootStructure, VEItemType.PBQueriesRoot, VEItemType.PBRootFunctionObject, VEItemType.PBSourceCodeFile, VEItemType.PBVisualElementUI, VEItemType.PBPipelinesRoot, VEItemType.PBWindow, VEItemType.PBUserObject, VEItemType.PBMenu, VEItemType.PBFunction, VEItemType.PBEvent, VEItemType.PBControl, VEItemType.PBDataStore, VEItemType.PBDWColumn, VEItemType.PBStructure, VEItemType.PBDWAttribute, VEItemType.PBVariable, VEItemType.PBVariable, VEItemType.PBNvo, VEItemType.PBAttribute, VEItemType.PBArray, VEItemType.PBBuiltinFunction, VEItemType.PBDynamicType, VEItemType.PBDynamicField, VEItemType.PBDynamicExtension, VEItemType.PBNativeProperty, VEItemType.PBDynamicValue, VEItemType.PBOleControl, VEItemType.PBMenuItemUI, VEItemType.PBDataWindow, VEItemType.PBTransaction, VEItemType.PBLibraryDefinitionUI, VEItemType.PBObjectReference, VEItemType.PBSQLReference, VEItemType.PBQuery, VEItemType.PBPipeLine, VEItemType.PBProxy, VEItemType.PBExternalFunction, VEItemType.PBProxiesRoot };
                 return !veItemTypesToExclude.Contains(veItem.Type) && !(veItem is NumberRefVEItemType);
             }
             else

@@ -18,7 +18,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
 {
     public class GetImpactAnalysisDiagram : GetImpactAnalysis, VEIImpactAnalysisDiagramExecution
     {
-        public GetImpactAnalysisDiagram() : base("PB_GetImpactAnalysisDiagram", VEMacroType.OperationCallingDependencies, new VEItemType[] { })
+        public GetImpactAnalysisDiagram() : base("PB_GetImpactAnalysisDiagram", VEMacroType.ImpactAnalysis, new VEItemType[] { }, null)
         {
             IsContextMenu = true;
             Priority = 211;
@@ -51,7 +51,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
             List<VEItemType> VEItemTypeExtractList = new List<VEItemType>();
 
             VEItemTypeExtractList.Add(VEItemType.PBDwConsultingArea);
-            VEItemTypeExtractList.Add(VEItemType.PBDwField);
+            VEItemTypeExtractList.Add(VEItemType.PBDWField);
             VEItemTypeExtractList.Add(VEItemType.PBDwButtonArea);
             VEItemTypeExtractList.Add(VEItemType.PBDwColumn);
             VEItemTypeExtractList.Add(VEItemType.PBDwComputedField);
@@ -62,13 +62,13 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
             VEItemTypeExtractList.Add(VEItemType.PBLibrary);
             VEItemTypeExtractList.Add(VEItemType.PBDwOnExpression);
             VEItemTypeExtractList.Add(VEItemType.PBStructure);
-            VEItemTypeExtractList.Add(VEItemType.PBSQL);
+            VEItemTypeExtractList.Add(VEItemType.PB_SQL);
             VEItemTypeExtractList.Add(VEItemType.PBSQLDataSource);
-            VEItemTypeExtractList.Add(VEItemType.PBTable);
+            VEItemTypeExtractList.Add(VEItemType.PBDWTable);
             VEItemTypeExtractList.Add(VEItemType.PBCompilationDate);
             VEItemTypeExtractList.Add(VEItemType.PBInstructionInclude);
             VEItemTypeExtractList.Add(VEItemType.PBSaveDate);
-            VEItemTypeExtractList.Add(VEItemType.PBExport);
+            VEItemTypeExtractList.Add(VEItemType.PBDWExport);
             VEItemTypeExtractList.Add(VEItemType.PBGlobalStructure);
             VEItemTypeExtractList.Add(VEItemType.PBInstance);
             VEItemTypeExtractList.Add(VEItemType.PBInstruction);
@@ -76,7 +76,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
             VEItemTypeExtractList.Add(VEItemType.PBMenu);
             VEItemTypeExtractList.Add(VEItemType.PBProjection);
             VEItemTypeExtractList.Add(VEItemType.PBVariableGlobal);
-            VEItemTypeExtractList.Add(VEItemType.PBVariableInstance);
+            VEItemTypeExtractList.Add(VEItemType.PBVariable);
             VEItemTypeExtractList.Add(VEItemType.PBStructureLevel);
             VEItemTypeExtractList.Add(VEItemType.PBNumstyle);
             VEItemTypeExtractList.Add(VEItemType.PBOperationAccess);
@@ -85,13 +85,13 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
             VEItemTypeExtractList.Add(VEItemType.PBOperation);
             VEItemTypeExtractList.Add(VEItemType.PBAssignment);
             VEItemTypeExtractList.Add(VEItemType.PBExecSql);
-            VEItemTypeExtractList.Add(VEItemType.PBFile);
+            VEItemTypeExtractList.Add(VEItemType.File);
             VEItemTypeExtractList.Add(VEItemType.PBImportedFile);
             VEItemTypeExtractList.Add((VEItemType)DIAGRAM_TREEVIEW_LIMIT);
             VEItemTypeExtractList.Add(VEItemType.PBProgram);
-            VEItemTypeExtractList.Add(VEItemType.PBDbTable);
+            VEItemTypeExtractList.Add(VEItemType.PBDWTable);
             VEItemTypeExtractList.Add(VEItemType.PBResultSet);
-            VEItemTypeExtractList.Add(VEItemType.PBSQLObject);
+            VEItemTypeExtractList.Add(VEItemType.PB_SQL);
             VEItemTypeExtractList.Add(VEItemType.PBVariableBlock);
             VEItemTypeExtractList.Add(VEItemType.PBDataWindow);
 

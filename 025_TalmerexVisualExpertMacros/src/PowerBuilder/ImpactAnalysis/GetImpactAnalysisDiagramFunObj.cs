@@ -17,7 +17,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
 {
     public class GetImpactAnalysisDiagramFunObj : GetImpactAnalysis, VEIImpactAnalysisDiagramExecution
     {
-        public GetImpactAnalysisDiagramFunObj() : base("PB_GetImpactAnalysisDiagramFunObj", VEMacroType.OperationCallingDependencies, new VEItemType[] { VEItemType.PBStructure })
+        public GetImpactAnalysisDiagramFunObj() : base("PB_GetImpactAnalysisDiagramFunObj", VEMacroType.ImpactAnalysis, new VEItemType[] { VEItemType.PBStructure }, null)
         {
             IsContextMenu = true;
             Priority = 211;

@@ -19,7 +19,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
         /// PBStructure is passed as the one supported type; the base check decides which items
         /// qualify.
         /// </summary>
-        public GetImpactAnalysisFunObj() : base("PB_GetImpactAnalysisFunObj", VEMacroType.OperationCallingDependencies, new VEItemType[] { VEItemType.PBStructure })
+        public GetImpactAnalysisFunObj() : base("PB_GetImpactAnalysisFunObj", VEMacroType.ImpactAnalysis, new VEItemType[] { VEItemType.PBStructure }, null)
         {
 
             IsContextMenu = true;

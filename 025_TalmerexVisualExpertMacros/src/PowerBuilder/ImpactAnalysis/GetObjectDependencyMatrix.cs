@@ -14,7 +14,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
 {
     public class GetObjectDependencyMatrix : Talmerex.VisualExpert.Macros.Global.ImpactAnalysis.GetObjectDependencyMatrix
     {
-        public GetObjectDependencyMatrix() : base("PB_GetObjectDependencyMatrix", VEMacroType.OperationCallingDependencies, new VEItemType[] { })
+        public GetObjectDependencyMatrix() : base("PB_GetObjectDependencyMatrix", VEMacroType.ImpactAnalysis, new VEItemType[] { }, null)
         {
 
             IsContextMenu = true;
@@ -47,7 +47,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
             List<VEItemType> VEItemTypeExtractList = new List<VEItemType>();
 
             VEItemTypeExtractList.Add(VEItemType.PBDwConsultingArea);
-            VEItemTypeExtractList.Add(VEItemType.PBDwField);
+            VEItemTypeExtractList.Add(VEItemType.PBDWField);
             VEItemTypeExtractList.Add(VEItemType.PBDwButtonArea);
             VEItemTypeExtractList.Add(VEItemType.PBDwColumn);
             VEItemTypeExtractList.Add(VEItemType.PBDwComputedField);
@@ -57,13 +57,13 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
             VEItemTypeExtractList.Add(VEItemType.PBPbl);
             VEItemTypeExtractList.Add(VEItemType.PBLibrary);
             VEItemTypeExtractList.Add(VEItemType.PBDwOnExpression);
-            VEItemTypeExtractList.Add(VEItemType.PBSQL);
+            VEItemTypeExtractList.Add(VEItemType.PB_SQL);
             VEItemTypeExtractList.Add(VEItemType.PBSQLDataSource);
-            VEItemTypeExtractList.Add(VEItemType.PBTable);
+            VEItemTypeExtractList.Add(VEItemType.PBDWTable);
             VEItemTypeExtractList.Add(VEItemType.PBCompilationDate);
             VEItemTypeExtractList.Add(VEItemType.PBInstructionInclude);
             VEItemTypeExtractList.Add(VEItemType.PBSaveDate);
-            VEItemTypeExtractList.Add(VEItemType.PBExport);
+            VEItemTypeExtractList.Add(VEItemType.PBDWExport);
             VEItemTypeExtractList.Add(VEItemType.PBGlobalStructure);
             VEItemTypeExtractList.Add(VEItemType.PBInstance);
             VEItemTypeExtractList.Add(VEItemType.PBInstruction);
@@ -71,7 +71,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
             VEItemTypeExtractList.Add(VEItemType.PBMenu);
             VEItemTypeExtractList.Add(VEItemType.PBProjection);
             VEItemTypeExtractList.Add(VEItemType.PBVariableGlobal);
-            VEItemTypeExtractList.Add(VEItemType.PBVariableInstance);
+            VEItemTypeExtractList.Add(VEItemType.PBVariable);
             VEItemTypeExtractList.Add(VEItemType.PBStructureLevel);
             VEItemTypeExtractList.Add(VEItemType.PBNumstyle);
             VEItemTypeExtractList.Add(VEItemType.PBOperationAccess);
@@ -80,13 +80,13 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
             VEItemTypeExtractList.Add(VEItemType.PBOperation);
             VEItemTypeExtractList.Add(VEItemType.PBAssignment);
             VEItemTypeExtractList.Add(VEItemType.PBExecSql);
-            VEItemTypeExtractList.Add(VEItemType.PBFile);
+            VEItemTypeExtractList.Add(VEItemType.File);
             VEItemTypeExtractList.Add(VEItemType.PBImportedFile);
             VEItemTypeExtractList.Add((VEItemType)DIAGRAM_TREEVIEW_LIMIT);
             VEItemTypeExtractList.Add(VEItemType.PBProgram);
-            VEItemTypeExtractList.Add(VEItemType.PBDbTable);
+            VEItemTypeExtractList.Add(VEItemType.PBDWTable);
             VEItemTypeExtractList.Add(VEItemType.PBResultSet);
-            VEItemTypeExtractList.Add(VEItemType.PBSQLObject);
+            VEItemTypeExtractList.Add(VEItemType.PB_SQL);
             VEItemTypeExtractList.Add(VEItemType.PBVariableBlock);
             VEItemTypeExtractList.Add(VEItemType.PBDataWindow);
 

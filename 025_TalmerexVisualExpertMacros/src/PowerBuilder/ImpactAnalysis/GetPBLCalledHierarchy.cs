@@ -32,7 +32,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
         /// Three progress steps are counted up front, matching the three SetIncrease calls in
         /// GetResultCore; more steps are added per library found.
         /// </summary>
-        public GetPBLCalledHierarchy() : base("PB_GetPBLCalledHierarchy", VEMacroType.OperationCallingDependencies, new VEItemType[] { VEItemType.PBPbl })
+        public GetPBLCalledHierarchy() : base("PB_GetPBLCalledHierarchy", VEMacroType.ImpactAnalysis, new VEItemType[] { VEItemType.PBPbl }, null)
         {
             Priority = 230;
             TotalStepDefault = 3;

@@ -26,7 +26,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
         private PBLDependencyConfigDiagram _parameter = new PBLDependencyConfigDiagram();
 
         public GetPBLCalledHierarchyDiagram()
-            : base("PB_GetPBLCalledHierarchyDiagram", VEMacroType.HierarchicalDesign, new[] { VEItemType.PBPbl })
+            : base("PB_GetPBLCalledHierarchyDiagram", VEMacroType.ImpactAnalysis, new[] { VEItemType.PBPbl }, null)
         {
             base.Priority = 220;
             base.TotalStepDefault = 3;
@@ -178,8 +178,8 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
             VEItemUI newUmlRoot = CreateVeItem(veitem.Name, VEItemType.FakeHierarchicalNode, "None", "/0/",
                 VEDisplayIconType.HierarchicalNode);
             newUmlRoot.ItemNodeType = ItemNodeType.ImpactItem;
-            newUmlRoot.Attributes.Add(VEAttributeType.DiagramLayout, parameters.DiagramLayout.ToString());
-            newUmlRoot.Attributes.Add(VEAttributeType.DiagramType, VEDiagramType.UML.ToString());
+            newUmlRoot.Attributes.Add(VEAttributeType.Diagram_Layout, parameters.DiagramLayout.ToString());
+            newUmlRoot.Attributes.Add(VEAttributeType.Diagram_Type, VEDiagramType.UML.ToString());
             result.Add(newUmlRoot);
 
 

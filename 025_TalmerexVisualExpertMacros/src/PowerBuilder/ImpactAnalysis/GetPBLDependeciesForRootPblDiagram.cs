@@ -22,7 +22,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
     /// </summary>
     public class GetPBLDependeciesForRootPblDiagram : CommonDiagramMacroBase, VEIPBLDependeciesForRootPblDiagramExecution
     {
-        public GetPBLDependeciesForRootPblDiagram() : base("PB_GetPBLDependeciesForRootPblDiagram", VEMacroType.HierarchicalDesign, new[] { VEItemType.PBLlibrary })
+        public GetPBLDependeciesForRootPblDiagram() : base("PB_GetPBLDependeciesForRootPblDiagram", VEMacroType.ImpactAnalysis, new[] { VEItemType.PBLlibrary }, null)
         {
             base.Priority = 221;
             base.TotalStepDefault = 3;
@@ -152,8 +152,8 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
             VEItemUI newUmlRoot = this.CreateVeItem(veitem.Name, VEItemType.FakeHierarchicalNode, "None", "/0/",
                 VEDisplayIconType.HierarchicalNode);
             newUmlRoot.ItemNodeType = ItemNodeType.ImpactItem;
-            newUmlRoot.Attributes.Add(VEAttributeType.DiagramLayout, parameters.DiagramLayout.ToString());
-            newUmlRoot.Attributes.Add(VEAttributeType.DiagramType, VEDiagramType.UML.ToString());
+            newUmlRoot.Attributes.Add(VEAttributeType.Diagram_Layout, parameters.DiagramLayout.ToString());
+            newUmlRoot.Attributes.Add(VEAttributeType.Diagram_Type, VEDiagramType.UML.ToString());
             result.Add(newUmlRoot);
 
             foreach (VEItemUI app in allPBLs)

@@ -20,7 +20,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
             : base
                 (
                   "GetPBLReferences",
-                  VEMacroType.External,
+                  VEMacroType.ImpactAnalysis,
                   [VEItemType.EntirePBLObject],
                   null
                 )
@@ -76,7 +76,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
                     particularWhereCondition += " AND VELinks.Destination_Id.IsDescendantOf(@rootPBFramework) = 0";
                 }
 
-                if (option.ShowPBAttribut) filter_type.Add(VEItemType.PBAttribut);
+                if (option.ShowPBAttribut) filter_type.Add(VEItemType.PBAttribute);
                 if (option.ShowPBDataWindows) filter_type.Add(VEItemType.PBDataWindows);
                 if (option.ShowPBEvent) filter_type.Add(VEItemType.PBEvent);
                 if (option.ShowPBFunction) filter_type.Add(VEItemType.PBFunction);

@@ -20,6 +20,11 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
 	/// </summary>
     public class GetReferencedDWColumns:CommonMacroBase
     {
+        public GetReferencedDWColumns()
+            : base("PB_GetReferencedDWColumns", VEMacroType.ImpactAnalysis, new VEItemType[] { }, null)
+        {
+        }
+
         /// <summary>
 		/// Indicate if this macro can be use with a specified VEItem
 		/// </summary>

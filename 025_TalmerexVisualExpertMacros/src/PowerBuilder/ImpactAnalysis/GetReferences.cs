@@ -21,6 +21,11 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
 	/// </summary>
 	public class GetReferences : CommonMacroBase
 	{
+	    public GetReferences()
+	        : base("PB_GetReferences", VEMacroType.ImpactAnalysis, new VEItemType[] { }, null)
+	    {
+	    }
+
 		private VEReferenceFilter _parameter;
 
 		/// <summary>
@@ -96,7 +101,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
 					// comment items.
 					results.RemoveAll(X => X.Type == VEItemType.HistoVirtualCode);
 					results.RemoveAll(X => X.Type == VEItemType.Undefined);
-					results.RemoveAll(X => X.Type == VEItemType.Comment);
+					results.RemoveAll(X => X.Type == VEItemType.PBComment);
 					filteredResults.AddRange(results);
 				}
 				else
@@ -105,7 +110,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
 					// -1. Each category in this chain is removed from results once it has been
 					// handled, so a later category or ShowOtherElements cannot pick it up again.
 					// Moving a step therefore changes which category claims an item.
-					List<VEItemUI> builtInAttributes = results.FindAll(X => X.Type == VEItemType.VariableRef && X.SourceCodeExtractedId == -1);
+					List<VEItemUI> builtInAttributes = results.FindAll(X => X.Type == VEItemType.PBVariable && X.SourceCodeExtractedId == -1);
 					if(_parameter.ShowBuiltInAttributes)
 					{
 						//Built-in attributes
@@ -113,7 +118,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
 					}
 					results.RemoveAll(X => builtInAttributes.Contains(X));
 
-					List<VEItemUI> builtInFunctions = results.FindAll(X => X.Type == VEItemType.FunctionRef && X.SourceCodeExtractedId == -1);
+					List<VEItemUI> builtInFunctions = results.FindAll(X => X.Type == VEItemType.PBFunctionObject && X.SourceCodeExtractedId == -1);
 					builtInFunctions.AddRange(results.FindAll(X => X.Type == VEItemType.ScriptFunctionType && X.SourceCodeExtractedId == -1));
 					if(_parameter.ShowBuiltInFunctions)
 					{
@@ -125,7 +130,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
 					if(_parameter.ShowPBMainObjects)
 					{
 						//PB objects
-						filteredResults.AddRange(results.FindAll(X => X.Type == VEItemType.PBFunctionDeclaration
+						filteredResults.AddRange(results.FindAll(X => X.Type == VEItemType.PBFunctionObject
 							|| X.Type == VEItemType.PBMenu || X.Type == VEItemType.PBNativeFunction 
 							|| X.Type == VEItemType.PBRootHierarchyNode || X.Type == VEItemType.PBProxyObject 
 							|| X.DisplayIcon == DisplayIcon.PBSystemProxyObject  
@@ -135,7 +140,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
 					}
 					// The list of types and icons here must match the one above, or items would be
 					// shown twice or lost.
-					results.RemoveAll(X=> X.Type == VEItemType.PBFunctionDeclaration
+					results.RemoveAll(X=> X.Type == VEItemType.PBFunctionObject
 							|| X.Type == VEItemType.PBMenu || X.Type == VEItemType.PBNativeFunction 
 							|| X.Type == VEItemType.PBRootHierarchyNode || X.Type == VEItemType.PBProxyObject 
 							|| X.DisplayIcon == DisplayIcon.PBSystemProxyObject  
@@ -146,18 +151,18 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
 					if(_parameter.ShowUserFunctions)
 					{
 						//User functions
-						filteredResults.AddRange(results.FindAll(X => X.Type == VEItemType.FunctionRef && X.SourceCodeExtractedId != -1));
+						filteredResults.AddRange(results.FindAll(X => X.Type == VEItemType.PBFunctionObject && X.SourceCodeExtractedId != -1));
 						filteredResults.AddRange(results.FindAll(X => X.Type == VEItemType.ScriptFunctionType && X.SourceCodeExtractedId != -1));
 					}
-					results.RemoveAll(X => X.Type == VEItemType.FunctionRef && X.SourceCodeExtractedId != -1);
+					results.RemoveAll(X => X.Type == VEItemType.PBFunctionObject && X.SourceCodeExtractedId != -1);
 					results.RemoveAll(X => X.Type == VEItemType.ScriptFunctionType && X.SourceCodeExtractedId != -1);
 										
 					if(_parameter.ShowUserVariable)
 					{
 						//Variables
-						filteredResults.AddRange(results.FindAll(X => X.Type == VEItemType.VariableRef && X.SourceCodeExtractedId != -1));
+						filteredResults.AddRange(results.FindAll(X => X.Type == VEItemType.PBVariable && X.SourceCodeExtractedId != -1));
 					}
-					results.RemoveAll(X => X.Type == VEItemType.VariableRef && X.SourceCodeExtractedId != -1);
+					results.RemoveAll(X => X.Type == VEItemType.PBVariable && X.SourceCodeExtractedId != -1);
 					
 					List<VEItemUI> tables = results.FindAll(X => this.IsTable(X));
 					if(_parameter.Tables)

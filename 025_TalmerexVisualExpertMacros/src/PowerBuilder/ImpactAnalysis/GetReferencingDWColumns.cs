@@ -1,7 +1,6 @@
 using Microsoft.Data.SqlClient;
 using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Common.Model;
-using Talmerex.VisualExpert.CommonTools.DataAccess.Repository.Interface;
 using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.Engine.Macro;
 using Talmerex.VisualExpert.Macros.Images;
@@ -18,6 +17,11 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
 	/// </summary>
 	public class GetReferencingDWColumns : CommonMacroBase
 	{
+	    public GetReferencingDWColumns()
+	        : base("PB_GetReferencingDWColumns", VEMacroType.ImpactAnalysis, new VEItemType[] { }, null)
+	    {
+	    }
+
 		#region Private Methods
 
 		/// <summary>Initializes the img.</summary>
@@ -123,7 +127,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
 				// Every result is tagged as a data-window-column reference before the hierarchy is
 				// built, so the tree carries that link type.
 				referencingDataWindowsList.ForEach( X => X.LinkType = LinkInfo.PDWDWColumn );
-				return TransformListToHierarchy( connectionToDatabase, referencingDataWindowsList );
+				return this.TransformListToHierarchy( connectionToDatabase, referencingDataWindowsList );
 			}
 		}
 

@@ -19,6 +19,11 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
     /// </summary>
     public class GetSPDepedencies : CommonMacroBase, VEIStoredProcCalledExecution
     {
+        public GetSPDepedencies()
+            : base("PB_GetSPDepedencies", VEMacroType.ImpactAnalysis, new VEItemType[] { VEItemType.PBProject, VEItemType.PBWindow, VEItemType.PBObject, VEItemType.PBDataStore }, null)
+        {
+        }
+
         /// <summary>
         /// Verifie si le VEItem sélectionné est supporté par cette macro.
         /// </summary>
@@ -54,7 +59,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
             switch (veitem.Type)
             {
                 case VEItemType.PBProject:
-                case VEItemType.PBServer:
+                case VEItemType.Server:
                     lstDisplayIcon.Add(VEDisplayIconType.PBEnvironmentSQLExecute);
                     lstDisplayIcon.Add(VEDisplayIconType.ScriptObject);
                     lstDisplayIcon.Add(VEDisplayIconType.PBEnvironmentEmbeddedScript);
@@ -104,7 +109,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
                     // For a project or server, only direct children (GetAncestor(1)) with a
                     // matching icon are the roots; every descendant of those roots is searched for
                     // links to procedures.
-                    if (veitem.Type == VEItemType.PBProject || veitem.Type == VEItemType.PBServer)
+                    if (veitem.Type == VEItemType.PBProject || veitem.Type == VEItemType.Server)
                     {
                         cmdText = @"SELECT ve3.Id, ve3.Name, ve3.Description, ve3.SourceCodeExtracted_Id, 
                                     ve3.LineNumber, ve3.StartIndex, ve3.EndIndex, 

@@ -15,9 +15,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
 
     using System.Drawing;
     using Microsoft.Data.SqlClient;
-    using Talmerex.VisualExpert.Engine.API.Common.CollectionViewer;
     using System.Windows.Media;
-    using Talmerex.VisualExpert.Common.Model.CommonInterface;
     using System.Runtime.ConstrainedExecution;
     using System.Windows.Ink;
     using System.Collections.Concurrent;
@@ -29,7 +27,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
     public class GetSharedDWForDW : CommonMacroBase
     {
         /// <inheritdoc />
-        public GetSharedDWForDW() : base("PB_GetSharedDWForDW", VEMacroType.Specific, [VEItemType.PBDataWindow])
+        public GetSharedDWForDW() : base("PB_GetSharedDWForDW", VEMacroType.ImpactAnalysis, [VEItemType.PBDataWindow], null)
         {
             this.Priority = 251;
             this.TotalStepDefault = 2;

@@ -22,7 +22,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
 		/// <summary>
 		/// Initializes a new instance of the <see cref="GetSharedDatawindows"/> class.
 		/// </summary>
-		public GetSharedDatawindows() : base( "PB_GetSharedDatawindows", VEMacroType.DynamicMacro, [VEItemType.PBDataWindow], null )
+		public GetSharedDatawindows() : base( "PB_GetSharedDatawindows", VEMacroType.ImpactAnalysis, [VEItemType.PBDataWindow], null )
 		{
 			// Change priority in order to be executed after all DW macro calculations are finished.
 			this.Priority = 251;
@@ -203,7 +203,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
 				IVEProgressReporterHelper.SetIncrease(Progress);
 				CancelToken.ThrowIfCancellationRequested();
 
-				resultDataList = TransformListToHierarchy( connectionToDatabase, resultDataList );
+				resultDataList = this.TransformListToHierarchy( connectionToDatabase, resultDataList );
 				resultDataList.SortByTypeAndName();
 				
 				return resultDataList;

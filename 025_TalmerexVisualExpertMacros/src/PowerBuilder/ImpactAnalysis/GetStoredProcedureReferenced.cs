@@ -1,7 +1,6 @@
 using Microsoft.Data.SqlClient;
 using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Common.Model;
-using Talmerex.VisualExpert.Common.Repository;
 using Talmerex.VisualExpert.Engine;
 using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.Engine.Macro;
@@ -18,6 +17,11 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
     /// </summary>
     public class GetStoredProcedureReferenced : CommonMacroBase, VEIStoredProcCalledExecution
     {
+        public GetStoredProcedureReferenced()
+            : base("PB_GetStoredProcedureReferenced", VEMacroType.ImpactAnalysis, new VEItemType[] { VEItemType.PBDataWindow, VEItemType.PBLibrary, VEItemType.Application }, null)
+        {
+        }
+
         /// <inheritdoc />
         public override bool CanSupportedVeItem(VEItemUI veItem)
         {
@@ -45,7 +49,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
 
             switch (veitem.Type)
             {
-                case VEItemType.PBApplication:
+                case VEItemType.Application:
                 case VEItemType.PBLibrary:
                     displayIconTypeList.Add(VEDisplayIconType.ApplicationWindows);
                     displayIconTypeList.Add(VEDisplayIconType.Offshoot);
@@ -58,7 +62,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
                     displayIconTypeList.Add(VEDisplayIconType.Offshoot3Windows);
                     break;
                 case VEItemType.PBDataWindow:
-                    displayIconTypeList.Add(VEDisplayIconType.DataWindowPB);
+                    displayIconTypeList.Add(VEDisplayIconType.PBDataWindow);
                     displayIconTypeList.Add(VEDisplayIconType.DataWindowPBWindows);
                     break;
             }
@@ -136,7 +140,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
                     // hierarchy id.
                     sQLRequestAsString = string.Format(sQLRequestAsString, this.AnalyseId, strProceduresTypeIds, veitem.HierarchyId, identifier);
                 }
-                else if (veitem.Type == VEItemType.PBApplication)
+                else if (veitem.Type == VEItemType.Application)
                 {
                     // No hierarchy filter is applied, so every matching root in the analysis is
                     // scanned, not only those under this application.

@@ -17,6 +17,11 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
     /// </summary>
     public class GetSystemFunctionsCalled : VEPBMacroBase
     {
+        public GetSystemFunctionsCalled()
+            : base("PB_GetSystemFunctionsCalled", VEMacroType.ImpactAnalysis, new VEItemType[] { }, null)
+        {
+        }
+
         /// <inheritdoc />
         protected override Bitmap InitImg()
         {
@@ -49,7 +54,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
                             ORDER BY Name";
                     sQLRequestAsString = string.Format(sQLRequestAsString, this.AnalyseId, veitem.HierarchyId);
                     sQLRequestAsString = VEMacroBase.PrepareSQLQuery(sQLRequestAsString);
-                    SetIncrease(Progress);
+                    IVEProgressReporterHelper.SetIncrease(Progress);
 
                     // Checked after the query is built but before it runs, so a cancellation
                     // raised here is caught below and an empty list is returned.
@@ -66,9 +71,9 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
                         X.DisplaySourceCodeView = veitem.HierarchyId;
                     });
 
-                    SetIncrease(Progress);
+                    IVEProgressReporterHelper.SetIncrease(Progress);
                     result.SortByTypeAndName();
-                    SetIncrease(Progress);
+                    IVEProgressReporterHelper.SetIncrease(Progress);
                     return result;
                 }
             }

@@ -17,6 +17,11 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
     /// </summary>
     public class GetSystemFunctionsCalledAtRoot : VEPBMacroBase
     {
+        public GetSystemFunctionsCalledAtRoot()
+            : base("PB_GetSystemFunctionsCalledAtRoot", VEMacroType.ImpactAnalysis, new VEItemType[] { VEItemType.PBLibrary, VEItemType.PBWindow }, null)
+        {
+        }
+
         /// <inheritdoc />
         protected override Bitmap InitImg()
         {
@@ -123,7 +128,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
                         sQLRequestAsString = string.Format(sQLRequestAsString, this.AnalyseId, iconIdentifier);
                     }
                     sQLRequestAsString = VEMacroBase.PrepareSQLQuery(sQLRequestAsString);
-                    SetIncrease(Progress);
+                    IVEProgressReporterHelper.SetIncrease(Progress);
 
                     CancelToken.ThrowIfCancellationRequested();
 
@@ -135,7 +140,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
                         X.VeItemMacroOrigin = X.HierarchyId;
                     });
 
-                    SetIncrease(Progress);
+                    IVEProgressReporterHelper.SetIncrease(Progress);
 
                     // The roots are loaded only when there are rows to attach, which avoids a
                     // second query when the first finds nothing.
@@ -160,7 +165,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
                     result.RemoveAll(X => X.Children.Count == 0);
 
                     result.SortByTypeAndName();
-                    SetIncrease(Progress);
+                    IVEProgressReporterHelper.SetIncrease(Progress);
                     // Sorting applies to the roots only; the order of the children is the order in
                     // which the query returned them.
                     return result;

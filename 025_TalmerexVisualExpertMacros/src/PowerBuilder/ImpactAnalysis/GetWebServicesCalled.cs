@@ -17,6 +17,11 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
     /// </summary>
     public class GetWebServicesCalled : VEPBMacroBase, VEIWebServicesCalledExecution
     {
+        public GetWebServicesCalled()
+            : base("PB_GetWebServicesCalled", VEMacroType.ImpactAnalysis, new VEItemType[] { VEItemType.PBWindow, VEItemType.PBDataWindow, VEItemType.PBFunction, VEItemType.PBProject, VEItemType.PBUserObject, VEItemType.PBMenu }, null)
+        {
+        }
+
         public override Boolean CanSupportedVeItem(VEItemUI veItem)
         {
             // Number references are excluded on top of the base checks.
@@ -42,7 +47,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
                                            viiR.StartIndex, viiR.EndIndex, viiR.VeItemType_Id, viiR.CharPositionInLine, viiR.DatabaseId,
                                            viiR.Fullname, viiR.SourceCodeId, viiR.ApplicationId, viiR.DisplayIcon, viiR.Level ,vl.Destination_Id.ToString() as VeItemMacroOrigin
                                     From VeItem_{AnalyseId} vi
-                                    Inner Join VeItem_{AnalyseId} vii on vii.Id = vi.Id and vii.VeItemType_Id = {GetItemType(veitem)}
+                                    Inner Join VeItem_{AnalyseId} vii on vii.Id = vi.Id and vii.VeItemType_Id = {this.GetItemType(veitem)}
                                     Inner Join VeLink_{AnalyseId} vl on (vl.Destination_Id.IsDescendantOf(vii.Id) = 1 or vl.Source_Id.IsDescendantOf(vii.Id) = 1)   and vl.VeLinkType_Id = {(int)VELinkType.POST_WEBACCESS_WSPARAV1}
                                     Inner Join VeItem_{AnalyseId} viiR on viiR.Id = vl.Source_Id and viiR.DisplayIcon <> {(int)VEIcon.Miss}
                                     Where vi.Id.IsDescendantOf(@hierarchyId) = 1 
@@ -75,16 +80,15 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
             switch (veitem.Type)
             {
                 //PBWindow
-                case VEItemType.PbWindow:
-                    veItemType = (int)VEItemType.PbWindow;
+                case VEItemType.PBWindow:
+                    veItemType = (int)VEItemType.PBWindow;
                     break;
                 case VEItemType.PbFrame:
                 case VEItemType.Window:
                     veItemType = (int)VEItemType.PbFrame;
                     break;
-                case VEItemType.PbDataWindow:
-                case VEItemType.DW:
-                    veItemType = (int)VEItemType.PbDataWindow;
+                case VEItemType.PBDataWindow:
+                    veItemType = (int)VEItemType.PBDataWindow;
                     break;
 
                 case VEItemType.DDDW:
@@ -92,9 +96,9 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
                     veItemType = (int)VEItemType.DDDW;
                     break;
 
-                case VEItemType.PbFunction:
-                case VEItemType.PbGlobalFunction:
-                    veItemType = (int)VEItemType.PbFunction;
+                case VEItemType.PBFunction:
+                case VEItemType.GlobalFunction:
+                    veItemType = (int)VEItemType.PBFunction;
                     break;
 
                 case VEItemType.Other:
@@ -103,14 +107,14 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
                     break;
 
                 // PbUserObject is grouped with PbProject here.
-                case VEItemType.PbProject:
-                case VEItemType.PbUserObject:
-                    veItemType = (int)VEItemType.PbProject;
+                case VEItemType.PBProject:
+                case VEItemType.PBUserObject:
+                    veItemType = (int)VEItemType.PBProject;
                     break;
 
-                case VEItemType.PbMenu:
+                case VEItemType.PBMenu:
                 case VEItemType.PbMenuWithContext:
-                    veItemType = (int)VEItemType.PbMenu;
+                    veItemType = (int)VEItemType.PBMenu;
                     break;
 
                 default:

@@ -16,6 +16,11 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
     /// </summary>
     public class GetWebServicesCalledAtRoot : VEPBMacroBase, VEIWebServicesCalledExecution
     {
+        public GetWebServicesCalledAtRoot()
+            : base("PB_GetWebServicesCalledAtRoot", VEMacroType.ImpactAnalysis, new VEItemType[] { }, null)
+        {
+        }
+
         protected override Bitmap InitImg()
         {
             return Talmerex.VisualExpert.Macros.Images.Img.ve_webservicescalled;

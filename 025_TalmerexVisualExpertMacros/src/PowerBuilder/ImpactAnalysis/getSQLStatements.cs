@@ -8,7 +8,6 @@ using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Common.Tools;
 using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.Engine.Macro;
-using Talmerex.VisualExpert.Model;
 
 namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
 {
@@ -19,6 +18,11 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
     /// </summary>
     public class GetSQLStatements : CommonMacroBase
     {
+        public GetSQLStatements()
+            : base("PB_GetSQLStatements", VEMacroType.ImpactAnalysis, new VEItemType[] { VEItemType.PBFunctionObject, VEItemType.PBWindow, VEItemType.PBUserObject, VEItemType.PBApplicationObject, VEItemType.PBEvent }, null)
+        {
+        }
+
         #region [fields]
 
         private PBSQLStatementConfiguration _parameter;
@@ -52,8 +56,8 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
                 var sqlParameters = new List<SqlParameter>();
 
                 // query builder
-                if (!(veitem.Type != VEItemType.PBPblFolder && veitem.Type != VEItemType.PBUserObjectFolder &&
-                    veitem.Type != VEItemType.PBFunctionObjectFolder && veitem.Type != VEItemType.PBDataWindowFolder && veitem.Type != VEItemType.PBMenuFolder) || veitem.Type == VEItemType.PBApplicationObjectFolder)
+                if (!(veitem.Type != VEItemType.PBPblFolder && veitem.Type != VEItemType.PBUserObject &&
+                    veitem.Type != VEItemType.PBFunctionObject && veitem.Type != VEItemType.PBDataWindow && veitem.Type != VEItemType.PBMenu) || veitem.Type == VEItemType.PBApplicationObject)
                 {
                     query = "SELECT DISTINCT(VI.Id), VI.Id.ToString() as IdString, VI.Name,VI.Description, VI.SourceCodeExtracted_Id, VI.LineNumber, \r\n" +
                                     "VI.StartIndex, VI.EndIndex, VI.VeItemType_Id, VI.CharPositionInLine, VI.DatabaseId,\r\n" +
@@ -69,22 +73,22 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
                         case VEItemType.PBPblFolder:
                             veItemParentType = "#VEItemType.PBPbl";
                             break;
-                        case VEItemType.PBWindowFolder:
+                        case VEItemType.PBWindow:
                             veItemParentType = "#VEItemType.PBWindow";
                             break;
-                        case VEItemType.PBUserObjectFolder:
+                        case VEItemType.PBUserObject:
                             veItemParentType = "#VEItemType.PBUserObject";
                             break;
-                        case VEItemType.PBFunctionObjectFolder:
+                        case VEItemType.PBFunctionObject:
                             veItemParentType = "#VEItemType.PBFunctionObject";
                             break;
-                        case VEItemType.PBDataWindowFolder:
+                        case VEItemType.PBDataWindow:
                             veItemParentType = "#VEItemType.PBDataWindow";
                             break;
-                        case VEItemType.PBMenuFolder:
+                        case VEItemType.PBMenu:
                             veItemParentType = "#VEItemType.PBMenu";
                             break;
-                        case VEItemType.PBApplicationObjectFolder:
+                        case VEItemType.PBApplicationObject:
                             veItemParentType = "#VEItemType.PBApplicationObject";
                             break;
                     }
@@ -94,7 +98,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
                     // keep such tokens until PrepareSQLQuery runs below.
                     query = string.Format(query, AnalyseId, veItemParentType);
                 }
-                else if (veitem.Type == VEItemType.PBWindowFolder)
+                else if (veitem.Type == VEItemType.PBWindow)
                 {
                     // First part: window-level rows, with ParentId set to their own Id. Second
                     // part: SELECT statements reached from a child named "dataobject" through a
@@ -120,7 +124,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
                     // which filter each value lands in.
                     query = string.Format(query, AnalyseId, (int) VEItemType.PBWindow, 
                         (int) VEItemType.PBWindow_DataObject , (int) VEDisplayIconType.VE_SQL_SQLSelect, string.Format(
-                    "dataobject", StringComparison.CurrentCultureIgnoreCase), (int) VEDisplayIconType.VE_PWindow);
+                    "dataobject", StringComparison.CurrentCultureIgnoreCase), (int) VEDisplayIconType.PBWindow);
                 }
                 else if (veitem.Type == VEItemType.PBFunctionObject || veitem.Type == VEItemType.PBUserObject)
                 {
@@ -172,7 +176,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
                     // {4} the child name. This order differs from the window-folder query.
                     query = string.Format(query, AnalyseId,
                         (int)VEItemType.PBWindow_DataObject, (int)VEDisplayIconType.VE_SQL_SQLSelect,
-                        (int)VEDisplayIconType.VE_PDataWindow, string.Format(
+                        (int)VEDisplayIconType.PBDataWindow, string.Format(
                     "dataobject", StringComparison.CurrentCultureIgnoreCase));
                     sqlParameters.Add(new SqlParameter("@HierarchyId", string.Format("{0}", veitem.HierarchyId)));
                 }
@@ -198,7 +202,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
 "vi.DisplayIcon = {3}";
                     query = string.Format(query, AnalyseId,
                         (int)VEItemType.PBWindow_DataObject, (int)VEDisplayIconType.VE_SQL_SQLSelect,
-                        (int)VEDisplayIconType.VE_PDataWindow, string.Format(
+                        (int)VEDisplayIconType.PBDataWindow, string.Format(
                     "dataobject", StringComparison.CurrentCultureIgnoreCase));
                     sqlParameters.Add(new SqlParameter("@HierarchyId", string.Format("{0}", veitem.HierarchyId)));
                 }
@@ -209,7 +213,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
 
                 // The window-folder query has no @HierarchyId, so it runs without parameters and
                 // uses the other ExecuteQuery overload.
-                if (veitem.Type != VEItemType.PBWindowFolder)
+                if (veitem.Type != VEItemType.PBWindow)
                     result = this.ExecuteQuery(conn, query, false, sqlParameters.ToArray());
                 else
                     result = this.ExecuteQuery(conn, query, false, true, false);
@@ -370,7 +374,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
                     }
                     result = updatedResult;
                 }
-                else if (veitem.Type == VEItemType.PBWindowFolder)
+                else if (veitem.Type == VEItemType.PBWindow)
                 {
                     // Deferred query: it is evaluated again at each use, including the Count, the
                     // loop and the RemoveAll below.

@@ -1,6 +1,5 @@
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Engine.API.Common;
-using Talmerex.VisualExpert.Engine.Model.Option;
 using System.Collections.Generic;
 using System.Drawing;
 using Microsoft.Data.SqlClient;
@@ -13,6 +12,11 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Miscellaneous;
 /// </summary>
 public class GetLocation : CommonMacroBase
 {
+    public GetLocation()
+        : base("PB_GetLocation", VEMacroType.Miscellaneous, new VEItemType[] { }, null)
+    {
+    }
+
     /// <summary>
     /// Folders, system objects and numeric references have no location worth navigating to.
     /// </summary>

@@ -3,7 +3,6 @@ using Talmerex.VisualExpert.Common.Tools;
 using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.Engine.Config.Powerbuilder;
 using Talmerex.VisualExpert.Engine.Macro.Options;
-using Talmerex.VisualExpert.Engine.Model.Option;
 using Talmerex.VisualExpert.Engine.Tools;
 using System;
 using System.Collections.Generic;
@@ -70,6 +69,11 @@ public class VEGetOpenInIDEParams
 /// </summary>
 public class GetOpenInPbIDE : CommonMacroBase, VEIPBIDEMacro
 {
+    public GetOpenInPbIDE()
+        : base("PB_GetOpenInPbIDE", VEMacroType.Miscellaneous, new VEItemType[] { }, null)
+    {
+    }
+
     private List<VEItemType> unSupportedElements;
     private List<VEItemType> supportedParentElements;
 
@@ -142,11 +146,11 @@ public class GetOpenInPbIDE : CommonMacroBase, VEIPBIDEMacro
                     CancelToken.ThrowIfCancellationRequested();
                     if (ancestor.Type == VEItemType.PBProject)
                     {
-                        projectFullName = this.GetAttributValue(conn, ancestor, VEAttributeType.AttributeName);
+                        projectFullName = this.GetAttributValue(conn, ancestor, VEAttributeType.Attribute_Name);
                     }
                     else if (ancestor.Type == VEItemType.PBTarget)
                     {
-                        pbRootDirectory = this.GetAttributValue(conn, ancestor, VEAttributeType.AttributeName);
+                        pbRootDirectory = this.GetAttributValue(conn, ancestor, VEAttributeType.Attribute_Name);
                         var ancestorVersionAttribute = this.GetAttributValue(conn, ancestor, VEAttributeType.UsedVersion);
                         // A missing or unparsable version falls back to 12.0.
                         if (!Version.TryParse(ancestorVersionAttribute, out pbVersion))
@@ -323,7 +327,7 @@ public class GetOpenInPbIDE : CommonMacroBase, VEIPBIDEMacro
                 {
                     Name = "Warning",
                     Description = data,
-                    DisplayIcon = VEDisplayIconType.Information,
+                    DisplayIcon = VEDisplayIconType.PBInformation,
                     Type = VEItemType.Unknown
                 };
                 result.Add(warning);
@@ -405,11 +409,11 @@ public class GetOpenInPbIDE : CommonMacroBase, VEIPBIDEMacro
         //take only the one needed to support the functionality
         supportedParentTypes.Add(VEItemType.PBLibrary);
         supportedParentTypes.Add(VEItemType.PBWindow);
-        supportedParentTypes.Add(VEItemType.PBApplication);
+        supportedParentTypes.Add(VEItemType.Application);
         supportedParentTypes.Add(VEItemType.PBDataWindow);
         supportedParentTypes.Add(VEItemType.PBFunction);
         supportedParentTypes.Add(VEItemType.NativeApplication);
-        supportedParentTypes.Add(VEItemType.PBProcedure);
+        supportedParentTypes.Add(VEItemType.PBStoredProcedure);
 
         using (SqlConnection conn = this.GetNewConnection())
         {

@@ -1,6 +1,5 @@
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Engine.API.Common;
-using Talmerex.VisualExpert.Engine.Model.Option;
 using Talmerex.VisualExpert.Macros.Images;
 using System;
 using System.Collections.Generic;
@@ -13,6 +12,11 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Miscellaneous;
 /// </summary>
 public class GetPreview : CommonMacroBase
 {
+    public GetPreview()
+        : base("PB_GetPreview", VEMacroType.Miscellaneous, new VEItemType[] { }, null)
+    {
+    }
+
     public override bool CanSupportedVeItem(VEItemUI veItem)
     {
         // DataWindow icons qualify even when the base rule rejects them; numeric references never

@@ -1,7 +1,6 @@
 using Microsoft.Data.SqlClient;
 using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Common.Model;
-using Talmerex.VisualExpert.Common.Model.Extensions;
 using Talmerex.VisualExpert.Common.Tools;
 using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.Engine.Config.Powerbuilder;
@@ -30,6 +29,11 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Miscellaneous
     /// <remarks>In PowerBuilder, executed by the PowerBuilderLauncher.</remarks>
     public class InsertItemInToDoList : CommonMacroBase, VEIPBIDEMacro
     {
+        public InsertItemInToDoList()
+            : base("PB_InsertItemInToDoList", VEMacroType.Miscellaneous, new VEItemType[] { }, null)
+        {
+        }
+
         /// <summary>
         /// Item types rejected by CanSupportedVeItem even when their type name starts with "PB".
         /// </summary>

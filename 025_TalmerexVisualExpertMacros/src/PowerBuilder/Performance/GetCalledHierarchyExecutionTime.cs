@@ -15,8 +15,8 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Performance
         /// the global performance macro.
         /// </summary>
         public GetCalledHierarchyExecutionTime() :
-            base("PB_GetCalledHierarchyExecutionTime", VEMacroType.GetCalledHierarchyExecutionTime,
-            new[] { VEItemType.PowerBuilderMenuEvent, VEItemType.PowerBuilderEvent },
+            base("PB_GetCalledHierarchyExecutionTime", VEMacroType.Performance,
+            new[] { VEItemType.PowerBuilderMenuEvent, VEItemType.PBEvent },
             null)
         {
             Priority = 559;

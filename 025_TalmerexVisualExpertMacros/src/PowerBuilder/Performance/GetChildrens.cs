@@ -4,7 +4,6 @@ using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.Engine.Macro;
 using Talmerex.VisualExpert.Engine.Performance;
 using Talmerex.VisualExpert.Macros.Images;
-using Talmerex.VisualExpert.Macros.Properties;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -18,7 +17,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Performance
     internal class GetChildrens : CommonMacroBase, IVEMacroBase, IVEMacroPerformance
     {
         public GetChildrens()
-            : base("PB_GetChildrens", VEMacroType.GetChildrens, new[] { VEItemType.PowerBuilderEvent, VEItemType.PowerBuilderMenuEvent }, null)
+            : base("PB_GetChildrens", VEMacroType.Performance, new[] { VEItemType.PBEvent, VEItemType.PowerBuilderMenuEvent }, null)
         {
             Priority = 560;
             SetParam(new GetChildrensParameters());

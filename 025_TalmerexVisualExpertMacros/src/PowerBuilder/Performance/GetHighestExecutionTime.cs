@@ -9,6 +9,11 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Performance
 {
     public class GetHighestExecutionTime : Global.Performance.GetHighestExecutionTime
     {
+        public GetHighestExecutionTime()
+            : base("PB_GetHighestExecutionTime", VEMacroType.Performance, new VEItemType[] { }, null)
+        {
+        }
+
         /// <summary>
         /// Controls are accepted only when they are DataWindows; any other item type defers to the
         /// base rules.

@@ -3,11 +3,17 @@ using System.Drawing;
 using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.Macros.Global.Performance;
 using Talmerex.VisualExpert.Macros.Images;
+using Talmerex.VisualExpert.Common.Model;
 
 namespace Talmerex.VisualExpert.Macros.PowerBuilder.Performance
 {
     public class GetHighestExecutionTimeTree : Global.Performance.GetHighestExecutionTimeTree
     {
+        public GetHighestExecutionTimeTree()
+            : base("PB_GetHighestExecutionTimeTree", VEMacroType.Performance, new VEItemType[] { }, null)
+        {
+        }
+
         /// <summary>
         /// Adds only its own icon; the support check and result come from the global tree macro.
         /// </summary>

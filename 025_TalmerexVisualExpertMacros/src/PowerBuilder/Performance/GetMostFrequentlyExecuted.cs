@@ -21,6 +21,11 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Performance
 {
     public partial class GetMostFrequentlyExecuted : PerformanceMacroBase, IVEMacroBase, IVEMacroPerformance, VEIMostFrequentlyExecuted
     {
+        public GetMostFrequentlyExecuted()
+            : base("PB_GetMostFrequentlyExecuted", VEMacroType.Performance, new VEItemType[] { }, null)
+        {
+        }
+
         private MostFrequentlyExecutedConfig _parameter;
 
         /// <summary>
@@ -132,7 +137,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Performance
                 // matching child is queried on its own and only those with results are kept.
                 if (veitem.HierarchyId == "/" || isItemDescend)
                 {
-                    var appList = GetAllVEItemListByType(conn, veitem, itemType, VEAttributeType.AttributeExecutionCount);
+                    var appList = this.GetAllVEItemListByType(conn, veitem, itemType, VEAttributeType.AttributeExecutionCount);
                     // Two progress steps are reserved per child: one taken here and one inside the
                     // per-child query.
                     Progress.TotalStep += appList.Count * 2;
@@ -178,8 +183,8 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Performance
 
             var levelsubtypes = new List<VEItemType>()
                 {
-                    VEItemType.PowerBuilderEvent,
-                    VEItemType.PowerBuilderFunction,
+                    VEItemType.PBEvent,
+                    VEItemType.PBFunction,
                     VEItemType.PowerBuilderMenuEvent
                 };
             // Type ids are joined into an IN list, e.g. "10,11,12", because a SQL parameter cannot
@@ -249,8 +254,8 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Performance
 
             var levelsubtypes = new List<VEItemType>()
                 {
-                    VEItemType.PowerBuilderEvent,
-                    VEItemType.PowerBuilderFunction,
+                    VEItemType.PBEvent,
+                    VEItemType.PBFunction,
                     VEItemType.PowerBuilderMenuEvent
                 };
 
@@ -267,7 +272,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Performance
                 vitype.Add(VEItemType.PowerBuilderDataWindow);
                 vitype.Add(VEItemType.PowerBuilderComponent);
                 vitype.Add(VEItemType.PowerBuilderWindow);
-                vitype.Add(VEItemType.PowerBuilderMenu);
+                vitype.Add(VEItemType.PBMenu);
             }
             else
             {

@@ -9,6 +9,11 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Performance
 {
     public class GetSelectedItemExecutionTime : Global.Performance.GetSelectedItemExecutionTime
     {
+        public GetSelectedItemExecutionTime()
+            : base("PB_GetSelectedItemExecutionTime", VEMacroType.Performance, new VEItemType[] { }, null)
+        {
+        }
+
         /// <summary>
         /// Adds only its own icon; selection rules and results come from the global macro.
         /// </summary>

@@ -10,6 +10,11 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Performance
     /// </summary>
     public class GetTotalExecutionTime : Global.Performance.GetTotalExecutionTime
     {
+        public GetTotalExecutionTime()
+            : base("PB_GetTotalExecutionTime", VEMacroType.Performance, new VEItemType[] { }, null)
+        {
+        }
+
         /// <summary>
         /// Return if the macro can support the given VeItem.
         /// </summary>

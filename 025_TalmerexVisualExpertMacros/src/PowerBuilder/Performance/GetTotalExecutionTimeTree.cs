@@ -2,6 +2,7 @@ using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.Engine.Macro.Options;
 using System.Collections.Generic;
 using System.Drawing;
+using Talmerex.VisualExpert.Common.Model;
 
 namespace Talmerex.VisualExpert.Macros.PowerBuilder.Performance
 {
@@ -10,6 +11,11 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Performance
     /// </summary>
     public class GetTotalExecutionTimeTree : Global.Performance.GetTotalExecutionTimeTree
     {
+        public GetTotalExecutionTimeTree()
+            : base("PB_GetTotalExecutionTimeTree", VEMacroType.Performance, new VEItemType[] { }, null)
+        {
+        }
+
         /// <summary>
         /// Return if the macro can support the given VeItem.
         /// </summary>

@@ -16,7 +16,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Performance
             new Common.Model.VEItemType[] {
                 Common.Model.VEItemType.PowerBuilder_Script,
                 Common.Model.VEItemType.PowerBuilder_Function
-            })
+            }, null)
         {
             // Priority and the default parameter object are set here so the options grid has a
             // starting value before the user edits it.

@@ -19,7 +19,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Statistics
     public class GetFunctionMetricsSummary : CommonMacroBase
     {
         public GetFunctionMetricsSummary() :
-            base("PB_GetFunctionMetricsSummary", VEMacroType.STATISTICS_FEATURE, new VEItemType[] { }, null)
+            base("PB_GetFunctionMetricsSummary", VEMacroType.Statistics, new VEItemType[] { }, null)
         {
             this.IsContextMenu = false;
             this.Priority = 630;
@@ -73,7 +73,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Statistics
                     using (MacroCancel.New(CancelToken, myCommand))
                     {
                         // Get Number of commented characters vs Non commented characters.
-                        VEItemType refType = VEItemType.UNKNOWN;
+                        VEItemType refType = VEItemType.Unknown;
                         VEDisplayIconType refDI = VEDisplayIconType.PBCntrlVariable;
                         // The first metric item is created up front, and each later metric
                         // allocates a new one.

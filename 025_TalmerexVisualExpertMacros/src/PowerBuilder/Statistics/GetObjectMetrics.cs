@@ -21,7 +21,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Statistics
     public class GetObjectMetrics : VEPBMacroBase
     {
         public GetObjectMetrics() :
-            base("PB_GetObjectMatrics", VEMacroType.STATISTICS_FEATURE, new VEItemType[] { }, null)
+            base("PB_GetObjectMatrics", VEMacroType.Statistics, new VEItemType[] { }, null)
         {
             this.IsContextMenu = false;
             this.Priority = 620;
@@ -47,10 +47,10 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Statistics
             // itself. Other types count under every item of a mapped root type.
             if ((veitem.Type == VEItemType.PBFolder ||
                     veitem.Type == VEItemType.SRC_Project ||
-                    veitem.Type == VEItemType.PBFile ||
+                    veitem.Type == VEItemType.File ||
                     veitem.Type == VEItemType.PB_SourceCode_Script ||
-                    veitem.Type == VEItemType.PBDatastore) ||
-                veitem.Type == VEItemType.PBUserobject) // SEARCH ROOT
+                    veitem.Type == VEItemType.PBDataStore) ||
+                veitem.Type == VEItemType.PBUserObject) // SEARCH ROOT
             {
                 // OPTION (RECOMPILE) plans each run for its actual parameter values.
                 query = @"SELECT VeItem.DisplayIcon, count(VeItem.Id) as Description
@@ -77,11 +77,11 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Statistics
                 if (veitem.Type == VEItemType.PB_Struct_Project)
                     parameters.Add(new SqlParameter("@veitemType", VEItemType.PBFolder));
                 else if (veitem.Type == VEItemType.PB_Struct_Window)
-                    parameters.Add(new SqlParameter("@veitemType", VEItemType.PBFile));
+                    parameters.Add(new SqlParameter("@veitemType", VEItemType.File));
                 else if (veitem.Type == VEItemType.PB_Struct_Userobject)
-                    parameters.Add(new SqlParameter("@veitemType", VEItemType.PBUserobject));
+                    parameters.Add(new SqlParameter("@veitemType", VEItemType.PBUserObject));
                 else if (veitem.Type == VEItemType.PB_Struct_Datastore)
-                    parameters.Add(new SqlParameter("@veitemType", VEItemType.PBDatastore));
+                    parameters.Add(new SqlParameter("@veitemType", VEItemType.PBDataStore));
                 else if (veitem.Type == VEItemType.PB_Struct_Application)
                     parameters.Add(new SqlParameter("@veitemType", VEItemType.SRC_Project));
                 else if (veitem.Type == VEItemType.PB_Struct_Menu)
@@ -96,7 +96,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Statistics
             // members. The filter relies on these numbers matching.
             parameters.Add(new SqlParameter("@pbfunction", VEItemType.PBFunction));
             parameters.Add(new SqlParameter("@pbevent", VEItemType.PBEvent));
-            parameters.Add(new SqlParameter("@pbvariable", VEItemType.PBInstanceVariable));
+            parameters.Add(new SqlParameter("@pbvariable", VEItemType.PBLInstanceVariable));
             parameters.Add(new SqlParameter("@pbconstant", VEItemType.PBConstant));
 
             List<NumberRefVEItemType> items = new List<NumberRefVEItemType>();
@@ -122,7 +122,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Statistics
                                     // The count is read with GetInt32, so a count above int range
                                     // would throw.
                                     long number = reader.GetInt32(1);
-                                    VEItemType veItemType = VEItemType.UNKNOWN;
+                                    VEItemType veItemType = VEItemType.Unknown;
 
                                     NumberRefVEItemType item = new NumberRefVEItemType(veItemType, dispIconType, number);
                                     item.HierarchyId = veitem.HierarchyId;

@@ -25,7 +25,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Statistics
         /// Initializes a new instance of the <see cref="GetPblStatistics"/> class.
         /// </summary>
         public GetPblStatistics()
-            : base("PB_GetPblStatistics", VEMacroType.GetStatistics, new VEItemType[0], null)
+            : base("PB_GetPblStatistics", VEMacroType.Statistics, new VEItemType[0], null)
         {
             this.IsContextMenu = true;
             Priority = 610;
@@ -86,7 +86,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Statistics
                         cmd.SetCommandTimeout(conn);
                         cmd.Parameters.Add(new SqlParameter("VeItemType", VEItemType.PowerBuilderLibrary));
                         cmd.Parameters.Add(new SqlParameter("fullpath", VEAttributeType.AttributeFullPath));
-                        cmd.Parameters.Add(new SqlParameter("size", VEAttributeType.AttributeSize));
+                        cmd.Parameters.Add(new SqlParameter("size", VEAttributeType.Attribute_Size));
 
                         CancelToken.ThrowIfCancellationRequested();
                         using (MacroCancel.New(CancelToken, cmd))
@@ -110,7 +110,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Statistics
                                     // so a library with no path or size attribute still gets a
                                     // value.
                                     item.SetAttribute(VEAttributeType.AttributeFullPath, Convert.ToString(reader["FullPath_value"]));
-                                    item.SetAttribute(VEAttributeType.AttributeSize, Convert.ToString(reader["Size_value"]));
+                                    item.SetAttribute(VEAttributeType.Attribute_Size, Convert.ToString(reader["Size_value"]));
                                     // The raw count is parked in DescriptionDisplay so the
                                     // formatting loop below can read it back from the item.
                                     item.DescriptionDisplay = Convert.ToString(reader["componentsCount"]);
@@ -125,7 +125,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Statistics
                     Parallel.ForEach(lpblDetail, pbl =>
                     {
                         var fullPath = pbl.GetAttribute(VEAttributeType.AttributeFullPath);
-                        var size = pbl.GetAttribute(VEAttributeType.AttributeSize);
+                        var size = pbl.GetAttribute(VEAttributeType.Attribute_Size);
                         var count = pbl.DescriptionDisplay;
 
                         // For a size of 2048 and 12 components this reads "Size: 2048 Bytes,

@@ -17,6 +17,11 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.SystemObjects
     /// </summary>
     public class GetBuiltInFunctions : CommonMacroBase
     {
+        public GetBuiltInFunctions()
+            : base("PB_GetBuiltInFunctions", VEMacroType.System, new VEItemType[] { VEItemType.PBWindow, VEItemType.PBUserObject, VEItemType.PBDataWindow, VEItemType.PBMenu, VEItemType.Application }, null)
+        {
+        }
+
         /// <inheritdoc />
         protected override System.Drawing.Bitmap InitImg()
         {
@@ -56,13 +61,13 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.SystemObjects
                     case VEItemType.PBUserObject:
                         parserId = "PBBuiltInType!userobject";
                         break;
-                    case VEItemType.PBDatawindow:
+                    case VEItemType.PBDataWindow:
                         parserId = "PBBuiltInType!datawindow";
                         break;
                     case VEItemType.PBMenu:
                         parserId = "PBBuiltInType!menu";
                         break;
-                    case VEItemType.PBApplication:
+                    case VEItemType.Application:
                         parserId = "PBBuiltInType!application";
                         break;
                 }
@@ -93,7 +98,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.SystemObjects
                                     // increase, so the bar grows as rows arrive.
                                     Progress.TotalStep++;
                                     IVEProgressReporterHelper.SetIncrease(Progress);
-                                    vEItems.Add(((IVEMacroBaseExt)this).Transform(reader, context));
+                                    vEItems.Add(((IVEMacroBase)this).Transform(reader, context));
                                 }
                             }
                         }
@@ -101,7 +106,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.SystemObjects
                 }
 
                 // perform set references action
-                vEItems.ForEach(X => ((IVEMacroBaseExt)this).SetReferenceCount(conn, X));
+                vEItems.ForEach(X => ((IVEMacroBase)this).SetReferenceCount(conn, X));
                 // The AND keeps only the NoReferencesVEItem bit of the current options and clears
                 // all others.
                 vEItems.ForEach(X => X.TemplateOption &= VEItemTemplateOptions.NoReferencesVEItem);

@@ -17,6 +17,11 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.SystemObjects
     /// </summary>
     public class GetBuiltInProperties : CommonMacroBase
     {
+        public GetBuiltInProperties()
+            : base("PB_GetBuiltInProperties", VEMacroType.System, new VEItemType[] { }, null)
+        {
+        }
+
         protected override System.Drawing.Bitmap InitImg()
         {
             return Img.ve_property;

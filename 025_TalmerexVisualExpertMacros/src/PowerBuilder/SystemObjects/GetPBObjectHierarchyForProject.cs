@@ -19,8 +19,8 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.SystemObjects
     {
         public GetPBObjectHierarchyForProject()
             : base("PB_GetPBObjectHierarchyForProject",
-                   VEMacroType.ARCHITECTURE_FEATURE,
-                   new VEItemType[] { VEItemType.PBProject, VEItemType.PBWorkspace },
+                   VEMacroType.System,
+                   new VEItemType[] { VEItemType.PBProject, VEItemType.PbWorkspace },
                    null)
         {
             this.Priority = 140;

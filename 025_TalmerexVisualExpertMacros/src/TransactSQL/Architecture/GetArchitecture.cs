@@ -16,6 +16,11 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Architecture
     /// </summary>
     public class GetArchitecture : CommonMacroBase
     {
+        public GetArchitecture()
+            : base("TS_GetArchitecture", VEMacroType.Architecture, new VEItemType[] { }, null)
+        {
+        }
+
         TSQLArchitectureConfiguration _parameter;
 
         protected override Bitmap InitImg()
@@ -49,7 +54,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Architecture
                      //Ajout des stmt sql générés des méthodes (SQL code <> SQL Stmt)                  
                     if (item.Type == VEItemType.SQLStmt)
                     {                  
-                        var sources = this.GetVEItemsBySource(conn, item, VEItemOrderByStrategy.LineStart);
+                        var sources = this.GetVEItemsBySource(conn, item, VEItemOrderByStrategy.ByStartIndex);
                         // Only procedure and function interfaces are kept as generated statements;
                         // every other source type is dropped.
                         sources.RemoveAll(x => x.Type != VEItemType.ProcedureInterface && x.Type != VEItemType.FunctionInterface);
@@ -167,16 +172,16 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Architecture
             //Garde les PLBlocks
             if (_parameter.ShowBlocks)
             {
-                toKeep.AddRange(children.FindAll(X => X.Type == VEItemType.PLBlock));
+                toKeep.AddRange(children.FindAll(X => X.Type == VEItemType.PL_Block));
             }
-            children.RemoveAll(X => X.Type == VEItemType.PLBlock);
+            children.RemoveAll(X => X.Type == VEItemType.PL_Block);
 
             //Garde les Variables
             if (_parameter.ShowVariables)
             {
-                toKeep.AddRange(children.FindAll(X => X.Type == VEItemType.SQLVariable));
+                toKeep.AddRange(children.FindAll(X => X.Type == VEItemType.SQL_VARIABLE));
             }
-            children.RemoveAll(X => X.Type == VEItemType.SQLVariable);
+            children.RemoveAll(X => X.Type == VEItemType.SQL_VARIABLE);
 
             //Garde les Cursors
             if (_parameter.ShowCursors)
@@ -245,16 +250,16 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Architecture
             //Garde les PLBlocks
             if (_parameter.ShowBlocks)
             {
-                toKeep.AddRange(children.FindAll(X => X.Type == VEItemType.PLBlock));
+                toKeep.AddRange(children.FindAll(X => X.Type == VEItemType.PL_Block));
             }
-            children.RemoveAll(X => X.Type == VEItemType.PLBlock);
+            children.RemoveAll(X => X.Type == VEItemType.PL_Block);
 
             //Garde les Variables
             if (_parameter.ShowVariables)
             {
-                toKeep.AddRange(children.FindAll(X => X.Type == VEItemType.SQLVariable));
+                toKeep.AddRange(children.FindAll(X => X.Type == VEItemType.SQL_VARIABLE));
             }
-            children.RemoveAll(X => X.Type == VEItemType.SQLVariable);
+            children.RemoveAll(X => X.Type == VEItemType.SQL_VARIABLE);
 
             //Garde les Cursors
             if (_parameter.ShowCursors)

@@ -13,6 +13,11 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Architecture
     /// </summary>
     public class GetContainer : CommonMacroBase
     {
+        public GetContainer()
+            : base("TS_GetContainer", VEMacroType.Architecture, new VEItemType[] { }, null)
+        {
+        }
+
         protected override Bitmap InitImg()
         {
             return Img.ve_container;

@@ -13,6 +13,11 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Architecture
     /// </summary>
     public class GetLocation : CommonMacroBase
     {
+        public GetLocation()
+            : base("TS_GetLocation", VEMacroType.Architecture, new VEItemType[] { }, null)
+        {
+        }
+
         public override bool CanSupportedVeItem(VEItemUI veItem)
         {
             // A level 1 source code item is the root of the tree, so it has no location to show.

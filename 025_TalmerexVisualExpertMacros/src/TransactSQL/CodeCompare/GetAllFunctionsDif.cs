@@ -30,7 +30,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.CodeCompare
         {
         }
 
-        public GetAllFunctionsDif() : base("TS_GetAllFunctionsDif", new VEItemType[] { VEItemType.TS_RootFunctions })
+        public GetAllFunctionsDif() : base("TS_GetAllFunctionsDif", new VEItemType[] { VEItemType.TSRootFunction })
         {
             Priority = 110;
             TotalStepDefault = 5;
@@ -97,8 +97,8 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.CodeCompare
                     {
                         // Comment types from every supported language are removed, not only T-SQL
                         // ones.
-                        resultSet.RemoveAll(x => (x.Type == VEItemType.TS_Comment || x.Type == VEItemType.ORA_Comment
-                                                    || x.Type == VEItemType.PB_Comment || x.Type == VEItemType.CS_Comment));
+                        resultSet.RemoveAll(x => (x.Type == VEItemType.TS_Comment || x.Type == VEItemType.PL_Comment
+                                                    || x.Type == VEItemType.PBComment || x.Type == VEItemType.CS_Comment));
                     }
                     if (filtre.ShowUndefinedElement == false)
                     {
@@ -157,8 +157,8 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.CodeCompare
                     loadAll = filtre.DisplayCompleteHierarchy;
                     if (filtre.DisplayComments == false)
                     {
-                        resultSet.RemoveAll(x => (x.Type == VEItemType.TS_Comment || x.Type == VEItemType.ORA_Comment
-                                                    || x.Type == VEItemType.PB_Comment || x.Type == VEItemType.CS_Comment));
+                        resultSet.RemoveAll(x => (x.Type == VEItemType.TS_Comment || x.Type == VEItemType.PL_Comment
+                                                    || x.Type == VEItemType.PBComment || x.Type == VEItemType.CS_Comment));
                     }
                     if (filtre.ShowUndefinedElement == false)
                     {

@@ -3,7 +3,6 @@ using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.Engine.Macro;
-using Talmerex.VisualExpert.Engine.VEMessage;
 using Talmerex.VisualExpert.Macros.Database.CodeCompare;
 using Talmerex.VisualExpert.Macros.Global.CodeCompare;
 using Talmerex.VisualExpert.Macros.Images;
@@ -22,7 +21,7 @@ public class GetAllSchemasDif: CodeCompareBase, IVEMacroComparaison
 
     public GetAllSchemasDif(): base(
         "TS_GetAllSchemasDif",
-        [VEItemType.DATABASE, VEItemType.GROUP_SCHEMAS])
+        [VEItemType.Database, VEItemType.TSRootSchema])
     {
         this.Priority = 109;
         // Five progress steps match the five SetIncrease calls in each result method.
@@ -32,7 +31,7 @@ public class GetAllSchemasDif: CodeCompareBase, IVEMacroComparaison
 
     public override bool CanSupportedVeItem(VEItemUI veItem)
     {
-        if (veItem.Type == VEItemType.GROUP_SCHEMAS)
+        if (veItem.Type == VEItemType.TSRootSchema)
         {
             // A schema group that is a NumberRefVEItemType is rejected here, even if the base
             // check would accept it.
@@ -58,7 +57,7 @@ public class GetAllSchemasDif: CodeCompareBase, IVEMacroComparaison
             // Checked once before any query, so a cancelled run opens no comparison work.
             this.CancelToken.ThrowIfCancellationRequested();
 
-            VEItemType[] itemType = [VEItemType.SCHEMA];
+            VEItemType[] itemType = [VEItemType.Schema];
 
             //Added
             List<VEItemUI> added = this.GetAddedItems(connection, veitem, 100, itemType);
@@ -105,14 +104,14 @@ public class GetAllSchemasDif: CodeCompareBase, IVEMacroComparaison
                 {
                     // All four comment-like types go together, so hiding comments also hides
                     // line-versus-block items.
-                    toReturn.RemoveAll(x => x.Type == VEItemType.COMMENT || x.Type == VEItemType.LINEvsBLOC ||
+                    toReturn.RemoveAll(x => x.Type == VEItemType.TS_Comment || x.Type == VEItemType.LINEvsBLOC ||
                                             x.Type == VEItemType.BLOCK_COMMENTS ||
                                             x.Type == VEItemType.SLASH_BLOCK_COMMENT);
                 }
 
                 if (!param.ShowUndefinedElement)
                 {
-                    toReturn.RemoveAll(x => x.Type == VEItemType.UNDEFINED);
+                    toReturn.RemoveAll(x => x.Type == VEItemType.Undefined);
                 }
             }
 
@@ -138,7 +137,7 @@ public class GetAllSchemasDif: CodeCompareBase, IVEMacroComparaison
 
             this.CancelToken.ThrowIfCancellationRequested();
 
-            VEItemType[] itemType = [VEItemType.SCHEMA];
+            VEItemType[] itemType = [VEItemType.Schema];
 
             //Added
             List<VEItemUI> added = this.GetAddedItemsEx(connection, veitem, 100, itemType);
@@ -177,14 +176,14 @@ public class GetAllSchemasDif: CodeCompareBase, IVEMacroComparaison
 
                 if (!param.DisplayComments)
                 {
-                    toReturn.RemoveAll(x => x.Type == VEItemType.COMMENT || x.Type == VEItemType.LINEvsBLOC ||
+                    toReturn.RemoveAll(x => x.Type == VEItemType.TS_Comment || x.Type == VEItemType.LINEvsBLOC ||
                                             x.Type == VEItemType.BLOCK_COMMENTS ||
                                             x.Type == VEItemType.SLASH_BLOCK_COMMENT);
                 }
 
                 if (!param.ShowUndefinedElement)
                 {
-                    toReturn.RemoveAll(x => x.Type == VEItemType.UNDEFINED);
+                    toReturn.RemoveAll(x => x.Type == VEItemType.Undefined);
                 }
             }
 

@@ -3,8 +3,6 @@ using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.Engine.Macro;
-using Talmerex.VisualExpert.Engine.Utilities;
-using Talmerex.VisualExpert.Engine.VEMessage;
 using Talmerex.VisualExpert.Macros.Database.CodeCompare;
 using Talmerex.VisualExpert.Macros.Global.CodeCompare;
 using Talmerex.VisualExpert.Macros.Images;
@@ -50,7 +48,7 @@ public class GetAllSequencesDif : CodeCompareBase, IVEMacroComparaison
             // Checked once before any query, so a cancelled run opens no comparison work.
             this.CancelToken.ThrowIfCancellationRequested();
 
-            VEItemType[] itemType = [VEItemType.SEQUENCE];
+            VEItemType[] itemType = [VEItemType.TS_Sequence];
 
             //Added
             List<VEItemUI> added = this.GetAddedItems(connection, veitem, 100, itemType);
@@ -96,14 +94,14 @@ public class GetAllSequencesDif : CodeCompareBase, IVEMacroComparaison
                 {
                     // All four comment-like types go together, so hiding comments also hides
                     // line-versus-block items.
-                    toReturn.RemoveAll(x => x.Type == VEItemType.COMMENT || x.Type == VEItemType.LINEvsBLOC ||
+                    toReturn.RemoveAll(x => x.Type == VEItemType.TS_Comment || x.Type == VEItemType.LINEvsBLOC ||
                                             x.Type == VEItemType.BLOCK_COMMENTS ||
                                             x.Type == VEItemType.SLASH_BLOCK_COMMENT);
                 }
 
                 if (!param.ShowUndefinedElement)
                 {
-                    toReturn.RemoveAll(x => x.Type == VEItemType.UNDEFINED);
+                    toReturn.RemoveAll(x => x.Type == VEItemType.Undefined);
                 }
             }
 
@@ -129,7 +127,7 @@ public class GetAllSequencesDif : CodeCompareBase, IVEMacroComparaison
 
             this.CancelToken.ThrowIfCancellationRequested();
 
-            VEItemType[] itemType = [VEItemType.SEQUENCE];
+            VEItemType[] itemType = [VEItemType.TS_Sequence];
 
             //Added
             List<VEItemUI> added = this.GetAddedItemsEx(connection, veitem, 100, itemType);
@@ -168,14 +166,14 @@ public class GetAllSequencesDif : CodeCompareBase, IVEMacroComparaison
 
                 if (!param.DisplayComments)
                 {
-                    toReturn.RemoveAll(x => x.Type == VEItemType.COMMENT || x.Type == VEItemType.LINEvsBLOC ||
+                    toReturn.RemoveAll(x => x.Type == VEItemType.TS_Comment || x.Type == VEItemType.LINEvsBLOC ||
                                             x.Type == VEItemType.BLOCK_COMMENTS ||
                                             x.Type == VEItemType.SLASH_BLOCK_COMMENT);
                 }
 
                 if (!param.ShowUndefinedElement)
                 {
-                    toReturn.RemoveAll(x => x.Type == VEItemType.UNDEFINED);
+                    toReturn.RemoveAll(x => x.Type == VEItemType.Undefined);
                 }
             }
 

@@ -85,11 +85,11 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.CodeCompare
                     {
                         // Filtering happens after the three lists are merged, so it applies to
                         // added, deleted and updated items alike.
-                        results.RemoveAll(x => x.Type == VEItemType.COMMENTS || x.Type == VEItemType.CALLER_REF_COMMENT || x.Type == VEItemType.COMMENT || x.Type == VEItemType.COMMENTS_STM);
+                        results.RemoveAll(x => x.Type == VEItemType.COMMENTS || x.Type == VEItemType.CALLER_REF_COMMENT || x.Type == VEItemType.TS_Comment || x.Type == VEItemType.COMMENTS_STM);
                     }
                     if (!codeCompareParameters.ShowUndefinedElement)
                     {
-                        results.RemoveAll(x => x.Type == VEItemType.NONE);
+                        results.RemoveAll(x => x.Type == VEItemType.None);
                     }
                 }
 
@@ -134,11 +134,11 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.CodeCompare
                     displayCompleteHierarchy = codeCompareParameters.DisplayCompleteHierarchy;
                     if (!codeCompareParameters.DisplayComments)
                     {
-                        results.RemoveAll(x => x.Type == VEItemType.COMMENTS || x.Type == VEItemType.CALLER_REF_COMMENT || x.Type == VEItemType.COMMENT || x.Type == VEItemType.COMMENTS_STM);
+                        results.RemoveAll(x => x.Type == VEItemType.COMMENTS || x.Type == VEItemType.CALLER_REF_COMMENT || x.Type == VEItemType.TS_Comment || x.Type == VEItemType.COMMENTS_STM);
                     }
                     if (!codeCompareParameters.ShowUndefinedElement)
                     {
-                        results.RemoveAll(x => x.Type == VEItemType.NONE);
+                        results.RemoveAll(x => x.Type == VEItemType.None);
                     }
                 }
 

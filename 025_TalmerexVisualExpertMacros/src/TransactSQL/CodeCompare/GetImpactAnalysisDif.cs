@@ -12,6 +12,11 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.CodeCompare
 {
     public class GetImpactAnalysisDif : VETSQLMacroBase, IVEMacroComparaison
     {
+        public GetImpactAnalysisDif()
+            : base("TS_GetImpactAnalysisDif", VEMacroType.CodeCompare, new VEItemType[] { }, null)
+        {
+        }
+
         protected CodeCompareFilterParameter _parameter;
         /// <summary>
         /// Table types at the top level are refused, and so are reference-count items.
@@ -34,7 +39,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.CodeCompare
             // compare, so a single warning item is returned.
             if (CompareAnalyseId == 0 || CompareAnalyseId == AnalyseId)
             {
-                VEItemUI item = CreateWarningItem();
+                VEItemUI item = this.CreateWarningItem();
                 results.Add(item);
                 return results;
             }
@@ -44,7 +49,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.CodeCompare
                 var itemsBefore = GetImpactAnalysisResult(AnalyseId, conn, veitem);
                 // The selected item is looked up again in the compared analysis. If it does not
                 // exist there, an empty list is returned and no hierarchy is built.
-                var compared = GetSelectedItemInComparedAnalysis(conn, veitem);
+                var compared = this.GetSelectedItemInComparedAnalysis(conn, veitem);
                 if (compared == null)
                     return results;
 
@@ -72,11 +77,11 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.CodeCompare
                     displayCompleteHierarchy = _parameter.DisplayCompleteHierarchy;
                     if (!_parameter.DisplayComments)
                     {
-                        results.RemoveAll(x => x.Type == VEItemType.COMMENTS || x.Type == VEItemType.CALLER_REF_COMMENT || x.Type == VEItemType.COMMENT || x.Type == VEItemType.COMMENTS_STM);
+                        results.RemoveAll(x => x.Type == VEItemType.COMMENTS || x.Type == VEItemType.CALLER_REF_COMMENT || x.Type == VEItemType.TS_Comment || x.Type == VEItemType.COMMENTS_STM);
                     }
                     if (!_parameter.ShowUndefinedElement)
                     {
-                        results.RemoveAll(x => x.Type == VEItemType.NONE);
+                        results.RemoveAll(x => x.Type == VEItemType.None);
                     }
                 }
 

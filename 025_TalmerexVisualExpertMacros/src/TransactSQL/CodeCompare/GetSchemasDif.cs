@@ -9,7 +9,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.CodeCompare;
 /// </summary>
 public class GetSchemasDif : GetAllSchemasDif
 {
-    public GetSchemasDif(): base("TS_GetSchemasDif", [VEItemType.SCHEMA])
+    public GetSchemasDif(): base("TS_GetSchemasDif", [VEItemType.Schema])
     {
         this.Priority = 109;
         this.TotalStepDefault = 5;

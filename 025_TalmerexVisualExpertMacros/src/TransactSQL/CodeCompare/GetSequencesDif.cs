@@ -9,7 +9,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.CodeCompare;
 /// </summary>
 public class GetSequencesDif : GetAllSequencesDif
 {
-    public GetSequencesDif(): base("TS_GetSequencesDif", [VEItemType.SEQUENCE])
+    public GetSequencesDif(): base("TS_GetSequencesDif", [VEItemType.TS_Sequence])
     {
         this.Priority = 111;
         this.TotalStepDefault = 5;

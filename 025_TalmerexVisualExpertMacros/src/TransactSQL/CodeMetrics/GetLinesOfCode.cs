@@ -16,6 +16,11 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.CodeMetrics
 {
     public class GetLinesOfCode : VETSQLMacroBase, VEILineOfCodeExecution
     {
+        public GetLinesOfCode()
+            : this("TS_GetLinesOfCode", VEMacroType.CodeMetrics, new VEItemType[] { VEItemType.TS_File }, null)
+        {
+        }
+
         protected bool _callBase = false;
         public GetLinesOfCode(string Id, VEMacroType macroType, VEItemType[] SupportedVEItems, object Parameters) : base(Id, macroType, SupportedVEItems, Parameters)
         {
@@ -122,7 +127,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.CodeMetrics
                     case Talmerex.VisualExpert.Common.Model.VEItemType.TS_View:
                         VEItemType = 7015;
                         break;
-                    case Talmerex.VisualExpert.Common.Model.VEItemType.TS_Package:
+                    case Talmerex.VisualExpert.Common.Model.VEItemType.Package:
                         VEItemType = 7011;
                         break;
                     case Talmerex.VisualExpert.Common.Model.VEItemType.TS_Table:

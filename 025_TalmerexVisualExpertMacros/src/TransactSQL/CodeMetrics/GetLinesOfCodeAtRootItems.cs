@@ -27,6 +27,11 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.CodeMetrics
     /// </summary>
     public class GetLinesOfCodeAtRootItems : GetLinesOfCode, VEILineOfCodeExecution
     {
+        public GetLinesOfCodeAtRootItems()
+            : base("TS_GetLinesOfCodeAtRootItems", VEMacroType.CodeMetrics, new VEItemType[] { VEItemType.TS_Application }, null)
+        {
+        }
+
         private LinesOfCodeConfiguration _parameter;
 
         public override bool CanSupportedVeItem(VEItemUI veItem)
@@ -62,7 +67,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.CodeMetrics
 
                 if (VEItemType.TS_Application == veitem.Type)
                 {
-                    int sumTotatlLinesAttribute = this.GetSumOfAttributeValuesForApplication(conn, veitem, VEAttributeType.TSQLTotalLines);
+                    int sumTotatlLinesAttribute = this.GetSumOfAttributeValuesForApplication(conn, veitem, VEAttributeType.TS_TotalLines);
                     IVEProgressReporterHelper.SetIncrease(Progress);
                     int sumInstructionLinesAttribute = this.GetSumOfAttributeValuesForApplication(conn, veitem, VEAttributeType.SPL_CommentLine);
                     IVEProgressReporterHelper.SetIncrease(Progress);
@@ -105,7 +110,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.CodeMetrics
                         // A zero id comes back for any node type that GetVeItemTypeId does not
                         // list.
                         id = GetVeItemTypeId(conn, veitem);
-                        sumOfTotatlLinesAttribute = this.GetSumOfAttributeValuesForRoot(conn, veitem, id, VEAttributeType.TSQLTotalLines);
+                        sumOfTotatlLinesAttribute = this.GetSumOfAttributeValuesForRoot(conn, veitem, id, VEAttributeType.TS_TotalLines);
                         IVEProgressReporterHelper.SetIncrease(Progress);
                         sumOfInstructionLinesAttribute = this.GetSumOfAttributeValuesForRoot(conn, veitem, id, VEAttributeType.SPL_CommentLine);
                         IVEProgressReporterHelper.SetIncrease(Progress);
@@ -201,15 +206,15 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.CodeMetrics
         {
             switch (veitem.Type)
             {
-                case VEItemType.TS_RootFunctions:
+                case VEItemType.TSRootFunction:
                     return 7027;
                 case VEItemType.TS_RootActions:
                     return 7010;
-                case VEItemType.TS_RootProcedures:
+                case VEItemType.TSRootProcedure:
                     return 7015;
-                case VEItemType.TS_RootViews:
+                case VEItemType.TSRootView:
                     return 7011;
-                case VEItemType.TS_RootTriggers:
+                case VEItemType.TSRootTrigger:
                     return 7014;
                 default:
                     return 0;
@@ -314,19 +319,19 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.CodeMetrics
                     // filter.
                     children = this.GetAllChildren(conn, veitem, 10, new VEItemType[] { VEItemType.TS_Folder });
                     break;
-                case VEItemType.TS_RootProcedures:
+                case VEItemType.TSRootProcedure:
                     children = this.GetAllVEItemListByType(conn, VEItemType.TS_Procedure);
                     break;
                 case VEItemType.TS_RootActions:
                     children = this.GetAllVEItemListByType(conn, VEItemType.TS_Action);
                     break;
-                case VEItemType.TS_RootTriggers:
+                case VEItemType.TSRootTrigger:
                     children = this.GetAllVEItemListByType(conn, VEItemType.TS_Trigger);
                     break;
-                case VEItemType.TS_RootViews:
+                case VEItemType.TSRootView:
                     children = this.GetAllVEItemListByType(conn, VEItemType.TS_View);
                     break;
-                case VEItemType.TS_RootFunctions:
+                case VEItemType.TSRootFunction:
                     children = this.GetAllVEItemListByType(conn, VEItemType.TS_Function);
 
                     // l'enfant sytème n'a pas de metrique donc le nombre de ligne de code est affcihé 0 dans la colonne 

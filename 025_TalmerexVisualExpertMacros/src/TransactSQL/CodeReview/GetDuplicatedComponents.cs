@@ -19,6 +19,11 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.CodeReview
     /// </summary>
     public class GetDuplicatedComponents : VETSQLMacroBase, VEIDuplicateComponentExecution
     {
+        public GetDuplicatedComponents()
+            : base("TS_GetDuplicatedComponents", VEMacroType.CodeReview, new VEItemType[] { VEItemType.TS_Procedure }, null)
+        {
+        }
+
         protected override Bitmap InitImg()
         {
             return Img.ve_similar;
@@ -26,7 +31,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.CodeReview
 
         public override bool CanSupportedVeItem(VEItemUI veItem)
         {
-            if ((int)veItem.Type == (int)VEItemType.TSQL_PROCEDURE || (int)veItem.Type == (int)VEItemType.TSQL_ROUTINE)
+            if ((int)veItem.Type == (int)VEItemType.TS_Procedure || (int)veItem.Type == (int)VEItemType.TSQL_ROUTINE)
             {
                 return !(veItem is NumberRefVEItemType);
             }
@@ -65,7 +70,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.CodeReview
                         vitType = new[] { VEItemType.TSQL_ROUTINE };
                         break;
                     case VEItemType.TSQL_PROCEDURE_BASE_NODE:
-                        vitType = new[] { VEItemType.TSQL_PROCEDURE };
+                        vitType = new[] { VEItemType.TS_Procedure };
                         break;
                     case VEItemType.TSQL_ROUTINE:
                         vitType = new[] { VEItemType.TSQL_ROUTINE };
@@ -73,8 +78,8 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.CodeReview
                         // case-insensitive, and leaves out the selected routine itself.
                         strCond = " AND lower(I.Name) = lower(@name) AND I.Id <> CAST(@hierarchyId AS hierarchyid) ";
                         break;
-                    case VEItemType.TSQL_PROCEDURE:
-                        vitType = new[] { VEItemType.TSQL_PROCEDURE };
+                    case VEItemType.TS_Procedure:
+                        vitType = new[] { VEItemType.TS_Procedure };
                         strCond = " AND lower(I.Name) = lower(@name) AND I.Id <> CAST(@hierarchyId AS hierarchyid) ";
                         break;
                 }
@@ -90,7 +95,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.CodeReview
                 string parenthesises = string.Join(",", Array.ConvertAll(vitType, x => (int)x));
 
                 VEAttributeType[] attTypes = new VEAttributeType[] { VEAttributeType.TSQL_SQLCODE };
-                VEDynamicAttributeQuery attrSQLQuery = GetAttributeQuery(attTypes);
+                VEDynamicAttributeQuery attrSQLQuery = this.GetAttributeQuery(attTypes);
 
                 Progress.SetIncrease();
 
@@ -173,7 +178,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.CodeReview
 
                 // The flat list is rebuilt as a tree under the selected node so results show in
                 // their place in the hierarchy.
-                result = TransformListToHierarchy(conn, result, veitem.HierarchyId);
+                result = this.TransformListToHierarchy(conn, result, veitem.HierarchyId, null);
 
             }
 
@@ -206,7 +211,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.CodeReview
                     vitType = new[] { VEItemType.TSQL_ROUTINE };
                     break;
                 case VEItemType.TSQL_PROCEDURE_BASE_NODE:
-                    vitType = new[] { VEItemType.TSQL_PROCEDURE };
+                    vitType = new[] { VEItemType.TS_Procedure };
                     break;
                 case VEItemType.TSQL_ROUTINE:
                     vitType = new[] { VEItemType.TSQL_ROUTINE };
@@ -214,8 +219,8 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.CodeReview
                     // except the selected one.
                     strCond = " AND VeItem.Id <> CAST(@hierarchyId AS hierarchyid) ";
                     break;
-                case VEItemType.TSQL_PROCEDURE:
-                    vitType = new[] { VEItemType.TSQL_PROCEDURE };
+                case VEItemType.TS_Procedure:
+                    vitType = new[] { VEItemType.TS_Procedure };
                     strCond = " AND VeItem.Id <> CAST(@hierarchyId AS hierarchyid) ";
                     break;
             }
@@ -251,7 +256,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.CodeReview
             // The hierarchy step is skipped for an empty or null result, which is returned as it
             // came back.
             if (result != null && result.Count > 0)
-                result = TransformListToHierarchy(conn, result, veitem.HierarchyId);
+                result = this.TransformListToHierarchy(conn, result, veitem.HierarchyId, null);
 
             return result;
         }

@@ -14,6 +14,11 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.CodeReview
 {
     public partial class GetEmptyMethods : VETSQLMacroBase, VEIEmptyMethodsExecution
     {
+        public GetEmptyMethods()
+            : base("TS_GetEmptyMethods", VEMacroType.CodeReview, new VEItemType[] { VEItemType.TS_Database, VEItemType.TS_Table }, null)
+        {
+        }
+
 
         protected override Bitmap InitImg()
         {
@@ -60,31 +65,31 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.CodeReview
 
                 switch (veitem.Type)
                 {
-                    case VEItemType.TSQL_DATABASE:
+                    case VEItemType.TS_Database:
                     case VEItemType.TSQL_SERVER_NODE:
                         // For a database or server node this keeps procedures, routines,
                         // functions, triggers and views, and drops every other type.
-                        result.AddRange(resUi.Where(x => !(((int)x.Type != (int)VEItemType.TSQL_PROCEDURE)
+                        result.AddRange(resUi.Where(x => !(((int)x.Type != (int)VEItemType.TS_Procedure)
                         && ((int)x.Type != (int)VEItemType.TSQL_ROUTINE)
-                        && ((int)x.Type != (int)VEItemType.TSQL_FUNCTION)
-                        && ((int)x.Type != (int)VEItemType.TSQL_TRIGGER))
-                        || (int)x.Type == (int)VEItemType.TSQL_VIEW));
+                        && ((int)x.Type != (int)VEItemType.TS_Function)
+                        && ((int)x.Type != (int)VEItemType.TS_Trigger))
+                        || (int)x.Type == (int)VEItemType.TS_View));
                         break;
                     case VEItemType.TSQL_FUNCTION_BASE_NODE:
-                        result.AddRange(resUi.Where(x => (int)x.Type == (int)VEItemType.TSQL_FUNCTION));
+                        result.AddRange(resUi.Where(x => (int)x.Type == (int)VEItemType.TS_Function));
                         break;
                     case VEItemType.TSQL_ROUTINE_BASE_NODE:
                         result.AddRange(resUi.Where(x => (int)x.Type == (int)VEItemType.TSQL_ROUTINE));
                         break;
                     case VEItemType.TSQL_PROCEDURE_BASE_NODE:
-                        result.AddRange(resUi.Where(x => (int)x.Type == (int)VEItemType.TSQL_PROCEDURE));
+                        result.AddRange(resUi.Where(x => (int)x.Type == (int)VEItemType.TS_Procedure));
                         break;
                     case VEItemType.TSQL_TRIGGER_BASE_NODE:
-                        result.AddRange(resUi.Where(x => (int)x.Type == (int)VEItemType.TSQL_TRIGGER));
+                        result.AddRange(resUi.Where(x => (int)x.Type == (int)VEItemType.TS_Trigger));
                         break;
                     // A table node shows only its table triggers, not triggers defined at database
                     // level.
-                    case VEItemType.TSQL_TABLE:
+                    case VEItemType.TS_Table:
                         result.AddRange(resUi.Where(x => (int)x.Type == (int)VEItemType.TSQL_TABLE_TRIGGER));
                         break;
                 }

@@ -18,6 +18,11 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.CodeReview
 {
     public class GetLargeScripts : VETSQLMacroBase, VEILargeScriptExecution, IVEMacroBase
     {
+        public GetLargeScripts()
+            : base("TS_GetLargeScripts", VEMacroType.CodeReview, new VEItemType[] { VEItemType.DB_Procedure }, null)
+        {
+        }
+
         #region Field
 
         private LargeScriptParameter _parameter;
@@ -63,7 +68,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.CodeReview
             // Only these four item types map to a type id; any other type leaves the id at 0.
             switch (veitem.Type)
             {
-                case VEItemType.DB2_SP:
+                case VEItemType.DB_Procedure:
                     vetypeId = 7027;
                     break;
 
@@ -190,7 +195,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.CodeReview
 
             switch (veitem.Type)
             {
-                case VEItemType.DB2_SP:
+                case VEItemType.DB_Procedure:
                     veItemTypeId = 7027;
                     break;
 

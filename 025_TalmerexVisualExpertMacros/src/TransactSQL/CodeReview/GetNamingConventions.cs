@@ -18,6 +18,11 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.CodeReview
     /// </summary>
     public class GetNamingConventions : VETSQLMacroBase
     {
+        public GetNamingConventions()
+            : base("TS_GetNamingConventions", VEMacroType.CodeReview, new VEItemType[] { }, null)
+        {
+        }
+
         #region Overrides
         protected override Bitmap InitImg()
         {
@@ -56,12 +61,12 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.CodeReview
             // Category folders are queried by item type across the whole analysis, whatever their
             // position in the hierarchy. Every other selection is queried by hierarchy descent
             // below.
-            if (veitem.Type == VEItemType.TS_Triggers
-                || veitem.Type == VEItemType.TS_StoredProcedures
-                || veitem.Type == VEItemType.TS_Functions
+            if (veitem.Type == VEItemType.TSRootTrigger
+                || veitem.Type == VEItemType.TSRootProcedure
+                || veitem.Type == VEItemType.TSRootFunction
                 || veitem.Type == VEItemType.TS_TableTypes
-                || veitem.Type == VEItemType.TS_Sequences
-                || veitem.Type == VEItemType.TS_Views)
+                || veitem.Type == VEItemType.TSRootSequence
+                || veitem.Type == VEItemType.TSRootView)
             {
                 queryByType = true;
             }
@@ -75,15 +80,15 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.CodeReview
                 List<VEMacroSQLQueryParameter> veMacroSQLQueryParameterList = new List<VEMacroSQLQueryParameter>();
                 // Folder types are mapped to the single-object type they contain, because the
                 // query filters I.VeItemType_Id on an item type and never on the folder type.
-                if (veitem.Type == VEItemType.TS_Functions)
+                if (veitem.Type == VEItemType.TSRootFunction)
                 {
                     veMacroSQLQueryParameterList.Add(new VEMacroSQLQueryParameter("#VeItemType", Convert.ToString((int)VEItemType.TS_Function)));
                 }
-                else if (veitem.Type == VEItemType.TS_StoredProcedures)
+                else if (veitem.Type == VEItemType.TSRootProcedure)
                 {
-                    veMacroSQLQueryParameterList.Add(new VEMacroSQLQueryParameter("#VeItemType", Convert.ToString((int)VEItemType.TS_StoredProcedure)));
+                    veMacroSQLQueryParameterList.Add(new VEMacroSQLQueryParameter("#VeItemType", Convert.ToString((int)VEItemType.TS_Procedure)));
                 }
-                else if (veitem.Type == VEItemType.TS_Triggers)
+                else if (veitem.Type == VEItemType.TSRootTrigger)
                 {
                     veMacroSQLQueryParameterList.Add(new VEMacroSQLQueryParameter("#VeItemType", Convert.ToString((int)VEItemType.TS_Trigger)));
                 }
@@ -91,11 +96,11 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.CodeReview
                 {
                     veMacroSQLQueryParameterList.Add(new VEMacroSQLQueryParameter("#VeItemType", Convert.ToString((int)VEItemType.TS_TableType)));
                 }
-                else if (veitem.Type == VEItemType.TS_Sequences)
+                else if (veitem.Type == VEItemType.TSRootSequence)
                 {
                     veMacroSQLQueryParameterList.Add(new VEMacroSQLQueryParameter("#VeItemType", Convert.ToString((int)VEItemType.TS_Sequence)));
                 }
-                else if (veitem.Type == VEItemType.TS_Views)
+                else if (veitem.Type == VEItemType.TSRootView)
                 {
                     veMacroSQLQueryParameterList.Add(new VEMacroSQLQueryParameter("#VeItemType", Convert.ToString((int)VEItemType.TS_View)));
                 }
@@ -191,13 +196,13 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.CodeReview
         private void SetDescription(SqlConnection conn, List<VEItemUI> result, VEItemUI veitem, VETSQLRule86Parameters parameters)
         {
             result.FindAll(X => X.Type == VEItemType.TS_Function).ForEach(X => X.DescriptionDisplay = $"Prefix {parameters.FunctionPrefix} required");
-            result.FindAll(X => X.Type == VEItemType.TS_StoredProcedure).ForEach(X => X.DescriptionDisplay = $"Prefix {parameters.StoredProcedurePrefix} required");
+            result.FindAll(X => X.Type == VEItemType.TS_Procedure).ForEach(X => X.DescriptionDisplay = $"Prefix {parameters.StoredProcedurePrefix} required");
             result.FindAll(X => X.Type == VEItemType.TS_View).ForEach(X => X.DescriptionDisplay = $"Prefix {parameters.ViewPrefix} required");
             result.FindAll(X => X.Type == VEItemType.TS_Sequence).ForEach(X => X.DescriptionDisplay = $"Prefix {parameters.SequencePrefix} required");
             result.FindAll(X => X.Type == VEItemType.TS_TableType).ForEach(X => X.DescriptionDisplay = $"Prefix {parameters.TypePrefix} required");
             result.FindAll(X => X.Type == VEItemType.TS_Trigger).ForEach(X => X.DescriptionDisplay = $"Prefix {parameters.TriggerPrefix} required");            
-            result.FindAll(X => X.Type == VEItemType.TS_PrimaryKey).ForEach(X => X.DescriptionDisplay = $"Prefix {parameters.PrimaryKey} required");
-            result.FindAll(X => X.Type == VEItemType.TS_ForeignKey).ForEach(X => X.DescriptionDisplay = $"Prefix {parameters.ForeignKey} required");
+            result.FindAll(X => X.Type == VEItemType.TS_Primary_Key).ForEach(X => X.DescriptionDisplay = $"Prefix {parameters.PrimaryKey} required");
+            result.FindAll(X => X.Type == VEItemType.TS_Foreign_Key).ForEach(X => X.DescriptionDisplay = $"Prefix {parameters.ForeignKey} required");
             result.FindAll(X => X.Type == VEItemType.TS_UniqueKeyConstraint).ForEach(X => X.DescriptionDisplay = $"Prefix {parameters.UniqueKey} required");
 
             //Index
@@ -231,8 +236,8 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.CodeReview
         {
             result.RemoveAll(X => X.Type == VEItemType.TS_Function && X.Name.TrimStart('[').TrimEnd(']').StartsWith(parameters.FunctionPrefix, StringComparison.InvariantCultureIgnoreCase));
             result.FindAll(X => X.Type == VEItemType.TS_Function).ForEach(X => X.DescriptionDisplay = $"Prefix {parameters.FunctionPrefix} required");
-            result.RemoveAll(X => X.Type == VEItemType.TS_StoredProcedure && X.Name.TrimStart('[').TrimEnd(']').StartsWith(parameters.StoredProcedurePrefix, StringComparison.InvariantCultureIgnoreCase));
-            result.FindAll(X => X.Type == VEItemType.TS_StoredProcedure).ForEach(X => X.DescriptionDisplay = $"Prefix {parameters.StoredProcedurePrefix} required");
+            result.RemoveAll(X => X.Type == VEItemType.TS_Procedure && X.Name.TrimStart('[').TrimEnd(']').StartsWith(parameters.StoredProcedurePrefix, StringComparison.InvariantCultureIgnoreCase));
+            result.FindAll(X => X.Type == VEItemType.TS_Procedure).ForEach(X => X.DescriptionDisplay = $"Prefix {parameters.StoredProcedurePrefix} required");
             result.RemoveAll(X => X.Type == VEItemType.TS_View && X.Name.TrimStart('[').TrimEnd(']').StartsWith(parameters.ViewPrefix, StringComparison.InvariantCultureIgnoreCase));
             result.FindAll(X => X.Type == VEItemType.TS_View).ForEach(X => X.DescriptionDisplay = $"Prefix {parameters.ViewPrefix} required");
             result.RemoveAll(X => X.Type == VEItemType.TS_Sequence && X.Name.TrimStart('[').TrimEnd(']').StartsWith(parameters.SequencePrefix, StringComparison.InvariantCultureIgnoreCase));
@@ -243,10 +248,10 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.CodeReview
             result.RemoveAll(X => X.Type == VEItemType.TS_Trigger && X.Name.TrimStart('[').TrimEnd(']').StartsWith(parameters.TriggerPrefix, StringComparison.InvariantCultureIgnoreCase));
             result.FindAll(X => X.Type == VEItemType.TS_Trigger).ForEach(X => X.DescriptionDisplay = $"Prefix {parameters.TriggerPrefix} required");
 
-            result.RemoveAll(X => X.Type == VEItemType.TS_PrimaryKey && X.Name.TrimStart('[').TrimEnd(']').StartsWith(parameters.PrimaryKey, StringComparison.InvariantCultureIgnoreCase));
-            result.FindAll(X => X.Type == VEItemType.TS_PrimaryKey).ForEach(X => X.DescriptionDisplay = $"Prefix {parameters.PrimaryKey} required");
-            result.RemoveAll(X => X.Type == VEItemType.TS_ForeignKey && X.Name.TrimStart('[').TrimEnd(']').StartsWith(parameters.ForeignKey, StringComparison.InvariantCultureIgnoreCase));
-            result.FindAll(X => X.Type == VEItemType.TS_ForeignKey).ForEach(X => X.DescriptionDisplay = $"Prefix {parameters.ForeignKey} required");
+            result.RemoveAll(X => X.Type == VEItemType.TS_Primary_Key && X.Name.TrimStart('[').TrimEnd(']').StartsWith(parameters.PrimaryKey, StringComparison.InvariantCultureIgnoreCase));
+            result.FindAll(X => X.Type == VEItemType.TS_Primary_Key).ForEach(X => X.DescriptionDisplay = $"Prefix {parameters.PrimaryKey} required");
+            result.RemoveAll(X => X.Type == VEItemType.TS_Foreign_Key && X.Name.TrimStart('[').TrimEnd(']').StartsWith(parameters.ForeignKey, StringComparison.InvariantCultureIgnoreCase));
+            result.FindAll(X => X.Type == VEItemType.TS_Foreign_Key).ForEach(X => X.DescriptionDisplay = $"Prefix {parameters.ForeignKey} required");
             result.RemoveAll(X => X.Type == VEItemType.TS_UniqueKeyConstraint && X.Name.TrimStart('[').TrimEnd(']').StartsWith(parameters.UniqueKey, StringComparison.InvariantCultureIgnoreCase));
             result.FindAll(X => X.Type == VEItemType.TS_UniqueKeyConstraint).ForEach(X => X.DescriptionDisplay = $"Prefix {parameters.UniqueKey} required");
 

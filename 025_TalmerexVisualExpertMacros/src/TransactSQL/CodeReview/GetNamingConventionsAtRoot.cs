@@ -15,8 +15,13 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.CodeReview
     /// Lists items of one folder type whose names lack the prefix set in the naming convention
     /// configuration, with the required prefix as each item's description.
     /// </summary>
-    public class GetNamingConventionsAtRoot : VEMacroBase.VETSQLMacroBase
+    public class GetNamingConventionsAtRoot : VETSQLMacroBase
     {
+        public GetNamingConventionsAtRoot()
+            : base("TS_GetNamingConventionsAtRoot", VEMacroType.CodeReview, new VEItemType[] { }, null)
+        {
+        }
+
         // -------------------------------------
         // Section : "Methods"
         // -------------------------------------
@@ -67,27 +72,27 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.CodeReview
                 List<VEMacroSQLQueryParameter> parameters = new List<VEMacroSQLQueryParameter>();
                 // Maps the chosen folder type to the type of its members. Any other folder type
                 // adds no parameter, so #VeItemType is left unreplaced in the query.
-                if (VEItemType.TS_Sequences == veitem.Type)
+                if (VEItemType.TSRootSequence == veitem.Type)
                 {
                     parameters.Add(new VEMacroSQLQueryParameter("#VeItemType", Convert.ToString((int)VEItemType.TS_Sequence)));
                 }
-                else if (VEItemType.TS_Functions == veitem.Type)
+                else if (VEItemType.TSRootFunction == veitem.Type)
                 {
                     parameters.Add(new VEMacroSQLQueryParameter("#VeItemType", Convert.ToString((int)VEItemType.TS_Function)));
                 }
-                else if (VEItemType.TS_Procedures == veitem.Type)
+                else if (VEItemType.TSRootProcedure == veitem.Type)
                 {
                     parameters.Add(new VEMacroSQLQueryParameter("#VeItemType", Convert.ToString((int)VEItemType.TS_Procedure)));
                 }
-                else if (VEItemType.TS_Triggers == veitem.Type)
+                else if (VEItemType.TSRootTrigger == veitem.Type)
                 {
                     parameters.Add(new VEMacroSQLQueryParameter("#VeItemType", Convert.ToString((int)VEItemType.TS_Trigger)));
                 }
-                else if (VEItemType.TS_Types == veitem.Type)
+                else if (VEItemType.TSRootType == veitem.Type)
                 {
                     parameters.Add(new VEMacroSQLQueryParameter("#VeItemType", Convert.ToString((int)VEItemType.TS_Type)));
                 }
-                else if (VEItemType.TS_Views == veitem.Type)
+                else if (VEItemType.TSRootView == veitem.Type)
                 {
                     parameters.Add(new VEMacroSQLQueryParameter("#VeItemType", Convert.ToString((int)VEItemType.TS_View)));
                 }
@@ -135,27 +140,27 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.CodeReview
             CancelToken.ThrowIfCancellationRequested();
 
             List<VEMacroSQLQueryParameter> parameters = new List<VEMacroSQLQueryParameter>();
-            if (VEItemType.TS_Sequences == veitem.Type)
+            if (VEItemType.TSRootSequence == veitem.Type)
             {
                 parameters.Add(new VEMacroSQLQueryParameter("#VeItemType", Convert.ToString((int)VEItemType.TS_Sequence)));
             }
-            else if (VEItemType.TS_Functions == veitem.Type)
+            else if (VEItemType.TSRootFunction == veitem.Type)
             {
                 parameters.Add(new VEMacroSQLQueryParameter("#VeItemType", Convert.ToString((int)VEItemType.TS_Function)));
             }
-            else if (VEItemType.TS_Procedures == veitem.Type)
+            else if (VEItemType.TSRootProcedure == veitem.Type)
             {
                 parameters.Add(new VEMacroSQLQueryParameter("#VeItemType", Convert.ToString((int)VEItemType.TS_Procedure)));
             }
-            else if (VEItemType.TS_Triggers == veitem.Type)
+            else if (VEItemType.TSRootTrigger == veitem.Type)
             {
                 parameters.Add(new VEMacroSQLQueryParameter("#VeItemType", Convert.ToString((int)VEItemType.TS_Trigger)));
             }
-            else if (VEItemType.TS_Types == veitem.Type)
+            else if (VEItemType.TSRootType == veitem.Type)
             {
                 parameters.Add(new VEMacroSQLQueryParameter("#VeItemType", Convert.ToString((int)VEItemType.TS_Type)));
             }
-            else if (VEItemType.TS_Views == veitem.Type)
+            else if (VEItemType.TSRootView == veitem.Type)
             {
                 parameters.Add(new VEMacroSQLQueryParameter("#VeItemType", Convert.ToString((int)VEItemType.TS_View)));
             }
@@ -200,9 +205,9 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.CodeReview
             result.FindAll(X => X.Type == VEItemType.TS_Trigger).ForEach(X => X.DescriptionDisplay = string.Format("Prefix {0} required", parameters.TriggerPrefix));
 
             // Key types are handled even though the folder mapping above never selects them.
-            result.FindAll(X => X.Type == VEItemType.TS_PrimaryKey).ForEach(X => X.DescriptionDisplay = string.Format("Prefix {0} required", parameters.PrimaryKey));
-            result.FindAll(X => X.Type == VEItemType.TS_ForeignKey).ForEach(X => X.DescriptionDisplay = string.Format("Prefix {0} required", parameters.ForeignKey));
-            result.FindAll(X => X.Type == VEItemType.TS_UniqueKey).ForEach(X => X.DescriptionDisplay = string.Format("Prefix {0} required", parameters.UniqueKey));
+            result.FindAll(X => X.Type == VEItemType.TS_Primary_Key).ForEach(X => X.DescriptionDisplay = string.Format("Prefix {0} required", parameters.PrimaryKey));
+            result.FindAll(X => X.Type == VEItemType.TS_Foreign_Key).ForEach(X => X.DescriptionDisplay = string.Format("Prefix {0} required", parameters.ForeignKey));
+            result.FindAll(X => X.Type == VEItemType.TS_Unique_Key).ForEach(X => X.DescriptionDisplay = string.Format("Prefix {0} required", parameters.UniqueKey));
         }
 
         /// <summary>
@@ -238,14 +243,14 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.CodeReview
 
 
 
-            result.RemoveAll(X => X.Type == VEItemType.TS_PrimaryKey && X.Name.TrimStart('[').TrimEnd(']').StartsWith(parameters.PrimaryKey, StringComparison.InvariantCultureIgnoreCase));
-            result.FindAll(X => X.Type == VEItemType.TS_PrimaryKey).ForEach(X => X.DescriptionDisplay = string.Format("Prefix {0} required", parameters.PrimaryKey));
+            result.RemoveAll(X => X.Type == VEItemType.TS_Primary_Key && X.Name.TrimStart('[').TrimEnd(']').StartsWith(parameters.PrimaryKey, StringComparison.InvariantCultureIgnoreCase));
+            result.FindAll(X => X.Type == VEItemType.TS_Primary_Key).ForEach(X => X.DescriptionDisplay = string.Format("Prefix {0} required", parameters.PrimaryKey));
 
-            result.RemoveAll(X => X.Type == VEItemType.TS_ForeignKey && X.Name.TrimStart('[').TrimEnd(']').StartsWith(parameters.ForeignKey, StringComparison.InvariantCultureIgnoreCase));
-            result.FindAll(X => X.Type == VEItemType.TS_ForeignKey).ForEach(X => X.DescriptionDisplay = string.Format("Prefix {0} required", parameters.ForeignKey));
+            result.RemoveAll(X => X.Type == VEItemType.TS_Foreign_Key && X.Name.TrimStart('[').TrimEnd(']').StartsWith(parameters.ForeignKey, StringComparison.InvariantCultureIgnoreCase));
+            result.FindAll(X => X.Type == VEItemType.TS_Foreign_Key).ForEach(X => X.DescriptionDisplay = string.Format("Prefix {0} required", parameters.ForeignKey));
 
-            result.RemoveAll(X => X.Type == VEItemType.TS_UniqueKey && X.Name.TrimStart('[').TrimEnd(']').StartsWith(parameters.UniqueKey, StringComparison.InvariantCultureIgnoreCase));
-            result.FindAll(X => X.Type == VEItemType.TS_UniqueKey).ForEach(X => X.DescriptionDisplay = string.Format("Prefix {0} required", parameters.UniqueKey));
+            result.RemoveAll(X => X.Type == VEItemType.TS_Unique_Key && X.Name.TrimStart('[').TrimEnd(']').StartsWith(parameters.UniqueKey, StringComparison.InvariantCultureIgnoreCase));
+            result.FindAll(X => X.Type == VEItemType.TS_Unique_Key).ForEach(X => X.DescriptionDisplay = string.Format("Prefix {0} required", parameters.UniqueKey));
 
         }
 

@@ -17,6 +17,11 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.CodeReview
     /// </summary>
     public class GetUncommentedScriptsAtRoots : VETSQLMacroBase, VEIUncommentedScriptExecution
     {
+        public GetUncommentedScriptsAtRoots()
+            : base("TS_GetUncommentedScriptsAtRoots", VEMacroType.CodeReview, new VEItemType[] { }, null)
+        {
+        }
+
         protected override Bitmap InitImg()
         {
             return Img.PBUncommented;
@@ -43,10 +48,10 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.CodeReview
             switch (veitem.Type)
             {
                 case VEItemType.TS_Procs:
-                    VEItemTypeParameter = (int)VEItemType.TS_Proc;
+                    VEItemTypeParameter = (int)VEItemType.TS_Procedure;
                     break;
 
-                case VEItemType.TS_Functions:
+                case VEItemType.TSRootFunction:
                     VEItemTypeParameter = (int)VEItemType.TS_Function;
                     break;
 
@@ -54,11 +59,11 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.CodeReview
                     VEItemTypeParameter = (int)VEItemType.TS_Default;
                     break;
 
-                case VEItemType.TS_Triggers:
+                case VEItemType.TSRootTrigger:
                     VEItemTypeParameter = (int)VEItemType.TS_Trigger;
                     break;
 
-                case VEItemType.TS_Tables:
+                case VEItemType.TSRootTable:
                     VEItemTypeParameter = (int)VEItemType.TS_Table;
                     break;
 
@@ -143,10 +148,10 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.CodeReview
                 switch (veitem.Type)
                 {
                     case VEItemType.TS_Procs:
-                        TypeCondition = (int)VEItemType.TS_Proc;
+                        TypeCondition = (int)VEItemType.TS_Procedure;
                         break;
 
-                    case VEItemType.TS_Functions:
+                    case VEItemType.TSRootFunction:
                         TypeCondition = (int)VEItemType.TS_Function;
                         break;
 
@@ -154,11 +159,11 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.CodeReview
                         TypeCondition = (int)VEItemType.TS_Default;
                         break;
 
-                    case VEItemType.TS_Triggers:
+                    case VEItemType.TSRootTrigger:
                         TypeCondition = (int)VEItemType.TS_Trigger;
                         break;
 
-                    case VEItemType.TS_Tables:
+                    case VEItemType.TSRootTable:
                         TypeCondition = (int)VEItemType.TS_Table;
                         break;
 
@@ -221,7 +226,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.CodeReview
 
                 // For functions, items under the system-object root are dropped; if that root is
                 // not found, nothing is removed.
-                if (veitem.Type == VEItemType.TS_Functions)
+                if (veitem.Type == VEItemType.TSRootFunction)
                 {
                     VEItemUI systemRoot = this.GetTSQLSytemObjectRoot(conn);
                     if (systemRoot is not null)

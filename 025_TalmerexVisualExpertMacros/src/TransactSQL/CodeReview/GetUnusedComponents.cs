@@ -5,7 +5,6 @@ using Microsoft.Data.SqlClient;
 using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Engine.API.Common;
-using Talmerex.VisualExpert.Engine.API.SQL;
 using Talmerex.VisualExpert.Engine.Macro;
 using Talmerex.VisualExpert.Engine.Macro.Options;
 using Talmerex.VisualExpert.Macros.Images;
@@ -18,6 +17,11 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.CodeReview;
 /// </summary>
 public class GetUnusedComponents : VETSQLMacroBase, VEIUnusedComponentsExecution
 {
+    public GetUnusedComponents()
+        : base("TS_GetUnusedComponents", VEMacroType.CodeReview, new VEItemType[] { }, null)
+    {
+    }
+
     protected override Bitmap InitImg()
     {
         return Img.ve_unused;
@@ -53,7 +57,7 @@ public class GetUnusedComponents : VETSQLMacroBase, VEIUnusedComponentsExecution
             case VEItemType.TS_Root:
                 types = new()
                 {
-                        VEItemType.TS_Proc,
+                        VEItemType.TS_Procedure,
                         VEItemType.TS_Function,
                         VEItemType.TS_Default,
                         VEItemType.TS_Trigger,
@@ -62,7 +66,7 @@ public class GetUnusedComponents : VETSQLMacroBase, VEIUnusedComponentsExecution
                         VEItemType.TS_FunctionInlined,
                         VEItemType.TS_TableType,
                         VEItemType.TS_TableExt,
-                        VEItemType.TS_DataType,
+                        VEItemType.Datatype,
                         VEItemType.TS_Sequence,
                         VEItemType.TS_Synonym
                     };
@@ -77,18 +81,18 @@ public class GetUnusedComponents : VETSQLMacroBase, VEIUnusedComponentsExecution
             // Any container type not listed here leaves types empty, which makes the query text
             // "IN ()" invalid SQL.
             case VEItemType.TS_Procs:
-                types = new() { VEItemType.TS_Proc };
+                types = new() { VEItemType.TS_Procedure };
                 break;
-            case VEItemType.TS_Functions:
+            case VEItemType.TSRootFunction:
                 types = new() { VEItemType.TS_Function };
                 break;
             case VEItemType.TS_Defaults:
                 types = new() { VEItemType.TS_Default };
                 break;
-            case VEItemType.TS_Triggers:
+            case VEItemType.TSRootTrigger:
                 types = new() { VEItemType.TS_Trigger };
                 break;
-            case VEItemType.TS_Tables:
+            case VEItemType.TSRootTable:
                 types = new() { VEItemType.TS_Table };
                 break;
         }

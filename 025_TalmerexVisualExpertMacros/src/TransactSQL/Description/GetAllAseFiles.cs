@@ -12,7 +12,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Description
     public class GetAllAseFiles : CommonMacroBase
     {
         public GetAllAseFiles()
-            : base("GetAllAseFiles", VEMacroType.Description, [VEItemType.TS_DataFiles])
+            : base("GetAllAseFiles", VEMacroType.Description, [VEItemType.TS_DataFiles], null)
         {
             Debug.Assert(!string.Equals("", Id));
             Priority = 110;

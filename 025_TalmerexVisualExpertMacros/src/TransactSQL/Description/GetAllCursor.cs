@@ -12,11 +12,11 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Description
     public class GetAllCursor : CommonMacroBase
     {
         public GetAllCursor()
-            : base("TS_GetAllCursor", VEMacroType.Description, [VEItemType.TS_CursorDeclaration])
+            : base("TS_GetAllCursor", VEMacroType.Description, [VEItemType.TS_Cursor], null)
         {
             Debug.Assert(!string.Equals("", Id));
             Priority = 115;
-            DefaultExecutionTypes.Add(VEItemType.TS_CursorDeclaration);
+            DefaultExecutionTypes.Add(VEItemType.TS_Cursor);
         }
 
         protected override System.Drawing.Bitmap InitImg()

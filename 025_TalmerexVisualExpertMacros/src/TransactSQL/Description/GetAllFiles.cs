@@ -12,7 +12,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Description
     public class GetAllFiles : CommonMacroBase
     {
         public GetAllFiles()
-            : base("TS_GetAllFiles", VEMacroType.Description, [VEItemType.TS_InternalFile])
+            : base("TS_GetAllFiles", VEMacroType.Description, [VEItemType.TS_InternalFile], null)
         {
             Debug.Assert(!string.Equals("", Id));
             Priority = 115;

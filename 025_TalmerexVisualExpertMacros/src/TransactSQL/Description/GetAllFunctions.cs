@@ -20,7 +20,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Description
         }
 
         public GetAllFunctions()
-            : base("TS_GetAllFunctions", VEMacroType.Description, [VEItemType.TS_FunctionCall])
+            : base("TS_GetAllFunctions", VEMacroType.Description, [VEItemType.TS_FunctionCall], null)
         {
             Debug.Assert(!string.Equals("", Id));
             Priority = 110;

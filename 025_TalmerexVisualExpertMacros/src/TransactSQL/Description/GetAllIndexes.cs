@@ -12,7 +12,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Description
     public class GetAllIndexes : CommonMacroBase
     {
         public GetAllIndexes()
-            : base("GetAllIndexes", VEMacroType.Description, [VEItemType.TS_Index_Type])
+            : base("GetAllIndexes", VEMacroType.Description, [VEItemType.TS_Index_Type], null)
         {
             Debug.Assert(!string.Equals("", Id));
             Priority = 110;

@@ -14,7 +14,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Description
 {
     public class GetAllItems : CommonMacroBase
     {
-        public GetAllItems() : base("TS_GetAllItems", VEMacroType.Description, [])
+        public GetAllItems() : base("TS_GetAllItems", VEMacroType.Description, [], null)
         {
             Debug.Assert(!string.Equals("", Id));
             Priority = 100;

@@ -18,7 +18,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Description
     public class GetAllItemsByTSFile : VETSQLMacroBase
     {
         public const string TSFileTag = "ByFile";
-        public GetAllItemsByTSFile() : base("TS_GetAllItemsByTSFile", VEMacroType.Description, [])
+        public GetAllItemsByTSFile() : base("TS_GetAllItemsByTSFile", VEMacroType.Description, [], null)
         {
             Debug.Assert(!string.Equals("", Id));
             Priority = 100;

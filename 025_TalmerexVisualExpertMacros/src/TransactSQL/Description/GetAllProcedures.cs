@@ -20,12 +20,12 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Description
         {
         }
 
-        public GetAllProcedures() : base("TS_GetAllProcedures", VEMacroType.Macro,
-            new[] { VEItemType.TSProceduresFolder }, null)
+        public GetAllProcedures() : base("TS_GetAllProcedures", VEMacroType.Description,
+            new[] { VEItemType.TSRootProcedure }, null)
         {
             Priority = 109;
 
-            DefaultExecutionTypes.Add(VEItemType.TSProceduresFolder);
+            DefaultExecutionTypes.Add(VEItemType.TSRootProcedure);
         }
 
         public override bool CanSupportedVeItem(VEItemUI veItem)
@@ -43,7 +43,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Description
             using (var conn = GetNewConnection())
             {
                 CancelToken.ThrowIfCancellationRequested();
-                result = conn.GetAllVEItemListByType(this, veitem, VEItemType.TSProcedure);
+                result = this.GetAllVEItemListByType(conn, veitem, VEItemType.TS_Procedure);
             }
 
             return result;
@@ -61,7 +61,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Description
     /// </summary>
     public class GetDBProcedures : GetAllProcedures
     {
-        public GetDBProcedures() : base("TS_GetDBProcedures", VEMacroType.Macro,
+        public GetDBProcedures() : base("TS_GetDBProcedures", VEMacroType.Description,
             new[] { VEItemType.Schema, VEItemType.Server }, null)
         {
             Priority = 109;

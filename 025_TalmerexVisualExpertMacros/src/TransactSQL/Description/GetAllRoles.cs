@@ -10,12 +10,12 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Description
 {
     public class GetAllRoles : CommonMacroBase
     {
-        public GetAllRoles() : base("TS_GetAllRoles", VEMacroType.Macro,
-            new[] { VEItemType.TSRolesFolder }, null)
+        public GetAllRoles() : base("TS_GetAllRoles", VEMacroType.Description,
+            new[] { VEItemType.TSRootRole }, null)
         {
             Priority = 115;
 
-            DefaultExecutionTypes.Add(VEItemType.TSRolesFolder);
+            DefaultExecutionTypes.Add(VEItemType.TSRootRole);
         }
 
         protected override Bitmap InitImg()
@@ -35,7 +35,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Description
                 // role query starts.
                 CancelToken.ThrowIfCancellationRequested();
 
-                return conn.GetAllVEItemListByType(this, veitem, VEItemType.TSRole);
+                return this.GetAllVEItemListByType(conn, veitem, VEItemType.TS_Role);
             }
         }
     }

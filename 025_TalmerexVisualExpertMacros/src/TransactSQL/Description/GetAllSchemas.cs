@@ -14,13 +14,13 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Description
         /// Runs both on the schemas folder and directly on a database node, and both are default
         /// execution types.
         /// </summary>
-        public GetAllSchemas() : base("TS_GetAllSchemas", VEMacroType.Macro,
-            new[] { VEItemType.TSSchemasFolder, VEItemType.TSDatabase }, null)
+        public GetAllSchemas() : base("TS_GetAllSchemas", VEMacroType.Description,
+            new[] { VEItemType.TSRootSchema, VEItemType.TS_Database }, null)
         {
             Priority = 110;
 
-            DefaultExecutionTypes.Add(VEItemType.TSSchemasFolder);
-            DefaultExecutionTypes.Add(VEItemType.TSDatabase);
+            DefaultExecutionTypes.Add(VEItemType.TSRootSchema);
+            DefaultExecutionTypes.Add(VEItemType.TS_Database);
         }
 
         protected override Bitmap InitImg()
@@ -37,7 +37,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Description
 
                 // Passes an array of item types rather than a single type, so the list holds
                 // Schema items only.
-                return conn.GetAllVEItemListByType(this, veitem, new[] { VEItemType.Schema });
+                return this.GetAllVEItemListByType(conn, veitem, new[] { VEItemType.Schema });
             }
         }
     }

@@ -20,12 +20,12 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Description
         {
         }
 
-        public GetAllSequences() : base("TS_GetAllSequences", VEMacroType.Macro,
-            new[] { VEItemType.TSSequencesFolder }, null)
+        public GetAllSequences() : base("TS_GetAllSequences", VEMacroType.Description,
+            new[] { VEItemType.TSRootSequence }, null)
         {
             Priority = 114;
 
-            DefaultExecutionTypes.Add(VEItemType.TSSequencesFolder);
+            DefaultExecutionTypes.Add(VEItemType.TSRootSequence);
         }
 
 
@@ -49,7 +49,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Description
             {
                 CancelToken.ThrowIfCancellationRequested();
 
-                return conn.GetAllVEItemListByType(this, veitem, VEItemType.TSSequence);
+                return this.GetAllVEItemListByType(conn, veitem, VEItemType.TS_Sequence);
             }
         }
     }
@@ -60,7 +60,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Description
     /// </summary>
     public class GetDBSequences : GetAllSequences
     {
-        public GetDBSequences() : base("TS_GetDBSequences", VEMacroType.Macro,
+        public GetDBSequences() : base("TS_GetDBSequences", VEMacroType.Description,
             new[] { VEItemType.Schema }, null)
         {
             Priority = 114;

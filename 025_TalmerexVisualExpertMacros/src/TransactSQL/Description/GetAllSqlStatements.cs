@@ -16,6 +16,11 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Description
     /// </summary>
     public class GetAllSqlStatements : VETSQLMacroBase
     {
+        public GetAllSqlStatements()
+            : base("TS_GetAllSqlStatements", VEMacroType.Description, new VEItemType[] { }, null)
+        {
+        }
+
         private SQLStatementConfiguration _parameter;
 
         protected override System.Drawing.Bitmap InitImg()
@@ -43,18 +48,18 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Description
             if (veitem.Type == VEItemType.FileN)
             {
                 fileChilds = this.GetFileComponents(conn, veitem);
-                result.AddRange(fileChilds.FindAll(X => X.Type == VEItemType.SQLBlock || X.Type == VEItemType.Procedure));
+                result.AddRange(fileChilds.FindAll(X => X.Type == VEItemType.SQLBlock || X.Type == VEItemType.DB_Procedure));
 
                 // Direct SQL blocks are removed before the deep search so that only the remaining
                 // containers are descended into, though duplicates can still occur and are dropped
                 // below.
                 fileChilds.RemoveAll(X => X.Type == VEItemType.SQLBlock);
 
-                fileChilds.ForEach(X => result.AddRange(this.GetAllChildren(conn, X, 100, new[] { VEItemType.SQLBlock, VEItemType.Procedure }, VEItemOrderByStrategy.ByHierarchyId)));
+                fileChilds.ForEach(X => result.AddRange(this.GetAllChildren(conn, X, 100, new[] { VEItemType.SQLBlock, VEItemType.DB_Procedure }, VEItemOrderByStrategy.ByHierarchyId)));
             }
             else
             {
-                result = this.GetAllChildren(conn, veitem, 100, new[] { VEItemType.SQLBlock, VEItemType.Procedure }, VEItemOrderByStrategy.ByHierarchyId);
+                result = this.GetAllChildren(conn, veitem, 100, new[] { VEItemType.SQLBlock, VEItemType.DB_Procedure }, VEItemOrderByStrategy.ByHierarchyId);
             }
 
             // The file path and the child search can return the same item twice; deduplicating by
@@ -207,7 +212,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Description
                 if (!_parameter.Insert) result.RemoveAll(X => X.DisplayIcon == VEItemType.Insert);
                 if (!_parameter.Update) result.RemoveAll(X => X.DisplayIcon == VEItemType.Update);
                 if (!_parameter.Delete) result.RemoveAll(X => X.DisplayIcon == VEItemType.Delete);
-                if (!_parameter.Execute) result.RemoveAll(X => X.DisplayIcon == VEItemType.Procedure);
+                if (!_parameter.Execute) result.RemoveAll(X => X.DisplayIcon == VEItemType.DB_Procedure);
 
                 foreach (var item in result)
                 {
@@ -227,7 +232,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Description
                 if (!_parameter.Insert) result.RemoveAll(X => X.DisplayIcon == VEItemType.Insert);
                 if (!_parameter.Update) result.RemoveAll(X => X.DisplayIcon == VEItemType.Update);
                 if (!_parameter.Delete) result.RemoveAll(X => X.DisplayIcon == VEItemType.Delete);
-                if (!_parameter.Execute) result.RemoveAll(X => X.DisplayIcon == VEItemType.Procedure);
+                if (!_parameter.Execute) result.RemoveAll(X => X.DisplayIcon == VEItemType.DB_Procedure);
             }
 
             // Every result points its source view at the item the macro was run on and records

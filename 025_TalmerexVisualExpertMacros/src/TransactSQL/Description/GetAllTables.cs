@@ -28,7 +28,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Description
         }
 
         public GetAllTables()
-            : base("TS_GetAllTables", VEMacroType.Queries, new VEItemType[] { VEItemType.TSQLObjectBase })
+            : base("TS_GetAllTables", VEMacroType.Description, new VEItemType[] { VEItemType.TSQLObjectBase }, null)
         {
             Priority = 106;
             DefaultExecutionTypes.Add(VEItemType.TSQLObjectBase);
@@ -52,27 +52,27 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Description
             {
                 CancelToken.ThrowIfCancellationRequested();
                 // One query fetches all table kinds; the split into kinds happens in memory below.
-                dsResult = this.GetAllVEItemListByType(conn, veitem, AllTableTypes().ToArray());
+                dsResult = this.GetAllVEItemListByType(conn, veitem, this.AllTableTypes().ToArray());
 
                 if (parameter.TemporaryTables)
                 {
-                    BackgroundResult.AddRange(dsResult.FindAll(new Predicate<VEItemUI>(X => X.DisplayIcon == VEDisplayIconType.TSQLTemporaryTable)));
+                    BackgroundResult.AddRange(dsResult.FindAll(new Predicate<VEItemUI>(X => X.DisplayIcon == VEDisplayIconType.TS_Temporary_Table)));
                 }
                 // Each kind is removed whether or not it was selected, so that at the end dsResult
                 // holds only plain tables.
-                dsResult.RemoveAll(new Predicate<VEItemUI>(X => X.DisplayIcon == VEDisplayIconType.TSQLTemporaryTable));
+                dsResult.RemoveAll(new Predicate<VEItemUI>(X => X.DisplayIcon == VEDisplayIconType.TS_Temporary_Table));
                 if (parameter.AliasTables)
                 {
-                    BackgroundResult.AddRange(dsResult.FindAll(new Predicate<VEItemUI>(X => X.DisplayIcon == VEDisplayIconType.TSQLAliasTable)));
+                    BackgroundResult.AddRange(dsResult.FindAll(new Predicate<VEItemUI>(X => X.DisplayIcon == VEDisplayIconType.TS_Alias_Table)));
                 }
                 // Alias tables are stripped here so they cannot fall through into the plain-table
                 // bucket below.
-                dsResult.RemoveAll(new Predicate<VEItemUI>(X => X.DisplayIcon == VEDisplayIconType.TSQLAliasTable));
+                dsResult.RemoveAll(new Predicate<VEItemUI>(X => X.DisplayIcon == VEDisplayIconType.TS_Alias_Table));
                 if (parameter.VariablesTables)
                 {
-                    BackgroundResult.AddRange(dsResult.FindAll(new Predicate<VEItemUI>(X => X.DisplayIcon == VEDisplayIconType.TSQLVariableTable)));
+                    BackgroundResult.AddRange(dsResult.FindAll(new Predicate<VEItemUI>(X => X.DisplayIcon == VEDisplayIconType.TS_Variable_Table)));
                 }
-                dsResult.RemoveAll(new Predicate<VEItemUI>(X => X.DisplayIcon == VEDisplayIconType.TSQLVariableTable));
+                dsResult.RemoveAll(new Predicate<VEItemUI>(X => X.DisplayIcon == VEDisplayIconType.TS_Variable_Table));
                 // Plain tables are whatever is left after the three special kinds are removed, so
                 // the removals above must run first.
                 if (parameter.Tables)

@@ -25,10 +25,10 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Description
         /// lets subclasses choose their own item types.
         /// </summary>
         public GetAllTriggers()
-            : base("TS_GetAllTriggers", VEMacroType.Queries, new VEItemType[] { VEItemType.TSQLTrigger})
+            : base("TS_GetAllTriggers", VEMacroType.Description, new VEItemType[] { VEItemType.TS_Trigger}, null)
         {
             Priority = 111;
-            DefaultExecutionTypes.Add(VEItemType.TSQLTrigger);
+            DefaultExecutionTypes.Add(VEItemType.TS_Trigger);
         }
 
         public override bool CanSupportedVeItem(VEItemUI veItem)

@@ -24,7 +24,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Description
         }
 
         public GetAllTypes()
-            : base("TS_GetAllTypes", VEMacroType.Queries, new VEItemType[] { VEItemType.TSQLDataTypes })
+            : base("TS_GetAllTypes", VEMacroType.Description, new VEItemType[] { VEItemType.TSQLDataTypes }, null)
         {
             Priority = 112;
             DefaultExecutionTypes.Add(VEItemType.TSQLDataTypes);

@@ -19,7 +19,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Description
         public GetAllViews(string Id, VEMacroType macroType, VEItemType[] SupportedVEItems, object Parameters) : base(Id, macroType, SupportedVEItems, Parameters)
         { }
 
-        public GetAllViews() : base("TS_GetAllViews", VEMacroType.Queries, new VEItemType[] { VEItemType.TSQLViewBase })
+        public GetAllViews() : base("TS_GetAllViews", VEMacroType.Description, new VEItemType[] { VEItemType.TSQLViewBase }, null)
         {
             Priority = 107;
             DefaultExecutionTypes.Add(VEItemType.TSQLViewBase);
@@ -41,7 +41,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Description
             {
                 CancelToken.ThrowIfCancellationRequested();
                 // AllViewTypes supplies every view kind, so no later filtering is needed.
-                return this.GetAllVEItemListByType(conn, veitem, AllViewTypes().ToArray());
+                return this.GetAllVEItemListByType(conn, veitem, this.AllViewTypes().ToArray());
             }
         }
 

@@ -12,7 +12,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Description
     public class GetDBSynonyms : GetAllSynonyms
     {
         public GetDBSynonyms()
-            : base("TS_GetDBSynonyms", VEMacroType.Description, new[] { VEItemType.System }, null)
+            : base("TS_GetDBSynonyms", VEMacroType.Description, new[] { VEItemType.PBSystemType }, null)
         {
             this.Priority = 113;
         }
@@ -23,7 +23,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Description
             // base check.
             return veItem.Type switch
             {
-                VEItemType.System => veItem is not NumberRefVEItemType,
+                VEItemType.PBSystemType => veItem is not NumberRefVEItemType,
                 _ => base.CanSupportedVeItem(veItem),
             };
         }

@@ -12,7 +12,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Description
     public class GetDBTables : GetAllTables
     {
         public GetDBTables()
-            : base("TS_GetDBTables", VEMacroType.Queries, new VEItemType[] { VEItemType.DBRoot }, null)
+            : base("TS_GetDBTables", VEMacroType.Description, new VEItemType[] { VEItemType.DBRoot }, null)
         {
             Priority = 106;
             SetParam(new DBAllTablesParameter());

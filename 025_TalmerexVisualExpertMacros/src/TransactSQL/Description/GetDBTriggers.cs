@@ -10,7 +10,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Description
     public class GetDBTriggers : GetAllTriggers
     {
         public GetDBTriggers()
-            : base("TS_GetDBTriggers", VEMacroType.Queries, new VEItemType[] { VEItemType.DBRoot, VEItemType.SqlServerDB }, null)
+            : base("TS_GetDBTriggers", VEMacroType.Description, new VEItemType[] { VEItemType.DBRoot, VEItemType.SqlServerDB }, null)
         {
             Priority = 111;
         }

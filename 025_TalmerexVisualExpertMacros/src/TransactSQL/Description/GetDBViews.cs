@@ -13,7 +13,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Description
     public class GetDBViews : GetAllViews
     {
         public GetDBViews()
-            : base("TS_GetDBViews", VEMacroType.Queries, new VEItemType[] { VEItemType.DBRoot }, null)
+            : base("TS_GetDBViews", VEMacroType.Description, new VEItemType[] { VEItemType.DBRoot }, null)
         {
             Priority = 107;
         }

@@ -16,6 +16,11 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Description
     /// </summary>
     public class GetDefinition : VETSQLMacroBase
     {
+        public GetDefinition()
+            : base("TS_GetDefinition", VEMacroType.Description, new VEItemType[] { }, null)
+        {
+        }
+
         override protected Bitmap InitImg()
         {
             return Img.ve_definition;

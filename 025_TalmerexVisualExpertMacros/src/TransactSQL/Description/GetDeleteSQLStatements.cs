@@ -17,6 +17,11 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Description
     /// </summary>
     public class GetDeleteSQLStatements : VETSQLMacroBase
     {
+        public GetDeleteSQLStatements()
+            : base("TS_GetDeleteSQLStatements", VEMacroType.Description, new VEItemType[] { }, null)
+        {
+        }
+
         override protected Bitmap InitImg() { return Img.PL_SQL_Delete; }
 
         public override bool CanSupportedVeItem(VEItemUI veItem)
@@ -31,11 +36,11 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Description
             using (SqlConnection conn = GetNewConnection())
             {
                 //For a file, look through its file components
-                if (veitem.Type == VEItemType.DBFile)
+                if (veitem.Type == VEItemType.File)
                 {
                     // A file's own components may themselves be DELETE statements, so they are
                     // checked before descending.
-                    dsWithoutClusteringResult = GetFileComponents(conn, veitem);
+                    dsWithoutClusteringResult = this.GetFileComponents(conn, veitem);
                     result.AddRange(dsWithoutClusteringResult.FindAll(new Predicate<VEItemUI>(X => X.DisplayIcon == VEDisplayIconType.TSQLDeleteStatement)));
                     dsWithoutClusteringResult.RemoveAll(new Predicate<VEItemUI>(X => X.DisplayIcon == VEDisplayIconType.TSQLDeleteStatement));
                     // Only non-DELETE components are searched further, to a depth of 100.

@@ -18,7 +18,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Description
     {
         FileFilterParameter _parameter = new FileFilterParameter();
 
-        public GetFilesByFilter() : base("TS_GetFilesByFilter", VEMacroType.Queries, new VEItemType[] { VEItemType.TSQLVEFile })
+        public GetFilesByFilter() : base("TS_GetFilesByFilter", VEMacroType.Description, new VEItemType[] { VEItemType.TSQLVEFile }, null)
         {
             Priority = 120;
             SetParam(_parameter);
@@ -39,7 +39,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Description
                 CancelToken.ThrowIfCancellationRequested();
                 // The source-text filter runs in the query; the name filter runs in memory
                 // afterwards.
-                result = this.GetVEItemFilter(conn, veitem, VEItemType.DBFile, _parameter.FilterSourcecodeText, _parameter.MatchWholeWordOnly, _parameter.MatchCaseSourcecode);
+                result = this.GetVEItemFilter(conn, veitem, VEItemType.File, _parameter.FilterSourcecodeText, _parameter.MatchWholeWordOnly, _parameter.MatchCaseSourcecode);
                 if (string.IsNullOrEmpty(_parameter.FilterObjectName) == false)
                 {
                     if (_parameter.MatchCaseObjName == true)

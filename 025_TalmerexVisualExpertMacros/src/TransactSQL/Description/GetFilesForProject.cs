@@ -18,7 +18,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Description
         /// <summary>
         /// Context-menu tool with no supported item types, listing the files under the chosen item.
         /// </summary>
-        public GetFilesForProject() : base("TS_GetFilesForProject", VEMacroType.Tools, new VEItemType[] { })
+        public GetFilesForProject() : base("TS_GetFilesForProject", VEMacroType.Description, new VEItemType[] { }, null)
         {
             IsContextMenu = true;
             Priority = 130;
@@ -33,7 +33,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Description
                 CancelToken.ThrowIfCancellationRequested();
                 // The result is returned inside the using block; the connection is still disposed
                 // on exit.
-                return this.GetAllVEItemListByType(conn, veitem, VEItemType.VEFile);
+                return this.GetAllVEItemListByType(conn, veitem, VEItemType.TS_File);
             }
         }
 

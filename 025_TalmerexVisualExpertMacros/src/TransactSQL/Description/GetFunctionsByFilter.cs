@@ -19,7 +19,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Description
     {
         FunctionFilterParameter _parameter = new FunctionFilterParameter();
 
-        public GetFunctionsByFilter() : base("TS_GetFunctionsByFilter", VEMacroType.Queries, new VEItemType[] { VEItemType.TSQLFunctionBase })
+        public GetFunctionsByFilter() : base("TS_GetFunctionsByFilter", VEMacroType.Description, new VEItemType[] { VEItemType.TSQLFunctionBase }, null)
         {
             Priority = 120;
             SetParam(_parameter);
@@ -38,9 +38,9 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Description
             {
                 List<VEItemUI> result = new List<VEItemUI>();
                 CancelToken.ThrowIfCancellationRequested();
-                List<VEItemUI> temp = this.GetAllVEItemListByType(conn, veitem, VEItemType.TSQLFunction);
+                List<VEItemUI> temp = this.GetAllVEItemListByType(conn, veitem, VEItemType.TS_Function);
                 // exclude functions that are part of the TSQL built-in functions.
-                VEItemUI TSQLSytemObjectRoot = GetTSQLSytemObjectRoot(conn);
+                VEItemUI TSQLSytemObjectRoot = this.GetTSQLSytemObjectRoot(conn);
                 // When no system-object root is found, nothing is added, so the result is empty
                 // rather than unfiltered.
                 if (TSQLSytemObjectRoot != null)

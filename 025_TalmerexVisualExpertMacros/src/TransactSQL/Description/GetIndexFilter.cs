@@ -1,6 +1,4 @@
-using ActiproSoftware.Windows.Controls.Grids.ComponentModel;
 using Talmerex.VisualExpert.Engine.API.Common;
-using Talmerex.VisualExpert.Engine.API.Parser;
 using Talmerex.VisualExpert.Engine.Macro;
 using Microsoft.Data.SqlClient;
 using System;
@@ -21,7 +19,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Description
         GetIndexFilterParameter _parameter = new GetIndexFilterParameter();
 
         public GetIndexFilter()
-            : base("GetIndexFilter", VEMacroType.Description, new VEItemType[] { VEItemType.VEIndex }, null)
+            : base("GetIndexFilter", VEMacroType.Description, new VEItemType[] { VEItemType.TS_Index }, null)
         {
             Priority = 120;
             SetParam(_parameter);

@@ -1,6 +1,4 @@
-using ActiproSoftware.Windows.Controls.Grids.ComponentModel;
 using Talmerex.VisualExpert.Engine.API.Common;
-using Talmerex.VisualExpert.Engine.API.Parser;
 using Talmerex.VisualExpert.Engine.Macro;
 using Microsoft.Data.SqlClient;
 using System;
@@ -17,7 +15,12 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Description
     /// without duplicates.
     /// </summary>
     public class GetInsertSQLStatements : VETSQLMacroBase
-    {     
+    {
+        public GetInsertSQLStatements()
+            : base("TS_GetInsertSQLStatements", VEMacroType.Description, new VEItemType[] { }, null)
+        {
+        }
+     
         protected override Bitmap InitImg()
         {
             return Images.Img.PL_SQL_Insert;

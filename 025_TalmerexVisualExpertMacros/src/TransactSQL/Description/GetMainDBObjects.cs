@@ -17,7 +17,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Description
     public class GetMainDBObjects : CommonMacroBase
     {
         public GetMainDBObjects() : base("DB_GetMainDBObjects", VEMacroType.Description, [VEItemType.TS_Database,
-                                                                                                            VEItemType.TS_DatabaseObject_Type])
+                                                                                                            VEItemType.TS_DatabaseObject_Type], null)
         {
             Debug.Assert(!string.Equals("", Id));
             Priority = 100;
@@ -47,7 +47,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Description
                                                     VEItemType.TS_SystemView,
                                                     VEItemType.TS_Synonym_Type,
                                                     VEItemType.TS_Synonym,
-                                                    VEItemType.TS_StoredProcedure,
+                                                    VEItemType.TS_Procedure,
                                                     VEItemType.TS_View,
                                                     VEItemType.TS_Code];
 
@@ -95,9 +95,9 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Description
                     tempCollection.Clear();
 
                     //Ajout de l'ensemble des PROC
-                    if (dctrVeItemTypes.ContainsKey(VEItemType.TS_StoredProcedure))
+                    if (dctrVeItemTypes.ContainsKey(VEItemType.TS_Procedure))
                     {
-                        tempCollection.Add(dctrVeItemTypes[VEItemType.TS_StoredProcedure]);
+                        tempCollection.Add(dctrVeItemTypes[VEItemType.TS_Procedure]);
                     }
                     if (0 < tempCollection.Count)
                     {

@@ -1,6 +1,4 @@
-using ActiproSoftware.Windows.Controls.Grids.ComponentModel;
 using Talmerex.VisualExpert.Engine.API.Common;
-using Talmerex.VisualExpert.Engine.API.Parser;
 using Talmerex.VisualExpert.Engine.Macro;
 using Microsoft.Data.SqlClient;
 using System;
@@ -19,10 +17,10 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Description
     {
         public GetMainTSQLObjects()
             : base("TS_GetMainTSQLObjects", VEMacroType.Description,
-                new VEItemType[] { VEItemType.VEFile, VEItemType.VESchema }, null)
+                new VEItemType[] { VEItemType.TS_File, VEItemType.TS_Schema }, null)
         {
             Priority = 100;
-            DefaultExecutionTypes.Add(VEItemType.VESchema);
+            DefaultExecutionTypes.Add(VEItemType.TS_Schema);
         }
 
         protected override Bitmap InitImg()
@@ -39,20 +37,20 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Description
             {
                 var listITem = new List<VEItemType>();
 
-                listITem.Add(VEItemType.VETable);
-                listITem.Add(VEItemType.VEFunction);
-                listITem.Add(VEItemType.VEProcedure);
-                listITem.Add(VEItemType.VEView);
-                listITem.Add(VEItemType.VESynonym);
+                listITem.Add(VEItemType.TS_Table);
+                listITem.Add(VEItemType.TS_Function);
+                listITem.Add(VEItemType.TS_Procedure);
+                listITem.Add(VEItemType.TS_View);
+                listITem.Add(VEItemType.TS_Synonym);
                 listITem.Add(VEItemType.VEDatabaseTrigger);
                 listITem.Add(VEItemType.VETSQLDatabaseRole);
-                listITem.Add(VEItemType.VESequence);
+                listITem.Add(VEItemType.TS_Sequence);
 
                 // Schemas are grouped only when the macro runs on a file, since a schema cannot
                 // contain schemas.
-                if (veitem.Type == VEItemType.VEFile)
+                if (veitem.Type == VEItemType.TS_File)
                 {
-                    listITem.Add(VEItemType.VESchema);
+                    listITem.Add(VEItemType.TS_Schema);
                 }
 
                 CancelToken.ThrowIfCancellationRequested();
@@ -66,9 +64,9 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Description
                 // only when the query returned it, so empty groups never appear.
                 CancelToken.ThrowIfCancellationRequested();
                 //Table
-                if (veItemTypes.ContainsKey(VEItemType.VETable))
+                if (veItemTypes.ContainsKey(VEItemType.TS_Table))
                 {
-                    var item = veItemTypes[VEItemType.VETable];
+                    var item = veItemTypes[VEItemType.TS_Table];
                     item.Name = "Tables";
                     // Type and icon are swapped for other kinds so each group node gets its own
                     // icon and is not taken for a real object of that kind; the original type
@@ -79,9 +77,9 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Description
                 }
 
                 //Functions
-                if (veItemTypes.ContainsKey(VEItemType.VEFunction))
+                if (veItemTypes.ContainsKey(VEItemType.TS_Function))
                 {
-                    var item = veItemTypes[VEItemType.VEFunction];
+                    var item = veItemTypes[VEItemType.TS_Function];
                     item.Name = "Functions";
                     item.Type = VEItemType.VETypeInterface;
                     item.DisplayIcon = VEDisplayIconType.TypeInterface;
@@ -89,19 +87,19 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Description
                 }
 
                 //Procedures
-                if (veItemTypes.ContainsKey(VEItemType.VEProcedure))
+                if (veItemTypes.ContainsKey(VEItemType.TS_Procedure))
                 {
-                    var item = veItemTypes[VEItemType.VEProcedure];
+                    var item = veItemTypes[VEItemType.TS_Procedure];
                     item.Name = "Procedures";
                     item.Type = VEItemType.VEConstant;
-                    item.DisplayIcon = VEDisplayIconType.Constant;
+                    item.DisplayIcon = VEDisplayIconType.PBConstant;
                     result.Add(item);
                 }
 
                 //Default Schema
-                if (veItemTypes.ContainsKey(VEItemType.VESchema))
+                if (veItemTypes.ContainsKey(VEItemType.TS_Schema))
                 {
-                    var item = veItemTypes[VEItemType.VESchema];
+                    var item = veItemTypes[VEItemType.TS_Schema];
                     item.Name = "Schemas";
                     item.Type = VEItemType.VETSQLSchema;
                     item.DisplayIcon = VEDisplayIconType.DefaultSchema;
@@ -109,9 +107,9 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Description
                 }
              
                 //View
-                if (veItemTypes.ContainsKey(VEItemType.VEView))
+                if (veItemTypes.ContainsKey(VEItemType.TS_View))
                 {
-                    var item = veItemTypes[VEItemType.VEView];
+                    var item = veItemTypes[VEItemType.TS_View];
                     item.Name = "Views";
                     item.Type = VEItemType.VEGlobalVariable;
                     item.DisplayIcon = VEDisplayIconType.GlobalVariable;
@@ -119,9 +117,9 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Description
                 }
 
                 //Synonym
-                if (veItemTypes.ContainsKey(VEItemType.VESynonym))
+                if (veItemTypes.ContainsKey(VEItemType.TS_Synonym))
                 {
-                    var item = veItemTypes[VEItemType.VESynonym];
+                    var item = veItemTypes[VEItemType.TS_Synonym];
                     item.Name = "Synonyms";
                     item.Type = VEItemType.VEUnknown;
                     item.DisplayIcon = VEDisplayIconType.VeUnknown;
@@ -149,9 +147,9 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Description
                 }
 
                 //Sequences
-                if (veItemTypes.ContainsKey(VEItemType.VESequence))
+                if (veItemTypes.ContainsKey(VEItemType.TS_Sequence))
                 {
-                    var item = veItemTypes[VEItemType.VESequence];
+                    var item = veItemTypes[VEItemType.TS_Sequence];
                     item.Name = "Sequences";
                     item.Type = VEItemType.VEUsingAssembliesFiles;
                     item.DisplayIcon = VEDisplayIconType.UsingAssembliesFiles;

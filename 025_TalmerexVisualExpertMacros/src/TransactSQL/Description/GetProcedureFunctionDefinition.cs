@@ -1,6 +1,4 @@
-using ActiproSoftware.Windows.Controls.Grids.ComponentModel;
 using Talmerex.VisualExpert.Engine.API.Common;
-using Talmerex.VisualExpert.Engine.API.Parser;
 using Talmerex.VisualExpert.Engine.Macro;
 using Microsoft.Data.SqlClient;
 using System;
@@ -22,7 +20,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Description
 
         public GetProcedureFunctionDefinition()
             : base("TS_GetProcedureFunctionDefinition", VEMacroType.Description,
-                new VEItemType[] { VEItemType.VEProcedure, VEItemType.VEFunction }, null)
+                new VEItemType[] { VEItemType.TS_Procedure, VEItemType.TS_Function }, null)
         {
             IsContextMenu = true;
             Priority = 105;
@@ -64,7 +62,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Description
                 CancelToken.ThrowIfCancellationRequested();
                 // Each kind is removed from children whether or not it is shown, so that only
                 // unclassified items are left for ShowOtherElements.
-                children.AddRange(this.GetChildren(conn, veitem, VEItemOrderByStrategy.OrderByName));
+                children.AddRange(this.GetChildren(conn, veitem, VEItemOrderByStrategy.ByName));
 
                 #region Choix du code source
                 if (_parameter.ShowSQLStmtSelect)

@@ -20,7 +20,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Description
         private SchemaDefinitionConfiguration _parameter = new SchemaDefinitionConfiguration();
 
         public GetSchemaDefinition()
-            : base("TS_GetSchemaDefinition", VEMacroType.RequestMacro, new VEItemType[] { VEItemType.TS_Schema })
+            : base("TS_GetSchemaDefinition", VEMacroType.Description, new VEItemType[] { VEItemType.TS_Schema }, null)
         {
             IsContextMenu = true;
             this.Priority = 99;
@@ -65,7 +65,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Description
 
                 // Children come ordered by line number. That order only lasts until
                 // SortByDisplayIconAndName runs.
-                itemsTMP.AddRange(IVEMacroBaseExt.GetChildren(this, conn, veitem, VEItemOrderByStrategy.LineNumber));
+                itemsTMP.AddRange(IVEMacroBaseExt.GetChildren(this, conn, veitem, VEItemOrderByStrategy.ByStartIndex));
 
                 if (_parameter.ShowTables)
                 {

@@ -15,6 +15,11 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Description
 {
     public class GetSelectSQLStatements : VETSQLMacroBase
     {
+        public GetSelectSQLStatements()
+            : base("TS_GetSelectSQLStatements", VEMacroType.Description, new VEItemType[] { VEItemType.TS_File }, null)
+        {
+        }
+
         protected override Bitmap InitImg()
         {
             return Img.PL_SQL_Select;
@@ -41,14 +46,14 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Description
                 {
                     lstTmp = VETSQLMacroBaseExt.GetFileComponents(this, conn, veitem);
 
-                    result.AddRange(lstTmp.FindAll(X => X.DisplayIcon == VEDisplayIconType.TS_StoredProcedure));
-                    lstTmp.RemoveAll(X => X.DisplayIcon == VEDisplayIconType.TS_StoredProcedure);
+                    result.AddRange(lstTmp.FindAll(X => X.DisplayIcon == VEDisplayIconType.TS_Procedure));
+                    lstTmp.RemoveAll(X => X.DisplayIcon == VEDisplayIconType.TS_Procedure);
                     // Searches up to 100 levels below each component.
-                    lstTmp.ForEach(X => result.AddRange(IVEMacroBaseExt.GetAllChildren(this, conn, X, 100, VEDisplayIconType.TS_StoredProcedure)));
+                    lstTmp.ForEach(X => result.AddRange(IVEMacroBaseExt.GetAllChildren(this, conn, X, 100, VEDisplayIconType.TS_Procedure)));
                 }
                 else
                 {
-                    result = IVEMacroBaseExt.GetAllChildren(this, conn, veitem, 100, VEDisplayIconType.TS_StoredProcedure);
+                    result = IVEMacroBaseExt.GetAllChildren(this, conn, veitem, 100, VEDisplayIconType.TS_Procedure);
                 }
 
                 // A procedure reached both directly and through a parent would otherwise appear

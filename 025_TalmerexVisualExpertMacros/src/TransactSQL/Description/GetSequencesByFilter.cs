@@ -19,8 +19,8 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Description
 
         public GetSequencesByFilter()
             : base("TS_GetSequencesByFilter",
-                   VEMacroType.RequestMacro,
-                   new VEItemType[] { VEItemType.TS_SequencesNode })
+                   VEMacroType.Description,
+                   new VEItemType[] { VEItemType.TSRootSequence }, null)
         {
             this.Priority = 120;
             this.SetParam(_parameter);

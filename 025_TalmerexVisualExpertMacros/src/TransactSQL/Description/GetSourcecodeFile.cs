@@ -19,8 +19,8 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Description
 
         public GetSourcecodeFile()
             : base("TS_GetSourcecodeFile",
-                   VEMacroType.RequestMacro,
-                   new VEItemType[] {})
+                   VEMacroType.Description,
+                   new VEItemType[] {}, null)
         {
             this.Priority = 205;
             this.SetParam(_parameter);

@@ -20,8 +20,8 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Description
 
         public GetStoredProcFilter()
             : base("TS_GetStoredProcFilter",
-                   VEMacroType.RequestMacro,
-                   new VEItemType[] { VEItemType.TS_StoredProceduresNode })
+                   VEMacroType.Description,
+                   new VEItemType[] { VEItemType.TSRootProcedure }, null)
         {
             this.Priority = 120;
             this.SetParam(_parameter);

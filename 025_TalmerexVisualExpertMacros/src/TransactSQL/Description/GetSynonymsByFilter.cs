@@ -19,8 +19,8 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Description
 
         public GetSynonymsByFilter()
             : base("TS_GetSynonymsByFilter",
-                   VEMacroType.RequestMacro,
-                   new VEItemType[] { VEItemType.TS_SynonymsNode })
+                   VEMacroType.Description,
+                   new VEItemType[] { VEItemType.TSRootSynonym }, null)
         {
             this.Priority = 120;
             this.SetParam(_parameter);

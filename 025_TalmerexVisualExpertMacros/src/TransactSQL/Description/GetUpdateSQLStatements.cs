@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Linq;
 using Microsoft.Data.SqlClient;
 using Talmerex.VisualExpert.Common;
-using Talmerex.VisualExpert.Common.Group;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.Engine.Macro;
@@ -18,6 +17,11 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Description
     /// </summary>
     public class GetUpdateSQLStatements : VETSQLMacroBase
     {
+        public GetUpdateSQLStatements()
+            : base("TS_GetUpdateSQLStatements", VEMacroType.Description, new VEItemType[] { VEItemType.File }, null)
+        {
+        }
+
         protected override Bitmap InitImg()
         {
             return Img.PL_SQL_Update;
@@ -40,15 +44,15 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Description
                 // For a file, its direct components are split. Query components are taken as they
                 // are, and each remaining component is searched for nested queries.
                 lstvesqlfile = this.GetFileComponents(conn, veitem);
-                retVal.AddRange(lstvesqlfile.FindAll(X => X.DisplayIcon == VEDisplayIconType.Query));
-                lstvesqlfile.RemoveAll(X => X.DisplayIcon == VEDisplayIconType.Query);
+                retVal.AddRange(lstvesqlfile.FindAll(X => X.DisplayIcon == VEDisplayIconType.PBQuery));
+                lstvesqlfile.RemoveAll(X => X.DisplayIcon == VEDisplayIconType.PBQuery);
                 // Uses the same depth argument of 100 as the non-file branch, so both paths search
                 // alike.
-                lstvesqlfile.ForEach(X =>retVal.AddRange(this.GetAllChildren(conn, X, 100, VEDisplayIconType.Query))) ;
+                lstvesqlfile.ForEach(X =>retVal.AddRange(this.GetAllChildren(conn, X, 100, VEDisplayIconType.PBQuery))) ;
             }
             else
             {
-                retVal = this.GetAllChildren(conn, veitem, 100, VEDisplayIconType.Query);
+                retVal = this.GetAllChildren(conn, veitem, 100, VEDisplayIconType.PBQuery);
             }
 
             // A query can be reached through more than one component. DistinctBy keeps the first

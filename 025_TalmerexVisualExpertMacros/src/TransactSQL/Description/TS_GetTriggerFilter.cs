@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Linq;
 using Microsoft.Data.SqlClient;
 using Talmerex.VisualExpert.Common;
-using Talmerex.VisualExpert.Common.Group;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Common.UI;
 using Talmerex.VisualExpert.Engine.API.Common;
@@ -29,7 +28,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Description
         /// Constructor.
         /// </summary>
         public GetTriggerFilter() :
-            base("TS_GetTriggerFilter", VEMacroType.Filter, new VEItemType[] { VEItemType.Sql2000Trigger }, null)
+            base("TS_GetTriggerFilter", VEMacroType.Description, new VEItemType[] { VEItemType.Sql2000Trigger }, null)
         {
             Priority = 120;
             // Register the parameter object first so Parameters is populated for the read-back

@@ -17,6 +17,11 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.ImpactAnalysis
     public class GetCalledHierarchy:
         Talmerex.VisualExpert.Macros.Global.ImpactAnalysis.GetCalledHierarchy, VEICalledTreeHierarchyExecution
     {
+        public GetCalledHierarchy()
+            : this("TS_GetCalledHierarchy", VEMacroType.ImpactAnalysis, new VEItemType[] { }, null)
+        {
+        }
+
         private TSHierarchyMacroConfiguration _parameter = new TSHierarchyMacroConfiguration();
 
         public GetCalledHierarchy(string Id, VEMacroType macroType, VEItemType[] SupportedVEItems, object Parameters)

@@ -1,7 +1,6 @@
 using Microsoft.Data.SqlClient;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Engine.API.Common;
-using Talmerex.VisualExpert.Engine.DAO;
 using Talmerex.VisualExpert.Engine.Macro;
 using Talmerex.VisualExpert.Engine.Macro.Options;
 using Talmerex.VisualExpert.Engine.Tools;
@@ -17,6 +16,11 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.ImpactAnalysis
     /// </summary>
     public class GetCalledHierarchyDiagram: GetCalledHierarchy, VEICalledHierarchyDiagramExecution
     {
+        public GetCalledHierarchyDiagram()
+            : base("TS_GetCalledHierarchyDiagram", VEMacroType.ImpactAnalysis, new VEItemType[] { }, null)
+        {
+        }
+
         private VETSCalledHierarchyDiagramControlParams _parameter;
         private int _resultcount;
 

@@ -13,6 +13,11 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.ImpactAnalysis
     public class GetCallingHierarchy :
         Talmerex.VisualExpert.Macros.Global.ImpactAnalysis.GetCallingHierarchy, VEIReverseCallGraphExecution
     {
+        public GetCallingHierarchy()
+            : base("TS_GetCallingHierarchy", VEMacroType.ImpactAnalysis, new VEItemType[] { }, null)
+        {
+        }
+
         private TSHierarchyMacroConfiguration _parameter;
         private List<VEItemType> _typeContainsInterface;
 

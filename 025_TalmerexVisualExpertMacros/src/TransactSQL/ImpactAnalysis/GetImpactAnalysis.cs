@@ -16,6 +16,11 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.ImpactAnalysis
     public class GetImpactAnalysis :
         Talmerex.VisualExpert.Macros.Global.ImpactAnalysis.GetImpactAnalysis, VEIImpactAnalysisExecution
     {
+        public GetImpactAnalysis()
+            : this("TS_GetImpactAnalysis", VEMacroType.ImpactAnalysis, new VEItemType[] { }, null)
+        {
+        }
+
         public GetImpactAnalysis(string Id, VEMacroType macroType, VEItemType[] SupportedVEItems, object Parameters)
             : base(Id, macroType, SupportedVEItems, Parameters)
         {}

@@ -2,7 +2,6 @@ using Microsoft.Data.SqlClient;
 using Microsoft.SqlServer.Types;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Engine.API.Common;
-using Talmerex.VisualExpert.Engine.DAO;
 using Talmerex.VisualExpert.Engine.Macro;
 using Talmerex.VisualExpert.Engine.Macro.Options;
 using Talmerex.VisualExpert.Engine.Tools;
@@ -18,6 +17,11 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.ImpactAnalysis
     public class GetImpactAnalysisDiagram :
         GetImpactAnalysis, VEIImpactAnalysisDiagramExecution, VEIDiagramItemMacro
     {
+        public GetImpactAnalysisDiagram()
+            : base("TS_GetImpactAnalysisDiagram", VEMacroType.ImpactAnalysis, new VEItemType[] { }, null)
+        {
+        }
+
         public override bool CanSupportedVeItem(VEItemUI veItem)
         {
             if (veItem.Type == VEItemTypeTSQL.Root && veItem.Level == 1)
@@ -83,27 +87,27 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.ImpactAnalysis
 
             if (!parameters.ShowFunctions)
             {
-                filteredContainers.Add(VEItemTypeTSQL.Function);
+                filteredContainers.Add(VEItemType.Function);
             }
             if (!parameters.ShowBlocks)
             {
-                filteredContainers.Add(VEItemTypeTSQL.Block);
+                filteredContainers.Add(VEItemType.TS_Block);
             }
             if (!parameters.ShowSystemFunctions)
             {
-                filteredContainers.Add(VEItemTypeTSQL.Function);
+                filteredContainers.Add(VEItemType.Function);
             }
             if (!parameters.ShowProcedures)
             {
-                filteredContainers.Add(VEItemTypeTSQL.Procedure);
+                filteredContainers.Add(VEItemType.DB_Procedure);
             }
             if (!parameters.ShowTriggers)
             {
-                filteredContainers.Add(VEItemTypeTSQL.Trigger);
+                filteredContainers.Add(VEItemType.Trigger);
             }
             if (!parameters.ShowViews)
             {
-                filteredContainers.Add(VEItemTypeTSQL.View);
+                filteredContainers.Add(VEItemType.View);
             }
 
             return filteredContainers;

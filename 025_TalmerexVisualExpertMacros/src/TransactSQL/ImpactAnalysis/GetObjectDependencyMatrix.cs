@@ -1,6 +1,5 @@
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Engine.API.Common;
-using Talmerex.VisualExpert.Engine.DAO;
 using Talmerex.VisualExpert.Engine.Macro;
 using Talmerex.VisualExpert.Engine.Macro.Options;
 using Talmerex.VisualExpert.Engine.Macro.Parameters;
@@ -13,6 +12,11 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.ImpactAnalysis
 {
     public class GetObjectDependencyMatrix : Global.ImpactAnalysis.GetObjectDependencyMatrix
     {
+        public GetObjectDependencyMatrix()
+            : this("TS_GetObjectDependencyMatrix", VEMacroType.ImpactAnalysis, new VEItemType[] { }, null)
+        {
+        }
+
         public GetObjectDependencyMatrix(string Id, VEMacroType macroType, VEItemType[] SupportedVEItems, object Parameters) :
             base(Id, macroType, SupportedVEItems, Parameters)
         {

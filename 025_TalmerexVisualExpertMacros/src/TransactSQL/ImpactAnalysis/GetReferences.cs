@@ -20,6 +20,11 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.ImpactAnalysis
     /// </summary>
     public class GetReferences : VETSQLMacroBase, VEIReferencesExecution
     {
+        public GetReferences()
+            : base("TS_GetReferences", VEMacroType.ImpactAnalysis, new VEItemType[] { }, null)
+        {
+        }
+
         public TSReferencesConfiguration _parameter;
 
         protected override Bitmap InitImg()
@@ -157,7 +162,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.ImpactAnalysis
                     result.RemoveAll(X => (int) X.Type == 7050);
                     result.RemoveAll(X => (int) X.Type == 7003);
                     result.RemoveAll(X => (int) X.Type == 71100);
-                    result.RemoveAll(X => X.Type == VEItemType.Constant);
+                    result.RemoveAll(X => X.Type == VEItemType.PL_Constant);
                     out1.AddRange(result);
                 }
                 else

@@ -16,7 +16,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.ImpactAnalysis
     public class GetReferencesSQL : CommonMacroBase, VEIReferencesExecution
     {
         public GetReferencesSQL()
-            : base("GetReferencesSQL", VEMacroType.Nature, new[] { VEItemType.DatabaseObjectScript })
+            : base("GetReferencesSQL", VEMacroType.ImpactAnalysis, new[] { VEItemType.DatabaseObjectScript }, null)
         {
             IsContextMenu = true;
             Priority = 225;

@@ -15,7 +15,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.ImpactAnalysis
     public class GetRelatedColumns : CommonMacroBase
     {
         public GetRelatedColumns()
-            : base("TS_GetRelatedColumns", VEMacroType.Query, new[] { VEItemType.Column })
+            : base("TS_GetRelatedColumns", VEMacroType.ImpactAnalysis, new[] { VEItemType.Column }, null)
         {
             Priority = 250;
             // This matches the two Progress.SetIncrease calls in GetResultCore.

@@ -8,7 +8,6 @@ using Talmerex.VisualExpert.Engine;
 using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.Engine.Macro;
 using Talmerex.VisualExpert.Macros.Images;
-using Talmerex.VisualExpert.Tools;
 
 namespace Talmerex.VisualExpert.Macros.TransactSQL.ImpactAnalysis
 {
@@ -21,7 +20,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.ImpactAnalysis
         private TSSchemaObjectDependencyMatrixParam _parameter = new TSSchemaObjectDependencyMatrixParam();
 
         public GetSchemaObjectDependencyMatrix()
-            : base("TS_GetSchemaObjectDependencyMatrix", VEMacroType.Selection, new[] { Schema })
+            : base("TS_GetSchemaObjectDependencyMatrix", VEMacroType.ImpactAnalysis, new[] { Schema }, null)
         {
             IsContextMenu = true;
 
@@ -60,15 +59,15 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.ImpactAnalysis
                 // views), which sets the item order passed to the matrix. With every flag off the
                 // matrix gets an empty list.
                 if (_parameter.IncludeTablesInResult)
-                    inItems.AddRange(this.GetAllVEItemListByType(connection, veitem, AllTableTypes().ToArray()));
+                    inItems.AddRange(this.GetAllVEItemListByType(connection, veitem, this.AllTableTypes().ToArray()));
                 if (_parameter.IncludeProceduresInResult)
-                    inItems.AddRange(this.GetAllVEItemListByType(connection, veitem, AllProcedureTypes().ToArray()));
+                    inItems.AddRange(this.GetAllVEItemListByType(connection, veitem, this.AllProcedureTypes().ToArray()));
                 if (_parameter.IncludeTriggersInResult)
-                    inItems.AddRange(this.GetAllVEItemListByType(connection, veitem, AllTriggersTypes().ToArray()));
+                    inItems.AddRange(this.GetAllVEItemListByType(connection, veitem, this.AllTriggersTypes().ToArray()));
                 if (_parameter.IncludeFunctionsInResult)
-                    inItems.AddRange(this.GetAllVEItemListByType(connection, veitem, AllFunctionTypes().ToArray()));
+                    inItems.AddRange(this.GetAllVEItemListByType(connection, veitem, this.AllFunctionTypes().ToArray()));
                 if (_parameter.IncludeViewsInResult)
-                    inItems.AddRange(this.GetAllVEItemListByType(connection, veitem, AllViewTypes().ToArray()));
+                    inItems.AddRange(this.GetAllVEItemListByType(connection, veitem, this.AllViewTypes().ToArray()));
             }
 
             return GenerateObjectDependencyMatrix(inItems);
@@ -87,15 +86,15 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.ImpactAnalysis
                 using (var connection = GetNewConnection())
                 {
                     if (_parameter.IncludeTablesInResult)
-                        inItems.AddRange(this.GetAllVEItemListByType(connection, veitem, AllTableTypes().ToArray()));
+                        inItems.AddRange(this.GetAllVEItemListByType(connection, veitem, this.AllTableTypes().ToArray()));
                     if (_parameter.IncludeProceduresInResult)
-                        inItems.AddRange(this.GetAllVEItemListByType(connection, veitem, AllProcedureTypes().ToArray()));
+                        inItems.AddRange(this.GetAllVEItemListByType(connection, veitem, this.AllProcedureTypes().ToArray()));
                     if (_parameter.IncludeTriggersInResult)
-                        inItems.AddRange(this.GetAllVEItemListByType(connection, veitem, AllTriggersTypes().ToArray()));
+                        inItems.AddRange(this.GetAllVEItemListByType(connection, veitem, this.AllTriggersTypes().ToArray()));
                     if (_parameter.IncludeFunctionsInResult)
-                        inItems.AddRange(this.GetAllVEItemListByType(connection, veitem, AllFunctionTypes().ToArray()));
+                        inItems.AddRange(this.GetAllVEItemListByType(connection, veitem, this.AllFunctionTypes().ToArray()));
                     if (_parameter.IncludeViewsInResult)
-                        inItems.AddRange(this.GetAllVEItemListByType(connection, veitem, AllViewTypes().ToArray()));
+                        inItems.AddRange(this.GetAllVEItemListByType(connection, veitem, this.AllViewTypes().ToArray()));
                 }
             });
 

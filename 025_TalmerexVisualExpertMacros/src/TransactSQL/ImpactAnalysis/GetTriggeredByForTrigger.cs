@@ -15,7 +15,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.ImpactAnalysis
     public class GetTriggeredByForTrigger : CommonMacroBase
     {
         public GetTriggeredByForTrigger(): base("TS_GetTriggeredByForTrigger",
-    VEMacroType.Selection,new []{TriggerType})
+    VEMacroType.ImpactAnalysis,new []{TriggerType}, null)
         {
             Priority = 221;
             TotalStepDefault = 3;

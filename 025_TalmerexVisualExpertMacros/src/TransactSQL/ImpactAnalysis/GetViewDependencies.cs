@@ -5,7 +5,6 @@ using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.Engine.Macro;
 using Talmerex.VisualExpert.Macros.Images;
-using Talmerex.VisualExpert.Extensions;
 
 namespace Talmerex.VisualExpert.Macros.TransactSQL.ImpactAnalysis
 {
@@ -15,7 +14,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.ImpactAnalysis
     public class GetViewDependencies: CommonMacroBase
     {
         public GetViewDependencies(): base("TS_GetViewDependencies",
-            VEMacroType.Selection, new[]{TableView})
+            VEMacroType.ImpactAnalysis, new[]{TableView}, null)
         {
             Priority = 260;
             IsLimitedMacro = true;
@@ -38,7 +37,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.ImpactAnalysis
 
             using (SqlConnection connection = GetNewConnection())
             {
-                dependenciesItems = this.GetVEItemsBySource(connection, veitem, VEItemOrderByStrategy.ByTypeAndName);
+                dependenciesItems = this.GetVEItemsBySource(connection, veitem, VEItemOrderByStrategy.ByVeItemType_Id);
                 // Only items typed TableView are kept, so every other dependency is dropped.
                 // Removing items does not change the order of the rest.
                 dependenciesItems.RemoveAll(X=>X.Type != TableView);

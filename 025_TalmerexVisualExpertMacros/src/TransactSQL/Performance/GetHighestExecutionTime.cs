@@ -1,5 +1,6 @@
 using Talmerex.VisualExpert.Engine.API.Common;
 using System.Collections.Generic;
+using Talmerex.VisualExpert.Common.Model;
 
 namespace Talmerex.VisualExpert.Macros.TransactSQL.Performance
 {
@@ -9,6 +10,11 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Performance
     /// </summary>
     public class GetHighestExecutionTime : Talmerex.VisualExpert.Macros.Global.Performance.GetHighestExecutionTime
     {
+        public GetHighestExecutionTime()
+            : base("TS_GetHighestExecutionTime", VEMacroType.Performance, new VEItemType[] { }, null)
+        {
+        }
+
         protected override System.Drawing.Bitmap InitImg()
         {
             return Images.Img.ve_HighestExecutionTime;

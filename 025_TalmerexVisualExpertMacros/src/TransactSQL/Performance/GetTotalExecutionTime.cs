@@ -1,5 +1,6 @@
 using Talmerex.VisualExpert.Engine.API.Common;
 using System.Collections.Generic;
+using Talmerex.VisualExpert.Common.Model;
 
 namespace Talmerex.VisualExpert.Macros.TransactSQL.Performance
 {
@@ -9,6 +10,11 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Performance
     /// </summary>
     public class GetTotalExecutionTime : Talmerex.VisualExpert.Macros.Global.Performance.GetTotalExecutionTime
     {
+        public GetTotalExecutionTime()
+            : base("TS_GetTotalExecutionTime", VEMacroType.Performance, new VEItemType[] { }, null)
+        {
+        }
+
         protected override System.Drawing.Bitmap InitImg()
         {
             return Images.Img.ve_TotalExecutionTime;

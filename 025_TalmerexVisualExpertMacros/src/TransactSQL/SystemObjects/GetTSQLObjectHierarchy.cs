@@ -15,12 +15,12 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.SystemObjects;
 public class GetTSQLObjectHierarchy : VETSQLMacroBase
 {
     public GetTSQLObjectHierarchy() : base("TS_GetTSQLObjectHierarchy",
-        VEMacroType.AnalysisResult,
+        VEMacroType.System,
         new[]
         {
             VEItemType.TS_SQL_Assertion,
             VEItemType.TS_SQL_SystemObject
-        })
+        }, null)
     {
         Priority = 190;
         // Three fixed steps; the recursion adds one more step per descendant found.

@@ -24,7 +24,7 @@ namespace Talmerex.VisualExpert.Engine.API.Common
 			CompareDeletedBlocks = new List<IVEUIElement>();
 			CompareInsertedBlocks = new List<IVEUIElement>();
 			ItemRef = null;
-			Language = VELanguage.UNKNOWN;
+			Language = VELanguage.Unknown;
 		}
 
 		public string SourceCode { get; set; }

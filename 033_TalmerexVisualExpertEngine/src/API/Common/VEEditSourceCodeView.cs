@@ -24,7 +24,7 @@ namespace Talmerex.VisualExpert.Engine.API.Common
             this.EditItem = null;
             this.ContainerItem = null;
             this.SourceItem = null;
-            this.Language = VELanguage.UNKNOWN;
+            this.Language = VELanguage.Unknown;
             this.SourceCodeLocation = null;
             this.IsSuccess = true;
             this.IsSourceCodeLocationInfoLoaded = false;

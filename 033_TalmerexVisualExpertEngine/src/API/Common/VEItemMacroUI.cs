@@ -553,7 +553,7 @@ namespace Talmerex.VisualExpert.Engine.API.Common
                         }
                         else
                         {
-                            var item = new VEItemUI { Name = VEResourceManagerHelper.GetResourceValue("VEE_NoResult_Message"), DisplayIcon = VEDisplayIconType.NoResult };
+                            var item = new VEItemUI { Name = VEResourceManagerHelper.GetResourceValue("VEE_NoResult_Message"), DisplayIcon = VEDisplayIconType.NoResultFound };
                             result.Add(item);   
                         }
 
@@ -863,7 +863,7 @@ namespace Talmerex.VisualExpert.Engine.API.Common
                         }
                         else
                         {
-                            var item = new VEItemUI { Name = VEResourceManagerHelper.GetResourceValue("VEE_NoResult_Message"), DisplayIcon = VEDisplayIconType.NoResult };
+                            var item = new VEItemUI { Name = VEResourceManagerHelper.GetResourceValue("VEE_NoResult_Message"), DisplayIcon = VEDisplayIconType.NoResultFound };
                             result.Add(item);
                         }
 

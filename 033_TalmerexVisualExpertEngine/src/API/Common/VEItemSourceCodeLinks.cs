@@ -27,7 +27,7 @@ namespace Talmerex.VisualExpert.Engine.API.Common
             CompareInsertedBlocks = new List<VEItemUI>();
             ItemRef = null;
             // Without a source view, the language defaults to VE.
-            Language = VELanguage.VE;
+            Language = VELanguage.Unknown;
         }
 
         /// <summary>

@@ -95,7 +95,7 @@ namespace Talmerex.VisualExpert.Engine.API.Common
             VeItemMacroOriginDisplayChildren = false;
             IsExpanded = false;
             Type = VEItemType.None;
-            FromLink = VELinkType.Unknown;
+            FromLink = VELinkType.Virtual;
             // Relies on the static dictionaries already holding a key for the default DisplayIcon
             // and LinkType, which the static constructor provides.
             Img = Images[DisplayIcon];
@@ -769,7 +769,7 @@ namespace Talmerex.VisualExpert.Engine.API.Common
                 {
                     value = Attributes[attType];
 
-                    if (attType == VEAttributeType.LastUpdate)
+                    if (attType == VEAttributeType.ModificationDate)
                     {
                         if (long.TryParse(value.ToString(), out long valueToTransform))
                         {

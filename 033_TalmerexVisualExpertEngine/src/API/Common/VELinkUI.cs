@@ -24,7 +24,7 @@ namespace Talmerex.VisualExpert.Engine.API.Common
         {
             TypeOfElement = VEElementType.VELink;
             Id = 0;            
-            TypeOfLink = VELinkType.NONE;
+            TypeOfLink = VELinkType.Virtual;
             Name = "";
             StartIndex = 0;
             EndIndex = 0;

@@ -13,7 +13,7 @@ namespace Talmerex.VisualExpert.Engine.API.Common
         private string _name = "<undefine>";
         private string _sourceType = "<undefine>";
         private string _description = "<undefine>";
-        private VELanguage _veLanguage = VELanguage.None;
+        private VELanguage _veLanguage = VELanguage.Unknown;
 
         internal VESourceCodeLocationRef(SourceCodeLocationRef sourceRef)
         {

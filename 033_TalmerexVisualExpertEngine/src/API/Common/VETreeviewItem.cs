@@ -1,6 +1,5 @@
 using System.Collections.ObjectModel;
 using System.ComponentModel;
-using Talmerex.VisualExpert.Engine.API.AppPool;
 using ProtoBuf;
 
 namespace Talmerex.VisualExpert.Engine.API.Common;

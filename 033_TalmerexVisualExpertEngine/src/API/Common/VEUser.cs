@@ -1,7 +1,6 @@
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Engine.ADO;
-using Talmerex.VisualExpert.Engine.ADO.User;
-using Talmerex.VisualExpert.Compatibility;
+using static Talmerex.VisualExpert.Engine.ADO.User;
 using ProtoBuf;
 
 namespace Talmerex.VisualExpert.Engine.API.Common;
@@ -31,7 +30,7 @@ public class VEUser : CommonModelBase
         // A user can never act on their own account; approval is offered for any status except
         // Authorized.
         EnableApprove = !IsCurrentUser && (currentUser.DataObject?.CanApproveUser ?? defultPermission) &&
-                        UserStatus != VEUserStatus.Authorized;
+                        UserStatus != VEUserStatus.Approved;
         // Rejection applies only to Pending users.
         EnableReject = !IsCurrentUser && (currentUser.DataObject?.CanRejectUser ?? defultPermission) &&
                        UserStatus == VEUserStatus.Pending;
@@ -41,7 +40,7 @@ public class VEUser : CommonModelBase
                        UserStatus != VEUserStatus.Pending && UserStatus != VEUserStatus.Anonymous &&
                        UserType != VEUserType.Anonymous;
         // Project permissions are shown only for authorized users.
-        ShowProjectPermission = UserStatus == VEUserStatus.Authorized;
+        ShowProjectPermission = UserStatus == VEUserStatus.Approved;
     }
     
     /// <summary>

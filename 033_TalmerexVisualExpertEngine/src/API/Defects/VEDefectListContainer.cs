@@ -2,16 +2,12 @@ using System.Collections.Generic;
 using Newtonsoft.Json;
 using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Common.Model;
-using Talmerex.VisualExpert.Common.Model.QualityGate;
-using Talmerex.VisualExpert.Common.Model.Rule;
 using Talmerex.VisualExpert.Common.Tools;
 using Talmerex.VisualExpert.Engine.ADO;
 using Talmerex.VisualExpert.Engine.Tools;
 using Newtonsoft.Json.Linq;
 using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.Engine.SourceCode.Localization;
-using Talmerex.VisualExpert.Engine.Quality.Analysis;
-using Talmerex.VisualExpert.Engine.Quality;
 
 namespace Talmerex.VisualExpert.Engine.API.Defects
 {

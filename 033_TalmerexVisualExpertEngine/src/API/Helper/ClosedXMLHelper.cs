@@ -1,9 +1,4 @@
-using BasicLib.Util;
 using ClosedXML.Excel;
-using Talmerex.VisualExpert.Common.Util;
-using Talmerex.VisualExpert.Common.Util.Helper;
-using Talmerex.VisualExpert.DataAccessLayer.DataAccessObjects;
-using Talmerex.VisualExpert.Parser.V3.Data;
 using System;
 
 namespace Talmerex.VisualExpert.Engine.API.Helper

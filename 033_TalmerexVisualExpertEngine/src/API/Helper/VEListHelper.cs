@@ -1,6 +1,5 @@
 using Microsoft.SqlServer.Types;
 using Talmerex.VisualExpert.Common.Model;
-using Talmerex.VisualExpert.Common.Util.Helper;
 using System.Collections.Generic;
 using System.Linq;
 

@@ -26,21 +26,21 @@ namespace Talmerex.VisualExpert.Engine.API.Helper
 
                 switch (userLanguage)
                 {
-                    case UserLanguage.English:
+                    case UserLanguage.EN:
                         var vManagerEnglish = new System.Resources.ResourceManager(typeof(EnglishTranslation));
                         // GetString returns null for a missing key, so callers can receive null
                         // rather than the identifier.
                         v = vManagerEnglish.GetString(identifier);
                         break;
-                    case UserLanguage.French:
+                    case UserLanguage.FR:
                         var vManagerFrench = new System.Resources.ResourceManager(typeof(FrenchTranslation));
                         v = vManagerFrench.GetString(identifier);
                         break;
-                    case UserLanguage.Japanese:
+                    case UserLanguage.JA:
                         var vManagerJapanese = new System.Resources.ResourceManager(typeof(JapaneseTranslation));
                         v = vManagerJapanese.GetString(identifier);
                         break;
-                    case UserLanguage.Spanish:
+                    case UserLanguage.ES:
                         var vManagerSpanish= new System.Resources.ResourceManager(typeof(SpanishTranslation));
                         v = vManagerSpanish.GetString(identifier);
                         break;

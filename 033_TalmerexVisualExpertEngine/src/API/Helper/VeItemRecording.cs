@@ -1,7 +1,5 @@
 using Microsoft.SqlServer.Types;
 using Talmerex.VisualExpert.Common.Model;
-using Talmerex.VisualExpert.Common.Util.Helper;
-using Talmerex.VisualExpert.DataAccessLayer.DataAccessObjects.VE;
 using System;
 using System.Collections.Generic;
 

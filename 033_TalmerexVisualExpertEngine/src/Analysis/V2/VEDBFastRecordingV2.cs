@@ -4,7 +4,6 @@ using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Common.Model.DB;
 using Talmerex.VisualExpert.Common.Tools;
 using Talmerex.VisualExpert.Engine.ADO;
-using Talmerex.VisualExpert.Engine.Analysis.Tools;
 using Talmerex.VisualExpert.Engine.API;
 using Talmerex.VisualExpert.Engine.API.Helper;
 using Talmerex.VisualExpert.Engine.SourceCode;

@@ -136,7 +136,7 @@ namespace Talmerex.VisualExpert.Engine.Macro.Sorter
             // icons.
             DisplayIconValues.Add(VEDisplayIconType.UNKOWN, 80);
             DisplayIconValues.Add(VEDisplayIconType.VirtualFolder, 81);
-            DisplayIconValues.Add(VEDisplayIconType.Project, 90);
+            DisplayIconValues.Add(VEDisplayIconType.PBProject, 90);
             DisplayIconValues.Add(VEDisplayIconType.Models, 91);
             DisplayIconValues.Add(VEDisplayIconType.ExternalService, 99);
         }

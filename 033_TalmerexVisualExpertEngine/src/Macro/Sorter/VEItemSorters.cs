@@ -88,7 +88,7 @@ namespace Talmerex.VisualExpert.Engine.Macro.Sorter
             // In this table, containers (Project, Models, Repository, VirtualFolder) come first
             // and ExternalService, Other and WaitingChild come last. The gaps at 4-5, 9-10 and
             // 66-96 leave room for new ranks. Add throws if an icon is added twice.
-            DisplayIconValues.Add(VEDisplayIconType.Project, 1);
+            DisplayIconValues.Add(VEDisplayIconType.PBProject, 1);
             DisplayIconValues.Add(VEDisplayIconType.Models, 2);
             DisplayIconValues.Add(VEDisplayIconType.Repository, 3);
             DisplayIconValues.Add(VEDisplayIconType.VirtualFolder, 6);

@@ -36,7 +36,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Extractor
         {
             try
             {
-                if (SourceCode.Language == VELanguage.Powerbuilder)
+                if (SourceCode.Language == VELanguage.PowerBuilder)
                 {
                     string fileFullName =
                         SourceCode.GetMetadata<string>(VEAttributeType.Fullexpandedname);

@@ -3,7 +3,6 @@ using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.Engine.API.Helper;
 using Talmerex.VisualExpert.Engine.SourceCode.Localization.Database;
 using Talmerex.VisualExpert.Engine.SourceCode.Localization.EditSourceCode;
-using Talmerex.VisualExpert.Engine.SourceCode.PowerBuilder.Parser;
 using Talmerex.VisualExpert.Engine.Tools;
 using System;
 using System.Text;
@@ -63,7 +62,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization {
             filePath = Convert.ToString(metaDataValue);
             metaDataValue = null;
 
-            if (editSourceCode.Metadata.TryGetValue(Common.Model.VEAttributeType.ExtractorEncodingPage, out metaDataValue)) {
+            if (editSourceCode.Metadata.TryGetValue(Common.Model.VEAttributeType.Encoding, out metaDataValue)) {
                 fileEncoding = Encoding.GetEncoding((int)metaDataValue);
                 if (fileEncoding == null)
                     fileEncoding = Encoding.UTF8;
@@ -133,7 +132,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization {
             filePath = Convert.ToString(metaDataValue);
             metaDataValue = null;
 
-            if (editSourceCode.Metadata.TryGetValue(Common.Model.VEAttributeType.ExtractorEncodingPage, out metaDataValue)) {
+            if (editSourceCode.Metadata.TryGetValue(Common.Model.VEAttributeType.Encoding, out metaDataValue)) {
                 fileEncoding = Encoding.GetEncoding((int)metaDataValue);
                 if (fileEncoding == null)
                     fileEncoding = Encoding.UTF8;
@@ -259,7 +258,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization {
             }
             metaDataValue = null;
 
-            if (editSourceCode.Metadata.TryGetValue(Common.Model.VEAttributeType.ExtractorEncodingPage, out metaDataValue)) {
+            if (editSourceCode.Metadata.TryGetValue(Common.Model.VEAttributeType.Encoding, out metaDataValue)) {
                 fileEncoding = Encoding.GetEncoding((int)metaDataValue);
             }
 
@@ -315,7 +314,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization {
             }
             metaDataValue = null;
 
-            if (editSourceCode.Metadata.TryGetValue(Common.Model.VEAttributeType.ExtractorEncodingPage, out metaDataValue)) {
+            if (editSourceCode.Metadata.TryGetValue(Common.Model.VEAttributeType.Encoding, out metaDataValue)) {
                 fileEncoding = Encoding.GetEncoding((int)metaDataValue);
             }
 

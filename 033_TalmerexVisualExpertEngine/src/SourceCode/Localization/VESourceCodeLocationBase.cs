@@ -351,7 +351,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization
             this.Name = Name;
             this.SourceType = sourceType;
             this.RecordData = false;
-            this.DatabaseParserLanguage = VELanguage.TSQL;
+            this.DatabaseParserLanguage = VELanguage.SqlServer;
         }
 
         /// <summary>
@@ -452,7 +452,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization
             catch (Exception ex)
             {
                 VETraceHelper.WriteException(ex);
-                this.DatabaseParserLanguage = VELanguage.TSQL;
+                this.DatabaseParserLanguage = VELanguage.SqlServer;
             }
             try
             {
@@ -636,22 +636,22 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization
             // whatever metadata was set before the failure.
             try
             {
-                sourceCode.SetMetadata(VEAttributeType.Attribute_FilePath, file.FullName);
-                sourceCode.SetMetadata(VEAttributeType.Attribute_Name, System.IO.Path.GetFileName(file.FullName));
+                sourceCode.SetMetadata(VEAttributeType.PhysicalFullPath, file.FullName);
+                sourceCode.SetMetadata(VEAttributeType.FileName, System.IO.Path.GetFileName(file.FullName));
                 
                 if (dbGenObject != null)
                 {
                     if (!string.IsNullOrEmpty(dbGenObject.Owner))
-                        sourceCode.SetMetadata(VEAttributeType.Attribute_Owner, dbGenObject.Owner);
+                        sourceCode.SetMetadata(VEAttributeType.DB_Object_Owner, dbGenObject.Owner);
                     if (!string.IsNullOrEmpty(dbGenObject.Name))
-                        sourceCode.SetMetadata(VEAttributeType.Attribute_ObjectName, dbGenObject.Name);
+                        sourceCode.SetMetadata(VEAttributeType.DB_Object_Name, dbGenObject.Name);
                     // DbType is always recorded. Owner, name, database id and database name are
                     // recorded only when present.
                     if (dbGenObject.DatabaseId != null)
-                        sourceCode.SetMetadata(VEAttributeType.Attribute_DatabaseId, dbGenObject.DatabaseId);
+                        sourceCode.SetMetadata(VEAttributeType.DB_Object_DatabaseId, dbGenObject.DatabaseId);
                     if (!string.IsNullOrEmpty(dbGenObject.DatabaseName))
-                        sourceCode.SetMetadata(VEAttributeType.Attribute_DatabaseName, dbGenObject.DatabaseName);
-                    sourceCode.SetMetadata(VEAttributeType.Attribute_DatabaseObjectType, dbGenObject.DbType);
+                        sourceCode.SetMetadata(VEAttributeType.DB_Object_Database, dbGenObject.DatabaseName);
+                    sourceCode.SetMetadata(VEAttributeType.DB_Object_Type, dbGenObject.DbType);
                 }
             }
             catch (Exception ex)
@@ -669,8 +669,8 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization
             sourceCode.Language = this.VELanguage;
             try
             {
-                sourceCode.SetMetadata(VEAttributeType.Attribute_FilePath, file.FullName);
-                sourceCode.SetMetadata(VEAttributeType.Attribute_Name, System.IO.Path.GetFileName(file.FullName));
+                sourceCode.SetMetadata(VEAttributeType.PhysicalFullPath, file.FullName);
+                sourceCode.SetMetadata(VEAttributeType.FileName, System.IO.Path.GetFileName(file.FullName));
                 // Flags the file as a database performance trace instead of ordinary database
                 // source.
                 sourceCode.SetMetadata(VEAttributeType.Attribute_DatabasePerformanceTraceFile, "1");
@@ -738,15 +738,15 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization
             switch (language)
             {
                 case VELanguage.PowerBuilder:
-                    return VEItemType.PB_Apllication;
-                case VELanguage.PLSQL:
-                    return VEItemType.Database_Server;
+                    return VEItemType.Application;
+                case VELanguage.Pl_Sql:
+                    return VEItemType.PL_Application;
                 case VELanguage.AL:
                     return VEItemType.AL_Language;
                 case VELanguage.CSharp:
-                    return VEItemType.CSharp_Language;
-                case VELanguage.TSQL:
-                    return VEItemType.T_SQL;
+                    return VEItemType.CS_Application;
+                case VELanguage.SqlServer:
+                    return VEItemType.TS_Application;
                 default:
                     // Languages without a mapping yield VEItemType.None.
                     return VEItemType.None;
@@ -813,7 +813,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization
                         VESourceCode sourceCode = new VESourceCode(file);
                         sourceCode.CreateDate = DateTime.Now;
                         sourceCode.Description = string.Format("From file system path:{0}", fileInfo.FullName);
-                        sourceCode.StorageTypeId = (int)VEStorageType.Embedded;
+                        sourceCode.StorageTypeId = (int)VEStorageType.File;
                         sourceCode.Language =this.VELanguage;
                         Encoding encoding = this.Encoding;
                         // With no configured encoding, the reader's default encoding is taken
@@ -827,17 +827,17 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization
                             }
                         }
                         if (encoding != null)
-                            sourceCode.SetMetadata(VEAttributeType.Attribute_Encoding, encoding.CodePage);
-                        sourceCode.SetMetadata(VEAttributeType.Attribute_FilePath, fileInfo.FullName);
-                        sourceCode.SetMetadata(VEAttributeType.Attribute_Name, fileInfo.FullName);
-                        sourceCode.SetMetadata(VEAttributeType.Attribute_Size, fileInfo.Length);
-                        sourceCode.SetMetadata(VEAttributeType.Attribute_LastModifiedDate, fileInfo.LastWriteTime);
+                            sourceCode.SetMetadata(VEAttributeType.Encoding, encoding.CodePage);
+                        sourceCode.SetMetadata(VEAttributeType.PhysicalFullPath, fileInfo.FullName);
+                        sourceCode.SetMetadata(VEAttributeType.FileName, fileInfo.FullName);
+                        sourceCode.SetMetadata(VEAttributeType.Size, fileInfo.Length);
+                        sourceCode.SetMetadata(VEAttributeType.ModificationDate, fileInfo.LastWriteTime);
                         string fileExt = fileInfo.Extension.ToUpperInvariant();
                         // Always true here, because the search pattern only matches .vepbperf
                         // files.
                         if (fileExt.EndsWith("VEPBPERF"))
                         {
-                            sourceCode.StorageTypeId = (int)VEStorageType.Embedded;
+                            sourceCode.StorageTypeId = (int)VEStorageType.File;
                             sourceCode.SetMetadata(VEAttributeType.Attribute_PowerBuilderPerformanceTraceFile, "1");
                         }
 
@@ -907,7 +907,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization
                         VESourceCode sourceCode = new VESourceCode(file);
                         sourceCode.CreateDate = DateTime.Now;
                         sourceCode.Description = string.Format("From file system path:{0}", fileInfo.FullName);
-                        sourceCode.StorageTypeId = (int)VEStorageType.Embedded;
+                        sourceCode.StorageTypeId = (int)VEStorageType.File;
                         sourceCode.Language = this.VELanguage;
                         Encoding encoding = this.Encoding;
                         if (encoding == null)
@@ -918,11 +918,11 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization
                             }
                         }
                         if (encoding != null)
-                            sourceCode.SetMetadata(VEAttributeType.Attribute_Encoding, encoding.CodePage);
-                        sourceCode.SetMetadata(VEAttributeType.Attribute_FilePath, fileInfo.FullName);
-                        sourceCode.SetMetadata(VEAttributeType.Attribute_Name, fileInfo.FullName);
-                        sourceCode.SetMetadata(VEAttributeType.Attribute_Size, fileInfo.Length);
-                        sourceCode.SetMetadata(VEAttributeType.Attribute_LastModifiedDate, fileInfo.LastWriteTime);
+                            sourceCode.SetMetadata(VEAttributeType.Encoding, encoding.CodePage);
+                        sourceCode.SetMetadata(VEAttributeType.PhysicalFullPath, fileInfo.FullName);
+                        sourceCode.SetMetadata(VEAttributeType.FileName, fileInfo.FullName);
+                        sourceCode.SetMetadata(VEAttributeType.Size, fileInfo.Length);
+                        sourceCode.SetMetadata(VEAttributeType.ModificationDate, fileInfo.LastWriteTime);
                         string fileExt = fileInfo.Extension.ToUpperInvariant();
 
                         // ".VEPERF" is tested first. ".VEPLSQLPERF" and ".VETSQLPERF" do not end
@@ -933,12 +933,12 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization
                         }
                         else if (fileExt.EndsWith("VEPLSQLPERF"))
                         {
-                            sourceCode.StorageTypeId = (int)VEStorageType.Embedded;
+                            sourceCode.StorageTypeId = (int)VEStorageType.File;
                             sourceCode.SetMetadata(VEAttributeType.Attribute_PLSQLDatabasePerformanceTraceFile, "1");
                         }
                         else if (fileExt.EndsWith("VETSQLPERF"))
                         {
-                            sourceCode.StorageTypeId = (int)VEStorageType.Embedded;
+                            sourceCode.StorageTypeId = (int)VEStorageType.File;
                             sourceCode.SetMetadata(VEAttributeType.Attribute_TSQLDatabasePerformanceTraceFile, "1");
                         }
 

@@ -1,5 +1,4 @@
 using Talmerex.VisualExpert.Common;
-using Talmerex.VisualExpert.Common.Product;
 using Talmerex.VisualExpert.Engine;
 using Talmerex.VisualExpert.Engine.Analysis;
 using Talmerex.VisualExpert.Engine.API;
@@ -113,9 +112,9 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization
 
 			// One extractor per known storage type; Extraction falls back to _defaultExtractor for
 			// any other type. Adding the same storage type twice throws here.
-			_sourceCodeExtractors.Add(VEStorageType.ReferenceFile, new VEExtractorFile(this.addInfo));
-			_sourceCodeExtractors.Add(VEStorageType.Database, new VEExtractorDBE(this.addInfo));
-			_sourceCodeExtractors.Add(VEStorageType.PowerBuilderLibrary, new VEExtractorPBL(this.addInfo));
+			_sourceCodeExtractors.Add(VEStorageType.File, new VEExtractorFile(this.addInfo));
+			_sourceCodeExtractors.Add(VEStorageType.DBE, new VEExtractorDBE(this.addInfo));
+			_sourceCodeExtractors.Add(VEStorageType.PBL, new VEExtractorPBL(this.addInfo));
 
 			_defaultExtractor = new VEExtractorFile(this.addInfo);
 			// The default extractor is subscribed like the typed ones; without this, code of an

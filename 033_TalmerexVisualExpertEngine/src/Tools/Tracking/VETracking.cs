@@ -152,10 +152,10 @@ namespace Talmerex.VisualExpert.Engine.Tools.Tracking
                 if (eventId.ToString().ToUpperInvariant().Contains("ERROR") && prevErrorId == eventId)
                     return;
 
-                if (eventCount > EVENTS_LIMIT && eventId > VETrackingEventId.WebAction && prevEventId >= eventId && !eventId.ToString().ToUpperInvariant().Contains("ERROR"))
+                if (eventCount > EVENTS_LIMIT && eventId > VETrackingEventId.Software_Project_Execution_Step3 && prevEventId >= eventId && !eventId.ToString().ToUpperInvariant().Contains("ERROR"))
                     return;
 
-                bool isVEWeb = _applicationType == VEApplicationType.Web;
+                bool isVEWeb = _applicationType == VEApplicationType.WebConsole;
                 string applicationName = isVEWeb ? "Web" : "Desktop";
                 TrackingEvent trackingEvent = new TrackingEvent(eventId, applicationName);
                 if (!string.IsNullOrEmpty(data))
@@ -252,7 +252,7 @@ namespace Talmerex.VisualExpert.Engine.Tools.Tracking
                     SetLastTrackingStatus();
                 }
                 _applicationType = applicationType;
-                if (applicationType == VEApplicationType.Web)
+                if (applicationType == VEApplicationType.WebConsole)
                     EVENTS_LIMIT = WEB_EVENTS_LIMIT;
 
                 string trackingFileName = $"{buildNumber.Major}" + "_" + $"{buildNumber.Minor}" + "_" + masterID + "_" + projectId.ToString() + ".data";

@@ -13,7 +13,6 @@ using Talmerex.VisualGuard.Security.Common;
 using System.Globalization;
 using Talmerex.VisualGuard.Security.CraftSystem;
 using Talmerex.VisualGuard.Security.Database;
-using Talmerex.VisualGuard.Security.Runtime.Schema;
 using Talmerex.VisualGuard.Security.AuthenticationModule;
 using System.Drawing;
 using Talmerex.VisualGuard.Security.IdentityModule;

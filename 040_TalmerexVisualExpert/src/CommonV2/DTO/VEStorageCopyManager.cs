@@ -1,7 +1,5 @@
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Common.Tools;
-using Talmerex.VisualExpert.ParserManagerV2.Analyzers.Helpers;
-using Talmerex.VisualExpert.ParserManagerV2.ProjectManagement;
 using Talmerex.VisualExpert.ParserV2.Model;
 using System;
 using System.Collections.Concurrent;
@@ -341,7 +339,7 @@ namespace Talmerex.VisualExpert.CommonV2.DTO
         {
             if(IsSystemType(item))
             {
-                target.Type = VEItemType.SystemType;
+                target.Type = VEItemType.PBSystemType;
                 return true;
             }
             return false;

@@ -1,6 +1,5 @@
 using ProtoBuf;
 using ProtoBuf.Meta;
-using Talmerex.VisualExpert.CommonV2.Logging;
 using Talmerex.VisualExpert.CommonV2.DTO;
 using System.IO;
 using Talmerex.VisualExpert.Common.Tools;

@@ -1,6 +1,5 @@
 using ProtoBuf;
 using Talmerex.VisualExpert.Common.Model;
-using Talmerex.VisualExpert.ParserManagerV2.ProjectManagement;
 using Talmerex.VisualExpert.ParserV2.Model;
 using System;
 using System.Collections.Concurrent;

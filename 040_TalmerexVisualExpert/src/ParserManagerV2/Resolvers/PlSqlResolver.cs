@@ -364,7 +364,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2.Resolvers
 
 				// Datawindow children use Add, which throws if the application already holds that
 				// key.
-				foreach (KeyValuePair<string, VEParserItemBase> item in parserData.GlobalApplication.Children.Where(c => c.Value.Type == VEItemType.Datawindow))
+				foreach (KeyValuePair<string, VEParserItemBase> item in parserData.GlobalApplication.Children.Where(c => c.Value.Type == VEItemType.PBDataWindow))
 				{
 					GlobalData.GlobalApplication.Children.Add(item.Key, item.Value);
 				}
@@ -518,13 +518,13 @@ namespace Talmerex.VisualExpert.ParserManagerV2.Resolvers
 			switch (item.Type)
 			{
 				case VEItemType.Table:
-					if (globalItem.Type == VEItemType.ExternalTable | globalItem.Type == VEItemType.Virtual_Table)
-						globalItem.Type = VEItemType.Virtual_Table;
+					if (globalItem.Type == VEItemType.ExternalTable | globalItem.Type == VEItemType.VirtualTable)
+						globalItem.Type = VEItemType.VirtualTable;
 					break;
 
 				case VEItemType.ExternalTable:
-					if (globalItem.Type == VEItemType.Table | globalItem.Type == VEItemType.Virtual_Table)
-						globalItem.Type = VEItemType.Virtual_Table;
+					if (globalItem.Type == VEItemType.Table | globalItem.Type == VEItemType.VirtualTable)
+						globalItem.Type = VEItemType.VirtualTable;
 					break;
 
 				case VEItemType.View:
@@ -537,13 +537,13 @@ namespace Talmerex.VisualExpert.ParserManagerV2.Resolvers
 						globalItem.Type = VEItemType.Virtual_View;
 					break;
 
-				case VEItemType.Procedure:
+				case VEItemType.DB_Procedure:
 					if (globalItem.Type == VEItemType.ExternalProcedure | globalItem.Type == VEItemType.Virtual_Procedure)
 						globalItem.Type = VEItemType.Virtual_Procedure;
 					break;
 
 				case VEItemType.ExternalProcedure:
-					if (globalItem.Type == VEItemType.Procedure | globalItem.Type == VEItemType.Virtual_Procedure)
+					if (globalItem.Type == VEItemType.DB_Procedure | globalItem.Type == VEItemType.Virtual_Procedure)
 						globalItem.Type = VEItemType.Virtual_Procedure;
 					break;
 
@@ -642,7 +642,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2.Resolvers
 		{
 			foreach (var itemPair in items.Values)
 			{
-				if (itemPair.Type == VEItemType.PackageProcedure || itemPair.Type == VEItemType.Trigger || itemPair.Type == VEItemType.PackageBody || itemPair.Type == VEItemType.ExternalTrigger
+				if (itemPair.Type == VEItemType.PackageProcedure || itemPair.Type == VEItemType.Trigger || itemPair.Type == VEItemType.PL_PackageBody || itemPair.Type == VEItemType.ExternalTrigger
 					|| itemPair.Type == VEItemType.ExternalPackage)
 				{
 					VESqlServerItem item = itemPair as VESqlServerItem;
@@ -652,7 +652,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2.Resolvers
 					// parent is not a body are left unlinked.
 					string destId = "";
 					string bodySuffix = "#B";
-					if (itemPair.Type == VEItemType.PackageBody || itemPair.Type == VEItemType.ExternalTrigger)
+					if (itemPair.Type == VEItemType.PL_PackageBody || itemPair.Type == VEItemType.ExternalTrigger)
 					{
 						destId = itemPair.ParserId + bodySuffix;
 					}
@@ -661,7 +661,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2.Resolvers
 						if (item.Parent == null)
 							continue;
 
-						if (item.Parent.Type == VEItemType.PackageBody || item.Parent.Type == VEItemType.ExternalTrigger)
+						if (item.Parent.Type == VEItemType.PL_PackageBody || item.Parent.Type == VEItemType.ExternalTrigger)
 						{
 							destId = item.Parent.ParserId + bodySuffix + SplitChar + itemPair.Name;
 						}
@@ -706,8 +706,8 @@ namespace Talmerex.VisualExpert.ParserManagerV2.Resolvers
 				case VEItemType.SQL_Procedure:
 					icon = (int)VEItemType.SQL_Procedure;
 					break;
-				case VEItemType.SQL_Function:
-					icon = (int)VEItemType.SQL_Function;
+				case VEItemType.SQL_FUNCTION:
+					icon = (int)VEItemType.SQL_FUNCTION;
 					break;
 			}
 

@@ -1,6 +1,5 @@
 using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Common.Model;
-using Talmerex.VisualExpert.Language.PlSql.Model;
 using Talmerex.VisualExpert.ParserV2;
 using Talmerex.VisualExpert.ParserV2.Model;
 using System;
@@ -75,7 +74,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2.Resolvers
                         String paraID = tempItem.ParserId.GenerateID(name);
                         VESqlServerItem paraItem = VESqlServerItem.CreateVirtualItem(para, paraID, name);
                         paraItem.Ancestor = para.Destination as VESqlServerItem;
-                        paraItem.Type = VEItemType.GenericSQL_Parameter;
+                        paraItem.Type = VEItemType.GenericParameter;
                         // Two arguments with the same name would produce the same ID. Only the
                         // first one is kept.
                         if (!tempItem.Children.ContainsKey(paraItem.ParserId)) tempItem.Children.Add(paraItem.ParserId, paraItem);
@@ -200,7 +199,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2.Resolvers
 
         private bool IsPLSQLAndGeneric(SqlServerParserGlobalData result, SqlServerParserGlobalData GlobalData)
         {
-            return GlobalData.Language == VELanguage.GenericSQL && result.Language == VELanguage.PLSQL;
+            return GlobalData.Language == VELanguage.GenericSQL && result.Language == VELanguage.Pl_Sql;
         }
 
         /// <summary>
@@ -317,7 +316,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2.Resolvers
 
             switch (item.Type)
             {
-                case VEItemType.SQLServerDatabase:
+                case VEItemType.TS_Database:
                     {
                         if (globalItem.Type == VEItemType.AppPLSQLPackage || globalItem.Type == VEItemType.GenericSQL_Package)
                             globalItem.Type = VEItemType.GenericSQL_Package;
@@ -325,7 +324,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2.Resolvers
                     }
                 case VEItemType.AppPLSQLPackage:
                     {
-                        if (globalItem.Type == VEItemType.SQLServerDatabase || globalItem.Type == VEItemType.GenericSQL_Package)
+                        if (globalItem.Type == VEItemType.TS_Database || globalItem.Type == VEItemType.GenericSQL_Package)
                             globalItem.Type = VEItemType.GenericSQL_Package;
                         break;
                     }
@@ -341,7 +340,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2.Resolvers
                             globalItem.Type = VEItemType.GenericSQL_Package;
                         break;
                     }
-                case VEItemType.SQLServerSchema:
+                case VEItemType.TS_Schema:
                     {
                         if (globalItem.Type == VEItemType.AppPLSQLPackageDataType || globalItem.Type == VEItemType.GenericSQL_DataType)
                             globalItem.Type = VEItemType.GenericSQL_DataType;
@@ -349,11 +348,11 @@ namespace Talmerex.VisualExpert.ParserManagerV2.Resolvers
                     }
                 case VEItemType.AppPLSQLPackageDataType:
                     {
-                        if (globalItem.Type == VEItemType.SQLServerSchema || globalItem.Type == VEItemType.GenericSQL_DataType)
+                        if (globalItem.Type == VEItemType.TS_Schema || globalItem.Type == VEItemType.GenericSQL_DataType)
                             globalItem.Type = VEItemType.GenericSQL_DataType;
                         break;
                     }
-                case VEItemType.SQLServerTable:
+                case VEItemType.TS_Table:
                     {
                         if (globalItem.Type == VEItemType.AppPLSQLPackageVariable || globalItem.Type == VEItemType.GenericSQL_Global)
                             globalItem.Type = VEItemType.GenericSQL_Global;
@@ -361,11 +360,11 @@ namespace Talmerex.VisualExpert.ParserManagerV2.Resolvers
                     }
                 case VEItemType.AppPLSQLPackageVariable:
                     {
-                        if (globalItem.Type == VEItemType.SQLServerTable || globalItem.Type == VEItemType.GenericSQL_Global)
+                        if (globalItem.Type == VEItemType.TS_Table || globalItem.Type == VEItemType.GenericSQL_Global)
                             globalItem.Type = VEItemType.GenericSQL_Global;
                         break;
                     }
-                case VEItemType.SQLServerColumn:
+                case VEItemType.TS_Column:
                     {
                         if (globalItem.Type == VEItemType.AppPLSQLPackageConst || globalItem.Type == VEItemType.GenericSQL_Const)
                             globalItem.Type = VEItemType.GenericSQL_Const;
@@ -373,7 +372,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2.Resolvers
                     }
                 case VEItemType.AppPLSQLPackageConst:
                     {
-                        if (globalItem.Type == VEItemType.SQLServerColumn || globalItem.Type == VEItemType.GenericSQL_Const)
+                        if (globalItem.Type == VEItemType.TS_Column || globalItem.Type == VEItemType.GenericSQL_Const)
                             globalItem.Type = VEItemType.GenericSQL_Const;
                         break;
                     }
@@ -391,7 +390,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2.Resolvers
             foreach (var child in sourceItem.Children)
             {
                 // Parameters are not merged into the generic model.
-                if (child.Value.Type == VEItemType.GenericSQL_Parameter)
+                if (child.Value.Type == VEItemType.GenericParameter)
                 {
                     continue;
                 }
@@ -469,29 +468,29 @@ namespace Talmerex.VisualExpert.ParserManagerV2.Resolvers
                             servers = item.ToList();
                             break;
                         }
-                    case VEItemType.SQLServerDatabase:
+                    case VEItemType.TS_Database:
                         {
                             databases = item.ToList();
                             break;
                         }
-                    case VEItemType.SQLServerSchema:
+                    case VEItemType.TS_Schema:
                         {
                             schemas = item.ToList();
                             break;
                         }
-                    case VEItemType.SQLServerView:
-                    case VEItemType.SQLServerTable:
+                    case VEItemType.TS_View:
+                    case VEItemType.TS_Table:
                         {
                             tables.AddRange(item.ToList());
                             break;
                         }
-                    case VEItemType.SQLServerProcedure:
-                    case VEItemType.SQLServerFunction:
+                    case VEItemType.TS_Procedure:
+                    case VEItemType.TS_Function:
                         {
                             methods.AddRange(item.ToList());
                             break;
                         }
-                    case VEItemType.SQLServerParameter:
+                    case VEItemType.TS_Parameter:
                         {
                             parameters.AddRange(item.ToList());
                             break;
@@ -614,7 +613,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2.Resolvers
 
         private bool IsUnresolvedMethodParameter(VESqlServerLink para)
         {
-            return para.DestinationType == VEItemType.SQLServerFunction && para.Destination == null;
+            return para.DestinationType == VEItemType.TS_Function && para.Destination == null;
         }
 
         /// <summary>
@@ -1042,7 +1041,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2.Resolvers
                         var parId = GetParentId(parentId);
                         if (!globalData.GlobalDeclarations.TryGetValue(parId, out vitem))
                             vitem = CreateVirtualItemForNonDefaults(parId, globalData);
-                        var dbItem = VESqlServerItem.CreateVirtualItem(tags[2], parentId, VEItemType.SQLServerDatabase);
+                        var dbItem = VESqlServerItem.CreateVirtualItem(tags[2], parentId, VEItemType.TS_Database);
                         vitem.Children.Add(dbItem.ParserId, dbItem);
                         globalData.GlobalDeclarations.Add(dbItem.ParserId, dbItem);
                         globalData.AddToVirtualItems(dbItem);
@@ -1053,7 +1052,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2.Resolvers
                         var parId = GetParentId(parentId);
                         if (!globalData.GlobalDeclarations.TryGetValue(parId, out vitem))
                             vitem = CreateVirtualItemForNonDefaults(parId, globalData);
-                        var schemaItem = VESqlServerItem.CreateVirtualItem(tags[3], parentId, VEItemType.SQLServerSchema);
+                        var schemaItem = VESqlServerItem.CreateVirtualItem(tags[3], parentId, VEItemType.TS_Schema);
                         vitem.Children.Add(schemaItem.ParserId, schemaItem);
                         globalData.GlobalDeclarations.Add(schemaItem.ParserId, schemaItem);
                         globalData.AddToVirtualItems(schemaItem);
@@ -1064,7 +1063,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2.Resolvers
                         var parId = GetParentId(parentId);
                         if (!globalData.GlobalDeclarations.TryGetValue(parId, out vitem))
                             vitem = CreateVirtualItemForNonDefaults(parId, globalData);
-                        var tableItem = VESqlServerItem.CreateVirtualItem(tags[4], parentId, VEItemType.SQLServerTable);
+                        var tableItem = VESqlServerItem.CreateVirtualItem(tags[4], parentId, VEItemType.TS_Table);
                         vitem.Children.Add(tableItem.ParserId, tableItem);
                         globalData.GlobalDeclarations.Add(tableItem.ParserId, tableItem);
                         globalData.AddToVirtualItems(tableItem);

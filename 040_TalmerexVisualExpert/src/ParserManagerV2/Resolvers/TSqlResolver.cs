@@ -619,7 +619,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2.Resolvers
                 case Talmerex.VisualExpert.Common.Model.VEItemType.AggregateFunction:
                     icon = 7021;
                     break;
-                case Talmerex.VisualExpert.Common.Model.VEItemType.Procedure:
+                case Talmerex.VisualExpert.Common.Model.VEItemType.DB_Procedure:
                     icon = 7023;
                     break;
                 case Talmerex.VisualExpert.Common.Model.VEItemType.DatabaseTrigger:
@@ -638,7 +638,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2.Resolvers
                 case Talmerex.VisualExpert.Common.Model.VEItemType.Variable:
                     icon = 7028;
                     break;
-                case Talmerex.VisualExpert.Common.Model.VEItemType.Parameter:
+                case Talmerex.VisualExpert.Common.Model.VEItemType.PBParameter:
                     icon = 7029;
                     break;
                 case Talmerex.VisualExpert.Common.Model.VEItemType.UnknownTableOrView:

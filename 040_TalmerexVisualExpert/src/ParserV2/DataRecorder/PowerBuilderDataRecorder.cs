@@ -1,5 +1,4 @@
 using Talmerex.VisualExpert.Common;
-using Talmerex.VisualExpert.Common.Helpers;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Common.Model.DB;
 using Talmerex.VisualExpert.ParserManagerV2;

@@ -4,7 +4,6 @@ using System;
 using Talmerex.VisualExpert.ParserV2.Model;
 using System.Collections.Generic;
 using System.Linq;
-using Talmerex.VisualExpert.Common.Helpers;
 using System.IO;
 
 

@@ -46,7 +46,7 @@ namespace Talmerex.VisualExpert.ParserV2.Exceptions
                         // FindException.
                         this.AddToMap(this.AttributesMap, index, exception.ItemName);
                         break;
-                    case VEExceptionItemType.Function:
+                    case VEExceptionItemType.CustomFunction:
                     case VEExceptionItemType.Method:
                         this.AddToMap(this.FunctionsMap, index, exception.ItemName);
                         break;
@@ -90,7 +90,7 @@ namespace Talmerex.VisualExpert.ParserV2.Exceptions
             {
                 case VEExceptionType.OpenWindow:
                     return new OpenWindowExceptionProcessor();
-                case VEExceptionType.SetDataObject:
+                case VEExceptionType.SetDataobject:
                     return new SetDataObjectExceptionProcessor();
                 case VEExceptionType.ShowMessage:
                     return new ShowMessageExceptionProcessor();

@@ -55,7 +55,7 @@ namespace Talmerex.VisualExpert.ParserV2.Exceptions
             
             // Script and parent names are only filled in for window objects and object variables;
             // for other sources these placeholders stay in the text.
-            if (source != null && (source.Type == VEItemType.WindowObject || source.Type == VEItemType.ObjectVariable) )
+            if (source != null && (source.Type == VEItemType.PBWindow || source.Type == VEItemType.ObjectVariable) )
             {
                 // Source.Parent is read without a null check, so such a source must have a parent.
                 linkName = linkName.Replace(PLACEHOLDER_FOR_SCRIPT, source.Name);

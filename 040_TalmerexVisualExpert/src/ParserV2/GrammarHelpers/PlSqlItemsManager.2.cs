@@ -1,11 +1,9 @@
 using Antlr.Runtime;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.ParserManagerV2;
-using Talmerex.VisualExpert.ParserV2.EventArg;
 using Talmerex.VisualExpert.ParserV2.Grammars;
 using Talmerex.VisualExpert.ParserV2.Model;
 using Talmerex.VisualExpert.ParserV2.PLSQL.Extensions;
-using Talmerex.VisualExpert.ParserV2.PLSQL.Model;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -21,7 +19,7 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers
 			var newItem = new VESqlServerItem();
 
 			VETable reference = new VETable();
-			reference.Name.FullName = token.Text(input);
+			reference.Name.FullName = ParserManagerV2.ParserExtensions.Text(token, input);
 
 			int i = token.Start.TokenIndex;
 			
@@ -596,7 +594,7 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers
 
 				if (attribute != null)
 				{
-					var s = attribute.Text(input);
+					var s = ParserManagerV2.ParserExtensions.Text(attribute, input);
 					if (!string.IsNullOrEmpty(s))
 						item.SetAttribute(attributeType, s);
 				}
@@ -620,13 +618,13 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers
 			// otherwise only the last token is used as the name and position.
 			if (token.Stop.Text.equals("*"))
 			{
-				newItem.Name = token.Text(input);
+				newItem.Name = ParserManagerV2.ParserExtensions.Text(token, input);
 				newItem.StartIndex = token.Start.StartIndex;
 				newItem.EndIndex = token.Stop.StopIndex;
 			}
 			else if (token.Stop.Text.equals(")"))
 			{
-				newItem.Name = token.Text(input);
+				newItem.Name = ParserManagerV2.ParserExtensions.Text(token, input);
 				newItem.StartIndex = token.Start.StartIndex;
 				newItem.EndIndex = token.Stop.StopIndex;
 			}

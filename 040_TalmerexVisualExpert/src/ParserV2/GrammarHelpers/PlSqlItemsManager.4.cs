@@ -53,7 +53,7 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers {
             Name.Name.SqlObjectType = VESqlName.ObjectType.Database;
             VESqlServerItem item = new VESqlServerItem();
 
-            Name.Name.FullName = databaseNameToken.Text(input);
+            Name.Name.FullName = ParserManagerV2.ParserExtensions.Text(databaseNameToken, input);
             // Walks the tokens from Start up to, but not including, Stop. The final token, the
             // database name itself, is never tested as a server reference.
             int i = databaseNameToken.Start.TokenIndex;
@@ -136,7 +136,7 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers {
         }
         public VESqlServerItem CreateRoleItem(ParserRuleReturnScope<IToken> roleName, VEItemType type) {
             var item = new VESqlServerItem();
-            item.Name = roleName.Text(input);
+            item.Name = ParserManagerV2.ParserExtensions.Text(roleName, input);
             item.SourceCodeExtractedId = this.SourceCodeId;
             item.Type = type;
             item.StartIndex = roleName.Stop.StartIndex;
@@ -155,7 +155,7 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers {
         }
         public VESqlServerItem CreateUserItem(ParserRuleReturnScope<IToken> userNameToken, VEItemType type) {
             var item = new VESqlServerItem();
-            item.Name = userNameToken.Text(input);
+            item.Name = ParserManagerV2.ParserExtensions.Text(userNameToken, input);
             item.SourceCodeExtractedId = this.SourceCodeId;
             item.Type = type;
             item.StartIndex = userNameToken.Stop.StartIndex;
@@ -197,7 +197,7 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers {
 
         public VESqlServerItem CreateSchemaItem(ParserRuleReturnScope<IToken> schemaName, VEItemType type) {
             var item = new VESqlServerItem();
-            item.Name = schemaName.Text(input);
+            item.Name = ParserManagerV2.ParserExtensions.Text(schemaName, input);
             item.SourceCodeExtractedId = this.SourceCodeId;
             item.Type = type;
             item.StartIndex = schemaName.Stop.StartIndex;
@@ -311,7 +311,7 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers {
         }
 
         public VESqlServerItem CreateParameterItem(ParserRuleReturnScope<IToken> parameterNameToken, ParserRuleReturnScope<IToken> parameterTypeToken, ParserRuleReturnScope<IToken> parameterDataTypeToken, ParserRuleReturnScope<IToken> parameterDefaultValueToken, VEItemType type) {
-            var item = this.GetItemFromParserRule(parameterNameToken, VEItemType.Parameter);
+            var item = this.GetItemFromParserRule(parameterNameToken, VEItemType.PBParameter);
             AddAttributeToItem(item, parameterTypeToken, VEAttributeType.ParameterTypeOrMode);
             AddAttributeToItem(item, parameterDataTypeToken, VEAttributeType.ParameterDataType);
             AddAttributeToItem(item, parameterDefaultValueToken, VEAttributeType.ParameterDefaultValue);

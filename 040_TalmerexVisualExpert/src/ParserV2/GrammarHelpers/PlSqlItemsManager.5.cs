@@ -97,7 +97,7 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers
                     // the column.
                     var foreignKeyColumnLink = VEPlSqlServerLink.New(column.SourceCodeExtractedId, column.Name, column);
                     //its not real link to declaration so change default corresponding fields
-                    foreignKeyColumnLink.DestinationType = VEItemType.PLSQL_Column;
+                    foreignKeyColumnLink.DestinationType = VEItemType.PL_Column;
                     foreignKeyColumnLink.TypeOfLink = VELinkType.PLSQL_Constraint_Foreign_Referential;
                     foreignKeyColumnLink.LinkID = column.Name;
                     foreignKeyColumnLink.IsSqlLink = true;
@@ -279,7 +279,7 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers
             VEItemType type)
         {
             VESqlServerItem item = new VESqlServerItem();
-            item.Name = GetValidDBLinkName(dbLinkNameToken.Text(input));
+            item.Name = GetValidDBLinkName(ParserManagerV2.ParserExtensions.Text(dbLinkNameToken, input));
             item.Type = type;
             item.StartIndex = dbLinkNameToken.Start.StartIndex;
             item.EndIndex = dbLinkNameToken.Stop.StopIndex;
@@ -367,7 +367,7 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers
                     parent= MyApplication.DefaultSourceItem;
                 int itemId = MyApplication.GetSqlItemIdByItem(parent.ParserId, type);
                 item.Name = GetPLSQLStatementName(type);
-                item.Description = GetPLSQLStatementDescription(statement.Text(input));
+                item.Description = GetPLSQLStatementDescription(ParserManagerV2.ParserExtensions.Text(statement, input));
                 item.ParentId = parent.ParserId;
                 // The id is the statement name plus the per-parent, per-type number, for example
                 // "parent|Select#2".
@@ -509,7 +509,7 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers
         public void AddTriggerTypeAttribute(VESqlServerItem triggerItem, ParserRuleReturnScope<IToken> triggerType)
         {
             AddAttributeToItem(triggerItem, triggerType,
-                VEAttributeType.TriggerType);
+                VEAttributeType.PL_TRIGGER_TYPE);
         }
 
         public void AddTypeDefinationAttributes(ParserRuleReturnScope<IToken> invokeRights,
@@ -529,7 +529,7 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers
                 // "FINAL,INSTANTIABLE".
                 if (modifierClauses.Count > 0)
                 {
-                    var Modifiers = string.Join(",",  modifierClauses.Select(x => x.Text(input)));
+                    var Modifiers = string.Join(",",  modifierClauses.Select(x => ParserManagerV2.ParserExtensions.Text(x, input)));
                     AddAttributeToItem(type, Modifiers,
                         VEAttributeType.TypeSpecAttributesModifierClause);
                 }
@@ -564,7 +564,7 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers
             item.LineNumber = name.Stop.Line;
             item.CharPositionInLine = name.Stop.CharPositionInLine;
             item.SourceCodeExtractedId = this.SourceCodeId;
-            item.Name = name.Text(input);
+            item.Name = ParserManagerV2.ParserExtensions.Text(name, input);
 
             VEParserItemBase parent = GetItemParent(item);
 
@@ -605,7 +605,7 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers
             item.LineNumber = name.Stop.Line;
             item.CharPositionInLine = name.Stop.CharPositionInLine;
             item.SourceCodeExtractedId = this.SourceCodeId;
-            item.Name = name.Text(input);
+            item.Name = ParserManagerV2.ParserExtensions.Text(name, input);
 
             VEParserItemBase parent = GetItemParent(item);
 
@@ -629,7 +629,7 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers
             , VEItemType type)
         {
             // The type argument is ignored, so cursors are always created as PLSQL_Cursor.
-            VESqlServerItem item = CreateCursorItemOnly(name, parameters, returnType, VEItemType.PLSQL_Cursor);
+            VESqlServerItem item = CreateCursorItemOnly(name, parameters, returnType, VEItemType.PL_Cursor);
             if (!string.IsNullOrEmpty(item.ParentId))
             {
                 item = AddToDeclaration(item);

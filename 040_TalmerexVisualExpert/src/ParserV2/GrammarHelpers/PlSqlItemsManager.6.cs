@@ -24,7 +24,7 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers
             item.LineNumber = name.Stop.Line;
             item.CharPositionInLine = name.Stop.CharPositionInLine;
             item.SourceCodeExtractedId = SourceCodeId;
-            item.Name = name.Text(input);
+            item.Name = ParserManagerV2.ParserExtensions.Text(name, input);
 
             // The item is only linked, given a ParserId and declared when a parent scope exists.
             // Otherwise it is returned with no ParentId or ParserId.
@@ -54,7 +54,7 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers
             item.LineNumber = name.Stop.Line;
             item.CharPositionInLine = name.Stop.CharPositionInLine;
             item.SourceCodeExtractedId = SourceCodeId;
-            item.Name = name.Text(input);
+            item.Name = ParserManagerV2.ParserExtensions.Text(name, input);
             VEParserItemBase itemParent = GetItemParent(item);
             if (itemParent != null)
             {
@@ -75,7 +75,7 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers
             item.LineNumber = name.Stop.Line;
             item.CharPositionInLine = name.Stop.CharPositionInLine;
             item.SourceCodeExtractedId = SourceCodeId;
-            item.Name = name.Text(input);
+            item.Name = ParserManagerV2.ParserExtensions.Text(name, input);
             VEParserItemBase itemParent = GetItemParent(item);
             if (itemParent != null)
             {
@@ -101,7 +101,7 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers
             item.LineNumber = name.Stop.Line;
             item.CharPositionInLine = name.Stop.CharPositionInLine;
             item.SourceCodeExtractedId = SourceCodeId;
-            item.Name = name.Text(input);
+            item.Name = ParserManagerV2.ParserExtensions.Text(name, input);
             AddAttributeToItem(item, dataType, VEAttributeType.RecordColumnDataType);
             AddAttributeToItem(item, defaultValue, VEAttributeType.RecordColumnDefaultValue);
             return item;
@@ -116,7 +116,7 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers
             item.LineNumber = name.Stop.Line;
             item.CharPositionInLine = name.Stop.CharPositionInLine;
             item.SourceCodeExtractedId = SourceCodeId;
-            item.Name = name.Text(input);
+            item.Name = ParserManagerV2.ParserExtensions.Text(name, input);
             VEParserItemBase itemParent = GetItemParent(item);
             if (itemParent != null)
             {
@@ -138,7 +138,7 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers
             item.LineNumber = name.Stop.Line;
             item.CharPositionInLine = name.Stop.CharPositionInLine;
             item.SourceCodeExtractedId = SourceCodeId;
-            item.Name = name.Text(input);
+            item.Name = ParserManagerV2.ParserExtensions.Text(name, input);
             VEParserItemBase itemParent = GetItemParent(item);
             if (itemParent != null)
             {
@@ -176,7 +176,7 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers
             item.LineNumber = name.Stop.Line;
             item.CharPositionInLine = name.Stop.CharPositionInLine;
             item.SourceCodeExtractedId = SourceCodeId;
-            item.Name = name.Text(input);
+            item.Name = ParserManagerV2.ParserExtensions.Text(name, input);
             VEParserItemBase itemParent = GetItemParent(item);
             if (itemParent != null)
             {
@@ -211,7 +211,7 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers
             indexItem.LineNumber = indexName.Stop.Line;
             indexItem.CharPositionInLine = indexName.Stop.CharPositionInLine;
             indexItem.SourceCodeExtractedId = SourceCodeId;
-            indexItem.Name = indexName.Text(input);  
+            indexItem.Name = ParserManagerV2.ParserExtensions.Text(indexName, input);  
             VEParserItemBase itemParent = GetItemParent(indexItem);
             if (itemParent != null)
             {
@@ -243,7 +243,7 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers
             {
                 fileBlockItem = new VESqlServerItem();
                 fileBlockItem.Name = FILEBLOCK;
-                fileBlockItem.Type = VEItemType.Block;
+                fileBlockItem.Type = VEItemType.PlsqlBlock;
                 fileBlockItem.SourceCodeExtractedId = SourceCodeId;
                 // The file block has no place in the source, so all its positions are zero.
                 fileBlockItem.StartIndex = 0;
@@ -282,21 +282,21 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers
             }
             // The block must have a unique name.
             int numberOfBlocks = (parent.Children != null ? parent.Children.Where(x => x.Key.startsWith(parent.ParserId + "|" + BLOCK)).Count() : 0) + 1;
-            VESqlServerItem block = GetVirtualLeafItem(BLOCK + numberOfBlocks, VEItemType.Block, parent.ParserId);
+            VESqlServerItem block = GetVirtualLeafItem(BLOCK + numberOfBlocks, VEItemType.PlsqlBlock, parent.ParserId);
             List<ParserRuleReturnScope<IToken>> label = MyApplication.ScopeManager.GetCurrentLabelScope();
             block.SourceCodeExtractedId = SourceCodeId;
             // Only the first label gives the name and position. All labels are joined with commas
             // into the ItemLabel attribute, for example "a,b" for two nested labels.
             if (label != null && label.Count > 0)
             {
-                block.Name = label[0].Text(input);
+                block.Name = ParserManagerV2.ParserExtensions.Text(label[0], input);
                 block.StartIndex = label[0].Start.StartIndex;
                 block.EndIndex = label[0].Stop.StopIndex;
                 block.LineNumber = label[0].Stop.Line;
                 block.CharPositionInLine = label[0].Stop.CharPositionInLine;
                 block.ParentId = parent.ParserId;
                 block.ParserId = block.ParentId + "|" + block.Name;
-                string stringLabel = String.Join(",", label.Select(x => x.Text(input)));
+                string stringLabel = String.Join(",", label.Select(x => ParserManagerV2.ParserExtensions.Text(x, input)));
                 AddAttributeToItem(block, stringLabel, VEAttributeType.ItemLabel);
             }
             else
@@ -405,7 +405,7 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers
         {
             VEPlSqlServerLink newLink = null;
             newLink = new VEPlSqlServerLink();
-            newLink.Name = parserResult.Text(input);
+            newLink.Name = ParserManagerV2.ParserExtensions.Text(parserResult, input);
             newLink.StartIndex = parserResult.Start.StartIndex;
             newLink.EndIndex = parserResult.Stop.StopIndex;
             // Line and column come from the start token here, unlike declared items, which take

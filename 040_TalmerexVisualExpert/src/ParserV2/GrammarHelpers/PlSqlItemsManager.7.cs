@@ -44,7 +44,7 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers
             var tokens = new List<IToken>();
             var tokensTemp = new List<IToken>();
             AddTokensRange(tokensTemp, parserResult.Start, parserResult.Stop);
-            var text = parserResult.Text(input);
+            var text = ParserManagerV2.ParserExtensions.Text(parserResult, input);
             // A database link is found by searching the rule's text for the link symbol, so the
             // symbol anywhere in the span switches the token split to GetTokensWithDBLink.
             bool containsDBLink = text.Contains(PLSQLSymbols.DB_LINK_SYMBOL);
@@ -156,7 +156,7 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers
             var tokensTemp = new List<IToken>();
             var tokens = new List<IToken>();
             AddTokensRange(tokensTemp, tableViewName.Start, tableViewName.Stop);
-            var text = tableViewName.Text(input);
+            var text = ParserManagerV2.ParserExtensions.Text(tableViewName, input);
             bool containsDBLink = text.Contains(PLSQLSymbols.DB_LINK_SYMBOL);
             if (!containsDBLink)
                 tokens = tokensTemp;
@@ -206,9 +206,9 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers
 
                     //Scope Resolution
                     if (containsDBLink)
-                        childLink.LinkID = ParserExtensions.CreateID(ParserExtensions.CreateID(ancestorLink.LinkID , this.MyApplication.Schema.Name), childLink.LinkID);
+                        childLink.LinkID = Grammars.ParserExtensions.CreateID(Grammars.ParserExtensions.CreateID(ancestorLink.LinkID , this.MyApplication.Schema.Name), childLink.LinkID);
                     else
-                        childLink.LinkID = ParserExtensions.CreateID( ancestorLink.LinkID,childLink.LinkID ) ;
+                        childLink.LinkID = Grammars.ParserExtensions.CreateID( ancestorLink.LinkID,childLink.LinkID ) ;
 
                     // ancestorLink and childLink are passed by ref, so after this call
                     // ancestorLink may hold a different link. The three-token case relies on that
@@ -228,7 +228,7 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers
                     token = tokens[1];
                     childLink = GetVEPlSqlServerLinkFromIToken(token, currentItem, SourceCodeId, VEItemType.PLSql_Schema_Link);
                     childLink.TypeOfLink = VELinkType.PLSql_SchemaLink_To_Source;
-                    childLink.LinkID = ParserExtensions.CreateID(ancestorLink.LinkID  , childLink.LinkID);
+                    childLink.LinkID = Grammars.ParserExtensions.CreateID(ancestorLink.LinkID  , childLink.LinkID);
 
                     SetNextPreviousLink(ref ancestorLink, ref childLink);
                     AddToList(links, childLink);
@@ -241,7 +241,7 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers
                     // Prefixes the object ID with the ID of whatever link SetNextPreviousLink made
                     // its Previous, which already carries the database-link prefix, so the full
                     // path ends up in the ID.
-                    childLink.LinkID = ParserExtensions.CreateID( childLink.Previous.LinkID , childLink.LinkID);
+                    childLink.LinkID = Grammars.ParserExtensions.CreateID( childLink.Previous.LinkID , childLink.LinkID);
                    
                     AddToList(links, childLink);
                     break;
@@ -294,7 +294,7 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers
                     childLink.TypeOfLink = VELinkType.PLSql_TableOrViewLink_To_Source;
                    
                     //Scope Resolution
-                    childLink.LinkID = ParserExtensions.CreateID(ancestorLink.LinkID , childLink.LinkID);
+                    childLink.LinkID = Grammars.ParserExtensions.CreateID(ancestorLink.LinkID , childLink.LinkID);
                     SetNextPreviousLink(ref ancestorLink, ref childLink);
                     AddToList(links, childLink);
                     break;
@@ -309,7 +309,7 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers
                     token = tokens[1];
                     childLink = GetVEPlSqlServerLinkFromIToken(token, currentItem, SourceCodeId, VEItemType.PLSql_Schema_Link);
                     childLink.TypeOfLink = VELinkType.PLSql_SchemaLink_To_Source;
-                    childLink.LinkID = ParserExtensions.CreateID(ancestorLink.LinkID, childLink.LinkID);
+                    childLink.LinkID = Grammars.ParserExtensions.CreateID(ancestorLink.LinkID, childLink.LinkID);
                     SetNextPreviousLink(ref ancestorLink, ref childLink);
 
                     AddToList(links, childLink);
@@ -319,7 +319,7 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers
                     childLink.TypeOfLink = VELinkType.PLSql_TableOrViewLink_To_Source;
                     //Scope Resolution
                     SetNextPreviousLink(ref ancestorLink, ref childLink);
-                    childLink.LinkID = ParserExtensions.CreateID(childLink.Previous.LinkID, childLink.LinkID);
+                    childLink.LinkID = Grammars.ParserExtensions.CreateID(childLink.Previous.LinkID, childLink.LinkID);
                     AddToList(links, childLink);
                     break;
             }
@@ -473,7 +473,7 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers
             VESqlServerItem item = SchemaChildLevelItem(tableNameToken, type, null);
             if (!string.IsNullOrEmpty(item.ParentId))
                 item = AddToDeclaration(item);
-            AddAttributeToItem(item, "DerivedTable", VEAttributeType.PLSql_DerivedTable);
+            AddAttributeToItem(item, "DerivedTable", VEAttributeType.PL_DERIVED_TABLE);
             return item;
         }
 
@@ -512,7 +512,7 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers
 
         public VESqlServerItem CreateConstriantItem(ParserRuleReturnScope<IToken> constraintName, string scopeID)
         {
-            var item = GetItemFromParserRule(constraintName, VEItemType.PLSQL_Constraint);
+            var item = GetItemFromParserRule(constraintName, VEItemType.PL_Constraint);
             item.RawItem = VERawItem.Create(scopeID);
             return item;
         }
@@ -533,7 +533,7 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers
             if (stop != null)
             {
                 var constraint = new ParserRuleReturnScope<IToken> { Start = key.Start, Stop = stop.Stop };
-                item.Name = constraint.Text(input);
+                item.Name = ParserManagerV2.ParserExtensions.Text(constraint, input);
                 item.EndIndex = constraint.Stop.StopIndex;
             }
             return item;

@@ -136,22 +136,22 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers
             {
                 case VEItemType.MSSqlServer:
                     return MyApplication.Application;
-                case VEItemType.SQLSERVERDATABASE:
+                case VEItemType.TS_Database:
                     return MyApplication.Server;
-                case VEItemType.SQLSERVERSCHEMA:
+                case VEItemType.TS_Schema:
                     return MyApplication.Database;
-                case VEItemType.SQLSERVERTABLE:
-                case VEItemType.PROCEDURE:
-                case VEItemType.SQLSERVERSYNONYM:
-                case VEItemType.PACKAGE:
-                case VEItemType.FUNCTION:
-                case VEItemType.SQLSERVERUSER:
+                case VEItemType.TS_Table:
+                case VEItemType.DB_Procedure:
+                case VEItemType.TS_Synonym:
+                case VEItemType.Package:
+                case VEItemType.Function:
+                case VEItemType.TS_User:
                 case VEItemType.TYPE:
-                case VEItemType.TRIGGER:
-                case VEItemType.SQLSERVERVIEW:
-                case VEItemType.SQLSERVERSEQUENCE:
+                case VEItemType.Trigger:
+                case VEItemType.TS_View:
+                case VEItemType.TS_Sequence:
                 case VEItemType.PLSQLUNIT:
-                case VEItemType.PLSQLFUNCTION:
+                case VEItemType.PL_Function:
                 case VEItemType.VARRAY:
                 case VEItemType.TABLEOF:
                 case VEItemType.RECORD:
@@ -278,26 +278,26 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers
             // Type markers are appended only for schema-level items. They let a package or type
             // body ("#B"), a trigger, a DB link or an index share a name with another schema
             // object without colliding in Declarations or Children.
-            if (parent.Type == VEItemType.SQLSERVERSCHEMA)
+            if (parent.Type == VEItemType.TS_Schema)
             {
                 //If type is schema level and the is a type that is true schema level
                 switch (objItem.Type)
                 {
-                    case VEItemType.PACKAGE:
+                    case VEItemType.Package:
                     case VEItemType.TYPE:
                         // The Contains check keeps the marker from being appended twice when an
                         // item passes through here again.
                         objItem.ParserId = (objItem.ParserId.Contains(PIPEBODY) ? objItem.ParserId : objItem.ParserId + PIPEBODY);
                         break;
-                    case VEItemType.PROCEDURE:
+                    case VEItemType.DB_Procedure:
                         // A procedure or function directly under a schema is a standalone unit and
                         // is retyped, so it differs from one nested in a package.
                         objItem.Type = VEItemType.PLSQLUNIT;
                         break;
-                    case VEItemType.FUNCTION:
-                        objItem.Type = VEItemType.PLSQLFUNCTION;
+                    case VEItemType.Function:
+                        objItem.Type = VEItemType.PL_Function;
                         break;
-                    case VEItemType.TRIGGER:
+                    case VEItemType.Trigger:
                         objItem.ParserId = (objItem.ParserId.Contains(PIPETRIGGER) ? objItem.ParserId : objItem.ParserId + PIPETRIGGER);
                         break;
 
@@ -309,8 +309,8 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers
                         objItem.ParserId = (objItem.ParserId.Contains(PIPEINDEX) ? objItem.ParserId : objItem.ParserId + PIPEINDEX);
                         break;
 
-                    case VEItemType.SQLSERVERSYNONYM:
-                    case VEItemType.SQLSERVERUSER:
+                    case VEItemType.TS_Synonym:
+                    case VEItemType.TS_User:
                         break;
 
                     default:
@@ -462,13 +462,13 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers
         private VESqlServerItem GetItemFromParserRule(ParserRuleReturnScope<IToken> itemNameToken, VEItemType type)
         {
             //Before any thing validate the item name for syntax errors
-            VESyntaxErrorsRulesManager.ValidateToken(itemNameToken, SourceCodeId, VELanguage.PlSql);
+            VESyntaxErrorsRulesManager.ValidateToken(itemNameToken, SourceCodeId, VELanguage.Pl_Sql);
 
             VETable objTable = new VETable();
             VESqlServerItem item = new VESqlServerItem();
 
             //Init qualified name
-            objTable.Name.FullName = itemNameToken.Text(input);
+            objTable.Name.FullName = ParserManagerV2.ParserExtensions.Text(itemNameToken, input);
 
             int lookAheadIndex = itemNameToken.Start.TokenIndex;
 
@@ -530,7 +530,7 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers
                         // links "DB" to "APP|<current server>|DB".
                         link.LinkID = MyApplication.Application.ParserId + PIPE + (string.IsNullOrEmpty(objTable.Name.ServerName) ? MyApplication.Server.Name : objTable.Name.ServerName) + PIPE + objTable.Name.DatabaseName;
                         link.Source = item;
-                        link.DestinationType = VEItemType.SQLSERVERDATABASE;
+                        link.DestinationType = VEItemType.TS_Database;
                         link.StartIndex = current.StartIndex;
                         link.EndIndex = current.StopIndex;
                         link.LineNumber = current.Line;
@@ -566,7 +566,7 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers
                         link.LinkID = MyApplication.Application.ParserId + PIPE + (string.IsNullOrEmpty(objTable.Name.ServerName) ? MyApplication.Server.Name : objTable.Name.ServerName) +
                             PIPE + (string.IsNullOrEmpty(objTable.Name.DatabaseName) ? MyApplication.Database.Name : objTable.Name.DatabaseName) + PIPE + objTable.Name.SchemaName;
                         link.Source = item;
-                        link.DestinationType = VEItemType.SQLSERVERSCHEMA;
+                        link.DestinationType = VEItemType.TS_Schema;
                         link.StartIndex = current.StartIndex;
                         link.EndIndex = current.StopIndex;
                         link.LineNumber = current.Line;
@@ -625,7 +625,7 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers
             VETable objTable = new VETable();
 
             //Init qualified name
-            objTable.Name.FullName = token.Text(input);
+            objTable.Name.FullName = ParserManagerV2.ParserExtensions.Text(token, input);
 
             // This must be read before SetDefaultValuesForBlanks fills the blanks, which would
             // change ParentName.
@@ -664,13 +664,13 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers
                 // Procedures and functions are not retyped here.
                 switch (item.Type)
                 {
-                    case VEItemType.TRIGGER:
+                    case VEItemType.Trigger:
                         item.ParserId = (item.ParserId.Contains(PIPETRIGGER) ? item.ParserId : item.ParserId + PIPETRIGGER);
                         break;
                     case VEItemType.SQLServerIndex:
                         item.ParserId = (item.ParserId.Contains(PIPEINDEX) ? item.ParserId : item.ParserId + PIPEINDEX);
                         break;
-                    case VEItemType.PACKAGE:
+                    case VEItemType.Package:
                     case VEItemType.TYPE:
                         item.ParserId = (item.ParserId.Contains(PIPEBODY) ? item.ParserId : item.ParserId + PIPEBODY);
                         break;

@@ -14,16 +14,10 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
     using System.Collections.Generic;
     using Antlr.Runtime.Tree;
     using Talmerex.VisualExpert.Common;
-    using Talmerex.VisualExpert.Core.Common;
     using Talmerex.VisualExpert.Parser;
     using Talmerex.VisualExpert.ParserManagerV2;
-    using Talmerex.VisualExpert.ParserV2.Analysis;
-    using Talmerex.VisualExpert.ParserV2.Antlr.Rewrite;
-    using Talmerex.VisualExpert.ParserV2.Antlr.Utils;
-    using Talmerex.VisualExpert.ParserV2.Error;
-    using Talmerex.VisualExpert.ParserV2.Flux;
     using Talmerex.VisualExpert.ParserV2.Model;
-	using RulePositionList = System.Collections.Generic.Dictionary<string, Talmerex.VisualExpert.ParserV2.Model.RulePosition>;
+
 	using VESqlServerItemResultList = System.Collections.Generic.List<Talmerex.VisualExpert.ParserV2.Model.VESqlServerItem>;
 
 	public partial class PLSQLALLV1Parser : BaseParser

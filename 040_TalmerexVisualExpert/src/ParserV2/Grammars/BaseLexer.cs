@@ -12,7 +12,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
     /// Derived from antlr class which enables the lexer rules to be written in csharp and to report
     /// error lists in VE Log.
     /// </summary>
-    public abstract class BaseLexer : Lexer
+    public abstract partial class BaseLexer : Lexer
     {         
         /// <summary>
         /// Formats a raw ANTLR message for the log; each lexer supplies its own wording.

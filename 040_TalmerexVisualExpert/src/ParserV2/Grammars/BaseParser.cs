@@ -11,7 +11,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 	/// </summary>
 	public abstract class BaseParser : Antlr.Runtime.Parser
 	{
-		private const int EOF = -1;
+		protected const int EOF = -1;
 
 		public abstract string GetMessage(string msg);
 		public bool ProccessRules { get; set; }

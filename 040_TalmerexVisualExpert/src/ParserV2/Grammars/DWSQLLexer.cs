@@ -14,7 +14,7 @@ using Talmerex.VisualExpert.Common;
 
     [System.CodeDom.Compiler.GeneratedCode("ANTLR", "3.4")]
     [System.CLSCompliant(false)]
-    public class DWSQLLexer : BaseLexer
+    public partial class DWSQLLexer : BaseLexer
     {
         #region DFA
 
@@ -32,25 +32,27 @@ using Talmerex.VisualExpert.Common;
         {
 
             const string DFA6_eotS =
-                "";
+                "\x7\uffff";
             const string DFA6_eofS =
-                "\x6\uffff";
+                "\x7\uffff";
             const string DFA6_minS =
-                "";
+                "\x1\x2e\x1\x0\x1\x30\x4\x0";
             const string DFA6_maxS =
-                "";
+                "\x1\x39\x1\x0\x1\x39\x4\x0";
             const string DFA6_acceptS =
-                "";
+                "\x3\uffff\x1\x3\x1\uffff\x1\x1\x1\x2";
             const string DFA6_specialS =
-                "";
-            static readonly string[] DFA6_transitionS = {
+                "\x1\uffff\x1\x0\x2\uffff\x1\x1\x2\uffff}>";
+            static readonly string[] DFA6_transitionS =
+                {
+                    "\x1\x2\x1\uffff\xa\x1",
                     "",
-                    "",
+                    "\xa\x6",
                     "",
                     "",
                     "",
                     ""
-            };
+                };
 
             static readonly short[] DFA6_eot = DFA.UnpackEncodedString(DFA6_eotS);
             static readonly short[] DFA6_eof = DFA.UnpackEncodedString(DFA6_eofS);
@@ -91,7 +93,7 @@ using Talmerex.VisualExpert.Common;
             }
         }
 
-        class DFA16 : DFA
+        partial class DFA16 : DFA
         {
 
             const string DFA16_eotS =

@@ -1955,51 +1955,6 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 	}
 
 }
-namespace Talmerex.VisualExpert.VERuleEngine
-{
-    class DWSQLParserMethods
-    {
-        /// <summary>
-        /// Grammar indexes of the DataWindow SQL parser rules, by rule name.
-        /// </summary>
-        internal static Dictionary<string, int> pbDWSQLParserGrammarMethodsDictionary = new Dictionary<string, int>()
-        {
-            {"dwSQL", 1},
-            {"grm_dwSQL", 1},
-            {"grm_dwSQL_part_v2", 1},
-            {"grm_dwSQL_part_v2_No_Semi", 1},
-            {"ARG", 1},
-            {"ASC", 1},
-            {"HAVING", 1},
-            {"JOIN", 1},
-            {"QUOTED_STRING", 1},
-            {"COLUMN", 1},
-            {"COMPUTE", 1},
-            {"GROUP", 1},
-            {"ID", 1},
-            {"LEFT", 1},
-            {"NAME", 1},
-            {"OUTER1", 1},
-            {"OUTER2", 1},
-            {"RIGHT", 1},
-            {"TABLE", 1},
-            {"TYPE", 1},
-            {"VERSION", 1},
-            {"WHERE", 1},
-            {"YES", 1},
-            {"DQUOTED_STRING", 1},
-            {"ALIAS", 1},
-            {"DISTINCT", 1},
-            {"NEST_", 1},
-            {"NUMBER", 1},
-            {"OP", 1},
-            {"ORDER", 1},
-            {"PBSELECT", 1},
-            {"UNION", 1},
-
-        };
-    }
-}
 #pragma warning restore 162
 #pragma warning restore 219
 #pragma warning restore 1591

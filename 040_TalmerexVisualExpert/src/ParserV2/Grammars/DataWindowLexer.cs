@@ -3,12 +3,9 @@ namespace  Talmerex.VisualExpert.ParserV2.Grammars
 using System;
 using System.Linq;
 using System.Collections.Generic;
-using Talmerex.VisualExpert.ParserV2.AbstractSyntaxTree;
-using Talmerex.VisualExpert.ParserV2.Grammars.DataWindow;
 using Talmerex.VisualExpert.Common;
 using Antlr.Runtime;using IList 			= System.Collections.IList;
 using ArrayList 		= System.Collections.ArrayList;
-using Stack 			= Antlr.Runtime.Collections.StackList;
 
 using IDictionary	= System.Collections.IDictionary;
 using Hashtable 	= System.Collections.Hashtable;
@@ -17,7 +14,7 @@ using Hashtable 	= System.Collections.Hashtable;
 using System.CodeDom.Compiler;
 [System.CodeDom.Compiler.GeneratedCode("ANTLR", "3.4")]
 [System.CLSCompliant(false)]
-public class DataWindowLexer : BaseLexer 
+public partial class DataWindowLexer : BaseLexer 
 {
 	public const int EOF=-1;
 	public const int A=4;
@@ -4325,25 +4322,26 @@ public class DataWindowLexer : BaseLexer
     private class DFA9 : DFA
     {
         private const string DFA9_eotS =
-            "\x06\xFFFF";
+            "\x7\uffff";
         private const string DFA9_eofS =
-            "\x06\xFFFF";
+            "\x7\uffff";
         private const string DFA9_minS =
-			"";
+            "\x1\x2e\x1\x0\x1\x30\x4\x0";
         private const string DFA9_maxS =
-			"";
+            "\x1\x39\x1\x0\x1\x39\x4\x0";
         private const string DFA9_acceptS =
-			"";
+            "\x3\uffff\x1\x3\x1\uffff\x1\x1\x1\x2";
         private const string DFA9_specialS =
-			"";
+            "\x1\uffff\x1\x0\x2\uffff\x1\x1\x2\uffff}>";
         private static readonly string[] DFA9_transitionS =
             {
-			"",
-			"",
-			"",
-			"",
-			"",
-			""
+                "\x1\x2\x1\uffff\xa\x1",
+                "",
+                "\xa\x6",
+                "",
+                "",
+                "",
+                ""
             };
 
         private static readonly short[] DFA9_eot = DFA.UnpackEncodedString(DFA9_eotS);
@@ -4390,7 +4388,7 @@ public class DataWindowLexer : BaseLexer
 
 
     }
-    private class DFA19 : DFA
+    private partial class DFA19 : DFA
     {
         private const string DFA19_eotS =
             "\xCF\xFFFF";

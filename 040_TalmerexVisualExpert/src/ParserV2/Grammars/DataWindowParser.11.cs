@@ -593,7 +593,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 		    	// Start..Stop range of the clause.
 		    	if ( state.backtracking == 0 )
 		    	{
-		    		SetItemAndAdd(dataItem, retval);
+		    		SetItemAndAdd(dataItem, retval, null, true);
 		    	}
 		    }
 		    catch (RecognitionException re)

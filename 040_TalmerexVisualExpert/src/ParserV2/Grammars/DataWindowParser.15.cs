@@ -4,7 +4,6 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 	using Antlr.Runtime;
 	using IList 		= System.Collections.IList;
 	using ArrayList 	= System.Collections.ArrayList;
-	using Stack 		= Antlr.Runtime.Collections.StackList;
 	
 	using IDictionary	= System.Collections.IDictionary;
 	using Hashtable 	= System.Collections.Hashtable;
@@ -12,11 +11,6 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
                    using Talmerex.VisualExpert.Common;
                    using Talmerex.VisualExpert.Common.Model;
     using Talmerex.VisualExpert.ParserV2.Model;
-    using Talmerex.VisualExpert.Common.Model.Utils;
-	using Talmerex.Utils;
-	using IRegion = Talmerex.VisualExpert.Common.IRegion;
-	using IGrammar = Talmerex.VisualExpert.Common.IGrammar;
-	using Talmerex.VisualExpert.Common.Providers;
 public partial class DataWindowParser : BaseParser
 {
 	#region INITDFAS

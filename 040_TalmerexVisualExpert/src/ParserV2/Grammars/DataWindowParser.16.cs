@@ -295,7 +295,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 			attribute.Name = PowerBuilderStringProcessor.RemoveEscapeSequencesAndQuotes(attribute.Name).Trim();
 			// The specialChar prefix keeps these entry points apart from ordinary children that
 			// have the same name.
-			attribute.ParserId = ParserExtensions.GenerateID(this.MainApplication.Component.ParserId, specialChar + attribute.Name);
+			attribute.ParserId = GenerateID(this.MainApplication.Component.ParserId, specialChar + attribute.Name);
 			attribute.Type = VEItemType.PowerBuilderSystemEntryPoint;
 
 			if (this.MainApplication.Component.Children.ContainsKey(attribute.ParserId))
@@ -364,7 +364,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 		/// <param name="setName">if set to <c>true</c>, [set name].</param>
 		public void SetItemAndAdd(DataWindowItem item, ParserRuleReturnScope<IToken> result, Dictionary<string, VEParserItemBase> attributes, bool setName)
 		{
-			this.SetItemPosition(item, result);
+			this.SetItemPosition(item, result, null);
 			this.SetAncestor(item);
 			this.SetNameAndAdd(item, attributes, setName);
 		}
@@ -575,7 +575,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 		/// <param name="id">The column id.</param>
 		private void StoreUIColumnDetailsLocally(DataWindowItem item, ParserRuleReturnScope<IToken> result, Dictionary<string, VEParserItemBase> attributes, int id)
 		{
-			this.SetItemPosition(item, result);
+			this.SetItemPosition(item, result, null);
 			this.SetAncestor(item);
 
 

@@ -652,7 +652,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars {
 
 					}
 
-					else if (token.Type == PowerBuilderLexer.EOF) {
+					else if (token.Type == DataWindowLexer.EOF) {
 						// The end of the file also closes a line, so a trailing blank line is
 						// counted too.
 						bool isOnlyWhiteSpaceLine = CheckOnlyWhiteSpaceLine(stopIndex, startIndex);

@@ -1,8 +1,6 @@
 namespace Talmerex.VisualExpert.ParserV2.Grammars
 {
 using Antlr.Runtime;
-using ElementType = Talmerex.VisualExpert.Model.ElementType;
-using ElementStatus = Talmerex.VisualExpert.Model.ElementStatus;
 
 public partial class DataWindowParser : BaseParser
 {

@@ -8,9 +8,6 @@ public partial class DataWindowParser : BaseParser
 	/// Token type numbers that the lookahead switches compare against input.LA(1). They must keep
 	/// the values the lexer emits, or these alternatives are never chosen.
 	/// </summary>
-	public const int BITMAP = 9;
-	public const int ACTION = 5;
-	public const int ARGUMENTS = 6;
 
 	/// <summary>
 	/// Matches a dotted property name whose first segment may be any token accepted by

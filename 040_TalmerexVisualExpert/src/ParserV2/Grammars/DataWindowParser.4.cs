@@ -5,10 +5,8 @@ using ArrayList 	= System.Collections.ArrayList;
 using IDictionary	= System.Collections.IDictionary;
 using Hashtable 	= System.Collections.Hashtable;
 
-using Talmerex.VisualExpert.Common.Logging;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.ParserV2.Model;
-using Talmerex.VisualExpert.ParserV2.Model.DataWindow;
 using Talmerex.VisualExpert.ParserV2.Utils;
 
 using System.Resources;
@@ -39,7 +37,7 @@ public partial class DataWindowParser : BaseParser
             // name part.
             switch ( input.LA(1) ) 
             {
-           		case Identifier:
+           		case ID:
            			{
            			alt18 = 1;
            			}
@@ -677,7 +675,7 @@ public partial class DataWindowParser : BaseParser
         	case GROUP:
         	case GROUPBOX:
         	case HEADER:
-        	case Identifier:
+        	case ID:
         	case INSERT:
         	case LEVEL:
         	case LINE:
@@ -810,7 +808,7 @@ public partial class DataWindowParser : BaseParser
                   	  		case GROUP:
                   	  		case GROUPBOX:
                   	  		case HEADER:
-                  	  		case Identifier:
+                  	  		case ID:
                   	  		case INSERT:
                   	  		case IdField:
                   	  		case LEVEL:

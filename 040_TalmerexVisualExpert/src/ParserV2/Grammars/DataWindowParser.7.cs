@@ -6,7 +6,6 @@ using CommonToken = Antlr.Runtime.CommonToken;
 using CommonTree = Antlr.Runtime.Tree.CommonTree;
 using ArgumentTrio = System.Collections.Generic.KeyValuePair<string, System.Collections.Generic.KeyValuePair<string, string>>;
 using AssignPair = System.Collections.Generic.KeyValuePair<string, string>;
-using Talmerex.VisualExpert.ParserV2.DataWindow;
 using System.Windows.Forms;
 using Antlr.Runtime.Tree;
 using Talmerex.VisualExpert.Common.Model;

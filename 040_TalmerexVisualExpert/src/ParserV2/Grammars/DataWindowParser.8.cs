@@ -2,8 +2,6 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 {
 using Antlr.Runtime;
 
-using Talmerex.VisualExpert.ParserV2.Entities;
-using Talmerex.VisualExpert.ParserV2.Attributes;
 
 public partial class DataWindowParser : BaseParser
 {
@@ -11,9 +9,6 @@ public partial class DataWindowParser : BaseParser
     /// Token type numbers must equal the values the lexer assigns to these tokens. Every switch
     /// below compares input.LA(1) against them, so a mismatch sends tokens to the wrong branch.
     /// </summary>
-    public const int ACTION = 5;
-    public const int ARGUMENTS = 6;
-    public const int BITMAP = 9;
 
     /// <summary>
     /// Parses one tree-field parameter: a dotted name, '=', then either a dotted value path whose

@@ -3,7 +3,6 @@ using Antlr.Runtime;
 using Hashtable = System.Collections.Hashtable;
 
 
-using Talmerex.VisualExpert.ParserV2.Blocks;
 using System.Text.RegularExpressions;
 
 

@@ -4,7 +4,6 @@ using System;
 using System.Diagnostics;
 using System.Text;
 using Talmerex.VisualExpert.Common.Model;
-using Talmerex.VisualExpert.Common.Utilities;
 using Talmerex.VisualExpert.ParserV2.Model;
 using Talmerex.VisualExpert.ParserManagerV2;
 using System.Text.RegularExpressions;
@@ -351,7 +350,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
             link.LineNumber = tokenIdentifier.Start.Line;
             link.CharPositionInLine = tokenIdentifier.Start.CharPositionInLine;
             link.TypeOfLink = VELinkType.ParameterLink;
-            link.DestinationType = VEItemType.RetrieveArgument;
+            link.DestinationType = VEItemType.PBRetrieveArgument;
 
             /* Dummy object */
             string typeIdResult = typeID.Text.Trim();

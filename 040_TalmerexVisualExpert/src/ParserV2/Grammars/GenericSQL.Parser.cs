@@ -8,10 +8,8 @@ using Stack = System.Collections.Generic.Stack<object>;
 
 using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Common.Model;
-using Talmerex.VisualExpert.Common.QueryMatcher;
 using Talmerex.VisualExpert.Common.Tools;
 using Talmerex.VisualExpert.ParserManagerV2;
-using Talmerex.VisualExpert.ParserManagerV2.Queries;
 
 namespace Talmerex.VisualExpert.ParserV2.Grammars
 {
@@ -331,7 +329,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
             			    	PopFollow();
             			    	if (state.failed) return links;
             			    	if ( state.backtracking == 0 )
-            			    	{links.Add(keep_part1); SetLinkLocationType(keep_part1, VELinkLocationType.OverOrder);}
+            			    	{links.Add(keep_part1); SetLinkLocationType(keep_part1, VELinkLocationType.SQL_OrderBy);}
             			    	// ParserV3/Talmerex.VisualExpert.ParserV2.Grammars/GenericSQL.g:2838:5: ( COMMA keep_part << $links.Add($keep_part.linkKeep); SetLinkLocationType($keep_part.linkKeep, VELinkLocationType.OverOrder); >> )*
             			    	bool more135 = true;
             			    	do 
@@ -488,7 +486,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
             			    			    	PopFollow();
             			    			    	if (state.failed) return links;
             			    			    	if ( state.backtracking == 0 )
-            			    			    	{links.Add(keep_part2); SetLinkLocationType(keep_part2, VELinkLocationType.OverOrder);}
+            			    			    	{links.Add(keep_part2); SetLinkLocationType(keep_part2, VELinkLocationType.SQL_OrderBy);}
 
             			    			    }
             			    			    break;

@@ -19,7 +19,6 @@ using Hashtable         = System.Collections.Hashtable;
 
 
 using Talmerex.VisualExpert.ParserManagerV2;
-using Talmerex.VisualExpert.ParserManagerV2.Grammars;
 
 
 #pragma warning disable 168

@@ -452,7 +452,7 @@ namespace  Talmerex.VisualExpert.ParserV2.Grammars
 		        	        	// recording the table during the trial too would add it twice.
 		        	        	if ( state.backtracking == 0 ) {
 		        	        	    sqlStatement.TableLinks.Add(id);
-		        	        	SetLinkLocationType(id,  Talmerex.VisualExpert.Common.Model.VELinkLocationType.Insert);
+		        	        	SetLinkLocationType(id,  Talmerex.VisualExpert.Common.Model.VELinkLocationType.SQL_Insert_Into);
 		        	        	}
 		        	        	DebugLocation(2280, 23);
 		        	        	// GenericSQLFile.g:2280:23: ( LPAREN idSPECExp ( COMMA idSPECExp )* ( COMMA )? RPAREN )?
@@ -496,7 +496,7 @@ namespace  Talmerex.VisualExpert.ParserV2.Grammars
 		        	        	        	DebugLocation(2281, 27);
 		        	        	        	if ( state.backtracking == 0 ) {
 		        	        	        	    sqlStatement.ColumnLinks.Add(id2);
-		        	        	        	SetLinkLocationType(id2,  Talmerex.VisualExpert.Common.Model.VELinkLocationType.InsertColumn);
+		        	        	        	SetLinkLocationType(id2,  Talmerex.VisualExpert.Common.Model.VELinkLocationType.SQL_Insert_Into);
 		        	        	        	}
 		        	        	        	DebugLocation(2287, 17);
 		        	        	        	// GenericSQLFile.g:2287:17: ( COMMA id= idSPECExp )*
@@ -547,7 +547,7 @@ namespace  Talmerex.VisualExpert.ParserV2.Grammars
 		        	        	        	    	// which keeps ColumnLinks free of duplicates.
 		        	        	        	    	if ( state.backtracking == 0 ) {
 		        	        	        	    	    sqlStatement.ColumnLinks.Add(id);
-		        	        	        	    	SetLinkLocationType(id,  Talmerex.VisualExpert.Common.Model.VELinkLocationType.InsertColumn);
+		        	        	        	    	SetLinkLocationType(id,  Talmerex.VisualExpert.Common.Model.VELinkLocationType.SQL_Insert_Into);
 		        	        	        	    	}
 
 		        	        	        	    }
@@ -765,7 +765,7 @@ namespace  Talmerex.VisualExpert.ParserV2.Grammars
 		        	        	        	        	        	DebugLocation(2298, 18);
 		        	        	        	        	        	if ( state.backtracking == 0 ) {
 		        	        	        	        	        	    sqlStatement.ColumnLinks.Add(exp2.expLinks);
-		        	        	        	        	        	SetLinkLocationType(exp2.expLinks,  Talmerex.VisualExpert.Common.Model.VELinkLocationType.InsertValue);
+		        	        	        	        	        	SetLinkLocationType(exp2.expLinks,  Talmerex.VisualExpert.Common.Model.VELinkLocationType.SQL_Insert_Values);
 		        	        	        	        	        	}
 		        	        	        	        	        	DebugLocation(2305, 23);
 		        	        	        	        	        	// GenericSQLFile.g:2305:23: ( COMMA exp )*
@@ -817,7 +817,7 @@ namespace  Talmerex.VisualExpert.ParserV2.Grammars
 		        	        	        	        	        	    	// of 1, then 2, then 3.
 		        	        	        	        	        	    	if ( state.backtracking == 0 ) {
 		        	        	        	        	        	    	    sqlStatement.ColumnLinks.Add(exp3.expLinks);
-		        	        	        	        	        	    	SetLinkLocationType(exp3.expLinks,  Talmerex.VisualExpert.Common.Model.VELinkLocationType.InsertValue);
+		        	        	        	        	        	    	SetLinkLocationType(exp3.expLinks,  Talmerex.VisualExpert.Common.Model.VELinkLocationType.SQL_Insert_Values);
 		        	        	        	        	        	    	}
 
 		        	        	        	        	        	    }
@@ -878,7 +878,7 @@ namespace  Talmerex.VisualExpert.ParserV2.Grammars
 		        	        	        	        	        	DebugLocation(2314, 8);
 		        	        	        	        	        	if ( state.backtracking == 0 ) {
 		        	        	        	        	        	    sqlStatement.ColumnLinks.Add(exp4.expLinks);
-		        	        	        	        	        	SetLinkLocationType(exp4.expLinks,  Talmerex.VisualExpert.Common.Model.VELinkLocationType.InsertValue);
+		        	        	        	        	        	SetLinkLocationType(exp4.expLinks,  Talmerex.VisualExpert.Common.Model.VELinkLocationType.SQL_Insert_Values);
 		        	        	        	        	        	}
 		        	        	        	        	        	DebugLocation(2322, 23);
 		        	        	        	        	        	// GenericSQLFile.g:2322:23: ( COMMA exp )*
@@ -948,7 +948,7 @@ namespace  Talmerex.VisualExpert.ParserV2.Grammars
 		        	        	        	        	        	    	// real parse, the same way as the first one.
 		        	        	        	        	        	    	if ( state.backtracking == 0 ) {
 		        	        	        	        	        	    	    sqlStatement.ColumnLinks.Add(exp5.expLinks);
-		        	        	        	        	        	    	SetLinkLocationType(exp5.expLinks,  Talmerex.VisualExpert.Common.Model.VELinkLocationType.InsertValue);
+		        	        	        	        	        	    	SetLinkLocationType(exp5.expLinks,  Talmerex.VisualExpert.Common.Model.VELinkLocationType.SQL_Insert_Values);
 		        	        	        	        	        	    	}
 
 		        	        	        	        	        	    }

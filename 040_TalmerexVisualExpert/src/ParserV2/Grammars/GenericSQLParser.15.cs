@@ -234,7 +234,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
                             	   // Target tables are tagged FROM, the same tag used for
                             	   // FROM-clause tables, so the tag alone does not tell the two
                             	   // apart.
-                            	   expLinks.TableLinks.Add(from_TABLE39); SetLinkLocationType(from_TABLE39, VELinkLocationType.FROM); 
+                            	   expLinks.TableLinks.Add(from_TABLE39); SetLinkLocationType(from_TABLE39, VELinkLocationType.SQL_From); 
                             	}
 
                             	// The loop continues only when a COMMA is followed by a token that
@@ -265,7 +265,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
                             	    if (state.failed) return expLinks;
                             	    if ( state.backtracking==0 ) 
                             	    {
-                            	       expLinks.TableLinks.Add(from_TABLE40); SetLinkLocationType(from_TABLE40, VELinkLocationType.FROM); 
+                            	       expLinks.TableLinks.Add(from_TABLE40); SetLinkLocationType(from_TABLE40, VELinkLocationType.SQL_From); 
                             	    }
                             	}
 
@@ -294,7 +294,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
                             	if ( state.backtracking==0 ) 
                             	{
                             	   startToken = input.LT(1);
-                            	   item = CreateStatementItem(startToken, input.LT(-1), VEItemType.SqlSelect);
+                            	   item = CreateStatementItem(startToken, input.LT(-1), VEItemType.SQL_Select);
                             	}
                             	PushFollow(Follow._sel_Start_in_update5422);
                             	sel_Start41 = sel_Start(item);
@@ -334,7 +334,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
                     	if ( state.backtracking==0 ) 
                     	{
                     	   // Each assignment expression becomes a column link tagged UPDATE.
-                    	   expLinks.ColumnLinks.Add(exp107.expLinks); SetLinkLocationType(exp107.expLinks, VELinkLocationType.UPDATE); 
+                    	   expLinks.ColumnLinks.Add(exp107.expLinks); SetLinkLocationType(exp107.expLinks, VELinkLocationType.SQL_Updated_Table); 
                     	}
 
                     	// Deciding whether a comma begins another assignment can take up to four
@@ -385,7 +385,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
                     	    if (state.failed) return expLinks;
                     	    if ( state.backtracking==0 ) 
                     	    {
-                    	       expLinks.ColumnLinks.Add(exp108.expLinks); SetLinkLocationType(exp108.expLinks, VELinkLocationType.UPDATE); 
+                    	       expLinks.ColumnLinks.Add(exp108.expLinks); SetLinkLocationType(exp108.expLinks, VELinkLocationType.SQL_Updated_Table); 
                     	    }
                     	}
 
@@ -423,7 +423,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
                     	    if (state.failed) return expLinks;
                     	    if ( state.backtracking==0 ) 
                     	    {
-                    	       expLinks.TableLinks.AddRange(from_CLAUSE111); SetLinkLocationType(from_CLAUSE111, VELinkLocationType.FROM); 
+                    	       expLinks.TableLinks.AddRange(from_CLAUSE111); SetLinkLocationType(from_CLAUSE111, VELinkLocationType.SQL_From); 
                     	    }
                     	}
 
@@ -446,7 +446,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
                     	    if (state.failed) return expLinks;
                     	    if ( state.backtracking==0 ) 
                     	    {
-                    	       expLinks.ColumnLinks.Add(exp112.expLinks); SetLinkLocationType(exp112.expLinks, VELinkLocationType.CONDITION); 
+                    	       expLinks.ColumnLinks.Add(exp112.expLinks); SetLinkLocationType(exp112.expLinks, VELinkLocationType.SQL_Where); 
                     	    }
                     	}
                     }

@@ -4,8 +4,6 @@ using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.ParserManagerV2;
 
 namespace Talmerex.VisualExpert.ParserV2.Grammars {
-    [System.CodeDom.Compiler.GeneratedCode("ANTLR", "3.4")]
-    [System.CLSCompliant(false)]
     public partial class GenericSQLParser : BaseParser {
         [GrammarRule("delete")]
         private Talmerex.VisualExpert.ParserManagerV2.VESqlStatement delete() {
@@ -192,7 +190,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars {
                             if (state.backtracking == 0) {
                                 res.TableLinks.AddRange(sources);
                                 tableAdd = true;
-                                SetLinkLocationType(sources, VELinkLocationType.FROM);
+                                SetLinkLocationType(sources, VELinkLocationType.SQL_From);
 
                             }
                         }
@@ -202,12 +200,12 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars {
                             if (columnAdd) {
                                 if (tableAdd) {
                                     res.ColumnLinks.Add(t);
-                                    SetLinkLocationType(t, VELinkLocationType.TABLE);
+                                    SetLinkLocationType(t, VELinkLocationType.SQL_From);
 
                                 } else {
 
                                     res.TableLinks.Add(t);
-                                    SetLinkLocationType(t, VELinkLocationType.FROM);
+                                    SetLinkLocationType(t, VELinkLocationType.SQL_From);
 
                                 }
                             }
@@ -279,7 +277,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars {
                             if (state.backtracking == 0) {
                                 res.TableLinks.AddRange(sources2);
                                 tableAdd = true;
-                                SetLinkLocationType(sources2, VELinkLocationType.FROM);
+                                SetLinkLocationType(sources2, VELinkLocationType.SQL_From);
 
                             }
                         }
@@ -287,12 +285,12 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars {
                         if (state.backtracking == 0) {
                             if (tableAdd) {
                                 res.ColumnLinks.Add(table);
-                                SetLinkLocationType(table, VELinkLocationType.TABLE);
+                                SetLinkLocationType(table, VELinkLocationType.SQL_From);
 
                             } else {
 
                                 res.TableLinks.Add(table);
-                                SetLinkLocationType(table, VELinkLocationType.FROM);
+                                SetLinkLocationType(table, VELinkLocationType.SQL_From);
 
                             }
                         }
@@ -326,7 +324,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars {
                                 if (state.failed) { return res; }
                                 if (state.backtracking == 0) {
                                     res.TableLinks.AddRange(sources3);
-                                    SetLinkLocationType(sources3, VELinkLocationType.FROM);
+                                    SetLinkLocationType(sources3, VELinkLocationType.SQL_From);
 
                                 }
                             } else {
@@ -368,7 +366,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars {
                         if (state.failed) { return res; }
                         if (state.backtracking == 0) {
                             res.ColumnLinks.Add(t2.expLinks);
-                            SetLinkLocationType(t2.expLinks, VELinkLocationType.WHERE);
+                            SetLinkLocationType(t2.expLinks, VELinkLocationType.SQL_Where);
 
                         }
 
@@ -450,7 +448,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars {
                                     if (state.failed) { return res; }
                                     if (state.backtracking == 0) {
                                         res.ColumnLinks.Add(t3.expLinks);
-                                        SetLinkLocationType(t3.expLinks, VELinkLocationType.WHERE);
+                                        SetLinkLocationType(t3.expLinks, VELinkLocationType.SQL_Where);
 
                                     }
 
@@ -594,7 +592,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars {
                                             if (state.failed) { return res; }
                                             if (state.backtracking == 0) {
                                                 res.ColumnLinks.Add(t4.expLinks);
-                                                SetLinkLocationType(t4.expLinks, VELinkLocationType.GROUP_BY);
+                                                SetLinkLocationType(t4.expLinks, VELinkLocationType.SQL_GroupBy);
 
                                             }
                                             while (true) {
@@ -721,7 +719,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars {
                                                 if (state.failed) { return res; }
                                                 if (state.backtracking == 0) {
                                                     res.ColumnLinks.Add(t5.expLinks);
-                                                    SetLinkLocationType(t5.expLinks, VELinkLocationType.GROUP_BY);
+                                                    SetLinkLocationType(t5.expLinks, VELinkLocationType.SQL_GroupBy);
 
                                                 }
                                             }
@@ -761,7 +759,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars {
                                     if (state.failed) { return res; }
                                     if (state.backtracking == 0) {
                                         res.ColumnLinks.Add(t6.expLinks);
-                                        SetLinkLocationType(t6.expLinks, VELinkLocationType.HAVING);
+                                        SetLinkLocationType(t6.expLinks, VELinkLocationType.SQL_Having);
 
                                     }
 
@@ -775,7 +773,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars {
                                     if (state.failed) { return res; }
                                     if (state.backtracking == 0) {
                                         res.ColumnLinks.AddRange(t7);
-                                        SetLinkLocationType(t7, VELinkLocationType.ORDER_BY);
+                                        SetLinkLocationType(t7, VELinkLocationType.SQL_OrderBy);
 
                                     }
 
@@ -851,7 +849,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars {
                                                     if (state.failed) { return res; }
                                                     if (state.backtracking == 0) {
                                                         res.ColumnLinks.Add(t8.expLinks);
-                                                        SetLinkLocationType(t8.expLinks, VELinkLocationType.WHERE);
+                                                        SetLinkLocationType(t8.expLinks, VELinkLocationType.SQL_Where);
 
                                                     }
                                                     while (true) {
@@ -978,7 +976,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars {
                                                         if (state.failed) { return res; }
                                                         if (state.backtracking == 0) {
                                                             res.ColumnLinks.Add(t9.expLinks);
-                                                            SetLinkLocationType(t9.expLinks, VELinkLocationType.WHERE);
+                                                            SetLinkLocationType(t9.expLinks, VELinkLocationType.SQL_Where);
                                                         }
                                                     }
 

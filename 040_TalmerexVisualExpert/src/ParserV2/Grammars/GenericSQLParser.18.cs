@@ -11,7 +11,6 @@ using Antlr.Runtime;
 using Stack = System.Collections.Generic.Stack<object>;
 using IList = System.Collections.IList;
 using ArrayList = System.Collections.ArrayList;
-using Antlr.Runtime.Debugger;
 
 using System.Collections.Generic;
 using Talmerex.VisualExpert.ParserManagerV2;
@@ -23,17 +22,6 @@ public partial class GenericSQLParser : BaseParser
 
     #region Rules
 
-    public partial class exp_return : BaseParser.BaseParser_RuleReturnScope {
-        /// <summary>
-        /// Result of one exp parse. It starts as the empty ExpressionDetails created on entry. It
-        /// is replaced by the accumulated details only when the whole rule finishes without
-        /// backtracking.
-        /// </summary>
-        public ExpressionDetails expLinks;
-
-    public exp_return(GenericSQLParser grammar) : base(grammar) {
-    }
-};
 
     /// <summary>
     /// Parses a first operand with expInternal, then repeatedly consumes an operator form followed

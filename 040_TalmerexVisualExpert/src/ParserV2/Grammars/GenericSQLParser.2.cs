@@ -11,16 +11,12 @@
 namespace Talmerex.VisualExpert.ParserV2.Grammars {
     using System.Collections.Generic;
     using Talmerex.VisualExpert.ParserManagerV2;
-    using Talmerex.VisualExpert.ParserV2.Tokens;
-    using Talmerex.VisualExpert.ParserV2.Statements;
-    using Talmerex.VisualExpert.ParserManagerV2.Expressions;
-    using Talmerex.VisualExpert.DataCatalogV2;
     using Antlr.Runtime.Tree;
     using Antlr.Runtime;
     using ArrayList = System.Collections.Generic.List<object>;
     using Stack = System.Collections.Generic.Stack<object>;
     using Hashtable = System.Collections.Generic.Dictionary<object, object>;
-    using Talmerex.VisualExpert.ParserManagerV2.Source;
+
     using Talmerex.VisualExpert.ParserV2.Grammars;
 
     /// <summary>

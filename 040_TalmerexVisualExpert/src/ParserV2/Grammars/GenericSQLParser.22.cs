@@ -13,7 +13,6 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars {
 	using Antlr.Runtime;
 	using IList 		= System.Collections.IList;
 	using ArrayList 	= System.Collections.ArrayList;
-	using Stack 		= Antlr.Runtime.Collections.StackList;
 
 	using IDictionary	= System.Collections.IDictionary;
 	using Hashtable 	= System.Collections.Hashtable;
@@ -23,9 +22,6 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars {
 	using Talmerex.VisualExpert.ParserV2.Model;
 	using Talmerex.VisualExpert.Common.Tools;
 	using Talmerex.VisualExpert.ParserManagerV2;
-	using Talmerex.VisualExpert.Common.Repository.GeneralRepository.Element.Query;
-	using Talmerex.VisualExpert.Common.Repository.GeneralRepository;
-	using Talmerex.VisualExpert.Common.Repository.GeneralRepository.Database;
 	
 
 	public partial class GenericSQLParser : BaseParser {

@@ -279,7 +279,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 							if ((state.backtracking == 0))
 							{
 							    column.AddRange(o);
-							    SetLinkLocationType(o, VELinkLocationType.GroupOrderBy);
+							    SetLinkLocationType(o, VELinkLocationType.SQL_OrderBy);
 							}
 							Match(input, RPAREN, Follow._RPAREN_in_within_or_over_part13680);
 							if (state.failed) return column;

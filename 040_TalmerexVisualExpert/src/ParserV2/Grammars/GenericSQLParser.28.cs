@@ -18,8 +18,6 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 
     using Talmerex.VisualExpert.Common;
     using Talmerex.VisualExpert.ParserManagerV2;
-    using Talmerex.VisualExpert.ParserV2.Analyse;
-    using Talmerex.VisualExpert.ParserV2.Common;
 
     public partial class GenericSQLParser : BaseParser
     {

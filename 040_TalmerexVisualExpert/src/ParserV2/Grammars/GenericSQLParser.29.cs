@@ -17,22 +17,8 @@ using Antlr.Runtime;
 using IList = global::System.Collections.IList;
 using ArrayList = global::System.Collections.ArrayList;
 using Talmerex.VisualExpert.ParserManagerV2;
-using Talmerex.VisualExpert.ParserV2.Validators;
-using Talmerex.VisualExpert.ParserV2.Analyzer;
-using Talmerex.VisualExpert.ParserV2.Analyzer.Dml;
-using Talmerex.VisualExpert.ParserV2.Analyzer.Ddl;
-using Talmerex.VisualExpert.ParserV2.Analyzer.Dcl;
-using Talmerex.VisualExpert.ParserV2.Analyzer.Tcl;
-using Talmerex.VisualExpert.ParserV2.Analyzer.Common;
-using Talmerex.VisualExpert.ParserV2.Analyzer.Other;
-using Talmerex.VisualExpert.ParserV2.Analyzer.Language;
-using Talmerex.VisualExpert.ParserV2.Analyzer.Perl;
 using TParseException = System.Exception;
 using Talmerex.VisualExpert.Common.Model;
-using GSQLPV2;
-using Talmerex.VisualExpert.Common.Messages;
-using Talmerex.VisualExpert.ParserV2.Parser.SqlSyntaxParser;
-using Talmerex.VisualExpert.ParserV2.ModelExtensions;
 using System.CodeDom.Compiler;
 namespace  Talmerex.VisualExpert.ParserV2.Grammars 
 {

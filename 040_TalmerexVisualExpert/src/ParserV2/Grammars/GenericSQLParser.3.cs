@@ -11,7 +11,6 @@
 using Antlr.Runtime;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.ParserManagerV2;
-using Talmerex.VisualExpert.ParserV2.Common;
 using Talmerex.VisualExpert.ParserV2.Model;
 using System.Collections.Generic;
 

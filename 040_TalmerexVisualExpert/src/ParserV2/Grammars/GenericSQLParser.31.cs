@@ -11,7 +11,6 @@
 #pragma warning disable 168, 219
 #pragma warning disable 162
 
-using Talmerex.VisualExpert.ParserCommon.Logger;
 
 using Antlr.Runtime;
 using IList 		= System.Collections.IList;

@@ -12,7 +12,6 @@ using Hashtable = System.Collections.Hashtable;
 
 
 using System.Collections;
-using Regression;
 using System.Text.RegularExpressions;
 
 namespace  Talmerex.VisualExpert.ParserV2.Grammars 

@@ -10,7 +10,6 @@
 using Antlr.Runtime;
 using IList 		= System.Collections.IList;
 using ArrayList 	= System.Collections.ArrayList;
-using Stack 		= Antlr.Runtime.Collections.StackList;
 
 using IDictionary	= System.Collections.IDictionary;
 using Hashtable 	= System.Collections.Hashtable;
@@ -26,8 +25,6 @@ partial  class GenericSQLParser : BaseParser
 	/// OPTION, time_key uses TIME, and every other rule uses TOUTID. Each value must therefore
 	/// equal the number the token source gives that type.
 	/// </summary>
-	public const int OPTION = 139;
-	public const int TIME = 188;
 	public const int TOUTID = 191;
 	/// <summary>
 	/// From UNIQUE to XMLPI the values run from 200 to 228 without gaps. In the rules below each

@@ -3,31 +3,21 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars {
 	using Antlr.Runtime;
 	using IList 		= System.Collections.IList;
 	using ArrayList 	= System.Collections.ArrayList;
-	using Stack 		= Antlr.Runtime.Collections.StackList;
 	using Hashtable 	= System.Collections.Hashtable;
 
 	using Antlr.Runtime.Tree;
-	using ANTLR.Task.ANTLRCore.Parsers;
 using System.CodeDom.Compiler;
 
-[System.CodeDom.Compiler.GeneratedCode("ANTLR", "3.4")]
-[System.CLSCompliant(false)]
  public partial class GenericSQLParser : BaseParser {
         public const int AT = 12;
         public const int CHECK = 24;
         public const int COLON = 27;
-        public const int COMMA = 28;
         public const int EQUAL = 58;
-        public const int EXEC = 63;
         public const int LATERAL = 106;
-        public const int MINUS = 116;
         public const int MUL = 118;
-        public const int OPTION = 139;
         public const int PLUS = 149;
-        public const int RPAREN = 167;
         public const int START = 178;
         public const int TOP = 190;
-        public const int TOUTID = 191;
 
 
         // $ANTLR start "forcescan_key"

@@ -14,7 +14,6 @@ using System.Diagnostics.CodeAnalysis;
 namespace  Talmerex.VisualExpert.ParserV2.Grammars 
 {
 using Antlr.Runtime.Tree;
-using Talmerex.VisualExpert.ParserV2.AST;
 
 
 public partial class GenericSQLParser : BaseParser

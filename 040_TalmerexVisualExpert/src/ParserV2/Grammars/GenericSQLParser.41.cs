@@ -3,19 +3,15 @@ using System;
 using Antlr.Runtime;
 using IList 		= System.Collections.IList;
 using ArrayList 	= System.Collections.ArrayList;
-using Stack 		= Antlr.Runtime.Collections.StackList;
 
 using IDictionary	= System.Collections.IDictionary;
 using Hashtable 	= System.Collections.Hashtable;
 
 
 using System.Collections.Generic;
-[System.CodeDom.Compiler.GeneratedCodeAttribute("ANTLR", "3.4")]
-[System.CLSCompliant(false)]
 public partial class GenericSQLParser : BaseParser {
     public const int AS = 10;
     public const int ASC = 11;
-    public const int AT = 12;
     public const int B = 13;
     public const int BAD = 14;
     public const int BETWEEN = 15;
@@ -27,11 +23,8 @@ public partial class GenericSQLParser : BaseParser {
     public const int CASE = 21;
     public const int CAST = 22;
     public const int CHAINE = 23;
-    public const int CHECK = 24;
     public const int COLLATE = 25;
     public const int COLLECT = 26;
-    public const int COLON = 27;
-    public const int COMMA = 28;
     public const int COMMENT = 29;
     public const int COMMIT = 30;
     public const int COMMITTED = 31;
@@ -45,33 +38,22 @@ public partial class GenericSQLParser : BaseParser {
     public const int CURRENT = 39;
     public const int CURSOR = 40;
     public const int D = 41;
-    public const int DATE = 42;
-    public const int DECODE = 43;
     public const int DELETE = 44;
     public const int DESC = 45;
     public const int DIGIT = 46;
     public const int DISTINCT = 47;
     public const int DISTINCTROW = 48;
     public const int DIV = 49;
-    public const int DOT = 50;
     public const int DROP = 51;
     public const int DynamicIdentifier = 52;
     public const int E = 53;
     public const int ELSE = 54;
     public const int ELSEIF = 55;
     public const int END = 56;
-    public const int ENDIF = 57;
-    public const int EQUAL = 58;
     public const int EQUALMUL = 59;
     public const int ESCAPE = 60;
     public const int EVALNAME = 61;
-    public const int EXCEPT = 62;
-    public const int EXEC = 63;
     public const int EXISTS = 64;
-    public const int EXTRACT = 65;
-    public const int FETCH = 71;
-    public const int FOR = 74;
-    public const int FROM = 75;
     public const int FULL = 76;
     public const int GROUP = 79;
     public const int HAVING = 81;
@@ -80,17 +62,13 @@ public partial class GenericSQLParser : BaseParser {
     public const int ISOLATION = 96;
     public const int JOIN = 98;
     public const int KEY = 103;
-    public const int LPAREN = 112;
-    public const int LSQUARE = 113;
     public const int MINUSWORD = 117;
     public const int NAME = 121;
     public const int NATURAL = 122;
     public const int NO = 124;
-    public const int NOMBRE = 127;
     public const int NULLS = 132;
     public const int OFFSET = 136;
     public const int ON = 137;
-    public const int OPTION = 139;
     public const int OR = 140;
     public const int ORDER = 141;
     public const int OUTER = 142;
@@ -102,25 +80,12 @@ public partial class GenericSQLParser : BaseParser {
     public const int READPAST = 159;
     public const int REPEATABLEREAD = 162;
     public const int RIGHT = 164;
-    public const int RPAREN = 167;
     public const int SELECT = 170;
     public const int SELECTBLOB = 171;
     public const int SEMI = 172;
     public const int SET = 174;
-    public const int START = 178;
-    public const int TIME = 188;
     public const int TIMESTAMP = 189;
-    public const int TOP = 190;
-    public const int TOUTID = 191;
-    public const int TRIM = 192;
     public const int UNION = 199;
-    public const int UNPIVOT = 201;
-    public const int USER = 204;
-    public const int USING = 205;
-    public const int VALUE = 207;
-    public const int WHERE = 213;
-    public const int WITH = 214;
-    public const int YES = 236;
 
     private int SpecialStateTransition140(DFA dfa, int s, IIntStream _input) //throws NoViableAltException
     {

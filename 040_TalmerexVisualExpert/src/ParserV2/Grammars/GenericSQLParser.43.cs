@@ -9,8 +9,6 @@ using System.Diagnostics.CodeAnalysis;
 
 namespace Talmerex.VisualExpert.ParserV2.Grammars
 {
-[GeneratedCode("ANTLR", "3.4")]
-[CLSCompliant(false)]
 public partial class GenericSQLParser : BaseParser
 {
     public const int E_TILDE = 67;

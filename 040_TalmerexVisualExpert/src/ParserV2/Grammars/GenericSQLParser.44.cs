@@ -23,7 +23,6 @@ using List            = System.Collections.IList;
 using ArrayList       = System.Collections.Generic.List<object>;
 using Map             = System.Collections.IDictionary;
 
-using Talmerex.VisualExpert.ParserV2.Objects;
 using Talmerex.VisualExpert.ParserV2.Utils;
 
 using System.CodeDom.Compiler;

@@ -11,68 +11,11 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.ComponentModel;
-using Antlr.Runtime;using IToken = Antlr.Runtime.IToken;				using Hashtable = System.Collections.Hashtable;				using DictionaryEntry = System.Collections.DictionaryEntry;				using ArrayList = System.Collections.ArrayList;				using Stack = Antlr.Runtime.Collections.StackList;				using IList = System.Collections.IList;			
+using Antlr.Runtime;using IToken = Antlr.Runtime.IToken;				using Hashtable = System.Collections.Hashtable;				using DictionaryEntry = System.Collections.DictionaryEntry;				using ArrayList = System.Collections.ArrayList;				using IList = System.Collections.IList;			
 namespace  Talmerex.VisualExpert.ParserV2.Grammars 
 {
-using CompressionTable = Antlr.Runtime.DoubleDIC;
-using Unknown = GenericSQLParser_Unknown;
-using Proceed = GenericSQLParser_Proceed;
-using Unknown2 = GenericSQLParser_Unknown2;
-using Keyword = GenericSQLParser_Keyword;
-using Alias = GenericSQLParser_Alias;
-using ColonOrCommaCommaNeed = GenericSQLParser_ColonOrCommaCommaNeed;
-using Function = GenericSQLParser_Function;
-using TableIdentifier = GenericSQLParser_TableIdentifier;
-using ColumnIdentifier = GenericSQLParser_ColumnIdentifier;
-using InternalCommand = GenericSQLParser_InternalCommand;
-using Instruction = GenericSQLParser_Instruction;
-using Option = GenericSQLParser_Option;
-using File = GenericSQLParser_File;
-using Comment = GenericSQLParser_Comment;
-using HtmlTag = GenericSQLParser_HtmlTag;
-using FunctionDefinition = GenericSQLParser_FunctionDefinition;
-using ProcedureDefinition = GenericSQLParser_ProcedureDefinition;
-using Statements = GenericSQLParser_Statements;
-using Statement = GenericSQLParser_Statement;
-using Block = GenericSQLParser_Block;
-using If = GenericSQLParser_If;
-using For = GenericSQLParser_For;
-using While = GenericSQLParser_While;
-using SwitchCase = GenericSQLParser_SwitchCase;
-using Know = GenericSQLParser_Know;
-using TableExpression = GenericSQLParser_TableExpression;
-using IntViaDot = GenericSQLParser_IntViaDot;
-using ColumnExpression = GenericSQLParser_ColumnExpression;
-using CommonColumnExpression = GenericSQLParser_CommonColumnExpression;
-using CommonExpression = GenericSQLParser_CommonExpression;
-using AliasOrFilter = GenericSQLParser_AliasOrFilter;
-using ExpressionWithOr = GenericSQLParser_ExpressionWithOr;
-using BooleanExpression = GenericSQLParser_BooleanExpression;
-using OrExpression = GenericSQLParser_OrExpression;
-using AndExpression = GenericSQLParser_AndExpression;
-using NotExpression = GenericSQLParser_NotExpression;
-using RelationalExpression = GenericSQLParser_RelationalExpression;
-using BitwiseOrExpression = GenericSQLParser_BitwiseOrExpression;
-using BitwiseXorExpression = GenericSQLParser_BitwiseXorExpression;
-using BitwiseAndExpression = GenericSQLParser_BitwiseAndExpression;
-using ShiftExpression = GenericSQLParser_ShiftExpression;
-using AdditiveExpression = GenericSQLParser_AdditiveExpression;
-using MultiplicativeExpression = GenericSQLParser_MultiplicativeExpression;
-using UnaryExpression = GenericSQLParser_UnaryExpression;
-using ModuloExpression = GenericSQLParser_ModuloExpression;
-using UnaryTilde = GenericSQLParser_UnaryTilde;
-using PostfixExpression = GenericSQLParser_PostfixExpression;
-using CastExpression = GenericSQLParser_CastExpression;
-using AccessExpression = GenericSQLParser_AccessExpression;
-using FieldAccess = GenericSQLParser_FieldAccess;
-using ArrayAccess = GenericSQLParser_ArrayAccess;
-using PrimaryExpression = GenericSQLParser_PrimaryExpression;
-using ListL = GenericSQLParser_ListL;
-using Expression = GenericSQLParser_Expression;
-using CaseExpression = GenericSQLParser_CaseExpression;
-using Parameter = GenericSQLParser_Parameter;
-using ArrayCreationExpression = GenericSQLParser_ArrayCreationExpression;
-using NotList = GenericSQLParser_NotList;
+
+
 
 public partial class GenericSQLParser : BaseParser {
     /// <summary>

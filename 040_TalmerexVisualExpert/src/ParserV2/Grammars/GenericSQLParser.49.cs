@@ -41,12 +41,12 @@ using ITree 		= Antlr.Runtime.Tree.ITree;
 		   case 2:
 			  link1 = CreateLink(idList[0]);
 			  link1.LinkID = MyApplication.Database.ParserId.GenerateID(link1.Name);
-			  link1.DestinationType = Common.Model.VEItemType.DatabaseSchema;
+			  link1.DestinationType = Talmerex.VisualExpert.Common.Model.VEItemType.DatabaseSchema;
 			  finalListOfLinks.Add(link1);
 
 			  link3 = CreateLink(idList[1]);
 			  link3.LinkID = link1.LinkID.GenerateID(link3.Name);
-			  link3.DestinationType = Common.Model.VEItemType.Function;
+			  link3.DestinationType = Talmerex.VisualExpert.Common.Model.VEItemType.Function;
 			  finalListOfLinks.Add(link3);
 			  break;
 		   case 3:
@@ -54,7 +54,7 @@ using ITree 		= Antlr.Runtime.Tree.ITree;
 			  {
 				 link0 = CreateLink(idList[0]);
 				 link0.LinkID = MyApplication.Server.ParserId.GenerateID(link0.Name);
-				 link0.DestinationType = Common.Model.VEItemType.Server;
+				 link0.DestinationType = Talmerex.VisualExpert.Common.Model.VEItemType.Server;
 				 finalListOfLinks.Add(link0);
 
 				 link2 = new VESqlServerLink();
@@ -67,46 +67,46 @@ using ITree 		= Antlr.Runtime.Tree.ITree;
 
 				 link3 = CreateLink(idList[2]);
 				 link3.LinkID = link2.LinkID.GenerateID(link3.Name);
-				 link3.DestinationType = Common.Model.VEItemType.Function;
+				 link3.DestinationType = Talmerex.VisualExpert.Common.Model.VEItemType.Function;
 				 finalListOfLinks.Add(link3);
 			  }
 			  else
 			  {
 				 link0 = CreateLink(idList[0]);
 				 link0.LinkID = MyApplication.Server.ParserId.GenerateID(link0.Name);
-				 link0.DestinationType = Common.Model.VEItemType.Server;
+				 link0.DestinationType = Talmerex.VisualExpert.Common.Model.VEItemType.Server;
 				 finalListOfLinks.Add(link0);
 
 				 link1 = CreateLink(idList[1]); // database
 				 link1.LinkID = link0.LinkID.GenerateID(link1.Name);
-				 link1.DestinationType = Common.Model.VEItemType.DatabaseSchema;
+				 link1.DestinationType = Talmerex.VisualExpert.Common.Model.VEItemType.DatabaseSchema;
 				 finalListOfLinks.Add(link1);
 
 				 link3 = CreateLink(idList[2]);
 				 link3.LinkID = link1.LinkID.GenerateID(link3.Name);
-				 link3.DestinationType = Common.Model.VEItemType.Function;
+				 link3.DestinationType = Talmerex.VisualExpert.Common.Model.VEItemType.Function;
 				 finalListOfLinks.Add(link3);
 			  }
 			  break;
 		   case 4:
 			  link0 = CreateLink(idList[0]);
 			  link0.LinkID = MyApplication.Application.ParserId.GenerateID(link0.Name); // app
-			  link0.DestinationType = Common.Model.VEItemType.SolutionOrPackage;
+			  link0.DestinationType = Talmerex.VisualExpert.Common.Model.VEItemType.SolutionOrPackage;
 			  finalListOfLinks.Add(link0);
 
 			  link1 = CreateLink(idList[1]);
 			  link1.LinkID = link0.LinkID.GenerateID(link1.Name); // server
-			  link1.DestinationType = Common.Model.VEItemType.Server;
+			  link1.DestinationType = Talmerex.VisualExpert.Common.Model.VEItemType.Server;
 			  finalListOfLinks.Add(link1);
 
 			  link2 = CreateLink(idList[2]);
 			  link2.LinkID = link1.LinkID.GenerateID(link2.Name); // database
-			  link2.DestinationType = Common.Model.VEItemType.DatabaseSchema;
+			  link2.DestinationType = Talmerex.VisualExpert.Common.Model.VEItemType.DatabaseSchema;
 			  finalListOfLinks.Add(link2);
 
 			  link3 = CreateLink(idList[3]);
 			  link3.LinkID = link2.LinkID.GenerateID(link3.Name);
-			  link3.DestinationType = Common.Model.VEItemType.Function;
+			  link3.DestinationType = Talmerex.VisualExpert.Common.Model.VEItemType.Function;
 			  finalListOfLinks.Add(link3);
 			  break;
 		   }
@@ -168,7 +168,7 @@ using ITree 		= Antlr.Runtime.Tree.ITree;
 			        link4 = CreateLink(idListItem1);
 			     }
 			     link4.LinkID = string.Empty;
-                 link4.DestinationType = Common.Model.VEItemType.SQLDeclareVariable;
+                 link4.DestinationType = Talmerex.VisualExpert.Common.Model.VEItemType.SQLDeclareVariable;
 			     finalListOfLinks.Add(link4);
 			     break;
 
@@ -176,12 +176,12 @@ using ITree 		= Antlr.Runtime.Tree.ITree;
 		   case 2:
 			  link2 = CreateLink(idList[0]);
 				  link2.LinkID = MyApplication.Schema.ParserId.GenerateID(link2.Name);
-			  link2.DestinationType = Common.Model.VEItemType.SQLTable;
+			  link2.DestinationType = Talmerex.VisualExpert.Common.Model.VEItemType.SqlTable;
 			  finalListOfLinks.Add(link2);
 
 			  link3 = CreateLink(idList[1]);
 			  link3.LinkID = link2.LinkID.GenerateID(link3.Name);
-               link3.DestinationType = Common.Model.VEItemType.SQLDeclareVariable;
+               link3.DestinationType = Talmerex.VisualExpert.Common.Model.VEItemType.SQLDeclareVariable;
 			  finalListOfLinks.Add(link3);
 			  break;
 
@@ -191,7 +191,7 @@ using ITree 		= Antlr.Runtime.Tree.ITree;
 			  {
 				 link0 = CreateLink(idList[0]);
 				 link0.LinkID = MyApplication.Server.ParserId.GenerateID(link0.Name); // current server
-				 link0.DestinationType = Common.Model.VEItemType.Server;
+				 link0.DestinationType = Talmerex.VisualExpert.Common.Model.VEItemType.Server;
 				 finalListOfLinks.Add(link0);
 
 				 link2 = new VESqlServerLink();
@@ -205,24 +205,24 @@ using ITree 		= Antlr.Runtime.Tree.ITree;
 
 				 link3 = CreateLink(idList[2]);
 				 link3.LinkID = link2.LinkID.GenerateID(link3.Name);
-				 link3.DestinationType = Common.Model.VEItemType.SQLTable;
+				 link3.DestinationType = Talmerex.VisualExpert.Common.Model.VEItemType.SqlTable;
 				 finalListOfLinks.Add(link3);
 			  }
 			  else // should be : database.table.var
 			  {
 				 link1 = CreateLink(idList[0]); // database
 				 link1.LinkID = MyApplication.Database.ParserId.GenerateID(link1.Name);
-				 link1.DestinationType = Common.Model.VEItemType.DatabaseSchema;
+				 link1.DestinationType = Talmerex.VisualExpert.Common.Model.VEItemType.DatabaseSchema;
 				 finalListOfLinks.Add(link1);
 
 				 link2 = CreateLink(idList[1]);
 				 link2.LinkID = link1.LinkID.GenerateID(link2.Name);
-				 link2.DestinationType = Common.Model.VEItemType.SQLTable;
+				 link2.DestinationType = Talmerex.VisualExpert.Common.Model.VEItemType.SqlTable;
 				 finalListOfLinks.Add(link2);
 
 				 link3 = CreateLink(idList[2]);
 				 link3.LinkID = link2.LinkID.GenerateID(link3.Name);
-				 link3.DestinationType = Common.Model.VEItemType.SQLDeclareVariable;
+				 link3.DestinationType = Talmerex.VisualExpert.Common.Model.VEItemType.SQLDeclareVariable;
 				 finalListOfLinks.Add(link3);
 			  }
 			  break;
@@ -232,7 +232,7 @@ using ITree 		= Antlr.Runtime.Tree.ITree;
 		   case 4:
 			  link0 = CreateLink(idList[0]);
 			  link0.LinkID = MyApplication.Server.ParserId.GenerateID(link0.Name); // current server
-			  link0.DestinationType = Common.Model.VEItemType.Server;
+			  link0.DestinationType = Talmerex.VisualExpert.Common.Model.VEItemType.Server;
 			  finalListOfLinks.Add(link0);
 
 			  if (idList[1] == null)
@@ -248,17 +248,17 @@ using ITree 		= Antlr.Runtime.Tree.ITree;
 				 link1 = CreateLink(idList[1]);
 			  }
 			  link1.LinkID = link0.LinkID.GenerateID(link1.Name); // schema
-			  link1.DestinationType = Common.Model.VEItemType.DatabaseSchema;
+			  link1.DestinationType = Talmerex.VisualExpert.Common.Model.VEItemType.DatabaseSchema;
 			  finalListOfLinks.Add(link1);
 
 			  link2 = CreateLink(idList[2]);
 			  link2.LinkID = link1.LinkID.GenerateID(link2.Name);
-			  link2.DestinationType = Common.Model.VEItemType.SQLTable;
+			  link2.DestinationType = Talmerex.VisualExpert.Common.Model.VEItemType.SqlTable;
 			  finalListOfLinks.Add(link2);
 
 			  link3 = CreateLink(idList[3]);
 			  link3.LinkID = link2.LinkID.GenerateID(link3.Name);
-			  link3.DestinationType = Common.Model.VEItemType.SQLDeclareVariable;
+			  link3.DestinationType = Talmerex.VisualExpert.Common.Model.VEItemType.SQLDeclareVariable;
 			  finalListOfLinks.Add(link3);
 			  break;
 
@@ -266,27 +266,27 @@ using ITree 		= Antlr.Runtime.Tree.ITree;
 		   case 5:
 			  link0 = CreateLink(idList[0]);
 			  link0.LinkID = MyApplication.Application.ParserId.GenerateID(link0.Name); // application
-			  link0.DestinationType = Common.Model.VEItemType.SolutionOrPackage;
+			  link0.DestinationType = Talmerex.VisualExpert.Common.Model.VEItemType.SolutionOrPackage;
 			  finalListOfLinks.Add(link0);
 
 			  link1 = CreateLink(idList[1]);
 			  link1.LinkID = link0.LinkID.GenerateID(link1.Name); // server
-			  link1.DestinationType = Common.Model.VEItemType.Server;
+			  link1.DestinationType = Talmerex.VisualExpert.Common.Model.VEItemType.Server;
 			  finalListOfLinks.Add(link1);
 
 			  link2 = CreateLink(idList[2]);
 			  link2.LinkID = link1.LinkID.GenerateID(link2.Name); // database
-			  link2.DestinationType = Common.Model.VEItemType.DatabaseSchema;
+			  link2.DestinationType = Talmerex.VisualExpert.Common.Model.VEItemType.DatabaseSchema;
 			  finalListOfLinks.Add(link2);
 
 			  link3 = CreateLink(idList[3]);
 			  link3.LinkID = link2.LinkID.GenerateID(link3.Name); // table
-			  link3.DestinationType = Common.Model.VEItemType.SQLTable;
+			  link3.DestinationType = Talmerex.VisualExpert.Common.Model.VEItemType.SqlTable;
 			  finalListOfLinks.Add(link3);
 
 			  link4 = CreateLink(idList[4]);
 			  link4.LinkID = link3.LinkID.GenerateID(link4.Name);
-			  link4.DestinationType = Common.Model.VEItemType.SQLDeclareVariable;
+			  link4.DestinationType = Talmerex.VisualExpert.Common.Model.VEItemType.SQLDeclareVariable;
 			  finalListOfLinks.Add(link4);
 			  break;
 		   }
@@ -490,22 +490,22 @@ using ITree 		= Antlr.Runtime.Tree.ITree;
 		   {
 		      case 1: // fonc
 				 firstLink.LinkID = MyApplication.Schema.ParserId.GenerateID(firstLink.Name);
-			     if (firstLink.DestinationType != Common.Model.VEItemType.Instruction) 
+			     if (firstLink.DestinationType != Talmerex.VisualExpert.Common.Model.VEItemType.Instruction) 
 			     {
-				     firstLink.DestinationType = Common.Model.VEItemType.SQLFunction;
+				     firstLink.DestinationType = Talmerex.VisualExpert.Common.Model.VEItemType.SQL_FUNCTION;
 			     }
 				 break;
 		      case 2: // schema.func
 				 firstLink.LinkID = MyApplication.Database.ParserId.GenerateID(firstLink.Name); // current database
-				 firstLink.DestinationType = Common.Model.VEItemType.DatabaseSchema;
+				 firstLink.DestinationType = Talmerex.VisualExpert.Common.Model.VEItemType.DatabaseSchema;
 				 break;
 		      case 3: // database.schema.func
 				 firstLink.LinkID = MyApplication.Server.ParserId.GenerateID(firstLink.Name); // current server
-				 firstLink.DestinationType = Common.Model.VEItemType.Server;
+				 firstLink.DestinationType = Talmerex.VisualExpert.Common.Model.VEItemType.Server;
 				 break;
 		      case 4: // pack.database.schema.func
 				 firstLink.LinkID = MyApplication.Application.ParserId.GenerateID(firstLink.Name); // current application
-				 firstLink.DestinationType = Common.Model.VEItemType.SolutionOrPackage;
+				 firstLink.DestinationType = Talmerex.VisualExpert.Common.Model.VEItemType.SolutionOrPackage;
 				 break;
 		   }
 
@@ -522,14 +522,14 @@ using ITree 		= Antlr.Runtime.Tree.ITree;
 
 			  switch (previousLink.DestinationType)
 			  {
-				 case Common.Model.VEItemType.SolutionOrPackage:
-					currentLink.DestinationType = Common.Model.VEItemType.Server;
+				 case Talmerex.VisualExpert.Common.Model.VEItemType.SolutionOrPackage:
+					currentLink.DestinationType = Talmerex.VisualExpert.Common.Model.VEItemType.Server;
 					break;
-				 case Common.Model.VEItemType.Server:
-					currentLink.DestinationType = Common.Model.VEItemType.DatabaseSchema;
+				 case Talmerex.VisualExpert.Common.Model.VEItemType.Server:
+					currentLink.DestinationType = Talmerex.VisualExpert.Common.Model.VEItemType.DatabaseSchema;
 					break;
-				 case Common.Model.VEItemType.DatabaseSchema:
-					currentLink.DestinationType = Common.Model.VEItemType.SQLFunction;
+				 case Talmerex.VisualExpert.Common.Model.VEItemType.DatabaseSchema:
+					currentLink.DestinationType = Talmerex.VisualExpert.Common.Model.VEItemType.SQL_FUNCTION;
 					break;
 			  }
 

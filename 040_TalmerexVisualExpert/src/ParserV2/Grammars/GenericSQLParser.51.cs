@@ -12,7 +12,6 @@ using Hashtable 	= System.Collections.Hashtable;
 
 
 using Antlr.Runtime.Tree;
-using ANTLR.parser;
 namespace  Talmerex.VisualExpert.ParserV2.Grammars 
 {
 	public partial class GenericSQLParser : BaseParser
@@ -41,7 +40,7 @@ namespace  Talmerex.VisualExpert.ParserV2.Grammars
 			}
 		}
 
-		private class DFA195 : DFA
+		private partial class DFA195 : DFA
 		{
 			const string DFA195_eotS =
 				"D\uffff";
@@ -166,7 +165,7 @@ namespace  Talmerex.VisualExpert.ParserV2.Grammars
 			}
 		}
 
-		private class DFA214 : DFA
+		private partial class DFA214 : DFA
 		{
 			const string DFA214_eotS =
 				"\u009b\uffff";
@@ -378,7 +377,7 @@ namespace  Talmerex.VisualExpert.ParserV2.Grammars
 			}
 		}
 
-		private class DFA335 : DFA
+		private partial class DFA335 : DFA
 		{
 			const string DFA335_eotS =
 				"C\uffff";

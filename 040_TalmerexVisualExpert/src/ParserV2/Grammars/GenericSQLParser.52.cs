@@ -18,15 +18,12 @@
 #pragma warning disable IncoherentSpacing
 using System;
 using Talmerex.VisualExpert.ParserV2;
-using Talmerex.VisualExpert.ParserV2.Helper;
 
 using Antlr.Runtime;using IList 		= System.Collections.IList;
 
 
 namespace Talmerex.VisualExpert.ParserV2.Grammars
 {
-[System.CodeDom.Compiler.GeneratedCode("ANTLR", "3.4")]
-[System.CLSCompliant(false)]
 public partial class GenericSQLParser : BaseParser
 {
 	private partial class DFA393 : DFA

@@ -8,12 +8,10 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 	using System.Collections.Generic;
 	using System.Collections.Concurrent;
 	using Antlr.Runtime.Tree;
-	using TreeAdaptor = Talmerex.VisualExpert.ParserV2.Generic.MySQLTreeGenericWithComments;
 	using Antlr.Runtime;
 	using IList 		= System.Collections.IList;
 	using ArrayList 	= System.Collections.ArrayList;
 	using Map 			= System.Collections.Generic.Dictionary<object, object>;
-	using Stack 		= Antlr.Runtime.Collections.StackList;
 	
 	using IDictionary	= System.Collections.IDictionary;
 	using Hashtable 	= System.Collections.Hashtable;
@@ -48,7 +46,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 		}
 		#endregion
 		#region DFA449
-		private class DFA449 : DFA
+		private partial class DFA449 : DFA
 		{
 			private const string DFA449_eotS =
 				"d\uffff";
@@ -320,7 +318,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 		}
 		#endregion
 		#region DFA481
-		private class DFA481 : DFA
+		private partial class DFA481 : DFA
 		{
 			private const string DFA481_eotS =
 				"E\uffff";
@@ -444,7 +442,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 		}
 		#endregion
 		#region DFA483
-		private class DFA483 : DFA
+		private partial class DFA483 : DFA
 		{
 			private const string DFA483_eotS =
 				"D\uffff";

@@ -1,20 +1,6 @@
 namespace Talmerex.VisualExpert.ParserV2.Grammars {
     using Antlr.Runtime;
     using System.Collections.Generic;
-    using DictionaryEntries = Talmerex.VisualExpert.Common.DictionaryEntries;
-    using IDictionaryEntry = Talmerex.VisualExpert.Common.IDictionaryEntry;
-    using DictionaryEntry = Talmerex.VisualExpert.Common.DictionaryEntry;
-    using DictionaryEntryType = Talmerex.VisualExpert.Common.DictionaryEntryType;
-    using IParserCategory = Talmerex.VisualExpert.Common.IParserCategory;
-    using ConstantNames = Talmerex.VisualExpert.Common.ConstantNames;
-    using ColumnList = Talmerex.VisualExpert.Common.ColumnList;
-    using ErrorList = Talmerex.VisualExpert.Common.ErrorList;
-    using IDictionaryColumn = Talmerex.VisualExpert.Common.IDictionaryColumn;
-    using IDictionaryTable = Talmerex.VisualExpert.Common.IDictionaryTable;
-    using IQuery = Talmerex.VisualExpert.Common.IQuery;
-    using IVariable = Talmerex.VisualExpert.Common.IVariable;
-    using SnippetDetail = Talmerex.VisualExpert.Common.SnippetDetail;
-    using DictionaryItem = Talmerex.VisualExpert.Common.DictionaryItem;
     using System.Collections;
     using System.CodeDom.Compiler;
     using System.Runtime.CompilerServices;
@@ -45,7 +31,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars {
             }
         }
         
-        class DFA524 : DFA {
+        partial class DFA524 : DFA {
             const string DFA524_eotS =
         "\u0006\uFFFF";
             const string DFA524_eofS =

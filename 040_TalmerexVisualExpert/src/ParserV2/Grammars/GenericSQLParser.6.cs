@@ -10,7 +10,6 @@
 using Antlr.Runtime;
 using Hashtable = System.Collections.Hashtable;
 using IToken 	= Antlr.Runtime.IToken;
-using LocalizationManager = Talmerex.VisualExpert.TranslationManager;
 using Talmerex.VisualExpert.ParserManagerV2;
 
 namespace  Talmerex.VisualExpert.ParserV2.Grammars 

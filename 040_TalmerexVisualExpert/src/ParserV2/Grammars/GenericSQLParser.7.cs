@@ -6,7 +6,6 @@ using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.ParserManagerV2;
 
 namespace Talmerex.VisualExpert.ParserV2.Grammars {
-	[System.CodeDom.Compiler.GeneratedCode("ANTLR", "3.4")] [CLSCompliant(false)]
 public partial class GenericSQLParser : BaseParser {
         [GrammarRule("sel")]
 	private VESqlStatement sel() {
@@ -41,7 +40,7 @@ public partial class GenericSQLParser : BaseParser {
 
 			if (state.backtracking == 0) {
 				parsedSql.ColumnLinks.AddRange(select_columns1?.columns);
-				SetLinkLocationType(select_columns1?.columns, VELinkLocationType.COLUMN);
+				SetLinkLocationType(select_columns1?.columns, VELinkLocationType.SQL_Select_Column);
 			}
 
 			int alt43 = 2;
@@ -151,14 +150,14 @@ public partial class GenericSQLParser : BaseParser {
 					if (!hasColon)
 					{
 						parsedSql.ColumnLinks.Add(COLON2);
-						SetLinkLocationType(COLON2, VELinkLocationType.INTO);
+						SetLinkLocationType(COLON2, VELinkLocationType.SQL_Select_Into);
 					}
 					else
 					{
 						hasColon = false;
 						ExpressionDetails scriptVariableCOLON2 = GetScriptVariableExpressionDetail(COLON2);
 						parsedSql.ColumnLinks.Add(scriptVariableCOLON2);
-						SetLinkLocationType(scriptVariableCOLON2, VELinkLocationType.INTO);
+						SetLinkLocationType(scriptVariableCOLON2, VELinkLocationType.SQL_Select_Into);
 					}
 				}
 
@@ -372,14 +371,14 @@ public partial class GenericSQLParser : BaseParser {
 								if (!hasColon)
 								{
 									parsedSql.ColumnLinks.Add(COLON3);
-									SetLinkLocationType(COLON3, VELinkLocationType.INTO);
+									SetLinkLocationType(COLON3, VELinkLocationType.SQL_Select_Into);
 								}
 								else
 								{
 									hasColon = false;
 									ExpressionDetails scriptVariableCOLON3 = GetScriptVariableExpressionDetail(COLON3);
 									parsedSql.ColumnLinks.Add(scriptVariableCOLON3);
-									SetLinkLocationType(scriptVariableCOLON3, VELinkLocationType.INTO);
+									SetLinkLocationType(scriptVariableCOLON3, VELinkLocationType.SQL_Select_Into);
 								}
 							}
 
@@ -397,14 +396,14 @@ public partial class GenericSQLParser : BaseParser {
 								if (!hasColon)
 								{
 									parsedSql.ColumnLinks.Add(COLON3);
-									SetLinkLocationType(COLON3, VELinkLocationType.INTO);
+									SetLinkLocationType(COLON3, VELinkLocationType.SQL_Select_Into);
 								}
 								else
 								{
 									hasColon = false;
 									ExpressionDetails scriptVariableCOLON3 = GetScriptVariableExpressionDetail(COLON3);
 									parsedSql.ColumnLinks.Add(scriptVariableCOLON3);
-									SetLinkLocationType(scriptVariableCOLON3, VELinkLocationType.INTO);
+									SetLinkLocationType(scriptVariableCOLON3, VELinkLocationType.SQL_Select_Into);
 								}
 							}
 
@@ -451,14 +450,14 @@ public partial class GenericSQLParser : BaseParser {
 								if (!hasColon)
 								{
 									parsedSql.ColumnLinks.Add(COLON3);
-									SetLinkLocationType(COLON3, VELinkLocationType.INTO);
+									SetLinkLocationType(COLON3, VELinkLocationType.SQL_Select_Into);
 								}
 								else
 								{
 									hasColon = false;
 									ExpressionDetails scriptVariableCOLON3 = GetScriptVariableExpressionDetail(COLON3);
 									parsedSql.ColumnLinks.Add(scriptVariableCOLON3);
-									SetLinkLocationType(scriptVariableCOLON3, VELinkLocationType.INTO);
+									SetLinkLocationType(scriptVariableCOLON3, VELinkLocationType.SQL_Select_Into);
 								}
 							}
 
@@ -503,7 +502,7 @@ public partial class GenericSQLParser : BaseParser {
 
 				if (state.backtracking == 0) {
 					parsedSql.TableLinks.AddRange(from_CLAUSE4);
-					SetLinkLocationType(from_CLAUSE4, VELinkLocationType.TABLE);
+					SetLinkLocationType(from_CLAUSE4, VELinkLocationType.SQL_From);
 				}
 
 				}
@@ -538,7 +537,7 @@ public partial class GenericSQLParser : BaseParser {
 
 				if (state.backtracking == 0) {
 					parsedSql.ColumnLinks.Add(exp5.expLinks);
-					SetLinkLocationType(exp5.expLinks, VELinkLocationType.WHERE);
+					SetLinkLocationType(exp5.expLinks, VELinkLocationType.SQL_Where);
 				}
 
 				}
@@ -669,7 +668,7 @@ public partial class GenericSQLParser : BaseParser {
 
 						if (state.backtracking == 0) {
 							parsedSql.ColumnLinks.Add(exp6.expLinks);
-							SetLinkLocationType(exp6.expLinks, VELinkLocationType.WHERE);
+							SetLinkLocationType(exp6.expLinks, VELinkLocationType.SQL_Where);
 						}
 
 						}
@@ -801,7 +800,7 @@ public partial class GenericSQLParser : BaseParser {
 
 							if (state.backtracking == 0) {
 								parsedSql.ColumnLinks.Add(exp7.expLinks);
-								SetLinkLocationType(exp7.expLinks, VELinkLocationType.GROUP);
+								SetLinkLocationType(exp7.expLinks, VELinkLocationType.SQL_GroupBy);
 							}
 							try
 							{
@@ -897,7 +896,7 @@ public partial class GenericSQLParser : BaseParser {
 
 									if (state.backtracking == 0) {
 										parsedSql.ColumnLinks.Add(exp8.expLinks);
-										SetLinkLocationType(exp8.expLinks, VELinkLocationType.GROUP);
+										SetLinkLocationType(exp8.expLinks, VELinkLocationType.SQL_GroupBy);
 									}
 								}
 							}
@@ -949,7 +948,7 @@ public partial class GenericSQLParser : BaseParser {
 
 						if (state.backtracking == 0) {
 							parsedSql.ColumnLinks.Add(exp9.expLinks);
-							SetLinkLocationType(exp9.expLinks, VELinkLocationType.AS);
+							SetLinkLocationType(exp9.expLinks, VELinkLocationType.SQL_Select_Column);
 						}
 
 						}
@@ -964,7 +963,7 @@ public partial class GenericSQLParser : BaseParser {
 
 						if (state.backtracking == 0) {
 							parsedSql.ColumnLinks.AddRange(order10);
-							SetLinkLocationType(order10, VELinkLocationType.ORDER);
+							SetLinkLocationType(order10, VELinkLocationType.SQL_OrderBy);
 						}
 
 						}
@@ -1075,7 +1074,7 @@ public partial class GenericSQLParser : BaseParser {
 
 								if (state.backtracking == 0) {
 									parsedSql.ColumnLinks.Add(exp13.expLinks);
-									SetLinkLocationType(exp13.expLinks, VELinkLocationType.WHERE);
+									SetLinkLocationType(exp13.expLinks, VELinkLocationType.SQL_Where);
 								}
 								try
 								{
@@ -1171,7 +1170,7 @@ public partial class GenericSQLParser : BaseParser {
 
 										if (state.backtracking == 0) {
 											parsedSql.ColumnLinks.Add(exp14.expLinks);
-											SetLinkLocationType(exp14.expLinks, VELinkLocationType.WHERE);
+											SetLinkLocationType(exp14.expLinks, VELinkLocationType.SQL_Where);
 										}
 									}
 								}

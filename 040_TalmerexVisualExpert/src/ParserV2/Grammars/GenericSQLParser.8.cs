@@ -19,8 +19,6 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
     using System.Collections.Generic;
     using Talmerex.VisualExpert.Common.Model;
     using Talmerex.VisualExpert.ParserManagerV2;
-    using Talmerex.VisualExpert.Common.Helpers;
-    using Talmerex.VisualExpert.Common.Datacontracts;
     using Talmerex.VisualExpert.Common;
 
     public partial class GenericSQLParser : BaseParser

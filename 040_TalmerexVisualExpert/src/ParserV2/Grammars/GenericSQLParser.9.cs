@@ -418,7 +418,7 @@ public partial class GenericSQLParser : BaseParser
     	    						// Join links are added to the result and then tagged as lying
     	    						// in the FROM clause. The source-part links added above are
     	    						// not tagged here.
-    	    						retval.AddRange(join_Part267); SetLinkLocationType(join_Part267, VELinkLocationType.FromClause);
+    	    						retval.AddRange(join_Part267); SetLinkLocationType(join_Part267, VELinkLocationType.SQL_From);
     	    					}
     	    				
     	    				}
@@ -600,7 +600,7 @@ public partial class GenericSQLParser : BaseParser
     	    										// Joins after later sources are tagged as
     	    										// FROM-clause links in the same way as those after
     	    										// the first source.
-    	    										retval.AddRange(join_Part270); SetLinkLocationType(join_Part270, VELinkLocationType.FromClause);
+    	    										retval.AddRange(join_Part270); SetLinkLocationType(join_Part270, VELinkLocationType.SQL_From);
     	    									}
     	    								
     	    								}

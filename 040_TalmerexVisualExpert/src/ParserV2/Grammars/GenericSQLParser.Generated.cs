@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using Antlr.Runtime;
 using IList 		= System.Collections.IList;
 using ArrayList 	= System.Collections.ArrayList;
-using Stack 		= Antlr.Runtime.Collections.StackList;
 
 using IDictionary	= System.Collections.IDictionary;
 using Hashtable 	= System.Collections.Hashtable;
@@ -20,8 +19,6 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 {
 	#region Generated parser
 
-	[System.CodeDom.Compiler.GeneratedCode("ANTLR", "3.4")]
-	[System.CLSCompliant(false)]
 	public partial class GenericSQLParser : BaseParser
 	{
 		#region DFAs

@@ -15,12 +15,7 @@ using Antlr.Runtime;
 
 namespace  Talmerex.VisualExpert.ParserV2.Grammars 
 {
-	using ANTLR.Base;
-	using ANTLR.Model;
-	using Talmerex.VisualExpert.DataCatalog;
-	using Talmerex.VisualExpert.DataCatalog.Operations;
 	using Talmerex.VisualExpert.ParserManagerV2;
-	using PathType = Talmerex.VisualExpert.SharpPath.PathType;
 
 
 public partial class GenericSQLParser : BaseParser 

@@ -16,7 +16,6 @@ using ArrayList = System.Collections.ArrayList;
 using Talmerex.VisualExpert.ParserManagerV2;
 using Talmerex.VisualExpert.ParserV2.Model;
 using Talmerex.VisualExpert.Common.Model;
-using Talmerex.VisualExpert.ParserManager;
 using Talmerex.VisualExpert.ParserV2;
 using System.Collections.Generic;
 
@@ -133,7 +132,7 @@ namespace  Talmerex.VisualExpert.ParserV2.Grammars
                                           	     // until RemoveLastContainer at the end of this
                                           	     // iteration.
                                           	     IE = input.LT(1);
-                                          	     t16 = CreateStatementItem(IE, input.LT(-1), VEItemType.SQL_SELECT);
+                                          	     t16 = CreateStatementItem(IE, input.LT(-1), VEItemType.SQL_Select);
                                 }
                                 // PushFollow and PopFollow bracket each sub-rule call so that
                                 // error recovery knows which tokens may follow it.
@@ -173,7 +172,7 @@ namespace  Talmerex.VisualExpert.ParserV2.Grammars
                                                   	    	// its links are generated and before t16 is removed,
                                                   	    	// so items close in reverse order of creation.
                                                   	    	IE = input.LT(1);
-                                                  	    	t17 = CreateStatementItem(IE, input.LT(-1), VEItemType.SQL_SELECT);
+                                                  	    	t17 = CreateStatementItem(IE, input.LT(-1), VEItemType.SQL_Select);
                                         }
                                         PushFollow(Follow._ext_SEL_in_sqlStmt282);
                                         all1 = ext_SEL(t17);
@@ -212,7 +211,7 @@ namespace  Talmerex.VisualExpert.ParserV2.Grammars
                             if ( (state.backtracking==0) )
                             {
                               	     	    IE = input.LT(1);
-                              	     	    ntmp1 = CreateStatementItem(IE, input.LT(-1), VEItemType.SQL_SELECT);
+                              	     	    ntmp1 = CreateStatementItem(IE, input.LT(-1), VEItemType.SQL_Select);
                             }
                             PushFollow(Follow._sel_Start_in_sqlStmt345);
                             all2 = sel_Start(ntmp1);
@@ -258,7 +257,7 @@ namespace  Talmerex.VisualExpert.ParserV2.Grammars
                             if ( (state.backtracking==0) )
                             {
                                       	     IE = input.LT(1);
-                                      	     t16 = CreateStatementItem(IE, input.LT(-1), VEItemType.SQL_INSERT);
+                                      	     t16 = CreateStatementItem(IE, input.LT(-1), VEItemType.SQL_Insert);
                             }
                             PushFollow(Follow._insert_in_sqlStmt401);
                             insert1 = insert();
@@ -278,7 +277,7 @@ namespace  Talmerex.VisualExpert.ParserV2.Grammars
                             if ( (state.backtracking==0) )
                             {
                               	     IE = input.LT(1);
-                              	     t16 = CreateStatementItem(IE, input.LT(-1), VEItemType.SQL_UPDATE);
+                              	     t16 = CreateStatementItem(IE, input.LT(-1), VEItemType.SQL_Update);
                             }
                             PushFollow(Follow._update_in_sqlStmt421);
                             update1 = update();
@@ -298,7 +297,7 @@ namespace  Talmerex.VisualExpert.ParserV2.Grammars
                             if ( (state.backtracking==0) )
                             {
                                       	     IE = input.LT(1);
-                                      	     t16 = CreateStatementItem(IE, input.LT(-1), VEItemType.SQL_DELETE);
+                                      	     t16 = CreateStatementItem(IE, input.LT(-1), VEItemType.SQL_Delete);
                             }
                             PushFollow(Follow._delete_in_sqlStmt440);
                             delete1 = delete();

@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.ParserV2.Model;
 using Talmerex.VisualExpert.ParserV2;
-using Talmerex.VisualExpert.ParserV2.SQL2003;
 using Antlr.Runtime;
 using Talmerex.VisualExpert.ParserManagerV2;
 using Enumerable = System.Linq.Enumerable;
@@ -245,7 +244,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 
         #region DFA
 
-        private class DFA8 : Antlr.Runtime.DFA
+        private partial class DFA8 : Antlr.Runtime.DFA
         {
             public DFA8(BaseRecognizer recognizer, SpecialStateTransitionHandler specialStateTransition)
                 : base(specialStateTransition)

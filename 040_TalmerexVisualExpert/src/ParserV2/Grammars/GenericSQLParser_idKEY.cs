@@ -266,7 +266,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars {
                     // squared_expression succeeds here, which keeps a following LSQUARE that
                     // belongs elsewhere from being taken by mistake.
                     int alt393 = 2;
-                    if ((EvaluatePredicate(synpred_squared_expression_GenericSQL_fragment))) {
+                    if ((EvaluatePredicate(synpred77_GenericSQL_fragment))) {
                         alt393 = 1;
                     }
                     switch (alt393) {

@@ -4,14 +4,8 @@ using System.Collections.Generic;
 using Antlr.Runtime;
 using Talmerex.VisualExpert.ParserManagerV2;
 using Talmerex.VisualExpert.ParserV2.Model;
-using Talmerex.VisualExpert.ParserV2.Model.DataWindow;
-using Talmerex.VisualExpert.ParserV2.Model.Datatypes;
-using Talmerex.VisualExpert.ParserV2.Parsers;
 using Talmerex.VisualExpert.Common;
-using Talmerex.VisualExpert.Common.Constants;
 using Talmerex.VisualExpert.Common.Model;
-using Talmerex.VisualExpert.Common.Model.Analysis;
-using Talmerex.VisualExpert.ParserV3.Parsers.PowerBuilder;
 
 public partial class PBTypesGrammarV3ExtParser
 {

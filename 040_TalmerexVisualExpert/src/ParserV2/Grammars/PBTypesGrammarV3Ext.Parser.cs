@@ -1,20 +1,7 @@
 using System;
 using Antlr.Runtime;
-using Antlr.StringTemplate;
-using Talmerex.VisualExpert.ToolV2;
-using Talmerex.VisualExpert.DataV2;
 using Talmerex.VisualExpert.ParserManagerV2;
-using Talmerex.VisualExpert.CrossDomain;
-using Talmerex.VisualExpert.CrossDomain.Objects;
-using Talmerex.VisualExpert.CrossDomain.Parser;
-using Talmerex.VisualExpert.CrossDomain.PBParserService;
-using Talmerex.VisualExpert.CrossDomain.Parser.TWOParserService;
 using Talmerex.VisualExpert.Common;
-using Talmerex.VisualExpert.Common.Facility;
-using Talmerex.VisualExpert.Common.Interface.Parser.Interface;
-using Talmerex.POL;
-using GrammarStringTemplate;
-using Talmerex.VisualExpert.DataV2.PBStructure;
 
 namespace  Talmerex.VisualExpert.ParserV2.Grammars 
 {

@@ -6,11 +6,8 @@ using System.Text;
 using System.Collections.Generic;
 using Antlr.Runtime;
 using Talmerex.VisualExpert.Common;
-using Talmerex.VisualExpert.ParserV3;
-using VEStatementType=Talmerex.VisualExpert.Common.Model.VEStatementType;
 using CommonToken=Antlr.Runtime.CommonToken;
 using Model=Talmerex.VisualExpert.ParserV2.Model;
-using Talmerex.VisualExpert.ParserV3.Utils;
 
 public partial class PBTypesGrammarV3ExtLexer : BaseLexer 
 {
@@ -705,7 +702,7 @@ public partial class PBTypesGrammarV3ExtLexer : BaseLexer
 		item.LineNumber = start.Line;
 		item.CharPositionInLine = start.CharPositionInLine;
 		item.Name = "COMMENT#C";
-		item.Type = Common.Model.VEItemType.COMMENT;
+		item.Type = Talmerex.VisualExpert.Common.Model.VEItemType.TS_Comment;
 		if (stop != null)
 			item.EndIndex = stop.StopIndex;
 		else
@@ -737,25 +734,26 @@ public partial class PBTypesGrammarV3ExtLexer : BaseLexer
 	private class DFA7 : DFA
 	{
 		const string DFA7_eotS =
-			"\x6\uffff";
+			"\x7\uffff";
 		const string DFA7_eofS =
-			"\x6\uffff";
+			"\x7\uffff";
 		const string DFA7_minS =
-			"\x1\x35\x1\x24\x1\x36\x2\uffff\x1\x34";
+			"\x1\x2e\x1\x0\x1\x30\x4\x0";
 		const string DFA7_maxS =
-			"\x1\x35\x2\x7c\x2\uffff\x1\x7c";
+			"\x1\x39\x1\x0\x1\x39\x4\x0";
 		const string DFA7_acceptS =
-			"\x3\uffff\x1\x1\x1\x2\x1\uffff";
+			"\x3\uffff\x1\x3\x1\uffff\x1\x1\x1\x2";
 		const string DFA7_specialS =
-			"\x6\uffff}>";
+			"\x1\uffff\x1\x0\x2\uffff\x1\x1\x2\uffff}>";
 		static readonly string[] DFA7_transitionS =
 			{
-				"\x1",
-				"\x1\x2\x1\x3\x14\uffff\x1\x5\x1\x4",
-				"\x2\x3\x13\uffff\x1\x5\x1\x4",
+				"\x1\x2\x1\uffff\xa\x1",
+				"",
+				"\xa\x6",
 				"",
 				"",
-				"\x1\x4\x14\uffff\x1\x5\x1\x4"
+				"",
+				""
 			};
 
 		static readonly short[] DFA7_eot = DFA.UnpackEncodedString(DFA7_eotS);

@@ -9,7 +9,6 @@ using Hashtable = System.Collections.Hashtable;
 namespace  Talmerex.VisualExpert.ParserV2.Grammars 
 {
 using System.Collections.Generic;
-using Talmerex.VisualExpert.ParserV2.Commons;
 
 
 public partial class PBTypesGrammarV3ExtLexer : BaseLexer 

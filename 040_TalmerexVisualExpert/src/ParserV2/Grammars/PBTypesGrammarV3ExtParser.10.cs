@@ -5,19 +5,11 @@ namespace  Talmerex.VisualExpert.ParserV2.Grammars
 #region Options
 
 using System.Collections.Generic;
-using Talmerex.VisualExpert.Helper;
-using Talmerex.VisualExpert.Helper.Extension;
 
 using Antlr.Runtime;using System.Linq;
 
 using Antlr.Runtime.Tree;
-using ANTLR.Parser;
-using Talmerex.VisualExpert.DecompilerManagerV2.CodePointers;
 using Talmerex.VisualExpert.Common;
-using Talmerex.VisualExpert.Common.Util;
-using Talmerex.VisualExpert.Helper.Chart;
-using Talmerex.VisualExpert.DecompilerManagerV2.Clips;
-using Talmerex.VisualExpert.Common.Constants;
 using Talmerex.VisualExpert.ParserManagerV2;
 
 

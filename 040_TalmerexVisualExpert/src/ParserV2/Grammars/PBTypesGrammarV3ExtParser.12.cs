@@ -7,7 +7,6 @@ using Hashtable = System.Collections.Hashtable;
 
 
 using System.Collections.Generic;
-using Talmerex.VisualExpert.ParserV2.Grammars.Model;
 using Talmerex.VisualExpert.Common.Model;
 namespace  Talmerex.VisualExpert.ParserV2.Grammars 
 {

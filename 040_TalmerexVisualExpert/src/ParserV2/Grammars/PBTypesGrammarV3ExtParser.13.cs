@@ -11,7 +11,6 @@ using Antlr.Runtime.Tree;
 using Talmerex.VisualExpert.ParserV2;
 using System.Collections;
 using Talmerex.VisualExpert.Common.Model;
-using Talmerex.VisualExpert.Common.Utility;
 using System.Collections.Generic;
 
 public partial class PBTypesGrammarV3ExtParser : BaseParser 
@@ -57,7 +56,7 @@ public partial class PBTypesGrammarV3ExtParser : BaseParser
 				 // rule never creates an event or changes the statement container. The event is
 				 // created after the header is parsed but before any statement, so the statements
 				 // that follow are attached to it through SetStatementContainer.
-				 their_on = CreateEvent(null, eventNameForOn1, null, null, on, null); 
+				 their_on = CreateEvent((ParserRuleReturnScope<IToken>)null, eventNameForOn1, null, null, on, null); 
 				SetStatementContainer(their_on); 
 			}
 			DebugLocation(278, 9);

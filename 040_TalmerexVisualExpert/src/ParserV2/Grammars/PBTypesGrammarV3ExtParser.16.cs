@@ -10,14 +10,11 @@ using Antlr.Runtime;
 
 using IList 		= System.Collections.IList;
 using ArrayList 	= System.Collections.ArrayList;
-using Stack 		= Antlr.Runtime.Collections.StackList;
 
 using IDictionary	= System.Collections.IDictionary;
 using Hashtable 	= System.Collections.Hashtable;
 
 using Talmerex.VisualExpert.ParserManagerV2;
-using Talmerex.VisualExpert.Model;
-using Talmerex.VisualExpert.Domain.TypeEngine;
 
 namespace Talmerex.VisualExpert.ParserV2.Grammars 
 {

@@ -1,9 +1,5 @@
 using Talmerex.VisualExpert.Common;
-using Talmerex.VisualExpert.Common.FileImportation;
-using Talmerex.VisualExpert.Common.Parsers.PBParser;
-using Talmerex.VisualExpert.ParserManagerV2.Commands;
-using Talmerex.VisualExpert.ParserManagerV2.VEPBHierarchy;
-using Talmerex.VisualExpert.ParserManagerV2.VEPBMethodsStack;
+using static Talmerex.VisualExpert.ParserManagerV2.VEPBMethodsStack;
 using System.Text.RegularExpressions;
 using Talmerex.VisualExpert.ParserV2;
 using Antlr.Runtime;

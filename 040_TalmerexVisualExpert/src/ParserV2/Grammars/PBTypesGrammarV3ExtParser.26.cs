@@ -11,80 +11,10 @@ using Antlr.Runtime.Tree;
 
 namespace  Talmerex.VisualExpert.ParserV2.Grammars 
 {
-[System.CodeDom.Compiler.GeneratedCode("ANTLR", "3.4")]
-[System.CLSCompliant(false)]
 public partial class PBTypesGrammarV3ExtParser : BaseParser
 {
-    public const int BLOB = 12;
-    public const int BYTE = 14;
-    public const int CALL = 16;
-    public const int CHAR = 19;
-    public const int CHARACTER = 20;
-    public const int CHOOSE = 22;
-    public const int COLON = 24;
-    public const int COMMIT = 26;
-    public const int CONNECT = 28;
-    public const int CONTINUE = 30;
-    public const int CREATE = 32;
-    public const int DATETIME = 35;
-    public const int DESCRIBE = 41;
-    public const int DESTROY = 43;
-    public const int DISCONNECT = 45;
-    public const int DQUOTED_STRING = 53;
-    public const int DynamicIdentifier = 55;
-    public const int ELSE = 57;
-    public const int ELSEIF = 58;
-    public const int END = 59;
-    public const int ENUM = 60;
-    public const int EVENT = 63;
-    public const int EXIT = 65;
-    public const int EXTERNAL = 67;
-    public const int FALSE = 72;
-    public const int FETCH = 73;
-    public const int FINALLY = 74;
-    public const int FOR = 76;
-    public const int FORWARD = 77;
-    public const int FUNCTION = 79;
-    public const int GLOBAL = 81;
-    public const int GLOBALCALL = 82;
-    public const int GOTO = 83;
-    public const int HALT = 88;
-    public const int HashIF = 92;
-    public const int IF = 96;
-    public const int IN = 98;
-    public const int INTEGER = 103;
     public const int INTO = 104;
-    public const int LOCAL = 116;
-    public const int LONGPTR = 119;
-    public const int LOOP = 120;
-    public const int NEWLINE = 135;
-    public const int ON = 143;
-    public const int OPEN = 144;
-    public const int OUT = 146;
-    public const int OUTPUT = 147;
-    public const int PRIVATE = 160;
-    public const int PROTECTEDWRITE = 166;
-    public const int RELEASE = 176;
-    public const int ROLLBACK = 178;
-    public const int SELECT = 183;
-    public const int SELECTBLOB = 184;
-    public const int SEMI = 185;
-    public const int SHARED = 186;
-    public const int STATIC = 190;
-    public const int STRING = 192;
-    public const int SUPER = 194;
     public const int THEN = 200;
-    public const int THROW = 201;
-    public const int TIME = 203;
-    public const int TIMETYPE = 204;
-    public const int TRIGGER = 206;
-    public const int TRY = 208;
-    public const int TYPE = 209;
-    public const int UINT = 211;
-    public const int UNSIGNEDLONG = 214;
-    public const int UPDATE = 216;
-    public const int UPDATEBLOB = 217;
-    public const int WINDOW = 223;
 
     // $ANTLR start "if_statement_combined"
     // PBTypesGrammarV3Ext.g:2280:1: if_statement_combined : if_key boolean_expression THEN ( ( statement )=> statement ( ( else_key )=> else_key statement )? | ( SEMI |delim ) ( statement )* ( elseif_key boolean_expression THEN ( SEMI |delim ) ( statement )* )* ( else_key ( SEMI | delim ) ( statement )* )? END IF ( SEMI )? ( delim )? ) ;

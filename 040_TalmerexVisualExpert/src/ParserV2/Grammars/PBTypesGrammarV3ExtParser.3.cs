@@ -9,11 +9,6 @@ using IDictionary	= System.Collections.IDictionary;
 using Hashtable 	= System.Collections.Hashtable;
 
 using Talmerex.VisualExpert.Common;
-using Talmerex.VisualExpert.ParserV2.ParsingMetaData;
-using Talmerex.VisualExpert.ParserV2.PBSystemClasses;
-using Talmerex.VisualExpert.ParserV2.Managers;
-using Talmerex.VisualExpert.ParserV2.LineageGeneration.Stored;
-using Talmerex.VisualExpert.ParserV2.LineageGeneration.References.TargetElements;
 public partial class PBTypesGrammarV3ExtParser : BaseParser
 {
     [GrammarRule("body_rule")]

@@ -8,8 +8,6 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars {
 	using IDictionary	= System.Collections.IDictionary;
 	using Hashtable 	= System.Collections.Hashtable;
 
-	[System.CodeDom.Compiler.GeneratedCode("ANTLR", "3.4")]
-	[System.CLSCompliant(false)]
 	public partial class PBTypesGrammarV3ExtParser : BaseParser {
 
 

@@ -5,67 +5,29 @@ using Antlr.Runtime;
 
 using Antlr.Runtime.Tree;
 
-[System.CodeDom.Compiler.GeneratedCode("ANTLR", "3.4")]
-[System.CLSCompliant(false)]
 public partial class  PBTypesGrammarV3ExtParser : BaseParser 
 {
-    public const int CLOSE = 23;
-	public const int COLON = 24;
-	public const int E = 56;
-	public const int ELSE = 57;
-	public const int ELSEIF = 58;
-	public const int EQUAL = 61;
 	public const int GREATER = 84;
-	public const int HALT = 88;
-	public const int HashELSE = 89;
-	public const int IN = 98;
-	public const int INPUT = 100;
 	public const int LPAREN = 121;
 	public const int NATIVE = 134;
 	public const int NEWLINECHAR = 136;
-	public const int OUT = 146;
-	public const int OUTPUT = 147;
-	public const int PLUS = 151;
-	public const int SELECT = 183;
-	public const int SELECTBLOB = 184;
-	public const int SHARED = 186;
 	public const int SLSTARTER = 187;
 	public const int SL_COMMENT = 188;
 	public const int SL_COMMENTS = 189;
-	public const int STATIC = 190;
-	public const int STEP = 191;
-	public const int STRING = 192;
-	public const int SUBROUTINE = 193;
-	public const int SUPER = 194;
 	public const int Simple_Latin_Letter = 195;
 	public const int Simple_Latin_Lower_Case_Letter = 196;
 	public const int Simple_Latin_Upper_Case_Letter = 197;
 	public const int T = 198;
 	public const int TAB = 199;
-	public const int THEN = 200;
-	public const int THROW = 201;
 	public const int THROWS = 202;
-	public const int TIME = 203;
-	public const int TIMETYPE = 204;
 	public const int TO = 205;
-	public const int TRIGGER = 206;
-	public const int TRUE = 207;
-	public const int TRY = 208;
-	public const int TYPE = 209;
 	public const int U = 210;
-	public const int UINT = 211;
 	public const int ULONG = 212;
 	public const int UNSIGNEDINTEGER = 213;
-	public const int UNSIGNEDLONG = 214;
-	public const int UNTIL = 215;
-	public const int UPDATE = 216;
-	public const int UPDATEBLOB = 217;
 	public const int USING = 218;
 	public const int V = 219;
 	public const int VARIABLES = 220;
 	public const int W = 221;
-	public const int WHILE = 222;
-	public const int WINDOW = 223;
 	public const int WITH = 224;
 	public const int WITHIN = 225;
 	public const int WS = 226;

@@ -4,10 +4,6 @@ using Antlr.Runtime;
 using Hashtable = System.Collections.Hashtable;
 
 using Antlr.Runtime.Tree;
-using ANTLR.Region;
-using ANTLR.Identifiers;
-using ANTLR.PBCsTypes;
-using CsPBException = ANTLR.PBCsTypes.PBException;
 
 
 namespace Talmerex.VisualExpert.ParserV2.Grammars

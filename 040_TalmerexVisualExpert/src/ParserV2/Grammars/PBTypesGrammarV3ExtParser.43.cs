@@ -3,7 +3,6 @@ using System.Linq;
 using System.Collections;
 using System.Collections.Generic;
 using Antlr;
-using Antlr.Collections;
 using Antlr.Runtime;
 using Talmerex.VisualExpert.ParserV2;
 using Talmerex.VisualExpert.ParserV2.Model;
@@ -18,7 +17,6 @@ namespace  Talmerex.VisualExpert.ParserV2.Grammars
 	using Antlr.Runtime;
 	using IList 		= System.Collections.IList;
 	using ArrayList 	= System.Collections.ArrayList;
-	using Stack 		= Antlr.Runtime.Collections.StackList;
 
 	using IDictionary	= System.Collections.IDictionary;
 	using Hashtable 	= System.Collections.Hashtable;
@@ -35,7 +33,7 @@ public partial class PBTypesGrammarV3ExtParser : BaseParser {
     {
         var item = new VEPowerBuilderObjectItem();
         item.Name = typeName.Text(input);
-        item.Type = VEItemType.Type;
+        item.Type = VEItemType.DB_Type;
 
         // Name matching ignores case here, the same as the other name comparisons in this file.
         var isComponent = item.Name.Equals(MainApplication.Component.Name, StringComparison.OrdinalIgnoreCase);
@@ -173,7 +171,7 @@ public partial class PBTypesGrammarV3ExtParser : BaseParser {
                     // A data type naming the current component is treated as direct inheritance
                     // and resolved at once.
                     dataType.Destination = MainApplication.Component;
-                    dataType.TypeOfLink = VELinkType.Inheritance;
+                    dataType.TypeOfLink = VELinkType.PBAncestor;
                     dataType.LinkID = string.Empty;
                     this.AddItemLink(MainApplication.Component, dataType);
 

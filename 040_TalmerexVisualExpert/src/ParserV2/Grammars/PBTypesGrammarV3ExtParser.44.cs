@@ -253,7 +253,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars {
         VEDependantLink CreateLinkForType(ParserRuleReturnScope<IToken> dataTypeName, ParserRuleReturnScope<IToken> childDataTypeName) {
             VEPowerBuilderLink link = VEPowerBuilderLink.New(SourceCodeId, StatementContainer, VEItemType.Undefined, dataTypeName, input);
             link.TypeOfLink = VELinkType.DeclaringTypeLink;
-            VEDependantLink retValue = link;
+            VEPowerBuilderLink retValue = link;
 
             // A type naming the current component is linked and resolved directly with an empty
             // LinkID; any other type is left as an intermediate reference keyed by application id

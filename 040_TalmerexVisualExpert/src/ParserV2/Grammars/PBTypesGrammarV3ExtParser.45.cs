@@ -4,7 +4,6 @@ using System.Linq;
 using Antlr.Runtime;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.ParserV2.Model;
-using Talmerex.VisualExpert.ParserManagerV2.Util;
 using Talmerex.VisualExpert.ParserManagerV2;
 
 namespace Talmerex.VisualExpert.ParserV2.Grammars
@@ -350,14 +349,14 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 		{
 			VEPowerBuilderObjectItem variable = new VEPowerBuilderObjectItem();
 
-			variable.Type = VEItemType.pbVariable;
+			variable.Type = VEItemType.PBVariable;
 			variable.Name = varName.Text(input);
 			SetItemPosition(variable, varName);
 
             if (scopeModifier.Text(input).Equals(GLOBAL_KEYWORD, StringComparison.OrdinalIgnoreCase) &&
                 variable.Name.Equals(MainApplication.Component.Name, StringComparison.OrdinalIgnoreCase) &&
                 dataType.Text(input).Equals(MainApplication.Component.Name, StringComparison.OrdinalIgnoreCase) && 
-                MainApplication.Component.Type != VEItemType.pbUserObject)
+                MainApplication.Component.Type != VEItemType.PBUserObject)
             {
                 // A global declaration whose name and type both equal the component name is
                 // registered as a global variable, except for user objects. Dictionary.Add throws
@@ -383,7 +382,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 				variable.SetAttribute(VEAttributeType.pbScope, VariableScopeType);
 				if (VariableScopeType.Equals(GLOBAL_KEYWORD)) MainApplication.GlobalVariables.Add(variable.Name, variable);
 			}
-			else if(MainApplication.Component.Type == VEItemType.pbUserObject)
+			else if(MainApplication.Component.Type == VEItemType.PBUserObject)
 			{
 				// in the case of a top level statement : the scopeModifier = PUBLIC or PRIVATE or INSTANCE or GLOBAL PROTECTED 
 				// scopeModifier could be missed if variable declaration starts with | (and not GLOBAL)
@@ -402,7 +401,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 		{
 			VEPowerBuilderObjectItem variable = new VEPowerBuilderObjectItem();
 
-			variable.Type = VEItemType.pbVariable;
+			variable.Type = VEItemType.PBVariable;
 			variable.Name = varName.Text(input);
 			SetItemPosition(variable, varName);
 		    #region hashCode
@@ -432,7 +431,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
                 dataType.Text(input).Equals(MainApplication.Component.Name, System.StringComparison.OrdinalIgnoreCase))
             {
                 variable.ParserId = GenerateID(parent.ParserId, variable.Name + HASH_GLOBAL_STRING);
-                if (MainApplication.Component.Type != VEItemType.pbUserObject)
+                if (MainApplication.Component.Type != VEItemType.PBUserObject)
                     MainApplication.GlobalVariables.Add(variable.Name, variable);
             }
             #endregion is it an error?
@@ -466,7 +465,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
                 if (VariableScopeType.Equals(GLOBAL_KEYWORD))
                     MainApplication.GlobalVariables.Add(variable.Name, variable);
 			}
-			else if (MainApplication.Component.Type == VEItemType.pbUserObject)
+			else if (MainApplication.Component.Type == VEItemType.PBUserObject)
 			{
 				// in the case of a top level statement : the scopeModifier = GLOBAL (if variable declaration starts with | (and not GLOBAL)
 				string variableScopeType = scopeModifier.Text(input);
@@ -496,7 +495,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 				item.IsArray = true;
 				dataTypeString += arrayDeclSub.Text(this.input);
 			}
-			item.SetAttribute(VEAttributeType.pbType, dataTypeString);
+			item.SetAttribute(VEAttributeType.PB_Type, dataTypeString);
 
 			if (initValue != null)
 			{
@@ -545,7 +544,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 				dataTypeString += arrayDeclSub.Text(this.input);
 			}
 
-			item.SetAttribute(VEAttributeType.pbType, dataTypeString);
+			item.SetAttribute(VEAttributeType.PB_Type, dataTypeString);
 			if (initValue != null)
 			{
 				string valueString = initValue.Text(this.input).Trim( new char[] { '\"', '=', ' ', '\'' }) ;

@@ -6,7 +6,6 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
     using Antlr.Runtime;
     using Talmerex.VisualExpert.Common;
     using Talmerex.VisualExpert.Common.Model;
-    using Talmerex.VisualExpert.ParserGenerated;
     using Talmerex.VisualExpert.ParserManagerV2;
     using Talmerex.VisualExpert.ParserV2.Model;
 

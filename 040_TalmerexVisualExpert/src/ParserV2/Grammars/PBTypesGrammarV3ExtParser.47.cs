@@ -48,7 +48,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
                 // Global functions of an Application or UserObject are keyed by plain name in
                 // GlobalFunctions. All other functions are keyed by ParserId in Declarations.
                 if ((MainApplication.Component.Type == VEItemType.Application ||
-                    MainApplication.Component.Type == VEItemType.UserObject) && scope.Equals(GLOBAL_KEYWORD, System.StringComparison.OrdinalIgnoreCase))
+                    MainApplication.Component.Type == VEItemType.PBUserObject) && scope.Equals(GLOBAL_KEYWORD, System.StringComparison.OrdinalIgnoreCase))
                 {
                     MainApplication.GlobalFunctions.TryGetValue(item.Name, out tempItem);
                 }
@@ -132,7 +132,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
                         childItem.IsArray = p.ElementAt(2) != null;
 
                         SetItemPosition(childItem, _item);
-                        childItem.Type = VEItemType.Parameter;
+                        childItem.Type = VEItemType.PBParameter;
                         childItem.Name = _item.Text(input);
                         var typeId = _datatype.Text(input);
 
@@ -197,7 +197,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
         {
             // The existing event parameters are paired by position with the new ones. The
             // parameters list must have at least as many entries as the event has parameters.
-            var parameterList = foundEvent.Children.Values.Where(c => c.Type == VEItemType.Parameter).ToList();
+            var parameterList = foundEvent.Children.Values.Where(c => c.Type == VEItemType.PBParameter).ToList();
             for (var index = 0; index < parameterList.Count; index++)
             {
                 var parser = parameterList[index];
@@ -269,7 +269,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
         /// <returns></returns>
         private bool MatchParametersAndUpdateNamesAndPositions(List<List<ParserRuleReturnScope<IToken>>> parameters, VEParserItemBase foundFunction)
         {
-            var parameterList = foundFunction.Children.Values.Where(c => c.Type == VEItemType.Parameter).ToList();
+            var parameterList = foundFunction.Children.Values.Where(c => c.Type == VEItemType.PBParameter).ToList();
 
             // A different parameter count rules out a match straight away.
             if (parameters.Count != parameterList.Count)

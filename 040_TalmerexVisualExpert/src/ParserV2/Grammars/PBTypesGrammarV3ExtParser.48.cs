@@ -25,7 +25,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
             
             // Global functions are only recognised when the component being parsed is a window or
             // an application. In any other component the scope modifier is ignored.
-            if (MainApplication.Component.Type == VEItemType.WINDOW || MainApplication.Component.Type == VEItemType.APPLICATION)
+            if (MainApplication.Component.Type == VEItemType.PBWindow || MainApplication.Component.Type == VEItemType.Application)
             {
                 var scope = scopeModifier.Text(input);
                 if (scope.Equals(GLOBAL_KEYWORD, StringComparison.OrdinalIgnoreCase))
@@ -303,7 +303,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
         public void CreateApplicationObjectLink()
         {
             // The getapplication link is only made for application components.
-            if (MainApplication.Component.Type != VEItemType.APPLICATION)
+            if (MainApplication.Component.Type != VEItemType.Application)
             {
                 return;
             }
@@ -559,7 +559,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
             }
             // When no explicit start token is given, the EXECUTE token is used to number the link.
             atomLink.LinkID = GetSQLItemCounterDetails(
-                  atomLink.Source, startToken ?? exe);
+                  atomLink.Source, startToken ?? exe, -1);
             GenerateAndAddLink(atomLink);
         }
         private void GenerateAndAddLink(VEDependantLink link)
@@ -582,7 +582,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
                )
             {
                 atomLink.LinkID = GetSQLItemCounterDetails(
-                    atomLink.Source, startToken);
+                    atomLink.Source, startToken, -1);
                 GenerateAndAddLink(atomLink);
             }
         }

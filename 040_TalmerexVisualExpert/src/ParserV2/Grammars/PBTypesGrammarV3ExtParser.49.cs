@@ -6,7 +6,6 @@ using System.Diagnostics;
 using Antlr.Runtime;
 using Antlr.Runtime.Tree;
 using ANTLR = Antlr.Runtime;
-using Talmerex.VisualExpert.Common.Utility;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.ParserV2.Model;
 using Talmerex.VisualExpert.ParserManagerV2;
@@ -73,7 +72,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
                 switch (item.Type)
                 {
                     case VEItemType.Function:
-                    case VEItemType.Event:
+                    case VEItemType.PBEvent:
                         containers.Add(item);
                         break;
                 }
@@ -137,11 +136,11 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
             {
                 if (isConstant)
                 {
-                    item.SetAttribute(VEAttributeType.DisplayIcon, ((int)VEIcon.ConstantField).ToString());
+                    item.SetAttribute(VEAttributeType.DisplayIcon, ((int)VEDisplayIconType.PBConstant).ToString());
                 }
                 else
                 {
-                    item.SetAttribute(VEAttributeType.DisplayIcon, ((int)VEIcon.Variable).ToString());
+                    item.SetAttribute(VEAttributeType.DisplayIcon, ((int)VEDisplayIconType.PBVariable).ToString());
                 }
             }
         }
@@ -155,11 +154,11 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
             {
                 if (isConstant)
                 {
-                    item.SetAttribute(VEAttributeType.DisplayIcon, ((int)VEIcon.ConstantField).ToString());
+                    item.SetAttribute(VEAttributeType.DisplayIcon, ((int)VEDisplayIconType.PBConstant).ToString());
                 }
                 else
                 {
-                    item.SetAttribute(VEAttributeType.DisplayIcon, ((int)VEIcon.GlobalVariable).ToString());
+                    item.SetAttribute(VEAttributeType.DisplayIcon, ((int)VEDisplayIconType.PBInstance).ToString());
                 }
             }
         }
@@ -862,7 +861,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
             }
             // A script-code source is first lifted to its parent. The target is the parent of an
             // event or function, and any other source gives null.
-            return source.Type == VEItemType.Event || source.Type == VEItemType.Function ? (source as VEPowerBuilderObjectItem).Parent : null;
+            return source.Type == VEItemType.PBEvent || source.Type == VEItemType.Function ? (source as VEPowerBuilderObjectItem).Parent : null;
         }
 
         private void CreateItemHash(VEParserItemBase item, IToken start, IToken stop)

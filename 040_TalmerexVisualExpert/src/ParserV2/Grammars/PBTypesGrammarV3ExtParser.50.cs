@@ -537,7 +537,7 @@ PROTECTEDWRITE) || LA8_0 == PUBLIC || LA8_0 == QUOTED_STRING || LA8_0 == REAL ||
         private bool IsStructureItem(VEParserItemBase item)
         {
             bool isStructure = false;
-            if (item.Type == VEItemType.Structure)
+            if (item.Type == VEItemType.PBStructure)
             {
                 VEParserAttributeBase lastModificationItemAttribute = item.Attributes.FirstOrDefault(attr => attr.AttributeType == VEAttributeType.LastModification);
                 // The last modification attribute must parse to exactly this value; a missing
@@ -556,7 +556,7 @@ PROTECTEDWRITE) || LA8_0 == PUBLIC || LA8_0 == QUOTED_STRING || LA8_0 == REAL ||
             switch (item.Type)
             {
                 case VEItemType.Module:
-                case VEItemType.UserObject:
+                case VEItemType.PBUserObject:
                     return true;
                 default:
                     return false;
@@ -610,7 +610,7 @@ PROTECTEDWRITE) || LA8_0 == PUBLIC || LA8_0 == QUOTED_STRING || LA8_0 == REAL ||
                         // If every line is blank, SIZE is not written at all, and any earlier
                         // value stays on the item.
                         if ( totalLines > 0 )
-                            pitem.AddOrUpdateAttribute( VEAttributeType.SIZE, totalLines.ToString() );
+                            pitem.AddOrUpdateAttribute( VEAttributeType.Size, totalLines.ToString() );
                     }
                 }
 
@@ -643,7 +643,7 @@ PROTECTEDWRITE) || LA8_0 == PUBLIC || LA8_0 == QUOTED_STRING || LA8_0 == REAL ||
                         }
 
                         if ( totalLines > 0 )
-                            pitem.AddOrUpdateAttribute( VEAttributeType.SIZE, totalLines.ToString() );
+                            pitem.AddOrUpdateAttribute( VEAttributeType.Size, totalLines.ToString() );
                     }
                 }
 

@@ -11,9 +11,6 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
     		private sealed partial class choose_case_part_return : ParserRuleReturnScope<IToken> {
     			public choose_case_part_return(global::Talmerex.VisualExpert.ParserV2.Grammars.PBTypesGrammarV3ExtParser grammar) {}		};
 
-    		private sealed class parameters_return : ParserRuleReturnScope<IToken> {
-    			public System.Collections.Generic.List<global::Talmerex.VisualExpert.ParserV2.Grammars.PBTypesGrammarV3ExtParser.ProcedureParameterReturnValue> paramList;
-    			public parameters_return(global::Talmerex.VisualExpert.ParserV2.Grammars.PBTypesGrammarV3ExtParser grammar) {}		};
 
     		private sealed class parameter_return : ParserRuleReturnScope<IToken> {
     			public global::Talmerex.VisualExpert.ParserV2.Grammars.PBTypesGrammarV3ExtParser.ProcedureParameterReturnValue spParam;

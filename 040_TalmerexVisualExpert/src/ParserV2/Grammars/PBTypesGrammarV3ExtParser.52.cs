@@ -1,7 +1,5 @@
 namespace Talmerex.VisualExpert.ParserV2.Grammars {
     
-    [System.CodeDom.Compiler.GeneratedCode("ANTLR", "3.4")]
-    [System.CLSCompliant(false)]
     public partial class PBTypesGrammarV3ExtParser : BaseParser {
         private partial class DFA27 : Antlr.Runtime.DFA {
             

@@ -11,13 +11,7 @@ namespace  Talmerex.VisualExpert.ParserV2.Grammars
 	using System.Collections.Generic;
 	using System.CodeDom.Compiler;
 	using Talmerex.VisualExpert.Common.Model;
-	using Talmerex.VisualExpert.Common.Collection;
-	using Talmerex.VisualExpert.ParserV2.Object;
-	using Talmerex.VisualExpert.ParserV2.Method;
-	using Talmerex.VisualExpert.ParserV2.Controls;
-	using Talmerex.VisualExpert.ParserV2.Windows;
 	using Talmerex.VisualExpert.Common;
-	using Talmerex.VisualExpert.Common.Helper;
 
 	public partial class PBTypesGrammarV3ExtParser : BaseParser 
 	{

@@ -19,57 +19,11 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
     public partial class PBTypesGrammarV3ExtParser : BaseParser
 	{
 
-			public const int BLOB = 12;
-			public const int BYTE = 14;
-			public const int CASE = 17;
-			public const int CHAR = 19;
-			public const int CHARACTER = 20;
-			public const int CONNECT = 28;
-			public const int CONSTANT = 29;
-			public const int CREATE = 32;
-			public const int CURSOR = 33;
-			public const int DATETIME = 35;
-			public const int DECIMAL = 38;
-			public const int DELETE = 40;
-			public const int DESCRIBE = 41;
-			public const int DOUBLE = 50;
-			public const int END = 59;
-			public const int FORWARD = 77;
 			public const int FROM = 78;
-			public const int GLOBAL = 81;
-			public const int INDIRECT = 99;
-			public const int INPUT = 100;
-			public const int INT = 102;
-			public const int INTEGER = 103;
 			public const int LCURLY = 110;
-			public const int LOCAL = 116;
-			public const int LONG = 117;
-			public const int LONGPTR = 119;
 			public const int LSQUARE = 122;
 			public const int MUL = 131;
-			public const int NUMBER = 141;
-			public const int OUT = 146;
-			public const int OUTPUT = 147;
-			public const int PRIVATE = 160;
-			public const int PRIVATEWRITE = 162;
-			public const int PROTECTED = 164;
-			public const int PROTECTEDWRITE = 166;
-			public const int PUBLIC = 168;
 			public const int READONLY = 173;
-			public const int RELEASE = 176;
-			public const int SELECT = 183;
-			public const int SHARED = 186;
-			public const int STEP = 191;
-			public const int STRING = 192;
-			public const int TIMETYPE = 204;
-			public const int TO = 205;
-			public const int TYPE = 209;
-			public const int UINT = 211;
-			public const int UNSIGNEDLONG = 214;
-			public const int UPDATE = 216;
-			public const int VARIABLES = 220;
-			public const int WINDOW = 223;
-      	private DFA132 dfa132;
 
 			/// <summary>
 			/// Parses a GLOBAL or SHARED VARIABLES block up to END VARIABLES. The scope from the

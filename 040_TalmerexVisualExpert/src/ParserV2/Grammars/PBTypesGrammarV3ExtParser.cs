@@ -5,28 +5,17 @@ using System.Collections.Generic;
 using Antlr.Runtime;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Common;
-using Talmerex.VisualExpert.Common.Helper;
 using Talmerex.VisualExpert.ParserV2.Model;
-using Talmerex.VisualExpert.ParserV2.Common;
-using Talmerex.VisualExpert.ParserV2.PetascopeParser;
 using Talmerex.VisualExpert.ParserManagerV2;
 
-using ATag = Talmerex.VisualExpert.Common.AnalysisTag;
-using AOpt = Talmerex.VisualExpert.Common.AnalysisOption;
 using VEParserItemBase = Talmerex.VisualExpert.Common.Model.VEParserItemBase;
-using ParserManager = Talmerex.VisualExpert.ParserManagerV2.ParserManager;
 using Talmerex.VisualExpert.ParserV2.Grammars;
-using Talmerex.VisualExpert.ParserV2.Renders;
-using Talmerex.VisualExpert.ParserV2.Common.ActivityDiagram;
-using Talmerex.VisualExpert.ParserV2.Services;
 
 
 namespace Talmerex.VisualExpert.ParserV2.Grammars
 {
     #region PBTypesGrammarV3ExtParser
 
-    [System.CodeDom.Compiler.GeneratedCode("ANTLR", "3.4")]
-    [System.CLSCompliant(false)]
     public partial class PBTypesGrammarV3ExtParser : BaseParser
     {
         public const int EOF = -1;
@@ -36,119 +25,24 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
         public const int AND = 7;
         public const int ANY = 8;
         public const int AUTOINSTANTIATE = 9;
-        public const int B = 10;
-        public const int BAD = 11;
-        public const int BLOB = 12;
-        public const int BOOLEAN = 13;
-        public const int BYTE = 14;
-        public const int C = 15;
-        public const int CALL = 16;
-        public const int CASE = 17;
-        public const int CATCH = 18;
-        public const int CHAR = 19;
-        public const int CHARACTER = 20;
-        public const int CHILDREF = 21;
-        public const int CHOOSE = 22;
-        public const int CLOSE = 23;
-        public const int COLON = 24;
-        public const int COMMA = 25;
-        public const int COMMIT = 26;
-        public const int CONCATE_OP = 27;
-        public const int CONNECT = 28;
-        public const int CONSTANT = 29;
-        public const int CONTINUE = 30;
-        public const int CR = 31;
-        public const int CREATE = 32;
-        public const int CURSOR = 33;
-        public const int D = 34;
-        public const int DATETIME = 35;
-        public const int DATETYPE = 36;
-        public const int DEC = 37;
-        public const int DECIMAL = 38;
-        public const int DECLARE = 39;
-        public const int DELETE = 40;
-        public const int DESCRIBE = 41;
-        public const int DESCRIPTOR = 42;
-        public const int DESTROY = 43;
-        public const int DIGIT = 44;
-        public const int DISCONNECT = 45;
-        public const int DIV = 46;
-        public const int DIVEQUAL = 47;
-        public const int DO = 48;
-        public const int DOT = 49;
-        public const int DOUBLE = 50;
-        public const int DOUBLECOLON = 51;
-        public const int DQUOTE = 52;
-        public const int DQUOTED_STRING = 53;
-        public const int DYNAMIC = 54;
-        public const int DynamicIdentifier = 55;
-        public const int E = 56;
-        public const int ELSE = 57;
-        public const int ELSEIF = 58;
-        public const int END = 59;
-        public const int ENUM = 60;
-        public const int EQUAL = 61;
-        public const int ESC_SEQ = 62;
-        public const int EVENT = 63;
-        public const int EXECUTE = 64;
-        public const int EXIT = 65;
-        public const int EXPORT_HEADER = 66;
-        public const int EXTERNAL = 67;
-        public const int E_DOUBLE_QUOTE = 68;
-        public const int E_QUOTE = 69;
-        public const int E_TILDE = 70;
-        public const int F = 71;
-        public const int FALSE = 72;
-        public const int FETCH = 73;
-        public const int FINALLY = 74;
-        public const int FIRST = 75;
-        public const int FOR = 76;
-        public const int FORWARD = 77;
-        public const int FROM = 78;
-        public const int FUNCTION = 79;
         public const int G = 80;
-        public const int GLOBAL = 81;
-        public const int GLOBALCALL = 82;
-        public const int GOTO = 83;
-        public const int GREATER = 84;
         public const int GREATEREQUAL = 85;
         public const int GREATERLESS = 86;
         public const int H = 87;
-        public const int HALT = 88;
-        public const int HashELSE = 89;
-        public const int HashELSEIF = 90;
-        public const int HashEND = 91;
-        public const int HashIF = 92;
         public const int I = 93;
-        public const int ID = 94;
         public const int ID_PARTS = 95;
-        public const int IF = 96;
         public const int IMMEDIATE = 97;
-        public const int IN = 98;
-        public const int INDIRECT = 99;
-        public const int INPUT = 100;
-        public const int INSERT = 101;
-        public const int INT = 102;
-        public const int INTEGER = 103;
-        public const int INTO = 104;
         public const int IS = 105;
         public const int J = 106;
         public const int K = 107;
         public const int L = 108;
         public const int LAST = 109;
-        public const int LCURLY = 110;
         public const int LESS = 111;
         public const int LESSEQUAL = 112;
         public const int LF = 113;
         public const int LIBRARY = 114;
         public const int LINE_CONTINUATION = 115;
-        public const int LOCAL = 116;
-        public const int LONG = 117;
         public const int LONGLONG = 118;
-        public const int LONGPTR = 119;
-        public const int LOOP = 120;
-        public const int LPAREN = 121;
-        public const int LSQUARE = 122;
         public const int M = 123;
         public const int MERGE = 124;
         public const int MINUS = 125;
@@ -157,113 +51,34 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
         public const int MINUS_F = 128;
         public const int MLSTARTER = 129;
         public const int ML_COMMENT = 130;
-        public const int MUL = 131;
         public const int MULEQUAL = 132;
         public const int N = 133;
-        public const int NATIVE = 134;
-        public const int NEWLINE = 135;
-        public const int NEWLINECHAR = 136;
-        public const int NEXT = 137;
         public const int NOT = 138;
         public const int NULL = 139;
         public const int NUM = 140;
-        public const int NUMBER = 141;
         public const int O = 142;
-        public const int ON = 143;
-        public const int OPEN = 144;
         public const int OR = 145;
-        public const int OUT = 146;
-        public const int OUTPUT = 147;
         public const int P = 148;
         public const int PBEXPORT = 149;
         public const int PBSELECT = 150;
-        public const int PLUS = 151;
         public const int PLUSEQUAL = 152;
         public const int PLUSPLUS = 153;
         public const int PLUS_F = 154;
         public const int POINT = 155;
-        public const int POST = 156;
         public const int POWER = 157;
-        public const int PREPARE = 158;
         public const int PRIOR = 159;
-        public const int PRIVATE = 160;
-        public const int PRIVATEREAD = 161;
-        public const int PRIVATEWRITE = 162;
         public const int PROCEDURE = 163;
-        public const int PROTECTED = 164;
-        public const int PROTECTEDREAD = 165;
-        public const int PROTECTEDWRITE = 166;
         public const int PROTOTYPES = 167;
-        public const int PUBLIC = 168;
         public const int Q = 169;
-        public const int QUOTED_STRING = 170;
         public const int R = 171;
         public const int RCURLY = 172;
-        public const int READONLY = 173;
         public const int REAL = 174;
         public const int REF = 175;
-        public const int RELEASE = 176;
-        public const int RETURN = 177;
-        public const int ROLLBACK = 178;
         public const int RPAREN = 179;
         public const int RPCFUNC = 180;
         public const int RSQUARE = 181;
         public const int S = 182;
-        public const int SELECT = 183;
-        public const int SELECTBLOB = 184;
-        public const int SEMI = 185;
-        public const int SHARED = 186;
-        public const int SLSTARTER = 187;
-        public const int SL_COMMENT = 188;
-        public const int SL_COMMENTS = 189;
-        public const int STATIC = 190;
-        public const int STEP = 191;
-        public const int STRING = 192;
-        public const int SUBROUTINE = 193;
-        public const int SUPER = 194;
-        public const int Simple_Latin_Letter = 195;
-        public const int Simple_Latin_Lower_Case_Letter = 196;
-        public const int Simple_Latin_Upper_Case_Letter = 197;
-        public const int T = 198;
-        public const int TAB = 199;
-        public const int THEN = 200;
-        public const int THROW = 201;
-        public const int THROWS = 202;
-        public const int TIME = 203;
-        public const int TIMETYPE = 204;
-        public const int TO = 205;
-        public const int TRIGGER = 206;
-        public const int TRUE = 207;
-        public const int TRY = 208;
-        public const int TYPE = 209;
-        public const int U = 210;
-        public const int UINT = 211;
-        public const int ULONG = 212;
-        public const int UNSIGNEDINTEGER = 213;
-        public const int UNSIGNEDLONG = 214;
-        public const int UNTIL = 215;
-        public const int UPDATE = 216;
-        public const int UPDATEBLOB = 217;
-        public const int USING = 218;
-        public const int V = 219;
-        public const int VARIABLES = 220;
-        public const int W = 221;
-        public const int WHILE = 222;
-        public const int WINDOW = 223;
-        public const int WITH = 224;
-        public const int WITHIN = 225;
-        public const int WS = 226;
-        public const int X = 227;
-        public const int Y = 228;
-        public const int Z = 229;
 
-        private DFA27 dfa27;
-        private DFA28 dfa28;
-        private DFA38 dfa38;
-        private DFA65 dfa65;
-        private DFA71 dfa71;
-        private DFA132 dfa132;
-        private DFA316 dfa316;
 
         // Our constants
         private const string PIPE_STRING = @"|";
@@ -324,6 +139,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 
         private void EnterRule(string ruleName, int ruleIndex)
         {
+            this.TrialPredictor.Enter(ruleName, this.input.Index);
             int methodNumber;
             if (Talmerex.VisualExpert.VERuleEngine.PBTypesGrammarV3ExtParserMethods.
                         pbGrammarMethodsDictionary.TryGetValue(ruleName, out methodNumber))
@@ -333,6 +149,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
         private new void LeaveRule(string ruleName, int ruleIndex)
         {
             base.LeaveRule(ruleName, ruleIndex);
+            this.TrialPredictor.Leave();
         }
         #endregion Printing in and out
 

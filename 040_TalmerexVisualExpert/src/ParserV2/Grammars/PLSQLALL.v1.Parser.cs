@@ -5,15 +5,10 @@ using System;
 using Antlr.Runtime;
 using IList 		= System.Collections.IList;
 using ArrayList 	= System.Collections.ArrayList;
-using Stack 		= Antlr.Runtime.Collections.StackList;
 using IDictionary	= System.Collections.IDictionary;
 using Hashtable 	= System.Collections.Hashtable;
 
-using Talmerex.VisualExpert.Common.Lexer;
 using Talmerex.VisualExpert.Common.Model;
-using Talmerex.VisualExpert.Common.Model.Link;
-using Talmerex.VisualExpert.Common.References;
-using Talmerex.VisualExpert.Plugins.Common;
 using Talmerex.VisualExpert.ParserV2.Model;
 namespace  Talmerex.VisualExpert.ParserV2.Grammars 
 {

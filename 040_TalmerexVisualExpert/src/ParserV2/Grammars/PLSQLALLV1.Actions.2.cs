@@ -5,30 +5,7 @@ using System;
 using System.Collections.Generic;
 using System.Collections;
 
-using Talmerex.VisualExpert.ParserV2.Metrics;
 
-using Migration = Talmerex.VisualExpert.ParserV2.IL.Expressions.Migration;
-using Minimisation = Talmerex.VisualExpert.ParserV2.IL.Expressions.Minimisation;
-using Engine = Talmerex.VisualExpert.ParserV2.IL.Expressions.Engine;
-using Factor = Talmerex.VisualExpert.ParserV2.IL.Expressions.Factor;
-using Term = Talmerex.VisualExpert.ParserV2.IL.Expressions.Term;
-using Expression = Talmerex.VisualExpert.ParserV2.IL.Expressions.Expression;
-using Reference = Talmerex.VisualExpert.ParserV2.IL.Expressions.Reference;
-using Type = Talmerex.VisualExpert.ParserV2.IL.Expressions.Type;
-using OperationState = Talmerex.VisualExpert.ParserV2.IL.Expressions.OperationState;
-using BinaryOperation = Talmerex.VisualExpert.ParserV2.IL.Expressions.BinaryOperation;
-using UnaryOperation = Talmerex.VisualExpert.ParserV2.IL.Expressions.UnaryOperation;
-using List = Talmerex.VisualExpert.ParserV2.IL.Expressions.List;
-using AndOperation = Talmerex.VisualExpert.ParserV2.IL.Expressions.AndOperation;
-using OrOperation = Talmerex.VisualExpert.ParserV2.IL.Expressions.OrOperation;
-using MoreThanOperation = Talmerex.VisualExpert.ParserV2.IL.Expressions.MoreThanOperation;
-using MoreThanOrEqualOperation = Talmerex.VisualExpert.ParserV2.IL.Expressions.MoreThanOrEqualOperation;
-using LessThanOperation = Talmerex.VisualExpert.ParserV2.IL.Expressions.LessThanOperation;
-using LessThanOrEqualOperation = Talmerex.VisualExpert.ParserV2.IL.Expressions.LessThanOrEqualOperation;
-using EqualOperation = Talmerex.VisualExpert.ParserV2.IL.Expressions.EqualOperation;
-using DifferentOperation = Talmerex.VisualExpert.ParserV2.IL.Expressions.DifferentOperation;
-using XMLConnection = Talmerex.VisualExpert.ParserV2.IL.Expressions.XMLConnection;
-using LineType = Talmerex.VisualExpert.ParserV2.ILLineType;
 
 
 namespace  Talmerex.VisualExpert.ParserV2.Grammars 
@@ -38,20 +15,12 @@ using System.Collections.Generic;
 using Antlr.Runtime;
 using IList 		= System.Collections.IList;
 using ArrayList 	= System.Collections.ArrayList;
-using Stack 		= Antlr.Runtime.Collections.StackList;
 
 using IDictionary	= System.Collections.IDictionary;
 using Hashtable 	= System.Collections.Hashtable;
 
 
 
-using Talmerex.VisualExpert.ParserV2.IL;
-using Talmerex.VisualExpert.ParserV2.IL.Lines;
-using Talmerex.VisualExpert.ParserV2.IL.Lines.Columns;
-using Talmerex.VisualExpert.ParserV2.IL.Lines.SchemaLines;
-using Talmerex.VisualExpert.ParserV2.IL.Lines.SchemaLines.Columns;
-using Talmerex.VisualExpert.ParserV2.IL.Expressions;
-using Talmerex.VisualExpert.ParserV2.IL.Lines.Loops;
 
 
 public partial class PLSQLALLV1Parser : BaseParser 

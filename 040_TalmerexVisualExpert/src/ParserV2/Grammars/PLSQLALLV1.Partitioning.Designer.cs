@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using Antlr.Runtime;
 using Antlr.Runtime.Tree;
-using ANTLR.Extensions;
 using Talmerex.VisualExpert.ParserV2.Model;
 
 namespace  Talmerex.VisualExpert.ParserV2.Grammars {

@@ -8,15 +8,12 @@ using Antlr.Runtime;
 
 namespace Talmerex.VisualExpert.ParserV2.Grammars
 {
-	using Talmerex.VisualExpert.ParserV2.Grammars.Tokens;
  
  
 using Talmerex.VisualExpert.Common;
-using Talmerex.VisualExpert.Common.SourceAnalysis.Highlighting;
 
 
 
-using Talmerex.VisualExpert.ParserV2.Grammars.Tokens;
 
 public partial class PLSQLALLV1Lexer : BaseLexer
 {

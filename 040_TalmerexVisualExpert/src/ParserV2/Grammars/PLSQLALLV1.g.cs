@@ -8,8 +8,6 @@ using Talmerex.VisualExpert.ParserManagerV2;
 #pragma warning disable CS0219
 namespace Talmerex.VisualExpert.ParserV2.Grammars
 {
-	[System.CodeDom.Compiler.GeneratedCode("ANTLR", "3.4")]
-	[System.CLSCompliant(false)]
 	public partial class PLSQLALLV1Parser : BaseParser
 	{
 		// $ANTLR start "case_statement"

@@ -276,7 +276,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
             }
             else
             {
-                base.tokenBuffer.Add(token);
+                this.tokenBuffer.Add(token);
             }
         }
 
@@ -571,7 +571,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
                 CharPositionInLine = commentToken.CharPositionInLine,
                 Name = "COMMENT#C",
                 EndIndex = commentToken.StopIndex,
-                Type = VEItemType.COMMENT
+                Type = VEItemType.TS_Comment
             };
 
             // Line count comes from the start and end lines. The attribute is set only for a

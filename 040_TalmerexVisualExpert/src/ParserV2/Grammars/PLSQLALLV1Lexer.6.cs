@@ -3,15 +3,12 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
     using Antlr.Runtime;
     using IList = System.Collections.IList;
     using ArrayList = System.Collections.ArrayList;
-    using Stack = Antlr.Runtime.Collections.StackList;
 
     using IDictionary = System.Collections.IDictionary;
     using Hashtable = System.Collections.Hashtable;
 
     using System.Collections.Generic;
     using Talmerex.VisualExpert.Common;
-    using Talmerex.VisualExpert.ParserV2.Nodes;
-    using Talmerex.VisualExpert.ParserV2.Grammars.PLSQL;
 
     public partial class PLSQLALLV1Lexer : BaseLexer
     {

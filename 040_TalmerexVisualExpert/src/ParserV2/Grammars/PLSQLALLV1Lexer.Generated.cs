@@ -8,7 +8,6 @@ using IDictionary	= System.Collections.IDictionary;
 using Hashtable 	= System.Collections.Hashtable;
 
 
-using Talmerex.Common.Extensions;
 
 using System.Text.RegularExpressions;
 

@@ -4,7 +4,6 @@ using System.Collections.Concurrent;
 using System.Runtime.CompilerServices;
 using Antlr.Runtime;
 using Talmerex.VisualExpert.Common;
-using Talmerex.VisualExpert.Common.Grammarz;
 namespace Talmerex.VisualExpert.ParserV2.Grammars
 {
     using System;  using Exception = System.Exception;

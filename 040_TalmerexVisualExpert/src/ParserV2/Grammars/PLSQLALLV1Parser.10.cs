@@ -7,40 +7,25 @@ using ArrayList 	= System.Collections.ArrayList;
 using IDictionary	= System.Collections.IDictionary;
 using Hashtable 	= System.Collections.Hashtable;
 namespace Talmerex.VisualExpert.ParserV2.Grammars {
-using Talmerex.VisualExpert.ParserV2.Ast;
 
-[System.CodeDom.Compiler.GeneratedCode("ANTLR", "3.4")]
-[System.CLSCompliant(false)]
 public partial class  PLSQLALLV1Parser : BaseParser
 {
     public const int LEFT_BRACKET = 50;
     public const int LEFT_PAREN = 51;
     public const int LESS_THAN_OP = 52;
-    public const int NATIONAL_CHAR_STRING_LIT = 59;
     public const int PERIOD = 66;
-    public const int PLSQL_NON_RESERVED_PIVOT = 70;
-    public const int PLSQL_NON_RESERVED_UNPIVOT = 71;
     public const int PLSQL_NON_RESERVED_USING = 72;
-    public const int PLSQL_RESERVED_LOCK = 81;
     public const int Preprocessor_IF = 102;
     public const int Preprocessor_Inquiry_Derective = 104;
     public const int Preprocessor_THEN = 105;
     public const int Q = 107;
     public const int QS_ANGLE = 108;
     public const int QS_OTHER = 111;
-    public const int REGULAR_ID = 117;
     public const int SEMICOLON = 125;
     public const int SOLIDUS = 133;
-    public const int SQL92_RESERVED_CURRENT = 148;
-    public const int SQL92_RESERVED_CURSOR = 149;
     public const int SQL92_RESERVED_DEFAULT = 152;
-    public const int SQL92_RESERVED_DELETE = 153;
-    public const int SQL92_RESERVED_EXCEPTION = 159;
-    public const int SQL92_RESERVED_FETCH = 162;
     public const int SQL92_RESERVED_FROM = 164;
-    public const int SQL92_RESERVED_PRIOR = 183;
     public const int SQL92_RESERVED_TO = 195;
-    public const int SQL92_RESERVED_TRUE = 196;
     public const int UNSIGNED_INTEGER = 213;
 
     [GrammarRule("managed_standby_recovery")]

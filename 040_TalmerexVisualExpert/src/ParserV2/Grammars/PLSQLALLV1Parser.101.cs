@@ -15,7 +15,6 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
     using Antlr.Runtime;
     using IList = System.Collections.IList;
     using ArrayList = System.Collections.ArrayList;
-    using Stack = Antlr.Runtime.Collections.StackList;
 
     using IDictionary = System.Collections.IDictionary;
     using Hashtable = System.Collections.Hashtable;
@@ -23,9 +22,6 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
     using Talmerex.VisualExpert.ParserV2.Grammars;
     using System.Text.RegularExpressions;
     using Talmerex.VisualExpert.ParserV2.Model;
-    using Talmerex.VisualExpert.ParserV2.Model.SQL99;
-    using Talmerex.VisualExpert.ParserV2.Model.PLSQL;
-    using Talmerex.VisualExpert.Common.Exceptions;
     
     public partial class PLSQLALLV1Parser : BaseParser {
         /// <summary>

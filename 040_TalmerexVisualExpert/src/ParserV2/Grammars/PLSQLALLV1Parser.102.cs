@@ -7,7 +7,6 @@ using Stack = System.Collections.Generic.Stack<object>;
 using List = System.Collections.IList;
 using IDictionary = System.Collections.IDictionary;
 using Talmerex.VisualExpert.ParserV2.Model;
-using Talmerex.VisualExpert.ParserV2.Languages;
 using Talmerex.VisualExpert.ParserV2.Utils;
 namespace  Talmerex.VisualExpert.ParserV2.Grammars {
 
@@ -16,8 +15,6 @@ namespace  Talmerex.VisualExpert.ParserV2.Grammars {
 #pragma warning disable 628
 #pragma warning disable 612
 
-[System.CodeDom.Compiler.GeneratedCode("ANTLR", "3.4")]
-[System.CLSCompliant(false)]
 public partial class PLSQLALLV1Parser : BaseParser
 {
 	#region timing_point_section

@@ -9,7 +9,6 @@ namespace  Talmerex.VisualExpert.ParserV2.Grammars
 	
 	using System;
 	using System.Collections.Generic;
-	using Talmerex.VisualExpert.ParserV2.Dynamic;
 	using Talmerex.VisualExpert.Common.Language;
 	using Antlr.Runtime;
 	using IList 		= System.Collections.IList;
@@ -18,8 +17,6 @@ namespace  Talmerex.VisualExpert.ParserV2.Grammars
 	using IDictionary	= System.Collections.IDictionary;
 	using Hashtable 	= System.Collections.Hashtable;
 
-	[System.CodeDom.Compiler.GeneratedCode("ANTLR", "3.4")]
-	[System.CLSCompliant(false)]
 	public partial class PLSQLALLV1Parser : BaseParser
 	{
 		#region Rules

@@ -14,23 +14,6 @@
 #pragma warning disable 162
 using Antlr.Runtime;
 using Talmerex.VisualExpert.ParserV2.Model;
-using Talmerex.VisualExpert.ParserV2.Object;
-using Talmerex.VisualExpert.ParserV2.Object.DatabaseCatalog.Function;
-using Talmerex.VisualExpert.ParserV2.Object.DatabaseCatalog.IndexObject;
-using Talmerex.VisualExpert.ParserV2.Object.DatabaseCatalog.Kind;
-using Talmerex.VisualExpert.ParserV2.Object.DatabaseCatalog.Others;
-using Talmerex.VisualExpert.ParserV2.Object.DatabaseCatalog.Parameter;
-using Talmerex.VisualExpert.ParserV2.Object.DatabaseCatalog.Partition;
-using Talmerex.VisualExpert.ParserV2.Object.DatabaseCatalog.Procedure;
-using Talmerex.VisualExpert.ParserV2.Object.DatabaseCatalog.Sequence;
-using Talmerex.VisualExpert.ParserV2.Object.DatabaseCatalog.StorageObject;
-using Talmerex.VisualExpert.ParserV2.Object.DatabaseCatalog.Synonyms;
-using Talmerex.VisualExpert.ParserV2.Object.DatabaseCatalog.Table;
-using Talmerex.VisualExpert.ParserV2.Object.DatabaseCatalog.Trigger;
-using Talmerex.VisualExpert.ParserV2.Object.DatabaseCatalog.TypeNameObject;
-using Talmerex.VisualExpert.ParserV2.Object.DatabaseCatalog.View;
-using Talmerex.VisualExpert.ParserV2.Object.Link;
-using Talmerex.VisualExpert.ParserV2.Object.Msg;
 using System.CodeDom.Compiler;
 using System.Text.RegularExpressions;
 using System.Web;

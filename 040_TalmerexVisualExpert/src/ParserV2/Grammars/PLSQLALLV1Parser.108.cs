@@ -20,10 +20,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars {
 using System.Collections.Generic;
 
 using Antlr.Runtime.Tree;
-using ANTLR.Factory;
 using Talmerex.VisualExpert.ParserV2;
-using Talmerex.VisualExpert.Shared;
-using Talmerex.VisualExpert.Shared.Components;
 public partial class PLSQLALLV1Parser : BaseParser
 {
 /// <summary>

@@ -12,7 +12,6 @@ using System.Collections.Generic;
 using System.Text.RegularExpressions;
 using Antlr.Runtime;
 using Talmerex.VisualExpert.ParserV2.Model;
-using Talmerex.VisualProcedure.Utils;
 
 #pragma warning disable 168, 219
 #pragma warning disable 162

@@ -7,8 +7,6 @@ using Talmerex.VisualExpert.ParserV2.Model;
 namespace Talmerex.VisualExpert.ParserV2.Grammars
 {
 
-	[System.CodeDom.Compiler.GeneratedCode("ANTLR", "3.4")]
-	[System.CLSCompliant(false)]
 	public partial class PLSQLALLV1Parser : BaseParser
 	{
 		// $ANTLR start "constructor_spec"

@@ -1,7 +1,5 @@
 namespace Talmerex.VisualExpert.ParserV2.Grammars
 {
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("ANTLR", "3.4")]
-    [System.CLSCompliant(false)]
     public partial class PLSQLALLV1Parser : BaseParser
     {
         public const int B = 10;
@@ -15,13 +13,9 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
         public const int CHAR_STRING_PERL = 18;
         public const int CHAR_STRING_PERL_F = 19;
         public const int COLON = 20;
-        public const int EQUALS_OP = 32;
         public const int MINUS_SIGN = 55;
         public const int PLSQL_RESERVED_START = 89;
-        public const int REGULAR_ID = 117;
-        public const int SQL92_RESERVED_BY = 143;
         public const int SQL92_RESERVED_ORDER = 181;
-        public const int UNSIGNED_INTEGER = 213;
 
         [Antlr.Runtime.GrammarRuleAttribute("type_elements_parameter")]
         private Talmerex.VisualExpert.ParserV2.Model.VESqlServerItem type_elements_parameter()

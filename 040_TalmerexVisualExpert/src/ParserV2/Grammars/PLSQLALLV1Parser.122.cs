@@ -12,23 +12,12 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars {
 using System.Diagnostics.CodeAnalysis;
 
 
-	[System.CodeDom.Compiler.GeneratedCode("ANTLR", "3.4")]
-	[System.CLSCompliant(false)]
 	public partial class PLSQLALLV1Parser : BaseParser {
 		public const int DELIMITED_ID = 24;
 		public const int GREATER_THAN_OP = 39;
-		public const int LEFT_PAREN = 51;
-		public const int LESS_THAN_OP = 52;
 		public const int PERCENT = 65;
-		public const int PERIOD = 66;
-		public const int PLSQL_NON_RESERVED_PIVOT = 70;
-		public const int PLSQL_NON_RESERVED_UNPIVOT = 71;
 		public const int Preprocessor_END = 98;
-		public const int SEMICOLON = 125;
-		public const int SQL92_RESERVED_CURRENT = 148;
 		public const int SQL92_RESERVED_DATE = 150;
-		public const int SQL92_RESERVED_DELETE = 153;
-		public const int SQL92_RESERVED_EXCEPTION = 159;
 		public const int SQL92_RESERVED_FOR = 163;
 		public const int TRIPPLE_PERIOD = 209;
 		[GrammarRule("seq_of_statements")]

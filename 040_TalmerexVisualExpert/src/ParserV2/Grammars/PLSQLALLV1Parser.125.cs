@@ -18,7 +18,6 @@ using Talmerex.VisualExpert.ParserV2;
 using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.ParserManagerV2;
 using Talmerex.VisualExpert.ParserV2.Model;
-using Talmerex.Utils;
 
 namespace Talmerex.VisualExpert.ParserV2.Grammars
 {

@@ -15,11 +15,8 @@ using System.Text.RegularExpressions;
 using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Common.Model;
 using ITokenStream = Antlr.Runtime.ITokenStream;
-using Talmerex.VisualExpert.ParserV2.ParserUtilities;
 using Talmerex.VisualExpert.ParserV2.Model;
 using Talmerex.VisualExpert.ParserManagerV2;
-using CommonLoader=Talmerex.VisualExpert.Common.Loader;
-using Talmerex.VisualExpert.ParserV2.Parsing.CSharp.CSharpAST;
 
 using Talmerex.VisualExpert.ParserV2.Grammars;
 

@@ -11,9 +11,7 @@
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using System.CodeDom.Compiler;
-using ParserV2.CS;
 using Antlr.Runtime.Tree;
-using ANTLR.Runtime;
 using Antlr.Runtime;
 namespace Talmerex.VisualExpert.ParserV2.Grammars
 {

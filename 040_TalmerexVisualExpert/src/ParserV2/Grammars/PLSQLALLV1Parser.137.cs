@@ -19,13 +19,9 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars {
   using Talmerex.VisualExpert.ParserManagerV2;
   using System.Collections.Generic;
 using Talmerex.VisualExpert.Common.Model;
-using Pair = System.Collections.Generic.KeyValuePair<object, Talmerex.VisualExpert.ParserManagerV2.ReservedWord>;
-using Talmerex.VisualExpert.ParserV2.Model.Expressions;
-using Talmerex.VisualExpert.ParserManagerV2.Model;
+
 using Talmerex.VisualExpert.ParserV2.Model;
-using Talmerex.VisualExpert.ParserManagerV2.Util;
 using Antlr.Runtime.Debug;
-using Talmerex.VisualExpert.ParserManagerV2.Model.Properties;
   
 public partial class PLSQLALLV1Parser : BaseParser
 {

@@ -17,7 +17,6 @@ using System.Collections;
 using Talmerex.VisualExpert.ParserV2;
 using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.ParserManagerV2;
-using GoalLocationType = Talmerex.VisualExpert.ParserV2.Grammars.PLSQLTAC.GoalLocationType;
 using Talmerex.VisualExpert.ParserV2.Grammars;
 
 

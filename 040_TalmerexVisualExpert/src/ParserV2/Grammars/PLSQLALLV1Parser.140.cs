@@ -14,7 +14,6 @@ using System.Collections.Generic;
 using Antlr.Runtime;
 
 using Talmerex.VisualExpert.ParserV2.Model;
-using Talmerex.VisualExpert.ParserV2.Common.Utils;
 using Talmerex.VisualExpert.ParserManagerV2;
 
 namespace  Talmerex.VisualExpert.ParserV2.Grammars 

@@ -10,13 +10,7 @@
  */
 using Antlr.Runtime;
 using Talmerex.VisualExpert.ParserManagerV2;
-using Talmerex.VisualExpert.ParserV2.Collections;
 using Talmerex.VisualExpert.Common;
-using Talmerex.VisualExpert.Common.Enums;
-using Talmerex.VisualExpert.Common.FileStructures;
-using Talmerex.VisualExpert.Common.Interfaces;
-using Talmerex.VisualExpert.Common.Factory;
-using Talmerex.VisualExpert.Common.Enums.VisualExpert;
 
 
 namespace  Talmerex.VisualExpert.ParserV2.Grammars 

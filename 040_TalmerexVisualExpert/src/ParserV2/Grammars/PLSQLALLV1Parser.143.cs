@@ -23,10 +23,8 @@ using Antlr.Runtime.Misc;
 using IToken = Antlr.Runtime.IToken;
 
 using Talmerex.VisualExpert.Common;
-using Talmerex.VisualExpert.ThirdPartyTools;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.ParserManagerV2;
-using Talmerex.VisualExpert.ParserV2.Storable;
 using Talmerex.VisualExpert.ParserV2;
 
 

@@ -19,7 +19,6 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 
 
 	using Antlr.Runtime.Tree;
-	using ANTLR.Antlr3.ParserManager;
 	using Talmerex.VisualExpert.ParserManagerV2;
 
 	public partial class PLSQLALLV1Parser : BaseParser

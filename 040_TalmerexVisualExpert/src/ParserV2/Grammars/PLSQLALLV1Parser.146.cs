@@ -14,10 +14,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 	using System.Text.RegularExpressions;
 	using Antlr.Runtime;
 using Stack = System.Collections.Generic.Stack<object>;
-using Talmerex.ScriptParsing;
 using Talmerex.VisualExpert.ParserManagerV2;
-using Talmerex.VisualExpert.Database;
-using Talmerex.VisualExpert.ParserV2.PotentialReference;
 using Talmerex.VisualExpert.ParserV2;
 
 	public partial class PLSQLALLV1Parser : BaseParser {

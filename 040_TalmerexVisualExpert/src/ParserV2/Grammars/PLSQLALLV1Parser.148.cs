@@ -18,8 +18,6 @@ using Antlr.Runtime;
 using Talmerex.VisualExpert.ParserManagerV2;
 
 namespace Talmerex.VisualExpert.ParserV2.Grammars {
-    [global::System.CodeDom.Compiler.GeneratedCode("ANTLR", "3.4")]
-    [global::System.CLSCompliant(false)]
     public partial class PLSQLALLV1Parser : BaseParser
     {
         /// <summary>
@@ -27,14 +25,9 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars {
         /// equal the type the token stream gives that token, or a decision takes the wrong branch
         /// or raises NoViableAltException.
         /// </summary>
-        public const int CARRET_OPERATOR_PART = 15;
         public const int COMMA = 21;
-        public const int EQUALS_OP = 32;
         public const int EXCLAMATION_OPERATOR_PART = 35;
-        public const int GREATER_THAN_OP = 39;
         public const int GREATER_THAN_OR_EQUALS_OP = 40;
-        public const int LEFT_PAREN = 51;
-        public const int LESS_THAN_OP = 52;
         public const int LESS_THAN_OR_EQUALS_OP = 53;
         public const int NOT_EQUAL_OP = 62;
         /// <summary>
@@ -42,13 +35,11 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars {
         /// arrive with this one type, so the decisions below first test for REGULAR_ID and then
         /// tell the words apart by the token text.
         /// </summary>
-        public const int REGULAR_ID = 117;
         public const int RIGHT_PAREN = 122;
         /// <summary>
         /// IS, NOT, NULL, OF and UNION have token types of their own, so the decisions below choose
         /// them by type alone without reading their text.
         /// </summary>
-        public const int SQL92_RESERVED_IS = 173;
         public const int SQL92_RESERVED_NOT = 175;
         public const int SQL92_RESERVED_NULL = 176;
         public const int SQL92_RESERVED_OF = 177;

@@ -21,7 +21,6 @@ namespace  Talmerex.VisualExpert.ParserV2.Grammars
 	using Hashtable 	= System.Collections.Hashtable;
 	
 	using ParserManagerV2 = Talmerex.VisualExpert.ParserManagerV2;
-	using Extensions = Talmerex.VisualExpert.ParserManagerV2.Extensions;
 	public partial class PLSQLALLV1Parser : BaseParser
 	{
 

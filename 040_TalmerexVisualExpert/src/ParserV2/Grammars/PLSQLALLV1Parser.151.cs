@@ -15,8 +15,6 @@ using List=System.Collections.IList;
 using ArrayList=System.Collections.Generic.List<object>;
 using Hashtable=System.Collections.Generic.Dictionary<object, object>;
 using HashSet=System.Collections.Generic.HashSet<string>;
-using TBitSet = Talmerex.VisualExpert.ParserV2.Helpers.VisualAntlr.BitSet;
-using Talmerex.VisualExpert.ParserV2.Helpers.VisualAntlr;
 
 namespace Talmerex.VisualExpert.ParserV2.Grammars
 {

@@ -14,14 +14,12 @@ namespace  Talmerex.VisualExpert.ParserV2.Grammars
 	using Antlr.Runtime;
 	using IList 		= System.Collections.IList;
 	using ArrayList 	= System.Collections.ArrayList;
-	using Stack 		= Antlr.Runtime.Collections.StackList;
 
 	using IDictionary	= System.Collections.IDictionary;
 	using Hashtable 	= System.Collections.Hashtable;
 
 
 	using Antlr.Runtime.Tree;
-	using ANTLR.Manager;
 using Talmerex.VisualExpert.ParserManagerV2;
 
 	public partial  class PLSQLALLV1Parser : BaseParser

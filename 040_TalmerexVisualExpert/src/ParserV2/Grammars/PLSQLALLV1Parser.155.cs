@@ -13,12 +13,9 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 	using System.Collections.Generic;
 	using Antlr.Runtime;
 	using Stack = System.Collections.Generic.Stack<object>;
-	using Talmerex.VisualExpert.Common.Code;
-	using Talmerex.VisualExpert.Common.Object;
 	using Talmerex.VisualExpert.Common;
 	using Talmerex.VisualExpert.ParserManagerV2;
 	using Talmerex.VisualExpert.ParserV2.Grammars;
-	using Scope = Talmerex.VisualExpert.Common.Object.Scope;
 
 	using System;
 	public partial class PLSQLALLV1Parser : BaseParser

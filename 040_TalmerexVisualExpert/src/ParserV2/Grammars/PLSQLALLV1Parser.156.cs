@@ -8,13 +8,10 @@ using System.Collections.Generic;
 
 using System.Collections;
 using Talmerex.VisualExpert.ParserManagerV2;
-using Talmerex.Utils.Runtime;
-using Talmerex.Utils.Runtime.Exceptions;
 using Antlr.Runtime;
 
 using IList 		= System.Collections.IList;
 using ArrayList 	= System.Collections.ArrayList;
-using Talmerex.VisualExpert.SQLModel;
 namespace  Talmerex.VisualExpert.ParserV2.Grammars 
 {
 

@@ -4,28 +4,17 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 	using Antlr.Runtime;
 	using IList 		= System.Collections.IList;
 	using ArrayList 	= System.Collections.ArrayList;
-	using Stack 		= Antlr.Runtime.Collections.StackList;
 
 	using IDictionary	= System.Collections.IDictionary;
 	using Hashtable 	= System.Collections.Hashtable;
 
 using System;
 using Talmerex.VisualExpert.ParserV2;
-using Talmerex.VisualExpert.ParserV2.Expressions;
 
-	[System.CodeDom.Compiler.GeneratedCode("ANTLR", "3.4")]
-	[System.CLSCompliant(false)]
 	public partial class PLSQLALLV1Parser : BaseParser
 	{
-		public const int COMMA = 21;
-		public const int LEFT_BRACKET = 50;
-		public const int LEFT_PAREN = 51;
 		public const int PLSQL_RESERVED_RETURNING = 87;
-		public const int REGULAR_ID = 117;
 		public const int RIGHT_BRACKET = 121;
-		public const int RIGHT_PAREN = 122;
-		public const int SQL92_RESERVED_DEFAULT = 152;
-		public const int SQL92_RESERVED_NULL = 176;
 		public const int SQL92_RESERVED_ON = 178;
 		// $ANTLR start "to_function_keys"
 		// PLSQLALLV1.g:19594:1: to_function_keys : ( to_number_key | to_date | to_timestamp_key );

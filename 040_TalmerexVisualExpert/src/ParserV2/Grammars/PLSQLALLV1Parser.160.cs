@@ -18,14 +18,11 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 	using Hashtable 	= System.Collections.Hashtable;
 
 
-	using Talmerex.VisualExpert.Model;
 	using System.Xml.Linq;
 	using Talmerex.VisualExpert.Common;
 	using System.Collections.Generic;
-	using Talmerex.VisualExpert.ParserV2.Listener;
-	using Talmerex.VisualExpert.Model.Oracle;
 
-	public partial class PLSQLALLV1Parser : Antlr.Runtime.BaseParser
+	public partial class PLSQLALLV1Parser : Talmerex.VisualExpert.ParserV2.Grammars.BaseParser
 	{
 		#region Rule : json_value_returning_clause
 

@@ -7,16 +7,8 @@ using ArrayList    = System.Collections.ArrayList;
 using IDictionary  = System.Collections.IDictionary;
 using Hashtable    = System.Collections.Hashtable;
 
-using Talmerex.VisualExpert.Model;
 using Talmerex.VisualExpert.ParserManagerV2;
 using Talmerex.VisualExpert.Common;
-using Talmerex.VisualExpert.ParserManagerV2.Factories;
-using TokenPosition = Talmerex.VisualExpert.ParserManagerV2.TokenPosition;
-using ISelectColumnNoSql = Talmerex.VisualExpert.ParserManagerV2.ISelectColumnNoSql;
-using SelectNoSqlColumn = Talmerex.VisualExpert.ParserManagerV2.SelectNoSqlColumn;
-using ParserStatement = Talmerex.VisualExpert.ParserManagerV2.ParserStatement;
-using TSqlParser = Talmerex.VisualExpert.ParserManagerV2.TSqlParser;
-using C4TokensBag = Talmerex.VisualExpert.ParserManagerV2.C4TokensBag;
 
 namespace Talmerex.VisualExpert.ParserV2.Grammars
 {

@@ -6,12 +6,10 @@ using System.Collections.Generic;
 using System.Text.RegularExpressions;
 using Antlr.Runtime;using IList 		= System.Collections.IList;
 using ArrayList 	= System.Collections.ArrayList;
-using Stack 		= Antlr.Runtime.Collections.StackList;
 using IDictionary	= System.Collections.IDictionary;
 using Hashtable 	= System.Collections.Hashtable;
 
 
-using Talmerex.VisualExpert.ManagerV2.ParserManager;
 
 
 
@@ -22,51 +20,16 @@ using Talmerex.VisualExpert.Common.Model;
 using System.CodeDom.Compiler;
 namespace  Talmerex.VisualExpert.ParserV2.Grammars 
 {
-[System.CodeDom.Compiler.GeneratedCode("ANTLR", "3.4")]
-[System.CLSCompliant(false)]
 public partial class PLSQLALLV1Parser : BaseParser
 {
-public const int CHAR_STRING_PERL_F = 19;
-public const int COMMA = 21;
-public const int DELIMITED_ID = 24;
-public const int GREATER_THAN_OP = 39;
-public const int GREATER_THAN_OR_EQUALS_OP = 40;
 public const int INTRODUCER = 45;
-public const int LEFT_BRACKET = 50;
-public const int LESS_THAN_OR_EQUALS_OP = 53;
-public const int NATIONAL_CHAR_STRING_LIT = 59;
-public const int PERCENT = 65;
-public const int PERIOD = 66;
-public const int PLSQL_NON_RESERVED_PIVOT = 70;
-public const int PLSQL_NON_RESERVED_UNPIVOT = 71;
-public const int REGULAR_ID = 117;
-public const int SQL92_RESERVED_AS = 139;
 public const int SQL92_RESERVED_CONNECT = 146;
-public const int SQL92_RESERVED_CREATE = 147;
-public const int SQL92_RESERVED_CURRENT = 148;
-public const int SQL92_RESERVED_CURSOR = 149;
-public const int SQL92_RESERVED_DATE = 150;
-public const int SQL92_RESERVED_DEFAULT = 152;
-public const int SQL92_RESERVED_DELETE = 153;
 public const int SQL92_RESERVED_DISTINCT = 155;
-public const int SQL92_RESERVED_END = 158;
-public const int SQL92_RESERVED_FETCH = 162;
-public const int SQL92_RESERVED_FOR = 163;
 public const int SQL92_RESERVED_GRANT = 166;
 public const int SQL92_RESERVED_IN = 169;
 public const int SQL92_RESERVED_INTERSECT = 171;
 public const int SQL92_RESERVED_INTO = 172;
-public const int SQL92_RESERVED_IS = 173;
-public const int SQL92_RESERVED_NOT = 175;
-public const int SQL92_RESERVED_NULL = 176;
-public const int SQL92_RESERVED_OF = 177;
-public const int SQL92_RESERVED_OR = 180;
 public const int SQL92_RESERVED_OVERLAPS = 182;
-public const int SQL92_RESERVED_PRIOR = 183;
-public const int SQL92_RESERVED_PROCEDURE = 184;
-public const int SQL92_RESERVED_SUBTYPE = 191;
-public const int SQL92_RESERVED_TRUE = 196;
-public const int UNSIGNED_INTEGER = 213;
 public const int VERTICAL_BAR = 216;
         #region Rules
 

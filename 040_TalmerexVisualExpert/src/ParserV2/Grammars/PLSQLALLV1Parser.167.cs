@@ -21,7 +21,6 @@ using Talmerex.VisualExpert.ParserManagerV2;
 #region 1000 - 1999 Identifiers
 
 
-using Talmerex.VisualExpert.ParserV2.Common;
 
 namespace Talmerex.VisualExpert.ParserV2.Grammars
 {

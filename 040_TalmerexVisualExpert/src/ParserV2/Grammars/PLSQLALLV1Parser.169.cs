@@ -19,7 +19,6 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars {
     using IList = System.Collections.IList;
     using ArrayList = System.Collections.ArrayList;
     using Talmerex.VisualExpert;
-    using Talmerex.VisualExpert.Parser.Core.Grammars;
     using System.CodeDom.Compiler;
     using Talmerex.VisualExpert.ParserManagerV2;
 

@@ -20,7 +20,6 @@ using AntlrConvertTokenStream = Antlr.Runtime.CommonTokenStream;
 
 using System.Collections;
 using Talmerex.VisualExpert.ParserV2.Model;
-using Talmerex.VisualExpert.ParserV2.Mvp;
 
 namespace  Talmerex.VisualExpert.ParserV2.Grammars 
 {

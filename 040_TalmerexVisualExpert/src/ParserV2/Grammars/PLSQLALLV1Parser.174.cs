@@ -7,7 +7,6 @@
  * backtracking, a failure sets state.failed and returns instead of throwing. In normal parsing,
  * errors reach the catch block, which reports them and recovers.
  */
-using Talmerex.VisualExpert.ParserV2.Core.Parser;
 
 namespace Talmerex.VisualExpert.ParserV2.Grammars
 {

@@ -13,13 +13,9 @@ using Antlr.Runtime;
 using Hashtable = System.Collections.Hashtable;
 using IList = System.Collections.IList;
 using ArrayList = System.Collections.ArrayList;
-using Stack = Antlr.Runtime.Collections.StackList;
-using Talmerex.VisualExpert.Core.HealthMissing;
 using Talmerex.VisualExpert.ParserManagerV2;
 using Talmerex.VisualExpert.ParserV2.Model;
 using System.Collections.Generic;
-using Talmerex.VisualExpert.ParserV2.Tools;
-using Talmerex.VisualExpert.Core.HealthSQLDynamic;
 
 namespace  Talmerex.VisualExpert.ParserV2.Grammars 
 {

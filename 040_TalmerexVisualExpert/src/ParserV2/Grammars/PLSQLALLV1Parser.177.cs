@@ -11,38 +11,23 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
     /// <summary>
     /// Represents a parser for PL/SQL files.
     /// </summary>
-    [GeneratedCode("ANTLR", "3.4"), CLSCompliant(false)]
     public partial class PLSQLALLV1Parser : BaseParser
     {
         #region Constants
 
-        public const int B = 10;
 
-        public const int BAD = 11;
 
-        public const int BINDVAR_QUESTION_MARK = 12;
 
-        public const int COLON = 20;
 
-        public const int COMMA = 21;
 
-        public const int INTRODUCER = 45;
 
-        public const int LEFT_PAREN = 51;
 
-        public const int MINUS_SIGN = 55;
 
-        public const int NATIONAL_CHAR_STRING_LIT = 59;
 
-        public const int PERIOD = 66;
 
-        public const int REGULAR_ID = 117;
 
-        public const int RIGHT_PAREN = 122;
 
-        public const int SQL92_RESERVED_TO = 195;
 
-        public const int UNSIGNED_INTEGER = 213;
 
         #endregion
 

@@ -4,8 +4,6 @@ using System;
 using System.CodeDom.Compiler;
 using Antlr.Runtime;
 
-[GeneratedCode("ANTLR", "3.4")]
-[CLSCompliant(false)]
 public partial class PLSQLALLV1Parser : BaseParser {
     [Antlr.Runtime.GrammarRuleAttribute("intervals")]
     private ParserRuleReturnScope<IToken> intervals()

@@ -48,7 +48,7 @@ namespace	Talmerex.VisualExpert.ParserV2.Grammars
         	    int alt2200 = 2;
         	    try { DebugEnterDecision("2200", false);
         	    // LA gives token types, while the semantic tests compare the text of LT(1), as
-        	    // returned by global::Extensions.getText, against fixed words without regard to
+        	    // returned by Extensions.getText, against fixed words without regard to
         	    // case, because both words reach the parser as REGULAR_ID.
         	    int LA2200_0 = input.LA(1);
 
@@ -56,7 +56,7 @@ namespace	Talmerex.VisualExpert.ParserV2.Grammars
         	    // first token must be a plain identifier reading duplicate or no. Anything else,
         	    // such as a quoted identifier, falls to the no-viable-alternative branch at the
         	    // bottom.
-        	    if ((LA2200_0 == REGULAR_ID) && ((global::Extensions.equalsIgnoreCase(global::Extensions.getText(input.LT(1)), "duplicate") || global::Extensions.equalsIgnoreCase(global::Extensions.getText(input.LT(1)), "no"))))
+        	    if ((LA2200_0 == REGULAR_ID) && ((Extensions.equalsIgnoreCase(Extensions.getText(input.LT(1)), "duplicate") || Extensions.equalsIgnoreCase(Extensions.getText(input.LT(1)), "no"))))
         	    {
         	        int LA2200_1 = input.LA(2);
 
@@ -65,19 +65,19 @@ namespace	Talmerex.VisualExpert.ParserV2.Grammars
         	        // SQL92_RESERVED_ALL and alternative 1 is taken. NO followed by one of these
         	        // tokens, for example a comma, passes neither this test nor the next and is
         	        // rejected.
-        	        if (((LA2200_1 == EOF || LA2200_1 == COMMA || LA2200_1 == PLSQL_RESERVED_COMPRESS || LA2200_1 == PLSQL_RESERVED_NOCOMPRESS || LA2200_1 == RIGHT_PAREN || LA2200_1 == SEMICOLON || LA2200_1 == SOLIDUS || LA2200_1 == SQL92_RESERVED_ALL || LA2200_1 == SQL92_RESERVED_UPDATE) && (global::Extensions.equalsIgnoreCase(global::Extensions.getText(input.LT(1)), "duplicate"))))
+        	        if (((LA2200_1 == EOF || LA2200_1 == COMMA || LA2200_1 == PLSQL_RESERVED_COMPRESS || LA2200_1 == PLSQL_RESERVED_NOCOMPRESS || LA2200_1 == RIGHT_PAREN || LA2200_1 == SEMICOLON || LA2200_1 == SOLIDUS || LA2200_1 == SQL92_RESERVED_ALL || LA2200_1 == SQL92_RESERVED_UPDATE) && (Extensions.equalsIgnoreCase(Extensions.getText(input.LT(1)), "duplicate"))))
         	        {
         	            alt2200 = 1;
         	        }
-        	        else if ((LA2200_1 == REGULAR_ID) && ((global::Extensions.equalsIgnoreCase(global::Extensions.getText(input.LT(1)), "duplicate") || global::Extensions.equalsIgnoreCase(global::Extensions.getText(input.LT(1)), "no"))))
+        	        else if ((LA2200_1 == REGULAR_ID) && ((Extensions.equalsIgnoreCase(Extensions.getText(input.LT(1)), "duplicate") || Extensions.equalsIgnoreCase(Extensions.getText(input.LT(1)), "no"))))
         	        {
         	            int LA2200_5 = input.LA(3);
 
-        	            if ((global::Extensions.equalsIgnoreCase(global::Extensions.getText(input.LT(1)), "duplicate")))
+        	            if ((Extensions.equalsIgnoreCase(Extensions.getText(input.LT(1)), "duplicate")))
         	            {
         	                alt2200 = 1;
         	            }
-        	            else if ((global::Extensions.equalsIgnoreCase(global::Extensions.getText(input.LT(1)), "no")))
+        	            else if ((Extensions.equalsIgnoreCase(Extensions.getText(input.LT(1)), "no")))
         	            {
         	                alt2200 = 2;
         	            }
@@ -308,15 +308,15 @@ namespace	Talmerex.VisualExpert.ParserV2.Grammars
         	        // Any identifier text other than systimestamp or offset is matched as a plain
         	        // REGULAR_ID. For example, Offset in any case goes to offset_key as
         	        // alternative 16, while ORDER_DATE takes alternative 1.
-        	        if ((!global::Extensions.equalsIgnoreCase(global::Extensions.getText(input.LT(1)), "systimestamp") && !global::Extensions.equalsIgnoreCase(global::Extensions.getText(input.LT(1)), "offset")))
+        	        if ((!Extensions.equalsIgnoreCase(Extensions.getText(input.LT(1)), "systimestamp") && !Extensions.equalsIgnoreCase(Extensions.getText(input.LT(1)), "offset")))
         	        {
         	            alt2202 = 1;
         	        }
-        	        else if ((global::Extensions.equalsIgnoreCase(global::Extensions.getText(input.LT(1)), "offset")))
+        	        else if ((Extensions.equalsIgnoreCase(Extensions.getText(input.LT(1)), "offset")))
         	        {
         	            alt2202 = 16;
         	        }
-        	        else if ((global::Extensions.equalsIgnoreCase(global::Extensions.getText(input.LT(1)), "systimestamp")))
+        	        else if ((Extensions.equalsIgnoreCase(Extensions.getText(input.LT(1)), "systimestamp")))
         	        {
         	            alt2202 = 18;
         	        }
@@ -725,15 +725,15 @@ namespace	Talmerex.VisualExpert.ParserV2.Grammars
         	    {
         	        int LA2204_1 = input.LA(2);
 
-        	        if ((global::Extensions.equalsIgnoreCase(global::Extensions.getText(input.LT(1)), "editionable")))
+        	        if ((Extensions.equalsIgnoreCase(Extensions.getText(input.LT(1)), "editionable")))
         	        {
         	            alt2204 = 1;
         	        }
-        	        else if ((global::Extensions.equalsIgnoreCase(global::Extensions.getText(input.LT(1)), "noneditionable")))
+        	        else if ((Extensions.equalsIgnoreCase(Extensions.getText(input.LT(1)), "noneditionable")))
         	        {
         	            alt2204 = 2;
         	        }
-        	        else if ((global::Extensions.equalsIgnoreCase(global::Extensions.getText(input.LT(1)), "editioning")))
+        	        else if ((Extensions.equalsIgnoreCase(Extensions.getText(input.LT(1)), "editioning")))
         	        {
         	            alt2204 = 3;
         	        }
@@ -782,7 +782,7 @@ namespace	Talmerex.VisualExpert.ParserV2.Grammars
         	            	{
         	            	    int LA2203_1 = input.LA(2);
 
-        	            	    if ((global::Extensions.equalsIgnoreCase(global::Extensions.getText(input.LT(1)), "editioning")))
+        	            	    if ((Extensions.equalsIgnoreCase(Extensions.getText(input.LT(1)), "editioning")))
         	            	    {
         	            	        alt2203 = 1;
         	            	    }
@@ -876,11 +876,11 @@ namespace	Talmerex.VisualExpert.ParserV2.Grammars
         	    {
         	        int LA2205_1 = input.LA(2);
 
-        	        if ((global::Extensions.equalsIgnoreCase(global::Extensions.getText(input.LT(1)), "online")))
+        	        if ((Extensions.equalsIgnoreCase(Extensions.getText(input.LT(1)), "online")))
         	        {
         	            alt2205 = 1;
         	        }
-        	        else if ((global::Extensions.equalsIgnoreCase(global::Extensions.getText(input.LT(1)), "filter")))
+        	        else if ((Extensions.equalsIgnoreCase(Extensions.getText(input.LT(1)), "filter")))
         	        {
         	            alt2205 = 2;
         	        }
@@ -1021,7 +1021,7 @@ namespace	Talmerex.VisualExpert.ParserV2.Grammars
         	    	        {
         	    	            alt2206 = 2;
         	    	        }
-        	    	        else if ((global::Extensions.equalsIgnoreCase(global::Extensions.getText(input.LT(1)), "online")))
+        	    	        else if ((Extensions.equalsIgnoreCase(Extensions.getText(input.LT(1)), "online")))
         	    	        {
         	    	            alt2206 = 3;
         	    	        }

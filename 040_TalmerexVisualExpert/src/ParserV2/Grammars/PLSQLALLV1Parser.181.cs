@@ -17,17 +17,11 @@ using System.Collections.Generic;
 using Antlr.Runtime;
 using IList 		= System.Collections.IList;
 using ArrayList 	= System.Collections.ArrayList;
-using Stack 		= Antlr.Runtime.Collections.StackList;
 
 using IDictionary	= System.Collections.IDictionary;
 using Hashtable 	= System.Collections.Hashtable;
 
-using Talmerex.VisualExpert.Core;
-using Talmerex.VisualExpert.Core.Plugin.AvalonEditHelper;
-using Talmerex.VisualExpert.ParserV2.Sql.WhereClauseParser;
 
-using ICSharpCode.AvalonEdit.CodeCompletion;
-using TextEditorExtensions = Application.CommonClasses.TextEditorExtensions;
 
 public partial class PLSQLALLV1Parser : BaseParser
 {

@@ -9,25 +9,10 @@ using Hashtable = System.Collections.Hashtable;
 
 namespace Talmerex.VisualExpert.ParserV2.Grammars;
 
-[System.CodeDom.Compiler.GeneratedCode("ANTLR", "3.4")]
-[System.CLSCompliant(false)]
 public partial class PLSQLALLV1Parser : BaseParser
 {
-    public const int B = 10;
-    public const int BAD = 11;
-    public const int BINDVAR_QUESTION_MARK = 12;
-    public const int BIT_STRING_LIT = 13;
-    public const int C = 14;
-    public const int CARRET_OPERATOR_PART = 15;
-    public const int CHAR_STRING = 16;
-    public const int CHAR_STRING_F = 17;
-    public const int CHAR_STRING_PERL = 18;
-    public const int CHAR_STRING_PERL_F = 19;
-    public const int COLON = 20;
-    public const int COMMA = 21;
     public const int COMMENT = 22;
     public const int D = 23;
-    public const int DELIMITED_ID = 24;
     public const int DELIMITED_ID_F = 25;
     public const int DOLLAR_SIGN = 26;
     public const int DOUBLE_ASTERISK = 27;
@@ -35,8 +20,6 @@ public partial class PLSQLALLV1Parser : BaseParser
     public const int DOUBLE_PERIOD = 29;
     public const int DQUOTE = 30;
     public const int E = 31;
-    public const int EQUALS_OP = 32;
-    public const int REGULAR_ID = 117;
     #region Rule Definitions
 	[GrammarRule("alter_table_options_predicate")]
 	private void alter_table_options_predicate()

@@ -12,7 +12,7 @@ using System.Collections.Generic;
 using Antlr.Runtime;
 using Hashtable = System.Collections.Hashtable;
 
-using Antlr.Runtime.Tree;using ANTLR.Antlr3.Runtime;
+using Antlr.Runtime.Tree;
 namespace  Talmerex.VisualExpert.ParserV2.Grammars 
 {
 using System.CodeDom.Compiler;

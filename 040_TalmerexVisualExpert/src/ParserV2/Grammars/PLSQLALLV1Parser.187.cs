@@ -15,8 +15,6 @@ using Antlr.Runtime;
 using System;
 
 
-[System.CodeDom.Compiler.GeneratedCode("ANTLR", "3.4")]
-[System.CLSCompliant(false)]
 public partial class PLSQLALLV1Parser : BaseParser
 {
 	#region Rules

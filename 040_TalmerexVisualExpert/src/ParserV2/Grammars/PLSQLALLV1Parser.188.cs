@@ -11,17 +11,14 @@
 using System.Collections.Generic;
 using Antlr.Runtime;
 using Hashtable = System.Collections.Hashtable;
-using DFA = Antlr.Runtime.DFA;	using Talmerex.VisualExpert.Common.AST;
-using Talmerex.VisualExpert.DetectionEngine.AST;
+using DFA = Antlr.Runtime.DFA;
 using Talmerex.VisualExpert.ParserV2;
-using Talmerex.VisualExpert.Parser.Util;
 
 namespace  Talmerex.VisualExpert.ParserV2.Grammars 
 {
 using Antlr.Runtime;
 using IList 		= System.Collections.IList;
 using ArrayList 	= System.Collections.ArrayList;
-using Stack 		= Antlr.Runtime.Collections.StackList;
 
 using IDictionary	= System.Collections.IDictionary;
 using Hashtable 	= System.Collections.Hashtable;

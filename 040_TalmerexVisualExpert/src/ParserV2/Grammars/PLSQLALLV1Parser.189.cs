@@ -12,7 +12,6 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 {
     using Antlr.Runtime.Tree;
     using Antlr.Runtime;
-    using Talmerex.VisualExpert.New.ANTLRv3;
     using System.Diagnostics.CodeAnalysis;
 
 

@@ -14,15 +14,12 @@ namespace	Talmerex.VisualExpert.ParserV2.Grammars
     using Stack = System.Collections.Stack;
     using Antlr.Runtime.Tree;
 
-	[global::System.CodeDom.Compiler.GeneratedCode("ANTLR", "3.4")]
-	[global::System.CLSCompliant(false)]
 	public partial class PLSQLALLV1Parser : BaseParser
 	{
         /// <summary>
         /// Token type number that Match compares against the type of the lookahead token; every
         /// rule below accepts only tokens of this type, whatever their text.
         /// </summary>
-        public const int REGULAR_ID = 117;
         /// <summary>
         /// Accepts the word restricted in any letter case, consuming exactly one token on success
         /// and none when the text test fails. A caller learns of failure only through state.failed

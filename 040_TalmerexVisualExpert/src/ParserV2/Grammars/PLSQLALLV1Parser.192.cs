@@ -26,9 +26,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
     using Talmerex.VisualExpert.Common;
 
     
- using Logger = Talmerex.VisualExpert.Common.Logger;
 
-    using Talmerex.VisualExpert.ParserV2.Parser;
 
 	public partial class PLSQLALLV1Parser : BaseParser
 	{

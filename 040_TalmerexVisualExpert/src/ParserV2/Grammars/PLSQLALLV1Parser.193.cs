@@ -5,13 +5,11 @@
  * resource_key and public_key, which match a dedicated token type and check no text. On a
  * mismatch, a rule run under backtracking sets state.failed and returns quietly. Otherwise the
  * failure is raised, reported and recovered inside the same rule, so callers continue. shared_key
- * and public_key also return the token span they covered. In this file, Stack refers to the ANTLR
- * runtime's StackList, not to the System.Collections type.
+ * and public_key also return the token span they covered. 
  */
 using Antlr.Runtime;
 using IList = System.Collections.IList;
 using ArrayList = System.Collections.ArrayList;
-using Stack = Antlr.Runtime.Collections.StackList;
 
 using IDictionary = System.Collections.IDictionary;
 using Hashtable = System.Collections.Hashtable;

@@ -10,13 +10,9 @@ using Antlr.Runtime;
 namespace Talmerex.VisualExpert.ParserV2.Grammars {
 	using Stack = System.Collections.Generic.Stack<object>;
 
-	[System.CodeDom.Compiler.GeneratedCode("ANTLR", "3.4")]
-	[System.CLSCompliant(false)]
 	public partial class PLSQLALLV1Parser : BaseParser {
-		public const int PERCENT = 65;
 		public const int PLSQL_NON_RESERVED_ELSIF = 68;
 		public const int PLSQL_RESERVED_IF = 79;
-		public const int REGULAR_ID = 117;
 		public const int SQL92_RESERVED_ALTER = 136;
 		public const int SQL92_RESERVED_DROP = 156;
 

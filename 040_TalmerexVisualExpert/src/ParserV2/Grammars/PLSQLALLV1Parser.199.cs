@@ -7,13 +7,10 @@ using System.Collections.Generic;
 using Antlr.Runtime;
 using IList 		= System.Collections.IList;
 using ArrayList 	= System.Collections.ArrayList;
-using Stack 		= Antlr.Runtime.Collections.StackList;
 
 using IDictionary	= System.Collections.IDictionary;
 using Hashtable 	= System.Collections.Hashtable;
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("ANTLR", "3.4")]
-[System.CLSCompliant(false)]
 public partial class PLSQLALLV1Parser : BaseParser
 {
     [Antlr.Runtime.GrammarRuleAttribute("string_key")]

@@ -10,7 +10,6 @@ using System.Collections.Generic;
 using Antlr.Runtime;
 using IList = System.Collections.IList;
 using ArrayList = System.Collections.ArrayList;
-using Stack = Antlr.Runtime.Collections.StackList;
 
 using IDictionary = System.Collections.IDictionary;
 using Hashtable = System.Collections.Hashtable;
@@ -20,10 +19,6 @@ using Antlr.Runtime;
 using System.Collections.Generic;
 
 using Antlr.Runtime.Tree;
-using ANTLR.Common;
-using TreeUtils = ANTLR.Common.TreeUtils;
-using ErrorManager = ANTLR.Common.ErrorManager;
-using RecognitionError = ANTLR.Common.RecognitionError;
 
 public partial class PLSQLALLV1Parser : BaseParser {
     #region Rules

@@ -14,7 +14,6 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
     using ArrayList = System.Collections.ArrayList;
     using Antlr.Runtime.Tree;
 
-    using Talmerex.VisualExpert.ParserV2.PostProcessor;
 
     public partial class PLSQLALLV1Parser : BaseParser
     {

@@ -9,11 +9,8 @@ namespace  Talmerex.VisualExpert.ParserV2.Grammars
 	using ArrayList 	= System.Collections.ArrayList;
 
 	/** <summary>PLSQLALL parser v1</summary> */
-	[System.CodeDom.Compiler.GeneratedCode("ANTLR", "3.4")]
-	[System.CLSCompliant(false)]
 	public partial class PLSQLALLV1Parser : BaseParser
 	{
-		public const int REGULAR_ID = 117;      
 
        #region Rules
 

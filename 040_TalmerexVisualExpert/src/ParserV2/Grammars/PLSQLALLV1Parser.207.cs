@@ -9,7 +9,6 @@
  * point at the keyword token.
  */
 using System.Collections.Generic;
-using Talmerex.VisualExpert.ParserV2.ParseTree;
 
 namespace Talmerex.VisualExpert.ParserV2.Grammars
 {
@@ -27,7 +26,6 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 		/// text predicate has accepted the lookahead, so words such as column or format need no
 		/// token type of their own.
 		/// </summary>
-		public const int REGULAR_ID = 117;
 		/// <summary>
 		/// Extra token type that select_key accepts in place of SQL92_RESERVED_SELECT;
 		/// select_only_key does not accept it.
@@ -41,32 +39,14 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 		/// </summary>
 		public const int SQL92_RESERVED_ALL = 135;
 		public const int SQL92_RESERVED_AND = 137;
-		public const int SQL92_RESERVED_AS = 139;
 		public const int SQL92_RESERVED_BETWEEN = 142;
-		public const int SQL92_RESERVED_BY = 143;
-		public const int SQL92_RESERVED_DEFAULT = 152;
-		public const int SQL92_RESERVED_DELETE = 153;
-		public const int SQL92_RESERVED_DISTINCT = 155;
 		public const int SQL92_RESERVED_ELSE = 157;
-		public const int SQL92_RESERVED_END = 158;
 		public const int SQL92_RESERVED_FALSE = 161;
-		public const int SQL92_RESERVED_FOR = 163;
-		public const int SQL92_RESERVED_FROM = 164;
-		public const int SQL92_RESERVED_IN = 169;
-		public const int SQL92_RESERVED_INTO = 172;
-		public const int SQL92_RESERVED_IS = 173;
 		public const int SQL92_RESERVED_LIKE = 174;
-		public const int SQL92_RESERVED_NOT = 175;
-		public const int SQL92_RESERVED_NULL = 176;
-		public const int SQL92_RESERVED_OF = 177;
-		public const int SQL92_RESERVED_ON = 178;
-		public const int SQL92_RESERVED_OR = 180;
-		public const int SQL92_RESERVED_OVERLAPS = 182;
 		public const int SQL92_RESERVED_SELECT = 189;
 		public const int SQL92_RESERVED_TABLE = 192;
 		public const int SQL92_RESERVED_THE = 193;
 		public const int SQL92_RESERVED_THEN = 194;
-		public const int SQL92_RESERVED_TRUE = 196;
         public const int SQL92_RESERVED_VIEW = 201;
         public const int SQL92_RESERVED_WHEN = 202;
         public const int SQL92_RESERVED_WHERE = 203;

@@ -7,12 +7,8 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
     using Antlr.Runtime;
     using IList	= System.Collections.IList;
     using Hashtable = System.Collections.Hashtable;
-	[System.CodeDom.Compiler.GeneratedCode("ANTLR", "3.4")]
-	[System.CLSCompliant(false)]
 	public partial class PLSQLALLV1Parser : BaseParser
 	{
-		public const int EQUALS_OP = 32;
-		public const int REGULAR_ID = 117;
 
 			// $ANTLR start "sequence_key"
 			[GrammarRule("sequence_key")]

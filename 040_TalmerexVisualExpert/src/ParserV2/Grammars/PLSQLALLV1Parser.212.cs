@@ -13,14 +13,7 @@ using System.Collections.Generic;
 
 namespace  Talmerex.VisualExpert.ParserV2.Grammars
 {
-	[System.CodeDom.Compiler.GeneratedCode("ANTLR", "3.4")]
-	[System.CLSCompliant(false)]
 	public partial class PLSQLALLV1Parser : BaseParser {
-		public const int COMMA = 21;
-		public const int LEFT_PAREN = 51;
-		public const int SEMICOLON = 125;
-		public const int SQL92_RESERVED_AS = 139;
-		public const int SQL92_RESERVED_IS = 173;
 		// $ANTLR start synpred179_PLSQLALLV1
 		public void synpred179_PLSQLALLV1_fragment(  ) {
 			EnterRule("synpred179_PLSQLALLV1", 2148);

@@ -1,9 +1,6 @@
 #pragma warning disable 168, 219
 #pragma warning disable 162
 
-using Talmerex.VisualExpert.ParserV2.Parser;
-using Talmerex.VisualExpert.Model;
-using Talmerex.VisualExpert.ParserV2.Ast;
 using Talmerex.VisualExpert.ParserV2;
 using System.Collections.Generic;
 using System;
@@ -18,40 +15,14 @@ using IDictionary	= System.Collections.IDictionary;
 using Hashtable = System.Collections.Hashtable;
 
 using Talmerex.VisualExpert.ParserV2;
-using Talmerex.VisualExpert.ParserV2.Ast;
-using Talmerex.VisualExpert.ParserV2.Parser;
-using Talmerex.VisualExpert.Model;
 
 
 namespace  Talmerex.VisualExpert.ParserV2.Grammars 
 {
-	[System.CodeDom.Compiler.GeneratedCode("ANTLR", "3.4")]
-	[System.CLSCompliant(false)]
 	public partial class PLSQLALLV1Parser : BaseParser
 	{
-		public const int COMMA=21;
-		public const int DELIMITED_ID=24;
-		public const int INTRODUCER=45;
-		public const int LEFT_PAREN=51;
-		public const int PERIOD=66;
-		public const int PLSQL_NON_RESERVED_PIVOT=70;
-		public const int PLSQL_NON_RESERVED_UNPIVOT=71;
-		public const int PLSQL_RESERVED_LOCK=81;
-		public const int REGULAR_ID=117;
-		public const int RIGHT_PAREN=122;
-		public const int SELECTBLOB=124;
 		public const int SQL92_RESERVED_CASE=144;
-		public const int SQL92_RESERVED_CURRENT=148;
-		public const int SQL92_RESERVED_CURSOR=149;
-		public const int SQL92_RESERVED_DELETE=153;
-		public const int SQL92_RESERVED_EXCEPTION=159;
 		public const int SQL92_RESERVED_EXISTS=160;
-		public const int SQL92_RESERVED_FALSE=161;
-		public const int SQL92_RESERVED_FETCH=162;
-		public const int SQL92_RESERVED_PRIOR=183;
-		public const int SQL92_RESERVED_SELECT=189;
-		public const int SQL92_RESERVED_SUBTYPE=191;
-		public const int SQL92_RESERVED_TRUE=196;
 		public const int SQL92_RESERVED_WITH=204;
 
         protected readonly Antlr.Runtime.Misc.ListStack<PLSQLALLV1Parser.case_statement_scope> case_statement_stack = new Antlr.Runtime.Misc.ListStack<PLSQLALLV1Parser.case_statement_scope>();

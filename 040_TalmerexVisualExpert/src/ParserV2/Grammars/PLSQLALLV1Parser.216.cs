@@ -6,18 +6,8 @@ namespace  Talmerex.VisualExpert.ParserV2.Grammars
 	using System.CodeDom.Compiler;
 
 	/** <summary>Parser for Oracle PL/SQL.</summary> */
-	[System.CodeDom.Compiler.GeneratedCode("ANTLR", "3.4")]
-	[System.CLSCompliant(false)]
 	public partial class PLSQLALLV1Parser : BaseParser
 	{
-    	public const int BINDVAR_QUESTION_MARK = 12;
-    	public const int COLON = 20;
-    	public const int EQUALS_OP = 32;
-    	public const int GREATER_THAN_OP = 39;
-    	public const int LEFT_PAREN = 51;
-    	public const int PERIOD = 66;
-    	public const int REGULAR_ID = 117;
-    	public const int SQL92_RESERVED_AS = 139;
     	public void synpred395_PLSQLALLV1_fragment() {   
 		    {
 		    	EnterRule("", 2364);

@@ -10,29 +10,8 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 	using Hashtable		= System.Collections.Hashtable;
 
 
-	[System.CodeDom.Compiler.GeneratedCodeAttribute("ANTLR", "3.4")]
-	[System.CLSCompliant(false)]
 	public partial class PLSQLALLV1Parser : global::Talmerex.VisualExpert.ParserV2.Grammars.BaseParser 
 	{
-		public const int BINDVAR_QUESTION_MARK = 12;
-		public const int COLON = 20;
-		public const int DELIMITED_ID = 24;
-		public const int INTRODUCER = 45;
-		public const int LEFT_PAREN = 51;
-		public const int NATIONAL_CHAR_STRING_LIT = 59;
-		public const int PLSQL_RESERVED_LOCK = 81;
-		public const int REGULAR_ID = 117;
-		public const int RIGHT_PAREN = 122;
-		public const int SQL92_RESERVED_ALL = 135;
-		public const int SQL92_RESERVED_AS = 139;
-		public const int SQL92_RESERVED_CURRENT = 148;
-		public const int SQL92_RESERVED_CURSOR = 149;
-		public const int SQL92_RESERVED_DELETE = 153;
-		public const int SQL92_RESERVED_EXISTS = 160;
-		public const int SQL92_RESERVED_FALSE = 161;
-		public const int SQL92_RESERVED_FETCH = 162;
-		public const int SQL92_RESERVED_PRIOR = 183;
-		public const int SQL92_RESERVED_TRUE = 196;
 
 		// $ANTLR start "opaqueType_store"
 		// Grammar/PLSQLALLV1.g:6591:1: opaqueType_store : store_key ( as_key ( ( object_key relational_key ) | ( ( securefile_key | basicfile_key )? ( lob_key | clob_key | binary_key xml_key ) ( ( lob_options )=> lob_options )? ) ) | all_key varrays_key as_key ( lobs_key | tables_key ) ) ;

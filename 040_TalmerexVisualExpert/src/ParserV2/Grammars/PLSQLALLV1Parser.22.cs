@@ -21,13 +21,11 @@ using Antlr.Runtime;
 			using Hashtable 	= System.Collections.Hashtable;
 
 
-using Talmerex.VisualExpert.ParserV2.Extensions;
 
 namespace	Talmerex.VisualExpert.ParserV2.Grammars
 {
 	
 			using System.Collections.Generic;
-			using Talmerex.VisualExpert.ParserV2.Extensions;
 			
 	public  partial class PLSQLALLV1Parser : BaseParser
 	{

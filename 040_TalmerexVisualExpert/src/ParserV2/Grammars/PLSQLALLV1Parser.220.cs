@@ -16,8 +16,6 @@ using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.ParserV2.GrammarHelpers;
 using Talmerex.VisualExpert.ParserV2.Model;
 using Talmerex.VisualExpert.Common.Model;
-using Talmerex.VisualExpert.ParserV2.Properties;
-using Talmerex.VisualExpert.Common.ParserUtility;
 
 namespace Talmerex.VisualExpert.ParserV2.Grammars
 {

@@ -17,21 +17,8 @@ using System;
 
 namespace Talmerex.VisualExpert.ParserV2.Grammars
 {
-	[global::System.CodeDom.Compiler.GeneratedCode("ANTLR", "3.4")]
-	[global::System.CLSCompliant(false)]
 	public partial class PLSQLALLV1Parser : BaseParser
 	{
-        /// <summary>
-        /// Read only by HasLabelScope, through its ScopeManager, to decide whether a label-driven
-        /// block item is created. It must be assigned before those helpers run, because the call
-        /// has no null check.
-        /// </summary>
-        public Talmerex.VisualExpert.ParserManagerV2.PLSqlServerMainApplication MyApplication { get; set; }
-        /// <summary>
-        /// Every Create helper sends its work here, so this must be set before parsing reaches any
-        /// rule that builds items or links.
-        /// </summary>
-        public Talmerex.VisualExpert.ParserV2.GrammarHelpers.PlSqlItemsManager ItemsManager { get; set; }
 
         #region Addons
         /// <summary>
@@ -323,17 +310,17 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
         /// </summary>
         private VESqlServerItem CreateDatabaseItem(ParserRuleReturnScope<IToken> dbname)
         {
-            return ItemsManager.CreateDatabaseItem(dbname, VEItemType.PlSqlDatabase);
+            return ItemsManager.CreateDatabaseItem(dbname, VEItemType.PlsqlDatabase);
         }
 
         private VESqlServerItem CreateUserItem(ParserRuleReturnScope<IToken> username)
         {
-            return ItemsManager.CreateUserItem(username, VEItemType.PlSqlUser);
+            return ItemsManager.CreateUserItem(username, VEItemType.PlsqlUser);
         }
 
         private VESqlServerItem CreateRoleItem(ParserRuleReturnScope<IToken> rolename)
         {
-            return ItemsManager.CreateRoleItem(rolename, VEItemType.PlSqlRole);
+            return ItemsManager.CreateRoleItem(rolename, VEItemType.PL_Role);
         }
 
         /// <summary>
@@ -343,12 +330,12 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
         private VESqlServerItem CreateSchemaItem(ParserRuleReturnScope<IToken> schemaname, out bool IsScopeOpen)
         {
             IsScopeOpen = true;
-            return ItemsManager.CreateSchemaItem(schemaname, VEItemType.PlSqlSchema);
+            return ItemsManager.CreateSchemaItem(schemaname, VEItemType.PlsqlSchema);
         }
 
         private VESqlServerItem CreateSequencetem(ParserRuleReturnScope<IToken> sequencename)
         {
-            return ItemsManager.CreateSequenceItem(sequencename, VEItemType.PlSqlSequence);
+            return ItemsManager.CreateSequenceItem(sequencename, VEItemType.PL_Sequence);
         }
 
         /// <summary>
@@ -380,7 +367,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
             // The links are added to the current scope before the item is created. Their types are
             // only set afterwards.
             AddLinksToCurrentScope(links);
-            VESqlServerItem item = ItemsManager.CreateSynonymItem(synonymName, synonmScope, sourceName, externalSource, VEItemType.PlSqlSynonym);
+            VESqlServerItem item = ItemsManager.CreateSynonymItem(synonymName, synonmScope, sourceName, externalSource, VEItemType.PL_Synonym);
             item.Description = "Synonym";
 
             // This must run before StoreAncestorLink so the ancestor record sees the final schema
@@ -445,8 +432,8 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
                         break;
                     case 1:
                         link.LinkInfo.TypeOfLink = VELinkType.PlSqlServerSchemaReference;
-                        link.TypeOfLink = VELinkType.PlSqlServerReference;
-                        link.DestinationType = VEItemType.PlSqlSchema;
+                        link.TypeOfLink = VELinkType.PL_Server_Reference;
+                        link.DestinationType = VEItemType.PlsqlSchema;
                         break;
                 }
                 i++;
@@ -495,7 +482,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
                                 links[0].DestinationType = VEItemType.PlSqlServerView;
                             else
                             {
-                                links[0].DestinationType = VEItemType.PlSqlSchema;
+                                links[0].DestinationType = VEItemType.PlsqlSchema;
                                 links[1].DestinationType = VEItemType.PlSqlServerView;
                             }
                             break;
@@ -504,7 +491,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
                         case 69:
                             if (links.Count == 2)
                             {
-                                links[0].DestinationType = VEItemType.PlSqlSchema;
+                                links[0].DestinationType = VEItemType.PlsqlSchema;
                             }
                             break;
                         // Token type 117 is shared by several keywords, so the text decides the
@@ -517,7 +504,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
                                 {
                                     if (links[1].Next != null)
                                     {
-                                        links[0].DestinationType = VEItemType.PlSqlSchema;
+                                        links[0].DestinationType = VEItemType.PlsqlSchema;
                                         links[1].DestinationType = VEItemType.PlSqlServerView;
                                         links[1].Next.DestinationType = VEItemType.PlSqlServerColumn;
                                     }
@@ -532,14 +519,14 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
                             {
                                 if (links.Count == 2)
                                 {
-                                    links[0].DestinationType = VEItemType.PlSqlSchema;
+                                    links[0].DestinationType = VEItemType.PlsqlSchema;
                                 }
                             }
                             else if (targetObjectType.getText().equalsIgnoreCase("operator"))
                             {
                                 if (links.Count == 2)
                                 {
-                                    links[0].DestinationType = VEItemType.PlSqlSchema;
+                                    links[0].DestinationType = VEItemType.PlsqlSchema;
                                 }
                             }
                             break;
@@ -648,7 +635,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
         private VESqlServerItem CreateTriggerItem(ParserRuleReturnScope<IToken> triggername, out bool IsScopeOpen)
         {
             IsScopeOpen = true;
-            return ItemsManager.CreateTriggerItem(triggername, VEItemType.PlSqlTrigger);
+            return ItemsManager.CreateTriggerItem(triggername, VEItemType.PL_Trigger);
         }
 
         /// <summary>
@@ -659,7 +646,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
         {
             IsScopeOpen = true;
             IsFunctionCreated = true;
-            return ItemsManager.CreateFunctionAndParametersItem(functionname, parameters, HasBody ? VEItemType.PlSqlServerFunction : VEItemType.PlSqlFunction);
+            return ItemsManager.CreateFunctionAndParametersItem(functionname, parameters, HasBody ? VEItemType.PlSqlServerFunction : VEItemType.PL_Function);
         }
 
         /// <summary>
@@ -670,13 +657,13 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
         {
             IsScopeOpen = true;
             IsProcedureCreated = true;
-            return ItemsManager.CreateProcedureAndParametersItem(procedurename, parameters, HasBody ? VEItemType.PlSqlServerProcedure : VEItemType.PlSqlProcedure);
+            return ItemsManager.CreateProcedureAndParametersItem(procedurename, parameters, HasBody ? VEItemType.PlSqlServerProcedure : VEItemType.PL_Procedure);
         }
 
         private VESqlServerItem CreatePackageItem(ParserRuleReturnScope<IToken> packagename, out bool IsScopeOpen)
         {
             IsScopeOpen = true;
-            return ItemsManager.CreatePackageItem(packagename, VEItemType.PlSqlPackage);
+            return ItemsManager.CreatePackageItem(packagename, VEItemType.PlsqlPackage);
         }
 
         /// <summary>
@@ -686,7 +673,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
         private VESqlServerItem CreatePackageBodyItem(ParserRuleReturnScope<IToken> packagebody, out bool IsScopeOpen)
         {
             IsScopeOpen = true;
-            return ItemsManager.CreatePackageItem(packagebody, VEItemType.PlSqlPackageBody);
+            return ItemsManager.CreatePackageItem(packagebody, VEItemType.PL_PackageBody);
         }
 
         private VESqlServerItem CreateTypeItem(ParserRuleReturnScope<IToken> typename, out bool IsScopeOpen)
@@ -702,7 +689,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
         private VESqlServerItem CreateTypeBodyItem(ParserRuleReturnScope<IToken> typebody, out bool IsScopeOpen)
         {
             IsScopeOpen = true;
-            return ItemsManager.CreateTypeItem(typebody, VEItemType.PlSqlTypeBody);
+            return ItemsManager.CreateTypeItem(typebody, VEItemType.PL_TypeBody);
         }
 
         /// <summary>
@@ -735,7 +722,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
         private VESqlServerItem CreateDatabaseLinkItem(ParserRuleReturnScope<IToken> dbLinkName, ParserRuleReturnScope<IToken> sharedKey, ParserRuleReturnScope<IToken> databaseLinkScope, out bool IsScopeOpen)
         {
             IsScopeOpen = true;
-            return ItemsManager.CreateDatabaseLinkItem(dbLinkName, sharedKey, databaseLinkScope, VEItemType.PlSqlDatabaseLink);
+            return ItemsManager.CreateDatabaseLinkItem(dbLinkName, sharedKey, databaseLinkScope, VEItemType.PL_DatabaseLink);
         }
 
         /// <summary>

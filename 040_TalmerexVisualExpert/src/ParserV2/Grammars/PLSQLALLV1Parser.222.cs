@@ -12,9 +12,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 {
     using System.Collections.Generic;
     using Antlr.Runtime;
-    using Interfaces;
     using Model;
-    using Grammars.Processors;
     using Talmerex.VisualExpert.Common;
     using Talmerex.VisualExpert.Common.Model;
     using System.Linq;
@@ -32,7 +30,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
             // Both flags are set before anything else, so they are true on every return path.
             IsScopeOpen = true;
             IsTableCreated = true;
-            var table = ItemsManager.CreateTableAndColumnsItem(tablename, queryOutput, isGlobalTable, isTempTable, IsXMLTypeTable, IsObjectTypeTable, VEItemType.Sql_Table);
+            var table = ItemsManager.CreateTableAndColumnsItem(tablename, queryOutput, isGlobalTable, isTempTable, IsXMLTypeTable, IsObjectTypeTable, VEItemType.SqlTable);
             table.Description = "Table";
             // A missing default source or a missing attribute leaves the table without that
             // location value; nothing is cleared.
@@ -72,7 +70,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 
             // The link is retyped to ColumnUpdateRef before the item is built from it.
             expLink.TypeOfLink = VELinkType.ColumnUpdateRef;
-            var table = ItemsManager.CreateTableAndColumnsItem(expLink, queryOutput, IsXMLTypeTable, IsObjectTypeTable, VEItemType.Sql_Table);
+            var table = ItemsManager.CreateTableAndColumnsItem(expLink, queryOutput, IsXMLTypeTable, IsObjectTypeTable, VEItemType.SqlTable);
             table.Description = "Table";
             // Same location copy as the token-based overload, applied to the expression-based
             // table.
@@ -108,7 +106,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
                 return null;
 
             var constraint = constraints.FirstOrDefault();
-            var tableItem = ItemsManager.ParseItemFromToken(tableNameToken, VEItemType.Sql_Table);
+            var tableItem = ItemsManager.ParseItemFromToken(tableNameToken, VEItemType.SqlTable);
             // The constraint id is generated from the table's parser id and the constraint name,
             // and ParentId points at the table, so the constraint is placed under that table.
             constraint.ParserId = Talmerex.VisualExpert.ParserManagerV2.ParserExtensions.GenerateID(tableItem.ParserId, constraint.Name);
@@ -146,7 +144,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 
         VESqlServerItem CreateMaterializedViewLogItem(ParserRuleReturnScope<IToken> viewName, ParserRuleReturnScope<IToken> viewScope)
         {
-            return ItemsManager.CreateViewItem(viewName, viewScope, VEItemType.Oracle_MaterializedViewLog);
+            return ItemsManager.CreateViewItem(viewName, viewScope, VEItemType.PL_Materialized_View_Log);
         }
         void CreateViewColumnsItem(VESqlServerItem viewItem, QueryOutput columns)
         {
@@ -251,7 +249,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 
                     // Each join's expression details are tagged FromJoin, while the base table's
                     // details keep their own location type.
-                    SetLinkLocationType(tableJoin.PlSqlExpressionDetail, VELinkLocationType.FromJoin);
+                    SetLinkLocationType(tableJoin.PlSqlExpressionDetail, VELinkLocationType.SQL_Join);
                 }
 
                 tableref.PlSqlExpressionDetail.Statements.Add(stmt);
@@ -270,7 +268,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 
             if (tableAlisRefAux != null)
             {
-                SetLinkLocationType(tableAlisRefAux.PlSqlExpressionDetail, VELinkLocationType.FromJoinUsing);
+                SetLinkLocationType(tableAlisRefAux.PlSqlExpressionDetail, VELinkLocationType.SQL_Join);
                 tableRefSources.Last().Table.AddRange(tableAlisRefAux.Table);
             }
         }
@@ -297,7 +295,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
                         stmt.ColumnLinks.AddRange(statement.ColumnLinks);
                     }
 
-                    SetLinkLocationType(tableJoin.PlSqlExpressionDetail, VELinkLocationType.FromJoin);
+                    SetLinkLocationType(tableJoin.PlSqlExpressionDetail, VELinkLocationType.SQL_Join);
                 }
                 tableref.PlSqlExpressionDetail.Statements.Add(stmt);
                 tableRefSources.Add(tableref);
@@ -666,13 +664,13 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
             switch (type)
             {
                 case VEItemType.Sql_MergeInsertInstruction:
-                    return VELinkLocationType.MergeInsert;
+                    return VELinkLocationType.SQL_Insert_Into;
                 case VEItemType.Sql_MergeUpdateInstruction:
-                    return VELinkLocationType.MergeUpdateSet;
+                    return VELinkLocationType.SQL_Update_Set;
                 case VEItemType.Sql_MergeDeleteInstruction:
-                    return VELinkLocationType.MergeDeleteOnly;
+                    return VELinkLocationType.SQL_Deleted_Table;
                 default:
-                    return VELinkLocationType.MergeOnCondition;
+                    return VELinkLocationType.SQL_Merge_Using;
             }
         }
     }

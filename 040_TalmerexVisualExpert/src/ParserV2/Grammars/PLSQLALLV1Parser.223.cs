@@ -14,7 +14,6 @@ using System.Collections.Generic;
 using System.Collections;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.ParserV2.Model;
-using Talmerex.VisualExpert.ParserV2.Generator;
 using Talmerex.VisualExpert.ParserManagerV2;
 using Talmerex.VisualExpert.ParserV2.GrammarHelpers;
 using Antlr.Runtime;

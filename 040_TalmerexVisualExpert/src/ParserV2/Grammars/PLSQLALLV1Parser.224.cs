@@ -11,11 +11,8 @@
 namespace Talmerex.VisualExpert.ParserV2.Grammars
 {
     using Antlr.Runtime;
-    using Talmerex.GrammarHelpers;
     using Talmerex.VisualExpert.Common.Model;
     using Talmerex.VisualExpert.ParserManagerV2;
-    using Talmerex.VisualExpert.ParserV2.Antlr;
-    using Talmerex.VisualExpert.ParserV2.Engine;
     using Talmerex.VisualExpert.ParserV2.GrammarHelpers;
     using Talmerex.VisualExpert.ParserV2.Model;
     using System;
@@ -273,7 +270,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
             foreach (var tableRefExpDetail in tableRefPlSqlExpressionDetail)
             {
                 queryBlock.Statement.TableLinks.Add(tableRefExpDetail);
-                SetLinkLocationType(tableRefExpDetail, VELinkLocationType.TypeFrom);
+                SetLinkLocationType(tableRefExpDetail, VELinkLocationType.SQL_From);
             }
         }
 
@@ -533,7 +530,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
             PlSqlExpressionDetails expressionDetail = new PlSqlExpressionDetails();
             expressionDetail.Links.Add(starLink);
             queryBlock.Statement.ColumnLinks.Add(expressionDetail);
-            SetLinkLocationType(expressionDetail, VELinkLocationType.TypeColumnFrom);
+            SetLinkLocationType(expressionDetail, VELinkLocationType.SQL_From);
         }
 
         /// <summary>
@@ -543,7 +540,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
         /// </summary>
         private void AddColumnSourceLinks(PlSqlStatementLinksReturnValue queryBlock, ColumnLinksExpressionReturnValue selectedElement)
         {
-            SetLinkLocationType(selectedElement.PlSqlExpressionDetail, VELinkLocationType.TypeColumnFrom);
+            SetLinkLocationType(selectedElement.PlSqlExpressionDetail, VELinkLocationType.SQL_From);
             queryBlock.QueryOutput.AddToColumns(selectedElement.Column);
             if (selectedElement.PlSqlExpressionDetail.Links.Count > 0 || selectedElement.PlSqlExpressionDetail.Statements.Count > 0 || !string.IsNullOrEmpty(selectedElement.PlSqlExpressionDetail.Alias))
                 queryBlock.Statement.ColumnLinks.Add(selectedElement.PlSqlExpressionDetail);

@@ -11,22 +11,20 @@ using Talmerex.VisualExpert.ParserV2;
 
 namespace Talmerex.VisualExpert.ParserV2.Grammars
 {
-	[System.CodeDom.Compiler.GeneratedCode("ANTLR", "3.4")]
-	[System.CLSCompliant(false)]
 	public partial class PLSQLALLV1Parser : BaseParser
 	{
 		#region Links Management
 
 		private void AddWhereClauseLinks(ref PlSqlStatementLinksReturnValue queryBlock, PlSqlExpressionDetails expLinks)
 		{
-			SetLinkLocationType(expLinks, VELinkLocationType.Where);
+			SetLinkLocationType(expLinks, VELinkLocationType.SQL_Where);
 			if (expLinks.Links.Count > 0 || expLinks.Statements.Count > 0)
 				queryBlock.Statement.ColumnLinks.Add(expLinks);
 		}
 
 		private void AddHierarchicalQueryClauseLinks(ref PlSqlStatementLinksReturnValue queryBlock, PlSqlExpressionDetails expLinks)
 		{
-			SetLinkLocationType(expLinks, VELinkLocationType.Connect);
+			SetLinkLocationType(expLinks, VELinkLocationType.SQL_Hierarchical);
 			if (expLinks.Links.Count > 0 || expLinks.Statements.Count > 0)
 				queryBlock.Statement.ColumnLinks.Add(expLinks);
 		}
@@ -39,14 +37,14 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 
 		private void AddGroupByClauseLinks(ref PlSqlStatementLinksReturnValue queryBlock, PlSqlExpressionDetails expLinks)
 		{
-			SetLinkLocationType(expLinks, VELinkLocationType.GroupBy);
+			SetLinkLocationType(expLinks, VELinkLocationType.SQL_GroupBy);
 			if (expLinks.Links.Count > 0 || expLinks.Statements.Count > 0)
 				queryBlock.Statement.ColumnLinks.Add(expLinks);
 		}
 
 		private void AddOrderByLinksToColumnLinks(ref PlSqlStatementLinksReturnValue selStatement, PlSqlExpressionDetails orderByLinks)
 		{
-			SetLinkLocationType(orderByLinks, VELinkLocationType.OrderBy);
+			SetLinkLocationType(orderByLinks, VELinkLocationType.SQL_OrderBy);
 			if (orderByLinks != null && (orderByLinks.Links.Count > 0 || orderByLinks.Statements.Count > 0))
 				selStatement.Statement.ColumnLinks.Add(orderByLinks);
 		}
@@ -63,7 +61,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 
 		private void AddRowLimitingClauseLinksToColumnLinks(ref PlSqlStatementLinksReturnValue selStatement, PlSqlExpressionDetails orderByLinks)
 		{
-			SetLinkLocationType(orderByLinks, VELinkLocationType.OrderBy);
+			SetLinkLocationType(orderByLinks, VELinkLocationType.SQL_OrderBy);
 			if (orderByLinks != null && (orderByLinks.Links.Count > 0 || orderByLinks.Statements.Count > 0))
 				selStatement.Statement.ColumnLinks.Add(orderByLinks);
 		}

@@ -13,12 +13,9 @@ using System.Linq;
 using Antlr.Runtime;
 using Antlr.Runtime.Tree;
 using Talmerex.VisualExpert.Common.Model;
-using Talmerex.VisualExpert.Common.ParserTools;
 using Talmerex.VisualExpert.ParserManagerV2;
 using Talmerex.VisualExpert.ParserV2.GrammarHelpers;
 using Talmerex.VisualExpert.ParserV2.Model;
-using Talmerex.VisualExpert.ParserV2.Properties;
-using ParserMessage = Talmerex.VisualExpert.Common.ParserTools.ParserMessage;
 
 #pragma warning disable 168, 219
 #pragma warning disable 162
@@ -275,7 +272,7 @@ namespace  Talmerex.VisualExpert.ParserV2.Grammars
             plSqlStatement.Statement.ColumnLinks.Add(columnLink);
             this.AddLinksToCurrentScope(columnLinks);
 
-            SetLinkLocationType(columnLink, VELinkLocationType.WhereCondition);
+            SetLinkLocationType(columnLink, VELinkLocationType.SQL_Where);
         }
 
         /// <summary>
@@ -343,7 +340,7 @@ namespace  Talmerex.VisualExpert.ParserV2.Grammars
             {
                 if ((columnSource.PlSqlExpressionDetail.Links.Count > 0 || columnSource.PlSqlExpressionDetail.Statements.Count > 0))
                 {
-                    SetLinkLocationType(columnSource.PlSqlExpressionDetail, VELinkLocationType.Returning);
+                    SetLinkLocationType(columnSource.PlSqlExpressionDetail, VELinkLocationType.SQL_Returning);
 
                     plsSqlstatement.Statement.ColumnLinks.Add(columnSource.PlSqlExpressionDetail);
                 }
@@ -409,7 +406,7 @@ namespace  Talmerex.VisualExpert.ParserV2.Grammars
         /// </summary>
         private void AddTableSourceLinks(ref PlSqlStatementLinksReturnValue plsSqlstatement, TableLinksExpressionReturnValue tableSource)
         {
-            SetLinkLocationType(tableSource.PlSqlExpressionDetail, VELinkLocationType.From);
+            SetLinkLocationType(tableSource.PlSqlExpressionDetail, VELinkLocationType.SQL_From);
 
             plsSqlstatement.Statement.TableLinks.Add(tableSource.PlSqlExpressionDetail);
         }
@@ -420,7 +417,7 @@ namespace  Talmerex.VisualExpert.ParserV2.Grammars
         /// </summary>
         private void AddColumnSourceLinks(ref PlSqlStatementLinksReturnValue updateStatement, PlSqlExpressionDetails updateSetClause)
         {
-            this.SetLinkLocationType(updateSetClause, VELinkLocationType.UpdateExpressionSet);
+            this.SetLinkLocationType(updateSetClause, VELinkLocationType.SQL_Update_Set);
 
             if (updateSetClause.Links.Count > 0 || updateSetClause.Statements.Count > 0)
             {

@@ -23,13 +23,8 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
     using Talmerex.VisualExpert.Common.Model;
     using Talmerex.VisualExpert.ParserV2.GrammarHelpers;
     using Talmerex.VisualExpert.ParserV2.Model;
-    using Talmerex.VisualExpert.Parser.Provider;
-    using Talmerex.VisualExpert.ParserManager.Model;
-    using Talmerex.VisualExpert.Common.Util;
-    using Talmerex.VisualExpert.ParserV2.Test;
     using System.Collections.Generic;
     using Talmerex.VisualExpert.ParserV2.Helpers;
-    using RWLock = Talmerex.VisualExpert.ParserManagerV2.RWLock;
     using System.Linq;    using System.Collections;
 
 #pragma warning disable 168, 219
@@ -580,7 +575,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
             VEPlSqlServerLink.CopyObject(newLink, link);
             newLink.TypeOfLink = VELinkType.Ancestor;
             newLink.Source = sourceItem;
-            if (sourceItem.Parent != null && sourceItem.Parent.Type == VEItemType.Type)
+            if (sourceItem.Parent != null && sourceItem.Parent.Type == VEItemType.DB_Type)
             {
                 newLink.IsResolved = true;
                 newLink.Destination = sourceItem.Parent;

@@ -13,18 +13,13 @@ using System.Collections.Generic;
 using System.Linq;
 using Interlocked = System.Threading.Interlocked;
 using Talmerex.VisualExpert.Common.Model;
-using Talmerex.VisualExpert.Common.Model.Interfaces;
-using Talmerex.VisualExpert.Common.Extender;
 using Talmerex.VisualExpert.ParserV2.Model;
-using Talmerex.VisualExpert.ParserV2.Visitor;
 using Talmerex.VisualExpert.ParserV2.GrammarHelpers;
 using Talmerex.VisualExpert.ParserManagerV2;
-using Extensions = Talmerex.VisualExpert.Common.Extender.Extensions;
 using Antlr.Runtime;
 using Stack = System.Collections.Generic.Stack<object>;
 using List_1 = System.Collections.Generic.List<object>;
 using Antlr.Runtime.Tree;
-using RewriteRuleITokenStream = Antlr.Runtime.Tree.RewriteRuleITokenStream;
 using Talmerex.VisualExpert.ParserV2.Grammars;
 
 namespace  Talmerex.VisualExpert.ParserV2.Grammars 

@@ -14,7 +14,6 @@ namespace  Talmerex.VisualExpert.ParserV2.Grammars
 	using Antlr.Runtime;
 	using IList 		= System.Collections.IList;
 	using ArrayList 	= System.Collections.ArrayList;
-	using Stack 		= Antlr.Runtime.Collections.StackList;
 
 	using IDictionary	= System.Collections.IDictionary;
 	using Hashtable 	= System.Collections.Hashtable;
@@ -28,7 +27,6 @@ using Talmerex.VisualExpert.ParserV2.GrammarHelpers;
 using Talmerex.VisualExpert.VERuleEngine;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.ParserManagerV2;
-using Talmerex.VisualExpert.Common.Utilities;
 using System.Linq;
 
 	public partial class PLSQLALLV1Parser : BaseParser
@@ -383,13 +381,13 @@ using System.Linq;
             switch (item.Type)
             {
                 case VEItemType.Function:
-                case VEItemType.Procedure:
+                case VEItemType.DB_Procedure:
                 case VEItemType.ExternalProcedure:
                 case VEItemType.Library:
-                case VEItemType.Event:
+                case VEItemType.PBEvent:
                 case VEItemType.Trigger:
                 case VEItemType.RecursiveQuery:
-                case VEItemType.Query:
+                case VEItemType.PBQuery:
 
                 case VEItemType.PseudoRecord:
                 case VEItemType.PseudoTable:

@@ -22,30 +22,8 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
         /// lexer assigns to that token, or every branch test using it silently takes the wrong
         /// path.
         /// </summary>
-        public const int COMMA = 21;
-        public const int LEFT_PAREN = 51;
-        public const int PERIOD = 66;
-        public const int PLSQL_NON_RESERVED_PIVOT = 70;
-        public const int PLSQL_NON_RESERVED_UNPIVOT = 71;
-        public const int PLSQL_RESERVED_LOCK = 81;
-        public const int Q = 107;
-        public const int QS_ANGLE = 108;
         public const int QS_BRACE = 109;
         public const int QS_BRACK = 110;
-        public const int QS_OTHER = 111;
-        public const int REGULAR_ID = 117;
-        public const int RIGHT_PAREN = 122;
-        public const int SEMICOLON = 125;
-        public const int SOLIDUS = 133;
-        public const int SQL92_RESERVED_CURRENT = 148;
-        public const int SQL92_RESERVED_CURSOR = 149;
-        public const int SQL92_RESERVED_DELETE = 153;
-        public const int SQL92_RESERVED_DROP = 156;
-        public const int SQL92_RESERVED_EXCEPTION = 159;
-        public const int SQL92_RESERVED_FETCH = 162;
-        public const int SQL92_RESERVED_FOR = 163;
-        public const int SQL92_RESERVED_PRIOR = 183;
-        public const int SQL92_RESERVED_TRUE = 196;
         public const int SQL92_RESERVED_VALUES = 200;
 
         #endregion

@@ -2,7 +2,6 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 {
     using System;
 
-    using Afx = Talmerex.VisualExpert.Common.Tools.ExceptionManager;
     using System.Runtime.Serialization.Formatters;
 
     using Antlr.Runtime;
@@ -10,8 +9,6 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
     /// <summary>
     /// Init DFAs.
     /// </summary>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("ANTLR", "3.4")]
-    [System.CLSCompliant(false)]
     public partial class PLSQLALLV1Parser : BaseParser
     {
         private DFA18 dfa18;
@@ -27,7 +24,6 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
         private DFA234 dfa234;
         private DFA237 dfa237;
         private DFA240 dfa240;
-        private DFA243 dfa243;
         private DFA250 dfa250;
         private DFA290 dfa290;
         private DFA292 dfa292;
@@ -107,7 +103,6 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
         private DFA1726 dfa1726;
         private DFA1746 dfa1746;
         private DFA1816 dfa1816;
-        private DFA1830 dfa1830;
         private DFA1835 dfa1835;
         private DFA1840 dfa1840;
         private DFA1836 dfa1836;
@@ -131,8 +126,6 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
         private DFA2148 dfa2148;
         private DFA2155 dfa2155;
         private DFA2159 dfa2159;
-        private DFA2173 dfa2173;
-        private DFA2176 dfa2176;
         private DFA2207 dfa2207;
         private DFA2208 dfa2208;
         private DFA2212 dfa2212;

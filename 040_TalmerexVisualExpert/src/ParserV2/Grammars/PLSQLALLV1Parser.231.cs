@@ -13,71 +13,21 @@ using ITree = Antlr.Runtime.Tree.ITree;
 
 using System.CodeDom.Compiler;
 
-[System.CodeDom.Compiler.GeneratedCode("ANTLR", "3.4")]
-[System.CLSCompliant(false)]
 public partial class PLSQLALLV1Parser : BaseParser
 {
-	public const int B=10;
-	public const int BAD=11;
-	public const int BINDVAR_QUESTION_MARK=12;
-	public const int BIT_STRING_LIT=13;
-	public const int C=14;
-	public const int CARRET_OPERATOR_PART=15;
-	public const int CHAR_STRING=16;
-	public const int CHAR_STRING_F=17;
-	public const int CHAR_STRING_PERL=18;
-	public const int CHAR_STRING_PERL_F=19;
-	public const int COLON=20;
-	public const int COMMA=21;
-	public const int COMMENT=22;
-	public const int D=23;
-	public const int DELIMITED_ID=24;
-	public const int DELIMITED_ID_F=25;
-	public const int DOLLAR_SIGN=26;
-	public const int DOUBLE_ASTERISK=27;
-	public const int DOUBLE_AT_SIGN=28;
-	public const int DOUBLE_PERIOD=29;
-	public const int DQUOTE=30;
-	public const int E=31;
-	public const int EQUALS_OP=32;
 	public const int EXACT_NUM_LIT=33;
 	public const int EXCEPTION_KEYWORD=34;
-	public const int EXCLAMATION_OPERATOR_PART=35;
 	public const int F=36;
 	public const int FOR_NOTATION=37;
 	public const int G=38;
-	public const int GREATER_THAN_OP=39;
-	public const int GREATER_THAN_OR_EQUALS_OP=40;
 	public const int H=41;
 	public const int HASH_SIGN=42;
 	public const int HEX_STRING_LIT=43;
 	public const int I=44;
-	public const int INTRODUCER=45;
-	public const int NATIONAL_CHAR_STRING_LIT=59;
-	public const int PERIOD=66;
-	public const int PLSQL_NON_RESERVED_PIVOT=70;
-	public const int PLSQL_NON_RESERVED_UNPIVOT=71;
 	public const int PLSQL_RESERVED_COLAUTH=74;
 	public const int PLSQL_RESERVED_IDENTIFIED=78;
-	public const int PLSQL_RESERVED_LOCK=81;
 	public const int PLSQL_RESERVED_RESOURCE=86;
-	public const int REGULAR_ID=117;
-	public const int SEMICOLON=125;
-	public const int SOLIDUS=133;
-	public const int SQL92_RESERVED_ALL=135;
-	public const int SQL92_RESERVED_CONNECT=146;
-	public const int SQL92_RESERVED_CURRENT=148;
-	public const int SQL92_RESERVED_CURSOR=149;
-	public const int SQL92_RESERVED_DELETE=153;
-	public const int SQL92_RESERVED_EXCEPTION=159;
-	public const int SQL92_RESERVED_EXISTS=160;
-	public const int SQL92_RESERVED_FALSE=161;
-	public const int SQL92_RESERVED_FETCH=162;
-	public const int SQL92_RESERVED_PRIOR=183;
 	public const int SQL92_RESERVED_SIZE=190;
-	public const int SQL92_RESERVED_TO=195;
-	public const int SQL92_RESERVED_TRUE=196;
-	public const int UNSIGNED_INTEGER=213;
 
 		
 	private int SpecialStateTransition18(DFA dfa, int s, IIntStream _input) //throws NoViableAltException

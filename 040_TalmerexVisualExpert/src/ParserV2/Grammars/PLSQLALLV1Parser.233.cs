@@ -12,16 +12,11 @@ using System.Collections.Generic;
 using Antlr.Runtime;
 using IList = System.Collections.IList;
 using ArrayList = System.Collections.ArrayList;
-using Stack = Antlr.Runtime.Collections.StackList;
 using IDictionary = System.Collections.IDictionary;
 using Hashtable = System.Collections.Hashtable;
 using HashSet = System.Collections.Generic.HashSet<object>;
 
 using Talmerex.VisualExpert.ParserV2;
-using Talmerex.VisualExpert.ParserV2.Tree;
-			using Talmerex.VisualExpert.ParserV2.Statement;
-			using Talmerex.VisualExpert.ParserV2.Statement.PLSQL;
-			using Talmerex.VisualExpert.ParserV2.Statement.SQL;
 
 namespace Talmerex.VisualExpert.ParserV2.Grammars
 {

@@ -1,11 +1,7 @@
 using System.Collections.Generic;
 using System.Collections;
 using Talmerex.VisualExpert.ParserV2;
-using Talmerex.VisualExpert.ParserV2.Parser;
-using Talmerex.VisualExpert.ParserV2.Parser.Antlr;
-using Talmerex.VisualExpert.ParserV2.Parser.Amos;
 using Talmerex.VisualExpert.Common;
-using Talmerex.VisualExpert.ParserV2.Parser.Sql;
 using System;
 using Antlr.Runtime;
 using Stack = System.Collections.Generic.Stack<object>;
@@ -16,9 +12,7 @@ using Hashtable = System.Collections.Hashtable;
 
 namespace  Talmerex.VisualExpert.ParserV2.Grammars 
 {
-using Talmerex.VisualExpert.ParserV2.Parser.Amos;
 using Talmerex.VisualExpert.Common;
-using Talmerex.VisualExpert.ParserV2.Parser.Sql;
 using System;
 using Antlr.Runtime;
 
@@ -26,8 +20,6 @@ using Antlr.Runtime;
 using List = System.Collections.IList;
 using ArrayList = System.Collections.Generic.List<object>;
 
-[System.CodeDom.Compiler.GeneratedCode("ANTLR", "3.4")]
-[System.CLSCompliant(false)]
 public partial class PLSQLALLV1Parser : BaseParser 
 {
 	private int SpecialStateTransition228(Antlr.Runtime.DFA dfa, int s, Antlr.Runtime.IIntStream _input) //throws Antlr.Runtime.NoViableAltException

@@ -12,8 +12,6 @@ using System;
 using Antlr.Runtime;
 
 using Talmerex.VisualExpert.ParserV2;
-using Talmerex.VisualExpert.ParserV2.Lexers;
-using Talmerex.VisualExpert.ParserV2.Parsers;
 
 using Console = System.Console;
 

@@ -12,15 +12,12 @@ using System.Collections.Generic;
 using Antlr.Runtime;
 using IList 		= System.Collections.IList;
 using ArrayList 	= System.Collections.ArrayList;
-using Stack 		= Antlr.Runtime.Collections.StackList;
 
 using IDictionary	= System.Collections.IDictionary;
 using Hashtable 	= System.Collections.Hashtable;
 
 
 using Antlr.Runtime.Tree;
-using ANTLR.FriendlyName;
-using Antlr.ErrorReporting;
 
 public partial class PLSQLALLV1Parser : BaseParser
 {

@@ -15,10 +15,8 @@ using Antlr.Runtime;
 using Stack = System.Collections.Generic.Stack<object>;
 using IList = System.Collections.IList;
 using ArrayList = System.Collections.ArrayList;
-using Talmerex.VisualExpert.ParserV2.Language;
 using Talmerex.VisualExpert.Common;
 using System.CodeDom.Compiler;
-using Filter = Antlr.Runtime.Misc.Filter;
 namespace  Talmerex.VisualExpert.ParserV2.Grammars 
 {
 public partial class PLSQLALLV1Parser : BaseParser

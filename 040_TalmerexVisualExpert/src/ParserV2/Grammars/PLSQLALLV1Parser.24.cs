@@ -11,8 +11,6 @@ using System.CodeDom.Compiler;
 
 namespace Talmerex.VisualExpert.ParserV2.Grammars
 {
-    [GeneratedCode("ANTLR", "3.4")]
-    [CLSCompliant(false)]
     public partial class PLSQLALLV1Parser : BaseParser
     {
         #region Antlr Rules

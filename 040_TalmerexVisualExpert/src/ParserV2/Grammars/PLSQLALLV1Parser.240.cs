@@ -3,8 +3,6 @@ using Antlr.Runtime;
 using Hashtable = System.Collections.Hashtable;
 
 namespace Talmerex.VisualExpert.ParserV2.Grammars {
-	[System.CodeDom.Compiler.GeneratedCode("ANTLR", "3.4")]
-	[System.CLSCompliant(false)]
 	public partial class PLSQLALLV1Parser : BaseParser
 	{
 		private int SpecialStateTransition292(DFA dfa, int s, IIntStream _input)

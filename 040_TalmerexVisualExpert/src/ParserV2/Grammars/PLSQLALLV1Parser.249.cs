@@ -14,7 +14,6 @@ using Antlr.Runtime;
 using Hashtable = System.Collections.Hashtable;
 
 using Antlr.Runtime.Tree;
-using ANTLR.Antlr3.Runtime.Collections;
 
 public partial class PLSQLALLV1Parser : BaseParser 
 {

@@ -17,8 +17,6 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 	using Hashtable = System.Collections.Hashtable;
 	using Int32 = System.Int32;
 	using Stack = System.Collections.Stack;
-	using Talmerex.VisualExpert.ParserV2.Steered;
-	using Talmerex.VisualExpert.ParserV2.AST;
 	using Talmerex.VisualExpert.ParserV2;
 
 	using Antlr.Runtime;
@@ -28,7 +26,6 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 	using ArgumentException = System.ArgumentException;
 	using SystemException = System.SystemException;
 	using CLSCompliant = System.CLSCompliantAttribute;
-	using Talmerex.VisualExpert.ParserV2.miscellaneous;
 	using System.Diagnostics.CodeAnalysis;
 
 	

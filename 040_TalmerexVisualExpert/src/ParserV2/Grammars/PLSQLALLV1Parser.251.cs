@@ -15,7 +15,6 @@ using Antlr.Runtime;
 
 namespace Talmerex.VisualExpert.ParserV2.Grammars;
 
-using Talmerex.VisualExpert.ParserV3.PLSQL;
 
     public partial class PLSQLALLV1Parser : BaseParser
     {

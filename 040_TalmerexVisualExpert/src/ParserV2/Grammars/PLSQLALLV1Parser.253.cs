@@ -11,8 +11,6 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars {
 
 	using DFA = Antlr.Runtime.DFA;
 	
-	[GeneratedCode("ANTLR", "3.4")]
-	[CLSCompliant(false)]
 	public partial class PLSQLALLV1Parser : BaseParser {
 		private int SpecialStateTransition804( DFA dfa, int s, IIntStream _input )
 	 {

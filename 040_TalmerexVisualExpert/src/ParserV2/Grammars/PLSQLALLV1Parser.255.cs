@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using Antlr.Runtime;
 using Stack = System.Collections.Generic.Stack<object>;
-using Talmerex.VisualExpert.ParserV2.Tokens;
 
 using System.CodeDom.Compiler;
 
@@ -11,8 +10,6 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars {
 #pragma warning disable 168, 219
 #pragma warning restore 168, 219
 
-[GeneratedCode("ANTLR", "3.4")]
-[CLSCompliant(false)]
 public partial class PLSQLALLV1Parser : BaseParser {
 
     private int SpecialStateTransition901(DFA dfa, int s, IIntStream _input) {

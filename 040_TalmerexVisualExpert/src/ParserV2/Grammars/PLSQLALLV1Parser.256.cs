@@ -26,8 +26,6 @@ using Antlr.Runtime;
 
     
 
-[System.CodeDom.Compiler.GeneratedCode("ANTLR", "3.4")]
-[System.CLSCompliant(false)]
 public partial class PLSQLALLV1Parser : BaseParser
 {
 #region DFA957

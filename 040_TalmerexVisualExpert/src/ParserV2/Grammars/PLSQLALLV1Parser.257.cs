@@ -14,8 +14,6 @@ using Dictionary = System.Collections.Generic.Dictionary<object, object>;
 
 
 namespace Talmerex.VisualExpert.ParserV2.Grammars {
-	[System.CodeDom.Compiler.GeneratedCode("ANTLR", "3.4")]
-	[System.CLSCompliant(false)]
 	public partial class PLSQLALLV1Parser : BaseParser {
 		private int SpecialStateTransition966(Antlr.Runtime.DFA dfa, int s, Antlr.Runtime.IIntStream _input) {
 			ITokenStream input = (ITokenStream) _input;

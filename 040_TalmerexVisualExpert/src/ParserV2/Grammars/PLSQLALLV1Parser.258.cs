@@ -2,8 +2,6 @@ using Antlr.Runtime;
 using Exception = System.Exception;
 
 namespace Talmerex.VisualExpert.ParserV2.Grammars {
-[System.CodeDom.Compiler.GeneratedCode("ANTLR", "3.4")]
-[System.CLSCompliant(false)]
 public partial class PLSQLALLV1Parser : BaseParser {
 	#region DFAs
 

@@ -16,9 +16,6 @@ using Math = System.Math;
 
 using System.Data.HashFunction;
 using Talmerex.VisualExpert.Parser;
-using Talmerex.VisualExpert.ParserV2.StoredPackage;
-using Talmerex.VisualExpert.ParserV2.Semantic;
-using Talmerex.VisualExpert.ParserV2.StoredProgram;
 
 public partial class PLSQLALLV1Parser : BaseParser 
 {

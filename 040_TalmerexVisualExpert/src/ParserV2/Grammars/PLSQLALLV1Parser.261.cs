@@ -8,9 +8,6 @@
  * "type" text check always leads to CHAR_STRING_PERL_F and PERCENT always to 2; with no match, a
  * backtracking parse gets -1 and any other parse gets a NoViableAltException.
  */
-using Talmerex.VisualExpert.Common.TraceHelper;
-using Talmerex.VisualExpert.ParserV2.Grammars.AST;
-using Talmerex.VisualExpert.ParserV2.Grammars.Tree;
 
 using System;
 using Antlr.Runtime;
@@ -18,7 +15,6 @@ using Hashtable = System.Collections.Hashtable;
 
 namespace Talmerex.VisualExpert.ParserV2.Grammars
 {
-	using ANTLR;
 
 	public partial class PLSQLALLV1Parser : BaseParser
 	{

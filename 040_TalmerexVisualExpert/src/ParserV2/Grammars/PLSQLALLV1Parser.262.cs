@@ -6,8 +6,6 @@ using Dictionary = System.Collections.Generic.Dictionary<object, object>;
 namespace  Talmerex.VisualExpert.ParserV2.Grammars {
 #pragma warning disable 168, 219
 #pragma warning disable 162
-[System.CodeDom.Compiler.GeneratedCode("ANTLR", "3.4")]
-[System.CLSCompliant(false)]
  public partial class PLSQLALLV1Parser : BaseParser
 {
     private int SpecialStateTransition1470(Antlr.Runtime.DFA dfa, int s, Antlr.Runtime.IIntStream _input) //throws NoViableAltException

@@ -8,9 +8,7 @@
  * thrown NoViableAltException.
  */
 namespace Talmerex.VisualExpert.ParserV2.Grammars {
-using Talmerex.VisualExpert.ParserV2.AST;
 using Talmerex.VisualExpert.ParserV2.Grammars;
-using Talmerex.Utils.Exceptions;
 using Antlr.Runtime;
 using Hashtable = System.Collections.Hashtable;
 

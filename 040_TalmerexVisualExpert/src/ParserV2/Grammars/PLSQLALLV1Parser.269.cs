@@ -27,55 +27,16 @@ public partial class PLSQLALLV1Parser : BaseParser {
     /// PLSQL_NON_RESERVED_USING (72) takes in PLSQL_NON_RESERVED_UNPIVOT (71). Renumbering any of
     /// them changes which tokens those tests accept.
     /// </summary>
-    public const int CARRET_OPERATOR_PART = 15;
-    public const int CHAR_STRING = 16;
-    public const int DOUBLE_ASTERISK = 27;
-    public const int GREATER_THAN_OP = 39;
-    public const int GREATER_THAN_OR_EQUALS_OP = 40;
-    public const int INTRODUCER = 45;
-    public const int LEFT_PAREN = 51;
-    public const int LESS_THAN_OR_EQUALS_OP = 53;
     public const int PLSQL_NON_RESERVED_CONNECT_BY_ROOT = 67;
     public const int PLSQL_NON_RESERVED_MODEL = 69;
-    public const int PLSQL_NON_RESERVED_UNPIVOT = 71;
-    public const int PLSQL_NON_RESERVED_USING = 72;
     public const int PLSQL_RESERVED_COMPRESS = 75;
-    public const int PLSQL_RESERVED_IDENTIFIED = 78;
-    public const int PLSQL_RESERVED_IF = 79;
-    public const int PLSQL_RESERVED_LOCK = 81;
     public const int PLSQL_RESERVED_MINUS = 82;
     public const int PLSQL_RESERVED_NOWAIT = 85;
-    public const int PLSQL_RESERVED_RETURNING = 87;
     public const int PLSQL_RESERVED_SHARE = 88;
-    public const int REGULAR_ID = 117;
-    public const int RIGHT_BRACKET = 121;
-    public const int RIGHT_PAREN = 122;
-    public const int SELECTBLOB = 124;
-    public const int SEMICOLON = 125;
-    public const int SOLIDUS = 133;
-    public const int SQL92_RESERVED_AND = 137;
-    public const int SQL92_RESERVED_AS = 139;
     public const int SQL92_RESERVED_ASC = 140;
-    public const int SQL92_RESERVED_BETWEEN = 142;
-    public const int SQL92_RESERVED_BY = 143;
-    public const int SQL92_RESERVED_CHECK = 145;
-    public const int SQL92_RESERVED_CURSOR = 149;
-    public const int SQL92_RESERVED_DEFAULT = 152;
     public const int SQL92_RESERVED_DESC = 154;
-    public const int SQL92_RESERVED_DROP = 156;
-    public const int SQL92_RESERVED_FROM = 164;
-    public const int SQL92_RESERVED_GRANT = 166;
-    public const int SQL92_RESERVED_NULL = 176;
-    public const int SQL92_RESERVED_ON = 178;
-    public const int SQL92_RESERVED_OR = 180;
-    public const int SQL92_RESERVED_PRIOR = 183;
-    public const int SQL92_RESERVED_SELECT = 189;
-    public const int SQL92_RESERVED_THEN = 194;
     public const int SQL92_RESERVED_UPDATE = 199;
-    public const int SQL92_RESERVED_WHEN = 202;
-    public const int SQL92_RESERVED_WITH = 204;
     public const int UPDATEBLOB = 214;
-    public const int VERTICAL_BAR = 216;
     /// <summary>
     /// Has one special state. If synpred333 matches at the current position it goes to state 67;
     /// otherwise it always falls back to state 2. For state 0 the method therefore never reaches

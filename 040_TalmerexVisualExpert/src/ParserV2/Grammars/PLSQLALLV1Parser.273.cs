@@ -8,8 +8,6 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
     using Talmerex.VisualExpert.ParserManagerV2;
     using Talmerex.VisualExpert.ParserV2;
     
-    [System.CodeDom.Compiler.GeneratedCode("ANTLR", "3.4")]
-    [System.CLSCompliant(false)]
     public partial class PLSQLALLV1Parser : BaseParser
     {
         #region Sous-classe référencée par la règle

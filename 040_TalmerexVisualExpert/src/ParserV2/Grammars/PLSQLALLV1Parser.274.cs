@@ -6,7 +6,6 @@ namespace     Talmerex.VisualExpert.ParserV2.Grammars
 
 
 	using Antlr.Runtime;
-	using Antlr.Runtime.Collections;
 	
 	using Talmerex.VisualExpert.ParserManagerV2;
     using Talmerex.VisualExpert.ParserV2.Model;
@@ -17,8 +16,6 @@ namespace     Talmerex.VisualExpert.ParserV2.Grammars
 
 	#endregion
 
-	[GeneratedCode("ANTLR", "3.4")]
-	[System.CLSCompliant(false)]
 	public partial class PLSQLALLV1Parser : BaseParser {
 		#region Nested Class
 		private sealed class keep_clause_return : ParserRuleReturnScope<IToken> {

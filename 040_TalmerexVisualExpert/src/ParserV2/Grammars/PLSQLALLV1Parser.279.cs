@@ -1,6 +1,5 @@
 using Antlr.Runtime;
 using ArrayList = System.Collections.ArrayList;
-using Stack = Antlr.Runtime.Collections.StackList;
 
 using IList 		= System.Collections.IList;
 

@@ -9,9 +9,6 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
     using ArrayList = System.Collections.ArrayList;
 
     using Antlr.Runtime.Tree;
-    using ANTLR.VisualExpert.Parser;
-    using ANTLR.Common;
-    using ANTLR.Common.V1;
 
     public partial class PLSQLALLV1Parser : BaseParser
     {

@@ -9,8 +9,6 @@ namespace  Talmerex.VisualExpert.ParserV2.Grammars
 	
 	
 
-	[System.CodeDom.Compiler.GeneratedCode("ANTLR", "3.4")]
-	[System.CLSCompliant(false)]
 	public partial class PLSQLALLV1Parser : BaseParser 
 	{
 		// -------------------------------------------------------------------
@@ -41,7 +39,7 @@ namespace  Talmerex.VisualExpert.ParserV2.Grammars
 		#endregion DFA312
 
 		#region DFA326
-		private class DFA326 : Antlr.Runtime.DFA
+		private partial class DFA326 : Antlr.Runtime.DFA
 		{
 			private const string DFA326_eotS =
 				"B\uFFFF";
@@ -180,15 +178,7 @@ namespace  Talmerex.VisualExpert.ParserV2.Grammars
 				"";
 			private const string DFA340_specialS =
 				"";
-			private static readonly string[] DFA340_transitionS;
 
-			private static readonly short[] DFA340_eot;
-			private static readonly short[] DFA340_eof;
-			private static readonly char[] DFA340_min;
-			private static readonly char[] DFA340_max;
-			private static readonly short[] DFA340_accept;
-			private static readonly short[] DFA340_special;
-			private static readonly short[][] DFA340_transition;
 		}
 		#endregion DFA340
 	}

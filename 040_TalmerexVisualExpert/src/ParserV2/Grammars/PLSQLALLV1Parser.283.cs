@@ -9,12 +9,10 @@ using Antlr.Runtime.Tree;
 namespace Talmerex.VisualExpert.ParserV2.Grammars
 {
   
-  [GeneratedCode("ANTLR", "3.4")]
-  [CLSCompliant(false)]
   public partial class PLSQLALLV1Parser : BaseParser
   {
         
-            private class DFA340 : DFA
+            private partial class DFA340 : DFA
     {
         public DFA340(BaseRecognizer recognizer, SpecialStateTransitionHandler specialStateTransition)
             : base(specialStateTransition)
@@ -39,18 +37,6 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
         {
         }
 
-        const string DFA340_eotS =
-            "\u0030\uFFFF";
-        const string DFA340_eofS =
-            "";
-        const string DFA340_minS =
-            "";
-        const string DFA340_maxS =
-            "";
-        const string DFA340_acceptS =
-            "";
-        const string DFA340_specialS =
-            "";
         static readonly string[] DFA340_transitionS = {
             "",
             "",

@@ -1,8 +1,5 @@
 using Antlr.Runtime;
 using System.CodeDom.Compiler;
-using AntlrBSDCompatibilityMode;
-using AntlrUnBufferedCharStreamPatch;
-using ANTLRv3_AntlrErrorStringInvalidCharacterPatch;
 using Talmerex.VisualExpert.Common;
 
 #pragma warning disable 168, 219

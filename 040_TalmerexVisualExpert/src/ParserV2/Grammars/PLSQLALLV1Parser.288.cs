@@ -1,37 +1,20 @@
 using Antlr.Runtime;
 using IToken = Antlr.Runtime.IToken;
-using Stack = Antlr.Runtime.Collections.StackList;
 
 using IList = System.Collections.IList;
 using ArrayList = System.Collections.ArrayList;
 
 using Antlr.Runtime.Tree;
-using ANTLR.Metrics;
-using PlSqlParserLib.SQL;
-using PlSqlParserLib.Library;
-using PlSqlParserLib.Metrics;
-using PlSqlParserLib.Source;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
-using PlSqlParserLib.HalsteadMetrics;
 
 
 namespace Talmerex.VisualExpert.ParserV2.Grammars 
 {
-using Talmerex.VisualExpert.ParserV2.Ast;
-using Talmerex.VisualExpert.ParserV2.Ast.Statements;
-using Talmerex.VisualExpert.ParserV2.Ast.Clauses;
-using Talmerex.VisualExpert.ParserV2.Ast.Tables;
-using Talmerex.VisualExpert.ParserV2.Ast.Expressions;
-using Talmerex.VisualExpert.ParserV2.Ast.Calls;
-using Talmerex.VisualExpert.ParserV2.Ast.Query;
-using Talmerex.VisualExpert.ParserV2.Ast.DataManipulation;
-using Talmerex.VisualExpert.ParserV2.Grammars.SyntaxError;
 
 using Antlr.Runtime;
 using IList = System.Collections.IList;
 using ArrayList = System.Collections.ArrayList;
-using Stack = Antlr.Runtime.Collections.StackList;
 
 
 using Antlr.Runtime.Tree;

@@ -3,13 +3,11 @@ using System.Collections.Generic;
 using System.Linq;
 using IList		= System.Collections.IList;
 using ArrayList	= System.Collections.ArrayList;
-using Stack		= Antlr.Runtime.Collections.StackList;
 using DictionaryEntry = System.Collections.DictionaryEntry;
 
 
 using Antlr.Runtime;
 using IToken		= Antlr.Runtime.IToken;
-using Token			= Antlr.Runtime.Token;
 using IEnumerable	= System.Collections.IEnumerable;
 
 using Talmerex.VisualExpert.ParserV2;

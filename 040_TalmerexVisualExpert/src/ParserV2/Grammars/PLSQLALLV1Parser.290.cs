@@ -2,7 +2,6 @@
 
 using Antlr.Runtime;using IList = System.Collections.IList;
 using ArrayList = System.Collections.ArrayList;
-using Stack = Antlr.Runtime.Collections.StackList;
 
 using IDictionary = System.Collections.IDictionary;
 using Hashtable = System.Collections.Hashtable;
@@ -18,8 +17,6 @@ using Hashtable = System.Collections.Hashtable;
 //------------------------------------------------------------------------------
 namespace Talmerex.VisualExpert.ParserV2.Grammars
 {
-	using Talmerex.VisualExpert.Common.Parser.Parsing;
-	using Talmerex.VisualExpert.Common.Utility;
 
 	public partial class PLSQLALLV1Parser : BaseParser
 	{

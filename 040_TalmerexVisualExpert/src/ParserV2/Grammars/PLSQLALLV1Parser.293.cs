@@ -9,7 +9,6 @@
 using Antlr.Runtime;
 using IList 		= System.Collections.IList;
 using ArrayList 	= System.Collections.ArrayList;
-using Stack 		= Antlr.Runtime.Collections.StackList;
 
 using IDictionary	= System.Collections.IDictionary;
 using Hashtable 	= System.Collections.Hashtable;
@@ -18,7 +17,6 @@ using Hashtable 	= System.Collections.Hashtable;
 using System.Collections.Generic;
 
 using Antlr.Runtime.Tree;
-using ANTLR.Parser.Model;
 namespace  Talmerex.VisualExpert.ParserV2.Grammars 
 {
 	 public  partial class PLSQLALLV1Parser : BaseParser 

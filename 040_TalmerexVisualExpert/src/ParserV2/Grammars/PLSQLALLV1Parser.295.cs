@@ -6,35 +6,18 @@ using System.Collections.Generic;
 using Antlr.Runtime;
 using IList = System.Collections.IList;
 using ArrayList = System.Collections.ArrayList;
-using Stack = Antlr.Runtime.Collections.StackList;
 
 using IDictionary = System.Collections.IDictionary;
 using Hashtable = System.Collections.Hashtable;
 
 
-	using Talmerex.VisualExpert.ParserV2.Trees;
-	using Talmerex.VisualExpert.ParserV2.Trees.ClausesComponents;
-	using Talmerex.VisualExpert.ParserV2.Trees.Expressions;
-	using Talmerex.VisualExpert.ParserV2.Trees.Expressions.BlockExpressions;
 
 
-	using Talmerex.VisualExpert.ParserV2.Parser;
-	using Talmerex.VisualExpert.ParserV2.Tree;
-	using Talmerex.VisualExpert.ParserV2.Trees;
-	using Talmerex.VisualExpert.ParserV2.Trees.Batches;
-	using Talmerex.VisualExpert.ParserV2.Trees.Clauses;
-	using Talmerex.VisualExpert.ParserV2.Trees.ClausesComponents;
-	using Talmerex.VisualExpert.ParserV2.Trees.Expressions;
-	using Talmerex.VisualExpert.ParserV2.Trees.Expressions.BlockExpressions;
-	using Talmerex.VisualExpert.ParserV2.ParserTool;
-	using Talmerex.VisualExpert.Common.Error;
 
 
 
 namespace Talmerex.VisualExpert.ParserV2.Grammars 
 {
-	[System.CodeDom.Compiler.GeneratedCode("ANTLR", "3.4")]
-	[System.CLSCompliant(false)]
 	public partial class PLSQLALLV1Parser : BaseParser
 	{
 		private partial class DFA363 : DFA

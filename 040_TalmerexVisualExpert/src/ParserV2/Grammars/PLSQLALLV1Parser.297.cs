@@ -4,7 +4,6 @@
 namespace Talmerex.VisualExpert.ParserV2.Grammars
 {
 	using Antlr.Runtime;
-	using Talmerex.VisualExpert.Common.Parser.ANTLR;
 
 public partial class PLSQLALLV1Parser : BaseParser {
 
@@ -34,7 +33,7 @@ public partial class PLSQLALLV1Parser : BaseParser {
 		}
 	}// private class DFA397
 
-	private class DFA424 : Antlr.Runtime.DFA
+	private partial class DFA424 : Antlr.Runtime.DFA
 	{
 		const string DFA424_eotS =
 			"3\uFFFF";

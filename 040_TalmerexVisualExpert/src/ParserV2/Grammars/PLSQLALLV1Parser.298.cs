@@ -11,13 +11,12 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 
 	using IList 		= System.Collections.IList;
 	using ArrayList 	= System.Collections.ArrayList;
-	using Stack 		= Antlr.Runtime.Collections.StackList;
 
 	using IDictionary	= System.Collections.IDictionary;
 	using Hashtable 	= System.Collections.Hashtable;
 
 
-public partial class PLSQLALLV1Parser : global::BaseParser
+public partial class PLSQLALLV1Parser : global::Talmerex.VisualExpert.ParserV2.Grammars.BaseParser
 {
 	private partial class DFA476 : Antlr.Runtime.DFA
 	{

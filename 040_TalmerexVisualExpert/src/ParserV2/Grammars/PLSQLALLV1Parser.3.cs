@@ -14,43 +14,9 @@ using Hashtable 	= System.Collections.Hashtable;
 
 using Antlr.Runtime.Tree;
 
-[System.CodeDom.Compiler.GeneratedCode("ANTLR", "3.4")]
-[System.CLSCompliant(false)]
  public partial  class PLSQLALLV1Parser : BaseParser 
 {
 
-    public const int CHAR_STRING = 16;
-    public const int CHAR_STRING_F = 17;
-    public const int CHAR_STRING_PERL_F = 19;
-    public const int COLON = 20;
-    public const int COMMA = 21;
-    public const int COMMENT = 22;
-    public const int D = 23;
-    public const int DELIMITED_ID = 24;
-    public const int DOLLAR_SIGN = 26;
-    public const int NATIONAL_CHAR_STRING_LIT = 59;
-    public const int PLSQL_NON_RESERVED_PIVOT = 70;
-    public const int PLSQL_NON_RESERVED_UNPIVOT = 71;
-    public const int PLSQL_NON_RESERVED_USING = 72;
-    public const int PLSQL_RESERVED_LOCK = 81;
-    public const int REGULAR_ID = 117;
-    public const int SEMICOLON = 125;
-    public const int SOLIDUS = 133;
-    public const int SQL92_RESERVED_ALL = 135;
-    public const int SQL92_RESERVED_CURRENT = 148;
-    public const int SQL92_RESERVED_CURSOR = 149;
-    public const int SQL92_RESERVED_DEFAULT = 152;
-    public const int SQL92_RESERVED_DELETE = 153;
-    public const int SQL92_RESERVED_END = 158;
-    public const int SQL92_RESERVED_EXCEPTION = 159;
-    public const int SQL92_RESERVED_FETCH = 162;
-    public const int SQL92_RESERVED_FROM = 164;
-    public const int SQL92_RESERVED_ON = 178;
-    public const int SQL92_RESERVED_OR = 180;
-    public const int SQL92_RESERVED_PRIOR = 183;
-    public const int SQL92_RESERVED_TO = 195;
-    public const int SQL92_RESERVED_TRUE = 196;
-    public const int UNSIGNED_INTEGER = 213;
 
     // $ANTLR start "alter_database_statement"
     [GrammarRule("alter_database_statement")]

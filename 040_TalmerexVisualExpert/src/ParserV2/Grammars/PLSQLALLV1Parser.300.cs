@@ -5,7 +5,6 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 	using Hashtable = System.Collections.Hashtable;
 	using IList 	= System.Collections.IList;
 	using ArrayList = System.Collections.ArrayList;
-	using Stack 	= Antlr.Runtime.Collections.StackList;
 	
 	using IDictionary	= System.Collections.IDictionary;
 	using Dictionary 	= System.Collections.Generic.Dictionary<string, object>;

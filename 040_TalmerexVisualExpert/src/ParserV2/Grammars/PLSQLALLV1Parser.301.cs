@@ -4,7 +4,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
     using System.CodeDom.Compiler;
     using System.Runtime.CompilerServices;
 
-    public partial class PLSQLALLV1Parser : Antlr.Runtime.BaseParser
+    public partial class PLSQLALLV1Parser : Talmerex.VisualExpert.ParserV2.Grammars.BaseParser
     {
         private partial class DFA502 : Antlr.Runtime.DFA
         {

@@ -6,7 +6,6 @@ using System.Collections.Generic;
 using Antlr.Runtime;
 using IList 		= System.Collections.IList;
 using ArrayList 	= System.Collections.ArrayList;
-using Stack 		= Antlr.Runtime.Collections.StackList;
 
 using IDictionary	= System.Collections.IDictionary;
 using Hashtable 	= System.Collections.Hashtable;
@@ -16,8 +15,6 @@ using Antlr.Runtime;
 
 namespace  Talmerex.VisualExpert.ParserV2.Grammars 
 {
-	[System.CodeDom.Compiler.GeneratedCode("ANTLR", "3.4")]
-	[System.CLSCompliant(false)]
 	public partial class PLSQLALLV1Parser : BaseParser
 	{
 		private partial class DFA509 : DFA
@@ -28,7 +25,7 @@ namespace  Talmerex.VisualExpert.ParserV2.Grammars
 			}
 		}
 
-		private class DFA535 : DFA
+		private partial class DFA535 : DFA
 		{
 			private const string DFA535_eotS =
 				"6\uffff";

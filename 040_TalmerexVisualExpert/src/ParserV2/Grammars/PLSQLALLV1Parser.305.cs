@@ -12,8 +12,6 @@ using System.CodeDom.Compiler;
 
 namespace Talmerex.VisualExpert.ParserV2.Grammars
 {
-[System.CLSCompliant(false)]
-[System.CodeDom.Compiler.GeneratedCode("ANTLR", "3.4")]
 public partial class PLSQLALLV1Parser : BaseParser {
 	private partial class DFA602 : DFA {
 		static DFA602()

@@ -10,8 +10,6 @@ using Talmerex.VisualExpert.Common;
 namespace  Talmerex.VisualExpert.ParserV2.Grammars 
 {
 
-[System.CodeDom.Compiler.GeneratedCode("ANTLR", "3.4")]
-[System.CLSCompliant(false)]
 public partial class PLSQLALLV1Parser : BaseParser
 {
         private partial class DFA612 : DFA

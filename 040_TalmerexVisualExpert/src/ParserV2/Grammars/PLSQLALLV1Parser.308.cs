@@ -9,8 +9,6 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 	using Antlr.Runtime;
 	using Hashtable = System.Collections.Hashtable;
 
-	[System.CLSCompliant(false)]
-	[GeneratedCode("ANTLR", "3.4")]
 	public partial class PLSQLALLV1Parser : BaseParser
 	{
 		private partial class DFA634 : DFA

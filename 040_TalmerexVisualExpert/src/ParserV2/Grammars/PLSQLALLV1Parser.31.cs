@@ -19,7 +19,6 @@ namespace  Talmerex.VisualExpert.ParserV2.Grammars
 
 	using System.Text;
 	using System.Data.HashFunction;
-	using Talmerex.VisualExpert.Common.Util;
 public partial class PLSQLALLV1Parser : BaseParser
 {
 	/// <summary>

@@ -5,10 +5,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
     using Antlr.Runtime;
     using IList			= System.Collections.IList;
     using ArrayList		= System.Collections.ArrayList;
-    using Stack         = Antlr.Runtime.Collections.StackList;
 
-    [System.CodeDom.Compiler.GeneratedCode("ANTLR", "3.4")]
-    [System.CLSCompliant(false)]
     public partial class PLSQLALLV1Parser : BaseParser
     {
         private partial class DFA646 : DFA

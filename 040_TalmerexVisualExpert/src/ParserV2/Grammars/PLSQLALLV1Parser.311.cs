@@ -4,13 +4,10 @@
 using System;
 using Antlr.Runtime;
 using Antlr.Runtime.Tree;
-using ANTLR.Parsers;
 
 namespace Talmerex.VisualExpert.ParserV2.Grammars
 {
     using System;
-    [System.CodeDom.Compiler.GeneratedCode("ANTLR", "3.4")]
-    [System.CLSCompliant(false)]
     public partial class PLSQLALLV1Parser : BaseParser
     {
         private partial class DFA653 : DFA

@@ -12,15 +12,12 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
     using System;
     using IList 	= System.Collections.IList;
     using ArrayList = System.Collections.ArrayList;
-    using Stack 	= Antlr.Runtime.Collections.StackList;
     
     using IDictionary	= System.Collections.IDictionary;
     using Hashtable 	= System.Collections.Hashtable;
 
     using Antlr.Runtime;
     
-	[System.CLSCompliant(false)]
-    [GeneratedCode("ANTLR", "3.4")]
     public partial class PLSQLALLV1Parser : BaseParser
     {
   private partial class DFA658 : DFA

@@ -3,18 +3,15 @@
 
 using System;
 
-using Antlr.Runtime;using ANTLRFix;
+using Antlr.Runtime;
 using IList 		= System.Collections.IList;
 using ArrayList 	= System.Collections.ArrayList;
-using Stack 		= Antlr.Runtime.Collections.StackList;
 
 using IDictionary	= System.Collections.IDictionary;
 using Hashtable 	= System.Collections.Hashtable;
 
 namespace  Talmerex.VisualExpert.ParserV2.Grammars 
 {
-	[System.CodeDom.Compiler.GeneratedCode("ANTLR", "3.4")]
-	[System.CLSCompliant(false)]
 	public partial class PLSQLALLV1Parser : BaseParser
 	{
     private partial class DFA702: DFA

@@ -4,19 +4,17 @@ using Antlr.Runtime;
 
 using IList 		= System.Collections.IList;
 using ArrayList 	= System.Collections.ArrayList;
-using Stack 		= Antlr.Runtime.Collections.StackList;
 
 using IDictionary	= System.Collections.IDictionary;
 using Hashtable 	= System.Collections.Hashtable;
 
-using Talmerex.VisualExpert.ParserV2.Visitors;
 namespace Talmerex.VisualExpert.ParserV2.Grammars 
 {
 #pragma warning disable 168, 219
 #pragma warning disable 162
     
     
-    public partial class PLSQLALLV1Parser : Antlr.Runtime.BaseParser {
+    public partial class PLSQLALLV1Parser : Talmerex.VisualExpert.ParserV2.Grammars.BaseParser {
         private partial class DFA715 : DFA {
             public DFA715(BaseRecognizer recognizer, SpecialStateTransitionHandler specialStateTransition) : 
                     base(specialStateTransition) {

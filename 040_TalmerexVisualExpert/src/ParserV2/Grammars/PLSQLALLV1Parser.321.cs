@@ -9,13 +9,10 @@ using System;
 using Antlr.Runtime;
 using IList 		= System.Collections.IList;
 using ArrayList 	= System.Collections.ArrayList;
-using Stack 		= Antlr.Runtime.Collections.StackList;
 
 using IDictionary	= System.Collections.IDictionary;
 using Hashtable 	= System.Collections.Hashtable;
 
-	[System.CodeDom.Compiler.GeneratedCode("ANTLR", "3.4")]
-	[System.CLSCompliant(false)]
 	public partial class PLSQLALLV1Parser : BaseParser
 	{
 		private partial class DFA775 : DFA
@@ -42,7 +39,7 @@ using Hashtable 	= System.Collections.Hashtable;
 			}
 		}
 
-		private class DFA771 : DFA
+		private partial class DFA771 : DFA
 		{
 
 			private const string DFA771_eotS =

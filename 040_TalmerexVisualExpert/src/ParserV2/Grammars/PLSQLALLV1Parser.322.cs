@@ -2,7 +2,6 @@ using Antlr.Runtime;
 using Stack = System.Collections.Generic.Stack<object>;
 using List = System.Collections.IList;
 using ArrayList = System.Collections.Generic.List<object>;
-using Talmerex.VisualExpert.Parser.Grammar;
 
 
 
@@ -16,7 +15,6 @@ namespace  Talmerex.VisualExpert.ParserV2.Grammars
 	using List = System.Collections.IList;
 	using ArrayList = System.Collections.Generic.List<object>;
 
-	using Talmerex.VisualExpert.Parser.Grammar;
 
 
 	public partial  class PLSQLALLV1Parser : BaseParser 
@@ -48,7 +46,7 @@ namespace  Talmerex.VisualExpert.ParserV2.Grammars
 		}
 
 
-		private class DFA784 : DFA
+		private partial class DFA784 : DFA
 		{
 			const string DFA784_eotS =
 				"\x1\uFFFF";
@@ -175,14 +173,7 @@ namespace  Talmerex.VisualExpert.ParserV2.Grammars
 				"";
 			const string DFA801_specialS =
 				"";
-			static readonly string[] DFA801_transitionS;
 
-			static readonly short[] DFA801_eot;
-			static readonly short[] DFA801_eof;
-			static readonly char[] DFA801_min;
-			static readonly char[] DFA801_max;
-			static readonly short[] DFA801_accept;
-			static readonly short[] DFA801_special;
 			static readonly short[][] DFA801_transition;
 		}
 	}

@@ -1,32 +1,21 @@
 using Antlr.Runtime;
 using IList       = System.Collections.IList;
 using ArrayList   = System.Collections.ArrayList;
-using Stack       = Antlr.Runtime.Collections.StackList;
 
 using IDictionary = System.Collections.IDictionary;
 using Hashtable   = System.Collections.Hashtable;
 using Talmerex.VisualExpert.ParserV2.Grammars;
-using Talmerex.VisualExpert.ParserV2.Grammars.Statements;
 
 
 using Antlr.Runtime.Tree;
-using TokenType = Talmerex.VisualExpert.Common.TokenType;
 
 #pragma warning disable 168, 219
 #pragma warning disable 162
 
 namespace Talmerex.VisualExpert.ParserV2.Grammars {
 public partial class PLSQLALLV1Parser : BaseParser {
-	private class DFA801 : Antlr.Runtime.DFA
+	private partial class DFA801 : Antlr.Runtime.DFA
 	{
-		private const string DFA801_minS =
-			"";
-		private const string DFA801_maxS =
-			"";
-		private const string DFA801_acceptS =
-			"";
-		private const string DFA801_specialS =
-			"";
 		private static readonly string[] DFA801_transitionS = {
 			"",
 			"",
@@ -118,7 +107,6 @@ public partial class PLSQLALLV1Parser : BaseParser {
 		private static readonly short[] DFA801_special =
 			Antlr.Runtime.DFA.UnpackEncodedString(DFA801_specialS);
 
-		private static readonly short[][] DFA801_transition;
 
 		static DFA801() {
 			int numStates = DFA801_transitionS.Length;
@@ -148,7 +136,7 @@ public partial class PLSQLALLV1Parser : BaseParser {
 		}
 
 	}
-	private class DFA804 : Antlr.Runtime.DFA
+	private partial class DFA804 : Antlr.Runtime.DFA
 	{
 		private const string DFA804_eotS =
 			"F\uFFFF";
@@ -297,19 +285,12 @@ public partial class PLSQLALLV1Parser : BaseParser {
 			"";
 		private const string DFA818_specialS =
 			"";
-		private static readonly string[] DFA818_transitionS;
 
-		private static readonly short[] DFA818_eot;
 
-		private static readonly short[] DFA818_eof;
 
-		private static readonly char[] DFA818_min;
 
-		private static readonly char[] DFA818_max;
 
-		private static readonly short[] DFA818_accept;
 
-		private static readonly short[] DFA818_special;
 
 		private static readonly short[][] DFA818_transition;
 

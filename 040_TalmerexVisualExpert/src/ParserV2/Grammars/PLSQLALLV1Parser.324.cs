@@ -18,19 +18,9 @@ using Hashtable 	= System.Collections.Hashtable;
 
 namespace Talmerex.VisualExpert.ParserV2.Grammars
 {
-[System.CodeDom.Compiler.GeneratedCode("ANTLR", "3.4")]
-[System.CLSCompliant(false)]
 public partial class PLSQLALLV1Parser : BaseParser
 {
     private partial class DFA818 : DFA {
-		private const string DFA818_minS =
-			"";
-		private const string DFA818_maxS =
-			"";
-		private const string DFA818_acceptS =
-			"";
-		private const string DFA818_specialS =
-			"";
 		private static readonly string[] DFA818_transitionS = {
 			"",
 			"",
@@ -93,7 +83,6 @@ public partial class PLSQLALLV1Parser : BaseParser
 			DFA.UnpackEncodedStringToUnsignedChars(DFA818_maxS);
 		static readonly short[] DFA818_accept = DFA.UnpackEncodedString(DFA818_acceptS);
 		static readonly short[] DFA818_special = DFA.UnpackEncodedString(DFA818_specialS);
-		static readonly short[][] DFA818_transition;
 
 		static DFA818()
 		{

@@ -8,7 +8,7 @@ using Talmerex.VisualExpert.ParserV2.Grammars;
 
 namespace Talmerex.VisualExpert.ParserV2.Grammars
 {
-	public partial class PLSQLALLV1Parser : global::BaseParser
+	public partial class PLSQLALLV1Parser : global::Talmerex.VisualExpert.ParserV2.Grammars.BaseParser
 	{
 		private partial class DFA881 : global::Antlr.Runtime.DFA
 		{
@@ -32,7 +32,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 			}
 		}
 
-		private class DFA901 : global::Antlr.Runtime.DFA
+		private partial class DFA901 : global::Antlr.Runtime.DFA
 		{
 			const string DFA901_eotS =
 				"\u000B\uFFFF";

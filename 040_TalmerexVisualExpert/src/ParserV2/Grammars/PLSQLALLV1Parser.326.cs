@@ -1,6 +1,4 @@
 namespace Talmerex.VisualExpert.ParserV2.Grammars {
-  [System.CodeDom.Compiler.GeneratedCode("ANTLR", "3.4")]
-  [System.CLSCompliant(false)]
   public partial class PLSQLALLV1Parser : BaseParser {
     private partial class DFA938 : Antlr.Runtime.DFA {
       #pragma warning disable 169
@@ -27,7 +25,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars {
       }
     }
 
-    private class DFA957 : Antlr.Runtime.DFA {
+    private partial class DFA957 : Antlr.Runtime.DFA {
       private const string DFA957_eotS =
           "\x31\xFFFF";
       private const string DFA957_eofS =

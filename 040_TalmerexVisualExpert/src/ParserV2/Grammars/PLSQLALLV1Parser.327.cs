@@ -10,7 +10,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 using Antlr.Runtime;
 
 
-using Antlr.Runtime.Tree;using ANTLR.Base;
+using Antlr.Runtime.Tree;
 
 public partial class PLSQLALLV1Parser : BaseParser 
 {

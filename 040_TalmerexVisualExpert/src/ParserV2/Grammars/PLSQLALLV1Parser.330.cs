@@ -1,13 +1,11 @@
 using Antlr.Runtime;
 using Hashtable = System.Collections.Hashtable;
-using Stack = Antlr.Runtime.Collections.StackList;
 
 using Talmerex.VisualExpert.ParserV2;
 
 
 using System.Collections.Generic;
 using Talmerex.VisualExpert.ParserV2.Grammars;
-using Talmerex.VisualExpert.ParserV2.Grammars.RefactorGrammarIntf;
 namespace Talmerex.VisualExpert.ParserV2.Grammars
 {
 	public partial class PLSQLALLV1Parser : BaseParser

@@ -6,17 +6,13 @@ using System;
 using Antlr.Runtime;
 using IList 		= System.Collections.IList;
 using ArrayList 	= System.Collections.ArrayList;
-using Stack 		= Antlr.Runtime.Collections.StackList;
 using IDictionary	= System.Collections.IDictionary;
 using Hashtable 	= System.Collections.Hashtable;
 
 
 using System.Collections.Generic;
-using Talmerex.VisualExpert.ParserV2.TokenManager;
 namespace  Talmerex.VisualExpert.ParserV2.Grammars 
 {
-[System.CodeDom.Compiler.GeneratedCode("ANTLR", "3.4")]
-[System.CLSCompliant(false)]
 public partial class PLSQLALLV1Parser : BaseParser
 {
     #region DFA
@@ -45,7 +41,7 @@ public partial class PLSQLALLV1Parser : BaseParser
     }
 
 
-    class DFA1121 : DFA
+    partial class DFA1121 : DFA
     {
         private const string DFA1121_eotS =
             "\x12\uFFFF";
@@ -122,7 +118,7 @@ public partial class PLSQLALLV1Parser : BaseParser
     }
 
 
-    class DFA1125 : DFA
+    partial class DFA1125 : DFA
     {
         private const string DFA1125_eotS =
             "\x12\uFFFF";

@@ -6,13 +6,9 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 	using Antlr.Runtime;
 
 
-	using BaseParser = Talmerex.VisualExpert.ParserV3.Core.BaseParser;
-	using IParser = Talmerex.VisualExpert.ParserV3.Core.IParser;
-	using Talmerex.VisualExpert.ParserV3.Core.Tokenization;
+	using BaseParser = Talmerex.VisualExpert.ParserV2.Grammars.BaseParser;
 	using System.CodeDom.Compiler;
 
-	[System.CodeDom.Compiler.GeneratedCode("ANTLR", "3.4")]
-	[System.CLSCompliant(false)]
 	public partial class PLSQLALLV1Parser : BaseParser
 	{
 		#region DFA 1372 ()

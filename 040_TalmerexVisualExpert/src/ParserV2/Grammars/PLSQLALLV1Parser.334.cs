@@ -5,11 +5,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars {
 
 using System.Windows.Forms;
 using Talmerex.VisualExpert.Common;
-using Talmerex.VisualExpert.Common.Util;
 using Talmerex.VisualExpert.ParserV2;
-using Talmerex.VisualExpert.ParserV2.AST;
-using Talmerex.VisualExpert.ParserV2.AST.PLSQLALLV1;
-using Talmerex.VisualExpert.ParserV2.Grammars.PLSQLALLV1;
 
 
 using System.Collections.Generic;

@@ -4,15 +4,9 @@ using System.Collections.Generic;
 using System.Security.Cryptography;
 using Antlr.Runtime;
 using Hashtable = System.Collections.Hashtable;
-using Stack = Antlr.Runtime.Collections.StackList;
 using IList = System.Collections.IList;
 using ArrayList = System.Collections.ArrayList;
-using DataSet = Talmerex.VisualExpert.ParserV2.Common.DataSet;
-using DataTable = Talmerex.VisualExpert.ParserV2.Common.DataTable;
-using DataColumn = Talmerex.VisualExpert.ParserV2.Common.DataColumn;
-using DataRow = Talmerex.VisualExpert.ParserV2.Common.DataRow;
 using Talmerex.VisualExpert.ParserV2.Grammars;
-using Talmerex.VisualExpert.ParserV2.Common;
 namespace  Talmerex.VisualExpert.ParserV2.Grammars 
 {
 public partial class PLSQLALLV1Parser : BaseParser

@@ -10,7 +10,7 @@ using global::Antlr.Runtime;
 namespace  Talmerex.VisualExpert.ParserV2.Grammars 
 {
 	
-	using global::Talmerex.VisualExpert.ParserV2.Comparer;
+
 	using global::System.Text.RegularExpressions;	
 	using global::Antlr.Runtime;
 	using Hashtable = global::System.Collections.Hashtable;	

@@ -1,7 +1,7 @@
 namespace Talmerex.VisualExpert.ParserV2.Grammars {
 	using Antlr.Runtime;
 
-	using ParserRuleReturnScope = Antlr.Runtime.ParserRuleReturnScope;
+	using ParserRuleReturnScope = Antlr.Runtime.ParserRuleReturnScope<Antlr.Runtime.IToken>;
 	using IToken = Antlr.Runtime.IToken;
 
 	public partial class PLSQLALLV1Parser : BaseParser {

@@ -58,7 +58,7 @@ public partial class PLSQLALLV1Parser : BaseParser
         }
     }
 
-    private class DFA1840 : DFA
+    private partial class DFA1840 : DFA
     {
         private const string DFA1840_eotS =
             "R\uFFFF";
@@ -122,7 +122,7 @@ public partial class PLSQLALLV1Parser : BaseParser
         }
     }
 
-    private class DFA1836 : DFA
+    private partial class DFA1836 : DFA
     {
         private const string DFA1836_eotS =
             "O\uFFFF";
@@ -184,7 +184,7 @@ public partial class PLSQLALLV1Parser : BaseParser
         }
     }
 
-    private class DFA1838 : DFA
+    private partial class DFA1838 : DFA
     {
         private const string DFA1838_eotS =
             "O\uFFFF";
@@ -246,7 +246,7 @@ public partial class PLSQLALLV1Parser : BaseParser
         }
     }
 
-    private class DFA1849 : DFA
+    private partial class DFA1849 : DFA
     {
         private const string DFA1849_eotS =
             "W\uFFFF";
@@ -311,7 +311,7 @@ public partial class PLSQLALLV1Parser : BaseParser
         }
     }
 
-    private class DFA1852 : DFA
+    private partial class DFA1852 : DFA
     {
         private const string DFA1852_eotS =
             "X\uFFFF";

@@ -4,11 +4,6 @@
 using System.Collections;
 using System.Windows.Forms;
 using Talmerex.VisualExpert;
-using Talmerex.VisualExpert.GlobalRepository.CodePatterns;
-using Talmerex.VisualExpert.GlobalRepository.Metrics;
-using Talmerex.VisualExpert.Tools;
-using Talmerex.VisualExpert.GlobalRepository.Annotations;
-using Talmerex.VisualExpert.GlobalRepository.Vocabularies;
 using Antlr.Runtime;
 using Hashtable = System.Collections.Hashtable;
 

@@ -8,9 +8,7 @@
 
 #region Using directives
 using Antlr.Runtime;
-using ANTLRNameSpace;
 using Talmerex.VisualExpert.Common;
-using Src.com.talmerex.VisualExpert.Utils;
 #endregion
 
 #nullable disable

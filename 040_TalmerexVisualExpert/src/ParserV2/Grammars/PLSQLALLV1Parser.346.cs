@@ -2,18 +2,6 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars {
 	using System;
 	using Antlr.Runtime;
 	using Hashtable = System.Collections.Hashtable;
-	using DataStreamInterfaceSection = Talmerex.VisualExpert.ParserV2.DataStreamInterfaceSection;
-	using Expression = Talmerex.VisualExpert.Common.Parser.Expression;
-	using DataStreamParameter = Talmerex.VisualExpert.ParserV2.DataStreamParameter;
-	using ProcedureStatement = Talmerex.VisualExpert.ParserV2.ProcedureStatement;
-	using Statement = Talmerex.VisualExpert.Common.Parser.Statement;
-	using Grammar = Antlr.Runtime.Grammar;
-	using BaseProcedure = Talmerex.VisualExpert.ParserV2.BaseProcedure;
-	using StatementBlock = Talmerex.VisualExpert.Common.Parser.StatementBlock;
-	using Items = Talmerex.VisualExpert.ParserV2.Items;
-	using Part = Talmerex.VisualExpert.ParserV2.Part;
-	using Element = Talmerex.VisualExpert.ParserV2.Element;
-	using DataStreamElement = Talmerex.VisualExpert.ParserV2.DataStreamElement;
 	using Int32 = System.Int32;
 	using InvalidOperationException = System.InvalidOperationException;
 	using StringBuilder = System.Text.StringBuilder;
@@ -21,13 +9,9 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars {
 	using NotSupportedException = System.NotSupportedException;
 	using Regex = System.Text.RegularExpressions.Regex;
 	using StringComparison = System.StringComparison;
-	using Option = Talmerex.VisualExpert.ParserV2.Option;
-	using RuleReturnScope = Antlr.Runtime.RuleReturnScope;
-	using ErrorManager = Talmerex.VisualExpert.ParserV2.ErrorManager;
 
 #pragma warning disable 169
 #pragma warning disable 219
-[System.CodeDom.Compiler.GeneratedCode("ANTLR", "3.4")][System.CLSCompliant(false)]
 public partial class PLSQLALLV1Parser : BaseParser {
 	private partial class DFA2213 : DFA {
 		private const string DFA2213_eotS =

@@ -5,8 +5,6 @@ using ArrayList = System.Collections.ArrayList;
 
 namespace Talmerex.VisualExpert.ParserV2.Grammars
 {
-    [System.CodeDom.Compiler.GeneratedCode("ANTLR", "3.4")]
-    [CLSCompliant(false)]
     public partial class PLSQLALLV1Parser : BaseParser
     {
         partial class DFA2213 : DFA {

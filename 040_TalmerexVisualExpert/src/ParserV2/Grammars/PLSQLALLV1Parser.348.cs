@@ -5,8 +5,6 @@ namespace  Talmerex.VisualExpert.ParserV2.Grammars
 {
 #pragma warning disable 168, 169
 #pragma warning disable 219
-	[System.CodeDom.Compiler.GeneratedCode("ANTLR", "3.4")]
-	[System.CLSCompliant(false)]
 	public partial class PLSQLALLV1Parser : BaseParser
 	{
 		private partial class DFA2216 : DFA

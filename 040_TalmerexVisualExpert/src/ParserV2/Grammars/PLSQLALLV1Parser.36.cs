@@ -13,25 +13,10 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 	using IDictionary	= System.Collections.IDictionary;
 	using Hashtable 	= System.Collections.Hashtable;
 
-	[System.CodeDom.Compiler.GeneratedCode("ANTLR", "3.4")]
-	[CLSCompliant(false)]
 	public partial class PLSQLALLV1Parser : BaseParser
 	{
-		public const int COMMA = 21;
-		public const int LEFT_PAREN = 51;
-		public const int NATIONAL_CHAR_STRING_LIT = 59;
-		public const int REGULAR_ID = 117;
-		public const int RIGHT_PAREN = 122;
-		public const int SQL92_RESERVED_OR = 180;
-		public const int SQL92_RESERVED_ORDER = 181;
-		public const int SQL92_RESERVED_OVERLAPS = 182;
-		public const int SQL92_RESERVED_PRIOR = 183;
-		public const int SQL92_RESERVED_PROCEDURE = 184;
 		public const int SQL92_RESERVED_PUBLIC = 185;
 		public const int SQL92_RESERVED_REM = 186;
-		public const int SQL92_RESERVED_SIZE = 190;
-		public const int UNSIGNED_INTEGER = 213;
-		private PLSQLALLV1Parser.DFA382 dfa382;
 		[GrammarRule("allocate_extent_clause_options")]
 		private void allocate_extent_clause_options()
 		{

@@ -9,25 +9,10 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars {
 	using IDictionary	= System.Collections.IDictionary;
 	using Hashtable 	= System.Collections.Hashtable;
 	
-	[System.CodeDom.Compiler.GeneratedCode("ANTLR", "3.4")]
-	[System.CLSCompliant(false)]
 	public partial class PLSQLALLV1Parser : BaseParser
 	{
-		public const int B = 10;
-		public const int BAD = 11;
-		public const int BINDVAR_QUESTION_MARK = 12;
-		public const int BIT_STRING_LIT = 13;
-		public const int C = 14;
-		public const int PLSQL_RESERVED_COMPRESS = 75;
 		public const int PLSQL_RESERVED_NOCOMPRESS = 84;
-		public const int REGULAR_ID = 117;
-		public const int SQL92_RESERVED_BEGIN = 141;
-		public const int SQL92_RESERVED_END = 158;
 		public const int SQL92_RESERVED_GROUP = 167;
-		public const int SQL92_RESERVED_ON = 178;
-		public const int SQL92_RESERVED_THEN = 194;
-		public const int SQL92_RESERVED_TO = 195;
-		public const int UNSIGNED_INTEGER = 213;
 		// $ANTLR start "alter_tablespace_options"
 		// PLSQLALLV1.g:1510:1: alter_tablespace_options : ( DEFAULT KEY ( key_table_compression )? storage_clause | MINIMUM KEY EXTENT KEY size_clause | RESIZE KEY size_clause | COALESCE KEY | SHRINK KEY SPACE KEY ( KEEP KEY size_clause )? | RENAME KEY TO KEY new_tablespace_name | ( BEGIN KEY | END KEY ) BACKUP KEY | datafile_tempfile_clauses | tablespace_logging_clauses | tablespace_group_clause | tablespace_state_clauses | autoextend_clause | flashback_mode_clause | tablespace_retention_clause );
 		[GrammarRule("alter_tablespace_options")]

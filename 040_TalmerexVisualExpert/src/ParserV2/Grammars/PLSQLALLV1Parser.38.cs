@@ -2,8 +2,6 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 {
     using Antlr.Runtime;
     
-    [System.CodeDom.Compiler.GeneratedCode("ANTLR", "3.4")]
-    [System.CLSCompliant(false)]
     public partial class PLSQLALLV1Parser : BaseParser {
         // $ANTLR start "datafile_tempfile_clauses"
         [GrammarRule("datafile_tempfile_clauses")]

@@ -21,46 +21,8 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 
 	#pragma warning disable 168, 219
 	#pragma warning disable 162
-	[GeneratedCode("ANTLR", "3.4")]
-	[CLSCompliant(false)]
 	public partial class PLSQLALLV1Parser : BaseParser
 	{
-		public const int BAD = 11;
-		public const int BINDVAR_QUESTION_MARK = 12;
-		public const int C = 14;
-		public const int CHAR_STRING = 16;
-		public const int CHAR_STRING_PERL = 18;
-		public const int COMMA = 21;
-		public const int COMMENT = 22;
-		public const int D = 23;
-		public const int DELIMITED_ID = 24;
-		public const int DELIMITED_ID_F = 25;
-		public const int DOUBLE_AT_SIGN = 28;
-		public const int DOUBLE_PERIOD = 29;
-		public const int EQUALS_OP = 32;
-		public const int LEFT_PAREN = 51;
-		public const int NATIONAL_CHAR_STRING_LIT = 59;
-		public const int PERIOD = 66;
-		public const int PLSQL_NON_RESERVED_PIVOT = 70;
-		public const int PLSQL_NON_RESERVED_UNPIVOT = 71;
-		public const int PLSQL_NON_RESERVED_USING = 72;
-		public const int PLSQL_RESERVED_START = 89;
-		public const int REGULAR_ID = 117;
-		public const int SEMICOLON = 125;
-		public const int SOLIDUS = 133;
-		public const int SQL92_RESERVED_CURRENT = 148;
-		public const int SQL92_RESERVED_CURSOR = 149;
-		public const int SQL92_RESERVED_DEFAULT = 152;
-		public const int SQL92_RESERVED_DELETE = 153;
-		public const int SQL92_RESERVED_EXCEPTION = 159;
-		public const int SQL92_RESERVED_FETCH = 162;
-		public const int SQL92_RESERVED_FOR = 163;
-		public const int SQL92_RESERVED_ON = 178;
-		public const int SQL92_RESERVED_OR = 180;
-		public const int SQL92_RESERVED_PRIOR = 183;
-		public const int SQL92_RESERVED_SIZE = 190;
-		public const int SQL92_RESERVED_TO = 195;
-		public const int SQL92_RESERVED_TRUE = 196;
 
 		// $ANTLR start "instance_clauses"
 		// PLSQLALLV1.g:2133:1: instance_clauses : ( enable_key | disable_key ) instance_key quoted_string ;

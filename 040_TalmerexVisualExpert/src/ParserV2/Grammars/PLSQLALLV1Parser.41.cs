@@ -13,11 +13,8 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 #pragma warning disable CA1416 // Validate platform compatibility
 
     using Antlr.Runtime;
-    using Talmerex.VisualExpert.ParserV2.Model.HASHMap_with_key_as_String_Type;
-    using Talmerex.VisualExpert.ParserV2.Model.HASHMap_with_key_as_String_And_Value_as_String_Type;
     using Talmerex.VisualExpert.ParserV2.Model;
     using Talmerex.VisualExpert.ParserManagerV2;
-    using Talmerex.VisualExpert.Common.Model.DatabaseDictionary;
     
     
     /// <summary>

@@ -18,7 +18,6 @@ namespace  Talmerex.VisualExpert.ParserV2.Grammars
     using Antlr.Runtime;
     using Talmerex.VisualExpert.ParserManagerV2;
 	using Talmerex.VisualExpert.Common;
-	using Talmerex.VisualExpert.Common.Core;
 
 
     using IList 		= System.Collections.IList;

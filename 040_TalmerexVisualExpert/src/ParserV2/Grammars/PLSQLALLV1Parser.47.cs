@@ -14,7 +14,6 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 	using Antlr.Runtime;
 	using IList 		= System.Collections.IList;
 	using ArrayList 	= System.Collections.ArrayList;
-	using Stack 		= Antlr.Runtime.Collections.StackList;
 
 	using IDictionary	= System.Collections.IDictionary;
 	using Hashtable 	= System.Collections.Hashtable;
@@ -26,10 +25,6 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 	using System.Collections.Generic;
 using System.Text.RegularExpressions;
 using Talmerex.VisualExpert.ParserV2.Model;
-using antlr.collections;
-using Talmerex.VisualExpert.ParserV2.Tools;
-using Talmerex.VisualExpert.Common.MSG;
-using Talmerex.VisualExpert.ParserV3;
 
 
 

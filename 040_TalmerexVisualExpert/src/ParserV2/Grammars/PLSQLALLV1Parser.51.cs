@@ -25,7 +25,6 @@ using System.Text.RegularExpressions;
 
 namespace Talmerex.VisualExpert.ParserV2.Grammars {
 using Talmerex.VisualExpert.ParserV2.Model;
-	using Talmerex.VisualExpert.MetaModelV2;
 	
 	using Antlr.Runtime.Tree;
 	using RewriteRuleITokenStream = Antlr.Runtime.Tree.RewriteRuleTokenStream;

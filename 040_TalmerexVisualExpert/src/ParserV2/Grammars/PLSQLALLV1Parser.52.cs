@@ -4,28 +4,7 @@ using Antlr.Runtime;
 using Hashtable = System.Collections.Hashtable;
 
 namespace Talmerex.VisualExpert.ParserV2.Grammars {
-    [GeneratedCode("ANTLR", "3.4")]
-    [CLSCompliant(false)]
     public partial class PLSQLALLV1Parser : BaseParser {
-        public const int COMMA = 21;
-        public const int LEFT_PAREN = 51;
-        public const int PLSQL_NON_RESERVED_PIVOT = 70;
-        public const int PLSQL_NON_RESERVED_UNPIVOT = 71;
-        public const int PLSQL_RESERVED_COMPRESS = 75;
-        public const int PLSQL_RESERVED_NOCOMPRESS = 84;
-        public const int REGULAR_ID = 117;
-        public const int RIGHT_PAREN = 122;
-        public const int SQL92_RESERVED_CURRENT = 148;
-        public const int SQL92_RESERVED_CURSOR = 149;
-        public const int SQL92_RESERVED_DELETE = 153;
-        public const int SQL92_RESERVED_EXCEPTION = 159;
-        public const int SQL92_RESERVED_FETCH = 162;
-        public const int SQL92_RESERVED_IN = 169;
-        public const int SQL92_RESERVED_PRIOR = 183;
-        public const int SQL92_RESERVED_TRUE = 196;
-        public const int UNSIGNED_INTEGER = 213;
-        private PLSQLALLV1Parser.DFA608 dfa608;
-        private PLSQLALLV1Parser.DFA612 dfa612;
 
         // $ANTLR start "hash_subparts_by_quantity"
         // PLSQL_V3.g:20052:1: hash_subparts_by_quantity : subpartitions_key numeric ( store_key IN_KEY LEFT_PAREN tablespace_name ( COMMA tablespace_name )* RIGHT_PAREN )? ;

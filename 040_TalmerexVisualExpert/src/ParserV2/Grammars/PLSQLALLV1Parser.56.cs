@@ -3,119 +3,95 @@ using Antlr.Runtime;
 namespace Talmerex.VisualExpert.ParserV2.Grammars {
     
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("ANTLR", "3.4")]
-    [System.CLSCompliant(false)]
     public partial class PLSQLALLV1Parser : BaseParser {
 
         /// <summary>
         /// The B token.
         /// </summary>
-        public const int B = 10;
 
         /// <summary>
         /// The BAD token.
         /// </summary>
-        public const int BAD = 11;
 
         /// <summary>
         /// The BINDVAR_QUESTION_MARK token.
         /// </summary>
-        public const int BINDVAR_QUESTION_MARK = 12;
 
         /// <summary>
         /// The PLSQL_NON_RESERVED_PIVOT token.
         /// </summary>
-        public const int PLSQL_NON_RESERVED_PIVOT = 70;
 
         /// <summary>
         /// The PLSQL_NON_RESERVED_UNPIVOT token.
         /// </summary>
-        public const int PLSQL_NON_RESERVED_UNPIVOT = 71;
 
         /// <summary>
         /// The PLSQL_RESERVED_COMPRESS token.
         /// </summary>
-        public const int PLSQL_RESERVED_COMPRESS = 75;
 
         /// <summary>
         /// The PLSQL_RESERVED_IDENTIFIED token.
         /// </summary>
-        public const int PLSQL_RESERVED_IDENTIFIED = 78;
 
         /// <summary>
         /// The PLSQL_RESERVED_LOCK token.
         /// </summary>
-        public const int PLSQL_RESERVED_LOCK = 81;
 
         /// <summary>
         /// The PLSQL_RESERVED_NOCOMPRESS token.
         /// </summary>
-        public const int PLSQL_RESERVED_NOCOMPRESS = 84;
 
         /// <summary>
         /// The REGULAR_ID token.
         /// </summary>
-        public const int REGULAR_ID = 117;
 
         /// <summary>
         /// The SQL92_RESERVED_ALL token.
         /// </summary>
-        public const int SQL92_RESERVED_ALL = 135;
 
         /// <summary>
         /// The SQL92_RESERVED_AS token.
         /// </summary>
-        public const int SQL92_RESERVED_AS = 139;
 
         /// <summary>
         /// The SQL92_RESERVED_CURRENT token.
         /// </summary>
-        public const int SQL92_RESERVED_CURRENT = 148;
 
         /// <summary>
         /// The SQL92_RESERVED_CURSOR token.
         /// </summary>
-        public const int SQL92_RESERVED_CURSOR = 149;
 
         /// <summary>
         /// The SQL92_RESERVED_DELETE token.
         /// </summary>
-        public const int SQL92_RESERVED_DELETE = 153;
 
         /// <summary>
         /// The SQL92_RESERVED_EXCEPTION token.
         /// </summary>
-        public const int SQL92_RESERVED_EXCEPTION = 159;
 
         /// <summary>
         /// The SQL92_RESERVED_FETCH token.
         /// </summary>
-        public const int SQL92_RESERVED_FETCH = 162;
 
         /// <summary>
         /// The SQL92_RESERVED_IS token.
         /// </summary>
-        public const int SQL92_RESERVED_IS = 173;
 
         /// <summary>
         /// The SQL92_RESERVED_NOT token.
         /// </summary>
-        public const int SQL92_RESERVED_NOT = 175;
 
         /// <summary>
         /// The SQL92_RESERVED_PRIOR token.
         /// </summary>
-        public const int SQL92_RESERVED_PRIOR = 183;
 
         /// <summary>
         /// The SQL92_RESERVED_TRUE token.
         /// </summary>
-        public const int SQL92_RESERVED_TRUE = 196;
 
         /// <summary>
         /// The UNSIGNED_INTEGER token.
         /// </summary>
-        public const int UNSIGNED_INTEGER = 213;
 
         #region Rule methods
 

@@ -17,24 +17,9 @@ using System.Web;
 using Antlr.Runtime;
 using Stack = System.Collections.Generic.Stack<object>;
 using Antlr.Runtime.Tree;
-using ANTLR.Base;
-using ANTLR.Generation;
-using ANTLR.Global;
-using ANTLR.Helper;
-using ANTLR.Helper.Alter;
-using ANTLR.Helper.Create;
-using ANTLR.Helper.Create.source_procedure;
 using Talmerex.VisualExpert.Common;
-using ANTLR.Helper.Delete;
-using ANTLR.Helper.Drop;
-using ANTLR.Helper.Grant;
-using ANTLR.Helper.Insert;
-using ANTLR.Helper.Revoke;
-using ANTLR.Helper.Select;
-using ANTLR.Helper.Select2;
-using ANTLR.Helper.With;
 using Talmerex.VisualExpert.ParserManagerV2;
-using Grammars;
+
 
 namespace Talmerex.VisualExpert.ParserV2.Grammars
 {

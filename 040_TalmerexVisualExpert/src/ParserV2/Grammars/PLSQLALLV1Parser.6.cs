@@ -1,11 +1,9 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using Talmerex.VisualExpert.ParserV2.AntLRErrorHandling;
 using Antlr.Runtime;
 using IList = System.Collections.IList;
 using ArrayList = System.Collections.ArrayList;
-using Stack = Antlr.Runtime.Collections.StackList;
 
 using IDictionary	= System.Collections.IDictionary;
 using Hashtable		= System.Collections.Hashtable;
@@ -17,36 +15,13 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 	using Antlr.Runtime;
 	using IList 		= System.Collections.IList;
 	using ArrayList 	= System.Collections.ArrayList;
-	using Stack 		= Antlr.Runtime.Collections.StackList;
 
 	using IDictionary	= System.Collections.IDictionary;
 	using Hashtable 	= System.Collections.Hashtable;
 
 
-	[System.CodeDom.Compiler.GeneratedCode("ANTLR", "3.4")]
-	[System.CLSCompliant(false)]
 	public partial  class PLSQLALLV1Parser : BaseParser
 	{
-		public const int DOUBLE_AT_SIGN = 28;
-		public const int DOUBLE_PERIOD = 29;
-		public const int DQUOTE = 30;
-		public const int E = 31;
-		public const int EQUALS_OP = 32;
-		public const int FOR_NOTATION = 37;
-		public const int GREATER_THAN_OR_EQUALS_OP = 40;
-		public const int H = 41;
-		public const int HASH_SIGN = 42;
-		public const int I = 44;
-		public const int LEFT_BRACKET = 50;
-		public const int PLSQL_RESERVED_NOWAIT = 85;
-		public const int REGULAR_ID = 117;
-		public const int SEMICOLON = 125;
-		public const int SOLIDUS = 133;
-		public const int SQL92_RESERVED_FOR = 163;
-		public const int SQL92_RESERVED_OR = 180;
-		public const int SQL92_RESERVED_SIZE = 190;
-		public const int SQL92_RESERVED_TO = 195;
-		public const int SQL92_RESERVED_WITH = 204;
 		// $ANTLR start "commit_switchover_clause"
 		[GrammarRule("commit_switchover_clause")]
 		private void commit_switchover_clause()

@@ -10,11 +10,7 @@
  */
 using System.Collections.Generic;
 using System.Collections;
-using Talmerex.VisualExpert.ParserV2.Directives;
 using Talmerex.VisualExpert.ParserV2.Grammars;
-using Talmerex.VisualExpert.ParserV2.ANTLR;
-using Talmerex.VisualExpert.ParserV2.ANTLR.Collections;
-using Talmerex.VisualExpert.ParserV2.ANTLR.Tree;
 namespace Talmerex.VisualExpert.ParserV2.Grammars
 {
     #pragma warning disable 168, 219

@@ -21,7 +21,6 @@ using Antlr.Runtime;
 	using DictionaryEntry = System.Collections.DictionaryEntry;
     using Talmerex.VisualExpert.ParserV2.Grammars;
     using Antlr.Runtime.Tree;
-    using   Extensions              = Talmerex.VisualExpert.ParserV2.Extensions;
     using   BaseParser              = Talmerex.VisualExpert.ParserV2.Grammars.BaseParser;
 
 	public partial class PLSQLALLV1Parser : BaseParser

@@ -1,7 +1,6 @@
 using System;
 using Antlr;
 using Antlr.Runtime;
-using ANTLR;
 using System.CodeDom;
 using System.CodeDom.Compiler;
 using System.Collections;
@@ -11,33 +10,9 @@ using Hashtable = System.Collections.Hashtable;
 
 namespace Talmerex.VisualExpert.ParserV2.Grammars
 {
-	[System.CodeDom.Compiler.GeneratedCode("ANTLR", "3.4")]
-	[System.CLSCompliant(false)]
 	public partial class PLSQLALLV1Parser : BaseParser
 	{
-		public const int COLON = 20;
-		public const int COMMA = 21;
-		public const int DELIMITED_ID = 24;
-		public const int LEFT_PAREN = 51;
-		public const int NATIONAL_CHAR_STRING_LIT = 59;
-		public const int PLSQL_NON_RESERVED_PIVOT = 70;
-		public const int PLSQL_NON_RESERVED_UNPIVOT = 71;
-		public const int REGULAR_ID = 117;
-		public const int RIGHT_PAREN = 122;
-		public const int SQL92_RESERVED_AND = 137;
-		public const int SQL92_RESERVED_BY = 143;
-		public const int SQL92_RESERVED_CURRENT = 148;
-		public const int SQL92_RESERVED_CURSOR = 149;
-		public const int SQL92_RESERVED_DELETE = 153;
-		public const int SQL92_RESERVED_END = 158;
-		public const int SQL92_RESERVED_FETCH = 162;
-		public const int SQL92_RESERVED_FROM = 164;
-		public const int SQL92_RESERVED_PRIOR = 183;
-		public const int SQL92_RESERVED_PROCEDURE = 184;
-		public const int SQL92_RESERVED_SUBTYPE = 191;
-		public const int SQL92_RESERVED_TRUE = 196;
 
-    DFA764 dfa764;
 
 		[GrammarRule("delim_spec")]
 		private void delim_spec()

@@ -16,16 +16,10 @@ using ArrayList = System.Collections.ArrayList;
 using IDictionary = System.Collections.IDictionary;
 using Hashtable = System.Collections.Hashtable;
 using Talmerex.VisualExpert.Common.Model;
-using Talmerex.VisualExpert.Common.Helper;
 using Talmerex.VisualExpert.ParserManagerV2;
-using Talmerex.VisualExpert.ParserV2.Models;
 using Talmerex.VisualExpert.ParserV2.Model;
 using Talmerex.VisualExpert.ParserV2.Exceptions;
 using Talmerex.VisualExpert.ParserV2.Grammars;
-using Talmerex.VisualExpert.ParserV2.Models.PlSqlPast.Model;
-using Talmerex.VisualExpert.ParserV2.Models.PlSqlPast.Model.ParsingValues;
-using Talmerex.VisualExpert.ParserV2.Models.PlSqlPast.Model.SqlElementNamespace;
-using Talmerex.VisualExpert.ParserV2.Models.PlSqlPast.Model.SqlElementNamespace.Impl;
 
 namespace  Talmerex.VisualExpert.ParserV2.Grammars 
 {

@@ -10,27 +10,9 @@ namespace  Talmerex.VisualExpert.ParserV2.Grammars
     using Antlr.Runtime;
     
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("ANTLR", "3.4")]
-    [System.CLSCompliantAttribute(false)]
     public partial class PLSQLALLV1Parser : BaseParser
     {
-        public const int B = 10;
-        public const int BAD = 11;
-        public const int BINDVAR_QUESTION_MARK = 12;
-        public const int BIT_STRING_LIT = 13;
-        public const int C = 14;
-        public const int CARRET_OPERATOR_PART = 15;
-        public const int CHAR_STRING = 16;
-        public const int CHAR_STRING_F = 17;
-        public const int CHAR_STRING_PERL = 18;
-        public const int CHAR_STRING_PERL_F = 19;
-        public const int COLON = 20;
-        public const int COMMA = 21;
-        public const int COMMENT = 22;
-        public const int D = 23;
-        public const int REGULAR_ID = 117;
         public const int SQL92_RESERVED_ANY = 138;
-        public const int SQL92_RESERVED_PROCEDURE = 184;
         
         [GrammarRule("drop_any_privilege_options")]
         private void drop_any_privilege_options()

@@ -25,21 +25,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 	using ArrayList 	= System.Collections.ArrayList;
 	using Antlr.Runtime;
 	using Talmerex.VisualExpert.ParserV2;
-	using Talmerex.VisualExpert.ParserV2.Node.SourceFile;
-	using Talmerex.VisualExpert.ParserV2.Node.Block;
-	using Talmerex.VisualExpert.ParserV2.Node.Statement;
-	using Talmerex.VisualExpert.ParserV2.Node.Expression;
-	using Talmerex.VisualExpert.ParserV2.Node.Extended;
-	using Talmerex.VisualExpert.ParserV2.Node.DeclareStatement;
 	using Talmerex.VisualExpert.Common;
-	using Talmerex.VisualExpert.Common.Definition.Variable;
-	using Talmerex.VisualExpert.Common.Definition;
-	using Talmerex.VisualExpert.Common.Definition.ControlFlow;
-	using Talmerex.VisualExpert.Common.Source;
-	using Talmerex.VisualExpert.Common.Source.SourceReference;
-	using Talmerex.VisualExpert.Common.DML;
-	using Talmerex.VisualExpert.Common.Definition.Connector;
-	using Talmerex.VisualExpert.Common.Definition.SQLBlock;
 	using Encoding = System.Text.Encoding;
 
 	public partial class PLSQLALLV1Parser : BaseParser

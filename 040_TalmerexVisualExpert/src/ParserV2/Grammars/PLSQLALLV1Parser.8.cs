@@ -14,18 +14,11 @@ using System.Collections.Generic;
 using Antlr.Runtime;
 using IList 		= System.Collections.IList;
 using ArrayList 	= System.Collections.ArrayList;
-using Stack 		= Antlr.Runtime.Collections.StackList;
 
 using IDictionary	= System.Collections.IDictionary;
 using Hashtable 	= System.Collections.Hashtable;
 
 
-using Talmerex.VisualExpert.Common.Logger;
-using Talmerex.VisualExpert.Common.GlobalConstants;
-using Talmerex.VisualExpert.Common.Interface.Context;
-using Talmerex.VisualExpert.Common.Interface.Manager;
-using Talmerex.VisualExpert.Common.Interface.Param;
-using Talmerex.VisualExpert.Common.Interface.ObsoleteProject;
 using Antlr.Runtime;
 
 namespace  Talmerex.VisualExpert.ParserV2.Grammars 

@@ -5,47 +5,20 @@ using System;
 using Antlr.Runtime;
 using IList 	= System.Collections.IList;
 using ArrayList 	= System.Collections.ArrayList;
-using Stack 	= Antlr.Runtime.Collections.StackList;
 
 using IDictionary	= System.Collections.IDictionary;
 using Hashtable 	= System.Collections.Hashtable;
-using DebuggerProxy = Talmerex.VisualExpert.ParserV2.Parser.DebuggerProxy;		using Talmerex.VisualExpert.Common;
+		using Talmerex.VisualExpert.Common;
 
 namespace  Talmerex.VisualExpert.ParserV2.Grammars 
 {
 using System.Collections.Generic;
-using Tokens = Talmerex.VisualExpert.ParserV2.Parser.PLSQLALLTokens;
-using Nodes = Talmerex.VisualExpert.ParserV2.Parser.PLSQLALLNodes;
-using Specification = Talmerex.VisualExpert.Common.Model.Specifications;
-using VisualExpert.Common.Model.AST;
-using VisualExpert.Common.Model.AST.Declarations;
-using VisualExpert.Common.Model.AST.Statements;
-using VisualExpert.Common.Model.AST.Expressions;
-using VisualExpert.Common.Model.AST.Queries;
 
 using System.Collections.Generic;
 
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("ANTLR", "3.4")]
-[System.CLSCompliantAttribute(false)]
 public partial class PLSQLALLV1Parser : BaseParser
 {
-	public const int COMMA = 21;
-	public const int LEFT_PAREN = 51;
-	public const int PLSQL_NON_RESERVED_PIVOT = 70;
-	public const int PLSQL_NON_RESERVED_UNPIVOT = 71;
-	public const int PLSQL_RESERVED_COMPRESS = 75;
-	public const int PLSQL_RESERVED_LOCK = 81;
-	public const int PLSQL_RESERVED_NOCOMPRESS = 84;
-	public const int REGULAR_ID = 117;
-	public const int RIGHT_PAREN = 122;
-	public const int SQL92_RESERVED_CURRENT = 148;
-	public const int SQL92_RESERVED_CURSOR = 149;
-	public const int SQL92_RESERVED_DELETE = 153;
-	public const int SQL92_RESERVED_EXCEPTION = 159;
-	public const int SQL92_RESERVED_FETCH = 162;
-	public const int SQL92_RESERVED_PRIOR = 183;
-	public const int SQL92_RESERVED_TRUE = 196;
 	#region Rules
 	// $ANTLR start "index_properties_optional"
 	// PLSQLALLV1Parser.g:7254:1: index_properties_optional : ( index_property_optional )+ ;
@@ -868,7 +841,6 @@ public partial class PLSQLALLV1Parser : BaseParser
 
 
 	#region Fields
-	private PLSQLALLV1Parser.DFA982 dfa982;
 	#endregion Fields
 
 }

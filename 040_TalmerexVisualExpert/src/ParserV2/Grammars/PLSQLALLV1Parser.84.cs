@@ -12,7 +12,6 @@ using System.Collections;
 using Antlr.Runtime;
 using Hashtable = System.Collections.Hashtable;
 
-using ANTLR.Extensions;
 
 namespace Talmerex.VisualExpert.ParserV2.Grammars
 {

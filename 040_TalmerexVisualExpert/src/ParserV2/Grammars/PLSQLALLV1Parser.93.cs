@@ -13,7 +13,6 @@ using Antlr.Runtime;
 using Hashtable = System.Collections.Hashtable;
 
 
-using Sharpen;
 
 namespace Talmerex.VisualExpert.ParserV2.Grammars
 {

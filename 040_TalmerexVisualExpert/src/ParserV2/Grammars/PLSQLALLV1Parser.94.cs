@@ -11,10 +11,6 @@
  */
 using System.Collections.Generic;
 using Talmerex.VisualExpert.ParserV2.Model;
-using Talmerex.VisualExpert.ParserV2.Symbol;
-using Talmerex.VisualExpert.ParserV2.Model.Application.Statement;
-using Talmerex.VisualExpert.ParserV2.Model.CRUD.Statement;
-using Talmerex.VisualExpert.ParserV2.Model.Procedure.Routine;
 
 
 namespace  Talmerex.VisualExpert.ParserV2.Grammars 
@@ -22,7 +18,6 @@ namespace  Talmerex.VisualExpert.ParserV2.Grammars
 	using Antlr.Runtime;
 	using IList 		= System.Collections.IList;
 	using ArrayList 	= System.Collections.ArrayList;
-	using Stack 		= Antlr.Runtime.Collections.StackList;
 
 	using IDictionary	= System.Collections.IDictionary;
 	using Hashtable 	= System.Collections.Hashtable;

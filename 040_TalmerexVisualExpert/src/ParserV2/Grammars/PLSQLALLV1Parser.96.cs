@@ -13,11 +13,7 @@ using System.Text.RegularExpressions;
 using Antlr.Runtime;
 using Antlr.Runtime.Tree;
 using Talmerex.VisualExpert.Common;
-using Talmerex.VisualExpert.ParserV2.Collector;
 using Talmerex.VisualExpert.ParserV2.Model;
-using Talmerex.VisualExpert.ParserV2.Tool;
-using Talmerex.VisualExpert.ParserV2.Grammars.Actions.PLSQL;
-using Talmerex.VisualExpert.ParserV2.Grammars.Actions;
 using IEnumerator = System.Collections.IEnumerator;
 #pragma warning disable IDE0051
 #pragma warning disable IDE0044
@@ -36,7 +32,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 	#pragma warning disable 168, 219
 	#pragma warning disable 162
 	
-	public partial class PLSQLALLV1Parser : Talmerex.VisualExpert.ParserV2.Tool.BaseParser {
+	public partial class PLSQLALLV1Parser : Talmerex.VisualExpert.ParserV2.Grammars.BaseParser {
 
 		/// <summary>
 		/// Hooks that another part of this partial class may implement around the rule; a partial

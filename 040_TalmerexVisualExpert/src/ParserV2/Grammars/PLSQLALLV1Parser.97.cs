@@ -18,17 +18,16 @@ using System.Collections.Generic;
 using Antlr.Runtime;
 using IList 		= System.Collections.IList;
 using ArrayList 	= System.Collections.ArrayList;
-using Stack 		= Antlr.Runtime.Collections.StackList;
 
 using IDictionary	= System.Collections.IDictionary;
 using Hashtable 	= System.Collections.Hashtable;
 
 
 #line 27 "PLSQLALLV1Parser.g3"
-using Talmerex.VisualExpert.ParserV2.Grammars.ModelObjects;
+
 using System.Collections.Generic;
-using Talmerex.VisualExpert.Commun.Domain;
-using Talmerex.VisualExpert.Commun.Utils;
+
+
 #line default
 
 

@@ -3,10 +3,6 @@
 
 using Antlr.Runtime;
 using Talmerex.VisualExpert.Common;
-using Talmerex.VisualExpert.Common.Framework;
-using Talmerex.VisualExpert.Common.Framework.Data;
-using Talmerex.VisualExpert.Common.Framework.Data.DataAccess;
-using Talmerex.VisualExpert.Common.Framework.Xml.Schema;
 
 namespace  Talmerex.VisualExpert.ParserV2.Grammars 
 {

@@ -14,7 +14,6 @@ using System.Collections.Generic;
 using Antlr.Runtime;
 using IList = System.Collections.IList;
 using ArrayList = System.Collections.ArrayList;
-using Stack = Antlr.Runtime.Collections.StackList;
 
 using IDictionary = System.Collections.IDictionary;
 using Hashtable = System.Collections.Hashtable;

@@ -7,8 +7,6 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 {
     using System.CodeDom.Compiler;
 
-    [GeneratedCode("ANTLR", "3.4")]
-    [CLSCompliant(false)]
     public partial class PLSQLALLV1Parser : BaseParser
     {
         private int SpecialStateTransition801(DFA dfa, int s, IIntStream _input)

@@ -17,7 +17,7 @@ using Antlr.Runtime;
 using Talmerex.VisualExpert.Common;
 namespace  Talmerex.VisualExpert.ParserV2.Grammars 
 {
-    public partial class PLSQLALLV1Parser : global::Talmerex.VisualExpert.Common.BaseParser
+    public partial class PLSQLALLV1Parser : global::Talmerex.VisualExpert.ParserV2.Grammars.BaseParser
     {
         #region Rules
 

@@ -9,11 +9,9 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
     using Antlr.Runtime.Tree;
     
     using Stack = System.Collections.Generic.Stack<object>;
-	using Talmerex.VisualExpert.ParserV2.Pb.Tools;
     using System.CodeDom.Compiler;
 
     using Talmerex.VisualExpert.ParserV2;
-using Talmerex.VisualExpert.ParserV2.Pb;
 using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.VERuleEngine;
     
@@ -104,7 +102,7 @@ using Talmerex.VisualExpert.VERuleEngine;
         }
 		
 
-		public class start_rule_return : ParserRuleReturnScope
+		public class start_rule_return : ParserRuleReturnScope<IToken>
 		{
 		}
 		

@@ -1,11 +1,7 @@
 using Talmerex.VisualExpert.Common.Model;
-using Talmerex.VisualExpert.Common.Model.QueryOutput;
-using Talmerex.VisualExpert.Common.Symbolic;
 
 namespace Talmerex.VisualExpert.ParserV2.Grammars
 {
-    [global::System.CodeDom.Compiler.GeneratedCode("ANTLR", "3.4")]
-    [global::System.CLSCompliant(false)]
     public partial class TransactSQLParser : BaseParser
     {
         // $ANTLR start "create_index_statement"

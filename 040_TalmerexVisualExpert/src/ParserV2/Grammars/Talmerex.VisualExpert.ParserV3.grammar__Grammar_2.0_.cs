@@ -1,8 +1,4 @@
 using System;
-using Talmerex.VisualExpert.ParserV2.ParserModels.Common.Nodes;
-using Talmerex.VisualExpert.ParserV2.Symbols;
-using Talmerex.VisualExpert.ParserV2.ParserModels.Common;
-using Talmerex.VisualExpert.ParserV2.TransactSQLGrammarHelpers;
 using System.Collections.Generic;
 
 namespace Talmerex.VisualExpert.ParserV2.Grammars

@@ -5,7 +5,6 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 	using Antlr.Runtime;
         using IList 		= System.Collections.IList;
         using ArrayList 	= System.Collections.ArrayList;
-        using Stack 		= Antlr.Runtime.Collections.StackList;
 
         using IDictionary	= System.Collections.IDictionary;
         using Hashtable 	= System.Collections.Hashtable;

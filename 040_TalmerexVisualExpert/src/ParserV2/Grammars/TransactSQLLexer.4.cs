@@ -1,6 +1,5 @@
 using Antlr.Runtime;
 using Antlr.Runtime.Tree;
-using ANTLR.Library.Tool;
 
 namespace  Talmerex.VisualExpert.ParserV2.Grammars {
 #pragma warning disable 168, 219

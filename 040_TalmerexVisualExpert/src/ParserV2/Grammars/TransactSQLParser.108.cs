@@ -11,8 +11,6 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
     using System.CodeDom.Compiler;
 
     
-    [GeneratedCode("ANTLR", "3.4")]
-    [CLSCompliant(false)]
     public partial class TransactSQLParser : BaseParser
     {
 		public const int COLLATE = 32;

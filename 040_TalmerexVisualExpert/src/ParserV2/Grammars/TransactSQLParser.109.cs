@@ -6,8 +6,6 @@ using Antlr.Runtime.Tree;
 
 namespace Talmerex.VisualExpert.ParserV2.Grammars
 {
-	[System.CodeDom.Compiler.GeneratedCode("ANTLR", "3.4")]
-	[System.CLSCompliant(false)]
 	public partial class TransactSQLParser : BaseParser
 	{
 		public const int CONTAINS = 41;
@@ -18,7 +16,6 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 		public const int KEY = 154;
 		public const int SCHEMA = 234;
 		public const int USER = 272;
-		public const int NonQuotedIdentifier = 181;
 		public const int BINARY = 20;
 		public const int OF = 185;
 

@@ -13,11 +13,8 @@ using ArrayList 	= System.Collections.ArrayList;
 #pragma warning disable 168, 219
 #pragma warning disable 162
 
-[System.CodeDom.Compiler.GeneratedCode("ANTLR", "3.4")]
-[System.CLSCompliant(false)]
 public partial class TransactSQLParser : BaseParser
 {
-    public const int NonQuotedIdentifier = 181;
 
     public const int XML = 290;
 

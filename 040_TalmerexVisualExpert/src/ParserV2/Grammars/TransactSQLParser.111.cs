@@ -19,8 +19,6 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 #pragma warning disable 168, 219
 
 
-[global::System.CodeDom.Compiler.GeneratedCode("ANTLR", "3.4")]
-[global::System.CLSCompliant(false)]
 public partial class TransactSQLParser : BaseParser
 {
 	

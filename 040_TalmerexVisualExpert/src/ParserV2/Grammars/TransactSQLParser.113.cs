@@ -13,7 +13,6 @@ using System.Collections;
 using System.CodeDom.Compiler;
 
 using Antlr.Runtime.Tree;
-using ANTLR.Tools;
 
 namespace Talmerex.VisualExpert.ParserV2.Grammars
 {

@@ -7,8 +7,6 @@ using System;
 
 using Antlr.Runtime;
 
-	[System.CodeDom.Compiler.GeneratedCodeAttribute("ANTLR", "3.4")]
-	[System.CLSCompliant(false)]
 	public partial class TransactSQLParser : BaseParser
 	{
 
@@ -16,7 +14,6 @@ using Antlr.Runtime;
 		public const int FETCH = 82;
 		public const int INSERT = 143;
 		public const int NEXT = 172;
-		public const int NonQuotedIdentifier = 181;
 		public const int PLAN = 199;
 		public const int TRIGGER = 261;
 		public const int USE = 271;

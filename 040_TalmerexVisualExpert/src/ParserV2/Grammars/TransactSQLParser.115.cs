@@ -3,10 +3,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars {
     using System;
     using Antlr.Runtime;
     
-    [System.CodeDom.Compiler.GeneratedCode("ANTLR", "3.4")]
-    [System.CLSCompliant(false)]
     public partial class TransactSQLParser : BaseParser {
-        public const int NonQuotedIdentifier = 181;
         public const int ORDER = 191;
         public const int PERCENT = 198;
 

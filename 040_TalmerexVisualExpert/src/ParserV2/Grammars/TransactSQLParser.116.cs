@@ -9,8 +9,6 @@
  */
 namespace Talmerex.VisualExpert.ParserV2.Grammars {
     using System.Collections;
-    using Talmerex.VisualExpert.ParserV2.Errors;
-    using Talmerex.VisualExpert.ParserV2.Advisors;
     using Antlr.Runtime;
     using Hashtable = System.Collections.Hashtable;
     

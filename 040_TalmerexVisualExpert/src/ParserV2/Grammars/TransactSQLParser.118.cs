@@ -15,7 +15,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
   
   using Antlr.Runtime;using IList 		= System.Collections.IList;
   using ArrayList 	= System.Collections.ArrayList;
-  using Stack 		= Antlr.Runtime.Collections.StackList;using Antlr.Runtime.Tree;
+using Antlr.Runtime.Tree;
   using ICharStream 	       = Antlr.Runtime.ICharStream;
   using DFA                  = Antlr.Runtime.DFA;
 

@@ -6,15 +6,12 @@ using Hashtable = System.Collections.Hashtable;
 
 namespace Talmerex.VisualExpert.ParserV2.Grammars
 {
-	[GeneratedCode("ANTLR", "3.4")]
-	[CLSCompliant(false)]
 	public partial class TransactSQLParser : BaseParser
 	{
 		public const int ASCIIStringLiteral = 12;
 		public const int ASSIGNEQUAL = 13;
 		public const int AUTO = 15;
 		public const int BASE64 = 18;
-		public const int BINARY = 20;
 		public const int BULK = 24;
 		public const int COLUMNS = 34;
 		public const int COMMA = 35;
@@ -23,7 +20,6 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 		public const int CONTAINED = 40;
 		public const int CONVERSATION = 43;
 		public const int CREATE = 44;
-		public const int DATABASE = 53;
 		public const int ELEMENTS = 68;
 		public const int END = 70;
 		public const int EXEC = 73;
@@ -32,9 +28,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 		public const int EXPLICIT = 77;
 		public const int FAST = 80;
 		public const int FASTFIRSTROW = 81;
-		public const int FETCH = 82;
 		public const int FORCE = 85;
-		public const int FROM = 89;
 		public const int F_TOTAL_READ = 120;
 		public const int F_TOTAL_WRITE = 121;
 		public const int GO = 125;
@@ -50,7 +44,6 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 		public const int LPAREN = 161;
 		public const int MATCHED = 164;
 		public const int MERGE = 166;
-		public const int NonQuotedIdentifier = 181;
 		public const int RAISERROR = 208;
 		public const int RAW = 209;
 		public const int READPAST = 213;
@@ -67,13 +60,11 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 		public const int TABLOCK = 251;
 		public const int TARGET = 253;
 		public const int UPDATE = 268;
-		public const int USER = 272;
 		public const int UnicodeStringLiteral = 274;
 		public const int VIEW = 278;
 		public const int VIEWS = 279;
 		public const int Variable = 280;
 		public const int WHILE = 284;
-		public const int WITH = 285;
 		public const int WRITETEXT = 286;
 		public const int XLOCK = 289;
 		public const int XMLDATA = 291;

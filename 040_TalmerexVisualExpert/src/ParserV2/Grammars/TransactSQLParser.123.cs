@@ -10,11 +10,8 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 
     using IList 		= System.Collections.IList;
 
-    [System.CodeDom.Compiler.GeneratedCode("ANTLR", "3.4")]
-    [System.CLSCompliant(false)]
     public partial class TransactSQLParser : BaseParser
     {
-        public const int NonQuotedIdentifier = 181;
         [GrammarRule("stats_stream_key")]
         private void stats_stream_key()
         {

@@ -15,11 +15,6 @@ using System.Diagnostics.CodeAnalysis;
 using System.Resources;
 
 using Talmerex.VisualExpert.Common;
-using Talmerex.VisualExpert.ParserV2.AST;
-using Talmerex.VisualExpert.ParserV2.AST.Expressions;
-using Talmerex.VisualExpert.ParserV2.AST.Sources;
-using Talmerex.VisualExpert.ParserV2.AST.Statements;
-using Talmerex.VisualExpert.ParserV2.SemanticAnalyzer;
 
 namespace  Talmerex.VisualExpert.ParserV2.Grammars 
 {

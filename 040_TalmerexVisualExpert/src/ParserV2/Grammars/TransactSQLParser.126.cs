@@ -11,13 +11,10 @@ using System.Collections.Generic;
 using Antlr.Runtime;
 using IList 		= System.Collections.IList;
 using ArrayList 	= System.Collections.ArrayList;
-using Stack 		= Antlr.Runtime.Collections.StackList;
 using Talmerex.VisualExpert.Common;
 namespace Talmerex.VisualExpert.ParserV2.Grammars
 {
-using Talmerex.VisualExpert.ParserV2.Resolver;
 using Talmerex.VisualExpert.ParserV2.Model;
-using Talmerex.VisualExpert.ParserV2.Model.Impl;
 using System.Web;
 using Talmerex.VisualExpert.ParserV2.Helpers;
 

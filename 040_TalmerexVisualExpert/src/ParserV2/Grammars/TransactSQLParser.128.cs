@@ -5,7 +5,6 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 {
 	using Antlr.Runtime;
 	using Hashtable = System.Collections.Hashtable;
-	using ANTLR.Format;
 
 
 	using Antlr.Runtime.Tree;

@@ -10,18 +10,10 @@ using System;
 
 namespace  Talmerex.VisualExpert.ParserV2.Grammars 
 {
-[System.CodeDom.Compiler.GeneratedCode("ANTLR", "3.4")]
-[System.CLSCompliant(false)]
 public partial class TransactSQLParser : BaseParser
 {
-    public const int CREATE = 44;
-    public const int DATABASE = 53;
-    public const int KEY = 154;
     public const int PROCEDURE = 204;
     public const int REPLICATION = 220;
-    public const int SCHEMA = 234;
-    public const int USER = 272;
-    public const int VIEW = 278;
 
         // $ANTLR start synpred159_TransactSQL
         public void synpred159_TransactSQL_fragment()

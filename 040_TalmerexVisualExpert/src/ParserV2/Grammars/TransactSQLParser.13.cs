@@ -8,7 +8,6 @@
  * followingStackPointer decrement must keep balanced.
  */
 using Antlr.Runtime;
-using Talmerex.VisualExpert.ParserV2.Grammars.Commons;
 
 namespace Talmerex.VisualExpert.ParserV2.Grammars {
 

@@ -4,10 +4,8 @@ using System.Collections.Generic;
 
 using Antlr.Runtime;
 using Antlr.Runtime.Tree;
-using ANTLR.Extensions;
 using IList     = System.Collections.IList;
 using ArrayList = System.Collections.ArrayList;
-using Stack     = Antlr.Runtime.Collections.StackList;
 
 namespace Talmerex.VisualExpert.ParserV2.Grammars
 {

@@ -13,8 +13,6 @@ using Hashtable 	= System.Collections.Hashtable;
 	*
 	*	When modifying this grammar, please note that this file is a 'base' version of the Visual Expert parser. Therefore, you should be sure that your modifications are done in the 'transact-sql' rule, *and not* in the 'sql_statements' rule.
 	*/
-[System.CodeDom.Compiler.GeneratedCode("ANTLR", "3.4")]
-[System.CLSCompliant(false)]
 public partial class TransactSQLParser : BaseParser 
 {
     #region Grammar Rules

@@ -22,7 +22,6 @@ using Stack 		= System.Collections.Stack;
 using IDictionary	= System.Collections.IDictionary;
 using Hashtable 	= System.Collections.Hashtable;
 
-using Talmerex.VisualExpert.ParserV2.Statement;
 using Antlr.Runtime.Tree;
 using System.CodeDom.Compiler;
 using System.Collections.Generic;

@@ -3,7 +3,6 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars {
     using Antlr.Runtime;
     using IList = System.Collections.IList;
     using ArrayList = System.Collections.ArrayList;
-    using Stack = Antlr.Runtime.Collections.StackList;
 
     using IDictionary = System.Collections.IDictionary;
     using Hashtable = System.Collections.Hashtable;
@@ -11,8 +10,6 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars {
 
     using Antlr.Runtime.Tree;
 
-    [System.CodeDom.Compiler.GeneratedCode("ANTLR", "3.4")]
-    [System.CLSCompliant(false)]
     public partial class TransactSQLParser : BaseParser {
         // $ANTLR start "synpred526_TransactSQL"
         public void synpred526_TransactSQL_fragment() {

@@ -58,7 +58,7 @@ public partial class TransactSQLParser : BaseParser {
       bool isChildOfScope = false;
       // Columns hang under the current scope instead of the schema path, except when that scope is
       // a view. In that case a column is filed like any other schema object.
-      if (type == VEItemType.Column && currentScope.Type != VEItemType.SQLServerView) {
+      if (type == VEItemType.Column && currentScope.Type != VEItemType.TS_View) {
         item.ParentId = currentScope.ParserId;
         isChildOfScope = true;
       }
@@ -93,7 +93,7 @@ public partial class TransactSQLParser : BaseParser {
         // For an object in the current schema, an open schema scope takes precedence. The ParserId
         // is rebuilt under that scope; otherwise the item is attached to MyApplication.Schema.
         VEParserItemBase scope = GetCurrentScope();
-        if (scope != null && scope.Type == VEItemType.SQLServerSchema) {
+        if (scope != null && scope.Type == VEItemType.TS_Schema) {
           item.ParserId = scope.ParserId + "|" + item.Name;
           if (scope is VESqlServerItem parent) {
             item.Parent = parent;
@@ -165,7 +165,7 @@ public partial class TransactSQLParser : BaseParser {
           // always has a full path.
           databaseLink.LinkID = MyApplication.Application.ParserId + "|" + (string.IsNullOrEmpty(table.Name.ServerName) ? MyApplication.Server.Name : table.Name.ServerName) + "|" + table.Name.DatabaseName;
           databaseLink.Source = item;
-          databaseLink.DestinationType = VEItemType.SQLServerDatabase;
+          databaseLink.DestinationType = VEItemType.TS_Database;
           databaseLink.StartIndex = token.StartIndex;
           databaseLink.EndIndex = token.StopIndex;
           databaseLink.LineNumber = token.Line;
@@ -186,7 +186,7 @@ public partial class TransactSQLParser : BaseParser {
           // marked as ReferencedBy.
           schemaLink.LinkID = MyApplication.Application.ParserId + "|" + (string.IsNullOrEmpty(table.Name.ServerName) ? MyApplication.Server.Name : table.Name.ServerName) + "|" + (string.IsNullOrEmpty(table.Name.DatabaseName) ? MyApplication.Database.Name : table.Name.DatabaseName) + "|" + table.Name.SchemaName;
           schemaLink.Source = item;
-          schemaLink.DestinationType = VEItemType.SQLServerSchema;
+          schemaLink.DestinationType = VEItemType.TS_Schema;
           schemaLink.TypeOfLink = VELinkType.ReferencedBy;
           schemaLink.StartIndex = token.StartIndex;
           schemaLink.EndIndex = token.StopIndex;
@@ -466,10 +466,10 @@ public partial class TransactSQLParser : BaseParser {
   private string GetDMLStatementName(VEItemType displayIconType) {
     string result = string.Empty;
     switch (displayIconType) {
-      case VEItemType.SQLDelete:
+      case VEItemType.SQL_Delete:
         result = "Delete";
         break;
-      case VEItemType.SQLInsert:
+      case VEItemType.SQL_Insert:
         result = "Insert";
         break;
       case VEItemType.SQLMerge:
@@ -478,10 +478,10 @@ public partial class TransactSQLParser : BaseParser {
       case VEItemType.SQLReadText:
         result = "ReadText";
         break;
-      case VEItemType.SQLSelect:
+      case VEItemType.SQL_Select:
         result = "Select";
         break;
-      case VEItemType.SQLUpdate:
+      case VEItemType.SQL_Update:
         result = "Update";
         break;
       case VEItemType.SQLUpdateText:

@@ -15,11 +15,9 @@ using System.Collections.Generic;
 using Antlr.Runtime;
 using IList = System.Collections.IList;
 using ArrayList = System.Collections.ArrayList;
-using Stack = Antlr.Runtime.Collections.StackList;
 using Talmerex.VisualExpert.ParserV2.Model;
 using Talmerex.VisualExpert.ParserV2;
 using Talmerex.VisualExpert.ParserV2.Exceptions;
-using Talmerex.VisualExpert.ParserV2.Detectors;
 using Talmerex.VisualExpert.ParserManagerV2;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Common;
@@ -57,7 +55,7 @@ public partial class TransactSQLParser : BaseParser
         // current scope and SourceCodeId and tagged as a variable reference.
         VETSqlServerLink cursorVariableLink = GetVETSqlServerLinkFromIToken(variable.Start, scopeToChange, SourceCodeId);
         cursorVariableLink.TypeOfLink = VELinkType.CURSOR_VARIABLE_REF;
-        cursorVariableLink.DestinationType = VEItemType.VARIABLE;
+        cursorVariableLink.DestinationType = VEItemType.Variable;
         this.AddLinkToCollection(cursorVariableLink);
     }
 
@@ -72,7 +70,7 @@ public partial class TransactSQLParser : BaseParser
         // same CURSOR_VARIABLE_REF tagging as a cursor variable.
         VETSqlServerLink cursorVariableLink = GetVETSqlServerLinkFromIToken(variable, scopeToChange, SourceCodeId);
         cursorVariableLink.TypeOfLink = VELinkType.CURSOR_VARIABLE_REF;
-        cursorVariableLink.DestinationType = VEItemType.VARIABLE;
+        cursorVariableLink.DestinationType = VEItemType.Variable;
         this.AddLinkToCollection(cursorVariableLink);
     }
 
@@ -87,7 +85,7 @@ public partial class TransactSQLParser : BaseParser
         // VARIABLE-destination link.
         VETSqlServerLink cursorVariableLink = GetVETSqlServerLinkFromIToken(variable, scopeToChange, SourceCodeId);
         cursorVariableLink.TypeOfLink = VELinkType.CURSOR_VARIABLE_REF;
-        cursorVariableLink.DestinationType = VEItemType.VARIABLE;
+        cursorVariableLink.DestinationType = VEItemType.Variable;
         this.AddLinkToCollection(cursorVariableLink);
     }
 
@@ -167,7 +165,7 @@ public partial class TransactSQLParser : BaseParser
         SetTableLinkType(linksColl.LastOrDefault());
         VETSqlServerLink lastLink = GetLastLinkFromDependantLink(linksColl.LastOrDefault());
         lastLink.TypeOfLink = VELinkType.PROCEDURE_REF;
-        lastLink.DestinationType = VEItemType.PROCEDURE;
+        lastLink.DestinationType = VEItemType.DB_Procedure;
         linksCollection.AddRange(linksColl);
     }
 
@@ -364,7 +362,7 @@ public partial class TransactSQLParser : BaseParser
         {
             // Every entry, including nested join containers, is tagged FROM before recursion, even
             // though containers are not added to the output.
-            this.SetLinkLocationType(joinTable.TSqlTableExpressionDetail, VELinkLocationType.FROM);
+            this.SetLinkLocationType(joinTable.TSqlTableExpressionDetail, VELinkLocationType.SQL_From);
             AddTablesFromSubTableSource(outputTables, joinTable);
         }
     }
@@ -387,7 +385,7 @@ public partial class TransactSQLParser : BaseParser
                     // The link is cloned so that the original stays in the column expression with
                     // its own type, while the clone carries PRIMARY_KEY_REF.
                     VETSqlServerLink clonedLink = VETSqlServerLink.New(link);
-                    clonedLink.DestinationType = VEItemType.COLUMN;
+                    clonedLink.DestinationType = VEItemType.Column;
                     clonedLink.TypeOfLink = VELinkType.PRIMARY_KEY_REF;
 
                     // Each cloned link is wrapped in its own single-link expression, so every key
@@ -406,7 +404,7 @@ public partial class TransactSQLParser : BaseParser
                 // used instead, so that the search runs over the table's columns rather than the
                 // column's own children.
                 VEParserItemBase baseItemCol = GetCurrentScope();
-                if (baseItemCol.Type == VEItemType.COLUMN)
+                if (baseItemCol.Type == VEItemType.Column)
                 {
                     if (GetCurrentScope() is VESqlServerItem rootItem)
                     {
@@ -504,7 +502,7 @@ public partial class TransactSQLParser : BaseParser
         TSqlTableReturnValue returnValue = new TSqlTableReturnValue();
         returnValue.TSqlTableExpressionDetail = expressionDetails;
 
-        this.SetLinkLocationType(returnValue.TSqlTableExpressionDetail, VELinkLocationType.FROM);
+        this.SetLinkLocationType(returnValue.TSqlTableExpressionDetail, VELinkLocationType.SQL_From);
 
         tableList.Add(returnValue);
     }
@@ -722,23 +720,23 @@ public partial class TransactSQLParser : BaseParser
         VETSqlServerLink t = GetLastLinkFromDependantLink(links.FirstOrDefault());
         if (t.DestinationType == VEItemType.UNDETERMINED)
         {
-            t.DestinationType = VEItemType.COLUMN;
+            t.DestinationType = VEItemType.Column;
             VETSqlServerLink t2 = t.Previous;
             if (t2 != null)
                 if (t2.DestinationType == VEItemType.UNDETERMINED)
                 {
-                    t2.DestinationType = VEItemType.TABLE;
+                    t2.DestinationType = VEItemType.Table;
                     t2.TypeOfLink = VELinkType.TABLE_REF;
                     if (t2.Previous != null)
                         if (t2.Previous.DestinationType == VEItemType.UNDETERMINED)
                         {
                             VETSqlServerLink t3 = t2.Previous;
-                            t3.DestinationType = VEItemType.DATABASE;
+                            t3.DestinationType = VEItemType.Database;
                             if (t3.Previous != null)
                                 if (t3.Previous.DestinationType == VEItemType.UNDETERMINED)
                                 {
                                     VETSqlServerLink t4 = t3.Previous;
-                                    t4.DestinationType = VEItemType.SERVER;
+                                    t4.DestinationType = VEItemType.Server;
                                 }
                         }
                 }
@@ -812,7 +810,7 @@ public partial class TransactSQLParser : BaseParser
         if (lastLink!=null)
         {
             lastLink.TypeOfLink = veLinkType;
-            lastLink.DestinationType = VEItemType.TABLE;
+            lastLink.DestinationType = VEItemType.Table;
         }
     }
 }

@@ -107,7 +107,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars {
 		{
 			VETSqlServerLink FctLink = GetLastLinkFromDependantLink(link);
 			FctLink.TypeOfLink = VELinkType.FcnCall;
-			FctLink.DestinationType = VEItemType.SqlServerFunction;
+			FctLink.DestinationType = VEItemType.TS_Function;
 		}
 		
 		/// <summary>

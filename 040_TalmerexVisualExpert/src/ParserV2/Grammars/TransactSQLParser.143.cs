@@ -27,14 +27,8 @@ using System.Linq;
 using Talmerex.VisualExpert.ParserV2.Model;
 using Talmerex.VisualExpert.ParserManagerV2;
 using Talmerex.VisualExpert.Common.Model;
-using TokenData = Antlr.Runtime.TokenInfo;
-using TokenStreamRewriterInfo = Antlr.Runtime.TokenStreamRewriteInfo;
 using AntlrToken = Antlr.Runtime.CommonToken;
-using Talmerex.VisualExpert.ParserManagerV2.Messaging;
-using System.Collections.Generic.Modified;
 using Talmerex.VisualExpert.ParserV2.Grammars;
-using Talmerex.VisualExpert.Common.Helper.Logger;
-using Talmerex.VisualExpert.Common.Model.Constants;
  public partial  class TransactSQLParser : BaseParser 
 {
     /// <summary>
@@ -265,7 +259,7 @@ using Talmerex.VisualExpert.Common.Model.Constants;
     /// <param name="datatype">datatype.</param>
     private void SetDataTypeAttribute(VEParserItemBase source, string datatype)
     {
-        var attribute = source.Attributes.Where(x => x.AttributeType == VEAttributeType.TSqlDataType).FirstOrDefault();
+        var attribute = source.Attributes.Where(x => x.AttributeType == VEAttributeType.TS_DATA_TYPE).FirstOrDefault();
 
         if (attribute != null)
         {
@@ -273,7 +267,7 @@ using Talmerex.VisualExpert.Common.Model.Constants;
         }
         else
         {
-            source.SetAttribute<string>(VEAttributeType.TSqlDataType, datatype);
+            source.SetAttribute<string>(VEAttributeType.TS_DATA_TYPE, datatype);
         }
     }
 
@@ -507,7 +501,7 @@ using Talmerex.VisualExpert.Common.Model.Constants;
     {
         var links = CreateItemLinks(objName, VELinkType.TSqlTableLink, VEItemType.TSqlTableItem);
         this.SetTableLinkType(links.LastOrDefault());
-        this.SetLinkLocationType(links.LastOrDefault(), VELinkLocationType.Auto);
+        this.SetLinkLocationType(links.LastOrDefault(), VELinkLocationType.None);
         return links;
     }
 
@@ -553,7 +547,7 @@ using Talmerex.VisualExpert.Common.Model.Constants;
 
         if (lastLink != null)
         {
-            SetLinkLocationType(lastLink, VELinkLocationType.Auto);
+            SetLinkLocationType(lastLink, VELinkLocationType.None);
         }
         return links;
     }

@@ -14,7 +14,6 @@ using System;
 using Antlr.Runtime;
 using IList           = System.Collections.IList;
 using ArrayList       = System.Collections.ArrayList;
-using Stack           = Antlr.Runtime.Collections.StackList;
 
 using IDictionary     = System.Collections.IDictionary;
 using Hashtable       = System.Collections.Hashtable;
@@ -23,7 +22,6 @@ using Talmerex.VisualExpert.ParserV2.Model;
 using Talmerex.VisualExpert.ParserManagerV2;
 using System.Collections.Generic;
 using System.Linq;
-using Talmerex.VisualExpert.Common.Types;
 using System.CodeDom.Compiler;
 namespace  Talmerex.VisualExpert.ParserV2.Grammars 
 {
@@ -35,7 +33,7 @@ public partial class TransactSQLParser : BaseParser
 	//**************************Common************************
 	private List<VETSqlServerLink> CreateDropSequenceLinks(ParserRuleReturnScope<IToken> objName)
 	{
-		var links = CreateItemLinks(objName, VELinkType.NotSpecified, VEItemType.Sequence);
+		var links = CreateItemLinks(objName, VELinkType.NotSpecified, VEItemType.DB_Sequence);
 		var item = links.LastOrDefault();
 		     
 		// When the name is qualified, the part before the object name is relinked as a Use of a
@@ -230,7 +228,7 @@ public partial class TransactSQLParser : BaseParser
 					
 	private List<VETSqlServerLink> CreateAlterProcedureLinks(ParserRuleReturnScope<IToken> objName)
 	{
-		var links = CreateItemLinks(objName, VELinkType.AlterProcedure, VEItemType.StoreProcedure);
+		var links = CreateItemLinks(objName, VELinkType.AlterProcedure, VEItemType.StoredProcedure);
 		
 		var item = links.LastOrDefault();
 		     
@@ -294,7 +292,7 @@ public partial class TransactSQLParser : BaseParser
 
 	private List<VETSqlServerLink> CreateAlterSequenceLinks(ParserRuleReturnScope<IToken> objName)
 	{
-		var links = CreateItemLinks(objName, VELinkType.NotSpecified, VEItemType.Sequence);
+		var links = CreateItemLinks(objName, VELinkType.NotSpecified, VEItemType.DB_Sequence);
 		var item = links.LastOrDefault();
 		     
 		if (item != null && item.Previous != null)
@@ -435,7 +433,7 @@ public partial class TransactSQLParser : BaseParser
 		var scope = GetCurrentScope();
 		// Under a Schema or PackageBody scope, the links take the application's default source
 		// item as their source.
-		if (scope.Type == VEItemType.Schema || scope.Type == VEItemType.PackageBody)
+		if (scope.Type == VEItemType.Schema || scope.Type == VEItemType.PL_PackageBody)
 		{
 			scope = MyApplication.DefaultSourceItem;
 		}

@@ -471,7 +471,7 @@ public partial class TransactSQLParser
                 case VEItemType.ExternalCall:
                 case VEItemType.Function:
                 case VEItemType.InlineFunction:
-                case VEItemType.Procedure:
+                case VEItemType.DB_Procedure:
                 case VEItemType.Select:
                 case VEItemType.Update:
                 case VEItemType.Insert:
@@ -632,7 +632,7 @@ public partial class TransactSQLParser
 
         // Only an unset type is overwritten, so the first type assigned to a link wins, and later
         // calls with a different type leave it unchanged.
-        if (link.LinkLocationType == VELinkLocationType.NotSet)
+        if (link.LinkLocationType == VELinkLocationType.None)
             link.LinkLocationType = type;
     }
 
@@ -667,17 +667,17 @@ public partial class TransactSQLParser
                 case "7020":
                     link.Source = lastChild.Value;
                     link.DestinationType = tableLink.DestinationType;
-                    link.LinkLocationType = VELinkLocationType.Merge_Update;
+                    link.LinkLocationType = VELinkLocationType.SQL_Update_Set;
                     break;
                 case "7019":
                     link.Source = lastChild.Value;
                     link.DestinationType = tableLink.DestinationType;
-                    link.LinkLocationType = VELinkLocationType.Merge_Insert;
+                    link.LinkLocationType = VELinkLocationType.SQL_Insert_Into;
                     break;
                 case "7021":
                     link.Source = lastChild.Value;
                     link.DestinationType = tableLink.DestinationType;
-                    link.LinkLocationType = VELinkLocationType.Merge_Delete;
+                    link.LinkLocationType = VELinkLocationType.SQL_Deleted_Table;
                     break;
             }
         }
@@ -867,7 +867,7 @@ public partial class TransactSQLParser
             case VEItemType.Select:
             case VEItemType.Update:
             case VEItemType.Delete:
-            case VEItemType.Procedure:
+            case VEItemType.DB_Procedure:
             case VEItemType.Function:
             case VEItemType.Insert:
             case VEItemType.InlineFunction:

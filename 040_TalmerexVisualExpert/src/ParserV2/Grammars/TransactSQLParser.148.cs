@@ -13,17 +13,12 @@ using System;
 using Antlr.Runtime;
 using IList 		= System.Collections.IList;
 using ArrayList 	= System.Collections.ArrayList;
-using Stack 		= Antlr.Runtime.Collections.StackList;
 
 using IDictionary	= System.Collections.IDictionary;
 using Hashtable 	= System.Collections.Hashtable;
 
 
 using Antlr.Runtime.Tree;
-using ANTLR.SharpFragments;
-using ANTLR.TopLevelFragments;
-using ANTLR.Utility;
-using ANTLR.Fragments;
 
 public partial class TransactSQLParser : BaseParser {
     /// <summary>

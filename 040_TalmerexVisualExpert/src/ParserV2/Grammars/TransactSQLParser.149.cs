@@ -4,7 +4,6 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars {
 	using Antlr.Runtime;
 	using IList 		= System.Collections.IList;
 	using ArrayList 	= System.Collections.ArrayList;
-	using Stack 		= Antlr.Runtime.Collections.StackList;
 	using IDictionary	= System.Collections.IDictionary;
 	using Hashtable 	= System.Collections.Hashtable;
     using System.CodeDom.Compiler;
@@ -12,33 +11,20 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars {
 
 
 
-    using Talmerex.VisualExpert.ParserV2.Nodes;
-    using Metrics = Talmerex.VisualExpert.ParserV2.Metrics;
-    using Talmerex.VisualExpert.ParserV2.Convert;
 
 	/** 
 	 * The TransactSQL Parser. 
 	 *  This class is made using ANTLR Grammar. 
 	 */
-	[GeneratedCode("ANTLR", "3.4")]
-	[CLSCompliant(false)]
 	public partial class TransactSQLParser : BaseParser 
 	{
-		public const int AS = 10;
 		public const int ASC = 11;
-		public const int ASCIIStringLiteral = 12;
-		public const int ASSIGNEQUAL = 13;
-		public const int AUTHORIZATION = 14;
-		public const int AUTO = 15;
 		public const int B = 16;
 		public const int BAD = 17;
-		public const int BASE64 = 18;
 		public const int BETWEEN = 19;
-		public const int BINARY = 20;
 		public const int BITWISEOR = 21;
 		public const int BITWISEXOR = 22;
 		public const int BROWSE = 23;
-		public const int BULK = 24;
 		public const int BY = 25;
 		public const int C = 26;
 		public const int CASCADE = 27;
@@ -46,32 +32,20 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars {
 		public const int CHECK = 29;
 		public const int CHECKIDENT = 30;
 		public const int CLUSTERED = 31;
-		public const int COLLATE = 32;
 		public const int COLON = 33;
-		public const int COLUMNS = 34;
-		public const int COMMA = 35;
-		public const int COMMIT = 36;
 		public const int COMPUTE = 37;
-		public const int CONCAT = 38;
 		public const int CONSTRAINT = 39;
-		public const int CONTAINED = 40;
-		public const int CONTAINS = 41;
 		public const int CONTAINSTABLE = 42;
-		public const int CONVERSATION = 43;
-		public const int CREATE = 44;
 		public const int CROSS = 45;
 		public const int CUBE = 46;
 		public const int CURRENT = 47;
 		public const int CURRENT_TIMESTAMP = 48;
 		public const int CURRENT_USER = 49;
-		public const int CURSOR = 50;
 		public const int Currency = 51;
 		public const int D = 52;
-		public const int DATABASE = 53;
 		public const int DBCC = 54;
 		public const int DBREINDEX = 55;
 		public const int DECLARE = 56;
-		public const int DEFAULT = 57;
 		public const int DELETE = 58;
 		public const int DESC = 59;
 		public const int DISTINCT = 60;
@@ -83,60 +57,18 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars {
 		public const int Digit = 66;
 		public const int E = 67;
 		public const int ELSE = 69;
-		public const int END = 70;
-		public const int EXEC = 73;
-		public const int EXECUTE = 74;
-		public const int EXPAND = 76;
-		public const int EXPLICIT = 77;
-		public const int FAST = 80;
-		public const int FASTFIRSTROW = 81;
-		public const int FETCH = 82;
-		public const int GO = 125;
-		public const int GOTO = 126;
-		public const int IDENTITY = 135;
-		public const int IDENTITYCOL = 136;
-		public const int IF = 137;
-		public const int INSERT = 143;
-		public const int KEEP = 152;
-		public const int KEEPFIXED = 153;
-		public const int KEY = 154;
-		public const int LOOP = 160;
-		public const int LPAREN = 161;
-		public const int MATCHED = 164;
 		public const int MAXDOP = 165;
-		public const int MERGE = 166;
-		public const int NonQuotedIdentifier = 181;
 		public const int OPEN = 188;
 		public const int PRINT = 202;
 		public const int QuotedIdentifier = 206;
-		public const int RAISERROR = 208;
 		public const int READTEXT = 214;
 		public const int RECEIVE = 216;
-		public const int REFERENCES = 217;
-		public const int REPEATABLEREAD = 219;
-		public const int RETURN = 222;
 		public const int ROLLBACK = 226;
 		public const int ROWGUIDCOL = 228;
-		public const int SAVE = 233;
-		public const int SELECT = 235;
-		public const int SEMICOLON = 236;
 		public const int SET = 239;
-		public const int TABLOCK = 251;
-		public const int TARGET = 253;
 		public const int TO = 257;
 		public const int TRUNCATE = 262;
-		public const int UPDATE = 268;
 		public const int UPDATETEXT = 269;
-		public const int USE = 271;
-		public const int UnicodeStringLiteral = 274;
-		public const int VIEW = 278;
-		public const int VIEWS = 279;
-		public const int Variable = 280;
-		public const int WHILE = 284;
-		public const int WITH = 285;
-		public const int WRITETEXT = 286;
-		public const int XLOCK = 289;
-		public const int XMLDATA = 291;
 
 		private int SpecialStateTransition136(Antlr.Runtime.DFA dfa, int s, Antlr.Runtime.IIntStream _input) //throws NoViableAltException
 		{

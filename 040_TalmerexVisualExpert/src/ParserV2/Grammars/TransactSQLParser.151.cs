@@ -5,8 +5,6 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
     /// <summary>
     /// Defines the <see cref="TransactSQLParser" />.
     /// </summary>
-    [GeneratedCode("ANTLR", "3.4")]
-    [System.CLSCompliant(false)]
     public partial class TransactSQLParser : BaseParser
     {
         /// <summary>

@@ -15,17 +15,10 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 	using Hashtable = System.Collections.Hashtable;
 
 	using Antlr.Runtime.Tree;
-	using ANTLR.Runtime;
 
 
 	using Talmerex.VisualExpert.ParserV2;
 	using Talmerex.VisualExpert.Common;
-	using Talmerex.VisualExpert.Parser.Common.Commands;
-	using Talmerex.VisualExpert.ParserV2.Commands;
-	using Talmerex.VisualExpert.ParserV2.Commands.DataAccess;
-	using Talmerex.VisualExpert.ParserV2.Commands.ProcedureAndTransaction;
-	using Talmerex.VisualExpert.ParserV2.Commands.DataContainer;
-	using Talmerex.VisualExpert.ParserV2.Utilities;
 
 	using System.Diagnostics.Contracts;
 

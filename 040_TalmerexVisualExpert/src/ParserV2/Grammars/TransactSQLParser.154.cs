@@ -13,20 +13,16 @@ using Antlr.Runtime;
 using Hashtable = System.Collections.Hashtable;
 using DictionaryEntry = System.Collections.DictionaryEntry;
 using IEnumerator = System.Collections.IEnumerator;
-using Stack = Antlr.Runtime.Collections.StackList;
 using IComparer = System.Collections.IComparer;
 
 using System.Collections.Generic;
-using Talmerex.VisualExpert.ParserV3.Grammars;
 
 namespace Talmerex.VisualExpert.ParserV2.Grammars
 {
 	using System.Collections;
 	using System.Collections.Generic;
-	using Talmerex.VisualExpert.ParserV3.Grammars;
 	
 
-	using Talmerex.VisualExpert.ParserV3;
 
 	
 

@@ -15,16 +15,9 @@ using System;
 
 
 using System.CodeDom.Compiler;
-using Talmerex.VisualExpert.Common.Logging;
-using Talmerex.VisualExpert.ParserV2.Nodes;
-using Talmerex.VisualExpert.ParserV2.Extensions;
 
 using Antlr.Runtime;
 using Hashtable = System.Collections.Hashtable;
-using Talmerex.VisualExpert.ParserV2.Nodes.Generics;
-using Talmerex.VisualExpert.ParserV2.Nodes.Expressions;
-using Talmerex.VisualExpert.ParserV2.Nodes.Statements;
-using Talmerex.VisualExpert.Common.Helpers;
 
 namespace Talmerex.VisualExpert.ParserV2.Grammars
 {

@@ -8,13 +8,9 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
     using HashSet = System.Collections.Generic.HashSet<object>;
 
 using System.Collections.Generic;
-using Talmerex.VisualExpert.ParserV2.GrammarEntities;
 using Talmerex.VisualExpert.ParserV2.Grammars;
 using Talmerex.VisualExpert.ParserV2;
-using Talmerex.VisualExpert.Common.Helpers;
 
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("ANTLR", "3.4")]
-    [System.CLSCompliant(false)]
 public partial class TransactSQLParser : BaseParser {
     private int SpecialStateTransition547(DFA dfa, int s, IIntStream _input) //DFA12
     {

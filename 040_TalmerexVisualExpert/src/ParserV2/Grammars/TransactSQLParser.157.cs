@@ -10,10 +10,7 @@
 
 using System;
 using Antlr.Runtime;
-using Talmerex.VisualExpert.ParserV2.Components;
-using Talmerex.ParserV2;
-using Talmerex.VisualExpert.ParserV2.LightModel;
-using Extensions = Antlr.Runtime.Extensions;
+using Extensions = Talmerex.VisualExpert.ParserV2.Grammars.Extensions;
 using Talmerex.VisualExpert.Common;
 
 

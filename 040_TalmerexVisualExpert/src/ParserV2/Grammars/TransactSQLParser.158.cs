@@ -7,8 +7,6 @@ using System.CodeDom;
 using System.CodeDom.Compiler;
 using System.ComponentModel;
 
-[GeneratedCode("ANTLR", "3.4")]
-[CLSCompliant(false)]
 public partial class TransactSQLParser : BaseParser
 {
 	#region Misc

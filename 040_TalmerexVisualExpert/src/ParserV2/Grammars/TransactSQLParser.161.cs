@@ -5,8 +5,6 @@ using Stack = System.Collections.Generic.Stack<object>;
 using Hashtable = System.Collections.Hashtable;
 
 namespace Talmerex.VisualExpert.ParserV2.Grammars {
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("ANTLR", "3.4")]
-    [System.CLSCompliant(false)]
     public partial class TransactSQLParser : BaseParser
     {
         #region DFA

@@ -13,18 +13,8 @@ using Hashtable = System.Collections.Hashtable;
 
 
 
-using Talmerex.VisualExpert.ParserV2.ExecutableFile;
 using Talmerex.VisualExpert.ParserV2.Grammars;
-using Talmerex.VisualExpert.Common.Component;
 using Talmerex.VisualExpert.Common;
-using Talmerex.VisualExpert.Common.Metrics;
-using Talmerex.VisualExpert.Common.Sql;
-using Talmerex.VisualExpert.Common.XmlModel;
-using Talmerex.VisualExpert.Common.XmlModel.ProgramFlow;
-using Talmerex.VisualExpert.Common.XmlModel.ProgramFlow.TransactSql;
-using Talmerex.VisualExpert.Common.XmlModel.ScreenFlow;
-using Talmerex.VisualExpert.ParserV2.MetricComputer;
-using Talmerex.VisualExpert.ParserV2.P3;
 
 
 namespace  Talmerex.VisualExpert.ParserV2.Grammars 
@@ -38,45 +28,11 @@ namespace  Talmerex.VisualExpert.ParserV2.Grammars
         /// renumbering either pair silently changes which tokens a range accepts.
         /// </summary>
         public const int T__294 = 294;
-        public const int ASSIGNEQUAL = 13;
-        public const int AUTHORIZATION = 14;
-        public const int AUTO = 15;
-        public const int B = 16;
-        public const int BAD = 17;
-        public const int BASE64 = 18;
-        public const int BETWEEN = 19;
-        public const int BINARY = 20;
-        public const int BITWISEOR = 21;
-        public const int BITWISEXOR = 22;
-        public const int COMMA = 35;
-        public const int DOT = 63;
         public const int ESCAPE = 71;
         public const int EXCEPT = 72;
-        public const int EXPAND = 76;
-        public const int EXPLICIT = 77;
-        public const int FAST = 80;
-        public const int FASTFIRSTROW = 81;
-        public const int IDENTITY = 135;
-        public const int IDENTITYCOL = 136;
-        public const int KEEP = 152;
-        public const int KEEPFIXED = 153;
         public const int LESSTHAN = 158;
         public const int LIKE = 159;
-        public const int LOOP = 160;
-        public const int MATCHED = 164;
-        public const int MERGE = 166;
-        public const int NonQuotedIdentifier = 181;
-        public const int QuotedIdentifier = 206;
-        public const int REFERENCES = 217;
-        public const int REPEATABLEREAD = 219;
-        public const int ROWGUIDCOL = 228;
         public const int RPAREN = 230;
-        public const int TABLOCK = 251;
-        public const int TARGET = 253;
-        public const int VIEW = 278;
-        public const int VIEWS = 279;
-        public const int XLOCK = 289;
-        public const int XMLDATA = 291;
 
         /// <summary>
         /// Called by the DFA for decision 1280 when it reaches a special state. The state numbers

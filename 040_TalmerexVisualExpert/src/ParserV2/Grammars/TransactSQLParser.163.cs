@@ -17,8 +17,6 @@ using System.Xml.Serialization;
 using Antlr.Runtime.Tree;
 using Antlr.Runtime.Misc;
 
-[System.CodeDom.Compiler.GeneratedCode("ANTLR", "3.4")]
-[System.CLSCompliant(false)]
 public partial class TransactSQLParser : BaseParser
 {
 	public const int F_PACK_RECEIVED = 109;

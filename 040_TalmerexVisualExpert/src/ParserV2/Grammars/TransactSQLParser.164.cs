@@ -16,27 +16,7 @@ using Hashtable = System.Collections.Hashtable;
 using RecognizerSharedState = Antlr.Runtime.RecognizerSharedState;
 
 using System.Collections.Generic;
-using org.antlr.runtime.debug;
 using Talmerex.VisualExpert.Common;
-using Talmerex.VisualExpert.ParserV2.Ast;
-using Talmerex.VisualExpert.ParserV2.Ast.QueryExpression;
-using Talmerex.VisualExpert.ParserV2.Ast.SchemaDefinition;
-using Talmerex.VisualExpert.ParserV2.Ast.Block;
-using Talmerex.VisualExpert.ParserV2.Ast.ColumnReference;
-using Talmerex.VisualExpert.ParserV2.Ast.LowLevel;
-using Talmerex.VisualExpert.ParserV2.Ast.SearchedCase;
-using Talmerex.VisualExpert.ParserV2.Ast.SimpleCase;
-using Talmerex.VisualExpert.ParserV2.Ast.Function;
-using Talmerex.VisualExpert.ParserV2.Ast.Search;
-using Talmerex.VisualExpert.ParserV2.Ast.Insert;
-using Talmerex.VisualExpert.ParserV2.Ast.Create;
-using Talmerex.VisualExpert.ParserV2.Ast.Operator;
-using Talmerex.VisualExpert.ParserV2.Ast.Xml;
-using Talmerex.VisualExpert.ParserV2.Ast.Merge;
-using Talmerex.VisualExpert.ParserV2.Ast.OtherStatements;
-using Talmerex.VisualExpert.ParserV2.Ast.Update;
-using Talmerex.VisualExpert.ParserV2.Ast.Set;
-using Talmerex.VisualExpert.ParserV2.Ast.Sql2008;
 
 
 namespace  Talmerex.VisualExpert.ParserV2.Grammars 

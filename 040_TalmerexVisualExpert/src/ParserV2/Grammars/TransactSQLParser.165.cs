@@ -12,7 +12,6 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars {
     /// <summary>
     /// ANTLR grammar for transac SQL.
     /// </summary>
-    [GeneratedCode("ANTLR", "3.4")][CLSCompliant(false)]
     public partial class TransactSQLParser : BaseParser {
         private int SpecialStateTransition1334(DFA dfa, int s, IIntStream _input)  //DFA1334
         {

@@ -12,14 +12,11 @@ using System.Windows.Forms;
 using Antlr.Runtime;
 using IList 		= System.Collections.IList;
 using ArrayList 	= System.Collections.ArrayList;
-using Stack 		= Antlr.Runtime.Collections.StackList;
 
 using IDictionary	= System.Collections.IDictionary;
 using Hashtable 	= System.Collections.Hashtable;
 
 
-[System.CodeDom.Compiler.GeneratedCode("ANTLR", "3.4")]
-[System.CLSCompliant(false)]
 public partial class TransactSQLParser : BaseParser
 {
 	private int SpecialStateTransition1363(DFA dfa, int s, IIntStream _input) //throws NoViableAltException

@@ -12,10 +12,8 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 
     using Antlr.Runtime.Tree;
 
-  using ParserRuleReturnScope = Antlr.Runtime.ParserRuleReturnScope;
+  using ParserRuleReturnScope = Antlr.Runtime.ParserRuleReturnScope<Antlr.Runtime.IToken>;
 using System.CodeDom.Compiler;
-[System.CodeDom.Compiler.GeneratedCode("ANTLR", "3.4")]
-[System.CLSCompliant(false)]
 public partial class TransactSQLParser : BaseParser
 {
 	[GrammarRule("general_with_options")]

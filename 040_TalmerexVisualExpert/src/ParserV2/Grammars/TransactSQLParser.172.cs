@@ -12,10 +12,7 @@ using Hashtable = System.Collections.Hashtable;
 
 
 using Antlr.Runtime.Tree;
-using ANTLR.Framework;
 
-[System.CodeDom.Compiler.GeneratedCode("ANTLR", "3.4")]
-[System.CLSCompliant(false)]
 public partial class TransactSQLParser : BaseParser
 {
 	private partial class DFA376 : DFA

@@ -19,8 +19,6 @@ namespace  Talmerex.VisualExpert.ParserV2.Grammars
 	/// <summary>
 	/// Parser for TransactSQL.
 	/// </summary>
-	[System.CodeDom.Compiler.GeneratedCode("ANTLR", "3.4")]
-	[CLSCompliant(false)]
 	public partial class TransactSQLParser : BaseParser
 	{
 		#region DFAs

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Antlr.Runtime;
 using IList = System.Collections.IList;
 using ArrayList = System.Collections.ArrayList;
-using Stack = Antlr.Runtime.Collections.StackList;
 
 using IDictionary = System.Collections.IDictionary;
 using Hashtable = System.Collections.Hashtable;
@@ -11,8 +10,6 @@ using Hashtable = System.Collections.Hashtable;
 namespace  Talmerex.VisualExpert.ParserV2.Grammars 
 {
 
-    [System.CodeDom.Compiler.GeneratedCode("ANTLR", "3.4")]
-    [System.CLSCompliant(false)]
 
     public partial class TransactSQLParser : BaseParser
     {
@@ -30,7 +27,7 @@ namespace  Talmerex.VisualExpert.ParserV2.Grammars
 
 		}
 
-		private class DFA682 : DFA
+		private partial class DFA682 : DFA
 		{
 			private const string DFA682_eotS =
 				"\u0016\uFFFF";

@@ -116,7 +116,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 
         }
 
-        private class DFA792 : DFA
+        private partial class DFA792 : DFA
         {
 			const string DFA792_eotS =
                 "\x15\xFFFF";

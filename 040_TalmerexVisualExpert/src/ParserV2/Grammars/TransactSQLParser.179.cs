@@ -4,10 +4,6 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
     using Antlr.Runtime;
     using Antlr.Runtime.Tree;
     using Talmerex.VisualExpert.ParserV2;
-    using Talmerex.VisualExpert.ParserV2.Entities.Source;
-    using Talmerex.VisualExpert.ParserV2.Entities.Declarative;
-    using Talmerex.VisualExpert.ParserV2.Entities.Executables;
-    using CommonInformation = Talmerex.VisualExpert.ParserV2.CommonInformation;
 
     public partial class TransactSQLParser : BaseParser
     {
@@ -35,7 +31,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
             {
             }
         }
-        private class DFA972 : DFA
+        private partial class DFA972 : DFA
         {
             private const string DFA972_eotS =
                 "B\uFFFF";
@@ -172,14 +168,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
                 "";
             private const string DFA976_specialS =
                 "";
-            private static readonly string[] DFA976_transitionS;
 
-            private static readonly short[] DFA976_eot;
-            private static readonly short[] DFA976_eof;
-            private static readonly char[] DFA976_min;
-            private static readonly char[] DFA976_max;
-            private static readonly short[] DFA976_accept;
-            private static readonly short[] DFA976_special;
             private static readonly short[][] DFA976_transition;
         }
     }

@@ -15,12 +15,7 @@ using System.CodeDom.Compiler;
 using Antlr.Runtime.Misc;
 using Talmerex.VisualExpert.ParserV2.Model;
 using Talmerex.VisualExpert.Common.Model;
-using Talmerex.VisualExpert.ParserV2.Antlr;
 using System.Text.RegularExpressions;
-using Talmerex.VisualExpert.ParserV2.Helper;
-using Talmerex.VisualExpert.Common.DAO;
-using Talmerex.VisualExpert.ParserV2.Strategies.Link;
-using Talmerex.VisualExpert.ParserV2.Helper.Object;
 
 namespace Talmerex.VisualExpert.ParserV2.Grammars
 {

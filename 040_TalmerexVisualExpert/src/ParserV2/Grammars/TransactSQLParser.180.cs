@@ -1,7 +1,5 @@
 using System.Collections.Generic;
 using Talmerex.VisualExpert.Common; 
-using Talmerex.VisualExpert.Service; 
-using Rule = Talmerex.VisualExpert.Common.Rule;
 using Antlr.Runtime;
 using Stack = System.Collections.Generic.Stack<object>;
 using List = System.Collections.IList;
@@ -13,18 +11,6 @@ public partial class TransactSQLParser : BaseParser
 {
     private partial class DFA976 : DFA
     {
-        const string DFA976_eotS =
-            "\u00e8\uffff";
-        const string DFA976_eofS =
-            "\u00e8\uffff";
-        const string DFA976_minS =
-            "\u0001\x02\u00e6\uffff\u0001\x00\u0001\uffff";
-        const string DFA976_maxS =
-            "\u0001\x9f\u00e6\uffff\u0001\x00\u0001\uffff";
-        const string DFA976_acceptS =
-            "\u0001\uffff\u0001\x02\u0085\uffff\u0001\x01\u0061\uffff";
-        const string DFA976_specialS =
-            "\u0001\x00\u00e6\uffff\u0001\x01\u0001\uffff}>";
         static readonly string[] DFA976_transitionS = {
 			"\u0001\x81\u002e\uffff\u0001\x65\u001e\uffff\u0001\x51\u0001\x52\u0001\x53\u0001"+
 			"\uffff\u0001\x54\u0001\x66\u0001\uffff\u0001\x57\u0001\x55\u0001\x60\u0001\uffff"+
@@ -229,7 +215,6 @@ public partial class TransactSQLParser : BaseParser
         static readonly char[] DFA976_max = DFA.UnpackEncodedStringToUnsignedChars(DFA976_maxS);
         static readonly short[] DFA976_accept = DFA.UnpackEncodedString(DFA976_acceptS);
         static readonly short[] DFA976_special = DFA.UnpackEncodedString(DFA976_specialS);
-        static readonly short[][] DFA976_transition;
 
         static DFA976()
         {

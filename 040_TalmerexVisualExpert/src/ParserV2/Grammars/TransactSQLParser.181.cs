@@ -1,19 +1,15 @@
 using Antlr.Runtime;
 using IList		= System.Collections.IList;
 using ArrayList	= System.Collections.Generic.List<object>;
-using Stack		= Antlr.Runtime.Collections.StackList;
 
 using IDictionary	= System.Collections.IDictionary;
 using Hashtable		= System.Collections.Hashtable;
 
-using Talmerex.VisualExpert.ProcedureParser.Transactsql.Ast;
 using List = System.Collections.Generic.List<object>;
 using System.Collections.Generic;
 using Talmerex.VisualExpert.ParserV2.Grammars;
-using Talmerex.VisualExpert.Language.TransactSql;
 namespace  Talmerex.VisualExpert.ParserV2.Grammars 
 {
-using Talmerex.VisualExpert.Common.AbstractSyntaxTree.TransactSql;
 public partial class TransactSQLParser : Talmerex.VisualExpert.ParserV2.Grammars.BaseParser
 {
 	private partial class DFA976 : DFA
@@ -44,7 +40,7 @@ public partial class TransactSQLParser : Talmerex.VisualExpert.ParserV2.Grammars
 		}
 
 	}
-	private class DFA997 : DFA
+	private partial class DFA997 : DFA
 	{
 		const string DFA997_eotS =
 			"\x44\xFFFF";
@@ -173,7 +169,7 @@ public partial class TransactSQLParser : Talmerex.VisualExpert.ParserV2.Grammars
 		}
 
 	}
-	private class DFA1007 : DFA
+	private partial class DFA1007 : DFA
 	{
 		const string DFA1007_eotS =
 			"\x1D\xFFFF";

@@ -1,15 +1,12 @@
 using System.Collections.Generic;
-using Antlr.Debug;
 using Antlr.Runtime;
 using IList 		= System.Collections.IList;
 using ArrayList 	= System.Collections.ArrayList;
-using Stack 		= Antlr.Runtime.Collections.StackList;
 
 using IDictionary	= System.Collections.IDictionary;
 using Hashtable 	= System.Collections.Hashtable;
 using ConditionalAttribute = System.Diagnostics.ConditionalAttribute;
 
-using Talmerex.VisualExpert.ParserV2.AST;
 
 namespace  Talmerex.VisualExpert.ParserV2.Grammars 
 {
@@ -46,7 +43,7 @@ namespace  Talmerex.VisualExpert.ParserV2.Grammars
 		}
 
 
-        private class DFA1098 : DFA
+        private partial class DFA1098 : DFA
         {
 	        private const string DFA1098_eotS =
 	            "\u001C\uFFFF";

@@ -2,15 +2,8 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars {
 	using Antlr.Runtime;
 	using IList = System.Collections.IList;
 	using ArrayList = System.Collections.ArrayList;
-	using Stack = Antlr.Runtime.Collections.StackList;
-	using Talmerex.TransactSQLModel;
 	using System.Collections;
-	using Observation = Talmerex.VisualExpert.ParserV2.ParserCsharpCode.Observation;
-	using Talmerex.MultiIsolationMananger.outilsParser;
-	using Talmerex.MultiIsolationMananger;
-	using Talmerex.MultiIsolationManager;
 	using Talmerex.VisualExpert.ParserV2;
-	using Talmerex.VisualExpert.Common.Configuration;
 	public partial class TransactSQLParser : BaseParser {
 		private partial class DFA1115 : Antlr.Runtime.DFA {
 			public DFA1115(Antlr.Runtime.BaseRecognizer recognizer, Antlr.Runtime.SpecialStateTransitionHandler specialStateTransition)

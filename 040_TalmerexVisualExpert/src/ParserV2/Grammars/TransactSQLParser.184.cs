@@ -21,7 +21,7 @@ public partial class TransactSQLParser : BaseParser {
         public override void Error(NoViableAltException nvae) { }
 	}
 
-	private class DFA1324 : DFA {
+	private partial class DFA1324 : DFA {
 		private const string DFA1324_eotS =
 			"{\uffff";
 		private const string DFA1324_eofS =

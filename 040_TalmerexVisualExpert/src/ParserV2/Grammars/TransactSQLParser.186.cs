@@ -8,8 +8,6 @@ using Hashtable = System.Collections.Hashtable;
 #pragma warning disable 219
 namespace Talmerex.VisualExpert.ParserV2.Grammars
 {
-[System.CodeDom.Compiler.GeneratedCode("ANTLR", "3.4")]
-[System.CLSCompliant(false)]
 public partial class TransactSQLParser : BaseParser
 {
     private partial class DFA1338: Antlr.Runtime.DFA
@@ -41,7 +39,7 @@ public partial class TransactSQLParser : BaseParser
 
     }
 
-    private class DFA1363: Antlr.Runtime.DFA
+    private partial class DFA1363: Antlr.Runtime.DFA
     {
         private const string DFA1363_eotS = "\\\uFFFF";
         private const string DFA1363_eofS = "";

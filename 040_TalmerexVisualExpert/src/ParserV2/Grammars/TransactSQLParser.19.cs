@@ -22,10 +22,7 @@ using List = System.Collections.IList;
 using ArrayList = System.Collections.Generic.List<object>;
 using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Common.Model;
-using Talmerex.VisualExpert.Parser.Model;
 using Talmerex.VisualExpert.ParserV2.Model;
-using Talmerex.VisualExpert.ParserV2.Mvc;
-using Talmerex.VisualExpert.ParserV2.Mvc.Model;
 
 using Antlr.Runtime.Tree;
 
@@ -392,15 +389,15 @@ namespace	Talmerex.VisualExpert.ParserV2.Grammars
 					}
 					break;
 				case F_CONNECTIONS:
-				case F_CPU:
-				case F_IO:
+				case F_CPU_BUSY:
+				case F_IO_BUSY:
 				case F_IDLE:
 				case F_PACK_RECEIVED:
 				case F_PACK_SENT:
 				case F_PACKET_ERRORS:
 				case F_TOTAL_ERRORS:
-				case F_TIMEREADING:
-				case F_TIMEWRITING:
+				case F_TOTAL_READ:
+				case F_TOTAL_WRITE:
 				case F_VERSION:
 					{
 					if ((EvaluatePredicate(synpred88_TransactSQL_fragment)))
@@ -813,15 +810,15 @@ namespace	Talmerex.VisualExpert.ParserV2.Grammars
 				case Currency:
 				case LCURLY:
 				case F_CONNECTIONS:
-				case F_CPU:
-				case F_IO:
+				case F_CPU_BUSY:
+				case F_IO_BUSY:
 				case F_IDLE:
 				case F_PACK_RECEIVED:
 				case F_PACK_SENT:
 				case F_PACKET_ERRORS:
 				case F_TOTAL_ERRORS:
-				case F_TIMEREADING:
-				case F_TIMEWRITING:
+				case F_TOTAL_READ:
+				case F_TOTAL_WRITE:
 				case F_VERSION:
 					{
 					alt219 = 1;

@@ -18,7 +18,6 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
     using Array = System.Array;
     using Console = System.Console;
     using Hashtable = System.Collections.Hashtable;
-    using STreeNode = Talmerex.VisualExpert.ParserV2.Model.TreeNode;
 
     /// <summary>
     /// ANTLR Grammar TransactSQL, parser part.

@@ -9,6 +9,8 @@
  * While state.backtracking is above zero, mismatches set state.failed and return instead of
  * throwing, and every step checks state.failed so a failed speculative parse unwinds at once.
  */
+using Antlr.Runtime;
+
 namespace Talmerex.VisualExpert.ParserV2.Grammars
 {
     public partial class TransactSQLParser : BaseParser

@@ -17,12 +17,7 @@ using ArrayList = System.Collections.ArrayList;
 using IList = System.Collections.IList;
 using Stack = System.Collections.Stack;
 
-using Talmerex.VisualExpert.ParserV2.AbstractSyntaxTree;
 
-using Talmerex.VisualExpert.ParserV2.Grammars.Abstraction;
-using Talmerex.VisualExpert.ParserV2.Errors.Basic;
-using Talmerex.VisualExpert.ParserV2.Errors.Null;
-using Talmerex.VisualExpert.ParserV2.Grammars.BaseV2;
 
 namespace Talmerex.VisualExpert.ParserV2.Grammars
 {

@@ -10,8 +10,6 @@ namespace  Talmerex.VisualExpert.ParserV2.Grammars  {
 
 
 
-			using Talmerex.VisualExpert.ParserV2.Models;
-			using Talmerex.VisualExpert.ParserV2.MetaData;
     public partial class TransactSQLParser : BaseParser
     {
 

@@ -8,37 +8,8 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
   /// <summary>
   /// This class is generated using ANTLR, please do not update this file manually.
   /// </summary>
-  [System.CodeDom.Compiler.GeneratedCode("ANTLR", "3.4")]
-  [System.CLSCompliant(false)]
   public partial class TransactSQLParser : BaseParser
   {
-    public const int EXPAND = 76;
-    public const int EXPLICIT = 77;
-    public const int FAST = 80;
-    public const int FASTFIRSTROW = 81;
-    public const int F_MAX_PRECISION = 105;
-    public const int IDENTITY = 135;
-    public const int IDENTITYCOL = 136;
-    public const int IO = 146;
-    public const int KEEP = 152;
-    public const int KEEPFIXED = 153;
-    public const int LOOP = 160;
-    public const int MATCHED = 164;
-    public const int MERGE = 166;
-    public const int NonQuotedIdentifier = 181;
-    public const int REFERENCES = 217;
-    public const int REPEATABLEREAD = 219;
-    public const int ROBUST = 225;
-    public const int ROLLUP = 227;
-    public const int ROWLOCK = 229;
-    public const int SEMICOLON = 236;
-    public const int TABLOCK = 251;
-    public const int TARGET = 253;
-    public const int VIEW = 278;
-    public const int VIEWS = 279;
-    public const int Variable = 280;
-    public const int XLOCK = 289;
-    public const int XMLDATA = 291;
 
     [GrammarRule("deallocate_statement")]
     private void deallocate_statement()

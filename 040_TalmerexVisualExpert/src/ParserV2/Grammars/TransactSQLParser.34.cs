@@ -25,8 +25,6 @@ using System.Runtime.Versioning;
 using Talmerex.VisualExpert.Common.Tools;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Common;
-using Talmerex.VisualExpert.ParserV2.Model.TransactSQL;
-using TsqlStatement = Talmerex.VisualExpert.ParserV2.Model.TransactSQL.Statement;
 
 public partial class TransactSQLParser : BaseParser
 {

@@ -15,7 +15,6 @@
 using System.Text.RegularExpressions;
 using Antlr.Runtime;
 using Talmerex.VisualExpert.Common;
-using Talmerex.VisualExpert.Common.Link;
 using Talmerex.VisualExpert.Common.Model;
 
 namespace  Talmerex.VisualExpert.ParserV2.Grammars 

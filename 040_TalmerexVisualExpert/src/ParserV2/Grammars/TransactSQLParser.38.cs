@@ -14,16 +14,12 @@ using System.Collections;
 using Antlr.Runtime;
 using IList 		= System.Collections.IList;
 using ArrayList 	= System.Collections.ArrayList;
-using Stack 		= Antlr.Runtime.Collections.StackList;
 
 using IDictionary	= System.Collections.IDictionary;
 using Hashtable 	= System.Collections.Hashtable;
 
 using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.ParserV2.Model;
-using Talmerex.VisualExpert.ParserV2.Model.Common;
-using Talmerex.VisualExpert.ParserV2.Model.Functions;
-using Talmerex.VisualExpert.ParserV2.CustomTokens;
 using System.Collections.Generic;
 
 namespace  Talmerex.VisualExpert.ParserV2.Grammars 

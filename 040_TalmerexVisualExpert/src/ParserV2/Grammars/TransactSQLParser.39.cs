@@ -20,8 +20,6 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars {
 	
 	using System.Collections.Generic;
 	using Talmerex.VisualExpert.ParserV2.Model;
-	using Talmerex.VisualExpert.ParserV2.Tools;
-	using Talmerex.VisualExpert.ParserV2.Tools.TSql;
 	using Talmerex.VisualExpert.Common.Model;
 
     public partial  class TransactSQLParser : BaseParser {
@@ -237,7 +235,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars {
 			        	        	        	   		// The returned item is kept so that
 			        	        	        	   		// SetVariableDescription can describe it once the
 			        	        	        	   		// data type has been parsed.
-			        	        	        	   		currentVariableItem = CreateVariableItem(Variable78, Talmerex.VisualExpert.Common.Model.VEItemType.SQLVariable);
+			        	        	        	   		currentVariableItem = CreateVariableItem(Variable78, Talmerex.VisualExpert.Common.Model.VEItemType.SQL_VARIABLE);
 			        	        	        	}
 			        	        	        	int alt82 = 2;
 			        	        	        	try
@@ -367,7 +365,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars {
 			        	        	        	   // The returned item is discarded, so
 			        	        	        	   // currentVariableItem is not updated by a cursor
 			        	        	        	   // declaration.
-			        	        	        	   CreateVariableItem(Variable80, Talmerex.VisualExpert.Common.Model.VEItemType.SQLVariable);
+			        	        	        	   CreateVariableItem(Variable80, Talmerex.VisualExpert.Common.Model.VEItemType.SQL_VARIABLE);
 			        	        	        	}
 			        	        	        	int alt86 = 2;
 			        	        	        	try
@@ -507,7 +505,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars {
 			        	        	            	   		// currentVariableItem is overwritten for each typed
 			        	        	            	   		// item, so each data type describes the variable
 			        	        	            	   		// declared just before it.
-			        	        	            	   		currentVariableItem = CreateVariableItem(Variable81, Talmerex.VisualExpert.Common.Model.VEItemType.SQLVariable);
+			        	        	            	   		currentVariableItem = CreateVariableItem(Variable81, Talmerex.VisualExpert.Common.Model.VEItemType.SQL_VARIABLE);
 			        	        	            	}
 			        	        	            	int alt87 = 2;
 			        	        	            	try
@@ -625,7 +623,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars {
 			        	        	            	Variable83=(IToken)Match(input,Variable,Follow._Variable_in_declare_statement10632); if (state.failed) return ;
 			        	        	            	if ( (state.backtracking==0) )
 			        	        	            	{
-			        	        	            	   CreateVariableItem(Variable83, Talmerex.VisualExpert.Common.Model.VEItemType.SQLVariable);
+			        	        	            	   CreateVariableItem(Variable83, Talmerex.VisualExpert.Common.Model.VEItemType.SQL_VARIABLE);
 			        	        	            	}
 			        	        	            	int alt92 = 2;
 			        	        	            	try

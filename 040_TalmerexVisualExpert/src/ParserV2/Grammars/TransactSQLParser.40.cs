@@ -55,7 +55,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 						// another way.
 						if (this.state.backtracking == 0)
 						{
-							raiseItem = base.CreateBlockItem(raiseKeyReturn, VEItemType.RaiseError, VEDisplayIconType.Error);
+							raiseItem = this.CreateBlockItem(raiseKeyReturn, VEItemType.RaiseError, VEDisplayIconType.Error);
 						}
 						// Token 161 (the type case 1 matches with the LPAREN follow set) selects
 						// the parenthesized form. Tokens 148, 167 and 280 select the bare form;
@@ -229,7 +229,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 								if (this.state.backtracking == 0)
 								{
 									this.UpdateRaiseBlockEndIndex(raiseItem, raiseKeyReturn, rparenToken);
-									base.CloseItemScope();
+									this.CloseItemScope();
 								}
 								break;
 							}
@@ -256,7 +256,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 									// This overload gets no closing token because the bare form
 									// has none.
 									this.UpdateRaiseBlockEndIndex(raiseItem, raiseKeyReturn);
-									base.CloseItemScope();
+									this.CloseItemScope();
 								}
 								break;
 							}
@@ -1094,7 +1094,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 						// GenerateLinksFromStatement. The expression's own Links are added
 						// afterwards, and only when the list is non-null and non-empty. All of
 						// this is skipped during backtracking.
-						printedExpression.expDetails.Statements.ForEach((Talmerex.VisualExpert.ParserManagerV2.VETSqlStatement x) => base.GenerateLinksFromStatement(x));
+						printedExpression.expDetails.Statements.ForEach((Talmerex.VisualExpert.ParserManagerV2.VETSqlStatement x) => this.GenerateLinksFromStatement(x));
 						VETSqlExpressionDetails expressionDetails = printedExpression.expDetails;
 						if (expressionDetails.Links != null && expressionDetails.Links.Count > 0)
 						{

@@ -2,75 +2,16 @@ using System;
 using Antlr.Runtime;
 using IList 		= System.Collections.ArrayList;
 using ArrayList 	= System.Collections.ArrayList;
-using Stack 		= Antlr.Runtime.Collections.StackList;
 using IDictionary	= System.Collections.IDictionary;
 using Hashtable 	= System.Collections.Hashtable;
 using System.Collections.Generic;
 using Talmerex.VisualExpert.Common.Model;
-using Talmerex.VisualExpert.Common.Util;
 
 				
 namespace  Talmerex.VisualExpert.ParserV2.Grammars 
 {
-    [System.CodeDom.Compiler.GeneratedCode("ANTLR", "3.4")]
-    [System.CLSCompliant(false)]
     public partial class TransactSQLParser : BaseParser
     {
-    	public const int AS = 10;
-    	public const int ASC = 11;
-    	public const int ASCIIStringLiteral = 12;
-    	public const int ASSIGNEQUAL = 13;
-    	public const int AUTHORIZATION = 14;
-    	public const int AUTO = 15;
-    	public const int CREATE = 44;
-    	public const int EXEC = 73;
-    	public const int EXECUTE = 74;
-    	public const int EXPAND = 76;
-    	public const int EXPLICIT = 77;
-    	public const int FAST = 80;
-    	public const int FETCH = 82;
-    	public const int FORCE = 85;
-    	public const int GO = 125;
-    	public const int GOTO = 126;
-    	public const int HASH = 130;
-    	public const int IDENTITY = 135;
-    	public const int IF = 137;
-    	public const int IO = 146;
-    	public const int IS = 147;
-    	public const int Integer = 148;
-    	public const int J = 149;
-    	public const int JOIN = 150;
-    	public const int K = 151;
-    	public const int KEEP = 152;
-    	public const int KEEPFIXED = 153;
-    	public const int LOOP = 160;
-    	public const int MATCHED = 164;
-    	public const int MERGE = 166;
-    	public const int RAISERROR = 208;
-    	public const int RAW = 209;
-    	public const int READPAST = 213;
-    	public const int READUNCOMMITTED = 215;
-    	public const int REPEATABLEREAD = 219;
-    	public const int RETURN = 222;
-    	public const int ROBUST = 225;
-    	public const int ROWLOCK = 229;
-    	public const int SAVE = 233;
-    	public const int SELECT = 235;
-    	public const int SEMICOLON = 236;
-    	public const int SERIALIZABLE = 237;
-    	public const int TABLOCK = 251;
-    	public const int TARGET = 253;
-    	public const int UPDATE = 268;
-    	public const int UPDATETEXT = 269;
-    	public const int UPDLOCK = 270;
-    	public const int USER = 272;
-    	public const int VIEW = 278;
-    	public const int VIEWS = 279;
-    	public const int WHILE = 284;
-    	public const int WITH = 285;
-    	public const int WRITETEXT = 286;
-    	public const int XLOCK = 289;
-    	public const int XMLDATA = 291;
     	
         // $ANTLR start "go_statement"
         // C:\\Visual Expert 2026\\TransactSQL\\TransactSQL.g:1000:1: go_statement : GO ( Integer )? ;

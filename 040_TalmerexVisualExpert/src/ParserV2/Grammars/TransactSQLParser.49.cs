@@ -8,15 +8,12 @@ using Hashtable = System.Collections.Hashtable;
 using Antlr.Runtime;
 using IList 		= System.Collections.IList;
 using ArrayList 	= System.Collections.ArrayList;
-using Stack 		= Antlr.Runtime.Collections.StackList;
 
 using IDictionary	= System.Collections.IDictionary;
 using Dictionary	= System.Collections.Generic.Dictionary<object, object>;
 
 using Talmerex.VisualExpert.Common.Model;
 
-[System.CodeDom.Compiler.GeneratedCode("ANTLR", "3.4")]
-[CLSCompliant(false)]
 public partial class TransactSQLParser : BaseParser
 {
     // $ANTLR start consume_until_semicolon

@@ -14,7 +14,6 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 using Talmerex.VisualExpert.ParserV2;
 using Talmerex.VisualExpert.ParserV2.Model;
 using Talmerex.VisualExpert.Common.Model;
-using Talmerex.VisualExpert.Common.Model.Reference;
 using Antlr.Runtime; 
 
 public partial class TransactSQLParser : BaseParser
@@ -83,7 +82,7 @@ public partial class TransactSQLParser : BaseParser
     	    	  	    			      // any column is read, with the TABLE item type.
     	    	  	    			      // CloseItemScope at the end of this rule is the matching
     	    	  	    			      // closing step.
-    	    	  	    			      VEParserItemBase tableItem = CreateTableOrView(a, Talmerex.VisualExpert.Common.Model.VEItemType.TABLE);
+    	    	  	    			      VEParserItemBase tableItem = CreateTableOrView(a, Talmerex.VisualExpert.Common.Model.VEItemType.Table);
     	    	  	    			
     	    	}
     	    	DebugLocation(4152, 9);

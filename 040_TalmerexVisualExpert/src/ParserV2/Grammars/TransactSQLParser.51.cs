@@ -14,9 +14,6 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
     using System.Collections.Generic;
     using Talmerex.VisualExpert.Common.Model;
     using Talmerex.VisualExpert.ParserV2;
-    using Talmerex.VisualExpert.Common.Model.Enum;
-    using Talmerex.VisualExpert.Common.Model.Interface;
-    using Talmerex.VisualExpert.Toolkit.Utils;
     using Antlr.Runtime;
     using Stack = System.Collections.Generic.Stack<object>;
 

@@ -10,7 +10,6 @@
  * at once; otherwise a RecognitionException reaches the single catch at the end, which reports it
  * and recovers, so the caller sees a normal return.
  */
-using TargetLanguage = Talmerex.VisualExpert.ParserV2.TargetLanguage;
 using System;
 using Math = System.Math;
 using System.Collections.Generic;
@@ -18,7 +17,6 @@ using System.Diagnostics.CodeAnalysis;
 using Antlr.Runtime;
 using IList 		= System.Collections.IList;
 using ArrayList 	= System.Collections.ArrayList;
-using Stack 		= Antlr.Runtime.Collections.StackList;
 
 using IDictionary	= System.Collections.IDictionary;
 using Hashtable 	= System.Collections.Hashtable;

@@ -12,13 +12,9 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 	using Antlr.Runtime.Tree;
 	using String = System.String;
 	using StringBuilder = System.Text.StringBuilder;
-	using RewriteRuleITokenStream = Antlr.Runtime.Tree.RewriteRuleITokenStream;
 	using RewriteRuleSubtreeStream = Antlr.Runtime.Tree.RewriteRuleSubtreeStream;
 	using RewriteRuleTokenStream = Antlr.Runtime.Tree.RewriteRuleTokenStream;
 	using ObjectType = Talmerex.VisualExpert.Common.Model.VEItemType;
-	using VEApplicationType = Talmerex.VisualExpert.Common.Datatypes.VEApplicationType;
-	using ExpressionType = Talmerex.VisualExpert.Common.Datatypes.ExpressionType;
-	using Talmerex.VisualExpert.Common.Datatypes;
 	using Talmerex.VisualExpert.Common.Model;
 
 	/// <summary>ANTLR grammar for Transact SQL</summary>

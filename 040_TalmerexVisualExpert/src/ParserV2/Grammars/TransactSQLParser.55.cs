@@ -14,12 +14,7 @@ using Antlr.Runtime;
 using System.Collections.Generic;
 using Talmerex.VisualExpert.ParserV2;
 using Talmerex.VisualExpert.ParserV2.Model;
-using Talmerex.VisualExpert.Common.Context;
-using ParserV3.Common.Language.Parsing;
-using Talmerex.VisualExpert.ParserV2.Transform;
 using Talmerex.VisualExpert.Common.Model;
-using Talmerex.VisualExpert.Common.Enums;
-using ParserV3.Common.SqlServer;
 
 namespace Talmerex.VisualExpert.ParserV2.Grammars
 {

@@ -17,7 +17,6 @@ using ArrayList = System.Collections.ArrayList;
 
 namespace  Talmerex.VisualExpert.ParserV2.Grammars 
 {
-using Talmerex.VisualExpert.ParserV2.Grammars.Entities;
 using Talmerex.VisualExpert.Common;
 
 using global::System.Collections.Generic;

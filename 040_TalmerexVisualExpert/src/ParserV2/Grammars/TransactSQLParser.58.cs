@@ -20,8 +20,6 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 	using System;
 	using Debug						= System.Diagnostics.Debug;
 
-	[System.CodeDom.Compiler.GeneratedCode("ANTLR", "3.4")]
-	[System.CLSCompliant(false)]
 	public partial class TransactSQLParser : BaseParser
 	{
 		[GrammarRule("index_option")]

@@ -826,7 +826,7 @@ public partial class TransactSQLParser : BaseParser
 				{
 					// The column item is created before the remaining clauses are parsed, so the
 					// identity call below can attach values to it.
-					col = CreateChildItem(columnName20, Talmerex.VisualExpert.Common.Model.VEItemType.SqlServerColumn);
+					col = CreateChildItem(columnName20, Talmerex.VisualExpert.Common.Model.VEItemType.TS_Column);
 				}
 
 				// The data type is mandatory and must directly follow the column name.

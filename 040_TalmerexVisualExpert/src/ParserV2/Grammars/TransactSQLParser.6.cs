@@ -20,8 +20,6 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 	using Hashtable = System.Collections.Hashtable;
 using System.CodeDom.Compiler;
     
-[GeneratedCode("ANTLR", "3.4")]
-[System.CLSCompliant(false)]
 public partial class TransactSQLParser : BaseParser {
     // $ANTLR start "update_statistics_statement"
     [GrammarRule("update_statistics_statement")]

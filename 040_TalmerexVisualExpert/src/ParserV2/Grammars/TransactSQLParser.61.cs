@@ -12,8 +12,6 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars {
     using System.Collections.Generic;
     using System.Text.RegularExpressions;
     using Talmerex.VisualExpert.Common;
-    using Talmerex.VisualExpert.Common.SourceCode.ParserManager;
-    using Talmerex.VisualExpert.Common.SourceCode.ParserManager.Results;
     using Antlr.Runtime;
     
     

@@ -21,7 +21,6 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 
 	using System.Text.RegularExpressions;
 	using Talmerex.VisualExpert.Common.Model;
-	using Talmerex.VisualExpert.Parser.Model;
 	using Talmerex.VisualExpert.ParserV2.Model;
 	using Talmerex.VisualExpert.Common;
 

@@ -48,7 +48,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 					if (state.failed) return;
 					if (state.backtracking == 0)
 					{
-						var userItem = CreateSqlServerItem(user_name1, Common.Model.VEItemType.SQLSERVER_USER);
+						var userItem = CreateSqlServerItem(user_name1, Talmerex.VisualExpert.Common.Model.VEItemType.TS_User);
 					}
 					// TransactSQL.g3:18322:3: ( ( for_key | from_key ) ( login_key login_name | certificate_key cert_name | asymmetric_key key_key asym_key_name ) | with_key password_key EQUAL stringLiteral ( COMMA options_list )* | without_key login_key )?
 					var alt779 = 4;
@@ -867,7 +867,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 					if (state.failed) return;
 					if (state.backtracking == 0)
 					{
-						var roleItem = CreateSqlServerItem(role_name2, Common.Model.VEItemType.SQLSERVER_ROLE);
+						var roleItem = CreateSqlServerItem(role_name2, Talmerex.VisualExpert.Common.Model.VEItemType.TS_Role);
 					}
 					// TransactSQL.g3:18346:4: ( authorization_key owner_name )?
 					var alt784 = 2;

@@ -6,31 +6,12 @@ using Hashtable = System.Collections.Hashtable;
 
 namespace  Talmerex.VisualExpert.ParserV2.Grammars 
 {
-[CLSCompliant(false)]
-[GeneratedCode("ANTLR", "3.4")]
 public partial class TransactSQLParser : BaseParser
 {
 
 
 
 
-    public const int FULL = 90;
-    public const int COMMA = 35;
-    public const int READUNCOMMITTED = 215;
-    public const int ASSIGNEQUAL = 13;
-    public const int OFF = 186;
-    public const int QuotedIdentifier = 206;
-    public const int LPAREN = 161;
-    public const int NonQuotedIdentifier = 181;
-    public const int RECEIVE = 216;
-    public const int RPAREN = 230;
-    public const int ASCIIStringLiteral = 12;
-    public const int NULL = 180;
-    public const int ON = 187;
-    public const int Integer = 148;
-    public const int UnicodeStringLiteral = 274;
-    public const int REFERENCES = 217;
-    public const int REMOTE = 218;
 
     // $ANTLR start "snapshot_details"
     // TransactSQL.g:7862:1: snapshot_details : LPAREN name_key ASSIGNEQUAL logical_file_name COMMA filename_key ASSIGNEQUAL stringLiteral RPAREN ;

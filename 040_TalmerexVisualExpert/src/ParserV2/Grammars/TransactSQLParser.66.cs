@@ -18,9 +18,7 @@ using System.Collections;
 using System.Collections.Generic;
 using Antlr.Runtime;
 using Stack = System.Collections.Stack;
-using Talmerex.VisualExpert.ParserV2.Antlr.ExternalSymbols;
 using Antlr.Runtime.Tree;
-using ANTLR.Extensions;
 using Talmerex.VisualExpert.ParserV2;
 using Talmerex.VisualExpert.ParserV2.Grammars;
 

@@ -974,7 +974,7 @@ public partial class TransactSQLParser : BaseParser
         						// with the Other location type, and only in the real parse.
         						if (state.backtracking == 0)
         						{
-        						   AddOrderByExpressionDetails( retval.subQueryOutput, ((orderByClause_return)orderByClause322).expList, VELinkLocationType.Other); 
+        						   AddOrderByExpressionDetails( retval.subQueryOutput, ((orderByClause_return)orderByClause322).expList, VELinkLocationType.None); 
         						}
 
         					}

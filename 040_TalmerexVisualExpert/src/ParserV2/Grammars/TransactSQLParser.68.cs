@@ -267,7 +267,7 @@ using Talmerex.VisualExpert.ParserManagerV2;
 				{
 				// Select-list columns are added to the query output's column list and their
 				// expression details are recorded with SelectClause as the link location.
-				retval.subQueryOutput.QueryOutput.AddColumns(selectClause5.columnList); AddColumnExpressionDetails(retval.subQueryOutput, selectClause5.columnList, VELinkLocationType.SelectClause);
+				retval.subQueryOutput.QueryOutput.AddColumns(selectClause5.columnList); AddColumnExpressionDetails(retval.subQueryOutput, selectClause5.columnList, VELinkLocationType.SQL_Select_Column);
 				}
 				// ( fromClause )?
 				int alt13 = 2;
@@ -292,7 +292,7 @@ using Talmerex.VisualExpert.ParserManagerV2;
 					{
 					// Tables from FROM are added to the query output's table list and their
 					// expression details are recorded with FromClause as the location.
-					retval.subQueryOutput.QueryOutput.AddTables(fromClause6.tableList); AddTableExpressionDetails(retval.subQueryOutput, fromClause6.tableList, VELinkLocationType.FromClause);
+					retval.subQueryOutput.QueryOutput.AddTables(fromClause6.tableList); AddTableExpressionDetails(retval.subQueryOutput, fromClause6.tableList, VELinkLocationType.SQL_From);
 					}
 
 					}
@@ -320,7 +320,7 @@ using Talmerex.VisualExpert.ParserManagerV2;
 					{
 					 // WHERE adds expression details only; it contributes no columns or tables to
 					 // the query output.
-					 AddColumnExpressionDetails(retval.subQueryOutput, whereClause7.expDetails, VELinkLocationType.WhereClause);
+					 AddColumnExpressionDetails(retval.subQueryOutput, whereClause7.expDetails, VELinkLocationType.SQL_Where);
 					}
 
 					}
@@ -348,7 +348,7 @@ using Talmerex.VisualExpert.ParserManagerV2;
 					{
 					// GROUP BY, HAVING and ORDER BY each pass their results to their own helper,
 					// each tagged with the matching clause location.
-					AddGroupByExpressionDetails(retval.subQueryOutput, groupByClause8.expList, VELinkLocationType.GroupByClause);
+					AddGroupByExpressionDetails(retval.subQueryOutput, groupByClause8.expList, VELinkLocationType.SQL_GroupBy);
 					}
 
 					}
@@ -374,7 +374,7 @@ using Talmerex.VisualExpert.ParserManagerV2;
 
 					if (state.backtracking == 0)
 					{
-					AddHavingExpressionDetails(retval.subQueryOutput,havingClause9.expDetails, VELinkLocationType.HavingClause);
+					AddHavingExpressionDetails(retval.subQueryOutput,havingClause9.expDetails, VELinkLocationType.SQL_Having);
 					}
 
 					}
@@ -406,7 +406,7 @@ using Talmerex.VisualExpert.ParserManagerV2;
 
 					if (state.backtracking == 0)
 					{
-					AddOrderByExpressionDetails(retval.subQueryOutput, orderByClause10.expList, VELinkLocationType.OrderByClause);
+					AddOrderByExpressionDetails(retval.subQueryOutput, orderByClause10.expList, VELinkLocationType.SQL_OrderBy);
 					}
 
 					}
@@ -586,7 +586,7 @@ using Talmerex.VisualExpert.ParserManagerV2;
 					// The INTO target is not added to the query output; it is turned into table
 					// links tagged IntoClause and added straight to the link collection.
 					List<VETSqlServerLink> intoLinks = CreateTableLinks(table_name12);
-					SetLinksLocationType(intoLinks, VELinkLocationType.IntoClause);
+					SetLinksLocationType(intoLinks, VELinkLocationType.SQL_Select_Into);
 					AddLinksToCollection(intoLinks);
 					}
 

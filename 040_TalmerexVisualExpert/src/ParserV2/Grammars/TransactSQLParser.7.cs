@@ -15,7 +15,7 @@
 #pragma warning disable 162
 
 
-	using System;using System.Collections.Generic;using Antlr.Runtime;using ANTLR.Utils;
+	using System;using System.Collections.Generic;using Antlr.Runtime;
 
 namespace  Talmerex.VisualExpert.ParserV2.Grammars 
 {

@@ -17,7 +17,6 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars {
 	using Hashtable 	= System.Collections.Hashtable;
 	
 	using System.Collections.Generic;
-	using Talmerex.VisualExpert.Plugin.Common.Parser;
 	using Talmerex.VisualExpert.ParserV2.Helpers;
 	
 	using IToken = Antlr.Runtime.IToken;

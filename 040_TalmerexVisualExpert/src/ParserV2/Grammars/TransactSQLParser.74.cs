@@ -17,14 +17,7 @@ using Hashtable 	= System.Collections.Hashtable;
 namespace  Talmerex.VisualExpert.ParserV2.Grammars 
 {
 	using Talmerex.VisualExpert.Common;
-	using Talmerex.VisualExpert.CompareV2;
-	using Talmerex.VisualExpert.CompareV2.Description;
 	using System.Collections.Generic;
-	using Talmerex.VisualExpert.Common.Logs;
-	using Talmerex.VisualExpert.Common.Statistics;
-	using Talmerex.VisualExpert.Common.Logs.Generators;
-	using Talmerex.VisualExpert.CompareV2.Description.Project;
-	using Talmerex.VisualExpert.ParserV2.Description;
 	using Talmerex.VisualExpert.ParserV2.Utils;
   
 

@@ -13,11 +13,9 @@ using Antlr.Runtime;
 using Hashtable = System.Collections.Hashtable;
 using IList 		= System.Collections.IList;
 using ArrayList 	= System.Collections.ArrayList;
-using Stack 		= Antlr.Runtime.Collections.StackList;
 
 using IDictionary	= System.Collections.IDictionary;
 using Dictionary	= System.Collections.Generic.Dictionary<object, object>;
-using Talmerex.VisualExpert.Common.Model.SqlServer;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.ParserV2.Model;
 

@@ -9,16 +9,8 @@
  * Recognition errors are reported and recovered inside each rule rather than passed to the caller.
  */
 using System;
-using Talmerex.VisualExpert.ParserV2.Entities.JobControlLanguageEntities;
 using System.Text.RegularExpressions;
-using Talmerex.VisualExpert.Common.Ciphering;
-using Talmerex.VisualExpert.Common.SemanticComparison;
-using Talmerex.VisualExpert.ParserV2.Source;
-using Talmerex.VisualExpert.ParserV2.Entities;
 using Talmerex.VisualExpert.ParserManagerV2;
-using Talmerex.VisualExpert.ParserV2.CheckerRules;
-using Talmerex.VisualExpert.ParserV2.ParsingContext;
-using Talmerex.VisualExpert.ParserV2.Entities.TransactSQLEntities;
 using Antlr.Runtime;
 using System.CodeDom.Compiler;
 using Talmerex.VisualExpert.Common;

@@ -705,7 +705,7 @@ Talmerex.VisualExpert.Common.Model.VEParserItemBase dmlStatement = null;
         	                	    // are passed to AddColumnExpressionDetails with location type
         	                	    // SET. Both uses read the same columnList from column_list.
         	                	    retval.subQueryOutput.QueryOutput.AddColumns(((column_list_return)column_list182).columnList);
-        	                	    AddColumnExpressionDetails(retval.subQueryOutput, ((column_list_return)column_list182).columnList, Talmerex.VisualExpert.Common.Model.VELinkLocationType.SET);
+        	                	    AddColumnExpressionDetails(retval.subQueryOutput, ((column_list_return)column_list182).columnList, Talmerex.VisualExpert.Common.Model.VELinkLocationType.SQL_Update_Set);
         	                	}
         	                	DebugLocation(2799, 3);
         	                	Match(input,RPAREN,Follow._RPAREN_in_insert_statement25714); if (state.failed) return retval;

@@ -182,7 +182,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
                             // The variable becomes the statement's target link, tagged as a Delete
                             // location.
                             VETSqlServerLink variableLink = CreateVariableLink(retval.subQueryOutput, variableToken);
-                            SetLinkLocationType(variableLink, VELinkLocationType.Delete);
+                            SetLinkLocationType(variableLink, VELinkLocationType.SQL_Deleted_Table);
                         }
                         break;
                     case 2:
@@ -208,7 +208,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
                             // CreateTableAliasLink returns a list for the one dbObject. Every link
                             // in it is tagged Delete and kept for the FROM step below.
                             targetLinks = CreateTableAliasLink(retval.subQueryOutput, targetObject);
-                            SetLinksLocationType(targetLinks, VELinkLocationType.Delete);
+                            SetLinksLocationType(targetLinks, VELinkLocationType.SQL_Deleted_Table);
                         }
 
                         // WITH ( tableHint [, tableHint]* )
@@ -275,7 +275,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
                         // before the FROM clause was read, so this step must come last, and it is
                         // skipped for a variable or function target.
                         retval.subQueryOutput.QueryOutput.AddTables(fromClauseResult.tableList);
-                        AddTableExpressionDetails(retval.subQueryOutput, fromClauseResult.tableList, VELinkLocationType.From);
+                        AddTableExpressionDetails(retval.subQueryOutput, fromClauseResult.tableList, VELinkLocationType.SQL_From);
                         if (targetLinks != null) UpdatePreviousFromAsAlias(retval.subQueryOutput, targetLinks);
                     }
                 }
@@ -291,7 +291,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
                     {
                         // WHERE details are tagged Where, which distinguishes them from the
                         // untagged TOP details and the From-tagged tables.
-                        AddColumnExpressionDetails(retval.subQueryOutput, whereClauseResult.expDetails, VELinkLocationType.Where);
+                        AddColumnExpressionDetails(retval.subQueryOutput, whereClauseResult.expDetails, VELinkLocationType.SQL_Where);
                     }
                 }
 
@@ -467,7 +467,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
                         {
                             // The variable becomes the target link, tagged as an Update location.
                             VETSqlServerLink variableLink = CreateVariableLink(retval.subQueryOutput, variableToken);
-                            SetLinkLocationType(variableLink, VELinkLocationType.Update);
+                            SetLinkLocationType(variableLink, VELinkLocationType.SQL_Updated_Table);
                         }
                         break;
                     case 2:
@@ -498,7 +498,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
                                     // Table target links are tagged Update and kept so the FROM
                                     // clause can be related to them.
                                     targetLinks = CreateTableAliasLink(retval.subQueryOutput, targetObject);
-                                    SetLinksLocationType(targetLinks, VELinkLocationType.Update);
+                                    SetLinksLocationType(targetLinks, VELinkLocationType.SQL_Updated_Table);
                                 }
                                 break;
                         }
@@ -551,7 +551,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
                     // The assigned columns go into the query output and also become links tagged
                     // Set, both from the same columnList.
                     retval.subQueryOutput.QueryOutput.AddColumns(columnList.columnList);
-                    AddColumnExpressionDetails(retval.subQueryOutput, columnList.columnList, VELinkLocationType.Set);
+                    AddColumnExpressionDetails(retval.subQueryOutput, columnList.columnList, VELinkLocationType.SQL_Update_Set);
                 }
 
                 // OUTPUT clause
@@ -584,7 +584,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
                         // The FROM tables are added to the output and as links tagged From before
                         // the alias step runs.
                         retval.subQueryOutput.QueryOutput.AddTables(fromClauseResult.tableList);
-                        AddTableExpressionDetails(retval.subQueryOutput, fromClauseResult.tableList, VELinkLocationType.From);
+                        AddTableExpressionDetails(retval.subQueryOutput, fromClauseResult.tableList, VELinkLocationType.SQL_From);
                         // This runs only for a table target, and only after the FROM tables are
                         // added. For UPDATE o SET a = 1 FROM Orders o, the target link for o is
                         // built before Orders has been read.
@@ -602,7 +602,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
                     if (state.backtracking == 0)
                     {
                         // WHERE details are tagged Where, as in DELETE.
-                        AddColumnExpressionDetails(retval.subQueryOutput, whereClauseResult.expDetails, VELinkLocationType.Where);
+                        AddColumnExpressionDetails(retval.subQueryOutput, whereClauseResult.expDetails, VELinkLocationType.SQL_Where);
                     }
                 }
 

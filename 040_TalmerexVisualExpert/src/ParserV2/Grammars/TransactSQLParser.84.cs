@@ -16,18 +16,15 @@ using System.Collections.Generic;
 using System.Xml.Linq;
 
 using Talmerex.VisualExpert.Common;
-using ValueType = Talmerex.VisualExpert.Common.ValueType;
 using Antlr.Runtime;
 using IList 		= System.Collections.IList;
 using ArrayList 	= System.Collections.ArrayList;
-using Stack 		= Antlr.Runtime.Collections.StackList;
 
 using IDictionary	= System.Collections.IDictionary;
 using Hashtable 	= System.Collections.Hashtable;
 
 
 using Antlr.Runtime.Tree;
-using ANTLR.Runtime.Tree;
 
 using System.CodeDom.Compiler;
 

@@ -9,8 +9,6 @@ using Talmerex.VisualExpert.ParserManagerV2;
 using Talmerex.VisualExpert.ParserV2.Model;
 
 namespace Talmerex.VisualExpert.ParserV2.Grammars {
-[System.CodeDom.Compiler.GeneratedCode("ANTLR", "3.4")]
-[System.CLSCompliant(false)]
 public partial class TransactSQLParser : BaseParser {
 	#region ANTLR rule methods
 	

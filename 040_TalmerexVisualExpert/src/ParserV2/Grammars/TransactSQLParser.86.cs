@@ -118,7 +118,7 @@ public partial class TransactSQLParser : BaseParser
 			  // details tagged TSql_MergeMatching; for UPDATE SET a = 1, b = x both a and b are
 			  // added, in list order.
 			  retval.subQueryOutput.QueryOutput.AddColumns(update_column_expression_list593.columnList);
-			  AddColumnExpressionDetails(retval.subQueryOutput, update_column_expression_list593.columnList, VELinkLocationType.TSql_MergeMatching);
+			  AddColumnExpressionDetails(retval.subQueryOutput, update_column_expression_list593.columnList, VELinkLocationType.SQL_Update_Set);
 			}
 
 			}
@@ -256,7 +256,7 @@ public partial class TransactSQLParser : BaseParser
 			  // this happens before the closing RPAREN is matched, so the columns are already
 			  // recorded if that match fails.
 			  retval.subQueryOutput.QueryOutput.AddColumns(column_list597.columnList);
-			  AddColumnExpressionDetails(retval.subQueryOutput, column_list597.columnList, VELinkLocationType.TSql_MergeInsert);
+			  AddColumnExpressionDetails(retval.subQueryOutput, column_list597.columnList, VELinkLocationType.SQL_Insert_Into);
 			}
 			DebugLocation(2222, 4);
 			Match(input,RPAREN,Follow._RPAREN_in_merge_not_matched27504); if (state.failed) return retval;

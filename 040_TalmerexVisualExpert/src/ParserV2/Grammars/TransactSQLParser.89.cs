@@ -11,17 +11,13 @@ using System.Collections.Generic;
 using Antlr.Runtime;
 using IList 		= System.Collections.IList;
 using ArrayList 	= System.Collections.ArrayList;
-using Stack 		= Antlr.Runtime.Collections.StackList;
 
 using IDictionary	= System.Collections.IDictionary;
 using Hashtable 	= System.Collections.Hashtable;
 
 
 using Antlr.Runtime.Tree;
-using ANTLR.TransactSQLParser;
-using ANTLR.TransactSQL;
 using Talmerex.VisualExpert.ParserV2.Model;
-using ANTLR.Base;
                  					
 /** Generated from: TransactSQLParser.g:2 */
 namespace Talmerex.VisualExpert.ParserV2.Grammars 

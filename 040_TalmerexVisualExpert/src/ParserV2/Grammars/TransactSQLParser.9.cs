@@ -12,7 +12,6 @@
 using Antlr.Runtime;
 using IList 		= System.Collections.IList;
 using ArrayList 	= System.Collections.ArrayList;
-using Stack 		= Antlr.Runtime.Collections.StackList;
 
 using IDictionary	= System.Collections.IDictionary;
 using Hashtable 	= System.Collections.Hashtable;
@@ -21,7 +20,6 @@ namespace  Talmerex.VisualExpert.ParserV2.Grammars
 using System.Text.RegularExpressions;
 // $ANTLR 3.4 BNF/TransactSQL.g 2024-09-09 07:58:39
 
-	using Talmerex.VisualExpert.ParserV2.Storage;
 
 public partial class TransactSQLParser : BaseParser
 {

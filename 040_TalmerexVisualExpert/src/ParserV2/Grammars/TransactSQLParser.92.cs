@@ -10,8 +10,6 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 	/// <summary>
 	/// Represents a TransactSQL parser.
 	/// </summary>
-	[System.CodeDom.Compiler.GeneratedCode("ANTLR", "3.4")]
-	[CLSCompliant(false)]
 	public partial class TransactSQLParser : BaseParser
 	{
 		#region Rules

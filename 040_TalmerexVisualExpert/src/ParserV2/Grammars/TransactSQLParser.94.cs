@@ -13,76 +13,8 @@ using Hashtable 	= System.Collections.Hashtable;
 using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.ParserV2.Model;
-[System.CodeDom.Compiler.GeneratedCode("ANTLR", "3.4")]
-[System.CLSCompliant(false)]
 public partial class TransactSQLParser : BaseParser
 {
-    public const int ASSIGNEQUAL = 13;
-    public const int AUTO = 15;
-    public const int BASE64 = 18;
-    public const int BINARY = 20;
-    public const int BULK = 24;
-    public const int COLLATE = 32;
-    public const int COLUMNS = 34;
-    public const int COMMA = 35;
-    public const int COMMIT = 36;
-    public const int CONCAT = 38;
-    public const int CONVERSATION = 43;
-    public const int CREATE = 44;
-    public const int CURRENT = 47;
-    public const int ELEMENTS = 68;
-    public const int END = 70;
-    public const int EXEC = 73;
-    public const int EXECUTE = 74;
-    public const int EXISTS = 75;
-    public const int EXPAND = 76;
-    public const int EXPLICIT = 77;
-    public const int FAST = 80;
-    public const int FASTFIRSTROW = 81;
-    public const int FETCH = 82;
-    public const int FORCE = 85;
-    public const int GO = 125;
-    public const int GOTO = 126;
-    public const int HASH = 130;
-    public const int IDENTITY = 135;
-    public const int IDENTITYCOL = 136;
-    public const int IF = 137;
-    public const int IO = 146;
-    public const int KEEP = 152;
-    public const int KEEPFIXED = 153;
-    public const int LOOP = 160;
-    public const int LPAREN = 161;
-    public const int MATCHED = 164;
-    public const int MAXDOP = 165;
-    public const int MERGE = 166;
-    public const int NonQuotedIdentifier = 181;
-    public const int RAISERROR = 208;
-    public const int RAW = 209;
-    public const int READPAST = 213;
-    public const int REFERENCES = 217;
-    public const int REPEATABLEREAD = 219;
-    public const int RETURN = 222;
-    public const int ROBUST = 225;
-    public const int ROLLBACK = 226;
-    public const int ROLLUP = 227;
-    public const int ROWLOCK = 229;
-    public const int SAVE = 233;
-    public const int SELECT = 235;
-    public const int SEMICOLON = 236;
-    public const int SERIALIZABLE = 237;
-    public const int SET = 239;
-    public const int TABLOCK = 251;
-    public const int TARGET = 253;
-    public const int TO = 257;
-    public const int UPDATE = 268;
-    public const int USER = 272;
-    public const int VIEW = 278;
-    public const int VIEWS = 279;
-    public const int WHILE = 284;
-    public const int WITH = 285;
-    public const int WRITETEXT = 286;
-    public const int XLOCK = 289;
-    public const int XMLDATA = 291;
     [GrammarRule("alter_table_drop_constraint")]
     private void alter_table_drop_constraint()
 	{

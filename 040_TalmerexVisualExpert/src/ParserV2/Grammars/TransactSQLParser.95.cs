@@ -20,7 +20,6 @@ using Talmerex.VisualExpert.Common;
 using Antlr.Runtime;
 using IList 		= System.Collections.IList;
 using ArrayList 	= System.Collections.ArrayList;
-using Stack 		= Antlr.Runtime.Collections.StackList;
 
 using IDictionary	= System.Collections.IDictionary;
 using Hashtable 	= System.Collections.Hashtable;
@@ -29,9 +28,6 @@ using Hashtable 	= System.Collections.Hashtable;
 using Antlr.Runtime.Tree;using RewriteRuleITokenStream = Antlr.Runtime.Tree.RewriteRuleTokenStream;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.ParserV2.Model;
-using Talmerex.VisualExpert.ParserV2.Model.Exceptions;
-using Talmerex.VisualExpert.ParserV2.Antlr.Reporting;
-using Antlr.Runtime.JavaExtensions;
 
 namespace  Talmerex.VisualExpert.ParserV2.Grammars 
 {
@@ -512,7 +508,7 @@ public partial class TransactSQLParser
     	   sourcename = input.LT(1); 
     	   // The first argument gives the kind of statement and the second gives the kind of
     	   // object being altered.
-    	   alter_schema_statement_item = CreateAlterStatementItem(Talmerex.VisualExpert.Common.Model.VEItemType.ALTER_SCHEMA, Talmerex.VisualExpert.Common.Model.VEItemType.SCHEMA); 
+    	   alter_schema_statement_item = CreateAlterStatementItem(Talmerex.VisualExpert.Common.Model.VEItemType.ALTER_SCHEMA, Talmerex.VisualExpert.Common.Model.VEItemType.Schema); 
     	}
     	
         try { DebugEnterRule(GrammarFileName, "alter_schema_statement");
@@ -648,7 +644,7 @@ public partial class TransactSQLParser
     	   sourcename = input.LT(1); 
     	   // The item is tagged ALTER_PROCEDURE for the statement and PROCEDURE for the object
     	   // altered.
-    	   alter_procedure_statement_item = CreateAlterStatementItem(Talmerex.VisualExpert.Common.Model.VEItemType.ALTER_PROCEDURE, Talmerex.VisualExpert.Common.Model.VEItemType.PROCEDURE); 
+    	   alter_procedure_statement_item = CreateAlterStatementItem(Talmerex.VisualExpert.Common.Model.VEItemType.ALTER_PROCEDURE, Talmerex.VisualExpert.Common.Model.VEItemType.DB_Procedure); 
     	}
     	
         try { DebugEnterRule(GrammarFileName, "alter_procedure_statement");
@@ -824,7 +820,7 @@ public partial class TransactSQLParser
     	{
     	   sourcename = input.LT(1); 
     	   // The item is tagged ALTER_VIEW for the statement and VIEW for the object altered.
-    	   alter_view_statement_item = CreateAlterStatementItem(Talmerex.VisualExpert.Common.Model.VEItemType.ALTER_VIEW, Talmerex.VisualExpert.Common.Model.VEItemType.VIEW); 
+    	   alter_view_statement_item = CreateAlterStatementItem(Talmerex.VisualExpert.Common.Model.VEItemType.ALTER_VIEW, Talmerex.VisualExpert.Common.Model.VEItemType.View); 
     	}
     	
         try { DebugEnterRule(GrammarFileName, "alter_view_statement");
@@ -949,7 +945,7 @@ public partial class TransactSQLParser
     	   sourcename = input.LT(1); 
     	   // The item is tagged ALTER_TRIGGER for the statement and TRIGGER for the object
     	   // altered; it is created before ALTER is consumed.
-    	   alter_trigger_statement_item = CreateAlterStatementItem(Talmerex.VisualExpert.Common.Model.VEItemType.ALTER_TRIGGER, Talmerex.VisualExpert.Common.Model.VEItemType.TRIGGER); 
+    	   alter_trigger_statement_item = CreateAlterStatementItem(Talmerex.VisualExpert.Common.Model.VEItemType.ALTER_TRIGGER, Talmerex.VisualExpert.Common.Model.VEItemType.Trigger); 
     	}
     	
         try { DebugEnterRule(GrammarFileName, "alter_trigger_statement");
@@ -1163,7 +1159,7 @@ public partial class TransactSQLParser
     	{
     	   sourcename = input.LT(1); 
     	   // The item is tagged ALTER_USER for the statement and USER for the object altered.
-    	   alter_user_statement_item = CreateAlterStatementItem(Talmerex.VisualExpert.Common.Model.VEItemType.ALTER_USER, Talmerex.VisualExpert.Common.Model.VEItemType.USER); 
+    	   alter_user_statement_item = CreateAlterStatementItem(Talmerex.VisualExpert.Common.Model.VEItemType.ALTER_USER, Talmerex.VisualExpert.Common.Model.VEItemType.User); 
     	}
     	
         try { DebugEnterRule(GrammarFileName, "alter_user_statement");
@@ -1255,7 +1251,7 @@ public partial class TransactSQLParser
     	   sourcename = input.LT(1); 
     	   // The item is tagged ALTER_SEQUENCE for the statement and SEQUENCE for the object
     	   // altered.
-    	   alter_sequence_statement_item = CreateAlterStatementItem(Talmerex.VisualExpert.Common.Model.VEItemType.ALTER_SEQUENCE, Talmerex.VisualExpert.Common.Model.VEItemType.SEQUENCE); 
+    	   alter_sequence_statement_item = CreateAlterStatementItem(Talmerex.VisualExpert.Common.Model.VEItemType.ALTER_SEQUENCE, Talmerex.VisualExpert.Common.Model.VEItemType.TS_Sequence); 
     	}
     	
         try { DebugEnterRule(GrammarFileName, "alter_sequence_statement");
@@ -1347,7 +1343,7 @@ public partial class TransactSQLParser
     	   sourcename = input.LT(1); 
     	   // The item is tagged ALTER_FUNCTION for the statement and FUNCTION for the object
     	   // altered.
-    	   alter_function_statement_item = CreateAlterStatementItem(Talmerex.VisualExpert.Common.Model.VEItemType.ALTER_FUNCTION, Talmerex.VisualExpert.Common.Model.VEItemType.FUNCTION); 
+    	   alter_function_statement_item = CreateAlterStatementItem(Talmerex.VisualExpert.Common.Model.VEItemType.ALTER_FUNCTION, Talmerex.VisualExpert.Common.Model.VEItemType.Function); 
     	}
     	
         try { DebugEnterRule(GrammarFileName, "alter_function_statement");

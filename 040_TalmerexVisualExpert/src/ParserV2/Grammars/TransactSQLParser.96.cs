@@ -12,7 +12,6 @@
 using System;
 using System.Collections.Generic;
 using Antlr.Runtime.Tree;
-using Talmerex.VisualExpert.Common.Net4;
 using Antlr.Runtime;
 using Debug = System.Diagnostics.Debug;
 using Talmerex.VisualExpert.Common.Model;
@@ -464,7 +463,7 @@ public partial class TransactSQLParser : BaseParser
                 if (state.backtracking == 0)
                 {
                     List<VETSqlServerLink> linksTruncate = CreateDropTableLinks(table_name41);
-                    SetLinksLocationType(linksTruncate, VELinkLocationType.Auto);
+                    SetLinksLocationType(linksTruncate, VELinkLocationType.None);
                     AddLinksToCollection(linksTruncate);
                 }
                 DebugLocation(6939, 5);

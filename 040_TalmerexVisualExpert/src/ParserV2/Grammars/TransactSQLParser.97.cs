@@ -7,15 +7,12 @@ namespace  Talmerex.VisualExpert.ParserV2.Grammars
 	using Antlr.Runtime;
 	using IList 		= System.Collections.IList;
 	using ArrayList 	= System.Collections.ArrayList;
-	using Stack 		= Antlr.Runtime.Collections.StackList;
 
 	using IDictionary	= System.Collections.IDictionary;
 	using Hashtable 	= System.Collections.Hashtable;
 
 using System.Web;
 
-	[System.CodeDom.Compiler.GeneratedCode("ANTLR", "3.4")]
-	[System.CLSCompliant(false)]
 	public partial class TransactSQLParser : BaseParser
 	{
 		// $ANTLR start "type_spec"
@@ -121,7 +118,7 @@ using System.Web;
 				{
 				DebugLocation(1590, 4);
 				PushFollow(Follow._cursor_key_in_type_spec31143);
-				cursor_key260 = cursor_key();
+				cursor_key();
 				PopFollow();
 				if (state.failed) return retval;
 
@@ -287,7 +284,7 @@ using System.Web;
 				{
 				DebugLocation(1600, 14);
 				PushFollow(Follow._max_key_in_type_spac_precision_clause31179);
-				max_key261 = max_key();
+				max_key();
 				PopFollow();
 				if (state.failed) return retval;
 				if ( (state.backtracking == 0) )
@@ -332,7 +329,7 @@ using System.Web;
 					{
 					DebugLocation(1603, 18);
 					PushFollow(Follow._document_key_in_type_spac_precision_clause31186);
-					document_key262 = document_key();
+					document_key();
 					PopFollow();
 					if (state.failed) return retval;
 
@@ -344,7 +341,7 @@ using System.Web;
 					{
 					DebugLocation(1604, 18);
 					PushFollow(Follow._content_key_in_type_spac_precision_clause31190);
-					content_key263 = content_key();
+					content_key();
 					PopFollow();
 					if (state.failed) return retval;
 

@@ -12,14 +12,12 @@
 #pragma warning disable 162
 
 using System.Runtime.CompilerServices;
-using System.Ext;
 
 namespace Talmerex.VisualExpert.ParserV2.Grammars
 {
 	using Antlr.Runtime;
 	using IList 		= System.Collections.IList;
 	using ArrayList 	= System.Collections.ArrayList;
-	using Stack 		= Antlr.Runtime.Collections.StackList;
 	
 	using IDictionary	= System.Collections.IDictionary;
 	using Hashtable 	= System.Collections.Hashtable;

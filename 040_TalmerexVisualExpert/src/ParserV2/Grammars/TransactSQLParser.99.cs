@@ -16,7 +16,6 @@ using ArrayList 	= System.Collections.ArrayList;
 
 using System.Xml.Serialization;
 using Talmerex.VisualExpert;
-using Talmerex.VisualExpert.ParserSqlCommon;
 using Talmerex.VisualExpert.ParserManagerV2;
 using Talmerex.VisualExpert.Common;
 namespace Talmerex.VisualExpert.ParserV2.Grammars

@@ -14,11 +14,6 @@ using ArrayList 	= System.Collections.ArrayList;
 
 using IDictionary	= System.Collections.IDictionary;
 using Hashtable 	= System.Collections.Hashtable;
-using Talmerex.Front.Generation;
-using Talmerex.Front.Ast;
-using Talmerex.Front.Generation.Verify;
-using CodeDom = Talmerex.Front.Generation.CodeDom;
-using Talmerex.Front.Analysis;
 
 /// <summary>
 /// Grammar for Transact-SQL.

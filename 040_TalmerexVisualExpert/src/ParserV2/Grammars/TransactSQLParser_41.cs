@@ -16,8 +16,6 @@ using Hashtable = System.Collections.Hashtable;
 using System.CodeDom.Compiler;
 using Talmerex.VisualExpert.ParserV2.Model;
 using Talmerex.VisualExpert.ParserManagerV2;
-using Talmerex.VisualExpert.ParserV2.Extensions;
-using Talmerex.VisualExpert.ParserV2.Result;
 
 namespace  Talmerex.VisualExpert.ParserV2.Grammars 
 {

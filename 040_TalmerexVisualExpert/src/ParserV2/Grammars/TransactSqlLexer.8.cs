@@ -97,7 +97,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
             item.CharPositionInLine = commentToken.CharPositionInLine;
             item.Name = "COMMENT#C";
             item.EndIndex = commentToken.StopIndex;
-            item.Type = VEItemType.SQLServer_Comment;
+            item.Type = VEItemType.TS_Comment;
 
             int totalLines = SourceCodeLinesProcessor.GetTotalLines(commentToken, this.Line, false, true);
             if (totalLines > 0)
@@ -111,7 +111,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
         /// <summary>
         /// Dfa15 Class.
         /// </summary>
-        private class DFA15 : DFA
+        private partial class DFA15 : DFA
         {
             /// <summary>
             /// DFA15_eot Value.

@@ -63,7 +63,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
         /// <summary>
         /// Serialization constructor; it does not register a syntax error.
         /// </summary>
-        protected VENoViableAltException(SerializationInfo info, StreamingContext context) : base(info, context)
+        protected VENoViableAltException(SerializationInfo info, StreamingContext context) : base() // the netstandard Antlr3.Runtime 3.5.1 has no serialization constructor
         {
         }
     }

@@ -10,7 +10,6 @@
  * reports it and recovers on its own, so its caller goes on parsing; LeaveRule always runs in a
  * finally block.
  */
-using ParserV3;
 using Antlr.Runtime;
 using System;
 using System.Collections.Generic;
@@ -20,8 +19,6 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 {
 	using System.CodeDom.Compiler;
 	using LocalizedString = global::System.String;
-	using Talmerex.VisualExpert.ParserV2.Common;
-	using Talmerex.VisualExpert.Parser.Antlr;
 
 	public partial class PLSQLALLV1Parser : BaseParser
 	{

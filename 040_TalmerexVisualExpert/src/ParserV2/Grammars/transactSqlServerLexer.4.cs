@@ -7,14 +7,12 @@ using System.Collections;
 using Antlr.Runtime;
 using IList 		= System.Collections.IList;
 using ArrayList 	= System.Collections.ArrayList;
-using Stack 		= Antlr.Runtime.Collections.StackList;
 
 using IDictionary	= System.Collections.IDictionary;
 using Hashtable 	= System.Collections.Hashtable;
 
 
 using Talmerex.VisualExpert.Common;
-using Talmerex.VisualExpert.Common.Helper;
 
 
 [System.CodeDom.Compiler.GeneratedCode("ANTLR", "3.4")]

@@ -7,8 +7,6 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
     using ArrayList = System.Collections.ArrayList;
     using Antlr.Runtime.Tree;
     
-    [System.CodeDom.Compiler.GeneratedCode("ANTLR", "3.4")]
-    [System.CLSCompliant(false)]
     public partial class transactSqlServerLexer : BaseLexer
     {
         public const int EOF = -1;

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Collections;
 using Antlr.Runtime;
 using Stack = System.Collections.Generic.Stack<object>;
-using Talmerex.VisualExpert.Common.Exceptions;
 
 namespace Talmerex.VisualExpert.ParserV2.Grammars {
 	public partial class transactSqlServerLexer : BaseLexer {

@@ -1108,7 +1108,7 @@ public partial class transactSqlServerParser : BaseParser
 							// This peeks the same column_definition frame as sourceID, so the
 							// Source matches the one used for the other links.
 							link.Source = (VEParserItemBase)MyApplication.Declarations[column_definition_stack.Peek().ColumnID];
-							link.DestinationType = VEItemType.TABLE;
+							link.DestinationType = VEItemType.Table;
 							// The TABLE link is positioned on the Stop token of the referenced
 							// name, that is, on the object name, not on the whole qualified name.
 							link.StartIndex = referenced_table_name113.Stop.StartIndex;

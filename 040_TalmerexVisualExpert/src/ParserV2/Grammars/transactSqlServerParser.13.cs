@@ -9,16 +9,12 @@ using Antlr.Runtime;
 using Hashtable = System.Collections.Hashtable;
 
 using System.Collections.Generic;
-using ANTLR.Extensions;
 using Talmerex.VisualExpert.ParserV2;
-using Talmerex.VisualExpert.ParserV2.Models;
 
 namespace Talmerex.VisualExpert.ParserV2.Grammars {
 using System.Collections.Generic;
 using System.Collections.Generic;
-using ANTLR.Extensions;
 using Talmerex.VisualExpert.ParserV2;
-using Talmerex.VisualExpert.ParserV2.Models;
 
 
 
@@ -26,9 +22,7 @@ using Antlr.Runtime;
 
 
 using System.Collections.Generic;
-using ANTLR.Extensions;
 using Talmerex.VisualExpert.ParserV2;
-using Talmerex.VisualExpert.ParserV2.Models;
 
 public partial class transactSqlServerParser : BaseParser {
 	// $ANTLR start "index_option"

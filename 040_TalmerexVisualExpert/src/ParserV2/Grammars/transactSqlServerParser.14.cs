@@ -3,7 +3,6 @@ namespace  Talmerex.VisualExpert.ParserV2.Grammars
 using Antlr.Runtime;
 using IList 		= System.Collections.IList;
 using ArrayList 	= System.Collections.ArrayList;
-using Stack 		= Antlr.Runtime.Collections.StackList;
 
 using IDictionary	= System.Collections.IDictionary;
 using Hashtable 	= System.Collections.Generic.Dictionary<object, object>;
@@ -11,13 +10,7 @@ using Hashtable 	= System.Collections.Generic.Dictionary<object, object>;
 
 
 using Antlr.Runtime.Tree;
-using ANTLR.Tool;
-using Talmerex.VisualExpert.ParserV2.Common.MatchSelect;
-using Talmerex.VisualExpert.ParserV2.Ast;
-using Talmerex.VisualExpert.ParserV2.Common;
-using Talmerex.VisualExpert.ParserV2.Data;   
 using System.Collections.Generic; 
-using Talmerex.VisualExpert.ParserV2.Data.Xref;
 
 
 

@@ -646,7 +646,7 @@ public partial class transactSqlServerParser : BaseParser
 		    "'PERSISTED'"
 		};
 
-		private class DFA191 : DFA
+		private partial class DFA191 : DFA
 		{
 		
 			public DFA191(BaseRecognizer recognizer, SpecialStateTransitionHandler specialStateTransition):base(specialStateTransition)

@@ -5,7 +5,6 @@ namespace  Talmerex.VisualExpert.ParserV2.Grammars
 	using Antlr.Runtime;
 	using IList 		= System.Collections.IList;
 	using ArrayList 	= System.Collections.ArrayList;
-	using Stack 		= Antlr.Runtime.Collections.StackList;
 	using XMLOptions    = System.Xml.Formatting;
 
 	
@@ -13,8 +12,6 @@ namespace  Talmerex.VisualExpert.ParserV2.Grammars
 	using Hashtable 	= System.Collections.Hashtable;
 
 
-	[System.CodeDom.Compiler.GeneratedCode("ANTLR", "3.4")]
-	[System.CLSCompliant(false)]
 	 	public partial class transactSqlServerParser : BaseParser
 	{
 		private static class Follow {

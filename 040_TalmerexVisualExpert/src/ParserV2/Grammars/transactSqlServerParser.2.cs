@@ -4,7 +4,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
     /// <summary>
     /// The transactSqlServerParser is the TSQL parser implementation, using ANTLR.
     /// </summary>
-    public partial class transactSqlServerParser : global::Talmerex.VisualExpert.ParserV2.BaseParser
+    public partial class transactSqlServerParser : global::Talmerex.VisualExpert.ParserV2.Grammars.BaseParser
     {
         // $ANTLR start "view_attribute"
     [global::Antlr.Runtime.GrammarRule("view_attribute")]

@@ -23,9 +23,6 @@ public partial class transactSqlServerParser : BaseParser
     public const int CROSS = 39;
     public const int Character_Set = 40;
     public const int Comma = 45;
-    public const int DOT_Asterisk = 60;
-    public const int Dollar_Identity = 63;
-    public const int Dollar_ROWGUID = 64;
     public const int Double_Colon = 66;
     public const int EXCEPT = 72;
     public const int EXEC = 73;
@@ -39,7 +36,6 @@ public partial class transactSqlServerParser : BaseParser
     public const int OUTER = 169;
     public const int RIGHT = 199;
     public const int ROW_NUMBER = 204;
-    public const int Regular_Identifier = 205;
     public const int Signed_Float = 228;
     public const int Signed_Large_Integer = 230;
     public const int TRUE = 253;

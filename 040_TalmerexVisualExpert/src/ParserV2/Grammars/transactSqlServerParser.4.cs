@@ -2,7 +2,6 @@ using Antlr.Runtime;
 namespace Talmerex.VisualExpert.ParserV2.Grammars {
   using System.Collections.Generic;
   using Talmerex.VisualExpert.ParserManagerV2;
-  using Talmerex.VisualExpert.ParserManagerV2.Exceptions;
   
   /// <summary>
   /// A Transact SQL (T-SQL) grammar, used to parse SQL Server 2008 statements.

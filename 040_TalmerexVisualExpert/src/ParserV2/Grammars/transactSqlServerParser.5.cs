@@ -7,30 +7,19 @@ using Stack = System.Collections.Generic.Stack<object>;
 using List = System.Collections.IList;
 using ArrayList = System.Collections.Generic.List<object>;
 
-using Talmerex.VisualExpert.ParserV2.Language.AST;
-using Talmerex.VisualExpert.ParserV2.Language.AST.Statement;
-using Talmerex.VisualExpert.ParserV2.Language.AST.Function;
-using Talmerex.VisualExpert.ParserV2.Language.AST.Condition;
-using Talmerex.VisualExpert.ParserV2.Language.AST.Values;
 
-using Antlr.Runtime.Tree;using ANTLR.Framework;
+using Antlr.Runtime.Tree;
 
-[System.CodeDom.Compiler.GeneratedCode("ANTLR", "3.4")]
-[System.CLSCompliant(false)]
 public partial class transactSqlServerParser : BaseParser
 {
 	public const int ANY = 10;
-	public const int APPLY = 11;
-	public const int AS = 12;
 	public const int ASC = 13;
 	public const int AT_Sign = 14;
 	public const int Ampersand = 15;
-	public const int Asterisk = 16;
 	public const int B = 17;
 	public const int BAD = 18;
 	public const int BETWEEN = 19;
 	public const int BIGINT = 20;
-	public const int Comma = 45;
 	public const int Double_Quote = 67;
 	public const int Equals_Operator = 76;
 	public const int FASTFIRSTROW = 81;
@@ -38,7 +27,6 @@ public partial class transactSqlServerParser : BaseParser
 	public const int FORCESEEK = 87;
 	public const int HOLDLOCK = 102;
 	public const int INDEX = 114;
-	public const int Left_Paren = 132;
 	public const int NOEXPAND = 144;
 	public const int NOLOCK = 145;
 	public const int NOWAIT = 149;

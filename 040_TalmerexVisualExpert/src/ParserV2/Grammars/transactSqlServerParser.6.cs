@@ -10,7 +10,6 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars {
 using Talmerex.VisualExpert.ParserManagerV2;
 	
 
-	using SensitiveDependency = Talmerex.VisualExpert.Common.SensitiveDependency;
 
 
 	

@@ -44,7 +44,7 @@ public partial class transactSqlServerParser : BaseParser
                 // stay part of the name and of the ParserId key.
                 column.Name = (columnName != null ? input.ToString(columnName.Start, columnName.Stop) : null);
                 column.SourceCodeExtractedId = SourceCodeId;
-                column.Type = VEItemType.SqlServerColumn;
+                column.Type = VEItemType.TS_Column;
                 column.ParentId = tableId;
                 // The key is the table id and column name joined by '|', for example table
                 // "App|Srv|Db|dbo|Orders" and column "Total" give "App|Srv|Db|dbo|Orders|Total".

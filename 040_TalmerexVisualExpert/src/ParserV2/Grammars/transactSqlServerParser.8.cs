@@ -10,7 +10,6 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 	using Talmerex.VisualExpert.ParserManagerV2;
 	using Talmerex.VisualExpert.ParserV2.Model;
 	using Talmerex.VisualExpert.Common.Model;
-    using Talmerex.VisualExpert.ParserV2.Helper;
 	
 	public partial class transactSqlServerParser : BaseParser
 	{

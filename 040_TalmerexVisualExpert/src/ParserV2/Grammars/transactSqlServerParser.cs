@@ -6,8 +6,6 @@ using Talmerex.VisualExpert.Common.Model;
 using IList 		= System.Collections.IList;
 using ArrayList 	= System.Collections.ArrayList;
 
-[System.CodeDom.Compiler.GeneratedCode("ANTLR", "3.4")]
-[System.CLSCompliant(false)]
 public partial class transactSqlServerParser : BaseParser
 {
 	public const int EOF=-1;
@@ -21,17 +19,6 @@ public partial class transactSqlServerParser : BaseParser
 	public const int ALLOW_PAGE_LOCKS=7;
 	public const int ALLOW_ROW_LOCKS=8;
 	public const int AND=9;
-	public const int ANY=10;
-	public const int APPLY=11;
-	public const int AS=12;
-	public const int ASC=13;
-	public const int AT_Sign=14;
-	public const int Ampersand=15;
-	public const int Asterisk=16;
-	public const int B=17;
-	public const int BAD=18;
-	public const int BETWEEN=19;
-	public const int BIGINT=20;
 	public const int BINARY=21;
 	public const int BIT=22;
 	public const int BY=23;
@@ -48,15 +35,10 @@ public partial class transactSqlServerParser : BaseParser
 	public const int CLUSTERED=34;
 	public const int COLLATE=35;
 	public const int COMMENT=36;
-	public const int CONSTRAINT=37;
-	public const int CREATE=38;
-	public const int CROSS=39;
-	public const int Character_Set=40;
 	public const int Character_Set_Name=41;
 	public const int Character_String_Literal=42;
 	public const int Circumflex=43;
 	public const int Colon=44;
-	public const int Comma=45;
 	public const int Concatenation_Operator=46;
 	public const int D=47;
 	public const int DATA_COMPRESSION=48;
@@ -68,37 +50,21 @@ public partial class transactSqlServerParser : BaseParser
 	public const int DEFAULT=54;
 	public const int DELETE=55;
 	public const int DENSE_RANK=56;
-	public const int DESC=57;
-	public const int DISTINCT=58;
-	public const int DOCUMENT=59;
-	public const int DOT_Asterisk=60;
-	public const int DQUOTED_STRING=61;
-	public const int Digit=62;
-	public const int Dollar_Identity=63;
-	public const int Dollar_ROWGUID=64;
 	public const int Dollar_Sign=65;
-	public const int Double_Colon=66;
-	public const int Double_Quote=67;
 	public const int E=68;
 	public const int ENCRYPTION=69;
 	public const int ESCAPE=70;
 	public const int ESC_SEQ=71;
-	public const int EXCEPT=72;
-	public const int EXEC=73;
 	public const int EXISTS=74;
 	public const int End_Comment=75;
-	public const int Equals_Operator=76;
 	public const int Exclamation=77;
 	public const int Extended_Latin_Without_Quotes=78;
 	public const int F=79;
 	public const int FALSE=80;
-	public const int FASTFIRSTROW=81;
 	public const int FILESTREAM=82;
 	public const int FILLFACTOR=83;
 	public const int FLOAT=84;
 	public const int FOR=85;
-	public const int FORCESCAN=86;
-	public const int FORCESEEK=87;
 	public const int FOREIGN=88;
 	public const int FROM=89;
 	public const int FULL=90;
@@ -113,7 +79,6 @@ public partial class transactSqlServerParser : BaseParser
 	public const int HAVING=99;
 	public const int HEX_DIGIT=100;
 	public const int HIERARCHYID=101;
-	public const int HOLDLOCK=102;
 	public const int Hash_Sign=103;
 	public const int HexPair=104;
 	public const int HexQuad=105;
@@ -125,14 +90,10 @@ public partial class transactSqlServerParser : BaseParser
 	public const int IGNORE_DUP_KEY=111;
 	public const int IMAGE=112;
 	public const int IN=113;
-	public const int INDEX=114;
 	public const int INNER=115;
 	public const int INT=116;
-	public const int INTERSECT=117;
-	public const int INTO=118;
 	public const int IS=119;
 	public const int J=120;
-	public const int JOIN=121;
 	public const int K=122;
 	public const int KEY=123;
 	public const int L=124;
@@ -143,7 +104,6 @@ public partial class transactSqlServerParser : BaseParser
 	public const int Left_Brace=129;
 	public const int Left_Bracket=130;
 	public const int Left_Bracket_Trigraph=131;
-	public const int Left_Paren=132;
 	public const int Less_Or_Equals_Operator=133;
 	public const int Less_Than_Operator=134;
 	public const int Line_Comment=135;
@@ -155,17 +115,11 @@ public partial class transactSqlServerParser : BaseParser
 	public const int N=141;
 	public const int NCHAR=142;
 	public const int NO=143;
-	public const int NOEXPAND=144;
-	public const int NOLOCK=145;
 	public const int NONCLUSTERED=146;
 	public const int NONE=147;
 	public const int NOT=148;
-	public const int NOWAIT=149;
 	public const int NTEXT=150;
-	public const int NTILE=151;
-	public const int NULL=152;
 	public const int NUMERIC=153;
-	public const int NVARCHAR=154;
 	public const int National_Character_String_Literal=155;
 	public const int Not_Equals_Operator=156;
 	public const int Not_Equals_Operator2=157;
@@ -175,57 +129,39 @@ public partial class transactSqlServerParser : BaseParser
 	public const int O=161;
 	public const int OCTAL_ESC=162;
 	public const int OFF=163;
-	public const int ON=164;
 	public const int OPENXML=165;
 	public const int OPTION=166;
 	public const int OR=167;
 	public const int ORDER=168;
-	public const int OUTER=169;
 	public const int OVER=170;
 	public const int OctalDigit=171;
 	public const int P=172;
 	public const int PAD_INDEX=173;
 	public const int PAGE=174;
-	public const int PAGLOCK=175;
 	public const int PARTITION=176;
 	public const int PARTITIONS=177;
-	public const int PERCENT=178;
 	public const int PIVOT=179;
 	public const int PRIMARY=180;
 	public const int Percent=181;
-	public const int Period=182;
 	public const int Plus_Sign=183;
 	public const int Q=184;
 	public const int Question_Mark=185;
 	public const int Quote=186;
 	public const int R=187;
 	public const int RANK=188;
-	public const int READCOMMITTED=189;
-	public const int READCOMMITTEDLOCK=190;
-	public const int READPAST=191;
-	public const int READUNCOMMITTED=192;
 	public const int REAL=193;
 	public const int REFERENCES=194;
 	public const int REMOTE=195;
-	public const int REPEATABLE=196;
-	public const int REPEATABLEREAD=197;
 	public const int REPLICATION=198;
-	public const int RIGHT=199;
 	public const int ROW=200;
 	public const int ROWGUIDCOL=201;
-	public const int ROWLOCK=202;
-	public const int ROWS=203;
-	public const int ROW_NUMBER=204;
-	public const int Regular_Identifier=205;
 	public const int Right_Arrow=206;
 	public const int Right_Brace=207;
 	public const int Right_Bracket=208;
 	public const int Right_Bracket_Trigraph=209;
-	public const int Right_Paren=210;
 	public const int S=211;
 	public const int SCHEMABINDING=212;
 	public const int SELECT=213;
-	public const int SERIALIZABLE=214;
 	public const int SET=215;
 	public const int SMALLDATETIME=216;
 	public const int SMALLINT=217;
@@ -237,11 +173,8 @@ public partial class transactSqlServerParser : BaseParser
 	public const int SQL_Terminal_Character=223;
 	public const int SQL_VARIANT=224;
 	public const int STATISTICS_NORECOMPUTE=225;
-	public const int SYSTEM=226;
 	public const int Semicolon=227;
-	public const int Signed_Float=228;
 	public const int Signed_Integer=229;
-	public const int Signed_Large_Integer=230;
 	public const int Simple_Latin_Letter=231;
 	public const int Simple_Latin_Lower_Case_Letter=232;
 	public const int Simple_Latin_Upper_Case_Letter=233;
@@ -254,9 +187,6 @@ public partial class transactSqlServerParser : BaseParser
 	public const int String_Literal=240;
 	public const int T=241;
 	public const int TABLE=242;
-	public const int TABLESAMPLE=243;
-	public const int TABLOCK=244;
-	public const int TABLOCKX=245;
 	public const int TEXT=246;
 	public const int TIES=247;
 	public const int TIME=248;
@@ -264,21 +194,15 @@ public partial class transactSqlServerParser : BaseParser
 	public const int TINYINT=250;
 	public const int TO=251;
 	public const int TOP=252;
-	public const int TRUE=253;
-	public const int Tilde=254;
 	public const int U=255;
 	public const int UNICODE_ESC=256;
 	public const int UNION=257;
 	public const int UNIQUE=258;
 	public const int UNIQUEIDENTIFIER=259;
-	public const int UNKNOWN=260;
 	public const int UNPIVOT=261;
 	public const int UPDATE=262;
-	public const int UPDLOCK=263;
 	public const int Underscore=264;
-	public const int Unsigned_Float=265;
 	public const int Unsigned_Integer=266;
-	public const int Unsigned_Large_Integer=267;
 	public const int V=268;
 	public const int VARBINARY=269;
 	public const int VARCHAR=270;
@@ -286,11 +210,8 @@ public partial class transactSqlServerParser : BaseParser
 	public const int VIEW_METADATA=272;
 	public const int Vertical_Bar=273;
 	public const int W=274;
-	public const int WHERE=275;
-	public const int WITH=276;
 	public const int White_Space=277;
 	public const int X=278;
-	public const int XLOCK=279;
 	public const int XML=280;
 	public const int Y=281;
 	public const int Z=282;
@@ -320,7 +241,6 @@ public partial class transactSqlServerParser : BaseParser
 
 	protected readonly Antlr.Runtime.Misc.ListStack<createTable_scope> createTable_stack = new Antlr.Runtime.Misc.ListStack<createTable_scope>();
 	protected readonly Antlr.Runtime.Misc.ListStack<createView_scope> createView_stack = new Antlr.Runtime.Misc.ListStack<createView_scope>();
-	protected readonly Antlr.Runtime.Misc.ListStack<query_specification_scope> query_specification_stack = new Antlr.Runtime.Misc.ListStack<query_specification_scope>();
 	protected readonly Antlr.Runtime.Misc.ListStack<search_condition_scope> search_condition_stack = new Antlr.Runtime.Misc.ListStack<search_condition_scope>();
 	protected readonly Antlr.Runtime.Misc.ListStack<group_by_scope> group_by_stack = new Antlr.Runtime.Misc.ListStack<group_by_scope>();
 	protected readonly Antlr.Runtime.Misc.ListStack<column_definition_scope> column_definition_stack = new Antlr.Runtime.Misc.ListStack<column_definition_scope>();
@@ -340,12 +260,14 @@ public partial class transactSqlServerParser : BaseParser
 
 	private void EnterRule(string ruleName, int ruleIndex)
 	{
+		TrialEnterRule(ruleName);
 		base.EnterRule(ruleName, ruleIndex);
 	}
 
 	private void LeaveRule(string ruleName, int ruleIndex)
 	{
 		base.LeaveRule(ruleName, ruleIndex);
+		TrialLeaveRule();
 	}
 
 

@@ -1,7 +1,7 @@
 namespace Talmerex.VisualExpert.ParserV2.Model
 {
     using Talmerex.VisualExpert.Common.Model;
-    using Talmerex.VisualExpert.ParserManagerV2.CSharp.TextView;
+    using Talmerex.VisualExpert.ParserManagerV2.CSharp.Decompiler;
 
     /// <summary>
     /// A link found in C# source, together with the text segment it refers to.

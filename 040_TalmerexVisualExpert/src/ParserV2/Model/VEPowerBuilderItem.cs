@@ -5,7 +5,6 @@ using System.Linq;
 using Talmerex.VisualExpert.Common.Model;
 using System.ComponentModel;
 using Talmerex.VisualExpert.ParserV2.Model;
-using Talmerex.VisualExpert.Common.AbstractSyntaxTree;
 
 namespace Talmerex.VisualExpert.ParserV2.Model
 {

@@ -458,7 +458,7 @@ namespace Talmerex.VisualExpert.ParserV2.Model
 						return VELinkType.Unknown2StoredProcedure;
 				}
 
-				return VELinkType.Unknown;
+				return VELinkType.CodeRule;
 		}
 
 		private static VELinkType VirtualTo(VEItemType destinationType)
@@ -771,7 +771,7 @@ namespace Talmerex.VisualExpert.ParserV2.Model
 					case VEItemType.Method:
 						// A method reaching another method is the ordinary call reference, so it
 						// maps to Reference and not to a Method2Method kind.
-						return VELinkType.Reference;
+						return VELinkType.CodeRule;
 					case VEItemType.Library:
 						return VELinkType.Method2Library;
 					case VEItemType.Server:

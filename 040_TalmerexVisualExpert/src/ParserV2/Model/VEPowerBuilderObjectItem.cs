@@ -116,7 +116,7 @@ namespace Talmerex.VisualExpert.ParserV2.Model
             item.ParserId = parserId;
             item.HierarchyId = link.SourceHierarchyId;
             item.Name = "PBScript";
-            item.Type = VEItemType.PowerBuilderEvent;
+            item.Type = VEItemType.PBEvent;
             SetLocation(item, link);
             return item;
         }

@@ -70,7 +70,7 @@ namespace Talmerex.VisualExpert.ParserV2.Model
 
             Params = new List<VEPowerBuilderSystemParameter>();
 
-            Type = VEItemType.PowerBuilderFunction;
+            Type = VEItemType.PBFunction;
         }
     }
 
@@ -87,7 +87,7 @@ namespace Talmerex.VisualExpert.ParserV2.Model
 
             Params = new List<VEPowerBuilderSystemParameter>();
 
-            Type = VEItemType.PowerBuilderEvent;
+            Type = VEItemType.PBEvent;
         }
     }
 

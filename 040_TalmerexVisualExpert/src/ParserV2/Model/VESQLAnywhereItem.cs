@@ -1,9 +1,7 @@
 using Antlr.Runtime;
 using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Common.Model;
-using Talmerex.VisualExpert.ParserManagerV2.ItemExtensions;
 using Talmerex.VisualExpert.ParserV2.ItemRecorder;
-using Talmerex.VisualExpert.ParserV2.Model.PLSQL;
 using System;
 using System.Collections.Generic;
 using ProtoBuf;

@@ -1,7 +1,4 @@
-using Talmerex.VisualExpert.Common.Helper;
 using Talmerex.VisualExpert.Common.Model;
-using Talmerex.VisualExpert.Parser.Model.Entities;
-using Talmerex.VisualExpert.Parser.Model.TSQL.Entities;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,7 +1,5 @@
 using Antlr.Runtime;
 using Talmerex.VisualExpert.Common.Model;
-using Talmerex.VisualExpert.Parser.Model.Entities;
-using Talmerex.VisualExpert.Parser.Model.TSQL.Entities;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -16,7 +14,7 @@ namespace Talmerex.VisualExpert.ParserV2.Model
     {
         public VESqlServerLink()
         {
-            this.LinkLocationType = VELinkLocationType.Local;
+            this.LinkLocationType = VELinkLocationType.None;
         }
         /// <summary>
         /// ID of link, always same for ancestors

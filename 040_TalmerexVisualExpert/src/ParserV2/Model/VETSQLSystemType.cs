@@ -1,6 +1,4 @@
 using Talmerex.VisualExpert.Common.Model;
-using Talmerex.VisualExpert.Parser.Model.Entities;
-using Talmerex.VisualExpert.Parser.Model.TSQL.Entities;
 using System;
 using System.Collections.Generic;
 
@@ -20,7 +18,7 @@ namespace Talmerex.VisualExpert.ParserV2.Model
             this.SourceCodeExtractedId = -1;
             this.Children = new Dictionary<string, VETSQLSystemType>(StringComparer.OrdinalIgnoreCase);
             this.SystemAttributes = new Dictionary<string, VETSQLSystemType>(StringComparer.OrdinalIgnoreCase);
-            this.Type = VEItemType.SystemType;
+            this.Type = VEItemType.PBSystemType;
             this.Description = "TSQL System Object";
             // Uses the base constructor's Attributes list, so that list has to be created first.
             SetAttribute(VEAttributeType.Constraint, "TSQL System Type");

@@ -1,7 +1,5 @@
 using Antlr.Runtime;
 using Talmerex.VisualExpert.Common.Model;
-using Talmerex.VisualExpert.Parser.Model.Entities;
-using Talmerex.VisualExpert.Parser.Model.TSQL.Entities;
 using System;
 using System.Collections.Generic;
 

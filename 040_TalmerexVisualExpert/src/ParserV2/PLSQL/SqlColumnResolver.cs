@@ -1,10 +1,6 @@
-using Talmerex.VisualExpert.Common.Context;
-using Talmerex.VisualExpert.Common.Logging;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Common.Parser;
 using Talmerex.VisualExpert.ParserManagerV2;
-using Talmerex.VisualExpert.ParserV2.Analyzer;
-using Talmerex.VisualExpert.ParserV2.Helper;
 using Talmerex.VisualExpert.ParserV2.Model;
 using Talmerex.VisualExpert.ParserV2.PLSQL.Extensions;
 using Talmerex.VisualExpert.ParserV2.PowerBuilder.Extensions;

@@ -1,7 +1,4 @@
-using Talmerex.VisualExpert.Analyzer;
-using Talmerex.VisualExpert.Common.Enumerations;
 using Talmerex.VisualExpert.Common.Model;
-using Talmerex.VisualExpert.Model;
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -11,7 +8,6 @@ using ProtoBuf;
 using Talmerex.VisualExpert.ParserV2.Model;
 using Talmerex.VisualExpert.ParserManagerV2;
 using Talmerex.VisualExpert.ParserV2.PowerBuilder.Extensions;
-using Talmerex.VisualExpert.ParserManagerV2.ParserSourceCodeExtracted;
 
 namespace Talmerex.VisualExpert.ParserV2.ParserSerializer
 {
@@ -359,7 +355,7 @@ namespace Talmerex.VisualExpert.ParserV2.ParserSerializer
                     attributes.AddRange(GetAttributes(child));
                     foreach (var param in child.Children.Values)
                     {
-                        if (param.Type == VEItemType.Parameter)
+                        if (param.Type == VEItemType.PBParameter)
                             attributes.AddRange(GetAttributes(param));
                     }
                     if(child.Overloads != null)
@@ -369,7 +365,7 @@ namespace Talmerex.VisualExpert.ParserV2.ParserSerializer
                             attributes.AddRange(GetAttributes(overload));
                             foreach (var param in overload.Children.Values)
                             {
-                                if (param.Type == VEItemType.Parameter)
+                                if (param.Type == VEItemType.PBParameter)
                                     attributes.AddRange(GetAttributes(param));
                             }
                         }
@@ -410,7 +406,7 @@ namespace Talmerex.VisualExpert.ParserV2.ParserSerializer
                         continue;
                     case VEItemType.Unknown:
                         continue;
-                    case VEItemType.Comment:
+                    case VEItemType.PBComment:
                         // Comments are detached from their parent's Children so the stored item
                         // tree carries no comments. They are stored separately through
                         // GetComments.
@@ -453,7 +449,7 @@ namespace Talmerex.VisualExpert.ParserV2.ParserSerializer
             foreach (var item in result.GlobalDeclarations)
             {
                 var value = item.Value;
-                if (value.Type == VEItemType.Comment)
+                if (value.Type == VEItemType.PBComment)
                     comments.Add(value);
             }
             return comments;

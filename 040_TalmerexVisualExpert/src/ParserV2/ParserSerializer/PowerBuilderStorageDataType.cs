@@ -1,7 +1,5 @@
 using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Common.Model;
-using Talmerex.VisualExpert.Common.Model.PowerBuilder;
-using Talmerex.VisualExpert.Common.Model.SystemTypes;
 using Talmerex.VisualExpert.ParserV2.Model;
 
 namespace Talmerex.VisualExpert.ParserV2.ParserSerializer

@@ -4,9 +4,9 @@ using System.Security;
 using Talmerex.VisualGuard.Security.App;
 using Talmerex.VisualGuard.Security.Scripting;
 using Talmerex.VisualGuard.Security.Runtime;
-using Talmerex.VisualGuard.Security.Description.Editors;
 using Talmerex.VisualGuard.Security.Membership;
 using Talmerex.VisualGuard.Security.Permission;
+using VGPermission = Talmerex.VisualGuard.Security.Membership.VGPermission;
 
 namespace Talmerex.VisualGuard.Security.AssemblySystem.ApplicationLoader;
 

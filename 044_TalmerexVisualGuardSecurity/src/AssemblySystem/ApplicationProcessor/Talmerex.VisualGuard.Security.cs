@@ -1,3 +1,5 @@
+using Talmerex.VisualGuard.Security.AssemblySystem.AppDomainSystem;
+using Talmerex.VisualGuard.Security;
 namespace Talmerex.VisualGuard.Security.AssemblySystem.ApplicationProcessor
 {
     using System.Collections.Generic;
@@ -27,6 +29,7 @@ namespace Talmerex.VisualGuard.Security.AssemblySystem.ApplicationProcessor
 
 namespace Talmerex.VisualGuard.Security.Authentication
 {
+    using Talmerex.VisualGuard.Security.AuthenticationModule;
     using System;
     using Talmerex.VisualGuard.Security.Common;
     using System.Security.Principal;
@@ -402,25 +405,6 @@ namespace Talmerex.VisualGuard.Security.Common
     }
 
     /// <summary>
-    /// The members are numbered implicitly by position, starting at UserName = 0. Because the enum
-    /// is serializable, inserting or reordering members shifts the values already saved or
-    /// exchanged.
-    /// </summary>
-    [Serializable]
-    public enum VGPrincipalSortByColumnType
-    {
-        UserName,
-        FirstName,
-        LastName,
-        Email,
-        IsApproved,
-        IsLockedOut,
-        AuthenticationMode,
-        LastModificationDate,
-        CreationDate
-    }
-
-    /// <summary>
     /// Ascending is 0, so an unset sort order defaults to Ascending.
     /// </summary>
     [Serializable]
@@ -506,7 +490,7 @@ namespace Talmerex.VisualGuard.Security.Common.PlatformPlugIns.Interfaces
     using System;
     using Talmerex.VisualGuard.Security.IdentityModule;
     using System.Collections.Generic;
-    using Talmerex.VisualGuard.Security.AssemblySystem.AppDomainSystem.VGAppDomain;
+    using Loader = Talmerex.VisualGuard.Security.AssemblySystem.AppDomainSystem.VGAppDomain.Loader;
 
     public interface VGIPlatformPlugInAppDomainHelper : VGIPlatformPlugIn
     {

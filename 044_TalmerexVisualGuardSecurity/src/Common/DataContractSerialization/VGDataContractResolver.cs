@@ -20,9 +20,9 @@ using Talmerex.VisualGuard.Security.Membership;
 using Talmerex.VisualGuard.Security.Monitoring.Graphs;
 using Talmerex.VisualGuard.Security.Module;
 using Talmerex.VisualGuard.Security.Permission;
-using Talmerex.VisualGuard.Security.Policy;
 using Talmerex.VisualGuard.Security.Repository;
 using Talmerex.VisualGuard.Security.Role;
+using VGPermissionSet = Talmerex.VisualGuard.Security.Permission.VGPermissionSet;
 
 namespace Talmerex.VisualGuard.Security.Common.DataContractSerialization
 {

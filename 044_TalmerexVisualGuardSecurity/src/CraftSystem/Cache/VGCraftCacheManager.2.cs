@@ -6,7 +6,6 @@ using Talmerex.VisualGuard.Security.Common;
 using Talmerex.VisualGuard.Security.Common.Crypto;
 using Talmerex.VisualGuard.Security.Common.PlatformPlugIns;
 using Talmerex.VisualGuard.Security.CraftSystem.Cache.SubCache;
-using Talmerex.VisualGuard.Security.CraftSystem.Diagnostic;
 using Talmerex.VisualGuard.Security.Domain;
 using Talmerex.VisualGuard.Security.Domain.ActiveDirectory;
 using Talmerex.VisualGuard.Security.Domain.Entra;
@@ -29,6 +28,8 @@ using Talmerex.VisualGuard.Security.WorkFlow;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using Talmerex.VisualGuard.Security;
+using Talmerex.VisualGuard.Security.CraftSystem;
 
 namespace Talmerex.VisualGuard.Security.CraftSystem.Cache
 {

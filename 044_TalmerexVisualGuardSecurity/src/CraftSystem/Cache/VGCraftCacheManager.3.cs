@@ -7,8 +7,6 @@ using Talmerex.VisualGuard.Security.Authentication;
 using Talmerex.VisualGuard.Security.Common;
 using Talmerex.VisualGuard.Security.Common.Crypto;
 using Talmerex.VisualGuard.Security.Common.PlatformPlugIns;
-using Talmerex.VisualGuard.Security.CraftSystem.cache.SubCache;
-using Talmerex.VisualGuard.Security.CraftSystem.Factory;
 using Talmerex.VisualGuard.Security.Domain;
 using Talmerex.VisualGuard.Security.Domain.ActiveDirectory;
 using Talmerex.VisualGuard.Security.Domain.Services;

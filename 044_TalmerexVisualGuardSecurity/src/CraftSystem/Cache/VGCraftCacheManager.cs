@@ -1,6 +1,5 @@
 using Talmerex.VisualGuard.Security.Common;
 using Talmerex.VisualGuard.Security.CraftSystem.Controller;
-using Talmerex.VisualGuard.Security.CraftSystem.Query;
 using Talmerex.VisualGuard.Security.Domain;
 using Talmerex.VisualGuard.Security.Group;
 using Talmerex.VisualGuard.Security.Permission;

@@ -1,3 +1,5 @@
+using Talmerex.VisualGuard.Security;
+using Talmerex.VisualGuard.Security.CraftSystem;
 namespace Talmerex.VisualGuard.Security.CraftSystem.Cache
 {
     using Talmerex.VisualGuard.Security.Common;

@@ -1,4 +1,5 @@
 using System;
+using Talmerex.VisualGuard.Security.CraftSystem;
 
 namespace Talmerex.VisualGuard.Security.CraftSystem.Common
 {

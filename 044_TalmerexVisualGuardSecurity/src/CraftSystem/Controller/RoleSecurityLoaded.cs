@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using Talmerex.VisualGuard.Security;
 
 namespace Talmerex.VisualGuard.Security.CraftSystem.controller
 {

@@ -1,11 +1,9 @@
 using Newtonsoft.Json;
-using Talmerex.VisualGuard.Security.Cache;
 using Talmerex.VisualGuard.Security.Common;
 using Talmerex.VisualGuard.Security.CraftSystem.Cache;
 using Talmerex.VisualGuard.Security.Database;
 using Talmerex.VisualGuard.Security.Domain;
 using Talmerex.VisualGuard.Security.Domain.ActiveDirectory;
-using Talmerex.VisualGuard.Security.Domain.ActiveDirectory.VGActiveDirectorySearch;
 using Talmerex.VisualGuard.Security.Domain.Entra;
 using System;
 using System.Collections.Generic;
@@ -14,6 +12,7 @@ using System.DirectoryServices.ActiveDirectory;
 using System.DirectoryServices.Protocols;
 using System.Linq;
 using System.Linq.Expressions;
+using Talmerex.VisualGuard.Security.CraftSystem;
 
 namespace Talmerex.VisualGuard.Security.CraftSystem.Controller
 {

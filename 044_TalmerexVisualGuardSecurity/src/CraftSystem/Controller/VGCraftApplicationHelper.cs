@@ -1,13 +1,10 @@
 using System;
 using System.Collections.Generic;
 using Talmerex.VisualGuard.Security.App;
-using Talmerex.VisualGuard.Security.Auditing;
 using Talmerex.VisualGuard.Security.Common;
-using Talmerex.VisualGuard.Security.Exceptions;
 using Talmerex.VisualGuard.Security.Folder;
 using Talmerex.VisualGuard.Security.Permission;
 using Talmerex.VisualGuard.Security.Role;
-using Talmerex.VisualGuard.Security.Auth;
 using Talmerex.VisualGuard.Security.Repository;
 using Talmerex.VisualGuard.Security.MFA.Policy;
 using Talmerex.VisualGuard.Security.IdentityServer;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Talmerex.VisualGuard.Security.App;
 using Talmerex.VisualGuard.Security.Common;
 using Talmerex.VisualGuard.Security.CraftSystem.Action;
-using Talmerex.VisualGuard.Security.CraftSystem.Connection;
 using Talmerex.VisualGuard.Security.CraftSystem.Entity;
 using Talmerex.VisualGuard.Security.Group;
 using Talmerex.VisualGuard.Security.IdentityModule.IdentityInformationOptions;
@@ -15,6 +14,8 @@ using Talmerex.VisualGuard.Security.UserProfile;
 using VGPermission = Talmerex.VisualGuard.Security.Membership.VGPermission;
 using VGPermissionSet = Talmerex.VisualGuard.Security.Membership.VGPermissionSet;
 using VGPermissionSetInfo = Talmerex.VisualGuard.Security.Permission.VGPermissionSet;
+using Talmerex.VisualGuard.Security;
+using Talmerex.VisualGuard.Security.Helpers;
 
 namespace Talmerex.VisualGuard.Security.CraftSystem.Controller
 {

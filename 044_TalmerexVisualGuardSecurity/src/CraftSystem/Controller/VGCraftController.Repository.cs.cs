@@ -1,5 +1,4 @@
 using Talmerex.VisualGuard.Security.Common;
-using Talmerex.VisualGuard.Security.CraftSystem.Controller.Caching;
 using Talmerex.VisualGuard.Security.Logging;
 using Talmerex.VisualGuard.Security.PowerBuilder.DBComponentMapping;
 using Talmerex.VisualGuard.Security.PowerBuilder.PBLStructure;

@@ -6,7 +6,6 @@ using Talmerex.VisualGuard.Security.Deployment;
 using System.IO;
 using System;
 using System.Collections.Generic;
-using Talmerex.VisualGuard.Security.Deployment.Action;
 using Talmerex.VisualGuard.Security.Repository;
 using Talmerex.VisualGuard.Security.Deployment.Common;
 

@@ -9,7 +9,6 @@ using Talmerex.VisualGuard.Security.CraftSystem.controller;
 using Talmerex.VisualGuard.Security.Logging;
 using Talmerex.VisualGuard.Security.Membership;
 using Talmerex.VisualGuard.Security.Repository;
-using Talmerex.VisualGuard.Security.Reporting;
 using System.Resources;
 
 namespace Talmerex.VisualGuard.Security.CraftSystem.controller

@@ -8,6 +8,7 @@ using Talmerex.VisualGuard.Security.CraftSystem.Action;
 using Talmerex.VisualGuard.Security.Logging;
 using Talmerex.VisualGuard.Security.Membership;
 using Talmerex.VisualGuard.Security.Repository;
+using Talmerex.VisualGuard.Security.Helpers;
 
 namespace Talmerex.VisualGuard.Security.CraftSystem.Controller
 {

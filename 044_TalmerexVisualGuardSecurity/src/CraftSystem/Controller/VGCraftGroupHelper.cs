@@ -13,6 +13,7 @@ using Talmerex.VisualGuard.Security.Repository;
 using Talmerex.VisualGuard.Security.Role;
 using Talmerex.VisualGuard.Security.Repository.Principal;
 using Talmerex.VisualGuard.Security.CraftSystem.Security;
+using Talmerex.VisualGuard.Security;
 
 namespace Talmerex.VisualGuard.Security.CraftSystem.Controller
 {
@@ -918,9 +919,9 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.Controller
                 {
                     //the default friendly name is the name
                     __group_Loop.FriendlyName = __group_Loop.Name;
-                    if(groupDisplayInfo.GroupFriendlyType!= VGGroupFriendlyType.Name)
+                    if(groupDisplayInfo.GroupFriendlyType!= VGGroupFriendlyType.Default)
                     {
-                        // We must set the FriendlyName attribute only if we are not in VGGroupFriendlyType.Name mode
+                        // We must set the FriendlyName attribute only if we are not in VGGroupFriendlyType.Default mode
                         VGArgumentValidation.CheckForNullReference(__group_Loop, "groupInformation");
 
                         friendlyName = __group_Loop.Name;

@@ -1,8 +1,6 @@
 using Talmerex.VisualGuard.Security.Authentication;
 using Talmerex.VisualGuard.Security.Common;
 using Talmerex.VisualGuard.Security.CraftSystem.Action;
-using Talmerex.VisualGuard.Security.CraftSystem.Callback;
-using Talmerex.VisualGuard.Security.CraftSystem.Callback.Argument;
 using Talmerex.VisualGuard.Security.Graphic.QRCode;
 using Talmerex.VisualGuard.Security.IdentityModule;
 using Talmerex.VisualGuard.Security.IdentityModule.IdentityInformationOptions;
@@ -202,18 +200,18 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.Controller
       // sign-in cannot be evaluated, and the error points to the maintenance operation that
       // creates it.
       mfaRepositoryPolicyInformation = this._controller.Cache.MFAPolicies.GetEntityById(
-          Common.VGCommonHelper.VGMFARepositoryPolicyId);
+          Talmerex.VisualGuard.Security.Common.VGCommonHelper.VGMFARepositoryPolicyId);
 
       if (mfaRepositoryPolicyInformation == null)
       {
-        mfaRepositoryPolicyInformation = this._controller.Connection.GetMFAPolicy(Common.VGCommonHelper.VGMFARepositoryPolicyId);
+        mfaRepositoryPolicyInformation = this._controller.Connection.GetMFAPolicy(Talmerex.VisualGuard.Security.Common.VGCommonHelper.VGMFARepositoryPolicyId);
 
         if (mfaRepositoryPolicyInformation == null)
         {
           throw new VGInvalidOperationException("Could not find Repository MFA policy. Use the Maintenance Operation to create the default MFA policy.");
         }
 
-        this._controller.Cache.MFAPolicies.Set(mfaRepositoryPolicyInformation, Common.VGCommonHelper.VGMFARepositoryPolicyId);
+        this._controller.Cache.MFAPolicies.Set(mfaRepositoryPolicyInformation, Talmerex.VisualGuard.Security.Common.VGCommonHelper.VGMFARepositoryPolicyId);
       }
 
       repositoryPolicyInfo = mfaRepositoryPolicyInformation as VGMFAPolicyRepositoryInformation;
@@ -1119,7 +1117,7 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.Controller
               // 20 random bytes encode to 32 Base32 characters (160 bits at 5 bits per character).
               // The same string goes to the stored claim, the enrollment transient data and the QR
               // code, so all three must stay identical.
-              string secretKey = Common.VGCommonHelper.ToBase32EncodingString(Common.VGCommonHelper.GenerateRandomKey(20));
+              string secretKey = Talmerex.VisualGuard.Security.Common.VGCommonHelper.ToBase32EncodingString(Talmerex.VisualGuard.Security.Common.VGCommonHelper.GenerateRandomKey(20));
               VGIdentityOTPAuthenticatorClaim  authenticatorClaim = null;
               // A user without an authenticator claim gets a new Microsoft one. An existing claim
               // is reused so its other provider data is kept.

@@ -10,7 +10,6 @@ using Talmerex.VisualGuard.Security.Module;
 using Talmerex.VisualGuard.Security.Repository;
 using Talmerex.VisualGuard.Security.UserProfile;
 using Talmerex.VisualGuard.Security.IdentityModule.ModuleOptions;
-using Talmerex.VisualGuard.Security.Common.Serializers;
 
 namespace Talmerex.VisualGuard.Security.CraftSystem.controller
 {

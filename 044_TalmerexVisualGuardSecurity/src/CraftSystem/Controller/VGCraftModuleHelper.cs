@@ -1,4 +1,3 @@
-using Talmerex.VisualGuard.Security.Api;
 using Talmerex.VisualGuard.Security.IdentityModule;
 using Talmerex.VisualGuard.Security.IdentityModule.Profile;
 using Talmerex.VisualGuard.Security.Module;
@@ -11,7 +10,7 @@ using Talmerex.VisualGuard.Security.IdentityModule.ModuleOptions;
 using Talmerex.VisualGuard.Security.UserProfile;
 using Talmerex.VisualGuard.Security.Repository;
 using Talmerex.VisualGuard.Security.Common;
-using Talmerex.VisualGuard.Security.Repository.Exception;
+using Talmerex.VisualGuard.Security;
 
 
 namespace Talmerex.VisualGuard.Security.CraftSystem.Controller

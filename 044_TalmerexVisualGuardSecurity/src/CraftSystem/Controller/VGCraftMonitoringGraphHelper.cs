@@ -12,8 +12,8 @@ using Talmerex.VisualGuard.Security.Monitoring;
 using Talmerex.VisualGuard.Security.Monitoring.Graphs;
 using Talmerex.VisualGuard.Security.Monitoring.Graphs.VGGraphDataPoint;
 using Talmerex.VisualGuard.Security.Repository;
-using Talmerex.VisualGuard.Security.Monitoring.Graphs.VGGraphDataPoint.VGGraphDataPointInformation;
 using Talmerex.VisualGuard.Security.Monitoring.Graphs.GraphSeriesContainer;
+using Talmerex.VisualGuard.Security.Helpers;
 
 namespace Talmerex.VisualGuard.Security.CraftSystem.Controller
 {

@@ -3,17 +3,15 @@ using System.ComponentModel;
 using System.DirectoryServices;
 using System.Collections.Generic;
 
-using Talmerex.VisualGuard.Security.Authoring;
-using Talmerex.VisualGuard.Security.Authorization;
 using Talmerex.VisualGuard.Security.Repository;
-using Talmerex.VisualGuard.Security.LightDirectoryAccessProtocol;
 using Talmerex.VisualGuard.Security.Common;
-using Talmerex.VisualGuard.Security.Principal;
 using Talmerex.VisualGuard.Security.Logging;
 using Talmerex.VisualGuard.Security.Permission;
 using Talmerex.VisualGuard.Security.Role;
 using Talmerex.VisualGuard.Security.Permission.Extension;
 using Talmerex.VisualGuard.Security.Folder;
+using Talmerex.VisualGuard.Security.Membership;
+using VGPermissionSet = Talmerex.VisualGuard.Security.Permission.VGPermissionSet;
 
 namespace Talmerex.VisualGuard.Security.CraftSystem.Controller
 {

@@ -1,7 +1,4 @@
-using Talmerex.Craftsman.Helpers;
-using Talmerex.VisualGuard.Helper;
 using Talmerex.VisualGuard.Security.Database;
-using Talmerex.VisualGuard.Security.UI;
 using System.Dynamic;
 
 namespace Talmerex.VisualGuard.Security.CraftSystem.Controller

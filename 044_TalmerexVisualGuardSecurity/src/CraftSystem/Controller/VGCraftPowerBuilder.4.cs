@@ -11,7 +11,6 @@ using Talmerex.VisualGuard.Security.CommonProfileAttribute;
 using Talmerex.VisualGuard.Security.Repository;
 using Talmerex.VisualGuard.Security.UserProfile;
 using Talmerex.VisualGuard.Security.Runtime;
-using Talmerex.VisualGuard.Security.Management;
 using Talmerex.VisualGuard.Security.Permission;
 using Talmerex.VisualGuard.Security.IdentityModule.IdentityInformationOptions;
 namespace Talmerex.VisualGuard.Security.CraftSystem.controller

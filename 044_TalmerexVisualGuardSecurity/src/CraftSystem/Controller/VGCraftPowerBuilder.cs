@@ -1,6 +1,3 @@
-using Talmerex.VisualGuard.Security.CraftSystem.Object;
-using Talmerex.VisualGuard.Security.Constants;
-using Talmerex.VisualGuard.Security.SecurityObject;
 
 namespace Talmerex.VisualGuard.Security.CraftSystem.Controller
 {

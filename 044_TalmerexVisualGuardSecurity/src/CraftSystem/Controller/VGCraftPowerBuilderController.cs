@@ -13,7 +13,6 @@ using Talmerex.VisualGuard.Security.Permission;
 using Talmerex.VisualGuard.Security.CommonProfileAttribute.VGProfileValue;
 using Talmerex.VisualGuard.Security.PowerBuilder.DBComponentMapping;
 using Talmerex.VisualGuard.Security.CraftSystem.Action;
-using Talmerex.VisualGuard.Security.CraftSystem.Finder;
 using Talmerex.VisualGuard.Security.PowerBuilder.PBLStructure;
 using Talmerex.VisualGuard.Security.IdentityModule.IdentityInformationOptions;
 
@@ -23,9 +22,6 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.Controller
 {
     internal partial class VGCraftPowerBuilder
     {
-        VGCraftController _controller;
-        internal VGCraftController Controller { get { return _controller; } }
-
         /// <summary>
         /// Builds JSON by hand from an ExpandoObject. Nested ExpandoObjects are recursed into, and
         /// List&lt;object&gt; becomes an array. Any other value goes through System.Text.Json. Keys

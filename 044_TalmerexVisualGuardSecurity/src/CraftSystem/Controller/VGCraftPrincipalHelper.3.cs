@@ -1,10 +1,11 @@
+using Talmerex.VisualGuard.Security;
+using Talmerex.VisualGuard.Security.CraftSystem;
 namespace Talmerex.VisualGuard.Security.CraftSystem.Controller
 {
     using Talmerex.VisualGuard.Security.Action;
     using Talmerex.VisualGuard.Security.App;
     using Talmerex.VisualGuard.Security.Authentication;
     using Talmerex.VisualGuard.Security.AuthenticationModule;
-    using Talmerex.VisualGuard.Security.Authorization;
     using Talmerex.VisualGuard.Security.CraftSystem.Action;
     using Talmerex.VisualGuard.Security.Group;
     using Talmerex.VisualGuard.Security.IdentityModule;
@@ -13,7 +14,6 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.Controller
     using Talmerex.VisualGuard.Security.Logging;
     using Talmerex.VisualGuard.Security.Membership;
     using Talmerex.VisualGuard.Security.Role;
-    using Talmerex.VisualGuard.Security.Service;
     using Talmerex.VisualGuard.Security.Token;
     using Talmerex.VisualGuard.Security.User;
     using Talmerex.VisualGuard.Security.UserProfile;

@@ -1,5 +1,4 @@
 using Talmerex.VisualGuard.Security.Common;
-using Talmerex.VisualGuard.Security.CraftModule;
 using Talmerex.VisualGuard.Security.IdentityModule;
 using Talmerex.VisualGuard.Security.IdentityModule.Profile;
 using Talmerex.VisualGuard.Security.Token;
@@ -8,6 +7,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
+using Talmerex.VisualGuard.Security;
 
 namespace Talmerex.VisualGuard.Security.CraftSystem.Controller
 {
@@ -120,10 +120,10 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.Controller
         }
 
 
-        internal VGAuthorizationStatus SetAuthorizationStatusForTargetAppForRole(VGTokenSecureInformation secureInfo, Security.App.VGIApplicationInformation targetApplication, List<VGGrantedRole> targetGrantedRoles)
+        internal VGAuthorizationStatus SetAuthorizationStatusForTargetAppForRole(VGTokenSecureInformation secureInfo, App.VGIApplicationInformation targetApplication, List<VGGrantedRole> targetGrantedRoles)
         {
             #region FIRST TEST IF ROLES IS NOT NECESSARY
-            if (targetApplication.RoleSelectionMode == Security.App.VGRoleSelectionMode.None)
+            if (targetApplication.RoleSelectionMode == App.VGRoleSelectionMode.None)
             {
                 return VGAuthorizationStatus.Success;
             }
@@ -136,7 +136,7 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.Controller
 
             #region GET SOURCE AND LOAD TARGET
             List<Guid> sourceSelectedRolesId = secureInfo.AuthorizationSelectionInformation[secureInfo.ApplicationId].SelectedRoles;
-            Security.App.VGRoleSelectionMode sourceRoleSelectionMode = secureInfo.AuthorizationSelectionInformation[secureInfo.ApplicationId].RoleSelectionMode;
+            App.VGRoleSelectionMode sourceRoleSelectionMode = secureInfo.AuthorizationSelectionInformation[secureInfo.ApplicationId].RoleSelectionMode;
             List<Guid> targetActiveRoles = new List<Guid>();
             targetGrantedRoles.ForEach(delegate (VGGrantedRole X) { targetActiveRoles.Add(X.Id); });
             #endregion
@@ -188,20 +188,20 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.Controller
             //If choosen is equal 0 look if there is a last target selction
             if (secureInfo.AuthorizationSelectionInformation.ContainsKey(targetApplication.Id))
             {
-                if (Security.App.VGRoleSelectionMode.None != secureInfo.AuthorizationSelectionInformation[targetApplication.Id].RoleSelectionMode)
+                if (App.VGRoleSelectionMode.None != secureInfo.AuthorizationSelectionInformation[targetApplication.Id].RoleSelectionMode)
                 {
                     targetGrantedRolesFinal = targetGrantedRoles.FindAll(delegate (VGGrantedRole X) { return secureInfo.AuthorizationSelectionInformation[targetApplication.Id].SelectedRoles.Contains(X.Id); });
                 }
             }
 
             //RoleSelectionMode = Single
-            if (targetApplication.RoleSelectionMode == Security.App.VGRoleSelectionMode.Single)
+            if (targetApplication.RoleSelectionMode == App.VGRoleSelectionMode.Single)
             {
-                if (sourceRoleSelectionMode == Security.App.VGRoleSelectionMode.None)
+                if (sourceRoleSelectionMode == App.VGRoleSelectionMode.None)
                 {
                     if (1 < targetGrantedRoles.Count) return VGAuthorizationStatus.RoleSelectionInvalid | VGAuthorizationStatus.InProgress;
                 }
-                else if (sourceRoleSelectionMode == Security.App.VGRoleSelectionMode.Single)
+                else if (sourceRoleSelectionMode == App.VGRoleSelectionMode.Single)
                 {
                     if (1 != targetGrantedRolesFinal.Count)
                     {
@@ -213,14 +213,14 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.Controller
                         return VGAuthorizationStatus.RoleSelectionInvalid | VGAuthorizationStatus.InProgress;
                     }
                 }
-                else if (sourceRoleSelectionMode == Security.App.VGRoleSelectionMode.Multiple)
+                else if (sourceRoleSelectionMode == App.VGRoleSelectionMode.Multiple)
                 {
                     if (1 != targetGrantedRolesFinal.Count)
                     {
                         return VGAuthorizationStatus.RoleSelectionInvalid | VGAuthorizationStatus.InProgress;
                     }
                 }
-                else if (sourceRoleSelectionMode == Security.App.VGRoleSelectionMode.Custom)
+                else if (sourceRoleSelectionMode == App.VGRoleSelectionMode.Custom)
                 {
                     if (1 != targetGrantedRolesFinal.Count)
                     {
@@ -229,17 +229,17 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.Controller
                 }
             }
             //RoleSelectionMode = Multiple
-            else if (targetApplication.RoleSelectionMode == Security.App.VGRoleSelectionMode.Multiple)
+            else if (targetApplication.RoleSelectionMode == App.VGRoleSelectionMode.Multiple)
             {
-                if (sourceRoleSelectionMode == Security.App.VGRoleSelectionMode.None)
+                if (sourceRoleSelectionMode == App.VGRoleSelectionMode.None)
                 {
                     if (1 < targetGrantedRoles.Count) return VGAuthorizationStatus.RoleSelectionInvalid | VGAuthorizationStatus.InProgress;
                 }
-                else if (sourceRoleSelectionMode == Security.App.VGRoleSelectionMode.Single)
+                else if (sourceRoleSelectionMode == App.VGRoleSelectionMode.Single)
                 {
                     if (1 < targetGrantedRoles.Count) return VGAuthorizationStatus.RoleSelectionInvalid | VGAuthorizationStatus.InProgress;
                 }
-                else if (sourceRoleSelectionMode == Security.App.VGRoleSelectionMode.Custom)
+                else if (sourceRoleSelectionMode == App.VGRoleSelectionMode.Custom)
                 {
                     if (0 == targetGrantedRoles.Count) return VGAuthorizationStatus.RoleSelectionInvalid | VGAuthorizationStatus.InProgress;
                 }
@@ -255,9 +255,9 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.Controller
             return VGAuthorizationStatus.Success;
         }
 
-        internal VGAuthorizationStatus SetAuthorizationStatusForTargetApp(VGTokenSecureInformation secureInfo, Security.App.VGIApplicationInformation targetApplication, List<VGContextualGroup> targetContextualGroups, List<VGGrantedRole> targetGrantedRoles)
+        internal VGAuthorizationStatus SetAuthorizationStatusForTargetApp(VGTokenSecureInformation secureInfo, App.VGIApplicationInformation targetApplication, List<VGContextualGroup> targetContextualGroups, List<VGGrantedRole> targetGrantedRoles)
         {
-            if (targetApplication.GroupSelectionMode != Security.App.VGGroupSelectionMode.None)
+            if (targetApplication.GroupSelectionMode != App.VGGroupSelectionMode.None)
             {
 
                 #region TRY GROUP
@@ -331,7 +331,7 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.Controller
 
                 #region GET SOURCE AND LOAD TARGET
                 List<Guid> sourceSelectedGroupsId = secureInfo.AuthorizationSelectionInformation[secureInfo.ApplicationId].SelectedGroups;
-                Security.App.VGGroupSelectionMode sourceGroupSelectionMode = secureInfo.AuthorizationSelectionInformation[secureInfo.ApplicationId].GroupSelectionMode;
+                App.VGGroupSelectionMode sourceGroupSelectionMode = secureInfo.AuthorizationSelectionInformation[secureInfo.ApplicationId].GroupSelectionMode;
                 #endregion
 
 
@@ -342,20 +342,20 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.Controller
                 //If choosen is equal 0 look if there is a last target selction
                 if (secureInfo.AuthorizationSelectionInformation.ContainsKey(targetApplication.Id))
                 {
-                    if (Security.App.VGGroupSelectionMode.None != secureInfo.AuthorizationSelectionInformation[targetApplication.Id].GroupSelectionMode)
+                    if (App.VGGroupSelectionMode.None != secureInfo.AuthorizationSelectionInformation[targetApplication.Id].GroupSelectionMode)
                     {
                         targetContextualGroupsFinal = targetContextualGroups.FindAll(delegate (VGContextualGroup X) { return secureInfo.AuthorizationSelectionInformation[targetApplication.Id].SelectedGroups.Contains(X.Id); });
                     }
                 }
 
                 //GroupSelectionMode = Single
-                if (targetApplication.GroupSelectionMode == Security.App.VGGroupSelectionMode.Single)
+                if (targetApplication.GroupSelectionMode == App.VGGroupSelectionMode.Single)
                 {
-                    if (sourceGroupSelectionMode == Security.App.VGGroupSelectionMode.None)
+                    if (sourceGroupSelectionMode == App.VGGroupSelectionMode.None)
                     {
                         if (1 < targetContextualGroups.Count) return VGAuthorizationStatus.GroupSelectionInvalid | VGAuthorizationStatus.InProgress;
                     }
-                    else if (sourceGroupSelectionMode == Security.App.VGGroupSelectionMode.Single)
+                    else if (sourceGroupSelectionMode == App.VGGroupSelectionMode.Single)
                     {
                         if (1 != targetContextualGroupsFinal.Count)
                         {
@@ -367,14 +367,14 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.Controller
                             return VGAuthorizationStatus.GroupSelectionInvalid | VGAuthorizationStatus.InProgress;
                         }
                     }
-                    else if (sourceGroupSelectionMode == Security.App.VGGroupSelectionMode.Multiple)
+                    else if (sourceGroupSelectionMode == App.VGGroupSelectionMode.Multiple)
                     {
                         if (1 != targetContextualGroupsFinal.Count)
                         {
                             return VGAuthorizationStatus.GroupSelectionInvalid | VGAuthorizationStatus.InProgress;
                         }
                     }
-                    else if (sourceGroupSelectionMode == Security.App.VGGroupSelectionMode.Custom)
+                    else if (sourceGroupSelectionMode == App.VGGroupSelectionMode.Custom)
                     {
                         if (1 != targetContextualGroupsFinal.Count)
                         {
@@ -384,17 +384,17 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.Controller
 
                 }
                 //GroupSelectionMode = Multiple
-                else if (targetApplication.GroupSelectionMode == Security.App.VGGroupSelectionMode.Multiple)
+                else if (targetApplication.GroupSelectionMode == App.VGGroupSelectionMode.Multiple)
                 {
-                    if (sourceGroupSelectionMode == Security.App.VGGroupSelectionMode.None)
+                    if (sourceGroupSelectionMode == App.VGGroupSelectionMode.None)
                     {
                         if (1 < targetContextualGroups.Count) return VGAuthorizationStatus.GroupSelectionInvalid | VGAuthorizationStatus.InProgress;
                     }
-                    else if (sourceGroupSelectionMode == Security.App.VGGroupSelectionMode.Single)
+                    else if (sourceGroupSelectionMode == App.VGGroupSelectionMode.Single)
                     {
                         if (1 < targetContextualGroups.Count) return VGAuthorizationStatus.GroupSelectionInvalid | VGAuthorizationStatus.InProgress;
                     }
-                    else if (sourceGroupSelectionMode == Security.App.VGGroupSelectionMode.Custom)
+                    else if (sourceGroupSelectionMode == App.VGGroupSelectionMode.Custom)
                     {
                         if (0 == sourceSelectedGroupsId.Count) return VGAuthorizationStatus.GroupSelectionInvalid | VGAuthorizationStatus.InProgress;
                     }
@@ -412,7 +412,7 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.Controller
         }
         #endregion
 
-        internal List<VGContextualGroup> GetContextualGroup(Guid appId, List<VGGrantedGroup> allGroupOfUser, Security.App.VGGroupSelectionDisplayMode groupSelectionMode)
+        internal List<VGContextualGroup> GetContextualGroup(Guid appId, List<VGGrantedGroup> allGroupOfUser, App.VGGroupSelectionDisplayMode groupSelectionMode)
         {
             Dictionary<Guid, VGContextualGroup> contextualGroups = new Dictionary<Guid, VGContextualGroup>();
 
@@ -420,7 +420,7 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.Controller
             foreach (VGGrantedGroup group in groupsAssign)
             {
                 if (group.Roles.Count == 0) continue;
-                if (!group.Roles.Exists(delegate (Security.Role.VGRoleId X) { return X.AppId == appId; })) continue;
+                if (!group.Roles.Exists(delegate (Role.VGRoleId X) { return X.AppId == appId; })) continue;
 
                 if (group.IsContextual)
                 {
@@ -478,16 +478,16 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.Controller
             });
         }
 
-        internal VGAuthorizationStatus MarkActiveForGroups(Security.App.VGIApplicationInformation application, List<VGGrantedGroup> allGroupOfUser, List<VGContextualGroup> ctxGroupsList)
+        internal VGAuthorizationStatus MarkActiveForGroups(App.VGIApplicationInformation application, List<VGGrantedGroup> allGroupOfUser, List<VGContextualGroup> ctxGroupsList)
         {
             switch (application.GroupSelectionMode)
             {
-                case Security.App.VGGroupSelectionMode.None:
+                case App.VGGroupSelectionMode.None:
 
                     ctxGroupsList.ForEach(delegate (VGContextualGroup X) { X.IsActive = true; });
 
                     break;
-                case Security.App.VGGroupSelectionMode.Single:
+                case App.VGGroupSelectionMode.Single:
                     {
                         if (0 < ctxGroupsList.Count)
                         {
@@ -504,7 +504,7 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.Controller
 
                         break;
                     }
-                case Security.App.VGGroupSelectionMode.Multiple:
+                case App.VGGroupSelectionMode.Multiple:
                     {
                         if (0 < ctxGroupsList.Count)
                         {
@@ -516,7 +516,7 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.Controller
 
                         break;
                     }
-                case Security.App.VGGroupSelectionMode.Custom:
+                case App.VGGroupSelectionMode.Custom:
                     if (0 < ctxGroupsList.Count)
                     {
                         ctxGroupsList.ForEach(delegate (VGContextualGroup X) { X.IsActive = true; });
@@ -528,9 +528,9 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.Controller
             return VGAuthorizationStatus.Success;
         }
 
-        internal VGAuthorizationStatus MarkActiveForRoles(Security.App.VGIApplicationInformation application, List<VGGrantedGroup> allGroupOfUser, List<VGGrantedRole> rolesFinalize)
+        internal VGAuthorizationStatus MarkActiveForRoles(App.VGIApplicationInformation application, List<VGGrantedGroup> allGroupOfUser, List<VGGrantedRole> rolesFinalize)
         {
-            bool isGroupSelectionModeNone = (Security.App.VGGroupSelectionMode.None != application.GroupSelectionMode);
+            bool isGroupSelectionModeNone = (App.VGGroupSelectionMode.None != application.GroupSelectionMode);
 
             if (isGroupSelectionModeNone)
             {
@@ -539,10 +539,10 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.Controller
 
             switch (application.RoleSelectionMode)
             {
-                case Security.App.VGRoleSelectionMode.None:
+                case App.VGRoleSelectionMode.None:
                     rolesFinalize.ForEach(delegate (VGGrantedRole X) { X.IsActive = true; });
                     break;
-                case Security.App.VGRoleSelectionMode.Single:
+                case App.VGRoleSelectionMode.Single:
                     {
                         if (0 < rolesFinalize.Count)
                         {
@@ -559,7 +559,7 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.Controller
 
                         break;
                     }
-                case Security.App.VGRoleSelectionMode.Multiple:
+                case App.VGRoleSelectionMode.Multiple:
                     {
                         if (0 < rolesFinalize.Count)
                         {
@@ -571,7 +571,7 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.Controller
 
                         break;
                     }
-                case Security.App.VGRoleSelectionMode.Custom:
+                case App.VGRoleSelectionMode.Custom:
                     {
                         break;
                     }
@@ -591,10 +591,10 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.Controller
             #region ACTIVE IF ACTIVE GROUP MATRIX                            
             List<VGGrantedGroup> allActiveUserGroupOnContextual = allGroupOfUser.FindAll(delegate (VGGrantedGroup X) { return X.IsActiveOnContext; });
 
-            List<Security.Role.VGRoleId> roleIds = new List<Security.Role.VGRoleId>();
+            List<Role.VGRoleId> roleIds = new List<Role.VGRoleId>();
             allActiveUserGroupOnContextual.ForEach(delegate (VGGrantedGroup X)
             {
-                X.Roles.ForEach(delegate (Security.Role.VGRoleId Y)
+                X.Roles.ForEach(delegate (Role.VGRoleId Y)
                 {
                     if (roleIds.Contains(Y))
                     {

@@ -7,13 +7,14 @@ using Talmerex.VisualGuard.Security.IdentityModule.ModuleOptions;
 using Talmerex.VisualGuard.Security.IdentityModule.Profile;
 using Talmerex.VisualGuard.Security.Logging;
 using Talmerex.VisualGuard.Security.Module;
-using Talmerex.VisualGuard.Security.Profile;
 using Talmerex.VisualGuard.Security.Repository;
 using Talmerex.VisualGuard.Security.Role;
 using Talmerex.VisualGuard.Security.UserProfile;
 using System;
 using System.Collections.Generic;
 using System.Text;
+using Talmerex.VisualGuard.Security;
+using Talmerex.VisualGuard.Security.CraftSystem;
 
 namespace Talmerex.VisualGuard.Security.CraftSystem.Controller
 {

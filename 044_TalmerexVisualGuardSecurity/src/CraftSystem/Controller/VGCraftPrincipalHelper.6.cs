@@ -4,7 +4,6 @@ using System.ComponentModel.Design;
 using System.Text;
 
 using Talmerex.VisualGuard.Security.Common;
-using Talmerex.VisualGuard.Security.Exceptions;
 using Talmerex.VisualGuard.Security.IdentityModule;
 using Talmerex.VisualGuard.Security.IdentityModule.IdentityInformationOptions;
 using Talmerex.VisualGuard.Security.IdentityModule.ModuleOptions;

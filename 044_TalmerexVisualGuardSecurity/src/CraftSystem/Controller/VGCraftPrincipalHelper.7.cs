@@ -19,7 +19,6 @@ using Talmerex.VisualGuard.Security.IdentityModule.VGModule.WindowsIdentity;
 using Talmerex.VisualGuard.Security.Logging;
 using Talmerex.VisualGuard.Security.Membership;
 using Talmerex.VisualGuard.Security.Module;
-using Talmerex.VisualGuard.Security.Principal;
 using Talmerex.VisualGuard.Security.Repository;
 using Talmerex.VisualGuard.Security.Repository.License;
 using Talmerex.VisualGuard.Security.Repository.Principal;

@@ -1,3 +1,4 @@
+using IdentityInformationOptions = Talmerex.VisualGuard.Security.IdentityModule.IdentityInformationOptions;
 namespace Talmerex.VisualGuard.Security.CraftSystem.Controller
 {
     using Talmerex.VisualGuard.Security.AuthenticationModule;
@@ -10,7 +11,6 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.Controller
     using Talmerex.VisualGuard.Security.IdentityServer;
     using Talmerex.VisualGuard.Security.Logging;
     using Talmerex.VisualGuard.Security.Membership;
-    using Talmerex.VisualGuard.Security.Principal;
     using Talmerex.VisualGuard.Security.Repository;
     using Talmerex.VisualGuard.Security.Repository.License;
     using Talmerex.VisualGuard.Security.Repository.Principal;

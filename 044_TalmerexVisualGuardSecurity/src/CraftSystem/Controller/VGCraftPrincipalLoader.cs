@@ -3,17 +3,15 @@ using System.Collections.Generic;
 using System.Linq;
 using Talmerex.VisualGuard.Security.CommonProfileAttribute.VGProfileValue;
 using Talmerex.VisualGuard.Security.Repository;
-using Talmerex.VisualGuard.Security.Component;
 using Talmerex.VisualGuard.Security.Permission;
 using Talmerex.VisualGuard.Security.Group;
 using Talmerex.VisualGuard.Security.Role;
 using Talmerex.VisualGuard.Security.Module;
 using Talmerex.VisualGuard.Security.App;
 using Talmerex.VisualGuard.Security.Common;
-using Talmerex.VisualGuard.Security.Authentication.Crypto;
 using System.Security.Principal;
 using Talmerex.VisualGuard.Security.Graphic;
-using Talmerex.VisualGuard.Security.Authentication.IdentityPrincipalAccessor;
+using Talmerex.VisualGuard.Security;
 
 namespace Talmerex.VisualGuard.Security.CraftSystem.Controller
 {

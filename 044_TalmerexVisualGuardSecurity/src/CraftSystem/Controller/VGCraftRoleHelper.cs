@@ -4,16 +4,12 @@ using Talmerex.VisualGuard.Security.CommonProfileAttribute.VGProfileValue;
 using Talmerex.VisualGuard.Security.Configuration;
 using Talmerex.VisualGuard.Security.Group;
 using Talmerex.VisualGuard.Security.Logging;
-using Talmerex.VisualGuard.Security.LogPublisher;
-using Talmerex.VisualGuard.Security.Repository.Common;
-using Talmerex.VisualGuard.Security.Repository.Group;
-using Talmerex.VisualGuard.Security.Repository.PermissionSet;
 using Talmerex.VisualGuard.Security.Repository.Principal;
-using Talmerex.VisualGuard.Security.Repository.Role;
 using Talmerex.VisualGuard.Security.Role;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Talmerex.VisualGuard.Security.Permission;
 
 namespace Talmerex.VisualGuard.Security.CraftSystem.controller
 {

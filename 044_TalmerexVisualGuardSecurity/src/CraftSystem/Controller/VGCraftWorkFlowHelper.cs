@@ -5,8 +5,6 @@ using System.Security.Principal;
 using Talmerex.VisualGuard.Security.Common;
 using Talmerex.VisualGuard.Security.Common.Crypto;
 using Talmerex.VisualGuard.Security.Logging;
-using Talmerex.VisualGuard.Security.Permissions;
-using Talmerex.VisualGuard.Security.Permissions.Administration;
 using Talmerex.VisualGuard.Security.Repository;
 using Talmerex.VisualGuard.Security.WorkFlow;
 using Talmerex.VisualGuard.Security.CraftSystem.Action;

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Talmerex.VisualGuard.Security.Group;
 using Talmerex.VisualGuard.Security.Role;
+using Talmerex.VisualGuard.Security;
 
 namespace Talmerex.VisualGuard.Security.CraftSystem.Controller
 {

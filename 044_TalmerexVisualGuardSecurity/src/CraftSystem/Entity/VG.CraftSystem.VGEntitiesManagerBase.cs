@@ -5,7 +5,6 @@ using Talmerex.VisualGuard.Security.Repository;
 using Talmerex.VisualGuard.Security.Role;
 using Talmerex.VisualGuard.Security.CraftSystem.cache;
 using Talmerex.VisualGuard.Security.Authentication;
-using Talmerex.VisualGuard.Security.Reporting;
 using Talmerex.VisualGuard.Security.WebPortal;
 using Talmerex.VisualGuard.Security.UserInterface;
 using Talmerex.VisualGuard.Security.Repository.License;

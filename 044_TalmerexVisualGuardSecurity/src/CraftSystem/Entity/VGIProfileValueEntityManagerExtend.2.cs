@@ -2,7 +2,6 @@ using System;
 using System.Globalization;
 using Talmerex.VisualGuard.Security.Common;
 using Talmerex.VisualGuard.Security.UserProfile;
-using Talmerex.VisualGuard.Security.UserProfile.Interface;
 
 namespace Talmerex.VisualGuard.Security.CraftSystem.entity
 {

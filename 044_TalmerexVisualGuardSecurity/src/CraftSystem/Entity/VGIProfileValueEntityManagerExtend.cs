@@ -1,16 +1,10 @@
 using System;
-using Talmerex.VisualGuard.Security.Crypto;
 using System.Security.Principal;
-using Talmerex.VisualGuard.Security.Crypto.Hash;
-using Talmerex.VisualGuard.Security.Credential;
 using Talmerex.VisualGuard.Security.Common;
-using Talmerex.VisualGuard.Security.Resource;
 using Talmerex.VisualGuard.Security.UserProfile;
 using System.Globalization;
 using Talmerex.VisualGuard.Security.CraftSystem;
-using Talmerex.VisualGuard.Security.EmailTemplate;
 using Talmerex.VisualGuard.Security.Authentication;
-using Talmerex.VisualGuard.Security.Authentication.Local;
 using Talmerex.VisualGuard.Security.App;
 using Talmerex.VisualGuard.Security.Role;
 using Talmerex.VisualGuard.Security.Group;
@@ -18,7 +12,6 @@ using Talmerex.VisualGuard.Security.CraftSystem.Security;
 using Talmerex.VisualGuard.Security.Permission;
 using Talmerex.VisualGuard.Security.Logging;
 using Talmerex.VisualGuard.Security.UserInterface;
-using Talmerex.VisualGuard.Security.UIElement;
 using Talmerex.VisualGuard.Security.Repository;
 
 namespace Talmerex.VisualGuard.Security.CraftSystem.Entity

@@ -1,3 +1,4 @@
+using Talmerex.VisualGuard.Security.CraftSystem;
 namespace Talmerex.VisualGuard.Security.CraftSystem.Entity
 {
     using System;

@@ -1,8 +1,6 @@
 using System.Security.Principal;
-using Talmerex.VisualGuard.Security.CraftSystem.connection;
 using Talmerex.VisualGuard.Security.CraftSystem.controller;
 using Talmerex.VisualGuard.Security.Permission;
-using Talmerex.VisualGuard.Security.Permission.Treatment;
 using Talmerex.VisualGuard.Security.UserProfile;
 
 namespace Talmerex.VisualGuard.Security.CraftSystem.entity;

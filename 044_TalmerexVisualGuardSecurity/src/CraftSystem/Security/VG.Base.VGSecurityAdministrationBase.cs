@@ -3,24 +3,18 @@ using System.Security;
 using System.Runtime.Serialization;
 
 using Talmerex.VisualGuard.Security;
-using Talmerex.VisualGuard.Security.Audit;
 using Talmerex.VisualGuard.Security.Common;
 using Talmerex.VisualGuard.Security.App;
 using Talmerex.VisualGuard.Security.Repository;
-using Talmerex.VisualGuard.Security.Repository.Filter;
-using Talmerex.VisualGuard.Security.Reporting;
 using Talmerex.VisualGuard.Security.Role;
 using Talmerex.VisualGuard.Security.UserInterface;
 using Talmerex.VisualGuard.Security.WebPortal;
 using Talmerex.VisualGuard.Security.Authentication;
 using vgDeploy = Talmerex.VisualGuard.Security.Deploy;
 using Talmerex.VisualGuard.Security.Repository.License;
-using Talmerex.VisualGuard.Security.API;
 using Talmerex.VisualGuard.Security.CraftSystem;
 using Talmerex.VisualGuard.Security.CraftSystem.entity;
-using Talmerex.VisualGuard.Security.Exceptions;
 using Newtonsoft.Json;
-using Talmerex.VisualGuard.Security.OAuth;
 
 namespace Talmerex.VisualGuard.Security.CraftSystem.security
 {

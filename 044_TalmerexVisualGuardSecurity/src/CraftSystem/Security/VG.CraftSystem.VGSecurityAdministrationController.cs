@@ -6,15 +6,11 @@ using System.Security.Permissions;
 using Talmerex.VisualGuard.Security;
 using Talmerex.VisualGuard.Security.Common;
 using Talmerex.VisualGuard.Security.App;
-using Talmerex.VisualGuard.Security.Audit;
 using Talmerex.VisualGuard.Security.Repository;
 using Talmerex.VisualGuard.Security.Repository.License;
 using Talmerex.VisualGuard.Security.Role;
 using Talmerex.VisualGuard.Security.Group;
-using Talmerex.VisualGuard.Security.Credential;
-using Talmerex.VisualGuard.Security.API;
 using Talmerex.VisualGuard.Security.WebPortal;
-using Talmerex.VisualGuard.Security.Profile;
 using Talmerex.VisualGuard.Security.CraftSystem.cache;
 using Talmerex.VisualGuard.Security.Authentication;
 

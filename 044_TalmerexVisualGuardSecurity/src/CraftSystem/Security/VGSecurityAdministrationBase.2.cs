@@ -3,13 +3,9 @@ using System.Diagnostics.CodeAnalysis;
 using System.Diagnostics.Contracts;
 using Talmerex.VisualGuard.Security.Common;
 using Talmerex.VisualGuard.Security.App;
-using Talmerex.VisualGuard.Security.Attribut;
 using Talmerex.VisualGuard.Security.Group;
 using Talmerex.VisualGuard.Security.Role;
 using Talmerex.VisualGuard.Security.Membership;
-using Talmerex.VisualGuard.Security.Internal;
-using Talmerex.VisualGuard.Security.Session;
-using Talmerex.VisualGuard.Security.ViewModel;
 
 
 namespace Talmerex.VisualGuard.Security.CraftSystem.Security

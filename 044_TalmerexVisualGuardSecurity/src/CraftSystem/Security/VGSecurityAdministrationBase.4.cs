@@ -1,4 +1,3 @@
-using Talmerex.CraftDevelopmentKit.Common;
 using Talmerex.VisualGuard.Security.App;
 using Talmerex.VisualGuard.Security.Common;
 using Talmerex.VisualGuard.Security.Group;

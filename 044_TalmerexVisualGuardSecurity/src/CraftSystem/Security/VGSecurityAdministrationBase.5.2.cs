@@ -1,4 +1,3 @@
-using Talmerex.VisualGuard.Security.Principal;
 using System;
 
 using Talmerex.VisualGuard.Security.Role;
@@ -6,11 +5,8 @@ using Talmerex.VisualGuard.Security.Repository.License;
 using System.Collections.Generic;
 using System.Reflection;
 using System.ComponentModel;
-using Talmerex.VisualGuard.Security.LDAP.Information;
 using Talmerex.VisualGuard.Security.App;
-using Talmerex.VisualGuard.Security.Process;
 using Talmerex.VisualGuard.Security.CraftSystem.cache;
-using Talmerex.VisualGuard.Security.Secret;
 using Talmerex.VisualGuard.Security.Permission;
 
 namespace Talmerex.VisualGuard.Security.CraftSystem.security

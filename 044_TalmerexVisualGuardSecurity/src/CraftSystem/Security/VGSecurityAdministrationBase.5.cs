@@ -1,14 +1,9 @@
 using Talmerex.VisualGuard.Security.Permission;
-using Talmerex.VisualGuard.Security.Principal;
 using Talmerex.VisualGuard.Security.Repository;
-using Talmerex.VisualGuard.Security.Repository.Application;
-using Talmerex.VisualGuard.Security.Repository.Domain;
 using Talmerex.VisualGuard.Security.Repository.License;
-using Talmerex.VisualGuard.Security.Repository.User;
 using Talmerex.VisualGuard.Security.Role;
-using Talmerex.VisualGuard.Security.UserCredentialsCheck;
-using Talmerex.VisualGuard.Security.Utilities;
 using System;
+using Talmerex.VisualGuard.Security;
 
 namespace Talmerex.VisualGuard.Security.CraftSystem.Security
 {
@@ -1190,19 +1185,6 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.Security
             return _CheckAllowVGModule();
         }
 
-        /// <summary>
-        /// Holds only a back reference to the administration object; a new instance is built on
-        /// each property read.
-        /// </summary>
-        public class VGWebConsoleAdministrationInstance
-        {
-            VGSecurityAdministrationBase administrationBase;
-            public VGWebConsoleAdministrationInstance(VGSecurityAdministrationBase administrationBase)
-            {
-                this.administrationBase = administrationBase;
-            }
-        }
-
         public VGWebConsoleAdministrationInstance WebConsole
         {
             get
@@ -1211,14 +1193,6 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.Security
             }
         }
 
-        public class VGWebPortalAdministrationInstance
-        {
-            VGSecurityAdministrationBase administrationBase;
-            public VGWebPortalAdministrationInstance(VGSecurityAdministrationBase administrationBase)
-            {
-                this.administrationBase = administrationBase;
-            }
-        }
         public VGWebPortalAdministrationInstance WebPortal
         {
             get
@@ -1264,15 +1238,6 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.Security
             return CheckHasPermission(PermissionIdCanAccessMonitoringFeature, "CanAccessMonitoringFeature");
         }
 
-        public class VGKeyAdministrationInstance
-        {
-            VGSecurityAdministrationBase administrationBase;
-
-            public VGKeyAdministrationInstance(VGSecurityAdministrationBase administrationBase)
-            {
-                this.administrationBase = administrationBase;
-            }
-        }
         internal VGKeyAdministrationInstance Key
         {
             get
@@ -1374,14 +1339,10 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.Security
             return Runtime.Licence;
         }
 
-        DateTime _lastRefresh = DateTime.Now;
-        bool _licenseExpired = true;
         /// <summary>
         /// The expiry result is cached for 30 seconds: the license is re-read only when the last
-        /// refresh is older than that. Until the first refresh, _licenseExpired starts true, so
-        /// every check made within 30 seconds of construction reports an expired license. For
-        /// example, an object built at 10:00:00 reports expired until a call after 10:00:30
-        /// refreshes it.
+        /// refresh is older than that. _lastRefresh starts at DateTime.MinValue, so the first
+        /// check reads the license.
         /// </summary>
         private Exception _CheckLicenseIsExpired()
         {

@@ -1,23 +1,15 @@
 using System;
 using System.Collections.Generic;
-using Talmerex.VisualGuard.Security.AdfsRelyingParty;
 using Talmerex.VisualGuard.Security.App;
 using Talmerex.VisualGuard.Security.CraftSystem.Cache;
-using Talmerex.VisualGuard.Security.CraftSystem.Tools;
-using Talmerex.VisualGuard.Security.Host;
-using Talmerex.VisualGuard.Security.ManagementWorkFlow;
 using Talmerex.VisualGuard.Security.Membership;
-using Talmerex.VisualGuard.Security.Object;
 using Talmerex.VisualGuard.Security.Permission;
-using Talmerex.VisualGuard.Security.PermissionSet;
 using Talmerex.VisualGuard.Security.Role;
 using Talmerex.VisualGuard.Security.UserProfile;
-using Talmerex.VisualGuard.Security.VGGroup;
 using System.Diagnostics;
-using Talmerex.VisualGuard.Security.VGModuleIdentity;
 using Talmerex.VisualGuard.Security.CraftSystem.Action;
 using Talmerex.VisualGuard.Security.Domain;
-using Talmerex.VisualGuard.Security.WebDrive;
+using Talmerex.VisualGuard.Security;
 
 #pragma warning disable CA1416
 #pragma warning disable CA1416

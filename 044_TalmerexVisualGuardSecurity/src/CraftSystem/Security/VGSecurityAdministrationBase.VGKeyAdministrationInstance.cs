@@ -1,6 +1,3 @@
-using Talmerex.VisualGuard.SecurityService.Repository.Cache;
-using Talmerex.VisualGuard.Global.Licensing;
-using Talmerex.VisualGuard.CraftLicensing;
 
 namespace Talmerex.VisualGuard.Security.CraftSystem.Security
 {

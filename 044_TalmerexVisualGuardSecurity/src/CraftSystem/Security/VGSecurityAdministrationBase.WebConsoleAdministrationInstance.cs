@@ -1,5 +1,3 @@
-using Talmerex.VisualGuard.Security.AccessControl;
-using Talmerex.VisualGuard.SecurityService.Repository.Cache;
 using System;
 
 namespace Talmerex.VisualGuard.Security.CraftSystem.Security

@@ -1,10 +1,5 @@
-using Talmerex.VisualGuard.Security.AccessControl;
-using Talmerex.VisualGuard.Security.Resources;
-using Talmerex.VisualGuard.SecurityService.Repository.Cache;
-using Talmerex.VisualGuard.SecurityService.SecurityLog;
 using System;
 using System.Security.Principal;
-using Talmerex.VisualGuard.Security.Auditlog;
 
 namespace Talmerex.VisualGuard.Security.CraftSystem.Security
 {

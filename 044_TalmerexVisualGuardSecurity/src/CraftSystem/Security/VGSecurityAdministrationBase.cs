@@ -2,16 +2,14 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
-using Talmerex.VisualGuard.Contracts;
 using Talmerex.VisualGuard.Security.App;
-using Talmerex.VisualGuard.Security.AppClient;
 using Talmerex.VisualGuard.Security.Role;
 using Talmerex.VisualGuard.Security.Group;
 using Talmerex.VisualGuard.Security.User;
 using Talmerex.VisualGuard.Security.Extension;
 using Talmerex.VisualGuard.Security.Module;
-using Talmerex.VisualGuard.Security.Profile;
 using Talmerex.VisualGuard.Security.IdentityServer;
+using Talmerex.VisualGuard.Security;
 
 namespace Talmerex.VisualGuard.Security.CraftSystem.Security
 {

@@ -1,19 +1,15 @@
 using System;
 using System.Collections.Generic;
 using Talmerex.VisualGuard.Security.App;
-using Talmerex.VisualGuard.Security.CraftSystem.DataBase;
 using Talmerex.VisualGuard.Security.Group;
 using Talmerex.VisualGuard.Security.Role;
 using Talmerex.VisualGuard.Security.CraftSystem.Entity;
 using Talmerex.VisualGuard.Security.CraftSystem.Cache;
 using Talmerex.VisualGuard.Security.UserProfile;
-using Talmerex.VisualGuard.Security.Credential;
 using Talmerex.VisualGuard.Security.Authentication;
 using Talmerex.VisualGuard.Security.ADFS;
-using Talmerex.VisualGuard.Security.Ldap;
 using Talmerex.VisualGuard.Security.Common;
 using Talmerex.VisualGuard.Security.UserInterface;
-using Talmerex.VisualGuard.Security.UIElement;
 using Talmerex.VisualGuard.Security.Repository;
 using Talmerex.VisualGuard.Security.Repository.License;
 

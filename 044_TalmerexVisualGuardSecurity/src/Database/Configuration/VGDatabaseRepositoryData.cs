@@ -4,6 +4,7 @@ using System.Xml.Serialization;
 
 using Talmerex.VisualGuard.Security.Repository;
 using Talmerex.VisualGuard.Security.Repository.Configuration;
+using Talmerex.VisualGuard.Security;
 
 namespace Talmerex.VisualGuard.Security.Database.Configuration
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data.Common;
-using Talmerex.VisualGuard.Security.Database.Generic.Permission;
 using Talmerex.VisualGuard.Security.CraftSystem;
 using Talmerex.VisualGuard.Security.Token;
 using Talmerex.VisualGuard.Security.Group;
@@ -32,6 +31,7 @@ using Talmerex.VisualGuard.Security.Common;
 using Talmerex.VisualGuard.Security.App;
 using Talmerex.VisualGuard.Security.PowerBuilder.DBComponentMapping;
 using Talmerex.VisualGuard.Security.MFA.Policy;
+using Talmerex.VisualGuard.Security;
 
 namespace Talmerex.VisualGuard.Security.Database.Generic
 {

@@ -6,7 +6,6 @@ using Talmerex.VisualGuard.Security.Common;
 using Talmerex.VisualGuard.Security.Repository;
 using Talmerex.VisualGuard.Security.CraftSystem.Entity;
 using Talmerex.VisualGuard.Security.Database.Generic.EntityManager;
-using Talmerex.VisualGuard.Security.CraftSystem.Auditing;
 
 //----------------------------------------------
 // VGRepositoryDatabaseGenericConnection is a base class

@@ -1,3 +1,4 @@
+using Talmerex.VisualGuard.Security.UserProfile;
 namespace Talmerex.VisualGuard.Security.Deployment.Actions
 {
 	using Talmerex.VisualGuard.Security.App;
@@ -792,9 +793,9 @@ namespace Talmerex.VisualGuard.Security.Deployment.Actions
                 foreach (var role in sourceRoleList)
                 {
 
-                    VGProfileValue.VGCommonProfileValueCollection pvCol = new VGProfileValue.VGCommonProfileValueCollection();
-                    VGProfileValue.VGCommonProfileValueCollection sourcePvCol = role.ProfileValueCollection;
-                    VGProfileValue.VGCommonProfileValueCollection targetPvCol = new VGProfileValue.VGCommonProfileValueCollection();
+                    Talmerex.VisualGuard.Security.CommonProfileAttribute.VGProfileValue.VGCommonProfileValueCollection pvCol = new Talmerex.VisualGuard.Security.CommonProfileAttribute.VGProfileValue.VGCommonProfileValueCollection();
+                    Talmerex.VisualGuard.Security.CommonProfileAttribute.VGProfileValue.VGCommonProfileValueCollection sourcePvCol = role.ProfileValueCollection;
+                    Talmerex.VisualGuard.Security.CommonProfileAttribute.VGProfileValue.VGCommonProfileValueCollection targetPvCol = new Talmerex.VisualGuard.Security.CommonProfileAttribute.VGProfileValue.VGCommonProfileValueCollection();
 
                     if (targetRoleList1.ContainsKey(role.Id))
                     {
@@ -806,7 +807,7 @@ namespace Talmerex.VisualGuard.Security.Deployment.Actions
                     // first, with LastModification reset to the minimum. Target values for
                     // attributes the source did not supply are then appended, so no target value
                     // is lost.
-                    foreach (VGProfileValue.VGCommonProfileValue roleProfileValue in sourcePvCol)
+                    foreach (Talmerex.VisualGuard.Security.CommonProfileAttribute.VGProfileValue.VGCommonProfileValue roleProfileValue in sourcePvCol)
                     {
                         VGRoleProfileAttributeInformation roleProfileAttribute = targetRoleProfileAttrList.Find(x => x.Id == roleProfileValue.ProfileAttributeId);
                         if (roleProfileAttribute == null)
@@ -1359,10 +1360,10 @@ namespace Talmerex.VisualGuard.Security.Deployment.Actions
                                 }
 
                                 // PV Collection
-                                VGProfileValue.VGCommonProfileValueCollection pvColUpdated = new VGProfileValue.VGCommonProfileValueCollection();
-                                VGProfileValue.VGCommonProfileValueCollection pvCol = updatedRole.ProfileValueCollection;
+                                Talmerex.VisualGuard.Security.CommonProfileAttribute.VGProfileValue.VGCommonProfileValueCollection pvColUpdated = new Talmerex.VisualGuard.Security.CommonProfileAttribute.VGProfileValue.VGCommonProfileValueCollection();
+                                Talmerex.VisualGuard.Security.CommonProfileAttribute.VGProfileValue.VGCommonProfileValueCollection pvCol = updatedRole.ProfileValueCollection;
 
-                                foreach (VGProfileValue.VGCommonProfileValue roleProfileValue in pvCol)
+                                foreach (Talmerex.VisualGuard.Security.CommonProfileAttribute.VGProfileValue.VGCommonProfileValue roleProfileValue in pvCol)
                                 {
                                     VGRoleProfileAttributeInformation roleProfileAttribute = targetRoleProfileAttrList.Find(x => x.Id == roleProfileValue.ProfileAttributeId);
                                     if (roleProfileAttribute == null)
@@ -1417,10 +1418,10 @@ namespace Talmerex.VisualGuard.Security.Deployment.Actions
                             if (sourceRole != null)
                             {
 
-                                VGProfileValue.VGCommonProfileValueCollection pvCol = new VGProfileValue.VGCommonProfileValueCollection();
-                                VGProfileValue.VGCommonProfileValueCollection pvColSource = sourceRole.ProfileValueCollection;
+                                Talmerex.VisualGuard.Security.CommonProfileAttribute.VGProfileValue.VGCommonProfileValueCollection pvCol = new Talmerex.VisualGuard.Security.CommonProfileAttribute.VGProfileValue.VGCommonProfileValueCollection();
+                                Talmerex.VisualGuard.Security.CommonProfileAttribute.VGProfileValue.VGCommonProfileValueCollection pvColSource = sourceRole.ProfileValueCollection;
 
-                                foreach (VGProfileValue.VGCommonProfileValue roleProfileValue in pvColSource)
+                                foreach (Talmerex.VisualGuard.Security.CommonProfileAttribute.VGProfileValue.VGCommonProfileValue roleProfileValue in pvColSource)
                                 {
                                     VGRoleProfileAttributeInformation roleProfileAttribute = targetRoleProfileAttrList.Find(x => x.Id == roleProfileValue.ProfileAttributeId);
                                     if (roleProfileAttribute == null)

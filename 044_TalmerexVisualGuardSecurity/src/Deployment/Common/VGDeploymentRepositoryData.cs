@@ -3,6 +3,7 @@ using Talmerex.VisualGuard.Security.Common;
 using Talmerex.VisualGuard.Security.Deployment.Storage;
 using Talmerex.VisualGuard.Security.Repository;
 using Talmerex.VisualGuard.Security.Repository.Configuration;
+using Talmerex.VisualGuard.Security;
 
 namespace Talmerex.VisualGuard.Security.Deployment.Common
 {

@@ -9,7 +9,6 @@ using Talmerex.VisualGuard.Security.Group;
 using Talmerex.VisualGuard.Security.Permission;
 using Talmerex.VisualGuard.Security.WorkFlow;
 using Talmerex.VisualGuard.Security.Domain;
-using Talmerex.VisualGuard.Security.Free.Authenticate;
 using Talmerex.VisualGuard.Security.Authentication;
 using Talmerex.VisualGuard.Security.MFA.Policy;
 using Talmerex.VisualGuard.Security.ADFS;
@@ -19,14 +18,11 @@ using Talmerex.VisualGuard.Security.CraftSystem.Cache;
 using Talmerex.VisualGuard.Security.CraftSystem;
 using Talmerex.VisualGuard.Security.Logging;
 using Talmerex.VisualGuard.Security.Module;
-using Talmerex.VisualGuard.Security.AlertType;
 using Talmerex.VisualGuard.Security.Database;
-using Talmerex.VisualGuard.Security.QueryArguments;
 using Talmerex.VisualGuard.Security.UserInterface;
 using Talmerex.VisualGuard.Security.WebPortal;
 using System.Configuration;
 using Talmerex.VisualGuard.Security.Folder;
-using Talmerex.VisualGuard.Security.Authorization;
 using Talmerex.VisualGuard.Security.UserProfile;
 using Talmerex.VisualGuard.Security.Repository.Configuration;
 using Talmerex.VisualGuard.Security.Repository.Principal;
@@ -38,7 +34,7 @@ using Talmerex.VisualGuard.Security.VGDistributedTransientData;
 using Talmerex.VisualGuard.Security.PowerBuilder.DBComponentMapping;
 using Talmerex.VisualGuard.Security.PowerBuilder.PBLStructure;
 using Talmerex.VisualGuard.Security.Deployment.Common;
-using Talmerex.VisualGuard.Security.Runtimes;
+using Talmerex.VisualGuard.Security;
 
 namespace Talmerex.VisualGuard.Security.Deployment.Storage
 {

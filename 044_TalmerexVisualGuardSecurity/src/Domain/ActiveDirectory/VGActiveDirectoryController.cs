@@ -1,16 +1,12 @@
 using Talmerex.VisualGuard.Security.AuthenticationModule;
 using Talmerex.VisualGuard.Security.Common;
 using Talmerex.VisualGuard.Security.CraftSystem;
-using Talmerex.VisualGuard.Security.CraftSystem.AD.Specializations;
 using Talmerex.VisualGuard.Security.CraftSystem.Cache;
 using Talmerex.VisualGuard.Security.CraftSystem.Controller;
 using Talmerex.VisualGuard.Security.Domain.Services;
 using Talmerex.VisualGuard.Security.IdentityModule.IdentityInformationOptions;
 using Talmerex.VisualGuard.Security.IdentityModule.VGModule.WindowsIdentity;
 using Talmerex.VisualGuard.Security.Module;
-using Talmerex.VisualGuard.Security.Principal;
-using Talmerex.VisualGuard.Security.ProviderCommunicationSystem;
-using Talmerex.VisualGuard.Security.ResourceProviders.ActiveDirectory;
 using Talmerex.VisualGuard.Security.Role;
 using System;
 using System.Collections.Generic;

@@ -4,7 +4,6 @@ using Talmerex.VisualGuard.Security.CraftSystem;
 using Talmerex.VisualGuard.Security.Database;
 using Talmerex.VisualGuard.Security.Domain.ActiveDirectory;
 using Talmerex.VisualGuard.Security.Domain.Services;
-using Talmerex.VisualGuard.Security.IdentityModule.VGModule.AzureAD;
 using Talmerex.VisualGuard.Security.IdentityModule.VGModule.WindowsIdentity;
 using Talmerex.VisualGuard.Security.Module;
 using Talmerex.VisualGuard.Security.Role;

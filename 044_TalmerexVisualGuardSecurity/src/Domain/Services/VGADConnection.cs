@@ -8,7 +8,6 @@ using System.Collections.Generic;
 using System.Text;
 using Talmerex.VisualGuard.Security.Common;
 using Talmerex.VisualGuard.Security.Domain.ActiveDirectory;
-using Talmerex.VisualGuard.Security.Domain.Module;
 using VGDirectoryEntry = Talmerex.VisualGuard.Security.IdentityModule.VGModule.WindowsIdentity.WindowIdentityAttributes.VGDirectoryEntry;
 
 namespace Talmerex.VisualGuard.Security.Domain.Services

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Talmerex.VisualGuard.Security.Domain.Module;
 using Talmerex.VisualGuard.Security.Common;
 
 namespace Talmerex.VisualGuard.Security.Domain.Services

@@ -9,8 +9,6 @@ namespace Talmerex.VisualGuard.Security.Domain.Services
     using System.Data;
 
     using Talmerex.VisualGuard.Security.Common;
-    using Talmerex.VisualGuard.Security.DAL;
-    using Talmerex.VisualGuard.Security.Resources;
 
     using System.Runtime.Serialization;
     using System.Security.Permissions;

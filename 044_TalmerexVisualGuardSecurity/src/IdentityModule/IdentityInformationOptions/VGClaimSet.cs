@@ -4,9 +4,9 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.Runtime.Serialization;
 
-using Talmerex.VisualGuard.Security.Principal;
 using Talmerex.VisualGuard.Security.Common;
 using Talmerex.VisualGuard.Security.Common.Crypto;
+using Talmerex.VisualGuard.Security.IdentityModule;
 
 namespace Talmerex.VisualGuard.Security.IdentityModule.IdentityInformationOptions {
     /// <summary>
@@ -332,18 +332,18 @@ namespace Talmerex.VisualGuard.Security.IdentityModule.IdentityInformationOption
         }
 
         internal VGIdentityMobileNumberReadOnlyClaim GetMobileNumberClaim() {
-            var mobileNumberClaim = Get<VGIdentityMobileNumberReadOnlyClaim>(VGIdentityMobileNumberReadOnlyClaim.Id);
+            var mobileNumberClaim = Get<VGIdentityMobileNumberReadOnlyClaim>(VGIdentityMobileNumberReadOnlyClaim.MobileNumberId);
             if (mobileNumberClaim == null) return null;
             return mobileNumberClaim;
         }
         public bool IsSupportedMobileNumber() {
-            return ContainsKey(VGIdentityMobileNumberReadOnlyClaim.Id);
+            return ContainsKey(VGIdentityMobileNumberReadOnlyClaim.MobileNumberId);
         }
         #endregion
 
         #region MFA Secure Code Claim Management
         internal VGIdentityMFASecureCodeClaim GetMFASecureCodeClaim() {
-            var mFASecureCodeClaim = Get<VGIdentityMFASecureCodeClaim>(VGIdentityMFASecureCodeClaim.Id);
+            var mFASecureCodeClaim = Get<VGIdentityMFASecureCodeClaim>(VGIdentityMFASecureCodeClaim.SecureCodeClaimId);
             if (mFASecureCodeClaim == null) return null;
             return mFASecureCodeClaim;
         }
@@ -373,7 +373,7 @@ namespace Talmerex.VisualGuard.Security.IdentityModule.IdentityInformationOption
             // the set, but does not overwrite a stored hash.
             if (mFASecureCodeClaim == null) {
                 mFASecureCodeClaim = new VGIdentityMFASecureCodeClaim();
-                this.Add(VGIdentityMFASecureCodeClaim.Id, mFASecureCodeClaim);
+                this.Add(VGIdentityMFASecureCodeClaim.SecureCodeClaimId, mFASecureCodeClaim);
             }
             if (!string.IsNullOrEmpty(otpHash)) {
                 mFASecureCodeClaim.OTPHashCode = otpHash;
@@ -419,13 +419,13 @@ namespace Talmerex.VisualGuard.Security.IdentityModule.IdentityInformationOption
             // Creates the claim on first use, so the expiration time can be set before any hash.
             if (mFASecureCodeClaim == null) {
                 mFASecureCodeClaim = new VGIdentityMFASecureCodeClaim();
-                this.Add(VGIdentityMFASecureCodeClaim.Id, mFASecureCodeClaim);
+                this.Add(VGIdentityMFASecureCodeClaim.SecureCodeClaimId, mFASecureCodeClaim);
             }
             mFASecureCodeClaim.ExpirationTime = expirationTime;
         }
 
         public bool IsSupportedMFASecureCodeClaim() {
-            return ContainsKey(VGIdentityMFASecureCodeClaim.Id);
+            return ContainsKey(VGIdentityMFASecureCodeClaim.SecureCodeClaimId);
         }
         #endregion
 
@@ -442,11 +442,11 @@ namespace Talmerex.VisualGuard.Security.IdentityModule.IdentityInformationOption
         }
 
         public bool IsSupportedMFASettings() {
-            return ContainsKey(VGIdentityMFASettingsClaim.Id);
+            return ContainsKey(VGIdentityMFASettingsClaim.VGIdentityMFASettingsClaimId);
         }
 
         internal VGIdentityMFASettingsClaim GetMFASettingsClaim() {
-            VGIdentityMFASettingsClaim mFASettings = Get<VGIdentityMFASettingsClaim>(VGIdentityMFASettingsClaim.Id);
+            VGIdentityMFASettingsClaim mFASettings = Get<VGIdentityMFASettingsClaim>(VGIdentityMFASettingsClaim.VGIdentityMFASettingsClaimId);
             if (mFASettings == null) return null;
             return mFASettings;
         }
@@ -474,13 +474,13 @@ namespace Talmerex.VisualGuard.Security.IdentityModule.IdentityInformationOption
         #region MFA Claim Management
 
         internal VGIdentityMFASupportedClaim GetMFAClaim() {
-            var mfaClaim = Get<VGIdentityMFASupportedClaim>(VGIdentityMFASupportedClaim.Id);
+            var mfaClaim = Get<VGIdentityMFASupportedClaim>(VGIdentityMFASupportedClaim.VGMFASupportedClaimId);
             if (mfaClaim == null) return null;
             return mfaClaim;
         }
 
         public bool IsSupportedMFA() {
-            return ContainsKey(VGIdentityMFASupportedClaim.Id);
+            return ContainsKey(VGIdentityMFASupportedClaim.VGMFASupportedClaimId);
         }
 
         public bool GetIsMFAEnabled() {

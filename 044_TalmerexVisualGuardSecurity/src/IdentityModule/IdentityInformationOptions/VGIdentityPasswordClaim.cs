@@ -1,6 +1,5 @@
 using System;
 using Talmerex.VisualGuard.Security.Common;
-using Talmerex.VisualGuard.Security.Cryptography;
 using Talmerex.VisualGuard.Security.IdentityModule.IdentityInformationOptions;
 
 namespace Talmerex.VisualGuard.Security.IdentityModule.IdentityInformationOptions

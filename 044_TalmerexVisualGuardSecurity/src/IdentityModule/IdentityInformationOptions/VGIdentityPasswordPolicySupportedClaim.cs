@@ -1,5 +1,4 @@
 using System;
-using Talmerex.VisualGuard.Security.IdentityModule.PasswordPolicyService;
 
 namespace Talmerex.VisualGuard.Security.IdentityModule.IdentityInformationOptions
 {

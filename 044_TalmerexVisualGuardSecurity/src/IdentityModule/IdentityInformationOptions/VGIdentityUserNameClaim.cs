@@ -1,5 +1,4 @@
 using System;
-using Talmerex.VisualGuard.Security.Principal;
 
 namespace Talmerex.VisualGuard.Security.IdentityModule.IdentityInformationOptions
 {

@@ -4,14 +4,12 @@ using System.Runtime.InteropServices;
 using Talmerex.VisualGuard.Security.Common;
 using Talmerex.VisualGuard.Security.Module;
 using Talmerex.VisualGuard.Security.Role;
-using Talmerex.VisualGuard.Security.ErrorPage;
 using Talmerex.VisualGuard.Security.Authentication;
 using Talmerex.VisualGuard.Security.AuthenticationModule;
 using Talmerex.VisualGuard.Security.Membership;
 using Talmerex.VisualGuard.Security.Module.ModuleOptions;
 using Talmerex.VisualGuard.Security.IdentityModule.ModuleOptions;
 
-using Talmerex.VisualGuard.Security.WcfAgent.Adfs;
 using Talmerex.VisualGuard.Security.CraftSystem;
 using Talmerex.VisualGuard.Security.IdentityModule.IdentityInformationOptions;
 
@@ -20,6 +18,7 @@ using AdfsUserInformation = Talmerex.VisualGuard.Security.IdentityModule.VGModul
 using AdfsIdentity = Talmerex.VisualGuard.Security.IdentityModule.VGModule.AdfsIdentity.VGAdfsIdentity;
 using Talmerex.VisualGuard.Security.IdentityModule.VGModule;
 using System.Drawing;
+using Talmerex.VisualGuard.Security;
 
 
 namespace Talmerex.VisualGuard.Security.IdentityModule.VGModule

@@ -4,7 +4,6 @@ using System.Runtime.InteropServices;
 using Talmerex.VisualGuard.Security.Common;
 using Talmerex.VisualGuard.Security.Module;
 using Talmerex.VisualGuard.Security.Role;
-using Talmerex.VisualGuard.Security.ErrorPage;
 using Talmerex.VisualGuard.Security.Database;
 using Talmerex.VisualGuard.Security.Authentication;
 using Talmerex.VisualGuard.Security.AuthenticationModule;
@@ -18,6 +17,7 @@ using VGUserInformation = Talmerex.VisualGuard.Security.UserProfile.VGUserInform
 using IdentityInformationType = Talmerex.VisualGuard.Security.IdentityModule.IdentityInformationOptions.VGIdentityModuleInformationType;
 using Talmerex.VisualGuard.Security.IdentityModule.VGModule;
 using System.Drawing;
+using Talmerex.VisualGuard.Security;
 
 namespace Talmerex.VisualGuard.Security.IdentityModule.VGModule
 {

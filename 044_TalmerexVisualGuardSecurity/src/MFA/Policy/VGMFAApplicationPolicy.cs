@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Talmerex.VisualGuard.Security.Membership;
-using Talmerex.VisualGuard.Security.Membership.Internal;
 using Talmerex.VisualGuard.Security.MFA.Policy;
 
 namespace Talmerex.VisualGuard.Security.MFA.Policy

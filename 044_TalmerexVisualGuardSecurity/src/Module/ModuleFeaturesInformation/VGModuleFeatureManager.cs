@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Reflection;
 using Talmerex.VisualGuard.Security.Module.ModuleOptions;
+using Talmerex.VisualGuard.Security.Module;
 
 namespace Talmerex.VisualGuard.Security.Module.ModuleFeaturesInformation
 {

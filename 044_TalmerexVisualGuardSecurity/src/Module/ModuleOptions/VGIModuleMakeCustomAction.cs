@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using Talmerex.VisualGuard.Security;
 
 namespace Talmerex.VisualGuard.Security.Module.ModuleOptions
 {

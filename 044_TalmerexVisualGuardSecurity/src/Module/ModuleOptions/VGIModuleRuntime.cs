@@ -1,3 +1,5 @@
+using Talmerex.VisualGuard.Security;
+using Talmerex.VisualGuard.Security.Module;
 namespace Talmerex.VisualGuard.Security.Module.ModuleOptions
 {
     /// <summary>

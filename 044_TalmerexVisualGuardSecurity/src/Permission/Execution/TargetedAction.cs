@@ -3,6 +3,7 @@ using System.Collections;
 using System.Reflection;
 using Talmerex.VisualGuard.Security.Common;
 using Talmerex.VisualGuard.Security.Action;
+using Talmerex.VisualGuard.Security.Permission;
 
 namespace Talmerex.VisualGuard.Security.Permission.Execution
 {

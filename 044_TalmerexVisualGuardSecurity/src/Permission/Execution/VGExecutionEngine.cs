@@ -5,6 +5,7 @@ using System.Reflection;
 using System.Runtime.Remoting.Activation;
 using Talmerex.VisualGuard.Security.Common;
 using Talmerex.VisualGuard.Security.Role;
+using Talmerex.VisualGuard.Security.Permission;
 
 namespace Talmerex.VisualGuard.Security.Permission.Execution
 {

@@ -4,6 +4,7 @@ using System.Linq;
 using Talmerex.VisualGuard.Security.Common;
 using Talmerex.VisualGuard.Security.PowerBuilder.PBLStructure;
 using Talmerex.VisualGuard.Security.PowerBuilder.PBReader;
+using Talmerex.VisualGuard.Security.Membership;
 
 namespace Talmerex.VisualGuard.Security.PowerBuilder.DBComponentMapping
 {

@@ -4,8 +4,6 @@ using System.ComponentModel;
 using Microsoft.Win32.SafeHandles;
 using System.Security;
 using System.Runtime.CompilerServices;
-using Talmerex.VisualGuard.Security.Resources;
-using Talmerex.VisualGuard.Security.SecurityException;
 using Talmerex.VisualGuard.Security.VGMFAService;
 using Talmerex.VisualGuard.Security.VGMFAService.Entity;
 

@@ -2,7 +2,6 @@ using System;
 using System.CodeDom.Compiler;
 using System.Collections;
 using System.Runtime.Serialization;
-using Talmerex.VisualGuard.Security.Scripting.Expressions.Tools.collections;
 using Talmerex.VisualGuard.Security.Scripting.Expressions.Util.TypeResolution;
 
 namespace Talmerex.VisualGuard.Security.Scripting.Expressions

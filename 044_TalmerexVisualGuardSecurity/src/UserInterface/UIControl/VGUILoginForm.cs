@@ -1,6 +1,5 @@
 using Talmerex.VisualGuard.Security.Common;
 using Talmerex.VisualGuard.Security.IdentityModule.ModuleOptions;
-using Talmerex.VisualGuard.Security.IdentityModule.ModuleOptions.Default;
 using System.Collections.Generic;
 #nullable enable
 

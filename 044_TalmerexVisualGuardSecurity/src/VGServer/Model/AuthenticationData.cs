@@ -2,6 +2,7 @@ using Talmerex.VisualGuard.Security.Common;
 using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
+using Talmerex.VisualGuard.Security;
 
 namespace Talmerex.VisualGuard.Security.VGServer.Model
 {

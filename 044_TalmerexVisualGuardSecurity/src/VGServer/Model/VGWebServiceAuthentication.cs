@@ -1,3 +1,4 @@
+using Talmerex.VisualGuard.Security;
 namespace Talmerex.VisualGuard.Security.VGServer.Model
 {
 	using Talmerex.VisualGuard.Security.Permission;

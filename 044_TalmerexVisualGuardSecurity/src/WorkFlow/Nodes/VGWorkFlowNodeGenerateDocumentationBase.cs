@@ -11,7 +11,6 @@ using System.Runtime.Serialization;
 using System.IO;
 
 using Talmerex.VisualGuard.Security.Common;
-using Talmerex.VisualGuard.Security.Common.Configuration;
 using Talmerex.VisualGuard.Security.Membership;
 
 namespace Talmerex.VisualGuard.Security.WorkFlow.Nodes

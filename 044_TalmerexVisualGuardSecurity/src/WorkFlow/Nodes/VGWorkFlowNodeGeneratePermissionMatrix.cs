@@ -10,7 +10,6 @@ using System.Runtime.Serialization;
 using System.IO;
 
 using Talmerex.VisualGuard.Security.Common;
-using Talmerex.VisualGuard.Security.Common.Configuration;
 using Talmerex.VisualGuard.Security.Membership;
 using Talmerex.VisualGuard.Security.Permission;
 

@@ -10,6 +10,11 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeReview.Documentation
     /// </summary>
     public class GetEmptyFunctions : GetEmptyMethodBase
     {
+        public GetEmptyFunctions()
+            : base("Doc_GetEmptyFunctions", new VEItemType[] { })
+        {
+        }
+
 
         public override List<VEItemUI> GetResultCore(VEItemUI veitem)
         {

@@ -3,10 +3,10 @@ using System.Drawing;
 using System.Linq;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Engine.API.Common;
-using Talmerex.VisualExpert.Engine.API.MacroAPI;
 using Talmerex.VisualExpert.Engine.Macro;
 using Talmerex.VisualExpert.Engine.Macro.Options;
 using Talmerex.VisualExpert.Macros.Images;
+using Talmerex.VisualExpert.Common;
 
 namespace Talmerex.VisualExpert.Macros.Database.CodeReview.Documentation
 {
@@ -17,7 +17,7 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeReview.Documentation
     public abstract class GetEmptyMethodBase : CommonMacroBase
     {
         public GetEmptyMethodBase(string id, VEItemType[] supportedVEItems)
-            : base(id, VEMacroType.AnalyseTable, supportedVEItems)
+            : base(id, VEMacroType.Documentation, supportedVEItems, null)
         { }
 
         protected override Bitmap InitImg()
@@ -85,7 +85,7 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeReview.Documentation
                     // A method is empty when it has no remaining targets and its children are none
                     // or only comments and null statements; items with SourceCodeExtractedId -1
                     // are never reported.
-                    if (targetMethodVeItems.Count == 0 && (methodVeitem.Count == 0 || methodVeitem.All(x => x.Type == VEItemType.Comment || x.Type == VEItemType.NullStatement)) && !(item.SourceCodeExtractedId == -1))
+                    if (targetMethodVeItems.Count == 0 && (methodVeitem.Count == 0 || methodVeitem.All(x => x.Type == VEItemType.PBComment || x.Type == VEItemType.NullStatement)) && !(item.SourceCodeExtractedId == -1))
                     {
                         returnedVeItems.Add(item);
                     }

@@ -10,6 +10,11 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeReview.Documentation
 	/// </summary>
 	public class GetEmptyProcedures : GetEmptyMethodBase
 	{
+	    public GetEmptyProcedures()
+	        : base("Doc_GetEmptyProcedures", new VEItemType[] { })
+	    {
+	    }
+
 
 		public override List<VEItemUI> GetResultCore(VEItemUI veitem)
 		{

@@ -10,6 +10,11 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeReview.Documentation
 	/// </summary>
 	public class GetEmptyTriggers : GetEmptyMethodBase
 	{
+	    public GetEmptyTriggers()
+	        : base("Doc_GetEmptyTriggers", new VEItemType[] { })
+	    {
+	    }
+
 
 		public override List<VEItemUI> GetResultCore(VEItemUI veitem)
 		{

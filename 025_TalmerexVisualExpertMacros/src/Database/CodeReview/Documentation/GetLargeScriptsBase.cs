@@ -26,7 +26,7 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeReview.Documentation
         /// </summary>
         /// <param name="id">The identifier of the macro.</param>
         public GetLargeScriptsBase(string id, VEItemType[] supportedVEItems)
-            : base(id, VEMacroType.Documentation, supportedVEItems)
+            : base(id, VEMacroType.Documentation, supportedVEItems, null)
         {
             this.SetParam(_parameter);
 

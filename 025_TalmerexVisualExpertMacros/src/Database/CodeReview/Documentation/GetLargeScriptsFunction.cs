@@ -7,6 +7,11 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeReview.Documentation
     /// <seealso cref="Talmerex.VisualExpert.Macros.Database.CodeReview.Documentation.GetLargeScriptsBase" />
     public class GetLargeScriptsFunction : GetLargeScriptsBase
     {
+        public GetLargeScriptsFunction()
+            : base("Doc_GetLargeScriptsFunction", new VEItemType[] { })
+        {
+        }
+
         /// <summary>
         /// Executes the macro.
         /// </summary>

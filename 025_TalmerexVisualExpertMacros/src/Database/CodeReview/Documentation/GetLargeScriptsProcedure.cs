@@ -7,6 +7,11 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeReview.Documentation
     /// <seealso cref="Talmerex.VisualExpert.Macros.Database.CodeReview.Documentation.GetLargeScriptsBase" />
     public class GetLargeScriptsProcedure : GetLargeScriptsBase
     {
+        public GetLargeScriptsProcedure()
+            : base("Doc_GetLargeScriptsProcedure", new VEItemType[] { })
+        {
+        }
+
         /// <summary>
         /// Executes the macro.
         /// </summary>

@@ -7,6 +7,11 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeReview.Documentation
     /// <seealso cref="Talmerex.VisualExpert.Macros.Database.CodeReview.Documentation.GetLargeScriptsBase" />
     public class GetLargeScriptsTrigger : GetLargeScriptsBase
     {
+        public GetLargeScriptsTrigger()
+            : base("Doc_GetLargeScriptsTrigger", new VEItemType[] { })
+        {
+        }
+
         /// <summary>
         /// Executes the macro.
         /// </summary>

@@ -19,6 +19,11 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeReview.Documentation
     public class GetMissingIndexTable
         : CommonMacroBase, VEIMissingIndexesExecution
     {
+        public GetMissingIndexTable()
+            : base("DB_GetMissingIndexTable", VEMacroType.Documentation, new VEItemType[] { VEItemType.TS_Table, VEItemType.PL_Table }, null)
+        {
+        }
+
         /// <summary>
         /// Initializes the macro icon.
         /// </summary>
@@ -122,8 +127,8 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeReview.Documentation
                     (int)VELinkLocationType.PL_Columns,
                     (int)VELinkLocationType.PL_Parameters,
                     (int)VELinkLocationType.PL_Return,
-                    (int)VELinkLocationType.TS_Where,
-                    (int)VELinkLocationType.TS_From
+                    (int)VELinkLocationType.SQL_Where,
+                    (int)VELinkLocationType.SQL_From
                 };
                 string linkLocationTypes = string.Join(",", linkLocationType);
 

@@ -21,7 +21,7 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeReview.Documentation
         ///     Initializes a new instance of the <see cref="GetUncommentedScriptsBase" /> class.
         /// </summary>
         public GetUncommentedScriptsBase(string id, VEItemType[] supportedVEItems)
-            : base(id, VEMacroType.ContextMenu, supportedVEItems, null)
+            : base(id, VEMacroType.Documentation, supportedVEItems, null)
         {
         }
         

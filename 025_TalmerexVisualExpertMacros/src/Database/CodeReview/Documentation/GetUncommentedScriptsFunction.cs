@@ -11,6 +11,11 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeReview.Documentation
 {
     public class GetUncommentedScriptsFunction : GetUncommentedScriptsBase
     {
+        public GetUncommentedScriptsFunction()
+            : base("Doc_GetUncommentedScriptsFunction", new VEItemType[] { })
+        {
+        }
+
         public override List<VEItemUI> GetResultCore(VEItemUI veitem)
         {
             // Work on a copy so removing the package type leaves the shared type list untouched.

@@ -11,6 +11,11 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeReview.Documentation
 {
     public class GetUncommentedScriptsProcedure : GetUncommentedScriptsBase
     {
+        public GetUncommentedScriptsProcedure()
+            : base("Doc_GetUncommentedScriptsProcedure", new VEItemType[] { })
+        {
+        }
+
         public override List<VEItemUI> GetResultCore(VEItemUI veitem)
         {
             // Work on a copy so removing the package body type leaves the shared type list

@@ -10,6 +10,11 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeReview.Documentation
 {
     public class GetUncommentedScriptsTrigger : GetUncommentedScriptsBase
     {
+        public GetUncommentedScriptsTrigger()
+            : base("Doc_GetUncommentedScriptsTrigger", new VEItemType[] { })
+        {
+        }
+
         public override List<VEItemUI> GetResultCore(VEItemUI veitem)
         {
             // Replaces any earlier type list on this instance before the shared query runs.

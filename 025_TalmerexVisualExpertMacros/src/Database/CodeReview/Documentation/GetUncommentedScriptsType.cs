@@ -11,6 +11,11 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeReview.Documentation
 {
     public class GetUncommentedScriptsType : GetUncommentedScriptsBase
     {
+        public GetUncommentedScriptsType()
+            : base("Doc_GetUncommentedScriptsType", new VEItemType[] { })
+        {
+        }
+
         public override List<VEItemUI> GetResultCore(VEItemUI veitem)
         {
             // Work on a copy so removing the type body leaves the shared type list untouched.

@@ -16,6 +16,11 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeReview.Documentation
     /// </summary>
     public class GetUnusedFunctions : CommonMacroBase, IVEPLSQLMacroBaseExt
     {
+        public GetUnusedFunctions()
+            : base("Doc_GetUnusedFunctions", VEMacroType.Documentation, new VEItemType[] { }, null)
+        {
+        }
+
         /// <summary>
         ///     Load macro image.
         /// </summary>

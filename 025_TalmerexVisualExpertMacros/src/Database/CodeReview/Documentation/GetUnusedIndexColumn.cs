@@ -21,7 +21,7 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeReview.Documentation
         ///     Initializes a new instance of the <see cref="GetUnusedIndexColumn" /> class.
         /// </summary>
         public GetUnusedIndexColumn()
-            : base("DB_GetUnusedIndexColumn", VEMacroType.ContextMenu, new[] { VEItemType.DB_Index }, null)
+            : base("DB_GetUnusedIndexColumn", VEMacroType.Documentation, new[] { VEItemType.DB_Index }, null)
         {
             this.IsContextMenu = true;
             this.Priority = 320;

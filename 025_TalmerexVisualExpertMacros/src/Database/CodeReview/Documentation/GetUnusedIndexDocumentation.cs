@@ -17,6 +17,11 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeReview.Documentation
     /// </summary>
     public class GetUnusedIndexDocumentation : CommonMacroBase
     {
+        public GetUnusedIndexDocumentation()
+            : base("DB_GetUnusedIndexDocumentation", VEMacroType.Documentation, new VEItemType[] { }, null)
+        {
+        }
+
         /// <summary>
         ///     Load macro image.
         /// </summary>

@@ -4,11 +4,11 @@ using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.Macros.Images;
 using Talmerex.VisualExpert.Macros.TransactSQL;
-using Talmerex.VisualExpert.Macros.Utilities; using Talmerex.VisualExpert.Macros.Training;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.CompilerServices;
+using Talmerex.VisualExpert.Engine.Macro;
 
 namespace Talmerex.VisualExpert.Macros.Database.CodeReview.Documentation
 {
@@ -16,8 +16,13 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeReview.Documentation
     /// Lists trigger items under the selected item that no link points at, then drops those whose
     /// insert, update or delete events are used by a referenced object.
     /// </summary>
-    public class GetUnusedTriggers : CommonMacroBase
+    public class GetUnusedTriggers : CommonMacroBase, IVETSQLMacroBaseExt
     {
+        public GetUnusedTriggers()
+            : base("Doc_GetUnusedTriggers", VEMacroType.Documentation, new VEItemType[] { VEItemType.TS_Database }, null)
+        {
+        }
+
         protected override System.Drawing.Bitmap InitImg()
         {
             return Img.ve_unused;
@@ -79,13 +84,13 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeReview.Documentation
                 VEItemUI tsqlSystemRoot = null;
                 // The system object root is looked up only when the selection is a whole database.
                 // Items under that root are then dropped from the results.
-                if (veitem.Type == VEItemType.TSQLDatabase)
+                if (veitem.Type == VEItemType.TS_Database)
                 {
                     tsqlSystemRoot = this.GetTSQLSytemObjectRoot(connection);
                 }
                 foreach (VEItemUI objectValue in veitems)
                 {
-                    if (veitem.Type == VEItemType.TSQLDatabase && tsqlSystemRoot != null)
+                    if (veitem.Type == VEItemType.TS_Database && tsqlSystemRoot != null)
                     {
                         if (objectValue.GetSqlHierarchyId().IsDescendantOf(tsqlSystemRoot.GetSqlHierarchyId()))
                         {
@@ -100,7 +105,7 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeReview.Documentation
                         // after position 0, the first line is kept. Otherwise the text before "
                         // on" is kept, unless it mentions database or server, which marks a DDL
                         // trigger.
-                        string ddlTriggerEvent = GetAttributValue(connection, objectValue, VEAttributeType.CodeTrigger);
+                        string ddlTriggerEvent = this.GetAttributValue(connection, objectValue, VEAttributeType.CodeTrigger);
 
                         if (!string.IsNullOrEmpty(ddlTriggerEvent))
                         {
@@ -132,11 +137,11 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeReview.Documentation
                         // stay listed as unused.
                         if (!DDLTrigger)
                         {
-                            List<VEItemUI> triggerEvent = GetVEItemsBySource(connection, objectValue, VELinkType.TSQLDatabaseTableTriggersReference);
+                            List<VEItemUI> triggerEvent = this.GetVEItemsBySource(connection, objectValue, VELinkType.TSQLDatabaseTableTriggersReference);
                             List<VEItemUI> BugTypes = new List<VEItemUI>();
                             foreach (VEItemUI objectValueTable in triggerEvent)
                             {
-                                List<VEItemUI> objectValuesTable = GetVEItemsByDestination(connection, objectValueTable)
+                                List<VEItemUI> objectValuesTable = this.GetVEItemsByDestination(connection, objectValueTable)
                                                                     .FindAll(X => X.Type == VEItemType.TSQLDatabaseTable
                                                                                 || X.Type == VEItemType.TSQLDatabaseView
                                                                                 || X.Type == VEItemType.TSQLDatabaseFunction
@@ -177,10 +182,10 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeReview.Documentation
                     // Procedures are checked the same way when the type list includes them, using
                     // procedure code and instruction links. Tabular functions and function
                     // operation icons are not considered here.
-                    if (objectValue.Type == VEItemType.TSQLProcedure)
+                    if (objectValue.Type == VEItemType.TS_Procedure)
                     {
 
-                        string ddlTriggerEvent = GetAttributValue(connection, objectValue, VEAttributeType.CodeProcedure);
+                        string ddlTriggerEvent = this.GetAttributValue(connection, objectValue, VEAttributeType.CodeProcedure);
 
                         if (!string.IsNullOrEmpty(ddlTriggerEvent))
                         {
@@ -198,7 +203,7 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeReview.Documentation
 
                             }
                         }
-                        List<VEItemUI> triggerEvent = GetVEItemsBySource(connection, objectValue, VELinkType.TSQLProcedureInstruction);
+                        List<VEItemUI> triggerEvent = this.GetVEItemsBySource(connection, objectValue, VELinkType.TSQLProcedureInstruction);
                         List<VEItemUI> objectValuesTable = new List<VEItemUI>();
                         // The progress total grows by one step per instruction so that the
                         // per-instruction increases below stay within range.
@@ -206,7 +211,7 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeReview.Documentation
                         foreach (VEItemUI objectValueTable in triggerEvent)
                         {
                             this.Progress.SetIncrease();
-                            List<VEItemUI> objectValues = GetVEItemsByDestination(connection, objectValueTable)
+                            List<VEItemUI> objectValues = this.GetVEItemsByDestination(connection, objectValueTable)
                                                                 .FindAll(X => X.Type == VEItemType.TSQLDatabaseTable
                                                                             || X.Type == VEItemType.TSQLDatabaseView
                                                             || X.Type == VEItemType.TSQLDatabaseFunction);

@@ -1,16 +1,14 @@
 using Microsoft.Data.SqlClient;
 using Talmerex.VisualExpert.Common;
-using Talmerex.VisualExpert.Common.Exceptions;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.Macros.Images;
 using Talmerex.VisualExpert.Macros.TransactSQL;
-using Talmerex.VisualExpert.Macros.Utilities;
-using Talmerex.VisualExpert.Macros.Training;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.CompilerServices;
+using Talmerex.VisualExpert.Engine.Macro;
 
 namespace Talmerex.VisualExpert.Macros.Database.CodeReview.Documentation
 {
@@ -20,6 +18,11 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeReview.Documentation
     /// </summary>
     public class GetUnusedTypes : CommonMacroBase
     {
+        public GetUnusedTypes()
+            : base("Doc_GetUnusedTypes", VEMacroType.Documentation, new VEItemType[] { }, null)
+        {
+        }
+
         protected override System.Drawing.Bitmap InitImg()
         {
             return Img.ve_unused;

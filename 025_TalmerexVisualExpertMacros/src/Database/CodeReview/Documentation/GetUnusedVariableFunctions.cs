@@ -4,7 +4,6 @@ using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.Macros.Images;
 using Talmerex.VisualExpert.Macros.TransactSQL;
-using Talmerex.VisualExpert.Macros.Utilities; using Talmerex.VisualExpert.Macros.Training;
 
 namespace Talmerex.VisualExpert.Macros.Database.CodeReview.Documentation
 {
@@ -13,6 +12,11 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeReview.Documentation
     /// </summary>
     public class GetUnusedVariableFunctions : CommonMacroBase
     {
+        public GetUnusedVariableFunctions()
+            : base("DB_GetUnusedVariableFunctions", VEMacroType.Documentation, new VEItemType[] { }, null)
+        {
+        }
+
         protected override System.Drawing.Bitmap InitImg()
         {
             return Img.ve_unused;

@@ -4,7 +4,6 @@ using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.Macros.Images;
 using Microsoft.Data.SqlClient;
 using Talmerex.VisualExpert.Macros.TransactSQL;
-using Talmerex.VisualExpert.Macros.Utilities; using Talmerex.VisualExpert.Macros.Training;
 
 namespace Talmerex.VisualExpert.Macros.Database.CodeReview.Documentation
 {
@@ -13,6 +12,11 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeReview.Documentation
     /// </summary>
     public class GetUnusedVariableTriggers : CommonMacroBase 
     {
+        public GetUnusedVariableTriggers()
+            : base("DB_GetUnusedVariableTriggers", VEMacroType.Documentation, new VEItemType[] { }, null)
+        {
+        }
+
         protected override System.Drawing.Bitmap InitImg()
         {
             return Img.ve_unused;

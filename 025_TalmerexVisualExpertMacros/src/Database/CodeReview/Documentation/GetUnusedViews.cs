@@ -4,11 +4,11 @@ using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.Macros.Images;
 using Talmerex.VisualExpert.Macros.TransactSQL;
-using Talmerex.VisualExpert.Macros.Utilities; using Talmerex.VisualExpert.Macros.Training;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.CompilerServices;
+using Talmerex.VisualExpert.Engine.Macro;
 
 namespace Talmerex.VisualExpert.Macros.Database.CodeReview.Documentation
 {
@@ -18,6 +18,11 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeReview.Documentation
     /// </summary>
     public class GetUnusedViews : CommonMacroBase
     {
+        public GetUnusedViews()
+            : base("DB_GetUnusedViews", VEMacroType.Documentation, new VEItemType[] { }, null)
+        {
+        }
+
         protected override System.Drawing.Bitmap InitImg()
         {
             return Img.ve_unused;

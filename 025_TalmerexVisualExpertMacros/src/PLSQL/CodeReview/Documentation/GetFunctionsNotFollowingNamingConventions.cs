@@ -12,6 +12,11 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.CodeReview.Documentation {
     /// Reuses the naming-convention check from the base class, limited to PL/SQL functions.
     /// </summary>
     public class GetFunctionsNotFollowingNamingConventions : GetNamingConventionsBase {
+        public GetFunctionsNotFollowingNamingConventions()
+            : base("PL_GetFunctionsNotFollowingNamingConventions", new VEItemType[] { })
+        {
+        }
+
 
         public override List<VEItemUI> GetResultCore(VEItemUI veitem) {
             // The item type must be set before the base call, which reads it when building its

@@ -5,11 +5,8 @@ using Talmerex.VisualExpert.Macros.Images;
 using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Engine.Macro;
 using Talmerex.VisualExpert.Common.Model;
-using Talmerex.VisualExpert.Common.AST;
-using Talmerex.VisualExpert.Assistants.Engine.Common;
 using Talmerex.VisualExpert.Common.Tools;
 using Talmerex.VisualExpert.Engine.API.Common;
-using Talmerex.VisualExpert.Engine.API.Engine;
 using System.Data.Common;
 using Talmerex.VisualExpert.Common.Code_Rule_Engine;
 
@@ -26,7 +23,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.CodeReview.Documentation
         /// without the previous settings file.
         /// </summary>
         public GetNamingConventionsBase(string id, VEItemType[] supportedVEItems)
-            : base(id, VEMacroType.FindObject, supportedVEItems, null)
+            : base(id, VEMacroType.Documentation, supportedVEItems, null)
         {
             //on efface le fichier
             RemoveMacroParameterPathFile();
@@ -72,14 +69,14 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.CodeReview.Documentation
             identifiersResult.RemoveAll(X => X.Type == VEItemType.PL_Parameter && X.Name.StartsWith(parameters.ParameterPrefix, StringComparison.InvariantCultureIgnoreCase));
             identifiersResult.FindAll(X => X.Type == VEItemType.PL_Parameter).ForEach(X => X.Description = string.Format("Prefix {0} required", parameters.ParameterPrefix));
 
-            identifiersResult.RemoveAll(X => X.Type == VEItemType.PL_ConstantDeclaration && X.Name.StartsWith(parameters.ConstantPrefix, StringComparison.InvariantCultureIgnoreCase));
-            identifiersResult.FindAll(X => X.Type == VEItemType.PL_ConstantDeclaration).ForEach(X => X.Description = string.Format("Prefix {0} required", parameters.ConstantPrefix));
+            identifiersResult.RemoveAll(X => X.Type == VEItemType.PL_Constant && X.Name.StartsWith(parameters.ConstantPrefix, StringComparison.InvariantCultureIgnoreCase));
+            identifiersResult.FindAll(X => X.Type == VEItemType.PL_Constant).ForEach(X => X.Description = string.Format("Prefix {0} required", parameters.ConstantPrefix));
 
-            identifiersResult.RemoveAll(X => X.Type == VEItemType.PL_CursorDeclaration && X.Name.StartsWith(parameters.CursorPrefix, StringComparison.InvariantCultureIgnoreCase));
-            identifiersResult.FindAll(X => X.Type == VEItemType.PL_CursorDeclaration).ForEach(X => X.Description = string.Format("Prefix {0} required", parameters.CursorPrefix));
+            identifiersResult.RemoveAll(X => X.Type == VEItemType.PL_Cursor && X.Name.StartsWith(parameters.CursorPrefix, StringComparison.InvariantCultureIgnoreCase));
+            identifiersResult.FindAll(X => X.Type == VEItemType.PL_Cursor).ForEach(X => X.Description = string.Format("Prefix {0} required", parameters.CursorPrefix));
 
-            identifiersResult.RemoveAll(X => X.Type == VEItemType.PL_RecordVariable && X.Name.StartsWith(parameters.RecordVariablePrefix, StringComparison.InvariantCultureIgnoreCase));
-            identifiersResult.FindAll(X => X.Type == VEItemType.PL_RecordVariable).ForEach(X => X.Description = string.Format("Prefix {0} required", parameters.RecordVariablePrefix));
+            identifiersResult.RemoveAll(X => X.Type == VEItemType.PL_Record_Variable && X.Name.StartsWith(parameters.RecordVariablePrefix, StringComparison.InvariantCultureIgnoreCase));
+            identifiersResult.FindAll(X => X.Type == VEItemType.PL_Record_Variable).ForEach(X => X.Description = string.Format("Prefix {0} required", parameters.RecordVariablePrefix));
 
             // Record and table types are checked on the name's end, not its start: with suffix
             // "_rec", "emp_REC" passes.

@@ -4,13 +4,9 @@ using Talmerex.VisualExpert.Macros.Images;
 using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Engine.Macro;
 using Talmerex.VisualExpert.Common.Model;
-using Talmerex.VisualExpert.Common.AST;
-using Talmerex.VisualExpert.Assistants.Engine.Common;
 using Talmerex.VisualExpert.Common.Tools;
 using Talmerex.VisualExpert.Engine.API.Common;
-using Talmerex.VisualExpert.Engine.API.Engine;
 using Talmerex.VisualExpert.Common.Code_Rule_Engine;
-using Talmerex.VisualExpert.Engine.Csharp.Models.Properties;
 
 namespace Talmerex.VisualExpert.Macros.PLSQL.CodeReview.Documentation
 {
@@ -19,6 +15,11 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.CodeReview.Documentation
     /// </summary>
     public class GetTriggersNotFollowingNamingConventions : GetNamingConventionsBase
     {
+        public GetTriggersNotFollowingNamingConventions()
+            : base("PL_GetTriggersNotFollowingNamingConventions", new VEItemType[] { })
+        {
+        }
+
         public override List<VEItemUI> GetResultCore(VEItemUI veitem)
         {
             // Sets the kind on this instance before the base search reads it.

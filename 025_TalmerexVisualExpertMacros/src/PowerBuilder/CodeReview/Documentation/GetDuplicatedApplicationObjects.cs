@@ -12,7 +12,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview.Documentation
     public class GetDuplicatedApplicationObjects : GetDuplicatedObjectsBase
     {
         #region Constructors ###########################
-        public GetDuplicatedApplicationObjects() : base("PB_GetDuplicatedApplicationObjects", new VEItemType[] { VEItemType.PBApplication })
+        public GetDuplicatedApplicationObjects() : base("PB_GetDuplicatedApplicationObjects", new VEItemType[] { VEItemType.Application })
         {
             this.Priority = 510;
             TotalStepDefault = 2;

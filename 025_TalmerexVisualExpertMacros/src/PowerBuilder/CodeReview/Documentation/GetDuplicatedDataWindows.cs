@@ -28,7 +28,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview.Documentation
         public override List<VEItemUI> GetResultCore(VEItemUI veitem)
         {
             // Must be set before calling the base, which uses this type for the duplicate search.
-            SetItemType(VEItemType.PBDataWindowInstance);
+            SetItemType(VEItemType.PBDataWindow);
             return base.GetResultCore(veitem);
         }
         #endregion

@@ -21,7 +21,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview.Documentation
         /// Constructeur
         /// Instantiate a new instance of the GetDuplicatedFunctionObjects macro
         /// </summary>
-        public GetDuplicatedFunctionObjects() : base("PB_GetDuplicatedFunctionObjects", new VEItemType[] { VEItemType.PBFunctionsFolder })
+        public GetDuplicatedFunctionObjects() : base("PB_GetDuplicatedFunctionObjects", new VEItemType[] { VEItemType.PBRootFunctionObject })
         {
             // Priority 510 and two default steps match the other duplicated-object macros; the
             // total is raised later, one step per row read.
@@ -41,7 +41,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview.Documentation
         {
             // The type must be set before the base query runs, because the base builds its SQL
             // filter from ItemType and holds no default of its own.
-            SetItemType(VEItemType.PBGlobalFunction);
+            SetItemType(VEItemType.GlobalFunction);
             return base.GetResultCore(veitem);
         }
         #endregion Public Methods

@@ -21,7 +21,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview.Documentation
         /// Constructeur
         /// Instantiate a new instance of the GetDuplicatedMenus macro
         /// </summary>
-        public GetDuplicatedMenus() : base("PB_GetDuplicatedMenus", new VEItemType[] { VEItemType.PBMenusFolder })
+        public GetDuplicatedMenus() : base("PB_GetDuplicatedMenus", new VEItemType[] { VEItemType.PBRootMenu })
         {
             // Priority 510 and two default steps match the other duplicated-object macros; the
             // total is raised later, one step per row read.

@@ -25,7 +25,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview.Documentation
         /// Constructeur
         /// Instantiate a new instance of a duplicated objects macro
         /// </summary>
-        public GetDuplicatedObjectsBase(string id, VEItemType[] supportedVEItems) : base(id, VEMacroType.Analyse, supportedVEItems)
+        public GetDuplicatedObjectsBase(string id, VEItemType[] supportedVEItems) : base(id, VEMacroType.Documentation, supportedVEItems, null)
         {
         }
 

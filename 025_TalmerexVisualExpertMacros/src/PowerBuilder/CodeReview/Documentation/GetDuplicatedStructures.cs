@@ -21,7 +21,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview.Documentation
         /// Constructeur
         /// Instantiate a new instance of the GetDuplicatedStructures macro
         /// </summary>
-        public GetDuplicatedStructures() : base("PB_GetDuplicatedStructures", new VEItemType[] { VEItemType.PBStructuresFolder })
+        public GetDuplicatedStructures() : base("PB_GetDuplicatedStructures", new VEItemType[] { VEItemType.PBRootStructure })
         {
             // Priority 510 and two default steps match the other duplicated-object macros; the
             // total is raised later, one step per row read.

@@ -21,7 +21,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview.Documentation
         /// Constructeur
         /// Instantiate a new instance of the GetDuplicatedWindows macro
         /// </summary>
-        public GetDuplicatedWindows() : base("PB_GetDuplicatedWindows", new VEItemType[] { VEItemType.PBWindowsFolder })
+        public GetDuplicatedWindows() : base("PB_GetDuplicatedWindows", new VEItemType[] { VEItemType.PBRootWindows })
         {
             // Priority 510 and two default steps match the other duplicated-object macros; the
             // total is raised later, one step per row read.

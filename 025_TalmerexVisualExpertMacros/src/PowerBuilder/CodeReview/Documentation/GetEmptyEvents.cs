@@ -19,6 +19,11 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview.Documentation
     /// </summary>
     public class GetEmptyEvents : CommonMacroBase
     {
+        public GetEmptyEvents()
+            : base("PB_GetEmptyEvents", VEMacroType.Documentation, new VEItemType[] { }, null)
+        {
+        }
+
         protected override Bitmap InitImg()
         {
             return Img.empty;
@@ -35,7 +40,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview.Documentation
             {
                 // Fetches PBEvent descendants in source order; the 100 is passed to GetAllChildren
                 // as is.
-                List<VEItemUI> retour = this.GetAllChildren(conn, veitem, 100, new VEItemType[] { VEItemType.PBEvent }, VEItemOrderByStrategy.BySourceCodePlacement);
+                List<VEItemUI> retour = this.GetAllChildren(conn, veitem, 100, new VEItemType[] { VEItemType.PBEvent }, VEItemOrderByStrategy.ByStartIndex);
 
                 CancelToken.ThrowIfCancellationRequested();
 
@@ -51,11 +56,11 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview.Documentation
                     bool hasExtend = false;
                     bool hasPbx = false;
 
-                    var children = this.GetChildren(conn, item, VEItemOrderByStrategy.BySourceCodePlacement);
+                    var children = this.GetChildren(conn, item, VEItemOrderByStrategy.ByStartIndex);
                     var inheritancees = this.GetVEItemsBySource(conn, item, VEItemOrderByStrategy.BySourceCodeClass);
                     // Application objects are dropped first so they never count toward the source
                     // limit below.
-                    inheritancees.RemoveAll(x => x.Type == VEItemType.ApplicationObject);
+                    inheritancees.RemoveAll(x => x.Type == VEItemType.PBApplicationObject);
                     hasExtend = (this.GetAttributValue(conn, item, VEAttributeType.PbInherited) != null);
 
                     // With PbInherited set, one remaining source is allowed; without it, none may

@@ -21,7 +21,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview.Documentation
         /// Constructeur
         /// Instantiate a new instance of the GetEmptyMethodsApplicationObject macro
         /// </summary>
-        public GetEmptyMethodsApplicationObject() : base("PB_GetEmptyMethodsApplicationObject", new VEItemType[] { VEItemType.PBObject, VEItemType.PBApplication })
+        public GetEmptyMethodsApplicationObject() : base("PB_GetEmptyMethodsApplicationObject", new VEItemType[] { VEItemType.PBObject, VEItemType.Application })
         {
             // Priority 530 puts this macro after the duplicated-object ones, which use 510.
             Priority = 530;

@@ -25,7 +25,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview.Documentation
         /// Constructeur
         /// Instantiate a new instance of an empty methods macro
         /// </summary>
-        public GetEmptyMethodsBase(string id, VEItemType[] supportedVEItems) : base(id, VEMacroType.Analyse, supportedVEItems)
+        public GetEmptyMethodsBase(string id, VEItemType[] supportedVEItems) : base(id, VEMacroType.Documentation, supportedVEItems, null)
         {
         }
         

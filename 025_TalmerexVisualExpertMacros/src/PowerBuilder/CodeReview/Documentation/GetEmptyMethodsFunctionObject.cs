@@ -14,7 +14,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview.Documentation
         /// <summary>
         /// Registered for function objects and whole applications, with two default progress steps.
         /// </summary>
-        public GetEmptyMethodsFunctionObject() : base("PB_GetEmptyMethodsFunctionObject", new VEItemType[]{ VEItemType.PBFunctionObject, VEItemType.PBApplication })
+        public GetEmptyMethodsFunctionObject() : base("PB_GetEmptyMethodsFunctionObject", new VEItemType[]{ VEItemType.PBFunctionObject, VEItemType.Application })
         {
             Priority = 530;
             TotalStepDefault = 2;

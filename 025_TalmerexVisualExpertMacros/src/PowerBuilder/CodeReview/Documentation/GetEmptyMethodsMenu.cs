@@ -14,6 +14,11 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview.Documentation
     /// </summary>
     public class GetEmptyMethodsMenu : GetEmptyMethodsBase //PBMenu
     {
+        public GetEmptyMethodsMenu()
+            : base("PB_GetEmptyMethodsMenu", new VEItemType[] { })
+        {
+        }
+
         public override List<VEItemUI> GetResultCore(VEItemUI veitem)
         {
             // Set before the base run so only menus are checked.

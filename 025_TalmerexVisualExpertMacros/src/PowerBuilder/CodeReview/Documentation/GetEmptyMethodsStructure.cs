@@ -14,7 +14,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview.Documentation
         /// <summary>
         /// Registered for structures and whole applications, with two default progress steps.
         /// </summary>
-        public GetEmptyMethodsStructure() : base("PB_GetEmptyMethodsStructure", new VEItemType[]{ VEItemType.PBStructure, VEItemType.PBApplication})
+        public GetEmptyMethodsStructure() : base("PB_GetEmptyMethodsStructure", new VEItemType[]{ VEItemType.PBStructure, VEItemType.Application})
         {
             Priority = 530;
             TotalStepDefault = 2;

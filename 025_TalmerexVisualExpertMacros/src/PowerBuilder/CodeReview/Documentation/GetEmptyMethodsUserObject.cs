@@ -14,7 +14,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview.Documentation
         /// <summary>
         /// Registered for user objects and whole applications, with two default progress steps.
         /// </summary>
-        public GetEmptyMethodsUserObject() : base("PB_GetEmptyMethodsUserObject", new VEItemType[]{ VEItemType.PBUserObject, VEItemType.PBApplication})
+        public GetEmptyMethodsUserObject() : base("PB_GetEmptyMethodsUserObject", new VEItemType[]{ VEItemType.PBUserObject, VEItemType.Application})
         {
             Priority = 530;
             TotalStepDefault = 2;

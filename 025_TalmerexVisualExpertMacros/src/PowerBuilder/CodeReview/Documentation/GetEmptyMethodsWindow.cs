@@ -14,7 +14,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview.Documentation
         /// <summary>
         /// Registered for windows and whole applications, with two default progress steps.
         /// </summary>
-        public GetEmptyMethodsWindow() : base("PB_GetEmptyMethodsWindow", new VEItemType[]{ VEItemType.PBWindow, VEItemType.PBApplication})
+        public GetEmptyMethodsWindow() : base("PB_GetEmptyMethodsWindow", new VEItemType[]{ VEItemType.PBWindow, VEItemType.Application})
         {
             Priority = 530;
             TotalStepDefault = 2;

@@ -15,7 +15,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview.Documentation
         /// Registered for application objects and whole applications, with five default progress
         /// steps.
         /// </summary>
-        public GetLargeScriptApplicationObjects() : base("PB_GetLargeScriptApplicationObjects", new VEItemType[] { VEItemType.PBeApplicationObject, VEItemType.PBApplication })
+        public GetLargeScriptApplicationObjects() : base("PB_GetLargeScriptApplicationObjects", new VEItemType[] { VEItemType.PBApplicationObject, VEItemType.Application })
         {
             Priority = 540;
             TotalStepDefault = 5;
@@ -25,7 +25,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview.Documentation
         {
             // ItemType becomes the DisplayIcon filter in the base query, so it must be set before
             // the base run.
-            SetItemType(VEItemType.PBeApplicationObject);
+            SetItemType(VEItemType.PBApplicationObject);
 
             return base.GetResultCore(veitem);
         }

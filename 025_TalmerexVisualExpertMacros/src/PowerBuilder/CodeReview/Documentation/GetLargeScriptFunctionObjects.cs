@@ -15,7 +15,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview.Documentation
         /// Registered for function objects and whole applications, with five default progress
         /// steps.
         /// </summary>
-        public GetLargeScriptFunctionObjects() : base("PB_GetLargeScriptFunctionObjects", new VEItemType[]{ VEItemType.PBFunctionObject, VEItemType.PBApplication})
+        public GetLargeScriptFunctionObjects() : base("PB_GetLargeScriptFunctionObjects", new VEItemType[]{ VEItemType.PBFunctionObject, VEItemType.Application})
         {
             Priority = 540;
             TotalStepDefault = 5;

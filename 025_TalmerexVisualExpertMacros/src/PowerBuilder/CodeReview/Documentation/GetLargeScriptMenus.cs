@@ -14,7 +14,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview.Documentation
         /// <summary>
         /// Registered for menus and whole applications, with five default progress steps.
         /// </summary>
-        public GetLargeScriptMenus() : base("PB_GetLargeScriptMenus", new VEItemType[] { VEItemType.PBMenu, VEItemType.PBApplication })
+        public GetLargeScriptMenus() : base("PB_GetLargeScriptMenus", new VEItemType[] { VEItemType.PBMenu, VEItemType.Application })
         {
             Priority = 540;
             TotalStepDefault = 5;

@@ -22,7 +22,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview.Documentation
         /// The default parameter is handed to the base first, then the field is read back from
         /// Parameters so both point at the same object.
         /// </summary>
-        public GetLargeScriptObjectsBase(string id, VEItemType[] supportedVEItems) : base(id, VEMacroType.CodeMetric, supportedVEItems, null) {
+        public GetLargeScriptObjectsBase(string id, VEItemType[] supportedVEItems) : base(id, VEMacroType.Documentation, supportedVEItems, null) {
             base.SetParam(_parameter);
             _parameter = (LargeScriptParameter)Parameters;
         }

@@ -18,6 +18,11 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview.Documentation
     /// </summary>
     public class GetLargeScriptsEvent : CommonMacroBase
     {
+        public GetLargeScriptsEvent()
+            : base("PB_GetLargeScriptsEvent", VEMacroType.Documentation, new VEItemType[] { }, null)
+        {
+        }
+
         private LargeScriptParameter _parameter;
         protected override Bitmap InitImg()
         {

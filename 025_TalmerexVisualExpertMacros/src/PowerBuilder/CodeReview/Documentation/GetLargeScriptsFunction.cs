@@ -14,6 +14,11 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview.Documentation;
 /// </summary>
 public class GetLargeScriptsFunction : CommonMacroBase
 {
+    public GetLargeScriptsFunction()
+        : base("PB_GetLargeScriptsFunction", VEMacroType.Documentation, new VEItemType[] { }, null)
+    {
+    }
+
     private LargeScriptParameter _parameter;
 
     protected override System.Drawing.Bitmap InitImg()

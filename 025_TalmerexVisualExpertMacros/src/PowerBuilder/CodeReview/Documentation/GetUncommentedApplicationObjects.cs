@@ -11,10 +11,15 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview.Documentation;
 /// </summary>
 public class GetUncommentedApplicationObjects : GetUncommentedObjectsBase
 {
+    public GetUncommentedApplicationObjects()
+        : base("PB_GetUncommentedApplicationObjects", new VEItemType[] { })
+    {
+    }
+
     public override List<VEItemUI> GetResultCore(VEItemUI veitem)
     {
         // ItemType has to be set before base.GetResultCore, which puts it into the SQL.
-        SetItemType(VEItemType.PBApplication);
+        SetItemType(VEItemType.Application);
         return base.GetResultCore(veitem);
     }
 

@@ -16,7 +16,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview.Documentation;
 public abstract class GetUncommentedObjectsBase : CommonMacroBase
 {
     public GetUncommentedObjectsBase(string id, VEItemType[] supportedVEItems)
-        : base(id, VEMacroType.PowerBuilderCodeReview, supportedVEItems, null)
+        : base(id, VEMacroType.Documentation, supportedVEItems, null)
     {
     }
 

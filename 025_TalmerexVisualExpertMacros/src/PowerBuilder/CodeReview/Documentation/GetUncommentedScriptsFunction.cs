@@ -5,6 +5,7 @@ using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.Engine.Macro;
 using Talmerex.VisualExpert.Macros.Images;
+using Talmerex.VisualExpert.Common.Model;
 
 namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview.Documentation;
 
@@ -13,6 +14,11 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview.Documentation;
 /// </summary>
 public class GetUncommentedScriptsFunction : CommonMacroBase
 {
+    public GetUncommentedScriptsFunction()
+        : base("PB_GetUncommentedScriptsFunction", VEMacroType.Documentation, new VEItemType[] { }, null)
+    {
+    }
+
     public override bool CanSupportedVeItem(VEItemUI veItem)
     {
         return false;

@@ -11,6 +11,11 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview.Documentation;
 /// </summary>
 public class GetUncommentedStructures : GetUncommentedObjectsBase
 {
+    public GetUncommentedStructures()
+        : base("PB_GetUncommentedStructures", new VEItemType[] { })
+    {
+    }
+
     public override List<VEItemUI> GetResultCore(VEItemUI veitem)
     {
         // ItemType has to be set before base.GetResultCore, which puts it into the SQL.

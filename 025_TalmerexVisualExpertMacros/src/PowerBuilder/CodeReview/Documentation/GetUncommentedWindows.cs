@@ -10,6 +10,11 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview.Documentation;
 /// </summary>
 public class GetUncommentedWindows : GetUncommentedObjectsBase
 {
+    public GetUncommentedWindows()
+        : base("PB_GetUncommentedWindows", new VEItemType[] { })
+    {
+    }
+
     public override List<VEItemUI> GetResultCore(VEItemUI veitem)
     {
         // ItemType has to be set before the base query is built from it.

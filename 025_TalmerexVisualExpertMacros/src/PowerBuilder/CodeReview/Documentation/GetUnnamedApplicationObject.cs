@@ -21,7 +21,7 @@ public class GetUnnamedApplicationObject : GetUnnamedObjectBase
     {
         // The searched type differs from the supported type passed to the constructor. It has to
         // be set before the base runs.
-        SetItemType(VEItemType.PBApplication);
+        SetItemType(VEItemType.Application);
         return base.GetResultCore(veitem);
     }
 

@@ -19,7 +19,7 @@ public class GetUnnamedDataWindow : GetUnnamedObjectBase
     {
         // The searched type differs from the supported type. It has to be set before the base
         // runs.
-        SetItemType(VEItemType.PBDataWindowObject);
+        SetItemType(VEItemType.PBDataWindows);
         return base.GetResultCore(veitem);
     }
     

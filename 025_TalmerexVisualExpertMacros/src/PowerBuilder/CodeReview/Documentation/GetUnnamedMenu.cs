@@ -9,7 +9,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview.Documentation;
 /// </summary>
 public class GetUnnamedMenu : GetUnnamedObjectBase
 {
-    public GetUnnamedMenu() : base("PB_GetUnnamedMenus", [VEItemType.PBMenuObject])
+    public GetUnnamedMenu() : base("PB_GetUnnamedMenus", [VEItemType.PBMenuItem])
     {
         Priority = 550;
         TotalStepDefault = 3;

@@ -17,7 +17,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview.Documentation;
 public abstract class GetUnnamedObjectBase : CommonMacroBase
 {
 	public GetUnnamedObjectBase(string id, VEItemType[] supportedVEItems)
-		: base(id, VEMacroType.Review_and_Documentation, supportedVEItems)
+		: base(id, VEMacroType.Documentation, supportedVEItems, null)
 	{
 		// These macros take no output file path, so that parameter is removed from the set the
 		// base registered.

@@ -11,7 +11,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview.Documentation;
 public class GetUnnamedStructure : GetUnnamedObjectBase
 {
 	public GetUnnamedStructure()
-		: base("PB_GetUnnamedStructures", new VEItemType[1] { VEItemType.PBStructures })
+		: base("PB_GetUnnamedStructures", new VEItemType[1] { VEItemType.PBRootStructure })
 	{
 		base.Priority = 550;
 		base.TotalStepDefault = 3;

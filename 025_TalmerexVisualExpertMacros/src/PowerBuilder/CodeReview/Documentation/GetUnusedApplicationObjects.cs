@@ -7,6 +7,11 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview.Documentation;
 
 public class GetUnusedApplicationObjects : GetUnusedObjectsBase
 {
+    public GetUnusedApplicationObjects()
+        : base("PB_GetUnusedApplicationObjects", new VEItemType[] { })
+    {
+    }
+
 	public override List<VEItemUI> GetResultCore(VEItemUI veitem)
 	{
 		// Lists application objects that nothing outside themselves references.

@@ -7,6 +7,11 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview.Documentation;
 
 public class GetUnusedDataWindows : GetUnusedObjectsBase
 {
+    public GetUnusedDataWindows()
+        : base("PB_GetUnusedDataWindows", new VEItemType[] { })
+    {
+    }
+
 	public override List<VEItemUI> GetResultCore(VEItemUI veitem)
 	{
 		// Lists datawindows that nothing outside themselves references.

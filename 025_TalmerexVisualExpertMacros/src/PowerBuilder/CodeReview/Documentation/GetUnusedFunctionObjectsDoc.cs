@@ -7,10 +7,15 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview.Documentation;
 
 public class GetUnusedFunctionObjectsDoc : GetUnusedObjectsBase
 {
+    public GetUnusedFunctionObjectsDoc()
+        : base("PB_GetUnusedFunctionObjectsDoc", new VEItemType[] { })
+    {
+    }
+
 	public override List<VEItemUI> GetResultCore(VEItemUI veitem)
 	{
 		// Functions use the query variant that also counts links to a function's descendants.
-		SetItemType(VEItemType.PBSubRoutine);
+		SetItemType(VEItemType.PBSubroutine);
 		return base.GetResultCore(veitem);
 	}
 }

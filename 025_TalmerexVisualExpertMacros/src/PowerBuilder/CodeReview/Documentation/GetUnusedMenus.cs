@@ -7,6 +7,11 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview.Documentation;
 
 public class GetUnusedMenus : GetUnusedObjectsBase
 {
+    public GetUnusedMenus()
+        : base("PB_GetUnusedMenus", new VEItemType[] { })
+    {
+    }
+
 	public override List<VEItemUI> GetResultCore(VEItemUI veitem)
 	{
 		// Lists menus that nothing outside themselves references.

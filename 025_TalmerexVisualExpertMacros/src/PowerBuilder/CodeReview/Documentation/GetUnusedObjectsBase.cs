@@ -16,7 +16,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview.Documentation;
 public abstract class GetUnusedObjectsBase : CommonMacroBase
 {
 	public GetUnusedObjectsBase(string id, VEItemType[] supportedVEItems)
-		: base(id, VEMacroType.Review_and_Documentation, supportedVEItems)
+		: base(id, VEMacroType.Documentation, supportedVEItems, null)
 	{
 	}
 
@@ -46,14 +46,14 @@ public abstract class GetUnusedObjectsBase : CommonMacroBase
 			string text = string.Empty;
 			// For other selected item types, no scope filter is added and the whole analysis is
 			// searched.
-			if (veitem.Type == VEItemType.PBSourceScripts || veitem.Type == VEItemType.PBApplication)
+			if (veitem.Type == VEItemType.PBSourceScripts || veitem.Type == VEItemType.Application)
 			{
 				text = "AND vi.Id.IsDescendantOf('" + veitem.HierarchyId + "') = 1";
 			}
 			string sql = string.Empty;
 			// A call may target a node inside the function rather than the function itself, so
 			// links to its descendants also count as uses here.
-			if (ItemType == VEItemType.PBSubRoutine)
+			if (ItemType == VEItemType.PBSubroutine)
 			{
 				// Placeholders: {0} analysis id suffix, {1} optional scope filter, {2} the item
 				// type id. Links whose source lies inside the item itself are ignored, so self

@@ -7,6 +7,11 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview.Documentation;
 
 public class GetUnusedStructures : GetUnusedObjectsBase
 {
+    public GetUnusedStructures()
+        : base("PB_GetUnusedStructures", new VEItemType[] { })
+    {
+    }
+
 	public override List<VEItemUI> GetResultCore(VEItemUI veitem)
 	{
 		// Lists structures that nothing outside themselves references.

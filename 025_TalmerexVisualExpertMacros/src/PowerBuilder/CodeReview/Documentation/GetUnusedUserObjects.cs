@@ -7,6 +7,11 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview.Documentation;
 
 public class GetUnusedUserObjects : GetUnusedObjectsBase
 {
+    public GetUnusedUserObjects()
+        : base("PB_GetUnusedUserObjects", new VEItemType[] { })
+    {
+    }
+
 	public override List<VEItemUI> GetResultCore(VEItemUI veitem)
 	{
 		// Lists user objects that nothing outside themselves references.

@@ -7,6 +7,11 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview.Documentation;
 
 public class GetUnusedWindows : GetUnusedObjectsBase
 {
+    public GetUnusedWindows()
+        : base("PB_GetUnusedWindows", new VEItemType[] { })
+    {
+    }
+
 	public override List<VEItemUI> GetResultCore(VEItemUI veitem)
 	{
 		// Lists windows that nothing outside themselves references.

@@ -15,7 +15,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Miscellaneous.Description
     public class GetProperties : CommonMacroBase
     {
         public GetProperties()
-            : base("PB_GetFileProperties", VEMacroType.PropertiesList, new VEItemType[] { VEItemType.PowerBuilderScript })
+            : base("PB_GetFileProperties", VEMacroType.Description, new VEItemType[] { VEItemType.PowerBuilderScript }, null)
         {
             this.IsContextMenu = true;
             Priority = 120;

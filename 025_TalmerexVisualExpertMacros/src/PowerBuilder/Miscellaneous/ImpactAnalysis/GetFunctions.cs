@@ -16,7 +16,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Miscellaneous.ImpactAnalysis
     public class GetFunctions : CommonMacroBase
     {
         public GetFunctions()
-            : base("PB_GetFunctions", VEMacroType.Deep, new VEItemType[] { VEItemType.ImpactAnalysis })
+            : base("PB_GetFunctions", VEMacroType.ImpactAnalysis, new VEItemType[] { VEItemType.ImpactAnalysis }, null)
         {
             Priority = 230;
 

@@ -1,6 +1,6 @@
 using Talmerex.VisualExpert.Common.Model;
-using Talmerex.VisualExpert.Engine.API.Common.SourceFile;
 using Talmerex.VisualExpert.Engine.Macro;
+using Talmerex.VisualExpert.Engine.API.Common;
 
 namespace Talmerex.VisualExpert.Macros.TransactSQL.CodeReview.Documentation
 {

@@ -1,8 +1,6 @@
 using Talmerex.VisualExpert.Common.Code_Rule_Engine;
 using Talmerex.VisualExpert.Common.Model;
-using Talmerex.VisualExpert.Common.Plugins;
 using Talmerex.VisualExpert.Engine.API.Common;
-using Talmerex.VisualExpert.Engine.Database;
 using Microsoft.Data.SqlClient;
 using System;
 using System.Collections.Generic;
@@ -22,7 +20,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.CodeReview.Documentation
         #region CONSTRUCTOR
 
         public GetNamingConventionsBase(string id, VEItemType[] supportedVEItems)
-            : base(id, VEMacroType.CodeReviewUnitTest, supportedVEItems)
+            : base(id, VEMacroType.Documentation, supportedVEItems, null)
         {
             // These checks read from the analysis database, so the file path parameter is removed.
             RemoveMacroParameterPathFile();
@@ -146,16 +144,16 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.CodeReview.Documentation
             );
 
             //Sequence validation
-            result.RemoveAll(X => X.Type == VEItemType.Sequence
+            result.RemoveAll(X => X.Type == VEItemType.TS_Sequence
             && X.Name.TrimStart('[').TrimEnd(']').StartsWith(parameters.SequencePrefix, StringComparison.InvariantCultureIgnoreCase));
-            result.FindAll(X => X.Type == VEItemType.Sequence).ForEach(X =>
+            result.FindAll(X => X.Type == VEItemType.TS_Sequence).ForEach(X =>
             X.DescriptionDisplay = $"Prefix {parameters.SequencePrefix} required"
             );
 
             //Type validation
-            result.RemoveAll(X => X.Type == VEItemType.Type
+            result.RemoveAll(X => X.Type == VEItemType.TS_Type
             && X.Name.TrimStart('[').TrimEnd(']').StartsWith(parameters.TypePrefix, StringComparison.InvariantCultureIgnoreCase));
-            result.FindAll(X => X.Type == VEItemType.Type).ForEach(X =>
+            result.FindAll(X => X.Type == VEItemType.TS_Type).ForEach(X =>
             X.DescriptionDisplay = $"Prefix {parameters.TypePrefix} required"
             );
 
@@ -167,24 +165,24 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.CodeReview.Documentation
             );
 
             //Primary Key
-            result.RemoveAll(X => X.Type == VEItemType.PrimaryKey
+            result.RemoveAll(X => X.Type == VEItemType.TS_Primary_Key
             && X.Name.TrimStart('[').TrimEnd(']').StartsWith(parameters.PrimaryKey, StringComparison.InvariantCultureIgnoreCase));
-            result.FindAll(X => X.Type == VEItemType.PrimaryKey).ForEach(X =>
+            result.FindAll(X => X.Type == VEItemType.TS_Primary_Key).ForEach(X =>
             X.DescriptionDisplay = $"Prefix {parameters.PrimaryKey} required"
             );
 
 
             //Foreign Key
-            result.RemoveAll(X => X.Type == VEItemType.ForeignKey
+            result.RemoveAll(X => X.Type == VEItemType.TS_Foreign_Key
             && X.Name.TrimStart('[').TrimEnd(']').StartsWith(parameters.ForeignKey, StringComparison.InvariantCultureIgnoreCase));
-            result.FindAll(X => X.Type == VEItemType.ForeignKey).ForEach(X =>
+            result.FindAll(X => X.Type == VEItemType.TS_Foreign_Key).ForEach(X =>
             X.DescriptionDisplay = $"Prefix {parameters.ForeignKey} required"
             );
 
             //Unique Key
-            result.RemoveAll(X => X.Type == VEItemType.UniqueKey
+            result.RemoveAll(X => X.Type == VEItemType.TS_Unique_Key
             && X.Name.TrimStart('[').TrimEnd(']').StartsWith(parameters.UniqueKey, StringComparison.InvariantCultureIgnoreCase));
-            result.FindAll(X => X.Type == VEItemType.UniqueKey).ForEach(X =>
+            result.FindAll(X => X.Type == VEItemType.TS_Unique_Key).ForEach(X =>
             X.DescriptionDisplay = $"Prefix {parameters.UniqueKey} required"
             );
 
@@ -197,7 +195,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.CodeReview.Documentation
             ).ForEach(X =>
             {
                 X.DescriptionDisplay = $"Prefix {parameters.PrimaryKeyClusteredIndex} required";
-                X.DisplayIcon = VEDisplayIconType.UniqueIndex;
+                X.DisplayIcon = VEDisplayIconType.TS_UNIQUE_INDEX;
             }
             );
 
@@ -210,7 +208,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.CodeReview.Documentation
             ).ForEach(X =>
             {
                 X.DescriptionDisplay = $"Prefix {parameters.UniqueNonclusteredIndex} required";
-                X.DisplayIcon = VEDisplayIconType.UniqueIndex;
+                X.DisplayIcon = VEDisplayIconType.TS_UNIQUE_INDEX;
             }
             );
 
@@ -223,7 +221,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.CodeReview.Documentation
             ).ForEach(X =>
             {
                 X.DescriptionDisplay = $"Prefix {parameters.NonuniqueNonclusteredIndex} required";
-                X.DisplayIcon = VEDisplayIconType.UniqueIndex;
+                X.DisplayIcon = VEDisplayIconType.TS_UNIQUE_INDEX;
             }
             );
         }

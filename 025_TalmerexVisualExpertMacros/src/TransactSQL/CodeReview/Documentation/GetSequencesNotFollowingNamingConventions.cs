@@ -1,7 +1,6 @@
 using Talmerex.VisualExpert.Common.Code_Rule_Engine;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Engine.API.Common;
-using Talmerex.VisualExpert.Engine.Database;
 using Microsoft.Data.SqlClient;
 using System.Collections.Generic;
 using Talmerex.VisualExpert.Engine.Macro;
@@ -32,7 +31,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.CodeReview.Documentation
         {
             // The item type must be set before calling the base, because the base query filters
             // rows on ItemType.
-            SetItemType(VEItemType.Sequence);
+            SetItemType(VEItemType.TS_Sequence);
             return base.GetResultCore(veitem);
         }
 

@@ -2,7 +2,6 @@ using Talmerex.VisualExpert.Common.Code_Rule_Engine;
 using Talmerex.VisualExpert.Common.Model;
 
 using Talmerex.VisualExpert.Engine.API.Common;
-using Talmerex.VisualExpert.Engine.Database;
 using Microsoft.Data.SqlClient;
 using System.Collections.Generic;
 using Talmerex.VisualExpert.Engine.Macro;

@@ -1,7 +1,6 @@
 using Talmerex.VisualExpert.Common.Code_Rule_Engine;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Engine.API.Common;
-using Talmerex.VisualExpert.Engine.Database;
 using Microsoft.Data.SqlClient;
 using System;
 using System.Collections.Generic;
@@ -33,7 +32,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.CodeReview.Documentation
         {
             // The item type must be set before calling the base, because the base query filters
             // rows on ItemType.
-            SetItemType(VEItemType.Type);
+            SetItemType(VEItemType.TS_Type);
             return base.GetResultCore(veitem);
         }
 

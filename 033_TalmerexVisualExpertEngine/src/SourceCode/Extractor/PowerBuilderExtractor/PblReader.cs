@@ -5,7 +5,6 @@ using System.Linq;
 using System.Text;
 using System.Xml;
 
-using Talmerex.VisualExpert.Engine.Reader;
 using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Engine.Tools;
 using Talmerex.VisualExpert.Common.PowerBuilder;
@@ -416,37 +415,37 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Extractor.PowerBuilderExtracto
 			{
 				case ".SRW": //Window
 				case ".WIN":
-					return PBTypeReader.Window;
+					return PBTypeReader.e_PbType_WINDOW;
 				case ".SRA": //Application
 				case ".APL":
 				case ".PRA":
-					return PBTypeReader.Application;
+					return PBTypeReader.e_PbType_APPLICATION;
 				case ".SRD": //DataWindow
 				case ".DWO":
-					return PBTypeReader.DataWindow; //file Extension convertionis done after.
+					return PBTypeReader.e_PbType_DATAWINDOW; //file Extension convertionis done after.
 				case ".SRF":
 				case ".FUN":
-					return PBTypeReader.Function;
+					return PBTypeReader.e_PbType_FUNCTION;
 				case ".SRM":
 				case ".MEN":
-					return PBTypeReader.Menu;
+					return PBTypeReader.e_PbType_MENU;
 				case ".SRQ": //Query
-					return PBTypeReader.Query;
+					return PBTypeReader.e_PbType_QUERY;
 				case ".SRU": //UserDefined
 				case ".UDO":
-					return PBTypeReader.UserDefined;
+					return PBTypeReader.e_PbType_USEROBJECT;
 				case ".SRS": //Structure
 				case ".STR":
-					return PBTypeReader.Structure;
+					return PBTypeReader.e_PbType_STRUCTURE;
 				case ".SRJ": //Project
 				case ".PRJ":
-					return PBTypeReader.Project;
+					return PBTypeReader.e_PbType_PROJECT;
 				case ".SRP": //PipeLine
-					return PBTypeReader.PipeLine;
+					return PBTypeReader.e_PbType_PIPELINE;
 				case ".VEPBPERF": //Performance
-					return PBTypeReader.Performance;
+					return PBTypeReader.e_PbType_PBPERFORMANCE;
 				default:
-					return PBTypeReader.Unknown;
+					return PBTypeReader.e_PbType_UNKNOWN;
 			}
 		}
 

@@ -1,4 +1,3 @@
-using Talmerex.VisualExpert.Utility;
 using ProtoBuf;
 using System;
 using System.ComponentModel;

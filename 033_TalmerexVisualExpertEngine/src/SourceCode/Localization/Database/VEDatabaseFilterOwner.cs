@@ -1,5 +1,3 @@
-using Talmerex.VisualExpert.Engine.API.Model;
-using Talmerex.VisualExpert.Utility;
 using ProtoBuf;
 using System;
 

@@ -1,5 +1,3 @@
-using Talmerex.VisualExpert.Engine.API.Model;
-using Talmerex.VisualExpert.Utility;
 using System.Collections.Generic;
 
 namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.Database

@@ -6,7 +6,6 @@ using System.Text;
 using System.Text.RegularExpressions;
 using Ionic.Zip;
 using Talmerex.VisualExpert.Common;
-using Talmerex.VisualExpert.Sources;
 using Talmerex.VisualExpert.Engine.Analysis;
 using Talmerex.VisualExpert.Engine.Tools;
 using System.Runtime.Serialization;
@@ -17,7 +16,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.Database
 {
     [Serializable]
     [ProtoContractAttribute]
-	public class VESourceCodeLocationASEDatabase : VESourceCodeLocationDatabaseBase
+	public partial class VESourceCodeLocationASEDatabase : VESourceCodeLocationDatabaseBase
 	{
 		private string _name;
 
@@ -26,7 +25,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.Database
 		/// set as soon as the object is created.
 		/// </summary>
 		public VESourceCodeLocationASEDatabase(string ConnectionString)
-			: base(DatabaseType.ASE, ConnectionString, VELanguage.SYBASE)
+			: base(DatabaseType.ASE, ConnectionString, VELanguage.SqlServer)
 		{
             Sybase.Data.AseClient.AseConnection connection = new Sybase.Data.AseClient.AseConnection(ConnectionString);
 
@@ -594,13 +593,13 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.Database
             Analysis.VEItemRecorder obj = new Analysis.VEItemRecorder
             {
                 Name = Name,
-                Type = Common.Model.VEItemType.SYBASE_ASE,
-                DisplayIcon = Common.Model.VEDisplayIconType.SYBASE_ASE,
+                Type = Common.Model.VEItemType.TS_Application,
+                DisplayIcon = Common.Model.VEDisplayIconType.TS_Application,
                 ParserId = string.Concat(PreTagSource , "ASE_" , Id ),
                 ApplicationId = this.Id,
             };
             // Add the version attribute
-            obj.Attributes.Add(new Analysis.VEAttributeRecorder { AttributeType = Common.Model.VEAttributeType.SYBASE_VERSION, Value = Version.ToString() });
+            obj.Attributes.Add(new Analysis.VEAttributeRecorder { AttributeType = Common.Model.VEAttributeType.Version, Value = Version.ToString() });
             return obj;
         }
 

@@ -1,11 +1,8 @@
 using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Engine.API.Common;
-using Talmerex.VisualExpert.Engine.DLL;
 using Talmerex.VisualExpert.Engine.SourceCode.Localization.Database.Preview;
-using Talmerex.VisualExpert.Engine.SourceCode.SQLPerformance;
 using Talmerex.VisualExpert.Engine.Tools;
-using Talmerex.VisualExpert.Engine.Tools.Cryptography.XorCipher;
 using ProtoBuf;
 using System;
 using System.Collections.Generic;
@@ -900,10 +897,10 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.Database
             // SaveEditedSourceCode.
             switch (editSourceCode.Language)
             {
-                case VELanguage.PLSQL:
+                case VELanguage.Pl_Sql:
                     queryList = GetPLSQLQuery(objgeneric, sourceCode);
                     break;
-                case VELanguage.SQLServer:
+                case VELanguage.SqlServer:
                     queryList = GetSqlServerQuery(objgeneric, sourceCode);
                     break;
                 case VELanguage.GenericSQL:
@@ -1087,12 +1084,12 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.Database
             object objCatalogId = null;
             DatabaseObjectType objDatabaseObjectType = DatabaseObjectType.Nothing;
             // Try to get object owner from metadata
-            if (Metadata.TryGetValue(VEAttributeType.DB_ObjectOwner, out metadataValue))
+            if (Metadata.TryGetValue(VEAttributeType.DB_Object_Owner, out metadataValue))
             {
                 objOwnerName = Convert.ToString(metadataValue);
             }
             // Try to get object name from metadata
-            if (Metadata.TryGetValue(VEAttributeType.DB_ObjectName, out metadataValue))
+            if (Metadata.TryGetValue(VEAttributeType.DB_Object_Name, out metadataValue))
             {
                 objName = Convert.ToString(metadataValue);
             }
@@ -1102,7 +1099,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.Database
                 objCatalogId = metadataValue;
             }
             // Try to get object type from metadata
-            if (Metadata.TryGetValue(VEAttributeType.DB_ObjectType, out metadataValue))
+            if (Metadata.TryGetValue(VEAttributeType.DB_Object_Type, out metadataValue))
             {
                 // A direct cast, so the stored value must be a boxed DatabaseObjectType or this
                 // throws.

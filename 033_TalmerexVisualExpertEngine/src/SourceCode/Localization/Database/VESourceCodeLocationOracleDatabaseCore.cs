@@ -17,20 +17,18 @@ using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Common.Tools;
 using Talmerex.VisualExpert.Engine.Analysis;
-using Talmerex.VisualExpert.Engine.SourceCode.Localization.Database.DBConstants;
 using Talmerex.VisualExpert.Engine.SourceCode.Localization.Performance;
 using Talmerex.VisualExpert.Engine.Tools;
 using Talmerex.VisualExpert.ParserManagerV2;
 using Oracle.ManagedDataAccess.Client;
 using ProtoBuf;
-using DBDescribe;
 
 #endregion
 
 namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.Database
 {
     [Serializable, ProtoContract]
-    public abstract class VESourceCodeLocationOracleDatabaseCore<T, Y> : VESourceCodeLocationDatabaseBase,IVEExecutionPlanProvider where T : DbConnection where Y : DbException
+    public abstract partial class VESourceCodeLocationOracleDatabaseCore<T, Y> : VESourceCodeLocationDatabaseBase,IVEExecutionPlanProvider where T : DbConnection where Y : DbException
     {
 
         #region Constant
@@ -97,7 +95,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.Database
 
         #region Constructor
 
-        public VESourceCodeLocationOracleDatabaseCore(string connectionString) : base(DatabaseType.Oracle, connectionString, VELanguage.Oracle)
+        public VESourceCodeLocationOracleDatabaseCore(string connectionString) : base(DatabaseType.Oracle, connectionString, VELanguage.Pl_Sql)
         {
         }
         protected VESourceCodeLocationOracleDatabaseCore()
@@ -3138,8 +3136,8 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.Database
                     }
                     // Metadata.Add is called without a prior check, so calling this twice on the
                     // same source code may throw. The outer catch would absorb it.
-                    sourceCode.Metadata.Add(VEAttributeType.TableRowCount, tbRow);
-                    sourceCode.Metadata.Add(VEAttributeType.TableSizeInMB, tbSize);
+                    sourceCode.Metadata.Add(VEAttributeType.DB_Object_RowCount, tbRow);
+                    sourceCode.Metadata.Add(VEAttributeType.DB_Object_TableSize, tbSize);
                     #endregion
                 }
             }
@@ -3345,7 +3343,7 @@ WHERE l.owner = :schema_owner
                         var sourceCode = CreateSourceCode(text, syn);
                         sourceCode.CreateDate = DateTime.Now;
                         sourceCode.StorageTypeId = 1;
-                        sourceCode.SetMetadata(VEAttributeType.FilePath, sourceCode.Filename);
+                        sourceCode.SetMetadata(VEAttributeType.PhysicalFullPath, sourceCode.Filename);
                         sourceCode.SetMetadata(VEAttributeType.Name, objName);
                         sourceCode.Description = string.Format("Oracle {0} {1}", objectSelector, objName);
                         return sourceCode;
@@ -3759,14 +3757,14 @@ WHERE l.owner = :schema_owner
             VEItemRecorder veDABAse = new VEItemRecorder
             {
                 Name = Name,
-                Type = VEItemType.Oracle_Database,
-                DisplayIcon = VEDisplayIconType.Oracle_Database,
+                Type = VEItemType.PL_Application,
+                DisplayIcon = VEDisplayIconType.PL_Application,
                 ParserId = PreTagSource + "Oracle_" + Id,
                 ApplicationId = Id
             };
             veDABAse.Attributes.Add(new VEAttributeRecorder()
             {
-                AttributeType = VEAttributeType.DatabaseVersion,
+                AttributeType = VEAttributeType.Version,
                 Value = Version.ToString()
             });
             return veDABAse;

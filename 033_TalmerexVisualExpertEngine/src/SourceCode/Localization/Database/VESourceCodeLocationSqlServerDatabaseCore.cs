@@ -117,7 +117,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.Database
 
         #endregion
 
-        public VESourceCodeLocationSqlServerDatabaseCore(string connectionString): base(DatabaseType.SqlServer, connectionString, VELanguage.TR_SQL)
+        public VESourceCodeLocationSqlServerDatabaseCore(string connectionString): base(DatabaseType.SqlServer, connectionString, VELanguage.SqlServer)
         {
         }
 
@@ -1719,7 +1719,7 @@ and userdefineTypes.user_type_id = {type.DatabaseId} ;";
 
                     if (rowCount > 0)
                     {
-                        soureCode.SetMetadata(VEAttributeType.RowCount, rowCount);
+                        soureCode.SetMetadata(VEAttributeType.DB_Object_RowCount, rowCount);
                     }
 
                     ExtractAndAddTableSizeandRowCount(soureCode, table);
@@ -2131,8 +2131,8 @@ WHERE
                                 // Metadata.Add runs once per row. A table with several partitions
                                 // or row groupings yields several rows, so several values are
                                 // added under the same keys.
-                                sourceCode.Metadata.Add(VEAttributeType.ATT_SourceCode_DB_RowCount, rowCount);
-                                sourceCode.Metadata.Add(VEAttributeType.ATT_SourceCode_DB_Size, totalSize);
+                                sourceCode.Metadata.Add(VEAttributeType.DB_Object_RowCount, rowCount);
+                                sourceCode.Metadata.Add(VEAttributeType.DB_Object_TableSize, totalSize);
                             }
                         }
                     }
@@ -3055,15 +3055,15 @@ WHERE
             var vedatabase = new VEItemRecorder()
             {
                 Name = Name,
-                Type = VEItemType.Sql_server,
-                DisplayIcon = VEDisplayIconType.Sql_server,
+                Type = VEItemType.TS_Application,
+                DisplayIcon = VEDisplayIconType.TS_Application,
                 ParserId = this.PreTagSource + "MSSQL_" + this.Id,
                 ApplicationId = this.Id
             };
 
             vedatabase.Attributes.Add(new VEAttributeRecorder
             {
-                AttributeType = VEAttributeType.ConfigurationDatabaseVersion,
+                AttributeType = VEAttributeType.Version,
                 Value=  this.Version.ToString()
             });
 
@@ -3255,15 +3255,15 @@ WHERE
                     string sqlVersion = string.Empty;
                     VEEventSessionStatus status = CreateVESQLPerformanceEvent(out sqlVersion);
 
-                    if (VEEventSessionStatus.EventStarted == status)
+                    if (VEEventSessionStatus.Success == status)
                         this.PerformanceStatus = VEPerformanceStatus.Running;
 
-                    else if (VEEventSessionStatus.NotAdmin == status)
+                    else if (VEEventSessionStatus.PermissionIssue == status)
                     {
                         string queries = GetCreatePerformanceEventQuery();
                         throw new VEDatabaseException(permissionsException, status, queries, "");
                     }
-                    else if (VEEventSessionStatus.SQLServerVersionNotSupported == status)
+                    else if (VEEventSessionStatus.VersionIssue == status)
                     {
                         var exceptionMessage = string.Format(versionIssue, sqlVersion);
                         var queries = string.Empty;
@@ -3277,11 +3277,11 @@ WHERE
                 
                     // StopVESQLPerformanceEvent reports success as EventStarted, so this status
                     // means the stop succeeded.
-                    if (VEEventSessionStatus.EventStarted == status)
+                    if (VEEventSessionStatus.Success == status)
 
                         this.PerformanceStatus = VEPerformanceStatus.Stop;
 
-                    else if (VEEventSessionStatus.NotAdmin == status)
+                    else if (VEEventSessionStatus.PermissionIssue == status)
                     {
                         string queries = GetStopPerformanceEventQuery();
                         throw new VEDatabaseException(permissionsException, status, queries, "");
@@ -3311,10 +3311,10 @@ WHERE
 
             if (!string.IsNullOrEmpty(sqlVersion))
             {
-                return VEEventSessionStatus.SQLServerVersionNotSupported;
+                return VEEventSessionStatus.VersionIssue;
             }
 
-            VEEventSessionStatus status = VEEventSessionStatus.Unknown;
+            VEEventSessionStatus status = VEEventSessionStatus.NotExists;
 
             // Only the status of the last database in the loop is returned; earlier results are
             // overwritten.
@@ -3334,7 +3334,7 @@ WHERE
         /// </summary>
         public VEEventSessionStatus CreateSQLPerformanceEvent(string database)
         {
-            VEEventSessionStatus status = VEEventSessionStatus.UnexpectedError;
+            VEEventSessionStatus status = VEEventSessionStatus.Fail;
 
             string eventName = null;
 
@@ -3352,16 +3352,16 @@ WHERE
                 eventName = GetEventName(dababaseID);
 
                 //Check the event already exists
-                if (CheckEventExist(eventName, dababaseID) == VEEventSessionStatus.EventExist)
+                if (CheckEventExist(eventName, dababaseID) == VEEventSessionStatus.Exists)
                 {
                     VETraceHelper.Write("CreateVESQLPerformanceEvent : event session [{0}] already exists", eventName);
 
                     if (IsStartedVESQLPerformanceEvent(eventName))
-                        return VEEventSessionStatus.EventStarted;
+                        return VEEventSessionStatus.Success;
 
                     status = StartVESQLPerformanceEvent(eventName);
 
-                    if (VEEventSessionStatus.EventStarted == status)
+                    if (VEEventSessionStatus.Success == status)
                         VETraceHelper.Write("CreateVESQLPerformanceEvent : event session [{0}] exist and started successfully", eventName);
 
                     else VETraceHelper.Write("CreateVESQLPerformanceEvent : failed to start event session [{0}]", eventName);
@@ -3414,7 +3414,7 @@ WHERE
                 // Create session
                 status = StartVESQLPerformanceEvent(eventName);
 
-                if (VEEventSessionStatus.EventStarted == status)
+                if (VEEventSessionStatus.Success == status)
                     VETraceHelper.Write("CreateVESQLPerformanceEvent : event session [{0}] created and started successfully", eventFile);
 
                 else VETraceHelper.Write("CreateVESQLPerformanceEvent : failed to start event session [{0}]", eventFile);
@@ -3424,7 +3424,7 @@ WHERE
             {
                 if (sqlEx.Class == 16)
                 {
-                    status = VEEventSessionStatus.NotAdmin;
+                    status = VEEventSessionStatus.PermissionIssue;
                     VETraceHelper.WriteException(new Exception(permissionsException, sqlEx));
                 }
                 else
@@ -3447,7 +3447,7 @@ WHERE
                 
                 if ((odbcEx.ErrorCode == -2146232009) | permissionsIssue)
                 {
-                    status = VEEventSessionStatus.NotAdmin;
+                    status = VEEventSessionStatus.PermissionIssue;
                     VETraceHelper.WriteException(new Exception(permissionsException, odbcEx));
                 }
                 else
@@ -3537,7 +3537,7 @@ WHERE
 		/// <returns>Exist state of session event.</returns>
 		public VEEventSessionStatus CheckEventExist(string eventName, int dababaseID)
         {
-            var outputStatus = VEEventSessionStatus.Unknown;
+            var outputStatus = VEEventSessionStatus.NotExists;
 
             try
             {
@@ -3553,7 +3553,7 @@ WHERE
                                                         WHERE s.name = '{1}'", dababaseID, eventName);
                         var value = Convert.ToInt32(cmd.ExecuteScalar());
                         connection.Close();
-                        if (value > 0) outputStatus = VEEventSessionStatus.EventExist;
+                        if (value > 0) outputStatus = VEEventSessionStatus.Exists;
                     }
                 }
             }
@@ -3561,7 +3561,7 @@ WHERE
             {
                 if (sqlEx.Class == 14)
                 {
-                    outputStatus = VEEventSessionStatus.NotAdmin;
+                    outputStatus = VEEventSessionStatus.PermissionIssue;
                     VETraceHelper.WriteException(new Exception(permissionsException, sqlEx));
                 }
                 else
@@ -3584,7 +3584,7 @@ WHERE
 
                 if ((odbcEx.ErrorCode == -2146232009) | permissionsIssue)
                 {
-                    outputStatus = VEEventSessionStatus.NotAdmin;
+                    outputStatus = VEEventSessionStatus.PermissionIssue;
                     VETraceHelper.WriteException(new Exception(permissionsException, odbcEx));
                 }
                 else
@@ -3627,7 +3627,7 @@ WHERE
                         cmd.ExecuteNonQuery();
                     }
 
-                    outputStatus = VEEventSessionStatus.EventStarted;
+                    outputStatus = VEEventSessionStatus.Success;
 
                     connection.Close();
                 }
@@ -3638,12 +3638,12 @@ WHERE
             {
                 if (sqlEx.Class == 16)
                 {
-                    outputStatus = VEEventSessionStatus.NotAdmin;
+                    outputStatus = VEEventSessionStatus.PermissionIssue;
                     VETraceHelper.WriteException(new Exception(permissionsException, sqlEx));
                 }
                 else
                 {
-                    outputStatus = VEEventSessionStatus.UnexpectedError;
+                    outputStatus = VEEventSessionStatus.Fail;
                     VETraceHelper.WriteException(sqlEx);
                 }
 
@@ -3662,19 +3662,19 @@ WHERE
 
                 if ((odbcEx.ErrorCode == -2146232009) | permissionsIssue)
                 {
-                    outputStatus = VEEventSessionStatus.NotAdmin;
+                    outputStatus = VEEventSessionStatus.PermissionIssue;
                     VETraceHelper.WriteException(new Exception(permissionsException, odbcEx));
                 }
                 else
                 {
-                    outputStatus = VEEventSessionStatus.UnexpectedError;
+                    outputStatus = VEEventSessionStatus.Fail;
                     VETraceHelper.WriteException(odbcEx);
                 }
 
             }
             catch (Exception ex)
             {
-                outputStatus = VEEventSessionStatus.UnexpectedError;
+                outputStatus = VEEventSessionStatus.Fail;
                 VETraceHelper.WriteException(ex);
             }
 
@@ -3701,7 +3701,7 @@ WHERE
                
                 var eventName = GetEventName(dababaseID);
                 var retVal = CheckEventExist(eventName, dababaseID);
-                if (retVal == VEEventSessionStatus.EventExist)
+                if (retVal == VEEventSessionStatus.Exists)
                 {
                     outStatus = VEPerformanceStatus.EventInstalled;
                     if (!IsStartedVESQLPerformanceEvent(eventName))
@@ -3713,7 +3713,7 @@ WHERE
                         outStatus = VEPerformanceStatus.Running;
                     }
                 }
-                else if (retVal == VEEventSessionStatus.Unknown)
+                else if (retVal == VEEventSessionStatus.NotExists)
                 {
                     outStatus = VEPerformanceStatus.NeedInstallation;
                 }
@@ -3724,7 +3724,7 @@ WHERE
 
 		public VEEventSessionStatus StopVESQLPerformanceEvent()
         {
-            var status = VEEventSessionStatus.EventExist;
+            var status = VEEventSessionStatus.Exists;
 
             foreach (var database in Databases)
             {
@@ -3752,20 +3752,20 @@ WHERE
 
                     // EventStarted doubles as the success code for stopping. With several
                     // databases, the status reflects only the last one.
-                    status = VEEventSessionStatus.EventStarted;
+                    status = VEEventSessionStatus.Success;
                 }
                 catch (SqlException sqlEx)
                 {
                     if (sqlEx.Class == 16)
                     {
                         VETraceHelper.WriteException(new Exception(permissionsException, sqlEx));
-                        status = VEEventSessionStatus.NotAdmin;
+                        status = VEEventSessionStatus.PermissionIssue;
 
                     }
                     else
                     {
                         VETraceHelper.WriteException(sqlEx);
-                        status = VEEventSessionStatus.UnexpectedError;
+                        status = VEEventSessionStatus.Fail;
                     }
 
                 }
@@ -3784,13 +3784,13 @@ WHERE
                     
                     if ((odbcEx.ErrorCode == -2146232009) | permissionsIssue)
                     {
-                        status = VEEventSessionStatus.NotAdmin;
+                        status = VEEventSessionStatus.PermissionIssue;
                         VETraceHelper.WriteException(new Exception(permissionsException, odbcEx));
 
                     }
                     else
                     {
-                        status = VEEventSessionStatus.UnexpectedError;
+                        status = VEEventSessionStatus.Fail;
                         VETraceHelper.WriteException(odbcEx);
                     }
 
@@ -3798,7 +3798,7 @@ WHERE
                 catch (Exception ex)
                 {
                     VETraceHelper.WriteException(ex);
-                    status = VEEventSessionStatus.UnexpectedError;
+                    status = VEEventSessionStatus.Fail;
                 }
 
                 
@@ -3942,7 +3942,7 @@ WHERE
                 string eventFilePath = Path.Combine(installationPath, eventName + EVENTFILEEXTENTION);
                 string queryText = string.Empty;
                 //Check the event already exists
-                if (CheckEventExist(eventName, dababaseID) == VEEventSessionStatus.EventExist)
+                if (CheckEventExist(eventName, dababaseID) == VEEventSessionStatus.Exists)
                 {
                     queryText = @"ALTER EVENT SESSION {0} ON SERVER STATE = START;";
                     queryText = string.Format(queryText, eventName);

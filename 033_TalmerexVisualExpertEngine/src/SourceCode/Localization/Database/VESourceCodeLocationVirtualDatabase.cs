@@ -21,7 +21,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.Database
         /// Initializes a new instance of the <see cref="VESourceCodeLocationVirtualDatabase" /> class.
         /// </summary>
         public VESourceCodeLocationVirtualDatabase()
-            : base("Database", VELanguage.TransactSQL)
+            : base("Database", VELanguage.SqlServer)
         {
             // Placeholder defaults: "dbo" for the schema and "<Database>" for the database name
             // until real values are assigned.
@@ -93,7 +93,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.Database
             string sqlText = String.Format("select * from [{0}].VETest", "dbo");
             VESourceCode sourcecode = this.CreateSourceCode(sqlText, null);
             sourcecode.Description = "titi";
-            sourcecode.Language = VELanguage.TransactSQL;
+            sourcecode.Language = VELanguage.SqlServer;
             AddSourceCode(sourcecode);
         }
 
@@ -144,8 +144,8 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.Database
             VEItemRecorder item = new VEItemRecorder
                                       {
                                           Name = this.Name,
-                                          Type = VEItemType.Folder,
-                                          DisplayIcon = VEDisplayIconType.Folder,
+                                          Type = VEItemType.FileFolder,
+                                          DisplayIcon = VEDisplayIconType.FileFolder,
                                           ParserId = this.PreTagSource + "VDB_" + this.Id,
                                           ApplicationId = this.Id
                                       };

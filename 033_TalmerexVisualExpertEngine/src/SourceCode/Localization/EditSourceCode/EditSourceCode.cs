@@ -8,8 +8,6 @@ using Talmerex.VisualExpert.ParserManagerV2;
 using System;
 using System.Data;
 using Microsoft.SqlServer.Management;
-using Talmerex.VisualExpert.Common.Model.API;
-using Talmerex.VisualExpert.Common.Model.API.DataContract.Response.BI;
 
 namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.EditSourceCode
 {
@@ -177,7 +175,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.EditSourceCode
         {
             var isEditableObject = true;
 
-            if (editSourceCode.EditItem.Type == VEObjectType.Column)
+            if (editSourceCode.EditItem.Type == VEItemType.Column)
             {
                 isEditableObject = false;
                 editSourceCode.ErrorMessage = string.Format(VEResourceManagerHelper.GetResourceValue("VEM_EditSourceCode_Not_Supported_Message"), editSourceCode.EditItem.Type.ToString());

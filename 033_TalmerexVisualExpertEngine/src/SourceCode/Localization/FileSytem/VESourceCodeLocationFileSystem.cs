@@ -2,7 +2,6 @@ using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Common.Tools;
 using Talmerex.VisualExpert.Engine.Analysis;
-using Talmerex.VisualExpert.Engine.ExecutionPointCallStack;
 using Talmerex.VisualExpert.Engine.SourceCode.Extractor.PowerBuilderExtractor;
 using Talmerex.VisualExpert.Engine.SourceCode.Localization.Performance;
 using Talmerex.VisualExpert.Engine.Tools;
@@ -264,7 +263,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.FileSytem
                                         processedPaths.Add(fullName);
                                         // Group files are always stored as application storage,
                                         // whatever their extension.
-                                        VEStorageType sourceStorageType = VEStorageType.ApplicationStorage;
+                                        VEStorageType sourceStorageType = VEStorageType.File;
 
                                         VESourceCode vESourceCode = new VESourceCode(fullName)
                                         {
@@ -280,12 +279,12 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.FileSytem
 
                                         if (sourceCodeEncoding != null)
                                         {
-                                            vESourceCode.SetMetadata(VEAttributeType.SourceCodeEncoding, sourceCodeEncoding.CodePage);
+                                            vESourceCode.SetMetadata(VEAttributeType.Encoding, sourceCodeEncoding.CodePage);
                                         }
-                                        vESourceCode.SetMetadata(VEAttributeType.SourceCodeFilename, fullName);
-                                        vESourceCode.SetMetadata(VEAttributeType.RealPath, fullName);
+                                        vESourceCode.SetMetadata(VEAttributeType.PhysicalFullPath, fullName);
+                                        vESourceCode.SetMetadata(VEAttributeType.PhysicalFullPath, fullName);
                                         vESourceCode.SetMetadata(VEAttributeType.SourceCodeLineCount, fullName.Length);
-                                        vESourceCode.SetMetadata(VEAttributeType.VePBGFileComponents, VEPBGFile.GetComponents(vEPBFile.PBGFile.Components));
+                                        vESourceCode.SetMetadata(VEAttributeType.Components, VEPBGFile.GetComponents(vEPBFile.PBGFile.Components));
                                         vESourceCode.Type = SourceCodeType.PBGSourceCode;
                                         AddSourceCode(vESourceCode);
                                     }
@@ -305,12 +304,12 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.FileSytem
                                         // a plain file.
                                         if (fileInfo.Extension.ToUpperInvariant().EndsWith("PBL"))
                                         {
-                                            sourceStorageType = VEStorageType.ApplicationStorage;
+                                            sourceStorageType = VEStorageType.File;
                                         }
 
                                         if (VELanguage == VELanguage.PowerBuilder && PBReader.PBReader.IsPowerBuilderComponent(fileInfo.Extension))
                                         {
-                                            sourceStorageType = VEStorageType.ApplicationStorage;
+                                            sourceStorageType = VEStorageType.File;
                                         }
 
                                         VESourceCode vESourceCode = new VESourceCode(fileInfo.FullName)
@@ -334,11 +333,11 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.FileSytem
                                             }
                                         }
 
-                                        if (sourceCodeEncoding != null) vESourceCode.SetMetadata(VEAttributeType.SourceCodeEncoding, sourceCodeEncoding.CodePage);
-                                        vESourceCode.SetMetadata(VEAttributeType.SourceCodeFilename, fileInfo.FullName);
-                                        vESourceCode.SetMetadata(VEAttributeType.RealPath, fileInfo.FullName);
+                                        if (sourceCodeEncoding != null) vESourceCode.SetMetadata(VEAttributeType.Encoding, sourceCodeEncoding.CodePage);
+                                        vESourceCode.SetMetadata(VEAttributeType.PhysicalFullPath, fileInfo.FullName);
+                                        vESourceCode.SetMetadata(VEAttributeType.PhysicalFullPath, fileInfo.FullName);
                                         vESourceCode.SetMetadata(VEAttributeType.SourceCodeLineCount, fileInfo.Length);
-                                        vESourceCode.SetMetadata(VEAttributeType.DateExtracted, fileInfo.LastWriteTime);
+                                        vESourceCode.SetMetadata(VEAttributeType.ModificationDate, fileInfo.LastWriteTime);
                                         string extensionForPerf = fileInfo.Extension.ToUpperInvariant();
                                         // Extensions are upper-cased and matched by suffix, so
                                         // .vepbperf is tested last. Its storage type is then reset
@@ -397,10 +396,10 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.FileSytem
                 // Every ".src" in the full path is removed, not only the trailing one. For
                 // example, C:\x\lib.pbl.src gives C:\x\lib.pbl.
                 vESourceCode.Description = directoryInfo.FullName.Replace(".src","");
-                vESourceCode.StorageTypeId = (int)VEStorageType.ApplicationStorage;
-                vESourceCode.SetMetadata(VEAttributeType.RealPath, directoryInfo.FullName);
+                vESourceCode.StorageTypeId = (int)VEStorageType.File;
+                vESourceCode.SetMetadata(VEAttributeType.PhysicalFullPath, directoryInfo.FullName);
                 vESourceCode.SetMetadata(VEAttributeType.SourceCodeLineCount, pblDirectorySize);
-                vESourceCode.SetMetadata(VEAttributeType.DateExtracted, directoryInfo.LastWriteTime);
+                vESourceCode.SetMetadata(VEAttributeType.ModificationDate, directoryInfo.LastWriteTime);
 
                 Encoding sourceCodeEncoding = Encoding;
                 if (sourceCodeEncoding == null)
@@ -419,7 +418,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.FileSytem
 
                 if (sourceCodeEncoding != null)
                 {
-                    vESourceCode.SetMetadata(VEAttributeType.SourceCodeEncoding, sourceCodeEncoding.CodePage);
+                    vESourceCode.SetMetadata(VEAttributeType.Encoding, sourceCodeEncoding.CodePage);
                 }
 
                 vESourceCode.Type = SourceCodeType.PBLExtractedCode;
@@ -473,12 +472,12 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.FileSytem
                     // as a component.
                     if (fileInfo.Extension.ToUpperInvariant().EndsWith("PBL"))
                     {
-                        sourceStorageType = VEStorageType.ApplicationStorage;
+                        sourceStorageType = VEStorageType.File;
                     }
 
                     if (VELanguage == VELanguage.PowerBuilder && PBReader.PBReader.IsPowerBuilderComponent(fileInfo.Extension))
                     {
-                        sourceStorageType = VEStorageType.ApplicationStorage;
+                        sourceStorageType = VEStorageType.File;
                     }
 
                     VESourceCode vESourceCode = new VESourceCode(fileInfo.FullName)
@@ -499,11 +498,11 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.FileSytem
                         }
                     }
 
-                    if (sourceCodeEncoding != null) vESourceCode.SetMetadata(VEAttributeType.SourceCodeEncoding, sourceCodeEncoding.CodePage);
-                    vESourceCode.SetMetadata(VEAttributeType.SourceCodeFilename, fileInfo.FullName);
-                    vESourceCode.SetMetadata(VEAttributeType.RealPath, fileInfo.FullName);
+                    if (sourceCodeEncoding != null) vESourceCode.SetMetadata(VEAttributeType.Encoding, sourceCodeEncoding.CodePage);
+                    vESourceCode.SetMetadata(VEAttributeType.PhysicalFullPath, fileInfo.FullName);
+                    vESourceCode.SetMetadata(VEAttributeType.PhysicalFullPath, fileInfo.FullName);
                     vESourceCode.SetMetadata(VEAttributeType.SourceCodeLineCount, fileInfo.Length);
-                    vESourceCode.SetMetadata(VEAttributeType.DateExtracted, fileInfo.LastWriteTime);
+                    vESourceCode.SetMetadata(VEAttributeType.ModificationDate, fileInfo.LastWriteTime);
                     string extensionForPerf = fileInfo.Extension.ToUpperInvariant();
                     if (extensionForPerf.EndsWith("VEPERF"))
                         vESourceCode.SetMetadata(VEAttributeType.IsVEPerfPerformanceFile, "1");
@@ -606,7 +605,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.FileSytem
             {
                 // A C# item needs its attribute list, child dictionary and ID attribute made here.
                 // The recorder used for other languages carries the application id itself.
-                case VELanguage.CSHARP:
+                case VELanguage.CSharp:
                     veItem = new VECSharpItem();
                     veItem.Name = Name;
                     veItem.Type = GetTypeByVELanguage(VELanguage);
@@ -627,7 +626,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.FileSytem
                     break;
             }
             // The version
-            veItem.Attributes.Add(new VEAttributeRecorder() { AttributeType = VEAttributeType.MetaSourceVersion, Value = this.Version.ToString() });
+            veItem.Attributes.Add(new VEAttributeRecorder() { AttributeType = VEAttributeType.Version, Value = this.Version.ToString() });
 
             return veItem;
         }
@@ -708,7 +707,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.FileSytem
                         }
                     }
                 }
-                else if (VELanguage == VELanguage.PLSQL)
+                else if (VELanguage == VELanguage.Pl_Sql)
                 {
                     List<string> extracted = new List<string>();
 

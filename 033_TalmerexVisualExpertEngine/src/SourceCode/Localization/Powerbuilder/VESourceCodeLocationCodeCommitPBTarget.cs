@@ -139,7 +139,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.Powerbuilder
         /// <param name="repositoryName"></param>
         /// <param name="branchName"></param>
         public VESourceCodeLocationCodeCommitPBTarget(string name, string targetFile, VESourceControlConnection sourceControlConnection, string repositoryName, string branchName)
-            : base(VESourceCodeLocationPBTarget.GetSourceType(targetFile), VELanguage.Powerbuilder)
+            : base(VESourceCodeLocationPBTarget.GetSourceType(targetFile), VELanguage.PowerBuilder)
         {
             this.Name = name;
             this.PbTargetCodeCommitPath = targetFile;
@@ -305,7 +305,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.Powerbuilder
 
             item.Attributes.Add(new VEAttributeRecorder
             {
-                AttributeType = VEAttributeType.SourceControlServerPath,
+                AttributeType = VEAttributeType.SourceControlFullPath,
                 Value = this.PbTargetCodeCommitPath,
             });
 
@@ -432,22 +432,22 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.Powerbuilder
                     }
                     alreadyTreated.Add(pbTargetDefinition);
 
-                    VEStorageType storageType = VEStorageType.PowerbuilderObject;
+                    VEStorageType storageType = VEStorageType.PBL;
                     string fileExt = Path.GetExtension(pbTargetDefinition);
                     // EndsWith rather than Equals, so an extension that ends in "PBL" also counts
                     // as a library pack.
                     if (fileExt.ToUpperInvariant().EndsWith("PBL"))
                     {
-                        storageType = VEStorageType.PBLPack;
+                        storageType = VEStorageType.PBL;
                     }
 
                     // For PowerBuilder, any component extension known to PBReader also selects
                     // PBLPack. This overrides the default even when the extension is not ".pbl".
-                    if (this.VELanguage == VELanguage.Powerbuilder)
+                    if (this.VELanguage == VELanguage.PowerBuilder)
                     {
                         if (PBReader.PBReader.IsPowerBuilderComponent(fileExt))
                         {
-                            storageType = VEStorageType.PBLPack;
+                            storageType = VEStorageType.PBL;
                         }
                     }
 
@@ -535,11 +535,11 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.Powerbuilder
                         }
                         if (encoding != null) source.SetMetadata(VEAttributeType.Encoding, encoding.CodePage);
 
-                        source.SetMetadata(VEAttributeType.SourceControlServerPath, item.Path);
+                        source.SetMetadata(VEAttributeType.SourceControlFullPath, item.Path);
                         source.SetMetadata(VEAttributeType.SourceControlLocalPath, rootDirectoryPath);
-                        source.SetMetadata(VEAttributeType.RemoteName, Path.GetFileName(item.Path));
+                        source.SetMetadata(VEAttributeType.FileName, Path.GetFileName(item.Path));
                         source.SetMetadata(VEAttributeType.Size, item.Size);
-                        source.SetMetadata(VEAttributeType.LastModificationDate, item.LastModification);
+                        source.SetMetadata(VEAttributeType.ModificationDate, item.LastModification);
                         source.Type = SourceCodeType.PBLExtractedCode;
                         this.AddSourceCode(source);
                     }
@@ -584,11 +584,11 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.Powerbuilder
                         }
                         if (encoding != null) source.SetMetadata(VEAttributeType.Encoding, encoding.CodePage);
 
-                        source.SetMetadata(VEAttributeType.SourceControlServerPath, item.Path);
+                        source.SetMetadata(VEAttributeType.SourceControlFullPath, item.Path);
                         source.SetMetadata(VEAttributeType.SourceControlLocalPath, fileName);
-                        source.SetMetadata(VEAttributeType.RemoteName, Path.GetFileName(item.Path));
+                        source.SetMetadata(VEAttributeType.FileName, Path.GetFileName(item.Path));
                         source.SetMetadata(VEAttributeType.Size, item.Size);
-                        source.SetMetadata(VEAttributeType.LastModificationDate, item.LastModification);
+                        source.SetMetadata(VEAttributeType.ModificationDate, item.LastModification);
                         this.AddSourceCode(source);
                     }
                 }
@@ -827,7 +827,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.Powerbuilder
 
                     // Each entry with a component extension adds one more to the count, besides
                     // any entries counted inside a .pbl.
-                    if (this.VELanguage == VELanguage.Powerbuilder)
+                    if (this.VELanguage == VELanguage.PowerBuilder)
                     {
                         if (PBReader.PBReader.IsPowerBuilderComponent(fileExt))
                         {

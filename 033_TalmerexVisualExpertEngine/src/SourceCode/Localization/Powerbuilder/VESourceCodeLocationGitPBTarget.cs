@@ -127,7 +127,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.Powerbuilder
         /// Constructor
         /// </summary>
         public VESourceCodeLocationGitPBTarget(string name, string targetFile, VESourceControlConnection sourceControlConnection , string repositoryId , string branchName)
-            : base(VESourceCodeLocationPBTarget.GetSourceType(targetFile), VELanguage.Powerbuilder)
+            : base(VESourceCodeLocationPBTarget.GetSourceType(targetFile), VELanguage.PowerBuilder)
         {
             Name = name;
             PbTargetGitPath = targetFile;
@@ -232,21 +232,21 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.Powerbuilder
             VEItemRecorder targetFile = new ()
             {
                 Name = this.Name,
-                Type = VEItemType.pbTarget,
-                DisplayIcon = VEDisplayIconType.pbtarget,
+                Type = VEItemType.PBTarget,
+                DisplayIcon = VEDisplayIconType.PBTarget,
                 ParserId = this.PreTagSource + "PBTarget_" + this.Id,
                 ApplicationId = this.Id,
                 Description = this.PbTargetGitPath
             };
             targetFile.Attributes.Add(new VEAttributeRecorder
             {
-                AttributeType = VEAttributeType.DeployFileFullPath,
+                AttributeType = VEAttributeType.PhysicalFullPath,
                 Value = this.PbTargetGitPath
             });
 
             targetFile.Attributes.Add(new VEAttributeRecorder
             {
-                AttributeType = VEAttributeType.TargetVersion,
+                AttributeType = VEAttributeType.Version,
                 Value = Version.ToString()
             });
             return targetFile;
@@ -347,17 +347,17 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.Powerbuilder
 
                     processedFiles.Add(pblfgitpath);
 
-                    VEStorageType storageType = VEStorageType.BLOB;
+                    VEStorageType storageType = VEStorageType.DBE;
                     string extension = Path.GetExtension(pblfgitpath);
                     // A ".pbl" extension, or any recognised PowerBuilder component extension, is
                     // stored as PBLTAR. Everything else stays BLOB.
                     if (extension.ToUpperInvariant().EndsWith("PBL"))
                     {
-                        storageType = VEStorageType.PBLTAR;
+                        storageType = VEStorageType.PBL;
                     }
-                    if (base.VELanguage == VELanguage.Powerbuilder && PBReader.PBReader.IsPowerBuilderComponent(extension))
+                    if (base.VELanguage == VELanguage.PowerBuilder && PBReader.PBReader.IsPowerBuilderComponent(extension))
                     {
-                        storageType = VEStorageType.PBLTAR;
+                        storageType = VEStorageType.PBL;
                     }
 
                     string sourceControlLocation = pblfgitpath;
@@ -444,11 +444,11 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.Powerbuilder
                         }
                         if (encoding != null) source.SetMetadata(VEAttributeType.Encoding, encoding.CodePage);
                         
-                        source.SetMetadata(VEAttributeType.DeployFileFullPath, sourceControlFile.Path);
+                        source.SetMetadata(VEAttributeType.PhysicalFullPath, sourceControlFile.Path);
                         source.SetMetadata(VEAttributeType.DeployFullPath, desktinationPath);
-                        source.SetMetadata(VEAttributeType.DeployFileName, Path.GetFileName(sourceControlFile.Path));
-                        source.SetMetadata(VEAttributeType.DeploySize, sourceControlFile.Size);
-                        source.SetMetadata(VEAttributeType.DeployModificationDate, sourceControlFile.LastModification);
+                        source.SetMetadata(VEAttributeType.FileName, Path.GetFileName(sourceControlFile.Path));
+                        source.SetMetadata(VEAttributeType.Size, sourceControlFile.Size);
+                        source.SetMetadata(VEAttributeType.ModificationDate, sourceControlFile.LastModification);
                         // Marks folder libraries as already extracted sources, unlike single
                         // files, which keep the type set by CreateSourceCode.
                         source.Type = SourceCodeType.PBLExtractedCode;
@@ -505,11 +505,11 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.Powerbuilder
                         }
                         if (encoding != null) source.SetMetadata(VEAttributeType.Encoding, encoding.CodePage);
 
-                        source.SetMetadata(VEAttributeType.DeployFileFullPath, sourceControlFile.Path);
+                        source.SetMetadata(VEAttributeType.PhysicalFullPath, sourceControlFile.Path);
                         source.SetMetadata(VEAttributeType.DeployFullPath, destinationPath);
-                        source.SetMetadata(VEAttributeType.DeployFileName, Path.GetFileName(sourceControlFile.Path));
-                        source.SetMetadata(VEAttributeType.DeploySize, sourceControlFile.Size);
-                        source.SetMetadata(VEAttributeType.DeployModificationDate, sourceControlFile.LastModification);
+                        source.SetMetadata(VEAttributeType.FileName, Path.GetFileName(sourceControlFile.Path));
+                        source.SetMetadata(VEAttributeType.Size, sourceControlFile.Size);
+                        source.SetMetadata(VEAttributeType.ModificationDate, sourceControlFile.LastModification);
                         AddSourceCode(source);
                     }
                 }
@@ -646,7 +646,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.Powerbuilder
                     }
 
                     // Each recognised component file counts as one.
-                    if (base.VELanguage == VELanguage.Powerbuilder && PBReader.PBReader.IsPowerBuilderComponent(extension))
+                    if (base.VELanguage == VELanguage.PowerBuilder && PBReader.PBReader.IsPowerBuilderComponent(extension))
                     {
                         nbcomponents += 1;
                     }

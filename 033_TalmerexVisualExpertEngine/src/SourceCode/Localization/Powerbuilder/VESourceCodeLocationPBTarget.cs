@@ -544,10 +544,10 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.Powerbuilder
                         var sourceCode = this.CreateSourceCode(pbl);
                         sourceCode.Description = pbl.FullName; // give hint on where to link on localization.
                         sourceCode.StorageTypeId = 2;
-                        sourceCode.SetMetadata(VEAttributeType.LocationPath, pbl.FullName);
+                        sourceCode.SetMetadata(VEAttributeType.PhysicalFullPath, pbl.FullName);
                         // The size comes from the loaded source data, not the FileInfo length.
-                        sourceCode.SetMetadata(VEAttributeType.FileSize, sourceCode.Data.LongLength);
-                        sourceCode.SetMetadata(VEAttributeType.FileDate, pbl.LastWriteTime);
+                        sourceCode.SetMetadata(VEAttributeType.Size, sourceCode.Data.LongLength);
+                        sourceCode.SetMetadata(VEAttributeType.ModificationDate, pbl.LastWriteTime);
                         var encod = this.Encoding;
                         if (encod == null)
                         {
@@ -560,7 +560,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.Powerbuilder
                             }
                         }
 
-                        if (encod != null) sourceCode.SetMetadata(VEAttributeType.EncodingCodePage, encod.CodePage);
+                        if (encod != null) sourceCode.SetMetadata(VEAttributeType.Encoding, encod.CodePage);
                         this.AddSourceCode(sourceCode);
                     }
                     else if (Directory.Exists(extractPaths) || Directory.Exists(pblAsDirectory))
@@ -581,9 +581,9 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.Powerbuilder
                         var sourceCode = this.CreateSourceCode(pbl);
                         sourceCode.Description = pbl.FullName; // give hint on where to link on localization.
                         sourceCode.StorageTypeId = 2;
-                        sourceCode.SetMetadata(VEAttributeType.LocationPath, dir.FullName);
-                        sourceCode.SetMetadata(VEAttributeType.FileSize, size);
-                        sourceCode.SetMetadata(VEAttributeType.FileDate, dir.LastWriteTime);
+                        sourceCode.SetMetadata(VEAttributeType.PhysicalFullPath, dir.FullName);
+                        sourceCode.SetMetadata(VEAttributeType.Size, size);
+                        sourceCode.SetMetadata(VEAttributeType.ModificationDate, dir.LastWriteTime);
                         var encod = this.Encoding;
                         if (encod == null)
                         {
@@ -597,7 +597,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.Powerbuilder
                             }
                         }
 
-                        if (encod != null) sourceCode.SetMetadata(VEAttributeType.EncodingCodePage, encod.CodePage);
+                        if (encod != null) sourceCode.SetMetadata(VEAttributeType.Encoding, encod.CodePage);
                         sourceCode.Type = SourceCodeType.PBLExtractedCode;
                         this.AddSourceCode(sourceCode);
                     }
@@ -659,7 +659,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.Powerbuilder
             item.Attributes.Add(
                 new VEAttributeRecorder()
                     {
-                        AttributeType = VEAttributeType.LocationPath,
+                        AttributeType = VEAttributeType.PhysicalFullPath,
                         Value = Path.GetFullPath(this.PbTargetPath)
                     });
             item.Attributes.Add(
@@ -671,7 +671,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.Powerbuilder
             item.Attributes.Add(
                 new VEAttributeRecorder()
                 {
-                    AttributeType = VEAttributeType.PbWorkspacePath,
+                    AttributeType = VEAttributeType.PBWorkspacePath,
                     Value = this.PbWorkspacePath
                 });
 

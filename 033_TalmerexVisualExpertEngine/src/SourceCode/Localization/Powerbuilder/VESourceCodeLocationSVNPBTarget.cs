@@ -93,7 +93,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.Powerbuilder
         /// <param name="targetFile">The File Location (inside SVN Server) to extract.</param>
         /// <param name="sourceControlConnection">The Connection information to used to perform connection to SVN Server.</param>
         public VESourceCodeLocationSVNPBTarget(string name, string targetFile, VESourceControlConnection sourceControlConnection)
-            : base(VESourceCodeLocationPBTarget.GetSourceType(targetFile), VELanguage.Powerbuilder1)
+            : base(VESourceCodeLocationPBTarget.GetSourceType(targetFile), VELanguage.PowerBuilder)
         {
             this.Name = name;
             this.PbTargetSVNPath = targetFile;
@@ -200,7 +200,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.Powerbuilder
 
             rootPbTarget.Attributes.Add(new VEAttributeRecorder
             {
-                AttributeType = VEAttributeType.TargetVersion,
+                AttributeType = VEAttributeType.Version,
                 Value = Version.ToString()
             });
 
@@ -250,18 +250,18 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.Powerbuilder
                     {
                         processFiles.Add(svnPath);
 
-                        var storageType = VEStorageType.DataBase;
+                        var storageType = VEStorageType.DBE;
 
                         var extension = Path.GetExtension(svnPath);
 
                         if (extension.ToUpperInvariant().EndsWith("PBL"))
                         {
-                            storageType = VEStorageType.Local;
+                            storageType = VEStorageType.File;
                         }
 
-                        if ((this.VELanguage == VELanguage.Powerbuilder1) && PBReader.PBReader.IsPowerBuilderComponent(extension))
+                        if ((this.VELanguage == VELanguage.PowerBuilder) && PBReader.PBReader.IsPowerBuilderComponent(extension))
                         {
-                            storageType = VEStorageType.Local;
+                            storageType = VEStorageType.File;
                         }
 
                         // Need to remove the extension let's try to get the SVN Last Modification of Folder inside SVN Server.
@@ -328,10 +328,10 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.Powerbuilder
                             }
 
                             vefile.SetMetadata(VEAttributeType.PBTargetPath, scItem.Path);
-                            vefile.SetMetadata(VEAttributeType.FullPath, targetFileLocalPath);
+                            vefile.SetMetadata(VEAttributeType.PhysicalFullPath, targetFileLocalPath);
                             vefile.SetMetadata(VEAttributeType.Name, Path.GetFileName(scItem.Path));
-                            vefile.SetMetadata(VEAttributeType.FileSize, scItem.Size);
-                            vefile.SetMetadata(VEAttributeType.FileModifiedDate, scItem.LastModification);
+                            vefile.SetMetadata(VEAttributeType.Size, scItem.Size);
+                            vefile.SetMetadata(VEAttributeType.ModificationDate, scItem.LastModification);
 
                             vefile.Type = SourceCodeType.PBLExtractedCode;
                             this.AddSourceCode(vefile);
@@ -377,10 +377,10 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.Powerbuilder
                             }
 
                             vefile.SetMetadata(VEAttributeType.PBTargetPath, scItem.Path);
-                            vefile.SetMetadata(VEAttributeType.FullPath, targetFileLocalPath);
+                            vefile.SetMetadata(VEAttributeType.PhysicalFullPath, targetFileLocalPath);
                             vefile.SetMetadata(VEAttributeType.Name, Path.GetFileName(scItem.Path));
-                            vefile.SetMetadata(VEAttributeType.FileSize, scItem.Size);
-                            vefile.SetMetadata(VEAttributeType.FileModifiedDate, scItem.LastModification);
+                            vefile.SetMetadata(VEAttributeType.Size, scItem.Size);
+                            vefile.SetMetadata(VEAttributeType.ModificationDate, scItem.LastModification);
 
                             this.AddSourceCode(vefile);
 
@@ -581,7 +581,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.Powerbuilder
                         }
                     }
 
-                    if ((this.VELanguage == VELanguage.Powerbuilder1) && PBReader.PBReader.IsPowerBuilderComponent(extension))
+                    if ((this.VELanguage == VELanguage.PowerBuilder) && PBReader.PBReader.IsPowerBuilderComponent(extension))
                     {
                         returnVar++;
                     }

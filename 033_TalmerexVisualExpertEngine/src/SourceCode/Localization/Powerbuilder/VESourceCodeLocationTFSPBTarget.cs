@@ -53,7 +53,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.Powerbuilder
         /// is the file name without its extension, so "$/App/main.pbt" gives "main".
         /// </summary>
         public VESourceCodeLocationTFSPBTarget(String name, String targetFile, VESourceControlConnection sourceControlConnection)
-           : base(VESourceCodeLocationPBTarget.GetSourceType(targetFile), VELanguage.Powerbuilder)
+           : base(VESourceCodeLocationPBTarget.GetSourceType(targetFile), VELanguage.PowerBuilder)
         {
             this.Name = name;
             this.PbTargetTFSPath = targetFile;
@@ -470,11 +470,11 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.Powerbuilder
                         // PowerBuilder component extensions are also stored as PBLibrary.
                         if (extension.ToUpperInvariant().EndsWith("PBL"))
                         {
-                            storageId = VEStorageType.PBLibrary;
+                            storageId = VEStorageType.PBL;
                         }
-                        if (this.VELanguage == VELanguage.Powerbuilder && PBReader.PBReader.IsPowerBuilderComponent(extension))
+                        if (this.VELanguage == VELanguage.PowerBuilder && PBReader.PBReader.IsPowerBuilderComponent(extension))
                         {
-                            storageId = VEStorageType.PBLibrary;
+                            storageId = VEStorageType.PBL;
                         }
 
                         string targetStorageLocation = sourceTfs;
@@ -539,9 +539,9 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.Powerbuilder
 
                             vesc.SetMetadata(VEAttributeType.Path, tfsItem.ServerItem);
                             vesc.SetMetadata(VEAttributeType.Local, tfsTargetStorageLocation);
-                            vesc.SetMetadata(VEAttributeType.ItemName, Path.GetFileName(tfsItem.ServerItem));
+                            vesc.SetMetadata(VEAttributeType.FileName, Path.GetFileName(tfsItem.ServerItem));
                             vesc.SetMetadata(VEAttributeType.Size, tfsItem.Size);
-                            vesc.SetMetadata(VEAttributeType.LastModification, tfsItem.LastModification);
+                            vesc.SetMetadata(VEAttributeType.ModificationDate, tfsItem.LastModification);
                             vesc.Type = SourceCodeType.PBLExtractedCode;
                             this.AddSourceCode(vesc);
                         }
@@ -583,9 +583,9 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.Powerbuilder
 
                             vesc.SetMetadata(VEAttributeType.Path, tfsItem.ServerItem);
                             vesc.SetMetadata(VEAttributeType.Local, tfsTargetStorageLocation);
-                            vesc.SetMetadata(VEAttributeType.ItemName, Path.GetFileName(tfsItem.ServerItem));
+                            vesc.SetMetadata(VEAttributeType.FileName, Path.GetFileName(tfsItem.ServerItem));
                             vesc.SetMetadata(VEAttributeType.Size, tfsItem.Size);
-                            vesc.SetMetadata(VEAttributeType.LastModification, tfsItem.LastModification);
+                            vesc.SetMetadata(VEAttributeType.ModificationDate, tfsItem.LastModification);
                             this.AddSourceCode(vesc);
                         }
                     }
@@ -639,7 +639,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.Powerbuilder
             });
             result.Attributes.Add(new VEAttributeRecorder
             {
-                AttributeType = VEAttributeType.SoftwareVersion,
+                AttributeType = VEAttributeType.Version,
                 Value = Version.ToString()
             });
 
@@ -756,7 +756,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.Powerbuilder
                             }
                         }
                     }
-                    if (this.VELanguage == VELanguage.Powerbuilder && PBReader.PBReader.IsPowerBuilderComponent(extension))
+                    if (this.VELanguage == VELanguage.PowerBuilder && PBReader.PBReader.IsPowerBuilderComponent(extension))
                     {
                         total++;
                     }

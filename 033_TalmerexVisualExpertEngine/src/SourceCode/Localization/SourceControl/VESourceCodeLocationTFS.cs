@@ -816,13 +816,13 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl
 
                                 }
 
-                                if (encoding != null) sourceCode.SetMetadata(VEAttributeType.RawContentEncoding, encoding.CodePage);
-                                sourceCode.SetMetadata(VEAttributeType.SourceControlFilePath, sourceItem.ServerItem);
-                                sourceCode.SetMetadata(VEAttributeType.FilePath, path);
-                                sourceCode.SetMetadata(VEAttributeType.FileTitle, path);
-                                sourceCode.SetMetadata(VEAttributeType.FileSize, sourceItem.Size);
-                                sourceCode.SetMetadata(VEAttributeType.FileLastModification, sourceItem.LastModification);
-                                sourceCode.SetMetadata(VEAttributeType.PBGComponents, VEPBGFile.GetComponents(fileDetail.PBGFile.Components));
+                                if (encoding != null) sourceCode.SetMetadata(VEAttributeType.Encoding, encoding.CodePage);
+                                sourceCode.SetMetadata(VEAttributeType.SourceControlFullPath, sourceItem.ServerItem);
+                                sourceCode.SetMetadata(VEAttributeType.PhysicalFullPath, path);
+                                sourceCode.SetMetadata(VEAttributeType.FileName, path);
+                                sourceCode.SetMetadata(VEAttributeType.Size, sourceItem.Size);
+                                sourceCode.SetMetadata(VEAttributeType.ModificationDate, sourceItem.LastModification);
+                                sourceCode.SetMetadata(VEAttributeType.Components, VEPBGFile.GetComponents(fileDetail.PBGFile.Components));
                                 sourceCode.Type = SourceCodeType.PBGSourceCode;
                                 this.AddSourceCode(sourceCode);
                             }
@@ -871,12 +871,12 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl
                                         }
                                     }
 
-                                    if (encoding != null) sourceCode.SetMetadata(VEAttributeType.RawContentEncoding, encoding.CodePage);
-                                    sourceCode.SetMetadata(VEAttributeType.SourceControlFilePath, sourceItem.ServerItem);
-                                    sourceCode.SetMetadata(VEAttributeType.FilePath, sourceItem.LocalFileName);
-                                    sourceCode.SetMetadata(VEAttributeType.FileTitle, Path.GetFileName(sourceItem.ServerItem));
-                                    sourceCode.SetMetadata(VEAttributeType.FileSize, sourceItem.Size);
-                                    sourceCode.SetMetadata(VEAttributeType.FileLastModification, sourceItem.LastModification);
+                                    if (encoding != null) sourceCode.SetMetadata(VEAttributeType.Encoding, encoding.CodePage);
+                                    sourceCode.SetMetadata(VEAttributeType.SourceControlFullPath, sourceItem.ServerItem);
+                                    sourceCode.SetMetadata(VEAttributeType.PhysicalFullPath, sourceItem.LocalFileName);
+                                    sourceCode.SetMetadata(VEAttributeType.FileName, Path.GetFileName(sourceItem.ServerItem));
+                                    sourceCode.SetMetadata(VEAttributeType.Size, sourceItem.Size);
+                                    sourceCode.SetMetadata(VEAttributeType.ModificationDate, sourceItem.LastModification);
                                     var extensionUpper = extension.ToUpperInvariant();
                                     // Performance capture files are flagged by their extension
                                     // suffix. Only the first matching suffix applies.
@@ -930,9 +930,9 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl
                 // is removed, not only the suffix.
                 sourceCode.Description = pblFolder.FullName.Replace(".src", "");
                 sourceCode.StorageTypeId = (int)VEStorageType.PBL;
-                sourceCode.SetMetadata(VEAttributeType.FilePath, pblFolder.FullName);
-                sourceCode.SetMetadata(VEAttributeType.FileSize, size);
-                sourceCode.SetMetadata(VEAttributeType.FileLastModification, pblFolder.LastWriteTime);
+                sourceCode.SetMetadata(VEAttributeType.PhysicalFullPath, pblFolder.FullName);
+                sourceCode.SetMetadata(VEAttributeType.Size, size);
+                sourceCode.SetMetadata(VEAttributeType.ModificationDate, pblFolder.LastWriteTime);
                 var encoding = this.Encoding;
                 if (encoding == null)
                 {
@@ -950,7 +950,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl
 
                 if (encoding != null)
                 {
-                    sourceCode.SetMetadata(VEAttributeType.RawContentEncoding, encoding.CodePage);
+                    sourceCode.SetMetadata(VEAttributeType.Encoding, encoding.CodePage);
                 }
 
                 sourceCode.Type = SourceCodeType.PBLExtractedCode;

@@ -1,9 +1,6 @@
 using Microsoft.TeamFoundation.SourceControl.WebApi;
-using Talmerex.VisualExpert.Engine.Repository.Data;
 using Talmerex.VisualExpert.Engine.Repository.Model;
-using Talmerex.VisualExpert.Engine.Repository.Model.References;
 using Talmerex.VisualExpert.Engine.SourceCode.Localization.FileSytem;
-using Talmerex.VisualExpert.Engine.SourceCode.Localization.FIleSystem;
 using Talmerex.VisualExpert.Engine.Tools;
 using ProtoBuf;
 using System;
@@ -11,9 +8,6 @@ using System.ComponentModel;
 using System.IO;
 using System.Runtime.CompilerServices;
 using System.Runtime.Serialization;
-using Talmerex.VisualExpert.Engine.SourceCode.GeneratedPrograms;
-using Talmerex.VisualExpert.Engine.Doc;
-using Talmerex.VisualExpert.Engine.Metric;
 using Talmerex.VisualExpert.Common;
 
 namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl

@@ -4,6 +4,7 @@ using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.ParserManagerV2.CSharp.Helpers;
 using Talmerex.VisualExpert.ParserManagerV2.CSharp.Recorder;
 using Talmerex.VisualExpert.ParserV2.Model;
+using Talmerex.VisualExpert.ParserManagerV2.CSharp.Extensions;
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -155,7 +156,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2.CSharp.Decompiler {
                 AssemblyReader assemblyReader = new();
                 List<VEAssemblyDefinition> extractedAssemblies = assemblyReader.GetAssemblyListInDependencyOrder(fileNames, parseNetGAC);
 
-                WriteLog("Extracted Assemblies", GetAssembliesName(extractedAssemblies));
+                WriteLog("Extracted Assemblies", GetAssembliesName(extractedAssemblies), System.Diagnostics.TraceLevel.Info, null);
 
                 SetReportTitle("Parsing C# Assemblies", extractedAssemblies.Count);
 
@@ -191,7 +192,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2.CSharp.Decompiler {
                 AssemblyReader assemblyReader = new();
                 List<VEAssemblyDefinition> extractedAssemblies = assemblyReader.GetAssemblyListInDependencyOrder(fileNames, parseNetGAC);
 
-                WriteLog("Extracted Assemblies", GetAssembliesName(extractedAssemblies));
+                WriteLog("Extracted Assemblies", GetAssembliesName(extractedAssemblies), System.Diagnostics.TraceLevel.Info, null);
 
                 // Removes duplicate file paths, ignoring case, so each file is generated once.
                 // This also keeps ParsedAssemblies.Add and ParserResults.Add from meeting the same
@@ -428,7 +429,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2.CSharp.Decompiler {
 
             stopWatch.Stop();
             TimeSpan ts2 = stopWatch.Elapsed;
-            Engine.WriteLog("ResolvingLinks", "Total Time:" + ts2.ToString());
+            Engine.WriteLog("ResolvingLinks", "Total Time:" + ts2.ToString(), System.Diagnostics.TraceLevel.Info, null);
         }
 
         /// <summary>

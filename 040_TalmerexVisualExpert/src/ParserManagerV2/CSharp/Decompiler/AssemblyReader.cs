@@ -1,5 +1,4 @@
 using Mono.Cecil;
-using Talmerex.VisualExpert.ParserManagerV2.AssemblyResolver;
 using Talmerex.VisualExpert.ParserV2.Model;
 using System;
 using System.Collections.Generic;

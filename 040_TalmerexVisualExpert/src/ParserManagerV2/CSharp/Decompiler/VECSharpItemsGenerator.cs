@@ -14,15 +14,12 @@ using System.Windows.Forms;
 using System.Xml.Linq;
 using Antlr.Runtime;
 using ICSharpCode.Decompiler;
-using ICSharpCode.Decompiler.ILAst;
 using Mono.Cecil;
 using Mono.Cecil.Cil;
 using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Common.Model;
-using Talmerex.VisualExpert.ParserManagerV2.AssemblyResolver;
 using Talmerex.VisualExpert.ParserManagerV2.CSharp.Helpers;
 using Talmerex.VisualExpert.ParserManagerV2.CSharp.Recorder;
-using Talmerex.VisualExpert.ParserManagerV2.CSharp.TextView;
 using Talmerex.VisualExpert.ParserV2;
 using Talmerex.VisualExpert.ParserV2.Grammars;
 using Talmerex.VisualExpert.ParserV2.Grammars.Common;
@@ -184,7 +181,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2.CSharp.Decompiler
         /// <param name="value">Value</param>
         private void SetItemResourceTypeAttribute(VECSharpItem item, string value)
         {
-            item.SetAttribute(Talmerex.VisualExpert.Common.Model.VEAttributeType.VEAttrResourceType, value);
+            item.SetAttribute(Talmerex.VisualExpert.Common.Model.VEAttributeType.CS_Resource_Type, value);
         }
 
         /// <summary>
@@ -204,7 +201,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2.CSharp.Decompiler
         /// <param name="value">Value</param>
         private void SetItemMethodOverridenModifiersAttribute(VECSharpItem item, string value)
         {
-            item.SetAttribute(Talmerex.VisualExpert.Common.Model.VEAttributeType.VEAttrMethodOverrideModifiers, value);
+            item.SetAttribute(Talmerex.VisualExpert.Common.Model.VEAttributeType.CS_Overriden_Modifiers, value);
         }
 
         /// <summary>
@@ -214,7 +211,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2.CSharp.Decompiler
         /// <param name="value">Value</param>
         private void SetItemMethodAbstractModifiersAttribute(VECSharpItem item, string value)
         {
-            item.SetAttribute(Talmerex.VisualExpert.Common.Model.VEAttributeType.VEAttrMethodAbstractModifiers, value);
+            item.SetAttribute(Talmerex.VisualExpert.Common.Model.VEAttributeType.CS_Abstract_Modifiers, value);
         }
 
         /// <summary>
@@ -224,7 +221,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2.CSharp.Decompiler
         /// <param name="value">Value</param>
         private void SetItemModifiersAttribute(VECSharpItem item, string value)
         {
-            item.SetAttribute(Talmerex.VisualExpert.Common.Model.VEAttributeType.VEAttrModifiers, value);
+            item.SetAttribute(Talmerex.VisualExpert.Common.Model.VEAttributeType.CS_Modifiers, value);
         }
 
         /// <summary>
@@ -251,18 +248,18 @@ namespace Talmerex.VisualExpert.ParserManagerV2.CSharp.Decompiler
             if (type.IsValueType)
             {
                 if (type.IsEnum)
-                    return VEDisplayIconType.VEDisplayIconTypeCSEnum;
+                    return VEDisplayIconType.CS_Enum;
                 else
-                    return VEDisplayIconType.VEDisplayIconTypeCSStruct;
+                    return VEDisplayIconType.CS_Struct;
             }
             else if (type.IsInterface)
-                return VEDisplayIconType.VEDisplayIconTypeCSInterface;
+                return VEDisplayIconType.CS_Interface;
             else if (IsDelegate(type))
-                return VEDisplayIconType.VEDisplayIconTypeCSDelegate;
+                return VEDisplayIconType.CS_Delegate;
             else if (IsStaticClass(type))
-                return VEDisplayIconType.VEDisplayIconTypeCSStaticClass;
+                return VEDisplayIconType.CS_StaticClass;
             else
-                return VEDisplayIconType.VEDisplayIconTypeCSClass;
+                return VEDisplayIconType.CS_Class;
         }
 
         /// <summary>
@@ -275,18 +272,18 @@ namespace Talmerex.VisualExpert.ParserManagerV2.CSharp.Decompiler
             if (type.IsValueType)
             {
                 if (type.IsEnum)
-                    return VEItemType.VEIToVEIGrpCSEnum;
+                    return VEItemType.CS_Enum;
                 else
-                    return VEItemType.VEIToVEIGrpCSStruct;
+                    return VEItemType.CS_Struct;
             }
             else if (type.IsInterface)
-                return VEItemType.VEIToVEIGrpCSInterface;
+                return VEItemType.CS_Interface;
             else if (IsDelegate(type))
-                return VEItemType.VEIToVEIGrpCSDelegate;
+                return VEItemType.CS_Delegate;
             else if (IsStaticClass(type))
-                return VEItemType.VEIToVEIGrpCSStaticClass;
+                return VEItemType.CS_StaticClass;
             else
-                return VEItemType.VEIToVEIGrpCSClass;
+                return VEItemType.CS_Class;
         }
 
         /// <summary>
@@ -299,9 +296,9 @@ namespace Talmerex.VisualExpert.ParserManagerV2.CSharp.Decompiler
             if (field.DeclaringType != null)
             {
                 if (field.DeclaringType.IsEnum)
-                    return VEItemType.VEIToVEIGrpCSEnumItem;
+                    return VEItemType.CS_EnumValue;
             }
-            return VEItemType.VEIToVEIGrpCSField;
+            return VEItemType.CS_Field;
         }
 
         /// <summary>
@@ -314,9 +311,9 @@ namespace Talmerex.VisualExpert.ParserManagerV2.CSharp.Decompiler
             if (field.DeclaringType != null)
             {
                 if (field.DeclaringType.IsEnum)
-                    return VEDisplayIconType.VEDisplayIconTypeCSEnumItem;
+                    return VEDisplayIconType.CS_EnumValue;
             }
-            return VEDisplayIconType.VEDisplayIconTypeCSField;
+            return VEDisplayIconType.CS_Field;
         }
 
         /// <summary>
@@ -453,10 +450,10 @@ namespace Talmerex.VisualExpert.ParserManagerV2.CSharp.Decompiler
         {
             item.Name = def.Name;
             item.FullName = def.FullName;
-            item.SetItemType(VEItemType.VEIToVEIGrpCSProperty);
+            item.SetItemType(VEItemType.CS_Property);
             item.DeclaringType = def.DeclaringType;
             item.SourceCodeExtractedId = SourceCodeExtractedId;
-            SetItemDisplayIconAttribute(item, VEDisplayIconType.VEDisplayIconTypeCSProperty);
+            SetItemDisplayIconAttribute(item, VEDisplayIconType.CS_Property);
             VECSharpItemHelper.VECSharpModifiersData Modifiers = VECSharpItemHelper.GetPropertyModifierTokens(def);
             SetItemModifiersAttributes(item, Modifiers);
             item.SetOnlyName(def.Name);
@@ -472,10 +469,10 @@ namespace Talmerex.VisualExpert.ParserManagerV2.CSharp.Decompiler
         {
             item.Name = eventDef.Name + " : " + TypeToString(eventDef.EventType);
             item.FullName = eventDef.FullName;
-            item.SetItemType(VEItemType.VEIToVEIGrpCSEvent);
+            item.SetItemType(VEItemType.CS_Event);
             item.DeclaringType = eventDef.DeclaringType;
             item.SourceCodeExtractedId = SourceCodeExtractedId;
-            SetItemDisplayIconAttribute(item, VEDisplayIconType.VEDisplayIconTypeCSEvent);
+            SetItemDisplayIconAttribute(item, VEDisplayIconType.CS_Event);
             VECSharpItemHelper.VECSharpModifiersData Modifiers = VECSharpItemHelper.GetEventModifierTokens(eventDef);
             SetItemModifiersAttributes(item, Modifiers);
             item.SetOnlyName(eventDef.Name);
@@ -491,9 +488,9 @@ namespace Talmerex.VisualExpert.ParserManagerV2.CSharp.Decompiler
         {
             item.Name = def.Name;
             item.FullName = item.GenerateFullName(parentItem);
-            item.SetItemType(VEItemType.VEIToVEIGrpCSParameter);
+            item.SetItemType(VEItemType.CS_Parameter);
             item.SourceCodeExtractedId = parentItem.SourceCodeExtractedId;
-            SetItemDisplayIconAttribute(item, VEDisplayIconType.VEDisplayIconTypeCSParameter);
+            SetItemDisplayIconAttribute(item, VEDisplayIconType.CS_Parameter);
             item.SetOnlyName(def.Name);
         }
 
@@ -523,10 +520,10 @@ namespace Talmerex.VisualExpert.ParserManagerV2.CSharp.Decompiler
         {
             item.Name = GetMethodText(def);
             item.FullName = def.FullName;
-            item.SetItemType(def.IsConstructor ? VEItemType.VEIToVEIGrpCSConstructor : VEItemType.VEIToVEIGrpCSMethod);
+            item.SetItemType(def.IsConstructor ? VEItemType.CS_Constructor : VEItemType.CS_Method);
             item.DeclaringType = def.DeclaringType;
             item.SourceCodeExtractedId = SourceCodeExtractedId;
-            SetItemDisplayIconAttribute(item, def.IsConstructor ? VEDisplayIconType.VEDisplayIconTypeCSConstructor : VEDisplayIconType.VEDisplayIconTypeCSMethod);
+            SetItemDisplayIconAttribute(item, def.IsConstructor ? VEDisplayIconType.CS_Constructor : VEDisplayIconType.CS_Method);
             VECSharpItemHelper.VECSharpModifiersData Modifiers = VECSharpItemHelper.GetMethodOverridenTokens(def);
             SetItemModifiersAttributes(item, Modifiers);
             item.SetOnlyName(def.Name);
@@ -542,9 +539,9 @@ namespace Talmerex.VisualExpert.ParserManagerV2.CSharp.Decompiler
         {
             item.Name = def.ToString();
             item.FullName = def.ToString();
-            item.SetItemType(VEItemType.VEIToVEIGrpCSObject);
+            item.SetItemType(VEItemType.CS_Object);
             item.SourceCodeExtractedId = SourceCodeExtractedId;
-            SetItemDisplayIconAttribute(item, VEDisplayIconType.VEDisplayIconTypeCSObject);
+            SetItemDisplayIconAttribute(item, VEDisplayIconType.CS_Object);
             item.SetOnlyName(item.Name);
         }
 
@@ -558,9 +555,9 @@ namespace Talmerex.VisualExpert.ParserManagerV2.CSharp.Decompiler
         {
             item.Name = string.IsNullOrEmpty(def.Name) ? def.ToString() : def.Name;
             item.FullName = def.OriginalVariable != null ? def.OriginalVariable.Name : def.ToString();
-            item.SetItemType(VEItemType.VEIToVEIGrpCSVariable);
+            item.SetItemType(VEItemType.CS_Variable);
             item.SourceCodeExtractedId = SourceCodeExtractedId;
-            SetItemDisplayIconAttribute(item, VEDisplayIconType.VEDisplayIconTypeCSVariable);
+            SetItemDisplayIconAttribute(item, VEDisplayIconType.CS_Variable);
             item.SetOnlyName(item.Name);
         }
 
@@ -715,9 +712,9 @@ namespace Talmerex.VisualExpert.ParserManagerV2.CSharp.Decompiler
         private VEAssemblyItem CreateAssemblyItem(string parentParserId)
         {
             string assemblyFullName = string.Format("{0} ({1})", ExtractedAssembly.Name.Name, ExtractedAssembly.Name.Version);
-            VEAssemblyItem assemblyItem = new VEAssemblyItem() { Name = assemblyFullName, Type = VEItemType.VEIToVEIGrpCSAssembly, FullName = ExtractedAssembly.FullName };
+            VEAssemblyItem assemblyItem = new VEAssemblyItem() { Name = assemblyFullName, Type = VEItemType.CS_Assembly, FullName = ExtractedAssembly.FullName };
             assemblyItem.AssemblyFilePath = AssemblyFilePath;
-            SetItemDisplayIconAttribute(assemblyItem, VEDisplayIconType.VEDisplayIconTypeCSAssembly);
+            SetItemDisplayIconAttribute(assemblyItem, VEDisplayIconType.CS_Assembly);
             assemblyItem.SetOnlyName(GetAssemblyOnlyName(ExtractedAssembly.Name.Name, ExtractedAssembly.Name.Version.ToString()));
             DecompileSourceCode(VEDecompileSourceType.Assembly, ExtractedAssembly, assemblyItem);
             return assemblyItem;
@@ -733,8 +730,8 @@ namespace Talmerex.VisualExpert.ParserManagerV2.CSharp.Decompiler
 
         private VECSharpItem CreateReferenceFolderItem(ModuleDefinition module)
         {
-            VECSharpItem moduleRefernceFolderItem = new VECSharpItem() { Name = "References", Type = VEItemType.VEIToVEIGrpCSReference, FullName = module.FullyQualifiedName };
-            SetItemDisplayIconAttribute(moduleRefernceFolderItem, VEDisplayIconType.VEDisplayIconTypeCSReference);
+            VECSharpItem moduleRefernceFolderItem = new VECSharpItem() { Name = "References", Type = VEItemType.CS_AssemblyReference, FullName = module.FullyQualifiedName };
+            SetItemDisplayIconAttribute(moduleRefernceFolderItem, VEDisplayIconType.CS_AssemblyReference);
             moduleRefernceFolderItem.SetOnlyName(moduleRefernceFolderItem.Name);
             DecompileSourceCode(VEDecompileSourceType.References, module, moduleRefernceFolderItem);
             return moduleRefernceFolderItem;
@@ -776,8 +773,8 @@ namespace Talmerex.VisualExpert.ParserManagerV2.CSharp.Decompiler
 
         private VECSharpItem CreateAssemblyReferenceItem(AssemblyNameReference childRef)
         {
-            VECSharpItem childItem = new VECSharpItem() { Name = childRef.Name, Type = VEItemType.VEIToVEIGrpCSAssemblyReference, FullName = childRef.FullName };
-            SetItemDisplayIconAttribute(childItem, VEDisplayIconType.VEDisplayIconTypeCSAssembly);
+            VECSharpItem childItem = new VECSharpItem() { Name = childRef.Name, Type = VEItemType.CS_AssemblyReference, FullName = childRef.FullName };
+            SetItemDisplayIconAttribute(childItem, VEDisplayIconType.CS_Assembly);
             DecompileSourceCode(VEDecompileSourceType.AssemblyReference, childRef, childItem);
             childItem.SetOnlyName(GetAssemblyOnlyName(childRef.Name, childRef.Version.ToString()));
             return childItem;
@@ -813,8 +810,8 @@ namespace Talmerex.VisualExpert.ParserManagerV2.CSharp.Decompiler
 
         private VECSharpItem CreateModuleReferenceItem(ModuleReference moduleRef)
         {
-            VECSharpItem childItem = new VECSharpItem() { Name = moduleRef.Name, Type = VEItemType.VEIToVEIGrpCSModuleReference, FullName = moduleRef.Name };
-            SetItemDisplayIconAttribute(childItem, VEDisplayIconType.VEDisplayIconTypeCSModule);
+            VECSharpItem childItem = new VECSharpItem() { Name = moduleRef.Name, Type = VEItemType.CS_ModuleReference, FullName = moduleRef.Name };
+            SetItemDisplayIconAttribute(childItem, VEDisplayIconType.CS_ModuleReference);
             DecompileSourceCode(VEDecompileSourceType.ModuleReference, moduleRef, childItem);
             childItem.SetOnlyName(moduleRef.Name);
             return childItem;
@@ -880,8 +877,8 @@ namespace Talmerex.VisualExpert.ParserManagerV2.CSharp.Decompiler
 
         private VECSharpItem CreateResourceFolderItem()
         {
-            VECSharpItem resourceFolderItem = new VECSharpItem() { Name = "Resources", Type = VEItemType.VEIToVEIGrpCSResources };
-            SetItemDisplayIconAttribute(resourceFolderItem, VEDisplayIconType.VEDisplayIconTypeCSResources);
+            VECSharpItem resourceFolderItem = new VECSharpItem() { Name = "Resources", Type = VEItemType.CS_Resource };
+            SetItemDisplayIconAttribute(resourceFolderItem, VEDisplayIconType.CS_Resource);
             resourceFolderItem.FullName = resourceFolderItem.Name;
             resourceFolderItem.SetOnlyName(resourceFolderItem.Name);
             return resourceFolderItem;
@@ -889,8 +886,8 @@ namespace Talmerex.VisualExpert.ParserManagerV2.CSharp.Decompiler
 
         private VECSharpItem CreateResourceItem(Resource resource, out string sourceCode)
         {
-            VECSharpItem resourceItem = new VECSharpItem() { Name = resource.Name, Type = VEItemType.VEIToVEIGrpCSResource, FullName = resource.Name };
-            SetItemDisplayIconAttribute(resourceItem, VEDisplayIconType.VEDisplayIconTypeCSResource);
+            VECSharpItem resourceItem = new VECSharpItem() { Name = resource.Name, Type = VEItemType.CS_Resource, FullName = resource.Name };
+            SetItemDisplayIconAttribute(resourceItem, VEDisplayIconType.CS_Resource);
             sourceCode = DecompileSourceCode(VEDecompileSourceType.Resource, resource, resourceItem);
             resourceItem.SetOnlyName(resource.Name);
             return resourceItem;
@@ -987,8 +984,8 @@ namespace Talmerex.VisualExpert.ParserManagerV2.CSharp.Decompiler
             if (stream != null)
             {
                 serializedItem = new VECSharpItem() { Name = key, FullName = key };
-                serializedItem.SetItemType(VEItemType.VEIToVEIGrpCSResource);
-                SetItemDisplayIconAttribute(serializedItem, VEDisplayIconType.VEDisplayIconTypeCSResource);
+                serializedItem.SetItemType(VEItemType.CS_Resource);
+                SetItemDisplayIconAttribute(serializedItem, VEDisplayIconType.CS_Resource);
                 serializedItem.SetOnlyName(serializedItem.Name);
                 return serializedItem;
             }
@@ -1000,8 +997,8 @@ namespace Talmerex.VisualExpert.ParserManagerV2.CSharp.Decompiler
             if (string.IsNullOrEmpty(key) || data == null || resource == null)
                 return null;
             VECSharpItem item = new VECSharpItem() { Name = key, FullName = key };
-            item.SetItemType(VEItemType.VEIToVEIGrpCSResource);
-            SetItemDisplayIconAttribute(item, VEDisplayIconType.VEDisplayIconTypeCSResource);
+            item.SetItemType(VEItemType.CS_Resource);
+            SetItemDisplayIconAttribute(item, VEDisplayIconType.CS_Resource);
             item.SetOnlyName(item.Name);
             string sourceCode = DecompileSourceCode(VEDecompileSourceType.Resource, resource, item);
             AppendToStrinBuilder(sbSourceCode, sourceCode);
@@ -1020,8 +1017,8 @@ namespace Talmerex.VisualExpert.ParserManagerV2.CSharp.Decompiler
                 if (key.EndsWith(ext, StringComparison.OrdinalIgnoreCase))
                 {
                     VECSharpItem item = new VECSharpItem() { Name = key, FullName = key };
-                    item.SetItemType(VEItemType.VEIToVEIGrpCSResource);
-                    SetItemDisplayIconAttribute(item, VEDisplayIconType.VEDisplayIconTypeCSResource);
+                    item.SetItemType(VEItemType.CS_Resource);
+                    SetItemDisplayIconAttribute(item, VEDisplayIconType.CS_Resource);
                     item.SetOnlyName(item.Name);
                     SetItemResourceTypeAttribute(item, RESOURCE_IMAGE);
                     CreateImageSourceCodeInfo(item, data, ext);
@@ -1038,8 +1035,8 @@ namespace Talmerex.VisualExpert.ParserManagerV2.CSharp.Decompiler
             if (data is Icon)
             {
                 VECSharpItem item = new VECSharpItem() { Name = key, FullName = key };
-                item.SetItemType(VEItemType.VEIToVEIGrpCSResource);
-                SetItemDisplayIconAttribute(item, VEDisplayIconType.VEDisplayIconTypeCSResource);
+                item.SetItemType(VEItemType.CS_Resource);
+                SetItemDisplayIconAttribute(item, VEDisplayIconType.CS_Resource);
                 item.SetOnlyName(item.Name);
                 MemoryStream stream = new MemoryStream();
                 ((Icon)data).Save(stream);
@@ -1052,8 +1049,8 @@ namespace Talmerex.VisualExpert.ParserManagerV2.CSharp.Decompiler
             else if (data is Stream && key.EndsWith(".ico", StringComparison.OrdinalIgnoreCase))
             {
                 VECSharpItem item = new VECSharpItem() { Name = key, FullName = key };
-                item.SetItemType(VEItemType.VEIToVEIGrpCSResource);
-                SetItemDisplayIconAttribute(item, VEDisplayIconType.VEDisplayIconTypeCSResource);
+                item.SetItemType(VEItemType.CS_Resource);
+                SetItemDisplayIconAttribute(item, VEDisplayIconType.CS_Resource);
                 item.SetOnlyName(item.Name);
                 SetItemResourceTypeAttribute(item, RESOURCE_IMAGE);
                 SetItemResourceMultipleImagesAttribute(item, "1");
@@ -1070,8 +1067,8 @@ namespace Talmerex.VisualExpert.ParserManagerV2.CSharp.Decompiler
             if (data is ImageListStreamer)
             {
                 VECSharpItem item = new VECSharpItem() { Name = key, FullName = key };
-                item.SetItemType(VEItemType.VEIToVEIGrpCSResource);
-                SetItemDisplayIconAttribute(item, VEDisplayIconType.VEDisplayIconTypeCSResource);
+                item.SetItemType(VEItemType.CS_Resource);
+                SetItemDisplayIconAttribute(item, VEDisplayIconType.CS_Resource);
                 item.SetOnlyName(item.Name);
                 var list = new ImageList();
                 list.ImageStream = (ImageListStreamer)data;
@@ -1099,8 +1096,8 @@ namespace Talmerex.VisualExpert.ParserManagerV2.CSharp.Decompiler
             if (data is Image)
             {
                 VECSharpItem item = new VECSharpItem() { Name = key, FullName = key };
-                item.SetItemType(VEItemType.VEIToVEIGrpCSResource);
-                SetItemDisplayIconAttribute(item, VEDisplayIconType.VEDisplayIconTypeCSResource);
+                item.SetItemType(VEItemType.CS_Resource);
+                SetItemDisplayIconAttribute(item, VEDisplayIconType.CS_Resource);
                 item.SetOnlyName(item.Name);
                 MemoryStream stream = new MemoryStream();
                 ((Image)data).Save(stream, ImageFormat.Bmp);
@@ -1116,8 +1113,8 @@ namespace Talmerex.VisualExpert.ParserManagerV2.CSharp.Decompiler
                 if (key.EndsWith(ext, StringComparison.OrdinalIgnoreCase))
                 {
                     VECSharpItem item = new VECSharpItem() { Name = key, FullName = key };
-                    item.SetItemType(VEItemType.VEIToVEIGrpCSResource);
-                    SetItemDisplayIconAttribute(item, VEDisplayIconType.VEDisplayIconTypeCSResource);
+                    item.SetItemType(VEItemType.CS_Resource);
+                    SetItemDisplayIconAttribute(item, VEDisplayIconType.CS_Resource);
                     item.SetOnlyName(item.Name);
                     SetItemResourceTypeAttribute(item, RESOURCE_IMAGE);
                     CreateImageSourceCodeInfo(item, data, ext);
@@ -1139,8 +1136,8 @@ namespace Talmerex.VisualExpert.ParserManagerV2.CSharp.Decompiler
                 if (key.EndsWith(ext, StringComparison.OrdinalIgnoreCase))
                 {
                     VECSharpItem item = new VECSharpItem() { Name = key, FullName = key };
-                    item.SetItemType(VEItemType.VEIToVEIGrpCSResource);
-                    SetItemDisplayIconAttribute(item, VEDisplayIconType.VEDisplayIconTypeCSResource);
+                    item.SetItemType(VEItemType.CS_Resource);
+                    SetItemDisplayIconAttribute(item, VEDisplayIconType.CS_Resource);
                     item.SetOnlyName(item.Name);
                     SetItemResourceTypeAttribute(item, RESOURCE_FILE);
                     string sourceCode = VEResourceSourceGenerator.GetSourceCodeFromStream(data);
@@ -1159,8 +1156,8 @@ namespace Talmerex.VisualExpert.ParserManagerV2.CSharp.Decompiler
             if (key.EndsWith(".resources", StringComparison.OrdinalIgnoreCase))
             {
                 VECSharpItem item = new VECSharpItem() { Name = key, FullName = key };
-                item.SetItemType(VEItemType.VEIToVEIGrpCSResource);
-                SetItemDisplayIconAttribute(item, VEDisplayIconType.VEDisplayIconTypeCSResource);
+                item.SetItemType(VEItemType.CS_Resource);
+                SetItemDisplayIconAttribute(item, VEDisplayIconType.CS_Resource);
                 item.SetOnlyName(item.Name);
                 var stringTableEntries = new ObservableCollection<KeyValuePair<string, string>>();
                 var otherEntries = new ObservableCollection<SerializedObjectRepresentation>();
@@ -1259,8 +1256,8 @@ namespace Talmerex.VisualExpert.ParserManagerV2.CSharp.Decompiler
             if (key.EndsWith(".xaml", StringComparison.OrdinalIgnoreCase) && data != null)
             {
                 VECSharpItem item = new VECSharpItem() { Name = key, FullName = key };
-                item.SetItemType(VEItemType.VEIToVEIGrpCSResource);
-                SetItemDisplayIconAttribute(item, VEDisplayIconType.VEDisplayIconTypeCSResource);
+                item.SetItemType(VEItemType.CS_Resource);
+                SetItemDisplayIconAttribute(item, VEDisplayIconType.CS_Resource);
                 item.SetOnlyName(item.Name);
                 SetItemResourceTypeAttribute(item, RESOURCE_FILE);
                 string sourceCode = VEResourceSourceGenerator.GetSourceCodeFromStream(data);
@@ -1278,8 +1275,8 @@ namespace Talmerex.VisualExpert.ParserManagerV2.CSharp.Decompiler
             if (key.EndsWith(".baml", StringComparison.OrdinalIgnoreCase) && data != null)
             {
                 VECSharpItem item = new VECSharpItem() { Name = key, FullName = key };
-                item.SetItemType(VEItemType.VEIToVEIGrpCSResource);
-                SetItemDisplayIconAttribute(item, VEDisplayIconType.VEDisplayIconTypeCSResource);
+                item.SetItemType(VEItemType.CS_Resource);
+                SetItemDisplayIconAttribute(item, VEDisplayIconType.CS_Resource);
                 item.SetOnlyName(item.Name);
                 SetItemResourceTypeAttribute(item, RESOURCE_FILE);
                 data.Position = 0;
@@ -1337,8 +1334,8 @@ namespace Talmerex.VisualExpert.ParserManagerV2.CSharp.Decompiler
 
         private VECSharpItem CreateNamespaceItem(string namespaceName, string fullName)
         {
-            VECSharpItem namespaceItem = new VECSharpItem { Name = namespaceName, Type = VEItemType.VEIToVEIGrpCSNamespace, FullName = fullName };
-            SetItemDisplayIconAttribute(namespaceItem, VEDisplayIconType.VEDisplayIconTypeCSNamespace);
+            VECSharpItem namespaceItem = new VECSharpItem { Name = namespaceName, Type = VEItemType.CS_Namespace, FullName = fullName };
+            SetItemDisplayIconAttribute(namespaceItem, VEDisplayIconType.CS_Namespace);
             DecompileSourceCode(VEDecompileSourceType.Namespace, namespaceItem.Name, namespaceItem);
             namespaceItem.SetOnlyName(namespaceName);
             return namespaceItem;
@@ -1527,7 +1524,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2.CSharp.Decompiler
                 return;
             if (type.IsEnum)
                 CreateEnumSpecialFieldItem(type, typeItem, textOutput);
-            else if (typeItem.Type == VEItemType.VEIToVEIGrpCSDelegate)
+            else if (typeItem.Type == VEItemType.CS_Delegate)
                 CreateDelegateDefaultMethodItems(type, typeItem, textOutput);
             else
             {
@@ -1553,7 +1550,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2.CSharp.Decompiler
         {
             if (typeItem.Children.Values == null || typeItem.Children.Values.Count == 0)
                 return false;
-            var childs = typeItem.Children.Values.ToList().Where(x => x.Type == VEItemType.VEIToVEIGrpCSConstructor || x.Type == VEItemType.VEIToVEIGrpCSStaticConstructor).ToList();
+            var childs = typeItem.Children.Values.ToList().Where(x => x.Type == VEItemType.CS_Constructor || x.Type == VEItemType.CS_Constructor).ToList();
             if ((childs == null) || (childs.Count == 0))
                 return false;
             else
@@ -1661,7 +1658,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2.CSharp.Decompiler
                         else
                         {
                             VECSharpItem typeItemForRef = null;
-                            if (item.Type == VEItemType.VEIToVEIGrpCSVariable)
+                            if (item.Type == VEItemType.CS_Variable)
                             {
                                 //Provide ParentLess Item To Local Variables Index
                                 ILVariable variable = (ILVariable)def;
@@ -1729,7 +1726,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2.CSharp.Decompiler
                 else
                     typeItem.AddChild(parentLess);
                 // To Update Proper FullName For Variable Items Once They added as a proper child
-                if (parentLess.Type == VEItemType.VEIToVEIGrpCSVariable)
+                if (parentLess.Type == VEItemType.CS_Variable)
                     parentLess.FullName = parentLess.GenerateFullName(parentLess.Parent);
             }
             parentlessItems.Clear();
@@ -1971,7 +1968,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2.CSharp.Decompiler
             newlink.Name = assemblyReference.OnlyName;
             newlink.Source = assemblyReference;
             newlink.SourceCodeExtractedId = assemblyReference.SourceCodeExtractedId;
-            newlink.TypeOfLink = VELinkType.VEVTLAsmRefToVEVTGrpCSAssemblyReference;
+            newlink.TypeOfLink = VELinkType.CS_Assembly_Reference;
             assemblyReference.AddSourceLink(newlink);
             return newlink;
         }
@@ -2152,9 +2149,9 @@ namespace Talmerex.VisualExpert.ParserManagerV2.CSharp.Decompiler
         {
             variableItem.Name = string.IsNullOrEmpty(def.Name) ? def.ToString() : def.Name;
             variableItem.FullName = def.ToString();
-            variableItem.SetItemType(VEItemType.VEIToVEIGrpCSVariable);
+            variableItem.SetItemType(VEItemType.CS_Variable);
             variableItem.SourceCodeExtractedId = SourceCodeExtractedId;
-            SetItemDisplayIconAttribute(variableItem, VEDisplayIconType.VEDisplayIconTypeCSVariable);
+            SetItemDisplayIconAttribute(variableItem, VEDisplayIconType.CS_Variable);
             variableItem.SetOnlyName(variableItem.Name);
         }
 
@@ -2175,7 +2172,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2.CSharp.Decompiler
                         AddToLocalItems(def, item);
                 }
             }
-            else if (typeItem.Type == VEItemType.VEIToVEIGrpCSDelegate)
+            else if (typeItem.Type == VEItemType.CS_Delegate)
             {
                 if (!type.HasMethods)
                     return;
@@ -2186,7 +2183,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2.CSharp.Decompiler
             {
                 bool hasConstructor = false;
                 if (typeItem.HasChild())
-                    hasConstructor = typeItem.Children.Values.ToList().Where(x => x.Type == VEItemType.VEIToVEIGrpCSConstructor || x.Type == VEItemType.VEIToVEIGrpCSStaticConstructor).Count() > 0;
+                    hasConstructor = typeItem.Children.Values.ToList().Where(x => x.Type == VEItemType.CS_Constructor || x.Type == VEItemType.CS_Constructor).Count() > 0;
                 if (!hasConstructor)
                 {
                     MethodDefinition constructorDef = type.Methods.FirstOrDefault(x => x.IsConstructor);
@@ -2665,7 +2662,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2.CSharp.Decompiler
             link.Destination = ancestorItem;
             link.Source = typeItem;
             link.SourceCodeExtractedId = typeItem.SourceCodeExtractedId;
-            link.TypeOfLink = VELinkType.VEVTLTypeRefToVEVTGrpCSAncestorTypeRef;
+            link.TypeOfLink = VELinkType.CS_BaseType_Reference;
             ancestorItem.AddLink(link);
             typeItem.AddSourceLink(link);
             SetAncestor(link, ancestorItem);

@@ -83,7 +83,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2.CSharp.Decompiler
 			foreach (var child in assembly.Children.Values)
 			{
                 // Retrieve only types in assembly
-				if (child.Type != VEItemType.CsNamespace)
+				if (child.Type != VEItemType.CS_Namespace)
 				{
 					continue;
 				}
@@ -127,7 +127,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2.CSharp.Decompiler
 		/// </returns>
 		private bool IsClassOrStruct(VEItemType type)
 		{
-			return type == VEItemType.CsClass || type == VEItemType.CsStruct;
+			return type == VEItemType.CS_Class || type == VEItemType.CS_Struct;
 		}
 
 		/// <summary>
@@ -139,7 +139,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2.CSharp.Decompiler
 		/// </returns>
 		private bool IsOverridenMethod(VEParserItemBase item)
 		{
-			return item.Type == VEItemType.CsMethod && this.IsOverridenOrNew(item);
+			return item.Type == VEItemType.CS_Method && this.IsOverridenOrNew(item);
 		}
 
         /// <summary>

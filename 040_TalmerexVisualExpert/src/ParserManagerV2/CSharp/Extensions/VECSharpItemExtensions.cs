@@ -172,14 +172,14 @@ namespace Talmerex.VisualExpert.ParserManagerV2.CSharp.Extensions
         {
             switch (item.Type)
             {
-                case VEItemType.CSharpNameSpace:
+                case VEItemType.CSharpNamespace:
                 case VEItemType.CSharpClass:
                 case VEItemType.CSharpInterface:
-                case VEItemType.CSharpStruct:
+                case VEItemType.CS_Struct:
                 case VEItemType.CSharpRecord:
                 case VEItemType.CSharpRecordClass:
                 case VEItemType.CSharpMethod:
-                case VEItemType.CSharpConstructor:
+                case VEItemType.CS_Constructor:
                 case VEItemType.CSharpDestructor:
                 case VEItemType.CSharpLocalFunction:
                     return true;

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
-using Talmerex.VisualExpert.Common.Utils;
-using Talmerex.VisualExpert.Common.Controller.API;
 using Talmerex.VisualExpert.Common.Model;
 
 using System.Data.HashFunction.xxHash;
@@ -12,6 +10,7 @@ using System.Collections.Concurrent;
 
 using Talmerex.VisualExpert.ParserV2.LocalTests;
 using Talmerex.VisualExpert.ParserManagerV2.CSharp.Recorder;
+using Talmerex.VisualExpert.ParserManagerV2.CSharp.Extensions;
 
 namespace Talmerex.VisualExpert.ParserManagerV2.CSharp.Helpers
 {
@@ -201,8 +200,8 @@ namespace Talmerex.VisualExpert.ParserManagerV2.CSharp.Helpers
             switch (item.Type)
             {
                 case VEItemType.Class:
-                case VEItemType.Structure:
-                case VEItemType.Interface:
+                case VEItemType.PBStructure:
+                case VEItemType.CS_Interface:
                 case VEItemType.Enumeration:
                     if (IsValidContainerForMethod(targetContainer))
                         return targetContainer;
@@ -231,14 +230,14 @@ namespace Talmerex.VisualExpert.ParserManagerV2.CSharp.Helpers
             switch(targetContainer.Type)
             {
                 case VEItemType.Class:
-                case VEItemType.Structure:
-                case VEItemType.Interface:
+                case VEItemType.PBStructure:
+                case VEItemType.CS_Interface:
                 case VEItemType.Function:
                 case VEItemType.Method:
                 case VEItemType.Action:
                 case VEItemType.Delegate:
                 case VEItemType.Enumeration:
-                case VEItemType.Namespace:
+                case VEItemType.NameSpace:
                 case VEItemType.Script:
                     return true;
                 default:
@@ -340,7 +339,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2.CSharp.Helpers
         /// LINENUMBERSLOT is a field rather than a constant because
         /// CreateLineNumbersForSourceCodeEx can change it for this instance.
         /// </summary>
-        private int LINENUMBERSLOT = Program.LINESTARTINDEXSLOT;
+        private int LINENUMBERSLOT = 100; // default slot size of the LocalTests harness (Program.LINESTARTINDEXSLOT), which is not part of the product build
         private int TOTALLINES = -1;
         private Dictionary<int, List<LineInfo>> LineNumberMap = null;
 

@@ -4,7 +4,6 @@ using System.Linq;
 using Mono.Cecil;
 using System.Runtime.CompilerServices;
 using ICSharpCode.Decompiler;
-using ICSharpCode.Decompiler.Ast;
 
 namespace Talmerex.VisualExpert.ParserManagerV2.CSharp.Helpers
 {

@@ -9,7 +9,6 @@ using System.IO;
 using System.Linq;
 using System.Windows.Media.Imaging;
 using System.Xml.Linq;
-using VECommon = Talmerex.VisualExpert.Common;
 
 
 namespace Talmerex.VisualExpert.ParserManagerV2.CSharp.Recorder
@@ -130,7 +129,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2.CSharp.Recorder
             {
                 // Namespace items are stored under their last dotted segment only, so "A.B.C"
                 // becomes "C".
-                if (item.Type == VEItemType.CSharpNameSpace)
+                if (item.Type == VEItemType.CSharpNamespace)
                 {
                     var temp = GetSimpleNameSpaceName(item.Name);
                     item.Name = temp;

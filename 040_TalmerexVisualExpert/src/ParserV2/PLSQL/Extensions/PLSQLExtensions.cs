@@ -1,7 +1,5 @@
-using Talmerex.VisualExpert.Common.Context;
-using Talmerex.VisualExpert.Common.Logging;
 using Talmerex.VisualExpert.Common.Model;
-using Talmerex.VisualExpert.Common.Model.OracleSetup;
+using static Talmerex.VisualExpert.Common.Model.OracleSetup;
 using Talmerex.VisualExpert.Common.Parser;
 using Talmerex.VisualExpert.ParserV2.Model;
 using System;
@@ -59,7 +57,7 @@ namespace Talmerex.VisualExpert.ParserV2.PLSQL.Extensions
             switch (item.Type)
             {
                 case VEItemType.Function:
-                case VEItemType.Procedure:
+                case VEItemType.DB_Procedure:
                 case VEItemType.Trigger:
                 case VEItemType.View:
                 case VEItemType.MaterializedView:
@@ -73,7 +71,7 @@ namespace Talmerex.VisualExpert.ParserV2.PLSQL.Extensions
 
         public static bool IsSynonym(this VEParserItemBase item)
         {
-            return (item.Type == VEItemType.Synonym);
+            return (item.Type == VEItemType.TS_Synonym);
         }
 
         /// <summary>
@@ -105,7 +103,7 @@ namespace Talmerex.VisualExpert.ParserV2.PLSQL.Extensions
 
             for (VESqlServerItem ParentItem = SourceItem; ParentItem != null; ParentItem = ParentItem.Parent)
             {
-                if (ParentItem.Type == VEItemType.PackageBody)
+                if (ParentItem.Type == VEItemType.PL_PackageBody)
                     return true;
             }
 
@@ -120,7 +118,7 @@ namespace Talmerex.VisualExpert.ParserV2.PLSQL.Extensions
         {
             for (VESqlServerItem Parent = currentItem as VESqlServerItem; Parent != null; Parent = Parent.Parent)
             {
-                if (Parent.Type == VEItemType.Package || Parent.Type == VEItemType.PackageBody)
+                if (Parent.Type == VEItemType.Package || Parent.Type == VEItemType.PL_PackageBody)
                     return true;
             }
 
@@ -154,12 +152,12 @@ namespace Talmerex.VisualExpert.ParserV2.PLSQL.Extensions
         public static bool IsTableObject(this VEParserItemBase item)
         {
             // Synonyms and views count as tables, since columns can be looked up through them.
-            return (item != null && (item.Type == VEItemType.SqlTable || item.Type == VEItemType.SqlView || item.Type == VEItemType.Synonym));
+            return (item != null && (item.Type == VEItemType.SqlTable || item.Type == VEItemType.SqlView || item.Type == VEItemType.TS_Synonym));
         }
 
         public static bool IsTableOrVirtualObject(this VEParserItemBase item)
         {
-            return (item != null && (item.Type == VEItemType.SqlTable || item.Type == VEItemType.Synonym || item.Type == VEItemType.SqlView || item.Type == VEItemType.Unknow));
+            return (item != null && (item.Type == VEItemType.SqlTable || item.Type == VEItemType.TS_Synonym || item.Type == VEItemType.SqlView || item.Type == VEItemType.Unknow));
         }
 
         public static bool IsFunctionLink(this VEPlSqlServerLink link)
@@ -187,12 +185,12 @@ namespace Talmerex.VisualExpert.ParserV2.PLSQL.Extensions
 
         public static bool IsTypeItem(this VEItemType type)
         {
-            return type == VEItemType.Type || type == VEItemType.Class || type == VEItemType.Enum || type == VEItemType.Interface;
+            return type == VEItemType.DB_Type || type == VEItemType.Class || type == VEItemType.Enum || type == VEItemType.CS_Interface;
         }
 
         public static bool IsSequenceItem(this VEItemType type)
         {
-            return type == VEItemType.Sequence;
+            return type == VEItemType.DB_Sequence;
         }
 
         /// <summary>
@@ -205,7 +203,7 @@ namespace Talmerex.VisualExpert.ParserV2.PLSQL.Extensions
                 case VEItemType.Constraint:
                 case VEItemType.Check:
                 case VEItemType.References:
-                case VEItemType.PrimaryKey:
+                case VEItemType.TS_Primary_Key:
                 case VEItemType.NotNull:
                 case VEItemType.Unique:
                     {

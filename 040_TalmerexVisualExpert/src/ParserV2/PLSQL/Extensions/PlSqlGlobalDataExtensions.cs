@@ -1,7 +1,7 @@
-using Talmerex.VisualExpert.Common.Dbms;
 using Talmerex.VisualExpert.Common.Model;
-using Talmerex.VisualExpert.Common.Model.OracleSetup;
+using static Talmerex.VisualExpert.Common.Model.OracleSetup;
 using Talmerex.VisualExpert.ParserV2.Model;
+using Talmerex.VisualExpert.ParserManagerV2;
 
 namespace Talmerex.VisualExpert.ParserV2.PLSQL.Extensions
 {

@@ -1,7 +1,6 @@
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.ParserManagerV2;
 using Talmerex.VisualExpert.ParserV2.Model;
-using Talmerex.VisualExpert.ParserV2.ParserLibrary;
 using Talmerex.VisualExpert.ParserV2.ParserSerializer;
 using System;
 using System.Collections.Generic;
@@ -238,13 +237,13 @@ namespace Talmerex.VisualExpert.ParserV2.PowerBuilder.Extensions
 
         public static VEPowerBuilderObjectItem FindEventInOverloads(this VEPowerBuilderObjectItem foundItem)
         {
-            if (foundItem.Type == VEItemType.Event)
+            if (foundItem.Type == VEItemType.PBEvent)
                 return foundItem;
 
             if (foundItem.Overloads == null)
                 return null;
 
-            return foundItem.Overloads.FirstOrDefault(overload => overload.Type == VEItemType.Event) as VEPowerBuilderObjectItem;
+            return foundItem.Overloads.FirstOrDefault(overload => overload.Type == VEItemType.PBEvent) as VEPowerBuilderObjectItem;
         }
 
         /// <summary>

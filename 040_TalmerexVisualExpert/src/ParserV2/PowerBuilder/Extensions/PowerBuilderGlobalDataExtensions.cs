@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Talmerex.VisualExpert.ParserV2.ParserLibrary;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.ParserV2.Model;
 using Talmerex.VisualExpert.ParserManagerV2;

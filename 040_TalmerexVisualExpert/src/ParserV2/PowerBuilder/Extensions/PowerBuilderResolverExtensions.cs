@@ -45,7 +45,7 @@ namespace Talmerex.VisualExpert.ParserV2.PowerBuilder.Extensions
         private static string GetNonTypeAncestor(this VEPowerBuilderLink link, VEPowerBuilderObjectItem component)
         {
             if (link.Source == component) return null;
-            if (link.Source.Type == VEItemType.SystemType) return null;
+            if (link.Source.Type == VEItemType.PBSystemType) return null;
             VEPowerBuilderItem source = link.Source as VEPowerBuilderItem;
             if (source.Ancestor == null || source.Ancestor is VEPowerBuilderSystemType) return null;
             return source.Ancestor.ParserId;

@@ -1,8 +1,4 @@
-using Talmerex.VisualExpert.Common.Dbms;
 using Talmerex.VisualExpert.Common.Model;
-using Talmerex.VisualExpert.ParserV2.PowerBuilder.FunctionsFinder;
-using Talmerex.VisualExpert.ParserV2.TypeFinder;
-using Talmerex.VisualExpert.ParserV3.Common.Helper;
 using System.Linq;
 
 namespace Talmerex.VisualExpert.ParserV2.PowerBuilder.Extensions

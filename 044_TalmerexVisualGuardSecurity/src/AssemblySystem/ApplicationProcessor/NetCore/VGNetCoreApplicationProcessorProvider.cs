@@ -1,3 +1,4 @@
+using Talmerex.VisualGuard.Security.AssemblySystem.ApplicationProcessor;
 namespace Talmerex.VisualGuard.Security.AssemblySystem.ApplicationProcessor.NetCore
 {
     using System;

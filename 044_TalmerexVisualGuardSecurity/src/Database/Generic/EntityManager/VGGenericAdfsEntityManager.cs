@@ -9,7 +9,6 @@ using Talmerex.VisualGuard.Security.ADFS;
 using Talmerex.VisualGuard.Security.Common;
 using Talmerex.VisualGuard.Security.Common.Crypto;
 using Talmerex.VisualGuard.Security.CraftSystem;
-using Talmerex.VisualGuard.Security.CraftSystem.Auditing;
 using Talmerex.VisualGuard.Security.CraftSystem.Common;
 using Talmerex.VisualGuard.Security.CraftSystem.Entity;
 using Talmerex.VisualGuard.Security.Repository;

@@ -4,7 +4,7 @@ using System.Security.Principal;
 
 using Talmerex.VisualGuard.Security.Common;
 using Talmerex.VisualGuard.Security.IdentityModule;
-using Talmerex.VisualGuard.Security.Logger;
+using Talmerex.VisualGuard.Security;
 
 namespace Talmerex.VisualGuard.Security.IdentityModule.VGModule.IdentityServerIdentity
 {

@@ -19,7 +19,6 @@ using Talmerex.VisualGuard.Security.AuthenticationModule;
 using Talmerex.VisualGuard.Security.Repository;
 using Talmerex.VisualGuard.Security.Module;
 using Talmerex.VisualGuard.Security.Role;
-using Talmerex.VisualGuard.Security.Principal;
 using Talmerex.VisualGuard.Security.Repository.Principal;
 using Talmerex.VisualGuard.Security.UserProfile;
 using Talmerex.VisualGuard.Security.Authentication;
@@ -27,7 +26,6 @@ using Newtonsoft.Json;
 using Talmerex.VisualGuard.Security.VGMFAService;
 using Talmerex.VisualGuard.Security.VGMFAService.Entity;
 using Talmerex.VisualGuard.Security.VGMFAService.Entity.Authenticator;
-using Talmerex.VisualGuard.Security.WindowsModule;
 using Talmerex.VisualGuard.Security.Repository.License;
 using Talmerex.VisualGuard.Security.VGDistributedTransientData;
 using Talmerex.VisualGuard.Security.Module.ModuleOptions;
@@ -37,6 +35,9 @@ using Talmerex.VisualGuard.Security.IdentityModule.Profile;
 using Talmerex.VisualGuard.Security.IdentityModule.IdentityInformationOptions;
 using Talmerex.VisualGuard.Security.Membership;
 using Talmerex.VisualGuard.Security.Logging;
+using Talmerex.VisualGuard.Security;
+using Talmerex.VisualGuard.Security.IdentityModule;
+using Talmerex.VisualGuard.Security.MFA;
 
 namespace Talmerex.VisualGuard.Security.IdentityModule.VGModule.MFAIdentity
 {
@@ -45,7 +46,7 @@ namespace Talmerex.VisualGuard.Security.IdentityModule.VGModule.MFAIdentity
     /// methods to perform the MFA Authentication process for a specified Credential.
     /// Also provides the methods update the principal in repository during MFA Authentication.
     /// </summary>
-    internal sealed class VGIdentityMFAModule : VGIdentityModule,
+    internal sealed partial class VGIdentityMFAModule : VGIdentityModule,
                                                         VGIModuleCraftController,
                                                         VGIModuleRuntime,
                                                         VGIModuleConfigurationManager,
@@ -852,7 +853,7 @@ namespace Talmerex.VisualGuard.Security.IdentityModule.VGModule.MFAIdentity
                             if (this is VGIIdentityModuleApprovalSystem && priFind.Claims.IsSupportedApproved() && !priFind.Claims.GetIsApproved())
                             {
                                 VGTrace.WriteVerbose("User not approved with username: " + priFind.Name, ClassName, nameof(AuthenticateMFA));
-                                status |= VGAuthenticationStatus.Failure | VGAuthenticationStatus.UserNotApproved;
+                                status |= VGAuthenticationStatus.Failure | VGAuthenticationStatus.NotApproved;
                                 return GetFailureVGAuthentificationModuleResponse(credential, status);
                             }
 
@@ -897,7 +898,7 @@ namespace Talmerex.VisualGuard.Security.IdentityModule.VGModule.MFAIdentity
                     if (!priFind.Claims.IsSupportedMFASettings())
                     {
                         VGTrace.WriteVerbose("Don't have MFA Claim user: " + priFind.Name, ClassName, nameof(AuthenticateMFA));
-                        status |= VGAuthenticationStatus.Failure | VGAuthenticationStatus.MFA_NeedEnrollment;
+                        status |= VGAuthenticationStatus.Failure | VGAuthenticationStatus.MFA_EnrollmentRequired;
                         return GetFailureVGAuthentificationModuleResponse(credential, status);
                     }
                 }

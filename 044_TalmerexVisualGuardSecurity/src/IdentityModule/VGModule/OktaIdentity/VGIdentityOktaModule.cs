@@ -18,6 +18,7 @@ using Talmerex.VisualGuard.Security.Membership;
 using Talmerex.VisualGuard.Security.Module;
 using Talmerex.VisualGuard.Security.Module.ModuleOptions;
 using Talmerex.VisualGuard.Security.Role;
+using Talmerex.VisualGuard.Security;
 
 namespace Talmerex.VisualGuard.Security.IdentityModule.VGModule.OktaIdentity
 {

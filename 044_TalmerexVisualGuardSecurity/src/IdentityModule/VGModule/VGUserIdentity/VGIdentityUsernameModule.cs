@@ -19,10 +19,11 @@ using Talmerex.VisualGuard.Security.Repository.Principal;
 using NewRole = Talmerex.VisualGuard.Security.Membership;
 using Talmerex.VisualGuard.Security.Deployment.Common;
 using Talmerex.VisualGuard.Security.AuthenticationModule;
+using Talmerex.VisualGuard.Security;
 
 namespace Talmerex.VisualGuard.Security.IdentityModule.VGModule.VGUserIdentity
 {
-    internal sealed class VGIdentityUsernameModule : VGIdentityModule,
+    internal sealed partial class VGIdentityUsernameModule : VGIdentityModule,
         VGIModuleCraftController,
         VGIModuleRuntime,
         VGIIdentityModuleCredentialConvertor,

@@ -1,6 +1,5 @@
 using System;
 
-using Talmerex.VisualGuard.Security.Caching;
 using Talmerex.VisualGuard.Security.Configuration;
 
 using System.Runtime.Serialization;

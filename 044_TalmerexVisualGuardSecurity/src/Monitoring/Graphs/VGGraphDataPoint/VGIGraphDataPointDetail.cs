@@ -1,4 +1,4 @@
-using Talmerex.VisualGuard.Security.Monitoring.Graphs.VGGraphDataPoint.VGGraphDataPointInformation;
+using Talmerex.VisualGuard.Security.Monitoring.Graphs;
 
 namespace Talmerex.VisualGuard.Security.Monitoring.Graphs.VGGraphDataPoint
 {

@@ -3,7 +3,6 @@ using System.Reflection;
 using Newtonsoft.Json;
 using Talmerex.VisualGuard.Security.Configuration;
 using Talmerex.VisualGuard.Security.Runtime;
-using Talmerex.VisualGuard.Security.Plugin;
 using System.ComponentModel.Design;
 using Talmerex.VisualGuard.Security.Repository.Configuration;
 

@@ -384,7 +384,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl.Cod
 					// C# items get their own attribute and child collections here. The default
 					// branch relies on VEItemRecorder already having Attributes, because the
 					// Version attribute below is added to both kinds.
-					case VELanguage.CSHARP:
+					case VELanguage.CSharp:
 						item = new VECSharpItem
 						{
 							Name = this.Name,
@@ -543,7 +543,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl.Cod
 
 					// The workspace branch registers only the PBL folders under ws_objects; no
 					// file-level source code is added for that entry.
-					if (entry.IsFolder && entry.SpecialProcessing == VESpecialProcessing.WS_Objects && VELanguage == VELanguage.POWERBUILDER)
+					if (entry.IsFolder && entry.SpecialProcessing == VESpecialProcessing.WS_Objects && VELanguage == VELanguage.PowerBuilder)
 					{
 						DirectoryInfo[] wsArray = directory.Name
 							.Equals(VESourceCodeLocationCodeCommit.ws_objects,
@@ -721,15 +721,15 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl.Cod
 									}
 
 									if (encoding != null)
-										sourceCode.SetMetadata(Talmerex.VisualExpert.Common.Model.VEAttributeType.VEEncoding, encoding.CodePage);
+										sourceCode.SetMetadata(Talmerex.VisualExpert.Common.Model.VEAttributeType.Encoding, encoding.CodePage);
 								}
 
-								sourceCode.SetMetadata(Talmerex.VisualExpert.Common.Model.VEAttributeType.SourceControlPath, sourceControlItem.Path);
-								sourceCode.SetMetadata(Talmerex.VisualExpert.Common.Model.VEAttributeType.FullPathName, fullPath);
+								sourceCode.SetMetadata(Talmerex.VisualExpert.Common.Model.VEAttributeType.SourceControlFullPath, sourceControlItem.Path);
+								sourceCode.SetMetadata(Talmerex.VisualExpert.Common.Model.VEAttributeType.PhysicalFullPath, fullPath);
 								sourceCode.SetMetadata(Talmerex.VisualExpert.Common.Model.VEAttributeType.FileName, fullPath);
-								sourceCode.SetMetadata(Talmerex.VisualExpert.Common.Model.VEAttributeType.FileSize, sourceControlItem.Size);
-								sourceCode.SetMetadata(Talmerex.VisualExpert.Common.Model.VEAttributeType.FileLastModification, sourceControlItem.LastModification);
-								sourceCode.SetMetadata(Talmerex.VisualExpert.Common.Model.VEAttributeType.ContainedComponents, VEPBGFile.GetComponents(fileDetail.PBGFile.Components));
+								sourceCode.SetMetadata(Talmerex.VisualExpert.Common.Model.VEAttributeType.Size, sourceControlItem.Size);
+								sourceCode.SetMetadata(Talmerex.VisualExpert.Common.Model.VEAttributeType.ModificationDate, sourceControlItem.LastModification);
+								sourceCode.SetMetadata(Talmerex.VisualExpert.Common.Model.VEAttributeType.Components, VEPBGFile.GetComponents(fileDetail.PBGFile.Components));
 
 								sourceCode.Type = SourceCodeType.PBGSourceCode;
 
@@ -742,7 +742,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl.Cod
 								visitedFolders.Add(fileDetail.File.FullName);
 
 								// Get the old storage type
-								var storageType = Talmerex.VisualExpert.Common.VEStorageType.Database;
+								var storageType = Talmerex.VisualExpert.Common.VEStorageType.DBE;
 
 								string extension = Path.GetExtension(fileDetail.File.FullName).ToLowerInvariant();
 
@@ -755,7 +755,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl.Cod
 								}
 
 								//Extract only PowerBuilder code if multiple code types
-								if (VELanguage == VELanguage.POWERBUILDER && PBReader.PBReader.IsPowerBuilderComponent(extension))
+								if (VELanguage == VELanguage.PowerBuilder && PBReader.PBReader.IsPowerBuilderComponent(extension))
 								{
 									storageType = Talmerex.VisualExpert.Common.VEStorageType.File;
 								}
@@ -792,14 +792,14 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl.Cod
 									}
 
 									if (encoding != null)
-										sourceCode.SetMetadata(Talmerex.VisualExpert.Common.Model.VEAttributeType.VEEncoding, encoding.CodePage);
+										sourceCode.SetMetadata(Talmerex.VisualExpert.Common.Model.VEAttributeType.Encoding, encoding.CodePage);
 								}
 
-								sourceCode.SetMetadata(Talmerex.VisualExpert.Common.Model.VEAttributeType.SourceControlPath, correspondingSourceCodeCommit.Path);
-								sourceCode.SetMetadata(Talmerex.VisualExpert.Common.Model.VEAttributeType.FullPathName, correspondingSourceCodeCommit.LocalFileName);
+								sourceCode.SetMetadata(Talmerex.VisualExpert.Common.Model.VEAttributeType.SourceControlFullPath, correspondingSourceCodeCommit.Path);
+								sourceCode.SetMetadata(Talmerex.VisualExpert.Common.Model.VEAttributeType.PhysicalFullPath, correspondingSourceCodeCommit.LocalFileName);
 								sourceCode.SetMetadata(Talmerex.VisualExpert.Common.Model.VEAttributeType.FileName, Path.GetFileName(correspondingSourceCodeCommit.Path));
-								sourceCode.SetMetadata(Talmerex.VisualExpert.Common.Model.VEAttributeType.FileSize, correspondingSourceCodeCommit.Size);
-								sourceCode.SetMetadata(Talmerex.VisualExpert.Common.Model.VEAttributeType.FileLastModification, correspondingSourceCodeCommit.LastModification);
+								sourceCode.SetMetadata(Talmerex.VisualExpert.Common.Model.VEAttributeType.Size, correspondingSourceCodeCommit.Size);
+								sourceCode.SetMetadata(Talmerex.VisualExpert.Common.Model.VEAttributeType.ModificationDate, correspondingSourceCodeCommit.LastModification);
 
 								var filePathOrWhatever = extension.ToUpperInvariant();
 
@@ -815,7 +815,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl.Cod
 								else if (filePathOrWhatever.EndsWith("VEPBPERF"))
 								{
 									// Prevent extraction
-									sourceCode.StorageTypeId = (int)VEStorageType.NotIndexed;
+									sourceCode.StorageTypeId = (int)VEStorageType.File;
 									sourceCode.SetMetadata(Talmerex.VisualExpert.Common.Model.VEAttributeType.Program_PowerBuilder, "1");
 								}
 
@@ -852,9 +852,9 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl.Cod
 				// replaces every ".src" in the path, not only the last one.
 				sourceCode.Description = directoryInfo.FullName.Replace(".src", "");
 				sourceCode.StorageTypeId = (int)VEStorageType.File;
-				sourceCode.SetMetadata(VEAttributeType.FullPathName, directoryInfo.FullName);
-				sourceCode.SetMetadata(VEAttributeType.FileSize, directorySize);
-				sourceCode.SetMetadata(VEAttributeType.FileLastModification, directoryInfo.LastWriteTime);
+				sourceCode.SetMetadata(VEAttributeType.PhysicalFullPath, directoryInfo.FullName);
+				sourceCode.SetMetadata(VEAttributeType.Size, directorySize);
+				sourceCode.SetMetadata(VEAttributeType.ModificationDate, directoryInfo.LastWriteTime);
 
 				var encoding = this.Encoding;
 				if (encoding == null)
@@ -872,7 +872,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl.Cod
 
 				if (encoding != null)
 				{
-					sourceCode.SetMetadata(Talmerex.VisualExpert.Common.Model.VEAttributeType.VEEncoding, encoding.CodePage);
+					sourceCode.SetMetadata(Talmerex.VisualExpert.Common.Model.VEAttributeType.Encoding, encoding.CodePage);
 				}
 				sourceCode.Type = SourceCodeType.PBLExtractedCode;
 
@@ -1502,7 +1502,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl.Cod
 					throw new InvalidOperationException(message);
 				}
 
-				if (VELanguage == VELanguage.POWERBUILDER)
+				if (VELanguage == VELanguage.PowerBuilder)
 				{
 					// Get the local file list
 					var filesAnalyzed = new List<string>();
@@ -1552,7 +1552,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl.Cod
 							}
 							// A PBL or PBG file already counted above can be counted once more
 							// here if IsPowerBuilderComponent also accepts its extension.
-							if (VELanguage == VELanguage.POWERBUILDER && PBReader.PBReader.IsPowerBuilderComponent(extension))
+							if (VELanguage == VELanguage.PowerBuilder && PBReader.PBReader.IsPowerBuilderComponent(extension))
 							{
 								count++;
 							}
@@ -1564,7 +1564,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl.Cod
 						VESourceCodeLocationSourceControl.DeleteTempSourceCode();
 					}
 				}
-				else if (VELanguage == VELanguage.PLSQL)
+				else if (VELanguage == VELanguage.Pl_Sql)
 				{
 					// Get the local file list
 					var filesAnalyzed = new List<string>();
@@ -1582,7 +1582,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl.Cod
 					// paths; files are not downloaded. Any other language returns 0.
 					count = filesAnalyzed.Count;
 				}
-				else if (VELanguage == VELanguage.TSQL)
+				else if (VELanguage == VELanguage.SqlServer)
 				{
 					// Get the local file list
 					var filesAnalyzed = new List<string>();

@@ -9,14 +9,10 @@ using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Common.Tools;
 using Talmerex.VisualExpert.Engine.Analysis;
 using Talmerex.VisualExpert.Engine.SourceCode.Extractor.PowerBuilderExtractor;
-using Talmerex.VisualExpert.Engine.SourceCode.Localization.Cache;
 using Talmerex.VisualExpert.Engine.SourceCode.Localization.FileSytem;
 using Talmerex.VisualExpert.Engine.SourceCode.Localization.Performance;
-using Talmerex.VisualExpert.Engine.SourceCode.BuildManager;
 using Talmerex.VisualExpert.Engine.Tools;
 using Talmerex.VisualExpert.ParserV2.Model;
-using Talmerex.VisualExpert.Engine.ToolBoxIntegration;
-using Talmerex.VisualExpert.Common.SourceControl;
 using ProtoBuf;
 
 namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl.Git
@@ -555,7 +551,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl.Git
                                 if (!added.Contains(pbg))
                                 {
                                     added.Add(pbg);
-                                    VEStorageType pbgStorage = VEStorageType.PBLStorage;
+                                    VEStorageType pbgStorage = VEStorageType.PBL;
 
                                     // The PBG is matched back to its downloaded item by local
                                     // path, ignoring case. vegit is used without a null check, so
@@ -586,12 +582,12 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl.Git
                                     }
 
                                     if (encoding != null)
-                                        addedSource.SetMetadata(VEAttributeType.CodePage, encoding.CodePage);
-                                    addedSource.SetMetadata(VEAttributeType.Source_Control_PathFile, vegit.Path);
+                                        addedSource.SetMetadata(VEAttributeType.Encoding, encoding.CodePage);
+                                    addedSource.SetMetadata(VEAttributeType.SourceControlFullPath, vegit.Path);
                                     addedSource.SetMetadata(VEAttributeType.ApplicationReference, pbg);
                                     addedSource.SetMetadata(VEAttributeType.EntryReference, pbg);
-                                    addedSource.SetMetadata(VEAttributeType.FileSize, vegit.Size);
-                                    addedSource.SetMetadata(VEAttributeType.FileCreationTime, vegit.LastModification);
+                                    addedSource.SetMetadata(VEAttributeType.Size, vegit.Size);
+                                    addedSource.SetMetadata(VEAttributeType.ModificationDate, vegit.LastModification);
                                     addedSource.SetMetadata(VEAttributeType.Components, VEPBGFile.GetComponents(fileDetail.PBGFile.Components));
                                     addedSource.Type = SourceCodeType.PBGSourceCode;
                                     AddSourceCode(addedSource);
@@ -602,12 +598,12 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl.Git
                                 if (!added.Contains(fileDetail.File.FullName))
                                 {
                                     added.Add(fileDetail.File.FullName);
-                                    VEStorageType pbgStorage = VEStorageType.SourceControlStorage;
+                                    VEStorageType pbgStorage = VEStorageType.SourceControl;
 
                                     string ext = Path.GetExtension(fileDetail.File.FullName).ToLowerInvariant();
                                     if (ext.ToUpperInvariant().EndsWith("PBL"))
                                     {
-                                        pbgStorage = VEStorageType.PBLStorage;
+                                        pbgStorage = VEStorageType.PBL;
                                     }
 
                                     // VEPB: Component detection
@@ -615,7 +611,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl.Git
                                     {
                                         if (PBReader.PBReader.IsPowerBuilderComponent(ext))
                                         {
-                                            pbgStorage = VEStorageType.PBLStorage;
+                                            pbgStorage = VEStorageType.PBL;
                                         }
                                     }
 
@@ -656,12 +652,12 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl.Git
                                         }
                                     }
 
-                                    if(encoding != null) addedSource.SetMetadata(VEAttributeType.CodePage, encoding.CodePage);
-                                    addedSource.SetMetadata(VEAttributeType.Source_Control_PathFile, vegit.Path);
+                                    if(encoding != null) addedSource.SetMetadata(VEAttributeType.Encoding, encoding.CodePage);
+                                    addedSource.SetMetadata(VEAttributeType.SourceControlFullPath, vegit.Path);
                                     addedSource.SetMetadata(VEAttributeType.ApplicationReference, vegit.LocalFileName);
                                     addedSource.SetMetadata(VEAttributeType.EntryReference, Path.GetFileName(vegit.Path));
-                                    addedSource.SetMetadata(VEAttributeType.FileSize, vegit.Size);
-                                    addedSource.SetMetadata(VEAttributeType.FileCreationTime, vegit.LastModification);
+                                    addedSource.SetMetadata(VEAttributeType.Size, vegit.Size);
+                                    addedSource.SetMetadata(VEAttributeType.ModificationDate, vegit.LastModification);
                                     var uExt = ext.ToUpperInvariant();
                                     if (uExt.EndsWith("VEPERF"))
                                     {
@@ -679,7 +675,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl.Git
                                         // Performance trace files of the ".vepbperf" kind are
                                         // stored as plain files rather than PBL storage,
                                         // overriding the storage type chosen above.
-                                        addedSource.StorageTypeId = (int)VEStorageType.FileStorage;
+                                        addedSource.StorageTypeId = (int)VEStorageType.File;
                                         addedSource.SetMetadata(VEAttributeType.VEPerfOption, "1");
                                     }
                                     AddSourceCode(addedSource);
@@ -713,10 +709,10 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl.Git
                 long pblSize = pbl.EnumerateFiles("*", SearchOption.AllDirectories).Sum(file => file.Length);
                 VESourceCode pblSourceCode = CreateSourceCode(pbl.FullName, null);
                 pblSourceCode.Description = pbl.FullName.Replace(".src", "");
-                pblSourceCode.StorageTypeId = (int)VEStorageType.PBLStorage;
+                pblSourceCode.StorageTypeId = (int)VEStorageType.PBL;
                 pblSourceCode.SetMetadata(VEAttributeType.ApplicationReference, pbl.FullName);
-                pblSourceCode.SetMetadata(VEAttributeType.FileSize, pblSize);
-                pblSourceCode.SetMetadata(VEAttributeType.FileCreationTime, pbl.LastWriteTime);
+                pblSourceCode.SetMetadata(VEAttributeType.Size, pblSize);
+                pblSourceCode.SetMetadata(VEAttributeType.ModificationDate, pbl.LastWriteTime);
                 var encoding = this.Encoding;
                 if (encoding == null)
                 {
@@ -733,7 +729,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl.Git
                 }
                 if (encoding != null)
                 {
-                    pblSourceCode.SetMetadata(VEAttributeType.CodePage, encoding.CodePage);
+                    pblSourceCode.SetMetadata(VEAttributeType.Encoding, encoding.CodePage);
                 }
                 pblSourceCode.Type = SourceCodeType.PBLExtractedCode;
                 AddSourceCode(pblSourceCode);

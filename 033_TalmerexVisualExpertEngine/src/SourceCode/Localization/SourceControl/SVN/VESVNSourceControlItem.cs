@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.Serialization;
-using Talmerex.VisualExpert.ParserV3.Common.Abstract;
 using ProtoBuf;
 using SharpSvn;
 

@@ -5,19 +5,16 @@ using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Common.Tools;
 using Talmerex.VisualExpert.Engine.Analysis;
-using Talmerex.VisualExpert.Engine.Controller;
 using Talmerex.VisualExpert.Engine.SourceCode.Extractor.PowerBuilderExtractor;
 using Talmerex.VisualExpert.Engine.SourceCode.Localization.FileSytem;
 using Talmerex.VisualExpert.Engine.SourceCode.Localization.Performance;
 using Talmerex.VisualExpert.Engine.SourceCode.Localization.Powerbuilder;
 using Talmerex.VisualExpert.Engine.Tools;
-using Talmerex.VisualExpert.Engine.ViewModels;
 using Newtonsoft.Json;
 using ProtoBuf;
 using SharpSvn;
-using GenericItem = Talmerex.VisualExpert.Common.Model.GenericItem;
 using SharpSvn.Security;
-using SourceCodeType = Talmerex.VisualExpert.Engine.Controller.SourceCodeType;
+using SourceCodeType = Talmerex.VisualExpert.Engine.SourceCode.SourceCodeType;
 
 namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl.SVN
 {
@@ -349,7 +346,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl.SVN
 
                 switch (this.VELanguage)
                 {
-                    case VELanguage.DotNet:
+                    case VELanguage.CSharp:
                         // This branch creates its own Attributes and Children collections. The
                         // default branch relies on VEItemRecorder already providing Attributes,
                         // because both paths add the VERSION attribute below.
@@ -382,7 +379,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl.SVN
                 
                 folder.Attributes.Add(new VEAttributeRecorder
                 {
-                    AttributeType = VEAttributeType.VERSION,
+                    AttributeType = VEAttributeType.Version,
                     Value = Version.ToString()
                 });
 
@@ -634,7 +631,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl.SVN
                                 if (!pblCache.Contains(pbg))
                                 {
                                     pblCache.Add(pbg);
-                                    VEStorageType storageType = VEStorageType.InFileSystem;
+                                    VEStorageType storageType = VEStorageType.File;
                                     var mappedSourceItem = sourceMapping.Values.FirstOrDefault(x => x.LocalFileName.Equals(fileDetail.SourceControlLocalPath, StringComparison.InvariantCultureIgnoreCase));
                                     
                                     VESourceCode sourceCode = this.CreateSourceCode(new FileInfo(pbg));
@@ -656,17 +653,17 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl.SVN
                                     }
                                     if (encoding != null)
                                     {
-                                        sourceCode.SetMetadata(VEAttributeType.ExtractorFilesEncoding, encoding.CodePage);
+                                        sourceCode.SetMetadata(VEAttributeType.Encoding, encoding.CodePage);
                                     }
 
-                                    sourceCode.SetMetadata(VEAttributeType.ExtractorSourceControlPath, mappedSourceItem.SvnItem.BasePath);
+                                    sourceCode.SetMetadata(VEAttributeType.SourceControlFullPath, mappedSourceItem.SvnItem.BasePath);
                                     sourceCode.SetMetadata(VEAttributeType.ExtractorExternalFilePathForProcessing, pbg);
                                     sourceCode.SetMetadata(VEAttributeType.ExtractorExternalFilePath, pbg);
-                                    sourceCode.SetMetadata(VEAttributeType.ExtractorFileSize, mappedSourceItem.Size);
-                                    sourceCode.SetMetadata(VEAttributeType.ExtractorFileDate, mappedSourceItem.LastModification);
+                                    sourceCode.SetMetadata(VEAttributeType.Size, mappedSourceItem.Size);
+                                    sourceCode.SetMetadata(VEAttributeType.ModificationDate, mappedSourceItem.LastModification);
                                     // The component list is packaged into metadata so that the
                                     // group can be analysed as one unit.
-                                    sourceCode.SetMetadata(VEAttributeType.ExtractorPackagedFile, VEPBGFile.GetComponents(fileDetail.PBGFile.Components));
+                                    sourceCode.SetMetadata(VEAttributeType.Components, VEPBGFile.GetComponents(fileDetail.PBGFile.Components));
 
                                     sourceCode.Type = SourceCodeType.PBGSourceCode;
 
@@ -686,14 +683,14 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl.SVN
 
                                 pblCache.Add(fileDetail.File.FullName);
 
-                                VEStorageType storageType = VEStorageType.InMemory;
+                                VEStorageType storageType = VEStorageType.File;
                                 var extension = System.IO.Path.GetExtension(fileDetail.File.FullName).ToLowerInvariant();
 
                                 // Any extension ending in "pbl", in any case, is kept on disk
                                 // rather than in memory.
                                 if (extension.ToUpperInvariant().EndsWith("PBL"))
                                 {
-                                    storageType = VEStorageType.InFileSystem;
+                                    storageType = VEStorageType.File;
                                 }
 
                                 // Binary PowerBuilder components also stay on disk, overriding the
@@ -701,7 +698,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl.SVN
                                 if (this.VELanguage == VELanguage.PowerBuilder && PBReader.PBReader.IsPowerBuilderComponent(extension))
                                 {
                                     // Binary Powerbuilder components are persisted on disk for the analysis
-                                    storageType = VEStorageType.InFileSystem;
+                                    storageType = VEStorageType.File;
                                 }
 
                                 // Check the file extensions
@@ -732,15 +729,15 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl.SVN
                                         encoding = sr.CurrentEncoding;
                                     }
                                 }
-                                if (encoding != null) sourceCode.SetMetadata(VEAttributeType.ExtractorFilesEncoding, encoding.CodePage);
+                                if (encoding != null) sourceCode.SetMetadata(VEAttributeType.Encoding, encoding.CodePage);
 
-                                sourceCode.SetMetadata(VEAttributeType.ExtractorSourceControlPath, mappedSourceItem.SvnItem.BasePath);
+                                sourceCode.SetMetadata(VEAttributeType.SourceControlFullPath, mappedSourceItem.SvnItem.BasePath);
                                 sourceCode.SetMetadata(VEAttributeType.ExtractorExternalFilePathForProcessing, mappedSourceItem.LocalFileName);
                                 // Only the file name of the server path is kept as the external
                                 // path. The full server path is in ExtractorSourceControlPath.
                                 sourceCode.SetMetadata(VEAttributeType.ExtractorExternalFilePath, System.IO.Path.GetFileName(mappedSourceItem.SvnItem.BasePath));
-                                sourceCode.SetMetadata(VEAttributeType.ExtractorFileSize, mappedSourceItem.Size);
-                                sourceCode.SetMetadata(VEAttributeType.ExtractorFileDate, mappedSourceItem.LastModification);
+                                sourceCode.SetMetadata(VEAttributeType.Size, mappedSourceItem.Size);
+                                sourceCode.SetMetadata(VEAttributeType.ModificationDate, mappedSourceItem.LastModification);
 
                                 var upperExtension = extension.ToUpperInvariant();
                                 // The suffixes do not overlap. For example, ".vepbperf" ends in
@@ -795,10 +792,10 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl.SVN
                 // Removes ".src" wherever it occurs. For example, "C:\x\lib.pbl.src" becomes
                 // "C:\x\lib.pbl".
                 sourceCode.Description = pblInfo.FullName.Replace(".src", "");
-                sourceCode.StorageTypeId = (int)VEStorageType.InFileSystem;
+                sourceCode.StorageTypeId = (int)VEStorageType.File;
                 sourceCode.SetMetadata(VEAttributeType.ExtractorExternalFilePathForProcessing, pblInfo.FullName);
-                sourceCode.SetMetadata(VEAttributeType.ExtractorFileSize, size);
-                sourceCode.SetMetadata(VEAttributeType.ExtractorFileDate, pblInfo.LastWriteTime);
+                sourceCode.SetMetadata(VEAttributeType.Size, size);
+                sourceCode.SetMetadata(VEAttributeType.ModificationDate, pblInfo.LastWriteTime);
 
                 var encoding = this.Encoding;
                 if (encoding == null)
@@ -816,7 +813,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl.SVN
                 }
                 if (encoding != null)
                 {
-                    sourceCode.SetMetadata(VEAttributeType.ExtractorFilesEncoding, encoding.CodePage);
+                    sourceCode.SetMetadata(VEAttributeType.Encoding, encoding.CodePage);
                 }
 
                 sourceCode.Type = SourceCodeType.PBLExtractedCode;
@@ -1303,7 +1300,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl.SVN
                         DeleteTempSourceCode();
                     }
                 }
-                else if (this.VELanguage == VELanguage.DotNet)
+                else if (this.VELanguage == VELanguage.CSharp)
                 {
                     var files = new List<string>();
                     foreach (var item in Entries)

@@ -90,9 +90,9 @@ namespace Talmerex.VisualExpert.CodeRules.Process
             {
                 return DescriptionInfo[language];
             }
-            if (DescriptionInfo.ContainsKey(UserLanguage.English))
+            if (DescriptionInfo.ContainsKey(UserLanguage.EN))
             {
-                return DescriptionInfo[UserLanguage.English];
+                return DescriptionInfo[UserLanguage.EN];
             }
             // A rule with neither the requested language nor English only logs to the console. No
             // exception is raised.

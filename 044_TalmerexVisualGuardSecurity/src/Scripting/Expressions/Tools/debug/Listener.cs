@@ -1,6 +1,5 @@
 using System;
 
-using Talmerex.VisualGuard.Security.Scripting.Expressions.Tools.collections;
 
 using IDictionary=System.Collections.IDictionary;
 using IEnumerator=System.Collections.IEnumerator;

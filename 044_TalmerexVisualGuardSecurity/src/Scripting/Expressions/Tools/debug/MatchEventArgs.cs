@@ -1,6 +1,5 @@
 namespace Talmerex.VisualGuard.Security.Scripting.Expressions.Tools.debug {
 	using Talmerex.VisualGuard.Security.Scripting.Expressions.Tools.debug;
-    using Talmerex.VisualGuard.Security.Scripting.Expressions.Tools.collections.impl;
     using IList = System.Collections.IList;
 
 	/** Handles the match events raised by the parser.

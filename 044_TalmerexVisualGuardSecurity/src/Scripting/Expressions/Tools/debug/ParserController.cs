@@ -1,5 +1,3 @@
-using Talmerex.VisualGuard.Security.Scripting.Expressions.Tools.collections;
-using Talmerex.VisualGuard.Security.Scripting.Expressions.Tools.collections.impl;
 
 using IDictionary=System.Collections.IDictionary;
 using IEnumerator=System.Collections.IEnumerator;

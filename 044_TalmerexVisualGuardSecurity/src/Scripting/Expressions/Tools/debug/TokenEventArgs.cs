@@ -1,4 +1,3 @@
-using Talmerex.VisualGuard.Security.Scripting.Expressions.Tools.collections.impl;
 
 namespace Talmerex.VisualGuard.Security.Scripting.Expressions.Tools.debug {
 	using Talmerex.VisualGuard.Security.Scripting.Expressions.Tools.debug;

@@ -1,10 +1,11 @@
+using Talmerex.VisualGuard.Security.Common;
+using Talmerex.VisualGuard.Security.Repository;
 namespace Talmerex.MelviBex.Security.Common
 {
     using System;
     using System.Collections;
     using System.Collections.Generic;
     using System.ComponentModel;
-    using Talmerex.MelviBex.Security.Repository;
 
     /// <summary>
     /// A cache implementation

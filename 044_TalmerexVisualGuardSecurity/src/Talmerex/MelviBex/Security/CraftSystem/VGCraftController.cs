@@ -1,21 +1,19 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
-using Talmerex.MelviBex.Security.IdentityModule;
-using Talmerex.MelviBex.Security.Logging;
-using Talmerex.MelviBex.Security.CommonProfileAttribute;
-using Talmerex.MelviBex.Security.Group;
-using Talmerex.MelviBex.Security.IdentityModule.Profile;
-using Talmerex.MelviBex.Security.UserProfile;
-using Talmerex.MelviBex.Security.Role;
-using Talmerex.MelviBex.Security.CraftSystem.Action;
-using Talmerex.MelviBex.Security.CraftSystem.Security;
-using Talmerex.MelviBex.Security.CraftSystem.Controller;
-using Talmerex.MelviBex.Security.CraftSystem.Options;
-using Talmerex.MelviBex.Security.Common;
-using Talmerex.MelviBex.Security.Repository;
+using Talmerex.VisualGuard.Security.CraftSystem.Controller;
+using Talmerex.VisualGuard.Security.Common;
+using Talmerex.VisualGuard.Security.CommonProfileAttribute;
+using Talmerex.VisualGuard.Security.CraftSystem.Action;
+using Talmerex.VisualGuard.Security.CraftSystem.Options;
+using Talmerex.VisualGuard.Security.Group;
+using Talmerex.VisualGuard.Security.IdentityModule;
+using Talmerex.VisualGuard.Security.IdentityModule.Profile;
+using Talmerex.VisualGuard.Security.Role;
+using Talmerex.VisualGuard.Security.UserProfile;
+using Talmerex.VisualGuard.Security.Logging;
 
-namespace Talmerex.MelviBex.Security.CraftSystem
+namespace Talmerex.VisualGuard.Security.CraftSystem
 {
     /// <summary>
     /// This class represent the main entry for all Core API.

@@ -1,14 +1,17 @@
 using Talmerex.MelviBex.Security.Common;
-using Talmerex.MelviBex.Security.CraftSystem;
-using Talmerex.MelviBex.Security.CraftSystem.Action;
-using Talmerex.MelviBex.Security.PowerBuilder.PBLStructure;
-using Talmerex.MelviBex.Security.PowerBuilder.PBReader;
-using Talmerex.MelviBex.Security.PowerBuilder.DBComponentMapping;
+using Talmerex.VisualGuard.Security.CraftSystem;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.IO;
 using System.Text.RegularExpressions;
+using Talmerex.VisualGuard.Security.PowerBuilder.DBComponentMapping;
+using Talmerex.VisualGuard.Security.PowerBuilder.PBLStructure;
+using Talmerex.VisualGuard.Security.PowerBuilder.PBReader;
+using Talmerex.VisualGuard.Security;
+using Talmerex.VisualGuard.Security.Membership;
+using Talmerex.VisualGuard.Security.Common;
+using Talmerex.VisualGuard.Security.CraftSystem.Action;
 
 namespace Talmerex.MelviBex.Security.Membership
 {

@@ -1,9 +1,11 @@
 using System;
 using System.Collections.Generic;
 using Talmerex.MelviBex.Security.Common;
-using Talmerex.MelviBex.Security.CraftSystem;
-using Talmerex.MelviBex.Security.CraftSystem.Action;
-using Talmerex.MelviBex.Security.UserProfile;
+using Talmerex.VisualGuard.Security.CraftSystem;
+using Talmerex.VisualGuard.Security.UserProfile;
+using Talmerex.VisualGuard.Security.Membership;
+using Talmerex.VisualGuard.Security;
+using Talmerex.VisualGuard.Security.Common;
 
 namespace Talmerex.MelviBex.Security.Membership
 {

@@ -34,7 +34,7 @@ namespace Talmerex.VisualExpert.CodeRules.Rules.PowerBuilder
         /// Default Constructor
         /// </summary>
         public VEPBRule90()
-            : this(VERuleType.Adaptability, VERuleImpactLevel.High, VELanguage.PowerBuilder, true)
+            : this(VERuleType.Maintainability, VERuleImpactLevel.Major, VELanguage.PowerBuilder, true)
         {
             RemediationCost = 5;
         }
@@ -50,7 +50,7 @@ namespace Talmerex.VisualExpert.CodeRules.Rules.PowerBuilder
         /// <param name="isIgnoreCase"></param>
         /// <param name="regexPatterns"></param>
         public VEPBRule90(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active,
-            VEMatchType matchType = VEMatchType.ExactMatch, bool isIgnoreCase = true, List<string> regexPatterns = null)
+            VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
 
@@ -182,7 +182,7 @@ namespace Talmerex.VisualExpert.CodeRules.Rules.PowerBuilder
                     // "javavm_" + "createjavavm" + "-" + rule id gives "javavm_createjavavm-"
                     // followed by the id.
                     ruleLink1.Name = name + dependantLink.Name + "-" + VERuleID;
-                    ruleLink1.TypeOfLink = VELinkTypePB.RuleUsed;
+                    ruleLink1.TypeOfLink = VELinkType.CodeRule;
                     data.ComponentData.ComponentLinks.Add(ruleLink1);
 
                     // The item the previous link in the chain points to is flagged too, together
@@ -206,7 +206,7 @@ namespace Talmerex.VisualExpert.CodeRules.Rules.PowerBuilder
             obj.CopyLocationInfoTo(ruleLink1);
 
             ruleLink1.Destination = RuleItem;
-            ruleLink1.TypeOfLink = VELinkTypePB.RuleUsed;
+            ruleLink1.TypeOfLink = VELinkType.CodeRule;
             // The same item can be reached from several calls, so an equal link is added only
             // once.
             if (!IsLinkContainsByComponentLinks(data.ComponentData.ComponentLinks, ruleLink1))
@@ -220,7 +220,7 @@ namespace Talmerex.VisualExpert.CodeRules.Rules.PowerBuilder
                 ((VEPowerBuilderLink)structureLink).CopyLocationInfoTo(ruleLink);
 
                 ruleLink.Destination = RuleItem;
-                ruleLink.TypeOfLink = VELinkTypePB.RuleUsed;
+                ruleLink.TypeOfLink = VELinkType.CodeRule;
                 if (!IsLinkContainsByComponentLinks(data.ComponentData.ComponentLinks, ruleLink))
                 {
                     data.ComponentData.ComponentLinks.Add(ruleLink);
@@ -348,17 +348,17 @@ namespace Talmerex.VisualExpert.CodeRules.Rules.PowerBuilder
             VEDependantLink dependantLink = link as VEDependantLink;
             // The first type that matches wins and fixes the prefix used in the rule link name, in
             // the order ejbconnection, ejbtransaction, javavm.
-            if (VECodeRuleHelper.IsDerivable(dependantLink, "ejbconnection", ref pbItem))
+            if (VECodeRuleHelper.IsDerivable(dependantLink, "ejbconnection", out pbItem))
             {
                 name = "ejbconnection_";
                 return true;
             }
-            else if (VECodeRuleHelper.IsDerivable(dependantLink, "ejbtransaction", ref pbItem))
+            else if (VECodeRuleHelper.IsDerivable(dependantLink, "ejbtransaction", out pbItem))
             {
                 name = "ejbtransaction_";
                 return true;
             }
-            else if (VECodeRuleHelper.IsDerivable(dependantLink, "javavm", ref pbItem))
+            else if (VECodeRuleHelper.IsDerivable(dependantLink, "javavm", out pbItem))
             {
                 name = "javavm_";
                 return true;

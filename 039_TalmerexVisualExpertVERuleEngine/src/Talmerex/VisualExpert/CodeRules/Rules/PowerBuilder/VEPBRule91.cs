@@ -20,13 +20,13 @@ namespace Talmerex.VisualExpert.CodeRules.Rules.PowerBuilder
         }
 
         public VEPBRule91()
-            : this(VERuleType.Adaptability, VERuleImpactLevel.High, VELanguage.PowerBuilder, true)
+            : this(VERuleType.Maintainability, VERuleImpactLevel.Major, VELanguage.PowerBuilder, true)
         {
             RemediationCost = 5;
         }
 
         public VEPBRule91(VERuleType cateotry, VERuleImpactLevel impactLevel, VELanguage veLanguage, bool active,
-            VEMatchType matchType = VEMatchType.ExactMatch, bool isIgnoreCase = true, List<string> regexPatterns = null)
+            VEMatchType matchType = VEMatchType.Text, bool isIgnoreCase = true, List<string> regexPatterns = null)
             : base(cateotry, impactLevel, veLanguage, active, matchType, isIgnoreCase, regexPatterns)
         {
 
@@ -125,7 +125,7 @@ li_ret = dw_master.saveas(""printed.pdf"", PDF!, true)
                         {
                             needVerifyChildren = true;
                             failResults.Add(new SearchMatch(VERuleID, rule.SetLinkLocationInfo(), sourceCodeExtractedId,
-                                FindMatch.FullExpression));
+                                FindMatch.Items));
                         }
                     }
                 }
@@ -186,7 +186,7 @@ li_ret = dw_master.saveas(""printed.pdf"", PDF!, true)
                 var ruleLink1 = VEPowerBuilderLink.New(data.SourceCodeExtractedId, obj, linkBase) as VEPowerBuilderLink;
                 result.CopyLocationInfoTo(ruleLink1);
                 ruleLink1.Destination = self;
-                ruleLink1.TypeOfLink = VELinkTypePB.RuleUsed;
+                ruleLink1.TypeOfLink = VELinkType.CodeRule;
                 data.ComponentData.ComponentLinks.Add(ruleLink1);
 
 

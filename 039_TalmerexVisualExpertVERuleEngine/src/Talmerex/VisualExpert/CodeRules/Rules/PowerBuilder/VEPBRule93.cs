@@ -27,7 +27,7 @@ namespace Talmerex.VisualExpert.CodeRules.Rules.PowerBuilder
         /// <summary>
         /// Constructor of the rule without parameters
         /// </summary>
-        public VEPBRule93() : this(VERuleType.BestCoding, VERuleImpactLevel.Information, VELanguage.PowerBuilder, true) 
+        public VEPBRule93() : this(VERuleType.Maintainability, VERuleImpactLevel.Information, VELanguage.PowerBuilder, true) 
         {
             this.RemediationCost = 5;
         }
@@ -230,13 +230,13 @@ dw_master.Retrieve();
                 // is recorded.
                 if (dtype != null)
                 {
-                    var link = VECodeRuleHelper.ParserModel.CreateLink(data.SourceCodeExtractedId, itemBase, name) as VEPowerBuilderLink;
+                    var link = VEPowerBuilderLink.New(data.SourceCodeExtractedId, itemBase, name) as VEPowerBuilderLink;
                     // The match's source location is copied onto the link so the report can point
                     // at the offending line.
                     fail.CopyLocationInfoTo(link);
 
                     link.Destination = dtype;
-                    link.TypeOfLink = VELinkType.VE_CALL_STATIC_CODE;
+                    link.TypeOfLink = VELinkType.CodeRule;
 
                     data.ComponentData.ComponentLinks.Add(link);
                 }

@@ -28,7 +28,7 @@ namespace Talmerex.VisualExpert.CodeRules.Rules.PowerBuilder
         /// <summary>
         /// Constructor of the rule without parameters
         /// </summary>
-        public VEPBRule94() : this(VERuleType.BestCoding, VERuleImpactLevel.Information, VELanguage.PowerBuilder, true)
+        public VEPBRule94() : this(VERuleType.Maintainability, VERuleImpactLevel.Information, VELanguage.PowerBuilder, true)
         {
             this.RemediationCost = 5;
         }
@@ -181,7 +181,7 @@ end function");
                                 // method and the rule id, for example
                                 // dotnetassembly_LoadWithDotNetCore-94.
                                 pblink.Name = name + link.Name + @"-" + this.VERuleID;
-                                pblink.TypeOfLink = VELinkType.VE_CALL_STATIC_CODE;
+                                pblink.TypeOfLink = VELinkType.CodeRule;
 
                                 data.ComponentData.ComponentLinks.Add(pblink);
                             }
@@ -232,7 +232,7 @@ end function");
 
             // IsDerivable fills pbItem by reference when the call target derives from
             // dotnetassembly.
-            if (VECodeRuleHelper.IsDerivable(link as VEDependantLink, @"dotnetassembly", ref pbItem))
+            if (VECodeRuleHelper.IsDerivable(link as VEDependantLink, @"dotnetassembly", out pbItem))
             {
                 name = @"dotnetassembly_";
                 return true;

@@ -28,7 +28,7 @@ namespace Talmerex.VisualExpert.CodeRules.Rules.PowerBuilder
         /// <summary>
         /// Constructor of the rule without parameters
         /// </summary>
-        public VEPBRule95() : this(VERuleType.BestCoding, VERuleImpactLevel.Information, VELanguage.PowerBuilder, true)
+        public VEPBRule95() : this(VERuleType.Maintainability, VERuleImpactLevel.Information, VELanguage.PowerBuilder, true)
         {
             this.RemediationCost = 5;
         }
@@ -144,7 +144,7 @@ end function");
                             // Link name is the DDE function or event name plus the rule id, for
                             // example OpenChannel-95.
                             pblink.Name = link.Name + @"-" + this.VERuleID;
-                            pblink.TypeOfLink = VELinkType.VE_CALL_STATIC_CODE;
+                            pblink.TypeOfLink = VELinkType.CodeRule;
 
                             data.ComponentData.ComponentLinks.Add(pblink);
                         }

@@ -26,7 +26,7 @@ namespace Talmerex.VisualExpert.CodeRules.Rules.PowerBuilder
         /// <summary>
         /// Constructor of the rule without parameters
         /// </summary>
-        public VEPBRule96() : this(VERuleType.BestCoding, VERuleImpactLevel.Information, VELanguage.PowerBuilder, true) 
+        public VEPBRule96() : this(VERuleType.Maintainability, VERuleImpactLevel.Information, VELanguage.PowerBuilder, true) 
         {
             this.RemediationCost = 5;
         }
@@ -221,13 +221,13 @@ end prototypes
 
                 if (dtype != null)
                 {
-                    var link = VECodeRuleHelper.ParserModel.CreateLink(data.SourceCodeExtractedId, itemBase, name) as VEPowerBuilderLink;
+                    var link = VEPowerBuilderLink.New(data.SourceCodeExtractedId, itemBase, name) as VEPowerBuilderLink;
                     // Copying the location keeps each duplicate's own line on its link, although
                     // links from one container share the same name.
                     fail.CopyLocationInfoTo(link);
 
                     link.Destination = dtype;
-                    link.TypeOfLink = VELinkType.VE_CALL_STATIC_CODE;
+                    link.TypeOfLink = VELinkType.CodeRule;
 
                     data.ComponentData.ComponentLinks.Add(link);
                 }

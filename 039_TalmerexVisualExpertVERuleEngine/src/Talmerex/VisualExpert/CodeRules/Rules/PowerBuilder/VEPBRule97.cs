@@ -24,7 +24,7 @@ namespace Talmerex.VisualExpert.CodeRules.Rules.PowerBuilder
         /// Initializes a new instance of the <see cref="VEPBRule97"/> class.
         /// </summary>
         public VEPBRule97()
-            : this(VERuleType.codingRules, VERuleImpactLevel.normal, VELanguage.POWERBUILDER, true)
+            : this(VERuleType.Maintainability, VERuleImpactLevel.Minor, VELanguage.PowerBuilder, true)
         {
             // The default rule is a normal-impact PowerBuilder coding rule and is active. Other
             // settings come from the base constructor defaults.
@@ -151,7 +151,7 @@ namespace Talmerex.VisualExpert.CodeRules.Rules.PowerBuilder
                     // id. For example, "Connection_" + "ConnectToServer" + "-" + the rule id.
                     VEPowerBuilderLink ruleLink = VEPowerBuilderLink.New(link, itemDestination2, obj) as VEPowerBuilderLink;
                     ruleLink.Name = name + link.Name + "-" + VERuleID;
-                    ruleLink.TypeOfLink = VELinkType.RuleViolation;
+                    ruleLink.TypeOfLink = VELinkType.CodeRule;
                     // This link is added without a duplicate check. The declaration links built
                     // below are deduplicated.
                     data.ComponentData.ComponentLinks.Add(ruleLink);
@@ -177,7 +177,7 @@ namespace Talmerex.VisualExpert.CodeRules.Rules.PowerBuilder
             // The destination is always RuleItem here, even when the caller resolved a powerobject
             // fallback. A null RuleItem therefore gives a null destination.
             ruleLink1.Destination = RuleItem;
-            ruleLink1.TypeOfLink = VELinkType.RuleViolation;
+            ruleLink1.TypeOfLink = VELinkType.CodeRule;
             if (!IsLinkContainsByComponentLinks(data.ComponentData.ComponentLinks, ruleLink1))
             {
                 data.ComponentData.ComponentLinks.Add(ruleLink1);
@@ -190,7 +190,7 @@ namespace Talmerex.VisualExpert.CodeRules.Rules.PowerBuilder
                 VEPowerBuilderLink ruleLink2 = VEPowerBuilderLink.New(linkContainerComponent.SourceCodeExtractedId, VEPowerBuilderItem.New(obj), linkName) as VEPowerBuilderLink;                
                 ((VEPowerBuilderLink)link).CopyLocationInfoTo(ruleLink2);
                 ruleLink2.Destination = RuleItem;
-                ruleLink2.TypeOfLink = VELinkType.RuleViolation;
+                ruleLink2.TypeOfLink = VELinkType.CodeRule;
                 if (!IsLinkContainsByComponentLinks(data.ComponentData.ComponentLinks, ruleLink2))
                 {
                     data.ComponentData.ComponentLinks.Add(ruleLink2);
@@ -284,27 +284,27 @@ namespace Talmerex.VisualExpert.CodeRules.Rules.PowerBuilder
                 VEDependantLink dependantLink = link as VEDependantLink;
                 // The checks run in a fixed order and the first derivable type wins. That type
                 // decides the name prefix used in the violation link name.
-                if (VECodeRuleHelper.IsDerivable(dependantLink, "SSLServiceProvider", ref pbItem))
+                if (VECodeRuleHelper.IsDerivable(dependantLink, "SSLServiceProvider", out pbItem))
                 {
                     name = "SSLServiceProvider_";
                     return true;
                 }
-                if (VECodeRuleHelper.IsDerivable(dependantLink, "CORBACurrent", ref pbItem))
+                if (VECodeRuleHelper.IsDerivable(dependantLink, "CORBACurrent", out pbItem))
                 {
                     name = "CORBACurrent_";
                     return true;
                 }
-                if (VECodeRuleHelper.IsDerivable(dependantLink, "CORBAObject", ref pbItem))
+                if (VECodeRuleHelper.IsDerivable(dependantLink, "CORBAObject", out pbItem))
                 {
                     name = "CORBAObject_";
                     return true;
                 }
-                if (VECodeRuleHelper.IsDerivable(dependantLink, "Connection", ref pbItem))
+                if (VECodeRuleHelper.IsDerivable(dependantLink, "Connection", out pbItem))
                 {
                     name = "Connection_";
                     return true;
                 }
-                if (VECodeRuleHelper.IsDerivable(dependantLink, "TransactionServer", ref pbItem))
+                if (VECodeRuleHelper.IsDerivable(dependantLink, "TransactionServer", out pbItem))
                 {
                     name = "TransactionServer_";
                     return true;

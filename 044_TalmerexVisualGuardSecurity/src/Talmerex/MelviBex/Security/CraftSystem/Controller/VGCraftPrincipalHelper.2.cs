@@ -3,20 +3,19 @@ using System.Collections.Generic;
 using System.Text;
 using System.Linq;
 using Talmerex.MelviBex.Security;
-using Talmerex.MelviBex.Security.Role;
-using Talmerex.MelviBex.Security.Module;
-using Talmerex.MelviBex.Security.VGApi;
-using Talmerex.MelviBex.Security.IdentityModule;
-using Talmerex.MelviBex.Security.Authentication;
-using Talmerex.MelviBex.Security.Repository;
 using Talmerex.MelviBex.Security.Common;
-using Talmerex.MelviBex.Security.IdentityModule.ModuleOptions;
-using Talmerex.MelviBex.Security.IdentityModule.IdentityInformationOptions;
-using Talmerex.MelviBex.Security.Logging;
-using Talmerex.MelviBex.Security.UserProfile;
-using Talmerex.MelviBex.Security.AuthenticationModule;
+using Talmerex.VisualGuard.Security.IdentityModule;
+using Talmerex.VisualGuard.Security.Logging;
+using Talmerex.VisualGuard.Security.Module;
+using Talmerex.VisualGuard.Security.Role;
+using Talmerex.VisualGuard.Security.UserProfile;
+using Talmerex.VisualGuard.Security.Authentication;
+using Talmerex.VisualGuard.Security.AuthenticationModule;
+using Talmerex.VisualGuard.Security.IdentityModule.IdentityInformationOptions;
+using Talmerex.VisualGuard.Security.IdentityModule.ModuleOptions;
+using Talmerex.VisualGuard.Security.Repository;
 
-namespace Talmerex.MelviBex.Security.CraftSystem.Controller
+namespace Talmerex.VisualGuard.Security.CraftSystem.Controller
 {
     internal partial class VGCraftPrincipalHelper
     {

@@ -3,37 +3,27 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Security.Principal;
 using System.Text;
-using Talmerex.MelviBex.Security.Authorization;
 using Talmerex.MelviBex.Security.Common;
-using Talmerex.MelviBex.Security.Conflict;
-using Talmerex.MelviBex.Security.Entitlement;
-using Talmerex.MelviBex.Security.Filter;
-using Talmerex.MelviBex.Security.Identifier;
-using Talmerex.MelviBex.Security.IdentityModule;
-using Talmerex.MelviBex.Security.IdentityModule.IdentityInformationOptions;
-using Talmerex.MelviBex.Security.IdentityModule.ModuleOptions;
-using Talmerex.MelviBex.Security.Logging;
 using Talmerex.MelviBex.Security.Membership;
-using Talmerex.MelviBex.Security.Role;
-using Talmerex.MelviBex.Security.UserProfile;
-using Talmerex.MelviBex.Security.UserProfile.Providers;
-using Validate = Talmerex.MelviBex.Security.Common.Validate;
-using Talmerex.MelviBex.Security.AuthenticationModule;
-using Talmerex.MelviBex.Security.IdentityModule.VGModule;
-using Talmerex.MelviBex.Security.IdentityModule.VGModule.WindowsIdentity;
-using Talmerex.MelviBex.Security.Domain.ActiveDirectory;
-using Talmerex.MelviBex.Security.Domain;
-using Talmerex.MelviBex.Security.Cache;
 using System.Threading;
-using Talmerex.MelviBex.Security.Registration;
-using Talmerex.MelviBex.Security.Group;
-using Talmerex.MelviBex.Security.Var;
-using Talmerex.MelviBex.Security.Email;
-using Talmerex.MelviBex.Security.Email.Model;
-using Talmerex.MelviBex.Security.Domain.Entra;
-using Talmerex.MelviBex.Security.App;
+using Talmerex.VisualGuard.Security.AuthenticationModule;
+using Talmerex.VisualGuard.Security.Group;
+using Talmerex.VisualGuard.Security.IdentityModule;
+using Talmerex.VisualGuard.Security.IdentityModule.IdentityInformationOptions;
+using Talmerex.VisualGuard.Security.App;
+using Talmerex.VisualGuard.Security.Common;
+using Talmerex.VisualGuard.Security.Domain;
+using Talmerex.VisualGuard.Security.Domain.ActiveDirectory;
+using Talmerex.VisualGuard.Security.Domain.Entra;
+using Talmerex.VisualGuard.Security.IdentityModule.ModuleOptions;
+using Talmerex.VisualGuard.Security.IdentityModule.VGModule;
+using Talmerex.VisualGuard.Security.IdentityModule.VGModule.WindowsIdentity;
+using Talmerex.VisualGuard.Security.Logging;
+using Talmerex.VisualGuard.Security.Membership;
+using Talmerex.VisualGuard.Security.Role;
+using Talmerex.VisualGuard.Security.UserProfile;
 
-namespace Talmerex.MelviBex.Security.CraftSystem.Controller
+namespace Talmerex.VisualGuard.Security.CraftSystem.Controller
 {
     internal partial class VGCraftPrincipalHelper
     {

@@ -1,0 +1,127 @@
+// Members of GenericSQLParser that its driver (ParserManagerV2/GenericSqlParser.cs) and its rules call but
+// that were not shipped: the constructors, MyApplication, GetDefaultSourceItem (as in the sibling parsers,
+// PLSQLALLV1Parser.220.cs, transactSqlServerParser.15.cs) and the statement containers the rules open with
+// CreateStatementItem, close with RemoveLastContainer and read with GetContainer (GenericSQLParser.cs,
+// GenericSQL.g.cs, GenericSQLParser.gunits.cs).
+namespace Talmerex.VisualExpert.ParserV2.Grammars
+{
+    using System;
+    using System.Collections.Generic;
+    using Antlr.Runtime;
+    using Talmerex.VisualExpert.Common;
+    using Talmerex.VisualExpert.Common.Model;
+    using Talmerex.VisualExpert.ParserManagerV2;
+    using Talmerex.VisualExpert.ParserV2.Model;
+
+    public partial class GenericSQLParser
+    {
+        // Name prefix and counter of the statement items, as TransactSQLParser names its SQL items.
+        private const string StatementItemNamePrefix = "SQL_";
+        private int statementItemCounter;
+
+        // Statement items opened by CreateStatementItem and not yet closed, innermost last.
+        private readonly List<VEParserItemBase> containers = new List<VEParserItemBase>();
+
+        public GenericSQLParser(ITokenStream input)
+            : this(input, new RecognizerSharedState())
+        {
+        }
+
+        public GenericSQLParser(ITokenStream input, RecognizerSharedState state)
+            : base(input, state)
+        {
+        }
+
+        /// <summary>
+        /// Initializes a new instance of the <see cref="GenericSQLParser"/> class with the engine
+        /// that receives its log messages (GenericSqlParser).
+        /// </summary>
+        public GenericSQLParser(ITokenStream input, IVEProvider engine)
+            : base(input, new RecognizerSharedState(), engine)
+        {
+        }
+
+        /// <summary>
+        /// The application, server, database, schema and default source item of the parsed text and
+        /// the declarations and links the rules collect; set by the driver before sql().
+        /// </summary>
+        public GenericSQLMainApplication MyApplication { get; set; }
+
+        /// <summary>
+        /// Creates the file item for SourceCodeId the first time it is needed, stores it on
+        /// MyApplication and adds it to Application.Children under its ParserId. Later calls return
+        /// that same item.
+        /// </summary>
+        public VEParserItemBase GetDefaultSourceItem()
+        {
+            if (MyApplication.DefaultSourceItem == null)
+            {
+                MyApplication.DefaultSourceItem = VESqlServerItem.CreateFileItem("SqlFile", this.SourceCodeId);
+                MyApplication.Application.Children.Add(MyApplication.DefaultSourceItem.ParserId, MyApplication.DefaultSourceItem);
+            }
+
+            return MyApplication.DefaultSourceItem;
+        }
+
+        /// <summary>The innermost open statement item, else the default source item.</summary>
+        private VEParserItemBase GetContainer()
+        {
+            return this.containers.Count > 0 ? this.containers[this.containers.Count - 1] : GetDefaultSourceItem();
+        }
+
+        /// <summary>
+        /// Opens a statement item of <paramref name="type"/> starting at <paramref name="start"/>
+        /// as a child of the current container; it is the container of what follows until
+        /// RemoveLastContainer closes it. <paramref name="previous"/> is the token before the
+        /// statement; the item starts on the later of the two.
+        /// </summary>
+        private VEParserItemBase CreateStatementItem(IToken start, IToken previous, VEItemType type)
+        {
+            VEParserItemBase parent = GetContainer();
+            IToken first = start ?? previous;
+            this.statementItemCounter++;
+            string name = StatementItemNamePrefix + this.statementItemCounter;
+            var item = new VESqlServerItem
+            {
+                Name = name,
+                ParserId = parent.ParserId + "|" + name,
+                SourceCodeExtractedId = this.SourceCodeId,
+                StartIndex = first != null ? first.StartIndex : 0,
+                EndIndex = first != null ? first.StopIndex : 0,
+                LineNumber = first != null ? first.Line : 0,
+                CharPositionInLine = first != null ? first.CharPositionInLine : 0,
+                Children = new Dictionary<string, VEParserItemBase>(StringComparer.OrdinalIgnoreCase),
+                Links = new List<VEParserLinkBase>(),
+                Type = type,
+            };
+            parent.Children[item.ParserId] = item;
+            this.containers.Add(item);
+            return item;
+        }
+
+        /// <summary>
+        /// Closes <paramref name="item"/>: it ends on the last token read, gets the hash of its
+        /// text, and stops being the container (with any item opened after it).
+        /// </summary>
+        private void RemoveLastContainer(VEParserItemBase item)
+        {
+            if (item == null)
+            {
+                return;
+            }
+
+            IToken last = input.LT(-1);
+            if (last != null && last.StopIndex >= item.StartIndex)
+            {
+                item.EndIndex = last.StopIndex;
+            }
+
+            CreateHash(item);
+            int index = this.containers.LastIndexOf(item);
+            if (index >= 0)
+            {
+                this.containers.RemoveRange(index, this.containers.Count - index);
+            }
+        }
+    }
+}

@@ -1,0 +1,100 @@
+// Members of TransactSQLParser that its driver (ParserManagerV2/SqlServerParserV2.cs) and its own rules call
+// but that were not shipped; written after their callers and the same members of the sibling parsers
+// (PLSQLALLV1Parser.220.cs, transactSqlServerParser.15.cs).
+namespace Talmerex.VisualExpert.ParserV2.Grammars
+{
+    using Antlr.Runtime;
+    using Talmerex.VisualExpert.Common;
+    using Talmerex.VisualExpert.ParserManagerV2;
+
+    public partial class TransactSQLParser
+    {
+        /// <summary>
+        /// Initializes a new instance of the <see cref="TransactSQLParser"/> class with the engine
+        /// that receives its log messages (SqlServerParserV2).
+        /// </summary>
+        public TransactSQLParser(ITokenStream input, IVEProvider engine)
+            : base(input, new RecognizerSharedState(), engine)
+        {
+        }
+
+        /// <summary>
+        /// The application, server, database, schema and default source item the parsed file belongs
+        /// to, and the declarations and links the rules collect; set by the driver before parseSQL.
+        /// </summary>
+        public TSqlServerMainApplication MyApplication { get; set; }
+
+        /// <summary>
+        /// Creates the file item for SourceCodeId the first time it is needed, stores it on
+        /// MyApplication and adds it to Application.Children under its ParserId. Later calls return
+        /// that same item.
+        /// </summary>
+        public Talmerex.VisualExpert.Common.Model.VEParserItemBase GetDefaultSourceItem()
+        {
+            if (MyApplication.DefaultSourceItem == null)
+            {
+                MyApplication.DefaultSourceItem = Talmerex.VisualExpert.ParserV2.Model.VESqlServerItem.CreateFileItem("SqlFile", this.SourceCodeId);
+                MyApplication.Application.Children.Add(MyApplication.DefaultSourceItem.ParserId, MyApplication.DefaultSourceItem);
+            }
+
+            return MyApplication.DefaultSourceItem;
+        }
+
+        /// <summary>
+        /// Skips the tokens of a batch the rules cannot read: consumes up to the next GO (left for
+        /// the batch loop of parseSQL) or the end of the input.
+        /// </summary>
+        private void ConsumeUntilGo()
+        {
+            while (input.LA(1) != GO && input.LA(1) != EOF)
+            {
+                input.Consume();
+            }
+        }
+
+        /// <summary>Number of unit statements parseSQL has read (counted outside backtracking).</summary>
+        public int UnitStatement { get; private set; }
+
+        /// <summary>
+        /// Called by parseSQL when its batch loop has ended: anything left before the end of the
+        /// input is reported as an error.
+        /// </summary>
+        private void CheckEOF()
+        {
+            if (input.LA(1) != EOF)
+            {
+                ReportError(new MismatchedTokenException(EOF, input));
+            }
+        }
+
+        /// <summary>Counts a statement read completely (outside backtracking).</summary>
+        private void SetStatementCounter()
+        {
+            this.statementCounter++;
+        }
+
+        /// <summary>
+        /// Skips the rest of an ALTER TABLE the rules do not read: up to the semicolon that
+        /// skipforaltertable matches next, a GO, or the end of the input.
+        /// </summary>
+        private void ConsumeUntilEndOfAlterTable()
+        {
+            while (input.LA(1) != SEMICOLON && input.LA(1) != GO && input.LA(1) != EOF)
+            {
+                input.Consume();
+            }
+        }
+
+        /// <summary>
+        /// Skips the rest of an ALTER statement the rules do not read: up to the semicolon that
+        /// skipuntilgoeofsemicolon matches next, a GO, or the end of the input.
+        /// </summary>
+        private void ConsumeUntilEndOfAlter()
+        {
+            while (input.LA(1) != SEMICOLON && input.LA(1) != GO && input.LA(1) != EOF)
+            {
+                input.Consume();
+            }
+        }
+    }
+}

@@ -1,0 +1,34 @@
+// Compile mends of TransactSQLParser: members its generated pieces call but that were not shipped.
+namespace Talmerex.VisualExpert.ParserV2.Grammars
+{
+	public partial class TransactSQLParser
+	{
+		// Return scopes of the keyword rules cursor_key, max_key, document_key and content_key, as the
+		// calling rule in TransactSQLParser.97.cs declares them (those rules return nothing here).
+		private sealed class cursor_key_return : Antlr.Runtime.ParserRuleReturnScope<Antlr.Runtime.IToken> { }
+		private sealed class max_key_return : Antlr.Runtime.ParserRuleReturnScope<Antlr.Runtime.IToken> { }
+		private sealed class document_key_return : Antlr.Runtime.ParserRuleReturnScope<Antlr.Runtime.IToken> { }
+		private sealed class content_key_return : Antlr.Runtime.ParserRuleReturnScope<Antlr.Runtime.IToken> { }
+
+		/// <summary>
+		/// Builds the error text the way the other SQL parsers do: a prefix, the optional source and a
+		/// separator, the message, then two blank lines.
+		/// </summary>
+		public override string GetMessage(string msg)
+		{
+			System.Text.StringBuilder message = new System.Text.StringBuilder("TSQL Parser: ");
+
+			if (Source != null)
+			{
+				message.Append(Source.ToString());
+				message.Append(":::");
+			}
+
+			message.AppendLine(msg);
+			message.AppendLine();
+			message.AppendLine();
+
+			return message.ToString();
+		}
+	}
+}

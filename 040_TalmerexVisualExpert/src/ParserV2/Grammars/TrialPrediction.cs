@@ -1,0 +1,261 @@
+namespace Talmerex.VisualExpert.ParserV2.Grammars
+{
+    using System;
+    using System.Collections.Generic;
+    using Antlr.Runtime;
+
+    /// <summary>
+    /// Predicts a decision by running the generated code of its alternatives as trial matches,
+    /// for the DFA classes whose decision tables were not shipped. The rule methods already
+    /// report a mismatch through state.failed while state.backtracking is above zero, and run
+    /// no actions then, so each alternative can be tried and undone.
+    /// </summary>
+    internal static class TrialPrediction
+    {
+        /// <summary>
+        /// Lexer decision: tries alternatives 1..altCount from the current character and returns
+        /// the one that matches the longest text, the earliest alternative winning a tie, as the
+        /// ANTLR lexer DFA does. Returns 0 when none matches.
+        /// </summary>
+        public static int PredictLongestMatch(RecognizerSharedState state, ICharStream input, int altCount, Action<int> runAlternative)
+        {
+            return PredictLongestMatch(state, input, altCount, runAlternative, null);
+        }
+
+        /// <summary>
+        /// As above; <paramref name="deadAlternatives"/> (may be null) remembers, for the next two
+        /// characters, the alternatives that failed before consuming anything, which are then not
+        /// tried again for the same two characters.
+        /// </summary>
+        public static int PredictLongestMatch(RecognizerSharedState state, ICharStream input, int altCount, Action<int> runAlternative, Dictionary<long, bool[]> deadAlternatives)
+        {
+            return PredictLongestMatch(state, input, altCount, runAlternative, deadAlternatives, true);
+        }
+
+        /// <summary>
+        /// As above. <paramref name="asBacktracking"/> false is for lexers generated without
+        /// backtracking, whose rules do not stop at a failed step but throw: the trial then runs
+        /// them as a real match and takes an exception as the failure (their only actions, Skip
+        /// and the token fields, are restored afterwards).
+        /// </summary>
+        public static int PredictLongestMatch(RecognizerSharedState state, ICharStream input, int altCount, Action<int> runAlternative, Dictionary<long, bool[]> deadAlternatives, bool asBacktracking)
+        {
+            int startIndex = input.Index;
+            int savedType = state.type;
+            int savedChannel = state.channel;
+            string savedText = state.text;
+            IToken savedToken = state.token;
+            int best = 0;
+            int bestLength = 0;
+            bool[] dead = null;
+            if (deadAlternatives != null)
+            {
+                long key = ((long)input.LA(1) << 32) | (uint)input.LA(2);
+                if (!deadAlternatives.TryGetValue(key, out dead))
+                {
+                    dead = new bool[altCount + 1];
+                    deadAlternatives[key] = dead;
+                }
+            }
+            int backtrackingStep = asBacktracking ? 1 : 0;
+            state.backtracking += backtrackingStep;
+            try
+            {
+                for (int alt = 1; alt <= altCount; alt++)
+                {
+                    if (dead != null && dead[alt])
+                    {
+                        continue;
+                    }
+                    int marker = input.Mark();
+                    bool matched;
+                    int failedAt;
+                    state.failed = false;
+                    try
+                    {
+                        runAlternative(alt);
+                        matched = !state.failed;
+                        failedAt = input.Index;
+                    }
+                    catch (RecognitionException re)
+                    {
+                        // Rules that do not check state.backtracking throw (some after consuming
+                        // one character in Recover); the exception holds where the mismatch was.
+                        matched = false;
+                        failedAt = re.Index;
+                    }
+                    int length = input.Index - startIndex;
+                    input.Rewind(marker);
+                    if (matched && length > bestLength)
+                    {
+                        best = alt;
+                        bestLength = length;
+                    }
+                    else if (!matched && dead != null && failedAt == startIndex)
+                    {
+                        dead[alt] = true;
+                    }
+                }
+            }
+            finally
+            {
+                state.backtracking -= backtrackingStep;
+                state.failed = false;
+                state.type = savedType;
+                state.channel = savedChannel;
+                state.text = savedText;
+                state.token = savedToken;
+            }
+            return best;
+        }
+    }
+
+    /// <summary>
+    /// Parser side of the trial prediction. The generated rules call EnterRule/LeaveRule on
+    /// entry and exit; the frames kept here tell a decision which rule it belongs to and where
+    /// that rule started, so the rule can be run again from its start with the decision forced
+    /// to each alternative in turn.
+    /// </summary>
+    internal sealed class ParserTrialPredictor
+    {
+        private struct Frame
+        {
+            public string RuleName;
+            public int StartIndex;
+        }
+
+        private readonly List<Frame> frames = new List<Frame>();
+        private readonly Dictionary<int, KeyValuePair<int, int>> forced = new Dictionary<int, KeyValuePair<int, int>>();
+        private readonly Dictionary<(int, int, int), int> memo = new Dictionary<(int, int, int), int>();
+        private readonly Func<string, bool> invokeRule;
+        private readonly Func<RecognizerSharedState> getState;
+
+        /// <param name="invokeRule">runs the named rule method from the current token (false when the name is unknown)</param>
+        public ParserTrialPredictor(Func<string, bool> invokeRule, Func<RecognizerSharedState> getState)
+        {
+            this.invokeRule = invokeRule;
+            this.getState = getState;
+        }
+
+        public void Enter(string ruleName, int startIndex)
+        {
+            this.frames.Add(new Frame { RuleName = ruleName, StartIndex = startIndex });
+        }
+
+        public void Leave()
+        {
+            if (this.frames.Count > 0)
+            {
+                this.frames.RemoveAt(this.frames.Count - 1);
+            }
+        }
+
+        /// <summary>
+        /// Predicts decision <paramref name="decision"/> at the current token: the first
+        /// alternative (in grammar order) with which the enclosing rule parses to its end wins;
+        /// when none does, the one that got furthest, so that the real pass reports the error
+        /// where the text stops fitting. Returns 0 when the rule is unknown.
+        /// </summary>
+        public int Predict(int decision, ITokenStream input, int altCount)
+        {
+            int index = input.Index;
+            KeyValuePair<int, int> f;
+            if (this.forced.TryGetValue(decision, out f) && f.Key == index)
+            {
+                return f.Value;
+            }
+            if (this.frames.Count == 0)
+            {
+                return 0;
+            }
+            Frame frame = this.frames[this.frames.Count - 1];
+            var key = (decision, index, frame.StartIndex);
+            int cached;
+            if (this.memo.TryGetValue(key, out cached))
+            {
+                return cached;
+            }
+
+            int best = 0;
+            int furthest = -1;
+            int furthestAlt = 1;
+            for (int alt = 1; alt <= altCount && best == 0; alt++)
+            {
+                int reached;
+                if (this.TryAlternative(frame, decision, index, input, alt, out reached))
+                {
+                    best = alt;
+                }
+                else if (reached > furthest)
+                {
+                    furthest = reached;
+                    furthestAlt = alt;
+                }
+            }
+            int result = best != 0 ? best : furthestAlt;
+            this.memo[key] = result;
+            return result;
+        }
+    
+
+        /// <summary>
+        /// Whether alternative <paramref name="alt"/> of decision <paramref name="decision"/>,
+        /// taken at the current token, lets the enclosing rule parse to its end: the syntactic
+        /// predicate of that alternative.
+        /// </summary>
+        public bool Parses(int decision, ITokenStream input, int alt)
+        {
+            if (this.frames.Count == 0)
+            {
+                return false;
+            }
+            int reached;
+            return this.TryAlternative(this.frames[this.frames.Count - 1], decision, input.Index, input, alt, out reached);
+        }
+
+        private bool TryAlternative(Frame frame, int decision, int index, ITokenStream input, int alt, out int reached)
+        {
+            RecognizerSharedState state = this.getState();
+            int frameCount = this.frames.Count;
+            int marker = input.Mark();
+            KeyValuePair<int, int> previous;
+            bool hadPrevious = this.forced.TryGetValue(decision, out previous);
+            this.forced[decision] = new KeyValuePair<int, int>(index, alt);
+            bool parsed;
+            state.backtracking++;
+            try
+            {
+                input.Seek(frame.StartIndex);
+                state.failed = false;
+                try
+                {
+                    parsed = this.invokeRule(frame.RuleName) && !state.failed;
+                }
+                catch (RecognitionException)
+                {
+                    parsed = false;
+                }
+                reached = input.Index;
+            }
+            finally
+            {
+                state.backtracking--;
+                state.failed = false;
+                if (hadPrevious)
+                {
+                    this.forced[decision] = previous;
+                }
+                else
+                {
+                    this.forced.Remove(decision);
+                }
+                while (this.frames.Count > frameCount)
+                {
+                    this.frames.RemoveAt(this.frames.Count - 1);
+                }
+                input.Rewind(marker);
+            }
+            return parsed;
+        }
+    }
+}

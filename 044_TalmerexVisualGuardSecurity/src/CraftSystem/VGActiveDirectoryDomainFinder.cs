@@ -1,0 +1,12 @@
+using System;
+using System.Collections.Generic;
+
+namespace Talmerex.VisualGuard.Security.CraftSystem
+{
+    public enum VGActiveDirectoryDomainFinder
+    {
+        Default,
+        Defined,
+        Name,
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+using System.Collections.Generic;
+
+namespace Talmerex.VisualGuard.Security.Monitoring.Graphs.VGGraphDataPoint
+{
+    public interface VGIGraphDataPointInformation
+    {
+    }
+}

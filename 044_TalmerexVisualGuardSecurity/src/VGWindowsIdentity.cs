@@ -1,0 +1,89 @@
+using System;
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+using System.Security.Principal;
+using Talmerex.VisualGuard.Security.Common;
+using Talmerex.VisualGuard.Security.IdentityModule.VGModule.WindowsIdentity;
+
+namespace Talmerex.VisualGuard.Security
+{
+    /// <summary>
+    /// Identity of a Windows (Active Directory, Entra) account: its name, its security
+    /// identifier and the identifiers of its groups. Serializable, unlike a Windows token.
+    /// </summary>
+    [Serializable]
+    public sealed class VGWindowsIdentity : VGIIdentity, IIdentity, ISerializable
+    {
+        private readonly string _name;
+        private readonly VGSecurityIdentifier _sid;
+        private readonly List<VGSecurityIdentifier> _groups;
+
+        /// <summary>Identity of the account of a Windows token.</summary>
+        public VGWindowsIdentity(WindowsIdentity identity)
+        {
+            if (identity == null)
+                throw new ArgumentNullException("identity");
+            _name = identity.Name;
+            _sid = new VGSecurityIdentifier(identity.User);
+            _groups = new List<VGSecurityIdentifier>();
+            if (identity.Groups != null)
+                foreach (IdentityReference group in identity.Groups)
+                {
+                    SecurityIdentifier groupSid = group as SecurityIdentifier;
+                    if (groupSid != null)
+                        _groups.Add(new VGSecurityIdentifier(groupSid));
+                }
+        }
+
+        /// <summary>Identity of an account read from a directory (name, identifier and group identifiers).</summary>
+        internal VGWindowsIdentity(VGWindowsInternalCredential credential)
+        {
+            if (credential == null)
+                throw new ArgumentNullException("credential");
+            _name = credential.Name;
+            _sid = new VGSecurityIdentifier(credential.SID);
+            _groups = new List<VGSecurityIdentifier>();
+            if (credential.Groups != null)
+                foreach (string group in credential.Groups)
+                    _groups.Add(new VGSecurityIdentifier(group));
+        }
+
+        private VGWindowsIdentity(SerializationInfo info, StreamingContext context)
+        {
+            _name = info.GetString("Name");
+            _sid = new VGSecurityIdentifier(info.GetString("SID"));
+            _groups = new List<VGSecurityIdentifier>();
+            string[] groups = (string[])info.GetValue("Groups", typeof(string[]));
+            if (groups != null)
+                foreach (string group in groups)
+                    _groups.Add(new VGSecurityIdentifier(group));
+        }
+
+        public void GetObjectData(SerializationInfo info, StreamingContext context)
+        {
+            info.AddValue("Name", _name);
+            info.AddValue("SID", _sid.ToString());
+            info.AddValue("Groups", _groups.ConvertAll(g => g.ToString()).ToArray());
+        }
+
+        public string Name { get { return _name; } }
+
+        public VGSecurityIdentifier SecurityIdentifier { get { return _sid; } }
+
+        /// <summary>Identifiers of the groups of the account.</summary>
+        public List<VGSecurityIdentifier> Groups { get { return _groups; } }
+
+        public VGAuthenticationMode AuthenticationMode { get { return VGAuthenticationMode.Windows; } }
+
+        public string AuthenticationType { get { return "Windows"; } }
+
+        public bool IsAuthenticated { get { return true; } }
+
+        public bool IsAnonymous { get { return false; } }
+
+        public override string ToString()
+        {
+            return _name;
+        }
+    }
+}

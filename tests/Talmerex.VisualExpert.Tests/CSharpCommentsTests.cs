@@ -1,0 +1,31 @@
+using Antlr.Runtime;
+using Talmerex.VisualExpert.ParserV2.Grammars;
+using Talmerex.VisualExpert.ParserV2.Grammars.Common;
+using Xunit;
+
+namespace Talmerex.VisualExpert.Tests
+{
+    // Job 3: comments of decompiled C# are found by the CSharpComments grammar, as VECSharpItemsGenerator.ParseCSharpComments runs it.
+    public class CSharpCommentsTests
+    {
+        [Fact]
+        public void DocAndBlockCommentsBecomeCommentItems()
+        {
+            string source = "class A\r\n{\r\n    /// <summary>doc</summary>\r\n    int x; /* block\r\n comment */ int y; // line\r\n}\r\n";
+            var engine = new NoDatabaseProvider();
+            var lexer = new CSharpCommentsLexer(new ANTLRStringStream(source), engine);
+            var parser = new CSharpCommentsParser(new CommonTokenStream(lexer), engine);
+            var sourceInfo = new SourceInfo(1, "A", string.Empty, source);
+            lexer.SetSourceInfo(sourceInfo);
+            parser.SetSourceInfo(sourceInfo);
+
+            parser.start();
+
+            Assert.Equal(2, parser.Comments.Count);
+            Assert.Equal(3, parser.Comments[0].LineNumber);
+            Assert.Equal(source.IndexOf("///"), parser.Comments[0].StartIndex);
+            Assert.Equal(source.IndexOf("/*"), parser.Comments[1].StartIndex);
+            Assert.Equal(source.IndexOf("*/") + 1, parser.Comments[1].EndIndex);
+        }
+    }
+}
