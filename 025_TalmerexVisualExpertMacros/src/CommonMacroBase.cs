@@ -585,7 +585,7 @@ and veitem.VeItemType_Id In ({vtypes})";
         /// <returns></returns>
         public bool IsAICodeRuleFixesOutput(VEItemUI veitem)
         {
-            if (veitem.Type == VEItemType.Output)
+            if (veitem.Type == VEItemType.AIOutput)
             {
                 // Only the presence of the key is checked, not its value.
                 if (veitem.Attributes.ContainsKey(VEAttributeType.AIOuputSourceFixes))
@@ -805,7 +805,7 @@ and veitem.VeItemType_Id In ({vtypes})";
                 {
                     getfullcode = false;
                 }
-                if (veitem.Type == VEItemType.Output)
+                if (veitem.Type == VEItemType.AIOutput)
                 {
                     veitem.Attributes.TryGetValue(VEAttributeType.AIOuputSource, out string s);
                     if (!VECommonHelper.IsNullOrEmpty(s))
@@ -828,7 +828,7 @@ and veitem.VeItemType_Id In ({vtypes})";
                             if (output != null)
                             {
                                 vesource.SourceCode = output.SourceCodeUI?.SourceCode;
-                                VEAISourceCodeLanguage language = VEAISourceCodeLanguage.NotDefined;
+                                VEAISourceCodeLanguage language = VEAISourceCodeLanguage.Unknown;
                                 // The language is converted by enum name between the two enums.
                                 // When the name is unknown or null, it stays NotDefined.
                                 Enum.TryParse(output.SourceCodeUI?.Language.ToString(), out language);
@@ -883,7 +883,7 @@ and veitem.VeItemType_Id In ({vtypes})";
                 vesource.AnalyseId = veitem.AnalyseId.ToString();
                 // The item-based language is used only when no language was taken from a stored
                 // output.
-                if (vesource.SourceCodeLanguage == VEAISourceCodeLanguage.NotDefined)
+                if (vesource.SourceCodeLanguage == VEAISourceCodeLanguage.Unknown)
                 {
                     vesource.SourceCodeLanguage = this.GetSourceCodeLanguages(veitem);
                 }
@@ -1028,10 +1028,10 @@ and veitem.VeItemType_Id In ({vtypes})";
         {
             // For outputs, the language comes from the stored attribute. It is NotDefined when the
             // attribute is missing or unparsable.
-            if (veitem.Type == VEItemType.Output)
+            if (veitem.Type == VEItemType.AIOutput)
             {
                 veitem.Attributes.TryGetValue(VEAttributeType.AIOutputSourceLanguage, out string s);
-                VEAISourceCodeLanguage language = VEAISourceCodeLanguage.NotDefined;
+                VEAISourceCodeLanguage language = VEAISourceCodeLanguage.Unknown;
                 Enum.TryParse(s, out language);
                 return language;
             }
@@ -1057,7 +1057,7 @@ and veitem.VeItemType_Id In ({vtypes})";
             {
                 return VEAISourceCodeLanguage.Generic;
             }
-            return VEAISourceCodeLanguage.NotDefined;
+            return VEAISourceCodeLanguage.Unknown;
         }
 
         /// <summary>
@@ -1078,10 +1078,10 @@ and veitem.VeItemType_Id In ({vtypes})";
                 {
                     Description = response.Item1.VECreditUsedInTheRequest.ToString("F") + " VE Credit Used. Please select this item to view result",
                     DisplayIcon = VEDisplayIconType.AIOutput,
-                    Type = VEItemType.Output,
+                    Type = VEItemType.AIOutput,
                     Attributes = new Dictionary<VEAttributeType, string>(),
                 };
-                if (veitem.Type == VEItemType.Output)
+                if (veitem.Type == VEItemType.AIOutput)
                 {
                     // An output item's name was built as "<macro name> : <item name>", so
                     // rerunning a macro on an output keeps the part from " : " onward and swaps
@@ -1135,7 +1135,7 @@ and veitem.VeItemType_Id In ({vtypes})";
                         item.VeItemMacroOrigin = veitem.VeItemMacroOrigin;
                         item.ParserId = veitem.ParserId;
                     }
-                    if (veitem.Type != VEItemType.Output)
+                    if (veitem.Type != VEItemType.AIOutput)
                     {
                         // Tag always points at the original analysed item. A first run stores that
                         // item's hierarchy id, and any run on an output copies the output's Tag
@@ -1208,7 +1208,7 @@ and veitem.VeItemType_Id In ({vtypes})";
             VELanguage vELanguage = VELanguage.Unknown;
             try
             {
-                if (veItem.Type == VEItemType.Output)
+                if (veItem.Type == VEItemType.AIOutput)
                 {
                     veItem.Attributes.TryGetValue(VEAttributeType.AIOuputSource, out string output);
                     if (!VECommonHelper.IsNullOrEmpty(output))

@@ -41,7 +41,7 @@ using Microsoft.Data.SqlClient;
 namespace Talmerex.VisualExpert.Engine
 {
 
-    public class VEEngine : INotifyPropertyChanged
+    public partial class VEEngine : INotifyPropertyChanged
     {
         #region Application Launcher
         private API.VEAPIProjectInstance _projetIns;
@@ -1418,7 +1418,7 @@ namespace Talmerex.VisualExpert.Engine
                 {
                     SaveSMTPConfigFromMasterRepo(config, skipNotification: true);
                     this.Notification.TriggerEvent<string>(VENotificationEventType.System_SMTPUpdated, 
-                        milestoneSeverity: VENotificationSeverity.Warning);
+                        severity: VENotificationSeverity.Warning);
                 }
                 else
                 {
@@ -1444,7 +1444,7 @@ namespace Talmerex.VisualExpert.Engine
                 Repository.AddUpdateData("SMTPConfiguration", json);
                 if (!skipNotification)
                     this.Notification.TriggerEvent<string>(VENotificationEventType.System_SMTPUpdated, 
-                            milestoneSeverity: VENotificationSeverity.Warning);
+                            severity: VENotificationSeverity.Warning);
                 return true;
             }
             catch (Exception ex)

@@ -86,11 +86,11 @@ namespace Talmerex.VisualExpert.VERuleEngine
 
                 if (codeItems != null && codeItems.Count() > 0)
                 {
-                    var itemFields = urItem.Children.Where(X => X.Value.Type == VEItemType.TSQL_DATABASE_FIELD).ToList();
+                    var itemFields = urItem.Children.Where(X => X.Value.Type == VEItemType.TS_Column).ToList();
 
                     foreach (var codeItem in codeItems)
                     {
-                        var otherFields = codeItem.Value.Children.Where(X => X.Value.Type == VEItemType.TSQL_DATABASE_FIELD).ToList();
+                        var otherFields = codeItem.Value.Children.Where(X => X.Value.Type == VEItemType.TS_Column).ToList();
 
                         // Field types are compared position by position, so two items with the
                         // same types in a different order are not similar. Two items with no
@@ -101,7 +101,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
 
                             for (int i = 0; i < itemFields.Count(); i++)
                             {
-                                if (itemFields[i].Value.GetAttributeValue(VEAttributeType.TSQL_FIELD_TYPE) != otherFields[i].Value.GetAttributeValue(VEAttributeType.TSQL_FIELD_TYPE))
+                                if (itemFields[i].Value.GetAttributeValue(VEAttributeType.TS_DATA_TYPE) != otherFields[i].Value.GetAttributeValue(VEAttributeType.TS_DATA_TYPE))
                                 {
                                     sameFieldTypes = false;
                                     break;
@@ -129,7 +129,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
 
         private bool IsValidItemType(VEItemType type)
         {
-            if (type == VEItemType.TSQL_STORED_PROCEDURE || type == VEItemType.TSQL_FUNCTION)
+            if (type == VEItemType.TS_Procedure || type == VEItemType.TS_Function)
             {
                 return true;
             }

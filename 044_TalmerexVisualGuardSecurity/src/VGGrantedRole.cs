@@ -11,7 +11,7 @@ namespace Talmerex.VisualGuard.Security
     /// permissions it gives, its profile values and how it was granted.
     /// </summary>
     [Serializable]
-    public sealed class VGGrantedRole
+    public sealed class VGGrantedRole : Talmerex.VisualGuard.Security.Membership.VGIAuditInformation
     {
         public VGGrantedRole(string name, VGRoleId roleId, List<VGIPermissionSet> permissionSets, List<VGIGrantedPermission> permissions,
             VGCommonProfileValueCollection profileValues, string principalId, bool isUserGranted)

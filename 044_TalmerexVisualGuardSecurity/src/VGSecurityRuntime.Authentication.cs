@@ -190,6 +190,13 @@ namespace Talmerex.VisualGuard.Security
             return ApplyAuthorization(CraftSystem.GetAuthorization(request));
         }
 
+        /// <summary>Loads the security of the session a token was given for.</summary>
+        public VGAuthorizationState LoadSecurity(VGToken token)
+        {
+            VGArgumentValidation.CheckForNullReference(token, "token");
+            return LoadSecurity(new VGTokenIdentity(token), (VGAuthenticationResponse)null);
+        }
+
         /// <summary>Opens an anonymous session (anonymous role of the application).</summary>
         public void LoadAnomymousSecurity()
         {

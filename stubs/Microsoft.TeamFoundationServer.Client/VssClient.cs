@@ -39,21 +39,6 @@ namespace Microsoft.VisualStudio.Services.Common
         }
     }
 
-    public static class TaskExtensions
-    {
-        /// <summary>
-        /// Waits for the task; its own exception (not an AggregateException) is thrown.
-        /// </summary>
-        public static void SyncResult(this Task task)
-        {
-            task.GetAwaiter().GetResult();
-        }
-
-        public static T SyncResult<T>(this Task<T> task)
-        {
-            return task.GetAwaiter().GetResult();
-        }
-    }
 
     public static class CollectionsExtensions
     {
@@ -77,6 +62,22 @@ namespace Microsoft.VisualStudio.Services.Common
 
 namespace Microsoft.VisualStudio.Services.WebApi
 {
+    public static class TaskExtensions
+    {
+        /// <summary>
+        /// Waits for the task; its own exception (not an AggregateException) is thrown.
+        /// </summary>
+        public static void SyncResult(this Task task)
+        {
+            task.GetAwaiter().GetResult();
+        }
+
+        public static T SyncResult<T>(this Task<T> task)
+        {
+            return task.GetAwaiter().GetResult();
+        }
+    }
+
     public abstract class VssHttpClientBase
     {
         private static readonly JsonSerializerOptions JsonOptions = new JsonSerializerOptions { PropertyNameCaseInsensitive = true };

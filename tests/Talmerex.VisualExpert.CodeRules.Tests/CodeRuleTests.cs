@@ -1,6 +1,5 @@
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Common.Tools;
-using Talmerex.VisualExpert.ParserV2.DataRecorder;
 using Talmerex.VisualExpert.ParserV2.Model;
 using Talmerex.VisualExpert.ParserV2.ParserSerializer;
 using Talmerex.VisualExpert.VERuleEngine;
@@ -113,10 +112,17 @@ namespace Talmerex.VisualExpert.CodeRules.Tests
                 });
             }
             var tree = new SourceTree(contents).Rule("body_rule", contents.TrimEnd());
-            var request = new VEPBCodeRuleRequest(null, null, new PowerBuilderDataRecorder(null));
-            var component = new VEPBComponentData(container, new List<VEParserLinkBase>(), new List<VEPowerBuilderObjectItem>());
-            var systemTypes = new Dictionary<string, VEPowerBuilderSystemType> { ["powerobject"] = new VEPowerBuilderSystemType { Name = "powerobject" } };
-            return new VEPBRuleData(contents, tree.Builder, request, component, systemTypes);
+            // PowerBuilderRulesProcessor fills these; its constructor also takes the PB resolver of a
+            // whole analysis, which this rule does not read, so the data is filled here directly.
+            var data = (VEPBRuleData)System.Runtime.CompilerServices.RuntimeHelpers.GetUninitializedObject(typeof(VEPBRuleData));
+            data.Contents = contents;
+            data.ASTBuilder = tree.Builder;
+            data.SourceCodeExtractedId = 7;
+            data.FailResults = new List<SearchMatch>();
+            data.DataAttributes = new Dictionary<string, Dictionary<VEAttributeType, List<DataAttribute>>>();
+            data.ComponentData = new VEPBComponentData(container, new List<VEParserLinkBase>(), new List<VEPowerBuilderObjectItem>());
+            data.PBSystemTypes = new Dictionary<string, VEPowerBuilderSystemType> { ["powerobject"] = new VEPowerBuilderSystemType { Name = "powerobject" } };
+            return data;
         }
 
         [Fact]

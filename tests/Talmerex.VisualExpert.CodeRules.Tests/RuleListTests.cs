@@ -17,6 +17,10 @@ namespace Talmerex.VisualExpert.CodeRules.Tests
         {
             var rules = VECodeRulesLoader.Instance.Rules;
 
+            // every rule of the plug-in is created (a constructor that throws ends the load early)
+            // and each has its descriptor
+            Assert.Equal(VECodeRuleProcessor.Instance.FileVECodeRuleDescriptors.Keys.OrderBy(k => k), rules.Keys.OrderBy(k => k));
+
             Assert.Contains(rules.Values, r => r.VELanguage == VELanguage.PowerBuilder);
             Assert.Contains(rules.Values, r => r.VELanguage == VELanguage.Pl_Sql);
             Assert.Contains(rules.Values, r => r.VELanguage == VELanguage.SqlServer);

@@ -221,10 +221,14 @@ REJECTED = {("VEItemType", "Source"), ("VEItemType", "GlobalVariable"), ("VEDisp
             ("VEItemType", "MVCDatawindowDefinition"), ("VEItemType", "FileN"),
             ("VEItemType", "CS_GenericClass"), ("VEItemType", "PLSQL_FUNCTION"),
             ("VEItemType", "DELETED_DEFINITION"), ("VEDisplayIconType", "SQL_TABLE_DEFINITION"),
-            ("VEItemType", "SqlServerDB"), ("VEItemType", "PL_SQL_CommentMySQL"), ("VEItemType", "RootServers")}   # branches of their own beside CS_Class / PL_Function (GetAllClasses.cs, GetCallingHierarchy.cs)
+            ("VEItemType", "SqlServerDB"), ("VEItemType", "PL_SQL_CommentMySQL"), ("VEItemType", "RootServers"),
+            ("VEItemType", "PLSQL_SQL_STATEMENT_TABLE"), ("VEItemType", "PL_Function_Header"),
+            ("VEItemType", "PL_Procedure_Header"), ("VEItemType", "DDDW"), ("VEItemType", "PB_ApplicationFile")}   # a table named in a statement, its own branch beside PL_Table   # branches of their own beside CS_Class / PL_Function (GetAllClasses.cs, GetCallingHierarchy.cs)
 
 
 def accept(e, name, src, sc, fam, member):
+    if src == "checked":
+        return True
     if (e, name) in REJECTED:
         return False
     if src in ("shared", "letters", "checked"):
@@ -352,6 +356,8 @@ def apply():
                 data = data.replace("\n", "\r\n")
             open(f, "wb").write((b"\xef\xbb\xbf" if bom else b"") + data.encode("utf-8"))
             changed += 1
+    checked_why = {(r["enum"], r["caller_name"]): "checked: " + r["why"] for r in
+                   csv.DictReader(open("tools/macros-enum-map/checked.tsv", encoding="utf-8"), delimiter="\t")}
     why = {"shared": "already in the shared map", "letters": "same letters (case/underscores)",
            "sql": "a #{e}.{m} token in the same files' SQL", "words": "closest words among the first commit's members",
            "checked": "checked by hand"}
@@ -364,8 +370,9 @@ def apply():
                 w.write("caller_name\tmember_used\twhy\n")
             for (ee, n, fam), r in sorted(ok.items()):
                 if ee == e and shared.get(n) != r["member_used"]:
-                    w.write(f"{n}\t{r['member_used']}\t025 {FAM_LABEL.get(fam, fam)} macros: "
-                            f"{why.get(r['source'], r['source']).format(e=e, m=r['member_used'])}\n")
+                    text = checked_why.get((e, n)) if r["source"] == "checked" else None
+                    text = text or why.get(r['source'], r['source']).format(e=e, m=r['member_used'])
+                    w.write(f"{n}\t{r['member_used']}\t025 {FAM_LABEL.get(fam, fam)} macros: {text}\n")
     shared = load_shared("VEMacroType")
     with open("tools/enum-map/VEMacroType.tsv", "a", encoding="utf-8") as w:
         for (n, mt), ds in sorted(bymacro.items()):

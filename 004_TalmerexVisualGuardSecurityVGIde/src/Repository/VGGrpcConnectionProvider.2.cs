@@ -9,7 +9,6 @@ using Talmerex.VisualGuard.Security.IdentityModule;
 using Talmerex.VisualGuard.Security.IdentityModule.Profile;
 using Talmerex.VisualGuard.Security.Module;
 using Talmerex.VisualGuard.Security.UserProfile;
-using Talmerex.VisualGuard.Tools.StreamHelper;
 using System;
 using System.Collections.Generic;
 using System.Net.Http;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Reflection;
 using Talmerex.VisualGuard.Security.CraftSystem;
-using Talmerex.VisualGuard.Tools.VGIdentityServer.Api.Controllers.Grpc.VGPrivate;
 using Talmerex.VisualGuard.Security.CraftSystem.Action;
 using Talmerex.VisualGuard.Security.Domain;
 using Talmerex.VisualGuard.Security.Group;

@@ -24,8 +24,6 @@ using Talmerex.VisualGuard.Security.CraftSystem.Action;
 using Newtonsoft.Json;
 using Talmerex.VisualGuard.Security;
 using Talmerex.VisualGuard.Security.Token;
-using GRPCIdentityServer;
-using Talmerex.VisualGuard.Security.GRPCClient;
 using Talmerex.VisualGuard.Security.Common;
 using Talmerex.VisualGuard.Security.CraftSystem.Common;
 using Talmerex.VisualGuard.Security.Repository;

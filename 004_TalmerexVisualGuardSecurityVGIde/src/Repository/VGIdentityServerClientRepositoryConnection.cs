@@ -133,7 +133,7 @@ namespace Talmerex.VisualGuard.Security.VGIdentityServerClient.Repository
                 // The gRPC provider gets the address as configured, grpc prefix included, as well
                 // as the authority address derived from it. The HTTP provider only gets the
                 // derived authority address.
-                _provider = new VGGrpcConnectionProviderVGToken(runtime, accesstoken, oracleData.Url, authorityUrl, appid);
+                _provider = new VGGrpcConnectionProvider(runtime, accesstoken, oracleData.Url, authorityUrl, appid);
             }           
         }
         #endregion

@@ -1,5 +1,6 @@
 using Talmerex.VisualGuard.Security.VGIdentityServer.Models.Entities;
 using Swashbuckle.AspNetCore.Annotations;
+using Talmerex.VisualGuard.Security.IdentityModule.VGModule.MFAIdentity;
 using System;
 
 namespace Talmerex.VisualGuard.Security.VGIdentityServer.Models.Request

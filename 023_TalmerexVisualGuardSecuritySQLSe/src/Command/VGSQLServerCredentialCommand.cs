@@ -1,7 +1,6 @@
-using System.Data.SqlClient;
+using Microsoft.Data.SqlClient;
 using Talmerex.VisualGuard.Security.SQLServer.Common;
 using Talmerex.VisualGuard.Security.Authentication;
-using Talmerex.VisualGuard.Security.Principal;
 using System.Data.Common;
 
 namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.Command

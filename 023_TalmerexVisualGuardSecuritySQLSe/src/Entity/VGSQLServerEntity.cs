@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Data.SqlClient;
+using Microsoft.Data.SqlClient;
 using Talmerex.VisualGuard.Security.CraftSystem;
 using Talmerex.VisualGuard.Security.CraftSystem.Entity;
 using Talmerex.VisualGuard.Security.Common;
@@ -477,7 +477,7 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.Entity
 			catch(Exception ex)
 			{
 				// Any failure, including the one above, is traced before being rethrown.
-				throw Talmerex.VisualGuard.Security.Common.VGTrace.TraceException(ex);
+				throw Talmerex.VisualGuard.Security.VGTrace.TraceException(ex);
 			}
 		}// Method: Create
 
@@ -625,7 +625,7 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.Entity
 					userInterface = GetFromReader(Reader, LastModification, 8);
 					if (userInterface == null)
 					{
-						VGUserInterfaceType userInterfaceType = VGUserInterfaceType.Default;
+						VGUserInterfaceType userInterfaceType = VGUserInterfaceType.Undefine;
 						try
 						{
 							// The Type column is read as a 16-bit integer; if that read or the
@@ -636,7 +636,7 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.Entity
 						}
 						catch (Exception ex)
 						{
-							Talmerex.VisualGuard.Security.Common.VGTrace.WriteWarning("Problem when cast type on Type column on vg_WebUserInterface table ex:" + ex.Message, ClassName, "Get");
+							Talmerex.VisualGuard.Security.VGTrace.WriteWarning("Problem when cast type on Type column on vg_WebUserInterface table ex:" + ex.Message, ClassName, "Get");
 						}
 						userInterface = new VGWebUserInterfaceInformation(id, userInterfaceType);
 						userInterface.CompanyName = Reader.GetString(0);

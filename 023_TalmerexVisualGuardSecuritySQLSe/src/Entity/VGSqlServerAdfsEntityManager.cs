@@ -10,7 +10,7 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.Entity
     using System;
     using System.Collections.Generic;
     using System.Data;
-    using System.Data.SqlClient;
+    using Microsoft.Data.SqlClient;
     using System.Security.Cryptography.X509Certificates;
     
     /// <summary>
@@ -18,7 +18,7 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.Entity
     /// stored as text. Every write stores the whole object serialized in Data; the separate
     /// certificate columns are written as null.
     /// </summary>
-    internal class VGSqlServerAdfsEntityManager : VGSqlServerEntityManagerBase,VGIEntityManager<VGAdfsServerInformation>
+    internal partial class VGSqlServerAdfsEntityManager : VGSqlServerEntityManagerBase,VGIEntityManager<VGAdfsServerInformation>
     {
         #region Constructor
 

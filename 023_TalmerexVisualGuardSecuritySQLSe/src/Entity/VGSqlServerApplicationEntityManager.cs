@@ -4,9 +4,9 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.Entity
     using Talmerex.VisualGuard.Security.SQLServer.CraftSystem.Utils;
     using Talmerex.VisualGuard.Security.SQLServer.Repository;
     using System.Data;
-    using System.Data.SqlClient;
+    using Microsoft.Data.SqlClient;
 
-    internal class VGSqlServerApplicationEntityManager : VGSqlServerInformationEntityManager<VGIApplicationInformation>
+    internal partial class VGSqlServerApplicationEntityManager : VGSqlServerInformationEntityManager<VGIApplicationInformation>
     {
         public VGSqlServerApplicationEntityManager(VGSQLServerRepositoryConnection conn)
             : base(conn, true)

@@ -1,6 +1,6 @@
 using System;
 using System.Data;
-using System.Data.SqlClient;
+using Microsoft.Data.SqlClient;
 using Talmerex.VisualGuard.Security.Authentication;
 using Talmerex.VisualGuard.Security.Common;
 using Talmerex.VisualGuard.Security.CraftSystem.Entity;
@@ -22,7 +22,7 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.Entity
         /// </summary>
         /// <param name="sqlConnection">The Connection</param>
         internal VGSqlServerAuthenticationOptionEntityManager(VGSQLServerRepositoryConnection sqlConnection)
-            : base(sqlConnection, bDefaultCreateAllowed: true)
+            : base(sqlConnection, true)
         {
         }
         #endregion

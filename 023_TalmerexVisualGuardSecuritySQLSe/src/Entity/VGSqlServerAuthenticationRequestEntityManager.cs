@@ -1,6 +1,6 @@
 using System;
 using System.Data;
-using System.Data.SqlClient;
+using Microsoft.Data.SqlClient;
 using Talmerex.VisualGuard.Security.Authentication;
 using Talmerex.VisualGuard.Security.Common;
 using Talmerex.VisualGuard.Security.CraftSystem.Entity;
@@ -12,7 +12,7 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.Entity
     /// <summary>
     /// Sql server Authentication Request Entity
     /// </summary>
-    internal class VGSqlServerAuthenticationRequestEntityManager : VGSqlServerInformationEntityManager<VGAuthenticationRequestsInformation>,
+    internal partial class VGSqlServerAuthenticationRequestEntityManager : VGSqlServerInformationEntityManager<VGAuthenticationRequestsInformation>,
                                                                    VGIAuthenticationRequestEntityManager
     {
         #region Constructor
@@ -21,7 +21,7 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.Entity
         /// </summary>
         /// <param name="sqlConnection">The Connection</param>
         internal VGSqlServerAuthenticationRequestEntityManager(VGSQLServerRepositoryConnection sqlConnection)
-            : base(sqlConnection, bDefaultCreateAllowed: true)
+            : base(sqlConnection, true)
         {
         }
         #endregion

@@ -1,6 +1,6 @@
 using System;
 using System.Data;
-using System.Data.SqlClient;
+using Microsoft.Data.SqlClient;
 using Talmerex.VisualGuard.Security.Authentication;
 using Talmerex.VisualGuard.Security.Common;
 using Talmerex.VisualGuard.Security.SQLServer.CraftSystem.Utils;
@@ -11,7 +11,7 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.Entity
     /// <summary>
     /// SqlServer Credential Entity
     /// </summary>
-    internal class VGSqlServerCredentialEntityManager : VGSqlServerInformationEntityManager<VGICredentialInformation>
+    internal partial class VGSqlServerCredentialEntityManager : VGSqlServerInformationEntityManager<VGICredentialInformation>
     {
         #region Constructor
         /// <summary>

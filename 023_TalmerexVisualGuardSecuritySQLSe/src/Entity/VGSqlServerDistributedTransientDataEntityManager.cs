@@ -1,7 +1,7 @@
 using Talmerex.VisualGuard.Security.CraftSystem.Entity;
 using System;
 using System.Data;
-using System.Data.SqlClient;
+using Microsoft.Data.SqlClient;
 using Talmerex.VisualGuard.Security.SQLServer.CraftSystem.Utils;
 using Talmerex.VisualGuard.Security.Common;
 using Talmerex.VisualGuard.Security.CraftSystem;

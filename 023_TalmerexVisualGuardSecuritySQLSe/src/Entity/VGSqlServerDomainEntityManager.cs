@@ -1,6 +1,6 @@
 using System;
 using System.Data;
-using System.Data.SqlClient;
+using Microsoft.Data.SqlClient;
 using Talmerex.VisualGuard.Security.Common;
 using Talmerex.VisualGuard.Security.CraftSystem;
 using Talmerex.VisualGuard.Security.CraftSystem.Entity;
@@ -14,7 +14,7 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.Entity
     /// <summary>
     /// Represents Domain manager for VGSqlServerEntitiesRepository
     /// </summary>
-    internal class VGSqlServerDomainEntityManager : VGSqlServerEntityManagerBase, VGIDomainEntityManager
+    internal partial class VGSqlServerDomainEntityManager : VGSqlServerEntityManagerBase, VGIDomainEntityManager
     {
         private string ClassName
         {

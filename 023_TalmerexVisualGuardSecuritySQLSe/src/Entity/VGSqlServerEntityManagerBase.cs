@@ -1,5 +1,5 @@
 using System.Data;
-using System.Data.SqlClient;
+using Microsoft.Data.SqlClient;
 using System.Data.SqlTypes;
 using Talmerex.VisualGuard.Security.Repository;
 using Talmerex.VisualGuard.Security.SQLServer.CraftSystem.Entity.Pagination;

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Specialized;
 using System.Collections.Generic;
 using System.Data;
-using System.Data.SqlClient;
+using Microsoft.Data.SqlClient;
 using System.Data.SqlTypes;
 using System.Diagnostics;
 using System.Text;
@@ -11,7 +11,6 @@ using Talmerex.VisualGuard.Security.CraftSystem;
 using Talmerex.VisualGuard.Security.CraftSystem.Entity;
 using Talmerex.VisualGuard.Security.Logging;
 using Talmerex.VisualGuard.Security.Monitoring;
-using Talmerex.VisualGuard.Security.SQLServer.Core.Database;
 using Talmerex.VisualGuard.Security.SQLServer.Repository;
 
 namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.Entity
@@ -20,7 +19,7 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.Entity
     /// <summary>
     /// Implementation of the VGSqlServerEventLogEntityManager class
     /// </summary>
-    internal class VGSqlServerEventLogEntityManager : VGSqlServerEntityManagerBase, VGILogEventEntityManager
+    internal partial class VGSqlServerEventLogEntityManager : VGSqlServerEntityManagerBase, VGILogEventEntityManager
     {
         /// <summary>
         /// Every command in this class is created from this connection.
@@ -260,7 +259,7 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.Entity
             pageIndex = eventLogArgs.PageIndex;
             pageSize = eventLogArgs.PageSize;
             VGSQLServerRepositoryConnection.CheckParameters(pageIndex, pageSize);
-            VGLogCategory category = VGLogCategory.ALL;
+            VGLogCategory category = VGLogCategory.All;
 
 
             string userId;
@@ -295,11 +294,11 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.Entity
             //Dynamic Sorting 
 
             string sortBy = eventLogArgs.SortBy.ToString();
-            string sortOrder = eventLogArgs.SortOrder == VGSortOrderType.Asc ? "Asc" : "Desc";
+            string sortOrder = eventLogArgs.SortOrder == VGSortOrderType.Ascending ? "Asc" : "Desc";
 
             // Any other sort column is taken from the enum member's name, so the enum names must
             // match vg_Log column names.
-            if (eventLogArgs.SortBy == VGEventLogSortByColumnType.LastModificationTime)
+            if (eventLogArgs.SortBy == VGEventLogSortByColumnType.TimeStamp)
                 sortBy = "DBTimeStamp";
 
             string sorted = string.Format(" Order By {0} {1}", sortBy, sortOrder.ToUpper());
@@ -423,7 +422,7 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.Entity
                 // UserName is stored lowercased by the insert statements.
                 cmd.Parameters.Add(CreateInputParam("@ValueToMatch", SqlDbType.NVarChar, userName));
             }
-            if (eventLogArgs.Category != VGLogCategory.ALL)
+            if (eventLogArgs.Category != VGLogCategory.All)
             {
                 category = eventLogArgs.Category;
                 int minimumRange;
@@ -432,7 +431,7 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.Entity
                 // bound that is exclusive. GENERAL uses blocks of 1000, the others blocks of
                 // 10000. For example, category value 3 gives 30000 to 29999+10000, i.e. EventIds
                 // 30000 to 39999.
-                if (category == VGLogCategory.GENERAL)
+                if (category == VGLogCategory.Application)
                 {
                     minimumRange = ((int)category * 1000);
                     maximumRange = ((int)(category + 1) * 1000);

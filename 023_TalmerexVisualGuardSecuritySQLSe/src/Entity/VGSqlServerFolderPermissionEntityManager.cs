@@ -2,7 +2,7 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.Entity
 {
     using System;
     using System.Data;
-    using System.Data.SqlClient;
+    using Microsoft.Data.SqlClient;
     using System.Text;
     using Talmerex.VisualGuard.Security.CraftSystem;
     using Talmerex.VisualGuard.Security.CraftSystem.Entity;

@@ -2,13 +2,12 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.Entity
 {
     using System;
     using System.Collections.Generic;
-    using System.Data.SqlClient;
+    using Microsoft.Data.SqlClient;
     using System.Linq;
 
     using Talmerex.VisualGuard.Security.Common;
     using Talmerex.VisualGuard.Security.CraftSystem;
     using Talmerex.VisualGuard.Security.CraftSystem.Entity;
-    using Talmerex.VisualGuard.Security.CraftSystem.Profile;
     using Talmerex.VisualGuard.Security.Group;
     using Talmerex.VisualGuard.Security.SQLServer.CraftSystem.Entity.Pagination;
     using Talmerex.VisualGuard.Security.SQLServer.CraftSystem.Utils;
@@ -760,7 +759,7 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.Entity
                         reader.Read();
 
                         // A group built this way always has the non-application-user group type.
-                        groupInfo = new VGGroupInformation(VGGroupInformation.VGGroupType.VGGroupAsNotApplicationUser);
+                        groupInfo = new VGGroupInformation(VGGroupInformation.VGGroupType.Normal);
                         groupInfo.Id = new Guid(reader.GetString(dt.Columns.IndexOf("Id")));
                         groupInfo.Name = reader.GetString(dt.Columns.IndexOf("Name"));
                         groupInfo.TimeStamp = reader.GetDateTime(dt.Columns.IndexOf("LastModification"));
@@ -949,13 +948,13 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.Entity
             {
                 case Security.CommonProfileAttribute.VGCommonProfileDataType.String:
                 case Security.CommonProfileAttribute.VGCommonProfileDataType.Boolean:
-                case Security.CommonProfileAttribute.VGCommonProfileDataType.Enumeration:
+                case Security.CommonProfileAttribute.VGCommonProfileDataType.DropDownList:
                     return System.Data.SqlDbType.NVarChar;
 
                 case Security.CommonProfileAttribute.VGCommonProfileDataType.Integer:
                     return System.Data.SqlDbType.Int;
 
-                case Security.CommonProfileAttribute.VGCommonProfileDataType.Float:
+                case Security.CommonProfileAttribute.VGCommonProfileDataType.Double:
                     return System.Data.SqlDbType.Float;
 
                 default:
@@ -1022,7 +1021,7 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.Entity
             // int.MaxValue as the page size means no paging unless the caller sets one.
             int pageSize = int.MaxValue;
             VGSortOrderType sortOrder = VGSortOrderType.Ascending;
-            VGGroupSortByColumnType sortByColumn = VGGroupSortByColumnType.Name;
+            VGGroupSortByColumnType sortByColumn = VGGroupSortByColumnType.GroupName;
             bool isMultiUserProfileSupported = false;
             Guid groupId = Guid.Empty;
             string groupName = string.Empty;
@@ -1051,15 +1050,15 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.Entity
                     pageSize = args.GetParam<Int32>(VGGroupFinderParameterTypes.PageSize);
                 }
 
-                if (args.ContainsKey(VGGroupFinderParameterTypes.SortByColumn))
+                if (args.ContainsKey(VGGroupFinderParameterTypes.SortBy))
                 {
-                    sortByColumn = (VGGroupSortByColumnType)args.GetParam<VGGroupSortByColumnType>(VGGroupFinderParameterTypes.SortByColumn);
+                    sortByColumn = (VGGroupSortByColumnType)args.GetParam<VGGroupSortByColumnType>(VGGroupFinderParameterTypes.SortBy);
                 }
                 else
                 {
                     // Without a sort column the default is Name descending, unless a SortOrder
                     // argument given below overrides the direction.
-                    sortByColumn = VGGroupSortByColumnType.Name;
+                    sortByColumn = VGGroupSortByColumnType.GroupName;
                     sortOrder = VGSortOrderType.Descending;
                 }
 
@@ -1082,9 +1081,9 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.Entity
                     cmd.Parameters.Add(this.CreateInputParam("@GroupId", System.Data.SqlDbType.NVarChar, groupId.ToString()));
                 }
 
-                if (args.ContainsKey(VGGroupFinderParameterTypes.GroupName))
+                if (args.ContainsKey(VGGroupFinderParameterTypes.Name))
                 {
-                    groupName = args.GetParam<string>(VGGroupFinderParameterTypes.GroupName);
+                    groupName = args.GetParam<string>(VGGroupFinderParameterTypes.Name);
                     // ".*" is the wildcard callers use; it becomes the SQL LIKE "%". Plain "*" or
                     // "?" are not converted. "Sales.*" becomes "Sales%".
                     groupName = groupName.Replace(".*", "%");
@@ -1108,9 +1107,9 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.Entity
                     cmd.Parameters.Add(this.CreateInputParam("@UserId", System.Data.SqlDbType.NVarChar, userId.ToString()));
                 }
 
-                if (args.ContainsKey(VGGroupFinderParameterTypes.IsMultiUserProfileSupported))
+                if (args.ContainsKey(VGGroupFinderParameterTypes.VGGroupIsMulitProfileSupported))
                 {
-                    isMultiUserProfileSupported = args.GetParam<bool>(VGGroupFinderParameterTypes.IsMultiUserProfileSupported);
+                    isMultiUserProfileSupported = args.GetParam<bool>(VGGroupFinderParameterTypes.VGGroupIsMulitProfileSupported);
                     wherePattern.Append(" And [IsMultiUserProfileSupported] = @IsMultiUserProfileSupported");
                     cmd.Parameters.Add(this.CreateInputParam("@IsMultiUserProfileSupported", System.Data.SqlDbType.Bit, isMultiUserProfileSupported));
                 }
@@ -1120,24 +1119,24 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.Entity
                     roleId = args.GetParam<Guid>(VGGroupFinderParameterTypes.RoleId);
                     // A role search also reads the ApplicationId argument, because role links are
                     // keyed by role and application together.
-                    applicationRoleId = args.GetParam<Guid>(VGGroupFinderParameterTypes.ApplicationId);
+                    applicationRoleId = args.GetParam<Guid>(VGGroupFinderParameterTypes.AppId);
                     cmd.Parameters.Add(this.CreateInputParam("@RoleId", System.Data.SqlDbType.NVarChar, roleId.ToString()));
                     cmd.Parameters.Add(this.CreateInputParam("@ApplicationId", System.Data.SqlDbType.NVarChar, applicationRoleId.ToString()));
                     wherePattern.Append(" And [Id] in (SELECT distinct GroupId from [dbo].[vg_Group_Roles]  WHERE [dbo].[vg_Group_Roles].[RoleId] = @RoleId and [dbo].[vg_Group_Roles].[ApplicationId] = @ApplicationId )");
                 }
 
-                if (args.ContainsKey(VGGroupFinderParameterTypes.ProfileAttribute))
+                if (args.ContainsKey(VGGroupFinderParameterTypes.VGGroupProfileAttributeInformation))
                 {
-                    profileAttribute = args.GetParam<VGGroupProfileAttributeInformation>(VGGroupFinderParameterTypes.ProfileAttribute);
+                    profileAttribute = args.GetParam<VGGroupProfileAttributeInformation>(VGGroupFinderParameterTypes.VGGroupProfileAttributeInformation);
 
-                    if (args.ContainsKey(VGGroupFinderParameterTypes.ProfileAttributeFromValue))
+                    if (args.ContainsKey(VGGroupFinderParameterTypes.profile_FromValue))
                     {
-                        profileFromObject = args.GetParam<object>(VGGroupFinderParameterTypes.ProfileAttributeFromValue);
+                        profileFromObject = args.GetParam<object>(VGGroupFinderParameterTypes.profile_FromValue);
                     }
 
-                    if (args.ContainsKey(VGGroupFinderParameterTypes.ProfileAttributeToValue))
+                    if (args.ContainsKey(VGGroupFinderParameterTypes.profile_ToValue))
                     {
-                        profileToObject = args.GetParam<object>(VGGroupFinderParameterTypes.ProfileAttributeToValue);
+                        profileToObject = args.GetParam<object>(VGGroupFinderParameterTypes.profile_ToValue);
                     }
 
                     // With no "to" value the search is for a single value: from and to are equal,
@@ -1152,7 +1151,7 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.Entity
                     bool isPatternSearch = false;
                     if (profileFromObject.Equals(profileToObject)
                         || profileAttribute.DataTypeEnum == Security.CommonProfileAttribute.VGCommonProfileDataType.String
-                        || profileAttribute.DataTypeEnum == Security.CommonProfileAttribute.VGCommonProfileDataType.Enumeration)
+                        || profileAttribute.DataTypeEnum == Security.CommonProfileAttribute.VGCommonProfileDataType.DropDownList)
                     {
                         isPatternSearch = true;
                         // Values are turned into invariant-culture text to match how

@@ -6,7 +6,7 @@ using Talmerex.VisualGuard.Security.SQLServer.CraftSystem.Utils;
 using Talmerex.VisualGuard.Security.SQLServer.Repository;
 using System;
 using System.Data;
-using System.Data.SqlClient;
+using Microsoft.Data.SqlClient;
 using Talmerex.VisualGuard.Security.Common;
 
 namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.Entity

@@ -5,7 +5,7 @@ using Talmerex.VisualGuard.Security.Repository;
 using Talmerex.VisualGuard.Security.SQLServer.Repository;
 using System;
 using System.Data;
-using System.Data.SqlClient;
+using Microsoft.Data.SqlClient;
 
 namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.Entity
 {

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Data.SqlClient;
+using Microsoft.Data.SqlClient;
 using System.Text;
 using Talmerex.VisualGuard.Security.Common;
 using Talmerex.VisualGuard.Security.CraftSystem;
@@ -9,8 +9,6 @@ using Talmerex.VisualGuard.Security.CraftSystem.Entity;
 using Talmerex.VisualGuard.Security.Module;
 using Talmerex.VisualGuard.Security.SQLServer.Repository;
 using Talmerex.VisualGuard.Security.SQLServer.CraftSystem.Utils;
-using Talmerex.VisualGuard.Security.Admin.Config.Data;
-using Talmerex.VisualGuard.Security.Admin.Config.MonitorGadget;
 using Talmerex.VisualGuard.Security.IdentityModule.Profile;
 
 namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.Entity

@@ -1,5 +1,5 @@
 using System;
-using System.Data.SqlClient;
+using Microsoft.Data.SqlClient;
 using System.Text;
 using Talmerex.VisualGuard.Security.Permission;
 using System.Data;

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Data.SqlClient;
+using Microsoft.Data.SqlClient;
 using System.Globalization;
 using System.Text;
 using System.Linq;
@@ -22,7 +22,7 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.Entity
     /// <summary>
     /// SQL VGPrincipalEntityManager implmentation.
     /// </summary>
-    class VGSqlServerPrincipalEntityManager : VGSqlServerInformationEntityManager<VGIPrincipalInformation>,VGIPrincipalEntityManager
+    partial class VGSqlServerPrincipalEntityManager : VGSqlServerInformationEntityManager<VGIPrincipalInformation>,VGIPrincipalEntityManager
     {
         #region Constructor
         /// <summary>
@@ -514,16 +514,16 @@ where vg_Group_Users.GroupId in
             switch (attributeDataType)
             {
                 case VGProfileDataType.String:
-                case VGProfileDataType.Enum:
+                case VGProfileDataType.DropDownList:
                 case VGProfileDataType.GUID:
                 case VGProfileDataType.QualifiedId:
                     return System.Data.SqlDbType.NVarChar;
-                case VGProfileDataType.Int:
+                case VGProfileDataType.Integer:
                     return System.Data.SqlDbType.Int;
-                case VGProfileDataType.Float:
+                case VGProfileDataType.Double:
                     return System.Data.SqlDbType.Float;                    
                 case VGProfileDataType.DateTime:
-                case VGProfileDataType.Object:                    
+                case VGProfileDataType.BinaryData:                    
                    return System.Data.SqlDbType.Image;                  
                 default:
                     return System.Data.SqlDbType.NVarChar;
@@ -649,9 +649,9 @@ where vg_Group_Users.GroupId in
 
                     // With no sort column given, the default is UserId descending. An explicit
                     // SortOrder still overrides that direction.
-                    if (principalArgs.ContainsKey(VGPrincipalParametersType.SortByColumn))
+                    if (principalArgs.ContainsKey(VGPrincipalParametersType.SortBy))
                     {
-                        _sortBy = principalArgs.GetParam<VGPrincipalSortByColumnType>(VGPrincipalParametersType.SortByColumn);
+                        _sortBy = principalArgs.GetParam<VGPrincipalSortByColumnType>(VGPrincipalParametersType.SortBy);
                     }
                     else
                     {
@@ -664,9 +664,9 @@ where vg_Group_Users.GroupId in
                     {
                         _sortOrder = principalArgs.GetParam<VGSortOrderType>(VGPrincipalParametersType.SortOrder);
                     }
-                    if (principalArgs.ContainsKey(VGPrincipalParametersType.OperatorParameter))
+                    if (principalArgs.ContainsKey(VGPrincipalParametersType.Operator))
                     {
-                        operatorParam = principalArgs.GetParam<VGOperatorParameter>(VGPrincipalParametersType.OperatorParameter);
+                        operatorParam = principalArgs.GetParam<VGOperatorParameter>(VGPrincipalParametersType.Operator);
                     }
                     #region SortBy Condition .
                     // FirstName and LastName are not columns of vg_Users. They are sorted by a
@@ -706,17 +706,17 @@ where vg_Group_Users.GroupId in
                         cmd2.Parameters.Add(CreateInputParam("@UserIdPattern", SqlDbType.NVarChar, _userId));
                     }
 
-                    if (principalArgs.ContainsKey(VGPrincipalParametersType.Name))
+                    if (principalArgs.ContainsKey(VGPrincipalParametersType.UserName))
                     {
-                        _userName = principalArgs.GetParam<string>(VGPrincipalParametersType.Name);
+                        _userName = principalArgs.GetParam<string>(VGPrincipalParametersType.UserName);
                         _userName = _userName.Replace(@".*", "%");
                         wherePattern.Append(" And [Name] Like @NamePattern ");
                         cmd2.Parameters.Add(CreateInputParam("@NamePattern", SqlDbType.NVarChar, _userName));
                     }
 
-                    if (principalArgs.ContainsKey(VGPrincipalParametersType.Email))
+                    if (principalArgs.ContainsKey(VGPrincipalParametersType.EmailAddress))
                     {
-                        _email = principalArgs.GetParam<string>(VGPrincipalParametersType.Email);
+                        _email = principalArgs.GetParam<string>(VGPrincipalParametersType.EmailAddress);
                         _email = _email.Replace(@".*", "%");
                         wherePattern.Append(" And [Email] Like @EmailPattern ");
                         cmd2.Parameters.Add(CreateInputParam("@EmailPattern", SqlDbType.NVarChar, _email));
@@ -726,13 +726,13 @@ where vg_Group_Users.GroupId in
                     // the date. When new users are included, users created since the date are
                     // added to the NOT IN list, which removes them as well. The closing
                     // parenthesis is appended separately because the UNION is optional.
-                    if (principalArgs.ContainsKey(VGPrincipalParametersType.VGPrincipalArgsLastActivityDate))
+                    if (principalArgs.ContainsKey(VGPrincipalParametersType.LastActivityDate))
                     {
-                        DateTime LastActivityDate = principalArgs.GetParam<DateTime>(VGPrincipalParametersType.VGPrincipalArgsLastActivityDate);
+                        DateTime LastActivityDate = principalArgs.GetParam<DateTime>(VGPrincipalParametersType.LastActivityDate);
                         cmd2.Parameters.Add(CreateInputParam("@LastActivityDate", SqlDbType.DateTime2, LastActivityDate));
                         // IncludeNewUsers is read whenever the activity date is present. It is
                         // expected to be supplied together with it.
-                        bool includeNewUser = principalArgs.GetParam<bool>(VGPrincipalParametersType.VGPrincipalArgsIncludeNewUsers);
+                        bool includeNewUser = principalArgs.GetParam<bool>(VGPrincipalParametersType.IsExcludeNewlyCreatedNotAuthenticatedUsers);
                         wherePattern.Append(string.Format(" And [Id] NOT IN  ((SELECT  distinct [UserId] FROM [dbo].[vg_Log]  where  (EventId = {0} or EventId = {1})  And (DBTimeStamp >= @LastActivityDate) )", 10004, 10001));
                         if (includeNewUser)
                         {
@@ -763,9 +763,9 @@ where vg_Group_Users.GroupId in
                         cmd2.Parameters.Add(CreateInputParam("@IsLocked", SqlDbType.Bit, _isLocked));
                     }
 
-                    if (principalArgs.ContainsKey(VGPrincipalParametersType.RoleInformation))
+                    if (principalArgs.ContainsKey(VGPrincipalParametersType.Role))
                     {
-                        _roleInformation = principalArgs.GetParam<VGIRoleInformation>(VGPrincipalParametersType.RoleInformation);
+                        _roleInformation = principalArgs.GetParam<VGIRoleInformation>(VGPrincipalParametersType.Role);
                         cmd2.Parameters.Add(CreateInputParam("@RoleId", SqlDbType.NVarChar, _roleInformation.RoleId.RoleId.ToString()));
                         cmd2.Parameters.Add(CreateInputParam("@ApplicationId", SqlDbType.NVarChar, _roleInformation.RoleId.AppId.ToString()));
                         wherePattern.Append(@" And [Id] IN (SELECT [UserId] FROM [dbo].[vg_Users_Roles] WHERE [RoleId] = @RoleId and [ApplicationId] = @ApplicationId) ");
@@ -799,9 +799,9 @@ where vg_Group_Users.GroupId in
                     // Each role is matched on both RoleId and ApplicationId. The pairs are joined
                     // with the AND or OR chosen by OperatorParameter, which defaults to OR. A null
                     // or empty list adds no condition.
-                    if (principalArgs.ContainsKey(VGPrincipalParametersType.RoleIds))
+                    if (principalArgs.ContainsKey(VGPrincipalParametersType.RolesIds))
                     {
-                        _roleIds = principalArgs.GetParam<List<VGRoleId>>(VGPrincipalParametersType.RoleIds);
+                        _roleIds = principalArgs.GetParam<List<VGRoleId>>(VGPrincipalParametersType.RolesIds);
                         if (_roleIds != null && _roleIds.Count > 0)
                         {
                             List<string> roleCondition = new List<string>();
@@ -851,7 +851,7 @@ where vg_Group_Users.GroupId in
                         // attribute, switch to a LIKE match where ".*" becomes "%". For example,
                         // "Jo.*" becomes "Jo%". Every other type uses BETWEEN with the SQL type
                         // that GetSqlDbType picks.
-                        if (_profileFromValue.Equals(_profileToValue) || _profileAttributeInformation.DataType == VGProfileDataType.String || _profileAttributeInformation.DataType == VGProfileDataType.Enum || _profileAttributeInformation.DataType == VGProfileDataType.QualifiedId)
+                        if (_profileFromValue.Equals(_profileToValue) || _profileAttributeInformation.DataType == VGProfileDataType.String || _profileAttributeInformation.DataType == VGProfileDataType.DropDownList || _profileAttributeInformation.DataType == VGProfileDataType.QualifiedId)
                         {
                             isStringSearch = true;
                            _profileFromValue= Convert.ToString(_profileFromValue, CultureInfo.InvariantCulture).Replace(@".*", "%");

@@ -1,4 +1,5 @@
 using Talmerex.VisualGuard.Security.CraftSystem.Entity;
+using Talmerex.VisualGuard.Security.Common;
 using Talmerex.VisualGuard.Security.Repository;
 using Talmerex.VisualGuard.Security.SQLServer.CraftSystem.Utils;
 using Talmerex.VisualGuard.Security.SQLServer.Repository;
@@ -7,10 +8,8 @@ using Talmerex.VisualGuard.Security.UserProfile;
 namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.Entity
 {
     using System.Data;
-    using System.Data.SqlClient;
+    using Microsoft.Data.SqlClient;
     using System;
-    using Common;
-    using CraftSystem;
 
     /// <summary>
     /// Entity manager to allow work on the table "vg_UserProfileAttribute".

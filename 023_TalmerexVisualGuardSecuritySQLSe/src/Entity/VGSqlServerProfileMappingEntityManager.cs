@@ -4,7 +4,7 @@ using Talmerex.VisualGuard.Security.SQLServer.CraftSystem.Utils;
 using Talmerex.VisualGuard.Security.SQLServer.Repository;
 using Talmerex.VisualGuard.Security.CraftSystem;
 using System.Data;
-using System.Data.SqlClient;
+using Microsoft.Data.SqlClient;
 using System;
 
 namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.Entity

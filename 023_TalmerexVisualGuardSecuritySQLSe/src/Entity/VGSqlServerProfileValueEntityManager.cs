@@ -1,6 +1,6 @@
 using System;
 using System.Data;
-using System.Data.SqlClient;
+using Microsoft.Data.SqlClient;
 using System.Linq;
 using Talmerex.VisualGuard.Security.CraftSystem;
 using Talmerex.VisualGuard.Security.CraftSystem.Entity;
@@ -11,7 +11,7 @@ using Talmerex.VisualGuard.Security.UserProfile;
 
 namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.Entity
 {
-    internal class VGSqlServerProfileValueEntityManager :
+    internal partial class VGSqlServerProfileValueEntityManager :
         VGSqlServerEntityManagerBase,
         VGIProfileValueEntityManager
     {

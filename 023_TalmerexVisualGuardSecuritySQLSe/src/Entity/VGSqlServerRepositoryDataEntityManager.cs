@@ -3,7 +3,7 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.Entity
     using System;
     using System.Collections.Generic;
     using System.Data;
-    using System.Data.SqlClient;
+    using Microsoft.Data.SqlClient;
     using System.Text;
     using System.Linq;
 
@@ -19,7 +19,7 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.Entity
     /// <summary>
     /// This class is in charge of the retrieval of VGSQLServer repository datas.
     /// </summary>
-    internal class VGSqlServerRepositoryDataEntityManager : VGSqlServerEntityManagerBase, VGIRepositoryDataInformationEntityManager
+    internal partial class VGSqlServerRepositoryDataEntityManager : VGSqlServerEntityManagerBase, VGIRepositoryDataInformationEntityManager
     {
         /// <summary>
         /// The settings kept in vg_Repository are told apart only by these fixed Id values;

@@ -1,11 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Data.SqlClient;
+using Microsoft.Data.SqlClient;
 using System.Globalization;
 using System.IO;
 using System.Reflection;
 using System.Threading;
+using Talmerex.VisualGuard.Security.CraftSystem;
 using Talmerex.VisualGuard.Security.CraftSystem.Entity;
 using Talmerex.VisualGuard.Security.Common;
 using Talmerex.VisualGuard.Security.Database;
@@ -23,7 +24,7 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.Entity
     /// version checks, install and upgrade scripts, metadata rows in vg_Repository, login listing
     /// and bulk table clearing.
     /// </summary>
-    internal class VGSqlServerRepositoryEntityManager : VGSqlServerEntityManagerBase, VGIRepositoryEntityManager
+    internal partial class VGSqlServerRepositoryEntityManager : VGSqlServerEntityManagerBase, VGIRepositoryEntityManager
     {
         private string ClassName
         {
@@ -130,17 +131,17 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.Entity
             // All nine failing means no schema at all. Some but not all failing means a partial
             // schema, reported as NeedConsole.
             if (errorCount == tableNames.Length)
-                return (VGDatabaseExistenceStatus.NoTable);
+                return (VGDatabaseExistenceStatus.DatabaseNotCreated);
 
             if (errorCount == 0)
             {
                 if (isRepositoryExist)
-                    return (VGDatabaseExistenceStatus.ExistingData);
+                    return (VGDatabaseExistenceStatus.DatabaseCreatedWithData);
                 else
-                    return (VGDatabaseExistenceStatus.EmptyTable);
+                    return (VGDatabaseExistenceStatus.DatabaseCreatedWithoutData);
             }
 
-            return (VGDatabaseExistenceStatus.NeedConsole);
+            return (VGDatabaseExistenceStatus.DatabasePartiallyCreated);
         }
 
         /// <summary>
@@ -251,9 +252,9 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.Entity
                             string dbId = Convert.ToString(reader.GetValue(dbIdOrdinal));
                             string serverName = reader.GetString(serverOrdinal);
                             VGRepositoryStoreInformation repositoryIdentifier = new VGRepositoryStoreInformation();
-                            repositoryIdentifier.SetProperty(VGRepositoryStoreInformation.StoreInfo.Database, dbname);
-                            repositoryIdentifier.SetProperty(VGRepositoryStoreInformation.StoreInfo.Server, serverName);
-                            repositoryIdentifier.SetProperty(VGRepositoryStoreInformation.StoreInfo.IsCluster, Convert.ToString(isCluster, CultureInfo.InvariantCulture));
+                            repositoryIdentifier.SetProperty(VGRepositoryStoreInformation.StoreInfo.DatabaseName, dbname);
+                            repositoryIdentifier.SetProperty(VGRepositoryStoreInformation.StoreInfo.ServerName, serverName);
+                            repositoryIdentifier.SetProperty(VGRepositoryStoreInformation.StoreInfo.IsClustered, Convert.ToString(isCluster, CultureInfo.InvariantCulture));
                             // Unique identifier example: database "VG" on server "SRV1" gives
                             // "VG|SRV1".
                             repositoryIdentifier.SetUniqueIdentifier(dbname + "|" + serverName); // Database name follower by server name
@@ -325,7 +326,7 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.Entity
                 }
                 else if (checkForConsole && VGProductInformation.MinimumSchemaVersionForConsole < currentSchemaVersion)
                 {
-                    return (VGRepositoryUpgradeAction.SchemaConsoleUpgradeNeeded);
+                    return (VGRepositoryUpgradeAction.SchemaUpgradeNeededForConsole);
                 }
                 else
                 {
@@ -335,7 +336,7 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.Entity
                     // still has to be created.
                     if (strVersion == null)
                     {
-                        return (VGRepositoryUpgradeAction.CreationNeeded);
+                        return (VGRepositoryUpgradeAction.RepositoryContentCreationNeeded);
                     }
                     else
                     {
@@ -343,7 +344,7 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.Entity
                         {
                             if (VGProductInformation.MinimumRepositoryVersion > new Version(strVersion))
                             {
-                                return VGRepositoryUpgradeAction.RepositoryUpgradeNeeded;
+                                return VGRepositoryUpgradeAction.RepositoryContentUpgradeNeeded;
                             }
                         }
                         catch (Exception ex)
@@ -355,7 +356,7 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.Entity
             }
 
             // repository is avoid update
-            return VGRepositoryUpgradeAction.None;
+            return VGRepositoryUpgradeAction.NoUpgradeNeeded;
         }
 
         /// <summary>
@@ -485,8 +486,8 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.Entity
                 repositoryManager = (VGRepositoryManager)proxy;
 
             // Seeded with a non-None value only so the loop body runs at least once.
-            var migrationAction = VGRepositoryUpgradeAction.CreationNeeded;
-            while (migrationAction != VGRepositoryUpgradeAction.None)
+            var migrationAction = VGRepositoryUpgradeAction.RepositoryContentCreationNeeded;
+            while (migrationAction != VGRepositoryUpgradeAction.NoUpgradeNeeded)
             {
                 if (repositoryManager != null)
                 {
@@ -520,7 +521,7 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.Entity
                     this.Connection.ExecuteSql(installTxt, parameters, false);
                 }
                 // Apply upgrade script
-                else if ((migrationAction == VGRepositoryUpgradeAction.SchemaUpgradeNeeded) || (migrationAction == VGRepositoryUpgradeAction.SchemaConsoleUpgradeNeeded))
+                else if ((migrationAction == VGRepositoryUpgradeAction.SchemaUpgradeNeeded) || (migrationAction == VGRepositoryUpgradeAction.SchemaUpgradeNeededForConsole))
                 {
                     VGTrace.WriteVerbose("VGSqlServerRepositoryEntityManager.MigrateSchemaRepository > SchemaUpgradeNeeded (Migration)");
 
@@ -736,7 +737,7 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.Entity
                         //pcr39122: Ignore failure other than schema creation 
                         VGTrace.TraceException(ex);
                     }
-                    migrationAction = VGRepositoryUpgradeAction.None;
+                    migrationAction = VGRepositoryUpgradeAction.NoUpgradeNeeded;
                 }
             }
         }
@@ -1026,7 +1027,7 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.Entity
             // are not violated.
             switch (entity)
             {
-                case VGEntityStorage.AdfsServerCredential:
+                case VGEntityStorage.Adfs:
                     {
                         DeleteRowsByTableName("vg_AdfsServer");
                         break;
@@ -1059,7 +1060,7 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.Entity
                         DeleteRowsByTableName("vg_Group");
                         break;
                     }
-                case VGEntityStorage.Logger:
+                case VGEntityStorage.Log:
                     {
                         DeleteRowsByTableName("vg_Log");
                         break;
@@ -1100,7 +1101,7 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.Entity
                         DeleteRowsByTableName("vg_Users");
                         break;
                     }
-                case VGEntityStorage.WebPortal:
+                case VGEntityStorage.Webportal:
                     {
                         DeleteRowsByTableName("vg_WebPortal");
                         break;
@@ -1110,12 +1111,12 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.Entity
                         DeleteRowsByTableName("vg_WebUserInterface");
                         break;
                     }
-                case VGEntityStorage.SecureToken:
+                case VGEntityStorage.Token:
                     {
                         DeleteRowsByTableName("vg_Tokens");
                         break;
                     }
-                case VGEntityStorage.UserProfileAttribute:
+                case VGEntityStorage.ProfileAttribute:
                     {
                         DeleteRowsByTableName("vg_Module_Profile");
                         DeleteRowsByTableName("vg_UserProfileValues");
@@ -1134,7 +1135,7 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.Entity
                         DeleteRowsByTableName("vg_GroupProfileValues");
                         break;
                     }
-                case VGEntityStorage.WorkFlowProcess:
+                case VGEntityStorage.WorkflowProcess:
                     {
                         DeleteRowsByTableName("vg_WorkFlowProcess");
                         break;
@@ -1144,12 +1145,12 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.Entity
                     {
                         break;
                     }
-                case VGEntityStorage.IdentityServer:
+                case VGEntityStorage.IdentityServers:
                 {
                         DeleteRowsByTableName("vg_IdentityServer");
                         break;
                     }
-                case VGEntityStorage.IdentityAppClient:
+                case VGEntityStorage.IdentityClients:
                     {
                         DeleteRowsByTableName("vg_IdentityAppClient");
                         break;
@@ -1179,7 +1180,7 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.Entity
         {
             if (!(connectionData is VGSQLServerRepositoryData))
             {
-                return VGConnectionStorageStatus.NeedStore;
+                return VGConnectionStorageStatus.NeedDatabase;
             }
 
             // Works on a clone, so the caller's connection data is never modified.
@@ -1201,7 +1202,7 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.Entity
             {
                 VGTrace.WriteWarning("Status: ConnectionFailed. DisplayInformation: " + connectionDataClone.DisplayInformation, ClassName, "CheckConnection");
                 VGTrace.TraceException(ex);
-                return VGConnectionStorageStatus.NeedStore;
+                return VGConnectionStorageStatus.NeedDatabase;
             }
 
             try
@@ -1273,7 +1274,7 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.Entity
                 return VGConnectionStorageStatus.NeedMasterAdmin;
             }
 
-            return VGConnectionStorageStatus.Ok;
+            return VGConnectionStorageStatus.Success;
         }
 
         /// <summary>
@@ -1326,14 +1327,14 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.Entity
                 var val = c.ExecuteScalar();
                 if (val == null)
                 {
-                    return VGRepositoryInfoType.SqlNative;
+                    return VGRepositoryInfoType.Normal;
                 }
                 if ((val is int) && ((int)val == 1))
                 {
-                    return VGRepositoryInfoType.SqlNativeInCluster;
+                    return VGRepositoryInfoType.Cluster;
                 }
                 else
-                    return VGRepositoryInfoType.SqlNative;
+                    return VGRepositoryInfoType.Normal;
             }
         }
     }

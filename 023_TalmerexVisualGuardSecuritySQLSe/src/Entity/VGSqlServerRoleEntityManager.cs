@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Concurrent;
 using System.Data;
-using System.Data.SqlClient;
+using Microsoft.Data.SqlClient;
 using System.Globalization;
 using System.Linq;
 using System.Text;
@@ -10,12 +10,9 @@ using Talmerex.VisualGuard.Security.Common;
 using Talmerex.VisualGuard.Security.CommonProfileAttribute;
 using Talmerex.VisualGuard.Security.CraftSystem;
 using Talmerex.VisualGuard.Security.CraftSystem.Entity;
-using Talmerex.VisualGuard.Security.CraftSystem.QueryBuilder;
-using Talmerex.VisualGuard.Security.CraftSystem.SqlSecurityStatements;
 using Talmerex.VisualGuard.Security.Role;
 using Talmerex.VisualGuard.Security.SQLServer.Repository;
 using Talmerex.VisualGuard.Security.Repository;
-using Talmerex.VisualGuard.Security.CraftSystem.Utils;
 using Talmerex.VisualGuard.Security.SQLServer.CraftSystem.Utils;
 using Talmerex.VisualGuard.Security.CommonProfileAttribute.VGProfileValue;
 namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.Entity
@@ -428,7 +425,7 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.Entity
                 case VGCommonProfileDataType.DateTime:
                 case VGCommonProfileDataType.Guid:
                     return SqlDbType.NVarChar;
-                case VGCommonProfileDataType.Int:
+                case VGCommonProfileDataType.Integer:
                     return SqlDbType.Int;
                 case VGCommonProfileDataType.Double:
                     // Double maps to the SQL float type, which has the same 64-bit precision.
@@ -536,8 +533,8 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.Entity
             int beginIndex = 0;
             // With no TakeRecordsCount, all matching rows are returned.
             int takeRecords = int.MaxValue;
-            VGSortOrderType sortOrder = VGSortOrderType.Ascendant;
-            VGRoleSortByColumnType sortColumnType = VGRoleSortByColumnType.NotSet;
+            VGSortOrderType sortOrder = VGSortOrderType.Ascending;
+            VGRoleSortByColumnType sortColumnType = VGRoleSortByColumnType.LastModificationDate;
 
             string name = string.Empty;
             Guid id = Guid.Empty;
@@ -556,26 +553,26 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.Entity
 
             using (SqlCommand cmd = this.Connection.CreateCommand())
             {
-                if (args.ContainsKey(VGRoleFinderParameterTypes.BeginIndex))
+                if (args.ContainsKey(VGRoleFinderParameterTypes.PageIndex))
                 {
-                    beginIndex = args.GetParam<int>(VGRoleFinderParameterTypes.BeginIndex);
+                    beginIndex = args.GetParam<int>(VGRoleFinderParameterTypes.PageIndex);
                 }
 
-                if (args.ContainsKey(VGRoleFinderParameterTypes.TakeRecordsCount))
+                if (args.ContainsKey(VGRoleFinderParameterTypes.PageSize))
                 {
-                    takeRecords = args.GetParam<int>(VGRoleFinderParameterTypes.TakeRecordsCount);
+                    takeRecords = args.GetParam<int>(VGRoleFinderParameterTypes.PageSize);
                 }
 
-                if (args.ContainsKey(VGRoleFinderParameterTypes.SortByColumn))
+                if (args.ContainsKey(VGRoleFinderParameterTypes.SortBy))
                 {
-                    sortColumnType = args.GetParam<VGRoleSortByColumnType>(VGRoleFinderParameterTypes.SortByColumn);
+                    sortColumnType = args.GetParam<VGRoleSortByColumnType>(VGRoleFinderParameterTypes.SortBy);
                 }
                 else
                 {
                     // With no sort column given, the default is newest first. This matches the
                     // initial _sortBy. An explicit SortOrder below still overrides the direction.
-                    sortColumnType = VGRoleSortByColumnType.LastModification;
-                    sortOrder = VGSortOrderType.Descendant;
+                    sortColumnType = VGRoleSortByColumnType.LastModificationDate;
+                    sortOrder = VGSortOrderType.Descending;
                 }
 
                 if (args.ContainsKey(VGRoleFinderParameterTypes.SortOrder))
@@ -587,15 +584,15 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.Entity
                 // inlined into the SQL.
                 String sortColumn = VGRolSortingHelper.GetColumnName(sortColumnType);
 
-                string sortDirection = (sortOrder == VGSortOrderType.Ascendant) ? "Asc" : "Desc";
+                string sortDirection = (sortOrder == VGSortOrderType.Ascending) ? "Asc" : "Desc";
                 
                 // For example, it produces " Order By <column> DESC".
                 String str2 = String.Format(" Order By {0} {1}", sortColumn, sortDirection.ToUpper());
                 sortDirectionQuery.Append(str2);
                 //-- Query construction
-                if (args.ContainsKey(VGRoleFinderParameterTypes.RoleName))
+                if (args.ContainsKey(VGRoleFinderParameterTypes.Name))
                 {
-                    name = args.GetParam<string>(VGRoleFinderParameterTypes.RoleName);
+                    name = args.GetParam<string>(VGRoleFinderParameterTypes.Name);
                     // ".*" is the caller's wildcard and becomes the SQL LIKE wildcard. For
                     // example, "Adm.*" becomes "Adm%". Without ".*", LIKE behaves as equality,
                     // apart from any literal % or _ in the name.
@@ -604,57 +601,57 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.Entity
                     conditionFinderRole.Append(" And [Name] LIKE @roleName");
                 }
 
-                if (args.ContainsKey(VGRoleFinderParameterTypes.RoleID))
+                if (args.ContainsKey(VGRoleFinderParameterTypes.RoleId))
                 {
-                    id = args.GetParam<Guid>(VGRoleFinderParameterTypes.RoleID);
+                    id = args.GetParam<Guid>(VGRoleFinderParameterTypes.RoleId);
                     cmd.Parameters.Add(CreateInputParam("@roleId", SqlDbType.NVarChar, id.ToString()));
                     conditionFinderRole.Append(" And [Id] = @roleId");
                 }
 
-                if (args.ContainsKey(VGRoleFinderParameterTypes.AppID))
+                if (args.ContainsKey(VGRoleFinderParameterTypes.AppId))
                 {
-                    appId = args.GetParam<Guid>(VGRoleFinderParameterTypes.AppID);
+                    appId = args.GetParam<Guid>(VGRoleFinderParameterTypes.AppId);
                     cmd.Parameters.Add(CreateInputParam("@appId", SqlDbType.NVarChar, appId.ToString()));
                     conditionFinderRole.Append(" And [AppId] = @appId");
                 }
 
                 // Restricts to roles stored with a NULL application, which is how roles created
                 // with an empty application Guid are stored.
-                if (args.ContainsKey(VGRoleFinderParameterTypes.IsAppNull) && args.GetParam<bool>(VGRoleFinderParameterTypes.IsAppNull))
+                if (args.ContainsKey(VGRoleFinderParameterTypes.IsSharedRoleOnly) && args.GetParam<bool>(VGRoleFinderParameterTypes.IsSharedRoleOnly))
                 {
                     conditionFinderRole.Append(" And [AppId] is NULL");
                 }
 
-                if (args.ContainsKey(VGRoleFinderParameterTypes.UserID))
+                if (args.ContainsKey(VGRoleFinderParameterTypes.UserId))
                 {
-                    userId = args.GetParam<string>(VGRoleFinderParameterTypes.UserID);
+                    userId = args.GetParam<string>(VGRoleFinderParameterTypes.UserId);
                     // Roles are matched through user assignments whatever the application of the
                     // assignment.
                     cmd.Parameters.Add(CreateInputParam("@UserId", SqlDbType.NVarChar, userId.ToString()));
                     conditionFinderRole.Append(" And [Id] in (SELECT distinct RoleId FROM [dbo].[vg_Users_Roles] WHERE [dbo].[vg_Users_Roles].[UserId] = @UserId)");
                 }
                 
-                if (args.ContainsKey(VGRoleFinderParameterTypes.GroupID))
+                if (args.ContainsKey(VGRoleFinderParameterTypes.GroupId))
                 {
-                    groupId = args.GetParam<Guid>(VGRoleFinderParameterTypes.GroupID);
+                    groupId = args.GetParam<Guid>(VGRoleFinderParameterTypes.GroupId);
                     conditionFinderRole.Append(" And [Id] in (SELECT distinct RoleId from [dbo].[vg_Group_Roles] WHERE [dbo].[vg_Group_Roles].[GroupId] = @GroupId)");
                     cmd.Parameters.Add(CreateInputParam("@GroupId", SqlDbType.NVarChar, groupId.ToString()));
                 }
 
                 VGCraftList<VGIRoleInformation> list;
-                if (args.ContainsKey(VGRoleFinderParameterTypes.RoleProfileAttributeInformation))
+                if (args.ContainsKey(VGRoleFinderParameterTypes.VGRoleProfileAttributeInformation))
                 {
-                    roleProfileAttribute = args.GetParam<VGRoleProfileAttributeInformation>(VGRoleFinderParameterTypes.RoleProfileAttributeInformation);
+                    roleProfileAttribute = args.GetParam<VGRoleProfileAttributeInformation>(VGRoleFinderParameterTypes.VGRoleProfileAttributeInformation);
                     // The From value is expected whenever an attribute is given. The test below
                     // dereferences it.
-                    if (args.ContainsKey(VGRoleFinderParameterTypes.RoleProfileAttributeFromValue))
+                    if (args.ContainsKey(VGRoleFinderParameterTypes.profile_FromValue))
                     {
-                        attributeFromValue = args.GetParam<object>(VGRoleFinderParameterTypes.RoleProfileAttributeFromValue);
+                        attributeFromValue = args.GetParam<object>(VGRoleFinderParameterTypes.profile_FromValue);
                     }
 
-                    if (args.ContainsKey(VGRoleFinderParameterTypes.RoleProfileAttributeToValue))
+                    if (args.ContainsKey(VGRoleFinderParameterTypes.profile_ToValue))
                     {
-                        attributeToValue = args.GetParam<object>(VGRoleFinderParameterTypes.RoleProfileAttributeToValue);
+                        attributeToValue = args.GetParam<object>(VGRoleFinderParameterTypes.profile_ToValue);
                     }
 
                     if (attributeToValue == null)

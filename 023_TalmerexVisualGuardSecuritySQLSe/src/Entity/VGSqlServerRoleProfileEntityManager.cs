@@ -1,6 +1,6 @@
 using System;
 using System.Data;
-using System.Data.SqlClient;
+using Microsoft.Data.SqlClient;
 using Talmerex.VisualGuard.Security.SQLServer.CraftSystem.Utils;
 using Talmerex.VisualGuard.Security.SQLServer.Repository;
 using Talmerex.VisualGuard.Security.Role;
@@ -138,7 +138,7 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.Entity
                     // Data holds the whole serialized item, and reads rebuild the item from this
                     // column, so it must be serialized after every field has its final value.
                     cmd.Parameters.Add(CreateInputParam("@Data", SqlDbType.Image, Serialize(item)));
-                    cmd.Parameters.Add(CreateInputParam("@AttributeDefinitionDescription", SqlDbType.NText, item. ProfileAttributeDefinitionDescription));
+                    cmd.Parameters.Add(CreateInputParam("@AttributeDefinitionDescription", SqlDbType.NText, item.ProfileAttributeDefinition == null ? null : item.ProfileAttributeDefinition.AttributeDefinitionDescription));
                     cmd.Parameters.Add(CreateInputParam("@LastModification", SqlDbType.DateTime2, item.LastModification));
 
                     // A zero row count means nothing was inserted; that case is turned into an
@@ -226,7 +226,7 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.Entity
                     cmd.Parameters.Add(CreateInputParam("@GroupName", SqlDbType.NVarChar, 50, item.GroupName == null ? item.GroupName : item.GroupName.Trim()));
                     cmd.Parameters.Add(CreateInputParam("@Description", SqlDbType.NText, item.Description == null ? item.Description : item.Description.Trim()));
                     cmd.Parameters.Add(CreateInputParam("@Data", SqlDbType.Image, Serialize(item)));
-                    cmd.Parameters.Add(CreateInputParam("@AttributeDefinitionDescription", SqlDbType.NText, item.ProfileAttributeDefinitionDescription));
+                    cmd.Parameters.Add(CreateInputParam("@AttributeDefinitionDescription", SqlDbType.NText, item.ProfileAttributeDefinition == null ? null : item.ProfileAttributeDefinition.AttributeDefinitionDescription));
                     cmd.Parameters.Add(CreateInputParam("@LastModification", SqlDbType.DateTime2, item.LastModification));
 
                     // Exactly one row must change; any other count is treated as a failure.

@@ -1,5 +1,5 @@
 using Talmerex.VisualGuard.Security.SQLServer.Repository;
-using System.Data.SqlClient;
+using Microsoft.Data.SqlClient;
 using Talmerex.VisualGuard.Security.CraftSystem.Entity;
 using Talmerex.VisualGuard.Security.Common;
 

@@ -1,11 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Data.SqlClient;
+using Microsoft.Data.SqlClient;
 using System.Text;
 using Talmerex.VisualGuard.Security.Token;
 using Talmerex.VisualGuard.Security.CraftSystem.Entity;
 using Talmerex.VisualGuard.Security.CraftSystem;
+using Talmerex.VisualGuard.Security.CraftSystem.Controller;
 using Talmerex.VisualGuard.Security.Common;
 using Talmerex.VisualGuard.Security.SQLServer.Repository;
 using Talmerex.VisualGuard.Security.SQLServer.CraftSystem.Utils;
@@ -15,7 +16,7 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.Entity
     /// <summary>
     /// VisualGuard Entity manager linked to VGToken entity class
     /// </summary>
-    internal class VGSqlServerTokenEntityManager : VGSqlServerEntityManagerBase, VGITokenEntityManager
+    internal partial class VGSqlServerTokenEntityManager : VGSqlServerEntityManagerBase, VGITokenEntityManager
     {
 
         #region Private fields
@@ -249,8 +250,8 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.Entity
         {
             // This tells the base statistics which table to read, which column identifies the
             // user, and which column marks the last access.
-            return new SqlStatisticTableInfo(tableName: "vg_Tokens", columnNameByUser: "UserId",
-                columnNameAccessTime: "UpdatedDate");
+            return new SqlStatisticTableInfo(tablename: "vg_Tokens", idField: "UserId",
+                lastModicationField: "UpdatedDate");
         }
 
         /// <summary>

@@ -1,5 +1,4 @@
 using System;
-using Talmerex.VisualGuard.Security.CraftSystem.UserGroup;
 
 namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.Utils
 {

@@ -39,7 +39,7 @@ namespace Talmerex.VisualExpert.Macros.AI
         public override bool CanSupportedVeItem(VEItemUI veItem)
         {
             // Availability is left entirely to CanSupportedAIMacros on the item.
-            return veItem.CanSupportedAIMacros();
+            return VEAIMacroHelper.CanSupportedAIMacros(veItem);
         }
 
         public override List<VEItemUI> GetResultCore(VEItemUI veitem)

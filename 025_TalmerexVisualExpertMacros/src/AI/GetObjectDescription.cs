@@ -36,7 +36,7 @@ namespace Talmerex.VisualExpert.Macros.AI
         {
             // Eligible exactly when CanSupportedAIMacros allows it, like the other object-level AI
             // macros.
-            return veItem.CanSupportedAIMacros();
+            return VEAIMacroHelper.CanSupportedAIMacros(veItem);
         }
 
         public override List<VEItemUI> GetResultCore(VEItemUI veitem)

@@ -34,7 +34,7 @@ namespace Talmerex.VisualExpert.Macros.AI
         public override bool CanSupportedVeItem(VEItemUI veItem)
         {
             // Uses the same eligibility rule as the other object-level AI macros.
-            return veItem.CanSupportedAIMacros();
+            return VEAIMacroHelper.CanSupportedAIMacros(veItem);
         }
 
         public override List<VEItemUI> GetResultCore(VEItemUI veitem)

@@ -39,7 +39,7 @@ namespace Talmerex.VisualExpert.Macros.AI
         public override bool CanSupportedVeItem(VEItemUI veItem)
         {
             // Eligible when CanSupportedAIMacros allows it.
-            return veItem.CanSupportedAIMacros();
+            return VEAIMacroHelper.CanSupportedAIMacros(veItem);
         }
 
         public override List<VEItemUI> GetResultCore(VEItemUI veitem)

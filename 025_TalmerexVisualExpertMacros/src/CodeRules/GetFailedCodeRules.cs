@@ -60,7 +60,7 @@ namespace Talmerex.VisualExpert.Macros.CodeRules
 
             List<VEItemUI> vEItemCodeRules = new List<VEItemUI>();
 
-            vEItemCodeRules = this.GetCodeRules(veitem, null);
+            vEItemCodeRules = Engine.Macro.GetCodeRules(veitem, null, int.MaxValue);
 
             // Removes rules whose Description is exactly "0", taken here as a zero issue count;
             // the check ignores case.

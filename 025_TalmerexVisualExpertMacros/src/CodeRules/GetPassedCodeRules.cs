@@ -55,7 +55,7 @@ namespace Talmerex.VisualExpert.Macros.CodeRules
 
             List<VEItemUI> vEItemCodeRules = new List<VEItemUI>();
 
-            vEItemCodeRules = this.GetCodeRules(veitem, null);
+            vEItemCodeRules = Engine.Macro.GetCodeRules(veitem, null, int.MaxValue);
 
             // Drops rules whose Description equals "0" unless zero-issue rules are wanted.
             if(!_parameter.ShowWithZeroIssues)

@@ -244,7 +244,7 @@ Order By LinksCount.Description desc";
 
                 switch (ruleType)
                 {
-                    case VERuleType.BUGS:
+                    case VERuleType.Bug:
                         typeInclude = parameters.ShowBugsIssues;
                         break;
                     case VERuleType.Maintainability:
@@ -293,7 +293,7 @@ Order By LinksCount.Description desc";
         protected List<VEItemUI> ProcessSeverityFilter(VEItemUI veitem, VERuleImpactLevel ruleImpactLevel, CodeRuleConfigBase parameter)
         {
             var codeRulesUIWithSameSeverity = new List<VEItemUI>();
-            codeRulesUIWithSameSeverity.AddRange(GetCodeRules(veitem, typeof(VERuleImpactLevel), (int)ruleImpactLevel));
+            codeRulesUIWithSameSeverity.AddRange(Engine.Macro.GetCodeRules(veitem, typeof(VERuleImpactLevel), (int)ruleImpactLevel));
 
             // Zero-issue rules are recognised by the text "0" in Description; this runs before the
             // display filters.
@@ -359,7 +359,7 @@ Order By LinksCount.Description desc";
         protected List<VEItemUI> ProcessTypeFilter(VEItemUI veitem, VERuleType ruleType, CodeRuleConfigBase parameter)
         {
             var codeRulesUIWithSameSeverity = new List<VEItemUI>();
-            codeRulesUIWithSameSeverity.AddRange(GetCodeRules(veitem, typeof(VERuleType), (int)ruleType));
+            codeRulesUIWithSameSeverity.AddRange(Engine.Macro.GetCodeRules(veitem, typeof(VERuleType), (int)ruleType));
 
             if (!parameter.ShowWithZeroIssues)
                 codeRulesUIWithSameSeverity.RemoveAll(X => X.Description.Equals("0", StringComparison.InvariantCultureIgnoreCase));
@@ -393,7 +393,7 @@ Order By LinksCount.Description desc";
         {
             var codeRulesUIWithSameSeverity = new List<VEItemUI>();
             // Passing a null enum type with int.MaxValue requests rules of every kind.
-            codeRulesUIWithSameSeverity.AddRange(GetCodeRules(veitem, null, int.MaxValue));
+            codeRulesUIWithSameSeverity.AddRange(Engine.Macro.GetCodeRules(veitem, null, int.MaxValue));
 
             if (!parameter.ShowWithZeroIssues)
                 codeRulesUIWithSameSeverity.RemoveAll(X => X.Description.Equals("0", StringComparison.InvariantCultureIgnoreCase));
@@ -449,7 +449,7 @@ Order By LinksCount.Description desc";
             VEDisplayIconType displayIcon = VEDisplayIconType.GrayFolder;
             switch (ruleType)
             {
-                case VERuleType.BUGS:
+                case VERuleType.Bug:
                     displayIcon = VEDisplayIconType.VesqlBlueBug;
                     break;
 

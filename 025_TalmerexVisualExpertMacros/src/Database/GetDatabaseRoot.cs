@@ -36,19 +36,19 @@ namespace Talmerex.VisualExpert.Macros.Database
             
             List<VEItemType> types = new List<VEItemType>();
             
-            types.Add(VEItemType.DatabaseTable);
+            types.Add(VEItemType.DB_Table);
             types.Add(VEItemType.PL_Table);
-            types.Add(VEItemType.Sql2008Table);
-            types.Add(VEItemType.Sql2005Table);
+            types.Add(VEItemType.TS_Table);
+            types.Add(VEItemType.TS_Table);
             types.Add(VEItemType.PlsqlView);
-            types.Add(VEItemType.Sql2008View);
+            types.Add(VEItemType.TS_View);
             types.Add(VEItemType.PL_Synonym);
-            types.Add(VEItemType.Sql2008Synonym);
-            types.Add(VEItemType.Sql2005Schema);
-            types.Add(VEItemType.DatabaseSchema);
-            types.Add(VEItemType.DatabaseProcedure);
-            types.Add(VEItemType.DatabaseView);
-            types.Add(VEItemType.DatabaseTrigger);
+            types.Add(VEItemType.TS_Synonym);
+            types.Add(VEItemType.TS_Schema);
+            types.Add(VEItemType.DB_Schema);
+            types.Add(VEItemType.DB_Procedure);
+            types.Add(VEItemType.DB_View);
+            types.Add(VEItemType.DB_Trigger);
             
             List<NumberRefVEItemType> veitems = new List<NumberRefVEItemType>();
             using SqlConnection conn = GetNewConnection();
@@ -68,21 +68,21 @@ namespace Talmerex.VisualExpert.Macros.Database
             {
                 // Each group lists its source types, sums their Number values, then clears the
                 // scratch list before the next group. The row order below fixes the display order.
-                if (dctrVeItemTypes.ContainsKey(VEItemType.DatabaseTable))
+                if (dctrVeItemTypes.ContainsKey(VEItemType.DB_Table))
                 {
-                    NumberRefInType.Add(dctrVeItemTypes[VEItemType.DatabaseTable]);
+                    NumberRefInType.Add(dctrVeItemTypes[VEItemType.DB_Table]);
                 }
-                if (dctrVeItemTypes.ContainsKey(VEItemType.Sql2008Table))
+                if (dctrVeItemTypes.ContainsKey(VEItemType.TS_Table))
                 {
-                    NumberRefInType.Add(dctrVeItemTypes[VEItemType.Sql2008Table]);
+                    NumberRefInType.Add(dctrVeItemTypes[VEItemType.TS_Table]);
                 }
                 if (dctrVeItemTypes.ContainsKey(VEItemType.PL_Table))
                 {
                     NumberRefInType.Add(dctrVeItemTypes[VEItemType.PL_Table]);
                 }
-                if (dctrVeItemTypes.ContainsKey(VEItemType.Sql2005Table))
+                if (dctrVeItemTypes.ContainsKey(VEItemType.TS_Table))
                 {
-                    NumberRefInType.Add(dctrVeItemTypes[VEItemType.Sql2005Table]);
+                    NumberRefInType.Add(dctrVeItemTypes[VEItemType.TS_Table]);
                 }
                 // A row appears only if at least one of its types was returned, even when that
                 // type's count is zero. For example, DatabaseTable 12 plus Sql2008Table 5 gives
@@ -94,9 +94,9 @@ namespace Talmerex.VisualExpert.Macros.Database
                     retVal.Add(Tables);
                 }
                 NumberRefInType.Clear();
-                if (dctrVeItemTypes.ContainsKey(VEItemType.DatabaseProcedure))
+                if (dctrVeItemTypes.ContainsKey(VEItemType.DB_Procedure))
                 {
-                    NumberRefInType.Add(dctrVeItemTypes[VEItemType.DatabaseProcedure]);
+                    NumberRefInType.Add(dctrVeItemTypes[VEItemType.DB_Procedure]);
                 }
                 if (0 < NumberRefInType.Count)
                 {
@@ -106,17 +106,17 @@ namespace Talmerex.VisualExpert.Macros.Database
                 }
                 NumberRefInType.Clear();
 
-                if (dctrVeItemTypes.ContainsKey(VEItemType.DatabaseView))
+                if (dctrVeItemTypes.ContainsKey(VEItemType.DB_View))
                 {
-                    NumberRefInType.Add(dctrVeItemTypes[VEItemType.DatabaseView]);
+                    NumberRefInType.Add(dctrVeItemTypes[VEItemType.DB_View]);
                 }
                 if (dctrVeItemTypes.ContainsKey(VEItemType.PlsqlView))
                 {
                     NumberRefInType.Add(dctrVeItemTypes[VEItemType.PlsqlView]);
                 }
-                if (dctrVeItemTypes.ContainsKey(VEItemType.Sql2008View))
+                if (dctrVeItemTypes.ContainsKey(VEItemType.TS_View))
                 {
-                    NumberRefInType.Add(dctrVeItemTypes[VEItemType.Sql2008View]);
+                    NumberRefInType.Add(dctrVeItemTypes[VEItemType.TS_View]);
                 }
                 if (0 < NumberRefInType.Count)
                 {
@@ -126,9 +126,9 @@ namespace Talmerex.VisualExpert.Macros.Database
                 }
                 NumberRefInType.Clear();
 
-                if (dctrVeItemTypes.ContainsKey(VEItemType.DatabaseTrigger))
+                if (dctrVeItemTypes.ContainsKey(VEItemType.DB_Trigger))
                 {
-                    NumberRefInType.Add(dctrVeItemTypes[VEItemType.DatabaseTrigger]);
+                    NumberRefInType.Add(dctrVeItemTypes[VEItemType.DB_Trigger]);
                 }
                 if (0 < NumberRefInType.Count)
                 {
@@ -142,9 +142,9 @@ namespace Talmerex.VisualExpert.Macros.Database
                 {
                     NumberRefInType.Add(dctrVeItemTypes[VEItemType.PL_Synonym]);
                 }
-                if (dctrVeItemTypes.ContainsKey(VEItemType.Sql2008Synonym))
+                if (dctrVeItemTypes.ContainsKey(VEItemType.TS_Synonym))
                 {
-                    NumberRefInType.Add(dctrVeItemTypes[VEItemType.Sql2008Synonym]);
+                    NumberRefInType.Add(dctrVeItemTypes[VEItemType.TS_Synonym]);
                 }
                 if (0 < NumberRefInType.Count)
                 {
@@ -154,13 +154,13 @@ namespace Talmerex.VisualExpert.Macros.Database
                 }
                 NumberRefInType.Clear();
 
-                if (dctrVeItemTypes.ContainsKey(VEItemType.Sql2005Schema))
+                if (dctrVeItemTypes.ContainsKey(VEItemType.TS_Schema))
                 {
-                    NumberRefInType.Add(dctrVeItemTypes[VEItemType.Sql2005Schema]);
+                    NumberRefInType.Add(dctrVeItemTypes[VEItemType.TS_Schema]);
                 }
-                if (dctrVeItemTypes.ContainsKey(VEItemType.DatabaseSchema))
+                if (dctrVeItemTypes.ContainsKey(VEItemType.DB_Schema))
                 {
-                    NumberRefInType.Add(dctrVeItemTypes[VEItemType.DatabaseSchema]);
+                    NumberRefInType.Add(dctrVeItemTypes[VEItemType.DB_Schema]);
                 }
                 if (0 < NumberRefInType.Count)
                 {

@@ -20,7 +20,7 @@ namespace Talmerex.VisualExpert.Macros.Documentation
         public GetProjectDetailsComponentList()
             : base("PS_Doc_GetProjectDetailsComponentList",
                   VEMacroType.Documentation,
-                  new VEItemType[] { VEItemType.PBLibrary, VEItemType.SQLDesignSpaceOverview }, null)
+                  new VEItemType[] { VEItemType.PBPbl, VEItemType.SQLDesignSpaceOverview }, null)
         {
             
         }
@@ -53,7 +53,7 @@ namespace Talmerex.VisualExpert.Macros.Documentation
                 // Any other item type falls through with the empty list created above.
                 switch (veitem.Type)
                 {
-                    case VEItemType.PBLibrary:
+                    case VEItemType.PBPbl:
                         {
                             lst = GetPBComponentList(conn, veitem);
                             break;
@@ -94,15 +94,15 @@ namespace Talmerex.VisualExpert.Macros.Documentation
             lstVeItemType.AddRange(this.AllViewTypes());
             lstVeItemType.AddRange(this.AllTriggersTypes());
             lstVeItemType.AddRange(this.AllSynonymTypes());
-            lstVeItemType.Add(VEItemType.SQLSequence);
+            lstVeItemType.Add(VEItemType.TS_Sequence);
             lstVeItemType.Add(VEItemType.PL_Sequence);
-            lstVeItemType.Add(VEItemType.SQLPackage);
-            lstVeItemType.Add(VEItemType.SQL_FUNCTION);
+            lstVeItemType.Add(VEItemType.Package);
+            lstVeItemType.Add(VEItemType.TS_Function);
             lstVeItemType.Add(VEItemType.SQLScalarFunction);
             lstVeItemType.Add(VEItemType.UserDefinedType);
             lstVeItemType.Add(VEItemType.DOT_UserDefinedType);
-            lstVeItemType.Add(VEItemType.SQLStoredProcedure);
-            lstVeItemType.Add(VEItemType.PlsqlStoredProcedure);
+            lstVeItemType.Add(VEItemType.StoredProcedure);
+            lstVeItemType.Add(VEItemType.PL_Procedure);
             lstVeItemType.Add(VEItemType.StoredProcedure);
             
             // Only the listed types are counted; a type missing from this list never reaches the
@@ -126,8 +126,8 @@ namespace Talmerex.VisualExpert.Macros.Documentation
             {
                 if (dctrVeItemTypes.ContainsKey(VEItemType.Table))
                     lstCategoryNumberVEItemTypes.Add(dctrVeItemTypes[VEItemType.Table]);
-                if (dctrVeItemTypes.ContainsKey(VEItemType.SqlTable))
-                    lstCategoryNumberVEItemTypes.Add(dctrVeItemTypes[VEItemType.SqlTable]);
+                if (dctrVeItemTypes.ContainsKey(VEItemType.Table))
+                    lstCategoryNumberVEItemTypes.Add(dctrVeItemTypes[VEItemType.Table]);
                 if (dctrVeItemTypes.ContainsKey(VEItemType.DOT_Table))
                     lstCategoryNumberVEItemTypes.Add(dctrVeItemTypes[VEItemType.DOT_Table]);
                 if (dctrVeItemTypes.ContainsKey(VEItemType.PL_Table))
@@ -150,8 +150,8 @@ namespace Talmerex.VisualExpert.Macros.Documentation
 
                 if (dctrVeItemTypes.ContainsKey(VEItemType.View))
                     lstCategoryNumberVEItemTypes.Add(dctrVeItemTypes[VEItemType.View]);
-                if (dctrVeItemTypes.ContainsKey(VEItemType.SQLView))
-                    lstCategoryNumberVEItemTypes.Add(dctrVeItemTypes[VEItemType.SQLView]);
+                if (dctrVeItemTypes.ContainsKey(VEItemType.View))
+                    lstCategoryNumberVEItemTypes.Add(dctrVeItemTypes[VEItemType.View]);
                 if (dctrVeItemTypes.ContainsKey(VEItemType.PlsqlView))
                     lstCategoryNumberVEItemTypes.Add(dctrVeItemTypes[VEItemType.PlsqlView]);
 
@@ -185,10 +185,10 @@ namespace Talmerex.VisualExpert.Macros.Documentation
 
                 if (dctrVeItemTypes.ContainsKey(VEItemType.StoredProcedure))
                     lstCategoryNumberVEItemTypes.Add(dctrVeItemTypes[VEItemType.StoredProcedure]);
-                if (dctrVeItemTypes.ContainsKey(VEItemType.SQLStoredProcedure))
-                    lstCategoryNumberVEItemTypes.Add(dctrVeItemTypes[VEItemType.SQLStoredProcedure]);
-                if (dctrVeItemTypes.ContainsKey(VEItemType.PlsqlStoredProcedure))
-                    lstCategoryNumberVEItemTypes.Add(dctrVeItemTypes[VEItemType.PlsqlStoredProcedure]);
+                if (dctrVeItemTypes.ContainsKey(VEItemType.StoredProcedure))
+                    lstCategoryNumberVEItemTypes.Add(dctrVeItemTypes[VEItemType.StoredProcedure]);
+                if (dctrVeItemTypes.ContainsKey(VEItemType.PL_Procedure))
+                    lstCategoryNumberVEItemTypes.Add(dctrVeItemTypes[VEItemType.PL_Procedure]);
 
                 if (0 < lstCategoryNumberVEItemTypes.Count)
                 {
@@ -199,8 +199,8 @@ namespace Talmerex.VisualExpert.Macros.Documentation
 
                 lstCategoryNumberVEItemTypes.Clear();
 
-                if (dctrVeItemTypes.ContainsKey(VEItemType.SQL_FUNCTION))
-                    lstCategoryNumberVEItemTypes.Add(dctrVeItemTypes[VEItemType.SQL_FUNCTION]);
+                if (dctrVeItemTypes.ContainsKey(VEItemType.TS_Function))
+                    lstCategoryNumberVEItemTypes.Add(dctrVeItemTypes[VEItemType.TS_Function]);
                 if (dctrVeItemTypes.ContainsKey(VEItemType.SQLScalarFunction))
                     lstCategoryNumberVEItemTypes.Add(dctrVeItemTypes[VEItemType.SQLScalarFunction]);
 
@@ -216,12 +216,12 @@ namespace Talmerex.VisualExpert.Macros.Documentation
 
                 // Packages have only one type here, so no summing is needed and the existing entry
                 // is shown directly.
-                if (dctrVeItemTypes.ContainsKey(VEItemType.SQLPackage))
+                if (dctrVeItemTypes.ContainsKey(VEItemType.Package))
                 {
                     // This reuses the fetched entry rather than building a new one, so its Type
                     // and icon are overwritten in place; after this the dictionary still holds it
                     // under the SQLPackage key, but the object itself now reports PackageCategory.
-                    NumberRefVEItemType numberVeItem = dctrVeItemTypes[VEItemType.SQLPackage];
+                    NumberRefVEItemType numberVeItem = dctrVeItemTypes[VEItemType.Package];
                     numberVeItem.Name = "Packages";
                     numberVeItem.Type = VEItemType.RootPackage;
                     numberVeItem.DisplayIcon = VEDisplayIconType.RootPackage;
@@ -231,8 +231,8 @@ namespace Talmerex.VisualExpert.Macros.Documentation
 
                 if (dctrVeItemTypes.ContainsKey(VEItemType.Trigger))
                     lstCategoryNumberVEItemTypes.Add(dctrVeItemTypes[VEItemType.Trigger]);
-                if (dctrVeItemTypes.ContainsKey(VEItemType.SQLTrigger))
-                    lstCategoryNumberVEItemTypes.Add(dctrVeItemTypes[VEItemType.SQLTrigger]);
+                if (dctrVeItemTypes.ContainsKey(VEItemType.Trigger))
+                    lstCategoryNumberVEItemTypes.Add(dctrVeItemTypes[VEItemType.Trigger]);
                 if (dctrVeItemTypes.ContainsKey(VEItemType.PL_Trigger))
                     lstCategoryNumberVEItemTypes.Add(dctrVeItemTypes[VEItemType.PL_Trigger]);
 
@@ -246,8 +246,8 @@ namespace Talmerex.VisualExpert.Macros.Documentation
 
                 lstCategoryNumberVEItemTypes.Clear();
 
-                if (dctrVeItemTypes.ContainsKey(VEItemType.SQLSequence))
-                    lstCategoryNumberVEItemTypes.Add(dctrVeItemTypes[VEItemType.SQLSequence]);
+                if (dctrVeItemTypes.ContainsKey(VEItemType.TS_Sequence))
+                    lstCategoryNumberVEItemTypes.Add(dctrVeItemTypes[VEItemType.TS_Sequence]);
                 if (dctrVeItemTypes.ContainsKey(VEItemType.PL_Sequence))
                     lstCategoryNumberVEItemTypes.Add(dctrVeItemTypes[VEItemType.PL_Sequence]);
                 if (0 < lstCategoryNumberVEItemTypes.Count)
@@ -292,7 +292,7 @@ namespace Talmerex.VisualExpert.Macros.Documentation
             List<NumberRefVEItemType> lstVEItemType = new List<NumberRefVEItemType>();
             List<VEItemType> lstVeItemType = new List<VEItemType>();
 
-            lstVeItemType.Add(VEItemType.PBLibraryCategory);
+            lstVeItemType.Add(VEItemType.PBRootPBL);
             lstVeItemType.Add(VEItemType.Application);
             lstVeItemType.Add(VEItemType.Function);
             lstVeItemType.Add(VEItemType.PBMenu);
@@ -315,7 +315,7 @@ namespace Talmerex.VisualExpert.Macros.Documentation
 
             // When none of the requested types came back, the method returns an empty list rather
             // than a page of zero rows.
-            var IsExistAtLeastOneComponent = veItemTypes.ContainsKey(VEItemType.PBLibraryCategory) ||
+            var IsExistAtLeastOneComponent = veItemTypes.ContainsKey(VEItemType.PBRootPBL) ||
                                                 veItemTypes.ContainsKey(VEItemType.Application) ||
                                                 veItemTypes.ContainsKey(VEItemType.PBDataWindow) ||
                                                 veItemTypes.ContainsKey(VEItemType.PBStructure) ||
@@ -328,14 +328,14 @@ namespace Talmerex.VisualExpert.Macros.Documentation
 
             if (IsExistAtLeastOneComponent)
             {
-                if(veItemTypes.ContainsKey(VEItemType.PBLibraryCategory))
+                if(veItemTypes.ContainsKey(VEItemType.PBRootPBL))
                 {
                     // The fetched entry is relabelled in place and added as is, so its count comes
                     // straight from GetVEItemTypeRef with no summing; the same pattern repeats for
                     // each PowerBuilder category below.
-                    VEItemUI item = veItemTypes[VEItemType.PBLibraryCategory];
+                    VEItemUI item = veItemTypes[VEItemType.PBRootPBL];
                     item.Name = "PBLs";
-                    item.Type = VEItemType.PBLibraryCategory;
+                    item.Type = VEItemType.PBRootPBL;
                     item.DisplayIcon = VEDisplayIconType.PBLibraryCategory;
                     lst.Add(item);
                 }

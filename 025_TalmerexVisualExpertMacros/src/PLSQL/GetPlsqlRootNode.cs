@@ -36,14 +36,14 @@ namespace Talmerex.VisualExpert.Macros.PLSQL
             // though a block below checks for it.
             List<VEItemType> types = new List<VEItemType>()
             {
-                VEItemType.PLSQL_FUNCTIONS,
+                VEItemType.PLRootFunctionBody,
                 VEItemType.RootStoredProcedure,
                 VEItemType.PLRootTrigger,
                 VEItemType.PLRootRole,
                 VEItemType.RootPackage,
                 VEItemType.PLRootSchema,
                 VEItemType.PL_DatabaseLink,
-                VEItemType.PLSQL_TYPES,
+                VEItemType.PlSqlRootType,
                 VEItemType.PLRootSequence,
                 VEItemType.VISUAL_EXPERT_WITH_DBA_FICHIER_DA
             };
@@ -65,14 +65,14 @@ namespace Talmerex.VisualExpert.Macros.PLSQL
             // The order of these blocks, not the order of the types list above, sets the order of
             // folders in the tree: functions, procedures, schemas, triggers, types, roles,
             // packages, sequences, files, then database links.
-            if (veItemTypes.ContainsKey(VEItemType.PLSQL_FUNCTIONS))
+            if (veItemTypes.ContainsKey(VEItemType.PLRootFunctionBody))
             {
-                var itemFunctions = veItemTypes[VEItemType.PLSQL_FUNCTIONS];
+                var itemFunctions = veItemTypes[VEItemType.PLRootFunctionBody];
                 itemFunctions.Name = "Functions";
                 // The count entry is reused as the folder node by overwriting its name, type and
                 // icon, so the object returned for the leaf type becomes a folder-typed item; any
                 // count it holds stays on it.
-                itemFunctions.Type = VEItemType.PLSQL_FUNCTIONS_FOLDER;
+                itemFunctions.Type = VEItemType.PLRootFunctionBody;
                 itemFunctions.DisplayIcon = VEDisplayIconType.PLSQL_FUNCTIONS_FOLDER;
                 lst.Add(itemFunctions);
             }
@@ -106,12 +106,12 @@ namespace Talmerex.VisualExpert.Macros.PLSQL
                 lst.Add(itemTriggers);
             }
 
-            if (veItemTypes.ContainsKey(VEItemType.PLSQL_TYPES))
+            if (veItemTypes.ContainsKey(VEItemType.PlSqlRootType))
             {
-                var itemTypes = veItemTypes[VEItemType.PLSQL_TYPES];
+                var itemTypes = veItemTypes[VEItemType.PlSqlRootType];
                 itemTypes.Name = "Types";
-                itemTypes.Type = VEItemType.PLSQL_TYPES_FOLDER;
-                itemTypes.DisplayIcon = VEDisplayIconType.PLSQL_TYPES_FOLDER;
+                itemTypes.Type = VEItemType.PlSqlRootType;
+                itemTypes.DisplayIcon = VEDisplayIconType.PlSqlRootType;
                 lst.Add(itemTypes);
             }
 

@@ -34,32 +34,32 @@ namespace Talmerex.VisualExpert.Macros.PLSQL
             var selects = impactedItems.FindAll(X => X.Type == VEItemType.PL_SQL_SQLStatement);
             if (!parameter.ShowSQLStmtSelect)
             {
-                selects.RemoveAll(X => X.DisplayIcon == (int)VEIcon.SQLStatementSelect);
+                selects.RemoveAll(X => X.DisplayIcon == VEDisplayIconType.PL_SQL_Select);
             }
 
             if (!parameter.ShowSQLStmtInsert)
             {
-                selects.RemoveAll(X => X.DisplayIcon == (int)VEIcon.SQLStatementInsert);
+                selects.RemoveAll(X => X.DisplayIcon == VEDisplayIconType.PL_SQL_Insert);
             }
 
             if (!parameter.ShowSQLStmtUpdate)
             {
-                selects.RemoveAll(X => X.DisplayIcon == (int)VEIcon.SQLStatementUpdate);
+                selects.RemoveAll(X => X.DisplayIcon == VEDisplayIconType.PL_SQL_Update);
             }
 
             if (!parameter.ShowSQLStmtDelete)
             {
-                selects.RemoveAll(X => X.DisplayIcon == (int)VEIcon.SQLStatementDelete);
+                selects.RemoveAll(X => X.DisplayIcon == VEDisplayIconType.PL_SQL_Delete);
             }
 
 
             // Every SQL-statement item is dropped from the full list and only the filtered subset
             // is added back. Statement items whose icon matches none of the four kinds therefore
             // disappear regardless of the flags.
-            impactedItems.RemoveAll(X => X.DisplayIcon == (int)VEIcon.SQLStatementSelect);
-            impactedItems.RemoveAll(X => X.DisplayIcon == (int)VEIcon.SQLStatementDelete);
-            impactedItems.RemoveAll(X => X.DisplayIcon == (int)VEIcon.SQLStatementUpdate);
-            impactedItems.RemoveAll(X => X.DisplayIcon == (int)VEIcon.SQLStatementInsert);
+            impactedItems.RemoveAll(X => X.DisplayIcon == VEDisplayIconType.PL_SQL_Select);
+            impactedItems.RemoveAll(X => X.DisplayIcon == VEDisplayIconType.PL_SQL_Delete);
+            impactedItems.RemoveAll(X => X.DisplayIcon == VEDisplayIconType.PL_SQL_Update);
+            impactedItems.RemoveAll(X => X.DisplayIcon == VEDisplayIconType.PL_SQL_Insert);
             // The filtered statements are appended at the end, so they lose their original
             // position relative to the other items.
             impactedItems.AddRange(selects);
@@ -86,7 +86,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL
 
             if (parameter.ShowTables)
             {
-                allowedTypes.Add(VEItemType.PL_SQL_Table);
+                allowedTypes.Add(VEItemType.PL_Table);
                 allowedTypes.Add(VEItemType.SQL_VirtualTable);
             }
 
@@ -94,7 +94,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL
             // virtual column and synonym column items alike.
             if (parameter.ShowTableColumns || parameter.ShowViewColumns)
             {
-                allowedTypes.Add(VEItemType.PL_SQL_Column);
+                allowedTypes.Add(VEItemType.PL_Column);
                 allowedTypes.Add(VEItemType.SQL_VirtualColumn);
                 allowedTypes.Add(VEItemType.PL_SQL_SynonymColumn);
             }
@@ -106,19 +106,19 @@ namespace Talmerex.VisualExpert.Macros.PLSQL
 
             if (parameter.ShowSequences)
             {
-                allowedTypes.Add(VEItemType.PL_SQL_Sequence);
+                allowedTypes.Add(VEItemType.PL_Sequence);
             }
 
 
             if (parameter.ShowPackages)
             {
-                allowedTypes.Add(VEItemType.PlsqlPackage);
+                allowedTypes.Add(VEItemType.PL_Package);
                 allowedTypes.Add(VEItemType.PL_SQL_ExternalPackage);
             }
 
             if (parameter.ShowProcedures)
             {
-                allowedTypes.Add(VEItemType.PL_SQL_Procedure);
+                allowedTypes.Add(VEItemType.PL_Procedure);
                 allowedTypes.Add(VEItemType.PL_SQL_ExternalProcedure);
             }
 
@@ -126,13 +126,13 @@ namespace Talmerex.VisualExpert.Macros.PLSQL
             // FilterResultByParameters removes the unwanted system functions later.
             if (parameter.ShowFunctions || parameter.ShowSystemFunctions)
             {
-                allowedTypes.Add(VEItemType.PL_SQL_Function);
+                allowedTypes.Add(VEItemType.PL_Function);
                 allowedTypes.Add(VEItemType.PL_SQL_SystemFunction);
             }
 
             if (parameter.ShowTypeBodies)
             {
-                allowedTypes.Add(VEItemType.PL_SQL_TypeBody);
+                allowedTypes.Add(VEItemType.PL_TypeBody);
             }
 
             if (parameter.ShowTypeInterfaces)
@@ -142,24 +142,24 @@ namespace Talmerex.VisualExpert.Macros.PLSQL
 
             if (parameter.GetTriggers)
             {
-                allowedTypes.Add(VEItemType.PL_SQL_Trigger);
+                allowedTypes.Add(VEItemType.PL_Trigger);
             }
 
             if (parameter.ShowVariables)
             {
-                allowedTypes.Add(VEItemType.PL_SQL_Variable);
+                allowedTypes.Add(VEItemType.PL_Variable);
                 allowedTypes.Add(VEItemType.PL_SQL_Field);
                 allowedTypes.Add(VEItemType.PL_SQL_PackageVariables);
             }
 
             if (parameter.ShowParameters)
             {
-                allowedTypes.Add(VEItemType.PlsqlParameter);
+                allowedTypes.Add(VEItemType.PL_Parameter);
             }
 
             if (parameter.GetCursors)
             {
-                allowedTypes.Add(VEItemType.PL_SQL_Cursor);
+                allowedTypes.Add(VEItemType.PL_Cursor);
             }
 
             if (parameter.GetBlocks)
@@ -257,16 +257,16 @@ namespace Talmerex.VisualExpert.Macros.PLSQL
             // Unlike GetAllowedPLTypesForHierarchyMacros, this list does not depend on any display
             // option.
             var restrictedTypes = new List<VEItemType>();
-            restrictedTypes.Add(VEItemType.PL_SQL_Table);
+            restrictedTypes.Add(VEItemType.PL_Table);
             restrictedTypes.Add(VEItemType.PL_SQL_ExternalPackage);
-            restrictedTypes.Add(VEItemType.PlsqlPackage);
-            restrictedTypes.Add(VEItemType.PL_SQL_Procedure);
+            restrictedTypes.Add(VEItemType.PL_Package);
+            restrictedTypes.Add(VEItemType.PL_Procedure);
             restrictedTypes.Add(VEItemType.PL_SQL_ExternalProcedure);
-            restrictedTypes.Add(VEItemType.PL_SQL_Function);
+            restrictedTypes.Add(VEItemType.PL_Function);
             restrictedTypes.Add(VEItemType.PL_SQL_SystemFunction);
             restrictedTypes.Add(VEItemType.PlsqlView);
-            restrictedTypes.Add(VEItemType.PL_SQL_Trigger);
-            restrictedTypes.Add(VEItemType.PL_SQL_Cursor);
+            restrictedTypes.Add(VEItemType.PL_Trigger);
+            restrictedTypes.Add(VEItemType.PL_Cursor);
             restrictedTypes.Add(VEItemType.PlsqlBlock);
             restrictedTypes.Add(VEItemType.PL_SQL_SQLStatement);
             return restrictedTypes;

@@ -196,7 +196,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder
             result = this.ExecuteQuery(conn, sqlQuery, false, sqlValues.ToArray());
 
             // Remove unused search result
-            result.RemoveAll(x => x.Type != x.DisplayIcon && x.Type != Common.Model.VEItemType.PBStructure);
+            result.RemoveAll(x => (int)x.Type != (int)x.DisplayIcon && x.Type != Common.Model.VEItemType.PBStructure);
             this.CancelToken.ThrowIfCancellationRequested();
             // The flat matches are rebuilt into a tree for display.
             return this.TransformListToHierarchy(conn, result);

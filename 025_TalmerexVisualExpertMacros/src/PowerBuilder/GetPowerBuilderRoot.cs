@@ -31,7 +31,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder
             {
                 List<VEItemType> veItemTypesList = new List<VEItemType>();
                 veItemTypesList.Add(VEItemType.PBProject);
-                veItemTypesList.Add(VEItemType.PBLibraryRef);
+                veItemTypesList.Add(VEItemType.PBPbl);
                 veItemTypesList.Add(VEItemType.PBApplicationObject);
                 veItemTypesList.Add(VEItemType.PBMenu);
                 veItemTypesList.Add(VEItemType.PBWindow);
@@ -50,7 +50,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder
                 List<VEItemUI> veItemTypeList = new List<VEItemUI>();
                 // This flag is true exactly when the dictionary holds any of the eight requested
                 // kinds; each block below checks its own key anyway.
-                bool veItemTypesKeyExist = veItemTypes.ContainsKey(VEItemType.PBLibraryRef)
+                bool veItemTypesKeyExist = veItemTypes.ContainsKey(VEItemType.PBPbl)
                     || veItemTypes.ContainsKey(VEItemType.PBDataWindow)
                     || veItemTypes.ContainsKey(VEItemType.PBStructure)
                     || veItemTypes.ContainsKey(VEItemType.PBUserObject)
@@ -68,15 +68,15 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder
                         // Folder PowerBuilder .Library
                         VEItemUI veItemUI = veItemTypes[VEItemType.PBProject];
                         veItemUI.Name = "PBL";
-                        veItemUI.Type = VEItemType.PBLibrary;
+                        veItemUI.Type = VEItemType.PBPbl;
                         veItemUI.DisplayIcon = VEDisplayIconType.PBLibrary;
                         veItemTypeList.Add(veItemUI);
                     }
 
-                    if (veItemTypes.ContainsKey(VEItemType.PBLibraryRef))
+                    if (veItemTypes.ContainsKey(VEItemType.PBPbl))
                     {
                         // Folder Application Objects
-                        VEItemUI veItemUI = veItemTypes[VEItemType.PBLibraryRef];
+                        VEItemUI veItemUI = veItemTypes[VEItemType.PBPbl];
                         veItemUI.Name = "Application Object";
                         veItemUI.Type = VEItemType.PBApplicationObject;
                         veItemUI.DisplayIcon = VEDisplayIconType.PBApplicationObject;
@@ -98,7 +98,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder
                         // Folder Menu
                         VEItemUI veItemUI = veItemTypes[VEItemType.PBMenu];
                         veItemUI.Name = "Menu";
-                        veItemUI.Type = VEItemType.PBMenuItem;
+                        veItemUI.Type = VEItemType.PBMenu;
                         veItemUI.DisplayIcon = VEDisplayIconType.PBMenu;
                         veItemTypeList.Add(veItemUI);
                     }
@@ -147,7 +147,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder
                         int iconNumber = this.GetVEItemListByTypeDisplayIcon(conn, veitem, VEItemType.PBStructure, VEDisplayIconType.PBStructureGlobalImageInString).Count;
                         veItemUI.DescriptionDisplay = $"{iconNumber}\t components";
                         veItemUI.Name = "Structures";
-                        veItemUI.Type = VEItemType.PBStructureItem;
+                        veItemUI.Type = VEItemType.PBStructure;
                         veItemUI.DisplayIcon = VEDisplayIconType.PBStructure;
                         veItemTypeList.Add(veItemUI);
                     }

@@ -202,7 +202,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder
             // PBAncestor is appended so the reader maps the extra ancestor-name column; the
             // caller's array is not modified because a new array is built.
             List<VEAttributeType> lstAttributeTypes = attributeTypes.ToList();
-            lstAttributeTypes.Add(VEAttributeType.PBAncestor);
+            lstAttributeTypes.Add(VEAttributeType.PB_DOC_ANSCESTOR);
             attributeTypes = lstAttributeTypes.ToArray();
 
             List<VEItemUI> lstVeItems = ((IVEMacroBase)this).ExecuteQuery(conn, selectQuery, false, attributeTypes);

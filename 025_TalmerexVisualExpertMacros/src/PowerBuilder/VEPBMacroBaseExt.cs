@@ -49,7 +49,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder
 
                 // For the library folder the sum covers all items to level 3 below every item with
                 // the given icon; other folders sum only items whose icon is in the list.
-                if (vEItem.Type == VEItemType.PBLibrary)
+                if (vEItem.Type == VEItemType.PBPbl)
                 {
                     condition = @"Select SUM(CASE
 			                            WHEN ISNUMERIC(vatt.Value) = 1 THEN CONVERT(INT, vatt.Value)
@@ -144,19 +144,19 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder
             {
                 case VEItemType.PBWindow:
                     return Convert.ToString((int)VEItemType.PBWindow);
-                case VEItemType.PBMenuItem:
+                case VEItemType.PBMenu:
                     return Convert.ToString((int)VEItemType.PBMenu);
                 case VEItemType.PBFunctionObject:
                     return Convert.ToString((int)VEItemType.PBApplicationObject);
                 case VEItemType.PBApplicationObject:
-                    return Convert.ToString((int)VEItemType.PBLibraryRef);
-                case VEItemType.PBStructureItem:
+                    return Convert.ToString((int)VEItemType.PBPbl);
+                case VEItemType.PBStructure:
                     // Structures and user objects also cover the global icon, so two ids are
                     // returned as a comma list.
                     return $"{(int)VEItemType.PBStructure}, {(int)VEDisplayIconType.PBStructureGlobalImageInString}";
                 case VEItemType.PBObjectCustomVisualType:
                     return $"{(int)VEDisplayIconType.PBUserObjectGlobalImageInString}, {(int)VEItemType.PBUserObject}";
-                case VEItemType.PBLibrary:
+                case VEItemType.PBPbl:
                     return Convert.ToString((int)VEItemType.PBProject);
                 case VEItemType.PBDataWindow:
                     return Convert.ToString((int)VEItemType.PBDataWindow);

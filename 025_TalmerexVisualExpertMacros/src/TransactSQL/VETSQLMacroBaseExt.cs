@@ -103,7 +103,7 @@ public static class VETSQLMacroBaseExt
         }
 
         if (parameter.ShowTypeInterfaces)
-            list.Add(VEItemType.TS_TypeInterface);
+            list.Add(VEItemType.TS_Type);
 
         if (parameter.GetTriggers)
             list.Add(VEItemType.TS_Trigger);
@@ -137,7 +137,7 @@ public static class VETSQLMacroBaseExt
             list.Add(VEItemType.TS_SQL_Statement);
 
         if (parameter.ShowSqlStatementExecute)
-            list.Add(VEItemType.TS_SQL_Executes);
+            list.Add(VEItemType.TS_Execute);
 
         return list;
     }
@@ -319,7 +319,7 @@ public static class VETSQLMacroBaseExt
                                 Inner Join [dbo].[VeAttribute_{0}] as vatt on vatt.VeItem_Id = vi.Id and vatt.VeAttributType = {2}
                                 where vi.VeItemType_Id =  {1}   and (vi.Id.IsDescendantOf(@ServerHierarchyId) = 1 or vi.Id.IsDescendantOf(@HierarchyId) = 1) ";
 
-            query = string.Format(query, macro.ExecuteQueryContext.AnalyseId, (int)VEItemType.TS_SQL_File,
+            query = string.Format(query, macro.ExecuteQueryContext.AnalyseId, (int)VEItemType.TS_File,
                 (int)attributeType);
 
             query = VEMacroBase.PrepareSQLQuery(query);

@@ -6,6 +6,7 @@ namespace Talmerex.VisualExpert.Common.Model;
 /// Tag 1 is the only field. Any new field needs a new, unused tag number.
 /// </summary>
 [ProtoContract]
+[ProtoInclude(100, typeof(VEUpdateLogData))]
 public class VECommentLogData
 {
     [ProtoMember(1)]

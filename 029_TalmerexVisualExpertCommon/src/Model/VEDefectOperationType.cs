@@ -8,6 +8,9 @@ namespace Talmerex.VisualExpert.Common.Model
         Created,
         StatusChanged,
         SeverityChanged,
-        TaskUpdated
+        TaskUpdated,
+        Comment,
+        Update,
+        ManualImport
     }
 }

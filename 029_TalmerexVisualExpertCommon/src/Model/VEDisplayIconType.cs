@@ -1376,5 +1376,11 @@ public enum VEDisplayIconType
     VirtualFolder = 90533,
     WaitingChild = 90534,
     Web = 90535,
-    pbtarget = 90536
+    pbtarget = 90536,
+    SchemaUnknownForNoSchema = 90537,
+    DatabaseUnknownForNoDatabase = 90538,
+    CustomCodeRuleRoot = 90539,
+    CobolCodeRule = 90540,
+    JavaCodeRule = 90541,
+    CSharpCodeRule = 90542
 }

@@ -139,7 +139,7 @@ namespace Talmerex.VisualExpert.Common.Tools
             }
         }
 
-        public static T XmlDeserialize<T>(string xml)
+        public static T XmlDeserialize<T>(this string xml)
         {
             XmlSerializer serializer = new XmlSerializer(typeof(T));
             using (StringReader reader = new StringReader(xml))
@@ -157,7 +157,7 @@ namespace Talmerex.VisualExpert.Common.Tools
             }
         }
 
-        public static T XmlDeserializeFile<T>(string filePath)
+        public static T XmlDeserializeFile<T>(this string filePath)
         {
             XmlSerializer serializer = new XmlSerializer(typeof(T));
             using (FileStream stream = new FileStream(filePath, FileMode.Open, FileAccess.Read))

@@ -9,7 +9,7 @@ namespace Talmerex.VisualExpert.Engine.ADO
     /// constraint names are given explicitly so the model lines up with an existing schema.
     /// Renaming any of them changes the generated SQL.
     /// </summary>
-    public class SonataProjectEntities : DbContext
+    public partial class SonataProjectEntities : DbContext
     {
         /// <summary>
         /// This starts empty and is only set by the string constructor. OnConfiguring passes it to

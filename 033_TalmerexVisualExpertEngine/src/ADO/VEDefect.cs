@@ -9,7 +9,7 @@ using Talmerex.VisualExpert.Common.Model;
 
 namespace Talmerex.VisualExpert.Engine.ADO
 { 
-    public class VEDefect
+    public partial class VEDefect
     { 
         [NotMapped]
         public VERule CodeRule { get; set; }

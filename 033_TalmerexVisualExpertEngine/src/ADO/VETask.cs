@@ -6,7 +6,7 @@ using System.ComponentModel.DataAnnotations.Schema;
 
 namespace Talmerex.VisualExpert.Engine.ADO
 {
-    public class VETask
+    public partial class VETask
     {
         /// <summary>
         /// Assignee Name, retrieved with a join

@@ -7,5 +7,6 @@ namespace Talmerex.VisualExpert.Engine.ADO
     {
         public int Id { get; set; }
         public string Name { get; set; } = null;
+        public string Description { get; set; }
     }
 }

@@ -36,7 +36,7 @@ namespace Talmerex.VisualExpert.Engine.API
     /// analysis entity, and does most of its work through short-lived EF contexts or SqlConnections
     /// on the project database.
     /// </summary>
-    public sealed class VEAPICurrentProjectInstance : IVECurrentProject
+    public sealed partial class VEAPICurrentProjectInstance : IVECurrentProject
     {
 
         private VEEngine _engine;
@@ -687,7 +687,7 @@ namespace Talmerex.VisualExpert.Engine.API
                             var context = new VEMacroContext() { ResultColumns = resultColumns };
                             while (reader.Read())
                             {
-                                rootNode = VEMacroHelper.Transform(reader, context, this.Engine.AnalyseId);
+                                rootNode = VEMacroHelper.Transform(reader, context, this.Engine.AnalyseId, false);
                             }
                         }
                     }
@@ -725,7 +725,7 @@ namespace Talmerex.VisualExpert.Engine.API
                             var context = new VEMacroContext() { ResultColumns = resultColumns };
                             while (reader.Read())
                             {
-                                rootNode = VEMacroHelper.Transform(reader, context, this.Engine.AnalyseId);
+                                rootNode = VEMacroHelper.Transform(reader, context, this.Engine.AnalyseId, false);
                             }
                         }
                     }
@@ -779,7 +779,7 @@ namespace Talmerex.VisualExpert.Engine.API
                             var context = new VEMacroContext() { ResultColumns = resultColumns };
                             while (reader.Read())
                             {
-                                rootNode = VEMacroHelper.Transform(reader, context, this.Engine.AnalyseId);
+                                rootNode = VEMacroHelper.Transform(reader, context, this.Engine.AnalyseId, false);
                             }
                         }
                     }
@@ -1562,7 +1562,7 @@ namespace Talmerex.VisualExpert.Engine.API
                 var repoInfo = projEntities.Repositories.FirstOrDefault(X => X.Id == key);
                 if (repoInfo == null)
                 {
-                    repoInfo = new Repository() { Id = key, Data = data };
+                    repoInfo = new ADO.Repository() { Id = key, Data = data };
                     projEntities.Repositories.Add(repoInfo);
                     // A new key is saved here, then saved again by the call below, which has
                     // nothing left to write.

@@ -44,7 +44,7 @@ namespace Talmerex.VisualExpert.Engine.API
 					response.AnalyseId                 = analyse.Id;
 					response.AnalyseDate               = analyse.EndDate ?? analyse.StartDate;
 					response.LineOfCode                = analysisData.LineOfCode;
-					response.TotalDefects              = analysisData.GetDefectCount();
+					response.TotalDefects              = analysisData.GetDefectCount(status: null);
 					response.ActiveDefects             = analysisData.GetDefectCount(ActiveDefectStatus);
 					response.CriticalMajorDefects      = analysisData.GetDefectCount(ActiveDefectStatus, new[] { VERuleImpactLevel.Critical, VERuleImpactLevel.Major });
 					response.NewDefectsInAnalysis      = analysisData.NewDefectsInAnalysis;

@@ -98,8 +98,8 @@ namespace Talmerex.VisualExpert.Engine.API
                     if (!string.IsNullOrWhiteSpace(searchText))
                     {
                         var coderuleIds = Engine.CodeRules
-                            .Where(r => r.Id.StartsWith(searchText, StringComparison.OrdinalIgnoreCase))
-                            .Select(r => r.Id)
+                            .Where(r => r.VERuleID.StartsWith(searchText, StringComparison.OrdinalIgnoreCase))
+                            .Select(r => r.VERuleID)
                             .ToList();
 
                         coderulegroupFilter.Field = "coderuleid";
@@ -279,7 +279,7 @@ namespace Talmerex.VisualExpert.Engine.API
                 defect.CodeRule = Engine.GetCodeRule(defect.CodeRuleId);
 
                 // Item is null when no parser item has this container's StaticId.
-                var parserItem = lstItemParser.FirstOrDefault(x => x.StaticId == defect.ContainerParserId);
+                var parserItem = lstItemParser.FirstOrDefault(x => x.ParserId == defect.ContainerParserId);
 
                 defect.Item = parserItem;
             }

@@ -53,7 +53,7 @@ namespace Talmerex.VisualExpert.Engine.API
             if (defect.Enumerator != null && defect.Enumerator.EnumeratorMode == null)
                 defect.Enumerator.EnumeratorMode = projectEntities.EnumeratorModes.SingleOrDefault(em => em.Modes.Any(m => m.Id == defect.Enumerator.ModeEnums));
 
-            var ownerVE = VEEntitiesTool.GetOwnerVersionedEntity(Engine.ReferenceDatabaseEDMX, Engine.Mode, defect.Enumerator);
+            var ownerVE = VEEntitiesTool.GetOwnerVersionedEntity(Engine.MasterDatabaseEDMX, Engine.Mode, defect.Enumerator);
 
             if (ownerVE != null)
                 (defect.VEItemUI, defect.VEItemHierarchy) = await VEItemInstance.LoadVEItemUIAndHierarchy(Engine, ownerVE);
@@ -96,7 +96,7 @@ namespace Talmerex.VisualExpert.Engine.API
                 // values not listed here, falls through to the general history.
                 switch (log.OperationEnum)
                 {
-                    case (int)VEDefectHistoryOperation.Comment:
+                    case (int)VEDefectOperationType.Comment:
 
                         var logDataComment = log.DataObj as VECommentLogData;
 
@@ -108,7 +108,7 @@ namespace Talmerex.VisualExpert.Engine.API
 
                         defect.DefectHistoryComments.Add(defectHistoryCommentJSON);
                         break;
-                    case (int)VEDefectHistoryOperation.Update:
+                    case (int)VEDefectOperationType.Update:
 
                         // The update case reads ValidationProperty without a null check, so an
                         // Update log whose data is not VEUpdateLogData throws.
@@ -125,9 +125,9 @@ namespace Talmerex.VisualExpert.Engine.API
 
                         defect.DefectHistoryValidations.Add(defectHistoryValidationJSON);
                         break;
-                    case (int)VEDefectHistoryOperation.ManualImport:
-                    case (int)VEDefectHistoryOperation.ImportOrCreation:
-                    case (int)VEDefectHistoryOperation.ValidStatusChange:
+                    case (int)VEDefectOperationType.ManualImport:
+                    case (int)VEDefectOperationType.Created:
+                    case (int)VEDefectOperationType.StatusChanged:
                     default:
 
                         var defectHistory = new VEDefectHistory
@@ -146,12 +146,12 @@ namespace Talmerex.VisualExpert.Engine.API
             // returned value is not stored.
             await Parallel.ForEachAsync(defect.DefectHistoryComments.Distinct(), async (b, CancellationToken) =>
             {
-                await VEUsersTool.GetUserDisplayName(Engine.ReferenceDatabaseEDMX, Engine.ProjectDatabaseEDMX, b.LogBy, CancellationToken);
+                await VEUsersTool.GetUserDisplayName(Engine.MasterDatabaseEDMX, Engine.ProjectDatabaseEDMX, b.LogBy, CancellationToken);
             });
 
             await Parallel.ForEachAsync(defect.DefectHistoryValidations.Distinct(), async (b, CancellationToken) =>
             {
-                await VEUsersTool.GetUserDisplayName(Engine.ReferenceDatabaseEDMX, Engine.ProjectDatabaseEDMX, b.LogBy, CancellationToken);
+                await VEUsersTool.GetUserDisplayName(Engine.MasterDatabaseEDMX, Engine.ProjectDatabaseEDMX, b.LogBy, CancellationToken);
             });
 
             return defect;
@@ -255,7 +255,7 @@ namespace Talmerex.VisualExpert.Engine.API
                     filter.Field = "Occurrences_.Id";
                 else if (filter.Field == "CanBeSetToNew")
                 {
-                    if (filter.Value == "TRUE")
+                    if (filter.Value?.ToString() == "TRUE")
                         query = query.Where(x => x.Rule.IsArchived == false && x.Task == null);
                     else
                         query = query.Where(x => x.Rule.IsArchived == true || x.Task != null);
@@ -433,7 +433,7 @@ namespace Talmerex.VisualExpert.Engine.API
                 {
                     DefectId = defect.Id,
                     AnalysisId = lastAnalysis?.Id,
-                    OperationEnum = (int)VEDefectHistoryOperation.ValidStatusChange,
+                    OperationEnum = (int)VEDefectOperationType.StatusChanged,
                     OldTableIdOrEnum = defect.StatusEnum,
                     NewTableIdOrEnum = status,
                     DataObj = new VECommentLogData

@@ -249,7 +249,7 @@ namespace Talmerex.VisualExpert.Engine.API
                 {
                     cnn.Open();
                     lstVEItemUIDestinations = VEMacroHelper.ExecuteQuery(new VEExecuteQueryContext(Engine.MasterDatabaseId, Engine.CurrentProject.Id, Engine.AnalyseId)
-                        , cnn, strQueryVELinkDestination, System.Threading.CancellationToken.None, commandParameters: lstQueryParameter.ToArray());
+                        , cnn, strQueryVELinkDestination, System.Threading.CancellationToken.None, false, lstQueryParameter.ToArray());
                 }
 
                 if (0 < lstVEItemUIDestinations.Count())

@@ -111,7 +111,7 @@ namespace Talmerex.VisualExpert.Engine.API
                         {
                             sbInfo.AppendLine($"Synonym: Alias for {veItem.Name}");
                             sbInfo.AppendLine($"• Target Object: {veItem.FullName}");
-                            sbInfo.AppendLine($"• Target Type: {VEUserFriendlynessHelper.GetUserFriendlyDisplayIconTypeName(veItem.Type)}");
+                            sbInfo.AppendLine($"• Target Type: {VEUserFriendlynessHelper.GetUserFriendlyTypeName(veItem.Type)}");
                         }
                     }
                 }
@@ -260,7 +260,7 @@ namespace Talmerex.VisualExpert.Engine.API
                                         AND DisplayIcon IN ({3}, {4}))) ";
 
                
-                cmd.CommandText = string.Format(cmd.CommandText, Engine.AnalyseId, (int)VEDisplayIconTypeEnum.Schema, (int)VEDisplayIconTypeEnum.SchemaUnknownForNoSchema, (int)VEDisplayIconTypeEnum.Database, (int)VEDisplayIconTypeEnum.DatabaseUnknownForNoDatabase);
+                cmd.CommandText = string.Format(cmd.CommandText, Engine.AnalyseId, (int)VEDisplayIconType.Schema, (int)VEDisplayIconType.SchemaUnknownForNoSchema, (int)VEDisplayIconType.Database, (int)VEDisplayIconType.DatabaseUnknownForNoDatabase);
                 cmd.Parameters.Clear();
                 cmd.Parameters.Add(new SqlParameter("VeItemId", item.HierarchyId));
                 string databaseName = string.Empty;
@@ -283,11 +283,11 @@ namespace Talmerex.VisualExpert.Engine.API
                             // those branches print empty types.
                             if(veItem.HierarchyId.Equals(item.HierarchyId))
                                 propsFromSql = veItem.Attributes;
-                            if (veItem.DisplayIcon == VEDisplayIconTypeEnum.Database || veItem.DisplayIcon == VEDisplayIconTypeEnum.DatabaseUnknownForNoDatabase)
+                            if (veItem.DisplayIcon == VEDisplayIconType.Database || veItem.DisplayIcon == VEDisplayIconType.DatabaseUnknownForNoDatabase)
                             {
                                 databaseName = veItem.Name;
                             }
-                            else if (veItem.DisplayIcon == VEDisplayIconTypeEnum.Schema || veItem.DisplayIcon == VEDisplayIconTypeEnum.SchemaUnknownForNoSchema)
+                            else if (veItem.DisplayIcon == VEDisplayIconType.Schema || veItem.DisplayIcon == VEDisplayIconType.SchemaUnknownForNoSchema)
                             {
                                 schemaName = veItem.Name;
                             }

@@ -90,14 +90,14 @@ namespace Talmerex.VisualExpert.Engine.API
                 if (veitem.Type == VEItemType.TECHNICAL_CODING_RULES_FOLDER)
                 {
                     isCodeRulesNode = true;
-                    displayIcon = (int)VEItemDisplayIcon.UML_FOLDER;
+                    displayIcon = (int)VEDisplayIconType.Folder;
                     linkWhere = " And VELinks.Source_Id.IsDescendantOf(@hierarchyId) = 1 ";
                     parameters.Add(CreateHierarchyParameter("@hierarchyId", veitem.HierarchyId));
                 }
                 else if (veitem.Type == VEItemType.CODING_RULES_DEFINITION || veitem.Type == VEItemType.CUSTOM_CODING_RULES_DEFINITION)
                 {
                     isCodeRulesNode = true;
-                    displayIcon = veitem.Type == VEItemType.CODING_RULES_DEFINITION ? (int)VEItemDisplayIcon.CODE_RULE_UML_FOLDER : (int)VEItemDisplayIcon.CODE_RULE_CUSTOM_UML_FOLDER;
+                    displayIcon = veitem.Type == VEItemType.CODING_RULES_DEFINITION ? (int)VEDisplayIconType.CodeRuleRoot : (int)VEDisplayIconType.CustomCodeRuleRoot;
                     string serverNodeHierarchyId = string.Empty;
                     int serverNodeDisplayIcon = -1;
                     // The returned display icon of the server node is not used here; only its
@@ -220,15 +220,15 @@ namespace Talmerex.VisualExpert.Engine.API
                 List<int> displayIconList = new List<int>();
                 if (applicableLanguages.Contains(VELanguage.Cobol))
                 {
-                    displayIconList.Add((int)VEItemDisplayIcon.CODE_RULE_UML_CLASS_COBOL);
+                    displayIconList.Add((int)VEDisplayIconType.CobolCodeRule);
                 }
                 if (applicableLanguages.Contains(VELanguage.Java))
                 {
-                    displayIconList.Add((int)VEItemDisplayIcon.CODE_RULE_UML_CLASS_JAVA);
+                    displayIconList.Add((int)VEDisplayIconType.JavaCodeRule);
                 }
                 if (applicableLanguages.Contains(VELanguage.CSharp))
                 {
-                    displayIconList.Add((int)VEItemDisplayIcon.CODE_RULE_UML_CLASS_CSHARP);
+                    displayIconList.Add((int)VEDisplayIconType.CSharpCodeRule);
                 }
 
                 // If none of Cobol, Java or C# is in the applicable languages, this list is empty

@@ -718,7 +718,7 @@ namespace Talmerex.VisualExpert.Engine.API
                     {
                         if (this.Engine.LicenseManager != null && !string.IsNullOrEmpty(this.Engine.LicenseManager.CurrentSerialNumber))
                         {
-                            License license = this.Engine.LicenseManager.Licenses.FirstOrDefault(x => x.Key == this.Engine.LicenseManager.CurrentSerialNumber);
+                            ADO.License license = this.Engine.LicenseManager.Licenses.FirstOrDefault(x => x.Key == this.Engine.LicenseManager.CurrentSerialNumber);
                             if (license != null)
                             {
                                 licenseInfo = new Talmerex.Notification.Email.Common.Model.ProductLicenseInfo()

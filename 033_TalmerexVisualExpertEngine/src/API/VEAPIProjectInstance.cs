@@ -769,7 +769,7 @@ DROP DATABASE [{quotedName}];";
             }
         }
 
-        public void LoadCodeRulesConfigurations(IOrderedEnumerable<VERuleEngine.VERule> rules)
+        public void LoadCodeRulesConfigurations(IEnumerable<VERuleEngine.VERule> rules)
         {
             try
             {
@@ -811,7 +811,7 @@ DROP DATABASE [{quotedName}];";
             }
         }
 
-        internal void LoadCodeRulesExplanations(IOrderedEnumerable<VERuleEngine.VERule> rules)
+        internal void LoadCodeRulesExplanations(IEnumerable<VERuleEngine.VERule> rules)
         {
             try
             {
@@ -849,10 +849,10 @@ DROP DATABASE [{quotedName}];";
                                 // The stored explanation is kept, and only the current language's
                                 // description is replaced. Texts for other languages survive the
                                 // update.
-                                Common.Model.VECodeRuleExplanation codeRuleExplanation = JsonConvert.DeserializeObject<VECodeRuleExplanation>(explanationInFile.Data);
+                                Talmerex.VisualExpert.Common.Model.VECodeRuleExplanation codeRuleExplanation = JsonConvert.DeserializeObject<VECodeRuleExplanation>(explanationInFile.Data);
                                 var descriptor = VECodeRuleProcessor.Instance.GetVECodeRuleDescriptor(x.VECodeRuleId);
 
-                                Common.Model.VECodeRuleDescription veCodeRuleDescription = new Common.Model.VECodeRuleDescription()
+                                Talmerex.VisualExpert.Common.Model.VECodeRuleDescription veCodeRuleDescription = new Talmerex.VisualExpert.Common.Model.VECodeRuleDescription()
                                 {
                                     Description = codeRule.LongDescription,
                                     Benefits = string.IsNullOrEmpty(codeRule.Benefits) ? string.Empty : codeRule.Benefits
@@ -862,7 +862,7 @@ DROP DATABASE [{quotedName}];";
                                 // text. Without a descriptor, the stored version stays as it was.
                                 if (descriptor != null)
                                 {
-                                    veCodeRuleDescription = new Common.Model.VECodeRuleDescription()
+                                    veCodeRuleDescription = new Talmerex.VisualExpert.Common.Model.VECodeRuleDescription()
                                     {
                                         Description = descriptor.GetDescription(VEUserLanguage.CurrentLanguage),
                                         Benefits = descriptor.GetBenefits(VEUserLanguage.CurrentLanguage)
@@ -959,7 +959,7 @@ DROP DATABASE [{quotedName}];";
 
                 var descriptor = VECodeRuleProcessor.Instance.GetVECodeRuleDescriptor(veRule.VERuleID);
 
-                var veCodeRuleDescription = new Common.Model.VECodeRuleDescription()
+                var veCodeRuleDescription = new Talmerex.VisualExpert.Common.Model.VECodeRuleDescription()
                 {
                     Description = veRule.LongDescription,
                     Benefits = veRule.Benefits ?? string.Empty
@@ -970,7 +970,7 @@ DROP DATABASE [{quotedName}];";
 
                 if (descriptor != null)
                 {
-                    veCodeRuleDescription = new Common.Model.VECodeRuleDescription()
+                    veCodeRuleDescription = new Talmerex.VisualExpert.Common.Model.VECodeRuleDescription()
                     {
                         Description = descriptor.GetDescription(VEUserLanguage.CurrentLanguage),
                         Benefits = descriptor.GetBenefits(VEUserLanguage.CurrentLanguage)
@@ -1083,7 +1083,7 @@ DROP DATABASE [{quotedName}];";
                             // the stored one.
                             if (groupInFile != null && x.Version > new Version(groupInFile.Version))
                             {
-                                Common.Model.VECodeRuleGroup vECodeRuleGroup = JsonConvert.DeserializeObject<Common.Model.VECodeRuleGroup>(groupInFile.Data);
+                                Talmerex.VisualExpert.Common.Model.VECodeRuleGroup vECodeRuleGroup = JsonConvert.DeserializeObject<Talmerex.VisualExpert.Common.Model.VECodeRuleGroup>(groupInFile.Data);
                                 var CodeRuleGroup = x.GetDescription(VEUserLanguage.CurrentLanguage);
                                 vECodeRuleGroup.SetCodeRuleDescription(VEUserLanguage.CurrentLanguage, CodeRuleGroup);
                                 vECodeRuleGroup.Version = x.Version;
@@ -1101,14 +1101,14 @@ DROP DATABASE [{quotedName}];";
 
                 // All stored groups are read back after syncing and handed to the helper. Rows
                 // that deserialize to null are skipped.
-                List<Common.Model.VECodeRuleGroup> allCodeRuleGroup = new List<VECodeRuleGroup>();
+                List<Talmerex.VisualExpert.Common.Model.VECodeRuleGroup> allCodeRuleGroup = new List<VECodeRuleGroup>();
                 using (SonataMasterBaseEntities x = new SonataMasterBaseEntities(this.Engine.MasterDatabaseEDMX))
                 {
                     var codeRuleGroups = x.CodeRuleGroups;
 
                     foreach (var codeRuleGroup in codeRuleGroups)
                     {
-                        Common.Model.VECodeRuleGroup vECodeRuleGroup = JsonConvert.DeserializeObject<Common.Model.VECodeRuleGroup>(codeRuleGroup.Data);
+                        Talmerex.VisualExpert.Common.Model.VECodeRuleGroup vECodeRuleGroup = JsonConvert.DeserializeObject<Talmerex.VisualExpert.Common.Model.VECodeRuleGroup>(codeRuleGroup.Data);
                         if (vECodeRuleGroup != null)
                         {
                             allCodeRuleGroup.Add(vECodeRuleGroup);
@@ -1198,7 +1198,7 @@ DROP DATABASE [{quotedName}];";
                                 allProfiles.FirstOrDefault(x => x.Id == item.Id);
                             if (profileInFile != null && item.Version > new Version(profileInFile.Version))
                             {
-                                Common.Model.VECodeReviewProfile oldProfile = JsonConvert.DeserializeObject<Common.Model.VECodeReviewProfile>(profileInFile.Data);
+                                Talmerex.VisualExpert.Common.Model.VECodeReviewProfile oldProfile = JsonConvert.DeserializeObject<Talmerex.VisualExpert.Common.Model.VECodeReviewProfile>(profileInFile.Data);
                                 // The user's UpdatedRules from the stored profile carry over into
                                 // the newer default, so their rule edits survive the upgrade.
                                 item.UpdatedRules = oldProfile.UpdatedRules;
@@ -1222,7 +1222,7 @@ DROP DATABASE [{quotedName}];";
 
         public List<Talmerex.VisualExpert.Common.Model.VECodeReviewProfile> GetAllCodeReviewProfiles()
         {
-            List<Common.Model.VECodeReviewProfile> allProfiles = new List<VECodeReviewProfile>();
+            List<Talmerex.VisualExpert.Common.Model.VECodeReviewProfile> allProfiles = new List<VECodeReviewProfile>();
 
             try
             {
@@ -1230,8 +1230,8 @@ DROP DATABASE [{quotedName}];";
                 {
                     var codeReviewProfiles = x.CodeReviewProfiles;
                     codeReviewProfiles.ForEach(x => {
-                        Common.Model.VECodeReviewProfile profile =
-                            JsonConvert.DeserializeObject<Common.Model.VECodeReviewProfile>(x.Data);
+                        Talmerex.VisualExpert.Common.Model.VECodeReviewProfile profile =
+                            JsonConvert.DeserializeObject<Talmerex.VisualExpert.Common.Model.VECodeReviewProfile>(x.Data);
                         allProfiles.Add(profile);
                     });
                 }
@@ -1247,7 +1247,7 @@ DROP DATABASE [{quotedName}];";
 
         public List<VECodeReviewQualityLevel> GetAllCodeReviewQualityLevels()
         {
-            List<Common.Model.VECodeReviewQualityLevel> allQualityLevels = new List<VECodeReviewQualityLevel>();
+            List<Talmerex.VisualExpert.Common.Model.VECodeReviewQualityLevel> allQualityLevels = new List<VECodeReviewQualityLevel>();
 
             try
             {
@@ -1255,8 +1255,8 @@ DROP DATABASE [{quotedName}];";
                 {
                     var qualityLevels = x.CodeReviewQualityLevels;
                     qualityLevels.ForEach(x => {
-                        Common.Model.VECodeReviewQualityLevel level =
-                            JsonConvert.DeserializeObject<Common.Model.VECodeReviewQualityLevel>(x.Data);
+                        Talmerex.VisualExpert.Common.Model.VECodeReviewQualityLevel level =
+                            JsonConvert.DeserializeObject<Talmerex.VisualExpert.Common.Model.VECodeReviewQualityLevel>(x.Data);
                         allQualityLevels.Add(level);
                     });
                 }
@@ -1272,7 +1272,7 @@ DROP DATABASE [{quotedName}];";
 
         public Talmerex.VisualExpert.Common.Model.VECodeReviewProfile GetCodeReviewProfiles(int profileId)
         {
-            Common.Model.VECodeReviewProfile result = null;
+            Talmerex.VisualExpert.Common.Model.VECodeReviewProfile result = null;
             try
             {
                 using (SonataMasterBaseEntities x = new SonataMasterBaseEntities(this.Engine.MasterDatabaseEDMX))
@@ -1282,8 +1282,8 @@ DROP DATABASE [{quotedName}];";
                                 allProfiles.FirstOrDefault(x => x.Id == profileId);
                     if (profileInFile != null)
                     {
-                        Common.Model.VECodeReviewProfile profile =
-                            JsonConvert.DeserializeObject<Common.Model.VECodeReviewProfile>(profileInFile.Data);
+                        Talmerex.VisualExpert.Common.Model.VECodeReviewProfile profile =
+                            JsonConvert.DeserializeObject<Talmerex.VisualExpert.Common.Model.VECodeReviewProfile>(profileInFile.Data);
                         result = profile;
                     }
                 }
@@ -1368,8 +1368,8 @@ DROP DATABASE [{quotedName}];";
                                 allQualitylevels.FirstOrDefault(x => x.Id == qualityLevelId);
                     if (levelInFile != null)
                     {
-                        Common.Model.VECodeReviewQualityLevel level =
-                            JsonConvert.DeserializeObject<Common.Model.VECodeReviewQualityLevel>(levelInFile.Data);
+                        Talmerex.VisualExpert.Common.Model.VECodeReviewQualityLevel level =
+                            JsonConvert.DeserializeObject<Talmerex.VisualExpert.Common.Model.VECodeReviewQualityLevel>(levelInFile.Data);
                         result = level;
                     }
                 }
@@ -1382,7 +1382,7 @@ DROP DATABASE [{quotedName}];";
             return result;
         }
 
-        internal void LoadCodeReviewQualityLevels(IOrderedEnumerable<VERuleEngine.VERule> rules)
+        internal void LoadCodeReviewQualityLevels(IEnumerable<VERuleEngine.VERule> rules)
         {
             try
             {
@@ -1485,7 +1485,7 @@ DROP DATABASE [{quotedName}];";
             }
         }
 
-        internal void SetDefaultValuesForNewRules(IOrderedEnumerable<VERuleEngine.VERule> rules)
+        internal void SetDefaultValuesForNewRules(IEnumerable<VERuleEngine.VERule> rules)
         {
             try
             {

@@ -38,7 +38,7 @@ namespace Talmerex.VisualExpert.Engine.API
     /// Reads and writes the shared key/value table and the background event log in the master
     /// database. Each call opens and disposes its own connection or context.
     /// </summary>
-    public sealed class VEAPIRepositoryInstance
+    public sealed partial class VEAPIRepositoryInstance
     {
         private VEEngine _engine = null;
 

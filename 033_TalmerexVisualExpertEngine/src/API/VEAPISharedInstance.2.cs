@@ -773,7 +773,7 @@ namespace Talmerex.VisualExpert.Engine.API
             var currentUserId = this.Engine.VESession.UserId;
 
             // Get projects for filtering
-            var currentUserProjectIds = docType == VESharedDocType.Project ? this.Engine.Projects.GetCurrentUserProjects()?.Select(p => p.Id).ToList() : null;
+            var currentUserProjectIds = docType == VESharedDocType.Project ? this.Engine.Projects.GetAllProjectsForCurrentUser()?.Select(p => p.Id).ToList() : null;
 
             IQueryable<VEShared> sharedQuery;
 
@@ -966,9 +966,9 @@ namespace Talmerex.VisualExpert.Engine.API
             ApplyFilter(queryRequest.Filter);
 
             // Search
-            if (!string.IsNullOrWhiteSpace(queryRequest.Search))
+            if (!string.IsNullOrWhiteSpace(queryRequest.SearchText))
             {
-                var search = queryRequest.Search.ToLower();
+                var search = queryRequest.SearchText.ToLower();
                 projectedBase = projectedBase.Where(x => EF.Functions.Like(x.Shared.Name.ToLower(), $"%{search}%") ||
                                                          EF.Functions.Like(x.Shared.Description.ToLower(), $"%{search}%"));
             }
@@ -996,7 +996,7 @@ namespace Talmerex.VisualExpert.Engine.API
                     }
                 }
 
-                projectedBase = projectedBase.OrderBy(queryRequest.Sorts);
+                projectedBase = projectedBase.ApplyVESorting(queryRequest.Sorts);
             }
             else if (docType == VESharedDocType.All)
             {
@@ -1006,8 +1006,8 @@ namespace Talmerex.VisualExpert.Engine.API
             // Execute query
             var totalCount = await projectedBase.CountAsync(cancellationToken);
             var items = await projectedBase
-                .Skip(queryRequest.Start)
-                .Take(queryRequest.Limit)
+                .Skip(queryRequest.Skip)
+                .Take(queryRequest.Take)
                 .ToListAsync(cancellationToken);
 
             items.ForEach(x =>
@@ -1025,7 +1025,7 @@ namespace Talmerex.VisualExpert.Engine.API
 
             List<VEShared> shareds = items.Select(x => x.Shared).ToList();
 
-            return new VEPagedQueryResult<VEShared>(queryRequest, totalCount, shareds);
+            return shareds.ToVEPagedQueryResult(queryRequest, totalCount);
         }
 
         /// <summary>

@@ -225,7 +225,7 @@ namespace Talmerex.VisualExpert.Engine.API
                             .Distinct()
                             .ToList();
                             
-                        this.Engine.Notification.TriggerEvent(VENotificationEventType.Task_Changed, taskData, userIds: notifyUserId, className: "Bulk");
+                        this.Engine.Notification.TriggerEvent(VENotificationEventType.Task_Changed, taskData, notifyUserIds: notifyUserId, eventKind: "Bulk");
                     }
                 }
             }
@@ -300,7 +300,7 @@ namespace Talmerex.VisualExpert.Engine.API
                                 .Distinct()
                                 .ToList();
 
-                            this.Engine.Notification.TriggerEvent(VENotificationEventType.Task_Changed, taskData, userIds: notifyUserIds, className: "Bulk");
+                            this.Engine.Notification.TriggerEvent(VENotificationEventType.Task_Changed, taskData, notifyUserIds: notifyUserIds, eventKind: "Bulk");
                         }
                     }
 
@@ -387,7 +387,7 @@ namespace Talmerex.VisualExpert.Engine.API
                         .Distinct()
                         .ToList();
 
-                    this.Engine.Notification.TriggerEvent(VENotificationEventType.Task_Changed, taskData, userIds: notifyUserIds, className: "Bulk");
+                    this.Engine.Notification.TriggerEvent(VENotificationEventType.Task_Changed, taskData, notifyUserIds: notifyUserIds, eventKind: "Bulk");
                 }
             }
         }

@@ -140,8 +140,8 @@ namespace Talmerex.VisualExpert.Engine.API
         {
             try
             {
-                if (isTask) await SaveUpdateTask(ids, model, comment, cancellationToken);
-                else await SaveUpdateSubTask(ids, model, comment, cancellationToken);
+                if (isTask) await CompleteOrCreateDefectTasksAsync(ids, model, true, comment, cancellationToken);
+                else await CompleteOrCreateDefectTasksAsync(ids, model, false, comment, cancellationToken);
             }
             catch (Exception ex)
             {
@@ -226,8 +226,8 @@ namespace Talmerex.VisualExpert.Engine.API
                     if (queryRequest != null)
                     {
                         // Missing values default to the first 20 root threads.
-                        int skip = queryRequest.Skip ?? 0;
-                        int limit = queryRequest.Limit ?? 20;
+                        int skip = queryRequest.Skip;
+                        int limit = queryRequest.Take;
 
                         // Sort root comments chronologically
                         rootComments.Sort((left, right) => left.CreatedDate.CompareTo(right.CreatedDate));
@@ -471,7 +471,7 @@ namespace Talmerex.VisualExpert.Engine.API
                         {
                             // The "Bulk" variant carries every changed task in one event instead
                             // of one event per task.
-                            Engine.Notification.TriggerEvent<VEBulkTaskNotificationData>(VENotificationEventType.Task_Changed, taskData, userIds: notifyUserId, eventVariant: "Bulk");
+                            Engine.Notification.TriggerEvent<VEBulkTaskNotificationData>(VENotificationEventType.Task_Changed, taskData, notifyUserIds: notifyUserId, eventKind: "Bulk");
                         }
                     }
                 }

@@ -134,7 +134,7 @@ namespace Talmerex.VisualExpert.Engine.API
                             var reassignLog = new VETaskLog
                             {
                                 TaskId = existingTask.Id,
-                                OperationEnum = (int)OperationEnum.Reassigned,
+                                OperationEnum = (int)Talmerex.VisualExpert.Common.Model.Task.VETaskOperationType.AssignedChanged,
                                 LogDate = now,
                                 DataObj = new VECommentLogData { Comment = comment },
                                 LogBy = currentUser
@@ -161,7 +161,7 @@ namespace Talmerex.VisualExpert.Engine.API
                         {
                             DefectId = defect.Id,
                             AnalysisId = lastAnalysis?.Id,
-                            OperationEnum = (int)OperationEnum.TaskCreated,
+                            OperationEnum = (int)VEDefectOperationType.TaskUpdated,
                             OldValue = "No Task Associated",
                             NewValue = $"Created Task #{newTask.Id}",
                             NewTableIdOrEnum = newTask.Id,
@@ -174,7 +174,7 @@ namespace Talmerex.VisualExpert.Engine.API
                         var taskCreatedLog = new VETaskLog
                         {
                             TaskId = newTask.Id,
-                            OperationEnum = (int)OperationEnum.Created,
+                            OperationEnum = (int)Talmerex.VisualExpert.Common.Model.Task.VETaskOperationType.Created,
                             LogDate = now,
                             DataObj = new VECommentLogData { Comment = comment },
                             LogBy = currentUser

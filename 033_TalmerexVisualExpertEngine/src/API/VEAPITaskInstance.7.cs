@@ -39,7 +39,7 @@ public sealed partial class VEAPITaskInstance
                 context.VETaskLogs.Add(new VETaskLog
                 {
                     TaskId = task.Id,
-                    OperationEnum = (int)VETaskOperationType.Updated,
+                    OperationEnum = (int)Talmerex.VisualExpert.Common.Model.Task.VETaskOperationType.Updated,
                     LogDate = DateTime.UtcNow,
                     DataObj = new VECommentLogData { Comment = comment },
                     LogBy = currentUserId
@@ -86,7 +86,7 @@ public sealed partial class VEAPITaskInstance
                     context.VETaskLogs.Add(new VETaskLog
                     {
                         TaskId = task.Id,
-                        OperationEnum = (int)VERestLogOperationEnum.VETask_Register,
+                        OperationEnum = (int)Talmerex.VisualExpert.Common.Model.Task.VETaskOperationType.Created,
                         LogDate = now,
                         LogBy = currentUserId
                     });
@@ -113,7 +113,7 @@ public sealed partial class VEAPITaskInstance
                         context.VETaskLogs.Add(new VETaskLog
                         {
                             TaskId = task.Id,
-                            OperationEnum = (int)VETaskOperationType.Updated,
+                            OperationEnum = (int)Talmerex.VisualExpert.Common.Model.Task.VETaskOperationType.Updated,
                             LogDate = DateTime.UtcNow,
                             LogBy = currentUserId
                         });

@@ -14,7 +14,7 @@ namespace Talmerex.VisualExpert.Engine.Analysis
     /// Passes progress and log messages from a parser to the analysis logger. Only the DB2 manager
     /// is supported; DB and Setup throw.
     /// </summary>
-    public class VEProviderParser : IVEProviderAdvanced
+    public class VEProviderParser : IVEProviderAdvanced, IDisposable
     {
         VEEngine _engine = null;
         public VEProviderParser(IVEAnalysisLogger analyse, VEEngine engine, IVEDBManagerV2Advanced db2)

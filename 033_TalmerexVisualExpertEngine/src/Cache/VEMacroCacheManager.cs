@@ -156,12 +156,12 @@ namespace Talmerex.VisualExpert.Engine.Cache
                     // Invoke blocks this worker until the UI thread has finished the write.
                     Application.Current.Dispatcher.Invoke(() =>
                     {
-                        ProtobufSerialize(filePath, value);
+                        VECommonSerializeHelper.ProtobufSerialize(filePath, value);
                     });
                 }
                 else
                 {
-                    ProtobufSerialize(filePath, value);
+                    VECommonSerializeHelper.ProtobufSerialize(filePath, value);
                 }
             }
             catch (Exception ex)
@@ -182,7 +182,7 @@ namespace Talmerex.VisualExpert.Engine.Cache
                 string filePath = Path.Combine(basePath, masterDbId, projectId, key + ".data");
                 if (!File.Exists(filePath)) return false;
 
-                value = ProtobufDeserialize<T>(filePath);
+                value = VECommonSerializeHelper.ProtobufDeserialize<T>(filePath);
                 return true;
             }
             catch (Exception ex)

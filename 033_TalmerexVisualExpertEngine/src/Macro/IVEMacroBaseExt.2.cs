@@ -148,7 +148,7 @@ public static partial class IVEMacroBaseExt
                         VEMacroContext context = new VEMacroContext() { ResultColumns = columnsNames };
                         while (reader.Read())
                         {
-                            VEItemUI item = macro.Transform(reader: reader, context: context, includeTechno: false);
+                            VEItemUI item = macro.Transform(reader: reader, context: context, containsLinkInfo: false);
                             // IsOverridden is read from the reader by name after Transform.
                             // Transform is called with includeTechno false and no attribute types,
                             // so this column has to be read separately.
@@ -294,7 +294,7 @@ public static partial class IVEMacroBaseExt
                         {
                             // The attribute types are passed along so Transform can read the
                             // columns that GetAttributeQuery added.
-                            result.Add(macro.Transform(reader: reader, context: context, includeTechno: false, attributeTypes));
+                            result.Add(macro.Transform(reader: reader, context: context, containsLinkInfo: false, attributeTypes));
                         }
                     }
                 }
@@ -426,7 +426,7 @@ ORDER BY Name";
         macro.CancelToken.ThrowIfCancellationRequested();
         // includeAttributes and the two attribute types make the severity and category columns get
         // mapped onto each item.
-        return VEMacroHelper.ExecuteQuery(macro.ExecuteQueryContext, conn: conn, sqlCommand: select, cancelToken: macro.CancelToken, cacheFlag: false, includeAttributes: true, attributeTypes: new[] { VEAttributeType.CodeRuleSeverity, VEAttributeType.CodeRuleCategory });
+        return VEMacroHelper.ExecuteQuery(macro.ExecuteQueryContext, conn, select, macro.CancelToken, attributeTypes: new[] { VEAttributeType.CodeRuleSeverity, VEAttributeType.CodeRuleCategory });
     }
 
     /// <summary>

@@ -127,7 +127,7 @@ namespace Talmerex.VisualExpert.Engine.Macro
             parameters.Add(new VEMacroBase.VEMacroSQLQueryParameter("#QueryLevel", Convert.ToString(currentcharLevel)));
             query = VEMacroBase.PrepareSQLQuery(query, parameters);
 
-            return VEMacroHelper.ExecuteQuery(macro.ExecuteQueryContext, conn, query, macro.CancelToken, skipVEItemAttribute: false, attributeTypes, new SqlParameter("VeItemId", veitem.HierarchyId));
+            return VEMacroHelper.ExecuteQuery(macro.ExecuteQueryContext, conn, query, macro.CancelToken, containsLink: false, attributeTypes, new SqlParameter("VeItemId", veitem.HierarchyId));
         }
 
         /// <summary>
@@ -331,7 +331,7 @@ namespace Talmerex.VisualExpert.Engine.Macro
             var parameters = new List<SqlParameter>();
             parameters.Add(new SqlParameter("VeItemId", veitem.HierarchyId));
             macro.CancelToken.ThrowIfCancellationRequested();
-            return VEMacroHelper.ExecuteQuery(macro.ExecuteQueryContext, conn, query, macro.CancelToken, skipVEItemAttribute: false, parameters.ToArray());
+            return VEMacroHelper.ExecuteQuery(macro.ExecuteQueryContext, conn, query, macro.CancelToken, containsLink: false, parameters.ToArray());
         }
 
 
@@ -389,7 +389,7 @@ namespace Talmerex.VisualExpert.Engine.Macro
                             // Each row is mapped with its attribute values, because
                             // skipVEItemAttribute is false and the requested attribute types are
                             // passed through.
-                            items.Add(macro.Transform(reader, context, skipVEItemAttribute: false, attributeTypes));
+                            items.Add(macro.Transform(reader, context, containsLinkInfo: false, attributeTypes));
                         }
                     }
                 }
@@ -482,7 +482,7 @@ namespace Talmerex.VisualExpert.Engine.Macro
 
                         while (reader.Read())
                         {
-                            items.Add(macro.Transform(reader, context, skipVEItemAttribute: false, attributeTypes));
+                            items.Add(macro.Transform(reader, context, containsLinkInfo: false, attributeTypes));
                         }
                     }
                 }

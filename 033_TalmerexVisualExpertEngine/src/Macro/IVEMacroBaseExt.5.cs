@@ -181,9 +181,6 @@ allCRUDlinks.VeLinkType_Id <> {4}
                 , conn
                 , sql
                 , macro.CancelToken
-                , isLogError : false
-                , isQueryArgsOrNotCrypted: true
-                , isContemporaneousAttributes: false
                 , attributeTypes: null
                 );
 
@@ -210,8 +207,7 @@ allCRUDlinks.VeLinkType_Id <> {4}
                 conn
                 , sql
                 , macro.CancelToken
-                , isLogError: false
-                , new SqlParameter("VeItemId", veitem.HierarchyId)
+                , false, new SqlParameter("VeItemId", veitem.HierarchyId)
                 );
 
             return ret;
@@ -262,7 +258,7 @@ allCRUDlinks.VeLinkType_Id <> {4}
             sql = string.Format(sql, macro.ExecuteQueryContext.AnalyseId, (int)type);
 
             macro.CancelToken.ThrowIfCancellationRequested();
-            items = VEMacroHelper.ExecuteQuery(macro.ExecuteQueryContext, conn, sql, macro.CancelToken, isLogError: false, new SqlParameter("VeItemId", veitem.HierarchyId));
+            items = VEMacroHelper.ExecuteQuery(macro.ExecuteQueryContext, conn, sql, macro.CancelToken, new SqlParameter("VeItemId", veitem.HierarchyId));
 
             return items;
         }
@@ -316,7 +312,7 @@ allCRUDlinks.VeLinkType_Id <> {4}
 
             macro.CancelToken.ThrowIfCancellationRequested();
 
-            items = VEMacroHelper.ExecuteQuery(macro.ExecuteQueryContext, conn, sql, macro.CancelToken, isLogError: false, args.ToArray());
+            items = VEMacroHelper.ExecuteQuery(macro.ExecuteQueryContext, conn, sql, macro.CancelToken, args.ToArray());
 
             return items;
         }
@@ -381,7 +377,7 @@ allCRUDlinks.VeLinkType_Id <> {4}
 
             macro.CancelToken.ThrowIfCancellationRequested();
 
-            items = VEMacroHelper.ExecuteQuery(macro.ExecuteQueryContext, conn, sql, macro.CancelToken, isLogError: false, args.ToArray());
+            items = VEMacroHelper.ExecuteQuery(macro.ExecuteQueryContext, conn, sql, macro.CancelToken, args.ToArray());
 
             return items;
         }
@@ -411,7 +407,7 @@ allCRUDlinks.VeLinkType_Id <> {4}
 
             macro.CancelToken.ThrowIfCancellationRequested();
 
-            var items = VEMacroHelper.ExecuteQuery(macro.ExecuteQueryContext, conn, sql, macro.CancelToken, isLogError: false, args.ToArray());
+            var items = VEMacroHelper.ExecuteQuery(macro.ExecuteQueryContext, conn, sql, macro.CancelToken, args.ToArray());
             return items;
         }
 
@@ -437,7 +433,7 @@ allCRUDlinks.VeLinkType_Id <> {4}
             args.Add(new SqlParameter("VeItemId", veitem.HierarchyId));
 
             macro.CancelToken.ThrowIfCancellationRequested();
-            items = VEMacroHelper.ExecuteQuery(macro.ExecuteQueryContext, conn, sql, macro.CancelToken, isLogError: false, args.ToArray());
+            items = VEMacroHelper.ExecuteQuery(macro.ExecuteQueryContext, conn, sql, macro.CancelToken, args.ToArray());
 
             return items;
         }

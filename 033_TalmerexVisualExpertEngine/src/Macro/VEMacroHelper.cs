@@ -18,7 +18,7 @@ using Talmerex.VisualExpert.Engine.Cache;
 
 namespace Talmerex.VisualExpert.Engine.Macro
 {
-    public class VEMacroHelper
+    public partial class VEMacroHelper
     {
         public static List<VEItemUI> ExecuteQuery(VEExecuteQueryContext executeQueryContext, SqlConnection connection, string query, CancellationToken cancel, bool containsLink = false, params SqlParameter[] sqlParams)
         {
@@ -361,7 +361,7 @@ namespace Talmerex.VisualExpert.Engine.Macro
         /// Loads one item by hierarchy id, with parser id. Returns null when no row matches, and a
         /// null id is sent as the empty string.
         /// </summary>
-        internal static VEItemUI GetVeItemById(string id, VEExecuteQueryContext executeQueryContext, SqlConnection connection, CancellationToken cancel)
+        internal static VEItemUI GetVeItemById(string id, VEExecuteQueryContext executeQueryContext, SqlConnection connection, CancellationToken cancel = default)
         {
             string query = @"SELECT VeItem.Id, VeItem.Name, VeItem.Description, VeItem.SourceCodeExtracted_Id, VeItem.LineNumber, 
                             VeItem.StartIndex, VeItem.EndIndex, VeItem.CharPositionInLine, VeItem.VeItemType_Id, VeItem.DatabaseId, VeItem.ParserId,
@@ -697,12 +697,12 @@ WHERE VELinksAnsTmp.VeLinkType_Id = 5151 " +
         /// Loads every ancestor of the item in one IN query, root first by Id order. A root item
         /// returns an empty list without querying.
         /// </summary>
-        public static List<VEItemUI> GetAllParents(SqlConnection connection, VEItemUI veitemImpacted, VEExecuteQueryContext executeQueryContext, CancellationToken cancel)
+        public static List<VEItemUI> GetAllParents(SqlConnection connection, VEItemUI veitemImpacted, VEExecuteQueryContext executeQueryContext, CancellationToken cancel = default)
         {
             List<VEItemUI> parents = new List<VEItemUI>();
 
             SqlHierarchyId hierarchyId = veitemImpacted.GetSqlHierarchyId();
-            Int16 hierarchyLevel = hierarchyId.GetLevel();
+            Int16 hierarchyLevel = (Int16)hierarchyId.GetLevel();
             if (0 == hierarchyLevel)
             {
                 return parents;
@@ -734,12 +734,12 @@ WHERE VELinksAnsTmp.VeLinkType_Id = 5151 " +
         /// Same as GetAllParents, but also maps ParserId and Hash, which the comparison pass needs
         /// to match ancestors across analyses.
         /// </summary>
-        internal static List<VEItemUI> GetAllParentsWithParserId(SqlConnection connection, VEItemUI veitemImpacted, VEExecuteQueryContext executeQueryContext, CancellationToken cancel)
+        internal static List<VEItemUI> GetAllParentsWithParserId(SqlConnection connection, VEItemUI veitemImpacted, VEExecuteQueryContext executeQueryContext, CancellationToken cancel = default)
         {
             List<VEItemUI> parents = new List<VEItemUI>();
 
             SqlHierarchyId hierarchyId = veitemImpacted.GetSqlHierarchyId();
-            Int16 hierarchyLevel = hierarchyId.GetLevel();
+            Int16 hierarchyLevel = (Int16)hierarchyId.GetLevel();
             if (0 == hierarchyLevel)
             {
                 return parents;

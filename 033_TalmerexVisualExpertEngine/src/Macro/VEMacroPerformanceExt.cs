@@ -1289,7 +1289,7 @@ namespace Talmerex.VisualExpert.Engine.Macro
         /// </summary>
         /// <param name="executionTime">The execution time.</param>
         /// <returns></returns>
-        public static TimeSpan GetTimeSpan(double executionTime)
+        public static TimeSpan GetTimeSpan(this double executionTime)
         {
             try
             {

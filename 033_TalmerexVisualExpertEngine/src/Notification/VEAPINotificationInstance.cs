@@ -65,7 +65,7 @@ namespace Talmerex.VisualExpert.Engine.Notification
                             _ = System.Windows.Forms.MessageBox.Show(message, caption, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
                         }
 
-                        _ = VETraceHelper.Write(message);
+                        VETraceHelper.Write(message);
                     }
                     else
                     {
@@ -76,7 +76,7 @@ namespace Talmerex.VisualExpert.Engine.Notification
                             _ = System.Windows.Forms.MessageBox.Show(message, caption, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
                         }
 
-                        _ = VETraceHelper.Write(message);
+                        VETraceHelper.Write(message);
                     }
                 }
             }
@@ -245,11 +245,11 @@ namespace Talmerex.VisualExpert.Engine.Notification
                 {
                     var query = this.GetNotificationListQuery(context);
 
-                    if (!VECommonHelper.IsNullOrEmpty(queryRequest.Filters))
+                    if (!(queryRequest.Filter == null))
                     {
                         // Filters are applied before paging, so the page size and offset apply to
                         // the filtered rows.
-                        query = query.ApplyVEFilters(queryRequest.Filters);
+                        query = query.ApplyVEFilters(queryRequest.Filter);
                     }
 
                     result = query.ApplyVEPaging(queryRequest).ToList();
@@ -788,7 +788,7 @@ namespace Talmerex.VisualExpert.Engine.Notification
                 if (smtpConfig != null)
                 {
                     // set it to notification singleton
-                    _ = VENotificationEmailManager.Instance.SetConfiguration(smtpConfig);
+                    VENotificationEmailManager.Instance.SetConfiguration(smtpConfig);
                 }
             }
             catch (Exception e)
@@ -903,7 +903,7 @@ namespace Talmerex.VisualExpert.Engine.Notification
                 notification.LanguageEnum = (int)VEUserLanguage.CurrentLanguage;
                 try
                 {
-                    _ = this.GetNotificationEventClass(notification.VENotificationEvent.EventType, notification.VENotificationEvent.Severity).SetNotificationResourceValue(notification, true);
+                    this.GetNotificationEventClass(notification.VENotificationEvent.EventType, notification.VENotificationEvent.Severity).SetNotificationResourceValue(notification, true);
                 }
                 catch (Exception e)
                 {

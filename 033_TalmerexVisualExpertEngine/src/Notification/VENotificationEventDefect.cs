@@ -120,12 +120,12 @@ namespace Talmerex.VisualExpert.Engine.Notification
                 {
                     list.AddRange(new[]
                     {
-                        new VEEmailAttachment { Content = (byte[])Helper.VEResourceManagerHelper.GetCommonResourceObject("VEE_Common_Notification_Email_Attachment_ActiveDefects_Logo"), IsInline = true, ContentId = "active-defects" },
-                        new VEEmailAttachment { Content = (byte[])Helper.VEResourceManagerHelper.GetCommonResourceObject("VEE_Common_Notification_Email_Attachment_CriticalMajorDefects_Logo"), IsInline = true, ContentId = "critical-major-defects" },
-                        new VEEmailAttachment { Content = (byte[])Helper.VEResourceManagerHelper.GetCommonResourceObject("VEE_Common_Notification_Email_Attachment_NewDefects_Logo"), IsInline = true, ContentId = "new-defects" },
-                        new VEEmailAttachment { Content = (byte[])Helper.VEResourceManagerHelper.GetCommonResourceObject("VEE_Common_Notification_Email_Attachment_ResolvedDefects_Logo"), IsInline = true, ContentId = "resolved-defects" },
-                        new VEEmailAttachment { Content = (byte[])Helper.VEResourceManagerHelper.GetCommonResourceObject("VEE_Common_Notification_Email_Attachment_Bugs_Logo"), IsInline = true, ContentId = "bugs" },
-                        new VEEmailAttachment { Content = (byte[])Helper.VEResourceManagerHelper.GetCommonResourceObject("VEE_Common_Notification_Email_Attachment_Vulnerabilities_Logo"), IsInline = true, ContentId = "vulnerabilities" }
+                        new VEEmailAttachment { Content = (byte[])API.Helper.VEResourceManagerHelper.GetCommonResourceObject("VEE_Common_Notification_Email_Attachment_ActiveDefects_Logo"), IsInline = true, ContentId = "active-defects" },
+                        new VEEmailAttachment { Content = (byte[])API.Helper.VEResourceManagerHelper.GetCommonResourceObject("VEE_Common_Notification_Email_Attachment_CriticalMajorDefects_Logo"), IsInline = true, ContentId = "critical-major-defects" },
+                        new VEEmailAttachment { Content = (byte[])API.Helper.VEResourceManagerHelper.GetCommonResourceObject("VEE_Common_Notification_Email_Attachment_NewDefects_Logo"), IsInline = true, ContentId = "new-defects" },
+                        new VEEmailAttachment { Content = (byte[])API.Helper.VEResourceManagerHelper.GetCommonResourceObject("VEE_Common_Notification_Email_Attachment_ResolvedDefects_Logo"), IsInline = true, ContentId = "resolved-defects" },
+                        new VEEmailAttachment { Content = (byte[])API.Helper.VEResourceManagerHelper.GetCommonResourceObject("VEE_Common_Notification_Email_Attachment_Bugs_Logo"), IsInline = true, ContentId = "bugs" },
+                        new VEEmailAttachment { Content = (byte[])API.Helper.VEResourceManagerHelper.GetCommonResourceObject("VEE_Common_Notification_Email_Attachment_Vulnerabilities_Logo"), IsInline = true, ContentId = "vulnerabilities" }
                     });
                     // The no-defects image is used when the data is not a summary or there are
                     // zero new defects; otherwise the defects-detected image.
@@ -133,7 +133,7 @@ namespace Talmerex.VisualExpert.Engine.Notification
                     {
                         list.Add(new VEEmailAttachment
                         {
-                            Content = (byte[])Helper.VEResourceManagerHelper.GetCommonResourceObject("VEE_Common_Notification_Email_Attachment_NoDefects_Logo"),
+                            Content = (byte[])API.Helper.VEResourceManagerHelper.GetCommonResourceObject("VEE_Common_Notification_Email_Attachment_NoDefects_Logo"),
                             IsInline = true,
                             ContentId = "no-defects"
                         });
@@ -142,7 +142,7 @@ namespace Talmerex.VisualExpert.Engine.Notification
                     {
                         list.Add(new VEEmailAttachment
                         {
-                            Content = (byte[])Helper.VEResourceManagerHelper.GetCommonResourceObject("VEE_Common_Notification_Email_Attachment_DefectsDetected_Logo"),
+                            Content = (byte[])API.Helper.VEResourceManagerHelper.GetCommonResourceObject("VEE_Common_Notification_Email_Attachment_DefectsDetected_Logo"),
                             IsInline = true,
                             ContentId = "defects-detected"
                         });
@@ -191,7 +191,7 @@ namespace Talmerex.VisualExpert.Engine.Notification
                                             switch (strReferenceValue.ToLower())
                                             {
                                                 case "active":
-                                                    reference = VEWebUrlHelper.GetDefectListUrl(VEDefectFilterScope.Active);
+                                                    reference = VEWebUrlHelper.GetDefectListUrl(VEDefectFilterScope.Active, status: null);
                                                     break;
                                                 case "criticalmajor":
                                                     // Critical and major means active defects of the
@@ -199,7 +199,7 @@ namespace Talmerex.VisualExpert.Engine.Notification
                                                     reference = VEWebUrlHelper.GetDefectListUrl(VEDefectFilterScope.Active, null, [VERuleImpactLevel.Critical, VERuleImpactLevel.Major]);
                                                     break;
                                                 case "newdefects":
-                                                    reference = VEWebUrlHelper.GetDefectListUrl(VEDefectFilterScope.NewDefects);
+                                                    reference = VEWebUrlHelper.GetDefectListUrl(VEDefectFilterScope.NewDefects, status: null);
                                                     break;
                                                 case "resolved":
                                                     // Resolved uses only the status filter, with no
@@ -207,10 +207,10 @@ namespace Talmerex.VisualExpert.Engine.Notification
                                                     reference = VEWebUrlHelper.GetDefectListUrl(status: VEDefectStatus.Resolved);
                                                     break;
                                                 case "bugs":
-                                                    reference = VEWebUrlHelper.GetDefectListUrl(VEDefectFilterScope.Active, vulnerability: VERuleType.Bug);
+                                                    reference = VEWebUrlHelper.GetDefectListUrl(VEDefectFilterScope.Active, type: VERuleType.Bug);
                                                     break;
                                                 case "vulnerabilities":
-                                                    reference = VEWebUrlHelper.GetDefectListUrl(VEDefectFilterScope.Active, vulnerability: VERuleType.Vulnerability);
+                                                    reference = VEWebUrlHelper.GetDefectListUrl(VEDefectFilterScope.Active, type: VERuleType.Vulnerability);
                                                     break;
                                             }
                                             if (!VECommonHelper.IsNullOrEmpty(reference))

@@ -17,7 +17,7 @@ namespace Talmerex.VisualExpert.Engine.Tools
         /// <summary>
         /// Reads text written by ConvertToString; other date text is read with the invariant culture.
         /// </summary>
-        public static DateTime ConvertToDateTime(string text)
+        public static DateTime ConvertToDateTime(this string text)
         {
             return DateTime.Parse(text, CultureInfo.InvariantCulture, DateTimeStyles.RoundtripKind);
         }
@@ -38,6 +38,26 @@ namespace Talmerex.VisualExpert.Engine.Tools
         public static DateTime ConvertToDateTimeFromTicks(string ticks)
         {
             return new DateTime(long.Parse(ticks, CultureInfo.InvariantCulture));
+        }
+
+        /// <summary>
+        /// Reads ticks kept as a number or as text (source-code metadata values); a date is returned as is.
+        /// </summary>
+        public static DateTime ConvertToDateTimeFromTicks(this object ticks)
+        {
+            if (ticks is DateTime date)
+            {
+                return date;
+            }
+            return new DateTime(Convert.ToInt64(ticks, CultureInfo.InvariantCulture));
+        }
+
+        /// <summary>
+        /// The same date and time, marked as UTC (dates of a licence are UTC).
+        /// </summary>
+        public static DateTime SetUTCKindOnDate(this DateTime date)
+        {
+            return DateTime.SpecifyKind(date, DateTimeKind.Utc);
         }
     }
 }

@@ -748,7 +748,7 @@ namespace Talmerex.VisualExpert.Engine.Tools
                     //Repository is not migrated, add to repository.
                     if (projRepositoryRecord == null)
                     {
-                        projRepositoryRecord = new Repository()
+                        projRepositoryRecord = new ADO.Repository()
                         {
                             Id = VE2026BINTOPROTO,
                             Data = VE2026BINTOPROTO

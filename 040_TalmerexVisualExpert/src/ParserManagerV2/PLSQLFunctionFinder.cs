@@ -202,7 +202,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                 parametersCount = plSqlsystemType.SystemAttributes.Values.ToList().Count;
             }
             else
-                parametersCount = method.Children.Count(c => c.Value.Type == VEItemType.VariableParameter);
+                parametersCount = method.Children.Count(c => c.Value.Type == VEItemType.PL_Parameter);
 
             return actualParameters.Count == parametersCount;
         }

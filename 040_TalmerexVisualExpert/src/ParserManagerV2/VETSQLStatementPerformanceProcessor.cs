@@ -197,11 +197,11 @@ namespace Talmerex.VisualExpert.ParserManagerV2
             {
                 case VEItemType.T_SQL:
                 case VEItemType.PL_SQL:
-                case VEItemType.Delete:
+                case VEItemType.TS_SQL_Delete:
                 case VEItemType.Merge:
-                case VEItemType.Insert:
-                case VEItemType.Select:
-                case VEItemType.Update:
+                case VEItemType.TS_SQL_Insert:
+                case VEItemType.TS_SQL_Select:
+                case VEItemType.TS_SQL_Update:
                 case VEItemType.ProcedureTSQL:
                 case VEItemType.FunctionTSQL:
                 case VEItemType.PlsqlPackage:

@@ -1964,7 +1964,7 @@ namespace Talmerex.VisualExpert.ParserV2
                     case VEItemType.GlobalTable:
                         iconType = VEDataLineageIconType.Table;
                         break;
-                    case VEItemType.SQLView:
+                    case VEItemType.View:
                         iconType = VEDataLineageIconType.View;
                         break;
                     case VEItemType.DB_Sequence:

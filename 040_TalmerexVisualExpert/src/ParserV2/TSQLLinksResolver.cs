@@ -1591,7 +1591,7 @@ namespace Talmerex.VisualExpert.ParserV2
                 case VELinkType.ExecuteStatementContextObject:
                     // Executed objects that are tables, views or files are placed in the schema.
                     // Anything else is placed under the application.
-                    if (link.DestinationType == VEItemType.TS_Table || link.DestinationType == VEItemType.SQLView ||
+                    if (link.DestinationType == VEItemType.TS_Table || link.DestinationType == VEItemType.View ||
                         link.DestinationType == VEItemType.SQLFile)
                     {
                         VESqlServerItem schemaItem = null;

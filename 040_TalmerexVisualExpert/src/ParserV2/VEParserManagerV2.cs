@@ -10,7 +10,7 @@ namespace Talmerex.VisualExpert.ParserV2
     /// <summary>
     /// Represents VisualExpert Parser Manager V2
     /// </summary>
-    public class VEParserManagerV2 : IVEParserManager
+    public class VEParserManagerV2 : IVEParserManager, IDisposable
     {
         #region Private Fields
         /// <summary>

@@ -44,7 +44,7 @@ namespace Talmerex.VisualExpert.RulesV2
 
             link.DestinationType = destination.Type;
             link.Destination = destination;
-            link.TypeOfLink = VELinkType.Ancestor;
+            link.TypeOfLink = VELinkType.GenericSQL_Ancestor_Object_Reference;
 
             return link;
         }

@@ -142,7 +142,7 @@ namespace Talmerex.VisualExpert.RulesV2
                                 functionMember.ParserId = objSystemType.ParserId + "#F_" + functionMember.Name;
                                 functionMember.Type = VEItemType.PL_Function;
                                 functionMember.ParentId = ancestor;
-                                functionMember.SetAttribute(VEAttributeType.ParentParserId, functionMember.ParentId);
+                                functionMember.SetAttribute(VEAttributeType.PL_ANCESTOR_TYPE, functionMember.ParentId);
                                 functionMember.Parent = objSystemType;
                                 StringBuilder paramStringBuilder = new StringBuilder();
                                 // The counter starts at 1 so the first duplicate key gets the
@@ -155,7 +155,7 @@ namespace Talmerex.VisualExpert.RulesV2
                                     objParam.ParserId = functionMember.ParserId + "#P_" + objParam.Name;
                                     objParam.Type = VEItemType.PlsqlParameter;
                                     objParam.ParentId = pElement.Attribute("Type").GetValue();
-                                    objParam.SetAttribute(VEAttributeType.ParentParserId, objParam.ParentId);
+                                    objParam.SetAttribute(VEAttributeType.PL_ANCESTOR_TYPE, objParam.ParentId);
                                     objParam.Parent = functionMember;
                                     string pptoccurance = pElement.Attribute("Occurance").GetValue();
                                     // Any non-empty Occurance attribute marks the parameter with a
@@ -207,7 +207,7 @@ namespace Talmerex.VisualExpert.RulesV2
                                 objSystemTypeVarMember.ParserId = objSystemType.ParserId + "#V_" + objSystemTypeVarMember.Name;
                                 objSystemTypeVarMember.Type = VEItemType.PL_Variable;
                                 objSystemTypeVarMember.ParentId = ancestor;
-                                objSystemTypeVarMember.SetAttribute(VEAttributeType.ParentParserId, objSystemTypeVarMember.ParentId);
+                                objSystemTypeVarMember.SetAttribute(VEAttributeType.PL_ANCESTOR_TYPE, objSystemTypeVarMember.ParentId);
                                 objSystemTypeVarMember.Description = string.Format("{0}", objSystemTypeVarMember.ParentId);
                                 objSystemTypeVarMember.Parent = objSystemType;
                                 // IsTable takes precedence over IsArray when both are present.
@@ -227,7 +227,7 @@ namespace Talmerex.VisualExpert.RulesV2
                                 objSystemTypeSubtypeMember.ParserId = objSystemType.ParserId + "#ST_" + objSystemTypeSubtypeMember.Name;
                                 objSystemTypeSubtypeMember.Type = VEItemType.PL_Subtype;
                                 objSystemTypeSubtypeMember.ParentId = ancestor;
-                                objSystemTypeSubtypeMember.SetAttribute(VEAttributeType.ParentParserId, objSystemTypeSubtypeMember.ParentId);
+                                objSystemTypeSubtypeMember.SetAttribute(VEAttributeType.PL_ANCESTOR_TYPE, objSystemTypeSubtypeMember.ParentId);
                                 objSystemTypeSubtypeMember.Parent = objSystemType;
                                 objSystemTypeSubtypeMember.Description = string.Format("Sub type {0} {1}", objSystemTypeSubtypeMember.Name, objSystemTypeSubtypeMember.ParentId);
                                 this.GetSubTypeMembersFromXElement(element, objSystemTypeSubtypeMember);
@@ -239,9 +239,9 @@ namespace Talmerex.VisualExpert.RulesV2
                                 VEPLSQLSystemType objSystemTypeException = new VEPLSQLSystemType();
                                 objSystemTypeException.Name = memberName;
                                 objSystemTypeException.ParserId = objSystemType.ParserId + "#E_" + objSystemTypeException.Name;
-                                objSystemTypeException.Type = VEItemType.PlSQLException;
+                                objSystemTypeException.Type = VEItemType.PL_Exception_Variable;
                                 objSystemTypeException.ParentId = ancestor;
-                                objSystemTypeException.SetAttribute(VEAttributeType.ParentParserId, objSystemTypeException.ParentId);
+                                objSystemTypeException.SetAttribute(VEAttributeType.PL_ANCESTOR_TYPE, objSystemTypeException.ParentId);
                                 objSystemTypeException.Description = string.Format("Exception {0} {1}", objSystemTypeException.Name, objSystemTypeException.ParentId);
                                 objSystemTypeException.Parent = objSystemType;
                                 objSystemType.SystemAttributes.Add(objSystemTypeException.Name, objSystemTypeException);
@@ -276,7 +276,7 @@ namespace Talmerex.VisualExpert.RulesV2
                                 objSystemTypeSynonym.ParserId = objSystemType.ParserId + "#SY_" + objSystemTypeSynonym.Name;
                                 objSystemTypeSynonym.Type = VEItemType.PL_Synonym;
                                 objSystemTypeSynonym.ParentId = ancestor;
-                                objSystemTypeSynonym.SetAttribute(VEAttributeType.ParentParserId, objSystemTypeSynonym.ParentId);
+                                objSystemTypeSynonym.SetAttribute(VEAttributeType.PL_ANCESTOR_TYPE, objSystemTypeSynonym.ParentId);
                                 objSystemTypeSynonym.Description = string.Format("Synonym {0} {1}", objSystemTypeSynonym.Name, objSystemTypeSynonym.ParentId);
                                 objSystemTypeSynonym.Parent = objSystemType;
                                 objSystemType.SystemAttributes.Add(objSystemTypeSynonym.Name, objSystemTypeSynonym);
@@ -289,7 +289,7 @@ namespace Talmerex.VisualExpert.RulesV2
                                 objSystemTypeReservedword.ParserId = objSystemType.ParserId + "#RW_" + objSystemTypeReservedword.Name;
                                 objSystemTypeReservedword.Type = VEItemType.PL_Reserved_Word;
                                 objSystemTypeReservedword.ParentId = ancestor;
-                                objSystemTypeReservedword.SetAttribute(VEAttributeType.ParentParserId, objSystemTypeReservedword.ParentId);
+                                objSystemTypeReservedword.SetAttribute(VEAttributeType.PL_ANCESTOR_TYPE, objSystemTypeReservedword.ParentId);
                                 objSystemTypeReservedword.Description = string.Format("Reservedword {0} {1}", objSystemTypeReservedword.Name, objSystemTypeReservedword.ParentId);
                                 objSystemTypeReservedword.Parent = objSystemType;
                                 objSystemType.SystemAttributes.Add(objSystemTypeReservedword.Name, objSystemTypeReservedword);
@@ -303,7 +303,7 @@ namespace Talmerex.VisualExpert.RulesV2
                                 objSystemTypePackage.ParserId = objSystemType.ParserId + "#SY_" + objSystemTypePackage.Name;
                                 objSystemTypePackage.Type = VEItemType.PlsqlPackage;
                                 objSystemTypePackage.ParentId = ancestor;
-                                objSystemTypePackage.SetAttribute(VEAttributeType.ParentParserId, objSystemTypePackage.ParentId);
+                                objSystemTypePackage.SetAttribute(VEAttributeType.PL_ANCESTOR_TYPE, objSystemTypePackage.ParentId);
                                 objSystemTypePackage.Description = string.Format("Package {0} {1}", objSystemTypePackage.Name, objSystemTypePackage.ParentId);
                                 objSystemTypePackage.Parent = objSystemType;
                                 objSystemType.SystemAttributes.Add(objSystemTypePackage.Name, objSystemTypePackage);
@@ -528,7 +528,7 @@ namespace Talmerex.VisualExpert.RulesV2
                 }
 
                 subTypeMember.ParentId = ancestor;
-                subTypeMember.SetAttribute(VEAttributeType.ParentParserId, subTypeMember.ParentId);
+                subTypeMember.SetAttribute(VEAttributeType.PL_ANCESTOR_TYPE, subTypeMember.ParentId);
                 if (!string.IsNullOrEmpty(isTable))
                     subTypeMember.ItemInfo = new VESqlServerItemInfo(true, false);
                 else if (!string.IsNullOrEmpty(isArray))

@@ -200,8 +200,8 @@ namespace Talmerex.VisualExpert.RulesV2
                     // on a le type de l'objet 
                     SystemTypeAttribute.ParentId = attributeNode.Attribute("DataType").Value;
                     // this ParentId will be resolved in the system types is call set ancestor
-                    SystemTypeAttribute.SetAttribute(VEAttributeType.POW_Attribute_DataType, SystemTypeAttribute.ParentId);
-                    SystemTypeAttribute.Type = VEItemType.POW_Type_SystemAttribute;
+                    SystemTypeAttribute.SetAttribute(VEAttributeType.PB_DataType, SystemTypeAttribute.ParentId);
+                    SystemTypeAttribute.Type = VEItemType.PBAttribute;
                     // When an attribute name repeats, only the first one is stored. The later one
                     // is still built and described, but it is then dropped.
                     if (!currentSystemType.SystemAttributes.ContainsKey(SystemTypeAttribute.Name))
@@ -225,7 +225,7 @@ namespace Talmerex.VisualExpert.RulesV2
                     {
                         // the first data type is the return type of the event
                         SystemTypeEvent.ParentId = eventDataTypeNode.First().Value;
-                        SystemTypeEvent.SetAttribute(VEAttributeType.POW_Attribute_DataType, SystemTypeEvent.ParentId);
+                        SystemTypeEvent.SetAttribute(VEAttributeType.PB_DataType, SystemTypeEvent.ParentId);
                     }
 
                     Set_PB_Extended_System_Type_Attribute(eventNode,SystemTypeEvent);
@@ -244,9 +244,9 @@ namespace Talmerex.VisualExpert.RulesV2
                             systemTypeParam.Name = param_name;
 
                         systemTypeParam.ParserId = SystemTypeEvent.ParserId + "#P_" + systemTypeParam.Name;
-                        systemTypeParam.Type = VEItemType.POW_Type_OtherParameter;
+                        systemTypeParam.Type = VEItemType.PBParameter;
                         systemTypeParam.ParentId = parameterNode.Element("DataType").Value;
-                        systemTypeParam.SetAttribute(VEAttributeType.POW_Attribute_DataType, systemTypeParam.ParentId);
+                        systemTypeParam.SetAttribute(VEAttributeType.PB_DataType, systemTypeParam.ParentId);
                         Set_PB_Extended_System_Type_Attribute(parameterNode, systemTypeParam);
                         Set_Paramter_Description(systemTypeParam);
                         sb.Append(systemTypeParam.Description);
@@ -281,7 +281,7 @@ namespace Talmerex.VisualExpert.RulesV2
                     if (functionDataTypeNode.Any())
                     {
                         SystemTypeFunction.ParentId = functionDataTypeNode.First().Value;
-                        SystemTypeFunction.SetAttribute(VEAttributeType.POW_Attribute_DataType, SystemTypeFunction.ParentId);
+                        SystemTypeFunction.SetAttribute(VEAttributeType.PB_DataType, SystemTypeFunction.ParentId);
                     }
                     Set_PB_Extended_System_Type_Attribute(functionNode, SystemTypeFunction);
 
@@ -301,9 +301,9 @@ namespace Talmerex.VisualExpert.RulesV2
                             powerSystemParameter.Name = param_name;
 
                         powerSystemParameter.ParserId = SystemTypeFunction.ParserId + "#P_" + powerSystemParameter.Name;
-                        powerSystemParameter.Type = VEItemType.POW_Type_OtherParameter;
+                        powerSystemParameter.Type = VEItemType.PBParameter;
                         powerSystemParameter.ParentId = parameterNode.Element("DataType").Value;
-                        powerSystemParameter.SetAttribute(VEAttributeType.POW_Attribute_DataType, powerSystemParameter.ParentId);
+                        powerSystemParameter.SetAttribute(VEAttributeType.PB_DataType, powerSystemParameter.ParentId);
                         // for IsExtended value (extended attributes)
                         Set_PB_Extended_System_Type_Attribute(parameterNode, powerSystemParameter);
                         Set_Paramter_Description(powerSystemParameter);
@@ -400,7 +400,7 @@ namespace Talmerex.VisualExpert.RulesV2
             var attributeIsExtended = element.Attribute("IsExtended");
             if (attributeIsExtended != null && string.Equals(attributeIsExtended.Value,"true"))
             {
-                obj.SetAttribute(VEAttributeType.POW_Attribute_IsExtended, obj.ParentId);
+                obj.SetAttribute(VEAttributeType.PB_Extended_System_Type, obj.ParentId);
             }
         }
         //ReadEnumerated object

@@ -125,7 +125,7 @@ namespace Talmerex.VisualExpert.RulesV2
                                     paramItem.ParserId = function.ParserId + "#P_" + paramItem.Name;
                                     paramItem.Type = VEItemType.SQL_VARIABLE;
                                     paramItem.ParentId = parameter.Attribute("Type").GetValue();
-                                    paramItem.SetAttribute(VEAttributeType.Ancestor, paramItem.ParentId);
+                                    paramItem.SetAttribute(VEAttributeType.DataType, paramItem.ParentId);
                                     paramItem.Parent = function;
 
                                     var occur = parameter.Attribute("Occurance").GetValue();
@@ -199,7 +199,7 @@ namespace Talmerex.VisualExpert.RulesV2
                                 var subtype = new VETSQLSystemType();
                                 subtype.Name = Name;
                                 subtype.ParserId = result.ParserId + "#ST_" + subtype.Name;
-                                subtype.Type = VEItemType.SQL_SubType;
+                                subtype.Type = VEItemType.TS_Subtype;
                                 subtype.ParentId = childAncestor;
                                 SetAttributes(subtype);
                                 subtype.Description = string.Format("Sub type {0} {1}", subtype.Name, subtype.ParentId);
@@ -213,7 +213,7 @@ namespace Talmerex.VisualExpert.RulesV2
                                 var exception = new VETSQLSystemType();
                                 exception.Name = Name;
                                 exception.ParserId = result.ParserId + "#E_" + exception.Name;
-                                exception.Type = VEItemType.SQL_SQLERROR;
+                                exception.Type = VEItemType.TS_Exception_Variable;
                                 exception.ParentId = childAncestor;
                                 SetAttributes(exception);
                                 exception.Description = string.Format("Exception {0} {1}", exception.Name, exception.ParentId);
@@ -228,7 +228,7 @@ namespace Talmerex.VisualExpert.RulesV2
                                 var table = new VETSQLSystemType();
                                 table.Name = Name;
                                 table.ParserId = result.ParserId + "#T_" + table.Name;
-                                table.Type = VEItemType.SQL_BUILTINTABLE;
+                                table.Type = VEItemType.TS_Table;
                                 table.Parent = result;
                                 GetSubTypeMembersFromXElement(child, table);
                                 result.SystemAttributes.Add(table.Name, table);
@@ -238,7 +238,7 @@ namespace Talmerex.VisualExpert.RulesV2
                                 var view = new VETSQLSystemType();
                                 view.Name = Name;
                                 view.ParserId = result.ParserId + "#VW_" + view.Name;
-                                view.Type = VEItemType.SQL_BUILTINVIEW;
+                                view.Type = VEItemType.TS_View;
                                 view.Parent = result;
                                 GetSubTypeMembersFromXElement(child, view);
                                 result.SystemAttributes.Add(view.Name, view);
@@ -248,9 +248,9 @@ namespace Talmerex.VisualExpert.RulesV2
                                 var synonym = new VETSQLSystemType();
                                 synonym.Name = Name;
                                 synonym.ParserId = result.ParserId + "#SY_" + synonym.Name;
-                                synonym.Type = VEItemType.SQL_SYNONYM;
+                                synonym.Type = VEItemType.TS_Synonym;
                                 synonym.ParentId = childAncestor;
-                                synonym.SetAttribute(VEAttributeType.Ancestor, synonym.ParentId);
+                                synonym.SetAttribute(VEAttributeType.DataType, synonym.ParentId);
                                 synonym.Description = string.Format("Synonym {0} {1}", synonym.Name, synonym.ParentId);
                                 synonym.Parent = result;
                                 result.SystemAttributes.Add(synonym.Name, synonym);
@@ -260,7 +260,7 @@ namespace Talmerex.VisualExpert.RulesV2
                                 var reservedWord = new VETSQLSystemType();
                                 reservedWord.Name = Name;
                                 reservedWord.ParserId = result.ParserId + "#RW_" + reservedWord.Name;
-                                reservedWord.Type = VEItemType.SQL_Reserved_Word;
+                                reservedWord.Type = VEItemType.TS_Reserved_Word;
                                 reservedWord.ParentId = childAncestor;
                                 SetAttributes(reservedWord);
                                 reservedWord.Description = string.Format("Reservedword {0} {1}", reservedWord.Name, reservedWord.ParentId);
@@ -323,14 +323,14 @@ namespace Talmerex.VisualExpert.RulesV2
         /// </summary>
         private static void SetAttributes(VETSQLSystemType objItem)
         {
-            var anecestorAttribute = objItem.Attributes.Where(x => x.AttributeType == VEAttributeType.Ancestor);
+            var anecestorAttribute = objItem.Attributes.Where(x => x.AttributeType == VEAttributeType.DataType);
             if (anecestorAttribute.Count() > 0)
             {
                 anecestorAttribute.FirstOrDefault().Value = objItem.ParentId;
             }
             else
             {
-                objItem.SetAttribute(VEAttributeType.Ancestor, objItem.ParentId);
+                objItem.SetAttribute(VEAttributeType.DataType, objItem.ParentId);
             }
         }
 
@@ -384,7 +384,7 @@ namespace Talmerex.VisualExpert.RulesV2
 
                 objVESystemType.ParentId = childAncestor;
 
-                objVESystemType.SetAttribute(VEAttributeType.Ancestor, objVESystemType.ParentId);
+                objVESystemType.SetAttribute(VEAttributeType.DataType, objVESystemType.ParentId);
 
                 if (!string.IsNullOrEmpty(isTable))
                     objVESystemType.ItemInfo = new VESqlServerItemInfo(true, false);

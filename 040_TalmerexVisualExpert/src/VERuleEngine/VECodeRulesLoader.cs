@@ -89,9 +89,20 @@ namespace Talmerex.VisualExpert.VERuleEngine
                 // Utiliser AssemblyLoadContext pour charger l'assembly
                 assembly = AssemblyLoadContext.Default.LoadFromAssemblyPath(path);
 
-                // GetTypes throws if any type in the plugin cannot be loaded, which ends loading
-                // with no rules added.
-                foreach (Type type in assembly.GetTypes())
+                // A type that cannot be loaded here (the WPF property editor of the rule settings
+                // where WPF is absent) is skipped; every loadable rule type is still taken.
+                Type[] assemblyTypes;
+                try
+                {
+                    assemblyTypes = assembly.GetTypes();
+                }
+                catch (ReflectionTypeLoadException loadException)
+                {
+                    VETraceHelper.WriteException(new Exception("VECodeRulesLoader.Load()", loadException));
+                    assemblyTypes = Array.FindAll(loadException.Types, t => t != null);
+                }
+
+                foreach (Type type in assemblyTypes)
                 {
                     if (type.IsSubclassOf(typeof(VERule)))
                     {

@@ -222,7 +222,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
                 {
                     // Duplicate detection comes before the extracted id check, so a data store
                     // whose source was already processed still counts toward duplicates.
-                    if (component.Value.Type == ContainerType.DataStore)
+                    if (component.Value.Type == VEItemType.PBDataStore)
                     {
                         if (datastoreCaseInsensitive.TryGetValue(component.Value.Name, out var datastoreComp))
                         {
@@ -310,7 +310,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
 
                     // Data stores are not added to the loaded component cache; every other
                     // component registers itself before its rules run.
-                    if (component.Value.Type != ContainerType.DataStore)
+                    if (component.Value.Type != VEItemType.PBDataStore)
                     {
                         var loadedComponent = new VEPowerBuilderLoadedComponent(componentData);
                         vePowerBuilderInputData.AddOrReplace(component.Value, loadedComponent);

@@ -177,7 +177,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
             if (data.CurrentComponentItem == null)
                 return true;
 
-            return data.CurrentComponentItem.Type == VEOProject.DataWindow;
+            return data.CurrentComponentItem.Type == VEItemType.PBDataWindow;
         }
 
         // If datawindow object is null refers the DataWindowParserGrammar if grammar type also null indicates pb parser

@@ -502,7 +502,7 @@ namespace Talmerex.VisualGuard.Security.Action
 				if (showOnlyDefault) {
 					// On the .NET Framework platform, forms, pages and master pages are accepted
 					// by default even if they do not implement VGISecurable.
-					if (VGPlatformPlugInsProviderManager.Current.VGPlatformPlugInsProvider.Type == PlatformPlugIns.Interfaces.VGPlatformPlugInsProviderType.NetFramework) {
+					if (VGPlatformPlugInsProviderManager.Current.VGPlatformPlugInsProvider.Type == Talmerex.VisualGuard.Security.Common.PlatformPlugIns.Interfaces.VGPlatformPlugInsProviderType.NetFramework) {
 						return isImplemented || VGAssemblyHelper.FormIsAssignableFrom(type) || VGAssemblyHelper.PageIsAssignableFrom(type) || VGAssemblyHelper.MasterPageIsAssignableFrom(type);
 					}
 					else {
@@ -557,10 +557,10 @@ namespace Talmerex.VisualGuard.Security.Action
 				return args;
 			}
 			using (System.IO.MemoryStream memoryStream = new System.IO.MemoryStream()) {
-				VGSerializationHelper.Internal.Serialize(memoryStream, args);
+				VGSerializationHelper.Internal.Serialize(memoryStream, args, false);
 				// The stream is rewound so that deserialization reads from the first byte written.
 				memoryStream.Seek(0, System.IO.SeekOrigin.Begin);
-                Hashtable newArgs = VGSerializationHelper.Internal.Deserialize<Hashtable>(memoryStream);
+                Hashtable newArgs = VGSerializationHelper.Internal.Deserialize<Hashtable>(memoryStream, false);
                 return newArgs;
 			}
 		}
@@ -574,9 +574,9 @@ namespace Talmerex.VisualGuard.Security.Action
 				return args;
 			}
 			using (System.IO.MemoryStream memoryStream = new System.IO.MemoryStream()) {
-				VGSerializationHelper.Internal.Serialize(memoryStream, args);
+				VGSerializationHelper.Internal.Serialize(memoryStream, args, false);
 				memoryStream.Seek(0, System.IO.SeekOrigin.Begin);
-				T newArgs = VGSerializationHelper.Internal.Deserialize<T>(memoryStream);
+				T newArgs = VGSerializationHelper.Internal.Deserialize<T>(memoryStream, false);
 				return newArgs;
 			}
 		}
@@ -720,7 +720,7 @@ namespace Talmerex.VisualGuard.Security.Action
 					targetType = null;
 				}
 				Type resultType;
-				bool result = conditionalExpression.Check(type, targetType, permission, out resultType, errors);
+				bool result = conditionalExpression.Check(type, targetType, permission, out resultType, errors, null);
 				if (resultType == typeof(UndeterminedType)) {
 					// The unknown-return-type warning is only added when there are no errors, so
 					// it does not pile on top of a real failure.

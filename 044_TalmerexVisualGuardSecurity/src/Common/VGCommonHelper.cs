@@ -135,6 +135,12 @@ namespace Talmerex.VisualGuard.Security.Common
         }
 
         /// <summary>Value of a role or group profile attribute as stored: dates and numbers in invariant form.</summary>
+        /// <summary>Same, for a user profile data type (both enums give the types the same values).</summary>
+        internal static string Get_InvariantStringValue(VGProfileDataType dataType, object value)
+        {
+            return Get_InvariantStringValue((VGCommonProfileDataType)(int)dataType, value);
+        }
+
         internal static string Get_InvariantStringValue(VGCommonProfileDataType dataType, object value)
         {
             if (value == null)

@@ -4,11 +4,13 @@ using System.Reflection;
 using Newtonsoft.Json;
 
 using Talmerex.VisualGuard.Security.Monitoring.Graphs;
+using VGGraphDataPoint = Talmerex.VisualGuard.Security.Monitoring.Graphs.VGGraphDataPoint;
 using Talmerex.VisualGuard.Security.UserProfile;
 using Talmerex.VisualGuard.Security.Role;
 using Talmerex.VisualGuard.Security.Module;
 using Talmerex.VisualGuard.Security.Permission;
 using Talmerex.VisualGuard.Security.Authentication;
+using Talmerex.VisualGuard.Security.Action;
 
 namespace Talmerex.VisualGuard.Security.Common
 {

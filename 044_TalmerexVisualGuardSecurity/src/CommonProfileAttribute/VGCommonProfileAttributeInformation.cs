@@ -156,6 +156,43 @@ namespace Talmerex.VisualGuard.Security.CommonProfileAttribute
             return profileAttributeDefinition.ValidateAttributeValue(value, out ex);
         }
 
+        /// <summary>
+        /// Checks that the value can be stored under the data type of the attribute (a number for
+        /// Integer/Double, a date for DateTime, true/false for Boolean). Null is accepted here;
+        /// required attributes are checked by the callers.
+        /// </summary>
+        public bool CheckAttributeValue(object value, out Exception ex)
+        {
+            ex = null;
+            if (value == null)
+                return true;
+            try
+            {
+                switch (DataTypeEnum)
+                {
+                    case VGCommonProfileDataType.Integer:
+                        Convert.ToInt64(value, System.Globalization.CultureInfo.CurrentCulture);
+                        break;
+                    case VGCommonProfileDataType.Double:
+                        Convert.ToDouble(value, System.Globalization.CultureInfo.CurrentCulture);
+                        break;
+                    case VGCommonProfileDataType.Boolean:
+                        Convert.ToBoolean(value, System.Globalization.CultureInfo.CurrentCulture);
+                        break;
+                    case VGCommonProfileDataType.DateTime:
+                        if (!(value is DateTime))
+                            Convert.ToDateTime(value, System.Globalization.CultureInfo.CurrentCulture);
+                        break;
+                }
+                return true;
+            }
+            catch (Exception conversionException) when (conversionException is FormatException || conversionException is InvalidCastException || conversionException is OverflowException)
+            {
+                ex = new VGInvalidOperationException(string.Format("The value '{0}' of the profile attribute '{1}' is not a valid {2}.", value, DisplayName, DataTypeEnum), conversionException);
+                return false;
+            }
+        }
+
         public abstract object Clone();
     }
 }

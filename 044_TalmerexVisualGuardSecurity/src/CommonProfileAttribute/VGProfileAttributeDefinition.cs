@@ -32,6 +32,14 @@ namespace Talmerex.VisualGuard.Security.CommonProfileAttribute
         /// <summary>Checks a typed value against the rules of the definition.</summary>
         public abstract bool CheckValue(T value, out Exception ex);
 
+        /// <summary>Throws the error CheckValue gives when the value breaks a rule.</summary>
+        public void CheckValue(T value)
+        {
+            Exception ex;
+            if (!CheckValue(value, out ex))
+                throw ex ?? new ArgumentException("The value does not match the attribute definition.", "value");
+        }
+
         /// <summary>Default value of the attribute.</summary>
         public abstract T DefaultValue { get; set; }
 

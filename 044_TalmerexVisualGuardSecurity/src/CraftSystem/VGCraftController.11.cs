@@ -596,7 +596,7 @@ namespace Talmerex.VisualGuard.Security.CraftSystem
 
                 // VGInternalInformationType must be unique among attributes, except for None,
                 // which any number of attributes may share.
-                if (profileAttribute.VGInternalInformationType != VGInternalInformationType.None)
+                if (profileAttribute.VGInternalInformationType != VGAttribute_InformationType.None)
                 {
                     VGProf = profiles.Find(x => x.VGInternalInformationType == profileAttribute.VGInternalInformationType);
                     if (VGProf != null)

@@ -21,6 +21,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Security.Cryptography.X509Certificates;
 using VGPermissionSet = Talmerex.VisualGuard.Security.Permission.VGPermissionSet;
+using VGPermission = Talmerex.VisualGuard.Security.Permission.VGPermission;
 
 namespace Talmerex.VisualGuard.Security.CraftSystem
 {

@@ -422,7 +422,7 @@ namespace Talmerex.VisualGuard.Security.CraftSystem
          ffa.Set(VGCraftFinderSubParams.GetSortOrder(VGSortOrderType.Descending));
          ffa.Set(VGCraftFinderSubParams.GetGroupsSortBy(VGGroupSortByColumnType.LastModificationDate));
 
-         var result = ((VGICraftGetController)this).FindGroups(ffa);
+         var result = ((VGICraftConnection)this).FindGroups(ffa);
 
          return result;
       }

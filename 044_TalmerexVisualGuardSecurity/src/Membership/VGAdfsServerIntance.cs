@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Security.Cryptography.X509Certificates;
 using Talmerex.VisualGuard.Security;
+using Talmerex.VisualGuard.Security.Role;
 
 namespace Talmerex.VisualGuard.Security.Membership
 {

@@ -333,7 +333,7 @@ namespace Talmerex.VisualGuard.Security.Membership
             VGArgumentValidation.CheckForNullReference(license, "license");
 
             // Check for license activation...
-            if (license.Status != VGMFALicenseStatus.New)
+            if (license.Status != VGMFALicense.VGMFALicenseStatus.New)
             {
                 throw new VGInvalidSerialNumberException("The MFA license don't have the status new !");
             }

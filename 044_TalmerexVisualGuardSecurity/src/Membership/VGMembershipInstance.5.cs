@@ -6,6 +6,7 @@ using Talmerex.VisualGuard.Security.Authentication;
 using Talmerex.VisualGuard.Security.Domain.ActiveDirectory;
 using System.Globalization;
 using Talmerex.VisualGuard.Security.AuthenticationModule;
+using Talmerex.VisualGuard.Security.Role;
 
 namespace Talmerex.VisualGuard.Security.Membership
 {

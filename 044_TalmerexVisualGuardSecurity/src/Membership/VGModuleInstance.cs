@@ -62,7 +62,7 @@ namespace Talmerex.VisualGuard.Security.Membership
 
             // Expired modules are included on purpose, so the list can hold modules that are no
             // longer valid.
-            VGCraftList<VGModuleInformation> vgModuleInformationList = __runtime.CraftSystem.GetAllModules(includeExpired: true);
+            VGCraftList<VGModuleInformation> vgModuleInformationList = __runtime.CraftSystem.GetAllModules(isModuleDataNeeded: false);
 
             foreach (var vgModuleInformation in vgModuleInformationList)
             {

@@ -10,7 +10,7 @@ namespace Talmerex.VisualGuard.Security.Membership
     /// <summary>
     /// This class represent a collection of attribute
     /// </summary>
-    public sealed partial class VGPermissionAttributeCollection : IEnumerable<VGPermissionAttribute>, ICloneable
+    public sealed class VGPermissionAttributeCollection : IEnumerable<VGPermissionAttribute>, ICloneable
     {
         #region Internal Members
 

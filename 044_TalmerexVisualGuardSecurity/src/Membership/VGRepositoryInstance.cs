@@ -82,7 +82,7 @@ namespace Talmerex.VisualGuard.Security.Membership
         public void DeleteRepository(VGRepository repository)
         {
             this.__runtime.Administration.AdministrationInternal.CheckDeleteRepository();
-            if (this.__runtime.CraftSystem.ConnectionType != VGCraftConnectionType.Local)
+            if (this.__runtime.CraftSystem.ConnectionType != VGConnectionType.Local)
             {
                 throw new InvalidOperationException("Sorry!.. You can not delete repository created by VGServer");
             }

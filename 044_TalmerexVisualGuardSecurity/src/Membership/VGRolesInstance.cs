@@ -1985,7 +1985,7 @@ namespace Talmerex.VisualGuard.Security.Membership
             }
 
             // Only groups returned by GetGroupsFromUser for this user contribute roles here.
-            VGGroupCollection groups = __runtime.Groups.GetGroupsFromUser(user);
+            List<VGGroup> groups = __runtime.Groups.GetGroupsFromUser(user);
             foreach (VGGroup group in groups)
             {
                 List<VGRole> rolesGroup = __runtime.Groups.GetAllRolesFromGroup(group);
@@ -2192,7 +2192,7 @@ namespace Talmerex.VisualGuard.Security.Membership
 		/// <param name="sharedRoleId">The shared role id.</param>
 		internal void RemoveUsersFromSharedRoleById(string[] userIds, Guid sharedRoleId)
 		{
-			RemoveUsersFromSharedRolesById(userIds, new Guid[] { sharedRoleId });
+			RemoveUsersFromRolesById(userIds, new Guid[] { sharedRoleId });
 		}
 
         /// <summary>

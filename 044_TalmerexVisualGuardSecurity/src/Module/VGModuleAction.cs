@@ -31,7 +31,7 @@ namespace Talmerex.VisualGuard.Security.Module
         public string ModuleName { get; private set; }
 
         /// <summary>Internal operation (a VGCustomModuleOperation), when IsInternalOperation.</summary>
-        public object Operation { get; private set; }
+        public object Operation { get; set; }
 
         public bool IsInternalOperation { get; private set; }
 

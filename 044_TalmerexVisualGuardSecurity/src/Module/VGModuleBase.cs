@@ -31,6 +31,20 @@ namespace Talmerex.VisualGuard.Security.Module
             return this is I;
         }
 
+        /// <summary>
+        /// Checks, when a module assembly is imported, that the module describes itself: an id,
+        /// a name and a version. A module that needs more overrides this and throws.
+        /// </summary>
+        public virtual void CheckModule()
+        {
+            if (Id == Guid.Empty)
+                throw new InvalidOperationException("The module " + GetType().FullName + " has no id.");
+            if (string.IsNullOrEmpty(ModuleName))
+                throw new InvalidOperationException("The module " + GetType().FullName + " has no name.");
+            if (Version == null)
+                throw new InvalidOperationException("The module " + GetType().FullName + " has no version.");
+        }
+
         /// <summary>Called once by the module manager after the module is created.</summary>
         internal virtual void Init()
         {

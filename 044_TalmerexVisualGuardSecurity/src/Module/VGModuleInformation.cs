@@ -55,6 +55,8 @@ namespace Talmerex.VisualGuard.Security.Module
             RequiredAuthenticationMode = _serializationValues.GetValue<VGAuthenticationMode>("requiredAuthenticationMode");
             TimeStamp = _serializationValues.GetValue<DateTime>("timeStamp");
             ModuleMappedProfileAttributes = _serializationValues.GetValue<List<VGModuleMappedProfileInformation>>("mappedProfileAttributes") ?? new List<VGModuleMappedProfileInformation>();
+            if (_serializationValues.ContainsKey("moduleSourceEntry"))
+                ModuleSourceEntry = _serializationValues.GetValue<Guid>("moduleSourceEntry");
         }
 
         void ISerializable.GetObjectData(SerializationInfo info, StreamingContext context)
@@ -75,6 +77,7 @@ namespace Talmerex.VisualGuard.Security.Module
             _serializationValues.SetValue("requiredAuthenticationMode", RequiredAuthenticationMode);
             _serializationValues.SetValue("timeStamp", TimeStamp);
             _serializationValues.SetValue("mappedProfileAttributes", ModuleMappedProfileAttributes);
+            _serializationValues.SetValue("moduleSourceEntry", ModuleSourceEntry);
             _serializationValues.LoadSerializationInfo(info);
         }
 
@@ -98,6 +101,9 @@ namespace Talmerex.VisualGuard.Security.Module
         public VGAuthenticationMode RequiredAuthenticationMode { get; set; }
         public DateTime TimeStamp { get; set; }
         public List<VGModuleMappedProfileInformation> ModuleMappedProfileAttributes { get; set; }
+
+        /// <summary>Module source entry the mappings of this module come from (Empty: none).</summary>
+        public Guid ModuleSourceEntry { get; set; }
 
         /// <summary>Configuration of the module, kept in VGModuleConfigurationData.</summary>
         public VGIModuleConfigurationObject VGModuleConfigurationObject
@@ -135,6 +141,18 @@ namespace Talmerex.VisualGuard.Security.Module
                     IsInternalModule = IsInternalModule,
                     VGModuleConfigurationObject = VGModuleConfigurationObject
                 };
+            }
+            set
+            {
+                VGArgumentValidation.CheckForNullReference(value, "value");
+                Id = value.Id;
+                Name = value.Name;
+                Version = value.Version;
+                Description = value.Description;
+                ModuleType = value.ModuleType;
+                ModuleTarget = value.ObjectTarget;
+                IsInternalModule = value.IsInternalModule;
+                VGModuleConfigurationObject = value.VGModuleConfigurationObject;
             }
         }
 

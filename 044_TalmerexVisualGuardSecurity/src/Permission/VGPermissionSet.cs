@@ -218,7 +218,96 @@ namespace Talmerex.VisualGuard.Security.Permission
             return copy;
         }
 
-        public VGIInformation CreateNewVersion(Guid newApplicationId)
+        VGIInformation VGISupportVersioning.CreateNewVersion(Guid newApplicationId)
+        {
+            return CreateNewVersion(newApplicationId);
+        }
+
+        /// <summary>True when one of the given sets is included in this one (directly, or at any depth when searchSubPermissionSet).</summary>
+        public bool ContainsPermissionSet(List<VGPermissionSet> permissionSets, bool searchSubPermissionSet)
+        {
+            if (permissionSets == null)
+                return false;
+            foreach (VGPermissionSet set in permissionSets)
+                if (ContainsPermissionSet(set, searchSubPermissionSet))
+                    return true;
+            return false;
+        }
+
+        /// <summary>
+        /// Nesting level of this set above the given (edited) sets: 0 when it includes none of
+        /// them, otherwise 1 + the highest level of the included sets that are or include one of
+        /// them. Saving by ascending level saves a set after everything it includes.
+        /// </summary>
+        public int GetLevelPermissionSet(List<VGPermissionSet> permissionSets)
+        {
+            HashSet<Guid> edited = new HashSet<Guid>();
+            if (permissionSets != null)
+                foreach (VGPermissionSet set in permissionSets)
+                    edited.Add(set.Id);
+            return GetLevel(this, edited, new HashSet<Guid>());
+        }
+
+        private static int GetLevel(VGIPermissionSetInformation set, HashSet<Guid> edited, HashSet<Guid> path)
+        {
+            if (!path.Add(set.Id))
+                return 0;
+            int level = 0;
+            foreach (VGIPermissionSetInformation child in set.GrantedPermissionSets)
+            {
+                int childLevel = GetLevel(child, edited, path);
+                if (edited.Contains(child.Id) || childLevel > 0)
+                    level = Math.Max(level, childLevel + 1);
+            }
+            path.Remove(set.Id);
+            return level;
+        }
+
+        /// <summary>How OrderByDepencies treats an included set that is not in the list.</summary>
+        public enum OrderByDepenciesType
+        {
+            /// <summary>The link to a set missing from the list is ignored for the ordering.</summary>
+            RemoveMissingDepencies,
+        }
+
+        /// <summary>
+        /// The sets ordered so that every set comes after the sets it includes (for creating them
+        /// in a target repository one by one). Sets in an inclusion cycle keep their list order.
+        /// </summary>
+        public static List<VGPermissionSet> OrderByDepencies(IList<VGPermissionSet> permissionSets, OrderByDepenciesType type)
+        {
+            List<VGPermissionSet> ordered = new List<VGPermissionSet>();
+            if (permissionSets == null)
+                return ordered;
+            Dictionary<Guid, VGPermissionSet> byId = new Dictionary<Guid, VGPermissionSet>();
+            foreach (VGPermissionSet set in permissionSets)
+                if (!byId.ContainsKey(set.Id))
+                    byId.Add(set.Id, set);
+            HashSet<Guid> done = new HashSet<Guid>();
+            HashSet<Guid> inProgress = new HashSet<Guid>();
+            foreach (VGPermissionSet set in permissionSets)
+                Visit(set, byId, done, inProgress, ordered);
+            return ordered;
+        }
+
+        private static void Visit(VGPermissionSet set, Dictionary<Guid, VGPermissionSet> byId, HashSet<Guid> done, HashSet<Guid> inProgress, List<VGPermissionSet> ordered)
+        {
+            if (done.Contains(set.Id) || !inProgress.Add(set.Id))
+                return;
+            foreach (VGIPermissionSetInformation child in set.GrantedPermissionSets)
+            {
+                VGPermissionSet dependency;
+                // RemoveMissingDepencies: a set not in the list does not take part.
+                if (byId.TryGetValue(child.Id, out dependency))
+                    Visit(dependency, byId, done, inProgress, ordered);
+            }
+            inProgress.Remove(set.Id);
+            if (done.Add(set.Id))
+                ordered.Add(set);
+        }
+
+        /// <summary>Copy of the set for another application version: new id, OriginalId kept.</summary>
+        public VGPermissionSet CreateNewVersion(Guid newApplicationId)
         {
             VGPermissionSet copy = (VGPermissionSet)MemberwiseClone();
             copy.originalId = originalId == Guid.Empty ? id : originalId;
@@ -236,6 +325,12 @@ namespace Talmerex.VisualGuard.Security.Permission
             copy.grantedPermissionSets = (VGIPermissionSetInformation[])grantedPermissionSets.Clone();
             copy._serializationValues = new VGSerializationVersionning();
             return copy;
+        }
+
+        /// <summary>Name and id of the permission set as written in the event log.</summary>
+        internal string GetLoggingName()
+        {
+            return string.Format("{0} ({1})", name, id);
         }
 
         public override string ToString()

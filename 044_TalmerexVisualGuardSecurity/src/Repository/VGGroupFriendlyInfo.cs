@@ -10,6 +10,12 @@ namespace Talmerex.VisualGuard.Security.Repository
     [Serializable]
     public sealed class VGGroupFriendlyInfo
     {
+        /// <summary>Groups shown by their name.</summary>
+        public VGGroupFriendlyInfo()
+            : this(VGGroupFriendlyType.Default, Guid.Empty)
+        {
+        }
+
         public VGGroupFriendlyInfo(VGGroupFriendlyType groupFriendlyType, Guid groupAttributeId)
         {
             GroupFriendlyType = groupFriendlyType;

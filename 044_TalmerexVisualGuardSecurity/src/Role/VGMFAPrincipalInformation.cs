@@ -229,7 +229,7 @@ namespace Talmerex.VisualGuard.Security.Role
 
             set
             {
-                Claims.SetEmail(value);
+                Claims.SetEmail(value, DateTime.MinValue);
             }
         }
 
@@ -531,10 +531,8 @@ namespace Talmerex.VisualGuard.Security.Role
 
             if (!this.Claims.ContainsKey("VG_Email"))
             {
-                var emailClaim = new Talmerex.VisualGuard.Security.IdentityModule.IdentityInformationOptions.VGIdentityEmailClaim
-                {
-                    Email = this.email
-                };
+                var emailClaim = new Talmerex.VisualGuard.Security.IdentityModule.IdentityInformationOptions.VGIdentityEmailClaim();
+                emailClaim.SetEmailAddress(this.email, DateTime.MinValue);
                 Claims.SetClaim(emailClaim);
             }
 

@@ -38,7 +38,7 @@ namespace Talmerex.VisualExpert.Macros.CSharp.Description
         {
             // The interface category node is itself a NumberRefVEItemType, so it is let through
             // here while other category nodes are rejected.
-            if (veItem.Type == VEItemType.InterfaceMain)
+            if (veItem.Type == VEItemType.CS_Interface)
                 return base.CanSupportedVeItem(veItem);
             else
                 return base.CanSupportedVeItem(veItem)
@@ -76,7 +76,7 @@ namespace Talmerex.VisualExpert.Macros.CSharp.Description
                         // interfaces.
                         resultList = this.GetAllChildren(connection, veitem, 100, VEItemType.CS_Interface);
                         break;
-                    case VEItemType.InterfaceMain:
+                    case VEItemType.CS_Interface:
                         resultList = this.GetAllVEItemListByType(connection, veitem, VEItemType.CS_Interface);
                         break;
                 }

@@ -105,7 +105,7 @@ namespace Talmerex.VisualExpert.Macros.CSharp.Description
                 {
                     var assignmentRefType = veItemTypes[VEItemType.CS_Interface];
                     assignmentRefType.Name = "Interface";
-                    assignmentRefType.Type = VEItemType.InterfaceMain;
+                    assignmentRefType.Type = VEItemType.CS_Interface;
                     assignmentRefType.DisplayIcon = VEDisplayIconType.InterfaceMain;
                     resultList.Add(assignmentRefType);
                 }

@@ -46,7 +46,7 @@ namespace Talmerex.VisualExpert.Macros.CSharp.ImpactAnalysis
         /// </summary>
         public override List<VEItemUI> GetResultCore(VEItemUI veitem)
         {
-            return Execute(veitem);
+            return Execute(veitem, this.Parameters as GlobalHierarchyMacroConfiguration);
         }
     }
 }

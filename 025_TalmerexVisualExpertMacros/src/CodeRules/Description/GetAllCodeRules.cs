@@ -54,16 +54,16 @@ namespace Talmerex.VisualExpert.Macros.CodeRules.Description
             else if (_parameter.CodeRuleGrouping == VECodeRuleGrouping.TypeGrouping)
             {
                 // The order of the calls below sets the display order of the type groups.
-                result.AddRange(ProcessTypeFilter(veitem, VERuleType.SecurityVulnerability, _parameter));
+                result.AddRange(ProcessTypeFilter(veitem, VERuleType.Vulnerability, _parameter));
                 result.AddRange(ProcessTypeFilter(veitem, VERuleType.General, _parameter));
-                result.AddRange(ProcessTypeFilter(veitem, VERuleType.Metrics, _parameter));
+                result.AddRange(ProcessTypeFilter(veitem, VERuleType.Metric, _parameter));
                 result.AddRange(ProcessTypeFilter(veitem, VERuleType.SecurityWarning, _parameter));
                 result.AddRange(ProcessTypeFilter(veitem, VERuleType.Maintainability, _parameter));
             }
             else
             {
                 // int.MaxValue is passed so the flat list is not capped.
-                result = GetCodeRules(veitem, null, int.MaxValue);
+                result = Engine.Macro.GetCodeRules(veitem, null, int.MaxValue);
 
                 // A rule whose Description is "0" is treated as having no issues and is dropped
                 // unless zero-issue rules are wanted.

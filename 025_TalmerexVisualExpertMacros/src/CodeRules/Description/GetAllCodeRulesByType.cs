@@ -37,9 +37,9 @@ namespace Talmerex.VisualExpert.Macros.CodeRules.Description
         {
             _parameter = (CodeRuleConfigBase)Parameters;
             var result = new List<VEItemUI>();
-            result.AddRange(ProcessTypeFilter(veitem, VERuleType.SecurityVulnerability, _parameter));
+            result.AddRange(ProcessTypeFilter(veitem, VERuleType.Vulnerability, _parameter));
             result.AddRange(ProcessTypeFilter(veitem, VERuleType.General, _parameter));
-            result.AddRange(ProcessTypeFilter(veitem, VERuleType.Metrics, _parameter));
+            result.AddRange(ProcessTypeFilter(veitem, VERuleType.Metric, _parameter));
             result.AddRange(ProcessTypeFilter(veitem, VERuleType.SecurityWarning, _parameter));
             result.AddRange(ProcessTypeFilter(veitem, VERuleType.Maintainability, _parameter));
             return result;

@@ -45,16 +45,16 @@ namespace Talmerex.VisualExpert.Macros.CodeRules.Description
             }
             else if (_parameter.CodeRuleGrouping == VECodeRuleGrouping.TypeGrouping)
             {
-                result.AddRange(ProcessTypeFilter(veitem, VERuleType.SecurityVulnerability, _parameter));
+                result.AddRange(ProcessTypeFilter(veitem, VERuleType.Vulnerability, _parameter));
                 result.AddRange(ProcessTypeFilter(veitem, VERuleType.General, _parameter));
-                result.AddRange(ProcessTypeFilter(veitem, VERuleType.Metrics, _parameter));
+                result.AddRange(ProcessTypeFilter(veitem, VERuleType.Metric, _parameter));
                 result.AddRange(ProcessTypeFilter(veitem, VERuleType.SecurityWarning, _parameter));
                 result.AddRange(ProcessTypeFilter(veitem, VERuleType.Maintainability, _parameter));
             }
             else
             {
                 // The flat list is uncapped; no grouping applies here.
-                result = GetCodeRules(veitem, null, int.MaxValue);
+                result = Engine.Macro.GetCodeRules(veitem, null, int.MaxValue);
 
                 // A Description of "0" marks a rule with no issues.
                 if (_parameter.ShowWithZeroIssues == false)

@@ -216,7 +216,7 @@ namespace Talmerex.VisualExpert.Macros.CodeRules.Description
 
                 bool filterTypes = false;
 
-                Enum.TryParse(codeRuleItem.GetAttribute(VEAttributeType.CODE_RULE_TYPE), out VERuleType type);
+                Enum.TryParse(codeRuleItem.GetAttribute(VEAttributeType.CodeRuleCategory), out VERuleType type);
 
                 switch(type)
                 {
@@ -232,7 +232,7 @@ namespace Talmerex.VisualExpert.Macros.CodeRules.Description
                     case VERuleType.SecurityWarning:
                         filterTypes = parameters.ShowSecurityWarningsIssues;
                         break;
-                    case VERuleType.Metrics:
+                    case VERuleType.Metric:
                         filterTypes = parameters.ShowMetricsIssues;
                         break;
                 }

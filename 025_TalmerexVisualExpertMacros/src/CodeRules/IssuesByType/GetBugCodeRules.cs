@@ -32,7 +32,7 @@ namespace Talmerex.VisualExpert.Macros.CodeRules.IssuesByType
 
         public override List<VEItemUI> GetResultCore(VEItemUI veitem)
         {
-            return GetCodeRules(veitem, typeof(VERuleType), (int)VERuleType.BUGS);
+            return Engine.Macro.GetCodeRules(veitem, typeof(VERuleType), (int)VERuleType.Bug);
         }
 
         public override List<VEItemUI> GetResultCore(List<VEItemUI> veitems)

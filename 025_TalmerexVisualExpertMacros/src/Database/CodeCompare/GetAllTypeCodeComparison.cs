@@ -86,7 +86,7 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeCompare
                     {
                         // Comment elements of every kind are dropped together when comments are
                         // hidden.
-                        result.RemoveAll(x => x.Type == VEItemType.TypeComments || x.Type == VEItemType.TableComments || x.Type == VEItemType.ColumnComments || x.Type == VEItemType.Comments);
+                        result.RemoveAll(x => x.Type == VEItemType.TypeComments || x.Type == VEItemType.TableComments || x.Type == VEItemType.ColumnComments || x.Type == VEItemType.PL_Comment);
                     }
                     if (!parameter.ShowUndefinedElement)
                     {

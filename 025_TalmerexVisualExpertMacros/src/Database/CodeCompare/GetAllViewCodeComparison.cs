@@ -75,7 +75,7 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeCompare
 
                     if (!parameter.DisplayComments)
                     {
-                        result.RemoveAll(x => x.Type == VEItemType.TypeComments || x.Type == VEItemType.TableComments || x.Type == VEItemType.ColumnComments || x.Type == VEItemType.Comments);
+                        result.RemoveAll(x => x.Type == VEItemType.TypeComments || x.Type == VEItemType.TableComments || x.Type == VEItemType.ColumnComments || x.Type == VEItemType.PL_Comment);
                     }
                     if (!parameter.ShowUndefinedElement)
                     {

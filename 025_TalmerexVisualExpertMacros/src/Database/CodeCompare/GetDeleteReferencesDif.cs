@@ -176,7 +176,7 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeCompare
                               analysisResult = analysisResult.FindAll(X => X.DisplayIcon is VisualExpertIcon.EXEC
                                                                                                                                   or VisualExpertIcon.PL_SQL_IN_COMMAND
                                                                                                                                   or VisualExpertIcon.SYNC_HEALTH_CHECK
-                                                                                                                                  or VisualExpertIcon.DELETE);
+                                                                                                                                  or VEDisplayIconType.SQL_Delete);
                               return analysisResult;
                 }
 
@@ -290,7 +290,7 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeCompare
                               analysisResult = analysisResult.FindAll(X => X.DisplayIcon is VisualExpertIcon.EXEC
                                                                                                                                   or VisualExpertIcon.PL_SQL_IN_COMMAND
                                                                                                                                   or VisualExpertIcon.SYNC_HEALTH_CHECK
-                                                                                                                                  or VisualExpertIcon.DELETE);
+                                                                                                                                  or VEDisplayIconType.SQL_Delete);
                               return analysisResult;
                 }
 

@@ -101,7 +101,7 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeCompare
                     // Filtering runs after styling and classification, so hidden items can still
                     // have affected the comparison sets.
                     if (!parameters.DisplayComments)
-                        itemUIList.RemoveAll((Predicate<VEItemUI>)(x => x.Type == VEItemType.TSqlCommentObject || x.Type == VEItemType.FileComment || x.Type == VEItemType.PBComment || x.Type == VEItemType.PL_SQL_CommentMySQL));
+                        itemUIList.RemoveAll((Predicate<VEItemUI>)(x => x.Type == VEItemType.TS_Comment || x.Type == VEItemType.FileComment || x.Type == VEItemType.PBComment || x.Type == VEItemType.PL_SQL_CommentMySQL));
                     if (!parameters.ShowUndefinedElement)
                         itemUIList.RemoveAll((Predicate<VEItemUI>)(x => x.Type == VEItemType.Undefined));
                 }
@@ -170,7 +170,7 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeCompare
                 {
                     addFunctions = parameters.DisplayCompleteHierarchy;
                     if (!parameters.DisplayComments)
-                        itemUIList.RemoveAll((Predicate<VEItemUI>)(x => x.Type == VEItemType.TSqlCommentObject || x.Type == VEItemType.FileComment || x.Type == VEItemType.PBComment || x.Type == VEItemType.PL_SQL_CommentMySQL));
+                        itemUIList.RemoveAll((Predicate<VEItemUI>)(x => x.Type == VEItemType.TS_Comment || x.Type == VEItemType.FileComment || x.Type == VEItemType.PBComment || x.Type == VEItemType.PL_SQL_CommentMySQL));
                     if (!parameters.ShowUndefinedElement)
                         itemUIList.RemoveAll((Predicate<VEItemUI>)(x => x.Type == VEItemType.Undefined));
                 }

@@ -190,7 +190,7 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeCompare
     /// </summary>
     public class GetDBSynonymsDif : GetAllDBSynonymsDif
     {
-        public GetDBSynonymsDif() : base("DB_GetDBSynonymsDif", new[] { VEItemType.DB_Synonym, VEItemType.SQL_SYNONYM })
+        public GetDBSynonymsDif() : base("DB_GetDBSynonymsDif", new[] { VEItemType.DB_Synonym, VEItemType.DB_Synonym })
         {
             this.Priority = 100;
             // Five steps, matching the SetIncrease calls in the inherited result methods.

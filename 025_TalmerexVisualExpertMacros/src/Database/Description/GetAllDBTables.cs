@@ -55,12 +55,12 @@ namespace Talmerex.VisualExpert.Macros.Database.Description
             {
                 // The alias flag also brings in system and virtual tables, which have no flag of
                 // their own.
-                lstResult.AddRange(lstRes.FindAll(X => X.DisplayIcon == DBIconType.AliasTable));
+                lstResult.AddRange(lstRes.FindAll(X => X.DisplayIcon == VEDisplayIconType.SQL_Alias_Table));
                 lstResult.AddRange(lstRes.FindAll(X => X.DisplayIcon == DBIconType.SystemTable));
                 lstResult.AddRange(lstRes.FindAll(X => X.DisplayIcon == DBIconType.VirtualTables));
             }
 
-            lstRes.RemoveAll(X => X.DisplayIcon == DBIconType.AliasTable);
+            lstRes.RemoveAll(X => X.DisplayIcon == VEDisplayIconType.SQL_Alias_Table);
             lstRes.RemoveAll(X => X.DisplayIcon == DBIconType.SystemTable);
             lstRes.RemoveAll(X => X.DisplayIcon == DBIconType.VirtualTables);
 

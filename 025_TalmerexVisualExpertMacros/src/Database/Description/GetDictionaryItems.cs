@@ -150,7 +150,7 @@ namespace Talmerex.VisualExpert.Macros.Database.Description
                         break;
                     // Triggers and synonyms get no child query; only same-named items of these
                     // types are returned.
-                    case VEItemType.DatabaseTrigger:
+                    case VEItemType.DB_Trigger:
                     case VEItemType.Trigger:
                         listVEItemTypeIdToInclude = strTriggerTypeIds;
                         break;

@@ -36,7 +36,7 @@ namespace Talmerex.VisualExpert.Macros.Database.Documentation
                     IVEMacroBaseExt.GetChildren(this, realsqlconn, veitem, VEItemOrderByStrategy.ByName));
                 // The folders are captured before their contents are appended, so only one level
                 // of folders is expanded.
-                List<VEItemUI> folders = lstFinalResult.FindAll(X => X.Type == VEItemType.Folder);
+                List<VEItemUI> folders = lstFinalResult.FindAll(X => X.Type == VEItemType.FileFolder);
                 foreach (VEItemUI fold in folders)
                 {
                     // Folder contents go after all direct children, so the list is not sorted by

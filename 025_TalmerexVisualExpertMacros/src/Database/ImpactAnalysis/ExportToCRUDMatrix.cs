@@ -440,7 +440,7 @@ namespace Talmerex.VisualExpert.Macros.Database.ImpactAnalysis
                 string limitation = "(Limitation of the key)";
                 // Masking runs after the sort on purpose, so the same leading rows survive no
                 // matter how the rows were ordered earlier.
-                if (!this.Engine.CurrentProject.GetCurrentProject().IsSampleProject && (this.Engine.TrialStatus == VETrialStatus.Expired_Trial || this.Engine.TrialStatus == VETrialStatus.Trial))
+                if (!this.Engine.CurrentProject.GetCurrentProject().IsSampleProject && (this.Engine.TrialStatus == VETrialStatus.NO_KEY_AFTER_30DAYS_USED_TRIALKEY || this.Engine.TrialStatus == VETrialStatus.NO_KEY_LESS_30DAYS))
                 {
                     // Rows 0 to 3 keep their calling item; every row from index 4 on is masked, so
                     // a trial run shows at most four real rows. Sample projects are never masked.
@@ -793,7 +793,7 @@ namespace Talmerex.VisualExpert.Macros.Database.ImpactAnalysis
                 {
                     result.Add(item);
                 }
-                else if (item.Type == VEItemType.PBDWTable || item.Type == VEItemType.SqlTable || item.Type == VEItemType.DB_View || item.Type == VEItemType.DB_Table)
+                else if (item.Type == VEItemType.PBDWTable || item.Type == VEItemType.Table || item.Type == VEItemType.DB_View || item.Type == VEItemType.DB_Table)
                 {
                     result.Add(item);
                 }

@@ -20,7 +20,7 @@ namespace Talmerex.VisualExpert.Macros.Database.ImpactAnalysis
         public GetAllSchemaExtenalReferences()
             : base("DB_GetAllSchemaExtenalReferences",
                   VEMacroType.ImpactAnalysis,
-                  new[] { VEItemType.TS_Schema, VEItemType.PlsqlSchema }, null)
+                  new[] { VEItemType.TS_Schema, VEItemType.PL_Schema }, null)
         {
             IsContextMenu = true;
             Priority = 99;

@@ -41,18 +41,18 @@ namespace Talmerex.VisualExpert.Macros.Database.ImpactAnalysis
 
                 //Select, insert and delete statements
                 resultVeItemUis.AddRange(allVEItems.FindAll(X =>
-                X.Type == VEItemType.SelectStatement ||
-                X.Type == VEItemType.SelectStatementTSQL ||
+                X.Type == VEItemType.SQL_Select ||
+                X.Type == VEItemType.TS_SQL_Select ||
                 X.Type == VEItemType.DataObjectSelect ||
-                X.Type == VEItemType.InsertStatement ||
-                X.Type == VEItemType.DeleteStatement ||
-                X.Type == VEItemType.InsertStatementTSQL));
+                X.Type == VEItemType.SQL_Insert ||
+                X.Type == VEItemType.SQL_Delete ||
+                X.Type == VEItemType.TS_SQL_Insert));
 
                 //Select, Insert PL/SQL statements
                 resultVeItemUis.AddRange(allVEItems.FindAll(X =>
-                X.Type == VEItemType.PlsqlCursorFor ||
+                X.Type == VEItemType.PL_Cursor ||
                 X.Type == VEItemType.PlsqlSelectInto ||
-                X.Type == VEItemType.PlsqlInsertStatement));
+                X.Type == VEItemType.PL_SQL_Insert));
 
                 Common.IVEProgressReporterHelper.SetIncrease(Progress);
                 resultVeItemUis.ForEach(X => X.LinkType = LinkInfo.UsesDirectiveVataSource);

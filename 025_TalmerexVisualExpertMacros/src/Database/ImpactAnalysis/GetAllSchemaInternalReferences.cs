@@ -18,7 +18,7 @@ namespace Talmerex.VisualExpert.Macros.Database.ImpactAnalysis
         public GetAllSchemaInternalReferences() :
             base("DB_GetAllSchemaInternalReferences",
                 VEMacroType.ImpactAnalysis,
-                new[] { VEItemType.TS_Schema, VEItemType.PlsqlSchema }, null)
+                new[] { VEItemType.TS_Schema, VEItemType.PL_Schema }, null)
         {
             IsContextMenu = true;
             Priority = 99;

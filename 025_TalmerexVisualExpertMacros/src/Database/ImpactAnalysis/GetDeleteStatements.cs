@@ -59,7 +59,7 @@ namespace Talmerex.VisualExpert.Macros.Database.ImpactAnalysis
             // Transact-SQL triggers and stored procedures are matched on their own delete icons
             // and foreign key link types; every other item goes through the PowerBuilder and
             // PL/SQL path.
-            if (veitem.Type == VEItemType.TransactSQLTrigger || veitem.Type == VEItemType.TransactSQLStoredProcedure)
+            if (veitem.Type == VEItemType.TS_Trigger || veitem.Type == VEItemType.TS_Procedure)
             {
                 return GetTransactSQLDeleteStatements(veitem);
             }
@@ -155,7 +155,7 @@ namespace Talmerex.VisualExpert.Macros.Database.ImpactAnalysis
                             var sqlTo = this.GetVEItemsBySource(connection, foreignKey, VELinkType.ReferentialLinktoSQLCreateTable).FirstOrDefault();
                             var fk =
                                 this.GetVEItemsBySource(connection, sqlTo, VEItemOrderByStrategy.VEIconType)
-                                    .Find(X => X.DisplayIcon == VEDisplayIconType.SQLColumnDefinition);
+                                    .Find(X => X.DisplayIcon == VEDisplayIconType.GenericColumn);
                             var fatherColumn = this.GetFirstParent(connection, fk);
                             // The key is renamed to show the parent column, for example "FK_Order:
                             // Customer.Id".
@@ -256,7 +256,7 @@ namespace Talmerex.VisualExpert.Macros.Database.ImpactAnalysis
                             // The column-to-column link gives the referenced column; its first
                             // match is used.
                             var sqlTo = this.GetVEItemsBySource(connection, foreignKey, VELinkType.TransactSQLForeignKeyColumnToColumn).FirstOrDefault();
-                            var fk = this.GetVEItemsBySource(connection, sqlTo, VEItemOrderByStrategy.VEIconType).Find(X => X.DisplayIcon == VEDisplayIconType.TransactSQLColumn);
+                            var fk = this.GetVEItemsBySource(connection, sqlTo, VEItemOrderByStrategy.VEIconType).Find(X => X.DisplayIcon == VEDisplayIconType.TS_Column);
                             var fatherColumn = this.GetFirstParent(connection, fk);
                             foreignKey.Name += ": " + fatherColumn.FullName;
                             foreignKey.AddRefHimSelf = true;

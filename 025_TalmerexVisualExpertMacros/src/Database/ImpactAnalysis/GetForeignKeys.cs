@@ -34,7 +34,7 @@ namespace Talmerex.VisualExpert.Macros.Database.ImpactAnalysis
             if (this.AllTableTypes().ToList().Contains(veItem.Type) && !(veItem is NumberRefVEItemType))
                 return true;
             else
-                return base.CanSupportedVeItem(veItem) && !(veItem is NumberRefVEItemType) && (veItem.DisplayIcon == VEDisplayIconType.TransactSQLColumn || veItem.DisplayIcon == VEDisplayIconType.SQLColumnDefinition);
+                return base.CanSupportedVeItem(veItem) && !(veItem is NumberRefVEItemType) && (veItem.DisplayIcon == VEDisplayIconType.TS_Column || veItem.DisplayIcon == VEDisplayIconType.GenericColumn);
 
         }
         #region Methods

@@ -49,7 +49,7 @@ namespace Talmerex.VisualExpert.Macros.Database.Performance
                 // hierarchy position.
                 string typeStep = string.Empty;
 
-                if (veitem.Type == VEItemType.UserFunction || veitem.Type == VEItemType.DB_Procedure || veitem.Type == VEItemType.Main)
+                if (veitem.Type == VEItemType.DB_Function || veitem.Type == VEItemType.DB_Procedure || veitem.Type == VEItemType.Main)
                 {
                     typeList = typeListProcedure; //Procedure + UserFunction + Main
                 }

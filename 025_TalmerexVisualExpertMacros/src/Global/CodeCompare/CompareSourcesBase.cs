@@ -59,7 +59,7 @@ namespace Talmerex.VisualExpert.Macros.Global.CodeCompare
             rootItems.Add(VEItemType.DB_Procedure);
             rootItems.Add(VEItemType.RemoteProcedure);
             rootItems.Add(VEItemType.Trigger);
-            rootItems.Add(VEItemType.DatabaseTrigger);
+            rootItems.Add(VEItemType.DB_Trigger);
             rootItems.Add(VEItemType.ApexModule);
             rootItems.Add(VEItemType.ApexPackage);
             rootItems.Add(VEItemType.ApexTrigger);

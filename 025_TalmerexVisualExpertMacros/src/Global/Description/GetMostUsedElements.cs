@@ -274,12 +274,12 @@ namespace Talmerex.VisualExpert.Macros.Global.Description
                             {
                                 lstDesc.AddRange(affectedElem.FindAll(delegate(VEItemUI X)
                                 {
-                                    return X.DisplayIcon == VEItemType.Table;
+                                    return X.DisplayIcon == VEDisplayIconType.Table;
                                 }));
 
                                 lstDesc.AddRange(affectedElem.FindAll(delegate(VEItemUI X)
                                 {
-                                    return X.DisplayIcon == VEItemType.PL_Table;
+                                    return X.DisplayIcon == VEDisplayIconType.PL_Table;
                                 }));
 
                                 lstDesc.AddRange(affectedElem.FindAll(delegate(VEItemUI X)

@@ -69,7 +69,7 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
             // The PL/SQL and Transact-SQL containers kept together, so both explorers share one
             // list.
             _typeOfSqlContainers.Add(VEItemType.PL_Column);
-            _typeOfSqlContainers.Add(VEItemType.PlsqlStoredProcedure);
+            _typeOfSqlContainers.Add(VEItemType.PL_Procedure);
             _typeOfSqlContainers.Add(VEItemType.PL_Function);
             _typeOfSqlContainers.Add(VEItemType.PL_Function);
             _typeOfSqlContainers.Add(VEItemType.PL_Trigger);
@@ -80,14 +80,14 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
             _typeOfSqlContainers.Add(VEItemType.Transac_SQL_Stored_Procedure);
             _typeOfSqlContainers.Add(VEItemType.Transac_SQL_Inlined_Table_Valued_Function);
             _typeOfSqlContainers.Add(VEItemType.Transac_SQL_Scalar_Function);
-            _typeOfSqlContainers.Add(VEItemType.Transac_SQL_TRIGGER);
-            _typeOfSqlContainers.Add(VEItemType.Transac_SQL_View);
+            _typeOfSqlContainers.Add(VEItemType.TS_Trigger);
+            _typeOfSqlContainers.Add(VEItemType.TS_View);
             _typeOfSqlContainers.Add(VEItemType.Transac_SQL_Sequence);
 
 
             _typeContainsInterface.Add(VEItemType.PL_Function);
-            _typeContainsInterface.Add(VEItemType.PlsqlStoredProcedure);
-            _typeContainsInterface.Add(VEItemType.PlsqlPackage);
+            _typeContainsInterface.Add(VEItemType.PL_Procedure);
+            _typeContainsInterface.Add(VEItemType.PL_Package);
             _typeContainsInterface.Add(VEItemType.PL_TypeBody);
 
             _tableDisplayIcon.Add(VEDisplayIconType.SQL_TABLE_DEFINITION);
@@ -126,7 +126,7 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
                 args.PBTypeSupported.Add(VEItemType.Object_PFC_Class);
                 args.PBTypeSupported.Add(VEItemType.PBEvent);
                 args.PBTypeSupported.Add(VEItemType.Autres_Objets_SQL_Source);
-                args.PBTypeSupported.Add(VEItemType.Object_PB_Select_Statement);
+                args.PBTypeSupported.Add(VEItemType.SQL_Select);
                 args.PBTypeSupported.Add(VEItemType.Autres_Objets_Component);
 
                 // Only these C# types are followed. Other types whose names start with "CS" are
@@ -355,7 +355,7 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
 
             // Packages are shown as leaves and not walked when ShowPackages is on, except at the
             // root.
-            if ((source.Type == VEItemType.PL_PackageBody || source.Type == VEItemType.PlsqlPackage) && args.Params.ShowPackages)
+            if ((source.Type == VEItemType.PL_PackageBody || source.Type == VEItemType.PL_Package) && args.Params.ShowPackages)
             {
                 explore = true;
             }
@@ -408,19 +408,19 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
                 case VEItemType.AI_SQL_CONNEXION:
                     switch (source.DisplayIcon)
                     {
-                        case VEDisplayIconType.SQL_Statement_Select:
+                        case VEDisplayIconType.SQL_Select:
                             type = SqlType.SELECT;
                             needAttach = args.Params.ShowSQLStmtSelect;
                             break;
-                        case VEDisplayIconType.SQL_Statement_Delete:
+                        case VEDisplayIconType.SQL_Delete:
                             type = SqlType.DELETE;
                             needAttach = args.Params.ShowSQLStmtDelete;
                             break;
-                        case VEDisplayIconType.SQL_Statement_Update:
+                        case VEDisplayIconType.SQL_Update:
                             type = SqlType.UPDATE;
                             needAttach = args.Params.ShowSQLStmtUpdate;
                             break;
-                        case VEDisplayIconType.SQL_Statement_Insert:
+                        case VEDisplayIconType.SQL_Insert:
                             type = SqlType.INSERT;
                             needAttach = args.Params.ShowSQLStmtInsert;
                             break;
@@ -437,7 +437,7 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
                     var targets = parents.FirstOrDefault(X => _typeOfSqlContainers.Contains(X.Type));
                     if (targets != null) items.Add(targets);
                     break;
-                case VEItemType.PlsqlPackage:
+                case VEItemType.PL_Package:
                     needAttach = args.Params.ShowPackages;
                     break;
                 case VEItemType.PL_Cursor:
@@ -451,7 +451,7 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
                     needAttach = args.Params.GetBlocks;
                     break;
                 case VEItemType.PLSQL_FUNCTION:
-                case VEItemType.PlsqlStoredProcedure:
+                case VEItemType.PL_Procedure:
                     // Adds the interface of the function or procedure as a caller when it has one.
                     var interfaceOf = this.GetInterface(args.Conn, source);
                     if (interfaceOf != null)
@@ -466,7 +466,7 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
                         case VEItemType.PLSQL_FUNCTION:
                             needAttach = args.Params.ShowFunctions;
                             break;
-                        case VEItemType.PlsqlStoredProcedure:
+                        case VEItemType.PL_Procedure:
                             needAttach = args.Params.ShowProcedures;
                             break;
                     }
@@ -496,7 +496,7 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
                 case VEItemType.PL_TypeBody:
                     needAttach = args.Params.ShowTypeBodies;
                     break;
-                case VEItemType.PLSQL_SQL_STATEMENT_VARIABLE:
+                case VEItemType.PL_Variable:
                     needAttach = args.Params.ShowVariables;
                     break;
                 case VEItemType.PlsqlView:
@@ -577,31 +577,31 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
             {
                 if (type == SqlType.INSERT)
                 {
-                    items.AddRange(rels.FindAll(X => X.DisplayIcon == VEDisplayIconType.Object_PB_INSERT || X.DisplayIcon == VEDisplayIconType.SQL_Statement_Insert || X.DisplayIcon == VEDisplayIconType.Object_Data_Window_SQL_INSERT));
+                    items.AddRange(rels.FindAll(X => X.DisplayIcon == VEDisplayIconType.PB_SQL_Insert || X.DisplayIcon == VEDisplayIconType.SQL_Insert || X.DisplayIcon == VEDisplayIconType.PB_SQL_Insert));
                 }
                 else if (type == SqlType.UPDATE)
                 {
-                    items.AddRange(rels.FindAll(X => X.DisplayIcon == VEDisplayIconType.Object_PB_UPDATE || X.DisplayIcon == VEDisplayIconType.SQL_Statement_Update || X.DisplayIcon == VEDisplayIconType.Object_Data_Window_SQL_UPDATE));
+                    items.AddRange(rels.FindAll(X => X.DisplayIcon == VEDisplayIconType.PB_SQL_Update || X.DisplayIcon == VEDisplayIconType.SQL_Update || X.DisplayIcon == VEDisplayIconType.PB_SQL_Update));
                     items.AddRange(rels.FindAll(X => X.Type == VEItemType.Object_PB_Statement && X.Name.Equals("update", StringComparison.InvariantCultureIgnoreCase)));
                 }
                 else if (type == SqlType.DELETE)
                 {
-                    items.AddRange(rels.FindAll(X => X.DisplayIcon == VEDisplayIconType.Object_PB_DELETE || X.DisplayIcon == VEDisplayIconType.SQL_Statement_Delete || X.DisplayIcon == VEDisplayIconType.Object_Data_Window_SQL_DELETE));
+                    items.AddRange(rels.FindAll(X => X.DisplayIcon == VEDisplayIconType.PB_SQL_Delete || X.DisplayIcon == VEDisplayIconType.SQL_Delete || X.DisplayIcon == VEDisplayIconType.PB_SQL_Delete));
                     items.AddRange(this.GetChildren(args.Conn, source, VEItemType.PLSQL_TABLE_CASCADE_DELETE_STATEMENTS, new VEAttributeType[] { VEAttributeType.PLSQL_TABLE_REFERENCEKEY_DEFINITION }, VEItemOrderByStrategy.None).FindAll(X => X.DisplayIcon == VEDisplayIconType.PLSQL_TABLE_CASCADE_DELETE_STATEMENTS));
                 }
                 else if (type == SqlType.SELECT)
                 {
-                    items.AddRange(rels.FindAll(X => X.DisplayIcon == VEDisplayIconType.Object_PB_SELECT || X.DisplayIcon == VEDisplayIconType.SQL_Statement_Select || X.DisplayIcon == VEDisplayIconType.Object_Data_Window_SQL_SELECT));
+                    items.AddRange(rels.FindAll(X => X.DisplayIcon == VEDisplayIconType.PB_SQL_Select || X.DisplayIcon == VEDisplayIconType.SQL_Select || X.DisplayIcon == VEDisplayIconType.PB_SQL_Select));
                     items.AddRange(rels.FindAll(X => X.Type == VEItemType.PL_Cursor || X.Type == VEItemType.VirtualTable || X.Type == VEItemType.PlsqlView));
                 }
                 else
                 {
-                    items.AddRange(rels.FindAll(X => X.DisplayIcon == VEDisplayIconType.Object_PB_INSERT || X.DisplayIcon == VEDisplayIconType.SQL_Statement_Insert || X.DisplayIcon == VEDisplayIconType.Object_Data_Window_SQL_INSERT));
-                    items.AddRange(rels.FindAll(X => X.DisplayIcon == VEDisplayIconType.Object_PB_UPDATE || X.DisplayIcon == VEDisplayIconType.SQL_Statement_Update || X.DisplayIcon == VEDisplayIconType.Object_Data_Window_SQL_UPDATE));
+                    items.AddRange(rels.FindAll(X => X.DisplayIcon == VEDisplayIconType.PB_SQL_Insert || X.DisplayIcon == VEDisplayIconType.SQL_Insert || X.DisplayIcon == VEDisplayIconType.PB_SQL_Insert));
+                    items.AddRange(rels.FindAll(X => X.DisplayIcon == VEDisplayIconType.PB_SQL_Update || X.DisplayIcon == VEDisplayIconType.SQL_Update || X.DisplayIcon == VEDisplayIconType.PB_SQL_Update));
                     items.AddRange(rels.FindAll(X => X.Type == VEItemType.Object_PB_Statement && X.Name.Equals("update", StringComparison.InvariantCultureIgnoreCase)));
-                    items.AddRange(rels.FindAll(X => X.DisplayIcon == VEDisplayIconType.Object_PB_DELETE || X.DisplayIcon == VEDisplayIconType.SQL_Statement_Delete || X.DisplayIcon == VEDisplayIconType.Object_Data_Window_SQL_DELETE));
+                    items.AddRange(rels.FindAll(X => X.DisplayIcon == VEDisplayIconType.PB_SQL_Delete || X.DisplayIcon == VEDisplayIconType.SQL_Delete || X.DisplayIcon == VEDisplayIconType.PB_SQL_Delete));
                     items.AddRange(this.GetChildren(args.Conn, source, VEItemType.PLSQL_TABLE_CASCADE_DELETE_STATEMENTS, new VEAttributeType[] { VEAttributeType.PLSQL_TABLE_REFERENCEKEY_DEFINITION }, VEItemOrderByStrategy.None).FindAll(X => X.DisplayIcon == VEDisplayIconType.PLSQL_TABLE_CASCADE_DELETE_STATEMENTS));
-                    items.AddRange(rels.FindAll(X => X.DisplayIcon == VEDisplayIconType.Object_PB_SELECT || X.DisplayIcon == VEDisplayIconType.SQL_Statement_Select || X.DisplayIcon == VEDisplayIconType.Object_Data_Window_SQL_SELECT));
+                    items.AddRange(rels.FindAll(X => X.DisplayIcon == VEDisplayIconType.PB_SQL_Select || X.DisplayIcon == VEDisplayIconType.SQL_Select || X.DisplayIcon == VEDisplayIconType.PB_SQL_Select));
                     items.AddRange(rels.FindAll(X => X.Type == VEItemType.PL_Cursor || X.Type == VEItemType.VirtualTable || X.Type == VEItemType.PlsqlView));
                     items.AddRange(rels.FindAll(X => X.Type == VEItemType.PL_Trigger));
                 }
@@ -670,7 +670,7 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
                     source.Name = source.Name + ": " + me.FullName;
                     source.AddRefHimSelf = true;
                     // The returned list stays empty when the table is not found.
-                    childrens = this.GetVEItemsByDestination(conn, table).FindAll(X => X.DisplayIcon == VEDisplayIconType.SQL_Statement_Delete);
+                    childrens = this.GetVEItemsByDestination(conn, table).FindAll(X => X.DisplayIcon == VEDisplayIconType.SQL_Delete);
                 }
             }
 
@@ -693,19 +693,19 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
         /// </summary>
         private SqlType GetSqlType(VEItemUI veItem)
         {
-            if (veItem.DisplayIcon == VEDisplayIconType.SQL_Statement_Insert || veItem.DisplayIcon == VEDisplayIconType.Transac_SQL_Insert)
+            if (veItem.DisplayIcon == VEDisplayIconType.SQL_Insert || veItem.DisplayIcon == VEDisplayIconType.TS_SQL_Insert)
             {
                 return SqlType.INSERT;
             }
-            else if (veItem.DisplayIcon == VEDisplayIconType.SQL_Statement_Update || veItem.DisplayIcon == VEDisplayIconType.Transac_SQL_Update)
+            else if (veItem.DisplayIcon == VEDisplayIconType.SQL_Update || veItem.DisplayIcon == VEDisplayIconType.TS_SQL_Update)
             {
                 return SqlType.UPDATE;
             }
-            else if (veItem.DisplayIcon == VEDisplayIconType.SQL_Statement_Delete || veItem.DisplayIcon == VEDisplayIconType.Transac_SQL_Delete)
+            else if (veItem.DisplayIcon == VEDisplayIconType.SQL_Delete || veItem.DisplayIcon == VEDisplayIconType.TS_SQL_Delete)
             {
                 return SqlType.DELETE;
             }
-            else if (veItem.DisplayIcon == VEDisplayIconType.SQL_Statement_Select || veItem.DisplayIcon == VEDisplayIconType.Transac_SQL_Statement_Select)
+            else if (veItem.DisplayIcon == VEDisplayIconType.SQL_Select || veItem.DisplayIcon == VEDisplayIconType.TS_SQL_Select)
             {
                 return SqlType.SELECT;
             }
@@ -743,16 +743,16 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
             {
                 switch (target.DisplayIcon)
                 {
-                    case VEDisplayIconType.Object_Data_Window_SQL_SELECT:
+                    case VEDisplayIconType.PB_SQL_Select:
                         type = SqlType.SELECT;
                         break;
-                    case VEDisplayIconType.Object_Data_Window_SQL_INSERT:
+                    case VEDisplayIconType.PB_SQL_Insert:
                         type = SqlType.INSERT;
                         break;
-                    case VEDisplayIconType.Object_Data_Window_SQL_UPDATE:
+                    case VEDisplayIconType.PB_SQL_Update:
                         type = SqlType.UPDATE;
                         break;
-                    case VEDisplayIconType.Object_Data_Window_SQL_DELETE:
+                    case VEDisplayIconType.PB_SQL_Delete:
                         type = SqlType.DELETE;
                         break;
                     default:
@@ -761,20 +761,20 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
 
                 items.Add(this.GetFirstParent(args.Conn, target));
             }
-            else if (target.Type == VEItemType.Object_PB_Select_Statement)
+            else if (target.Type == VEItemType.SQL_Select)
             {
                 switch (target.DisplayIcon)
                 {
-                    case VEDisplayIconType.Object_PB_SELECT:
+                    case VEDisplayIconType.PB_SQL_Select:
                         type = SqlType.SELECT;
                         break;
-                    case VEDisplayIconType.Object_PB_INSERT:
+                    case VEDisplayIconType.PB_SQL_Insert:
                         type = SqlType.INSERT;
                         break;
-                    case VEDisplayIconType.Object_PB_UPDATE:
+                    case VEDisplayIconType.PB_SQL_Update:
                         type = SqlType.UPDATE;
                         break;
-                    case VEDisplayIconType.Object_PB_DELETE:
+                    case VEDisplayIconType.PB_SQL_Delete:
                         type = SqlType.DELETE;
                         break;
                     default:
@@ -799,7 +799,7 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
                 = this.GetChildren(
                     args.Conn,
                     target,
-                    new VEItemType[] { VEItemType.Autres_Objets_SQL_Source, VEItemType.Object_PB_Select_Statement },
+                    new VEItemType[] { VEItemType.Autres_Objets_SQL_Source, VEItemType.SQL_Select },
                     VEItemOrderByStrategy.None);
 
             if (0 < childrens.Count)
@@ -882,19 +882,19 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
                 case VEItemType.Transac_SQL_STATEMENT:
                     switch (source.DisplayIcon)
                     {
-                        case VEDisplayIconType.Transac_SQL_Statement_Select:
+                        case VEDisplayIconType.TS_SQL_Select:
                             type = SqlType.SELECT;
                             needAttach = args.Params.ShowSQLStmtSelect;
                             break;
-                        case VEDisplayIconType.Transac_SQL_Delete:
+                        case VEDisplayIconType.TS_SQL_Delete:
                             type = SqlType.DELETE;
                             needAttach = args.Params.ShowSQLStmtDelete;
                             break;
-                        case VEDisplayIconType.Transac_SQL_Update:
+                        case VEDisplayIconType.TS_SQL_Update:
                             type = SqlType.UPDATE;
                             needAttach = args.Params.ShowSQLStmtUpdate;
                             break;
-                        case VEDisplayIconType.Transac_SQL_Insert:
+                        case VEDisplayIconType.TS_SQL_Insert:
                             type = SqlType.INSERT;
                             needAttach = args.Params.ShowSQLStmtInsert;
                             break;
@@ -917,7 +917,7 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
                     var targets3 = parents3.FirstOrDefault(X => _typeOfSqlContainers.Contains(X.Type));
                     if (targets3 != null) items.Add(targets3);
                     break;
-                case VEItemType.Transac_SQL_Cursor:
+                case VEItemType.TS_Cursor:
                     needAttach = args.Params.GetCursors;
                     var parents2 = this.GetAllParents(args.Conn, source);
                     parents2.Reverse();
@@ -948,11 +948,11 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
                 case VEItemType.Transac_SQL_VARIABLE_DEFINITION:
                     needAttach = args.Params.ShowVariables;
                     break;
-                case VEItemType.Transac_SQL_View:
+                case VEItemType.TS_View:
                     type = SqlType.SELECT;
                     needAttach = args.Params.ShowViews;
                     break;
-                case VEItemType.Transac_SQL_TRIGGER:
+                case VEItemType.TS_Trigger:
                     needAttach = args.Params.GetTriggers;
                     var attributes = this.GetAttributeValues(args.Conn, source, new VEAttributeType[] { VEAttributeType.Transac_SQL_TABLE_TRIGGER_TIMING_EVENT }, false);
                     var m = attributes.FirstOrDefault();
@@ -1019,22 +1019,22 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
             {
                 if (type == SqlType.INSERT)
                 {
-                    items.AddRange(rels.FindAll(X => X.DisplayIcon == VEDisplayIconType.Object_PB_INSERT || X.DisplayIcon == VEDisplayIconType.Transac_SQL_Insert || X.DisplayIcon == VEDisplayIconType.SQL_Statement_Insert || X.DisplayIcon == VEDisplayIconType.Object_Data_Window_SQL_INSERT));
+                    items.AddRange(rels.FindAll(X => X.DisplayIcon == VEDisplayIconType.PB_SQL_Insert || X.DisplayIcon == VEDisplayIconType.TS_SQL_Insert || X.DisplayIcon == VEDisplayIconType.SQL_Insert || X.DisplayIcon == VEDisplayIconType.PB_SQL_Insert));
                 }
                 else if (type == SqlType.UPDATE)
                 {
-                    items.AddRange(rels.FindAll(X => X.DisplayIcon == VEDisplayIconType.Object_PB_UPDATE || X.DisplayIcon == VEDisplayIconType.Transac_SQL_Update || X.DisplayIcon == VEDisplayIconType.SQL_Statement_Update || X.DisplayIcon == VEDisplayIconType.Object_Data_Window_SQL_UPDATE));
+                    items.AddRange(rels.FindAll(X => X.DisplayIcon == VEDisplayIconType.PB_SQL_Update || X.DisplayIcon == VEDisplayIconType.TS_SQL_Update || X.DisplayIcon == VEDisplayIconType.SQL_Update || X.DisplayIcon == VEDisplayIconType.PB_SQL_Update));
                     items.AddRange(rels.FindAll(X => X.Type == VEItemType.Object_PB_Statement && X.Name.Equals("update", StringComparison.InvariantCultureIgnoreCase)));
                 }
                 else if (type == SqlType.DELETE)
                 {
-                    items.AddRange(rels.FindAll(X => X.DisplayIcon == VEDisplayIconType.Object_PB_DELETE || X.DisplayIcon == VEDisplayIconType.Transac_SQL_Delete || X.DisplayIcon == VEDisplayIconType.SQL_Statement_Delete || X.DisplayIcon == VEDisplayIconType.Object_Data_Window_SQL_DELETE));
+                    items.AddRange(rels.FindAll(X => X.DisplayIcon == VEDisplayIconType.PB_SQL_Delete || X.DisplayIcon == VEDisplayIconType.TS_SQL_Delete || X.DisplayIcon == VEDisplayIconType.SQL_Delete || X.DisplayIcon == VEDisplayIconType.PB_SQL_Delete));
                     items.AddRange(this.GetChildren(args.Conn, source, VEItemType.Transac_SQL_TABLE_CASCADE_DELETE_STATEMENTS, new VEAttributeType[] { VEAttributeType.Transac_SQL_STORAGE }, VEItemOrderByStrategy.None).FindAll(X => X.DisplayIcon == VEDisplayIconType.Transac_SQL_TABLE_CASCADE_DELETE_STATEMENTS));
                 }
                 else if (type == SqlType.SELECT)
                 {
-                    items.AddRange(rels.FindAll(X => X.DisplayIcon == VEDisplayIconType.Object_PB_SELECT || X.DisplayIcon == VEDisplayIconType.Transac_SQL_Statement_Select || X.DisplayIcon == VEDisplayIconType.SQL_Statement_Select || X.DisplayIcon == VEDisplayIconType.Object_Data_Window_SQL_SELECT));
-                    items.AddRange(rels.FindAll(X => X.Type == VEItemType.Transac_SQL_Cursor || X.Type == VEItemType.VirtualTable || X.Type == VEItemType.Transac_SQL_View));
+                    items.AddRange(rels.FindAll(X => X.DisplayIcon == VEDisplayIconType.PB_SQL_Select || X.DisplayIcon == VEDisplayIconType.TS_SQL_Select || X.DisplayIcon == VEDisplayIconType.SQL_Select || X.DisplayIcon == VEDisplayIconType.PB_SQL_Select));
+                    items.AddRange(rels.FindAll(X => X.Type == VEItemType.TS_Cursor || X.Type == VEItemType.VirtualTable || X.Type == VEItemType.TS_View));
                 }
                 else if (type == SqlType.EXECUTE)
                 {
@@ -1042,14 +1042,14 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
                 }
                 else
                 {
-                    items.AddRange(rels.FindAll(X => X.DisplayIcon == VEDisplayIconType.Object_PB_INSERT || X.DisplayIcon == VEDisplayIconType.Transac_SQL_Insert || X.DisplayIcon == VEDisplayIconType.SQL_Statement_Insert || X.DisplayIcon == VEDisplayIconType.Object_Data_Window_SQL_INSERT));
-                    items.AddRange(rels.FindAll(X => X.DisplayIcon == VEDisplayIconType.Object_PB_UPDATE || X.DisplayIcon == VEDisplayIconType.Transac_SQL_Update || X.DisplayIcon == VEDisplayIconType.SQL_Statement_Update || X.DisplayIcon == VEDisplayIconType.Object_Data_Window_SQL_UPDATE));
+                    items.AddRange(rels.FindAll(X => X.DisplayIcon == VEDisplayIconType.PB_SQL_Insert || X.DisplayIcon == VEDisplayIconType.TS_SQL_Insert || X.DisplayIcon == VEDisplayIconType.SQL_Insert || X.DisplayIcon == VEDisplayIconType.PB_SQL_Insert));
+                    items.AddRange(rels.FindAll(X => X.DisplayIcon == VEDisplayIconType.PB_SQL_Update || X.DisplayIcon == VEDisplayIconType.TS_SQL_Update || X.DisplayIcon == VEDisplayIconType.SQL_Update || X.DisplayIcon == VEDisplayIconType.PB_SQL_Update));
                     items.AddRange(rels.FindAll(X => X.Type == VEItemType.Object_PB_Statement && X.Name.Equals("update", StringComparison.InvariantCultureIgnoreCase)));
-                    items.AddRange(rels.FindAll(X => X.DisplayIcon == VEDisplayIconType.Object_PB_DELETE || X.DisplayIcon == VEDisplayIconType.Transac_SQL_Delete || X.DisplayIcon == VEDisplayIconType.SQL_Statement_Delete || X.DisplayIcon == VEDisplayIconType.Object_Data_Window_SQL_DELETE));
+                    items.AddRange(rels.FindAll(X => X.DisplayIcon == VEDisplayIconType.PB_SQL_Delete || X.DisplayIcon == VEDisplayIconType.TS_SQL_Delete || X.DisplayIcon == VEDisplayIconType.SQL_Delete || X.DisplayIcon == VEDisplayIconType.PB_SQL_Delete));
                     items.AddRange(this.GetChildren(args.Conn, source, VEItemType.Transac_SQL_TABLE_CASCADE_DELETE_STATEMENTS, new VEAttributeType[] { VEAttributeType.Transac_SQL_STORAGE }, VEItemOrderByStrategy.None).FindAll(X => X.DisplayIcon == VEDisplayIconType.Transac_SQL_TABLE_CASCADE_DELETE_STATEMENTS));
-                    items.AddRange(rels.FindAll(X => X.DisplayIcon == VEDisplayIconType.Object_PB_SELECT || X.DisplayIcon == VEDisplayIconType.Transac_SQL_Statement_Select || X.DisplayIcon == VEDisplayIconType.SQL_Statement_Select || X.DisplayIcon == VEDisplayIconType.Object_Data_Window_SQL_SELECT));
-                    items.AddRange(rels.FindAll(X => X.Type == VEItemType.Transac_SQL_Cursor || X.Type == VEItemType.VirtualTable || X.Type == VEItemType.Transac_SQL_View));
-                    items.AddRange(rels.FindAll(X => X.Type == VEItemType.Transac_SQL_TRIGGER));
+                    items.AddRange(rels.FindAll(X => X.DisplayIcon == VEDisplayIconType.PB_SQL_Select || X.DisplayIcon == VEDisplayIconType.TS_SQL_Select || X.DisplayIcon == VEDisplayIconType.SQL_Select || X.DisplayIcon == VEDisplayIconType.PB_SQL_Select));
+                    items.AddRange(rels.FindAll(X => X.Type == VEItemType.TS_Cursor || X.Type == VEItemType.VirtualTable || X.Type == VEItemType.TS_View));
+                    items.AddRange(rels.FindAll(X => X.Type == VEItemType.TS_Trigger));
                 }
 
                 rels.Clear();
@@ -1113,7 +1113,7 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
                     var me = this.GetFirstParent(conn, table);
                     source.Name = source.Name + ": " + me.FullName;
                     source.AddRefHimSelf = true;
-                    childrens = this.GetVEItemsByDestination(conn, table).FindAll(X => X.DisplayIcon == VEDisplayIconType.SQL_Statement_Delete);
+                    childrens = this.GetVEItemsByDestination(conn, table).FindAll(X => X.DisplayIcon == VEDisplayIconType.SQL_Delete);
                 }
             }
 

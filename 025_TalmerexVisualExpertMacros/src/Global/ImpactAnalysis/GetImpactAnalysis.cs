@@ -292,23 +292,23 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
                 if (parameters.ShowViews)
                     result.AddRange(tempResult.FindAll((X) => X.Type == VEItemType.View || X.Type == VEItemType.PL_View || X.Type == VEItemType.TS_View));
                 if (parameters.ShowSQLStmtSelect)
-                    result.AddRange(tempResult.FindAll((X) => (X.DisplayIcon == VEDisplayIconType.TSQLSelect || X.DisplayIcon == VEDisplayIconType.SQL_Select || X.DisplayIcon == VEDisplayIconType.PLSelect)));
+                    result.AddRange(tempResult.FindAll((X) => (X.DisplayIcon == VEDisplayIconType.TS_SQL_Select || X.DisplayIcon == VEDisplayIconType.SQL_Select || X.DisplayIcon == VEDisplayIconType.PL_SQL_Select)));
                 if (parameters.ShowSQLStmtInsert)
-                    result.AddRange(tempResult.FindAll((X) => (X.DisplayIcon == VEDisplayIconType.TSQLInsert || X.DisplayIcon == VEDisplayIconType.SQL_Insert || X.DisplayIcon == VEDisplayIconType.PLInsert)));
+                    result.AddRange(tempResult.FindAll((X) => (X.DisplayIcon == VEDisplayIconType.TS_SQL_Insert || X.DisplayIcon == VEDisplayIconType.SQL_Insert || X.DisplayIcon == VEDisplayIconType.PL_SQL_Insert)));
                 if (parameters.ShowSQLStmtUpdate)
-                    result.AddRange(tempResult.FindAll((X) => (X.DisplayIcon == VEDisplayIconType.TSQLUpdate || X.DisplayIcon == VEDisplayIconType.SQL_Update || X.DisplayIcon == VEDisplayIconType.PLUpdate)));
+                    result.AddRange(tempResult.FindAll((X) => (X.DisplayIcon == VEDisplayIconType.TS_SQL_Update || X.DisplayIcon == VEDisplayIconType.SQL_Update || X.DisplayIcon == VEDisplayIconType.PL_SQL_Update)));
                 if (parameters.ShowSQLStmtDelete)
-                    result.AddRange(tempResult.FindAll((X) => (X.DisplayIcon == VEDisplayIconType.TSQLDelete || X.DisplayIcon == VEDisplayIconType.SQL_Delete || X.DisplayIcon == VEDisplayIconType.PLDelete)));
+                    result.AddRange(tempResult.FindAll((X) => (X.DisplayIcon == VEDisplayIconType.TS_SQL_Delete || X.DisplayIcon == VEDisplayIconType.SQL_Delete || X.DisplayIcon == VEDisplayIconType.PL_SQL_Delete)));
 
                 // Delete all objects which have already been added or which is not wanted
                 tempResult.RemoveAll((X) => X.Type == VEItemType.View || X.Type == VEItemType.TS_View || X.Type == VEItemType.PL_View ||
                 X.Type == VEItemType.TableColumn || X.Type == VEItemType.PLTableColumn ||
                 X.Type == VEItemType.Table || X.Type == VEItemType.TS_Table || X.Type == VEItemType.PL_Table || X.Type == VEItemType.PLTableFromService ||
                 X.Type == VEItemType.PLTableFromService ||
-                X.DisplayIcon == VEDisplayIconType.TSQLSelect || X.DisplayIcon == VEDisplayIconType.SQL_Select || X.DisplayIcon == VEDisplayIconType.PLSelect ||
-                X.DisplayIcon == VEDisplayIconType.TSQLInsert || X.DisplayIcon == VEDisplayIconType.SQL_Insert || X.DisplayIcon == VEDisplayIconType.PLInsert ||
-                X.DisplayIcon == VEDisplayIconType.TSQLUpdate || X.DisplayIcon == VEDisplayIconType.SQL_Update || X.DisplayIcon == VEDisplayIconType.PLUpdate ||
-                X.DisplayIcon == VEDisplayIconType.TSQLDelete || X.DisplayIcon == VEDisplayIconType.SQL_Delete || X.DisplayIcon == VEDisplayIconType.PLDelete);
+                X.DisplayIcon == VEDisplayIconType.TS_SQL_Select || X.DisplayIcon == VEDisplayIconType.SQL_Select || X.DisplayIcon == VEDisplayIconType.PL_SQL_Select ||
+                X.DisplayIcon == VEDisplayIconType.TS_SQL_Insert || X.DisplayIcon == VEDisplayIconType.SQL_Insert || X.DisplayIcon == VEDisplayIconType.PL_SQL_Insert ||
+                X.DisplayIcon == VEDisplayIconType.TS_SQL_Update || X.DisplayIcon == VEDisplayIconType.SQL_Update || X.DisplayIcon == VEDisplayIconType.PL_SQL_Update ||
+                X.DisplayIcon == VEDisplayIconType.TS_SQL_Delete || X.DisplayIcon == VEDisplayIconType.SQL_Delete || X.DisplayIcon == VEDisplayIconType.PL_SQL_Delete);
 
                 if (parameters.ShowOtherElements)
                     result.AddRange(tempResult);
@@ -485,22 +485,22 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
 
             if (parameters.ShowSQLStmtSelect)
             {
-                result.AddRange(tempResult.FindAll((X) => (X.DisplayIcon == VEDisplayIconType.TSQLSelect || X.DisplayIcon == VEDisplayIconType.SQL_Select || X.DisplayIcon == VEDisplayIconType.PLSelect)));
+                result.AddRange(tempResult.FindAll((X) => (X.DisplayIcon == VEDisplayIconType.TS_SQL_Select || X.DisplayIcon == VEDisplayIconType.SQL_Select || X.DisplayIcon == VEDisplayIconType.PL_SQL_Select)));
             }
 
             if (parameters.ShowSQLStmtInsert)
             {
-                result.AddRange(tempResult.FindAll((X) => (X.DisplayIcon == VEDisplayIconType.TSQLInsert || X.DisplayIcon == VEDisplayIconType.SQL_Insert || X.DisplayIcon == VEDisplayIconType.PLInsert)));
+                result.AddRange(tempResult.FindAll((X) => (X.DisplayIcon == VEDisplayIconType.TS_SQL_Insert || X.DisplayIcon == VEDisplayIconType.SQL_Insert || X.DisplayIcon == VEDisplayIconType.PL_SQL_Insert)));
             }
 
             if (parameters.ShowSQLStmtUpdate)
             {
-                result.AddRange(tempResult.FindAll((X) => (X.DisplayIcon == VEDisplayIconType.TSQLUpdate || X.DisplayIcon == VEDisplayIconType.SQL_Update || X.DisplayIcon == VEDisplayIconType.PLUpdate)));
+                result.AddRange(tempResult.FindAll((X) => (X.DisplayIcon == VEDisplayIconType.TS_SQL_Update || X.DisplayIcon == VEDisplayIconType.SQL_Update || X.DisplayIcon == VEDisplayIconType.PL_SQL_Update)));
             }
 
             if (parameters.ShowSQLStmtDelete)
             {
-                result.AddRange(tempResult.FindAll((X) => (X.DisplayIcon == VEDisplayIconType.TSQLDelete || X.DisplayIcon == VEDisplayIconType.SQL_Delete || X.DisplayIcon == VEDisplayIconType.PLDelete)));
+                result.AddRange(tempResult.FindAll((X) => (X.DisplayIcon == VEDisplayIconType.TS_SQL_Delete || X.DisplayIcon == VEDisplayIconType.SQL_Delete || X.DisplayIcon == VEDisplayIconType.PL_SQL_Delete)));
             }
 
             if (parameters.ShowSQLStmtOther)
@@ -563,10 +563,10 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
             tempResult.RemoveAll((X) => X.Type == VEItemType.PBSystemType);
             tempResult.RemoveAll((X) => X.Type == VEItemType.TS_Procedure);
             tempResult.RemoveAll((X) => X.Type == VEItemType.TS_Trigger);
-            tempResult.RemoveAll((X) => (X.DisplayIcon == VEDisplayIconType.TSQLInsert || X.DisplayIcon == VEDisplayIconType.SQL_Insert || X.DisplayIcon == VEDisplayIconType.PLInsert));
-            tempResult.RemoveAll((X) => (X.DisplayIcon == VEDisplayIconType.TSQLUpdate || X.DisplayIcon == VEDisplayIconType.SQL_Update || X.DisplayIcon == VEDisplayIconType.PLUpdate));
-            tempResult.RemoveAll((X) => (X.DisplayIcon == VEDisplayIconType.TSQLSelect || X.DisplayIcon == VEDisplayIconType.SQL_Select || X.DisplayIcon == VEDisplayIconType.PLSelect));
-            tempResult.RemoveAll((X) => (X.DisplayIcon == VEDisplayIconType.TSQLDelete || X.DisplayIcon == VEDisplayIconType.SQL_Delete || X.DisplayIcon == VEDisplayIconType.PLDelete));
+            tempResult.RemoveAll((X) => (X.DisplayIcon == VEDisplayIconType.TS_SQL_Insert || X.DisplayIcon == VEDisplayIconType.SQL_Insert || X.DisplayIcon == VEDisplayIconType.PL_SQL_Insert));
+            tempResult.RemoveAll((X) => (X.DisplayIcon == VEDisplayIconType.TS_SQL_Update || X.DisplayIcon == VEDisplayIconType.SQL_Update || X.DisplayIcon == VEDisplayIconType.PL_SQL_Update));
+            tempResult.RemoveAll((X) => (X.DisplayIcon == VEDisplayIconType.TS_SQL_Select || X.DisplayIcon == VEDisplayIconType.SQL_Select || X.DisplayIcon == VEDisplayIconType.PL_SQL_Select));
+            tempResult.RemoveAll((X) => (X.DisplayIcon == VEDisplayIconType.TS_SQL_Delete || X.DisplayIcon == VEDisplayIconType.SQL_Delete || X.DisplayIcon == VEDisplayIconType.PL_SQL_Delete));
             tempResult.RemoveAll((X) => (X.DisplayIcon == VEDisplayIconType.TSQLSyntaxError));
             tempResult.RemoveAll((X) => (X.DisplayIcon == VEDisplayIconType.TSQLImport));
             tempResult.RemoveAll((X) => (X.DisplayIcon == VEDisplayIconType.TSQLNewInstanceObject));
@@ -641,24 +641,24 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
                             // statements for each keyword found.
                             if (odbcstate.IndexOf("insert", StringComparison.InvariantCultureIgnoreCase) > -1)
                             {
-                                result.AddRange(outStoredBlockCalls.FindAll((X) => X.DisplayIcon == VEDisplayIconType.TSQLInsert));
+                                result.AddRange(outStoredBlockCalls.FindAll((X) => X.DisplayIcon == VEDisplayIconType.TS_SQL_Insert));
                                 result.AddRange(outStoredBlockCalls.FindAll((X) => X.DisplayIcon == VEDisplayIconType.SQL_Insert));
-                                result.AddRange(outStoredBlockCalls.FindAll((X) => X.DisplayIcon == VEDisplayIconType.Insert));
-                                result.AddRange(outStoredBlockCalls.FindAll((X) => X.DisplayIcon == VEDisplayIconType.PLInsert));
+                                result.AddRange(outStoredBlockCalls.FindAll((X) => X.DisplayIcon == VEDisplayIconType.SQL_Insert));
+                                result.AddRange(outStoredBlockCalls.FindAll((X) => X.DisplayIcon == VEDisplayIconType.PL_SQL_Insert));
                             }
                             if (odbcstate.IndexOf("update", StringComparison.InvariantCultureIgnoreCase) > -1)
                             {
-                                result.AddRange(outStoredBlockCalls.FindAll((X) => X.DisplayIcon == VEDisplayIconType.TSQLUpdate));
+                                result.AddRange(outStoredBlockCalls.FindAll((X) => X.DisplayIcon == VEDisplayIconType.TS_SQL_Update));
                                 result.AddRange(outStoredBlockCalls.FindAll((X) => X.DisplayIcon == VEDisplayIconType.SQL_Update));
-                                result.AddRange(outStoredBlockCalls.FindAll((X) => X.DisplayIcon == VEDisplayIconType.Update));
-                                result.AddRange(outStoredBlockCalls.FindAll((X) => X.DisplayIcon == VEDisplayIconType.PLUpdate));
+                                result.AddRange(outStoredBlockCalls.FindAll((X) => X.DisplayIcon == VEDisplayIconType.SQL_Update));
+                                result.AddRange(outStoredBlockCalls.FindAll((X) => X.DisplayIcon == VEDisplayIconType.PL_SQL_Update));
                             }
                             if (odbcstate.IndexOf("delete", StringComparison.InvariantCultureIgnoreCase) > -1)
                             {
-                                result.AddRange(outStoredBlockCalls.FindAll((X) => X.DisplayIcon == VEDisplayIconType.TSQLDelete));
+                                result.AddRange(outStoredBlockCalls.FindAll((X) => X.DisplayIcon == VEDisplayIconType.TS_SQL_Delete));
                                 result.AddRange(outStoredBlockCalls.FindAll((X) => X.DisplayIcon == VEDisplayIconType.SQL_Delete));
                                 result.AddRange(outStoredBlockCalls.FindAll((X) => X.DisplayIcon == VEDisplayIconType.Delete));
-                                result.AddRange(outStoredBlockCalls.FindAll((X) => X.DisplayIcon == VEDisplayIconType.PLDelete));
+                                result.AddRange(outStoredBlockCalls.FindAll((X) => X.DisplayIcon == VEDisplayIconType.PL_SQL_Delete));
                             }
                         }
                     }
@@ -822,12 +822,12 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
 
             if (parameters.ShowProcedures)
             {
-                result.AddRange(tempResult.FindAll((X) => X.Type == VEItemType.PL_Procedure || X.Type == VEItemType.PLExternalProcedure));
+                result.AddRange(tempResult.FindAll((X) => X.Type == VEItemType.PL_Procedure || X.Type == VEItemType.PL_Procedure));
             }
             else
             {
                 filteredContainers.Add(VEItemType.PL_Procedure);// Only PL Procedures can be filtered
-                filteredContainers.Add(VEItemType.PLExternalProcedure);// Only PL Procedures can be filtered
+                filteredContainers.Add(VEItemType.PL_Procedure);// Only PL Procedures can be filtered
             }
 
             if (parameters.ShowTriggers)
@@ -841,22 +841,22 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
 
             if (parameters.ShowSQLStmtSelect)
             {
-                result.AddRange(tempResult.FindAll((X) => (X.DisplayIcon == VEDisplayIconType.TSQLSelect || X.DisplayIcon == VEDisplayIconType.SQL_Select || X.DisplayIcon == VEDisplayIconType.PLSelect)));
+                result.AddRange(tempResult.FindAll((X) => (X.DisplayIcon == VEDisplayIconType.TS_SQL_Select || X.DisplayIcon == VEDisplayIconType.SQL_Select || X.DisplayIcon == VEDisplayIconType.PL_SQL_Select)));
             }
 
             if (parameters.ShowSQLStmtInsert)
             {
-                result.AddRange(tempResult.FindAll((X) => (X.DisplayIcon == VEDisplayIconType.TSQLInsert || X.DisplayIcon == VEDisplayIconType.SQL_Insert || X.DisplayIcon == VEDisplayIconType.PLInsert)));
+                result.AddRange(tempResult.FindAll((X) => (X.DisplayIcon == VEDisplayIconType.TS_SQL_Insert || X.DisplayIcon == VEDisplayIconType.SQL_Insert || X.DisplayIcon == VEDisplayIconType.PL_SQL_Insert)));
             }
 
             if (parameters.ShowSQLStmtUpdate)
             {
-                result.AddRange(tempResult.FindAll((X) => (X.DisplayIcon == VEDisplayIconType.TSQLUpdate || X.DisplayIcon == VEDisplayIconType.SQL_Update || X.DisplayIcon == VEDisplayIconType.PLUpdate)));
+                result.AddRange(tempResult.FindAll((X) => (X.DisplayIcon == VEDisplayIconType.TS_SQL_Update || X.DisplayIcon == VEDisplayIconType.SQL_Update || X.DisplayIcon == VEDisplayIconType.PL_SQL_Update)));
             }
 
             if (parameters.ShowSQLStmtDelete)
             {
-                result.AddRange(tempResult.FindAll((X) => (X.DisplayIcon == VEDisplayIconType.TSQLDelete || X.DisplayIcon == VEDisplayIconType.SQL_Delete || X.DisplayIcon == VEDisplayIconType.PLDelete)));
+                result.AddRange(tempResult.FindAll((X) => (X.DisplayIcon == VEDisplayIconType.TS_SQL_Delete || X.DisplayIcon == VEDisplayIconType.SQL_Delete || X.DisplayIcon == VEDisplayIconType.PL_SQL_Delete)));
             }
 
             if (parameters.ShowVariables)
@@ -895,11 +895,11 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
 
             if (parameters.ShowTypeInterfaces)
             {
-                result.AddRange(tempResult.FindAll((X) => X.Type == VEItemType.PLTypeInterface));
+                result.AddRange(tempResult.FindAll((X) => X.Type == VEItemType.PL_Type));
             }
             else
             {
-                filteredContainers.Add(VEItemType.PLTypeInterface);// Only PL Type interfaces can be filtered
+                filteredContainers.Add(VEItemType.PL_Type);// Only PL Type interfaces can be filtered
             }
 
             if (parameters.ShowSynonyms)
@@ -921,13 +921,13 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
             tempResult.RemoveAll((X) => X.Type == VEItemType.PL_Parameter);
             tempResult.RemoveAll((X) => X.Type == VEItemType.PLRange);
             tempResult.RemoveAll((X) => X.Type == VEItemType.PLSystemType);
-            tempResult.RemoveAll((X) => X.Type == VEItemType.PLExternalProcedure);
+            tempResult.RemoveAll((X) => X.Type == VEItemType.PL_Procedure);
             tempResult.RemoveAll((X) => X.Type == VEItemType.PL_Procedure);
             tempResult.RemoveAll((X) => X.Type == VEItemType.PL_Trigger);
-            tempResult.RemoveAll((X) => (X.DisplayIcon == VEDisplayIconType.TSQLInsert || X.DisplayIcon == VEDisplayIconType.SQL_Insert || X.DisplayIcon == VEDisplayIconType.PLInsert));
-            tempResult.RemoveAll((X) => (X.DisplayIcon == VEDisplayIconType.TSQLUpdate || X.DisplayIcon == VEDisplayIconType.SQL_Update || X.DisplayIcon == VEDisplayIconType.PLUpdate));
-            tempResult.RemoveAll((X) => (X.DisplayIcon == VEDisplayIconType.TSQLSelect || X.DisplayIcon == VEDisplayIconType.SQL_Select || X.DisplayIcon == VEDisplayIconType.PLSelect));
-            tempResult.RemoveAll((X) => (X.DisplayIcon == VEDisplayIconType.TSQLDelete || X.DisplayIcon == VEDisplayIconType.SQL_Delete || X.DisplayIcon == VEDisplayIconType.PLDelete));
+            tempResult.RemoveAll((X) => (X.DisplayIcon == VEDisplayIconType.TS_SQL_Insert || X.DisplayIcon == VEDisplayIconType.SQL_Insert || X.DisplayIcon == VEDisplayIconType.PL_SQL_Insert));
+            tempResult.RemoveAll((X) => (X.DisplayIcon == VEDisplayIconType.TS_SQL_Update || X.DisplayIcon == VEDisplayIconType.SQL_Update || X.DisplayIcon == VEDisplayIconType.PL_SQL_Update));
+            tempResult.RemoveAll((X) => (X.DisplayIcon == VEDisplayIconType.TS_SQL_Select || X.DisplayIcon == VEDisplayIconType.SQL_Select || X.DisplayIcon == VEDisplayIconType.PL_SQL_Select));
+            tempResult.RemoveAll((X) => (X.DisplayIcon == VEDisplayIconType.TS_SQL_Delete || X.DisplayIcon == VEDisplayIconType.SQL_Delete || X.DisplayIcon == VEDisplayIconType.PL_SQL_Delete));
             tempResult.RemoveAll((X) => X.Type == VEItemType.PL_Variable);
             // Cursor parameters and exception handlers have no display option of their own, so
             // they are dropped here and never shown, even with ShowOtherElements.
@@ -937,7 +937,7 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
             tempResult.RemoveAll((X) => this.AllTableTypes().Contains(X.Type));
             tempResult.RemoveAll((X) => this.AllColumnTypes().Contains(X.Type));
             tempResult.RemoveAll((X) => X.Type == VEItemType.PL_TypeBody);
-            tempResult.RemoveAll((X) => X.Type == VEItemType.PLTypeInterface);
+            tempResult.RemoveAll((X) => X.Type == VEItemType.PL_Type);
             tempResult.RemoveAll((X) => X.Type == VEItemType.PL_Synonym);
 
 
@@ -1028,24 +1028,24 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
 
                         if (text.IndexOf("insert", StringComparison.InvariantCultureIgnoreCase) > -1)
                         {
-                            result.AddRange(outStoredBlockCalls.FindAll((X) => X.DisplayIcon == VEDisplayIconType.TSQLInsert));
+                            result.AddRange(outStoredBlockCalls.FindAll((X) => X.DisplayIcon == VEDisplayIconType.TS_SQL_Insert));
                             result.AddRange(outStoredBlockCalls.FindAll((X) => X.DisplayIcon == VEDisplayIconType.SQL_Insert));
-                            result.AddRange(outStoredBlockCalls.FindAll((X) => X.DisplayIcon == VEDisplayIconType.Insert));
-                            result.AddRange(outStoredBlockCalls.FindAll((X) => X.DisplayIcon == VEDisplayIconType.PLInsert));
+                            result.AddRange(outStoredBlockCalls.FindAll((X) => X.DisplayIcon == VEDisplayIconType.SQL_Insert));
+                            result.AddRange(outStoredBlockCalls.FindAll((X) => X.DisplayIcon == VEDisplayIconType.PL_SQL_Insert));
                         }
                         if (text.IndexOf("update", StringComparison.InvariantCultureIgnoreCase) > -1)
                         {
-                            result.AddRange(outStoredBlockCalls.FindAll((X) => X.DisplayIcon == VEDisplayIconType.TSQLUpdate));
+                            result.AddRange(outStoredBlockCalls.FindAll((X) => X.DisplayIcon == VEDisplayIconType.TS_SQL_Update));
                             result.AddRange(outStoredBlockCalls.FindAll((X) => X.DisplayIcon == VEDisplayIconType.SQL_Update));
-                            result.AddRange(outStoredBlockCalls.FindAll((X) => X.DisplayIcon == VEDisplayIconType.Update));
-                            result.AddRange(outStoredBlockCalls.FindAll((X) => X.DisplayIcon == VEDisplayIconType.PLUpdate));
+                            result.AddRange(outStoredBlockCalls.FindAll((X) => X.DisplayIcon == VEDisplayIconType.SQL_Update));
+                            result.AddRange(outStoredBlockCalls.FindAll((X) => X.DisplayIcon == VEDisplayIconType.PL_SQL_Update));
                         }
                         if (text.IndexOf("delete", StringComparison.InvariantCultureIgnoreCase) > -1)
                         {
-                            result.AddRange(outStoredBlockCalls.FindAll((X) => X.DisplayIcon == VEDisplayIconType.TSQLDelete));
+                            result.AddRange(outStoredBlockCalls.FindAll((X) => X.DisplayIcon == VEDisplayIconType.TS_SQL_Delete));
                             result.AddRange(outStoredBlockCalls.FindAll((X) => X.DisplayIcon == VEDisplayIconType.SQL_Delete));
                             result.AddRange(outStoredBlockCalls.FindAll((X) => X.DisplayIcon == VEDisplayIconType.Delete));
-                            result.AddRange(outStoredBlockCalls.FindAll((X) => X.DisplayIcon == VEDisplayIconType.PLDelete));
+                            result.AddRange(outStoredBlockCalls.FindAll((X) => X.DisplayIcon == VEDisplayIconType.PL_SQL_Delete));
                         }
                     }
                 }

@@ -221,38 +221,38 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
                     // statuses fall through as if activated.
                     switch (Engine.TrialStatus)
                     {
-                        case VETrialStatus.TrialNeedKey:
+                        case VETrialStatus.NO_KEY_AFTER_30DAYS:
                             result.Clear();
-                            var requesttrialItem = new VEItemUI { DisplayIcon = VEDisplayIconType._929_Key, ItemNodeType = ItemNodeType.TrialKeyRequested, Name = "Request Trial Key", Type = VEItemType.Root };
+                            var requesttrialItem = new VEItemUI { DisplayIcon = VEDisplayIconType.New, ItemNodeType = ItemNodeType.NoResult, Name = "Request Trial Key", Type = VEItemType.Root };
                             result.Insert(0, requesttrialItem);
                             return result;
 
-                        case VETrialStatus.TrialRunning:
-                        case VETrialStatus.TrialRequestSent:
+                        case VETrialStatus.NO_KEY_LESS_30DAYS:
+                        case VETrialStatus.TRIAL_KEY_ACTIVE:
                             // The table starts with two header rows, so more than 4 rows means
                             // more than two data rows. In that case GenerateDataTable has already
                             // masked row names from index 5 onward.
                             if (dt.Rows.Count > 4)
                             {
                                 objectdependencyMatrixTitleToBeShowed = "Object Dependency Matrix Limited Result";
-                                displayIconType = VEDisplayIconType._929_Key;
+                                displayIconType = VEDisplayIconType.New;
                             }
 
                             break;
 
-                        case VETrialStatus.PaymentNeeded:
+                        case VETrialStatus.NO_KEY_AFTER_30DAYS_USED_TRIALKEY:
                             result.Clear();
-                            var buyProdItem = new VEItemUI { DisplayIcon = VEDisplayIconType._929_Key, ItemNodeType = ItemNodeType.BuyNeeded, Name = "Buy Product", Type = VEItemType.Root };
+                            var buyProdItem = new VEItemUI { DisplayIcon = VEDisplayIconType.New, ItemNodeType = ItemNodeType.NoResultBuyProduct, Name = "Buy Product", Type = VEItemType.Root };
                             result.Insert(0, buyProdItem);
                             return result;
 
-                        case VETrialStatus.VersionNotCompatible:
+                        case VETrialStatus.NOT_COMPATIBLE_VERSION:
                             result.Clear();
-                            var notCompatible = new VEItemUI { DisplayIcon = VEDisplayIconType._929_Key, ItemNodeType = ItemNodeType.AboutProductNotCompatibleVersion, Name = "Not Compatible Version", Type = VEItemType.Root };
+                            var notCompatible = new VEItemUI { DisplayIcon = VEDisplayIconType.New, ItemNodeType = ItemNodeType.NotCompatibleVersion, Name = "Not Compatible Version", Type = VEItemType.Root };
                             result.Insert(0, notCompatible);
                             return result;
 
-                        case VETrialStatus.Activated:
+                        case VETrialStatus.PRODUCTION:
                             break;
                     }
                 }
@@ -511,8 +511,8 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
                 # region existing rule
                 var notAvailableValue = "(Limitation of the key)";
                 if (!Engine.CurrentProject.GetCurrentProject().IsSampleProject && (
-                    Engine.TrialStatus == VETrialStatus.TrialRunning ||
-                    Engine.TrialStatus == VETrialStatus.TrialRequestSent))
+                    Engine.TrialStatus == VETrialStatus.NO_KEY_LESS_30DAYS ||
+                    Engine.TrialStatus == VETrialStatus.TRIAL_KEY_ACTIVE))
                 {
                     // Index 5 is the fourth data row, after the two header rows, so during a trial
                     // only the first three entity names stay visible.

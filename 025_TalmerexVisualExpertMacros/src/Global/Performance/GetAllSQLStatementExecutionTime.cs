@@ -67,7 +67,7 @@ namespace Talmerex.VisualExpert.Macros.Global.Performance
                 List<VEItemUI> executedStatementList = new List<VEItemUI>();
                 // Update statements count only when their name is "update", compared
                 // case-insensitively. Other UpdateStatement items are dropped.
-                executedStatementList.AddRange(resQueryUi.FindAll(X => X.Type == VEItemType.UpdateStatement && X.Name.Equals("update", StringComparison.InvariantCultureIgnoreCase)));
+                executedStatementList.AddRange(resQueryUi.FindAll(X => X.Type == VEItemType.SQL_Update && X.Name.Equals("update", StringComparison.InvariantCultureIgnoreCase)));
 
                 // The three groups have disjoint type sets, so no item is added twice. Any type
                 // not listed in a group is discarded.

@@ -42,7 +42,7 @@ namespace Talmerex.VisualExpert.Macros.Global.Performance
             _typeOfSqlContainers.Add(VEItemType.TS_Trigger);
             _typeOfSqlContainers.Add(VEItemType.TS_Function);
             _typeOfSqlContainers.Add(VEItemType.TS_JOB);
-            _typeOfSqlContainers.Add(VEItemType.TS_DDL_TRIGGER);
+            _typeOfSqlContainers.Add(VEItemType.TS_Trigger);
             // Code containers are copied before TS_CHECK_CONSTRAINT is added, so check constraints
             // count as SQL containers but not as code containers.
             _typeOfCodeContainers.AddRange(_typeOfSqlContainers);

@@ -95,7 +95,7 @@ public abstract class GetHighestExecutionTime : PerformanceMacroBase, VEIHighest
         try
         {
             var itemType = this.GetItemType(veitem, out var isSubType);
-            if (itemType == VEItemType.PowerBuilderLibrary)
+            if (itemType == VEItemType.PBPbl)
             {
                 // For a library, the children of each top node are the wanted level.
                 result.ForEach(x => processedResult.AddRange(x.VeItemChildren));

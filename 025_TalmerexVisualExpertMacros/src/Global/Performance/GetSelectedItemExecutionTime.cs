@@ -66,7 +66,7 @@ public abstract partial class GetSelectedItemExecutionTime : PerformanceMacroBas
             // or not, gets the single-item average.
             if (this.IsPBItem(veitem))
             {
-                if (veitem.Type == VEItemType.PowerBuilderLibrary)
+                if (veitem.Type == VEItemType.PBPbl)
                 {
                     result = this.GetPBLResult(conn, veitem);
                 }

@@ -93,7 +93,7 @@ public abstract partial class GetTotalExecutionTime : PerformanceMacroBase, VEIT
         try
         {
             var itemType = this.GetItemType(veitem, out var isSubType);
-            if (itemType == VEItemType.PowerBuilderLibrary)
+            if (itemType == VEItemType.PBPbl)
             {
                 result.ForEach(x => processedResult.AddRange(x.VeItemChildren));
             }
@@ -149,7 +149,7 @@ public abstract partial class GetTotalExecutionTime : PerformanceMacroBase, VEIT
                     foreach (var subItem in list)
                     {
                         var res = new List<VEItemUI>();
-                        if (subItem.Type == VEItemType.PowerBuilderLibrary)
+                        if (subItem.Type == VEItemType.PBPbl)
                         {
                             res = this.GetPBLResult(conn, subItem);
                         }
@@ -173,7 +173,7 @@ public abstract partial class GetTotalExecutionTime : PerformanceMacroBase, VEIT
                 }
                 else
                 {
-                    if (veitem.Type == VEItemType.PowerBuilderLibrary)
+                    if (veitem.Type == VEItemType.PBPbl)
                     {
                         result = this.GetPBLResult(conn, veitem);
                     }

@@ -17,7 +17,7 @@ namespace Talmerex.VisualExpert.Macros.Miscellaneous.CodeReview
 	{
 		public GetUnusedExternalsFunctions()
 			: base("PB_GetUnusedExternalsFunctions", VEMacroType.CodeReview, 
-			VEItemType.PBDLLType, null)
+			VEItemType.PBDLL, null)
         {
 			this.Priority = 520;
 			TotalStepDefault = 2;

@@ -14,7 +14,7 @@ namespace Talmerex.VisualExpert.Macros.Miscellaneous.CodeReview
 	public class GetUnusedItems : CommonMacroBase
 	{
 		public GetUnusedItems()
-			: base("GetUnusedItems", VEMacroType.CodeReview, VEItemType.RootTagsType, null)
+			: base("GetUnusedItems", VEMacroType.CodeReview, VEItemType.RootTag, null)
 		{
             Priority = 520;
 		}

@@ -31,7 +31,7 @@ namespace Talmerex.VisualExpert.Macros.Miscellaneous.Description
 			using (SqlConnection conn = base.GetNewConnection())
 			{
 				base.CancelToken.ThrowIfCancellationRequested();
-				return this.GetAllVEItemListByType(conn, veitem, VEItemType.PBDLLType);
+				return this.GetAllVEItemListByType(conn, veitem, VEItemType.PBDLL);
 			}
 		}
 	}

@@ -13,11 +13,11 @@ namespace Talmerex.VisualExpert.Macros.Miscellaneous.Description
 	public class GetAllTags : CommonMacroBase
 	{
 		public GetAllTags()
-			: base("GetAllTags", VEMacroType.Description, VEItemType.RootTagsType, null)
+			: base("GetAllTags", VEMacroType.Description, VEItemType.RootTag, null)
         {
 			IsContextMenu = true;
 			Priority = 110;
-			DefaultExecutionTypes.Add(VEItemType.RootTagsType);
+			DefaultExecutionTypes.Add(VEItemType.RootTag);
         }
 
         protected override Bitmap InitImg()

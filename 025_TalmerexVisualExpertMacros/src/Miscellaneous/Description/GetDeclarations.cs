@@ -37,7 +37,7 @@ namespace Talmerex.VisualExpert.Macros.Miscellaneous.Description
 			using (SqlConnection conn = base.GetNewConnection())
 			{
 				IVEProgressReporterHelper.SetIncrease(Progress);
-				resveitems = this.GetAllVEItemListByType(conn, veitem, VEItemType.PBDLLType);
+				resveitems = this.GetAllVEItemListByType(conn, veitem, VEItemType.PBDLL);
 
 				base.CancelToken.ThrowIfCancellationRequested();
 				// Adds one step per DLL, since GetDeclarationsForDll increases progress once for

@@ -172,7 +172,7 @@ namespace Talmerex.VisualExpert.Macros.Miscellaneous.Search
                     }
                     // These integer lists are put directly into the SQL text. That is acceptable
                     // only because they come from enum values, never from user input.
-                    List<int> Standard_list = new List<int> { (int)VEItemType.CSharpNamespace, (int)VEItemType.JAVA_PACKAGE, (int)VEItemType.DEL_PACKAGE };
+                    List<int> Standard_list = new List<int> { (int)VEItemType.CS_Namespace, (int)VEItemType.JAVA_PACKAGE, (int)VEItemType.DEL_PACKAGE };
                     string str_Standard_list = String.Join(",", Standard_list);
                     List<int> Sources_Exclusion_list = new List<int> { (int)VEItemType.CS_FileSource, (int)VEItemType.JavaSource };
                     string str_Source_Exclusion_list = String.Join(",", Sources_Exclusion_list);

@@ -42,7 +42,7 @@ namespace Talmerex.VisualExpert.Macros.Oracle.Description
 
                 // The argument 100 is passed through to GetAllChildren; its meaning is defined
                 // there.
-                return this.GetAllChildren(conn, veitem, 100, VEItemType.PlsqlPackage);
+                return this.GetAllChildren(conn, veitem, 100, VEItemType.PL_Package);
             }
         }
         #endregion

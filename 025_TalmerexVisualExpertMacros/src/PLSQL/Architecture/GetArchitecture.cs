@@ -178,9 +178,9 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Architecture
             // Procedure interfaces use the type PLSQLInterface, with no "Procedure" in the name.
             List<VEItemType> types = new List<VEItemType>()
             {
-                VEItemType.PLSQLFunctionInterface,
+                VEItemType.PL_Function,
                 VEItemType.PLSQLInterface,
-                VEItemType.PLSQLTypeInterface
+                VEItemType.PL_Type
             };
             return types.Contains(item.Type);
         }
@@ -237,10 +237,10 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Architecture
             
             if (_parameter.ShowFunctionInterfaces)
             {
-                result.AddRange(children.FindAll(X => X.Type == VEItemType.PLSQLFunctionInterface));
+                result.AddRange(children.FindAll(X => X.Type == VEItemType.PL_Function));
             }
             //On retire directement de la liste la sélection pour éviter les doublons
-            children.RemoveAll(X => X.Type == VEItemType.PLSQLFunctionInterface);
+            children.RemoveAll(X => X.Type == VEItemType.PL_Function);
 
             if (_parameter.ShowProcedureBodies)
             {
@@ -264,10 +264,10 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Architecture
             children.RemoveAll(X => X.Type == VEItemType.PlSqlType);
             if (_parameter.ShowTypeInterfaces)
             {
-                result.AddRange(children.FindAll(X => X.Type == VEItemType.PLSQLTypeInterface));
+                result.AddRange(children.FindAll(X => X.Type == VEItemType.PL_Type));
             }
             //On retire directement de la liste la sélection pour éviter les doublons
-            children.RemoveAll(X => X.Type == VEItemType.PLSQLTypeInterface);
+            children.RemoveAll(X => X.Type == VEItemType.PL_Type);
 
             if (_parameter.ShowBlocks)
             {
@@ -336,10 +336,10 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Architecture
 
             if (_parameter.ShowFunctionInterfaces)
             {
-                result.AddRange(children.FindAll(X => X.Type == VEItemType.PLSQLFunctionInterface));
+                result.AddRange(children.FindAll(X => X.Type == VEItemType.PL_Function));
             }
             //On retire directement de la liste la sélection pour éviter les doublons
-            children.RemoveAll(X => X.Type == VEItemType.PLSQLFunctionInterface);
+            children.RemoveAll(X => X.Type == VEItemType.PL_Function);
 
             if (_parameter.ShowProcedureBodies)
             {
@@ -364,10 +364,10 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Architecture
 
             if (_parameter.ShowTypeInterfaces)
             {
-                result.AddRange(children.FindAll(X => X.Type == VEItemType.PLSQLTypeInterface));
+                result.AddRange(children.FindAll(X => X.Type == VEItemType.PL_Type));
             }
             //On retire directement de la liste la sélection pour éviter les doublons
-            children.RemoveAll(X => X.Type == VEItemType.PLSQLTypeInterface);
+            children.RemoveAll(X => X.Type == VEItemType.PL_Type);
 
             if (_parameter.ShowBlocks)
             {

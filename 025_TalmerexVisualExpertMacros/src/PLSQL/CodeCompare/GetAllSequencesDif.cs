@@ -60,7 +60,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.CodeCompare
 
                 // Only sequence definitions are compared. The same array limits the added, deleted
                 // and modified queries.
-                var typeDefAddDelUpd = new[] { VEItemType.SequenceDef };
+                var typeDefAddDelUpd = new[] { VEItemType.PL_Sequence };
                 var addedItems = this.GetAddedItems(conn, veitem, primaryAnalyseTypes: typeDefAddDelUpd);
                 // The style is applied before the lists are merged, because after merging nothing
                 // records which query an item came from.
@@ -103,7 +103,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.CodeCompare
                     {
                         // When comments are hidden, column check constraints are removed along
                         // with them.
-                        lst.RemoveAll(x => x.Type == VEItemType.TableComment || x.Type == VEItemType.ColumnComment || x.Type == VEItemType.Comments || x.Type == VEItemType.ColumnCheckConstraint);
+                        lst.RemoveAll(x => x.Type == VEItemType.TableComment || x.Type == VEItemType.PL_Comment || x.Type == VEItemType.PL_Comment || x.Type == VEItemType.ColumnCheckConstraint);
                     }
 
                     if (!filterParameter.ShowUndefinedElement)
@@ -131,7 +131,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.CodeCompare
                 Progress.SetIncrease();
                 CancelToken.ThrowIfCancellationRequested();
 
-                var typeDefAddDelUpd = new[] { VEItemType.SequenceDef };
+                var typeDefAddDelUpd = new[] { VEItemType.PL_Sequence };
                 var addedItems = this.GetAddedItemsEx(conn, veitem, primaryAnalyseTypes: typeDefAddDelUpd);
                 addedItems.ForEach(x => x.SetAddedStyle());
 
@@ -164,7 +164,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.CodeCompare
 
                     if (!filterParameter.DisplayComments)
                     {
-                        lst.RemoveAll(x => x.Type == VEItemType.TableComment || x.Type == VEItemType.ColumnComment || x.Type == VEItemType.Comments || x.Type == VEItemType.ColumnCheckConstraint);
+                        lst.RemoveAll(x => x.Type == VEItemType.TableComment || x.Type == VEItemType.PL_Comment || x.Type == VEItemType.PL_Comment || x.Type == VEItemType.ColumnCheckConstraint);
                     }
 
                     if (!filterParameter.ShowUndefinedElement)

@@ -10,7 +10,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.CodeCompare
     /// </summary>
     public class GetSequencesDif : GetAllSequencesDif
     {
-        public GetSequencesDif():base("Plsql_GetSequencesDif",new VEItemType[] { VEItemType.SequenceDef })
+        public GetSequencesDif():base("Plsql_GetSequencesDif",new VEItemType[] { VEItemType.PL_Sequence })
         {
             Priority = 111;
 

@@ -139,7 +139,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.CodeMetrics
                             children = (int)VEItemType.PL_Procedure;
                         }
                         break;
-                    case VEItemType.PL_FunctionFolder:
+                    case VEItemType.PLRootFunctionBody:
                         {
                             children = (int)VEItemType.PL_Function;
                         }

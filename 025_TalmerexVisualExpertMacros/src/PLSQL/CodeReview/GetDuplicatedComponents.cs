@@ -47,7 +47,7 @@ public class GetDuplicatedComponents : CommonMacroBase, VEIDuplicateComponentExe
 
         // can be executed on all package, function and procedure.
         if (veItem.Type == VEItemType.PL_PackageBody ||
-            veItem.Type == VEItemType.PL_Package_Header ||
+            veItem.Type == VEItemType.PL_Package ||
             veItem.Type == VEItemType.PL_Procedure ||
             veItem.Type == VEItemType.PL_Function)
         {
@@ -98,8 +98,8 @@ public class GetDuplicatedComponents : CommonMacroBase, VEIDuplicateComponentExe
                         break;
 
                     case VEItemType.PL_Function:
-                    case VEItemType.PL_Package_Header:
-                        type = [VEItemType.PL_Function, VEItemType.PL_Package_Header];
+                    case VEItemType.PL_Package:
+                        type = [VEItemType.PL_Function, VEItemType.PL_Package];
                         widtwhere = " AND lower(I.Name) = lower(@itemName) AND I.Id <> @itemHierarchyId ";
                         break;
 
@@ -140,7 +140,7 @@ public class GetDuplicatedComponents : CommonMacroBase, VEIDuplicateComponentExe
 
                 var attribute = new VEAttributeType[]
                 {
-                    VEAttributeType.VE_Source_Code_Part
+                    VEAttributeType.SourceCodeExtracted
                 };
                 var queryWithSource = this.GetAttributeQuery(attribute);
 
@@ -162,7 +162,7 @@ public class GetDuplicatedComponents : CommonMacroBase, VEIDuplicateComponentExe
                                     AND I.VeItemType_Id IN ({2}) {1} ";
                 query = String.Format(query, AnalyseId, widtwhere, typesStr);
                 resultsDuplicateComp =
-                    this.ExecuteQuery(conn, query, false, false, [VEAttributeType.VE_Source_Code_Part], sqlParameters);
+                    this.ExecuteQuery(conn, query, false, false, [VEAttributeType.SourceCodeExtracted], sqlParameters);
 
                 // Loads every parameter in the analysis with its parent hierarchy node, so that
                 // the parameters can be attached to each duplicate in memory.
@@ -173,7 +173,7 @@ public class GetDuplicatedComponents : CommonMacroBase, VEIDuplicateComponentExe
                                     I.Id.GetAncestor(1) as ParentId" + queryWithSource.SelectQuery + " FROM [dbo].[VeItem_{0}] as I WITH (NOLOCK) " + queryWithSource.FromQuery + " WHERE I.VeItemType_Id = #VEItemType.PL_Parameter  ";
                 query = String.Format(query, AnalyseId);
                 query = PrepareSQLQuery(query);
-                resultsParameters = this.ExecuteQuery(conn, query, false, true, [VEAttributeType.VE_Source_Code_Part]);
+                resultsParameters = this.ExecuteQuery(conn, query, false, true, [VEAttributeType.SourceCodeExtracted]);
 
                 if (resultsParameters.Count > 0)
                 {
@@ -246,8 +246,8 @@ public class GetDuplicatedComponents : CommonMacroBase, VEIDuplicateComponentExe
                 break;
 
             case VEItemType.PL_Function:
-            case VEItemType.PL_Package_Header:
-                type = [VEItemType.PL_Function, VEItemType.PL_Package_Header];
+            case VEItemType.PL_Package:
+                type = [VEItemType.PL_Function, VEItemType.PL_Package];
                 // Unlike the direct query, there is no name filter here; the rule's links already
                 // pair items by name.
                 widtwhere = " AND VeItem.Id <> @itemHierarchyId ";
@@ -334,8 +334,8 @@ public class DescriptionDuplicateComparer : IEqualityComparer<VEItemUI>
             {
                 // Parameters are compared by position, so the same parameters in a different order
                 // do not match.
-                if (((VEItemUI)list1[i]).GetAttribute(VEAttributeType.VE_Source_Code_Part) !=
-                    ((VEItemUI)list2[i]).GetAttribute(VEAttributeType.VE_Source_Code_Part))
+                if (((VEItemUI)list1[i]).GetAttribute(VEAttributeType.SourceCodeExtracted) !=
+                    ((VEItemUI)list2[i]).GetAttribute(VEAttributeType.SourceCodeExtracted))
                 {
                     return false;
                 }

@@ -77,7 +77,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.CodeReview
                     List<VEItemUI> components = this.GetFileComponents(conn, item);
                     // Folders are dropped before the root search so they neither hide the
                     // components under them nor get reported themselves.
-                    components.RemoveAll(X => X.Type == VEItemType.Folder);
+                    components.RemoveAll(X => X.Type == VEItemType.FileFolder);
                     List<SqlHierarchyId> Ids = components.ConvertAll(X => X.GetSqlHierarchyId());
                     // A component is a root when no other component is its ancestor;
                     // IsDescendantOf counts a node as its own descendant, hence the X != Y check,

@@ -57,8 +57,8 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.CodeReview
             var hierarchyParameter = new SqlParameter("@HierarchyId", veitem.HierarchyId ?? string.Empty);
 
             bool typeIsPackageBody = false;
-            if (veitem.Type == VEItemType.PackageBody_Start || veitem.Type == VEItemType.Global || veitem.Type == VEItemType.Procedure_File_Start ||
-                veitem.Type == VEItemType.Trigger_File_Start || veitem.Type == VEItemType.Function_File_Start)
+            if (veitem.Type == VEItemType.PL_PackageBody || veitem.Type == VEItemType.Global || veitem.Type == VEItemType.Procedure_File_Start ||
+                veitem.Type == VEItemType.PL_Trigger || veitem.Type == VEItemType.PL_Function)
             {
                 typeIsPackageBody = true;
             }
@@ -81,7 +81,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.CodeReview
                             ORDER BY I.VeItemType_Id, I.Name";
                 switch (veitem.Type)
                 {
-                    case VEItemType.PackageBody_Start:
+                    case VEItemType.PL_PackageBody:
                         // The package-body query scopes by joining to the PL file item under
                         // @HierarchyId that shares the same SourceCodeExtracted_Id. It has no {3}
                         // slot and no #VeItemType placeholder, so no parameter is added for this
@@ -106,13 +106,13 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.CodeReview
                     case VEItemType.Procedure_File_Start:
                         parameters.Add(new VEMacroSQLQueryParameter("#VeItemType", Convert.ToString((int)VEItemType.Procedure_File)));
                         break;
-                    case VEItemType.Trigger_File_Start:
+                    case VEItemType.PL_Trigger:
                         parameters.Add(new VEMacroSQLQueryParameter("#VeItemType", Convert.ToString((int)VEItemType.Trigger_File)));
                         break;
                     // Function_File_Start swaps in a query that matches any ancestor of type
                     // #VeItemType through IsDescendantOf, rather than only the immediate parent,
                     // so identifiers nested at any depth under a package file are returned.
-                    case VEItemType.Function_File_Start:
+                    case VEItemType.PL_Function:
                         query = @"SELECT I.Id.ToString() as IdString, I.Id, I.Name,I.Description, I.SourceCodeExtracted_Id, I.LineNumber, 
                                 I.StartIndex, I.EndIndex, I.VeItemType_Id, I.CharPositionInLine, I.DatabaseId,
                                 I.Fullname, I.SourceCodeId, I.ApplicationId, I.DisplayIcon, I.Level, ImmediateParent.VeItemType_Id As ParentId
@@ -201,11 +201,11 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.CodeReview
             // Package_File, Global and Trigger_File_Start build the tree relative to the selected
             // item, while Function_File_Start and PackageBody_Start build it without one. For
             // every other type the flat list is returned.
-            if (veitem.Type == VEItemType.Package_File || veitem.Type == VEItemType.Global || veitem.Type == VEItemType.Trigger_File_Start)
+            if (veitem.Type == VEItemType.Package_File || veitem.Type == VEItemType.Global || veitem.Type == VEItemType.PL_Trigger)
             {
                 result = this.TransformListToHierarchy(conn, result, veitem);
             }
-            else if (veitem.Type == VEItemType.Function_File_Start || veitem.Type == VEItemType.PackageBody_Start)
+            else if (veitem.Type == VEItemType.PL_Function || veitem.Type == VEItemType.PL_PackageBody)
             {
                 result = this.TransformListToHierarchy(conn, result);
             }
@@ -237,7 +237,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.CodeReview
                 var haveParent = Enum.TryParse(item.ParentId, true, out VEItemType parentId);
                 // Variables declared directly in a package file, body or spec are globals;
                 // everything else counts as local.
-                if ((parentId == VEItemType.Package_File || parentId == VEItemType.PL_PackageBody || parentId == VEItemType.PackageSpec))
+                if ((parentId == VEItemType.Package_File || parentId == VEItemType.PL_PackageBody || parentId == VEItemType.PL_Package))
                 {
                     // Comparison ignores case, so "G_x" and "g_x" both match a "g_" prefix.
                     if (item.Name.StartsWith(parameters.GlobalIdentifierPrefix, StringComparison.InvariantCultureIgnoreCase))
@@ -291,7 +291,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.CodeReview
             foreach (var item in localIdentifiers)
             {
                 var haveParent = Enum.TryParse(item.ParentId, true, out VEItemType parentId);
-                if ((parentId == VEItemType.Package_File || parentId == VEItemType.PL_PackageBody || parentId == VEItemType.PackageSpec))
+                if ((parentId == VEItemType.Package_File || parentId == VEItemType.PL_PackageBody || parentId == VEItemType.PL_Package))
                 {
                     if (item.Name.StartsWith(parameters.GlobalIdentifierPrefix, StringComparison.InvariantCultureIgnoreCase))
                     {

@@ -92,7 +92,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.CodeReview
                     parameters.Add(new VEMacroSQLQueryParameter("#VeItemType", Convert.ToString((int)VEItemType.VEPLProcedure)));
                     break;
                 case VEItemType.Function:
-                    parameters.Add(new VEMacroSQLQueryParameter("#VeItemType", Convert.ToString((int)VEItemType.VEPLFunction)));
+                    parameters.Add(new VEMacroSQLQueryParameter("#VeItemType", Convert.ToString((int)VEItemType.PL_Function)));
                     break;
                 case VEItemType.VEPLPackage:
                     query = @"SELECT I.Id.ToString() as IdString, I.Id, I.Name,I.Description, I.SourceCodeExtracted_Id, I.LineNumber, 
@@ -110,7 +110,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.CodeReview
                                 ORDER BY I.VeItemType_Id, I.Name";
 
                     // Items anywhere under a database package match, not only its direct children.
-                    parameters.Add(new VEMacroSQLQueryParameter("#VeItemType", Convert.ToString((int)VEItemType.DatabasePackage)));
+                    parameters.Add(new VEMacroSQLQueryParameter("#VeItemType", Convert.ToString((int)VEItemType.DB_Package)));
                     break;
                 case VEItemType.Package:
                     break;
@@ -156,7 +156,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.CodeReview
         {
             // These six kinds are labelled without checking their names here. Only variables below
             // are filtered by name.
-            result.FindAll(X => X.Type == VEItemType.VEPLParameter).ForEach(X => X.DescriptionDisplay = string.Format("Prefix {0} required", parameters.ParameterPrefix));
+            result.FindAll(X => X.Type == VEItemType.PL_Parameter).ForEach(X => X.DescriptionDisplay = string.Format("Prefix {0} required", parameters.ParameterPrefix));
             result.FindAll(X => X.Type == VEItemType.VEPLConstant).ForEach(X => X.DescriptionDisplay = string.Format("Prefix {0} required", parameters.ConstantPrefix));
             result.FindAll(X => X.Type == VEItemType.VEPLCursor).ForEach(X => X.DescriptionDisplay = string.Format("Prefix {0} required", parameters.CursorPrefix));
             result.FindAll(X => X.Type == VEItemType.PL_Record_Variable).ForEach(X => X.DescriptionDisplay = string.Format("Prefix {0} required", parameters.RecordVariablePrefix));
@@ -176,7 +176,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.CodeReview
 
                 // Variables declared directly in a package, package body or file count as global
                 // and are checked against the global prefix.
-                if (parentVeItemType == VEItemType.DatabasePackage ||
+                if (parentVeItemType == VEItemType.DB_Package ||
                     parentVeItemType == VEItemType.DatabasePackageBody ||
                     parentVeItemType == VEItemType.PL_File)
                 {
@@ -189,9 +189,9 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.CodeReview
                         veitem.DescriptionDisplay = string.Format("Prefix {0} required", parameters.GlobalIdentifierPrefix);
                 }
                 else if (parentVeItemType == VEItemType.VEPLProcedure ||
-                    parentVeItemType == VEItemType.DatabaseProcedure ||
+                    parentVeItemType == VEItemType.DB_Procedure ||
                     parentVeItemType == VEItemType.DatabaseFunction ||
-                    parentVeItemType == VEItemType.VEPLFunction ||
+                    parentVeItemType == VEItemType.PL_Function ||
                     parentVeItemType == VEItemType.Table)
                 {
                     if (veitem.Name.StartsWith(parameters.LocalIdentifierPrefix, StringComparison.InvariantCultureIgnoreCase))
@@ -207,8 +207,8 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.CodeReview
             // Each RemoveAll runs before its matching FindAll, so only names that still break the
             // rule get a message. For example, with prefix "p_", "P_ID" is removed and "id" is
             // labelled "Prefix p_ required".
-            result.RemoveAll(X => X.Type == VEItemType.VEPLParameter && X.Name.StartsWith(parameters.ParameterPrefix, StringComparison.InvariantCultureIgnoreCase));
-            result.FindAll(X => X.Type == VEItemType.VEPLParameter).ForEach(X => X.DescriptionDisplay = string.Format("Prefix {0} required", parameters.ParameterPrefix));
+            result.RemoveAll(X => X.Type == VEItemType.PL_Parameter && X.Name.StartsWith(parameters.ParameterPrefix, StringComparison.InvariantCultureIgnoreCase));
+            result.FindAll(X => X.Type == VEItemType.PL_Parameter).ForEach(X => X.DescriptionDisplay = string.Format("Prefix {0} required", parameters.ParameterPrefix));
             result.RemoveAll(X => X.Type == VEItemType.VEPLConstant && X.Name.StartsWith(parameters.ConstantPrefix, StringComparison.InvariantCultureIgnoreCase));
             result.FindAll(X => X.Type == VEItemType.VEPLConstant).ForEach(X => X.DescriptionDisplay = string.Format("Prefix {0} required", parameters.ConstantPrefix));
             result.RemoveAll(X => X.Type == VEItemType.VEPLCursor && X.Name.StartsWith(parameters.CursorPrefix, StringComparison.InvariantCultureIgnoreCase));
@@ -227,7 +227,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.CodeReview
                 if (!Enum.TryParse<VEItemType>(veitem.ParentId, true, out parentVeItemType))
                     continue;
 
-                if (parentVeItemType == VEItemType.DatabasePackage ||
+                if (parentVeItemType == VEItemType.DB_Package ||
                     parentVeItemType == VEItemType.DatabasePackageBody ||
                     parentVeItemType == VEItemType.PL_File)
                 {
@@ -240,9 +240,9 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.CodeReview
                 // This is a separate if rather than else-if. The two sets of parent types are
                 // disjoint, so at most one branch applies to a variable.
                 if (parentVeItemType == VEItemType.VEPLProcedure ||
-                    parentVeItemType == VEItemType.DatabaseProcedure ||
+                    parentVeItemType == VEItemType.DB_Procedure ||
                     parentVeItemType == VEItemType.DatabaseFunction ||
-                    parentVeItemType == VEItemType.VEPLFunction ||
+                    parentVeItemType == VEItemType.PL_Function ||
                     parentVeItemType == VEItemType.Table)
                 {
                     if (veitem.Name.StartsWith(parameters.LocalIdentifierPrefix, StringComparison.InvariantCultureIgnoreCase))

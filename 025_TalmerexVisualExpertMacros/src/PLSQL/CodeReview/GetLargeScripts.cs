@@ -86,7 +86,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.CodeReview
                     var parameters = new List<VEMacroSQLQueryParameter>();
                     parameters.Add(new VEMacroSQLQueryParameter("#lineLimit", Convert.ToString(_parameter.LineLimit)));
 
-                    if (veitem.Type == VEItemType.PL_App)
+                    if (veitem.Type == VEItemType.PL_Application)
                     {
                         // In application scope, only members whose direct parent (GetAncestor(1))
                         // is a package body are returned. Standalone functions, procedures and
@@ -208,7 +208,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.CodeReview
                         // query below.
                         switch (veitem.Type)
                         {
-                            case VEItemType.PL_FunctionFolder:
+                            case VEItemType.PLRootFunctionBody:
                                 {
                                     veItemType = Convert.ToString((int)VEItemType.PL_Function);
                                     break;
@@ -228,7 +228,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.CodeReview
                                     veItemType = script;
                                     break;
                                 }
-                            case VEItemType.PL_App:
+                            case VEItemType.PL_Application:
                                 { break; }
                             case VEItemType.PL_Database:
                                 { break; }
@@ -332,7 +332,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.CodeReview
             ];
             string scriptInType = String.Join(",", scriptType);
 
-            if (veitem.Type == VEItemType.PL_App)
+            if (veitem.Type == VEItemType.PL_Application)
             {
                 var createdInBothQuery = @"SELECT  DISTINCT(VeItem.Id), VeItem.Name, VeItem.SourceCodeExtracted_Id, VeItem.LineNumber, VeItem.StartIndex, VeItem.EndIndex, 
                                 VeItem.CharPositionInLine, VeItem.VeItemType_Id, VeItem.DatabaseId,
@@ -403,7 +403,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.CodeReview
                 var veItemTypeFilter = String.Empty;
                 switch (veitem.Type)
                 {
-                    case VEItemType.PL_FunctionFolder:
+                    case VEItemType.PLRootFunctionBody:
                         {
                             veItemTypeFilter = Convert.ToString((int)VEItemType.PL_Function);
                             break;
@@ -421,7 +421,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.CodeReview
                     // In this branch PL_App can't occur, since it is handled above, so only
                     // XOO_Folder uses the full type list here.
                     case VEItemType.XOO_Folder:
-                    case VEItemType.PL_App:
+                    case VEItemType.PL_Application:
                         {
                             veItemTypeFilter = scriptInType;
                             break;
@@ -455,7 +455,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.CodeReview
             // throw.
             if (veitems != null
                     && veitems.Count > 0
-                    && veitem.Type != VEItemType.PL_App)
+                    && veitem.Type != VEItemType.PL_Application)
             {
                 veitems.SortByDescription();
                 veitems.Reverse();

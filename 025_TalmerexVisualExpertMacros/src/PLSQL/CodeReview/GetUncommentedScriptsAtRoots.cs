@@ -53,10 +53,10 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.CodeReview
                 //On détermine le paramètre en fonction de l'item en entrée
                 switch (veitem.Type)
                 {
-                    case VEItemType.PL_Cursors_Part:
+                    case VEItemType.PLRootCursor:
                         itemType = Convert.ToString((int)VEItemType.PL_Cursor);
                         break;
-                    case VEItemType.PL_Triggers_Part:
+                    case VEItemType.PLRootTrigger:
                         itemType = Convert.ToString((int)VEItemType.PL_Trigger);
                         break;
                     case VEItemType.PL_Package_Head_Part:
@@ -297,10 +297,10 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.CodeReview
                 //On détermine le paramètre en fonction de l'item en entrée
                 switch (veitem.Type)
                 {
-                    case VEItemType.PL_Cursors_Part:
+                    case VEItemType.PLRootCursor:
                         itemType = Convert.ToString((int)VEItemType.PL_Cursor);
                         break;
-                    case VEItemType.PL_Triggers_Part:
+                    case VEItemType.PLRootTrigger:
                         itemType = Convert.ToString((int)VEItemType.PL_Trigger);
                         break;
                     case VEItemType.PL_Package_Head_Part:

@@ -13,10 +13,10 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Description
 	public class GetAllFiles : CommonMacroBase
 	{
 		public GetAllFiles()
-		: base("Plsql_GetAllFiles", VEMacroType.Description, new[] { VEItemType.PlsqlFile }, null)
+		: base("Plsql_GetAllFiles", VEMacroType.Description, new[] { VEItemType.PL_File }, null)
 		{
 			this.Priority = 115;
-			DefaultExecutionTypes.Add(VEItemType.PlsqlFile);
+			DefaultExecutionTypes.Add(VEItemType.PL_File);
 		}
 
 		protected override Bitmap InitImg()

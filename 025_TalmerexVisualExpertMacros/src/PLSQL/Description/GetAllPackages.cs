@@ -47,7 +47,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Description
             using SqlConnection connection = GetNewConnection();
             CancelToken.ThrowIfCancellationRequested();
             // Every package found under the selected node is listed.
-            var result = this.GetAllVEItemListByType(connection, veitem, VEItemType.PlsqlPackage);
+            var result = this.GetAllVEItemListByType(connection, veitem, VEItemType.PL_Package);
             return result;
         }
     }
@@ -61,7 +61,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Description
         : base
         ("Plsql_GetDBPackages",
         VEMacroType.Description,
-            new VEItemType[] { VEItemType.PlsqlDatabase },
+            new VEItemType[] { VEItemType.PL_Database },
             null)
         {
             Priority = 108;
@@ -69,7 +69,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Description
 
         public override bool CanSupportedVeItem(VEItemUI veItem)
         {
-            if (veItem.Type == VEItemType.PlsqlDatabase)
+            if (veItem.Type == VEItemType.PL_Database)
             {
                 // Only a database node that is not a numbered reference qualifies. Other node
                 // types fall back to the base rule.

@@ -66,8 +66,8 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Description
          VEMacroType.Description,
             new VEItemType[] 
             {
-                VEItemType.PlsqlPackage,
-                VEItemType.PlsqlDatabase
+                VEItemType.PL_Package,
+                VEItemType.PL_Database
             },
             null)
         {
@@ -78,7 +78,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Description
         {
             // Package and database nodes qualify only when they are not numbered references, which
             // keeps this variant apart from the plain lists.
-            if(veItem.Type == VEItemType.PlsqlDatabase || veItem.Type == VEItemType.PlsqlPackage)
+            if(veItem.Type == VEItemType.PL_Database || veItem.Type == VEItemType.PL_Package)
             {
                 return !(veItem is NumberRefVEItemType);
             }

@@ -17,14 +17,14 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Description
         : base
         ("Plsql_GetAllSchemas",
         VEMacroType.Description,
-            new VEItemType[] { VEItemType.PlsqlSchema, VEItemType.PlsqlServer },
+            new VEItemType[] { VEItemType.PL_Schema, VEItemType.PL_Server },
             null)
         {
             Priority = 110;
             // Both schema and server nodes run this macro by default, so either one lists the
             // schemas beneath it.
-            DefaultExecutionTypes.Add(VEItemType.PlsqlSchema);
-            DefaultExecutionTypes.Add(VEItemType.PlsqlServer);
+            DefaultExecutionTypes.Add(VEItemType.PL_Schema);
+            DefaultExecutionTypes.Add(VEItemType.PL_Server);
         }
 
         protected override Bitmap InitImg()
@@ -38,7 +38,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Description
             CancelToken.ThrowIfCancellationRequested();
             // Schemas are stored as database items, so the query asks for the database type when
             // it runs on a schema or server node.
-            return this.GetAllVEItemListByType(connection, veitem, VEItemType.PlsqlDatabase);
+            return this.GetAllVEItemListByType(connection, veitem, VEItemType.PL_Database);
         }
 
     }

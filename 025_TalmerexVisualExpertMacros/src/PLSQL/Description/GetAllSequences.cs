@@ -64,7 +64,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Description
         : base
         ("Plsql_GetDBSequences",
         VEMacroType.Description,
-            new VEItemType[] { VEItemType.PlsqlDatabase },
+            new VEItemType[] { VEItemType.PL_Database },
             null)
         {
             Priority = 114;
@@ -72,7 +72,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Description
 
         public override bool CanSupportedVeItem(VEItemUI veItem)
         {
-            if (veItem.Type == VEItemType.PlsqlDatabase)
+            if (veItem.Type == VEItemType.PL_Database)
             {
                 return !(veItem is NumberRefVEItemType);
             }

@@ -24,11 +24,11 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Description
         : base
         ("Plsql_GetAllTables",
         VEMacroType.Description,
-            new VEItemType[] { VEItemType.PlsqlFile },
+            new VEItemType[] { VEItemType.PL_File },
             null)
         {
             Priority = 106;
-            this.DefaultExecutionTypes.Add(VEItemType.PlsqlFile);
+            this.DefaultExecutionTypes.Add(VEItemType.PL_File);
         }
 
         protected override Bitmap InitImg()
@@ -62,7 +62,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Description
         : base
         ("Plsql_GetDBTables",
          VEMacroType.Description,
-            new VEItemType[] { VEItemType.PlsqlDatabase, VEItemType.PLSQL_DATASET },
+            new VEItemType[] { VEItemType.PL_Database, VEItemType.PLSQL_DATASET },
             null)
         {
             Priority = 106;
@@ -71,7 +71,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Description
 
         public override bool CanSupportedVeItem(VEItemUI veItem)
         {
-            if (veItem.Type == VEItemType.PlsqlDatabase || veItem.Type == VEItemType.PLSQL_DATASET)
+            if (veItem.Type == VEItemType.PL_Database || veItem.Type == VEItemType.PLSQL_DATASET)
             {
                 // Database and dataset nodes qualify only when they are not numbered references.
                 // Any other node falls back to the base rule.

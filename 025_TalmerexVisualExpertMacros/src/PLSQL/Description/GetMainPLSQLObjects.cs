@@ -156,8 +156,8 @@ public class GetMainPLSQLObjects : VEPLSQLMacroBase
 
                 var node = veItemTypes[VEItemTypePLSQL.Plsql_UserTypeDef];
                 node.Name = "Types";
-                node.Type = VEItemTypePLSQL.Plsql_Types;
-                node.DisplayIcon = VEDisplayIconTypePLSQL.PLSQL_Types;
+                node.Type = VEItemType.PlSqlRootType;
+                node.DisplayIcon = VEDisplayIconType.PlSqlRootType;
 
                 itemList.Add(node);
             }

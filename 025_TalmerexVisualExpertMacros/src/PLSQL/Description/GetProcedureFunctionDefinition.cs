@@ -78,27 +78,27 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Description
                     // The matching items are copied only when the option is on. The RemoveAll
                     // below always runs, so a kind that is switched off never falls through to
                     // ShowOtherElements.
-                    resultTmp.AddRange(result.FindAll(X => X.DisplayIcon == VEDisplayIcon.VE_STATEMENT_SELECT));
+                    resultTmp.AddRange(result.FindAll(X => X.DisplayIcon == VEDisplayIconType.PL_SQL_Select));
                 }
-                result.RemoveAll(X => X.DisplayIcon == VEDisplayIcon.VE_STATEMENT_SELECT);
+                result.RemoveAll(X => X.DisplayIcon == VEDisplayIconType.PL_SQL_Select);
 
                 if (_parameter.ShowSQLStmtInsert)
                 {
-                    resultTmp.AddRange(result.FindAll(X => X.DisplayIcon == VEDisplayIcon.VE_STATEMENT_INSERT));
+                    resultTmp.AddRange(result.FindAll(X => X.DisplayIcon == VEDisplayIconType.PL_SQL_Insert));
                 }
-                result.RemoveAll(X => X.DisplayIcon == VEDisplayIcon.VE_STATEMENT_INSERT);
+                result.RemoveAll(X => X.DisplayIcon == VEDisplayIconType.PL_SQL_Insert);
 
                 if (_parameter.ShowSQLStmtUpdate)
                 {
-                    resultTmp.AddRange(result.FindAll(X => X.DisplayIcon == VEDisplayIcon.VE_STATEMENT_UPDATE));
+                    resultTmp.AddRange(result.FindAll(X => X.DisplayIcon == VEDisplayIconType.PL_SQL_Update));
                 }
-                result.RemoveAll(X => X.DisplayIcon == VEDisplayIcon.VE_STATEMENT_UPDATE);
+                result.RemoveAll(X => X.DisplayIcon == VEDisplayIconType.PL_SQL_Update);
 
                 if (_parameter.ShowSQLStmtDelete)
                 {
-                    resultTmp.AddRange(result.FindAll(X => X.DisplayIcon == VEDisplayIcon.VE_STATEMENT_DELETE));
+                    resultTmp.AddRange(result.FindAll(X => X.DisplayIcon == VEDisplayIconType.PL_SQL_Delete));
                 }
-                result.RemoveAll(X => X.DisplayIcon == VEDisplayIcon.VE_STATEMENT_DELETE);
+                result.RemoveAll(X => X.DisplayIcon == VEDisplayIconType.PL_SQL_Delete);
 
                 if (_parameter.ShowParameters)
                 {

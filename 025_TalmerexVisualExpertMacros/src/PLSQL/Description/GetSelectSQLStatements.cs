@@ -37,7 +37,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Description
 
             using (SqlConnection conn = GetNewConnection())
             {
-                if (veitem.Type == VEItemType.File_PL_SQL)
+                if (veitem.Type == VEItemType.PL_File)
                 {
                     plsqlFiles = this.GetFileComponents(conn, veitem);
 

@@ -39,9 +39,9 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Description
 				return true;
 			else if (veItem.SourceCodeExtractedId == 0)
 				return false;
-			else if (veItem.Type == VEItemType.Function_PL_SQL || veItem.Type == VEItemType.Schema || veItem.Type == VEItemType.File_PL_SQL || veItem.Type == VEItemType.Procedure_PL_SQL || veItem.Type == VEItemType.Package)
+			else if (veItem.Type == VEItemType.PL_Function || veItem.Type == VEItemType.Schema || veItem.Type == VEItemType.PL_File || veItem.Type == VEItemType.PL_Procedure || veItem.Type == VEItemType.Package)
 				return false;
-			else if (veItem.Type == VEItemType.Select_PL_SQL_SQL || veItem.Type == VEItemType.SQL_Statement || veItem.Type == VEItemType.Trigger)
+			else if (veItem.Type == VEItemType.PL_SQL_Select || veItem.Type == VEItemType.SQL_Statement || veItem.Type == VEItemType.Trigger)
 				return false;
 			else if(!(Convert.ToString(veItem.Type).StartsWith("PL_")))
                 return false;

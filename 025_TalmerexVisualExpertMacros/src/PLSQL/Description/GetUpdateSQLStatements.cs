@@ -16,7 +16,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Description
 	public class GetUpdateSQLStatements : VEPLSQLMacroBase
 	{
 	    public GetUpdateSQLStatements()
-	        : base("Plsql_GetUpdateSQLStatements", VEMacroType.Description, new VEItemType[] { VEItemType.PlsqlFile }, null)
+	        : base("Plsql_GetUpdateSQLStatements", VEMacroType.Description, new VEItemType[] { VEItemType.PL_File }, null)
 	    {
 	    }
 
@@ -55,18 +55,18 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Description
 			{
 				// A file is handled in two steps: its direct UPDATE components first, then the
 				// UPDATEs nested under the remaining components.
-				if (veitem.Type == VEItemType.PlsqlFile)
+				if (veitem.Type == VEItemType.PL_File)
 				{
 					veicomponents = this.GetFileComponents(conn, veitem);
-					result.AddRange(veicomponents.FindAll(X => X.DisplayIcon == VEDisplayIconType.PL_SQL_STATEMENT_UPDATE));
+					result.AddRange(veicomponents.FindAll(X => X.DisplayIcon == VEDisplayIconType.PL_SQL_Update));
 					// Removed so the child walk below starts only from non-UPDATE components.
-					veicomponents.RemoveAll(X => X.DisplayIcon == VEDisplayIconType.PL_SQL_STATEMENT_UPDATE);
+					veicomponents.RemoveAll(X => X.DisplayIcon == VEDisplayIconType.PL_SQL_Update);
 					// Each walk descends at most 100 levels and keeps only UPDATE statements.
-					veicomponents.ForEach(X => result.AddRange(this.GetAllChildren(conn, X, 100, VEDisplayIconType.PL_SQL_STATEMENT_UPDATE)));
+					veicomponents.ForEach(X => result.AddRange(this.GetAllChildren(conn, X, 100, VEDisplayIconType.PL_SQL_Update)));
 				}
 				else
 				{
-					result = this.GetAllChildren(conn, veitem, 100, VEDisplayIconType.PL_SQL_STATEMENT_UPDATE);
+					result = this.GetAllChildren(conn, veitem, 100, VEDisplayIconType.PL_SQL_Update);
 				}
 
 				// Keeps the first item for each HierarchyId, since a statement can be reached from

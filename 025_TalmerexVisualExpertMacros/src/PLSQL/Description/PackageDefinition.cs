@@ -18,7 +18,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Description
         PackageDefinitionConfiguration _parameter = new PackageDefinitionConfiguration();
 
         public GetPackageDefinition()
-            : base("Plsql_GetPackageDefinition", VEMacroType.Description, new VEItemType[] { VEItemType.PL_PackageBody, VEItemType.PackageInterface }, null)
+            : base("Plsql_GetPackageDefinition", VEMacroType.Description, new VEItemType[] { VEItemType.PL_PackageBody, VEItemType.PL_Package }, null)
         {
             this.IsContextMenu = true;
             this.Priority = 105;
@@ -73,7 +73,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Description
                         resultInitial.Add(body);
                 }
 
-                if (veitem.Type == VEItemType.PackageInterface && _parameter.ShowInterfaceComponents)
+                if (veitem.Type == VEItemType.PL_Package && _parameter.ShowInterfaceComponents)
                 {
                     pkgInterface = this.GetInterface(connection, veitem);
 
@@ -145,13 +145,13 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Description
 
                     if (pkgInterfaceChildren != null)
                     {
-                        pkgInterfaceBlocks.AddRange(pkgInterfaceChildren.FindAll(X => X.Type == VEItemType.TypeInterface));
-                        pkgInterfaceChildren.RemoveAll(X => X.Type == VEItemType.TypeInterface);
+                        pkgInterfaceBlocks.AddRange(pkgInterfaceChildren.FindAll(X => X.Type == VEItemType.TS_Type));
+                        pkgInterfaceChildren.RemoveAll(X => X.Type == VEItemType.TS_Type);
                     }
                 }
 
                 result.RemoveAll(X => X.Type == VEItemType.PL_TypeBody);
-                result.RemoveAll(X => X.Type == VEItemType.TypeInterface);
+                result.RemoveAll(X => X.Type == VEItemType.TS_Type);
 
                 //Procedure
                 if (_parameter.ShowProcedureBodies)
@@ -187,24 +187,24 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Description
                 if (_parameter.ShowVariables)
                 {
                     resultInitial.AddRange(result.FindAll(X => X.Type == VEItemType.Variable));
-                    resultInitial.AddRange(result.FindAll(X => X.Type == VEItemType.VariableExplicit));
-                    resultInitial.AddRange(result.FindAll(X => X.Type == VEItemType.VariableParameter));
+                    resultInitial.AddRange(result.FindAll(X => X.Type == VEItemType.PL_Variable));
+                    resultInitial.AddRange(result.FindAll(X => X.Type == VEItemType.PL_Parameter));
 
                     if (pkgInterfaceChildren != null)
                     {
                         pkgInterfaceBlocks.AddRange(pkgInterfaceChildren.FindAll(X => X.Type == VEItemType.Variable));
-                        pkgInterfaceBlocks.AddRange(pkgInterfaceChildren.FindAll(X => X.Type == VEItemType.VariableExplicit));
-                        pkgInterfaceBlocks.AddRange(pkgInterfaceChildren.FindAll(X => X.Type == VEItemType.VariableParameter));
+                        pkgInterfaceBlocks.AddRange(pkgInterfaceChildren.FindAll(X => X.Type == VEItemType.PL_Variable));
+                        pkgInterfaceBlocks.AddRange(pkgInterfaceChildren.FindAll(X => X.Type == VEItemType.PL_Parameter));
 
                         pkgInterfaceChildren.RemoveAll(X => X.Type == VEItemType.Variable);
-                        pkgInterfaceChildren.RemoveAll(X => X.Type == VEItemType.VariableExplicit);
-                        pkgInterfaceChildren.RemoveAll(X => X.Type == VEItemType.VariableParameter);
+                        pkgInterfaceChildren.RemoveAll(X => X.Type == VEItemType.PL_Variable);
+                        pkgInterfaceChildren.RemoveAll(X => X.Type == VEItemType.PL_Parameter);
                     }
                 }
 
                 result.RemoveAll(X => X.Type == VEItemType.Variable);
-                result.RemoveAll(X => X.Type == VEItemType.VariableExplicit);
-                result.RemoveAll(X => X.Type == VEItemType.VariableParameter);
+                result.RemoveAll(X => X.Type == VEItemType.PL_Variable);
+                result.RemoveAll(X => X.Type == VEItemType.PL_Parameter);
 
                 //OtherElements
                 if (_parameter.ShowOtherElements)

@@ -38,7 +38,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Description
             {
                 CancelToken.ThrowIfCancellationRequested();
 
-                List<VEItemUI> results = this.GetAllVEItemListByType(connection, veitem, VEItemType.PackageInterface);
+                List<VEItemUI> results = this.GetAllVEItemListByType(connection, veitem, VEItemType.PL_Package);
 
                 // A null or empty filter returns every package interface unfiltered.
                 if (!string.IsNullOrEmpty(_parameter.FilterObjectName))

@@ -138,8 +138,8 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.ImpactAnalysis
                     {
                         veitemsret1.RemoveAll(X => X.Type == VEItemType.CodeRule);
                         veitemsret1.RemoveAll(X => X.Type == VEItemType.PL_Variable);
-                        veitemsret1.RemoveAll(X => X.Type == VEItemType.TempVar);
-                        veitemsret1.RemoveAll(X => X.Type == VEItemType.ByRefParaDeclaration);
+                        veitemsret1.RemoveAll(X => X.Type == VEItemType.PL_Variable);
+                        veitemsret1.RemoveAll(X => X.Type == VEItemType.PL_Parameter);
                         veitemsret1.RemoveAll(X => X.Type == VEItemType.None);
                         veitemsret1.RemoveAll(X => X.Type == VEItemType.TypeIndent);  // Built in type
                         veitemsret2.AddRange(veitemsret1);
@@ -172,7 +172,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.ImpactAnalysis
                             veitemsret2.AddRange(veitemsret1.FindAll(X => X.Type == VEItemType.StoredProcedure || X.Type == VEItemType.TemporaryProcedure));
                         }
                         if (_parameter.ShowTriggers) { veitemsret2.AddRange(veitemsret1.FindAll(X => X.DisplayIcon == VEItemIcon.TableTrigger)); }
-                        if (_parameter.ShowSQLStmtSelect) { veitemsret2.AddRange(veitemsret1.FindAll(X => X.DisplayIcon == VEItemIcon.Select)); }
+                        if (_parameter.ShowSQLStmtSelect) { veitemsret2.AddRange(veitemsret1.FindAll(X => X.DisplayIcon == VEDisplayIconType.PL_SQL_Select)); }
                         if (_parameter.ShowSQLStmtInsert) { veitemsret2.AddRange(veitemsret1.FindAll(X => X.DisplayIcon == VEItemIcon.TableInsert)); }
                         if (_parameter.ShowSQLStmtUpdate) { veitemsret2.AddRange(veitemsret1.FindAll(X => X.DisplayIcon == VEItemIcon.TableUpdate)); }
                         if (_parameter.ShowSQLStmtDelete) { veitemsret2.AddRange(veitemsret1.FindAll(X => X.DisplayIcon == VEItemIcon.TableDelete)); }
@@ -180,8 +180,8 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.ImpactAnalysis
                         if (_parameter.ShowVariables)
                         {
                             veitemsret2.AddRange(veitemsret1.FindAll(X => X.Type == VEItemType.PL_Variable));
-                            veitemsret2.AddRange(veitemsret1.FindAll(X => X.Type == VEItemType.ByRefParaDeclaration));
-                            veitemsret2.AddRange(veitemsret1.FindAll(X => X.Type == VEItemType.TempVar));
+                            veitemsret2.AddRange(veitemsret1.FindAll(X => X.Type == VEItemType.PL_Parameter));
+                            veitemsret2.AddRange(veitemsret1.FindAll(X => X.Type == VEItemType.PL_Variable));
                         }
                         if (_parameter.ShowViews) veitemsret2.AddRange(veitemsret1.FindAll(X => this.AllViewTypes().ToArray().Contains(X.Type)));
                         if (_parameter.ShowColumns) veitemsret2.AddRange(veitemsret1.FindAll(X => this.AllColumnTypes().ToArray().Contains(X.Type)));
@@ -205,11 +205,11 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.ImpactAnalysis
                         veitemsret1.RemoveAll(X => X.Type == VEItemType.Command);
                         veitemsret1.RemoveAll(X => X.DisplayIcon == VEItemIcon.TableInsert);
                         veitemsret1.RemoveAll(X => X.DisplayIcon == VEItemIcon.TableUpdate);
-                        veitemsret1.RemoveAll(X => X.DisplayIcon == VEItemIcon.Select);
+                        veitemsret1.RemoveAll(X => X.DisplayIcon == VEDisplayIconType.PL_SQL_Select);
                         veitemsret1.RemoveAll(X => X.DisplayIcon == VEItemIcon.TableDelete);
                         veitemsret1.RemoveAll(X => X.Type == VEItemType.PL_Variable);
-                        veitemsret1.RemoveAll(X => X.Type == VEItemType.ByRefParaDeclaration);
-                        veitemsret1.RemoveAll(X => X.Type == VEItemType.TempVar);
+                        veitemsret1.RemoveAll(X => X.Type == VEItemType.PL_Parameter);
+                        veitemsret1.RemoveAll(X => X.Type == VEItemType.PL_Variable);
                         veitemsret1.RemoveAll(X => this.AllViewTypes().ToArray().Contains(X.Type));
                         veitemsret1.RemoveAll(X => this.AllTableTypes().ToArray().Contains(X.Type));
                         veitemsret1.RemoveAll(X => this.AllColumnTypes().ToArray().Contains(X.Type));

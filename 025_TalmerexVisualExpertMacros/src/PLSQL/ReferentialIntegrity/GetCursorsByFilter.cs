@@ -19,7 +19,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.ReferentialIntegrity
         private CursorFilterParameter _parameter = new CursorFilterParameter();
 
         public GetCursorsByFilter()
-            : base("Plsql_GetCursorsByFilter", VEMacroType.CrossReferences, new[] { VEItemType.PlsqlPackage }, null)
+            : base("Plsql_GetCursorsByFilter", VEMacroType.CrossReferences, new[] { VEItemType.PL_Package }, null)
         {
             Priority = 120;
             // After SetParam, the instance is re-read from Parameters so the field refers to the

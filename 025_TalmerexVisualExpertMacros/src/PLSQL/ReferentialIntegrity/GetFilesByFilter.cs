@@ -18,7 +18,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.ReferentialIntegrity
         private FileFilterParameter _parameter = new FileFilterParameter();
 
         public GetFilesByFilter()
-            : base("Plsql_GetFilesByFilter", VEMacroType.CrossReferences, new[] { VEItemType.Folder }, null)
+            : base("Plsql_GetFilesByFilter", VEMacroType.CrossReferences, new[] { VEItemType.FileFolder }, null)
         {
             Priority = 120;
             SetParam(_parameter);

@@ -23,7 +23,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Architecture
     ///
     /// Destination Object(s) : 530,544 - PB_UserEventType - PB_FunctionType.
     /// </summary>
-    public GetDescendantHierarchyEventsFunctions() : base("PB_GetDescendantHierarchyEventsFunctions", VEMacroType.Architecture, new VEItemType[] { VEItemType.PBUserEvent, VEItemType.PBFunction }, null)
+    public GetDescendantHierarchyEventsFunctions() : base("PB_GetDescendantHierarchyEventsFunctions", VEMacroType.Architecture, new VEItemType[] { VEItemType.PBEvent, VEItemType.PBFunction }, null)
     {
       Priority = 325;
       this.TotalStepDefault = 4;

@@ -103,7 +103,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Architecture
             Talmerex.VisualExpert.Common.IVEProgressReporterHelper.SetIncrease(Progress);
             CancelToken.ThrowIfCancellationRequested();
             VEItemUI ancestor = GetAncestor(conn, veitem);
-            if (ancestor != null && ancestor.Type != VEItemType.PBMenuItem)
+            if (ancestor != null && ancestor.Type != VEItemType.PBMenu)
             {
                 // The shared list keeps growing, so menus found on earlier levels are walked again
                 // and may be added to result more than once.

@@ -39,7 +39,7 @@ public class GetPBOpenHierarchyRootItems : VEPBMacroBase
             switch (veitem.Type)
             {
                 case VEItemType.PBApplicationObject:
-                    vEItemUIsToExplore = this.GetAllVEItemListByType(conn, veitem, VEItemType.PBLibrary);
+                    vEItemUIsToExplore = this.GetAllVEItemListByType(conn, veitem, VEItemType.PBPbl);
                     break;
                 case VEItemType.PBProject:
                     vEItemUIsToExplore = this.GetAllVEItemListByType(conn, veitem, VEItemType.PBDataWindow);

@@ -49,7 +49,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeCompare
             {
                 IVEProgressReporterHelper.SetIncrease(Progress);
                 CancelToken.ThrowIfCancellationRequested();
-                var supportedtypes = new VEItemType[] { VEItemType.DataWindowObject };
+                var supportedtypes = new VEItemType[] { VEItemType.PBDataWindow };
                 // Fetches added, deleted and updated data window objects in turn. The style
                 // applied to each list marks which kind of change it is, so each list must be
                 // styled before the lists are merged.
@@ -88,7 +88,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeCompare
                     {
                         // Hiding comments covers all four comment kinds; removing only some of
                         // them would leave stray comment nodes in the result.
-                        resultlist.RemoveAll(x => x.Type == VEItemType.CommentBody || x.Type == VEItemType.VariableCommentBlock || x.Type == VEItemType.ToDoOrXxxCommentBody || x.Type == VEItemType.CommentLine);
+                        resultlist.RemoveAll(x => x.Type == VEItemType.PBComment || x.Type == VEItemType.VariableCommentBlock || x.Type == VEItemType.PBComment || x.Type == VEItemType.PBComment);
                     }
 
                     if (!filterparameter.ShowUndefinedElement)
@@ -119,7 +119,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeCompare
             {
                 IVEProgressReporterHelper.SetIncrease(Progress);
                 CancelToken.ThrowIfCancellationRequested();
-                var supportedtypes = new VEItemType[] { VEItemType.DataWindowObject };
+                var supportedtypes = new VEItemType[] { VEItemType.PBDataWindow };
                 List<VEItemUI> itemsadded = this.GetAddedItemsEx(conn, veitem, 100, supportedtypes);
                 itemsadded.ForEach(x => VEMacroComparaisonExt.SetAddedStyle(x));
                 IVEProgressReporterHelper.SetIncrease(Progress);
@@ -148,7 +148,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeCompare
 
                     if (!filterparameter.DisplayComments)
                     {
-                        resultlist.RemoveAll(x => x.Type == VEItemType.CommentBody || x.Type == VEItemType.VariableCommentBlock || x.Type == VEItemType.ToDoOrXxxCommentBody || x.Type == VEItemType.CommentLine);
+                        resultlist.RemoveAll(x => x.Type == VEItemType.PBComment || x.Type == VEItemType.VariableCommentBlock || x.Type == VEItemType.PBComment || x.Type == VEItemType.PBComment);
                     }
 
                     if (!filterparameter.ShowUndefinedElement)
@@ -183,7 +183,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeCompare
     public class GetDataWindowsDif : GetAllDataWindowsDif
     {
         public GetDataWindowsDif()
-            : base("PB_GetDataWindowsDif", new[] { VEItemType.DataWindowObject })
+            : base("PB_GetDataWindowsDif", new[] { VEItemType.PBDataWindow })
         {
             Priority = 110;
             TotalStepDefault = 5;

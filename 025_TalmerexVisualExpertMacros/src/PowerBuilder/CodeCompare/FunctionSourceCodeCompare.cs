@@ -91,7 +91,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeCompare
                     {
                         // All four comment kinds are removed together so that no partial comment
                         // nodes remain.
-                        resultlist.RemoveAll(x => x.Type == VEItemType.CommentBody || x.Type == VEItemType.VariableCommentBlock || x.Type == VEItemType.ToDoOrXxxCommentBody || x.Type == VEItemType.CommentLine);
+                        resultlist.RemoveAll(x => x.Type == VEItemType.PBComment || x.Type == VEItemType.VariableCommentBlock || x.Type == VEItemType.PBComment || x.Type == VEItemType.PBComment);
                     }
                     if (!filterparameter.ShowUndefinedElement)
                     {

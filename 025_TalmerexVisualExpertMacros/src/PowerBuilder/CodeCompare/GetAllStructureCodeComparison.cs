@@ -31,7 +31,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeCompare
         /// Default registration runs on a whole PB_LIBRARY; derived classes reuse the logic through
         /// the other constructor with their own id and item types.
         /// </summary>
-        public GetAllStructureCodeComparison() : base("PB_GetAllStructureCodeComparison", new VEItemType[] { VEItemType.PBLibrary })
+        public GetAllStructureCodeComparison() : base("PB_GetAllStructureCodeComparison", new VEItemType[] { VEItemType.PBPbl })
         {
             Priority = 200;
             // Five matches the fixed progress steps; the root path adds three more per mapped pair
@@ -72,7 +72,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeCompare
                 VEItemType[] itemtype = [VEItemType.PBStoredProcedure];
                 // Only a non-root item that is not a library is compared on its own; the root or
                 // any library goes through the source/target mapping.
-                if (veitem.HierarchyId != "/" && veitem.Type != VEItemType.PBLibrary)
+                if (veitem.HierarchyId != "/" && veitem.Type != VEItemType.PBPbl)
                 {
                     result = GetSourcesComparisonResult(veitem, conn, itemtype);
                 }
@@ -100,7 +100,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeCompare
                     {
                         // Filtering runs before the transform so removed comment items cannot
                         // appear as hierarchy nodes.
-                        _ = result.RemoveAll(x => x.Type == VEItemType.SOURCE_DOC || x.Type == VEItemType.PBLine || x.Type == VEItemType.BLOCK_COMMENT || x.Type == VEItemType.SQL_COMMENTS);
+                        _ = result.RemoveAll(x => x.Type == VEItemType.SOURCE_DOC || x.Type == VEItemType.PBLine || x.Type == VEItemType.PBComment || x.Type == VEItemType.PBComment);
                     }
                     if (!parameters.ShowUndefinedElement)
                     {

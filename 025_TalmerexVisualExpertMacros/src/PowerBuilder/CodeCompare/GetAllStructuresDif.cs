@@ -24,7 +24,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeCompare
         {
         }
 
-        public GetAllStructuresDif() : base("PB_GetAllStructuresDif", new VEItemType[] { VEItemType.PBLibrary })
+        public GetAllStructuresDif() : base("PB_GetAllStructuresDif", new VEItemType[] { VEItemType.PBPbl })
         {
             Priority = 110;
             TotalStepDefault = 5;
@@ -92,7 +92,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeCompare
                     hierarchyMode = parameters.DisplayCompleteHierarchy;
                     if (!parameters.DisplayComments)
                     {
-                        _ = veitems.RemoveAll(x => x.Type == VEItemType.SOURCE_DOC || x.Type == VEItemType.PBLine || x.Type == VEItemType.BLOCK_COMMENT || x.Type == VEItemType.SQL_COMMENTS);
+                        _ = veitems.RemoveAll(x => x.Type == VEItemType.SOURCE_DOC || x.Type == VEItemType.PBLine || x.Type == VEItemType.PBComment || x.Type == VEItemType.PBComment);
                     }
                     if (!parameters.ShowUndefinedElement)
                     {
@@ -162,7 +162,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeCompare
                     hierarchyMode = parameters.DisplayCompleteHierarchy;
                     if (!parameters.DisplayComments)
                     {
-                        _ = veitems.RemoveAll(x => x.Type == VEItemType.SOURCE_DOC || x.Type == VEItemType.PBLine || x.Type == VEItemType.BLOCK_COMMENT || x.Type == VEItemType.SQL_COMMENTS);
+                        _ = veitems.RemoveAll(x => x.Type == VEItemType.SOURCE_DOC || x.Type == VEItemType.PBLine || x.Type == VEItemType.PBComment || x.Type == VEItemType.PBComment);
                     }
                     if (!parameters.ShowUndefinedElement)
                     {

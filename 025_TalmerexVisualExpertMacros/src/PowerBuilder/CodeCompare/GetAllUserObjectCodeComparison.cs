@@ -51,7 +51,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeCompare
             {
                 CancelToken.ThrowIfCancellationRequested();
                 IVEProgressReporterHelper.SetIncrease(Progress);
-                var itemtype = new[] { VEItemType.PowerBuilderUserObject };
+                var itemtype = new[] { VEItemType.PBUserObject };
                 // Below the root and on anything other than a file, only the selected item is
                 // compared; otherwise every mapped source/target pair is compared.
                 if (veitem.HierarchyId != "/" && veitem.Type != VEItemType.PowerBuilderFile)
@@ -80,7 +80,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeCompare
                         // With comments hidden, forward prototypes, lines and empty lines are
                         // removed along with comment items.
                         res.RemoveAll(x => x.Type == VEItemType.PowerBuilderForwardPrototypes || x.Type == VEItemType.PowerBuilderLine || x.Type == VEItemType.PowerBuilderEmptyLine ||
-                                        x.Type == VEItemType.PowerBuilderComment);
+                                        x.Type == VEItemType.PBComment);
                     }
 
                     if (!parameter.ShowUndefinedElement)

@@ -47,7 +47,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeCompare
             {               
                 IVEProgressReporterHelper.SetIncrease(Progress);
                 CancelToken.ThrowIfCancellationRequested();
-                var itemtype = new[] { VEItemType.PowerBuilderUserObject };
+                var itemtype = new[] { VEItemType.PBUserObject };
                 // Get added, delated and updated item
                 var added = this.GetAddedItemsByTypeAndDisplayIcon(conn, veitem, 100, itemtype, VEDisplayIconType.PowerBuilderScriptChanged);
                 added.ForEach(x => x.SetAddedStyle());
@@ -81,7 +81,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeCompare
                     if (!parameter.DisplayComments)
                     {
                         res.RemoveAll(x => x.Type == VEItemType.PowerBuilderForwardPrototypes || x.Type == VEItemType.PowerBuilderLine || x.Type == VEItemType.PowerBuilderEmptyLine ||
-                                        x.Type == VEItemType.PowerBuilderComment);
+                                        x.Type == VEItemType.PBComment);
                     }
 
                     if (!parameter.ShowUndefinedElement)
@@ -110,7 +110,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeCompare
 
                 IVEProgressReporterHelper.SetIncrease(Progress);
                 CancelToken.ThrowIfCancellationRequested();
-                var itemtypes = new[] { VEItemType.PowerBuilderUserObject };
+                var itemtypes = new[] { VEItemType.PBUserObject };
                 // Get added, delated and updated item
                 var added = this.GetAddedItemsEx(conn, veitem, 100, itemtypes);
                 added.ForEach(x => x.SetAddedStyle());
@@ -144,7 +144,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeCompare
                         // Comment-like items are removed here exactly as in GetResultV1, so the
                         // two variants return the same kinds of items.
                         res.RemoveAll(x => x.Type == VEItemType.PowerBuilderForwardPrototypes || x.Type == VEItemType.PowerBuilderLine || x.Type == VEItemType.PowerBuilderEmptyLine ||
-                                        x.Type == VEItemType.PowerBuilderComment);
+                                        x.Type == VEItemType.PBComment);
                     }
 
                     if (!parameter.ShowUndefinedElement)

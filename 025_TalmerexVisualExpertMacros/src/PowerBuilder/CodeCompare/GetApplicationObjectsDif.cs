@@ -108,7 +108,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeCompare
                     {
                        // Comment items of all four kinds are dropped together. Leaving one kind
                        // out would let it show through the filter.
-                       veItemList.RemoveAll(x => (x.Type == VEItemType.TextComment) || x.Type == VEItemType.CommentLine || x.Type == VEItemType.DocComment || x.Type == VEItemType.MultiLinesComment);
+                       veItemList.RemoveAll(x => (x.Type == VEItemType.PBComment) || x.Type == VEItemType.PBComment || x.Type == VEItemType.PBComment || x.Type == VEItemType.PBComment);
                     }
                 }
                 if (param.ShowUndefinedElement == false)
@@ -174,7 +174,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeCompare
                 {
                     if (veItemList.Count > 0)
                     {
-                        veItemList.RemoveAll(x => (x.Type == VEItemType.TextComment) || x.Type == VEItemType.CommentLine || x.Type == VEItemType.DocComment || x.Type == VEItemType.MultiLinesComment);
+                        veItemList.RemoveAll(x => (x.Type == VEItemType.PBComment) || x.Type == VEItemType.PBComment || x.Type == VEItemType.PBComment || x.Type == VEItemType.PBComment);
                     }
                 }
                 if (param.ShowUndefinedElement == false)
@@ -298,7 +298,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeCompare
                 #region filter
                 if (param.DisplayComments == false)
                 {
-                    result.RemoveAll(x => (x.Type == VEItemType.TextComment) || x.Type == VEItemType.CommentLine || x.Type == VEItemType.DocComment || x.Type == VEItemType.MultiLinesComment);
+                    result.RemoveAll(x => (x.Type == VEItemType.PBComment) || x.Type == VEItemType.PBComment || x.Type == VEItemType.PBComment || x.Type == VEItemType.PBComment);
 
                 }
                 if (param.ShowUndefinedElement == false)

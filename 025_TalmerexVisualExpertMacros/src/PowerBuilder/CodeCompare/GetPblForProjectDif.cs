@@ -17,7 +17,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeCompare
         /// <summary>
         /// Registered for library items only and marked as a long-running execution.
         /// </summary>
-        public GetPblForProjectDif() : base("PB_GetPblForProjectDif", new VEItemType[] { VEItemType.Pbl }) 
+        public GetPblForProjectDif() : base("PB_GetPblForProjectDif", new VEItemType[] { VEItemType.PBPbl }) 
         { 
             Priority = 110; TotalStepDefault = 5; IsLongMacroExecution = true; 
         }

@@ -50,7 +50,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeCompare
 
                 // Only library items are compared here; the 100 passed with it is handed unchanged
                 // to every query.
-                VEItemType[] types = { VEItemType.Pbl };
+                VEItemType[] types = { VEItemType.PBPbl };
                 List<VEItemUI> LaddedResult = this.GetAddedItems(connection, veitem, 100, types );
                 LaddedResult.ForEach(x => x.SetAddedStyle());
                 IVEProgressReporterHelper.SetIncrease(Progress);
@@ -113,7 +113,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeCompare
                 IVEProgressReporterHelper.SetIncrease(Progress);
                 CancelToken.ThrowIfCancellationRequested();
 
-                VEItemType[] types = { VEItemType.Pbl };
+                VEItemType[] types = { VEItemType.PBPbl };
                 List<VEItemUI> LaddedResult = this.GetAddedItemsEx(connection, veitem, 100, types);
                 LaddedResult.ForEach(x => x.SetAddedStyle());
                 IVEProgressReporterHelper.SetIncrease(Progress);

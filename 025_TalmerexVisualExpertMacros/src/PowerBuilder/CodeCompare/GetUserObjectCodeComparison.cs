@@ -10,7 +10,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeCompare
     public class GetUserObjectCodeComparison : GetAllUserObjectCodeComparison
     {
         public GetUserObjectCodeComparison() :
-          base("PB_GetUserObjectCodeComparison", new[] { VEItemType.PowerBuilderUserObject })
+          base("PB_GetUserObjectCodeComparison", new[] { VEItemType.PBUserObject })
         {
             // IsLongMacroExecution is not set here, so it keeps whatever value the base
             // constructor gives it.

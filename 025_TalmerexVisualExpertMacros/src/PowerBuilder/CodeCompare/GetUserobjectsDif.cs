@@ -13,7 +13,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeCompare
     public class GetUserobjectsDif : GetAllUserobjectsDif
     {
         public GetUserobjectsDif() :
-            base("PB_GetUserobjectsDif", new[] { VEItemType.PowerBuilderUserObject })
+            base("PB_GetUserobjectsDif", new[] { VEItemType.PBUserObject })
         {
             Priority = 110;
             TotalStepDefault = 5;

@@ -56,7 +56,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
                 List<VEItemUI> emptyMethodVeItems = new List<VEItemUI>();
                 // The ExtensionMethod attribute is loaded with each method so the link threshold
                 // below can depend on it; results are ordered by hierarchy id.
-                emptyMethodVeItems = this.GetAllChildren(conn, veitem, 100, new VEItemType[] { VEItemType.PBFunction, VEItemType.PBEvent }, new  VEAttributeType[] { VEAttributeType.ExtensionMethod },
+                emptyMethodVeItems = this.GetAllChildren(conn, veitem, 100, new VEItemType[] { VEItemType.PBFunction, VEItemType.PBEvent }, new  VEAttributeType[] { VEAttributeType.PBExtendedMethod },
                                                          VEItemOrderByStrategy.ByHierarchyId);
                 Talmerex.VisualExpert.Common.IVEProgressReporterHelper.SetIncrease(Progress);
 
@@ -83,7 +83,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
                     bool isExtensionMethod = false;
                     bool isCorrectCandidate = false;
 
-                    string extensionValue = item.GetAttribute(VEAttributeType.ExtensionMethod);
+                    string extensionValue = item.GetAttribute(VEAttributeType.PBExtendedMethod);
                     Talmerex.VisualExpert.Common.IVEProgressReporterHelper.SetIncrease(Progress);
 
                     isExtensionMethod = !string.IsNullOrEmpty(extensionValue);

@@ -84,7 +84,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
                 // straight into the SQL IN clause.
                 joinDisplayedIconTypes = string.Join(", ", displayIconTypes.ConvertAll<int>(X => (int)X));
 
-                var extensionDynamicAttributeQuery = this.GetAttributeQuery(VEAttributeType.ExtensionMethod);
+                var extensionDynamicAttributeQuery = this.GetAttributeQuery(VEAttributeType.PBExtendedMethod);
 
                 // The ExtensionMethod attribute columns and joins come from GetAttributeQuery so
                 // that GetAttribute works on each returned method. The LEFT OUTER JOIN with a
@@ -102,7 +102,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
                 query = VEMacroBase.PrepareSQLQuery(query);
 
                 this.CancelToken.ThrowIfCancellationRequested();
-                emptyMethodVeItems = this.ExecuteQuery(conn, query, false, new VEAttributeType[] { VEAttributeType.ExtensionMethod });
+                emptyMethodVeItems = this.ExecuteQuery(conn, query, false, new VEAttributeType[] { VEAttributeType.PBExtendedMethod });
 
                 var methodVeItems = new List<VEItemUI>();
                 // The direct children of each function or event are read, with the parent id
@@ -159,7 +159,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
                     List<VEItemUI> subStatementLinks = linkedMethodVeItems.FindAll(X => X.ParentId.Equals(item.HierarchyId));
                     //Find the children of current element
                     List<VEItemUI> subStatements = methodVeItems.FindAll(X => X.ParentId.Equals(item.HierarchyId));
-                    string extensionValue = item.GetAttribute(VEAttributeType.ExtensionMethod);
+                    string extensionValue = item.GetAttribute(VEAttributeType.PBExtendedMethod);
 
                     isExtensionMethod = !string.IsNullOrEmpty(extensionValue);
                     Talmerex.VisualExpert.Common.IVEProgressReporterHelper.SetIncrease(Progress);

@@ -20,7 +20,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
     public class GetItemNamesDictionary : CommonMacroBase
     {
         public GetItemNamesDictionary()
-            : base("PB_GetItemNamesDictionary", VEMacroType.CodeReview, new VEItemType[] { VEItemType.PBPbl, VEItemType.Application, VEItemType.PBDataWindows, VEItemType.PBWindows }, null)
+            : base("PB_GetItemNamesDictionary", VEMacroType.CodeReview, new VEItemType[] { VEItemType.PBPbl, VEItemType.Application, VEItemType.PBRootDataWindow, VEItemType.PBRootWindows }, null)
         {
         }
 
@@ -56,9 +56,9 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
             string hierarchyId = string.Empty;
             string literalPBType = string.Format(@"{0},{1},{2},{3},{4},{5},{6},{7}",
                 (int)VEItemType.PBFunction, (int)VEItemType.PBEvent, (int)VEItemType.PBWindow, (int)VEItemType.PBStructure,
-                (int)VEItemType.PBUserObject, (int)VEItemType.PBMenu, (int)VEItemType.PBDataWindow, (int)VEItemType.PBLInstanceVariable);
+                (int)VEItemType.PBUserObject, (int)VEItemType.PBMenu, (int)VEItemType.PBDataWindow, (int)VEItemType.PBVariable);
             string literalPBDisplayIconType = string.Format(@"{0},{1},{2},{3}",
-                (int)VEDisplayIconType.DM_PbGlobalFunction, (int)VEDisplayIconType.DM_PbQuery,
+                (int)VEDisplayIconType.DM_PbGlobalFunction, (int)VEDisplayIconType.PBQuery,
                 (int)VEDisplayIconType.PBPipeLine, (int)VEDisplayIconType.DM_PbGlobalExternalFunction);
             // Template for names found among descendants of container objects. {0} is the analysis
             // id, {1} the child item types, {2} an optional OR clause on child display icons, {3}
@@ -108,28 +108,28 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
                         childrenSQLQuery = string.Format(commonSQLQuery, AnalyseId, literalPBType, childrenFilterIcon, vetypes);
 
                     }
-                    else if (veitem.Type == VEItemType.PBDataWindows)
+                    else if (veitem.Type == VEItemType.PBRootDataWindow)
                     {
                         vetypes = Convert.ToString((int)(VEItemType.PBDataWindow));
                     }
-                    else if (veitem.Type == VEItemType.PBWindows)
+                    else if (veitem.Type == VEItemType.PBRootWindows)
                     {
                         vetypes = Convert.ToString((int)(VEItemType.PBWindow));
-                        string childrenTypes = string.Format("{0},{1},{2}", (int)VEItemType.PBFunction, (int)VEItemType.PBEvent, (int)VEItemType.PBLInstanceVariable);
+                        string childrenTypes = string.Format("{0},{1},{2}", (int)VEItemType.PBFunction, (int)VEItemType.PBEvent, (int)VEItemType.PBVariable);
                         childrenSQLQuery = string.Format(commonSQLQuery, AnalyseId, 
                             childrenTypes, string.Empty, vetypes);
                     }
                     else if (veitem.Type == VEItemType.PBRootMenu)
                     {
                         vetypes = Convert.ToString((int)(VEItemType.PBMenu));
-                        string childrenTypes = string.Format("{0},{1},{2}", (int)VEItemType.PBFunction, (int)VEItemType.PBEvent, (int)VEItemType.PBLInstanceVariable);
+                        string childrenTypes = string.Format("{0},{1},{2}", (int)VEItemType.PBFunction, (int)VEItemType.PBEvent, (int)VEItemType.PBVariable);
                         childrenSQLQuery = string.Format(commonSQLQuery, AnalyseId, 
                             childrenTypes, string.Empty, vetypes);
                     }
                     else if (veitem.Type == VEItemType.PBUserObjects)
                     {
                         vetypes = Convert.ToString((int)(VEItemType.PBUserObject));
-                        string childrenTypes = string.Format("{0},{1},{2}", (int)VEItemType.PBFunction, (int)VEItemType.PBEvent, (int)VEItemType.PBLInstanceVariable);
+                        string childrenTypes = string.Format("{0},{1},{2}", (int)VEItemType.PBFunction, (int)VEItemType.PBEvent, (int)VEItemType.PBVariable);
                         childrenSQLQuery = string.Format(commonSQLQuery, AnalyseId, 
                             childrenTypes, string.Empty, vetypes);
                     }
@@ -137,7 +137,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
                     {
                         displayIcons = string.Format("{0},{1}", (int)VEDisplayIconType.DM_PbGlobalExternalFunction, (int)VEDisplayIconType.DM_PbGlobalFunction);
                         vetypes = Convert.ToString((int)(VEItemType.GlobalFunction));
-                        string childrenTypes = string.Format("{0},{1},{2}", (int)VEItemType.PBFunction, (int)VEItemType.PBEvent, (int)VEItemType.PBLInstanceVariable);
+                        string childrenTypes = string.Format("{0},{1},{2}", (int)VEItemType.PBFunction, (int)VEItemType.PBEvent, (int)VEItemType.PBVariable);
                         childrenSQLQuery = string.Format(commonSQLQuery, AnalyseId, 
                             childrenTypes, string.Empty, vetypes);
                     }
@@ -146,12 +146,12 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
                         // Queries and pipelines have no item type of their own here, so vetypes
                         // stays empty and only the display-icon query further down is used.
                         displayIcons = string.Format("{0},{1}", 
-                            (int)VEDisplayIconType.DM_PbQuery, (int)VEDisplayIconType.PBPipeLine);
+                            (int)VEDisplayIconType.PBQuery, (int)VEDisplayIconType.PBPipeLine);
                     }
                     else if (veitem.Type == VEItemType.PBRootStructure)
                     {
                         vetypes = Convert.ToString((int)(VEItemType.PBStructure));
-                        string childrenTypes = string.Format("{0}", (int)VEItemType.PBLInstanceVariable);
+                        string childrenTypes = string.Format("{0}", (int)VEItemType.PBVariable);
                         childrenSQLQuery = string.Format(commonSQLQuery, AnalyseId, 
                             childrenTypes, string.Empty, vetypes);
                     }

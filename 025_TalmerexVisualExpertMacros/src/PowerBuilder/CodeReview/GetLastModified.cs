@@ -33,7 +33,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
         /// </summary>
         public override bool CanSupportedVeItem(VEItemUI veItem)
         {
-            return (base.CanSupportedVeItem(veItem) && (!(veItem is NumberRefVEItemType) || (veItem.Type != VEItemType.PBLibrary)));
+            return (base.CanSupportedVeItem(veItem) && (!(veItem is NumberRefVEItemType) || (veItem.Type != VEItemType.PBPbl)));
         }
 
         /// <summary>
@@ -42,11 +42,11 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
         /// </summary>
         private VEItemType GetItemTypeForSelectedRoot(VEItemType vEItemType)
         {
-            VEItemType result = VEItemType.PBLibrary;
+            VEItemType result = VEItemType.PBPbl;
             switch (vEItemType)
             {
                 case VEItemType.Application:
-                    result = VEItemType.PBLibrary;
+                    result = VEItemType.PBPbl;
                     break;
                 case VEItemType.PBWindow:
                     result = VEItemType.PBWindow;

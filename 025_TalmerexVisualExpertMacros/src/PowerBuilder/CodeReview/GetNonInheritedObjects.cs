@@ -13,13 +13,13 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
     public class GetNonInheritedObjects : CommonMacroBase
     {
         public GetNonInheritedObjects()
-            : base("PB_GetNonInheritedObjects", VEMacroType.CodeReview, new VEItemType[] { VEItemType.Application, VEItemType.PBLibrary }, null)
+            : base("PB_GetNonInheritedObjects", VEMacroType.CodeReview, new VEItemType[] { VEItemType.Application, VEItemType.PBPbl }, null)
         {
         }
 
         public override bool CanSupportedVeItem(VEItemUI veItem)
         {
-            return (base.CanSupportedVeItem(veItem) && (!(veItem is NumberRefVEItemType) || (veItem.Type != VEItemType.PBLibrary)));
+            return (base.CanSupportedVeItem(veItem) && (!(veItem is NumberRefVEItemType) || (veItem.Type != VEItemType.PBPbl)));
         }
 
         protected  override Bitmap InitImg()
@@ -64,7 +64,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
                 {
                     criteria = @"AND VeItem.DisplayIcon IN (#VEDisplayIconType.PBWindow, #VEDisplayIconType.UserObject, #VEDisplayIconType.PBUserObject, #VEDisplayIconType.PBMenu) ";
                 }
-                else if (veitem.Type == VEItemType.PBLibrary || veitem.Type == VEItemType.DataServicesFolder)
+                else if (veitem.Type == VEItemType.PBPbl || veitem.Type == VEItemType.DataServicesFolder)
                 {
                     // For a library or data services folder the results are limited to descendants
                     // of the selected item through @HierarchyId.
@@ -103,7 +103,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
 
                 // Library results stay flat and sorted by icon and name; every other scope is
                 // grouped into a hierarchy.
-                if (veitem.Type != VEItemType.PBLibrary)
+                if (veitem.Type != VEItemType.PBPbl)
                     veitems = this.TransformListToHierarchy(connection, veitems);
                 else
                     veitems.SortByDisplayIconAndName();

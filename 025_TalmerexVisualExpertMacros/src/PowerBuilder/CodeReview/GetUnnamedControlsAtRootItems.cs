@@ -108,20 +108,20 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
                 // kind. A selection type not listed here leaves 0, which is used as the icon
                 // filter.
                 if (veitem.Type == VEItemType.PBProject)
-                    intDisplayIconFilter = VEDisplayIconType.Application;
+                    intDisplayIconFilter = (int)VEDisplayIconType.Application;
 
                 else if (veitem.Type == VEItemType.PBObject)
-                    intDisplayIconFilter = VEDisplayIconType.Menu;
+                    intDisplayIconFilter = (int)VEDisplayIconType.Menu;
                 else if (veitem.Type == VEItemType.PBFunction)
-                    intDisplayIconFilter = VEDisplayIconType.Function;
-                else if (veitem.Type == VEItemTypeRefConstants.PBUserEvent)
+                    intDisplayIconFilter = (int)VEDisplayIconType.Function;
+                else if (veitem.Type == VEItemType.PBEvent)
                     intDisplayIconFilter = VEPBIcon.SQLType;
                 else if (veitem.Type == VEItemType.PBStructure)
-                    intDisplayIconFilter = VEDisplayIconType.Structure;
+                    intDisplayIconFilter = (int)VEDisplayIconType.Structure;
                 else if (veitem.Type == VEItemTypeRefConstants.VisualItem)
-                    intDisplayIconFilter = VEDisplayIconType.Window;
+                    intDisplayIconFilter = (int)VEDisplayIconType.Window;
                 else if (veitem.Type == VEItemType.PBNonVisualObject)
-                    intDisplayIconFilter = VEDisplayIconType.UserObject;
+                    intDisplayIconFilter = (int)VEDisplayIconType.UserObject;
 
                 // The join keeps only controls that lie beneath some root item carrying that icon.
                 joinCondition = string.Format("INNER JOIN VeItem_{0} VeRootTypes WITH (NOLOCK) ON VeItemScripts.Id.IsDescendantOf(VeRootTypes.Id) = 1 AND VeRootTypes.DisplayIcon = {1} ", AnalyseId, intDisplayIconFilter);
@@ -299,19 +299,19 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
             {
                 int intDisplayIconFilter = 0;
                 if (veitem.Type == VEItemType.PBProject)
-                    intDisplayIconFilter = VEDisplayIconType.Application;
+                    intDisplayIconFilter = (int)VEDisplayIconType.Application;
                 if (veitem.Type == VEItemType.PBObject)
-                    intDisplayIconFilter = VEDisplayIconType.Menu;
+                    intDisplayIconFilter = (int)VEDisplayIconType.Menu;
                 else if (veitem.Type == VEItemType.PBFunction)
-                    intDisplayIconFilter = VEDisplayIconType.Function;
-                else if (veitem.Type == VEItemTypeRefConstants.PBUserEvent)
+                    intDisplayIconFilter = (int)VEDisplayIconType.Function;
+                else if (veitem.Type == VEItemType.PBEvent)
                     intDisplayIconFilter = VEPBIcon.SQLType;
                 else if (veitem.Type == VEItemType.PBStructure)
-                    intDisplayIconFilter = VEDisplayIconType.Structure;
+                    intDisplayIconFilter = (int)VEDisplayIconType.Structure;
                 else if (veitem.Type == VEItemTypeRefConstants.VisualItem)
-                    intDisplayIconFilter = VEDisplayIconType.Window;
+                    intDisplayIconFilter = (int)VEDisplayIconType.Window;
                 else if (veitem.Type == VEItemType.PBNonVisualObject)
-                    intDisplayIconFilter = VEDisplayIconType.UserObject;
+                    intDisplayIconFilter = (int)VEDisplayIconType.UserObject;
 
                 joinCondition = $" INNER JOIN VeItem_{AnalyseId} VeRootTypes WITH (NOLOCK) ON VeItemScripts.Id.IsDescendantOf(VeRootTypes.Id) = 1 AND VeRootTypes.DisplayIcon = {intDisplayIconFilter} ";
 
@@ -873,19 +873,19 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
             {
                 var displayIconFilter = 0;
                 if (veitem.Type == VEItemType.PBProject)
-                    displayIconFilter = VEDisplayIconType.Application;
+                    displayIconFilter = (int)VEDisplayIconType.Application;
                 else if (veitem.Type == VEItemType.PBObject)
-                    displayIconFilter = VEDisplayIconType.Menu;
+                    displayIconFilter = (int)VEDisplayIconType.Menu;
                 else if (veitem.Type == VEItemType.PBFunction)
-                    displayIconFilter = VEDisplayIconType.Function;
-                else if (veitem.Type == VEItemTypeRefConstants.PBUserEvent)
+                    displayIconFilter = (int)VEDisplayIconType.Function;
+                else if (veitem.Type == VEItemType.PBEvent)
                     displayIconFilter = VEPBIcon.SQLType;
                 else if (veitem.Type == VEItemType.PBStructure)
-                    displayIconFilter = VEDisplayIconType.Structure;
+                    displayIconFilter = (int)VEDisplayIconType.Structure;
                 else if (veitem.Type == VEItemTypeRefConstants.VisualItem)
-                    displayIconFilter = VEDisplayIconType.Window;
+                    displayIconFilter = (int)VEDisplayIconType.Window;
                 else if (veitem.Type == VEItemType.PBNonVisualObject)
-                    displayIconFilter = VEDisplayIconType.UserObject;
+                    displayIconFilter = (int)VEDisplayIconType.UserObject;
 
                 joinCondition = string.Format(" INNER JOIN VeItem_{0} VeRootTypes WITH (NOLOCK) ON VeItem.Id.IsDescendantOf(VeRootTypes.Id) = 1 AND VeRootTypes.DisplayIcon = {1} ", AnalyseId, displayIconFilter);
                 // The extra link join is added only in descendant mode. It refers to the "vel"

@@ -44,11 +44,11 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
             var list = this.GetAllVEItemListByType(
                     cnx, veitem,
                     VEItemType.PowerBuilderSourceCode,
-                    VEAttributeType.SOURCE_CODE);
+                    VEAttributeType.SourceCodeExtracted);
 
             Progress.SetIncrease();
             // The single-line form of the source code fits a one-line description column.
-            list.ForEach(X => X.DescriptionDisplay = X.GetAttributeSingleLine(VEAttributeType.SOURCE_CODE));
+            list.ForEach(X => X.DescriptionDisplay = X.GetAttributeSingleLine(VEAttributeType.SourceCodeExtracted));
 
             return list;
         }

@@ -19,7 +19,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
     {
         public GetAllDWDynamicProperties() : base("PB_GetAllDWDynamicProperties",
             VEMacroType.Description,
-            [VEItemType.PowerBuilderDataWindowObject], null)
+            [VEItemType.PBDataWindow], null)
         {
             Priority = 260;
             TotalStepDefault = 3;

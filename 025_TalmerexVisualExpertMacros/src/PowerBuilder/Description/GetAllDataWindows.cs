@@ -19,10 +19,10 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
     {
         public GetAllDataWindows() : base("PB_GetAllDataWindows",
             VEMacroType.Description,
-            [VEItemType.PowerBuilderDataWindowObject], null)
+            [VEItemType.PBDataWindow], null)
         {
             Priority = 110;
-            DefaultExecutionTypes.Add(VEItemType.PowerBuilderDataWindowObject);
+            DefaultExecutionTypes.Add(VEItemType.PBDataWindow);
             TotalStepDefault = 2;
         }
 
@@ -36,13 +36,13 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
             var list = this.GetAllVEItemListByType(
                     cnx, veitem,
                     VEItemType.PowerBuilderDataWindow,
-                    VEAttributeType.SOURCE_CODE)
+                    VEAttributeType.SourceCodeExtracted)
                 .Where(X => X.LineNumber == 0)
                 .ToList();
 
             Progress.SetIncrease();
             // Shows the source code on one line as the description.
-            list.ForEach(X => X.DescriptionDisplay = X.GetAttributeSingleLine(VEAttributeType.SOURCE_CODE));
+            list.ForEach(X => X.DescriptionDisplay = X.GetAttributeSingleLine(VEAttributeType.SourceCodeExtracted));
 
             return list;
         }

@@ -43,11 +43,11 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
             var list = this.GetAllVEItemListByType(
                     cnx, veitem,
                     VEItemType.PowerBuilderSourceCodeObject,
-                    VEAttributeType.SOURCE_CODE);
+                    VEAttributeType.SourceCodeExtracted);
 
             Progress.SetIncrease();
             // Shows the source code on one line as the description.
-            list.ForEach(X => X.DescriptionDisplay = X.GetAttributeSingleLine(VEAttributeType.SOURCE_CODE));
+            list.ForEach(X => X.DescriptionDisplay = X.GetAttributeSingleLine(VEAttributeType.SourceCodeExtracted));
 
             return list;
         }

@@ -17,10 +17,10 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
     {
         public GetAllMenus() : base("PB_GetAllMenus",
             VEMacroType.Description,
-            [VEItemType.PowerBuilderMenuObject], null)
+            [VEItemType.PBMenu], null)
         {
             Priority = 110;
-            DefaultExecutionTypes.Add(VEItemType.PowerBuilderMenuObject);
+            DefaultExecutionTypes.Add(VEItemType.PBMenu);
             TotalStepDefault = 2;
         }
 
@@ -37,7 +37,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
             var level = 2;
             // Menu source sits one level deeper when the search starts from a menu object or from
             // the root "/", so the search goes three levels down there and two elsewhere.
-            if (veitem.Type == VEItemType.PowerBuilderMenuObject || veitem.HierarchyId == "/") level = 3;
+            if (veitem.Type == VEItemType.PBMenu || veitem.HierarchyId == "/") level = 3;
 
             CancelToken.ThrowIfCancellationRequested();
 
@@ -45,11 +45,11 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
                     cnx, veitem,
                     level,
                     VEItemType.PowerBuilderMenuSourceCode,
-                    VEAttributeType.SOURCE_CODE);
+                    VEAttributeType.SourceCodeExtracted);
 
             Progress.SetIncrease();
             // Shows the source code on one line as the description.
-            list.ForEach(X => X.DescriptionDisplay = X.GetAttributeSingleLine(VEAttributeType.SOURCE_CODE));
+            list.ForEach(X => X.DescriptionDisplay = X.GetAttributeSingleLine(VEAttributeType.SourceCodeExtracted));
 
             return list;
         }

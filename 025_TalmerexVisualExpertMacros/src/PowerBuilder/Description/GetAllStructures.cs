@@ -39,10 +39,10 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
             var list = this.GetVEItemListByTypeDisplayIcon(cnx, veitem,
                     VEItemType.PowerBuilderUserdefinedDatatypeVariable,
                     VEDisplayIconType.Structure,
-                    VEAttributeType.SOURCE_CODE);
+                    VEAttributeType.SourceCodeExtracted);
 
             Progress.SetIncrease();
-            list.ForEach(X => X.DescriptionDisplay = X.GetAttributeSingleLine(VEAttributeType.SOURCE_CODE));
+            list.ForEach(X => X.DescriptionDisplay = X.GetAttributeSingleLine(VEAttributeType.SourceCodeExtracted));
             // Marks each structure so it can be used as a new C# class template, keeping any flags
             // already set.
             list.ForEach(X => X.TemplateOption |= VEItemTemplateOptions.NewCSharpClass);

@@ -18,10 +18,10 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
     {
         public GetAllUserobjects() : base("PB_GetAllUserobjects",
             VEMacroType.Description,
-            [VEItemType.PowerBuilderUserObject], null)
+            [VEItemType.PBUserObject], null)
         {
             Priority = 110;
-            DefaultExecutionTypes.Add(VEItemType.PowerBuilderUserObject);
+            DefaultExecutionTypes.Add(VEItemType.PBUserObject);
             TotalStepDefault = 2;
         }
 
@@ -40,11 +40,11 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
             var list = this.GetVEItemListByTypeDisplayIcon(cnx, veitem,
                     VEItemType.PowerBuilderUserDefinedVisualObject,
                     VEDisplayIconType.VisualContainer,
-                    VEAttributeType.SOURCE_CODE);
+                    VEAttributeType.SourceCodeExtracted);
 
             Progress.SetIncrease();
             // Shows the source code on one line as the description.
-            list.ForEach(X => X.DescriptionDisplay = X.GetAttributeSingleLine(VEAttributeType.SOURCE_CODE));
+            list.ForEach(X => X.DescriptionDisplay = X.GetAttributeSingleLine(VEAttributeType.SourceCodeExtracted));
 
             return list;
         }

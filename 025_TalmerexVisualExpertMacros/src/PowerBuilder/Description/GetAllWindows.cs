@@ -18,11 +18,11 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
     {
         public GetAllWindows() : base("PB_GetAllWindows",
             VEMacroType.Description,
-            [VEItemType.PowerBuilderWindowObject], null)
+            [VEItemType.PBWindow], null)
         {
             Priority = 110;
             // Registers the window type as a default execution type as well as a supported one.
-            DefaultExecutionTypes.Add(VEItemType.PowerBuilderWindowObject);
+            DefaultExecutionTypes.Add(VEItemType.PBWindow);
             TotalStepDefault = 2;
         }
 
@@ -40,12 +40,12 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
 
             var list = this.GetAllVEItemListByType(
                     cnx, veitem,
-                    VEItemType.PowerBuilderWindow,
-                    VEAttributeType.SOURCE_CODE);
+                    VEItemType.PBWindow,
+                    VEAttributeType.SourceCodeExtracted);
 
             Progress.SetIncrease();
             // Shows the source code on one line as the description.
-            list.ForEach(X => X.DescriptionDisplay = X.GetAttributeSingleLine(VEAttributeType.SOURCE_CODE));
+            list.ForEach(X => X.DescriptionDisplay = X.GetAttributeSingleLine(VEAttributeType.SourceCodeExtracted));
 
             return list;
         }

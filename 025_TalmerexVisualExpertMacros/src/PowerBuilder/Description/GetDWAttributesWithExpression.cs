@@ -18,7 +18,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
     public class GetDWAttributesWithExpression : Talmerex.VisualExpert.Macros.CommonMacroBase
     {
         public GetDWAttributesWithExpression()
-           : base("PB_GetDWAttributesWithExpression", VEMacroType.Description, new[] { VEItemType.PBDataWindowView }, null)
+           : base("PB_GetDWAttributesWithExpression", VEMacroType.Description, new[] { VEItemType.PBDataWindow }, null)
         {
             Priority = 140;
             TotalStepDefault = 2;

@@ -15,12 +15,12 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
     public class GetDWColumns : Talmerex.VisualExpert.Macros.CommonMacroBase
     {
         public GetDWColumns()
-           : base("PB_GetDWColumns", VEMacroType.Description, new VEItemType[] { VEItemType.PBDataWindowView }, null)
+           : base("PB_GetDWColumns", VEMacroType.Description, new VEItemType[] { VEItemType.PBDataWindow }, null)
         {
             Priority = 130;
             // Registered as a default macro for data window views, unlike the dynamic-attribute
             // listing.
-            DefaultExecutionTypes.Add(VEItemType.PBDataWindowView);
+            DefaultExecutionTypes.Add(VEItemType.PBDataWindow);
             TotalStepDefault = 4;
             IsLimitedMacro = true;
         }

@@ -19,10 +19,10 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
     public class GetDWComputeFields : Talmerex.VisualExpert.Macros.CommonMacroBase
     {
         public GetDWComputeFields()
-           : base("PB_GetDWComputeFields", VEMacroType.Description, new VEItemType[] { VEItemType.PBDataWindowView }, null)
+           : base("PB_GetDWComputeFields", VEMacroType.Description, new VEItemType[] { VEItemType.PBDataWindow }, null)
         {
             Priority = 135;
-            DefaultExecutionTypes.Add(VEItemType.PBDataWindowView);
+            DefaultExecutionTypes.Add(VEItemType.PBDataWindow);
             TotalStepDefault = 2;
             IsLimitedMacro = true;
         }

@@ -83,18 +83,18 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
                 // Controls are taken out of the direct children here and then re-added only from
                 // ControlReference links. This avoids listing a control twice and lets
                 // ShowObjectControls govern every control.
-                List<VEItemUI> children = GetChildrenWithOverrideInfo(sqlcn, veitem).FindAll(X => (int)X.Type != (int)VEItemType.Control); // control use the source_code_view and the settings Show Object Controls
+                List<VEItemUI> children = GetChildrenWithOverrideInfo(sqlcn, veitem).FindAll(X => (int)X.Type != (int)VEItemType.PBControl); // control use the source_code_view and the settings Show Object Controls
 
                 if (_parameter.ShowObjectControls)
                 {
                     CancelToken.ThrowIfCancellationRequested();
-                    children.AddRange(this.GetVEItemsByDestination(sqlcn, veitem, VELinkType.ControlReference).Where(X => (int)X.Type == (int)VEItemType.Control));
+                    children.AddRange(this.GetVEItemsByDestination(sqlcn, veitem, VELinkType.ControlReference).Where(X => (int)X.Type == (int)VEItemType.PBControl));
                 }
                 else
                 {
                     // Inherited controls are already in members at this point, so turning the
                     // option off has to strip them from members as well as from children.
-                    members.RemoveAll(X => (int)X.Type == (int)VEItemType.Control);
+                    members.RemoveAll(X => (int)X.Type == (int)VEItemType.PBControl);
                 }
 
                 if (!_parameter.ShowInstanceAttrs)
@@ -276,7 +276,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
                     result.RemoveAll(X => (int)X.DisplayIcon == (int)VEDisplayIconType.GlobalVariableElement);
                 }
 
-                if ((int)veitem.Type == (int)VEItemType.Control)
+                if ((int)veitem.Type == (int)VEItemType.PBControl)
                 {
                     CancelToken.ThrowIfCancellationRequested();
                     var userDefinedAttributes = this.GetChildren(sqlcn, veitem, VEItemType.PBAttribute, new VEAttributeType[] { VEAttributeType.SwLocalAttribute }, VEItemOrderByStrategy.ByName);

@@ -126,7 +126,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
         public GetFunctionObjectFilter() : base("PB_GetFunctionObjectFilter"
             , VEMacroType.Description
             , new[] {
-               VEItemType.Pbl
+               VEItemType.PBPbl
             }, null)
         {
             Priority = 120;

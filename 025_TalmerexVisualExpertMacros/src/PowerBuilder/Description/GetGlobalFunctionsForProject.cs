@@ -18,7 +18,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
         /// Initializes a new instance GetGlobalFunctionsForProject class.
         /// </summary>
         public GetGlobalFunctionsForProject()
-            : base(VEMacroLabelErrorType.PB_GetGlobalFunctionsForProject, VEMacroType.Description, new VEItemType[] { VEItemType.Connection }, null)
+            : base("PB_GetGlobalFunctionsForProject", VEMacroType.Description, new VEItemType[] { VEItemType.Connection }, null)
         {
             // Priority, default step count and the limited flag are read by the macro engine; only
             // the values are set here.

@@ -18,7 +18,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
         /// Initializes a new instance GetGlobalVariablesForProject class.
         /// </summary>
         public GetGlobalVariablesForProject()
-            : base(VEMacroLabelErrorType.PB_GetGlobalVariablesForProject, VEMacroType.Description, new VEItemType[] { VEItemType.Connection }, null)
+            : base("PB_GetGlobalVariablesForProject", VEMacroType.Description, new VEItemType[] { VEItemType.Connection }, null)
         {
             // Same setup as the global functions macro, with a slightly different priority value.
             this.Priority = 150;

@@ -16,7 +16,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
     public class GetMainPBObjects : CommonMacroBase
     {
         public GetMainPBObjects()
-            : base(VEMacroLabelErrorType.PB_GetMainPBObjects,
+            : base("PB_GetMainPBObjects",
                     VEMacroType.Description,
                    new VEItemType[] { }, null)
         {

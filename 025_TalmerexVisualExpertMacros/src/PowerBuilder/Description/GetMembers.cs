@@ -16,7 +16,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
     public class GetMembers : CommonMacroBase
     {
         public GetMembers()
-            : base(VEMacroLabelErrorType.PB_GetMembers, VEMacroType.Description, new VEItemType[] { VEItemType.PBStructure }, null)
+            : base("PB_GetMembers", VEMacroType.Description, new VEItemType[] { VEItemType.PBStructure }, null)
         {
             this.IsContextMenu = true;
             this.Priority = 125;

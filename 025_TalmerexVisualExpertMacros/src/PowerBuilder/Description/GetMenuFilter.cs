@@ -19,7 +19,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
         /// Initializes a new instance GetMenuFilter class.
         /// </summary>
         public GetMenuFilter()
-            : base(VEMacroLabelErrorType.PB_GetMenuFilter, VEMacroType.Description, new VEItemType[] { VEItemType.PBRootMenu }, null)
+            : base("PB_GetMenuFilter", VEMacroType.Description, new VEItemType[] { VEItemType.PBRootMenu }, null)
         {
             this.Priority = 120;
             // Registers the default parameter object, then reads it back through Parameters so the

@@ -19,7 +19,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
         public GetCalledHierarchy() : base("PB_GetCalledHierarchy", VEMacroType.PowerBuilder,
                                            new[] 
                                            {
-                                               VEItemType.PowerBuilder_Function,
+                                               VEItemType.PBFunction,
                                                VEItemType.PowerBuilder_Script
                                            }, null)
         {

@@ -19,7 +19,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
         public GetCallingHierarchy() : base("PB_GetCallingHierarchy", VEMacroType.PowerBuilder,
                                             new[] 
                                             {
-                                                VEItemType.PowerBuilder_Function,
+                                                VEItemType.PBFunction,
                                                 VEItemType.PowerBuilder_Script
                                             }, null)
         {
@@ -51,7 +51,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
         public override List<VEItemUI> GetResultCore(VEItemUI veitem)
         {
             // Delegates to the base macro, which does the query and tree building.
-            return Execute(veitem);
+            return Execute(veitem, this.Parameters as GlobalHierarchyMacroConfiguration);
         }
 
         public override System.Collections.Generic.List<VEItemUI> GetResultCore(System.Collections.Generic.List<VEItemUI> veitems)

@@ -66,7 +66,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
                     // happens.
                     pbls = this.GetAllVEItemListByType(cnn, VEItemType.PBPbl);
                 }
-                else if ((veitem.Type as VEItemType?) == VEItemType.Pbl)
+                else if ((veitem.Type as VEItemType?) == VEItemType.PBPbl)
                 {
                     pbls = this.GetChildren(cnn, veitem, VEItemType.PBPbl, VEItemOrderByStrategy.None);
                 }
@@ -206,7 +206,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
                     // the top level.
                     results.AddRange(parent.GetVEItems());
                 }
-                else if (pbls.Count > 0 && ((veitem.Type as VEItemType?) == VEItemType.VERoot || (veitem.Type as VEItemType?) == VEItemType.Pbl))
+                else if (pbls.Count > 0 && ((veitem.Type as VEItemType?) == VEItemType.VERoot || (veitem.Type as VEItemType?) == VEItemType.PBPbl))
                 {
                     // Takes the first PBL whose hierarchy id is an ancestor of the parent.
                     var pbl = pbls.Find(X => parent.GetSqlHierarchyId().IsDescendantOf(X.GetSqlHierarchyId()).IsTrue);

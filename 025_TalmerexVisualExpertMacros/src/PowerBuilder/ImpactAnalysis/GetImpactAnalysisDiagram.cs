@@ -59,11 +59,11 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
             VEItemTypeExtractList.Add(VEItemType.PBDwColumnOnExpression);
             VEItemTypeExtractList.Add(VEItemType.PBDwFieldOnExpression);
             VEItemTypeExtractList.Add(VEItemType.PBPbl);
-            VEItemTypeExtractList.Add(VEItemType.PBLibrary);
+            VEItemTypeExtractList.Add(VEItemType.PBPbl);
             VEItemTypeExtractList.Add(VEItemType.PBDwOnExpression);
             VEItemTypeExtractList.Add(VEItemType.PBStructure);
             VEItemTypeExtractList.Add(VEItemType.PB_SQL);
-            VEItemTypeExtractList.Add(VEItemType.PBSQLDataSource);
+            VEItemTypeExtractList.Add(VEItemType.PBDWDataSource);
             VEItemTypeExtractList.Add(VEItemType.PBDWTable);
             VEItemTypeExtractList.Add(VEItemType.PBCompilationDate);
             VEItemTypeExtractList.Add(VEItemType.PBInstructionInclude);

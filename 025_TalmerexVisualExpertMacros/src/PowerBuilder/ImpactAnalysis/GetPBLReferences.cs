@@ -77,7 +77,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
                 }
 
                 if (option.ShowPBAttribut) filter_type.Add(VEItemType.PBAttribute);
-                if (option.ShowPBDataWindows) filter_type.Add(VEItemType.PBDataWindows);
+                if (option.ShowPBDataWindows) filter_type.Add(VEItemType.PBRootDataWindow);
                 if (option.ShowPBEvent) filter_type.Add(VEItemType.PBEvent);
                 if (option.ShowPBFunction) filter_type.Add(VEItemType.PBFunction);
                 if (option.ShowPBFunctionObject) filter_type.Add(VEItemType.PBFunctionObject);

@@ -18,7 +18,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
     public class GetStoredProcedureReferenced : CommonMacroBase, VEIStoredProcCalledExecution
     {
         public GetStoredProcedureReferenced()
-            : base("PB_GetStoredProcedureReferenced", VEMacroType.ImpactAnalysis, new VEItemType[] { VEItemType.PBDataWindow, VEItemType.PBLibrary, VEItemType.Application }, null)
+            : base("PB_GetStoredProcedureReferenced", VEMacroType.ImpactAnalysis, new VEItemType[] { VEItemType.PBDataWindow, VEItemType.PBPbl, VEItemType.Application }, null)
         {
         }
 
@@ -50,7 +50,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
             switch (veitem.Type)
             {
                 case VEItemType.Application:
-                case VEItemType.PBLibrary:
+                case VEItemType.PBPbl:
                     displayIconTypeList.Add(VEDisplayIconType.ApplicationWindows);
                     displayIconTypeList.Add(VEDisplayIconType.Offshoot);
                     displayIconTypeList.Add(VEDisplayIconType.OffshootWindows);
@@ -117,7 +117,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
                     // here, while {2} and {3} are the two IN lists.
                     sQLRequestAsString = string.Format(sQLRequestAsString, this.AnalyseId, veitem.HierarchyId, strProceduresTypeIds, identifier);
                 }
-                else if (veitem.Type == VEItemType.PBLibrary)
+                else if (veitem.Type == VEItemType.PBPbl)
                 {
 
                     // Roots are items two levels below the library whose icon is in the list.

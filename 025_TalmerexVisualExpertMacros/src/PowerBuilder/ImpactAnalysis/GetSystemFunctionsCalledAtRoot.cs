@@ -18,7 +18,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
     public class GetSystemFunctionsCalledAtRoot : VEPBMacroBase
     {
         public GetSystemFunctionsCalledAtRoot()
-            : base("PB_GetSystemFunctionsCalledAtRoot", VEMacroType.ImpactAnalysis, new VEItemType[] { VEItemType.PBLibrary, VEItemType.PBWindow }, null)
+            : base("PB_GetSystemFunctionsCalledAtRoot", VEMacroType.ImpactAnalysis, new VEItemType[] { VEItemType.PBPbl, VEItemType.PBWindow }, null)
         {
         }
 
@@ -49,7 +49,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
             string iconIdentifier = string.Empty;
             switch (veitem.Type)
             {
-                case VEItemType.PBLibrary:
+                case VEItemType.PBPbl:
                 case VEItemType.ExternalWindowConstructor:
                     identifiers.Add(VEDisplayIconType.ApplicationWindows);
                     identifiers.Add(VEDisplayIconType.Offshoot);

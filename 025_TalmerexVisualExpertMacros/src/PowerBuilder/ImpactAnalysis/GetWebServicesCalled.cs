@@ -84,7 +84,6 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
                     veItemType = (int)VEItemType.PBWindow;
                     break;
                 case VEItemType.PbFrame:
-                case VEItemType.Window:
                     veItemType = (int)VEItemType.PbFrame;
                     break;
                 case VEItemType.PBDataWindow:

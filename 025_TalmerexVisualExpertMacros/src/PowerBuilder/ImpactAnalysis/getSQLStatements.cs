@@ -123,7 +123,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
                     // icon, {4} child name, {5} window icon. Changing the argument order changes
                     // which filter each value lands in.
                     query = string.Format(query, AnalyseId, (int) VEItemType.PBWindow, 
-                        (int) VEItemType.PBWindow_DataObject , (int) VEDisplayIconType.VE_SQL_SQLSelect, string.Format(
+                        (int) VEItemType.PBWindow_DataObject , (int) VEDisplayIconType.PB_SQL_Select, string.Format(
                     "dataobject", StringComparison.CurrentCultureIgnoreCase), (int) VEDisplayIconType.PBWindow);
                 }
                 else if (veitem.Type == VEItemType.PBFunctionObject || veitem.Type == VEItemType.PBUserObject)
@@ -175,7 +175,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
                     // Here {1} is the link type, {2} the SELECT icon, {3} the DataWindow icon and
                     // {4} the child name. This order differs from the window-folder query.
                     query = string.Format(query, AnalyseId,
-                        (int)VEItemType.PBWindow_DataObject, (int)VEDisplayIconType.VE_SQL_SQLSelect,
+                        (int)VEItemType.PBWindow_DataObject, (int)VEDisplayIconType.PB_SQL_Select,
                         (int)VEDisplayIconType.PBDataWindow, string.Format(
                     "dataobject", StringComparison.CurrentCultureIgnoreCase));
                     sqlParameters.Add(new SqlParameter("@HierarchyId", string.Format("{0}", veitem.HierarchyId)));
@@ -201,7 +201,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
 "Where vi.Id.IsDescendantOf(@HierarchyId) = 1 and\r\n" +
 "vi.DisplayIcon = {3}";
                     query = string.Format(query, AnalyseId,
-                        (int)VEItemType.PBWindow_DataObject, (int)VEDisplayIconType.VE_SQL_SQLSelect,
+                        (int)VEItemType.PBWindow_DataObject, (int)VEDisplayIconType.PB_SQL_Select,
                         (int)VEDisplayIconType.PBDataWindow, string.Format(
                     "dataobject", StringComparison.CurrentCultureIgnoreCase));
                     sqlParameters.Add(new SqlParameter("@HierarchyId", string.Format("{0}", veitem.HierarchyId)));
@@ -378,7 +378,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
                 {
                     // Deferred query: it is evaluated again at each use, including the Count, the
                     // loop and the RemoveAll below.
-                    var allRetriveSQL = result.Where(x => x.DisplayIcon == VEDisplayIconType.VE_SQL_SQLSelect);
+                    var allRetriveSQL = result.Where(x => x.DisplayIcon == VEDisplayIconType.PB_SQL_Select);
                     Progress.TotalStep += allRetriveSQL.Count();
                     var newRetriveLists = new List<VEItemUI>();
                     foreach (var item in allRetriveSQL)

@@ -26,7 +26,7 @@ public class GetLocation : CommonMacroBase
                !(veItem is NumberRefVEItemType) &&
                veItem.DisplayIcon != VEDisplayIconType.PBSystemObject &&
                veItem.DisplayIcon != VEDisplayIconType.RootFolder &&
-               veItem.DisplayIcon != VEDisplayIconType.Folder;
+               veItem.DisplayIcon != VEDisplayIconType.FileFolder;
     }
 
     protected override Bitmap InitImg()

@@ -146,11 +146,11 @@ public class GetOpenInPbIDE : CommonMacroBase, VEIPBIDEMacro
                     CancelToken.ThrowIfCancellationRequested();
                     if (ancestor.Type == VEItemType.PBProject)
                     {
-                        projectFullName = this.GetAttributValue(conn, ancestor, VEAttributeType.Attribute_Name);
+                        projectFullName = this.GetAttributValue(conn, ancestor, VEAttributeType.FileName);
                     }
                     else if (ancestor.Type == VEItemType.PBTarget)
                     {
-                        pbRootDirectory = this.GetAttributValue(conn, ancestor, VEAttributeType.Attribute_Name);
+                        pbRootDirectory = this.GetAttributValue(conn, ancestor, VEAttributeType.FileName);
                         var ancestorVersionAttribute = this.GetAttributValue(conn, ancestor, VEAttributeType.UsedVersion);
                         // A missing or unparsable version falls back to 12.0.
                         if (!Version.TryParse(ancestorVersionAttribute, out pbVersion))
@@ -407,7 +407,7 @@ public class GetOpenInPbIDE : CommonMacroBase, VEIPBIDEMacro
     {
         List<VEItemType> supportedParentTypes = new List<VEItemType>();
         //take only the one needed to support the functionality
-        supportedParentTypes.Add(VEItemType.PBLibrary);
+        supportedParentTypes.Add(VEItemType.PBPbl);
         supportedParentTypes.Add(VEItemType.PBWindow);
         supportedParentTypes.Add(VEItemType.Application);
         supportedParentTypes.Add(VEItemType.PBDataWindow);

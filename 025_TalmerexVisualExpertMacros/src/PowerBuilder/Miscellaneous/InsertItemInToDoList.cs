@@ -122,11 +122,11 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Miscellaneous
                     {
                         CancelToken.ThrowIfCancellationRequested();
 
-                        if (em.Type == VEItemType.PowerBuilderApplication)
+                        if (em.Type == VEItemType.Application)
                         {
                             systemName = this.GetAttributValue(connection1, em, VEAttributeType.Fullname);
                         }
-                        else if (em.Type == VEItemType.PowerBuilderLibrary)
+                        else if (em.Type == VEItemType.PBPbl)
                         {
                             projectName = this.GetAttributValue(connection1, em, VEAttributeType.Fullname);
                             string checkinVersion = this.GetAttributValue(connection1, em, VEAttributeType.Author);

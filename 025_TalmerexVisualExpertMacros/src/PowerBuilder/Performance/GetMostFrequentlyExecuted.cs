@@ -83,7 +83,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Performance
                 VEItemType retGetItemType = this.GetItemType(veitem, out retGettypebyid);
                 // Under a library the routines sit one level down; for other items they sit two
                 // levels down.
-                if (retGetItemType == VEItemType.PowerBuilderLibrary)
+                if (retGetItemType == VEItemType.PBPbl)
                 {
                     result.ForEach(x => processedResult.AddRange(x.VeItemChildren));
                 }
@@ -144,7 +144,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Performance
                     foreach (var app in appList)
                     {
                         var lapp = new List<VEItemUI>();
-                        if (app.Type == VEItemType.PowerBuilderLibrary)
+                        if (app.Type == VEItemType.PBPbl)
                         {
                             lapp = GetPBLResult(conn, app);
                         }
@@ -162,7 +162,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Performance
                 }
                 else
                 {
-                    if (veitem.Type == VEItemType.PowerBuilderLibrary)
+                    if (veitem.Type == VEItemType.PBPbl)
                     {
                         bestexecutime = GetPBLResult(conn, veitem);
                     }
@@ -265,13 +265,13 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Performance
             var vitype = new List<VEItemType>();
             // A library is searched through its object-level children; any other item uses its
             // resolved type.
-            if (itemType == VEItemType.PowerBuilderLibrary)
+            if (itemType == VEItemType.PBPbl)
             {
                 vitype.Add(VEItemType.PowerBuilderObject);
                 vitype.Add(VEItemType.PowerBuilderFunctionPrototype);
                 vitype.Add(VEItemType.PowerBuilderDataWindow);
                 vitype.Add(VEItemType.PowerBuilderComponent);
-                vitype.Add(VEItemType.PowerBuilderWindow);
+                vitype.Add(VEItemType.PBWindow);
                 vitype.Add(VEItemType.PBMenu);
             }
             else

@@ -15,7 +15,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Performance
         public SmartExplore() : base("PB_SmartExplore", Common.Model.VEMacroType.Performance,
             new Common.Model.VEItemType[] {
                 Common.Model.VEItemType.PowerBuilder_Script,
-                Common.Model.VEItemType.PowerBuilder_Function
+                Common.Model.VEItemType.PBFunction
             }, null)
         {
             // Priority and the default parameter object are set here so the options grid has a

@@ -96,7 +96,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Statistics
             // members. The filter relies on these numbers matching.
             parameters.Add(new SqlParameter("@pbfunction", VEItemType.PBFunction));
             parameters.Add(new SqlParameter("@pbevent", VEItemType.PBEvent));
-            parameters.Add(new SqlParameter("@pbvariable", VEItemType.PBLInstanceVariable));
+            parameters.Add(new SqlParameter("@pbvariable", VEItemType.PBVariable));
             parameters.Add(new SqlParameter("@pbconstant", VEItemType.PBConstant));
 
             List<NumberRefVEItemType> items = new List<NumberRefVEItemType>();

@@ -84,9 +84,9 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Statistics
                         // Cancellation is checked before execution and after every row, so a
                         // cancelled request stops between rows instead of after the whole read.
                         cmd.SetCommandTimeout(conn);
-                        cmd.Parameters.Add(new SqlParameter("VeItemType", VEItemType.PowerBuilderLibrary));
+                        cmd.Parameters.Add(new SqlParameter("VeItemType", VEItemType.PBPbl));
                         cmd.Parameters.Add(new SqlParameter("fullpath", VEAttributeType.AttributeFullPath));
-                        cmd.Parameters.Add(new SqlParameter("size", VEAttributeType.Attribute_Size));
+                        cmd.Parameters.Add(new SqlParameter("size", VEAttributeType.Size));
 
                         CancelToken.ThrowIfCancellationRequested();
                         using (MacroCancel.New(CancelToken, cmd))
@@ -110,7 +110,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Statistics
                                     // so a library with no path or size attribute still gets a
                                     // value.
                                     item.SetAttribute(VEAttributeType.AttributeFullPath, Convert.ToString(reader["FullPath_value"]));
-                                    item.SetAttribute(VEAttributeType.Attribute_Size, Convert.ToString(reader["Size_value"]));
+                                    item.SetAttribute(VEAttributeType.Size, Convert.ToString(reader["Size_value"]));
                                     // The raw count is parked in DescriptionDisplay so the
                                     // formatting loop below can read it back from the item.
                                     item.DescriptionDisplay = Convert.ToString(reader["componentsCount"]);
@@ -125,7 +125,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Statistics
                     Parallel.ForEach(lpblDetail, pbl =>
                     {
                         var fullPath = pbl.GetAttribute(VEAttributeType.AttributeFullPath);
-                        var size = pbl.GetAttribute(VEAttributeType.Attribute_Size);
+                        var size = pbl.GetAttribute(VEAttributeType.Size);
                         var count = pbl.DescriptionDisplay;
 
                         // For a size of 2048 and 12 components this reads "Size: 2048 Bytes,

@@ -165,9 +165,9 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Architecture
             //Garde les Types Interface
             if (_parameter.ShowTypeInterfaces)
             {
-                toKeep.AddRange(children.FindAll(X => X.Type == VEItemType.TypeInterface));
+                toKeep.AddRange(children.FindAll(X => X.Type == VEItemType.TS_Type));
             }
-            children.RemoveAll(X => X.Type == VEItemType.TypeInterface);
+            children.RemoveAll(X => X.Type == VEItemType.TS_Type);
 
             //Garde les PLBlocks
             if (_parameter.ShowBlocks)
@@ -179,16 +179,16 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Architecture
             //Garde les Variables
             if (_parameter.ShowVariables)
             {
-                toKeep.AddRange(children.FindAll(X => X.Type == VEItemType.SQL_VARIABLE));
+                toKeep.AddRange(children.FindAll(X => X.Type == VEItemType.TS_Variable));
             }
-            children.RemoveAll(X => X.Type == VEItemType.SQL_VARIABLE);
+            children.RemoveAll(X => X.Type == VEItemType.TS_Variable);
 
             //Garde les Cursors
             if (_parameter.ShowCursors)
             {
-                toKeep.AddRange(children.FindAll(X => X.Type == VEItemType.SQLCursor));
+                toKeep.AddRange(children.FindAll(X => X.Type == VEItemType.TS_Cursor));
             }
-            children.RemoveAll(X => X.Type == VEItemType.SQLCursor);
+            children.RemoveAll(X => X.Type == VEItemType.TS_Cursor);
 
             //Garde les SQLCode et SQLStmt
             if (_parameter.ShowSQLStmt)
@@ -243,9 +243,9 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Architecture
             //Garde les Types Interface
             if (_parameter.ShowTypeInterfaces)
             {
-                toKeep.AddRange(children.FindAll(X => X.Type == VEItemType.TypeInterface));
+                toKeep.AddRange(children.FindAll(X => X.Type == VEItemType.TS_Type));
             }
-            children.RemoveAll(X => X.Type == VEItemType.TypeInterface);
+            children.RemoveAll(X => X.Type == VEItemType.TS_Type);
 
             //Garde les PLBlocks
             if (_parameter.ShowBlocks)
@@ -257,16 +257,16 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Architecture
             //Garde les Variables
             if (_parameter.ShowVariables)
             {
-                toKeep.AddRange(children.FindAll(X => X.Type == VEItemType.SQL_VARIABLE));
+                toKeep.AddRange(children.FindAll(X => X.Type == VEItemType.TS_Variable));
             }
-            children.RemoveAll(X => X.Type == VEItemType.SQL_VARIABLE);
+            children.RemoveAll(X => X.Type == VEItemType.TS_Variable);
 
             //Garde les Cursors
             if (_parameter.ShowCursors)
             {
-                toKeep.AddRange(children.FindAll(X => X.Type == VEItemType.SQLCursor));
+                toKeep.AddRange(children.FindAll(X => X.Type == VEItemType.TS_Cursor));
             }
-            children.RemoveAll(X => X.Type == VEItemType.SQLCursor);         
+            children.RemoveAll(X => X.Type == VEItemType.TS_Cursor);         
 
             //Garde les SQLCode et SQLStmt
             if (_parameter.ShowSQLStmt)

@@ -106,7 +106,7 @@ public class GetAllSchemasDif: CodeCompareBase, IVEMacroComparaison
                     // line-versus-block items.
                     toReturn.RemoveAll(x => x.Type == VEItemType.TS_Comment || x.Type == VEItemType.LINEvsBLOC ||
                                             x.Type == VEItemType.BLOCK_COMMENTS ||
-                                            x.Type == VEItemType.SLASH_BLOCK_COMMENT);
+                                            x.Type == VEItemType.TS_Comment);
                 }
 
                 if (!param.ShowUndefinedElement)
@@ -178,7 +178,7 @@ public class GetAllSchemasDif: CodeCompareBase, IVEMacroComparaison
                 {
                     toReturn.RemoveAll(x => x.Type == VEItemType.TS_Comment || x.Type == VEItemType.LINEvsBLOC ||
                                             x.Type == VEItemType.BLOCK_COMMENTS ||
-                                            x.Type == VEItemType.SLASH_BLOCK_COMMENT);
+                                            x.Type == VEItemType.TS_Comment);
                 }
 
                 if (!param.ShowUndefinedElement)

@@ -96,7 +96,7 @@ public class GetAllSequencesDif : CodeCompareBase, IVEMacroComparaison
                     // line-versus-block items.
                     toReturn.RemoveAll(x => x.Type == VEItemType.TS_Comment || x.Type == VEItemType.LINEvsBLOC ||
                                             x.Type == VEItemType.BLOCK_COMMENTS ||
-                                            x.Type == VEItemType.SLASH_BLOCK_COMMENT);
+                                            x.Type == VEItemType.TS_Comment);
                 }
 
                 if (!param.ShowUndefinedElement)
@@ -168,7 +168,7 @@ public class GetAllSequencesDif : CodeCompareBase, IVEMacroComparaison
                 {
                     toReturn.RemoveAll(x => x.Type == VEItemType.TS_Comment || x.Type == VEItemType.LINEvsBLOC ||
                                             x.Type == VEItemType.BLOCK_COMMENTS ||
-                                            x.Type == VEItemType.SLASH_BLOCK_COMMENT);
+                                            x.Type == VEItemType.TS_Comment);
                 }
 
                 if (!param.ShowUndefinedElement)

@@ -52,7 +52,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.CodeCompare
             {
                 Progress.SetIncrease();
                 CancelToken.ThrowIfCancellationRequested();
-                VEItemType[] types = new[] { VEItemType.TABLE_STM };
+                VEItemType[] types = new[] { VEItemType.TS_Table };
                 // Each lookup is capped at 100 items per category, so a larger difference is cut
                 // short.
                 var itemsAdd = this.GetAddedItems(conn, veitem, 100, types);
@@ -85,7 +85,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.CodeCompare
                     {
                         // Filtering happens after the three lists are merged, so it applies to
                         // added, deleted and updated items alike.
-                        results.RemoveAll(x => x.Type == VEItemType.COMMENTS || x.Type == VEItemType.CALLER_REF_COMMENT || x.Type == VEItemType.TS_Comment || x.Type == VEItemType.COMMENTS_STM);
+                        results.RemoveAll(x => x.Type == VEItemType.TS_Comment || x.Type == VEItemType.TS_Comment || x.Type == VEItemType.TS_Comment || x.Type == VEItemType.TS_Comment);
                     }
                     if (!codeCompareParameters.ShowUndefinedElement)
                     {
@@ -111,7 +111,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.CodeCompare
             {
                 Progress.SetIncrease();
                 CancelToken.ThrowIfCancellationRequested();
-                VEItemType[] types = new[] { VEItemType.TABLE_STM };
+                VEItemType[] types = new[] { VEItemType.TS_Table };
                 var itemsAdd = this.GetAddedItemsEx(conn, veitem, 100, types);
                 itemsAdd.ForEach(x => x.SetModifiedStyle());
 
@@ -134,7 +134,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.CodeCompare
                     displayCompleteHierarchy = codeCompareParameters.DisplayCompleteHierarchy;
                     if (!codeCompareParameters.DisplayComments)
                     {
-                        results.RemoveAll(x => x.Type == VEItemType.COMMENTS || x.Type == VEItemType.CALLER_REF_COMMENT || x.Type == VEItemType.TS_Comment || x.Type == VEItemType.COMMENTS_STM);
+                        results.RemoveAll(x => x.Type == VEItemType.TS_Comment || x.Type == VEItemType.TS_Comment || x.Type == VEItemType.TS_Comment || x.Type == VEItemType.TS_Comment);
                     }
                     if (!codeCompareParameters.ShowUndefinedElement)
                     {
@@ -156,7 +156,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.CodeCompare
     /// </summary>
     public class GetTypesDif : GetAllTypesDif
     {
-        public GetTypesDif() : base("TS_GetTypesDif", new[] { VEItemType.TABLE_STM })
+        public GetTypesDif() : base("TS_GetTypesDif", new[] { VEItemType.TS_Table })
         {
             Priority = 115;
             TotalStepDefault = 5;

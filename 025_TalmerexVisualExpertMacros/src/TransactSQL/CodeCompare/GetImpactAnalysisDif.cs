@@ -77,7 +77,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.CodeCompare
                     displayCompleteHierarchy = _parameter.DisplayCompleteHierarchy;
                     if (!_parameter.DisplayComments)
                     {
-                        results.RemoveAll(x => x.Type == VEItemType.COMMENTS || x.Type == VEItemType.CALLER_REF_COMMENT || x.Type == VEItemType.TS_Comment || x.Type == VEItemType.COMMENTS_STM);
+                        results.RemoveAll(x => x.Type == VEItemType.TS_Comment || x.Type == VEItemType.TS_Comment || x.Type == VEItemType.TS_Comment || x.Type == VEItemType.TS_Comment);
                     }
                     if (!_parameter.ShowUndefinedElement)
                     {
@@ -135,14 +135,14 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.CodeCompare
                     foreach (var item in list)
                     {
                         var sub = this.GetVEItemsByDestination(analyseId, conn, item).FindAll(X => X.Type == VEItemType.IFFLOW || X.Type == VEItemType.PROCEDURE_STM ||
-                                                                                                X.Type == VEItemType.FUNCTION_STM || X.Type == VEItemType.TRIGGER_STM);
+                                                                                                X.Type == VEItemType.FUNCTION_STM || X.Type == VEItemType.TS_Trigger);
                         // The tests are independent, so a tooltip naming several operations adds
                         // each matching group. An item can then appear more than once in the
                         // results.
                         if (attrib.IndexOf("insert", StringComparison.InvariantCultureIgnoreCase) > -1)
                         {
-                            results.AddRange(sub.FindAll(X => X.DisplayIcon == VEItemType.INSERT_SQL_STM));
-                            results.AddRange(sub.FindAll(X => X.DisplayIcon == VEItemType.INSERT_STATEMENT));
+                            results.AddRange(sub.FindAll(X => X.DisplayIcon == VEItemType.TS_SQL_Insert));
+                            results.AddRange(sub.FindAll(X => X.DisplayIcon == VEDisplayIconType.TS_SQL_Insert));
                             results.AddRange(sub.FindAll(X => X.DisplayIcon == VEItemType.IMPACT_INSERT_IF_FLOW));
                             results.AddRange(sub.FindAll(X => X.DisplayIcon == VEItemType.IMPACT_INSERT_STATEMENT));
                         }
@@ -155,7 +155,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.CodeCompare
                         }
                         if (attrib.IndexOf("delete", StringComparison.InvariantCultureIgnoreCase) > -1)
                         {
-                            results.AddRange(sub.FindAll(X => X.DisplayIcon == VEItemType.DELETE_SQL_STM));
+                            results.AddRange(sub.FindAll(X => X.DisplayIcon == VEItemType.TS_SQL_Delete));
                             results.AddRange(sub.FindAll(X => X.DisplayIcon == VEItemType.DELETE_OPERATION));
                             results.AddRange(sub.FindAll(X => X.DisplayIcon == VEItemType.IMPACT_DELETE_IF_FLOW));
                             results.AddRange(sub.FindAll(X => X.DisplayIcon == VEItemType.IMPACT_DELETE_STATEMENT));

@@ -69,7 +69,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.CodeReview
                     case VEItemType.TSQL_ROUTINE_BASE_NODE:
                         vitType = new[] { VEItemType.TSQL_ROUTINE };
                         break;
-                    case VEItemType.TSQL_PROCEDURE_BASE_NODE:
+                    case VEItemType.TSRootProcedure:
                         vitType = new[] { VEItemType.TS_Procedure };
                         break;
                     case VEItemType.TSQL_ROUTINE:
@@ -210,7 +210,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.CodeReview
                 case VEItemType.TSQL_ROUTINE_BASE_NODE:
                     vitType = new[] { VEItemType.TSQL_ROUTINE };
                     break;
-                case VEItemType.TSQL_PROCEDURE_BASE_NODE:
+                case VEItemType.TSRootProcedure:
                     vitType = new[] { VEItemType.TS_Procedure };
                     break;
                 case VEItemType.TSQL_ROUTINE:

@@ -28,7 +28,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.CodeReview
         public override bool CanSupportedVeItem(VEItemUI veItem)
         {
 
-            if ((int)veItem.Type == (int)VEItemType.TSQL_SERVER_NODE)
+            if ((int)veItem.Type == (int)VEItemType.SqlServerRootNode)
             {
                 return !(veItem is NumberRefVEItemType);
             }
@@ -66,7 +66,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.CodeReview
                 switch (veitem.Type)
                 {
                     case VEItemType.TS_Database:
-                    case VEItemType.TSQL_SERVER_NODE:
+                    case VEItemType.SqlServerRootNode:
                         // For a database or server node this keeps procedures, routines,
                         // functions, triggers and views, and drops every other type.
                         result.AddRange(resUi.Where(x => !(((int)x.Type != (int)VEItemType.TS_Procedure)
@@ -75,16 +75,16 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.CodeReview
                         && ((int)x.Type != (int)VEItemType.TS_Trigger))
                         || (int)x.Type == (int)VEItemType.TS_View));
                         break;
-                    case VEItemType.TSQL_FUNCTION_BASE_NODE:
+                    case VEItemType.TSRootFunction:
                         result.AddRange(resUi.Where(x => (int)x.Type == (int)VEItemType.TS_Function));
                         break;
                     case VEItemType.TSQL_ROUTINE_BASE_NODE:
                         result.AddRange(resUi.Where(x => (int)x.Type == (int)VEItemType.TSQL_ROUTINE));
                         break;
-                    case VEItemType.TSQL_PROCEDURE_BASE_NODE:
+                    case VEItemType.TSRootProcedure:
                         result.AddRange(resUi.Where(x => (int)x.Type == (int)VEItemType.TS_Procedure));
                         break;
-                    case VEItemType.TSQL_TRIGGER_BASE_NODE:
+                    case VEItemType.TSRootTrigger:
                         result.AddRange(resUi.Where(x => (int)x.Type == (int)VEItemType.TS_Trigger));
                         break;
                     // A table node shows only its table triggers, not triggers defined at database

@@ -94,7 +94,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.CodeReview
                 }
                 else if (veitem.Type == VEItemType.TS_TableTypes)
                 {
-                    veMacroSQLQueryParameterList.Add(new VEMacroSQLQueryParameter("#VeItemType", Convert.ToString((int)VEItemType.TS_TableType)));
+                    veMacroSQLQueryParameterList.Add(new VEMacroSQLQueryParameter("#VeItemType", Convert.ToString((int)VEItemType.TS_Type)));
                 }
                 else if (veitem.Type == VEItemType.TSRootSequence)
                 {
@@ -199,11 +199,11 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.CodeReview
             result.FindAll(X => X.Type == VEItemType.TS_Procedure).ForEach(X => X.DescriptionDisplay = $"Prefix {parameters.StoredProcedurePrefix} required");
             result.FindAll(X => X.Type == VEItemType.TS_View).ForEach(X => X.DescriptionDisplay = $"Prefix {parameters.ViewPrefix} required");
             result.FindAll(X => X.Type == VEItemType.TS_Sequence).ForEach(X => X.DescriptionDisplay = $"Prefix {parameters.SequencePrefix} required");
-            result.FindAll(X => X.Type == VEItemType.TS_TableType).ForEach(X => X.DescriptionDisplay = $"Prefix {parameters.TypePrefix} required");
+            result.FindAll(X => X.Type == VEItemType.TS_Type).ForEach(X => X.DescriptionDisplay = $"Prefix {parameters.TypePrefix} required");
             result.FindAll(X => X.Type == VEItemType.TS_Trigger).ForEach(X => X.DescriptionDisplay = $"Prefix {parameters.TriggerPrefix} required");            
             result.FindAll(X => X.Type == VEItemType.TS_Primary_Key).ForEach(X => X.DescriptionDisplay = $"Prefix {parameters.PrimaryKey} required");
             result.FindAll(X => X.Type == VEItemType.TS_Foreign_Key).ForEach(X => X.DescriptionDisplay = $"Prefix {parameters.ForeignKey} required");
-            result.FindAll(X => X.Type == VEItemType.TS_UniqueKeyConstraint).ForEach(X => X.DescriptionDisplay = $"Prefix {parameters.UniqueKey} required");
+            result.FindAll(X => X.Type == VEItemType.TS_Unique_Key).ForEach(X => X.DescriptionDisplay = $"Prefix {parameters.UniqueKey} required");
 
             //Index
             result.FindAll(X => X.DisplayIcon == VEDisplayIconType.TS_PrimaryKeyClusteredIndex).ForEach(X => 
@@ -212,13 +212,13 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.CodeReview
                 X.DisplayIcon = VEDisplayIconType.TS_IndexOnTable;
             });
 
-            result.FindAll(X => X.DisplayIcon == VEDisplayIconType.TS_NonclusteredUniqueIndex).ForEach(X => 
+            result.FindAll(X => X.DisplayIcon == VEDisplayIconType.TS_NONCLUSTERED_INDEX).ForEach(X => 
             {
                 X.DescriptionDisplay = $"Prefix {parameters.UniqueNonclusteredIndex} required";
                 X.DisplayIcon = VEDisplayIconType.TS_IndexOnTable;
             });
 
-            result.FindAll(X => X.DisplayIcon == VEDisplayIconType.TS_NonuniqueNonclusteredIndex).ForEach(X => 
+            result.FindAll(X => X.DisplayIcon == VEDisplayIconType.TS_NONCLUSTERED_INDEX).ForEach(X => 
             {
                 X.DescriptionDisplay = $"Prefix {parameters.NonuniqueNonclusteredIndex} required";
                 X.DisplayIcon = VEDisplayIconType.TS_IndexOnTable;
@@ -243,8 +243,8 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.CodeReview
             result.RemoveAll(X => X.Type == VEItemType.TS_Sequence && X.Name.TrimStart('[').TrimEnd(']').StartsWith(parameters.SequencePrefix, StringComparison.InvariantCultureIgnoreCase));
             result.FindAll(X => X.Type == VEItemType.TS_Sequence).ForEach(X => X.DescriptionDisplay = $"Prefix {parameters.SequencePrefix} required");
 
-            result.RemoveAll(X => X.Type == VEItemType.TS_TableType && X.Name.TrimStart('[').TrimEnd(']').StartsWith(parameters.TypePrefix, StringComparison.InvariantCultureIgnoreCase));
-            result.FindAll(X => X.Type == VEItemType.TS_TableType).ForEach(X => X.DescriptionDisplay = $"Prefix {parameters.TypePrefix} required");
+            result.RemoveAll(X => X.Type == VEItemType.TS_Type && X.Name.TrimStart('[').TrimEnd(']').StartsWith(parameters.TypePrefix, StringComparison.InvariantCultureIgnoreCase));
+            result.FindAll(X => X.Type == VEItemType.TS_Type).ForEach(X => X.DescriptionDisplay = $"Prefix {parameters.TypePrefix} required");
             result.RemoveAll(X => X.Type == VEItemType.TS_Trigger && X.Name.TrimStart('[').TrimEnd(']').StartsWith(parameters.TriggerPrefix, StringComparison.InvariantCultureIgnoreCase));
             result.FindAll(X => X.Type == VEItemType.TS_Trigger).ForEach(X => X.DescriptionDisplay = $"Prefix {parameters.TriggerPrefix} required");
 
@@ -252,8 +252,8 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.CodeReview
             result.FindAll(X => X.Type == VEItemType.TS_Primary_Key).ForEach(X => X.DescriptionDisplay = $"Prefix {parameters.PrimaryKey} required");
             result.RemoveAll(X => X.Type == VEItemType.TS_Foreign_Key && X.Name.TrimStart('[').TrimEnd(']').StartsWith(parameters.ForeignKey, StringComparison.InvariantCultureIgnoreCase));
             result.FindAll(X => X.Type == VEItemType.TS_Foreign_Key).ForEach(X => X.DescriptionDisplay = $"Prefix {parameters.ForeignKey} required");
-            result.RemoveAll(X => X.Type == VEItemType.TS_UniqueKeyConstraint && X.Name.TrimStart('[').TrimEnd(']').StartsWith(parameters.UniqueKey, StringComparison.InvariantCultureIgnoreCase));
-            result.FindAll(X => X.Type == VEItemType.TS_UniqueKeyConstraint).ForEach(X => X.DescriptionDisplay = $"Prefix {parameters.UniqueKey} required");
+            result.RemoveAll(X => X.Type == VEItemType.TS_Unique_Key && X.Name.TrimStart('[').TrimEnd(']').StartsWith(parameters.UniqueKey, StringComparison.InvariantCultureIgnoreCase));
+            result.FindAll(X => X.Type == VEItemType.TS_Unique_Key).ForEach(X => X.DescriptionDisplay = $"Prefix {parameters.UniqueKey} required");
 
             // Index
             result.RemoveAll(X => X.DisplayIcon == VEDisplayIconType.TS_PrimaryKeyClusteredIndex && X.Name.TrimStart('[').TrimEnd(']').StartsWith(parameters.PrimaryKeyClusteredIndex, StringComparison.InvariantCultureIgnoreCase));
@@ -264,14 +264,14 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.CodeReview
                 X.DisplayIcon = VEDisplayIconType.TS_IndexOnTable;
             });
 
-            result.RemoveAll(X => X.DisplayIcon == VEDisplayIconType.TS_NonclusteredUniqueIndex && X.Name.TrimStart('[').TrimEnd(']').StartsWith(parameters.UniqueNonclusteredIndex, StringComparison.InvariantCultureIgnoreCase));
-            result.FindAll(X => X.DisplayIcon == VEDisplayIconType.TS_NonclusteredUniqueIndex).ForEach(X => 
+            result.RemoveAll(X => X.DisplayIcon == VEDisplayIconType.TS_NONCLUSTERED_INDEX && X.Name.TrimStart('[').TrimEnd(']').StartsWith(parameters.UniqueNonclusteredIndex, StringComparison.InvariantCultureIgnoreCase));
+            result.FindAll(X => X.DisplayIcon == VEDisplayIconType.TS_NONCLUSTERED_INDEX).ForEach(X => 
             { X.DescriptionDisplay = $"Prefix {parameters.UniqueNonclusteredIndex} required"; 
                 X.DisplayIcon = VEDisplayIconType.TS_IndexOnTable;
             });
 
-            result.RemoveAll(X => X.DisplayIcon == VEDisplayIconType.TS_NonuniqueNonclusteredIndex && X.Name.TrimStart('[').TrimEnd(']').StartsWith(parameters.NonuniqueNonclusteredIndex, StringComparison.InvariantCultureIgnoreCase));            
-            result.FindAll(X => X.DisplayIcon == VEDisplayIconType.TS_NonuniqueNonclusteredIndex).ForEach(X =>
+            result.RemoveAll(X => X.DisplayIcon == VEDisplayIconType.TS_NONCLUSTERED_INDEX && X.Name.TrimStart('[').TrimEnd(']').StartsWith(parameters.NonuniqueNonclusteredIndex, StringComparison.InvariantCultureIgnoreCase));            
+            result.FindAll(X => X.DisplayIcon == VEDisplayIconType.TS_NONCLUSTERED_INDEX).ForEach(X =>
             {
                 X.DescriptionDisplay = $"Prefix {parameters.NonuniqueNonclusteredIndex} required";
                 X.DisplayIcon = VEDisplayIconType.TS_IndexOnTable;

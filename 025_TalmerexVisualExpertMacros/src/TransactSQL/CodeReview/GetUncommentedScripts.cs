@@ -16,7 +16,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.CodeReview
     /// Lists triggers, functions, procedures, types and sequences under the chosen item's hierarchy
     /// that contain no comment item.
     /// </summary>
-    public class GetUncommentedScripts : VEMacroBase.CommonMacroBase, VEIUncommentedScriptExecution
+    public class GetUncommentedScripts : CommonMacroBase, VEIUncommentedScriptExecution
     {
         // -------------------------------------
         // Section : "Constructor"

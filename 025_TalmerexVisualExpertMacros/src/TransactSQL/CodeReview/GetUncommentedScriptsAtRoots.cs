@@ -47,7 +47,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.CodeReview
             //Parameter of CodeRule
             switch (veitem.Type)
             {
-                case VEItemType.TS_Procs:
+                case VEItemType.TSRootProcedure:
                     VEItemTypeParameter = (int)VEItemType.TS_Procedure;
                     break;
 
@@ -56,7 +56,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.CodeReview
                     break;
 
                 case VEItemType.TS_Defaults:
-                    VEItemTypeParameter = (int)VEItemType.TS_Default;
+                    VEItemTypeParameter = (int)VEItemType.TS_Default_Key;
                     break;
 
                 case VEItemType.TSRootTrigger:
@@ -147,7 +147,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.CodeReview
 
                 switch (veitem.Type)
                 {
-                    case VEItemType.TS_Procs:
+                    case VEItemType.TSRootProcedure:
                         TypeCondition = (int)VEItemType.TS_Procedure;
                         break;
 
@@ -156,7 +156,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.CodeReview
                         break;
 
                     case VEItemType.TS_Defaults:
-                        TypeCondition = (int)VEItemType.TS_Default;
+                        TypeCondition = (int)VEItemType.TS_Default_Key;
                         break;
 
                     case VEItemType.TSRootTrigger:

@@ -59,12 +59,12 @@ public class GetUnusedComponents : VETSQLMacroBase, VEIUnusedComponentsExecution
                 {
                         VEItemType.TS_Procedure,
                         VEItemType.TS_Function,
-                        VEItemType.TS_Default,
+                        VEItemType.TS_Default_Key,
                         VEItemType.TS_Trigger,
                         VEItemType.TS_Table,
                         VEItemType.TS_Rule,
                         VEItemType.TS_FunctionInlined,
-                        VEItemType.TS_TableType,
+                        VEItemType.TS_Type,
                         VEItemType.TS_TableExt,
                         VEItemType.Datatype,
                         VEItemType.TS_Sequence,
@@ -80,14 +80,14 @@ public class GetUnusedComponents : VETSQLMacroBase, VEIUnusedComponentsExecution
                 break;
             // Any container type not listed here leaves types empty, which makes the query text
             // "IN ()" invalid SQL.
-            case VEItemType.TS_Procs:
+            case VEItemType.TSRootProcedure:
                 types = new() { VEItemType.TS_Procedure };
                 break;
             case VEItemType.TSRootFunction:
                 types = new() { VEItemType.TS_Function };
                 break;
             case VEItemType.TS_Defaults:
-                types = new() { VEItemType.TS_Default };
+                types = new() { VEItemType.TS_Default_Key };
                 break;
             case VEItemType.TSRootTrigger:
                 types = new() { VEItemType.TS_Trigger };

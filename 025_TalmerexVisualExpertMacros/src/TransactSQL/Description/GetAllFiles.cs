@@ -34,7 +34,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Description
                 CancelToken.ThrowIfCancellationRequested();
                 // Uses the file-specific lookup rather than the type lookup, returning TS_SQL_File
                 // items under the selected internal file.
-                List<VEItemUI> files = this.GetAllFileVEItemList(sqlConnect, veitem, VEItemType.TS_SQL_File);
+                List<VEItemUI> files = this.GetAllFileVEItemList(sqlConnect, veitem, VEItemType.TS_File);
                 return files;
             }
         }

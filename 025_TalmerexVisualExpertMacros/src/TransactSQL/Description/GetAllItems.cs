@@ -59,7 +59,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Description
                 List<VEItemUI> veItemsCollection = new List<VEItemUI>();
                 // A SQL file node is resolved directly by icon; any other node is resolved through
                 // the files under its hierarchy.
-                if (veitem.Type == VEItemType.TS_SQL_File)
+                if (veitem.Type == VEItemType.TS_File)
                 {
                     veItemsCollection = this.GetVEItemListByDisplayIcon(sqlConnect, veitem, veitem.DisplayIcon);
                 }

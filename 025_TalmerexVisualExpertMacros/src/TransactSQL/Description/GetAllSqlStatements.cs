@@ -48,18 +48,18 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Description
             if (veitem.Type == VEItemType.FileN)
             {
                 fileChilds = this.GetFileComponents(conn, veitem);
-                result.AddRange(fileChilds.FindAll(X => X.Type == VEItemType.SQLBlock || X.Type == VEItemType.DB_Procedure));
+                result.AddRange(fileChilds.FindAll(X => X.Type == VEItemType.TS_Block || X.Type == VEItemType.DB_Procedure));
 
                 // Direct SQL blocks are removed before the deep search so that only the remaining
                 // containers are descended into, though duplicates can still occur and are dropped
                 // below.
-                fileChilds.RemoveAll(X => X.Type == VEItemType.SQLBlock);
+                fileChilds.RemoveAll(X => X.Type == VEItemType.TS_Block);
 
-                fileChilds.ForEach(X => result.AddRange(this.GetAllChildren(conn, X, 100, new[] { VEItemType.SQLBlock, VEItemType.DB_Procedure }, VEItemOrderByStrategy.ByHierarchyId)));
+                fileChilds.ForEach(X => result.AddRange(this.GetAllChildren(conn, X, 100, new[] { VEItemType.TS_Block, VEItemType.DB_Procedure }, VEItemOrderByStrategy.ByHierarchyId)));
             }
             else
             {
-                result = this.GetAllChildren(conn, veitem, 100, new[] { VEItemType.SQLBlock, VEItemType.DB_Procedure }, VEItemOrderByStrategy.ByHierarchyId);
+                result = this.GetAllChildren(conn, veitem, 100, new[] { VEItemType.TS_Block, VEItemType.DB_Procedure }, VEItemOrderByStrategy.ByHierarchyId);
             }
 
             // The file path and the child search can return the same item twice; deduplicating by
@@ -82,24 +82,24 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Description
                     // Select/Insert/Update/Delete icon, such as procedures; for example "C" keeps
                     // Insert and procedures.
                     case "C":
-                        result.RemoveAll(X => X.DisplayIcon == VEItemType.Select);
-                        result.RemoveAll(X => X.DisplayIcon == VEItemType.Update);
-                        result.RemoveAll(X => X.DisplayIcon == VEItemType.Delete);
+                        result.RemoveAll(X => X.DisplayIcon == VEDisplayIconType.TS_SQL_Select);
+                        result.RemoveAll(X => X.DisplayIcon == VEDisplayIconType.TS_SQL_Update);
+                        result.RemoveAll(X => X.DisplayIcon == VEDisplayIconType.TS_SQL_Delete);
                         break;
                     case "R":
-                        result.RemoveAll(X => X.DisplayIcon == VEItemType.Delete);
-                        result.RemoveAll(X => X.DisplayIcon == VEItemType.Update);
-                        result.RemoveAll(X => X.DisplayIcon == VEItemType.Insert);
+                        result.RemoveAll(X => X.DisplayIcon == VEDisplayIconType.TS_SQL_Delete);
+                        result.RemoveAll(X => X.DisplayIcon == VEDisplayIconType.TS_SQL_Update);
+                        result.RemoveAll(X => X.DisplayIcon == VEDisplayIconType.TS_SQL_Insert);
                         break;
                     case "U":
-                        result.RemoveAll(X => X.DisplayIcon == VEItemType.Select);
-                        result.RemoveAll(X => X.DisplayIcon == VEItemType.Delete);
-                        result.RemoveAll(X => X.DisplayIcon == VEItemType.Insert);
+                        result.RemoveAll(X => X.DisplayIcon == VEDisplayIconType.TS_SQL_Select);
+                        result.RemoveAll(X => X.DisplayIcon == VEDisplayIconType.TS_SQL_Delete);
+                        result.RemoveAll(X => X.DisplayIcon == VEDisplayIconType.TS_SQL_Insert);
                         break;
                     case "D":
-                        result.RemoveAll(X => X.DisplayIcon == VEItemType.Select);
-                        result.RemoveAll(X => X.DisplayIcon == VEItemType.Update);
-                        result.RemoveAll(X => X.DisplayIcon == VEItemType.Insert);
+                        result.RemoveAll(X => X.DisplayIcon == VEDisplayIconType.TS_SQL_Select);
+                        result.RemoveAll(X => X.DisplayIcon == VEDisplayIconType.TS_SQL_Update);
+                        result.RemoveAll(X => X.DisplayIcon == VEDisplayIconType.TS_SQL_Insert);
                         break;
 
                     default:
@@ -208,11 +208,11 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Description
             {
                 // Unchecked statement kinds are removed first, so table references are only loaded
                 // for the statements that remain.
-                if (!_parameter.Select) result.RemoveAll(X => X.DisplayIcon == VEItemType.Select);
-                if (!_parameter.Insert) result.RemoveAll(X => X.DisplayIcon == VEItemType.Insert);
-                if (!_parameter.Update) result.RemoveAll(X => X.DisplayIcon == VEItemType.Update);
-                if (!_parameter.Delete) result.RemoveAll(X => X.DisplayIcon == VEItemType.Delete);
-                if (!_parameter.Execute) result.RemoveAll(X => X.DisplayIcon == VEItemType.DB_Procedure);
+                if (!_parameter.Select) result.RemoveAll(X => X.DisplayIcon == VEDisplayIconType.TS_SQL_Select);
+                if (!_parameter.Insert) result.RemoveAll(X => X.DisplayIcon == VEDisplayIconType.TS_SQL_Insert);
+                if (!_parameter.Update) result.RemoveAll(X => X.DisplayIcon == VEDisplayIconType.TS_SQL_Update);
+                if (!_parameter.Delete) result.RemoveAll(X => X.DisplayIcon == VEDisplayIconType.TS_SQL_Delete);
+                if (!_parameter.Execute) result.RemoveAll(X => X.DisplayIcon == VEDisplayIconType.DB_Procedure);
 
                 foreach (var item in result)
                 {
@@ -228,11 +228,11 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Description
             }
             else
             {
-                if (!_parameter.Select) result.RemoveAll(X => X.DisplayIcon == VEItemType.Select);
-                if (!_parameter.Insert) result.RemoveAll(X => X.DisplayIcon == VEItemType.Insert);
-                if (!_parameter.Update) result.RemoveAll(X => X.DisplayIcon == VEItemType.Update);
-                if (!_parameter.Delete) result.RemoveAll(X => X.DisplayIcon == VEItemType.Delete);
-                if (!_parameter.Execute) result.RemoveAll(X => X.DisplayIcon == VEItemType.DB_Procedure);
+                if (!_parameter.Select) result.RemoveAll(X => X.DisplayIcon == VEDisplayIconType.TS_SQL_Select);
+                if (!_parameter.Insert) result.RemoveAll(X => X.DisplayIcon == VEDisplayIconType.TS_SQL_Insert);
+                if (!_parameter.Update) result.RemoveAll(X => X.DisplayIcon == VEDisplayIconType.TS_SQL_Update);
+                if (!_parameter.Delete) result.RemoveAll(X => X.DisplayIcon == VEDisplayIconType.TS_SQL_Delete);
+                if (!_parameter.Execute) result.RemoveAll(X => X.DisplayIcon == VEDisplayIconType.DB_Procedure);
             }
 
             // Every result points its source view at the item the macro was run on and records

@@ -40,7 +40,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Description
         {
             using var c = GetNewConnection();
             CancelToken.ThrowIfCancellationRequested();
-            return this.GetAllVEItemListByType(c, veitem, VEItemType.SQLSynonym);
+            return this.GetAllVEItemListByType(c, veitem, VEItemType.TS_Synonym);
         }
         /// <summary>
         /// Only single-item execution is supported; calling this with a list always throws.

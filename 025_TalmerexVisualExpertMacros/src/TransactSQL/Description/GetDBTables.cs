@@ -12,7 +12,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Description
     public class GetDBTables : GetAllTables
     {
         public GetDBTables()
-            : base("TS_GetDBTables", VEMacroType.Description, new VEItemType[] { VEItemType.DBRoot }, null)
+            : base("TS_GetDBTables", VEMacroType.Description, new VEItemType[] { VEItemType.DatabaseServersRootNode }, null)
         {
             Priority = 106;
             SetParam(new DBAllTablesParameter());
@@ -22,7 +22,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Description
         {
             // Number-reference root items are refused; other item types fall back to the base
             // check.
-            if (veItem.Type == VEItemType.DBRoot)
+            if (veItem.Type == VEItemType.DatabaseServersRootNode)
                 return veItem is NumberRefVEItemType == false;
             else
                 return base.CanSupportedVeItem(veItem);

@@ -10,7 +10,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Description
     public class GetDBTriggers : GetAllTriggers
     {
         public GetDBTriggers()
-            : base("TS_GetDBTriggers", VEMacroType.Description, new VEItemType[] { VEItemType.DBRoot, VEItemType.SqlServerDB }, null)
+            : base("TS_GetDBTriggers", VEMacroType.Description, new VEItemType[] { VEItemType.DatabaseServersRootNode, VEItemType.SqlServerDB }, null)
         {
             Priority = 111;
         }
@@ -19,7 +19,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Description
         {
             // Number-reference root items are refused; other item types fall back to the base
             // check.
-            if (veItem.Type == VEItemType.DBRoot)
+            if (veItem.Type == VEItemType.DatabaseServersRootNode)
                 return veItem is NumberRefVEItemType == false;
             else
                 return base.CanSupportedVeItem(veItem);

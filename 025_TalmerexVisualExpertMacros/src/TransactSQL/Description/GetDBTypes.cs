@@ -11,7 +11,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Description
     public class GetDBTypes : GetAllTypes
     {
         public GetDBTypes()
-            : base("TS_GetDBTypes", VEMacroType.Description, new VEItemType[] { VEItemType.DBRoot, VEItemType.SqlServerDB }, null)
+            : base("TS_GetDBTypes", VEMacroType.Description, new VEItemType[] { VEItemType.DatabaseServersRootNode, VEItemType.SqlServerDB }, null)
         {
             Priority = 112;
         }
@@ -20,7 +20,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Description
         {
             // Number-reference root items are refused; other item types fall back to the base
             // check.
-            if (veItem.Type == VEItemType.DBRoot)
+            if (veItem.Type == VEItemType.DatabaseServersRootNode)
                 return veItem is NumberRefVEItemType == false;
             else
                 return base.CanSupportedVeItem(veItem);

@@ -13,7 +13,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Description
     public class GetDBViews : GetAllViews
     {
         public GetDBViews()
-            : base("TS_GetDBViews", VEMacroType.Description, new VEItemType[] { VEItemType.DBRoot }, null)
+            : base("TS_GetDBViews", VEMacroType.Description, new VEItemType[] { VEItemType.DatabaseServersRootNode }, null)
         {
             Priority = 107;
         }
@@ -22,7 +22,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Description
         {
             // Number-reference root items are refused; other item types fall back to the base
             // check.
-            if (veItem.Type == VEItemType.DBRoot)
+            if (veItem.Type == VEItemType.DatabaseServersRootNode)
                 return veItem is NumberRefVEItemType == false;
             else
                 return base.CanSupportedVeItem(veItem);

@@ -41,14 +41,14 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Description
                     // A file's own components may themselves be DELETE statements, so they are
                     // checked before descending.
                     dsWithoutClusteringResult = this.GetFileComponents(conn, veitem);
-                    result.AddRange(dsWithoutClusteringResult.FindAll(new Predicate<VEItemUI>(X => X.DisplayIcon == VEDisplayIconType.TSQLDeleteStatement)));
-                    dsWithoutClusteringResult.RemoveAll(new Predicate<VEItemUI>(X => X.DisplayIcon == VEDisplayIconType.TSQLDeleteStatement));
+                    result.AddRange(dsWithoutClusteringResult.FindAll(new Predicate<VEItemUI>(X => X.DisplayIcon == VEDisplayIconType.TS_SQL_Delete)));
+                    dsWithoutClusteringResult.RemoveAll(new Predicate<VEItemUI>(X => X.DisplayIcon == VEDisplayIconType.TS_SQL_Delete));
                     // Only non-DELETE components are searched further, to a depth of 100.
-                    dsWithoutClusteringResult.ForEach(X => result.AddRange(this.GetAllChildren(conn, X, 100, VEDisplayIconType.TSQLDeleteStatement)));
+                    dsWithoutClusteringResult.ForEach(X => result.AddRange(this.GetAllChildren(conn, X, 100, VEDisplayIconType.TS_SQL_Delete)));
                 }
                 else
                 {
-                    result = this.GetAllChildren(conn, veitem, 100, VEDisplayIconType.TSQLDeleteStatement);
+                    result = this.GetAllChildren(conn, veitem, 100, VEDisplayIconType.TS_SQL_Delete);
                 }
 
                 // Overlapping subtrees can return the same statement twice; duplicates are dropped

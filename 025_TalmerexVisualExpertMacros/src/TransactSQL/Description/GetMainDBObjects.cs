@@ -40,12 +40,12 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Description
             // Only these types are counted; a type missing here never reaches any of the groups
             // below, even if a group looks for it.
             List<VEItemType> MainDBObjectsTypeRequested = [VEItemType.TS_Table,
-                                                    VEItemType.TS_TableVariable,
-                                                    VEItemType.TS_TEMPTable,
-                                                    VEItemType.TS_TableType,
+                                                    VEItemType.TS_Variable_Table,
+                                                    VEItemType.TS_Temporary_Table,
+                                                    VEItemType.TS_Type,
                                                     VEItemType.TS_IndexedView,
                                                     VEItemType.TS_SystemView,
-                                                    VEItemType.TS_Synonym_Type,
+                                                    VEItemType.TS_Synonym,
                                                     VEItemType.TS_Synonym,
                                                     VEItemType.TS_Procedure,
                                                     VEItemType.TS_View,
@@ -69,17 +69,17 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Description
                     {
                         tempCollection.Add(dctrVeItemTypes[VEItemType.TS_Table]);
                     }
-                    if (dctrVeItemTypes.ContainsKey(VEItemType.TS_TEMPTable))
+                    if (dctrVeItemTypes.ContainsKey(VEItemType.TS_Temporary_Table))
                     {
-                        tempCollection.Add(dctrVeItemTypes[VEItemType.TS_TEMPTable]);
+                        tempCollection.Add(dctrVeItemTypes[VEItemType.TS_Temporary_Table]);
                     }
-                    if (dctrVeItemTypes.ContainsKey(VEItemType.TS_TableVariable))
+                    if (dctrVeItemTypes.ContainsKey(VEItemType.TS_Variable_Table))
                     {
-                        tempCollection.Add(dctrVeItemTypes[VEItemType.TS_TableVariable]);
+                        tempCollection.Add(dctrVeItemTypes[VEItemType.TS_Variable_Table]);
                     }
-                    if (dctrVeItemTypes.ContainsKey(VEItemType.TS_TableType))
+                    if (dctrVeItemTypes.ContainsKey(VEItemType.TS_Type))
                     {
-                        tempCollection.Add(dctrVeItemTypes[VEItemType.TS_TableType]);
+                        tempCollection.Add(dctrVeItemTypes[VEItemType.TS_Type]);
                     }
 
                     if (0 < tempCollection.Count)
@@ -150,9 +150,9 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Description
                     tempCollection.Clear();
 
                     //Ajout de l'ensemble des synonymes
-                    if (dctrVeItemTypes.ContainsKey(VEItemType.TS_Synonym_Type))
+                    if (dctrVeItemTypes.ContainsKey(VEItemType.TS_Synonym))
                     {
-                        tempCollection.Add(dctrVeItemTypes[VEItemType.TS_Synonym_Type]);
+                        tempCollection.Add(dctrVeItemTypes[VEItemType.TS_Synonym]);
                     }
                     if (dctrVeItemTypes.ContainsKey(VEItemType.TS_Synonym))
                     {

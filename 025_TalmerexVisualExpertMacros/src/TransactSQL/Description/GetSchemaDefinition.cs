@@ -94,17 +94,17 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Description
 
                 if (_parameter.ShowTypeInterfaces)
                 {
-                    items.AddRange(itemsTMP.FindAll(X => X.Type == VEItemType.TS_TypeInterface));
+                    items.AddRange(itemsTMP.FindAll(X => X.Type == VEItemType.TS_Type));
                 }
 
-                itemsTMP.RemoveAll(X => X.Type == VEItemType.TS_TypeInterface);
+                itemsTMP.RemoveAll(X => X.Type == VEItemType.TS_Type);
 
                 if (_parameter.ShowProcedureInterfaces)
                 {
-                    items.AddRange(itemsTMP.FindAll(X => X.Type == VEItemType.TS_ProcedureInterface));
+                    items.AddRange(itemsTMP.FindAll(X => X.Type == VEItemType.TS_Procedure));
                 }
 
-                itemsTMP.RemoveAll(X => X.Type == VEItemType.TS_ProcedureInterface);
+                itemsTMP.RemoveAll(X => X.Type == VEItemType.TS_Procedure);
 
                 if (_parameter.ShowFunctionInterfaces)
                 {

@@ -42,7 +42,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Description
             {
                 CancelToken.ThrowIfCancellationRequested();
 
-                List<VEItemUI> result = IVEMacroBaseExt.GetAllVEItemListByType(this, conn, veitem, VEItemType.TS_ProcedureInterface);
+                List<VEItemUI> result = IVEMacroBaseExt.GetAllVEItemListByType(this, conn, veitem, VEItemType.TS_Procedure);
 
                 // A null or empty FilterSPName keeps every procedure.
                 if (!string.IsNullOrEmpty(_parameter.FilterSPName))

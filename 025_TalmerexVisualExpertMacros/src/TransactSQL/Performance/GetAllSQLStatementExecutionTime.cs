@@ -12,7 +12,7 @@ public class GetAllSQLStatementExecutionTime : Global.Performance.GetAllSQLState
     /// Limits the shared statement-timing metric to T-SQL procedures under its own macro name.
     /// </summary>
     public GetAllSQLStatementExecutionTime() : base("TS_GetAllSQLStatementExecutionTime",
-        VEMacroType.Performance, new VEItemType[] { VEItemType.TS_SQL_Proc }, null)
+        VEMacroType.Performance, new VEItemType[] { VEItemType.TS_Procedure }, null)
     { }
 
     public override List<VEItemUI> GetResult(VEItemUI veitem)

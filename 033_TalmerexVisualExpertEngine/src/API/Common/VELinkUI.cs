@@ -12,7 +12,7 @@ namespace Talmerex.VisualExpert.Engine.API.Common
     /// <summary>
     /// Visual Expert link view model for User Interface.
     /// </summary>
-    public class VELinkUI : IVEUIElement
+    public partial class VELinkUI : IVEUIElement
     {
         //association de l'engine pour appel des méthodes registrées pour le tooltip
         private VEEngine _engine = null;

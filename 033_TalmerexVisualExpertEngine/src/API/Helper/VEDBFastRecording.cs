@@ -187,7 +187,7 @@ namespace Talmerex.VisualExpert.Engine.API.Helper
                     }
 
                     //DisplayIcon
-                    veitemrecord.DisplayIcon = currentVeItem.Type;
+                    veitemrecord.DisplayIcon = (VEDisplayIconType)currentVeItem.Type;
 
                     if (itemParent == null)
                     {

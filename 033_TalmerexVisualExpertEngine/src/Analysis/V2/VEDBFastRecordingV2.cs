@@ -31,7 +31,7 @@ namespace Talmerex.VisualExpert.Engine.Analysis.V2
             // was passed in.
             if (b.DisplayIcon == VEDisplayIconType.Undefine)
             {
-                b.DisplayIcon = b.Type;
+                b.DisplayIcon = (VEDisplayIconType)b.Type;
             }
             VEDBItem x = new Common.Model.DB.VEDBItem()
             {
@@ -539,7 +539,7 @@ namespace Talmerex.VisualExpert.Engine.Analysis.V2
                     if (AnalyzeSetupInfo.IsEnabledGlobalCodeRules)
                     {
                         //Refresh PBL items
-                        if (root.Type == VEDisplayIconType.ProgramPBL)
+                        if (root.Type == VEItemType.PBRootPBL)
                         {
                             AnalyzeSetupInfo.CodeRuleInfo.PBLs.Add(root.CloneSelfOnly());
                         }
@@ -778,7 +778,7 @@ namespace Talmerex.VisualExpert.Engine.Analysis.V2
             VEItemRecorder virtualItem = new VEItemRecorder()
             {
                 CharPositionInLine = item.CharPositionInLine,
-                DisplayIcon = item.Type,
+                DisplayIcon = (VEDisplayIconType)item.Type,
                 EndIndex = item.EndIndex,
                 FullName = item.Name,
                 Description = item.Description,

@@ -37,6 +37,8 @@ namespace Talmerex.VisualExpert.Engine.Macro.Options
 
     public interface VEICompareSourcesExecution
     {
+        // Set by VEAPIMacroInstance.SetCodeCompareList from the engine's list (VEMacroBase holds it).
+        List<API.Common.VESourceComparison> SourceComparisonList { get; set; }
     }
 
     public interface VEIDLLFunctionsCalledExecution

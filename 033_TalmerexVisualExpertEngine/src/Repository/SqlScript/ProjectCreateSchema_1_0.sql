@@ -125,6 +125,7 @@ GO
 CREATE TABLE [dbo].[VeItemType] (
     [Id] int NOT NULL,
     [Name] nvarchar(150) NULL,
+    [Description] nvarchar(max) NULL,
     CONSTRAINT [PK_VeItemType] PRIMARY KEY CLUSTERED ([Id] ASC)
 );
 GO
@@ -312,5 +313,35 @@ CREATE NONCLUSTERED INDEX [IX_VETaskTag_TagId] ON [dbo].[VETaskTag] ([TagId] ASC
 CREATE NONCLUSTERED INDEX [IX_VETaskTag_TaskId] ON [dbo].[VETaskTag] ([TaskId] ASC);
 CREATE UNIQUE NONCLUSTERED INDEX [UQ_VETaskTag] ON [dbo].[VETaskTag] ([TaskId] ASC, [TagId] ASC);
 CREATE NONCLUSTERED INDEX [IX_VEAnalyseCustomData_AnalysisId] ON [dbo].[VEAnalyseCustomData] ([AnalysisId] ASC);
+CREATE TABLE [dbo].[Issue] (
+    [Id] int IDENTITY(1,1) NOT NULL,
+    [DefectId] int NOT NULL,
+    [ItemEndLine] int NOT NULL,
+    [ItemEndIndex] int NOT NULL,
+    [Length] int NOT NULL,
+    CONSTRAINT [PK_Issue] PRIMARY KEY CLUSTERED ([Id] ASC),
+    CONSTRAINT [FK_Issue_DefectId] FOREIGN KEY ([DefectId]) REFERENCES [dbo].[VEDefect] ([Id])
+);
+CREATE TABLE [dbo].[EnumeratorMode] (
+    [Id] int IDENTITY(1,1) NOT NULL,
+    [OwnerParserId] nvarchar(400) NULL,
+    CONSTRAINT [PK_EnumeratorMode] PRIMARY KEY CLUSTERED ([Id] ASC)
+);
+CREATE TABLE [dbo].[VEComment] (
+    [Id] int IDENTITY(1,1) NOT NULL,
+    [ParentCommentId] int NULL,
+    [BaseId] int NOT NULL,
+    [BaseType] int NOT NULL,
+    [UserId] int NOT NULL,
+    [Title] nvarchar(max) NULL,
+    [Description] nvarchar(max) NULL,
+    [CreatedDate] datetime2(0) NOT NULL CONSTRAINT [DF_VEComment_CreatedDate] DEFAULT (sysutcdatetime()),
+    [UpdatedDate] datetime2(0) NULL,
+    [FirstName] nvarchar(max) NULL,
+    [LastName] nvarchar(max) NULL,
+    CONSTRAINT [PK_VEComment] PRIMARY KEY CLUSTERED ([Id] ASC)
+);
+CREATE NONCLUSTERED INDEX [IX_Issue_DefectId] ON [dbo].[Issue] ([DefectId] ASC);
+CREATE NONCLUSTERED INDEX [IX_VEComment_Base] ON [dbo].[VEComment] ([BaseType] ASC, [BaseId] ASC);
 GO
 INSERT INTO [dbo].[Repository] ([Id], [Data]) VALUES (N'SchemaVersion', N'1.0.0.17');

@@ -37,7 +37,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Extractor
             sce.Metadata = SourceCode.Metadata;
             // An empty extractor id marks a source that maps one-to-one to the original file.
             sce.ExtractorID = string.Empty;
-            sce.ParserType = ParserType.CS;
+            sce.ParserType = (int)VEParserType.Unknown;
 
             AddSourceCodeExtracted(sce);
         }

@@ -109,7 +109,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Extractor
                     sce.SourceCodeId = SourceCode.Id;
                     sce.Metadata = SourceCode.Metadata;
                     sce.ExtractorID = string.Empty;
-                    sce.ParserType = ParserType.CS;
+                    sce.ParserType = (int)VEParserType.Unknown;
 
                     AddSourceCodeExtracted(sce);
                 }

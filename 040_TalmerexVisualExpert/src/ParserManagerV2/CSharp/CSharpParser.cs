@@ -19,7 +19,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2.CSharp
         /// <summary>
         /// Hides the base Language; only calls through a CSharpParser reference see lDotNet.
         /// </summary>
-        public new VELanguage Language => VELanguage.lDotNet;
+        public new VELanguage Language => VELanguage.CSharp;
 
         /// <summary>
         /// Hands the files to the assembly analyzer and always returns null, so results are not

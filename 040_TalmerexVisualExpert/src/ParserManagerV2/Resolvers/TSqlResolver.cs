@@ -622,7 +622,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2.Resolvers
                 case Talmerex.VisualExpert.Common.Model.VEItemType.DB_Procedure:
                     icon = 7023;
                     break;
-                case Talmerex.VisualExpert.Common.Model.VEItemType.DatabaseTrigger:
+                case Talmerex.VisualExpert.Common.Model.VEItemType.DB_Trigger:
                     icon = 7024;
                     break;
                 case Talmerex.VisualExpert.Common.Model.VEItemType.View:

@@ -354,10 +354,10 @@ namespace Talmerex.VisualExpert.ParserV2.DataRecorder
         {
             switch (item.Type)
             {
-                case VEItemType.SelectStatement:
-                case VEItemType.UpdateStatement:
-                case VEItemType.InsertStatement:
-                case VEItemType.DeleteStatement:
+                case VEItemType.SQL_Select:
+                case VEItemType.SQL_Update:
+                case VEItemType.SQL_Insert:
+                case VEItemType.SQL_Delete:
                 case VEItemType.MergeStatement:
                     return true;
                 default:

@@ -532,7 +532,7 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers
                             copyLink.IsResolved = false;
                             copyLink.Destination = null;
                         }
-                        copyLink.TypeOfLink = VELinkType.Ancestor;
+                        copyLink.TypeOfLink = VELinkType.GenericSQL_Ancestor_Object_Reference;
                         sourceItem.SourceLinks.Add(copyLink);
                         // Every copied link is added to the item's source links, but only Type,
                         // Table, View and Ancestor links are queued for ancestor resolution.
@@ -567,7 +567,7 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers
                 case VELinkType.Type:
                 case VELinkType.Table:
                 case VELinkType.View:
-                case VELinkType.Ancestor:
+                case VELinkType.GenericSQL_Ancestor_Object_Reference:
                     return true;
             }
             return false;

@@ -11,6 +11,33 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
         protected const int DEFAULT_TOKEN_CHANNEL = TokenChannels.Default;
     }
 
+    public abstract partial class BaseParser
+    {
+        /// <summary>Older debug hook with a rule index (3.5.1: DebugEnterRule(grammarFileName, ruleName)).</summary>
+        protected void DebugEnterRule(string ruleName, int ruleIndex)
+        {
+            DebugEnterRule(GrammarFileName, ruleName);
+        }
+
+        /// <summary>Older debug hook with a rule index (3.5.1: DebugExitRule(grammarFileName, ruleName)).</summary>
+        protected void DebugExitRule(string ruleName, int ruleIndex)
+        {
+            DebugExitRule(GrammarFileName, ruleName);
+        }
+
+        /// <summary>Older debug hook without the backtracking flag.</summary>
+        protected void DebugEnterDecision(int decisionNumber)
+        {
+            DebugEnterDecision(decisionNumber, false);
+        }
+
+        /// <summary>Older trace hook without a rule index.</summary>
+        protected void TraceOut(string ruleName)
+        {
+            TraceOut(ruleName, 0);
+        }
+    }
+
     public static class Antlr3CompatExtensions
     {
         extension(BaseRecognizer)

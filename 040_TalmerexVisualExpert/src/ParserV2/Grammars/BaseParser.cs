@@ -9,7 +9,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 	/// Base for generated grammar parsers: logs parse failures and, when ProccessRules is set,
 	/// records syntax errors for the current source and brackets each rule for tree building.
 	/// </summary>
-	public abstract class BaseParser : Antlr.Runtime.Parser
+	public abstract partial class BaseParser : Antlr.Runtime.Parser
 	{
 		protected const int EOF = -1;
 

@@ -267,7 +267,7 @@ public class CSharpCommentsParser : BaseParser {
 		comment.CharPositionInLine = commentToken.CharPositionInLine;
 		comment.Name = "COMMENT#C";
 		comment.EndIndex = commentToken.StopIndex;
-		comment.Type = VEItemType.CSharpItemCommentCSharp;
+		comment.Type = VEItemType.CS_Comment;
 		
 		Comments.Add(comment);
 		

@@ -1059,7 +1059,7 @@ namespace  Talmerex.VisualExpert.ParserV2.Grammars
 		        	        	        	        	if ( state.backtracking == 0 )
 		        	        	        	        	{
 		        	        	        	        	   token  = input.LT(1);
-		        	        	        	        	   statementItem = CreateStatementItem(token, input.LT(-1), Talmerex.VisualExpert.Common.Model.VEItemType.InsertStatement);
+		        	        	        	        	   statementItem = CreateStatementItem(token, input.LT(-1), Talmerex.VisualExpert.Common.Model.VEItemType.SQL_Insert);
 		        	        	        	        	}
 		        	        	        	        	DebugLocation(2332, 12);
 		        	        	        	        	PushFollow(GenericSQLParser.Follow._sel_Start_in_insert5197);

@@ -41,7 +41,7 @@ using ITree 		= Antlr.Runtime.Tree.ITree;
 		   case 2:
 			  link1 = CreateLink(idList[0]);
 			  link1.LinkID = MyApplication.Database.ParserId.GenerateID(link1.Name);
-			  link1.DestinationType = Talmerex.VisualExpert.Common.Model.VEItemType.DatabaseSchema;
+			  link1.DestinationType = Talmerex.VisualExpert.Common.Model.VEItemType.DB_Schema;
 			  finalListOfLinks.Add(link1);
 
 			  link3 = CreateLink(idList[1]);
@@ -79,7 +79,7 @@ using ITree 		= Antlr.Runtime.Tree.ITree;
 
 				 link1 = CreateLink(idList[1]); // database
 				 link1.LinkID = link0.LinkID.GenerateID(link1.Name);
-				 link1.DestinationType = Talmerex.VisualExpert.Common.Model.VEItemType.DatabaseSchema;
+				 link1.DestinationType = Talmerex.VisualExpert.Common.Model.VEItemType.DB_Schema;
 				 finalListOfLinks.Add(link1);
 
 				 link3 = CreateLink(idList[2]);
@@ -101,7 +101,7 @@ using ITree 		= Antlr.Runtime.Tree.ITree;
 
 			  link2 = CreateLink(idList[2]);
 			  link2.LinkID = link1.LinkID.GenerateID(link2.Name); // database
-			  link2.DestinationType = Talmerex.VisualExpert.Common.Model.VEItemType.DatabaseSchema;
+			  link2.DestinationType = Talmerex.VisualExpert.Common.Model.VEItemType.DB_Schema;
 			  finalListOfLinks.Add(link2);
 
 			  link3 = CreateLink(idList[3]);
@@ -212,7 +212,7 @@ using ITree 		= Antlr.Runtime.Tree.ITree;
 			  {
 				 link1 = CreateLink(idList[0]); // database
 				 link1.LinkID = MyApplication.Database.ParserId.GenerateID(link1.Name);
-				 link1.DestinationType = Talmerex.VisualExpert.Common.Model.VEItemType.DatabaseSchema;
+				 link1.DestinationType = Talmerex.VisualExpert.Common.Model.VEItemType.DB_Schema;
 				 finalListOfLinks.Add(link1);
 
 				 link2 = CreateLink(idList[1]);
@@ -248,7 +248,7 @@ using ITree 		= Antlr.Runtime.Tree.ITree;
 				 link1 = CreateLink(idList[1]);
 			  }
 			  link1.LinkID = link0.LinkID.GenerateID(link1.Name); // schema
-			  link1.DestinationType = Talmerex.VisualExpert.Common.Model.VEItemType.DatabaseSchema;
+			  link1.DestinationType = Talmerex.VisualExpert.Common.Model.VEItemType.DB_Schema;
 			  finalListOfLinks.Add(link1);
 
 			  link2 = CreateLink(idList[2]);
@@ -276,7 +276,7 @@ using ITree 		= Antlr.Runtime.Tree.ITree;
 
 			  link2 = CreateLink(idList[2]);
 			  link2.LinkID = link1.LinkID.GenerateID(link2.Name); // database
-			  link2.DestinationType = Talmerex.VisualExpert.Common.Model.VEItemType.DatabaseSchema;
+			  link2.DestinationType = Talmerex.VisualExpert.Common.Model.VEItemType.DB_Schema;
 			  finalListOfLinks.Add(link2);
 
 			  link3 = CreateLink(idList[3]);
@@ -497,7 +497,7 @@ using ITree 		= Antlr.Runtime.Tree.ITree;
 				 break;
 		      case 2: // schema.func
 				 firstLink.LinkID = MyApplication.Database.ParserId.GenerateID(firstLink.Name); // current database
-				 firstLink.DestinationType = Talmerex.VisualExpert.Common.Model.VEItemType.DatabaseSchema;
+				 firstLink.DestinationType = Talmerex.VisualExpert.Common.Model.VEItemType.DB_Schema;
 				 break;
 		      case 3: // database.schema.func
 				 firstLink.LinkID = MyApplication.Server.ParserId.GenerateID(firstLink.Name); // current server
@@ -526,9 +526,9 @@ using ITree 		= Antlr.Runtime.Tree.ITree;
 					currentLink.DestinationType = Talmerex.VisualExpert.Common.Model.VEItemType.Server;
 					break;
 				 case Talmerex.VisualExpert.Common.Model.VEItemType.Server:
-					currentLink.DestinationType = Talmerex.VisualExpert.Common.Model.VEItemType.DatabaseSchema;
+					currentLink.DestinationType = Talmerex.VisualExpert.Common.Model.VEItemType.DB_Schema;
 					break;
-				 case Talmerex.VisualExpert.Common.Model.VEItemType.DatabaseSchema:
+				 case Talmerex.VisualExpert.Common.Model.VEItemType.DB_Schema:
 					currentLink.DestinationType = Talmerex.VisualExpert.Common.Model.VEItemType.SQL_FUNCTION;
 					break;
 			  }

@@ -573,7 +573,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
             var link = ItemsManager.GetLastLinkFromDependantLink(ancestorLinks.Count == 1 ? ancestorLinks[0] : ancestorLinks[1]);
             VEPlSqlServerLink newLink = new VEPlSqlServerLink();
             VEPlSqlServerLink.CopyObject(newLink, link);
-            newLink.TypeOfLink = VELinkType.Ancestor;
+            newLink.TypeOfLink = VELinkType.GenericSQL_Ancestor_Object_Reference;
             newLink.Source = sourceItem;
             if (sourceItem.Parent != null && sourceItem.Parent.Type == VEItemType.DB_Type)
             {
@@ -621,7 +621,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
             var link = ItemsManager.GetLastLinkFromDependantLink(ancestorLinks.Count == 1 ? ancestorLinks[0] : ancestorLinks[1]);
             VEPlSqlServerLink newLink = new VEPlSqlServerLink();
             VEPlSqlServerLink.CopyObject(newLink, link);
-            newLink.TypeOfLink = VELinkType.Ancestor;
+            newLink.TypeOfLink = VELinkType.GenericSQL_Ancestor_Object_Reference;
             newLink.Source = sourceItem;
             newLink.Destination.Links.Add(newLink);
 

@@ -472,9 +472,9 @@ public partial class TransactSQLParser
                 case VEItemType.Function:
                 case VEItemType.InlineFunction:
                 case VEItemType.DB_Procedure:
-                case VEItemType.Select:
-                case VEItemType.Update:
-                case VEItemType.Insert:
+                case VEItemType.TS_SQL_Select:
+                case VEItemType.TS_SQL_Update:
+                case VEItemType.TS_SQL_Insert:
                 case VEItemType.Merge:
                 case VEItemType.Const:
                 case VEItemType.ConstNumerique:
@@ -864,12 +864,12 @@ public partial class TransactSQLParser
         // Any other type returns false.
         switch (item.Type)
         {
-            case VEItemType.Select:
-            case VEItemType.Update:
-            case VEItemType.Delete:
+            case VEItemType.TS_SQL_Select:
+            case VEItemType.TS_SQL_Update:
+            case VEItemType.TS_SQL_Delete:
             case VEItemType.DB_Procedure:
             case VEItemType.Function:
-            case VEItemType.Insert:
+            case VEItemType.TS_SQL_Insert:
             case VEItemType.InlineFunction:
             case VEItemType.InsertColumns:
             case VEItemType.ExternalCall:

@@ -252,7 +252,7 @@ using Talmerex.VisualExpert.ParserManagerV2;
 			// between falls inside it.
 			if ( (state.backtracking==0) ) {
 				querySpecificationToken = input.LT(1);
-				querySpecificationItem = CreateDMLStatementItem(querySpecificationToken, VEItemType.SelectStatement, VEItemType.Select);
+				querySpecificationItem = CreateDMLStatementItem(querySpecificationToken, VEItemType.SQL_Select, VEItemType.TS_SQL_Select);
 			}
 			try
 			{

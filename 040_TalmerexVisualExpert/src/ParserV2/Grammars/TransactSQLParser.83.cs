@@ -64,7 +64,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
                 // real.
                 if (state.backtracking == 0)
                 {
-                    statementItem = CreateDMLStatementItem(deleteToken, VEItemType.DMLStatement, VEItemType.DeleteStatement);
+                    statementItem = CreateDMLStatementItem(deleteToken, VEItemType.DMLStatement, VEItemType.SQL_Delete);
                 }
 
                 // TOP ( expression ) [PERCENT]
@@ -373,7 +373,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
                 if (state.backtracking == 0)
                 {
                     // The item is typed UpdateStatement and is closed at the end of the rule.
-                    statementItem = CreateDMLStatementItem(updateToken, VEItemType.DMLStatement, VEItemType.UpdateStatement);
+                    statementItem = CreateDMLStatementItem(updateToken, VEItemType.DMLStatement, VEItemType.SQL_Update);
                 }
 
                 // TOP ( expression ) [PERCENT]

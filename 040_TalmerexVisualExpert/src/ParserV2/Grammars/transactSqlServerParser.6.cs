@@ -455,10 +455,10 @@ using Talmerex.VisualExpert.ParserManagerV2;
 		[GrammarRuleAttribute("derived_table")]
 		private System.Collections.Generic.List<TableSource> derived_table() {
 			EnterRule("derived_table", 34);
+			System.Collections.Generic.List<TableSource> tableList = default(System.Collections.Generic.List<TableSource>);
 			try {
 				Enter_derived_table();
 			// Stays null unless the whole '(' select ')' sequence matches with backtracking off.
-			System.Collections.Generic.List<TableSource> tableList = default(System.Collections.Generic.List<TableSource>);
 
 			System.Collections.Generic.List<TableSource> sel = default(System.Collections.Generic.List<TableSource>);
 
@@ -513,9 +513,9 @@ using Talmerex.VisualExpert.ParserManagerV2;
 			// matching Pop in the finally block keeps the stack balanced even when a recognition
 			// error is reported and recovered.
 			search_condition_stack.Push(new search_condition_scope(this));
+			System.Collections.Generic.List<System.Collections.Generic.List<System.Collections.Generic.List<IToken>>> searchTokenList = default(System.Collections.Generic.List<System.Collections.Generic.List<System.Collections.Generic.List<IToken>>>);
 			try {
 				Enter_search_condition();
-			System.Collections.Generic.List<System.Collections.Generic.List<System.Collections.Generic.List<IToken>>> searchTokenList = default(System.Collections.Generic.List<System.Collections.Generic.List<System.Collections.Generic.List<IToken>>>);
 
 			// The local and the scope field point at the same list, so anything appended through
 			// search_condition_stack.Peek() by nested rules is what this method returns. The

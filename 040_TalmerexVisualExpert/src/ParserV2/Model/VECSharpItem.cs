@@ -137,10 +137,10 @@ namespace Talmerex.VisualExpert.ParserV2.Model
         {
             switch (item.Type)
             {
-                case VEItemType.CSHARPMD_METHOD:
-                case VEItemType.CSHARPMD_CONSTRUCTOR:
-                case VEItemType.CSHARPMD_EVENT:
-                case VEItemType.CSHARPMD_OPERATOR:
+                case VEItemType.CS_Method:
+                case VEItemType.CS_Constructor:
+                case VEItemType.CS_Event:
+                case VEItemType.CS_Operator:
                     return true;
             }
             return false;
@@ -187,8 +187,8 @@ namespace Talmerex.VisualExpert.ParserV2.Model
             {
                 return true;
             }
-            else if (baseItem.Parent == null && baseItem.Type == VEItemType.CSHARPMD_CLASS &&
-                    item.Type == VEItemType.CSHARPMD_CLASS)
+            else if (baseItem.Parent == null && baseItem.Type == VEItemType.CS_Class &&
+                    item.Type == VEItemType.CS_Class)
             {
                 return baseItem.DeclaringType == item.DeclaringType;
             }

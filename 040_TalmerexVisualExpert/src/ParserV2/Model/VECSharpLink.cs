@@ -22,7 +22,7 @@ namespace Talmerex.VisualExpert.ParserV2.Model
         /// </summary>
         internal void SetLinkType(VELinkType typeOfLink)
         {
-            if (this.TypeOfLink == VELinkType.CSHARP_Inherits)
+            if (this.TypeOfLink == VELinkType.CS_BaseType_Reference)
                 return;
 
             this.TypeOfLink = typeOfLink;

@@ -18,11 +18,13 @@ using Talmerex.VisualGuard.Security.IdentityModule.IdentityInformationOptions;
 using Talmerex.VisualGuard.Security.Logging;
 using Talmerex.VisualGuard.Security.Membership;
 using Talmerex.VisualGuard.Security.Monitoring.Graphs;
+using VGGraphDataPoint = Talmerex.VisualGuard.Security.Monitoring.Graphs.VGGraphDataPoint;
 using Talmerex.VisualGuard.Security.Module;
 using Talmerex.VisualGuard.Security.Permission;
 using Talmerex.VisualGuard.Security.Repository;
 using Talmerex.VisualGuard.Security.Role;
 using VGPermissionSet = Talmerex.VisualGuard.Security.Permission.VGPermissionSet;
+using Talmerex.VisualGuard.Security.Action;
 
 namespace Talmerex.VisualGuard.Security.Common.DataContractSerialization
 {

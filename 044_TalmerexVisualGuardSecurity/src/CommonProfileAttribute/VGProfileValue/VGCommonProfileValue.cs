@@ -68,6 +68,7 @@ namespace Talmerex.VisualGuard.Security.CommonProfileAttribute.VGProfileValue
         public object ValueImage
         {
             get { return value as byte[]; }
+            set { this.value = value; }
         }
 
         /// <summary>Sets the value.</summary>

@@ -1058,7 +1058,7 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.Cache
             // Permission sets use the VGInformation cache variant, but follow the same write,
             // cache, statistic order as the other entities.
             VGPermissionSet retour = _connection.CreatePermissionSet(permissionSet);
-            VGCraftCacheVGInformation<VGPermissionSet> cache = Cache.PermissionSet;
+            VGCraftCacheVGIInformation<VGPermissionSet> cache = Cache.PermissionSet;
             cache.Set(retour);
             cache.Statistic = _connection.GetStatistic(cache.Entity);
             return retour;
@@ -1072,7 +1072,7 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.Cache
         public VGPermissionSet UpdatePermissionSet(VGPermissionSet permissionSet)
         {
             VGPermissionSet retour = _connection.UpdatePermissionSet(permissionSet);
-            VGCraftCacheVGInformation<VGPermissionSet> cache = Cache.PermissionSet;
+            VGCraftCacheVGIInformation<VGPermissionSet> cache = Cache.PermissionSet;
             cache.Set(retour);
             cache.Statistic = _connection.GetStatistic(cache.Entity);
             return retour;
@@ -1088,7 +1088,7 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.Cache
             // throws, the set stays cached.
             _connection.DeletePermissionSet(permissionSet);
            
-            VGCraftCacheVGInformation<VGPermissionSet> cache = Cache.PermissionSet;
+            VGCraftCacheVGIInformation<VGPermissionSet> cache = Cache.PermissionSet;
             cache.Remove(permissionSet);
             cache.Statistic = _connection.GetStatistic(cache.Entity);
         }

@@ -83,7 +83,7 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.Controller
                     throw new VGInvalidOperationException(string.Format("Couldn't find group profile attribute for Id: {0}", repository.GroupDisplayInfo.GroupAttributeId));
 
                 //is not string data type
-                if (profileAttribute.DataTypeEnum != Group.VGGroupProfileAttributeDataType.String)
+                if (profileAttribute.DataTypeEnum != CommonProfileAttribute.VGCommonProfileDataType.String)
                 {
                     throw new VGInvalidOperationException("Couldn't set Group Display by Group Attribute as selected attribute is not of data type String");
                 }

@@ -573,7 +573,7 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.Controller
 						// Only built-in profile fields take part; a match needs both the same
 						// information type and the same data type, so a same-typed attribute with
 						// a different data type stays unmapped.
-						if (profileAttribute.VGInternalInformationType != VGIdentityModuleProfileAttributeType.None)
+						if (profileAttribute.VGInternalInformationType != VGAttribute_InformationType.None)
 						{
 							List<VGIdentityModuleProfileAttribute> moduleAttributestoBeMapped = 
 							moduleAttributes.FindAll(x => 

@@ -13,7 +13,7 @@ using Talmerex.VisualGuard.Security.Permission;
 
 namespace Talmerex.VisualGuard.Security.CraftSystem.controller
 {
-    internal class VGCraftRoleHelper
+    internal partial class VGCraftRoleHelper
     {
         private VGCraftController _controller = null;
 

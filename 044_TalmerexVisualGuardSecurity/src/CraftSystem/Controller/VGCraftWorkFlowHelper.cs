@@ -426,7 +426,7 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.Controller
             }
 
             // Variables deleted 
-            VGWorkFlowVariables deletedVariables = oldVariables.FindAll(delegate(VGWorkFlowVariable x) { return ! newVariables.Contains(x.Id); });
+            System.Collections.Generic.List<VGWorkFlowVariable> deletedVariables = oldVariables.FindAll(delegate(VGWorkFlowVariable x) { return ! newVariables.Contains(x.Id); });
             foreach (var cl in deletedVariables)
             {
                 // Variables whose Id is missing from the new set are logged as deleted; the save

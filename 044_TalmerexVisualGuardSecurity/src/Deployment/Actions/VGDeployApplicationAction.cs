@@ -1618,7 +1618,7 @@ namespace Talmerex.VisualGuard.Security.Deployment.Actions
                 this.Overwrite.ToString(),
                 this.DeploymentMode.ToString());
 
-            return new VGLogEntry(VGPredefinedMessageId.DeploymentAction, SR.AppDeploymentActionLogTitle, message, TraceEventType.Information, null);
+            return new VGLogEntry(VGPredefinedMessageId.DeploymentAction, SR.AppDeploymentActionLogTitle, message, TraceEventType.Information, (System.Collections.Specialized.StringDictionary)null);
         }
 
         /// <summary>

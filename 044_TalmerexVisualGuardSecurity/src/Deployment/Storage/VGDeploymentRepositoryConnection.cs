@@ -87,7 +87,7 @@ namespace Talmerex.VisualGuard.Security.Deployment.Storage
             ExeConfigurationFileMap maps = new ExeConfigurationFileMap();
             maps.ExeConfigFilename = file;
 
-            Configuration config = ConfigurationManager.OpenMappedExeConfiguration(maps, ConfigurationUserLevel.None);
+            System.Configuration.Configuration config = ConfigurationManager.OpenMappedExeConfiguration(maps, ConfigurationUserLevel.None);
             // The "deployment" section is cast directly; the cast fails if the section has another
             // type, and a file without the section leaves _section null, which makes LoadAllData
             // throw before the object exists.

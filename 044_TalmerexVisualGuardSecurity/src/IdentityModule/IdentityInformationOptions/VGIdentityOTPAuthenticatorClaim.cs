@@ -25,6 +25,16 @@ namespace Talmerex.VisualGuard.Security.IdentityModule.IdentityInformationOption
             GetAuthenticatorData(provider);
         }
 
+        /// <summary>Data of the authenticator of the provider, or null when the user has none.</summary>
+        public VGIdentityOTPAuthenticatorData this[VGOTPAuthenticatorProvider provider]
+        {
+            get
+            {
+                VGIdentityOTPAuthenticatorData data;
+                return _authenticators.TryGetValue(provider, out data) ? data : null;
+            }
+        }
+
         /// <summary>Data of the authenticator of the provider (created empty when missing).</summary>
         public VGIdentityOTPAuthenticatorData GetAuthenticatorData(VGOTPAuthenticatorProvider provider)
         {

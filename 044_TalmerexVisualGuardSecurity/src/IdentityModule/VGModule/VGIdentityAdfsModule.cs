@@ -62,7 +62,7 @@ namespace Talmerex.VisualGuard.Security.IdentityModule.VGModule
 		{
 			// Decides which identities this module handles; GetIdentitiesByIdentityCore casts on
 			// the strength of this check.
-			return identity is AdfsIdentity;
+			return identity is AdfsIdentity.VGAdfsIdentity;
 		}
 
 		public override string DisplayName
@@ -115,7 +115,7 @@ namespace Talmerex.VisualGuard.Security.IdentityModule.VGModule
 		{
 			// The cast assumes IsSupportedIdentity has already accepted this identity; any other
 			// type throws InvalidCastException.
-			AdfsIdentity adfsIdentity = (AdfsIdentity)identity;
+			AdfsIdentity.VGAdfsIdentity adfsIdentity = (AdfsIdentity.VGAdfsIdentity)identity;
 			
 			VGIdentityLoading rolesLoading = new VGIdentityLoading(adfsIdentity.UserId, identity, false);
 			

@@ -1,7 +1,6 @@
 using System;
-using Talmerex.VisualGuard.Security.Monitoring.Graphs.VGGraphDataPoint;
 
-namespace Talmerex.VisualGuard.Security.Monitoring.Graphs
+namespace Talmerex.VisualGuard.Security.Monitoring.Graphs.VGGraphDataPoint
 {
     /// <summary>Point of a graph (X, Y) with what it counts, to list the events behind it.</summary>
     [Serializable]

@@ -17,6 +17,12 @@ namespace Talmerex.VisualGuard.Security.Repository.License
             Invalid = 2,
         }
 
+        /// <summary>A licence without serial number: allows nothing.</summary>
+        public VGMFALicense()
+            : this((string)null)
+        {
+        }
+
         public VGMFALicense(string serialNumber)
         {
             SerialNumber = serialNumber;

@@ -106,7 +106,7 @@ namespace Talmerex.VisualGuard.Security.WorkFlow.Nodes
                     // Exactly one match is required; both zero and several same-named groups fail
                     // with the same "could not find" message.
                     case VGWorkFlowNodeGetGroupFindBy.Name:
-                        VGGroupCollection groupCollection = context.Runtime.Groups.FindGroupsByName(this.FindValue);
+                        List<VGGroup> groupCollection = context.Runtime.Groups.FindGroupsByName(this.FindValue);
 
                         if (1 == groupCollection.Count)
                         {

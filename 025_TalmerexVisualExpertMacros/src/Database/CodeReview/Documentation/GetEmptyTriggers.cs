@@ -19,7 +19,7 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeReview.Documentation
 		public override List<VEItemUI> GetResultCore(VEItemUI veitem)
 		{
 			// Sets the trigger types before the shared check reads them.
-			List<VEItemType> itemTypes = new List<VEItemType>() { VEItemType.Trigger, VEItemType.TriggerExt, VEItemType.SQLTrigger, VEItemType.EventTrigger };
+			List<VEItemType> itemTypes = new List<VEItemType>() { VEItemType.Trigger, VEItemType.TriggerExt, VEItemType.DB_Trigger, VEItemType.EventTrigger };
 			this.SetItemTypes(itemTypes);
 			return base.GetResultCore(veitem);
 		}

@@ -90,8 +90,8 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeReview.Documentation
                     condition = string.Format("INNER JOIN [dbo].[VeItem_{0}] VIT WITH (NOLOCK) ON VI.Id.GetAncestor(1) = VIT.Id AND VIT.VeItemType_Id IN ({1})  ", this.AnalyseId, tableTypes);
                 }
                 // Item    
-                else if (veitem.Type == VEItemType.PL_Decision || veitem.Type == VEItemType.PL_Loop || veitem.Type == VEItemType.PL_Select
-                    || veitem.Type == VEItemType.TS_Decision || veitem.Type == VEItemType.TS_Loop || veitem.Type == VEItemType.TS_Select
+                else if (veitem.Type == VEItemType.PL_Decision || veitem.Type == VEItemType.PL_Loop || veitem.Type == VEItemType.PL_SQL_Select
+                    || veitem.Type == VEItemType.TS_Decision || veitem.Type == VEItemType.TS_Loop || veitem.Type == VEItemType.TS_SQL_Select
                     || veitem.Type == VEItemType.PL_Begin_While || veitem.Type == VEItemType.TS_Begin_While)
                 {
                     requestedItems = "and VI.Id.IsDescendantOf(@hierarchyId) = 1 ";

@@ -102,7 +102,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview.Documentation
                     IVEProgressReporterHelper.SetIncrease(Progress);
                     destinationItems = this.GetVEItemsBySetOfSources(connection, new List<VEItemType> { VEItemType.PBFunction, VEItemType.PBEvent }, veitem.HierarchyId);
                     // Menu items that are link destinations do not count as shared code.
-                    destinationItems.RemoveAll(X => X.Type == VEItemType.PBMenuItem);
+                    destinationItems.RemoveAll(X => X.Type == VEItemType.PBMenu);
 
                     //Progression management
                     if (itemsFromQuery.Count > 0)
@@ -185,7 +185,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview.Documentation
                     destinationItems = this.ExecuteQuery(connection, query, false, true,false);
                     // User events are dropped here as well as menu items, which the parallel
                     // branch does not do.
-                    destinationItems.RemoveAll(X => X.Type == VEItemType.PBMenuItem || X.Type == VEItemType.PBUserEvent);
+                    destinationItems.RemoveAll(X => X.Type == VEItemType.PBMenu || X.Type == VEItemType.PBEvent);
 
                     //Progression management
                     if (itemsFromQuery.Count > 0)

@@ -11,7 +11,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview.Documentation;
 /// </summary>
 public class GetLargeScriptStructures : GetLargeScriptObjectsBase
 {
-    public GetLargeScriptStructures() : base("PB_GetLargeScriptStructures", [VEItemType.PBStructure,VEItemType.PBLibrary])
+    public GetLargeScriptStructures() : base("PB_GetLargeScriptStructures", [VEItemType.PBStructure,VEItemType.PBPbl])
     {
         Priority = 540;
         TotalStepDefault = 5;

@@ -14,7 +14,7 @@ public class GetLargeScriptUserObjects : GetLargeScriptObjectsBase
     private LargeScriptParameter _parameter = new();
 
     public GetLargeScriptUserObjects() : base("PB_GetLargeScriptUserObjects",
-        [VEItemType.PBUserObject, VEItemType.PBLibrary])
+        [VEItemType.PBUserObject, VEItemType.PBPbl])
     {
         Priority = 540;
         TotalStepDefault = 5;

@@ -11,7 +11,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview.Documentation;
 /// </summary>
 public class GetLargeScriptWindows : GetLargeScriptObjectsBase
 {
-    public GetLargeScriptWindows() : base("PB_GetLargeScriptWindows", [VEItemType.PBWindow, VEItemType.PBLibrary])
+    public GetLargeScriptWindows() : base("PB_GetLargeScriptWindows", [VEItemType.PBWindow, VEItemType.PBPbl])
     {
         Priority = 540;
         TotalStepDefault = 5;

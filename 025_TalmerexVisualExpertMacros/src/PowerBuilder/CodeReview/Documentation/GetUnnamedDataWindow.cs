@@ -19,7 +19,7 @@ public class GetUnnamedDataWindow : GetUnnamedObjectBase
     {
         // The searched type differs from the supported type. It has to be set before the base
         // runs.
-        SetItemType(VEItemType.PBDataWindows);
+        SetItemType(VEItemType.PBRootDataWindow);
         return base.GetResultCore(veitem);
     }
     

@@ -9,7 +9,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview.Documentation;
 /// </summary>
 public class GetUnnamedMenu : GetUnnamedObjectBase
 {
-    public GetUnnamedMenu() : base("PB_GetUnnamedMenus", [VEItemType.PBMenuItem])
+    public GetUnnamedMenu() : base("PB_GetUnnamedMenus", [VEItemType.PBMenu])
     {
         Priority = 550;
         TotalStepDefault = 3;

@@ -11,7 +11,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview.Documentation;
 public class GetUnnamedWindow : GetUnnamedObjectBase
 {
 	public GetUnnamedWindow()
-		: base("PB_GetUnnamedWindows", new VEItemType[1] { VEItemType.PBWindows })
+		: base("PB_GetUnnamedWindows", new VEItemType[1] { VEItemType.PBRootWindows })
 	{
 		base.Priority = 550;
 		base.TotalStepDefault = 3;

@@ -3791,7 +3791,7 @@ WHERE l.owner = :schema_owner
             List<string> sqlQueries = new List<string>();
             foreach (var query in queries)
             {
-                string[] sqlCommands = VEPLSQLCommandsSeparator.Split(query);
+                string[] sqlCommands = EditSourceCode.VEPLSQLCommandsSeparator.Split(query);
                 if (sqlCommands == null || sqlCommands.Length == 0)
                 {
                     continue;

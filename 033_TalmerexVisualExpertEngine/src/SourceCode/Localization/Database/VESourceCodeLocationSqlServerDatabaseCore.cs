@@ -2548,7 +2548,7 @@ WHERE
             #region Index
 
             StringBuilder sb = new StringBuilder(createScript);
-            foreach (Index item in tableWithConstraint.Indexes)
+            foreach (Microsoft.SqlServer.Management.Smo.Index item in tableWithConstraint.Indexes)
             {
                 // Only clustered and nonclustered indexes are appended; other index kinds (XML,
                 // spatial, columnstore) are skipped.
@@ -2647,7 +2647,7 @@ WHERE
             #region View Index
 
             StringBuilder sb = new StringBuilder(createScript);
-            foreach (Index item in view.Indexes)
+            foreach (Microsoft.SqlServer.Management.Smo.Index item in view.Indexes)
             {
 
                 if (item.IndexType == IndexType.ClusteredIndex || item.IndexType == IndexType.NonClusteredIndex)
@@ -3057,7 +3057,7 @@ WHERE
                 Name = Name,
                 Type = VEItemType.TS_Application,
                 DisplayIcon = VEDisplayIconType.TS_Application,
-                ParserId = this.PreTagSource + "MSSQL_" + this.Id,
+                ParserId = PreTagSource + "MSSQL_" + this.Id,
                 ApplicationId = this.Id
             };
 

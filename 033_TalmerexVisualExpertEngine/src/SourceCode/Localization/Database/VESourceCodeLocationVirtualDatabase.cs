@@ -146,7 +146,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.Database
                                           Name = this.Name,
                                           Type = VEItemType.FileFolder,
                                           DisplayIcon = VEDisplayIconType.FileFolder,
-                                          ParserId = this.PreTagSource + "VDB_" + this.Id,
+                                          ParserId = PreTagSource + "VDB_" + this.Id,
                                           ApplicationId = this.Id
                                       };
             return item;

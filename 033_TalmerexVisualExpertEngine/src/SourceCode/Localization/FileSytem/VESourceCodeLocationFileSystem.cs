@@ -619,7 +619,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.FileSytem
                     {
                         Name = Name,
                         Type = GetTypeByVELanguage(VELanguage),
-                        DisplayIcon = GetTypeByVELanguage(VELanguage),
+                        DisplayIcon = (VEDisplayIconType)GetTypeByVELanguage(VELanguage),
                         ParserId = PreTagSource + "FILE_" + Id,
                         ApplicationId = Id
                     };

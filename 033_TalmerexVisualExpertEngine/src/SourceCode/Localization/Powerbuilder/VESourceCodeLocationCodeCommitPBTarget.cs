@@ -298,7 +298,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.Powerbuilder
                 Name = this.Name,
                 Type = VEItemType.URL,
                 DisplayIcon = VEDisplayIconType.Web,
-                ParserId = this.PreTagSource + "PBTarget_" + this.Id,
+                ParserId = PreTagSource + "PBTarget_" + this.Id,
                 ApplicationId = this.Id,
                 Description = this.PbTargetCodeCommitPath,
             };

@@ -651,7 +651,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.Powerbuilder
                 Name = this.Name,
                 Type = VEItemType.PBTarget,
                 DisplayIcon = VEDisplayIconType.PBTarget,
-                ParserId = this.PreTagSource + "PBTarget_" + this.Id,
+                ParserId = PreTagSource + "PBTarget_" + this.Id,
                 ApplicationId = this.Id
             };
 

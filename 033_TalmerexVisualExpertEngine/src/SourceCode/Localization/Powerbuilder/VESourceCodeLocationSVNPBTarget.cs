@@ -697,12 +697,12 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.Powerbuilder
                 {
                     if (!child.IsFolder)
                     {
-                        var localFile = folderPath + child.SvnItem.Uri.LocalPath;
+                        var localFile = folderPath + ((VESVNSourceControlItem)child).SvnItem.Uri.LocalPath;
                         child.LocalFileName = localFile;
 
-                        using (FileStream stream = new FileStream(localFile, FileMode.Create, FileAccess.Write))
+                        using (System.IO.FileStream stream = new System.IO.FileStream(localFile, FileMode.Create, FileAccess.Write))
                         {
-                            this.Client.Write(SvnTarget.FromUri(child.SvnItem.Uri), stream);
+                            this.Client.Write(SvnTarget.FromUri(((VESVNSourceControlItem)child).SvnItem.Uri), stream);
                         }
                     }
                 }

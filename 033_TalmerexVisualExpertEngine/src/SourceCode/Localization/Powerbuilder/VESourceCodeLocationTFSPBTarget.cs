@@ -418,7 +418,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.Powerbuilder
                     // The temporary copy is only cleanup, so a failure to delete it is ignored.
                     try
                     {
-                        VEFileSystemHelper.DeleteFolder(temporaryDirectory, deleteSubFolder: true);
+                        VEFileSystemHelper.DeleteFolder(temporaryDirectory, recursive: true);
                     }
                     catch
                     {
@@ -628,7 +628,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.Powerbuilder
                 Name = Name,
                 Type = VEItemType.Application,
                 DisplayIcon = VEDisplayIconType.Application,
-                ParserId = this.PreTagSource + "PBTarget_" + Id,
+                ParserId = PreTagSource + "PBTarget_" + Id,
                 ApplicationId = Id,
                 Description = this.PbTargetTFSPath
             };
@@ -748,7 +748,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.Powerbuilder
                                 DownloadFile((item as VETFSSourceControlItem).Path, tempDECSourcePath);
 
                                 // The library is always opened as non-Unicode in this count.
-                                using (PblReader reader = new PblReader(tempDECSourcePath, isUnicode: false, info: this.AddInfoProgress))
+                                using (PblReader reader = new PblReader(tempDECSourcePath, false, this.AddInfoProgress))
                                 {
                                     int computed = reader.Entries.ToList().FindAll(X => X.IsSource).Count;
                                     total += computed;

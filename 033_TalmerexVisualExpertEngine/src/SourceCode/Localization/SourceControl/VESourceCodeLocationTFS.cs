@@ -1029,7 +1029,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl
                     {
                         Name = Name,
                         Type = GetTypeByVELanguage(VELanguage),
-                        ParserId = this.PreTagSource + "TFSFile_" + this.Id
+                        ParserId = PreTagSource + "TFSFile_" + this.Id
                     };
                     applicationTypeInfoFile.Attributes = new List<VEParserAttributeBase>();
                     applicationTypeInfoFile.Children = new Dictionary<string, VEParserItemBase>();
@@ -1040,8 +1040,8 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl
                     {
                         Name = Name,
                         Type = GetTypeByVELanguage(VELanguage),
-                        DisplayIcon = GetTypeByVELanguage(VELanguage),
-                        ParserId = this.PreTagSource + "TFSFile_" + this.Id,
+                        DisplayIcon = (VEDisplayIconType)GetTypeByVELanguage(VELanguage),
+                        ParserId = PreTagSource + "TFSFile_" + this.Id,
                         ApplicationId = Id
                     };
                     break;

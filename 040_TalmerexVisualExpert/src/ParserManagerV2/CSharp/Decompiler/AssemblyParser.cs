@@ -603,7 +603,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2.CSharp.Decompiler {
             link.Destination = ancestorItem;
             link.Source = typeItem;
             link.SourceCodeExtractedId = typeItem.SourceCodeExtractedId;
-            link.TypeOfLink = VELinkType.Ancestor;
+            link.TypeOfLink = VELinkType.GenericSQL_Ancestor_Object_Reference;
             ancestorItem.AddLink(link);
             typeItem.AddSourceLink(link);
             VECSharpItemsGenerator.SetAncestor(link, ancestorItem);

@@ -287,7 +287,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2.CSharp.Decompiler
 			link.Name = overridenMethod.FullName;
 			link.Source = method;
 			link.Destination = overridenMethod;
-			link.TypeOfLink = VELinkType.OverriddenMethodLink;
+			link.TypeOfLink = VELinkType.CS_Overriden_Method_Reference;
 			link.SourceCodeExtractedId = method.SourceCodeExtractedId;
 			link.LineNumber = method.LineNumber;
 			link.CharPositionInLine = method.CharPositionInLine;

@@ -202,7 +202,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2.CSharp.Helpers
                 case VEItemType.Class:
                 case VEItemType.PBStructure:
                 case VEItemType.CS_Interface:
-                case VEItemType.Enumeration:
+                case VEItemType.CS_Enum:
                     if (IsValidContainerForMethod(targetContainer))
                         return targetContainer;
                     else
@@ -218,7 +218,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2.CSharp.Helpers
                 case VEItemType.Function:
                 case VEItemType.Action:
                 case VEItemType.Method:
-                case VEItemType.Delegate:
+                case VEItemType.CS_Delegate:
                 case VEItemType.Script:
                     return true;
             }
@@ -235,8 +235,8 @@ namespace Talmerex.VisualExpert.ParserManagerV2.CSharp.Helpers
                 case VEItemType.Function:
                 case VEItemType.Method:
                 case VEItemType.Action:
-                case VEItemType.Delegate:
-                case VEItemType.Enumeration:
+                case VEItemType.CS_Delegate:
+                case VEItemType.CS_Enum:
                 case VEItemType.NameSpace:
                 case VEItemType.Script:
                     return true;

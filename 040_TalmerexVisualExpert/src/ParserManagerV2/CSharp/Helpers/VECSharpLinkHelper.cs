@@ -18,44 +18,44 @@ public static class VECSharpLinkHelper
         // two item types share a link kind.
         switch (itemType)
         {
-            case VEItemType.CSClassType:
-                return VELinkType.CSClassLink;
+            case VEItemType.CS_Class:
+                return VELinkType.CS_Class_Reference;
 
-            case VEItemType.CSDelegateType:
-                return VELinkType.CSDelegateLink;
+            case VEItemType.CS_Delegate:
+                return VELinkType.CS_Delegate_Reference;
 
-            case VEItemType.CSEnumType:
-                return VELinkType.CSEnumLink;
+            case VEItemType.CS_Enum:
+                return VELinkType.CS_Enum_Reference;
 
-            case VEItemType.CSEventType:
-                return VELinkType.CSEventLink;
+            case VEItemType.CS_Event:
+                return VELinkType.CS_Event_Reference;
 
-            case VEItemType.CSInterfaceType:
-                return VELinkType.CSInterfaceLink;
+            case VEItemType.CS_Interface:
+                return VELinkType.CS_Interface_Reference;
 
-            case VEItemType.CSMemberType:
-                return VELinkType.CSMemberLink;
+            case VEItemType.CS_Field:
+                return VELinkType.CS_Field_Reference;
 
-            case VEItemType.CSMethodType:
-                return VELinkType.CSMethodLink;
+            case VEItemType.CS_Method:
+                return VELinkType.CS_Method_Reference;
 
-            case VEItemType.CSPropertyType:
-                return VELinkType.CSPropertyLink;
+            case VEItemType.CS_Property:
+                return VELinkType.CS_Property_Reference;
 
-            case VEItemType.CSConstructorType:
-                return VELinkType.CSConstructorLink;
+            case VEItemType.CS_Constructor:
+                return VELinkType.CS_Constructor_Reference;
 
-            case VEItemType.CSEnumValueType:
-                return VELinkType.CSEnumValueLink;
+            case VEItemType.CS_EnumValue:
+                return VELinkType.CS_Field_Reference;
 
-            case VEItemType.CSNamespaceType:
-                return VELinkType.CSNamespaceLink;
+            case VEItemType.CS_Namespace:
+                return VELinkType.CS_Namespace_Reference;
 
-            case VEItemType.CSStructType:
-                return VELinkType.CSStructLink;
+            case VEItemType.CS_Struct:
+                return VELinkType.CS_Struct_Reference;
 
-            case VEItemType.CSOperatorType:
-                return VELinkType.CSOperatorLink;
+            case VEItemType.CS_Operator:
+                return VELinkType.CS_Method_Reference;
 
             // Declaration item types map to separate declaration link kinds, so a declaration and
             // a use of the same element are recorded as different links.
@@ -82,13 +82,13 @@ public static class VECSharpLinkHelper
             case VEItemType.CSIndexerTypeDeclarationType:
                 return VELinkType.CSIndexerDeclarationLink;
 
-            case VEItemType.CSIndexerType:
-                return VELinkType.CSIndexerLink;
+            case VEItemType.CS_Indexer:
+                return VELinkType.CS_Property_Reference;
             // Any item type without its own case, including any enum value added later, lands here
             // and is recorded as a local variable link instead of failing, so a new C# item type
             // needs its own case above to get a specific link kind.
             default:
-                return VELinkType.LocalVariableLink;
+                return VELinkType.CS_Variable_Reference;
         }
     }
 }

@@ -66,7 +66,7 @@ namespace Talmerex.VisualExpert.ParserV2.SqlServer.Extensions
                 case 4:
                     return VEItemType.StoredProcedure;
                 case 5:
-                    return VEItemType.Select;
+                    return VEItemType.TS_SQL_Select;
                 case 6:
                     return VEItemType.Columns;
             }
@@ -120,7 +120,7 @@ namespace Talmerex.VisualExpert.ParserV2.SqlServer.Extensions
                 case 3:
                     return VEItemType.StoredProcedure;
                 case 4:
-                    return (parts.Length == 5 ? VEItemType.Select : VEItemType.Columns);
+                    return (parts.Length == 5 ? VEItemType.TS_SQL_Select : VEItemType.Columns);
                 default:
                     throw new ArgumentException("Incorrect Sql Item Parser Id found");
             }

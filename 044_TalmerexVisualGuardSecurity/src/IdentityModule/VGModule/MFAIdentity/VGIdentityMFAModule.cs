@@ -866,14 +866,14 @@ namespace Talmerex.VisualGuard.Security.IdentityModule.VGModule.MFAIdentity
                                     vGActivityDate = priFind.Claims.GetActivityDateClaim();
                                 }
 
-                                DateTime now = _controller.GetNow();//
+                                DateTime activityNow = _controller.GetNow();//
                                 DateTime s = vGActivityDate.StartDate;
                                 DateTime e = vGActivityDate.EndDate;
 
                                 // has expiration and starting date check
-                                if (now < s || e < now)
+                                if (activityNow < s || e < activityNow)
                                 {
-                                    if (now > e)
+                                    if (activityNow > e)
                                     {
                                         VGTrace.WriteVerbose("User Account Expired with username:" + priFind.Name, ClassName, nameof(AuthenticateMFA));
                                         status |= VGAuthenticationStatus.UserAccountExpired;

@@ -389,7 +389,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl.Cod
 						{
 							Name = this.Name,
 							Type = GetTypeByVELanguage(this.VELanguage),
-							ParserId = this.PreTagSource + "AWSCCFile_" + this.Id
+							ParserId = PreTagSource + "AWSCCFile_" + this.Id
 						};
 						item.Attributes = new List<VEParserAttributeBase>();
 						item.Children = new Dictionary<string, VEParserItemBase>();
@@ -406,8 +406,8 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl.Cod
 						{
 							Name = this.Name,
 							Type = GetTypeByVELanguage(this.VELanguage),
-							DisplayIcon = GetTypeByVELanguage(this.VELanguage),
-							ParserId = this.PreTagSource + "AWSCCFile_" + this.Id,
+							DisplayIcon = (VEDisplayIconType)GetTypeByVELanguage(this.VELanguage),
+							ParserId = PreTagSource + "AWSCCFile_" + this.Id,
 							ApplicationId = this.Id
 						};
 						break;
@@ -656,7 +656,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl.Cod
 							{
 								ExtractPosition += 1;
 								// Only missing files from PBGs
-								if (!File.Exists(component))
+								if (!System.IO.File.Exists(component))
 								{
 									ProgressMessage = string.Format("Processing item : {0}", Path.GetFileName(component));
 
@@ -913,7 +913,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl.Cod
 				var requestList = new ListRepositoriesRequest();
 				var responseList = Client.ListRepositories(requestList);
 				List<VESourceControlItem> allRepositories = new List<VESourceControlItem>();
-				responseList.Repositories.ForEach(x => allRepositories.Add(this.CreateSourceControlItem(x.RepositoryName, x.RepositoryName, true)));
+				responseList.Repositories.ForEach(x => allRepositories.Add(CreateSourceControlItem(x.RepositoryName, x.RepositoryName, true)));
 
 
 				return allRepositories;
@@ -946,7 +946,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl.Cod
 				};
 				var responseBranchList = Client.ListBranches(requestBranchList);
 				List<VESourceControlItem> allBranches = new List<VESourceControlItem>();
-				responseBranchList.Branches.ForEach(x => allBranches.Add(this.CreateSourceControlItem(x, x, true)));
+				responseBranchList.Branches.ForEach(x => allBranches.Add(CreateSourceControlItem(x, x, true)));
 				return allBranches;
 
 			}

@@ -257,8 +257,8 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl.Git
                             {
                                 Name = this.Name,
                                 Type = this.GetTypeByVELanguage(this.VELanguage),
-                                DisplayIcon = this.GetTypeByVELanguage(this.VELanguage),
-                                ParserId = this.PreTagSource + "GitFile_" + this.Id,
+                                DisplayIcon = (VEDisplayIconType)this.GetTypeByVELanguage(this.VELanguage),
+                                ParserId = PreTagSource + "GitFile_" + this.Id,
                                 ApplicationId = this.Id,
                             };
                             item.Attributes.Add(new VEAttributeRecorder
@@ -274,7 +274,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl.Git
                             {
                                 Name = this.Name,
                                 Type = this.GetTypeByVELanguage(this.VELanguage),
-                                ParserId = this.PreTagSource + "GitFile_" + Id
+                                ParserId = PreTagSource + "GitFile_" + Id
                             };
                             item.Attributes = new List<VEParserAttributeBase>();
                             item.Children = new Dictionary<string, VEParserItemBase>();

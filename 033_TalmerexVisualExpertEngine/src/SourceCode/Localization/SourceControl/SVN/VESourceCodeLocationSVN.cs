@@ -354,7 +354,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl.SVN
                         {
                             Name = Name,
                             Type = this.GetTypeByVELanguage(this.VELanguage),
-                            ParserId = this.PreTagSource + "SVNFile_" + this.Id
+                            ParserId = PreTagSource + "SVNFile_" + this.Id
                         };
 
                         folder.Attributes = new List<VEParserAttributeBase>();
@@ -370,8 +370,8 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl.SVN
                         {
                             Name = Name,
                             Type = this.GetTypeByVELanguage(this.VELanguage),
-                            DisplayIcon = this.GetTypeByVELanguage(this.VELanguage),
-                            ParserId = this.PreTagSource + "SVNFile_" + this.Id,
+                            DisplayIcon = (VEDisplayIconType)this.GetTypeByVELanguage(this.VELanguage),
+                            ParserId = PreTagSource + "SVNFile_" + this.Id,
                             ApplicationId = Id
                         };
                         break;

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Data.SqlClient;
+using Microsoft.Data.SqlClient;
 using System.Data.SqlTypes;
 using System.Globalization;
 using System.IO;
@@ -13,13 +13,10 @@ using Talmerex.VisualGuard.Security.Common;
 using Talmerex.VisualGuard.Security.Common.Crypto;
 using Talmerex.VisualGuard.Security.CraftSystem;
 using Talmerex.VisualGuard.Security.CraftSystem.Entity;
-using Talmerex.VisualGuard.Security.CraftSystem.UserGroup.Entity;
 using Talmerex.VisualGuard.Security.Database.Generic;
 using Talmerex.VisualGuard.Security.Repository;
-using Talmerex.VisualGuard.Security.Repository.Cache;
 using Talmerex.VisualGuard.Security.Runtime;
 using Talmerex.VisualGuard.Security.SQLServer.CraftSystem.Entity;
-using Talmerex.VisualGuard.Security.SQLServer.CraftSystem.UserGroup.Entity;
 using Talmerex.VisualGuard.Security.SQLServer.Repository.Configuration;
 
 namespace Talmerex.VisualGuard.Security.SQLServer.Repository
@@ -28,7 +25,7 @@ namespace Talmerex.VisualGuard.Security.SQLServer.Repository
     /// Repository connection backed by SQL Server. It keeps the decrypted connection string and the
     /// single SqlConnection built from it.
     /// </summary>
-    internal sealed class VGSQLServerRepositoryConnection : VGRepositoryDatabaseConnection<SqlConnection, SqlCommand>, VGICraftConnectionClientProvider
+    internal sealed partial class VGSQLServerRepositoryConnection : VGRepositoryDatabaseConnection<SqlConnection, SqlCommand>, VGICraftConnectionClientProvider
     {
         public const String DefaultDatabaseName = "visualguarddb";
 

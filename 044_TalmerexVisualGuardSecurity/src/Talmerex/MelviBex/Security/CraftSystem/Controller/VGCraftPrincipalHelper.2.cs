@@ -366,9 +366,9 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.Controller
             // principal lookup that follows fails and user-not-found is returned.
             if (identity != null)
             {
-                if (identity is Talmerex.MelviBex.Security.IdentityModule.VGModule.OktaIdentity.VGOktaIdentity)
+                if (identity is Talmerex.VisualGuard.Security.IdentityModule.VGModule.OktaIdentity.VGOktaIdentity)
                 {
-                    userId = ((Talmerex.MelviBex.Security.IdentityModule.VGModule.OktaIdentity.VGOktaIdentity)identity).UserId;
+                    userId = ((Talmerex.VisualGuard.Security.IdentityModule.VGModule.OktaIdentity.VGOktaIdentity)identity).UserId;
                 }
 
                 if (identity is VGWindowsIdentity)

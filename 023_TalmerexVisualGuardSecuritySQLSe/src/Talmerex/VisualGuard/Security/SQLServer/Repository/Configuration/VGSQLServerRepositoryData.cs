@@ -32,7 +32,7 @@ namespace Talmerex.VisualGuard.Security.SQLServer.Repository.Configuration
         /// Default Constructor.
         /// </summary>
         public VGSQLServerRepositoryData()
-            : this(string.Empty, VGAuthenticationMode.None | VGAuthenticationMode.Form | VGAuthenticationMode.Windows,
+            : this(string.Empty, VGAuthenticationMode.None | VGAuthenticationMode.VisualGuard | VGAuthenticationMode.Windows,
                    false, Guid.Empty, string.Empty)
         {
         }

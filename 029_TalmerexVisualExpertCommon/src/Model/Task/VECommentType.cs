@@ -1,0 +1,9 @@
+namespace Talmerex.VisualExpert.Common.Model.Task;
+
+/// <summary>
+/// The kind of record a VEComment belongs to (VEComment.BaseType).
+/// </summary>
+public enum VECommentType
+{
+    Task = 0
+}

@@ -1,0 +1,15 @@
+using System.Linq;
+
+namespace Talmerex.VisualExpert.Engine.ADO
+{
+    /// <summary>
+    /// Task fields the task list shows and filters on that have no column: the display id and the count of linked defects
+    /// (the list query takes both out of the request and handles them itself).
+    /// </summary>
+    public partial class VETask
+    {
+        public string TaskDisplayId { get { return $"TSK-{Id}"; } }
+
+        public int DefectsLinked { get { return VEDefects?.Count ?? 0; } }
+    }
+}

@@ -1,0 +1,75 @@
+using System.Globalization;
+using System.Reflection;
+using System.Resources;
+using Xunit;
+
+namespace Talmerex.VisualExpert.Macros.Tests
+{
+    public class MacroPluginTests
+    {
+        private static readonly string PluginPath = Path.Combine(AppContext.BaseDirectory, "Talmerex.VisualExpert.Macros.dll");
+
+        private static Assembly LoadPluginBytes()
+        {
+            // As VEMacroManager.LoadMacros does: the plug-in is loaded from its bytes.
+            return Assembly.Load(File.ReadAllBytes(PluginPath));
+        }
+
+        /// <summary>
+        /// Job 1 (the macro list): VEMacroManager creates every non-abstract VEMacroBase subclass with
+        /// Activator.CreateInstance(type), so each needs a public parameterless constructor; one without ends the whole load.
+        /// </summary>
+        [Fact]
+        public void EveryConcreteMacroHasThePublicParameterlessConstructorTheLoaderCalls()
+        {
+            var paths = new List<string>(Directory.GetFiles(AppContext.BaseDirectory, "*.dll"));
+            paths.AddRange(Directory.GetFiles(Path.GetDirectoryName(typeof(object).Assembly.Location)!, "*.dll"));
+            // WPF's reference assemblies (DependencyObject is the macros' root base), from the SDK's targeting pack.
+            string packs = Path.Combine(Environment.GetEnvironmentVariable("NUGET_PACKAGES")
+                ?? Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), ".nuget", "packages"),
+                "microsoft.windowsdesktop.app.ref");
+            string wpf = Directory.GetDirectories(packs).OrderBy(d => d).Last();
+            var known = new HashSet<string>(paths.Select(Path.GetFileName), StringComparer.OrdinalIgnoreCase);
+            paths.AddRange(Directory.GetFiles(Path.Combine(wpf, "ref", "net10.0"), "*.dll").Where(p => known.Add(Path.GetFileName(p))));
+
+            using var context = new MetadataLoadContext(new PathAssemblyResolver(paths));
+            Assembly plugin = context.LoadFromAssemblyPath(PluginPath);
+            Type macroBase = context.LoadFromAssemblyName("Talmerex.VisualExpert.Engine").GetType("Talmerex.VisualExpert.Engine.Macro.VEMacroBase", true)!;
+
+            var concrete = plugin.GetTypes().Where(t => t.IsSubclassOf(macroBase) && !t.IsAbstract).ToList();
+            var missing = concrete.Where(t => t.GetConstructor(Type.EmptyTypes) == null).Select(t => t.FullName).ToList();
+
+            Assert.True(concrete.Count > 600, $"{concrete.Count} macros found");
+            Assert.Empty(missing);
+        }
+
+        /// <summary>
+        /// Names come from the key VEM_&lt;Id&gt;_Name of the language's resources, falling back on English
+        /// (CommonMacroBase.GetMacroNameDecription); the English resources answer a macro Id.
+        /// </summary>
+        [Fact]
+        public void MacroNamesAndDescriptionsComeFromTheEnglishResources()
+        {
+            var rm = new ResourceManager("Talmerex.VisualExpert.Macros.LanguageTranslationResources.EnglishTranslation", LoadPluginBytes());
+
+            Assert.Equal("Get the Code Comparison By sequence", rm.GetString("VEM_DB_GetSequenceCodeComparison_Name"));
+            Assert.Equal("Get the code comparison by sequence", rm.GetString("VEM_DB_GetSequenceCodeComparison_Description"));
+            Assert.Null(rm.GetString("VEM_NoSuchMacro_Name"));
+        }
+
+        /// <summary>
+        /// A missing resource set makes ResourceManager throw, and SetLanguage() of the macros runs without a catch,
+        /// which would end the whole load: each of the four languages and the images must be embedded.
+        /// </summary>
+        [Theory]
+        [InlineData("Talmerex.VisualExpert.Macros.LanguageTranslationResources.EnglishTranslation")]
+        [InlineData("Talmerex.VisualExpert.Macros.LanguageTranslationResources.FrenchTranslation")]
+        [InlineData("Talmerex.VisualExpert.Macros.LanguageTranslationResources.JapaneseTranslation")]
+        [InlineData("Talmerex.VisualExpert.Macros.LanguageTranslationResources.SpanishTranslation")]
+        [InlineData("Talmerex.VisualExpert.Macros.Images.Img")]
+        public void EveryResourceSetTheMacrosAskForIsEmbedded(string baseName)
+        {
+            Assert.Contains(baseName + ".resources", LoadPluginBytes().GetManifestResourceNames());
+        }
+    }
+}
