@@ -58,25 +58,25 @@ public class Program
         }
         catch (Exception ex)
         {
-            VETracking.Obs.AddEvent(VETrackingEventId.VETrace1012_ErrorSettingTheAclOfTheConfigFolder, ex.Message);
+            VETracking.Obs.AddEvent(VETrackingEventId.Setup_Step1_Error_SetAccessControl, ex.Message);
         }
 
-        VETracking.Obs.AddEvent(VETrackingEventId.VETrace1002_InstallationOfTrialEdition);
+        VETracking.Obs.AddEvent(VETrackingEventId.Setup_Step1_ConfigFolderSetup);
         try
         {
             VEEditionTools.CleanupFiles();
 
-            VELanguage lang = VELanguage.VELNG_AUTO;
+            VELanguage lang = VELanguage.Unknown;
             IsTrialEdition = false;
             IsTrialEdition = true;
-            lang = VELanguage.VELNG_FRENCH;
+            lang = VELanguage.Unknown;
             VEEditionTools.SetTrialLanguage(lang);
 
-            VETracking.Obs.AddEvent(VETrackingEventId.VETrace1003_TrialEditionInstalled);
+            VETracking.Obs.AddEvent(VETrackingEventId.Setup_Step1_LanguageSet);
         }
         catch (Exception ex)
         {
-            VETracking.Obs.AddEvent(VETrackingEventId.VETrace1013_ErrorOnInstallationOfTrialEdition, ex.Message);
+            VETracking.Obs.AddEvent(VETrackingEventId.Setup_Step1_Error_LanguageSet, ex.Message);
             MessageBox.Show(ex.Message, "Error");
         }
     }
@@ -196,7 +196,7 @@ public class Program
         try
         {
             bool details = false;
-            VEServiceHelper.IsInstalledServiceExist(ref details, VEServiceCommand.ServiceName);
+            VEServiceHelper.IsInstalledServiceExist(out details, VEServiceCommand.ServiceName);
 
             if (details && VEServiceHelper.GetStatus(VEServiceCommand.ServiceName) == ServiceControllerStatus.Running)
             {
@@ -256,8 +256,8 @@ public class Program
             new AppConfigManager().Setup();
 
             bool ok = false;
-            VEServiceHelper.IsInstalledServiceExist(ref ok, VEServiceCommand.ServiceName);
-            VETracking.Obs.AddEvent(VETrackingEventId.VETrace1999_EndOfInstallation);
+            VEServiceHelper.IsInstalledServiceExist(out ok, VEServiceCommand.ServiceName);
+            VETracking.Obs.AddEvent(VETrackingEventId.Setup_Success);
         }
         catch (Exception ex)
         {

@@ -1,7 +1,6 @@
 using Microsoft.Extensions.Hosting;
 using Talmerex.VisualExpert.Common.Tools;
 using Talmerex.VisualExpert.Common.VEService;
-using Talmerex.VisualExpert.Engine.Constants;
 using Talmerex.VisualExpert.Engine.Tools;
 using Talmerex.VisualExpert.VEBackgroundWorker;
 using System.Diagnostics;

@@ -1,10 +1,7 @@
 using Microsoft.Win32;
 using Talmerex.VisualExpert.Common.Model;
-using Talmerex.VisualExpert.Engine.API.Commands;
 using Talmerex.VisualExpert.Engine.API.Common;
-using Talmerex.VisualExpert.Engine.Common;
 using Talmerex.VisualExpert.Engine.Config.Powerbuilder;
-using Talmerex.VisualExpert.Engine.Controllers;
 using Talmerex.VisualExpert.Engine.Tools;
 using System;
 using System.Collections.Generic;
@@ -501,8 +498,8 @@ namespace Talmerex.VisualExpert.PowerBuilderLauncher
                     {
                         Name = "Warning",
                         Description = warningText,
-                        DisplayIcon = VEDisplayIconType.ERROR,
-                        Type = VEItemType.TEXT
+                        DisplayIcon = VEDisplayIconType.Error,
+                        Type = VEItemType.Text
                     };
                     return sourcecontrolcheckoutWarning;
                 }
@@ -566,8 +563,8 @@ namespace Talmerex.VisualExpert.PowerBuilderLauncher
                         {
                             Name = "Error",
                             Description = "File is not checkedout correctly. Please try again or checkout it manually. Error code -> " + result5.ToString(),
-                            DisplayIcon = VEDisplayIconType.ERROR,
-                            Type = VEItemType.TEXT
+                            DisplayIcon = VEDisplayIconType.Error,
+                            Type = VEItemType.Text
                         };
                     }
                 }
@@ -923,25 +920,25 @@ namespace Talmerex.VisualExpert.PowerBuilderLauncher
 
             switch (type)
             {
-                case VEItemType.USEROBJECT:
+                case VEItemType.PBUserObject:
                     entryType = "userobject";
                     break;
-                case VEItemType.WINDOW:
+                case VEItemType.PBWindow:
                     entryType = "window";
                     break;
-                case VEItemType.DATAWINDOW:
+                case VEItemType.PBDataWindow:
                     entryType = "datawindow";
                     break;
-                case VEItemType.FUNCTION:
+                case VEItemType.PBFunctionObject:
                     entryType = "function";
                     break;
-                case VEItemType.MENU:
+                case VEItemType.PBMenu:
                     entryType = "menu";
                     break;
-                case VEItemType.STRUCTURE:
+                case VEItemType.PBStructure:
                     entryType = "structure";
                     break;
-                case VEItemType.APPLICATION:
+                case VEItemType.Application:
                     entryType = "application";
                     break;
                 default:

@@ -104,12 +104,12 @@ namespace Talmerex.VisualExpert.PowerBuilderLauncher
                         {
                             // An INFO icon is raised as an exception only to leave through the
                             // Warning exit code without a key press.
-                            if (veitem.DisplayIcon == VEDisplayIconType.INFO)
+                            if (veitem.DisplayIcon == VEDisplayIconType.PBInformation)
                             {
                                 isErrorMsg = true;
                                 throw new Exception(veitem.Description);
                             }
-                            else if (veitem.DisplayIcon == VEDisplayIconType.ERROR)
+                            else if (veitem.DisplayIcon == VEDisplayIconType.Error)
                             {
                                 // An ERROR icon exits with Failed and may wait for a key press
                                 // when a console window exists.

@@ -21,7 +21,6 @@ using Talmerex.VisualExpert.Engine.Analysis;
 using Talmerex.VisualExpert.Engine.API;
 using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.Engine.Config;
-using Talmerex.VisualExpert.Engine.Config.Helper;
 using Talmerex.VisualExpert.Engine.License;
 using Talmerex.VisualExpert.Engine.Tools;
 using Talmerex.VisualExpert.Engine.Tools.Tracking;
@@ -40,7 +39,7 @@ namespace Talmerex.VisualExpert.Console.VECommandLine
         {
             try
             {
-                var result = Parser.Default.ParseArguments<Options>(args)
+                var result = CommandLine.Parser.Default.ParseArguments<Options>(args)
                     .WithParsed(o =>
                     {
                         if (o.Analysis)
@@ -154,7 +153,7 @@ namespace Talmerex.VisualExpert.Console.VECommandLine
             {
                 var message = ex.Message + Environment.NewLine + ex.StackTrace;
                 System.Console.WriteLine($"{message}");
-                VETracking.Obs.AddEvent(VETrackingEventId.VECCProcessArgumentsException, message, false);
+                VETracking.Obs.AddEvent(VETrackingEventId.Software_Init_Error_ErrorWhileApplicationExecution, message, false);
                 VETracking.Obs.Send();
                 VETraceHelper.WriteException(ex);
             }
@@ -209,7 +208,7 @@ namespace Talmerex.VisualExpert.Console.VECommandLine
             {
                 var message = ex.Message + Environment.NewLine + ex.StackTrace;
                 System.Console.WriteLine($"{message}");
-                VETracking.Obs.AddEvent(VETrackingEventId.VECCProcessArgumentsException, message, false);
+                VETracking.Obs.AddEvent(VETrackingEventId.Software_Init_Error_ErrorWhileApplicationExecution, message, false);
                 VETracking.Obs.Send();
                 VETraceHelper.WriteException(ex);
             }
@@ -320,7 +319,7 @@ namespace Talmerex.VisualExpert.Console.VECommandLine
                 engine.Rights.Notify();
 
                 // Manage license
-                if (engine.LicenseManager.Status == LicensesStatus.TooMuchSimultaneousUsers)
+                if (engine.LicenseManager.Status == LicensesStatus.AllKeyAlreadyUsed)
                 {
                     throw new InvalidOperationException($"All available license keys have already been used. Please release an existing license to proceed further with the documentation generation for the project {projectName}.");
                 }
@@ -361,11 +360,11 @@ namespace Talmerex.VisualExpert.Console.VECommandLine
 
                 if("codereview" == documentationType.ToLower())
                 {
-                    selectedReport = AllReports.FirstOrDefault(x => x.ReportName == VEReportName.CodeReview);
+                    selectedReport = AllReports.FirstOrDefault(x => x.ReportName == VEReportName.Code_Review);
                 }
                 else
                 {
-                    selectedReport = AllReports.FirstOrDefault(x => x.ReportName == VEReportName.Reference);
+                    selectedReport = AllReports.FirstOrDefault(x => x.ReportName == VEReportName.Reference_documentation);
                 }
 
                 //Fall back
@@ -397,7 +396,7 @@ namespace Talmerex.VisualExpert.Console.VECommandLine
                     // English is the default when no language is saved. If there is no translation
                     // file for the chosen language, translation stays null and that null is passed
                     // on to the builder.
-                    string selectedLanguage = UserLanguage.English.ToString();
+                    string selectedLanguage = UserLanguage.EN.ToString();
                     KeyValueDictionary kvidd = docSettings.Language;
                     if (kvidd != null) selectedLanguage = kvidd.Key;
 
@@ -452,7 +451,7 @@ namespace Talmerex.VisualExpert.Console.VECommandLine
                 engine.Rights.Notify();
 
                 // Manage license
-                if(engine.LicenseManager.Status == LicensesStatus.TooMuchSimultaneousUsers)
+                if(engine.LicenseManager.Status == LicensesStatus.AllKeyAlreadyUsed)
                 {
                     throw new InvalidOperationException($"All available license keys have already been used. Please release an existing license to proceed further with the project {projectName} analysis.");
                 }
@@ -525,7 +524,7 @@ namespace Talmerex.VisualExpert.Console.VECommandLine
                 engine.Rights.Notify();
 
                 // Manage license
-                if (engine.LicenseManager.Status == LicensesStatus.TooMuchSimultaneousUsers)
+                if (engine.LicenseManager.Status == LicensesStatus.AllKeyAlreadyUsed)
                 {
                     throw new InvalidOperationException($"All available license keys have already been used. Please release an existing license to proceed further with the project {projectName} analysis.");
                 }
@@ -585,7 +584,7 @@ namespace Talmerex.VisualExpert.Console.VECommandLine
             switch(reportTypeEnum)
             {
                 case ReportType.CodeRuleBased:
-                    reportExport = new CodeInspectionExportManager(engine, reportOutputPath, this.GetReportFormat(reportFormat, ReportFormat.JUnit));
+                    reportExport = new CodeInspectionExportManager(engine, reportOutputPath, this.GetReportFormat(reportFormat, ReportFormat.JUNIT));
                     break;
                 case ReportType.DefectSummaryBased:
                 default: 
@@ -656,7 +655,7 @@ namespace Talmerex.VisualExpert.Console.VECommandLine
                         reportFormat = ReportFormat.XML;
                         break;
                     case "JUNIT":
-                        reportFormat = ReportFormat.JUnit;
+                        reportFormat = ReportFormat.JUNIT;
                         break;
                 }
             }

@@ -372,7 +372,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
 
                     break;
 
-                case VEItemType.DataWindowObject:
+                case VEItemType.PBDataWindow:
 
                     #region Data Window Object (Report)
 
@@ -446,7 +446,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
                 case VEItemType.UserObject:
                 case VEItemType.Menu:
                 case VEItemType.Application:
-                case VEItemType.DataWindowObject:
+                case VEItemType.PBDataWindow:
                 case VEItemType.NonVisualObject:
 
                     return true;

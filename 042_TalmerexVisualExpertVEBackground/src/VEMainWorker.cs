@@ -331,7 +331,7 @@ namespace Talmerex.VisualExpert.VEBackgroundWorker
                                 message += $"Evaluate the project: {currentTask.Project.Name} \r\n";
                                 // nextAnalysis is passed by ref and shared across the loop, so
                                 // each task's NextAction comes from the call made for that task.
-                                if (currentTask.Engine.Schedular.CanStartSchedulingAnalysisNow(currentTask.Scheduling, currentTask.Engine, ref nextAnalysis) == true)
+                                if (currentTask.Engine.Schedular.CanStartSchedulingAnalysisNow(currentTask.Scheduling, currentTask.Engine, out nextAnalysis) == true)
                                 {                                    
                                     currentTask.NextAction = nextAnalysis;
                                     tasksForStart.Add(currentTask);
@@ -377,7 +377,7 @@ namespace Talmerex.VisualExpert.VEBackgroundWorker
                                     //LicencePart Analysis - Generate documentation
                                     if (currentTask.Engine.Rights.CanGenerateDocumentation == false)
                                     { }
-                                    else if (currentTask.Engine.Schedular.CanStartDocumenationBySchedulingNow(currentTask.Scheduling, currentTask.Engine, ref nextDocumentation))
+                                    else if (currentTask.Engine.Schedular.CanStartDocumenationBySchedulingNow(currentTask.Scheduling, currentTask.Engine, out nextDocumentation))
                                     {
                                         currentTask.NextAction = nextDocumentation;
                                         tasksForStart.Add(currentTask);
@@ -547,7 +547,7 @@ namespace Talmerex.VisualExpert.VEBackgroundWorker
                         // The return value is ignored here; the call is made only for
                         // nextAnalysis. The variable is shared by all projects, so a project whose
                         // call leaves it untouched keeps the previous project's date.
-                        task.Engine.Schedular.CanStartSchedulingAnalysisNow(task.Scheduling, task.Engine, ref nextAnalysis);
+                        task.Engine.Schedular.CanStartSchedulingAnalysisNow(task.Scheduling, task.Engine, out nextAnalysis);
                         task.NextAction = nextAnalysis;
                         tasks.Add(task);
                     }
@@ -562,7 +562,7 @@ namespace Talmerex.VisualExpert.VEBackgroundWorker
                         task1.Scheduling = engine.Schedular.GetDocumentationSchedulingDetails();
                         // Same as for analysis: only nextDocumentation is used, and it carries
                         // over from the previous project when it is not written.
-                        task1.Engine.Schedular.CanStartDocumenationBySchedulingNow(task1.Scheduling, task1.Engine, ref nextDocumentation);
+                        task1.Engine.Schedular.CanStartDocumenationBySchedulingNow(task1.Scheduling, task1.Engine, out nextDocumentation);
                         task1.NextAction = nextDocumentation;
                         tasks.Add(task1);
                     }
@@ -703,7 +703,7 @@ namespace Talmerex.VisualExpert.VEBackgroundWorker
                         setup.EntityMemoryLimit = analysePref.MemoryEntitiesRecording;
 
                         long analyseId = 0;
-                        project.Engine.CreateNewAnalyze(AnalyseProgress, setup, ref analyseId);
+                        project.Engine.CreateNewAnalyze(AnalyseProgress, setup, out analyseId);
                     }
                     catch (Exception ex)
                     {                        
@@ -826,7 +826,7 @@ namespace Talmerex.VisualExpert.VEBackgroundWorker
                         }
 
                         VEDocTranslationManagerV3 selectedLanguagexmlsManager = null;
-                        string selectedLanguage = UserLanguage.English.ToString();
+                        string selectedLanguage = UserLanguage.EN.ToString();
                         if (docSettings.Language != null)
                             selectedLanguage = docSettings.Language.Key;
 
@@ -852,7 +852,7 @@ namespace Talmerex.VisualExpert.VEBackgroundWorker
                     {
                         Dictionary<string, string> variables = new Dictionary<string, string>();
                         variables.Add("DOC_STATUS", "ERROR");
-                        project.Engine.Repository.WriteBackGroundEvent("Documentation Error", ex.Message, BackGroundEventId.Doc_CompletedWithErrorMessage, projectId, variables);
+                        project.Engine.Repository.WriteBackGroundEvent("Documentation Error", ex.Message, BackGroundEventId.DocumentationCompleted, projectId, variables);
                     }
                     catch (Exception ex)
                     {

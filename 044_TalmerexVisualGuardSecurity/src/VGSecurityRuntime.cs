@@ -254,9 +254,22 @@ namespace Talmerex.VisualGuard.Security
             get { return _performanceTracing; }
         }
 
+        /// <summary>
+        /// Turns performance tracing on (the craft system is wrapped in a VGCraftConnectionTimer
+        /// that times every call) or off (the wrapped craft system is used again).
+        /// </summary>
         internal void ActivatePerformanceTracing(bool value)
         {
-            _performanceTracing = value;
+            lock (_syncRoot)
+            {
+                _performanceTracing = value;
+                VGICraftConnection current = CraftSystem;
+                VGCraftConnectionTimer timer = current as VGCraftConnectionTimer;
+                if (value && timer == null)
+                    _craftSystem = new VGCraftConnectionTimer(current);
+                else if (!value && timer != null)
+                    _craftSystem = timer.InnerConnection;
+            }
         }
 
         /// <summary>Writes an entry in the event log of the repository.</summary>

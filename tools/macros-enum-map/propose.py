@@ -178,7 +178,9 @@ HOLDERS = {"VEPBIcon": ("VEDisplayIconType", "PB"), "VEItemTypePLSQL": ("VEItemT
            "DBIconType": ("VEDisplayIconType", "DB"), "VEItemTypeTSQL": ("VEItemType", "TS"),
            "VisualExpertIcon": ("VEDisplayIconType", None), "IconsPackValue": ("VEDisplayIconType", None),
            "CommonVEItemType": ("VEItemType", None), "CodeVEItemType": ("VEItemType", None),
-           "VEIIconType": ("VEDisplayIconType", None)}
+           "VEIIconType": ("VEDisplayIconType", None), "DisplayIcon": ("VEDisplayIconType", None)}
+# "DisplayIcon" is also VEItemUI's property: as a holder only where no "." stands before it.
+DOTTED = {"DisplayIcon"}
 
 
 def scan(enums, first):
@@ -196,6 +198,8 @@ def scan(enums, first):
                 continue
             for m in ref.finditer(line):
                 e, n = m.group(1), m.group(2)
+                if e in DOTTED and line[:m.start()].rstrip().endswith("."):
+                    continue
                 hfam = None
                 if e in HOLDERS:
                     e, hfam = HOLDERS[e]
@@ -328,6 +332,8 @@ def apply():
 
         def sub(m):
             cast, e, n, brace = m.group(1) or "", m.group(2), m.group(3), m.group(4) or ""
+            if e in DOTTED and m.string[:m.start()].rstrip().endswith("."):
+                return m.group(0)
             hfam = None
             if e in HOLDERS:
                 e, hfam = HOLDERS[e]

@@ -1,7 +1,6 @@
 using System;
 using System.ServiceModel;
 using Talmerex.VisualGuard.Security.VGServer;
-using Talmerex.VisualGuard.Security.Common.Protector;
 using Talmerex.VisualGuard.Security.CraftSystem;
 using Talmerex.VisualGuard.Security.CraftSystem.Action;
 using System.Security.Cryptography.X509Certificates;
@@ -11,7 +10,6 @@ using Talmerex.VisualGuard.Security.Common;
 using System.ServiceModel.Security;
 using Talmerex.VisualGuard.Security.VGServerClient.VGService;
 using Talmerex.VisualGuard.Security.Database;
-using Talmerex.VisualGuard.Security.Repository.Persistence;
 using System.Security.Cryptography;
 using Talmerex.VisualGuard.Security.Token;
 using Talmerex.VisualGuard.Security.Module;

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Talmerex.VisualGuard.Security.Common.Exceptions;
 using Talmerex.VisualGuard.Security.VGServerClient.VGService;
 using Talmerex.VisualGuard.Security.CraftSystem;
 using Talmerex.VisualGuard.Security.Permission;
@@ -51,7 +50,7 @@ namespace Talmerex.VisualGuard.Security.VGServerClient.Repository
             }
             catch (CommunicationException ex)
             {
-                Talmerex.VisualGuard.Security.Common.VGTrace.TraceException(ex);
+                Talmerex.VisualGuard.Security.VGTrace.TraceException(ex);
                 // FaultException derives from CommunicationException, so a fault returned by the
                 // server also lands here and triggers an address switch, not just transport
                 // errors. Exceptions of other types, such as serialization errors, pass straight
@@ -93,7 +92,7 @@ namespace Talmerex.VisualGuard.Security.VGServerClient.Repository
             }
             catch (CommunicationException ex)
             {
-                Talmerex.VisualGuard.Security.Common.VGTrace.TraceException(ex);
+                Talmerex.VisualGuard.Security.VGTrace.TraceException(ex);
                 if (this.SwitchingEndpointAddress())
                 {
                     // The retry asks the next address for the same page, so the caller gets a
@@ -125,7 +124,7 @@ namespace Talmerex.VisualGuard.Security.VGServerClient.Repository
             }
             catch (CommunicationException ex)
             {
-                Talmerex.VisualGuard.Security.Common.VGTrace.TraceException(ex);
+                Talmerex.VisualGuard.Security.VGTrace.TraceException(ex);
                 if (this.SwitchingEndpointAddress())
                 {
                     return this.GetWebPortal(id);
@@ -164,7 +163,7 @@ namespace Talmerex.VisualGuard.Security.VGServerClient.Repository
 			}
 			catch (CommunicationException ex)
 			{
-                Talmerex.VisualGuard.Security.Common.VGTrace.TraceException(ex);
+                Talmerex.VisualGuard.Security.VGTrace.TraceException(ex);
 
 				if (this.SwitchingEndpointAddress())
 				{
@@ -202,7 +201,7 @@ namespace Talmerex.VisualGuard.Security.VGServerClient.Repository
             }
             catch (CommunicationException ex)
             {
-                Talmerex.VisualGuard.Security.Common.VGTrace.TraceException(ex);
+                Talmerex.VisualGuard.Security.VGTrace.TraceException(ex);
 				if (this.SwitchingEndpointAddress())
 				{
 					return this.GetPermissionById(id);
@@ -238,7 +237,7 @@ namespace Talmerex.VisualGuard.Security.VGServerClient.Repository
 			}
 			catch (CommunicationException ex)
 			{
-                Talmerex.VisualGuard.Security.Common.VGTrace.TraceException(ex);
+                Talmerex.VisualGuard.Security.VGTrace.TraceException(ex);
 				if (this.SwitchingEndpointAddress())
 				{
 					// An update is resent with the same object, so the next address receives the
@@ -271,7 +270,7 @@ namespace Talmerex.VisualGuard.Security.VGServerClient.Repository
             }
             catch (CommunicationException ex)
             {
-                Talmerex.VisualGuard.Security.Common.VGTrace.TraceException(ex);
+                Talmerex.VisualGuard.Security.VGTrace.TraceException(ex);
 
 				if (this.SwitchingEndpointAddress())
 				{
@@ -309,7 +308,7 @@ namespace Talmerex.VisualGuard.Security.VGServerClient.Repository
 			}
 			catch (CommunicationException ex)
 			{
-                Talmerex.VisualGuard.Security.Common.VGTrace.TraceException(ex);
+                Talmerex.VisualGuard.Security.VGTrace.TraceException(ex);
 				if (this.SwitchingEndpointAddress())
 				{
                     return this.GetAllPermission(pageIndex, pageSize);
@@ -346,7 +345,7 @@ namespace Talmerex.VisualGuard.Security.VGServerClient.Repository
 			}
 			catch (CommunicationException ex)
 			{
-                Talmerex.VisualGuard.Security.Common.VGTrace.TraceException(ex);
+                Talmerex.VisualGuard.Security.VGTrace.TraceException(ex);
 				if (this.SwitchingEndpointAddress())
 				{
                     return this.GetAllPermissionByAppId(applicationId, pageIndex, pageSize);
@@ -388,7 +387,7 @@ namespace Talmerex.VisualGuard.Security.VGServerClient.Repository
 			}
 			catch (CommunicationException ex)
 			{
-                Talmerex.VisualGuard.Security.Common.VGTrace.TraceException(ex);
+                Talmerex.VisualGuard.Security.VGTrace.TraceException(ex);
 
 				if (this.SwitchingEndpointAddress())
 				{
@@ -426,7 +425,7 @@ namespace Talmerex.VisualGuard.Security.VGServerClient.Repository
 			}
 			catch (CommunicationException ex)
 			{
-                Talmerex.VisualGuard.Security.Common.VGTrace.TraceException(ex);
+                Talmerex.VisualGuard.Security.VGTrace.TraceException(ex);
 				if (this.SwitchingEndpointAddress())
 				{
                     return this.UpdatePermissionFolder(folder);
@@ -459,7 +458,7 @@ namespace Talmerex.VisualGuard.Security.VGServerClient.Repository
 			}
 			catch (CommunicationException ex)
 			{
-                Talmerex.VisualGuard.Security.Common.VGTrace.TraceException(ex);
+                Talmerex.VisualGuard.Security.VGTrace.TraceException(ex);
 
 				if (this.SwitchingEndpointAddress())
 				{
@@ -494,7 +493,7 @@ namespace Talmerex.VisualGuard.Security.VGServerClient.Repository
             }
             catch (CommunicationException ex)
 			{
-                Talmerex.VisualGuard.Security.Common.VGTrace.TraceException(ex);
+                Talmerex.VisualGuard.Security.VGTrace.TraceException(ex);
 				if (this.SwitchingEndpointAddress())
 				{
 					return this.GetPermissionFolder(folderId);
@@ -527,7 +526,7 @@ namespace Talmerex.VisualGuard.Security.VGServerClient.Repository
 			}
 			catch (CommunicationException ex)
 			{
-                Talmerex.VisualGuard.Security.Common.VGTrace.TraceException(ex);
+                Talmerex.VisualGuard.Security.VGTrace.TraceException(ex);
 				if (this.SwitchingEndpointAddress())
 				{
                     return this.GetAllFolder(pageIndex, pageSize);
@@ -563,7 +562,7 @@ namespace Talmerex.VisualGuard.Security.VGServerClient.Repository
 			}
 			catch (CommunicationException ex)
 			{
-                Talmerex.VisualGuard.Security.Common.VGTrace.TraceException(ex);
+                Talmerex.VisualGuard.Security.VGTrace.TraceException(ex);
 				if (this.SwitchingEndpointAddress())
 				{
                     return this.GetAllFolderByAppId(applicationId, pageIndex, pageSize);
@@ -604,7 +603,7 @@ namespace Talmerex.VisualGuard.Security.VGServerClient.Repository
 			}
 			catch (CommunicationException ex)
 			{
-                Talmerex.VisualGuard.Security.Common.VGTrace.TraceException(ex);
+                Talmerex.VisualGuard.Security.VGTrace.TraceException(ex);
 				if (this.SwitchingEndpointAddress())
 				{
 					return this.FindPermissionSet(permSetParam);
@@ -640,7 +639,7 @@ namespace Talmerex.VisualGuard.Security.VGServerClient.Repository
 			}
 			catch (CommunicationException ex)
 			{
-                Talmerex.VisualGuard.Security.Common.VGTrace.TraceException(ex);
+                Talmerex.VisualGuard.Security.VGTrace.TraceException(ex);
 				if (this.SwitchingEndpointAddress())
 				{
 					// A create is resent unchanged after an address switch, so it may be repeated
@@ -677,7 +676,7 @@ namespace Talmerex.VisualGuard.Security.VGServerClient.Repository
 			}
 			catch (CommunicationException ex)
 			{
-                Talmerex.VisualGuard.Security.Common.VGTrace.TraceException(ex);
+                Talmerex.VisualGuard.Security.VGTrace.TraceException(ex);
 				if (this.SwitchingEndpointAddress())
 				{
 					return this.UpdatePermissionSet(permSet);
@@ -709,7 +708,7 @@ namespace Talmerex.VisualGuard.Security.VGServerClient.Repository
 			}
 			catch (CommunicationException ex)
 			{
-                Talmerex.VisualGuard.Security.Common.VGTrace.TraceException(ex);
+                Talmerex.VisualGuard.Security.VGTrace.TraceException(ex);
 
 				if (this.SwitchingEndpointAddress())
 				{
@@ -743,7 +742,7 @@ namespace Talmerex.VisualGuard.Security.VGServerClient.Repository
             }
             catch (CommunicationException ex)
 			{
-                Talmerex.VisualGuard.Security.Common.VGTrace.TraceException(ex);
+                Talmerex.VisualGuard.Security.VGTrace.TraceException(ex);
 				if (this.SwitchingEndpointAddress())
 				{
 					return this.GetPermissionSetById(permId);

@@ -8,7 +8,6 @@ using Talmerex.VisualGuard.Security.CraftSystem;
 using Talmerex.VisualGuard.Security.CraftSystem.Action;
 using Talmerex.VisualGuard.Security.Group;
 using Talmerex.VisualGuard.Security.Permission;
-using Talmerex.VisualGuard.Security.ResourceResolver;
 using Talmerex.VisualGuard.Security.Role;
 using Talmerex.VisualGuard.Security.VGServer;
 using Talmerex.VisualGuard.Security.VGServerClient.VGService;

@@ -54,7 +54,7 @@ namespace Talmerex.VisualGuard.Security.VGServerClient.Repository
             {
                 // The failure is traced before switching, so each endpoint that failed leaves its
                 // own trace entry.
-                Talmerex.VisualGuard.Security.Common.VGTrace.TraceException(ex);
+                Talmerex.VisualGuard.Security.VGTrace.TraceException(ex);
                 // Only CommunicationException takes this path. A retry happens only while
                 // SwitchingEndpointAddress returns true, so the number of attempts depends on that
                 // method alone.
@@ -105,7 +105,7 @@ namespace Talmerex.VisualGuard.Security.VGServerClient.Repository
             }
             catch (CommunicationException ex)
             {
-                Talmerex.VisualGuard.Security.Common.VGTrace.TraceException(ex);
+                Talmerex.VisualGuard.Security.VGTrace.TraceException(ex);
                 // Retries continue only while SwitchingEndpointAddress reports that another
                 // endpoint was selected.
                 if (this.SwitchingEndpointAddress())
@@ -150,7 +150,7 @@ namespace Talmerex.VisualGuard.Security.VGServerClient.Repository
             }
             catch (CommunicationException ex)
             {
-                Talmerex.VisualGuard.Security.Common.VGTrace.TraceException(ex);
+                Talmerex.VisualGuard.Security.VGTrace.TraceException(ex);
                 // The retry goes through the recursive call below, which rebuilds the scope and
                 // headers for the new endpoint.
                 if (this.SwitchingEndpointAddress())
@@ -191,7 +191,7 @@ namespace Talmerex.VisualGuard.Security.VGServerClient.Repository
             }
             catch (CommunicationException ex)
             {
-                Talmerex.VisualGuard.Security.Common.VGTrace.TraceException(ex);
+                Talmerex.VisualGuard.Security.VGTrace.TraceException(ex);
                 // On a communication failure, the call moves to another endpoint if one is
                 // available.
                 if (this.SwitchingEndpointAddress())
@@ -233,7 +233,7 @@ namespace Talmerex.VisualGuard.Security.VGServerClient.Repository
             }
             catch (CommunicationException ex)
             {
-                Talmerex.VisualGuard.Security.Common.VGTrace.TraceException(ex);
+                Talmerex.VisualGuard.Security.VGTrace.TraceException(ex);
                 // A retry resends the full update to the next endpoint.
                 if (this.SwitchingEndpointAddress())
                 {
@@ -272,7 +272,7 @@ namespace Talmerex.VisualGuard.Security.VGServerClient.Repository
             }
             catch (CommunicationException ex)
             {
-                Talmerex.VisualGuard.Security.Common.VGTrace.TraceException(ex);
+                Talmerex.VisualGuard.Security.VGTrace.TraceException(ex);
                 // The retry is attempted only if an endpoint switch succeeds. Otherwise the
                 // exception is rethrown.
                 if (this.SwitchingEndpointAddress())
@@ -312,7 +312,7 @@ namespace Talmerex.VisualGuard.Security.VGServerClient.Repository
             }
             catch (CommunicationException ex)
             {
-                Talmerex.VisualGuard.Security.Common.VGTrace.TraceException(ex);
+                Talmerex.VisualGuard.Security.VGTrace.TraceException(ex);
                 // On a communication error, the lookup is repeated on the next endpoint if one
                 // exists.
                 if (this.SwitchingEndpointAddress())
@@ -353,7 +353,7 @@ namespace Talmerex.VisualGuard.Security.VGServerClient.Repository
             }
             catch (CommunicationException ex)
             {
-                Talmerex.VisualGuard.Security.Common.VGTrace.TraceException(ex);
+                Talmerex.VisualGuard.Security.VGTrace.TraceException(ex);
                 // The retry repeats the whole call, including the headers, on the new endpoint.
                 if (this.SwitchingEndpointAddress())
                 {
@@ -392,7 +392,7 @@ namespace Talmerex.VisualGuard.Security.VGServerClient.Repository
             }
             catch (CommunicationException ex)
             {
-                Talmerex.VisualGuard.Security.Common.VGTrace.TraceException(ex);
+                Talmerex.VisualGuard.Security.VGTrace.TraceException(ex);
                 // If no endpoint switch is possible, the exception is rethrown unchanged.
                 if (this.SwitchingEndpointAddress())
                 {
@@ -431,7 +431,7 @@ namespace Talmerex.VisualGuard.Security.VGServerClient.Repository
             }
             catch (CommunicationException ex)
             {
-                Talmerex.VisualGuard.Security.Common.VGTrace.TraceException(ex);
+                Talmerex.VisualGuard.Security.VGTrace.TraceException(ex);
                 // A retry is attempted only when SwitchingEndpointAddress returns true.
                 if (this.SwitchingEndpointAddress())
                 {
@@ -470,7 +470,7 @@ namespace Talmerex.VisualGuard.Security.VGServerClient.Repository
             }
             catch (CommunicationException ex)
             {
-                Talmerex.VisualGuard.Security.Common.VGTrace.TraceException(ex);
+                Talmerex.VisualGuard.Security.VGTrace.TraceException(ex);
                 // On failure, the whole request is retried on another endpoint if one is
                 // available.
                 if (this.SwitchingEndpointAddress())
@@ -510,7 +510,7 @@ namespace Talmerex.VisualGuard.Security.VGServerClient.Repository
             }
             catch (CommunicationException ex)
             {
-                Talmerex.VisualGuard.Security.Common.VGTrace.TraceException(ex);
+                Talmerex.VisualGuard.Security.VGTrace.TraceException(ex);
                 // On retry, the run request is sent again to the next endpoint. If the first
                 // server had already started the sequence, it is requested again.
                 if (this.SwitchingEndpointAddress())
@@ -548,7 +548,7 @@ namespace Talmerex.VisualGuard.Security.VGServerClient.Repository
             }
             catch (CommunicationException ex)
             {
-                Talmerex.VisualGuard.Security.Common.VGTrace.TraceException(ex);
+                Talmerex.VisualGuard.Security.VGTrace.TraceException(ex);
                 // The create is resent to the next endpoint only after a successful endpoint
                 // switch.
                 if (this.SwitchingEndpointAddress())
@@ -586,7 +586,7 @@ namespace Talmerex.VisualGuard.Security.VGServerClient.Repository
             }
             catch (CommunicationException ex)
             {
-                Talmerex.VisualGuard.Security.Common.VGTrace.TraceException(ex);
+                Talmerex.VisualGuard.Security.VGTrace.TraceException(ex);
                 // If the endpoint switch fails, the exception is rethrown to the caller.
                 if (this.SwitchingEndpointAddress())
                 {
@@ -624,7 +624,7 @@ namespace Talmerex.VisualGuard.Security.VGServerClient.Repository
             }
             catch (CommunicationException ex)
             {
-                Talmerex.VisualGuard.Security.Common.VGTrace.TraceException(ex);
+                Talmerex.VisualGuard.Security.VGTrace.TraceException(ex);
                 // Searches are repeated on the next endpoint after a communication failure.
                 if (this.SwitchingEndpointAddress())
                 {
@@ -661,7 +661,7 @@ namespace Talmerex.VisualGuard.Security.VGServerClient.Repository
             }
             catch (CommunicationException ex)
             {
-                Talmerex.VisualGuard.Security.Common.VGTrace.TraceException(ex);
+                Talmerex.VisualGuard.Security.VGTrace.TraceException(ex);
                 // On a communication failure, the search is retried on another endpoint if one is
                 // available.
                 if (this.SwitchingEndpointAddress())
@@ -698,7 +698,7 @@ namespace Talmerex.VisualGuard.Security.VGServerClient.Repository
             }
             catch (CommunicationException ex)
             {
-                Talmerex.VisualGuard.Security.Common.VGTrace.TraceException(ex);
+                Talmerex.VisualGuard.Security.VGTrace.TraceException(ex);
                 // The delete is resent only when another endpoint was selected. Otherwise the
                 // exception is rethrown.
                 if (this.SwitchingEndpointAddress())

@@ -245,7 +245,7 @@ namespace Talmerex.VisualGuard.Security.VGServerClient.Repository
         /// </value>
         public VGConnectionType ConnectionType
         {
-            get { return VGConnectionType.Connection; }
+            get { return VGConnectionType.Remote; }
         }
 
         VGCraftCacheManager VGICraftConnection.Cache

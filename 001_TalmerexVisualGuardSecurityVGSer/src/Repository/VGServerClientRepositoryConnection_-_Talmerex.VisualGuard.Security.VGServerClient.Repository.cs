@@ -12,9 +12,7 @@ using Talmerex.VisualGuard.Security.Role;
 using Talmerex.VisualGuard.Security.Token;
 using Talmerex.VisualGuard.Security.UserProfile;
 using Talmerex.VisualGuard.Security.VGServer;
-using Talmerex.VisualGuard.Security.VGServer.SecurityManager.Server;
 using Talmerex.VisualGuard.Security.VGServerClient.VGService;
-using Talmerex.VisualGuard.Security.VGServerClient.VGService.SecurityManager;
 
 namespace Talmerex.VisualGuard.Security.VGServerClient.Repository
 {

@@ -1,6 +1,4 @@
-extern alias GrpcProto;
 
-using GrpcProto::Talmerex.VisualGuard.Tools.VGIdentityServer.Api.Controllers.Grpc.VGPrivate;
 using Talmerex.VisualGuard.Security.CommonProfileAttribute;
 using Talmerex.VisualGuard.Security.CraftSystem;
 using Talmerex.VisualGuard.Security.CraftSystem.Action;
@@ -17,8 +15,6 @@ using Google.Protobuf.WellKnownTypes;
 
 namespace Talmerex.VisualGuard.Security.VGIdentityServerClient.Repository
 {
-    using Users = GrpcProto::Talmerex.VisualGuard.Tools.VGIdentityServer.Api.Users.Grpc.Users;
-    using Generated = GrpcProto::Talmerex.VisualGuard.Tools.VGIdentityServer.Api.Authentication.Grpc.Authentication;
 
     internal partial class VGGrpcConnectionProvider : VGIdentityServerClientProviderBase, IVGIdentityServerClientProvider, VGICraftConnection
     {

@@ -36,6 +36,7 @@ using Talmerex.VisualGuard.Security.Role;
 using Talmerex.VisualGuard.Security.WebPortal;
 using Talmerex.VisualGuard.Security.UserInterface;
 using System.Net.Http;
+using System.Net.Http.Json;
 using Newtonsoft.Json.Linq;
 using System.Net.Http.Headers;
 using System.Reflection;
@@ -127,7 +128,7 @@ namespace Talmerex.VisualGuard.Security.VGIdentityServerClient.Repository
         {
             get
             {
-                return VGConnectionType.VGIdentityServer;
+                return VGConnectionType.Remote;
             }
         }
 

@@ -247,7 +247,7 @@ namespace Talmerex.VisualGuard.Security.VGIdentityServerClient.Repository
         {
             get
             {
-                return VGConnectionType.IdentityServerClient;
+                return VGConnectionType.Remote;
             }
         }
         

@@ -20,7 +20,7 @@ namespace Talmerex.VisualGuard.Security.Oracle.Common
 		{
 			switch (attributeDataType)
 			{
-				case VGCommonProfileDataType.Text:
+				case VGCommonProfileDataType.String:
 				{
 					return OracleDbType.NVarchar2;
 				}
@@ -30,16 +30,16 @@ namespace Talmerex.VisualGuard.Security.Oracle.Common
                     // the workflow managers.
                     return OracleDbType.Char;
 				}
-				case VGCommonProfileDataType.Number:
+				case VGCommonProfileDataType.Integer:
 				{
                     return OracleDbType.Int32;
 				}
-				case VGCommonProfileDataType.Currency:
+				case VGCommonProfileDataType.Double:
 				{
                     // Currency is stored as text rather than as an Oracle number type.
                     return OracleDbType.NVarchar2;
 				}
-				case VGCommonProfileDataType.Date:
+				case VGCommonProfileDataType.DateTime:
 				{
                     return OracleDbType.TimeStamp;
 				}
@@ -69,11 +69,11 @@ namespace Talmerex.VisualGuard.Security.Oracle.Common
 				{
                     return OracleDbType.Char;
 				}
-				case VGProfileDataType.Int32:
+				case VGProfileDataType.Integer:
 				{
                     return OracleDbType.Int32;
 				}
-				case VGProfileDataType.Decimal:
+				case VGProfileDataType.Double:
 				{
                     // Decimal values are stored as text, in the same way as Currency in the
                     // overload above.
@@ -84,7 +84,7 @@ namespace Talmerex.VisualGuard.Security.Oracle.Common
                     return OracleDbType.TimeStamp;
 				}
 				case VGProfileDataType.Array:
-				case VGProfileDataType.Object:
+				case VGProfileDataType.BinaryData:
 				{
                     // Arrays and objects have no column form, so they are kept as binary blobs.
                     return OracleDbType.Blob;

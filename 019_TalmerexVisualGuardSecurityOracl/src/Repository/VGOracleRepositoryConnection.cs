@@ -20,7 +20,7 @@ namespace Talmerex.VisualGuard.Security.Oracle.Repository
     [EditorBrowsable(EditorBrowsableState.Never)]
     [Serializable]
     [SuppressMessage("Microsoft.Design", "CA1812:AvoidUninstantiatedInternalClasses")]
-    internal sealed class VGOracleRepositoryConnection : VGRepositoryDatabaseConnection<OracleConnection, OracleCommand>, VGICraftConnectionClientProvider
+    internal sealed partial class VGOracleRepositoryConnection : VGRepositoryDatabaseConnection<OracleConnection, OracleCommand>, VGICraftConnectionClientProvider
     {
         /// <summary>
         /// Placeholder schema name; it is never substituted anywhere in this class.

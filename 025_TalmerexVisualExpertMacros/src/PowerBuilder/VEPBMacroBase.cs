@@ -293,7 +293,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder
                                 CancelToken.ThrowIfCancellationRequested();
 
                                 // Transform SQL result into VEItem
-                                VEItemUI veObject = ((IVEMacroBase)this).Transform(reader, context);
+                                VEItemUI veObject = ((IVEMacroBase)this).Transform(reader, context, false);
 
                                 veObject.IsOverriding = Convert.ToBoolean(reader["OverridesAncestor"]);
                                 veObject.IsOverridden = Convert.ToBoolean(reader["OverridenByDescendant"]);
@@ -366,7 +366,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder
 
                             while (reader.Read())
                             {
-                                VEItemUI veObject = ((IVEMacroBase)this).Transform(reader, context);
+                                VEItemUI veObject = ((IVEMacroBase)this).Transform(reader, context, false);
                                 veObject.IsOverridden = Convert.ToBoolean(reader["IsOverridden"]);
                                 vEItems.Add(veObject);
                             }
@@ -416,7 +416,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder
 
                             while (reader.Read())
                             {
-                                VEItemUI veObject = ((IVEMacroBase)this).Transform(reader, context);
+                                VEItemUI veObject = ((IVEMacroBase)this).Transform(reader, context, false);
                                 veObject.IsOverridden = Convert.ToBoolean(reader["IsOverridden"]);
                                 vEItems.Add(veObject);
                             }

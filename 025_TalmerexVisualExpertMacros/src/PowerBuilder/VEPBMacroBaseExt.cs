@@ -268,7 +268,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder
                         {
                             // One progress step is counted for each row read.
                             macro.Progress.TotalStep++;
-                            result.Add(macro.Transform(reader, coloumn));
+                            result.Add(macro.Transform(reader, coloumn, false));
                         }
                     }
                 }

@@ -7,6 +7,7 @@ namespace Talmerex.VisualExpert.Common.Model
     {
         JUNIT = 0,
         JSON = 1,
-        XML = 2
+        XML = 2,
+        Word = 3
     }
 }

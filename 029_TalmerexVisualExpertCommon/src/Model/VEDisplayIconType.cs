@@ -1382,5 +1382,8 @@ public enum VEDisplayIconType
     CustomCodeRuleRoot = 90539,
     CobolCodeRule = 90540,
     JavaCodeRule = 90541,
-    CSharpCodeRule = 90542
+    CSharpCodeRule = 90542,
+    // Oracle cluster (and hash cluster) items of the PL/SQL resolver (040 PLSQLLinksResolver); no cluster icon among the first commit's members.
+    PL_Cluster = 90543,
+    PL_Cluster_Remote = 90544
 }

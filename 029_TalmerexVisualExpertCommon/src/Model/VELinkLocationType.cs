@@ -95,6 +95,15 @@ namespace Talmerex.VisualExpert.Common.Model
         /// </summary>
         PB_Dynamic_DataObject,
         SQL_ROW_Limiting_Clause,
-        SQL_Merge_Using
+        SQL_Merge_Using,
+        /// <summary>
+        /// Locations the PL/SQL SQL-links resolver (040 PLSQLSQLLinksResolver) tests for: a column
+        /// reference inside an SQL statement, a local SQL-query variable, a CTE column and a CTE
+        /// column selected INTO. No member above has these meanings.
+        /// </summary>
+        SqlContext,
+        LocalSQLQueryVariableContext,
+        SqlContextCTEColumn,
+        SqlContextCTEColumnColumnInto
     }
 }

@@ -23,7 +23,7 @@ namespace Talmerex.VisualExpert.UI.Managers
         /// <param name="engine">The engine.</param>
         /// <param name="reportOutput">The report output.</param>
         /// <param name="reportFormat">The report format.</param>
-        public CodeInspectionExportManager(VEEngine engine, string reportOutput = "", ReportFormat reportFormat = ReportFormat.Xml) : base(engine, reportOutput, reportFormat)
+        public CodeInspectionExportManager(VEEngine engine, string reportOutput = "", ReportFormat reportFormat = ReportFormat.XML) : base(engine, reportOutput, reportFormat)
         {
         }
 
@@ -48,12 +48,12 @@ namespace Talmerex.VisualExpert.UI.Managers
                 // the path empty, so nothing is reported.
                 switch (ReportFormat)
                 {
-                    case ReportFormat.Xml:
-                    case ReportFormat.JUnitXml:
+                    case ReportFormat.XML:
+                    case ReportFormat.JUNIT:
                         outputPath = GenerateJUnitXMLOutput(codeInspectionData);
                         break;
 
-                    case ReportFormat.Json:
+                    case ReportFormat.JSON:
                         outputPath = GenerateJsonOutput(codeInspectionData);
                         break;
                 }
@@ -64,7 +64,7 @@ namespace Talmerex.VisualExpert.UI.Managers
                 {
                     string message = string.Format("\nOutput file generated at {0}", outputPath);
                     VETraceHelper.Write(message);
-                    VEConsoleOutputHelper.WriteLine(message, useConsoleWriteLine: true);
+                    VEConsoleOutputHelper.WriteLine(message, needToWriteConsole: true);
                 }
             }
             catch (Exception ex)

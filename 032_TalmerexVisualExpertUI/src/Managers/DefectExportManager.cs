@@ -20,7 +20,7 @@ namespace Talmerex.VisualExpert.UI.Managers
         /// <param name="engine">The engine.</param>
         /// <param name="reportOutput">The report output.</param>
         /// <param name="reportFormat">The report format.</param>
-        public DefectExportManager(VEEngine engine, string reportOutput = "", ReportFormat reportFormat = ReportFormat.Json) : base(engine, reportOutput, reportFormat)
+        public DefectExportManager(VEEngine engine, string reportOutput = "", ReportFormat reportFormat = ReportFormat.JSON) : base(engine, reportOutput, reportFormat)
         {
         }
 
@@ -38,11 +38,11 @@ namespace Talmerex.VisualExpert.UI.Managers
                 string outputPath = string.Empty;
                 switch (ReportFormat)
                 {
-                    case ReportFormat.Xml:
-                    case ReportFormat.JUnitXml:
+                    case ReportFormat.XML:
+                    case ReportFormat.JUNIT:
                         outputPath = GenerateXMLOutput(defectReport);
                         break;
-                    case ReportFormat.Json:
+                    case ReportFormat.JSON:
                         outputPath = GenerateJsonOutput(defectReport);
                         break;
                 }
@@ -51,7 +51,7 @@ namespace Talmerex.VisualExpert.UI.Managers
                 {
                     string message = string.Format("\nOutput file generated at {0}", outputPath);
                     VETraceHelper.Write(message);
-                    VEConsoleOutputHelper.WriteLine(message, useConsoleWriteLine: true);
+                    VEConsoleOutputHelper.WriteLine(message, needToWriteConsole: true);
                 }
             }
             catch (Exception ex)

@@ -232,7 +232,7 @@ namespace Talmerex.VisualExpert.UI.Managers
 				// The specific icons follow the fallback loop. They must stay after it, or the
 				// loop would overwrite them.
 				VEItemUI.SetImage(VEDisplayIconType.POSTCountDown, this.GetImg("/Images/TreeView/OperationCanceled.png"));
-				VEItemUI.SetImage(VEDisplayIconType.NoResult, this.GetImg("/Images/TreeView/NoResult.png"));
+				VEItemUI.SetImage(VEDisplayIconType.NoResultFound, this.GetImg("/Images/TreeView/NoResult.png"));
 				VEItemUI.SetImage(VEDisplayIconType.Application, this.GetImg("/Images/TreeView/Application.png"));
 				VEItemUI.SetImage(VEDisplayIconType.PL_Application, this.GetImg("/Images/TreeView/PL_Application.png"));
 				VEItemUI.SetImage(VEDisplayIconType.CSNameSpace, this.GetImg("/Images/TreeView/CS_namespace.png"));

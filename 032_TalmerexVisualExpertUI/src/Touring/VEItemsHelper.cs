@@ -220,7 +220,7 @@ namespace Talmerex.VisualExpert.UI.Touring
         {
             switch (treeViewItem.Type)
             {
-                case VEItemType.PowerBuilderApplication:
+                case VEItemType.Application:
                     return true;
             }
 
@@ -397,7 +397,7 @@ namespace Talmerex.VisualExpert.UI.Touring
                     case VEItemType.PLSQL_Main_Function:
                     case VEItemType.PLSQL_Main_Trigger:
                     case VEItemType.PowerBuilderUserObject:
-                    case VEItemType.PowerBuilderApplication:
+                    case VEItemType.Application:
                     case VEItemType.PowerBuilderFunction:
                     case VEItemType.PowerBuilderContent:
                     case VEItemType.PowerBuilderDataWindow:

@@ -190,9 +190,9 @@ namespace Talmerex.VisualExpert.UI.Views
                                 CurrentSourceLocationLanguage = VELanguage.Oracle;
                                 wizard.SelectedPage = PLSetupPage;
                             }
-                            else if (ExpressEditionLanguage == VELanguage.Sybase)
+                            else if (ExpressEditionLanguage == VELanguage.SqlServer)
                             {
-                                CurrentSourceLocationLanguage = VELanguage.Sybase;
+                                CurrentSourceLocationLanguage = VELanguage.SqlServer;
                                 wizard.SelectedPage = SqlSetupPage;
                             }
                             else if (ExpressEditionLanguage == VELanguage.PB)
@@ -217,7 +217,7 @@ namespace Talmerex.VisualExpert.UI.Views
                             {
                                 // When T-SQL is licensed, the language is set to Sybase and the
                                 // SQL setup page opens.
-                                CurrentSourceLocationLanguage = VELanguage.Sybase;
+                                CurrentSourceLocationLanguage = VELanguage.SqlServer;
                                 wizard.SelectedPage = SqlSetupPage;
                             }
                             else if (_allowPb)

@@ -276,7 +276,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                 VELink literal = null;
                 //Get from Data
                 string contents = setup.SourceCodeProvider.GetSourceCode(data);
-                string fileName = data.GetValue<string>(VEAttributeType.SCFileName);
+                string fileName = data.GetValue<string>(VEAttributeType.PhysicalFullPath);
                 SqlServerParserGlobalData mapx =  Parse(contents, literal, data.SourceCodeExtractedId, setup.SqlServerInfo.ServerRootNode, null, fileName, setup);
                 return mapx;
             }

@@ -132,7 +132,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
             switch (itemGroup.Key.ToLower()) {
                 case "createinstance":
                     foreach (var link in itemGroup.Value) {
-                        if (link.TypeOfLink != VELinkType.Function || link.Parameters == null || link.Parameters.Count == 0) {
+                        if (link.TypeOfLink != VELinkType.PBFunction || link.Parameters == null || link.Parameters.Count == 0) {
                             continue;
                         }
                         var param = link.Parameters[0];
@@ -165,7 +165,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                 // itself.
                 case "connecttonewobject":
                     foreach (var link in itemGroup.Value) {
-                        if (link.TypeOfLink != VELinkType.Function || link.Parameters == null || link.Parameters.Count == 0) {
+                        if (link.TypeOfLink != VELinkType.PBFunction || link.Parameters == null || link.Parameters.Count == 0) {
                             continue;
                         }
                         var param = link.Parameters[0];
@@ -289,12 +289,12 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                 // prefix, are skipped, but the level still advances.
                 if (!link.IsResolved) {
                     switch(link.TypeOfLink) {
-                        case VELinkType.Event:
+                        case VELinkType.PBEvent:
                             if (ResolveDependantEvent(links, link, dependencyLevel) == false) {
                                 return;
                             }
                             break;
-                        case VELinkType.Function:
+                        case VELinkType.PBFunction:
                             if (ResolveDependantFunction(links, link, dependencyLevel) == false) {
                                 return;
                             }
@@ -374,7 +374,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
             if (!MenuChild(menuType, false)) return false;
             var shortCut = GetShortCutText(shortCutCode.Name);
             if (shortCut == null) return false;
-            menuType.SetAttribute(VEAttributeType.ShortCutText, shortCut);
+            menuType.SetAttribute(VEAttributeType.PB_MENU_SHORTCUT, shortCut);
             return true;
         }
 
@@ -820,7 +820,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                     VEParserItemBase globalType = FindInSystemFunctions(link);
                     if (globalType != null) {
                         SetDependantLink(link, globalType);
-                        SetDependantLinks(links, link, globalType, VELinkType.Function, level);
+                        SetDependantLinks(links, link, globalType, VELinkType.PBFunction, level);
                         return true;
                     }
                     else {
@@ -852,7 +852,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                 return false;
             }
             SetDependantLink(link, foundFunction);
-            SetDependantLinks(links, link, foundFunction, VELinkType.Function, level);
+            SetDependantLinks(links, link, foundFunction, VELinkType.PBFunction, level);
             return true;
         }
 
@@ -1130,7 +1130,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                 return false;
             }
             SetDependantLink(link, foundEvent);
-            SetDependantLinks(links, link, foundEvent, VELinkType.Event, level);
+            SetDependantLinks(links, link, foundEvent, VELinkType.PBEvent, level);
             return true;
         }
 
@@ -1242,10 +1242,10 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                 case VELinkType.ConstantType:
                     ResolveType(links, link);
                     break;
-                case VELinkType.Event:
+                case VELinkType.PBEvent:
                     ResolveEvent(links, link);
                     break;
-                case VELinkType.Function:
+                case VELinkType.PBFunction:
                     ResolveFunction(links, link);
                     break;
                 case VELinkType.CodeRule:
@@ -1254,7 +1254,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                 case VELinkType.DynamicWindowOpen:
                     ResolveOpenMenuReference(links, link);
                     break;
-                case VELinkType.DataObject:
+                case VELinkType.PBDataObjectReference:
                     ResolveDataObjectReference(links, link);
                     break;
                 default:
@@ -1586,7 +1586,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                 if (ancestor.Children.TryGetValue(referencedID, out foundItem)) {
                     foundItem = FindEventInOverloads(foundItem);
                     if (foundItem != null) {
-                        SetLinksBySource(list, link, foundItem, VELinkType.Event);
+                        SetLinksBySource(list, link, foundItem, VELinkType.PBEvent);
                         return true;
                     }
                 }
@@ -1613,7 +1613,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
         private bool ResolveEventInSystemTypeAncestor(List<VEPowerBuilderLink> list, VEPowerBuilderLink link, VEPowerBuilderSystemType ancestor) {
             VEPowerBuilderSystemEvent systemEvent;
             if (ancestor.Events.TryGetValue(link.LinkID, out systemEvent)) {
-                SetLinksBySource(list, link, systemEvent, VELinkType.Event);
+                SetLinksBySource(list, link, systemEvent, VELinkType.PBEvent);
                 return true;
             }
             return false;
@@ -1646,7 +1646,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
             if (Data.GlobalFunctions.TryGetValue(link.LinkID, out globalFunction)) {
                 var function = ResolveFunctionOverloads(globalFunction, link);
                 if (function != null) {
-                    SetLinks(list, function, VELinkType.Function);
+                    SetLinks(list, function, VELinkType.PBFunction);
                     return true;
                 }
             }
@@ -1654,7 +1654,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                 if (item.GlobalFunctions.TryGetValue(link.LinkID, out globalFunction)) {
                     var function = ResolveFunctionOverloads(globalFunction, link);
                     if (function != null) {
-                        SetLinks(list, function, VELinkType.Function);
+                        SetLinks(list, function, VELinkType.PBFunction);
                         return true;
                     }
                 }
@@ -1684,7 +1684,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                 if (ancestor.Children.TryGetValue(referencedID, out foundItem)) {
                     var function = ResolveFunctionOverloads(foundItem as VEPowerBuilderItem, link);
                     if (function != null) {
-                        SetLinksBySource(list, link, function, VELinkType.Function);
+                        SetLinksBySource(list, link, function, VELinkType.PBFunction);
                         return true;
                     }
                 }
@@ -1702,7 +1702,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
             if (ancestor.Functions.TryGetValue(link.Name, out systemFunction)) {
                 var function = ResolveFunctionOverloads(systemFunction, link);
                 if (function != null) {
-                    SetLinksBySource(list, link, function, VELinkType.Function);
+                    SetLinksBySource(list, link, function, VELinkType.PBFunction);
                     return true;
                 }
             }
@@ -1714,7 +1714,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
             if (SystemFunctions.Functions.TryGetValue(link.Name, out systemFunction)) {
                 var function = ResolveFunctionOverloads(systemFunction, link);
                 if (function != null) {
-                    SetLinksBySource(list, link, function, VELinkType.Function);
+                    SetLinksBySource(list, link, function, VELinkType.PBFunction);
                     return true;
                 }
             }
@@ -1913,7 +1913,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                 return true;
             }
             else {
-                if (link.TypeOfLink == VELinkType.Function || link.TypeOfLink == VELinkType.Sendmessage) {
+                if (link.TypeOfLink == VELinkType.PBFunction || link.TypeOfLink == VELinkType.Sendmessage) {
                     VEPowerBuilderSystemFunction systemReference;
                     if (SystemFunctions.Functions.TryGetValue(link.Name, out systemReference)) {
                         SetLinks(list, systemReference, link.TypeOfLink);
@@ -1943,9 +1943,9 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                     return ResolveReferenceInSystemTypes(list, link, systemType);
                 case VELinkType.Sendmessage:
                     return ResolveMethodInSystemTypes(list, link, systemType);
-                case VELinkType.Event:
+                case VELinkType.PBEvent:
                     return ResolveEventInSystemTypes(list, link, systemType);
-                case VELinkType.Function:
+                case VELinkType.PBFunction:
                     return ResolveFunctionInSystemTypes(list, link, systemType);
                 default:
                     return false;
@@ -1981,7 +1981,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
             VEPowerBuilderSystemType systemVariable;
             string id = link.Name;
             if (systemType.SystemAttributes.TryGetValue(id, out systemVariable)) {
-                SetLinks(list, systemVariable, VELinkType.Event);
+                SetLinks(list, systemVariable, VELinkType.PBEvent);
                 return true;
             }
             return false;

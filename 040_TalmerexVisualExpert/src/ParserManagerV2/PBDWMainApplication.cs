@@ -403,9 +403,9 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                 string PBL = PBLibName;
                 // The library's full path from the metadata, when present, takes the place of the
                 // library name passed in.
-                if (sourceCode.Metadata.ContainsKey(VEAttributeType.PBLLibraryFullPath))
+                if (sourceCode.Metadata.ContainsKey(VEAttributeType.PhysicalFullPath))
                 {
-                    PBL = sourceCode.Metadata[VEAttributeType.PBLLibraryFullPath].ToString();
+                    PBL = sourceCode.Metadata[VEAttributeType.PhysicalFullPath].ToString();
                 }
                 var sourceInfo = new SourceInfo(sourceCodeId, PBL, comp.ParserId, contents);
 

@@ -402,7 +402,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
             VEParserItemBase parserItemUsed = null;
             // The data object is either already the DataWindow item or an item whose syntax
             // attribute holds the DataWindow name, which is then looked up by type.
-            if(dataObject.Type == VEItemType.DataWindowItem) {
+            if(dataObject.Type == VEItemType.PBDataWindow) {
                 parserItemUsed = dataObject;
             } else {
                 var dwPBObject = dataObject.GetAttribute(VEAttributeType.DataWindowSyntaxAttribute);
@@ -603,7 +603,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                         // A DataWindow item is used as is, but a syntax attribute on it, when
                         // present, still overrides this choice with the application child named by
                         // that attribute.
-                        if (dataObject.Type == VEItemType.DataWindowItem) dobjectTypeFinded = dataObject;
+                        if (dataObject.Type == VEItemType.PBDataWindow) dobjectTypeFinded = dataObject;
 
                         var dwPBObject = dataObject.GetAttribute(VEAttributeType.DataWindowSyntaxAttribute);
                         if (dwPBObject != null)
@@ -701,7 +701,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                     }
                     else
                     {
-                        if (dataObject.Type == VEItemType.DataWindowItem) dobjectTypeFinded = dataObject;
+                        if (dataObject.Type == VEItemType.PBDataWindow) dobjectTypeFinded = dataObject;
 
                         var dwPBObject = dataObject.GetAttribute(VEAttributeType.DataWindowSyntaxAttribute);
                         if (dwPBObject != null)
@@ -1045,7 +1045,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
         /// </summary>
         private VEPowerBuilderItem GetDestinationType(VEPowerBuilderItem destination)
         {
-            if (destination.Type == VEItemType.ObjectItem || destination.Type == VEItemType.LocalVariable)
+            if (destination.Type == VEItemType.ObjectItem || destination.Type == VEItemType.PBLocalVar)
             {
                 return destination.Ancestor;
             }
@@ -1736,7 +1736,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                 VEPowerBuilderObjectItem source = link.Source as VEPowerBuilderObjectItem;
                 // For a control or a local variable, the owning object's ancestor is the super
                 // class. Otherwise the source itself is the object.
-                VEPowerBuilderItem sourceType = source.Type == VEItemType.ObjectItem || source.Type == VEItemType.LocalVariable ? source.Parent : source;
+                VEPowerBuilderItem sourceType = source.Type == VEItemType.ObjectItem || source.Type == VEItemType.PBLocalVar ? source.Parent : source;
                 VEPowerBuilderItem destinationType = sourceType.Ancestor;
 
                 if (destinationType == null) link.Destination = CreateVirtual(link);
@@ -1925,7 +1925,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                 return false;
             }
 
-            targetObject.SetAttribute(VEAttributeType.ShortcutTextAttribute, shortcutText);
+            targetObject.SetAttribute(VEAttributeType.PB_MENU_SHORTCUT, shortcutText);
             return true;
         }
 
@@ -2395,7 +2395,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                 SetLinks(list, globalItem, link.TypeOfLink);
                 return true;
             } else {
-                if(link.TypeOfLink == VELinkType.FunctionCall || link.TypeOfLink == VELinkType.Method) {
+                if(link.TypeOfLink == VELinkType.FunctionCall || link.TypeOfLink == VELinkType.PBMethod) {
                     VEPowerBuilderSystemFunction systemFunction;
 
                     if(this.SystemFunctions.Functions.TryGetValue(link.Name, out systemFunction)) {
@@ -2427,7 +2427,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
             switch(link.TypeOfLink) {
                 case VELinkType.CodeRule:
                     return this.ResolveReferenceInSystemTypes(list, link, systemType);
-                case VELinkType.Method:
+                case VELinkType.PBMethod:
                     return this.ResolveMethodInSystemTypes(list, link, systemType);
                 case VELinkType.MethodCall:
                     return this.ResolveEventInSystemTypes(list, link, systemType);

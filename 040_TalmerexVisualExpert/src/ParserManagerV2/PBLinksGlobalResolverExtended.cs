@@ -591,7 +591,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                 var attribute = new VEDBAttribute()
                 {
                     HierarchyId = sourceHierarcyId,
-                    AttributeType = VEAttributeType.DecendentOverriden,
+                    AttributeType = VEAttributeType.PBDescendantOverriden,
                     Value = null
                 };
                 DBAttributes.Add(attribute);
@@ -1193,10 +1193,10 @@ namespace Talmerex.VisualExpert.ParserManagerV2
             var reference = links.Where(l => l.TypeOfLink == VELinkType.ObjectReference).ToList();
             ResolveReference(reference);
 
-            var events = links.Where(l => l.TypeOfLink == VELinkType.EventReference).ToList();
+            var events = links.Where(l => l.TypeOfLink == VELinkType.PBEvent).ToList();
             ResolveEvent(events);
 
-            var functions = links.Where(l => l.TypeOfLink == VELinkType.FunctionReference).ToList();
+            var functions = links.Where(l => l.TypeOfLink == VELinkType.PBFunction).ToList();
             ResolveFunction(functions);
 
             var toVirtual = links.Where(l => l.IsResolved == false).ToList();
@@ -1537,12 +1537,12 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                 var shortcutValue = parameterLink.Name.GetShortCutText();
                 if (shortcutValue == null) return false;
 
-                AddToDBAttributes(parent, VEAttributeType.MenuPropertyShortCutText, shortcutValue);
+                AddToDBAttributes(parent, VEAttributeType.PB_MENU_TEXT, shortcutValue);
             }
             else
             {
                 var shortcutValue = parameterLink.Name;
-                AddToDBAttributes(parent, VEAttributeType.MenuPropertyShortCut, shortcutValue);
+                AddToDBAttributes(parent, VEAttributeType.PB_MENU_SHORTCUT, shortcutValue);
             }
 
             return true;
@@ -1943,14 +1943,14 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                 {
                     switch (link.TypeOfLink)
                     {
-                        case VELinkType.EventReference:
+                        case VELinkType.PBEvent:
                             // When a member fails to resolve, the resolver has already turned it
                             // and every later member into virtual items. Returning stops the walk
                             // so those members are not resolved a second time.
                             if (!ResolveDependantEvent(list, link, level))
                                 return;
                             break;
-                        case VELinkType.FunctionReference:
+                        case VELinkType.PBFunction:
                             if (!ResolveDependantFunction(list, link, level))
                                 return;
                             break;
@@ -2172,7 +2172,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                     if (item != null)
                     {
                         SetDependantLink(link, item);
-                        SetDependantLinks(links, link, item, VELinkType.FunctionReference, level);
+                        SetDependantLinks(links, link, item, VELinkType.PBFunction, level);
                         return true;
                     }
 
@@ -2644,12 +2644,12 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                 var shortcutValue = parameterLink.Name.GetShortCutText();
                 if (shortcutValue == null) return false;
 
-                AddToDBAttributes(parameterLinkDestination, VEAttributeType.MenuPropertyShortCutText, shortcutValue);
+                AddToDBAttributes(parameterLinkDestination, VEAttributeType.PB_MENU_TEXT, shortcutValue);
             }
             else
             {
                 var shortcutValue = parameterLink.Name;
-                AddToDBAttributes(parameterLinkDestination, VEAttributeType.MenuPropertyShortCut, shortcutValue);
+                AddToDBAttributes(parameterLinkDestination, VEAttributeType.PB_MENU_SHORTCUT, shortcutValue);
             }
 
             return true;
@@ -2793,7 +2793,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
             }
 
             SetDependantLink(link, destination);
-            SetDependantLinks(list, link, destination, VELinkType.EventReference, dependencyLevel);
+            SetDependantLinks(list, link, destination, VELinkType.PBEvent, dependencyLevel);
             return true;
         }
 
@@ -2948,7 +2948,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                 case "createinstance":
                     foreach (var link in links)
                     {
-                        if (link.TypeOfLink != VELinkType.FunctionReference) continue;
+                        if (link.TypeOfLink != VELinkType.PBFunction) continue;
                         if (link.Parameters == null || link.Parameters.Count == 0) continue;
                         var innerlink = link.Parameters[0];
                         if (link.Previous != null)
@@ -2978,7 +2978,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                 case "connecttonewobject":
                     foreach (var link in links)
                     {
-                        if (link.TypeOfLink != VELinkType.FunctionReference) continue;
+                        if (link.TypeOfLink != VELinkType.PBFunction) continue;
                         if (link.Parameters == null || link.Parameters.Count == 0) continue;
 
                         var innerlink = link.Parameters[0];
@@ -3155,12 +3155,12 @@ namespace Talmerex.VisualExpert.ParserManagerV2
             switch (key)
             {
                 case "postdata":
-                    if (link.TypeOfLink != VELinkType.FunctionReference || link.Parameters == null || link.Parameters.Count < 2) return false;
+                    if (link.TypeOfLink != VELinkType.PBFunction || link.Parameters == null || link.Parameters.Count < 2) return false;
                     if (!(link.Parameters[0].Destination as VEPowerBuilderItem).IsDerivable("string") &&
                     !(link.Parameters[0].Destination as VEPowerBuilderItem).IsDerivable("blob")) return false;
                     break;
                 case "sendrequest":
-                    if (link.TypeOfLink != VELinkType.FunctionReference || link.Parameters == null || link.Parameters.Count < 2) return false;
+                    if (link.TypeOfLink != VELinkType.PBFunction || link.Parameters == null || link.Parameters.Count < 2) return false;
                     if (!(link.Parameters[0].Destination as VEPowerBuilderItem).IsDerivable("string")) return false;
                     if (!(link.Parameters[1].Destination as VEPowerBuilderItem).IsDerivable("string")) return false;
                     break;
@@ -3181,7 +3181,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
             {
                 case "retrieve":
                 case "retrieveone":
-                    if (link.TypeOfLink != VELinkType.FunctionReference || link.Parameters == null || link.Parameters.Count < 2) return false;
+                    if (link.TypeOfLink != VELinkType.PBFunction || link.Parameters == null || link.Parameters.Count < 2) return false;
                     break;
                 case "submit":
                 case "senddeleterequest":
@@ -3189,7 +3189,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                 case "sendpatchrequest":
                 case "sendpostrequest":
                 case "sendputrequest":
-                    if (link.TypeOfLink != VELinkType.FunctionReference || link.Parameters == null || link.Parameters.Count < 2) return false;
+                    if (link.TypeOfLink != VELinkType.PBFunction || link.Parameters == null || link.Parameters.Count < 2) return false;
                     if (!(link.Parameters[0].Destination as VEPowerBuilderItem).IsDerivable("string")) return false;
                     break;
                 default:
@@ -3208,18 +3208,18 @@ namespace Talmerex.VisualExpert.ParserManagerV2
             switch (key)
             {
                 case "geturl":
-                    if (link.TypeOfLink != VELinkType.FunctionReference || link.Parameters == null || link.Parameters.Count != 2) return false;
+                    if (link.TypeOfLink != VELinkType.PBFunction || link.Parameters == null || link.Parameters.Count != 2) return false;
                     if (!(link.Parameters[0].Destination as VEPowerBuilderItem).IsDerivable("string")) return false;
                     if (!(link.Parameters[1].Destination as VEPowerBuilderItem).IsDerivable("internetresult")) return false;
                     break;
                 case "posturl":
-                    if (link.TypeOfLink != VELinkType.FunctionReference || link.Parameters == null || link.Parameters.Count < 3) return false;
+                    if (link.TypeOfLink != VELinkType.PBFunction || link.Parameters == null || link.Parameters.Count < 3) return false;
                     if (!(link.Parameters[0].Destination as VEPowerBuilderItem).IsDerivable("string")) return false;
                     if (!(link.Parameters[1].Destination as VEPowerBuilderItem).IsDerivable("blob")) return false;
                     if (!(link.Parameters[2].Destination as VEPowerBuilderItem).IsDerivable("string")) return false;
                     break;
                 case "hyperlinktourl":
-                    if (link.TypeOfLink != VELinkType.FunctionReference || link.Parameters == null || link.Parameters.Count != 1) return false;
+                    if (link.TypeOfLink != VELinkType.PBFunction || link.Parameters == null || link.Parameters.Count != 1) return false;
                     if (!(link.Parameters[0].Destination as VEPowerBuilderItem).IsDerivable("string")) return false;
                     break;
                 default:

@@ -164,7 +164,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                 return null;
 
             VEPowerBuilderObjectItem ownerItem = null;
-            if (link.Source.Type == VEItemType.LocalVariable)
+            if (link.Source.Type == VEItemType.PBLocalVar)
             {
                 //Change: Check and verify that Local variables used in Event body has the body type and not the Event Type
                 ownerItem = link.Source as VEPowerBuilderObjectItem;

@@ -72,7 +72,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
             AddSystemTypeLinks(link);
             link.IsResolved = true;
 
-            if (link.TypeOfLink == VELinkType.AncestorLink)
+            if (link.TypeOfLink == VELinkType.PBAncestor)
                 (link.Source as VEPowerBuilderItem).Ancestor = item as VEPowerBuilderItem;
             else
                 (link.Source as VEPowerBuilderItem).Container = item as VEPowerBuilderItem;
@@ -94,7 +94,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
             AddItemLink(item, link);
             link.IsResolved = true;
 
-            if (link.TypeOfLink == VELinkType.AncestorLink)
+            if (link.TypeOfLink == VELinkType.PBAncestor)
                 (link.Source as VEPowerBuilderItem).Ancestor = item as VEPowerBuilderItem;
             else
                 (link.Source as VEPowerBuilderItem).Container = item as VEPowerBuilderItem;

@@ -25,11 +25,11 @@ namespace Talmerex.VisualExpert.ParserManagerV2
             // An extended event gets only its own attribute. A plain override also marks the
             // ancestor's item in decendantOverridens.
             if (IsExtendedEvent(link, CurrentData))
-                return CreateDBAttribute(link.Source, VEAttributeType.IsExtendedEvent, parentItem.HierarchyId);
+                return CreateDBAttribute(link.Source, VEAttributeType.PBExtendedEvent, parentItem.HierarchyId);
             else
             {
                 AddDecendantOverridenAttribute(decendantOverridens, parentItem.HierarchyId);
-                return CreateDBAttribute(link.Source, VEAttributeType.IsOverriddenExtendedEvent, parentItem.HierarchyId);
+                return CreateDBAttribute(link.Source, VEAttributeType.PBOverridenEvent, parentItem.HierarchyId);
             }
         }
 
@@ -50,7 +50,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
             if (parentItem != null)
             {
                 AddDecendantOverridenAttribute(decendantOverridens, parentItem.HierarchyId);
-                return CreateDBAttribute(link.Source, VEAttributeType.IsOverriddenExtendedEvent, parentItem.HierarchyId);
+                return CreateDBAttribute(link.Source, VEAttributeType.PBOverridenEvent, parentItem.HierarchyId);
             }
 
             return null;

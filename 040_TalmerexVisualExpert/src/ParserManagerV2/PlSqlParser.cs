@@ -114,7 +114,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                 // GlobalApplication are skipped.
                 switch(child.Type)
                 {
-                    case VEItemType.PlsqlPackage:
+                    case VEItemType.PL_Package:
                     case VEItemType.SqlServer_LogicalServer:
                     case VEItemType.DB2_WORKSTATION:
                     case VEItemType.DataBaseMapping:
@@ -281,7 +281,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                 return null;
             }
 
-            string dbOwner = sourceCodeLocation.GetValue<string>(VEAttributeType.RECORDTABLE_OWNER);
+            string dbOwner = sourceCodeLocation.GetValue<string>(VEAttributeType.DB_Object_Owner);
             var globalData = Parse(setup,
                                    contents,
                                    literalLink,
@@ -399,7 +399,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                     ParentId = Data.GlobalSchema.ParentId
                 };
 
-                appItem.Type = VEItemType.SqlServerApplication;
+                appItem.Type = VEItemType.TS_Application;
                 serverItem.Type = VEItemType.SqlServer_LogicalServer;
                 dbItem.Type = VEItemType.TS_Database;
                 schemaItem.Type = VEItemType.TS_Schema;

@@ -256,13 +256,13 @@ namespace Talmerex.VisualExpert.ParserManagerV2
             //Fetch and set source code
             string sourceCode = setup.SourceCodeProvider.GetSourceCode(data);
 
-            PBTypeReader pbObjectType = data.GetItemType(data.GetValue<int>(VEAttributeType.SourceCodeType));
+            PBTypeReader pbObjectType = data.GetItemType(data.GetValue<int>(VEAttributeType.PB_Type));
             // Only data windows and the object kinds listed in SkipFile are parsed; everything
             // else returns null before any parse work.
             if (SkipFile(pbObjectType))
                 return null;
 
-            string pbLibName = data.GetValue<string>(VEAttributeType.PBLibName);
+            string pbLibName = data.GetValue<string>(VEAttributeType.PowerBuilderLibraryName);
             VEItemType componentType = GetComponentType(pbObjectType);
 
             return Parse(
@@ -373,9 +373,9 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                 String pblibName = PBLibName;
                 // A PBLibMember value in the metadata takes priority over the PBL name that was
                 // passed in, and it is what SourceInfo records.
-                if (sourceCode != null && sourceCode.Metadata != null && sourceCode.Metadata.ContainsKey(VEAttributeType.PBLibMember))
+                if (sourceCode != null && sourceCode.Metadata != null && sourceCode.Metadata.ContainsKey(VEAttributeType.PowerBuilderLibraryName))
                 {
-                    pblibName = sourceCode.Metadata[VEAttributeType.PBLibMember].ToString();
+                    pblibName = sourceCode.Metadata[VEAttributeType.PowerBuilderLibraryName].ToString();
                 }                
 
                 SourceInfo sourceInfo = new SourceInfo(sourceCodeId, pblibName, LocalComponent.ParserId, contents);
@@ -483,9 +483,9 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                 LocalComponent.Hash = VEHashManager.Instance.Compute(contents);
                 LocalComponent.HierarchyId = parentHierarchyId + GetCurrentTaskId() + "/";
                 String pblibName = PBLibName;
-                if (sourceCode != null && sourceCode.Metadata != null && sourceCode.Metadata.ContainsKey(VEAttributeType.PBLibMember))
+                if (sourceCode != null && sourceCode.Metadata != null && sourceCode.Metadata.ContainsKey(VEAttributeType.PowerBuilderLibraryName))
                 {
-                    pblibName = sourceCode.Metadata[VEAttributeType.PBLibMember].ToString();
+                    pblibName = sourceCode.Metadata[VEAttributeType.PowerBuilderLibraryName].ToString();
                 }
                 SourceInfo sourceInfo = new SourceInfo(sourceCodeId, pblibName, LocalComponent.ParserId, contents);
                 antlrLexer.SetSourceInfo(sourceInfo);
@@ -696,10 +696,10 @@ namespace Talmerex.VisualExpert.ParserManagerV2
         private void SetComponentAttributes(VEPowerBuilderObjectItem LocalComponent, VESourceCodeParserLocation sourceCode)
         {
             Object pblObjectHash = sourceCode.GetValue<object>(VEAttributeType.PBLObjectHash);
-            Object pblLibraryName = sourceCode.GetValue<object>(VEAttributeType.PBLibName);
+            Object pblLibraryName = sourceCode.GetValue<object>(VEAttributeType.PowerBuilderLibraryName);
             Object pblObjectEntry = sourceCode.GetValue<object>(VEAttributeType.PBLEntry);
             if (pblObjectHash != null) LocalComponent.SetAttribute(VEAttributeType.PBLObjectHash, pblObjectHash.ToString());
-            if (pblLibraryName != null) LocalComponent.SetAttribute(VEAttributeType.PBLibName, pblLibraryName.ToString()); 
+            if (pblLibraryName != null) LocalComponent.SetAttribute(VEAttributeType.PowerBuilderLibraryName, pblLibraryName.ToString()); 
             if (pblObjectEntry != null) LocalComponent.SetAttribute(VEAttributeType.PBLEntry, pblObjectEntry.ToString());
         }
 

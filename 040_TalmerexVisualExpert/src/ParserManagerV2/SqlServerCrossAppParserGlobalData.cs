@@ -180,13 +180,13 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                 switch (item.Type)
                 {
                     case VEItemType.Database:
-                    case VEItemType.SQLServerServer:
+                    case VEItemType.TS_Server:
                     case VEItemType.Table:
                     case VEItemType.Identifier: //Should be replaced by View/Function/StoredProc etc - see SqlServerParserGlobalData.SetCodeNodeInBlock()
                         ServerNodes.Add(item.ParserId, item);
                         break;
                     case VEItemType.File:
-                    case VEItemType.SQLServerFile:
+                    case VEItemType.TS_File:
                     case VEItemType.ServerFile://Should be replaced by View/Function/StoredProc etc - see SqlServerParserGlobalData.SetCodeNodeInBlock()
                         ServerFileNodes.Add(item.ParserId, item);
                         break;

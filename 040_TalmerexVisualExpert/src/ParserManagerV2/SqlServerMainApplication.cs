@@ -259,22 +259,22 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                 case VEItemType.TableVariable:
                 case VEItemType.BigQueryStruct:
                 case VEItemType.BigQueryArray:
-                    return VELinkType.Variable;
+                    return VELinkType.TS_Variable_Reference;
 
                 case VEItemType.Server:
-                case VEItemType.PlsqlServer:
+                case VEItemType.PL_Server:
                 case VEItemType.BigQueryServer:
-                    return VELinkType.Server;
+                    return VELinkType.TS_Server_Reference;
 
                 case VEItemType.Database:
-                case VEItemType.PlsqlDatabase:
+                case VEItemType.PL_Database:
                 case VEItemType.BigQueryDatabase:
-                    return VELinkType.Database;
+                    return VELinkType.TS_Database_Reference;
 
                 case VEItemType.NameSpace:
-                case VEItemType.PlsqlSchema:
+                case VEItemType.PL_Schema:
                 case VEItemType.BigQueryDataset:
-                    return VELinkType.Schema;
+                    return VELinkType.TS_Schema_Reference;
 
                 case VEItemType.Table:
                 case VEItemType.PL_Table:
@@ -288,7 +288,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                 case VEItemType.Column:
                 case VEItemType.PL_Column:
                 case VEItemType.BigQueryColumn:
-                    return VELinkType.Column;
+                    return VELinkType.TS_Column_Reference;
 
                 case VEItemType.StoredProcedure:
                     return VELinkType.StoredProcedure;

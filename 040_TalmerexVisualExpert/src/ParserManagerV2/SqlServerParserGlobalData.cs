@@ -86,7 +86,7 @@ public class SqlServerParserGlobalData : IParserData
         GlobalUnresolvedColumnReferences = new Dictionary<string, List<VESqlServerColumnLink>>(StringComparer.OrdinalIgnoreCase);
 
 	    GlobalApplication.Type = VEItemType.Application;
-        GlobalServer.Type = VEItemType.SqlServerServer;
+        GlobalServer.Type = VEItemType.TS_Server;
         GlobalDatabase.Type = VEItemType.TS_Database;
         GlobalSchema.Type = VEItemType.TS_Schema;
         GlobalApplication.Children.Add(GlobalServer.ParserId, GlobalServer);
@@ -169,7 +169,7 @@ public class SqlServerParserGlobalData : IParserData
             {
                 case VEItemType.Application:
                     break;
-                case VEItemType.SqlServerServer:
+                case VEItemType.TS_Server:
                 case VEItemType.BusinessObjectsDataServer:
                 case VEItemType.ANSISQL92Server:
                     AddToServers(g.ToList());

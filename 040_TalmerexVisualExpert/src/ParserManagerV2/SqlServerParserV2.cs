@@ -261,7 +261,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
 
             // The database attribute is passed on as the file name, so it also becomes the name
             // shown in the source info and in the error log.
-            string defaultDatabaseName = sourceCodeLocation.GetValue<string>(VEAttributeType.Database);
+            string defaultDatabaseName = sourceCodeLocation.GetValue<string>(VEAttributeType.DB_Object_Database);
 
 			// Performance views and performance files produce no parse result here. They return
 			// null, which leaves an empty slot in results.
@@ -298,8 +298,8 @@ namespace Talmerex.VisualExpert.ParserManagerV2
 
 				object databaseNameObject;
 				object schemaNameObject;
-				sourceCodeLocation.Metadata.TryGetValue(VEAttributeType.SqlServerDatabase, out databaseNameObject);
-				sourceCodeLocation.Metadata.TryGetValue(VEAttributeType.SqlServerSchema, out schemaNameObject);
+				sourceCodeLocation.Metadata.TryGetValue(VEAttributeType.DB_Object_Database, out databaseNameObject);
+				sourceCodeLocation.Metadata.TryGetValue(VEAttributeType.DB_Object_Owner, out schemaNameObject);
 
 				#region Create local application & server & database & schema items
 

@@ -102,7 +102,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
             {
                 if (VESQLStatementPerformanceProcessorBase.IsPBPerformanceFile(sourceCodeFile))
                 {
-                    string fileName = sourceCodeFile.GetValue<string>(VEAttributeType.PBPerformanceFilePath);
+                    string fileName = sourceCodeFile.GetValue<string>(VEAttributeType.PhysicalFullPath);
                     PreparePBPerformanceFileData(fileName);
                     IsPBPerformanceDataFound = true;
                 }

@@ -219,7 +219,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
             switch (link.Destination.Type)
             {
                 case VEItemType.PLSQL_LOCAL_VARIABLE:
-                case VEItemType.PlsqlParameter:
+                case VEItemType.PL_Parameter:
                 case VEItemType.PLSQL_CURSOR_PARAMETER:
                 case VEItemType.PLSQL_PACKAGE_ATTRIBUTE:
                 case VEItemType.PLSQL_PACKAGE_BODY_ATTRIBUTE:
@@ -638,11 +638,11 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                 {
                     stats = new VEPerformanceItem();
                     stats.Item = item;
-                    VEParserAttributeBase avgXmlAttribute = item.Attributes.FirstOrDefault(attribute => attribute.AttributeType == VEAttributeType.PLSQL_AVG_EXECUTION_TIME);
+                    VEParserAttributeBase avgXmlAttribute = item.Attributes.FirstOrDefault(attribute => attribute.AttributeType == VEAttributeType.SQL_Performance_View_AVG_ExecutionTime);
                     if (avgXmlAttribute == null)
                         return null;
 
-                    VEParserAttributeBase totalXmlAttribute = item.Attributes.FirstOrDefault(attribute => attribute.AttributeType == VEAttributeType.PLSQL_EXECUTIONS_COUNT);
+                    VEParserAttributeBase totalXmlAttribute = item.Attributes.FirstOrDefault(attribute => attribute.AttributeType == VEAttributeType.SQL_Performance_View_Total_Instance);
                     if (totalXmlAttribute == null)
                         return null;
 
@@ -680,7 +680,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
         {
             if(item.Attributes == null || item.Attributes.Count == 0)
                 return false;
-            return (item.Attributes.FirstOrDefault(attribute => attribute.AttributeType == VEAttributeType.PLSQL_AVG_EXECUTION_TIME) != null);
+            return (item.Attributes.FirstOrDefault(attribute => attribute.AttributeType == VEAttributeType.SQL_Performance_View_AVG_ExecutionTime) != null);
         }
 
         /// <summary>

@@ -18,19 +18,19 @@ namespace Talmerex.VisualExpert.ParserManagerV2
         /// </summary>
         internal static bool IsSQLPerformanceView(VESourceCodeParserLocation data)
         {
-            string performanceView = data.GetValue<string>(VEAttributeType.ExternalPerformanceSQLView);
+            string performanceView = data.GetValue<string>(VEAttributeType.Attribute_DatabasePerformanceTraceFile);
             return !string.IsNullOrEmpty(performanceView);
         }
 
         internal static bool IsPLSQLPerformanceFile(VESourceCodeParserLocation data)
         {
-            string performanceView = data.GetValue<string>(VEAttributeType.ExternalPerformancePLSQLFile);
+            string performanceView = data.GetValue<string>(VEAttributeType.Attribute_PLSQLDatabasePerformanceTraceFile);
             return !string.IsNullOrEmpty(performanceView);
         }
 
         internal static bool IsTSQLPerformanceFile(VESourceCodeParserLocation data)
         {
-            string performanceView = data.GetValue<string>(VEAttributeType.ExternalPerformanceTSQLFile);
+            string performanceView = data.GetValue<string>(VEAttributeType.Attribute_TSQLDatabasePerformanceTraceFile);
             return !string.IsNullOrEmpty(performanceView);
         }
 
@@ -88,16 +88,16 @@ namespace Talmerex.VisualExpert.ParserManagerV2
         {
             // Values are written with the invariant culture so the decimal separator does not
             // depend on the machine locale.
-            item.AddOrUpdateAttribute(VEAttributeType.ExecutionTime, source.AvgExecutionTime.ToString(CultureInfo.InvariantCulture));
-            item.AddOrUpdateAttribute(VEAttributeType.Total_ExecutionTime, source.TotalExecutionTime.ToString(CultureInfo.InvariantCulture));
-            item.AddOrUpdateAttribute(VEAttributeType.RecordCount, source.TotalInstance.ToString(CultureInfo.InvariantCulture));
+            item.AddOrUpdateAttribute(VEAttributeType.SQL_Performance_View_AVG_ExecutionTime, source.AvgExecutionTime.ToString(CultureInfo.InvariantCulture));
+            item.AddOrUpdateAttribute(VEAttributeType.SQL_Performance_View_Total_ExecutionTime, source.TotalExecutionTime.ToString(CultureInfo.InvariantCulture));
+            item.AddOrUpdateAttribute(VEAttributeType.SQL_Performance_View_Total_Instance, source.TotalInstance.ToString(CultureInfo.InvariantCulture));
         }
 
         internal static void SetPerformanceAttributes(VEPowerBuilderItem item, Source source)
         {
-            item.AddOrUpdateAttribute(VEAttributeType.ExecutionTime, source.AvgExecutionTime.ToString(CultureInfo.InvariantCulture));
-            item.AddOrUpdateAttribute(VEAttributeType.Total_ExecutionTime, source.TotalExecutionTime.ToString(CultureInfo.InvariantCulture));
-            item.AddOrUpdateAttribute(VEAttributeType.RecordCount, source.TotalInstance.ToString(CultureInfo.InvariantCulture));
+            item.AddOrUpdateAttribute(VEAttributeType.SQL_Performance_View_AVG_ExecutionTime, source.AvgExecutionTime.ToString(CultureInfo.InvariantCulture));
+            item.AddOrUpdateAttribute(VEAttributeType.SQL_Performance_View_Total_ExecutionTime, source.TotalExecutionTime.ToString(CultureInfo.InvariantCulture));
+            item.AddOrUpdateAttribute(VEAttributeType.SQL_Performance_View_Total_Instance, source.TotalInstance.ToString(CultureInfo.InvariantCulture));
         }
     }
 }

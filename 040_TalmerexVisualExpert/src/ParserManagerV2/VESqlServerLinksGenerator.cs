@@ -426,7 +426,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                     Source = defaultSourceItem,
                     SourceCodeExtractedId = defaultSourceItem.SourceCodeExtractedId
                 };
-                link.LinkLocationType = VELinkLocationType.Object_ObjectDefinition;
+                link.LinkLocationType = VELinkLocationType.SQL_From;
                 // Position is taken from the alias token when there is one; otherwise it keeps the
                 // link's default values.
                 if(item.Alias != null)

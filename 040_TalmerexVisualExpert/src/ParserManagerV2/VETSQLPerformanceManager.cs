@@ -66,14 +66,14 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                 // successful ParseTSQLSourceCode.
                 if (VESQLStatementPerformanceProcessorBase.IsSQLPerformanceView(data))
                 {
-                    string filename = data.GetValue<string>(VEAttributeType.ExecutionTimePerformanceFile);
+                    string filename = data.GetValue<string>(VEAttributeType.PhysicalFullPath);
                     PrepareTSQLPerformanceData(filename);
                     tsqlPerformanceFound = true;
                     return;
                 }
                 else if (VESQLStatementPerformanceProcessorBase.IsTSQLPerformanceFile(data))
                 {
-                    string filename = data.GetValue<string>(VEAttributeType.ExecutionTimePerformanceFile);
+                    string filename = data.GetValue<string>(VEAttributeType.PhysicalFullPath);
                     PrepareTSQLPerformanceFileData(filename);
                     tsqlPerformanceFound = true;
                     continue;

@@ -89,7 +89,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                     string itemText;
                     // Procedures, functions and packages are matched by their name, not by their
                     // body text.
-                    if (item.Type == VEItemType.ProcedureTSQL || item.Type == VEItemType.FunctionTSQL || item.Type == VEItemType.PlsqlPackage)
+                    if (item.Type == VEItemType.ProcedureTSQL || item.Type == VEItemType.FunctionTSQL || item.Type == VEItemType.PL_Package)
                         itemText = item.Name.Trim().ToUpper();
                     else
                         itemText = GetItemText(data.Contents, item.StartIndex, item.EndIndex);
@@ -195,7 +195,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
         {
             switch (item.Type)
             {
-                case VEItemType.T_SQL:
+                case VEItemType.TS_Application:
                 case VEItemType.PL_SQL:
                 case VEItemType.TS_SQL_Delete:
                 case VEItemType.Merge:
@@ -204,7 +204,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                 case VEItemType.TS_SQL_Update:
                 case VEItemType.ProcedureTSQL:
                 case VEItemType.FunctionTSQL:
-                case VEItemType.PlsqlPackage:
+                case VEItemType.PL_Package:
                     return true;
             }
             return false;
@@ -224,7 +224,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
             switch (link.Destination.Type)
             {
                 case VEItemType.Variable:
-                case VEItemType.PlsqlParameter:
+                case VEItemType.PL_Parameter:
                 case VEItemType.PBParameter:
                     return true;
             }

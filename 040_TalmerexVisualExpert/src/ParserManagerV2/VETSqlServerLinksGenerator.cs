@@ -531,10 +531,10 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                             switch ( previous.DestinationType)
                             {
                                 case VEItemType.Package:
-                                    previous.TypeOfLink = VELinkType.Package;
+                                    previous.TypeOfLink = VELinkType.TS_Package_Reference;
                                     break;
                                 case VEItemType.Function:
-                                    previous.TypeOfLink = VELinkType.Function;
+                                    previous.TypeOfLink = VELinkType.TS_Function_Reference;
                                     break;
                                 case VEItemType.View:
                                     previous.TypeOfLink = VELinkType.ViewInFrom;

@@ -82,7 +82,7 @@ namespace Talmerex.VisualExpert.ParserV2
 				case VEItemType.OracleFakeProcedure:
 				case VEItemType.OracleFakeFunction:
 				case VEItemType.OracleAppUnknown:
-				case VEItemType.PlsqlStoredProcedure:
+				case VEItemType.PL_Procedure:
 				case VEItemType.PL_Function:
 				case VEItemType.OraclePackage:
 				case VEItemType.PL_PackageBody:
@@ -188,7 +188,7 @@ namespace Talmerex.VisualExpert.ParserV2
 				case VEItemType.OracleFakeProcedure:
 				case VEItemType.OracleFakeFunction:
 				case VEItemType.OracleAppUnknown:
-				case VEItemType.PlsqlStoredProcedure:
+				case VEItemType.PL_Procedure:
 				case VEItemType.PL_Function:
 				case VEItemType.OraclePackage:
 				case VEItemType.PL_PackageBody:

@@ -58,7 +58,7 @@ namespace Talmerex.VisualExpert.ParserV2
             {
                 // Parameters are never merged or added here; they only feed the overload parameter
                 // comparison.
-                if (keyValuePair.Value.Type == VEItemType.PARAMETER)
+                if (keyValuePair.Value.Type == VEItemType.GenericParameter)
                     continue;
 
                 VEParserItemBase globalChild = null;
@@ -175,12 +175,12 @@ namespace Talmerex.VisualExpert.ParserV2
                 case VEItemType.PLSQL_PACKAGE_SPECIFICATION:
                     // A specification met against a package or combined package yields
                     // PLSQL_PACKAGE, e.g. PACKAGE + PLSQL_PACKAGE_SPECIFICATION.
-                    if (globalItem.Type == VEItemType.Package || globalItem.Type == VEItemType.PlsqlPackage)
-                        globalItem.Type = VEItemType.PlsqlPackage;
+                    if (globalItem.Type == VEItemType.Package || globalItem.Type == VEItemType.PL_Package)
+                        globalItem.Type = VEItemType.PL_Package;
                     break;
                 case VEItemType.Package:
-                    if (globalItem.Type == VEItemType.PLSQL_PACKAGE_SPECIFICATION || globalItem.Type == VEItemType.PlsqlPackage)
-                        globalItem.Type = VEItemType.PlsqlPackage;
+                    if (globalItem.Type == VEItemType.PLSQL_PACKAGE_SPECIFICATION || globalItem.Type == VEItemType.PL_Package)
+                        globalItem.Type = VEItemType.PL_Package;
                     break;
 
                 case VEItemType.PL_PackageBody:
@@ -191,8 +191,8 @@ namespace Talmerex.VisualExpert.ParserV2
                     break;
 
                 case VEItemType.PL_PackageBody:
-                    if (globalItem.Type == VEItemType.PL_PackageBody || globalItem.Type == VEItemType.PlsqlPackage)
-                        globalItem.Type = VEItemType.PlsqlPackage;
+                    if (globalItem.Type == VEItemType.PL_PackageBody || globalItem.Type == VEItemType.PL_Package)
+                        globalItem.Type = VEItemType.PL_Package;
                     break;
                 case VEItemType.DB_Procedure:
                     // PROCEDURE and SQL_SERVER_FUNCTION meeting each other, in either order,
@@ -423,7 +423,7 @@ namespace Talmerex.VisualExpert.ParserV2
         {
             if (foundItem.Children.Count > 0)
             {
-                var parameterItems = foundItem.Children.Where(x => x.Value.Type == VEItemType.PARAMETER).Select(x => x.Value).ToList();
+                var parameterItems = foundItem.Children.Where(x => x.Value.Type == VEItemType.GenericParameter).Select(x => x.Value).ToList();
                 return new List<VESqlServerItem>(parameterItems.Cast<VESqlServerItem>());
             }
             else return null;

@@ -282,13 +282,13 @@ namespace Talmerex.VisualExpert.ParserV2
                     break;
                 case VEItemType.Tsql_ParameterVariable:
                     if (globalItem.Type == VEItemType.Tsql_ProcedureParameter 
-                        || globalItem.Type == VEItemType.PlsqlParameter)
-                        globalItem.Type = VEItemType.PlsqlParameter;
+                        || globalItem.Type == VEItemType.PL_Parameter)
+                        globalItem.Type = VEItemType.PL_Parameter;
                     break;
                 case VEItemType.Tsql_ProcedureParameter:
                     if (globalItem.Type == VEItemType.Tsql_ParameterVariable 
-                        || globalItem.Type == VEItemType.PlsqlParameter)
-                        globalItem.Type = VEItemType.PlsqlParameter;
+                        || globalItem.Type == VEItemType.PL_Parameter)
+                        globalItem.Type = VEItemType.PL_Parameter;
                     break;
                 case VEItemType.Tsql_LabelVariable:
                     if (globalItem.Type == VEItemType.Tsql_TableReference 

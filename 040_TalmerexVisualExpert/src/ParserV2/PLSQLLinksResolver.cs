@@ -315,62 +315,62 @@ namespace Talmerex.VisualExpert.ParserV2
             switch (item.Type)
             {
                 case VEItemType.TypeDatabase:
-                    id = (int)VEDisplayIconType.TypeDatabase;
+                    id = (int)VEDisplayIconType.PL_Database;
                     break;
                 case VEItemType.TypePackageBody:
-                    id = (int)VEDisplayIconType.TypePackageBody;
+                    id = (int)VEDisplayIconType.PL_PackageBody;
                     item.Type = VEItemType.TypeSchema;
                     break;
                 case VEItemType.TypeSchema:
-                    id = (int)VEDisplayIconType.TypeSchema;
+                    id = (int)VEDisplayIconType.PL_Schema;
                     break;
                 case VEItemType.TypeCluster:
-                    id = (int)VEDisplayIconType.TypeCluster;
+                    id = (int)VEDisplayIconType.PL_Cluster;
                     break;
                 case VEItemType.TypeClusterHash:
-                    id = (int)VEDisplayIconType.TypeClusterHash;
+                    id = (int)VEDisplayIconType.PL_Cluster;
                     break;
                 case VEItemType.TypeTable:
-                    id = (int)VEDisplayIconType.TypeTable;
+                    id = (int)VEDisplayIconType.PL_Table;
                     item.Type = VEItemType.TypeTableRemote;
                     break;
                 case VEItemType.TypeIndex:
-                    id = (int)VEDisplayIconType.TypeIndex;
+                    id = (int)VEDisplayIconType.PL_Index;
                     item.Type = VEItemType.TypeTableRemote;
                     break;
                 case VEItemType.TypeConstraintNotNull:
-                    id = (int)VEDisplayIconType.TypeConstraintNotNull;
+                    id = (int)VEDisplayIconType.PL_Not_Null_Key;
                     item.Type = VEItemType.TypeTableRemote;
                     break;
                 case VEItemType.TypeView:
-                    id = (int)VEDisplayIconType.TypeView;
+                    id = (int)VEDisplayIconType.PL_View;
                     item.Type = VEItemType.TypeTableRemote;
                     break;
                 case VEItemType.TypeMaterializedView:
-                    id = (int)VEDisplayIconType.TypeMaterializedView;
+                    id = (int)VEDisplayIconType.PL_Materialized_View_Log;
                     item.Type = VEItemType.TypeTableRemote;
                     break;
                 case VEItemType.TypeProcedure:
                     id = item.SourceCodeExtractedId == -1
-                        ? (int)VEDisplayIconType.TypeNotExtracted
-                        : (int)VEDisplayIconType.TypeProcedure;
+                        ? (int)VEDisplayIconType.PL_VirtualProcedure
+                        : (int)VEDisplayIconType.PL_Procedure;
                     break;
                 case VEItemType.TypeFunction:
                     id = item.SourceCodeExtractedId == -1
-                        ? (int)VEDisplayIconType.TypeNotExtracted
-                        : (int)VEDisplayIconType.TypeFunction;
+                        ? (int)VEDisplayIconType.PL_VirtualProcedure
+                        : (int)VEDisplayIconType.PL_Function;
                     break;
                 case VEItemType.TypeCursor:
-                    id = (int)VEDisplayIconType.TypeCursor;
+                    id = (int)VEDisplayIconType.PL_Cursor;
                     break;
                 case VEItemType.TypeSequence:
-                    id = (int)VEDisplayIconType.TypeSequence;
+                    id = (int)VEDisplayIconType.PL_Sequence;
                     break;
                 case VEItemType.TypeColumn:
                     id = (int)SetColumnConstraintDisplayIcon(item);
                     break;
                 case VEItemType.TypeSynonym:
-                    id = (int)VEDisplayIconType.TypeSynonym;
+                    id = (int)VEDisplayIconType.PL_Synonym;
                     break;
                 case VEItemType.TypeForeignKey:
                     // Foreign keys get no icon. Their column links are removed instead.
@@ -382,9 +382,9 @@ namespace Talmerex.VisualExpert.ParserV2
             // VESqlServerItem stores the icon through AddOrUpdateAttribute, so a value that is
             // already set is updated. Other items use SetAttribute.
             if (item is VESqlServerItem)
-                (item as VESqlServerItem).AddOrUpdateAttribute(VEAttributeType.DisplayItemIconTypeId, id.ToString());
+                (item as VESqlServerItem).AddOrUpdateAttribute(VEAttributeType.DisplayIcon, id.ToString());
             else
-                item.SetAttribute(VEAttributeType.DisplayItemIconTypeId, id.ToString());
+                item.SetAttribute(VEAttributeType.DisplayIcon, id.ToString());
         }
 
         private void SetRemoteDisplayIcon(VEParserItemBase item)
@@ -393,58 +393,58 @@ namespace Talmerex.VisualExpert.ParserV2
             switch (item.Type)
             {
                 case VEItemType.TypeDatabase:
-                    id = (int)VEDisplayIconType.TypeDatabaseRemote;
+                    id = (int)VEDisplayIconType.PL_Database_Remote;
                     break;
                 case VEItemType.TypeSchema:
-                    id = (int)VEDisplayIconType.TypeSchemaRemote;
+                    id = (int)VEDisplayIconType.PL_Schema_Remote;
                     break;
                 case VEItemType.TypeCluster:
-                    id = (int)VEDisplayIconType.TypeClusterRemote;
+                    id = (int)VEDisplayIconType.PL_Cluster_Remote;
                     break;
                 case VEItemType.TypeClusterHash:
-                    id = (int)VEDisplayIconType.TypeClusterHashRemote;
+                    id = (int)VEDisplayIconType.PL_Cluster_Remote;
                     break;
                 case VEItemType.TypeTable:
-                    id = (int)VEDisplayIconType.TypeTableRemote;
+                    id = (int)VEDisplayIconType.PL_Table_Remote;
                     item.Type = VEItemType.TypeTableRemote;
                     break;
                 case VEItemType.TypeIndex:
-                    id = (int)VEDisplayIconType.TypeIndexRemote;
+                    id = (int)VEDisplayIconType.PL_Index_Remote;
                     item.Type = VEItemType.TypeTableRemote;
                     break;
                 case VEItemType.TypeConstraintNotNull:
-                    id = (int)VEDisplayIconType.TypeConstraintNotNullRemote;
+                    id = (int)VEDisplayIconType.PL_Not_Null_Key_Remote;
                     item.Type = VEItemType.TypeTableRemote;
                     break;
                 case VEItemType.TypeView:
-                    id = (int)VEDisplayIconType.TypeViewRemote;
+                    id = (int)VEDisplayIconType.PL_View_Remote;
                     item.Type = VEItemType.TypeTableRemote;
                     break;
                 case VEItemType.TypeMaterializedView:
-                    id = (int)VEDisplayIconType.TypeMaterializedViewRemote;
+                    id = (int)VEDisplayIconType.PL_View_Remote;
                     item.Type = VEItemType.TypeTableRemote;
                     break;
                 case VEItemType.TypeProcedure:
                     id = item.SourceCodeExtractedId == -1
-                        ? (int)VEDisplayIconType.TypeNotExtracted
-                        : (int)VEDisplayIconType.TypeProcedureRemote;
+                        ? (int)VEDisplayIconType.PL_VirtualProcedure
+                        : (int)VEDisplayIconType.PL_Procedure_Remote;
                     break;
                 case VEItemType.TypeFunction:
                     id = item.SourceCodeExtractedId == -1
-                        ? (int)VEDisplayIconType.TypeNotExtracted
-                        : (int)VEDisplayIconType.TypeFunctionRemote;
+                        ? (int)VEDisplayIconType.PL_VirtualProcedure
+                        : (int)VEDisplayIconType.PL_Function_Remote;
                     break;
                 case VEItemType.TypeCursor:
-                    id = (int)VEDisplayIconType.TypeCursorRemote;
+                    id = (int)VEDisplayIconType.PL_Cursor_Remote;
                     break;
                 case VEItemType.TypeSequence:
-                    id = (int)VEDisplayIconType.TypeSequenceRemote;
+                    id = (int)VEDisplayIconType.PL_Sequence_Remote;
                     break;
                 case VEItemType.TypeColumn:
                     id = (int) SetColumnConstraintRemoteDisplayIcon(item);
                     break;
                 case VEItemType.TypeSynonym:
-                    id = (int)VEDisplayIconType.TypeSynonymRemote;
+                    id = (int)VEDisplayIconType.PL_Synonym_Remote;
                     break;
                 case VEItemType.TypeForeignKey:
                     RemoveForeignKeyColumnsAssociationLinks(item);
@@ -453,7 +453,7 @@ namespace Talmerex.VisualExpert.ParserV2
             }
             if (id == -1)
                 return;
-            item.SetAttribute(VEAttributeType.DisplayItemIconTypeId, id.ToString());
+            item.SetAttribute(VEAttributeType.DisplayIcon, id.ToString());
         }
 
         private void RemoveForeignKeyColumnsAssociationLinks(VEParserItemBase item)
@@ -465,7 +465,7 @@ namespace Talmerex.VisualExpert.ParserV2
             // the enumeration.
             foreach (VEParserLinkBase veParserLinkBase in item.Links.ToList())
             {
-                if(veParserLinkBase.TypeOfLink == VELinkType.Column)
+                if(veParserLinkBase.TypeOfLink == VELinkType.PL_Column_Reference)
                     item.Links.Remove(veParserLinkBase);
             }
         }
@@ -492,7 +492,7 @@ namespace Talmerex.VisualExpert.ParserV2
                 }
             }
             if (relationCount == 3)
-                return VEDisplayIconType.TypePrimaryForeignMixedKeyColumn;
+                return VEDisplayIconType.PL_Primary_Foreign_Key;
             // With only a constraint child, a mixed inverse association adds the foreign-key role,
             // so the column is mixed.
             if (relationCount == 1)
@@ -500,7 +500,7 @@ namespace Talmerex.VisualExpert.ParserV2
                 foreach (VEParserLinkBase veParserLinkBase in item.Links)
                 {
                     if (veParserLinkBase.TypeOfLink == VELinkType.PrimaryForeignMixedKeyColumnInverseAssociation)
-                        return VEDisplayIconType.TypePrimaryForeignMixedKeyColumn;
+                        return VEDisplayIconType.PL_Primary_Foreign_Key;
                 }
             }
             else if (relationCount == 2)
@@ -508,7 +508,7 @@ namespace Talmerex.VisualExpert.ParserV2
                 foreach (VEParserLinkBase veParserLinkBase in item.Links)
                 {
                     if (veParserLinkBase.TypeOfLink == VELinkType.PrimaryKeyColumnInverseAssociation)
-                        return VEDisplayIconType.TypePrimaryForeignMixedKeyColumn;
+                        return VEDisplayIconType.PL_Primary_Foreign_Key;
                 }
             }
             else
@@ -520,12 +520,12 @@ namespace Talmerex.VisualExpert.ParserV2
                         case VELinkType.PrimaryKeyColumnInverseAssociation:
                             relationCount++;
                             if (relationCount == 3)
-                                return VEDisplayIconType.TypePrimaryForeignMixedKeyColumn;
+                                return VEDisplayIconType.PL_Primary_Foreign_Key;
                             break;
                         case VELinkType.PrimaryForeignMixedKeyColumnInverseAssociation:
                             relationCount = relationCount + 2;
                             if (relationCount == 3)
-                                return VEDisplayIconType.TypePrimaryForeignMixedKeyColumn;
+                                return VEDisplayIconType.PL_Primary_Foreign_Key;
                             break;
                     }
                     
@@ -537,14 +537,14 @@ namespace Talmerex.VisualExpert.ParserV2
             switch (relationCount)
             {
                 case 0:
-                    return VEDisplayIconType.TypeColumn;
+                    return VEDisplayIconType.PL_Column;
                 case 1:
-                    return VEDisplayIconType.TypePrimaryKeyColumn;
+                    return VEDisplayIconType.PL_Primary_Key;
                 case 2:
-                    return VEDisplayIconType.TypeForeignKeyColumn;
+                    return VEDisplayIconType.PL_Foreign_Key;
             }
 
-            return VEDisplayIconType.TypePrimaryForeignMixedKeyColumn;
+            return VEDisplayIconType.PL_Primary_Foreign_Key;
         }
 
         /// <summary>
@@ -568,13 +568,13 @@ namespace Talmerex.VisualExpert.ParserV2
                 }
             }
             if (relationCount == 3)
-                return VEDisplayIconType.TypePrimaryForeignKeyColumnRemote;
+                return VEDisplayIconType.PL_Primary_Foreign_Key_Remote;
             if(relationCount == 1)
             {
                 foreach (VEParserLinkBase veParserLinkBase in item.Links)
                 {
                     if (veParserLinkBase.TypeOfLink == VELinkType.PrimaryForeignMixedKeyColumnInverseAssociation)
-                        return VEDisplayIconType.TypePrimaryForeignKeyColumnRemote;
+                        return VEDisplayIconType.PL_Primary_Foreign_Key_Remote;
                 }
             }
             else if (relationCount == 2)
@@ -582,7 +582,7 @@ namespace Talmerex.VisualExpert.ParserV2
                 foreach (VEParserLinkBase veParserLinkBase in item.Links)
                 {
                     if (veParserLinkBase.TypeOfLink == VELinkType.PrimaryKeyColumnInverseAssociation)
-                        return VEDisplayIconType.TypePrimaryForeignKeyColumnRemote;
+                        return VEDisplayIconType.PL_Primary_Foreign_Key_Remote;
                 }
             }
             else
@@ -594,12 +594,12 @@ namespace Talmerex.VisualExpert.ParserV2
                         case VELinkType.PrimaryKeyColumnInverseAssociation:
                             relationCount++;
                             if (relationCount == 3)
-                                return VEDisplayIconType.TypePrimaryForeignKeyColumnRemote;
+                                return VEDisplayIconType.PL_Primary_Foreign_Key_Remote;
                             break;
                         case VELinkType.PrimaryForeignMixedKeyColumnInverseAssociation:
                             relationCount = relationCount + 2;
                             if (relationCount == 3)
-                                return VEDisplayIconType.TypePrimaryForeignKeyColumnRemote;
+                                return VEDisplayIconType.PL_Primary_Foreign_Key_Remote;
                             break;
                     }
 
@@ -609,14 +609,14 @@ namespace Talmerex.VisualExpert.ParserV2
             switch (relationCount)
             {
                 case 0:
-                    return VEDisplayIconType.TypeColumnRemote;
+                    return VEDisplayIconType.PL_Column_Remote;
                 case 1:
-                    return VEDisplayIconType.TypePrimaryKeyColumnRemote;
+                    return VEDisplayIconType.PL_Primary_Key_Remote;
                 case 2:
-                    return VEDisplayIconType.TypeForeignKeyColumnRemote;
+                    return VEDisplayIconType.PL_Foreign_Key_Remote;
             }
 
-            return VEDisplayIconType.TypePrimaryForeignKeyColumnRemote;
+            return VEDisplayIconType.PL_Primary_Foreign_Key_Remote;
 
         }
 
@@ -864,24 +864,24 @@ namespace Talmerex.VisualExpert.ParserV2
 
             switch (unresolvedLink.TypeOfLink)
             {
-                case VELinkType.Function:
+                case VELinkType.PL_Function_Reference:
                     // we need to create an item that is a schema without declaration
                     CreateItemTo(Data.GlobalSchema, unresolvedLink);
                     break;
-                case VELinkType.Server:
+                case VELinkType.PL_Server_Reference:
                     // We need to create an item that is a database
                     CreateItemTo(Data.GlobalDatabase, unresolvedLink);
                     break;
-                case VELinkType.Schema:
+                case VELinkType.PL_Schema_Reference:
                     CreateItemTo(Data.GlobalSchema, unresolvedLink);
                     break;
-                case VELinkType.Column:
+                case VELinkType.PL_Column_Reference:
                     // This case indicate that we reference a column not known during parsing
                     // We are create a virtual column item 
                     CreateVirtualColumnTo(Data.GlobalApplication, unresolvedLink);
                     break;
-                case VELinkType.Procedure:
-                case VELinkType.Package:
+                case VELinkType.PL_Procedure_Reference:
+                case VELinkType.PL_Package_Reference:
                 case VELinkType.Table:
                     CreateItemTo(Data.GlobalApplication, unresolvedLink);
                     break;
@@ -966,24 +966,24 @@ namespace Talmerex.VisualExpert.ParserV2
 
                 switch (link.TypeOfLink)
                 {
-                    case VELinkType.Function:
+                    case VELinkType.PL_Function_Reference:
                         // we need to create an item that is a schema without declaration
                         CreateItemTo(Data.GlobalSchema, link);
                         break;
-                    case VELinkType.Server:
+                    case VELinkType.PL_Server_Reference:
                         // We need to create an item that is a database
                         CreateItemTo(Data.GlobalDatabase, link);
                         break;
-                    case VELinkType.Schema:
+                    case VELinkType.PL_Schema_Reference:
                         CreateItemTo(Data.GlobalSchema, link);
                         break;
-                    case VELinkType.Column:
+                    case VELinkType.PL_Column_Reference:
                         // This case indicate that we reference a column not known during parsing
                         // We are create a virtual column item 
                         CreateVirtualColumnTo(Data.GlobalApplication, link);
                         break;
-                    case VELinkType.Procedure:
-                    case VELinkType.Package:
+                    case VELinkType.PL_Procedure_Reference:
+                    case VELinkType.PL_Package_Reference:
                     case VELinkType.Table:
                         CreateItemTo(Data.GlobalApplication, link);
                         break;
@@ -998,26 +998,26 @@ namespace Talmerex.VisualExpert.ParserV2
         {
             switch (link.TypeOfLink)
             {
-                case VELinkType.Function:
+                case VELinkType.PL_Function_Reference:
                     // we need to create an item that is a schema without declaration
                     CreateItemTo(Data.GlobalSchema, link);
                     break;
-                case VELinkType.Server:
+                case VELinkType.PL_Server_Reference:
                     // We need to create an item that is a database
                     CreateItemTo(Data.GlobalDatabase, link);
                     break;
-                case VELinkType.Schema:
+                case VELinkType.PL_Schema_Reference:
                     CreateItemTo(Data.GlobalSchema, link);
                     break;
-                case VELinkType.Column:
+                case VELinkType.PL_Column_Reference:
                     // This case indicate that we reference a column not known during parsing
                     // We are create a virtual column item 
                     CreateVirtualColumnTo(Data.GlobalApplication, link);
                     break;
-                case VELinkType.Procedure:
-                case VELinkType.Package:
+                case VELinkType.PL_Procedure_Reference:
+                case VELinkType.PL_Package_Reference:
                 case VELinkType.Table:
-                case VELinkType.Type:
+                case VELinkType.PL_Type_Reference:
                     CreateItemTo(Data.GlobalApplication, link);
                     break;
                 default:

@@ -469,7 +469,7 @@ namespace Talmerex.VisualExpert.ParserV2
                 {
                     Setup.TasksCancellationToken.ThrowIfCancellationRequested();
                     // Function links and non-SQL links are left for the PL/SQL column pass.
-                    if (link.IsResolved || link.Link.IsResolved || !link.Link.IsSqlLink || link.Link.TypeOfLink == VELinkType.Function)
+                    if (link.IsResolved || link.Link.IsResolved || !link.Link.IsSqlLink || link.Link.TypeOfLink == VELinkType.PL_Function_Reference)
                         continue;
 
                     ResolveColumn(link);
@@ -482,7 +482,7 @@ namespace Talmerex.VisualExpert.ParserV2
                         continue;
 
                     Setup.TasksCancellationToken.ThrowIfCancellationRequested();
-                    if (link.IsResolved || link.Link.IsResolved || !link.Link.IsSqlLink || link.Link.TypeOfLink == VELinkType.Function)
+                    if (link.IsResolved || link.Link.IsResolved || !link.Link.IsSqlLink || link.Link.TypeOfLink == VELinkType.PL_Function_Reference)
                         continue;
 
                     ResolveColumn(link);
@@ -1173,7 +1173,7 @@ namespace Talmerex.VisualExpert.ParserV2
             // PLSQL_VARIABLE whose source is a database link.
             if (link.TypeOfLink == VELinkType.FromClauseAlias || 
                 link.Source != null && link.Source.Type == VEItemType.GlobalDatabaseLink && 
-                link.TypeOfLink == VELinkType.PLSQL_VARIABLE)
+                link.TypeOfLink == VELinkType.PL_Variable_Reference)
             {
                 //FromClauseAlias refers to database link alias or data link name alias
                 item = Finder.FindDatabaseObject(link.Name + "#USER");
@@ -1619,7 +1619,7 @@ namespace Talmerex.VisualExpert.ParserV2
         {
             switch (link.TypeOfLink)
             {
-                case VELinkType.Function:
+                case VELinkType.PL_Function_Reference:
                     return true;
                 default:
                     return false;
@@ -2351,7 +2351,7 @@ namespace Talmerex.VisualExpert.ParserV2
                 {
                     case VELinkType.SchemaTable:
                     case VELinkType.DBReference:
-                    case VELinkType.PLSQL_VARIABLE:
+                    case VELinkType.PL_Variable_Reference:
                         var linkItem = Finder.FindObjectInContainerSchema(link, out containerSchemaItem);
                         if (linkItem != null)
                             SetLinkDestination(linkItem, link);
@@ -2420,7 +2420,7 @@ namespace Talmerex.VisualExpert.ParserV2
             if (foundItem == null)
             {
                 foundItem = CreateVirtualItemWithoutGlobalDeclaration(link, id, itemName);
-                if (link.TypeOfLink == VELinkType.Function)
+                if (link.TypeOfLink == VELinkType.PL_Function_Reference)
                     foundItem.Type = VEItemType.Function;
                 else if (link.TypeOfLink == VELinkType.DBReference)
                     foundItem.Type = VEItemType.GlobalDatabaseLink;
@@ -2503,7 +2503,7 @@ namespace Talmerex.VisualExpert.ParserV2
                 case VELinkType.ConstraintColumn:
                 case VELinkType.ColumnInReturningClause:
                     return VEItemType.Column;
-                case VELinkType.Function:
+                case VELinkType.PL_Function_Reference:
                 case VELinkType.FunctionExpression:
                     return VEItemType.Function;
                 case VELinkType.BuildInPackage:

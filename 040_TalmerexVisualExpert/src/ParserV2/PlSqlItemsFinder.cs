@@ -515,7 +515,7 @@ namespace Talmerex.VisualExpert.ParserV2
             if (link.Source != null && link.Source.Type == VEItemType.RowSet &&
                 (foundItem.Type == VEItemType.TableBasis ||
                 foundItem.Type == VEItemType.Index ||
-                foundItem.Type == VEItemType.PlsqlPackage ||
+                foundItem.Type == VEItemType.PL_Package ||
                 foundItem.Type == VEItemType.PL_PackageBody ||
                 foundItem.Type == VEItemType.IndexByBinaryDouble ||
                 foundItem.Type == VEItemType.IndexByBinaryFloat ||
@@ -1002,7 +1002,7 @@ namespace Talmerex.VisualExpert.ParserV2
         {
             bool isItemNonFunctionItem = item.IsNonFunctionItem();
             // A row set item is treated as non-function even on a function link.
-            bool isLinkNonFunctionLink = link.TypeOfLink != VELinkType.FunctionLink || (item.Type == VEItemType.RowSet);
+            bool isLinkNonFunctionLink = link.TypeOfLink != VELinkType.PL_Function_Reference || (item.Type == VEItemType.RowSet);
 
             // Row set contexts return the item unchanged, with no function or type resolution.
             if ((link.Source.Type == VEItemType.RowSet && item != null) ||
@@ -1401,7 +1401,7 @@ namespace Talmerex.VisualExpert.ParserV2
                 sb.Append(".");
                 sb.Append(vItem.Name);
 
-                if (vItem.Type == VEItemType.PlsqlPackage || vItem.Type == VEItemType.PL_PackageBody)
+                if (vItem.Type == VEItemType.PL_Package || vItem.Type == VEItemType.PL_PackageBody)
                 {
                     package = vItem;
 
@@ -1561,7 +1561,7 @@ namespace Talmerex.VisualExpert.ParserV2
                 return false;
 
             // The label's value is not compared here; having any label is enough.
-            VEParserAttributeBase attribute = vesqlItem.Attributes.Where(a => a.AttributeType == VEAttributeType.LabelName).FirstOrDefault();
+            VEParserAttributeBase attribute = vesqlItem.Attributes.Where(a => a.AttributeType == VEAttributeType.PL_PLSQL_BLOCK_LABELS).FirstOrDefault();
             if (attribute == null)
                 return false;
 
@@ -1577,7 +1577,7 @@ namespace Talmerex.VisualExpert.ParserV2
             if (vesqlItem == null)
                 return false;
 
-            VEParserAttributeBase attribute = plObject.Attributes.Where(a => a.AttributeType == VEAttributeType.LabelName).FirstOrDefault();
+            VEParserAttributeBase attribute = plObject.Attributes.Where(a => a.AttributeType == VEAttributeType.PL_PLSQL_BLOCK_LABELS).FirstOrDefault();
             if (attribute == null)
                 return false;
 

@@ -828,9 +828,9 @@ namespace Talmerex.VisualExpert.ParserV2
                                 if (parentLink == null)
                                 {
                                     parentLink = CreateItemTo(localSchema, item);
-                                    if (link.DestinationType == VEItemType.SQLFile)
+                                    if (link.DestinationType == VEItemType.TS_File)
                                     {
-                                        parentLink.Type = VEItemType.SQLFile;
+                                        parentLink.Type = VEItemType.TS_File;
                                         SetDisplayIcon(parentLink);
                                     }
                                     else
@@ -859,12 +859,12 @@ namespace Talmerex.VisualExpert.ParserV2
                             {
                                 if ((link.Name == item || parentLink.Type == VEItemType.TSQLDatabaseIdentifier 
                                     || parentLink.Type == 
-                                    VEItemType.SqlDatabase) 
+                                    VEItemType.TS_Database) 
                                     && (link.TypeOfLink == VELinkType.VirtualFieldRelatedTo))
                                 {
-                                    if (link.DestinationType == VEItemType.SQLFile)
+                                    if (link.DestinationType == VEItemType.TS_File)
                                     {
-                                        localDestination.Type = VEItemType.SQLFile;
+                                        localDestination.Type = VEItemType.TS_File;
                                          SetDisplayIcon(localDestination);
                                     }
                                     else {
@@ -1543,11 +1543,11 @@ namespace Talmerex.VisualExpert.ParserV2
                     }
                     // A table or file already present under this id keeps its type. Only a newly
                     // typed placeholder becomes a file or a table.
-                    if (tableItem.Type != VEItemType.SQLFile && tableItem.Type != VEItemType.TS_Table)
+                    if (tableItem.Type != VEItemType.TS_File && tableItem.Type != VEItemType.TS_Table)
                     {
-                        if (link.DestinationType == VEItemType.SQLFile)
+                        if (link.DestinationType == VEItemType.TS_File)
                         {
-                            tableItem.Type = VEItemType.SQLFile;
+                            tableItem.Type = VEItemType.TS_File;
                             SetDisplayIcon(tableItem);
 
                         }
@@ -1592,7 +1592,7 @@ namespace Talmerex.VisualExpert.ParserV2
                     // Executed objects that are tables, views or files are placed in the schema.
                     // Anything else is placed under the application.
                     if (link.DestinationType == VEItemType.TS_Table || link.DestinationType == VEItemType.View ||
-                        link.DestinationType == VEItemType.SQLFile)
+                        link.DestinationType == VEItemType.TS_File)
                     {
                         VESqlServerItem schemaItem = null;
                         if (localSchema != null)
@@ -1604,11 +1604,11 @@ namespace Talmerex.VisualExpert.ParserV2
                             schemaItem = CreateItemTo(Data.GlobalSchema, link);
                         }
 
-                        if (schemaItem.Type != VEItemType.SQLFile && schemaItem.Type != VEItemType.TS_Table)
+                        if (schemaItem.Type != VEItemType.TS_File && schemaItem.Type != VEItemType.TS_Table)
                         {
-                            if (link.DestinationType == VEItemType.SQLFile)
+                            if (link.DestinationType == VEItemType.TS_File)
                             {
-                                schemaItem.Type = VEItemType.SQLFile;
+                                schemaItem.Type = VEItemType.TS_File;
                                 SetDisplayIcon(schemaItem);
                             }
                             else
@@ -1711,14 +1711,14 @@ namespace Talmerex.VisualExpert.ParserV2
         {
             // The icon value here is the numeric item type. If an icon attribute already exists it
             // is overwritten in place, so there is at most one icon attribute.
-            var typeAtttribute = item.Attributes.Where(x => x.AttributeType == VEAttributeType.DisplayIconType).FirstOrDefault();
+            var typeAtttribute = item.Attributes.Where(x => x.AttributeType == VEAttributeType.DisplayIcon).FirstOrDefault();
             if (typeAtttribute != null)
             {
                 typeAtttribute.Value = ((int)item.Type).ToString();
             }
             else
             {
-                item.SetAttribute(VEAttributeType.DisplayIconType, ((int)item.Type).ToString());
+                item.SetAttribute(VEAttributeType.DisplayIcon, ((int)item.Type).ToString());
             }
         }
 
@@ -1749,22 +1749,22 @@ namespace Talmerex.VisualExpert.ParserV2
                 switch (item.Type)
                 {
                     case VEItemType.TS_Column:
-                        AddOrUpdateDisplayIcon(link.Source, ((int) VEDisplayIconType.TSQLDatabaseIdentifier).ToString());
+                        AddOrUpdateDisplayIcon(link.Source, ((int) VEDisplayIconType.TS_Database).ToString());
                         break;
                     case VEItemType.TSQLColumnRelatedToInsertINTO:
-                        AddOrUpdateDisplayIcon(link.Source, ((int) VEDisplayIconType.TSQLViewOnInsertInto).ToString());
+                        AddOrUpdateDisplayIcon(link.Source, ((int) VEDisplayIconType.TS_View).ToString());
                         break;
                     case VEItemType.TS_Table:
-                        AddOrUpdateDisplayIcon(link.Source, ((int) VEDisplayIconType.TSQLViewOnTable).ToString());
+                        AddOrUpdateDisplayIcon(link.Source, ((int) VEDisplayIconType.TS_View).ToString());
                         break;
-                    case VEItemType.SQLFile:
+                    case VEItemType.TS_File:
                         AddOrUpdateDisplayIcon(link.Source, ((int) VEDisplayIconType.TS_View).ToString());
                         break;
                     case VEItemType.TSQLVirtualIdentifier:
-                        AddOrUpdateDisplayIcon(link.Source, ((int) VEDisplayIconType.VirtualField).ToString());
+                        AddOrUpdateDisplayIcon(link.Source, ((int) VEDisplayIconType.Virtual).ToString());
                         break;
                     case VEItemType.TSQLSchemaIdentifier:
-                        AddOrUpdateDisplayIcon(link.Source, ((int) VEDisplayIconType.TSQLViewOnSchema).ToString());
+                        AddOrUpdateDisplayIcon(link.Source, ((int) VEDisplayIconType.TS_View).ToString());
                         break;
                     case VEItemType.TSQLTableColumn:
                         break;
@@ -1783,14 +1783,14 @@ namespace Talmerex.VisualExpert.ParserV2
             if (item != null)
             {
                 var typeAtttribute =
-                    item.Attributes.FirstOrDefault(x => x.AttributeType == VEAttributeType.DisplayIconType);
+                    item.Attributes.FirstOrDefault(x => x.AttributeType == VEAttributeType.DisplayIcon);
                 if (typeAtttribute != null)
                 {
                     typeAtttribute.Value = atttValue;
                 }
                 else
                 {
-                    item.SetAttribute(VEAttributeType.DisplayIconType, atttValue);
+                    item.SetAttribute(VEAttributeType.DisplayIcon, atttValue);
                 }
             }
         }
@@ -1909,17 +1909,17 @@ namespace Talmerex.VisualExpert.ParserV2
                 case VEItemType.TS_Table:
                     iconid = ((int)VEDisplayIconType.TS_Table);
                     break;
-                case VEItemType.SQLProcedure:
-                    iconid = ((int)VEDisplayIconType.PFSqlProcedure);
+                case VEItemType.TS_Procedure:
+                    iconid = ((int)VEDisplayIconType.TS_Procedure);
                     break;
                 case VEItemType.TS_Function:
-                    iconid = ((int)VEDisplayIconType.PFSqlFunction);
+                    iconid = ((int)VEDisplayIconType.TS_Function);
                     break;
                 case VEItemType.TSQLIncrementalVariable:
-                    iconid = ((int)VEDisplayIconType.PFSqlIncrementalVariable);
+                    iconid = ((int)VEDisplayIconType.TS_Variable);
                     break;
                 case VEItemType.TSQLDeclaredVariable:
-                    iconid = ((int)VEDisplayIconType.PFSqlDeclaredVariable);
+                    iconid = ((int)VEDisplayIconType.TS_Variable);
                     break;
                 case VEItemType.TS_Trigger:
                     iconid = ((int)VEDisplayIconType.TS_Trigger);
@@ -1933,16 +1933,16 @@ namespace Talmerex.VisualExpert.ParserV2
                 case VEItemType.TSQLColumnRelatedToInsertINTO:
                     // An extracted source id of -1 means the item was not found in source code, so
                     // the not-found icon is used instead of the column icon.
-                    iconid = (item.SourceCodeExtractedId == -1 ? ((int)VEDisplayIconType.TSQLNotfound) : ((int)VEDisplayIconType.TSQLColumnRelatedToInsertIntoStatement));
+                    iconid = (item.SourceCodeExtractedId == -1 ? ((int)VEDisplayIconType.Virtual) : ((int)VEDisplayIconType.TS_Column));
                     break;
                 case VEItemType.TS_Column:
-                    iconid = (item.SourceCodeExtractedId == -1 ? ((int)VEDisplayIconType.TSQLNotfound) : ((int)VEDisplayIconType.TSQLTableColumn));
+                    iconid = (item.SourceCodeExtractedId == -1 ? ((int)VEDisplayIconType.Virtual) : ((int)VEDisplayIconType.TS_Column));
                     break;
                 case VEItemType.PFSqlCursorDeclaration:
-                    iconid = ((int)VEDisplayIconType.PFSqlCursorDeclaration);
+                    iconid = ((int)VEDisplayIconType.TS_Cursor);
                     break;
                 case VEItemType.PFSqlCursorExecution:
-                    iconid = ((int)VEDisplayIconType.PFSqlCursorExecution);
+                    iconid = ((int)VEDisplayIconType.TS_Cursor);
                     break;
                 // Items with no icon definition
                 case VEItemType.TSQLSchemaIdentifier:
@@ -1956,7 +1956,7 @@ namespace Talmerex.VisualExpert.ParserV2
             }
 
             if (!(iconid == -1))
-                item.SetAttribute(VEAttributeType.DisplayIconType, ((int)iconid).ToString());
+                item.SetAttribute(VEAttributeType.DisplayIcon, ((int)iconid).ToString());
         }
 
         /// <summary>
@@ -1972,7 +1972,7 @@ namespace Talmerex.VisualExpert.ParserV2
             }
             else
             {
-                item.SetAttribute(VEAttributeType.DisplayIconType, ((int)item.Type).ToString());
+                item.SetAttribute(VEAttributeType.DisplayIcon, ((int)item.Type).ToString());
             }
 
         }
@@ -1984,10 +1984,10 @@ namespace Talmerex.VisualExpert.ParserV2
             // gets its own icon; everything else gets the plain table icon.
             if (tableName.StartsWith("#"))
             {
-                SetDisplayIconOfTable(tableItem, VEDisplayIconType.TSQLTempTable);
+                SetDisplayIconOfTable(tableItem, VEDisplayIconType.TS_Temporary_Table);
             } 
             else if (tableName.StartsWith("@")) {
-                SetDisplayIconOfTable(tableItem, VEDisplayIconType.TSQLTableVariable);
+                SetDisplayIconOfTable(tableItem, VEDisplayIconType.TS_Variable_Table);
             } else {
                 SetDisplayIconOfTable(tableItem, VEDisplayIconType.TS_Table);
             }
@@ -1996,14 +1996,14 @@ namespace Talmerex.VisualExpert.ParserV2
         private static void SetDisplayIconOfTable(VESqlServerItem item, VEDisplayIconType displayIconType)
         {
             var defaultDisplayIconAttribute =
-                item.Attributes.Where(x => x.AttributeType == VEAttributeType.DisplayIconType).FirstOrDefault();
+                item.Attributes.Where(x => x.AttributeType == VEAttributeType.DisplayIcon).FirstOrDefault();
             if (defaultDisplayIconAttribute != null)
             {
                 defaultDisplayIconAttribute.Value = ((int)displayIconType).ToString();
             }
             else
             {
-                item.SetAttribute(VEAttributeType.DisplayIconType, ((int)displayIconType).ToString());
+                item.SetAttribute(VEAttributeType.DisplayIcon, ((int)displayIconType).ToString());
             }
         }
 

@@ -112,11 +112,11 @@ namespace Talmerex.VisualExpert.ParserV2
                     SetSubTypeDescription(item);
                     break;
 
-                case VEItemType.SqlServerRecordType:
+                case VEItemType.PL_RecordType:
                     SetRecordTypeDescription(item);
                     break;
 
-                case VEItemType.SqlServerTableType:
+                case VEItemType.PL_TableType:
                     SetTableTypeDescription(item);
                     break;
 
@@ -124,8 +124,8 @@ namespace Talmerex.VisualExpert.ParserV2
                 case VEItemType.TS_Variable:
                 case VEItemType.TS_Exception_Variable:
                 case VEItemType.SqlServerForLoopCounterVariable:
-                case VEItemType.SqlServerRecordVariable:
-                case VEItemType.SqlServerTableVariable:
+                case VEItemType.PL_Record_Variable:
+                case VEItemType.PL_Table_Variable:
                 case VEItemType.SqlServerCursorVariable:
                     SetVariableDescription(item);
                     break;
@@ -503,7 +503,7 @@ namespace Talmerex.VisualExpert.ParserV2
         /// </summary>
         private void SetTriggerDescription(VESqlServerItem item)
         {
-            var triggerEvent = GetItemAttribute(item, VEAttributeType.TriggerEvent);
+            var triggerEvent = GetItemAttribute(item, VEAttributeType.PL_TRIGGER_EVENT);
             var targetType = GetItemAttribute(item, VEAttributeType.TargetType);
             var targetName = GetItemAttribute(item, VEAttributeType.TargetName);
 
@@ -610,7 +610,7 @@ namespace Talmerex.VisualExpert.ParserV2
 
         private string GetDefaultValue(VESqlServerItem item)
         {
-            var value = GetItemAttribute(item, VEAttributeType.DefaultValue);
+            var value = GetItemAttribute(item, VEAttributeType.PL_DEFAULT_VALUE);
             if (value == null)
                 return string.Empty;
 

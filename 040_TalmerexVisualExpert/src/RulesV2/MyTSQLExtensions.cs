@@ -34,7 +34,7 @@ namespace Talmerex.VisualExpert.RulesV2
                 {
                     index++;
                     ms.Children.Add(index.ToString(), param);
-                    if (param.Type == VEItemType.SQL_FUNCTION)
+                    if (param.Type == VEItemType.TS_Function)
                     {
                         var ma = param as VEParserItemBase;
                         foreach (var member in param.SystemAttributes.Values)
@@ -66,7 +66,7 @@ namespace Talmerex.VisualExpert.RulesV2
 
                 // Function overloads are added beside the first function under the type itself,
                 // each with its own parameters underneath.
-                if (systemtype.Type == VEItemType.SQL_FUNCTION)
+                if (systemtype.Type == VEItemType.TS_Function)
                 {
                     if (systemtype.Overloads != null)
                     {

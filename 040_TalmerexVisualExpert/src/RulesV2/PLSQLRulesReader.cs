@@ -153,7 +153,7 @@ namespace Talmerex.VisualExpert.RulesV2
                                     VEPLSQLSystemType objParam = new VEPLSQLSystemType();
                                     objParam.Name = pElement.Value;
                                     objParam.ParserId = functionMember.ParserId + "#P_" + objParam.Name;
-                                    objParam.Type = VEItemType.PlsqlParameter;
+                                    objParam.Type = VEItemType.PL_Parameter;
                                     objParam.ParentId = pElement.Attribute("Type").GetValue();
                                     objParam.SetAttribute(VEAttributeType.PL_ANCESTOR_TYPE, objParam.ParentId);
                                     objParam.Parent = functionMember;
@@ -301,7 +301,7 @@ namespace Talmerex.VisualExpert.RulesV2
                                 objSystemTypePackage.Name = memberName;
                                 // Packages reuse the "#SY_" ParserId prefix.
                                 objSystemTypePackage.ParserId = objSystemType.ParserId + "#SY_" + objSystemTypePackage.Name;
-                                objSystemTypePackage.Type = VEItemType.PlsqlPackage;
+                                objSystemTypePackage.Type = VEItemType.PL_Package;
                                 objSystemTypePackage.ParentId = ancestor;
                                 objSystemTypePackage.SetAttribute(VEAttributeType.PL_ANCESTOR_TYPE, objSystemTypePackage.ParentId);
                                 objSystemTypePackage.Description = string.Format("Package {0} {1}", objSystemTypePackage.Name, objSystemTypePackage.ParentId);
@@ -363,7 +363,7 @@ namespace Talmerex.VisualExpert.RulesV2
                 return currentType;
             string type = typeElement.Value.Trim().ToLower();
             if (type == "systempackage")
-                return VEItemType.PlsqlPackage;
+                return VEItemType.PL_Package;
             return currentType;
         }
         /// <summary>
@@ -378,7 +378,7 @@ namespace Talmerex.VisualExpert.RulesV2
             switch (itemType.ToLower())
             {
                 case "schema":
-                    item.Type = VEItemType.PlsqlSchema;
+                    item.Type = VEItemType.PL_Schema;
                     break;
             }
         }

@@ -110,7 +110,7 @@ namespace Talmerex.VisualExpert.RulesV2
                                 // ParserIds are built as path-like keys, e.g. type "sys" and
                                 // function "abs" give "TSQLBuiltInType!sys#F_abs".
                                 function.ParserId = result.ParserId + "#F_" + function.Name;
-                                function.Type = VEItemType.SQL_FUNCTION;
+                                function.Type = VEItemType.TS_Function;
                                 function.ParentId = childAncestor;
                                 SetAttributes(function);
                                 
@@ -123,7 +123,7 @@ namespace Talmerex.VisualExpert.RulesV2
                                     var paramItem = new VETSQLSystemType();
                                     paramItem.Name = parameter.Value;
                                     paramItem.ParserId = function.ParserId + "#P_" + paramItem.Name;
-                                    paramItem.Type = VEItemType.SQL_VARIABLE;
+                                    paramItem.Type = VEItemType.TS_Variable;
                                     paramItem.ParentId = parameter.Attribute("Type").GetValue();
                                     paramItem.SetAttribute(VEAttributeType.DataType, paramItem.ParentId);
                                     paramItem.Parent = function;
@@ -179,7 +179,7 @@ namespace Talmerex.VisualExpert.RulesV2
                                 var variable = new VETSQLSystemType();
                                 variable.Name = Name;
                                 variable.ParserId = result.ParserId + "#V_" + variable.Name;
-                                variable.Type = VEItemType.SQL_VARIABLE;
+                                variable.Type = VEItemType.TS_Variable;
                                 variable.ParentId = childAncestor;
                                 SetAttributes(variable);
                                 variable.Description = string.Format("{0}", variable.ParentId);
@@ -342,7 +342,7 @@ namespace Talmerex.VisualExpert.RulesV2
             switch (itemType.ToLower())
             {
                 case "schema":
-                    item.Type = VEItemType.SqlSchema;
+                    item.Type = VEItemType.Schema;
                     break;
             }
         }
@@ -373,12 +373,12 @@ namespace Talmerex.VisualExpert.RulesV2
                 {
                     case "variable":
                         objVESystemType.ParserId = objSystemType.ParserId + "#V_" + objVESystemType.Name;
-                        objVESystemType.Type = VEItemType.SQL_VARIABLE;
+                        objVESystemType.Type = VEItemType.TS_Variable;
                         break;
 
                     case "column":
                         objVESystemType.ParserId = objSystemType.ParserId + "#C_" + objVESystemType.Name;
-                        objVESystemType.Type = VEItemType.SqlColumn;
+                        objVESystemType.Type = VEItemType.TS_Column;
                         break;
                 }
 
@@ -415,7 +415,7 @@ namespace Talmerex.VisualExpert.RulesV2
                 foreach (VETSQLSystemType systemtype in pair.Value.SystemAttributes.Values)
                 {
                     SetAncestorItemAndLink(systemtype, systemTypes);
-                    if (systemtype.Type == VEItemType.SQL_FUNCTION)
+                    if (systemtype.Type == VEItemType.TS_Function)
                     {
                         foreach (var parameter in systemtype.SystemAttributes.Values)
                         {
@@ -472,7 +472,7 @@ namespace Talmerex.VisualExpert.RulesV2
                 else
                 {
                     var parent = GetSourceItemParent(sourceItem, systemTypes);
-                    if (parent != null && parent.Type == VEItemType.SQL_FUNCTION)
+                    if (parent != null && parent.Type == VEItemType.TS_Function)
                         parent = parent.Parent as VETSQLSystemType;
 
                     var splittedValue = sourceItem.ParentId.Contains("|") ? sourceItem.ParentId.Split('|').Last() : sourceItem.ParentId;

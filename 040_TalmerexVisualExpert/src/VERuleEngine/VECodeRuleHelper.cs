@@ -124,7 +124,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         public static Dictionary<int, VEParserItemBase> GetPLSFiles(VEParserItemBase globalApplication)
         {
             Dictionary<int, VEParserItemBase> plsqlFilesItems = new Dictionary<int, VEParserItemBase>();
-            List<VEParserItemBase> plsFiles = globalApplication.Children.Values.Where(c => c.Type == VEItemType.PlsqlFile).ToList();
+            List<VEParserItemBase> plsFiles = globalApplication.Children.Values.Where(c => c.Type == VEItemType.PL_File).ToList();
            
             foreach (VEParserItemBase plssqlItem in plsFiles)
             {

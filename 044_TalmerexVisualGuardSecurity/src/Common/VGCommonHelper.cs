@@ -72,8 +72,17 @@ namespace Talmerex.VisualGuard.Security.Common
         internal static string GenerateRandomNumber(int digits)
         {
             StringBuilder sb = new StringBuilder(digits);
-            for (int i = 0; i < digits; i++)
-                sb.Append((char)('0' + RandomNumberGenerator.GetInt32(10)));
+            byte[] buffer = new byte[1];
+            using (RandomNumberGenerator random = RandomNumberGenerator.Create())
+            {
+                while (sb.Length < digits)
+                {
+                    random.GetBytes(buffer);
+                    // 250 = 25 * 10: values above are dropped so every digit is equally likely.
+                    if (buffer[0] < 250)
+                        sb.Append((char)('0' + buffer[0] % 10));
+                }
+            }
             return sb.ToString();
         }
 

@@ -1,5 +1,5 @@
 using Antlr.Runtime;
-using Talmerex.VisualExpert.Common.Model;
+using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.ParserManagerV2;
 using Talmerex.VisualExpert.ParserV2;
 using Talmerex.VisualExpert.ParserV2.Grammars;

@@ -4,7 +4,6 @@ using Talmerex.VisualGuard.Security.Oracle.Repository;
 using Talmerex.VisualGuard.Security.Common;
 using Talmerex.VisualGuard.Security.Authentication;
 using Talmerex.VisualGuard.Security.Oracle.CraftSystem.Utils;
-using Talmerex.VisualGuard.Security.Oracle.CraftSystem.ScriptManagement;
 using System.Data.Common;
 using Oracle.ManagedDataAccess.Client;
 
@@ -14,7 +13,7 @@ namespace Talmerex.VisualGuard.Security.Oracle.CraftSystem.Entity
 	/// Oracle store for pending sign-in requests in the table vg_AuthenticationRequests. Each row
 	/// keeps the request data serialized into a Blob.
 	/// </summary>
-	internal class VGOracleAuthenticationRequestEntityManager : VGOracleInformationEntityManager<VGAuthenticationRequestsInformation>, VGIAuthenticationRequestEntityManager
+	internal partial class VGOracleAuthenticationRequestEntityManager : VGOracleInformationEntityManager<VGAuthenticationRequestsInformation>, VGIAuthenticationRequestEntityManager
 	{
 
 		#region Constructors

@@ -9,7 +9,6 @@ using Talmerex.VisualGuard.Security.Database;
 using Talmerex.VisualGuard.Security.Domain;
 using Talmerex.VisualGuard.Security.Oracle.CraftSystem.Utils;
 using Talmerex.VisualGuard.Security.Oracle.Repository;
-using Talmerex.VisualGuard.Security.Providers.CraftType;
 using Oracle.ManagedDataAccess.Client;
 
 namespace Talmerex.VisualGuard.Security.Oracle.CraftSystem.Entity

@@ -8,16 +8,10 @@ using Talmerex.VisualGuard.Security.Oracle.Repository;
 using Talmerex.VisualGuard.Security.SQLServer.CraftSystem.Entity;
 using Talmerex.VisualGuard.Security.ADFS;
 using Talmerex.VisualGuard.Security.UserInterface;
-using Talmerex.VisualGuard.Security.Security;
 using Talmerex.VisualGuard.Security.Permission;
 using Talmerex.VisualGuard.Security.Token;
 using Talmerex.VisualGuard.Security.WebPortal;
-using Talmerex.VisualGuard.Security.Principal;
 using Talmerex.VisualGuard.Security.Module;
-using Talmerex.VisualGuard.Security.Profile;
-using Talmerex.VisualGuard.Security.CraftSystem.Data;
-using Talmerex.VisualGuard.Security.Workflow;
-using Talmerex.VisualGuard.Security.CraftSystem.Data.Identity;
 
 
 namespace Talmerex.VisualGuard.Security.Oracle.CraftSystem.Entity

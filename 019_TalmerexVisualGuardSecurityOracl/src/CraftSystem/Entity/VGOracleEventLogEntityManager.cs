@@ -6,8 +6,8 @@ namespace Talmerex.VisualGuard.Security.Oracle.CraftSystem.Entity
     using System.Diagnostics;
     using System.Text;
 
-    using Oracle.ManagedDataAccess.Client;
-    using Oracle.ManagedDataAccess.Types;
+    using global::Oracle.ManagedDataAccess.Client;
+    using global::Oracle.ManagedDataAccess.Types;
 
     using Talmerex.VisualGuard.Security.CraftSystem;
     using Talmerex.VisualGuard.Security.CraftSystem.Entity;
@@ -16,7 +16,7 @@ namespace Talmerex.VisualGuard.Security.Oracle.CraftSystem.Entity
     using Talmerex.VisualGuard.Security.Monitoring;
     using Talmerex.VisualGuard.Security.Oracle.Repository;
 
-    internal class VGOracleEventLogEntityManager : VGOracleEntityManagerBase, VGILogEventEntityManager
+    internal partial class VGOracleEventLogEntityManager : VGOracleEntityManagerBase, VGILogEventEntityManager
     {
         private string TableName = "vg_Log";
 
@@ -297,7 +297,7 @@ namespace Talmerex.VisualGuard.Security.Oracle.CraftSystem.Entity
             int eventId = -1;
             pageIndex = eventLogArgs.PageIndex;
             pageSize = eventLogArgs.PageSize;
-            VGLogCategory category = VGLogCategory.LogAllCategories;
+            VGLogCategory category = VGLogCategory.All;
             string userId;
             string userName;
             DateTime minDate = DateTime.MinValue;
@@ -454,7 +454,7 @@ namespace Talmerex.VisualGuard.Security.Oracle.CraftSystem.Entity
                 command.Parameters.Add(CreateInputParam("ValueToMatch", OracleDbType.NVarchar2, userName));
             }
 
-            if (eventLogArgs.Category != VGLogCategory.LogAllCategories)
+            if (eventLogArgs.Category != VGLogCategory.All)
             {
                 category = eventLogArgs.Category;
                 int eventIdMin;
@@ -464,7 +464,7 @@ namespace Talmerex.VisualGuard.Security.Oracle.CraftSystem.Entity
                 // exclusive upper bound. LogSuite uses blocks of 1000, so category n covers n*1000
                 // up to n*1000+999. The other categories use blocks of 10000, so category n covers
                 // n*10000 up to n*10000+9999.
-                if (category == VGLogCategory.LogSuite)
+                if (category == VGLogCategory.Application)
                 {
                     eventIdMin = (int)category * 1000;
                     eventIdMax = (((int)category) + 1) * 1000;

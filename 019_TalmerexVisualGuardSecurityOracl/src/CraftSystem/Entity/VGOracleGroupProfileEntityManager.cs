@@ -11,7 +11,7 @@ namespace Talmerex.VisualGuard.Security.Oracle.CraftSystem.Entity
     using Talmerex.VisualGuard.Security.Oracle.CraftSystem.Utils;
     using Talmerex.VisualGuard.Security.Oracle.Repository;
     using Talmerex.VisualGuard.Security.Repository;
-    using Oracle.ManagedDataAccess.Client;
+    using global::Oracle.ManagedDataAccess.Client;
 
     /// <summary>
     /// Manager permettant de gérer les informations spécifiques d'une entité.

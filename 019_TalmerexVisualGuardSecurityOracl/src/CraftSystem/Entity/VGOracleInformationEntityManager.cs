@@ -15,7 +15,7 @@ namespace Talmerex.VisualGuard.Security.Oracle.CraftSystem.Entity
     /// Derived classes provide the SQL for each operation. This class runs the commands, maps
     /// Oracle errors and turns rows into items.
     /// </summary>
-    internal abstract class VGOracleInformationEntityManager<T> : VGOracleEntityManagerBase, VGIEntityManager<T> where T : VGIInformation
+    internal abstract partial class VGOracleInformationEntityManager<T> : VGOracleEntityManagerBase, VGIEntityManager<T> where T : VGIInformation
     {
 
         protected string TableName { get; private set; }

@@ -1,16 +1,11 @@
 using System;
-using Talmerex.VisualGuard.Security.Entity;
-using Talmerex.VisualGuard.Security.Information;
 using System.Data.Common;
-using Talmerex.VisualGuard.Security.Information.Container;
 using System.Data;
 using Talmerex.VisualGuard.Security.CraftSystem;
 using Talmerex.VisualGuard.Security.Oracle.Repository;
 using Talmerex.VisualGuard.Security.CraftSystem.Entity;
 using Talmerex.VisualGuard.Security.Oracle.CraftSystem.Utils;
 using Talmerex.VisualGuard.Security.Repository;
-using Talmerex.VisualGuard.Security.CraftSystem.Constants;
-using Talmerex.VisualGuard.Tools.VGError;
 using Talmerex.VisualGuard.Security.Common;
 using Talmerex.VisualGuard.Security.Permission;
 using Oracle.ManagedDataAccess.Client;

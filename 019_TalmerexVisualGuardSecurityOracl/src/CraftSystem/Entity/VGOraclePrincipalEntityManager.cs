@@ -23,7 +23,7 @@ namespace Talmerex.VisualGuard.Security.Oracle.CraftSystem.Entity
     /// Data-access manager for principals stored in the vg_Users table. Role links are kept in
     /// vg_Users_Roles, and profile values are kept in vg_UserProfileValues.
     /// </summary>
-    internal class VGOraclePrincipalEntityManager : VGOracleInformationEntityManager<VGIPrincipalInformation>, VGIPrincipalEntityManager
+    internal partial class VGOraclePrincipalEntityManager : VGOracleInformationEntityManager<VGIPrincipalInformation>, VGIPrincipalEntityManager
     {
         internal VGOraclePrincipalEntityManager(VGOracleRepositoryConnection conn)
             : base(conn, true, "vg_Users")
@@ -663,7 +663,7 @@ namespace Talmerex.VisualGuard.Security.Oracle.CraftSystem.Entity
                 // With no page size given, everything is returned as a single page.
                 int _pageSize = int.MaxValue;
                 VGSortOrderType _sortOrder = VGSortOrderType.Ascending;
-                VGPrincipalSortByColumnType _sortBy = VGPrincipalSortByColumnType.LastModification;
+                VGPrincipalSortByColumnType _sortBy = VGPrincipalSortByColumnType.LastModificationDate;
                 string _userId = string.Empty;
                 List<string> _restrictedUserIds = new List<string>();
                 string _userName = string.Empty;
@@ -692,7 +692,7 @@ namespace Talmerex.VisualGuard.Security.Oracle.CraftSystem.Entity
 
                 List<VGRoleId> _roleIds = null;
                 // This stays Or, so several role pairs match a user holding any one of them.
-                VGOperatorParameter operatorParam = VGOperatorParameter.Or;
+                VGOperatorParameter operatorParam = VGOperatorParameter.OR;
 
                 // The lambda runs against the command supplied by GetAll. Values are bound as
                 // parameters on that command, while the SQL text is built at the same time.
@@ -700,9 +700,9 @@ namespace Talmerex.VisualGuard.Security.Oracle.CraftSystem.Entity
                 {
                     // Initialize parameter
                     //
-                    if (principalArgs.ContainsKey(VGPrincipalParametersType.CurrentPageIndex))
+                    if (principalArgs.ContainsKey(VGPrincipalParametersType.PageIndex))
                     {
-                        _pageIndex = principalArgs.GetParam<int>(VGPrincipalParametersType.CurrentPageIndex);
+                        _pageIndex = principalArgs.GetParam<int>(VGPrincipalParametersType.PageIndex);
                     }
 
                     if (principalArgs.ContainsKey(VGPrincipalParametersType.PageSize))
@@ -716,7 +716,7 @@ namespace Talmerex.VisualGuard.Security.Oracle.CraftSystem.Entity
                     }
                     else
                     {
-                        _sortBy = VGPrincipalSortByColumnType.LastModification;
+                        _sortBy = VGPrincipalSortByColumnType.LastModificationDate;
                         _sortOrder = VGSortOrderType.Descending;
                     }
 
@@ -768,9 +768,9 @@ namespace Talmerex.VisualGuard.Security.Oracle.CraftSystem.Entity
                         cmd.Parameters.Add(CreateInputParam("NamePattern", OracleDbType.NVarchar2, _userName));
                     }
 
-                    if (principalArgs.ContainsKey(VGPrincipalParametersType.Email))
+                    if (principalArgs.ContainsKey(VGPrincipalParametersType.EmailAddress))
                     {
-                        _email = principalArgs.GetParam<string>(VGPrincipalParametersType.Email);
+                        _email = principalArgs.GetParam<string>(VGPrincipalParametersType.EmailAddress);
                         _email = _email.Replace(".*", "%");
                         _email = _email.ToLowerInvariant().Trim();
                         wherePattern.Append(" And Lower(\"Email\") Like :EmailPattern ");
@@ -781,7 +781,7 @@ namespace Talmerex.VisualGuard.Security.Oracle.CraftSystem.Entity
                     {
                         var lastActivityDate = principalArgs.GetParam<DateTime>(VGPrincipalParametersType.LastActivityDate);
                         cmd.Parameters.Add(CreateInputParam("LastActivityDate", OracleDbType.TimeStamp, lastActivityDate));
-                        var forIsAnonymous = principalArgs.GetParam<bool>(VGPrincipalParametersType.IsAnonymous);
+                        var forIsAnonymous = principalArgs.GetParam<bool>(VGPrincipalParametersType.IsExcludeNewlyCreatedNotAuthenticatedUsers);
                         // Excludes users who have log entries with either event id at or after the
                         // date.
                         wherePattern.Append(string.Format(" And \"Id\" NOT IN  ((SELECT  distinct \"UserId\" FROM {2}  where  (\"EventId\" = {0} or \"EventId\" = {1})  And (\"DBTimeStamp\" >= :LastActivityDate) )", 10004, 10001, this.GetTableName("vg_Log")));
@@ -818,9 +818,9 @@ namespace Talmerex.VisualGuard.Security.Oracle.CraftSystem.Entity
                         cmd.Parameters.Add(CreateInputParam("IsLocked", OracleDbType.Decimal, isLocked));
                     }
 
-                    if (principalArgs.ContainsKey(VGPrincipalParametersType.RoleInformation))
+                    if (principalArgs.ContainsKey(VGPrincipalParametersType.Role))
                     {
-                        _roleInformation = principalArgs.GetParam<VGIRoleInformation>(VGPrincipalParametersType.RoleInformation);
+                        _roleInformation = principalArgs.GetParam<VGIRoleInformation>(VGPrincipalParametersType.Role);
                         // The role filter matches on both role id and application id, because a
                         // role id alone can exist under several applications.
                         cmd.Parameters.Add(CreateInputParam("RoleId", OracleDbType.NVarchar2, _roleInformation.RoleId.RoleId.ToString()));
@@ -850,9 +850,9 @@ namespace Talmerex.VisualGuard.Security.Oracle.CraftSystem.Entity
                         wherePattern.Append(this.PrepareSql(String.Format(" And \"Id\" IN (SELECT \"UserId\" FROM  {1} WHERE \"GroupId\" IN ({0})) ", csvInGroups, strUsersInGroupWhere), "vg_Group_Users"));
                     }
 
-                    if (principalArgs.ContainsKey(VGPrincipalParametersType.RoleIdsAndAppIds))
+                    if (principalArgs.ContainsKey(VGPrincipalParametersType.RolesIds))
                     {
-                        _roleIds = principalArgs.GetParam<List<VGRoleId>>(VGPrincipalParametersType.RoleIdsAndAppIds);
+                        _roleIds = principalArgs.GetParam<List<VGRoleId>>(VGPrincipalParametersType.RolesIds);
 
                         if (_roleIds != null && 0 < _roleIds.Count)
                         {
@@ -867,7 +867,7 @@ namespace Talmerex.VisualGuard.Security.Oracle.CraftSystem.Entity
                                 cmd.Parameters.Add(CreateInputParam(appParamName, OracleDbType.NVarchar2, _roleIds[i].AppId.ToString()));
                                 whereInRoles.Add(string.Format(@"(""RoleId"" = :{0} AND ""ApplicationId"" = :{1})", roleParamName, appParamName));
                             }
-                            string allRolesInWhere = string.Join(operatorParam == VGOperatorParameter.And ? " AND " : " OR ", whereInRoles);
+                            string allRolesInWhere = string.Join(operatorParam == VGOperatorParameter.AND ? " AND " : " OR ", whereInRoles);
 
                             string strUsersInRolesWhere = this.GetTableName("vg_Users_Roles");
 
@@ -881,9 +881,9 @@ namespace Talmerex.VisualGuard.Security.Oracle.CraftSystem.Entity
                         _profileAttributeId = principalArgs.GetParam<Guid>(VGPrincipalParametersType.ProfileAttributeId);
                     }
 
-                    if (principalArgs.ContainsKey(VGPrincipalParametersType.ProfileFromValue))
+                    if (principalArgs.ContainsKey(VGPrincipalParametersType.ProfileAttributeFromValue))
                     {
-                        _profileFromValue = principalArgs.GetParam<object>(VGPrincipalParametersType.ProfileFromValue);
+                        _profileFromValue = principalArgs.GetParam<object>(VGPrincipalParametersType.ProfileAttributeFromValue);
                         if (_profileFromValue != null)
                         {
                             // Profile bounds are compared as invariant-culture, lower-case text,
@@ -893,9 +893,9 @@ namespace Talmerex.VisualGuard.Security.Oracle.CraftSystem.Entity
                         }
                     }
 
-                    if (principalArgs.ContainsKey(VGPrincipalParametersType.ProfileToValue))
+                    if (principalArgs.ContainsKey(VGPrincipalParametersType.ProfileAttributeToValue))
                     {
-                        _profileToValue = principalArgs.GetParam<object>(VGPrincipalParametersType.ProfileToValue);
+                        _profileToValue = principalArgs.GetParam<object>(VGPrincipalParametersType.ProfileAttributeToValue);
                         // A missing upper bound falls back to the lower bound, which turns the
                         // range into a single-value match.
                         if (_profileToValue == null)
@@ -945,7 +945,7 @@ namespace Talmerex.VisualGuard.Security.Oracle.CraftSystem.Entity
                                 // yyyy-MM-ddTHH:MI:SS, and are parsed before being compared.
                                 strWhereProfile = string.Format(strWhereProfile, " to_date(\"AttributeValue\", 'yyyy-MM-dd\"T\"HH24:MI:SS') = :ProfileFromValue ");
                             }
-                            else if (_profileAttributeInformation.DataType == VGProfileDataType.Number)
+                            else if (_profileAttributeInformation.DataType == VGProfileDataType.Integer)
                             {
                                 strWhereProfile = string.Format(strWhereProfile, " to_char(\"AttributeValue\") BETWEEN :ProfileFromValue AND :ProfileFromValue");
                             }

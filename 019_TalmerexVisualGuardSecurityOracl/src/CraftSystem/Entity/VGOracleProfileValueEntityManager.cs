@@ -57,7 +57,7 @@ namespace Talmerex.VisualGuard.Security.Oracle.CraftSystem.Entity
 					VGProfileDataType dataType = (VGProfileDataType)Enum.Parse(typeof(VGProfileDataType), tempObject.ToString());
 					vgProfileValue.PropertyDataType = dataType;
 
-					vgProfileValue.PropertyValueOtherThanImage = this.Cast(reader["AttributeValue"], dataType);
+					vgProfileValue.PropertyValueOtherThanImage = VGIProfileValueEntityManagerExtend.Cast(this, reader["AttributeValue"], dataType);
 
 					// The image column is set only when it is not NULL, so PropertyValueImageBytes
 					// keeps its default for rows without an image.
@@ -202,7 +202,7 @@ namespace Talmerex.VisualGuard.Security.Oracle.CraftSystem.Entity
 
 			catch (Exception ex)
 			{
-                Common.VGTrace.TraceException(ex);
+                VGTrace.TraceException(ex);
 				throw ex;
 			}
 		}

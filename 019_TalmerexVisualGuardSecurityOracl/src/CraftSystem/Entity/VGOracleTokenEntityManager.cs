@@ -2,8 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using Talmerex.VisualGuard.Security.Common;
+using Talmerex.VisualGuard.Security.CraftSystem;
+using Talmerex.VisualGuard.Security.CraftSystem.Controller;
 using Talmerex.VisualGuard.Security.CraftSystem.Entity;
-using Talmerex.VisualGuard.Security.CraftSystem.Utils;
 using Talmerex.VisualGuard.Security.Oracle.CraftSystem.Utils;
 using Talmerex.VisualGuard.Security.Oracle.Repository;
 using Talmerex.VisualGuard.Security.Repository;
@@ -15,7 +16,7 @@ namespace Talmerex.VisualGuard.Security.Oracle.CraftSystem.Entity
     /// <summary>
     /// Class of acces2s database
     /// </summary>
-    internal class VGOracleTokenEntityManager : VGOracleEntityManagerBase, VGITokenEntityManager
+    internal partial class VGOracleTokenEntityManager : VGOracleEntityManagerBase, VGITokenEntityManager
     {
         /// <summary>
         /// Init TableName
@@ -57,7 +58,7 @@ namespace Talmerex.VisualGuard.Security.Oracle.CraftSystem.Entity
             {
                 cmd.Parameters.Add(this.CreateInputParam("p_userID", OracleDbType.NVarchar2, userId));
                 cmd.Parameters.Add(this.CreateInputParam("p_appId", OracleDbType.NVarchar2, appId.ToString()));
-                cmd.Parameters.Add(this.CreateInputParam("p_now", OracleDbType.TimeStamp, VGOracleEntityManagerBase.GetSqlDate(now)));
+                cmd.Parameters.Add(this.CreateInputParam("p_now", OracleDbType.TimeStamp, VGOracleRepositoryConnection.GetSqlDate(now)));
                 cmd.Parameters.Add(this.CreateInputParam("p_secureData", OracleDbType.Blob, secureData));
                 cmd.Parameters.Add(this.CreateInputParam("p_infoData", OracleDbType.Blob, infoData));
                 // The token parameter is added last in both branches so the other parameters are

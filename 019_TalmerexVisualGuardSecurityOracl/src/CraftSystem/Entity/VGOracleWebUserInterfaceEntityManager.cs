@@ -16,7 +16,6 @@ using Talmerex.VisualGuard.Security.UserInterface;
 
 
 using System.Xml.Serialization;
-using Talmerex.VisualGuard.Security.Principal;
 using Talmerex.VisualGuard.Security.Oracle.CraftSystem.Utils;
 using Oracle.ManagedDataAccess.Client;
 

@@ -14,7 +14,7 @@ namespace Talmerex.VisualGuard.Security.Oracle.CraftSystem.Entity
 	/// <summary>
 	/// Represents the workflow entity manager class for the vg repository backend.
 	/// </summary>
-	internal class VGOracleWorkFlowEntityManager :
+	internal partial class VGOracleWorkFlowEntityManager :
 		VGOracleInformationEntityManager<VGWorkFlowProcessInformation>, VGIWorkFlowEntityManager
 	{
 		#region Constants

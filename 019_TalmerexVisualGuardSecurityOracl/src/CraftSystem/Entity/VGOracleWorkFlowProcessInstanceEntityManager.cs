@@ -13,7 +13,7 @@ namespace Talmerex.VisualGuard.Security.Oracle.CraftSystem.Entity
 	/// <summary>
 	/// Represents the workflow process instance entity manager class for the vg repository backend.
 	/// </summary>
-	internal class VGOracleWorkFlowProcessInstanceEntityManager :
+	internal partial class VGOracleWorkFlowProcessInstanceEntityManager :
 		VGOracleInformationEntityManager<VGWorkFlowProcessInstanceInformation>, VGIWorkFlowProcessInstanceEntityManager
 	{
 		#region Constants

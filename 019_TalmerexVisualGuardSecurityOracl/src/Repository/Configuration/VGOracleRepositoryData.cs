@@ -31,7 +31,7 @@ namespace Talmerex.VisualGuard.Security.Oracle.Repository.Configuration
         /// authentication, no anonymous sessions, and an empty Guid.
         /// </summary>
         public VGOracleRepositoryData()
-            : this(string.Empty, string.Empty, VGAuthenticationMode.Integrated | VGAuthenticationMode.Server, false, new System.Guid(), string.Empty)
+            : this(string.Empty, string.Empty, VGAuthenticationMode.Windows | VGAuthenticationMode.Database, false, new System.Guid(), string.Empty)
         {
         }
 
@@ -163,7 +163,7 @@ namespace Talmerex.VisualGuard.Security.Oracle.Repository.Configuration
             {
                 // Server authentication is always allowed for this repository, whatever the base
                 // class allows.
-                return base.AllowedAuthenticationModes | VGAuthenticationMode.Server;
+                return base.AllowedAuthenticationModes | VGAuthenticationMode.Database;
             }
         }
 

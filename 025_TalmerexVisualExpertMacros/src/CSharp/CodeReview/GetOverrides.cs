@@ -67,7 +67,7 @@ namespace Talmerex.VisualExpert.Macros.CSharp.CodeReview
 								while (reader.Read())
 								{
 									base.CancelToken.ThrowIfCancellationRequested();
-									VEItemUI overrideItem = this.Transform(reader, macroContext);
+									VEItemUI overrideItem = this.Transform(reader, macroContext, false);
 									overrideItem.IsOverridden = Convert.ToBoolean(reader["DescendantOverriden"]);
 									// The two flags are exclusive: an item is reported as
 									// overriding only when no descendant override was found.

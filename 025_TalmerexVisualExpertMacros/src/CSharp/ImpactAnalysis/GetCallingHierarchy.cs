@@ -11,6 +11,7 @@ using System.Drawing;
 using Talmerex.VisualExpert.Macros.Global.ImpactAnalysis;
 using VisualExpert.AI.Common;
 using Talmerex.VisualExpert.Common;
+using Talmerex.VisualExpert.Macros.Global;
 
 namespace Talmerex.VisualExpert.Macros.CSharp.ImpactAnalysis
 {

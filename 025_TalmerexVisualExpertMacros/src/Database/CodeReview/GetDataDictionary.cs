@@ -55,7 +55,7 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeReview
             // Each type list becomes a comma-separated run of integer ids, so the concatenation
             // below can go straight into a SQL IN clause.
             string ColumnTypes = string.Join(",", Array.ConvertAll(this.AllColumnTypes().ToArray(), item => (int)item));
-            string ParameterTypes = string.Join(",", Array.ConvertAll(this.AllParameterTypes(this).ToArray(), item => (int)item));
+            string ParameterTypes = string.Join(",", Array.ConvertAll(this.AllParameterTypes().ToArray(), item => (int)item));
             string TableTypes = string.Join(",", Array.ConvertAll(this.AllTableTypes().ToArray(), item => (int)item));
             string FunctionTypes = string.Join(",", Array.ConvertAll(this.AllFunctionTypesExceptInterface().ToArray(), item => (int)item));
             string ProcedureTypes = string.Join(",", Array.ConvertAll(this.AllProcedureTypesExceptInterface().ToArray(), item => (int)item));

@@ -54,7 +54,7 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeReview
                 new VEMacroSQLQueryParameter("#NumberOfObjects", Convert.ToString(_parameter.MinimumOccurances)),
             };
             string ColumnTypes = string.Join(",", Array.ConvertAll(this.AllColumnTypes().ToArray(), item => (int)item));
-            string ParameterTypes = string.Join(",", Array.ConvertAll(this.AllParameterTypes(this).ToArray(), item => (int)item));
+            string ParameterTypes = string.Join(",", Array.ConvertAll(this.AllParameterTypes().ToArray(), item => (int)item));
             // Package ids are built by hand as a pair of ints instead of coming from a helper
             // list.
             string PackageTypes = $"{(int)Common.Model.VEItemType.DB_Package},{(int)Common.Model.VEItemType.Package}";

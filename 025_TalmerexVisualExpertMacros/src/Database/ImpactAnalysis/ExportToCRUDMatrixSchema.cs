@@ -130,24 +130,24 @@ namespace Talmerex.VisualExpert.Macros.Database.ImpactAnalysis
             IncludeProceduresInResult = false;
         }
 
-        [LocalizedCategoryAttribute(nameof(Properties.StringRes.Options))]
-        [LocalizedDisplayNameAttribute(nameof(Properties.StringRes.IncludeTablesInResult))]
-        [LocalizedDescriptionAttribute(nameof(Properties.StringRes.IncludeTablesInResult))]
+        [LocalizedCategoryAttribute("Options")]
+        [LocalizedDisplayNameAttribute("IncludeTablesInResult")]
+        [LocalizedDescriptionAttribute("IncludeTablesInResult")]
         public bool IncludeTablesInResult { get; set; }
 
-        [LocalizedCategoryAttribute(nameof(Properties.StringRes.Options))]
-        [LocalizedDisplayNameAttribute(nameof(Properties.StringRes.IncludeColumnsInResult))]
-        [LocalizedDescriptionAttribute(nameof(Properties.StringRes.IncludeColumnsInResult))]
+        [LocalizedCategoryAttribute("Options")]
+        [LocalizedDisplayNameAttribute("IncludeColumnsInResult")]
+        [LocalizedDescriptionAttribute("IncludeColumnsInResult")]
         public bool IncludeColumnsInResult { get; set; }
 
-        [LocalizedCategoryAttribute(nameof(Properties.StringRes.Options))]
-        [LocalizedDisplayNameAttribute(nameof(Properties.StringRes.IncludeProceduresInResult))]
-        [LocalizedDescriptionAttribute(nameof(Properties.StringRes.IncludeProceduresInResult))]
+        [LocalizedCategoryAttribute("Options")]
+        [LocalizedDisplayNameAttribute("IncludeProceduresInResult")]
+        [LocalizedDescriptionAttribute("IncludeProceduresInResult")]
         public bool IncludeProceduresInResult { get; set; }
 
-        [LocalizedCategoryAttribute(nameof(Properties.StringRes.Options))]
-        [LocalizedDisplayNameAttribute(nameof(Properties.StringRes.IncludeFunctionsInResult))]
-        [LocalizedDescriptionAttribute(nameof(Properties.StringRes.IncludeFunctionsInResult))]
+        [LocalizedCategoryAttribute("Options")]
+        [LocalizedDisplayNameAttribute("IncludeFunctionsInResult")]
+        [LocalizedDescriptionAttribute("IncludeFunctionsInResult")]
         public bool IncludeFunctionsInResult { get; set; }
     }
 }

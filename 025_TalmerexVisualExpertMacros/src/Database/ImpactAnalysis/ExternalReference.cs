@@ -101,9 +101,9 @@ namespace Talmerex.VisualExpert.Macros.Database.ImpactAnalysis
             ShowOnlySchemas = false;
         }
 
-        [LocalizedCategory(nameof(Properties.StringRes.SQLCode))]
-        [LocalizedDisplayName(nameof(Properties.StringRes.ShowOnlySchemas))]
-        [LocalizedDescription(nameof(Properties.StringRes.ShowOnlySchemas))]
+        [LocalizedCategory("SQLCode")]
+        [LocalizedDisplayName("ShowOnlySchemas")]
+        [LocalizedDescription("ShowOnlySchemas")]
         public bool ShowOnlySchemas { get; set; }
     }
 }

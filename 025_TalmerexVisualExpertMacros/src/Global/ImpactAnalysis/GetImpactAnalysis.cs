@@ -436,11 +436,11 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
 
             if (parameters.ShowBlocks)
             {
-                result.AddRange(tempResult.FindAll((X) => X.Type == VEItemType.TSQLRangeBlock));
+                result.AddRange(tempResult.FindAll((X) => X.Type == VEItemType.TS_Block));
             }
             else
             {
-                filteredContainers.Add(VEItemType.TSQLRangeBlock);// Only Range block can be filtered
+                filteredContainers.Add(VEItemType.TS_Block);// Only Range block can be filtered
             }
             
             if (parameters.ShowSystemTypes)
@@ -559,7 +559,7 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
             // longer be found; anything left afterwards is treated as "other".
             tempResult.RemoveAll((X) => X.Type == VEItemType.TS_Function);
             tempResult.RemoveAll((X) => X.Type == VEItemType.TS_Parameter);
-            tempResult.RemoveAll((X) => X.Type == VEItemType.TSQLRangeBlock);
+            tempResult.RemoveAll((X) => X.Type == VEItemType.TS_Block);
             tempResult.RemoveAll((X) => X.Type == VEItemType.PBSystemType);
             tempResult.RemoveAll((X) => X.Type == VEItemType.TS_Procedure);
             tempResult.RemoveAll((X) => X.Type == VEItemType.TS_Trigger);

@@ -19,7 +19,7 @@ namespace Talmerex.VisualExpert.Macros.Global.Performance
 {
     public abstract partial class GetCalledHierarchyExecutionTime : PerformanceMacroBase, IVEPLSQLMacroBaseExt, IVEMacroBase, IVETSQLMacroBaseExt, IVEPBMacroBaseExt, IVEMacroPerformance, VEICalledHierarchyExecution
     {
-        private VEItemCompareByStartIndex compareByStartIndex = new VEItemCompareByStartIndex();
+        private ImpactAnalysis.GetCalledHierarchy.VEItemCompareByStartIndex compareByStartIndex = new ImpactAnalysis.GetCalledHierarchy.VEItemCompareByStartIndex();
         private List<VEItemType> _typeOfSqlContainers = new List<VEItemType>();
         private List<VEItemType> _typeOfCodeContainers = new List<VEItemType>();
         private List<VEItemType> _typeOfItemInSQL = new List<VEItemType>();

@@ -103,7 +103,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.CodeCompare
                     {
                         // When comments are hidden, column check constraints are removed along
                         // with them.
-                        lst.RemoveAll(x => x.Type == VEItemType.TableComment || x.Type == VEItemType.PL_Comment || x.Type == VEItemType.PL_Comment || x.Type == VEItemType.ColumnCheckConstraint);
+                        lst.RemoveAll(x => x.Type == VEItemType.PL_Comment || x.Type == VEItemType.PL_Comment || x.Type == VEItemType.PL_Comment || x.Type == VEItemType.ColumnCheckConstraint);
                     }
 
                     if (!filterParameter.ShowUndefinedElement)
@@ -164,7 +164,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.CodeCompare
 
                     if (!filterParameter.DisplayComments)
                     {
-                        lst.RemoveAll(x => x.Type == VEItemType.TableComment || x.Type == VEItemType.PL_Comment || x.Type == VEItemType.PL_Comment || x.Type == VEItemType.ColumnCheckConstraint);
+                        lst.RemoveAll(x => x.Type == VEItemType.PL_Comment || x.Type == VEItemType.PL_Comment || x.Type == VEItemType.PL_Comment || x.Type == VEItemType.ColumnCheckConstraint);
                     }
 
                     if (!filterParameter.ShowUndefinedElement)

@@ -91,7 +91,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.CodeCompare
 
                         if (!filterParameter.DisplayComments)
                         {
-                            addVeItems.RemoveAll(x => x.Type == VEItemType.TableComment || x.Type == VEItemType.PL_Comment || x.Type == VEItemType.PL_Comment || x.Type == VEItemType.ColumnCheckConstraint);
+                            addVeItems.RemoveAll(x => x.Type == VEItemType.PL_Comment || x.Type == VEItemType.PL_Comment || x.Type == VEItemType.PL_Comment || x.Type == VEItemType.ColumnCheckConstraint);
                         }
 
                         if (!filterParameter.ShowUndefinedElement)

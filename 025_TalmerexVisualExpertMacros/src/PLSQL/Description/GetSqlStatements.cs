@@ -50,16 +50,16 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Description
             {
                 // For a file, statements that are direct components are taken as they are, and the
                 // remaining components are searched for nested statements.
-                if (veitem.Type == VEFileComponentType.VeItemType)
+                if (veitem.Type == VEItemType.PL_File)
                 {
                     components = this.GetFileComponents(conn, veitem);
-                    result.AddRange(components.FindAll(X => X.Type == VGSPStatementType.VeItemType));
-                    components.RemoveAll(X => X.Type == VGSPStatementType.VeItemType);
-                    components.ForEach(X => result.AddRange(this.GetAllChildren(conn, X, type: VGSPStatementType.VeItemType)));
+                    result.AddRange(components.FindAll(X => X.Type == VEItemType.PL_SQL));
+                    components.RemoveAll(X => X.Type == VEItemType.PL_SQL);
+                    components.ForEach(X => result.AddRange(this.GetAllChildren(conn, X, type: VEItemType.PL_SQL)));
                 }
                 else
                 {
-                    result = this.GetAllChildren(conn, veitem, type: VGSPStatementType.VeItemType);
+                    result = this.GetAllChildren(conn, veitem, type: VEItemType.PL_SQL);
                 }
                 // A statement can be reached through more than one component, so duplicates are
                 // dropped by hierarchy id before sorting.
@@ -77,24 +77,24 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Description
                     switch (_parameter.Operation)
                     {
                         case "C":
-                            result.RemoveAll(X => X.DisplayIcon == VGSPSelectType.VeIconType);
-                            result.RemoveAll(X => X.DisplayIcon == VGSPUpdatetType.VeIconType);
-                            result.RemoveAll(X => X.DisplayIcon == VGSPDeleteType.VeIconType);
+                            result.RemoveAll(X => X.DisplayIcon == VEDisplayIconType.PL_SQL_Select);
+                            result.RemoveAll(X => X.DisplayIcon == VEDisplayIconType.PL_SQL_Update);
+                            result.RemoveAll(X => X.DisplayIcon == VEDisplayIconType.PL_SQL_Delete);
                             break;
                         case "R":
-                            result.RemoveAll(X => X.DisplayIcon == VGSPInsertType.VeIconType);
-                            result.RemoveAll(X => X.DisplayIcon == VGSPUpdatetType.VeIconType);
-                            result.RemoveAll(X => X.DisplayIcon == VGSPDeleteType.VeIconType);
+                            result.RemoveAll(X => X.DisplayIcon == VEDisplayIconType.PL_SQL_Insert);
+                            result.RemoveAll(X => X.DisplayIcon == VEDisplayIconType.PL_SQL_Update);
+                            result.RemoveAll(X => X.DisplayIcon == VEDisplayIconType.PL_SQL_Delete);
                             break;
                         case "U":
-                            result.RemoveAll(X => X.DisplayIcon == VGSPSelectType.VeIconType);
-                            result.RemoveAll(X => X.DisplayIcon == VGSPInsertType.VeIconType);
-                            result.RemoveAll(X => X.DisplayIcon == VGSPDeleteType.VeIconType);
+                            result.RemoveAll(X => X.DisplayIcon == VEDisplayIconType.PL_SQL_Select);
+                            result.RemoveAll(X => X.DisplayIcon == VEDisplayIconType.PL_SQL_Insert);
+                            result.RemoveAll(X => X.DisplayIcon == VEDisplayIconType.PL_SQL_Delete);
                             break;
                         case "D":
-                            result.RemoveAll(X => X.DisplayIcon == VGSPSelectType.VeIconType);
-                            result.RemoveAll(X => X.DisplayIcon == VGSPInsertType.VeIconType);
-                            result.RemoveAll(X => X.DisplayIcon == VGSPUpdatetType.VeIconType);
+                            result.RemoveAll(X => X.DisplayIcon == VEDisplayIconType.PL_SQL_Select);
+                            result.RemoveAll(X => X.DisplayIcon == VEDisplayIconType.PL_SQL_Insert);
+                            result.RemoveAll(X => X.DisplayIcon == VEDisplayIconType.PL_SQL_Update);
                             break;
                     }
                     // When filtering by operation removes every statement, the unfiltered list is
@@ -197,10 +197,10 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Description
                 else if (_parameter.ShowTableReferences)
                 {
 
-                    if (!_parameter.Select) result.RemoveAll(X => X.DisplayIcon == VGSPSelectType.VeIconType);
-                    if (!_parameter.Insert) result.RemoveAll(X => X.DisplayIcon == VGSPInsertType.VeIconType);
-                    if (!_parameter.Update) result.RemoveAll(X => X.DisplayIcon == VGSPUpdatetType.VeIconType);
-                    if (!_parameter.Delete) result.RemoveAll(X => X.DisplayIcon == VGSPDeleteType.VeIconType);
+                    if (!_parameter.Select) result.RemoveAll(X => X.DisplayIcon == VEDisplayIconType.PL_SQL_Select);
+                    if (!_parameter.Insert) result.RemoveAll(X => X.DisplayIcon == VEDisplayIconType.PL_SQL_Insert);
+                    if (!_parameter.Update) result.RemoveAll(X => X.DisplayIcon == VEDisplayIconType.PL_SQL_Update);
+                    if (!_parameter.Delete) result.RemoveAll(X => X.DisplayIcon == VEDisplayIconType.PL_SQL_Delete);
                     foreach (var item in result)
                     {
                         var columns = this.GetAllVEItemsReferencingIn(conn, item, VEAttributeType.TableSqlReference).FindAll(X => CommonMacroBaseExt.AllTableTypes(this).Contains(X.Type) || CommonMacroBaseExt.AllSynonymTypes(this).Contains(X.Type));
@@ -216,10 +216,10 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Description
                 }
                 else
                 {
-                    if (!_parameter.Select) result.RemoveAll(X => X.DisplayIcon == VGSPSelectType.VeIconType);
-                    if (!_parameter.Insert) result.RemoveAll(X => X.DisplayIcon == VGSPInsertType.VeIconType);
-                    if (!_parameter.Update) result.RemoveAll(X => X.DisplayIcon == VGSPUpdatetType.VeIconType);
-                    if (!_parameter.Delete) result.RemoveAll(X => X.DisplayIcon == VGSPDeleteType.VeIconType);
+                    if (!_parameter.Select) result.RemoveAll(X => X.DisplayIcon == VEDisplayIconType.PL_SQL_Select);
+                    if (!_parameter.Insert) result.RemoveAll(X => X.DisplayIcon == VEDisplayIconType.PL_SQL_Insert);
+                    if (!_parameter.Update) result.RemoveAll(X => X.DisplayIcon == VEDisplayIconType.PL_SQL_Update);
+                    if (!_parameter.Delete) result.RemoveAll(X => X.DisplayIcon == VEDisplayIconType.PL_SQL_Delete);
                 }
                 // Every kept statement opens the source of the analyzed item and records itself as
                 // the macro origin.

@@ -16,7 +16,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Description
         private StoredProcFilterParameter _parameter = new StoredProcFilterParameter();
 
         public GetStoredProcByFilter()
-            : base("Plsql_GetStoredProcFilter", VEMacroType.Description, new[] { VEProcedureType.VeItemType }, null)
+            : base("Plsql_GetStoredProcFilter", VEMacroType.Description, new[] { VEItemType.PL_Procedure }, null)
         {
             Priority = 120;
             
@@ -36,7 +36,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Description
             using var conn = GetNewConnection();
 
             CancelToken.ThrowIfCancellationRequested();
-            var result = this.GetAllVEItemListByType(conn, veitem, VGSPProcedureType.VeItemType);
+            var result = this.GetAllVEItemListByType(conn, veitem, VEItemType.PL_Procedure);
 
             // An empty filter keeps every procedure. Matching is a substring test, for example
             // "cust" matches "GET_CUSTOMER" only when match case is off.

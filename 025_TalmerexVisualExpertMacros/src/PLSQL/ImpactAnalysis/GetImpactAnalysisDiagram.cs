@@ -184,9 +184,9 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.ImpactAnalysis
         }
 
         [System.ComponentModel.Editor(typeof(DiagramLayoutEditor), typeof(ActiproSoftware.Windows.Controls.Grids.PropertyEditors.PropertyEditor))]
-        [LocalizedCategory(nameof(MacroCategories.Display))]
-        [LocalizedDisplayName(nameof(DisplayNames.DiagramLayoutName))]
-        [LocalizedDescription(nameof(DisplayNames.DiagramLayoutName))]
+        [LocalizedCategory("Display")]
+        [LocalizedDisplayName("DiagramLayoutName")]
+        [LocalizedDescription("DiagramLayoutName")]
         public VEDiagramLayout DiagramLayout
         {
             get { return diagramLayout; }

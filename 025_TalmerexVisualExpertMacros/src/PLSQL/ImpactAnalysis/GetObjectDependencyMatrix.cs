@@ -58,9 +58,9 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.ImpactAnalysis
             ShowCallerFullName = true;
         }
 
-        [LocalizedCategory(nameof(MacroCategories.Options))]
-        [LocalizedDisplayName(nameof(DisplayNames.ShowCallerFullName))]
-        [LocalizedDescription(nameof(DisplayNames.ShowCallerFullName))]
+        [LocalizedCategory("Options")]
+        [LocalizedDisplayName("ShowCallerFullName")]
+        [LocalizedDescription("ShowCallerFullName")]
         public bool ShowCallerFullName { get; set; }
     }
 

@@ -153,7 +153,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
 
                                 CancelToken.ThrowIfCancellationRequested();
 
-                                VEItemUI veitem = this.Transform(reader, cxt);
+                                VEItemUI veitem = this.Transform(reader, cxt, false);
                                 // PblName is the ancestor two levels below the item's own level
                                 // (GetAncestor(Level-2)). For an item at level 3 that is the
                                 // level-2 ancestor, and it is shown as the item's description.

@@ -156,7 +156,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
 
                                 CancelToken.ThrowIfCancellationRequested();
 
-                                VEItemUI veitem = this.Transform(reader, cxt);
+                                VEItemUI veitem = this.Transform(reader, cxt, false);
                                 veitem.DescriptionDisplay = Convert.ToString(reader["PblName"]);
                                 veitems.Add(veitem);
                             }

@@ -429,7 +429,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
             {
                 prefix = parameters.OleControlPrefix;
             }
-            else if ((item.DisplayIcon == VEDisplayIconType.UserObject) || (item.DisplayIcon == VEPBIcon.NonVisualUserObject))
+            else if ((item.DisplayIcon == VEDisplayIconType.UserObject) || (item.DisplayIcon == VEDisplayIconType.PBNonVisualObject))
             {
                 prefix = parameters.UserObjectPrefix;
             }
@@ -666,7 +666,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
                     // A USEROBJECT root covers two cases. Non-visual user objects are checked
                     // against the user object prefix, and every other control under it is checked
                     // against the tab page prefix.
-                    if (actualItem.DisplayIcon == VEPBIcon.NonVisualUserObject)
+                    if (actualItem.DisplayIcon == VEDisplayIconType.PBNonVisualObject)
                     {
                         if (!string.IsNullOrWhiteSpace(parameters.UserObjectPrefix))
                         {
@@ -937,7 +937,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
                 {
                     // Without the descendant option, non-visual user objects are not reported from
                     // code-rule results.
-                    result.RemoveAll(X => X.DisplayIcon == VEPBIcon.NonVisualUserObject);
+                    result.RemoveAll(X => X.DisplayIcon == VEDisplayIconType.PBNonVisualObject);
                 }
 
                 if (result != null && result.Count > 0)

@@ -34,7 +34,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Documentation
         {
             using (var connection = GetNewConnection())
             {
-                var attributeTypes = new[] { VEAttributeType.PBAttributeVariableScope, VEAttributeType.PB_VariableComment };
+                var attributeTypes = new[] { VEAttributeType.PB_VariableScope, VEAttributeType.PB_VariableComment };
                 var result = new List<VEItemUI>();
 
                 // The attribute children come back with their scope and comment attributes, in

@@ -38,7 +38,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Documentation
             using (var connection = GetNewConnection())
             {
                 var result = this.GetChildren(connection, veitem, VEItemType.PBAttribute, 
-					new[] { VEAttributeType.PBAttributeVariableScope },
+					new[] { VEAttributeType.PB_VariableScope },
 					VEItemOrderByStrategy.Order);
                 // The filter removes by icon rather than keeping a single icon, so every other
                 // variable icon survives.

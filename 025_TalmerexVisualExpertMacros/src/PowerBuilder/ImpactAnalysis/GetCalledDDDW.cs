@@ -97,7 +97,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
                                 Progress.TotalStep += 1;
                                 IVEProgressReporterHelper.SetIncrease(Progress);
 
-                                lVEItems.Add(this.Transform(reader, contextMacro));
+                                lVEItems.Add(this.Transform(reader, contextMacro, false));
                             }
                         }
                     }
@@ -147,7 +147,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
                                     Progress.TotalStep += 1;
                                     IVEProgressReporterHelper.SetIncrease(Progress);
 
-                                    var veitemTo = this.Transform(reader, contextMacro);
+                                    var veitemTo = this.Transform(reader, contextMacro, false);
                                     // Referenced DataWindows are marked as outgoing links and
                                     // nested under the column that references them, so the result
                                     // is a two-level tree.

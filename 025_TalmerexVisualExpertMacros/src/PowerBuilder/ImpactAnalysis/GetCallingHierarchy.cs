@@ -5,6 +5,7 @@ using Talmerex.VisualExpert.Engine.Macro.Options;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using Talmerex.VisualExpert.Macros.Global;
 
 namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
 {

@@ -127,7 +127,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
                                     this.Progress.TotalStep++;
                                     this.Progress.SetIncrease();
 
-                                    VEItemUI item = this.Transform(reader, context);
+                                    VEItemUI item = this.Transform(reader, context, false);
 
                                     // Rows of any other type are ignored.
                                     if (item.Type == VEItemType.PBDataWindow)

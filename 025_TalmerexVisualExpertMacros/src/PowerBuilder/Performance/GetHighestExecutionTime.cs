@@ -20,7 +20,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Performance
         /// </summary>
         public override bool CanSupportedVeItem(VEItemUI veItem)
         {
-            if (veItem.Type == VEItemType.PowerBuilderControl)
+            if (veItem.Type == VEItemType.PBControl)
             {
                 return base.CanSupportedVeItem(veItem) && veItem.DisplayIcon == VEDisplayIcon.PowerBuilderDatawindow24X24;
             }

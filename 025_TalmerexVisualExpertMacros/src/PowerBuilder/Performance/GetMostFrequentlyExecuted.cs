@@ -33,7 +33,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Performance
         /// </summary>
         public override bool CanSupportedVeItem(VEItemUI veItem)
         {
-            if (veItem.Type == VEItemType.PowerBuilderControl)
+            if (veItem.Type == VEItemType.PBControl)
             {
                 return base.CanSupportedVeItem(veItem) && veItem.DisplayIcon == VEDisplayIcon.PowerBuilderDatawindow24X24;
             }
@@ -96,7 +96,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Performance
                         {
                             // For a control, the walk goes one level deeper and keeps only the
                             // nodes whose hierarchy id equals the selected control.
-                            if (veitem.Type == VEItemType.PowerBuilderControl)
+                            if (veitem.Type == VEItemType.PBControl)
                             {
                                 foreach (var itemEvents in items.VeItemChildren)
                                 {

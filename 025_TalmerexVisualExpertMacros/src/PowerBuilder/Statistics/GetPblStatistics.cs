@@ -105,7 +105,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Statistics
                                 while (reader.Read())
                                 {
                                     CancelToken.ThrowIfCancellationRequested();
-                                    VEItemUI item = this.Transform(reader, context);
+                                    VEItemUI item = this.Transform(reader, context, false);
                                     // Convert.ToString turns a database null into an empty string,
                                     // so a library with no path or size attribute still gets a
                                     // value.

@@ -98,7 +98,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.SystemObjects
                                     // increase, so the bar grows as rows arrive.
                                     Progress.TotalStep++;
                                     IVEProgressReporterHelper.SetIncrease(Progress);
-                                    vEItems.Add(((IVEMacroBase)this).Transform(reader, context));
+                                    vEItems.Add(((IVEMacroBase)this).Transform(reader, context, false));
                                 }
                             }
                         }

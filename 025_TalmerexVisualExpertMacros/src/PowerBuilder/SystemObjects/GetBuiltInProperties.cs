@@ -104,7 +104,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.SystemObjects
                                     Progress.TotalStep++;
                                     IVEProgressReporterHelper.SetIncrease(Progress);
 
-                                    items.Add(this.Transform(reader, context));
+                                    items.Add(this.Transform(reader, context, false));
                                 }
                             }
                         }

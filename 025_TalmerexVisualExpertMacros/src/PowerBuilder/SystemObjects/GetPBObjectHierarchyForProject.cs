@@ -77,7 +77,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.SystemObjects
                                     IVEProgressReporterHelper.SetIncrease(Progress);
 
                                     // If several rows match, the last one read wins.
-                                    application = this.Transform(reader, context);
+                                    application = this.Transform(reader, context, false);
                                 }
                             }
                         }

@@ -206,7 +206,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.CodeReview
             result.FindAll(X => X.Type == VEItemType.TS_Unique_Key).ForEach(X => X.DescriptionDisplay = $"Prefix {parameters.UniqueKey} required");
 
             //Index
-            result.FindAll(X => X.DisplayIcon == VEDisplayIconType.TS_PrimaryKeyClusteredIndex).ForEach(X => 
+            result.FindAll(X => X.DisplayIcon == VEDisplayIconType.TS_CLUSTERED_INDEX).ForEach(X => 
             {
                 X.DescriptionDisplay = $"Prefix {parameters.PrimaryKeyClusteredIndex} required";
                 X.DisplayIcon = VEDisplayIconType.TS_IndexOnTable;
@@ -256,10 +256,10 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.CodeReview
             result.FindAll(X => X.Type == VEItemType.TS_Unique_Key).ForEach(X => X.DescriptionDisplay = $"Prefix {parameters.UniqueKey} required");
 
             // Index
-            result.RemoveAll(X => X.DisplayIcon == VEDisplayIconType.TS_PrimaryKeyClusteredIndex && X.Name.TrimStart('[').TrimEnd(']').StartsWith(parameters.PrimaryKeyClusteredIndex, StringComparison.InvariantCultureIgnoreCase));
+            result.RemoveAll(X => X.DisplayIcon == VEDisplayIconType.TS_CLUSTERED_INDEX && X.Name.TrimStart('[').TrimEnd(']').StartsWith(parameters.PrimaryKeyClusteredIndex, StringComparison.InvariantCultureIgnoreCase));
             // The description must be set before DisplayIcon is overwritten in the same lambda,
             // because the icon is the only thing marking this as a clustered primary-key index.
-            result.FindAll(X => X.DisplayIcon == VEDisplayIconType.TS_PrimaryKeyClusteredIndex).ForEach(X => 
+            result.FindAll(X => X.DisplayIcon == VEDisplayIconType.TS_CLUSTERED_INDEX).ForEach(X => 
             { X.DescriptionDisplay = $"Prefix {parameters.PrimaryKeyClusteredIndex} required";
                 X.DisplayIcon = VEDisplayIconType.TS_IndexOnTable;
             });

@@ -43,7 +43,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Description
                                                     VEItemType.TS_Variable_Table,
                                                     VEItemType.TS_Temporary_Table,
                                                     VEItemType.TS_Type,
-                                                    VEItemType.TS_IndexedView,
+                                                    VEItemType.TS_View,
                                                     VEItemType.TS_SystemView,
                                                     VEItemType.TS_Synonym,
                                                     VEItemType.TS_Synonym,
@@ -114,9 +114,9 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Description
                     {
                         tempCollection.Add(dctrVeItemTypes[VEItemType.TS_View]);
                     }
-                    if (dctrVeItemTypes.ContainsKey(VEItemType.TS_IndexedView))
+                    if (dctrVeItemTypes.ContainsKey(VEItemType.TS_View))
                     {
-                        tempCollection.Add(dctrVeItemTypes[VEItemType.TS_IndexedView]);
+                        tempCollection.Add(dctrVeItemTypes[VEItemType.TS_View]);
                     }
                     if (dctrVeItemTypes.ContainsKey(VEItemType.TS_SystemView))
                     {

@@ -135,7 +135,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.Macro.Generic
 
               // Libraries show their full name as the description. Every other type shows its
               // Description attribute.
-              if (TypeSearching[0] == VEItemType.PBLibrary)
+              if (TypeSearching[0] == VEItemType.PBPbl)
                   listItems.ForEach(X => X.Description = X.FullName);
               else
                   listItems.ForEach(X => X.Description = X.GetAttribute(VEAttributeType.Description));
@@ -167,7 +167,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.Macro.Generic
     /// <summary>
     /// This must stay declared before Id, because static initializers run in textual order.
     /// </summary>
-    static private VEItemType TypeInfo = VEItemType.PBLibrary;
+    static private VEItemType TypeInfo = VEItemType.PBPbl;
     /// <summary>
     /// Gives "PB_DOC_VEItemListingCommonMacro_PBLibrary". Descriptions become the library's full
     /// name.

@@ -48,7 +48,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2.Resolvers
 					else
 					{
 						// déclarations entièrement anonymes : 	VEItemType = 5048	
-						if (item.Type == VEItemType.SQL_Comment)
+						if (item.Type == VEItemType.PL_Comment)
 						{
 							// Climbs past nested anonymous blocks to the first named ancestor, so
 							// every anonymous block under one named item shares one counter.
@@ -196,7 +196,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2.Resolvers
 			VESqlServerItem parent = item.Parent;
 			while (parent != null)
 			{
-				if (parent.Type == VEItemType.SQL_Comment)
+				if (parent.Type == VEItemType.PL_Comment)
 					parent = parent.Parent;
 				else
 					return parent;
@@ -237,7 +237,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2.Resolvers
 					{ 
 						foreach (VEParserItemBase child in componentItem.Children.Values) { 
 
-							if (child.Type != VEItemType.SQL_Comment)
+							if (child.Type != VEItemType.PL_Comment)
 							{
 							}
 							else
@@ -261,7 +261,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2.Resolvers
 				// GlobalDeclarations stays keyed by the old ids.
 				foreach (VESqlServerItem item in result.GlobalDeclarations.Values)
 				{
-					if (item.Type != VEItemType.SQL_Comment)
+					if (item.Type != VEItemType.PL_Comment)
 					{
 						// nothing to do
 					}
@@ -703,16 +703,16 @@ namespace Talmerex.VisualExpert.ParserManagerV2.Resolvers
 				case VEItemType.ExternalFunction:
 					icon = (int)VEItemType.ExternalFunction;
 					break;
-				case VEItemType.SQL_Procedure:
-					icon = (int)VEItemType.SQL_Procedure;
+				case VEItemType.PL_Procedure:
+					icon = (int)VEItemType.PL_Procedure;
 					break;
-				case VEItemType.SQL_FUNCTION:
-					icon = (int)VEItemType.SQL_FUNCTION;
+				case VEItemType.TS_Function:
+					icon = (int)VEItemType.TS_Function;
 					break;
 			}
 
 			if (icon != -1)
-				item.SetAttribute(VEAttributeType.Icon, icon.ToString());
+				item.SetAttribute(VEAttributeType.DisplayIcon, icon.ToString());
 		}
 
 		/// <summary>

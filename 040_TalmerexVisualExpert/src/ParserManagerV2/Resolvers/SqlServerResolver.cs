@@ -328,7 +328,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2.Resolvers
                             globalItem.Type = VEItemType.GenericSQL_Package;
                         break;
                     }
-                case VEItemType.SQLServerServer:
+                case VEItemType.TS_Server:
                     {
                         if (globalItem.Type == VEItemType.AppPLSQLPackageFunction || globalItem.Type == VEItemType.GenericSQL_Function)
                             globalItem.Type = VEItemType.GenericSQL_Function;
@@ -336,7 +336,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2.Resolvers
                     }
                 case VEItemType.AppPLSQLPackageFunction:
                     {
-                        if (globalItem.Type == VEItemType.SQLServerServer || globalItem.Type == VEItemType.GenericSQL_Package)
+                        if (globalItem.Type == VEItemType.TS_Server || globalItem.Type == VEItemType.GenericSQL_Package)
                             globalItem.Type = VEItemType.GenericSQL_Package;
                         break;
                     }
@@ -463,7 +463,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2.Resolvers
             {
                 switch (item.Key)
                 {
-                    case VEItemType.SQLServerServer:
+                    case VEItemType.TS_Server:
                         {
                             servers = item.ToList();
                             break;
@@ -854,7 +854,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2.Resolvers
         private VESqlServerLink GetLink(List<VESqlServerLink> links)
         {
             //preference for table preferences
-            var link = links.FirstOrDefault(l => l.LinkLocationType == VELinkLocationType.SQLServerUSE); //Use will always be a table
+            var link = links.FirstOrDefault(l => l.LinkLocationType == VELinkLocationType.SQL_From); //Use will always be a table
             if (link == null)
                 link = links.First();
             return link;
@@ -1029,7 +1029,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2.Resolvers
             {
                 case 2: //that is server - directly below the application.
                     {
-                        var serverItem = VESqlServerItem.CreateVirtualItem(tags[1], parentId, VEItemType.SQLServerServer);
+                        var serverItem = VESqlServerItem.CreateVirtualItem(tags[1], parentId, VEItemType.TS_Server);
                         vitem = globalData.GlobalApplication;
                         vitem.Children.Add(serverItem.ParserId, serverItem);
                         globalData.GlobalDeclarations.Add(serverItem.ParserId, serverItem);
@@ -1191,10 +1191,10 @@ namespace Talmerex.VisualExpert.ParserManagerV2.Resolvers
         {
             string itemName = PBTypeExtensions.GetNameFromParserId(parserId);
             VESqlServerItem temp = VESqlServerItem.CreateVirtualItem(sqlServerLink, parserId, itemName);
-            if (sqlServerLink.LinkLocationType == VELinkLocationType.SQLServerUSE)
+            if (sqlServerLink.LinkLocationType == VELinkLocationType.SQL_From)
             {
                 int useType = (int)SQLServerRecordType.Table;
-                temp.SetAttribute(VEAttributeType.RecordType, useType.ToString());
+                temp.SetAttribute(VEAttributeType.DB_Object_Type, useType.ToString());
             }
             return temp;
         }

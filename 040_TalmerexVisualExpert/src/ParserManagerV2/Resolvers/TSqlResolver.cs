@@ -664,7 +664,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2.Resolvers
             }
 
             if (icon != -1)
-                item.SetAttribute(VEAttributeType.Attribute_DisplayIconType, icon.ToString());
+                item.SetAttribute(VEAttributeType.DisplayIcon, icon.ToString());
         }
         #endregion
 
@@ -738,7 +738,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2.Resolvers
         {
             // if the item has his attribute already set then we update it
             // else we create the attribute with the proper information
-            VEParserAttributeBase icon = item.Attributes.Where(x => x.AttributeType == VEAttributeType.Attribute_DisplayIconType).FirstOrDefault();
+            VEParserAttributeBase icon = item.Attributes.Where(x => x.AttributeType == VEAttributeType.DisplayIcon).FirstOrDefault();
 
             if (icon != null)
             {
@@ -748,7 +748,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2.Resolvers
             }
             else
             {
-                item.SetAttribute(VEAttributeType.Attribute_DisplayIconType, ((int) item.Type).ToString());
+                item.SetAttribute(VEAttributeType.DisplayIcon, ((int) item.Type).ToString());
             }
         }
 
@@ -1330,7 +1330,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2.Resolvers
             }
             else
             {
-                item.SetAttribute(VEAttributeType.Attribute_DisplayIconType, ((int) item.Type).ToString());
+                item.SetAttribute(VEAttributeType.DisplayIcon, ((int) item.Type).ToString());
             }
         }
 

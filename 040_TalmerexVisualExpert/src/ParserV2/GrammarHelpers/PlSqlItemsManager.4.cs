@@ -237,9 +237,9 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers {
                 this.AddToPublicDeclaration(parserSystemType);
             }
             // AddAttributeToItem is called even when a token is null.
-            AddAttributeToItem(item, synonmscope, VEAttributeType.SynonymObject);
-            AddAttributeToItem(item, sourcename, VEAttributeType.SynonymSource);
-            AddAttributeToItem(item, externalsource, VEAttributeType.SynonymExternalSource);
+            AddAttributeToItem(item, synonmscope, VEAttributeType.PL_SYNONM_SCOPE);
+            AddAttributeToItem(item, sourcename, VEAttributeType.PL_SYNONM_SOURCE);
+            AddAttributeToItem(item, externalsource, VEAttributeType.PL_SYNONM_EXTERNAL_SOURCE);
             return item;
         }
 
@@ -312,9 +312,9 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers {
 
         public VESqlServerItem CreateParameterItem(ParserRuleReturnScope<IToken> parameterNameToken, ParserRuleReturnScope<IToken> parameterTypeToken, ParserRuleReturnScope<IToken> parameterDataTypeToken, ParserRuleReturnScope<IToken> parameterDefaultValueToken, VEItemType type) {
             var item = this.GetItemFromParserRule(parameterNameToken, VEItemType.PBParameter);
-            AddAttributeToItem(item, parameterTypeToken, VEAttributeType.ParameterTypeOrMode);
-            AddAttributeToItem(item, parameterDataTypeToken, VEAttributeType.ParameterDataType);
-            AddAttributeToItem(item, parameterDefaultValueToken, VEAttributeType.ParameterDefaultValue);
+            AddAttributeToItem(item, parameterTypeToken, VEAttributeType.PL_ParameterType);
+            AddAttributeToItem(item, parameterDataTypeToken, VEAttributeType.PL_ParameterDataType);
+            AddAttributeToItem(item, parameterDefaultValueToken, VEAttributeType.PL_ParameterDefaultValue);
             // Only a supplied default value flags the parameter as defaulted. An existing ItemInfo
             // is updated in place rather than replaced.
             if (parameterDefaultValueToken != null) {
@@ -350,7 +350,7 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers {
             var item = this.SchemaChildLevelItem(nameToken, type, null);
             if (!string.IsNullOrEmpty(item.ParentId)) item = this.AddToDeclaration(item);
 
-            AddAttributeToItem(item, dataTypeToken, VEAttributeType.ElementTypeDefiniion);
+            AddAttributeToItem(item, dataTypeToken, VEAttributeType.PL_DATA_TYPE);
 
             return item;
         }
@@ -375,7 +375,7 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers {
                 VESqlServerItem item = this.GetVirtualLeafItem(TABLE + iteratorIdx, type, currentType.ParserId);
                 this.AddToParent(ref item, currentType, null);
                 item = this.AddToDeclaration(item);
-                AddAttributeToItem(item, dataTypeToken, VEAttributeType.ElementTypeDefiniion);
+                AddAttributeToItem(item, dataTypeToken, VEAttributeType.PL_DATA_TYPE);
             }
         }
 
@@ -416,7 +416,7 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers {
                 AddAttributeToItem(item, isGlobalandTempTable, VEAttributeType.GlobalAndTempTable);
             }
             //set xmltype table
-            if (IsXMLTypeTable) AddAttributeToItem(item, "xmltype", VEAttributeType.XMLTypeTable);
+            if (IsXMLTypeTable) AddAttributeToItem(item, "xmltype", VEAttributeType.PL_TABLE_TYPE);
 
             AddSourceObjectAttribute(item, Columns);
             this.StoreAncestorLinkForSelectStatement(queryOutput.AncestorLinks, item);
@@ -476,7 +476,7 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers {
 
 
             //set xmltype table
-            if (IsXMLTypeTable) AddAttributeToItem(item, "xmltype", VEAttributeType.XMLTypeTable);
+            if (IsXMLTypeTable) AddAttributeToItem(item, "xmltype", VEAttributeType.PL_TABLE_TYPE);
 
             AddSourceObjectAttribute(item, Columns);
             this.StoreAncestorLinkForSelectStatement(queryOutput.AncestorLinks, item);

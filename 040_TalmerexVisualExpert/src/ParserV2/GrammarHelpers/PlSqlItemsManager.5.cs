@@ -257,7 +257,7 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers
             }
             // The view-scope attribute is added even when the view has no parent and was neither
             // declared nor scoped.
-            AddAttributeToItem(item, viewScope, VEAttributeType.Viewscope);
+            AddAttributeToItem(item, viewScope, VEAttributeType.PL_VIEW_SCOPE);
             return item;
         }
 
@@ -295,7 +295,7 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers
                 VESqlServerItem databaseLinkItem = pLSQLSystemType;
                 AddItemToPublicSchema(ref databaseLinkItem);
                 AddAttributeToItem(databaseLinkItem, databaseLinkScope,
-                    VEAttributeType.DblinkScope);
+                    VEAttributeType.PL_DATABASELINK_SCOPE);
                 OpenScope(databaseLinkItem);
                 return databaseLinkItem;
             }
@@ -316,7 +316,7 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers
                 // This branch runs only when databaseLinkScope is null, so the attribute is added
                 // with a null value.
                 AddAttributeToItem(item, databaseLinkScope,
-                    VEAttributeType.DblinkScope);
+                    VEAttributeType.PL_DATABASELINK_SCOPE);
                 OpenScope(item);
                 return item;
             }
@@ -376,7 +376,7 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers
                     VEAttributeType.BlockType);
                 VEDisplayIconType DisplayIconType = GetDisplayIconType(type);
                 AddAttributeToItem(item, ((int)DisplayIconType).ToString(),
-                    VEAttributeType.IconType);
+                    VEAttributeType.DisplayIcon);
                 AddToParent(ref item, parent);
                 item = AddToDeclaration(item);
                 // The name is set again after AddToDeclaration, which can return a different
@@ -394,15 +394,15 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers
             switch (type)
             {
                 case VEItemType.SQL_ParserV2_Select:
-                    return VEDisplayIconType.PLSQL_Select_Statement;                
+                    return VEDisplayIconType.PL_SQL_Select;                
                 case VEItemType.SQL_ParserV2_Insert:
-                    return VEDisplayIconType.PLSQL_Insert_Statement;                
+                    return VEDisplayIconType.PL_SQL_Insert;                
                 case VEItemType.SQL_ParserV2_Update:
-                    return VEDisplayIconType.PLSQL_Update_Statement;                
+                    return VEDisplayIconType.PL_SQL_Update;                
                 case VEItemType.SQL_ParserV2_Delete:
-                    return VEDisplayIconType.PLSQL_Delete_Statement;                
+                    return VEDisplayIconType.PL_SQL_Delete;                
                 default:
-                    return VEDisplayIconType.PLSQL_Statement;
+                    return VEDisplayIconType.PL_SQL;
             }
         }
 
@@ -432,28 +432,28 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers
         public void AddUserIsGlobalAttribute(VESqlServerItem userItem, ParserRuleReturnScope<IToken> globalKey)
         {
             AddAttributeToItem(userItem, globalKey,
-               VEAttributeType.UserIsGlobal);
+               VEAttributeType.PL_USER_IS_GLOBAL);
         }
 
         public void AddUserDefaultTableSpaceAttribute(VESqlServerItem userItem, ParserRuleReturnScope<IToken> tspaceName)
         {
             AddAttributeToItem(userItem, tspaceName,
-               VEAttributeType.UserDefaultTableSpaceAttribute);
+               VEAttributeType.PL_USER_DEFAULT_TABLESPACE);
         }
 
         public void AddUserTempTableSpaceAttribute(VESqlServerItem userItem, ParserRuleReturnScope<IToken> tspaceName)
         {
             AddAttributeToItem(userItem, tspaceName,
-                VEAttributeType.UserTempTableSpaceAttribute);
+                VEAttributeType.PL_USER_TEMP_TABLESPACE);
         }
 
         public void AddFunctionAttributes(VESqlServerItem functionItem, ParserRuleReturnScope<IToken> returnType, ParserRuleReturnScope<IToken> callSpec,
            ParserRuleReturnScope<IToken> externalLibraryRef, string scope)
         {
             AddAttributeToItem(functionItem, callSpec,
-                VEAttributeType.FunctionCallSpecAttribute);
+                VEAttributeType.PL_FUNCTION_CALL_SPEC);
             AddAttributeToItem(functionItem, externalLibraryRef,
-                VEAttributeType.FunctionExternalLibraryReferenceAttribute);
+                VEAttributeType.PL_FUNCTION_EXTERNAL_REFERENCE);
             AddAttributeToItem(functionItem, scope,
                 VEAttributeType.Scope);
         }
@@ -461,9 +461,9 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers
            ParserRuleReturnScope<IToken> externalLibraryRef, string scope)
         {
             AddAttributeToItem(procedureItem, callSpec,
-                VEAttributeType.ProcedureCallSpecAttribute);
+                VEAttributeType.PL_PROCEDURE_CALL_SPEC);
             AddAttributeToItem(procedureItem, externalLibraryRef,
-                VEAttributeType.ProcedureExternalLibraryReferenceAttribute);
+                VEAttributeType.PL_PROCEDURE_EXTERNAL_REFERENCE);
             AddAttributeToItem(procedureItem, scope,
                 VEAttributeType.Scope);
         }
@@ -471,18 +471,18 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers
         public void AddOIDAttributeToType(VESqlServerItem typeItem, IToken oidName)
         {
             AddAttributeToItem(typeItem, oidName,
-                VEAttributeType.TypeSpecAttributesOID);
+                VEAttributeType.PL_TYPE_OID);
         }
 
         public void AddTriggerAttributes(VESqlServerItem triggerItem, ParserRuleReturnScope<IToken> triggerOrder, ParserRuleReturnScope<IToken> triggerState,
            ParserRuleReturnScope<IToken> triggerCondition)
         {
             AddAttributeToItem(triggerItem, triggerOrder,
-                VEAttributeType.TriggerSimpleDMLOrder);
+                VEAttributeType.PL_TRIGGER_ORDER);
             AddAttributeToItem(triggerItem, triggerState,
-                VEAttributeType.TriggerState);
+                VEAttributeType.PL_TRIGGER_STATE);
             AddAttributeToItem(triggerItem, triggerCondition,
-                VEAttributeType.TriggerCondition);
+                VEAttributeType.PL_TRIGGER_CONDITION);
         }
 
         /// <summary>
@@ -497,13 +497,13 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers
             dMLType = isNonDML ? "NONDML" : dMLType;
             dMLType = isInsteadOf ? "INSTEAD OF DML" : dMLType;
             AddAttributeToItem(triggerItem, dMLType,
-                VEAttributeType.TriggerDMLType);
+                VEAttributeType.PL_TRIGGER_DML_TYPE);
         }
 
         public void AddTriggerEventAttribute(VESqlServerItem triggerItem, ParserRuleReturnScope<IToken> dmlClause)
         {           
             AddAttributeToItem(triggerItem, dmlClause,
-                VEAttributeType.TriggerEvent);
+                VEAttributeType.PL_TRIGGER_EVENT);
         }
 
         public void AddTriggerTypeAttribute(VESqlServerItem triggerItem, ParserRuleReturnScope<IToken> triggerType)
@@ -521,9 +521,9 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers
             if (type != null)
             {
                 AddAttributeToItem(type, invokeRights,
-                    VEAttributeType.TypeSpecAttributesInvokeRight);
+                    VEAttributeType.PL_AUTHID);
                 AddAttributeToItem(type, objectUnder,
-                    VEAttributeType.TypeSpecAttributesObjectUnder);                
+                    VEAttributeType.PL_ANCESTOR_TYPE);                
                 
                 // Modifier clause texts are joined with commas into one attribute, for example
                 // "FINAL,INSTANTIABLE".
@@ -531,7 +531,7 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers
                 {
                     var Modifiers = string.Join(",",  modifierClauses.Select(x => ParserManagerV2.ParserExtensions.Text(x, input)));
                     AddAttributeToItem(type, Modifiers,
-                        VEAttributeType.TypeSpecAttributesModifierClause);
+                        VEAttributeType.PL_MODIFIER_CLAUSE);
                 }
             }
         }
@@ -543,11 +543,11 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers
             if (type != null)
             {
                 AddAttributeToItem(type, externalName,
-                VEAttributeType.TypeSpecAttributesExternalName);
+                VEAttributeType.PL_EXTERNAL_REFERENCE);
                 AddAttributeToItem(type, java,
                     VEAttributeType.SQLJObjName);
                 AddAttributeToItem(type, usingKey,
-                    VEAttributeType.TypeSpecAttributesUsing);
+                    VEAttributeType.PL_USING_REFERENCE);
             }
         }
 
@@ -579,7 +579,7 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers
                     VEAttributeType.DataType);
 
                 AddAttributeToItem(item, defaultValue,
-                    VEAttributeType.DefaultValue);
+                    VEAttributeType.PL_DEFAULT_VALUE);
 
                 // The item must be attached to its parent before it is declared.
                 AddToParent(ref item, parent);

@@ -102,8 +102,8 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers
             item.CharPositionInLine = name.Stop.CharPositionInLine;
             item.SourceCodeExtractedId = SourceCodeId;
             item.Name = ParserManagerV2.ParserExtensions.Text(name, input);
-            AddAttributeToItem(item, dataType, VEAttributeType.RecordColumnDataType);
-            AddAttributeToItem(item, defaultValue, VEAttributeType.RecordColumnDefaultValue);
+            AddAttributeToItem(item, dataType, VEAttributeType.PL_COLUMN_DATATYPE);
+            AddAttributeToItem(item, defaultValue, VEAttributeType.PL_COLUMN_DEFAULT_VALUE);
             return item;
         }
 
@@ -122,7 +122,7 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers
             {
                 item.ParentId = itemParent.ParserId;
                 item.ParserId = item.ParentId + "|" + item.Name;
-                AddAttributeToItem(item, dataType, VEAttributeType.VariableType);
+                AddAttributeToItem(item, dataType, VEAttributeType.PL_DATA_TYPE);
                 AddToParent(ref item, itemParent);
                 item = this.AddToDeclaration(item);
             }
@@ -163,7 +163,7 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers
             VESqlServerItem tableTypeItem = MyApplication.ScopeManager.GetCurrentScope();
             if (tableTypeItem != null)
             {
-                AddAttributeToItem(tableTypeItem, dataType, VEAttributeType.VariableType);
+                AddAttributeToItem(tableTypeItem, dataType, VEAttributeType.PL_DATA_TYPE);
             }
         }
 
@@ -182,7 +182,7 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers
             {
                 item.ParentId = itemParent.ParserId;
                 item.ParserId = item.ParentId + "|" + item.Name;
-                AddAttributeToItem(item, dataType, VEAttributeType.VariableType);
+                AddAttributeToItem(item, dataType, VEAttributeType.PL_DATA_TYPE);
                 AddToParent(ref item, itemParent);
                 item = this.AddToDeclaration(item);
             }
@@ -196,9 +196,9 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers
             VESqlServerItem blockItem = MyApplication.ScopeManager.GetCurrentScope();
             if (blockItem != null)
             {
-                AddAttributeToItem(blockItem, pragmaType, VEAttributeType.PrgAutonomousTransactionType);
-                AddAttributeToItem(blockItem, pragmaReferences, VEAttributeType.PrgAutonomousTransactionReferences);
-                AddAttributeToItem(blockItem, pragmaValue, VEAttributeType.PrgAutonomousTransactionValue);
+                AddAttributeToItem(blockItem, pragmaType, VEAttributeType.PL_PRAGMA_TYPE);
+                AddAttributeToItem(blockItem, pragmaReferences, VEAttributeType.PL_PRAGMA_REFERENCE);
+                AddAttributeToItem(blockItem, pragmaValue, VEAttributeType.PL_PRAGMA_VALUE);
             }
         }
 
@@ -297,7 +297,7 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers
                 block.ParentId = parent.ParserId;
                 block.ParserId = block.ParentId + "|" + block.Name;
                 string stringLabel = String.Join(",", label.Select(x => ParserManagerV2.ParserExtensions.Text(x, input)));
-                AddAttributeToItem(block, stringLabel, VEAttributeType.ItemLabel);
+                AddAttributeToItem(block, stringLabel, VEAttributeType.PL_PLSQL_BLOCK_LABELS);
             }
             else
             {
@@ -452,7 +452,7 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers
                     // depends on other links and goes to the dependant group.
                     if (item.Previous == null)
                     {
-                        if (item.TypeOfLink == VELinkType.Function)
+                        if (item.TypeOfLink == VELinkType.PL_Function_Reference)
                         {
                             if (item.Parameters == null || item.Parameters.Count == 0)
                             {
@@ -564,7 +564,7 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers
         {
             switch (ancestorLink.TypeOfLink)
             {
-                case VELinkType.Type:
+                case VELinkType.PL_Type_Reference:
                 case VELinkType.Table:
                 case VELinkType.View:
                 case VELinkType.GenericSQL_Ancestor_Object_Reference:
@@ -597,7 +597,7 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers
             if (!link.IsSqlLink && link.TypeOfLink != VELinkType.ParameterPackage)
             {
                 if (link.Previous == null)
-                    if (link.TypeOfLink == VELinkType.Function)
+                    if (link.TypeOfLink == VELinkType.PL_Function_Reference)
                     {
                         if (link.Parameters == null || link.Parameters.Count == 0)
                             StoreIntermediateReferences(link);
@@ -657,7 +657,7 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers
             // The new link has no source. It gets its source later, when its link scope is closed
             // through SetSourceToLink.
             VEPlSqlServerLink newLink = GetVEPlSqlServerLinkFromParserRule(parserResult, null, SourceCodeId, VEItemType.PlSqlResolvedLink);
-            newLink.TypeOfLink = VELinkType.Type;
+            newLink.TypeOfLink = VELinkType.PL_Type_Reference;
             return newLink;
         }
         #endregion

@@ -155,7 +155,7 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers
                 case VEItemType.VARRAY:
                 case VEItemType.TABLEOF:
                 case VEItemType.RECORD:
-                case VEItemType.CONSTANT:
+                case VEItemType.PL_Constant:
                     return MyApplication.Schema;
                 default:
                     return null;

@@ -104,7 +104,7 @@ public partial class DataWindowParser : BaseParser
             VEPowerBuilderObjectItem newItem = new VEPowerBuilderObjectItem();
             string atValue = attributeValue.Text(input);
 
-            newItem.Type = Talmerex.VisualExpert.Common.Model.VEItemType.DW_ATTRIBUTE;
+            newItem.Type = Talmerex.VisualExpert.Common.Model.VEItemType.PBDWAttribute;
             newItem.Name = attributeName.Text(input);
             newItem.ItemValue = atValue;
             this.SetItemPosition(newItem, attributeName, attributeValue);
@@ -126,16 +126,16 @@ public partial class DataWindowParser : BaseParser
                 switch (attributeItem.Name.ToLower())
                 {
                     case "update":
-                        attributeItem.SetAttribute(VEAttributeType.DW_TABLE_UPDATE_ATTRIBUTE, attributeItem.ItemValue);
+                        attributeItem.SetAttribute(VEAttributeType.PBDWColumnUpdate, attributeItem.ItemValue);
                         break;
                     case "updatewhere":
-                        attributeItem.SetAttribute(VEAttributeType.DW_TABLE_UPDATE_WHERE_ATTRIBUTE, attributeItem.ItemValue);
+                        attributeItem.SetAttribute(VEAttributeType.PBDWColumnUpdateWhere, attributeItem.ItemValue);
                         break;
                     case "updatewhereclause":
-                        attributeItem.SetAttribute(VEAttributeType.DW_TABLE_UPDATE_WHERE_CLAUSE_ATTRIBUTE, attributeItem.ItemValue);
+                        attributeItem.SetAttribute(VEAttributeType.PBDWColumnUpdateWhereClause, attributeItem.ItemValue);
                         break;
                     case "updatekeyinplace":
-                        attributeItem.SetAttribute(VEAttributeType.DW_TABLE_UPDATE_KEY_IN_PLACE_ATTRIBUTE, attributeItem.ItemValue);
+                        attributeItem.SetAttribute(VEAttributeType.PBDWColumnUpdateKeyInPlace, attributeItem.ItemValue);
                         break;
 
                 }
@@ -146,7 +146,7 @@ public partial class DataWindowParser : BaseParser
         public VEParserItemBase GetAttributeItemExtended(ParserRuleReturnScope<IToken> attributeName, ParserRuleReturnScope<IToken> attributeValue, bool isAttributeDotMethod)
         {
             VEPowerBuilderObjectItem newItem = new VEPowerBuilderObjectItem();
-            newItem.Type = Talmerex.VisualExpert.Common.Model.VEItemType.DW_ATTRIBUTE;
+            newItem.Type = Talmerex.VisualExpert.Common.Model.VEItemType.PBDWAttribute;
             newItem.Name = attributeName.Text(input);
 
             newItem.ItemValue = attributeValue.Text(input);

@@ -270,16 +270,16 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 					attribute.SetAttribute(VEAttributeType.DataWindow_Column_Format, at.ItemValue); 
 					break;
 				case "updatewhere":
-					attribute.SetAttribute(VEAttributeType.DataWindow_Column_UpdateWhereCheck, at.ItemValue);
+					attribute.SetAttribute(VEAttributeType.PBDWColumnUpdateWhere, at.ItemValue);
 					break;
 				case "updatewhereclause":
-					attribute.SetAttribute(VEAttributeType.DataWindow_Column_UpdateWhereClause, at.ItemValue);
+					attribute.SetAttribute(VEAttributeType.PBDWColumnUpdateWhereClause, at.ItemValue);
 					break;
 				case "updatekeyinplace":
-					attribute.SetAttribute(VEAttributeType.DataWindow_Column_UpdateKeyInPlace, at.ItemValue);
+					attribute.SetAttribute(VEAttributeType.PBDWColumnUpdateKeyInPlace, at.ItemValue);
 					break;
 				case "update": 
-					attribute.SetAttribute(VEAttributeType.DataWindow_Column_Update, at.ItemValue); 
+					attribute.SetAttribute(VEAttributeType.PBDWColumnUpdate, at.ItemValue); 
 					break;
 			}
 		}

@@ -30,115 +30,115 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars {
 			switch (type.ToLower()) {
 				case "bitmap":
 					item.Type = VEItemType.DATAWINDOW_BITMAP;
-					item.SetAttribute(VEAttributeType.SUBTYPE, ((int)DataWindowItemSubType.DATAWINDOW_BITMAP).ToString());
+					item.SetAttribute(VEAttributeType.PB_InternalType, ((int)DataWindowItemSubType.DATAWINDOW_BITMAP).ToString());
 					break;
 				case "button":
 					item.Type = VEItemType.DATAWINDOW_BUTTON;
-					item.SetAttribute(VEAttributeType.SUBTYPE, ((int)DataWindowItemSubType.DATAWINDOW_BUTTON).ToString());
+					item.SetAttribute(VEAttributeType.PB_InternalType, ((int)DataWindowItemSubType.DATAWINDOW_BUTTON).ToString());
 					break;
 				case "columntable":
 					item.Type = VEItemType.DATAWINDOW_COLUMN_TABLE;
-					item.SetAttribute(VEAttributeType.SUBTYPE, ((int)DataWindowItemSubType.DATAWINDOW_COLUMN).ToString());
+					item.SetAttribute(VEAttributeType.PB_InternalType, ((int)DataWindowItemSubType.DATAWINDOW_COLUMN).ToString());
 					break;
 				case "columnui":
 					item.Type = VEItemType.DATAWINDOW_COLUMN_UI;
-					item.SetAttribute(VEAttributeType.SUBTYPE, ((int)DataWindowItemSubType.DATAWINDOW_COLUMN).ToString());
+					item.SetAttribute(VEAttributeType.PB_InternalType, ((int)DataWindowItemSubType.DATAWINDOW_COLUMN).ToString());
 					break;
 				case "compute":
 					item.Type = VEItemType.DATAWINDOW_COMPUTE;
-					item.SetAttribute(VEAttributeType.SUBTYPE, ((int)DataWindowItemSubType.DATAWINDOW_COMPUTE).ToString());
+					item.SetAttribute(VEAttributeType.PB_InternalType, ((int)DataWindowItemSubType.DATAWINDOW_COMPUTE).ToString());
 					break;
 				case "crosstab":
 					item.Type = VEItemType.DATAWINDOW_CROSS_TAB;
-					item.SetAttribute(VEAttributeType.SUBTYPE, ((int)DataWindowItemSubType.DATAWINDOW_CROSSTAB).ToString());
+					item.SetAttribute(VEAttributeType.PB_InternalType, ((int)DataWindowItemSubType.DATAWINDOW_CROSSTAB).ToString());
 					break;
 				case "data":
 					item.Type = VEItemType.DATAWINDOW_DATA;
-					item.SetAttribute(VEAttributeType.SUBTYPE, ((int)DataWindowItemSubType.DATAWINDOW_DATA).ToString());
+					item.SetAttribute(VEAttributeType.PB_InternalType, ((int)DataWindowItemSubType.DATAWINDOW_DATA).ToString());
 					break;
 				case "datawindow":
-					item.Type = VEItemType.DATAWINDOW;
-					item.SetAttribute(VEAttributeType.SUBTYPE, ((int)DataWindowItemSubType.DATAWINDOW).ToString());
+					item.Type = VEItemType.PBDataWindow;
+					item.SetAttribute(VEAttributeType.PB_InternalType, ((int)DataWindowItemSubType.DATAWINDOW).ToString());
 					break;
 				case "detail":
 					item.Type = VEItemType.DATAWINDOW_DETAIL;
-					item.SetAttribute(VEAttributeType.SUBTYPE, ((int)DataWindowItemSubType.DATAWINDOW_DETAIL).ToString());
+					item.SetAttribute(VEAttributeType.PB_InternalType, ((int)DataWindowItemSubType.DATAWINDOW_DETAIL).ToString());
 					break;
 				case "ellipse":
 					item.Type = VEItemType.DATAWINDOW_ELLIPSE;
-					item.SetAttribute(VEAttributeType.SUBTYPE, ((int)DataWindowItemSubType.DATAWINDOW_ELLIPSE).ToString());
+					item.SetAttribute(VEAttributeType.PB_InternalType, ((int)DataWindowItemSubType.DATAWINDOW_ELLIPSE).ToString());
 					break;
 				case "export":
 					item.Type = VEItemType.DATAWINDOW_EXPORT;
-					item.SetAttribute(VEAttributeType.SUBTYPE, ((int)DataWindowItemSubType.DATAWINDOW_EXPORT).ToString());
+					item.SetAttribute(VEAttributeType.PB_InternalType, ((int)DataWindowItemSubType.DATAWINDOW_EXPORT).ToString());
 					break;
 				case "footer":
 					item.Type = VEItemType.DATAWINDOW_FOOTER;
-					item.SetAttribute(VEAttributeType.SUBTYPE, ((int)DataWindowItemSubType.DATAWINDOW_FOOTER).ToString());
+					item.SetAttribute(VEAttributeType.PB_InternalType, ((int)DataWindowItemSubType.DATAWINDOW_FOOTER).ToString());
 					break;
 				case "graph":
 					item.Type = VEItemType.DATAWINDOW_GRAPH;
-					item.SetAttribute(VEAttributeType.SUBTYPE, ((int)DataWindowItemSubType.DATAWINDOW_GRAPH).ToString());
+					item.SetAttribute(VEAttributeType.PB_InternalType, ((int)DataWindowItemSubType.DATAWINDOW_GRAPH).ToString());
 					break;
 				case "group":
 					item.Type = VEItemType.DATAWINDOW_GROUP;
-					item.SetAttribute(VEAttributeType.SUBTYPE, ((int)DataWindowItemSubType.DATAWINDOW_GROUP).ToString());
+					item.SetAttribute(VEAttributeType.PB_InternalType, ((int)DataWindowItemSubType.DATAWINDOW_GROUP).ToString());
 					break;
 				case "groupbox":
 					item.Type = VEItemType.DATAWINDOW_GROUP_BOX;
-					item.SetAttribute(VEAttributeType.SUBTYPE, ((int)DataWindowItemSubType.DATAWINDOW_GROUPBOX).ToString());
+					item.SetAttribute(VEAttributeType.PB_InternalType, ((int)DataWindowItemSubType.DATAWINDOW_GROUPBOX).ToString());
 					break;
 				case "header":
 					item.Type = VEItemType.DATAWINDOW_HEADER;
-					item.SetAttribute(VEAttributeType.SUBTYPE, ((int)DataWindowItemSubType.DATAWINDOW_HEADER).ToString());
+					item.SetAttribute(VEAttributeType.PB_InternalType, ((int)DataWindowItemSubType.DATAWINDOW_HEADER).ToString());
 					break;
 				case "line":
 					item.Type = VEItemType.DATAWINDOW_LINE;
-					item.SetAttribute(VEAttributeType.SUBTYPE, ((int)DataWindowItemSubType.DATAWINDOW_LINE).ToString());
+					item.SetAttribute(VEAttributeType.PB_InternalType, ((int)DataWindowItemSubType.DATAWINDOW_LINE).ToString());
 					break;
 				case "ole":
 					item.Type = VEItemType.DATAWINDOW_OLE_OBJECT;
-					item.SetAttribute(VEAttributeType.SUBTYPE, ((int)DataWindowItemSubType.DATAWINDOW_OLE).ToString());
+					item.SetAttribute(VEAttributeType.PB_InternalType, ((int)DataWindowItemSubType.DATAWINDOW_OLE).ToString());
 					break;
 				case "oval":
 					item.Type = VEItemType.DATAWINDOW_OVAL;
-					item.SetAttribute(VEAttributeType.SUBTYPE, ((int)DataWindowItemSubType.DATAWINDOW_OVAL).ToString());
+					item.SetAttribute(VEAttributeType.PB_InternalType, ((int)DataWindowItemSubType.DATAWINDOW_OVAL).ToString());
 					break;
 				case "table":
 					item.Type = VEItemType.DATAWINDOW_TABLE;
-					item.SetAttribute(VEAttributeType.SUBTYPE, ((int)DataWindowItemSubType.DATAWINDOW_TABLE).ToString());
+					item.SetAttribute(VEAttributeType.PB_InternalType, ((int)DataWindowItemSubType.DATAWINDOW_TABLE).ToString());
 					break;
 				case "rectangle":
 					item.Type = VEItemType.DATAWINDOW_RECTANGLE;
-					item.SetAttribute(VEAttributeType.SUBTYPE, ((int)DataWindowItemSubType.DATAWINDOW_RECTANGLE).ToString());
+					item.SetAttribute(VEAttributeType.PB_InternalType, ((int)DataWindowItemSubType.DATAWINDOW_RECTANGLE).ToString());
 					break;
 				case "report":
 					item.Type = VEItemType.DATAWINDOW_REPORT;
-					item.SetAttribute(VEAttributeType.SUBTYPE, ((int)DataWindowItemSubType.DATAWINDOW_REPORT).ToString());
+					item.SetAttribute(VEAttributeType.PB_InternalType, ((int)DataWindowItemSubType.DATAWINDOW_REPORT).ToString());
 					break;
 				case "roundrectangle":
 					item.Type = VEItemType.DATAWINDOW_ROUND_RECTANGLE;
-					item.SetAttribute(VEAttributeType.SUBTYPE, ((int)DataWindowItemSubType.DATAWINDOW_ROUND_RECTANGLE).ToString());
+					item.SetAttribute(VEAttributeType.PB_InternalType, ((int)DataWindowItemSubType.DATAWINDOW_ROUND_RECTANGLE).ToString());
 					break;
 				case "summary":
 					item.Type = VEItemType.DATAWINDOW_SUMMARY;
-					item.SetAttribute(VEAttributeType.SUBTYPE, ((int)DataWindowItemSubType.DATAWINDOW_SUMMARY).ToString());
+					item.SetAttribute(VEAttributeType.PB_InternalType, ((int)DataWindowItemSubType.DATAWINDOW_SUMMARY).ToString());
 					break;
 				case "tableblob":
 					item.Type = VEItemType.DATAWINDOW_TABLE_BLOB;
-					item.SetAttribute(VEAttributeType.SUBTYPE, ((int)DataWindowItemSubType.DATAWINDOW_TABLE_BLOB).ToString());
+					item.SetAttribute(VEAttributeType.PB_InternalType, ((int)DataWindowItemSubType.DATAWINDOW_TABLE_BLOB).ToString());
 					break;
 				case "text":
 					item.Type = VEItemType.DATAWINDOW_TEXT;
-					item.SetAttribute(VEAttributeType.SUBTYPE, ((int)DataWindowItemSubType.DATAWINDOW_TEXT).ToString());
+					item.SetAttribute(VEAttributeType.PB_InternalType, ((int)DataWindowItemSubType.DATAWINDOW_TEXT).ToString());
 					break;
 				case "tree":
 					item.Type = VEItemType.DATAWINDOW_TREE;
-					item.SetAttribute(VEAttributeType.SUBTYPE, ((int)DataWindowItemSubType.DATAWINDOW_TREE).ToString());
+					item.SetAttribute(VEAttributeType.PB_InternalType, ((int)DataWindowItemSubType.DATAWINDOW_TREE).ToString());
 					break;
 				default:
 					item.Type = VEItemType.UNresolvedDW_ITEM;
-					item.SetAttribute(VEAttributeType.SUBTYPE, ((int)DataWindowItemSubType.OTHER).ToString());
+					item.SetAttribute(VEAttributeType.PB_InternalType, ((int)DataWindowItemSubType.OTHER).ToString());
 					break;
 			}
 		}
@@ -408,7 +408,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars {
 				// A value starting with "pbselect" is flagged as a retrieve query, but it is still
 				// stored as the Retrieve link either way.
 				if (retrieveValue.ToLower().StartsWith("pbselect"))
-					attrib.SetAttribute(VEAttributeType.RETRIEVEQUERY, "1");
+					attrib.SetAttribute(VEAttributeType.PBRetrievePBSELECT, "1");
 				string query = PowerBuilderStringProcessor.RemoveEscapeSequences(retrieveValue);
 				MainApplication.Retrieve = VELink.New(SourceCodeId, attrib, query);
 			}
@@ -498,7 +498,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars {
 			string normalizedDbId = item.ParserId.GenerateID(DBName);
 			VEParserItemBase dbItem;
 			if (!item.Children.TryGetValue(normalizedDbId, out dbItem)) return;
-			VEParserAttributeBase attrib = dbItem.Attributes.FirstOrDefault(a => a.AttributeType == VEAttributeType.COLUMN_TABLE_OWNER_PROPERTY);
+			VEParserAttributeBase attrib = dbItem.Attributes.FirstOrDefault(a => a.AttributeType == VEAttributeType.DB_Object_Owner);
 			if (attrib == null) return;
 			// The surrounding double quotes of the property value are removed to give the column
 			// name.
@@ -607,11 +607,11 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars {
 					if (totalLines > 0) {
 						int onlyWhiteSpaceLines = CalculateOnlyWhiteSpace(input, startToken, stopToken);
 						if (onlyWhiteSpaceLines > 0) {
-							temp.AddOrUpdateAttribute(VEAttributeType.ONLYWHITESPACELINES, onlyWhiteSpaceLines.ToString());
+							temp.AddOrUpdateAttribute(VEAttributeType.PB_WhiteSpaceLines, onlyWhiteSpaceLines.ToString());
 							totalLines -= onlyWhiteSpaceLines;
 						}
 						if (totalLines > 0)
-							temp.AddOrUpdateAttribute(VEAttributeType.TOTALLINES, totalLines.ToString());
+							temp.AddOrUpdateAttribute(VEAttributeType.PB_TotalLines, totalLines.ToString());
 					}
 
 				}

@@ -194,7 +194,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
                     	{
                     	   // The row-limit expression is stored among the column links and tagged
                     	   // RANGE.
-                    	   expLinks.ColumnLinks.Add(update_KEYWORD38); SetLinkLocationType(update_KEYWORD38, VELinkLocationType.RANGE); 
+                    	   expLinks.ColumnLinks.Add(update_KEYWORD38); SetLinkLocationType(update_KEYWORD38, VELinkLocationType.SQL_ROW_Limiting_Clause); 
                     	}
                     }
 

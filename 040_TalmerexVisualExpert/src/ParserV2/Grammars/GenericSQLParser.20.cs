@@ -149,7 +149,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars {
                     // same tokens cannot add duplicate entries. Each item is tagged as a clause
                     // location.
                     if (state.backtracking == 0) {
-                        links.Add(keep_part8); SetLinkLocationType(keep_part8, VELinkLocationType.Clause);
+                        links.Add(keep_part8); SetLinkLocationType(keep_part8, VELinkLocationType.SQL_OrderBy);
                     }
                     // Repeats "COMMA keep_part" for as long as the lookahead allows, adding each
                     // item's links in source order.
@@ -181,7 +181,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars {
                                         state._fsp--;
                                         if (state.failed) return links;
                                         if (state.backtracking == 0) {
-                                            links.Add(keep_part9); SetLinkLocationType(keep_part9, VELinkLocationType.Clause);
+                                            links.Add(keep_part9); SetLinkLocationType(keep_part9, VELinkLocationType.SQL_OrderBy);
                                         }
                                     }
                                 }

@@ -176,7 +176,7 @@ using ITree 		= Antlr.Runtime.Tree.ITree;
 		   case 2:
 			  link2 = CreateLink(idList[0]);
 				  link2.LinkID = MyApplication.Schema.ParserId.GenerateID(link2.Name);
-			  link2.DestinationType = Talmerex.VisualExpert.Common.Model.VEItemType.SqlTable;
+			  link2.DestinationType = Talmerex.VisualExpert.Common.Model.VEItemType.Table;
 			  finalListOfLinks.Add(link2);
 
 			  link3 = CreateLink(idList[1]);
@@ -205,7 +205,7 @@ using ITree 		= Antlr.Runtime.Tree.ITree;
 
 				 link3 = CreateLink(idList[2]);
 				 link3.LinkID = link2.LinkID.GenerateID(link3.Name);
-				 link3.DestinationType = Talmerex.VisualExpert.Common.Model.VEItemType.SqlTable;
+				 link3.DestinationType = Talmerex.VisualExpert.Common.Model.VEItemType.Table;
 				 finalListOfLinks.Add(link3);
 			  }
 			  else // should be : database.table.var
@@ -217,7 +217,7 @@ using ITree 		= Antlr.Runtime.Tree.ITree;
 
 				 link2 = CreateLink(idList[1]);
 				 link2.LinkID = link1.LinkID.GenerateID(link2.Name);
-				 link2.DestinationType = Talmerex.VisualExpert.Common.Model.VEItemType.SqlTable;
+				 link2.DestinationType = Talmerex.VisualExpert.Common.Model.VEItemType.Table;
 				 finalListOfLinks.Add(link2);
 
 				 link3 = CreateLink(idList[2]);
@@ -253,7 +253,7 @@ using ITree 		= Antlr.Runtime.Tree.ITree;
 
 			  link2 = CreateLink(idList[2]);
 			  link2.LinkID = link1.LinkID.GenerateID(link2.Name);
-			  link2.DestinationType = Talmerex.VisualExpert.Common.Model.VEItemType.SqlTable;
+			  link2.DestinationType = Talmerex.VisualExpert.Common.Model.VEItemType.Table;
 			  finalListOfLinks.Add(link2);
 
 			  link3 = CreateLink(idList[3]);
@@ -281,7 +281,7 @@ using ITree 		= Antlr.Runtime.Tree.ITree;
 
 			  link3 = CreateLink(idList[3]);
 			  link3.LinkID = link2.LinkID.GenerateID(link3.Name); // table
-			  link3.DestinationType = Talmerex.VisualExpert.Common.Model.VEItemType.SqlTable;
+			  link3.DestinationType = Talmerex.VisualExpert.Common.Model.VEItemType.Table;
 			  finalListOfLinks.Add(link3);
 
 			  link4 = CreateLink(idList[4]);
@@ -492,7 +492,7 @@ using ITree 		= Antlr.Runtime.Tree.ITree;
 				 firstLink.LinkID = MyApplication.Schema.ParserId.GenerateID(firstLink.Name);
 			     if (firstLink.DestinationType != Talmerex.VisualExpert.Common.Model.VEItemType.Instruction) 
 			     {
-				     firstLink.DestinationType = Talmerex.VisualExpert.Common.Model.VEItemType.SQL_FUNCTION;
+				     firstLink.DestinationType = Talmerex.VisualExpert.Common.Model.VEItemType.TS_Function;
 			     }
 				 break;
 		      case 2: // schema.func
@@ -529,7 +529,7 @@ using ITree 		= Antlr.Runtime.Tree.ITree;
 					currentLink.DestinationType = Talmerex.VisualExpert.Common.Model.VEItemType.DB_Schema;
 					break;
 				 case Talmerex.VisualExpert.Common.Model.VEItemType.DB_Schema:
-					currentLink.DestinationType = Talmerex.VisualExpert.Common.Model.VEItemType.SQL_FUNCTION;
+					currentLink.DestinationType = Talmerex.VisualExpert.Common.Model.VEItemType.TS_Function;
 					break;
 			  }
 

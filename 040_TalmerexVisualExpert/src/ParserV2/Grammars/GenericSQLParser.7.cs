@@ -988,7 +988,7 @@ public partial class GenericSQLParser : BaseParser {
 
 						if (state.backtracking == 0) {
 							parsedSql.ColumnLinks.AddRange(row_limiting_clause12);
-							SetLinkLocationType(row_limiting_clause12, VELinkLocationType.CASE);
+							SetLinkLocationType(row_limiting_clause12, VELinkLocationType.SQL_ROW_Limiting_Clause);
 						}
 
 						}

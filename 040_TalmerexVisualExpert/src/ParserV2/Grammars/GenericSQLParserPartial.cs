@@ -124,7 +124,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
             var links = expLinks.GetAllLinks();
             foreach (var link in links)
             {
-                if (link.LinkLocationType == VELinkLocationType.DefaultValue)
+                if (link.LinkLocationType == VELinkLocationType.None)
                     link.LinkLocationType = type;
             }
         }

@@ -702,7 +702,7 @@ public partial class PBTypesGrammarV3ExtLexer : BaseLexer
 		item.LineNumber = start.Line;
 		item.CharPositionInLine = start.CharPositionInLine;
 		item.Name = "COMMENT#C";
-		item.Type = Talmerex.VisualExpert.Common.Model.VEItemType.TS_Comment;
+		item.Type = Talmerex.VisualExpert.Common.Model.VEItemType.PBComment;
 		if (stop != null)
 			item.EndIndex = stop.StopIndex;
 		else
@@ -710,7 +710,7 @@ public partial class PBTypesGrammarV3ExtLexer : BaseLexer
 
 		int totalLines = SourceCodeLinesProcessor.GetTotalLines(start, Line, isMultilineComment, false);
 		if (totalLines > 0)
-			item.AddOrUpdateAttribute(Talmerex.VisualExpert.Common.Model.VEAttributeType.COMMENTNBLINES, totalLines.ToString());
+			item.AddOrUpdateAttribute(Talmerex.VisualExpert.Common.Model.VEAttributeType.PB_TotalLines, totalLines.ToString());
 
 		AddTo(item);
 	}

@@ -94,7 +94,7 @@ public partial class PBTypesGrammarV3ExtParser : BaseParser {
 					// The object named before CHILDREF is noted as a link, and the last link in
 					// the graph is then marked as a use of that object.
 					InitiateDependantLink(graph, identifier_name874, null);     
-				    SetLastLinkType(graph, VELinkType.USE);
+				    SetLastLinkType(graph, VELinkType.PBUse);
 				}
 
 				}

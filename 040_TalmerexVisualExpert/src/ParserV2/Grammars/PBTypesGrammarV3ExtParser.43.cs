@@ -246,7 +246,7 @@ public partial class PBTypesGrammarV3ExtParser : BaseParser {
 
     /// <summary>
     /// Maps a lower-cased system class name to a LastType attribute value stored as its integer
-    /// text. For example, "window" becomes the string form of (int)VEAttributeType.Window.
+    /// text. For example, "window" becomes the string form of (int)VEItemType.PBWindow.
     /// </summary>
     private void SetItemType(VEPowerBuilderObjectItem item, string name)
     {
@@ -258,157 +258,157 @@ public partial class PBTypesGrammarV3ExtParser : BaseParser {
             switch (name)
             {
                 case "application":
-                    item.SetAttribute(VEAttributeType.LastType, ((int)VEAttributeType.Application).ToString());
+                    item.SetAttribute(VEAttributeType.PB_InternalType, ((int)VEItemType.Application).ToString());
                     break;
                 case "menu":
-                    item.SetAttribute(VEAttributeType.LastType, ((int)VEAttributeType.Menu).ToString());
+                    item.SetAttribute(VEAttributeType.PB_InternalType, ((int)VEItemType.PBMenu).ToString());
                     break;
                 case "menucascade":
-                    item.SetAttribute(VEAttributeType.LastType, ((int)VEAttributeType.MenuCascade).ToString());
+                    item.SetAttribute(VEAttributeType.PB_InternalType, ((int)VEItemType.PBMenuCascade).ToString());
                     break;
                 case "window":
-                    item.SetAttribute(VEAttributeType.LastType, ((int)VEAttributeType.Window).ToString());
+                    item.SetAttribute(VEAttributeType.PB_InternalType, ((int)VEItemType.PBWindow).ToString());
                     break;
                 case "animation":
-                    item.SetAttribute(VEAttributeType.LastType, ((int)VEAttributeType.Animation).ToString());
+                    item.SetAttribute(VEAttributeType.PB_InternalType, ((int)VEItemType.PBAnimation).ToString());
                     break;
                 case "checkbox":
-                    item.SetAttribute(VEAttributeType.LastType, ((int)VEAttributeType.CheckBox).ToString());
+                    item.SetAttribute(VEAttributeType.PB_InternalType, ((int)VEItemType.PBCheckbox).ToString());
                     break;
                 case "commandbutton":
-                    item.SetAttribute(VEAttributeType.LastType, ((int)VEAttributeType.CommandButton).ToString());
+                    item.SetAttribute(VEAttributeType.PB_InternalType, ((int)VEItemType.PBCommandButton).ToString());
                     break;
                 case "picturebutton":
-                    item.SetAttribute(VEAttributeType.LastType, ((int)VEAttributeType.PictureButton).ToString());
+                    item.SetAttribute(VEAttributeType.PB_InternalType, ((int)VEItemType.PBPictureButton).ToString());
                     break;
                 case "datawindow":
-                    item.SetAttribute(VEAttributeType.LastType, ((int)VEAttributeType.DataWindow).ToString());
+                    item.SetAttribute(VEAttributeType.PB_InternalType, ((int)VEItemType.PBDataWindow).ToString());
                     break;
                 case "datepicker":
-                    item.SetAttribute(VEAttributeType.LastType, ((int)VEAttributeType.DatePicker).ToString());
+                    item.SetAttribute(VEAttributeType.PB_InternalType, ((int)VEItemType.PBDatePicker).ToString());
                     break;
                 case "dropdownlistbox":
-                    item.SetAttribute(VEAttributeType.LastType, ((int)VEAttributeType.DropDownListBox).ToString());
+                    item.SetAttribute(VEAttributeType.PB_InternalType, ((int)VEItemType.PBDropdownListbox).ToString());
                     break;
                 case "dropdownpicturelistbox":
-                    item.SetAttribute(VEAttributeType.LastType, ((int)VEAttributeType.DropDownPictureListBox).ToString());
+                    item.SetAttribute(VEAttributeType.PB_InternalType, ((int)VEItemType.PBDropdownPictureListbox).ToString());
                     break;
                 case "graph":
-                    item.SetAttribute(VEAttributeType.LastType, ((int)VEAttributeType.Graph).ToString());
+                    item.SetAttribute(VEAttributeType.PB_InternalType, ((int)VEItemType.PBGraph).ToString());
                     break;
                 case "groupbox":
-                    item.SetAttribute(VEAttributeType.LastType, ((int)VEAttributeType.GroupBox).ToString());
+                    item.SetAttribute(VEAttributeType.PB_InternalType, ((int)VEItemType.PBGroupbox).ToString());
                     break;
                 case "hprogressbar":
-                    item.SetAttribute(VEAttributeType.LastType, ((int)VEAttributeType.HProgressBar).ToString());
+                    item.SetAttribute(VEAttributeType.PB_InternalType, ((int)VEItemType.PBHprogressbar).ToString());
                     break;
                 case "hscrollbar":
-                    item.SetAttribute(VEAttributeType.LastType, ((int)VEAttributeType.HScrollBar).ToString());
+                    item.SetAttribute(VEAttributeType.PB_InternalType, ((int)VEItemType.PBHscrollbar).ToString());
                     break;
                 case "htrackbar":
-                    item.SetAttribute(VEAttributeType.LastType, ((int)VEAttributeType.HTrackBar).ToString());
+                    item.SetAttribute(VEAttributeType.PB_InternalType, ((int)VEItemType.PBHtrackbar).ToString());
                     break;
                 case "inkedit":
-                    item.SetAttribute(VEAttributeType.LastType, ((int)VEAttributeType.InkEdit).ToString());
+                    item.SetAttribute(VEAttributeType.PB_InternalType, ((int)VEItemType.PBInkEdit).ToString());
                     break;
                 case "inkpicture":
-                    item.SetAttribute(VEAttributeType.LastType, ((int)VEAttributeType.InkPicture).ToString());
+                    item.SetAttribute(VEAttributeType.PB_InternalType, ((int)VEItemType.PBInkPicture).ToString());
                     break;
                 case "listbox":
-                    item.SetAttribute(VEAttributeType.LastType, ((int)VEAttributeType.ListBox).ToString());
+                    item.SetAttribute(VEAttributeType.PB_InternalType, ((int)VEItemType.PBListbox).ToString());
                     break;
                 case "picturelistbox":
-                    item.SetAttribute(VEAttributeType.LastType, ((int)VEAttributeType.PictureListBox).ToString());
+                    item.SetAttribute(VEAttributeType.PB_InternalType, ((int)VEItemType.PBPictureListbox).ToString());
                     break;
                 case "listview":
-                    item.SetAttribute(VEAttributeType.LastType, ((int)VEAttributeType.ListView).ToString());
+                    item.SetAttribute(VEAttributeType.PB_InternalType, ((int)VEItemType.PBListView).ToString());
                     break;
                 case "monthcalendar":
-                    item.SetAttribute(VEAttributeType.LastType, ((int)VEAttributeType.MonthCalendar).ToString());
+                    item.SetAttribute(VEAttributeType.PB_InternalType, ((int)VEItemType.PBMonthCalendar).ToString());
                     break;
                 case "multilineedit":
-                    item.SetAttribute(VEAttributeType.LastType, ((int)VEAttributeType.MultilineEdit).ToString());
+                    item.SetAttribute(VEAttributeType.PB_InternalType, ((int)VEItemType.PBMultilineEdit).ToString());
                     break;
                 case "editmask":
-                    item.SetAttribute(VEAttributeType.LastType, ((int)VEAttributeType.EditMask).ToString());
+                    item.SetAttribute(VEAttributeType.PB_InternalType, ((int)VEItemType.PBEditMask).ToString());
                     break;
                 case "omcontrol":
-                    item.SetAttribute(VEAttributeType.LastType, ((int)VEAttributeType.OMControl).ToString());
+                    item.SetAttribute(VEAttributeType.PB_InternalType, ((int)VEItemType.PBOmControl).ToString());
                     break;
                 case "omcustomcontrol":
-                    item.SetAttribute(VEAttributeType.LastType, ((int)VEAttributeType.OMCustomControl).ToString());
+                    item.SetAttribute(VEAttributeType.PB_InternalType, ((int)VEItemType.PBOmCustomControl).ToString());
                     break;
                 case "olecustomcontrol":
-                    item.SetAttribute(VEAttributeType.LastType, ((int)VEAttributeType.OleCustomControl).ToString());
+                    item.SetAttribute(VEAttributeType.PB_InternalType, ((int)VEItemType.PBOleCustomControl).ToString());
                     break;
                 case "omembeddedcontrol":
-                    item.SetAttribute(VEAttributeType.LastType, ((int)VEAttributeType.OleEmbeddedControl).ToString());
+                    item.SetAttribute(VEAttributeType.PB_InternalType, ((int)VEItemType.PBOmEmbeddedControl).ToString());
                     break;
                 case "olecontrol":
-                    item.SetAttribute(VEAttributeType.LastType, ((int)VEAttributeType.OleControl).ToString());
+                    item.SetAttribute(VEAttributeType.PB_InternalType, ((int)VEItemType.PBOleControl).ToString());
                     break;
                 case "picture":
-                    item.SetAttribute(VEAttributeType.LastType, ((int)VEAttributeType.Picture).ToString());
+                    item.SetAttribute(VEAttributeType.PB_InternalType, ((int)VEItemType.PBPicture).ToString());
                     break;
                 case "picturehyperlink":
-                    item.SetAttribute(VEAttributeType.LastType, ((int)VEAttributeType.PictureHyperlink).ToString());
+                    item.SetAttribute(VEAttributeType.PB_InternalType, ((int)VEItemType.PBPictureHyperlink).ToString());
                     break;
                 case "radiobutton":
-                    item.SetAttribute(VEAttributeType.LastType, ((int)VEAttributeType.RadioButton).ToString());
+                    item.SetAttribute(VEAttributeType.PB_InternalType, ((int)VEItemType.PBRadioButton).ToString());
                     break;
                 case "richtextedit":
-                    item.SetAttribute(VEAttributeType.LastType, ((int)VEAttributeType.RichTextEdit).ToString());
+                    item.SetAttribute(VEAttributeType.PB_InternalType, ((int)VEItemType.PBRichTextEdit).ToString());
                     break;
                 case "singlelineedit":
-                    item.SetAttribute(VEAttributeType.LastType, ((int)VEAttributeType.SingleLineEdit).ToString());
+                    item.SetAttribute(VEAttributeType.PB_InternalType, ((int)VEItemType.PBSingleLineEdit).ToString());
                     break;
                 case "statictext":
-                    item.SetAttribute(VEAttributeType.LastType, ((int)VEAttributeType.StaticText).ToString());
+                    item.SetAttribute(VEAttributeType.PB_InternalType, ((int)VEItemType.PBStaticText).ToString());
                     break;
                 case "statichyperlink":
-                    item.SetAttribute(VEAttributeType.LastType, ((int)VEAttributeType.StaticHyperlink).ToString());
+                    item.SetAttribute(VEAttributeType.PB_InternalType, ((int)VEItemType.PBStaticHyperlink).ToString());
                     break;
                 case "tab":
-                    item.SetAttribute(VEAttributeType.LastType, ((int)VEAttributeType.Tab).ToString());
+                    item.SetAttribute(VEAttributeType.PB_InternalType, ((int)VEItemType.PBTab).ToString());
                     break;
                 case "treeview":
-                    item.SetAttribute(VEAttributeType.LastType, ((int)VEAttributeType.TreeView).ToString());
+                    item.SetAttribute(VEAttributeType.PB_InternalType, ((int)VEItemType.PBTreeView).ToString());
                     break;
                 case "userobject":
-                    item.SetAttribute(VEAttributeType.LastType, ((int)VEAttributeType.UserObject).ToString());
+                    item.SetAttribute(VEAttributeType.PB_InternalType, ((int)VEItemType.PBUserObject).ToString());
                     break;
                 case "vprogressbar":
-                    item.SetAttribute(VEAttributeType.LastType, ((int)VEAttributeType.VProgressBar).ToString());
+                    item.SetAttribute(VEAttributeType.PB_InternalType, ((int)VEItemType.PBVprogressbar).ToString());
                     break;
                 case "vscrollbar":
-                    item.SetAttribute(VEAttributeType.LastType, ((int)VEAttributeType.VScrollBar).ToString());
+                    item.SetAttribute(VEAttributeType.PB_InternalType, ((int)VEItemType.PBVscrollbar).ToString());
                     break;
                 case "vtrackbar":
-                    item.SetAttribute(VEAttributeType.LastType, ((int)VEAttributeType.VTrackBar).ToString());
+                    item.SetAttribute(VEAttributeType.PB_InternalType, ((int)VEItemType.PBVtrackbar).ToString());
                     break;
                 case "line":
-                    item.SetAttribute(VEAttributeType.LastType, ((int)VEAttributeType.Line).ToString());
+                    item.SetAttribute(VEAttributeType.PB_InternalType, ((int)VEItemType.PBLine).ToString());
                     break;
                 case "oval":
-                    item.SetAttribute(VEAttributeType.LastType, ((int)VEAttributeType.Oval).ToString());
+                    item.SetAttribute(VEAttributeType.PB_InternalType, ((int)VEItemType.PBOval).ToString());
                     break;
                 case "rectangle":
-                    item.SetAttribute(VEAttributeType.LastType, ((int)VEAttributeType.Rectangle).ToString());
+                    item.SetAttribute(VEAttributeType.PB_InternalType, ((int)VEItemType.PBRectangle).ToString());
                     break;
                 case "roundrectangle":
-                    item.SetAttribute(VEAttributeType.LastType, ((int)VEAttributeType.RoundRectangle).ToString());
+                    item.SetAttribute(VEAttributeType.PB_InternalType, ((int)VEItemType.PBRoundRectangle).ToString());
                     break;
                 case "mdiclient":
-                    item.SetAttribute(VEAttributeType.LastType, ((int)VEAttributeType.MDIClient).ToString());
+                    item.SetAttribute(VEAttributeType.PB_InternalType, ((int)VEItemType.PBMdiClient).ToString());
                     break;
                 case "graxis":
-                    item.SetAttribute(VEAttributeType.LastType, ((int)VEAttributeType.GRAxis).ToString());
+                    item.SetAttribute(VEAttributeType.PB_InternalType, ((int)VEItemType.PBGrAxis).ToString());
                     break;
                 case "grdispattr":
-                    item.SetAttribute(VEAttributeType.LastType, ((int)VEAttributeType.GRDispattr).ToString());
+                    item.SetAttribute(VEAttributeType.PB_InternalType, ((int)VEItemType.PBGrDispAttr).ToString());
                     break;
                 case "datastore":
-                    item.SetAttribute(VEAttributeType.LastType, ((int)VEAttributeType.DataStore).ToString());
+                    item.SetAttribute(VEAttributeType.PB_InternalType, ((int)VEItemType.PBDataStore).ToString());
                     break;
                 // All of these non-visual system classes share the single NVO kind.
                 case "nonvisualobject":
@@ -438,15 +438,15 @@ public partial class PBTypesGrammarV3ExtParser : BaseParser {
                 case "transaction":
                 case "transport":
                 case "wsconnection":
-                    item.SetAttribute(VEAttributeType.LastType, ((int)VEAttributeType.NVO).ToString());
+                    item.SetAttribute(VEAttributeType.PB_InternalType, ((int)VEItemType.PBNonVisualObject).ToString());
                     break;
                 case "structure":
-                    item.SetAttribute(VEAttributeType.LastType, ((int)VEAttributeType.Structure).ToString());
+                    item.SetAttribute(VEAttributeType.PB_InternalType, ((int)VEItemType.PBStructure).ToString());
                     break;
                 // Any unlisted name, including user-defined types, gets UndefinedType, which still
                 // counts as set and blocks later calls.
                 default:
-                    item.SetAttribute(VEAttributeType.LastType, ((int)VEAttributeType.UndefinedType).ToString());
+                    item.SetAttribute(VEAttributeType.PB_InternalType, ((int)VEItemType.Undefined).ToString());
                     break;
             }
         }
@@ -593,7 +593,7 @@ public partial class PBTypesGrammarV3ExtParser : BaseParser {
                     // Assigning one DATAOBJECT to another marks the target's location as
                     // Character.
                     if (dependantLink != null && dependantLink.Name.Equals(DATAOBJECT, StringComparison.OrdinalIgnoreCase))
-                        targetLink.LinkLocationType = VELinkLocationType.Character;
+                        targetLink.LinkLocationType = VELinkLocationType.PB_Dynamic_DataObject;
                 }
             }
         }

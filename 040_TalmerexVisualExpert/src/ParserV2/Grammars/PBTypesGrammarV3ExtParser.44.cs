@@ -247,7 +247,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars {
         }
 
         public void SetRPCFunctionAttribute(VEParserItemBase item) {
-            item.SetAttribute(VEAttributeType.IsFunctionRemote, item.Name);
+            item.SetAttribute(VEAttributeType.PB_RPCFunction, item.Name);
         }
 
         VEDependantLink CreateLinkForType(ParserRuleReturnScope<IToken> dataTypeName, ParserRuleReturnScope<IToken> childDataTypeName) {

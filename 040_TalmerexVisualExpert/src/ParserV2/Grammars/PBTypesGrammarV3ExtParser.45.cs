@@ -65,14 +65,14 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 			if (tokenEventAlternative2 != null)
 			{
 				// Link to an Event redefinition
-				link.TypeOfLink = VELinkType.pbEventLink;
+				link.TypeOfLink = VELinkType.PBEvent;
 				// Event and function alternatives replace the pbAccord type set just before.
 				FillExceptions(link);
 			}
 			else if (tokenFunctionAlternative2 != null)
 			{
 				// Link to a function rewitten in the ancestor of the current object item.
-				link.TypeOfLink = VELinkType.pbFunctionLink;
+				link.TypeOfLink = VELinkType.PBFunction;
 				FillExceptions(link);
 			}
 
@@ -119,11 +119,11 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 			link.Previous = previous;
 
 			if (tokenEvent != null)
-				link.TypeOfLink = VELinkType.pbEventLink;
+				link.TypeOfLink = VELinkType.PBEvent;
 			else
 				link.TypeOfLink = VELinkType.pbAccord;
 
-			if (link.TypeOfLink == VELinkType.pbEventLink)
+			if (link.TypeOfLink == VELinkType.PBEvent)
 			{
 				FillExceptions(link);
 			}
@@ -158,7 +158,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 			VEParserItemBase containerItem = GetContainer();
 			link = VEDependantLink.New(containerItem, functionToken, this.input);
 
-			link.TypeOfLink = VELinkType.pbFunctionLink;
+			link.TypeOfLink = VELinkType.PBFunction;
 			link.LinkID = link.Name;
 			StoreDependantReferences(link);
 
@@ -205,8 +205,8 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 			lastLink = localList.Last();
 			// An event link keeps its type, and any other final link becomes a function link,
 			// because parameters are being attached to it.
-			if (lastLink.TypeOfLink != VELinkType.pbEventLink)
-				lastLink.TypeOfLink = VELinkType.pbFunctionLink;
+			if (lastLink.TypeOfLink != VELinkType.PBEvent)
+				lastLink.TypeOfLink = VELinkType.PBFunction;
 
 			if (lastLink.Parameters == null)
 				lastLink.Parameters = new List<VEPowerBuilderLink>();
@@ -379,7 +379,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 			
 			if (!string.IsNullOrEmpty(VariableScopeType)) 
 			{
-				variable.SetAttribute(VEAttributeType.pbScope, VariableScopeType);
+				variable.SetAttribute(VEAttributeType.PB_VariableScope, VariableScopeType);
 				if (VariableScopeType.Equals(GLOBAL_KEYWORD)) MainApplication.GlobalVariables.Add(variable.Name, variable);
 			}
 			else if(MainApplication.Component.Type == VEItemType.PBUserObject)
@@ -387,7 +387,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 				// in the case of a top level statement : the scopeModifier = PUBLIC or PRIVATE or INSTANCE or GLOBAL PROTECTED 
 				// scopeModifier could be missed if variable declaration starts with | (and not GLOBAL)
 				string variableScopeType = scopeModifier.Text(input);
-				variable.SetAttribute(VEAttributeType.pbScope, variableScopeType);
+				variable.SetAttribute(VEAttributeType.PB_VariableScope, variableScopeType);
 				// The scope text is upper-cased only for this comparison, while the attribute
 				// keeps the original casing.
 				if (variableScopeType.ToUpper().Equals(GLOBAL_KEYWORD))
@@ -461,7 +461,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 			
 			if (!string.IsNullOrEmpty(VariableScopeType))
             {
-                variable.SetAttribute(VEAttributeType.pbScope, VariableScopeType);
+                variable.SetAttribute(VEAttributeType.PB_VariableScope, VariableScopeType);
                 if (VariableScopeType.Equals(GLOBAL_KEYWORD))
                     MainApplication.GlobalVariables.Add(variable.Name, variable);
 			}
@@ -469,7 +469,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 			{
 				// in the case of a top level statement : the scopeModifier = GLOBAL (if variable declaration starts with | (and not GLOBAL)
 				string variableScopeType = scopeModifier.Text(input);
-                variable.SetAttribute(VEAttributeType.pbScope, variableScopeType);
+                variable.SetAttribute(VEAttributeType.PB_VariableScope, variableScopeType);
                 if (variableScopeType.ToUpper().Equals(GLOBAL_KEYWORD))
                 {
                     MainApplication.GlobalVariables.Add(variable.Name, variable);
@@ -502,7 +502,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 				// Quotes, equals signs and spaces are trimmed from both ends. For example, =
 				// "m_main" becomes m_main.
 				string valueString = initValue.Text(this.input).Trim(new char[] { '\"', '=', ' ', '\'' });
-				item.SetAttribute(VEAttributeType.pbValue, valueString);
+				item.SetAttribute(VEAttributeType.PB_InitialValue, valueString);
 				CheckAndCreateSpecialLinks(item, valueString);
 				
 				FillExceptions(item);
@@ -548,7 +548,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 			if (initValue != null)
 			{
 				string valueString = initValue.Text(this.input).Trim( new char[] { '\"', '=', ' ', '\'' }) ;
-				item.SetAttribute(VEAttributeType.pbValue, valueString);
+				item.SetAttribute(VEAttributeType.PB_InitialValue, valueString);
 				CheckAndCreateSpecialLinks(item, valueString);
 				
 				FillExceptions(item);

@@ -86,7 +86,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
                     String returnedTypeName = returnType.Text(input);
 
                     vePowerBuilderEvent.SetAttribute(
-                        VEAttributeType.MtdReturnType,
+                        VEAttributeType.PB_DataType,
                         returnedTypeName
                     );
 
@@ -129,7 +129,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
                             if (tmpToken is not null)
                             {
                                 eventParameter.SetAttribute(
-                                    VEAttributeType.MtdParamValByRef,
+                                    VEAttributeType.PB_ReadOnlyAndRef,
                                     tmpToken.Text(input)
                                 );
                             }
@@ -137,7 +137,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
                             if (tmpToken is not null)
                             {
                                 eventParameter.SetAttribute(
-                                    VEAttributeType.MtdParamReadOnly,
+                                    VEAttributeType.PB_ReadOnlyAndRef,
                                     tmpToken.Text(input)
                                 );
                             }
@@ -146,7 +146,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
                             if (tmpToken is not null)
                             {
                                 eventParameter.SetAttribute(
-                                    VEAttributeType.MtdParamDimArray,
+                                    VEAttributeType.PB_ArrayDetails,
                                     tmpToken.Text(input)
                                 );
                             }
@@ -154,7 +154,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
                             // The parameter's declared type goes into MtdReturnType, the same
                             // attribute that holds an event's return type.
                             eventParameter.SetAttribute(
-                                VEAttributeType.MtdReturnType,
+                                VEAttributeType.PB_DataType,
                                 paramTypeName
                             );
 
@@ -384,7 +384,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
                 String returnedTypeName = returnType.Text(input);
 
                 vePowerBuilderEvent.SetAttribute(
-                    VEAttributeType.MtdReturnType,
+                    VEAttributeType.PB_DataType,
                     returnedTypeName
                 );
 
@@ -422,7 +422,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
                         if (tmpToken is not null)
                         {
                             eventParameter.SetAttribute(
-                                VEAttributeType.MtdParamValByRef,
+                                VEAttributeType.PB_ReadOnlyAndRef,
                                 tmpToken.Text(input)
                             );
                         }
@@ -430,7 +430,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
                         if (tmpToken is not null)
                         {
                             eventParameter.SetAttribute(
-                                VEAttributeType.MtdParamReadOnly,
+                                VEAttributeType.PB_ReadOnlyAndRef,
                                 tmpToken.Text(input)
                             );
                         }
@@ -438,13 +438,13 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
                         if (tmpToken is not null)
                         {
                             eventParameter.SetAttribute(
-                                VEAttributeType.MtdParamDimArray,
+                                VEAttributeType.PB_ArrayDetails,
                                 tmpToken.Text(input)
                             );
                         }
 
                         eventParameter.SetAttribute(
-                            VEAttributeType.MtdReturnType,
+                            VEAttributeType.PB_DataType,
                             paramTypeName
                         );
 
@@ -541,7 +541,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
                     String returnedTypeName = returnType.Text(input);
 
                     vePowerBuilderEvent.SetAttribute(
-                        VEAttributeType.MtdReturnType,
+                        VEAttributeType.PB_DataType,
                         returnedTypeName
                     );
 
@@ -579,7 +579,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
                             if (tmpToken is not null)
                             {
                                 eventParameter.SetAttribute(
-                                    VEAttributeType.MtdParamValByRef,
+                                    VEAttributeType.PB_ReadOnlyAndRef,
                                     tmpToken.Text(input)
                                 );
                             }
@@ -587,7 +587,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
                             if (tmpToken is not null)
                             {
                                 eventParameter.SetAttribute(
-                                    VEAttributeType.MtdParamReadOnly,
+                                    VEAttributeType.PB_ReadOnlyAndRef,
                                     tmpToken.Text(input)
                                 );
                             }
@@ -596,13 +596,13 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
                             if (tmpToken is not null)
                             {
                                 eventParameter.SetAttribute(
-                                    VEAttributeType.MtdParamDimArray,
+                                    VEAttributeType.PB_ArrayDetails,
                                     tmpToken.Text(input)
                                 );
                             }
 
                             eventParameter.SetAttribute(
-                                VEAttributeType.MtdReturnType,
+                                VEAttributeType.PB_DataType,
                                 paramTypeName
                             );
 

@@ -101,7 +101,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
             if (dataTypeName != null)
             {
                 var dataType = dataTypeName.Text(input);
-                item.SetAttribute(VEAttributeType.TypeID, dataType);
+                item.SetAttribute(VEAttributeType.PB_DataType, dataType);
                 CheckAndStoreAncestorReference(dataType, dataTypeName, item);
             }
 
@@ -139,22 +139,22 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
                         var modifier = p.ElementAt(4);
                         if (modifier != null)
                         {
-                            childItem.SetAttribute(VEAttributeType.ParameterModifier, modifier.Text(input));
+                            childItem.SetAttribute(VEAttributeType.PB_ReadOnlyAndRef, modifier.Text(input));
                         }
 
                         modifier = p.ElementAt(3);
                         if (modifier != null)
                         {
-                            childItem.SetAttribute(VEAttributeType.DecimalDeclSubAttribute, modifier.Text(input));
+                            childItem.SetAttribute(VEAttributeType.PB_DecimalPrecision, modifier.Text(input));
                         }
 
                         modifier = p.ElementAt(2);
                         if (modifier != null)
                         {
-                            childItem.SetAttribute(VEAttributeType.ArrayDeclarationName, modifier.Text(input));
+                            childItem.SetAttribute(VEAttributeType.PB_ArrayDetails, modifier.Text(input));
                         }
 
-                        childItem.SetAttribute(VEAttributeType.TypeID, typeId);
+                        childItem.SetAttribute(VEAttributeType.PB_DataType, typeId);
                         CheckAndStoreAncestorReference(typeId, _datatype, childItem);
 
                         // The first parameter with a given name gets the plain ID. Later ones with
@@ -282,7 +282,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
             {
                 var child = parameterList[index] as VEPowerBuilderItem;
                 // An existing parameter that has no TypeID attribute can never match.
-                var dataType = child.Attributes.FirstOrDefault(a => a.AttributeType == VEAttributeType.TypeID);
+                var dataType = child.Attributes.FirstOrDefault(a => a.AttributeType == VEAttributeType.PB_DataType);
                 if (dataType == null)
                     return false;
                 var param = parameters[index];
@@ -454,7 +454,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
         {
             // The presence of any library token marks the function as external.
             if (libraryToken != null)
-                functionItem.SetAttribute(VEAttributeType.FunctionTypeID, EXTERNAL_KEYWORD);
+                functionItem.SetAttribute(VEAttributeType.PB_FunctionType, EXTERNAL_KEYWORD);
         }
 
         /// <summary>

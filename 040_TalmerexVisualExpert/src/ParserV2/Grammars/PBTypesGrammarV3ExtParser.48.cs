@@ -382,7 +382,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
         public void SetEventItemPosition(VEParserItemBase item, IToken startToken, IToken endToken)
         {
             // Non-event items are left unchanged.
-            if (item.Type == VEItemType.EVENT)
+            if (item.Type == VEItemType.PBEvent)
             {
                 item.StartIndex = startToken.StartIndex;
                 item.EndIndex = endToken.StopIndex;

@@ -46,10 +46,10 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
                 // The set of lines seen is new for each comment, so lines are tracked per comment
                 // when they are added to the container.
                 HashSet<int> linesConsidered = new HashSet<int>();
-                int countLines = SourceCodeLinesProcessor.CalulateOnlyCommentedLines(contents, commentItem, VEAttributeType.Lines, linesConsidered, true);
-                linePositions.AddOrUpdate(commentItem, container, VEAttributeType.Lines, countLines, linesConsidered);
+                int countLines = SourceCodeLinesProcessor.CalulateOnlyCommentedLines(contents, commentItem, VEAttributeType.PB_TotalComments, linesConsidered, true);
+                linePositions.AddOrUpdate(commentItem, container, VEAttributeType.PB_TotalComments, countLines, linesConsidered);
             }
-            linePositions.AddAttributeToContainers(VEAttributeType.Lines, VEAttributeType.OnlyCommentedLines, VEAttributeType.CommentLines, true, false, false);
+            linePositions.AddAttributeToContainers(VEAttributeType.PB_TotalComments, VEAttributeType.PB_OnlyCommentedLines, VEAttributeType.PB_TotalCommentedLines, true, false, false);
             // Containers and Comments are set to null when this finishes, so this pass can run
             // only once for each set of collected comments.
             DisposeContainers();
@@ -97,7 +97,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
         
         private void SetNativeAttribute(VEPowerBuilderObjectItem item)
         {
-            item.SetAttribute(VEAttributeType.Native, "1");
+            item.SetAttribute(VEAttributeType.PB_Native, "1");
         }
 
         /// <summary>
@@ -109,7 +109,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
             if (accessAttribute == null) return;
             // Removes the colons around the access keyword, so "public:" is stored as "public".
             string access = accessAttribute.Text(input).Trim(':');
-            item.SetAttribute(VEAttributeType.Access, access);
+            item.SetAttribute(VEAttributeType.PB_Access, access);
         }
 
         /// <summary>
@@ -120,10 +120,10 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
             if (accessToken == null) return;
             // An access attribute that is already present is kept; this token is applied only when
             // none is set.
-            VEParserAttributeBase attribute = item.Attributes == null ? null : item.Attributes.Where(a => a.AttributeType == VEAttributeType.Access).FirstOrDefault();
+            VEParserAttributeBase attribute = item.Attributes == null ? null : item.Attributes.Where(a => a.AttributeType == VEAttributeType.PB_Access).FirstOrDefault();
             if (attribute == null)
             {
-                item.SetAttribute(VEAttributeType.Access, accessToken.Text);
+                item.SetAttribute(VEAttributeType.PB_Access, accessToken.Text);
             }
         }
 

@@ -539,7 +539,7 @@ PROTECTEDWRITE) || LA8_0 == PUBLIC || LA8_0 == QUOTED_STRING || LA8_0 == REAL ||
             bool isStructure = false;
             if (item.Type == VEItemType.PBStructure)
             {
-                VEParserAttributeBase lastModificationItemAttribute = item.Attributes.FirstOrDefault(attr => attr.AttributeType == VEAttributeType.LastModification);
+                VEParserAttributeBase lastModificationItemAttribute = item.Attributes.FirstOrDefault(attr => attr.AttributeType == VEAttributeType.ModificationDate);
                 // The last modification attribute must parse to exactly this value; a missing
                 // attribute or any other value means the item is not treated as a structure.
                 if (lastModificationItemAttribute != null && VEConvert.TryParseInt32(lastModificationItemAttribute.Value) == 20054)
@@ -603,7 +603,7 @@ PROTECTEDWRITE) || LA8_0 == PUBLIC || LA8_0 == QUOTED_STRING || LA8_0 == REAL ||
                         int whiteSpace = CalculateOnlyWhiteSpace( input, startToken, stopToken );
                         if ( whiteSpace > 0 )
                         {
-                            pitem.AddOrUpdateAttribute( VEAttributeType.NB_WHITE, whiteSpace.ToString() );
+                            pitem.AddOrUpdateAttribute( VEAttributeType.PB_WhiteSpaceLines, whiteSpace.ToString() );
                             totalLines -= whiteSpace;
                         }
 
@@ -638,7 +638,7 @@ PROTECTEDWRITE) || LA8_0 == PUBLIC || LA8_0 == QUOTED_STRING || LA8_0 == REAL ||
                         int whiteSpace = CalculateOnlyWhiteSpace( input, startToken, stopToken );
                         if ( whiteSpace > 0 )
                         {
-                            pitem.AddOrUpdateAttribute( VEAttributeType.NB_WHITE, whiteSpace.ToString() );
+                            pitem.AddOrUpdateAttribute( VEAttributeType.PB_WhiteSpaceLines, whiteSpace.ToString() );
                             totalLines -= whiteSpace;
                         }
 

@@ -86,7 +86,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
                             // null list is passed on.
                             if (state.backtracking == 0)
                             {
-                                CreateLinksForExpression((condition72 != null ? condition72.expLinks : default(List<VEPlSqlServerLink>)));
+                                CreateLinksForExpression((condition72 != null ? condition72.expLinks : default));
                             }
                         }
                         break;
@@ -222,7 +222,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
                                     // Argument expression links from these groups go to the
                                     // routine-name link. These groups are not counted in
                                     // nbParameters.
-                                    SetParameterLinks(currentServerLink, (function_argument74 != null ? function_argument74.expLinks : default(List<VEPlSqlServerLink>)));
+                                    SetParameterLinks(currentServerLink, (function_argument74 != null ? function_argument74.expLinks : default));
                                 }
                             }
                             break;
@@ -379,7 +379,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
                                                 // link, and the group is counted. Both happen only
                                                 // on a real parse, the same condition under which
                                                 // the count was reset.
-                                                SetParameterLinks(tempServerLink, (function_argument77 != null ? function_argument77.expLinks : default(List<VEPlSqlServerLink>)));
+                                                SetParameterLinks(tempServerLink, (function_argument77 != null ? function_argument77.expLinks : default));
                                                                                  nbParameters++;
                                             }
                                         }

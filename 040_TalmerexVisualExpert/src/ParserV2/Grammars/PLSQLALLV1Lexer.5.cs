@@ -578,7 +578,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
             // positive count, so a comment item may have no line attribute.
             var totalLines = SourceCodeLinesProcessor.GetTotalLines(commentToken, endLine, isMultilineComment, false);
             if (totalLines > 0)
-                commentItem.AddOrUpdateAttribute(VEAttributeType.NB_GN_LINES, totalLines.ToString());
+                commentItem.AddOrUpdateAttribute(VEAttributeType.PL_TotalLines, totalLines.ToString());
             this.Comments.Add(commentItem);
         }
 

@@ -925,7 +925,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
                         	// Turns the links gathered by the expression into dependency links.
                         	// This runs after the call, because the list exists only once the
                         	// expression has been parsed.
-                        	if ( (state.backtracking==0) ) { CreateLinksForExpression((castAsExpression601 != null ? castAsExpression601.expLinks : default(List<VESqlServerLink>))); }
+                        	if ( (state.backtracking==0) ) { CreateLinksForExpression((castAsExpression601 != null ? castAsExpression601.expLinks : default)); }
 
                         }
                         break;
@@ -1142,7 +1142,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
                         	b = case_statement(true);
                         	state._fsp--;
                         	if (state.failed) return ;
-                        	if ( (state.backtracking==0) ) { CreateLinksForExpression((b != null ? b.expLinks : default(List<VESqlServerLink>))); }
+                        	if ( (state.backtracking==0) ) { CreateLinksForExpression((b != null ? b.expLinks : default)); }
 
                         }
                         break;

@@ -445,7 +445,7 @@ public partial class PLSQLALLV1Parser : BaseParser
     	    	        	   // The SELECT statement's context is turned into a list of links,
     	    	        	   // which is stored under the record item g with the flag set to
     	    	        	   // true.
-    	    	        	   List<Talmerex.VisualExpert.ParserV2.Model.VEPlSqlServerLink> selectStatementlinks = GenerateLinksFromSelectStatement((d != null) ? d.selStatement : default(SelectStatementContext)); StoreAncestorLink(selectStatementlinks, g, true);
+    	    	        	   List<Talmerex.VisualExpert.ParserV2.Model.VEPlSqlServerLink> selectStatementlinks = GenerateLinksFromSelectStatement((d != null) ? d.selStatement : default); StoreAncestorLink(selectStatementlinks, g, true);
     	    	        	}
     	    	        	Match(input,RIGHT_PAREN,Follow._RIGHT_PAREN_in_cursor_loop_param33890); if (state.failed) return ;
 

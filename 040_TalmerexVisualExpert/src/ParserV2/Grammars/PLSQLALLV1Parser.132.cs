@@ -727,7 +727,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 							// before the expression's links are merged in.
 							AddColumnLinksToExpression(ref result.columnExpLinks, columnNameReturn);
 							IsColumnSQLReservedWord(ref result.columnExpLinks);
-							SetLinkLocationType(result.columnExpLinks, VELinkLocationType.STATEMENT_LEFT);
+							SetLinkLocationType(result.columnExpLinks, VELinkLocationType.SQL_Update_Set);
 						}
 						Match(input, EQUALS_OP, Follow._EQUALS_OP_in_column_based_update_set_clause38761);
 						if (state.failed)
@@ -746,7 +746,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 							// The expression's links are tagged STATEMENT_CORPUS on their own
 							// object before the merge, so the assigned-from side stays distinct
 							// from the STATEMENT_LEFT column.
-							SetLinkLocationType(expressionReturn?.expLinks, VELinkLocationType.STATEMENT_CORPUS);
+							SetLinkLocationType(expressionReturn?.expLinks, VELinkLocationType.SQL_Update_Set_Value);
 							MergePlSqlExpressionDetails(ref result.columnExpLinks, expressionReturn?.expLinks);
 						}
 						break;
@@ -767,7 +767,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 						{
 							AddColumnLinksToExpression(ref result.columnExpLinks, firstColumnNameReturn);
 							IsColumnSQLReservedWord(ref result.columnExpLinks);
-							SetLinkLocationType(result.columnExpLinks, VELinkLocationType.STATEMENT_LEFT);
+							SetLinkLocationType(result.columnExpLinks, VELinkLocationType.SQL_Update_Set);
 						}
 						// Each further column is appended and the whole columnExpLinks is tagged
 						// STATEMENT_LEFT again; "(a, b, c) = expr" adds a, then b, then c, before
@@ -789,7 +789,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 							if (state.backtracking == 0)
 							{
 								AddColumnLinksToExpression(ref result.columnExpLinks, nextColumnNameReturn);
-								SetLinkLocationType(result.columnExpLinks, VELinkLocationType.STATEMENT_LEFT);
+								SetLinkLocationType(result.columnExpLinks, VELinkLocationType.SQL_Update_Set);
 							}
 						}
 						Match(input, RIGHT_PAREN, Follow._RIGHT_PAREN_in_column_based_update_set_clause38815);
@@ -814,7 +814,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 						{
 							// The tag-then-merge order matches the single-column form, so the
 							// merged expression links keep STATEMENT_CORPUS.
-							SetLinkLocationType(listExpressionReturn?.expLinks, VELinkLocationType.STATEMENT_CORPUS);
+							SetLinkLocationType(listExpressionReturn?.expLinks, VELinkLocationType.SQL_Update_Set_Value);
 							MergePlSqlExpressionDetails(ref result.columnExpLinks, listExpressionReturn?.expLinks);
 						}
 						break;

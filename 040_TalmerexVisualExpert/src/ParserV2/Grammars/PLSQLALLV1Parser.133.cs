@@ -293,7 +293,7 @@ public partial class PLSQLALLV1Parser : BaseParser
     	       // Passed by ref so the helper may add to or replace the list. Example: "RETURNING
     	       // a, b + c INTO x, y" makes two calls, one for "a" here and one for "b + c" in the
     	       // loop.
-    	       AddExpressionToStaticReturningClause(ref retval.staticReturningClause, (e1 != null ? e1.expLinks : default(List<ColumnLinksExpressionReturnValue>)));
+    	       AddExpressionToStaticReturningClause(ref retval.staticReturningClause, (e1 != null ? e1.expLinks : default));
     	    }
     	    // Runs once per comma; the first token that is not a comma ends the list and control
     	    // moves on to the INTO clause.
@@ -317,7 +317,7 @@ public partial class PLSQLALLV1Parser : BaseParser
     	        if (state.failed) return retval;
     	        if ( state.backtracking == 0 )
     	        {
-    	           AddExpressionToStaticReturningClause(ref retval.staticReturningClause, (e2 != null ? e2.expLinks : default(List<ColumnLinksExpressionReturnValue>)));
+    	           AddExpressionToStaticReturningClause(ref retval.staticReturningClause, (e2 != null ? e2.expLinks : default));
     	        }
     	    }
 
@@ -329,7 +329,7 @@ public partial class PLSQLALLV1Parser : BaseParser
     	    {
     	       // The INTO targets are recorded here as a side effect rather than returned with the
     	       // expressions.
-    	       CreateLinksForIntoClause((into_clause667 != null ? into_clause667.expLinks : default(List<ColumnLinksExpressionReturnValue>)));
+    	       CreateLinksForIntoClause((into_clause667 != null ? into_clause667.expLinks : default));
     	    }
     	    retval.Stop = input.LT(-1);
 
@@ -450,7 +450,7 @@ public partial class PLSQLALLV1Parser : BaseParser
     	            {
     	               // Column links found in the expression are recorded at once, since this
     	               // rule has no return value to carry them.
-    	               CreateLinksForExpression((expression_wrapper668 != null ? expression_wrapper668.expLinks : default(List<ColumnLinksExpressionReturnValue>)));
+    	               CreateLinksForExpression((expression_wrapper668 != null ? expression_wrapper668.expLinks : default));
     	            }
 
     	            }
@@ -619,7 +619,7 @@ public partial class PLSQLALLV1Parser : BaseParser
     	            {
     	               // Links from the limit expression, such as a variable reference, are
     	               // recorded the same way as for the expression in error_logging_clause.
-    	               CreateLinksForExpression((expression_wrapper670 != null ? expression_wrapper670.expLinks : default(List<ColumnLinksExpressionReturnValue>)));
+    	               CreateLinksForExpression((expression_wrapper670 != null ? expression_wrapper670.expLinks : default));
     	            }
 
     	            }
@@ -694,7 +694,7 @@ public partial class PLSQLALLV1Parser : BaseParser
     	               // With a WITH prefix, selStatement is replaced by a combined statement
     	               // built from the factored subqueries, so the main subquery is added to that
     	               // instead of to the empty statement created at entry.
-    	               retval.selStatement=CreateCombinedStatement((subquery_factoring_clause671 != null ? subquery_factoring_clause671.subqueryFactoringStatements : default(PlSqlStatementLinksReturnValue)));
+    	               retval.selStatement=CreateCombinedStatement((subquery_factoring_clause671 != null ? subquery_factoring_clause671.subqueryFactoringStatements : default));
     	               subQueryFactorisation=true;
     	            }
 
@@ -785,7 +785,7 @@ public partial class PLSQLALLV1Parser : BaseParser
     				    {
     				      // Row-limiting links are merged into the statement but, unlike the next
     				      // two branches, do not set updateContainerPositionAndHash.
-    				      AddRowLimitingClauseLinksToColumnLinks(ref retval.selStatement, (row_limiting_clause673 != null ? row_limiting_clause673.rowLimitingClauseLinks : default(List<ColumnLinksReturnValue>)));
+    				      AddRowLimitingClauseLinksToColumnLinks(ref retval.selStatement, (row_limiting_clause673 != null ? row_limiting_clause673.rowLimitingClauseLinks : default));
     				    }
 
     				    }
@@ -798,7 +798,7 @@ public partial class PLSQLALLV1Parser : BaseParser
     				    if (state.failed) return retval;
     				    if ( state.backtracking == 0 )
     				    {
-    				      AddForUpdateClauseToColumnLinks(ref retval.selStatement, (for_update_clause674 != null ? for_update_clause674.forUpdateLinks : default(List<ColumnLinksReturnValue>)));
+    				      AddForUpdateClauseToColumnLinks(ref retval.selStatement, (for_update_clause674 != null ? for_update_clause674.forUpdateLinks : default));
     				      // Marks that the statement extends past the main subquery, which the
     				      // container update at the end receives as a flag.
     				      updateContainerPositionAndHash = true;
@@ -814,7 +814,7 @@ public partial class PLSQLALLV1Parser : BaseParser
     				    if (state.failed) return retval;
     				    if ( state.backtracking == 0 )
     				    {
-    				      AddOrderByLinksToColumnLinks(ref retval.selStatement, (order_by_clause675 != null ? order_by_clause675.orderByLinks : default(List<ColumnLinksReturnValue>)));
+    				      AddOrderByLinksToColumnLinks(ref retval.selStatement, (order_by_clause675 != null ? order_by_clause675.orderByLinks : default));
     				      updateContainerPositionAndHash=true;
     				    }
 

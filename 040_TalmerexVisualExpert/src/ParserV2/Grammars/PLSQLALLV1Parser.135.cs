@@ -149,7 +149,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 										// later steps keep extending; like every action here it is
 										// skipped while backtracking, so speculative parses
 										// collect nothing.
-										if (state.backtracking == 0) AddStatementToExpressionDetails(ref _retval.expLinks, sfc != null ? sfc.subqueryFactoringStatements : default(List<StatementPlSqlDetails>));
+										if (state.backtracking == 0) AddStatementToExpressionDetails(ref _retval.expLinks, sfc != null ? sfc.subqueryFactoringStatements : default);
 
 									}
 									break;
@@ -164,7 +164,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 								// after any factored ones; the closing parenthesis is matched
 								// afterwards, so if it is missing, the statements are already
 								// recorded when the error is reported.
-								if (state.backtracking == 0) AddStatementToExpressionDetails(ref _retval.expLinks, s != null ? s.subQueryOutput : default(List<StatementPlSqlDetails>));
+								if (state.backtracking == 0) AddStatementToExpressionDetails(ref _retval.expLinks, s != null ? s.subQueryOutput : default);
 								Match(input, RIGHT_PAREN, PLSQLALLV1Parser.Follow._RIGHT_PAREN_in_query_partition_clause39994); if (state.failed) return _retval;
 
 							}

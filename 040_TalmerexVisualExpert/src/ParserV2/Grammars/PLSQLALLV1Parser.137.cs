@@ -196,7 +196,7 @@ public partial class PLSQLALLV1Parser : BaseParser
 		}
 		if ( state.backtracking == 0 )
 		{
-		   statement = CreateSQLStatementItemAndOpenScope(VEItemType.SELECT); 
+		   statement = CreateSQLStatementItemAndOpenScope(VEItemType.PL_SQL_Select); 
 		}
 
 	
@@ -394,7 +394,7 @@ public partial class PLSQLALLV1Parser : BaseParser
 			{
 			   // The statement item is created after the operator keywords are consumed, so its
 			   // scope covers only the operand.
-			   statement = CreateSQLStatementItemAndOpenScope(VEItemType.SELECT); 
+			   statement = CreateSQLStatementItemAndOpenScope(VEItemType.PL_SQL_Select); 
 			}
 			PushFollow(Follow._subquery_basic_elements_in_subquery_operation_part40986);
 			subquery_basic_elements176 = subquery_basic_elements();
@@ -547,7 +547,7 @@ public partial class PLSQLALLV1Parser : BaseParser
 					{
 						 // ORDER BY links are attached to whichever output the operand produced,
 						 // parenthesised or not.
-						 AddOrderByLinksToColumnLinks(ref retval.queryOutput, (order_by_clause179!=null?order_by_clause179.orderByLinks:default(Talmerex.VisualExpert.ParserManagerV2.OrderByLinksReturnValue))); 
+						 AddOrderByLinksToColumnLinks(ref retval.queryOutput, (order_by_clause179!=null?order_by_clause179.orderByLinks:default)); 
 					}
 
 					}
@@ -589,7 +589,7 @@ public partial class PLSQLALLV1Parser : BaseParser
 					if (state.failed) return retval;
 					if ( state.backtracking == 0 )
 					{
-						 AddRowLimitingClauseLinksToColumnLinks(ref retval.queryOutput, (row_limiting_clause180!=null?row_limiting_clause180.rowLimitingClauseLinks:default(Talmerex.VisualExpert.ParserManagerV2.RowLimitingClauseLinksReturnValue))); 
+						 AddRowLimitingClauseLinksToColumnLinks(ref retval.queryOutput, (row_limiting_clause180!=null?row_limiting_clause180.rowLimitingClauseLinks:default)); 
 					}
 
 					}
@@ -769,7 +769,7 @@ public partial class PLSQLALLV1Parser : BaseParser
 					{
 						 // The sources of each selected element are added in select-list order,
 						 // first this element and then each one after a comma.
-						 AddColumnSourceLinks(retval.queryBlock, (selected_element181!=null?selected_element181.selectedElement:default(Talmerex.VisualExpert.ParserManagerV2.SelectedElementSourcesReturnValue))); 
+						 AddColumnSourceLinks(retval.queryBlock, (selected_element181!=null?selected_element181.selectedElement:default)); 
 					}
 					// ( COMMA selected_element )*
 					for (bool hasCycle166 = true; hasCycle166;)
@@ -794,7 +794,7 @@ public partial class PLSQLALLV1Parser : BaseParser
 							if (state.failed) return retval;
 							if ( state.backtracking == 0 )
 							{
-								 AddColumnSourceLinks(retval.queryBlock, (selected_element183!=null?selected_element183.selectedElement:default(Talmerex.VisualExpert.ParserManagerV2.SelectedElementSourcesReturnValue))); 
+								 AddColumnSourceLinks(retval.queryBlock, (selected_element183!=null?selected_element183.selectedElement:default)); 
 							}
 
 							}
@@ -858,7 +858,7 @@ public partial class PLSQLALLV1Parser : BaseParser
 			if (state.failed) return retval;
 			if ( state.backtracking == 0 )
 			{
-				 AddTableSourceLinks(ref retval.queryBlock, (from_clause185!=null?from_clause185.tableSources:default(Talmerex.VisualExpert.ParserManagerV2.TableFilterReturnValue))); 
+				 AddTableSourceLinks(ref retval.queryBlock, (from_clause185!=null?from_clause185.tableSources:default)); 
 			}
 			// ( where_clause )?
 			int alt169 = 2;
@@ -937,7 +937,7 @@ public partial class PLSQLALLV1Parser : BaseParser
 						if (state.failed) return retval;
 						if ( state.backtracking == 0 )
 						{
-							 AddGroupByClauseLinks(ref retval.queryBlock, (group_by_clause188!=null?group_by_clause188.groupByClause:default(Talmerex.VisualExpert.ParserManagerV2.GroupByClauseLinksReturnValue))); 
+							 AddGroupByClauseLinks(ref retval.queryBlock, (group_by_clause188!=null?group_by_clause188.groupByClause:default)); 
 						}
 
 						}
@@ -959,7 +959,7 @@ public partial class PLSQLALLV1Parser : BaseParser
 				{
 					 // The group-by-first ordering records the same link kinds as the other
 					 // ordering, so the clause order in the source does not change the result.
-					 AddGroupByClauseLinks(ref retval.queryBlock, (group_by_clause189!=null?group_by_clause189.groupByClause:default(Talmerex.VisualExpert.ParserManagerV2.GroupByClauseLinksReturnValue))); 
+					 AddGroupByClauseLinks(ref retval.queryBlock, (group_by_clause189!=null?group_by_clause189.groupByClause:default)); 
 				}
 				// ( ( hierarchical_query_clause )=> hierarchical_query_clause )?
 				int alt171 = 2;

@@ -113,7 +113,7 @@ public partial class PLSQLALLV1Parser : BaseParser
 				{
 				     // Attaches the alias to the record taken from select_list_elements. If
 				     // column_alias returned null, null is passed as the alias.
-				     SetColumnLinkAlias(retval.selectedElement, (column_alias293 != null) ? column_alias293.column : default(Antlr.Runtime.ParserRuleReturnScope<Antlr.Runtime.IToken>)); 
+				     SetColumnLinkAlias(retval.selectedElement, (column_alias293 != null) ? column_alias293.column : default); 
 				}
 
 				}
@@ -290,7 +290,7 @@ public partial class PLSQLALLV1Parser : BaseParser
 				     // both calls fill the same record. If the expression return is null, null is
 				     // passed as the links argument.
 				     retval.selElement.Column = CreateSQLColumn(expression297); 
-				     CreateColumnFromExpressionLinks(retval.selElement, (expression297 != null) ? expression297.expLinks : default(PLSQLALLV1Parser.ExpressionLinksReturnValue));
+				     CreateColumnFromExpressionLinks(retval.selElement, (expression297 != null) ? expression297.expLinks : default);
 				}
 
 				}

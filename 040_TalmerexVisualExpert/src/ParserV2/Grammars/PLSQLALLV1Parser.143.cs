@@ -3,7 +3,7 @@
  * links found in them. model_clause is the entry point for MODEL. It steps over cell reference
  * options and an optional RETURN ROWS clause, which yield no links, then folds each reference
  * model and the main model into one PlSqlExpressionDetails and tags each child's details with
- * VELinkLocationType.BAD. having_clause instead stores its condition's links in havingClause,
+ * VELinkLocationType.SQL_Model. having_clause instead stores its condition's links in havingClause,
  * tagged B. Links flow upward: model_column_list builds them from its columns,
  * model_column_clauses joins the partition, dimension and measure lists, and reference_model and
  * main_model add their names, subquery or rules on top. Actions run only when state.backtracking
@@ -73,7 +73,7 @@ public partial class PLSQLALLV1Parser : BaseParser
             	  		// The condition's links become the HAVING result and are then tagged B. If
             	  		// the condition return is null, both calls receive null instead.
             	  		retval.havingClause = (condition160 != null ? condition160.expLinks : default(PlSqlExpressionDetails));
-            	  		SetLinkLocationType((condition160 != null ? condition160.expLinks : default(PlSqlExpressionDetails)), VELinkLocationType.B);
+            	  		SetLinkLocationType((condition160 != null ? condition160.expLinks : default(PlSqlExpressionDetails)), VELinkLocationType.SQL_Having);
             	  	
             	}
 
@@ -287,7 +287,7 @@ public partial class PLSQLALLV1Parser : BaseParser
             			    	  		// tagged BAD. With two reference models this happens
             			    	  		// twice, once per model, before the main model is read.
             			    	  		MergePlSqlExpressionDetails(ref retval.expLinks, (reference_model161 != null ? reference_model161.expLinks : default(PlSqlExpressionDetails)));
-            			    	  		SetLinkLocationType((reference_model161 != null ? reference_model161.expLinks : default(PlSqlExpressionDetails)), VELinkLocationType.BAD);
+            			    	  		SetLinkLocationType((reference_model161 != null ? reference_model161.expLinks : default(PlSqlExpressionDetails)), VELinkLocationType.SQL_Model);
             			    	  	
             			    	}
 
@@ -316,7 +316,7 @@ public partial class PLSQLALLV1Parser : BaseParser
             	{
 
             	  		MergePlSqlExpressionDetails(ref retval.expLinks, (main_model162 != null ? main_model162.expLinks : default(PlSqlExpressionDetails)));
-            	  		SetLinkLocationType((main_model162 != null ? main_model162.expLinks : default(PlSqlExpressionDetails)), VELinkLocationType.BAD);
+            	  		SetLinkLocationType((main_model162 != null ? main_model162.expLinks : default(PlSqlExpressionDetails)), VELinkLocationType.SQL_Model);
             	  	
             	}
 
@@ -744,7 +744,7 @@ public partial class PLSQLALLV1Parser : BaseParser
 
             	  		// The subquery is added as a whole statement (its subQueryOutput), not
             	  		// merged in as links. A null subquery return passes null.
-            	  		AddStatementToExpressionDetails(ref retval.expLinks, (subquery164 != null ? subquery164.subQueryOutput : default(Talmerex.VisualExpert.ParserV2.Storable.SQLStatement)));
+            	  		AddStatementToExpressionDetails(ref retval.expLinks, (subquery164 != null ? subquery164.subQueryOutput : default));
             	  	
             	}
             	Match(input, RIGHT_PAREN, Follow._RIGHT_PAREN_in_reference_model44312); if (state.failed) return retval;

@@ -116,7 +116,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 						  // The alias's column link is attached to the links gathered from the
 						  // expression. For example, in `sales * 2 AS total` the alias applies to
 						  // the details returned for `sales * 2`.
-						  SetColumnLinkAlias(retval.expLinks, (column_alias874 != null ? column_alias874.column : default(PlSqlColumnLink)));
+						  SetColumnLinkAlias(retval.expLinks, (column_alias874 != null ? column_alias874.column : default));
 						}
 
 						}

@@ -620,7 +620,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
         		        		    			    	   // A label declared among the THEN statements opens a
         		        		    			    	   // label scope named by that label; the name is
         		        		    			    	   // default(string) if no return scope was produced.
-        		        		    			    	   OpenLabelScope(label_declaration60 != null ? ((PLSQLALLV1Parser.label_declaration_return)label_declaration60).labelName : default(string)); 
+        		        		    			    	   OpenLabelScope(label_declaration60 != null ? ((PLSQLALLV1Parser.label_declaration_return)label_declaration60).labelName : default); 
         		        		    			    	}
 
         		        		    			    }

@@ -783,7 +783,7 @@ namespace  Talmerex.VisualExpert.ParserV2.Grammars
                     	          // Each set-operation part adds its Statement to the details, so
                     	          // every unioned or combined query inside the brackets is
                     	          // collected rather than only the last one.
-                    	          AddStatementToExpressionDetails(  ref retval.expLinks,  (subquery_operation_part905 != null ? subquery_operation_part905.subQueryOperationOutput : default(Talmerex.VisualExpert.SQLModel.Statement)) ) ;
+                    	          AddStatementToExpressionDetails(  ref retval.expLinks,  (subquery_operation_part905 != null ? subquery_operation_part905.subQueryOperationOutput : default) ) ;
                     	        }
                     	    }
                     	    }
@@ -855,7 +855,7 @@ namespace  Talmerex.VisualExpert.ParserV2.Grammars
                     	  // The select statement is added to the starting empty details rather
                     	  // than replacing them, so this atom's result holds a single collected
                     	  // Statement and no other references.
-                    	  AddStatementToExpressionDetails(  ref retval.expLinks,  (select_statement911 != null ? select_statement911.selStatement : default(Talmerex.VisualExpert.SQLModel.Statement)) ) ;
+                    	  AddStatementToExpressionDetails(  ref retval.expLinks,  (select_statement911 != null ? select_statement911.selStatement : default) ) ;
                     	}
                     	Match(input,RIGHT_PAREN,Follow._RIGHT_PAREN_in_atom51345); if (state.failed) return retval;
 

@@ -1095,7 +1095,7 @@ namespace  Talmerex.VisualExpert.ParserV2.Grammars
                                                             // before the main subquery's output, so they appear
                                                             // first in the details, as in the source.
                                                             AddStatementToExpressionDetails(
-                                                                            ref retval.expLinks, (subqueryFactoringClause!=null?subqueryFactoringClause.subqueryFactoringStatements:default(List<Talmerex.VisualExpert.ParserManagerV2.PlSqlExpressionDetails>)));
+                                                                            ref retval.expLinks, (subqueryFactoringClause!=null?subqueryFactoringClause.subqueryFactoringStatements:default));
                                                         }
 
                                                     }
@@ -1117,7 +1117,7 @@ namespace  Talmerex.VisualExpert.ParserV2.Grammars
                                                 // as a statement. If the result is null, a default
                                                 // value is passed instead.
                                                 AddStatementToExpressionDetails(
-                                                                ref retval.expLinks, (castSubquery!=null?castSubquery.subQueryOutput:default(Talmerex.VisualExpert.ParserManagerV2.PlSqlExpressionDetails)));
+                                                                ref retval.expLinks, (castSubquery!=null?castSubquery.subQueryOutput:default));
                                             }
                                             DebugLocation(3840, 7);
                                             // Closes MULTISET's parentheses. The CAST parentheses
@@ -3122,7 +3122,7 @@ namespace  Talmerex.VisualExpert.ParserV2.Grammars
                                                     // Applies the alias to the value's details before
                                                     // they are appended, so the stored entry already
                                                     // carries its alias.
-                                                    SetColumnLinkAlias((xmlelementValue!=null?xmlelementValue.expLinks:default(PlSqlExpressionDetails)),(xmlelementAlias!=null?xmlelementAlias.column:default(ParserManagerV2.PlSqlExpressionColumn)));
+                                                    SetColumnLinkAlias((xmlelementValue!=null?xmlelementValue.expLinks:default),(xmlelementAlias!=null?xmlelementAlias.column:default));
                                                 }
 
                                             }

@@ -694,7 +694,7 @@ public const int VERTICAL_BAR = 216;
             	            	if (state.failed) return retval;
             	            	if ( state.backtracking == 0 )
             	            	{
-            	            	   retval.expLinks = (expression4 is not null) ? expression4.expLinks : null;  this.SetLinkLocationType((expression4 is not null) ? expression4.expLinks : null, VELinkLocationType.EXPORTED); 
+            	            	   retval.expLinks = (expression4 is not null) ? expression4.expLinks : null;  this.SetLinkLocationType((expression4 is not null) ? expression4.expLinks : null, VELinkLocationType.SQL_Select_Into); 
             	            	}
             	            	DebugLocation(4503, 2);
             	            	// PLSQLALLV1.g:4503:2: ( COMMA expression )*
@@ -728,7 +728,7 @@ public const int VERTICAL_BAR = 216;
             	            			    	if (state.failed) return retval;
             	            			    	if ( state.backtracking == 0 )
             	            			    	{
-            	            			    	   MergePlSqlExpressionDetails(ref retval.expLinks, (expression5 is not null) ? expression5.expLinks : null);  this.SetLinkLocationType((expression5 is not null) ? expression5.expLinks : null, VELinkLocationType.EXPORTED); 
+            	            			    	   MergePlSqlExpressionDetails(ref retval.expLinks, (expression5 is not null) ? expression5.expLinks : null);  this.SetLinkLocationType((expression5 is not null) ? expression5.expLinks : null, VELinkLocationType.SQL_Select_Into); 
             	            			    	}
 
             	            			    }
@@ -771,7 +771,7 @@ public const int VERTICAL_BAR = 216;
             	            	if (state.failed) return retval;
             	            	if ( state.backtracking == 0 )
             	            	{
-            	            	   retval.expLinks = (variable_name6 is not null) ? variable_name6.expLinks : null;  this.SetLinkLocationType((variable_name6 is not null) ? variable_name6.expLinks : null, VELinkLocationType.EXPORTED); 
+            	            	   retval.expLinks = (variable_name6 is not null) ? variable_name6.expLinks : null;  this.SetLinkLocationType((variable_name6 is not null) ? variable_name6.expLinks : null, VELinkLocationType.SQL_Select_Into); 
             	            	}
             	            	DebugLocation(4509, 2);
             	            	// PLSQLALLV1.g:4509:2: ( COMMA variable_name )*
@@ -805,7 +805,7 @@ public const int VERTICAL_BAR = 216;
             	            			    	if (state.failed) return retval;
             	            			    	if ( state.backtracking == 0 )
             	            			    	{
-            	            			    	   MergePlSqlExpressionDetails(ref retval.expLinks, (variable_name7 is not null) ? variable_name7.expLinks : null);  this.SetLinkLocationType((variable_name7 is not null) ? variable_name7.expLinks : null, VELinkLocationType.EXPORTED); 
+            	            			    	   MergePlSqlExpressionDetails(ref retval.expLinks, (variable_name7 is not null) ? variable_name7.expLinks : null);  this.SetLinkLocationType((variable_name7 is not null) ? variable_name7.expLinks : null, VELinkLocationType.SQL_Select_Into); 
             	            			    	}
 
             	            			    }

@@ -682,7 +682,7 @@ public partial class PLSQLALLV1Parser : BaseParser
             	  // Links come from the expression's own links, with null used when its scope is
             	  // missing, combined with the INTERVAL token and the expression scope; this
             	  // replaces the empty list.
-            	  retval.dataTypeLinks = CreateLinksFromIntervalExpression((interval_expression13 != null ? interval_expression13.expLinks : default(List<VEPlSqlServerLink>)), interval12, interval_expression13);
+            	  retval.dataTypeLinks = CreateLinksFromIntervalExpression((interval_expression13 != null ? interval_expression13.expLinks : default), interval12, interval_expression13);
 
             	}
 

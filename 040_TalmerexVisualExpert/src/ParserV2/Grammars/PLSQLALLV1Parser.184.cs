@@ -253,11 +253,11 @@ public partial class PLSQLALLV1Parser : BaseParser
             	if ( state.backtracking == 0 )
             	{
             	        		// update def columns with select statement list
-            	        		CreateViewColumnsBySubquery(updateExistingView, sourceViewItem, (select_statement169 != null ? select_statement169.selStatement : default(SelectStatement)).QueryOutput);
+            	        		CreateViewColumnsBySubquery(updateExistingView, sourceViewItem, (select_statement169 != null ? select_statement169.selStatement : default).QueryOutput);
             					//Store the view's ancestor links
-            	        		CreateAndStoreAncestorLinksForView(sourceViewItem, (select_statement169 != null ? select_statement169.selStatement : default(SelectStatement)));
+            	        		CreateAndStoreAncestorLinksForView(sourceViewItem, (select_statement169 != null ? select_statement169.selStatement : default));
             	        		//  assign scope
-            	        		SetLinkScope((select_statement169 != null ? select_statement169.selStatement : default(SelectStatement)));
+            	        		SetLinkScope((select_statement169 != null ? select_statement169.selStatement : default));
             	}
             	if ( state.backtracking == 0 )
             	{

@@ -700,7 +700,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
                 		// If expression4 is null, a null link list is passed on.
                 		if ( this.state.backtracking == 0 )
                 		{
-                    		this.CreateLinksForExpression((expression4 != null) ? expression4.expLinks : default(System.Collections.Generic.IList<Talmerex.VisualExpert.Common.Model.VEParserItemBase>));
+                    		this.CreateLinksForExpression((expression4 != null) ? expression4.expLinks : default);
                 		}
 
                 		if ( this.state.backtracking == 0)

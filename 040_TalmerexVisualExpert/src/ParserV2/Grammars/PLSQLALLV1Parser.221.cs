@@ -310,12 +310,12 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
         /// </summary>
         private VESqlServerItem CreateDatabaseItem(ParserRuleReturnScope<IToken> dbname)
         {
-            return ItemsManager.CreateDatabaseItem(dbname, VEItemType.PlsqlDatabase);
+            return ItemsManager.CreateDatabaseItem(dbname, VEItemType.PL_Database);
         }
 
         private VESqlServerItem CreateUserItem(ParserRuleReturnScope<IToken> username)
         {
-            return ItemsManager.CreateUserItem(username, VEItemType.PlsqlUser);
+            return ItemsManager.CreateUserItem(username, VEItemType.PL_User);
         }
 
         private VESqlServerItem CreateRoleItem(ParserRuleReturnScope<IToken> rolename)
@@ -330,7 +330,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
         private VESqlServerItem CreateSchemaItem(ParserRuleReturnScope<IToken> schemaname, out bool IsScopeOpen)
         {
             IsScopeOpen = true;
-            return ItemsManager.CreateSchemaItem(schemaname, VEItemType.PlsqlSchema);
+            return ItemsManager.CreateSchemaItem(schemaname, VEItemType.PL_Schema);
         }
 
         private VESqlServerItem CreateSequencetem(ParserRuleReturnScope<IToken> sequencename)
@@ -433,7 +433,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
                     case 1:
                         link.LinkInfo.TypeOfLink = VELinkType.PlSqlServerSchemaReference;
                         link.TypeOfLink = VELinkType.PL_Server_Reference;
-                        link.DestinationType = VEItemType.PlsqlSchema;
+                        link.DestinationType = VEItemType.PL_Schema;
                         break;
                 }
                 i++;
@@ -482,7 +482,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
                                 links[0].DestinationType = VEItemType.PlSqlServerView;
                             else
                             {
-                                links[0].DestinationType = VEItemType.PlsqlSchema;
+                                links[0].DestinationType = VEItemType.PL_Schema;
                                 links[1].DestinationType = VEItemType.PlSqlServerView;
                             }
                             break;
@@ -491,7 +491,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
                         case 69:
                             if (links.Count == 2)
                             {
-                                links[0].DestinationType = VEItemType.PlsqlSchema;
+                                links[0].DestinationType = VEItemType.PL_Schema;
                             }
                             break;
                         // Token type 117 is shared by several keywords, so the text decides the
@@ -504,7 +504,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
                                 {
                                     if (links[1].Next != null)
                                     {
-                                        links[0].DestinationType = VEItemType.PlsqlSchema;
+                                        links[0].DestinationType = VEItemType.PL_Schema;
                                         links[1].DestinationType = VEItemType.PlSqlServerView;
                                         links[1].Next.DestinationType = VEItemType.PlSqlServerColumn;
                                     }
@@ -519,14 +519,14 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
                             {
                                 if (links.Count == 2)
                                 {
-                                    links[0].DestinationType = VEItemType.PlsqlSchema;
+                                    links[0].DestinationType = VEItemType.PL_Schema;
                                 }
                             }
                             else if (targetObjectType.getText().equalsIgnoreCase("operator"))
                             {
                                 if (links.Count == 2)
                                 {
-                                    links[0].DestinationType = VEItemType.PlsqlSchema;
+                                    links[0].DestinationType = VEItemType.PL_Schema;
                                 }
                             }
                             break;
@@ -663,7 +663,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
         private VESqlServerItem CreatePackageItem(ParserRuleReturnScope<IToken> packagename, out bool IsScopeOpen)
         {
             IsScopeOpen = true;
-            return ItemsManager.CreatePackageItem(packagename, VEItemType.PlsqlPackage);
+            return ItemsManager.CreatePackageItem(packagename, VEItemType.PL_Package);
         }
 
         /// <summary>

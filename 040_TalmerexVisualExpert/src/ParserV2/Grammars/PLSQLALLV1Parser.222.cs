@@ -30,7 +30,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
             // Both flags are set before anything else, so they are true on every return path.
             IsScopeOpen = true;
             IsTableCreated = true;
-            var table = ItemsManager.CreateTableAndColumnsItem(tablename, queryOutput, isGlobalTable, isTempTable, IsXMLTypeTable, IsObjectTypeTable, VEItemType.SqlTable);
+            var table = ItemsManager.CreateTableAndColumnsItem(tablename, queryOutput, isGlobalTable, isTempTable, IsXMLTypeTable, IsObjectTypeTable, VEItemType.Table);
             table.Description = "Table";
             // A missing default source or a missing attribute leaves the table without that
             // location value; nothing is cleared.
@@ -70,7 +70,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 
             // The link is retyped to ColumnUpdateRef before the item is built from it.
             expLink.TypeOfLink = VELinkType.ColumnUpdateRef;
-            var table = ItemsManager.CreateTableAndColumnsItem(expLink, queryOutput, IsXMLTypeTable, IsObjectTypeTable, VEItemType.SqlTable);
+            var table = ItemsManager.CreateTableAndColumnsItem(expLink, queryOutput, IsXMLTypeTable, IsObjectTypeTable, VEItemType.Table);
             table.Description = "Table";
             // Same location copy as the token-based overload, applied to the expression-based
             // table.
@@ -106,7 +106,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
                 return null;
 
             var constraint = constraints.FirstOrDefault();
-            var tableItem = ItemsManager.ParseItemFromToken(tableNameToken, VEItemType.SqlTable);
+            var tableItem = ItemsManager.ParseItemFromToken(tableNameToken, VEItemType.Table);
             // The constraint id is generated from the table's parser id and the constraint name,
             // and ParentId points at the table, so the constraint is placed under that table.
             constraint.ParserId = Talmerex.VisualExpert.ParserManagerV2.ParserExtensions.GenerateID(tableItem.ParserId, constraint.Name);

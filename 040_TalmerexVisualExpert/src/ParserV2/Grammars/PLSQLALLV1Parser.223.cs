@@ -355,11 +355,11 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
             VESqlServerItem indexItem = ItemsManager.CreateIndexItem(indexName, VEItemType.Functionnality_Index);
             if(indexType == 0)
             {
-                this.ItemsManager.AddAttributeWithEmptyValueToItem(indexItem, VEAttributeType.Functionnality_Index_Unique);
+                this.ItemsManager.AddAttributeWithEmptyValueToItem(indexItem, VEAttributeType.PL_UNIQUE_INDEX);
             }
             else if(indexType == 1)
             {
-                this.ItemsManager.AddAttributeWithEmptyValueToItem(indexItem, VEAttributeType.Functionnality_Index_Bitmap);
+                this.ItemsManager.AddAttributeWithEmptyValueToItem(indexItem, VEAttributeType.PL_BITMAP_INDEX);
             }
             
             return indexItem;
@@ -369,7 +369,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
         {
             // The cluster attribute is added with an empty value. Only its presence on the item
             // carries meaning.
-            this.ItemsManager.AddAttributeWithEmptyValueToItem(indexItem, VEAttributeType.Functionnality_Index_Cluster);
+            this.ItemsManager.AddAttributeWithEmptyValueToItem(indexItem, VEAttributeType.PL_CLUSTERED_INDEX);
         }
         
         private void AddFunctionAttributes(VESqlServerItem functionItem, ParserRuleReturnScope<IToken> returnType, 

@@ -231,7 +231,7 @@ namespace  Talmerex.VisualExpert.ParserV2.Grammars
             VEPlSqlServerLink lastLink = this.ItemsManager.GetLastLinkFromDependantLink(columnLinks.LastOrDefault());
             if (lastLink != null)
             {
-                lastLink.TypeOfLink = VELinkType.SQLColumn;
+                lastLink.TypeOfLink = VELinkType.PL_Column_Reference;
             }
             return columnLinks;
         }
@@ -326,7 +326,7 @@ namespace  Talmerex.VisualExpert.ParserV2.Grammars
             {
                 insertStatement.Statement.ColumnLinks.Add(valueClauseExpLinks);
 
-                SetLinkLocationType(valueClauseExpLinks, VELinkLocationType.Expression);
+                SetLinkLocationType(valueClauseExpLinks, VELinkLocationType.SQL_Insert_Values);
             }
         }
 

@@ -105,7 +105,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
         /// </summary>
         private void CreateCursorLink(Talmerex.VisualExpert.ParserManagerV2.PlSqlExpressionDetails expLinks)
         {
-            ItemsManager.SetLastLinkType(expLinks.Links, VELinkType.Cursor);
+            ItemsManager.SetLastLinkType(expLinks.Links, VELinkType.PL_Cursor_Reference);
         }
 
         private void CreateIndexVariableLinks(ParserRuleReturnScope<IToken> indexName)
@@ -296,7 +296,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
         private VEPlSqlServerLink CreateLinksForSchemaName(ParserRuleReturnScope<IToken> schemaName)
         {
             var link = CreateLink(schemaName);
-            link.TypeOfLink = VELinkType.Schema;
+            link.TypeOfLink = VELinkType.PL_Schema_Reference;
             link.DestinationType = VEItemType.DataBaseSchema;
 
             AddLinkToCurrentScope(link);
@@ -420,7 +420,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
         private VEPlSqlServerLink CreateDataBaseKeywordLink(ParserRuleReturnScope<IToken> databaseKey)
         {
             var linkDataBase = ItemsManager.CreateLink(databaseKey);
-            linkDataBase.TypeOfLink = VELinkType.DataBase;
+            linkDataBase.TypeOfLink = VELinkType.PL_Database_Reference;
             linkDataBase.IsResolved = true;
             linkDataBase.Destination = MyApplication.Database;
             linkDataBase.Destination.Links.Add(linkDataBase);
@@ -439,7 +439,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
                 return ancestorLink;
 
             var linkSchema = ItemsManager.CreateLink(schemaKey);
-            linkSchema.TypeOfLink = VELinkType.Schema;
+            linkSchema.TypeOfLink = VELinkType.PL_Schema_Reference;
             linkSchema.IsResolved = true;
             linkSchema.Destination = MyApplication.Schema;
             linkSchema.Destination.Links.Add(linkSchema);

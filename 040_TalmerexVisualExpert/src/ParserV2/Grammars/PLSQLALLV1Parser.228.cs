@@ -452,7 +452,7 @@ public partial class PLSQLALLV1Parser : BaseParser
                 var links = expLinks.Statements[0].ColumnLinks[0].Links;
                 if (links != null && links.Count == 1)
                 {
-                    if (links[0].TypeOfLink == VELinkType.Cursor)
+                    if (links[0].TypeOfLink == VELinkType.PL_Cursor_Reference)
                     {
                         LinkInfo linkInfo = new LinkInfo();
                         linkInfo.CanNotAssignValue = true;
@@ -591,12 +591,12 @@ public partial class PLSQLALLV1Parser : BaseParser
     /// </summary>
     private void CreateUniqueKeyConstraintLinks(VESqlServerItem constraintItem, List<VEPlSqlServerLink> columnLinks)
     {    
-        CreateColumnLinksForConstraints(columnLinks, constraintItem, VELinkType.UniqueKey);
+        CreateColumnLinksForConstraints(columnLinks, constraintItem, VELinkType.PL_Unique_Key_Reference);
     }
     
     private void CreatePrimaryKeyConstraintLinks(VESqlServerItem constraintItem, List<VEPlSqlServerLink> columnLinks)
     {
-        CreateColumnLinksForConstraints(columnLinks, constraintItem, VELinkType.PrimaryKey); 
+        CreateColumnLinksForConstraints(columnLinks, constraintItem, VELinkType.PL_Primary_Key_Reference); 
     }
     
     /// <summary>
@@ -605,7 +605,7 @@ public partial class PLSQLALLV1Parser : BaseParser
     /// </summary>
     private VEPlSqlServerLink CreateForeignKeyConstraintLinks(VESqlServerItem constraintItem, List<VEPlSqlServerLink> columnLinks)
     {        
-        CreateColumnLinksForConstraints(columnLinks, constraintItem, VELinkType.ForeignKey);  
+        CreateColumnLinksForConstraints(columnLinks, constraintItem, VELinkType.PL_Foreign_Key_Reference);  
         
         // Pour la référence il faut retrouver le dernier Link.
         VEPlSqlServerLink lastLink = GetLastLink(columnLinks);
@@ -614,12 +614,12 @@ public partial class PLSQLALLV1Parser : BaseParser
     
     private void CreateNotNullKeyConstraintLinks(VESqlServerItem constraintItem, List<VEPlSqlServerLink> columnLinks)
     {
-        CreateColumnLinksForConstraints(columnLinks, constraintItem, VELinkType.NotNullKey);
+        CreateColumnLinksForConstraints(columnLinks, constraintItem, VELinkType.PL_Not_Null_Key_Reference);
     }
     
     private void CreateCheckKeyConstraintLinks(VESqlServerItem constraintItem, List<VEPlSqlServerLink> columnLinks)
     {
-        CreateColumnLinksForConstraints(columnLinks, constraintItem, VELinkType.CheckKey);
+        CreateColumnLinksForConstraints(columnLinks, constraintItem, VELinkType.PL_Check_Key_Reference);
     }
     
     /// <summary>
@@ -671,7 +671,7 @@ public partial class PLSQLALLV1Parser : BaseParser
         ItemsManager.CreateForeignKeyColumnsAssociationLinks(foreignKeyColumnLinks, referencesClauseLinks.ColumnLinks);
         
         if (referencesClauseLinks.OnDeleteAttribute != null)
-            ItemsManager.AddAttributeToItem(constraintItem, referencesClauseLinks.OnDeleteAttribute, VEAttributeType.Action);
+            ItemsManager.AddAttributeToItem(constraintItem, referencesClauseLinks.OnDeleteAttribute, VEAttributeType.PL_FOREIGN_KEY_ON_DELETE);
     }
     
     /// <summary>

@@ -115,7 +115,7 @@ using System.Linq;
 	        // The ON DELETE attribute is attached only when the clause produced one; a clause
 	        // without it yields a plain constraint item.
 	        if ( fKey.referencesClauseLinks.OnDeleteAttribute != null )
-                ItemsManager.AddAttributeToItem( item, fKey.referencesClauseLinks.OnDeleteAttribute, VEAttributeType.StoredProcedureUpdateCallerCount );
+                ItemsManager.AddAttributeToItem( item, fKey.referencesClauseLinks.OnDeleteAttribute, VEAttributeType.PL_FOREIGN_KEY_ON_DELETE );
 	
 	        return item;
 	    }
@@ -304,14 +304,14 @@ using System.Linq;
                 // calculator then merges into the container's totals.
                 HashSet<int> effectiveLines = new HashSet<int>();
                 var numberOfCodeLines = SourceCodeLinesProcessor.CalulateOnlyCommentedLines(contents, commentItem
-                                                                                            , VEAttributeType.NumberOfLinesNetCommentedCode, effectiveLines, false);
+                                                                                            , VEAttributeType.PL_TotalComments, effectiveLines, false);
                     
-		        calculator.AddOrUpdate(commentItem, targetContainer, VEAttributeType.NumberOfLinesNetCommentedCode, numberOfCodeLines, effectiveLines);
+		        calculator.AddOrUpdate(commentItem, targetContainer, VEAttributeType.PL_TotalComments, numberOfCodeLines, effectiveLines);
 		    }
 
 		    // Runs only after every comment has been added, so each container's totals include all
 		    // of its comments.
-		    var result = calculator.AddAttributeToContainers( VEAttributeType.NumberOfLinesNetCommentedCode, VEAttributeType.NumberOfLinesNetSource, VEAttributeType.Complexity, false, true, false );
+		    var result = calculator.AddAttributeToContainers( VEAttributeType.PL_TotalComments, VEAttributeType.PL_OnlyCommentedLines, VEAttributeType.PL_TotalCommentedLines, false, true, false );
 
 		    return result;
 		}
@@ -389,7 +389,7 @@ using System.Linq;
                 case VEItemType.RecursiveQuery:
                 case VEItemType.PBQuery:
 
-                case VEItemType.PseudoRecord:
+                case VEItemType.PL_PseudoRecord:
                 case VEItemType.PseudoTable:
                 case VEItemType.PseudoSubQuery:
                 case VEItemType.PseudoQuery:
@@ -399,7 +399,7 @@ using System.Linq;
                 case VEItemType.PseudoProcedure:
                 case VEItemType.PseudoTrigger:
                 case VEItemType.SourceCode:
-                case VEItemType.Constraint:
+                case VEItemType.PL_Constraint:
                     return true;
             }
             return false;

@@ -642,7 +642,7 @@ public partial class PLSQLALLV1Parser : BaseParser
     	                              // is available. The referenced links come from
     	                              // references_clause's return and are passed as null when
     	                              // that return is null.
-    	                              ProcessReferencesClauseForForeignKeyConstraintItem( cons, references, (references_clause344 != null ? references_clause344.referencesClauseLinks : default(List<VEPlSqlServerLink>)));
+    	                              ProcessReferencesClauseForForeignKeyConstraintItem( cons, references, (references_clause344 != null ? references_clause344.referencesClauseLinks : default));
     	                            }
 
     	                        }

@@ -276,7 +276,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 					// linked to this one column entry, which is added to the result before any
 					// table link.
 					whereColumn.Column = CreateSQLColumn((cond != null ? ((ParserRuleReturnScope<IToken>)cond) : default(ParserRuleReturnScope<IToken>)));
-					CreateColumnFromExpressionLinks(whereColumn, (cond != null ? cond.expLinks : default(PlSqlStatementLinksReturnValue)));
+					CreateColumnFromExpressionLinks(whereColumn, (cond != null ? cond.expLinks : default));
 					AddColumnSourceLinks(retval.tableIndexClauseBitmapJoin, whereColumn);
 				
 			}

@@ -692,7 +692,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
             	{
             	  // When the sub-rule returns null, the default QueryOutputColumn is passed to
             	  // AddToColumns instead of dereferencing l1.
-            	  retval.inOutLineColumns.AddToColumns((l1 != null ? l1.inOutLineColumn : default(Talmerex.VisualExpert.ParserManagerV2.QueryOutputColumn)));
+            	  retval.inOutLineColumns.AddToColumns((l1 != null ? l1.inOutLineColumn : default));
             	}
             	// The loop repeats while the next token is a COMMA. For (c1, c2, c3) it adds the
             	// first column before the loop and then two more inside it, leaving three entries.
@@ -717,7 +717,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
             	    // additional constraint's column is appended only on a non-speculative parse.
             	    if ( state.backtracking == 0 )
             	    {
-            	      retval.inOutLineColumns.AddToColumns((l2 != null ? l2.inOutLineColumn : default(Talmerex.VisualExpert.ParserManagerV2.QueryOutputColumn)));
+            	      retval.inOutLineColumns.AddToColumns((l2 != null ? l2.inOutLineColumn : default));
             	    }
             	} while (true);
             	

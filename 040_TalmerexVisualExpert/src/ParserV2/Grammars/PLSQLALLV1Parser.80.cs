@@ -308,7 +308,7 @@ public partial class PLSQLALLV1Parser : BaseParser
                     	  // A table-level constraint still yields a SQLColumn, built by
                     	  // CreateSQLColumnForOutlineConstraints from the single constraint item
                     	  // that out_of_line_constraint returns.
-                    	  retval.inOutLineColumn = CreateSQLColumnForOutlineConstraints((out_of_line_constraint129!=null?out_of_line_constraint129.outOflineConstraint:default(VESqlServerItem))); 
+                    	  retval.inOutLineColumn = CreateSQLColumnForOutlineConstraints((out_of_line_constraint129!=null?out_of_line_constraint129.outOflineConstraint:default)); 
                     	}
 
                     }

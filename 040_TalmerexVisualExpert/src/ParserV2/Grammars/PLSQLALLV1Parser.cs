@@ -692,7 +692,7 @@ public partial class PLSQLALLV1Parser {
 									// tableview_name result, marked TRUNCATE and added to the
 									// current scope right after the name is read.
 									List<VEPlSqlServerLink> links = CreateTableOrViewLinks(tableview_name2);
-									SetLinkLocationType(links, VELinkLocationType.TRUNCATE);
+									SetLinkLocationType(links, VELinkLocationType.SQL_Deleted_Table);
 									AddLinksToCurrentScope(links);
 								
 			}

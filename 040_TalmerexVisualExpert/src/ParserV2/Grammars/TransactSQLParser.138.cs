@@ -216,7 +216,7 @@ public partial class TransactSQLParser : BaseParser {
   /// when numbering sibling statements.
   /// </summary>
   private void SetDisplayIcon(VESqlServerItem item) {
-    item.SetAttribute(VEAttributeType.SQLServer_DisplayIconType, ((int)item.Type).ToString());
+    item.SetAttribute(VEAttributeType.DisplayIcon, ((int)item.Type).ToString());
   }
 
   /// <summary>
@@ -329,7 +329,7 @@ public partial class TransactSQLParser : BaseParser {
     string uniqueName = GetUniqueParserString(currentScope, displayIconType);
     item.SourceCodeExtractedId = SourceCodeId;
     item.Type = statementType;
-    item.SetAttribute(VEAttributeType.SQLServer_DisplayIconType, ((int)displayIconType).ToString());
+    item.SetAttribute(VEAttributeType.DisplayIcon, ((int)displayIconType).ToString());
     if (currentScope is VESqlServerItem parent) {
       item.Parent = parent;
     }
@@ -371,7 +371,7 @@ public partial class TransactSQLParser : BaseParser {
     string uniqueName = GetUniqueParserString(currentScope, displayIconType);
     item.SourceCodeExtractedId = SourceCodeId;
     item.Type = statementType;
-    item.SetAttribute(VEAttributeType.SQLServer_DisplayIconType, ((int)displayIconType).ToString());
+    item.SetAttribute(VEAttributeType.DisplayIcon, ((int)displayIconType).ToString());
     if (currentScope is VESqlServerItem parent) {
       item.Parent = parent;
     }
@@ -435,7 +435,7 @@ public partial class TransactSQLParser : BaseParser {
     string uniqueName = GetUniqueParserString(currentScope, displayIconType);
     item.SourceCodeExtractedId = SourceCodeId;
     item.Type = statementType;
-    item.SetAttribute(VEAttributeType.SQLServer_DisplayIconType, ((int)displayIconType).ToString());
+    item.SetAttribute(VEAttributeType.DisplayIcon, ((int)displayIconType).ToString());
     if (currentScope is VESqlServerItem parent) {
       item.Parent = parent;
     }
@@ -521,7 +521,7 @@ public partial class TransactSQLParser : BaseParser {
     string uniqueParserString = GetUniqueParserString(currentScope, displayIconType);
     item.SourceCodeExtractedId = SourceCodeId;
     item.Type = statementType;
-    item.SetAttribute(VEAttributeType.SQLServer_DisplayIconType, ((int)displayIconType).ToString());
+    item.SetAttribute(VEAttributeType.DisplayIcon, ((int)displayIconType).ToString());
     if (currentScope is VESqlServerItem parent) {
       item.Parent = parent;
     }
@@ -564,7 +564,7 @@ public partial class TransactSQLParser : BaseParser {
       where x.Type == itemType
       select x;
     foreach (VEParserItemBase item in itemsOfType) {
-      if (item.Attributes.FirstOrDefault((VEParserAttributeBase y) => y.AttributeType == VEAttributeType.SQLServer_DisplayIconType).Value == ((int)displayIconType).ToString()) {
+      if (item.Attributes.FirstOrDefault((VEParserAttributeBase y) => y.AttributeType == VEAttributeType.DisplayIcon).Value == ((int)displayIconType).ToString()) {
         count++;
       }
     }

@@ -51,7 +51,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 
             // The icon type is stored as its integer enum value in string form, not as the enum
             // name.
-            resultItem.SetAttribute(VEAttributeType.BASEPARSERITEM_DISPLAYICONTYPE, ((int)displayIconType).ToString());
+            resultItem.SetAttribute(VEAttributeType.DisplayIcon, ((int)displayIconType).ToString());
             
 
             //-- Set parent and children
@@ -354,7 +354,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
                 description = "Procedure body " + procedureBody.Name + " ( ";
                 foreach(var element in stroeProcedures)
                 {
-                    VEParserAttributeBase value = element.Attributes.Where(x => x.AttributeType == VEAttributeType.TSQL_VariableDataType).FirstOrDefault();
+                    VEParserAttributeBase value = element.Attributes.Where(x => x.AttributeType == VEAttributeType.TS_DATA_TYPE).FirstOrDefault();
                     // A comma follows every parameter except the one at position nbparameter; a
                     // parameter that has no data type attribute is written with its name only.
                     if(value != null && nbparameter != counter)
@@ -403,7 +403,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
                 description = "Function body " + functionBody.Name + " ( ";
                 foreach (var element in stroeProcedures)
                 {
-                    VEParserAttributeBase value = element.Attributes.Where(x => x.AttributeType == VEAttributeType.TSQL_VariableDataType).FirstOrDefault();
+                    VEParserAttributeBase value = element.Attributes.Where(x => x.AttributeType == VEAttributeType.TS_DATA_TYPE).FirstOrDefault();
                     // The last parameter takes the else branch and reads value.Value; before the
                     // last one, a parameter whose data type attribute is null also goes there.
                     if (value != null && nbparameter != counter)
@@ -438,7 +438,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
             if (triggerBody.Type != VEItemType.TSQL_SchemaObject_Trigger_DML) return;
 
             VEParserAttributeBase table = triggerBody.Attributes.Where(x => x.AttributeType == VEAttributeType.TSQL_Trigger_On).FirstOrDefault();
-            VEParserAttributeBase instead = triggerBody.Attributes.Where(x => x.AttributeType == VEAttributeType.TSQL_Trigger_InsteadOf).FirstOrDefault();
+            VEParserAttributeBase instead = triggerBody.Attributes.Where(x => x.AttributeType == VEAttributeType.TS_TRIGGER_TYPE).FirstOrDefault();
 
             string description = "Simple Trigger of " + instead.Value + " \"" + table.Value + "\"";
 
@@ -453,15 +453,15 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
         {
             if (isUnique)
             {
-                SetAttributes(item, VEAttributeType.TSQL_Index_IsUnique, VEItemType.TSQL_Index_Property_Unique);
+                SetAttributes(item, VEAttributeType.TS_UNIQUE_INDEX, VEItemType.TSQL_Index_Property_Unique);
             }
             if (isClustered)
             {
-                SetAttributes(item, VEAttributeType.TSQL_Index_IsClustered, VEItemType.TSQL_Index_Property_Clustered);
+                SetAttributes(item, VEAttributeType.TS_CLUSTERED_INDEX, VEItemType.TSQL_Index_Property_Clustered);
             }
             if (isNonclustered)
             {
-                SetAttributes(item, VEAttributeType.TSQL_Index_IsNonClustered, VEItemType.TSQL_Index_Property_Nonclustered);
+                SetAttributes(item, VEAttributeType.TS_NONCLUSTERED_INDEX, VEItemType.TSQL_Index_Property_Nonclustered);
             }
         }
 
@@ -505,7 +505,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
         /// </summary>
         public void SetColumnIdentityAttributes(VEParserItemBase item, IToken seed, IToken increment)
         {
-            VEParserAttributeBase identity = item.Attributes.Where(x => x.AttributeType == VEAttributeType.TSQL_PrimaryIdentity).FirstOrDefault();
+            VEParserAttributeBase identity = item.Attributes.Where(x => x.AttributeType == VEAttributeType.TS_IDENTITY_COLUMN).FirstOrDefault();
             string value = string.Concat(new[] { "IDENTITY", "(", seed.Text, ",", increment.Text, ")" });
             if(identity != null)
             {
@@ -513,7 +513,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
             }
             else
             {
-                item.SetAttribute(VEAttributeType.TSQL_PrimaryIdentity, value);
+                item.SetAttribute(VEAttributeType.TS_IDENTITY_COLUMN, value);
             }
         }
 

@@ -311,9 +311,9 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 		{
 			VEParserAttributeBase attr = item.Attributes.Where(x => x.AttributeType == (VEAttributeType)TransactSQLParser.F_PACK_RECEIVED).FirstOrDefault();
 			if(attr!=null){
-				attr.Value = ((int)VEDisplayIconType.CalculatedColumnType).ToString();
+				attr.Value = ((int)VEDisplayIconType.TS_Column_Calculated).ToString();
 			}else{
-				item.SetAttribute((VEAttributeType)TransactSQLParser.F_PACK_RECEIVED,((int)VEDisplayIconType.CalculatedColumnType).ToString());
+				item.SetAttribute((VEAttributeType)TransactSQLParser.F_PACK_RECEIVED,((int)VEDisplayIconType.TS_Column_Calculated).ToString());
 			}
 		}
 		
@@ -331,14 +331,14 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 				{
 					if (isPrimaryKeyConstraint)
 					{
-						attr.Value = ((int)VEDisplayIconType.PrimaryKeyType).ToString();
+						attr.Value = ((int)VEDisplayIconType.TS_Primary_Key).ToString();
 						item.Type = VEItemType.PrimaryKeyType;
 					}
 					else
 					{
 						if (isForeignKeyConstraint)
 						{
-							attr.Value = ((int)VEDisplayIconType.ForeignKeyType).ToString();
+							attr.Value = ((int)VEDisplayIconType.TS_Foreign_Key).ToString();
 						}
 					}
 				}
@@ -346,14 +346,14 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 				{
 					if (isPrimaryKeyConstraint)
 					{
-						item.SetAttribute((VEAttributeType)TransactSQLParser.F_PACK_RECEIVED,((int)VEDisplayIconType.PrimaryKeyType).ToString());
+						item.SetAttribute((VEAttributeType)TransactSQLParser.F_PACK_RECEIVED,((int)VEDisplayIconType.TS_Primary_Key).ToString());
 						item.Type = VEItemType.PrimaryKeyType;
 					}
 					else
 					{
 						if (isForeignKeyConstraint)
 						{
-							item.SetAttribute((VEAttributeType)TransactSQLParser.F_PACK_RECEIVED,((int)VEDisplayIconType.ForeignKeyType).ToString());
+							item.SetAttribute((VEAttributeType)TransactSQLParser.F_PACK_RECEIVED,((int)VEDisplayIconType.TS_Foreign_Key).ToString());
 						}
 					}
 				}
@@ -406,7 +406,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 			else
 			{
 				Name = "Begin_Try_Block";
-				if (displayIconType == VEDisplayIconType.CatchBlock)
+				if (displayIconType == VEDisplayIconType.TS_Block_Catch)
 				{
 					Name = "Begin_Catch_Block";
 				}
@@ -558,15 +558,15 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 			string tableItemName = tableItem.Name;
 			if (tableItemName.StartsWith("#"))
 			{
-				SetDisplayIconOfTable(tableItem, VEDisplayIconType.LocalTable);
+				SetDisplayIconOfTable(tableItem, VEDisplayIconType.TS_Temporary_Table);
 			} else
 			{
 				if (tableItemName.StartsWith("@"))
 				{
-					SetDisplayIconOfTable(tableItem, VEDisplayIconType.LocalVariableTable);
+					SetDisplayIconOfTable(tableItem, VEDisplayIconType.TS_Variable_Table);
 				} else
 				{
-					SetDisplayIconOfTable(tableItem, VEDisplayIconType.TableType);
+					SetDisplayIconOfTable(tableItem, VEDisplayIconType.TS_Table);
 				}
 			}
 		}

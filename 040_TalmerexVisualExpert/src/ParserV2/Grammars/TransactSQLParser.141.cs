@@ -100,7 +100,7 @@ public partial class TransactSQLParser : BaseParser
         // The links go into the caller's list instead of the store, so the caller decides when and
         // where they are recorded; only the last link is tagged SERVER_REF.
         List<VETSqlServerLink> serverLinks = this.CreateLinks(objName);
-        serverLinks.LastOrDefault().TypeOfLink = VELinkType.SERVER_REF;
+        serverLinks.LastOrDefault().TypeOfLink = VELinkType.TS_Server_Reference;
         linksColl.AddRange(serverLinks);
     }
 
@@ -164,7 +164,7 @@ public partial class TransactSQLParser : BaseParser
         // after it, so they override whatever it set on the final link of the chain.
         SetTableLinkType(linksColl.LastOrDefault());
         VETSqlServerLink lastLink = GetLastLinkFromDependantLink(linksColl.LastOrDefault());
-        lastLink.TypeOfLink = VELinkType.PROCEDURE_REF;
+        lastLink.TypeOfLink = VELinkType.TS_Procedure_Reference;
         lastLink.DestinationType = VEItemType.DB_Procedure;
         linksCollection.AddRange(linksColl);
     }
@@ -386,7 +386,7 @@ public partial class TransactSQLParser : BaseParser
                     // its own type, while the clone carries PRIMARY_KEY_REF.
                     VETSqlServerLink clonedLink = VETSqlServerLink.New(link);
                     clonedLink.DestinationType = VEItemType.Column;
-                    clonedLink.TypeOfLink = VELinkType.PRIMARY_KEY_REF;
+                    clonedLink.TypeOfLink = VELinkType.TS_Primary_Key_Reference;
 
                     // Each cloned link is wrapped in its own single-link expression, so every key
                     // link is a separate entry in ColumnLinks.
@@ -449,7 +449,7 @@ public partial class TransactSQLParser : BaseParser
         // Every link ends up as COLUMN_REF, including qualifier links; this replaces the TABLE_REF
         // that CreateColumnLinks set on the table part, while the destination types it assigned
         // are kept.
-        colLinks.Links.ForEach(x => x.TypeOfLink = VELinkType.COLUMN_REF);
+        colLinks.Links.ForEach(x => x.TypeOfLink = VELinkType.TS_Column_Reference);
         returnValue.TSqlColumnExpressionDetail = colLinks;
 
         return returnValue;
@@ -553,9 +553,9 @@ public partial class TransactSQLParser : BaseParser
         {
             if (columnExpression.ExpressionTypeLink.TypeOfLink == VELinkType.UNDETERMINED)
             {
-                columnExpression.ExpressionTypeLink.TypeOfLink = VELinkType.COLUMN_REF;
+                columnExpression.ExpressionTypeLink.TypeOfLink = VELinkType.TS_Column_Reference;
             }
-            if (columnExpression.ExpressionTypeLink.Previous != null && columnExpression.ExpressionTypeLink.TypeOfLink == VELinkType.COLUMN_REF)
+            if (columnExpression.ExpressionTypeLink.Previous != null && columnExpression.ExpressionTypeLink.TypeOfLink == VELinkType.TS_Column_Reference)
                 columnExpression.ExpressionTypeLink.Previous.TypeOfLink = VELinkType.TABLE_REF;
         }
     }
@@ -579,7 +579,7 @@ public partial class TransactSQLParser : BaseParser
             previous = VETSqlServerLink.CopyObject(previous, tableLink);
             columnExpression.Links[0].Previous = previous;
             previous.Next = columnExpression.Links[0];
-            columnExpression.Links[0].TypeOfLink = VELinkType.COLUMN_REF;
+            columnExpression.Links[0].TypeOfLink = VELinkType.TS_Column_Reference;
             columnExpression.Links.Insert(0, previous);
         }
     }
@@ -607,7 +607,7 @@ public partial class TransactSQLParser : BaseParser
                     previous = VETSqlServerLink.CopyObject(previous, tableLink);
                     columnLink.Links[0].Previous = previous;
                     previous.Next = columnLink.Links[0];
-                    columnLink.Links[0].TypeOfLink = VELinkType.COLUMN_REF;
+                    columnLink.Links[0].TypeOfLink = VELinkType.TS_Column_Reference;
                     columnLink.Links.Insert(0, previous);
                 }
 
@@ -753,20 +753,20 @@ public partial class TransactSQLParser : BaseParser
     private void SetTriggerTypeAttribute(VEParserItemBase triggerItem, string trigger_type)
     {
         // Updates an existing TRIGGER_TYPE attribute or creates it, so the item never holds two.
-        VEParserAttributeBase triggerTypeAtt = triggerItem.Attributes.Where(x => x.AttributeType == VEAttributeType.TRIGGER_TYPE).FirstOrDefault();
+        VEParserAttributeBase triggerTypeAtt = triggerItem.Attributes.Where(x => x.AttributeType == VEAttributeType.TS_TRIGGER_TYPE).FirstOrDefault();
         if (triggerTypeAtt != null)
         {
             triggerTypeAtt.Value = trigger_type;
         }
         else
         {
-            triggerItem.SetAttribute(VEAttributeType.TRIGGER_TYPE, trigger_type);
+            triggerItem.SetAttribute(VEAttributeType.TS_TRIGGER_TYPE, trigger_type);
         }
     }
 
     private void SetTriggerEventAttribute(VEParserItemBase triggerItem, string trigger_event, string trigger_target)
     {
-        VEParserAttributeBase triggerEventAtt = triggerItem.Attributes.Where(x => x.AttributeType == VEAttributeType.TRIGGER_EVENT).FirstOrDefault();
+        VEParserAttributeBase triggerEventAtt = triggerItem.Attributes.Where(x => x.AttributeType == VEAttributeType.TS_TRIGGER_EVENT).FirstOrDefault();
         // With events "INSERT,UPDATE" and target dbo.Orders, the value is "INSERT,UPDATE ON
         // dbo.Orders"; only the local copy of trigger_event changes.
         trigger_event += " ON " + trigger_target;
@@ -776,7 +776,7 @@ public partial class TransactSQLParser : BaseParser
         }
         else
         {
-            triggerItem.SetAttribute(VEAttributeType.TRIGGER_EVENT, trigger_event);
+            triggerItem.SetAttribute(VEAttributeType.TS_TRIGGER_EVENT, trigger_event);
         }
     }
 

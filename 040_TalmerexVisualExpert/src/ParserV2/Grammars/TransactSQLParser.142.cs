@@ -125,12 +125,12 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars {
 			// After stepping back from "*", the "*" link itself is neither typed nor given a new
 			// id here; callers set its type afterwards.
 			TableLink.TypeOfLink = VELinkType.TableRef;
-			TableLink.DestinationType = VEItemType.SqlTable;
+			TableLink.DestinationType = VEItemType.Table;
 			
 			VETSqlServerLink DatasLink = TableLink.Previous;
 			if (DatasLink != null) 
 			{
-				DatasLink.TypeOfLink = VELinkType.SchemaRef;
+				DatasLink.TypeOfLink = VELinkType.TS_Schema_Reference;
 				DatasLink.DestinationType = VEItemType.Schema;
 				
 				VETSqlServerLink InstanceLink = DatasLink.Previous;
@@ -174,19 +174,19 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars {
 		{
 			VETSqlServerLink ColLink = GetLastLinkFromDependantLink(link);
 			ColLink.TypeOfLink = VELinkType.ColRef;
-			ColLink.DestinationType = VEItemType.SqlColumn;
+			ColLink.DestinationType = VEItemType.TS_Column;
 			VETSqlServerLink TableLink = ColLink.Previous;
 			// An unqualified column has no Previous, so it keeps its own id and is only marked as
 			// a column.
 			if(TableLink != null)
 			{
 				TableLink.TypeOfLink = VELinkType.TableRef;
-				TableLink.DestinationType = VEItemType.SqlTable;
+				TableLink.DestinationType = VEItemType.Table;
 
 				VETSqlServerLink DatasLink = TableLink.Previous;
 				if(DatasLink != null)
 				{
-					DatasLink.TypeOfLink = VELinkType.SchemaRef;
+					DatasLink.TypeOfLink = VELinkType.TS_Schema_Reference;
 					DatasLink.DestinationType = VEItemType.Schema;
 					
 					VETSqlServerLink InstanceLink = DatasLink.Previous;
@@ -262,7 +262,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars {
 		/// </summary>
 		private void SetOnRefAttribute(string onRefAttributeValue, VEParserItemBase constraintItem, bool isOnDelete = false)
 		{
-			VEAttributeType onAttribute = (isOnDelete) ? VEAttributeType.OnDelete: VEAttributeType.OnUpDate;
+			VEAttributeType onAttribute = (isOnDelete) ? VEAttributeType.TS_FOREIGN_KEY_ON_DELETE: VEAttributeType.TS_FOREIGN_KEY_ON_UPDATE;
 			if (constraintItem != null) 
 			{
 				VEParserAttributeBase attributeBase = constraintItem.Attributes.Where(x => x.AttributeType == onAttribute).FirstOrDefault();
@@ -312,7 +312,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars {
         		VEParserItemBase platformItem = GetCurrentScope();
         		// While a column definition is the current scope, its parent is searched instead,
         		// so an inline constraint sees its sibling columns.
-        		if (platformItem.Type == VEItemType.SqlColumn) 
+        		if (platformItem.Type == VEItemType.TS_Column) 
         		{
         			VEParserItemBase parent = (VEParserItemBase) GetCurrentScope();
         			if (parent is VESqlServerItem) 
@@ -409,7 +409,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars {
 
 			//Try to get a column platform
         	VEParserItemBase platformItem = GetCurrentScope();
-        	if (platformItem.Type == VEItemType.SqlColumn) 
+        	if (platformItem.Type == VEItemType.TS_Column) 
         	{
         		VEParserItemBase parent = (VEParserItemBase) GetCurrentScope();
         		if (parent is VESqlServerItem) { parent = ((VESqlServerItem) GetCurrentScope()).Parent; }
@@ -568,12 +568,12 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars {
 			if(TableLink != null)
 			{
 				TableLink.TypeOfLink = VELinkType.TableRef;
-				TableLink.DestinationType = VEItemType.SqlTable;
+				TableLink.DestinationType = VEItemType.Table;
 
 				VETSqlServerLink DatasLink = TableLink.Previous;
 				if(DatasLink != null)
 				{
-					DatasLink.TypeOfLink = VELinkType.SchemaRef;
+					DatasLink.TypeOfLink = VELinkType.TS_Schema_Reference;
 					DatasLink.DestinationType = VEItemType.Schema;
 					
 					VETSqlServerLink InstanceLink = DatasLink.Previous;

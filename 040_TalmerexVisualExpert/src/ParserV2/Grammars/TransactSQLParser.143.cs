@@ -41,7 +41,7 @@ using Talmerex.VisualExpert.ParserV2.Grammars;
         var links = CreateLinks(objName);
 
         var link = GetLastLinkFromDependantLink(links.LastOrDefault());
-        link.TypeOfLink = VELinkType.TSqlSequenceLink;
+        link.TypeOfLink = VELinkType.TS_Sequence_Reference;
         link.DestinationType = VEItemType.TSqlSequenceItem;
         return links;
     }
@@ -120,14 +120,14 @@ using Talmerex.VisualExpert.ParserV2.Grammars;
     /// <param name="dataTypeValue">The data type value Can be a numeric value or a string such as "MAX" when using max as the reserved word.</param>
     public void SetColumnDTPrecisionAttribute(VEParserItemBase item, string dataTypeValue)
     {
-        var attribute = item.Attributes.Where(x => x.AttributeType == VEAttributeType.TSqlColumnDTPrecision).FirstOrDefault();
+        var attribute = item.Attributes.Where(x => x.AttributeType == VEAttributeType.ColumnPrecision).FirstOrDefault();
         if (attribute != null)
         {
             attribute.Value = dataTypeValue;
         }
         else
         {
-            item.SetAttribute<string>(VEAttributeType.TSqlColumnDTPrecision, dataTypeValue);
+            item.SetAttribute<string>(VEAttributeType.ColumnPrecision, dataTypeValue);
         }
     }
 
@@ -218,7 +218,7 @@ using Talmerex.VisualExpert.ParserV2.Grammars;
 
                 if (link.Previous != null)
                 {
-                    link.Previous.TypeOfLink = VELinkType.TSqlDatabaseLink;
+                    link.Previous.TypeOfLink = VELinkType.TS_Database_Reference;
                     link.Previous.DestinationType = VEItemType.TSqlDatabaseItem;
                 }
 
@@ -349,7 +349,7 @@ using Talmerex.VisualExpert.ParserV2.Grammars;
     {
         VEParserItemBase sourceItem = GetCurrentScope();
         var link = GetVETSqlServerLinkFromIToken(objName.Start, sourceItem, SourceCodeId);
-        link.TypeOfLink = VELinkType.TSqlVariableLink;
+        link.TypeOfLink = VELinkType.TS_Variable_Reference;
         link.DestinationType = VEItemType.TSqlVariableReferenceItem;
 
         var columnDetails = new VETSqlExpressionDetails();
@@ -372,7 +372,7 @@ using Talmerex.VisualExpert.ParserV2.Grammars;
     {
         VEParserItemBase sourceItem = GetCurrentScope();
         var link = GetVETSqlServerLinkFromIToken(objName, sourceItem, SourceCodeId);
-        link.TypeOfLink = VELinkType.TSqlVariableLink;
+        link.TypeOfLink = VELinkType.TS_Variable_Reference;
         link.DestinationType = VEItemType.TSqlVariableReferenceItem;
 
         var columnDetails = new VETSqlExpressionDetails();
@@ -394,7 +394,7 @@ using Talmerex.VisualExpert.ParserV2.Grammars;
     {
         VEParserItemBase sourceItem = GetCurrentScope();
         var link = GetVETSqlServerLinkFromIToken(objName, sourceItem, SourceCodeId);
-        link.TypeOfLink = VELinkType.TSqlVariableLink;
+        link.TypeOfLink = VELinkType.TS_Variable_Reference;
         link.DestinationType = VEItemType.TSqlVariableReferenceItem;
 
         var columnDetails = new VETSqlExpressionDetails();
@@ -421,7 +421,7 @@ using Talmerex.VisualExpert.ParserV2.Grammars;
     {
         var sourceItem = this.GetCurrentScope();
         var link = this.GetVETSqlServerLinkFromIToken(objName, sourceItem, SourceCodeId);
-        link.TypeOfLink = VELinkType.TSqlVariableLink;
+        link.TypeOfLink = VELinkType.TS_Variable_Reference;
         link.DestinationType = VEItemType.TSqlVariableReferenceItem;
 
         expDetails.ExpressionTypeLink = link;
@@ -523,7 +523,7 @@ using Talmerex.VisualExpert.ParserV2.Grammars;
     /// <param name="objName">Name of the obj.</param>
     private List<VETSqlServerLink> CreateDropSchemaLinks(ParserRuleReturnScope<IToken> objName)
     {
-        var links = CreateItemLinks(objName, VELinkType.TSqlDatabaseLink, VEItemType.TSqlDatabaseItem);
+        var links = CreateItemLinks(objName, VELinkType.TS_Database_Reference, VEItemType.TSqlDatabaseItem);
         return links;
     }
 
@@ -540,7 +540,7 @@ using Talmerex.VisualExpert.ParserV2.Grammars;
             if (lastLink.Previous != null)
             {
                 var tableLink = lastLink.Previous;
-                tableLink.TypeOfLink = VELinkType.TSqlDatabaseLink;
+                tableLink.TypeOfLink = VELinkType.TS_Database_Reference;
                 tableLink.DestinationType = VEItemType.TSqlDatabaseItem;
             }
         }
@@ -554,14 +554,14 @@ using Talmerex.VisualExpert.ParserV2.Grammars;
 
     private List<VETSqlServerLink> CreateDropProcedureLinks(ParserRuleReturnScope<IToken> objName)
     {
-        var links = CreateItemLinks(objName, VELinkType.TSqlProcedureLink, VEItemType.TSqlProcedureItem);
+        var links = CreateItemLinks(objName, VELinkType.TS_Procedure_Reference, VEItemType.TSqlProcedureItem);
         var lastLink = links.LastOrDefault();
         if (lastLink != null)
         {
             if (lastLink.Previous != null)
             {
                 var tableLink = lastLink.Previous;
-                tableLink.TypeOfLink = VELinkType.TSqlDatabaseLink;
+                tableLink.TypeOfLink = VELinkType.TS_Database_Reference;
                 tableLink.DestinationType = VEItemType.TSqlDatabaseItem;
             }
         }
@@ -575,7 +575,7 @@ using Talmerex.VisualExpert.ParserV2.Grammars;
     /// <returns></returns>
     private List<VETSqlServerLink> CreateDropTriggerLinks(ParserRuleReturnScope<IToken> objName)
     {
-        var links = CreateItemLinks(objName, VELinkType.TSqlTriggerLink, VEItemType.TSqlTriggerItem);
+        var links = CreateItemLinks(objName, VELinkType.TS_Trigger_Reference, VEItemType.TSqlTriggerItem);
 
         var lastLink = links.LastOrDefault();
         if(lastLink!=null)
@@ -583,7 +583,7 @@ using Talmerex.VisualExpert.ParserV2.Grammars;
             if (lastLink.Previous != null)
             {
                 var tableLink = lastLink.Previous;
-                tableLink.TypeOfLink = VELinkType.TSqlDatabaseLink;
+                tableLink.TypeOfLink = VELinkType.TS_Database_Reference;
                 tableLink.DestinationType = VEItemType.TSqlDatabaseItem;
             }
         }
@@ -609,12 +609,12 @@ using Talmerex.VisualExpert.ParserV2.Grammars;
     /// <returns></returns>
     private List<VETSqlServerLink> CreateDropSynonymLinks(ParserRuleReturnScope<IToken> objName)
     {
-        var links = CreateItemLinks(objName, VELinkType.TSqlSynonymLink, VEItemType.TSqlSynonymItem);
+        var links = CreateItemLinks(objName, VELinkType.TS_Synonym_Reference, VEItemType.TSqlSynonymItem);
         var lastLink = links.LastOrDefault();
         if (lastLink != null && lastLink.Previous != null)
         {
             var tableLink = lastLink.Previous;
-            tableLink.TypeOfLink = VELinkType.TSqlDatabaseLink;
+            tableLink.TypeOfLink = VELinkType.TS_Database_Reference;
             tableLink.DestinationType = VEItemType.TSqlDatabaseItem;
         }
         return links;

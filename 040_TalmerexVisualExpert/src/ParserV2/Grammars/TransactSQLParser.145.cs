@@ -392,7 +392,7 @@ public partial class TransactSQLParser
             int commentedLinesNbr = SourceCodeLinesProcessor.CalulateOnlyCommentedLines(
                 contents,
                 commentItem,
-                VEAttributeType.TotalCommentsLines,
+                VEAttributeType.TS_TotalComments,
                 commentedLines,
                 false
             );
@@ -401,7 +401,7 @@ public partial class TransactSQLParser
             SourceCodeLinesProcessor.AddOrUpdate(
                 commentItem,
                 container,
-                VEAttributeType.TotalCommentsLines,
+                VEAttributeType.TS_TotalComments,
                 commentedLinesNbr,
                 commentedLines
             );
@@ -412,9 +412,9 @@ public partial class TransactSQLParser
         // comment counts from.
         SourceCodeLinesData sourceCodeLinesData =
             SourceCodeLinesProcessor.AddAttributeToContainers(
-                VEAttributeType.TotalCommentsLines,
-                VEAttributeType.TotalLinesWithOnlyComments,
-                VEAttributeType.TotalCommentsLinesClasses,
+                VEAttributeType.TS_TotalComments,
+                VEAttributeType.TS_OnlyCommentedLines,
+                VEAttributeType.TS_TotalCommentedLines,
                 false,
                 false,
                 true
@@ -919,7 +919,7 @@ public partial class TransactSQLParser
                         if (onlyWhiteSpaceLines > 0)
                         {
                             sqlItem.AddOrUpdateAttribute(
-                                VEAttributeType.TotalWhiteSpaceLines,
+                                VEAttributeType.TS_WhiteSpaceLines,
                                 onlyWhiteSpaceLines.ToString()
                             );
                             totalLines -= onlyWhiteSpaceLines;
@@ -929,7 +929,7 @@ public partial class TransactSQLParser
                         // not written.
                         if (totalLines > 0)
                             sqlItem.AddOrUpdateAttribute(
-                                VEAttributeType.TotalLines,
+                                VEAttributeType.TS_TotalLines,
                                 totalLines.ToString()
                             );
                     }
@@ -983,7 +983,7 @@ public partial class TransactSQLParser
                     attributeslList.Add(
                         new VEItemAttribute
                         {
-                            AttributeType = VEAttributeType.TotalWhiteSpaceLines,
+                            AttributeType = VEAttributeType.TS_WhiteSpaceLines,
                             Value = onlyWhiteSpaceLines.ToString(),
                         }
                     );
@@ -995,7 +995,7 @@ public partial class TransactSQLParser
                     attributeslList.Add(
                         new VEItemAttribute()
                         {
-                            AttributeType = VEAttributeType.TotalLines,
+                            AttributeType = VEAttributeType.TS_TotalLines,
                             Value = totalLines.ToString(),
                         }
                     );
@@ -1009,7 +1009,7 @@ public partial class TransactSQLParser
                     attributeslList.Add(
                         new VEItemAttribute()
                         {
-                            AttributeType = VEAttributeType.TotalCommentsLines,
+                            AttributeType = VEAttributeType.TS_TotalComments,
                             Value = sourceCodeLinesData.TotalComments.ToString(),
                         }
                     );
@@ -1018,7 +1018,7 @@ public partial class TransactSQLParser
                     attributeslList.Add(
                         new VEItemAttribute()
                         {
-                            AttributeType = VEAttributeType.TotalLinesWithOnlyComments,
+                            AttributeType = VEAttributeType.TS_OnlyCommentedLines,
                             Value = sourceCodeLinesData.TotalLinesWithOnlyComments.ToString(),
                         }
                     );
@@ -1028,7 +1028,7 @@ public partial class TransactSQLParser
                     attributeslList.Add(
                         new VEItemAttribute()
                         {
-                            AttributeType = VEAttributeType.TotalCommentsLinesClasses,
+                            AttributeType = VEAttributeType.TS_TotalCommentedLines,
                             Value = sourceCodeLinesData.CommentLineNumbers.Count.ToString(),
                         }
                     );

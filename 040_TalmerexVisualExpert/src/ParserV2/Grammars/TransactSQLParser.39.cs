@@ -235,7 +235,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars {
 			        	        	        	   		// The returned item is kept so that
 			        	        	        	   		// SetVariableDescription can describe it once the
 			        	        	        	   		// data type has been parsed.
-			        	        	        	   		currentVariableItem = CreateVariableItem(Variable78, Talmerex.VisualExpert.Common.Model.VEItemType.SQL_VARIABLE);
+			        	        	        	   		currentVariableItem = CreateVariableItem(Variable78, Talmerex.VisualExpert.Common.Model.VEItemType.TS_Variable);
 			        	        	        	}
 			        	        	        	int alt82 = 2;
 			        	        	        	try
@@ -365,7 +365,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars {
 			        	        	        	   // The returned item is discarded, so
 			        	        	        	   // currentVariableItem is not updated by a cursor
 			        	        	        	   // declaration.
-			        	        	        	   CreateVariableItem(Variable80, Talmerex.VisualExpert.Common.Model.VEItemType.SQL_VARIABLE);
+			        	        	        	   CreateVariableItem(Variable80, Talmerex.VisualExpert.Common.Model.VEItemType.TS_Variable);
 			        	        	        	}
 			        	        	        	int alt86 = 2;
 			        	        	        	try
@@ -505,7 +505,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars {
 			        	        	            	   		// currentVariableItem is overwritten for each typed
 			        	        	            	   		// item, so each data type describes the variable
 			        	        	            	   		// declared just before it.
-			        	        	            	   		currentVariableItem = CreateVariableItem(Variable81, Talmerex.VisualExpert.Common.Model.VEItemType.SQL_VARIABLE);
+			        	        	            	   		currentVariableItem = CreateVariableItem(Variable81, Talmerex.VisualExpert.Common.Model.VEItemType.TS_Variable);
 			        	        	            	}
 			        	        	            	int alt87 = 2;
 			        	        	            	try
@@ -623,7 +623,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars {
 			        	        	            	Variable83=(IToken)Match(input,Variable,Follow._Variable_in_declare_statement10632); if (state.failed) return ;
 			        	        	            	if ( (state.backtracking==0) )
 			        	        	            	{
-			        	        	            	   CreateVariableItem(Variable83, Talmerex.VisualExpert.Common.Model.VEItemType.SQL_VARIABLE);
+			        	        	            	   CreateVariableItem(Variable83, Talmerex.VisualExpert.Common.Model.VEItemType.TS_Variable);
 			        	        	            	}
 			        	        	            	int alt92 = 2;
 			        	        	            	try

@@ -289,7 +289,7 @@ namespace  Talmerex.VisualExpert.ParserV2.Grammars
                                     // GetReturnType derives the type text from the links produced
                                     // by type_spec. If type_spec returned nothing, a null list is
                                     // passed instead.
-                                    returnType = GetReturnType((type != null) ?(((TransactSQLParser.type_spec_return)type).links) : default(List<Link>));
+                                    returnType = GetReturnType((type != null) ?(((TransactSQLParser.type_spec_return)type).links) : default);
                                 }
                             }
                             break;

@@ -66,7 +66,7 @@ public partial class TransactSQLParser : BaseParser
         		{
         		   // CreateSqlServerItem receives the token span returned by assembly_name
         		   // together with the Assembly item type.
-        		   VEParserItemBase item = CreateSqlServerItem( assembly_name314, VEItemType.Assembly); 
+        		   VEParserItemBase item = CreateSqlServerItem( assembly_name314, VEItemType.TS_Assembly); 
         		}
         		// alt835 defaults to 2, meaning the AUTHORIZATION clause is absent, and one token
         		// of lookahead decides. For example, CREATE ASSEMBLY a FROM 'x' leaves alt835 at 2
@@ -701,7 +701,7 @@ public partial class TransactSQLParser : BaseParser
         			// SetDisplayIconOfTable receives the item cast to VESqlServerItem.
         			if (state.backtracking == 0)
         			{
-        			   VEParserItemBase item = CreateTableOrView(expression_name317,VEItemType.CommonTableExpression);SetDisplayIconOfTable((VESqlServerItem)item,VEDisplayIconType.CommonTableExpression); 
+        			   VEParserItemBase item = CreateTableOrView(expression_name317,VEItemType.CommonTableExpression);SetDisplayIconOfTable((VESqlServerItem)item,VEDisplayIconType.TS_CommonTableExp_Table); 
         			}
         			// ..\\..\\src\\Grammars\\TransactSQL.g:1968:7: ( LPAREN column_name_only_list RPAREN )?
         			int alt846 = 2;

@@ -307,7 +307,7 @@ public partial class TransactSQLParser : BaseParser
 					    // yields null when the created item is not a VESqlServerItem.
 					    SetTableLinkAlias(retval.tableOutput, alias);
 					    var link = CreateTableOrView(alias, VEItemType.TABLE_VIEW) as VESqlServerItem;
-					    SetDisplayIconOfTable(link, VEDisplayIconType.SUB_SELECT);
+					    SetDisplayIconOfTable(link, VEDisplayIconType.TS_Alias_Table);
 					}
 					// The column list is optional and is taken only when the parenthesis is
 					// followed by a token that can start a column name; otherwise the parenthesis
@@ -364,7 +364,7 @@ public partial class TransactSQLParser : BaseParser
 					{
 					    SetTableLinkAlias(retval.tableOutput, alias);
 					    var link = CreateTableOrView(alias, VEItemType.TABLE_VIEW) as VESqlServerItem;
-					    SetDisplayIconOfTable(link, VEDisplayIconType.SUB_SELECT);
+					    SetDisplayIconOfTable(link, VEDisplayIconType.TS_Alias_Table);
 					}
 					int alt966 = 2;
 					if ((input.LA(1)==LPAREN))
@@ -448,7 +448,7 @@ public partial class TransactSQLParser : BaseParser
 					{
 					    SetTableLinkAlias(retval.tableOutput, alias);
 					    var link = CreateTableOrView(alias, VEItemType.TABLE_VIEW) as VESqlServerItem;
-					    SetDisplayIconOfTable(link, VEDisplayIconType.SUB_SELECT);
+					    SetDisplayIconOfTable(link, VEDisplayIconType.TS_Alias_Table);
 					}
 					Match(input,LPAREN,Follow._LPAREN_in_subTableSource23530); if (state.failed) return retval;
 					PushFollow(Follow._column_name_only_list_in_subTableSource23545);

@@ -266,7 +266,7 @@ Talmerex.VisualExpert.Common.Model.VEParserItemBase dmlStatement = null;
         	                	if ( state.backtracking == 0 ) 
         	                	{
         	                	    Talmerex.VisualExpert.ParserV2.Model.VETSqlServerLink link = CreateVariableLink(retval.subQueryOutput, Variable173);
-        	                	    SetLinkLocationType(link, Talmerex.VisualExpert.Common.Model.VELinkLocationType.BELONG_TO);
+        	                	    SetLinkLocationType(link, Talmerex.VisualExpert.Common.Model.VELinkLocationType.SQL_Insert_Into);
         	                	}
 
         	                }
@@ -511,7 +511,7 @@ Talmerex.VisualExpert.Common.Model.VEParserItemBase dmlStatement = null;
         	                	            	if ( state.backtracking == 0 ) 
         	                	            	{
         	                	            	    List<Talmerex.VisualExpert.ParserV2.Model.VETSqlServerLink> links = CreateTableLink(retval.subQueryOutput, dbObject177);
-        	                	            	    SetLinksLocationType(links, Talmerex.VisualExpert.Common.Model.VELinkLocationType.BELONG_TO);
+        	                	            	    SetLinksLocationType(links, Talmerex.VisualExpert.Common.Model.VELinkLocationType.SQL_Insert_Into);
         	                	            	}
 
         	                	            }

@@ -66,7 +66,7 @@ public partial class TransactSQLParser : BaseParser
                     {
                         // The BULK token anchors the statement item, and the same token is handed
                         // to CloseDMLItemScope at the end; both calls must receive this one token.
-                        item = this.CreateDMLStatementItem(bulk540, VEItemType.DmlStatement, VEItemType.DmlBulk);
+                        item = this.CreateDMLStatementItem(bulk540, VEItemType.TS_DMLStatement, VEItemType.DmlBulk);
                     }
                     Match(input,INSERT,Follow._INSERT_in_bulkinsert_statement25988); if (state.failed) return retval;
                     // Defaults to 2, meaning no table name follows INSERT; only a lookahead token
@@ -108,7 +108,7 @@ public partial class TransactSQLParser : BaseParser
                     	        	   // WriteData, since the statement loads rows into that table
                     	        	   // rather than reading from it.
                     	        	   List<VETSqlServerLink> list_tables = CreateTableLink(retval.subQueryOutput, dbObject541);
-                    	        	   						this.SetLinksLocationType(list_tables, VELinkLocationType.WriteData);
+                    	        	   						this.SetLinksLocationType(list_tables, VELinkLocationType.SQL_Insert_Into);
                     	        	}
 
                     	        }
@@ -275,7 +275,7 @@ public partial class TransactSQLParser : BaseParser
                     {
                         // DmlWriteText is what tells this statement apart from the other three
                         // rules here, which all share the DmlStatement item type.
-                        item = this.CreateDMLStatementItem(writetext769, VEItemType.DmlStatement, VEItemType.DmlWriteText);
+                        item = this.CreateDMLStatementItem(writetext769, VEItemType.TS_DMLStatement, VEItemType.DmlWriteText);
                     }
                     int alt190 = 2;
                     try 
@@ -488,7 +488,7 @@ public partial class TransactSQLParser : BaseParser
                 	READTEXT814=(IToken)Match(input,READTEXT,Follow._READTEXT_in_readText26131); if (state.failed) return retval;
                     if ( (state.backtracking ==0) ) 
                     {
-                        item = this.CreateDMLStatementItem(READTEXT814, VEItemType.DmlStatement, VEItemType.DmlReadText);
+                        item = this.CreateDMLStatementItem(READTEXT814, VEItemType.TS_DMLStatement, VEItemType.DmlReadText);
                     }
                     PushFollow(Follow._dbObject_in_readText26138);
                     dbObject819 = dbObject();
@@ -721,7 +721,7 @@ public partial class TransactSQLParser : BaseParser
                 	UPDATETEXT820=(IToken)Match(input,UPDATETEXT,Follow._UPDATETEXT_in_updateText26229); if (state.failed) return retval;
                     if ( (state.backtracking ==0) ) 
                     {
-                        item = this.CreateDMLStatementItem(UPDATETEXT820, VEItemType.DmlStatement, VEItemType.DmlUpdateText);
+                        item = this.CreateDMLStatementItem(UPDATETEXT820, VEItemType.TS_DMLStatement, VEItemType.DmlUpdateText);
                     }
                     int alt198 = 2;
                     try 

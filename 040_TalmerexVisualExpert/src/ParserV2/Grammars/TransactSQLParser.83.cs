@@ -64,7 +64,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
                 // real.
                 if (state.backtracking == 0)
                 {
-                    statementItem = CreateDMLStatementItem(deleteToken, VEItemType.DMLStatement, VEItemType.SQL_Delete);
+                    statementItem = CreateDMLStatementItem(deleteToken, VEItemType.TS_DMLStatement, VEItemType.SQL_Delete);
                 }
 
                 // TOP ( expression ) [PERCENT]
@@ -373,7 +373,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
                 if (state.backtracking == 0)
                 {
                     // The item is typed UpdateStatement and is closed at the end of the rule.
-                    statementItem = CreateDMLStatementItem(updateToken, VEItemType.DMLStatement, VEItemType.SQL_Update);
+                    statementItem = CreateDMLStatementItem(updateToken, VEItemType.TS_DMLStatement, VEItemType.SQL_Update);
                 }
 
                 // TOP ( expression ) [PERCENT]

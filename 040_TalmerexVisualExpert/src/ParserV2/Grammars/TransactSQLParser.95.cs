@@ -1068,7 +1068,7 @@ public partial class TransactSQLParser
     	{
     	   sourcename = input.LT(1); 
     	   // The item is tagged ALTER_ROLE for the statement and ROLE for the object altered.
-    	   alter_role_statement_item = CreateAlterStatementItem(Talmerex.VisualExpert.Common.Model.VEItemType.ALTER_ROLE, Talmerex.VisualExpert.Common.Model.VEItemType.ROLE); 
+    	   alter_role_statement_item = CreateAlterStatementItem(Talmerex.VisualExpert.Common.Model.VEItemType.ALTER_ROLE, Talmerex.VisualExpert.Common.Model.VEItemType.TS_Role); 
     	}
     	
         try { DebugEnterRule(GrammarFileName, "alter_role_statement");

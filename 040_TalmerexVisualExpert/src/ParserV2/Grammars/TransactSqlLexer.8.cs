@@ -102,7 +102,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
             int totalLines = SourceCodeLinesProcessor.GetTotalLines(commentToken, this.Line, false, true);
             if (totalLines > 0)
             {
-                item.AddOrUpdateAttribute(VEAttributeType.ApproximateTotalEffectiveCodeLines, totalLines.ToString());
+                item.AddOrUpdateAttribute(VEAttributeType.TS_TotalLines, totalLines.ToString());
             }
 
             this.Comments.Add(item);

@@ -216,7 +216,7 @@ namespace Talmerex.VisualExpert.ParserV2.Model
             {
                 SourceCodeExtractedId = bodyItem.SourceCodeExtractedId,
                 DestinationType = bodyItem.Type,
-                TypeOfLink = VELinkType.PLSQL_InterfaceBodyLink,
+                TypeOfLink = VELinkType.PL_InterfaceBody_Reference,
 
                 Name = interfaceItem.Name,
                 Source = bodyItem,

@@ -405,7 +405,7 @@ namespace Talmerex.VisualExpert.ParserV2.Model
 					return FileTo(Destination.Type);
 				case VEItemType.Method:
 					return MethodTo(Destination.Type);
-				case VEItemType.Library:
+				case VEItemType.PBPbl:
 					return DllTo(Destination.Type);
 				case VEItemType.Server:
 					return ServerTo(Destination.Type);
@@ -433,29 +433,29 @@ namespace Talmerex.VisualExpert.ParserV2.Model
 				switch (destinationType)
 				{
 					case VEItemType.Virtual:
-						return VELinkType.Unknown2Virtual;
+						return VELinkType.UnknownToVirtual;
 					case VEItemType.Application:
-						return VELinkType.Unknown2Application;
+						return VELinkType.UnknownToApplication;
 					case VEItemType.File:
-						return VELinkType.Unknown2File;
+						return VELinkType.UnknownToFile;
 					case VEItemType.Method:
-						return VELinkType.Unknown2Method;
-					case VEItemType.Library:
-						return VELinkType.Unknown2Library;
+						return VELinkType.UnknownToMethod;
+					case VEItemType.PBPbl:
+						return VELinkType.UnknownToDll;
 					case VEItemType.Server:
-						return VELinkType.Unknown2Server;
+						return VELinkType.UnknownToServer;
 					case VEItemType.Database:
-						return VELinkType.Unknown2Database;
+						return VELinkType.UnknownToDatabase;
 					case VEItemType.Schema:
-						return VELinkType.Unknown2Schema;
+						return VELinkType.UnknownToSchema;
 					case VEItemType.Table:
-						return VELinkType.Unknown2Table;
+						return VELinkType.UnknownToTable;
 					case VEItemType.Column:
-						return VELinkType.Unknown2Column;
+						return VELinkType.UnknownToColumn;
 					case VEItemType.View:
-						return VELinkType.Unknown2View;
+						return VELinkType.UnknownToView;
 					case VEItemType.StoredProcedure:
-						return VELinkType.Unknown2StoredProcedure;
+						return VELinkType.UnknownToStoredProcedure;
 				}
 
 				return VELinkType.CodeRule;
@@ -466,32 +466,32 @@ namespace Talmerex.VisualExpert.ParserV2.Model
 				switch (destinationType)
 				{
 					case VEItemType.Virtual:
-						return VELinkType.Virtual2Virtual;
+						return VELinkType.VirtualToVirtual;
 					case VEItemType.Application:
-						return VELinkType.Virtual2Application;
+						return VELinkType.VirtualToApplication;
 					case VEItemType.File:
-						return VELinkType.Virtual2File;
+						return VELinkType.VirtualToFile;
 					case VEItemType.Method:
-						return VELinkType.Virtual2Method;
-					case VEItemType.Library:
-						return VELinkType.Virtual2Library;
+						return VELinkType.VirtualToMethod;
+					case VEItemType.PBPbl:
+						return VELinkType.VirtualToDll;
 					case VEItemType.Server:
-						return VELinkType.Virtual2Server;
+						return VELinkType.VirtualToServer;
 					case VEItemType.Database:
-						return VELinkType.Virtual2Database;
+						return VELinkType.VirtualToDatabase;
 					case VEItemType.Schema:
-						return VELinkType.Virtual2Schema;
+						return VELinkType.VirtualToSchema;
 					case VEItemType.Table:
-						return VELinkType.Virtual2Table;
+						return VELinkType.VirtualToTable;
 					case VEItemType.Column:
-						return VELinkType.Virtual2Column;
+						return VELinkType.VirtualToColumn;
 					case VEItemType.View:
-						return VELinkType.Virtual2View;
+						return VELinkType.VirtualToView;
 					case VEItemType.StoredProcedure:
-						return VELinkType.Virtual2StoredProcedure;
+						return VELinkType.VirtualToStoredProcedure;
 				}
 
-				return VELinkType.Virtual2Unknown;
+				return VELinkType.VirtualToUnKnown;
 		}
 
 		private static VELinkType StoredProcedureTo(VEItemType destinationType)
@@ -499,32 +499,32 @@ namespace Talmerex.VisualExpert.ParserV2.Model
 				switch (destinationType)
 				{
 					case VEItemType.Virtual:
-						return VELinkType.StoredProcedure2Virtual;
+						return VELinkType.StoredProcedureToVirtual;
 					case VEItemType.Application:
-						return VELinkType.StoredProcedure2Application;
+						return VELinkType.StoredProcedureToApplication;
 					case VEItemType.File:
-						return VELinkType.StoredProcedure2File;
+						return VELinkType.StoredProcedureToFile;
 					case VEItemType.Method:
-						return VELinkType.StoredProcedure2Method;
-					case VEItemType.Library:
-						return VELinkType.StoredProcedure2Library;
+						return VELinkType.StoredProcedureToMethod;
+					case VEItemType.PBPbl:
+						return VELinkType.StoredProcedureToDll;
 					case VEItemType.Server:
-						return VELinkType.StoredProcedure2Server;
+						return VELinkType.StoredProcedureToServer;
 					case VEItemType.Database:
-						return VELinkType.StoredProcedure2Database;
+						return VELinkType.StoredProcedureToDatabase;
 					case VEItemType.Schema:
-						return VELinkType.StoredProcedure2Schema;
+						return VELinkType.StoredProcedureToSchema;
 					case VEItemType.Table:
-						return VELinkType.StoredProcedure2Table;
+						return VELinkType.StoredProcedureToTable;
 					case VEItemType.Column:
-						return VELinkType.StoredProcedure2Column;
+						return VELinkType.StoredProcedureToColumn;
 					case VEItemType.View:
-						return VELinkType.StoredProcedure2View;
+						return VELinkType.StoredProcedureToView;
 					case VEItemType.StoredProcedure:
-						return VELinkType.StoredProcedure2StoredProcedure;
+						return VELinkType.StoredProcedureToStoredProcedure;
 				}
 
-				return VELinkType.StoredProcedure2Unknown;
+				return VELinkType.StoredProcedureToUnKnown;
 		}
 
 		private static VELinkType ViewTo(VEItemType destinationType)
@@ -532,32 +532,32 @@ namespace Talmerex.VisualExpert.ParserV2.Model
 				switch (destinationType)
 				{
 					case VEItemType.Virtual:
-						return VELinkType.View2Virtual;
+						return VELinkType.ViewToVirtual;
 					case VEItemType.Application:
-						return VELinkType.View2Application;
+						return VELinkType.ViewToApplication;
 					case VEItemType.File:
-						return VELinkType.View2File;
+						return VELinkType.ViewToFile;
 					case VEItemType.Method:
-						return VELinkType.View2Method;
-					case VEItemType.Library:
-						return VELinkType.View2Library;
+						return VELinkType.ViewToMethod;
+					case VEItemType.PBPbl:
+						return VELinkType.ViewToDll;
 					case VEItemType.Server:
-						return VELinkType.View2Server;
+						return VELinkType.ViewToServer;
 					case VEItemType.Database:
-						return VELinkType.View2Database;
+						return VELinkType.ViewToDatabase;
 					case VEItemType.Schema:
-						return VELinkType.View2Schema;
+						return VELinkType.ViewToSchema;
 					case VEItemType.Table:
-						return VELinkType.View2Table;
+						return VELinkType.ViewToTable;
 					case VEItemType.Column:
-						return VELinkType.View2Column;
+						return VELinkType.ViewToColumn;
 					case VEItemType.View:
-						return VELinkType.View2View;
+						return VELinkType.ViewToView;
 					case VEItemType.StoredProcedure:
-						return VELinkType.View2StoredProcedure;
+						return VELinkType.ViewToStoredProcedure;
 				}
 
-				return VELinkType.View2Unknown;
+				return VELinkType.ViewToUnKnown;
 		}
 
 		private static VELinkType ColumnTo(VEItemType destinationType)
@@ -565,32 +565,32 @@ namespace Talmerex.VisualExpert.ParserV2.Model
 				switch (destinationType)
 				{
 					case VEItemType.Virtual:
-						return VELinkType.Column2Virtual;
+						return VELinkType.ColumnToVirtual;
 					case VEItemType.Application:
-						return VELinkType.Column2Application;
+						return VELinkType.ColumnToApplication;
 					case VEItemType.File:
-						return VELinkType.Column2File;
+						return VELinkType.ColumnToFile;
 					case VEItemType.Method:
-						return VELinkType.Column2Method;
-					case VEItemType.Library:
-						return VELinkType.Column2Library;
+						return VELinkType.ColumnToMethod;
+					case VEItemType.PBPbl:
+						return VELinkType.ColumnToDll;
 					case VEItemType.Server:
-						return VELinkType.Column2Server;
+						return VELinkType.ColumnToServer;
 					case VEItemType.Database:
-						return VELinkType.Column2Database;
+						return VELinkType.ColumnToDatabase;
 					case VEItemType.Schema:
-						return VELinkType.Column2Schema;
+						return VELinkType.ColumnToSchema;
 					case VEItemType.Table:
-						return VELinkType.Column2Table;
+						return VELinkType.ColumnToTable;
 					case VEItemType.Column:
-						return VELinkType.Column2Column;
+						return VELinkType.ColumnToColumn;
 					case VEItemType.View:
-						return VELinkType.Column2View;
+						return VELinkType.ColumnToView;
 					case VEItemType.StoredProcedure:
-						return VELinkType.Column2StoredProcedure;
+						return VELinkType.ColumnToStoredProcedure;
 				}
 
-				return VELinkType.Column2Unknown;
+				return VELinkType.ColumnToUnKnown;
 		}
 
 		private static VELinkType TableTo(VEItemType destinationType)
@@ -598,32 +598,32 @@ namespace Talmerex.VisualExpert.ParserV2.Model
 				switch (destinationType)
 				{
 					case VEItemType.Virtual:
-						return VELinkType.Table2Virtual;
+						return VELinkType.TableToVirtual;
 					case VEItemType.Application:
-						return VELinkType.Table2Application;
+						return VELinkType.TableToApplication;
 					case VEItemType.File:
-						return VELinkType.Table2File;
+						return VELinkType.TableToFile;
 					case VEItemType.Method:
-						return VELinkType.Table2Method;
-					case VEItemType.Library:
-						return VELinkType.Table2Library;
+						return VELinkType.TableToMethod;
+					case VEItemType.PBPbl:
+						return VELinkType.TableToDll;
 					case VEItemType.Server:
-						return VELinkType.Table2Server;
+						return VELinkType.TableToServer;
 					case VEItemType.Database:
-						return VELinkType.Table2Database;
+						return VELinkType.TableToDatabase;
 					case VEItemType.Schema:
-						return VELinkType.Table2Schema;
+						return VELinkType.TableToSchema;
 					case VEItemType.Table:
-						return VELinkType.Table2Table;
+						return VELinkType.TableToTable;
 					case VEItemType.Column:
-						return VELinkType.Table2Column;
+						return VELinkType.TableToColumn;
 					case VEItemType.View:
-						return VELinkType.Table2View;
+						return VELinkType.TableToView;
 					case VEItemType.StoredProcedure:
-						return VELinkType.Table2StoredProcedure;
+						return VELinkType.TableToStoredProcedure;
 				}
 
-				return VELinkType.Table2Unknown;
+				return VELinkType.TableToUnKnown;
 		}
 
 		private static VELinkType SchemaTo(VEItemType destinationType)
@@ -631,32 +631,32 @@ namespace Talmerex.VisualExpert.ParserV2.Model
 				switch (destinationType)
 				{
 					case VEItemType.Virtual:
-						return VELinkType.Schema2Virtual;
+						return VELinkType.SchemaToVirtual;
 					case VEItemType.Application:
-						return VELinkType.Schema2Application;
+						return VELinkType.SchemaToApplication;
 					case VEItemType.File:
-						return VELinkType.Schema2File;
+						return VELinkType.SchemaToFile;
 					case VEItemType.Method:
-						return VELinkType.Schema2Method;
-					case VEItemType.Library:
-						return VELinkType.Schema2Library;
+						return VELinkType.SchemaToMethod;
+					case VEItemType.PBPbl:
+						return VELinkType.SchemaToDll;
 					case VEItemType.Server:
-						return VELinkType.Schema2Server;
+						return VELinkType.SchemaToServer;
 					case VEItemType.Database:
-						return VELinkType.Schema2Database;
+						return VELinkType.SchemaToDatabase;
 					case VEItemType.Schema:
-						return VELinkType.Schema2Schema;
+						return VELinkType.SchemaToSchema;
 					case VEItemType.Table:
-						return VELinkType.Schema2Table;
+						return VELinkType.SchemaToTable;
 					case VEItemType.Column:
-						return VELinkType.Schema2Column;
+						return VELinkType.SchemaToColumn;
 					case VEItemType.View:
-						return VELinkType.Schema2View;
+						return VELinkType.SchemaToView;
 					case VEItemType.StoredProcedure:
-						return VELinkType.Schema2StoredProcedure;
+						return VELinkType.SchemaToStoredProcedure;
 				}
 
-				return VELinkType.Schema2Unknown;
+				return VELinkType.SchemaToUnKnown;
 		}
 
 		private static VELinkType DatabaseTo(VEItemType destinationType)
@@ -664,32 +664,32 @@ namespace Talmerex.VisualExpert.ParserV2.Model
 				switch (destinationType)
 				{
 					case VEItemType.Virtual:
-						return VELinkType.Database2Virtual;
+						return VELinkType.DatabaseToVirtual;
 					case VEItemType.Application:
-						return VELinkType.Database2Application;
+						return VELinkType.DatabaseToApplication;
 					case VEItemType.File:
-						return VELinkType.Database2File;
+						return VELinkType.DatabaseToFile;
 					case VEItemType.Method:
-						return VELinkType.Database2Method;
-					case VEItemType.Library:
-						return VELinkType.Database2Library;
+						return VELinkType.DatabaseToMethod;
+					case VEItemType.PBPbl:
+						return VELinkType.DatabaseToDll;
 					case VEItemType.Server:
-						return VELinkType.Database2Server;
+						return VELinkType.DatabaseToServer;
 					case VEItemType.Database:
-						return VELinkType.Database2Database;
+						return VELinkType.DatabaseToDatabase;
 					case VEItemType.Schema:
-						return VELinkType.Database2Schema;
+						return VELinkType.DatabaseToSchema;
 					case VEItemType.Table:
-						return VELinkType.Database2Table;
+						return VELinkType.DatabaseToTable;
 					case VEItemType.Column:
-						return VELinkType.Database2Column;
+						return VELinkType.DatabaseToColumn;
 					case VEItemType.View:
-						return VELinkType.Database2View;
+						return VELinkType.DatabaseToView;
 					case VEItemType.StoredProcedure:
-						return VELinkType.Database2StoredProcedure;
+						return VELinkType.DatabaseToStoredProcedure;
 				}
 
-				return VELinkType.Database2Unknown;
+				return VELinkType.DatabaseToUnKnown;
 		}
 
 		private static VELinkType ServerTo(VEItemType destinationType)
@@ -697,32 +697,32 @@ namespace Talmerex.VisualExpert.ParserV2.Model
 				switch (destinationType)
 				{
 					case VEItemType.Virtual:
-						return VELinkType.Server2Virtual;
+						return VELinkType.ServerToVirtual;
 					case VEItemType.Application:
-						return VELinkType.Server2Application;
+						return VELinkType.ServerToApplication;
 					case VEItemType.File:
-						return VELinkType.Server2File;
+						return VELinkType.ServerToFile;
 					case VEItemType.Method:
-						return VELinkType.Server2Method;
-					case VEItemType.Library:
-						return VELinkType.Server2Library;
+						return VELinkType.ServerToMethod;
+					case VEItemType.PBPbl:
+						return VELinkType.ServerToDll;
 					case VEItemType.Server:
-						return VELinkType.Server2Server;
+						return VELinkType.ServerToServer;
 					case VEItemType.Database:
-						return VELinkType.Server2Database;
+						return VELinkType.ServerToDatabase;
 					case VEItemType.Schema:
-						return VELinkType.Server2Schema;
+						return VELinkType.ServerToSchema;
 					case VEItemType.Table:
-						return VELinkType.Server2Table;
+						return VELinkType.ServerToTable;
 					case VEItemType.Column:
-						return VELinkType.Server2Column;
+						return VELinkType.ServerToColumn;
 					case VEItemType.View:
-						return VELinkType.Server2View;
+						return VELinkType.ServerToView;
 					case VEItemType.StoredProcedure:
-						return VELinkType.Server2StoredProcedure;
+						return VELinkType.ServerToStoredProcedure;
 				}
 
-				return VELinkType.Server2Unknown;
+				return VELinkType.ServerToUnKnown;
 		}
 
 		private static VELinkType DllTo(VEItemType destinationType)
@@ -730,32 +730,32 @@ namespace Talmerex.VisualExpert.ParserV2.Model
 				switch (destinationType)
 				{
 					case VEItemType.Virtual:
-						return VELinkType.Library2Virtual;
+						return VELinkType.DllToVirtual;
 					case VEItemType.Application:
-						return VELinkType.Library2Application;
+						return VELinkType.DllToApplication;
 					case VEItemType.File:
-						return VELinkType.Library2File;
+						return VELinkType.DllToFile;
 					case VEItemType.Method:
-						return VELinkType.Library2Method;
-					case VEItemType.Library:
-						return VELinkType.Library2Library;
+						return VELinkType.DllToMethod;
+					case VEItemType.PBPbl:
+						return VELinkType.DllToDll;
 					case VEItemType.Server:
-						return VELinkType.Library2Server;
+						return VELinkType.DllToServer;
 					case VEItemType.Database:
-						return VELinkType.Library2Database;
+						return VELinkType.DllToDatabase;
 					case VEItemType.Schema:
-						return VELinkType.Library2Schema;
+						return VELinkType.DllToSchema;
 					case VEItemType.Table:
-						return VELinkType.Library2Table;
+						return VELinkType.DllToTable;
 					case VEItemType.Column:
-						return VELinkType.Library2Column;
+						return VELinkType.DllToColumn;
 					case VEItemType.View:
-						return VELinkType.Library2View;
+						return VELinkType.DllToView;
 					case VEItemType.StoredProcedure:
-						return VELinkType.Library2StoredProcedure;
+						return VELinkType.DllToStoredProcedure;
 				}
 
-				return VELinkType.Library2Unknown;
+				return VELinkType.DllToUnKnown;
 		}
 
 		private static VELinkType MethodTo(VEItemType destinationType)
@@ -763,34 +763,34 @@ namespace Talmerex.VisualExpert.ParserV2.Model
 				switch (destinationType)
 				{
 					case VEItemType.Virtual:
-						return VELinkType.Method2Virtual;
+						return VELinkType.MethodToVirtual;
 					case VEItemType.Application:
-						return VELinkType.Method2Application;
+						return VELinkType.MethodToApplication;
 					case VEItemType.File:
-						return VELinkType.Method2File;
+						return VELinkType.MethodToFile;
 					case VEItemType.Method:
 						// A method reaching another method is the ordinary call reference, so it
 						// maps to Reference and not to a Method2Method kind.
 						return VELinkType.CodeRule;
-					case VEItemType.Library:
-						return VELinkType.Method2Library;
+					case VEItemType.PBPbl:
+						return VELinkType.MethodToDll;
 					case VEItemType.Server:
-						return VELinkType.Method2Server;
+						return VELinkType.MethodToServer;
 					case VEItemType.Database:
-						return VELinkType.Method2Database;
+						return VELinkType.MethodToDatabase;
 					case VEItemType.Schema:
-						return VELinkType.Method2Schema;
+						return VELinkType.MethodToSchema;
 					case VEItemType.Table:
-						return VELinkType.Method2Table;
+						return VELinkType.MethodToTable;
 					case VEItemType.Column:
-						return VELinkType.Method2Column;
+						return VELinkType.MethodToColumn;
 					case VEItemType.View:
-						return VELinkType.Method2View;
+						return VELinkType.MethodToView;
 					case VEItemType.StoredProcedure:
-						return VELinkType.Method2StoredProcedure;
+						return VELinkType.MethodToStoredProcedure;
 				}
 
-				return VELinkType.Method2Unknown;
+				return VELinkType.MethodToUnKnown;
 		}
 
 		private static VELinkType FileTo(VEItemType destinationType)
@@ -798,36 +798,36 @@ namespace Talmerex.VisualExpert.ParserV2.Model
 				switch (destinationType)
 				{
 					case VEItemType.Virtual:
-						return VELinkType.File2Virtual;
+						return VELinkType.FileToVirtual;
 					case VEItemType.Application:
-						return VELinkType.File2Application;
+						return VELinkType.FileToApplication;
 					case VEItemType.File:
-						return VELinkType.File2File;
+						return VELinkType.FileToFile;
 					case VEItemType.Method:
 						// A file reaching a method is classed as a plain Usage, not File2Method.
-						return VELinkType.Usage;
-					case VEItemType.Library:
-						return VELinkType.File2Library;
+						return VELinkType.FileToMethod;
+					case VEItemType.PBPbl:
+						return VELinkType.FileToDll;
 					case VEItemType.Server:
 						// For a File source, database-side destinations map to the Usage* family
 						// rather than File2*. Any new database item kind needs a matching Usage
 						// entry here, or it falls through to File2Unknown.
-						return VELinkType.UsageServer;
+						return VELinkType.FileToServer;
 					case VEItemType.Database:
-						return VELinkType.UsageDatabase;
+						return VELinkType.FileToDatabase;
 					case VEItemType.Schema:
-						return VELinkType.UsageSchema;
+						return VELinkType.FileToSchema;
 					case VEItemType.Table:
-						return VELinkType.UsageTable;
+						return VELinkType.FileToTable;
 					case VEItemType.Column:
-						return VELinkType.UsageColumn;
+						return VELinkType.FileToColumn;
 					case VEItemType.View:
-						return VELinkType.UsageView;
+						return VELinkType.FileToView;
 					case VEItemType.StoredProcedure:
-						return VELinkType.UsageStoredProcedure;
+						return VELinkType.FileToStoredProcedure;
 				}
 
-				return VELinkType.File2Unknown;
+				return VELinkType.FileToUnKnown;
 		}
 
 		private static VELinkType ApplicationTo(VEItemType destinationType)
@@ -835,32 +835,32 @@ namespace Talmerex.VisualExpert.ParserV2.Model
 				switch (destinationType)
 				{
 					case VEItemType.Virtual:
-						return VELinkType.Application2Virtual;
+						return VELinkType.ApplicationToVirtual;
 					case VEItemType.Application:
-						return VELinkType.Application2Application;
+						return VELinkType.ApplicationToApplication;
 					case VEItemType.File:
-						return VELinkType.Application2File;
+						return VELinkType.ApplicationToFile;
 					case VEItemType.Method:
-						return VELinkType.Application2Method;
-					case VEItemType.Library:
-						return VELinkType.Application2Library;
+						return VELinkType.ApplicationToMethod;
+					case VEItemType.PBPbl:
+						return VELinkType.ApplicationToDll;
 					case VEItemType.Server:
-						return VELinkType.Application2Server;
+						return VELinkType.ApplicationToServer;
 					case VEItemType.Database:
-						return VELinkType.Application2Database;
+						return VELinkType.ApplicationToDatabase;
 					case VEItemType.Schema:
-						return VELinkType.Application2Schema;
+						return VELinkType.ApplicationToSchema;
 					case VEItemType.Table:
-						return VELinkType.Application2Table;
+						return VELinkType.ApplicationToTable;
 					case VEItemType.Column:
-						return VELinkType.Application2Column;
+						return VELinkType.ApplicationToColumn;
 					case VEItemType.View:
-						return VELinkType.Application2View;
+						return VELinkType.ApplicationToView;
 					case VEItemType.StoredProcedure:
-						return VELinkType.Application2StoredProcedure;
+						return VELinkType.ApplicationToStoredProcedure;
 				}
 
-				return VELinkType.Application2Unknown;
+				return VELinkType.ApplicationToUnKnown;
 		}
 
 		/// <summary>
@@ -902,7 +902,7 @@ namespace Talmerex.VisualExpert.ParserV2.Model
 			link.Name = menuName;
 			link.LinkID = menuName;
 			link.Source = sourceItem;
-			link.TypeOfLink = Talmerex.VisualExpert.Common.Model.VELinkType.Datatype;
+			link.TypeOfLink = Talmerex.VisualExpert.Common.Model.VELinkType.PBDataType;
 			link.StartIndex = destinationItem.StartIndex;
 			link.EndIndex = destinationItem.EndIndex;
 			link.LineNumber = destinationItem.LineNumber;

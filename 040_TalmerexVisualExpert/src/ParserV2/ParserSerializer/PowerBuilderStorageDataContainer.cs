@@ -336,7 +336,7 @@ namespace Talmerex.VisualExpert.ParserV2.ParserSerializer
             foreach (var child in result.GlobalApplication.Children.Values)
             {
                 // Only children of type PowerBuilderApplication or Unknown are taken here.
-                if (child.Type != VEItemType.PowerBuilderApplication && child.Type != VEItemType.Unknown)
+                if (child.Type != VEItemType.Application && child.Type != VEItemType.Unknown)
                     continue;
                 attributes.AddRange(GetAttributes(child));
             }
@@ -402,7 +402,7 @@ namespace Talmerex.VisualExpert.ParserV2.ParserSerializer
                 {
                     case VEItemType.File:
                     case VEItemType.FunctionGlobalVariable:
-                    case VEItemType.PowerBuilderApplication:
+                    case VEItemType.Application:
                         continue;
                     case VEItemType.Unknown:
                         continue;

@@ -133,7 +133,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview.Documentation
                                     Progress.TotalStep++;
                                     IVEProgressReporterHelper.SetIncrease(Progress);
                                     CancelToken.ThrowIfCancellationRequested();
-                                    var item = this.Transform(reader, context);
+                                    var item = this.Transform(reader, context, false);
                                     // The library name is shown as the description so that copies
                                     // with the same name can be told apart.
                                     item.DescriptionDisplay = Convert.ToString(reader["PblName"]);

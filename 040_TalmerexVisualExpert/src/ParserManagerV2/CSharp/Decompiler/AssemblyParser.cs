@@ -66,7 +66,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2.CSharp.Decompiler {
         /// them with the GAC options taken from the C# setup.
         /// </summary>
         internal void Parse() {
-            List<string> sourceCodeList = SourceCodesLocations.Select(x => x.GetValue<string>(VEAttributeType.SourceCodeLocation)).ToList();
+            List<string> sourceCodeList = SourceCodesLocations.Select(x => x.GetValue<string>(VEAttributeType.PhysicalFullPath)).ToList();
             ParseAll(sourceCodeList, Setup.CSharpSetupInfo.ParseNetGAC, Setup.CSharpSetupInfo.ResolveNetGAC);
         }
 

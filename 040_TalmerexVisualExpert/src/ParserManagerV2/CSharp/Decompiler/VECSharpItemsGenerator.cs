@@ -171,7 +171,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2.CSharp.Decompiler
         /// <param name="displayIcon">Value Of VEDisplayIconType</param>
         private void SetItemDisplayIconAttribute(VECSharpItem item, VEDisplayIconType displayIcon)
         {
-            item.SetAttribute(Talmerex.VisualExpert.Common.Model.VEAttributeType.VEAttrDisplayIcon, ((int)displayIcon).ToString());
+            item.SetAttribute(Talmerex.VisualExpert.Common.Model.VEAttributeType.DisplayIcon, ((int)displayIcon).ToString());
         }
 
         /// <summary>

@@ -172,13 +172,13 @@ namespace Talmerex.VisualExpert.ParserManagerV2.CSharp.Extensions
         {
             switch (item.Type)
             {
-                case VEItemType.CSharpNamespace:
-                case VEItemType.CSharpClass:
-                case VEItemType.CSharpInterface:
+                case VEItemType.CS_Namespace:
+                case VEItemType.CS_Class:
+                case VEItemType.CS_Interface:
                 case VEItemType.CS_Struct:
                 case VEItemType.CSharpRecord:
                 case VEItemType.CSharpRecordClass:
-                case VEItemType.CSharpMethod:
+                case VEItemType.CS_Method:
                 case VEItemType.CS_Constructor:
                 case VEItemType.CSharpDestructor:
                 case VEItemType.CSharpLocalFunction:

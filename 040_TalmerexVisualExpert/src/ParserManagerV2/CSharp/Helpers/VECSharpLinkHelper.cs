@@ -60,27 +60,27 @@ public static class VECSharpLinkHelper
             // Declaration item types map to separate declaration link kinds, so a declaration and
             // a use of the same element are recorded as different links.
             case VEItemType.CSDelegateDeclarationType:
-                return VELinkType.CSDelegateDeclarationLink;
+                return VELinkType.CS_Delegate_Reference;
 
             // The item names carry an extra "Type" before "Declaration" while the link names do
             // not, so matching names by text would miss these cases.
             case VEItemType.CSMethodTypeDeclarationType:
-                return VELinkType.CSMethodDeclarationLink;
+                return VELinkType.CS_Method_Reference;
 
             case VEItemType.CSPropertyTypeDeclarationType:
-                return VELinkType.CSPropertyDeclarationLink;
+                return VELinkType.CS_Property_Reference;
 
             case VEItemType.CSConstructorTypeDeclarationType:
-                return VELinkType.CSConstructorDeclarationLink;
+                return VELinkType.CS_Constructor_Reference;
 
             case VEItemType.CSEnumValueTypeDeclarationType:
-                return VELinkType.CSEnumValueDeclarationLink;
+                return VELinkType.CS_Field_Reference;
 
             case VEItemType.CSEventDeclarationType:
-                return VELinkType.CSEventDeclarationLink;
+                return VELinkType.CS_Event_Reference;
 
             case VEItemType.CSIndexerTypeDeclarationType:
-                return VELinkType.CSIndexerDeclarationLink;
+                return VELinkType.CS_Property_Reference;
 
             case VEItemType.CS_Indexer:
                 return VELinkType.CS_Property_Reference;

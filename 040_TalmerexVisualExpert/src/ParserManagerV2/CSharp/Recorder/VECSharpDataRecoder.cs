@@ -129,7 +129,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2.CSharp.Recorder
             {
                 // Namespace items are stored under their last dotted segment only, so "A.B.C"
                 // becomes "C".
-                if (item.Type == VEItemType.CSharpNamespace)
+                if (item.Type == VEItemType.CS_Namespace)
                 {
                     var temp = GetSimpleNameSpaceName(item.Name);
                     item.Name = temp;

@@ -35,7 +35,7 @@ namespace Talmerex.VisualExpert.ParserV2.PLSQL.Extensions
             if (link.LinkInfo == null)
                 return false;
 
-            return (link.LinkInfo.TypeOfLink == VELinkType.ColumnAlias);
+            return (link.LinkInfo.TypeOfLink == VELinkType.PL_Column_Alias_Reference);
         }
 
 
@@ -146,18 +146,18 @@ namespace Talmerex.VisualExpert.ParserV2.PLSQL.Extensions
 
         public static bool IsDatabaseLinkObject(this VEParserItemBase item)
         {
-            return (item != null && item.Type == VEItemType.DatabaseLink);
+            return (item != null && item.Type == VEItemType.PL_DatabaseLink);
         }
 
         public static bool IsTableObject(this VEParserItemBase item)
         {
             // Synonyms and views count as tables, since columns can be looked up through them.
-            return (item != null && (item.Type == VEItemType.SqlTable || item.Type == VEItemType.SqlView || item.Type == VEItemType.TS_Synonym));
+            return (item != null && (item.Type == VEItemType.Table || item.Type == VEItemType.SqlView || item.Type == VEItemType.TS_Synonym));
         }
 
         public static bool IsTableOrVirtualObject(this VEParserItemBase item)
         {
-            return (item != null && (item.Type == VEItemType.SqlTable || item.Type == VEItemType.TS_Synonym || item.Type == VEItemType.SqlView || item.Type == VEItemType.Unknow));
+            return (item != null && (item.Type == VEItemType.Table || item.Type == VEItemType.TS_Synonym || item.Type == VEItemType.SqlView || item.Type == VEItemType.Unknow));
         }
 
         public static bool IsFunctionLink(this VEPlSqlServerLink link)
@@ -200,8 +200,8 @@ namespace Talmerex.VisualExpert.ParserV2.PLSQL.Extensions
         {
             switch (unresolvedItem.Type)
             {
-                case VEItemType.Constraint:
-                case VEItemType.Check:
+                case VEItemType.PL_Constraint:
+                case VEItemType.PL_Check:
                 case VEItemType.References:
                 case VEItemType.TS_Primary_Key:
                 case VEItemType.NotNull:

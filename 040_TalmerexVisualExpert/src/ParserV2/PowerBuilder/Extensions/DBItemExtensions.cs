@@ -32,7 +32,7 @@ namespace Talmerex.VisualExpert.ParserV2.PowerBuilder.Extensions
 
         public static VEDisplayIconType GetDisplayIconAttribute(VEParserItemBase parserItem)
         {
-            if (parserItem == null) return VEDisplayIconType.Undefined;
+            if (parserItem == null) return VEDisplayIconType.None;
 
             if (parserItem.Attributes == null) return ConvertToDisplayIcon(parserItem.Type);
 
@@ -45,7 +45,7 @@ namespace Talmerex.VisualExpert.ParserV2.PowerBuilder.Extensions
 
         private static VEDisplayIconType ConvertToDisplayIcon(VEItemType type)
         {
-            if (!Enum.IsDefined(typeof(VEDisplayIconType), (int)type)) return VEDisplayIconType.Undefined;
+            if (!Enum.IsDefined(typeof(VEDisplayIconType), (int)type)) return VEDisplayIconType.None;
 
             return (VEDisplayIconType)type;
         }

@@ -2,17 +2,18 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
 using System.Resources;
-using Talmerex.MelviBex.Security.WebPortal;
-using Talmerex.MelviBex.Security.Common;
-using Talmerex.MelviBex.Security.Oracle.Repository;
-using Talmerex.MelviBex.Security.Oracle.CraftSystem.Utils;
-using Talmerex.MelviBex.Security.CraftSystem;
-using Talmerex.MelviBex.Security.Repository;
+using Talmerex.VisualGuard.Security.Common;
+using Talmerex.VisualGuard.Security.CraftSystem;
+using Talmerex.VisualGuard.Security.CraftSystem.Entity;
+using Talmerex.VisualGuard.Security.Oracle.CraftSystem.Utils;
+using Talmerex.VisualGuard.Security.Oracle.Repository;
+using Talmerex.VisualGuard.Security.Repository;
+using Talmerex.VisualGuard.Security.WebPortal;
 using Oracle.ManagedDataAccess.Client;
 
-namespace Talmerex.MelviBex.Security.Oracle.CraftSystem.Entity
+namespace Talmerex.VisualGuard.Security.Oracle.CraftSystem.Entity
 {
-    internal class VGOracleWebPortalEntityManager : VGOracleEntityManagerBase, VGIEntityManager<VGWebPortalInformation>
+    internal partial class VGOracleWebPortalEntityManager : VGOracleEntityManagerBase, VGIEntityManager<VGWebPortalInformation>
     {
 
         /// <summary>

@@ -1,9 +1,0 @@
-using System;
-using System.Collections.Generic;
-
-namespace Talmerex.VisualGuard.Security.EntLib.Configuration
-{
-    public class ConfigurationSettings
-    {
-    }
-}

@@ -1,0 +1,186 @@
+using System.Diagnostics;
+using Microsoft.Data.SqlClient;
+using Talmerex.VisualExpert.Common.Model;
+using Talmerex.VisualExpert.Common.Tools;
+using Talmerex.VisualExpert.Console.VECommandLine;
+using Talmerex.VisualExpert.Engine;
+using Talmerex.VisualExpert.Engine.Repository;
+using Talmerex.VisualExpert.Engine.Tools;
+using Xunit;
+
+namespace Talmerex.VisualExpert.CommandLineConsole.Tests
+{
+    /// <summary>
+    /// Issue 11's command-line jobs through VEConsoleCommandLineManager, as Program.Main calls it
+    /// (ProcessArguments, then ProcessCommands on the same settings).
+    /// </summary>
+    public class CommandLineJobTests
+    {
+        private static string Run(params string[] args)
+        {
+            var settings = new VEConsoleCommandLineManagerSetting();
+            return Run(settings, args);
+        }
+
+        private static string Run(VEConsoleCommandLineManagerSetting settings, params string[] args)
+        {
+            var output = new StringWriter();
+            TextWriter previous = System.Console.Out;
+            System.Console.SetOut(output);
+            try
+            {
+                var manager = new VEConsoleCommandLineManager();
+                manager.ProcessArguments(args, settings);
+                manager.ProcessCommands(settings);
+            }
+            finally
+            {
+                System.Console.SetOut(previous);
+            }
+            return output.ToString();
+        }
+
+        /// <summary>Job 1: --help is a valid command (the parser prints the help) and sets no task.</summary>
+        [Fact]
+        public void Help_IsValid_AndRunsNoTask()
+        {
+            var settings = new VEConsoleCommandLineManagerSetting();
+            string output = Run(settings, "--help");
+
+            Assert.True(settings.IsValidCommand);
+            Assert.False(settings.AnalysisTask || settings.GetAllProjectsTask || settings.DocumentationTask || settings.ReportTask || settings.VersionTask);
+            Assert.DoesNotContain("WARNING", output);
+        }
+
+        /// <summary>Job 1: -v prints the product version of the program.</summary>
+        [Fact]
+        public void Version_PrintsTheProductVersion()
+        {
+            string expected = FileVersionInfo.GetVersionInfo(typeof(VEConsoleCommandLineManager).Assembly.Location).ProductVersion;
+
+            string output = Run("-v");
+
+            Assert.False(string.IsNullOrEmpty(expected));
+            Assert.Equal(expected, output.Trim());
+        }
+
+        /// <summary>Job 1: a switch the program doesn't know prints the warning.</summary>
+        [Fact]
+        public void WrongSwitch_PrintsTheWarning()
+        {
+            string output = Run("-x");
+
+            Assert.StartsWith("WARNING: Please check help to execute command line successfully(--help).", output);
+        }
+
+        /// <summary>Job 3: -a without -p prints the error; the analysis flag set before it stays set.</summary>
+        [Fact]
+        public void Analysis_WithoutProject_PrintsTheError()
+        {
+            var settings = new VEConsoleCommandLineManagerSetting();
+            var output = new StringWriter();
+            TextWriter previous = System.Console.Out;
+            System.Console.SetOut(output);
+            try
+            {
+                new VEConsoleCommandLineManager().ProcessArguments(new[] { "-a" }, settings);
+            }
+            finally
+            {
+                System.Console.SetOut(previous);
+            }
+
+            Assert.StartsWith("ERROR: Please mentioned project name for which you want to perfrom operation.", output.ToString());
+            Assert.True(settings.AnalysisTask);
+            Assert.True(string.IsNullOrEmpty(settings.ProjectName));
+        }
+
+        /// <summary>Job 4: an output path with a project, without -a, is the report task, with its type and format.</summary>
+        [Fact]
+        public void OutputPath_WithProject_IsTheReportTask()
+        {
+            var settings = new VEConsoleCommandLineManagerSetting();
+            var output = new StringWriter();
+            TextWriter previous = System.Console.Out;
+            System.Console.SetOut(output);
+            try
+            {
+                new VEConsoleCommandLineManager().ProcessArguments(new[] { "-p", "Sample", "-O", "/tmp/out.xml", "-R", "CodeRuleBased", "-F", "JUNIT" }, settings);
+            }
+            finally
+            {
+                System.Console.SetOut(previous);
+            }
+
+            Assert.True(settings.ReportTask);
+            Assert.False(settings.AnalysisTask);
+            Assert.Equal(("Sample", "/tmp/out.xml", "CodeRuleBased", "JUNIT"), (settings.ProjectName, settings.ReportOutputPath, settings.ReportType, settings.ReportFormat));
+        }
+
+        /// <summary>Job 5: a documentation type other than reference/codereview is refused.</summary>
+        [Fact]
+        public void Documentation_UnknownType_IsRefused()
+        {
+            var settings = new VEConsoleCommandLineManagerSetting();
+            var output = new StringWriter();
+            TextWriter previous = System.Console.Out;
+            System.Console.SetOut(output);
+            try
+            {
+                new VEConsoleCommandLineManager().ProcessArguments(new[] { "-d", "-p", "Sample", "-t", "summary" }, settings);
+            }
+            finally
+            {
+                System.Console.SetOut(previous);
+            }
+
+            Assert.Contains("ERROR: Incorrect documentation type.", output.ToString());
+            Assert.Equal("summary", settings.DocumentationType);
+        }
+
+        /// <summary>
+        /// Jobs 2-5 from the real start: every engine command begins with new VEEngine(master CS); on Linux the
+        /// engine's session (the Windows account, WindowsIdentity) can't be had, so the command stops there, before
+        /// the licence check, prints the error and ends.
+        /// </summary>
+        [Fact]
+        public void ProjectList_FromTheRealStart_StopsAtTheWindowsSession()
+        {
+            string output = Run("-L");
+
+            Assert.Equal("ERROR: Windows Principal functionality is not supported on this platform.", output.Trim());
+        }
+
+        /// <summary>
+        /// Jobs 2-5 from just behind the session: with a session given and a master repository on the SQL Server
+        /// stand-in, the engine stops when it first reads the master repository (SetMasterDatabaseId): its EF model
+        /// holds WPF-typed properties (VEItemUI), and WPF doesn't run here. The licence manager comes after it.
+        /// </summary>
+        [Fact]
+        public void Engine_FromBehindTheSession_StopsAtTheMasterRepositoryModel()
+        {
+            Environment.SetEnvironmentVariable("VE_SQLSTUB_DATA", Path.Combine(Path.GetTempPath(), "cli-tests-" + Guid.NewGuid().ToString("N")));
+            string cs = new SqlConnectionStringBuilder { DataSource = "(localdb)\\MSSQLLocalDB", InitialCatalog = "VEMASTER_CLI", IntegratedSecurity = true }.ConnectionString;
+            Assert.ThrowsAny<Exception>(() => new VEMasterDatabaseSetup(cs).CreateOrUpdateDatabase(new VEProgressReportingHelper().Primary));
+            var session = new VESession(VEUserType.Windows, "S-1-5-21-1-1001", Environment.MachineName, "tester", Guid.NewGuid().ToString());
+
+            var wpf = Assert.Throws<FileNotFoundException>(() => new VEEngine(cs, session));
+
+            Assert.Contains("PresentationCore", wpf.Message);
+            Assert.Contains("SetMasterDatabaseId", wpf.StackTrace);
+        }
+
+        /// <summary>Job 2, the step after the project list is read: the names are written to ProjectList.txt.</summary>
+        [Fact]
+        public void ProjectList_IsWrittenToProjectListFile()
+        {
+            string names = "SQL Server Sample Project" + Environment.NewLine + "PowerBuilder Sample Project" + Environment.NewLine;
+
+            VEConsoleCommandLineManager.GenerateProjectListFile(names);
+
+            string path = VEFileSystemHelper.GetProjctsFilePath();
+            Assert.Equal("ProjectList.txt", Path.GetFileName(path));
+            Assert.Equal(names, File.ReadAllText(path));
+        }
+    }
+}
