@@ -1246,7 +1246,7 @@ and veitem.VeItemType_Id In ({vtypes})";
                     }
                     else if (type.StartsWith("CS"))
                     {
-                        vELanguage = VELanguage.CS;
+                        vELanguage = VELanguage.CSharp;
                     }
                     else if (type.StartsWith("SQL"))
                     {
@@ -1273,7 +1273,7 @@ and veitem.VeItemType_Id In ({vtypes})";
                         }
                         else if (icon.StartsWith("CS"))
                         {
-                            vELanguage = VELanguage.CS;
+                            vELanguage = VELanguage.CSharp;
                         }
                     }
                 }

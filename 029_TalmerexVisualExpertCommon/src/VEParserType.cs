@@ -11,7 +11,11 @@ namespace Talmerex.VisualExpert.Common
         PowerBuilderDataWindow,
         PowerBuilderDataWindowSql,
         PowerBuilderScript,
-        PowerBuilderGrammar
+        PowerBuilderGrammar,
+        /// <summary>VBScript checks of PowerBuilder objects.</summary>
+        VBSChecks,
+        /// <summary>JavaScript checks of PowerBuilder objects.</summary>
+        JavascriptChecks
     }
     /// <summary>
     /// Stores as its numeric position under protobuf-net, so reordering entries changes the meaning
@@ -57,6 +61,8 @@ namespace Talmerex.VisualExpert.Common
         /// <summary>AL (Business Central).</summary>
         AL = 17,
         /// <summary>every language (code-rule summary filter).</summary>
-        All = 99
+        All = 99,
+        /// <summary>VB.NET.</summary>
+        VBNet = 18
     }
 }

@@ -23,4 +23,14 @@ public enum PBTypeReader
 	e_PbType_INTERNAL = -101,
 	e_PbType_UNKNOWN = -102,
 	e_PbType_PBPERFORMANCE = 103,
+	/// <summary>cross-reference table entry (RPO); the PBL reader gives no such kind.</summary>
+	e_PbType_RPO = 12,
+	/// <summary>visual user object.</summary>
+	e_PbType_USERVISUALOBJECT = 13,
+	/// <summary>visual user object inherited from another.</summary>
+	e_PbType_INHERITEDVISUALOBJECT = 14,
+	/// <summary>non-visual user object inherited from another.</summary>
+	e_PbType_INHERITEDINVOBJECT = 15,
+	/// <summary>proxy object (.srx).</summary>
+	e_PbType_PROXYOBJECT = 16,
 }

@@ -279,45 +279,45 @@ namespace Talmerex.VisualExpert.ParserManagerV2
             switch (Destination.Type)
             {
                 case VEItemType.Database:
-                    return VELinkType.GSQLLinkType_DatabaseUse;
+                    return VELinkType.Database_Reference;
                 case VEItemType.DBDefinedType:
-                    return VELinkType.GSQLLinkType_DBDefinedTypeUse;
+                    return VELinkType.DatabaseObject_Reference;
                 case VEItemType.DB_Function:
-                    return VELinkType.GSQLLinkType_DBFunctionCall;
+                    return VELinkType.StoredProcedure_Reference;
                 case VEItemType.DB_Sequence:
-                    return VELinkType.GSQLLinkType_DBSequence;
+                    return VELinkType.DatabaseObject_Reference;
                 case VEItemType.DB_View:
                 case VEItemType.View:
                 case VEItemType.ViewVariable:
-                    return VELinkType.GSQLLinkType_ViewUse;
+                    return VELinkType.View_Reference;
                 case VEItemType.DB_Table:
                 case VEItemType.CTE:
                 case VEItemType.SQLVariableWithType_TableVariable:
-                    return VELinkType.GSQLLinkType_DatasourceUse;
+                    return VELinkType.Server_Reference;
                 case VEItemType.DB_Schema:
                 case VEItemType.Schema:
                 case VEItemType.SchemaVariable:
-                    return VELinkType.GSQLLinkType_SchemaUse;
+                    return VELinkType.Schema_Reference;
                 case VEItemType.DB_Column:
                 case VEItemType.Column:
                 case VEItemType.ComputedColumn:
-                    return VELinkType.GSQLLinkType_ColumnUse;
+                    return VELinkType.Column_Reference;
                 case VEItemType.DB_Procedure:
                 case VEItemType.ProcedureVariable:
-                    return VELinkType.GSQLLinkType_ProcedureCall;
+                    return VELinkType.StoredProcedure_Reference;
                 case VEItemType.DBExternalProcedure:
                 case VEItemType.ExternalProcedure:
-                    return VELinkType.GSQLLinkType_DBExternalProcedureCall;
+                    return VELinkType.StoredProcedure_Reference;
                 case VEItemType.DB_Trigger:
                 case VEItemType.Trigger:
                 case VEItemType.TriggerVariable:
-                    return VELinkType.GSQLLinkType_TriggerExecution;
+                    return VELinkType.DatabaseObject_Reference;
                 case VEItemType.Package:
                 case VEItemType.DB_Package:
-                    return VELinkType.GSQLLinkType_PackageUse;
+                    return VELinkType.DatabaseObject_Reference;
 
                 default:
-                    return VELinkType.GSQLLinkType_GenericUse;
+                    return VELinkType.DatabaseObject_Reference;
             }
         }
 

@@ -116,7 +116,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                         }
                         var genericTopLevel = Components[link.SourceCodeExtractedId];
                         var newLink = VEPowerBuilderLink.New(link, referencedTopLevel, genericTopLevel) as VEPowerBuilderLink;
-                        newLink.TypeOfLink = VELinkType.DynamicWindowOpen;
+                        newLink.TypeOfLink = VELinkType.PBOpen;
                         referencedTopLevel.Links.Add(newLink);
                     }
                     break;
@@ -156,7 +156,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                         }
                         var genericTopLevel = link.Source as VEPowerBuilderObjectItem;
                         var newLink = VEPowerBuilderLink.New(link, referencedTopLevel, genericTopLevel) as VEPowerBuilderLink;
-                        newLink.TypeOfLink = VELinkType.WebServiceCall;
+                        newLink.TypeOfLink = VELinkType.PBWebService;
                         referencedTopLevel.Links.Add(newLink);
                     }
                     break;
@@ -191,7 +191,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                         }
                         var genericTopLevel = link.Source as VEPowerBuilderObjectItem;
                         var newLink = VEPowerBuilderLink.New(link, referencedTopLevel, genericTopLevel) as VEPowerBuilderLink;
-                        newLink.TypeOfLink = VELinkType.WebServiceCall;
+                        newLink.TypeOfLink = VELinkType.PBWebService;
                         referencedTopLevel.Links.Add(newLink);
                     }
                     break;
@@ -939,7 +939,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                                 Data.GlobalDeclarations.TryGetValue(dw_type_idReceiver, out dwReceiver)) {
 
                                 var newLink = VEPowerBuilderLink.New(link);
-                                newLink.TypeOfLink = VELinkType.DataWindowShare;
+                                newLink.TypeOfLink = VELinkType.PBSharedDWReference;
                                 newLink.Source = dwSender;
                                 newLink.Destination = dwReceiver;
                                 dwReceiver.Links.Add(newLink);
@@ -1251,7 +1251,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                 case VELinkType.CodeRule:
                     ResolveReference(links, link);
                     break;
-                case VELinkType.DynamicWindowOpen:
+                case VELinkType.PBOpen:
                     ResolveOpenMenuReference(links, link);
                     break;
                 case VELinkType.PBDataObjectReference:

@@ -220,7 +220,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                             var source = Components[link.SourceCodeExtractedId];
 
                             var link3 = VEPowerBuilderLink.New(link, targetWindowParentType, source) as VEPowerBuilderLink;
-                            link3.TypeOfLink = VELinkType.OpenSheetLink;
+                            link3.TypeOfLink = VELinkType.PBOpen;
                             targetWindowParentType.Links.Add(link3);
                         }
                     }
@@ -242,7 +242,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                 case "createinstance":
                     foreach (VEDependantLink link in itemGroup.Value)
                     {
-                        if(link.TypeOfLink != VELinkType.FunctionCall ||
+                        if(link.TypeOfLink != VELinkType.PBFunction ||
                             link.Parameters == null ||
                             link.Parameters.Count == 0) {
 
@@ -278,13 +278,13 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                         var source = link.Source as VEPowerBuilderObjectItem;
 
                         var linkWs = VEPowerBuilderLink.New(link, targetWindowParentType, source) as VEPowerBuilderLink;
-                        linkWs.TypeOfLink = VELinkType.WebServices;
+                        linkWs.TypeOfLink = VELinkType.PBWebService;
                         targetWindowParentType.Links.Add(linkWs);
                     }
                     break;
                 case "connecttonewobject":
                     foreach(VEDependantLink link in itemGroup.Value) {
-                        if(link.TypeOfLink != VELinkType.FunctionCall ||
+                        if(link.TypeOfLink != VELinkType.PBFunction ||
                             link.Parameters == null ||
                             link.Parameters.Count == 0) {
 
@@ -324,7 +324,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                         var source = link.Source as VEPowerBuilderObjectItem;
 
                         var linkWs = VEPowerBuilderLink.New(link, targetWindowParentType, source) as VEPowerBuilderLink;
-                        linkWs.TypeOfLink = VELinkType.WebServices;
+                        linkWs.TypeOfLink = VELinkType.PBWebService;
                         targetWindowParentType.Links.Add(linkWs);
                     }
                     break;
@@ -345,20 +345,20 @@ namespace Talmerex.VisualExpert.ParserManagerV2
 
             switch(itemGroup.Key.ToLower()) {
                 case "insertrow":
-                    type = VELinkType.DataWindowInsertRows;
+                    type = VELinkType.PBDWCREATEReference;
                     break;
 
                 case "update":
-                    type = VELinkType.DataWindowUpdateRows;
+                    type = VELinkType.PBDWUPDATEReference;
                     break;
 
                 case "deleterow":
-                    type = VELinkType.DataWindowDeleteRows;
+                    type = VELinkType.PBDWDELETEReference;
                     break;
                
                 case "retrieve":
                 case "reselectrow":
-                    type = VELinkType.DataWindowRetrieveRows;
+                    type = VELinkType.PBDWREADReference;
                     break;
                 default:
                     return;
@@ -446,7 +446,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                             }
 
                             break;
-                        case VELinkType.FunctionCall:
+                        case VELinkType.PBFunction:
                             if (!this.ResolveDependantFunction(links, link, level))
                             {
                                 return;
@@ -1072,7 +1072,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                     if (functionItem != null)
                     {
                         SetDependantLink(link, functionItem);
-                        SetDependantLinks(links, link, functionItem, VELinkType.FunctionCall, level);
+                        SetDependantLinks(links, link, functionItem, VELinkType.PBFunction, level);
                         return true;
                     }
 
@@ -1116,7 +1116,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
 
             SetDependantLink(link, type);
 
-            SetDependantLinks(links, link, type, VELinkType.FunctionCall, level);
+            SetDependantLinks(links, link, type, VELinkType.PBFunction, level);
 
             return true;
         }
@@ -1213,7 +1213,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                             if(this.Data.GlobalDeclarations.TryGetValue(sourceDataObjectKey, out extSourceDataWindow) &&
                                 this.Data.GlobalDeclarations.TryGetValue(destDataObjectKey, out extDestDataWindow)) {
                                 var sharedLink = VEPowerBuilderLink.New(link);
-                                sharedLink.TypeOfLink = VELinkType.SharedDataWindow;
+                                sharedLink.TypeOfLink = VELinkType.PBSharedDWReference;
                                 sharedLink.Source = extSourceDataWindow;
 
                                 sharedLink.Destination = extDestDataWindow;
@@ -1649,13 +1649,13 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                 case VELinkType.MethodCall:
                     this.ResolveEvent(links, link);
                     break;
-                case VELinkType.FunctionCall:
+                case VELinkType.PBFunction:
                     this.ResolveFunction(links, link);
                     break;
                 case VELinkType.CodeRule:
                     this.ResolveReference(links, link);
                     break;
-                case VELinkType.OpenSheetLink:
+                case VELinkType.PBOpen:
                     this.ResolveOpenMenuReference(links, link);
                     break;
                 case VELinkType.DataWindow:
@@ -2127,7 +2127,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                 VEPowerBuilderItem function = ResolveFunctionOverloads(globalFunction, link);
 
                 if(function != null) {
-                    SetLinks(list, function, VELinkType.FunctionCall);
+                    SetLinks(list, function, VELinkType.PBFunction);
 
                     return true;
                 }
@@ -2166,7 +2166,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                     item = ResolveFunctionOverloads(item as VEPowerBuilderItem, link);
 
                     if(item != null) {
-                        SetLinksBySource(list, link, item, VELinkType.FunctionCall);
+                        SetLinksBySource(list, link, item, VELinkType.PBFunction);
 
                         return true;
                     }
@@ -2191,7 +2191,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                 VEPowerBuilderItem fct = ResolveFunctionOverloads(function, link);
 
                 if(fct != null) {
-                    SetLinksBySource(list, link, fct, VELinkType.FunctionCall);
+                    SetLinksBySource(list, link, fct, VELinkType.PBFunction);
                     return true;
                 }
             }
@@ -2206,7 +2206,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                 VEPowerBuilderItem function = ResolveFunctionOverloads(systemFunction, link);
 
                 if(function != null) {
-                    SetLinksBySource(list, link, function, VELinkType.FunctionCall);
+                    SetLinksBySource(list, link, function, VELinkType.PBFunction);
                     return true;
                 }
             }
@@ -2395,7 +2395,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                 SetLinks(list, globalItem, link.TypeOfLink);
                 return true;
             } else {
-                if(link.TypeOfLink == VELinkType.FunctionCall || link.TypeOfLink == VELinkType.PBMethod) {
+                if(link.TypeOfLink == VELinkType.PBFunction || link.TypeOfLink == VELinkType.PBMethod) {
                     VEPowerBuilderSystemFunction systemFunction;
 
                     if(this.SystemFunctions.Functions.TryGetValue(link.Name, out systemFunction)) {
@@ -2431,7 +2431,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                     return this.ResolveMethodInSystemTypes(list, link, systemType);
                 case VELinkType.MethodCall:
                     return this.ResolveEventInSystemTypes(list, link, systemType);
-                case VELinkType.FunctionCall:
+                case VELinkType.PBFunction:
                     return this.ResolveFunctionInSystemTypes(list, link, systemType);
                 default:
                     return false;

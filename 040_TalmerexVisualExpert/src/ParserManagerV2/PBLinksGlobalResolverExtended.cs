@@ -1184,10 +1184,10 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                                         l.TypeOfLink == VELinkType.DynamicVarTypeReference).ToList();
             ResolveTypes(type);
 
-            var openMenu = links.Where(l => l.TypeOfLink == VELinkType.OpenMenu).ToList();
+            var openMenu = links.Where(l => l.TypeOfLink == VELinkType.PBOpen).ToList();
             ResolveOpenMenu(openMenu);
 
-            var dataObject = links.Where(l => l.TypeOfLink == VELinkType.SetDataObject).ToList();
+            var dataObject = links.Where(l => l.TypeOfLink == VELinkType.PBDataObjectReference).ToList();
             ResolveDataObject(dataObject);
 
             var reference = links.Where(l => l.TypeOfLink == VELinkType.ObjectReference).ToList();
@@ -2151,7 +2151,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
             if (shareToDataObjectType == null) return;
 
             var link2 = VEPowerBuilderLink.New(link);
-            link2.TypeOfLink = VELinkType.SharedDataObjectReference;
+            link2.TypeOfLink = VELinkType.PBSharedDWReference;
             // In the new link the source is the sharing DataWindow's DataObject and the
             // destination is the receiving one's. It does not run from the script item that makes
             // the call.
@@ -2895,7 +2895,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
 
                         var source = Components[link.SourceCodeExtractedId];
                         var l = VEPowerBuilderLink.New(link, parent as VEPowerBuilderItem, source);
-                        l.TypeOfLink = VELinkType.OpenMenu;
+                        l.TypeOfLink = VELinkType.PBOpen;
                         AddItemLinkToLocalCache(l);
                     }
                         
@@ -2928,7 +2928,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
 
                             var dataWindowSource = Components[innerlink.SourceCodeExtractedId];
                             var dataWindowLink2 = VEPowerBuilderLink.New(innerlink, dataWindowcomponent as VEPowerBuilderItem, dataWindowSource);
-                            dataWindowLink2.TypeOfLink = VELinkType.OpenMenu;
+                            dataWindowLink2.TypeOfLink = VELinkType.PBOpen;
                             AddItemLinkToLocalCache(dataWindowLink2);
                         }
                     }
@@ -2968,7 +2968,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
 
                         var source = link.Source as VEPowerBuilderObjectItem;
                         var l = VEPowerBuilderLink.New(link, parent as VEPowerBuilderItem, source);
-                        l.TypeOfLink = VELinkType.WebServicesReference;
+                        l.TypeOfLink = VELinkType.PBWebService;
                         AddItemLinkToLocalCache(l);
                     }
 
@@ -3001,7 +3001,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
 
                         var source = link.Source as VEPowerBuilderObjectItem;
                         var l = VEPowerBuilderLink.New(link, cl, source);
-                        l.TypeOfLink = VELinkType.WebServicesReference;
+                        l.TypeOfLink = VELinkType.PBWebService;
                         AddItemLinkToLocalCache(l);
                     }
 
@@ -3047,7 +3047,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                         var source = link.Source as VEPowerBuilderObjectItem;
                         var restApiLink = VEPowerBuilderLink.New(link, httpClientType, source);
                         restApiLink.Name = link.Name;
-                        restApiLink.TypeOfLink = VELinkType.WebServicesReference;
+                        restApiLink.TypeOfLink = VELinkType.PBWebService;
                         AddItemLinkToLocalCache(restApiLink);
                     }
 
@@ -3094,7 +3094,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                         var source = link.Source as VEPowerBuilderObjectItem;
                         var restApiLink = VEPowerBuilderLink.New(link, restClientType, source);
                         restApiLink.Name = link.Name;
-                        restApiLink.TypeOfLink = VELinkType.WebServicesReference;
+                        restApiLink.TypeOfLink = VELinkType.PBWebService;
                         AddItemLinkToLocalCache(restApiLink);
                     }
 
@@ -3138,7 +3138,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                         var source = link.Source as VEPowerBuilderObjectItem;
                         var restApiLink = VEPowerBuilderLink.New(link, iNetType, source);
                         restApiLink.Name = link.Name;
-                        restApiLink.TypeOfLink = VELinkType.WebServicesReference;
+                        restApiLink.TypeOfLink = VELinkType.PBWebService;
                         AddItemLinkToLocalCache(restApiLink);
                     }
 
@@ -3240,17 +3240,17 @@ namespace Talmerex.VisualExpert.ParserManagerV2
             switch (key.ToLower())
             {
                 case "insertrow":
-                    type = VELinkType.DataWindowFunctionReferenceForInsert;
+                    type = VELinkType.PBDWCREATEReference;
                     break;
                 case "update":
-                    type = VELinkType.DataWindowFunctionReferenceForUpdate;
+                    type = VELinkType.PBDWUPDATEReference;
                     break;
                 case "deleterow":
-                    type = VELinkType.DataWindowFunctionReferenceForDelete;
+                    type = VELinkType.PBDWDELETEReference;
                     break;
                 case "retrieve":
                 case "reselectrow":
-                    type = VELinkType.DataWindowFunctionReferenceForRead;
+                    type = VELinkType.PBDWREADReference;
                     break;
                 default:
                     return;

@@ -136,7 +136,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                 if (dependency.IsResolved)
                     continue;
 
-                if (!dependency.TypeOfLink.Equals(VELinkType.FunctionCall))
+                if (!dependency.TypeOfLink.Equals(VELinkType.PBFunction))
                     continue;
 
                 if (!IsSameDestination(dependency.Previous, sourceLink.Previous))

@@ -93,7 +93,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
             VEPBPerformanceManager.PreparePBPerformanceData(sourceCodeFiles);
             switch (setup.TaskManagerType)
             {
-                case TaskManagers.MultipleThreads:
+                case TaskManagers.Multithreaded:
                     // The MultipleThreads type is rejected on purpose, so only Sequential and
                     // Parallel runners are used.
                     throw new NotSupportedException("Invalid TaskManagerType: Multithreaded not supported, select Sequential or Parallel");
@@ -169,7 +169,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
 
             switch (setup.TaskManagerType)
             {
-                case TaskManagers.MultipleThreads:
+                case TaskManagers.Multithreaded:
                     throw new NotSupportedException("Invalid TaskManagerType: Multithreaded not supported, select Sequential or Parallel");
                 case TaskManagers.Parallel:
                     RunParallel(list, setup);
@@ -297,7 +297,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
             // type throws, and the run loop catches and logs that.
             switch (parserType)
             {
-                case VEParserType.PowerBuilderObjects:
+                case VEParserType.PowerBuilderScript:
                     return ParsePBObjects(
                         setup,
                         contents,
@@ -506,7 +506,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                 // GlobalSystemTypesLinks and is attached to the system type during the batch
                 // store.
                 VEPowerBuilderLink dwLink = VEPowerBuilderLink.New(sourceCodeId, LocalComponent, LocalComponent.Ancestor.Name) as VEPowerBuilderLink;
-                dwLink.TypeOfLink = VELinkType.PowerBuilderComponentAncestorLink;
+                dwLink.TypeOfLink = VELinkType.PBAncestor;
                 dwLink.Destination = LocalComponent.Ancestor;
                 parser.MainApplication.SystemTypesLinks.Add(dwLink);
                 parser.MainApplication.Application = LocalApplication;
@@ -612,53 +612,53 @@ namespace Talmerex.VisualExpert.ParserManagerV2
         {
             switch (pbObjectType)
             {
-                case PBTypeReader.RPO:
-                case PBTypeReader.QUA:
-                case PBTypeReader.APPLICATION:
+                case PBTypeReader.e_PbType_RPO:
+                case PBTypeReader.e_PbType_QUERY:
+                case PBTypeReader.e_PbType_APPLICATION:
                     {
                         return VEItemType.Entity;
                     }
-                case PBTypeReader.INVOBJECT:
+                case PBTypeReader.e_PbType_USEROBJECT:
                     {
                         return VEItemType.PBUserObject;
                     }
-                case PBTypeReader.VISUALOBJECT:
+                case PBTypeReader.e_PbType_WINDOW:
                     {
                         return VEItemType.PBWindow;
                     }
-                case PBTypeReader.MENU:
+                case PBTypeReader.e_PbType_MENU:
                     {
                         return VEItemType.PBMenu;
                     }
-                case PBTypeReader.USERVISUALOBJECT:
+                case PBTypeReader.e_PbType_USERVISUALOBJECT:
                     {
                         return VEItemType.VisualUserObject;
                     }
-                case PBTypeReader.INHERITEDVISUALOBJECT:
+                case PBTypeReader.e_PbType_INHERITEDVISUALOBJECT:
                     {
                         return VEItemType.VisualUserObjectInherited;
                     }
-                case PBTypeReader.INHERITEDINVOBJECT:
+                case PBTypeReader.e_PbType_INHERITEDINVOBJECT:
                     {
                         return VEItemType.UserObjectInherited;
                     }
-                case PBTypeReader.DATAWINDOW:
+                case PBTypeReader.e_PbType_DATAWINDOW:
                     {
                         return VEItemType.PBDataWindow;
                     }
-                case PBTypeReader.STRUCTURE:
+                case PBTypeReader.e_PbType_STRUCTURE:
                     {
                         return VEItemType.PBStructure;
                     }
-                case PBTypeReader.FUNCTION:
+                case PBTypeReader.e_PbType_FUNCTION:
                     {
                         return VEItemType.Function;
                     }
-                case PBTypeReader.PROXYOBJECT:
+                case PBTypeReader.e_PbType_PROXYOBJECT:
                     {
                         return VEItemType.ProxyObject;
                     }
-                case PBTypeReader.NONAME:
+                case PBTypeReader.e_PbType_UNKNOWN:
                     {
                         return VEItemType.Entity;
                     }
@@ -681,13 +681,13 @@ namespace Talmerex.VisualExpert.ParserManagerV2
             */
             switch (pbObjectType)
             {
-                case PBTypeReader.DATAWINDOW:
-                case PBTypeReader.INVOBJECT:
-                case PBTypeReader.VISUALOBJECT:
-                case PBTypeReader.USERVISUALOBJECT:
-                case PBTypeReader.INHERITEDVISUALOBJECT:
-                case PBTypeReader.INHERITEDINVOBJECT:
-                case PBTypeReader.PROXYOBJECT:
+                case PBTypeReader.e_PbType_DATAWINDOW:
+                case PBTypeReader.e_PbType_USEROBJECT:
+                case PBTypeReader.e_PbType_WINDOW:
+                case PBTypeReader.e_PbType_USERVISUALOBJECT:
+                case PBTypeReader.e_PbType_INHERITEDVISUALOBJECT:
+                case PBTypeReader.e_PbType_INHERITEDINVOBJECT:
+                case PBTypeReader.e_PbType_PROXYOBJECT:
                     return false;
             }
             return true;

@@ -242,19 +242,19 @@ namespace Talmerex.VisualExpert.ParserManagerV2
             switch (Destination.Type)
             {
                 case VEItemType.Application:
-                    return VELinkType.Application;
+                    return VELinkType.Application_Reference;
 
                 case VEItemType.Object:
-                    return VELinkType.Object;
+                    return VELinkType.TS_SQL_Object_Reference;
 
                 case VEItemType.Method:
-                    return VELinkType.Method;
+                    return VELinkType.Method_Reference;
 
                 case VEItemType.CS_Field:
-                    return VELinkType.Field;
+                    return VELinkType.CS_Field_Reference;
 
                 case VEItemType.Rule:
-                    return VELinkType.Rule;
+                    return VELinkType.CodeRule;
 
                 case VEItemType.TableVariable:
                 case VEItemType.BigQueryStruct:
@@ -279,11 +279,11 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                 case VEItemType.Table:
                 case VEItemType.PL_Table:
                 case VEItemType.BigQueryTable:
-                    return VELinkType.Table;
+                    return VELinkType.TS_TableOrView_Reference;
 
                 case VEItemType.View:
                 case VEItemType.PlsqlView:
-                    return VELinkType.View;
+                    return VELinkType.TS_TableOrView_Reference;
 
                 case VEItemType.Column:
                 case VEItemType.PL_Column:
@@ -291,7 +291,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                     return VELinkType.TS_Column_Reference;
 
                 case VEItemType.StoredProcedure:
-                    return VELinkType.StoredProcedure;
+                    return VELinkType.TS_Procedure_Reference;
 
                 default:
                     return VELinkType.Indirect_Write;

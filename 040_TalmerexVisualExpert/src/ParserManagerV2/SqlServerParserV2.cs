@@ -56,9 +56,9 @@ namespace Talmerex.VisualExpert.ParserManagerV2
 			this.results = new TSqlParserGlobalData[sourceCodeFiles.Count];
 			switch (setup.TaskManagerType)
 			{
-				case TaskManagers.Multithreads: 
+				case TaskManagers.Multithreaded: 
 					throw new NotSupportedException("Invalid TaskManagerType: Multithreaded not supported, select Sequential or Parallel");
-				case TaskManagers.ParallelTasks:
+				case TaskManagers.Parallel:
 					this.RunParallel(sourceCodeFiles, setup);
 					break;
 
@@ -170,9 +170,9 @@ namespace Talmerex.VisualExpert.ParserManagerV2
 			this.results = new TSqlParserGlobalData[list.Count];
 			switch (setup.TaskManagerType)
 			{
-				case TaskManagers.Multithreads: 
+				case TaskManagers.Multithreaded: 
 					throw new NotSupportedException("Invalid TaskManagerType: Multithreaded not supported, select Sequential or Parallel");
-				case TaskManagers.ParallelTasks:
+				case TaskManagers.Parallel:
 					this.RunParallel(list, setup);
 					break;
 

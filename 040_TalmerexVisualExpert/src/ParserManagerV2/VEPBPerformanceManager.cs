@@ -317,7 +317,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
             if (string.IsNullOrEmpty(tsid))
                 return null;
 
-            TraceTreeNodeActivityType activiTypeEnum = TraceTreeNodeActivityType.ACTUNKNOWN;
+            TraceTreeNodeActivityType activiTypeEnum = TraceTreeNodeActivityType.UnknownActivity;
 
             switch (tsid)
             {
@@ -349,7 +349,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                     activiTypeEnum = TraceTreeNodeActivityType.ActUser;
                     break;
             }
-            if (activiTypeEnum == TraceTreeNodeActivityType.ACTUNKNOWN)
+            if (activiTypeEnum == TraceTreeNodeActivityType.UnknownActivity)
                 return null;
 
             double elapsed_Time = 0;

@@ -326,12 +326,12 @@ namespace Talmerex.VisualExpert.ParserManagerV2 {
                                 if (tempLink.LinkInfo != null && tempLink.LinkInfo.TypeOfLink == VELinkType.Define) {
                                     if (TableMapper.FindFromTableAliasMaping(tempLink.Name, out foundLink)) {
                                         tempLink.LinkID = foundLink.LinkID;
-                                        tempLink.TypeOfLink = VELinkType.TableColumn;
+                                        tempLink.TypeOfLink = VELinkType.PL_Column_Reference;
                                         AddToDictionary(links, columnLink);
                                     }
                                     else if (TableMapper.FindFromTableNameMapping(tempLink.Name, out foundLink)) {
                                         tempLink.LinkID = foundLink.LinkID;
-                                        tempLink.TypeOfLink = VELinkType.TableColumn;
+                                        tempLink.TypeOfLink = VELinkType.PL_Column_Reference;
                                         AddToDictionary(links, columnLink);
                                     }
                                 }
@@ -558,7 +558,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2 {
                     AddToDictionary(links, columnLink);
 
                     tableLink.LinkID = tempLink.LinkID;
-                    tableLink.TypeOfLink = VELinkType.TableColumn;
+                    tableLink.TypeOfLink = VELinkType.PL_Column_Reference;
                 }
                 else if (TableMapper.FindFromTableNameMapping(tableLink.Name, out tempLink)) {
                     string newLinkID = tempLink.LinkID + "|" + columnLink.Name;
@@ -567,7 +567,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2 {
                     AddToDictionary(links, columnLink);
 
                     tableLink.LinkID = tempLink.LinkID;
-                    tableLink.TypeOfLink = VELinkType.TableColumn;
+                    tableLink.TypeOfLink = VELinkType.PL_Column_Reference;
                 }
                 else {
                     AddToDictionary(links, columnLink);
@@ -643,7 +643,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2 {
 
                     tableLink.DestinationType = VEItemType.Table;
                     tableLink.LinkID = tempLink.LinkID;
-                    tableLink.TypeOfLink = VELinkType.TableColumn;
+                    tableLink.TypeOfLink = VELinkType.PL_Column_Reference;
                 }
                 else if (FindFromCurrentOrParentTableSources(currentTableSources, parentTableSources, tableLink.Name, false, out tempLink)) {
                     string newLinkID = tempLink.LinkID + "|" + columnLink.Name;
@@ -653,7 +653,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2 {
 
                     tableLink.DestinationType = VEItemType.Table;
                     tableLink.LinkID = tempLink.LinkID;
-                    tableLink.TypeOfLink = VELinkType.TableColumn;
+                    tableLink.TypeOfLink = VELinkType.PL_Column_Reference;
                 }
                 else if (TableMapper.FindFromTableAliasMaping(tableLink.Name, out tempLink)) {
                     string newLinkID = tempLink.LinkID + "|" + columnLink.Name;
@@ -663,7 +663,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2 {
 
                     tableLink.DestinationType = VEItemType.Table;
                     tableLink.LinkID = tempLink.LinkID;
-                    tableLink.TypeOfLink = VELinkType.TableColumn;
+                    tableLink.TypeOfLink = VELinkType.PL_Column_Reference;
                 }
                 else if (TableMapper.FindFromTableNameMapping(tableLink.Name, out tempLink)) {
                     string newLinkID = tempLink.LinkID + "|" + columnLink.Name;
@@ -673,7 +673,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2 {
 
                     tableLink.DestinationType = VEItemType.Table;
                     tableLink.LinkID = tempLink.LinkID;
-                    tableLink.TypeOfLink = VELinkType.TableColumn;
+                    tableLink.TypeOfLink = VELinkType.PL_Column_Reference;
                 }
                 else {
                     // An unresolved qualifier leaves both parts unchanged, and each is stored
@@ -733,7 +733,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2 {
 
                 if (!processed) {
                     schemaLink.DestinationType = VEItemType.Table;
-                    schemaLink.TypeOfLink = VELinkType.TableColumn;
+                    schemaLink.TypeOfLink = VELinkType.PL_Column_Reference;
                 }
 
                 AddToDictionary(links, schemaLink);
@@ -751,7 +751,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2 {
 
                     schemaLink.DestinationType = VEItemType.Table;
                     schemaLink.LinkID = tempLink.LinkID;
-                    schemaLink.TypeOfLink = VELinkType.TableColumn;
+                    schemaLink.TypeOfLink = VELinkType.PL_Column_Reference;
                 }
                 else if (FindFromCurrentOrParentTableSources(currentTableSources, parentTableSources, schemaLink.Name, false, out tempLink)) {
                     string newLinkID = tempLink.LinkID + "|" + tableLink.Name;
@@ -761,7 +761,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2 {
 
                     schemaLink.DestinationType = VEItemType.Table;
                     schemaLink.LinkID = tempLink.LinkID;
-                    schemaLink.TypeOfLink = VELinkType.TableColumn;
+                    schemaLink.TypeOfLink = VELinkType.PL_Column_Reference;
                 }
                 else if (TableMapper.FindFromTableAliasMaping(schemaLink.Name, out tempLink)) {
                     string newLinkID = tempLink.LinkID + "|" + tableLink.Name;
@@ -771,7 +771,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2 {
 
                     schemaLink.DestinationType = VEItemType.Table;
                     schemaLink.LinkID = tempLink.LinkID;
-                    schemaLink.TypeOfLink = VELinkType.TableColumn;
+                    schemaLink.TypeOfLink = VELinkType.PL_Column_Reference;
                 }
                 else if (TableMapper.FindFromTableNameMapping(schemaLink.Name, out tempLink)) {
                     string newLinkID = tempLink.LinkID + "|" + tableLink.Name;
@@ -781,7 +781,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2 {
 
                     schemaLink.DestinationType = VEItemType.Table;
                     schemaLink.LinkID = tempLink.LinkID;
-                    schemaLink.TypeOfLink = VELinkType.TableColumn;
+                    schemaLink.TypeOfLink = VELinkType.PL_Column_Reference;
                 }
                 else {
                     // Unresolved three-part names store the third part, if any, then the second,
@@ -926,11 +926,11 @@ namespace Talmerex.VisualExpert.ParserManagerV2 {
                 VEPlSqlServerLink tempLink = null;
                 if (TableMapper.FindFromTableAliasMaping(tableLink.Name, out tempLink)) {
                     tableLink.LinkID = tempLink.LinkID;
-                    tableLink.TypeOfLink = VELinkType.TableColumn;
+                    tableLink.TypeOfLink = VELinkType.PL_Column_Reference;
                 }
                 else if (TableMapper.FindFromTableNameMapping(tableLink.Name, out tempLink)) {
                     tableLink.LinkID = tempLink.LinkID;
-                    tableLink.TypeOfLink = VELinkType.TableColumn;
+                    tableLink.TypeOfLink = VELinkType.PL_Column_Reference;
                 }
 
                  AddToDictionary(links, list[0]);
@@ -962,19 +962,19 @@ namespace Talmerex.VisualExpert.ParserManagerV2 {
                 VEPlSqlServerLink tempLink = null;
                 if (FindFromCurrentOrParentTableSources(currentTableSources, parentTableSources, tableLink.Name, true, out tempLink)) {
                     tableLink.LinkID = tempLink.LinkID;
-                    tableLink.TypeOfLink = VELinkType.TableColumn;
+                    tableLink.TypeOfLink = VELinkType.PL_Column_Reference;
                 }
                 else if (FindFromCurrentOrParentTableSources(currentTableSources, parentTableSources, tableLink.Name, false, out tempLink)) {
                     tableLink.LinkID = tempLink.LinkID;
-                    tableLink.TypeOfLink = VELinkType.TableColumn;
+                    tableLink.TypeOfLink = VELinkType.PL_Column_Reference;
                 }
                 else if (TableMapper.FindFromTableAliasMaping(tableLink.Name, out tempLink)) {
                     tableLink.LinkID = tempLink.LinkID;
-                    tableLink.TypeOfLink = VELinkType.TableColumn;
+                    tableLink.TypeOfLink = VELinkType.PL_Column_Reference;
                 }
                 else if (TableMapper.FindFromTableNameMapping(tableLink.Name, out tempLink)) {
                     tableLink.LinkID = tempLink.LinkID;
-                    tableLink.TypeOfLink = VELinkType.TableColumn;
+                    tableLink.TypeOfLink = VELinkType.PL_Column_Reference;
                 } else processed = true;
 
                 AddToDictionary(links, list[0]);
@@ -1065,7 +1065,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2 {
                         dummyLink.LineNumber = tableLink.AliasLineNumber;
                     }
 
-                    dummyLink.TypeOfLink = VELinkType.TableColumn;
+                    dummyLink.TypeOfLink = VELinkType.PL_Column_Reference;
 
                     PlSqlTableLinkData tableSource = new PlSqlTableLinkData(null);
                     tableSource.AddTableLink(name, name, dummyLink);
@@ -1132,8 +1132,8 @@ namespace Talmerex.VisualExpert.ParserManagerV2 {
             if (dummyLink.DestinationType == VEItemType.SQLExpression) {
                 // Only expression aliases are tagged as Alias. Derived-table links enter the scope
                 // without a LinkInfo change.
-                if (dummyLink.LinkInfo == null) dummyLink.LinkInfo = new LinkInfo() { TypeOfLink = VELinkType.Alias };
-                else dummyLink.LinkInfo.TypeOfLink = VELinkType.Alias;
+                if (dummyLink.LinkInfo == null) dummyLink.LinkInfo = new LinkInfo() { TypeOfLink = VELinkType.PL_Column_Alias_Reference };
+                else dummyLink.LinkInfo.TypeOfLink = VELinkType.PL_Column_Alias_Reference;
             }
 
             MyApplication.LinkScopeManager.AddLinkToCurrentScope(dummyLink);

@@ -37,9 +37,9 @@ namespace Talmerex.VisualExpert.ParserManagerV2
         internal static bool IsPBPerformanceFile(VESourceCodeParserLocation data)
         {
             // This reads the Separator attribute as a reader kind, not as separator text. Only the
-            // JSON kind counts as a PowerBuilder performance file.
+            // PB performance kind counts as a PowerBuilder performance file.
             Common.PowerBuilder.PBTypeReader pbtr = data.GetValue<Common.PowerBuilder.PBTypeReader>(VEAttributeType.Separator);
-            return (pbtr == Common.PowerBuilder.PBTypeReader.JSON);
+            return (pbtr == Common.PowerBuilder.PBTypeReader.e_PbType_PBPERFORMANCE);
         }
 
         /// <summary>

@@ -247,13 +247,13 @@ namespace Talmerex.VisualExpert.ParserManagerV2
 								{
 									link.LinkID = destinationLink.LinkID;
 
-									link.TypeOfLink = VELinkType.DataBaseTable;
+									link.TypeOfLink = VELinkType.TS_TableOrView_Reference;
 									AddToDictionary(links, mainLink);
 								}
 								else if (TableMapper.TableNameMapping.TryGetValue(link.Name, out destinationLink))
 								{
 									link.LinkID = destinationLink.LinkID;
-									link.TypeOfLink = VELinkType.DataBaseTable;
+									link.TypeOfLink = VELinkType.TS_TableOrView_Reference;
 									AddToDictionary(links, mainLink);
 								}
 								else
@@ -481,7 +481,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                     AddToDictionary(links, secondLink);
 
                     firsLink.LinkID = destinationLink.LinkID;
-                    firsLink.TypeOfLink = VELinkType.DataBaseTable;
+                    firsLink.TypeOfLink = VELinkType.TS_TableOrView_Reference;
                 }
                 else if (TableMapper.TableNameMapping.TryGetValue(firsLink.Name, out destinationLink))
                 {
@@ -493,7 +493,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                     AddToDictionary(links, secondLink);
 
                     firsLink.LinkID = destinationLink.LinkID;
-                    firsLink.TypeOfLink = VELinkType.DataBaseTable;
+                    firsLink.TypeOfLink = VELinkType.TS_TableOrView_Reference;
                 }
                 else
                 {
@@ -515,7 +515,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
             {
                 // Prefers a link already marked as a table or overridden item as the table part of
                 // the chain.
-                var link = list.FirstOrDefault(x => x.TypeOfLink == VELinkType.DataBaseTable || x.TypeOfLink == VELinkType.OverridedItem);
+                var link = list.FirstOrDefault(x => x.TypeOfLink == VELinkType.TS_TableOrView_Reference || x.TypeOfLink == VELinkType.OverridedItem);
                 if (link == null)
                 {
                     if (list[0].DestinationType == VEItemType.NotResolved)
@@ -540,7 +540,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                                     previous.TypeOfLink = VELinkType.ViewInFrom;
                                     break;
                             }
-                            if (previous.DestinationType == VEItemType.Table || previous.TypeOfLink == VELinkType.DataBaseTable|| previous.TypeOfLink == VELinkType.OverridedItem)
+                            if (previous.DestinationType == VEItemType.Table || previous.TypeOfLink == VELinkType.TS_TableOrView_Reference|| previous.TypeOfLink == VELinkType.OverridedItem)
                             {
                                 link = previous;
                             }
@@ -563,12 +563,12 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                 if (TableMapper.FindAliasTarget(link.Name, link.Source, out destinationLink))
                 {
                     link.LinkID = destinationLink.LinkID;
-                    link.TypeOfLink = VELinkType.DataBaseTable;
+                    link.TypeOfLink = VELinkType.TS_TableOrView_Reference;
                 }
                 else if (TableMapper.TableNameMapping.TryGetValue(link.Name, out destinationLink))
                 {
                     link.LinkID = destinationLink.LinkID;
-                    link.TypeOfLink = VELinkType.DataBaseTable;
+                    link.TypeOfLink = VELinkType.TS_TableOrView_Reference;
                 }
 
                 AddToDictionary(links, list[0]);

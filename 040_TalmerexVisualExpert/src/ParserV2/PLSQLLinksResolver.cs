@@ -499,7 +499,7 @@ namespace Talmerex.VisualExpert.ParserV2
             {
                 foreach (VEParserLinkBase veParserLinkBase in item.Links)
                 {
-                    if (veParserLinkBase.TypeOfLink == VELinkType.PrimaryForeignMixedKeyColumnInverseAssociation)
+                    if (veParserLinkBase.TypeOfLink == VELinkType.PL_Foreign_Key_Columns_Association_Reference)
                         return VEDisplayIconType.PL_Primary_Foreign_Key;
                 }
             }
@@ -507,7 +507,7 @@ namespace Talmerex.VisualExpert.ParserV2
             {
                 foreach (VEParserLinkBase veParserLinkBase in item.Links)
                 {
-                    if (veParserLinkBase.TypeOfLink == VELinkType.PrimaryKeyColumnInverseAssociation)
+                    if (veParserLinkBase.TypeOfLink == VELinkType.PL_Primary_Key_Reference)
                         return VEDisplayIconType.PL_Primary_Foreign_Key;
                 }
             }
@@ -517,12 +517,12 @@ namespace Talmerex.VisualExpert.ParserV2
                 {
                     switch (veParserLinkBase.TypeOfLink)
                     {
-                        case VELinkType.PrimaryKeyColumnInverseAssociation:
+                        case VELinkType.PL_Primary_Key_Reference:
                             relationCount++;
                             if (relationCount == 3)
                                 return VEDisplayIconType.PL_Primary_Foreign_Key;
                             break;
-                        case VELinkType.PrimaryForeignMixedKeyColumnInverseAssociation:
+                        case VELinkType.PL_Foreign_Key_Columns_Association_Reference:
                             relationCount = relationCount + 2;
                             if (relationCount == 3)
                                 return VEDisplayIconType.PL_Primary_Foreign_Key;
@@ -573,7 +573,7 @@ namespace Talmerex.VisualExpert.ParserV2
             {
                 foreach (VEParserLinkBase veParserLinkBase in item.Links)
                 {
-                    if (veParserLinkBase.TypeOfLink == VELinkType.PrimaryForeignMixedKeyColumnInverseAssociation)
+                    if (veParserLinkBase.TypeOfLink == VELinkType.PL_Foreign_Key_Columns_Association_Reference)
                         return VEDisplayIconType.PL_Primary_Foreign_Key_Remote;
                 }
             }
@@ -581,7 +581,7 @@ namespace Talmerex.VisualExpert.ParserV2
             {
                 foreach (VEParserLinkBase veParserLinkBase in item.Links)
                 {
-                    if (veParserLinkBase.TypeOfLink == VELinkType.PrimaryKeyColumnInverseAssociation)
+                    if (veParserLinkBase.TypeOfLink == VELinkType.PL_Primary_Key_Reference)
                         return VEDisplayIconType.PL_Primary_Foreign_Key_Remote;
                 }
             }
@@ -591,12 +591,12 @@ namespace Talmerex.VisualExpert.ParserV2
                 {
                     switch (veParserLinkBase.TypeOfLink)
                     {
-                        case VELinkType.PrimaryKeyColumnInverseAssociation:
+                        case VELinkType.PL_Primary_Key_Reference:
                             relationCount++;
                             if (relationCount == 3)
                                 return VEDisplayIconType.PL_Primary_Foreign_Key_Remote;
                             break;
-                        case VELinkType.PrimaryForeignMixedKeyColumnInverseAssociation:
+                        case VELinkType.PL_Foreign_Key_Columns_Association_Reference:
                             relationCount = relationCount + 2;
                             if (relationCount == 3)
                                 return VEDisplayIconType.PL_Primary_Foreign_Key_Remote;
@@ -882,7 +882,7 @@ namespace Talmerex.VisualExpert.ParserV2
                     break;
                 case VELinkType.PL_Procedure_Reference:
                 case VELinkType.PL_Package_Reference:
-                case VELinkType.Table:
+                case VELinkType.PL_TableOrView_Reference:
                     CreateItemTo(Data.GlobalApplication, unresolvedLink);
                     break;
                 default:
@@ -984,7 +984,7 @@ namespace Talmerex.VisualExpert.ParserV2
                         break;
                     case VELinkType.PL_Procedure_Reference:
                     case VELinkType.PL_Package_Reference:
-                    case VELinkType.Table:
+                    case VELinkType.PL_TableOrView_Reference:
                         CreateItemTo(Data.GlobalApplication, link);
                         break;
                     default:
@@ -1016,7 +1016,7 @@ namespace Talmerex.VisualExpert.ParserV2
                     break;
                 case VELinkType.PL_Procedure_Reference:
                 case VELinkType.PL_Package_Reference:
-                case VELinkType.Table:
+                case VELinkType.PL_TableOrView_Reference:
                 case VELinkType.PL_Type_Reference:
                     CreateItemTo(Data.GlobalApplication, link);
                     break;

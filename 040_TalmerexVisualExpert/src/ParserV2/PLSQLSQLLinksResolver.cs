@@ -1120,20 +1120,20 @@ namespace Talmerex.VisualExpert.ParserV2
 
                     // Only SQL links are handled in this pass, with one exception: database-link
                     // references are handled even when not flagged as SQL.
-                    if (link.IsSqlLink == false && link.TypeOfLink != VELinkType.DBReference)
+                    if (link.IsSqlLink == false && link.TypeOfLink != VELinkType.PL_DatabaseLink_Reference)
                     {
                         continue;
                     }                    
 
                     switch (link.TypeOfLink)
                     {
-                        case VELinkType.SchemaTable:
+                        case VELinkType.PL_TableOrView_Reference:
                             ResolveTable(link);
                             break;
                         case VELinkType.Schema_Reference:
                             ResolveSchema(link);
                             break;
-                        case VELinkType.DBReference:
+                        case VELinkType.PL_DatabaseLink_Reference:
                             ResolveDatabaseLink(link);
                             break;
                         default:
@@ -1171,7 +1171,7 @@ namespace Talmerex.VisualExpert.ParserV2
 
             // In C#, && binds tighter than ||. So this fires for every FromClauseAlias, or for a
             // PLSQL_VARIABLE whose source is a database link.
-            if (link.TypeOfLink == VELinkType.FromClauseAlias || 
+            if (link.TypeOfLink == VELinkType.PL_TableOrView_Alias_Reference || 
                 link.Source != null && link.Source.Type == VEItemType.GlobalDatabaseLink && 
                 link.TypeOfLink == VELinkType.PL_Variable_Reference)
             {
@@ -1199,13 +1199,13 @@ namespace Talmerex.VisualExpert.ParserV2
 
             // When LinkID differs from Name, the link name is replaced by the first part of
             // LinkID. That changes later lookups and the name of any virtual item created.
-            if (link.TypeOfLink == VELinkType.SchemaTable && Finder.HasDifferentLinkName(link))
+            if (link.TypeOfLink == VELinkType.PL_TableOrView_Reference && Finder.HasDifferentLinkName(link))
             {
                 var parts = link.LinkID.GetParts();
                 link.Name = parts[0];
             }
 
-            if (link.TypeOfLink == VELinkType.CommentDatabaseObject)
+            if (link.TypeOfLink == VELinkType.PL_DatabaseObject_Comment)
             {
                 ResolveDatabaseObjectCommentStatement(link);
                 return;
@@ -1352,7 +1352,7 @@ namespace Talmerex.VisualExpert.ParserV2
                                                     // The link resolution type records whether the final
                                                     // binding came from the approximate pass or only
                                                     // from a virtual item.
-                                                    link.LinkResolutionType = VELinkResolution.Unresolved;
+                                                    link.LinkResolutionType = VELinkResolution.Virtual;
                                                 }                                                
                                                 else
                                                 {
@@ -1596,7 +1596,7 @@ namespace Talmerex.VisualExpert.ParserV2
                             {
                                 //create virtual items
                                 CreateItemChainTo(prevLink, link);
-                                link.LinkResolutionType = VELinkResolution.Unresolved;
+                                link.LinkResolutionType = VELinkResolution.Virtual;
                             }
                             else
                             {
@@ -2140,9 +2140,9 @@ namespace Talmerex.VisualExpert.ParserV2
         {
             switch (link.TypeOfLink)
             {
-                case VELinkType.DBReference:
+                case VELinkType.PL_DatabaseLink_Reference:
                     return CreateVirtualItemOnly(link, VEItemType.GlobalDatabaseLink, Data.GlobalSchema);
-                case VELinkType.SchemaTable:
+                case VELinkType.PL_TableOrView_Reference:
                     return CreateItemsAll(link);
                 case VELinkType.Schema_Reference:
                     return CreateVirtualItemOnly(link, VEItemType.GlobalSchema, Data.GlobalDatabase);
@@ -2339,7 +2339,7 @@ namespace Talmerex.VisualExpert.ParserV2
 
                 link.IsResolved = true;
                 link.Destination = foundItem;
-                link.TypeOfLink = VELinkType.UndefinedFunction;
+                link.TypeOfLink = VELinkType.PL_Function_Reference;
                 
 
                 foundItem.Links.Add(link);
@@ -2349,8 +2349,8 @@ namespace Talmerex.VisualExpert.ParserV2
                 VEParserItemBase containerSchemaItem, item;
                 switch (link.TypeOfLink)
                 {
-                    case VELinkType.SchemaTable:
-                    case VELinkType.DBReference:
+                    case VELinkType.PL_TableOrView_Reference:
+                    case VELinkType.PL_DatabaseLink_Reference:
                     case VELinkType.PL_Variable_Reference:
                         var linkItem = Finder.FindObjectInContainerSchema(link, out containerSchemaItem);
                         if (linkItem != null)
@@ -2422,7 +2422,7 @@ namespace Talmerex.VisualExpert.ParserV2
                 foundItem = CreateVirtualItemWithoutGlobalDeclaration(link, id, itemName);
                 if (link.TypeOfLink == VELinkType.PL_Function_Reference)
                     foundItem.Type = VEItemType.Function;
-                else if (link.TypeOfLink == VELinkType.DBReference)
+                else if (link.TypeOfLink == VELinkType.PL_DatabaseLink_Reference)
                     foundItem.Type = VEItemType.GlobalDatabaseLink;
                 else if (link.IsColumnAlias())
                     foundItem.Type = VEItemType.ColumnAlias;
@@ -2483,7 +2483,7 @@ namespace Talmerex.VisualExpert.ParserV2
                 return false;
             if (link.LinkInfo == null)
                 return false;
-            return link.LinkInfo.TypeOfLink != VELinkType.PLTableOrViewAliasTarget;
+            return link.LinkInfo.TypeOfLink != VELinkType.PL_TableOrView_Alias_Reference;
         }
 
         private VEItemType GetItemTypeFromTypeOfLink(VELinkType typeOfLink)
@@ -2494,11 +2494,11 @@ namespace Talmerex.VisualExpert.ParserV2
                     return VEItemType.GlobalSchema;
                 case VELinkType.Database_Reference:
                     return VEItemType.GlobalServer;
-                case VELinkType.DBReference:
+                case VELinkType.PL_DatabaseLink_Reference:
                     return VEItemType.GlobalDatabaseLink;
-                case VELinkType.SchemaTable:
+                case VELinkType.PL_TableOrView_Reference:
                     return VEItemType.GlobalTable;
-                case VELinkType.PLTableOrViewAliasTarget:
+                case VELinkType.PL_TableOrView_Alias_Reference:
                     return VEItemType.GlobalTable;
                 case VELinkType.ConstraintColumn:
                 case VELinkType.ColumnInReturningClause:
@@ -2506,7 +2506,7 @@ namespace Talmerex.VisualExpert.ParserV2
                 case VELinkType.PL_Function_Reference:
                 case VELinkType.FunctionExpression:
                     return VEItemType.Function;
-                case VELinkType.BuildInPackage:
+                case VELinkType.PL_SQL_System_Object_Reference:
                     return VEItemType.Package;
                 default:
                     return VEItemType.Undefined;

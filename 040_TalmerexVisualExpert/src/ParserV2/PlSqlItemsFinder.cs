@@ -529,7 +529,7 @@ namespace Talmerex.VisualExpert.ParserV2
 
             switch (link.TypeOfLink)
             {
-                case VELinkType.FunctionCallingLink:
+                case VELinkType.PL_Function_Reference:
                     // For a call from a function, a candidate whose name differs from that
                     // function's return type is accepted only at top level or directly inside a
                     // package basis.
@@ -544,7 +544,7 @@ namespace Talmerex.VisualExpert.ParserV2
                     }
                     break;
 
-                case VELinkType.Table:
+                case VELinkType.PL_TableOrView_Reference:
                 case VELinkType.Insert:
                     // Table and insert links accept only tables, views and row sets.
                     return this.IsTableOrView(foundItem);
@@ -562,7 +562,7 @@ namespace Talmerex.VisualExpert.ParserV2
         {
             switch (link.TypeOfLink)
             {
-                case VELinkType.FunctionCallingLink:
+                case VELinkType.PL_Function_Reference:
                     if (link.Source.Type == VEItemType.PL_Function && IsNotReturnType(foundItem, link.Source))
                     {
                         if (container == null)
@@ -571,7 +571,7 @@ namespace Talmerex.VisualExpert.ParserV2
                             return container.Type == VEItemType.PackageBasis;
                     }
                     break;
-                case VELinkType.Table:
+                case VELinkType.PL_TableOrView_Reference:
                 case VELinkType.Insert:
                     return this.IsTableOrView(foundItem);
             }
@@ -1316,7 +1316,7 @@ namespace Talmerex.VisualExpert.ParserV2
             switch (link.TypeOfLink)
             {
                 case VELinkType.NotSolved:
-                case VELinkType.FunctionCallingLink:
+                case VELinkType.PL_Function_Reference:
                 case VELinkType.ProcedureCallingLink:
                     item = this.FindObjectInSystemObjects(link.Name);
                     break;
@@ -1325,7 +1325,7 @@ namespace Talmerex.VisualExpert.ParserV2
                     return null;
             }
 
-            if (link.TypeOfLink == VELinkType.Table)
+            if (link.TypeOfLink == VELinkType.PL_TableOrView_Reference)
             {
             	if (item.IsTableObject() == false)
             		return null;

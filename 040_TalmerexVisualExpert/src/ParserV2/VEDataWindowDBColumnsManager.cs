@@ -49,7 +49,7 @@ namespace Talmerex.VisualExpert.ParserV2
             List<string> ColumnInfoList = link.Name.Split(ColumnIdSeparator, StringSplitOptions.RemoveEmptyEntries).ToList();
             // A table-only reference gets a null column slot so it falls into the same cases as a
             // qualified column; ResolveTables stops at the null and links only the table.
-            if( link.TypeOfLink == VELinkType.TABLE_COL_TABLE) ColumnInfoList.Add(null);
+            if( link.TypeOfLink == VELinkType.PBDWDBTable) ColumnInfoList.Add(null);
             string [] columnIdParts = ColumnInfoList.ToArray() ;
 
             // The part count picks the starting level: 1 column, 2 table, 3 schema, 4 database, 5
@@ -167,7 +167,7 @@ namespace Talmerex.VisualExpert.ParserV2
             // unprefixed.
             if (analyzeServerData.Servers.TryGetValue(path, out List<VESqlServerItem> items))
             {
-                GenerateLinks(link, items, VELinkType.TABLE_COL_SERVER);
+                GenerateLinks(link, items, VELinkType.PBDWDBServer);
             }
 
             // Skip returns a new array, so later rewrites of the first element do not touch the
@@ -182,7 +182,7 @@ namespace Talmerex.VisualExpert.ParserV2
             String path = columnIdParts[0];
             if (analyzeServerData.Databases.TryGetValue(path, out List<VESqlServerItem> items))
             {
-                GenerateLinks(link, items, VELinkType.TABLE_COL_DATABASE);
+                GenerateLinks(link, items, VELinkType.PBDWDBDatabase);
 
                 // Inventory keys are pipe-joined paths, so the next part is prefixed with this
                 // level's key before the child lookup. Example: "SRV|DB" and "dbo" give
@@ -207,7 +207,7 @@ namespace Talmerex.VisualExpert.ParserV2
             String path = columnIdParts[0];
             if (analyzeServerData.Schemas.TryGetValue(path, out List<VESqlServerItem> items))
             {
-                GenerateLinks(link, items, VELinkType.TABLE_COL_SCHEMA);
+                GenerateLinks(link, items, VELinkType.PBDWDBSchema);
 
                 String[] databaseNameParts = columnIdParts.Skip(1).ToArray();
 
@@ -227,7 +227,7 @@ namespace Talmerex.VisualExpert.ParserV2
             String path = columnIdParts[0];
             if (analyzeServerData.Tables.TryGetValue(path, out List<VESqlServerItem> items))
             {
-                GenerateLinks(link, items, VELinkType.TABLE_COL_TABLE);
+                GenerateLinks(link, items, VELinkType.PBDWDBTable);
 
                 String columnName = columnIdParts[1];
                 // Null marks a table-only reference, so no column lookup is made.
@@ -249,7 +249,7 @@ namespace Talmerex.VisualExpert.ParserV2
         {
             if (analyzeServerData.Columns.TryGetValue(columnName, out List<VESqlServerItem> items))
             {
-                GenerateLinks(link, items, VELinkType.TABLE_COL_COLUMN);
+                GenerateLinks(link, items, VELinkType.PBDWDBColumn);
             }
         }
 
@@ -261,7 +261,7 @@ namespace Talmerex.VisualExpert.ParserV2
         {
             if (analyzeServerData.Columns.TryGetValue(columnName, out List<VESqlServerItem> items))
             {
-                GenerateLinks(link, items, VELinkType.TABLE_COL_COLUMN);
+                GenerateLinks(link, items, VELinkType.PBDWDBColumn);
             }
         }
 
@@ -271,7 +271,7 @@ namespace Talmerex.VisualExpert.ParserV2
             // table matches are dropped for them.
             if (link.TypeOfLink == VELinkType.TABLE_COL_NONAME)
             {
-                if (linkType != VELinkType.TABLE_COL_COLUMN) return;
+                if (linkType != VELinkType.PBDWDBColumn) return;
             }
 
             foreach (VESqlServerItem item in items)
@@ -296,7 +296,7 @@ namespace Talmerex.VisualExpert.ParserV2
             // For no-name links the offset is forced to 1 and all non-column levels are skipped.
             if (link.TypeOfLink == VELinkType.TABLE_COL_NONAME)
             {
-                if (linkType == VELinkType.TABLE_COL_COLUMN) 
+                if (linkType == VELinkType.PBDWDBColumn) 
                     index = 1;
                 else 
                     return;
@@ -326,7 +326,7 @@ namespace Talmerex.VisualExpert.ParserV2
         {
             List<ColumnInfo> ColumnInfoList = ColumnInfo.Parse(link.Name, ColumnIdSeparator );
 
-            if (link.TypeOfLink == VELinkType.TABLE_COL_TABLE) 
+            if (link.TypeOfLink == VELinkType.PBDWDBTable) 
                 ColumnInfoList.Add(new ColumnInfo(0, null));
 
             var columnIdMap = ColumnInfoList;
@@ -444,7 +444,7 @@ namespace Talmerex.VisualExpert.ParserV2
             // attempt.
             if (analyzeServerData.Servers.TryGetValue(column.Text, out List<VESqlServerItem> items))
             {
-                GenerateLinks(link, column.StartIndex, items, VELinkType.TABLE_COL_SERVER);
+                GenerateLinks(link, column.StartIndex, items, VELinkType.PBDWDBServer);
 
                 // Skip/ToList copies the list but not the ColumnInfo objects, so rewriting Text
                 // below changes the caller's elements too.
@@ -466,7 +466,7 @@ namespace Talmerex.VisualExpert.ParserV2
             ColumnInfo column = columnIdParts[0];
             if (analyzeServerData.Databases.TryGetValue(column.Text, out List<VESqlServerItem> items))
             {
-                GenerateLinks(link, column.StartIndex, items, VELinkType.TABLE_COL_DATABASE);
+                GenerateLinks(link, column.StartIndex, items, VELinkType.PBDWDBDatabase);
 
                 var databaseNameParts = columnIdParts.Skip(1).ToList();
 
@@ -488,7 +488,7 @@ namespace Talmerex.VisualExpert.ParserV2
             ColumnInfo column = columnIdParts[0];
             if (analyzeServerData.Schemas.TryGetValue(column.Text, out List<VESqlServerItem> items))
             {
-                GenerateLinks(link, column.StartIndex, items, VELinkType.TABLE_COL_SCHEMA);
+                GenerateLinks(link, column.StartIndex, items, VELinkType.PBDWDBSchema);
 
                 var databaseNameParts = columnIdParts.Skip(1).ToList();
 
@@ -509,7 +509,7 @@ namespace Talmerex.VisualExpert.ParserV2
             int    startIndex = columnIdParts[0].StartIndex;
             if (analyzeServerData.Tables.TryGetValue(path, out List<VESqlServerItem> items))
             {
-                GenerateLinks(link, startIndex, items, VELinkType.TABLE_COL_TABLE);
+                GenerateLinks(link, startIndex, items, VELinkType.PBDWDBTable);
                 ColumnInfo column = columnIdParts[1];
                 string columnName = column.Text;
                 if (columnName == null)
@@ -534,7 +534,7 @@ namespace Talmerex.VisualExpert.ParserV2
             string columnName = columnInfo.Text;
             if (analyzeServerData.Columns.TryGetValue(columnName, out List<VESqlServerItem> items))
             {
-                GenerateLinks(link, columnInfo.StartIndex, items, VELinkType.TABLE_COL_COLUMN);
+                GenerateLinks(link, columnInfo.StartIndex, items, VELinkType.PBDWDBColumn);
             }
         }
 
@@ -543,7 +543,7 @@ namespace Talmerex.VisualExpert.ParserV2
             string columnName = columnInfo.Text;
             if (analyzeServerData.Columns.TryGetValue(columnName, out List<VESqlServerItem> items))
             {
-                GenerateLinks(link, columnInfo.StartIndex, items, VELinkType.TABLE_COL_COLUMN);
+                GenerateLinks(link, columnInfo.StartIndex, items, VELinkType.PBDWDBColumn);
             }
         }
 

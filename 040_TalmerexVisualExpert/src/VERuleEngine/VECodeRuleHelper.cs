@@ -515,7 +515,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
                 // Because we will find source file with destination value not with link's source
                 link.Destination = matchItem.ReferencedRule.RuleItem;
             }
-            link.TypeOfLink = VELinkType.RulesLinkIsReferencedByRule;
+            link.TypeOfLink = VELinkType.CodeRule;
             link.Destination.Links.Add(link);
         }
 
@@ -540,7 +540,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
                 link.Destination = matchItem.ReferencedRule.RuleItem;
             }
 
-            link.TypeOfLink = VELinkType.RulesLinkIsReferencedByRule;
+            link.TypeOfLink = VELinkType.CodeRule;
             link.Destination.Links.Add(link);
         }
        
@@ -550,8 +550,8 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// </summary>
         public static void CreateAndStoreUnUsedGlobalVariableCodeRuleLinks(VEPBCodeRuleRequest codeRuleRequest)
         {
-            // The rule is looked up in the VisualBasic rule set.
-            VERule rule = VERulesCache.FindRuleByRuleId(VELanguage.VisualBasic, VECodeRuleHelper.VEPBRULE58);
+            // The rule is looked up in the PowerBuilder rule set.
+            VERule rule = VERulesCache.FindRuleByRuleId(VELanguage.PowerBuilder, VECodeRuleHelper.VEPBRULE58);
             // No rules found.
             if (rule == null)
                 return;
@@ -570,7 +570,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
                 VEPowerBuilderLink link = VEPowerBuilderLink.New(globalVariableItem.SourceCodeExtractedId, globalVariableItem, linkName) as VEPowerBuilderLink;
                 globalVariableItem.CopyLocationTo(link);
                 link.Destination = rule.RuleItem;
-                link.TypeOfLink = VELinkType.RulesLinkIsReferencedByRule;
+                link.TypeOfLink = VELinkType.CodeRule;
                 // Hierarchy ids are copied only for the ends that are set, so a null end leaves
                 // its id untouched.
                 if (link.Destination != null)

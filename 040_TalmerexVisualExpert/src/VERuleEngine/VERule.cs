@@ -209,19 +209,19 @@ namespace Talmerex.VisualExpert.VERuleEngine
             int GetTypeValue = 0;
             switch (this.Category)
             {
-                case VERuleType.BugRule:
+                case VERuleType.Bug:
                     GetTypeValue = 20;
                     break;
-                case VERuleType.MaintainibilityRule:
+                case VERuleType.Maintainability:
                     GetTypeValue = 5;
                     break;
-                case VERuleType.SecurityRule:
+                case VERuleType.Vulnerability:
                     GetTypeValue = 15;
                     break;
-                case VERuleType.SecurityWarningRule:
+                case VERuleType.SecurityWarning:
                     GetTypeValue = 10;
                     break;
-                case VERuleType.MetricsRule:
+                case VERuleType.Metric:
                     GetTypeValue = 0;
                     break;
 
@@ -964,23 +964,23 @@ namespace Talmerex.VisualExpert.VERuleEngine
             string icon = string.Empty;
             switch (this.Category)
             {
-                case VERuleType.BugRule:
+                case VERuleType.Bug:
                     icon = GetBugRuleCategoryIcon();
                     break;
 
-                case VERuleType.MaintainibilityRule:
+                case VERuleType.Maintainability:
                     icon = GetMaintainabilityRuleCategoryIcon();
                     break;
 
-                case VERuleType.SecurityRule:
+                case VERuleType.Vulnerability:
                     icon =  GetVulnerabilityRuleCategoryIcon();
                     break;
 
-                case VERuleType.SecurityWarningRule:
+                case VERuleType.SecurityWarning:
                     icon = GetSecurityWarningRuleCategoryIcon();
                     break;
 
-                case VERuleType.MetricsRule:
+                case VERuleType.Metric:
                     icon = string.Format("data:image/png;base64,{0}", ReadEmbeddedRessourceAndGetBase64String(System.Reflection.Assembly.GetExecutingAssembly(), "metrics-pie.png")); 
                     break;
             }

@@ -40,7 +40,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
             {
                 switch (kvp.Key)
                 {
-                    case VELanguage.T_SQL:
+                    case VELanguage.SqlServer:
                         ProcessTSQLGlobalRules(engine, kvp.Value, setup, allItems);
                         break;
 
@@ -92,7 +92,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
 
             // The rule cache is released before the links are recorded; recording works only on
             // the result list.
-            VERulesCache.Cleanup(VELanguage.T_SQL);
+            VERulesCache.Cleanup(VELanguage.SqlServer);
             VEGlobalCodeRuleHelper.RecordCodeRuleLinks(engine, result, setup);
 
             // Nodes are handed to the caller only after their links are recorded, so the shared

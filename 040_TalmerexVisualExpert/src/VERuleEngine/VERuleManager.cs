@@ -80,8 +80,8 @@ namespace Talmerex.VisualExpert.VERuleEngine
                 tsqlRulesProcessor.Start(data, setup);
                 // Syntax error cleanup comes before the rule cache cleanup, matching the PL/SQL
                 // path.
-                VESyntaxErrorsRulesManager.CleanupSyntaxErrors(VELanguage.T_SQL);
-                VERulesCache.Cleanup(VELanguage.T_SQL);
+                VESyntaxErrorsRulesManager.CleanupSyntaxErrors(VELanguage.SqlServer);
+                VERulesCache.Cleanup(VELanguage.SqlServer);
             }
         }
 
@@ -105,7 +105,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
                 case VELanguage.Pl_Sql:
                 // A null setup returns every loaded rule, not only those of the requested
                 // language; only the setup path filters by language.
-                case VELanguage.T_SQL:
+                case VELanguage.SqlServer:
                     // Load rules filtered from setup
                     // if null, load all rules
                     if (setup != null)
@@ -117,7 +117,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
                 // no rules rather than null.
                 case VELanguage.GenericSQL:
                     break;
-                case VELanguage.BINARY:
+                case VELanguage.CSharp:
                 default:
                     break;
             }
@@ -191,7 +191,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
             // The name is the rule id and link name joined by a dash, for example "R12" and "Call"
             // give "R12-Call".
             linkRuleFail.Name = ruleId + "-" + linkName;
-            linkRuleFail.TypeOfLink = VELinkType.CodeRuleFailResult;
+            linkRuleFail.TypeOfLink = VELinkType.CodeRule;
 
             // The link is stored on exactly one side; the other node's link list is not changed.
             if (addLinkToDestination)
@@ -213,7 +213,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
             // that depends on VEPowerBuilderLink.
             var linkRuleFail = VEPowerBuilderLink.New(sourceLink as VEPowerBuilderLink);
             linkRuleFail.Name = ruleId + "-" + linkName;
-            linkRuleFail.TypeOfLink = VELinkType.CodeRuleFailResult;
+            linkRuleFail.TypeOfLink = VELinkType.CodeRule;
 
             if (addLinkToDestination)
                 linkRuleFail.Destination.Links.Add(linkRuleFail);
@@ -237,8 +237,8 @@ namespace Talmerex.VisualExpert.VERuleEngine
                 case VELanguage.PowerBuilder:
                     // Both the "IdFindbyText" and "dataStoreFindByRegex" ids are repeated across
                     // entries, so an id does not identify a single search rule.
-                    searchRules.Add(new SearchRule("IdFindbyText", "body_rule", "string dataobject =", VEMatchType.StartWith, true));
-                    searchRules.Add(new SearchRule("IdFindbyText", "body_rule", "id", VEMatchType.StartWith, true));
+                    searchRules.Add(new SearchRule("IdFindbyText", "body_rule", "string dataobject =", VEMatchType.Text, true));
+                    searchRules.Add(new SearchRule("IdFindbyText", "body_rule", "id", VEMatchType.Text, true));
                     searchRules.Add(new SearchRule("dataStoreFindByRegex", "body_rule", "DataStore\\s+\\w+", VEMatchType.Regex, true));
                     searchRules.Add(new SearchRule("dataStoreFindByRegex", "body_rule", "windowtype\\s+\\w+", VEMatchType.Regex, true));
                     searchRules.Add(new SearchRule("dataStoreFindByRegex", "body_rule", "fontpitch\\s+\\w+", VEMatchType.Regex, true));
@@ -251,16 +251,16 @@ namespace Talmerex.VisualExpert.VERuleEngine
 
                 // T-SQL and any other language get an empty list here.
                 case VELanguage.Pl_Sql:
-                    searchRules.Add(new SearchRule("IdFindbyText", "statement", "select", VEMatchType.StartWith, true));
-                    searchRules.Add(new SearchRule("IdFindbyText", "statement", "for", VEMatchType.StartWith, true));
+                    searchRules.Add(new SearchRule("IdFindbyText", "statement", "select", VEMatchType.Text, true));
+                    searchRules.Add(new SearchRule("IdFindbyText", "statement", "for", VEMatchType.Text, true));
                     searchRules.Add(new SearchRule("dataStoreFindByRegex", "statement", "if.+then", VEMatchType.Regex, true));
                     searchRules.Add(new SearchRule("dataStoreFindByRegex", "statement", "for.+loop", VEMatchType.Regex, true));
                     searchRules.Add(new SearchRule("dataStoreFindByRegex", "statement", "whileif.+end", VEMatchType.Regex, true));
                     searchRules.Add(new SearchRule("dataStoreFindByRegex", "statement", "return", VEMatchType.Regex, true));
-                    searchRules.Add(new SearchRule("IdFindbyText", "statement", ":=", VEMatchType.StartWith, true));
-                    searchRules.Add(new SearchRule("IdFindbyText", "statement", "insert", VEMatchType.StartWith, true));
-                    searchRules.Add(new SearchRule("IdFindbyText", "statement", "update", VEMatchType.StartWith, true));
-                    searchRules.Add(new SearchRule("IdFindbyText", "statement", "delete", VEMatchType.StartWith, true));
+                    searchRules.Add(new SearchRule("IdFindbyText", "statement", ":=", VEMatchType.Text, true));
+                    searchRules.Add(new SearchRule("IdFindbyText", "statement", "insert", VEMatchType.Text, true));
+                    searchRules.Add(new SearchRule("IdFindbyText", "statement", "update", VEMatchType.Text, true));
+                    searchRules.Add(new SearchRule("IdFindbyText", "statement", "delete", VEMatchType.Text, true));
                     break;
             }
             return searchRules;

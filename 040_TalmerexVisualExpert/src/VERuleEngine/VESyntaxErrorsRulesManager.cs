@@ -251,7 +251,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
 
                                 match.CopyLocationTo(link);
                                 link.Destination = powerObject;
-                                link.TypeOfLink = VELinkType.FAIL_RESULT_EXPLICIT;
+                                link.TypeOfLink = VELinkType.CodeRule;
 
                                 pbData.ComponentData.ComponentLinks.Add(link);
                             }

@@ -28,7 +28,7 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeCompare
         /// </summary>
         public GetAllTriggerCodeComparison() : this("DB_GetAllTriggerCodeComparison", new[] {
                                                                                         VEItemType.DB_Trigger,
-                                                                                        VEItemType.DTTAfterDDLTrigger
+                                                                                        VEItemType.DB_Trigger
                                                                                         })
         {
             Priority = PriorityLevel.Available;
@@ -64,7 +64,7 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeCompare
                 // A non-root item that is not itself a trigger is compared against its own mapped
                 // counterpart; the root and trigger items go through the per-mapping comparison
                 // instead.
-                if (veitem.HierarchyId != "/" && veitem.Type != VEItemType.DTTAfterDDLTrigger && veitem.Type != VEItemType.DB_Trigger)
+                if (veitem.HierarchyId != "/" && veitem.Type != VEItemType.DB_Trigger && veitem.Type != VEItemType.DB_Trigger)
                 {
                     returnedResult = GetSourcesComparisonResult(veitem, conn);
                 }

@@ -630,7 +630,7 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
 
                     if (!filteredOpenRowSet)
                     {
-                        List<VEItemUI> sqlUsageCalls = this.GetVEItemsBySource(conn, veitem, VELinkType.ExternalReference);
+                        List<VEItemUI> sqlUsageCalls = this.GetVEItemsBySource(conn, veitem, VELinkType.PBDLLFunction);
 
                         foreach (VEItemUI sqlUsageCall in sqlUsageCalls)
                         {

@@ -89,7 +89,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.CodeReview
                     parameters.Add(new VEMacroSQLQueryParameter("#VeItemType", Convert.ToString((int)VEItemType.Table)));
                     break;
                 case VEItemType.DB_Procedure:
-                    parameters.Add(new VEMacroSQLQueryParameter("#VeItemType", Convert.ToString((int)VEItemType.VEPLProcedure)));
+                    parameters.Add(new VEMacroSQLQueryParameter("#VeItemType", Convert.ToString((int)VEItemType.PL_Procedure)));
                     break;
                 case VEItemType.Function:
                     parameters.Add(new VEMacroSQLQueryParameter("#VeItemType", Convert.ToString((int)VEItemType.PL_Function)));
@@ -157,8 +157,8 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.CodeReview
             // These six kinds are labelled without checking their names here. Only variables below
             // are filtered by name.
             result.FindAll(X => X.Type == VEItemType.PL_Parameter).ForEach(X => X.DescriptionDisplay = string.Format("Prefix {0} required", parameters.ParameterPrefix));
-            result.FindAll(X => X.Type == VEItemType.VEPLConstant).ForEach(X => X.DescriptionDisplay = string.Format("Prefix {0} required", parameters.ConstantPrefix));
-            result.FindAll(X => X.Type == VEItemType.VEPLCursor).ForEach(X => X.DescriptionDisplay = string.Format("Prefix {0} required", parameters.CursorPrefix));
+            result.FindAll(X => X.Type == VEItemType.PL_Constant).ForEach(X => X.DescriptionDisplay = string.Format("Prefix {0} required", parameters.ConstantPrefix));
+            result.FindAll(X => X.Type == VEItemType.PL_Cursor).ForEach(X => X.DescriptionDisplay = string.Format("Prefix {0} required", parameters.CursorPrefix));
             result.FindAll(X => X.Type == VEItemType.PL_Record_Variable).ForEach(X => X.DescriptionDisplay = string.Format("Prefix {0} required", parameters.RecordVariablePrefix));
             result.FindAll(X => X.Type == VEItemType.PL_RecordType).ForEach(X => X.DescriptionDisplay = string.Format("Suffix {0} required", parameters.RecordTypeSuffix));
             result.FindAll(X => X.Type == VEItemType.PL_TableType).ForEach(X => X.DescriptionDisplay = string.Format("Suffix {0} required", parameters.TableTypeSuffix));
@@ -188,7 +188,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.CodeReview
                     else
                         veitem.DescriptionDisplay = string.Format("Prefix {0} required", parameters.GlobalIdentifierPrefix);
                 }
-                else if (parentVeItemType == VEItemType.VEPLProcedure ||
+                else if (parentVeItemType == VEItemType.PL_Procedure ||
                     parentVeItemType == VEItemType.DB_Procedure ||
                     parentVeItemType == VEItemType.DatabaseFunction ||
                     parentVeItemType == VEItemType.PL_Function ||
@@ -209,10 +209,10 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.CodeReview
             // labelled "Prefix p_ required".
             result.RemoveAll(X => X.Type == VEItemType.PL_Parameter && X.Name.StartsWith(parameters.ParameterPrefix, StringComparison.InvariantCultureIgnoreCase));
             result.FindAll(X => X.Type == VEItemType.PL_Parameter).ForEach(X => X.DescriptionDisplay = string.Format("Prefix {0} required", parameters.ParameterPrefix));
-            result.RemoveAll(X => X.Type == VEItemType.VEPLConstant && X.Name.StartsWith(parameters.ConstantPrefix, StringComparison.InvariantCultureIgnoreCase));
-            result.FindAll(X => X.Type == VEItemType.VEPLConstant).ForEach(X => X.DescriptionDisplay = string.Format("Prefix {0} required", parameters.ConstantPrefix));
-            result.RemoveAll(X => X.Type == VEItemType.VEPLCursor && X.Name.StartsWith(parameters.CursorPrefix, StringComparison.InvariantCultureIgnoreCase));
-            result.FindAll(X => X.Type == VEItemType.VEPLCursor).ForEach(X => X.DescriptionDisplay = string.Format("Prefix {0} required", parameters.CursorPrefix));
+            result.RemoveAll(X => X.Type == VEItemType.PL_Constant && X.Name.StartsWith(parameters.ConstantPrefix, StringComparison.InvariantCultureIgnoreCase));
+            result.FindAll(X => X.Type == VEItemType.PL_Constant).ForEach(X => X.DescriptionDisplay = string.Format("Prefix {0} required", parameters.ConstantPrefix));
+            result.RemoveAll(X => X.Type == VEItemType.PL_Cursor && X.Name.StartsWith(parameters.CursorPrefix, StringComparison.InvariantCultureIgnoreCase));
+            result.FindAll(X => X.Type == VEItemType.PL_Cursor).ForEach(X => X.DescriptionDisplay = string.Format("Prefix {0} required", parameters.CursorPrefix));
             result.RemoveAll(X => X.Type == VEItemType.PL_Record_Variable && X.Name.StartsWith(parameters.RecordVariablePrefix, StringComparison.InvariantCultureIgnoreCase));
             result.FindAll(X => X.Type == VEItemType.PL_Record_Variable).ForEach(X => X.DescriptionDisplay = string.Format("Prefix {0} required", parameters.RecordVariablePrefix));
             // Record and table types are checked by suffix with EndsWith, not by prefix.
@@ -239,7 +239,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.CodeReview
 
                 // This is a separate if rather than else-if. The two sets of parent types are
                 // disjoint, so at most one branch applies to a variable.
-                if (parentVeItemType == VEItemType.VEPLProcedure ||
+                if (parentVeItemType == VEItemType.PL_Procedure ||
                     parentVeItemType == VEItemType.DB_Procedure ||
                     parentVeItemType == VEItemType.DatabaseFunction ||
                     parentVeItemType == VEItemType.PL_Function ||

@@ -60,7 +60,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeCompare
                 // by the caller afterwards.
                 CancelToken.ThrowIfCancellationRequested();
 
-                VEItemType[] itemtype = { VEItemType.VEPBFunctionObject };
+                VEItemType[] itemtype = { VEItemType.PBFunctionObject };
 
                 //get result
                 var addedObject = this.GetAddedItems(conn, veitem, 100, itemtype);
@@ -101,7 +101,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeCompare
                     {
                         // Embedded SQL expressions are dropped together with comments whenever
                         // comments are hidden.
-                        result.RemoveAll(x => x.Type == VEItemType.VECOMM || x.Type == VEItemType.VEPBForeignComment
+                        result.RemoveAll(x => x.Type == VEItemType.PBComment || x.Type == VEItemType.PBComment
                                             || x.Type == VEItemType.VEPBForeignEmbeddedSQLExpression
                                             || x.Type == VEItemType.VEPBForeignEmbeddedSQLComment);
                     }
@@ -130,7 +130,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeCompare
                 Progress.SetIncrease();
                 CancelToken.ThrowIfCancellationRequested();
 
-                VEItemType[] itemtype = { VEItemType.VEPBFunctionObject };
+                VEItemType[] itemtype = { VEItemType.PBFunctionObject };
 
                 //get result
                 var addedObject = this.GetAddedItemsEx(conn, veitem, 100, itemtype);
@@ -163,7 +163,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeCompare
                     displayCompleteHierarchy = iFilter.DisplayCompleteHierarchy;
                     if (!iFilter.DisplayComments)
                     {
-                        result.RemoveAll(x => x.Type == VEItemType.VECOMM || x.Type == VEItemType.VEPBForeignComment
+                        result.RemoveAll(x => x.Type == VEItemType.PBComment || x.Type == VEItemType.PBComment
                                             || x.Type == VEItemType.VEPBForeignEmbeddedSQLExpression
                                             || x.Type == VEItemType.VEPBForeignEmbeddedSQLComment);
                     }

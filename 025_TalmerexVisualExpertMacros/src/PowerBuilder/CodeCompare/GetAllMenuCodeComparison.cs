@@ -82,7 +82,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeCompare
                     displayCompleteHierarchy = iFilter.DisplayCompleteHierarchy;
                     if (!iFilter.DisplayComments)
                     {
-                        result.RemoveAll(x => x.Type == VEItemType.VECOMM || x.Type == VEItemType.VEPBForeignComment
+                        result.RemoveAll(x => x.Type == VEItemType.PBComment || x.Type == VEItemType.PBComment
                                             || x.Type == VEItemType.VEPBForeignEmbeddedSQLExpression
                                             || x.Type == VEItemType.VEPBForeignEmbeddedSQLComment);
                     }

@@ -102,7 +102,7 @@ public class GetAllMenusDif : CodeCompareBase, IVEMacroComparaison, VEICompareDe
                 {
                     // Comments, captions, code comments and triggers are all treated as
                     // comment-like and removed together.
-                    listResult.RemoveAll(x => (x.Type == VEItemType.PBComment) || (x.Type == VEItemType.Caption) || (x.Type == VEItemType.CodeComment) || (x.Type == VEItemType.Trigger));
+                    listResult.RemoveAll(x => (x.Type == VEItemType.PBComment) || (x.Type == VEItemType.Caption) || (x.Type == VEItemType.PBComment) || (x.Type == VEItemType.Trigger));
                 }
                 //Show Undefined
                 if (!codeCompareParams.ShowUndefinedElement)
@@ -162,7 +162,7 @@ public class GetAllMenusDif : CodeCompareBase, IVEMacroComparaison, VEICompareDe
                 //Comments
                 if (!codeCompareParams.DisplayComments)
                 {
-                    listResult.RemoveAll(x => (x.Type == VEItemType.PBComment) || (x.Type == VEItemType.Caption) || (x.Type == VEItemType.CodeComment) || (x.Type == VEItemType.Trigger));
+                    listResult.RemoveAll(x => (x.Type == VEItemType.PBComment) || (x.Type == VEItemType.Caption) || (x.Type == VEItemType.PBComment) || (x.Type == VEItemType.Trigger));
                 }
                 //Show Undefined
                 if (!codeCompareParams.ShowUndefinedElement)

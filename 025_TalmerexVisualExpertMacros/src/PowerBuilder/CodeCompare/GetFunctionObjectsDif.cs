@@ -10,7 +10,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeCompare
     public class GetFunctionObjectsDif : GetAllFunctionObjectsDif
     {
         public GetFunctionObjectsDif()
-            : base("PB_GetFunctionObjectsDif", new[] { VEItemType.VEPBFunctionObject })
+            : base("PB_GetFunctionObjectsDif", new[] { VEItemType.PBFunctionObject })
         {
             // IsLongMacroExecution is not set here, so this macro keeps the value from the base
             // constructor it calls.

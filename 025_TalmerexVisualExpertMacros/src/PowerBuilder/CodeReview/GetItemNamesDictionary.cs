@@ -58,7 +58,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
                 (int)VEItemType.PBFunction, (int)VEItemType.PBEvent, (int)VEItemType.PBWindow, (int)VEItemType.PBStructure,
                 (int)VEItemType.PBUserObject, (int)VEItemType.PBMenu, (int)VEItemType.PBDataWindow, (int)VEItemType.PBVariable);
             string literalPBDisplayIconType = string.Format(@"{0},{1},{2},{3}",
-                (int)VEDisplayIconType.DM_PbGlobalFunction, (int)VEDisplayIconType.PBQuery,
+                (int)VEDisplayIconType.GlobalFunction, (int)VEDisplayIconType.PBQuery,
                 (int)VEDisplayIconType.PBPipeLine, (int)VEDisplayIconType.DM_PbGlobalExternalFunction);
             // Template for names found among descendants of container objects. {0} is the analysis
             // id, {1} the child item types, {2} an optional OR clause on child display icons, {3}
@@ -135,7 +135,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
                     }
                     else if (veitem.Type == VEItemType.PBGlobalFunctions)
                     {
-                        displayIcons = string.Format("{0},{1}", (int)VEDisplayIconType.DM_PbGlobalExternalFunction, (int)VEDisplayIconType.DM_PbGlobalFunction);
+                        displayIcons = string.Format("{0},{1}", (int)VEDisplayIconType.DM_PbGlobalExternalFunction, (int)VEDisplayIconType.GlobalFunction);
                         vetypes = Convert.ToString((int)(VEItemType.GlobalFunction));
                         string childrenTypes = string.Format("{0},{1},{2}", (int)VEItemType.PBFunction, (int)VEItemType.PBEvent, (int)VEItemType.PBVariable);
                         childrenSQLQuery = string.Format(commonSQLQuery, AnalyseId, 

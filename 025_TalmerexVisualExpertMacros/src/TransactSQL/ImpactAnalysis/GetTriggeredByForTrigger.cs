@@ -43,7 +43,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.ImpactAnalysis
             {
                 // Link kinds are OR-combined flags: data access together with insert, delete and
                 // update links.
-                veItemsCalled = this.GetVEItemsBySource(connection, veitem, VELinkType.Data |VELinkType.Insert|VELinkType.Delete|VELinkType.Update);
+                veItemsCalled = this.GetVEItemsBySource(connection, veitem, VELinkType.Data |VELinkType.Insert|VELinkType.TS_Index_Reference|VELinkType.Update);
             }
             // Each result is tagged as a caller, and its source view points at the trigger so the
             // shown code is the trigger's body.

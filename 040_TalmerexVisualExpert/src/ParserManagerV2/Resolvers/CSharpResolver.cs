@@ -117,7 +117,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2.Resolvers
                 {
                     if (!l.IsPartial)
                     {
-                        l.TypeOfLink = VELinkType.REF_UNKNOWN;
+                        l.TypeOfLink = VELinkType.CS_Object_Reference;
                         string key = appPathVItemPrefix + uniqueId;
                         var v = (VEItem) CreateVirtualItem(l);
                         v.ParserId = key;
@@ -161,7 +161,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2.Resolvers
                             }
                             if (!unresolvedLink.IsPartial)
                             {
-                                unresolvedLink.TypeOfLink = VELinkType.REF_UNKNOWN;
+                                unresolvedLink.TypeOfLink = VELinkType.CS_Object_Reference;
                                 string key = appPathVItemPrefix + uniqueId;
                                 var virtualItem = (VEItem) CreateVirtualItem(unresolvedLink);
                                 virtualItem.ParserId = key;

@@ -39,15 +39,15 @@ namespace Talmerex.VisualExpert.ParserV2.Exceptions
 
                 switch (exception.ExceptionItemType)
                 {
-                    case VEExceptionItemType.Field:
-                    case VEExceptionItemType.ControlAttribute:
+                    case VEExceptionItemType.CustomAttribute:
+                    case VEExceptionItemType.SystemAttribute:
                         // Fields and control attributes share one map; functions and methods share
                         // the other. Rules of any other item type are never found by
                         // FindException.
                         this.AddToMap(this.AttributesMap, index, exception.ItemName);
                         break;
                     case VEExceptionItemType.CustomFunction:
-                    case VEExceptionItemType.Method:
+                    case VEExceptionItemType.SystemFunction:
                         this.AddToMap(this.FunctionsMap, index, exception.ItemName);
                         break;
                     default:

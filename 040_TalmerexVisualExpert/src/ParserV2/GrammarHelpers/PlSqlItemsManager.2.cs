@@ -41,7 +41,7 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers
                     link.LinkID = MyApplication.Application.ParserId + "|" + reference.Name.ServerName;
 					link.Source = newItem;
 					link.DestinationType = VEItemType.Server;
-					link.TypeOfLink = VELinkType.DeclareServer;
+					link.TypeOfLink = VELinkType.PL_Server_Reference;
 					link.StartIndex = tag.StartIndex;
 					link.EndIndex = tag.StopIndex;
 					link.LineNumber = tag.Line;
@@ -74,7 +74,7 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers
                     link.LinkID = MyApplication.Application.ParserId + "|" + (string.IsNullOrEmpty(reference.Name.ServerName) ? MyApplication.Server.Name : reference.Name.ServerName) + "|" + reference.Name.DatabaseName;
 					link.Source = newItem;
 					link.DestinationType = VEItemType.Database;
-					link.TypeOfLink = VELinkType.DeclareDatabase;
+					link.TypeOfLink = VELinkType.PL_Database_Reference;
 					link.StartIndex = tag.StartIndex;
 					link.EndIndex = tag.StopIndex;
 					link.LineNumber = tag.Line;
@@ -106,7 +106,7 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers
                             (string.IsNullOrEmpty(reference.Name.DatabaseName) ? MyApplication.Database.Name : reference.Name.DatabaseName) + "|" + reference.Name.SchemaName;
 					link.Source = newItem;
 					link.DestinationType = VEItemType.Schema;
-					link.TypeOfLink = VELinkType.DeclareSchema;
+					link.TypeOfLink = VELinkType.PL_Schema_Reference;
 					link.StartIndex = tag.StartIndex;
 					link.EndIndex = tag.StopIndex;
 					link.LineNumber = tag.Line;
@@ -241,7 +241,7 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers
                 link.LinkID = MyApplication.Application.ParserId + "|" + reference.Name.ServerName;
 				link.Source = newItem;
 				link.DestinationType = VEItemType.Server;
-				link.TypeOfLink = VELinkType.DeclareServer;
+				link.TypeOfLink = VELinkType.PL_Server_Reference;
 				link.StartIndex = lastLink.StartIndex;
 				link.EndIndex = lastLink.EndIndex;
 				link.LineNumber = lastLink.LineNumber;
@@ -271,7 +271,7 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers
                 link.LinkID = MyApplication.Application.ParserId + "|" + (string.IsNullOrEmpty(reference.Name.ServerName) ? MyApplication.Server.Name : reference.Name.ServerName) + "|" + reference.Name.DatabaseName;
 				link.Source = newItem;
 				link.DestinationType = VEItemType.Database;
-				link.TypeOfLink = VELinkType.DeclareDatabase;
+				link.TypeOfLink = VELinkType.PL_Database_Reference;
 				link.StartIndex = lastLink.StartIndex;
 				link.EndIndex = lastLink.EndIndex;
 				link.LineNumber = lastLink.LineNumber;
@@ -302,7 +302,7 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers
                             (string.IsNullOrEmpty(reference.Name.DatabaseName) ? MyApplication.Database.Name : reference.Name.DatabaseName) + "|" + reference.Name.SchemaName;
 				link.Source = newItem;
 				link.DestinationType = VEItemType.Schema;
-				link.TypeOfLink = VELinkType.DeclareSchema;
+				link.TypeOfLink = VELinkType.PL_Schema_Reference;
 				link.StartIndex = lastLink.StartIndex;
 				link.EndIndex = lastLink.EndIndex;
 				link.LineNumber = lastLink.LineNumber;

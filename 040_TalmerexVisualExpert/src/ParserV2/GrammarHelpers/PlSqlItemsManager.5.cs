@@ -90,7 +90,7 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers
             // the loop.
             foreach (var link in constraint.Links.ToList())
             {
-                if (link.TypeOfLink == VELinkType.PLSQL_Constraint_Foreign_Referential)
+                if (link.TypeOfLink == VELinkType.PL_Foreign_Key_Reference)
                 {
                     // A synthetic link pointing at the local column stands in as the association
                     // source; it is marked resolved and SQL so it is treated as already bound to
@@ -98,7 +98,7 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers
                     var foreignKeyColumnLink = VEPlSqlServerLink.New(column.SourceCodeExtractedId, column.Name, column);
                     //its not real link to declaration so change default corresponding fields
                     foreignKeyColumnLink.DestinationType = VEItemType.PL_Column;
-                    foreignKeyColumnLink.TypeOfLink = VELinkType.PLSQL_Constraint_Foreign_Referential;
+                    foreignKeyColumnLink.TypeOfLink = VELinkType.PL_Foreign_Key_Reference;
                     foreignKeyColumnLink.LinkID = column.Name;
                     foreignKeyColumnLink.IsSqlLink = true;
                     foreignKeyColumnLink.Destination = column;
@@ -139,7 +139,7 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers
                     {
                         Destination = oneDestination,
                         Source = link,
-                        Type = VELinkType.PLSQL_Intermediat_Foreign
+                        Type = VELinkType.PL_Foreign_Key_Columns_Combined_Association_Reference
 
                     };
 
@@ -158,7 +158,7 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers
                     {
                         Destination = destination,
                         Source = link,
-                        Type = VELinkType.PLSQL_Intermediat_Foreign
+                        Type = VELinkType.PL_Foreign_Key_Columns_Combined_Association_Reference
 
                     };
 
@@ -177,7 +177,7 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers
             {
                 Destination = destination,
                 Source = link,
-                Type = VELinkType.PLSQL_Associate_Foreign
+                Type = VELinkType.PL_Foreign_Key_Columns_Association_Reference
 
             };
 

@@ -565,8 +565,7 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers
             switch (ancestorLink.TypeOfLink)
             {
                 case VELinkType.PL_Type_Reference:
-                case VELinkType.Table:
-                case VELinkType.View:
+                case VELinkType.PL_TableOrView_Reference:
                 case VELinkType.GenericSQL_Ancestor_Object_Reference:
                     return true;
             }

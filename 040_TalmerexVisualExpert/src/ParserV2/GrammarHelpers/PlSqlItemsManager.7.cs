@@ -70,9 +70,9 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers
                 // Only the first token becomes the database-link link when the symbol is present;
                 // the rest stay identifier elements.
                 if (i == 0 & containsDBLink)
-                    itemLink.TypeOfLink = VELinkType.PLSql_DBLink_To_Source;
+                    itemLink.TypeOfLink = VELinkType.PL_DatabaseLink_Reference;
                 else
-                    itemLink.TypeOfLink = VELinkType.IdentifierElement_To_Source;
+                    itemLink.TypeOfLink = VELinkType.PL_SQL_Object_Reference;
 
                 if (nextLink != null)
                 {
@@ -91,7 +91,7 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers
       public VEPlSqlServerLink CreatePLSQLAttributeLink(ParserRuleReturnScope<IToken> plSQLAttribute)
         {
             var itemLink = GetVEPlSqlServerLinkFromParserRule(plSQLAttribute, null, SourceCodeId, VEItemType.PLSql_Link);
-            itemLink.TypeOfLink = VELinkType.PLSql_AttributeLink_To_Source;
+            itemLink.TypeOfLink = VELinkType.PL_SQL_Attribute_Reference;
 
             ResolvePLSQLAttributeLink(itemLink);
             return itemLink;
@@ -180,7 +180,7 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers
                 case 1:
                     token = tokens[0];
                     ancestorLink = GetVEPlSqlServerLinkFromIToken(token, currentItem, SourceCodeId, VEItemType.PLSql_Link);
-                    ancestorLink.TypeOfLink = VELinkType.PLSql_TableOrViewLink_To_Source;
+                    ancestorLink.TypeOfLink = VELinkType.PL_TableOrView_Reference;
                     AddToList(links, ancestorLink);
                     break;
                 case 2:
@@ -189,20 +189,20 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers
                     {
                         token = tokens[0];
                         ancestorLink = GetVEPlSqlServerLinkFromIToken(token, currentItem, SourceCodeId, VEItemType.PLSql_DBLink);
-                        ancestorLink.TypeOfLink = VELinkType.PLSql_DBLink_To_Source;
+                        ancestorLink.TypeOfLink = VELinkType.PL_DatabaseLink_Reference;
                         AddToList(links, ancestorLink);
                     }
                     else
                     {
                         token = tokens[0];
                         ancestorLink = GetVEPlSqlServerLinkFromIToken(token, currentItem, SourceCodeId, VEItemType.PLSql_Schema_Link);
-                        ancestorLink.TypeOfLink = VELinkType.PLSql_SchemaLink_To_Source;
+                        ancestorLink.TypeOfLink = VELinkType.PL_Schema_Reference;
                         AddToList(links, ancestorLink);
                     }
 
                     token = tokens[ind];
                     childLink = GetVEPlSqlServerLinkFromIToken(token, currentItem, SourceCodeId, VEItemType.PLSql_Link);
-                    childLink.TypeOfLink = VELinkType.PLSql_TableOrViewLink_To_Source;
+                    childLink.TypeOfLink = VELinkType.PL_TableOrView_Reference;
 
                     //Scope Resolution
                     if (containsDBLink)
@@ -222,12 +222,12 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers
 
                     token = tokens[0];
                     ancestorLink = GetVEPlSqlServerLinkFromIToken(token, currentItem, SourceCodeId, VEItemType.PLSql_DBLink);
-                    ancestorLink.TypeOfLink = VELinkType.PLSql_DBLink_To_Source;
+                    ancestorLink.TypeOfLink = VELinkType.PL_DatabaseLink_Reference;
                     AddToList(links, ancestorLink);
 
                     token = tokens[1];
                     childLink = GetVEPlSqlServerLinkFromIToken(token, currentItem, SourceCodeId, VEItemType.PLSql_Schema_Link);
-                    childLink.TypeOfLink = VELinkType.PLSql_SchemaLink_To_Source;
+                    childLink.TypeOfLink = VELinkType.PL_Schema_Reference;
                     childLink.LinkID = Grammars.ParserExtensions.CreateID(ancestorLink.LinkID  , childLink.LinkID);
 
                     SetNextPreviousLink(ref ancestorLink, ref childLink);
@@ -235,7 +235,7 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers
 
                     token = tokens[2];
                     childLink = GetVEPlSqlServerLinkFromIToken(token, currentItem, SourceCodeId, VEItemType.PLSql_Link);
-                    childLink.TypeOfLink = VELinkType.PLSql_TableOrViewLink_To_Source;
+                    childLink.TypeOfLink = VELinkType.PL_TableOrView_Reference;
                      //Scope Resolution
                     SetNextPreviousLink(ref ancestorLink, ref childLink);
                     // Prefixes the object ID with the ID of whatever link SetNextPreviousLink made
@@ -279,19 +279,19 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers
                 case 1:
                     token = tokens[0];
                     ancestorLink = GetVEPlSqlServerLinkFromIToken(token, currentItem, SourceCodeId, VEItemType.PLSql_Link);
-                    ancestorLink.TypeOfLink = VELinkType.PLSql_TableOrViewLink_To_Source;
+                    ancestorLink.TypeOfLink = VELinkType.PL_TableOrView_Reference;
                     AddToList(links, ancestorLink);
                     break;
                 case 2:
                     int ind = 1;
                     token = tokens[0];
                     ancestorLink = GetVEPlSqlServerLinkFromIToken(token, currentItem, SourceCodeId, VEItemType.PLSql_Schema_Link);
-                    ancestorLink.TypeOfLink = VELinkType.PLSql_SchemaLink_To_Source;
+                    ancestorLink.TypeOfLink = VELinkType.PL_Schema_Reference;
                     AddToList(links, ancestorLink);
 
                     token = tokens[ind];
                     childLink = GetVEPlSqlServerLinkFromIToken(token, currentItem, SourceCodeId, VEItemType.PLSql_Link);
-                    childLink.TypeOfLink = VELinkType.PLSql_TableOrViewLink_To_Source;
+                    childLink.TypeOfLink = VELinkType.PL_TableOrView_Reference;
                    
                     //Scope Resolution
                     childLink.LinkID = Grammars.ParserExtensions.CreateID(ancestorLink.LinkID , childLink.LinkID);
@@ -303,12 +303,12 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers
                     //schema.linkname@abc.table.view
                     token = tokens[0];
                     ancestorLink = GetVEPlSqlServerLinkFromIToken(token, currentItem, SourceCodeId, VEItemType.PLSql_DBLink);
-                    ancestorLink.TypeOfLink = VELinkType.PLSql_DBLink_To_Source;
+                    ancestorLink.TypeOfLink = VELinkType.PL_DatabaseLink_Reference;
                     AddToList(links, ancestorLink);
 
                     token = tokens[1];
                     childLink = GetVEPlSqlServerLinkFromIToken(token, currentItem, SourceCodeId, VEItemType.PLSql_Schema_Link);
-                    childLink.TypeOfLink = VELinkType.PLSql_SchemaLink_To_Source;
+                    childLink.TypeOfLink = VELinkType.PL_Schema_Reference;
                     childLink.LinkID = Grammars.ParserExtensions.CreateID(ancestorLink.LinkID, childLink.LinkID);
                     SetNextPreviousLink(ref ancestorLink, ref childLink);
 
@@ -316,7 +316,7 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers
 
                     token = tokens[2];
                     childLink = GetVEPlSqlServerLinkFromIToken(token, currentItem, SourceCodeId, VEItemType.PLSql_Link);
-                    childLink.TypeOfLink = VELinkType.PLSql_TableOrViewLink_To_Source;
+                    childLink.TypeOfLink = VELinkType.PL_TableOrView_Reference;
                     //Scope Resolution
                     SetNextPreviousLink(ref ancestorLink, ref childLink);
                     childLink.LinkID = Grammars.ParserExtensions.CreateID(childLink.Previous.LinkID, childLink.LinkID);
@@ -339,7 +339,7 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers
             {
                 if (lastLink.Next == null)
                 {
-                    lastLink.TypeOfLink = VELinkType.Columns_Of_Sources;
+                    lastLink.TypeOfLink = VELinkType.PL_Column_Reference;
                 }
             }
            
@@ -349,14 +349,14 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers
         public VEPlSqlServerLink CreateStarColumnLink(IToken token)
         {
             var link = (VEPlSqlServerLink)GetVEPlSqlServerLinkFromIToken(token, null, SourceCodeId, VEItemType.PLSql_ColumnLink_Asterisk);
-            link.TypeOfLink = VELinkType.Columns_Of_Sources;
+            link.TypeOfLink = VELinkType.PL_Column_Reference;
             return link;
         }
 
         public List<VEPlSqlServerLink> CreateCursorLink(ParserRuleReturnScope<IToken> cursorName)
         {
             var links = CreateLinks(cursorName);
-            this.SetLastLinkType(links, VELinkType.PLSql_Cursor_to_Source);
+            this.SetLastLinkType(links, VELinkType.PL_Cursor_Reference);
 
             return links;
         }
@@ -417,11 +417,11 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers
             switch (links.Count)
             {
                 case 1:
-                    links[0].TypeOfLink = VELinkType.PLSql_ModelNameLink_To_Source;
+                    links[0].TypeOfLink = VELinkType.PL_Model_Reference;
                     break;
                 case 2:
-                    links[0].TypeOfLink = VELinkType.PLSql_SchemaLink_To_Source;
-                    links[1].TypeOfLink = VELinkType.PLSql_ModelNameLink_To_Source;
+                    links[0].TypeOfLink = VELinkType.PL_Schema_Reference;
+                    links[1].TypeOfLink = VELinkType.PL_Model_Reference;
                     break;
             }
 

@@ -445,7 +445,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars {
 				VEPowerBuilderObjectItem tAttrib = attrib as VEPowerBuilderObjectItem;
 				string datawindowName = PowerBuilderStringProcessor.RemoveEscapeSequencesAndQuotes(tAttrib.ItemValue);
 				if (!string.IsNullOrEmpty(datawindowName)) {
-					VEPowerBuilderLink link = CreateDataWindowLink(tAttrib, datawindowName.Trim(), VELinkType.GEN_R_PB_DW_DDDW);
+					VEPowerBuilderLink link = CreateDataWindowLink(tAttrib, datawindowName.Trim(), VELinkType.PBDDDWReference);
 					// The position search uses the untrimmed name, while the link name is trimmed.
 					UpdateLinkPosition(link, datawindowName, tAttrib.EndIndex);
 				}
@@ -456,7 +456,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars {
 			VEPowerBuilderObjectItem tAttrib = attrib as VEPowerBuilderObjectItem;
 			string datawindowName = PowerBuilderStringProcessor.RemoveEscapeSequencesAndQuotes(tAttrib.ItemValue);
 			if (!string.IsNullOrEmpty(datawindowName)) {
-				VEPowerBuilderLink link = CreateDataWindowLink(tAttrib, datawindowName.Trim(), VELinkType.GEN_R_PB_DW_TO_DS);
+				VEPowerBuilderLink link = CreateDataWindowLink(tAttrib, datawindowName.Trim(), VELinkType.PBDWReference);
 				UpdateLinkPosition(link, datawindowName, tAttrib.EndIndex);
 			}
 		}
@@ -502,7 +502,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars {
 			if (attrib == null) return;
 			// The surrounding double quotes of the property value are removed to give the column
 			// name.
-			VELink link = new VELink() { TypeOfLink = VELinkType.GEN_R_PB_DW_DB_COLUMN, Source = item, SourceCodeExtractedId = dbItem.SourceCodeExtractedId, StartIndex = dbItem.StartIndex, EndIndex = dbItem.EndIndex, LineNumber = dbItem.LineNumber, CharPositionInLine = dbItem.CharPositionInLine, Name = attrib.Value.Trim('"') };
+			VELink link = new VELink() { TypeOfLink = VELinkType.PBDWDBColumn, Source = item, SourceCodeExtractedId = dbItem.SourceCodeExtractedId, StartIndex = dbItem.StartIndex, EndIndex = dbItem.EndIndex, LineNumber = dbItem.LineNumber, CharPositionInLine = dbItem.CharPositionInLine, Name = attrib.Value.Trim('"') };
 			MainApplication.DBColumns.Add(link);
 		}
 

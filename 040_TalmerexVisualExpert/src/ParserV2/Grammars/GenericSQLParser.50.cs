@@ -880,7 +880,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
         {
             // The link is always marked as a built-in data type link, but it counts as resolved
             // only when the lookup found a destination.
-            link.TypeOfLink = VELinkType.VE_BUILTIN_DATATYPE;
+            link.TypeOfLink = VELinkType.GenericSQL_System_Object_Reference;
             if (link.Destination != null)
                 link.HasResolved = true;
         }

@@ -80,9 +80,9 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
             {
                 link = GetVESqlServerLinkFromIToken(linkList[i], null, SourceCodeId, VEItemType.SqlServerScriptVariables);
                 if (i == 0 && debug)
-                    link.TypeOfLink = VELinkType.SqlServerLinkTypeExec;
+                    link.TypeOfLink = VELinkType.StoredProcedure_Reference;
                 else
-                    link.TypeOfLink = VELinkType.SqlServerLinkTypeColumnName;
+                    link.TypeOfLink = VELinkType.Column_Reference;
                 if (previousLink != null)
                 {
                     link.PreviousLink = previousLink;

@@ -81,7 +81,7 @@ public partial class PBTypesGrammarV3ExtParser : BaseParser {
             link.LinkID = MainApplication.Application.ParserId + "|" + link.Name;
             if(!IsCurrentComponent(ancestorName.Text(input)))
             {
-                link.TypeOfLink = VELinkType.ExternalReference;
+                link.TypeOfLink = VELinkType.PBDLLFunction;
 
                 // An ancestor outside the current component cannot be resolved yet, so it is
                 // queued and matched later.
@@ -91,7 +91,7 @@ public partial class PBTypesGrammarV3ExtParser : BaseParser {
                 {
                     this.SetItemType(item, dataTypeName, isComponent);
                     var dataType = VEPowerBuilderLink.New(SourceCodeId, item, VEItemType.Unknown, dataTypeName, input);
-                    dataType.TypeOfLink = VELinkType.AnonymousInstantiation;
+                    dataType.TypeOfLink = VELinkType.PBDataType;
                     // The id format must match the ids built in GenerateID, or the later lookup
                     // finds nothing.
                     dataType.LinkID = String.Format("{0}|{1}|{2}{3}", MainApplication.Application.ParserId, link.Name, dataType.Name, TYPEID_TAIL);
@@ -109,14 +109,14 @@ public partial class PBTypesGrammarV3ExtParser : BaseParser {
                 // The ancestor is the current component, so the link resolves at once and needs no
                 // id.
                 link.Destination = MainApplication.Component;
-                link.TypeOfLink = VELinkType.ExternalReference;
+                link.TypeOfLink = VELinkType.PBDLLFunction;
                 link.LinkID = string.Empty;
                 this.AddItemLink(MainApplication.Component, link);
 
                 // dataTypeName is not null-checked on this branch, unlike the external branch
                 // above.
                 var dataType = VEPowerBuilderLink.New(SourceCodeId, item, VEItemType.Unknown, dataTypeName, input);
-                dataType.TypeOfLink = VELinkType.AnonymousInstantiation;
+                dataType.TypeOfLink = VELinkType.PBDataType;
                 dataType.LinkID = String.Format("{0}|{1}|{2}{3}", MainApplication.Application.ParserId, link.Name, dataType.Name, TYPEID_TAIL);
                 
                 // When the built id equals the item's own id, the item would point at itself. The
@@ -149,7 +149,7 @@ public partial class PBTypesGrammarV3ExtParser : BaseParser {
             if (dataTypeName != null)
             {
                 var dataType = VEPowerBuilderLink.New(SourceCodeId, item, VEItemType.Unknown, dataTypeName, input);
-                dataType.TypeOfLink = VELinkType.AnonymousInstantiation;
+                dataType.TypeOfLink = VELinkType.PBDataType;
                 // Without an ancestor, the data type id has no middle segment.
                 dataType.LinkID = String.Format("{0}|{1}{2}", MainApplication.Application.ParserId, dataType.Name, TYPEID_TAIL);
                 if(!IsCurrentComponent(dataTypeName.Text(input)))
@@ -527,7 +527,7 @@ public partial class PBTypesGrammarV3ExtParser : BaseParser {
             case "ULONG":
             case "ANY":
                 var link = VEPowerBuilderLink.New(SourceCodeId, item, VEItemType.Unknown, dataType, input);
-                link.TypeOfLink = VELinkType.AnonymousInstantiation;
+                link.TypeOfLink = VELinkType.PBDataType;
 
                 // The lookup uses the name as written, not upper-cased, so it relies on
                 // SystemTypes being keyed to match that spelling.

@@ -94,7 +94,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars {
             VEDependantLink link = new VEDependantLink() {
                 Source = functionItem,
                 Destination = item,
-                TypeOfLink = VELinkType.ExternalLibraryDeclarationLink,
+                TypeOfLink = VELinkType.PBDLLFunction,
                 Name = item.Name,
             };
             SetLinkPosition(link, functionItem);
@@ -252,7 +252,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars {
 
         VEDependantLink CreateLinkForType(ParserRuleReturnScope<IToken> dataTypeName, ParserRuleReturnScope<IToken> childDataTypeName) {
             VEPowerBuilderLink link = VEPowerBuilderLink.New(SourceCodeId, StatementContainer, VEItemType.Undefined, dataTypeName, input);
-            link.TypeOfLink = VELinkType.DeclaringTypeLink;
+            link.TypeOfLink = VELinkType.PBDataType;
             VEPowerBuilderLink retValue = link;
 
             // A type naming the current component is linked and resolved directly with an empty
@@ -272,7 +272,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars {
             // the outer type name before the child name.
             if (childDataTypeName != null) {
                 VEPowerBuilderLink child = VEPowerBuilderLink.New(SourceCodeId, StatementContainer, VEItemType.Undefined, childDataTypeName, input);
-                child.TypeOfLink = VELinkType.DeclaringTypeLink;
+                child.TypeOfLink = VELinkType.PBDataType;
                 child.LinkID = MainApplication.Application.ParserId + "|" + link.Name + "|" + child.Name + TYPEID_TAIL;
                 StoreIntermediateReferences(child);
                 retValue = child;
@@ -282,14 +282,14 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars {
         }
 
         void CreateLinkForTypeFromString(VEDependantLink dummyLink) {
-            if (dummyLink.TypeOfLink == VELinkType.DeclaringArgumentTypeLink) {
+            if (dummyLink.TypeOfLink == VELinkType.PBDataType) {
                 // Only argument type links whose destination derives from string are turned into
                 // declaring type links; all others are ignored.
                 if (PBTypeSystem.IsDerivable(dummyLink.Destination as VEPowerBuilderItem, "string")) {
                     VEPowerBuilderLink link = VEPowerBuilderLink.New((VEPowerBuilderLink)dummyLink);
                     link.SourceCodeID = SourceCodeId;
                     link.Source = StatementContainer;
-                    link.TypeOfLink = VELinkType.DeclaringTypeLink;
+                    link.TypeOfLink = VELinkType.PBDataType;
 
                     if (!IsCurrentComponent(link.Name)) {
                         link.LinkID = MainApplication.Application.ParserId + "|" + link.Name;
@@ -320,7 +320,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars {
                 VEParserItemBase container = GetContainer();
                 VEDependantLink orig = VEDependantLink.New(container, ancestorTypeName, input);
                 orig.LinkID = orig.Name;
-                orig.TypeOfLink = VELinkType.DeclaringTypeLink;
+                orig.TypeOfLink = VELinkType.PBDataType;
                 // When earlier links exist in the chain the ancestor type is qualified by the last
                 // one and marked global; otherwise it is keyed by application id alone.
                 if (localList.Count > 0) {
@@ -343,7 +343,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars {
 
                 VEDependantLink link = VEDependantLink.New(container, eventName, input);
                 link.LinkID = link.Name;
-                link.TypeOfLink = VELinkType.CallStatementLink;
+                link.TypeOfLink = VELinkType.PBFunction;
                 StoreDependantReferences(link);
                 link.Previous = origLast;
                 origLast.Next = link;
@@ -378,7 +378,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars {
 
                 VEDependantLink link = VEDependantLink.New(container, eventName, input);
                 link.LinkID = link.Name;
-                link.TypeOfLink = VELinkType.CallStatementLink;
+                link.TypeOfLink = VELinkType.PBFunction;
                 StoreDependantReferences(link);
                 link.Previous = origLast;
                 origLast.Next = link;
@@ -593,9 +593,9 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars {
             if (lastLink == null)
                 return;
             // A link already marked as a call statement or function call keeps its type.
-            if (lastLink.TypeOfLink == VELinkType.CallStatementLink || lastLink.TypeOfLink == VELinkType.CallFunctionLink)
+            if (lastLink.TypeOfLink == VELinkType.PBFunction || lastLink.TypeOfLink == VELinkType.PBFunction)
                 return;
-            lastLink.TypeOfLink = VELinkType.CallFunctionLink;
+            lastLink.TypeOfLink = VELinkType.PBFunction;
         }
 
         void InitiateDependantLink(List<VEDependantLink> localList, ParserRuleReturnScope<IToken> dataType, IToken superLocalToken) {

@@ -389,7 +389,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
             if (ComponentAncestorName != null)
             {
                 var componentAncestorlink = VEPowerBuilderLink.New(SourceCodeId, item, item.Name) as VEPowerBuilderLink;
-                componentAncestorlink.TypeOfLink = VELinkType.INTERMEDIATE_AUTOMATIC;
+                componentAncestorlink.TypeOfLink = VELinkType.PBAncestor;
                 // The LinkID has the form "application id|component ancestor|name" plus
                 // TYPEID_TAIL. It is the key under which this pending link is grouped until it is
                 // resolved across the application.
@@ -520,7 +520,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
             {
                 // Ancestor Reference.
                 var ancestorLink = VEPowerBuilderLink.New(SourceCodeId, item, VEItemType.Unknown, dataTypeName, input);
-                ancestorLink.TypeOfLink = VELinkType.INTERMEDIATE_AUTOMATIC;
+                ancestorLink.TypeOfLink = VELinkType.PBAncestor;
                 // The LinkID groups every reference to the same type name across the application.
                 ancestorLink.LinkID = MainApplication.Application.ParserId + "|" + ancestorLink.Name + TYPEID_TAIL;
                 // A type that names the current component is resolved at once. Its LinkID is

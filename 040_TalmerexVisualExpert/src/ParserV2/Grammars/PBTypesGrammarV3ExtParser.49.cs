@@ -847,7 +847,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
             }
             lastLink.Next = link;
             link.Previous = lastLink;
-            link.TypeOfLink = VELinkType.EventTriggerLink;
+            link.TypeOfLink = VELinkType.PBEvent;
         }
 
         private VEPowerBuilderItem FindThisTarget(VEDependantLink link)

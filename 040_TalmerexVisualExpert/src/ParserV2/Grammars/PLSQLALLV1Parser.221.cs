@@ -352,7 +352,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
                 // The remote link is placed before links[0] in both directions, so the first
                 // source link must exist whenever externalSource is given.
                 VEPlSqlServerLink externalSourceLink = CreateLink(externalSource);
-                externalSourceLink.TypeOfLink = VELinkType.PlSqlServerDatabaseReference;
+                externalSourceLink.TypeOfLink = VELinkType.PL_Database_Reference;
                 links[0].Previous = externalSourceLink;
                 externalSourceLink.Next = links[0];
 
@@ -394,7 +394,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
             VEPlSqlServerLink firstLink = links.FirstOrDefault();
             if (firstLink == null)
                 return;
-            hasdatabaseExternalAccess = (firstLink.TypeOfLink == VELinkType.PlSqlServerDatabaseReference);
+            hasdatabaseExternalAccess = (firstLink.TypeOfLink == VELinkType.PL_Database_Reference);
 
             if (hasdatabaseExternalAccess)
             {
@@ -403,13 +403,13 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
                 // LinkInfo is created on demand, so links from CreateLinks may arrive without one.
                 if (lastLink.LinkInfo == null)
                     lastLink.LinkInfo = new LinkInfo();
-                lastLink.LinkInfo.TypeOfLink = VELinkType.PlSqlServerSchemaReference;
+                lastLink.LinkInfo.TypeOfLink = VELinkType.PL_Schema_Reference;
 
                 if (lastLink.Next != null)
                 {
                     if (lastLink.Next.LinkInfo == null)
                         lastLink.Next.LinkInfo = new LinkInfo();
-                    lastLink.Next.LinkInfo.TypeOfLink = VELinkType.PlSqlServerTableReference;
+                    lastLink.Next.LinkInfo.TypeOfLink = VELinkType.PL_TableOrView_Reference;
                 }
 
                 return;
@@ -427,11 +427,11 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
                 switch (i)
                 {
                     case 0:
-                        link.LinkInfo.TypeOfLink = VELinkType.PlSqlServerTableReference;
+                        link.LinkInfo.TypeOfLink = VELinkType.PL_TableOrView_Reference;
                         link.TypeOfLink = VELinkType.PlSqlServerSourceReference;
                         break;
                     case 1:
-                        link.LinkInfo.TypeOfLink = VELinkType.PlSqlServerSchemaReference;
+                        link.LinkInfo.TypeOfLink = VELinkType.PL_Schema_Reference;
                         link.TypeOfLink = VELinkType.PL_Server_Reference;
                         link.DestinationType = VEItemType.PL_Schema;
                         break;
@@ -552,7 +552,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
             // comment item as source and the comment string's position.
             linkToCreate = VEPlSqlServerLink.New(linkToEndSqlLink);
             
-            linkToCreate.TypeOfLink = VELinkType.PlSqlServerComment;
+            linkToCreate.TypeOfLink = VELinkType.PL_DatabaseObject_Comment;
             linkToCreate.Source = item;
             
             linkToCreate.SetLocationFromToken(commentString);

@@ -69,7 +69,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
                 return null;
 
             // The link is retyped to ColumnUpdateRef before the item is built from it.
-            expLink.TypeOfLink = VELinkType.ColumnUpdateRef;
+            expLink.TypeOfLink = VELinkType.PL_Column_Reference;
             var table = ItemsManager.CreateTableAndColumnsItem(expLink, queryOutput, IsXMLTypeTable, IsObjectTypeTable, VEItemType.Table);
             table.Description = "Table";
             // Same location copy as the token-based overload, applied to the expression-based
@@ -566,7 +566,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
             var selectStmtItem = ItemsManager.CreateSQLStatementItem(psr, psr.Start.Text, type);
             foreach (var sourceItem in tableSources.Links)
             {
-                if (sourceItem.TypeOfLink != VELinkType.TableRef)
+                if (sourceItem.TypeOfLink != VELinkType.PL_TableOrView_Reference)
                     continue;
 
                 // Link the target table to the source table
@@ -624,7 +624,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
             switch (linkType)
             {
                 case VELinkType.ColumnRefLink:
-                case VELinkType.ColumnUpdateRef:
+                case VELinkType.PL_Column_Reference:
                     return true;
                 default:
                     return false;

@@ -664,7 +664,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
         {
             if(NextLink != null && indicesCount>0)
             {
-                NextLink.TypeOfLink = VELinkType.Link_Plsql_To_Function;
+                NextLink.TypeOfLink = VELinkType.PL_Function_Reference;
                 
                 ResolveBuiltInFunction(NextLink);
             }

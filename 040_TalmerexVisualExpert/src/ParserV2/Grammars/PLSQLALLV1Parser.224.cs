@@ -160,7 +160,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
                     // retyped, and b keeps the type the generator gave it.
                     if (link.Previous == null)
                     {
-                        link.TypeOfLink = VELinkType.ILKPLSQLIntoVariable;
+                        link.TypeOfLink = VELinkType.PL_Variable_Reference;
                         link.IsSqlLink = false;
                     }
                 }
@@ -247,7 +247,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
         private List<VEPlSqlServerLink> CreateTriggerTargetObjectLinks(ParserRuleReturnScope<IToken> tableViewName)
         {
             List<VEPlSqlServerLink> tableLinks = ItemsManager.CreateTableOrViewLinks(tableViewName);
-            ItemsManager.SetLastLinkType(tableLinks, VELinkType.ILKPLSQLUpdateObjectTriggerTarget);
+            ItemsManager.SetLastLinkType(tableLinks, VELinkType.PL_Trigger_Target_Object);
             return tableLinks;
         }
 

@@ -698,7 +698,7 @@ namespace  Talmerex.VisualExpert.ParserV2.Grammars
             // table item passed in, is typed SQLTable and marked as an SQL link. It is then
             // appended to TableLinks in its own detail and registered in the scope.
             VEPlSqlServerLink derivedTableLink = this.CreateLink(tableName);
-            derivedTableLink.TypeOfLink = VELinkType.SQLTable;
+            derivedTableLink.TypeOfLink = VELinkType.PL_TableOrView_Reference;
             derivedTableLink.Destination = derivedTable;
             derivedTableLink.IsResolved = true;
             derivedTableLink.IsSqlLink = true;

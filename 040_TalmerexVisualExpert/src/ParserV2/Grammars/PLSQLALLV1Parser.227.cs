@@ -126,7 +126,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
         private void CreateExpressionDetailsForRecordName(ref Talmerex.VisualExpert.ParserManagerV2.PlSqlExpressionDetails expLinks, ParserRuleReturnScope<IToken> recordName)
         {
             var links = CreateLinks(recordName);
-            ItemsManager.SetLastLinkType(links, VELinkType.RecordVariable);
+            ItemsManager.SetLastLinkType(links, VELinkType.PL_Variable_Reference);
             expLinks.Links.AddRange(links);
             AddLinksToCurrentScope(links);
         }
@@ -138,14 +138,14 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
         private void CreateLinksForCollectionName(ParserRuleReturnScope<IToken> collectionName)
         {
             var links = CreateLinks(collectionName);
-            ItemsManager.SetLastLinkType(links, VELinkType.RecordVariable);
+            ItemsManager.SetLastLinkType(links, VELinkType.PL_Variable_Reference);
             AddLinksToCurrentScope(links);
         }
 
         private void CreateLinksForExceptionName(ParserRuleReturnScope<IToken> exceptionName)
         {
             var links = CreateLinks(exceptionName);
-            ItemsManager.SetLastLinkType(links, VELinkType.ExceptionVariable);
+            ItemsManager.SetLastLinkType(links, VELinkType.PL_Exception_Reference);
             AddLinksToCurrentScope(links);
         }
 
@@ -156,7 +156,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
         private VEPlSqlServerLink CreateLinksForFunctionName(ParserRuleReturnScope<IToken> functionName)
         {
             var links = CreateLinks(functionName);
-            ItemsManager.SetLastLinkType(links, VELinkType.ProgramVariable);
+            ItemsManager.SetLastLinkType(links, VELinkType.PL_Variable_Reference);
             AddLinksToCurrentScope(links);
             return ItemsManager.GetLastLinkFromDependantLink(links.LastOrDefault());
         }
@@ -169,7 +169,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
         private VEPlSqlServerLink CreateLinksForFunctionCall(ParserRuleReturnScope<IToken> functionName, List<Talmerex.VisualExpert.ParserV2.Model.VEPlSqlServerLink> elementLinks)
         {
             var links = CreateLinks(functionName);
-            ItemsManager.SetLastLinkType(links, VELinkType.ProgramVariable);
+            ItemsManager.SetLastLinkType(links, VELinkType.PL_Variable_Reference);
             elementLinks.AddRange(links);
             return ItemsManager.GetLastLinkFromDependantLink(links.LastOrDefault());
         }
@@ -177,7 +177,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
         private void CreateLabelNameLink(ParserRuleReturnScope<IToken> labelName)
         {
             var links = CreateLinks(labelName);
-            ItemsManager.SetLastLinkType(links, VELinkType.LabelName);
+            ItemsManager.SetLastLinkType(links, VELinkType.PL_Label_Reference);
             AddLinksToCurrentScope(links);
         }
 
@@ -250,7 +250,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
         {
             List<Talmerex.VisualExpert.ParserV2.Model.VEPlSqlServerLink> links = new List<Talmerex.VisualExpert.ParserV2.Model.VEPlSqlServerLink>();
             VEPlSqlServerLink link = CreateLink(typeName);
-            link.TypeOfLink = VELinkType.IntrinsicTypeVariable;
+            link.TypeOfLink = VELinkType.PL_Type_Reference;
             links.Add(link);
 
             AddLinksToCurrentScope(links);
@@ -260,14 +260,14 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
         private void CreateLinksForPackageName(ParserRuleReturnScope<IToken> packageName)
         {
             var links = CreateLinks(packageName);
-            ItemsManager.SetLastLinkType(links, VELinkType.PackageName);
+            ItemsManager.SetLastLinkType(links, VELinkType.PL_Package_Reference);
             AddLinksToCurrentScope(links);
         }
 
         private void CreateLinksForTriggerName(ParserRuleReturnScope<IToken> triggerName)
         {
             var links = CreateLinks(triggerName);
-            ItemsManager.SetLastLinkType(links, VELinkType.TriggerName);
+            ItemsManager.SetLastLinkType(links, VELinkType.PL_Trigger_Reference);
             AddLinksToCurrentScope(links);
         }
 
@@ -306,7 +306,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
         private VEPlSqlServerLink CreateLinksForUserName(ParserRuleReturnScope<IToken> userName)
         {
             var link = CreateLink(userName);
-            link.TypeOfLink = VELinkType.UserName;
+            link.TypeOfLink = VELinkType.PL_User_Reference;
 
             AddLinkToCurrentScope(link);
 
@@ -320,7 +320,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
         private VEPlSqlServerLink CreateLinkForCurrentUserKey(ParserRuleReturnScope<IToken> userName)
         {
             var link = CreateLink(userName);
-            link.TypeOfLink = VELinkType.UserName;
+            link.TypeOfLink = VELinkType.PL_User_Reference;
 
             Talmerex.VisualExpert.ParserV2.Model.VESqlServerItem source = MyApplication.ScopeManager.GetCurrentScope();
             Talmerex.VisualExpert.Common.Model.VEParserItemBase destination = MyApplication.Schema;
@@ -336,7 +336,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
         private void CreateLinksForRoleName(ParserRuleReturnScope<IToken> roleName)
         {
             var link = CreateLink(roleName);
-            link.TypeOfLink = VELinkType.RoleName;
+            link.TypeOfLink = VELinkType.PL_Role_Reference;
 
             AddLinkToCurrentScope(link);
         }
@@ -347,7 +347,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
         private List<Talmerex.VisualExpert.ParserV2.Model.VEPlSqlServerLink> CreateLinksForExceptionKey(ParserRuleReturnScope<IToken> exceptionKey)
         {
             var links = CreateLinks(exceptionKey);
-            ItemsManager.SetLastLinkType(links, VELinkType.IntrinsicTypeVariable);
+            ItemsManager.SetLastLinkType(links, VELinkType.PL_Type_Reference);
             AddLinksToCurrentScope(links);
             return links;
         }
@@ -390,8 +390,8 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 
             switch (link.TypeOfLink)
             {
-                case VELinkType.ProgramVariable:
-                case VELinkType.SystemFunction:
+                case VELinkType.PL_Variable_Reference:
+                case VELinkType.PL_SQL_System_Function_Reference:
                     return true;
                 default:
                     return false;

@@ -37,7 +37,7 @@ public partial class PLSQLALLV1Parser : BaseParser
 	{
         VEPlSqlServerLink link = VEPlSqlServerLink.New(SourceCodeId, systemTypeName, null);
         link.LinkID = link.Name;
-        link.TypeOfLink = VELinkType.SystemType;
+        link.TypeOfLink = VELinkType.PL_SQL_System_Object_Reference;
         link.IsResolved = false;
         
         // The lookup key is the exact name passed in, such as "NUMBER" or "INTERVAL DAY TO
@@ -386,7 +386,7 @@ public partial class PLSQLALLV1Parser : BaseParser
         VEPlSqlServerLink lastExpLinkBackup = null;
         foreach (PlSqlExpressionDetails operand in operands)
         {
-            if (operand.ExpressionTypeLink != null && operand.ExpressionTypeLink.TypeOfLink != VELinkType.SystemType)
+            if (operand.ExpressionTypeLink != null && operand.ExpressionTypeLink.TypeOfLink != VELinkType.PL_SQL_System_Object_Reference)
             {
                 expLinks.ExpressionTypeLink = operand.ExpressionTypeLink;
                 return;
@@ -733,7 +733,7 @@ public partial class PLSQLALLV1Parser : BaseParser
     private List<VEPlSqlServerLink> CreateLinksForColumnName(ParserRuleReturnScope<IToken> columnName, VEPlSqlServerLink PreviousLink)
     {
         List<VEPlSqlServerLink> links = CreateLinks(columnName);
-        ItemsManager.SetLastLinkType(links, VELinkType.ColumnName);
+        ItemsManager.SetLastLinkType(links, VELinkType.PL_Column_Reference);
         links[0].Previous = PreviousLink;
         
         AddLinksToCurrentScope(links);

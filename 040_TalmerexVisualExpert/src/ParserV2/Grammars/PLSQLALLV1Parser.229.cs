@@ -42,7 +42,7 @@ using System.Linq;
 	        // The last link's type is set before the links are added to the scope, so the scope
 	        // receives them already marked as an index name.
 	        var lstLinks = CreateLinks( indexName );
-	        ItemsManager.SetLastLinkType( lstLinks, VELinkType.IndexName );
+	        ItemsManager.SetLastLinkType( lstLinks, VELinkType.PL_Index_Reference );
 	        AddLinksToCurrentScope( lstLinks );
 	    }
 	
@@ -59,7 +59,7 @@ using System.Linq;
 	        // Same sequence as the index-name case: create the links, mark the last one as a
 	        // constraint name, then add them to the current scope.
 	        var lstLinks = CreateLinks( constraintName );
-	        ItemsManager.SetLastLinkType( lstLinks, VELinkType.ConstraintName );
+	        ItemsManager.SetLastLinkType( lstLinks, VELinkType.PL_Constraint_Reference );
 	        AddLinksToCurrentScope( lstLinks );
 	    }
 	
@@ -225,7 +225,7 @@ using System.Linq;
 	                        parameterLinks.Add( link );
 	                        // Returning on a table name link ends only this level; a caller
 	                        // looping over sibling statements carries on with the next one.
-	                        if ( link.TypeOfLink == VELinkType.TableName )
+	                        if ( link.TypeOfLink == VELinkType.PL_TableOrView_Reference )
 	                            return; // stop processing
 	                    }
 	                }

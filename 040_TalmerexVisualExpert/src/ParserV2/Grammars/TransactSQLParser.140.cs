@@ -802,7 +802,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 			this.SetTableLinkType(rightLinks.LastOrDefault());
 			
 			VETSqlServerLink synonymLink = this.GetLastLinkFromDependantLink(rightLinks.LastOrDefault());
-			synonymLink.TypeOfLink=VELinkType.tableDefinitionLinkType;
+			synonymLink.TypeOfLink=VELinkType.TS_Synonym_Reference;
 			
 			links.AddRange(rightLinks);
 			
@@ -818,7 +818,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 			VEParserItemBase parentScope = GetCurrentScope();
 			VETSqlServerLink link = GetVETSqlServerLinkFromIToken(objName.Start, parentScope, this.SourceCodeId);
 			
-			link.TypeOfLink = VELinkType.variableLinkType;
+			link.TypeOfLink = VELinkType.TS_Variable_Reference;
 			
 			link.DestinationType = VEItemType.VariableType;
 			
@@ -833,7 +833,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 			VEParserItemBase parentScope = GetCurrentScope();
 			VETSqlServerLink link = GetVETSqlServerLinkFromIToken(objName, parentScope, this.SourceCodeId);
 			
-			link.TypeOfLink = VELinkType.variableLinkType;
+			link.TypeOfLink = VELinkType.TS_Variable_Reference;
 			
 			link.DestinationType = VEItemType.VariableType;
 			

@@ -40,7 +40,7 @@ public partial class TransactSQLParser : BaseParser
         List<VETSqlServerLink> cursorLinks = this.CreateLinks(cursorname);
         // Only the final link of the name, the cursor itself, becomes CURSOR_NAME; any qualifier
         // links before it keep the type they were created with.
-        cursorLinks.LastOrDefault().TypeOfLink = VELinkType.CURSOR_NAME;
+        cursorLinks.LastOrDefault().TypeOfLink = VELinkType.TS_Cursor_Reference;
         AddLinksToCollection(cursorLinks);
     }
 
@@ -54,7 +54,7 @@ public partial class TransactSQLParser : BaseParser
         // Only the rule's first token is used, so this produces exactly one link, built with the
         // current scope and SourceCodeId and tagged as a variable reference.
         VETSqlServerLink cursorVariableLink = GetVETSqlServerLinkFromIToken(variable.Start, scopeToChange, SourceCodeId);
-        cursorVariableLink.TypeOfLink = VELinkType.CURSOR_VARIABLE_REF;
+        cursorVariableLink.TypeOfLink = VELinkType.TS_Cursor_Reference;
         cursorVariableLink.DestinationType = VEItemType.Variable;
         this.AddLinkToCollection(cursorVariableLink);
     }
@@ -69,7 +69,7 @@ public partial class TransactSQLParser : BaseParser
         // The token is passed in directly rather than taken from a rule, and the link gets the
         // same CURSOR_VARIABLE_REF tagging as a cursor variable.
         VETSqlServerLink cursorVariableLink = GetVETSqlServerLinkFromIToken(variable, scopeToChange, SourceCodeId);
-        cursorVariableLink.TypeOfLink = VELinkType.CURSOR_VARIABLE_REF;
+        cursorVariableLink.TypeOfLink = VELinkType.TS_Cursor_Reference;
         cursorVariableLink.DestinationType = VEItemType.Variable;
         this.AddLinkToCollection(cursorVariableLink);
     }
@@ -84,7 +84,7 @@ public partial class TransactSQLParser : BaseParser
         // Token overload of the rule-based method above; it produces the same single
         // VARIABLE-destination link.
         VETSqlServerLink cursorVariableLink = GetVETSqlServerLinkFromIToken(variable, scopeToChange, SourceCodeId);
-        cursorVariableLink.TypeOfLink = VELinkType.CURSOR_VARIABLE_REF;
+        cursorVariableLink.TypeOfLink = VELinkType.TS_Cursor_Reference;
         cursorVariableLink.DestinationType = VEItemType.Variable;
         this.AddLinkToCollection(cursorVariableLink);
     }
@@ -556,7 +556,7 @@ public partial class TransactSQLParser : BaseParser
                 columnExpression.ExpressionTypeLink.TypeOfLink = VELinkType.TS_Column_Reference;
             }
             if (columnExpression.ExpressionTypeLink.Previous != null && columnExpression.ExpressionTypeLink.TypeOfLink == VELinkType.TS_Column_Reference)
-                columnExpression.ExpressionTypeLink.Previous.TypeOfLink = VELinkType.TABLE_REF;
+                columnExpression.ExpressionTypeLink.Previous.TypeOfLink = VELinkType.TS_TableOrView_Reference;
         }
     }
 
@@ -726,7 +726,7 @@ public partial class TransactSQLParser : BaseParser
                 if (t2.DestinationType == VEItemType.UNDETERMINED)
                 {
                     t2.DestinationType = VEItemType.Table;
-                    t2.TypeOfLink = VELinkType.TABLE_REF;
+                    t2.TypeOfLink = VELinkType.TS_TableOrView_Reference;
                     if (t2.Previous != null)
                         if (t2.Previous.DestinationType == VEItemType.UNDETERMINED)
                         {
@@ -800,7 +800,7 @@ public partial class TransactSQLParser : BaseParser
         // The target type is set after SetTableLinkType, so it overrides that type on the final
         // link; the destination is TABLE even when the target is a view.
         SetTableLinkType(links.LastOrDefault());
-        SetLastLinkType(links.LastOrDefault(), VELinkType.TRIGGER_TARGET_REF);
+        SetLastLinkType(links.LastOrDefault(), VELinkType.TS_Trigger_Target_Object);
         return links;
     }
     private void SetLastLinkType(VETSqlServerLink link,VELinkType veLinkType)

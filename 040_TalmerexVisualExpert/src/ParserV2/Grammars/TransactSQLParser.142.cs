@@ -33,7 +33,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars {
         	VETSqlServerLink link = GetLastLinkFromDependantLink(links.LastOrDefault());
         	// When the last name is "*", SetTableLinkType marked its Previous link instead, so
         	// this line also marks the last link itself as TableRef.
-        	link.TypeOfLink = VELinkType.TableRef;
+        	link.TypeOfLink = VELinkType.TS_TableOrView_Reference;
         	VETSqlExpressionDetails exp = new VETSqlExpressionDetails();
         	exp.ExpressionTypeLink = link;
         	exp.Links.AddRange(links);
@@ -89,7 +89,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars {
         	List<VETSqlServerLink> links = CreateLinks(dbobj);
         	SetTableLinkType(links.LastOrDefault());
         	VETSqlServerLink link = GetLastLinkFromDependantLink(links.LastOrDefault());
-        	link.TypeOfLink = VELinkType.TableRef;
+        	link.TypeOfLink = VELinkType.TS_TableOrView_Reference;
         	VETSqlExpressionDetails exp = new VETSqlExpressionDetails();
         	exp.ExpressionTypeLink = link;
         	exp.Links.AddRange(links);
@@ -106,7 +106,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars {
 		private void SetFunctionLinkType(VETSqlServerLink link)
 		{
 			VETSqlServerLink FctLink = GetLastLinkFromDependantLink(link);
-			FctLink.TypeOfLink = VELinkType.FcnCall;
+			FctLink.TypeOfLink = VELinkType.TS_Function_Reference;
 			FctLink.DestinationType = VEItemType.TS_Function;
 		}
 		
@@ -124,7 +124,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars {
 			
 			// After stepping back from "*", the "*" link itself is neither typed nor given a new
 			// id here; callers set its type afterwards.
-			TableLink.TypeOfLink = VELinkType.TableRef;
+			TableLink.TypeOfLink = VELinkType.TS_TableOrView_Reference;
 			TableLink.DestinationType = VEItemType.Table;
 			
 			VETSqlServerLink DatasLink = TableLink.Previous;
@@ -136,13 +136,13 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars {
 				VETSqlServerLink InstanceLink = DatasLink.Previous;
 				if (InstanceLink != null) 
 				{
-					InstanceLink.TypeOfLink = VELinkType.DBRef;
+					InstanceLink.TypeOfLink = VELinkType.TS_Database_Reference;
 					InstanceLink.DestinationType = VEItemType.Database;
 					
 					VETSqlServerLink ServerLink = InstanceLink.Previous;
 					if (ServerLink != null) 
 					{
-						ServerLink.TypeOfLink = VELinkType.InstRef;
+						ServerLink.TypeOfLink = VELinkType.TS_Server_Reference;
 						ServerLink.DestinationType = VEItemType.Instance;
 						
 						// Each id joins the prefix already computed with the following part's id,
@@ -173,14 +173,14 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars {
 		private void SetColumnLinkType(VETSqlServerLink link)
 		{
 			VETSqlServerLink ColLink = GetLastLinkFromDependantLink(link);
-			ColLink.TypeOfLink = VELinkType.ColRef;
+			ColLink.TypeOfLink = VELinkType.TS_Column_Reference;
 			ColLink.DestinationType = VEItemType.TS_Column;
 			VETSqlServerLink TableLink = ColLink.Previous;
 			// An unqualified column has no Previous, so it keeps its own id and is only marked as
 			// a column.
 			if(TableLink != null)
 			{
-				TableLink.TypeOfLink = VELinkType.TableRef;
+				TableLink.TypeOfLink = VELinkType.TS_TableOrView_Reference;
 				TableLink.DestinationType = VEItemType.Table;
 
 				VETSqlServerLink DatasLink = TableLink.Previous;
@@ -192,13 +192,13 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars {
 					VETSqlServerLink InstanceLink = DatasLink.Previous;
 					if(InstanceLink != null)
 					{
-						InstanceLink.TypeOfLink = VELinkType.DBRef;
+						InstanceLink.TypeOfLink = VELinkType.TS_Database_Reference;
 						InstanceLink.DestinationType = VEItemType.Database;
 						
 						VETSqlServerLink ServerLink = InstanceLink.Previous;
 						if(ServerLink != null)
 						{
-							ServerLink.TypeOfLink = VELinkType.InstRef;
+							ServerLink.TypeOfLink = VELinkType.TS_Server_Reference;
 							ServerLink.DestinationType = VEItemType.Instance;
 							
 							InstanceLink.LinkID = ServerLink.LinkID + "|" + ServerLink.Next.LinkID;
@@ -239,7 +239,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars {
         	SetTableLinkType(links.LastOrDefault());
         	
         	VETSqlServerLink link = GetLastLinkFromDependantLink(links.LastOrDefault());
-        	link.TypeOfLink = VELinkType.TableRef;
+        	link.TypeOfLink = VELinkType.TS_TableOrView_Reference;
         	
         	VETSqlExpressionDetails exp = new VETSqlExpressionDetails();
         	exp.ExpressionTypeLink = link;
@@ -380,7 +380,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars {
         {
         	List<VETSqlServerLink> links = CreateLinks(refColumn);
         	VETSqlServerLink link = GetLastLinkFromDependantLink(links.LastOrDefault());
-        	link.TypeOfLink = VELinkType.ColRef;
+        	link.TypeOfLink = VELinkType.TS_Column_Reference;
         	link.Source = source;
         	VETSqlExpressionDetails exp = new VETSqlExpressionDetails();
         	exp.ExpressionTypeLink = link;
@@ -393,7 +393,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars {
         	// This second expression holds only the single new link, while the first holds the
         	// full chain.
         	VETSqlServerLink linkDb = VETSqlServerLink.New(link);
-        	linkDb.TypeOfLink = VELinkType.SqlDBInstRef;
+        	linkDb.TypeOfLink = VELinkType.TS_Database_Reference;
         	linkDb.Source = source;
         	VETSqlExpressionDetails expDb = new VETSqlExpressionDetails();
         	expDb.ExpressionTypeLink = linkDb;
@@ -563,11 +563,11 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars {
 		private void SetColumnTableLinkType(VETSqlServerLink link)
 		{
 			VETSqlServerLink ColLink = GetLastLinkFromDependantLink(link);
-			ColLink.TypeOfLink = VELinkType.ColRef;
+			ColLink.TypeOfLink = VELinkType.TS_Column_Reference;
 			VETSqlServerLink TableLink = ColLink.Previous;
 			if(TableLink != null)
 			{
-				TableLink.TypeOfLink = VELinkType.TableRef;
+				TableLink.TypeOfLink = VELinkType.TS_TableOrView_Reference;
 				TableLink.DestinationType = VEItemType.Table;
 
 				VETSqlServerLink DatasLink = TableLink.Previous;
@@ -579,13 +579,13 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars {
 					VETSqlServerLink InstanceLink = DatasLink.Previous;
 					if(InstanceLink != null)
 					{
-						InstanceLink.TypeOfLink = VELinkType.DBRef;
+						InstanceLink.TypeOfLink = VELinkType.TS_Database_Reference;
 						InstanceLink.DestinationType = VEItemType.Database;
 						
 						VETSqlServerLink ServerLink = InstanceLink.Previous;
 						if(ServerLink != null)
 						{
-							ServerLink.TypeOfLink = VELinkType.InstRef;
+							ServerLink.TypeOfLink = VELinkType.TS_Server_Reference;
 							ServerLink.DestinationType = VEItemType.Instance;
 							
 							InstanceLink.LinkID = ServerLink.LinkID + "|" + ServerLink.Next.LinkID;

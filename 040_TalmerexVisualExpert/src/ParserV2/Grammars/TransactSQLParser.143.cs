@@ -70,17 +70,17 @@ using Talmerex.VisualExpert.ParserV2.Grammars;
         {
             IToken token = tokens[index];
             link = GetVETSqlServerLinkFromIToken(token, source, SourceCodeId);
-            link.TypeOfLink = VELinkType.TSqlDataTypeLink;
+            link.TypeOfLink = VELinkType.TS_Type_Reference;
         }
 
-        link.TypeOfLink = VELinkType.TSqlDataTypeLink;
+        link.TypeOfLink = VELinkType.TS_Type_Reference;
         link.DestinationType = VEItemType.TSqlDataTypeItem;
         links.Add(link);
 
         if (source.Type == VEItemType.TSqlColumnItem || source.Type == VEItemType.TSqlTableVariableItem)
         {
             var columnLink = VETSqlServerLink.New(link);
-            columnLink.TypeOfLink = VELinkType.TSqlColumnDataTypeLink;
+            columnLink.TypeOfLink = VELinkType.TS_Type_Reference;
             links.Add(columnLink);
         }
         return links;
@@ -103,7 +103,7 @@ using Talmerex.VisualExpert.ParserV2.Grammars;
 
             var tempLink = new VETSqlServerLink();
             VETSqlServerLink.CopyObject(tempLink, sourceAncestorLink);
-            tempLink.TypeOfLink = VELinkType.TSqlColumnDataTypeLink;
+            tempLink.TypeOfLink = VELinkType.TS_Type_Reference;
             tempLink.Source = cursorItem;
 
             cursorItem.SourceLinks.Add(tempLink);
@@ -200,9 +200,9 @@ using Talmerex.VisualExpert.ParserV2.Grammars;
             {
                 IToken token = tokens[index];
                 link = GetVETSqlServerLinkFromIToken(token, source, SourceCodeId);
-                link.TypeOfLink = VELinkType.TSqlDataTypeLink;
+                link.TypeOfLink = VELinkType.TS_Type_Reference;
             }
-            link.TypeOfLink = VELinkType.TSqlDataTypeLink;
+            link.TypeOfLink = VELinkType.TS_Type_Reference;
             link.DestinationType = VEItemType.TSqlDataTypeItem;
 
             links.Add(link);
@@ -213,7 +213,7 @@ using Talmerex.VisualExpert.ParserV2.Grammars;
             link = GetLastLinkFromDependantLink(localLinks.LastOrDefault());
             if (link != null)
             {
-                link.TypeOfLink = VELinkType.TSqlExternalDataTypeLink;
+                link.TypeOfLink = VELinkType.TS_Type_Reference;
                 link.DestinationType = VEItemType.TSqlExternalDataTypeItem;
 
                 if (link.Previous != null)
@@ -229,7 +229,7 @@ using Talmerex.VisualExpert.ParserV2.Grammars;
         if (source.Type == VEItemType.TSqlColumnItem || source.Type == VEItemType.TSqlTableVariableItem)
         {
             var columnLink = VETSqlServerLink.New(link);
-            columnLink.TypeOfLink = VELinkType.TSqlColumnDataTypeLink;
+            columnLink.TypeOfLink = VELinkType.TS_Type_Reference;
             links.Add(columnLink);
 
             SetDataTypeAttribute(source, link.Name);
@@ -282,7 +282,7 @@ using Talmerex.VisualExpert.ParserV2.Grammars;
         var link = GetLastLinkFromDependantLink(links.LastOrDefault());
 
         link.DestinationType = VEItemType.TSqlFunctionItem;
-        link.TypeOfLink = VELinkType.TSqlFunctionNameLink;
+        link.TypeOfLink = VELinkType.TS_Function_Reference;
 
         expDetails.ExpressionTypeLink = link;
 
@@ -315,7 +315,7 @@ using Talmerex.VisualExpert.ParserV2.Grammars;
         var columnDetails = new VETSqlExpressionDetails();
         var expSourceLink = this.GetLastLinkFromDependantLink(links.LastOrDefault());
         columnDetails.ExpressionTypeLink = expSourceLink;
-        expSourceLink.TypeOfLink = VELinkType.TSqlIdColumnLink;
+        expSourceLink.TypeOfLink = VELinkType.TS_Column_Reference;
 
         columnDetails.Links.AddRange(links);
         columnReturnValue.TSqlColumnExpressionDetail = columnDetails;
@@ -330,7 +330,7 @@ using Talmerex.VisualExpert.ParserV2.Grammars;
     {
         var sourceItem = GetCurrentScope();
         var currentLink = GetVETSqlServerLinkFromIToken(starToken, sourceItem, SourceCodeId);
-        currentLink.TypeOfLink = VELinkType.TSqlIdColumnLink;
+        currentLink.TypeOfLink = VELinkType.TS_Column_Reference;
 
         var columnDetails = new VETSqlExpressionDetails();
         columnDetails.ExpressionTypeLink = currentLink;
@@ -439,7 +439,7 @@ using Talmerex.VisualExpert.ParserV2.Grammars;
         this.SetTableLinkType(links.LastOrDefault());
 
         var link = this.GetLastLinkFromDependantLink(links.LastOrDefault());
-        link.TypeOfLink = VELinkType.TSqlTableLink;
+        link.TypeOfLink = VELinkType.TS_TableOrView_Reference;
         link.DestinationType = VEItemType.TSqlTableItem;
 
         expDetails.ExpressionTypeLink = link;
@@ -477,7 +477,7 @@ using Talmerex.VisualExpert.ParserV2.Grammars;
     /// <param name="objName">Name of the object.</param>
     private List<VETSqlServerLink> CreateTableLinks(ParserRuleReturnScope<IToken> objName)
     {
-        var links = CreateItemLinks(objName, VELinkType.TSqlTableLink, VEItemType.TSqlTableItem);
+        var links = CreateItemLinks(objName, VELinkType.TS_TableOrView_Reference, VEItemType.TSqlTableItem);
         this.SetTableLinkType(links.LastOrDefault());
         return links;
     }
@@ -488,7 +488,7 @@ using Talmerex.VisualExpert.ParserV2.Grammars;
     /// <param name="objName">Name of the object.</param>
     private List<VETSqlServerLink> CreateColumnLinks(ParserRuleReturnScope<IToken> objName)
     {
-        var links = CreateItemLinks(objName, VELinkType.TSqlIdColumnLink, VEItemType.TSqlColumnItem);
+        var links = CreateItemLinks(objName, VELinkType.TS_Column_Reference, VEItemType.TSqlColumnItem);
         this.SetColumnLinkType(links.LastOrDefault());
         return links;
     }
@@ -499,7 +499,7 @@ using Talmerex.VisualExpert.ParserV2.Grammars;
     /// <param name="objName">Name of the object.</param>
     private List<VETSqlServerLink> CreateDropTableLinks(ParserRuleReturnScope<IToken> objName)
     {
-        var links = CreateItemLinks(objName, VELinkType.TSqlTableLink, VEItemType.TSqlTableItem);
+        var links = CreateItemLinks(objName, VELinkType.TS_TableOrView_Reference, VEItemType.TSqlTableItem);
         this.SetTableLinkType(links.LastOrDefault());
         this.SetLinkLocationType(links.LastOrDefault(), VELinkLocationType.None);
         return links;
@@ -512,7 +512,7 @@ using Talmerex.VisualExpert.ParserV2.Grammars;
     /// <param name="objName">Name of the object.</param>
     private List<VETSqlServerLink> CreateDropDBLinks(ParserRuleReturnScope<IToken> objName)
     {
-        var links = CreateItemLinks(objName, VELinkType.TSqlDBLink, VEItemType.TSqlDBItem);
+        var links = CreateItemLinks(objName, VELinkType.TS_Database_Reference, VEItemType.TSqlDBItem);
         return links;
     }
 
@@ -533,7 +533,7 @@ using Talmerex.VisualExpert.ParserV2.Grammars;
     /// <param name="objName">Name of the object.</param>
     private List<VETSqlServerLink> CreateDropViewLinks(ParserRuleReturnScope<IToken> objName)
     {
-        var links = CreateItemLinks(objName, VELinkType.TSqlTableLink, VEItemType.TSqlViewItem);
+        var links = CreateItemLinks(objName, VELinkType.TS_TableOrView_Reference, VEItemType.TSqlViewItem);
         var lastLink = links.LastOrDefault();
         if (lastLink != null)
         {
@@ -598,7 +598,7 @@ using Talmerex.VisualExpert.ParserV2.Grammars;
     /// <param name="objName">Name of the obj.</param>
     private List<VETSqlServerLink> CreateDropTypeLinks(ParserRuleReturnScope<IToken> objName)
     {
-        var links = CreateItemLinks(objName, VELinkType.TSqlExternalDataTypeLink, VEItemType.TSqlExternalDataTypeItem);
+        var links = CreateItemLinks(objName, VELinkType.TS_Type_Reference, VEItemType.TSqlExternalDataTypeItem);
         return links;
     }
 

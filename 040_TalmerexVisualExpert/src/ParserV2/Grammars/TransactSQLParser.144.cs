@@ -33,7 +33,7 @@ public partial class TransactSQLParser : BaseParser
 	//**************************Common************************
 	private List<VETSqlServerLink> CreateDropSequenceLinks(ParserRuleReturnScope<IToken> objName)
 	{
-		var links = CreateItemLinks(objName, VELinkType.NotSpecified, VEItemType.DB_Sequence);
+		var links = CreateItemLinks(objName, VELinkType.TS_Sequence_Reference, VEItemType.DB_Sequence);
 		var item = links.LastOrDefault();
 		     
 		// When the name is qualified, the part before the object name is relinked as a Use of a
@@ -51,19 +51,19 @@ public partial class TransactSQLParser : BaseParser
 	private List<VETSqlServerLink> CreateDropUserLinks(ParserRuleReturnScope<IToken> objName)
 	{
 		// A dropped user is recorded with the AlterUser link type, and no schema part is retyped.
-		var links = CreateItemLinks(objName, VELinkType.AlterUser, VEItemType.InternUserDataBase);    
+		var links = CreateItemLinks(objName, VELinkType.TS_User_Reference, VEItemType.InternUserDataBase);    
 		return links;
 	} 
 
 	private List<VETSqlServerLink> CreateDropRoleLinks(ParserRuleReturnScope<IToken> objName)
 	{
-		var links = CreateItemLinks(objName, VELinkType.AlterRole, VEItemType.InternRole);    
+		var links = CreateItemLinks(objName, VELinkType.TS_Role_Reference, VEItemType.InternRole);    
 		return links;
 	} 
 
 	private List<VETSqlServerLink> CreateDropFunctionLinks(ParserRuleReturnScope<IToken> objName)
 	{
-		var links = CreateItemLinks(objName, VELinkType.AlterFunction, VEItemType.Function);
+		var links = CreateItemLinks(objName, VELinkType.TS_Function_Reference, VEItemType.Function);
 		var item = links.LastOrDefault();
 		     
 		if (item != null && item.Previous != null)
@@ -77,13 +77,13 @@ public partial class TransactSQLParser : BaseParser
 	
 	private List<VETSqlServerLink> CreateDropIndexLinks(ParserRuleReturnScope<IToken> objName)
 	{
-		var links = CreateItemLinks(objName, VELinkType.Delete, VEItemType.TableIndex);
+		var links = CreateItemLinks(objName, VELinkType.TS_Index_Reference, VEItemType.TableIndex);
 		return links;
 	}
 
 	private List<VETSqlServerLink> CreateAlterTableLinks(ParserRuleReturnScope<IToken> objName)
 	{
-		var links = CreateItemLinks(objName, VELinkType.Alter, VEItemType.Table);
+		var links = CreateItemLinks(objName, VELinkType.TS_TableOrView_Reference, VEItemType.Table);
 		// SetTableLinkType is applied only to the last link, which is the table name itself.
 		SetTableLinkType(links.LastOrDefault());
 		return links;
@@ -95,7 +95,7 @@ public partial class TransactSQLParser : BaseParser
 		// Only the first Alter link in the current scope counts. It is the table link that
 		// AddTableLinkToCurrentScopeLinks stores there, so that call must happen in the same scope
 		// first; without it no column links are added or marked.
-		var alterLink = scope.Links.FirstOrDefault(x => x.TypeOfLink == VELinkType.Alter);
+		var alterLink = scope.Links.FirstOrDefault(x => x.TypeOfLink == VELinkType.TS_TableOrView_Reference);
 
 		if (alterLink != null)
 		{
@@ -213,7 +213,7 @@ public partial class TransactSQLParser : BaseParser
 	//**************************Schemas************************
 	private List<VETSqlServerLink> CreateAlterDBLinks(ParserRuleReturnScope<IToken> objName)
 	{
-		var links = CreateItemLinks(objName, VELinkType.AlterDatabase, VEItemType.Database);    
+		var links = CreateItemLinks(objName, VELinkType.TS_Database_Reference, VEItemType.Database);    
 		return links;
 	} 
 
@@ -228,7 +228,7 @@ public partial class TransactSQLParser : BaseParser
 					
 	private List<VETSqlServerLink> CreateAlterProcedureLinks(ParserRuleReturnScope<IToken> objName)
 	{
-		var links = CreateItemLinks(objName, VELinkType.AlterProcedure, VEItemType.StoredProcedure);
+		var links = CreateItemLinks(objName, VELinkType.TS_Procedure_Reference, VEItemType.StoredProcedure);
 		
 		var item = links.LastOrDefault();
 		     
@@ -246,7 +246,7 @@ public partial class TransactSQLParser : BaseParser
 	//**************************Views**********************
 	private List<VETSqlServerLink> CreateAlterViewLinks(ParserRuleReturnScope<IToken> objName)
 	{
-		var links = CreateItemLinks(objName, VELinkType.AlterView, VEItemType.View);
+		var links = CreateItemLinks(objName, VELinkType.TS_TableOrView_Reference, VEItemType.View);
 		var item = links.LastOrDefault();
 		     
 		if (item != null && item.Previous != null)
@@ -261,7 +261,7 @@ public partial class TransactSQLParser : BaseParser
 	//**************************Triggers********************
 	private List<VETSqlServerLink> CreateAlterTriggerLinks(ParserRuleReturnScope<IToken> objName)
 	{
-		var links = CreateItemLinks(objName, VELinkType.AlterTrigger, VEItemType.Trigger);
+		var links = CreateItemLinks(objName, VELinkType.TS_Trigger_Reference, VEItemType.Trigger);
 		var item = links.LastOrDefault();
 		     
 		if (item != null && item.Previous != null)
@@ -276,7 +276,7 @@ public partial class TransactSQLParser : BaseParser
 	//**************************Roles********************					
 	private List<VETSqlServerLink> CreateAlterRoleLinks(ParserRuleReturnScope<IToken> objName)
 	{
-		var links = CreateItemLinks(objName, VELinkType.AlterRole, VEItemType.InternRole);    
+		var links = CreateItemLinks(objName, VELinkType.TS_Role_Reference, VEItemType.InternRole);    
 		return links;
 	} 
 				
@@ -284,7 +284,7 @@ public partial class TransactSQLParser : BaseParser
 
 	private List<VETSqlServerLink> CreateAlterUserLinks(ParserRuleReturnScope<IToken> objName)
 	{
-		var links = CreateItemLinks(objName, VELinkType.AlterUser, VEItemType.InternUserDataBase);    
+		var links = CreateItemLinks(objName, VELinkType.TS_User_Reference, VEItemType.InternUserDataBase);    
 		return links;
 	} 
 				
@@ -292,7 +292,7 @@ public partial class TransactSQLParser : BaseParser
 
 	private List<VETSqlServerLink> CreateAlterSequenceLinks(ParserRuleReturnScope<IToken> objName)
 	{
-		var links = CreateItemLinks(objName, VELinkType.NotSpecified, VEItemType.DB_Sequence);
+		var links = CreateItemLinks(objName, VELinkType.TS_Sequence_Reference, VEItemType.DB_Sequence);
 		var item = links.LastOrDefault();
 		     
 		if (item != null && item.Previous != null)
@@ -308,7 +308,7 @@ public partial class TransactSQLParser : BaseParser
 
 	private List<VETSqlServerLink> CreateAlterFunctionLinks(ParserRuleReturnScope<IToken> objName)
 	{
-		var links = CreateItemLinks(objName, VELinkType.AlterFunction, VEItemType.Function);    
+		var links = CreateItemLinks(objName, VELinkType.TS_Function_Reference, VEItemType.Function);    
 		var item = links.LastOrDefault();
 		     
 		if (item != null && item.Previous != null)
@@ -325,7 +325,7 @@ public partial class TransactSQLParser : BaseParser
 	private List<VETSqlServerLink> CreateAlterIndexLinks(ParserRuleReturnScope<IToken> objName)
 	{
 		// Uses the same link and item types as CreateDropIndexLinks.
-		var links = CreateItemLinks(objName, VELinkType.Delete, VEItemType.TableIndex);
+		var links = CreateItemLinks(objName, VELinkType.TS_Index_Reference, VEItemType.TableIndex);
 		return links;
 	}
 

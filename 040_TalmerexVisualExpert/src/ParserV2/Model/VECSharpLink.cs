@@ -14,7 +14,7 @@ namespace Talmerex.VisualExpert.ParserV2.Model
 
         public VECSharpLink()
         {
-            this.TypeOfLink = VELinkType.CSHARP_Generic;
+            this.TypeOfLink = VELinkType.CS_Object_Reference;
         }
 
         /// <summary>

@@ -194,7 +194,7 @@ namespace Talmerex.VisualExpert.ParserV2.Model
                 DestinationType = destination.Type,
 
                 Destination = destination,
-                TypeOfLink = VELinkType.PLSQL_InheritsLink,
+                TypeOfLink = VELinkType.PL_Ancestor_Object_Reference,
             };
 
             accessItemLink.Name = destination.Name;

@@ -306,7 +306,7 @@ namespace Talmerex.VisualExpert.ParserV2.Model
 			link.Source = source;
 			link.DestinationType = destination.Type;
 			link.Destination = destination;
-			link.TypeOfLink = Talmerex.VisualExpert.Common.Model.VELinkType.DynamicProperty;
+			link.TypeOfLink = Talmerex.VisualExpert.Common.Model.VELinkType.PBDWDynamicProperty;
 			link.IsResolved = true;
 			
 			link.StartIndex = source.StartIndex;
@@ -326,7 +326,7 @@ namespace Talmerex.VisualExpert.ParserV2.Model
 			link.LinkID = null;
 			link.DestinationType = destination.Type;
 			link.Destination = destination;
-			link.TypeOfLink = Talmerex.VisualExpert.Common.Model.VELinkType.DynamicReference;
+			link.TypeOfLink = Talmerex.VisualExpert.Common.Model.VELinkType.PBDWDynamicReference;
 			link.IsResolved = true;
 
 			return link;
@@ -365,7 +365,7 @@ namespace Talmerex.VisualExpert.ParserV2.Model
 			link.Source = source;
 			link.DestinationType = destination.Type;
 			link.Destination = destination;
-			link.TypeOfLink = Talmerex.VisualExpert.Common.Model.VELinkType.Extends;
+			link.TypeOfLink = Talmerex.VisualExpert.Common.Model.VELinkType.PBAncestor;
 
 			return link;
 		}
@@ -382,7 +382,7 @@ namespace Talmerex.VisualExpert.ParserV2.Model
 			link.Name = source.Name;
 			link.LinkID = source.Name;
 			link.Source = source;
-			link.TypeOfLink = Talmerex.VisualExpert.Common.Model.VELinkType.Overriden;
+			link.TypeOfLink = Talmerex.VisualExpert.Common.Model.VELinkType.PBOverriddenLink;
 
 			return link;
 		}

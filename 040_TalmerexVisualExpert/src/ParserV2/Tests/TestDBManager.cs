@@ -357,7 +357,7 @@ namespace Talmerex.VisualExpert.ParserV2.Tests
                 // through RootFileNodeBase.
                 var sourceCodeLocation = new VESourceCodeParserLocation(VELanguage.PowerBuilder, index, VEParserType.DATAWINDOW);
                 sourceCodeLocation.SetValue(VEAttributeType.COMPONENT_NAME, Path.GetFileNameWithoutExtension(filePath));
-                sourceCodeLocation.Metadata[VEAttributeType.FILE_BASE_TYPE] = PBTypeReader.DATAWINDOW;
+                sourceCodeLocation.Metadata[VEAttributeType.FILE_BASE_TYPE] = PBTypeReader.e_PbType_DATAWINDOW;
                 // For PowerBuilder entries, FILE_PATH is the parent folder name (FileName), not
                 // the file path.
                 sourceCodeLocation.Metadata[VEAttributeType.FILE_PATH] = fileName;
@@ -395,16 +395,16 @@ namespace Talmerex.VisualExpert.ParserV2.Tests
                             sourceCodeLocation.Metadata[VEAttributeType.FILE_BASE_TYPE] = PBTypeReader.APPLICATIONTYPE;
                             break;
                         case ".srf":
-                            sourceCodeLocation.Metadata[VEAttributeType.FILE_BASE_TYPE] = PBTypeReader.FUNCTION;
+                            sourceCodeLocation.Metadata[VEAttributeType.FILE_BASE_TYPE] = PBTypeReader.e_PbType_FUNCTION;
                             break;
                         case ".srm":
-                            sourceCodeLocation.Metadata[VEAttributeType.FILE_BASE_TYPE] = PBTypeReader.MENU;
+                            sourceCodeLocation.Metadata[VEAttributeType.FILE_BASE_TYPE] = PBTypeReader.e_PbType_MENU;
                             break;
                         case ".srq":
                             sourceCodeLocation.Metadata[VEAttributeType.FILE_BASE_TYPE] = PBTypeReader.QUERY;
                             break;
                         case ".srs":
-                            sourceCodeLocation.Metadata[VEAttributeType.FILE_BASE_TYPE] = PBTypeReader.STRUCTURE;
+                            sourceCodeLocation.Metadata[VEAttributeType.FILE_BASE_TYPE] = PBTypeReader.e_PbType_STRUCTURE;
                             break;
                         case ".sru":
                             sourceCodeLocation.Metadata[VEAttributeType.FILE_BASE_TYPE] = PBTypeReader.USEROBJECT;

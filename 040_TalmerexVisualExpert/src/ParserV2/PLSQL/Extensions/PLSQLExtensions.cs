@@ -167,7 +167,7 @@ namespace Talmerex.VisualExpert.ParserV2.PLSQL.Extensions
 
 
             // Pseudo calls are treated as function calls.
-            if ((link.TypeOfLink == VELinkType.FunctionCall) || (link.TypeOfLink == VELinkType.PseudoCall))
+            if ((link.TypeOfLink == VELinkType.PL_Function_Reference) || (link.TypeOfLink == VELinkType.PL_Function_Reference))
                 return true;
 
             return false;
