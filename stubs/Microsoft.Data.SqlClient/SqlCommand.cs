@@ -58,12 +58,34 @@ namespace Microsoft.Data.SqlClient
                 throw new InvalidOperationException("ExecuteReader requires the command to have a transaction when the connection assigned to the command is in a pending local transaction. The Transaction property of the command has not been initialized.");
             var vars = new Dictionary<string, object>();
             foreach (SqlParameter p in parameters)
-                if (p.Direction != ParameterDirection.ReturnValue && p.Direction != ParameterDirection.Output)
-                    vars[TSqlRunner.NormalizeName(p.ParameterName)] = p.Value;
+                if (p.Direction != ParameterDirection.ReturnValue)
+                    vars[TSqlRunner.NormalizeName(p.ParameterName)] = p.Direction == ParameterDirection.Output ? null : p.Value;
             var runner = new TSqlRunner(connection, vars);
+            lastRunner = runner;
             if (CommandType == CommandType.StoredProcedure)
                 return runner.RunProcedure(CommandText, vars, new List<object>());
             return runner.RunBatch(CommandText);
+        }
+
+        private TSqlRunner lastRunner;
+
+        /// <summary>
+        /// Once the batch has run: OUTPUT and InputOutput parameters take the values their variables hold
+        /// (in the procedure for a stored procedure call), the ReturnValue parameter the RETURN status.
+        /// </summary>
+        internal void WriteOutputs()
+        {
+            var runner = lastRunner;
+            if (runner == null) return;
+            lastRunner = null;
+            var result = CommandType == CommandType.StoredProcedure ? runner.Callee ?? runner : runner;
+            foreach (SqlParameter p in parameters)
+            {
+                if (p.Direction == ParameterDirection.ReturnValue)
+                    p.Value = result.ReturnStatus;
+                else if ((p.Direction == ParameterDirection.Output || p.Direction == ParameterDirection.InputOutput) && result.TryGetVariable(p.ParameterName, out var v))
+                    p.Value = SqlDataReader.ToParameterValue(v, p.SqlDbType);
+            }
         }
 
         internal SqliteCommand Prepare(SqlUnit unit)
@@ -99,6 +121,7 @@ namespace Microsoft.Data.SqlClient
                         if (!unit.IsQuery && n >= 0 && IsDml(unit.Sql)) total = (total < 0 ? 0 : total) + n;
                     }
                 }
+                WriteOutputs();
             }
             catch (Exception ex) when (Wrap(ex) != ex)
             {

@@ -87,6 +87,7 @@ namespace Microsoft.Data.SqlClient
             while (Advance()) { }
             DisposeCurrent();
             units.Dispose();
+            command.WriteOutputs();
             if ((behavior & CommandBehavior.CloseConnection) != 0) command.Connection?.Close();
         }
 
@@ -190,6 +191,28 @@ namespace Microsoft.Data.SqlClient
             catch (FormatException)
             {
                 return raw;
+            }
+        }
+
+        /// <summary>The value an OUTPUT parameter of the given type receives from a variable of the batch.</summary>
+        internal static object ToParameterValue(object v, SqlDbType type)
+        {
+            if (v == null || v is DBNull) return DBNull.Value;
+            switch (type)
+            {
+                case SqlDbType.Int: return Convert.ToInt32(v, CultureInfo.InvariantCulture);
+                case SqlDbType.BigInt: return Convert.ToInt64(v, CultureInfo.InvariantCulture);
+                case SqlDbType.SmallInt: return Convert.ToInt16(v, CultureInfo.InvariantCulture);
+                case SqlDbType.TinyInt: return Convert.ToByte(v, CultureInfo.InvariantCulture);
+                case SqlDbType.Bit: return v is string bs ? bs == "1" || bs.Equals("true", StringComparison.OrdinalIgnoreCase) : Convert.ToInt64(v, CultureInfo.InvariantCulture) != 0;
+                case SqlDbType.DateTime: case SqlDbType.DateTime2: case SqlDbType.Date: case SqlDbType.SmallDateTime:
+                    return v is string ds ? DateTime.Parse(ds, CultureInfo.InvariantCulture) : Convert.ToDateTime(v, CultureInfo.InvariantCulture);
+                case SqlDbType.UniqueIdentifier: return v is Guid ? v : Guid.Parse(Convert.ToString(v, CultureInfo.InvariantCulture));
+                case SqlDbType.Decimal: case SqlDbType.Money: return Convert.ToDecimal(v, CultureInfo.InvariantCulture);
+                case SqlDbType.Float: return Convert.ToDouble(v, CultureInfo.InvariantCulture);
+                case SqlDbType.NVarChar: case SqlDbType.VarChar: case SqlDbType.NChar: case SqlDbType.Char: case SqlDbType.NText: case SqlDbType.Text:
+                    return v is string ? v : Convert.ToString(v, CultureInfo.InvariantCulture);
+                default: return v;
             }
         }
 

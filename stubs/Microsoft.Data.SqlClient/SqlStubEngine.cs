@@ -2,6 +2,8 @@
 // connection string is one SQLite file "<catalog>.db" in the folder named by the environment variable
 // VE_SQLSTUB_DATA (default: <temp>/sqlstub-data). A connection without a catalog (or to "master") is the
 // server itself: an in-memory SQLite database that sees the folder through sys.databases.
+// SQL CLR: CREATE ASSEMBLY / CREATE FUNCTION have no effect; the functions of the macros assembly are built into
+// the stand-in (SqlStubFunctions), so 'clr enabled' is 1 and sys.assemblies lists no user assembly.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -57,6 +59,22 @@ namespace Microsoft.Data.SqlClient
             return new SqliteConnectionStringBuilder { DataSource = DatabaseFile(catalog), Mode = SqliteOpenMode.ReadWrite, Pooling = false, ForeignKeys = true }.ToString();
         }
 
+        /// <summary>The databases in the order of their database_id (1 = master).</summary>
+        private static IEnumerable<string> AllDatabases() =>
+            SystemDatabases.Concat(UserDatabases().Where(n => !SystemDatabases.Contains(n, StringComparer.OrdinalIgnoreCase)));
+
+        /// <summary>DB_ID(name): the database_id sys.databases gives the database, or NULL when there is none of that name.</summary>
+        internal static long? DatabaseId(string name)
+        {
+            long id = 1;
+            foreach (var n in AllDatabases())
+            {
+                if (string.Equals(n, name, StringComparison.OrdinalIgnoreCase)) return id;
+                id++;
+            }
+            return null;
+        }
+
         internal static SqliteConnection OpenDatabase(string catalog, int timeoutSeconds)
         {
             string cs;
@@ -82,7 +100,7 @@ namespace Microsoft.Data.SqlClient
                     var pn = cmd.Parameters.Add("$n", SqliteType.Text);
                     var pi = cmd.Parameters.Add("$i", SqliteType.Integer);
                     int id = 1;
-                    foreach (var name in SystemDatabases.Concat(UserDatabases().Where(n => !SystemDatabases.Contains(n, StringComparer.OrdinalIgnoreCase))))
+                    foreach (var name in AllDatabases())
                     {
                         pn.Value = name;
                         pi.Value = id++;
@@ -109,6 +127,17 @@ CREATE TEMP VIEW IF NOT EXISTS sys_objects AS SELECT name, object_id, schema_id,
 CREATE TEMP VIEW IF NOT EXISTS sys_columns AS SELECT t.rowid AS object_id, p.name AS name, p.cid + 1 AS column_id, CASE WHEN p.""notnull"" = 0 THEN 1 ELSE 0 END AS is_nullable, p.type AS type_name, 0 AS is_identity FROM main.sqlite_master t, pragma_table_info(t.name) p WHERE t.type = 'table';
 CREATE TEMP VIEW IF NOT EXISTS sys_indexes AS SELECT t.rowid AS object_id, m.name AS name, m.rowid AS index_id, 2 AS type, 0 AS is_primary_key, 0 AS is_unique_constraint FROM main.sqlite_master m JOIN main.sqlite_master t ON t.name = m.tbl_name AND t.type = 'table' WHERE m.type = 'index';
 CREATE TEMP VIEW IF NOT EXISTS sys_schemas AS SELECT 1 AS schema_id, 'dbo' AS name;
+CREATE TEMP VIEW IF NOT EXISTS sys_configurations AS SELECT 1 AS configuration_id, 'clr enabled' AS name, 1 AS value, 1 AS value_in_use UNION ALL SELECT 2, 'clr strict security', 0, 0 UNION ALL SELECT 3, 'show advanced options', 0, 0;
+CREATE TEMP VIEW IF NOT EXISTS sys_assemblies AS SELECT '' AS name, 0 AS assembly_id, 0 AS is_user_defined WHERE 0;
+CREATE TEMP VIEW IF NOT EXISTS sys_assembly_modules AS SELECT 0 AS object_id, 0 AS assembly_id, '' AS assembly_class, '' AS assembly_method WHERE 0;
+CREATE TEMP VIEW IF NOT EXISTS sys_trusted_assemblies AS SELECT NULL AS hash, '' AS description WHERE 0;
+CREATE TEMP VIEW IF NOT EXISTS sysdatabases AS SELECT name, database_id AS dbid, 0 AS mode, 0 AS status, create_date AS crdate, '' AS filename FROM sys_databases;
+CREATE TEMP VIEW IF NOT EXISTS sys_sql_logins AS SELECT '' AS name, 0 AS principal_id, NULL AS sid WHERE 0;
+CREATE TEMP VIEW IF NOT EXISTS sys_database_principals AS SELECT '' AS name, 0 AS principal_id, NULL AS sid, '' AS type WHERE 0;
+CREATE TEMP VIEW IF NOT EXISTS sys_database_role_members AS SELECT 0 AS role_principal_id, 0 AS member_principal_id WHERE 0;
+CREATE TEMP VIEW IF NOT EXISTS sysusers AS SELECT 0 AS uid, '' AS name, NULL AS sid, 0 AS issqlrole, 0 AS isntname WHERE 0;
+CREATE TEMP VIEW IF NOT EXISTS sysmembers AS SELECT 0 AS memberuid, 0 AS groupuid WHERE 0;
+CREATE TEMP VIEW IF NOT EXISTS syslogins AS SELECT '' AS name, NULL AS sid, 0 AS isntname WHERE 0;
 CREATE TEMP VIEW IF NOT EXISTS sys_fulltext_catalogs AS SELECT 0 AS fulltext_catalog_id, '' AS name WHERE 0;
 CREATE TEMP VIEW IF NOT EXISTS sys_fulltext_indexes AS SELECT 0 AS object_id WHERE 0;
 CREATE TEMP VIEW IF NOT EXISTS sys_fulltext_index_columns AS SELECT 0 AS object_id, 0 AS column_id WHERE 0;

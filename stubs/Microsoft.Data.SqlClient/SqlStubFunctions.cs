@@ -4,6 +4,9 @@ using System;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Collections.Generic;
+using System.Text.Json;
+using System.Text.RegularExpressions;
 using System.Text;
 using Microsoft.Data.Sqlite;
 using Microsoft.SqlServer.Types;
@@ -80,6 +83,12 @@ namespace Microsoft.Data.SqlClient
             c.CreateFunction("hid_getreparentedvalue", (object a, object o, object n) => a == null ? null : SqlHierarchyCodec.Text(SqlHierarchyCodec.From(a).GetReparentedValue(SqlHierarchyCodec.From(o), SqlHierarchyCodec.From(n))), isDeterministic: true);
             c.CreateFunction("hid_getroot", () => "/", isDeterministic: true);
 
+            // the SQL CLR functions of the macros assembly (Talmerex.VisualExpert.Macros.SqlMacros, SqlRegex), which
+            // the engine deploys with CREATE ASSEMBLY / CREATE FUNCTION: the same regex work, done here.
+            c.CreateFunction("regexpmatch", (object text, object pattern, object isSensitive) => RegExpMatch(text, pattern, isSensitive), isDeterministic: true);
+            c.CreateFunction("assemblyproperty", (string name, string property) => (object)null);
+            c.CreateFunction("sqlstub_getfullmatches", (object text, object pattern, object isSensitive) => GetFullMatches(text, pattern, isSensitive), isDeterministic: true);
+
             c.CreateFunction("getdate", () => DateTime.Now.ToString(DateFormat, CultureInfo.InvariantCulture));
             c.CreateFunction("sysdatetime", () => DateTime.Now.ToString(DateFormat, CultureInfo.InvariantCulture));
             c.CreateFunction("getutcdate", () => DateTime.UtcNow.ToString(DateFormat, CultureInfo.InvariantCulture));
@@ -109,7 +118,8 @@ namespace Microsoft.Data.SqlClient
             c.CreateFunction("serverproperty", (string name) => ServerProperty(name));
             c.CreateFunction("fulltextserviceproperty", (string name) => 0L);
             c.CreateFunction("db_name", () => catalog);
-            c.CreateFunction("db_id", () => 1L);
+            c.CreateFunction("db_id", () => SqlStubEngine.DatabaseId(catalog));
+            c.CreateFunction("db_id", (string name) => name == null ? null : SqlStubEngine.DatabaseId(name));
             c.CreateFunction("schema_name", (object id) => "dbo");
             c.CreateFunction("suser_sname", () => Environment.UserName);
             c.CreateFunction("user_name", () => Environment.UserName);
@@ -204,8 +214,44 @@ namespace Microsoft.Data.SqlClient
                 case "edition": return "Developer Edition (64-bit)";
                 case "engineedition": return 3L;
                 case "isfulltextinstalled": return 0L;
+                case "isclustered": return 0L;
                 default: return null;
             }
+        }
+
+        private static string NotNull(object v) =>
+            v == null ? throw new System.Data.SqlTypes.SqlNullValueException() : Convert.ToString(v, CultureInfo.InvariantCulture);
+
+        private static bool ToBit(object v) =>
+            v is string s ? s == "1" || s.Equals("true", StringComparison.OrdinalIgnoreCase) : v != null && Convert.ToInt64(v, CultureInfo.InvariantCulture) != 0;
+
+        /// <summary>dbo.RegExpMatch(@Text, @Pattern, @IsSensitive): 1 when the pattern matches (Singleline, pattern whitespace ignored).</summary>
+        private static long RegExpMatch(object text, object pattern, object isSensitive)
+        {
+            var options = RegexOptions.Singleline | RegexOptions.IgnorePatternWhitespace;
+            if (!ToBit(isSensitive)) options |= RegexOptions.IgnoreCase;
+            return Regex.IsMatch(NotNull(text), NotNull(pattern), options) ? 1 : 0;
+        }
+
+        /// <summary>
+        /// dbo.GetFullMatches(@text, @pattern, @IsSensitiveCase): its rows (RexIndex, RexLength, RexValue, RexLineNumber,
+        /// RexPositionInLine) as a JSON array, which the translated CROSS APPLY reads with json_each. Lines are counted by "\r\n".
+        /// </summary>
+        private static string GetFullMatches(object text, object pattern, object isSensitive)
+        {
+            var options = RegexOptions.None;
+            if (!ToBit(isSensitive)) options |= RegexOptions.IgnoreCase;
+            string input = NotNull(text);
+            var rows = new List<object>();
+            foreach (Match match in Regex.Matches(input, NotNull(pattern), options))
+            {
+                string before = input.Substring(0, match.Index);
+                int lineNumber = before.Split(new[] { "\r\n" }, StringSplitOptions.None).Length;
+                int lastLineBreak = before.LastIndexOf("\r\n", StringComparison.Ordinal);
+                int lineStart = lastLineBreak < 0 ? 0 : lastLineBreak + 2;
+                rows.Add(new { RexIndex = match.Index, RexLength = match.Length, RexValue = match.Value, RexLineNumber = lineNumber, RexPositionInLine = match.Index - lineStart });
+            }
+            return JsonSerializer.Serialize(rows);
         }
 
         internal static DateTime? ToDate(string d)

@@ -232,7 +232,7 @@ namespace Microsoft.Data.SqlClient
         private SimpleNode ParseSimple()
         {
             var cur = new List<Tok>();
-            int depth = 0;
+            int depth = 0, caseDepth = 0;
             while (pos < toks.Count)
             {
                 var t = toks[pos];
@@ -240,6 +240,15 @@ namespace Microsoft.Data.SqlClient
                 {
                     if (t.Kind == TokKind.Semi && depth == 0) break;
                     if (depth == 0 && t.Is("GO") && IsGoLine(pos)) break;
+                    // CASE .. END outside parentheses: that END and ELSE belong to the expression
+                    if (depth == 0 && t.Is("CASE")) caseDepth++;
+                    else if (depth == 0 && caseDepth > 0 && (t.Is("END") || t.Is("ELSE") || t.Is("WHEN") || t.Is("THEN")))
+                    {
+                        if (t.Is("END")) caseDepth--;
+                        cur.Add(t);
+                        pos++;
+                        continue;
+                    }
                     if (depth == 0 && cur.Any(x => x.Kind != TokKind.Ws) && (t.Is("END") || t.Is("ELSE") || IsStatementStart(t, cur, false))) break;
                     if (t.Kind == TokKind.LParen) depth++;
                     else if (t.Kind == TokKind.RParen) depth--;
@@ -258,7 +267,7 @@ namespace Microsoft.Data.SqlClient
         }
 
         private static readonly HashSet<string> Always = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
-        { "CREATE", "DROP", "IF", "BEGIN", "EXEC", "EXECUTE", "DECLARE", "PRINT", "RETURN", "USE", "TRUNCATE", "WHILE", "RAISERROR", "THROW", "COMMIT", "ROLLBACK", "RECONFIGURE", "DBCC", "OPEN", "CLOSE", "FETCH", "DEALLOCATE", "MERGE", "INSERT", "ALTER" };
+        { "CREATE", "DROP", "IF", "BEGIN", "EXEC", "EXECUTE", "DECLARE", "PRINT", "RETURN", "USE", "TRUNCATE", "WHILE", "RAISERROR", "THROW", "COMMIT", "ROLLBACK", "RECONFIGURE", "DBCC", "OPEN", "CLOSE", "FETCH", "DEALLOCATE", "MERGE", "INSERT", "ALTER", "GRANT", "DENY", "REVOKE" };
 
         private static Tok LastSig(List<Tok> cur)
         {
@@ -275,6 +284,12 @@ namespace Microsoft.Data.SqlClient
             string firstWord = first?.Kind == TokKind.Word ? first.Text.ToUpperInvariant() : "";
             string prevWord = prev?.Kind == TokKind.Word ? prev.Text.ToUpperInvariant() : "";
             string w = t.Text.ToUpperInvariant();
+            if (firstWord == "GRANT" || firstWord == "DENY" || firstWord == "REVOKE")
+            {
+                // GRANT SELECT, INSERT ... ON x TO role [WITH GRANT OPTION]: a new statement only after the principal
+                bool afterPrincipal = cur.Any(x => x.Is("TO") || x.Is("FROM")) && !(prevWord == "TO" || prevWord == "FROM" || prev?.Kind == TokKind.Comma);
+                return afterPrincipal && prevWord != "WITH" && (Always.Contains(w) || w == "SELECT" || w == "SET" || w == "UPDATE" || w == "DELETE");
+            }
             if (w == "ALTER" && firstWord == "CREATE" && prevWord == "OR") return false;
             if (w == "EXEC" || w == "EXECUTE") return !(firstWord == "INSERT" && !cur.Any(x => x.Is("VALUES") || x.Is("SELECT")));
             if (w == "INSERT" && (prevWord == "FOR" || prevWord == "OF")) return false;

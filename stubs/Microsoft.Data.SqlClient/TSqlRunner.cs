@@ -27,7 +27,12 @@ namespace Microsoft.Data.SqlClient
 
     internal sealed class TSqlRunner
     {
-        private sealed class ReturnSignal : Exception { }
+        /// <summary>RETURN n: ends the batch or procedure with its return status.</summary>
+        private sealed class ReturnSignal : Exception
+        {
+            public ReturnSignal(object status) { Status = status; }
+            public object Status { get; }
+        }
 
         private static readonly HashSet<string> IgnoredSet = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
         { "NOCOUNT", "ANSI_NULLS", "ANSI_PADDING", "ANSI_WARNINGS", "QUOTED_IDENTIFIER", "XACT_ABORT", "ARITHABORT", "TRANSACTION", "DEADLOCK_PRIORITY", "LOCK_TIMEOUT", "STATISTICS", "CONCAT_NULL_YIELDS_NULL", "NUMERIC_ROUNDABORT", "IDENTITY_INSERT", "DATEFORMAT", "LANGUAGE", "ROWCOUNT", "TEXTSIZE", "FMTONLY", "NOEXEC", "SHOWPLAN_XML" };
@@ -40,6 +45,15 @@ namespace Microsoft.Data.SqlClient
         private readonly SqlConnection connection;
         private readonly Dictionary<string, object> vars;
         private readonly List<string> tableVariables = new List<string>();
+
+        /// <summary>The status a RETURN statement gave (0 when the batch ran to its end), once the batch has run.</summary>
+        public int ReturnStatus { get; private set; }
+
+        /// <summary>The runner of the procedure body a CommandType.StoredProcedure call ran: its variables hold the OUTPUT values.</summary>
+        public TSqlRunner Callee { get; private set; }
+
+        /// <summary>The value a variable of this batch holds, or false when the batch has no such variable.</summary>
+        public bool TryGetVariable(string name, out object value) => vars.TryGetValue(NormalizeName(name), out value);
 
         public TSqlRunner(SqlConnection connection, Dictionary<string, object> vars)
         {
@@ -67,8 +81,9 @@ namespace Microsoft.Data.SqlClient
                         {
                             if (!e.MoveNext()) yield break;
                         }
-                        catch (ReturnSignal)
+                        catch (ReturnSignal r)
                         {
+                            ReturnStatus = r.Status == null || r.Status is DBNull ? 0 : Convert.ToInt32(r.Status, CultureInfo.InvariantCulture);
                             yield break;
                         }
                         yield return e.Current;
@@ -104,6 +119,13 @@ namespace Microsoft.Data.SqlClient
                 case "sp_fulltext_column":
                 case "sp_recompile":
                 case "sp_updatestats":
+                case "sp_addrole":
+                case "sp_droprole":
+                case "sp_addrolemember":
+                case "sp_droprolemember":
+                case "sp_grantdbaccess":
+                case "sp_revokedbaccess":
+                    // server settings, and the users and roles of a database (no logins here): no effect.
                     return Enumerable.Empty<SqlUnit>();
                 case "sp_executesql":
                     {
@@ -118,6 +140,8 @@ namespace Microsoft.Data.SqlClient
             string[] proc = LoadProcedure(bare);
             if (proc == null)
                 throw SqlException.Create(2812, 16, $"Could not find stored procedure '{bare}'.");
+            if (proc[1].TrimStart().StartsWith("EXTERNAL", StringComparison.OrdinalIgnoreCase))
+                throw SqlException.Create(6522, 16, $"The SQL Server stand-in cannot run the SQL CLR procedure '{bare}' ({proc[1].Trim().TrimEnd(';')}).");
             var scope = new Dictionary<string, object>();
             var paramLines = proc[0].Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries);
             for (int i = 0; i < paramLines.Length; i++)
@@ -129,7 +153,8 @@ namespace Microsoft.Data.SqlClient
                 else if (parts.Length > 1 && parts[1].Length > 0) scope[pname] = Scalar("SELECT " + new TSqlTranslator(scope).Translate(TSqlTokenizer.Tokenize(parts[1])), scope);
                 else throw SqlException.Create(201, 16, $"Procedure or function '{bare}' expects parameter '{parts[0]}', which was not supplied.");
             }
-            return new TSqlRunner(connection, scope).RunBatch(proc[1]);
+            Callee = new TSqlRunner(connection, scope);
+            return Callee.RunBatch(proc[1]);
         }
 
         private string[] LoadProcedure(string name)
@@ -279,7 +304,10 @@ namespace Microsoft.Data.SqlClient
                     // transactions inside a batch: the batch runs in the command's transaction.
                     yield break;
                 case "RETURN":
-                    throw new ReturnSignal();
+                    throw new ReturnSignal(sig.Count > 1 ? Value(toks.Skip(toks.IndexOf(sig[1])).ToList()) : null);
+                case "GRANT": case "DENY": case "REVOKE":
+                    // rights of database users and roles: there are no logins here, so they have no effect.
+                    yield break;
                 case "RAISERROR":
                 case "THROW":
                     {

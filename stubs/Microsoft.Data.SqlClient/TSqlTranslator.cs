@@ -93,7 +93,7 @@ namespace Microsoft.Data.SqlClient
         /// <summary>Translates the tokens of one statement or expression.</summary>
         public string Translate(List<Tok> input)
         {
-            var toks = AliasQualifiedColumns(ForXmlPathConcat(UnwrapCompoundMembers(input.ToList())));
+            var toks = AliasQualifiedColumns(ForXmlPathConcat(UnwrapCompoundMembers(CrossApplyFullMatches(input.ToList()))));
             var o = new List<Tok>();
             bool lastIsString = false;
             bool inCreateTable = false;
@@ -189,6 +189,12 @@ namespace Microsoft.Data.SqlClient
                 if (t.Is("INCLUDE") && NextSig(i + 1)?.Kind == TokKind.LParen)
                 {
                     i = Match(toks, NextSigIdx(i + 1));
+                    continue;
+                }
+                if (t.Is("SYSTEM_USER"))
+                {
+                    // the login name, a function without parentheses in T-SQL
+                    o.Add(new Tok(TokKind.Word, "suser_sname()"));
                     continue;
                 }
                 if (t.Is("COLLATE"))
@@ -518,6 +524,72 @@ namespace Microsoft.Data.SqlClient
             foreach (var ins in inserts.OrderByDescending(x => x.At))
                 toks.InsertRange(ins.At, new[] { new Tok(TokKind.Ws, " "), new Tok(TokKind.Word, "AS"), new Tok(TokKind.Ws, " "), new Tok(TokKind.QIdent, ins.Name) });
             return toks;
+        }
+
+        private static readonly string[] FullMatchColumns = { "RexIndex", "RexLength", "RexValue", "RexLineNumber", "RexPositionInLine" };
+
+        /// <summary>
+        /// CROSS APPLY dbo.GetFullMatches(text, pattern, case) [alias] (a table-valued SQL CLR function of the macros
+        /// assembly) becomes CROSS JOIN json_each(sqlstub_getfullmatches(text, pattern, case)), whose rows are read
+        /// with json_extract where the statement names the function's columns.
+        /// </summary>
+        private static List<Tok> CrossApplyFullMatches(List<Tok> toks)
+        {
+            int Next(int from) { for (int k = from; k < toks.Count; k++) if (toks[k].Kind != TokKind.Ws) return k; return -1; }
+            string alias = null;
+            for (int i = 0; i < toks.Count; i++)
+            {
+                if (!toks[i].Is("CROSS")) continue;
+                int apply = Next(i + 1);
+                if (apply < 0 || !toks[apply].Is("APPLY")) continue;
+                int name = Next(apply + 1);
+                if (name >= 0 && toks[name].Text.Equals("dbo", StringComparison.OrdinalIgnoreCase) && Next(name + 1) >= 0 && toks[Next(name + 1)].Kind == TokKind.Dot) name = Next(Next(name + 1) + 1);
+                if (name < 0 || !toks[name].Text.Equals("GetFullMatches", StringComparison.OrdinalIgnoreCase)) continue;
+                int open = Next(name + 1);
+                if (open < 0 || toks[open].Kind != TokKind.LParen) continue;
+                int close = Match(toks, open);
+                int end = close;
+                int a = Next(close + 1);
+                if (a >= 0 && toks[a].Is("AS")) { end = Next(a + 1); alias = toks[end].Text; }
+                else if (a >= 0 && (toks[a].Kind == TokKind.QIdent || toks[a].Kind == TokKind.Word && !IsClauseWord(toks[a].Text))) { end = a; alias = toks[a].Text; }
+                alias = alias ?? "sqlstub_rex";
+                var repl = new List<Tok> { new Tok(TokKind.Word, "CROSS"), new Tok(TokKind.Ws, " "), new Tok(TokKind.Word, "JOIN"), new Tok(TokKind.Ws, " "), new Tok(TokKind.Word, "json_each"), new Tok(TokKind.LParen, "("), new Tok(TokKind.Word, "sqlstub_getfullmatches") };
+                repl.AddRange(toks.GetRange(open, close - open + 1));
+                repl.AddRange(new[] { new Tok(TokKind.RParen, ")"), new Tok(TokKind.Ws, " "), new Tok(TokKind.Word, "AS"), new Tok(TokKind.Ws, " "), new Tok(TokKind.QIdent, alias) });
+                toks.RemoveRange(i, end - i + 1);
+                toks.InsertRange(i, repl);
+                break;
+            }
+            if (alias == null) return toks;
+            var o = new List<Tok>();
+            for (int i = 0; i < toks.Count; i++)
+            {
+                var t = toks[i];
+                string col = (t.Kind == TokKind.Word || t.Kind == TokKind.QIdent) ? FullMatchColumns.FirstOrDefault(c => c.Equals(t.Text, StringComparison.OrdinalIgnoreCase)) : null;
+                if (col == null) { o.Add(t); continue; }
+                // alias.RexIndex: the alias and its dot go
+                var prevIdx = o.FindLastIndex(x => x.Kind != TokKind.Ws);
+                if (prevIdx > 0 && o[prevIdx].Kind == TokKind.Dot)
+                {
+                    int q = prevIdx - 1;
+                    while (q >= 0 && o[q].Kind == TokKind.Ws) q--;
+                    if (q >= 0 && string.Equals(o[q].Text, alias, StringComparison.OrdinalIgnoreCase)) o.RemoveRange(q, o.Count - q);
+                }
+                var prev = o.LastOrDefault(x => x.Kind != TokKind.Ws);
+                int n = Next(i + 1);
+                bool selectItem = prev != null && (prev.Kind == TokKind.Comma || prev.Is("SELECT") || prev.Is("DISTINCT")) && (n < 0 || toks[n].Kind == TokKind.Comma || toks[n].Is("FROM"));
+                o.Add(new Tok(TokKind.Word, "json_extract(\"" + alias + "\".value, '$." + col + "')" + (selectItem ? " AS " + col : "")));
+            }
+            return o;
+        }
+
+        private static bool IsClauseWord(string w)
+        {
+            switch (w.ToUpperInvariant())
+            {
+                case "LEFT": case "RIGHT": case "INNER": case "OUTER": case "FULL": case "JOIN": case "CROSS": case "WHERE": case "ORDER": case "GROUP": case "ON": case "UNION": case "HAVING": case "OPTION": return true;
+                default: return false;
+            }
         }
 
         private readonly Stack<List<Tok>> pendingLimits = new Stack<List<Tok>>();

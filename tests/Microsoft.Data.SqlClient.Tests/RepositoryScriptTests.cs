@@ -11,7 +11,7 @@ namespace Microsoft.Data.SqlClient.Tests
     /// Analysis/DBRecorderV3.cs, API/VEAPIDBManagerInstance.cs, Macro/VEMacroHelper.cs, VELog/VELogManager.cs,
     /// API/VEAPICurrentProjectInstance.cs), run through the SQL Server stand-in.
     /// </summary>
-    public class RepositoryScriptTests
+    public partial class RepositoryScriptTests
     {
         private static readonly string Folder = Path.Combine(Path.GetTempPath(), "sqlstub-tests-" + Guid.NewGuid().ToString("N"));
 

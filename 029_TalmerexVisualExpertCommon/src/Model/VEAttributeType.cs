@@ -1038,6 +1038,29 @@ namespace Talmerex.VisualExpert.Common.Model
         VIRTUALTABLE_ANCESTOR_name = 30163,
         VePBGFileComponents = 30164,
         WebServiceName = 30165,
-        dbc_overriden = 30166
+        dbc_overriden = 30166,
+        // Attributes the 040 resolvers/mergers name and no member above means: the position and
+        // bookkeeping attributes their SkipAttribute lists leave out of a merge, and the PBL entry
+        // and object hash read from PowerBuilder source metadata.
+        Attribute_StartIndex = 30167,
+        Attribute_EndIndex = 30168,
+        Attribute_Line = 30169,
+        StartLine = 30170,
+        EndLine = 30171,
+        Level = 30172,
+        SourceLayer = 30173,
+        SourceDir = 30174,
+        IsApplication = 30175,
+        SQLServerRecordType = 30176,
+        SQLServerIsSystem = 30177,
+        SQLServerCLRType = 30178,
+        OpenTransactionStartLine = 30179,
+        OpenTransactionEndLine = 30180,
+        OpenTransactionStartPosition = 30181,
+        ProcFunctionUsedColumn = 30182,
+        ProcFunctionUsedTable = 30183,
+        ProcFunctionUsedView = 30184,
+        PBLEntry = 30185,
+        PBLObjectHash = 30186
     }
 }

@@ -1,4 +1,5 @@
 using Talmerex.VisualExpert.Common;
+using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Engine;
 using Talmerex.VisualExpert.Engine.Tools;
 using Talmerex.VisualExpert.Engine.API.Common;

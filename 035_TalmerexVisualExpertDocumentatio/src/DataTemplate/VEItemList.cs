@@ -3,7 +3,6 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate
 	using System;
 	using System.Collections.Generic;
 	using Talmerex.VisualExpert.Common.Model;
-	using Talmerex.VisualExpert.DataAccess;
 	using Talmerex.VisualExpert.Engine.API.Common;
 
 	/// <summary>

@@ -1,9 +1,5 @@
 using Talmerex.VisualExpert.Common.Model;
-using Talmerex.VisualExpert.Engine.API.Common.Template;
 using Talmerex.VisualExpert.Engine.API.Common;
-using Talmerex.VisualExpert.Engine.API.Common.Data;
-using Talmerex.VisualExpert.DocumentationV3.Common;
-using Talmerex.VisualExpert.DocumentationV3.DataTemplate.Template;
 using Talmerex.VisualExpert.DocumentationV3.Settings;
 using Talmerex.VisualExpert.DocumentationV3.Controller;
 

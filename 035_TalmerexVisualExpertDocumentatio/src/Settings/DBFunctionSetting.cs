@@ -50,9 +50,9 @@ namespace Talmerex.VisualExpert.DocumentationV3.Settings
 
 		[ProtoMember(1)]
 		[Browsable(true)]
-		[LocalizedCategoryV2("FunctionSettings")]
-		[LocalizedDisplayNameV2("FunctionsRequired")]
-		[LocalizedDescriptionV2("FunctionsRequired")]
+		[LocalizedCategoryAttributeV2("FunctionSettings")]
+		[LocalizedDisplayNameAttributeV2("FunctionsRequired")]
+		[LocalizedDescriptionAttributeV2("FunctionsRequired")]
 		public bool FunctionsRequired
 		{
 			get { return _functionsRequired; }
@@ -79,9 +79,9 @@ namespace Talmerex.VisualExpert.DocumentationV3.Settings
 
 		[ProtoMember(2)]
 		[Browsable(true)]
-		[LocalizedCategoryV2("FunctionSettings")]
-		[LocalizedDisplayNameV2("VariableConstants")]
-		[LocalizedDescriptionV2("VariableConstants")]
+		[LocalizedCategoryAttributeV2("FunctionSettings")]
+		[LocalizedDisplayNameAttributeV2("VariableConstants")]
+		[LocalizedDescriptionAttributeV2("VariableConstants")]
 		public bool ShowVariableConstants
 		{
 			// While functions are off this reads false but keeps the stored choice, and switching
@@ -100,9 +100,9 @@ namespace Talmerex.VisualExpert.DocumentationV3.Settings
 
 		[ProtoMember(3)]
 		[Browsable(true)]
-		[LocalizedCategoryV2("FunctionSettings")]
-		[LocalizedDisplayNameV2("Cursors")]
-		[LocalizedDescriptionV2("Cursors")]
+		[LocalizedCategoryAttributeV2("FunctionSettings")]
+		[LocalizedDisplayNameAttributeV2("Cursors")]
+		[LocalizedDescriptionAttributeV2("Cursors")]
 		public bool ShowCursors
 		{
 			get { return FunctionsRequired ? _showCursors : false; }
@@ -119,9 +119,9 @@ namespace Talmerex.VisualExpert.DocumentationV3.Settings
 
 		[ProtoMember(4)]
 		[Browsable(true)]
-		[LocalizedCategoryV2("FunctionSettings")]
-		[LocalizedDisplayNameV2("Parameters")]
-		[LocalizedDescriptionV2("Parameters")]
+		[LocalizedCategoryAttributeV2("FunctionSettings")]
+		[LocalizedDisplayNameAttributeV2("Parameters")]
+		[LocalizedDescriptionAttributeV2("Parameters")]
 		public bool ShowParameters
 		{
 			get { return FunctionsRequired ? _showParameters : false; }
@@ -142,9 +142,9 @@ namespace Talmerex.VisualExpert.DocumentationV3.Settings
 
 		[ProtoMember(5)]
 		[Browsable(true)]
-		[LocalizedCategoryV2("FunctionSettings")]
-		[LocalizedDisplayNameV2("PlSqlScript")]
-		[LocalizedDescriptionV2("PlSqlScript")]
+		[LocalizedCategoryAttributeV2("FunctionSettings")]
+		[LocalizedDisplayNameAttributeV2("PlSqlScript")]
+		[LocalizedDescriptionAttributeV2("PlSqlScript")]
 		public bool ShowPlSqlScript
 		{
 			get { return FunctionsRequired ? _showPlSqlScript : false; }
@@ -161,9 +161,9 @@ namespace Talmerex.VisualExpert.DocumentationV3.Settings
 
 		[ProtoMember(6)]
 		[Browsable(true)]
-		[LocalizedCategoryV2("FunctionSettings")]
-		[LocalizedDisplayNameV2("References")]
-		[LocalizedDescriptionV2("References")]
+		[LocalizedCategoryAttributeV2("FunctionSettings")]
+		[LocalizedDisplayNameAttributeV2("References")]
+		[LocalizedDescriptionAttributeV2("References")]
 		public bool ShowReferences
 		{
 			get { return FunctionsRequired ? _showReferences : false; }
@@ -179,9 +179,9 @@ namespace Talmerex.VisualExpert.DocumentationV3.Settings
 
 		[ProtoMember(7)]
 		[Browsable(true)]
-		[LocalizedCategoryV2("FunctionSettings")]
-		[LocalizedDisplayNameV2("ImpactAnalysis")]
-		[LocalizedDescriptionV2("ImpactAnalysis")]
+		[LocalizedCategoryAttributeV2("FunctionSettings")]
+		[LocalizedDisplayNameAttributeV2("ImpactAnalysis")]
+		[LocalizedDescriptionAttributeV2("ImpactAnalysis")]
 		public bool ShowImpactAnalysis
 		{
 			get { return FunctionsRequired ? _showImpactAnalysis : false; }

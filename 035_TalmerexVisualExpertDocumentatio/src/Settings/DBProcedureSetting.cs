@@ -45,9 +45,9 @@ namespace Talmerex.VisualExpert.DocumentationV3.Settings
 		/// </summary>
 		[ProtoMember(1)]
 		[Browsable(true)]
-		[LocalizedCategoryV2("ProcedureSettings")]
-		[LocalizedDisplayNameV2("VariableConstants")]
-		[LocalizedDescriptionV2("VariableConstants")]
+		[LocalizedCategoryAttributeV2("ProcedureSettings")]
+		[LocalizedDisplayNameAttributeV2("VariableConstants")]
+		[LocalizedDescriptionAttributeV2("VariableConstants")]
 		public bool ShowVariableConstants
 		{
 			// No change notification is raised, so a bound view does not refresh by itself.
@@ -61,9 +61,9 @@ namespace Talmerex.VisualExpert.DocumentationV3.Settings
 
 		[ProtoMember(2)]
 		[Browsable(true)]
-		[LocalizedCategoryV2("ProcedureSettings")]
-		[LocalizedDisplayNameV2("Cursors")]
-		[LocalizedDescriptionV2("Cursors")]
+		[LocalizedCategoryAttributeV2("ProcedureSettings")]
+		[LocalizedDisplayNameAttributeV2("Cursors")]
+		[LocalizedDescriptionAttributeV2("Cursors")]
 		public bool ShowCursors
 		{
 			get { return _showCursors; }
@@ -76,9 +76,9 @@ namespace Talmerex.VisualExpert.DocumentationV3.Settings
 
 		[ProtoMember(3)]
 		[Browsable(true)]
-		[LocalizedCategoryV2("ProcedureSettings")]
-		[LocalizedDisplayNameV2("Parameters")]
-		[LocalizedDescriptionV2("Parameters")]
+		[LocalizedCategoryAttributeV2("ProcedureSettings")]
+		[LocalizedDisplayNameAttributeV2("Parameters")]
+		[LocalizedDescriptionAttributeV2("Parameters")]
 		public bool ShowParameters
 		{
 			get { return _showParameters; }
@@ -95,9 +95,9 @@ namespace Talmerex.VisualExpert.DocumentationV3.Settings
 
 		[ProtoMember(4)]
 		[Browsable(true)]
-		[LocalizedCategoryV2("ProcedureSettings")]
-		[LocalizedDisplayNameV2("PlSqlScript")]
-		[LocalizedDescriptionV2("PlSqlScript")]
+		[LocalizedCategoryAttributeV2("ProcedureSettings")]
+		[LocalizedDisplayNameAttributeV2("PlSqlScript")]
+		[LocalizedDescriptionAttributeV2("PlSqlScript")]
 		public bool ShowPlSqlScript
 		{
 			get { return _showPlSqlScript; }
@@ -110,9 +110,9 @@ namespace Talmerex.VisualExpert.DocumentationV3.Settings
 
         [ProtoMember(5)]
         [Browsable(true)]
-        [LocalizedCategoryV2("ProcedureSettings")]
-        [LocalizedDisplayNameV2("References")]
-        [LocalizedDescriptionV2("References")]
+        [LocalizedCategoryAttributeV2("ProcedureSettings")]
+        [LocalizedDisplayNameAttributeV2("References")]
+        [LocalizedDescriptionAttributeV2("References")]
         public bool ShowReferences
         {
             get { return _showReferences; }
@@ -128,9 +128,9 @@ namespace Talmerex.VisualExpert.DocumentationV3.Settings
 
         [ProtoMember(6)]
         [Browsable(true)]
-        [LocalizedCategoryV2("ProcedureSettings")]
-        [LocalizedDisplayNameV2("ImpactAnalysis")]
-        [LocalizedDescriptionV2("ImpactAnalysis")]
+        [LocalizedCategoryAttributeV2("ProcedureSettings")]
+        [LocalizedDisplayNameAttributeV2("ImpactAnalysis")]
+        [LocalizedDescriptionAttributeV2("ImpactAnalysis")]
         public bool ShowImpactAnalysis
         {
             get { return _showImpactAnalysis; }

@@ -1827,7 +1827,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.Tools
         #endregion PowerBuilder HTML Templates
 
         #region Database HTML Templates
-        public string CreateSchemaComponentsListing(VEExporterBase docExporter, List<VEItemListing> items, string labelKey, string labelAlt, VEDisplayIconType vEDisplayIconType = VEDisplayIconType.DBSchema)
+        public string CreateSchemaComponentsListing(VEExporterBase docExporter, List<VEItemListing> items, string labelKey, string labelAlt, VEDisplayIconType vEDisplayIconType = VEDisplayIconType.DB_Schema)
         {
             StringBuilder sb = new StringBuilder();
 

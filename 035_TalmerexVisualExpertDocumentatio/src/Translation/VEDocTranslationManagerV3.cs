@@ -1,7 +1,6 @@
 using Talmerex.VisualExpert.Common.Language;
 using Talmerex.VisualExpert.Common.Tools;
 using Talmerex.VisualExpert.Engine;
-using Talmerex.VisualExpert.Engine.Common.Project.Documentation;
 using Talmerex.VisualExpert.Engine.Tools;
 using Talmerex.VisualExpert.DocumentationV3.Translation.LanguageTranslationResources;
 using System;

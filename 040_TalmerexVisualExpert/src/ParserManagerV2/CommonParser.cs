@@ -425,7 +425,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                 {
                     // Only DataWindow links get their source code recorded. Other literals stay in
                     // the list unchanged.
-                    if(literal.TypeOfLink == VELinkType.PowerBuilderDataWindowLink)
+                    if(literal.TypeOfLink == VELinkType.PBDWReference)
                         RecordLiteralSourceCode(literal, setup, parameterLinks, sourceItems);
                     
                 }

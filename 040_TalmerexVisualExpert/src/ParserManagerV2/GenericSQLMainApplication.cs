@@ -300,7 +300,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                     return VELinkType.Schema_Reference;
                 case VEItemType.DB_Column:
                 case VEItemType.Column:
-                case VEItemType.ComputedColumn:
+                case VEItemType.TS_Column_Calculated:
                     return VELinkType.Column_Reference;
                 case VEItemType.DB_Procedure:
                 case VEItemType.ProcedureVariable:

@@ -335,9 +335,9 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                         };
     
                     application.Type = VEItemType.Application;
-                    databSerever.Type = VEItemType.RdbmsServer;
+                    databSerever.Type = VEItemType.GenericServer;
                     database.Type = VEItemType.Database;
-                    schema.Type = VEItemType.RdbmsSchema;
+                    schema.Type = VEItemType.GenericSchema;
     
                     // The tree is application > server > database > schema, with each child keyed
                     // by its ParserId.

@@ -111,7 +111,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                             continue;
                         }
                         var referencedTopLevel = item.Ancestor;
-                        if (ignoreSystemType && referencedTopLevel.Type == VEPowerBuilderItemType.UserType) {
+                        if (ignoreSystemType && referencedTopLevel.Type == VEItemType.PBSystemType) {
                             continue;
                         }
                         var genericTopLevel = Components[link.SourceCodeExtractedId];
@@ -151,7 +151,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                         if (referencedTopLevel == null) {
                             continue;
                         }
-                        if (ignoreSystemType && referencedTopLevel.Type == VEPowerBuilderItemType.UserType) {
+                        if (ignoreSystemType && referencedTopLevel.Type == VEItemType.PBSystemType) {
                             continue;
                         }
                         var genericTopLevel = link.Source as VEPowerBuilderObjectItem;
@@ -258,7 +258,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
             var dataObject = lastItem.FindDataObject();
             if (dataObject == null) return;
             VEParserItemBase dataType = null;
-            if (dataObject.Type == VEPowerBuilderItemType.ExternalDataSource) {
+            if (dataObject.Type == VEItemType.PBDataWindow) {
                 dataType = dataObject;
             }
             else {
@@ -416,7 +416,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                     else {
                         // An external data source is taken first, but a DataSourceName attribute
                         // naming a known type replaces it.
-                        if (dataWindowType.Type == VEPowerBuilderItemType.ExternalDataSource) newDataObject = dataWindowType;
+                        if (dataWindowType.Type == VEItemType.PBDataWindow) newDataObject = dataWindowType;
                         var att = dataWindowType.GetAttribute(VEAttributeType.DataSourceName);
                         if (att != null) {
                             newDataObject = GetType(att.Value);
@@ -485,7 +485,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                         if (SystemTypes.TryGetValue("datawindow", out VEPowerBuilderSystemType dwType2)) newDataObject = dwType2;
                     }
                     else {
-                        if (dataObject.Type == VEPowerBuilderItemType.ExternalDataSource) newDataObject = dataObject;
+                        if (dataObject.Type == VEItemType.PBDataWindow) newDataObject = dataObject;
                         var att = dataObject.GetAttribute(VEAttributeType.DataSourceName);
                         if (att != null) {
                             newDataObject = GetType(att.Value);
@@ -632,7 +632,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
         /// </summary>
         private VEParserItemBase FindReferenceInAncestorScript(VEPowerBuilderLink link) {
             //Check is inside a script, event or function
-            if (link.Source.Type != VEPowerBuilderItemType.UserScript) return null;
+            if (link.Source.Type != VEItemType.PBEvent) return null;
             var containerScript = (link.Source as VEPowerBuilderObjectItem).Parent;
             while (containerScript != null && (containerScript is VEPowerBuilderSystemType == false)) {
                 string scriptTypeID = GetLastPartInID(link.Source.ParserId);
@@ -641,7 +641,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                 if (containerScript.Children.TryGetValue(containerScriptId, out scriptType)) {
                     VEParserItemBase scriptEvent;
                     string eventId = GenerateID(containerScriptId, link.Name);
-                    if (scriptType.Children.TryGetValue(eventId,out scriptEvent) && scriptEvent.Type == VEPowerBuilderItemType.UserVariable) {
+                    if (scriptType.Children.TryGetValue(eventId,out scriptEvent) && scriptEvent.Type == VEItemType.PBParameter) {
                         return scriptEvent;
                     }
                 }
@@ -661,7 +661,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
             VEPowerBuilderSystemEvent systemEvent;
             if (ancestor.Events.TryGetValue(link.Source.Name, out systemEvent)) {
                 VEParserItemBase scriptEvent;
-                if (systemEvent.Children.TryGetValue(link.Name, out scriptEvent) && scriptEvent.Type == VEPowerBuilderItemType.UserVariable) {
+                if (systemEvent.Children.TryGetValue(link.Name, out scriptEvent) && scriptEvent.Type == VEItemType.PBParameter) {
                     return scriptEvent;
                 }
             }
@@ -798,7 +798,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
         /// item itself, is the type to continue the lookup in.
         /// </summary>
         private VEPowerBuilderItem GetDestinationType(VEPowerBuilderItem destination) {
-            if (destination.Type == VEPowerBuilderItemType.UserScript || destination.Type == VEPowerBuilderItemType.UserFunction) {
+            if (destination.Type == VEItemType.PBEvent || destination.Type == VEItemType.Function) {
                 return destination.Ancestor;
             }
             else
@@ -1238,7 +1238,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
         private void ResolveLink(List<VEPowerBuilderLink> links, VEPowerBuilderLink link) {
             switch (link.TypeOfLink) {
                 case VELinkType.ReturnType:
-                case VELinkType.Type:
+                case VELinkType.PBDataType:
                 case VELinkType.ConstantType:
                     ResolveType(links, link);
                     break;
@@ -1322,7 +1322,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
         private bool ResolveSuperReference(List<VEPowerBuilderLink> list, VEPowerBuilderLink link) {
             if (link.Name.Equals("Super", StringComparison.OrdinalIgnoreCase)) {
                 var item = link.Source as VEPowerBuilderObjectItem;
-                var lastParentType = item.Type == VEPowerBuilderItemType.UserFunction || item.Type == VEPowerBuilderItemType.UserScript ? item.Parent : item;
+                var lastParentType = item.Type == VEItemType.Function || item.Type == VEItemType.PBEvent ? item.Parent : item;
                 var ancestor = lastParentType.Ancestor;
                 if (ancestor == null)
                     link.Destination = CreateVirtual(link);
@@ -1346,7 +1346,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
 
         private bool ResolveReferenceInAncestorScript(List<VEPowerBuilderLink> list, VEPowerBuilderLink link) {
             //Check is inside a script, event or function
-            if (link.Source.Type != VEPowerBuilderItemType.UserScript) return false;
+            if (link.Source.Type != VEItemType.PBEvent) return false;
             var containerScript = (link.Source as VEPowerBuilderObjectItem).Parent;
             while (containerScript != null && (containerScript is VEPowerBuilderSystemType == false)) {
                 string scriptTypeID = GetLastPartInID(link.Source.ParserId);
@@ -1355,7 +1355,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                 if (containerScript.Children.TryGetValue(containerScriptId, out scriptType)) {
                     VEParserItemBase scriptEvent;
                     string eventId = GenerateID(containerScriptId, link.Name);
-                    if (scriptType.Children.TryGetValue(eventId, out scriptEvent) && scriptEvent.Type == VEPowerBuilderItemType.UserVariable) {
+                    if (scriptType.Children.TryGetValue(eventId, out scriptEvent) && scriptEvent.Type == VEItemType.PBParameter) {
                         SetLinksBySource(list, link, scriptEvent, VELinkType.CodeRule);
                         return true;
                     }
@@ -1374,7 +1374,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
             VEPowerBuilderSystemEvent systemEvent;
             if (ancestor.Events.TryGetValue(link.Source.Name, out systemEvent)) {
                 VEParserItemBase scriptEvent;
-                if (systemEvent.Children.TryGetValue(link.Name, out scriptEvent) && scriptEvent.Type == VEPowerBuilderItemType.UserVariable) {
+                if (systemEvent.Children.TryGetValue(link.Name, out scriptEvent) && scriptEvent.Type == VEItemType.PBParameter) {
                     SetLinksBySource(list, link, scriptEvent, VELinkType.CodeRule);
                     return true;
                 }
@@ -1604,10 +1604,10 @@ namespace Talmerex.VisualExpert.ParserManagerV2
         /// a script is used, and a non-script with no overloads gives null.
         /// </summary>
         private VEParserItemBase FindEventInOverloads(VEParserItemBase foundItem) {
-            if (foundItem.Type == VEPowerBuilderItemType.UserScript) return foundItem;
+            if (foundItem.Type == VEItemType.PBEvent) return foundItem;
             var item = foundItem as VEPowerBuilderItem;
             if (foundItem.Overloads == null) return null;
-            return foundItem.Overloads.FirstOrDefault(overload => overload.Type == VEPowerBuilderItemType.UserScript);
+            return foundItem.Overloads.FirstOrDefault(overload => overload.Type == VEItemType.PBEvent);
         }
 
         private bool ResolveEventInSystemTypeAncestor(List<VEPowerBuilderLink> list, VEPowerBuilderLink link, VEPowerBuilderSystemType ancestor) {
@@ -1816,7 +1816,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
             if (link.TypeOfLink != VELinkType.CodeRule) return false;
 
             //Check is inside a script, event or function
-            if (link.Source.Type != VEPowerBuilderItemType.UserScript) return false;
+            if (link.Source.Type != VEItemType.PBEvent) return false;
             var containerScript = (link.Source as VEPowerBuilderItem).Parent.Ancestor;
 
             //local call or the source is inside a Window/NonVisualObject/Menu/application...
@@ -1827,7 +1827,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                 if (containerScript.Children.TryGetValue(containerScriptId, out scriptType)) {
                     VEParserItemBase scriptEvent;
                     string eventId = GenerateID(containerScriptId, link.Name);
-                    if (scriptType.Children.TryGetValue(eventId, out scriptEvent) && scriptEvent.Type == VEPowerBuilderItemType.UserVariable) {
+                    if (scriptType.Children.TryGetValue(eventId, out scriptEvent) && scriptEvent.Type == VEItemType.PBParameter) {
                         SetLinksBySource(list, link, scriptEvent, VELinkType.CodeRule);
                         return true;
                     }
@@ -1913,7 +1913,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                 return true;
             }
             else {
-                if (link.TypeOfLink == VELinkType.PBFunction || link.TypeOfLink == VELinkType.Sendmessage) {
+                if (link.TypeOfLink == VELinkType.PBFunction || link.TypeOfLink == VELinkType.PBFunction) {
                     VEPowerBuilderSystemFunction systemReference;
                     if (SystemFunctions.Functions.TryGetValue(link.Name, out systemReference)) {
                         SetLinks(list, systemReference, link.TypeOfLink);
@@ -1941,7 +1941,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
             switch (link.TypeOfLink) {
                 case VELinkType.CodeRule:
                     return ResolveReferenceInSystemTypes(list, link, systemType);
-                case VELinkType.Sendmessage:
+                case VELinkType.PBFunction:
                     return ResolveMethodInSystemTypes(list, link, systemType);
                 case VELinkType.PBEvent:
                     return ResolveEventInSystemTypes(list, link, systemType);
@@ -1993,7 +1993,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
             if (ancestor.Events.TryGetValue(id, out systemEvent)) {
                 VEParserItemBase systemVariable;
                 string variableId = link.Name;
-                if (systemEvent.Children.TryGetValue(variableId, out systemVariable) && systemVariable.Type == VEPowerBuilderItemType.UserVariable) {
+                if (systemEvent.Children.TryGetValue(variableId, out systemVariable) && systemVariable.Type == VEItemType.PBParameter) {
                     SetLinksBySource(list, link, systemVariable, VELinkType.CodeRule);
                     return true;
                 }

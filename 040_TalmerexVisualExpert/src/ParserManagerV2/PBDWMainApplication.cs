@@ -759,7 +759,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
             // Create link to the table.
             VELink link = new VELink
             {
-                TypeOfLink = VELinkType.UsesTable,
+                TypeOfLink = VELinkType.PBDWDBTable,
                 Source = tableItem,
                 SourceCodeExtractedId = tableItem.SourceCodeExtractedId,
                 StartIndex = tableItem.StartIndex,
@@ -806,7 +806,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
             link.SourceCodeExtractedId = query.QueryLink.SourceCodeExtractedId;
             link.Name = arg;
             link.NamedParameter = parameter.NamedParameter;
-            link.TypeOfLink = VELinkType.ParameterArgument;
+            link.TypeOfLink = VELinkType.PBDWDBArgument;
             link.DestinationType = VEItemType.PBSystemType;
             link.IsResolved = true;
             ParameterLinks.Add(link);
@@ -940,7 +940,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
 
                 VELink link = new VELink
                 {
-                    TypeOfLink = VELinkType.DataWindowColumnParameter,
+                    TypeOfLink = VELinkType.PBDWARGUIColumnLink,
                     Source = arg.SourceItem,
                     SourceCodeExtractedId = arg.SourceItem.SourceCodeExtractedId,
                     StartIndex = token.Start.StartIndex,
@@ -982,7 +982,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                     LineNumber = token.Start.Line,
                     CharPositionInLine = token.Start.CharPositionInLine,
                     Name = arg.Value,
-                    TypeOfLink = VELinkType.UIColumn
+                    TypeOfLink = VELinkType.PBDWDBUIColumnLink
                 };
                 colItem.Links.Add(link);
             }
@@ -1044,7 +1044,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
             link.SourceCodeExtractedId = query.SourceCodeExtractedId;
             link.Name = arg.Name;
             link.NamedParameter = arg.NamedParameter;
-            link.TypeOfLink = VELinkType.ParameterArgument;
+            link.TypeOfLink = VELinkType.PBDWDBArgument;
             link.DestinationType = VEItemType.PBSystemType;
             link.IsResolved = true;
             ParameterLinks.Add(link);
@@ -1117,7 +1117,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                 dataWindowLink.Source = dataSourceItem;
                 dataWindowLink.Name = linkString;
                 dataWindowLink.SourceHierarchyId = dataSourceItem.HierarchyId;
-                dataWindowLink.TypeOfLink = VELinkType.ExecuteSql;
+                dataWindowLink.TypeOfLink = VELinkType.PBDataSource;
                 // The SQL item id is the counter's text at the moment of creation, so the
                 // statement counters must be updated before this is called.
                 dataWindowLink.SQLItemsID = SqlStatementCounterManager.ToString();

@@ -106,7 +106,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                         continue;
                     }
 
-                    if (link.TypeOfLink == VELinkType.Type)
+                    if (link.TypeOfLink == VELinkType.PBDataType)
                     {
                         ResolveType(itemGroup.Value, link);
                         continue;
@@ -437,7 +437,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
             do {
                 if(!link.IsResolved) {
                     switch(link.TypeOfLink) {
-                        case VELinkType.MethodCall:
+                        case VELinkType.PBMethod:
                             // MethodCall stands for an event call, so it is routed to the event
                             // resolver.
                             if (!this.ResolveDependantEvent(links, link, level))
@@ -1467,7 +1467,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
 
             SetDependantLink(link, type);
 
-            SetDependantLinks(links, link, type, VELinkType.MethodCall, level);
+            SetDependantLinks(links, link, type, VELinkType.PBMethod, level);
 
             return true;
         }
@@ -1641,12 +1641,12 @@ namespace Talmerex.VisualExpert.ParserManagerV2
         /// </summary>
         private void ResolveLink(List<VEPowerBuilderLink> links, VEPowerBuilderLink link) {
             switch(link.TypeOfLink) {
-                case VELinkType.Type:
+                case VELinkType.PBDataType:
                 case VELinkType.ParameterType:
                 case VELinkType.ReturnType:
                     this.ResolveType(links, link);
                     break;
-                case VELinkType.MethodCall:
+                case VELinkType.PBMethod:
                     this.ResolveEvent(links, link);
                     break;
                 case VELinkType.PBFunction:
@@ -1658,7 +1658,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                 case VELinkType.PBOpen:
                     this.ResolveOpenMenuReference(links, link);
                     break;
-                case VELinkType.DataWindow:
+                case VELinkType.PBDWReference:
                     this.ResolveDataObjectReference(links, link);
                     break;
                 default:
@@ -2056,7 +2056,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                     item = FindEventInOverloads(item);
 
                     if(item != null) {
-                        SetLinksBySource(list, link, item, VELinkType.MethodCall);
+                        SetLinksBySource(list, link, item, VELinkType.PBMethod);
 
                         return true;
                     }
@@ -2092,7 +2092,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
             VEPowerBuilderSystemEvent systemEvent;
 
             if(ancestor.Events.TryGetValue(link.LinkID, out systemEvent)) {
-                SetLinksBySource(list, link, systemEvent, VELinkType.MethodCall);
+                SetLinksBySource(list, link, systemEvent, VELinkType.PBMethod);
                 return true;
             }
             return false;
@@ -2429,7 +2429,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                     return this.ResolveReferenceInSystemTypes(list, link, systemType);
                 case VELinkType.PBMethod:
                     return this.ResolveMethodInSystemTypes(list, link, systemType);
-                case VELinkType.MethodCall:
+                case VELinkType.PBMethod:
                     return this.ResolveEventInSystemTypes(list, link, systemType);
                 case VELinkType.PBFunction:
                     return this.ResolveFunctionInSystemTypes(list, link, systemType);
@@ -2476,7 +2476,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
             string key = link.Name;
 
             if(systemType.SystemAttributes.TryGetValue(key, out systemAttribute)) {
-                SetLinks(list, systemAttribute, VELinkType.MethodCall);
+                SetLinks(list, systemAttribute, VELinkType.PBMethod);
                 return true;
             }
 

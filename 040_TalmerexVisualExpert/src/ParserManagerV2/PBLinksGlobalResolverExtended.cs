@@ -1179,7 +1179,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
             // The passes run in a fixed order: types, OpenMenu, SetDataObject, object references,
             // events, functions. Whatever is still unresolved at the end is offered to
             // ResolveToVirtual.
-            var type = links.Where(l => l.TypeOfLink == VELinkType.TypeReference ||
+            var type = links.Where(l => l.TypeOfLink == VELinkType.PBDataType ||
                                         l.TypeOfLink == VELinkType.DynamicRootReference ||
                                         l.TypeOfLink == VELinkType.DynamicVarTypeReference).ToList();
             ResolveTypes(type);
@@ -1190,7 +1190,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
             var dataObject = links.Where(l => l.TypeOfLink == VELinkType.PBDataObjectReference).ToList();
             ResolveDataObject(dataObject);
 
-            var reference = links.Where(l => l.TypeOfLink == VELinkType.ObjectReference).ToList();
+            var reference = links.Where(l => l.TypeOfLink == VELinkType.PBReference).ToList();
             ResolveReference(reference);
 
             var events = links.Where(l => l.TypeOfLink == VELinkType.PBEvent).ToList();
@@ -1765,7 +1765,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                 var reference2Link = reference2 as VEDependantLink;
                 if (reference2Link == null) continue;
                 if (reference2Link.IsResolved) continue;
-                if (!reference2Link.TypeOfLink.Equals(VELinkType.ObjectReference)) continue;
+                if (!reference2Link.TypeOfLink.Equals(VELinkType.PBReference)) continue;
                 if (!reference2Link.Name.Equals(link.Name, StringComparison.OrdinalIgnoreCase)) continue;
                 if (!reference2Link.SameSource(link)) continue;
 
@@ -1954,11 +1954,11 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                             if (!ResolveDependantFunction(list, link, level))
                                 return;
                             break;
-                        case VELinkType.ObjectReference:
+                        case VELinkType.PBReference:
                             if (!ResolveDependantReference(list, link, level))
                                 return;
                             break;
-                        case VELinkType.TypeReference:
+                        case VELinkType.PBDataType:
                             // A type reference inside a chain never stops the walk. ResolveType
                             // always assigns either a found type or a virtual one.
                             ResolveType(link);
@@ -2343,10 +2343,10 @@ namespace Talmerex.VisualExpert.ParserManagerV2
             if (level == 1 && ResolveGlobalTokenReference(links, link, level)) return true;
 
             // PBWorkSpace.Dw_1.Object.object.Name
-            ResolveDataWindowObjectPropertyReference(links, link, VELinkType.ObjectReference, level);
+            ResolveDataWindowObjectPropertyReference(links, link, VELinkType.PBReference, level);
 
             // PBWorkSpace.Dw_1.DataObject.Name
-            ResolveDataWindowDataObjectPropertyReference(links, link, VELinkType.ObjectReference, level);
+            ResolveDataWindowDataObjectPropertyReference(links, link, VELinkType.PBReference, level);
 
             // A Shortcut or Text assignment on a menu is recorded as a DB attribute. The link
             // itself still goes on to normal resolution.
@@ -2384,7 +2384,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
             }
 
             SetDependantLink(link, destination);
-            SetDependantLinks(links, link, destination, VELinkType.ObjectReference, level);
+            SetDependantLinks(links, link, destination, VELinkType.PBReference, level);
             return true;
         }
 
@@ -2398,7 +2398,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                     if (item != null)
                     {
                         SetDependantLink(link, item);
-                        SetDependantLinks(links, link, item, VELinkType.ObjectReference, level);
+                        SetDependantLinks(links, link, item, VELinkType.PBReference, level);
                         return true;
                     }
 

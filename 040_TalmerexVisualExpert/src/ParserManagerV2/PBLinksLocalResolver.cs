@@ -100,7 +100,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                             SetItemLinkInSource(link, pair.Value, foundType);
                         }
                     }
-                    else if (link.TypeOfLink == VELinkType.ComponentLink)
+                    else if (link.TypeOfLink == VELinkType.PBContainer)
                     {
                         // System types are tried before the component's own types, so a component
                         // type with the same name as a system type is never chosen here.
@@ -108,7 +108,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
 
                         if (foundType != null)
                         {
-                            SetSystemTypeLinks(pair.Value, foundType, VELinkType.ComponentLink);
+                            SetSystemTypeLinks(pair.Value, foundType, VELinkType.PBContainer);
                             // The break is safe because SetSystemTypeLinks has already resolved
                             // every component link in the group; the rest of the list is not
                             // visited.
@@ -119,7 +119,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
 
                         if (foundType != null)
                         {
-                            SetLinks(pair.Value, foundType, VELinkType.ComponentLink);
+                            SetLinks(pair.Value, foundType, VELinkType.PBContainer);
                             break;
                         }
                     }

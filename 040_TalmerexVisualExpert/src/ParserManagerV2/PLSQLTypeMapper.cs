@@ -328,11 +328,11 @@ namespace Talmerex.VisualExpert.ParserManagerV2 {
 		}
 
 		private static List<VEParserItemBase> GetTypeOrTableViewChildren(VESqlServerItem sourceItem) {
-			if(sourceItem.Type ==VEItemType.PLSQS_ITEM_TYPE || sourceItem.Type == VEItemType.PLSQS_ITEM_TYPE_COLLECTION || sourceItem.Type == VEItemType.PLSQS_RECORD_BODY) {
+			if(sourceItem.Type ==VEItemType.PL_Type || sourceItem.Type == VEItemType.PL_Type || sourceItem.Type == VEItemType.PL_Record_Variable) {
 				// Items without extracted source, or system types, keep all attribute children;
 				// otherwise only children that have extracted source count.
-				return sourceItem.SourceCodeExtractedId == -1 || sourceItem is VEPLSQLSystemType ? sourceItem.Children.Values.Where(c=>c.Type == VEItemType.PLSQS_ITEM_TYPE_ATTRIBUTE).ToList() :
-					sourceItem.Children.Values.Where(c=>c.Type == VEItemType.PLSQS_ITEM_TYPE_ATTRIBUTE && c.SourceCodeExtractedId != -1).ToList();
+				return sourceItem.SourceCodeExtractedId == -1 || sourceItem is VEPLSQLSystemType ? sourceItem.Children.Values.Where(c=>c.Type == VEItemType.PL_Type).ToList() :
+					sourceItem.Children.Values.Where(c=>c.Type == VEItemType.PL_Type && c.SourceCodeExtractedId != -1).ToList();
 				
 			}
 			return sourceItem.SourceCodeExtractedId == -1 || sourceItem is VEPLSQLSystemType ? sourceItem.Children.Values.Where(c=>c.Type == VEItemType.PLSQS_GSQL_ITEM).ToList():  sourceItem.Children.Values.Where(c=>c.Type == VEItemType.PLSQS_GSQL_ITEM && c.SourceCodeExtractedId != -1).ToList();
@@ -340,9 +340,9 @@ namespace Talmerex.VisualExpert.ParserManagerV2 {
 
 
 		private static int IsRecordOrTableViewType(VESqlServerItem sourceItem, VESqlServerItem targetItem) {
-			if (sourceItem.Type ==VEItemType.PLSQS_RECORD_BODY && (targetItem.Type ==VEItemType.PLSQS_ITEM_TYPE || targetItem.Type == VEItemType.PLSQS_ITEM_TYPE_COLLECTION))
+			if (sourceItem.Type ==VEItemType.PL_Record_Variable && (targetItem.Type ==VEItemType.PL_Type || targetItem.Type == VEItemType.PL_Type))
 				return COMPATIBLE_FOUND_WITH_NO_ORDER_DEFINED;
-			if (targetItem.Type ==VEItemType.PLSQS_RECORD_BODY && (sourceItem.Type ==VEItemType.PLSQS_ITEM_TYPE || sourceItem.Type ==VEItemType.PLSQS_ITEM_TYPE_COLLECTION))
+			if (targetItem.Type ==VEItemType.PL_Record_Variable && (sourceItem.Type ==VEItemType.PL_Type || sourceItem.Type ==VEItemType.PL_Type))
 				return COMPATIBLE_FOUND_WITH_NO_ORDER_DEFINED;
 				
 			return METHOD_NOT_FOUND;
@@ -376,7 +376,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2 {
 		/// <returns></returns>
 		private static VESqlServerItem GetNonSubTypeAncestor(VESqlServerItem sourceItem) {
 			for(var sItem = sourceItem; sItem != null; sItem = sItem.Ancestor) 
-				if (!(sItem.Type ==VEItemType.PLSQS_ITEM_TYPE_SUBTYPE_DEFINITION))
+				if (!(sItem.Type ==VEItemType.PL_Subtype))
 					return sItem;
 			// Reached only when every ancestor is a subtype definition; the starting item is then
 			// returned unchanged.

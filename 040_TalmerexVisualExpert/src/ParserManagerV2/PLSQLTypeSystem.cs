@@ -191,14 +191,14 @@ namespace Talmerex.VisualExpert.ParserManagerV2 {
 				VEPLSQLSystemType sqlObject = method as VEPLSQLSystemType;
 				foreach (var	p in sqlObject.SystemAttributes) {
 					VEPLSQLSystemType atttibute = p.Value;
-					if(atttibute.Type ==VEItemType.PLSQS_ITEM_TYPE_PARAMETER)
+					if(atttibute.Type ==VEItemType.PL_Parameter)
 						types.Add(atttibute as VESqlServerItem);
 				}
 			}
 			else {
 				foreach (var p in method.Children) {
 					VEParserItemBase child = p.Value;
-					if(child.Type ==VEItemType.PLSQS_ITEM_TYPE_PARAMETER)
+					if(child.Type ==VEItemType.PL_Parameter)
 						types.Add(child as VESqlServerItem);
 				}
 			}
@@ -208,7 +208,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2 {
 			var types = new List<VESqlServerItem>();
 			foreach (var p in method.Children) {
 				VEParserItemBase child = p.Value;
-				if(child.Type ==VEItemType.ANTLR_PLSQS_FUNCTION_PARAM)
+				if(child.Type ==VEItemType.PL_Parameter)
 					types.Add(child as VESqlServerItem);
 			}
 			return types;

@@ -963,7 +963,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
         /// </summary>
         public static bool IsDummyStringLink(this VEPowerBuilderLink link)
         {
-            if (link.TypeOfLink != TypeOfLink.Inheritance)
+            if (link.TypeOfLink != VELinkType.PBAncestor)
                 return false;
 
             if (link.Destination == null)

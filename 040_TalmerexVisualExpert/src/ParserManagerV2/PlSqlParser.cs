@@ -115,9 +115,9 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                 switch(child.Type)
                 {
                     case VEItemType.PL_Package:
-                    case VEItemType.SqlServer_LogicalServer:
-                    case VEItemType.DB2_WORKSTATION:
-                    case VEItemType.DataBaseMapping:
+                    case VEItemType.TS_Server:
+                    case VEItemType.GenericServer:
+                    case VEItemType.GenericDatabase:
                         childrenItems.Add(child);
                         break;
                     default:
@@ -400,7 +400,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                 };
 
                 appItem.Type = VEItemType.TS_Application;
-                serverItem.Type = VEItemType.SqlServer_LogicalServer;
+                serverItem.Type = VEItemType.TS_Server;
                 dbItem.Type = VEItemType.TS_Database;
                 schemaItem.Type = VEItemType.TS_Schema;
 

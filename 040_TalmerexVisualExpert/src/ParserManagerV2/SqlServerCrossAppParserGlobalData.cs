@@ -622,7 +622,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                 // The application map root and items already recorded are never written. Setting
                 // IsRecorded first means a later Record call or a later pass does not insert the
                 // item again.
-                if (item.Type == VEItemType.ApplicationMapRoot)
+                if (item.Type == VEItemType.TS_Application)
                     continue;
 
                 if (item.IsRecorded)

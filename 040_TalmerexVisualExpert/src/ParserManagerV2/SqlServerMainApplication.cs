@@ -256,19 +256,19 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                 case VEItemType.Rule:
                     return VELinkType.CodeRule;
 
-                case VEItemType.TableVariable:
+                case VEItemType.TS_Variable_Table:
                 case VEItemType.BigQueryStruct:
                 case VEItemType.BigQueryArray:
                     return VELinkType.TS_Variable_Reference;
 
                 case VEItemType.Server:
                 case VEItemType.PL_Server:
-                case VEItemType.BigQueryServer:
+                case VEItemType.TS_Server:
                     return VELinkType.TS_Server_Reference;
 
                 case VEItemType.Database:
                 case VEItemType.PL_Database:
-                case VEItemType.BigQueryDatabase:
+                case VEItemType.TS_Database:
                     return VELinkType.TS_Database_Reference;
 
                 case VEItemType.NameSpace:
@@ -278,7 +278,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
 
                 case VEItemType.Table:
                 case VEItemType.PL_Table:
-                case VEItemType.BigQueryTable:
+                case VEItemType.TS_Table:
                     return VELinkType.TS_TableOrView_Reference;
 
                 case VEItemType.View:
@@ -287,14 +287,14 @@ namespace Talmerex.VisualExpert.ParserManagerV2
 
                 case VEItemType.Column:
                 case VEItemType.PL_Column:
-                case VEItemType.BigQueryColumn:
+                case VEItemType.TS_Column:
                     return VELinkType.TS_Column_Reference;
 
                 case VEItemType.StoredProcedure:
                     return VELinkType.TS_Procedure_Reference;
 
                 default:
-                    return VELinkType.Indirect_Write;
+                    return VELinkType.TS_SQL_Object_Reference;
             }
         }
     }

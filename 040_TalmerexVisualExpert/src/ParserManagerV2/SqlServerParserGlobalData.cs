@@ -187,7 +187,7 @@ public class SqlServerParserGlobalData : IParserData
                 case VEItemType.TS_Table:
                 case VEItemType.TS_View:
                 case VEItemType.SqlServerStoredFunction:
-                case VEItemType.SqlServerStoredProcedure:
+                case VEItemType.TS_Procedure:
                 case VEItemType.SqlServerExtendedStoredProcedure:
                 case VEItemType.BusinessObjectsDataTable:
                 case VEItemType.ANSISQL92Table:

@@ -91,7 +91,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
 					case VEItemType.TransactSqlServerDatabaseEngine:
 					case VEItemType.Database:
 					case VEItemType.Schema:
-					case VEItemType.SqlServerDatabaseEngine:
+					case VEItemType.TS_Database:
 						list.Add(item);
 						break;
 				}
@@ -350,9 +350,9 @@ namespace Talmerex.VisualExpert.ParserManagerV2
 
 
 				application.Type = VEItemType.Application;
-				server.Type = VEItemType.SqlServerDatabaseEngine;
+				server.Type = VEItemType.TS_Database;
 				database.Type = VEItemType.TS_Database;
-				schema.Type = VEItemType.SqlServerDatabaseSchema;
+				schema.Type = VEItemType.TS_Schema;
 
 				application.Children.Add(server.ParserId, server);
 				server.Children.Add(database.ParserId, database);
@@ -531,8 +531,8 @@ namespace Talmerex.VisualExpert.ParserManagerV2
 				// files are typed as SQL Server items. CollectResults accepts both engine types.
 				// No metadata overrides apply to literals.
 				server.Type = VEItemType.TransactSqlServerDatabaseEngine;
-				database.Type = VEItemType.TransactSqlServerDatabase;
-				schema.Type = VEItemType.TransactSqlServerDatabaseSchema;
+				database.Type = VEItemType.TS_Database;
+				schema.Type = VEItemType.TS_Schema;
 
 				application.Children.Add(server.ParserId, server);
 				server.Children.Add(database.ParserId, database);
@@ -741,8 +741,8 @@ namespace Talmerex.VisualExpert.ParserManagerV2
 
 				application.Type = VEItemType.Application;
 				server.Type = VEItemType.TransactSqlServerDatabaseEngine;
-				database.Type = VEItemType.TransactSqlServerDatabase;
-				schema.Type = VEItemType.TransactSqlServerDatabaseSchema;
+				database.Type = VEItemType.TS_Database;
+				schema.Type = VEItemType.TS_Schema;
 
 				application.Children.Add(server.ParserId, server);
 				server.Children.Add(database.ParserId, database);

@@ -93,9 +93,9 @@ namespace Talmerex.VisualExpert.ParserManagerV2
 		{
 			// Fixes the item type of each global node after the base constructor has created them.
 			GlobalApplication.Type = VEItemType.PBApplicationObject;
-			GlobalServer.Type = VEItemType.VESQLServer;
-			GlobalDatabase.Type = VEItemType.VESQLDatabase;
-			GlobalSchema.Type = VEItemType.VESQLSchema;
+			GlobalServer.Type = VEItemType.TS_Server;
+			GlobalDatabase.Type = VEItemType.TS_Database;
+			GlobalSchema.Type = VEItemType.TS_Schema;
 			// The four pending-reference maps are keyed case-insensitively, so names differing
 			// only in letter case share one list.
 			GlobalTSqlUnResolvedReferences = new Dictionary<string, List<VETSqlServerLink>>(StringComparer.OrdinalIgnoreCase);

@@ -218,14 +218,14 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                 return false;
             switch (link.Destination.Type)
             {
-                case VEItemType.PLSQL_LOCAL_VARIABLE:
+                case VEItemType.PL_Variable:
                 case VEItemType.PL_Parameter:
-                case VEItemType.PLSQL_CURSOR_PARAMETER:
-                case VEItemType.PLSQL_PACKAGE_ATTRIBUTE:
-                case VEItemType.PLSQL_PACKAGE_BODY_ATTRIBUTE:
-                case VEItemType.PLSQL_VIEW_ATTRIBUTE:
-                case VEItemType.PLSQL_TABLE_ATTRIBUTE:
-                case VEItemType.PLSQL_TYPE_ATTRIBUTE:
+                case VEItemType.PL_Cursor:
+                case VEItemType.PL_Package:
+                case VEItemType.PL_PackageBody:
+                case VEItemType.PL_View:
+                case VEItemType.PL_Table:
+                case VEItemType.PL_Type:
                     return true;
             }
             return false;
@@ -535,7 +535,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
 
             switch (item.Type)
             {
-                case VEItemType.PLSQL_PACKAGE_FUNCTION:
+                case VEItemType.PL_Package:
                 case VEItemType.PLSQL_PACKAGE_BODY_FUNCTION:
                 case VEItemType.PLSQL_PACKAGE_PROCEDURE:
                 case VEItemType.PLSQL_PACKAGE_BODY_PROCEDURE:
@@ -548,7 +548,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                 case VEItemType.PLSQL_STANDALONE_LOCAL_PACKAGE_PROCEDURE:
                 case VEItemType.PL_Cursor:
                 case VEItemType.PLSQL_PACKAGE_CURSOR:
-                case VEItemType.PLSQL_PACKAGE_BODY_CURSOR:
+                case VEItemType.PL_PackageBody:
                 case VEItemType.SQL_STATEMENT:
                     return true;
             }
@@ -569,7 +569,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
 
             switch (item.Type)
             {
-                case VEItemType.PLSQL_PACKAGE_FUNCTION:
+                case VEItemType.PL_Package:
                 case VEItemType.PLSQL_PACKAGE_BODY_FUNCTION:
                 case VEItemType.PLSQL_PACKAGE_PROCEDURE:
                 case VEItemType.PLSQL_PACKAGE_BODY_PROCEDURE:
@@ -597,7 +597,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
             {
                 case VEItemType.PL_Cursor:
                 case VEItemType.PLSQL_PACKAGE_CURSOR:
-                case VEItemType.PLSQL_PACKAGE_BODY_CURSOR:
+                case VEItemType.PL_PackageBody:
                 case VEItemType.SQL_STATEMENT:
                 case VEItemType.PLSQL_STANDALONE_LOCAL_PROCEDURE:
                 case VEItemType.PLSQL_STANDALONE_LOCAL_PACKAGE_FUNCTION:

@@ -290,7 +290,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2 {
                                 VEPlSqlServerLink link = new VEPlSqlServerLink() {
                                     LinkInfo = columnLink.LinkInfo,
                                     Name = columnLinkDetails.Alias,
-                                    DestinationType = VEItemType.SQLExpression,
+                                    DestinationType = VEItemType.PL_SQL,
                                     LinkID = columnLinkDetails.Alias,
                                     Source = sourceItem,
                                     SourceCodeExtractedId = sourceItem.SourceCodeExtractedId,
@@ -366,7 +366,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2 {
 
                     VEPlSqlServerLink link = new VEPlSqlServerLink() {
                         Name = columnLinkDetails.Alias,
-                        DestinationType = VEItemType.SQLExpression,
+                        DestinationType = VEItemType.PL_SQL,
                         LinkID = columnLinkDetails.Alias,
                         Source = sourceItem,
                         SourceCodeExtractedId = sourceItem.SourceCodeExtractedId,
@@ -491,7 +491,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2 {
 
             // Variable declarations and links with no table sources return a column link with an
             // empty Tables list, which AddToDictionary later files as a plain link.
-            if (columnLink.DestinationType == VEItemType.SQLVariableDeclaration) {
+            if (columnLink.DestinationType == VEItemType.PL_Variable) {
                 VEPlSqlServerColumnLink colLink = new VEPlSqlServerColumnLink(columnLink);
                 return colLink;
             }
@@ -554,7 +554,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2 {
                     // and column "ID" give "S1|ID".
                     string newLinkID = tempLink.LinkID + "|" + columnLink.Name;
                     columnLink.LinkID = newLinkID;
-                    columnLink.DestinationType = VEItemType.SQLExpression;
+                    columnLink.DestinationType = VEItemType.PL_SQL;
                     AddToDictionary(links, columnLink);
 
                     tableLink.LinkID = tempLink.LinkID;
@@ -563,7 +563,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2 {
                 else if (TableMapper.FindFromTableNameMapping(tableLink.Name, out tempLink)) {
                     string newLinkID = tempLink.LinkID + "|" + columnLink.Name;
                     columnLink.LinkID = newLinkID;
-                    columnLink.DestinationType = VEItemType.SQLExpression;
+                    columnLink.DestinationType = VEItemType.PL_SQL;
                     AddToDictionary(links, columnLink);
 
                     tableLink.LinkID = tempLink.LinkID;
@@ -638,7 +638,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2 {
                 if (FindFromCurrentOrParentTableSources(currentTableSources, parentTableSources, tableLink.Name, true, out tempLink)) {
                     string newLinkID = tempLink.LinkID + "|" + columnLink.Name;
                     columnLink.LinkID = newLinkID;
-                    columnLink.DestinationType = VEItemType.SQLExpression;
+                    columnLink.DestinationType = VEItemType.PL_SQL;
                     AddToDictionary(links, columnLink);
 
                     tableLink.DestinationType = VEItemType.Table;
@@ -648,7 +648,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2 {
                 else if (FindFromCurrentOrParentTableSources(currentTableSources, parentTableSources, tableLink.Name, false, out tempLink)) {
                     string newLinkID = tempLink.LinkID + "|" + columnLink.Name;
                     columnLink.LinkID = newLinkID;
-                    columnLink.DestinationType = VEItemType.SQLExpression;
+                    columnLink.DestinationType = VEItemType.PL_SQL;
                     AddToDictionary(links, columnLink);
 
                     tableLink.DestinationType = VEItemType.Table;
@@ -658,7 +658,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2 {
                 else if (TableMapper.FindFromTableAliasMaping(tableLink.Name, out tempLink)) {
                     string newLinkID = tempLink.LinkID + "|" + columnLink.Name;
                     columnLink.LinkID = newLinkID;
-                    columnLink.DestinationType = VEItemType.SQLExpression;
+                    columnLink.DestinationType = VEItemType.PL_SQL;
                     AddToDictionary(links, columnLink);
 
                     tableLink.DestinationType = VEItemType.Table;
@@ -668,7 +668,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2 {
                 else if (TableMapper.FindFromTableNameMapping(tableLink.Name, out tempLink)) {
                     string newLinkID = tempLink.LinkID + "|" + columnLink.Name;
                     columnLink.LinkID = newLinkID;
-                    columnLink.DestinationType = VEItemType.SQLExpression;
+                    columnLink.DestinationType = VEItemType.PL_SQL;
                     AddToDictionary(links, columnLink);
 
                     tableLink.DestinationType = VEItemType.Table;
@@ -746,7 +746,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2 {
                     // column. For example, "S1" and "NAME" give "S1|NAME".
                     string newLinkID = tempLink.LinkID + "|" + tableLink.Name;
                     tableLink.LinkID = newLinkID;
-                    tableLink.DestinationType = VEItemType.SQLExpression;
+                    tableLink.DestinationType = VEItemType.PL_SQL;
                     AddToDictionary(links, tableLink);
 
                     schemaLink.DestinationType = VEItemType.Table;
@@ -756,7 +756,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2 {
                 else if (FindFromCurrentOrParentTableSources(currentTableSources, parentTableSources, schemaLink.Name, false, out tempLink)) {
                     string newLinkID = tempLink.LinkID + "|" + tableLink.Name;
                     tableLink.LinkID = newLinkID;
-                    tableLink.DestinationType = VEItemType.SQLExpression;
+                    tableLink.DestinationType = VEItemType.PL_SQL;
                     AddToDictionary(links, tableLink);
 
                     schemaLink.DestinationType = VEItemType.Table;
@@ -766,7 +766,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2 {
                 else if (TableMapper.FindFromTableAliasMaping(schemaLink.Name, out tempLink)) {
                     string newLinkID = tempLink.LinkID + "|" + tableLink.Name;
                     tableLink.LinkID = newLinkID;
-                    tableLink.DestinationType = VEItemType.SQLExpression;
+                    tableLink.DestinationType = VEItemType.PL_SQL;
                     AddToDictionary(links, tableLink);
 
                     schemaLink.DestinationType = VEItemType.Table;
@@ -776,7 +776,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2 {
                 else if (TableMapper.FindFromTableNameMapping(schemaLink.Name, out tempLink)) {
                     string newLinkID = tempLink.LinkID + "|" + tableLink.Name;
                     tableLink.LinkID = newLinkID;
-                    tableLink.DestinationType = VEItemType.SQLExpression;
+                    tableLink.DestinationType = VEItemType.PL_SQL;
                     AddToDictionary(links, tableLink);
 
                     schemaLink.DestinationType = VEItemType.Table;
@@ -1129,7 +1129,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2 {
         public void AddAliasLinkToCurrentLinkScope(VEPlSqlServerLink dummyLink) {
             dummyLink.IsSqlLink = true;
 
-            if (dummyLink.DestinationType == VEItemType.SQLExpression) {
+            if (dummyLink.DestinationType == VEItemType.PL_SQL) {
                 // Only expression aliases are tagged as Alias. Derived-table links enter the scope
                 // without a LinkInfo change.
                 if (dummyLink.LinkInfo == null) dummyLink.LinkInfo = new LinkInfo() { TypeOfLink = VELinkType.PL_Column_Alias_Reference };

@@ -51,7 +51,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
             VESqlServerItem parent = item.Parent;
             while (parent != null)
             {
-                if (parent.Type == VEItemType.SchemaTSQL)
+                if (parent.Type == VEItemType.TS_Schema)
                 {
                     return parent.Name;
                 }

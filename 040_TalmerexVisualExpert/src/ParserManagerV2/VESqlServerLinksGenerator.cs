@@ -331,7 +331,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
             if (string.IsNullOrEmpty(columnLink.LinkID))
                 columnLink.LinkID = columnLink.Name;
             // Subquery-source columns are returned with no candidate tables.
-            if (columnLink.DestinationType == VEItemType.SubquerySource)
+            if (columnLink.DestinationType == VEItemType.TS_SQL_Select)
             {
                 VESqlServerColumnLink col = new VESqlServerColumnLink(columnLink);
                 return col;

@@ -89,7 +89,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                     string itemText;
                     // Procedures, functions and packages are matched by their name, not by their
                     // body text.
-                    if (item.Type == VEItemType.ProcedureTSQL || item.Type == VEItemType.FunctionTSQL || item.Type == VEItemType.PL_Package)
+                    if (item.Type == VEItemType.TS_Procedure || item.Type == VEItemType.TS_Function || item.Type == VEItemType.PL_Package)
                         itemText = item.Name.Trim().ToUpper();
                     else
                         itemText = GetItemText(data.Contents, item.StartIndex, item.EndIndex);
@@ -198,12 +198,12 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                 case VEItemType.TS_Application:
                 case VEItemType.PL_SQL:
                 case VEItemType.TS_SQL_Delete:
-                case VEItemType.Merge:
+                case VEItemType.TS_SQL_Merge:
                 case VEItemType.TS_SQL_Insert:
                 case VEItemType.TS_SQL_Select:
                 case VEItemType.TS_SQL_Update:
-                case VEItemType.ProcedureTSQL:
-                case VEItemType.FunctionTSQL:
+                case VEItemType.TS_Procedure:
+                case VEItemType.TS_Function:
                 case VEItemType.PL_Package:
                     return true;
             }

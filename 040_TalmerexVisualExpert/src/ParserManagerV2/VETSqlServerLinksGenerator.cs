@@ -121,10 +121,10 @@ namespace Talmerex.VisualExpert.ParserManagerV2
 			{
 				links2 = new List<VETSqlServerLink>();
 				// NotResolved links are never stored, and no empty bucket is created for them.
-				if ( link.TypeOfLink != VELinkType.NotResolved)
+				if ( link.TypeOfLink != VELinkType.Virtual)
 					links.Add(link.LinkID, links2);
 			}
-			if (link.TypeOfLink != VELinkType.NotResolved)
+			if (link.TypeOfLink != VELinkType.Virtual)
 				links2.Add(link);
 		}
 
@@ -166,7 +166,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
 					List<VETSqlServerColumnLink> links2 = null;
 					if (!columnLinks.TryGetValue(key, out links2))
 					{
-						if (link.Link.TypeOfLink != VELinkType.NotResolved)
+						if (link.Link.TypeOfLink != VELinkType.Virtual)
 						{
 							links2 = new List<VETSqlServerColumnLink>();
 							columnLinks.Add(key, links2);
@@ -174,7 +174,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
 					}
 					// For NotResolved links no list was created, so skipping the add here also
 					// keeps links2 from being null.
-					if (link.Link.TypeOfLink != VELinkType.NotResolved)
+					if (link.Link.TypeOfLink != VELinkType.Virtual)
 						links2.Add(link);
 				}
 			}
@@ -207,13 +207,13 @@ namespace Talmerex.VisualExpert.ParserManagerV2
 							// An unresolved expression with an alias is recorded under the alias
 							// name, keeping the original LinkInfo and Destination but the alias
 							// position.
-							if (mainLink.TypeOfLink == VELinkType.NotResolved && !string.IsNullOrEmpty(columnLink.Alias))
+							if (mainLink.TypeOfLink == VELinkType.Virtual && !string.IsNullOrEmpty(columnLink.Alias))
 							{
 								var overridedLink = new VETSqlServerLink()
 								{
 									LinkInfo = mainLink.LinkInfo,
 									Name = columnLink.Alias,
-									DestinationType = VEItemType.Alias,
+									DestinationType = VEItemType.TS_Alias_Table,
 									LinkID = columnLink.Alias,
 									Source = this.SourceItem,
 									SourceCodeExtractedId = this.SourceItem.SourceCodeExtractedId
@@ -286,7 +286,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                     var link = new VETSqlServerLink()
                     {
                         Name = columnLink.Alias,
-                        DestinationType = VEItemType.Alias,
+                        DestinationType = VEItemType.TS_Alias_Table,
                         LinkID = columnLink.Alias,
                         Source = this.SourceItem,
                         SourceCodeExtractedId = this.SourceItem.SourceCodeExtractedId
@@ -476,7 +476,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                     var linkID = destinationLink.LinkID + "|" + secondLink.Name;
                     // Override previous link
                     secondLink.LinkID = linkID;
-                    secondLink.DestinationType = VEItemType.Alias;
+                    secondLink.DestinationType = VEItemType.TS_Alias_Table;
                     // Add missing link
                     AddToDictionary(links, secondLink);
 
@@ -488,7 +488,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                     var linkID = destinationLink.LinkID + "|" + secondLink.Name;
                     // Override previous link
                     secondLink.LinkID = linkID;
-                    secondLink.DestinationType = VEItemType.Alias;
+                    secondLink.DestinationType = VEItemType.TS_Alias_Table;
                     // Add missing link
                     AddToDictionary(links, secondLink);
 
@@ -537,7 +537,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                                     previous.TypeOfLink = VELinkType.TS_Function_Reference;
                                     break;
                                 case VEItemType.View:
-                                    previous.TypeOfLink = VELinkType.ViewInFrom;
+                                    previous.TypeOfLink = VELinkType.TS_TableOrView_Reference;
                                     break;
                             }
                             if (previous.DestinationType == VEItemType.Table || previous.TypeOfLink == VELinkType.TS_TableOrView_Reference|| previous.TypeOfLink == VELinkType.OverridedItem)

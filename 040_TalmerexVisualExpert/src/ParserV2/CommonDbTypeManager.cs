@@ -21,7 +21,7 @@ namespace Talmerex.VisualExpert.ParserV2
 				case VEItemType.FakeOracleServer:
 				case VEItemType.OracleSp:
 				case VEItemType.MySqlSp:
-				case VEItemType.SQLServer:
+				case VEItemType.TS_Server:
 					result = true;
 					break;
 			}
@@ -58,11 +58,11 @@ namespace Talmerex.VisualExpert.ParserV2
 			switch (itemType)
 			{
 				case VEItemType.FakeOracleUser:
-				case VEItemType.OracleDatabaseRoot:
+				case VEItemType.PL_Database:
 				case VEItemType.MySqlSchema:
-				case VEItemType.OracleUser:
+				case VEItemType.PL_User:
 				case VEItemType.OracleDatabaseUser:
-				case VEItemType.SqlServerDatabaseSchema:
+				case VEItemType.TS_Schema:
 					result = true;
 					break;
 			}
@@ -84,19 +84,19 @@ namespace Talmerex.VisualExpert.ParserV2
 				case VEItemType.OracleAppUnknown:
 				case VEItemType.PL_Procedure:
 				case VEItemType.PL_Function:
-				case VEItemType.OraclePackage:
+				case VEItemType.PL_Package:
 				case VEItemType.PL_PackageBody:
-				case VEItemType.OracleType:
+				case VEItemType.PL_Type:
 				case VEItemType.PL_TypeBody:
 				case VEItemType.PL_Trigger:
-				case VEItemType.OracleUserTable:
+				case VEItemType.PL_Table:
 				case VEItemType.PlsqlView:
-				case VEItemType.OracleIndex:
+				case VEItemType.PL_Index:
 				case VEItemType.PL_Sequence:
 				case VEItemType.PL_Synonym:
 				case VEItemType.OraclePublicSynonym:
-				case VEItemType.OracleMaterializedView:
-				case VEItemType.OracleDBLink:
+				case VEItemType.PL_View:
+				case VEItemType.PL_DatabaseLink:
 
 				// Mysql
 				case VEItemType.MySqlTable:
@@ -104,15 +104,15 @@ namespace Talmerex.VisualExpert.ParserV2
 				// SqlServer
 				case VEItemType.TS_Table:
 				case VEItemType.TS_View:
-				case VEItemType.SqlServerStoredProcedure:
+				case VEItemType.TS_Procedure:
 				case VEItemType.SqlServerScalarFunction:
-				case VEItemType.SqlServerTableFunction:
-				case VEItemType.SqlServerIndex:
+				case VEItemType.TS_Function:
+				case VEItemType.TS_Index:
 				case VEItemType.TS_Trigger:
 				case VEItemType.SqlServerInlineFunction:
 				case VEItemType.TS_Synonym:
 				case VEItemType.TS_Sequence:
-				case VEItemType.SqlServerTableType:
+				case VEItemType.TS_Type:
 				case VEItemType.SqlServerDefinedType:
 				case VEItemType.SqlServerPartitionFunction:
 				case VEItemType.SqlServerExternalResourceFolder:
@@ -132,10 +132,10 @@ namespace Talmerex.VisualExpert.ParserV2
 			switch(itemType)
 			{
 				case VEItemType.Column:
-				case VEItemType.OracleUserTableColumn:
+				case VEItemType.PL_Column:
 				case VEItemType.MySqlTableColumn:
 				case VEItemType.SqlServerTableColumn:
-				case VEItemType.SqlServerViewColumn:
+				case VEItemType.TS_Column:
 					return true;
 				default:
 					return false;
@@ -159,7 +159,7 @@ namespace Talmerex.VisualExpert.ParserV2
 				case VEItemType.FakeOracleServer:
 				case VEItemType.OracleSp:
 				case VEItemType.MySqlSp:
-				case VEItemType.SQLServer:
+				case VEItemType.TS_Server:
 					return DBItemGroup.Servers;
 
 				// Bases
@@ -171,11 +171,11 @@ namespace Talmerex.VisualExpert.ParserV2
 
 				// Schémas
 				case VEItemType.FakeOracleUser:
-				case VEItemType.OracleDatabaseRoot:
-				case VEItemType.OracleUser:
+				case VEItemType.PL_Database:
+				case VEItemType.PL_User:
 				case VEItemType.OracleDatabaseUser:
 				case VEItemType.MySqlSchema:
-				case VEItemType.SqlServerDatabaseSchema:
+				case VEItemType.TS_Schema:
 				// SqlServerDatabaseRoot and SqlServerUser count as schemas here, but IsSchema
 				// returns false for them, so grouping and the IsSchema test disagree for these two
 				// types.
@@ -190,31 +190,31 @@ namespace Talmerex.VisualExpert.ParserV2
 				case VEItemType.OracleAppUnknown:
 				case VEItemType.PL_Procedure:
 				case VEItemType.PL_Function:
-				case VEItemType.OraclePackage:
+				case VEItemType.PL_Package:
 				case VEItemType.PL_PackageBody:
-				case VEItemType.OracleType:
+				case VEItemType.PL_Type:
 				case VEItemType.PL_TypeBody:
 				case VEItemType.PL_Trigger:
-				case VEItemType.OracleUserTable:
+				case VEItemType.PL_Table:
 				case VEItemType.PlsqlView:
-				case VEItemType.OracleIndex:
+				case VEItemType.PL_Index:
 				case VEItemType.PL_Sequence:
 				case VEItemType.PL_Synonym:
 				case VEItemType.OraclePublicSynonym:
-				case VEItemType.OracleMaterializedView:
-				case VEItemType.OracleDBLink:
+				case VEItemType.PL_View:
+				case VEItemType.PL_DatabaseLink:
 				case VEItemType.MySqlTable:
 				case VEItemType.TS_Table:
 				case VEItemType.TS_View:
-				case VEItemType.SqlServerStoredProcedure:
+				case VEItemType.TS_Procedure:
 				case VEItemType.SqlServerScalarFunction:
-				case VEItemType.SqlServerTableFunction:
-				case VEItemType.SqlServerIndex:
+				case VEItemType.TS_Function:
+				case VEItemType.TS_Index:
 				case VEItemType.TS_Trigger:
 				case VEItemType.SqlServerInlineFunction:
 				case VEItemType.TS_Synonym:
 				case VEItemType.TS_Sequence:
-				case VEItemType.SqlServerTableType:
+				case VEItemType.TS_Type:
 				case VEItemType.SqlServerDefinedType:
 				case VEItemType.SqlServerPartitionFunction:
 				case VEItemType.SqlServerExternalResourceFolder:
@@ -225,13 +225,13 @@ namespace Talmerex.VisualExpert.ParserV2
 				// Colonnes des tables, types et packages
 
 				case VEItemType.Column:
-				case VEItemType.OracleUserTableColumn:
+				case VEItemType.PL_Column:
 				case VEItemType.MySqlTableColumn:
 				case VEItemType.SqlServerTableColumn:
 				// SqlServerIndexColumn is grouped with columns here, while IsColumnObject returns
 				// false for it.
 				case VEItemType.SqlServerIndexColumn:
-				case VEItemType.SqlServerViewColumn:
+				case VEItemType.TS_Column:
 					return DBItemGroup.Columns;
 			}
 			// Any type that is not listed, such as an unmapped or newly added enum value, falls

@@ -172,22 +172,22 @@ namespace Talmerex.VisualExpert.ParserV2
 
             switch (item.Type)
             {
-                case VEItemType.PLSQL_PACKAGE_SPECIFICATION:
+                case VEItemType.PL_Package:
                     // A specification met against a package or combined package yields
                     // PLSQL_PACKAGE, e.g. PACKAGE + PLSQL_PACKAGE_SPECIFICATION.
                     if (globalItem.Type == VEItemType.Package || globalItem.Type == VEItemType.PL_Package)
                         globalItem.Type = VEItemType.PL_Package;
                     break;
                 case VEItemType.Package:
-                    if (globalItem.Type == VEItemType.PLSQL_PACKAGE_SPECIFICATION || globalItem.Type == VEItemType.PL_Package)
+                    if (globalItem.Type == VEItemType.PL_Package || globalItem.Type == VEItemType.PL_Package)
                         globalItem.Type = VEItemType.PL_Package;
                     break;
 
                 case VEItemType.PL_PackageBody:
                     // A body only upgrades a body-like item; it never turns a plain package into a
                     // body.
-                    if (globalItem.Type == VEItemType.PL_PackageBody || globalItem.Type == VEItemType.PLSQL_PACKAGE_BODY_ROUTINE)
-                        globalItem.Type = VEItemType.PLSQL_PACKAGE_BODY_ROUTINE;
+                    if (globalItem.Type == VEItemType.PL_PackageBody || globalItem.Type == VEItemType.PL_PackageBody)
+                        globalItem.Type = VEItemType.PL_PackageBody;
                     break;
 
                 case VEItemType.PL_PackageBody:
@@ -205,19 +205,19 @@ namespace Talmerex.VisualExpert.ParserV2
                         globalItem.Type = VEItemType.SQL_SERVER_ROUTINE;
                     break;
                 case VEItemType.Trigger:
-                    if (globalItem.Type == VEItemType.TS_Trigger || globalItem.Type == VEItemType.PLSQL_TRIGGER_ROUTINE)
-                        globalItem.Type = VEItemType.PLSQL_TRIGGER_ROUTINE;
+                    if (globalItem.Type == VEItemType.TS_Trigger || globalItem.Type == VEItemType.PL_Trigger)
+                        globalItem.Type = VEItemType.PL_Trigger;
                     break;
                 case VEItemType.TS_Trigger:
-                    if (globalItem.Type == VEItemType.Trigger || globalItem.Type == VEItemType.PLSQL_TRIGGER_ROUTINE)
-                        globalItem.Type = VEItemType.PLSQL_TRIGGER_ROUTINE;
+                    if (globalItem.Type == VEItemType.Trigger || globalItem.Type == VEItemType.PL_Trigger)
+                        globalItem.Type = VEItemType.PL_Trigger;
                     break;
-                case VEItemType.TYPE:
+                case VEItemType.PL_Type:
                     if (globalItem.Type == VEItemType.PlSqlType || globalItem.Type == VEItemType.SQL_SERVER_TYPE_ROUTINE)
                         globalItem.Type = VEItemType.SQL_SERVER_TYPE_ROUTINE;
                     break;
                 case VEItemType.PlSqlType:
-                    if (globalItem.Type == VEItemType.TYPE || globalItem.Type == VEItemType.SQL_SERVER_TYPE_ROUTINE)
+                    if (globalItem.Type == VEItemType.PL_Type || globalItem.Type == VEItemType.SQL_SERVER_TYPE_ROUTINE)
                         globalItem.Type = VEItemType.SQL_SERVER_TYPE_ROUTINE;
                     break;
                 case VEItemType.PL_TypeBody:
@@ -436,7 +436,7 @@ namespace Talmerex.VisualExpert.ParserV2
         {
             if (foundItem.Children.Count > 0)
             {
-                var parameterItems = foundItem.Children.Where(x => x.Value.Type == VEItemType.SQL_SERVER_FUNCTION_PARAMETER).Select(x => x.Value).ToList();
+                var parameterItems = foundItem.Children.Where(x => x.Value.Type == VEItemType.GenericParameter).Select(x => x.Value).ToList();
                 return new List<VESqlServerItem>(parameterItems.Cast<VESqlServerItem>());
             }
             else return null;

@@ -40,7 +40,7 @@ namespace Talmerex.VisualExpert.ParserV2
         /// </summary>
         public void Merge(VESqlServerItem localItem, VEParserItemBase globalItem, VEParserItemBase globalItemParent)
         { 
-            if (localItem.Type == VEItemType.QueryExpressionSelect)
+            if (localItem.Type == VEItemType.PL_SQL_Select)
             {
                 return;
             }
@@ -248,55 +248,55 @@ namespace Talmerex.VisualExpert.ParserV2
             // needed when merging different versions of an item
             switch (item.Type)
             {
-                case VEItemType.Tsql_TableColumnReference:
+                case VEItemType.TS_Column:
                     if (globalItem.Type == VEItemType.Tsql_ProcedureParameterReference
-                        || globalItem.Type == VEItemType.PlSql_TableColumnReference)
-                        globalItem.Type = VEItemType.PlSql_TableColumnReference;
+                        || globalItem.Type == VEItemType.PL_Column)
+                        globalItem.Type = VEItemType.PL_Column;
                     break;
                 case VEItemType.Tsql_ProcedureParameterReference:
-                    if (globalItem.Type == VEItemType.Tsql_TableColumnReference 
-                        || globalItem.Type == VEItemType.PlSql_TableColumnReference)
-                        globalItem.Type = VEItemType.PlSql_TableColumnReference;
+                    if (globalItem.Type == VEItemType.TS_Column 
+                        || globalItem.Type == VEItemType.PL_Column)
+                        globalItem.Type = VEItemType.PL_Column;
                     break;
-                case VEItemType.Tsql_FunctionReference:
-                    if (globalItem.Type == VEItemType.Tsql_ProcedureReference 
-                        || globalItem.Type == VEItemType.PlSql_FunctionReference)
-                        globalItem.Type = VEItemType.PlSql_FunctionReference;
+                case VEItemType.TS_Function:
+                    if (globalItem.Type == VEItemType.TS_Procedure 
+                        || globalItem.Type == VEItemType.PL_Function)
+                        globalItem.Type = VEItemType.PL_Function;
                     break;
-                case VEItemType.Tsql_ProcedureReference:
+                case VEItemType.TS_Procedure:
                     // A procedure reference merged with a function reference becomes a table
                     // column reference, unlike the function reference case above.
-                    if (globalItem.Type == VEItemType.Tsql_FunctionReference 
-                        || globalItem.Type == VEItemType.PlSql_TableColumnReference)
-                        globalItem.Type = VEItemType.PlSql_TableColumnReference;
+                    if (globalItem.Type == VEItemType.TS_Function 
+                        || globalItem.Type == VEItemType.PL_Column)
+                        globalItem.Type = VEItemType.PL_Column;
                     break;
                 case VEItemType.Tsql_ScalarVariable:
-                    if (globalItem.Type == VEItemType.Tsql_CursorVariable 
-                        || globalItem.Type == VEItemType.PlSql_ScalarVariable)
-                        globalItem.Type = VEItemType.PlSql_ScalarVariable;
+                    if (globalItem.Type == VEItemType.TS_Cursor 
+                        || globalItem.Type == VEItemType.PL_Variable)
+                        globalItem.Type = VEItemType.PL_Variable;
                     break;
-                case VEItemType.Tsql_CursorVariable:
+                case VEItemType.TS_Cursor:
                     if (globalItem.Type == VEItemType.Tsql_ScalarVariable 
-                        || globalItem.Type == VEItemType.PlSql_ScalarVariable)
-                        globalItem.Type = VEItemType.PlSql_ScalarVariable;
+                        || globalItem.Type == VEItemType.PL_Variable)
+                        globalItem.Type = VEItemType.PL_Variable;
                     break;
-                case VEItemType.Tsql_ParameterVariable:
+                case VEItemType.TS_Parameter:
                     if (globalItem.Type == VEItemType.Tsql_ProcedureParameter 
                         || globalItem.Type == VEItemType.PL_Parameter)
                         globalItem.Type = VEItemType.PL_Parameter;
                     break;
                 case VEItemType.Tsql_ProcedureParameter:
-                    if (globalItem.Type == VEItemType.Tsql_ParameterVariable 
+                    if (globalItem.Type == VEItemType.TS_Parameter 
                         || globalItem.Type == VEItemType.PL_Parameter)
                         globalItem.Type = VEItemType.PL_Parameter;
                     break;
-                case VEItemType.Tsql_LabelVariable:
-                    if (globalItem.Type == VEItemType.Tsql_TableReference 
+                case VEItemType.TS_Variable:
+                    if (globalItem.Type == VEItemType.TS_Table 
                         || globalItem.Type == VEItemType.PlSql_LabelDeclaration)
                         globalItem.Type = VEItemType.PlSql_LabelDeclaration;
                     break;
-                case VEItemType.Tsql_TableReference:
-                    if (globalItem.Type == VEItemType.Tsql_LabelVariable 
+                case VEItemType.TS_Table:
+                    if (globalItem.Type == VEItemType.TS_Variable 
                         || globalItem.Type == VEItemType.PlSql_LabelDeclaration)
                         globalItem.Type = VEItemType.PlSql_LabelDeclaration;
                     break;
@@ -504,7 +504,7 @@ namespace Talmerex.VisualExpert.ParserV2
         {
             if(foundItem.Children.Count > 0)
             {
-                var paramSource = foundItem.Children.Where(x => x.Value.Type == VEItemType.PlSql_ParameterDeclaration).Select(x => x.Value).ToList();
+                var paramSource = foundItem.Children.Where(x => x.Value.Type == VEItemType.PL_Parameter).Select(x => x.Value).ToList();
                 return new List<VESqlServerItem>(paramSource.Cast<VESqlServerItem>());
             }
 
@@ -583,12 +583,12 @@ namespace Talmerex.VisualExpert.ParserV2
         {
            switch(item.Type)
            {
-               case (VEItemType.PlSql_ConstructorDeclaration):
+               case (VEItemType.PL_Constructor):
                case (VEItemType.PlSql_FunctionDeclaration):
                case (VEItemType.PlSql_ProcedureDeclaration):
-               case (VEItemType.PlSql_MainFunction):
-               case (VEItemType.PlSql_MainProcedure):
-               case (VEItemType.PlSql_PackageMethodDeclaration):
+               case (VEItemType.PL_Function):
+               case (VEItemType.PL_Procedure):
+               case (VEItemType.PL_Package):
                 return true;
            }
            return false;
@@ -599,7 +599,7 @@ namespace Talmerex.VisualExpert.ParserV2
             if(parent == null)
                 return false;
 
-            return (parent.Type == VEItemType.Tsql_CursorVariable) ? false : true;
+            return (parent.Type == VEItemType.TS_Cursor) ? false : true;
         }
 
         public static int GetOverloadsCount(VEParserItemBase item)

@@ -188,7 +188,7 @@ namespace Talmerex.VisualExpert.ParserV2
         private void GetAllDatabaseLinkItems(VEParserItemBase applicationItem, ref Dictionary<string, VEParserItemBase> items)
         {
             if (!items.ContainsKey(applicationItem.ParserId))
-                if (applicationItem.Type == VEItemType.TypeDatabaseLink)
+                if (applicationItem.Type == VEItemType.PL_DatabaseLink)
                     items.Add(applicationItem.ParserId, applicationItem);
 
             foreach (VEParserItemBase itemBase in applicationItem.Children.Values)
@@ -207,18 +207,18 @@ namespace Talmerex.VisualExpert.ParserV2
             foreach (VEParserItemBase veParserItemBase in items.Values)
             {
                 Setup.TasksCancellationToken.ThrowIfCancellationRequested();
-                if (veParserItemBase.Type != VEItemType.TypeProcedure &&
-                    veParserItemBase.Type != VEItemType.TypeFunction &&
-                    veParserItemBase.Type != VEItemType.TypeProcedureBody &&
-                    veParserItemBase.Type != VEItemType.TypeTriggerCompoundBody &&
-                    veParserItemBase.Type != VEItemType.TypeTriggerBody)
+                if (veParserItemBase.Type != VEItemType.PL_Procedure &&
+                    veParserItemBase.Type != VEItemType.PL_Function &&
+                    veParserItemBase.Type != VEItemType.PL_ProcedureBody &&
+                    veParserItemBase.Type != VEItemType.PL_Trigger &&
+                    veParserItemBase.Type != VEItemType.PL_Trigger)
                     continue;
 
                 VESqlServerItem vbrdParserItemBase = veParserItemBase as VESqlServerItem;
                 string parserIdForInterfaceCode = "";
                 string parserIdForInterfaceModification = "#B";
-                if (vbrdParserItemBase.Type == VEItemType.TypeProcedureBody ||
-                    vbrdParserItemBase.Type == VEItemType.TypeTriggerCompoundBody)
+                if (vbrdParserItemBase.Type == VEItemType.PL_ProcedureBody ||
+                    vbrdParserItemBase.Type == VEItemType.PL_Trigger)
                 {
                     int index = vbrdParserItemBase.ParserId.LastIndexOf("#", StringComparison.Ordinal);
                     if (index == -1)
@@ -234,8 +234,8 @@ namespace Talmerex.VisualExpert.ParserV2
                     // interface. The parent's id is rewritten the same way, then swapped into the
                     // child's id. For example, parent "PKG#12" becomes "PKG#B#12", so "PKG#12|P"
                     // becomes "PKG#B#12|P".
-                    if (vbrdParserItemBase.Parent.Type == VEItemType.TypeProcedureBody ||
-                        vbrdParserItemBase.Parent.Type == VEItemType.TypeTriggerCompoundBody)
+                    if (vbrdParserItemBase.Parent.Type == VEItemType.PL_ProcedureBody ||
+                        vbrdParserItemBase.Parent.Type == VEItemType.PL_Trigger)
                     {
                         string result = vbrdParserItemBase.Parent.ParserId;
                         int index = result.LastIndexOf("#", StringComparison.Ordinal);
@@ -314,14 +314,14 @@ namespace Talmerex.VisualExpert.ParserV2
             int id = -1;
             switch (item.Type)
             {
-                case VEItemType.TypeDatabase:
+                case VEItemType.PL_Database:
                     id = (int)VEDisplayIconType.PL_Database;
                     break;
-                case VEItemType.TypePackageBody:
+                case VEItemType.PL_PackageBody:
                     id = (int)VEDisplayIconType.PL_PackageBody;
-                    item.Type = VEItemType.TypeSchema;
+                    item.Type = VEItemType.PL_Schema;
                     break;
-                case VEItemType.TypeSchema:
+                case VEItemType.PL_Schema:
                     id = (int)VEDisplayIconType.PL_Schema;
                     break;
                 case VEItemType.TypeCluster:
@@ -330,49 +330,49 @@ namespace Talmerex.VisualExpert.ParserV2
                 case VEItemType.TypeClusterHash:
                     id = (int)VEDisplayIconType.PL_Cluster;
                     break;
-                case VEItemType.TypeTable:
+                case VEItemType.PL_Table:
                     id = (int)VEDisplayIconType.PL_Table;
-                    item.Type = VEItemType.TypeTableRemote;
+                    item.Type = VEItemType.PL_Table;
                     break;
-                case VEItemType.TypeIndex:
+                case VEItemType.PL_Index:
                     id = (int)VEDisplayIconType.PL_Index;
-                    item.Type = VEItemType.TypeTableRemote;
+                    item.Type = VEItemType.PL_Table;
                     break;
-                case VEItemType.TypeConstraintNotNull:
+                case VEItemType.PL_Not_Null_Key:
                     id = (int)VEDisplayIconType.PL_Not_Null_Key;
-                    item.Type = VEItemType.TypeTableRemote;
+                    item.Type = VEItemType.PL_Table;
                     break;
-                case VEItemType.TypeView:
+                case VEItemType.PL_View:
                     id = (int)VEDisplayIconType.PL_View;
-                    item.Type = VEItemType.TypeTableRemote;
+                    item.Type = VEItemType.PL_Table;
                     break;
                 case VEItemType.TypeMaterializedView:
                     id = (int)VEDisplayIconType.PL_Materialized_View_Log;
-                    item.Type = VEItemType.TypeTableRemote;
+                    item.Type = VEItemType.PL_Table;
                     break;
-                case VEItemType.TypeProcedure:
+                case VEItemType.PL_Procedure:
                     id = item.SourceCodeExtractedId == -1
                         ? (int)VEDisplayIconType.PL_VirtualProcedure
                         : (int)VEDisplayIconType.PL_Procedure;
                     break;
-                case VEItemType.TypeFunction:
+                case VEItemType.PL_Function:
                     id = item.SourceCodeExtractedId == -1
                         ? (int)VEDisplayIconType.PL_VirtualProcedure
                         : (int)VEDisplayIconType.PL_Function;
                     break;
-                case VEItemType.TypeCursor:
+                case VEItemType.PL_Cursor:
                     id = (int)VEDisplayIconType.PL_Cursor;
                     break;
-                case VEItemType.TypeSequence:
+                case VEItemType.PL_Sequence:
                     id = (int)VEDisplayIconType.PL_Sequence;
                     break;
-                case VEItemType.TypeColumn:
+                case VEItemType.PL_Column:
                     id = (int)SetColumnConstraintDisplayIcon(item);
                     break;
-                case VEItemType.TypeSynonym:
+                case VEItemType.PL_Synonym:
                     id = (int)VEDisplayIconType.PL_Synonym;
                     break;
-                case VEItemType.TypeForeignKey:
+                case VEItemType.PL_Foreign_Key:
                     // Foreign keys get no icon. Their column links are removed instead.
                     RemoveForeignKeyColumnsAssociationLinks(item);
                     break;
@@ -392,10 +392,10 @@ namespace Talmerex.VisualExpert.ParserV2
             int id = -1;
             switch (item.Type)
             {
-                case VEItemType.TypeDatabase:
+                case VEItemType.PL_Database:
                     id = (int)VEDisplayIconType.PL_Database_Remote;
                     break;
-                case VEItemType.TypeSchema:
+                case VEItemType.PL_Schema:
                     id = (int)VEDisplayIconType.PL_Schema_Remote;
                     break;
                 case VEItemType.TypeCluster:
@@ -404,49 +404,49 @@ namespace Talmerex.VisualExpert.ParserV2
                 case VEItemType.TypeClusterHash:
                     id = (int)VEDisplayIconType.PL_Cluster_Remote;
                     break;
-                case VEItemType.TypeTable:
+                case VEItemType.PL_Table:
                     id = (int)VEDisplayIconType.PL_Table_Remote;
-                    item.Type = VEItemType.TypeTableRemote;
+                    item.Type = VEItemType.PL_Table;
                     break;
-                case VEItemType.TypeIndex:
+                case VEItemType.PL_Index:
                     id = (int)VEDisplayIconType.PL_Index_Remote;
-                    item.Type = VEItemType.TypeTableRemote;
+                    item.Type = VEItemType.PL_Table;
                     break;
-                case VEItemType.TypeConstraintNotNull:
+                case VEItemType.PL_Not_Null_Key:
                     id = (int)VEDisplayIconType.PL_Not_Null_Key_Remote;
-                    item.Type = VEItemType.TypeTableRemote;
+                    item.Type = VEItemType.PL_Table;
                     break;
-                case VEItemType.TypeView:
+                case VEItemType.PL_View:
                     id = (int)VEDisplayIconType.PL_View_Remote;
-                    item.Type = VEItemType.TypeTableRemote;
+                    item.Type = VEItemType.PL_Table;
                     break;
                 case VEItemType.TypeMaterializedView:
                     id = (int)VEDisplayIconType.PL_View_Remote;
-                    item.Type = VEItemType.TypeTableRemote;
+                    item.Type = VEItemType.PL_Table;
                     break;
-                case VEItemType.TypeProcedure:
+                case VEItemType.PL_Procedure:
                     id = item.SourceCodeExtractedId == -1
                         ? (int)VEDisplayIconType.PL_VirtualProcedure
                         : (int)VEDisplayIconType.PL_Procedure_Remote;
                     break;
-                case VEItemType.TypeFunction:
+                case VEItemType.PL_Function:
                     id = item.SourceCodeExtractedId == -1
                         ? (int)VEDisplayIconType.PL_VirtualProcedure
                         : (int)VEDisplayIconType.PL_Function_Remote;
                     break;
-                case VEItemType.TypeCursor:
+                case VEItemType.PL_Cursor:
                     id = (int)VEDisplayIconType.PL_Cursor_Remote;
                     break;
-                case VEItemType.TypeSequence:
+                case VEItemType.PL_Sequence:
                     id = (int)VEDisplayIconType.PL_Sequence_Remote;
                     break;
-                case VEItemType.TypeColumn:
+                case VEItemType.PL_Column:
                     id = (int) SetColumnConstraintRemoteDisplayIcon(item);
                     break;
-                case VEItemType.TypeSynonym:
+                case VEItemType.PL_Synonym:
                     id = (int)VEDisplayIconType.PL_Synonym_Remote;
                     break;
-                case VEItemType.TypeForeignKey:
+                case VEItemType.PL_Foreign_Key:
                     RemoveForeignKeyColumnsAssociationLinks(item);
                     break;
 
@@ -482,10 +482,10 @@ namespace Talmerex.VisualExpert.ParserV2
             {
                 switch (veParserItemBase.Type)
                 {
-                    case VEItemType.TypeConstraint:
+                    case VEItemType.PL_Constraint:
                         relationCount++;
                         break;
-                    case VEItemType.TypeForeignKey:
+                    case VEItemType.PL_Foreign_Key:
                         relationCount = relationCount + 2;
                         break;
 
@@ -558,10 +558,10 @@ namespace Talmerex.VisualExpert.ParserV2
             {
                 switch (veParserItemBase.Type)
                 {
-                    case VEItemType.TypeConstraint:
+                    case VEItemType.PL_Constraint:
                         relationCount++;
                         break;
-                    case VEItemType.TypeForeignKey:
+                    case VEItemType.PL_Foreign_Key:
                         relationCount = relationCount + 2;
                         break;
 
@@ -659,7 +659,7 @@ namespace Talmerex.VisualExpert.ParserV2
                         // last part of the parent id, added under the global database.
                         string idWithOutDeclaration = childItem.ParentId.GetLastPartInID();
                         string handledId = PLSQLSQLLinksResolver.HandleQuotes(Data.GlobalDatabase, ref idWithOutDeclaration);
-                        parentItem = CreateVirtualItem(handledId, idWithOutDeclaration, VEItemType.TypeDatabase);
+                        parentItem = CreateVirtualItem(handledId, idWithOutDeclaration, VEItemType.PL_Database);
 
                         VEParserItemBase parent = parentItem;
                         AddToParent(Data.GlobalDatabase, ref parent);
@@ -684,7 +684,7 @@ namespace Talmerex.VisualExpert.ParserV2
                                     string handledIdJustSchema = PLSQLSQLLinksResolver.HandleQuotes(Data.GlobalSchema, ref idJustSchema);
                                     if (!Data.GlobalDeclarations.TryGetValue(handledIdJustSchema, out parentItem))
                                     {
-                                        parentItem = CreateVirtualItem(handledIdJustSchema, idJustSchema, VEItemType.TypeSchema);
+                                        parentItem = CreateVirtualItem(handledIdJustSchema, idJustSchema, VEItemType.PL_Schema);
                                         VEParserItemBase schemaItem = parentItem;
                                         AddToParent(Data.GlobalSchema, ref schemaItem);
                                     }
@@ -699,7 +699,7 @@ namespace Talmerex.VisualExpert.ParserV2
                                     string handledIdDatabase = PLSQLSQLLinksResolver.HandleQuotes(Data.GlobalDatabase, ref idDatabase);
                                     if (!Data.GlobalDeclarations.TryGetValue(handledIdDatabase, out VESqlServerItem parentDatabaseItem))
                                     {
-                                        parentDatabaseItem = CreateVirtualItem(handledIdDatabase, idDatabase, VEItemType.TypeDatabase);
+                                        parentDatabaseItem = CreateVirtualItem(handledIdDatabase, idDatabase, VEItemType.PL_Database);
                                         VEParserItemBase schemaItem = parentDatabaseItem;
                                         AddToParent(Data.GlobalDatabase, ref schemaItem);
                                     }
@@ -708,7 +708,7 @@ namespace Talmerex.VisualExpert.ParserV2
                                     string handledIdSchema = PLSQLSQLLinksResolver.HandleQuotes(parentDatabaseItem, ref idSchema);
                                     if (!Data.GlobalDeclarations.TryGetValue(handledIdSchema, out parentItem))
                                     {
-                                        parentItem = CreateVirtualItem(handledIdSchema, idSchema, VEItemType.TypeSchema);
+                                        parentItem = CreateVirtualItem(handledIdSchema, idSchema, VEItemType.PL_Schema);
                                         VEParserItemBase schemaItem = parentItem;
                                         AddToParent(parentDatabaseItem, ref schemaItem);
                                     }
@@ -732,7 +732,7 @@ namespace Talmerex.VisualExpert.ParserV2
                                     string handledIdDatabase = PLSQLSQLLinksResolver.HandleQuotes(parentServerItem, ref idDatabase);
                                     if (!Data.GlobalDeclarations.TryGetValue(handledIdDatabase, out VESqlServerItem parentDatabaseItem))
                                     {
-                                        parentDatabaseItem = CreateVirtualItem(handledIdDatabase, idDatabase, VEItemType.TypeDatabase);
+                                        parentDatabaseItem = CreateVirtualItem(handledIdDatabase, idDatabase, VEItemType.PL_Database);
                                         VEParserItemBase schemaItem = parentDatabaseItem;
                                         AddToParent(parentServerItem, ref schemaItem);
                                     }
@@ -741,7 +741,7 @@ namespace Talmerex.VisualExpert.ParserV2
                                     string handledIdSchema = PLSQLSQLLinksResolver.HandleQuotes(parentDatabaseItem, ref idSchema);
                                     if (!Data.GlobalDeclarations.TryGetValue(handledIdSchema, out parentItem))
                                     {
-                                        parentItem = CreateVirtualItem(handledIdSchema, idSchema, VEItemType.TypeSchema);
+                                        parentItem = CreateVirtualItem(handledIdSchema, idSchema, VEItemType.PL_Schema);
                                         VEParserItemBase schemaItem = parentItem;
                                         AddToParent(parentDatabaseItem, ref schemaItem);
                                     }

@@ -1097,7 +1097,7 @@ namespace Talmerex.VisualExpert.ParserV2
                 if (link.LinkInfo != null && link.LinkInfo.TypeOfLink == VELinkType.ColumnInReturningClause)
                 {
                     parentItem = link.Source;
-                    type = VEItemType.ColumnAlias;
+                    type = VEItemType.PL_Column;
                 }
             }
 
@@ -1172,7 +1172,7 @@ namespace Talmerex.VisualExpert.ParserV2
             // In C#, && binds tighter than ||. So this fires for every FromClauseAlias, or for a
             // PLSQL_VARIABLE whose source is a database link.
             if (link.TypeOfLink == VELinkType.PL_TableOrView_Alias_Reference || 
-                link.Source != null && link.Source.Type == VEItemType.GlobalDatabaseLink && 
+                link.Source != null && link.Source.Type == VEItemType.PL_DatabaseLink && 
                 link.TypeOfLink == VELinkType.PL_Variable_Reference)
             {
                 //FromClauseAlias refers to database link alias or data link name alias
@@ -1213,7 +1213,7 @@ namespace Talmerex.VisualExpert.ParserV2
 
             // Only the first identifier of a chain can be a schema, so dependant links skip this
             // lookup.
-            if (link.Previous == null && (link.TypeOfLink == VELinkType.Schema_Reference || link.DestinationType == VEItemType.GlobalSchema))
+            if (link.Previous == null && (link.TypeOfLink == VELinkType.Schema_Reference || link.DestinationType == VEItemType.PL_Schema))
             {
                 item = Finder.FindDatabaseObject(link);
                 if (item != null)
@@ -1776,7 +1776,7 @@ namespace Talmerex.VisualExpert.ParserV2
                 if (item == null)
                 {
                     item = CreateDatabaseLinkVirtualItem(link,
-                        VEItemType.GlobalDatabaseLink,
+                        VEItemType.PL_DatabaseLink,
                         containerSchemaItem as VESqlServerItem ?? Data.GlobalSchema);
                 }
             }
@@ -1797,18 +1797,18 @@ namespace Talmerex.VisualExpert.ParserV2
                 if (linkTarget.IsTargetDatabase)
                 {
                     link.TypeOfLink = VELinkType.Database_Reference;
-                    link.DestinationType = VEItemType.GlobalServer;
+                    link.DestinationType = VEItemType.PL_Server;
                     var dbItem = Finder.FindObject(Data.GlobalServer, link.Name);
                     if (dbItem == null)
                     {
-                        dbItem = CreateVirtualItemOnly(link, VEItemType.GlobalServer, Data.GlobalServer);
+                        dbItem = CreateVirtualItemOnly(link, VEItemType.PL_Server, Data.GlobalServer);
                     }
                     SetLinkDestination(dbItem, link);
                 }
                 else
                 {
                     link.TypeOfLink = VELinkType.Schema_Reference;
-                    link.DestinationType = VEItemType.GlobalSchema;
+                    link.DestinationType = VEItemType.PL_Schema;
                     ResolveSchema(link);
                 }
             }
@@ -1830,7 +1830,7 @@ namespace Talmerex.VisualExpert.ParserV2
 
             if (!item.IsSchemaObject())
             {
-                item = CreateVirtualItemOnly(link, VEItemType.GlobalSchema, Data.GlobalDatabase);
+                item = CreateVirtualItemOnly(link, VEItemType.PL_Schema, Data.GlobalDatabase);
             }
 
             SetLinkDestination(item, link);
@@ -1946,36 +1946,36 @@ namespace Talmerex.VisualExpert.ParserV2
             //Update Display Icon only if Source is a synonym
             if (link.Source != null && link.Source.Type == VEItemType.TS_Synonym)
             {
-                VEDataLineageIconType iconType = default;
+                VEDisplayIconType iconType = default;
                 switch (item.Type)
                 {                    
                     case VEItemType.Package:
-                    case VEItemType.FunctionPackage:
-                        iconType = VEDataLineageIconType.Package;
+                    case VEItemType.PL_Package:
+                        iconType = VEDisplayIconType.PL_PackageBody_Synonym;
                         break;
                     case VEItemType.Function:
                     case VEItemType.GlobalFunction:
-                        iconType = VEDataLineageIconType.UserFunction;
+                        iconType = VEDisplayIconType.PL_FunctionBody_Synonym;
                         break;
                     case VEItemType.DB_Procedure:
-                    case VEItemType.GlobalProcedure:
-                        iconType = VEDataLineageIconType.Procedure;
+                    case VEItemType.PL_Procedure:
+                        iconType = VEDisplayIconType.PL_ProcedureBody_Synonym;
                         break;
-                    case VEItemType.GlobalTable:
-                        iconType = VEDataLineageIconType.Table;
+                    case VEItemType.PL_Table:
+                        iconType = VEDisplayIconType.PL_Table_Synonym;
                         break;
                     case VEItemType.View:
-                        iconType = VEDataLineageIconType.View;
+                        iconType = VEDisplayIconType.PL_View_Synonym;
                         break;
                     case VEItemType.DB_Sequence:
-                        iconType = VEDataLineageIconType.Sequence;
+                        iconType = VEDisplayIconType.PL_Sequence_Synonym;
                         break;
-                    case VEItemType.RowType:
-                        iconType = VEDataLineageIconType.RowType;
+                    case VEItemType.PL_Type:
+                        iconType = VEDisplayIconType.PL_Subtype_Synonym;
                         break;
                     case VEItemType.DB_Type:
                     case VEItemType.PL_TypeBody:
-                        iconType = VEDataLineageIconType.Type;
+                        iconType = VEDisplayIconType.PL_Subtype_Synonym;
                         break;
                     default:
                         return;
@@ -2031,13 +2031,13 @@ namespace Talmerex.VisualExpert.ParserV2
                 case VELinkType.FetchInto:
                     if (item.Type == VEItemType.Undefined)
                     {
-                        item.Type = VEItemType.GlobalTable;
+                        item.Type = VEItemType.PL_Table;
                     }
                     break;
                 case VELinkType.VariableType:
                     if (item.Type == VEItemType.Undefined)
                     {
-                        item.Type = VEItemType.GlobalSchema;
+                        item.Type = VEItemType.PL_Schema;
                     }
                     break;
 
@@ -2141,11 +2141,11 @@ namespace Talmerex.VisualExpert.ParserV2
             switch (link.TypeOfLink)
             {
                 case VELinkType.PL_DatabaseLink_Reference:
-                    return CreateVirtualItemOnly(link, VEItemType.GlobalDatabaseLink, Data.GlobalSchema);
+                    return CreateVirtualItemOnly(link, VEItemType.PL_DatabaseLink, Data.GlobalSchema);
                 case VELinkType.PL_TableOrView_Reference:
                     return CreateItemsAll(link);
                 case VELinkType.Schema_Reference:
-                    return CreateVirtualItemOnly(link, VEItemType.GlobalSchema, Data.GlobalDatabase);
+                    return CreateVirtualItemOnly(link, VEItemType.PL_Schema, Data.GlobalDatabase);
                 default:
                     return CreateVirtualItemOnly(link, VEItemType.Undefined, Data.GlobalApplication);
             }
@@ -2167,25 +2167,25 @@ namespace Talmerex.VisualExpert.ParserV2
                     if (item != null)
                         return item;
                    
-                    return CreateVirtualItemOnly(link, VEItemType.GlobalTable, containerSchemaItem as VESqlServerItem ?? Data.GlobalSchema);                   
+                    return CreateVirtualItemOnly(link, VEItemType.PL_Table, containerSchemaItem as VESqlServerItem ?? Data.GlobalSchema);                   
                 case 2:
                     var parent = schemaItem;
-                    return CreateVirtualItemOnly(pseudoComputedNames[1], VEItemType.GlobalTable, parent);                   
+                    return CreateVirtualItemOnly(pseudoComputedNames[1], VEItemType.PL_Table, parent);                   
                 case 3:
                     databaseLinkItem = Finder.FindDatabaseLinkItem(pseudoComputedNames[0]);
                     if (databaseLinkItem == null)
                     {
                         databaseLinkItem = Finder.FindObjectInContainerSchema(link, pseudoComputedNames[0], out containerSchemaItem);
                         if (databaseLinkItem == null)
-                            databaseLinkItem = CreateVirtualItemOnly(pseudoComputedNames[0], VEItemType.GlobalDatabaseLink, containerSchemaItem as VESqlServerItem ?? Data.GlobalSchema);
+                            databaseLinkItem = CreateVirtualItemOnly(pseudoComputedNames[0], VEItemType.PL_DatabaseLink, containerSchemaItem as VESqlServerItem ?? Data.GlobalSchema);
                     }
 
                     // When the middle part equals the global schema name, the table is placed
                     // directly under the database link, with no extra schema level.
                     if (String.Equals(pseudoComputedNames[1], Data.GlobalSchema.Name, StringComparison.OrdinalIgnoreCase))
                         schema = databaseLinkItem;
-                    else schema = CreateVirtualItemOnly(pseudoComputedNames[1], VEItemType.GlobalSchema, databaseLinkItem);
-                    globalTable = CreateVirtualItemOnly(pseudoComputedNames[2], VEItemType.GlobalTable, schema);
+                    else schema = CreateVirtualItemOnly(pseudoComputedNames[1], VEItemType.PL_Schema, databaseLinkItem);
+                    globalTable = CreateVirtualItemOnly(pseudoComputedNames[2], VEItemType.PL_Table, schema);
                     return globalTable;
                 default:
                     item = Finder.FindObjectInContainerSchema(link, out containerSchemaItem);
@@ -2208,23 +2208,23 @@ namespace Talmerex.VisualExpert.ParserV2
                     if (item != null)
                         return item;
 
-                    return CreateVirtualItemOnly(link, VEItemType.GlobalTable, containerSchemaItem as VESqlServerItem ?? Data.GlobalSchema);
+                    return CreateVirtualItemOnly(link, VEItemType.PL_Table, containerSchemaItem as VESqlServerItem ?? Data.GlobalSchema);
                 case 2:
-                    schema = CreateVirtualItemOnly(pseudoComputedNames[0], VEItemType.GlobalSchema, Data.GlobalDatabase);
-                    return CreateVirtualItemOnly(pseudoComputedNames[1], VEItemType.GlobalTable, schema);
+                    schema = CreateVirtualItemOnly(pseudoComputedNames[0], VEItemType.PL_Schema, Data.GlobalDatabase);
+                    return CreateVirtualItemOnly(pseudoComputedNames[1], VEItemType.PL_Table, schema);
                 case 3:
                     databaseLinkItem = Finder.FindDatabaseLinkItem(pseudoComputedNames[0]);
                     if (databaseLinkItem == null)
                     {
                         databaseLinkItem = Finder.FindObjectInContainerSchema(link, pseudoComputedNames[0], out containerSchemaItem);
                         if (databaseLinkItem == null)
-                            databaseLinkItem = CreateVirtualItemOnly(pseudoComputedNames[0], VEItemType.GlobalDatabaseLink, containerSchemaItem as VESqlServerItem ?? Data.GlobalSchema);
+                            databaseLinkItem = CreateVirtualItemOnly(pseudoComputedNames[0], VEItemType.PL_DatabaseLink, containerSchemaItem as VESqlServerItem ?? Data.GlobalSchema);
                     }
 
                     if (String.Equals(pseudoComputedNames[1], Data.GlobalSchema.Name, StringComparison.OrdinalIgnoreCase)) 
                         schema = databaseLinkItem;
-                    else schema = CreateVirtualItemOnly(pseudoComputedNames[1], VEItemType.GlobalSchema, databaseLinkItem);
-                    globalTable = CreateVirtualItemOnly(pseudoComputedNames[2], VEItemType.GlobalTable, schema);
+                    else schema = CreateVirtualItemOnly(pseudoComputedNames[1], VEItemType.PL_Schema, databaseLinkItem);
+                    globalTable = CreateVirtualItemOnly(pseudoComputedNames[2], VEItemType.PL_Table, schema);
                     return globalTable;
                 default:
                     item = Finder.FindObjectInContainerSchema(link, out containerSchemaItem);
@@ -2267,7 +2267,7 @@ namespace Talmerex.VisualExpert.ParserV2
                             destinationItem = CreateVirtualItemOnly(link, VEItemType.Column, ownerSchemaItem);
                         else
                         {
-                            var tableItem = CreateVirtualItemOnly(parts[0], VEItemType.GlobalTable, Data.GlobalSchema);
+                            var tableItem = CreateVirtualItemOnly(parts[0], VEItemType.PL_Table, Data.GlobalSchema);
                             destinationItem = CreateVirtualItemOnly(link, VEItemType.Column, tableItem);
                         }
                         break;
@@ -2275,13 +2275,13 @@ namespace Talmerex.VisualExpert.ParserV2
                         schema = Finder.FindDatabaseObject(parts[0]);
                         if (schema == null || !schema.IsSchemaObject())
                         {
-                            schema = CreateVirtualItemOnly(parts[0], VEItemType.GlobalSchema, Data.GlobalDatabase);
+                            schema = CreateVirtualItemOnly(parts[0], VEItemType.PL_Schema, Data.GlobalDatabase);
                         }
 
                         table = Finder.FindObjectInParent(schema, parts[1]);
                         if (table == null || !table.IsTableOrVirtualObject())                        
                         {
-                            table = CreateVirtualItemOnly(parts[1], VEItemType.GlobalTable, schema);
+                            table = CreateVirtualItemOnly(parts[1], VEItemType.PL_Table, schema);
                         }
                         destinationItem = CreateVirtualItemOnly(link, VEItemType.Column, table); // Create column
                         break;
@@ -2289,19 +2289,19 @@ namespace Talmerex.VisualExpert.ParserV2
                         var database = Finder.FindDatabaseLinkItem(parts[0]);
                         if (database == null || !database.IsDatabaseLinkObject())
                         {
-                            database = CreateVirtualItemOnly(parts[0], VEItemType.GlobalDatabaseLink, Data.GlobalSchema);
+                            database = CreateVirtualItemOnly(parts[0], VEItemType.PL_DatabaseLink, Data.GlobalSchema);
                         }
 
                         schema = Finder.FindObjectInParent(database, parts[1]);
                         if (schema == null || !schema.IsSchemaObject())
                         {
-                            schema = CreateVirtualItemOnly(parts[1], VEItemType.GlobalSchema, database);
+                            schema = CreateVirtualItemOnly(parts[1], VEItemType.PL_Schema, database);
                         }
 
                         table = Finder.FindObjectInParent(schema, parts[2]);
                         if (table == null || !table.IsTableOrVirtualObject())
                         {
-                            table = CreateVirtualItemOnly(parts[2], VEItemType.GlobalTable, schema);
+                            table = CreateVirtualItemOnly(parts[2], VEItemType.PL_Table, schema);
                         }
                         destinationItem = CreateVirtualItemOnly(link, VEItemType.Column, table);
                         break;
@@ -2355,7 +2355,7 @@ namespace Talmerex.VisualExpert.ParserV2
                         var linkItem = Finder.FindObjectInContainerSchema(link, out containerSchemaItem);
                         if (linkItem != null)
                             SetLinkDestination(linkItem, link);
-                        else if (link.DestinationType == VEItemType.GlobalSchema)
+                        else if (link.DestinationType == VEItemType.PL_Schema)
                         {
                             CreateItemTo(Data.GlobalDatabase, link);
                         }
@@ -2384,7 +2384,7 @@ namespace Talmerex.VisualExpert.ParserV2
         /// </summary>
         private bool IsColumnReferenceForConstraintItemResolved(VEPlSqlServerLink link)
         {
-            if (link.TypeOfLink != VELinkType.ConstraintColumn)
+            if (link.TypeOfLink != VELinkType.PL_Constraint_Reference)
                 return false;
 
             if (!link.Source.IsConstraintItem())
@@ -2423,9 +2423,9 @@ namespace Talmerex.VisualExpert.ParserV2
                 if (link.TypeOfLink == VELinkType.PL_Function_Reference)
                     foundItem.Type = VEItemType.Function;
                 else if (link.TypeOfLink == VELinkType.PL_DatabaseLink_Reference)
-                    foundItem.Type = VEItemType.GlobalDatabaseLink;
+                    foundItem.Type = VEItemType.PL_DatabaseLink;
                 else if (link.IsColumnAlias())
-                    foundItem.Type = VEItemType.ColumnAlias;
+                    foundItem.Type = VEItemType.PL_Column;
                 else if (link.LinkLocationType == VELinkLocationType.SqlContext)
                     foundItem.Type = VEItemType.Column;
                 else if (link.LinkLocationType == VELinkLocationType.LocalSQLQueryVariableContext)
@@ -2434,7 +2434,7 @@ namespace Talmerex.VisualExpert.ParserV2
                     foundItem.Type = VEItemType.Column;
                 else if (link.LinkLocationType == VELinkLocationType.SqlContextCTEColumnColumnInto)
                 {
-                    foundItem.Type = VEItemType.StagingTableColumn;
+                    foundItem.Type = VEItemType.PL_Column;
                 }
                 else if (foundItem.IsVirtualColumn(parentItem))
                 {
@@ -2446,7 +2446,7 @@ namespace Talmerex.VisualExpert.ParserV2
                 if (foundItem.Type == VEItemType.Undefined && IsNotPLTableOrViewAliasReference(link))
                     foundItem.Type = GetItemTypeFromTypeOfLink(link.TypeOfLink);
                 
-                if (link.TypeOfLink == VELinkType.ConstraintColumn)
+                if (link.TypeOfLink == VELinkType.PL_Constraint_Reference)
                     foundItem.Type = VEItemType.Column;
 
                 AddToParent(parentItem, ref foundItem);
@@ -2491,16 +2491,16 @@ namespace Talmerex.VisualExpert.ParserV2
             switch (typeOfLink)
             {
                 case VELinkType.Schema_Reference:
-                    return VEItemType.GlobalSchema;
+                    return VEItemType.PL_Schema;
                 case VELinkType.Database_Reference:
-                    return VEItemType.GlobalServer;
+                    return VEItemType.PL_Server;
                 case VELinkType.PL_DatabaseLink_Reference:
-                    return VEItemType.GlobalDatabaseLink;
+                    return VEItemType.PL_DatabaseLink;
                 case VELinkType.PL_TableOrView_Reference:
-                    return VEItemType.GlobalTable;
+                    return VEItemType.PL_Table;
                 case VELinkType.PL_TableOrView_Alias_Reference:
-                    return VEItemType.GlobalTable;
-                case VELinkType.ConstraintColumn:
+                    return VEItemType.PL_Table;
+                case VELinkType.PL_Constraint_Reference:
                 case VELinkType.ColumnInReturningClause:
                     return VEItemType.Column;
                 case VELinkType.PL_Function_Reference:

@@ -513,18 +513,18 @@ namespace Talmerex.VisualExpert.ParserV2
             // When the link comes from a row set, tables, views, indexes, packages and index-by
             // collections are accepted without the link-type checks below.
             if (link.Source != null && link.Source.Type == VEItemType.RowSet &&
-                (foundItem.Type == VEItemType.TableBasis ||
-                foundItem.Type == VEItemType.Index ||
+                (foundItem.Type == VEItemType.PL_Table ||
+                foundItem.Type == VEItemType.PL_Index ||
                 foundItem.Type == VEItemType.PL_Package ||
                 foundItem.Type == VEItemType.PL_PackageBody ||
-                foundItem.Type == VEItemType.IndexByBinaryDouble ||
-                foundItem.Type == VEItemType.IndexByBinaryFloat ||
-                foundItem.Type == VEItemType.IndexByBinaryInteger ||
-                foundItem.Type == VEItemType.IndexByDecimalInteger ||
-                foundItem.Type == VEItemType.IndexByNaturalInteger ||
-                foundItem.Type == VEItemType.IndexByPLSQLInteger ||
+                foundItem.Type == VEItemType.PL_Index ||
+                foundItem.Type == VEItemType.PL_Index ||
+                foundItem.Type == VEItemType.PL_Index ||
+                foundItem.Type == VEItemType.PL_Index ||
+                foundItem.Type == VEItemType.PL_Index ||
+                foundItem.Type == VEItemType.PL_Index ||
                 foundItem.Type == VEItemType.View ||
-                foundItem.Type == VEItemType.IndexByString))
+                foundItem.Type == VEItemType.PL_Index))
                 return true;
 
             switch (link.TypeOfLink)
@@ -540,7 +540,7 @@ namespace Talmerex.VisualExpert.ParserV2
                         if (parent == null)
                             return true;
                         else
-                            return parent.Type == VEItemType.PackageBasis;
+                            return parent.Type == VEItemType.PL_Package;
                     }
                     break;
 
@@ -568,7 +568,7 @@ namespace Talmerex.VisualExpert.ParserV2
                         if (container == null)
                             return true;
                         else
-                            return container.Type == VEItemType.PackageBasis;
+                            return container.Type == VEItemType.PL_Package;
                     }
                     break;
                 case VELinkType.PL_TableOrView_Reference:
@@ -581,7 +581,7 @@ namespace Talmerex.VisualExpert.ParserV2
 
         private bool IsTableOrView(VEParserItemBase foundItem)
         {
-            return foundItem.Type == VEItemType.TableBasis ||
+            return foundItem.Type == VEItemType.PL_Table ||
                 foundItem.Type == VEItemType.View ||
                 foundItem.Type == VEItemType.RowSet;
         }
@@ -831,7 +831,7 @@ namespace Talmerex.VisualExpert.ParserV2
 
             // Procedure calls that carry link info skip the synonym lookup. A null link yields
             // null.
-            if (link != null && link.LinkInfo != null && link.LinkInfo.TypeOfLink != VELinkType.CALLPROCEDURE)
+            if (link != null && link.LinkInfo != null && link.LinkInfo.TypeOfLink != VELinkType.PL_Procedure_Reference)
             {
                 newObject = this.FindObjectInPublicSynonyms(link.Name);
             }
@@ -1076,7 +1076,7 @@ namespace Talmerex.VisualExpert.ParserV2
                 if (ancestor is VEPLSQLSystemType)
                 {
                     // REF cursor is of TypeItem, not able to know from parser
-                    if (ancestor.Type != VEItemType.RefCursor)
+                    if (ancestor.Type != VEItemType.PL_Cursor)
                         return ancestor.Type.IsTypeItem();
                 }
                 else if (ancestor.Type.IsTypeItem())
@@ -1317,7 +1317,7 @@ namespace Talmerex.VisualExpert.ParserV2
             {
                 case VELinkType.NotSolved:
                 case VELinkType.PL_Function_Reference:
-                case VELinkType.ProcedureCallingLink:
+                case VELinkType.PL_Procedure_Reference:
                     item = this.FindObjectInSystemObjects(link.Name);
                     break;
 

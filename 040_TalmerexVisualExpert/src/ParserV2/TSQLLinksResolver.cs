@@ -120,7 +120,7 @@ namespace Talmerex.VisualExpert.ParserV2
                 // they are missing, they are created under the application as virtual subquery
                 // fields. Without a source they are left unresolved.
                 if (colLink.Link.TypeOfLink == VELinkType.SelectFieldSubQueryReference
-                    || colLink.Link.DestinationType == VEItemType.TSQLFROMVirtualFieldSubQueryIdentifier)
+                    || colLink.Link.DestinationType == VEItemType.TS_SQL_Select)
                 {
                     if (colLink.Link.Source != null)
                     {
@@ -128,7 +128,7 @@ namespace Talmerex.VisualExpert.ParserV2
                         if (!isItemFound)
                         {
                             var virItem = CreateItemTo(Data.GlobalApplication, colLink.Link);
-                            virItem.Type = VEItemType.TSQLFROMVirtualFieldSubQueryIdentifier;
+                            virItem.Type = VEItemType.TS_SQL_Select;
                             UpdateDisplayIcon(virItem);
                         }
                     }
@@ -578,7 +578,7 @@ namespace Talmerex.VisualExpert.ParserV2
                     string tableName = Talmerex.VisualExpert.ParserManagerV2.ParserExtensions.GetLastPartInID(declaration.ParentId);
                     string newTableId = HandleQuotes(Data.GlobalDatabase,ref tableName);
                     resultitem = CreateVirtualItem(newTableId, tableName, VEItemType.Generic);
-                    resultitem.Type = VEItemType.TSQLDatabaseIdentifier;
+                    resultitem.Type = VEItemType.TS_Database;
                     UpdateDisplayIcon(resultitem);
                     SetSchemaDescription(resultitem, Data.GlobalDatabase);
 
@@ -621,7 +621,7 @@ namespace Talmerex.VisualExpert.ParserV2
                         CreateItemTo(Data.GlobalApplication, link);
                     }
                 }
-                else if (link.TypeOfLink == VELinkType.SelectFieldSubQueryReference || link.DestinationType==VEItemType.TSQLFROMVirtualFieldSubQueryIdentifier)
+                else if (link.TypeOfLink == VELinkType.SelectFieldSubQueryReference || link.DestinationType==VEItemType.TS_SQL_Select)
                 {
                     if (link.Source != null)
                     {
@@ -629,7 +629,7 @@ namespace Talmerex.VisualExpert.ParserV2
                         if (!isItemFound)
                         {
                             var virItem = CreateItemTo(Data.GlobalApplication, link);
-                            virItem.Type = VEItemType.TSQLFROMVirtualFieldSubQueryIdentifier;
+                            virItem.Type = VEItemType.TS_SQL_Select;
                             UpdateDisplayIcon(virItem);
                         }
                     }
@@ -648,7 +648,7 @@ namespace Talmerex.VisualExpert.ParserV2
                 else if (link.TypeOfLink == VELinkType.VirtualApplicationIdentifierReference)
                 {
                     bool isFound = false;
-                    if (link.DestinationType == VEItemType.TSQLApplicationIdentifier)
+                    if (link.DestinationType == VEItemType.TS_Application)
                     {
                         isFound = SearchItemInTheApplication(link);
                     }
@@ -659,7 +659,7 @@ namespace Talmerex.VisualExpert.ParserV2
                 {
                     bool isFound = false;
                     // Here if link.Name==link.LinkId then it is a database level item.
-                    if (link.DestinationType == VEItemType.TSQLServerIdentifier)
+                    if (link.DestinationType == VEItemType.TS_Server)
                     {
                         isFound = SearchItemInTheServer(link);
                     }
@@ -673,7 +673,7 @@ namespace Talmerex.VisualExpert.ParserV2
                     // For a single-part name, the search order is: the database (when a schema is
                     // expected), then the source and its parents, then the default schema. A
                     // virtual item is created only when all of these fail.
-                    if (link.DestinationType == VEItemType.TSQLDatabaseIdentifier)
+                    if (link.DestinationType == VEItemType.TS_Database)
                     {
                         isFound = SearchItemInTheDatabase(link);
                     }
@@ -700,7 +700,7 @@ namespace Talmerex.VisualExpert.ParserV2
                 VEParserItemBase localDestination = null;
                 VEParserItemBase parentLink = null;
               
-                if (link.DestinationType == VEItemType.TSQLDatabaseIdentifier)
+                if (link.DestinationType == VEItemType.TS_Database)
                 {
                     var linkID = string.Empty;
                     VESqlServerItem localServer;
@@ -747,7 +747,7 @@ namespace Talmerex.VisualExpert.ParserV2
                             if (parentLink == null)
                             {
                                 parentLink = CreateItemTo(localDatabase, item);
-                                parentLink.Type = VEItemType.TSQLDatabaseIdentifier;
+                                parentLink.Type = VEItemType.TS_Database;
                                 UpdateDisplayIcon(parentLink as VESqlServerItem);
                                 SetSchemaDescription(parentLink, localDatabase);
                             }
@@ -765,7 +765,7 @@ namespace Talmerex.VisualExpert.ParserV2
                             if (parentLink == null)
                             {
                                 parentLink = CreateItemTo(localServer, item);
-                                parentLink.Type = VEItemType.TSQLServerIdentifier;
+                                parentLink.Type = VEItemType.TS_Server;
                                     UpdateDisplayIcon(parentLink as VESqlServerItem);
                             }
                         }
@@ -777,7 +777,7 @@ namespace Talmerex.VisualExpert.ParserV2
                             if (parentLink == null)
                             {
                                 parentLink = CreateItemTo(Data.GlobalApplication, item);
-                                parentLink.Type = VEItemType.TSQLApplicationIdentifier;
+                                parentLink.Type = VEItemType.TS_Application;
                                     UpdateDisplayIcon(parentLink as VESqlServerItem);
                             }
                         }
@@ -806,7 +806,7 @@ namespace Talmerex.VisualExpert.ParserV2
                                     if (!virIsFound)
                                     {
                                         var virItem = CreateItemTo(Data.GlobalApplication, link);
-                                        virItem.Type = VEItemType.TSQLFROMVirtualFieldSubQueryIdentifier;
+                                        virItem.Type = VEItemType.TS_SQL_Select;
                                             UpdateDisplayIcon(virItem);
 
                                         }
@@ -857,7 +857,7 @@ namespace Talmerex.VisualExpert.ParserV2
                             // server.
                             if (localDestination.Type == VEItemType.Generic || localDestination.SourceCodeID == -1)
                             {
-                                if ((link.Name == item || parentLink.Type == VEItemType.TSQLDatabaseIdentifier 
+                                if ((link.Name == item || parentLink.Type == VEItemType.TS_Database 
                                     || parentLink.Type == 
                                     VEItemType.TS_Database) 
                                     && (link.TypeOfLink == VELinkType.VirtualFieldRelatedTo))
@@ -873,16 +873,16 @@ namespace Talmerex.VisualExpert.ParserV2
                                         SetTableDisplayIcon((VESqlServerItem) localDestination);
                                     }
                                 }
-                                else if (parentLink.Type == VEItemType.TSQLServerIdentifier ||
-                                           parentLink.Type == VEItemType.SQLServer)
+                                else if (parentLink.Type == VEItemType.TS_Server ||
+                                           parentLink.Type == VEItemType.TS_Server)
                                 {
-                                    localDestination.Type = VEItemType.TSQLDatabaseIdentifier;
+                                    localDestination.Type = VEItemType.TS_Database;
                                     UpdateDisplayIcon((VESqlServerItem) localDestination);
                                     SetSchemaDescription(localDestination, parentLink);
                                 }
-                                else if (parentLink.Type == VEItemType.TSQLApplicationIdentifier || parentLink.Type == VEItemType.SQLWorkspace)
+                                else if (parentLink.Type == VEItemType.TS_Application || parentLink.Type == VEItemType.TS_Application)
                                 {
-                                    localDestination.Type = VEItemType.TSQLServerIdentifier;
+                                    localDestination.Type = VEItemType.TS_Server;
                                     UpdateDisplayIcon((VESqlServerItem) localDestination);
                                 }
                             }
@@ -1230,7 +1230,7 @@ namespace Talmerex.VisualExpert.ParserV2
             foreach (var children in parentItem.Children)// For TSQLDatabaseIdentifier both TSQLServerIdentifier and database search id done
             {
                 bool isIdenfiedAsTable = false;
-                if ((link.DestinationType == VEItemType.TSQLFROMVirtualFieldSubQueryIdentifier ||
+                if ((link.DestinationType == VEItemType.TS_SQL_Select ||
                      link.TypeOfLink == VELinkType.SelectFieldSubQueryReference) &&
                     (children.Value.Type == VEItemType.TSQLViewIdentifier ||
                      children.Value.Type == VEItemType.TS_Table))
@@ -1319,7 +1319,7 @@ namespace Talmerex.VisualExpert.ParserV2
                             if (parent == null)
                             {
                                 parent = CreateItemTo(localDatabase, ID);
-                                parent.Type = VEItemType.TSQLDatabaseIdentifier;
+                                parent.Type = VEItemType.TS_Database;
                                 UpdateDisplayIcon(parent as VESqlServerItem);
                                 SetSchemaDescription(parent, localDatabase);
                             }
@@ -1520,13 +1520,13 @@ namespace Talmerex.VisualExpert.ParserV2
                     if (localDatabase != null)
                     {
                         tableItem1 = CreateItemTo(localDatabase, link);
-                        tableItem1.Type = VEItemType.TSQLDatabaseIdentifier;
+                        tableItem1.Type = VEItemType.TS_Database;
                         SetSchemaDescription(tableItem1, localDatabase);
                     }
                     else
                     {
                         tableItem1 = CreateItemTo(Data.GlobalDatabase, link);
-                        tableItem1.Type = VEItemType.TSQLDatabaseIdentifier;
+                        tableItem1.Type = VEItemType.TS_Database;
                         SetSchemaDescription(tableItem1, Data.GlobalDatabase);
                     }
                     UpdateDisplayIcon(tableItem1);
@@ -1680,7 +1680,7 @@ namespace Talmerex.VisualExpert.ParserV2
                     resultItem.Type = VEItemType.TSQLColumnRelatedToInsertINTO;
                     SetDisplayIcon(resultItem);
                 }
-                else if (resultItem.Type == VEItemType.TSQLDatabaseIdentifier)
+                else if (resultItem.Type == VEItemType.TS_Database)
                 {
                     SetSchemaDescription(resultItem, parentItem);
                 }
@@ -1760,15 +1760,15 @@ namespace Talmerex.VisualExpert.ParserV2
                     case VEItemType.TS_File:
                         AddOrUpdateDisplayIcon(link.Source, ((int) VEDisplayIconType.TS_View).ToString());
                         break;
-                    case VEItemType.TSQLVirtualIdentifier:
+                    case VEItemType.TS_VirtualProcedure:
                         AddOrUpdateDisplayIcon(link.Source, ((int) VEDisplayIconType.Virtual).ToString());
                         break;
-                    case VEItemType.TSQLSchemaIdentifier:
+                    case VEItemType.TS_Schema:
                         AddOrUpdateDisplayIcon(link.Source, ((int) VEDisplayIconType.TS_View).ToString());
                         break;
                     case VEItemType.TSQLTableColumn:
                         break;
-                    case VEItemType.TSQLIndex:
+                    case VEItemType.TS_Index:
                         break;
                     case VEItemType.TS_Parameter:
                         break;
@@ -1903,7 +1903,7 @@ namespace Talmerex.VisualExpert.ParserV2
             int iconid = -1;
             switch (item.Type)
             {
-                case VEItemType.TSQLDatabaseIdentifier:
+                case VEItemType.TS_Database:
                     iconid = ((int)VEDisplayIconType.TS_Schema);
                     break;
                 case VEItemType.TS_Table:
@@ -1918,7 +1918,7 @@ namespace Talmerex.VisualExpert.ParserV2
                 case VEItemType.TSQLIncrementalVariable:
                     iconid = ((int)VEDisplayIconType.TS_Variable);
                     break;
-                case VEItemType.TSQLDeclaredVariable:
+                case VEItemType.TS_Variable:
                     iconid = ((int)VEDisplayIconType.TS_Variable);
                     break;
                 case VEItemType.TS_Trigger:
@@ -1941,14 +1941,14 @@ namespace Talmerex.VisualExpert.ParserV2
                 case VEItemType.PFSqlCursorDeclaration:
                     iconid = ((int)VEDisplayIconType.TS_Cursor);
                     break;
-                case VEItemType.PFSqlCursorExecution:
+                case VEItemType.TS_Cursor:
                     iconid = ((int)VEDisplayIconType.TS_Cursor);
                     break;
                 // Items with no icon definition
-                case VEItemType.TSQLSchemaIdentifier:
+                case VEItemType.TS_Schema:
                 case VEItemType.TS_Parameter:
                 case VEItemType.TS_View:
-                case VEItemType.TSQLVirtualIdentifier:
+                case VEItemType.TS_VirtualProcedure:
                 case VEItemType.PFVirtualIdentifier:
                 case VEItemType.TSQLViewIdentifier:
                 default:

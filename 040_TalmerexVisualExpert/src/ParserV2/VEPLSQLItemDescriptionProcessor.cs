@@ -64,7 +64,7 @@ namespace Talmerex.VisualExpert.ParserV2
                     SetPackageBodyDescription(item);
                     break;
 
-                case VEItemType.SqlServerPackage:
+                case VEItemType.PL_Package:
                     SetPackageInterfaceDescription(item);
                     break;
 
@@ -72,7 +72,7 @@ namespace Talmerex.VisualExpert.ParserV2
                     SetFunctionBodyDescription(item);
                     break;
 
-                case VEItemType.SqlServerFunctionPrototype:
+                case VEItemType.PL_Function:
                     SetFunctionInterfaceDescription(item);
                     break;
 
@@ -80,7 +80,7 @@ namespace Talmerex.VisualExpert.ParserV2
                     SetProcedureBodyDescription(item);
                     break;
 
-                case VEItemType.SqlServerProcedurePrototype:
+                case VEItemType.PL_Procedure:
                     SetProcedureInterfaceDescription(item);
                     break;
 
@@ -96,11 +96,11 @@ namespace Talmerex.VisualExpert.ParserV2
                     SetCursorDescription(item);
                     break;
 
-                case VEItemType.SqlServerBlock:
+                case VEItemType.PL_Block:
                     SetBlockDescription(item);
                     break;
 
-                case VEItemType.SqlServerType:
+                case VEItemType.PL_Type:
                     SetTypeBodyDescription(item);
                     break;
 
@@ -123,18 +123,18 @@ namespace Talmerex.VisualExpert.ParserV2
                 // All variable kinds share one description: the ancestor (type) name.
                 case VEItemType.TS_Variable:
                 case VEItemType.TS_Exception_Variable:
-                case VEItemType.SqlServerForLoopCounterVariable:
+                case VEItemType.PL_Variable:
                 case VEItemType.PL_Record_Variable:
                 case VEItemType.PL_Table_Variable:
-                case VEItemType.SqlServerCursorVariable:
+                case VEItemType.PL_Cursor:
                     SetVariableDescription(item);
                     break;
 
-                case VEItemType.SqlServerConst:
+                case VEItemType.PL_Constant:
                     SetConstantDescription(item);
                     break;
 
-                case VEItemType.SqlServerColumnAlias:
+                case VEItemType.PL_Column:
                     SetColumnAliasDescription(item);
                     break;
 
@@ -215,7 +215,7 @@ namespace Talmerex.VisualExpert.ParserV2
                     item.Description = "PL/SQL System View";
                     break;
 
-                case VEItemType.SqlServerFunctionPrototype:
+                case VEItemType.PL_Function:
                     item.Description = "PL/SQL System Function";
                     break;
 
@@ -227,7 +227,7 @@ namespace Talmerex.VisualExpert.ParserV2
                     item.Description = "PL/SQL System Subtype";
                     break;
 
-                case VEItemType.SqlServerPLSQLSystemSynonym:
+                case VEItemType.PL_Synonym:
                     item.Description = "PL/SQL System Synonym";
                     break;
 
@@ -239,7 +239,7 @@ namespace Talmerex.VisualExpert.ParserV2
                     item.Description = "PL/SQL System Exception Variable";
                     break;
 
-                case VEItemType.SqlServerPLSQLSystemObject:
+                case VEItemType.PL_SQL_SystemObject:
                     item.Description = "PL/SQL System Object";
                     break;
 

@@ -39,7 +39,7 @@ namespace Talmerex.VisualExpert.ParserV2
         //DW: Setting the parser id and full name the same way:
         private bool IsDataWindow(PowerBuilderParserGlobalData result)
         {
-            return (result.GlobalComponent.Type == PBItemType.PowerDataWindowType);
+            return (result.GlobalComponent.Type == VEItemType.PBDataWindow);
         }
 
         //DW: Sets the parser id and the full name:

@@ -93,13 +93,13 @@ namespace Talmerex.VisualExpert.VERuleEngine
         public static Dictionary<int, VEParserItemBase> GetTSFiles(VEParserItemBase analyzeRootBase)
         {
             Dictionary<int, VEParserItemBase> tsqlFilesItems = new Dictionary<int, VEParserItemBase>();
-            List<VEParserItemBase> tsqlProjects = analyzeRootBase.Children.Values.Where(c => c.Type == VEItemType.TransactSqlProject).ToList();
+            List<VEParserItemBase> tsqlProjects = analyzeRootBase.Children.Values.Where(c => c.Type == VEItemType.TS_Application).ToList();
 
             foreach (VEParserItemBase tsqlProject in tsqlProjects)
             {
                 foreach (VEParserItemBase tsqlItem in tsqlProject.Children.Values)
                 {
-                    if (tsqlItem.Type != VEItemType.TransactSqlFile)
+                    if (tsqlItem.Type != VEItemType.TS_File)
                     {
                         continue;
                     }
@@ -737,7 +737,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
             VEParserItemBase containerItem = null;
             foreach (VESqlServerItem item in items)
             {
-                if (containerItem == null && item.Type == VEItemType.VESqlServerFileItem && string.Equals(item.Name, VECodeRuleHelper.FILEBLOCK, StringComparison.OrdinalIgnoreCase))
+                if (containerItem == null && item.Type == VEItemType.TS_File && string.Equals(item.Name, VECodeRuleHelper.FILEBLOCK, StringComparison.OrdinalIgnoreCase))
                 {
                     containerItem = item;
                     continue;

@@ -36,7 +36,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
       // A component with items still to recompute, or with no stored data and not a Tobject, is
       // returned as is without duplicate or ancestor merging; a Tobject may continue even when
       // empty.
-      if (toRecomputeItemIds.Count > 0 || (componentData.IsEmpty() && (parserGlobalData.GlobalComponent.Type != VEPowerBuilderObjectTypeEnum.Tobject)))
+      if (toRecomputeItemIds.Count > 0 || (componentData.IsEmpty() && (parserGlobalData.GlobalComponent.Type != VEItemType.PBUserObject)))
         return componentData;
 
       var duplicateComponentData = new PowerBuilderStorageDataContainer();
@@ -59,7 +59,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
       toRecomputeItemIds = serializer.ReadAncestorsAndSetAncestorsItemId(parserGlobalData, componentData);
       // Same early exit as after the first read, now checked against the ancestor read's own
       // recompute list.
-      if (toRecomputeItemIds.Count > 0 || (componentData.IsEmpty() && (parserGlobalData.GlobalComponent.Type != VEPowerBuilderObjectTypeEnum.Tobject)))
+      if (toRecomputeItemIds.Count > 0 || (componentData.IsEmpty() && (parserGlobalData.GlobalComponent.Type != VEItemType.PBUserObject)))
         return componentData;
 
       // The reads may leave these null; they must exist before the duplicate data is appended.

@@ -33,11 +33,11 @@ namespace Talmerex.VisualExpert.VERuleEngine
                 case VEItemType.SQLSERVER_INLINE_TABLE_FUNCTION: //7011
                 case VEItemType.SQLSERVER_METHOD: //7020
                 case VEItemType.TS_Procedure: //7019
-                case VEItemType.SQLSERVER_QUERY: //7026
+                case VEItemType.TS_SQL_Select: //7026
                 case VEItemType.SQLSERVER_TABLE_TRIGGER:
                 case VEItemType.TS_Trigger: //7029
                 case VEItemType.TS_View: // 7018
-                case VEItemType.SQLSERVER_STATEMENT: // 7021
+                case VEItemType.TS_SQL: // 7021
                 case VEItemType.TS_Table: // 7015
                 case VEItemType.SQLSERVER_DATAWINDOW: //7049
                     return true;

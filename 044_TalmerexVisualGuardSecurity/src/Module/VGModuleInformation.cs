@@ -55,6 +55,8 @@ namespace Talmerex.VisualGuard.Security.Module
             RequiredAuthenticationMode = _serializationValues.GetValue<VGAuthenticationMode>("requiredAuthenticationMode");
             TimeStamp = _serializationValues.GetValue<DateTime>("timeStamp");
             ModuleMappedProfileAttributes = _serializationValues.GetValue<List<VGModuleMappedProfileInformation>>("mappedProfileAttributes") ?? new List<VGModuleMappedProfileInformation>();
+            if (_serializationValues.ContainsKey("lastModification"))
+                LastModification = _serializationValues.GetValue<DateTime>("lastModification");
             if (_serializationValues.ContainsKey("moduleSourceEntry"))
                 ModuleSourceEntry = _serializationValues.GetValue<Guid>("moduleSourceEntry");
         }
@@ -78,6 +80,7 @@ namespace Talmerex.VisualGuard.Security.Module
             _serializationValues.SetValue("timeStamp", TimeStamp);
             _serializationValues.SetValue("mappedProfileAttributes", ModuleMappedProfileAttributes);
             _serializationValues.SetValue("moduleSourceEntry", ModuleSourceEntry);
+            _serializationValues.SetValue("lastModification", LastModification);
             _serializationValues.LoadSerializationInfo(info);
         }
 
@@ -101,6 +104,9 @@ namespace Talmerex.VisualGuard.Security.Module
         public VGAuthenticationMode RequiredAuthenticationMode { get; set; }
         public DateTime TimeStamp { get; set; }
         public List<VGModuleMappedProfileInformation> ModuleMappedProfileAttributes { get; set; }
+
+        /// <summary>Date of the last change of the module as stored by the repository.</summary>
+        public DateTime LastModification { get; set; }
 
         /// <summary>Module source entry the mappings of this module come from (Empty: none).</summary>
         public Guid ModuleSourceEntry { get; set; }

@@ -5,7 +5,6 @@ using Talmerex.VisualExpert.DocumentationV3.Macro.Generic;
 using Talmerex.VisualExpert.DocumentationV3.Settings;
 using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.DocumentationV3.DataTemplate.PLSQL;
-using Talmerex.VisualExpert.DocumentationV3.Common;
 
 namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.Database
 {

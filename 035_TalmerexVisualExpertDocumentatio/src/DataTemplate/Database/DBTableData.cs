@@ -5,7 +5,6 @@ using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.DocumentationV3.Settings;
 using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.DocumentationV3.Controller;
-using Talmerex.VisualExpert.DocumentationV3.Common;
 using Talmerex.VisualExpert.DocumentationV3.DataTemplate.PLSQL;
 using Talmerex.VisualExpert.DocumentationV3.Translation;
 

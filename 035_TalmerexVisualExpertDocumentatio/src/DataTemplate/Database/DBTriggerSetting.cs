@@ -1,4 +1,3 @@
-using log4net;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.DocumentationV3.Controller;
 using Talmerex.VisualExpert.DocumentationV3.Settings;
@@ -11,8 +10,6 @@ using Linq = System.Linq;
 using System.Linq.Expressions;
 using System.Xml.XPath;
 using ProtoBuf;
-using ActiproSoftware.ComponentModel;
-using Talmerex.VisualExpert.DocumentationV3.Utils;
 namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.Database
 {
     /// <summary>

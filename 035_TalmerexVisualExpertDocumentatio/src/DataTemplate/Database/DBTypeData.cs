@@ -2,7 +2,6 @@ using Talmerex.VisualExpert.DocumentationV3.DataTemplate.PowerBuilder;
 using System.Collections.Generic;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Engine.API.Common;
-using Talmerex.VisualExpert.Engine.API.Common.Control;
 using Talmerex.VisualExpert.DocumentationV3.Controller;
 using Talmerex.VisualExpert.Engine.Tools;
 

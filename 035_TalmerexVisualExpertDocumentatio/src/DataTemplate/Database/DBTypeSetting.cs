@@ -1,12 +1,10 @@
 using System;
-using log4net;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.DocumentationV3.Controller;
 using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.DocumentationV3.Translation;
 using Talmerex.VisualExpert.DocumentationV3.Settings;
 using ProtoBuf;
-using ActiproSoftware.ComponentModel;
 using System.ComponentModel;
 
 namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.Database

@@ -3,7 +3,6 @@ using Talmerex.VisualExpert.DocumentationV3.Controller;
 using Talmerex.VisualExpert.DocumentationV3.Settings;
 using Talmerex.VisualExpert.DocumentationV3.Translation;
 using ProtoBuf;
-using ActiproSoftware.ComponentModel;
 using System.ComponentModel;
 using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.Common.Model;

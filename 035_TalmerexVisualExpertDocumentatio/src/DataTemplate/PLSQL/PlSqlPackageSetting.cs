@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Windows.Input;
 using ProtoBuf;
-using Talmerex.VisualExpert.DocumentationV3.Utils;
 using Talmerex.VisualExpert.DocumentationV3.Controller;
 using Talmerex.VisualExpert.DocumentationV3.Translation;
 using Talmerex.VisualExpert.DocumentationV3.Settings;

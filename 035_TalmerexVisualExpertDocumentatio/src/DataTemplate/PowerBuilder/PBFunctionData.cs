@@ -1,7 +1,6 @@
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.DocumentationV3.Controller;
 using Talmerex.VisualExpert.Engine.API.Common;
-using Talmerex.VisualExpert.Engine.API.Utils;
 using System;
 using System.Collections.Generic;
 

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.DocumentationV3.Controller;
-using Talmerex.VisualExpert.DocumentationV3.Report;
 using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.DocumentationV3.Controller;
 using Talmerex.VisualExpert.Common.Model;

@@ -1,8 +1,6 @@
 using Talmerex.VisualExpert.Common;
-using Talmerex.VisualExpert.Common.Kernel;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.DocumentationV3.Settings;
-using Talmerex.VisualExpert.DocumentationV3.Search;
 using Talmerex.VisualExpert.DocumentationV3.Translation;
 using ProtoBuf;
 using System.ComponentModel;

@@ -2,10 +2,8 @@ using System.Collections.Generic;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.DocumentationV3.Controller;
 using Talmerex.VisualExpert.DocumentationV3.Macro.Generic;
-using Talmerex.VisualExpert.DocumentationV3.Report;
 using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.Documentation.Reports;
-using Talmerex.VisualExpert.DocumentationV3.Report.Documentation.PowerBuilder;
 
 namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PowerBuilder
 {

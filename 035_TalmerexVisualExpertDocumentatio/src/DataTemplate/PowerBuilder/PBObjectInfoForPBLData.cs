@@ -1,6 +1,4 @@
 using System;
-using Talmerex.VisualExpert.Common.Kernel;
-using Talmerex.VisualExpert.DocumentationV3.Conditionning;
 using Talmerex.VisualExpert.DocumentationV3.Controller;
 using Talmerex.VisualExpert.DocumentationV3.Translation;
 using Talmerex.VisualExpert.Engine.API.Common;

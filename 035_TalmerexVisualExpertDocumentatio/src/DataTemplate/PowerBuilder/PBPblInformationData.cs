@@ -1,19 +1,11 @@
 using System.Collections.Generic;
-using Talmerex.VisualExpert.DocumentationV3.Macro.PowerBuilder.Language;
-using Talmerex.VisualExpert.Engine.API.Files;
 using Talmerex.VisualExpert.Engine.API.Common;
-using Talmerex.VisualExpert.Active.Service;
 using Talmerex.VisualExpert.Common.Model;
 using System.IO;
 using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.DocumentationV3.Macro.PowerBuilder;
 using Talmerex.VisualExpert.DocumentationV3.Controller;
 using Talmerex.VisualExpert.DocumentationV3.Settings;
-using Talmerex.VisualExpert.Common.Resource;
-using Talmerex.VisualExpert.Common.Kernel;
-using Talmerex.VisualExpert.Common.Util;
-using Talmerex.VisualExpert.Engine.API.Language;
-using Talmerex.VisualExpert.DocumentationV3.Search;
 using Talmerex.VisualExpert.DocumentationV3.Translation;
 
 namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PowerBuilder

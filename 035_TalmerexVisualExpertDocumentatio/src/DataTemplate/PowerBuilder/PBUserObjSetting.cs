@@ -1,12 +1,10 @@
 using Talmerex.VisualExpert.Common;
-using Talmerex.VisualExpert.Common.Kernel;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.DocumentationV3.Settings;
 using Talmerex.VisualExpert.DocumentationV3.Translation;
 using ProtoBuf;
 using System.ComponentModel;
 using System;
-using Talmerex.VisualExpert.DocumentationV3.Search;
 
 namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PowerBuilder
 {

@@ -1,16 +1,10 @@
 using Talmerex.VisualExpert.Common.Model;
-using Talmerex.VisualExpert.Common.Resource;
 using Talmerex.VisualExpert.DocumentationV3.Controller;
-using Talmerex.VisualExpert.DocumentationV3.Conditionning;
-using Talmerex.VisualExpert.DocumentationV3.Macro.PowerBuilder.HTML;
-using Talmerex.VisualExpert.DocumentationV3.Macro.PowerBuilder.Language;
-using Talmerex.VisualExpert.DocumentationV3.Macro.PowerBuilder.Language.UserObject;
 using Talmerex.VisualExpert.DocumentationV3.Settings;
 using Talmerex.VisualExpert.Engine.API.Common;
 using System;
 using System.Collections.Generic;
 using Talmerex.VisualExpert.Common;
-using Talmerex.VisualExpert.Common.Kernel;
 
 namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PowerBuilder
 {

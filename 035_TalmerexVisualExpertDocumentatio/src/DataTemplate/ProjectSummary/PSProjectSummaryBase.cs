@@ -1,10 +1,6 @@
 using System.Collections.Generic;
 using Talmerex.VisualExpert.Common.Model;
-using Talmerex.VisualExpert.Engine.API.Common.Template;
 using Talmerex.VisualExpert.Engine.API.Common;
-using Talmerex.VisualExpert.Engine.API.Common.Data;
-using Talmerex.VisualExpert.DocumentationV3.Common;
-using Talmerex.VisualExpert.DocumentationV3.DataTemplate.Template;
 using Talmerex.VisualExpert.DocumentationV3.Settings;
 using Talmerex.VisualExpert.DocumentationV3.Controller;
 using Talmerex.VisualExpert.Common;

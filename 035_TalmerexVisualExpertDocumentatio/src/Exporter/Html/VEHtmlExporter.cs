@@ -3,7 +3,6 @@ using System.Net;
 using System.Text;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.DocumentationV3.Controller;
-using Talmerex.VisualExpert.DocumentationV3.Exporter.Helper;
 using Talmerex.VisualExpert.DocumentationV3.Reports.Html;
 using Talmerex.VisualExpert.DocumentationV3.Reports.Model;
 using Talmerex.VisualExpert.Engine.API.Common;

@@ -7,7 +7,6 @@ namespace Talmerex.VisualExpert.DocumentationV3.Macro.Generic
   using Talmerex.VisualExpert.Engine.Macro;
   using Talmerex.VisualExpert.Engine.API.Common;
   using Microsoft.Data.SqlClient;
-  using Talmerex.VisualExpert.Common.SourceCode;
 
   /// <summary>
   /// This class contains the common methods to get all list of VEitem children : .<BR/>

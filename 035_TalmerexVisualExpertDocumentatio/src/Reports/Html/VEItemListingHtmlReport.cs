@@ -7,8 +7,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Text;
-using Talmerex.VisualExpert.DocumentationV3.ComponentDashboards.Settings;
-using Talmerex.VisualExpert.DocumentationV3.Helper;
 using Talmerex.VisualExpert.DocumentationV3.Model;
 
 namespace Talmerex.VisualExpert.DocumentationV3.Reports.Html

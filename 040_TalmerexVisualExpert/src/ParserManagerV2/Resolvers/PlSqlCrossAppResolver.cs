@@ -294,7 +294,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2.Resolvers
                 var innerlinks = new List<VEPlSqlServerLink>();
                 foreach (var lnk in unresolvedLink.Value)
                 {
-                    if (lnk.TypeOfLink == VELinkType.Unresolved)
+                    if (lnk.TypeOfLink == VELinkType.Virtual)
                     {
                         outerlinks.Add(lnk);
                     }

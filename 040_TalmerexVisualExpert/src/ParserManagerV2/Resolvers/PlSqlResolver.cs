@@ -518,53 +518,53 @@ namespace Talmerex.VisualExpert.ParserManagerV2.Resolvers
 			switch (item.Type)
 			{
 				case VEItemType.Table:
-					if (globalItem.Type == VEItemType.ExternalTable | globalItem.Type == VEItemType.VirtualTable)
+					if (globalItem.Type == VEItemType.PL_Table | globalItem.Type == VEItemType.VirtualTable)
 						globalItem.Type = VEItemType.VirtualTable;
 					break;
 
-				case VEItemType.ExternalTable:
+				case VEItemType.PL_Table:
 					if (globalItem.Type == VEItemType.Table | globalItem.Type == VEItemType.VirtualTable)
 						globalItem.Type = VEItemType.VirtualTable;
 					break;
 
 				case VEItemType.View:
-					if (globalItem.Type == VEItemType.ExternalView | globalItem.Type == VEItemType.Virtual_View)
-						globalItem.Type = VEItemType.Virtual_View;
+					if (globalItem.Type == VEItemType.PL_View | globalItem.Type == VEItemType.PL_View)
+						globalItem.Type = VEItemType.PL_View;
 					break;
 
-				case VEItemType.ExternalView:
-					if (globalItem.Type == VEItemType.View | globalItem.Type == VEItemType.Virtual_View)
-						globalItem.Type = VEItemType.Virtual_View;
+				case VEItemType.PL_View:
+					if (globalItem.Type == VEItemType.View | globalItem.Type == VEItemType.PL_View)
+						globalItem.Type = VEItemType.PL_View;
 					break;
 
 				case VEItemType.DB_Procedure:
-					if (globalItem.Type == VEItemType.ExternalProcedure | globalItem.Type == VEItemType.Virtual_Procedure)
-						globalItem.Type = VEItemType.Virtual_Procedure;
+					if (globalItem.Type == VEItemType.ExternalProcedure | globalItem.Type == VEItemType.PL_Procedure)
+						globalItem.Type = VEItemType.PL_Procedure;
 					break;
 
 				case VEItemType.ExternalProcedure:
-					if (globalItem.Type == VEItemType.DB_Procedure | globalItem.Type == VEItemType.Virtual_Procedure)
-						globalItem.Type = VEItemType.Virtual_Procedure;
+					if (globalItem.Type == VEItemType.DB_Procedure | globalItem.Type == VEItemType.PL_Procedure)
+						globalItem.Type = VEItemType.PL_Procedure;
 					break;
 
 				case VEItemType.Function:
-					if (globalItem.Type == VEItemType.ExternalFunction | globalItem.Type == VEItemType.Virtual_Function)
-						globalItem.Type = VEItemType.Virtual_Function;
+					if (globalItem.Type == VEItemType.PL_Function | globalItem.Type == VEItemType.PL_Function)
+						globalItem.Type = VEItemType.PL_Function;
 					break;
 
-				case VEItemType.ExternalFunction:
-					if (globalItem.Type == VEItemType.Function | globalItem.Type == VEItemType.Virtual_Function)
-						globalItem.Type = VEItemType.Virtual_Function;
+				case VEItemType.PL_Function:
+					if (globalItem.Type == VEItemType.Function | globalItem.Type == VEItemType.PL_Function)
+						globalItem.Type = VEItemType.PL_Function;
 					break;
 
-				case VEItemType.TriggerFunction:
-					if (globalItem.Type == VEItemType.TriggerProcedure | globalItem.Type == VEItemType.Virtual_Trigger)
-						globalItem.Type = VEItemType.Virtual_Trigger;
+				case VEItemType.PL_Trigger:
+					if (globalItem.Type == VEItemType.TriggerProcedure | globalItem.Type == VEItemType.PL_Trigger)
+						globalItem.Type = VEItemType.PL_Trigger;
 					break;
 
 				case VEItemType.TriggerProcedure:
-					if (globalItem.Type == VEItemType.TriggerFunction | globalItem.Type == VEItemType.Virtual_Trigger)
-						globalItem.Type = VEItemType.Virtual_Trigger;
+					if (globalItem.Type == VEItemType.PL_Trigger | globalItem.Type == VEItemType.PL_Trigger)
+						globalItem.Type = VEItemType.PL_Trigger;
 					break;
 
 				case VEItemType.Package:
@@ -642,8 +642,8 @@ namespace Talmerex.VisualExpert.ParserManagerV2.Resolvers
 		{
 			foreach (var itemPair in items.Values)
 			{
-				if (itemPair.Type == VEItemType.PackageProcedure || itemPair.Type == VEItemType.Trigger || itemPair.Type == VEItemType.PL_PackageBody || itemPair.Type == VEItemType.ExternalTrigger
-					|| itemPair.Type == VEItemType.ExternalPackage)
+				if (itemPair.Type == VEItemType.PL_Package || itemPair.Type == VEItemType.Trigger || itemPair.Type == VEItemType.PL_PackageBody || itemPair.Type == VEItemType.PL_Trigger
+					|| itemPair.Type == VEItemType.PL_Package)
 				{
 					VESqlServerItem item = itemPair as VESqlServerItem;
 
@@ -652,7 +652,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2.Resolvers
 					// parent is not a body are left unlinked.
 					string destId = "";
 					string bodySuffix = "#B";
-					if (itemPair.Type == VEItemType.PL_PackageBody || itemPair.Type == VEItemType.ExternalTrigger)
+					if (itemPair.Type == VEItemType.PL_PackageBody || itemPair.Type == VEItemType.PL_Trigger)
 					{
 						destId = itemPair.ParserId + bodySuffix;
 					}
@@ -661,7 +661,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2.Resolvers
 						if (item.Parent == null)
 							continue;
 
-						if (item.Parent.Type == VEItemType.PL_PackageBody || item.Parent.Type == VEItemType.ExternalTrigger)
+						if (item.Parent.Type == VEItemType.PL_PackageBody || item.Parent.Type == VEItemType.PL_Trigger)
 						{
 							destId = item.Parent.ParserId + bodySuffix + SplitChar + itemPair.Name;
 						}
@@ -700,8 +700,8 @@ namespace Talmerex.VisualExpert.ParserManagerV2.Resolvers
 			int icon = -1;
 			switch (item.Type)
 			{
-				case VEItemType.ExternalFunction:
-					icon = (int)VEItemType.ExternalFunction;
+				case VEItemType.PL_Function:
+					icon = (int)VEItemType.PL_Function;
 					break;
 				case VEItemType.PL_Procedure:
 					icon = (int)VEItemType.PL_Procedure;
@@ -1010,7 +1010,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2.Resolvers
 			{
 				case 2:
 					#region server
-					VESqlServerItem itemServer = VESqlServerItem.CreateVirtualItem(idParts[1], parentId, VEItemType.ExternalServer);
+					VESqlServerItem itemServer = VESqlServerItem.CreateVirtualItem(idParts[1], parentId, VEItemType.PL_Server);
 					parentItem = globalData.GlobalApplication;
 					parentItem.Children.Add(itemServer.ParserId, itemServer);
 					globalData.GlobalDeclarations.Add(itemServer.ParserId, itemServer);
@@ -1024,7 +1024,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2.Resolvers
 					if (!globalData.GlobalDeclarations.TryGetValue(parentServerId, out parentItem))
 						parentItem = CreateVirtualItemForNonDefaults(parentServerId, globalData);
 
-					VESqlServerItem itemDatabase = VESqlServerItem.CreateVirtualItem(idParts[2], parentId, VEItemType.ExternalDatabase);
+					VESqlServerItem itemDatabase = VESqlServerItem.CreateVirtualItem(idParts[2], parentId, VEItemType.PL_Database);
 
 					parentItem.Children.Add(itemDatabase.ParserId, itemDatabase);
 					globalData.GlobalDeclarations.Add(itemDatabase.ParserId, itemDatabase);
@@ -1038,7 +1038,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2.Resolvers
 					if (!globalData.GlobalDeclarations.TryGetValue(parentDatabaseId, out parentItem))
 						parentItem = CreateVirtualItemForNonDefaults(parentDatabaseId, globalData);
 
-					VESqlServerItem itemSchema = VESqlServerItem.CreateVirtualItem(idParts[3], parentId, VEItemType.ExternalSchema);
+					VESqlServerItem itemSchema = VESqlServerItem.CreateVirtualItem(idParts[3], parentId, VEItemType.PL_Schema);
 
 					parentItem.Children.Add(itemSchema.ParserId, itemSchema);
 					globalData.GlobalDeclarations.Add(itemSchema.ParserId, itemSchema);
@@ -1052,7 +1052,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2.Resolvers
 					if (!globalData.GlobalDeclarations.TryGetValue(parentSchemaId, out parentItem))
 						parentItem = CreateVirtualItemForNonDefaults(parentSchemaId, globalData);
 
-					VESqlServerItem itemTableColumn = VESqlServerItem.CreateVirtualItem(idParts[4], parentId, VEItemType.ExternalColumn);
+					VESqlServerItem itemTableColumn = VESqlServerItem.CreateVirtualItem(idParts[4], parentId, VEItemType.PL_Column);
 
 					parentItem.Children.Add(itemTableColumn.ParserId, itemTableColumn);
 					globalData.GlobalDeclarations.Add(itemTableColumn.ParserId, itemTableColumn);

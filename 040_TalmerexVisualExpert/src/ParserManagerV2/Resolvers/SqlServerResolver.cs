@@ -366,11 +366,11 @@ namespace Talmerex.VisualExpert.ParserManagerV2.Resolvers
                     }
                 case VEItemType.TS_Column:
                     {
-                        if (globalItem.Type == VEItemType.AppPLSQLPackageConst || globalItem.Type == VEItemType.GenericSQL_Const)
+                        if (globalItem.Type == VEItemType.TS_Variable || globalItem.Type == VEItemType.GenericSQL_Const)
                             globalItem.Type = VEItemType.GenericSQL_Const;
                         break;
                     }
-                case VEItemType.AppPLSQLPackageConst:
+                case VEItemType.TS_Variable:
                     {
                         if (globalItem.Type == VEItemType.TS_Column || globalItem.Type == VEItemType.GenericSQL_Const)
                             globalItem.Type = VEItemType.GenericSQL_Const;

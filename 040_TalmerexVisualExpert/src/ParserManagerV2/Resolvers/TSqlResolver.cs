@@ -616,7 +616,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2.Resolvers
                 case Talmerex.VisualExpert.Common.Model.VEItemType.InlineTableValuedFunction:
                     icon = 7019;
                     break;
-                case Talmerex.VisualExpert.Common.Model.VEItemType.AggregateFunction:
+                case Talmerex.VisualExpert.Common.Model.VEItemType.TS_Function:
                     icon = 7021;
                     break;
                 case Talmerex.VisualExpert.Common.Model.VEItemType.DB_Procedure:
@@ -641,19 +641,19 @@ namespace Talmerex.VisualExpert.ParserManagerV2.Resolvers
                 case Talmerex.VisualExpert.Common.Model.VEItemType.PBParameter:
                     icon = 7029;
                     break;
-                case Talmerex.VisualExpert.Common.Model.VEItemType.UnknownTableOrView:
+                case Talmerex.VisualExpert.Common.Model.VEItemType.TS_View:
                     break;
                 case Talmerex.VisualExpert.Common.Model.VEItemType.UnknownTableOrViewColumn:
                     break;
-                case Talmerex.VisualExpert.Common.Model.VEItemType.Column_View:
+                case Talmerex.VisualExpert.Common.Model.VEItemType.TS_Column:
                     break;
-                case Talmerex.VisualExpert.Common.Model.VEItemType.Column_ComputedColumn:
+                case Talmerex.VisualExpert.Common.Model.VEItemType.TS_Column_Calculated:
                     break;
                 case Talmerex.VisualExpert.Common.Model.VEItemType.Trigger:
                     break;
                 case Talmerex.VisualExpert.Common.Model.VEItemType.Column_VirtualViewColumn:
                     break;
-                case Talmerex.VisualExpert.Common.Model.VEItemType.Alias:
+                case Talmerex.VisualExpert.Common.Model.VEItemType.TS_Alias_Table:
                     break;
                 case Talmerex.VisualExpert.Common.Model.VEItemType.Database:
                     break;
@@ -1043,7 +1043,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2.Resolvers
                         // The type is only set when its string form is empty; an enum value almost
                         // always has a non-empty string form, so this assignment rarely runs.
                         if (string.IsNullOrEmpty(item.Type.ToString()))
-                            item.Type = VEItemType.Column_VirtualTableColumn;
+                            item.Type = VEItemType.TS_Column;
 
                         item.Description = "Virtual column";
                         UpdateDisplayIcon(item);
@@ -1061,7 +1061,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2.Resolvers
                     break;
                 case VELinkType.Reference_FromTSqlViewToTable:
                     {
-                        if (link.DestinationType == VEItemType.Table || link.DestinationType == VEItemType.UnknownView || link.DestinationType == VEItemType.Column)
+                        if (link.DestinationType == VEItemType.Table || link.DestinationType == VEItemType.TS_View || link.DestinationType == VEItemType.Column)
                         {
                             VESqlServerItem item = CreateItemTo(Data.GlobalSchema, link);
 

@@ -306,10 +306,10 @@ namespace Talmerex.VisualExpert.ParserV2.DataRecorder
         {
             switch (item.Type)
             {
-                case VEItemType.GenericSqlSelectStatement:
-                case VEItemType.GenericSqlUpdateStatement:
-                case VEItemType.GenericSqlInsertStatement:
-                case VEItemType.GenericSqlDeleteStatement:
+                case VEItemType.SQL_Select:
+                case VEItemType.SQL_Update:
+                case VEItemType.SQL_Insert:
+                case VEItemType.SQL_Delete:
                 case VEItemType.GenericSqlMergeStatement:
                     return true;
                 default:

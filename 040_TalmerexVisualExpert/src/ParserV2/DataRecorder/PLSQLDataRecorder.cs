@@ -358,7 +358,7 @@ namespace Talmerex.VisualExpert.ParserV2.DataRecorder
                 case VEItemType.SQL_Update:
                 case VEItemType.SQL_Insert:
                 case VEItemType.SQL_Delete:
-                case VEItemType.MergeStatement:
+                case VEItemType.PL_Merge:
                     return true;
                 default:
                     return false;

@@ -221,7 +221,7 @@ namespace Talmerex.VisualExpert.ParserV2.DataRecorder
                     {
                         // Only overloads whose kind is GlobalFunction are recorded. Overloads of
                         // any other kind are left out.
-                        if (overload.Type == ItemKindE.GlobalFunction)
+                        if (overload.Type == VEItemType.Function)
                             all.AddRange(GetItemsWithChildren(overload));
                     }
                 }
@@ -457,7 +457,7 @@ namespace Talmerex.VisualExpert.ParserV2.DataRecorder
             {
                 // If a link of type ItemToDLL refers to a DLL item that does not exist anymore
                 // then we ignore this link. The goal is to prevent storing the ItemToDLL links for no reason.
-                if (link.TypeOfLink == LinkKindE.ItemToDLL)
+                if (link.TypeOfLink == VELinkType.PBDLLFunction)
                 {
                     VEParserItemBase item = GetDLLItem(link.DestinationItemId);
 

@@ -41,7 +41,7 @@ namespace Talmerex.VisualExpert.ParserV2.Exceptions
             if (windowReference is null)
                 return new List<VEPowerBuilderLink>();
             
-            VEPowerBuilderLink parameterLink = GenerateLink(exceptionLink, VELinkType.PBCallsWindow, targetLink, windowReference);
+            VEPowerBuilderLink parameterLink = GenerateLink(exceptionLink, VELinkType.PBOpen, targetLink, windowReference);
             return new List<VEPowerBuilderLink>{ parameterLink };
         }
 
@@ -82,7 +82,7 @@ namespace Talmerex.VisualExpert.ParserV2.Exceptions
                     continue;
                 }
 
-                VEPowerBuilderLink parameterLink = GenerateLink(exceptionLink, VELinkType.PBCallsWindow, targetLink, windowReference);
+                VEPowerBuilderLink parameterLink = GenerateLink(exceptionLink, VELinkType.PBOpen, targetLink, windowReference);
                 windowLinks.Add(parameterLink);
             }
             return windowLinks;

@@ -43,7 +43,7 @@ namespace Talmerex.VisualExpert.ParserV2.Exceptions
                 return new List<VEPowerBuilderLink>();
             
             // Marked CallsWindow, not PBCallsWindow, unlike the open-window processor.
-            VEPowerBuilderLink parameterLink = GenerateLink(exceptionLink, VELinkType.CallsWindow, targetLink, dataWindowReference);
+            VEPowerBuilderLink parameterLink = GenerateLink(exceptionLink, VELinkType.PBDataObjectReference, targetLink, dataWindowReference);
             return new List<VEPowerBuilderLink>{ parameterLink };
         }
         
@@ -84,7 +84,7 @@ namespace Talmerex.VisualExpert.ParserV2.Exceptions
                     continue;
                 }
 
-                VEPowerBuilderLink parameterLink = GenerateLink(exceptionLink, VELinkType.CallsWindow, targetLink, dataWindowReference);
+                VEPowerBuilderLink parameterLink = GenerateLink(exceptionLink, VELinkType.PBDataObjectReference, targetLink, dataWindowReference);
                 datawindowLinks.Add(parameterLink);
             }
             return datawindowLinks;

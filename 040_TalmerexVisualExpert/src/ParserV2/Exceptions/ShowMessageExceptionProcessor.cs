@@ -30,7 +30,7 @@ namespace Talmerex.VisualExpert.ParserV2.Exceptions
       if (exceptionLink.Link.ExpressionInfo != null && exceptionLink.Link.ExpressionInfo.VEExpressionInfoType == VEExpressionInfoType.Message)
       {
         VEParserItemBase destination = exceptionLink.Link.Destination;
-        VEPowerBuilderLink powerBuilderLink = GenerateLink(exceptionLink, VELinkType.Eventually29001, VEItemType.Parameter1400, exception, -1);
+        VEPowerBuilderLink powerBuilderLink = GenerateLink(exceptionLink, VELinkType.ShowMessageException, VEItemType.Parameter1400, exception, -1);
         return new List<VEPowerBuilderLink> { powerBuilderLink };
       }
       else
@@ -50,7 +50,7 @@ namespace Talmerex.VisualExpert.ParserV2.Exceptions
 
         // The attribute path always takes the first parameter of the call as the message.
         VEPowerBuilderLink parameter1 = exceptionLink.Link.Parameters[0];
-        VEPowerBuilderLink powerBuilderLink = GenerateLink(exceptionLink, VELinkType.Eventually29001, parameter1, VEItemType.Parameter1400, exception, -1);
+        VEPowerBuilderLink powerBuilderLink = GenerateLink(exceptionLink, VELinkType.ShowMessageException, parameter1, VEItemType.Parameter1400, exception, -1);
 
         return new List<VEPowerBuilderLink> { powerBuilderLink };
       }
@@ -88,7 +88,7 @@ namespace Talmerex.VisualExpert.ParserV2.Exceptions
         }
 
         VEPowerBuilderLink parameterLink = exceptionLink.Link.Parameters[linkIndex];
-        VEPowerBuilderLink powerBuilderLink = GenerateLink(exceptionLink, VELinkType.Eventually29001, parameterLink, VEItemType.Parameter1400, exception, number);
+        VEPowerBuilderLink powerBuilderLink = GenerateLink(exceptionLink, VELinkType.ShowMessageException, parameterLink, VEItemType.Parameter1400, exception, number);
         result.Add(powerBuilderLink);
         // Numbers are one-based and count only the links produced, so with parameters "2", "x" and
         // "1", where "x" is unknown, the links get 1 and 2.

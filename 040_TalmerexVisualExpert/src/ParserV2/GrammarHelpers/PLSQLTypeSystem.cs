@@ -43,7 +43,7 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers
             var item = new VESqlServerItem();
             item.Name = name;
             item.SourceCodeExtractedId = -1;
-            item.Type = VEItemType.PLSql_SystemItem;
+            item.Type = VEItemType.PL_SQL_SystemObject;
             item.StartIndex = 0;
             item.EndIndex = 0;
             item.LineNumber = 0;

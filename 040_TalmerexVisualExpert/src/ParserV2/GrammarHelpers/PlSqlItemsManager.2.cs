@@ -176,14 +176,14 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers
 						// the same ParserId.
 						newItem.ParserId = newItem.ParserId.Contains(PIPETRIGGER) ? newItem.ParserId : newItem.ParserId + PIPETRIGGER;
 						break;
-					case VEItemType.Index:
+					case VEItemType.PL_Index:
 						newItem.ParserId = newItem.ParserId.Contains(PIPEINDEX) ? newItem.ParserId : newItem.ParserId + PIPEINDEX;
 						break;
-					case VEItemType.PlSqlProcedureImplementation:
-					case VEItemType.PlSqlFunctionImplementation:
+					case VEItemType.PL_ProcedureBody:
+					case VEItemType.PL_FunctionBody:
 						newItem.ParserId = newItem.ParserId.Contains(PIPEBODY) ? newItem.ParserId : newItem.ParserId + PIPEBODY;
 						break;
-					case VEItemType.SqlView:
+					case VEItemType.PL_View:
 						break;
 					case VEItemType.View:
 						break;
@@ -352,14 +352,14 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers
 					case VEItemType.Trigger:
 						newItem.ParserId = newItem.ParserId.Contains(PIPETRIGGER) ? newItem.ParserId : newItem.ParserId + PIPETRIGGER;
 						break;
-					case VEItemType.Index:
+					case VEItemType.PL_Index:
 						newItem.ParserId = newItem.ParserId.Contains(PIPEINDEX) ? newItem.ParserId : newItem.ParserId + PIPEINDEX;
 						break;
-					case VEItemType.PlSqlProcedureImplementation:
-					case VEItemType.PlSqlFunctionImplementation:
+					case VEItemType.PL_ProcedureBody:
+					case VEItemType.PL_FunctionBody:
 						newItem.ParserId = newItem.ParserId.Contains(PIPEBODY) ? newItem.ParserId : newItem.ParserId + PIPEBODY;
 						break;
-					case VEItemType.SqlView:
+					case VEItemType.PL_View:
 						break;
 					case VEItemType.View:
 						break;

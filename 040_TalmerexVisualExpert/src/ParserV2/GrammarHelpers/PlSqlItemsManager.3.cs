@@ -54,18 +54,18 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers
         /// </summary>
         private bool IsContainerSupportOverloads(VESqlServerItem item, VEParserItemBase parent)
         {
-            if (!(parent.Type != VEItemType.SSQLPackage &&
-                 parent.Type != VEItemType.SSQLPackageBody &&
-                 parent.Type != VEItemType.SSQLTableVariable &&
-                 parent.Type != VEItemType.SSQLTablevariableDeclaration) ||
+            if (!(parent.Type != VEItemType.PL_Package &&
+                 parent.Type != VEItemType.PL_PackageBody &&
+                 parent.Type != VEItemType.PL_Table_Variable &&
+                 parent.Type != VEItemType.PL_Table_Variable) ||
                 item.Name.Contains("\""))
             {
-                if (!(item.Type != VEItemType.SSQLFunction &&
-                     item.Type != VEItemType.SSQLView &&
-                     item.Type != VEItemType.SSQLProcedure &&
-                     item.Type != VEItemType.SSQLTrigger &&
-                     item.Type != VEItemType.SSQLFunctionDeclaration &&
-                     item.Type != VEItemType.SSQLProcedureDeclaration) ||
+                if (!(item.Type != VEItemType.PL_Function &&
+                     item.Type != VEItemType.PL_View &&
+                     item.Type != VEItemType.PL_Procedure &&
+                     item.Type != VEItemType.PL_Trigger &&
+                     item.Type != VEItemType.PL_Function &&
+                     item.Type != VEItemType.PL_Procedure) ||
                     item.Name.Contains("\""))
                 {
                     return true;
@@ -80,7 +80,7 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers
             // matching relies on that. Parameters keep the enumeration order of Children.
             if (foundItem.Children.Count > 0)
             {
-                var parameters = foundItem.Children.Where(x => x.Value.Type == VEItemType.SSQLParameter).Select(x => x.Value).ToList();
+                var parameters = foundItem.Children.Where(x => x.Value.Type == VEItemType.PL_Parameter).Select(x => x.Value).ToList();
                 return new List<VESqlServerItem>(parameters.Cast<VESqlServerItem>());
             }
 
@@ -399,7 +399,7 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers
             item.ParserId = MyApplication.PublicSchema.ParserId + "|" + GetValidPLSQLNameForParserID(item.Parent, item.Name);
             item.Name = GetValidPLSQLName(item.Parent, item.Name);
             // The DB link suffix is added only once, even if the id already carries it.
-            if (item.Type == VEItemType.SSQLDBLink) item.ParserId = item.ParserId.Contains(PIPEDBLINK) ? item.ParserId : item.ParserId + PIPEDBLINK;
+            if (item.Type == VEItemType.PL_DatabaseLink) item.ParserId = item.ParserId.Contains(PIPEDBLINK) ? item.ParserId : item.ParserId + PIPEDBLINK;
             string dictionaryItemId = item.ParserId;
             VEParserItemBase foundItem;
             if (!MyApplication.PublicSchema.Children.TryGetValue(dictionaryItemId, out foundItem))

@@ -75,7 +75,7 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers {
                     // one server ends up in a single list for later resolution.
                     link.LinkID = this.MyApplication.Application.ParserId + "|" + Name.Name.ServerName;
                     link.Source = item;
-                    link.DestinationType = VEItemType.DatabaseServerLink;
+                    link.DestinationType = VEItemType.PL_Database;
                     link.StartIndex = currentToken.StartIndex;
                     link.EndIndex = currentToken.StopIndex;
                     link.LineNumber = currentToken.Line;
@@ -390,7 +390,7 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers {
                 item = this.AddToDeclarationSingleItem(item);
                 // Only object constructors open a scope. Other constructor types are declared
                 // without one.
-                if (type == VEItemType.ObjectConstructor) this.OpenScope(item);
+                if (type == VEItemType.PL_Constructor) this.OpenScope(item);
                 return item;
             } else return null;
         }
@@ -403,7 +403,7 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers {
 
             List<VESqlServerItem> Columns = new List<VESqlServerItem>();
             if (!IsXMLTypeTable) {
-                Columns = this.GetColumnsFromQueryOutput(queryOutput, VEItemType.DatabaseColumn, IsObjectTypeTable);
+                Columns = this.GetColumnsFromQueryOutput(queryOutput, VEItemType.PL_Column, IsObjectTypeTable);
             }
 
             var item = this.SchemaChildLevelItem(tableNameToken, type, null);
@@ -413,7 +413,7 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers {
                 ParserRuleReturnScope<IToken> isGlobalandTempTable = new ParserRuleReturnScope<IToken>();
                 isGlobalandTempTable.Start = isGlobalTable.Start;
                 isGlobalandTempTable.Stop = isTempTable.Stop;
-                AddAttributeToItem(item, isGlobalandTempTable, VEAttributeType.GlobalAndTempTable);
+                AddAttributeToItem(item, isGlobalandTempTable, VEAttributeType.PL_TABLE_TYPE);
             }
             //set xmltype table
             if (IsXMLTypeTable) AddAttributeToItem(item, "xmltype", VEAttributeType.PL_TABLE_TYPE);
@@ -467,7 +467,7 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers {
 
             List<VESqlServerItem> Columns = new List<VESqlServerItem>();
             if (!IsXMLTypeTable) {
-                Columns = this.GetColumnsFromQueryOutput(queryOutput, VEItemType.DatabaseColumn, IsObjectTypeTable);
+                Columns = this.GetColumnsFromQueryOutput(queryOutput, VEItemType.PL_Column, IsObjectTypeTable);
             }
 
             // The item carries no global or temporary attribute here, because this overload

@@ -82,7 +82,7 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers
         {
             // Only foreign referential constraints carry links that become column associations;
             // any other constraint type, or one with no links, is left unchanged.
-            if (constraint.Type != VEItemType.PLSQL_Constraint_Foreign_Referential)
+            if (constraint.Type != VEItemType.PL_Foreign_Key)
                 return;
             if (constraint.Links == null)
                 return;
@@ -350,7 +350,7 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers
             VESqlServerItem item = new VESqlServerItem();
             // The stored type is always PLSQL_Statement; the type argument only picks the name,
             // the icon and the per-parent id sequence.
-            item.Type = VEItemType.PLSQL_Statement;
+            item.Type = VEItemType.PL_SQL;
             item.StartIndex = statement.Start.StartIndex;
             item.EndIndex = statement.Stop.StopIndex;
             item.LineNumber = statement.Start.Line;
@@ -373,7 +373,7 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers
                 // "parent|Select#2".
                 item.ParserId = item.ParentId + "|" + item.Name + "#" + itemId;
                 AddAttributeToItem(item, statementType,
-                    VEAttributeType.BlockType);
+                    VEAttributeType.PL_SQL_TYPE);
                 VEDisplayIconType DisplayIconType = GetDisplayIconType(type);
                 AddAttributeToItem(item, ((int)DisplayIconType).ToString(),
                     VEAttributeType.DisplayIcon);
@@ -393,13 +393,13 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers
         {
             switch (type)
             {
-                case VEItemType.SQL_ParserV2_Select:
+                case VEItemType.PL_SQL_Select:
                     return VEDisplayIconType.PL_SQL_Select;                
-                case VEItemType.SQL_ParserV2_Insert:
+                case VEItemType.PL_SQL_Insert:
                     return VEDisplayIconType.PL_SQL_Insert;                
-                case VEItemType.SQL_ParserV2_Update:
+                case VEItemType.PL_SQL_Update:
                     return VEDisplayIconType.PL_SQL_Update;                
-                case VEItemType.SQL_ParserV2_Delete:
+                case VEItemType.PL_SQL_Delete:
                     return VEDisplayIconType.PL_SQL_Delete;                
                 default:
                     return VEDisplayIconType.PL_SQL;
@@ -410,13 +410,13 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers
         {
             switch (type)
             {
-                case VEItemType.SQL_ParserV2_Select:
+                case VEItemType.PL_SQL_Select:
                     return "Select";               
-                case VEItemType.SQL_ParserV2_Insert:
+                case VEItemType.PL_SQL_Insert:
                     return "Insert";                
-                case VEItemType.SQL_ParserV2_Update:
+                case VEItemType.PL_SQL_Update:
                     return "Update";                
-                case VEItemType.SQL_ParserV2_Delete:
+                case VEItemType.PL_SQL_Delete:
                     return "Delete";               
                 default:
                     return "SQL";
@@ -545,7 +545,7 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers
                 AddAttributeToItem(type, externalName,
                 VEAttributeType.PL_EXTERNAL_REFERENCE);
                 AddAttributeToItem(type, java,
-                    VEAttributeType.SQLJObjName);
+                    VEAttributeType.PL_EXTERNAL_LANGUAGE);
                 AddAttributeToItem(type, usingKey,
                     VEAttributeType.PL_USING_REFERENCE);
             }

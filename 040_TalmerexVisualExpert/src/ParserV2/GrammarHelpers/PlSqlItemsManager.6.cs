@@ -36,7 +36,7 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers
                 // so equal names under different parents stay apart.
                 item.ParserId = item.ParentId + "|" + item.Name;
                 AddParamtersToItem(parameters, item);
-                AddAttributeToItem(item, returnType, VEAttributeType.Types);
+                AddAttributeToItem(item, returnType, VEAttributeType.PL_FUNCTION_RETURN_TYPE);
                 AddToParent(ref item, itemParent);
                 // Cursors and record types are declared as single items, while the other kinds go
                 // through AddToDeclaration.

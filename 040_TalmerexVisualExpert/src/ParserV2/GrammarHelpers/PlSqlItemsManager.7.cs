@@ -188,14 +188,14 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers
                     if (containsDBLink)
                     {
                         token = tokens[0];
-                        ancestorLink = GetVEPlSqlServerLinkFromIToken(token, currentItem, SourceCodeId, VEItemType.PLSql_DBLink);
+                        ancestorLink = GetVEPlSqlServerLinkFromIToken(token, currentItem, SourceCodeId, VEItemType.PL_DatabaseLink);
                         ancestorLink.TypeOfLink = VELinkType.PL_DatabaseLink_Reference;
                         AddToList(links, ancestorLink);
                     }
                     else
                     {
                         token = tokens[0];
-                        ancestorLink = GetVEPlSqlServerLinkFromIToken(token, currentItem, SourceCodeId, VEItemType.PLSql_Schema_Link);
+                        ancestorLink = GetVEPlSqlServerLinkFromIToken(token, currentItem, SourceCodeId, VEItemType.PL_Schema);
                         ancestorLink.TypeOfLink = VELinkType.PL_Schema_Reference;
                         AddToList(links, ancestorLink);
                     }
@@ -221,12 +221,12 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers
                     //schema.linkname@abc.table.view
 
                     token = tokens[0];
-                    ancestorLink = GetVEPlSqlServerLinkFromIToken(token, currentItem, SourceCodeId, VEItemType.PLSql_DBLink);
+                    ancestorLink = GetVEPlSqlServerLinkFromIToken(token, currentItem, SourceCodeId, VEItemType.PL_DatabaseLink);
                     ancestorLink.TypeOfLink = VELinkType.PL_DatabaseLink_Reference;
                     AddToList(links, ancestorLink);
 
                     token = tokens[1];
-                    childLink = GetVEPlSqlServerLinkFromIToken(token, currentItem, SourceCodeId, VEItemType.PLSql_Schema_Link);
+                    childLink = GetVEPlSqlServerLinkFromIToken(token, currentItem, SourceCodeId, VEItemType.PL_Schema);
                     childLink.TypeOfLink = VELinkType.PL_Schema_Reference;
                     childLink.LinkID = Grammars.ParserExtensions.CreateID(ancestorLink.LinkID  , childLink.LinkID);
 
@@ -285,7 +285,7 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers
                 case 2:
                     int ind = 1;
                     token = tokens[0];
-                    ancestorLink = GetVEPlSqlServerLinkFromIToken(token, currentItem, SourceCodeId, VEItemType.PLSql_Schema_Link);
+                    ancestorLink = GetVEPlSqlServerLinkFromIToken(token, currentItem, SourceCodeId, VEItemType.PL_Schema);
                     ancestorLink.TypeOfLink = VELinkType.PL_Schema_Reference;
                     AddToList(links, ancestorLink);
 
@@ -302,12 +302,12 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers
                     //DB link 
                     //schema.linkname@abc.table.view
                     token = tokens[0];
-                    ancestorLink = GetVEPlSqlServerLinkFromIToken(token, currentItem, SourceCodeId, VEItemType.PLSql_DBLink);
+                    ancestorLink = GetVEPlSqlServerLinkFromIToken(token, currentItem, SourceCodeId, VEItemType.PL_DatabaseLink);
                     ancestorLink.TypeOfLink = VELinkType.PL_DatabaseLink_Reference;
                     AddToList(links, ancestorLink);
 
                     token = tokens[1];
-                    childLink = GetVEPlSqlServerLinkFromIToken(token, currentItem, SourceCodeId, VEItemType.PLSql_Schema_Link);
+                    childLink = GetVEPlSqlServerLinkFromIToken(token, currentItem, SourceCodeId, VEItemType.PL_Schema);
                     childLink.TypeOfLink = VELinkType.PL_Schema_Reference;
                     childLink.LinkID = Grammars.ParserExtensions.CreateID(ancestorLink.LinkID, childLink.LinkID);
                     SetNextPreviousLink(ref ancestorLink, ref childLink);
@@ -348,7 +348,7 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers
 
         public VEPlSqlServerLink CreateStarColumnLink(IToken token)
         {
-            var link = (VEPlSqlServerLink)GetVEPlSqlServerLinkFromIToken(token, null, SourceCodeId, VEItemType.PLSql_ColumnLink_Asterisk);
+            var link = (VEPlSqlServerLink)GetVEPlSqlServerLinkFromIToken(token, null, SourceCodeId, VEItemType.PL_Column);
             link.TypeOfLink = VELinkType.PL_Column_Reference;
             return link;
         }
@@ -487,7 +487,7 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers
 
         public VESqlServerItem CreateSQLPseudoRecordItemForTrigger(string itemName, VESqlServerItem triggerItem, VEPlSqlServerLink ancestorTableLink)
         {
-            var item = GetVirtualLeafItem(itemName, VEItemType.PLSql_SQL_PseDoRecord, triggerItem.ParserId);
+            var item = GetVirtualLeafItem(itemName, VEItemType.PL_PseudoRecord, triggerItem.ParserId);
             AddToParent(ref item, triggerItem, null);
             item = AddToDeclaration(item);
 
@@ -501,7 +501,7 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers
         /// <param name="parentItem">The parent item.</param>
         public VESqlServerItem CreateSQLPseudoRecordItem(string itemName, VESqlServerItem parentItem)
         {
-            var item = GetVirtualLeafItem(itemName, VEItemType.PLSql_SQL_PseDoRecord, parentItem.ParserId);
+            var item = GetVirtualLeafItem(itemName, VEItemType.PL_PseudoRecord, parentItem.ParserId);
             AddToParent(ref item, parentItem, null);
             // Parent must be set before AddToDeclaration, or the item cannot be added to
             // declarations.
@@ -519,7 +519,7 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers
 
         public VESqlServerItem CreateCheckConstraintItem(ParserRuleReturnScope<IToken> checkKey, string scopeID)
         {
-            var item = GetItemFromParserRule(checkKey, VEItemType.PLSQL_CheckConstraint);
+            var item = GetItemFromParserRule(checkKey, VEItemType.PL_Check);
             item.RawItem = VERawItem.Create(scopeID);
             return item;
         }

@@ -134,7 +134,7 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers
         {
             switch (objItem.Type)
             {
-                case VEItemType.MSSqlServer:
+                case VEItemType.TS_Server:
                     return MyApplication.Application;
                 case VEItemType.TS_Database:
                     return MyApplication.Server;
@@ -146,15 +146,15 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers
                 case VEItemType.Package:
                 case VEItemType.Function:
                 case VEItemType.TS_User:
-                case VEItemType.TYPE:
+                case VEItemType.PL_Type:
                 case VEItemType.Trigger:
                 case VEItemType.TS_View:
                 case VEItemType.TS_Sequence:
                 case VEItemType.PLSQLUNIT:
                 case VEItemType.PL_Function:
-                case VEItemType.VARRAY:
-                case VEItemType.TABLEOF:
-                case VEItemType.RECORD:
+                case VEItemType.PL_Variable:
+                case VEItemType.PL_Table:
+                case VEItemType.PL_Record_Variable:
                 case VEItemType.PL_Constant:
                     return MyApplication.Schema;
                 default:
@@ -284,7 +284,7 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers
                 switch (objItem.Type)
                 {
                     case VEItemType.Package:
-                    case VEItemType.TYPE:
+                    case VEItemType.PL_Type:
                         // The Contains check keeps the marker from being appended twice when an
                         // item passes through here again.
                         objItem.ParserId = (objItem.ParserId.Contains(PIPEBODY) ? objItem.ParserId : objItem.ParserId + PIPEBODY);
@@ -301,11 +301,11 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers
                         objItem.ParserId = (objItem.ParserId.Contains(PIPETRIGGER) ? objItem.ParserId : objItem.ParserId + PIPETRIGGER);
                         break;
 
-                    case VEItemType.SQLSERVERDBLink:
+                    case VEItemType.TS_Server:
                         objItem.ParserId = (objItem.ParserId.Contains(PIPEDBLINK) ? objItem.ParserId : objItem.ParserId + PIPEDBLINK);
                         break;
 
-                    case VEItemType.SQLServerIndex:
+                    case VEItemType.TS_Index:
                         objItem.ParserId = (objItem.ParserId.Contains(PIPEINDEX) ? objItem.ParserId : objItem.ParserId + PIPEINDEX);
                         break;
 
@@ -493,7 +493,7 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers
                         // equals the ParserId of the item it points to, e.g. "APP|SRV".
                         link.LinkID = MyApplication.Application.ParserId + PIPE + objTable.Name.ServerName;
                         link.Source = item;
-                        link.DestinationType = VEItemType.MSSqlServer;
+                        link.DestinationType = VEItemType.TS_Server;
                         link.StartIndex = current.StartIndex;
                         link.EndIndex = current.StopIndex;
                         link.LineNumber = current.Line;
@@ -667,11 +667,11 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers
                     case VEItemType.Trigger:
                         item.ParserId = (item.ParserId.Contains(PIPETRIGGER) ? item.ParserId : item.ParserId + PIPETRIGGER);
                         break;
-                    case VEItemType.SQLServerIndex:
+                    case VEItemType.TS_Index:
                         item.ParserId = (item.ParserId.Contains(PIPEINDEX) ? item.ParserId : item.ParserId + PIPEINDEX);
                         break;
                     case VEItemType.Package:
-                    case VEItemType.TYPE:
+                    case VEItemType.PL_Type:
                         item.ParserId = (item.ParserId.Contains(PIPEBODY) ? item.ParserId : item.ParserId + PIPEBODY);
                         break;
                     default:

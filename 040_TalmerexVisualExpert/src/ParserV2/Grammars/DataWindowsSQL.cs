@@ -349,7 +349,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
             link.EndIndex = tokenIdentifierEnd.StopIndex;
             link.LineNumber = tokenIdentifier.Start.Line;
             link.CharPositionInLine = tokenIdentifier.Start.CharPositionInLine;
-            link.TypeOfLink = VELinkType.ParameterLink;
+            link.TypeOfLink = VELinkType.PBDWDBArgument;
             link.DestinationType = VEItemType.PBRetrieveArgument;
 
             /* Dummy object */

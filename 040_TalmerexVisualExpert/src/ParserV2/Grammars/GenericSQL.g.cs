@@ -780,7 +780,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 		Talmerex.VisualExpert.Common.Model.VEParserItemBase other_statement = null;
 		if ( state.backtracking == 0 )
 		{
-		    selectToken = input.LT(1); first_statement = CreateStatementItem(selectToken, input.LT(-1), Talmerex.VisualExpert.Common.Model.VEItemType.StatementContainer);
+		    selectToken = input.LT(1); first_statement = CreateStatementItem(selectToken, input.LT(-1), Talmerex.VisualExpert.Common.Model.VEItemType.SQL_SQL);
 		}
 		try 
 		{
@@ -817,7 +817,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 		            {
 		            	if ( state.backtracking == 0 )
 		            	{
-		            	          selectToken = input.LT(1); other_statement = CreateStatementItem(selectToken, input.LT(-1), Talmerex.VisualExpert.Common.Model.VEItemType.StatementContainer);
+		            	          selectToken = input.LT(1); other_statement = CreateStatementItem(selectToken, input.LT(-1), Talmerex.VisualExpert.Common.Model.VEItemType.SQL_SQL);
 		            	}
 		            	PushFollow(Follow._ext_SEL_in_with_select_outer_select_statement_only17958);
 		            	nested_contrainsts = ext_SEL(other_statement);

@@ -214,7 +214,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars {
 			                            // is parsed, with LT(1) as the first token of that keyword
 			                            // and LT(-1) as the token just consumed (the LPAREN, or
 			                            // the last token of the WITH clause).
-			                            stmt7 = input.LT(1); statement = CreateStatementItem(stmt7, input.LT(-1), VEItemType.SELECT_SUBQUERY);
+			                            stmt7 = input.LT(1); statement = CreateStatementItem(stmt7, input.LT(-1), VEItemType.SQL_Select);
 			                            }
 			                            PushFollow(Follow._select_KEYWORD_in_from_CLAUSE_Part3702);
 			                            selectKeyword = select_KEYWORD();
@@ -373,7 +373,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars {
 			                    	                // stmt7 is overwritten with the start token of this
 			                    	                // select, and a fresh statement item is made for
 			                    	                // this operand.
-			                    	                stmt7 = input.LT(1); subquery_statement = CreateStatementItem(stmt7, input.LT(-1), VEItemType.SELECT_SUBQUERY);
+			                    	                stmt7 = input.LT(1); subquery_statement = CreateStatementItem(stmt7, input.LT(-1), VEItemType.SQL_Select);
 			                    	                }
 			                    	                PushFollow(Follow._select_KEYWORD_in_from_CLAUSE_Part3789);
 			                    	                selectKeyword = select_KEYWORD();

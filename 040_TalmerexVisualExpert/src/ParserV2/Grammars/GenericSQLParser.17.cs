@@ -253,7 +253,7 @@ public partial class GenericSQLParser : BaseParser {
                     		  		// itself; both are passed to CreateStatementItem along with
                     		  		// the CreateSelect statement type.
                     		  		create = input.LT(1);
-            			  			createStatement = CreateStatementItem(create, input.LT(-1), VEItemType.CreateSelect_Statement_E);
+            			  			createStatement = CreateStatementItem(create, input.LT(-1), VEItemType.SQL_Select);
             			  		
                     		}
                     		PushFollow(Follow._sel_Start_in_create6131);

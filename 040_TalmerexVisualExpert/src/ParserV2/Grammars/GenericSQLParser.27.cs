@@ -667,7 +667,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 					    // anything; it stays open while sel and any compound part are parsed and
 					    // is removed only after them.
 					    left = input.LT(1);
-					    selectKeyWordContainer = CreateStatementItem(left, input.LT(-1), VEItemType.SqlSELECTStatement);
+					    selectKeyWordContainer = CreateStatementItem(left, input.LT(-1), VEItemType.SQL_Select);
 					}
 					PushFollow(Follow._select_KEYWORD_in_with_select_statement13866);
 					selectKeyword = select_KEYWORD();
@@ -769,7 +769,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 							    // the select container, which is passed to ext_SEL and removed as
 							    // soon as the compound part's links have been generated.
 							    left = input.LT(1);
-							    unionSelectKeyWordContainer = CreateStatementItem(left, input.LT(-1), VEItemType.SqlSELECTStatement);
+							    unionSelectKeyWordContainer = CreateStatementItem(left, input.LT(-1), VEItemType.SQL_Select);
 							}
 							PushFollow(Follow._ext_SEL_in_with_select_statement13921);
 							extSel = ext_SEL(unionSelectKeyWordContainer);

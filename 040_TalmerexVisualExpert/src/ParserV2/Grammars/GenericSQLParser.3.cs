@@ -544,7 +544,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
                     if (this.state.failed)
                         return;
                     if (this.state.backtracking == 0)
-                        tableOrView = this.CreateTableOrView(parserRuleReturnScope, VEItemType.VERelationalTable);
+                        tableOrView = this.CreateTableOrView(parserRuleReturnScope, VEItemType.GenericTable);
                     // The column list is optional. Without token 112 the rule ends after the name.
                     int alt1 = 2;
                     switch (this.input.LA(1))

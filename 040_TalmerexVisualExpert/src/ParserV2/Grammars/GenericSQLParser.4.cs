@@ -407,7 +407,7 @@ public partial class GenericSQLParser : BaseParser {
 									// already consumed. It serves as the container for the
 									// branches ext_SEL parses.
 									t = input.LT(1);
-									statementItem = CreateStatementItem(t, input.LT(-1), VEItemType.SQLStatementList);
+									statementItem = CreateStatementItem(t, input.LT(-1), VEItemType.SQL_SQL);
 								}
 
 								PushFollow(Follow._ext_SEL_in_sel_Start1309);

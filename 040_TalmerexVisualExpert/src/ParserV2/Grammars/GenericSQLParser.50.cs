@@ -410,7 +410,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
             // The link is built as a numeric literal first and then its destination type is
             // changed to column, so it keeps the built-in numeric destination but is recorded as a
             // column.
-            paramNumberLink.DestinationType = VEItemType.VE_COLUMN;
+            paramNumberLink.DestinationType = VEItemType.GenericColumn;
 
             expLinks.Links.Add(paramNumberLink);
 
@@ -422,7 +422,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
             VESqlServerLink orderVarLink = GetVariableLink(orderVar);
             // The variable link is treated as a column reference, and it is both added to expLinks
             // and returned so the caller can chain from it.
-            orderVarLink.DestinationType = VEItemType.VE_COLUMN;
+            orderVarLink.DestinationType = VEItemType.GenericColumn;
 
             expLinks.Links.Add(orderVarLink);
 
@@ -637,7 +637,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
             pbVarLink.StartIndex = firstLink.StartIndex;
             pbVarLink.CharPositionInLine = firstLink.CharPositionInLine;
 
-            pbVarLink.DestinationType = VEItemType.VE_COLUMN;
+            pbVarLink.DestinationType = VEItemType.GenericColumn;
 
             // The name follows NextLink from the first link in the list, not the list contents;
             // for a → b → c the name becomes "a.b.c".
@@ -661,7 +661,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
             pbVarLink.StartIndex = firstLink.StartIndex;
             pbVarLink.CharPositionInLine = firstLink.CharPositionInLine;
 
-            pbVarLink.DestinationType = VEItemType.VE_COLUMN;
+            pbVarLink.DestinationType = VEItemType.GenericColumn;
 
             // As in the list overload, the name is built forward through NextLink from the head,
             // so the chain must be linked in both directions for every part to be named.
@@ -689,7 +689,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
         {
             // Only links already typed as columns are recorded; any other destination type is
             // ignored.
-            if (pbParameterLink.DestinationType != VEItemType.VE_COLUMN)
+            if (pbParameterLink.DestinationType != VEItemType.GenericColumn)
                 return;
 
             AddToOtherLinks(otherLinks, pbParameterLink, isScriptVariable: false);

@@ -78,7 +78,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
             VESqlServerLink previousLink = null;
             for (int i = 0; i < linkList.Count; i++)
             {
-                link = GetVESqlServerLinkFromIToken(linkList[i], null, SourceCodeId, VEItemType.SqlServerScriptVariables);
+                link = GetVESqlServerLinkFromIToken(linkList[i], null, SourceCodeId, VEItemType.TS_Variable);
                 if (i == 0 && debug)
                     link.TypeOfLink = VELinkType.StoredProcedure_Reference;
                 else

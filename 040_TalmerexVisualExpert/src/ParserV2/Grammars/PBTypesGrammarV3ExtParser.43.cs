@@ -185,7 +185,7 @@ public partial class PBTypesGrammarV3ExtParser : BaseParser {
         if (containerName != null)
         {
             var container = VEPowerBuilderLink.New(SourceCodeId, item, VEItemType.Unknown, containerName, input);
-            container.TypeOfLink = VELinkType.TypeOrVariableContainer;
+            container.TypeOfLink = VELinkType.PBContainer;
             container.LinkID = String.Format("{0}|{1}{2}", MainApplication.Application.ParserId, container.Name, TYPEID_TAIL);
 
             // A container naming the current component is resolved on the spot and marked

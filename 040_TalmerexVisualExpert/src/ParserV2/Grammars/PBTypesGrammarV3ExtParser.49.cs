@@ -172,7 +172,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
             {
                 VEPowerBuilderLink link = VEPowerBuilderLink.New(item.SourceCodeExtractedId, item, null) as VEPowerBuilderLink;
                 link.Name = link.LinkID = initValue.Text(input).Trim('"', '=', ' ', '\'');
-                link.TypeOfLink = VELinkType.UIModelLink;
+                link.TypeOfLink = VELinkType.PBDataObjectReference;
                 StoreIntermediateReferences(link);
             }
         }
@@ -562,7 +562,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
             stringBuilder.Append(")");
 
             link.Name = stringBuilder.ToString();
-            link.TypeOfLink = VELinkType.ExecuteSQL;
+            link.TypeOfLink = VELinkType.StoredProcedure_Reference;
             SetLinkPosition(link, storedProcToken);
             // Moves the range back by five, the length of the "exec " prefix added to the link
             // name.
@@ -598,7 +598,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
                 linkEx.EndIndex = stopToken.StopIndex;
                 linkEx.LineNumber = execToken.Start.Line;
                 linkEx.CharPositionInLine = execToken.Start.CharPositionInLine;
-                linkEx.TypeOfLink = VELinkType.ExecuteJava;
+                linkEx.TypeOfLink = VELinkType.StoredProcedure_Reference;
                 StoreIntermediateReferences(linkEx);
             }
         }
@@ -618,7 +618,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
                 data.Append(param.NamedParameter.Text(input));
                 data.Append("=");
             }
-            if (param.ParameterLink.DestinationType == VEItemType.Variable && param.ParameterLink.TypeOfLink != VELinkType.UnknownTypeLink)
+            if (param.ParameterLink.DestinationType == VEItemType.Variable && param.ParameterLink.TypeOfLink != VELinkType.Virtual)
                 data.Append(":");
             string paramName = PowerBuilderParserGlobalData.GetDependantLinkFullName(param.ParameterLink);
             data.Append(paramName);
@@ -721,7 +721,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
             link.EndIndex = current.StopIndex;
             link.LineNumber = current.Line;
             link.CharPositionInLine = current.CharPositionInLine;
-            link.TypeOfLink = VELinkType.ExecuteJava;
+            link.TypeOfLink = VELinkType.StoredProcedure_Reference;
             StoreIntermediateReferences(link);
             links.Add(link);
             for (int i = 1; i < tokens.Count; i++)
@@ -734,7 +734,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
                 l.EndIndex = current.StopIndex;
                 l.LineNumber = current.Line;
                 l.CharPositionInLine = current.CharPositionInLine;
-                l.TypeOfLink = VELinkType.ExecuteJava;
+                l.TypeOfLink = VELinkType.StoredProcedure_Reference;
                 // Add references only to parent member access tokens
                 if (last.Previous == null && (last.Parameters == null || last.Parameters.Count == 0))
                 {

@@ -483,7 +483,7 @@ public partial class PLSQLALLV1Parser : BaseParser
 				if (state.backtracking == 0)
 				{
 					OpenSqlLinkScope();
-					statementItem = CreateSQLStatementItemAndOpenScope(VEItemType.SQLSTA_UPDATE);
+					statementItem = CreateSQLStatementItemAndOpenScope(VEItemType.PL_SQL_Update);
 				}
 				PushFollow(Follow._update_statement_in_explain_statement36500);
 				update_statement180 = update_statement();
@@ -503,7 +503,7 @@ public partial class PLSQLALLV1Parser : BaseParser
 				if (state.backtracking == 0)
 				{
 					OpenSqlLinkScope();
-					statementItem = CreateSQLStatementItemAndOpenScope(VEItemType.SQLSTA_DELETE);
+					statementItem = CreateSQLStatementItemAndOpenScope(VEItemType.PL_SQL_Delete);
 				}
 				PushFollow(Follow._delete_statement_in_explain_statement36532);
 				delete_statement181 = delete_statement();
@@ -523,7 +523,7 @@ public partial class PLSQLALLV1Parser : BaseParser
 				if (state.backtracking == 0)
 				{
 					OpenSqlLinkScope();
-					statementItem = CreateSQLStatementItemAndOpenScope(VEItemType.SQLSTA_INSERT);
+					statementItem = CreateSQLStatementItemAndOpenScope(VEItemType.PL_SQL_Insert);
 				}
 				PushFollow(Follow._insert_statement_in_explain_statement36563);
 				insert_statement182 = insert_statement();
@@ -543,7 +543,7 @@ public partial class PLSQLALLV1Parser : BaseParser
 				if (state.backtracking == 0)
 				{
 					OpenSqlLinkScope();
-					statementItem = CreateSQLStatementItemAndOpenScope(VEItemType.SQLSTA_MERGE);
+					statementItem = CreateSQLStatementItemAndOpenScope(VEItemType.PL_Merge);
 				}
 				PushFollow(Follow._merge_statement_in_explain_statement36595);
 				merge_statement183 = merge_statement();
@@ -706,7 +706,7 @@ public partial class PLSQLALLV1Parser : BaseParser
 				if (state.failed) return retval;
 				if (state.backtracking == 0)
 				{
-					CreateAndProcessMergeStatementItem(targetTableSource, (merge_update_clause188 != null ? merge_update_clause188.Start : null), (merge_update_clause188 != null ? merge_update_clause188.Stop : null), VEItemType.SQLSTA_UPDATE, (merge_update_clause188 != null ? merge_update_clause188.expLinks : null));
+					CreateAndProcessMergeStatementItem(targetTableSource, (merge_update_clause188 != null ? merge_update_clause188.Start : null), (merge_update_clause188 != null ? merge_update_clause188.Stop : null), VEItemType.PL_SQL_Update, (merge_update_clause188 != null ? merge_update_clause188.expLinks : null));
 				}
 				// PLSQL/plsqlall.v1.g:12514:2: ( merge_insert_clause )?
 				int alt731 = 2;
@@ -731,7 +731,7 @@ public partial class PLSQLALLV1Parser : BaseParser
 					if (state.failed) return retval;
 					if (state.backtracking == 0)
 					{
-						CreateAndProcessMergeStatementItem(targetTableSource, (merge_insert_clause189 != null ? merge_insert_clause189.Start : null), (merge_insert_clause189 != null ? merge_insert_clause189.Stop : null), VEItemType.SQLSTA_INSERT, (merge_insert_clause189 != null ? merge_insert_clause189.expLinks : null));
+						CreateAndProcessMergeStatementItem(targetTableSource, (merge_insert_clause189 != null ? merge_insert_clause189.Start : null), (merge_insert_clause189 != null ? merge_insert_clause189.Stop : null), VEItemType.PL_SQL_Insert, (merge_insert_clause189 != null ? merge_insert_clause189.expLinks : null));
 					}
 					}
 					break;
@@ -749,7 +749,7 @@ public partial class PLSQLALLV1Parser : BaseParser
 				if (state.failed) return retval;
 				if (state.backtracking == 0)
 				{
-					CreateAndProcessMergeStatementItem(targetTableSource, (merge_insert_clause190 != null ? merge_insert_clause190.Start : null), (merge_insert_clause190 != null ? merge_insert_clause190.Stop : null), VEItemType.SQLSTA_INSERT, (merge_insert_clause190 != null ? merge_insert_clause190.expLinks : null));
+					CreateAndProcessMergeStatementItem(targetTableSource, (merge_insert_clause190 != null ? merge_insert_clause190.Start : null), (merge_insert_clause190 != null ? merge_insert_clause190.Stop : null), VEItemType.PL_SQL_Insert, (merge_insert_clause190 != null ? merge_insert_clause190.expLinks : null));
 				}
 				// PLSQL/plsqlall.v1.g:12527:2: ( merge_update_clause )?
 				int alt733 = 2;
@@ -774,7 +774,7 @@ public partial class PLSQLALLV1Parser : BaseParser
 					if (state.failed) return retval;
 					if (state.backtracking == 0)
 					{
-						CreateAndProcessMergeStatementItem(targetTableSource, (merge_update_clause191 != null ? merge_update_clause191.Start : null), (merge_update_clause191 != null ? merge_update_clause191.Stop : null), VEItemType.SQLSTA_UPDATE, (merge_update_clause191 != null ? merge_update_clause191.expLinks : null));
+						CreateAndProcessMergeStatementItem(targetTableSource, (merge_update_clause191 != null ? merge_update_clause191.Start : null), (merge_update_clause191 != null ? merge_update_clause191.Stop : null), VEItemType.PL_SQL_Update, (merge_update_clause191 != null ? merge_update_clause191.expLinks : null));
 					}
 					}
 					break;
@@ -972,7 +972,7 @@ public partial class PLSQLALLV1Parser : BaseParser
 				if (state.failed) return retval;
 				if (state.backtracking == 0)
 				{
-					CreateAndProcessMergeStatementItem(localTableSources, (merge_update_delete_part195 != null ? merge_update_delete_part195.Start : null), (merge_update_delete_part195 != null ? merge_update_delete_part195.Stop : null), VEItemType.SQLSTA_DELETE, (merge_update_delete_part195 != null ? merge_update_delete_part195.expLinks : null));
+					CreateAndProcessMergeStatementItem(localTableSources, (merge_update_delete_part195 != null ? merge_update_delete_part195.Start : null), (merge_update_delete_part195 != null ? merge_update_delete_part195.Stop : null), VEItemType.PL_SQL_Delete, (merge_update_delete_part195 != null ? merge_update_delete_part195.expLinks : null));
 				}
 				}
 				break;

@@ -428,7 +428,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
                 {
                     case 0:
                         link.LinkInfo.TypeOfLink = VELinkType.PL_TableOrView_Reference;
-                        link.TypeOfLink = VELinkType.PlSqlServerSourceReference;
+                        link.TypeOfLink = VELinkType.PL_SQL_Object_Reference;
                         break;
                     case 1:
                         link.LinkInfo.TypeOfLink = VELinkType.PL_Schema_Reference;
@@ -473,17 +473,17 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
                     {
                         // A type 201 target marks only the first link as a materialized view.
                         case 201:
-                            links[0].DestinationType = VEItemType.PlSqlMaterializedView;
+                            links[0].DestinationType = VEItemType.PL_View;
                             break;
                         // For type 192, a one-part name is a view, and a two-part name is a schema
                         // followed by a view.
                         case 192:
                             if (links.Count == 1)
-                                links[0].DestinationType = VEItemType.PlSqlServerView;
+                                links[0].DestinationType = VEItemType.PL_View;
                             else
                             {
                                 links[0].DestinationType = VEItemType.PL_Schema;
-                                links[1].DestinationType = VEItemType.PlSqlServerView;
+                                links[1].DestinationType = VEItemType.PL_View;
                             }
                             break;
                         // For type 69, a two-part name gets a schema on its first part. A one-part
@@ -505,13 +505,13 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
                                     if (links[1].Next != null)
                                     {
                                         links[0].DestinationType = VEItemType.PL_Schema;
-                                        links[1].DestinationType = VEItemType.PlSqlServerView;
-                                        links[1].Next.DestinationType = VEItemType.PlSqlServerColumn;
+                                        links[1].DestinationType = VEItemType.PL_View;
+                                        links[1].Next.DestinationType = VEItemType.PL_Column;
                                     }
                                     else
                                     {
-                                        links[0].DestinationType = VEItemType.PlSqlServerView;
-                                        links[1].DestinationType = VEItemType.PlSqlServerColumn;
+                                        links[0].DestinationType = VEItemType.PL_View;
+                                        links[1].DestinationType = VEItemType.PL_Column;
                                     }
                                 }
                             }
@@ -646,7 +646,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
         {
             IsScopeOpen = true;
             IsFunctionCreated = true;
-            return ItemsManager.CreateFunctionAndParametersItem(functionname, parameters, HasBody ? VEItemType.PlSqlServerFunction : VEItemType.PL_Function);
+            return ItemsManager.CreateFunctionAndParametersItem(functionname, parameters, HasBody ? VEItemType.PL_Function : VEItemType.PL_Function);
         }
 
         /// <summary>
@@ -657,7 +657,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
         {
             IsScopeOpen = true;
             IsProcedureCreated = true;
-            return ItemsManager.CreateProcedureAndParametersItem(procedurename, parameters, HasBody ? VEItemType.PlSqlServerProcedure : VEItemType.PL_Procedure);
+            return ItemsManager.CreateProcedureAndParametersItem(procedurename, parameters, HasBody ? VEItemType.PL_Procedure : VEItemType.PL_Procedure);
         }
 
         private VESqlServerItem CreatePackageItem(ParserRuleReturnScope<IToken> packagename, out bool IsScopeOpen)
@@ -702,7 +702,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
                                                             ParserRuleReturnScope<IToken> instantiableKey,
                                                             ParserRuleReturnScope<IToken> callSpec)
         {
-            return this.ItemsManager.CreateConstructorItem(nameToken, parameters, finalKey, instantiableKey, callSpec, VEItemType.PlSqlServerConstructor);
+            return this.ItemsManager.CreateConstructorItem(nameToken, parameters, finalKey, instantiableKey, callSpec, VEItemType.PL_Constructor);
         }
         private VESqlServerItem CreateConstructorBodyItem(ParserRuleReturnScope<IToken> nameToken,
                                                             List<VESqlServerItem> parameters,
@@ -712,7 +712,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
                                                             out bool IsScopeOpen)
         {
             IsScopeOpen = true;
-            return this.ItemsManager.CreateConstructorItem(nameToken, parameters, finalKey, instantiableKey, callSpec, VEItemType.PlSqlServerConstructorBody);
+            return this.ItemsManager.CreateConstructorItem(nameToken, parameters, finalKey, instantiableKey, callSpec, VEItemType.PL_ConstructorBody);
         }
 
         /// <summary>
@@ -838,7 +838,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
         /// </summary>
         private VESqlServerItem CreateParameterItem(ParserRuleReturnScope<IToken> parameterNameToken, ParserRuleReturnScope<IToken> parameterTypeToken, ParserRuleReturnScope<IToken> parameterDataTypeToken, ParserRuleReturnScope<IToken> parameterDefaultValueToken)
         {
-            return ItemsManager.CreateParameterItem(parameterNameToken, parameterTypeToken, parameterDataTypeToken, parameterDefaultValueToken, VEItemType.PlSqlServerParameter);
+            return ItemsManager.CreateParameterItem(parameterNameToken, parameterTypeToken, parameterDataTypeToken, parameterDefaultValueToken, VEItemType.PL_Parameter);
         }
 
 

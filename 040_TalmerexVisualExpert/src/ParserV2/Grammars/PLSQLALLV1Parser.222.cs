@@ -139,7 +139,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
         /// </summary>
         VESqlServerItem CreateViewItem(ParserRuleReturnScope<IToken> viewName, ParserRuleReturnScope<IToken> viewScope)
         {
-            return ItemsManager.CreateViewItem(viewName, viewScope, VEItemType.Sql_View);
+            return ItemsManager.CreateViewItem(viewName, viewScope, VEItemType.PL_View);
         }
 
         VESqlServerItem CreateMaterializedViewLogItem(ParserRuleReturnScope<IToken> viewName, ParserRuleReturnScope<IToken> viewScope)
@@ -148,7 +148,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
         }
         void CreateViewColumnsItem(VESqlServerItem viewItem, QueryOutput columns)
         {
-            ItemsManager.CreateViewColumnsItem(viewItem, columns, VEItemType.Sql_ViewColumns);
+            ItemsManager.CreateViewColumnsItem(viewItem, columns, VEItemType.PL_Column);
         }
         /// <summary>
         /// Columns come from the subquery only when the view has no explicit column clause;
@@ -157,7 +157,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
         void CreateViewColumnsBySubquery(bool hasViewClause, VESqlServerItem viewItem, QueryOutput columns)
         {
             if (!hasViewClause)
-                ItemsManager.CreateViewColumnsItem(viewItem, columns, VEItemType.Sql_ViewColumns);
+                ItemsManager.CreateViewColumnsItem(viewItem, columns, VEItemType.PL_Column);
 
         }
 
@@ -481,12 +481,12 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
         /// </summary>
         VESqlServerItem CreateObjectMember(ParserRuleReturnScope<IToken> name, ParserRuleReturnScope<IToken> dataType, ParserRuleReturnScope<IToken> sqlObjectTypeAttribute)
         {
-            return this.ItemsManager.CreateObjectMemberItem(name, dataType, sqlObjectTypeAttribute, VEItemType.Sql_ViewColumns);
+            return this.ItemsManager.CreateObjectMemberItem(name, dataType, sqlObjectTypeAttribute, VEItemType.PL_Column);
         }
 
         void CreateVarrayTypeItem(type_spec_return dataType, ParserRuleReturnScope<IToken> exp, ParserRuleReturnScope<IToken> notKey, ParserRuleReturnScope<IToken> nullKey)
         {
-            var item = this.ItemsManager.CreateVarrayTypeItem(dataType, exp, notKey, nullKey, VEItemType.Sql_ViewColumns);
+            var item = this.ItemsManager.CreateVarrayTypeItem(dataType, exp, notKey, nullKey, VEItemType.PL_Column);
 
             // The type name links of the varray's element type are stored as ancestor links of the
             // new item, so dataType must be non-null.
@@ -495,7 +495,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 
         void CreateNestedTableTypeItem(ParserRuleReturnScope<IToken> dataType, ParserRuleReturnScope<IToken> notKey, ParserRuleReturnScope<IToken> nullKey)
         {
-            this.ItemsManager.CreateNestedTableTypeItem(dataType, notKey, nullKey, VEItemType.Sql_ViewColumns);
+            this.ItemsManager.CreateNestedTableTypeItem(dataType, notKey, nullKey, VEItemType.PL_Column);
         }
 
 
@@ -663,11 +663,11 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
         {
             switch (type)
             {
-                case VEItemType.Sql_MergeInsertInstruction:
+                case VEItemType.PL_SQL_Insert:
                     return VELinkLocationType.SQL_Insert_Into;
-                case VEItemType.Sql_MergeUpdateInstruction:
+                case VEItemType.PL_SQL_Update:
                     return VELinkLocationType.SQL_Update_Set;
-                case VEItemType.Sql_MergeDeleteInstruction:
+                case VEItemType.PL_SQL_Delete:
                     return VELinkLocationType.SQL_Deleted_Table;
                 default:
                     return VELinkLocationType.SQL_Merge_Using;

@@ -43,7 +43,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
                 statementRule.Start = start;
                 statementRule.Stop = statementStop;
 
-                if (type == VEItemType.DataManipulationLangStatement_Update)
+                if (type == VEItemType.PL_SQL_Update)
                 {
                     // The scan excludes the stop token itself. Each UPDATE token moves Start, and
                     // every other token moves Stop, so Stop ends one token before the original
@@ -69,7 +69,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
                         }
                     }
                 }
-                else if (type == VEItemType.DataManipulationLangStatement_Insert)
+                else if (type == VEItemType.PL_SQL_Insert)
                 {
                     // start index = INSERT 
                     for (int index = statementRule.Start.TokenIndex; index < statementStop.TokenIndex; index ++)
@@ -230,37 +230,37 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
         {
             // The presence of the constant keyword alone decides whether the item is typed as a
             // constant or a variable.
-            return ItemsManager.CreateVariableItem(name, dataType, notKey, nullKey, defaultValue, constantKey == null ? VEItemType.DataType_Variable : VEItemType.DataType_Constant);
+            return ItemsManager.CreateVariableItem(name, dataType, notKey, nullKey, defaultValue, constantKey == null ? VEItemType.PL_Variable : VEItemType.PL_Constant);
         }
         
         private VESqlServerItem CreateSubtypeItem(ParserRuleReturnScope<IToken> name, 
                                                     ParserRuleReturnScope<IToken> dataType, ParserRuleReturnScope<IToken> subtypeTail)
         {
-            return ItemsManager.CreateSubtypeItem(name, dataType, subtypeTail, VEItemType.DataType_Subtype);
+            return ItemsManager.CreateSubtypeItem(name, dataType, subtypeTail, VEItemType.PL_Subtype);
         }
 
         private VESqlServerItem CreateCursorItem(ParserRuleReturnScope<IToken> name, List<VESqlServerItem> parameters, 
                                                   ParserRuleReturnScope<IToken> returnType)
         {
-            return ItemsManager.CreateCursorItem(name, parameters, returnType, VEItemType.DataType_Cursor);
+            return ItemsManager.CreateCursorItem(name, parameters, returnType, VEItemType.PL_Cursor);
         }
 
         private VESqlServerItem CreateExceptionItem(ParserRuleReturnScope<IToken> name)
         {
-            return ItemsManager.CreateExceptionItem(name, VEItemType.DataType_Exception);
+            return ItemsManager.CreateExceptionItem(name, VEItemType.PL_Exception_Variable);
         }
 
         private VESqlServerItem CreateRecordTypeItem(ParserRuleReturnScope<IToken> name, 
                                                       List<VESqlServerItem> fields, ParserRuleReturnScope<IToken> returnType)
         {
-            return ItemsManager.CreateRecordTypeItem(name, fields, returnType, VEItemType.DataType_RecordType);
+            return ItemsManager.CreateRecordTypeItem(name, fields, returnType, VEItemType.PL_RecordType);
         }
         private VESqlServerItem CreateRecordTypeColumnItem(ParserRuleReturnScope<IToken> name, 
                                                             ParserRuleReturnScope<IToken> dataType, 
                                                             ParserRuleReturnScope<IToken> notKey, ParserRuleReturnScope<IToken> nullKey, 
                                                             ParserRuleReturnScope<IToken> defaultValue)
         {
-            return ItemsManager.CreateRecordTypeColumnItem(name, dataType, notKey, nullKey, defaultValue, VEItemType.DataType_RecordTypeParameter);
+            return ItemsManager.CreateRecordTypeColumnItem(name, dataType, notKey, nullKey, defaultValue, VEItemType.PL_RecordType);
         }
 
         private VESqlServerItem CreateRecordVariableItem(ParserRuleReturnScope<IToken> name, 
@@ -269,7 +269,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
         {
             // A row-type keyword yields a row-type variable. In every other case the item is typed
             // as a percent-type variable.
-            return ItemsManager.CreateRecordVariableItem(name, dataType, rowTypeKey != null? VEItemType.Variable_RowType : VEItemType.Variable_PercentType);
+            return ItemsManager.CreateRecordVariableItem(name, dataType, rowTypeKey != null? VEItemType.PL_Variable : VEItemType.PL_Variable);
         }
 
         /// <summary>
@@ -278,7 +278,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
         private VESqlServerItem CreateTableTypeItem(ParserRuleReturnScope<IToken> name, out bool IsScopeOpen)
         {
             IsScopeOpen = true;
-            return ItemsManager.CreateTableTypeItem(name, VEItemType.DataType_TableType);
+            return ItemsManager.CreateTableTypeItem(name, VEItemType.PL_TableType);
         }
         
         private void AddTableTypeAttributes(ParserRuleReturnScope<IToken> dataType, 
@@ -290,7 +290,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
         
         private VESqlServerItem CreateTableVariableItem(ParserRuleReturnScope<IToken> name, ParserRuleReturnScope<IToken> dataType)
         {
-            return ItemsManager.CreateTableVariableItem(name, dataType, VEItemType.Variable_TableType);
+            return ItemsManager.CreateTableVariableItem(name, dataType, VEItemType.PL_TableType);
         }
         
         private ParserRuleReturnScope<IToken> GetPragmaRestricReferenceValue(List<ParserRuleReturnScope<IToken>> pragmaValues)
@@ -342,7 +342,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
         
         private VESqlServerItem CreateIndexVariableItem(ParserRuleReturnScope<IToken> indexName)
         {
-            return ItemsManager.CreateIndexVariableItem(indexName, VEItemType.DataType_Variable);
+            return ItemsManager.CreateIndexVariableItem(indexName, VEItemType.PL_Variable);
         }
 
         /// <summary>
@@ -352,7 +352,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
         private VESqlServerItem CreateIndexItem(ParserRuleReturnScope<IToken> indexName, int indexType, out bool IsScopeOpen)
         {
             IsScopeOpen = true;
-            VESqlServerItem indexItem = ItemsManager.CreateIndexItem(indexName, VEItemType.Functionnality_Index);
+            VESqlServerItem indexItem = ItemsManager.CreateIndexItem(indexName, VEItemType.PL_Index);
             if(indexType == 0)
             {
                 this.ItemsManager.AddAttributeWithEmptyValueToItem(indexItem, VEAttributeType.PL_UNIQUE_INDEX);

@@ -233,7 +233,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 		{
 			var lastLink = ItemsManager.GetLastLinkFromDependantLink(elementLinks.LastOrDefault());
 			if(lastLink != null)
-				lastLink.TypeOfLink = (VELinkType)eLinkType.Identifier;
+				lastLink.TypeOfLink = (VELinkType)VELinkType.PL_SQL_Object_Reference;
 			expLinks.Links.AddRange(elementLinks);
 			expLinks.ExpressionTypeLink = lastLink;
 		}
@@ -377,7 +377,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 		private LinkInfo GetLinkInfoForAliasLink()
 		{
 			LinkInfo linkInfo = new LinkInfo();
-			linkInfo.TypeOfLink = (VELinkType)eLinkType.AliasRef;
+			linkInfo.TypeOfLink = (VELinkType)VELinkType.PL_Column_Alias_Reference;
 			return linkInfo;
 		}
 
@@ -398,8 +398,8 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 		private void CreateDBLink(ParserRuleReturnScope<IToken> dbLinkNameToken, List<VEPlSqlServerLink> elementLinks)
 		{
 			VEPlSqlServerLink linkForDBLinkName = CreateLink(dbLinkNameToken, null);
-			linkForDBLinkName.DestinationType = (VEItemType)ePLSQLItemType.DataBaseLink;
-			linkForDBLinkName.TypeOfLink = (VELinkType)eLinkType.DBLinkRef;
+			linkForDBLinkName.DestinationType = (VEItemType)VEItemType.PL_DatabaseLink;
+			linkForDBLinkName.TypeOfLink = (VELinkType)VELinkType.PL_DatabaseLink_Reference;
 			elementLinks[0].Previous = linkForDBLinkName;
 			elementLinks.Insert(0, linkForDBLinkName);
 			if (elementLinks.Count > 2)
@@ -434,7 +434,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 		private VEPlSqlServerLink CreateExpressionDetailsForStandardFunction(ref PlSqlExpressionDetails expLinks, ParserRuleReturnScope<IToken> functionName)
 		{
 			List<VEPlSqlServerLink> links = CreateLinks(functionName);
-			ItemsManager.SetLastLinkType(links, (VELinkType)eLinkType.FunctionRef);
+			ItemsManager.SetLastLinkType(links, (VELinkType)VELinkType.PL_Function_Reference);
 			PlSqlExpressionDetails plSqlElementExpressions = new PlSqlExpressionDetails();
 			plSqlElementExpressions.Links.AddRange(links);
 			MergePlSqlExpressionDetails(ref expLinks, plSqlElementExpressions);
@@ -451,7 +451,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 			{
 				functionLink.Destination = builtInFunction;
 				functionLink.IsResolved = true;
-				functionLink.TypeOfLink = (VELinkType)eLinkType.BuiltInFunctionRef;
+				functionLink.TypeOfLink = (VELinkType)VELinkType.PL_SQL_System_Function_Reference;
 				functionLink.Destination.Links.Add(functionLink);
 			}
 		}

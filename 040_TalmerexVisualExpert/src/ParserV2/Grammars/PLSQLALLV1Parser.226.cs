@@ -674,7 +674,7 @@ namespace  Talmerex.VisualExpert.ParserV2.Grammars
         private VESqlServerItem CreateDerivedTableItem(ParserRuleReturnScope<IToken> tableName)
         {
             // create item in ItemsManager
-            VESqlServerItem derivedTable = this.ItemsManager.CreateDerivedTableItem(tableName, VEItemType.DerivedTable);
+            VESqlServerItem derivedTable = this.ItemsManager.CreateDerivedTableItem(tableName, VEItemType.PL_Table);
             // The item is returned for the next steps: UpdateIndices,
             // AddDerivedTableLinkToStatement and the column builders.
             return derivedTable;
@@ -720,7 +720,7 @@ namespace  Talmerex.VisualExpert.ParserV2.Grammars
         {
             // Explicitly listed columns are turned into items through CreateViewColumnsItem, with
             // the type DerivedTableColumn.
-            this.ItemsManager.CreateViewColumnsItem(tableItem, columns, VEItemType.DerivedTableColumn);
+            this.ItemsManager.CreateViewColumnsItem(tableItem, columns, VEItemType.PL_Column);
         }
 
         private void CreateDerivedTableColumnsBySubquery(bool hasColumnClause, VESqlServerItem tableItem, QueryOutput columns)
@@ -730,7 +730,7 @@ namespace  Talmerex.VisualExpert.ParserV2.Grammars
             {
                 // When a column clause exists, nothing is built here and the listed columns go
                 // through CreateDerivedTableColumnsItem instead.
-                this.ItemsManager.CreateDerivedTableColumnsItem(tableItem, columns, VEItemType.DerivedTableColumn);
+                this.ItemsManager.CreateDerivedTableColumnsItem(tableItem, columns, VEItemType.PL_Column);
             }
         }
 

@@ -231,14 +231,14 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
                 VEPlSqlServerLink previousLink = lastLink.Previous;
                 // A bare name%TYPE has no previous link, so only the column destination is set.
                 if (previousLink != null)
-                    previousLink.DestinationType = VEItemType.DataBaseUserTable;
-                lastLink.DestinationType = VEItemType.TableColumn;
+                    previousLink.DestinationType = VEItemType.PL_Table;
+                lastLink.DestinationType = VEItemType.PL_Column;
             }
             else if (input.IsNextTokenPercentRowTypeFound())
             {
                 VEPlSqlServerLink lastLink = GetLastLink(typeNameLinks);
                 if (lastLink != null)
-                    lastLink.DestinationType = VEItemType.DataBaseUserTable;
+                    lastLink.DestinationType = VEItemType.PL_Table;
             }
         }
 
@@ -297,7 +297,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
         {
             var link = CreateLink(schemaName);
             link.TypeOfLink = VELinkType.PL_Schema_Reference;
-            link.DestinationType = VEItemType.DataBaseSchema;
+            link.DestinationType = VEItemType.PL_Schema;
 
             AddLinkToCurrentScope(link);
             return link;

@@ -457,7 +457,7 @@ public partial class PLSQLALLV1Parser : BaseParser
                         LinkInfo linkInfo = new LinkInfo();
                         linkInfo.CanNotAssignValue = true;
                         links[0].LinkInfo = linkInfo;
-                        links[0].TypeOfLink = VELinkType.Undefined;
+                        links[0].TypeOfLink = VELinkType.Virtual;
                     }
                 }
             }

@@ -95,7 +95,7 @@ using System.Linq;
 	        var scopeId = GetScopeID();
 	        // A check constraint has no second key token, so only the CHECK rule's tokens define
 	        // the item.
-	        return ItemsManager.CreateConstraintItem( checkKey, null, scopeId, VEItemType.CheckKeyConstraint );
+	        return ItemsManager.CreateConstraintItem( checkKey, null, scopeId, VEItemType.PL_Check );
 	    }
 	
 	    private VESqlServerItem CreateForeignKeyConstraintItem( references_clause_return fKey )
@@ -103,7 +103,7 @@ using System.Linq;
 	        var scopeId = GetScopeID();
 	        // Builds the foreign key from a whole references clause and returns it with that
 	        // clause's column links attached.
-	        var item = ItemsManager.CreateConstraintItem( fKey, null, scopeId, VEItemType.ForeignKeyConstraint );
+	        var item = ItemsManager.CreateConstraintItem( fKey, null, scopeId, VEItemType.PL_Foreign_Key );
 	
 	        item.Name = "FOREIGN KEY";
 	        // Start and end both come from the clause's first token, replacing the range set by
@@ -125,7 +125,7 @@ using System.Linq;
 	        var scopeId = GetScopeID();
 	        // Both the FOREIGN token and the KEY token are passed, so the item spans the two-word
 	        // keyword.
-	        return ItemsManager.CreateConstraintItem( fKey, key, scopeId, VEItemType.ForeignKeyConstraint );
+	        return ItemsManager.CreateConstraintItem( fKey, key, scopeId, VEItemType.PL_Foreign_Key );
 	    }
 	
 	    private VESqlServerItem CreatePrimaryKeyConstraintItem( ParserRuleReturnScope<IToken> pKey, ParserRuleReturnScope<IToken> key )
@@ -133,13 +133,13 @@ using System.Linq;
 	        var scopeId = GetScopeID();
 	        // Primary keys pass both the PRIMARY and KEY tokens in the same way as the two-token
 	        // foreign key overload.
-	        return ItemsManager.CreateConstraintItem( pKey, key, scopeId, VEItemType.PrimaryKeyConstraint );
+	        return ItemsManager.CreateConstraintItem( pKey, key, scopeId, VEItemType.PL_Primary_Key );
 	    }
 	
 	    private VESqlServerItem CreateUniqueKeyConstraintItem( ParserRuleReturnScope<IToken> uKey )
 	    {
 	        var scopeId = GetScopeID();
-	        return ItemsManager.CreateConstraintItem( uKey, null, scopeId, VEItemType.UniqueKeyConstraint );
+	        return ItemsManager.CreateConstraintItem( uKey, null, scopeId, VEItemType.PL_Unique_Key );
 	    }
 	
 	    private VESqlServerItem CreateNotNullKeyConstraintItem( ParserRuleReturnScope<IToken> notKey, ParserRuleReturnScope<IToken> nullKey )
@@ -149,9 +149,9 @@ using System.Linq;
 	        // A missing NOT means only NULL was written, giving a NullKeyConstraint built from
 	        // that token alone; otherwise NOT and NULL together give NotNullKeyConstraint.
 	        if ( notKey == null )
-	            return ItemsManager.CreateConstraintItem( nullKey, null, scopeId, VEItemType.NullKeyConstraint );
+	            return ItemsManager.CreateConstraintItem( nullKey, null, scopeId, VEItemType.PL_Null_Key );
 	        else
-	            return ItemsManager.CreateConstraintItem( notKey, nullKey, scopeId, VEItemType.NotNullKeyConstraint );
+	            return ItemsManager.CreateConstraintItem( notKey, nullKey, scopeId, VEItemType.PL_Not_Null_Key );
 	    }
 	
 	#region GetParameterLinks
@@ -390,14 +390,14 @@ using System.Linq;
                 case VEItemType.PBQuery:
 
                 case VEItemType.PL_PseudoRecord:
-                case VEItemType.PseudoTable:
+                case VEItemType.PL_Table:
                 case VEItemType.PseudoSubQuery:
                 case VEItemType.PseudoQuery:
                 case VEItemType.PseudoRead:
 
-                case VEItemType.PseudoFunction:
-                case VEItemType.PseudoProcedure:
-                case VEItemType.PseudoTrigger:
+                case VEItemType.PL_Function:
+                case VEItemType.PL_Procedure:
+                case VEItemType.PL_Trigger:
                 case VEItemType.SourceCode:
                 case VEItemType.PL_Constraint:
                     return true;

@@ -410,13 +410,13 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
                 {
                     OpenSqlLinkScope();
                     if (alt1 == 4)
-                        statementItem = CreateSQLStatementItemAndOpenScope(VEItemType.SQLSTA_UPDATE);
+                        statementItem = CreateSQLStatementItemAndOpenScope(VEItemType.PL_SQL_Update);
                     else if (alt1 == 5)
-                        statementItem = CreateSQLStatementItemAndOpenScope(VEItemType.SQLSTA_DELETE);
+                        statementItem = CreateSQLStatementItemAndOpenScope(VEItemType.PL_SQL_Delete);
                     else if (alt1 == 6)
-                        statementItem = CreateSQLStatementItemAndOpenScope(VEItemType.SQLSTA_INSERT);
+                        statementItem = CreateSQLStatementItemAndOpenScope(VEItemType.PL_SQL_Insert);
                     else if (alt1 == 1)
-                        statementItem = CreateSQLStatementItemAndOpenScope(VEItemType.SQLSTA_MERGE);
+                        statementItem = CreateSQLStatementItemAndOpenScope(VEItemType.PL_Merge);
                 }
                 switch (alt1)
                 {

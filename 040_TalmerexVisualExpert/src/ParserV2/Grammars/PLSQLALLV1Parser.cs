@@ -665,7 +665,7 @@ public partial class PLSQLALLV1Parser {
 							// The item, typed VE_TOOLS_SQL_TABLE_DROP_S, and its scope are opened
 							// before any token is matched, followed by a link scope. The table
 							// links added below are therefore collected under this item.
-							createItem = CreateSQLStatementItemAndOpenScope(VEItemType.VE_TOOLS_SQL_TABLE_DROP_S);
+							createItem = CreateSQLStatementItemAndOpenScope(VEItemType.PL_Table);
 							OpenLinkScope();
 						
 		}

@@ -612,7 +612,7 @@ using System.Linq;
 			dependentLink.EndIndex = currentToken.StopIndex;
 			dependentLink.LineNumber = currentToken.Line;
 			dependentLink.CharPositionInLine = currentToken.CharPositionInLine;
-			dependentLink.TypeOfLink = VELinkType.DataWindowSQLColumnReference;
+			dependentLink.TypeOfLink = VELinkType.PBDWDBColumn;
 			links.Add(dependentLink);
 
 			for (int i = 1; i < tokens.Count; i++)
@@ -628,7 +628,7 @@ using System.Linq;
 				newLink.EndIndex = currentToken.StopIndex;
 				newLink.LineNumber = currentToken.Line;
 				newLink.CharPositionInLine = currentToken.CharPositionInLine;
-				newLink.TypeOfLink = VELinkType.DataWindowSQLColumnReference;
+				newLink.TypeOfLink = VELinkType.PBDWDBColumn;
 
 				lastLink.Next = newLink;
 				newLink.Previous = lastLink;

@@ -169,8 +169,8 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
         /// </summary>
         private bool IsPLFileRootItem(VESqlServerItem item)
         {
-            return item.Type != VESqlServerItemType.StoredProcedure &&
-                   (item.Parent == null || item.Parent.Type == VESqlServerItemType.StoredProcedure);
+            return item.Type != VEItemType.StoredProcedure &&
+                   (item.Parent == null || item.Parent.Type == VEItemType.StoredProcedure);
         }
 
         /// <summary>
@@ -178,8 +178,8 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
         /// </summary>
         private bool IsTSQLFileRootItem(VESqlServerItem item)
         {
-            return item.Type != VESqlServerItemType.Query &&
-                   (item.Parent == null || item.Parent.Type == VESqlServerItemType.Query);
+            return item.Type != VEItemType.TS_SQL &&
+                   (item.Parent == null || item.Parent.Type == VEItemType.TS_SQL);
         }
 
         /// <summary>
@@ -188,8 +188,8 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
         /// </summary>
         private bool IsNullOrSchemaItem(VESqlServerItem item)
         {
-            return item == null || item.Type == VESqlServerItemType.Query ||
-                   item.Type == VESqlServerItemType.StoredProcedure;
+            return item == null || item.Type == VEItemType.TS_SQL ||
+                   item.Type == VEItemType.StoredProcedure;
         }
 
         /// <summary>

@@ -163,7 +163,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
             	DebugLocation(1473, 22);
             	if ( state.backtracking == 0 )
             	{
-            	   VEParserItemBase item = CreateSqlServerItem(index_name153, VEItemType.CreateIndex);
+            	   VEParserItemBase item = CreateSqlServerItem(index_name153, VEItemType.TS_Index);
             	                     SetIndexAttributes(item, unique, clustered, nonClustered); 
             	}
             	DebugLocation(1476, 2);

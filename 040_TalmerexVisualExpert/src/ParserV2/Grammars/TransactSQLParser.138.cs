@@ -141,7 +141,7 @@ public partial class TransactSQLParser : BaseParser {
             Name = table.Name.ServerName,
             LinkID = MyApplication.Application.ParserId + "|" + table.Name.ServerName,
             Source = item,
-            DestinationType = VEItemType.SQLServer,
+            DestinationType = VEItemType.TS_Server,
             StartIndex = token.StartIndex,
             EndIndex = token.StopIndex,
             LineNumber = token.Line,
@@ -187,7 +187,7 @@ public partial class TransactSQLParser : BaseParser {
           schemaLink.LinkID = MyApplication.Application.ParserId + "|" + (string.IsNullOrEmpty(table.Name.ServerName) ? MyApplication.Server.Name : table.Name.ServerName) + "|" + (string.IsNullOrEmpty(table.Name.DatabaseName) ? MyApplication.Database.Name : table.Name.DatabaseName) + "|" + table.Name.SchemaName;
           schemaLink.Source = item;
           schemaLink.DestinationType = VEItemType.TS_Schema;
-          schemaLink.TypeOfLink = VELinkType.ReferencedBy;
+          schemaLink.TypeOfLink = VELinkType.TS_Schema_Reference;
           schemaLink.StartIndex = token.StartIndex;
           schemaLink.EndIndex = token.StopIndex;
           schemaLink.LineNumber = token.Line;
@@ -472,10 +472,10 @@ public partial class TransactSQLParser : BaseParser {
       case VEItemType.SQL_Insert:
         result = "Insert";
         break;
-      case VEItemType.SQLMerge:
+      case VEItemType.TS_SQL_Merge:
         result = "Merge";
         break;
-      case VEItemType.SQLReadText:
+      case VEItemType.TS_SQL_ReadText:
         result = "ReadText";
         break;
       case VEItemType.SQL_Select:
@@ -484,24 +484,24 @@ public partial class TransactSQLParser : BaseParser {
       case VEItemType.SQL_Update:
         result = "Update";
         break;
-      case VEItemType.SQLUpdateText:
+      case VEItemType.TS_SQL_UpdateText:
         result = "UpdateText";
         break;
-      case VEItemType.SQLWriteText:
+      case VEItemType.TS_SQL_WriteText:
         result = "WriteText";
         break;
-      case VEItemType.SQLDrop:
+      case VEItemType.TS_SQL_Drop:
         result = "Drop";
         break;
-      case VEItemType.SQLAlter:
+      case VEItemType.TS_SQL_Alter:
         result = "Alter";
         break;
-      case VEItemType.UnresolvedColumn:
-      case VEItemType.UnresolvedDatabase:
-      case VEItemType.UnresolvedFunction:
-      case VEItemType.UnresolvedProcedure:
-      case VEItemType.UnresolvedTable:
-      case VEItemType.UnresolvedView:
+      case VEItemType.TS_Column:
+      case VEItemType.TS_Database:
+      case VEItemType.TS_Function:
+      case VEItemType.TS_Procedure:
+      case VEItemType.TS_Table:
+      case VEItemType.TS_View:
         break;
     }
     return result;

@@ -191,19 +191,19 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
             // type not listed returns null, so callers must handle a null item.
             switch (type)
             {
-                case VEItemType.TSQL_ServerObject: return CreateServerObectItem(itemName, type);
-                case VEItemType.TSQL_DatabaseObject:
-                case VEItemType.TSQL_DatabaseObject_Function:
+                case VEItemType.TS_Server: return CreateServerObectItem(itemName, type);
+                case VEItemType.TS_Database:
+                case VEItemType.TS_Function:
                 case VEItemType.TSQL_DatabaseObject_StoreProcedure: return CreateDatabaseObectItem(itemName, type);
-                case VEItemType.TSQL_SchemaObject_Table:
-                case VEItemType.TSQL_SchemaObject_View:
+                case VEItemType.TS_Table:
+                case VEItemType.TS_View:
                 case VEItemType.TSQL_SchemaObject_ScalarFunction:
                 case VEItemType.TSQL_SchemaObject_TableValuedFunction:
-                case VEItemType.TSQL_SchemaObject_StoredProcedure:
+                case VEItemType.TS_Procedure:
                 case VEItemType.TSQL_SchemaObject_FunctionAsTable:
-                case VEItemType.TSQL_SchemaObject_Trigger_DDL:
+                case VEItemType.TS_Trigger:
                 case VEItemType.TSQL_SchemaObject_Trigger_DML:
-                case VEItemType.TSQL_SchemaObject_SynonymObject:
+                case VEItemType.TS_Synonym:
                     return CreateSchemaObectItem(itemName, type);
                 default: return null;
             }
@@ -340,7 +340,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
             VEParserItemBase procedureBody = GetCurrentScope();
             int counter = 1;
             int nbparameter = 0;
-            var stroeProcedures = procedureBody.Children.Where(x => x.Value.Type == VEItemType.TSQL_ParameterVariable).Select(x => x.Value as VESqlServerItem);
+            var stroeProcedures = procedureBody.Children.Where(x => x.Value.Type == VEItemType.TS_Parameter).Select(x => x.Value as VESqlServerItem);
             nbparameter = stroeProcedures.Count();
             // Example: parameters @a int and @b varchar give "Procedure body P ( @a int, @b
             // varchar )", with no parameters "Procedure body P ()".
@@ -391,7 +391,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
             VEParserItemBase functionBody = GetCurrentScope();
             int counter = 1;
             int nbparameter = 0;
-            var stroeProcedures = functionBody.Children.Where(x => x.Value.Type == VEItemType.TSQL_ParameterVariable).Select(x => x.Value as VESqlServerItem);
+            var stroeProcedures = functionBody.Children.Where(x => x.Value.Type == VEItemType.TS_Parameter).Select(x => x.Value as VESqlServerItem);
             nbparameter = stroeProcedures.Count();
             string description = string.Empty;
             if (nbparameter == 0)
@@ -453,15 +453,15 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
         {
             if (isUnique)
             {
-                SetAttributes(item, VEAttributeType.TS_UNIQUE_INDEX, VEItemType.TSQL_Index_Property_Unique);
+                SetAttributes(item, VEAttributeType.TS_UNIQUE_INDEX, VEItemType.TS_UNIQUE_INDEX);
             }
             if (isClustered)
             {
-                SetAttributes(item, VEAttributeType.TS_CLUSTERED_INDEX, VEItemType.TSQL_Index_Property_Clustered);
+                SetAttributes(item, VEAttributeType.TS_CLUSTERED_INDEX, VEItemType.TS_CLUSTERED_INDEX);
             }
             if (isNonclustered)
             {
-                SetAttributes(item, VEAttributeType.TS_NONCLUSTERED_INDEX, VEItemType.TSQL_Index_Property_Nonclustered);
+                SetAttributes(item, VEAttributeType.TS_NONCLUSTERED_INDEX, VEItemType.TS_NONCLUSTERED_INDEX);
             }
         }
 
@@ -526,7 +526,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
             try
             {
                 VEParserItemBase resultItem = CreateSqlServerItem(tableOrViewName, type);
-                if(type == VEItemType.TSQL_SchemaObject_Table)
+                if(type == VEItemType.TS_Table)
                 {
                     resultItem.Description = "Table";
                     // When a default source item exists, its merge source link and alias
@@ -548,7 +548,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
                 }
                 // Runs before the icon is set so the icon helpers see the name without delimiters.
                 RemoveBracketsFromTheName(resultItem);
-                if(type == VEItemType.TSQL_SchemaObject_View)
+                if(type == VEItemType.TS_View)
                 SetDisplayIcon(resultItem as VESqlServerItem);
                 else
                     SetTableDisplayIcon(resultItem as VESqlServerItem);
@@ -619,7 +619,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
                 {
                     Name = columnName.Text(input).Replace("[", string.Empty).Replace("]", string.Empty).Replace("\"", string.Empty).Replace("\"", string.Empty),
                     SourceCodeExtractedId = SourceCodeId,
-                    Type = VEItemType.TSQL_SchemaObject_Column,
+                    Type = VEItemType.TS_Column,
                 };
                 SetDisplayIcon(resultItem);
 
@@ -716,7 +716,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
                     }
                     // An exception thrown here is swallowed by the outer catch and ends the loop,
                     // so the columns after it are not created.
-                    VEParserItemBase columnpart = CreateTableOrViewColumn(column.ColumnParts, VEItemType.TSQL_SchemaObject_Column, false);
+                    VEParserItemBase columnpart = CreateTableOrViewColumn(column.ColumnParts, VEItemType.TS_Column, false);
 
                 }
             }

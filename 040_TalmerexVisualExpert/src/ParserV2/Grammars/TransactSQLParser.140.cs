@@ -176,7 +176,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 		private VEParserItemBase CreateNotNullItem(ParserRuleReturnScope<IToken> notChildName,
 		                                           ParserRuleReturnScope<IToken> nullChildName)
 		{
-			VEParserItemBase parentScope = CreateConstraintItem(notChildName, VEItemType.NotNullConstraintType);
+			VEParserItemBase parentScope = CreateConstraintItem(notChildName, VEItemType.TS_Not_Null_Key);
 			parentScope.Name = "NOT NULL";
 			// Only EndIndex is widened. StartIndex and the line numbers stay at the NOT token's
 			// last token, as CreateConstraintItem set them.
@@ -186,7 +186,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 		
 		private VEParserItemBase CreateNullItem(ParserRuleReturnScope<IToken> nullChildName)
 		{
-			VEParserItemBase parentScope = CreateConstraintItem(nullChildName, VEItemType.NullConstraintType);
+			VEParserItemBase parentScope = CreateConstraintItem(nullChildName, VEItemType.TS_Null_Key);
 			return parentScope;
 		}
 		
@@ -197,7 +197,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 		private VEParserItemBase CreatePrimaryKeyItem(ParserRuleReturnScope<IToken> primaryChildName,
 		                                              ParserRuleReturnScope<IToken> keyChildName)
 		{
-			VEParserItemBase parentScope = CreateConstraintItem(primaryChildName, VEItemType.PrimaryKeyType);
+			VEParserItemBase parentScope = CreateConstraintItem(primaryChildName, VEItemType.TS_Primary_Key);
 			parentScope.Name = "Primary Key";
 			parentScope.EndIndex = keyChildName.Stop.StopIndex;
 			return parentScope;
@@ -206,10 +206,10 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 		private VEParserItemBase CreateForeignKeyItem(ParserRuleReturnScope<IToken> foreignChildName,
 		                                              ParserRuleReturnScope<IToken> keyChildName)
 		{
-			VEParserItemBase parentScope = CreateConstraintItem(foreignChildName, VEItemType.ForeignKeyType);
+			VEParserItemBase parentScope = CreateConstraintItem(foreignChildName, VEItemType.TS_Foreign_Key);
 			parentScope.Name = "Foreign Key";
 			parentScope.EndIndex = keyChildName.Stop.StopIndex;
-			parentScope.Type = VEItemType.ForeignKeyType;
+			parentScope.Type = VEItemType.TS_Foreign_Key;
 			return parentScope;
 		}
 		
@@ -332,7 +332,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 					if (isPrimaryKeyConstraint)
 					{
 						attr.Value = ((int)VEDisplayIconType.TS_Primary_Key).ToString();
-						item.Type = VEItemType.PrimaryKeyType;
+						item.Type = VEItemType.TS_Primary_Key;
 					}
 					else
 					{
@@ -347,7 +347,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 					if (isPrimaryKeyConstraint)
 					{
 						item.SetAttribute((VEAttributeType)TransactSQLParser.F_PACK_RECEIVED,((int)VEDisplayIconType.TS_Primary_Key).ToString());
-						item.Type = VEItemType.PrimaryKeyType;
+						item.Type = VEItemType.TS_Primary_Key;
 					}
 					else
 					{
@@ -366,7 +366,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 		{
 			if (item != null)
 			{
-				item.Type = VEItemType.DefaultType;
+				item.Type = VEItemType.TS_Default_Key;
 			}
 		}
 		
@@ -383,13 +383,13 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 			
 			// Only BlocBeginEnd and RaisErrType refresh their counter. Any other itemType reuses
 			// the blockcounter value left by the previous call.
-			if (itemType == VEItemType.BlocBeginEnd)
+			if (itemType == VEItemType.TS_Block)
 			{
 				blockcounter = lastid + 1;
 			}
 			else
 			{
-				if (itemType == VEItemType.RaisErrType)
+				if (itemType == VEItemType.TS_Error_Raise)
 				{
 					raiseErrorCounter = lastid + 1;
 				}
@@ -399,7 +399,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 			string Name = string.Empty;
 			// Every non-RAISERROR item is named Begin_Try_Block unless the icon type is
 			// CatchBlock, so the name depends on displayIconType and not on itemType.
-			if (itemType == VEItemType.RaisErrType)
+			if (itemType == VEItemType.TS_Error_Raise)
 			{
 				Name = "Error_Raise";
 			}
@@ -423,7 +423,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 			}
 			
 			item.ParentId = parentScope.ParserId;
-			if (itemType == VEItemType.RaisErrType)
+			if (itemType == VEItemType.TS_Error_Raise)
 			{
 				string itemValue = item.Name + "_" + raiseErrorCounter;
 				item.ParserId = parentScope.ParserId + "|" + itemValue;
@@ -820,7 +820,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 			
 			link.TypeOfLink = VELinkType.TS_Variable_Reference;
 			
-			link.DestinationType = VEItemType.VariableType;
+			link.DestinationType = VEItemType.TS_Type;
 			
 			links.Add(link);
 		}
@@ -835,7 +835,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 			
 			link.TypeOfLink = VELinkType.TS_Variable_Reference;
 			
-			link.DestinationType = VEItemType.VariableType;
+			link.DestinationType = VEItemType.TS_Type;
 			
 			links.Add(link);
 		}

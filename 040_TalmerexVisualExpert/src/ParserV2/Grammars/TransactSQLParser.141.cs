@@ -426,11 +426,11 @@ public partial class TransactSQLParser : BaseParser
                             // Updating the existing attribute keeps a single SQLObjectRecieved
                             // entry; the value is stored as the enum's integer written as a
                             // string.
-                            attribToSet.Value = ((int)VEAttributeValue.SQLPkColumn).ToString();
+                            attribToSet.Value = ((int)VEDisplayIconType.TS_Primary_Key).ToString();
                         }
                         else
                         {
-                            child.Value.SetAttribute(VEAttributeType.SQLObjectRecieved, ((int)VEAttributeValue.SQLPkColumn).ToString());
+                            child.Value.SetAttribute(VEAttributeType.SQLObjectRecieved, ((int)VEDisplayIconType.TS_Primary_Key).ToString());
                         }
                         break;
                     }
@@ -551,7 +551,7 @@ public partial class TransactSQLParser : BaseParser
         // step back keep their types.
         if (columnExpression.ExpressionTypeLink != null)
         {
-            if (columnExpression.ExpressionTypeLink.TypeOfLink == VELinkType.UNDETERMINED)
+            if (columnExpression.ExpressionTypeLink.TypeOfLink == VELinkType.Virtual)
             {
                 columnExpression.ExpressionTypeLink.TypeOfLink = VELinkType.TS_Column_Reference;
             }

@@ -143,7 +143,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars {
 					if (ServerLink != null) 
 					{
 						ServerLink.TypeOfLink = VELinkType.TS_Server_Reference;
-						ServerLink.DestinationType = VEItemType.Instance;
+						ServerLink.DestinationType = VEItemType.TS_Server;
 						
 						// Each id joins the prefix already computed with the following part's id,
 						// and that part's id is read before the next line overwrites it.
@@ -199,7 +199,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars {
 						if(ServerLink != null)
 						{
 							ServerLink.TypeOfLink = VELinkType.TS_Server_Reference;
-							ServerLink.DestinationType = VEItemType.Instance;
+							ServerLink.DestinationType = VEItemType.TS_Server;
 							
 							InstanceLink.LinkID = ServerLink.LinkID + "|" + ServerLink.Next.LinkID;
 							DatasLink.LinkID = InstanceLink.LinkID + "|" + InstanceLink.Next.LinkID;
@@ -586,7 +586,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars {
 						if(ServerLink != null)
 						{
 							ServerLink.TypeOfLink = VELinkType.TS_Server_Reference;
-							ServerLink.DestinationType = VEItemType.Instance;
+							ServerLink.DestinationType = VEItemType.TS_Server;
 							
 							InstanceLink.LinkID = ServerLink.LinkID + "|" + ServerLink.Next.LinkID;
 							DatasLink.LinkID = InstanceLink.LinkID + "|" + InstanceLink.Next.LinkID;

@@ -42,7 +42,7 @@ using Talmerex.VisualExpert.ParserV2.Grammars;
 
         var link = GetLastLinkFromDependantLink(links.LastOrDefault());
         link.TypeOfLink = VELinkType.TS_Sequence_Reference;
-        link.DestinationType = VEItemType.TSqlSequenceItem;
+        link.DestinationType = VEItemType.TS_Sequence;
         return links;
     }
 
@@ -61,7 +61,7 @@ using Talmerex.VisualExpert.ParserV2.Grammars;
         VETSqlServerLink link = null;
         VEParserItemBase source = GetCurrentScope();
 
-        if (source.Type == VEItemType.TSqlDatabaseItem || source.Type == VEItemType.TSqlVariableItem)
+        if (source.Type == VEItemType.TS_Database || source.Type == VEItemType.TS_Variable)
         {
             source = MyApplication.DefaultSourceItem;
         }
@@ -74,10 +74,10 @@ using Talmerex.VisualExpert.ParserV2.Grammars;
         }
 
         link.TypeOfLink = VELinkType.TS_Type_Reference;
-        link.DestinationType = VEItemType.TSqlDataTypeItem;
+        link.DestinationType = VEItemType.TS_Type;
         links.Add(link);
 
-        if (source.Type == VEItemType.TSqlColumnItem || source.Type == VEItemType.TSqlTableVariableItem)
+        if (source.Type == VEItemType.TS_Column || source.Type == VEItemType.TS_Variable_Table)
         {
             var columnLink = VETSqlServerLink.New(link);
             columnLink.TypeOfLink = VELinkType.TS_Type_Reference;
@@ -189,7 +189,7 @@ using Talmerex.VisualExpert.ParserV2.Grammars;
 
         VEParserItemBase source = GetCurrentScope();
 
-        if (source.Type == VEItemType.TSqlDatabaseItem || source.Type == VEItemType.TSqlVariableItem)
+        if (source.Type == VEItemType.TS_Database || source.Type == VEItemType.TS_Variable)
         {
             source = MyApplication.DefaultSourceItem;
         }
@@ -203,7 +203,7 @@ using Talmerex.VisualExpert.ParserV2.Grammars;
                 link.TypeOfLink = VELinkType.TS_Type_Reference;
             }
             link.TypeOfLink = VELinkType.TS_Type_Reference;
-            link.DestinationType = VEItemType.TSqlDataTypeItem;
+            link.DestinationType = VEItemType.TS_Type;
 
             links.Add(link);
         }
@@ -214,19 +214,19 @@ using Talmerex.VisualExpert.ParserV2.Grammars;
             if (link != null)
             {
                 link.TypeOfLink = VELinkType.TS_Type_Reference;
-                link.DestinationType = VEItemType.TSqlExternalDataTypeItem;
+                link.DestinationType = VEItemType.TS_Type;
 
                 if (link.Previous != null)
                 {
                     link.Previous.TypeOfLink = VELinkType.TS_Database_Reference;
-                    link.Previous.DestinationType = VEItemType.TSqlDatabaseItem;
+                    link.Previous.DestinationType = VEItemType.TS_Database;
                 }
 
                 links.Add(link);
             }
         }
 
-        if (source.Type == VEItemType.TSqlColumnItem || source.Type == VEItemType.TSqlTableVariableItem)
+        if (source.Type == VEItemType.TS_Column || source.Type == VEItemType.TS_Variable_Table)
         {
             var columnLink = VETSqlServerLink.New(link);
             columnLink.TypeOfLink = VELinkType.TS_Type_Reference;
@@ -234,7 +234,7 @@ using Talmerex.VisualExpert.ParserV2.Grammars;
 
             SetDataTypeAttribute(source, link.Name);
         }
-        else if (source.Type == VEItemType.TSqlVariableDeclarationItem)
+        else if (source.Type == VEItemType.TS_Variable)
         {
             var currentVeParserItemBase = source as VESqlServerItem;
             if (currentVeParserItemBase != null && currentVeParserItemBase.Parent != null)
@@ -281,7 +281,7 @@ using Talmerex.VisualExpert.ParserV2.Grammars;
         var links = CreateLinks(objName);
         var link = GetLastLinkFromDependantLink(links.LastOrDefault());
 
-        link.DestinationType = VEItemType.TSqlFunctionItem;
+        link.DestinationType = VEItemType.TS_Function;
         link.TypeOfLink = VELinkType.TS_Function_Reference;
 
         expDetails.ExpressionTypeLink = link;
@@ -350,7 +350,7 @@ using Talmerex.VisualExpert.ParserV2.Grammars;
         VEParserItemBase sourceItem = GetCurrentScope();
         var link = GetVETSqlServerLinkFromIToken(objName.Start, sourceItem, SourceCodeId);
         link.TypeOfLink = VELinkType.TS_Variable_Reference;
-        link.DestinationType = VEItemType.TSqlVariableReferenceItem;
+        link.DestinationType = VEItemType.TS_Variable;
 
         var columnDetails = new VETSqlExpressionDetails();
         columnDetails.ExpressionTypeLink = link;
@@ -373,7 +373,7 @@ using Talmerex.VisualExpert.ParserV2.Grammars;
         VEParserItemBase sourceItem = GetCurrentScope();
         var link = GetVETSqlServerLinkFromIToken(objName, sourceItem, SourceCodeId);
         link.TypeOfLink = VELinkType.TS_Variable_Reference;
-        link.DestinationType = VEItemType.TSqlVariableReferenceItem;
+        link.DestinationType = VEItemType.TS_Variable;
 
         var columnDetails = new VETSqlExpressionDetails();
         columnDetails.ExpressionTypeLink = link;
@@ -395,7 +395,7 @@ using Talmerex.VisualExpert.ParserV2.Grammars;
         VEParserItemBase sourceItem = GetCurrentScope();
         var link = GetVETSqlServerLinkFromIToken(objName, sourceItem, SourceCodeId);
         link.TypeOfLink = VELinkType.TS_Variable_Reference;
-        link.DestinationType = VEItemType.TSqlVariableReferenceItem;
+        link.DestinationType = VEItemType.TS_Variable;
 
         var columnDetails = new VETSqlExpressionDetails();
         columnDetails.ExpressionTypeLink = link;
@@ -422,7 +422,7 @@ using Talmerex.VisualExpert.ParserV2.Grammars;
         var sourceItem = this.GetCurrentScope();
         var link = this.GetVETSqlServerLinkFromIToken(objName, sourceItem, SourceCodeId);
         link.TypeOfLink = VELinkType.TS_Variable_Reference;
-        link.DestinationType = VEItemType.TSqlVariableReferenceItem;
+        link.DestinationType = VEItemType.TS_Variable;
 
         expDetails.ExpressionTypeLink = link;
         expDetails.Links.Add(link);
@@ -440,7 +440,7 @@ using Talmerex.VisualExpert.ParserV2.Grammars;
 
         var link = this.GetLastLinkFromDependantLink(links.LastOrDefault());
         link.TypeOfLink = VELinkType.TS_TableOrView_Reference;
-        link.DestinationType = VEItemType.TSqlTableItem;
+        link.DestinationType = VEItemType.TS_Table;
 
         expDetails.ExpressionTypeLink = link;
         expDetails.Links.AddRange(links);
@@ -477,7 +477,7 @@ using Talmerex.VisualExpert.ParserV2.Grammars;
     /// <param name="objName">Name of the object.</param>
     private List<VETSqlServerLink> CreateTableLinks(ParserRuleReturnScope<IToken> objName)
     {
-        var links = CreateItemLinks(objName, VELinkType.TS_TableOrView_Reference, VEItemType.TSqlTableItem);
+        var links = CreateItemLinks(objName, VELinkType.TS_TableOrView_Reference, VEItemType.TS_Table);
         this.SetTableLinkType(links.LastOrDefault());
         return links;
     }
@@ -488,7 +488,7 @@ using Talmerex.VisualExpert.ParserV2.Grammars;
     /// <param name="objName">Name of the object.</param>
     private List<VETSqlServerLink> CreateColumnLinks(ParserRuleReturnScope<IToken> objName)
     {
-        var links = CreateItemLinks(objName, VELinkType.TS_Column_Reference, VEItemType.TSqlColumnItem);
+        var links = CreateItemLinks(objName, VELinkType.TS_Column_Reference, VEItemType.TS_Column);
         this.SetColumnLinkType(links.LastOrDefault());
         return links;
     }
@@ -499,7 +499,7 @@ using Talmerex.VisualExpert.ParserV2.Grammars;
     /// <param name="objName">Name of the object.</param>
     private List<VETSqlServerLink> CreateDropTableLinks(ParserRuleReturnScope<IToken> objName)
     {
-        var links = CreateItemLinks(objName, VELinkType.TS_TableOrView_Reference, VEItemType.TSqlTableItem);
+        var links = CreateItemLinks(objName, VELinkType.TS_TableOrView_Reference, VEItemType.TS_Table);
         this.SetTableLinkType(links.LastOrDefault());
         this.SetLinkLocationType(links.LastOrDefault(), VELinkLocationType.None);
         return links;
@@ -512,7 +512,7 @@ using Talmerex.VisualExpert.ParserV2.Grammars;
     /// <param name="objName">Name of the object.</param>
     private List<VETSqlServerLink> CreateDropDBLinks(ParserRuleReturnScope<IToken> objName)
     {
-        var links = CreateItemLinks(objName, VELinkType.TS_Database_Reference, VEItemType.TSqlDBItem);
+        var links = CreateItemLinks(objName, VELinkType.TS_Database_Reference, VEItemType.TS_Database);
         return links;
     }
 
@@ -523,7 +523,7 @@ using Talmerex.VisualExpert.ParserV2.Grammars;
     /// <param name="objName">Name of the obj.</param>
     private List<VETSqlServerLink> CreateDropSchemaLinks(ParserRuleReturnScope<IToken> objName)
     {
-        var links = CreateItemLinks(objName, VELinkType.TS_Database_Reference, VEItemType.TSqlDatabaseItem);
+        var links = CreateItemLinks(objName, VELinkType.TS_Database_Reference, VEItemType.TS_Database);
         return links;
     }
 
@@ -533,7 +533,7 @@ using Talmerex.VisualExpert.ParserV2.Grammars;
     /// <param name="objName">Name of the object.</param>
     private List<VETSqlServerLink> CreateDropViewLinks(ParserRuleReturnScope<IToken> objName)
     {
-        var links = CreateItemLinks(objName, VELinkType.TS_TableOrView_Reference, VEItemType.TSqlViewItem);
+        var links = CreateItemLinks(objName, VELinkType.TS_TableOrView_Reference, VEItemType.TS_View);
         var lastLink = links.LastOrDefault();
         if (lastLink != null)
         {
@@ -541,7 +541,7 @@ using Talmerex.VisualExpert.ParserV2.Grammars;
             {
                 var tableLink = lastLink.Previous;
                 tableLink.TypeOfLink = VELinkType.TS_Database_Reference;
-                tableLink.DestinationType = VEItemType.TSqlDatabaseItem;
+                tableLink.DestinationType = VEItemType.TS_Database;
             }
         }
 
@@ -554,7 +554,7 @@ using Talmerex.VisualExpert.ParserV2.Grammars;
 
     private List<VETSqlServerLink> CreateDropProcedureLinks(ParserRuleReturnScope<IToken> objName)
     {
-        var links = CreateItemLinks(objName, VELinkType.TS_Procedure_Reference, VEItemType.TSqlProcedureItem);
+        var links = CreateItemLinks(objName, VELinkType.TS_Procedure_Reference, VEItemType.TS_Procedure);
         var lastLink = links.LastOrDefault();
         if (lastLink != null)
         {
@@ -562,7 +562,7 @@ using Talmerex.VisualExpert.ParserV2.Grammars;
             {
                 var tableLink = lastLink.Previous;
                 tableLink.TypeOfLink = VELinkType.TS_Database_Reference;
-                tableLink.DestinationType = VEItemType.TSqlDatabaseItem;
+                tableLink.DestinationType = VEItemType.TS_Database;
             }
         }
         return links;
@@ -575,7 +575,7 @@ using Talmerex.VisualExpert.ParserV2.Grammars;
     /// <returns></returns>
     private List<VETSqlServerLink> CreateDropTriggerLinks(ParserRuleReturnScope<IToken> objName)
     {
-        var links = CreateItemLinks(objName, VELinkType.TS_Trigger_Reference, VEItemType.TSqlTriggerItem);
+        var links = CreateItemLinks(objName, VELinkType.TS_Trigger_Reference, VEItemType.TS_Trigger);
 
         var lastLink = links.LastOrDefault();
         if(lastLink!=null)
@@ -584,7 +584,7 @@ using Talmerex.VisualExpert.ParserV2.Grammars;
             {
                 var tableLink = lastLink.Previous;
                 tableLink.TypeOfLink = VELinkType.TS_Database_Reference;
-                tableLink.DestinationType = VEItemType.TSqlDatabaseItem;
+                tableLink.DestinationType = VEItemType.TS_Database;
             }
         }
         
@@ -598,7 +598,7 @@ using Talmerex.VisualExpert.ParserV2.Grammars;
     /// <param name="objName">Name of the obj.</param>
     private List<VETSqlServerLink> CreateDropTypeLinks(ParserRuleReturnScope<IToken> objName)
     {
-        var links = CreateItemLinks(objName, VELinkType.TS_Type_Reference, VEItemType.TSqlExternalDataTypeItem);
+        var links = CreateItemLinks(objName, VELinkType.TS_Type_Reference, VEItemType.TS_Type);
         return links;
     }
 
@@ -609,13 +609,13 @@ using Talmerex.VisualExpert.ParserV2.Grammars;
     /// <returns></returns>
     private List<VETSqlServerLink> CreateDropSynonymLinks(ParserRuleReturnScope<IToken> objName)
     {
-        var links = CreateItemLinks(objName, VELinkType.TS_Synonym_Reference, VEItemType.TSqlSynonymItem);
+        var links = CreateItemLinks(objName, VELinkType.TS_Synonym_Reference, VEItemType.TS_Synonym);
         var lastLink = links.LastOrDefault();
         if (lastLink != null && lastLink.Previous != null)
         {
             var tableLink = lastLink.Previous;
             tableLink.TypeOfLink = VELinkType.TS_Database_Reference;
-            tableLink.DestinationType = VEItemType.TSqlDatabaseItem;
+            tableLink.DestinationType = VEItemType.TS_Database;
         }
         return links;
     }     

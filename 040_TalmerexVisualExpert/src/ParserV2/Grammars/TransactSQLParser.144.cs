@@ -42,7 +42,7 @@ public partial class TransactSQLParser : BaseParser
 		if (item != null && item.Previous != null)
 		{
 			var prev = item.Previous;
-			prev.TypeOfLink = VELinkType.Use;
+			prev.TypeOfLink = VELinkType.TS_Schema_Reference;
 			prev.DestinationType = VEItemType.Schema;
 		}
 		return links;
@@ -51,13 +51,13 @@ public partial class TransactSQLParser : BaseParser
 	private List<VETSqlServerLink> CreateDropUserLinks(ParserRuleReturnScope<IToken> objName)
 	{
 		// A dropped user is recorded with the AlterUser link type, and no schema part is retyped.
-		var links = CreateItemLinks(objName, VELinkType.TS_User_Reference, VEItemType.InternUserDataBase);    
+		var links = CreateItemLinks(objName, VELinkType.TS_User_Reference, VEItemType.TS_User);    
 		return links;
 	} 
 
 	private List<VETSqlServerLink> CreateDropRoleLinks(ParserRuleReturnScope<IToken> objName)
 	{
-		var links = CreateItemLinks(objName, VELinkType.TS_Role_Reference, VEItemType.InternRole);    
+		var links = CreateItemLinks(objName, VELinkType.TS_Role_Reference, VEItemType.TS_Role);    
 		return links;
 	} 
 
@@ -69,7 +69,7 @@ public partial class TransactSQLParser : BaseParser
 		if (item != null && item.Previous != null)
 		{
 			var prev = item.Previous;
-			prev.TypeOfLink = VELinkType.Use;
+			prev.TypeOfLink = VELinkType.TS_Schema_Reference;
 			prev.DestinationType = VEItemType.Schema;
 		}
 		return links;
@@ -77,7 +77,7 @@ public partial class TransactSQLParser : BaseParser
 	
 	private List<VETSqlServerLink> CreateDropIndexLinks(ParserRuleReturnScope<IToken> objName)
 	{
-		var links = CreateItemLinks(objName, VELinkType.TS_Index_Reference, VEItemType.TableIndex);
+		var links = CreateItemLinks(objName, VELinkType.TS_Index_Reference, VEItemType.TS_Index);
 		return links;
 	}
 
@@ -141,9 +141,9 @@ public partial class TransactSQLParser : BaseParser
 						// otherwise a new one is set.
 						var packReceived = columnItem.Attributes.Where(x => x.AttributeType == (VEAttributeType)F_PACK_RECEIVED).FirstOrDefault();
 						if (packReceived != null)
-							packReceived.Value = ((int)VETSqlServerPackages.PrimaryKey).ToString();
+							packReceived.Value = ((int)VEDisplayIconType.TS_Primary_Key).ToString();
 						else
-							columnItem.SetAttribute((VEAttributeType)F_PACK_RECEIVED, ((int)VETSqlServerPackages.PrimaryKey).ToString());
+							columnItem.SetAttribute((VEAttributeType)F_PACK_RECEIVED, ((int)VEDisplayIconType.TS_Primary_Key).ToString());
 
 						// The link is resolved to the column and also added to the column's own
 						// links, so the dependency can be followed from either end.
@@ -182,13 +182,13 @@ public partial class TransactSQLParser : BaseParser
 							// A column already marked PrimaryKey keeps that mark, and any other
 							// earlier value becomes ForeignKey. For example, a column first named
 							// in a primary key and later in a foreign key stays PrimaryKey.
-							if (packReceived.Value == ((int)VETSqlServerPackages.PrimaryKey).ToString())
-								packReceived.Value = ((int)VETSqlServerPackages.PrimaryKey).ToString();
+							if (packReceived.Value == ((int)VEDisplayIconType.TS_Primary_Key).ToString())
+								packReceived.Value = ((int)VEDisplayIconType.TS_Primary_Key).ToString();
 							else
-								packReceived.Value = ((int)VETSqlServerPackages.ForeignKey).ToString();
+								packReceived.Value = ((int)VEDisplayIconType.TS_Foreign_Key).ToString();
 						}
 						else
-							columnItem.SetAttribute((VEAttributeType)F_PACK_RECEIVED, ((int)VETSqlServerPackages.ForeignKey).ToString());
+							columnItem.SetAttribute((VEAttributeType)F_PACK_RECEIVED, ((int)VEDisplayIconType.TS_Foreign_Key).ToString());
 
 						vETSqlServerLink.Destination = columnItem;
 						vETSqlServerLink.IsResolved = true;
@@ -220,7 +220,7 @@ public partial class TransactSQLParser : BaseParser
 	private List<VETSqlServerLink> CreateAlterSchemaLinks(ParserRuleReturnScope<IToken> objName)
 	{
 		// ALTER SCHEMA is recorded as a Use link to a Schema, not as an alter link type.
-		var links = CreateItemLinks(objName, VELinkType.Use, VEItemType.Schema);
+		var links = CreateItemLinks(objName, VELinkType.TS_Schema_Reference, VEItemType.Schema);
 		return links;
 	}
 				
@@ -237,7 +237,7 @@ public partial class TransactSQLParser : BaseParser
 		if (item != null && item.Previous != null)
 		{
 			var prev = item.Previous;
-			prev.TypeOfLink = VELinkType.Use;
+			prev.TypeOfLink = VELinkType.TS_Schema_Reference;
 			prev.DestinationType = VEItemType.Schema;
 		}
 		return links;
@@ -252,7 +252,7 @@ public partial class TransactSQLParser : BaseParser
 		if (item != null && item.Previous != null)
 		{
 			var prev = item.Previous;
-			prev.TypeOfLink = VELinkType.Use;
+			prev.TypeOfLink = VELinkType.TS_Schema_Reference;
 			prev.DestinationType = VEItemType.Schema;
 		}
 		return links;
@@ -267,7 +267,7 @@ public partial class TransactSQLParser : BaseParser
 		if (item != null && item.Previous != null)
 		{
 			var prev = item.Previous;
-			prev.TypeOfLink = VELinkType.Use;
+			prev.TypeOfLink = VELinkType.TS_Schema_Reference;
 			prev.DestinationType = VEItemType.Schema;
 		}
 		return links;
@@ -276,7 +276,7 @@ public partial class TransactSQLParser : BaseParser
 	//**************************Roles********************					
 	private List<VETSqlServerLink> CreateAlterRoleLinks(ParserRuleReturnScope<IToken> objName)
 	{
-		var links = CreateItemLinks(objName, VELinkType.TS_Role_Reference, VEItemType.InternRole);    
+		var links = CreateItemLinks(objName, VELinkType.TS_Role_Reference, VEItemType.TS_Role);    
 		return links;
 	} 
 				
@@ -284,7 +284,7 @@ public partial class TransactSQLParser : BaseParser
 
 	private List<VETSqlServerLink> CreateAlterUserLinks(ParserRuleReturnScope<IToken> objName)
 	{
-		var links = CreateItemLinks(objName, VELinkType.TS_User_Reference, VEItemType.InternUserDataBase);    
+		var links = CreateItemLinks(objName, VELinkType.TS_User_Reference, VEItemType.TS_User);    
 		return links;
 	} 
 				
@@ -298,7 +298,7 @@ public partial class TransactSQLParser : BaseParser
 		if (item != null && item.Previous != null)
 		{
 			var prev = item.Previous;
-			prev.TypeOfLink = VELinkType.Use;
+			prev.TypeOfLink = VELinkType.TS_Schema_Reference;
 			prev.DestinationType = VEItemType.Schema;
 		}
 		return links;
@@ -314,7 +314,7 @@ public partial class TransactSQLParser : BaseParser
 		if (item != null && item.Previous != null)
 		{
 			var prev = item.Previous;
-			prev.TypeOfLink = VELinkType.Use;
+			prev.TypeOfLink = VELinkType.TS_Schema_Reference;
 			prev.DestinationType = VEItemType.Schema;
 		}
 		return links;
@@ -325,7 +325,7 @@ public partial class TransactSQLParser : BaseParser
 	private List<VETSqlServerLink> CreateAlterIndexLinks(ParserRuleReturnScope<IToken> objName)
 	{
 		// Uses the same link and item types as CreateDropIndexLinks.
-		var links = CreateItemLinks(objName, VELinkType.TS_Index_Reference, VEItemType.TableIndex);
+		var links = CreateItemLinks(objName, VELinkType.TS_Index_Reference, VEItemType.TS_Index);
 		return links;
 	}
 
@@ -417,7 +417,7 @@ public partial class TransactSQLParser : BaseParser
 		// makes one link per token.
 		var link = GetVETSqlServerLinkFromParserRule(parserResult, scope, this.SourceCodeId);
 		     
-		link.TypeOfLink = VELinkType.Dependency;
+		link.TypeOfLink = VELinkType.TS_SQL_Object_Reference;
 		return link;
 	}
 	
@@ -440,7 +440,7 @@ public partial class TransactSQLParser : BaseParser
 		for (int i = 0; i < tokenRangeList.Count; i++)
 		{
 			link = GetVETSqlServerLinkFromIToken(tokenRangeList[i], scope, this.SourceCodeId);
-			link.TypeOfLink = VELinkType.Dependency;
+			link.TypeOfLink = VELinkType.TS_SQL_Object_Reference;
 
 			// Consecutive links are joined in both directions, so the chain can be walked by
 			// Previous or Next.

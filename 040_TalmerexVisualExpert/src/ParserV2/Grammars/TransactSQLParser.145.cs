@@ -470,13 +470,13 @@ public partial class TransactSQLParser
                 case VEItemType.InsertColumns:
                 case VEItemType.ExternalCall:
                 case VEItemType.Function:
-                case VEItemType.InlineFunction:
+                case VEItemType.TS_Function:
                 case VEItemType.DB_Procedure:
                 case VEItemType.TS_SQL_Select:
                 case VEItemType.TS_SQL_Update:
                 case VEItemType.TS_SQL_Insert:
-                case VEItemType.Merge:
-                case VEItemType.Const:
+                case VEItemType.TS_SQL_Merge:
+                case VEItemType.TS_Variable:
                 case VEItemType.ConstNumerique:
                 case VEItemType.ConstString:
                 case VEItemType.ConstDate:
@@ -870,12 +870,12 @@ public partial class TransactSQLParser
             case VEItemType.DB_Procedure:
             case VEItemType.Function:
             case VEItemType.TS_SQL_Insert:
-            case VEItemType.InlineFunction:
+            case VEItemType.TS_Function:
             case VEItemType.InsertColumns:
             case VEItemType.ExternalCall:
             case VEItemType.ScriptOtherDMLC:
-            case VEItemType.Merge:
-            case VEItemType.VarTable:
+            case VEItemType.TS_SQL_Merge:
+            case VEItemType.TS_Variable_Table:
                 return true;
             default:
                 return false;

@@ -41,7 +41,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 			// item here and closes its scope at the end.
 			IToken x = input.LT(1);
 
-			CreateExecuteItem(x, VEItemType.StoredProcExecution);
+			CreateExecuteItem(x, VEItemType.TS_Execute);
 			try
 			{
 				// The follow set pushed around each sub-rule tells error recovery which tokens may

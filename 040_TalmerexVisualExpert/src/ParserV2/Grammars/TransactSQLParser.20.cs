@@ -118,7 +118,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
                                 // so the spelling used does not change what is recorded. The call
                                 // is skipped during backtracking so that speculative passes leave
                                 // no items behind.
-                                CreateExecuteItem(exec_key1, Talmerex.VisualExpert.Common.Model.VEItemType.VE_ExecuteItem);
+                                CreateExecuteItem(exec_key1, Talmerex.VisualExpert.Common.Model.VEItemType.TS_Execute);
                             }
                         }
                             break;
@@ -133,7 +133,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
                             if (state.failed) return;
                             if ((state.backtracking == 0))
                             {
-                                CreateExecuteItem(execute_key2, Talmerex.VisualExpert.Common.Model.VEItemType.VE_ExecuteItem);
+                                CreateExecuteItem(execute_key2, Talmerex.VisualExpert.Common.Model.VEItemType.TS_Execute);
                             }
                         }
                             break;

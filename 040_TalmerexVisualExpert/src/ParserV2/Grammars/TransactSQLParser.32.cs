@@ -87,7 +87,7 @@ public partial class TransactSQLParser : BaseParser
 				// passes it to ProcessAncestorLinks.
 				if ( (state.backtracking == 0) )
 				{
-					cursorStatement = CreateCursorStatement(cursor_name1, VEItemType.SqlServerCursorStatement); 
+					cursorStatement = CreateCursorStatement(cursor_name1, VEItemType.TS_Cursor); 
 				}
 
 				// TransactSQL.g:3255:4: (|( INSENSITIVE )|( SCROLL ))?

@@ -272,7 +272,7 @@ namespace  Talmerex.VisualExpert.ParserV2.Grammars
 			    	// The item is anchored on the BEGIN token as soon as it is matched, before the
 			    	// body is parsed, with the TRY item type and icon.
 			    	if ( state.backtracking == 0 )
-			    	{ beginItem = CreateBlockItem(begin_key187, VEItemType.TRY, VEDisplayIconType.TS_Block_Try);}
+			    	{ beginItem = CreateBlockItem(begin_key187, VEItemType.TS_Block_Try, VEDisplayIconType.TS_Block_Try);}
 			    	PushFollow(Follow._try_key_in_begin_try_clause9686);
 			    	try_key();
 			    	PopFollow();
@@ -486,10 +486,10 @@ namespace  Talmerex.VisualExpert.ParserV2.Grammars
 			    	begin_key190 = begin_key();
 			    	PopFollow();
 			    	if (state.failed) return ;
-			    	// The CATCH block is also recorded with VEItemType.TRY; only the CATCH display
+			    	// The CATCH block is also recorded with VEItemType.TS_Block_Try; only the CATCH display
 			    	// icon sets it apart from the TRY block among the recorded items.
 			    	if ( state.backtracking == 0 )
-			    	{ beginItem = CreateBlockItem(begin_key190, VEItemType.TRY, VEDisplayIconType.TS_Block_Catch);}
+			    	{ beginItem = CreateBlockItem(begin_key190, VEItemType.TS_Block_Try, VEDisplayIconType.TS_Block_Catch);}
 			    	PushFollow(Follow._catch_key_in_begin_catch_clause9811);
 			    	catch_key();
 			    	PopFollow();

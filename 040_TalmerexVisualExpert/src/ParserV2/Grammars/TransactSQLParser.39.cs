@@ -674,7 +674,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars {
 			        	        	  // A table variable is created through CreateTableItem with
 			        	        	  // the table-variable item type rather than through
 			        	        	  // CreateVariableItem, and its result is not kept here.
-			        	        	  CreateTableItem(Variable82, Talmerex.VisualExpert.Common.Model.VEItemType.SQLTableVariable);
+			        	        	  CreateTableItem(Variable82, Talmerex.VisualExpert.Common.Model.VEItemType.TS_Variable_Table);
 			        	        	}
 			        	        	int alt93 = 2;
 			        	        	try

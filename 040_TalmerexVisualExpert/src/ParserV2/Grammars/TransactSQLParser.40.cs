@@ -55,7 +55,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 						// another way.
 						if (this.state.backtracking == 0)
 						{
-							raiseItem = this.CreateBlockItem(raiseKeyReturn, VEItemType.RaiseError, VEDisplayIconType.Error);
+							raiseItem = this.CreateBlockItem(raiseKeyReturn, VEItemType.TS_Error_Raise, VEDisplayIconType.Error);
 						}
 						// Token 161 (the type case 1 matches with the LPAREN follow set) selects
 						// the parenthesized form. Tokens 148, 167 and 280 select the bare form;

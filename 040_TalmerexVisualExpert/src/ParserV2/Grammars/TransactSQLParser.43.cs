@@ -263,7 +263,7 @@ namespace  Talmerex.VisualExpert.ParserV2.Grammars
             if ( ( state.backtracking == 0 ) && ( (input.LT(1)).Text.ToLower() == "with"))
             {
              	cteWithToken2 = input.LT(1); 
-             	cteWithParserItem = CreateCTEStatementItem(VEItemType.Cte, VEItemType.CteIdentifier);
+             	cteWithParserItem = CreateCTEStatementItem(VEItemType.TS_Temporary_Table, VEItemType.TS_Alias_Table);
              	
             }
             try 

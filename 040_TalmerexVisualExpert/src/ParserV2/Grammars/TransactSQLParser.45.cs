@@ -93,7 +93,7 @@ namespace  Talmerex.VisualExpert.ParserV2.Grammars
                 // scope until CloseItemScope at the end of a successful real parse.
                 if ( state.backtracking == 0 ) 
                 {
-                    CreateSqlServerItem(functionName, VEItemType.FunctionDefinition);
+                    CreateSqlServerItem(functionName, VEItemType.TS_Function);
                 }
                 Match(input,LPAREN,Follow._LPAREN_in_create_function_statement11696); if (state.failed) return ;
 

@@ -376,7 +376,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars {
                        
                         // Creates a VEParameter item from the parsed parameter. CloseItemScope at
                         // the end of this rule is its matching close and has the same guard.
-                        VEParserItemBase item=CreateChildItem(parameter155,VEItemType.VEParameter);
+                        VEParserItemBase item=CreateChildItem(parameter155,VEItemType.TS_Parameter);
                       
                     
                     }

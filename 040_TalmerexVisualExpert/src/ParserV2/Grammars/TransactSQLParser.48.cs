@@ -374,7 +374,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 			    	// query are parsed, because the link actions further down take viewItem as
 			    	// their target.
 			    	if (state.backtracking == 0) {
-			      viewItem = CreateSqlServerItem(view, VEItemType.SqlPktbTableView);
+			      viewItem = CreateSqlServerItem(view, VEItemType.TS_View);
 			    }
 			    	DebugLocation(6107, 3);
 			    	// TransactSQL.g:6107:3: ( LPAREN column_name_only ( COMMA column_name_only )* RPAREN )?
@@ -409,7 +409,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 			    	        	// own Name.
 			    	        	if (state.backtracking == 0) {
 			    	           firstCol = true;
-			    	          VEParserItemBase colAlias1 = CreateTableOrViewColumn(column_name1, VEItemType.SqlPktbViewColumn, false);
+			    	          VEParserItemBase colAlias1 = CreateTableOrViewColumn(column_name1, VEItemType.TS_Column, false);
 			    	          CreateItemHash(colAlias1, colAlias1.Name);
 			    	        }
 			    	        	DebugLocation(6116, 4);
@@ -452,7 +452,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 			    	        			       // Later columns get the same creation and hashing as
 			    	        			       // the first, so a list of three names yields three
 			    	        			       // view-column items in list order.
-			    	        			       VEParserItemBase colAlias2 = CreateTableOrViewColumn(column_name, VEItemType.SqlPktbViewColumn, false);
+			    	        			       VEParserItemBase colAlias2 = CreateTableOrViewColumn(column_name, VEItemType.TS_Column, false);
 			    	        			       CreateItemHash(colAlias2, colAlias2.Name);
 			    	        			    }
 
@@ -982,7 +982,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 			    	// The stored-procedure item is created right after the name, so it already
 			    	// exists while parameters and body are parsed.
 			    	if (state.backtracking == 0) {
-			      VEParserItemBase procItem = CreateSqlServerItem(proc, VEItemType.SqlStoredProcedure);
+			      VEParserItemBase procItem = CreateSqlServerItem(proc, VEItemType.TS_Procedure);
 			    }
 			    	DebugLocation(6266, 3);
 			    	// TransactSQL.g:6266:3: ( SEMICOLON Integer )?

@@ -425,7 +425,7 @@ public partial class TransactSQLParser : BaseParser
             	if (state.failed) return ;
             	if ( (state.backtracking==0) )
             	{
-            	   VEParserItemBase  parameter_item260 = CreateChildItem(parameter259, VEItemType.CreateProcedureParameter);
+            	   VEParserItemBase  parameter_item260 = CreateChildItem(parameter259, VEItemType.TS_Parameter);
             	}
             	// ParserV2//Grammars/TransactSQL/TransactSQL.g:1054:19: ( as_key )?
             	int alt386 = 2;

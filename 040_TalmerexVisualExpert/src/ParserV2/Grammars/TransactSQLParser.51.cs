@@ -86,7 +86,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
                     // The column item is created as soon as the name is read and before the type.
                     // It therefore already exists when the identity branches later pass it to
                     // SetColumnIdentityAttributes.
-                    column = CreateTableOrViewColumn(column_name1, VEItemType.TableColumn, true);
+                    column = CreateTableOrViewColumn(column_name1, VEItemType.PL_Column, true);
                 }
                 this.PushFollow(Follow._type_spec_in_column_definition13416);
                 // type_spec consumes the data type, but no action in this rule records it.

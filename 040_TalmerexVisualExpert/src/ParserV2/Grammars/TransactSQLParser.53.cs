@@ -564,7 +564,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars {
 						  					    }
 						  					    else
 						  					    {
-						  					        q.Type = Talmerex.VisualExpert.Common.Model.VEItemType.ConstraintParsable;
+						  					        q.Type = Talmerex.VisualExpert.Common.Model.VEItemType.TS_Constraint;
 						  					    }
 						  					    // This call gets the current scope rather than q,
 						  					    // with false for the primary key flag and true for

@@ -419,7 +419,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 
                                     // The F_PACK_RECEIVED attribute of the enclosing scope decides
                                     // how the columns are treated. When its value equals the text
-                                    // of VEKnownStatementType.Column, the columns go to
+                                    // of VEItemType.TS_Column, the columns go to
                                     // ProcessAlterColumnLinks with false, the flag used by this
                                     // key branch; the FOREIGN KEY branch passes true. Otherwise
                                     // they are recorded in the two accumulators.
@@ -427,7 +427,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
                                     String fPackReceived = parentScope.Attributes.First(x => x.AttributeType == VEAttributeType.F_PACK_RECEIVED).Value;
 
                                     if (parentScope != null && fPackReceived != null &&
-                                        fPackReceived == VEKnownStatementType.Column.ToString())
+                                        fPackReceived == VEItemType.TS_Column.ToString())
                                     {
                                         // On this path the key columns are handled entirely by
                                         // ProcessAlterColumnLinks. Neither accumulator nor
@@ -891,7 +891,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
                                 {
                                     constraintItem = CreateForeignKeyItem(foreign_key18, key_key19);
                                 }
-                                else { constraintItem.Type = VEItemType.FK_RI_CONSTRAINT; };
+                                else { constraintItem.Type = VEItemType.TS_Foreign_Key; };
 
                                 // isUniqueKey is set for every foreign key, named or not, and is
                                 // handed to SetConstraintItemType in the closing block.
@@ -917,7 +917,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
                                 String fPackReceived = parentScope.Attributes.First(x => x.AttributeType == VEAttributeType.F_PACK_RECEIVED).Value;
 
                                 if (parentScope != null && fPackReceived != null &&
-                                    fPackReceived == VEKnownStatementType.Column.ToString())
+                                    fPackReceived == VEItemType.TS_Column.ToString())
                                 {
                                     // On this path uniqueIndex is never handed to
                                     // CreateReferenceColumnLink and stays empty. The referenced

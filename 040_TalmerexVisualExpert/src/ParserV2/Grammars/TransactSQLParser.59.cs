@@ -79,7 +79,7 @@ public partial class TransactSQLParser : BaseParser
 					// alternative never adds items to the model.
 					if (state.backtracking == 0)
 					{
-						var type = CreateSqlServerItem(typeName19, Talmerex.VisualExpert.Common.Model.VEItemType.SqlServerUserType);
+						var type = CreateSqlServerItem(typeName19, Talmerex.VisualExpert.Common.Model.VEItemType.TS_Type);
 					}
 
 					// Chooses the body from one token of lookahead: FROM gives 1, a plain

@@ -198,7 +198,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 				    // Runs only on a real parse, so trial parses while backtracking never create
 				    // an item; the item is created as soon as the name is known, before any option
 				    // clauses.
-				    var item = CreateSqlServerItem(sequence_name1,VEItemType.SequencePhysical);
+				    var item = CreateSqlServerItem(sequence_name1,VEItemType.TS_Sequence);
 				}
 				// Each optional clause starts with alt set to the count of its alternatives, which
 				// means "skip"; only a lookahead match lowers it to a clause number.
@@ -912,7 +912,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 				{
 				    // The synonym item is created right after its name, before FOR and the target
 				    // are parsed, and never while backtracking.
-				    var item =CreateSqlServerItem(synonym_name2,VEItemType.SynonymPhysical);
+				    var item =CreateSqlServerItem(synonym_name2,VEItemType.TS_Synonym);
 				}
 				// FOR has no lookahead test because it is required; a missing FOR throws and goes
 				// to the catch block below.

@@ -701,7 +701,7 @@ public partial class TransactSQLParser : BaseParser
         			// SetDisplayIconOfTable receives the item cast to VESqlServerItem.
         			if (state.backtracking == 0)
         			{
-        			   VEParserItemBase item = CreateTableOrView(expression_name317,VEItemType.CommonTableExpression);SetDisplayIconOfTable((VESqlServerItem)item,VEDisplayIconType.TS_CommonTableExp_Table); 
+        			   VEParserItemBase item = CreateTableOrView(expression_name317,VEItemType.TS_Temporary_Table);SetDisplayIconOfTable((VESqlServerItem)item,VEDisplayIconType.TS_CommonTableExp_Table); 
         			}
         			// ..\\..\\src\\Grammars\\TransactSQL.g:1968:7: ( LPAREN column_name_only_list RPAREN )?
         			int alt846 = 2;
@@ -795,7 +795,7 @@ public partial class TransactSQLParser : BaseParser
         			if (state.failed) return ;
         			if (state.backtracking == 0)
         			{
-        			   CreateTableOrViewColumn(column_name_only319,VEItemType.CommonTableExpressionColumn,false); 
+        			   CreateTableOrViewColumn(column_name_only319,VEItemType.TS_Column,false); 
         			}
         			// ..\\..\\src\\Grammars\\TransactSQL.g:1976:5: ( COMMA column_name_only )*
         			while (true)
@@ -821,7 +821,7 @@ public partial class TransactSQLParser : BaseParser
         				if (state.failed) return ;
         				if (state.backtracking == 0)
         				{
-        				   CreateTableOrViewColumn(column_name_only320,VEItemType.CommonTableExpressionColumn,false); 
+        				   CreateTableOrViewColumn(column_name_only320,VEItemType.TS_Column,false); 
         				}
         			}
 

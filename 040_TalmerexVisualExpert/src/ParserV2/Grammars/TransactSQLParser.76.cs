@@ -306,7 +306,7 @@ public partial class TransactSQLParser : BaseParser
 					    // named by the alias is created and given the sub-select icon; the as-cast
 					    // yields null when the created item is not a VESqlServerItem.
 					    SetTableLinkAlias(retval.tableOutput, alias);
-					    var link = CreateTableOrView(alias, VEItemType.TABLE_VIEW) as VESqlServerItem;
+					    var link = CreateTableOrView(alias, VEItemType.TS_View) as VESqlServerItem;
 					    SetDisplayIconOfTable(link, VEDisplayIconType.TS_Alias_Table);
 					}
 					// The column list is optional and is taken only when the parenthesis is
@@ -363,7 +363,7 @@ public partial class TransactSQLParser : BaseParser
 					if (state.backtracking == 0)
 					{
 					    SetTableLinkAlias(retval.tableOutput, alias);
-					    var link = CreateTableOrView(alias, VEItemType.TABLE_VIEW) as VESqlServerItem;
+					    var link = CreateTableOrView(alias, VEItemType.TS_View) as VESqlServerItem;
 					    SetDisplayIconOfTable(link, VEDisplayIconType.TS_Alias_Table);
 					}
 					int alt966 = 2;
@@ -447,7 +447,7 @@ public partial class TransactSQLParser : BaseParser
 					if (state.backtracking == 0)
 					{
 					    SetTableLinkAlias(retval.tableOutput, alias);
-					    var link = CreateTableOrView(alias, VEItemType.TABLE_VIEW) as VESqlServerItem;
+					    var link = CreateTableOrView(alias, VEItemType.TS_View) as VESqlServerItem;
 					    SetDisplayIconOfTable(link, VEDisplayIconType.TS_Alias_Table);
 					}
 					Match(input,LPAREN,Follow._LPAREN_in_subTableSource23530); if (state.failed) return retval;

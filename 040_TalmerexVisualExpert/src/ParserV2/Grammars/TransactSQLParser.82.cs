@@ -275,7 +275,7 @@ public partial class TransactSQLParser : BaseParser
                     {
                         // DmlWriteText is what tells this statement apart from the other three
                         // rules here, which all share the DmlStatement item type.
-                        item = this.CreateDMLStatementItem(writetext769, VEItemType.TS_DMLStatement, VEItemType.DmlWriteText);
+                        item = this.CreateDMLStatementItem(writetext769, VEItemType.TS_DMLStatement, VEItemType.TS_SQL_WriteText);
                     }
                     int alt190 = 2;
                     try 
@@ -488,7 +488,7 @@ public partial class TransactSQLParser : BaseParser
                 	READTEXT814=(IToken)Match(input,READTEXT,Follow._READTEXT_in_readText26131); if (state.failed) return retval;
                     if ( (state.backtracking ==0) ) 
                     {
-                        item = this.CreateDMLStatementItem(READTEXT814, VEItemType.TS_DMLStatement, VEItemType.DmlReadText);
+                        item = this.CreateDMLStatementItem(READTEXT814, VEItemType.TS_DMLStatement, VEItemType.TS_SQL_ReadText);
                     }
                     PushFollow(Follow._dbObject_in_readText26138);
                     dbObject819 = dbObject();
@@ -721,7 +721,7 @@ public partial class TransactSQLParser : BaseParser
                 	UPDATETEXT820=(IToken)Match(input,UPDATETEXT,Follow._UPDATETEXT_in_updateText26229); if (state.failed) return retval;
                     if ( (state.backtracking ==0) ) 
                     {
-                        item = this.CreateDMLStatementItem(UPDATETEXT820, VEItemType.TS_DMLStatement, VEItemType.DmlUpdateText);
+                        item = this.CreateDMLStatementItem(UPDATETEXT820, VEItemType.TS_DMLStatement, VEItemType.TS_SQL_UpdateText);
                     }
                     int alt198 = 2;
                     try 

@@ -242,7 +242,7 @@ public partial class TransactSQLParser : BaseParser {
 			// TransactSQL.g3:3203:2: MERGE ( top_key LPAREN expression RPAREN ( PERCENT )? )? ( INTO )? (e= dbObject | c= Variable ) ( with_key LPAREN tableHint RPAREN )? ( ( AS )? f= alias2 )? USING tableSource ON searchCondition ( WHEN MATCHED ( AND searchCondition )? THEN l= merge_matched | WHEN NOT MATCHED ( BY TARGET )? ( AND searchCondition )? THEN n= merge_not_matched | WHEN NOT MATCHED BY SOURCE ( AND searchCondition )? THEN p= merge_matched )* ( output_clause_blank )? ( optionClause )?
 			{
 				MERGE382=(Antlr.Runtime.IToken)Match(input,MERGE,Follow._MERGE_in_merge_statement27108); if (state.failed) return retval;
-				if ( (state.backtracking==0) ) {  dmlStatement = CreateDMLStatementItem(MERGE382, VEItemType.DMLStatementMerge, VEItemType.TSqlMerge);                                       }
+				if ( (state.backtracking==0) ) {  dmlStatement = CreateDMLStatementItem(MERGE382, VEItemType.TS_SQL_Merge, VEItemType.TS_SQL_Merge);                                       }
 				// TransactSQL.g3:3206:2: ( top_key LPAREN expression RPAREN ( PERCENT )? )?
 				int alt1116 = 2;
 				int LA1116_0 = input.LA(1);

@@ -96,7 +96,7 @@ public partial class TransactSQLParser : BaseParser
 			{
 			   // The statement item is created from the UPDATE token itself, and the same token is
 			   // passed to CloseDMLItemScope at the end of the rule.
-			   statementItem = CreateDMLStatementItem(UPDATE592, VEItemType.TSqlOperation, VEItemType.TSqlUpdateStatement); 
+			   statementItem = CreateDMLStatementItem(UPDATE592, VEItemType.TS_DMLStatement, VEItemType.TS_SQL_Update); 
 			}
 			DebugLocation(2211, 4);
 			// SET is required after UPDATE but is not stored; only its presence is checked.
@@ -133,7 +133,7 @@ public partial class TransactSQLParser : BaseParser
 			{
 			   // The DELETE action has no column list, so only the statement item is created for
 			   // it.
-			   statementItem = CreateDMLStatementItem(DELETE595, VEItemType.TSqlOperation, VEItemType.TSqlDeleteStatement); 
+			   statementItem = CreateDMLStatementItem(DELETE595, VEItemType.TS_DMLStatement, VEItemType.TS_SQL_Delete); 
 			}
 
 			}
@@ -219,7 +219,7 @@ public partial class TransactSQLParser : BaseParser
 		{
 		   // Creates the insert statement item only in a real parse; during backtracking
 		   // statementItem stays null and the closing call is also skipped.
-		   statementItem = CreateDMLStatementItem(INSERT596, VEItemType.TSqlOperation, VEItemType.TSqlInsertStatement); 
+		   statementItem = CreateDMLStatementItem(INSERT596, VEItemType.TS_DMLStatement, VEItemType.TS_SQL_Insert); 
 		}
 		DebugLocation(2220, 4);
 		// F:\\Projects\\Talmerex.VisualExpert.Q7\\src\\Talmerex.VisualExpert.ParserV2\\Grammar\\TransactSQL\\TransactSQL.g:2220:4: ( LPAREN column_list RPAREN )?
@@ -906,7 +906,7 @@ public partial class TransactSQLParser : BaseParser
 		   resultPosition = input.LT(1);
 		    // The drop item is created before any matching, so every link added below is collected
 		    // while it is open.
-		    statementItem = CreateDropStatementItem(VEItemType.TSqlOperation, VEItemType.TSqlDropTableStatement); 
+		    statementItem = CreateDropStatementItem(VEItemType.TS_DMLStatement, VEItemType.TS_Table); 
 		}
 		try { DebugEnterRule(GrammarFileName, "drop_table_statement");
 		DebugLocation(2276, 3);
@@ -1115,7 +1115,7 @@ public partial class TransactSQLParser : BaseParser
 		{
 		   // resultPosition is the DROP token, later passed to CloseDropItemScope.
 		   resultPosition = input.LT(1);
-		    statementItem = CreateDropStatementItem(VEItemType.TSqlOperation, VEItemType.TSqlDropTableStatement); 
+		    statementItem = CreateDropStatementItem(VEItemType.TS_DMLStatement, VEItemType.TS_Table); 
 		}
 		try { DebugEnterRule(GrammarFileName, "drop_database_statement");
 		DebugLocation(2302, 3);
@@ -1318,7 +1318,7 @@ public partial class TransactSQLParser : BaseParser
 		if (state.backtracking == 0)
 		{
 		   resultPosition = input.LT(1);
-		    statementItem = CreateDropStatementItem(VEItemType.TSqlOperation, VEItemType.TSqlDropTableStatement); 
+		    statementItem = CreateDropStatementItem(VEItemType.TS_DMLStatement, VEItemType.TS_Table); 
 		}
 		try { DebugEnterRule(GrammarFileName, "drop_schema_statement");
 		DebugLocation(2330, 3);

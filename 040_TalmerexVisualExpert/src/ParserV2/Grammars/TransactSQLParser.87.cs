@@ -47,7 +47,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars {
                 c = input.LT(1);
                 // The item is created before any name is parsed, so the links added later by
                 // AddLinksToCollection can belong to this statement's scope.
-                d = CreateDropStatementItem(Talmerex.VisualExpert.Common.Model.VEItemType.DropViewStatement, Talmerex.VisualExpert.Common.Model.VEItemType.DropViewList);
+                d = CreateDropStatementItem(Talmerex.VisualExpert.Common.Model.VEItemType.TS_SQL_Drop, Talmerex.VisualExpert.Common.Model.VEItemType.TS_View);
             }
             // The outer try only guarantees DebugExitRule. The inner try below owns error
             // reporting and recovery.
@@ -283,7 +283,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars {
             if ((state.backtracking == 0)) {
                 // Saves the DROP token as the statement start before drop_key consumes it.
                 c = input.LT(1);
-                d = CreateDropStatementItem(Talmerex.VisualExpert.Common.Model.VEItemType.DropViewStatement, Talmerex.VisualExpert.Common.Model.VEItemType.DropViewList);
+                d = CreateDropStatementItem(Talmerex.VisualExpert.Common.Model.VEItemType.TS_SQL_Drop, Talmerex.VisualExpert.Common.Model.VEItemType.TS_View);
             }
             try { DebugEnterRule(GrammarFileName, "drop_procedure_statement");
             DebugLocation(8922, 1);
@@ -538,7 +538,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars {
             if ((state.backtracking == 0)) {
                 // The peeked token is the first token of the statement.
                 c = input.LT(1);
-                d = CreateDropStatementItem(Talmerex.VisualExpert.Common.Model.VEItemType.DropViewStatement, Talmerex.VisualExpert.Common.Model.VEItemType.DropViewList);
+                d = CreateDropStatementItem(Talmerex.VisualExpert.Common.Model.VEItemType.TS_SQL_Drop, Talmerex.VisualExpert.Common.Model.VEItemType.TS_View);
             }
             try { DebugEnterRule(GrammarFileName, "drop_trigger_statement");
             DebugLocation(8958, 1);
@@ -832,7 +832,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars {
             if ((state.backtracking == 0)) {
                 // Saves the DROP token before it is consumed.
                 c = input.LT(1);
-                d = CreateDropStatementItem(Talmerex.VisualExpert.Common.Model.VEItemType.DropViewStatement, Talmerex.VisualExpert.Common.Model.VEItemType.DropViewList);
+                d = CreateDropStatementItem(Talmerex.VisualExpert.Common.Model.VEItemType.TS_SQL_Drop, Talmerex.VisualExpert.Common.Model.VEItemType.TS_View);
             }
             try { DebugEnterRule(GrammarFileName, "drop_type_statement");
             DebugLocation(9015, 1);
@@ -1026,7 +1026,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars {
             if ((state.backtracking == 0)) {
                 // Peeks at the DROP token without consuming it.
                 b = input.LT(1);
-                c = CreateDropStatementItem(Talmerex.VisualExpert.Common.Model.VEItemType.DropViewStatement, Talmerex.VisualExpert.Common.Model.VEItemType.DropViewList);
+                c = CreateDropStatementItem(Talmerex.VisualExpert.Common.Model.VEItemType.TS_SQL_Drop, Talmerex.VisualExpert.Common.Model.VEItemType.TS_View);
             }
             try { DebugEnterRule(GrammarFileName, "drop_synonym_statement");
             DebugLocation(9051, 1);
@@ -1170,7 +1170,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars {
             if ((state.backtracking == 0)) {
                 // The saved token is the DROP keyword.
                 c = input.LT(1);
-                d = CreateDropStatementItem(Talmerex.VisualExpert.Common.Model.VEItemType.DropViewStatement, Talmerex.VisualExpert.Common.Model.VEItemType.DropViewList);
+                d = CreateDropStatementItem(Talmerex.VisualExpert.Common.Model.VEItemType.TS_SQL_Drop, Talmerex.VisualExpert.Common.Model.VEItemType.TS_View);
             }
             try { DebugEnterRule(GrammarFileName, "drop_sequence_statement");
             DebugLocation(9080, 1);
@@ -1363,7 +1363,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars {
             if ((state.backtracking == 0)) {
                 // Peeks at the DROP token before drop_key consumes it.
                 b = input.LT(1);
-                c = CreateDropStatementItem(Talmerex.VisualExpert.Common.Model.VEItemType.DropViewStatement, Talmerex.VisualExpert.Common.Model.VEItemType.DropViewList);
+                c = CreateDropStatementItem(Talmerex.VisualExpert.Common.Model.VEItemType.TS_SQL_Drop, Talmerex.VisualExpert.Common.Model.VEItemType.TS_View);
             }
             try { DebugEnterRule(GrammarFileName, "drop_user_statement");
             DebugLocation(9116, 1);

@@ -61,7 +61,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 			    // The item is created with the AlterTable kind for the statement and
 			    // AlterTableColumn as the second kind. Both are fixed for this rule, whichever of
 			    // the eleven clause forms follows the table name.
-			    ATBItem = CreateAlterStatementItem(VEItemType.AlterTable, VEItemType.AlterTableColumn);
+			    ATBItem = CreateAlterStatementItem(VEItemType.TS_SQL_Alter, VEItemType.TS_Column);
 			}
 
             // A RecognitionException thrown anywhere in the body, including one that a nested

@@ -798,7 +798,7 @@ public partial class TransactSQLParser : BaseParser
 		if ( state.backtracking == 0 )
 		{
            	t = input.LT(1);
-        	dbItem = CreateAlterStatementItem(VEItemType.DatabaseNotAnalyzed, VEItemType.Database);
+        	dbItem = CreateAlterStatementItem(VEItemType.TS_Database, VEItemType.Database);
         }
         try 
     	{

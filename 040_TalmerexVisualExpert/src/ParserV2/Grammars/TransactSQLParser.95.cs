@@ -508,7 +508,7 @@ public partial class TransactSQLParser
     	   sourcename = input.LT(1); 
     	   // The first argument gives the kind of statement and the second gives the kind of
     	   // object being altered.
-    	   alter_schema_statement_item = CreateAlterStatementItem(Talmerex.VisualExpert.Common.Model.VEItemType.ALTER_SCHEMA, Talmerex.VisualExpert.Common.Model.VEItemType.Schema); 
+    	   alter_schema_statement_item = CreateAlterStatementItem(Talmerex.VisualExpert.Common.Model.VEItemType.TS_SQL_Alter, Talmerex.VisualExpert.Common.Model.VEItemType.Schema); 
     	}
     	
         try { DebugEnterRule(GrammarFileName, "alter_schema_statement");
@@ -644,7 +644,7 @@ public partial class TransactSQLParser
     	   sourcename = input.LT(1); 
     	   // The item is tagged ALTER_PROCEDURE for the statement and PROCEDURE for the object
     	   // altered.
-    	   alter_procedure_statement_item = CreateAlterStatementItem(Talmerex.VisualExpert.Common.Model.VEItemType.ALTER_PROCEDURE, Talmerex.VisualExpert.Common.Model.VEItemType.DB_Procedure); 
+    	   alter_procedure_statement_item = CreateAlterStatementItem(Talmerex.VisualExpert.Common.Model.VEItemType.TS_SQL_Alter, Talmerex.VisualExpert.Common.Model.VEItemType.DB_Procedure); 
     	}
     	
         try { DebugEnterRule(GrammarFileName, "alter_procedure_statement");
@@ -820,7 +820,7 @@ public partial class TransactSQLParser
     	{
     	   sourcename = input.LT(1); 
     	   // The item is tagged ALTER_VIEW for the statement and VIEW for the object altered.
-    	   alter_view_statement_item = CreateAlterStatementItem(Talmerex.VisualExpert.Common.Model.VEItemType.ALTER_VIEW, Talmerex.VisualExpert.Common.Model.VEItemType.View); 
+    	   alter_view_statement_item = CreateAlterStatementItem(Talmerex.VisualExpert.Common.Model.VEItemType.TS_SQL_Alter, Talmerex.VisualExpert.Common.Model.VEItemType.View); 
     	}
     	
         try { DebugEnterRule(GrammarFileName, "alter_view_statement");
@@ -945,7 +945,7 @@ public partial class TransactSQLParser
     	   sourcename = input.LT(1); 
     	   // The item is tagged ALTER_TRIGGER for the statement and TRIGGER for the object
     	   // altered; it is created before ALTER is consumed.
-    	   alter_trigger_statement_item = CreateAlterStatementItem(Talmerex.VisualExpert.Common.Model.VEItemType.ALTER_TRIGGER, Talmerex.VisualExpert.Common.Model.VEItemType.Trigger); 
+    	   alter_trigger_statement_item = CreateAlterStatementItem(Talmerex.VisualExpert.Common.Model.VEItemType.TS_SQL_Alter, Talmerex.VisualExpert.Common.Model.VEItemType.Trigger); 
     	}
     	
         try { DebugEnterRule(GrammarFileName, "alter_trigger_statement");
@@ -1068,7 +1068,7 @@ public partial class TransactSQLParser
     	{
     	   sourcename = input.LT(1); 
     	   // The item is tagged ALTER_ROLE for the statement and ROLE for the object altered.
-    	   alter_role_statement_item = CreateAlterStatementItem(Talmerex.VisualExpert.Common.Model.VEItemType.ALTER_ROLE, Talmerex.VisualExpert.Common.Model.VEItemType.TS_Role); 
+    	   alter_role_statement_item = CreateAlterStatementItem(Talmerex.VisualExpert.Common.Model.VEItemType.TS_SQL_Alter, Talmerex.VisualExpert.Common.Model.VEItemType.TS_Role); 
     	}
     	
         try { DebugEnterRule(GrammarFileName, "alter_role_statement");
@@ -1159,7 +1159,7 @@ public partial class TransactSQLParser
     	{
     	   sourcename = input.LT(1); 
     	   // The item is tagged ALTER_USER for the statement and USER for the object altered.
-    	   alter_user_statement_item = CreateAlterStatementItem(Talmerex.VisualExpert.Common.Model.VEItemType.ALTER_USER, Talmerex.VisualExpert.Common.Model.VEItemType.User); 
+    	   alter_user_statement_item = CreateAlterStatementItem(Talmerex.VisualExpert.Common.Model.VEItemType.TS_SQL_Alter, Talmerex.VisualExpert.Common.Model.VEItemType.User); 
     	}
     	
         try { DebugEnterRule(GrammarFileName, "alter_user_statement");
@@ -1251,7 +1251,7 @@ public partial class TransactSQLParser
     	   sourcename = input.LT(1); 
     	   // The item is tagged ALTER_SEQUENCE for the statement and SEQUENCE for the object
     	   // altered.
-    	   alter_sequence_statement_item = CreateAlterStatementItem(Talmerex.VisualExpert.Common.Model.VEItemType.ALTER_SEQUENCE, Talmerex.VisualExpert.Common.Model.VEItemType.TS_Sequence); 
+    	   alter_sequence_statement_item = CreateAlterStatementItem(Talmerex.VisualExpert.Common.Model.VEItemType.TS_SQL_Alter, Talmerex.VisualExpert.Common.Model.VEItemType.TS_Sequence); 
     	}
     	
         try { DebugEnterRule(GrammarFileName, "alter_sequence_statement");
@@ -1343,7 +1343,7 @@ public partial class TransactSQLParser
     	   sourcename = input.LT(1); 
     	   // The item is tagged ALTER_FUNCTION for the statement and FUNCTION for the object
     	   // altered.
-    	   alter_function_statement_item = CreateAlterStatementItem(Talmerex.VisualExpert.Common.Model.VEItemType.ALTER_FUNCTION, Talmerex.VisualExpert.Common.Model.VEItemType.Function); 
+    	   alter_function_statement_item = CreateAlterStatementItem(Talmerex.VisualExpert.Common.Model.VEItemType.TS_SQL_Alter, Talmerex.VisualExpert.Common.Model.VEItemType.Function); 
     	}
     	
         try { DebugEnterRule(GrammarFileName, "alter_function_statement");

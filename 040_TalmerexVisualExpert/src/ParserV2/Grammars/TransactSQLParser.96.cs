@@ -70,7 +70,7 @@ public partial class TransactSQLParser : BaseParser
             // The item is opened and t is captured before alter_key consumes anything. This makes
             // t the first token of the statement; the same token is handed back when the scope is
             // closed, so open and close refer to one anchor.
-            item5 = CreateAlterStatementItem(VEItemType.CsTsqlModifyStatement, VEItemType.CsTsqlAlterIndexStatement);
+            item5 = CreateAlterStatementItem(VEItemType.TS_SQL_Alter, VEItemType.TS_Index);
         }
         try
         {
@@ -273,7 +273,7 @@ public partial class TransactSQLParser : BaseParser
 
             // The item is registered before alter_key runs, so t, captured just above, is the
             // first token of the statement.
-            item5 = CreateAlterStatementItem(VEItemType.CsTsqlModifyStatement, VEItemType.CsTsqlAlterIndexStatement);
+            item5 = CreateAlterStatementItem(VEItemType.TS_SQL_Alter, VEItemType.TS_Index);
         }
         try
         {
@@ -440,7 +440,7 @@ public partial class TransactSQLParser : BaseParser
                 {
                     // The DML item is created with a modify-statement type and a delete-statement
                     // type, from the keyword span just matched.
-                    dmlStatementItem = CreateDMLStatementItem(truncate_key40, VEItemType.CsTsqlModifyStatement, VEItemType.CsTsqlDeleteStatement);
+                    dmlStatementItem = CreateDMLStatementItem(truncate_key40, VEItemType.TS_SQL_Alter, VEItemType.TS_SQL_Delete);
                 }
                 DebugLocation(6935, 5);
                 PushFollow(Follow._table_key_in_truncate_table_statement30670);

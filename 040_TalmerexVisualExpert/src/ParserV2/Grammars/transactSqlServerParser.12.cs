@@ -502,7 +502,7 @@ public partial class transactSqlServerParser : BaseParser
                                              link.SourceCodeExtractedId = SourceCodeId;
                                              link.LinkID = linkID + "|" + link.Name;
                                              link.Source = (VEParserItemBase)MyApplication.Declarations[sourceID];
-                                             link.DestinationType = VEItemType.TABLE_COLUMN;
+                                             link.DestinationType = VEItemType.TS_Column;
                                              link.IsField = true;                               
                                              link.StartIndex = column_name_token.StartIndex;
                                              link.EndIndex = column_name_token.StopIndex;
@@ -1027,7 +1027,7 @@ public partial class transactSqlServerParser : BaseParser
                                       // the server name as written.
                                       localisationLink.LinkID = MyApplication.Application.ParserId + "|" + table.Name.ServerName;
                                       localisationLink.Source = (VEParserItemBase)MyApplication.Declarations[ sourceID ];
-                                      localisationLink.DestinationType = VEItemType.TABLE_SERVER;
+                                      localisationLink.DestinationType = VEItemType.TS_Server;
 
                                       localisationLink.StartIndex = current.StartIndex;
                                       localisationLink.EndIndex = current.StopIndex;
@@ -1052,7 +1052,7 @@ public partial class transactSqlServerParser : BaseParser
                                       "|" + 
                                       table.Name.DatabaseName;
                                       localisationLink.Source = (VEParserItemBase)MyApplication.Declarations[sourceID];
-                                      localisationLink.DestinationType = VEItemType.TABLE_DATABASE;
+                                      localisationLink.DestinationType = VEItemType.TS_Database;
                                       localisationLink.StartIndex = current.StartIndex;
                                       localisationLink.EndIndex = current.StopIndex;
                                       localisationLink.LineNumber = current.Line;
@@ -1076,7 +1076,7 @@ public partial class transactSqlServerParser : BaseParser
                                       (String.IsNullOrEmpty(table.Name.DatabaseName)?MyApplication.Database.Name:table.Name.DatabaseName) + "|" + 
                                       table.Name.SchemaName;
                                       localisationLink.Source = (VEParserItemBase)MyApplication.Declarations[sourceID];
-                                      localisationLink.DestinationType = VEItemType.TABLE_SCHEMA;
+                                      localisationLink.DestinationType = VEItemType.TS_Schema;
 
                                       localisationLink.StartIndex = current.StartIndex;
                                       localisationLink.EndIndex = current.StopIndex;
@@ -1136,7 +1136,7 @@ public partial class transactSqlServerParser : BaseParser
 								// column Id gives "<ParserId>|Srv|Db|dbo|Orders|Id".
 								localisationLink.LinkID = link.LinkID + "|" + localisationLink.Name;
 								localisationLink.Source = (VEParserItemBase)MyApplication.Declarations[column_definition_stack.Peek().ColumnID];
-								localisationLink.DestinationType = VEItemType.TABLE_COLUMN;
+								localisationLink.DestinationType = VEItemType.TS_Column;
 								localisationLink.IsField = true;
 								localisationLink.StartIndex = ref_column114.Stop.StartIndex;
 								localisationLink.EndIndex = ref_column114.Stop.StopIndex;

@@ -34,7 +34,7 @@ public partial class transactSqlServerParser : BaseParser
 						VESqlServerLink newLink = VESqlServerLink.New(tableLinksMappings[firstTable.NameOnly], tokenList[0]);
 						StoreIntermediateReferences(newLink);
 					} else { // union select firstname
-						VESqlServerLink columnLink = VESqlServerLink.New(SourceCodeId, sourceItem, (VEItemType)VEItemTypeV2.Column, tokenList[0]);
+						VESqlServerLink columnLink = VESqlServerLink.New(SourceCodeId, sourceItem, (VEItemType)VEItemType.TS_Column, tokenList[0]);
 						VESqlServerColumnLink vesqlColumnLink = new VESqlServerColumnLink(columnLink);
 
 						foreach (KeyValuePair<string, VESqlServerLink> item in tableLinksMappings) {
@@ -62,7 +62,7 @@ public partial class transactSqlServerParser : BaseParser
 						string columnLinkId = link.LinkID + "|" + lastToken.Text;
 						VESqlServerLink columnLink = VESqlServerLink.New(link, lastToken);
 						columnLink.LinkID = columnLinkId;
-						columnLink.DestinationType = (VEItemType)VEItemTypeV2.Column;
+						columnLink.DestinationType = (VEItemType)VEItemType.TS_Column;
 						StoreIntermediateReferences(columnLink);
 					}
 					break;
@@ -103,7 +103,7 @@ public partial class transactSqlServerParser : BaseParser
 					string columnLinkId = aliasValue.LinkID + "|" + columnTokens[1].Text;
 					VESqlServerLink columnLink2 = VESqlServerLink.New(aliasValue, columnTokens[1]);
 					columnLink2.LinkID = columnLinkId;
-					columnLink2.DestinationType = (VEItemType)VEItemTypeV2.Column;
+					columnLink2.DestinationType = (VEItemType)VEItemType.TS_Column;
 					StoreIntermediateReferences(columnLink2);
 
 				} else { // the alias is a table name like bank.member.FirstName
@@ -117,7 +117,7 @@ public partial class transactSqlServerParser : BaseParser
 						string columnLinkId = tableLink.LinkID + "|" + columnTokens[1].Text;
 						VESqlServerLink columnLink2 = VESqlServerLink.New(tableLink, columnTokens[1]);
 						columnLink2.LinkID = columnLinkId;
-						columnLink2.DestinationType = (VEItemType)VEItemTypeV2.Column;
+						columnLink2.DestinationType = (VEItemType)VEItemType.TS_Column;
 						StoreIntermediateReferences(columnLink2);
 					}
 				}
@@ -167,7 +167,7 @@ public partial class transactSqlServerParser : BaseParser
 			this.AddTokensRange(tokens, storedProcedureName.Start, storedProcedureName.Stop);
 
 			List<VESqlServerLink> linkList = SqlServerGrammarHelper.GenerateLinks(
-				(VEItemType)VEItemTypeV2.StoredProcedure,
+				(VEItemType)VEItemType.TS_Procedure,
 				tokens,
 				this.GetDefaultSourceItem(),
 				this.SourceCodeId,
@@ -205,7 +205,7 @@ public partial class transactSqlServerParser : BaseParser
 					schemaLink.Name = table.Name.ServerName;
 					schemaLink.LinkID = MyApplication.Application.ParserId + "|" + table.Name.ServerName;
 					schemaLink.Source = tableOrView;
-					schemaLink.DestinationType = (VEItemType)VEItemTypeV2.Server;
+					schemaLink.DestinationType = (VEItemType)VEItemType.TS_Server;
 					schemaLink.StartIndex = localToken.StartIndex;
 					schemaLink.EndIndex = localToken.StopIndex;
 					schemaLink.LineNumber = localToken.Line;
@@ -228,7 +228,7 @@ public partial class transactSqlServerParser : BaseParser
 						+ (string.IsNullOrEmpty(table.Name.ServerName) ? MyApplication.Server.Name : table.Name.ServerName) + "|"
 						+ table.Name.DatabaseName;
 					dbLink.Source = tableOrView;
-					dbLink.DestinationType = (VEItemType)VEItemTypeV2.Database;
+					dbLink.DestinationType = (VEItemType)VEItemType.TS_Database;
 					dbLink.StartIndex = localToken.StartIndex;
 					dbLink.EndIndex = localToken.StopIndex;
 					dbLink.LineNumber = localToken.Line;
@@ -253,7 +253,7 @@ public partial class transactSqlServerParser : BaseParser
 						+ table.Name.SchemaName;
 
 					schemaLink.Source = tableOrView;
-					schemaLink.DestinationType = (VEItemType)VEItemTypeV2.Schema;
+					schemaLink.DestinationType = (VEItemType)VEItemType.TS_Schema;
 					schemaLink.StartIndex = localToken.StartIndex;
 					schemaLink.EndIndex = localToken.StopIndex;
 					schemaLink.LineNumber = localToken.Line;
@@ -319,7 +319,7 @@ public partial class transactSqlServerParser : BaseParser
 			VESqlServerItem column = new VESqlServerItem();
 			column.Name = columnName.Text(input);
 			column.SourceCodeExtractedId = this.SourceCodeId;
-			column.Type = (VEItemType)VEItemTypeV2.Column;
+			column.Type = (VEItemType)VEItemType.TS_Column;
 			column.ParentId = tableID;
 			column.ParserId = tableID + "|" + column.Name;
 

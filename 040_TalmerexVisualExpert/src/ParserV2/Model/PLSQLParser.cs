@@ -29,7 +29,7 @@ namespace Talmerex.VisualExpert.ParserV2.Model
             this.SystemAttributes = new Dictionary<string, VEPLSQLSystemType>(System.StringComparer.OrdinalIgnoreCase);
             // New instances start typed as PLSQL_EXCEPTION_TYPE; Create replaces the type with the
             // source item's type.
-            this.Type = VEItemType.PLSQL_EXCEPTION_TYPE;
+            this.Type = VEItemType.PL_Exception_Variable;
         }
 
         /// <summary>

@@ -23,7 +23,7 @@ namespace Talmerex.VisualExpert.ParserV2.Model
             // Name lookups on children and system attributes ignore case.
             this.Children = new Dictionary<string, VEGSQLSystemType>(System.StringComparer.OrdinalIgnoreCase);
             this.SystemAttributes = new Dictionary<string, VEGSQLSystemType>(System.StringComparer.OrdinalIgnoreCase);
-            this.Type = VEItemType.GSQL_SYSTEM_TYPE;
+            this.Type = VEItemType.GenericSQLSystemObject;
         }
 
         /// <summary>

@@ -346,7 +346,7 @@ namespace Talmerex.VisualExpert.ParserV2.Model
 			link.Source = source;
 			link.DestinationType = destination.Type;
 			link.Destination = destination;
-			link.TypeOfLink = Talmerex.VisualExpert.Common.Model.VELinkType.DataWindow;
+			link.TypeOfLink = Talmerex.VisualExpert.Common.Model.VELinkType.PBDWReference;
 
 			return link;
 		}

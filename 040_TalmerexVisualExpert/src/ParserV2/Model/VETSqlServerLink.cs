@@ -138,7 +138,7 @@ namespace Talmerex.VisualExpert.ParserV2.Model
                 Source = source,
                 DestinationType = destination.Type,
                 Destination = destination,
-                TypeOfLink = VELinkType.DesignUses
+                TypeOfLink = VELinkType.TS_SQL_Object_Reference
             };
         }
         /// <summary>

@@ -741,7 +741,7 @@ namespace Talmerex.VisualExpert.ParserV2.ParserSerializer
             }
 
             // DataWindow components are skipped for item loading in this method.
-            shouldFetchDWItems = result.GlobalComponent.Type == PowerBuilderType.DataWindow;
+            shouldFetchDWItems = result.GlobalComponent.Type == VEItemType.PBDataWindow;
 
             if (result.GlobalComponent.StorageInfo.HasItems && !shouldFetchDWItems)
             {
@@ -778,7 +778,7 @@ namespace Talmerex.VisualExpert.ParserV2.ParserSerializer
                     dataContainer.DataAttributes = dataContainerTmp.DataAttributes;
             }
 
-            bool shouldFetchDWItems = result.GlobalComponent.Type == PowerBuilderType.DataWindow && !loadDatawindowItems;
+            bool shouldFetchDWItems = result.GlobalComponent.Type == VEItemType.PBDataWindow && !loadDatawindowItems;
 
             if (result.GlobalComponent.StorageInfo.HasItems && !shouldFetchDWItems)
             {

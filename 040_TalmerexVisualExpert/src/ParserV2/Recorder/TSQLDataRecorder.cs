@@ -205,11 +205,11 @@ namespace Talmerex.VisualExpert.ParserV2.Recorder
         {
             switch (item.Type)
             {
-                case VEItemType.SqlStatementInsert:
-                case VEItemType.SqlStatementDelete:
-                case VEItemType.SqlStatementUpdate:
+                case VEItemType.TS_SQL_Insert:
+                case VEItemType.TS_SQL_Delete:
+                case VEItemType.TS_SQL_Update:
                 case VEItemType.SqlStatementSelect:
-                case VEItemType.SqlWithSelect:
+                case VEItemType.TS_SQL_Select:
                 case VEItemType.SqlWithStatementSelectNoLock:
                 case VEItemType.SqlStatementSelectNoLock:
                     return true;

@@ -78,7 +78,7 @@ namespace Talmerex.VisualGuard.Security.Repository.Configuration
         /// <summary>Authentication modes accepted with this repository (same as SupportedAuthenticationModes).</summary>
         [XmlIgnore]
         [Browsable(false)]
-        public VGAuthenticationMode AllowedAuthenticationModes
+        public virtual VGAuthenticationMode AllowedAuthenticationModes
         {
             get { return SupportedAuthenticationModes; }
         }

@@ -1,11 +1,8 @@
 using Talmerex.VisualExpert.Common.Model;
 using System.Collections.Generic;
 using Talmerex.VisualExpert.Engine.API.Common;
-using VisualExpert.CodeQuality.Common;
-using Talmerex.VisualExpert.Engine.API.Common.Control;
 using Talmerex.VisualExpert.DocumentationV3.Controller;
 using Talmerex.VisualExpert.Engine.Tools;
-using Talmerex.VisualExpert.Common.Utils.Tools;
 
 namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.Database.CodeReview
 {

@@ -1,8 +1,5 @@
 using System.Collections.Generic;
 using Talmerex.VisualExpert.Common.Model;
-using Talmerex.VisualExpert.Documentation.API;
-using Talmerex.VisualExpert.Documentation.Generic;
-using Talmerex.VisualExpert.DocumentationV3.DataTemplate.DocumentationSettings;
 using Talmerex.VisualExpert.DocumentationV3.Reports;
 using Talmerex.VisualExpert.Engine.API;
 using Talmerex.VisualExpert.Engine.API.Common;

@@ -2,9 +2,7 @@ using System;
 using System.ComponentModel;
 using ProtoBuf;
 using Talmerex.VisualExpert.DocumentationV3.Translation;
-using Talmerex.VisualExpert.DocumentationV3.DBDoc.Reviews.RemovableIndexRule;
 using Talmerex.VisualExpert.DocumentationV3.Settings;
-using Talmerex.VisualExpert.DocumentationV3.Settings.CommonSettings;
 
 namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.Database.CodeReview
 {

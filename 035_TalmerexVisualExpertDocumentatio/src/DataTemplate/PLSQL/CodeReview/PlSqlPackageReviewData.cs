@@ -6,7 +6,6 @@ using Talmerex.VisualExpert.DocumentationV3.Reports;
 using Talmerex.VisualExpert.Engine.API.Common;
 using System;
 using Talmerex.VisualExpert.DocumentationV3.DataTemplate.Database.CodeReview;
-using Talmerex.VisualExpert.DocumentationV3.DataTemplate.TSql.CodeReview;
 using Talmerex.VisualExpert.DocumentationV3.DataTemplate.PLSQL.CodeReview;
 
 

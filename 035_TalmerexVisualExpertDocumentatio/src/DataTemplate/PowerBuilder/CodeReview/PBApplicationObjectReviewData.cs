@@ -4,7 +4,6 @@ using Talmerex.VisualExpert.DocumentationV3.Reports;
 using Talmerex.VisualExpert.DocumentationV3.Settings;
 using Talmerex.VisualExpert.DocumentationV3.Translation;
 using Talmerex.VisualExpert.Engine.API.Common;
-using Talmerex.VisualExpert.Engine.API.Repository;
 using ProtoBuf;
 using System;
 using System.Collections.Generic;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.DocumentationV3.Controller;
 using Talmerex.VisualExpert.DocumentationV3.DataTemplate.CodeInspection;
-using Talmerex.VisualExpert.DocumentationV3.SourceCode;
 using Talmerex.VisualExpert.Engine.API.Common;
 
 namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PowerBuilder.CodeReview

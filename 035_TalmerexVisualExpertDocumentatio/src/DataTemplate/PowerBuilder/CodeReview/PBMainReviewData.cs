@@ -1,11 +1,8 @@
 using Microsoft.CSharp.RuntimeBinder;
 using Talmerex.VisualExpert.Common.Model;
-using Talmerex.VisualExpert.Documentation.Common.DataManagement;
 using Talmerex.VisualExpert.DocumentationV3.Reports;
-using Talmerex.VisualExpert.Documentation.Common.View.HTML;
 using Talmerex.VisualExpert.DocumentationV3.Controller;
 using Talmerex.VisualExpert.Engine.API.Common;
-using Talmerex.VisualExpert.Models.VXLData;
 using System;
 using System.Collections.Generic;
 using System.Linq;

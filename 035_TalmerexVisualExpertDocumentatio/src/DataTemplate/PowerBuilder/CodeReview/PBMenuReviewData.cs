@@ -1,7 +1,5 @@
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.DocumentationV3.Controller;
-using Talmerex.VisualExpert.Engine.API.Accessors;
-using Talmerex.VisualExpert.Common.View;
 using Talmerex.VisualExpert.Engine.API.Common;
 
 namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PowerBuilder.CodeReview

@@ -5,7 +5,6 @@ using System.Text;
 using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.DocumentationV3.Exporter;
 using Talmerex.VisualExpert.DocumentationV3.Tools;
-using Talmerex.VisualExpert.Common.Documentation.Atlas;
 using Talmerex.VisualExpert.DocumentationV3.DataTemplate;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.DocumentationV3.DataTemplate.CodeInspection;

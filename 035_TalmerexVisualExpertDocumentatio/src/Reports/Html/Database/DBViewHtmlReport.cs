@@ -1,10 +1,8 @@
-using MK.Commons.Attributes;
 
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.DocumentationV3.DataTemplate;
 using Talmerex.VisualExpert.DocumentationV3.DataTemplate.Database;
 using Talmerex.VisualExpert.DocumentationV3.Exporter;
-using Talmerex.VisualExpert.DocumentationV3.Reports.Html.Common;
 using Talmerex.VisualExpert.DocumentationV3.Reports.Model;
 using Talmerex.VisualExpert.DocumentationV3.Settings;
 using Talmerex.VisualExpert.DocumentationV3.Tools;

@@ -1,7 +1,6 @@
 using System.IO;
 using System.Text;
 using Talmerex.VisualExpert.Engine.API.Common;
-using Talmerex.VisualExpert.Engine.API.Common.Model;
 using Talmerex.VisualExpert.DocumentationV3.DataTemplate;
 using Talmerex.VisualExpert.DocumentationV3.DataTemplate.PowerBuilder;
 using Talmerex.VisualExpert.DocumentationV3.Exporter;

@@ -5,7 +5,6 @@ using Talmerex.VisualExpert.DocumentationV3.DataTemplate;
 using Talmerex.VisualExpert.DocumentationV3.DataTemplate.PowerBuilder;
 using Talmerex.VisualExpert.DocumentationV3.Exporter;
 using Talmerex.VisualExpert.DocumentationV3.Reports.Model;
-using Talmerex.VisualExpert.DocumentationV3.Resources;
 using Talmerex.VisualExpert.DocumentationV3.Settings;
 using Talmerex.VisualExpert.DocumentationV3.Tools;
 using Talmerex.VisualExpert.Common.Model;

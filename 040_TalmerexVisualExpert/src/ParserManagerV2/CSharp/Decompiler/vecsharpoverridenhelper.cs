@@ -149,7 +149,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2.CSharp.Decompiler
 		private bool IsOverridenOrNew(VEParserItemBase item)
 		{
             // The attribute's presence alone marks the method; its value is not read.
-            var attribute = item.Attributes.FirstOrDefault(a => a.AttributeType == VEParserAttributeType.MethodReferenceAttribute);
+            var attribute = item.Attributes.FirstOrDefault(a => a.AttributeType == VEAttributeType.CS_Overriden_Modifiers);
             return attribute != null;
 		}
 

@@ -60,7 +60,7 @@ namespace Talmerex.VisualExpert.ParserV2.LocalTests.Helpers
                 var schema = new VESqlServerItem() { Name = schemaId, ParserId = GenerateID(database.ParserId, schemaId), ParentId = database.ParserId };
 
                 application.Type = VEItemType.Application;
-                server.Type = VEItemType.SQLServer;
+                server.Type = VEItemType.TS_Server;
                 database.Type = VEItemType.SQLDatabase;
                 schema.Type = VEItemType.SQLSchema;
 

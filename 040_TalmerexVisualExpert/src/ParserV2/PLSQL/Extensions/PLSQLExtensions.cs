@@ -60,7 +60,7 @@ namespace Talmerex.VisualExpert.ParserV2.PLSQL.Extensions
                 case VEItemType.DB_Procedure:
                 case VEItemType.Trigger:
                 case VEItemType.View:
-                case VEItemType.MaterializedView:
+                case VEItemType.PL_View:
                 case VEItemType.Job:
                     return false;
 
@@ -152,12 +152,12 @@ namespace Talmerex.VisualExpert.ParserV2.PLSQL.Extensions
         public static bool IsTableObject(this VEParserItemBase item)
         {
             // Synonyms and views count as tables, since columns can be looked up through them.
-            return (item != null && (item.Type == VEItemType.Table || item.Type == VEItemType.SqlView || item.Type == VEItemType.TS_Synonym));
+            return (item != null && (item.Type == VEItemType.Table || item.Type == VEItemType.PL_View || item.Type == VEItemType.TS_Synonym));
         }
 
         public static bool IsTableOrVirtualObject(this VEParserItemBase item)
         {
-            return (item != null && (item.Type == VEItemType.Table || item.Type == VEItemType.TS_Synonym || item.Type == VEItemType.SqlView || item.Type == VEItemType.Unknow));
+            return (item != null && (item.Type == VEItemType.Table || item.Type == VEItemType.TS_Synonym || item.Type == VEItemType.PL_View || item.Type == VEItemType.Unknow));
         }
 
         public static bool IsFunctionLink(this VEPlSqlServerLink link)
@@ -180,7 +180,7 @@ namespace Talmerex.VisualExpert.ParserV2.PLSQL.Extensions
             if (link.Destination == null)
                 return false;
 
-            return (link.Destination.Type == VEItemType.Record);
+            return (link.Destination.Type == VEItemType.PL_Record_Variable);
         }
 
         public static bool IsTypeItem(this VEItemType type)
@@ -204,8 +204,8 @@ namespace Talmerex.VisualExpert.ParserV2.PLSQL.Extensions
                 case VEItemType.PL_Check:
                 case VEItemType.References:
                 case VEItemType.TS_Primary_Key:
-                case VEItemType.NotNull:
-                case VEItemType.Unique:
+                case VEItemType.PL_Not_Null_Key:
+                case VEItemType.PL_Unique_Key:
                     {
                         return true;
                     }

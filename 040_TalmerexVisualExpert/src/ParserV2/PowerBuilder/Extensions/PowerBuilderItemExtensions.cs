@@ -373,7 +373,7 @@ namespace Talmerex.VisualExpert.ParserV2.PowerBuilder.Extensions
         {
             if (link.Destination != null)
             {
-                if (link.TypeOfLink == VELinkType.USES)
+                if (link.TypeOfLink == VELinkType.PBUse)
                 {
                     VEPowerBuilderItem ancestor = (link.Destination as VEPowerBuilderItem).Ancestor;
                     if (ancestor == null)
@@ -860,7 +860,7 @@ namespace Talmerex.VisualExpert.ParserV2.PowerBuilder.Extensions
         {
             if (link.DestinationItemId != null)
             {
-                if (link.TypeOfLink == VELinkType.USES)
+                if (link.TypeOfLink == VELinkType.PBUse)
                 {
                     VEPowerBuilderItem item = VEPowerBuilderObjectItem.BlankClone(link.Name, null);
                     link.Destination = item as VEParserItemBase;
@@ -902,7 +902,7 @@ namespace Talmerex.VisualExpert.ParserV2.PowerBuilder.Extensions
         {
             if (link.DestinationItemId != null)
             {
-                if (link.TypeOfLink == VELinkType.USES)
+                if (link.TypeOfLink == VELinkType.PBUse)
                 {
                     VEPowerBuilderItem item = VEPowerBuilderObjectItem.BlankClone(link.Name, null);
                     link.Destination = item as VEParserItemBase;
@@ -945,8 +945,8 @@ namespace Talmerex.VisualExpert.ParserV2.PowerBuilder.Extensions
                         link.Source = VEPowerBuilderObjectItem.CreateLinkSourceItem(link, link.SourceItemId);
                         link.Source.FullName = VEPowerBuilderItemFullNameProcessor.GetFullName(link.Source.ParserId);
                         break;
-                    case VELinkType.READS:
-                    case VELinkType.UPDATES:
+                    case VELinkType.PBDWREADReference:
+                    case VELinkType.PBDWUPDATEReference:
                         link.Source = VEPowerBuilderObjectItem.CreateDBColumnSourceItem(link, link.SourceItemId);
                         link.Source.FullName = VEPowerBuilderItemFullNameProcessor.GetFullName(link.Source.ParserId);
                         break;
@@ -984,7 +984,7 @@ namespace Talmerex.VisualExpert.ParserV2.PowerBuilder.Extensions
 
         public static bool IsDataWindowComponent(this VEPowerBuilderObjectItem component)
         {
-            return component.Type == PowerBuilderItemType.DATAWINDOW;
+            return component.Type == VEItemType.PBDataWindow;
         }
 
         #region Lookup for Items
@@ -994,7 +994,7 @@ namespace Talmerex.VisualExpert.ParserV2.PowerBuilder.Extensions
         public static bool IsGlobalFunctionOrParameter(this VEPowerBuilderObjectItem item, PowerBuilderParserGlobalData result)
         {
             if (IsGlobalFunction(item, result)) return true;
-            else if (item.Type == PowerBuilderItemType.FUNCTIONPARAMETER && IsGlobalFunction(item.Parent, result)) return true;
+            else if (item.Type == VEItemType.PBParameter && IsGlobalFunction(item.Parent, result)) return true;
             return false;
         }
         /// <summary>
@@ -1004,8 +1004,8 @@ namespace Talmerex.VisualExpert.ParserV2.PowerBuilder.Extensions
         /// </summary>
         public static bool IsGlobalFunction(this VEPowerBuilderItem item, PowerBuilderParserGlobalData result)
         {
-            if (item.Type == PowerBuilderItemType.FUNCTION &&
-                (item.Parent.Type == PowerBuilderItemType.DLLDECLARATION || item.Parent.Type == PowerBuilderItemType.FUNCTIONDECLARATION))
+            if (item.Type == VEItemType.Function &&
+                (item.Parent.Type == VEItemType.PBDLL || item.Parent.Type == VEItemType.PBFunctionObject))
             {
                 VEPowerBuilderObjectItem function;
                 if (result.GlobalFunctions.TryGetValue(item.Name, out function))
@@ -1032,7 +1032,7 @@ namespace Talmerex.VisualExpert.ParserV2.PowerBuilder.Extensions
         /// </summary>
         public static bool IsGlobalVariable(this VEPowerBuilderObjectItem item, PowerBuilderParserGlobalData result)
         {
-            if (item.Type != PowerBuilderItemType.VARIABLEDECLARATION) return false;
+            if (item.Type != VEItemType.PBVariable) return false;
             if (result.GlobalVariables == null) return false;
             VEPowerBuilderObjectItem v;
             if (result.GlobalVariables.TryGetValue(item.Name, out v))
@@ -1350,7 +1350,7 @@ namespace Talmerex.VisualExpert.ParserV2.PowerBuilder.Extensions
         {
             foreach (VEPowerBuilderObjectItem function in declarations.Values)
             {
-                if (function.Type == PowerBuilderItemType.FUNCTION)
+                if (function.Type == VEItemType.Function)
                 {
                     function.ParserId = functionObjectItem.ParserId.GenerateID(function.ParserId.GetLastPartInID());
 

@@ -53,7 +53,7 @@ namespace Talmerex.VisualExpert.ParserV2.PowerBuilder.Extensions
                 // Other link kinds record the Destination itself.
                 switch (link.TypeOfLink)
                 {
-                    case LinkKind.Declaration:
+                    case VELinkType.PBDataType:
                     {
                         // Declaration links must carry a VEPowerBuilderItem destination, because
                         // Ancestor is read from it without a null check.

@@ -567,9 +567,9 @@ namespace Talmerex.VisualExpert.ParserV2.PowerBuilder.Extensions
                     case VEItemType.FunctionDeclaration:
                         // A lone function or event matches only a link of the matching call kind;
                         // a type mismatch otherwise yields null.
-                        return link.TypeOfLink == VisualExpertTypeOfLink.CallFunction ? foundItem : null;
+                        return link.TypeOfLink == VELinkType.PBFunction ? foundItem : null;
                     case VEItemType.EventDeclaration:
-                        return link.TypeOfLink == VisualExpertTypeOfLink.CallEvent ? foundItem : null;
+                        return link.TypeOfLink == VELinkType.PBEvent ? foundItem : null;
                     default:
                         return foundItem;
                 }
@@ -664,7 +664,7 @@ namespace Talmerex.VisualExpert.ParserV2.PowerBuilder.Extensions
                 return column;
             }
 
-            VEParserAttributeBase attribute = DataObject.Attributes.Where(a => a.AttributeType == PowerBuilderAttributeType.DataObjectDataWindow).FirstOrDefault();
+            VEParserAttributeBase attribute = DataObject.Attributes.Where(a => a.AttributeType == VEAttributeType.DataObject).FirstOrDefault();
             if (attribute == null) return null;
             VEPowerBuilderObjectItem DataWindow = (attribute.Value).FindComponentByType(CurrentData.Resolver.Data, PBTypeExtensions.DataWindowTypes, PBTypeExtensions.DataWindowBaseTypes);
             if (DataWindow == null) return null;
@@ -757,7 +757,7 @@ namespace Talmerex.VisualExpert.ParserV2.PowerBuilder.Extensions
             VEPowerBuilderLink link = referenceLink as VEPowerBuilderLink;
             link.Destination = item;
             link.IsResolved = true;
-            if (link.TypeOfLink == VisualExpertTypeOfLink.Inherit)
+            if (link.TypeOfLink == VELinkType.PBAncestor)
                 (link.Source as VEPowerBuilderItem).Ancestor = item as VEPowerBuilderItem;
             else
                 (link.Source as VEPowerBuilderItem).Container = item as VEPowerBuilderItem;

@@ -60,7 +60,7 @@ namespace Talmerex.VisualExpert.ParserV2.SqlServer.Extensions
                 case 1:
                     return VEItemType.Source;
                 case 2:
-                    return VEItemType.DBDatabase;
+                    return VEItemType.TS_Database;
                 case 3:
                     return VEItemType.Schema;
                 case 4:
@@ -68,7 +68,7 @@ namespace Talmerex.VisualExpert.ParserV2.SqlServer.Extensions
                 case 5:
                     return VEItemType.TS_SQL_Select;
                 case 6:
-                    return VEItemType.Columns;
+                    return VEItemType.TS_Column;
             }
 
             return VEItemType.Source;
@@ -114,13 +114,13 @@ namespace Talmerex.VisualExpert.ParserV2.SqlServer.Extensions
                 case 0:
                     return VEItemType.Source;
                 case 1:
-                    return VEItemType.DBDatabase;
+                    return VEItemType.TS_Database;
                 case 2:
                     return VEItemType.Schema;
                 case 3:
                     return VEItemType.StoredProcedure;
                 case 4:
-                    return (parts.Length == 5 ? VEItemType.TS_SQL_Select : VEItemType.Columns);
+                    return (parts.Length == 5 ? VEItemType.TS_SQL_Select : VEItemType.TS_Column);
                 default:
                     throw new ArgumentException("Incorrect Sql Item Parser Id found");
             }

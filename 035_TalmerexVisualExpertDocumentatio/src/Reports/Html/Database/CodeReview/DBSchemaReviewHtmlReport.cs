@@ -3,7 +3,6 @@ using System.Text;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.DocumentationV3.DataTemplate;
 using Talmerex.VisualExpert.DocumentationV3.DataTemplate.Database.CodeReview;
-using Talmerex.VisualExpert.DocumentationV3.Enum;
 using Talmerex.VisualExpert.DocumentationV3.Exporter;
 using Talmerex.VisualExpert.DocumentationV3.Reports.Model;
 using Talmerex.VisualExpert.DocumentationV3.Settings;

@@ -1,12 +1,12 @@
 using System.Collections.Generic;
-using Acme.VisualExpert.Common.Model;
-using Acme.VisualExpert.DocumentationV3.Controller;
-using Acme.VisualExpert.DocumentationV3.DataTemplate.CodeInspection;
-using Acme.VisualExpert.DocumentationV3.Reports;
-using Acme.VisualExpert.DocumentationV3.Tools;
-using Acme.VisualExpert.Engine.API.Common;
+using Talmerex.VisualExpert.Common.Model;
+using Talmerex.VisualExpert.DocumentationV3.Controller;
+using Talmerex.VisualExpert.DocumentationV3.DataTemplate.CodeInspection;
+using Talmerex.VisualExpert.DocumentationV3.Reports;
+using Talmerex.VisualExpert.DocumentationV3.Tools;
+using Talmerex.VisualExpert.Engine.API.Common;
 
-namespace Acme.VisualExpert.DocumentationV3.DataTemplate.Database.CodeReview
+namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.Database.CodeReview
 {
     public class DBComponentReviewData : VEDocDataTemplate, VEIDocGetData
     {
