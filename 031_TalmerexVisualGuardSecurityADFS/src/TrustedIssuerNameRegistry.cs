@@ -1,9 +1,8 @@
-using Microsoft.IdentityModel.Tokens;
 using System.IdentityModel.Tokens;
 
 namespace Talmerex.VisualGuard.Security.ADFS
 {
-    public class TrustedIssuerNameRegistry : Microsoft.IdentityModel.Tokens.IssuerNameRegistry
+    public class TrustedIssuerNameRegistry : System.IdentityModel.Tokens.IssuerNameRegistry
     {
         public override string GetIssuerName(SecurityToken securityToken)
         {

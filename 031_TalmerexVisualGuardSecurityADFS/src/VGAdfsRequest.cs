@@ -10,7 +10,6 @@ using System.Net.Security;
 using System.ServiceModel;
 using System.ServiceModel.Security;
 using System.Xml;
-using Microsoft.IdentityModel.Tokens;
 using System.Collections.ObjectModel;
 using System.Security.Cryptography.X509Certificates;
 
@@ -34,22 +33,22 @@ namespace Talmerex.VisualGuard.Security.ADFS
             tokens.Add(privatekeyToken);
             tokens.Add(signatureToken);
             tokens.Add(encryptionToken);
-            Microsoft.IdentityModel.Tokens.SecurityTokenHandlerConfiguration handlerConfig = new Microsoft.IdentityModel.Tokens.SecurityTokenHandlerConfiguration();
+            System.IdentityModel.Tokens.SecurityTokenHandlerConfiguration handlerConfig = new System.IdentityModel.Tokens.SecurityTokenHandlerConfiguration();
             handlerConfig.CertificateValidator = X509CertificateValidator.None;
             var tokenResolver = SecurityTokenResolver.CreateDefaultSecurityTokenResolver(
                 new ReadOnlyCollection<SecurityToken>(tokens), false);
 
-            Microsoft.IdentityModel.Tokens.SecurityTokenHandlerCollection handlerCollection
-            = Microsoft.IdentityModel.Tokens.SecurityTokenHandlerCollection.CreateDefaultSecurityTokenHandlerCollection(handlerConfig);
+            System.IdentityModel.Tokens.SecurityTokenHandlerCollection handlerCollection
+            = System.IdentityModel.Tokens.SecurityTokenHandlerCollection.CreateDefaultSecurityTokenHandlerCollection(handlerConfig);
 
-            var saml11Handler = handlerCollection[typeof(SamlSecurityToken)] as Microsoft.IdentityModel.Tokens.Saml11.Saml11SecurityTokenHandler;
-            saml11Handler.ContainingCollection[typeof(Microsoft.IdentityModel.Tokens.EncryptedSecurityToken)].Configuration.ServiceTokenResolver = tokenResolver;
+            var saml11Handler = handlerCollection[typeof(SamlSecurityToken)] as System.IdentityModel.Tokens.SamlSecurityTokenHandler;
+            saml11Handler.ContainingCollection[typeof(System.IdentityModel.Tokens.EncryptedSecurityToken)].Configuration.ServiceTokenResolver = tokenResolver;
             saml11Handler.Configuration.AudienceRestriction.AudienceMode = AudienceUriMode.Never;
-            Microsoft.IdentityModel.Tokens.ConfigurationBasedIssuerNameRegistry issuerNameRegistry = new Microsoft.IdentityModel.Tokens.ConfigurationBasedIssuerNameRegistry();
+            System.IdentityModel.Tokens.ConfigurationBasedIssuerNameRegistry issuerNameRegistry = new System.IdentityModel.Tokens.ConfigurationBasedIssuerNameRegistry();
             issuerNameRegistry.AddTrustedIssuer(signature.Thumbprint, signature.Subject);
             saml11Handler.Configuration.IssuerNameRegistry = issuerNameRegistry;
 
-            var securityTokenSerializer = new Microsoft.IdentityModel.Tokens.SecurityTokenSerializerAdapter(
+            var securityTokenSerializer = new SecurityTokenSerializerAdapter(
                 handlerCollection,
                 SecurityVersion.WSSecurity11,
                 trustVersion,

@@ -124,7 +124,7 @@ namespace Talmerex.VisualExpert.DocumentationV3
                 Dictionary<string, string> datas = new Dictionary<string, string>();
                 datas.Add("DOC_STATUS", "CANCELED");
                 var canceledTxt = "The documentation generation has been cancelled";
-                _engine.Repository.WriteBackGroundEvent("Documentation Canceled", canceledTxt, BackGroundEventId.DOC_CANCELED,
+                _engine.Repository.WriteBackGroundEvent("Documentation Canceled", canceledTxt, BackGroundEventId.DocumentationCancelled,
                                                         _engine.CurrentProject.Id,
                                                         datas);
                 Progress.Primary.Title = canceledTxt;
@@ -144,7 +144,7 @@ namespace Talmerex.VisualExpert.DocumentationV3
                         Dictionary<string, string> datas = new Dictionary<string, string>();
                         datas.Add("DOC_STATUS", "CANCELED");
                         var canceledTxt = "The documentation generation has been cancelled";
-                        _engine.Repository.WriteBackGroundEvent("Documentation Canceled", canceledTxt, BackGroundEventId.DOC_CANCELED,
+                        _engine.Repository.WriteBackGroundEvent("Documentation Canceled", canceledTxt, BackGroundEventId.DocumentationCancelled,
                                                                 _engine.CurrentProject.Id,
                                                                 datas);
                         throw exc.InnerException;
@@ -155,7 +155,7 @@ namespace Talmerex.VisualExpert.DocumentationV3
                 erorDics.Add("DOC_STATUS", "ERROR");
                 // Errors are logged under the DOC_COMPLETED id. Consumers must use DOC_STATUS to
                 // tell ERROR from COMPLETED.
-                _engine.Repository.WriteBackGroundEvent("Documentation Error", exc.Message, BackGroundEventId.DOC_COMPLETED,
+                _engine.Repository.WriteBackGroundEvent("Documentation Error", exc.Message, BackGroundEventId.DocumentationCompleted,
                                                         _engine.CurrentProject.Id,
                                                         erorDics);
                 throw;
@@ -169,7 +169,7 @@ namespace Talmerex.VisualExpert.DocumentationV3
         /// </summary>
         public string GenerateCore()
         {
-            _engine.Repository.WriteBackGroundEvent("Starting a new documentation", "", BackGroundEventId.DOC_STARTED, _engine.CurrentProject.Id);
+            _engine.Repository.WriteBackGroundEvent("Starting a new documentation", "", BackGroundEventId.DocumentationStarted, _engine.CurrentProject.Id);
             // The degree of parallelism is stored per machine in repository data. A missing,
             // unparsable or non-positive value leaves the default of 6; for example a stored value
             // of "12" gives 12 and "0" gives 6.
@@ -270,7 +270,7 @@ namespace Talmerex.VisualExpert.DocumentationV3
 
                 context.RootNode.Item = new VEItemUI();
                 context.RootNode.Name = projectName;
-                context.RootNode.DisplayIcon = VEDisplayIconType.Project;
+                context.RootNode.DisplayIcon = VEDisplayIconType.PBProject;
 
                 Progress.Primary.Title = "Loading data...";
                 Report.FillData(context, context.RootNode);
@@ -371,7 +371,7 @@ namespace Talmerex.VisualExpert.DocumentationV3
                 finishDics.Add("DOC_FORMAT", Convert.ToString(_format));
                 finishDics.Add("DOC_STATUS", "COMPLETED");
 
-                _engine.Repository.WriteBackGroundEvent("Documentation completed", logContent, BackGroundEventId.DOC_COMPLETED,
+                _engine.Repository.WriteBackGroundEvent("Documentation completed", logContent, BackGroundEventId.DocumentationCompleted,
                                                         _engine.CurrentProject.Id,
                                                         finishDics);
 

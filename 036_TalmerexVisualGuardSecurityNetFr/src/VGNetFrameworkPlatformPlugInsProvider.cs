@@ -96,7 +96,7 @@ namespace Talmerex.VisualGuard.Security.NetFramework
             {
                 // The enum member is spelled as declared, so keep this spelling when comparing
                 // against it.
-                return VGPlatformPlugInsProviderType.NetFramwework;
+                return VGPlatformPlugInsProviderType.NetFramework;
             }
         }
     }

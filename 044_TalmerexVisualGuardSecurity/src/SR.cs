@@ -281,5 +281,22 @@ namespace Talmerex.VisualGuard.Security
         internal static string TypeNameHasBeenChanged(object arg0) { return Keys.GetString("TypeNameHasBeenChanged", arg0); }
         internal static string TypeNameMustDeriveFrom(object arg0, object arg1) { return Keys.GetString("TypeNameMustDeriveFrom", arg0, arg1); }
         internal static string InvalidArgument { get { return Keys.GetString("InvalidArgument"); } }
+        // Messages of the file repository (006) and the .NET Framework plug-in (036).
+        internal static string ExceptionChangeCredentialsNotSupported { get { return Keys.GetString("ExceptionChangeCredentialsNotSupported"); } }
+        internal static string ExceptionErrorOnRollback(params object[] args) { return Keys.GetString("ExceptionErrorOnRollback", args); }
+        internal static string ExceptionInvalidAuthenticationModes(params object[] args) { return Keys.GetString("ExceptionInvalidAuthenticationModes", args); }
+        internal static string ExceptionInvalidTargetType(params object[] args) { return Keys.GetString("ExceptionInvalidTargetType", args); }
+        internal static string ExceptionInvalidTypeForSerializedObject(params object[] args) { return Keys.GetString("ExceptionInvalidTypeForSerializedObject", args); }
+        internal static string ExceptionItemNotFound(params object[] args) { return Keys.GetString("ExceptionItemNotFound", args); }
+        internal static string ExceptionTransactionRequired { get { return Keys.GetString("ExceptionTransactionRequired"); } }
+        internal static string ExceptionTransactionTimeOut { get { return Keys.GetString("ExceptionTransactionTimeOut"); } }
+        internal static string FileNotFound(params object[] args) { return Keys.GetString("FileNotFound", args); }
+        internal static string InvalidRepositoryPath(params object[] args) { return Keys.GetString("InvalidRepositoryPath", args); }
+        internal static string NotEnoughPrivilegeToAccessToRepository { get { return Keys.GetString("NotEnoughPrivilegeToAccessToRepository"); } }
+        internal static string SettingsInformationText(params object[] args) { return Keys.GetString("SettingsInformationText", args); }
+        internal static string StartDateGreaterThanEndDate { get { return Keys.GetString("StartDateGreaterThanEndDate"); } }
+        internal static string TraceSecurityInterception(params object[] args) { return Keys.GetString("TraceSecurityInterception", args); }
+        internal static string UnableToUnloadInterception { get { return Keys.GetString("UnableToUnloadInterception"); } }
+        internal static string UserNotFound(params object[] args) { return Keys.GetString("UserNotFound", args); }
     }
 }

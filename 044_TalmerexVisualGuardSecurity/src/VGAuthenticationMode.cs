@@ -19,6 +19,8 @@ namespace Talmerex.VisualGuard.Security
 		Custom = 0x20,
 		Passwordless = 0x40,
 		OKTA = 0x80,
-		All = 0xFF
+		All = 0xFF,
+		/// <summary>Authentication by a token kept for offline use; outside All, a repository may refuse it.</summary>
+		OfflineToken = 0x100
 	}
 }

@@ -21,11 +21,13 @@ namespace Talmerex.VisualExpert.Tests
 
             parser.start();
 
-            Assert.Equal(2, parser.Comments.Count);
+            // SLSTARTER is '//' or '///': the trailing line comment counts too.
+            Assert.Equal(3, parser.Comments.Count);
             Assert.Equal(3, parser.Comments[0].LineNumber);
             Assert.Equal(source.IndexOf("///"), parser.Comments[0].StartIndex);
             Assert.Equal(source.IndexOf("/*"), parser.Comments[1].StartIndex);
             Assert.Equal(source.IndexOf("*/") + 1, parser.Comments[1].EndIndex);
+            Assert.Equal(source.IndexOf("// line"), parser.Comments[2].StartIndex);
         }
     }
 }

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using Talmerex.VisualGuard.Security.Files.Model;
 using Talmerex.VisualGuard.Security.Files.Repository;
 using Talmerex.VisualGuard.Security.Token;
+using Talmerex.VisualGuard.Security.CraftSystem;
 
 namespace Talmerex.VisualGuard.Security.Files.Common
 {

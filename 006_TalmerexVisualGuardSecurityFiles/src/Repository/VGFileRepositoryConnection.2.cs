@@ -1,6 +1,7 @@
 using System.IO;
 using System.Text;
 using System.Globalization;
+using Talmerex.MelviBex.Security.Common;
 
 namespace Talmerex.VisualGuard.Security.Files.Repository
 {
@@ -68,9 +69,9 @@ namespace Talmerex.VisualGuard.Security.Files.Repository
                 // stored on the item; any difference, earlier or later, counts as a modification.
                 if (fileInfo.LastWriteTimeUtc != item.TimeStamp)
                 {
-                    return VGInformationChangeAction.Modified;
+                    return VGInformationChangeAction.Changed;
                 }
-                return VGInformationChangeAction.NothingChanged;
+                return VGInformationChangeAction.Unchanged;
             }
 
             // file exists but not viewable in the transaction.
@@ -88,9 +89,9 @@ namespace Talmerex.VisualGuard.Security.Files.Repository
                 {
                     if (uncommited.LastWriteTimeUtc != item.TimeStamp)
                     {
-                        return VGInformationChangeAction.Modified;
+                        return VGInformationChangeAction.Changed;
                     }
-                    return VGInformationChangeAction.NothingChanged;
+                    return VGInformationChangeAction.Unchanged;
                 }              
             }
             
@@ -117,12 +118,12 @@ namespace Talmerex.VisualGuard.Security.Files.Repository
             // as a partial repository.
             if (!this.dirInfo.Exists)
             {
-                return VGDatabaseExistenceStatus.None;
+                return VGDatabaseExistenceStatus.DatabaseNotCreated;
             }
 
             var repositoryFile = this.GetFileName(repositoryId, "vgr");
 
-            return File.Exists(repositoryFile) ? VGDatabaseExistenceStatus.Complete : VGDatabaseExistenceStatus.Partial;
+            return File.Exists(repositoryFile) ? VGDatabaseExistenceStatus.DatabaseCreatedWithData : VGDatabaseExistenceStatus.DatabasePartiallyCreated;
         }
 
         /// <summary>
@@ -222,7 +223,7 @@ namespace Talmerex.VisualGuard.Security.Files.Repository
             // otherwise fail.
             if (!this.dirInfo.Exists)
             {
-                return VGRepositoryUpgradeAction.NoRepository;
+                return VGRepositoryUpgradeAction.SchemaCreationNeeded;
             }
 
             try
@@ -233,17 +234,17 @@ namespace Talmerex.VisualGuard.Security.Files.Repository
                 // reported as needing an upgrade once CheckVersion has accepted it.
                 if (ri.RepositoryVersion != VGProductInformation.VersionForNewRepository)
                 {
-                    return VGRepositoryUpgradeAction.RepositoryUpgradeRequired;
+                    return VGRepositoryUpgradeAction.RepositoryContentUpgradeNeeded;
                 }
-                return VGRepositoryUpgradeAction.RepositoryAlreadyUpToDate;
+                return VGRepositoryUpgradeAction.NoUpgradeNeeded;
             }
             catch (VGRepositoryVersionNotSupportedException)
             {
-                return VGRepositoryUpgradeAction.RepositoryVersionNotSupported;
+                return VGRepositoryUpgradeAction.RuntimeUpgradeNeeded;
             }
             catch (VGItemNotFoundException)
             {
-                return VGRepositoryUpgradeAction.NoRepositoryInformation;
+                return VGRepositoryUpgradeAction.RepositoryContentCreationNeeded;
             }
         }
 

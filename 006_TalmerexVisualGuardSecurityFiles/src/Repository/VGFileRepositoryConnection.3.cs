@@ -254,7 +254,7 @@ namespace Talmerex.VisualGuard.Security.Files.Repository
             switch (sortBy)
             {
                 case VGEventLogSortByColumnType.ApplicationId:
-                    if (sortOrder == VGSortOrderType.Ascend)
+                    if (sortOrder == VGSortOrderType.Ascending)
                     {
                         // string.Compare puts null before any non-null value, so entries without
                         // an application id sort first in ascending order.
@@ -266,7 +266,7 @@ namespace Talmerex.VisualGuard.Security.Files.Repository
                     }
                     break;
                 case VGEventLogSortByColumnType.EventId:
-                    if (sortOrder == VGSortOrderType.Ascend)
+                    if (sortOrder == VGSortOrderType.Ascending)
                     {
                         logEntries.Sort((entry1, entry2) => entry1.EventId.CompareTo(entry2.EventId));
                     }
@@ -275,8 +275,8 @@ namespace Talmerex.VisualGuard.Security.Files.Repository
                         logEntries.Sort((entry1, entry2) => entry2.EventId.CompareTo(entry1.EventId));
                     }
                     break;
-                case VGEventLogSortByColumnType.Machine:
-                    if (sortOrder == VGSortOrderType.Ascend)
+                case VGEventLogSortByColumnType.MachineName:
+                    if (sortOrder == VGSortOrderType.Ascending)
                     {
                         logEntries.Sort((entry1, entry2) => entry1.MachineName.CompareTo(entry2.MachineName));
                     }
@@ -287,8 +287,8 @@ namespace Talmerex.VisualGuard.Security.Files.Repository
                     break;
                 // Severity is compared by its string name, so the order is alphabetical by name,
                 // not by the underlying enum value.
-                case VGEventLogSortByColumnType.Priority:
-                    if (sortOrder == VGSortOrderType.Ascend)
+                case VGEventLogSortByColumnType.Severity:
+                    if (sortOrder == VGSortOrderType.Ascending)
                     {
                         logEntries.Sort((entry1, entry2) => entry1.Severity.ToString().CompareTo(entry2.Severity.ToString()));
                     }
@@ -298,7 +298,7 @@ namespace Talmerex.VisualGuard.Security.Files.Repository
                     }
                     break;
                 case VGEventLogSortByColumnType.Title:
-                    if (sortOrder == VGSortOrderType.Ascend)
+                    if (sortOrder == VGSortOrderType.Ascending)
                     {
                         logEntries.Sort((entry1, entry2) => entry1.Title.ToString().CompareTo(entry2.Title.ToString()));
                     }
@@ -308,7 +308,7 @@ namespace Talmerex.VisualGuard.Security.Files.Repository
                     }
                     break;
                 case VGEventLogSortByColumnType.UserId:
-                    if (sortOrder == VGSortOrderType.Ascend)
+                    if (sortOrder == VGSortOrderType.Ascending)
                     {
                         logEntries.Sort((entry1, entry2) => entry1.UserId.CompareTo(entry2.UserId));
                     }
@@ -318,7 +318,7 @@ namespace Talmerex.VisualGuard.Security.Files.Repository
                     }
                     break;
                 case VGEventLogSortByColumnType.UserName:
-                    if (sortOrder == VGSortOrderType.Ascend)
+                    if (sortOrder == VGSortOrderType.Ascending)
                     {
                         logEntries.Sort((entry1, entry2) => entry1.UserName.CompareTo(entry2.UserName));
                     }
@@ -330,7 +330,7 @@ namespace Talmerex.VisualGuard.Security.Files.Repository
                 case VGEventLogSortByColumnType.TimeStamp:
                 // Any sort column without its own case falls back to ordering by timestamp.
                 default:
-                    if (sortOrder == VGSortOrderType.Ascend)
+                    if (sortOrder == VGSortOrderType.Ascending)
                     {
                         logEntries.Sort((entry1, entry2) => DateTime.Compare(entry1.TimeStamp, entry2.TimeStamp));
                     }
@@ -729,8 +729,8 @@ namespace Talmerex.VisualGuard.Security.Files.Repository
 
                 int value = 0;
                 int endvalue = int.MaxValue;
-                VGSortOrderType sortOrder = VGSortOrderType.Ascend;
-                VGGroupSortByColumnType sortType = VGGroupSortByColumnType.Date;
+                VGSortOrderType sortOrder = VGSortOrderType.Ascending;
+                VGGroupSortByColumnType sortType = VGGroupSortByColumnType.LastModificationDate;
                 Guid groupId = Guid.Empty;
                 string name = string.Empty;
                 Guid parentGroupId = Guid.Empty;
@@ -741,36 +741,36 @@ namespace Talmerex.VisualGuard.Security.Files.Repository
 
                 // Without a start index and page size, paging starts at 0 with int.MaxValue as the
                 // page size, which takes everything.
-                if (args.ContainsKey(VGGroupFinderParameterTypes.GroupPageStartIndex))
+                if (args.ContainsKey(VGGroupFinderParameterTypes.PageIndex))
                 {
-                    value = args.GetParam<int>(VGGroupFinderParameterTypes.GroupPageStartIndex);
+                    value = args.GetParam<int>(VGGroupFinderParameterTypes.PageIndex);
                 }
 
-                if (args.ContainsKey(VGGroupFinderParameterTypes.GroupsPerPage))
+                if (args.ContainsKey(VGGroupFinderParameterTypes.PageSize))
                 {
-                    endvalue = args.GetParam<int>(VGGroupFinderParameterTypes.GroupsPerPage);
+                    endvalue = args.GetParam<int>(VGGroupFinderParameterTypes.PageSize);
                 }
 
-                if (args.ContainsKey(VGGroupFinderParameterTypes.GroupSortByColumnType))
+                if (args.ContainsKey(VGGroupFinderParameterTypes.SortBy))
                 {
-                    sortType = args.GetParam<VGGroupSortByColumnType>(VGGroupFinderParameterTypes.GroupSortByColumnType);
+                    sortType = args.GetParam<VGGroupSortByColumnType>(VGGroupFinderParameterTypes.SortBy);
                 }
                 else
                 {
                     // With no sort column given, the default is newest first. An explicit sort
                     // order given below still overrides this descending default.
-                    sortType = VGGroupSortByColumnType.Date;
-                    sortOrder = VGSortOrderType.Descend;
+                    sortType = VGGroupSortByColumnType.LastModificationDate;
+                    sortOrder = VGSortOrderType.Descending;
                 }
 
 
-                if (args.ContainsKey(VGGroupFinderParameterTypes.GroupSortOrderType))
+                if (args.ContainsKey(VGGroupFinderParameterTypes.SortOrder))
                 {
-                    sortOrder = args.GetParam<VGSortOrderType>(VGGroupFinderParameterTypes.GroupSortOrderType);
+                    sortOrder = args.GetParam<VGSortOrderType>(VGGroupFinderParameterTypes.SortOrder);
                 }
 
                 string sortColumn = VGGroupSortingHelper.GetColumnName(sortType);
-                string sortOrderType = sortOrder == VGSortOrderType.Ascend ? "Asc" : "Desc";
+                string sortOrderType = sortOrder == VGSortOrderType.Ascending ? "Asc" : "Desc";
                 string sqlOrderBy = string.Format(" Order By {0} {1}", sortColumn, sortOrderType.ToUpper());
                 sql.Append(sqlOrderBy);
 
@@ -784,9 +784,9 @@ namespace Talmerex.VisualGuard.Security.Files.Repository
                     list = list.FindAll(delegate (VGGroupInformation X) { return (X.Id == groupId); });
                 }
 
-                if (args.ContainsKey(VGGroupFinderParameterTypes.GroupName))
+                if (args.ContainsKey(VGGroupFinderParameterTypes.Name))
                 {
-                    name = args.GetParam<string>(VGGroupFinderParameterTypes.GroupName);
+                    name = args.GetParam<string>(VGGroupFinderParameterTypes.Name);
                     //The caller might be assembling a * wildcard. It needs to be converted to SQL's % wildcard.
                     name = name.Replace(".*", "%");
                     Regex regex = null;
@@ -823,32 +823,32 @@ namespace Talmerex.VisualGuard.Security.Files.Repository
                     list = res;
                 }
 
-                if (args.ContainsKey(VGGroupFinderParameterTypes.GroupParentId))
+                if (args.ContainsKey(VGGroupFinderParameterTypes.ParentGroupId))
                 {
-                    parentGroupId = args.GetParam<Guid>(VGGroupFinderParameterTypes.GroupParentId);
+                    parentGroupId = args.GetParam<Guid>(VGGroupFinderParameterTypes.ParentGroupId);
                     list = list.FindAll(delegate (VGGroupInformation X) { return (X.VGGroupParent == parentGroupId); });
                 }
 
-                if (args.ContainsKey(VGGroupFinderParameterTypes.GroupUserId))
+                if (args.ContainsKey(VGGroupFinderParameterTypes.UserId))
                 {
-                    userId = args.GetParam<string>(VGGroupFinderParameterTypes.GroupUserId);
+                    userId = args.GetParam<string>(VGGroupFinderParameterTypes.UserId);
                     // User ids are matched by exact membership in the group's Users collection.
                     list = list.FindAll(delegate (VGGroupInformation X) { return X.Users.Contains(userId); });
                 }
 
-                if (args.ContainsKey(VGGroupFinderParameterTypes.GroupRoleId))
+                if (args.ContainsKey(VGGroupFinderParameterTypes.RoleId))
                 {
-                    roleId = args.GetParam<Guid>(VGGroupFinderParameterTypes.GroupRoleId);
+                    roleId = args.GetParam<Guid>(VGGroupFinderParameterTypes.RoleId);
                     // The role filter also reads the application id whenever a role id is present.
                     // The match is on a VGRoleId built from the application, the role and
                     // Guid.Empty, so only entries equal to that combination pass.
-                    applicationId = args.GetParam<Guid>(VGGroupFinderParameterTypes.GroupApplicationId);
+                    applicationId = args.GetParam<Guid>(VGGroupFinderParameterTypes.AppId);
                     list = list.FindAll(delegate (VGGroupInformation X) { return (X.VGRoleIds.Contains(new VGRoleId(applicationId, roleId, Guid.Empty))); });
                 }
 
-                if (args.ContainsKey(VGGroupFinderParameterTypes.GroupIsMultiProfileIsSupported))
+                if (args.ContainsKey(VGGroupFinderParameterTypes.VGGroupIsMulitProfileSupported))
                 {
-                    bool _IsMultiProfileSupported = args.GetParam<bool>(VGGroupFinderParameterTypes.GroupIsMultiProfileIsSupported);
+                    bool _IsMultiProfileSupported = args.GetParam<bool>(VGGroupFinderParameterTypes.VGGroupIsMulitProfileSupported);
                     list = list.FindAll(delegate (VGGroupInformation X) { return (X.IsMultiUserProfileSupported == _IsMultiProfileSupported); });
                 }
 
@@ -871,8 +871,8 @@ namespace Talmerex.VisualGuard.Security.Files.Repository
 
                 switch (sortType)
                 {
-                    case VGGroupSortByColumnType.Name:
-                        if (sortOrder == VGSortOrderType.Ascend)
+                    case VGGroupSortByColumnType.GroupName:
+                        if (sortOrder == VGSortOrderType.Ascending)
                         {
                             list.Sort((group1, group2) => string.Compare(group1.Name, group2.Name));
                         }
@@ -881,8 +881,8 @@ namespace Talmerex.VisualGuard.Security.Files.Repository
                             list.Sort((group1, group2) => string.Compare(group2.Name, group1.Name));
                         }
                         break;
-                    case VGGroupSortByColumnType.ParentId:
-                        if (sortOrder == VGSortOrderType.Ascend)
+                    case VGGroupSortByColumnType.ParentGroupId:
+                        if (sortOrder == VGSortOrderType.Ascending)
                         {
                             // Parent ids are compared as their string form, so the order follows
                             // the text of the GUID, not its byte order.
@@ -893,11 +893,11 @@ namespace Talmerex.VisualGuard.Security.Files.Repository
                             list.Sort((group1, group2) => string.Compare(group2.VGGroupParent.ToString(), group1.VGGroupParent.ToString()));
                         }
                         break;
-                    case VGGroupSortByColumnType.Date:
+                    case VGGroupSortByColumnType.LastModificationDate:
                     // Date is both the explicit and the fallback sort; any other sort column
                     // orders by TimeStamp.
                     default:
-                        if (sortOrder == VGSortOrderType.Ascend)
+                        if (sortOrder == VGSortOrderType.Ascending)
                         {
                             list.Sort((group1, group2) => DateTime.Compare(group1.TimeStamp, group2.TimeStamp));
                         }

@@ -160,9 +160,9 @@ namespace Talmerex.VisualGuard.Security.Files.Repository
                     sizePage = principalArgs.GetParam<int>(VGPrincipalParametersType.PageSize);
                 }
 
-                if (principalArgs.ContainsKey(VGPrincipalParametersType.SortColumnType))
+                if (principalArgs.ContainsKey(VGPrincipalParametersType.SortBy))
                 {
-                    vgPrincipalSort = principalArgs.GetParam<VGPrincipalSortByColumnType>(VGPrincipalParametersType.SortColumnType);
+                    vgPrincipalSort = principalArgs.GetParam<VGPrincipalSortByColumnType>(VGPrincipalParametersType.SortBy);
                 }
                 else
                 {
@@ -200,11 +200,11 @@ namespace Talmerex.VisualGuard.Security.Files.Repository
                     }
                 }
 
-                if (principalArgs.ContainsKey(VGPrincipalParametersType.Name))
+                if (principalArgs.ContainsKey(VGPrincipalParametersType.UserName))
                 {
                     hasFilter = true;
 
-                    userName = principalArgs.GetParam<String>(VGPrincipalParametersType.Name);
+                    userName = principalArgs.GetParam<String>(VGPrincipalParametersType.UserName);
 
                     userName = userName.Replace(".*", "%");
 
@@ -243,11 +243,11 @@ namespace Talmerex.VisualGuard.Security.Files.Repository
                     }
                 }
 
-                if (principalArgs.ContainsKey(VGPrincipalParametersType.Email))
+                if (principalArgs.ContainsKey(VGPrincipalParametersType.EmailAddress))
                 {
                     hasFilter = true;
                     Regex expressionEmail = new Regex(
-                        principalArgs.GetParam<String>(VGPrincipalParametersType.Email).Replace(".*", "%"),
+                        principalArgs.GetParam<String>(VGPrincipalParametersType.EmailAddress).Replace(".*", "%"),
                         RegexOptions.Compiled | RegexOptions.IgnoreCase);
                     foreach (VGIPrincipalInformation principal in lstPrincipalsTemp)
                     {
@@ -300,10 +300,10 @@ namespace Talmerex.VisualGuard.Security.Files.Repository
                     }
                 }
 
-                if (principalArgs.ContainsKey(VGPrincipalParametersType.MatchingRole))
+                if (principalArgs.ContainsKey(VGPrincipalParametersType.Role))
                 {
                     hasFilter = true;
-                    roleInformation = principalArgs.GetParam<VGIRoleInformation>(VGPrincipalParametersType.MatchingRole);
+                    roleInformation = principalArgs.GetParam<VGIRoleInformation>(VGPrincipalParametersType.Role);
                     foreach (VGIPrincipalInformation principal in lstPrincipalsTemp)
                     {
                         List<VGRoleId> principalRoles = new List<VGRoleId>(principal.Roles);
@@ -323,11 +323,11 @@ namespace Talmerex.VisualGuard.Security.Files.Repository
                     }
                 }
 
-                if (principalArgs.ContainsKey(VGPrincipalParametersType.MatchingGroup))
+                if (principalArgs.ContainsKey(VGPrincipalParametersType.GroupId))
                 {
                     hasFilter = true;
 
-                    matchingGroupId = principalArgs.GetParam<Guid>(VGPrincipalParametersType.MatchingGroup);
+                    matchingGroupId = principalArgs.GetParam<Guid>(VGPrincipalParametersType.GroupId);
                     // Only the direct users of the group are taken, not those of its subgroups.
                     // Users that are absent from the base set are skipped, so FilterForSecurity
                     // still applies.
@@ -467,7 +467,7 @@ namespace Talmerex.VisualGuard.Security.Files.Repository
                 // branch, which orders by CreationDate.
                 switch (vgPrincipalSort)
                 {
-                    case VGPrincipalSortByColumnType.Logon:
+                    case VGPrincipalSortByColumnType.LoginName:
                         if (vgSortType == VGSortOrderType.Ascending)
                         {
                             lstPrincipalMatch.Sort(delegate (VGIPrincipalInformation x, VGIPrincipalInformation y)
@@ -547,7 +547,7 @@ namespace Talmerex.VisualGuard.Security.Files.Repository
                             });
                         }
                         break;
-                    case VGPrincipalSortByColumnType.IsLocked:
+                    case VGPrincipalSortByColumnType.IsLockedOut:
                         if (vgSortType == VGSortOrderType.Ascending)
                         {
                             lstPrincipalMatch.Sort(delegate (VGIPrincipalInformation x, VGIPrincipalInformation y)
@@ -793,7 +793,7 @@ namespace Talmerex.VisualGuard.Security.Files.Repository
             // arguments are.
             if (!this.RepositoryManager.Exists(VGFileRepositoryConnection.repositoryId))
             {
-                return VGRepositoryUpgradeAction.Create;
+                return VGRepositoryUpgradeAction.RepositoryContentCreationNeeded;
             }
 
             VGIRepositoryInformation vgRepos = this.RepositoryManager.Get(VGFileRepositoryConnection.repositoryId);
@@ -801,10 +801,10 @@ namespace Talmerex.VisualGuard.Security.Files.Repository
             // VGProductInformation.MinimumRepositoryVersion.
             if (VGProductInformation.MinimumRepositoryVersion > vgRepos.RepositoryVersion)
             {
-                return VGRepositoryUpgradeAction.Update;
+                return VGRepositoryUpgradeAction.RepositoryContentUpgradeNeeded;
             }
 
-            return VGRepositoryUpgradeAction.None;
+            return VGRepositoryUpgradeAction.NoUpgradeNeeded;
         }
 
         /// <summary> The List of database users. </summary>

@@ -150,37 +150,37 @@ namespace Talmerex.VisualGuard.Security.Files.Repository
 		{
 			switch (entityStorage)
 			{
-				case VGEntityStorage.ADFSServers:
+				case VGEntityStorage.Adfs:
 					return new string[] { "ads" };
-				case VGEntityStorage.Applications:
+				case VGEntityStorage.Application:
 					return new string[] { "app" };
-				case VGEntityStorage.Credentials:
+				case VGEntityStorage.Credential:
 					return new string[] { "cre" };
-				case VGEntityStorage.Domains:
+				case VGEntityStorage.Domain:
 					return new string[] { "dom" };
-				case VGEntityStorage.Folders:
+				case VGEntityStorage.Folder:
 					return new string[] { "fol" };
-				case VGEntityStorage.Groups:
+				case VGEntityStorage.Group:
 					return new string[] { "grp" };
-				case VGEntityStorage.Logs:
+				case VGEntityStorage.Log:
 					return new string[] { "log" };
-				case VGEntityStorage.Modules:
+				case VGEntityStorage.Module:
 					return new string[] { "mod", "mos" };
-				case VGEntityStorage.Permissions:
+				case VGEntityStorage.Permission:
 					return new string[] { "per" };
-				case VGEntityStorage.PermissionSets:
+				case VGEntityStorage.PermissionSet:
 					return new string[] { "set" };
-				case VGEntityStorage.Roles:
+				case VGEntityStorage.Role:
 					return new string[] { "rol" };
-				case VGEntityStorage.Tokens:
+				case VGEntityStorage.Token:
 					return new string[] { "ts" };
-				case VGEntityStorage.Principals:
+				case VGEntityStorage.User:
 					return new string[] { "pri" };
-				case VGEntityStorage.WebPortals :
+				case VGEntityStorage.Webportal :
 					return new string[] { "wpm" };
 				case VGEntityStorage.WebUserInterface:
 					return new string[] { "wui" };
-				case VGEntityStorage.Repositories :
+				case VGEntityStorage.Repository :
 					return new string[] { "vgr" };
 				default:
 					return new string[] { };
@@ -217,12 +217,12 @@ namespace Talmerex.VisualGuard.Security.Files.Repository
 		{
 			if (!(connectionData is VGFileRepositoryData))
 			{
-				return VGConnectionStorageStatus.UnknownStorageType;
+				return VGConnectionStorageStatus.ConnectionFailed;
 			}
 
             if (!System.IO.Directory.Exists((connectionData as VGFileRepositoryData).Path))
             {
-                return VGConnectionStorageStatus.UnknownStorageType;
+                return VGConnectionStorageStatus.ConnectionFailed;
             }
 
             // A file search pattern with a three-letter extension also matches longer extensions
@@ -232,7 +232,7 @@ namespace Talmerex.VisualGuard.Security.Files.Repository
 
 			if (fileList.Count == 0)
 			{
-				return VGConnectionStorageStatus.UnrecognizedRepository;
+				return VGConnectionStorageStatus.NeedSchema;
 			}
 
             // Principal files are stored as .pri. A repository with none of them is reported as
@@ -243,10 +243,10 @@ namespace Talmerex.VisualGuard.Security.Files.Repository
 
 			if (fileList2.Count == 0)
 			{
-				return VGConnectionStorageStatus.EmptyStorageWithoutAnyAdministratorUser;
+				return VGConnectionStorageStatus.NeedMasterAdmin;
 			}
 
-			return VGConnectionStorageStatus.Same;
+			return VGConnectionStorageStatus.Success;
 		}
 
 		public VGICraftConnection GetCraftConnection()
@@ -280,37 +280,37 @@ namespace Talmerex.VisualGuard.Security.Files.Repository
 		{
 			switch (entity)
 			{
-				case VGEntityStorage.ADFSServers:
+				case VGEntityStorage.Adfs:
 					return this._adfsServerManager.GetStatistic();
-				case VGEntityStorage.Applications:
+				case VGEntityStorage.Application:
 					return this._applicationManager.GetStatistic();
-				case VGEntityStorage.Credentials:
+				case VGEntityStorage.Credential:
 					return this._credentialManager.GetStatistic();
-				case VGEntityStorage.Domains:
+				case VGEntityStorage.Domain:
 					return this._domainManager.GetStatistic();
-				case VGEntityStorage.Folders:
+				case VGEntityStorage.Folder:
 					return this._folderManager.GetStatistic();
-				case VGEntityStorage.Groups:
+				case VGEntityStorage.Group:
 					return this._groupManager.GetStatistic();
-				case VGEntityStorage.Modules:
+				case VGEntityStorage.Module:
 					return this._moduleManager.GetStatistic();
-				case VGEntityStorage.Permissions:
+				case VGEntityStorage.Permission:
 					return this._permissionManager.GetStatistic();
-				case VGEntityStorage.PermissionSets:
+				case VGEntityStorage.PermissionSet:
 					return this._permissionSetManager.GetStatistic();
-				case VGEntityStorage.Roles:
+				case VGEntityStorage.Role:
 					return this._roleManager.GetStatistic();
-				case VGEntityStorage.Tokens:
+				case VGEntityStorage.Token:
 					return this._tokenManager.GetStatistic();
-				case VGEntityStorage.Principals:
+				case VGEntityStorage.User:
 					return this._principalManager.GetStatistic();
-				case VGEntityStorage.WebPortals:
+				case VGEntityStorage.Webportal:
 					return this._webPortalManager.GetStatistic();
 				case VGEntityStorage.WebUserInterface:
 					return this._webUserInterfaceManager.GetStatistic();
-				case VGEntityStorage.Repositories:
+				case VGEntityStorage.Repository:
 					return this._repositoryManager.GetStatistic();
-                case VGEntityStorage.MFAPolicies:
+                case VGEntityStorage.MFA:
 					return this._mfaPolicyManager.GetStatistic();
 			}
 

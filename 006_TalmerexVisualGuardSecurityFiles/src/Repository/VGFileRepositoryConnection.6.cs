@@ -36,7 +36,7 @@ namespace Talmerex.VisualGuard.Security.Files.Repository
             // Set default parameters
             var returnLogEntries = new List<VGLogEntry>();
             VGEventLogSortByColumnType sortBy = VGEventLogSortByColumnType.TimeStamp;
-            VGSortOrderType sortOrder = VGSortOrderType.Desc;
+            VGSortOrderType sortOrder = VGSortOrderType.Descending;
             Guid appId = Guid.Empty;
             int eventId = 0;
             int pageIndex = eventLogArgs.PageIndex;
@@ -332,7 +332,7 @@ namespace Talmerex.VisualGuard.Security.Files.Repository
             {
                 int pageIndex = 0;
                 int pageSize = Int32.MaxValue;
-                VGSortOrderType sortOrder = VGSortOrderType.Ascendant;
+                VGSortOrderType sortOrder = VGSortOrderType.Ascending;
                 VGRoleSortByColumnType sortByColumn = VGRoleSortByColumnType.Name;
                 string name = String.Empty;
                 Guid roleId = Guid.Empty;
@@ -360,7 +360,7 @@ namespace Talmerex.VisualGuard.Security.Files.Repository
                     // When no sort column is given, roles are sorted newest first by creation
                     // date. An explicit SortOrder below still overrides this descending default.
                     sortByColumn = VGRoleSortByColumnType.CreationDate;
-                    sortOrder = VGSortOrderType.Desc;
+                    sortOrder = VGSortOrderType.Descending;
                 }
 
                 if ( args.ContainsKey( VGRoleFinderParameterTypes.SortOrder ) )
@@ -372,7 +372,7 @@ namespace Talmerex.VisualGuard.Security.Files.Repository
                 // the in-memory sort further down.
                 string columnToSort = VGRolSortingHelper.GetColumnName( sortByColumn );
 
-                string sortByPart = sortOrder == VGSortOrderType.Ascendant ? "Asc" : "Desc";
+                string sortByPart = sortOrder == VGSortOrderType.Ascending ? "Asc" : "Desc";
 
                 string insertSql =
                     string.Format(
@@ -422,21 +422,21 @@ namespace Talmerex.VisualGuard.Security.Files.Repository
                     }
                 }
 
-                if ( args.ContainsKey( VGRoleFinderParameterTypes.Id ) )
+                if ( args.ContainsKey( VGRoleFinderParameterTypes.RoleId ) )
                 {
-                    roleId = args.GetParam<Guid>( VGRoleFinderParameterTypes.Id );
+                    roleId = args.GetParam<Guid>( VGRoleFinderParameterTypes.RoleId );
                     retVal = retVal.FindAll( x => x.Id == roleId );
                 }
-                if ( args.ContainsKey( VGRoleFinderParameterTypes.Application ) )
+                if ( args.ContainsKey( VGRoleFinderParameterTypes.AppId ) )
                 {
-                    appId = args.GetParam<Guid>( VGRoleFinderParameterTypes.Application );
+                    appId = args.GetParam<Guid>( VGRoleFinderParameterTypes.AppId );
                     retVal = retVal.FindAll( x => x.Application == appId );
                 }
-                if ( args.ContainsKey( VGRoleFinderParameterTypes.IsSharedRole ) )
+                if ( args.ContainsKey( VGRoleFinderParameterTypes.IsSharedRoleOnly ) )
                 {
                     // The shared-role filter narrows the result only when the flag is true. A
                     // false value leaves every role in place, not just the unshared ones.
-                    if ( args.GetParam<bool>( VGRoleFinderParameterTypes.IsSharedRole ) )
+                    if ( args.GetParam<bool>( VGRoleFinderParameterTypes.IsSharedRoleOnly ) )
                     {
                         retVal = retVal.FindAll( x => x.IsSharedRole );
                     }
@@ -521,7 +521,7 @@ namespace Talmerex.VisualGuard.Security.Files.Repository
                 switch ( sortByColumn )
                 {
                     case VGRoleSortByColumnType.Name:
-                        if ( sortOrder == VGSortOrderType.Ascendant )
+                        if ( sortOrder == VGSortOrderType.Ascending )
                         {
                             retVal.Sort( delegate ( VGIRoleInformation role1, VGIRoleInformation role2 )
                             {
@@ -541,7 +541,7 @@ namespace Talmerex.VisualGuard.Security.Files.Repository
 
                     case VGRoleSortByColumnType.CreationDate:
                     default:
-                        if ( sortOrder == VGSortOrderType.Ascendant )
+                        if ( sortOrder == VGSortOrderType.Ascending )
                         {
                             retVal.Sort( delegate ( VGIRoleInformation role1, VGIRoleInformation role2 )
                             {

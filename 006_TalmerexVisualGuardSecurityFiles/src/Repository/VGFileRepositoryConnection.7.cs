@@ -22,6 +22,7 @@ using Talmerex.VisualGuard.Security.CraftSystem;
 using Talmerex.VisualGuard.Security.PowerBuilder.PBLStructure;
 using Talmerex.VisualGuard.Security.PowerBuilder.DBComponentMapping;
 using Talmerex.VisualGuard.Security;
+using Talmerex.MelviBex.Security.Common;
 
 namespace Talmerex.VisualGuard.Security.Files.Repository
 {

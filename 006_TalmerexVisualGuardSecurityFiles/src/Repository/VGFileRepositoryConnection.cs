@@ -18,6 +18,7 @@ using Talmerex.VisualGuard.Security.Folder;
 using Talmerex.VisualGuard.Security.Permission;
 using Talmerex.VisualGuard.Security.Module;
 using Talmerex.VisualGuard.Security.MFA.Policy;
+using Talmerex.MelviBex.Security.Common;
 
 namespace Talmerex.VisualGuard.Security.Files.Repository
 {
@@ -769,7 +770,7 @@ namespace Talmerex.VisualGuard.Security.Files.Repository
                 VGInformationChangedEventArgs[] addedEvents = new VGInformationChangedEventArgs[currentItems.Count];
                 for (int i = 0; i < addedEvents.Length; i++)
                 {
-                    addedEvents[i] = new VGInformationChangedEventArgs(VGInformationChangeAction.Add, currentItems[i]);
+                    addedEvents[i] = new VGInformationChangedEventArgs(VGInformationChangeAction.Inserted, currentItems[i]);
                 }
 
                 return addedEvents;
@@ -846,7 +847,7 @@ namespace Talmerex.VisualGuard.Security.Files.Repository
                                     changed.Add(reserv);
                                     if (returnList)
                                     {
-                                        events.Add(new VGInformationChangedEventArgs(VGInformationChangeAction.Update, reserv));
+                                        events.Add(new VGInformationChangedEventArgs(VGInformationChangeAction.Changed, reserv));
                                     }
                                 }
                             }
@@ -865,7 +866,7 @@ namespace Talmerex.VisualGuard.Security.Files.Repository
                         deleted.Add(serv.RepositoryId);
                         if (returnList)
                         {
-                            events.Add(new VGInformationChangedEventArgs(VGInformationChangeAction.Remove, serv));
+                            events.Add(new VGInformationChangedEventArgs(VGInformationChangeAction.Deleted, serv));
                         }
                     }
                 }
@@ -912,7 +913,7 @@ namespace Talmerex.VisualGuard.Security.Files.Repository
                                 currentItems[newItem.RepositoryId] = newItem;
                                 if (returnList)
                                 {
-                                    events.Add(new VGInformationChangedEventArgs(VGInformationChangeAction.Update, newItem));
+                                    events.Add(new VGInformationChangedEventArgs(VGInformationChangeAction.Changed, newItem));
                                 }
                             }
                         }
@@ -921,7 +922,7 @@ namespace Talmerex.VisualGuard.Security.Files.Repository
                             currentItems.Add(newItem);
                             if (returnList)
                             {
-                                events.Add(new VGInformationChangedEventArgs(VGInformationChangeAction.Add, newItem));
+                                events.Add(new VGInformationChangedEventArgs(VGInformationChangeAction.Inserted, newItem));
                             }
                         }
                     }

@@ -54,7 +54,7 @@ namespace Talmerex.VisualGuard.Security.Core.ExecutionEngine
         /// <value>The type of the execution engine.</value>
         public override VGExecutionEngineType Type
         {
-            get { return VGExecutionEngineType.NetCore; }
+            get { return VGExecutionEngineType.VGNetCoreExecutionEngine; }
         }
         #endregion
 

@@ -174,7 +174,7 @@ Order By LinksCount.Description desc";
                                               // counts, so an item with 4 issues against a maximum
                                               // of 12 is scaled to 4/12 of the largest.
                                               x.ItemExecutionTime = int.Parse(x.Description);
-                                              x.ItemNodeType = ItemNodeType.VeItem;
+                                              x.ItemNodeType = ItemNodeType.Normal;
                                               x.MaximumExecutionTime = maxValue;
                                               // Both Tag and the macro origin keep the queried
                                               // item's hierarchy id so follow-up actions can

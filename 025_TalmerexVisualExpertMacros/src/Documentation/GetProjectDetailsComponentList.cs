@@ -60,7 +60,7 @@ namespace Talmerex.VisualExpert.Macros.Documentation
                         }
                     // Several design-space overview types share the schema summary because it
                     // gathers the types of all dialects and merges them per category.
-                    case VEItemType.DataBaseSchema
+                    case VEItemType.PL_Schema
                         :
                     case VEItemType.SQLDesignSpaceOverview
                         :

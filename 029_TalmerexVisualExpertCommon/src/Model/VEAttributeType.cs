@@ -1061,6 +1061,82 @@ namespace Talmerex.VisualExpert.Common.Model
         ProcFunctionUsedTable = 30183,
         ProcFunctionUsedView = 30184,
         PBLEntry = 30185,
-        PBLObjectHash = 30186
+        PBLObjectHash = 30186,
+        // Attributes 040's parsers, resolvers and description processors set or read and no member
+        // above means.
+        /// <summary>attribute that AssemblyParser sets or reads.</summary>
+        ItemOriginalType = 30187,
+        /// <summary>attribute that DataWindowParser sets or reads.</summary>
+        DataWindow_Column_Format = 30188,
+        /// <summary>attribute that DataWindowParser sets or reads.</summary>
+        TYPEWORD = 30189,
+        /// <summary>attribute that GenericSQLItemsMerger sets or reads.</summary>
+        SQL_SERVER_FUNCTION_PARAMETER_TYPE = 30190,
+        /// <summary>attribute that PBCrossApplicationsGlobalResolver sets or reads.</summary>
+        DataSourceName = 30191,
+        /// <summary>attribute that PBLinksGlobalResolver sets or reads.</summary>
+        DataWindowSyntaxAttribute = 30192,
+        /// <summary>attribute that PBLinksGlobalResolverExtended, PowerBuilderStorageDataContainer, PowerBuilderResolverExtensions sets or reads.</summary>
+        DataObject = 30193,
+        /// <summary>attribute that PBTypeSystem sets or reads.</summary>
+        LinkedParserItemFullName = 30194,
+        /// <summary>attribute that PBTypesGrammarV3ExtParser sets or reads.</summary>
+        DotNetType = 30195,
+        /// <summary>attribute that PLSQLALLV1Parser sets or reads.</summary>
+        DescriptionName = 30196,
+        /// <summary>attribute that PLSQLALLV1Parser sets or reads.</summary>
+        Function = 30197,
+        /// <summary>attribute that PLSQLALLV1Parser sets or reads.</summary>
+        LocationFileTemplate = 30198,
+        /// <summary>attribute that PLSQLALLV1Parser sets or reads.</summary>
+        LocationSchemaName = 30199,
+        /// <summary>attribute that PLSQLSQLLinksResolver sets or reads.</summary>
+        DATA_LINE_AGE_TYPE = 30200,
+        /// <summary>attribute that PlSqlItemsManager sets or reads.</summary>
+        AllColumnsSource = 30201,
+        /// <summary>attribute that PlSqlItemsManager sets or reads.</summary>
+        Scope = 30202,
+        /// <summary>attribute that PlSqlItemsManager sets or reads.</summary>
+        Text = 30203,
+        /// <summary>attribute that PowerBuilderParser sets or reads.</summary>
+        AncestorItemName = 30204,
+        /// <summary>attribute that PowerBuilderStorageDataContainer sets or reads.</summary>
+        AttributeType = 30205,
+        /// <summary>attribute that PowerBuilderStorageDataContainer sets or reads.</summary>
+        DataWindowTable = 30206,
+        /// <summary>attribute that QueryOutput sets or reads.</summary>
+        TargetTables = 30207,
+        /// <summary>attribute that TSQLQueryOutput sets or reads.</summary>
+        WildcardColumnTableAlias = 30208,
+        /// <summary>attribute that TransactSQLParser sets or reads.</summary>
+        F_PACK_RECEIVED = 30209,
+        /// <summary>attribute that TransactSQLParser sets or reads.</summary>
+        Merge_F_PACK_RECEIVED = 30210,
+        /// <summary>attribute that TransactSQLParser sets or reads.</summary>
+        SQLObjectRecieved = 30211,
+        /// <summary>attribute that TransactSQLParser sets or reads.</summary>
+        TSQL_MergeSourceAlias = 30212,
+        /// <summary>attribute that TransactSQLParser sets or reads.</summary>
+        TSQL_MergeSourceLink = 30213,
+        /// <summary>attribute that TransactSQLParser sets or reads.</summary>
+        TSQL_Trigger_On = 30214,
+        /// <summary>attribute that VEPLSQLItemDescriptionProcessor sets or reads.</summary>
+        TargetName = 30215,
+        /// <summary>attribute that VEPLSQLItemDescriptionProcessor sets or reads.</summary>
+        TargetType = 30216,
+        /// <summary>attribute that VEPowerBuilderItemDescriptionProcessor sets or reads.</summary>
+        PowerDisplayName = 30217,
+        /// <summary>attribute that VEPowerBuilderItemDescriptionProcessor sets or reads.</summary>
+        PowerParamName = 30218,
+        /// <summary>attribute that VEPowerBuilderItemDescriptionProcessor sets or reads.</summary>
+        PowerStructure = 30219,
+        /// <summary>attribute that VESQLStatementPerformanceProcessorBase sets or reads.</summary>
+        Separator = 30220,
+        /// <summary>attribute that VETSQLSystemType sets or reads.</summary>
+        Constraint = 30221,
+        // Attributes 035 (documentation) reads that no member above means: column nullability, the columns of an index, the parent item id.
+        DB_AllowNull = 30500,
+        Columns = 30501,
+        PARENT_ID = 30502
     }
 }

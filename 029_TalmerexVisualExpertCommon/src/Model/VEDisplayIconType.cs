@@ -1385,5 +1385,37 @@ public enum VEDisplayIconType
     CSharpCodeRule = 90542,
     // Oracle cluster (and hash cluster) items of the PL/SQL resolver (040 PLSQLLinksResolver); no cluster icon among the first commit's members.
     PL_Cluster = 90543,
-    PL_Cluster_Remote = 90544
+    PL_Cluster_Remote = 90544,
+    // Icon kinds 035 (documentation) names that no member above means: PowerBuilder object events/functions/variables (Controller/Filter.cs),
+    // database review rules (DBComponentReviewHtmlReport), web page elements (VEHtmlExporter); tools/enum-map/VEDisplayIconType.tsv.
+    PL_ApplicationObject_Event = 90600,
+    PL_Window_Event = 90601,
+    PL_MenuItem_Event = 90602,
+    PL_UserObject_Event = 90603,
+    PL_NonVisualObject_Function = 90604,
+    PL_ApplicationObject_GlobalVariables = 90605,
+    PL_NonVisualObject_Variables = 90606,
+    DBCoreRuleCategory = 90607,
+    DBCoreRuleMissingGroupBy = 90608,
+    ViewIsTooCostly = 90609,
+    DBCoreRuleMultipleIndex = 90610,
+    DBCoreRuleNoIndexOnFK = 90611,
+    FrmLogin = 90612,
+    FrameFrameset = 90613,
+    FrameWorkWindow = 90614,
+    FrameInputField = 90615,
+    Link = 90616,
+    PageBreakBefore = 90617,
+    PageBreakAfter = 90618,
+    RequestParameter = 90619,
+    RequestParameterOutput = 90620,
+    ElementTransaction = 90621,
+    // Folder kinds keying 035 VEItemList listing macros (DB_GetAllDBTables, ...) that have no generic root icon above.
+    GlobalVariableFolder = 90622,
+    GlobalFunctionFolder = 90623,
+    TableFolder = 90624,
+    ViewFolder = 90625,
+    SequenceFolder = 90626,
+    FunctionFolder = 90627,
+    TypeFolder = 90628
 }

@@ -497,6 +497,195 @@ namespace Talmerex.VisualExpert.Common.Model
         /// <summary>DBC link.</summary>
         Dbc_Link = 80105,
         /// <summary>program to screen.</summary>
-        Program_Screen = 80106
+        Program_Screen = 80106,
+
+        // Link kinds of 040's parsers and resolvers that no member above means: markers the
+        // resolvers set on a link and test again in their own switches and filters.
+        /// <summary>link kind that CommonParser sets or tests.</summary>
+        DataLink = 80107,
+        /// <summary>link kind that CommonParser sets or tests.</summary>
+        DBLink = 80108,
+        /// <summary>link kind that CommonParser sets or tests.</summary>
+        DWDBColumnPostionLink = 80109,
+        /// <summary>link kind that DataWindowParser sets or tests.</summary>
+        VEPBColumnChange = 80110,
+        /// <summary>link kind that ExceptionProcessorBase sets or tests.</summary>
+        PBAttributionToVar = 80111,
+        /// <summary>link kind that GenericSQLParserPartial sets or tests.</summary>
+        SqlServerLinkTypeOtherAlias = 80112,
+        /// <summary>link kind that PBCrossApplicationsGlobalResolver, PBLinksGlobalResolver sets or tests.</summary>
+        ReturnType = 80113,
+        /// <summary>link kind that PBCrossApplicationsGlobalResolver sets or tests.</summary>
+        ConstantType = 80114,
+        /// <summary>link kind that PBLinksGlobalResolver sets or tests.</summary>
+        ParameterType = 80115,
+        /// <summary>link kind that PBLinksGlobalResolverExtended sets or tests.</summary>
+        VirtualItemComponentExceptionReference = 80116,
+        /// <summary>link kind that PBLinksGlobalResolverExtended sets or tests.</summary>
+        DynamicRootReference = 80117,
+        /// <summary>link kind that PBLinksGlobalResolverExtended sets or tests.</summary>
+        DynamicVarTypeReference = 80118,
+        /// <summary>link kind that PBLinksGlobalResolverExtended sets or tests.</summary>
+        SystemTypeAnyResolution = 80119,
+        /// <summary>link kind that PBLinksGlobalResolverExtended sets or tests.</summary>
+        StateReference = 80120,
+        /// <summary>link kind that PBLinksLocalResolver sets or tests.</summary>
+        ItemLink = 80121,
+        /// <summary>link kind that PBLinksResolverBaseExtended sets or tests.</summary>
+        StatementBlockContext = 80122,
+        /// <summary>link kind that PBTypesGrammarV3ExtParser sets or tests.</summary>
+        pbAccord = 80123,
+        /// <summary>link kind that PLSQLALLV1Parser sets or tests.</summary>
+        ColumnRefLink = 80124,
+        /// <summary>link kind that PLSQLFunctionFinder sets or tests.</summary>
+        In = 80125,
+        /// <summary>link kind that PLSQLSQLLinksResolver sets or tests.</summary>
+        ColumnInReturningClause = 80126,
+        /// <summary>link kind that PLSQLSQLLinksResolver sets or tests.</summary>
+        FQRComputedItem = 80127,
+        /// <summary>link kind that PLSQLSQLLinksResolver sets or tests.</summary>
+        SecondPartWithOwnerComputedItem = 80128,
+        /// <summary>link kind that PLSQLSQLLinksResolver sets or tests.</summary>
+        UnqualifiedMethod = 80129,
+        /// <summary>link kind that PLSQLSQLLinksResolver sets or tests.</summary>
+        FetchInto = 80130,
+        /// <summary>link kind that PLSQLSQLLinksResolver sets or tests.</summary>
+        VariableType = 80131,
+        /// <summary>link kind that PLSQLSQLLinksResolver sets or tests.</summary>
+        SQLReservedWord = 80132,
+        /// <summary>link kind that PLSQLSQLLinksResolver sets or tests.</summary>
+        FunctionExpression = 80133,
+        /// <summary>link kind that PlSqlItemsFinder sets or tests.</summary>
+        TypeParser = 80134,
+        /// <summary>link kind that PlSqlItemsFinder sets or tests.</summary>
+        CollectionIntItem = 80135,
+        /// <summary>link kind that PlSqlItemsFinder sets or tests.</summary>
+        Insert = 80136,
+        /// <summary>link kind that PlSqlItemsFinder sets or tests.</summary>
+        NotSolved = 80137,
+        /// <summary>link kind that PlSqlItemsManager sets or tests.</summary>
+        ParameterPackage = 80138,
+        /// <summary>link kind that PowerBuilderItemExtensions sets or tests.</summary>
+        SHOW = 80139,
+        /// <summary>link kind that PowerBuilderItemExtensions sets or tests.</summary>
+        SELECTS = 80140,
+        /// <summary>link kind that TSQLLinksResolver sets or tests.</summary>
+        SelectFieldSubQueryReference = 80141,
+        /// <summary>link kind that TSQLLinksResolver sets or tests.</summary>
+        SelectFieldFunctionReference = 80142,
+        /// <summary>link kind that TSQLLinksResolver sets or tests.</summary>
+        SelectFieldDataTypeReference = 80143,
+        /// <summary>link kind that TSQLLinksResolver sets or tests.</summary>
+        VirtualApplicationIdentifierReference = 80144,
+        /// <summary>link kind that TSQLLinksResolver sets or tests.</summary>
+        VirtualServerIdentifierReference = 80145,
+        /// <summary>link kind that TSQLLinksResolver sets or tests.</summary>
+        SelectFieldVirtualColumnReference = 80146,
+        /// <summary>link kind that TSQLLinksResolver sets or tests.</summary>
+        VirtualFieldRelatedTo = 80147,
+        /// <summary>link kind that TSQLLinksResolver sets or tests.</summary>
+        SelectFieldReferenceForVirtualSchema = 80148,
+        /// <summary>link kind that TSQLLinksResolver sets or tests.</summary>
+        DatabaseVirtualFieldRelatedTo = 80149,
+        /// <summary>link kind that TSQLLinksResolver sets or tests.</summary>
+        SchemaVirtualFieldRelatedTo = 80150,
+        /// <summary>link kind that TSQLLinksResolver sets or tests.</summary>
+        ColumnRelatedToTable = 80151,
+        /// <summary>link kind that TSQLLinksResolver sets or tests.</summary>
+        ColumnRelatedToView = 80152,
+        /// <summary>link kind that TSQLLinksResolver sets or tests.</summary>
+        InsertIntoStatement = 80153,
+        /// <summary>link kind that TSQLLinksResolver sets or tests.</summary>
+        UpdateStatement = 80154,
+        /// <summary>link kind that TSQLLinksResolver sets or tests.</summary>
+        UpdateFromStatement = 80155,
+        /// <summary>link kind that TSQLLinksResolver sets or tests.</summary>
+        DeleteFromStatement = 80156,
+        /// <summary>link kind that TSQLLinksResolver sets or tests.</summary>
+        DeleteFromVirtualFields = 80157,
+        /// <summary>link kind that TSQLLinksResolver sets or tests.</summary>
+        DeleteFromVirtualFieldsOne = 80158,
+        /// <summary>link kind that TSQLLinksResolver sets or tests.</summary>
+        DeleteFromVirtualFieldsTwo = 80159,
+        /// <summary>link kind that TSQLLinksResolver sets or tests.</summary>
+        ExecuteStatementContextObject = 80160,
+        /// <summary>link kind that TSqlResolver sets or tests.</summary>
+        Reference_FromTSqlTriggerTargetDummy = 80161,
+        /// <summary>link kind that TSqlResolver sets or tests.</summary>
+        Reference_FromSchemaToDatabase = 80162,
+        /// <summary>link kind that TSqlResolver sets or tests.</summary>
+        Declaration_FromSchema = 80163,
+        /// <summary>link kind that TSqlResolver sets or tests.</summary>
+        Declaration_FromSchemaToDatabase = 80164,
+        /// <summary>link kind that TSqlResolver sets or tests.</summary>
+        Reference_FromTSqlColumn = 80165,
+        /// <summary>link kind that TSqlResolver sets or tests.</summary>
+        Reference_FromTSqlItem = 80166,
+        /// <summary>link kind that TSqlResolver sets or tests.</summary>
+        Reference_FromTSqlProcedure = 80167,
+        /// <summary>link kind that TSqlResolver sets or tests.</summary>
+        Reference_FromTSqlTable = 80168,
+        /// <summary>link kind that TSqlResolver sets or tests.</summary>
+        Declaration_FromServerToInstance = 80169,
+        /// <summary>link kind that TSqlResolver sets or tests.</summary>
+        Declaration_FromDatabaseToSchema = 80170,
+        /// <summary>link kind that TSqlResolver sets or tests.</summary>
+        Reference_FromTSqlFunctionColumnType = 80171,
+        /// <summary>link kind that TSqlResolver sets or tests.</summary>
+        Reference_FromTSqlTableType = 80172,
+        /// <summary>link kind that TSqlResolver sets or tests.</summary>
+        Reference_FromTSqlVariableColumnType = 80173,
+        /// <summary>link kind that TSqlResolver sets or tests.</summary>
+        Reference_FromTSqlParameterColumnType = 80174,
+        /// <summary>link kind that TSqlResolver sets or tests.</summary>
+        Reference_TSqlTableConstraint = 80175,
+        /// <summary>link kind that TSqlResolver sets or tests.</summary>
+        Reference_TSqlKeyConstraint = 80176,
+        /// <summary>link kind that TSqlResolver sets or tests.</summary>
+        Reference_FromTSqlTableFunctionColumnType = 80177,
+        /// <summary>link kind that TSqlResolver sets or tests.</summary>
+        Reference_FromTSqlTableFunctionTableType = 80178,
+        /// <summary>link kind that TSqlResolver sets or tests.</summary>
+        Reference_FromTSqlViewToTable = 80179,
+        /// <summary>link kind that TSqlResolver sets or tests.</summary>
+        Reference_FromTSqlTableValuedFunction = 80180,
+        /// <summary>link kind that TSqlResolver sets or tests.</summary>
+        Reference_FromTSqlFunction = 80181,
+        /// <summary>link kind that TSqlResolver sets or tests.</summary>
+        Reference_FromTSqlColumnToTable = 80182,
+        /// <summary>link kind that TSqlResolver sets or tests.</summary>
+        Reference_FromTSqlTrigger = 80183,
+        /// <summary>link kind that TSqlResolver sets or tests.</summary>
+        Reference_FromTSqlTriggerServer = 80184,
+        /// <summary>link kind that TSqlResolver sets or tests.</summary>
+        Special_ColumnSetAliasReference = 80185,
+        /// <summary>link kind that TSqlResolver sets or tests.</summary>
+        Reference_TSqlForeignKeyConstraint = 80186,
+        /// <summary>link kind that TransactSQLParser sets or tests.</summary>
+        TABLE_REF_AS_PARAMETER = 80187,
+        /// <summary>link kind that TransactSQLParser sets or tests.</summary>
+        PreFetchedRow = 80188,
+        /// <summary>link kind that VEDataWindowDBColumnsManager sets or tests.</summary>
+        TABLE_COL_NONAME = 80189,
+        /// <summary>link kind that VEPlSqlServerLinksGenerator sets or tests.</summary>
+        EnumValue = 80190,
+        /// <summary>link kind that VEPlSqlServerLinksGenerator sets or tests.</summary>
+        Constant = 80191,
+        /// <summary>link kind that VEPlSqlServerLinksGenerator sets or tests.</summary>
+        Declaration = 80192,
+        /// <summary>link kind that VEPlSqlServerLinksGenerator sets or tests.</summary>
+        Output = 80193,
+        /// <summary>link kind that VEPlSqlServerLinksGenerator sets or tests.</summary>
+        Define = 80194,
+        /// <summary>link kind that VETSqlServerLinksGenerator sets or tests.</summary>
+        SingleColumnOverrided = 80195,
+        /// <summary>link kind that VETSqlServerLinksGenerator sets or tests.</summary>
+        SimpleColumn = 80196,
+        /// <summary>link kind that VETSqlServerLinksGenerator sets or tests.</summary>
+        SingleColumn = 80197,
+        /// <summary>link kind that VETSqlServerLinksGenerator sets or tests.</summary>
+        OverridedItem = 80198,
+        /// <summary>link kind that PBTypeSystem tests: a literal-array parameter link, which yields the virtual item's Ancestor.</summary>
+        PBLiteralItemArray = 80300
     }
 }

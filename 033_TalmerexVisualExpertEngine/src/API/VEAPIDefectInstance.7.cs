@@ -82,7 +82,7 @@ namespace Talmerex.VisualExpert.Engine.API
                     {
                         var coderuleIds = Engine.CodeRules
                             .Where(r => r.Name.Contains(searchText, StringComparison.OrdinalIgnoreCase))
-                            .Select(r => r.Id)
+                            .Select(r => r.VERuleID)
                             .ToList();
 
                         coderuleidFilter.Operator = VEFilterOperator.In;

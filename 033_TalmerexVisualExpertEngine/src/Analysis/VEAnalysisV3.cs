@@ -911,7 +911,7 @@ namespace Talmerex.VisualExpert.Engine.Analysis
                 var RootBuiltinType = (Dictionary<string, VETSQLSystemType>)vemanager.GetRootBuiltInType(VELanguage.SqlServer, new Version(10, 0));
                 sqlServerSetup.SystemTypesRootNode = sqlServerSystemType;
                 sqlServerSetup.SystemTypes = RootBuiltinType;
-                VEParserItemBase tsqlobject = (sqlServerSetup.SystemTypes as Dictionary<string, VETSQLSystemType>)["tsqlobject"];
+                var tsqlobject = (sqlServerSetup.SystemTypes as Dictionary<string, VETSQLSystemType>)["tsqlobject"];
                 // Only the top object of each system-type map is hung under its node, keyed by its
                 // ParserId; its descendants receive hierarchy ids from it.
                 sqlServerSystemType.Children.Add(tsqlobject.ParserId, tsqlobject);
@@ -939,7 +939,7 @@ namespace Talmerex.VisualExpert.Engine.Analysis
                 var RootBuiltinType = (Dictionary<string, VEPLSQLSystemType>)vemanager.GetRootBuiltInType(VELanguage.Pl_Sql, new Version(11, 2));
                 oracleSetup.SystemTypesRootNode = oracleSystemType;
                 oracleSetup.SystemTypes = RootBuiltinType;
-                VEParserItemBase plsqlobject = (oracleSetup.SystemTypes as Dictionary<string, VEPLSQLSystemType>)["oracleobject"];
+                var plsqlobject = (oracleSetup.SystemTypes as Dictionary<string, VEPLSQLSystemType>)["oracleobject"];
                 oracleSystemType.Children.Add(plsqlobject.ParserId, plsqlobject);
                 VEPowerBuilderItemExtensions.GenerateHierarchyId(plsqlobject, oracleSetup.SystemTypesRootNode.HierarchyId, 0);
             }
@@ -956,7 +956,7 @@ namespace Talmerex.VisualExpert.Engine.Analysis
             using (var vemanager = new VEParserManagerV2(provider))
             {
                 genericSQLRootNode = (Dictionary<string, VEGSQLSystemType>)vemanager.GetRootBuiltInType(VELanguage.GenericSQL, new Version(1, 0));
-                VEParserItemBase gsqlObject = genericSQLRootNode["GSQLobject"];
+                var gsqlObject = genericSQLRootNode["GSQLobject"];
                 genericSQLSystemType.Children.Add(gsqlObject.ParserId, gsqlObject);
                 VEPowerBuilderItemExtensions.GenerateHierarchyId(gsqlObject, genericSQLSystemType.HierarchyId, 0);
             }
@@ -1101,7 +1101,7 @@ namespace Talmerex.VisualExpert.Engine.Analysis
                 }
             }
             CancelToken.ThrowIfCancellationRequested();
-            using (var parser = new Parser(provider))
+            using (var parser = new ParserManagerV2.Parser(provider))
             {
 
                 analyzerSetup.PowerBuilderInfo.Applications = new List<string>();
@@ -1268,7 +1268,7 @@ namespace Talmerex.VisualExpert.Engine.Analysis
         }
 
         public void Step_2(VEProgressReportingHelper progressReport, IVEProviderAdvanced provider,
-            SourceCodeLocation currentApp, List<SourceCodeLocation> secondApps, Parser parser,
+            SourceCodeLocation currentApp, List<SourceCodeLocation> secondApps, ParserManagerV2.Parser parser,
             AnalyzeSetup analyzeSetupInfo, VEItemRecorder rootNodeAnalyse, out VEResultStorage result)
         {
             CancelToken.ThrowIfCancellationRequested();

@@ -428,7 +428,7 @@ namespace Talmerex.VisualExpert.Engine.Macro
 
             try
             {
-                VEMacroSave macroSaveObj = VESerializeHelper.BinaryDeserialize<VEMacroSave>(fileContentObj);
+                VEMacroSave macroSaveObj = Talmerex.VisualExpert.Engine.Tools.VESerializeHelper.BinaryDeserialize<VEMacroSave>(fileContentObj);
                 SaveMacroParametersInDBAndDeleteFile(macroSaveObj, parameterFilePath);
 
                 return macroSaveObj;

@@ -29,145 +29,145 @@ internal class Filter
         // Check the case by case filter conditions
         switch (this.Item.DisplayIcon)
         {
-            case VEDisplayIconType.DB_SCHEMA:
+            case VEDisplayIconType.DB_Schema:
                 this._filterByType = true;
                 this._filterById = false;
-                this._displayIconFilter.Add(VEDisplayIconType.DB_SCHEMA_TABLE);
+                this._displayIconFilter.Add(VEDisplayIconType.DB_Table);
                 break;
 
-            case VEDisplayIconType.DB_TYPE:
+            case VEDisplayIconType.DB_Type:
                 this._filterByType = true;
                 this._filterById = false;
-                this._displayIconFilter.Add(VEDisplayIconType.DB_TYPE_SPEC);
-                this._displayIconFilter.Add(VEDisplayIconType.DB_TYPE_BODY);
+                this._displayIconFilter.Add(VEDisplayIconType.DB_Type);
+                this._displayIconFilter.Add(VEDisplayIconType.DB_Type);
                 break;
 
-            case VEDisplayIconType.DB_TABLE:
+            case VEDisplayIconType.DB_Table:
                 this._filterByType = true;
                 this._filterById = false;
-                this._displayIconFilter.Add(VEDisplayIconType.DB_TABLE_COL);
+                this._displayIconFilter.Add(VEDisplayIconType.DB_Column);
                 break;
 
-            case VEDisplayIconType.DB_DATABASE:
+            case VEDisplayIconType.Database:
                 this._filterByType = true;
                 this._filterById = false;
-                this._displayIconFilter.Add(VEDisplayIconType.DB_DATABASE_SCHEMA);
-                this._displayIconFilter.Add(VEDisplayIconType.DB_DB_Link);
+                this._displayIconFilter.Add(VEDisplayIconType.DB_Schema);
+                this._displayIconFilter.Add(VEDisplayIconType.PL_DatabaseLink);
                 break;
 
-            case VEDisplayIconType.DB_VIEW:
+            case VEDisplayIconType.DB_View:
                 this._filterByType = true;
                 this._filterById = false;
-                this._displayIconFilter.Add(VEDisplayIconType.DB_VIEW_COL);
-                this._displayIconFilter.Add(VEDisplayIconType.DB_VIEW_MAT);
+                this._displayIconFilter.Add(VEDisplayIconType.DB_Column);
+                this._displayIconFilter.Add(VEDisplayIconType.DB_View);
                 break;
 
-            case VEDisplayIconType.DB_PROCEDURE:
+            case VEDisplayIconType.DB_Procedure:
                 this._filterByType = true;
                 this._filterById = false;
-                this._displayIconFilter.Add(VEDisplayIconType.DB_PROCEDURE_PARAMETER);
+                this._displayIconFilter.Add(VEDisplayIconType.GenericParameter);
                 break;
 
-            case VEDisplayIconType.DB_FUNCTION:
+            case VEDisplayIconType.DB_Function:
                 this._filterByType = true;
                 this._filterById = false;
-                this._displayIconFilter.Add(VEDisplayIconType.DB_FUNCTION_PARAMETER);
+                this._displayIconFilter.Add(VEDisplayIconType.GenericParameter);
                 break;
 
-            case VEDisplayIconType.PL_TS_Object:
+            case VEDisplayIconType.TS_SystemObject:
                 this._filterByType = true;
                 this._filterById = false;
                 this._displayIconFilter.Add(VEDisplayIconType.TS_SQL);
-                this._displayIconFilter.Add(VEDisplayIconType.TS_DBProc);
-                this._displayIconFilter.Add(VEDisplayIconType.TS_DBFunc);
-                this._displayIconFilter.Add(VEDisplayIconType.PL_DBTable);
+                this._displayIconFilter.Add(VEDisplayIconType.TS_Procedure);
+                this._displayIconFilter.Add(VEDisplayIconType.TS_Function);
+                this._displayIconFilter.Add(VEDisplayIconType.DB_Table);
                 break;
 
-            case VEDisplayIconType.PL_STRUCTURE:
+            case VEDisplayIconType.PBStructure:
                 this._filterByType = true;
                 this._filterById = false;
-                this._displayIconFilter.Add(VEDisplayIconType.PL_FIELD);
+                this._displayIconFilter.Add(VEDisplayIconType.PBVariable);
                 break;
 
-            case VEDisplayIconType.PL_DATAWINDOW:
+            case VEDisplayIconType.PBDataWindow:
                 this._filterByType = true;
                 this._filterById = false;
-                this._displayIconFilter.Add(VEDisplayIconType.PL_CONTROL_DETAILS);
-                this._displayIconFilter.Add(VEDisplayIconType.PL_NORMAL_DIAGRAM);
-                this._displayIconFilter.Add(VEDisplayIconType.PL_DATAWINDOW_SQL);
+                this._displayIconFilter.Add(VEDisplayIconType.PBDWDetail);
+                this._displayIconFilter.Add(VEDisplayIconType.PBDWObject);
+                this._displayIconFilter.Add(VEDisplayIconType.PB_SQL);
                 break;
             // The prefix checks below only add icon kinds; they never turn on type matching, so
             // for an unlisted kind their additions are never consulted.
-            case VEDisplayIconType.PL_WINDOW:
+            case VEDisplayIconType.PBWindow:
                 this._filterByType = true;
                 this._filterById = false;
-                this._displayIconFilter.Add(VEDisplayIconType.PL_WINDOW_CONTROL);
-                this._displayIconFilter.Add(VEDisplayIconType.PL_WINDOW_MENU);
+                this._displayIconFilter.Add(VEDisplayIconType.PBOmControl);
+                this._displayIconFilter.Add(VEDisplayIconType.PBMenu);
                 break;
 
-            case VEDisplayIconType.PL_PBL_File:
+            case VEDisplayIconType.PBPbl:
                 this._filterByType = true;
                 this._filterById = false;
-                this._displayIconFilter.Add(VEDisplayIconType.PL_PBL_Object);
+                this._displayIconFilter.Add(VEDisplayIconType.PBUserObject);
                 break;
 
             case VEDisplayIconType.PL_ApplicationObject_Event:
                 this._filterByType = true;
                 this._filterById = false;
-                this._displayIconFilter.Add( VEDisplayIconType.PL_ApplicationObject_Event_Body);
+                this._displayIconFilter.Add( VEDisplayIconType.PL_ApplicationObject_Event);
                 break;
 
             case VEDisplayIconType.PL_Window_Event:
                 this._filterByType = true;
                 this._filterById = false;
-                this._displayIconFilter.Add(VEDisplayIconType.PL_Window_Event_Body);
+                this._displayIconFilter.Add(VEDisplayIconType.PL_Window_Event);
                 break;
 
             case VEDisplayIconType.PL_MenuItem_Event:
                 this._filterByType = true;
                 this._filterById = false;
-                this._displayIconFilter.Add(VEDisplayIconType.PL_MenuItem_Event_Body);
+                this._displayIconFilter.Add(VEDisplayIconType.PL_MenuItem_Event);
                 break;
 
             case VEDisplayIconType.PL_UserObject_Event:
                 this._filterByType = true;
                 this._filterById = false;
-                this._displayIconFilter.Add(VEDisplayIconType.PL_UserObject_Event_Body);
+                this._displayIconFilter.Add(VEDisplayIconType.PL_UserObject_Event);
                 break;
 
-            case VEDisplayIconType.PL_ScriptVerbFunction:
+            case VEDisplayIconType.PBFunction:
                 this._filterByType = true;
                 this._filterById = false;
-                this._displayIconFilter.Add(VEDisplayIconType.PL_ScriptVerbFunctionBody);
+                this._displayIconFilter.Add(VEDisplayIconType.PBFunction);
                 break;
 
-            case VEDisplayIconType.PL_GlobalFunction:
+            case VEDisplayIconType.PBFunctionObject:
                 this._filterByType = true;
                 this._filterById = false;
-                this._displayIconFilter.Add(VEDisplayIconType.PL_GlobalFunctionBody);
+                this._displayIconFilter.Add(VEDisplayIconType.PBFunctionObject);
                 break;
 
             case VEDisplayIconType.PL_NonVisualObject_Function:
                 this._filterByType = true;
                 this._filterById = false;
-                this._displayIconFilter.Add(VEDisplayIconType.PL_NonVisualObject_FunctionBody);
+                this._displayIconFilter.Add(VEDisplayIconType.PL_NonVisualObject_Function);
                 break;
             case VEDisplayIconType.PL_ApplicationObject_GlobalVariables:
                 this._filterByType = true;
                 this._filterById = false;
-                this._displayIconFilter.Add(VEDisplayIconType.PL_ApplicationObject_GlobalVariablesBody);
+                this._displayIconFilter.Add(VEDisplayIconType.PL_ApplicationObject_GlobalVariables);
                 break;
 
-            case VEDisplayIconType.PL_GlobalVariables:
+            case VEDisplayIconType.PBVariable:
                 this._filterByType = true;
                 this._filterById = false;
-                this._displayIconFilter.Add(VEDisplayIconType.PL_GlobalVariablesBody);
+                this._displayIconFilter.Add(VEDisplayIconType.PBVariable);
                 break;
 
             case VEDisplayIconType.PL_NonVisualObject_Variables:
                 this._filterByType = true;
                 this._filterById = false;
-                this._displayIconFilter.Add(VEDisplayIconType.PL_NonVisualObject_VariablesBody);
+                this._displayIconFilter.Add(VEDisplayIconType.PL_NonVisualObject_Variables);
                 break;
 
         }
@@ -201,7 +201,7 @@ internal class Filter
 
     private void AddPBRoot()
     {
-        this._displayIconFilter.Add(VEDisplayIconType.PL_APPLICATION);
+        this._displayIconFilter.Add(VEDisplayIconType.PL_Application);
     }
 
     /// <summary>
@@ -209,9 +209,9 @@ internal class Filter
     /// </summary>
     private void AddPLRoot()
     {
-        this._displayIconFilter.Add(VEDisplayIconType.DB_INSTANCE_DB2);
-        this._displayIconFilter.Add(VEDisplayIconType.DB_INSTANCE_ORA);
-        this._displayIconFilter.Add(VEDisplayIconType.DB_INSTANCE_SQLServer);
+        this._displayIconFilter.Add(VEDisplayIconType.DatabaseServersRootNode);
+        this._displayIconFilter.Add(VEDisplayIconType.DatabaseServersRootNode);
+        this._displayIconFilter.Add(VEDisplayIconType.DatabaseServersRootNode);
     }
 
     /// <summary>
@@ -219,9 +219,9 @@ internal class Filter
     /// </summary>
     private void AddTSRoot()
     {
-        this._displayIconFilter.Add(VEDisplayIconType.TS_INSTANCE_DB2);
-        this._displayIconFilter.Add(VEDisplayIconType.TS_INSTANCE_ORA);
-        this._displayIconFilter.Add(VEDisplayIconType.TS_INSTANCE_SQLServer);
+        this._displayIconFilter.Add(VEDisplayIconType.TS_Server);
+        this._displayIconFilter.Add(VEDisplayIconType.TS_Server);
+        this._displayIconFilter.Add(VEDisplayIconType.TS_Server);
     }
 
     /// <summary>
@@ -230,14 +230,14 @@ internal class Filter
     /// </summary>
     private void AddGeneric()
     {
-        this._displayIconFilter.Add(VEDisplayIconType.DB_PROCEDURE_RESULTSET);
-        this._displayIconFilter.Add(VEDisplayIconType.DB_UNKNOW);
+        this._displayIconFilter.Add(VEDisplayIconType.DB_Cursor);
+        this._displayIconFilter.Add(VEDisplayIconType.UNKOWN);
         this._displayIconFilter.Add(VEDisplayIconType.DB_Trigger);
-        this._displayIconFilter.Add(VEDisplayIconType.PL_SQL_INSTANCE_DB2);
-        this._displayIconFilter.Add(VEDisplayIconType.PL_SQL_INSTANCE_ORA);
-        this._displayIconFilter.Add(VEDisplayIconType.PL_SQL_INSTANCE_SQLServer);
-        this._displayIconFilter.Add(VEDisplayIconType.DB_Trigger_RI);
-        this._displayIconFilter.Add(VEDisplayIconType.DB_Trigger_Body);
+        this._displayIconFilter.Add(VEDisplayIconType.PL_Server);
+        this._displayIconFilter.Add(VEDisplayIconType.PL_Server);
+        this._displayIconFilter.Add(VEDisplayIconType.PL_Server);
+        this._displayIconFilter.Add(VEDisplayIconType.DB_Trigger);
+        this._displayIconFilter.Add(VEDisplayIconType.DB_Trigger);
     }
 
     public VEItemUI Item { get; private set; }

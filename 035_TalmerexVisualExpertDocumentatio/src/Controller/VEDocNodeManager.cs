@@ -29,22 +29,22 @@ namespace Talmerex.VisualExpert.DocumentationV3.Controller
             #region set _codeContainersAllow, valid container of program
             //allowed Code Containeir
             //NET-COBOL
-            _codeContainersAllow.Add(VEItemType.DocClass);
+            _codeContainersAllow.Add(VEItemType.Class);
             // Procedure-like types are link targets but not containers, so a needContainer lookup
             // skips past them.
-            _typesAllow.Add(VEItemType.DocProcedure);
-            _typesAllow.Add(VEItemType.DocProc);
+            _typesAllow.Add(VEItemType.Method);
+            _typesAllow.Add(VEItemType.Method);
 
             _codeContainersAllow.Add(VEItemType.Program);
-            _codeContainersAllow.Add(VEItemType.Namespace);
+            _codeContainersAllow.Add(VEItemType.NameSpace);
             _codeContainersAllow.Add(VEItemType.File);
-            _codeContainersAllow.Add(VEItemType.Procedure);
+            _codeContainersAllow.Add(VEItemType.DB_Procedure);
             _codeContainersAllow.Add(VEItemType.Class);
             _codeContainersAllow.Add(VEItemType.Function);
             _codeContainersAllow.Add(VEItemType.Module);
             //CobolIBM
             _typesAllow.Add(VEItemType.Paragraph);
-            _typesAllow.Add(VEItemType.Section);
+            _typesAllow.Add(VEItemType.CobolSection);
 
             //IBM i
             _codeContainersAllow.Add(VEItemType.CLProgram);
@@ -59,13 +59,13 @@ namespace Talmerex.VisualExpert.DocumentationV3.Controller
 
             //IBM Mainframe
             _codeContainersAllow.Add(VEItemType.IbmJob);
-            _codeContainersAllow.Add(VEItemType.IbmJobStep);
-            _codeContainersAllow.Add(VEItemType.IbmProc);
-            _codeContainersAllow.Add(VEItemType.IbmProcStep);
+            _codeContainersAllow.Add(VEItemType.Step);
+            _codeContainersAllow.Add(VEItemType.JCL_PROC);
+            _codeContainersAllow.Add(VEItemType.JclProcedureStep);
             _codeContainersAllow.Add(VEItemType.IbmSymbolicProc);
-            _codeContainersAllow.Add(VEItemType.IbmProgram);
+            _codeContainersAllow.Add(VEItemType.Program);
             _codeContainersAllow.Add(VEItemType.IbmPgmEntry);
-            _codeContainersAllow.Add(VEItemType.IbmTransaction);
+            _codeContainersAllow.Add(VEItemType.CICS_TRANSACTION);
             _codeContainersAllow.Add(VEItemType.IbmProcedure);
             _codeContainersAllow.Add(VEItemType.IbmSubProgram);
 

@@ -267,19 +267,19 @@ namespace Talmerex.VisualExpert.DocumentationV3.Controller
 
 		public void ExecuteMacro(VEItemUI item, string macroId)
 		{
-			this.ExecuteMacro(item, macroId, VEDataTemplateType.Empty);
+			this.ExecuteMacro(item, macroId, VEDataTemplateType.None);
 		}
 
 		public void ExecuteMacroWithFilter(VEItemUI item, string macroId)
 		{
-			this.ExecuteMacroWithFilter(item, macroId, VEDataTemplateType.Empty);
+			this.ExecuteMacroWithFilter(item, macroId, VEDataTemplateType.None);
 		}
 
 		public void ExecuteMacro(VEItemUI item, string macroId, VEDataTemplateType dataTemplate)
 		{
 			MacroArgs args = new MacroArgs(item, macroId);
 			args.DataTemplateId = dataTemplate;
-			if (VEDataTemplateType.Empty != args.DataTemplateId)
+			if (VEDataTemplateType.None != args.DataTemplateId)
 			{
 				VEIDocDataTemplate template = this.GetTemplate(args.DataTemplateId);
 				args.GetData = template is VEIDocGetData;
@@ -301,7 +301,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.Controller
 			MacroArgs args = new MacroArgs(item, macroId);
 			args.DataTemplateId = dataTemplate;
 			args.FilterData = true;
-			if (VEDataTemplateType.Empty != args.DataTemplateId)
+			if (VEDataTemplateType.None != args.DataTemplateId)
 			{
 				VEIDocDataTemplate template = this.GetTemplate(args.DataTemplateId);
 				args.GetData = template is VEIDocGetData;

@@ -13,7 +13,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate
     /// </summary>
     public class VECodeReviewDashboardData : VEDocDataTemplate
     {
-        public static new VEDataTemplateType GlobalId = VEDataTemplateType.CodeReviewDashboardData;
+        public static new VEDataTemplateType GlobalId = VEDataTemplateType.VECodeReviewDashboardData;
 
         public override VEDataTemplateType Id
         {
@@ -63,22 +63,22 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate
 
                         switch (child.DisplayIcon)
                         {
-                            case VEDisplayIconType.UnusedItem:
+                            case VEDisplayIconType.Doc_UnusedComponent:
                                 list = GetData<VEItemListing>(VEPBDocMacroType.PB_GetUnusedWindows.ToString());
                                 break;
-                            case VEDisplayIconType.DuplicatedObjectItem:
+                            case VEDisplayIconType.Doc_DuplicateComponent:
                                 list = GetData<VEItemListing>(VEPBDocMacroType.PB_GetDuplicatedWindows.ToString());
                                 break;
-                            case VEDisplayIconType.LargeScriptObjectItem:
+                            case VEDisplayIconType.Doc_LargeScript:
                                 list = GetData<VEItemListing>(VEPBDocMacroType.PB_GetLargeScriptWindows.ToString());
                                 break;
-                            case VEDisplayIconType.UncommentedObjectItem:
+                            case VEDisplayIconType.Doc_UncommentedScript:
                                 list = GetData<VEItemListing>(VEPBDocMacroType.PB_GetUncommentedScriptsWindow.ToString());
                                 break;
-                            case VEDisplayIconType.EmptyScriptObjectItem:
+                            case VEDisplayIconType.Doc_EmptyMethod:
                                 list = GetData<VEItemListing>(VEPBDocMacroType.PB_GetEmptyMethodsWindow.ToString());
                                 break;
-                            case VEDisplayIconType.UnnamedObjectItem:
+                            case VEDisplayIconType.Doc_NamingConventions:
                                 list = GetData<VEItemListing>(VEPBDocMacroType.PB_GetUnnamedWindows.ToString());
                                 break;
                         }
@@ -100,29 +100,29 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate
                         }
                     }
                     break;
-                case VEDisplayIconType.PBUOType:
+                case VEDisplayIconType.PBUserObject:
                     foreach (VEDocNode child in node.Children)
                     {
                         List<VEItemListing> list = new List<VEItemListing>();
 
                         switch (child.DisplayIcon)
                         {
-                            case VEDisplayIconType.UnusedItem:
+                            case VEDisplayIconType.Doc_UnusedComponent:
                                 list = GetData<VEItemListing>(VEPBDocMacroType.PB_GetUnusedUserObjects.ToString());
                                 break;
-                            case VEDisplayIconType.DuplicatedObjectItem:
+                            case VEDisplayIconType.Doc_DuplicateComponent:
                                 list = GetData<VEItemListing>(VEPBDocMacroType.PB_GetDuplicatedUserObjects.ToString());
                                 break;
-                            case VEDisplayIconType.LargeScriptObjectItem:
+                            case VEDisplayIconType.Doc_LargeScript:
                                 list = GetData<VEItemListing>(VEPBDocMacroType.PB_GetLargeScriptUserObjects.ToString());
                                 break;
-                            case VEDisplayIconType.UncommentedObjectItem:
+                            case VEDisplayIconType.Doc_UncommentedScript:
                                 list = GetData<VEItemListing>(VEPBDocMacroType.PB_GetUncommentedScriptsUserObject.ToString());
                                 break;
-                            case VEDisplayIconType.EmptyScriptObjectItem:
+                            case VEDisplayIconType.Doc_EmptyMethod:
                                 list = GetData<VEItemListing>(VEPBDocMacroType.PB_GetEmptyMethodsUserObject.ToString());
                                 break;
-                            case VEDisplayIconType.UnnamedObjectItem:
+                            case VEDisplayIconType.Doc_NamingConventions:
                                 list = GetData<VEItemListing>(VEPBDocMacroType.PB_GetUnnamedUserObjects.ToString());
                                 break;
                         }
@@ -141,17 +141,17 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate
                     break;
                 // DataWindows are checked only for unused and duplicated items. Their other issue
                 // icons produce no entry.
-                case VEDisplayIconType.PBDWType:
+                case VEDisplayIconType.PBDataWindow:
                     foreach (VEDocNode child in node.Children)
                     {
                         List<VEItemListing> list = new List<VEItemListing>();
 
                         switch (child.DisplayIcon)
                         {
-                            case VEDisplayIconType.UnusedItem:
+                            case VEDisplayIconType.Doc_UnusedComponent:
                                 list = GetData<VEItemListing>(VEPBDocMacroType.PB_GetUnusedDataWindows.ToString());
                                 break;
-                            case VEDisplayIconType.DuplicatedObjectItem:
+                            case VEDisplayIconType.Doc_DuplicateComponent:
                                 list = GetData<VEItemListing>(VEPBDocMacroType.PB_GetDuplicatedDataWindows.ToString());
                                 break;
                         }
@@ -175,22 +175,22 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate
 
                         switch (child.DisplayIcon)
                         {
-                            case VEDisplayIconType.UnusedItem:
+                            case VEDisplayIconType.Doc_UnusedComponent:
                                 list = GetData<VEItemListing>(VEPBDocMacroType.PB_GetUnusedMenus.ToString());
                                 break;
-                            case VEDisplayIconType.DuplicatedObjectItem:
+                            case VEDisplayIconType.Doc_DuplicateComponent:
                                 list = GetData<VEItemListing>(VEPBDocMacroType.PB_GetDuplicatedMenus.ToString());
                                 break;
-                            case VEDisplayIconType.LargeScriptObjectItem:
+                            case VEDisplayIconType.Doc_LargeScript:
                                 list = GetData<VEItemListing>(VEPBDocMacroType.PB_GetLargeScriptMenus.ToString());
                                 break;
-                            case VEDisplayIconType.UncommentedObjectItem:
+                            case VEDisplayIconType.Doc_UncommentedScript:
                                 list = GetData<VEItemListing>(VEPBDocMacroType.PB_GetUncommentedScriptsMenu.ToString());
                                 break;
-                            case VEDisplayIconType.EmptyScriptObjectItem:
+                            case VEDisplayIconType.Doc_EmptyMethod:
                                 list = GetData<VEItemListing>(VEPBDocMacroType.PB_GetEmptyMethodsMenu.ToString());
                                 break;
-                            case VEDisplayIconType.UnnamedObjectItem:
+                            case VEDisplayIconType.Doc_NamingConventions:
                                 list = GetData<VEItemListing>(VEPBDocMacroType.PB_GetUnnamedMenus.ToString());
                                 break;
                         }
@@ -214,22 +214,22 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate
 
                         switch (child.DisplayIcon)
                         {
-                            case VEDisplayIconType.UnusedItem:
+                            case VEDisplayIconType.Doc_UnusedComponent:
                                 list = GetData<VEItemListing>(VEPBDocMacroType.PB_GetUnusedFunctionObjectsDoc.ToString());
                                 break;
-                            case VEDisplayIconType.DuplicatedObjectItem:
+                            case VEDisplayIconType.Doc_DuplicateComponent:
                                 list = GetData<VEItemListing>(VEPBDocMacroType.PB_GetDuplicatedFunctionObjects.ToString());
                                 break;
-                            case VEDisplayIconType.LargeScriptObjectItem:
+                            case VEDisplayIconType.Doc_LargeScript:
                                 list = GetData<VEItemListing>(VEPBDocMacroType.PB_GetLargeScriptFunctionObjects.ToString());
                                 break;
-                            case VEDisplayIconType.UncommentedObjectItem:
+                            case VEDisplayIconType.Doc_UncommentedScript:
                                 list = GetData<VEItemListing>(VEPBDocMacroType.PB_GetUncommentedScriptsFunctionObject.ToString());
                                 break;
-                            case VEDisplayIconType.EmptyScriptObjectItem:
+                            case VEDisplayIconType.Doc_EmptyMethod:
                                 list = GetData<VEItemListing>(VEPBDocMacroType.PB_GetEmptyMethodsFunctionObject.ToString());
                                 break;
-                            case VEDisplayIconType.UnnamedObjectItem:
+                            case VEDisplayIconType.Doc_NamingConventions:
                                 list = GetData<VEItemListing>(VEPBDocMacroType.PB_GetUnnamedFunctionObjects.ToString());
                                 break;
                         }
@@ -253,22 +253,22 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate
 
                         switch (child.DisplayIcon)
                         {
-                            case VEDisplayIconType.UnusedItem:
+                            case VEDisplayIconType.Doc_UnusedComponent:
                                 list = GetData<VEItemListing>(VEPBDocMacroType.PB_GetUnusedStructures.ToString());
                                 break;
-                            case VEDisplayIconType.DuplicatedObjectItem:
+                            case VEDisplayIconType.Doc_DuplicateComponent:
                                 list = GetData<VEItemListing>(VEPBDocMacroType.PB_GetDuplicatedStructures.ToString());
                                 break;
-                            case VEDisplayIconType.LargeScriptObjectItem:
+                            case VEDisplayIconType.Doc_LargeScript:
                                 list = GetData<VEItemListing>(VEPBDocMacroType.PB_GetLargeScriptStructures.ToString());
                                 break;
-                            case VEDisplayIconType.UncommentedObjectItem:
+                            case VEDisplayIconType.Doc_UncommentedScript:
                                 list = GetData<VEItemListing>(VEPBDocMacroType.PB_GetUncommentedScriptsStructure.ToString());
                                 break;
-                            case VEDisplayIconType.EmptyScriptObjectItem:
+                            case VEDisplayIconType.Doc_EmptyMethod:
                                 list = GetData<VEItemListing>(VEPBDocMacroType.PB_GetEmptyMethodsStructure.ToString());
                                 break;
-                            case VEDisplayIconType.UnnamedObjectItem:
+                            case VEDisplayIconType.Doc_NamingConventions:
                                 list = GetData<VEItemListing>(VEPBDocMacroType.PB_GetUnnamedStructures.ToString());
                                 break;
                         }
@@ -285,29 +285,29 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate
                         }
                     }
                     break;
-                case VEDisplayIconType.PBApplication:
+                case VEDisplayIconType.PBApplicationObject:
                     foreach (VEDocNode child in node.Children)
                     {
                         List<VEItemListing> list = new List<VEItemListing>();
 
                         switch (child.DisplayIcon)
                         {
-                            case VEDisplayIconType.UnusedItem:
+                            case VEDisplayIconType.Doc_UnusedComponent:
                                 list = GetData<VEItemListing>(VEPBDocMacroType.PB_GetUnusedApplicationObjects.ToString());
                                 break;
-                            case VEDisplayIconType.DuplicatedObjectItem:
+                            case VEDisplayIconType.Doc_DuplicateComponent:
                                 list = GetData<VEItemListing>(VEPBDocMacroType.PB_GetDuplicatedApplicationObjects.ToString());
                                 break;
-                            case VEDisplayIconType.LargeScriptObjectItem:
+                            case VEDisplayIconType.Doc_LargeScript:
                                 list = GetData<VEItemListing>(VEPBDocMacroType.PB_GetLargeScriptApplicationObjects.ToString());
                                 break;
-                            case VEDisplayIconType.UncommentedObjectItem:
+                            case VEDisplayIconType.Doc_UncommentedScript:
                                 list = GetData<VEItemListing>(VEPBDocMacroType.PB_GetUncommentedScriptsApplicationObject.ToString());
                                 break;
-                            case VEDisplayIconType.EmptyScriptObjectItem:
+                            case VEDisplayIconType.Doc_EmptyMethod:
                                 list = GetData<VEItemListing>(VEPBDocMacroType.PB_GetEmptyMethodsApplicationObject.ToString());
                                 break;
-                            case VEDisplayIconType.UnnamedObjectItem:
+                            case VEDisplayIconType.Doc_NamingConventions:
                                 list = GetData<VEItemListing>(VEPBDocMacroType.PB_GetUnnamedApplicationObjects.ToString());
                                 break;
                         }
@@ -326,23 +326,23 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate
                     break;
                 // Tables take the DB macro set, which adds missing primary key and index checks.
                 // It does not use the PB macro set.
-                case VEDisplayIconType.DatabaseItem:
+                case VEDisplayIconType.Database:
                     foreach (VEDocNode child in node.Children)
                     {
                         List<VEItemListing> list = new List<VEItemListing>();
 
                         switch (child.DisplayIcon)
                         {
-                            case VEDisplayIconType.MissingPrimaryKey:
+                            case VEDisplayIconType.Doc_MissingPrimaryKey:
                                 list = GetData<VEItemListing>(VEDBDocMacroType.DB_GetMissingPrimaryKey.ToString());
                                 break;
-                            case VEDisplayIconType.MissingIndex:
+                            case VEDisplayIconType.Doc_MissingIndex:
                                 list = GetData<VEItemListing>(VEDBDocMacroType.DB_GetMissingIndexTable.ToString());
                                 break;
-                            case VEDisplayIconType.UnusedIndex:
+                            case VEDisplayIconType.Doc_UnusedIndex:
                                 list = GetData<VEItemListing>(VEDBDocMacroType.DB_GetUnusedIndexTables.ToString());
                                 break;
-                            case VEDisplayIconType.UnusedItem:
+                            case VEDisplayIconType.Doc_UnusedComponent:
                                 list = GetData<VEItemListing>(VEDBDocMacroType.DB_GetUnusedTables.ToString());
                                 break;
                         }
@@ -359,20 +359,20 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate
                         }
                     }
                     break;
-                case VEDisplayIconType.ViewItem:
+                case VEDisplayIconType.DB_View:
                     foreach (VEDocNode child in node.Children)
                     {
                         List<VEItemListing> list = new List<VEItemListing>();
 
                         switch (child.DisplayIcon)
                         {
-                            case VEDisplayIconType.MissingIndex:
+                            case VEDisplayIconType.Doc_MissingIndex:
                                 list = GetData<VEItemListing>(VEDBDocMacroType.DB_GetMissingIndexView.ToString());
                                 break;
-                            case VEDisplayIconType.UnusedItem:
+                            case VEDisplayIconType.Doc_UnusedComponent:
                                 list = GetData<VEItemListing>(VEDBDocMacroType.DB_GetUnusedViews.ToString());
                                 break;
-                            case VEDisplayIconType.UnnamedObjectItem:
+                            case VEDisplayIconType.Doc_NamingConventions:
                                 // The naming convention check for views only reads the TS macro.
                                 list = GetData<VEItemListing>(VEPBDocMacroType.TS_GetViewsNotFollowingNamingConventions.ToString());
                                 break;
@@ -392,29 +392,29 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate
                     break;
                 // The procedure, function and trigger branches use ParameterItem to count unused
                 // variables.
-                case VEDisplayIconType.PBProcedure:
+                case VEDisplayIconType.DB_Procedure:
                     foreach (VEDocNode child in node.Children)
                     {
                         List<VEItemListing> list = new List<VEItemListing>();
 
                         switch (child.DisplayIcon)
                         {
-                            case VEDisplayIconType.UnusedItem:
+                            case VEDisplayIconType.Doc_UnusedComponent:
                                 list = GetData<VEItemListing>(VEPBDocMacroType.Doc_GetUnusedProcedures.ToString());
                                 break;
-                            case VEDisplayIconType.UncommentedObjectItem:
+                            case VEDisplayIconType.Doc_UncommentedScript:
                                 list = GetData<VEItemListing>(VEPBDocMacroType.Doc_GetUncommentedScriptsProcedure.ToString());
                                 break;
-                            case VEDisplayIconType.LargeScriptObjectItem:
+                            case VEDisplayIconType.Doc_LargeScript:
                                 list = GetData<VEItemListing>(VEPBDocMacroType.Doc_GetLargeScriptsProcedure.ToString());
                                 break;
-                            case VEDisplayIconType.EmptyScriptObjectItem:
+                            case VEDisplayIconType.Doc_EmptyMethod:
                                 list = GetData<VEItemListing>(VEPBDocMacroType.Doc_GetEmptyProcedures.ToString());
                                 break;
-                            case VEDisplayIconType.ParameterItem:
+                            case VEDisplayIconType.Doc_UnusedVariables:
                                 list = GetData<VEItemListing>(VEPBDocMacroType.PL_GetUnusedVariablesProcedures.ToString());
                                 break;
-                            case VEDisplayIconType.UnnamedObjectItem:
+                            case VEDisplayIconType.Doc_NamingConventions:
                                 // Naming issues add the PL and TS results together. An item in
                                 // both lists is counted twice, because AddRange does not remove
                                 // duplicates.
@@ -437,29 +437,29 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate
                         }
                     }
                     break;
-                case VEDisplayIconType.PBFor:
+                case VEDisplayIconType.DB_Function:
                     foreach (VEDocNode child in node.Children)
                     {
                         List<VEItemListing> list = new List<VEItemListing>();
 
                         switch (child.DisplayIcon)
                         {
-                            case VEDisplayIconType.UnusedItem:
+                            case VEDisplayIconType.Doc_UnusedComponent:
                                 list = GetData<VEItemListing>(VEPBDocMacroType.Doc_GetUnusedFunctions.ToString());
                                 break;
-                            case VEDisplayIconType.UncommentedObjectItem:
+                            case VEDisplayIconType.Doc_UncommentedScript:
                                 list = GetData<VEItemListing>(VEPBDocMacroType.Doc_GetUncommentedScriptsFunction.ToString());
                                 break;
-                            case VEDisplayIconType.LargeScriptObjectItem:
+                            case VEDisplayIconType.Doc_LargeScript:
                                 list = GetData<VEItemListing>(VEPBDocMacroType.Doc_GetLargeScriptsFunction.ToString());
                                 break;
-                            case VEDisplayIconType.EmptyScriptObjectItem:
+                            case VEDisplayIconType.Doc_EmptyMethod:
                                 list = GetData<VEItemListing>(VEPBDocMacroType.Doc_GetEmptyFunctions.ToString());
                                 break;
-                            case VEDisplayIconType.ParameterItem:
+                            case VEDisplayIconType.Doc_UnusedVariables:
                                 list = GetData<VEItemListing>(VEPBDocMacroType.PL_GetUnusedVariablesFunctions.ToString());
                                 break;
-                            case VEDisplayIconType.UnnamedObjectItem:
+                            case VEDisplayIconType.Doc_NamingConventions:
                                 list = GetData<VEItemListing>(VEPBDocMacroType.PL_GetFunctionsNotFollowingNamingConventions.ToString());
                                 list.AddRange(GetData<VEItemListing>(VEPBDocMacroType.TS_GetFunctionsNotFollowingNamingConventions.ToString()));
                                 break;
@@ -477,29 +477,29 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate
                         }
                     }
                     break;
-                case VEDisplayIconType.PBTrigger:
+                case VEDisplayIconType.DB_Trigger:
                     foreach (VEDocNode child in node.Children)
                     {
                         List<VEItemListing> list = new List<VEItemListing>();
 
                         switch (child.DisplayIcon)
                         {
-                            case VEDisplayIconType.UnusedItem:
+                            case VEDisplayIconType.Doc_UnusedComponent:
                                 list = GetData<VEItemListing>(VEPBDocMacroType.Doc_GetUnusedTriggers.ToString());
                                 break;
-                            case VEDisplayIconType.UncommentedObjectItem:
+                            case VEDisplayIconType.Doc_UncommentedScript:
                                 list = GetData<VEItemListing>(VEPBDocMacroType.Doc_GetUncommentedScriptsTrigger.ToString());
                                 break;
-                            case VEDisplayIconType.LargeScriptObjectItem:
+                            case VEDisplayIconType.Doc_LargeScript:
                                 list = GetData<VEItemListing>(VEPBDocMacroType.Doc_GetLargeScriptsTrigger.ToString());
                                 break;
-                            case VEDisplayIconType.EmptyScriptObjectItem:
+                            case VEDisplayIconType.Doc_EmptyMethod:
                                 list = GetData<VEItemListing>(VEPBDocMacroType.Doc_GetEmptyTriggers.ToString());
                                 break;
-                            case VEDisplayIconType.ParameterItem:
+                            case VEDisplayIconType.Doc_UnusedVariables:
                                 list = GetData<VEItemListing>(VEPBDocMacroType.PL_GetUnusedVariablesTriggers.ToString());
                                 break;
-                            case VEDisplayIconType.UnnamedObjectItem:
+                            case VEDisplayIconType.Doc_NamingConventions:
                                 list = GetData<VEItemListing>(VEPBDocMacroType.PL_GetTriggersNotFollowingNamingConventions.ToString());
                                 list.AddRange(GetData<VEItemListing>(VEPBDocMacroType.TS_GetTriggersNotFollowingNamingConventions.ToString()));
                                 break;
@@ -519,23 +519,23 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate
                     break;
                 // Sequences and types have no empty-script check, and types also have no
                 // large-script check.
-                case VEDisplayIconType.SequenceItem:
+                case VEDisplayIconType.DB_Sequence:
                     foreach (VEDocNode child in node.Children)
                     {
                         List<VEItemListing> list = new List<VEItemListing>();
 
                         switch (child.DisplayIcon)
                         {
-                            case VEDisplayIconType.UnusedItem:
+                            case VEDisplayIconType.Doc_UnusedComponent:
                                 list = GetData<VEItemListing>(VEPBDocMacroType.Doc_GetUnusedSequences.ToString());
                                 break;
-                            case VEDisplayIconType.UncommentedObjectItem:
+                            case VEDisplayIconType.Doc_UncommentedScript:
                                 list = GetData<VEItemListing>(VEPBDocMacroType.Doc_GetUncommentedScriptsSequence.ToString());
                                 break;
-                            case VEDisplayIconType.LargeScriptObjectItem:
+                            case VEDisplayIconType.Doc_LargeScript:
                                 list = GetData<VEItemListing>(VEPBDocMacroType.Doc_GetLargeScriptsSequence.ToString());
                                 break;
-                            case VEDisplayIconType.UnnamedObjectItem:
+                            case VEDisplayIconType.Doc_NamingConventions:
                                 list = GetData<VEItemListing>(VEPBDocMacroType.TS_GetSequencesNotFollowingNamingConventions.ToString());
                                 break;
                         }
@@ -552,20 +552,20 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate
                         }
                     }
                     break;
-                case VEDisplayIconType.UDType:
+                case VEDisplayIconType.DB_Type:
                     foreach (VEDocNode child in node.Children)
                     {
                         List<VEItemListing> list = new List<VEItemListing>();
 
                         switch (child.DisplayIcon)
                         {
-                            case VEDisplayIconType.UnusedItem:
+                            case VEDisplayIconType.Doc_UnusedComponent:
                                 list = GetData<VEItemListing>(VEPBDocMacroType.Doc_GetUnusedTypes.ToString());
                                 break;
-                            case VEDisplayIconType.UncommentedObjectItem:
+                            case VEDisplayIconType.Doc_UncommentedScript:
                                 list = GetData<VEItemListing>(VEPBDocMacroType.Doc_GetUncommentedScriptsType.ToString());
                                 break;
-                            case VEDisplayIconType.UnnamedObjectItem:
+                            case VEDisplayIconType.Doc_NamingConventions:
                                 list = GetData<VEItemListing>(VEPBDocMacroType.TS_GetTypesNotFollowingNamingConventions.ToString());
                                 break;
                         }

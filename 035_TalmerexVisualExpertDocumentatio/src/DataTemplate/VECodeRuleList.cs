@@ -19,7 +19,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate
         public static String TSCodeInspection = "TSCodeInspection";
         public static String CodeInspectionRoot = "CodeInspectionRoot";
 
-        public static new VEDataTemplateType GlobalId = VEDataTemplateType.CodeRuleList;
+        public static new VEDataTemplateType GlobalId = VEDataTemplateType.VECodeRuleListData;
 
         public override VEDataTemplateType Id
         {
@@ -48,13 +48,13 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate
         {
             switch (node.DisplayIcon)
             {
-                case VEDisplayIconType.PBCodeInspection:
+                case VEDisplayIconType.CodeRulesPowerBuilder:
                     // The macro id is the enum member's name as a string, and it is used to find
                     // the cached data file. Renaming the enum member changes which file is read.
                     return GetData<VECodeRuleListingData>(VEPBDocMacroType.CR_GetAllPBCodeRules.ToString());
-                case VEDisplayIconType.TSCodeInspection:
+                case VEDisplayIconType.CodeRulesSqlServer:
                     return GetData<VECodeRuleListingData>(VEPBDocMacroType.CR_GetAllTSCodeRules.ToString());
-                case VEDisplayIconType.PLCodeInspection:
+                case VEDisplayIconType.CodeRulesOracle:
                     return GetData<VECodeRuleListingData>(VEPBDocMacroType.CR_GetAllPLCodeRules.ToString());
                 default:
                     return null;

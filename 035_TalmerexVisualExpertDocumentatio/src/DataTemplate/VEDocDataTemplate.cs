@@ -18,7 +18,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate
         /// </summary>
         public virtual Talmerex.VisualExpert.Common.Model.VEDataTemplateType Id
         {
-            get { return Common.Model.VEDataTemplateType.NONE; }
+            get { return Common.Model.VEDataTemplateType.None; }
         }
 
         /// <summary>

@@ -511,7 +511,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate
 		/// <summary>
 		/// This attribute store identifier VEDataTemplateType of current dataTemplate.
 		/// </summary>
-		public static VEDataTemplateType GlobalId = VEDataTemplateType.ItemList;
+		public static VEDataTemplateType GlobalId = VEDataTemplateType.VEItemListData;
 
 		/// <summary>
 		/// Return for the current dataTemplate the VEDataTemplateType.
@@ -558,36 +558,36 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate
 
 			switch (displayIconType)
 			{
-				case VEDisplayIconType.UncommentedScript:
+				case VEDisplayIconType.Doc_UncommentedScript:
 					description = IsDB ? "VED_DB_Doc_UncommentedScript_Description" : "VED_Doc_UncommentedScript_Description";
 					break;
-				case VEDisplayIconType.UnusedIndex:
+				case VEDisplayIconType.Doc_UnusedIndex:
 					description = "VED_Doc_UnusedIndex_Description";
 					break;
-				case VEDisplayIconType.MissingIndex:
+				case VEDisplayIconType.Doc_MissingIndex:
 					description = "VED_Doc_MissingIndex_Description";
 					break;
-				case VEDisplayIconType.MissingPrimaryKey:
+				case VEDisplayIconType.Doc_MissingPrimaryKey:
 					description = "VED_Doc_MissingPrimaryKey_Description";
 					break;
-				case VEDisplayIconType.UnusedComponent:
+				case VEDisplayIconType.Doc_UnusedComponent:
 					description = "VED_Doc_UnusedComponent_Description";
 					break;
-				case VEDisplayIconType.DuplicateComponent:
+				case VEDisplayIconType.Doc_DuplicateComponent:
 					description = "VED_Doc_DuplicateComponent_Description";
 					break;
-				case VEDisplayIconType.LargeScript:
+				case VEDisplayIconType.Doc_LargeScript:
 					description = IsDB ? "VED_DB_Doc_LargeScript_Description" : "VED_Doc_LargeScript_Description";
 					break;
-				case VEDisplayIconType.EmptyMethod:
+				case VEDisplayIconType.Doc_EmptyMethod:
 					description = IsDB ? "VED_DB_Doc_EmptyMethod_Description" : "VED_Doc_EmptyMethod_Description";
 					break;
-				case VEDisplayIconType.UnusedVariables:
+				case VEDisplayIconType.Doc_UnusedVariables:
 					description = "VED_Doc_UnusedVariables_Description";
 					break;
 				// Among naming findings, only the UnnamedWindow icon maps to the shared
 				// naming-conventions key here.
-				case VEDisplayIconType.UnnamedWindow:
+				case VEDisplayIconType.Doc_NamingConventions:
 					description = "VED_Doc_NamingConventions_Description";
 					break;
 				default:
@@ -608,34 +608,34 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate
 
 			switch (displayIconType)
 			{
-				case VEDisplayIconType.UncommentedScript:
+				case VEDisplayIconType.Doc_UncommentedScript:
 					description = IsDB ? "VED_DB_Doc_UncommentedScript_Review" : "VED_Doc_UncommentedScript_Review";
 					break;
-				case VEDisplayIconType.UnusedIndex:
+				case VEDisplayIconType.Doc_UnusedIndex:
 					description = "VED_Doc_UnusedIndex_Review";
 					break;
-				case VEDisplayIconType.MissingIndex:
+				case VEDisplayIconType.Doc_MissingIndex:
 					description = "VED_Doc_MissingIndex_Review";
 					break;
-				case VEDisplayIconType.MissingPrimaryKey:
+				case VEDisplayIconType.Doc_MissingPrimaryKey:
 					description = "VED_Doc_MissingPrimaryKey_Review";
 					break;
-				case VEDisplayIconType.UnusedComponent:
+				case VEDisplayIconType.Doc_UnusedComponent:
 					description = "VED_Doc_UnusedComponent_Review";
 					break;
-				case VEDisplayIconType.DuplicateComponent:
+				case VEDisplayIconType.Doc_DuplicateComponent:
 					description = "VED_Doc_DuplicateComponent_Review";
 					break;
-				case VEDisplayIconType.LargeScript:
+				case VEDisplayIconType.Doc_LargeScript:
 					description = IsDB ? "VED_DB_Doc_LargeScript_Review" : "VED_Doc_LargeScript_Review";
 					break;
-				case VEDisplayIconType.EmptyMethod:
+				case VEDisplayIconType.Doc_EmptyMethod:
 					description = IsDB ? "VED_DB_Doc_EmptyMethod_Review" : "VED_Doc_EmptyMethod_Review";
 					break;
-				case VEDisplayIconType.UnusedVariables:
+				case VEDisplayIconType.Doc_UnusedVariables:
 					description = "VED_Doc_UnusedVariables_Review";
 					break;
-				case VEDisplayIconType.UnnamedWindow:
+				case VEDisplayIconType.Doc_NamingConventions:
 					description = "VED_Doc_NamingConventions_Review";
 					break;
 			}
@@ -654,28 +654,28 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate
 
 			switch (displayIconType)
 			{
-				case VEDisplayIconType.ApplicationFolder:
+				case VEDisplayIconType.PBRootPBL:
 					pageName = PBLs;
 					break;
-				case VEDisplayIconType.WindowFolder:
+				case VEDisplayIconType.PBRootWindows:
 					pageName = Windows;
 					break;
-				case VEDisplayIconType.UserObjectFolder:
+				case VEDisplayIconType.PBRootUserObject:
 					pageName = UserObjects;
 					break;
-				case VEDisplayIconType.DataWindowFolder:
+				case VEDisplayIconType.PBRootDataWindow:
 					pageName = DataWindows;
 					break;
-				case VEDisplayIconType.MenuFolder:
+				case VEDisplayIconType.PBRootMenu:
 					pageName = Menus;
 					break;
-				case VEDisplayIconType.FunctionObjectFolder:
+				case VEDisplayIconType.PBRootFunctionObject:
 					pageName = FunctionObjects;
 					break;
-				case VEDisplayIconType.StructureFolder:
+				case VEDisplayIconType.PBRootStructure:
 					pageName = Structures;
 					break;
-				case VEDisplayIconType.ApplicationObjectFolder:
+				case VEDisplayIconType.PBRootApplicationObject:
 					pageName = ApplicationObjects;
 					break;
 				case VEDisplayIconType.GlobalVariableFolder:
@@ -690,18 +690,17 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate
 				case VEDisplayIconType.ViewFolder:
 					pageName = Views;
 					break;
-				case VEDisplayIconType.TriggerFolder:
+				case VEDisplayIconType.RootTrigger:
 					pageName = Triggers;
 					break;
 				case VEDisplayIconType.SequenceFolder:
 					pageName = Sequences;
 					break;
-				// This maps the PackageFolder icon, while the listing switch in GetDatas handles
-				// the PackagesFolder icon for packages.
-				case VEDisplayIconType.PackageFolder:
+				// The packages root icon, the one the listing switch in GetDatas also handles.
+				case VEDisplayIconType.RootPackage:
 					pageName = Packages;
 					break;
-				case VEDisplayIconType.ProcedureFolder:
+				case VEDisplayIconType.RootStoredProcedure:
 					pageName = Procedures;
 					break;
 				case VEDisplayIconType.FunctionFolder:
@@ -1192,47 +1191,47 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate
 			// code-review file name that matches none of the keys falls through to here.
 			switch (node.DisplayIcon)
 			{
-				case VEDisplayIconType.UserWindowObject:
+				case VEDisplayIconType.PBUserObject:
 					return this.GetData<VEItemListing>("PB_GetEventsForUserWindowObjects");
-				case VEDisplayIconType.UserWindowFunctionObject:
+				case VEDisplayIconType.PBFunctionObject:
 					return this.GetData<VEItemListing>("PB_GetFunctionsForUserWindowObjects");
-				case VEDisplayIconType.UserObjectFolder:
+				case VEDisplayIconType.PBRootUserObject:
 					return this.GetData<VEItemListing>("PB_GetAllUserobjects");
-				case VEDisplayIconType.WindowFolder:
+				case VEDisplayIconType.PBRootWindows:
 					return this.GetData<VEItemListing>("PB_GetAllWindows");
-				case VEDisplayIconType.DataWindowFolder:
+				case VEDisplayIconType.PBRootDataWindow:
 					return this.GetData<VEItemListing>("PB_GetAllDataWindows");
-				case VEDisplayIconType.MenuFolder:
+				case VEDisplayIconType.PBRootMenu:
 					return this.GetData<VEItemListing>("PB_GetAllMenus");
-				case VEDisplayIconType.StructureFolder:
+				case VEDisplayIconType.PBRootStructure:
 					return this.GetData<VEItemListing>("PB_GetAllStructures");
-				case VEDisplayIconType.ApplicationFolder:
+				case VEDisplayIconType.PBRootPBL:
 					return this.GetData<VEItemListing>("PB_GetPblListForProject");
-				case VEDisplayIconType.ApplicationObjectFolder:
+				case VEDisplayIconType.PBRootApplicationObject:
 					return this.GetData<VEItemListing>("PB_GetAllApplicationObjects");
 				case VEDisplayIconType.GlobalVariableFolder:
 					return this.GetData<VEItemListing>("PB_GetGlobalVariablesForProject");
-				case VEDisplayIconType.FunctionObjectFolder:
+				case VEDisplayIconType.PBRootFunctionObject:
 					return this.GetData<VEItemListing>("PB_GetAllFunctionObjects");
 				case VEDisplayIconType.GlobalFunctionFolder:
 					return this.GetData<VEItemListing>("PB_GetGlobalFunctionsForProject");
-				case VEDisplayIconType.Control:
+				case VEDisplayIconType.PBOmControl:
 					return this.GetData<VEItemListing>("PB_GetControlList");
-				case VEDisplayIconType.DB_Database:
+				case VEDisplayIconType.Database:
 					return this.GetData<VEItemListing>("DB_Doc_GetAllDatabases");
-				case VEDisplayIconType.DB_DatabaseOwner:
+				case VEDisplayIconType.DB_User:
 					return this.GetData<VEItemListing>("DB_Doc_GetAllSchemas");
 				case VEDisplayIconType.TableFolder:
 					return this.GetData<VEItemListing>("DB_GetAllDBTables");
 				case VEDisplayIconType.ViewFolder:
 					return this.GetData<VEItemListing>("DB_GetAllDBViews");
-				case VEDisplayIconType.ProcedureFolder:
+				case VEDisplayIconType.RootStoredProcedure:
 					return this.GetData<VEItemListing>("DB_Doc_GetAllDBProcedures");
 				case VEDisplayIconType.FunctionFolder:
 					return this.GetData<VEItemListing>("DB_Doc_GetAllDBFunctions");
-				case VEDisplayIconType.PackagesFolder:
+				case VEDisplayIconType.RootPackage:
 					return this.GetData<VEItemListing>("Plsql_GetAllPackages");
-				case VEDisplayIconType.TriggerFolder:
+				case VEDisplayIconType.RootTrigger:
 					return this.GetData<VEItemListing>("DB_Doc_GetAllDBTriggers");
 				case VEDisplayIconType.SequenceFolder:
 					return this.GetData<VEItemListing>("DB_Doc_GetAllDBSequences");

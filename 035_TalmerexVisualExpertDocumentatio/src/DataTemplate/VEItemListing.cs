@@ -15,7 +15,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate
         /// Gets the global id for this kind of data.
         /// To use if the Id of the instance is unknown.
         /// </summary>
-        public static VEDataTemplateType GlobalId = VEDataTemplateType.VE_ItemListing;
+        public static VEDataTemplateType GlobalId = VEDataTemplateType.VEItemListingData;
 
         #region IVEDataTemplate Members
 

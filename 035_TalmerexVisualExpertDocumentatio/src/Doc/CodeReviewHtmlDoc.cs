@@ -91,7 +91,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.Doc
         {
             get
             {
-                return VEReportName.CodeReview;
+                return VEReportName.Code_Review;
             }
         }
 
@@ -189,7 +189,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.Doc
             VEItemUI itemToConsider = new VEItemUI();
 
             //Add pbprojects
-            node.ReportTypeId = VEReportType.PowerBuilderCodeReview;
+            node.ReportTypeId = VEReportType.PBMainReviewReport;
             // Priority 10 is set on the local root before any macro fills it, so the children
             // created below are added under an already configured node.
             node.PriorityGeneration = 10;
@@ -208,10 +208,10 @@ namespace Talmerex.VisualExpert.DocumentationV3.Doc
             //Add code inspection
             VEItemUI folderConfig = new VEItemUI();
             folderConfig.Name = "Code Inspection";
-            folderConfig.DisplayIcon = VEDisplayIconType.TreeItemFolderIcon;
+            folderConfig.DisplayIcon = VEDisplayIconType.FileFolder;
             // The node key is the item's hierarchy id with "/" replaced by "_", followed by the
             // code-inspection root key, so the key carries no path separators.
-            VEDocNode rootCodeInspection = node.CreateNode("Code Inspection", VEDisplayIconType.TreeItemFolderIcon, VEReportType.CodeInspectionRoot, folderConfig, itemToConsider.HierarchyId.Replace("/", "_") + VECodeRuleList.CodeInspectionRoot, 3);
+            VEDocNode rootCodeInspection = node.CreateNode("Code Inspection", VEDisplayIconType.FileFolder, VEReportType.VECodeInspectionReport, folderConfig, itemToConsider.HierarchyId.Replace("/", "_") + VECodeRuleList.CodeInspectionRoot, 3);
             rootCodeInspection.DisplayInTreeview = true;
             // When the rules macro adds no children, the "Code Inspection" folder may be removed,
             // so a project without rules shows no empty folder.

@@ -43,7 +43,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.Doc
 
             // The root node is typed as the generic project summary so the project summary report
             // renders it.
-            node.ReportTypeId = VEReportType.GENERIC_PROJECT_SUMMARY;
+            node.ReportTypeId = VEReportType.PSProjectSummaryMain;
             // Generation priority for the root node of this report.
             node.PriorityGeneration = 10;
             // The project summary is filled first, then PowerBuilder projects, then databases;
@@ -141,7 +141,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.Doc
 
         public VEReportName ReportName
         {
-            get { return VEReportName.DocGeneratedByUser; }
+            get { return VEReportName.Reference_documentation; }
         }
 
         /// <summary>

@@ -1679,7 +1679,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.Tools
         {
             StringBuilder sb = new StringBuilder();
             string mainHeader = string.Empty;
-            if (displayIcon == VEDisplayIconType.PBGlobalFunction) {
+            if (displayIcon == VEDisplayIconType.PBFunctionObject) {
                 mainHeader = string.Format(@"<label class='lblSubHeader'>{0}</label><br>", TransMan.GetTranslation("VED_GlobalFuncExplaination", "This global function is used by the methods listed in the matrix below:"));
             }
             else {
@@ -1985,7 +1985,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.Tools
                                     ", TransMan.GetTranslation("VED_NoData", "No Data"));
             }
             else {
-                if (type == VEItemType.DBSynonym) {
+                if (type == VEItemType.DB_Synonym) {
                     sb.AppendFormat(@"
                                     <tr>
                                         <th>
@@ -2887,7 +2887,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.Tools
             StringBuilder sb = new StringBuilder();
             sb.AppendFormat(@"<label class='lblHeader'>{0}</label><br>", TransMan.GetTranslation("VED_Columns", "Columns"));
             if (columns.Count > 0) {
-                if (type == VEItemType.DBSynonym) {
+                if (type == VEItemType.DB_Synonym) {
                     sb.AppendFormat(@"<table>
                                 <thead>
                                     <tr>
@@ -3268,11 +3268,11 @@ namespace Talmerex.VisualExpert.DocumentationV3.Tools
         {
             switch (displayIconType)
             {
-                case VEDisplayIconType.CodeInspectionPBCat:
+                case VEDisplayIconType.PBCodeRule:
                     return VECodeRuleList.PBCodeInspection;
-                case VEDisplayIconType.CodeInspectionPLCat:
+                case VEDisplayIconType.PL_CodeRule:
                     return VECodeRuleList.PLCodeInspection;
-                case VEDisplayIconType.CodeInspectionTSCat:
+                case VEDisplayIconType.TS_CodeRule:
                     return VECodeRuleList.TSCodeInspection;
                 default:
                     return string.Empty;

@@ -714,7 +714,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.Tools
                 case VEDisplayIconType.PBLocalFunction:
                     break;
 
-                case VEDisplayIconType.PBLocalVariable:
+                case VEDisplayIconType.PBLocalVar:
                     break;
 
                 case VEDisplayIconType.PBMissingObjectInLibrary:

@@ -23,12 +23,12 @@ namespace Talmerex.VisualExpert.DocumentationV3.Translation
         {
             switch (VEUserLanguage.CurrentLanguage)
             {
-                case UserLanguage.French:
+                case UserLanguage.FR:
                     return new ResourceManager("Talmerex.VisualExpert.DocumentationV3.Translation.LanguageTranslationResources.FrenchTranslation",
                                                typeof(FrenchTranslation).Assembly);
-                case UserLanguage.Japanese:
+                case UserLanguage.JA:
                     return new ResourceManager("Talmerex.VisualExpert.DocumentationV3.Translation.LanguageTranslationResources.JapaneseTranslation", typeof(JapaneseTranslation).Assembly);
-                case UserLanguage.Spanish:
+                case UserLanguage.ES:
                     return new ResourceManager("Talmerex.VisualExpert.DocumentationV3.Translation.LanguageTranslationResources.SpanishTranslation", typeof(SpanishTranslation).Assembly);
                 default:
                     return new ResourceManager("Talmerex.VisualExpert.DocumentationV3.Translation.LanguageTranslationResources.EnglishTranslation", typeof(EnglishTranslation).Assembly);

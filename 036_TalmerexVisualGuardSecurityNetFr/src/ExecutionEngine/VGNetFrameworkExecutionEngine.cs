@@ -47,7 +47,7 @@ namespace Talmerex.VisualGuard.Security.NetFramework.ExecutionEngine
         {
             get
             {
-                return VGExecutionEngineType.Windows;
+                return VGExecutionEngineType.VGNetFrameworkExecutionEngine;
             }
         }
 

@@ -96,7 +96,7 @@ namespace Talmerex.VisualGuard.Security.NetFramework.ExecutionEngine
     /// all other calls are run on the stored real object.
     /// </summary>
     [EditorBrowsable(EditorBrowsableState.Never)]
-    public class InterceptorSink : IClientChannelSink
+    public class InterceptorSink : IClientChannelSink, IMessageSink
     {
         // Well-known URI for remote activation
         private const string _remoteActivationUri = "VGI/RemoteActivationService.rem";

@@ -1,5 +1,6 @@
 using System;
 using Talmerex.VisualGuard.Security.Common.PlatformPlugIns.Interfaces;
+using Loader = Talmerex.VisualGuard.Security.AssemblySystem.AppDomainSystem.VGAppDomain.Loader;
 
 namespace Talmerex.VisualGuard.Security.NetFramework.PlatformPlugIns
 {

@@ -571,7 +571,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                         case VEItemType.DllItem:
                             AddOrUpdateDllItem(dllRootNode, parserItem);
                             break;
-                        case VEItemType.VirtualItem:
+                        case VEItemType.Virtual:
                             // The child index is read before the Add, so it equals the new item's
                             // zero-based position; with three children already under the virtual
                             // root, this item gets index 3.

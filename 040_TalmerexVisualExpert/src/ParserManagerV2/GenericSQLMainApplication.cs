@@ -280,7 +280,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
             {
                 case VEItemType.Database:
                     return VELinkType.Database_Reference;
-                case VEItemType.DBDefinedType:
+                case VEItemType.DB_Type:
                     return VELinkType.DatabaseObject_Reference;
                 case VEItemType.DB_Function:
                     return VELinkType.StoredProcedure_Reference;

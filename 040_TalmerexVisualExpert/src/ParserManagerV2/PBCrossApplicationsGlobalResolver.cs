@@ -207,17 +207,17 @@ namespace Talmerex.VisualExpert.ParserManagerV2
             VELinkType? type = null;
             switch (itemGroup.Key.ToLower()) {
                 case "insertrow":
-                    type = VELinkType.ItemCreation;
+                    type = VELinkType.PBDWCREATEReference;
                     break;
                 case "update":
-                    type = VELinkType.ItemModification;
+                    type = VELinkType.PBDWUPDATEReference;
                     break;
                 case "deleterow":
-                    type = VELinkType.ItemDeletion;
+                    type = VELinkType.PBDWDELETEReference;
                     break;
                 case "retrieve":
                 case "reselectrow":
-                    type = VELinkType.ItemReference;
+                    type = VELinkType.PBDWREADReference;
                     break;
                 default:
                     return;
@@ -1913,7 +1913,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                 return true;
             }
             else {
-                if (link.TypeOfLink == VELinkType.PBFunction || link.TypeOfLink == VELinkType.PBFunction) {
+                if (link.TypeOfLink == VELinkType.PBFunction || link.TypeOfLink == VELinkType.PBMethod) {
                     VEPowerBuilderSystemFunction systemReference;
                     if (SystemFunctions.Functions.TryGetValue(link.Name, out systemReference)) {
                         SetLinks(list, systemReference, link.TypeOfLink);
@@ -1941,7 +1941,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
             switch (link.TypeOfLink) {
                 case VELinkType.CodeRule:
                     return ResolveReferenceInSystemTypes(list, link, systemType);
-                case VELinkType.PBFunction:
+                case VELinkType.PBMethod:
                     return ResolveMethodInSystemTypes(list, link, systemType);
                 case VELinkType.PBEvent:
                     return ResolveEventInSystemTypes(list, link, systemType);

@@ -628,7 +628,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                         link.Source = attrib;
                         // Unresolved references are marked with an unknown destination type so
                         // that they are resolved at the global level.
-                        link.DestinationType = VEItemType.UnknownItem;
+                        link.DestinationType = VEItemType.Unknown;
                     }
 
                     List<VEPowerBuilderLink> links;
@@ -697,7 +697,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
 
             var DataSource = new VEPowerBuilderObjectItem();
             DataSource.Name = "Retrieve SQL";
-            DataSource.Type = VEItemType.PBSqlStatement;
+            DataSource.Type = VEItemType.PBSql;
             DataSource.ParserId = ParserExtensions.GenerateID(Component.ParserId, DataSource.Name);
             // The hierarchy id uses the current child count as the next slot, so this item is
             // placed after the component's existing children without being added to them.
@@ -975,7 +975,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                 {
                     Source = arg.SourceItem,
                     Destination = colItem,
-                    DestinationType = VEItemType.UIColumn,
+                    DestinationType = VEItemType.PBDWColumnUI,
                     SourceCodeExtractedId = arg.SourceItem.SourceCodeExtractedId,
                     StartIndex = token.Start.StartIndex + 1,
                     EndIndex = (token.Stop ?? token.Start).StopIndex - 1,

@@ -196,7 +196,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                         VEPowerBuilderLink parentLink = link.Parameters[0];
 
                         if (link.Previous == null &&
-                            link.Destination.Type != VEItemType.UnknownItem)
+                            link.Destination.Type != VEItemType.Unknown)
                         {
                             if (!parentLink.IsDerivableFromWindow())
                             {
@@ -437,7 +437,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
             do {
                 if(!link.IsResolved) {
                     switch(link.TypeOfLink) {
-                        case VELinkType.PBMethod:
+                        case VELinkType.PBEvent:
                             // MethodCall stands for an event call, so it is routed to the event
                             // resolver.
                             if (!this.ResolveDependantEvent(links, link, level))
@@ -525,7 +525,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
             {
                 // Members of an unknown type cannot be found, so this link and the rest of the
                 // chain become placeholders.
-                if (parentType.Type == VEItemType.UnknownItem)
+                if (parentType.Type == VEItemType.Unknown)
                 {
                     CreateVirtualItems(links, link, level);
                     return false;
@@ -612,7 +612,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                             // Example: application 'app' and syntax value 'd_emp' give the key
                             // GenerateID("app", "d_emp"). TryGetValue writes null when the key is
                             // missing, which is then handled by the fallback below.
-                            string dwApplicationKey = Parser.ParserExtensions.GenerateID(Data.Application.Name, value);
+                            string dwApplicationKey = ParserExtensions.GenerateID(Data.Application.Name, value);
                             Data.Application.Children.TryGetValue(dwApplicationKey, out dobjectTypeFinded);
                         }
                     }
@@ -707,7 +707,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                         if (dwPBObject != null)
                         {
                             string value = dwPBObject.Value;
-                            string dwApplicationKey = Parser.ParserExtensions.GenerateID(Data.Application.Name, value);
+                            string dwApplicationKey = ParserExtensions.GenerateID(Data.Application.Name, value);
                             Data.Application.Children.TryGetValue(dwApplicationKey, out dobjectTypeFinded);
                         }
                     }
@@ -1091,7 +1091,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
 
             if (parentType != null)
             {
-                if (parentType.Type == VEItemType.UnknownItem)
+                if (parentType.Type == VEItemType.Unknown)
                 {
                     this.CreateVirtualItems(links, link, level);
                     return false;
@@ -1173,8 +1173,8 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                     var dwSyntax = targetItem.Attributes.Where(a => a.AttributeType == VEAttributeType.DataWindowSyntaxAttribute).FirstOrDefault();
 
                     if(dwSyntax != null) {
-                        String extApplicationKey = Parser.ParserExtensions.GenerateID(this.Data.GlobalApplication.ParserId, dwSyntax.Value);
-                        String extElementKey = Parser.ParserExtensions.GenerateID(extApplicationKey, parameterLink.Name);
+                        String extApplicationKey = ParserExtensions.GenerateID(this.Data.GlobalApplication.ParserId, dwSyntax.Value);
+                        String extElementKey = ParserExtensions.GenerateID(extApplicationKey, parameterLink.Name);
 
                         VEPowerBuilderObjectItem extColumn;
 
@@ -1205,8 +1205,8 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                         var destPBDataObject = destinationTarget.Attributes.Where(a => a.AttributeType == VEAttributeType.DataWindowSyntaxAttribute).FirstOrDefault();
 
                         if(sourcePBDataObject != null && destPBDataObject != null) {
-                            String sourceDataObjectKey = Parser.ParserExtensions.GenerateID(this.Data.GlobalApplication.ParserId, sourcePBDataObject.Value);
-                            String destDataObjectKey = Parser.ParserExtensions.GenerateID(this.Data.GlobalApplication.ParserId, destPBDataObject.Value);
+                            String sourceDataObjectKey = ParserExtensions.GenerateID(this.Data.GlobalApplication.ParserId, sourcePBDataObject.Value);
+                            String destDataObjectKey = ParserExtensions.GenerateID(this.Data.GlobalApplication.ParserId, destPBDataObject.Value);
 
                             VEPowerBuilderObjectItem extSourceDataWindow, extDestDataWindow;
 
@@ -1436,7 +1436,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
 
             if (parentType != null)
             {
-                if (parentType.Type == VEItemType.UnknownItem)
+                if (parentType.Type == VEItemType.Unknown)
                 {
                     this.CreateVirtualItems(links, link, level);
                     return false;
@@ -1467,7 +1467,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
 
             SetDependantLink(link, type);
 
-            SetDependantLinks(links, link, type, VELinkType.PBMethod, level);
+            SetDependantLinks(links, link, type, VELinkType.PBEvent, level);
 
             return true;
         }
@@ -1646,7 +1646,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                 case VELinkType.ReturnType:
                     this.ResolveType(links, link);
                     break;
-                case VELinkType.PBMethod:
+                case VELinkType.PBEvent:
                     this.ResolveEvent(links, link);
                     break;
                 case VELinkType.PBFunction:
@@ -1690,7 +1690,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                 Data.GlobalDeclarations.TryGetValue(parentKey, out typeItem);
 
                 while(typeItem != null) {
-                    parentKey = Parser.ParserExtensions.GenerateID(typeItem.ParserId, link.Name + "&type");
+                    parentKey = ParserExtensions.GenerateID(typeItem.ParserId, link.Name + "&type");
 
                     VEParserItemBase finalParserItem;
 
@@ -1807,7 +1807,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
         private bool ResolveReferenceInSharedVariables(List<VEPowerBuilderLink> list, VEPowerBuilderLink link) {
             VEPowerBuilderObjectItem component = Components[link.SourceCodeExtractedId];
             VEParserItemBase variable;
-            string key = Parser.ParserExtensions.GenerateID(component.ParserId, link.Name);
+            string key = ParserExtensions.GenerateID(component.ParserId, link.Name);
             if(component.Children.TryGetValue(key, out variable)) {
                 this.SetLinksBySource(list, link, variable, VELinkType.CodeRule);
                 return true;
@@ -1896,7 +1896,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
         {
             // Skips placeholders. Only a real DataObject property can lead to a data window that
             // exists.
-            if (link.Destination.Type == VEItemType.UnknownItem) return;
+            if (link.Destination.Type == VEItemType.Unknown) return;
             if (link.Name.IsDataObject())
             {
                 this.ResolveDynamicDataObjectReference(list, link);
@@ -1980,7 +1980,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
         private VEPowerBuilderItem FindDataWindow(VEPowerBuilderLink dwLink)
         {
             VEParserItemBase dwItem;
-            string key0 = Parser.ParserExtensions.GenerateID(Data.GlobalApplication.Name, dwLink.Name);
+            string key0 = ParserExtensions.GenerateID(Data.GlobalApplication.Name, dwLink.Name);
             if (Data.GlobalApplication.Children.TryGetValue(key0, out dwItem))
             {
                 return dwItem as VEPowerBuilderItem;
@@ -2019,7 +2019,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                 if(ancestorOfDataWindow.IsDerivable("datawindow") || ancestorOfDataWindow.IsDerivable("datastore")) {
                     VEParserItemBase dataObject = null;
 
-                    String key = Parser.ParserExtensions.GenerateID(Data.Application.Name, link.LinkID);
+                    String key = ParserExtensions.GenerateID(Data.Application.Name, link.LinkID);
 
                     if(Data.Application.Children.TryGetValue(key, out dataObject)) {
                         link.Destination = dataObject;
@@ -2056,7 +2056,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                     item = FindEventInOverloads(item);
 
                     if(item != null) {
-                        SetLinksBySource(list, link, item, VELinkType.PBMethod);
+                        SetLinksBySource(list, link, item, VELinkType.PBEvent);
 
                         return true;
                     }
@@ -2092,7 +2092,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
             VEPowerBuilderSystemEvent systemEvent;
 
             if(ancestor.Events.TryGetValue(link.LinkID, out systemEvent)) {
-                SetLinksBySource(list, link, systemEvent, VELinkType.PBMethod);
+                SetLinksBySource(list, link, systemEvent, VELinkType.PBEvent);
                 return true;
             }
             return false;
@@ -2429,7 +2429,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                     return this.ResolveReferenceInSystemTypes(list, link, systemType);
                 case VELinkType.PBMethod:
                     return this.ResolveMethodInSystemTypes(list, link, systemType);
-                case VELinkType.PBMethod:
+                case VELinkType.PBEvent:
                     return this.ResolveEventInSystemTypes(list, link, systemType);
                 case VELinkType.PBFunction:
                     return this.ResolveFunctionInSystemTypes(list, link, systemType);
@@ -2476,7 +2476,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
             string key = link.Name;
 
             if(systemType.SystemAttributes.TryGetValue(key, out systemAttribute)) {
-                SetLinks(list, systemAttribute, VELinkType.PBMethod);
+                SetLinks(list, systemAttribute, VELinkType.PBEvent);
                 return true;
             }
 

@@ -345,9 +345,9 @@ namespace Talmerex.VisualExpert.ParserManagerV2
         {
             switch (type.Type)
             {
-                case VEItemType.InstanceVariable:
+                case VEItemType.PBVariable:
                 case VEItemType.SharedVariable:
-                case VEItemType.GlobalStructure:
+                case VEItemType.PBStructure:
                     return true;
 
                 default:

@@ -346,7 +346,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
         {
             switch (type.Type)
             {
-                case VEItemType.InstanceVariable:
+                case VEItemType.PBVariable:
                 case VEItemType.SharedVariable:
                 case VEItemType.StructVariable:
                     return true;

@@ -296,7 +296,7 @@ public class PBTypeSystem
             VEParserItemBase child = pair.Value;
             // The parameter's Ancestor, its declared type, is added rather than the declaration
             // symbol.
-            if (child.Type == VEItemType.PBMethodParameterDeclarationSymbol)
+            if (child.Type == VEItemType.PBParameter)
                 parameters.Add((child as VEPowerBuilderItem).Ancestor);
         }
 
@@ -309,7 +309,7 @@ public class PBTypeSystem
         foreach (KeyValuePair<string, VEParserItemBase> pair in method.Children)
         {
             VEParserItemBase child = pair.Value;
-            if (child.Type == VEItemType.PBMethodParameterDeclarationSymbol)
+            if (child.Type == VEItemType.PBParameter)
                 parameters.Add(child as VEPowerBuilderItem);
         }
 
@@ -337,9 +337,9 @@ public class PBTypeSystem
             var destinationLinkedItem = parameterLink.Destination as VEPowerBuilderItem;
             // Virtual items stand for their own type. A literal-array link yields the virtual
             // item's Ancestor instead.
-            if (destinationLinkedItem.Type == VEItemType.PBVirtualItem)
+            if (destinationLinkedItem.Type == VEItemType.Virtual)
             {
-                if (parameterLink.TypeOfLink == VEItemType.PBLiteralItemArray)
+                if (parameterLink.TypeOfLink == VELinkType.PBLiteralItemArray)
                     list.Add(destinationLinkedItem.Ancestor);
                 else
                     list.Add(destinationLinkedItem);
@@ -581,8 +581,8 @@ public class PBTypeSystem
     {
         // Only the count of sourceMethod's parameters is checked; a target with fewer parameters
         // throws, and extra target parameters are ignored.
-        var sourceParameters = sourceMethod.Children.Values.Where(v => v.Type == VEItemType.PBMethodParameterDeclarationSymbol).ToList();
-        var targetParameters = targetMethod.Children.Values.Where(v => v.Type == VEItemType.PBMethodParameterDeclarationSymbol).ToList();
+        var sourceParameters = sourceMethod.Children.Values.Where(v => v.Type == VEItemType.PBParameter).ToList();
+        var targetParameters = targetMethod.Children.Values.Where(v => v.Type == VEItemType.PBParameter).ToList();
 
         for (var i = 0; i < sourceParameters.Count; i++)
         {

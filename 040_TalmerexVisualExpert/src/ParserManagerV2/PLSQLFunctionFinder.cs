@@ -279,7 +279,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
         {
             return
                 // item has not been extracted.
-                item.Type == VEItemType.VirtualItem ||
+                item.Type == VEItemType.Virtual ||
 
                 // item was not extracted from any source code.
 

@@ -632,15 +632,15 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                     }
                 case PBTypeReader.e_PbType_USERVISUALOBJECT:
                     {
-                        return VEItemType.VisualUserObject;
+                        return VEItemType.PBUserObject;
                     }
                 case PBTypeReader.e_PbType_INHERITEDVISUALOBJECT:
                     {
-                        return VEItemType.VisualUserObjectInherited;
+                        return VEItemType.PBUserObject;
                     }
                 case PBTypeReader.e_PbType_INHERITEDINVOBJECT:
                     {
-                        return VEItemType.UserObjectInherited;
+                        return VEItemType.PBUserObject;
                     }
                 case PBTypeReader.e_PbType_DATAWINDOW:
                     {

@@ -123,7 +123,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
             this.GlobalVariables = new Dictionary<string, VEPowerBuilderObjectItem>(StringComparer.OrdinalIgnoreCase);
             this.GlobalExceptionReferences = new Dictionary<string, List<VEExceptionLink>>(StringComparer.OrdinalIgnoreCase);
             Literals = new List<VELink>();
-            this.GlobalApplication.Type = VEItemType.PowerBuilderSousApplication;
+            this.GlobalApplication.Type = VEItemType.PBApplicationObject;
             // Components starts empty. PowerBuilderTypes and PreviousAnalyzeResults stay null
             // until InitializeDataStructures is called.
             this.GlobalDeclarations.Add( this.GlobalApplication.ParserId, this.GlobalApplication );
@@ -556,15 +556,15 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                 switch(item.Type)
                 {
                     case VEItemType.PBStructure:
-                    case VEItemType.PowerBuilderVisualControl:
+                    case VEItemType.PBControl:
                     case VEItemType.PBMenu:
                     case VEItemType.PowerBuilderStructuretype:
                     case VEItemType.PowerBuilderUserType:
                     case VEItemType.PowerBuilderBasicNonvisualObject:
                     case VEItemType.PowerBuilderBasicVisualObject:
-                    case VEItemType.PowerBuilderNvoObject:
+                    case VEItemType.PBNonVisualObject:
                     case VEItemType.PowerBuilderUserNonvisualObject:
-                    case VEItemType.PowerBuilderUserVisualObject:
+                    case VEItemType.PBUserObject:
                     case VEItemType.PowerBuilderVisualObject:
                     case VEItemType.PowerBuilderToolbar:
                     case VEItemType.PowerBuilderRemoteExternalExceptionObject:
@@ -586,22 +586,22 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                     case VEItemType.PBStaticText:
                     case VEItemType.PowerBuilderUserControl:
                     case VEItemType.PBVscrollbar:
-                    case VEItemType.PowerBuilderMultiLineListBox:
+                    case VEItemType.PBListbox:
                     case VEItemType.PowerBuilderMailBatch:
                     case VEItemType.PowerBuilderMailSession:
                     case VEItemType.PowerBuilderMessage:
                     case VEItemType.PowerBuilderProfile:
                     case VEItemType.PowerBuilderZIPPerson:
                     case VEItemType.PowerBuilderAnimatedButton:
-                    case VEItemType.PowerBuilderCalendar:
+                    case VEItemType.PBMonthCalendar:
                     case VEItemType.PBDropdownListbox:
                     case VEItemType.PBEditMask:
                     case VEItemType.PowerBuilderHTMLUserVisualObject:
                     case VEItemType.PowerBuilderLinkedList:
                     case VEItemType.PBListView:
                     case VEItemType.PowerBuilderODBCQueueTransaction:
-                    case VEItemType.PowerBuilderOLEEmbedded:
-                    case VEItemType.PowerBuilderOLELinked:
+                    case VEItemType.PBOmEmbeddedControl:
+                    case VEItemType.PBOleControl:
                     case VEItemType.PowerBuilderPicCaptionButton:
                     case VEItemType.PowerBuilderPicHyperLink:
                     case VEItemType.PBPictureListbox:
@@ -613,7 +613,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                     case VEItemType.PowerBuilderTabPage:
                     case VEItemType.PowerBuilderCodeBUtton:
                     case VEItemType.PowerBuilderCommPort:
-                    case VEItemType.PowerBuilderDataPipeLine:
+                    case VEItemType.PBPipeLine:
                     case VEItemType.PBDataStore:
                     case VEItemType.PowerBuilderDateColumn:
                     case VEItemType.PowerBuilderDropDownDateWithTime:
@@ -785,7 +785,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
         /// </summary>
         internal void SetParametersEx(List<VEPowerBuilderLink> links)
         {
-            List<VEPowerBuilderLink> paramLinks = links.Where( x => x.DestinationType == VEItemType.PowerBuilderRoutineArgument ).ToList();
+            List<VEPowerBuilderLink> paramLinks = links.Where( x => x.DestinationType == VEItemType.PBParameter ).ToList();
             foreach ( VEPowerBuilderLink paramLink in paramLinks )
             {
                 VEParameterLinkInfo paramLinkInfo = new VEParameterLinkInfo();
@@ -827,7 +827,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
         /// </summary>
         public void SetParameters(List<VEPowerBuilderLink> links)
         {
-            List<VEPowerBuilderLink> paramLinks = links.Where( x => x.DestinationType == VEItemType.PowerBuilderRoutineArgument ).ToList();
+            List<VEPowerBuilderLink> paramLinks = links.Where( x => x.DestinationType == VEItemType.PBParameter ).ToList();
             foreach ( VEPowerBuilderLink paramLink in paramLinks )
             {
                 VEParameterLinkInfo paramLinkInfo = new VEParameterLinkInfo();
@@ -895,7 +895,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                 if ( paramLink.Previous == null )
                     continue;
 
-                if ( paramLink.Previous.DestinationType != VEItemType.PowerBuilderRoutineArgument )
+                if ( paramLink.Previous.DestinationType != VEItemType.PBParameter )
                     continue;
 
                 // The last link of the chain carries the call source, so its source ParserId is
@@ -1068,7 +1068,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
         {
             // Links of unknown type are treated as literals. One whose destination derives from
             // string is quoted, so a Name of abc gives 'abc'. Any other name is returned as it is.
-            if ( paramLink.TypeOfLink == VEItemType.PowerBuilderUnknown ) // literal ?
+            if ( paramLink.TypeOfLink == VELinkType.PBDataType ) // literal ?
             {
                 VEPowerBuilderItem destination = paramLink.Destination as VEPowerBuilderItem;
                 if ( destination == null )

@@ -265,12 +265,12 @@ namespace Talmerex.VisualExpert.ParserManagerV2
             {
                 case VEItemType.DataObject:
                 case VEItemType.ClassDefinition:
-                case VEItemType.MenuDefinition:
+                case VEItemType.PBMenu:
                 case VEItemType.PBUserObject:
                 case VEItemType.PBWindow:
                 case VEItemType.PBDataWindow:
                 case VEItemType.CustomVisualObject:
-                case VEItemType.StructDefinition:
+                case VEItemType.PBStructure:
                 case VEItemType.Application:
                     return true;
             }

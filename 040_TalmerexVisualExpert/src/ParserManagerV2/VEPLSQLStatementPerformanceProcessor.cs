@@ -220,12 +220,12 @@ namespace Talmerex.VisualExpert.ParserManagerV2
             {
                 case VEItemType.PL_Variable:
                 case VEItemType.PL_Parameter:
-                case VEItemType.PL_Cursor:
-                case VEItemType.PL_Package:
-                case VEItemType.PL_PackageBody:
-                case VEItemType.PL_View:
-                case VEItemType.PL_Table:
-                case VEItemType.PL_Type:
+                case VEItemType.PLSQL_CURSOR_PARAMETER:
+                case VEItemType.PLSQL_PACKAGE_ATTRIBUTE:
+                case VEItemType.PLSQL_PACKAGE_BODY_ATTRIBUTE:
+                case VEItemType.PLSQL_VIEW_ATTRIBUTE:
+                case VEItemType.PL_Column:
+                case VEItemType.PLSQL_TYPE_ATTRIBUTE:
                     return true;
             }
             return false;
@@ -535,10 +535,10 @@ namespace Talmerex.VisualExpert.ParserManagerV2
 
             switch (item.Type)
             {
-                case VEItemType.PL_Package:
-                case VEItemType.PLSQL_PACKAGE_BODY_FUNCTION:
+                case VEItemType.PLSQL_PACKAGE_FUNCTION:
+                case VEItemType.PL_FunctionBody:
                 case VEItemType.PLSQL_PACKAGE_PROCEDURE:
-                case VEItemType.PLSQL_PACKAGE_BODY_PROCEDURE:
+                case VEItemType.PL_ProcedureBody:
                 case VEItemType.PL_Function:
                 case VEItemType.PL_Procedure:
                 case VEItemType.PL_Trigger:
@@ -548,7 +548,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                 case VEItemType.PLSQL_STANDALONE_LOCAL_PACKAGE_PROCEDURE:
                 case VEItemType.PL_Cursor:
                 case VEItemType.PLSQL_PACKAGE_CURSOR:
-                case VEItemType.PL_PackageBody:
+                case VEItemType.PLSQL_PACKAGE_BODY_CURSOR:
                 case VEItemType.SQL_STATEMENT:
                     return true;
             }
@@ -569,10 +569,10 @@ namespace Talmerex.VisualExpert.ParserManagerV2
 
             switch (item.Type)
             {
-                case VEItemType.PL_Package:
-                case VEItemType.PLSQL_PACKAGE_BODY_FUNCTION:
+                case VEItemType.PLSQL_PACKAGE_FUNCTION:
+                case VEItemType.PL_FunctionBody:
                 case VEItemType.PLSQL_PACKAGE_PROCEDURE:
-                case VEItemType.PLSQL_PACKAGE_BODY_PROCEDURE:
+                case VEItemType.PL_ProcedureBody:
                 case VEItemType.PL_Function:
                 case VEItemType.PL_Procedure:
                 case VEItemType.PLSQL_STANDALONE_LOCAL_FUNCTION:
@@ -597,7 +597,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
             {
                 case VEItemType.PL_Cursor:
                 case VEItemType.PLSQL_PACKAGE_CURSOR:
-                case VEItemType.PL_PackageBody:
+                case VEItemType.PLSQL_PACKAGE_BODY_CURSOR:
                 case VEItemType.SQL_STATEMENT:
                 case VEItemType.PLSQL_STANDALONE_LOCAL_PROCEDURE:
                 case VEItemType.PLSQL_STANDALONE_LOCAL_PACKAGE_FUNCTION:

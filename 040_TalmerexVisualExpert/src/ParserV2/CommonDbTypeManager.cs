@@ -19,8 +19,8 @@ namespace Talmerex.VisualExpert.ParserV2
 			switch (itemType)
 			{
 				case VEItemType.FakeOracleServer:
-				case VEItemType.OracleSp:
-				case VEItemType.MySqlSp:
+				case VEItemType.PL_Server:
+				case VEItemType.GenericServer:
 				case VEItemType.TS_Server:
 					result = true;
 					break;
@@ -39,7 +39,7 @@ namespace Talmerex.VisualExpert.ParserV2
 			{
 				case VEItemType.FakeOracleDatabase:
 				case VEItemType.OracleDatabaseInstance:
-				case VEItemType.MySqlDatabase:
+				case VEItemType.GenericDatabase:
 				case VEItemType.TS_Database:
 					result = true;
 					break;
@@ -59,7 +59,7 @@ namespace Talmerex.VisualExpert.ParserV2
 			{
 				case VEItemType.FakeOracleUser:
 				case VEItemType.PL_Database:
-				case VEItemType.MySqlSchema:
+				case VEItemType.GenericSchema:
 				case VEItemType.PL_User:
 				case VEItemType.OracleDatabaseUser:
 				case VEItemType.TS_Schema:
@@ -99,7 +99,7 @@ namespace Talmerex.VisualExpert.ParserV2
 				case VEItemType.PL_DatabaseLink:
 
 				// Mysql
-				case VEItemType.MySqlTable:
+				case VEItemType.GenericTable:
 
 				// SqlServer
 				case VEItemType.TS_Table:
@@ -133,7 +133,7 @@ namespace Talmerex.VisualExpert.ParserV2
 			{
 				case VEItemType.Column:
 				case VEItemType.PL_Column:
-				case VEItemType.MySqlTableColumn:
+				case VEItemType.GenericColumn:
 				case VEItemType.SqlServerTableColumn:
 				case VEItemType.TS_Column:
 					return true;
@@ -157,15 +157,15 @@ namespace Talmerex.VisualExpert.ParserV2
 					return DBItemGroup.Application;
 				// Serveurs
 				case VEItemType.FakeOracleServer:
-				case VEItemType.OracleSp:
-				case VEItemType.MySqlSp:
+				case VEItemType.PL_Server:
+				case VEItemType.GenericServer:
 				case VEItemType.TS_Server:
 					return DBItemGroup.Servers;
 
 				// Bases
 				case VEItemType.FakeOracleDatabase:
 				case VEItemType.OracleDatabaseInstance:
-				case VEItemType.MySqlDatabase:
+				case VEItemType.GenericDatabase:
 				case VEItemType.TS_Database:
 					return DBItemGroup.Databases;
 
@@ -174,7 +174,7 @@ namespace Talmerex.VisualExpert.ParserV2
 				case VEItemType.PL_Database:
 				case VEItemType.PL_User:
 				case VEItemType.OracleDatabaseUser:
-				case VEItemType.MySqlSchema:
+				case VEItemType.GenericSchema:
 				case VEItemType.TS_Schema:
 				// SqlServerDatabaseRoot and SqlServerUser count as schemas here, but IsSchema
 				// returns false for them, so grouping and the IsSchema test disagree for these two
@@ -203,7 +203,7 @@ namespace Talmerex.VisualExpert.ParserV2
 				case VEItemType.OraclePublicSynonym:
 				case VEItemType.PL_View:
 				case VEItemType.PL_DatabaseLink:
-				case VEItemType.MySqlTable:
+				case VEItemType.GenericTable:
 				case VEItemType.TS_Table:
 				case VEItemType.TS_View:
 				case VEItemType.TS_Procedure:
@@ -226,7 +226,7 @@ namespace Talmerex.VisualExpert.ParserV2
 
 				case VEItemType.Column:
 				case VEItemType.PL_Column:
-				case VEItemType.MySqlTableColumn:
+				case VEItemType.GenericColumn:
 				case VEItemType.SqlServerTableColumn:
 				// SqlServerIndexColumn is grouped with columns here, while IsColumnObject returns
 				// false for it.

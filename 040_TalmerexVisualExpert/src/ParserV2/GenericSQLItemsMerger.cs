@@ -26,7 +26,7 @@ namespace Talmerex.VisualExpert.ParserV2
         public GenericSQLItemsMerger(SqlServerParserGlobalData data)
         {
             GlobalData = data;
-            Finder = new PlSqlItemsFinder(data, null);
+            Finder = new PlSqlItemsFinder(data as PlSqlParserGlobalData, null);
         }
 
         private void MergeItems(VEParserItemBase child, VEParserItemBase globalChild)
@@ -155,7 +155,7 @@ namespace Talmerex.VisualExpert.ParserV2
         {
             // Builds its own finder because the method is static and cannot use the Finder
             // property.
-            PlSqlItemsFinder finder = new PlSqlItemsFinder(GlobalData, null);
+            PlSqlItemsFinder finder = new PlSqlItemsFinder(GlobalData as PlSqlParserGlobalData, null);
             schemachilditem = finder.FindSchemaObject(childItem.Name);
             if (schemachilditem == null)
                 schemachilditem = finder.FindObjectInPublicSynonyms(childItem.Name);
@@ -186,11 +186,11 @@ namespace Talmerex.VisualExpert.ParserV2
                 case VEItemType.PL_PackageBody:
                     // A body only upgrades a body-like item; it never turns a plain package into a
                     // body.
-                    if (globalItem.Type == VEItemType.PL_PackageBody || globalItem.Type == VEItemType.PL_PackageBody)
+                    if (globalItem.Type == VEItemType.DB_PackageBody || globalItem.Type == VEItemType.PL_PackageBody)
                         globalItem.Type = VEItemType.PL_PackageBody;
                     break;
 
-                case VEItemType.PL_PackageBody:
+                case VEItemType.DB_PackageBody:
                     if (globalItem.Type == VEItemType.PL_PackageBody || globalItem.Type == VEItemType.PL_Package)
                         globalItem.Type = VEItemType.PL_Package;
                     break;
@@ -255,7 +255,7 @@ namespace Talmerex.VisualExpert.ParserV2
             {
                 case VEItemType.Function:
                 case VEItemType.StoredProcedure:
-                case VEItemType.SQL_SERVER_TABLE_VALUED_FUNCTION:
+                case VEItemType.TS_Function:
                     return true;
             }
 
@@ -312,7 +312,7 @@ namespace Talmerex.VisualExpert.ParserV2
                 {
                     case VEItemType.Function:
                     case VEItemType.StoredProcedure:
-                        item.Type = VEItemType.SQL_SERVER_TABLE_VALUED_FUNCTION;
+                        item.Type = VEItemType.TS_Function;
                         break;
                 }
             }

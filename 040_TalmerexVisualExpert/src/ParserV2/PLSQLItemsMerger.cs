@@ -588,7 +588,7 @@ namespace Talmerex.VisualExpert.ParserV2
                case (VEItemType.PlSql_ProcedureDeclaration):
                case (VEItemType.PL_Function):
                case (VEItemType.PL_Procedure):
-               case (VEItemType.PL_Package):
+               case (VEItemType.PlSql_PackageMethodDeclaration):
                 return true;
            }
            return false;

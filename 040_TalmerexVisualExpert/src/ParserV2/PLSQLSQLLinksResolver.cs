@@ -196,7 +196,7 @@ namespace Talmerex.VisualExpert.ParserV2
                 // by its SynonymTableName attribute.
                 if (prevLink != null && prevLink.Destination != null && prevLink.Destination.Type == VEItemType.TS_Synonym)
                 {
-                    var synonymTable = prevLink.Destination.Attributes.FirstOrDefault(x => x.AttributeType == (VEAttributeType)VEAttributeType.ExtendedAttributeType.SynonymTableName);
+                    var synonymTable = prevLink.Destination.Attributes.FirstOrDefault(x => x.AttributeType == (VEAttributeType)VEAttributeType.PL_SYNONM_SOURCE);
                     if (synonymTable != null && !string.IsNullOrEmpty(synonymTable.Value))
                     {
                         var valueParts = synonymTable.Value.GetSplitParts();
@@ -632,7 +632,7 @@ namespace Talmerex.VisualExpert.ParserV2
                                 // returns after that attempt whether or not it succeeded.
                                 if (item.Attributes != null && item.Attributes.Count > 0)
                                 {
-                                    var attribute = item.Attributes.FirstOrDefault(x => x.AttributeType == (VEAttributeType)VEAttributeType.ExtendedAttributeType.SynonymTableName);
+                                    var attribute = item.Attributes.FirstOrDefault(x => x.AttributeType == (VEAttributeType)VEAttributeType.PL_SYNONM_SOURCE);
                                     if (attribute != null && !string.IsNullOrEmpty(attribute.Value))
                                     {
                                         var synonymTableParts = attribute.Value.GetSplitParts();
@@ -875,7 +875,7 @@ namespace Talmerex.VisualExpert.ParserV2
                             {
                                 if (item.Attributes != null && item.Attributes.Count > 0)
                                 {
-                                    var attribute = item.Attributes.FirstOrDefault(x => x.AttributeType == (VEAttributeType)VEAttributeType.ExtendedAttributeType.SynonymTableName);
+                                    var attribute = item.Attributes.FirstOrDefault(x => x.AttributeType == (VEAttributeType)VEAttributeType.PL_SYNONM_SOURCE);
                                     if (attribute != null && !string.IsNullOrEmpty(attribute.Value))
                                     {
                                         var synonymTableParts = attribute.Value.GetSplitParts();
@@ -1950,7 +1950,7 @@ namespace Talmerex.VisualExpert.ParserV2
                 switch (item.Type)
                 {                    
                     case VEItemType.Package:
-                    case VEItemType.PL_Package:
+                    case VEItemType.FunctionPackage:
                         iconType = VEDisplayIconType.PL_PackageBody_Synonym;
                         break;
                     case VEItemType.Function:

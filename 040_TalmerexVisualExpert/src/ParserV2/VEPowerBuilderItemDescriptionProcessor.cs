@@ -38,29 +38,29 @@ namespace Talmerex.VisualExpert.ParserV2
         {
             switch (item.Type)
             {
-                case VEItemType.PowerEvent:
+                case VEItemType.PBEvent:
 
                     break;
 
-                case VEItemType.PowerParameter:
+                case VEItemType.PBParameter:
 
                     SetParamterDescription(item);
 
                     break;
 
-                case VEItemType.PowerFunction:
+                case VEItemType.PBFunction:
 
                     SetFunctionDescription(item);
 
                     break;
 
-                case VEItemType.PowerScript:
+                case VEItemType.PBMethod:
 
                     SetEventDescription(item);
 
                     break;
 
-                case VEItemType.PowerVariable:
+                case VEItemType.PBVariable:
                     SetVariableConstantDescription(item);
                     break;
                 case VEItemType.PowerStructVariable:
@@ -191,7 +191,7 @@ namespace Talmerex.VisualExpert.ParserV2
             sb.Append("(");
             foreach (VEParserItemBase param in item.Children.Values)
             {
-                if (param.Type != VEItemType.PowerParameter)
+                if (param.Type != VEItemType.PBParameter)
                     continue;
                 SetParamterDescription(param as VEPowerBuilderItem);
                 sb.Append(param.Description);

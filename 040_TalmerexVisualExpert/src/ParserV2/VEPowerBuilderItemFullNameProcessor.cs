@@ -94,25 +94,25 @@ namespace Talmerex.VisualExpert.ParserV2
         {
             switch (item.Type)
             {
-                case VEItemType.PowerEvent:
+                case VEItemType.PBEvent:
                     break;
 
-                case VEItemType.PowerParameter:
+                case VEItemType.PBParameter:
 
                     SetParentFullName(item);
                     break;
 
-                case VEItemType.PowerFunction:
+                case VEItemType.PBFunction:
                     SetParentFullName(item);
 
                     break;
 
-                case VEItemType.PowerScript:
+                case VEItemType.PBMethod:
                     SetParentFullName(item);
 
                     break;
 
-                case VEItemType.PowerVariable:
+                case VEItemType.PBVariable:
                     SetParentFullName(item);
                     break;
 

@@ -31,7 +31,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
             {
                 // Children without a rule code cannot be matched to a dictionary entry and are
                 // skipped.
-                string ruleCode = childItem.GetAttributeValue(VEAttributeType.RuleCode);
+                string ruleCode = childItem.GetAttributeValue(VEAttributeType.CodeRuleUniqueID);
                 if (string.IsNullOrEmpty(ruleCode))
                     continue;
                 VERule rule;

@@ -60,7 +60,8 @@ namespace Talmerex.VisualGuard.Security.Common
 		DisplayName,
 		/// <summary>Logon name (directories).</summary>
 		LoginName,
-		Company
+		Company,
+		UserId
 	}
 
 	/// <summary>

@@ -16,5 +16,6 @@ namespace Talmerex.VisualGuard.Security.CommonProfileAttribute
         Boolean = 4,
         Image = 5,
         DropDownList = 6,
+        Guid = 7,
     }
 }

@@ -28,7 +28,10 @@ namespace Talmerex.VisualGuard.Security.CraftSystem
 
         public Guid AppId { get; private set; }
 
-        public DateTime CreatedDateTime { get; private set; }
+        public DateTime CreatedDateTime { get; set; }
+
+        /// <summary>When the token was last renewed.</summary>
+        public DateTime UpdatedDateTime { get; set; }
 
         /// <summary>Text of the token.</summary>
         public string GetToken()

@@ -18,6 +18,8 @@ namespace Talmerex.VisualGuard.Security.Logging
         /// 72 lines up with the 72000-range workflow message ids.
         /// </summary>
         WorkFlowManagement = 72,
-        All = 79
+        All = 79,
+        // outside All: report generation was not logged by All before
+        ReportGeneration = 16
     }
 }

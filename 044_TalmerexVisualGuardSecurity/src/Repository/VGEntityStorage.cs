@@ -144,6 +144,11 @@ namespace Talmerex.VisualGuard.Security.Repository
     /// <summary>
     /// DistributedTransient
     /// </summary>
-    DistributedTransient = 30
+    DistributedTransient = 30,
+
+    /// <summary>
+    /// Workflow (the workflow settings apart from the processes)
+    /// </summary>
+    Workflow = 31
   }
 }

@@ -40,7 +40,7 @@ public sealed class VGRepositoryManager : VGICreateStorageInfo, VGISchemaMigrati
         if (supportedAuthenticationModes == VGAuthenticationMode.None)
             throw new ArgumentException(SR.InvalidSupportedAuthenticationMode, nameof(supportedAuthenticationModes));
         VGArgumentValidation.CheckForNullReference(connectionString, nameof(connectionString));
-        var sqlServerRepoDataType = Type.GetType("Talmerex.VisualGuard.Security.SQLServer.Repository.Configuration.VGSQLServerRepositoryData, Talmerex.VisualGuard.Security.SQLServer, Culture=neutral, PublicKeyToken=8e423a8f05ffd0dc", true);
+        var sqlServerRepoDataType = Type.GetType("Talmerex.VisualGuard.Security.SQLServer.Repository.Configuration.VGSQLServerRepositoryData, Talmerex.VisualGuard.Security.SQLServer, Culture=neutral", true);
         var repoData = (VGRepositoryData) Activator.CreateInstance(sqlServerRepoDataType,
             new object[]
             {
@@ -61,7 +61,7 @@ public sealed class VGRepositoryManager : VGICreateStorageInfo, VGISchemaMigrati
         if (supportedAuthenticationModes == VGAuthenticationMode.None)
             throw new ArgumentException(SR.InvalidSupportedAuthenticationMode, nameof(supportedAuthenticationModes));
         VGArgumentValidation.CheckForNullReference(connectionString, nameof(connectionString));
-        var sqlServerRepoDataType = Type.GetType("Talmerex.VisualGuard.Security.Oracle.Repository.Configuration.VGOracleRepositoryData, Talmerex.VisualGuard.Security.Oracle, Culture=neutral, PublicKeyToken=8e423a8f05ffd0dc", true);
+        var sqlServerRepoDataType = Type.GetType("Talmerex.VisualGuard.Security.Oracle.Repository.Configuration.VGOracleRepositoryData, Talmerex.VisualGuard.Security.Oracle, Culture=neutral", true);
         var repoData = (VGRepositoryData) Activator.CreateInstance(sqlServerRepoDataType,
             new object[]
             {
@@ -82,7 +82,7 @@ public sealed class VGRepositoryManager : VGICreateStorageInfo, VGISchemaMigrati
         if (supportedAuthenticationModes == VGAuthenticationMode.None)
             throw new ArgumentException(SR.InvalidSupportedAuthenticationMode, nameof(supportedAuthenticationModes));
         VGArgumentValidation.CheckForNullReference(connectionString, nameof(connectionString));
-        var sqlServerRepoDataType = Type.GetType("Talmerex.VisualGuard.Security.Files.Repository.Configuration.VGFileRepositoryData, Talmerex.VisualGuard.Security.File, Culture=neutral, PublicKeyToken=8e423a8f05ffd0dc", true);
+        var sqlServerRepoDataType = Type.GetType("Talmerex.VisualGuard.Security.Files.Repository.Configuration.VGFileRepositoryData, Talmerex.VisualGuard.Security.File, Culture=neutral", true);
         var repoData = (VGRepositoryData) Activator.CreateInstance(sqlServerRepoDataType,
             new object[]
             {

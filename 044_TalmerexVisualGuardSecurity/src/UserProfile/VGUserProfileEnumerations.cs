@@ -60,6 +60,8 @@ namespace Talmerex.VisualGuard.Security.UserProfile
         /// <summary>
         /// BinaryData is added after Image, so earlier values stay unchanged.
         /// </summary>
-        BinaryData = 7
+        BinaryData = 7,
+        GUID = 8,
+        QualifiedId = 9
     }
 }

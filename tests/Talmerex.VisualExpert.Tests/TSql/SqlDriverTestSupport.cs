@@ -2,6 +2,7 @@ using System.Diagnostics;
 using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Common.Model.DB;
+using Talmerex.VisualExpert.Common.Parser;
 
 namespace Talmerex.VisualExpert.Tests.TSql
 {
@@ -76,7 +77,7 @@ namespace Talmerex.VisualExpert.Tests.TSql
         public VESourceCodeParserLocation AddSource(VELanguage language, int id, string text)
         {
             this.sources[id] = text;
-            return new VESourceCodeParserLocation(language, id);
+            return new VESourceCodeParserLocation(language, id, VEParserType.Unknown);
         }
 
         private sealed class Progress : IVEProgress

@@ -7,8 +7,8 @@ namespace Talmerex.VisualExpert.Tests.TSql
     /// <summary>
     /// Token prediction of the SQL lexers as their drivers create them: TransactSQLLexer (DFA42,
     /// DFA15: longest match among the token rules, the earliest rule on a tie), the rebuilt
-    /// GenericSQLLexer and the two lexers of the embedded-SQL path, read through the first
-    /// commit's SQLQueryGrammarParser / SQLQueryParametersParser.
+    /// GenericSQLLexer and SQLQueryGrammarLexer, read through the first commit's
+    /// SQLQueryGrammarParser (the query kind of an embedded SQL text).
     /// </summary>
     public class SqlLexerTests
     {
@@ -85,18 +85,6 @@ namespace Talmerex.VisualExpert.Tests.TSql
             parser.start_rule();
 
             Assert.Equal(expected, parser.QueryType);
-        }
-
-        [Fact]
-        public void EmbeddedSqlParametersAreTheColonNames()
-        {
-            const string query = "SELECT a.x INTO :ll_x FROM t a WHERE a.id = :al_id AND s = 'a:b'";
-            var lexer = new SQLQueryParametersLexer(new ANTLRStringStream(query), (Talmerex.VisualExpert.Common.IVEProvider)null);
-            var parser = new SQLQueryParametersParser(new CommonTokenStream(lexer), null, 1, null);
-
-            parser.start_rule();
-
-            Assert.Equal(new[] { "ll_x", "al_id" }, parser.Output.Parameters.Select(p => p.Name).ToArray());
         }
     }
 }

@@ -48,7 +48,7 @@ namespace Talmerex.VisualExpert.Macros.CSharp.Description
             using (SqlConnection conn = base.GetNewConnection())
             {
                 // Assemblies are stored as CS_ProjectFile items under the solution.
-                veitems = this.GetAllVEItemListByType(conn, veitem, VEItemType.CS_ProjectFile);
+                veitems = this.GetAllVEItemListByType(conn, veitem, VEItemType.CSharpProject);
                 CancelToken.ThrowIfCancellationRequested();
                 Progress.SetIncrease();
             }

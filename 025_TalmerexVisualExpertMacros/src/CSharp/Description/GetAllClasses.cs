@@ -41,7 +41,7 @@ namespace Talmerex.VisualExpert.Macros.CSharp.Description
             {
                 switch (veitem.Type)
                 {
-                    case VEItemType.CS_ProjectFile:
+                    case VEItemType.CSharpProject:
                     case VEItemType.CS_Namespace:
                     case VEItemType.CS_Class:
                         // A depth of 100 levels below the item, in practice, takes in nested

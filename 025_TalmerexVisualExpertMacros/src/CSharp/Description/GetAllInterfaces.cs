@@ -40,7 +40,7 @@ namespace Talmerex.VisualExpert.Macros.CSharp.Description
             {
                 switch (veitem.Type)
                 {
-                    case VEItemType.CS_ProjectFile:
+                    case VEItemType.CSharpProject:
                     case VEItemType.CS_Namespace:
                     case VEItemType.CS_Class:
                         // A depth of 100 reaches interfaces nested at any depth under the item.

@@ -90,7 +90,7 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeCompare
                     }
                     if (!parameter.ShowUndefinedElement)
                     {
-                        result.RemoveAll(x => x.Type == VEItemType.NotDefined);
+                        result.RemoveAll(x => x.Type == VEItemType.Undefined);
                     }
                 }
 

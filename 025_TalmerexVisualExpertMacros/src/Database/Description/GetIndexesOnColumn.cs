@@ -32,7 +32,7 @@ namespace Talmerex.VisualExpert.Macros.Database.Description
         {
             List<VEItemUI> veitemList = new List<VEItemUI>();
 
-            VEItemType[] incomingTypes = new VEItemType[] { VEItemType.Index, VEItemType.s1003_Index };
+            VEItemType[] incomingTypes = new VEItemType[] { VEItemType.PL_Index, VEItemType.s1003_Index };
 
             // The connection is disposed as soon as the lookup returns.
             using (SqlConnection conn = GetNewConnection())

@@ -90,7 +90,7 @@ namespace Talmerex.VisualExpert.Macros.Database.ImpactAnalysis
                 // statements pointing at the item are dropped.
                 deletes = this.GetVEItemsByDestination(connection, veitem).FindAll(X => X.DisplayIcon == VEDisplayIconType.SQL_Delete || X.DisplayIcon == VEDisplayIconType.PL_SQL_Delete || X.DisplayIcon == VEDisplayIconType.PowerBuilder5000_Delete);
                 IVEProgressReporterHelper.SetIncrease(Progress);
-                deletes.ForEach(X => X.LinkType = LinkInfo.RelationshipReference);
+                deletes.ForEach(X => X.LinkType = LinkInfo.Referenced);
                 // Each delete records the selected item as its origin, so later views can trace it
                 // back.
                 deletes.ForEach(X => X.VeItemMacroOrigin = veitem.HierarchyId);
@@ -113,7 +113,7 @@ namespace Talmerex.VisualExpert.Macros.Database.ImpactAnalysis
                         {
                             ejb_referencing_links.ForEach(x =>
                             {
-                                x.LinkType = LinkInfo.RelationshipReference;
+                                x.LinkType = LinkInfo.Referenced;
                                 // Unlike the direct deletes, each link is its own origin, while
                                 // the source view points at the owning function.
                                 x.VeItemMacroOrigin = x.HierarchyId;
@@ -168,7 +168,7 @@ namespace Talmerex.VisualExpert.Macros.Database.ImpactAnalysis
                             {
                                 childs.ForEach(X =>
                                 {
-                                    X.LinkType = LinkInfo.RelationshipReference;
+                                    X.LinkType = LinkInfo.Referenced;
                                     // Cascaded deletes are attributed to the parent column rather
                                     // than to the selected item.
                                     X.VeItemMacroOrigin = fatherColumn.HierarchyId;
@@ -205,7 +205,7 @@ namespace Talmerex.VisualExpert.Macros.Database.ImpactAnalysis
                 // kept.
                 deletes = this.GetVEItemsByDestination(connection, veitem).FindAll(X => X.DisplayIcon == VEDisplayIconType.TS_SQL_Delete || X.DisplayIcon == VEDisplayIconType.TS_SQL_Delete);
                 IVEProgressReporterHelper.SetIncrease(Progress);
-                deletes.ForEach(X => X.LinkType = LinkInfo.RelationshipReference);
+                deletes.ForEach(X => X.LinkType = LinkInfo.Referenced);
                 deletes.ForEach(X => X.VeItemMacroOrigin = veitem.HierarchyId);
 
                 List<VEItemUI> ejbs = this.GetVEItemsByDestinationForPBDBFunctions(connection, veitem);
@@ -221,7 +221,7 @@ namespace Talmerex.VisualExpert.Macros.Database.ImpactAnalysis
                         {
                             ejb_referencing_links.ForEach(x =>
                             {
-                                x.LinkType = LinkInfo.RelationshipReference;
+                                x.LinkType = LinkInfo.Referenced;
                                 x.VeItemMacroOrigin = x.HierarchyId;
                                 x.DisplaySourceCodeView = item.HierarchyId;
                             });
@@ -267,7 +267,7 @@ namespace Talmerex.VisualExpert.Macros.Database.ImpactAnalysis
                             {
                                 childs.ForEach(X =>
                                 {
-                                    X.LinkType = LinkInfo.RelationshipReference;
+                                    X.LinkType = LinkInfo.Referenced;
                                     X.VeItemMacroOrigin = fatherColumn.HierarchyId;
                                 });
                                 var child = this.TransformListToHierarchy(connection, childs, fatherColumn.HierarchyId, null);

@@ -49,7 +49,7 @@ namespace Talmerex.VisualExpert.Macros.Database.ImpactAnalysis
 
                 // Columns are dropped last, so they never appear in the references list even when
                 // they reference the item.
-                items.RemoveAll(x => x.Type == VEItemType.TableColumn);
+                items.RemoveAll(x => x.Type == VEItemType.PL_Column);
 
                 return items;
             }

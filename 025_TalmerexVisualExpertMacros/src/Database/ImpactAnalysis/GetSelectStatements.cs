@@ -56,7 +56,7 @@ namespace Talmerex.VisualExpert.Macros.Database.ImpactAnalysis
 
                 // Link type and origin are set only on direct results; function owners added later
                 // keep their own values.
-                result.ForEach(X => X.LinkType = LinkInfo.ReadWithForeignReference);
+                result.ForEach(X => X.LinkType = LinkInfo.Referenced);
                 result.ForEach(X => X.VeItemMacroOrigin = veitem.HierarchyId);
 
                 List<VEItemUI> listPBDBProcedure = this.GetVEItemsByDestinationForPBDBFunctions(conn, veitem);
@@ -77,7 +77,7 @@ namespace Talmerex.VisualExpert.Macros.Database.ImpactAnalysis
                         {
                             listOperation.ForEach(x =>
                                                       {
-                                                          x.LinkType = LinkInfo.ReadWithForeignReference;
+                                                          x.LinkType = LinkInfo.Referenced;
                                                           // These children point at themselves as origin,
                                                           // while the source view opens on the enclosing
                                                           // function.

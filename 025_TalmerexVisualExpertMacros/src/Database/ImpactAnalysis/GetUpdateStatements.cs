@@ -55,7 +55,7 @@ namespace Talmerex.VisualExpert.Macros.Database.ImpactAnalysis
 
                 // Link type and origin are set only on direct results, before the function owners
                 // are added.
-                result.ForEach(X => X.LinkType = LinkInfo.ReadWithForeignReference);
+                result.ForEach(X => X.LinkType = LinkInfo.Referenced);
                 result.ForEach(X => X.VeItemMacroOrigin = veitem.HierarchyId);
 
                 List<VEItemUI> listPBDBProcedure = this.GetVEItemsByDestinationForPBDBFunctions(conn, veitem);
@@ -74,7 +74,7 @@ namespace Talmerex.VisualExpert.Macros.Database.ImpactAnalysis
                         {
                             listOperation.ForEach(x =>
                             {
-                                x.LinkType = LinkInfo.ReadWithForeignReference;
+                                x.LinkType = LinkInfo.Referenced;
                                 // Children are their own origin, while the source view opens on
                                 // the enclosing function.
                                 x.VeItemMacroOrigin = x.HierarchyId;

@@ -42,7 +42,7 @@ namespace Talmerex.VisualExpert.Macros.Global.CodeCompare
             rootItems.Add(VEItemType.Server);
 
             //Database
-            rootItems.Add(VEItemType.Instance);
+            rootItems.Add(VEItemType.TS_Server);
             rootItems.Add(VEItemType.Database);
             rootItems.Add(VEItemType.Schema);
 

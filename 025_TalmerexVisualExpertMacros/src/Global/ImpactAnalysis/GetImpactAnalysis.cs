@@ -107,7 +107,7 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
                         if (result.Contains(i, veItemComparer))
                             continue;
 
-                        i.LinkType = LinkInfo.VariableReference;
+                        i.LinkType = LinkInfo.Referenced;
                         i.VeItemMacroOrigin = x.HierarchyId;
                         result.Add(i);
                     }
@@ -132,7 +132,7 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
                         List<VEItemUI> items = GetPBImpactedItems(child, conn);
                         foreach (VEItemUI item in items)
                         {
-                            item.LinkType = LinkInfo.VariableReference;
+                            item.LinkType = LinkInfo.Referenced;
                             item.VeItemMacroOrigin = child.HierarchyId;
                         }
 
@@ -219,7 +219,7 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
                 script.TemplateOption |= VEItemTemplateOptions.Strikethrough;
             }
 
-            tempResult.ForEach(X => X.LinkType = LinkInfo.VariableReference);
+            tempResult.ForEach(X => X.LinkType = LinkInfo.Referenced);
 
             tempResult.ForEach(X => X.VeItemMacroOrigin = veitem.HierarchyId);
 
@@ -248,7 +248,7 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
             foreach (VEItemUI pbVariable in pbVariables)
             {
                 List<VEItemUI> items = this.GetVEItemsByDestinationWithOverriddenFlag(conn, pbVariable);
-                items.ForEach(X => X.LinkType = LinkInfo.VariableReference);
+                items.ForEach(X => X.LinkType = LinkInfo.Referenced);
                 items.ForEach(X => X.VeItemMacroOrigin = pbVariable.HierarchyId);
 
                 tempResult.AddRange(items);
@@ -288,7 +288,7 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
                 if (parameters.ShowTables)
                     result.AddRange(tempResult.FindAll((X) => X.Type == VEItemType.Table || X.Type == VEItemType.TS_Table || X.Type == VEItemType.PL_Table || X.Type == VEItemType.PLTableFromService));
                 if (parameters.ShowColumns)
-                    result.AddRange(tempResult.FindAll((X) => X.Type == VEItemType.TableColumn || X.Type == VEItemType.PLTableColumn));
+                    result.AddRange(tempResult.FindAll((X) => X.Type == VEItemType.PL_Column || X.Type == VEItemType.PLTableColumn));
                 if (parameters.ShowViews)
                     result.AddRange(tempResult.FindAll((X) => X.Type == VEItemType.View || X.Type == VEItemType.PL_View || X.Type == VEItemType.TS_View));
                 if (parameters.ShowSQLStmtSelect)
@@ -302,7 +302,7 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
 
                 // Delete all objects which have already been added or which is not wanted
                 tempResult.RemoveAll((X) => X.Type == VEItemType.View || X.Type == VEItemType.TS_View || X.Type == VEItemType.PL_View ||
-                X.Type == VEItemType.TableColumn || X.Type == VEItemType.PLTableColumn ||
+                X.Type == VEItemType.PL_Column || X.Type == VEItemType.PLTableColumn ||
                 X.Type == VEItemType.Table || X.Type == VEItemType.TS_Table || X.Type == VEItemType.PL_Table || X.Type == VEItemType.PLTableFromService ||
                 X.Type == VEItemType.PLTableFromService ||
                 X.DisplayIcon == VEDisplayIconType.TS_SQL_Select || X.DisplayIcon == VEDisplayIconType.SQL_Select || X.DisplayIcon == VEDisplayIconType.PL_SQL_Select ||
@@ -356,7 +356,7 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
                 result.AddRange(datawindows);
             }
 
-            result.ForEach(X => X.LinkType = LinkInfo.VariableReference);
+            result.ForEach(X => X.LinkType = LinkInfo.Referenced);
 
             result.ForEach(new Action<VEItemUI>(X => X.VeItemMacroOrigin = veitem.HierarchyId));
 
@@ -585,7 +585,7 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
 
             result.ForEach(X =>
             {
-                X.LinkType = LinkInfo.VariableReference;
+                X.LinkType = LinkInfo.Referenced;
             });
         }
 
@@ -947,7 +947,7 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
             // As WE use SqlHierarchyId extensions we can't parallelize this
             result.ForEach(X =>
             {
-                X.LinkType = LinkInfo.VariableReference;
+                X.LinkType = LinkInfo.Referenced;
             });
         }
 
@@ -1124,8 +1124,8 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
             result.AddRange(this.TransformListToHierarchyForDiagram(conn, tempResult, cloneVeItem.HierarchyId, null, SqlHierarchyId.Null, new List<VEItemType>(), false));
 
             // create a VEItem to get and set configuration for each diagram
-            VEItemUI configItem = CreateVeItem(veitem.Name, VEItemType.ConfUserDefined, "None", "/0/", VEDisplayIconType.ConfUserDefined);
-            configItem.ItemNodeType = ItemNodeType.Custom;
+            VEItemUI configItem = CreateVeItem(veitem.Name, VEItemType.DiagramConfiguration, "None", "/0/", VEDisplayIconType.DiagramConfiguration);
+            configItem.ItemNodeType = ItemNodeType.Diagram;
             configItem.Attributes.Add(VEAttributeType.Diagram_Layout, diagramLayout.ToString());
 
             internalResult.Add(configItem);
@@ -1174,8 +1174,8 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
             result.AddRange(this.TransformListToHierarchyForDiagram(conn, tempResult, cloneVeItem.HierarchyId, null, sqlIdSystemRoot, excludedTypeContainers, filteredSystemFunction));
 
             // create a VEItem to get and set configuration for each diagram
-            VEItemUI configItem = CreateVeItem(veitem.Name, VEItemType.ConfUserDefined, "None", "/0/", VEDisplayIconType.ConfUserDefined);
-            configItem.ItemNodeType = ItemNodeType.Custom;
+            VEItemUI configItem = CreateVeItem(veitem.Name, VEItemType.DiagramConfiguration, "None", "/0/", VEDisplayIconType.DiagramConfiguration);
+            configItem.ItemNodeType = ItemNodeType.Diagram;
 
             configItem.Attributes.Add(VEAttributeType.Diagram_Layout, diagramLayout.ToString());
 
@@ -1223,8 +1223,8 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
             result.AddRange(tempResult);
 
             // create a VEItem to get and set configuration for each diagram
-            VEItemUI configItem = CreateVeItem(veitem.Name, VEItemType.ConfUserDefined, "None", "/0/", VEDisplayIconType.ConfUserDefined);
-            configItem.ItemNodeType = ItemNodeType.Custom;
+            VEItemUI configItem = CreateVeItem(veitem.Name, VEItemType.DiagramConfiguration, "None", "/0/", VEDisplayIconType.DiagramConfiguration);
+            configItem.ItemNodeType = ItemNodeType.Diagram;
 
             configItem.Attributes.Add(VEAttributeType.Diagram_Layout, diagramLayout.ToString());
 

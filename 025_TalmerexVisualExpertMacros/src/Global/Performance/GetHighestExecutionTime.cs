@@ -42,7 +42,7 @@ public abstract class GetHighestExecutionTime : PerformanceMacroBase, VEIHighest
         // Three progress steps: one before the query, one after it, and one left for the base to
         // report.
         this.TotalStepDefault = 3;
-        this.DefaultExecutionNodeType = ItemNodeType.Item;
+        this.DefaultExecutionNodeType = ItemNodeType.Normal;
         // Default parameters; they are replaced if the caller supplies its own.
         this.SetParam(new PerformanceParameters());
     }

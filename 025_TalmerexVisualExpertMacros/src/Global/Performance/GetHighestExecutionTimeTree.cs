@@ -35,7 +35,7 @@ public abstract class GetHighestExecutionTimeTree : PerformanceMacroBase, VEIHig
         this.Priority = 542;
         // One step before the query, one after it, one left for the base.
         this.TotalStepDefault = 3;
-        this.DefaultExecutionNodeType = ItemNodeType.Item;
+        this.DefaultExecutionNodeType = ItemNodeType.Normal;
         this.SetParam(new PerformanceParameters());
     }
 

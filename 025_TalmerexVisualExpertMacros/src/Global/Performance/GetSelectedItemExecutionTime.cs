@@ -39,7 +39,7 @@ public abstract partial class GetSelectedItemExecutionTime : PerformanceMacroBas
         // No SetParam call here: this macro only reads an average and uses no display count or
         // minimum time.
         this.TotalStepDefault = 3;
-        this.DefaultExecutionNodeType = ItemNodeType.Item;
+        this.DefaultExecutionNodeType = ItemNodeType.Normal;
 
     }
 

@@ -109,7 +109,7 @@ namespace Talmerex.VisualExpert.Macros.Miscellaneous.Search
                     case VESearchArgs.SearchOptions.FromHead_Wildcard:
                         dynamicSearch = "\\b\\w*" + searchArgs.ComponentName + "\\b";
                         break;
-                    case VESearchArgs.SearchOptions.RegularExpression:
+                    case VESearchArgs.SearchOptions.Regex:
                         // No parse of expression
                         break;
                 }
@@ -124,7 +124,7 @@ namespace Talmerex.VisualExpert.Macros.Miscellaneous.Search
             if (!String.IsNullOrEmpty(lSearch))
             {
                 // Escape all special chars for a quick search
-                if (!IsAlphaNumeric(lSearch) && searchArgs.SourceCodeOption != VESearchArgs.SearchOptions.RegularExpression)
+                if (!IsAlphaNumeric(lSearch) && searchArgs.SourceCodeOption != VESearchArgs.SearchOptions.Regex)
                 {
                     lSearch = Regex.Escape(lSearch);
                 }
@@ -146,7 +146,7 @@ namespace Talmerex.VisualExpert.Macros.Miscellaneous.Search
                     case VESearchArgs.SearchOptions.FromHead_Wildcard:
                         lSearch = "\\b\\w*" + lSearch + "\\b";
                         break;
-                    case VESearchArgs.SearchOptions.RegularExpression:
+                    case VESearchArgs.SearchOptions.Regex:
                         // No parse of expression
                         break;
                 }

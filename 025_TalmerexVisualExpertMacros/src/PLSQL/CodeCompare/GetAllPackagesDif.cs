@@ -106,7 +106,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.CodeCompare
                     {
                         // Comment rows of all four kinds are dropped only when DisplayComments is
                         // false.
-                        result.RemoveAll(x => (x.Type == VEItemType.LineComment || x.Type == VEItemType.PBComment || x.Type == VEItemType.PL_Comment || x.Type == VEItemType.PL_Comment));
+                        result.RemoveAll(x => (x.Type == VEItemType.PL_Comment_Statement || x.Type == VEItemType.PBComment || x.Type == VEItemType.PL_Comment || x.Type == VEItemType.PL_Comment));
                     }
                     if (!param.ShowUndefinedElement)
                     {
@@ -171,7 +171,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.CodeCompare
                     displayComplete = param.DisplayCompleteHierarchy;
                     if (!param.DisplayComments)
                     {
-                        result.RemoveAll(x => (x.Type == VEItemType.LineComment || x.Type == VEItemType.PBComment || x.Type == VEItemType.PL_Comment || x.Type == VEItemType.PL_Comment));
+                        result.RemoveAll(x => (x.Type == VEItemType.PL_Comment_Statement || x.Type == VEItemType.PBComment || x.Type == VEItemType.PL_Comment || x.Type == VEItemType.PL_Comment));
                     }
                     if (!param.ShowUndefinedElement)
                     {

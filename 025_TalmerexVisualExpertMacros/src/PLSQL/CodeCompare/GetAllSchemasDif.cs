@@ -94,7 +94,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.CodeCompare
                     displayComplete = param.DisplayCompleteHierarchy;
                     if (!param.DisplayComments)
                     {
-                        result.RemoveAll(x => (x.Type == VEItemType.LineComment || x.Type == VEItemType.PBComment || x.Type == VEItemType.PL_Comment || x.Type == VEItemType.PL_Comment));
+                        result.RemoveAll(x => (x.Type == VEItemType.PL_Comment_Statement || x.Type == VEItemType.PBComment || x.Type == VEItemType.PL_Comment || x.Type == VEItemType.PL_Comment));
                     }
                     if (!param.ShowUndefinedElement)
                     {
@@ -160,7 +160,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.CodeCompare
                     displayComplete = param.DisplayCompleteHierarchy;
                     if (!param.DisplayComments)
                     {
-                        result.RemoveAll(x => (x.Type == VEItemType.LineComment || x.Type == VEItemType.PBComment || x.Type == VEItemType.PL_Comment || x.Type == VEItemType.PL_Comment));
+                        result.RemoveAll(x => (x.Type == VEItemType.PL_Comment_Statement || x.Type == VEItemType.PBComment || x.Type == VEItemType.PL_Comment || x.Type == VEItemType.PL_Comment));
                     }
                     if (!param.ShowUndefinedElement)
                     {

@@ -82,11 +82,11 @@ public class GetLinesOfCodeAtRootItems : GetLinesOfCode, VEILineOfCodeExecution
                 this.Progress.SetIncrease();
 
                 //CommentLines
-                int commentLines = this.GetSumOfAttributeValuesForApplication(conn, veitem, VEAttributeType.PL_CommentLines);
+                int commentLines = this.GetSumOfAttributeValuesForApplication(conn, veitem, VEAttributeType.PL_OnlyCommentedLines);
                 this.Progress.SetIncrease();
 
                 //CommentedLines
-                int commentedLines = this.GetSumOfAttributeValuesForApplication(conn, veitem, VEAttributeType.PL_CommentedLines);
+                int commentedLines = this.GetSumOfAttributeValuesForApplication(conn, veitem, VEAttributeType.PL_TotalCommentedLines);
                 this.Progress.SetIncrease();
 
                 PLLinesOfCode lineCOde = new PLLinesOfCode();
@@ -128,7 +128,7 @@ public class GetLinesOfCodeAtRootItems : GetLinesOfCode, VEILineOfCodeExecution
                     this.Progress.SetIncrease();
 
                     //CommentLines
-                    int commentLines = this.GetSumOfAttributeValuesForRoot(conn, veitem, veitemTypeId, VEAttributeType.PL_CommentLines);
+                    int commentLines = this.GetSumOfAttributeValuesForRoot(conn, veitem, veitemTypeId, VEAttributeType.PL_OnlyCommentedLines);
                     this.Progress.SetIncrease();
 
                     //CommentedLines

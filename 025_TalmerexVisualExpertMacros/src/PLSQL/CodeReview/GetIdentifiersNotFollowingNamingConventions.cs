@@ -126,7 +126,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.CodeReview
                                 AND VELinks.VeLinkType_Id = {2}   
                                 {3}		
                                 ORDER BY I.VeItemType_Id, I.Name";
-                        parameters.Add(new VEMacroSQLQueryParameter("#VeItemType", Convert.ToString((int)VEItemType.Package_File)));
+                        parameters.Add(new VEMacroSQLQueryParameter("#VeItemType", Convert.ToString((int)VEItemType.PL_File)));
                         break;
                     // TriggerBody_Start never enters this branch because the if above does not
                     // include it, so this case cannot be reached.
@@ -162,7 +162,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.CodeReview
                                 AND I.Id.GetAncestor(1) = @HierarchyId 
                                 ORDER BY I.VeItemType_Id, I.Name";
                 IVEProgressReporterHelper.SetIncrease(Progress);
-                if (veitem.Type == VEItemType.Package_File)
+                if (veitem.Type == VEItemType.PL_File)
                 {
                     // A package file reports every descendant, not just direct children, so that
                     // identifiers inside its procedures and functions are included.
@@ -187,7 +187,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.CodeReview
             // empty.
             query = PrepareSQLQuery(query, parameters);
             CancelToken.ThrowIfCancellationRequested();
-            if (typeIsPackageBody || veitem.Type == VEItemType.Package_File)
+            if (typeIsPackageBody || veitem.Type == VEItemType.PL_File)
             {
                 result = this.ExecuteQuery(conn, query, false, true, null, hierarchyParameter);
             }
@@ -201,7 +201,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.CodeReview
             // Package_File, Global and Trigger_File_Start build the tree relative to the selected
             // item, while Function_File_Start and PackageBody_Start build it without one. For
             // every other type the flat list is returned.
-            if (veitem.Type == VEItemType.Package_File || veitem.Type == VEItemType.Global || veitem.Type == VEItemType.PL_Trigger)
+            if (veitem.Type == VEItemType.PL_File || veitem.Type == VEItemType.Global || veitem.Type == VEItemType.PL_Trigger)
             {
                 result = this.TransformListToHierarchy(conn, result, veitem);
             }
@@ -237,7 +237,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.CodeReview
                 var haveParent = Enum.TryParse(item.ParentId, true, out VEItemType parentId);
                 // Variables declared directly in a package file, body or spec are globals;
                 // everything else counts as local.
-                if ((parentId == VEItemType.Package_File || parentId == VEItemType.PL_PackageBody || parentId == VEItemType.PL_Package))
+                if ((parentId == VEItemType.PL_File || parentId == VEItemType.PL_PackageBody || parentId == VEItemType.PL_Package))
                 {
                     // Comparison ignores case, so "G_x" and "g_x" both match a "g_" prefix.
                     if (item.Name.StartsWith(parameters.GlobalIdentifierPrefix, StringComparison.InvariantCultureIgnoreCase))
@@ -291,7 +291,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.CodeReview
             foreach (var item in localIdentifiers)
             {
                 var haveParent = Enum.TryParse(item.ParentId, true, out VEItemType parentId);
-                if ((parentId == VEItemType.Package_File || parentId == VEItemType.PL_PackageBody || parentId == VEItemType.PL_Package))
+                if ((parentId == VEItemType.PL_File || parentId == VEItemType.PL_PackageBody || parentId == VEItemType.PL_Package))
                 {
                     if (item.Name.StartsWith(parameters.GlobalIdentifierPrefix, StringComparison.InvariantCultureIgnoreCase))
                     {

@@ -154,7 +154,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.CodeReview
                                 // Int64.Parse throws if Description is not an integer string. It
                                 // must run before the next line rewrites Description as text.
                                 X.ItemExecutionTime = Int64.Parse(X.Description);
-                                X.ItemNodeType = ItemNodeType.Item;
+                                X.ItemNodeType = ItemNodeType.Normal;
                                 X.Description = String.Format("{0} Lines", X.Description);
                             });
 
@@ -294,7 +294,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.CodeReview
                             {
                                 X.MaximumExecutionTime = maxValue;
                                 X.ItemExecutionTime = Int64.Parse(X.Description);
-                                X.ItemNodeType = ItemNodeType.Item;
+                                X.ItemNodeType = ItemNodeType.Normal;
                                 X.Description = String.Format("{0} Lines", X.Description);
                             });
                         }
@@ -363,7 +363,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.CodeReview
                     {
                         X.MaximumExecutionTime = maxValue;
                         X.ItemExecutionTime = Int64.Parse(X.Description);
-                        X.ItemNodeType = ItemNodeType.Item;
+                        X.ItemNodeType = ItemNodeType.Normal;
                         X.Description = String.Format("{0} Lines", X.Description);
                     });
 
@@ -464,7 +464,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.CodeReview
                 {
                     X.MaximumExecutionTime = maxValue;
                     X.ItemExecutionTime = Int64.Parse(X.Description);
-                    X.ItemNodeType = ItemNodeType.Item;
+                    X.ItemNodeType = ItemNodeType.Normal;
                     X.Description = String.Format("{0} Lines", X.Description);
                 });
             }

@@ -120,7 +120,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Architecture
             Progress.TotalStep += 1;
             this.Progress.SetIncrease();
             CancelToken.ThrowIfCancellationRequested();
-            List<VEItemUI> li = this.GetVEItemsByDestination(conn, veitem, VELinkType.BasedOnAncestor);
+            List<VEItemUI> li = this.GetVEItemsByDestination(conn, veitem, VELinkType.PBAncestor);
             li.RemoveAll(X => X.Type != typeSearch);
             Progress.TotalStep = li.Count;
 

@@ -108,7 +108,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeCompare
 
                     if (!iFilter.ShowUndefinedElement)
                     {
-                        result.RemoveAll(x => x.Type == VEItemType.VEUndefined);
+                        result.RemoveAll(x => x.Type == VEItemType.Undefined);
                     }
                 }
 
@@ -170,7 +170,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeCompare
 
                     if (!iFilter.ShowUndefinedElement)
                     {
-                        result.RemoveAll(x => x.Type == VEItemType.VEUndefined);
+                        result.RemoveAll(x => x.Type == VEItemType.Undefined);
                     }
                 }
 

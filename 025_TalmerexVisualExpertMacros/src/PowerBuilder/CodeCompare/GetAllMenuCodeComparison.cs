@@ -89,7 +89,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeCompare
 
                     if (!iFilter.ShowUndefinedElement)
                     {
-                        result.RemoveAll(x => x.Type == VEItemType.VEUndefined);
+                        result.RemoveAll(x => x.Type == VEItemType.Undefined);
                     }
                 }
 

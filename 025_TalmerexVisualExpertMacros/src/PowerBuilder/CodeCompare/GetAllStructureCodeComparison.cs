@@ -104,7 +104,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeCompare
                     }
                     if (!parameters.ShowUndefinedElement)
                     {
-                        _ = result.RemoveAll(x => x.Type == VEItemType.NOT_DEFINED);
+                        _ = result.RemoveAll(x => x.Type == VEItemType.Undefined);
                     }
                 }
 

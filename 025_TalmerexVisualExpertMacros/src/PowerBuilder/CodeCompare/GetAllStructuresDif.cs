@@ -96,7 +96,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeCompare
                     }
                     if (!parameters.ShowUndefinedElement)
                     {
-                        _ = veitems.RemoveAll(x => x.Type == VEItemType.NOT_DEFINED);
+                        _ = veitems.RemoveAll(x => x.Type == VEItemType.Undefined);
                     }
                 }
 
@@ -166,7 +166,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeCompare
                     }
                     if (!parameters.ShowUndefinedElement)
                     {
-                        _ = veitems.RemoveAll(x => x.Type == VEItemType.NOT_DEFINED);
+                        _ = veitems.RemoveAll(x => x.Type == VEItemType.Undefined);
                     }
                 }
 

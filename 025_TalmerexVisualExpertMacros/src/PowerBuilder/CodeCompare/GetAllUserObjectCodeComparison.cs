@@ -85,7 +85,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeCompare
 
                     if (!parameter.ShowUndefinedElement)
                     {
-                        res.RemoveAll(x => x.Type == VEItemType.VEUndefined);
+                        res.RemoveAll(x => x.Type == VEItemType.Undefined);
                     }
                 }
 

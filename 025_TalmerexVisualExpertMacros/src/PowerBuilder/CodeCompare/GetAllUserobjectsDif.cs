@@ -86,7 +86,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeCompare
 
                     if (!parameter.ShowUndefinedElement)
                     {
-                        res.RemoveAll(x => x.Type == VEItemType.VEUndefined);
+                        res.RemoveAll(x => x.Type == VEItemType.Undefined);
                     }
                 }
 
@@ -149,7 +149,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeCompare
 
                     if (!parameter.ShowUndefinedElement)
                     {
-                        res.RemoveAll(x => x.Type == VEItemType.VEUndefined);
+                        res.RemoveAll(x => x.Type == VEItemType.Undefined);
                     }
                 }
 

@@ -115,7 +115,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeCompare
                 {
                     if (veItemList.Count > 0)
                     {
-                        veItemList.RemoveAll(x => x.Type == VEItemType.NotDefined);
+                        veItemList.RemoveAll(x => x.Type == VEItemType.Undefined);
                     }
                 }
                 #endregion
@@ -181,7 +181,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeCompare
                 {
                     if (veItemList.Count > 0)
                     {
-                        veItemList.RemoveAll(x => x.Type == VEItemType.NotDefined);
+                        veItemList.RemoveAll(x => x.Type == VEItemType.Undefined);
                     }
                 }
                 #endregion
@@ -304,7 +304,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeCompare
                 if (param.ShowUndefinedElement == false)
                 {
 
-                    result.RemoveAll(x => x.Type == VEItemType.NotDefined);
+                    result.RemoveAll(x => x.Type == VEItemType.Undefined);
 
                 }
                 #endregion

@@ -128,7 +128,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeCompare
 
                     if (!codeCompareParameter.ShowUndefinedElement)
                     {
-                        ret.RemoveAll(x => x.Type == VEItemType.NotDefined);
+                        ret.RemoveAll(x => x.Type == VEItemType.Undefined);
                     }
                 }
 

@@ -169,7 +169,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeMetrics
                             VEAttributeType.PB_InstructionsLines);
                         IVEProgressReporterHelper.SetIncrease(this.Progress);
                         commentedLinesSum = this.GetSumOfAttributeValuesForVeItem(conn, veitem,
-                            VEAttributeType.PB_CommentedLines);
+                            VEAttributeType.PB_TotalCommentedLines);
                         IVEProgressReporterHelper.SetIncrease(this.Progress);
                     }
                     else
@@ -182,7 +182,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeMetrics
                             displayIconType, VEAttributeType.PB_InstructionsLines);
                         IVEProgressReporterHelper.SetIncrease(this.Progress);
                         commentedLinesSum = this.GetSumOfAttributeValuesForRoot(conn, veitem,
-                            displayIconType, VEAttributeType.PB_CommentedLines);
+                            displayIconType, VEAttributeType.PB_TotalCommentedLines);
                         IVEProgressReporterHelper.SetIncrease(this.Progress);
                     }
 

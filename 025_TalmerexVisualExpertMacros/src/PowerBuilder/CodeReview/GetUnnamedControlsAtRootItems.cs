@@ -92,7 +92,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
                                      {2} {3}";
             // A Component selection adds no join and no filter, so every control in the analysis
             // is considered.
-            if (veitem.Type == VEItemTypeRefConstants.Component)
+            if (veitem.Type == VEItemType.Component)
             {
             }
             else if (veitem.Type == VEItemType.PBWindow || veitem.Type == VEItemTypeRefConstants.CustomVisualItem)
@@ -288,7 +288,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
                                 WHERE VeItemScripts.VeItemType_Id = #VEItemType.PBContent
                                             {2}";
 
-            if (veitem.Type == VEItemTypeRefConstants.Component)
+            if (veitem.Type == VEItemType.Component)
             {
             }
             else if (veitem.Type == VEItemType.PBWindow || veitem.Type == VEItemTypeRefConstants.CustomVisualItem)

@@ -35,7 +35,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
 
             var list = this.GetAllVEItemListByType(
                     cnx, veitem,
-                    VEItemType.PowerBuilderDataWindow,
+                    VEItemType.PBDataWindow,
                     VEAttributeType.SourceCodeExtracted)
                 .Where(X => X.LineNumber == 0)
                 .ToList();

@@ -122,7 +122,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
                     // such child exists, the data object references are skipped.
                     VEItemUI dataObject = this.GetChildren(sqlcn, veitem, VEItemOrderByStrategy.ByName).Find(X => X.Name.Equals("dataobject", StringComparison.CurrentCultureIgnoreCase));
                     if (dataObject != null)
-                        result.AddRange(this.GetVEItemsBySource(sqlcn, dataObject, VELinkType.DataobjectReference));
+                        result.AddRange(this.GetVEItemsBySource(sqlcn, dataObject, VELinkType.PBDataObjectReference));
                 }
 
                 if (_parameter.ShowGlobalVariables)

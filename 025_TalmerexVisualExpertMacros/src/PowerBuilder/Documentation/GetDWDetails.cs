@@ -446,14 +446,14 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Documentation
         /// RemoveAll.
         /// </summary>
         private List<VEItemType> GetBandsList() =>
-            new List<VEItemType>() { VEItemType.PBDW_BandFooter, VEItemType.PBDW_BandHeader, 
-                                     VEItemType.PBDW_BandDetail, VEItemType.PBDW_BandSummary };
+            new List<VEItemType>() { VEItemType.PBDWFooter, VEItemType.PBDWHeader, 
+                                     VEItemType.PBDWDetail, VEItemType.PBDWSummary };
         /// <summary>
         /// Band types must appear here as well, or the band loop above would never see them.
         /// </summary>
         private List<VEItemType> GetItemTypesToList() =>
-            new List<VEItemType>() { VEItemType.PBDW_BandFooter, VEItemType.PBDW_BandHeader, VEItemType.PBDW_BandDetail,
-                VEItemType.PBDW_BandSummary, VEItemType.PBDWText, VEItemType.PBDWGraph, VEItemType.PBDWLine,
+            new List<VEItemType>() { VEItemType.PBDWFooter, VEItemType.PBDWHeader, VEItemType.PBDWDetail,
+                VEItemType.PBDWSummary, VEItemType.PBDWText, VEItemType.PBDWGraph, VEItemType.PBDWLine,
                 VEItemType.PBDWOle, VEItemType.PBDWRectangle, VEItemType.PBRoundRectangle, VEItemType.PBDW_DWOControl,
                 VEItemType.PBDW_Chart, VEItemType.PBDW_DrawObject, VEItemType.PBDWCompute, VEItemType.PBPicture,
                 VEItemType.PBDW_Column, VEItemType.PBGraphicObject, VEItemType.PBDW_TextNotEditable, 

@@ -140,7 +140,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
                     bool v = allpbls.TryGetValue(sourceLinked.HierarchyId, out var clone);
                     if (!v)
                     {
-                        sourceLinked.LinkType = LinkInfo.PBLibraryCalled;
+                        sourceLinked.LinkType = LinkInfo.Called;
                         clone = sourceLinked;
                         allpbls.Add(sourceLinked.HierarchyId, sourceLinked);
                     }
@@ -177,7 +177,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
             // Create the new root
             VEItemUI newUmlRoot = CreateVeItem(veitem.Name, VEItemType.FakeHierarchicalNode, "None", "/0/",
                 VEDisplayIconType.HierarchicalNode);
-            newUmlRoot.ItemNodeType = ItemNodeType.ImpactItem;
+            newUmlRoot.ItemNodeType = ItemNodeType.Diagram;
             newUmlRoot.Attributes.Add(VEAttributeType.Diagram_Layout, parameters.DiagramLayout.ToString());
             newUmlRoot.Attributes.Add(VEAttributeType.Diagram_Type, VEDiagramType.UML.ToString());
             result.Add(newUmlRoot);

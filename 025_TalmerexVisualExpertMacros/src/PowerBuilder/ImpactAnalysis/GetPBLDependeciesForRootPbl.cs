@@ -99,7 +99,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
                 this.CancelToken.ThrowIfCancellationRequested();
                 // Each result is a new row from the query, so the link type is set on that row
                 // alone and is not shared between libraries.
-                sourceLinked.LinkType = LinkInfo.PBLibraryCalled;
+                sourceLinked.LinkType = LinkInfo.Called;
                 clone.Children.Add(sourceLinked);
             }
         }

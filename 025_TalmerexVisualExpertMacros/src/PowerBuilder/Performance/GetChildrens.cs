@@ -28,7 +28,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Performance
         /// </summary>
         public override bool CanSupportedVeItem(VEItemUI veItem)
         {
-            if (veItem is VEItemUIPerf && ((VEItemUIPerf)veItem).ItemNodeType == ItemNodeType.Routine)
+            if (veItem is VEItemUIPerf && ((VEItemUIPerf)veItem).ItemNodeType == ItemNodeType.Performance)
             {
                 return true;
             }

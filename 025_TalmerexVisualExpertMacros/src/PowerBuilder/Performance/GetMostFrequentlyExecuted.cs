@@ -226,7 +226,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Performance
             }
             bestexecutime.ForEach(X =>
             {
-                X.ItemNodeType = ItemNodeType.Routine;
+                X.ItemNodeType = ItemNodeType.Performance;
                 X.Name = X.FullName;
                 X.MaximumExecutionTime = maxExec;
                 X.VeItemMacroOrigin = X.HierarchyId;
@@ -269,7 +269,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Performance
             {
                 vitype.Add(VEItemType.PowerBuilderObject);
                 vitype.Add(VEItemType.PowerBuilderFunctionPrototype);
-                vitype.Add(VEItemType.PowerBuilderDataWindow);
+                vitype.Add(VEItemType.PBDataWindow);
                 vitype.Add(VEItemType.PowerBuilderComponent);
                 vitype.Add(VEItemType.PBWindow);
                 vitype.Add(VEItemType.PBMenu);
@@ -335,7 +335,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Performance
             }
             bestexecutime.ForEach(X =>
             {
-                X.ItemNodeType = ItemNodeType.Routine;
+                X.ItemNodeType = ItemNodeType.Performance;
                 X.Name = X.FullName;
                 // Every row gets the same maximum so the display can scale each bar against the
                 // top value, e.g. 40 of a maximum of 80 shows as half.

@@ -104,8 +104,8 @@ public class GetAllSchemasDif: CodeCompareBase, IVEMacroComparaison
                 {
                     // All four comment-like types go together, so hiding comments also hides
                     // line-versus-block items.
-                    toReturn.RemoveAll(x => x.Type == VEItemType.TS_Comment || x.Type == VEItemType.LINEvsBLOC ||
-                                            x.Type == VEItemType.BLOCK_COMMENTS ||
+                    toReturn.RemoveAll(x => x.Type == VEItemType.TS_Comment || x.Type == VEItemType.TS_Comment ||
+                                            x.Type == VEItemType.TS_Comment ||
                                             x.Type == VEItemType.TS_Comment);
                 }
 
@@ -176,8 +176,8 @@ public class GetAllSchemasDif: CodeCompareBase, IVEMacroComparaison
 
                 if (!param.DisplayComments)
                 {
-                    toReturn.RemoveAll(x => x.Type == VEItemType.TS_Comment || x.Type == VEItemType.LINEvsBLOC ||
-                                            x.Type == VEItemType.BLOCK_COMMENTS ||
+                    toReturn.RemoveAll(x => x.Type == VEItemType.TS_Comment || x.Type == VEItemType.TS_Comment ||
+                                            x.Type == VEItemType.TS_Comment ||
                                             x.Type == VEItemType.TS_Comment);
                 }
 

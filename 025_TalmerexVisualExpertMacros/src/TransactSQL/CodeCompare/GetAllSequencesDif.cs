@@ -94,8 +94,8 @@ public class GetAllSequencesDif : CodeCompareBase, IVEMacroComparaison
                 {
                     // All four comment-like types go together, so hiding comments also hides
                     // line-versus-block items.
-                    toReturn.RemoveAll(x => x.Type == VEItemType.TS_Comment || x.Type == VEItemType.LINEvsBLOC ||
-                                            x.Type == VEItemType.BLOCK_COMMENTS ||
+                    toReturn.RemoveAll(x => x.Type == VEItemType.TS_Comment || x.Type == VEItemType.TS_Comment ||
+                                            x.Type == VEItemType.TS_Comment ||
                                             x.Type == VEItemType.TS_Comment);
                 }
 
@@ -166,8 +166,8 @@ public class GetAllSequencesDif : CodeCompareBase, IVEMacroComparaison
 
                 if (!param.DisplayComments)
                 {
-                    toReturn.RemoveAll(x => x.Type == VEItemType.TS_Comment || x.Type == VEItemType.LINEvsBLOC ||
-                                            x.Type == VEItemType.BLOCK_COMMENTS ||
+                    toReturn.RemoveAll(x => x.Type == VEItemType.TS_Comment || x.Type == VEItemType.TS_Comment ||
+                                            x.Type == VEItemType.TS_Comment ||
                                             x.Type == VEItemType.TS_Comment);
                 }
 

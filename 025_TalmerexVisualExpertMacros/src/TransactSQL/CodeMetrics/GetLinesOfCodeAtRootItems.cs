@@ -69,9 +69,9 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.CodeMetrics
                 {
                     int sumTotatlLinesAttribute = this.GetSumOfAttributeValuesForApplication(conn, veitem, VEAttributeType.TS_TotalLines);
                     IVEProgressReporterHelper.SetIncrease(Progress);
-                    int sumInstructionLinesAttribute = this.GetSumOfAttributeValuesForApplication(conn, veitem, VEAttributeType.SPL_CommentLine);
+                    int sumInstructionLinesAttribute = this.GetSumOfAttributeValuesForApplication(conn, veitem, VEAttributeType.TS_OnlyCommentedLines);
                     IVEProgressReporterHelper.SetIncrease(Progress);
-                    int sumCommentedLinesAttribute = this.GetSumOfAttributeValuesForApplication(conn, veitem, VEAttributeType.TSQLCommentedLines);
+                    int sumCommentedLinesAttribute = this.GetSumOfAttributeValuesForApplication(conn, veitem, VEAttributeType.TS_TotalCommentedLines);
 
                     IVEProgressReporterHelper.SetIncrease(Progress);
                     // Instruction lines are the total minus the SPL_CommentLine sum, e.g. 1200
@@ -112,7 +112,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.CodeMetrics
                         id = GetVeItemTypeId(conn, veitem);
                         sumOfTotatlLinesAttribute = this.GetSumOfAttributeValuesForRoot(conn, veitem, id, VEAttributeType.TS_TotalLines);
                         IVEProgressReporterHelper.SetIncrease(Progress);
-                        sumOfInstructionLinesAttribute = this.GetSumOfAttributeValuesForRoot(conn, veitem, id, VEAttributeType.SPL_CommentLine);
+                        sumOfInstructionLinesAttribute = this.GetSumOfAttributeValuesForRoot(conn, veitem, id, VEAttributeType.TS_OnlyCommentedLines);
                         IVEProgressReporterHelper.SetIncrease(Progress);
                         // Here the commented-line sum reads TS_CommentedLines, while the
                         // application branch reads TSQLCommentedLines.

@@ -452,7 +452,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Performance
 
                     vEItemUI.SubTreeExecutionTime = subTreeExecutionTime;
                     vEItemUI.MaximumExecutionTime = maxValue;
-                    ((VETreeviewItem)vEItemUI).ItemNodeType = ItemNodeType.VeItem;
+                    ((VETreeviewItem)vEItemUI).ItemNodeType = ItemNodeType.Normal;
                     vEItemUI.LinkType = LinkInfo.Source;
                     vEItemUI.DisplaySourceCodeView = veitem.HierarchyId;
                     vEItemUI.Type = VEItemType.veitTsPerfExecutionPlanItem;
@@ -492,7 +492,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Performance
                     // operator beneath it.
                     vEItemUI.MaximumExecutionTime = vEItemUI.SubTreeExecutionTime;
                     maxValue = vEItemUI.MaximumExecutionTime;
-                    ((VETreeviewItem)vEItemUI).ItemNodeType = ItemNodeType.VeItem;
+                    ((VETreeviewItem)vEItemUI).ItemNodeType = ItemNodeType.Normal;
                     vEItemUI.LinkType = LinkInfo.Source;
                     vEItemUI.DisplaySourceCodeView = veitem.HierarchyId;
                     vEItemUI.Type = VEItemType.veitTsPerfExecutionPlanItem;

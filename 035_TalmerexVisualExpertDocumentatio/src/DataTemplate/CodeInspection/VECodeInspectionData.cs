@@ -16,7 +16,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.CodeInspection
         /// <summary>
         /// Global Id of  VECodeInspectionData.
         /// </summary>
-        public static VEDataTemplateType GlobalId = VEDataTemplateType.CodeInspectionData;
+        public static VEDataTemplateType GlobalId = VEDataTemplateType.VECodeInspectionData;
 
         #region Abstract Methods
 
@@ -91,11 +91,11 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.CodeInspection
                 // ignored.
                 switch(item.DisplayIcon)
                 {
-                    case VEDisplayIconType.TreeCodeInspectionNode_PBCodeInspection:
+                    case VEDisplayIconType.CodeRulesPowerBuilder:
                         // The node key replaces "/" in the hierarchy id with "_" and appends the
                         // language suffix. For example, "a/b" becomes "a_b" followed by that
                         // suffix.
-                        VEDocNode pbCodeRuleNode = parentNode.CreateNode(item.Name, item.DisplayIcon, VEReportType.CodeRuleListReport, item, item.HierarchyId.Replace("/", "_") + VECodeRuleList.PBCodeInspection, 3);
+                        VEDocNode pbCodeRuleNode = parentNode.CreateNode(item.Name, item.DisplayIcon, VEReportType.VECodeRuleListingReport, item, item.HierarchyId.Replace("/", "_") + VECodeRuleList.PBCodeInspection, 3);
                         // Kept in the tree even if the macros add no children.
                         pbCodeRuleNode.CanBeDeleteIfNoChild = false;
                         // The same macro runs twice, once for the listing template and once for
@@ -104,14 +104,14 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.CodeInspection
                         cxt.ExecuteMacroWithFilter(item, "CR_GetAllPBCodeRules", VECodeRuleListingData.GlobalId, pbCodeRuleNode);
                         cxt.ExecuteMacroWithFilter(item, "CR_GetAllPBCodeRules", VECodeRuleDetailsData.GlobalId, pbCodeRuleNode);
                         break;
-                    case VEDisplayIconType.TreeCodeInspectionNode_PLCodeInspection:
-                        VEDocNode plCodeRuleNode = parentNode.CreateNode(item.Name, item.DisplayIcon, VEReportType.CodeRuleListReport, item, item.HierarchyId.Replace("/", "_") + VECodeRuleList.PLCodeInspection, 3);
+                    case VEDisplayIconType.CodeRulesOracle:
+                        VEDocNode plCodeRuleNode = parentNode.CreateNode(item.Name, item.DisplayIcon, VEReportType.VECodeRuleListingReport, item, item.HierarchyId.Replace("/", "_") + VECodeRuleList.PLCodeInspection, 3);
                         plCodeRuleNode.CanBeDeleteIfNoChild = false;
                         cxt.ExecuteMacroWithFilter(item, "CR_GetAllPLCodeRules", VECodeRuleListingData.GlobalId, plCodeRuleNode);
                         cxt.ExecuteMacroWithFilter(item, "CR_GetAllPLCodeRules", VECodeRuleDetailsData.GlobalId, plCodeRuleNode);
                         break;
-                    case VEDisplayIconType.TreeCodeInspectionNode_TSCodeInspection:
-                        VEDocNode tsCodeRuleNode = parentNode.CreateNode(item.Name, item.DisplayIcon, VEReportType.CodeRuleListReport, item, item.HierarchyId.Replace("/", "_") + VECodeRuleList.TSCodeInspection, 3);
+                    case VEDisplayIconType.CodeRulesSqlServer:
+                        VEDocNode tsCodeRuleNode = parentNode.CreateNode(item.Name, item.DisplayIcon, VEReportType.VECodeRuleListingReport, item, item.HierarchyId.Replace("/", "_") + VECodeRuleList.TSCodeInspection, 3);
                         tsCodeRuleNode.CanBeDeleteIfNoChild = false;
                         cxt.ExecuteMacroWithFilter(item, "CR_GetAllTSCodeRules", VECodeRuleListingData.GlobalId, tsCodeRuleNode);
                         cxt.ExecuteMacroWithFilter(item, "CR_GetAllTSCodeRules", VECodeRuleDetailsData.GlobalId, tsCodeRuleNode);

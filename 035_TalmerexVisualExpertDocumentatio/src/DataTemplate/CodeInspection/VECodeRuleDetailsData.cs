@@ -12,7 +12,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.CodeInspection
         /// <summary>
         /// Global Id of  VECodeRuleDetailsData.
         /// </summary>
-        public static VEDataTemplateType GlobalId = VEDataTemplateType.CodeRuleDetailsData;
+        public static VEDataTemplateType GlobalId = VEDataTemplateType.VECodeRuleDetailsData;
 
         #region Abstract Methods
 
@@ -58,7 +58,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.CodeInspection
         {
             get
             {
-                return VEItem.GetAttribute(VEAttributeType.CodeRuleCategoryName);
+                return VEItem.GetAttribute(VEAttributeType.CodeRuleCategory);
             }
         }
 
@@ -112,7 +112,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.CodeInspection
             {
                 // Each rule gets its own node, keyed like the language nodes but with the root
                 // suffix.
-                VEDocNode codeRuleNode = parentNode.CreateNode(item.Name, item.DisplayIcon, VEReportType.AnonymousReport, item, item.HierarchyId.Replace("/", "_") + VECodeRuleList.CodeInspectionRoot, 3);
+                VEDocNode codeRuleNode = parentNode.CreateNode(item.Name, item.DisplayIcon, VEReportType.VECodeRuleDetailsReport, item, item.HierarchyId.Replace("/", "_") + VECodeRuleList.CodeInspectionRoot, 3);
                 
                 codeRuleNode.CanBeDeleteIfNoChild = false;
                 // The node stays in the document but is hidden from the tree view.
@@ -120,7 +120,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.CodeInspection
 
                 // Without an info id, no HTML description is saved, so HtmlDescription has nothing
                 // stored for this item.
-                string codeRuleInfoId = item.GetAttribute(VEAttributeType.CodeRuleInfoId);
+                string codeRuleInfoId = item.GetAttribute(VEAttributeType.CodeRuleUniqueID);
                 string codeRuleHtmlDesc = string.Empty;
 
                 if (!string.IsNullOrEmpty(codeRuleInfoId))

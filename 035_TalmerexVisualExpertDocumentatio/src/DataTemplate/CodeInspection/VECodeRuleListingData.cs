@@ -9,7 +9,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.CodeInspection
 {
     public class VECodeRuleListingData : VEDocDataTemplate, VEIDocGetData
     {
-        public static VEDataTemplateType GlobalId = VEDataTemplateType.CodeRuleListing;
+        public static VEDataTemplateType GlobalId = VEDataTemplateType.VECodeRuleListingData;
         public override VEDataTemplateType Id
         {
             get
@@ -76,7 +76,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.CodeInspection
                 // The page name swaps every "/" in the hierarchy id for "_", so "/1/3/" becomes
                 // "_1_3_"; GetLink builds the same name, and the two must stay in step or links
                 // break.
-                VEDocNode childNode = parentNode.CreateNode(item.Name, item.DisplayIcon, VEReportType.CodeRuleFilter, item, item.HierarchyId.Replace("/","_"), 3);
+                VEDocNode childNode = parentNode.CreateNode(item.Name, item.DisplayIcon, VEReportType.VECodeRuleListingReport, item, item.HierarchyId.Replace("/","_"), 3);
                 // The node is kept even when it has no children, and it stays out of the tree
                 // view.
                 childNode.CanBeDeleteIfNoChild = false;

@@ -7,7 +7,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.Database
     /// </summary>
     public class DBColumnData : VEDocDataTemplate
     {
-        public static VEDataTemplateType GlobalId = VEDataTemplateType.DbColumnData;
+        public static VEDataTemplateType GlobalId = VEDataTemplateType.DBColumnData;
 
         private string _name = null;
         private string _dataType = null;
@@ -42,8 +42,8 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.Database
         /// The text comes from the item's mandatory attribute, so the template decides how to
         /// render it.
         /// </summary>
-        public string AllowNull => VEItem.GetAttribute(VEAttributeType.IsMandatory);
-        public string Identity => VEItem.GetAttribute(VEAttributeType.Identity);
+        public string AllowNull => VEItem.GetAttribute(VEAttributeType.DB_AllowNull);
+        public string Identity => VEItem.GetAttribute(VEAttributeType.TS_IDENTITY_COLUMN);
 
         public string Description
         {
@@ -51,11 +51,11 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.Database
             {
                 // Both icon variants, with or without a known data type, count as a primary key,
                 // so the fixed label replaces the item's own description.
-                if (VEItem.DisplayIcon == VEDisplayIconType.DbColPrimaryKey || VEItem.DisplayIcon == VEDisplayIconType.DbColPrimaryKeyUnknownDatatype)
+                if (VEItem.DisplayIcon == VEDisplayIconType.TS_Primary_Key || VEItem.DisplayIcon == VEDisplayIconType.TS_Primary_Key)
                     return "Primary Key";
                 // Foreign key columns likewise get a fixed label; any other column falls back to
                 // the item description.
-                if (VEItem.DisplayIcon == VEDisplayIconType.DbColForeignKey || VEItem.DisplayIcon == VEDisplayIconType.DbColForeignKeyUnknownDatatype)
+                if (VEItem.DisplayIcon == VEDisplayIconType.TS_Foreign_Key || VEItem.DisplayIcon == VEDisplayIconType.TS_Foreign_Key)
                     return "Foreign Key";
                 return VEItem.Description;
             }

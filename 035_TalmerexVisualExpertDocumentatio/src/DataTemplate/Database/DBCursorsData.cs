@@ -8,7 +8,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.Database
 	/// </summary>
 	public class DBCursorsData : VEDocDataTemplate
 	{
-		public static VEDataTemplateType GlobalId = VEDataTemplateType.DbCursorsData;
+		public static VEDataTemplateType GlobalId = VEDataTemplateType.DBCursorsData;
 
 		public string Name => VEItem.Name;
 

@@ -11,7 +11,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.Database
 	/// </summary>
 	public class DBDatabaseData : VEDocDataTemplate, VEIDocGetData
 	{
-		public static VEDataTemplateType GlobalId = VEDataTemplateType.DbDatabaseData;
+		public static VEDataTemplateType GlobalId = VEDataTemplateType.DBDatabaseData;
 
 		private List<DBSchemaData> _schemas;
 		private List<VEItemListing> _schemaListing;
@@ -64,7 +64,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.Database
 		public void FillData(VEDocContext cxt, VEItemUI item, VEDocNode parentNode)
 		{
 			// The database node is shown in the tree, unlike the function and procedure nodes.
-			VEDocNode nod = parentNode.CreateNode(item, VEReportType.FuncDoc, true);
+			VEDocNode nod = parentNode.CreateNode(item, VEReportType.DBDatabaseReport, true);
 			// execute listing first, or it will consumme a macrosheet for each schema (consuming can be reduced by optimizing modules..)
 			cxt.ExecuteMacroWithFilter(item, AllSchemasListingMacro.Id, DBSchemaData.GlobalId, nod);
 

@@ -11,7 +11,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.Database
 	/// </summary>
 	public class DBFunctionData : VEDocDataTemplate, VEIDocGetData
 	{
-		public static VEDataTemplateType GlobalId = VEDataTemplateType.DbFunctionData;
+		public static VEDataTemplateType GlobalId = VEDataTemplateType.DBFunctionData;
 
 		private List<VEItemLocationContainer> _itemContainers = null;
 		private List<DBParameterData> _parameters = null;
@@ -58,7 +58,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.Database
 		/// </summary>
 		public void FillData(VEDocContext cxt, VEItemUI item, VEDocNode parentNode)
 		{
-			VEDocNode nod = parentNode.CreateNode(item, VEReportType.ItemDoc, false);
+			VEDocNode nod = parentNode.CreateNode(item, VEReportType.DBFunctionReport, false);
 			// The function page is added to the documentation but kept out of the tree view.
 			nod.DisplayInTreeview = false;
 

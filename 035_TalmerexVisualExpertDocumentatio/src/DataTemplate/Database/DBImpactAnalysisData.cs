@@ -9,7 +9,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.Database
 	/// </summary>
 	public class DBImpactAnalysisData : VEDocDataTemplate
 	{
-		public static VEDataTemplateType GlobalId = VEDataTemplateType.DbImpactAnalysisData;
+		public static VEDataTemplateType GlobalId = VEDataTemplateType.DBImpactAnalysisData;
 
 		public override VEIDocDataTemplate Clone()
 		{

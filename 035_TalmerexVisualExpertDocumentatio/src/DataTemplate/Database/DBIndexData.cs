@@ -7,7 +7,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.Database
     /// </summary>
     public class DBIndexData : VEDocDataTemplate
     {
-        public static VEDataTemplateType GlobalId = VEDataTemplateType.DbIndexData;
+        public static VEDataTemplateType GlobalId = VEDataTemplateType.DBIndexData;
 
         private string _name = null;
         private string _columns = null;
@@ -31,7 +31,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.Database
 
         public string Columns => VEItem.GetAttribute(VEAttributeType.Columns);
 
-        public string Unique => VEItem.GetAttribute(VEAttributeType.IndexUnique);
+        public string Unique => VEItem.GetAttribute(VEAttributeType.PL_UNIQUE_INDEX);
 
         public string Description => VEItem.DescriptionDisplay;
     }

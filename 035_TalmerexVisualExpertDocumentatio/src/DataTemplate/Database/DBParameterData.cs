@@ -7,7 +7,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.Database
 	/// </summary>
 	public class DBParameterData : VEDocDataTemplate
 	{
-		public static VEDataTemplateType GlobalId = VEDataTemplateType.DbParameterData;
+		public static VEDataTemplateType GlobalId = VEDataTemplateType.DBParameterData;
 
 		private string _name = null;
 		private string _dataType = null;
@@ -31,8 +31,8 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.Database
 		{
 			get
 			{
-				string result = VEItem.GetAttribute(VEAttributeType.VariableDatatype);
-				string subType = VEItem.GetAttribute(VEAttributeType.VariableSubtype);
+				string result = VEItem.GetAttribute(VEAttributeType.PL_DATA_TYPE);
+				string subType = VEItem.GetAttribute(VEAttributeType.PL_ParameterType);
 				if (!string.IsNullOrEmpty(result))
 					return result;
 				if (!string.IsNullOrEmpty(subType))

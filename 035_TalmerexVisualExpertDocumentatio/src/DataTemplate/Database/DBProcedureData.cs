@@ -10,7 +10,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.Database
 	/// </summary>
 	public class DBProcedureData : VEDocDataTemplate, VEIDocGetData
 	{
-		public static VEDataTemplateType GlobalId = VEDataTemplateType.DbProcedureData;
+		public static VEDataTemplateType GlobalId = VEDataTemplateType.DBProcedureData;
 
 		private List<VEItemLocationContainer> _itemContainers = null;
 		private List<DBParameterData> _parameters = null;
@@ -56,7 +56,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.Database
 		/// </summary>
 		public void FillData(VEDocContext cxt, VEItemUI item, VEDocNode parentNode)
 		{
-			VEDocNode nod = parentNode.CreateNode(item, VEReportType.ProcedureDoc, false);
+			VEDocNode nod = parentNode.CreateNode(item, VEReportType.DBProcedureReport, false);
 			nod.DisplayInTreeview = false;
 
 			cxt.ExecuteMacro(item, "PB_GetContainersForItemLocation");

@@ -8,7 +8,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.Database
 	/// </summary>
 	public class DBReferenceData : VEDocDataTemplate
 	{
-		public static VEDataTemplateType GlobalId = VEDataTemplateType.DbReferenceData;
+		public static VEDataTemplateType GlobalId = VEDataTemplateType.DBReferencesData;
 
 		public override VEIDocDataTemplate Clone()
 		{

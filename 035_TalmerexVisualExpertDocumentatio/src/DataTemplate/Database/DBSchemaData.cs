@@ -55,7 +55,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.Database
         public override void LoadData(VEDocContext cxt)
         {
             base.LoadData(cxt);
-            _settings = cxt.Settings;
+            _settings = (Talmerex.VisualExpert.Documentation.Reports.ReferenceDocumentationSettings)cxt.Settings;
         }
 
         /// <summary>
@@ -67,7 +67,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.Database
         /// </summary>
         public void FillData(VEDocContext cxt, VEItemUI item, VEDocNode parentNode)
         {
-            VEDocNode newParentForInnerRefs = parentNode.CreateNode(item, VEReportType.DBSchema, true);
+            VEDocNode newParentForInnerRefs = parentNode.CreateNode(item, VEReportType.DBSchemaReport, true);
             // This runs regardless of settings, before any section-specific macro.
             cxt.ExecuteMacro(item, "PS_Doc_GetProjectDetailsComponentList");
 
@@ -81,13 +81,13 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.Database
                 // section name. For example, "Db/Schema1" becomes "Db_Schema1Tables". The same
                 // prefix pattern is used for every section, so the suffixes must stay distinct to
                 // keep ids distinct. The macro name here must match the one read by Tables.
-                cxt.ExecuteMacroWithFilter(item, "DB_GetAllDBTables", DBTableData.GlobalId, newParentForInnerRefs.CreateNode("Tables", VEDisplayIconType.DBContainer, VEReportType.DBContainer, item, item.HierarchyId.Replace("/", "_")+"Tables", (byte) 3));
+                cxt.ExecuteMacroWithFilter(item, "DB_GetAllDBTables", DBTableData.GlobalId, newParentForInnerRefs.CreateNode("Tables", VEDisplayIconType.DB_Table, VEReportType.VEItemListing, item, item.HierarchyId.Replace("/", "_")+"Tables", (byte) 3));
             }
 
             if (_settings.DBViewSettings.Selected)
             {
                 cxt.ExecuteMacroWithFilter(item, AllViewsListingMacro.Id);
-                cxt.ExecuteMacroWithFilter(item, "DB_GetAllDBViews", DBViewData.GlobalId, newParentForInnerRefs.CreateNode("Views", VEDisplayIconType.DBViewContainer, VEReportType.DBContainer, item, item.HierarchyId.Replace("/", "_")+"Views", (byte) 3));
+                cxt.ExecuteMacroWithFilter(item, "DB_GetAllDBViews", DBViewData.GlobalId, newParentForInnerRefs.CreateNode("Views", VEDisplayIconType.DB_View, VEReportType.VEItemListing, item, item.HierarchyId.Replace("/", "_")+"Views", (byte) 3));
             }
 
             if (_settings.DBProcedureSettings.Selected)
@@ -96,13 +96,13 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.Database
                 // Procedures, functions, triggers, sequences and types use "DB_Doc_" macro names
                 // while tables and views use "DB_". Each getter below must use exactly the same
                 // string as its section here.
-                cxt.ExecuteMacroWithFilter(item, "DB_Doc_GetAllDBProcedures", DBProcedureData.GlobalId, newParentForInnerRefs.CreateNode("Procedures", VEDisplayIconType.DBProcedureContainer, VEReportType.DBContainer, item, item.HierarchyId.Replace("/", "_")+"Procedures", (byte) 3));
+                cxt.ExecuteMacroWithFilter(item, "DB_Doc_GetAllDBProcedures", DBProcedureData.GlobalId, newParentForInnerRefs.CreateNode("Procedures", VEDisplayIconType.DB_Procedure, VEReportType.VEItemListing, item, item.HierarchyId.Replace("/", "_")+"Procedures", (byte) 3));
             }
 
             if (_settings.DBFunctionSettings.Selected)
             {
                 cxt.ExecuteMacroWithFilter(item, AllFunctionsListingMacro.Id);
-                cxt.ExecuteMacroWithFilter(item, "DB_Doc_GetAllDBFunctions", DBFunctionData.GlobalId, newParentForInnerRefs.CreateNode("Functions", VEDisplayIconType.DBFunctionContainer, VEReportType.DBContainer, item, item.HierarchyId.Replace("/", "_")+"Functions", (byte) 3));
+                cxt.ExecuteMacroWithFilter(item, "DB_Doc_GetAllDBFunctions", DBFunctionData.GlobalId, newParentForInnerRefs.CreateNode("Functions", VEDisplayIconType.DB_Function, VEReportType.VEItemListing, item, item.HierarchyId.Replace("/", "_")+"Functions", (byte) 3));
             }
 
             if(_settings.PlSqlPackageSettings.Selected)
@@ -110,25 +110,25 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.Database
                 cxt.ExecuteMacroWithFilter(item, PL_PackageBodyListingMacro.Id);
                 // Packages come from the PL/SQL side. The listing uses the package-body listing
                 // macro, and the data template is PlSqlPackageData.
-                cxt.ExecuteMacroWithFilter(item, "Plsql_GetAllPackages", PlSqlPackageData.GlobalId, newParentForInnerRefs.CreateNode("Packages", VEDisplayIconType.PackageContainer, VEReportType.DBContainer, item, item.HierarchyId.Replace("/", "_")+"Packages", (byte) 3));
+                cxt.ExecuteMacroWithFilter(item, "Plsql_GetAllPackages", PlSqlPackageData.GlobalId, newParentForInnerRefs.CreateNode("Packages", VEDisplayIconType.DB_Package, VEReportType.VEItemListing, item, item.HierarchyId.Replace("/", "_")+"Packages", (byte) 3));
             }
 
             if (_settings.DBTriggerSettings.Selected)
             {
                 cxt.ExecuteMacroWithFilter(item, AllTriggerListingMacro.Id);
-                cxt.ExecuteMacroWithFilter(item, "DB_Doc_GetAllDBTriggers", DBTriggerData.GlobalId, newParentForInnerRefs.CreateNode("Triggers", VEDisplayIconType.DBTriggerContainer, VEReportType.DBContainer, item, item.HierarchyId.Replace("/", "_")+"Triggers", (byte) 3));
+                cxt.ExecuteMacroWithFilter(item, "DB_Doc_GetAllDBTriggers", DBTriggerData.GlobalId, newParentForInnerRefs.CreateNode("Triggers", VEDisplayIconType.DB_Trigger, VEReportType.VEItemListing, item, item.HierarchyId.Replace("/", "_")+"Triggers", (byte) 3));
             }
 
             if (_settings.DBSequenceSettings.Selected)
             {
                 cxt.ExecuteMacroWithFilter(item, AllSequenceListingMacro.Id);
-                cxt.ExecuteMacroWithFilter(item, "DB_Doc_GetAllDBSequences", DBSequenceData.GlobalId, newParentForInnerRefs.CreateNode("Sequences", VEDisplayIconType.DBSequenceContainer, VEReportType.DBContainer, item, item.HierarchyId.Replace("/", "_")+"Sequences", (byte) 3));
+                cxt.ExecuteMacroWithFilter(item, "DB_Doc_GetAllDBSequences", DBSequenceData.GlobalId, newParentForInnerRefs.CreateNode("Sequences", VEDisplayIconType.DB_Sequence, VEReportType.VEItemListing, item, item.HierarchyId.Replace("/", "_")+"Sequences", (byte) 3));
             }
 
             if (_settings.DBTypeSettings.Selected)
             {
                 cxt.ExecuteMacroWithFilter(item, AllTypesListingMacro.Id);
-                cxt.ExecuteMacroWithFilter(item, "DB_Doc_GetAllDBTypes", DBTypeData.GlobalId, newParentForInnerRefs.CreateNode("Types", VEDisplayIconType.DBTypeContainer, VEReportType.DBContainer, item, item.HierarchyId.Replace("/", "_")+"Types", (byte) 3));
+                cxt.ExecuteMacroWithFilter(item, "DB_Doc_GetAllDBTypes", DBTypeData.GlobalId, newParentForInnerRefs.CreateNode("Types", VEDisplayIconType.DB_Type, VEReportType.VEItemListing, item, item.HierarchyId.Replace("/", "_")+"Types", (byte) 3));
             }
         }
 

@@ -49,7 +49,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.Database
         /// </summary>
         public void FillData(VEDocContext cxt, VEItemUI item, VEDocNode parentNode)
         {
-            VEDocNode node = parentNode.CreateNode(item, VEReportType.DBSequence, false);
+            VEDocNode node = parentNode.CreateNode(item, VEReportType.DBSequenceReport, false);
             node.DisplayInTreeview = false;   
 
             cxt.ExecuteMacro(item, "PB_GetContainersForItemLocation");

@@ -42,7 +42,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.Database
         /// </summary>
         public void FillData(VEDocContext cxt, VEItemUI item, VEDocNode parentNode)
         {
-            VEDocNode node = parentNode.CreateNode(item, VEReportType.DBTable, false);           
+            VEDocNode node = parentNode.CreateNode(item, VEReportType.DBTableReport, false);           
             node.DisplayInTreeview = false;                           
 
             cxt.ExecuteMacro(item, "PB_GetContainersForItemLocation");

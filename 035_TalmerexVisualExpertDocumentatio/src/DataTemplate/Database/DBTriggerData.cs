@@ -46,7 +46,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.Database
         /// </summary>
         public void FillData(VEDocContext cxt, VEItemUI item, VEDocNode parentNode)
         {            
-            VEDocNode node = parentNode.CreateNode(item, VEReportType.DBTrigger, false);            
+            VEDocNode node = parentNode.CreateNode(item, VEReportType.DBTriggerReport, false);            
             node.DisplayInTreeview = false;            
             
             cxt.ExecuteMacro(item, "PB_GetContainersForItemLocation");

@@ -17,7 +17,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.Database
         /// The id links this template to its registered type, and Clone returns a fresh instance
         /// that shares nothing with this one.
         /// </summary>
-        public static VEDataTemplateType GlobalId = (VEDataTemplateType)(int)VEDataBaseDataTemplateTypes.TypeDataTemplate;
+        public static VEDataTemplateType GlobalId = (VEDataTemplateType)(int)VEDataTemplateType.DBTypeData;
 
         private List<VEItemLocationContainer> _itemContainers = null;
         private List<PBAncestorHierarchyData> _ancestorHierarchy = null;
@@ -62,7 +62,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.Database
         {
             // The node is hidden from the tree view, so the type shows up only inside its parent's
             // output.
-            VEDocNode itemNode = parentNode.CreateNode(item, VEReportType.PB_Doc_Type, false);
+            VEDocNode itemNode = parentNode.CreateNode(item, VEReportType.DBTypeReport, false);
             itemNode.DisplayInTreeview = false;
             cxt.ExecuteMacro(item, "PB_GetContainersForItemLocation");
             cxt.ExecuteMacro(item, "PB_Doc_GetAncestorHierarchy");

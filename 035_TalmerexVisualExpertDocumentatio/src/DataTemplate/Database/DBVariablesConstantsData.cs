@@ -13,7 +13,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.Database
     /// </summary>
     public class DBVariablesConstantsData : VEDocDataTemplate, VEIDocGetData
     {
-        public static VEDataTemplateType GlobalId = (VEDataTemplateType)(int)VEDataBaseDataTemplateTypes.VariablesConstantsDataTemplate;
+        public static VEDataTemplateType GlobalId = (VEDataTemplateType)(int)VEDataTemplateType.DBVariablesConstantsData;
 
         private List<DBImpactAnalysisData> _impactAnalysis;
 
@@ -58,7 +58,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.Database
         {
             get
             {
-                return VEItem.GetAttribute(VEAttributeType.Value);
+                return VEItem.GetAttribute(VEAttributeType.PL_DEFAULT_VALUE);
             }
         }
 

@@ -19,7 +19,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.Database
         private string _sourceCode = null;
         private List<DBReferenceData> _references = null;
 
-        public static VEDataTemplateType GlobalId = (VEDataTemplateType)(int)VEDataBaseDataTemplateTypes.ViewDataTemplate;
+        public static VEDataTemplateType GlobalId = (VEDataTemplateType)(int)VEDataTemplateType.DBViewData;
 
         public DBViewData()
         {
@@ -128,7 +128,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.Database
         /// </summary>
         public void FillData(VEDocContext cxt, VEItemUI item, VEDocNode parentNode)
         {
-            VEDocNode itemNode = parentNode.CreateNode(item, VEReportType.PB_Doc_DataWindow, false);
+            VEDocNode itemNode = parentNode.CreateNode(item, VEReportType.DBViewReport, false);
             itemNode.DisplayInTreeview = false;
             cxt.ExecuteMacro(item, "PB_GetContainersForItemLocation");
             cxt.ExecuteMacro(item, "DB_GetAllDBColumns", DBColumnData.GlobalId);

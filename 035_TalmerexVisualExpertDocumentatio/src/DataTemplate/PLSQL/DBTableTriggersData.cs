@@ -45,6 +45,6 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PLSQL
         private string _on = null;
         private string _description = null;
 
-        public static VEDataTemplateType GlobalId= VEDataTemplateType.DbTrigger;
+        public static VEDataTemplateType GlobalId= VEDataTemplateType.DBTableTriggersData;
     }
 }

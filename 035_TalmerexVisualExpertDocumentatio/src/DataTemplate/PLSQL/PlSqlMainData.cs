@@ -9,7 +9,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PLSQL
 	/// </summary>
 	public class PlSqlMainData : VEDocDataTemplate, VEIDocGetData
 	{
-		public static VEDataTemplateType GlobalId = VEDataTemplateType.PLSqlMain;
+		public static VEDataTemplateType GlobalId = VEDataTemplateType.DBMainData;
 		
 		/// <summary>
 		/// Returns a new empty instance; this type holds no state to copy.

@@ -57,7 +57,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PLSQL
         /// </summary>
         public void FillData(VEDocContext cxt, Engine.API.Common.VEItemUI item, Engine.API.Common.VEDocNode parentNode)
         {
-            var node = parentNode.CreateNode(item, VEReportType.db_plsql_package, false);
+            var node = parentNode.CreateNode(item, VEReportType.PlsqlPackageReport, false);
             // The node stays in the documentation but does not appear in the tree view.
             node.DisplayInTreeview = false;
 
@@ -200,6 +200,6 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PLSQL
         /// <summary>
         /// Static and shared by all package templates. The Id property returns this value.
         /// </summary>
-        public static VEDataTemplateType GlobalId= VEDataTemplateType.PlsqlPackage;
+        public static VEDataTemplateType GlobalId= VEDataTemplateType.PlSqlPackageData;
     }
 }

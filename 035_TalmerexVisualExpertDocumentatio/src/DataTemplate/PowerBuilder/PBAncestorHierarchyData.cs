@@ -15,7 +15,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PowerBuilder
         /// Gets the global id for this kind of data.
         /// To use if the Id of the instance is unknown.
         /// </summary>
-        public static VEDataTemplateType GlobalId = VEDataTemplateType.VE_PB_AncestorHierachyData;
+        public static VEDataTemplateType GlobalId = VEDataTemplateType.PBAncestorHierarchyData;
 
         #region IVEDataTemplate Members
 

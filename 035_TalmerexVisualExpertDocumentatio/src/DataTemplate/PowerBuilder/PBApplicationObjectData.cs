@@ -20,7 +20,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PowerBuilder
         /// Gets the global id for this kind of data.
         /// To use if the Id of the instance is unknown.
         /// </summary>
-        public static VEDataTemplateType GlobalId = VEDataTemplateType.VE_PB_ApplicationObjectData;
+        public static VEDataTemplateType GlobalId = VEDataTemplateType.PBApplicationObjectData;
 
         private List<PBGeneralInformationData> _generalInformation = null;
         public List<PBGeneralInformationData> GeneralInformation
@@ -121,7 +121,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PowerBuilder
             base.LoadData(cxt);
             // FillData relies on this value, so the context settings must already hold
             // ApplicationObjSettings.
-            this._settings = cxt.Settings.ApplicationObjSettings;
+            this._settings = ((Talmerex.VisualExpert.Documentation.Reports.ReferenceDocumentationSettings)cxt.Settings).ApplicationObjSettings;
         }
 
         #endregion
@@ -136,7 +136,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PowerBuilder
         /// <param name="parentNode">Parent node.</param>
         public void FillData(VEDocContext cxt, VEItemUI item, VEDocNode parentNode)
         {
-            VEDocNode appObjRootNode = parentNode.CreateNode(item, VEReportType.VE_Page_PB_InformationApplicationObject);
+            VEDocNode appObjRootNode = parentNode.CreateNode(item, VEReportType.PBApplicationObjectReport);
             // The page still exists, but it is kept out of the tree so tree filters do not act on
             // it.
             appObjRootNode.DisplayInTreeview = false;  // We don't want this node interfering with the filters.

@@ -16,7 +16,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PowerBuilder
         /// Gets the global id for this kind of data.
         /// To use if the Id of the instance is unknown.
         /// </summary>
-        public static VEDataTemplateType GlobalId = VEDataTemplateType.VE_PB_ControlData;
+        public static VEDataTemplateType GlobalId = VEDataTemplateType.PBControlData;
         private string _ancestor;
         /// <summary>
         /// Assigned only in LoadData and read by FillData, so LoadData must run first.
@@ -136,7 +136,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PowerBuilder
         {
             base.LoadData(cxt);
             // The settings come from the window object's ControlDetails.
-            this._settings = cxt.Settings.WindowObjSettings.ControlDetails;
+            this._settings = ((Talmerex.VisualExpert.Documentation.Reports.ReferenceDocumentationSettings)cxt.Settings).WindowObjSettings.ControlDetails;
         }
 
         #endregion
@@ -151,7 +151,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PowerBuilder
         /// <param name="parentNode">Parent node.</param>
         public void FillData(VEDocContext cxt, VEItemUI item, VEDocNode parentNode)
         {
-            VEDocNode controlRootNode = parentNode.CreateNode(item, VEReportType.VE_Page_PB_InformationControl);
+            VEDocNode controlRootNode = parentNode.CreateNode(item, VEReportType.PBControlReport);
             // The control page is kept even when no children are added under it.
             controlRootNode.CanBeDeleteIfNoChild = false;
             // The page is hidden from the tree so tree filters do not act on it.
@@ -169,7 +169,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PowerBuilder
 
             // Events
             if (this._settings.EventSettings.EventsRequired)
-                cxt.ExecuteMacro(item, "PB_GetEventsForUserWindowObjects", PBEventData.GlobalId, controlRootNode.CreateNode("Events", VEDisplayIconType.VE_Icon_Document, VEReportType.VE_Page_EventGlobalTitle, item, item.HierarchyId.Replace("/", "_") + "Events", 3));
+                cxt.ExecuteMacro(item, "PB_GetEventsForUserWindowObjects", PBEventData.GlobalId, controlRootNode.CreateNode("Events", VEDisplayIconType.PBEvent, VEReportType.VEItemListing, item, item.HierarchyId.Replace("/", "_") + "Events", 3));
         }
         #endregion
     }

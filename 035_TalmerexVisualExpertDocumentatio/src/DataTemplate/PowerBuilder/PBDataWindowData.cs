@@ -22,7 +22,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PowerBuilder
         #region Properties
 
         // Static
-        public static new VEDataTemplateType GlobalId = VEDataTemplateType.TplPBDataWindow;
+        public static new VEDataTemplateType GlobalId = VEDataTemplateType.PBDataWindowData;
 
         /// <summary>
         /// Lazy caches. Null means not fetched yet, and each one is filled by the first read of its
@@ -49,7 +49,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PowerBuilder
             // already in place.
             base.LoadData(cxt);
 
-            _settings = cxt.Settings.DatawindowSettings;
+            _settings = ((Talmerex.VisualExpert.Documentation.Reports.ReferenceDocumentationSettings)cxt.Settings).DatawindowSettings;
         }
         
         public override VEDataTemplateType Id => GlobalId;
@@ -66,7 +66,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PowerBuilder
         {
             // The datawindow's node is created under the parent before any macro runs. It is
             // hidden in the tree view but still part of the documentation.
-            VEDocNode currentNode = parentNode.CreateNode(item, VEReportType.RepDataWindow, false);
+            VEDocNode currentNode = parentNode.CreateNode(item, VEReportType.PBDataWindowReport, false);
             currentNode.DisplayInTreeview = false;
 
             // Container location and general information are always collected. The other details

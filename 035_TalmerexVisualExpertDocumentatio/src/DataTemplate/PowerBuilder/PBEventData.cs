@@ -15,7 +15,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PowerBuilder
         #region Properties
 
         // Static
-        public static new VEDataTemplateType GlobalId = VEDataTemplateType.TplPBEvent;
+        public static new VEDataTemplateType GlobalId = VEDataTemplateType.PBEventData;
 
         private string _sourceCode = null;
         private List<PBMethodLocalVariables> _localVariables = null;
@@ -47,7 +47,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PowerBuilder
 
             // Event settings sit under the window object settings. Every flag on them reads false
             // when EventsRequired is false.
-            _settings = cxt.Settings.WindowObjSettings.EventSettings;
+            _settings = ((Talmerex.VisualExpert.Documentation.Reports.ReferenceDocumentationSettings)cxt.Settings).WindowObjSettings.EventSettings;
         }
 
         // Methods
@@ -61,7 +61,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PowerBuilder
         public void FillData(VEDocContext cxt, VEItemUI item, VEDocNode parentNode)
         {
             // This node is kept even with no children and is hidden in the tree view.
-            VEDocNode currentNode = parentNode.CreateNode(item, VEReportType.RepMethod, false);
+            VEDocNode currentNode = parentNode.CreateNode(item, VEReportType.PBEventReport, false);
             currentNode.CanBeDeleteIfNoChild = false;
             currentNode.DisplayInTreeview = false;
 
@@ -115,7 +115,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PowerBuilder
             {
                 // If the access attribute is missing or empty, the property falls back to
                 // "public".
-                string result = VEItem.GetAttribute(VEAttributeType.AttrItemAccess);
+                string result = VEItem.GetAttribute(VEAttributeType.PB_Access);
 
                 if (string.IsNullOrEmpty(result))
                     return ("public");
@@ -129,7 +129,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PowerBuilder
         /// <note sticky="true">Valeur propre à VisualExpert</note>
         /// </summary>
         /// <returns>le nom de la fonction parent : ON toto.tutu</returns>
-        public string ExtendOf => VEItem.GetAttribute(VEAttributeType.AttrItemOwner);
+        public string ExtendOf => VEItem.GetAttribute(VEAttributeType.DB_Object_Owner);
 
         /// <summary>
         /// Commentaire/Remarque sur un event. Non supprté par PowerBuilder 7.
@@ -140,7 +140,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PowerBuilder
         // Stored Function Parameters
         public List<PBMethodParameter> Parameters => _parameters ?? (_parameters = GetData<PBMethodParameter>("PB_GetFunctionParameters"));
 
-        public string ReturnValue => VEItem.GetAttribute(VEAttributeType.AttrItemDataType);
+        public string ReturnValue => VEItem.GetAttribute(VEAttributeType.PB_DataType);
 
         public string Prototype => VEItem.Description;
 

@@ -29,7 +29,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PowerBuilder
 
         #region VEIDocDataTemplate implementation
 
-        public static VEDataTemplateType GlobalId = VEDataTemplateType.PBFunction;
+        public static VEDataTemplateType GlobalId = VEDataTemplateType.PBFunctionData;
 
         public override VEDataTemplateType Id
         {
@@ -52,7 +52,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PowerBuilder
             base.LoadData(cxt);
             // Settings are taken from the window-object settings, not from the function-object
             // settings used by PBFunctionObjectData.
-            _settings = cxt.Settings.WindowObjSettings.FunctionSettings;
+            _settings = ((Talmerex.VisualExpert.Documentation.Reports.ReferenceDocumentationSettings)cxt.Settings).WindowObjSettings.FunctionSettings;
 
             #endregion
         }
@@ -65,7 +65,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PowerBuilder
         {
             #region [CREATE REPORT NODE] =====================================================
 
-            VEDocNode reportNode = parentNode.CreateNode(item, VEReportType.PBFunction);
+            VEDocNode reportNode = parentNode.CreateNode(item, VEReportType.PBFunctionReport);
             // The node is kept even when it gets no children, so a function with no collected data
             // still appears in the report.
             reportNode.CanBeDeleteIfNoChild = false;
@@ -150,7 +150,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PowerBuilder
             get
             {
                 // An empty or missing ACCESS attribute is reported as "public".
-                string strAccess = VEItem.GetAttribute(VEAttributeType.ACCESS);
+                string strAccess = VEItem.GetAttribute(VEAttributeType.PB_Access);
                 if (string.IsNullOrEmpty(strAccess))
                     return "public";
                 else
@@ -162,7 +162,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PowerBuilder
         {
             get
             {
-                return VEItem.GetAttribute(VEAttributeType.OVERRIDING);
+                return VEItem.GetAttribute(VEAttributeType.PBOverridenMethod);
             }
         }
         
@@ -200,7 +200,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PowerBuilder
         {
            get
            {
-               return VEItem.GetAttribute(VEAttributeType.INFO);
+               return VEItem.GetAttribute(VEAttributeType.Description);
            }
         }
 

@@ -32,7 +32,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PowerBuilder
         public void FillData(VEDocContext cxt, VEItemUI item, VEDocNode parentNode)
         {
             #region [CREATE PARENT NODE] =====================================================
-            VEDocNode reportNode = parentNode.CreateNode(item, VEReportType.PBFunctionObject);
+            VEDocNode reportNode = parentNode.CreateNode(item, VEReportType.PBFunctionObjectReport);
             // Unlike PBFunctionData, CanBeDeleteIfNoChild is not set here, so the base default
             // applies.
             reportNode.DisplayInTreeview = false;
@@ -55,13 +55,13 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PowerBuilder
 
         #region VEIDocDataTemplate implementation
 
-        public static VEDataTemplateType GlobalId = VEDataTemplateType.PBFunctionObject;
+        public static VEDataTemplateType GlobalId = VEDataTemplateType.PBFunctionObjectData;
 
         public override void LoadData(VEDocContext cxt)
         {
             base.LoadData(cxt);
             // FillData dereferences _settings, so LoadData must run first.
-            _settings = cxt.Settings.FunctionObjSettings;
+            _settings = ((Talmerex.VisualExpert.Documentation.Reports.ReferenceDocumentationSettings)cxt.Settings).FunctionObjSettings;
         }
 
         public override VEDataTemplateType Id

@@ -61,7 +61,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PowerBuilder
             {
 
                 // An empty or missing ACCESS attribute is reported as "public".
-                string strAccess = VEItem.GetAttribute(VEAttributeType.ACCESS);
+                string strAccess = VEItem.GetAttribute(VEAttributeType.PB_Access);
                 if (string.IsNullOrEmpty(strAccess))
                     return "public";
                 else
@@ -73,7 +73,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PowerBuilder
         {
             get
             {
-                return VEItem.GetAttribute(VEAttributeType.OVERRIDING);
+                return VEItem.GetAttribute(VEAttributeType.PBOverridenMethod);
             }
         }
 
@@ -81,7 +81,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PowerBuilder
         {
             get
             {
-                return VEItem.GetAttribute(VEAttributeType.INFO);
+                return VEItem.GetAttribute(VEAttributeType.Description);
             }
         }
 
@@ -96,8 +96,8 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PowerBuilder
 
         protected override void Init()
         {
-            Size = VEItem.GetAttribute(VEAttributeType.SIZE);
-            LastUpdate = VEItem.GetAttribute(VEAttributeType.LAST_MODIFIED);
+            Size = VEItem.GetAttribute(VEAttributeType.Size);
+            LastUpdate = VEItem.GetAttribute(VEAttributeType.ModificationDate);
         }
     }
 }

@@ -28,7 +28,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PowerBuilder
 
         #region VEIDocDataTemplate implementation
 
-        public static VEDataTemplateType GlobalId = VEDataTemplateType.PBGeneralInformation;
+        public static VEDataTemplateType GlobalId = VEDataTemplateType.PBGeneralInformationData;
 
         public override VEDataTemplateType Id
         {
@@ -166,9 +166,9 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PowerBuilder
             else
                 Pbl = "PBL Not Supported ";
 
-            Size = VEItem.GetAttribute(VEAttributeType.SIZE);
+            Size = VEItem.GetAttribute(VEAttributeType.Size);
 
-            LastUpdate = VEItem.GetAttribute(VEAttributeType.LAST_MODIFIED);
+            LastUpdate = VEItem.GetAttribute(VEAttributeType.ModificationDate);
            
             Description = "Not Supported";
 

@@ -71,7 +71,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PowerBuilder
 
         #region VEIDocDataTemplate implementation
 
-        public static VEDataTemplateType GlobalId = VEDataTemplateType.PBGlobalFunctions;
+        public static VEDataTemplateType GlobalId = VEDataTemplateType.PBGlobalFunctionsData;
 
         public override VEIDocDataTemplate Clone()
         {

@@ -17,7 +17,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PowerBuilder
     /// </summary>
     public class PBGlobalVariablesData : VEDocDataTemplate, VEIDocGetData
     {
-        public static VEDataTemplateType GlobalId = VEDataTemplateType.PB_GlobalVariablesDataTemplate;
+        public static VEDataTemplateType GlobalId = VEDataTemplateType.PBGlobalVariablesData;
         private List<PBGlobalVarFuncMethodsReferencing> _refs;
 
         /// <summary>
@@ -28,7 +28,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PowerBuilder
         {
             // A hidden all-information node is created under the parent so the variable gets a
             // report page without adding an entry to the tree view.
-            VEDocNode global_methodsReferencingNode = parentNode.CreateNode(item, VEReportType.AllInformationTable, false);
+            VEDocNode global_methodsReferencingNode = parentNode.CreateNode(item, VEReportType.PBGlobalVariables, false);
             global_methodsReferencingNode.DisplayInTreeview = false;
             cxt.ExecuteMacro(item, "PB_GetContainersForItemLocation");
             cxt.ExecuteMacro(item, "PB_GetGlobalFunMethodsReferencing");

@@ -13,7 +13,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PowerBuilder
     /// </summary>
     public class PBMainData : VEDocDataTemplate, VEIDocGetData
     {
-        public static VEDataTemplateType GlobalId = VEDataTemplateType.PB_ProjectRoot;
+        public static VEDataTemplateType GlobalId = VEDataTemplateType.PBMainData;
         private List<PBWindowData> _windows;
         private List<PBUserObjectData> _userObjects;
         private List<PBDataWindowData> _dataWindows;
@@ -67,7 +67,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PowerBuilder
         public void FillData(VEDocContext cxt, VEItemUI item, VEDocNode parentNode)
         {
             // The main node is created first because every section node is created as its child.
-            VEDocNode MainNode = parentNode.CreateNode(item, VEReportType.Main, true);
+            VEDocNode MainNode = parentNode.CreateNode(item, VEReportType.PBMainReport, true);
 
             // Listing macro first, then the item macro bound to a new child node; the node key
             // joins the hierarchy id, with "/" replaced by "_", and the section name, for example
@@ -75,52 +75,52 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PowerBuilder
             if (_settings.PBLContentsSettings.Selected)
             {
                 cxt.ExecuteMacroWithFilter(item, PBPblListingMacro.Id);
-                cxt.ExecuteMacroWithFilter(item, "PB_GetPblListForProject", PBPblInformationData.GlobalId, MainNode.CreateNode("PBLs", VEDisplayIconType.PB_PBL, VEReportType.MainChildNode, item, item.HierarchyId.Replace("/", "_") + "PBLs", 3));
+                cxt.ExecuteMacroWithFilter(item, "PB_GetPblListForProject", PBPblInformationData.GlobalId, MainNode.CreateNode("PBLs", VEDisplayIconType.PBPbl, VEReportType.VEItemListing, item, item.HierarchyId.Replace("/", "_") + "PBLs", 3));
             }
             if (_settings.WindowObjSettings.Selected)
             {
                 cxt.ExecuteMacroWithFilter(item, PBWindowListingMacro.Id);
-                cxt.ExecuteMacroWithFilter(item, "PB_GetAllWindows", PBWindowData.GlobalId, MainNode.CreateNode("Windows", VEDisplayIconType.PB_WindowNEW, VEReportType.MainChildNode, item, item.HierarchyId.Replace("/", "_") + "Windows", 3));
+                cxt.ExecuteMacroWithFilter(item, "PB_GetAllWindows", PBWindowData.GlobalId, MainNode.CreateNode("Windows", VEDisplayIconType.PBWindow, VEReportType.VEItemListing, item, item.HierarchyId.Replace("/", "_") + "Windows", 3));
             }
             if (_settings.UserObjSettings.Selected)
             {
                 cxt.ExecuteMacroWithFilter(item, PBUserObjectListingMacro.Id);
-                cxt.ExecuteMacroWithFilter(item, "PB_GetAllUserobjects", PBUserObjectData.GlobalId, MainNode.CreateNode("User Objects", VEDisplayIconType.PB_UserObject, VEReportType.MainChildNode, item, item.HierarchyId.Replace("/", "_") + "UserObjects", 3));
+                cxt.ExecuteMacroWithFilter(item, "PB_GetAllUserobjects", PBUserObjectData.GlobalId, MainNode.CreateNode("User Objects", VEDisplayIconType.PBUserObject, VEReportType.VEItemListing, item, item.HierarchyId.Replace("/", "_") + "UserObjects", 3));
             }
             if (_settings.DatawindowSettings.Selected)
             {
                 cxt.ExecuteMacroWithFilter(item, PBDataWindowListingMacro.Id);
-                cxt.ExecuteMacroWithFilter(item, "PB_GetAllDataWindows", PBDataWindowData.GlobalId, MainNode.CreateNode("Datawindows", VEDisplayIconType.PB_Datawindow, VEReportType.MainChildNode, item, item.HierarchyId.Replace("/", "_") + "Datawindows", 3));
+                cxt.ExecuteMacroWithFilter(item, "PB_GetAllDataWindows", PBDataWindowData.GlobalId, MainNode.CreateNode("Datawindows", VEDisplayIconType.PBDataWindow, VEReportType.VEItemListing, item, item.HierarchyId.Replace("/", "_") + "Datawindows", 3));
             }
             if (_settings.MenuObjSettings.Selected)
             {
                 cxt.ExecuteMacroWithFilter(item, PBMenuListingMacro.Id);
-                cxt.ExecuteMacroWithFilter(item, "PB_GetAllMenus", PBMenuData.GlobalId, MainNode.CreateNode("Menus", VEDisplayIconType.PB_Menu, VEReportType.MainChildNode, item, item.HierarchyId.Replace("/", "_") + "Menus", 3));
+                cxt.ExecuteMacroWithFilter(item, "PB_GetAllMenus", PBMenuData.GlobalId, MainNode.CreateNode("Menus", VEDisplayIconType.PBMenu, VEReportType.VEItemListing, item, item.HierarchyId.Replace("/", "_") + "Menus", 3));
             }
             if (_settings.FunctionObjSettings.Selected)
             {
                 cxt.ExecuteMacroWithFilter(item, PBFunctionObjectListingMacro.Id);
-                cxt.ExecuteMacroWithFilter(item, "PB_GetAllFunctionObjects", PBFunctionObjectData.GlobalId, MainNode.CreateNode("Function Objects", VEDisplayIconType.PB_FunctionObject, VEReportType.MainChildNode, item, item.HierarchyId.Replace("/", "_") + "FunctionObjects", 3));
+                cxt.ExecuteMacroWithFilter(item, "PB_GetAllFunctionObjects", PBFunctionObjectData.GlobalId, MainNode.CreateNode("Function Objects", VEDisplayIconType.PBFunctionObject, VEReportType.VEItemListing, item, item.HierarchyId.Replace("/", "_") + "FunctionObjects", 3));
             }
             if (_settings.StructureSettings.Selected)
             {
                 cxt.ExecuteMacroWithFilter(item, PBStructureListingMacro.Id);
-                cxt.ExecuteMacroWithFilter(item, "PB_GetAllStructures", PBStructureData.GlobalId, MainNode.CreateNode("Structures", VEDisplayIconType.PB_Structure, VEReportType.MainChildNode, item, item.HierarchyId.Replace("/", "_") + "Structures", 3));
+                cxt.ExecuteMacroWithFilter(item, "PB_GetAllStructures", PBStructureData.GlobalId, MainNode.CreateNode("Structures", VEDisplayIconType.PBStructure, VEReportType.VEItemListing, item, item.HierarchyId.Replace("/", "_") + "Structures", 3));
             }
             if (_settings.ApplicationObjSettings.Selected)
             {
                 cxt.ExecuteMacroWithFilter(item, PBApplicationObjectListingMacro.Id);
-                cxt.ExecuteMacroWithFilter(item, "PB_GetAllApplicationObjects", PBApplicationObjectData.GlobalId, MainNode.CreateNode("Application Objects", VEDisplayIconType.PB_Application, VEReportType.MainChildNode, item, item.HierarchyId.Replace("/", "_") + "ApplicationObjects", 3));
+                cxt.ExecuteMacroWithFilter(item, "PB_GetAllApplicationObjects", PBApplicationObjectData.GlobalId, MainNode.CreateNode("Application Objects", VEDisplayIconType.PBApplicationObject, VEReportType.VEItemListing, item, item.HierarchyId.Replace("/", "_") + "ApplicationObjects", 3));
             }
             // Global variables and functions have no separate listing macro; their listing
             // properties reuse the same macro name as the item lists.
             if (_settings.GlobalVarSettings.Selected)
             {
-                cxt.ExecuteMacroWithFilter(item, "PB_GetGlobalVariablesForProject", PBGlobalVariablesData.GlobalId, MainNode.CreateNode("Global Variables", VEDisplayIconType.PB_GlobalVariable, VEReportType.MainChildNode, item, item.HierarchyId.Replace("/", "_") + "GlobalVariables", 3));
+                cxt.ExecuteMacroWithFilter(item, "PB_GetGlobalVariablesForProject", PBGlobalVariablesData.GlobalId, MainNode.CreateNode("Global Variables", VEDisplayIconType.PBVariable, VEReportType.VEItemListing, item, item.HierarchyId.Replace("/", "_") + "GlobalVariables", 3));
             }
             if (_settings.GlobalFuncSettings.Selected)
             {
-                cxt.ExecuteMacroWithFilter(item, "PB_GetGlobalFunctionsForProject", PBGlobalFunctionsData.GlobalId, MainNode.CreateNode("Global Functions", VEDisplayIconType.PB_GlobalFunction, VEReportType.MainChildNode, item, item.HierarchyId.Replace("/", "_") + "GlobalFunctions", 3));
+                cxt.ExecuteMacroWithFilter(item, "PB_GetGlobalFunctionsForProject", PBGlobalFunctionsData.GlobalId, MainNode.CreateNode("Global Functions", VEDisplayIconType.PBFunctionObject, VEReportType.VEItemListing, item, item.HierarchyId.Replace("/", "_") + "GlobalFunctions", 3));
             }
         }
         public string Name

@@ -13,7 +13,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PowerBuilder
     /// </summary>
     public class PBMenuData : VEDocDataTemplate, VEIDocGetData
     {
-        public static VEDataTemplateType GlobalId = VEDataTemplateType.PB_MenusDataTemplate;
+        public static VEDataTemplateType GlobalId = VEDataTemplateType.PBMenuData;
         private List<PBGeneralInformationData> _generalInformation = null;
         private List<PBVariableConstantData> _instanceAttributes = null;
         private List<PBEventData> _events = null;
@@ -36,14 +36,14 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PowerBuilder
         public override void LoadData(Talmerex.VisualExpert.DocumentationV3.Controller.VEDocContext cxt)
         {
             base.LoadData(cxt);
-            _settings = cxt.Settings.MenuObjSettings;
+            _settings = ((Talmerex.VisualExpert.Documentation.Reports.ReferenceDocumentationSettings)cxt.Settings).MenuObjSettings;
         }
 
         public void FillData(VEDocContext cxt, VEItemUI item, VEDocNode parentNode)
         {
             // Hidden method node that parents the Events, Functions and Controls sections without
             // showing itself in the tree view.
-            VEDocNode menu_methodNode = parentNode.CreateNode(item, VEReportType.MainMethodNode, false);
+            VEDocNode menu_methodNode = parentNode.CreateNode(item, VEReportType.PBMenuReport, false);
             menu_methodNode.DisplayInTreeview = false;
             // Location, instance attributes and general information are always fetched; the other
             // sections depend on settings.
@@ -57,11 +57,11 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PowerBuilder
             if (_settings.Architecture)
                 cxt.ExecuteMacro(item, "PB_GetMenuArchitecture");
             if (_settings.EventSettings.EventsRequired)
-                cxt.ExecuteMacro(item, "PB_GetEventsForUserWindowObjects", PBEventData.GlobalId, menu_methodNode.CreateNode("Events", VEDisplayIconType.PB_Event, VEReportType.MainChildNode, item, item.HierarchyId.Replace("/", "_") + "Events", 3));
+                cxt.ExecuteMacro(item, "PB_GetEventsForUserWindowObjects", PBEventData.GlobalId, menu_methodNode.CreateNode("Events", VEDisplayIconType.PBEvent, VEReportType.VEItemListing, item, item.HierarchyId.Replace("/", "_") + "Events", 3));
             if (_settings.FunctionSettings.FunctionsRequired)
-                cxt.ExecuteMacro(item, "PB_GetFunctionsForUserWindowObjects", PBFunctionData.GlobalId, menu_methodNode.CreateNode("Functions", VEDisplayIconType.PB_Function, VEReportType.MainChildNode, item, item.HierarchyId.Replace("/", "_") + "Functions", 3));
+                cxt.ExecuteMacro(item, "PB_GetFunctionsForUserWindowObjects", PBFunctionData.GlobalId, menu_methodNode.CreateNode("Functions", VEDisplayIconType.PBFunction, VEReportType.VEItemListing, item, item.HierarchyId.Replace("/", "_") + "Functions", 3));
             if (_settings.ControlDetails.ControlsRequired)
-                cxt.ExecuteMacro(item, "PB_GetControlList", PBControlData.GlobalId, menu_methodNode.CreateNode("Controls", VEDisplayIconType.PB_Control, VEReportType.MainChildNode, item, item.HierarchyId.Replace("/", "_") + "Controls", 3));
+                cxt.ExecuteMacro(item, "PB_GetControlList", PBControlData.GlobalId, menu_methodNode.CreateNode("Controls", VEDisplayIconType.PBOmControl, VEReportType.VEItemListing, item, item.HierarchyId.Replace("/", "_") + "Controls", 3));
         }
 
         public override VEDataTemplateType Id

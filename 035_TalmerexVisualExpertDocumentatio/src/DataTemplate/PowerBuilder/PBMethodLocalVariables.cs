@@ -31,7 +31,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PowerBuilder
         {
             get
             {
-                return this.VEItem.GetAttribute(VEAttributeType.AttrItemDataType);
+                return this.VEItem.GetAttribute(VEAttributeType.PB_DataType);
             }
         }
 
@@ -45,7 +45,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PowerBuilder
 
         #region Properties
 
-        public override VEDataTemplateType Id => VEDataTemplateType.TplPBMethodLocalVariable;
+        public override VEDataTemplateType Id => VEDataTemplateType.LocalVariablesData;
         #endregion
     }
 }

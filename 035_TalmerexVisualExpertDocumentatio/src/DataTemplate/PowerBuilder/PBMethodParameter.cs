@@ -31,7 +31,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PowerBuilder
         {
             get
             {
-                return this.VEItem.GetAttribute(VEAttributeType.AttrItemDataType);
+                return this.VEItem.GetAttribute(VEAttributeType.PB_DataType);
             }
         }
 
@@ -50,7 +50,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PowerBuilder
         /// The template type id is what links this row to its report template, so changing it
         /// changes which template renders it.
         /// </summary>
-        public override VEDataTemplateType Id => VEDataTemplateType.TplPBStoredProcedureParameter;
+        public override VEDataTemplateType Id => VEDataTemplateType.FunctionParameterData;
         #endregion
     }
 }

@@ -41,7 +41,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PowerBuilder
 
         #region Properties
 
-        public override VEDataTemplateType Id => VEDataTemplateType.TplPBMethodAttribute;
+        public override VEDataTemplateType Id => VEDataTemplateType.ReferencedAttributeData;
         #endregion
     }
 }

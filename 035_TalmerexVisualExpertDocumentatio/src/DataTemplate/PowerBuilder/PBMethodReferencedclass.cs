@@ -25,7 +25,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PowerBuilder
 
         #region Properties
 
-        public override VEDataTemplateType Id => VEDataTemplateType.TplPBMethodClass;
+        public override VEDataTemplateType Id => VEDataTemplateType.ReferencedclassData;
         #endregion
     }
 }

@@ -28,7 +28,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PowerBuilder
         /// This is the same template type id as PBMethodReferencedclass, so both kinds of row
         /// resolve to the same report template.
         /// </summary>
-        public override VEDataTemplateType Id => VEDataTemplateType.TplPBMethodClass;
+        public override VEDataTemplateType Id => VEDataTemplateType.MethodSqlStatementData;
         #endregion
     }
 }

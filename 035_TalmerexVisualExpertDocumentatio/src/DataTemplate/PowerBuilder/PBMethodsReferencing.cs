@@ -40,7 +40,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PowerBuilder
         {
             get
             {
-                return this.VEItem.GetAttribute(VEAttributeType.AttrItemOwner);
+                return this.VEItem.GetAttribute(VEAttributeType.DB_Object_Owner);
             }
         }
 
@@ -54,7 +54,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PowerBuilder
 
         #region Properties
 
-        public override VEDataTemplateType Id => VEDataTemplateType.TplPBMethodReferencing;
+        public override VEDataTemplateType Id => VEDataTemplateType.FunctionEventReferencingData;
         #endregion
     }
 }

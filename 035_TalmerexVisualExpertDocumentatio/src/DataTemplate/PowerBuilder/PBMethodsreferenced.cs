@@ -31,7 +31,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PowerBuilder
         {
             get
             {
-                return this.VEItem.GetAttribute(VEAttributeType.AttrItemOwner);
+                return this.VEItem.GetAttribute(VEAttributeType.DB_Object_Owner);
             }
         }
 
@@ -45,7 +45,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PowerBuilder
 
         #region Properties
 
-        public override VEDataTemplateType Id => VEDataTemplateType.TplPBMethodReferenced;
+        public override VEDataTemplateType Id => VEDataTemplateType.FunctionEventReferencedData;
         #endregion
     }
 }

@@ -55,8 +55,8 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PowerBuilder
         {
             // A null item name becomes "Not Supported" so the name column is never blank.
             Name = VEItem.Name != null ? VEItem.Name : "Not Supported";
-            Size = VEItem.GetAttribute(VEAttributeType.Attribute_Item_SizeInByte);
-            LastUpdate = VEItem.GetAttribute(VEAttributeType.Attribute_Item_LastModificationDateAndTime);
+            Size = VEItem.GetAttribute(VEAttributeType.PB_ComponentSize);
+            LastUpdate = VEItem.GetAttribute(VEAttributeType.ModificationDate);
             Comment = "Not Supported";
         }
     }

@@ -16,7 +16,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PowerBuilder
     /// </summary>
     public class PBPblInformationData : VEDocDataTemplate, VEIDocGetData
     {
-        public static VEDataTemplateType GlobalId = VEDataTemplateType.Id_PBL_Information;
+        public static VEDataTemplateType GlobalId = VEDataTemplateType.PBPblInformationData;
 
         private PBLSettings _settings;
 
@@ -37,7 +37,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PowerBuilder
         public override void LoadData(VEDocContext cxt)
         {
             base.LoadData(cxt);
-            _settings = cxt.Settings.PBLContentsSettings;
+            _settings = ((Talmerex.VisualExpert.Documentation.Reports.ReferenceDocumentationSettings)cxt.Settings).PBLContentsSettings;
         }
 
         /// <summary>
@@ -46,7 +46,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PowerBuilder
         /// </summary>
         public void FillData(VEDocContext cxt, VEItemUI item, VEDocNode parentNode)
         {
-            VEDocNode node = parentNode.CreateNode(item, VEReportType.Id_PBL_Information, false);
+            VEDocNode node = parentNode.CreateNode(item, VEReportType.PBPblInformation, false);
             node.DisplayInTreeview = false;
             cxt.ExecuteMacro(item, "PB_GetGeneralInformation");
 
@@ -92,12 +92,12 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PowerBuilder
 
         public string Size
         {
-            get { return VEItem.GetAttribute(VEAttributeType.Attribute_Item_SizeInByte); }
+            get { return VEItem.GetAttribute(VEAttributeType.PB_ComponentSize); }
         }
 
         public string CompletePath
         {
-            get { return VEItem.GetAttribute(VEAttributeType.Attribute_PBComponent_RelativePath); }
+            get { return VEItem.GetAttribute(VEAttributeType.Path); }
         }
 
         private List<PBObjectInfoForPBLData> _dataWindows = null;

@@ -10,7 +10,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PowerBuilder
     /// </summary>
     public class PBStructMemberUsageData : VEDocDataTemplate
     {
-        public static VEDataTemplateType GlobalId = VEDataTemplateType.Id_PBLSTR_Memeber_Usage;
+        public static VEDataTemplateType GlobalId = VEDataTemplateType.PBStructMemberUsageData;
         public override VEDataTemplateType Id
         {
             get { return GlobalId; }

@@ -12,7 +12,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PowerBuilder
     /// </summary>
     public class PBStructureData : VEDocDataTemplate, VEIDocGetData
     {
-        public static VEDataTemplateType GlobalId = VEDataTemplateType.Id_PBLSTR;
+        public static VEDataTemplateType GlobalId = VEDataTemplateType.PBStructureData;
 
         public override VEDataTemplateType Id
         {
@@ -23,7 +23,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PowerBuilder
         {
             // The node is created but hidden from the tree view; it still receives the macro
             // results.
-            VEDocNode node = parentNode.CreateNode(item, VEReportType.Id_PBLSTR, false);
+            VEDocNode node = parentNode.CreateNode(item, VEReportType.PBStructureReport, false);
             node.DisplayInTreeview = false;
             cxt.ExecuteMacro(item, "PB_GetContainersForItemLocation");
             // Members are produced as PBStructureDetailData, which in turn runs its own usage

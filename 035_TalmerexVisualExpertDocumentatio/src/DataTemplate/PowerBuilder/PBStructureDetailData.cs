@@ -12,7 +12,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PowerBuilder
     /// </summary>
     public class PBStructureDetailData : VEDocDataTemplate, VEIDocGetData
     {
-        public static VEDataTemplateType GlobalId = VEDataTemplateType.Id_PBLSTR_Detail;
+        public static VEDataTemplateType GlobalId = VEDataTemplateType.PBStructureDetailData;
 
         public override VEDataTemplateType Id
         {
@@ -35,7 +35,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PowerBuilder
         /// </summary>
         public string DataType
         {
-            get { return VEItem.GetAttribute(VEAttributeType.Attribute_PBVariableUsageData_Type); }
+            get { return VEItem.GetAttribute(VEAttributeType.PB_DataType); }
         }
 
         List<PBStructMemberUsageData> _memberUsage;

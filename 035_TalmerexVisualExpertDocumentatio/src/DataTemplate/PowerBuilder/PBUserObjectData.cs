@@ -14,7 +14,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PowerBuilder
     /// </summary>
     public class PBUserObjectData : VEDocDataTemplate, VEIDocGetData
     {
-        public static VEDataTemplateType GlobalId = VEDataTemplateType.Id_PBLUOB;
+        public static VEDataTemplateType GlobalId = VEDataTemplateType.PBUserObjectData;
 
         // liste issues des macros langages
         private List<PBGeneralInformationData> _generalInformation = null;
@@ -40,7 +40,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PowerBuilder
         public override void LoadData(VEDocContext cxt)
         {
             base.LoadData(cxt);
-            _settings = cxt.Settings.UserObjSettings;
+            _settings = ((Talmerex.VisualExpert.Documentation.Reports.ReferenceDocumentationSettings)cxt.Settings).UserObjSettings;
         }
 
         /// <summary>
@@ -49,7 +49,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PowerBuilder
         /// </summary>
         public void FillData(VEDocContext cxt, VEItemUI item, VEDocNode parentNode)
         {
-            VEDocNode node = parentNode.CreateNode(item, VEReportType.Id_PBLUOB, false);
+            VEDocNode node = parentNode.CreateNode(item, VEReportType.PBUserObjectReport, false);
             node.DisplayInTreeview = false;
 
             // information relative a l'item
@@ -68,19 +68,19 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PowerBuilder
             // liste des events
             if (_settings.EventSettings.EventsRequired)
                 cxt.ExecuteMacro(item, "PB_GetEventsForUserWindowObjects", PBEventData.GlobalId,
-                    node.CreateNode("Events", VEDisplayIconType.Icon_AP_Procedure_When, VEReportType.Id_PBDW_List_of_events,
+                    node.CreateNode("Events", VEDisplayIconType.PBEvent, VEReportType.VEItemListing,
                     item, item.HierarchyId.Replace("/","_") + "Events", 3));
 
             // liste des fonctions
             if (_settings.FunctionSettings.FunctionsRequired)
                 cxt.ExecuteMacro(item, "PB_GetFunctionsForUserWindowObjects", PBFunctionData.GlobalId,
-                    node.CreateNode("Functions", VEDisplayIconType.Icon_ControlFunction, VEReportType.Id_PBDW_List_of_events,
+                    node.CreateNode("Functions", VEDisplayIconType.PBFunction, VEReportType.VEItemListing,
                     item, item.HierarchyId.Replace("/", "_") + "Functions", 3));
             
             // liste des controls/evenets associe
             if (_settings.ControlDetails.ControlsRequired)
                 cxt.ExecuteMacro(item, "PB_GetControlList", PBControlData.GlobalId,
-                    node.CreateNode("Controls", VEDisplayIconType.Icon_View_Favorites, VEReportType.Id_PBDW_List_of_events,
+                    node.CreateNode("Controls", VEDisplayIconType.PBOmControl, VEReportType.VEItemListing,
                     item, item.HierarchyId.Replace("/", "_") + "Controls", 3));
         }
 

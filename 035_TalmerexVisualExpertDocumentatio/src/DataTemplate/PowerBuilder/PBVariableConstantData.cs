@@ -13,18 +13,18 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PowerBuilder
     /// </summary>
     public class PBVariableConstantData : VEDocDataTemplate, VEIDocGetData
     {
-        public static VEDataTemplateType GlobalId = VEDataTemplateType.PB_VariableConstantDataTemplate;
+        public static VEDataTemplateType GlobalId = VEDataTemplateType.PBInstanceAttributeData;
         protected override void Init()
         {
             // A null item name is shown as "Not Supported" rather than left empty.
             this.Name = this.VEItem.Name != null ? this.VEItem.Name : "Not Supported";
 
-            string dataType = this.VEItem.GetAttribute(VEAttributeType.PB_ComponentType);
+            string dataType = this.VEItem.GetAttribute(VEAttributeType.PB_DataType);
             // A null or empty component type also becomes "Not Supported", while an empty value
             // below stays an empty string.
             this.DataType = string.IsNullOrEmpty(dataType) ? "Not Supported" : dataType;
 
-            string attributeValue = this.VEItem.GetAttribute(VEAttributeType.PB_AttributeValue);
+            string attributeValue = this.VEItem.GetAttribute(VEAttributeType.PB_InitialValue);
             this.Value = string.IsNullOrEmpty(attributeValue) ? "" : attributeValue;
         }
 

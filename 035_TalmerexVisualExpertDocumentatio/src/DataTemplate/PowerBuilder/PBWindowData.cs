@@ -53,7 +53,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PowerBuilder
         public override void LoadData(VEDocContext cxt)
         {
             base.LoadData(cxt);
-            _settings = cxt.Settings.WindowObjSettings;
+            _settings = ((Talmerex.VisualExpert.Documentation.Reports.ReferenceDocumentationSettings)cxt.Settings).WindowObjSettings;
         }
 
         /// <summary>
@@ -241,7 +241,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PowerBuilder
         /// </summary>
         public void FillData(VEDocContext cxt, VEItemUI item, VEDocNode parentNode)
         {
-            VEDocNode currentNode = parentNode.CreateNode(item, VEReportType.PowerBuilderWindow, false);
+            VEDocNode currentNode = parentNode.CreateNode(item, VEReportType.PBWindowReport, false);
             // The window node stays out of the tree view. Its Events, Functions and Controls
             // sub-nodes are built under it.
             currentNode.DisplayInTreeview = false;
@@ -258,13 +258,13 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PowerBuilder
             // Each sub-node key is the hierarchy id with "/" replaced by "_", plus the section
             // name. For example "app/w_main" becomes "app_w_mainEvents".
             if (_settings.EventSettings.EventsRequired)
-                cxt.ExecuteMacro(item, nameof(VenusIds.PB_GetEventsForUserWindowObjects), PBEventData.GlobalId, currentNode.CreateNode("Events", VEDisplayIconType.WindowFolder, VEReportType.UISummaryFolder, item, item.HierarchyId.Replace("/", "_") + "Events", 3));
+                cxt.ExecuteMacro(item, nameof(VenusIds.PB_GetEventsForUserWindowObjects), PBEventData.GlobalId, currentNode.CreateNode("Events", VEDisplayIconType.PBRootWindows, VEReportType.VEItemListing, item, item.HierarchyId.Replace("/", "_") + "Events", 3));
 
             if (_settings.FunctionSettings.FunctionsRequired)
-                cxt.ExecuteMacro(item, nameof(VenusIds.PB_GetFunctionsForUserWindowObjects), PBFunctionData.GlobalId, currentNode.CreateNode("Functions", VEDisplayIconType.FunctionFolder, VEReportType.UISummaryFolder, item, item.HierarchyId.Replace("/", "_") + "Functions", 3));
+                cxt.ExecuteMacro(item, nameof(VenusIds.PB_GetFunctionsForUserWindowObjects), PBFunctionData.GlobalId, currentNode.CreateNode("Functions", VEDisplayIconType.FunctionFolder, VEReportType.VEItemListing, item, item.HierarchyId.Replace("/", "_") + "Functions", 3));
 
             if (_settings.ControlDetails.ControlsRequired)
-                cxt.ExecuteMacro(item, nameof(VenusIds.PB_GetControlList), PBControlData.GlobalId, currentNode.CreateNode("Controls", VEDisplayIconType.StackPanel, VEReportType.UISummaryFolder, item, item.HierarchyId.Replace("/", "_") + "Controls", 3));
+                cxt.ExecuteMacro(item, nameof(VenusIds.PB_GetControlList), PBControlData.GlobalId, currentNode.CreateNode("Controls", VEDisplayIconType.PBOmControl, VEReportType.VEItemListing, item, item.HierarchyId.Replace("/", "_") + "Controls", 3));
         }
     }
 

@@ -21,7 +21,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.ProjectSummary
         /// Gets the global id for this kind of data.
         /// To use if the Id of the instance is unknown.
         /// </summary>
-        public static VEDataTemplateType GlobalId = VEDataTemplateType.VE_PSProjectSummaryBase;
+        public static VEDataTemplateType GlobalId = VEDataTemplateType.PSProjectSummaryBaseData;
 
         /// <summary>
         /// Gets the original item name.
@@ -61,7 +61,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.ProjectSummary
         {
             // Creating the node is what adds the project summary page under parentNode; nothing
             // else is filled here.
-            VEDocNode prjSumNode = parentNode.CreateNode(item, VEReportType.VE_Page_ProjectSummaryBase);
+            VEDocNode prjSumNode = parentNode.CreateNode(item, VEReportType.PSProjectSummaryBase);
         }
 
         #endregion

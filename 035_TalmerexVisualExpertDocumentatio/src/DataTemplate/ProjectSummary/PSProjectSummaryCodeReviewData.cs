@@ -14,7 +14,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.ProjectSummary
         /// Gets the global id for this kind of data.
         /// To use if the Id of the instance is unknown.
         /// </summary>
-        public static VEDataTemplateType GlobalId = VEDataTemplateType.VE_PSProjectSummaryCodeReview;
+        public static VEDataTemplateType GlobalId = VEDataTemplateType.PSProjectSummaryCodeReviewData;
 
         #region IVEDataTemplate Members
 

@@ -14,7 +14,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.ProjectSummary
         /// Gets the global id for this kind of data.
         /// To use if the Id of the instance is unknown.
         /// </summary>
-        public static VEDataTemplateType GlobalId = VEDataTemplateType.VE_PSProjectSummaryBase;
+        public static VEDataTemplateType GlobalId = VEDataTemplateType.PSProjectSummayrComponentListData;
 
         /// <summary>
         /// Gets the original item name.

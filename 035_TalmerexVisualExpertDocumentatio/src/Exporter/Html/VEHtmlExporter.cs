@@ -97,7 +97,7 @@ public class VEHtmlExporter : VEExporterBase
 
         IndexPage.ProjectName = Context.Engine.CurrentProject.ProjectName;
 
-        if (Context.Report.ReportName == Common.Model.VEReportName.CodeReview)
+        if (Context.Report.ReportName == Common.Model.VEReportName.Code_Review)
         {
             IndexPage.DocumentationType = Config.TranslationManager.GetTranslation("VED_BannerCodeReview", "Code Review");
         }

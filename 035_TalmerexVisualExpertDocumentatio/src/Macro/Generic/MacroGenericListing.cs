@@ -119,16 +119,16 @@ namespace Talmerex.VisualExpert.DocumentationV3.Macro.Generic
                   // other icon variants of these types are not listed.
                   case VEItemType.PBUserObject:
                       listItems = this.GetVEItemListByTypeDisplayIcon(cn, veitem, VEItemType.PBUserObject,
-                          VEDisplayIconType.PBUserObject_Standard, VEAttributeType.Description);
+                          VEDisplayIconType.PBUserObject, new[] { VEAttributeType.Description });
                       break;
-                  case VEItemType.PBStruct:
-                      listItems = this.GetVEItemListByTypeDisplayIcon(cn, veitem, VEItemType.PBStruct,
-                                 VEDisplayIconType.PBStruct_Standard, VEAttributeType.Description);
+                  case VEItemType.PBStructure:
+                      listItems = this.GetVEItemListByTypeDisplayIcon(cn, veitem, VEItemType.PBStructure,
+                                 VEDisplayIconType.PBStructure, new[] { VEAttributeType.Description });
                       break;
                   default:
                       // Unlike MacroAllPBObjInfo, which searches one level, this searches up to
                       // 100 levels of children.
-                      listItems = this.GetAllChildren(cn, veitem, 100, TypeSearching[0], VEAttributeType.Description);
+                      listItems = this.GetAllChildren(cn, veitem, 100, TypeSearching[0], new[] { VEAttributeType.Description });
                       break;
               }
 
@@ -298,7 +298,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.Macro.Generic
     /// <summary>
     /// This must stay declared before Id, because static initializers run in textual order.
     /// </summary>
-    static private VEItemType TypeInfo = VEItemType.PBStruct;
+    static private VEItemType TypeInfo = VEItemType.PBStructure;
     /// <summary>
     /// Listing uses the standard structure display icon filter.
     /// </summary>
@@ -322,7 +322,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.Macro.Generic
     /// <summary>
     /// This must stay declared before Id, because static initializers run in textual order.
     /// </summary>
-    static private VEItemType TypeInfo = VEItemType.PBApplication;
+    static private VEItemType TypeInfo = VEItemType.Application;
     public static string Id = VEItemListingCommonMacro.GetId(TypeInfo);
 
     #region Constructors (1) 
@@ -344,8 +344,8 @@ namespace Talmerex.VisualExpert.DocumentationV3.Macro.Generic
     /// If this array were declared after Id, it would still be null when Id is computed, and
     /// GetId's foreach would throw. The order of its elements is part of the id.
     /// </summary>
-    static private VEItemType[] TypeInfo = new VEItemType[] { VEItemType.PL_Table, VEItemType.ORA_TableLoc, 
-        VEItemType.CF_Table, VEItemType.MSSQL_Table };
+    static private VEItemType[] TypeInfo = new VEItemType[] { VEItemType.PL_Table, VEItemType.PL_Table, 
+        VEItemType.GenericTable, VEItemType.TS_Table };
     /// <summary>
     /// Gives "PB_DOC_VEItemListingCommonMacro_PL_TableORA_TableLocCF_TableMSSQL_Table".
     /// </summary>
@@ -369,8 +369,8 @@ namespace Talmerex.VisualExpert.DocumentationV3.Macro.Generic
     /// <summary>
     /// This must stay declared before Id, and the element order is part of the id.
     /// </summary>
-    static private VEItemType[] TypeInfo = new VEItemType[] { VEItemType.PL_View, VEItemType.CF_View, 
-        VEItemType.ORA_ViewLoc };
+    static private VEItemType[] TypeInfo = new VEItemType[] { VEItemType.PL_View, VEItemType.DB_View, 
+        VEItemType.PL_View };
     public static string Id = VEItemListingCommonMacro.GetId(TypeInfo);
 
     #region Constructors (1) 
@@ -391,7 +391,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.Macro.Generic
     /// <summary>
     /// This must stay declared before Id, and the element order is part of the id.
     /// </summary>
-    static private VEItemType[] TypeInfo = new VEItemType[] { VEItemType.ORA_DBLoc, VEItemType.PL_DB, VEItemType.MSSQL_DB };
+    static private VEItemType[] TypeInfo = new VEItemType[] { VEItemType.PL_Database, VEItemType.PL_Database, VEItemType.TS_Database };
     public static string Id = VEItemListingCommonMacro.GetId(TypeInfo);
 
     #region Constructors (1) 
@@ -411,8 +411,8 @@ namespace Talmerex.VisualExpert.DocumentationV3.Macro.Generic
     /// <summary>
     /// This must stay declared before Id, and the element order is part of the id.
     /// </summary>
-    static private VEItemType[] TypeInfo = new VEItemType[] { VEItemType.ORA_SchemaLoc, VEItemType.PL_Schema, 
-        VEItemType.MSSQL_Schema, VEItemType.CF_Schema };
+    static private VEItemType[] TypeInfo = new VEItemType[] { VEItemType.PL_Schema, VEItemType.PL_Schema, 
+        VEItemType.TS_Schema, VEItemType.GenericSchema };
     public static string Id = VEItemListingCommonMacro.GetId(TypeInfo);
 
     #region Constructors (1) 
@@ -433,8 +433,8 @@ namespace Talmerex.VisualExpert.DocumentationV3.Macro.Generic
     /// <summary>
     /// This must stay declared before Id, and the element order is part of the id.
     /// </summary>
-    static private VEItemType[] TypeInfo = new VEItemType[] { VEItemType.Generic_Trigger, VEItemType.PL_Trigger, 
-        VEItemType.CF_Trigger };
+    static private VEItemType[] TypeInfo = new VEItemType[] { VEItemType.DB_Trigger, VEItemType.PL_Trigger, 
+        VEItemType.DB_Trigger };
     public static string Id = VEItemListingCommonMacro.GetId(TypeInfo);
 
     #region Constructors (1) 
@@ -476,7 +476,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.Macro.Generic
     /// <summary>
     /// This must stay declared before Id, and the element order is part of the id.
     /// </summary>
-    static private VEItemType[] TypeInfo = new VEItemType[] { VEItemType.PL_Seq, VEItemType.CF_Seq };
+    static private VEItemType[] TypeInfo = new VEItemType[] { VEItemType.PL_Sequence, VEItemType.DB_Sequence };
     public static string Id = VEItemListingCommonMacro.GetId(TypeInfo);
 
     #region Constructors (1) 
@@ -497,8 +497,8 @@ namespace Talmerex.VisualExpert.DocumentationV3.Macro.Generic
     /// <summary>
     /// This must stay declared before Id, and the element order is part of the id.
     /// </summary>
-    static private VEItemType[] TypeInfo = new VEItemType[] { VEItemType.PL_Proc, VEItemType.ORA_ProcLoc, 
-        VEItemType.CF_Proc };
+    static private VEItemType[] TypeInfo = new VEItemType[] { VEItemType.PL_Procedure, VEItemType.PL_Procedure, 
+        VEItemType.DB_Procedure };
     public static string Id = VEItemListingCommonMacro.GetId(TypeInfo);
 
     #region Constructors (1) 
@@ -519,7 +519,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.Macro.Generic
     /// <summary>
     /// This must stay declared before Id, and the element order is part of the id.
     /// </summary>
-    static private VEItemType[] TypeInfo = new VEItemType[] { VEItemType.PL_Func, VEItemType.CF_Func };
+    static private VEItemType[] TypeInfo = new VEItemType[] { VEItemType.PL_Function, VEItemType.DB_Function };
     public static string Id = VEItemListingCommonMacro.GetId(TypeInfo);
 
     #region Constructors (1) 
@@ -540,7 +540,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.Macro.Generic
     /// <summary>
     /// This must stay declared before Id, and the element order is part of the id.
     /// </summary>
-    static private VEItemType[] TypeInfo = new VEItemType[] { VEItemType.PL_Type, VEItemType.CF_Type };
+    static private VEItemType[] TypeInfo = new VEItemType[] { VEItemType.PL_Type, VEItemType.DB_Type };
     public static string Id = VEItemListingCommonMacro.GetId(TypeInfo);
 
     #region Constructors (1) 

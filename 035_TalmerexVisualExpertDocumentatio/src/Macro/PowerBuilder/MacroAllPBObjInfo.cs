@@ -50,7 +50,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.Macro.PowerBuilder
         // This searches one level of children only (depth 1), and loads the source and comment
         // attributes with them.
         return this.GetAllChildren(cn, veitem, 1, TypeSearching,
-          new VEAttributeType[] { VEAttributeType.Src, VEAttributeType.Comment });
+          new VEAttributeType[] { VEAttributeType.SourceCodeExtracted, VEAttributeType.Comment });
       }
     }
 

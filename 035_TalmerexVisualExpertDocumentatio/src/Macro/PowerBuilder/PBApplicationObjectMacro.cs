@@ -10,7 +10,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.Macro.PowerBuilder
     /// <summary>
     /// This must stay declared before Id, because static initializers run in textual order.
     /// </summary>
-    static private VEItemType TypeInfo = VEItemType.PBApplication;
+    static private VEItemType TypeInfo = VEItemType.Application;
     /// <summary>
     /// Gives "PB_DOC_MacroAllPBObjInfo_PBApplication".
     /// </summary>

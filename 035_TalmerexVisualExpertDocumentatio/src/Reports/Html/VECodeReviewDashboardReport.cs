@@ -21,12 +21,12 @@ namespace Talmerex.VisualExpert.DocumentationV3.Reports.Html
 
         public override VEReportType ReportTypeId
         {
-            get { return VEReportType.CodeReviewDashboard; }
+            get { return VEReportType.VECodeReviewDashboard; }
         }
 
         public override VEDataTemplateType DataTemplateId
         {
-            get { return VEDataTemplateType.CodeReviewDashboardNode; }
+            get { return VEDataTemplateType.VECodeReviewDashboardData; }
         }
 
 

@@ -23,12 +23,12 @@ namespace Talmerex.VisualExpert.DocumentationV3.Reports.Html
 
         public override VEReportType ReportTypeId
         {
-            get { return VEReportType.ItemListing; }
+            get { return VEReportType.VEItemListing; }
         }
 
         public override VEDataTemplateType DataTemplateId
         {
-            get { return VEDataTemplateType.ItemList; }
+            get { return VEDataTemplateType.VEItemListData; }
         }
 
         public override void SetData(VEDocNode node, VEIDocDataTemplate data)

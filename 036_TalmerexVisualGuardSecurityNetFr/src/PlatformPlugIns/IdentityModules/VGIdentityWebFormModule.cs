@@ -18,13 +18,13 @@ using System.Drawing;
 using Talmerex.VisualGuard.Security.IdentityModule;
 using System.Security.Permissions;
 using System.ComponentModel;
-using RuntimeIdentity = Talmerex.VisualGuard.Security.IdentityModule.VGIdentity;
+using RuntimeIdentity = Talmerex.VisualGuard.Security.Common.VGIdentity;
 using Talmerex.VisualGuard.Security.IdentityModule.IdentityInformationOptions;
 using Talmerex.VisualGuard.Security.Token;
 
 namespace Talmerex.VisualGuard.Security.NetFramework.PlatformPlugIns.IdentityModules
 {
-    internal class VGIdentityWebFormModule : VGIdentityModule, VGIModuleCraftController, VGIModuleRuntime
+    internal partial class VGIdentityWebFormModule : VGIdentityModule, VGIModuleCraftController, VGIModuleRuntime
     {
         public const string VGWebFormModuleName = "VGWebFormIdentity";
         public static readonly Guid VGWebFormModuleId = new Guid("00000001-9DC8-453B-A484-62D4B6F99401");
@@ -78,7 +78,7 @@ namespace Talmerex.VisualGuard.Security.NetFramework.PlatformPlugIns.IdentityMod
             switch (authenticationMode)
             {
                 //Well, we use VGIdentityAD? No: the IPrincipal send by the Application may be a filter of Windows one (AD) with RolesCondition for example.
-                case VGAuthenticationMode.ApplicationUsers:
+                case VGAuthenticationMode.VisualGuard:
 
                     // Application accounts are stored under the invariant lower-cased name,
                     // matching the detection path below.
@@ -96,7 +96,7 @@ namespace Talmerex.VisualGuard.Security.NetFramework.PlatformPlugIns.IdentityMod
                         return null;
                     }
 
-                case VGAuthenticationMode.ADUsers:
+                case VGAuthenticationMode.Windows:
                     //seem to be same as another AD WebForm case...
 
                     repositoryId = VGDatabaseHelper.ConvertNameToId(userIdentity.Name);
@@ -111,7 +111,7 @@ namespace Talmerex.VisualGuard.Security.NetFramework.PlatformPlugIns.IdentityMod
                         return null;
                     }
 
-                case VGAuthenticationMode.LDAPUsers:
+                case VGAuthenticationMode.WindowsByCredential:
 
                     repositoryId = userIdentity.Name;
 
@@ -125,7 +125,7 @@ namespace Talmerex.VisualGuard.Security.NetFramework.PlatformPlugIns.IdentityMod
                         return null;
                     }
 
-                case VGAuthenticationMode.PassportUsers:
+                case VGAuthenticationMode.Federation:
 
                     repositoryId = userIdentity.Name;
 
@@ -148,14 +148,14 @@ namespace Talmerex.VisualGuard.Security.NetFramework.PlatformPlugIns.IdentityMod
 
                     // Directory lookup only runs when the runtime supports directory sign-ins;
                     // otherwise repositoryId is cleared and only the application account is tried.
-                    if ((this._controller.Runtime.SupportedAuthenticationModes & VGAuthenticationMode.ADUsers) == VGAuthenticationMode.ADUsers)
+                    if ((this._controller.Runtime.SupportedAuthenticationModes & VGAuthenticationMode.Windows) == VGAuthenticationMode.Windows)
                     {
                         //Try AD first
                         repositoryId = VGDatabaseHelper.ConvertNameToId(userIdentity.Name);
                         try
                         {
                             principal = this._controller.Connection.GetPrincipal(repositoryId);
-                            authenticationMode = VGAuthenticationMode.ADUsers;
+                            authenticationMode = VGAuthenticationMode.Windows;
                         }
                         catch (VGItemNotFoundException ex)
                         {
@@ -175,7 +175,7 @@ namespace Talmerex.VisualGuard.Security.NetFramework.PlatformPlugIns.IdentityMod
                         try
                         {
                             principal = this._controller.Connection.GetPrincipal(repositoryId);
-                            authenticationMode = VGAuthenticationMode.ApplicationUsers;
+                            authenticationMode = VGAuthenticationMode.VisualGuard;
                         }
                         catch (VGItemNotFoundException ex)
                         {

@@ -71,7 +71,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2.Resolvers
 			{
 				// Only synonyms in the current data's public schema are registered; Add throws if
 				// a synonym name is already present.
-				var syns = data.PublicSchema.Children.Where(x => x.Value.Type == (int)VEItemType.PL_Synonym);
+				var syns = data.PublicSchema.Children.Where(x => x.Value.Type == VEItemType.PL_Synonym);
 				foreach (var syn in syns)
 				{
 					data.GlobalPublicSynonyms.Add(syn.Value.Name, syn.Value as VESqlServerItem);

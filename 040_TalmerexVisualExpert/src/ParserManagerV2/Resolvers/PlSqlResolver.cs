@@ -642,7 +642,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2.Resolvers
 		{
 			foreach (var itemPair in items.Values)
 			{
-				if (itemPair.Type == VEItemType.PL_Package || itemPair.Type == VEItemType.Trigger || itemPair.Type == VEItemType.PL_PackageBody || itemPair.Type == VEItemType.PL_Trigger
+				if (itemPair.Type == VEItemType.PL_Procedure || itemPair.Type == VEItemType.Trigger || itemPair.Type == VEItemType.PL_PackageBody || itemPair.Type == VEItemType.PL_Trigger
 					|| itemPair.Type == VEItemType.PL_Package)
 				{
 					VESqlServerItem item = itemPair as VESqlServerItem;
@@ -1164,7 +1164,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2.Resolvers
 				{
 					var data = list[j];
 					if (data is PlSqlCrossAppParserGlobalData)
-						array[j - 1] = (list[j] as PlSqlCrossAppParserGlobalData).FillSqlServerParserData();
+						array[j - 1] = (PlSqlParserGlobalData)(list[j] as PlSqlCrossAppParserGlobalData).FillSqlServerParserData();
 					else
 						array[j - 1] = list[j] as PlSqlParserGlobalData;
 				}

@@ -71,7 +71,7 @@ using Talmerex.VisualExpert.ParserV2.Model;
 							continue;
 						}
 
-						if ((item.Type == VEItemType.GlobalVariable) && (item.SourceCodeExtractedId == -1))
+						if ((item.Type == VEItemType.PBVariable) && (item.SourceCodeExtractedId == -1))
 						{
 							continue;
 						}

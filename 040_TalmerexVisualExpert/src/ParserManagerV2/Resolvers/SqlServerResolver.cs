@@ -318,38 +318,38 @@ namespace Talmerex.VisualExpert.ParserManagerV2.Resolvers
             {
                 case VEItemType.TS_Database:
                     {
-                        if (globalItem.Type == VEItemType.AppPLSQLPackage || globalItem.Type == VEItemType.GenericSQL_Package)
-                            globalItem.Type = VEItemType.GenericSQL_Package;
+                        if (globalItem.Type == VEItemType.AppPLSQLPackage || globalItem.Type == VEItemType.DB_Package)
+                            globalItem.Type = VEItemType.DB_Package;
                         break;
                     }
                 case VEItemType.AppPLSQLPackage:
                     {
-                        if (globalItem.Type == VEItemType.TS_Database || globalItem.Type == VEItemType.GenericSQL_Package)
-                            globalItem.Type = VEItemType.GenericSQL_Package;
+                        if (globalItem.Type == VEItemType.TS_Database || globalItem.Type == VEItemType.DB_Package)
+                            globalItem.Type = VEItemType.DB_Package;
                         break;
                     }
                 case VEItemType.TS_Server:
                     {
-                        if (globalItem.Type == VEItemType.AppPLSQLPackageFunction || globalItem.Type == VEItemType.GenericSQL_Function)
-                            globalItem.Type = VEItemType.GenericSQL_Function;
+                        if (globalItem.Type == VEItemType.AppPLSQLPackageFunction || globalItem.Type == VEItemType.DB_Function)
+                            globalItem.Type = VEItemType.DB_Function;
                         break;
                     }
                 case VEItemType.AppPLSQLPackageFunction:
                     {
-                        if (globalItem.Type == VEItemType.TS_Server || globalItem.Type == VEItemType.GenericSQL_Package)
-                            globalItem.Type = VEItemType.GenericSQL_Package;
+                        if (globalItem.Type == VEItemType.TS_Server || globalItem.Type == VEItemType.DB_Package)
+                            globalItem.Type = VEItemType.DB_Package;
                         break;
                     }
                 case VEItemType.TS_Schema:
                     {
-                        if (globalItem.Type == VEItemType.AppPLSQLPackageDataType || globalItem.Type == VEItemType.GenericSQL_DataType)
-                            globalItem.Type = VEItemType.GenericSQL_DataType;
+                        if (globalItem.Type == VEItemType.AppPLSQLPackageDataType || globalItem.Type == VEItemType.DB_Type)
+                            globalItem.Type = VEItemType.DB_Type;
                         break;
                     }
                 case VEItemType.AppPLSQLPackageDataType:
                     {
-                        if (globalItem.Type == VEItemType.TS_Schema || globalItem.Type == VEItemType.GenericSQL_DataType)
-                            globalItem.Type = VEItemType.GenericSQL_DataType;
+                        if (globalItem.Type == VEItemType.TS_Schema || globalItem.Type == VEItemType.DB_Type)
+                            globalItem.Type = VEItemType.DB_Type;
                         break;
                     }
                 case VEItemType.TS_Table:
@@ -1193,7 +1193,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2.Resolvers
             VESqlServerItem temp = VESqlServerItem.CreateVirtualItem(sqlServerLink, parserId, itemName);
             if (sqlServerLink.LinkLocationType == VELinkLocationType.SQL_From)
             {
-                int useType = (int)SQLServerRecordType.Table;
+                int useType = (int)VESqlName.ObjectType.Table;
                 temp.SetAttribute(VEAttributeType.DB_Object_Type, useType.ToString());
             }
             return temp;

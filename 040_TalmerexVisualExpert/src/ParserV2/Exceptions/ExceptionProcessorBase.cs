@@ -36,7 +36,7 @@ namespace Talmerex.VisualExpert.ParserV2.Exceptions
         {
             // A missing or virtual destination means the called item was not resolved, so no rule
             // can apply.
-            return (item == null || item.Type == VEItemType.Virtuel);
+            return (item == null || item.Type == VEItemType.Virtual);
         }
         
         protected bool IsSameType(VEParserItemBase destination, string exceptionItemParserId)

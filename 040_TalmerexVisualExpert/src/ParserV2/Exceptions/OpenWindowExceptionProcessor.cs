@@ -123,7 +123,7 @@ namespace Talmerex.VisualExpert.ParserV2.Exceptions
 
         private VEParserItemBase FindWindowByName(string windowName)
         {
-            VEPowerBuilderObjectItem reference = windowName.FindComponentByType(Data, VEItemType.WindowType, "window");
+            VEPowerBuilderObjectItem reference = windowName.FindComponentByType(Data, VEItemType.PBWindow, "window");
             if(!(reference is null))
                 return reference;
                 

@@ -215,9 +215,9 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers
                         // A column with no parsed name parts, such as a computed expression, gets
                         // a virtual leaf item built from its name alone.
                         if (item.ColumnParts == null)
-                            columnItem = GetVirtualLeafItem(item.Name, type);
+                            columnItem = GetVirtualLeafItem(item.Name, type, null);
                         else
-                            columnItem = GetLeafItemFromParserRule(item.ColumnParts, type);
+                            columnItem = GetLeafItemFromParserRule(item.ColumnParts, type, null);
                         if (item.Attributes != null)
                         {
                             foreach (var attribute in item.Attributes)

@@ -21,7 +21,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 		{
 			var result = new VEPowerBuilderObjectItem();
 
-			result.Type = VEItemType.VEDataWindowAttribute;
+			result.Type = VEItemType.PBDWAttribute;
 			result.Name = attributeName.Text;
 			result.ItemValue = attributeValue.Text;
 			// The position covers the span from the name token to the value token.
@@ -40,7 +40,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 		{
 			var result = new VEPowerBuilderObjectItem();
 
-			result.Type = VEItemType.VEDataWindowAttribute;
+			result.Type = VEItemType.PBDWAttribute;
 			result.Name = attributeName.Text;
 			this.SetItemPosition(result, attributeName);
 
@@ -55,7 +55,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 		{
 			var result = new VEPowerBuilderObjectItem();
 
-			result.Type = VEItemType.VEDataWindowAttribute;
+			result.Type = VEItemType.PBDWAttribute;
 			result.Name = attributeName.Text;
 			result.ItemValue = attributeValue.Text(input);
 			// The name token serves as both start and stop of a scope, so the position can span
@@ -661,7 +661,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 			// to several on-screen columns for one ID. Sharing the instances would give one object
 			// several ParserIds.
 			this.AddChildrenToParentWithClones(datawindowColumn, dbColumn.Attributes);
-			base.GenerateDatawindowDBColumnLink(datawindowColumn);
+			this.GenerateDatawindowDBColumnLink(datawindowColumn);
 			this.MainApplication.Declarations.Add(datawindowColumn.ParserId, datawindowColumn);
 			this.CreateColumnLink(datawindowColumn);
 
@@ -745,7 +745,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 
 			this.MainApplication.Component.Children.Add(dataWindowColumn.ParserId, dataWindowColumn);             
 			this.AddChildrenToParentWithClones(dataWindowColumn, dbColumn.Attributes);
-            base.GenerateDatawindowDBColumnLink(dataWindowColumn);
+            this.GenerateDatawindowDBColumnLink(dataWindowColumn);
 			this.MainApplication.Declarations.Add(dataWindowColumn.ParserId, dataWindowColumn);
 			this.CreateColumnLink(dataWindowColumn);
 		}

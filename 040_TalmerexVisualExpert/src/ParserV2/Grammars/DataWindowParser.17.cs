@@ -29,31 +29,31 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars {
 			// unresolved with subtype OTHER.
 			switch (type.ToLower()) {
 				case "bitmap":
-					item.Type = VEItemType.DATAWINDOW_BITMAP;
+					item.Type = VEItemType.PBDWBitmap;
 					item.SetAttribute(VEAttributeType.PB_InternalType, ((int)DataWindowItemSubType.DATAWINDOW_BITMAP).ToString());
 					break;
 				case "button":
-					item.Type = VEItemType.DATAWINDOW_BUTTON;
+					item.Type = VEItemType.PBDWButton;
 					item.SetAttribute(VEAttributeType.PB_InternalType, ((int)DataWindowItemSubType.DATAWINDOW_BUTTON).ToString());
 					break;
 				case "columntable":
-					item.Type = VEItemType.DATAWINDOW_COLUMN_TABLE;
+					item.Type = VEItemType.PBDWColumnTable;
 					item.SetAttribute(VEAttributeType.PB_InternalType, ((int)DataWindowItemSubType.DATAWINDOW_COLUMN).ToString());
 					break;
 				case "columnui":
-					item.Type = VEItemType.DATAWINDOW_COLUMN_UI;
+					item.Type = VEItemType.PBDWColumnUI;
 					item.SetAttribute(VEAttributeType.PB_InternalType, ((int)DataWindowItemSubType.DATAWINDOW_COLUMN).ToString());
 					break;
 				case "compute":
-					item.Type = VEItemType.DATAWINDOW_COMPUTE;
+					item.Type = VEItemType.PBDWCompute;
 					item.SetAttribute(VEAttributeType.PB_InternalType, ((int)DataWindowItemSubType.DATAWINDOW_COMPUTE).ToString());
 					break;
 				case "crosstab":
-					item.Type = VEItemType.DATAWINDOW_CROSS_TAB;
+					item.Type = VEItemType.PBDWCrosstab;
 					item.SetAttribute(VEAttributeType.PB_InternalType, ((int)DataWindowItemSubType.DATAWINDOW_CROSSTAB).ToString());
 					break;
 				case "data":
-					item.Type = VEItemType.DATAWINDOW_DATA;
+					item.Type = VEItemType.PBDWData;
 					item.SetAttribute(VEAttributeType.PB_InternalType, ((int)DataWindowItemSubType.DATAWINDOW_DATA).ToString());
 					break;
 				case "datawindow":
@@ -61,79 +61,79 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars {
 					item.SetAttribute(VEAttributeType.PB_InternalType, ((int)DataWindowItemSubType.DATAWINDOW).ToString());
 					break;
 				case "detail":
-					item.Type = VEItemType.DATAWINDOW_DETAIL;
+					item.Type = VEItemType.PBDWDetail;
 					item.SetAttribute(VEAttributeType.PB_InternalType, ((int)DataWindowItemSubType.DATAWINDOW_DETAIL).ToString());
 					break;
 				case "ellipse":
-					item.Type = VEItemType.DATAWINDOW_ELLIPSE;
+					item.Type = VEItemType.PBDWEllipse;
 					item.SetAttribute(VEAttributeType.PB_InternalType, ((int)DataWindowItemSubType.DATAWINDOW_ELLIPSE).ToString());
 					break;
 				case "export":
-					item.Type = VEItemType.DATAWINDOW_EXPORT;
+					item.Type = VEItemType.PBDWExport;
 					item.SetAttribute(VEAttributeType.PB_InternalType, ((int)DataWindowItemSubType.DATAWINDOW_EXPORT).ToString());
 					break;
 				case "footer":
-					item.Type = VEItemType.DATAWINDOW_FOOTER;
+					item.Type = VEItemType.PBDWFooter;
 					item.SetAttribute(VEAttributeType.PB_InternalType, ((int)DataWindowItemSubType.DATAWINDOW_FOOTER).ToString());
 					break;
 				case "graph":
-					item.Type = VEItemType.DATAWINDOW_GRAPH;
+					item.Type = VEItemType.PBDWGraph;
 					item.SetAttribute(VEAttributeType.PB_InternalType, ((int)DataWindowItemSubType.DATAWINDOW_GRAPH).ToString());
 					break;
 				case "group":
-					item.Type = VEItemType.DATAWINDOW_GROUP;
+					item.Type = VEItemType.PBDWGroup;
 					item.SetAttribute(VEAttributeType.PB_InternalType, ((int)DataWindowItemSubType.DATAWINDOW_GROUP).ToString());
 					break;
 				case "groupbox":
-					item.Type = VEItemType.DATAWINDOW_GROUP_BOX;
+					item.Type = VEItemType.PBDWGroupbox;
 					item.SetAttribute(VEAttributeType.PB_InternalType, ((int)DataWindowItemSubType.DATAWINDOW_GROUPBOX).ToString());
 					break;
 				case "header":
-					item.Type = VEItemType.DATAWINDOW_HEADER;
+					item.Type = VEItemType.PBDWHeader;
 					item.SetAttribute(VEAttributeType.PB_InternalType, ((int)DataWindowItemSubType.DATAWINDOW_HEADER).ToString());
 					break;
 				case "line":
-					item.Type = VEItemType.DATAWINDOW_LINE;
+					item.Type = VEItemType.PBDWLine;
 					item.SetAttribute(VEAttributeType.PB_InternalType, ((int)DataWindowItemSubType.DATAWINDOW_LINE).ToString());
 					break;
 				case "ole":
-					item.Type = VEItemType.DATAWINDOW_OLE_OBJECT;
+					item.Type = VEItemType.PBDWOle;
 					item.SetAttribute(VEAttributeType.PB_InternalType, ((int)DataWindowItemSubType.DATAWINDOW_OLE).ToString());
 					break;
 				case "oval":
-					item.Type = VEItemType.DATAWINDOW_OVAL;
+					item.Type = VEItemType.PBDWOval;
 					item.SetAttribute(VEAttributeType.PB_InternalType, ((int)DataWindowItemSubType.DATAWINDOW_OVAL).ToString());
 					break;
 				case "table":
-					item.Type = VEItemType.DATAWINDOW_TABLE;
+					item.Type = VEItemType.PBDWTable;
 					item.SetAttribute(VEAttributeType.PB_InternalType, ((int)DataWindowItemSubType.DATAWINDOW_TABLE).ToString());
 					break;
 				case "rectangle":
-					item.Type = VEItemType.DATAWINDOW_RECTANGLE;
+					item.Type = VEItemType.PBDWRectangle;
 					item.SetAttribute(VEAttributeType.PB_InternalType, ((int)DataWindowItemSubType.DATAWINDOW_RECTANGLE).ToString());
 					break;
 				case "report":
-					item.Type = VEItemType.DATAWINDOW_REPORT;
+					item.Type = VEItemType.PBDWReport;
 					item.SetAttribute(VEAttributeType.PB_InternalType, ((int)DataWindowItemSubType.DATAWINDOW_REPORT).ToString());
 					break;
 				case "roundrectangle":
-					item.Type = VEItemType.DATAWINDOW_ROUND_RECTANGLE;
+					item.Type = VEItemType.PBDWRoundrectangle;
 					item.SetAttribute(VEAttributeType.PB_InternalType, ((int)DataWindowItemSubType.DATAWINDOW_ROUND_RECTANGLE).ToString());
 					break;
 				case "summary":
-					item.Type = VEItemType.DATAWINDOW_SUMMARY;
+					item.Type = VEItemType.PBDWSummary;
 					item.SetAttribute(VEAttributeType.PB_InternalType, ((int)DataWindowItemSubType.DATAWINDOW_SUMMARY).ToString());
 					break;
 				case "tableblob":
-					item.Type = VEItemType.DATAWINDOW_TABLE_BLOB;
+					item.Type = VEItemType.PBDWTableblob;
 					item.SetAttribute(VEAttributeType.PB_InternalType, ((int)DataWindowItemSubType.DATAWINDOW_TABLE_BLOB).ToString());
 					break;
 				case "text":
-					item.Type = VEItemType.DATAWINDOW_TEXT;
+					item.Type = VEItemType.PBDWText;
 					item.SetAttribute(VEAttributeType.PB_InternalType, ((int)DataWindowItemSubType.DATAWINDOW_TEXT).ToString());
 					break;
 				case "tree":
-					item.Type = VEItemType.DATAWINDOW_TREE;
+					item.Type = VEItemType.PBDWTree;
 					item.SetAttribute(VEAttributeType.PB_InternalType, ((int)DataWindowItemSubType.DATAWINDOW_TREE).ToString());
 					break;
 				default:

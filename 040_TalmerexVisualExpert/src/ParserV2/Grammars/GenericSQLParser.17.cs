@@ -122,7 +122,7 @@ public partial class GenericSQLParser : BaseParser {
 
                     		  		// The view item is created before the column list is read,
                     		  		// because each CreateColumn call below receives it.
-                    		  		view = CreateTableOrView(db_object_nameColumn, VEItemType.View_E);
+                    		  		view = CreateTableOrView(db_object_nameColumn, VEItemType.DB_View);
                     		  	
                     		}
                     		// IGrammarParser.g:189:7: ( ( LPAREN column_name ( COMMA column_name )* ( COMMA )? RPAREN ) )?

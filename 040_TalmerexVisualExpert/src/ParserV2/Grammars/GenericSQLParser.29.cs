@@ -136,11 +136,11 @@ public partial class GenericSQLParser : BaseParser
 
         
         // LT(1) is the first token of the subquery and LT(-1) the last token consumed before it;
-        // both are passed to CreateStatementItem together with VEItemType.Subquery.
+        // both are passed to CreateStatementItem together with VEItemType.SQL_Select.
         IToken startOffsetToken = this.input.LT( 1 );
         // Created before parsing of the subquery begins, because sel_Start needs it as an
         // argument.
-        var subQueryContainer = CreateStatementItem( startOffsetToken, this.input.LT( -1 ), VEItemType.Subquery );        
+        var subQueryContainer = CreateStatementItem( startOffsetToken, this.input.LT( -1 ), VEItemType.SQL_Select );        
         try 
     	{
             DebugEnterRule(GrammarFileName, "subquery");

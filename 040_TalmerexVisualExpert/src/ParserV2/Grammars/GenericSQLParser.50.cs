@@ -612,7 +612,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
             {
                 // A null link is ignored; otherwise the link's destination becomes a function, for
                 // example the last part of a called name.
-                link.DestinationType = VEItemType.VE_FUNCTION;
+                link.DestinationType = VEItemType.DB_Function;
             }
         }
 

@@ -41,8 +41,8 @@ namespace  Talmerex.VisualExpert.ParserV2.Grammars
             // reads only its own.
             var exp_line = default(ExpressionDetails);
             var all = default(VESqlStatement);
-            var all1 = default(IList<VESqlStatement>);
-            var all2 = default(IList<VESqlStatement>);
+            var all1 = default(List<VESqlStatement>);
+            var all2 = default(List<VESqlStatement>);
             var insert1 = default(VESqlStatement);
             var update1 = default(VESqlStatement);
             var delete1 = default(VESqlStatement);

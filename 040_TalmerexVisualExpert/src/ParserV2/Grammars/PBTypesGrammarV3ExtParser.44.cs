@@ -75,7 +75,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars {
 
             VEPowerBuilderObjectItem item = new VEPowerBuilderObjectItem() {
                 Name = libraryName.Text(input).Trim('"', '\''),
-                Type = VEItemType.ExternalLibraryDeclaration,
+                Type = VEItemType.PBDLL,
             };
             VEPowerBuilderObjectItem originalItem = item;
 
@@ -161,7 +161,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars {
             // Children.Values yields them; that order decides the host-variable order in the
             // generated SQL text.
             List<VEParserItemBase> paramList = functionItem.Children.Values
-                .Where(x => x.Type == VEItemType.PBVariableDeclaration)
+                .Where(x => x.Type == VEItemType.PBVariable)
                 .ToList();
             if (paramList != null && paramList.Count > 0) {
                 // paramCount is the index of the last parameter; all but the last get a trailing
@@ -195,7 +195,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars {
                 paramLink.LineNumber = parameter.LineNumber;
                 paramLink.CharPositionInLine = parameter.CharPositionInLine;
                 paramLink.TypeOfLink = VELinkType.PBDWDBArgument;
-                paramLink.DestinationType = VEItemType.PBVariableDeclaration;
+                paramLink.DestinationType = VEItemType.PBVariable;
                 StoreIntermediateReferences(paramLink);
             }
         }
@@ -400,7 +400,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars {
                 Ancestor = MainApplication.SystemTypes["any"],
             };
             ancestorReturnValue.SetAttribute(VEAttributeType.DotNetType, ancestorReturnValue.Ancestor.Name);
-            ancestorReturnValue.Type = VEItemType.LocalVariableDeclaration;
+            ancestorReturnValue.Type = VEItemType.PBLocalVar;
             this.SetItemPosition(ancestorReturnValue, callToken);
             ancestorReturnValue.ParserId = GenerateID(StatementContainer.ParserId, ancestorReturnValue.Name);
             ancestorReturnValue = (VEPowerBuilderObjectItem)this.AddTo(StatementContainer, ancestorReturnValue);
@@ -508,12 +508,12 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars {
                 if (varNameSet) {
                     switch (firstAlpha.Text.ToUpper()) {
                         case "CURSOR":
-                            item.Type = VEItemType.CursorDeclaration;
+                            item.Type = VEItemType.PBCursor;
                             item = AddTo(StatementContainer, item);
                             return; //just do cursors for now
 
                         case "PROCEDURE":
-                            item.Type = VEItemType.ProcedureDeclaration;
+                            item.Type = VEItemType.PBSubroutine;
                             item = AddTo(StatementContainer, item);
                             IToken callName;
                             // Tokens after PROCEDURE are skipped until the first ID token, which

@@ -29,7 +29,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 
             VEPowerBuilderObjectItem vePowerBuilderEvent = new VEPowerBuilderObjectItem();
 
-            vePowerBuilderEvent.Type = VEItemType.PBObjectEvtDef;
+            vePowerBuilderEvent.Type = VEItemType.PBEvent;
             vePowerBuilderEvent.Name = eventName.Text(input);
 
             //	Deported event, (observed in Powerserver) 
@@ -120,7 +120,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
                                 nameToken
                             );
 
-                            eventParameter.Type = VEItemType.PBObjectEvtVariable;
+                            eventParameter.Type = VEItemType.PBParameter;
                             eventParameter.Name = nameToken.Text(input);
 
                             String paramTypeName = paramTypeToken.Text(input);
@@ -320,7 +320,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 
             VEPowerBuilderObjectItem vePowerBuilderEvent = new VEPowerBuilderObjectItem();
 
-            vePowerBuilderEvent.Type = VEItemType.PBObjectEvtDef;
+            vePowerBuilderEvent.Type = VEItemType.PBEvent;
             vePowerBuilderEvent.Name = eventName.Text(input);
 
             //	Deported event, (observed in Powerserver) 
@@ -413,7 +413,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
                             nameToken
                         );
 
-                        eventParameter.Type = VEItemType.PBObjectEvtVariable;
+                        eventParameter.Type = VEItemType.PBParameter;
                         eventParameter.Name = nameToken.Text(input);
 
                         String paramTypeName = paramTypeToken.Text(input);
@@ -491,7 +491,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 
             VEPowerBuilderObjectItem vePowerBuilderEvent = new VEPowerBuilderObjectItem();
 
-            vePowerBuilderEvent.Type = VEItemType.PBObjectEvtDef;
+            vePowerBuilderEvent.Type = VEItemType.PBEvent;
             vePowerBuilderEvent.Name = eventName.Text(input);
 
             //	Deported event, (observed in Powerserver) 
@@ -570,7 +570,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
                                 nameToken
                             );
 
-                            eventParameter.Type = VEItemType.PBObjectEvtVariable;
+                            eventParameter.Type = VEItemType.PBParameter;
                             eventParameter.Name = nameToken.Text(input);
 
                             String paramTypeName = paramTypeToken.Text(input);

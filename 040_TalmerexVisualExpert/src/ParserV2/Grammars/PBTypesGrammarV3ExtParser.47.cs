@@ -375,7 +375,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
             var item = new VEPowerBuilderObjectItem();
 
             item.Name = associatedTypeName;
-            item.Type = VEItemType.TypeVariables;
+            item.Type = VEItemType.PBVariable;
             
             SetItemPosition(item, typeToken);
             item.ParserId = GenerateID(MainApplication.Component.ParserId, id);

@@ -278,7 +278,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
                     // an existing child as it is.
                     if (!containerItem.Children.ContainsKey(childId))
                     {
-                        VEPowerBuilderObjectItem newItem = new VEPowerBuilderObjectItem { Type = VEItemType.INSTANCE_VARIABLE, Name = localTypeContainer.Key.Name };
+                        VEPowerBuilderObjectItem newItem = new VEPowerBuilderObjectItem { Type = VEItemType.PBVariable, Name = localTypeContainer.Key.Name };
                         // The generated instance has no source text of its own, so it takes its
                         // position from the container.
                         this.SetItemPosition(newItem, containerItem);
@@ -286,7 +286,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
                         newItem = AddTo(containerItem, newItem);
 
                         VEPowerBuilderLink varLink = VEPowerBuilderLink.New(this.SourceCodeId, newItem, newItem.Name) as VEPowerBuilderLink;
-                        varLink.TypeOfLink = VELinkType.CodeLinkType.REPRESENTS;
+                        varLink.TypeOfLink = VELinkType.PBContainer;
                         varLink.Destination = containerItem;
                         varLink.LinkID = string.Empty;
                         this.AddItemLink(localTypeContainer.Key, varLink);
@@ -294,7 +294,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 
                         //Set new instance ancestor name
                         newItem.Ancestor = localTypeContainer.Key;
-                        newItem.SetAttribute(VEAttributeType.ParserConstant.LOCAL_INSTANCE_ANCESTOR, localTypeContainer.Key.Name);
+                        newItem.SetAttribute(VEAttributeType.PB_DOC_ANSCESTOR, localTypeContainer.Key.Name);
                     }
                 }
             }
@@ -315,7 +315,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
             }
 
             VEPowerBuilderLink link = VEPowerBuilderLink.CreateDataTypeLink(getApplicationFunction, MainApplication.Component as VEPowerBuilderItem);
-            link.TypeOfLink = VELinkType.CodeLinkType.CONSTRUCTOR_CALLACTION;
+            link.TypeOfLink = VELinkType.PBDataType;
             // To add application link as we are not creating the application object
             MainApplication.Component.Links.Add(link);
         }
@@ -592,7 +592,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
             string strName = procedureNameToken.Text(input);
             var item = new VEPowerBuilderObjectItem();
             item.Name = strName;
-            item.Type = VEItemType.PBSQL_STORED_PROCEDURE;
+            item.Type = VEItemType.PBStoredProcedure;
             SetItemPosition(item, procedureNameToken.Start);
             VEParserItemBase parentContainer = null;
             MainApplication.Declarations.TryGetValue(this.ScopeType, out parentContainer);
@@ -704,27 +704,27 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
                 // A statement starting with "(" is a parenthesised query and is classed as a
                 // select.
                 case "(":
-                    item.SetAttribute(VEAttributeType.PBSQL_STATEMENT_TYPE_ATTRIBUTE_NAME, ((int)VEAttributeType.StatementTypeValue.SQL_SELECT_STATEMENT).ToString());
+                    item.SetAttribute(VEAttributeType.SQL_SQL_TYPE, ((int)VEItemType.SQL_Select).ToString());
                     item.Name = "Select";
                     break;
 
                 case "insert":
-                    item.SetAttribute(VEAttributeType.PBSQL_STATEMENT_TYPE_ATTRIBUTE_NAME, ((int)VEAttributeType.StatementTypeValue.SQL_INSERT_STATEMENT).ToString());
+                    item.SetAttribute(VEAttributeType.SQL_SQL_TYPE, ((int)VEItemType.SQL_Insert).ToString());
                     item.Name = "Insert";
                     break;
 
                 case "update":
-                    item.SetAttribute(VEAttributeType.PBSQL_STATEMENT_TYPE_ATTRIBUTE_NAME, ((int)VEAttributeType.StatementTypeValue.SQL_UPDATE_STATEMENT).ToString());
+                    item.SetAttribute(VEAttributeType.SQL_SQL_TYPE, ((int)VEItemType.SQL_Update).ToString());
                     item.Name = "Update";
                     break;
 
                 case "delete":
-                    item.SetAttribute(VEAttributeType.PBSQL_STATEMENT_TYPE_ATTRIBUTE_NAME, ((int)VEAttributeType.StatementTypeValue.SQL_DELETE_STATEMENT).ToString());
+                    item.SetAttribute(VEAttributeType.SQL_SQL_TYPE, ((int)VEItemType.SQL_Delete).ToString());
                     item.Name = "Delete";
                     break;
 
                 case "execute":
-                    item.SetAttribute(VEAttributeType.PBSQL_STATEMENT_TYPE_ATTRIBUTE_NAME, ((int)VEAttributeType.StatementTypeValue.SQL_EXECUTE_STATEMENT).ToString());
+                    item.SetAttribute(VEAttributeType.SQL_SQL_TYPE, ((int)VEItemType.SQL_SQL).ToString());
                     item.Name = "Execute";
                     break;
 
@@ -736,7 +736,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
             VEDependantLink stringLink = new VEDependantLink();
             stringLink.Source = this.StatementContainer;
             stringLink.Name = sqlStatementToken.Text;
-            stringLink.TypeOfLink = VELinkType.CodeLinkType.USE;
+            stringLink.TypeOfLink = VELinkType.PBUse;
             SetLinkPosition(stringLink, sqlStatementToken);
             stringLink.LinkID = this.GetSQLItemCounterDetails(stringLink.Source, sqlStatementToken, type);
             GenerateAndAddLink(stringLink);
@@ -749,7 +749,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
             // The link name is the SQL text rebuilt from the tokens between Start and Stop, not
             // the text of a single token.
             stringLink.Name = PowerBuilderStringProcessor.GetSqlQuery(sqlStatementToken.Start, sqlStatementToken.Stop, input);
-            stringLink.TypeOfLink = VELinkType.CodeLinkType.USE;
+            stringLink.TypeOfLink = VELinkType.PBUse;
             SetLinkPosition(stringLink, sqlStatementToken);
             stringLink.LinkID = this.GetSQLItemCounterDetails(stringLink.Source, sqlStatementToken.Start, type);
             GenerateAndAddLink(stringLink);

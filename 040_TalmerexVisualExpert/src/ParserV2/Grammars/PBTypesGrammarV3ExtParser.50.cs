@@ -473,7 +473,7 @@ PROTECTEDWRITE) || LA8_0 == PUBLIC || LA8_0 == QUOTED_STRING || LA8_0 == REAL ||
             var link = localList[0];
             // Only the first link is considered as the owner. Dummy string links are collected
             // from every later position, not only the ones right after it.
-            if (link.TypeOfLink == VEPowerBuilderLink.VEPBLinkType.DataObject && link.Name.IsDataObject())
+            if (link.TypeOfLink == VELinkType.PBDataObjectReference && link.Name.IsDataObject())
             {
                 var newLinks = new List<VEDependantLink>();
                 for (int i = 1; i < localList.Count; i++)

@@ -459,9 +459,9 @@ public partial class PLSQLALLV1Parser : BaseParser {
 					else 
 					{
 					    if (state.backtracking > 0) {state.failed = true; return ;}
-					    NoViableAltException nvae = new NoViableAltException("", 1283, 1, input);
+					    NoViableAltException nvae1 = new NoViableAltException("", 1283, 1, input);
 
-					    throw nvae;
+					    throw nvae1;
 					}
 					}
 					break;

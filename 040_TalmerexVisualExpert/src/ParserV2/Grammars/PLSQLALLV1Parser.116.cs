@@ -811,7 +811,7 @@ public partial class PLSQLALLV1Parser : BaseParser
 				last = input.LT(-1);
 				// The default value is passed only when a default part was parsed; otherwise null
 				// is passed. argument_type9 is passed even when no mode was written.
-				result = CreateParameterItem(parameter_name8, argument_type9, type_spec10, ((default_value_part11 != null) ? default_value_part11.defaultValue : (object)null));
+				result = CreateParameterItem(parameter_name8, argument_type9, type_spec10, ((default_value_part11 != null) ? default_value_part11.defaultValue : null));
 				// The hash is computed after the item exists, because it is stored on that item,
 				// and it covers the tokens from first through last.
 				CreateItemHash(result, first, last);

@@ -1043,7 +1043,7 @@ using IDictionary = System.Collections.IDictionary;
 			    	        	PushFollow(PLSQLALLV1Parser.Follow._end_key_in_query_name58893);
 			    	        	// On this path the END token is consumed through end_key(), so
 			    	        	// Stop is that rule's last token.
-			    	        	et = end_key();
+			    	        	et = new ParserRuleReturnScope<IToken> { Start = input.LT(1) }; end_key(); et.Stop = input.LT(-1);
 			    	        	PopFollow();
 			    	        	if (state.failed) return retval;
 

@@ -461,7 +461,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
                     {
                         int LA163_2 = this.input.LA(2);
 
-                        if ((this.getText(this.input.LT(1)).equalsIgnoreCase("reverse")))
+                        if ((this.input.LT(1).getText().equalsIgnoreCase("reverse")))
                         {
                             alt163 = 1;
                         }
@@ -1390,7 +1390,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
                     {
                         int LA211_1 = this.input.LA(1);
 
-                        if (LA211_1 == REGULAR_ID && (this.getText(this.input.LT(1)).equalsIgnoreCase("siblings")))
+                        if (LA211_1 == REGULAR_ID && (this.input.LT(1).getText().equalsIgnoreCase("siblings")))
                         {
                             alt211 = 1;
                         }
@@ -1445,7 +1445,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
                 {
                     int LA217_1 = this.input.LA(1);
 
-                    if (LA217_1 == REGULAR_ID && (this.getText(this.input.LT(1)).equalsIgnoreCase("offset")))
+                    if (LA217_1 == REGULAR_ID && (this.input.LT(1).getText().equalsIgnoreCase("offset")))
                     {
                         alt217 = 1;
                     }

@@ -1346,14 +1346,14 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
         public bool IsOnlySolidus()
         {
             // Uses the same gate as IsSolidus, but both the backward and the forward test use
-            // IsOnlySolidToken2 instead of IsNewLineToken.
+            // IsOnlySolidToken instead of IsNewLineToken.
             if (this.BlockCounter > 0)
                 return false;
 
             // Le / doit être seul sur la ligne, 
             // il n'y a pas de New Line sur le token suivant, , il y en a sur le token précédent
 
-            if (this.IsOnlySolidToken2(false) && this.IsOnlySolidToken2(true))
+            if (this.IsOnlySolidToken(false) && this.IsOnlySolidToken(true))
                 return true;
 
 

@@ -457,7 +457,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
         private void OpenScopeForDefaultSchema()
         {
             // Makes the application's default schema item the current scope.
-            ItemsManager.OpenScope(MyApplication.Schema);
+            ItemsManager.OpenScope(MyApplication.Schema as VESqlServerItem);
         }
 
            private void CloseScopeForDefaultSchema()

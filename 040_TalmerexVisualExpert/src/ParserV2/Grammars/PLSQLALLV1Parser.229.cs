@@ -392,7 +392,7 @@ using System.Linq;
                 case VEItemType.PL_PseudoRecord:
                 case VEItemType.PL_Table:
                 case VEItemType.PseudoSubQuery:
-                case VEItemType.PseudoQuery:
+                case VEItemType.PL_SQL_Select:
                 case VEItemType.PseudoRead:
 
                 case VEItemType.PL_Function:

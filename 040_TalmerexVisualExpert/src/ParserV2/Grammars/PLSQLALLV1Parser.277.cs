@@ -70,7 +70,7 @@ public partial class PLSQLALLV1Parser : BaseParser
             "";
         private const string DFA290_specialS =
             "";
-        private static readonly string[] DFA290_transitionS;
+        private static readonly string[] DFA290_transitionS = new string[0];
 
         private static readonly short[] DFA290_eot;
         private static readonly short[] DFA290_eof;

@@ -45,7 +45,7 @@ public partial class PLSQLALLV1Parser : BaseParser
 
                 // Collects the items from every inline constraint on the column; they are attached
                 // to the column only once the whole constraint loop has finished.
-                IList<VESqlServerItem> constraintsList = new List<VESqlServerItem>();
+                List<VESqlServerItem> constraintsList = new List<VESqlServerItem>();
                 // Starts as a fresh SQLColumn so that callers still receive an object when no
                 // action runs, for example during backtracking or after error recovery.
                 retval.inOutLineColumn = new SQLColumn();
@@ -280,7 +280,7 @@ public partial class PLSQLALLV1Parser : BaseParser
                     	      // Appends this constraint's items to the running list. The result
                     	      // can be null when inline_constraint returned nothing, which is
                     	      // passed on as is.
-                    	      AddConstraintItemsToList(constraintsList, (inline_constraint128!=null?inline_constraint128.inlineConstraints:default(IList<VESqlServerItem>)));
+                    	      AddConstraintItemsToList(constraintsList, (inline_constraint128!=null?inline_constraint128.inlineConstraints:default(List<VESqlServerItem>)));
                     	    }
                     	}
 

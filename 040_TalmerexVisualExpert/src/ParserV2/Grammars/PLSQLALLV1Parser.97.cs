@@ -213,7 +213,7 @@ public partial class PLSQLALLV1Parser : BaseParser {
     	    			  				// RELIES_ON (a, b, c) this block handles a, and the loop
     	    			  				// below then handles b and then c, each with its own pair
     	    			  				// of calls.
-    	    			  				Link[] links = CreateTableOrViewLinks(tableview_name597);
+    	    			  				List<Talmerex.VisualExpert.ParserV2.Model.VEPlSqlServerLink> links = CreateTableOrViewLinks(tableview_name597);
     	    			  				AddLinksToCurrentScope(links); 
     	    			  			
     	    		}
@@ -268,7 +268,7 @@ public partial class PLSQLALLV1Parser : BaseParser {
     	    						if ( (state.backtracking == 0) )
     	    						{
 
-    	    						  							Link[] links = CreateTableOrViewLinks(tableview_name598);
+    	    						  							List<Talmerex.VisualExpert.ParserV2.Model.VEPlSqlServerLink> links = CreateTableOrViewLinks(tableview_name598);
     	    						  							AddLinksToCurrentScope(links); 
     	    						  						
     	    						}
@@ -612,7 +612,7 @@ public partial class PLSQLALLV1Parser : BaseParser {
 		EnterRule_drop_package();
 		EnterRule("drop_package", 558);
 
-		PLSQLALLV1Parser.package_name_return package_name599 = default(PLSQLALLV1Parser.package_name_return);
+		ParserRuleReturnScope<IToken> package_name599 = default(ParserRuleReturnScope<IToken>);
 
     	try {
     	    DebugEnterRule(GrammarFileName, "drop_package");
@@ -737,7 +737,7 @@ public partial class PLSQLALLV1Parser : BaseParser {
 		EnterRule_alter_package();
 		EnterRule("alter_package", 559);
 
-		PLSQLALLV1Parser.package_name_return package_name600 = default(PLSQLALLV1Parser.package_name_return);
+		ParserRuleReturnScope<IToken> package_name600 = default(ParserRuleReturnScope<IToken>);
 
     	try {
     	    DebugEnterRule(GrammarFileName, "alter_package");
@@ -1182,9 +1182,9 @@ public partial class PLSQLALLV1Parser : BaseParser {
 		EnterRule_create_package();
 		EnterRule("create_package", 560);
 
-		PLSQLALLV1Parser.package_spec_return package_spec601 = default(PLSQLALLV1Parser.package_spec_return);
+		ParserRuleReturnScope<IToken> package_spec601 = default(ParserRuleReturnScope<IToken>);
 
-		PLSQLALLV1Parser.package_body_return package_body602 = default(PLSQLALLV1Parser.package_body_return);
+		ParserRuleReturnScope<IToken> package_body602 = default(ParserRuleReturnScope<IToken>);
 
 
     	try {
@@ -1463,7 +1463,7 @@ public partial class PLSQLALLV1Parser : BaseParser {
     	    						PushFollow(Follow._package_spec_in_create_package23677);
     	    						// package_spec consumes the rest of the statement, including
     	    						// whatever content it parses.
-    	    						package_spec601 = package_spec();
+    	    						package_spec();
     	    						PopFollow();
     	    						if (state.failed)
     	    							return ;
@@ -1479,7 +1479,7 @@ public partial class PLSQLALLV1Parser : BaseParser {
     	    						// package_body is entered with the current token still the
     	    						// first one after PACKAGE, so it must consume the BODY keyword
     	    						// itself.
-    	    						package_body602 = package_body();
+    	    						package_body();
     	    						PopFollow();
     	    						if (state.failed)
     	    							return ;

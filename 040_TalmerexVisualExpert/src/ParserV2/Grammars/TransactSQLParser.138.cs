@@ -66,7 +66,7 @@ public partial class TransactSQLParser : BaseParser {
       item.SourceCodeExtractedId = SourceCodeId;
       item.Type = type;
       SetDisplayIcon(item);
-      item.Description = VECommonHelper.GetUserFriendlyDisplayIconTypeDescription(type);
+      item.Description = VECommonHelper.GetUserFriendlyDisplayIconTypeDescription((VEDisplayIconType)type);
       // The ParserId is the parent path plus the object name, for example "app|srv|db|dbo|Orders".
       // It is the key used for Children and Declarations.
       item.ParserId = item.ParentId + "|" + table.Name.ObjectName;
@@ -102,7 +102,7 @@ public partial class TransactSQLParser : BaseParser {
             scope.Children.Add(item.ParserId, item);
           }
         } else if (!MyApplication.Schema.Children.ContainsKey(item.ParserId)) {
-          item.Parent = MyApplication.Schema;
+          item.Parent = MyApplication.Schema as VESqlServerItem;
           MyApplication.Schema.Children.Add(item.ParserId, item);
         }
       }

@@ -718,22 +718,22 @@ public partial class TransactSQLParser : BaseParser
         // has a type. For db.Orders.Id, Id becomes COLUMN, Orders becomes TABLE with TABLE_REF,
         // and db becomes DATABASE.
         VETSqlServerLink t = GetLastLinkFromDependantLink(links.FirstOrDefault());
-        if (t.DestinationType == VEItemType.UNDETERMINED)
+        if (t.DestinationType == VEItemType.Undefined)
         {
             t.DestinationType = VEItemType.Column;
             VETSqlServerLink t2 = t.Previous;
             if (t2 != null)
-                if (t2.DestinationType == VEItemType.UNDETERMINED)
+                if (t2.DestinationType == VEItemType.Undefined)
                 {
                     t2.DestinationType = VEItemType.Table;
                     t2.TypeOfLink = VELinkType.TS_TableOrView_Reference;
                     if (t2.Previous != null)
-                        if (t2.Previous.DestinationType == VEItemType.UNDETERMINED)
+                        if (t2.Previous.DestinationType == VEItemType.Undefined)
                         {
                             VETSqlServerLink t3 = t2.Previous;
                             t3.DestinationType = VEItemType.Database;
                             if (t3.Previous != null)
-                                if (t3.Previous.DestinationType == VEItemType.UNDETERMINED)
+                                if (t3.Previous.DestinationType == VEItemType.Undefined)
                                 {
                                     VETSqlServerLink t4 = t3.Previous;
                                     t4.DestinationType = VEItemType.Server;

@@ -127,7 +127,7 @@ using Talmerex.VisualExpert.ParserV2.Grammars;
         }
         else
         {
-            item.SetAttribute<string>(VEAttributeType.ColumnPrecision, dataTypeValue);
+            item.SetAttribute(VEAttributeType.ColumnPrecision, dataTypeValue);
         }
     }
 
@@ -267,7 +267,7 @@ using Talmerex.VisualExpert.ParserV2.Grammars;
         }
         else
         {
-            source.SetAttribute<string>(VEAttributeType.TS_DATA_TYPE, datatype);
+            source.SetAttribute(VEAttributeType.TS_DATA_TYPE, datatype);
         }
     }
 
@@ -501,7 +501,7 @@ using Talmerex.VisualExpert.ParserV2.Grammars;
     {
         var links = CreateItemLinks(objName, VELinkType.TS_TableOrView_Reference, VEItemType.TS_Table);
         this.SetTableLinkType(links.LastOrDefault());
-        this.SetLinkLocationType(links.LastOrDefault(), VELinkLocationType.None);
+        SetLinkLocationType(links.LastOrDefault(), VELinkLocationType.None);
         return links;
     }
 

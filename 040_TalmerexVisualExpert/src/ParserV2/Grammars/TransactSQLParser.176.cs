@@ -34,9 +34,9 @@ namespace  Talmerex.VisualExpert.ParserV2.Grammars
 			private const string DFA682_eofS =
 				"\u0016\uFFFF";
 			private const string DFA682_minS =
-				"\x01";
+				"";
 			private const string DFA682_maxS =
-				"\x01";
+				"";
 			private const string DFA682_acceptS =
 				"";
 			private const string DFA682_specialS =

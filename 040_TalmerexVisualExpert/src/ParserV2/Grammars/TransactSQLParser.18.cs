@@ -36,7 +36,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 			execute_parameters_return n;
 
 			// Holds every link for this one call until the commit at the end of the rule.
-			IList<VETSqlServerLink> _module_name = new List<VETSqlServerLink>();
+			List<VETSqlServerLink> _module_name = new List<VETSqlServerLink>();
 			// The token at the start of the call is kept so that the same token opens the execute
 			// item here and closes its scope at the end.
 			IToken x = input.LT(1);

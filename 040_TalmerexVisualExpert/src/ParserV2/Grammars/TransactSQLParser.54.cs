@@ -70,7 +70,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 		    		  
 		    		    // Create columnItem with real start location of the column.
 		    		    // By default, the column is set at its type declaration instead of its name
-		    		    columnItem = CreateTableOrViewColumn(column_name1, ObjectType.COLUMN, true);
+		    		    columnItem = CreateTableOrViewColumn(column_name1, ObjectType.TS_Column, true);
 		    		    
 		    		}
 		    		DebugLocation(4197, 3);
@@ -766,7 +766,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 		    		                		    }
 		    		                		    else
 		    		                		    {
-		    		                		        constraintItem.Type = ObjectType.FKCONSTRAINT;
+		    		                		        constraintItem.Type = ObjectType.TS_Foreign_Key;
 		    		                		    }
 		    		                		    SetConstraintItemType(GetCurrentScope(), false, true);
 		    		                		

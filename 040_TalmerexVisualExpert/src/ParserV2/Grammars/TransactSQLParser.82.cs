@@ -66,7 +66,7 @@ public partial class TransactSQLParser : BaseParser
                     {
                         // The BULK token anchors the statement item, and the same token is handed
                         // to CloseDMLItemScope at the end; both calls must receive this one token.
-                        item = this.CreateDMLStatementItem(bulk540, VEItemType.TS_DMLStatement, VEItemType.DmlBulk);
+                        item = this.CreateDMLStatementItem(bulk540, VEItemType.TS_DMLStatement, VEItemType.TS_SQL_Insert);
                     }
                     Match(input,INSERT,Follow._INSERT_in_bulkinsert_statement25988); if (state.failed) return retval;
                     // Defaults to 2, meaning no table name follows INSERT; only a lookahead token

@@ -30,5 +30,15 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 
 			return message.ToString();
 		}
+
+		/// <summary>
+		/// GetLastItemCount for the statement creators that pass the display icon as the item-type number
+		/// (TransactSQLParser.138/139/140.cs; SetDisplayIcon stores item types as icon numbers): the
+		/// count compares the number alone.
+		/// </summary>
+		private int GetLastItemCount(Talmerex.VisualExpert.Common.Model.VEParserItemBase parentItem, Talmerex.VisualExpert.Common.Model.VEItemType itemType, Talmerex.VisualExpert.Common.Model.VEItemType displayIconType)
+		{
+			return GetLastItemCount(parentItem, itemType, (Talmerex.VisualExpert.Common.Model.VEDisplayIconType)(int)displayIconType);
+		}
 	}
 }

@@ -125,7 +125,9 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
         }
 
         private readonly List<Frame> frames = new List<Frame>();
-        private readonly Dictionary<int, KeyValuePair<int, int>> forced = new Dictionary<int, KeyValuePair<int, int>>();
+        // (decision, token index) -> alternative: a trial may force the same decision at several
+        // positions at once (a decision in a loop re-met while its rule runs again)
+        private readonly Dictionary<(int, int), int> forced = new Dictionary<(int, int), int>();
         private readonly Dictionary<(int, int, int), int> memo = new Dictionary<(int, int, int), int>();
         private readonly Func<string, bool> invokeRule;
         private readonly Func<RecognizerSharedState> getState;
@@ -159,10 +161,10 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
         public int Predict(int decision, ITokenStream input, int altCount)
         {
             int index = input.Index;
-            KeyValuePair<int, int> f;
-            if (this.forced.TryGetValue(decision, out f) && f.Key == index)
+            int f;
+            if (this.forced.TryGetValue((decision, index), out f))
             {
-                return f.Value;
+                return f;
             }
             if (this.frames.Count == 0)
             {
@@ -218,9 +220,9 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
             RecognizerSharedState state = this.getState();
             int frameCount = this.frames.Count;
             int marker = input.Mark();
-            KeyValuePair<int, int> previous;
-            bool hadPrevious = this.forced.TryGetValue(decision, out previous);
-            this.forced[decision] = new KeyValuePair<int, int>(index, alt);
+            int previous;
+            bool hadPrevious = this.forced.TryGetValue((decision, index), out previous);
+            this.forced[(decision, index)] = alt;
             bool parsed;
             state.backtracking++;
             try
@@ -243,11 +245,11 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
                 state.failed = false;
                 if (hadPrevious)
                 {
-                    this.forced[decision] = previous;
+                    this.forced[(decision, index)] = previous;
                 }
                 else
                 {
-                    this.forced.Remove(decision);
+                    this.forced.Remove((decision, index));
                 }
                 while (this.frames.Count > frameCount)
                 {

@@ -235,7 +235,7 @@ namespace Talmerex.VisualExpert.ParserV2.Model
             item.SourceCodeExtractedId = -1;  //this identifies item as Virtual item
             item.Children = new Dictionary<string, VEParserItemBase>(StringComparer.OrdinalIgnoreCase);
             item.Links = new List<VEParserLinkBase>();
-            item.Type = VEItemType.VE_TYPE_UNKNOWN;
+            item.Type = VEItemType.Unknown;
             return item;
         }
 
@@ -270,7 +270,7 @@ namespace Talmerex.VisualExpert.ParserV2.Model
             item.SourceCodeExtractedId = -1;  //this will always identify item as a virtual item 
             item.Name = name;
             item.ParserId = parserID;
-            item.Type = VEItemType.VE_TYPE_UNKNOWN;
+            item.Type = VEItemType.Unknown;
             return item;
         }
 

@@ -771,7 +771,7 @@ namespace Talmerex.VisualExpert.ParserV2.Model
 					case VEItemType.Method:
 						// A method reaching another method is the ordinary call reference, so it
 						// maps to Reference and not to a Method2Method kind.
-						return VELinkType.CodeRule;
+						return VELinkType.Method_Reference;
 					case VEItemType.PBPbl:
 						return VELinkType.MethodToDll;
 					case VEItemType.Server:

@@ -83,7 +83,7 @@ namespace Talmerex.VisualExpert.ParserV2.Model
             item.ParserId = parserID;
             item.HierarchyId = link.SourceHierarchyId;
             item.Name = "Retrieve SQL";
-            item.Type = VEItemType.PowerBuilderDataWindowSql;
+            item.Type = VEItemType.PBDWDataSource;
             SetLocation(item, link);
             return item;
         }
@@ -94,7 +94,7 @@ namespace Talmerex.VisualExpert.ParserV2.Model
             item.ParserId = parserId;
             item.HierarchyId = link.SourceHierarchyId;
             item.Name = "DBName";
-            item.Type = VEItemType.PowerBuilderDataWindowAttribute;
+            item.Type = VEItemType.PBDWAttribute;
             SetLocation(item, link);
             return item;
         }
@@ -105,7 +105,7 @@ namespace Talmerex.VisualExpert.ParserV2.Model
             item.ParserId = parserId;
             item.HierarchyId = link.SourceHierarchyId;
             item.Name = "Update";
-            item.Type = VEItemType.PowerBuilderDataWindowAttribute;
+            item.Type = VEItemType.PBDWAttribute;
             SetLocation(item, link);
             return item;
         }

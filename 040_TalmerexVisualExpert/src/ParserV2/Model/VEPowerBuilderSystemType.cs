@@ -49,7 +49,7 @@ namespace Talmerex.VisualExpert.ParserV2.Model
             Events = new Dictionary<string, VEPowerBuilderSystemEvent>(system.OrdinalIgnoreCase);
             Functions = new Dictionary<string, VEPowerBuilderSystemFunction>(system.OrdinalIgnoreCase);
 
-            Type = VEItemType.PowerBuilderClass;
+            Type = VEItemType.PBSystemType;
         }
     }
 

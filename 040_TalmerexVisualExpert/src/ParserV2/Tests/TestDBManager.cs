@@ -965,7 +965,7 @@ namespace Talmerex.VisualExpert.ParserV2.Tests
             var childrenTypes = type.Children.Values.Where(t => t.Type != VEItemType.TYPE_OBJECT
                                                                                         && t.Type != VEItemType.FUNCTION
                                                                                         && t.Type != VEItemType.EVENT
-                                                                                        && t.Type != VEItemType.COLUMN)
+                                                                                        && t.Type != VEItemType.Column)
                                                                                         .ToList();
             // Counted and written here, alongside the members, and not recursed into from this
             // method.
@@ -1038,7 +1038,7 @@ namespace Talmerex.VisualExpert.ParserV2.Tests
 
         private string GetUserAttributesInfo(VEParserItemBase type)
         {
-            var childrenTypes = type.Children.Values.Where(item => item.Type == VEItemType.COLUMN).ToList();
+            var childrenTypes = type.Children.Values.Where(item => item.Type == VEItemType.Column).ToList();
             typeCounter += childrenTypes.Count;
             StringBuilder sb = new StringBuilder();
             foreach (var item in childrenTypes)
@@ -1091,7 +1091,7 @@ namespace Talmerex.VisualExpert.ParserV2.Tests
             sb.AppendLine(GetItemInfo(type, true));
             sb.AppendLine();
             sb.Append("Attributes :");
-            sb.AppendLine(GetTypeCount(type, VEItemType.COLUMN));
+            sb.AppendLine(GetTypeCount(type, VEItemType.Column));
             sb.Append("Functions :");
             sb.AppendLine(GetTypeCount(type, VEItemType.FUNCTION));
             sb.Append("Events :");
@@ -1112,7 +1112,7 @@ namespace Talmerex.VisualExpert.ParserV2.Tests
             return item.Children.Values.Count(t => t.Type != VEItemType.TYPE_OBJECT
                                             && t.Type != VEItemType.FUNCTION
                                              && t.Type != VEItemType.EVENT
-                                             && t.Type != VEItemType.COLUMN).ToString();
+                                             && t.Type != VEItemType.Column).ToString();
         }
 
         private string GetTypeCount(VEParserItemBase item, VEItemType type)

@@ -29,7 +29,7 @@ namespace Talmerex.VisualGuard.Security.Common.PlatformPlugIns
                 return;
             }
             var frameworkDescription = RuntimeInformation.FrameworkDescription;
-            if (frameworkDescription.ToLower().StartsWith(".NET Framework".ToLower()))
+            if (frameworkDescription.ToLower().StartsWith(".NET Framework".ToLower()) || frameworkDescription.ToLower().StartsWith("Mono".ToLower()))
             {
                 type = VGApplicationFrameworkType.NetFramework;
             }

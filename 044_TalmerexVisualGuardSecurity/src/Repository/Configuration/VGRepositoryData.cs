@@ -107,6 +107,10 @@ namespace Talmerex.VisualGuard.Security.Repository.Configuration
             set { offlineStore = value; }
         }
 
+        /// <summary>True when performance tracing is on for this repository (attribute IsPerformanceTracingEnabled of the configuration).</summary>
+        [XmlAttribute("IsPerformanceTracingEnabled")]
+        public bool IsPerformanceTracingEnabled { get; set; }
+
         /// <summary>Name of the console node type that edits this configuration.</summary>
         [XmlIgnore]
         public abstract string TypeName { get; set; }

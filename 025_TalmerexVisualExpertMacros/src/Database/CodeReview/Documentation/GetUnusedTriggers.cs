@@ -142,9 +142,9 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeReview.Documentation
                             foreach (VEItemUI objectValueTable in triggerEvent)
                             {
                                 List<VEItemUI> objectValuesTable = this.GetVEItemsByDestination(connection, objectValueTable)
-                                                                    .FindAll(X => X.Type == VEItemType.TSQLDatabaseTable
-                                                                                || X.Type == VEItemType.TSQLDatabaseView
-                                                                                || X.Type == VEItemType.TSQLDatabaseFunction
+                                                                    .FindAll(X => X.Type == VEItemType.TS_Table
+                                                                                || X.Type == VEItemType.TS_View
+                                                                                || X.Type == VEItemType.TS_Function
                                                                                 || X.Type == VEItemType.TSQLDatabaseTabularFunction);
                                 // Event words are matched anywhere in the reduced text, so a
                                 // trigger for several events collects matches for each one. An
@@ -212,9 +212,9 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeReview.Documentation
                         {
                             this.Progress.SetIncrease();
                             List<VEItemUI> objectValues = this.GetVEItemsByDestination(connection, objectValueTable)
-                                                                .FindAll(X => X.Type == VEItemType.TSQLDatabaseTable
-                                                                            || X.Type == VEItemType.TSQLDatabaseView
-                                                            || X.Type == VEItemType.TSQLDatabaseFunction);
+                                                                .FindAll(X => X.Type == VEItemType.TS_Table
+                                                                            || X.Type == VEItemType.TS_View
+                                                            || X.Type == VEItemType.TS_Function);
                             if (ddlTriggerEvent.IndexOf("insert", StringComparison.InvariantCultureIgnoreCase) > -1)
                             {
                                 objectValuesTable.AddRange(objectValues.FindAll(X => X.DisplayIcon == DisplayIconType.TSQLStmntInsert));

@@ -12,7 +12,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.Database.CodeReview
     /// </summary>
     public class DBColumnReviewData : VEDocDataTemplate, VEIDocGetData
     {
-        public static VEDataTemplateType GlobalId = (VEDataTemplateType) VEDBCodeReviewDataTemplateType.DBColumnReviewDataTemplate;
+        public static VEDataTemplateType GlobalId = (VEDataTemplateType) VEDataTemplateType.DBColumnReviewData;
 
         private string _name = null;
         private string _dataType = null;
@@ -59,7 +59,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.Database.CodeReview
 
         public string DataType
         {
-            get { return VEItem.GetAttribute( VEAttributeType.DB_DataType); }
+            get { return VEItem.GetAttribute( VEAttributeType.DataType); }
         }
 
         public string MaxLength
@@ -77,7 +77,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.Database.CodeReview
 
         public string Identity
         {
-            get { return VEItem.GetAttribute( VEAttributeType.DB_Identity); }
+            get { return VEItem.GetAttribute( VEAttributeType.TS_IDENTITY_COLUMN); }
         }
 
         /// <summary>
@@ -88,11 +88,11 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.Database.CodeReview
         {
             get
             {
-                if ( VEItem.DisplayIcon == VEDisplayIconType.PrimaryKey || VEItem.DisplayIcon == VEDisplayIconType.PrimaryKeyRI)
+                if ( VEItem.DisplayIcon == VEDisplayIconType.TS_Primary_Key || VEItem.DisplayIcon == VEDisplayIconType.TS_Primary_Key)
                 {
                     return "Primary Key";
                 }
-                else if ( VEItem.DisplayIcon == VEDisplayIconType.ForeignKey || VEItem.DisplayIcon == VEDisplayIconType.ForeignKeyRI)
+                else if ( VEItem.DisplayIcon == VEDisplayIconType.TS_Foreign_Key || VEItem.DisplayIcon == VEDisplayIconType.TS_Foreign_Key)
                 {
                     return "Foreign Key";
                 }
@@ -106,7 +106,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.Database.CodeReview
         /// </summary>
         public void FillData( VEDocContext cxt, VEItemUI item, VEDocNode parentNode)
         {
-            VEDocNode itemNode = parentNode.CreateNode(item, VEReportType.DB_CodeReview_ColumnReview, false);
+            VEDocNode itemNode = parentNode.CreateNode(item, VEReportType.DBColumnReviewReport, false);
             cxt.ExecuteMacro(item, "DB_Doc_GetImpactAnalysis", DBImpactAnalysisData.GlobalId);
             cxt.ExecuteMacro(item, "DB_GetUnusedIndexDocumentation", DBIndexData.GlobalId);
         }

@@ -15,7 +15,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.Database.CodeReview
     /// </summary>
     public class DBDatabaseReviewData : VEDocDataTemplate, VEIDocGetData
     {
-        public static VEDataTemplateType GlobalId = VEDataTemplateType.Template_Database_CodeReview;
+        public static VEDataTemplateType GlobalId = VEDataTemplateType.DBDatabaseReviewData;
 
 
         /// <summary>
@@ -59,7 +59,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.Database.CodeReview
             base.LoadData(cxt);
 
             // FillData reads these settings without a null check, so LoadData must run first.
-            _settings = cxt.Settings;
+            _settings = (CodeReviewDocumentationSettings)cxt.Settings;
         }
 
         public List<VEItemListing> SchemaListing
@@ -83,7 +83,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.Database.CodeReview
 
             // Every category node below is created under this node, and the lookups by name only
             // search its direct children.
-            var dataNode = parentNode.CreateNode(item, VEReportType.Content_Tree_Node, true);
+            var dataNode = parentNode.CreateNode(item, VEReportType.DBDatabaseReviewReport, true);
 
             // add the schemas in the xml
             cxt.ExecuteMacroWithFilter(item, AllSchemasListingMacro.Id, DBSchemaReviewData.GlobalId, dataNode);
@@ -96,7 +96,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.Database.CodeReview
                 // repeated fill reuses the node instead of adding a duplicate. The key is the
                 // hierarchy id with "/" turned into "_"; for example "DB/Sales" gives
                 // "DB_SalesMissingPrimaryKey".
-                missingPrimaryKey = dataNode.CreateNode("Missing Primary Key", VEDisplayIconType.MissingPrimaryKey, VEReportType.Content_Metrics, item, item.HierarchyId.Replace("/", "_") + "MissingPrimaryKey", 3);
+                missingPrimaryKey = dataNode.CreateNode("Missing Primary Key", VEDisplayIconType.Doc_MissingPrimaryKey, VEReportType.VEItemListing, item, item.HierarchyId.Replace("/", "_") + "MissingPrimaryKey", 3);
             }
             // Only this category is flagged for removal when it ends up with no children. The
             // other category nodes keep whatever the node default is.
@@ -106,54 +106,54 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.Database.CodeReview
             VEDocNode missingIndexes = dataNode.Children.FirstOrDefault(x => x.Name == "Missing Indexes");
             if (missingIndexes == null)
             {
-                missingIndexes = dataNode.CreateNode("Missing Indexes", VEDisplayIconType.MissingIndex, VEReportType.Content_Metrics, item, item.HierarchyId.Replace("/", "_") + "MissingIndexes", 3);
+                missingIndexes = dataNode.CreateNode("Missing Indexes", VEDisplayIconType.Doc_MissingIndex, VEReportType.VEItemListing, item, item.HierarchyId.Replace("/", "_") + "MissingIndexes", 3);
             }
 
             // Unused Indexes
             VEDocNode unusedIndexes = dataNode.Children.FirstOrDefault(x => x.Name == "Unused Indexes");
             if (unusedIndexes == null)
             {
-                unusedIndexes = dataNode.CreateNode("Unused Indexes", VEDisplayIconType.UnusedIndex, VEReportType.Content_Metrics, item, item.HierarchyId.Replace("/", "_") + "UnusedIndexes", 3);
+                unusedIndexes = dataNode.CreateNode("Unused Indexes", VEDisplayIconType.Doc_UnusedIndex, VEReportType.VEItemListing, item, item.HierarchyId.Replace("/", "_") + "UnusedIndexes", 3);
             }
 
             VEDocNode unused = dataNode.Children.FirstOrDefault(x => x.Name == "Unused Components");
             if (unused == null)
             {
-                unused = dataNode.CreateNode("Unused Components", VEDisplayIconType.GenericIcon, VEReportType.Content_Metrics, item, item.HierarchyId.Replace("/", "_") + "UnusedComponents", 3);
+                unused = dataNode.CreateNode("Unused Components", VEDisplayIconType.FileFolder, VEReportType.VEItemListing, item, item.HierarchyId.Replace("/", "_") + "UnusedComponents", 3);
             }
             // Uncommented Scripts
             VEDocNode uncommentedScripts = dataNode.Children.FirstOrDefault(x => x.Name == "Uncommented Scripts");
             if (uncommentedScripts == null)
             {
-                uncommentedScripts = dataNode.CreateNode("Uncommented Scripts", VEDisplayIconType.Annotation, VEReportType.Content_Metrics, item, item.HierarchyId.Replace("/", "_") + "UncommentedScripts", 3);
+                uncommentedScripts = dataNode.CreateNode("Uncommented Scripts", VEDisplayIconType.Doc_UncommentedScript, VEReportType.VEItemListing, item, item.HierarchyId.Replace("/", "_") + "UncommentedScripts", 3);
             }
 
             // Large Scripts
             VEDocNode largeScripts = dataNode.Children.FirstOrDefault(x => x.Name == "Large Scripts");
             if (largeScripts == null)
             {
-                largeScripts = dataNode.CreateNode("Large Scripts", VEDisplayIconType.Scripting, VEReportType.Content_Metrics, item, item.HierarchyId.Replace("/", "_") + "LargeScripts", 3);
+                largeScripts = dataNode.CreateNode("Large Scripts", VEDisplayIconType.Doc_LargeScript, VEReportType.VEItemListing, item, item.HierarchyId.Replace("/", "_") + "LargeScripts", 3);
             }
 
             // Empty methods
             VEDocNode emptyMethods = dataNode.Children.FirstOrDefault(x => x.Name == "Empty Methods");
             if (emptyMethods == null)
             {
-                emptyMethods = dataNode.CreateNode("Empty Methods", VEDisplayIconType.Blank, VEReportType.Content_Metrics, item, item.HierarchyId.Replace("/", "_") + "EmptyMethods", 3);
+                emptyMethods = dataNode.CreateNode("Empty Methods", VEDisplayIconType.Doc_EmptyMethod, VEReportType.VEItemListing, item, item.HierarchyId.Replace("/", "_") + "EmptyMethods", 3);
             }
 
             // Unused Variables
             VEDocNode unusedVariables = dataNode.Children.FirstOrDefault(x => x.Name == "Unused Variables");
             if (unusedVariables == null)
             {
-                unusedVariables = dataNode.CreateNode("Unused Variables", VEDisplayIconType.GenericIcon, VEReportType.Content_Metrics, item, item.HierarchyId.Replace("/", "_") + "UnusedVariables", 3);
+                unusedVariables = dataNode.CreateNode("Unused Variables", VEDisplayIconType.FileFolder, VEReportType.VEItemListing, item, item.HierarchyId.Replace("/", "_") + "UnusedVariables", 3);
             }
 
             // Naming conventions
             VEDocNode namingConventions = dataNode.Children.FirstOrDefault(x => x.Name == "Naming Conventions");
             if (namingConventions == null)
             {
-                namingConventions = dataNode.CreateNode("Naming Conventions", VEDisplayIconType.Domain, VEReportType.Content_Metrics, item, item.HierarchyId.Replace("/", "_") + "NamingConventions", 3);
+                namingConventions = dataNode.CreateNode("Naming Conventions", VEDisplayIconType.Doc_NamingConventions, VEReportType.VEItemListing, item, item.HierarchyId.Replace("/", "_") + "NamingConventions", 3);
             }
             
             // Settings for tables review

@@ -15,7 +15,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.Database.CodeReview
     /// </summary>
     public class DBProcedureReviewData : VEDocDataTemplate, VEIDocGetData
     {
-        public static VEDataTemplateType GlobalId = VEDataTemplateType.Template_Database_CodeReview_Procedure;
+        public static VEDataTemplateType GlobalId = VEDataTemplateType.DBProcedureReviewData;
 
 
         /// <summary>

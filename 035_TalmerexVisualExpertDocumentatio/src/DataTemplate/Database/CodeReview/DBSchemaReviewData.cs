@@ -18,7 +18,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.Database.CodeReview
         /// The new modifier hides the base GlobalId. Id returns this value, so templates are told
         /// apart by it and not by the base field.
         /// </summary>
-        public static new VEDataTemplateType GlobalId = VEDataTemplateType.VEDBSchemaReviewData;
+        public static new VEDataTemplateType GlobalId = VEDataTemplateType.DBSchemaReviewData;
 
         #region Attributes
 
@@ -89,7 +89,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.Database.CodeReview
         public override void LoadData(VEDocContext cxt)
         {
             base.LoadData(cxt);
-            _settings = cxt.Settings;
+            _settings = (CodeReviewDocumentationSettings)cxt.Settings;
         }
 
         /// <summary>
@@ -99,7 +99,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.Database.CodeReview
         /// </summary>
         public void FillData(VEDocContext cxt, VEItemUI item, VEDocNode parentNode)
         {
-            VEDocNode schemaNode = parentNode.CreateNode(item, VEReportType.ChapterCodeReview);
+            VEDocNode schemaNode = parentNode.CreateNode(item, VEReportType.DBSchemaReviewReport);
             // Set on the schema node before any macro is queued against it or its children.
             schemaNode.PriorityMacroExecution = 101;
             // The schema node gets its component listing from DBComponentReviewData, independent
@@ -112,7 +112,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.Database.CodeReview
                 // Node keys join the hierarchy id, with "/" turned into "_", and a fixed suffix.
                 // For example, "db/sales" gives "db_salesTables". Each suffix must stay unique
                 // within the schema, so two rules with the same caption still get different keys.
-                VEDocNode nodeTables = schemaNode.CreateNode("Tables", VEDisplayIconType.Grey_Table, VEReportType.Component, item, item.HierarchyId.Replace("/", "_") + "Tables");
+                VEDocNode nodeTables = schemaNode.CreateNode("Tables", VEDisplayIconType.DB_Table, VEReportType.VEItemListing, item, item.HierarchyId.Replace("/", "_") + "Tables");
                 // When no rule node ends up under this group, the group may be removed instead of
                 // appearing as an empty heading.
                 nodeTables.CanBeDeleteIfNoChild = true;
@@ -120,28 +120,28 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.Database.CodeReview
                 if (_settings.DBTableReviewSettings.ShowMissingPrimaryKeys)
                 {
                     VEDocNode missingPrimaryKeys = nodeTables.CreateNode("Missing Primary Key", 
-                        VEDisplayIconType.PrimaryKey, VEReportType.RuleCodeReview, item, item.HierarchyId.Replace("/", "_") + "MissingPrimaryKey");
+                        VEDisplayIconType.TS_Primary_Key, VEReportType.VEItemListing, item, item.HierarchyId.Replace("/", "_") + "MissingPrimaryKey");
                     cxt.ExecuteMacroWithFilter(item, VEMacroId.Database.GetMissingPrimaryKey, DBTableReviewData.GlobalId, missingPrimaryKeys);
                 }
 
                 if (_settings.DBTableReviewSettings.ShowMissingIndexes)
                 {
                     VEDocNode missingindexes = nodeTables.CreateNode("Missing Indexes", 
-                        VEDisplayIconType.Indexes, VEReportType.RuleCodeReview, item, item.HierarchyId.Replace("/", "_") + "MissingIndexesTable");
+                        VEDisplayIconType.Doc_MissingIndex, VEReportType.VEItemListing, item, item.HierarchyId.Replace("/", "_") + "MissingIndexesTable");
                     cxt.ExecuteMacroWithFilter(item, VEMacroId.Database.GetMissingIndexTable, DBTableReviewData.GlobalId, missingindexes);
                 }
 
                 if (_settings.DBTableReviewSettings.ShowUnusedIndexes)
                 {
                     VEDocNode unusedindexes = nodeTables.CreateNode("Unused Indexes", 
-                        VEDisplayIconType.Ckecklist_Error, VEReportType.RuleCodeReview, item, item.HierarchyId.Replace("/", "_") + "UnusedIndexTable");
+                        VEDisplayIconType.Doc_UnusedIndex, VEReportType.VEItemListing, item, item.HierarchyId.Replace("/", "_") + "UnusedIndexTable");
                     cxt.ExecuteMacroWithFilter(item, VEMacroId.Database.GetUnusedIndexTables, DBTableReviewData.GlobalId, unusedindexes);
                 }
 
                 if (_settings.DBTableReviewSettings.ShowUnusedComponent)
                 {
                     VEDocNode unusedtables = nodeTables.CreateNode("Unused Tables", 
-                        VEDisplayIconType.Report_NothingToDisplay, VEReportType.RuleCodeReview, item, item.HierarchyId.Replace("/", "_") + "UnusedTables");
+                        VEDisplayIconType.Nothing, VEReportType.VEItemListing, item, item.HierarchyId.Replace("/", "_") + "UnusedTables");
                     cxt.ExecuteMacroWithFilter(item, VEMacroId.Database.GetUnusedTables, DBTableReviewData.GlobalId, unusedtables);
                 }
             }
@@ -150,26 +150,26 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.Database.CodeReview
             // create node for views
             if (_settings.DBViewReviewSettings.Selected)
             {
-                VEDocNode nodeViews = schemaNode.CreateNode("Views", VEDisplayIconType.Grey_View, VEReportType.Component, item, item.HierarchyId.Replace("/", "_") + "Views");
+                VEDocNode nodeViews = schemaNode.CreateNode("Views", VEDisplayIconType.DB_View, VEReportType.VEItemListing, item, item.HierarchyId.Replace("/", "_") + "Views");
                 nodeViews.CanBeDeleteIfNoChild = true;
 
                 if (_settings.DBViewReviewSettings.ShowMissingIndexes)
                 {
                     VEDocNode missingviewindexes = nodeViews.CreateNode("Missing Indexes", 
-                        VEDisplayIconType.Indexes, VEReportType.RuleCodeReview, item, item.HierarchyId.Replace("/", "_") + "MissingIndexesView");
+                        VEDisplayIconType.Doc_MissingIndex, VEReportType.VEItemListing, item, item.HierarchyId.Replace("/", "_") + "MissingIndexesView");
                     cxt.ExecuteMacroWithFilter(item, VEMacroId.Database.GetMissingIndexView, DBViewReviewData.GlobalId, missingviewindexes);
                 }
 
                 if (_settings.DBViewReviewSettings.ShowUnusedComponent)
                 {
-                    VEDocNode unusedviews = nodeViews.CreateNode("Unused Views", VEDisplayIconType.Report_NothingToDisplay,
-                        VEReportType.RuleCodeReview, item, item.HierarchyId.Replace("/", "_") + "UnusedViews");
+                    VEDocNode unusedviews = nodeViews.CreateNode("Unused Views", VEDisplayIconType.Nothing,
+                        VEReportType.VEItemListing, item, item.HierarchyId.Replace("/", "_") + "UnusedViews");
                     cxt.ExecuteMacroWithFilter(item, VEMacroId.Database.GetUnusedViews, DBViewReviewData.GlobalId, unusedviews);
                 }
                 if (_settings.DBViewReviewSettings.ShowNamingConventions)
                 {
-                    VEDocNode unnamedviews = nodeViews.CreateNode("Naming Conventions Views", VEDisplayIconType.Rule_Naming, 
-                        VEReportType.RuleCodeReview, item, item.HierarchyId.Replace("/", "_") + "NamingConventionsViews");
+                    VEDocNode unnamedviews = nodeViews.CreateNode("Naming Conventions Views", VEDisplayIconType.Doc_NamingConventions, 
+                        VEReportType.VEItemListing, item, item.HierarchyId.Replace("/", "_") + "NamingConventionsViews");
                     // View naming rules are read only from the TSQL macro.
                     cxt.ExecuteMacroWithFilter(item, VEMacroId.TSQL.GetViewsNotFollowingNamingConvention, DBViewReviewData.GlobalId, unnamedviews);
                 }
@@ -180,22 +180,22 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.Database.CodeReview
             // large, empty, unused variables, then naming conventions.
             if (_settings.DBProcedureReviewSettings.Selected)
             {
-                VEDocNode nodeProcedures = schemaNode.CreateNode("Procedures", VEDisplayIconType.Grey_Stored_procedure,
-                                                                 VEReportType.Component, item, item.HierarchyId.Replace("/", "_") + "Procedures");
+                VEDocNode nodeProcedures = schemaNode.CreateNode("Procedures", VEDisplayIconType.DB_Procedure,
+                                                                 VEReportType.VEItemListing, item, item.HierarchyId.Replace("/", "_") + "Procedures");
                 nodeProcedures.CanBeDeleteIfNoChild = true;
 
                 if (_settings.DBProcedureReviewSettings.ShowUnusedComponent)
                 {
                     VEDocNode unusedprocedures = nodeProcedures.CreateNode("Unused Procedures",
-                                                                           VEDisplayIconType.Report_NothingToDisplay,
-                                                                           VEReportType.RuleCodeReview, item, item.HierarchyId.Replace("/", "_") + "UnusedProcedures");
+                                                                           VEDisplayIconType.Nothing,
+                                                                           VEReportType.VEItemListing, item, item.HierarchyId.Replace("/", "_") + "UnusedProcedures");
                     cxt.ExecuteMacroWithFilter(item, VEMacroId.Documentation.GetUnusedProcedures, DBProcedureReviewData.GlobalId, unusedprocedures);
                 }
 
                 if (_settings.DBProcedureReviewSettings.ShowUncommentedScripts)
                 {
                     VEDocNode uncommentedprocedures = nodeProcedures.CreateNode("Uncommented Procedures",
-                                                                                VEDisplayIconType.NoComment, VEReportType.RuleCodeReview, item,
+                                                                                VEDisplayIconType.Doc_UncommentedScript, VEReportType.VEItemListing, item,
                                                                                     item.HierarchyId.Replace("/", "_") + "UncommentedProcedures");
                     cxt.ExecuteMacroWithFilter(item, VEMacroId.Documentation.GetUncommentedScriptsProcedure, DBProcedureReviewData.GlobalId, uncommentedprocedures);
                 }
@@ -203,7 +203,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.Database.CodeReview
                 if (_settings.DBProcedureReviewSettings.ShowLargeScripts)
                 {
                     VEDocNode largeprocedures = nodeProcedures.CreateNode("Large Procedures",
-                                                                          VEDisplayIconType.Large, VEReportType.RuleCodeReview, item,
+                                                                          VEDisplayIconType.Doc_LargeScript, VEReportType.VEItemListing, item,
                                                                           item.HierarchyId.Replace("/", "_") + "LargeProcedures");
                     cxt.ExecuteMacroWithFilter(item, VEMacroId.Documentation.GetLargeScriptsProcedure, DBProcedureReviewData.GlobalId, largeprocedures);
                 }
@@ -211,7 +211,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.Database.CodeReview
                 if (_settings.DBProcedureReviewSettings.ShowEmptyMethods)
                 {
                     VEDocNode emptyprocedures = nodeProcedures.CreateNode("Empty Procedures",
-                                                                          VEDisplayIconType.Delete, VEReportType.RuleCodeReview, item,
+                                                                          VEDisplayIconType.Doc_EmptyMethod, VEReportType.VEItemListing, item,
                                                                           item.HierarchyId.Replace("/", "_") + "EmptyProcedures");
                     cxt.ExecuteMacroWithFilter(item, VEMacroId.Documentation.GetEmptyProcedures, DBProcedureReviewData.GlobalId, emptyprocedures);
                 }
@@ -219,7 +219,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.Database.CodeReview
                 if (_settings.DBProcedureReviewSettings.ShowUnusedVariables)
                 {
                     VEDocNode unusedprocedures = nodeProcedures.CreateNode("Unused Variables",
-                                                                          VEDisplayIconType.Dead_Code, VEReportType.RuleCodeReview, item,
+                                                                          VEDisplayIconType.Doc_UnusedComponent, VEReportType.VEItemListing, item,
                                                                           item.HierarchyId.Replace("/", "_") + VEItemList.UnusedVariablesProcedures);
                     // Unused variables are collected only through the PLSQL macro.
                     cxt.ExecuteMacroWithFilter(item, Engine.API.VEMacroId.PLSQL.GetUnusedVariablesProcedures, DBProcedureReviewData.GlobalId, unusedprocedures);
@@ -228,7 +228,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.Database.CodeReview
                 if (_settings.DBProcedureReviewSettings.ShowNamingConventions)
                 {
                     VEDocNode unnamedprocedures = nodeProcedures.CreateNode("Naming Conventions Procedures",
-                                                                            VEDisplayIconType.Rule_Naming, VEReportType.RuleCodeReview, item,
+                                                                            VEDisplayIconType.Doc_NamingConventions, VEReportType.VEItemListing, item,
                                                                             item.HierarchyId.Replace("/", "_") + "NamingConventionsProcedures");
                     // Both dialect macros fill the same node, PLSQL first and then TSQL.
                     // UnnamedProcedureListing merges the two results in the same order.
@@ -239,34 +239,34 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.Database.CodeReview
 
             if (_settings.DBFunctionReviewSettings.Selected)
             {
-                VEDocNode nodeFunctions = schemaNode.CreateNode("Functions", VEDisplayIconType.Grey_Function, VEReportType.Component, item, item.HierarchyId.Replace("/", "_") + "Functions");
+                VEDocNode nodeFunctions = schemaNode.CreateNode("Functions", VEDisplayIconType.DB_Function, VEReportType.VEItemListing, item, item.HierarchyId.Replace("/", "_") + "Functions");
                 nodeFunctions.CanBeDeleteIfNoChild = true;
 
                 if (_settings.DBFunctionReviewSettings.ShowUnusedComponent)
                 {
                     VEDocNode unusedfunction = nodeFunctions.CreateNode("Unused Functions", 
-                        VEDisplayIconType.Report_NothingToDisplay, VEReportType.RuleCodeReview, item, item.HierarchyId.Replace("/", "_") + "UnusedFunctions");
+                        VEDisplayIconType.Nothing, VEReportType.VEItemListing, item, item.HierarchyId.Replace("/", "_") + "UnusedFunctions");
                     cxt.ExecuteMacroWithFilter(item, VEMacroId.Documentation.GetUnusedFunctions, DBFunctionReviewData.GlobalId, unusedfunction);
                 }
 
                 if (_settings.DBFunctionReviewSettings.ShowUncommentedScripts)
                 {
                     VEDocNode uncommentedfunction = nodeFunctions.CreateNode("Uncommented Functions", 
-                        VEDisplayIconType.NoComment, VEReportType.RuleCodeReview, item, item.HierarchyId.Replace("/", "_") + "UncommentedFunctions");
+                        VEDisplayIconType.Doc_UncommentedScript, VEReportType.VEItemListing, item, item.HierarchyId.Replace("/", "_") + "UncommentedFunctions");
                     cxt.ExecuteMacroWithFilter(item, VEMacroId.Documentation.GetUncommentedScriptsFunction, DBFunctionReviewData.GlobalId, uncommentedfunction);
                 }
 
                 if (_settings.DBFunctionReviewSettings.ShowLargeScripts)
                 {
                     VEDocNode largefunction = nodeFunctions.CreateNode("Large Functions", 
-                        VEDisplayIconType.Large, VEReportType.RuleCodeReview, item, item.HierarchyId.Replace("/", "_") + "LargeFunctions");
+                        VEDisplayIconType.Doc_LargeScript, VEReportType.VEItemListing, item, item.HierarchyId.Replace("/", "_") + "LargeFunctions");
                     cxt.ExecuteMacroWithFilter(item, VEMacroId.Documentation.GetLargeScriptsFunction, DBFunctionReviewData.GlobalId, largefunction);
                 }
 
                 if (_settings.DBFunctionReviewSettings.ShowEmptyMethods)
                 {
-                    VEDocNode emptyfunction = nodeFunctions.CreateNode("Empty Functions", VEDisplayIconType.Delete,
-                                                                       VEReportType.RuleCodeReview,
+                    VEDocNode emptyfunction = nodeFunctions.CreateNode("Empty Functions", VEDisplayIconType.Doc_EmptyMethod,
+                                                                       VEReportType.VEItemListing,
                                                                        item, item.HierarchyId.Replace("/", "_") + "EmptyFunctions");
                     cxt.ExecuteMacroWithFilter(item, VEMacroId.Documentation.GetEmptyFunctions, DBFunctionReviewData.GlobalId, emptyfunction);
                 }
@@ -274,15 +274,15 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.Database.CodeReview
                 if (_settings.DBFunctionReviewSettings.ShowUnusedVariables)
                 {
                     VEDocNode unusedfunctions = nodeFunctions.CreateNode("Unused Variables",
-                                                                          VEDisplayIconType.Dead_Code, VEReportType.RuleCodeReview, item,
+                                                                          VEDisplayIconType.Doc_UnusedComponent, VEReportType.VEItemListing, item,
                                                                           item.HierarchyId.Replace("/", "_") + VEItemList.UnusedVariablesFunctions);
                     cxt.ExecuteMacroWithFilter(item, Engine.API.VEMacroId.PLSQL.GetUnusedVariablesFunctions, DBFunctionReviewData.GlobalId, unusedfunctions);
                 }
 
                 if (_settings.DBFunctionReviewSettings.ShowNamingConventions)
                 {
-                    VEDocNode unnamedfunction = nodeFunctions.CreateNode("Naming Conventions Functions", VEDisplayIconType.Rule_Naming,
-                      VEReportType.RuleCodeReview, item, item.HierarchyId.Replace("/", "_") + "NamingConventionsFunctions");
+                    VEDocNode unnamedfunction = nodeFunctions.CreateNode("Naming Conventions Functions", VEDisplayIconType.Doc_NamingConventions,
+                      VEReportType.VEItemListing, item, item.HierarchyId.Replace("/", "_") + "NamingConventionsFunctions");
                     // Both dialect macros target one node, so function naming results from PLSQL
                     // and TSQL appear together. This is the same order UnnamedFunctionListing
                     // uses.
@@ -294,33 +294,33 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.Database.CodeReview
 
             if (_settings.DBTriggerReviewSettings.Selected)
             {
-                VEDocNode nodeTriggers = schemaNode.CreateNode("Triggers", VEDisplayIconType.Grey_Trigger, VEReportType.Component, item, item.HierarchyId.Replace("/", "_") + "Triggers");
+                VEDocNode nodeTriggers = schemaNode.CreateNode("Triggers", VEDisplayIconType.DB_Trigger, VEReportType.VEItemListing, item, item.HierarchyId.Replace("/", "_") + "Triggers");
                 nodeTriggers.CanBeDeleteIfNoChild = true;
                 if (_settings.DBTriggerReviewSettings.ShowUnusedComponent)
                 {
                     VEDocNode unusedtrigger = nodeTriggers.CreateNode("Unused Triggers", 
-                        VEDisplayIconType.Report_NothingToDisplay, VEReportType.RuleCodeReview, item, item.HierarchyId.Replace("/", "_") + "UnusedTriggers");
+                        VEDisplayIconType.Nothing, VEReportType.VEItemListing, item, item.HierarchyId.Replace("/", "_") + "UnusedTriggers");
                     cxt.ExecuteMacroWithFilter(item, VEMacroId.Documentation.GetUnusedTriggers, DBTriggerReviewData.GlobalId, unusedtrigger);
                 }
 
                 if (_settings.DBTriggerReviewSettings.ShowUncommentedScripts)
                 {
                     VEDocNode uncommentedtrigger = nodeTriggers.CreateNode("Uncommented Triggers", 
-                        VEDisplayIconType.NoComment, VEReportType.RuleCodeReview, item, item.HierarchyId.Replace("/", "_") + "UncommentedTriggers");
+                        VEDisplayIconType.Doc_UncommentedScript, VEReportType.VEItemListing, item, item.HierarchyId.Replace("/", "_") + "UncommentedTriggers");
                     cxt.ExecuteMacroWithFilter(item, VEMacroId.Documentation.GetUncommentedScriptsTrigger, DBTriggerReviewData.GlobalId, uncommentedtrigger);
                 }
 
                 if (_settings.DBTriggerReviewSettings.ShowLargeScripts)
                 {
                     VEDocNode largetrigger = nodeTriggers.CreateNode("Large Triggers", 
-                        VEDisplayIconType.Large, VEReportType.RuleCodeReview, item, item.HierarchyId.Replace("/", "_") + "LargeTriggers");
+                        VEDisplayIconType.Doc_LargeScript, VEReportType.VEItemListing, item, item.HierarchyId.Replace("/", "_") + "LargeTriggers");
                     cxt.ExecuteMacroWithFilter(item, VEMacroId.Documentation.GetLargeScriptsTrigger, DBTriggerReviewData.GlobalId, largetrigger);
                 }
 
                 if (_settings.DBTriggerReviewSettings.ShowEmptyMethods)
                 {
                     VEDocNode emptytrigger = nodeTriggers.CreateNode("Empty Triggers",
-                                                                          VEDisplayIconType.Delete, VEReportType.RuleCodeReview, item,
+                                                                          VEDisplayIconType.Doc_EmptyMethod, VEReportType.VEItemListing, item,
                                                                           item.HierarchyId.Replace("/", "_") + "EmptyTriggers");
                     cxt.ExecuteMacroWithFilter(item, VEMacroId.Documentation.GetEmptyTriggers, DBTriggerReviewData.GlobalId, emptytrigger);
                 }
@@ -328,15 +328,15 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.Database.CodeReview
                 if (_settings.DBTriggerReviewSettings.ShowUnusedVariables)
                 {
                     VEDocNode unusedtriggers = nodeTriggers.CreateNode("Unused Variables",
-                                                                          VEDisplayIconType.Dead_Code, VEReportType.RuleCodeReview, item,
+                                                                          VEDisplayIconType.Doc_UnusedComponent, VEReportType.VEItemListing, item,
                                                                           item.HierarchyId.Replace("/", "_") + VEItemList.UnusedVariablesTriggers);
                     cxt.ExecuteMacroWithFilter(item, Engine.API.VEMacroId.PLSQL.GetUnusedVariablesTriggers, DBTriggerReviewData.GlobalId, unusedtriggers);
                 }
 
                 if (_settings.DBTriggerReviewSettings.ShowNamingConventions)
                 {
-                    VEDocNode unnamedtrigger = nodeTriggers.CreateNode("Naming Conventions Triggers", VEDisplayIconType.Rule_Naming,
-                      VEReportType.RuleCodeReview, item, item.HierarchyId.Replace("/", "_") + "NamingConventionsTriggers");
+                    VEDocNode unnamedtrigger = nodeTriggers.CreateNode("Naming Conventions Triggers", VEDisplayIconType.Doc_NamingConventions,
+                      VEReportType.VEItemListing, item, item.HierarchyId.Replace("/", "_") + "NamingConventionsTriggers");
                     // PLSQL then TSQL, both into one node. This mirrors the merge in
                     // UnnamedTriggerListing.
                     cxt.ExecuteMacroWithFilter(item, Engine.API.VEMacroId.PLSQL.GetTriggersNotFollowingNamingConvention, DBTriggerReviewData.GlobalId, unnamedtrigger);
@@ -348,22 +348,22 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.Database.CodeReview
             // only from the TSQL macro.
             if (_settings.DBSequenceReviewSettings.Selected)
             {
-                VEDocNode nodeSequences = schemaNode.CreateNode("Sequences", VEDisplayIconType.Grey_Sequence, VEReportType.Component,
+                VEDocNode nodeSequences = schemaNode.CreateNode("Sequences", VEDisplayIconType.DB_Sequence, VEReportType.VEItemListing,
                                                                 item, item.HierarchyId.Replace("/", "_") + "Sequences");
                 nodeSequences.CanBeDeleteIfNoChild = true;
 
                 if (_settings.DBSequenceReviewSettings.ShowUnusedComponent)
                 {
                     VEDocNode unusedsequence = nodeSequences.CreateNode("Unused Sequences",
-                                                                        VEDisplayIconType.Report_NothingToDisplay,
-                                                                        VEReportType.RuleCodeReview, item, item.HierarchyId.Replace("/", "_") + "UnusedSequences");
+                                                                        VEDisplayIconType.Nothing,
+                                                                        VEReportType.VEItemListing, item, item.HierarchyId.Replace("/", "_") + "UnusedSequences");
                     cxt.ExecuteMacroWithFilter(item, VEMacroId.Documentation.GetUnusedSequences, DBSequenceReviewData.GlobalId, unusedsequence);
                 }
 
                 if (_settings.DBSequenceReviewSettings.ShowUncommentedScripts)
                 {
                     VEDocNode uncommentedsequence = nodeSequences.CreateNode("Uncommented Sequences",
-                                                                             VEDisplayIconType.NoComment, VEReportType.RuleCodeReview, item,
+                                                                             VEDisplayIconType.Doc_UncommentedScript, VEReportType.VEItemListing, item,
                                                                              item.HierarchyId.Replace("/", "_") + "UncommentedSequences");
                     cxt.ExecuteMacroWithFilter(item, VEMacroId.Documentation.GetUncommentedScriptsSequence, DBSequenceReviewData.GlobalId, uncommentedsequence);
                 }
@@ -371,7 +371,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.Database.CodeReview
                 if (_settings.DBSequenceReviewSettings.ShowLargeScripts)
                 {
                     VEDocNode largesequence = nodeSequences.CreateNode("Large Sequences",
-                                                                       VEDisplayIconType.Large, VEReportType.RuleCodeReview, item,
+                                                                       VEDisplayIconType.Doc_LargeScript, VEReportType.VEItemListing, item,
                                                                        item.HierarchyId.Replace("/", "_") + "LargeSequences");
                     cxt.ExecuteMacroWithFilter(item, VEMacroId.Documentation.GetLargeScriptsSequence, DBSequenceReviewData.GlobalId, largesequence);
                 }
@@ -379,7 +379,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.Database.CodeReview
                 if (_settings.DBSequenceReviewSettings.ShowNamingConventions)
                 {
                     VEDocNode unnamedsequence = nodeSequences.CreateNode("Naming Conventions Sequence",
-                                                                        VEDisplayIconType.Rule_Naming, VEReportType.RuleCodeReview, item,
+                                                                        VEDisplayIconType.Doc_NamingConventions, VEReportType.VEItemListing, item,
                                                                         item.HierarchyId.Replace("/", "_") + "NamingConventionsSequences");
                     cxt.ExecuteMacroWithFilter(item, VEMacroId.TSQL.GetSequencesNotFollowingNamingConvention, DBViewReviewData.GlobalId, unnamedsequence);
                 }
@@ -389,22 +389,22 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.Database.CodeReview
             // from the TSQL macro.
             if (_settings.DBTypeReviewSettings.Selected)
             {
-                VEDocNode nodeTypes = schemaNode.CreateNode("Types", VEDisplayIconType.Grey_Type, VEReportType.Component,
+                VEDocNode nodeTypes = schemaNode.CreateNode("Types", VEDisplayIconType.DB_Type, VEReportType.VEItemListing,
                                                             item, item.HierarchyId.Replace("/", "_") + "Types");
                 nodeTypes.CanBeDeleteIfNoChild = true;
 
                 if (_settings.DBTypeReviewSettings.ShowUnusedComponent)
                 {
                     VEDocNode unusedtype = nodeTypes.CreateNode("Unused Types",
-                                                               VEDisplayIconType.Report_NothingToDisplay,
-                                                               VEReportType.RuleCodeReview, item, item.HierarchyId.Replace("/", "_") + "UnusedTypes");
+                                                               VEDisplayIconType.Nothing,
+                                                               VEReportType.VEItemListing, item, item.HierarchyId.Replace("/", "_") + "UnusedTypes");
                     cxt.ExecuteMacroWithFilter(item, VEMacroId.Documentation.GetUnusedTypes, DBTypeReviewData.GlobalId, unusedtype);
                 }
 
                 if (_settings.DBTypeReviewSettings.ShowUncommentedScripts)
                 {
                     VEDocNode uncommentedtype = nodeTypes.CreateNode("Uncommented Types",
-                                                                     VEDisplayIconType.NoComment, VEReportType.RuleCodeReview, item,
+                                                                     VEDisplayIconType.Doc_UncommentedScript, VEReportType.VEItemListing, item,
                                                                      item.HierarchyId.Replace("/", "_") + "UncommentedTypes");
                     cxt.ExecuteMacroWithFilter(item, VEMacroId.Documentation.GetUncommentedScriptsType, DBTypeReviewData.GlobalId, uncommentedtype);
                 }
@@ -412,7 +412,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.Database.CodeReview
                 if (_settings.DBTypeReviewSettings.ShowNamingConventions)
                 {
                     VEDocNode unnamedtype = nodeTypes.CreateNode("Naming Conventions Types",
-                                                                VEDisplayIconType.Rule_Naming, VEReportType.RuleCodeReview, item,
+                                                                VEDisplayIconType.Doc_NamingConventions, VEReportType.VEItemListing, item,
                                                                 item.HierarchyId.Replace("/", "_") + "NamingConventionsTypes");
                     cxt.ExecuteMacroWithFilter(item, VEMacroId.TSQL.GetTypesNotFollowingNamingConvention, DBViewReviewData.GlobalId, unnamedtype);
                 }
@@ -423,7 +423,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.Database.CodeReview
             {
                 // No rule nodes are created under packages here. With CanBeDeleteIfNoChild set,
                 // this group can be dropped unless children are added to it elsewhere.
-                VEDocNode nodePackages = schemaNode.CreateNode("Packages", VEDisplayIconType.PackageDocumentation, VEReportType.Component,
+                VEDocNode nodePackages = schemaNode.CreateNode("Packages", VEDisplayIconType.DB_Package, VEReportType.VEItemListing,
                                                                item, item.HierarchyId.Replace("/", "_") + "Packages");
                 nodePackages.CanBeDeleteIfNoChild = true;
             }

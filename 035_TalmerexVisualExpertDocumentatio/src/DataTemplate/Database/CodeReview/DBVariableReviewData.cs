@@ -35,7 +35,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.Database.CodeReview
         /// <summary>
         /// Value of the variable.
         /// </summary>
-        public string Value => this.VEItem.GetAttribute(VEAttributeType.DataValueName);
+        public string Value => this.VEItem.GetAttribute(VEAttributeType.PL_DEFAULT_VALUE);
         
         #region Abstract Methods
 

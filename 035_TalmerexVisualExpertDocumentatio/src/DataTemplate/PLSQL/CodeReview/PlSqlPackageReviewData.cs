@@ -87,7 +87,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PLSQL.CodeReview  {
         /// </summary>
         public override void LoadData(VEDocContext cxt) {
             base.LoadData(cxt);
-            _settings = cxt.Settings;
+            _settings = (CodeReviewDocumentationSettings)cxt.Settings;
         }
         /// <summary>
         /// Builds one code-review component node under the parent, makes sure the six category
@@ -95,7 +95,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PLSQL.CodeReview  {
         /// the matching category node.
         /// </summary>
         public void FillData(VEDocContext cxt, VEItemUI item, VEDocNode parentNode) {
-            VEDocNode componentNode = parentNode.CreateNode(item, VEReportType.CodeReviewComponent, true);
+            VEDocNode componentNode = parentNode.CreateNode(item, VEReportType.PlSqlPackageReviewReport, true);
 
             #region Unused Components
 
@@ -106,7 +106,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PLSQL.CodeReview  {
             if (unusedNode == null) {
                 // The node key is the hierarchy id with "/" replaced by "_", plus a category
                 // suffix; for example "Pkg/Body" becomes "Pkg_BodyUnusedComponents".
-                unusedNode = componentNode.CreateNode("Unused Components", VEDisplayIconType.VEIconDALNotAvailableSmall, VEReportType.CodeReview, item, item.HierarchyId.Replace("/", "_") + "UnusedComponents", 3);
+                unusedNode = componentNode.CreateNode("Unused Components", VEDisplayIconType.Doc_UnusedComponent, VEReportType.VEItemListing, item, item.HierarchyId.Replace("/", "_") + "UnusedComponents", 3);
             }
 
             // Table and view checks need both the Selected flag and ShowUnusedComponent; they only
@@ -127,7 +127,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PLSQL.CodeReview  {
             if (scriptsNode == null) {
                 // Category nodes are created even when no check is enabled, so the report can show
                 // empty categories.
-                scriptsNode = componentNode.CreateNode("Uncommented Scripts", VEDisplayIconType.VEIconNoDocumentation, VEReportType.CodeReview, item, item.HierarchyId.Replace("/", "_") + "UncommentedScripts", 3);
+                scriptsNode = componentNode.CreateNode("Uncommented Scripts", VEDisplayIconType.Doc_UncommentedScript, VEReportType.VEItemListing, item, item.HierarchyId.Replace("/", "_") + "UncommentedScripts", 3);
             }
 
             #endregion Uncommented Scripts
@@ -137,7 +137,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PLSQL.CodeReview  {
 
             VEDocNode largeScriptsNode = componentNode.Children.FirstOrDefault(x => x.Name == "Large Scripts");
             if (largeScriptsNode == null) {
-                largeScriptsNode = componentNode.CreateNode("Large Scripts", VEDisplayIconType.VEIconLargeContainer, VEReportType.CodeReview, item, item.HierarchyId.Replace("/", "_") + "LargeScripts", 3);
+                largeScriptsNode = componentNode.CreateNode("Large Scripts", VEDisplayIconType.Doc_LargeScript, VEReportType.VEItemListing, item, item.HierarchyId.Replace("/", "_") + "LargeScripts", 3);
             }
 
             #endregion Large Scripts
@@ -146,7 +146,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PLSQL.CodeReview  {
 
             VEDocNode emptyMethodsNode = componentNode.Children.FirstOrDefault(x => x.Name == "Empty Methods");
             if (emptyMethodsNode == null) {
-                emptyMethodsNode = componentNode.CreateNode("Empty Methods", VEDisplayIconType.VEIconEmpty, VEReportType.CodeReview, item, item.HierarchyId.Replace("/", "_") + "EmptyMethods", 3);
+                emptyMethodsNode = componentNode.CreateNode("Empty Methods", VEDisplayIconType.Doc_EmptyMethod, VEReportType.VEItemListing, item, item.HierarchyId.Replace("/", "_") + "EmptyMethods", 3);
             }
             #endregion Empty methods
 
@@ -154,7 +154,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PLSQL.CodeReview  {
 
             VEDocNode unusedVariablesNode = componentNode.Children.FirstOrDefault(x => x.Name == "Unused Variables");
             if (unusedVariablesNode == null) {
-                unusedVariablesNode = componentNode.CreateNode("Unused Variables", VEDisplayIconType.VEIconDALNotAvailableSmall, VEReportType.CodeReview, item, item.HierarchyId.Replace("/", "_") + "UnusedVariables", 3);
+                unusedVariablesNode = componentNode.CreateNode("Unused Variables", VEDisplayIconType.Doc_UnusedComponent, VEReportType.VEItemListing, item, item.HierarchyId.Replace("/", "_") + "UnusedVariables", 3);
             }
 
             #endregion Unused Variables
@@ -163,7 +163,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PLSQL.CodeReview  {
 
             VEDocNode namingConventionsNode = componentNode.Children.FirstOrDefault(x => x.Name == "Naming Conventions");
             if (namingConventionsNode == null) {
-                namingConventionsNode = componentNode.CreateNode("Naming Conventions", VEDisplayIconType.VEIconMarkupLanguage, VEReportType.CodeReview, item, item.HierarchyId.Replace("/", "_") + "NamingConventions", 3);
+                namingConventionsNode = componentNode.CreateNode("Naming Conventions", VEDisplayIconType.Doc_NamingConventions, VEReportType.VEItemListing, item, item.HierarchyId.Replace("/", "_") + "NamingConventions", 3);
             }
 
             #endregion Naming Conventions

@@ -39,7 +39,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PowerBuilder.CodeRe
         public override void LoadData(VEDocContext cxt)
         {
             base.LoadData(cxt);
-            _settings = cxt.Settings;
+            _settings = (CodeReviewDocumentationSettings)cxt.Settings;
         }
 
         /// <summary>

@@ -16,7 +16,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PowerBuilder.CodeRe
 	/// </summary>
 	public class PBComponentReviewData : VEDocDataTemplate, VEIDocGetData
 	{
-		public static VEDataTemplateType GlobalId = VEDataTemplateType.ComponentReview;
+		public static VEDataTemplateType GlobalId = VEDataTemplateType.PBComponentReviewData;
 
 		private List<VEItemLocationContainer> _itemContainers = null;
 
@@ -56,7 +56,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PowerBuilder.CodeRe
 		public override void LoadData(VEDocContext cxt)
 		{
 			base.LoadData(cxt);
-			_settings = cxt.Settings;
+			_settings = (CodeReviewDocumentationSettings)cxt.Settings;
 		}
 
 		/// <summary>
@@ -68,7 +68,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PowerBuilder.CodeRe
 		{
 			// Keeps the parent node even if it ends up with no children.
 			parentNode.CanBeDeleteIfNoChild = false;
-			VEDocNode node = parentNode.CreateNode(item, VEReportType.CodeHTMLReport, false, false);
+			VEDocNode node = parentNode.CreateNode(item, VEReportType.PBComponentReviewReport, false, false);
 			cxt.ExecuteMacro(item, "PB_GetContainersForItemLocation");
 			node.DisplayInTreeview = false;
 			List<VEItemListing> listing = new List<VEItemListing>();
@@ -81,7 +81,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PowerBuilder.CodeRe
 			string unnamedMacro = string.Empty;
 			// The item type picks the query names. DataWindow sets only the unused and duplicated
 			// queries, and any other type sets none, so every status check below is skipped.
-			if (item.Type == VEItemType.Window)
+			if (item.Type == VEItemType.PBWindow)
 			{
 				unusedMacro = "PB_GetUnusedWindows";
 				duplicatedMacro = "PB_GetDuplicatedWindows";
@@ -90,7 +90,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PowerBuilder.CodeRe
 				emptyMethodMacro = "PB_GetEmptyMethodsWindow";
 				unnamedMacro = "PB_GetUnnamedWindows";
 			}
-			else if (item.Type == VEItemType.UserObject)
+			else if (item.Type == VEItemType.PBUserObject)
 			{
 				unusedMacro = "PB_GetUnusedUserObjects";
 				duplicatedMacro = "PB_GetDuplicatedUserObjects";
@@ -99,12 +99,12 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PowerBuilder.CodeRe
 				emptyMethodMacro = "PB_GetEmptyMethodsUserObject";
 				unnamedMacro = "PB_GetUnnamedUserObjects";
 			}
-			else if (item.Type == VEItemType.DataWindow)
+			else if (item.Type == VEItemType.PBDataWindow)
 			{
 				unusedMacro = "PB_GetUnusedDataWindows";
 				duplicatedMacro = "PB_GetDuplicatedDataWindows";
 			}
-			else if (item.Type == VEItemType.Menu)
+			else if (item.Type == VEItemType.PBMenu)
 			{
 				unusedMacro = "PB_GetUnusedMenus";
 				duplicatedMacro = "PB_GetDuplicatedMenus";
@@ -113,7 +113,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PowerBuilder.CodeRe
 				emptyMethodMacro = "PB_GetEmptyMethodsMenu";
 				unnamedMacro = "PB_GetUnnamedMenus";
 			}
-			else if (item.Type == VEItemType.FunctionObject)
+			else if (item.Type == VEItemType.PBFunctionObject)
 			{
 				unusedMacro = "PB_GetUnusedFunctionObjectsDoc";
 				duplicatedMacro = "PB_GetDuplicatedFunctionObjects";
@@ -122,7 +122,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PowerBuilder.CodeRe
 				emptyMethodMacro = "PB_GetEmptyMethodsFunctionObject";
 				unnamedMacro = "PB_GetUnnamedFunctionObjects";
 			}
-			else if (item.Type == VEItemType.Structure)
+			else if (item.Type == VEItemType.PBStructure)
 			{
 				unusedMacro = "PB_GetUnusedStructures";
 				duplicatedMacro = "PB_GetDuplicatedStructures";
@@ -131,7 +131,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PowerBuilder.CodeRe
 				emptyMethodMacro = "PB_GetEmptyMethodsStructure";
 				unnamedMacro = "PB_GetUnnamedStructures";
 			}
-			else if (item.Type == VEItemType.PBApplication)
+			else if (item.Type == VEItemType.Application)
 			{
 				unusedMacro = "PB_GetUnusedApplicationObjects";
 				duplicatedMacro = "PB_GetDuplicatedApplicationObjects";
@@ -150,7 +150,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PowerBuilder.CodeRe
 				if (listing.Exists((VEItemListing X) => X.ItemId == item.HierarchyId))
 				{
 					VEItemUI unusedStatus = new VEItemUI();
-					unusedStatus.DisplayIcon = VEDisplayIconType.UnusedComponent;
+					unusedStatus.DisplayIcon = VEDisplayIconType.Doc_UnusedComponent;
 					unusedStatus.Name = VEItemList.GetComponentReviewFromDisplayIcon(unusedStatus.DisplayIcon, false);
 					statuses.Add(unusedStatus);
 				}
@@ -164,7 +164,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PowerBuilder.CodeRe
 				if (listing.Exists((VEItemListing X) => X.ItemId == item.HierarchyId))
 				{
 					VEItemUI duplicatedStatus = new VEItemUI();
-					duplicatedStatus.DisplayIcon = VEDisplayIconType.DuplicatedComponent;
+					duplicatedStatus.DisplayIcon = VEDisplayIconType.Doc_DuplicateComponent;
 					duplicatedStatus.Name = VEItemList.GetComponentReviewFromDisplayIcon(duplicatedStatus.DisplayIcon, false);
 					statuses.Add(duplicatedStatus);
 				}
@@ -175,7 +175,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PowerBuilder.CodeRe
 				if (listing.Exists((VEItemListing X) => X.ItemId == item.HierarchyId))
 				{
 					VEItemUI largeScriptStatus = new VEItemUI();
-					largeScriptStatus.DisplayIcon = VEDisplayIconType.LargeScriptComponent;
+					largeScriptStatus.DisplayIcon = VEDisplayIconType.Doc_LargeScript;
 					largeScriptStatus.Name = VEItemList.GetComponentReviewFromDisplayIcon(largeScriptStatus.DisplayIcon, false);
 					statuses.Add(largeScriptStatus);
 				}
@@ -186,7 +186,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PowerBuilder.CodeRe
 				if (listing.Exists((VEItemListing X) => X.ItemId == item.HierarchyId))
 				{
 					VEItemUI uncommentedStatus = new VEItemUI();
-					uncommentedStatus.DisplayIcon = VEDisplayIconType.UncommentedScriptComponent;
+					uncommentedStatus.DisplayIcon = VEDisplayIconType.Doc_UncommentedScript;
 					uncommentedStatus.Name = VEItemList.GetComponentReviewFromDisplayIcon(uncommentedStatus.DisplayIcon, false);
 					statuses.Add(uncommentedStatus);
 				}
@@ -197,7 +197,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PowerBuilder.CodeRe
 				if (listing.Exists((VEItemListing X) => X.ItemId == item.HierarchyId))
 				{
 					VEItemUI emptyMethodStatus = new VEItemUI();
-					emptyMethodStatus.DisplayIcon = VEDisplayIconType.EmptyMethodComponent;
+					emptyMethodStatus.DisplayIcon = VEDisplayIconType.Doc_EmptyMethod;
 					emptyMethodStatus.Name = VEItemList.GetComponentReviewFromDisplayIcon(emptyMethodStatus.DisplayIcon, false);
 					statuses.Add(emptyMethodStatus);
 				}
@@ -208,7 +208,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PowerBuilder.CodeRe
 				if (listing.Exists((VEItemListing X) => X.ItemId == item.HierarchyId))
 				{
 					VEItemUI unnamedStatus = new VEItemUI();
-					unnamedStatus.DisplayIcon = VEDisplayIconType.UnnamedComponent;
+					unnamedStatus.DisplayIcon = VEDisplayIconType.Doc_NamingConventions;
 					unnamedStatus.Name = VEItemList.GetComponentReviewFromDisplayIcon(unnamedStatus.DisplayIcon, false);
 					statuses.Add(unnamedStatus);
 				}
@@ -225,12 +225,12 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PowerBuilder.CodeRe
 			// The event and function queries are also given the template type and the new node,
 			// unlike the queries for unnamed controls and code rules.
 			cxt.ExecuteMacro(item, "PB_GetUnnamedControls");
-			cxt.ExecuteMacro(item, "PB_GetLargeScriptsEvent", VEDataTemplateType.Event, node);
-			cxt.ExecuteMacro(item, "PB_GetLargeScriptsFunction", VEDataTemplateType.Function, node);
-			cxt.ExecuteMacro(item, "PB_GetUncommentedScriptsEvent", VEDataTemplateType.Event, node);
-			cxt.ExecuteMacro(item, "PB_GetUncommentedScriptsFunction", VEDataTemplateType.Function, node);
-			cxt.ExecuteMacro(item, "PB_GetEmptyEvents", VEDataTemplateType.Event, node);
-			cxt.ExecuteMacro(item, "PB_GetEmptyFunctions", VEDataTemplateType.Function, node);
+			cxt.ExecuteMacro(item, "PB_GetLargeScriptsEvent", VEDataTemplateType.PBEventReviewData, node);
+			cxt.ExecuteMacro(item, "PB_GetLargeScriptsFunction", VEDataTemplateType.PBFunctionReviewData, node);
+			cxt.ExecuteMacro(item, "PB_GetUncommentedScriptsEvent", VEDataTemplateType.PBEventReviewData, node);
+			cxt.ExecuteMacro(item, "PB_GetUncommentedScriptsFunction", VEDataTemplateType.PBFunctionReviewData, node);
+			cxt.ExecuteMacro(item, "PB_GetEmptyEvents", VEDataTemplateType.PBEventReviewData, node);
+			cxt.ExecuteMacro(item, "PB_GetEmptyFunctions", VEDataTemplateType.PBFunctionReviewData, node);
 			cxt.ExecuteMacro(item, "CR_GetCodeRuleIssues");
 		}
 

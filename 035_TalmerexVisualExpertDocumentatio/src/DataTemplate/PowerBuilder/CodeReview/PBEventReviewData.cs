@@ -31,7 +31,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PowerBuilder.CodeRe
 		}
 		static PBEventReviewData()
 		{
-			GlobalId = VEDataTemplateType.Event;
+			GlobalId = VEDataTemplateType.PBEventReviewData;
 		}
 
 		public override VEIDocDataTemplate Clone()
@@ -44,7 +44,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PowerBuilder.CodeRe
 		/// </summary>
 		public void FillData(VEDocContext cxt, VEItemUI item, VEDocNode parentNode)
 		{
-			VEDocNode node = parentNode.CreateNode(item, VEReportType.MethodReport, false);
+			VEDocNode node = parentNode.CreateNode(item, VEReportType.PBEventReviewReport, false);
 			cxt.ExecuteMacro(item, "PB_GetContainersForItemLocation");
 			cxt.ExecuteGetSourceCode(item);
 			cxt.ExecuteMacro(item, "CR_GetCodeRuleIssues");

@@ -15,7 +15,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PowerBuilder.CodeRe
 	{
 		private List<VEItemLocationContainer> _itemContainers = null;
 
-		public static VEDataTemplateType GlobalId = VEDataTemplateType.FunctionObjectReview;
+		public static VEDataTemplateType GlobalId = VEDataTemplateType.PBFunctionObjectReviewData;
 
 		private CodeReviewDocumentationSettings _settings;
 
@@ -47,7 +47,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PowerBuilder.CodeRe
 		public override void LoadData(VEDocContext cxt)
 		{
 			base.LoadData(cxt);
-			_settings = cxt.Settings;
+			_settings = (CodeReviewDocumentationSettings)cxt.Settings;
 		}
 
 		public void FillData(VEDocContext cxt, VEItemUI item, VEDocNode parentNode)

@@ -60,7 +60,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PowerBuilder.CodeRe
 		{
 			// Node is created before the macros run, and the result is not kept; the calls are
 			// made for their effect on the context.
-			VEDocNode node = parentNode.CreateNode(item, VEReportType.PBFunctionReview, false);
+			VEDocNode node = parentNode.CreateNode(item, VEReportType.PBFunctionReviewReport, false);
 
 			// Each macro name here must match the key read back by GetData in the matching
 			// property, or that property finds no data.

@@ -59,7 +59,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PowerBuilder.CodeRe
         /// Static identifier shared by every instance. The Id property returns it, and it ties this
         /// template to its report type.
         /// </summary>
-        public static VEDataTemplateType GlobalId = VEDataTemplateType.CXLOpenPBMainReview;
+        public static VEDataTemplateType GlobalId = VEDataTemplateType.PBMainReviewData;
 
         public PBMainReviewData() { }
         /// <summary>
@@ -87,7 +87,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PowerBuilder.CodeRe
         public override void LoadData(VEDocContext cxt)
         {
             base.LoadData(cxt);
-            this._settings = cxt.Settings;
+            this._settings = (CodeReviewDocumentationSettings)cxt.Settings;
         }
 
         /// <summary>
@@ -98,7 +98,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PowerBuilder.CodeRe
         /// </summary>
         public void FillData(VEDocContext cxt, VEItemUI item, VEDocNode parentNode)
         {
-            VEDocNode mainNode = parentNode.CreateNode(item, VEReportType.Global, false);
+            VEDocNode mainNode = parentNode.CreateNode(item, VEReportType.PBMainReviewReport, false);
 
             // The six issue nodes are found or created by display name. If mainNode already has a
             // child with that exact name, the existing node is reused. Renaming a label here
@@ -108,27 +108,27 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PowerBuilder.CodeRe
             // Node ids come from the item's HierarchyId with every "/" turned into "_", followed
             // by a fixed suffix. For example, "Proj/App" becomes "Proj_AppUnusedComponents". Each
             // suffix is distinct within this method, so node ids under one item do not collide.
-            if (usedComponent == null) { usedComponent = mainNode.CreateNode("Unused Components", VEDisplayIconType.UnusedIcon, VEReportType.Empty, item, item.HierarchyId.Replace("/", "_") + "UnusedComponents", 3); }
+            if (usedComponent == null) { usedComponent = mainNode.CreateNode("Unused Components", VEDisplayIconType.Doc_UnusedComponent, VEReportType.None, item, item.HierarchyId.Replace("/", "_") + "UnusedComponents", 3); }
 
             var duplicateComponent = mainNode.Children.FirstOrDefault(x => x.Name == "Duplicate Components");
-            if (duplicateComponent == null) { duplicateComponent = mainNode.CreateNode("Duplicate Components", VEDisplayIconType.CloneIcon, VEReportType.Empty, item, item.HierarchyId.Replace("/", "_") + "DuplicateComponents", 3); }
+            if (duplicateComponent == null) { duplicateComponent = mainNode.CreateNode("Duplicate Components", VEDisplayIconType.Doc_DuplicateComponent, VEReportType.None, item, item.HierarchyId.Replace("/", "_") + "DuplicateComponents", 3); }
 
             var largeScriptsNode = mainNode.Children.FirstOrDefault(x => x.Name == "Large Scripts");
-            if (largeScriptsNode == null) { largeScriptsNode = mainNode.CreateNode("Large Scripts", VEDisplayIconType.LargeScriptsIcon, VEReportType.Empty, item, item.HierarchyId.Replace("/", "_") + "LargeScripts", 3); }
+            if (largeScriptsNode == null) { largeScriptsNode = mainNode.CreateNode("Large Scripts", VEDisplayIconType.Doc_LargeScript, VEReportType.None, item, item.HierarchyId.Replace("/", "_") + "LargeScripts", 3); }
 
             var uncommentedScriptsNode = mainNode.Children.FirstOrDefault(x => x.Name == "Uncommented Scripts");
-            if (uncommentedScriptsNode == null) { uncommentedScriptsNode = mainNode.CreateNode("Uncommented Scripts", VEDisplayIconType.UncommentedIcon, VEReportType.Empty, item, item.HierarchyId.Replace("/", "_") + "UncommentedScripts", 3); }
+            if (uncommentedScriptsNode == null) { uncommentedScriptsNode = mainNode.CreateNode("Uncommented Scripts", VEDisplayIconType.Doc_UncommentedScript, VEReportType.None, item, item.HierarchyId.Replace("/", "_") + "UncommentedScripts", 3); }
 
             var emptyMethodsNode = mainNode.Children.FirstOrDefault(x => x.Name == "Empty Methods");
-            if (emptyMethodsNode == null) { emptyMethodsNode = mainNode.CreateNode("Empty Methods", VEDisplayIconType.EmptyIcon, VEReportType.Empty, item, item.HierarchyId.Replace("/", "_") + "EmptyMethods", 3); }
+            if (emptyMethodsNode == null) { emptyMethodsNode = mainNode.CreateNode("Empty Methods", VEDisplayIconType.Doc_EmptyMethod, VEReportType.None, item, item.HierarchyId.Replace("/", "_") + "EmptyMethods", 3); }
 
             var unnamedNode = mainNode.Children.FirstOrDefault(x => x.Name == "Naming Conventions");
-            if (unnamedNode == null) { unnamedNode = mainNode.CreateNode("Naming Conventions", VEDisplayIconType.NamingIcon, VEReportType.Empty, item, item.HierarchyId.Replace("/", "_") + "NamingConventions", 3); }
+            if (unnamedNode == null) { unnamedNode = mainNode.CreateNode("Naming Conventions", VEDisplayIconType.Doc_NamingConventions, VEReportType.None, item, item.HierarchyId.Replace("/", "_") + "NamingConventions", 3); }
 
             // Unlike the issue nodes above, the PBLs node is always created, with no lookup for an
             // existing child. It is filled with the project's library list no matter which review
             // settings are selected.
-            var pblsNode = mainNode.CreateNode("PBLs", VEDisplayIconType.PBProject, VEReportType.Empty, item, item.HierarchyId.Replace("/", "_") + "PBLs", 3);
+            var pblsNode = mainNode.CreateNode("PBLs", VEDisplayIconType.PBProject, VEReportType.None, item, item.HierarchyId.Replace("/", "_") + "PBLs", 3);
             cxt.ExecuteMacroWithFilter(item, "PB_GetPblListForProject", PBPBLsReviewData.GlobalId, pblsNode);
 
             // The first group of blocks feeds the shared issue nodes. Each kind adds its hits only
@@ -244,7 +244,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PowerBuilder.CodeRe
             // enabled issue. The macro names match those used above for the same kind and issue.
             if (_settings.PBWindowReviewSettings.Selected)
             {
-                VEDocNode windowsNode = mainNode.CreateNode("Windows", VEDisplayIconType.Windows, VEReportType.Listing, item, item.HierarchyId.Replace("/", "_") + "Windows", 3);
+                VEDocNode windowsNode = mainNode.CreateNode("Windows", VEDisplayIconType.PBRootWindows, VEReportType.VEItemListing, item, item.HierarchyId.Replace("/", "_") + "Windows", 3);
                 // This kind node is marked so it can be dropped when it ends up with no children,
                 // as happens when every issue is switched off for the kind. The shared issue nodes
                 // above carry no such mark.
@@ -253,237 +253,237 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PowerBuilder.CodeRe
                 {
                     // The node id suffix differs from the shared node's "UnusedComponents", so the
                     // per-kind node and the shared node keep separate ids under the same item.
-                    VEDocNode unusedWindows = windowsNode.CreateNode("Unused Windows", VEDisplayIconType.UnusedIcon, VEReportType.Empty, item, item.HierarchyId.Replace("/", "_") + "UnusedWindows", 3);
+                    VEDocNode unusedWindows = windowsNode.CreateNode("Unused Windows", VEDisplayIconType.Doc_UnusedComponent, VEReportType.None, item, item.HierarchyId.Replace("/", "_") + "UnusedWindows", 3);
                     cxt.ExecuteMacroWithFilter(item, "PB_GetUnusedWindows", PBWindowReviewData.GlobalId, unusedWindows);
                 }
                 if (_settings.PBWindowReviewSettings.ShowDuplicateComponent)
                 {
-                    VEDocNode unusedWindows = windowsNode.CreateNode("Duplicated Windows", VEDisplayIconType.CloneIcon, VEReportType.Empty, item, item.HierarchyId.Replace("/", "_") + "DuplicateWindows", 3);
+                    VEDocNode unusedWindows = windowsNode.CreateNode("Duplicated Windows", VEDisplayIconType.Doc_DuplicateComponent, VEReportType.None, item, item.HierarchyId.Replace("/", "_") + "DuplicateWindows", 3);
                     cxt.ExecuteMacroWithFilter(item, "PB_GetDuplicatedWindows", PBWindowReviewData.GlobalId, unusedWindows);
                 }
                 if (_settings.PBWindowReviewSettings.ShowLargeScripts)
                 {
-                    VEDocNode unusedWindows = windowsNode.CreateNode("Window / Large Scripts", VEDisplayIconType.LargeScriptsIcon, VEReportType.Empty, item, item.HierarchyId.Replace("/", "_") + "LargeScriptsWindows", 3);
+                    VEDocNode unusedWindows = windowsNode.CreateNode("Window / Large Scripts", VEDisplayIconType.Doc_LargeScript, VEReportType.None, item, item.HierarchyId.Replace("/", "_") + "LargeScriptsWindows", 3);
                     cxt.ExecuteMacroWithFilter(item, "PB_GetLargeScriptWindows", PBWindowReviewData.GlobalId, unusedWindows);
                 }
                 if (_settings.PBWindowReviewSettings.ShowUncommentedScripts)
                 {
-                    VEDocNode unusedWindows = windowsNode.CreateNode("Uncommented Windows", VEDisplayIconType.UncommentedIcon, VEReportType.Empty, item, item.HierarchyId.Replace("/", "_") + "UncommentedWindows", 3);
+                    VEDocNode unusedWindows = windowsNode.CreateNode("Uncommented Windows", VEDisplayIconType.Doc_UncommentedScript, VEReportType.None, item, item.HierarchyId.Replace("/", "_") + "UncommentedWindows", 3);
                     cxt.ExecuteMacroWithFilter(item, "PB_GetUncommentedScriptsWindow", PBWindowReviewData.GlobalId, unusedWindows);
                 }
                 if (_settings.PBWindowReviewSettings.ShowEmptyMethods)
                 {
-                    VEDocNode unusedWindows = windowsNode.CreateNode("Window / Empty Methods", VEDisplayIconType.EmptyIcon, VEReportType.Empty, item, item.HierarchyId.Replace("/", "_") + "EmptyWindows", 3);
+                    VEDocNode unusedWindows = windowsNode.CreateNode("Window / Empty Methods", VEDisplayIconType.Doc_EmptyMethod, VEReportType.None, item, item.HierarchyId.Replace("/", "_") + "EmptyWindows", 3);
                     cxt.ExecuteMacroWithFilter(item, "PB_GetEmptyMethodsWindow", PBWindowReviewData.GlobalId, unusedWindows);
                 }
                 if (_settings.PBWindowReviewSettings.ShowUnnameControls)
                 {
-                    VEDocNode unusedWindows = windowsNode.CreateNode("Naming Conventions Windows ", VEDisplayIconType.NamingIcon, VEReportType.Empty, item, item.HierarchyId.Replace("/", "_") + "NamingConventionsWindows", 3);
+                    VEDocNode unusedWindows = windowsNode.CreateNode("Naming Conventions Windows ", VEDisplayIconType.Doc_NamingConventions, VEReportType.None, item, item.HierarchyId.Replace("/", "_") + "NamingConventionsWindows", 3);
                     cxt.ExecuteMacroWithFilter(item, "PB_GetUnnamedWindows", PBWindowReviewData.GlobalId, unusedWindows);
                 }
             }
             if (_settings.PBUserObjectReviewSettings.Selected)
             {
-                VEDocNode UserObjectsNode = mainNode.CreateNode("User Objects", VEDisplayIconType.UserObject, VEReportType.Listing, item, item.HierarchyId.Replace("/", "_") + "UserObjects", 3);
+                VEDocNode UserObjectsNode = mainNode.CreateNode("User Objects", VEDisplayIconType.UserObject, VEReportType.VEItemListing, item, item.HierarchyId.Replace("/", "_") + "UserObjects", 3);
                 // Marked like the other kind nodes, so the User Objects node is dropped when no
                 // issue child is created for it.
                 UserObjectsNode.CanBeDeleteIfNoChild = true;
                 if (_settings.PBUserObjectReviewSettings.ShowUnusedComponent)
                 {
-                    VEDocNode unusedUserObjects = UserObjectsNode.CreateNode("Unused UserObjects", VEDisplayIconType.UnusedIcon, VEReportType.Empty, item, item.HierarchyId.Replace("/", "_") + "UnusedUserObjects", 3);
+                    VEDocNode unusedUserObjects = UserObjectsNode.CreateNode("Unused UserObjects", VEDisplayIconType.Doc_UnusedComponent, VEReportType.None, item, item.HierarchyId.Replace("/", "_") + "UnusedUserObjects", 3);
                     cxt.ExecuteMacroWithFilter(item, "PB_GetUnusedUserObjects", PBUserObjectReviewData.GlobalId, unusedUserObjects);
                 }
                 if (_settings.PBUserObjectReviewSettings.ShowDuplicateComponent)
                 {
-                    VEDocNode duplicateUserObjects = UserObjectsNode.CreateNode("Duplicated UserObjects", VEDisplayIconType.CloneIcon, VEReportType.Empty, item, item.HierarchyId.Replace("/", "_") + "DuplicateUserObjects", 3);
+                    VEDocNode duplicateUserObjects = UserObjectsNode.CreateNode("Duplicated UserObjects", VEDisplayIconType.Doc_DuplicateComponent, VEReportType.None, item, item.HierarchyId.Replace("/", "_") + "DuplicateUserObjects", 3);
                     cxt.ExecuteMacroWithFilter(item, "PB_GetDuplicatedUserObjects", PBUserObjectReviewData.GlobalId, duplicateUserObjects);
                 }
                 if (_settings.PBUserObjectReviewSettings.ShowLargeScripts)
                 {
-                    VEDocNode LargeScriptsUserObject = UserObjectsNode.CreateNode("UserObjects / Large Scripts", VEDisplayIconType.LargeScriptsIcon, VEReportType.Empty, item, item.HierarchyId.Replace("/", "_") + "LargeScriptsUserObjects", 3);
+                    VEDocNode LargeScriptsUserObject = UserObjectsNode.CreateNode("UserObjects / Large Scripts", VEDisplayIconType.Doc_LargeScript, VEReportType.None, item, item.HierarchyId.Replace("/", "_") + "LargeScriptsUserObjects", 3);
                     cxt.ExecuteMacroWithFilter(item, "PB_GetLargeScriptUserObjects", PBUserObjectReviewData.GlobalId, LargeScriptsUserObject);
                 }
                 if (_settings.PBUserObjectReviewSettings.ShowUncommentedScripts)
                 {
-                    VEDocNode UncommentedScriptsUserObjects = UserObjectsNode.CreateNode("Uncommented UserObjects", VEDisplayIconType.UncommentedIcon, VEReportType.Empty, item, item.HierarchyId.Replace("/", "_") + "UncommentedUserObjects", 3);
+                    VEDocNode UncommentedScriptsUserObjects = UserObjectsNode.CreateNode("Uncommented UserObjects", VEDisplayIconType.Doc_UncommentedScript, VEReportType.None, item, item.HierarchyId.Replace("/", "_") + "UncommentedUserObjects", 3);
                     cxt.ExecuteMacroWithFilter(item, "PB_GetUncommentedScriptsUserObject", PBUserObjectReviewData.GlobalId, UncommentedScriptsUserObjects);
                 }
                 if (_settings.PBUserObjectReviewSettings.ShowEmptyMethods)
                 {
-                    VEDocNode EmptyMethodsUserObjects = UserObjectsNode.CreateNode("UserObjects / Empty Methods", VEDisplayIconType.EmptyIcon, VEReportType.Empty, item, item.HierarchyId.Replace("/", "_") + "EmptyUserObjects", 3);
+                    VEDocNode EmptyMethodsUserObjects = UserObjectsNode.CreateNode("UserObjects / Empty Methods", VEDisplayIconType.Doc_EmptyMethod, VEReportType.None, item, item.HierarchyId.Replace("/", "_") + "EmptyUserObjects", 3);
                     cxt.ExecuteMacroWithFilter(item, "PB_GetEmptyMethodsUserObject", PBUserObjectReviewData.GlobalId, EmptyMethodsUserObjects);
                 }
                 if (_settings.PBUserObjectReviewSettings.ShowUnnameControls)
                 {
-                    VEDocNode NamingConventionsUserObjects = UserObjectsNode.CreateNode("Naming Conventions / UserObjects", VEDisplayIconType.NamingIcon, VEReportType.Empty, item, item.HierarchyId.Replace("/", "_") + "NamingConventionsUserObjects", 3);
+                    VEDocNode NamingConventionsUserObjects = UserObjectsNode.CreateNode("Naming Conventions / UserObjects", VEDisplayIconType.Doc_NamingConventions, VEReportType.None, item, item.HierarchyId.Replace("/", "_") + "NamingConventionsUserObjects", 3);
                     cxt.ExecuteMacroWithFilter(item, "PB_GetUnnamedUserObjects", PBUserObjectReviewData.GlobalId, NamingConventionsUserObjects);
                 }
             }
             if (_settings.PBDataWindowReviewSettings.Selected)
             {
-                VEDocNode DataWindowsNode = mainNode.CreateNode("Datawindows", VEDisplayIconType.Datawindows, VEReportType.Listing, item, item.HierarchyId.Replace("/", "_") + "Datawindows", 3);
+                VEDocNode DataWindowsNode = mainNode.CreateNode("Datawindows", VEDisplayIconType.PBRootDataWindow, VEReportType.VEItemListing, item, item.HierarchyId.Replace("/", "_") + "Datawindows", 3);
                 // Marked like the other kind nodes. Only two issue children are possible here, so
                 // the node is dropped when both are switched off.
                 DataWindowsNode.CanBeDeleteIfNoChild = true;
                 if (_settings.PBDataWindowReviewSettings.ShowUnusedComponent)
                 {
-                    VEDocNode unusedDataWindows = DataWindowsNode.CreateNode("Unused DataWindows", VEDisplayIconType.UnusedIcon, VEReportType.Empty, item, item.HierarchyId.Replace("/", "_") + "UnusedDataWindows", 3);
+                    VEDocNode unusedDataWindows = DataWindowsNode.CreateNode("Unused DataWindows", VEDisplayIconType.Doc_UnusedComponent, VEReportType.None, item, item.HierarchyId.Replace("/", "_") + "UnusedDataWindows", 3);
                     cxt.ExecuteMacroWithFilter(item, "PB_GetUnusedDataWindows", PBDataWindowReviewData.GlobalId, unusedDataWindows);
                 }
                 if (_settings.PBDataWindowReviewSettings.ShowDuplicateComponent)
                 {
-                    VEDocNode duplicateDataWindows = DataWindowsNode.CreateNode("Duplicated DataWindows", VEDisplayIconType.CloneIcon, VEReportType.Empty, item, item.HierarchyId.Replace("/", "_") + "DuplicateDataWindows", 3);
+                    VEDocNode duplicateDataWindows = DataWindowsNode.CreateNode("Duplicated DataWindows", VEDisplayIconType.Doc_DuplicateComponent, VEReportType.None, item, item.HierarchyId.Replace("/", "_") + "DuplicateDataWindows", 3);
                     cxt.ExecuteMacroWithFilter(item, "PB_GetDuplicatedDataWindows", PBDataWindowReviewData.GlobalId, duplicateDataWindows);
                 }
             }
             if (_settings.PBMenuReviewSettings.Selected)
             {
-                VEDocNode MenusNode = mainNode.CreateNode("Menus", VEDisplayIconType.Menus, VEReportType.Listing, item, item.HierarchyId.Replace("/", "_") + "Menus", 3);
+                VEDocNode MenusNode = mainNode.CreateNode("Menus", VEDisplayIconType.PBRootMenu, VEReportType.VEItemListing, item, item.HierarchyId.Replace("/", "_") + "Menus", 3);
                 // Marked like the other kind nodes, so the Menus node is dropped when no issue
                 // child is created for it.
                 MenusNode.CanBeDeleteIfNoChild = true;
                 if (_settings.PBMenuReviewSettings.ShowUnusedComponent)
                 {
-                    VEDocNode unusedMenus = MenusNode.CreateNode("Unused Menus", VEDisplayIconType.UnusedIcon, VEReportType.Empty, item, item.HierarchyId.Replace("/", "_") + "UnusedMenus", 3);
+                    VEDocNode unusedMenus = MenusNode.CreateNode("Unused Menus", VEDisplayIconType.Doc_UnusedComponent, VEReportType.None, item, item.HierarchyId.Replace("/", "_") + "UnusedMenus", 3);
                     cxt.ExecuteMacroWithFilter(item, "PB_GetUnusedMenus", PBMenuReviewData.GlobalId, unusedMenus);
                 }
                 if (_settings.PBMenuReviewSettings.ShowDuplicateComponent)
                 {
-                    VEDocNode duplicateMenus = MenusNode.CreateNode("Duplicated Menus", VEDisplayIconType.CloneIcon, VEReportType.Empty, item, item.HierarchyId.Replace("/", "_") + "DuplicateMenus", 3);
+                    VEDocNode duplicateMenus = MenusNode.CreateNode("Duplicated Menus", VEDisplayIconType.Doc_DuplicateComponent, VEReportType.None, item, item.HierarchyId.Replace("/", "_") + "DuplicateMenus", 3);
                     cxt.ExecuteMacroWithFilter(item, "PB_GetDuplicatedMenus", PBMenuReviewData.GlobalId, duplicateMenus);
                 }
                 if (_settings.PBMenuReviewSettings.ShowLargeScripts)
                 {
-                    VEDocNode LargeScriptsMenus = MenusNode.CreateNode("Menus / Large Scripts", VEDisplayIconType.LargeScriptsIcon, VEReportType.Empty, item, item.HierarchyId.Replace("/", "_") + "LargeScriptsMenus", 3);
+                    VEDocNode LargeScriptsMenus = MenusNode.CreateNode("Menus / Large Scripts", VEDisplayIconType.Doc_LargeScript, VEReportType.None, item, item.HierarchyId.Replace("/", "_") + "LargeScriptsMenus", 3);
                     cxt.ExecuteMacroWithFilter(item, "PB_GetLargeScriptMenus", PBMenuReviewData.GlobalId, LargeScriptsMenus);
                 }
                 if (_settings.PBMenuReviewSettings.ShowUncommentedScripts)
                 {
-                    VEDocNode UncommentedScriptsMenus = MenusNode.CreateNode("Uncommented Menus", VEDisplayIconType.UncommentedIcon, VEReportType.Empty, item, item.HierarchyId.Replace("/", "_") + "UncommentedMenus", 3);
+                    VEDocNode UncommentedScriptsMenus = MenusNode.CreateNode("Uncommented Menus", VEDisplayIconType.Doc_UncommentedScript, VEReportType.None, item, item.HierarchyId.Replace("/", "_") + "UncommentedMenus", 3);
                     cxt.ExecuteMacroWithFilter(item, "PB_GetUncommentedScriptsMenu", PBMenuReviewData.GlobalId, UncommentedScriptsMenus);
                 }
                 if (_settings.PBMenuReviewSettings.ShowEmptyMethods)
                 {
-                    VEDocNode EmptyMethodsMenus = MenusNode.CreateNode("Menu / Empty Methods", VEDisplayIconType.EmptyIcon, VEReportType.Empty, item, item.HierarchyId.Replace("/", "_") + "EmptyMenus", 3);
+                    VEDocNode EmptyMethodsMenus = MenusNode.CreateNode("Menu / Empty Methods", VEDisplayIconType.Doc_EmptyMethod, VEReportType.None, item, item.HierarchyId.Replace("/", "_") + "EmptyMenus", 3);
                     cxt.ExecuteMacroWithFilter(item, "PB_GetEmptyMethodsMenu", PBMenuReviewData.GlobalId, EmptyMethodsMenus);
                 }
                 if (_settings.PBMenuReviewSettings.ShowUnnameControls)
                 {
-                    VEDocNode NamingConventionsMenus = MenusNode.CreateNode("Naming Conventions / Menus", VEDisplayIconType.NamingIcon, VEReportType.Empty, item, item.HierarchyId.Replace("/", "_") + "NamingConventionsMenus", 3);
+                    VEDocNode NamingConventionsMenus = MenusNode.CreateNode("Naming Conventions / Menus", VEDisplayIconType.Doc_NamingConventions, VEReportType.None, item, item.HierarchyId.Replace("/", "_") + "NamingConventionsMenus", 3);
                     cxt.ExecuteMacroWithFilter(item, "PB_GetUnnamedMenus", PBMenuReviewData.GlobalId, NamingConventionsMenus);
                 }
             }
             if (_settings.PBFunctionObjectReviewSettings.Selected)
             {
-                VEDocNode FunctionObjectsNode = mainNode.CreateNode("Function Objects", VEDisplayIconType.FunctionOject, VEReportType.Listing, item, item.HierarchyId.Replace("/", "_") + "FunctionObjects", 3);
+                VEDocNode FunctionObjectsNode = mainNode.CreateNode("Function Objects", VEDisplayIconType.PBFunctionObject, VEReportType.VEItemListing, item, item.HierarchyId.Replace("/", "_") + "FunctionObjects", 3);
                 // Marked like the other kind nodes, so the Function Objects node is dropped when
                 // no issue child is created for it.
                 FunctionObjectsNode.CanBeDeleteIfNoChild = true;
                 if (_settings.PBFunctionObjectReviewSettings.ShowUnusedComponent)
                 {
-                    VEDocNode unusedFunctionObjects = FunctionObjectsNode.CreateNode("Unused Function Objects", VEDisplayIconType.UnusedIcon, VEReportType.Empty, item, item.HierarchyId.Replace("/", "_") + "UnusedFunctionObjects", 3);
+                    VEDocNode unusedFunctionObjects = FunctionObjectsNode.CreateNode("Unused Function Objects", VEDisplayIconType.Doc_UnusedComponent, VEReportType.None, item, item.HierarchyId.Replace("/", "_") + "UnusedFunctionObjects", 3);
                     // Uses the "Doc" variant of the unused function object macro, the same one the
                     // shared unused node uses above.
                     cxt.ExecuteMacroWithFilter(item, "PB_GetUnusedFunctionObjectsDoc", PBFunctionObjectReviewData.GlobalId, unusedFunctionObjects);
                 }
                 if (_settings.PBFunctionObjectReviewSettings.ShowDuplicateComponent)
                 {
-                    VEDocNode duplicateFunctionObjects = FunctionObjectsNode.CreateNode("Duplicated Function Objects", VEDisplayIconType.CloneIcon, VEReportType.Empty, item, item.HierarchyId.Replace("/", "_") + "DuplicateFunctionObjects", 3);
+                    VEDocNode duplicateFunctionObjects = FunctionObjectsNode.CreateNode("Duplicated Function Objects", VEDisplayIconType.Doc_DuplicateComponent, VEReportType.None, item, item.HierarchyId.Replace("/", "_") + "DuplicateFunctionObjects", 3);
                     cxt.ExecuteMacroWithFilter(item, "PB_GetDuplicatedFunctionObjects", PBFunctionObjectReviewData.GlobalId, duplicateFunctionObjects);
                 }
                 if (_settings.PBFunctionObjectReviewSettings.ShowLargeScripts)
                 {
-                    VEDocNode LargeScriptsFunctionObjects = FunctionObjectsNode.CreateNode("Function Obj. / Large Scripts", VEDisplayIconType.LargeScriptsIcon, VEReportType.Empty, item, item.HierarchyId.Replace("/", "_") + "LargeScriptsFunctionObjects", 3);
+                    VEDocNode LargeScriptsFunctionObjects = FunctionObjectsNode.CreateNode("Function Obj. / Large Scripts", VEDisplayIconType.Doc_LargeScript, VEReportType.None, item, item.HierarchyId.Replace("/", "_") + "LargeScriptsFunctionObjects", 3);
                     cxt.ExecuteMacroWithFilter(item, "PB_GetLargeScriptFunctionObjects", PBFunctionObjectReviewData.GlobalId, LargeScriptsFunctionObjects);
                 }
                 if (_settings.PBFunctionObjectReviewSettings.ShowUncommentedScripts)
                 {
-                    VEDocNode UncommentedScriptsFunctionObjects = FunctionObjectsNode.CreateNode("Uncommented Function Objects", VEDisplayIconType.UncommentedIcon, VEReportType.Empty, item, item.HierarchyId.Replace("/", "_") + "UncommentedFunctionObjects", 3);
+                    VEDocNode UncommentedScriptsFunctionObjects = FunctionObjectsNode.CreateNode("Uncommented Function Objects", VEDisplayIconType.Doc_UncommentedScript, VEReportType.None, item, item.HierarchyId.Replace("/", "_") + "UncommentedFunctionObjects", 3);
                     cxt.ExecuteMacroWithFilter(item, "PB_GetUncommentedScriptsFunctionObject", PBFunctionObjectReviewData.GlobalId, UncommentedScriptsFunctionObjects);
                 }
                 if (_settings.PBFunctionObjectReviewSettings.ShowEmptyMethods)
                 {
-                    VEDocNode EmptyMethodsFunctionObjects = FunctionObjectsNode.CreateNode("Function Objects / Empty Methods", VEDisplayIconType.EmptyIcon, VEReportType.Empty, item, item.HierarchyId.Replace("/", "_") + "EmptyFunctionObjects", 3);
+                    VEDocNode EmptyMethodsFunctionObjects = FunctionObjectsNode.CreateNode("Function Objects / Empty Methods", VEDisplayIconType.Doc_EmptyMethod, VEReportType.None, item, item.HierarchyId.Replace("/", "_") + "EmptyFunctionObjects", 3);
                     cxt.ExecuteMacroWithFilter(item, "PB_GetEmptyMethodsFunctionObject", PBFunctionObjectReviewData.GlobalId, EmptyMethodsFunctionObjects);
                 }
                 if (_settings.PBFunctionObjectReviewSettings.ShowUnnameControls)
                 {
-                    VEDocNode NamingConventionsFunctionObjects = FunctionObjectsNode.CreateNode("Naming Conventions / Function Obj.", VEDisplayIconType.NamingIcon, VEReportType.Empty, item, item.HierarchyId.Replace("/", "_") + "NamingConventionsFunctionObjects", 3);
+                    VEDocNode NamingConventionsFunctionObjects = FunctionObjectsNode.CreateNode("Naming Conventions / Function Obj.", VEDisplayIconType.Doc_NamingConventions, VEReportType.None, item, item.HierarchyId.Replace("/", "_") + "NamingConventionsFunctionObjects", 3);
                     cxt.ExecuteMacroWithFilter(item, "PB_GetUnnamedFunctionObjects", PBFunctionObjectReviewData.GlobalId, NamingConventionsFunctionObjects);
                 }
             }
             if (_settings.PBStructureReviewSettings.Selected)
             {
-                VEDocNode StructuresNode = mainNode.CreateNode("Structures", VEDisplayIconType.Structure, VEReportType.Listing, item, item.HierarchyId.Replace("/", "_") + "Structures", 3);
+                VEDocNode StructuresNode = mainNode.CreateNode("Structures", VEDisplayIconType.Structure, VEReportType.VEItemListing, item, item.HierarchyId.Replace("/", "_") + "Structures", 3);
                 // Marked like the other kind nodes, so the Structures node is dropped when no
                 // issue child is created for it.
                 StructuresNode.CanBeDeleteIfNoChild = true;
                 if (_settings.PBStructureReviewSettings.ShowUnusedComponent)
                 {
-                    VEDocNode unusedStructures = StructuresNode.CreateNode("Unused Structures", VEDisplayIconType.UnusedIcon, VEReportType.Empty, item, item.HierarchyId.Replace("/", "_") + "UnusedStructures", 3);
+                    VEDocNode unusedStructures = StructuresNode.CreateNode("Unused Structures", VEDisplayIconType.Doc_UnusedComponent, VEReportType.None, item, item.HierarchyId.Replace("/", "_") + "UnusedStructures", 3);
                     cxt.ExecuteMacroWithFilter(item, "PB_GetUnusedStructures", PBStructureReviewData.GlobalId, unusedStructures);
                 }
                 if (_settings.PBStructureReviewSettings.ShowDuplicateComponent)
                 {
-                    VEDocNode duplicateStructures = StructuresNode.CreateNode("Duplicated Structures", VEDisplayIconType.CloneIcon, VEReportType.Empty, item, item.HierarchyId.Replace("/", "_") + "DuplicateStructures", 3);
+                    VEDocNode duplicateStructures = StructuresNode.CreateNode("Duplicated Structures", VEDisplayIconType.Doc_DuplicateComponent, VEReportType.None, item, item.HierarchyId.Replace("/", "_") + "DuplicateStructures", 3);
                     cxt.ExecuteMacroWithFilter(item, "PB_GetDuplicatedStructures", PBStructureReviewData.GlobalId, duplicateStructures);
                 }
                 if (_settings.PBStructureReviewSettings.ShowLargeScripts)
                 {
-                    VEDocNode LargeScriptsStructures = StructuresNode.CreateNode("Structures / Large scripts", VEDisplayIconType.LargeScriptsIcon, VEReportType.Empty, item, item.HierarchyId.Replace("/", "_") + "LargeScriptsStructures", 3);
+                    VEDocNode LargeScriptsStructures = StructuresNode.CreateNode("Structures / Large scripts", VEDisplayIconType.Doc_LargeScript, VEReportType.None, item, item.HierarchyId.Replace("/", "_") + "LargeScriptsStructures", 3);
                     cxt.ExecuteMacroWithFilter(item, "PB_GetLargeScriptStructures", PBStructureReviewData.GlobalId, LargeScriptsStructures);
                 }
                 if (_settings.PBStructureReviewSettings.ShowUncommentedScripts)
                 {
-                    VEDocNode UncommentedAppObjects = StructuresNode.CreateNode("Uncommented Structures", VEDisplayIconType.UncommentedIcon, VEReportType.Empty, item, item.HierarchyId.Replace("/", "_") + "UncommentedStructures", 3);
+                    VEDocNode UncommentedAppObjects = StructuresNode.CreateNode("Uncommented Structures", VEDisplayIconType.Doc_UncommentedScript, VEReportType.None, item, item.HierarchyId.Replace("/", "_") + "UncommentedStructures", 3);
                     cxt.ExecuteMacroWithFilter(item, "PB_GetUncommentedScriptsStructure", PBStructureReviewData.GlobalId, UncommentedAppObjects);
                 }
                 if (_settings.PBStructureReviewSettings.ShowEmptyMethods)
                 {
-                    VEDocNode EmptyMethodsAppObjects = StructuresNode.CreateNode("Structures / Empty Methods", VEDisplayIconType.EmptyIcon, VEReportType.Empty, item, item.HierarchyId.Replace("/", "_") + "EmptyStructures", 3);
+                    VEDocNode EmptyMethodsAppObjects = StructuresNode.CreateNode("Structures / Empty Methods", VEDisplayIconType.Doc_EmptyMethod, VEReportType.None, item, item.HierarchyId.Replace("/", "_") + "EmptyStructures", 3);
                     cxt.ExecuteMacroWithFilter(item, "PB_GetEmptyMethodsStructure", PBStructureReviewData.GlobalId, EmptyMethodsAppObjects);
                 }
 
                 if (_settings.PBStructureReviewSettings.ShowUnnameControls)
                 {
-                    VEDocNode NamingConventionsStructures = StructuresNode.CreateNode("Naming Conventions / Structures", VEDisplayIconType.NamingIcon, VEReportType.Empty, item, item.HierarchyId.Replace("/", "_") + "NamingConventionsStructures", 3);
+                    VEDocNode NamingConventionsStructures = StructuresNode.CreateNode("Naming Conventions / Structures", VEDisplayIconType.Doc_NamingConventions, VEReportType.None, item, item.HierarchyId.Replace("/", "_") + "NamingConventionsStructures", 3);
                     cxt.ExecuteMacroWithFilter(item, "PB_GetUnnamedStructures", PBStructureReviewData.GlobalId, NamingConventionsStructures);
                 }
             }
             if (_settings.PBApplicationObjectReviewSettings.Selected)
             {
-                VEDocNode ApplicationObjectsNode = mainNode.CreateNode("Application Objects", VEDisplayIconType.Application, VEReportType.Listing, item, item.HierarchyId.Replace("/", "_") + "ApplicationObjects", 3);
+                VEDocNode ApplicationObjectsNode = mainNode.CreateNode("Application Objects", VEDisplayIconType.Application, VEReportType.VEItemListing, item, item.HierarchyId.Replace("/", "_") + "ApplicationObjects", 3);
                 // Marked like the other kind nodes, so the Application Objects node is dropped
                 // when no issue child is created for it.
                 ApplicationObjectsNode.CanBeDeleteIfNoChild = true;
                 if (_settings.PBApplicationObjectReviewSettings.ShowUnusedComponent)
                 {
-                    VEDocNode unusedAppObjects = ApplicationObjectsNode.CreateNode("Unused Application Objects", VEDisplayIconType.UnusedIcon, VEReportType.Empty, item, item.HierarchyId.Replace("/", "_") + "UnusedApplicationObjects", 3);
+                    VEDocNode unusedAppObjects = ApplicationObjectsNode.CreateNode("Unused Application Objects", VEDisplayIconType.Doc_UnusedComponent, VEReportType.None, item, item.HierarchyId.Replace("/", "_") + "UnusedApplicationObjects", 3);
                     cxt.ExecuteMacroWithFilter(item, "PB_GetUnusedApplicationObjects", PBApplicationObjectReviewData.GlobalId, unusedAppObjects);
                 }
                 if (_settings.PBApplicationObjectReviewSettings.ShowDuplicateComponent)
                 {
-                    VEDocNode duplicateAppObjects = ApplicationObjectsNode.CreateNode("Duplicated Application Objects", VEDisplayIconType.CloneIcon, VEReportType.Empty, item, item.HierarchyId.Replace("/", "_") + "DuplicateApplicationObjects", 3);
+                    VEDocNode duplicateAppObjects = ApplicationObjectsNode.CreateNode("Duplicated Application Objects", VEDisplayIconType.Doc_DuplicateComponent, VEReportType.None, item, item.HierarchyId.Replace("/", "_") + "DuplicateApplicationObjects", 3);
                     cxt.ExecuteMacroWithFilter(item, "PB_GetDuplicatedApplicationObjects", PBApplicationObjectReviewData.GlobalId, duplicateAppObjects);
                 }
                 if (_settings.PBApplicationObjectReviewSettings.ShowLargeScripts)
                 {
-                    VEDocNode LargeScriptsAppObjects = ApplicationObjectsNode.CreateNode("App. Objects / large Scripts", VEDisplayIconType.LargeScriptsIcon, VEReportType.Empty, item, item.HierarchyId.Replace("/", "_") + "LargeScriptsApplicationObjects", 3);
+                    VEDocNode LargeScriptsAppObjects = ApplicationObjectsNode.CreateNode("App. Objects / large Scripts", VEDisplayIconType.Doc_LargeScript, VEReportType.None, item, item.HierarchyId.Replace("/", "_") + "LargeScriptsApplicationObjects", 3);
                     cxt.ExecuteMacroWithFilter(item, "PB_GetLargeScriptApplicationObjects", PBApplicationObjectReviewData.GlobalId, LargeScriptsAppObjects);
                 }
                 if (_settings.PBApplicationObjectReviewSettings.ShowUncommentedScripts)
                 {
-                    VEDocNode UncommentedAppObjects = ApplicationObjectsNode.CreateNode("Uncommented Application Objects", VEDisplayIconType.UncommentedIcon, VEReportType.Empty, item, item.HierarchyId.Replace("/", "_") + "UncommentedApplicationObjects", 3);
+                    VEDocNode UncommentedAppObjects = ApplicationObjectsNode.CreateNode("Uncommented Application Objects", VEDisplayIconType.Doc_UncommentedScript, VEReportType.None, item, item.HierarchyId.Replace("/", "_") + "UncommentedApplicationObjects", 3);
                     cxt.ExecuteMacroWithFilter(item, "PB_GetUncommentedScriptsApplicationObject", PBApplicationObjectReviewData.GlobalId, UncommentedAppObjects);
                 }
                 if (_settings.PBApplicationObjectReviewSettings.ShowEmptyMethods)
                 {
-                    VEDocNode EmptyMethodsAppObjects = ApplicationObjectsNode.CreateNode("App. Objects / empty Methods", VEDisplayIconType.EmptyIcon, VEReportType.Empty, item, item.HierarchyId.Replace("/", "_") + "EmptyApplicationObjects", 3);
+                    VEDocNode EmptyMethodsAppObjects = ApplicationObjectsNode.CreateNode("App. Objects / empty Methods", VEDisplayIconType.Doc_EmptyMethod, VEReportType.None, item, item.HierarchyId.Replace("/", "_") + "EmptyApplicationObjects", 3);
                     cxt.ExecuteMacroWithFilter(item, "PB_GetEmptyMethodsApplicationObject", PBApplicationObjectReviewData.GlobalId, EmptyMethodsAppObjects);
                 }
                 if (_settings.PBApplicationObjectReviewSettings.ShowUnnameControls)
                 {
-                    VEDocNode NamingConventionsAppObjects = ApplicationObjectsNode.CreateNode("Naming Conventions / App. Objects", VEDisplayIconType.NamingIcon, VEReportType.Empty, item, item.HierarchyId.Replace("/", "_") + "NamingConventionsApplicationObjects", 3);
+                    VEDocNode NamingConventionsAppObjects = ApplicationObjectsNode.CreateNode("Naming Conventions / App. Objects", VEDisplayIconType.Doc_NamingConventions, VEReportType.None, item, item.HierarchyId.Replace("/", "_") + "NamingConventionsApplicationObjects", 3);
                     cxt.ExecuteMacroWithFilter(item, "PB_GetUnnamedApplicationObjects", PBApplicationObjectReviewData.GlobalId, NamingConventionsAppObjects);
                 }
             }

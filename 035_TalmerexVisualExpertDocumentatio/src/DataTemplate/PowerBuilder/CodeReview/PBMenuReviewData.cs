@@ -13,7 +13,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PowerBuilder.CodeRe
     /// </summary>
     public class PBMenuReviewData : VEDocDataTemplate, VEIDocGetData
     {
-        public static VEDataTemplateType GlobalId = VEDataTemplateType.PB_MENU_CODE_REVIEW_TEMPLATE;
+        public static VEDataTemplateType GlobalId = VEDataTemplateType.PBMenuReviewData;
 
         private Talmerex.VisualExpert.DocumentationV3.Reports.CodeReviewDocumentationSettings _settings;
         private List<VEItemListing> largeScripts;
@@ -42,7 +42,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PowerBuilder.CodeRe
         public override void LoadData(VEDocContext cxt)
         {
             base.LoadData(cxt);
-            this._settings = cxt.Settings;
+            this._settings = (Talmerex.VisualExpert.DocumentationV3.Reports.CodeReviewDocumentationSettings)cxt.Settings;
         }
         
         public void FillData(VEDocContext cxt, VEItemUI item, VEDocNode parentNode)

@@ -13,7 +13,7 @@ public class PBPBLsReviewData : VEDocDataTemplate, VEIDocGetData
     /// The 'new' modifier hides the base GlobalId, and Id returns this value, so templates find
     /// this class through CodeReviewProject rather than through the base value.
     /// </summary>
-    public static new VEDataTemplateType GlobalId = VEDataTemplateType.CodeReviewProject;
+    public static new VEDataTemplateType GlobalId = VEDataTemplateType.PBPBLsReviewData;
 
     #region Get Data
     /// <summary>
@@ -80,14 +80,14 @@ public class PBPBLsReviewData : VEDocDataTemplate, VEIDocGetData
         base.LoadData(cxt);
         // FillData reads _settings for every component kind, so LoadData has to run before
         // FillData. Otherwise the first _settings access throws on null.
-        _settings = cxt.Settings;
+        _settings = (CodeReviewDocumentationSettings)cxt.Settings;
     }
 
     public void FillData(VEDocContext cxt, VEItemUI item, VEDocNode parentNode)
     {
         // Every review category node is created under this node. The component-list macro also
         // writes its results here.
-        var appNode = parentNode.CreateNode(item, VEReportType.AllComponent, false, false);
+        var appNode = parentNode.CreateNode(item, VEReportType.PBPBLsReviewReport, false, false);
         // This node gets priority 100 so its macros run in that order relative to other nodes.
         appNode.PriorityMacroExecution = 100;
 
@@ -106,7 +106,7 @@ public class PBPBLsReviewData : VEDocDataTemplate, VEIDocGetData
         {
             // The node key is the hierarchy id with '/' replaced by '_', followed by a fixed
             // suffix. For example, "App/Lib" becomes "App_LibUnusedComponents".
-            vinNd = appNode.CreateNode("Unused Components", VEDisplayIconType.UnusedComponent, VEReportType.ComponentListing, item, item.HierarchyId.Replace("/", "_") + "UnusedComponents", 3);
+            vinNd = appNode.CreateNode("Unused Components", VEDisplayIconType.Doc_UnusedComponent, VEReportType.VEItemListing, item, item.HierarchyId.Replace("/", "_") + "UnusedComponents", 3);
             // Only the unused-components node is kept when it has no children. The other category
             // nodes are created without this flag.
             vinNd.CanBeDeleteIfNoChild = false;
@@ -114,23 +114,23 @@ public class PBPBLsReviewData : VEDocDataTemplate, VEIDocGetData
 
         var duplicateNd = appNode.Children.FirstOrDefault(x => x.Name == "Duplicate Components");
         if (duplicateNd == null)
-            duplicateNd = appNode.CreateNode("Duplicate Components", VEDisplayIconType.DuplicatedComponent, VEReportType.ComponentListing, item, item.HierarchyId.Replace("/", "_") + "DuplicateComponents", 3);
+            duplicateNd = appNode.CreateNode("Duplicate Components", VEDisplayIconType.Doc_DuplicateComponent, VEReportType.VEItemListing, item, item.HierarchyId.Replace("/", "_") + "DuplicateComponents", 3);
 
         var largeScriptNd = appNode.Children.FirstOrDefault(x => x.Name == "Large Scripts");
         if (largeScriptNd == null)
-            largeScriptNd = appNode.CreateNode("Large Scripts", VEDisplayIconType.LargeScripts, VEReportType.ComponentListing, item, item.HierarchyId.Replace("/", "_") + "LargeScripts", 3);
+            largeScriptNd = appNode.CreateNode("Large Scripts", VEDisplayIconType.Doc_LargeScript, VEReportType.VEItemListing, item, item.HierarchyId.Replace("/", "_") + "LargeScripts", 3);
 
         var uncommentScriptNd = appNode.Children.FirstOrDefault(x => x.Name == "Uncommented Scripts");
         if (uncommentScriptNd == null)
-            uncommentScriptNd = appNode.CreateNode("Uncommented Scripts", VEDisplayIconType.UncommentedCode, VEReportType.ComponentListing, item, item.HierarchyId.Replace("/", "_") + "UncommentedScripts", 3);
+            uncommentScriptNd = appNode.CreateNode("Uncommented Scripts", VEDisplayIconType.Doc_UncommentedScript, VEReportType.VEItemListing, item, item.HierarchyId.Replace("/", "_") + "UncommentedScripts", 3);
 
         var emptyMethodNd = appNode.Children.FirstOrDefault(x => x.Name == "Empty Methods");
         if (emptyMethodNd == null)
-            emptyMethodNd = appNode.CreateNode("Empty Methods", VEDisplayIconType.UnusedCode, VEReportType.ComponentListing, item, item.HierarchyId.Replace("/", "_") + "EmptyMethods", 3);
+            emptyMethodNd = appNode.CreateNode("Empty Methods", VEDisplayIconType.Doc_UnusedComponent, VEReportType.VEItemListing, item, item.HierarchyId.Replace("/", "_") + "EmptyMethods", 3);
 
         var namingConventionsNd = appNode.Children.FirstOrDefault(x => x.Name == "Naming Conventions");
         if (namingConventionsNd == null)
-            namingConventionsNd = appNode.CreateNode("Naming Conventions", VEDisplayIconType.NamingConvention, VEReportType.ComponentListing, item, item.HierarchyId.Replace("/", "_") + "NamingConventions", 3);
+            namingConventionsNd = appNode.CreateNode("Naming Conventions", VEDisplayIconType.Doc_NamingConventions, VEReportType.VEItemListing, item, item.HierarchyId.Replace("/", "_") + "NamingConventions", 3);
 
         // When a kind is not Selected, all of its Show flags are ignored and none of its macros
         // run.

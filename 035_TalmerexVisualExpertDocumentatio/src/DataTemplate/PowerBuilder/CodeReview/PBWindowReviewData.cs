@@ -12,7 +12,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PowerBuilder.CodeRe
 /// </summary>
 public class PBWindowReviewData : VEDocDataTemplate, VEIDocGetData
 {
-    public static VEDataTemplateType GlobalId = VEDataTemplateType.PowerBuilderWindowReview;
+    public static VEDataTemplateType GlobalId = VEDataTemplateType.PBWindowReviewData;
     private CodeReviewDocumentationSettings _settings;
     /// <summary>
     /// Returns a fresh, unloaded instance rather than a copy, so no cached lists or settings carry
@@ -41,7 +41,7 @@ public class PBWindowReviewData : VEDocDataTemplate, VEIDocGetData
     public override void LoadData(VEDocContext cxt)
     {
         base.LoadData(cxt);
-        _settings = cxt.Settings;
+        _settings = (CodeReviewDocumentationSettings)cxt.Settings;
     }
 
     /// <summary>

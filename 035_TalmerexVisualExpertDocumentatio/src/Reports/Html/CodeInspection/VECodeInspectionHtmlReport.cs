@@ -23,12 +23,12 @@ namespace Talmerex.VisualExpert.DocumentationV3.Reports.Html.CodeInspection
 
         public override VEReportType ReportTypeId
         {
-            get { return VEReportType.CodeInspectionHTML; }
+            get { return VEReportType.VECodeInspectionReport; }
         }
 
         public override VEDataTemplateType DataTemplateId
         {
-            get { return VEDataTemplateType.CodeInspectionRuleDashboard; }
+            get { return VEDataTemplateType.VECodeInspectionData; }
         }
 
         /// <summary>

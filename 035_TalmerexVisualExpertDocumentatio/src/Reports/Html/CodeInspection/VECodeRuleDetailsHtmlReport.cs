@@ -30,14 +30,14 @@ namespace Talmerex.VisualExpert.DocumentationV3.Reports.Html.CodeInspection
 
         public override VEReportType ReportTypeId
         {
-            get { return VEReportType.CodeRuleDetails; }
+            get { return VEReportType.VECodeRuleDetailsReport; }
         }
 
         public override VEDataTemplateType DataTemplateId
         {
             get
             {
-                return VEDataTemplateType.CodeRuleDetails;
+                return VEDataTemplateType.VECodeRuleDetailsData;
             }
         }
 

@@ -30,14 +30,14 @@ namespace Talmerex.VisualExpert.DocumentationV3.Reports.Html.CodeInspection
 
         public override VEReportType ReportTypeId
         {
-            get { return VEReportType.CodeRuleListing; }
+            get { return VEReportType.VECodeRuleListingReport; }
         }
 
         public override VEDataTemplateType DataTemplateId
         {
             get
             {
-                return VEDataTemplateType.CodeRuleList;
+                return VEDataTemplateType.VECodeRuleListData;
             }
         }
 

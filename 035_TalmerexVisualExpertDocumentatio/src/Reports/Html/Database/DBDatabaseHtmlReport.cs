@@ -33,12 +33,12 @@ namespace Talmerex.VisualExpert.DocumentationV3.Reports.Html.Database
         /// <summary>
         /// This method provides the report type Id
         /// </summary>
-        public override VEReportType ReportTypeId { get { return VEReportType.DBDatabaseHtmlReport; } }
+        public override VEReportType ReportTypeId { get { return VEReportType.DBDatabaseReport; } }
 
         /// <summary>
         /// This method provides the data template type Id 
         /// </summary>
-        public override VEDataTemplateType DataTemplateId { get { return VEDataTemplateType.DBDatabase; } }
+        public override VEDataTemplateType DataTemplateId { get { return VEDataTemplateType.DBDatabaseData; } }
         
         /// <summary>
         /// This method sets the report data 

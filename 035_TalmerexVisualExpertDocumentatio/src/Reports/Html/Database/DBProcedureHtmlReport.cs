@@ -33,12 +33,12 @@ namespace Talmerex.VisualExpert.DocumentationV3.Reports.Html.Database
         /// <summary>
         /// This method provides the report type Id
         /// </summary>
-        public override VEReportType ReportTypeId { get { return VEReportType.DBProcedureHtmlReport; } }
+        public override VEReportType ReportTypeId { get { return VEReportType.DBProcedureReport; } }
 
         /// <summary>
         /// This method provides the data template type Id 
         /// </summary>
-        public override VEDataTemplateType DataTemplateId { get { return VEDataTemplateType.DBProcedure; } }
+        public override VEDataTemplateType DataTemplateId { get { return VEDataTemplateType.DBProcedureData; } }
         
         /// <summary>
         /// This method sets the report data 

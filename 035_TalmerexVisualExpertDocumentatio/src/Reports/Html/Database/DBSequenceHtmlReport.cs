@@ -33,12 +33,12 @@ namespace Talmerex.VisualExpert.DocumentationV3.Reports.Html.Database
         /// <summary>
         /// This method provides the report type Id
         /// </summary>
-        public override VEReportType ReportTypeId { get { return VEReportType.DBSequenceHtmlReport; } }
+        public override VEReportType ReportTypeId { get { return VEReportType.DBSequenceReport; } }
 
         /// <summary>
         /// This method provides the data template type Id 
         /// </summary>
-        public override VEDataTemplateType DataTemplateId { get { return VEDataTemplateType.DBSequence; } }
+        public override VEDataTemplateType DataTemplateId { get { return VEDataTemplateType.DBSequenceData; } }
         
         /// <summary>
         /// This method sets the report data 

@@ -33,12 +33,12 @@ namespace Talmerex.VisualExpert.DocumentationV3.Reports.Html.Database
         /// <summary>
         /// This method provides the report type Id
         /// </summary>
-        public override VEReportType ReportTypeId { get { return VEReportType.DBTableHtmlReport; } }
+        public override VEReportType ReportTypeId { get { return VEReportType.DBTableReport; } }
 
         /// <summary>
         /// This method provides the data template type Id 
         /// </summary>
-        public override VEDataTemplateType DataTemplateId { get { return VEDataTemplateType.DBTable; } }
+        public override VEDataTemplateType DataTemplateId { get { return VEDataTemplateType.DBTableData; } }
         
         /// <summary>
         /// This method sets the report data 
@@ -112,7 +112,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.Reports.Html.Database
                 if (this.Settings.ShowPlSqlScript)strBuilderHtmlPage.Append(htmlCreator.CreateSourceCode(DataReport.PlSqlScript, "lang-sql"));
 
                 // Add Columns
-                if (this.Settings.ShowColumns)strBuilderHtmlPage.Append(htmlCreator.CreateColumnListing(this.DataReport.Columns, VEItemType.DBTable));
+                if (this.Settings.ShowColumns)strBuilderHtmlPage.Append(htmlCreator.CreateColumnListing(this.DataReport.Columns, VEItemType.DB_Table));
 
                 // Add Indexes
                 if (this.Settings.ShowIndexes)strBuilderHtmlPage.Append(htmlCreator.CreateIndexListing(this.DataReport.Indexes));

@@ -33,12 +33,12 @@ namespace Talmerex.VisualExpert.DocumentationV3.Reports.Html.Database
         /// <summary>
         /// This method provides the report type Id
         /// </summary>
-        public override VEReportType ReportTypeId { get { return VEReportType.DBTriggerHtmlReport; } }
+        public override VEReportType ReportTypeId { get { return VEReportType.DBTriggerReport; } }
 
         /// <summary>
         /// This method provides the data template type Id 
         /// </summary>
-        public override VEDataTemplateType DataTemplateId { get { return VEDataTemplateType.DBTrigger; } }
+        public override VEDataTemplateType DataTemplateId { get { return VEDataTemplateType.DBTriggerData; } }
         
         /// <summary>
         /// This method sets the report data 

@@ -34,12 +34,12 @@ namespace Talmerex.VisualExpert.DocumentationV3.Reports.Html.Database
         /// <summary>
         /// This method provides the report type Id
         /// </summary>
-        public override VEReportType ReportTypeId { get { return VEReportType.DBTypeHtmlReport; } }
+        public override VEReportType ReportTypeId { get { return VEReportType.DBTypeReport; } }
 
         /// <summary>
         /// This method provides the data template type Id 
         /// </summary>
-        public override VEDataTemplateType DataTemplateId { get { return VEDataTemplateType.DBType; } }
+        public override VEDataTemplateType DataTemplateId { get { return VEDataTemplateType.DBTypeData; } }
         
         /// <summary>
         /// This method sets the report data 

@@ -33,12 +33,12 @@ namespace Talmerex.VisualExpert.DocumentationV3.Reports.Html.Database
         /// <summary>
         /// This method provides the report type Id
         /// </summary>
-        public override VEReportType ReportTypeId { get { return VEReportType.DBViewHtmlReport; } }
+        public override VEReportType ReportTypeId { get { return VEReportType.DBViewReport; } }
 
         /// <summary>
         /// This method provides the data template type Id 
         /// </summary>
-        public override VEDataTemplateType DataTemplateId { get { return VEDataTemplateType.DBView; } }
+        public override VEDataTemplateType DataTemplateId { get { return VEDataTemplateType.DBViewData; } }
         
         /// <summary>
         /// This method sets the report data 
@@ -110,7 +110,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.Reports.Html.Database
                 strBuilderHtmlPage.Append(htmlCreator.AddClearfix());
 
                 // Add Columns
-                if (this.Settings.ShowColumns)strBuilderHtmlPage.Append(htmlCreator.CreateColumnListing(this.DataReport.ViewColumns, VEItemType.DBView));
+                if (this.Settings.ShowColumns)strBuilderHtmlPage.Append(htmlCreator.CreateColumnListing(this.DataReport.ViewColumns, VEItemType.DB_View));
 
                 // Add Plsql Script
                 if (this.Settings.ShowPlSqlScript)strBuilderHtmlPage.Append(htmlCreator.CreateSourceCode(DataReport.PlSqlScript, "lang-sql"));

@@ -22,8 +22,8 @@ internal class PlSqlPackageHtmlReport : VEHtmlReportBase, VEIReport, VEIReportSe
     {
         return new PlSqlPackageHtmlReport();
     }
-    public override VEReportType ReportTypeId => VEReportType.PLSQLPackage;
-    public override VEDataTemplateType DataTemplateId => VEDataTemplateType.PLSQLPackage;
+    public override VEReportType ReportTypeId => VEReportType.PlsqlPackageReport;
+    public override VEDataTemplateType DataTemplateId => VEDataTemplateType.PlSqlPackageData;
 
     /// <summary>
     /// Must be called before Generate, since Generate reads DataReport. The cast throws if data is

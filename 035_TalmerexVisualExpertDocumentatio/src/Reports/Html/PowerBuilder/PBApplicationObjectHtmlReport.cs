@@ -28,13 +28,13 @@ namespace Talmerex.VisualExpert.DocumentationV3.Reports.Html.PowerBuilder
 
         public override Common.Model.VEReportType ReportTypeId
         {
-            get { return Common.Model.VEReportType.PBApplication; }
+            get { return Common.Model.VEReportType.PBApplicationObjectReport; }
         }
 
 
         public override Common.Model.VEDataTemplateType DataTemplateId
         {
-            get { return Common.Model.VEDataTemplateType.PBApplicationObject; }
+            get { return Common.Model.VEDataTemplateType.PBApplicationObjectData; }
         }
 
         public virtual void SetData(IVEDocNode node, DataTemplate.VEIDocDataTemplate data)

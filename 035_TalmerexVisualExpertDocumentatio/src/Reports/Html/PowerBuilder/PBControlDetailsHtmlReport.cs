@@ -24,12 +24,12 @@ namespace Talmerex.VisualExpert.DocumentationV3.Reports.Html.PowerBuilder
 
         public override VEReportType ReportTypeId
         {
-            get { return VEReportType.PowerBuilder_ControlDetails;}
+            get { return VEReportType.PBControlReport;}
         }
 
         public override VEDataTemplateType DataTemplateId
         {
-            get { return VEDataTemplateType.PowerBuilder_ControlDetails; }
+            get { return VEDataTemplateType.PBControlData; }
         }
 
         /// <summary>

@@ -25,12 +25,12 @@ namespace Talmerex.VisualExpert.DocumentationV3.Reports.Html.PowerBuilder
 
         public override VEReportType ReportTypeId
         {
-            get { return VEReportType.PowerBuilder_Datawindow; }
+            get { return VEReportType.PBDataWindowReport; }
         }
 
         public override VEDataTemplateType DataTemplateId
         {
-            get { return VEDataTemplateType.PowerBuilder_Datawindow; }
+            get { return VEDataTemplateType.PBDataWindowData; }
         }
 
         public virtual void SetData(VEDocNode node, VEIDocDataTemplate data)

@@ -24,12 +24,12 @@ namespace Talmerex.VisualExpert.DocumentationV3.Reports.Html.PowerBuilder
 
         public override VEReportType ReportTypeId
         {
-            get { return VEReportType.PowerBuilder_Event; }
+            get { return VEReportType.PBEventReport; }
         }
 
         public override VEDataTemplateType DataTemplateId
         {
-            get { return VEDataTemplateType.PowerBuilder_Event; }
+            get { return VEDataTemplateType.PBEventData; }
         }
 
         public virtual void SetData(VEDocNode node, VEIDocDataTemplate data)
@@ -69,7 +69,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.Reports.Html.PowerBuilder
                 htmlCode.Append(htmlCreator.AddClearfix());                                                                               
                 // The event icon type is fixed here instead of taken from VEItem.DisplayIcon, so
                 // this block always shows the event icon.
-                htmlCode.Append(htmlCreator.CreateGeneralInformationForMethods(VEDisplayIconType.PowerbuilderEvent, DataReport.FullName, DataReport.Access, DataReport.ExtendOf, DataReport.ReturnValue, DataReport.Prototype));
+                htmlCode.Append(htmlCreator.CreateGeneralInformationForMethods(VEDisplayIconType.PBEvent, DataReport.FullName, DataReport.Access, DataReport.ExtendOf, DataReport.ReturnValue, DataReport.Prototype));
                 // Parameters and local variables are always rendered. Only the sections that
                 // follow depend on settings.
                 htmlCode.Append(htmlCreator.CreateMethodParameters(DataReport.Parameters));

@@ -24,12 +24,12 @@ namespace Talmerex.VisualExpert.DocumentationV3.Reports.Html.PowerBuilder
 
         public override VEReportType ReportTypeId
         {
-            get { return VEReportType.PowerBuilder_Function; }
+            get { return VEReportType.PBFunctionReport; }
         }
 
         public override VEDataTemplateType DataTemplateId
         {
-            get { return VEDataTemplateType.PowerBuilder_Function; }
+            get { return VEDataTemplateType.PBFunctionData; }
         }
 
         public virtual void SetData(VEDocNode node, VEIDocDataTemplate data)
@@ -70,7 +70,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.Reports.Html.PowerBuilder
                 // The function icon type is hard-coded. OverrideOf goes into the same parameter
                 // slot that the event page fills with ExtendOf.
                 htmlCode.Append(
-                    htmlCreator.CreateGeneralInformationForMethods(VEDisplayIconType.PowerbuilderFunction,
+                    htmlCreator.CreateGeneralInformationForMethods(VEDisplayIconType.PBFunction,
                                                                    DataReport.FullName, DataReport.Access,
                                                                    DataReport.OverrideOf, DataReport.ReturnValue,
                                                                    DataReport.Prototype));

@@ -25,12 +25,12 @@ namespace Talmerex.VisualExpert.DocumentationV3.Reports.Html.PowerBuilder
 
         public override VEReportType ReportTypeId
         {
-            get { return VEReportType.PowerBuilder_FunctionObject; }
+            get { return VEReportType.PBFunctionObjectReport; }
         }
 
         public override VEDataTemplateType DataTemplateId
         {
-            get { return VEDataTemplateType.PowerBuilder_FunctionObject; }
+            get { return VEDataTemplateType.PBFunctionObjectData; }
         }
 
         public virtual void SetData(VEDocNode node, VEIDocDataTemplate data)

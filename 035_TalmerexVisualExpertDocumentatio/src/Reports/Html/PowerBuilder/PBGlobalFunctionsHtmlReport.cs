@@ -24,12 +24,12 @@ namespace Talmerex.VisualExpert.DocumentationV3.Reports.Html.PowerBuilder
 
         public override VEReportType ReportTypeId
         {
-            get { return VEReportType.PowerBuilder_GlobalFunctions; }
+            get { return VEReportType.PBGlobalFunctions; }
         }
 
         public override VEDataTemplateType DataTemplateId
         {
-            get { return VEDataTemplateType.PowerBuilder_GlobalFunctions; }
+            get { return VEDataTemplateType.PBGlobalFunctionsData; }
         }
 
         public virtual void SetData(VEDocNode node, VEIDocDataTemplate data)

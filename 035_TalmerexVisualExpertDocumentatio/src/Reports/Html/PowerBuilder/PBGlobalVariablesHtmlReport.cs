@@ -24,12 +24,12 @@ namespace Talmerex.VisualExpert.DocumentationV3.Reports.Html.PowerBuilder
 
         public override VEReportType ReportTypeId
         {
-            get { return VEReportType.PowerBuilder_GlobalVariables; }
+            get { return VEReportType.PBGlobalVariables; }
         }
 
         public override VEDataTemplateType DataTemplateId
         {
-            get { return VEDataTemplateType.PowerBuilder_GlobalVariables; }
+            get { return VEDataTemplateType.PBGlobalVariablesData; }
         }
 
         public virtual void SetData(VEDocNode node, VEIDocDataTemplate data)

@@ -26,12 +26,12 @@ namespace Talmerex.VisualExpert.DocumentationV3.Reports.Html.PowerBuilder
 
         public override VEReportType ReportTypeId
         {
-            get { return VEReportType.PowerBuilder_Main; }
+            get { return VEReportType.PBMainReport; }
         }
 
         public override VEDataTemplateType DataTemplateId
         {
-            get { return VEDataTemplateType.PowerBuilder_Main; }
+            get { return VEDataTemplateType.PBMainData; }
         }
 
         public virtual void SetData(VEDocNode node, VEIDocDataTemplate data)

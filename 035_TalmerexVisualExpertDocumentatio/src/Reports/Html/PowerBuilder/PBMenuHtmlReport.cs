@@ -32,13 +32,13 @@ namespace Talmerex.VisualExpert.DocumentationV3.Reports.Html.PowerBuilder
         {
             get
             {
-                return VisualExpert.Common.Model.VEReportType.PB_Menu;
+                return VisualExpert.Common.Model.VEReportType.PBMenuReport;
             }
         }
 
         public override Common.Model.VEDataTemplateType DataTemplateId
         {
-            get { return Common.Model.VEDataTemplateType.PB_Menu; }
+            get { return Common.Model.VEDataTemplateType.PBMenuData; }
         }
 
         /// <summary>

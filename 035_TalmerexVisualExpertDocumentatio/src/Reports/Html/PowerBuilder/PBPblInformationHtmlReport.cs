@@ -28,13 +28,13 @@ namespace Talmerex.VisualExpert.DocumentationV3.Reports.Html.PowerBuilder
         {
             get
             {
-                return VisualExpert.Common.Model.VEReportType.PB_PblInformation;
+                return VisualExpert.Common.Model.VEReportType.PBPblInformation;
             }
         }
 
         public override Common.Model.VEDataTemplateType DataTemplateId
         {
-            get { return Common.Model.VEDataTemplateType.PB_PblInformation; }
+            get { return Common.Model.VEDataTemplateType.PBPblInformationData; }
         }
 
         /// <summary>

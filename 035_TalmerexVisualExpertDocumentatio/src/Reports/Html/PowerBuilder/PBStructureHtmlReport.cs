@@ -29,13 +29,13 @@ namespace Talmerex.VisualExpert.DocumentationV3.Reports.Html.PowerBuilder
         {
             get
             {
-                return VisualExpert.Common.Model.VEReportType.PB_Structure;
+                return VisualExpert.Common.Model.VEReportType.PBStructureReport;
             }
         }
 
         public override VisualExpert.Common.Model.VEDataTemplateType DataTemplateId
         {
-            get { return VisualExpert.Common.Model.VEDataTemplateType.PB_Structure; }
+            get { return VisualExpert.Common.Model.VEDataTemplateType.PBStructureData; }
         }
 
         /// <summary>

@@ -30,13 +30,13 @@ namespace Talmerex.VisualExpert.DocumentationV3.Reports.Html.PowerBuilder
         {
             get
             {
-                return VisualExpert.Common.Model.VEReportType.PB_UserObject;
+                return VisualExpert.Common.Model.VEReportType.PBUserObjectReport;
             }
         }
 
         public override VisualExpert.Common.Model.VEDataTemplateType DataTemplateId
         {
-            get { return VisualExpert.Common.Model.VEDataTemplateType.PB_UserObject; }
+            get { return VisualExpert.Common.Model.VEDataTemplateType.PBUserObjectData; }
         }
 
         /// <summary>

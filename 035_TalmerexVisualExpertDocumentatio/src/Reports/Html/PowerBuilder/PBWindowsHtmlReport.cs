@@ -29,13 +29,13 @@ namespace Talmerex.VisualExpert.DocumentationV3.Reports.Html.PowerBuilder
         {
             get
             {
-                return VisualExpert.Common.Model.VEReportType.PB_Window;
+                return VisualExpert.Common.Model.VEReportType.PBWindowReport;
             }
         }
 
         public override VisualExpert.Common.Model.VEDataTemplateType DataTemplateId
         {
-            get { return VisualExpert.Common.Model.VEDataTemplateType.PB_Window; }
+            get { return VisualExpert.Common.Model.VEDataTemplateType.PBWindowData; }
         }
 
         /// <summary>

@@ -61,13 +61,13 @@ namespace Talmerex.VisualExpert.DocumentationV3.Reports.Html.ProjectSummary
 
         public override Common.Model.VEReportType ReportTypeId
         {
-            get { return Common.Model.VEReportType.PSCodeInspections; }
+            get { return Common.Model.VEReportType.PSProjectSummaryCodeReview; }
         }
 
 
         public override Common.Model.VEDataTemplateType DataTemplateId
         {
-            get { return Common.Model.VEDataTemplateType.PSProjectSummaryCodeReview; }
+            get { return Common.Model.VEDataTemplateType.PSProjectSummaryCodeReviewData; }
         }
 
         public virtual void SetData(IVEDocNode node, DataTemplate.VEIDocDataTemplate data)
@@ -330,7 +330,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.Reports.Html.ProjectSummary
                 {
                     foreach (IVEDocNode item in DataReport.Context.RootNode.Children)
                     {
-                        if ((Common.Model.VEItemType)item.DisplayIcon == Common.Model.VEItemType.PSCodeInspection)
+                        if ((Common.Model.VEItemType)item.DisplayIcon == Common.Model.VEItemType.CodeInspectionResult)
                         {
                             // Only the last code-inspection child is kept if several exist, and
                             // the rule map is reset each time.
@@ -344,7 +344,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.Reports.Html.ProjectSummary
                         }
                         else
                         {
-                            if (item.Item.Type == Common.Model.VEItemType.PSProjectSummaryPackage)
+                            if (item.Item.Type == Common.Model.VEItemType.Package)
                             {
                                 AddComponent(item, PBComponents);
                             }

@@ -31,13 +31,13 @@ namespace Talmerex.VisualExpert.DocumentationV3.Reports.Html.ProjectSummary
 
         public override Common.Model.VEReportType ReportTypeId
         {
-            get { return Common.Model.VEReportType.PSMain; }
+            get { return Common.Model.VEReportType.PSProjectSummaryMain; }
         }
 
 
         public override Common.Model.VEDataTemplateType DataTemplateId
         {
-            get { return Common.Model.VEDataTemplateType.PSProjectSummaryMain; }
+            get { return Common.Model.VEDataTemplateType.PSProjectSummaryMainData; }
         }
 
         public virtual void SetData(IVEDocNode node, DataTemplate.VEIDocDataTemplate data)

@@ -191,7 +191,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2.CSharp.Decompiler
         /// <param name="value">Value</param>
         private void SetItemResourceMultipleImagesAttribute(VECSharpItem item, string value)
         {
-            item.SetAttribute(Talmerex.VisualExpert.Common.Model.VEAttributeType.VEAttrResourceIcon, value);
+            item.SetAttribute(Talmerex.VisualExpert.Common.Model.VEAttributeType.CS_Resource_Multiple_Images, value);
         }
 
         /// <summary>

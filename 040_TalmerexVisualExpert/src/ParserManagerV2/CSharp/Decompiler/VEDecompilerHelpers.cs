@@ -30,6 +30,11 @@ namespace Talmerex.VisualExpert.ParserManagerV2.CSharp.Decompiler
             {
                 return null;
             }
+            catch (ArgumentOutOfRangeException)
+            {
+                // Mono.Cecil 0.9 indexes the GAC folders list, which is empty where no GAC exists.
+                return null;
+            }
         }
     }
 

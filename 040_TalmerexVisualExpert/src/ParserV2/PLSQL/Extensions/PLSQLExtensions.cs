@@ -45,7 +45,7 @@ namespace Talmerex.VisualExpert.ParserV2.PLSQL.Extensions
         /// </summary>
         public static bool IsVirtualColumn(this VEParserItemBase item, VEParserItemBase parentItem)
         {
-            return (item.Type == VEItemType.Unknow && parentItem.IsTableObject());
+            return (item.Type == VEItemType.Unknown && parentItem.IsTableObject());
         }
 
         /// <summary>
@@ -79,12 +79,12 @@ namespace Talmerex.VisualExpert.ParserV2.PLSQL.Extensions
         /// </summary>
         public static bool IsNullOrVirtual(this VEParserItemBase item)
         {
-            return item == null || item.Type == VEItemType.Unknow;
+            return item == null || item.Type == VEItemType.Unknown;
         }
 
         public static bool IsVirtual(this VEParserItemBase item)
         {
-            return item != null && item.Type == VEItemType.Unknow;
+            return item != null && item.Type == VEItemType.Unknown;
         }
 
         /// <summary>
@@ -157,7 +157,7 @@ namespace Talmerex.VisualExpert.ParserV2.PLSQL.Extensions
 
         public static bool IsTableOrVirtualObject(this VEParserItemBase item)
         {
-            return (item != null && (item.Type == VEItemType.Table || item.Type == VEItemType.TS_Synonym || item.Type == VEItemType.PL_View || item.Type == VEItemType.Unknow));
+            return (item != null && (item.Type == VEItemType.Table || item.Type == VEItemType.TS_Synonym || item.Type == VEItemType.PL_View || item.Type == VEItemType.Unknown));
         }
 
         public static bool IsFunctionLink(this VEPlSqlServerLink link)
@@ -185,7 +185,7 @@ namespace Talmerex.VisualExpert.ParserV2.PLSQL.Extensions
 
         public static bool IsTypeItem(this VEItemType type)
         {
-            return type == VEItemType.DB_Type || type == VEItemType.Class || type == VEItemType.Enum || type == VEItemType.CS_Interface;
+            return type == VEItemType.DB_Type || type == VEItemType.Class || type == VEItemType.CS_Enum || type == VEItemType.CS_Interface;
         }
 
         public static bool IsSequenceItem(this VEItemType type)
@@ -202,7 +202,7 @@ namespace Talmerex.VisualExpert.ParserV2.PLSQL.Extensions
             {
                 case VEItemType.PL_Constraint:
                 case VEItemType.PL_Check:
-                case VEItemType.References:
+                case VEItemType.PL_Foreign_Key:
                 case VEItemType.TS_Primary_Key:
                 case VEItemType.PL_Not_Null_Key:
                 case VEItemType.PL_Unique_Key:

@@ -30,7 +30,7 @@ namespace Talmerex.VisualExpert.ParserV2.PowerBuilder.Extensions
             dbItem.Hash = parserItem.Hash;
         }
 
-        public static VEDisplayIconType GetDisplayIconAttribute(VEParserItemBase parserItem)
+        public static VEDisplayIconType GetDisplayIconAttribute(this VEParserItemBase parserItem)
         {
             if (parserItem == null) return VEDisplayIconType.None;
 

@@ -73,7 +73,7 @@ namespace Talmerex.VisualExpert.ParserV2.PowerBuilder.Extensions
             {
                 if (systemType.Events.TryGetValue(eventName, out VEPowerBuilderSystemEvent systemEvent))
                 {
-                    if (systemEvent.Children.TryGetValue(parameterName, out var parameter) && parameter.Type == VEItemType.EventParameterDeclaration)
+                    if (systemEvent.Children.TryGetValue(parameterName, out var parameter) && parameter.Type == VEItemType.PBParameter)
                     {
                         return parameter;
                     }
@@ -179,7 +179,7 @@ namespace Talmerex.VisualExpert.ParserV2.PowerBuilder.Extensions
         /// </summary>
         public static VEParserItemBase FindContainer(this VEPowerBuilderItem sourceItem)
         {
-            VEPowerBuilderItem parent = (sourceItem.Type != VEItemType.EventDeclaration && sourceItem.Type != VEItemType.FunctionDeclaration) ? sourceItem : sourceItem.Parent;
+            VEPowerBuilderItem parent = (sourceItem.Type != VEItemType.PBEvent && sourceItem.Type != VEItemType.PBFunction) ? sourceItem : sourceItem.Parent;
             return GetContainer(parent);
         }
 
@@ -202,7 +202,7 @@ namespace Talmerex.VisualExpert.ParserV2.PowerBuilder.Extensions
         public static VEParserItemBase FindAncestor(this VEPowerBuilderLink link)
         {
             VEPowerBuilderObjectItem source = link.Source as VEPowerBuilderObjectItem;
-            VEPowerBuilderItem item = (source.Type != VEItemType.EventDeclaration && source.Type != VEItemType.FunctionDeclaration) ? source : source.Parent;
+            VEPowerBuilderItem item = (source.Type != VEItemType.PBEvent && source.Type != VEItemType.PBFunction) ? source : source.Parent;
             return item.Ancestor;
         }
 
@@ -537,7 +537,7 @@ namespace Talmerex.VisualExpert.ParserV2.PowerBuilder.Extensions
         {
             if (foundItem.Type == itemType)
             {
-                if (foundItem.Type == VEItemType.FunctionDeclaration)
+                if (foundItem.Type == VEItemType.PBFunction)
                     return foundItem.ResolveFunctionOverloads(link, finder) as VEPowerBuilderObjectItem;
                 return foundItem;
             }
@@ -547,10 +547,10 @@ namespace Talmerex.VisualExpert.ParserV2.PowerBuilder.Extensions
             {
                 switch (itemType)
                 {
-                    case VEItemType.FunctionDeclaration:
+                    case VEItemType.PBFunction:
                         matched = foundItem.ResolveFunctionOverloads(link, finder) as VEPowerBuilderObjectItem;
                         break;
-                    case VEItemType.EventDeclaration:
+                    case VEItemType.PBEvent:
                         matched = foundItem.FindEventFromOverloads();
                         break;
                     default:
@@ -564,11 +564,11 @@ namespace Talmerex.VisualExpert.ParserV2.PowerBuilder.Extensions
                 if (link == null) return foundItem;
                 switch (foundItem.Type)
                 {
-                    case VEItemType.FunctionDeclaration:
+                    case VEItemType.PBFunction:
                         // A lone function or event matches only a link of the matching call kind;
                         // a type mismatch otherwise yields null.
                         return link.TypeOfLink == VELinkType.PBFunction ? foundItem : null;
-                    case VEItemType.EventDeclaration:
+                    case VEItemType.PBEvent:
                         return link.TypeOfLink == VELinkType.PBEvent ? foundItem : null;
                     default:
                         return foundItem;
@@ -580,16 +580,16 @@ namespace Talmerex.VisualExpert.ParserV2.PowerBuilder.Extensions
 
         public static VEPowerBuilderObjectItem FindEventFromOverloads(this VEPowerBuilderObjectItem foundItem)
         {
-            if (foundItem.Type == VEItemType.EventDeclaration) return foundItem;
+            if (foundItem.Type == VEItemType.PBEvent) return foundItem;
             if (foundItem.Overloads == null) return null;
-            return foundItem.Overloads.FirstOrDefault(overload => overload.Type == VEItemType.EventDeclaration) as VEPowerBuilderObjectItem;
+            return foundItem.Overloads.FirstOrDefault(overload => overload.Type == VEItemType.PBEvent) as VEPowerBuilderObjectItem;
         }
 
         public static VEPowerBuilderObjectItem FindItemFromOverloads(this VEPowerBuilderObjectItem foundItem)
         {
-            if (foundItem.Type != VEItemType.EventDeclaration && foundItem.Type != VEItemType.FunctionDeclaration) return foundItem;
+            if (foundItem.Type != VEItemType.PBEvent && foundItem.Type != VEItemType.PBFunction) return foundItem;
             if (foundItem.Overloads == null) return null;
-            return foundItem.Overloads.FirstOrDefault(overload => overload.Type != VEItemType.EventDeclaration && overload.Type != VEItemType.FunctionDeclaration) as VEPowerBuilderObjectItem;
+            return foundItem.Overloads.FirstOrDefault(overload => overload.Type != VEItemType.PBEvent && overload.Type != VEItemType.PBFunction) as VEPowerBuilderObjectItem;
         }
 
         /// <summary>
@@ -615,7 +615,7 @@ namespace Talmerex.VisualExpert.ParserV2.PowerBuilder.Extensions
                         // Parameters are keyed under the event's own ParserId, so the id is built
                         // from the resolved event, not from the overload group.
                         string parameterID = ParserExtensions.GenerateID(parentEvent.ParserId, parameterName);
-                        if (container.Items.TryGetValue(parameterID, out foundEvent) && foundEvent.Type == VEItemType.EventParameterDeclaration) return foundEvent;
+                        if (container.Items.TryGetValue(parameterID, out foundEvent) && foundEvent.Type == VEItemType.PBParameter) return foundEvent;
                     }
                 }
             }
@@ -631,7 +631,7 @@ namespace Talmerex.VisualExpert.ParserV2.PowerBuilder.Extensions
         {
             if (item.DynamicDataWindow != null) return item.DynamicDataWindow;
             VEPowerBuilderItem ancestor;
-            return FindItemInCurrentComponentOrAncestors(item, "dataobject", CurrentData, VEItemType.InstanceVariable, null, null, out ancestor);
+            return FindItemInCurrentComponentOrAncestors(item, "dataobject", CurrentData, VEItemType.PBVariable, null, null, out ancestor);
         }
 
         public static VEPowerBuilderItem FindSharedVariableItemInCurrentComponent(this VEPowerBuilderItem item, string propertyName, PowerBuilderStorageDataContainer CurrentData)
@@ -643,7 +643,7 @@ namespace Talmerex.VisualExpert.ParserV2.PowerBuilder.Extensions
         {
             VEPowerBuilderItem item = link.Destination as VEPowerBuilderItem;
             VEPowerBuilderItem ancestor;
-            return FindItemInCurrentComponentOrAncestors(item, "dataobject", CurrentData, VEItemType.InstanceVariable, null, null, out ancestor);
+            return FindItemInCurrentComponentOrAncestors(item, "dataobject", CurrentData, VEItemType.PBVariable, null, null, out ancestor);
         }
 
         /// <summary>
@@ -677,10 +677,10 @@ namespace Talmerex.VisualExpert.ParserV2.PowerBuilder.Extensions
 
         private static VEParserItemBase FindEventInOverloads(this VEParserItemBase foundItem)
         {
-            if (foundItem.Type == VEItemType.EventDeclaration) return foundItem;
+            if (foundItem.Type == VEItemType.PBEvent) return foundItem;
             VEPowerBuilderItem foundPBItem = foundItem as VEPowerBuilderItem;
             if (foundItem.Overloads == null) return null;
-            return foundItem.Overloads.FirstOrDefault(overload => overload.Type == VEItemType.EventDeclaration);
+            return foundItem.Overloads.FirstOrDefault(overload => overload.Type == VEItemType.PBEvent);
         }
 
         /// <summary>

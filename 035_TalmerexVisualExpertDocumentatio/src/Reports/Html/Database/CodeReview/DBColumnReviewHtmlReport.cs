@@ -24,12 +24,12 @@ namespace Talmerex.VisualExpert.DocumentationV3.Reports.Html.Database.CodeReview
 
         public override VEReportType ReportTypeId
         {
-            get { return VEReportType.DatabaseColumnReviewHTML; }
+            get { return VEReportType.DBColumnReviewReport; }
         }
 
         public override VEDataTemplateType DataTemplateId
         {
-            get { return VEDataTemplateType.DatabaseColumnReview; }
+            get { return VEDataTemplateType.DBColumnReviewData; }
         }
 
         /// <summary>

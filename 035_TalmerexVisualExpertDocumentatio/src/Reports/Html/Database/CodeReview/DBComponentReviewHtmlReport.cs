@@ -38,12 +38,12 @@ namespace Talmerex.VisualExpert.DocumentationV3.Reports.Html.Database.CodeReview
 
         public override VEReportType ReportTypeId
         {
-            get { return VEReportType.ComponentReviewHTML; }
+            get { return VEReportType.DBComponentReviewReport; }
         }
 
         public override VEDataTemplateType DataTemplateId
         {
-            get { return VEDataTemplateType.DatabaseComponentReview; }
+            get { return VEDataTemplateType.DBComponentReviewData; }
         }
         /// <summary>
         /// With no results, the page still shows an empty broken-rule listing and the
@@ -80,10 +80,10 @@ namespace Talmerex.VisualExpert.DocumentationV3.Reports.Html.Database.CodeReview
 
             // FindLast keeps only the last result of each icon type, so duplicates of a category
             // add a single entry to the summary.
-            vituiMissingIndexes = lvi.FindLast(X => X.DisplayIcon == VEDisplayIconType.DBCoreWarningMissingIndex);
-            vituiUnusedIndex = lvi.FindLast(X => X.DisplayIcon == VEDisplayIconType.DBCoreWarningUnusedIndex);
-            vituiUnusedVariable = lvi.FindLast(X => X.DisplayIcon == VEDisplayIconType.UnusedVariablesCategory);
-            vituiNamingConventions = lvi.FindLast(X => X.DisplayIcon == VEDisplayIconType.DBCoreNamingConvention);
+            vituiMissingIndexes = lvi.FindLast(X => X.DisplayIcon == VEDisplayIconType.Doc_MissingIndex);
+            vituiUnusedIndex = lvi.FindLast(X => X.DisplayIcon == VEDisplayIconType.Doc_UnusedIndex);
+            vituiUnusedVariable = lvi.FindLast(X => X.DisplayIcon == VEDisplayIconType.Doc_UnusedVariables);
+            vituiNamingConventions = lvi.FindLast(X => X.DisplayIcon == VEDisplayIconType.Doc_NamingConventions);
             vituiUnusedGroup = lvi.FindLast(X => X.DisplayIcon == VEDisplayIconType.DBCoreRuleCategory);
             vituiNoGroup = lvi.FindLast(X => X.DisplayIcon == VEDisplayIconType.DBCoreRuleMissingGroupBy);
             // The "no index" category is matched by the ViewIsTooCostly icon, not by an index
@@ -147,10 +147,10 @@ namespace Talmerex.VisualExpert.DocumentationV3.Reports.Html.Database.CodeReview
 
                 // The detail listings are written for every component whether or not the matching
                 // rule appeared in the summary.
-                sb.Append(vhc.CreateSchemaComponentsListing(docExporter, DataReport.MissingIndexColumns, "VED_MissingIndexes", "Missing Indexes", VEDisplayIconType.DBCoreWarningMissingIndex));
-                sb.Append(vhc.CreateSchemaComponentsListing(docExporter, DataReport.UnusedIndexColumns, "VED_UnusedIndexes", "Unused Indexes", VEDisplayIconType.DBCoreWarningUnusedIndex));
-                sb.Append(vhc.CreateSchemaComponentsListing(docExporter, DataReport.UnusedVariable, "VED_UnusedVariables", "Unused Variables", VEDisplayIconType.UnusedVariablesCategory));
-                sb.Append(vhc.CreateSchemaComponentsListing(docExporter, DataReport.PLGetIdentifiersNotFollowingNamingConventions, "VED_NamingConventions", "Naming Conventions", VEDisplayIconType.DBCoreNamingConvention));
+                sb.Append(vhc.CreateSchemaComponentsListing(docExporter, DataReport.MissingIndexColumns, "VED_MissingIndexes", "Missing Indexes", VEDisplayIconType.Doc_MissingIndex));
+                sb.Append(vhc.CreateSchemaComponentsListing(docExporter, DataReport.UnusedIndexColumns, "VED_UnusedIndexes", "Unused Indexes", VEDisplayIconType.Doc_UnusedIndex));
+                sb.Append(vhc.CreateSchemaComponentsListing(docExporter, DataReport.UnusedVariable, "VED_UnusedVariables", "Unused Variables", VEDisplayIconType.Doc_UnusedVariables));
+                sb.Append(vhc.CreateSchemaComponentsListing(docExporter, DataReport.PLGetIdentifiersNotFollowingNamingConventions, "VED_NamingConventions", "Naming Conventions", VEDisplayIconType.Doc_NamingConventions));
                 sb.Append(vhc.CreateCodeInspectionRulesListing(DataReport.CodeRulesNotFollowed));
                 sb.Append(vhc.EndHtmlPage());
             }

@@ -23,12 +23,12 @@ namespace Talmerex.VisualExpert.DocumentationV3.Reports.Html.Database.CodeReview
 
         public override VEReportType ReportTypeId
         {
-            get { return VEReportType.DatabaseReviewHTML; }
+            get { return VEReportType.DBDatabaseReviewReport; }
         }
 
         public override VEDataTemplateType DataTemplateId
         {
-            get { return VEDataTemplateType.DatabaseReview; }
+            get { return VEDataTemplateType.DBDatabaseReviewData; }
         }
 
         public virtual void SetData(VEDocNode node, VEIDocDataTemplate data)

@@ -25,12 +25,12 @@ namespace Talmerex.VisualExpert.DocumentationV3.Reports.Html.Database.CodeReview
 
         public override VEReportType ReportTypeId
         {
-            get { return VEReportType.DatabaseSchemaReviewHTML; }
+            get { return VEReportType.DBSchemaReviewReport; }
         }
 
         public override VEDataTemplateType DataTemplateId
         {
-            get { return VEDataTemplateType.DatabaseSchemaReview; }
+            get { return VEDataTemplateType.DBSchemaReviewData; }
         }
 
         public virtual void SetData(VEDocNode node, VEIDocDataTemplate data)

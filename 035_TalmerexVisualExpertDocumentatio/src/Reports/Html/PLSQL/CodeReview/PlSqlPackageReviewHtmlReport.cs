@@ -27,8 +27,8 @@ internal class PlSqlPackageReviewHtmlReport : VEHtmlReportBase, VEIReport, VEIRe
     /// </summary>
     public void SetSetting(VEDocumentationSettingBase dd) => Settings = (PlSqlPackageReviewSetting)dd;
 
-    public override VEReportType ReportTypeId => VEReportType.PLSQLPackageReview;
-    public override VEDataTemplateType DataTemplateId => VEDataTemplateType.PLSQLPackageReview;
+    public override VEReportType ReportTypeId => VEReportType.PlSqlPackageReviewReport;
+    public override VEDataTemplateType DataTemplateId => VEDataTemplateType.PlSqlPackageReviewData;
 
     /// <summary>
     /// Returns an empty instance. SetData and SetSetting have to be called again before Generate.

@@ -58,12 +58,12 @@ namespace Talmerex.VisualExpert.DocumentationV3.Reports.Html.PowerBuilder.CodeRe
         /// </summary>
         public override VEReportType ReportTypeId
         {
-            get { return VEReportType.PB_ComponentReview; }
+            get { return VEReportType.PBComponentReviewReport; }
         }
 
         public override VEDataTemplateType DataTemplateId
         {
-            get { return VEDataTemplateType.PB_ComponentReview; }
+            get { return VEDataTemplateType.PBComponentReviewData; }
         }
 
         /// <summary>
@@ -160,13 +160,13 @@ namespace Talmerex.VisualExpert.DocumentationV3.Reports.Html.PowerBuilder.CodeRe
 
                     // Each listing pairs a data collection with a section id, a title and an icon;
                     // the naming section draws on UnnamedControls.
-                    sb.Append(vecrea.CreateSchemaComponentsListing(docExporter, DataReport.LargeScripts, "VED_LargeScripts", "Large Scripts", VEDisplayIconType.LargeScripts));
+                    sb.Append(vecrea.CreateSchemaComponentsListing(docExporter, DataReport.LargeScripts, "VED_LargeScripts", "Large Scripts", VEDisplayIconType.Doc_LargeScript));
 
-                    sb.Append(vecrea.CreateSchemaComponentsListing(docExporter, DataReport.UncommentedScripts, "VED_UncommentedScripts", "Uncommented Scripts", VEDisplayIconType.UncommentedScripts));
+                    sb.Append(vecrea.CreateSchemaComponentsListing(docExporter, DataReport.UncommentedScripts, "VED_UncommentedScripts", "Uncommented Scripts", VEDisplayIconType.Doc_UncommentedScript));
 
-                    sb.Append(vecrea.CreateSchemaComponentsListing(docExporter, DataReport.EmptyMethods, "VED_EmptyMethods", "Empty Methods", VEDisplayIconType.EmptyMethods));
+                    sb.Append(vecrea.CreateSchemaComponentsListing(docExporter, DataReport.EmptyMethods, "VED_EmptyMethods", "Empty Methods", VEDisplayIconType.Doc_EmptyMethod));
 
-                    sb.Append(vecrea.CreateSchemaComponentsListing(docExporter, DataReport.UnnamedControls, "VED_NamingConventions", "Naming Conventions", VEDisplayIconType.UnnamedControls));
+                    sb.Append(vecrea.CreateSchemaComponentsListing(docExporter, DataReport.UnnamedControls, "VED_NamingConventions", "Naming Conventions", VEDisplayIconType.Doc_NamingConventions));
 
                     sb.Append(vecrea.CreateCodeInspectionRulesListing(DataReport.CodeRulesNotFollowed));
 

@@ -55,12 +55,12 @@ namespace Talmerex.VisualExpert.DocumentationV3.Reports.Html.PowerBuilder.CodeRe
         /// </summary>
         public override VisualExpert.Common.Model.VEReportType ReportTypeId
         {
-            get { return VisualExpert.Common.Model.VEReportType.PB_EventReview; }
+            get { return VisualExpert.Common.Model.VEReportType.PBEventReviewReport; }
         }
 
         public override VisualExpert.Common.Model.VEDataTemplateType DataTemplateId
         {
-            get { return VisualExpert.Common.Model.VEDataTemplateType.PB_EventReview; }
+            get { return VisualExpert.Common.Model.VEDataTemplateType.PBEventReviewData; }
         }
 
         /// <summary>

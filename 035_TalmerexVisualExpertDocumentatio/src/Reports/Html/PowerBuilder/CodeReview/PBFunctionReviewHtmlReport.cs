@@ -54,12 +54,12 @@ namespace Talmerex.VisualExpert.DocumentationV3.Reports.Html.PowerBuilder.CodeRe
         /// </summary>
         public override VisualExpert.Common.Model.VEReportType ReportTypeId
         {
-            get { return VisualExpert.Common.Model.VEReportType.PB_FunctionReview; }
+            get { return VisualExpert.Common.Model.VEReportType.PBFunctionReviewReport; }
         }
 
         public override VisualExpert.Common.Model.VEDataTemplateType DataTemplateId
         {
-            get { return VisualExpert.Common.Model.VEDataTemplateType.PB_FunctionReview; }
+            get { return VisualExpert.Common.Model.VEDataTemplateType.PBFunctionReviewData; }
         }
 
         /// <summary>

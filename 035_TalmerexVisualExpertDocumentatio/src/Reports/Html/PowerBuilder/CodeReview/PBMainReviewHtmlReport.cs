@@ -24,14 +24,14 @@ namespace Talmerex.VisualExpert.DocumentationV3.Reports.Html.PowerBuilder.CodeRe
         {
             get
             {
-                return VEReportType.Html_PowerBuilder_CodeReview;
+                return VEReportType.PBMainReviewReport;
             }
         }
         public override VEDataTemplateType DataTemplateId
         {
             get
             {
-                return VEDataTemplateType.PowerBuilder_CodeReview;
+                return VEDataTemplateType.PBMainReviewData;
             }
         }
 

@@ -55,8 +55,8 @@ internal class PBPBLsReviewHtmlReport : VEHtmlReportBase, VEIReport, VEIReportSe
         return new PBPBLsReviewHtmlReport();
     }
 
-    public override VEReportType ReportTypeId => VEReportType.PBPBLsReview;
-    public override VEDataTemplateType DataTemplateId => VEDataTemplateType.PBPBLsReview;
+    public override VEReportType ReportTypeId => VEReportType.PBPBLsReviewReport;
+    public override VEDataTemplateType DataTemplateId => VEDataTemplateType.PBPBLsReviewData;
 
     /// <summary>
     /// The whole page is built in memory and written to htmlPage in a single call at the end. If

@@ -61,7 +61,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.Database.CodeReview
         /// Shared identifier returned by Id. Other templates, such as DBColumnReviewData, are
         /// referenced through their GlobalId in the same way.
         /// </summary>
-        public static VEDataTemplateType GlobalId = VEDataTemplateType.DB_Review;
+        public static VEDataTemplateType GlobalId = VEDataTemplateType.DBComponentReviewData;
 
         public string Name
         {
@@ -78,7 +78,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.Database.CodeReview
         {
             base.LoadData(cxt);
 
-            _settings = cxt.Settings;
+            _settings = (CodeReviewDocumentationSettings)cxt.Settings;
         }
 
         private List<VEItemListing> unusedVariable;
@@ -91,7 +91,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.Database.CodeReview
             parentNode.CanBeDeleteIfNoChild = false;
             // The review node is created before any macro runs, so the filtered macros below have
             // a node to attach results to.
-            VEDocNode node = parentNode.CreateNode(item, VEReportType.DatabaseReview, false, false);
+            VEDocNode node = parentNode.CreateNode(item, VEReportType.DBComponentReviewReport, false, false);
 
             // This loads the data that ItemLocationContainers reads later. It must run before that
             // getter is first used.
@@ -113,7 +113,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.Database.CodeReview
             // The display icon decides which checks apply to this item. A path left empty means
             // that check is skipped, so each branch sets only the macros that fit its object kind.
             // An icon matched by no branch gets no checks at all.
-            if ((item.DisplayIcon == VEDisplayIconType.Column_DB || item.DisplayIcon == VEDisplayIconType.Key_DB || item.DisplayIcon == VEDisplayIconType.View_SQL || item.DisplayIcon == VEDisplayIconType.Table_MySQL))
+            if ((item.DisplayIcon == VEDisplayIconType.DB_Column || item.DisplayIcon == VEDisplayIconType.TS_Unique_Key || item.DisplayIcon == VEDisplayIconType.DB_View || item.DisplayIcon == VEDisplayIconType.DB_Table))
             {
                 pathDBGetMissingPrimaryKey = "DB_GetMissingPrimaryKey";
                 pathDBGetMissingIndex = "DB_GetMissingIndexTable";
@@ -121,14 +121,14 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.Database.CodeReview
                 pathDBGetUnused = "DB_GetUnusedTables";
             }
 
-            else if ((item.DisplayIcon == VEDisplayIconType.View_DB || item.DisplayIcon == VEDisplayIconType.View_PgSQL || item.DisplayIcon == VEDisplayIconType.View_TSQL))
+            else if ((item.DisplayIcon == VEDisplayIconType.DB_View || item.DisplayIcon == VEDisplayIconType.DB_View || item.DisplayIcon == VEDisplayIconType.DB_View))
             {
                 pathDBGetMissingIndex = "DB_GetMissingIndexView";
                 pathDBGetUnused = "DB_GetUnusedViews";
                 pathDBGetNamingCov = "TS_GetViewsNotFollowingNamingConventions";
             }
-            else if ((item.DisplayIcon == VEDisplayIconType.Procedure_DB  
-                      || item.DisplayIcon == VEDisplayIconType.Procedure_ALL || item.DisplayIcon == VEDisplayIconType.Procedure_PgSQL || item.DisplayIcon == VEDisplayIconType.Procedure_MuSQL || item.DisplayIcon == VEDisplayIconType.Procedure_COBOL))
+            else if ((item.DisplayIcon == VEDisplayIconType.DB_Procedure  
+                      || item.DisplayIcon == VEDisplayIconType.DB_Procedure || item.DisplayIcon == VEDisplayIconType.DB_Procedure || item.DisplayIcon == VEDisplayIconType.DB_Procedure || item.DisplayIcon == VEDisplayIconType.DB_Procedure))
             {
                 pathDBGetUnused = "Doc_GetUnusedProcedures";
                 pathDBGetUnCommentedScript = "Doc_GetUncommentedScriptsProcedure";
@@ -138,11 +138,11 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.Database.CodeReview
                 // This PL_ default is set first and then replaced below for Procedure_ALL. Keep
                 // the override after this line, or every procedure would get the PL_ naming check.
                 pathDBGetNamingCov = "PL_GetProceduresNotFollowingNamingConventions";     
-                if(item.DisplayIcon == VEDisplayIconType.Procedure_ALL)
+                if(item.DisplayIcon == VEDisplayIconType.DB_Procedure)
                     pathDBGetNamingCov = "TS_GetProceduresNotFollowingNamingConventions";
 
             }
-            else if (item.DisplayIcon == VEDisplayIconType.Function || item.DisplayIcon == VEDisplayIconType.Function_SQL)
+            else if (item.DisplayIcon == VEDisplayIconType.Function || item.DisplayIcon == VEDisplayIconType.DB_Function)
             {
                 pathDBGetUnused = "Doc_GetUnusedFunctions";
                 pathDBGetUnusedVariable = "PL_GetUnusedVariablesFunctions"; 
@@ -152,11 +152,11 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.Database.CodeReview
                 pathDBGetNamingCov = "PL_GetFunctionsNotFollowingNamingConventions";
                 // Function_SQL replaces the PL_ naming macro set just above with the TS_ one. Both
                 // assignments must stay in this order.
-                if(item.DisplayIcon == VEDisplayIconType.Function_SQL)
+                if(item.DisplayIcon == VEDisplayIconType.DB_Function)
                     pathDBGetNamingCov = "TS_GetFunctionsNotFollowingNamingConventions";
 
             }
-            else if (item.DisplayIcon == VEDisplayIconType.Trigger || item.DisplayIcon == VEDisplayIconType.Trigger_PostgreSQL || item.DisplayIcon == VEDisplayIconType.Trigger_DB)
+            else if (item.DisplayIcon == VEDisplayIconType.Trigger || item.DisplayIcon == VEDisplayIconType.DB_Trigger || item.DisplayIcon == VEDisplayIconType.DB_Trigger)
             {
                 pathDBGetUnused = "Doc_GetUnusedTriggers";
                 pathDBGetUnusedVariable = "PL_GetUnusedVariablesTriggers";
@@ -166,18 +166,18 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.Database.CodeReview
                 pathDBGetNamingCov = "PL_GetTriggersNotFollowingNamingConventions";
                 // Trigger_PostgreSQL replaces the PL_ naming macro with the TS_ one, so the
                 // default line must run before this one.
-                if (item.DisplayIcon == VEDisplayIconType.Trigger_PostgreSQL)
+                if (item.DisplayIcon == VEDisplayIconType.DB_Trigger)
                     pathDBGetNamingCov = "TS_GetTriggersNotFollowingNamingConventions";
 
             }
-            else if (item.DisplayIcon == VEDisplayIconType.Sequence || item.DisplayIcon == VEDisplayIconType.Sequence_PostgreSql)
+            else if (item.DisplayIcon == VEDisplayIconType.DB_Sequence || item.DisplayIcon == VEDisplayIconType.DB_Sequence)
             {
                 pathDBGetUnused = "Doc_GetUnusedSequences";                
                 pathDBGetCodeSize = "Doc_GetLargeScriptsSequence";                
                 pathDBGetUnCommentedScript = "Doc_GetUncommentedScriptsSequence";                
                 pathDBGetNamingCov = "TS_GetSequencesNotFollowingNamingConventions";
             }
-            else if (item.DisplayIcon == VEDisplayIconType.PK_DB || item.DisplayIcon == VEDisplayIconType.Domain_PgSQL)
+            else if (item.DisplayIcon == VEDisplayIconType.TS_Primary_Key || item.DisplayIcon == VEDisplayIconType.DB_Type)
             {
                 pathDBGetUnused = "Doc_GetUnusedTypes";
                 pathDBGetUnCommentedScript = "Doc_GetUncommentedScriptsType";
@@ -196,7 +196,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.Database.CodeReview
                 {
                     // Each issue found becomes a bare VEItemUI that carries only an icon and a
                     // display name. The order of result follows the order of these checks.
-                    VEItemUI uiDBMissingPrimaryKey = new VEItemUI() { DisplayIcon = VEDisplayIconType.MissingPrimaryKey_DB_EPack };
+                    VEItemUI uiDBMissingPrimaryKey = new VEItemUI() { DisplayIcon = VEDisplayIconType.Doc_MissingPrimaryKey };
                     uiDBMissingPrimaryKey.Name = VEItemList.GetComponentReviewFromDisplayIcon(uiDBMissingPrimaryKey.DisplayIcon, false);
                     result.Add(uiDBMissingPrimaryKey);
                 }
@@ -207,7 +207,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.Database.CodeReview
                 listing = GetData<VEItemListing>(pathDBGetMissingIndex, parentNode.Item);
                 if (listing.Exists(X => X.ItemId == item.HierarchyId))
                 {
-                    VEItemUI uiDBGetMissingIndex = new VEItemUI() { DisplayIcon = VEDisplayIconType.MissingIndexTable_DB_EPack };
+                    VEItemUI uiDBGetMissingIndex = new VEItemUI() { DisplayIcon = VEDisplayIconType.Doc_MissingIndex };
                     uiDBGetMissingIndex.Name = VEItemList.GetComponentReviewFromDisplayIcon(uiDBGetMissingIndex.DisplayIcon, false);
                     result.Add(uiDBGetMissingIndex);
                 }
@@ -218,7 +218,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.Database.CodeReview
                 listing = GetData<VEItemListing>(pathDBGetUnusedIndexTable, parentNode.Item);
                 if (listing.Exists(X => X.ItemId == item.HierarchyId))
                 {
-                    VEItemUI uiDBGetUnusedIndexTable = new VEItemUI() { DisplayIcon = VEDisplayIconType.UnusedIndexTable_DB_EPack };
+                    VEItemUI uiDBGetUnusedIndexTable = new VEItemUI() { DisplayIcon = VEDisplayIconType.Doc_UnusedIndex };
                     uiDBGetUnusedIndexTable.Name = VEItemList.GetComponentReviewFromDisplayIcon(uiDBGetUnusedIndexTable.DisplayIcon, false);
                     result.Add(uiDBGetUnusedIndexTable);
                 }
@@ -229,7 +229,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.Database.CodeReview
                 listing = GetData<VEItemListing>(pathDBGetUnused, parentNode.Item);
                 if (listing.Exists(X => X.ItemId == item.HierarchyId))
                 {
-                    VEItemUI uiDBUnused = new VEItemUI() { DisplayIcon = VEDisplayIconType.UnusedCode_EPack };
+                    VEItemUI uiDBUnused = new VEItemUI() { DisplayIcon = VEDisplayIconType.Doc_UnusedComponent };
                     uiDBUnused.Name = VEItemList.GetComponentReviewFromDisplayIcon(uiDBUnused.DisplayIcon, false);
                     result.Add(uiDBUnused);
                 }                
@@ -245,7 +245,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.Database.CodeReview
                 listing = GetData<VEItemListing>(pathDBGetUnusedVariable, ui);
                 if (listing.Exists(X => X.ItemId == item.HierarchyId))
                 {
-                    VEItemUI uiDBGetUnusedVariable = new VEItemUI()  { DisplayIcon = VEDisplayIconType.UnusedVariable_EPack };
+                    VEItemUI uiDBGetUnusedVariable = new VEItemUI()  { DisplayIcon = VEDisplayIconType.Doc_UnusedVariables };
                     uiDBGetUnusedVariable.Name = VEItemList.GetComponentReviewFromDisplayIcon(uiDBGetUnusedVariable.DisplayIcon, false);
                     result.Add(uiDBGetUnusedVariable);
                 }
@@ -259,7 +259,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.Database.CodeReview
                 {
                     // The code-size, uncommented and empty checks pass true as the second argument
                     // to GetComponentReviewFromDisplayIcon. The other checks pass false.
-                    VEItemUI uiDBGetCodeSize = new VEItemUI() { DisplayIcon = VEDisplayIconType.Code_size_EPack };
+                    VEItemUI uiDBGetCodeSize = new VEItemUI() { DisplayIcon = VEDisplayIconType.Doc_LargeScript };
                     uiDBGetCodeSize.Name = VEItemList.GetComponentReviewFromDisplayIcon(uiDBGetCodeSize.DisplayIcon, true);
                     result.Add(uiDBGetCodeSize);
                 }                
@@ -270,7 +270,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.Database.CodeReview
                 listing = GetData<VEItemListing>(pathDBGetUnCommentedScript, parentNode.Item);
                 if (listing.Exists(X => X.ItemId == item.HierarchyId))
                 {
-                    VEItemUI uiDBGetUnCommentedScript = new VEItemUI()  { DisplayIcon = VEDisplayIconType.Uncommented_code_EPack };
+                    VEItemUI uiDBGetUnCommentedScript = new VEItemUI()  { DisplayIcon = VEDisplayIconType.Doc_UncommentedScript };
                     uiDBGetUnCommentedScript.Name = VEItemList.GetComponentReviewFromDisplayIcon(uiDBGetUnCommentedScript.DisplayIcon, true);
                     result.Add(uiDBGetUnCommentedScript);
                 }                
@@ -281,7 +281,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.Database.CodeReview
                 listing = GetData<VEItemListing>(pathDBEmpty, parentNode.Item);
                 if (listing.Exists(X => X.ItemId == item.HierarchyId))
                 {
-                    VEItemUI uiDBEmpty = new VEItemUI() { DisplayIcon = VEDisplayIconType.EmptyCode_EPack };
+                    VEItemUI uiDBEmpty = new VEItemUI() { DisplayIcon = VEDisplayIconType.Doc_EmptyMethod };
                     uiDBEmpty.Name = VEItemList.GetComponentReviewFromDisplayIcon(uiDBEmpty.DisplayIcon, true);
                     result.Add(uiDBEmpty);
                 }                
@@ -292,7 +292,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.Database.CodeReview
                 listing = GetData<VEItemListing>(pathDBGetNamingCov, parentNode.Item);
                 if (listing.Exists(X => X.ItemId == item.HierarchyId))
                 {
-                    VEItemUI uiDBGetNamingCov = new VEItemUI() { DisplayIcon = VEDisplayIconType.NamingConvention_EPack };
+                    VEItemUI uiDBGetNamingCov = new VEItemUI() { DisplayIcon = VEDisplayIconType.Doc_NamingConventions };
                     uiDBGetNamingCov.Name = VEItemList.GetComponentReviewFromDisplayIcon(uiDBGetNamingCov.DisplayIcon, false);
                     result.Add(uiDBGetNamingCov);
                 }

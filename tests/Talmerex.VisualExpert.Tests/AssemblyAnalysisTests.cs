@@ -1,0 +1,51 @@
+using Talmerex.VisualExpert.Common;
+using Talmerex.VisualExpert.Common.Model;
+using Talmerex.VisualExpert.ParserManagerV2.CSharp;
+using Talmerex.VisualExpert.ParserV2.Model;
+using Xunit;
+
+namespace Talmerex.VisualExpert.Tests
+{
+    /// <summary>Analysed by the test below: a class whose method calls another.</summary>
+    public class AnalysedCalculator
+    {
+        public int Total(int a, int b) => Add(a, b);
+        private static int Add(int a, int b) => a + b;
+    }
+
+    // Job 2: a .NET assembly is analysed into items and links (CSharpParser -> AssemblyParser -> VECSharpItemsGenerator) and recorded through DB2.
+    public class AssemblyAnalysisTests
+    {
+        private sealed class Progress : IVEProgressInformationReporter
+        {
+            public IVEProgress Primary { get; } = new VEProgressInfo();
+            public IVEProgress Secondary { get; } = new VEProgressInfo();
+            public List<VEProgressInformation> Infos { get; } = new List<VEProgressInformation>();
+            public string ProjectName => "test";
+            public bool IsAnalyse => true;
+            public void AddInfo(VEProgressInformation info) => Infos.Add(info);
+        }
+
+        [Fact]
+        public void BuiltAssemblyIsRecordedAsItemsAndLinks()
+        {
+            var provider = new RecordingProvider();
+            var root = new VECSharpItem { Name = "App", ParserId = "App", HierarchyId = "/1/" };
+            var virtualRoot = new VECSharpItem { Name = "Virtual Items", ParserId = "App|VirtualItems", HierarchyId = "/1/0/" };
+            var csharp = new CSharpSetup { ApplicationRootBase = root, VirtualItemRootNode = virtualRoot };
+            var setup = new AnalyzeSetup(root, new List<VELanguage> { VELanguage.CSharp }, default, csharp, null, null, null, new CommonSetup(), null, new Progress());
+            // The built assembly alone: Mono.Cecil 0.9 reads only Windows PDBs, and this build writes a portable one.
+            string folder = Directory.CreateTempSubdirectory().FullName;
+            string assemblyPath = Path.Combine(folder, Path.GetFileName(typeof(AnalysedCalculator).Assembly.Location));
+            File.Copy(typeof(AnalysedCalculator).Assembly.Location, assemblyPath);
+            var location = new VESourceCodeParserLocation(VELanguage.CSharp, 1, default,
+                new Dictionary<VEAttributeType, object> { [VEAttributeType.PhysicalFullPath] = assemblyPath });
+
+            new CSharpParser(provider, setup).Run(new List<VESourceCodeParserLocation> { location }, setup);
+
+            Assert.True(provider.Items.Any(i => i.Name == "AnalysedCalculator"), string.Join("\n", provider.Log));
+            Assert.Contains(provider.Items, i => i.Name != null && i.Name.StartsWith("Total"));
+            Assert.NotEmpty(provider.Links);
+        }
+    }
+}

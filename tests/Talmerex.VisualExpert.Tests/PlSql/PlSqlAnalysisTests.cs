@@ -1,0 +1,148 @@
+using System.Diagnostics;
+using Talmerex.VisualExpert.Common;
+using Talmerex.VisualExpert.Common.Model;
+using Talmerex.VisualExpert.Common.Model.DB;
+using Talmerex.VisualExpert.Common.Parser;
+using Talmerex.VisualExpert.ParserManagerV2;
+using Talmerex.VisualExpert.ParserV2;
+using Talmerex.VisualExpert.ParserV2.Model;
+using Xunit;
+
+namespace Talmerex.VisualExpert.Tests.PlSql
+{
+    /// <summary>
+    /// PL/SQL sources analysed by the language driver CommonParser runs for them (PlSqlParser →
+    /// PLSQLALLV1Lexer/PLSQLALLV1Parser.start), with the built-in PL/SQL types the engine loads.
+    /// </summary>
+    public class PlSqlAnalysisTests
+    {
+        private sealed class NoDb : IVEDBManagerV2
+        {
+            public int RecordCodeSourceExtracted(string source, int extractedCodeSourceID) { return extractedCodeSourceID; }
+            public void Record(List<VEParserItemBase> allItems) { }
+            public void Record(VEDataContainer container) { }
+            public void Record(List<VEDataContainer> containers) { }
+            public void Record(List<VEParserItemBase> virtualItems, List<VEParserLinkBase> links) { }
+            public void Record(List<VEParserLinkBase> links) { }
+            public void Record(List<VEDBItem> items) { }
+            public void Record(List<VEDBLink> links) { }
+            public void Record(List<VEDBAttribute> attributes) { }
+            public void Record(List<VEDBItem> virtualItems, List<VEDBLink> links) { }
+        }
+
+        private sealed class Provider : IVEProvider
+        {
+            public readonly List<string> Warnings = new List<string>();
+            public IVEDBManager DB => null;
+            public IVEDBManagerV2 DB2 { get; } = new NoDb();
+            public void WriteLog(string title, string message, TraceLevel severity, Exception ex)
+            {
+                if (severity <= TraceLevel.Warning)
+                    Warnings.Add(title + ": " + message);
+            }
+        }
+
+        private sealed class Sources : ISourceCodeProvider
+        {
+            private readonly Dictionary<int, string> texts;
+            public Sources(Dictionary<int, string> texts) { this.texts = texts; }
+            public string GetSourceCode(VESourceCodeParserLocation location) { return texts[location.SourceCodeExtractedId]; }
+        }
+
+        private sealed class Progress : IVEProgressInformationReporter
+        {
+            public IVEProgress Primary { get; } = new VEProgressInfo();
+            public IVEProgress Secondary { get; } = new VEProgressInfo();
+            public List<VEProgressInformation> Infos { get; } = new List<VEProgressInformation>();
+            public string ProjectName => "test";
+            public bool IsAnalyse => true;
+            public void AddInfo(VEProgressInformation info) { Infos.Add(info); }
+        }
+
+        /// <summary>Runs the PL/SQL driver on one source; returns the items it found, by type and name.</summary>
+        private static List<string> Analyse(string source, out Provider provider)
+        {
+            provider = new Provider();
+            var root = new VESqlServerItem { Name = "Application", ParserId = "APP", Type = VEItemType.RootFile };
+            var servers = new VESqlServerItem { Name = "Database Servers", ParserId = "Database Servers", Type = VEItemType.TS_Server };
+            root.Children.Add(servers.ParserId, servers);
+            var oracle = new OracleSetup
+            {
+                Server = "<No Server>", Database = "<No Database>", Scheme = "<No Schema>",
+                ServerRootNode = servers,
+                SystemTypes = new VEParserManagerV2(provider).GetRootBuiltInType(VELanguage.Pl_Sql, new Version(11, 2))
+            };
+            var location = new VESourceCodeParserLocation(VELanguage.Pl_Sql, 1);
+            var setup = new AnalyzeSetup(root, new List<VELanguage> { VELanguage.Pl_Sql }, TaskManagers.Sequential,
+                new CSharpSetup(), new SqlServerSetup(), new PowerBuilderSetup(), oracle, new CommonSetup(),
+                new Sources(new Dictionary<int, string> { { 1, source } }), new Progress());
+
+            var data = (PlSqlParserGlobalData)new PlSqlParser(provider, setup).Run(new List<VESourceCodeParserLocation> { location }, setup);
+
+            var found = new List<string>();
+            var seen = new HashSet<VEParserItemBase>();
+            void Walk(VEParserItemBase item)
+            {
+                if (item == null || !seen.Add(item))
+                    return;
+                found.Add(item.Type + " " + (item.Name ?? "").ToUpperInvariant());
+                foreach (var child in item.Children.Values)
+                    Walk(child);
+            }
+            Walk(data.GlobalApplication);
+            return found;
+        }
+
+        [Fact(Skip = "open: the driver does not yet yield the expected items and links on the restored predictions (issues 4/5)")]
+        public void PackageSpecBodyAndTriggerYieldTheirItems()
+        {
+            const string source =
+                "CREATE OR REPLACE PACKAGE emp_pkg AS\n" +
+                "  CURSOR c_emp IS SELECT empno, ename FROM emp WHERE deptno = 10;\n" +
+                "  PROCEDURE raise_salary(p_empno IN NUMBER, p_pct IN NUMBER);\n" +
+                "  FUNCTION get_name(p_empno NUMBER) RETURN VARCHAR2;\n" +
+                "END emp_pkg;\n/\n" +
+                "CREATE OR REPLACE PACKAGE BODY emp_pkg AS\n" +
+                "  PROCEDURE raise_salary(p_empno IN NUMBER, p_pct IN NUMBER) IS\n" +
+                "  BEGIN\n" +
+                "    UPDATE emp SET sal = sal * (1 + p_pct / 100) WHERE empno = p_empno;\n" +
+                "    INSERT INTO audit_log (empno, action) VALUES (p_empno, 'RAISE');\n" +
+                "    log_pkg.write_log('raised');\n" +
+                "  END raise_salary;\n" +
+                "  FUNCTION get_name(p_empno NUMBER) RETURN VARCHAR2 IS\n" +
+                "    v_name VARCHAR2(30);\n" +
+                "  BEGIN\n" +
+                "    SELECT ename INTO v_name FROM emp WHERE empno = p_empno;\n" +
+                "    RETURN v_name;\n" +
+                "  END get_name;\n" +
+                "END emp_pkg;\n/\n" +
+                "CREATE OR REPLACE TRIGGER emp_trg BEFORE INSERT ON emp FOR EACH ROW\n" +
+                "BEGIN\n" +
+                "  emp_pkg.raise_salary(:NEW.empno, 5);\n" +
+                "END;\n/\n";
+
+            List<string> items = Analyse(source, out Provider provider);
+
+            Assert.Empty(provider.Warnings);
+            Assert.Contains(items, i => i.EndsWith(" EMP_PKG"));
+            Assert.Contains(items, i => i.EndsWith(" C_EMP"));
+            Assert.Contains(items, i => i.EndsWith(" RAISE_SALARY"));
+            Assert.Contains(items, i => i.EndsWith(" GET_NAME"));
+            Assert.Contains(items, i => i.EndsWith(" EMP_TRG"));
+            // the UPDATE, INSERT and SELECT of the body are statement items of their procedures
+            Assert.True(items.Count(i => i.StartsWith("PLSQL_Statement")) >= 3);
+        }
+
+        [Fact(Skip = "open: after the error the parser's recovery does not resume at the next object (FOLLOW sets are derived, see tools/antlr-restore/plsql/README.md)")]
+        public void ASyntaxErrorIsReportedAndTheNextObjectStillParses()
+        {
+            List<string> items = Analyse(
+                "CREATE OR REPLACE PROCEDURE broken IS\nBEGIN\n  x := := 1;\nEND;\n/\n" +
+                "CREATE OR REPLACE PROCEDURE after_error IS\nBEGIN\n  DELETE FROM tmp_emp;\nEND;\n/\n",
+                out Provider provider);
+
+            Assert.Contains(provider.Warnings, w => w.Contains("Parser Error"));
+            Assert.Contains(items, i => i.EndsWith(" AFTER_ERROR"));
+        }
+    }
+}
