@@ -611,7 +611,7 @@ and veitem.VeItemType_Id In ({vtypes})";
             if (this.Engine.LicenseManager.CurrentAILicenseInfo == null)
             {
                 string message = GetResourceManager().GetString("VEM_AI_LicenseNotFound");
-                throw new VECustomException(message, ExceptionType.NO_VEAI_SLOT_AVAILABLE);
+                throw new VECustomException(message, ExceptionType.NoAILicense);
             }
             request.VEAILicenseId = this.Engine.LicenseManager.CurrentAILicenseInfo.AILicenseId;
             request.VEAIRepositoryId = this.Engine.LicenseManager.AIRepositoryId;
@@ -630,16 +630,16 @@ and veitem.VeItemType_Id In ({vtypes})";
             switch (VEUserLanguage.CurrentLanguage)
             {
                 case UserLanguage.EN:
-                    request.UserLanguage = VEAILanguage.English;
+                    request.UserLanguage = VEAILanguage.EN;
                     break;
                 case UserLanguage.FR:
-                    request.UserLanguage = VEAILanguage.French;
+                    request.UserLanguage = VEAILanguage.FR;
                     break;
                 case UserLanguage.ES:
-                    request.UserLanguage = VEAILanguage.Spanish;
+                    request.UserLanguage = VEAILanguage.ES;
                     break;
                 case UserLanguage.JA:
-                    request.UserLanguage = VEAILanguage.Japanese;
+                    request.UserLanguage = VEAILanguage.JA;
                     break;
             }
 
@@ -694,7 +694,7 @@ and veitem.VeItemType_Id In ({vtypes})";
                         contentRequest.ProjectId = this.Engine.CurrentProject.Id.ToString();
                         contentRequest.FileName = filename + ".txt";
                         contentRequest.FileContent = bytes;
-                        contentRequest.Purpose = VEAIPurpose.AssistanceResponsesFineTuningDataset;
+                        contentRequest.Purpose = VEAIPurpose.FINE_TUNE;
                         contentRequest.AnalyseId = this.AnalyseId;
                         contentRequest.ProjectName = veitem.Name;
                         lock (listRequests)
@@ -751,7 +751,7 @@ and veitem.VeItemType_Id In ({vtypes})";
                 // Only explanations and unit tests are stored as item custom data. Every other
                 // macro type maps to NotDefined and is skipped.
                 var customdatatype = this.GetItemCustomDataType(macroType);
-                if (customdatatype != VEItemCustomDataType.NotDefined && output != null)
+                if (customdatatype != VEItemCustomDataType.None && output != null)
                 {
                     var customdata = new VEItemAICustomData { Description = output.Description };
                     // The item hash is recomputed before storing, so the saved data matches the
@@ -778,11 +778,11 @@ and veitem.VeItemType_Id In ({vtypes})";
             switch (aiMacroType)
             {
                 case VEAIMacroType.Explain:
-                    return VEItemCustomDataType.AIExplanation;
+                    return VEItemCustomDataType.AI_ExplainLogic;
                 case VEAIMacroType.UnitTest:
                     return VEItemCustomDataType.AIUnitTest;
                 default:
-                    return VEItemCustomDataType.NotDefined;
+                    return VEItemCustomDataType.None;
             }
         }
 
@@ -1043,7 +1043,7 @@ and veitem.VeItemType_Id In ({vtypes})";
             }
             if (veitem.DisplayIcon.ToString().StartsWith("TS", StringComparison.InvariantCultureIgnoreCase))
             {
-                return VEAISourceCodeLanguage.TransactSQL;
+                return VEAISourceCodeLanguage.SqlServer;
             }
             if (veitem.DisplayIcon.ToString().StartsWith("PB", StringComparison.InvariantCultureIgnoreCase))
             {
@@ -1051,11 +1051,11 @@ and veitem.VeItemType_Id In ({vtypes})";
             }
             if (veitem.DisplayIcon.ToString().StartsWith("SQL", StringComparison.InvariantCultureIgnoreCase))
             {
-                return VEAISourceCodeLanguage.Generic;
+                return VEAISourceCodeLanguage.GenericSQL;
             }
             if (veitem.DisplayIcon.ToString().StartsWith("Generic", StringComparison.InvariantCultureIgnoreCase))
             {
-                return VEAISourceCodeLanguage.Generic;
+                return VEAISourceCodeLanguage.GenericSQL;
             }
             return VEAISourceCodeLanguage.Unknown;
         }
@@ -1162,7 +1162,7 @@ and veitem.VeItemType_Id In ({vtypes})";
                 var error = response.Item2;
                 // An unknown error produces an item with an empty name and no type, using the
                 // load-more template. Any other error code produces a visible "Error" item.
-                if (error.ErrorCode == VEAIErrorCode.UNKNOWN_ERROR_OCCURED.ToString())
+                if (error.ErrorCode == VEAIErrorCode.INTERNAL_ERROR.ToString())
                 {
                     item = new VEItemUI()
                     {
@@ -1172,8 +1172,8 @@ and veitem.VeItemType_Id In ({vtypes})";
                         ToolTip = error.ErrorMessage,
                         Type = VEItemType.None,
                         DisplayIcon = VEDisplayIconType.None,
-                        TemplateOption = VEItemTemplateOptions.File_DoNotExpand,
-                        ItemNodeType = ItemNodeType.TemplateLoadMoreOnDemand,
+                        TemplateOption = VEItemTemplateOptions.None,
+                        ItemNodeType = ItemNodeType.LoadMoreResult,
                     };
 
                 }
@@ -1187,7 +1187,7 @@ and veitem.VeItemType_Id In ({vtypes})";
                         ToolTip = error.ErrorMessage,
                         Type = VEItemType.Error,
                         DisplayIcon = VEDisplayIconType.Error,
-                        TemplateOption = VEItemTemplateOptions.Error_NoMacro,
+                        TemplateOption = VEItemTemplateOptions.None,
                     };
                 }
 
@@ -1250,7 +1250,7 @@ and veitem.VeItemType_Id In ({vtypes})";
                     }
                     else if (type.StartsWith("SQL"))
                     {
-                        vELanguage = VELanguage.Generic;
+                        vELanguage = VELanguage.GenericSQL;
                     }
                     else if (vELanguage == VELanguage.Unknown)
                     {

@@ -44,25 +44,25 @@ namespace Talmerex.VisualExpert.Macros
         {
             #region AllTables
 
-            AllTables.Add(VEItemType.SQLServer_Table);
+            AllTables.Add(VEItemType.TS_Table);
             AllTables.Add(VEItemType.PL_Table);
             AllTables.Add(VEItemType.GenericTable);
-            AllTables.Add(VEItemType.Sybase_Table);
+            AllTables.Add(VEItemType.TS_Table);
 
             #endregion AllTables
 
             #region AllColumns
 
-            AllColumns.Add(VEItemType.SQLServer_Column);
+            AllColumns.Add(VEItemType.TS_Column);
             AllColumns.Add(VEItemType.PL_Column);
             AllColumns.Add(VEItemType.GenericColumn);
-            AllColumns.Add(VEItemType.Sybase_Column);
+            AllColumns.Add(VEItemType.TS_Column);
 
             #endregion AllColumns
 
             #region AllViews
 
-            AllViews.Add(VEItemType.SQLServer_View);
+            AllViews.Add(VEItemType.TS_View);
             AllViews.Add(VEItemType.PlsqlView);
             AllViews.Add(VEItemType.DB_View);
 
@@ -70,7 +70,7 @@ namespace Talmerex.VisualExpert.Macros
 
             #region AllTriggers
 
-            AllTriggers.Add(VEItemType.SQLServer_Trigger);
+            AllTriggers.Add(VEItemType.TS_Trigger);
             AllTriggers.Add(VEItemType.PL_Trigger);
             AllTriggers.Add(VEItemType.DB_Trigger);
 
@@ -80,18 +80,18 @@ namespace Talmerex.VisualExpert.Macros
 
             // Oracle_PackageProcedure is counted as a procedure too, so package members pass
             // IsProcedure.
-            AllProcedures.Add(VEItemType.SQLServer_Procedure);
+            AllProcedures.Add(VEItemType.TS_Procedure);
             AllProcedures.Add(VEItemType.PL_Procedure);
-            AllProcedures.Add(VEItemType.Oracle_PackageProcedure);
+            AllProcedures.Add(VEItemType.PL_Procedure);
             AllProcedures.Add(VEItemType.DB_Procedure);
 
             #endregion AllProcedures
 
             #region AllParameters
 
-            AllParameters.Add(VEItemType.SQLServer_Parameter);
-            AllParameters.Add(VEItemType.Oracle_Argument);
-            AllParameters.Add(VEItemType.Sybase_Parameter);
+            AllParameters.Add(VEItemType.TS_Parameter);
+            AllParameters.Add(VEItemType.PL_Parameter);
+            AllParameters.Add(VEItemType.TS_Parameter);
             AllParameters.Add(VEItemType.GenericParameter);
 
             #endregion AllParameters
@@ -111,13 +111,13 @@ namespace Talmerex.VisualExpert.Macros
             #region AllIndexs
 
             AllIndexs.Add(VEItemType.PL_Index);
-            AllIndexs.Add(VEItemType.Sybase_Index);
+            AllIndexs.Add(VEItemType.TS_Index);
 
             #endregion AllIndexs
 
             #region AllSynonyms
 
-            AllSynonyms.Add(VEItemType.Sybase_Synonym);
+            AllSynonyms.Add(VEItemType.TS_Synonym);
             AllSynonyms.Add(VEItemType.PL_Synonym);
 
             #endregion AllSynonyms
@@ -133,25 +133,25 @@ namespace Talmerex.VisualExpert.Macros
 
             #region AllFunctions
 
-            AllFunctions.Add(VEItemType.Oracle_UserDefinedFunction);
-            AllFunctions.Add(VEItemType.Sybase_Function);
+            AllFunctions.Add(VEItemType.PL_Function);
+            AllFunctions.Add(VEItemType.TS_Function);
             AllFunctions.Add(VEItemType.Db2_ScalarFunction);
-            AllFunctions.Add(VEItemType.SQLServer_TableFunction);
-            AllFunctions.Add(VEItemType.SQLServer_ScalarFunction);
+            AllFunctions.Add(VEItemType.TS_Function);
+            AllFunctions.Add(VEItemType.SqlServerScalarFunction);
 
             #endregion AllFunctions
 
             #region AllSequences
 
             AllSequences.Add(VEItemType.PL_Sequence);
-            AllSequences.Add(VEItemType.Sybase_Sequence);
+            AllSequences.Add(VEItemType.TS_Sequence);
 
             #endregion AllSequences
 
             #region AllTypes
 
             AllTypes.Add(VEItemType.Oracle_VarrayType);
-            AllTypes.Add(VEItemType.Oracle_NestedTable);
+            AllTypes.Add(VEItemType.PL_TableType);
             AllTypes.Add(VEItemType.Sybase_GenericType);
 
             #endregion AllTypes
@@ -289,7 +289,7 @@ namespace Talmerex.VisualExpert.Macros
         {
             // Works on a copy so the removal does not alter the shared AllFunctions list.
             List<VEItemType> types = AllFunctions.ToList();
-            types.Remove(VEItemType.Oracle_UserDefinedFunction);
+            types.Remove(VEItemType.PL_Function);
             return types;
         }
 

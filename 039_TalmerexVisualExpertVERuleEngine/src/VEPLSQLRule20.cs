@@ -117,7 +117,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
                                     // Backward is decided by line alone. A label on a lower line
                                     // than the GOTO counts, for example a label on line 5 reached
                                     // from line 10. A label on the same line is not linked.
-                                    if (label != null && label.Type == VEItemType.Label &&
+                                    if (label != null && label.Type == VEItemType.PlsqlBlock &&
                                         link.LineNumber > label.LineNumber)
                                     {
                                         VECodeRuleHelper.CreateCodeRuleLink(label, searchMatch, true);

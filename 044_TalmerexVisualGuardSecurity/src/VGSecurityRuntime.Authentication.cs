@@ -102,6 +102,9 @@ namespace Talmerex.VisualGuard.Security
         public VGAuthenticationState Authenticate(VGICredential credential)
         {
             VGArgumentValidation.CheckForNullReference(credential, "credential");
+            // The identity modules the repository records are loaded (once, then from the cache)
+            // before one of them authenticates.
+            ModuleManager.LoadAllModule(false);
 
             VGAuthenticationRequest request = new VGAuthenticationRequest(credential, _applicationId);
             VGAuthentificationCraftResponse craftResponse = CraftSystem.Authentication(request);
@@ -152,6 +155,7 @@ namespace Talmerex.VisualGuard.Security
         /// <summary>Checks a user name and password without opening a session.</summary>
         public VGAuthenticationState ValidateUser(string username, string password)
         {
+            ModuleManager.LoadAllModule(false);
             VGAuthenticationRequest request = new VGAuthenticationRequest(new VGNamePasswordCredential(username, password), _applicationId);
             VGAuthentificationCraftResponse craftResponse = CraftSystem.Authentication(request);
             return new VGAuthenticationResponse(craftResponse);
@@ -323,7 +327,7 @@ namespace Talmerex.VisualGuard.Security
             if (!_enabled)
                 return;
             CheckContext(true);
-            VGIApplicationInformation app = CraftSystem.GetApplication(_applicationId, false);
+            VGIApplicationInformation app = CraftSystem.GetApplication(_applicationId, true);
             VGIExecutionEngine engine = VGExecutionEngineProvider.Current.InitializeExecutionEngine(app.FrameworkType, _principal, VGSecurityManager.OnSecurityError, VGSecurityManager.AllowAutomaticInterception, false);
             engine.SetSecurity(target, type);
         }

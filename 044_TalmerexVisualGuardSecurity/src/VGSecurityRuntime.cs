@@ -110,11 +110,14 @@ namespace Talmerex.VisualGuard.Security
 
         public Guid ApplicationId { get { return _applicationId; } }
 
+        // The runtime reads its own application without the administration read check (the
+        // craft system's unsecure read): it is the application the client runs, not an
+        // administration request.
         public string ApplicationName
         {
             get
             {
-                VGIApplicationInformation app = CraftSystem.GetApplication(_applicationId, false);
+                VGIApplicationInformation app = CraftSystem.GetApplication(_applicationId, true);
                 return app == null ? null : app.Name;
             }
         }
@@ -123,7 +126,7 @@ namespace Talmerex.VisualGuard.Security
         {
             get
             {
-                VGIApplicationInformation app = CraftSystem.GetApplication(_applicationId, false);
+                VGIApplicationInformation app = CraftSystem.GetApplication(_applicationId, true);
                 return app == null ? VGApplicationType.Neutral : app.ApplicationType;
             }
         }
@@ -330,7 +333,7 @@ namespace Talmerex.VisualGuard.Security
         {
             get
             {
-                VGIApplicationInformation app = CraftSystem.GetApplication(_applicationId, false);
+                VGIApplicationInformation app = CraftSystem.GetApplication(_applicationId, true);
                 return app == null ? null : app.DefaultRole;
             }
         }

@@ -129,7 +129,9 @@ namespace Microsoft.Data.SqlClient
                         while (r.Read()) destColumns.Add(r.GetString(0));
                 }
                 if (destColumns.Count == 0)
-                    throw SqlException.Create(208, 16, $"Cannot access destination table '{DestinationTableName}'.");
+                    // As SqlClient: the server's error on reading the table's metadata, wrapped.
+                    throw new InvalidOperationException($"Cannot access destination table '{DestinationTableName}'.",
+                        SqlException.Create(208, 16, $"Invalid object name '{DestinationTableName}'."));
 
                 // pairs of (source ordinal, destination column)
                 var map = new List<(int Source, string Dest)>();

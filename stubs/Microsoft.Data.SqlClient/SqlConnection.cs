@@ -95,7 +95,9 @@ namespace Microsoft.Data.SqlClient
             EnsureOpen();
             if (CurrentTransaction != null)
                 throw new InvalidOperationException("SqlConnection does not support parallel transactions.");
-            var t = inner.BeginTransaction();
+            // Deferred, as SQL Server takes its locks: a transaction that has written nothing yet doesn't
+            // block another connection's writes (VEMasterDatabaseSetup.Migrate updates Projects on a second connection).
+            var t = inner.BeginTransaction(deferred: true);
             CurrentTransaction = new SqlTransaction(this, t, iso);
             return CurrentTransaction;
         }

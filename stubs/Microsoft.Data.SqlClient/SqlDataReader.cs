@@ -122,7 +122,8 @@ namespace Microsoft.Data.SqlClient
             string t;
             try { t = Cur.GetDataTypeName(ordinal); }
             catch (Exception) { return null; }
-            if (string.IsNullOrEmpty(t)) return null;
+            if (string.IsNullOrEmpty(t) || IsStorageClass(t))
+                return DateFunctionColumn.IsMatch(Cur.GetName(ordinal)) ? "datetime" : null; // SELECT GETUTCDATE() and the like
             int p = t.IndexOf('(');
             if (p >= 0) t = t.Substring(0, p);
             t = t.Trim().ToLowerInvariant();
@@ -130,6 +131,24 @@ namespace Microsoft.Data.SqlClient
             {
                 case "integer": case "real": case "text": case "blob": return null; // SQLite storage classes: an expression
                 default: return t;
+            }
+        }
+
+        private static readonly System.Text.RegularExpressions.Regex DateFunctionColumn =
+            new System.Text.RegularExpressions.Regex(@"^\s*(getdate|getutcdate|sysdatetime|sysutcdatetime)\s*\(\s*\)\s*$", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+
+        private static readonly System.Text.RegularExpressions.Regex MinMaxColumn =
+            new System.Text.RegularExpressions.Regex(@"^\s*(max|min)\s*\(.*\)\s*$", System.Text.RegularExpressions.RegexOptions.IgnoreCase | System.Text.RegularExpressions.RegexOptions.Singleline);
+
+        private static readonly System.Text.RegularExpressions.Regex StoredDate =
+            new System.Text.RegularExpressions.Regex(@"^\d{4}-\d{2}-\d{2}[ T]\d{2}:\d{2}:\d{2}(\.\d+)?$");
+
+        private static bool IsStorageClass(string t)
+        {
+            switch (t.Trim().ToLowerInvariant())
+            {
+                case "integer": case "real": case "text": case "blob": return true;
+                default: return false;
             }
         }
 
@@ -183,6 +202,9 @@ namespace Microsoft.Data.SqlClient
                     case "hierarchyid": return SqlHierarchyCodec.From(raw);
                     case null:
                         if (raw is long l && l >= int.MinValue && l <= int.MaxValue) return (int)l;
+                        // MAX/MIN over a datetime column: SQLite gives the stored text and no declared type
+                        if (raw is string ms && MinMaxColumn.IsMatch(Cur.GetName(ordinal)) && StoredDate.IsMatch(ms))
+                            return DateTime.Parse(ms, CultureInfo.InvariantCulture);
                         return raw;
                     default:
                         return raw is string ? raw : raw is byte[]? raw : Convert.ToString(raw, CultureInfo.InvariantCulture);

@@ -275,6 +275,18 @@ namespace Microsoft.Data.SqlClient
             return null;
         }
 
+        private static bool AnyAtTopLevel(List<Tok> cur, string word)
+        {
+            int depth = 0;
+            foreach (var x in cur)
+            {
+                if (x.Kind == TokKind.LParen) depth++;
+                else if (x.Kind == TokKind.RParen) depth--;
+                else if (depth == 0 && x.Is(word)) return true;
+            }
+            return false;
+        }
+
         /// <summary>Whether a word at depth 0 starts a new statement after the tokens of the current one.</summary>
         private static bool IsStatementStart(Tok t, List<Tok> cur, bool inCondition)
         {
@@ -302,7 +314,8 @@ namespace Microsoft.Data.SqlClient
                 if (inCondition) return false;
                 if (prevWord == "UNION" || prevWord == "ALL" || prevWord == "EXCEPT" || prevWord == "INTERSECT" || prevWord == "AS" || prevWord == "FOR") return false;
                 if (firstWord == "INSERT" && !cur.Any(x => x.Is("VALUES") || x.Is("SELECT"))) return false;
-                if (firstWord == "WITH" && !cur.Any(x => x.Is("SELECT"))) return false;
+                // WITH x AS (SELECT ...) SELECT ...: the SELECTs of the common table expressions sit inside parentheses
+                if (firstWord == "WITH" && !AnyAtTopLevel(cur, "SELECT")) return false;
                 return true;
             }
             if (w == "WITH")

@@ -93,7 +93,7 @@ namespace Microsoft.Data.SqlClient
         /// <summary>Translates the tokens of one statement or expression.</summary>
         public string Translate(List<Tok> input)
         {
-            var toks = AliasQualifiedColumns(ForXmlPathConcat(UnwrapCompoundMembers(CrossApplyFullMatches(input.ToList()))));
+            var toks = SelectAssignAliases(AliasQualifiedColumns(ForXmlPathConcat(UnwrapCompoundMembers(CrossApplyFullMatches(input.ToList())))));
             var o = new List<Tok>();
             bool lastIsString = false;
             bool inCreateTable = false;
@@ -492,6 +492,48 @@ namespace Microsoft.Data.SqlClient
         /// A select-list column written as T.Col gets the alias Col, so that ORDER BY Col means that
         /// column as in SQL Server and not a column of the same name in another joined table.
         /// </summary>
+        /// <summary>
+        /// T-SQL's alias form in a select list, name = expression (the VisualGuard repository's
+        /// "rownumber = ROW_NUMBER() OVER (...)"), becomes expression AS name.
+        /// </summary>
+        private static List<Tok> SelectAssignAliases(List<Tok> toks)
+        {
+            var o = new List<Tok>(toks);
+            for (int i = 0; i < o.Count; i++)
+            {
+                if (!o[i].Is("SELECT")) continue;
+                var items = new List<(int Start, int End)>();
+                int depth = 0, start = i + 1, j = i + 1;
+                for (; j < o.Count; j++)
+                {
+                    var t = o[j];
+                    if (t.Kind == TokKind.LParen) depth++;
+                    else if (t.Kind == TokKind.RParen) { if (depth == 0) break; depth--; }
+                    else if (depth == 0 && t.Kind == TokKind.Comma) { items.Add((start, j)); start = j + 1; }
+                    else if (depth == 0 && (t.Kind == TokKind.Semi || t.Is("FROM") || t.Is("INTO") || t.Is("WHERE") || t.Is("GROUP") || t.Is("ORDER")
+                        || t.Is("HAVING") || t.Is("UNION") || t.Is("EXCEPT") || t.Is("INTERSECT"))) break;
+                }
+                items.Add((start, j));
+                for (int k = items.Count - 1; k >= 0; k--)
+                {
+                    var sigIdx = Enumerable.Range(items[k].Start, items[k].End - items[k].Start).Where(x => o[x].Kind != TokKind.Ws).ToList();
+                    if (sigIdx.Count < 3 || !(o[sigIdx[0]].Kind == TokKind.Word || o[sigIdx[0]].Kind == TokKind.QIdent) || !o[sigIdx[1]].IsOp("=")
+                        || o[sigIdx[0]].Is("DISTINCT") || o[sigIdx[0]].Is("TOP") || o[sigIdx[0]].Is("ALL"))
+                        continue;
+                    var name = o[sigIdx[0]];
+                    int end = sigIdx[sigIdx.Count - 1] + 1;
+                    var rewritten = o.GetRange(sigIdx[2], end - sigIdx[2]);
+                    rewritten.Add(new Tok(TokKind.Ws, " "));
+                    rewritten.Add(new Tok(TokKind.Word, "AS"));
+                    rewritten.Add(new Tok(TokKind.Ws, " "));
+                    rewritten.Add(name);
+                    o.RemoveRange(sigIdx[0], end - sigIdx[0]);
+                    o.InsertRange(sigIdx[0], rewritten);
+                }
+            }
+            return o;
+        }
+
         private static List<Tok> AliasQualifiedColumns(List<Tok> toks)
         {
             var inserts = new List<(int At, string Name)>();

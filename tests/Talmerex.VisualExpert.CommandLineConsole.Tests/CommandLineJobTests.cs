@@ -170,6 +170,37 @@ namespace Talmerex.VisualExpert.CommandLineConsole.Tests
             Assert.Contains("SetMasterDatabaseId", wpf.StackTrace);
         }
 
+        /// <summary>
+        /// Job 6 from the real start: -I and -U hand "sc.exe create/delete VisualExpertScheduling" to cmd.exe
+        /// (VEServiceHelper.InstallService/UnInstallService); -U first asks the service controller (Windows only).
+        /// Here cmd.exe can't be started: the error is traced and no success line is printed.
+        /// </summary>
+        [Fact]
+        public void InstallAndUninstallService_WithoutCmd_TraceTheErrorAndClaimNoSuccess()
+        {
+            var trace = new StringWriter();
+            var listener = new TextWriterTraceListener(trace);
+            Trace.Listeners.Add(listener);
+            string install, uninstall;
+            try
+            {
+                install = Run("-I");
+                uninstall = Run("-U");
+                Trace.Flush();
+            }
+            finally
+            {
+                Trace.Listeners.Remove(listener);
+            }
+
+            Assert.DoesNotContain("successfully", install + uninstall);
+            string log = trace.ToString();
+            Assert.Contains("start process 'cmd.exe'", log);
+            Assert.Contains("VEServiceHelper.InstallService", log);
+            Assert.Contains("VEServiceHelper.UnInstallService", log);
+            Assert.Contains("ServiceController", log);
+        }
+
         /// <summary>Job 2, the step after the project list is read: the names are written to ProjectList.txt.</summary>
         [Fact]
         public void ProjectList_IsWrittenToProjectListFile()

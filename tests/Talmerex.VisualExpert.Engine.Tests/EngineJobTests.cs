@@ -11,19 +11,12 @@ namespace Talmerex.VisualExpert.Engine.Tests
     /// </summary>
     public class EngineJobTests
     {
-        private static readonly string Folder = Path.Combine(Path.GetTempPath(), "engine-tests-" + Guid.NewGuid().ToString("N"));
-
-        static EngineJobTests()
-        {
-            Environment.SetEnvironmentVariable("VE_SQLSTUB_DATA", Folder);
-        }
-
-        private static string Cs(string catalog) =>
-            new SqlConnectionStringBuilder { DataSource = "(localdb)\\MSSQLLocalDB", InitialCatalog = catalog, IntegratedSecurity = true }.ConnectionString;
+        private static string Cs(string catalog) => StandIn.Cs(catalog);
 
         /// <summary>
         /// Job 1: the master repository is created from nothing (database, schema, version row). The last step, the
-        /// internal data, writes the default report style, a WPF type: WPF does not run here, so it stops there.
+        /// internal data (VEMasterDatabaseSetup.CreateOrUpdateInternalData), opens the master EF model, whose VEShared
+        /// entity holds VEItemUI lists (WPF value types): WPF does not run here, so it stops there.
         /// </summary>
         [Fact]
         public void MasterRepository_IsCreated_UpToTheInternalData()
@@ -36,6 +29,106 @@ namespace Talmerex.VisualExpert.Engine.Tests
 
             Assert.Contains("PresentationCore", wpf.Message);
             Assert.Equal(VERepositoryStatus.NeedUpdateInternalData, VEMasterDatabaseSetup.CheckDatabaseStatus(cs));
+        }
+
+        /// <summary>
+        /// Issue 8 job 1: a project database is created as VEAPIProjectInstance.CreateProject creates it
+        /// (CanCreateDatabaseDefault, CreateOrUpdateProjectDatabase: install script, schema, version row), and the
+        /// engine's status check reopens it and reads its version back.
+        /// </summary>
+        [Fact]
+        public void ProjectDatabase_IsCreated_AndReopens()
+        {
+            StandIn.MasterRepository();
+            string cs = Cs("VEPROJECT_JOB1");
+            var projectDb = new VEProjectDatabaseSetup(cs) { CanCreateDatabaseDefault = true };
+
+            Assert.Equal(VERepositoryStatus.Ready, projectDb.CreateOrUpdateProjectDatabase());
+
+            Assert.Equal(VERepositoryStatus.Ready, VEProjectDatabaseSetup.CheckDatabaseStatus(cs));
+            Assert.Equal(VEProjectDatabaseSetup.RequiredVersion, VEProjectDatabaseSetup.CurrentVersion);
+        }
+
+        /// <summary>
+        /// Opening an older project (VEEngine.OpenProject runs CreateOrUpdateProjectDatabase when the status isn't Ready):
+        /// a project database at schema 1.0.0.0 goes through the 17 migration steps, each in its own transaction.
+        /// </summary>
+        [Fact]
+        public void ProjectDatabase_OfAnOlderVersion_IsMigrated()
+        {
+            StandIn.MasterRepository();
+            string cs = Cs("VEPROJECT_MIG");
+            new VEProjectDatabaseSetup(cs) { CanCreateDatabaseDefault = true }.CreateOrUpdateProjectDatabase();
+            using (var conn = new SqlConnection(cs))
+            {
+                conn.Open();
+                using var cmd = new SqlCommand("UPDATE [dbo].[Repository] SET [Data] = N'1.0.0.0' WHERE [Id] = N'SchemaVersion'", conn);
+                cmd.ExecuteNonQuery();
+            }
+            Assert.Equal(VERepositoryStatus.NeedMigrateSchema, VEProjectDatabaseSetup.CheckDatabaseStatus(cs));
+
+            Assert.Equal(VERepositoryStatus.Ready, new VEProjectDatabaseSetup(cs).CreateOrUpdateProjectDatabase());
+
+            Assert.Equal(VEProjectDatabaseSetup.RequiredVersion, VEProjectDatabaseSetup.CurrentVersion);
+        }
+
+        /// <summary>
+        /// Issue 7 job 1, migrate an older one: a master repository at schema 1.0.0.6 is migrated step by step to
+        /// 1.0.0.14; the 1.0.0.6 step rewrites each project's connection string with TrustServerCertificate. Then
+        /// the internal data step stops at the master EF model (WPF), as in creation.
+        /// </summary>
+        [Fact]
+        public void MasterRepository_OfAnOlderVersion_IsMigrated()
+        {
+            string cs = Cs("VEMASTER_OLD");
+            string projectCs = Cs("VEPROJECT_OLD");
+            var setup = new VEMasterDatabaseSetup(cs);
+            Assert.Throws<FileNotFoundException>(() => setup.CreateOrUpdateDatabase(new VEProgressReportingHelper().Primary));
+            Assert.Equal(VERepositoryStatus.Ready, new VEProjectDatabaseSetup(projectCs) { CanCreateDatabaseDefault = true }.CreateOrUpdateProjectDatabase());
+            using (var conn = new SqlConnection(cs))
+            {
+                conn.Open();
+                using var cmd = conn.CreateCommand();
+                cmd.CommandText = @"UPDATE [dbo].[MasterRepository] SET [Data] = N'1.0.0.6' WHERE [Id] = N'SchemaVersion';
+INSERT INTO [dbo].[User] ([UserName], [UserTypeEnum], [CreatedDate], [StatusEnum]) VALUES (N'HOST\ada', 0, GETDATE(), 0);
+INSERT INTO [dbo].[Projects] ([OwnerId], [Name], [ConnectionString], [IsSampleProject]) VALUES (1, N'Old', @cs, 0);";
+                cmd.Parameters.AddWithValue("@cs", projectCs);
+                cmd.ExecuteNonQuery();
+            }
+            Assert.Equal(VERepositoryStatus.NeedMigrateSchema, VEMasterDatabaseSetup.CheckDatabaseStatus(cs));
+
+            // The 1.0.0.6 step also makes this master the machine's current one (VEEngine.SetMasterConnection writes the
+            // files below): they are put back as they were.
+            string[] machineFiles =
+            {
+                Path.Combine(Common.Tools.VEFileSystemHelper.GetConfigFolder(), Config.VEDBConfig.MasterDbFileNameProto),
+                Path.Combine(Common.Tools.VEFileSystemHelper.GetSchedulerFolder(), "MasterDbConnectionChanged.data"),
+                Path.Combine(Common.Tools.VEFileSystemHelper.GetServiceFolder(), "MasterDbConnectionChanged.data"),
+            };
+            byte[][] before = machineFiles.Select(f => File.Exists(f) ? File.ReadAllBytes(f) : null).ToArray();
+            FileNotFoundException wpf;
+            try
+            {
+                wpf = Assert.Throws<FileNotFoundException>(() => setup.CreateOrUpdateDatabase(new VEProgressReportingHelper().Primary));
+            }
+            finally
+            {
+                for (int i = 0; i < machineFiles.Length; i++)
+                {
+                    if (before[i] == null) File.Delete(machineFiles[i]);
+                    else File.WriteAllBytes(machineFiles[i], before[i]);
+                }
+            }
+
+            Assert.Contains("PresentationCore", wpf.Message);
+            Assert.Equal(VERepositoryStatus.NeedUpdateInternalData, VEMasterDatabaseSetup.CheckDatabaseStatus(cs));
+            Assert.Equal(VEMasterDatabaseSetup.RequiredVersion, VEMasterDatabaseSetup.CurrentVersion);
+            using (var conn = new SqlConnection(cs))
+            {
+                conn.Open();
+                using var cmd = new SqlCommand("SELECT [ConnectionString] FROM [dbo].[Projects] WHERE [Name] = N'Old'", conn);
+                Assert.True(new SqlConnectionStringBuilder((string)cmd.ExecuteScalar()).TrustServerCertificate);
+            }
         }
     }
 }

@@ -1,5 +1,9 @@
 using System.Globalization;
 using System.Reflection;
+using System.Reflection.Metadata;
+using System.Reflection.Metadata.Ecma335;
+using System.Reflection.PortableExecutable;
+using System.Text.RegularExpressions;
 using System.Resources;
 using Xunit;
 
@@ -16,11 +20,10 @@ namespace Talmerex.VisualExpert.Macros.Tests
         }
 
         /// <summary>
-        /// Job 1 (the macro list): VEMacroManager creates every non-abstract VEMacroBase subclass with
-        /// Activator.CreateInstance(type), so each needs a public parameterless constructor; one without ends the whole load.
+        /// The plug-in's metadata with its references and WPF's reference assemblies (DependencyObject is the macros'
+        /// root base, and WPF doesn't load here).
         /// </summary>
-        [Fact]
-        public void EveryConcreteMacroHasThePublicParameterlessConstructorTheLoaderCalls()
+        private static MetadataLoadContext PluginContext()
         {
             var paths = new List<string>(Directory.GetFiles(AppContext.BaseDirectory, "*.dll"));
             paths.AddRange(Directory.GetFiles(Path.GetDirectoryName(typeof(object).Assembly.Location)!, "*.dll"));
@@ -32,7 +35,17 @@ namespace Talmerex.VisualExpert.Macros.Tests
             var known = new HashSet<string>(paths.Select(Path.GetFileName), StringComparer.OrdinalIgnoreCase);
             paths.AddRange(Directory.GetFiles(Path.Combine(wpf, "ref", "net10.0"), "*.dll").Where(p => known.Add(Path.GetFileName(p))));
 
-            using var context = new MetadataLoadContext(new PathAssemblyResolver(paths));
+            return new MetadataLoadContext(new PathAssemblyResolver(paths));
+        }
+
+        /// <summary>
+        /// Job 1 (the macro list): VEMacroManager creates every non-abstract VEMacroBase subclass with
+        /// Activator.CreateInstance(type), so each needs a public parameterless constructor; one without ends the whole load.
+        /// </summary>
+        [Fact]
+        public void EveryConcreteMacroHasThePublicParameterlessConstructorTheLoaderCalls()
+        {
+            using var context = PluginContext();
             Assembly plugin = context.LoadFromAssemblyPath(PluginPath);
             Type macroBase = context.LoadFromAssemblyName("Talmerex.VisualExpert.Engine").GetType("Talmerex.VisualExpert.Engine.Macro.VEMacroBase", true)!;
 
@@ -41,6 +54,38 @@ namespace Talmerex.VisualExpert.Macros.Tests
 
             Assert.True(concrete.Count > 600, $"{concrete.Count} macros found");
             Assert.Empty(missing);
+        }
+
+        /// <summary>
+        /// Job 2 rests on VEMacroBase.PrepareSQLQuery replacing each #Enum.Member token of a macro's SQL by the member's
+        /// value, looked up by name in the engine's enums; a token naming no member stays in the SQL text and the query
+        /// fails or finds nothing.
+        /// </summary>
+        [Fact]
+        public void EveryEnumTokenInTheMacrosSqlNamesAMemberOfThatEnum()
+        {
+            var tokens = new HashSet<(string Enum, string Member)>();
+            var token = new Regex(@"#(VEItemType|VELinkType|VEAttributeType|VEDisplayIconType|VELinkLocationType)\.(\w+)");
+            using (var pe = new PEReader(File.OpenRead(PluginPath)))
+            {
+                MetadataReader md = pe.GetMetadataReader();
+                for (var h = MetadataTokens.UserStringHandle(1); !h.IsNil; h = md.GetNextHandle(h))
+                {
+                    foreach (Match m in token.Matches(md.GetUserString(h)))
+                    {
+                        tokens.Add((m.Groups[1].Value, m.Groups[2].Value));
+                    }
+                }
+            }
+
+            using var context = PluginContext();
+            Assembly common = context.LoadFromAssemblyName("Talmerex.VisualExpert.Common");
+            var unknown = tokens.Where(t => common.GetType("Talmerex.VisualExpert.Common.Model." + t.Enum, true)!
+                    .GetField(t.Member, BindingFlags.Public | BindingFlags.Static) == null)
+                .Select(t => t.Enum + "." + t.Member).ToList();
+
+            Assert.True(tokens.Count > 80, $"{tokens.Count} tokens found");
+            Assert.Empty(unknown);
         }
 
         /// <summary>

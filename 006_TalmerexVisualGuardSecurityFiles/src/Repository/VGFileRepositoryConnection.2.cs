@@ -622,7 +622,7 @@ namespace Talmerex.VisualGuard.Security.Files.Repository
             }
 
             // Sort log entries list in descending order date 
-            var comparer = new VGLogEntryComparer(VGLogEntryComparer.SortColumn.Timestamp, true, ListSortDirection.Descending);
+            var comparer = new VGLogEntryComparer(VGLogEntryComparer.SortColumn.TimeStamp, true, ListSortDirection.Descending);
             sublist.Sort(comparer);
             // The total reflects the filtered list, not the page, so callers can compute the
             // number of pages.

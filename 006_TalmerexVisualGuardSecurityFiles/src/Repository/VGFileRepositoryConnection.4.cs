@@ -138,9 +138,9 @@ namespace Talmerex.VisualGuard.Security.Files.Repository
                 List<VGIPrincipalInformation> lstPrincipalMatch = new List<VGIPrincipalInformation>();
 
                 // Parameter management
-                if (principalArgs.ContainsKey(VGPrincipalParametersType.FilterForSecurity))
+                if (principalArgs.ContainsKey(VGPrincipalParametersType.RestrictedUserIds))
                 {
-                    lstUserIds = principalArgs.GetParam<List<String>>(VGPrincipalParametersType.FilterForSecurity);
+                    lstUserIds = principalArgs.GetParam<List<String>>(VGPrincipalParametersType.RestrictedUserIds);
                     // The restricted search is asked for everything, with page 0 and int.MaxValue,
                     // because filtering and paging happen afterwards in this method.
                     lstPrincipalsTemp = FindPrincipalsRestricted(lstUserIds, 0, int.MaxValue);
@@ -180,14 +180,14 @@ namespace Talmerex.VisualGuard.Security.Files.Repository
                 // twice.
                 bool hasFilter = false;
 
-                if (principalArgs.ContainsKey(VGPrincipalParametersType.Login))
+                if (principalArgs.ContainsKey(VGPrincipalParametersType.UserId))
                 {
                     hasFilter = true;
                     // Only the first occurrence-free form is used here: every ".*" in the login
                     // pattern is replaced by "%" before the pattern is compiled. An invalid
                     // pattern throws here and is rethrown through VGTrace.
                     Regex expression = new Regex(
-                    principalArgs.GetParam<String>(VGPrincipalParametersType.Login).Replace(".*", "%"),
+                    principalArgs.GetParam<String>(VGPrincipalParametersType.UserId).Replace(".*", "%"),
                     RegexOptions.Compiled | RegexOptions.IgnoreCase);
 
                     foreach (VGIPrincipalInformation principal in lstPrincipalsTemp)
@@ -307,12 +307,12 @@ namespace Talmerex.VisualGuard.Security.Files.Repository
                     foreach (VGIPrincipalInformation principal in lstPrincipalsTemp)
                     {
                         List<VGRoleId> principalRoles = new List<VGRoleId>(principal.Roles);
-                        // A role matches only when both its Name and its Application equal those
+                        // A role matches only when its role id (role and application) equals that
                         // of the given role.
                         bool hasRole = principalRoles.Exists(
                             delegate (VGRoleId r)
                             {
-                                return r.Name == roleInformation.Name && r.Application == roleInformation.Application;
+                                return r == roleInformation.RoleId;
                             }
                         );
 
@@ -375,7 +375,7 @@ namespace Talmerex.VisualGuard.Security.Files.Repository
 
                 // The activity filter replaces lstPrincipalMatch entirely, so matches gathered by
                 // the earlier filters are discarded when this key is present.
-                if (principalArgs.ContainsKey(VGPrincipalParametersType.DefaultActivity))
+                if (principalArgs.ContainsKey(VGPrincipalParametersType.LastActivityDate))
                 {
                     DateTime dtLastActivityDate;
                     bool showNoActivity = default(bool);
@@ -383,17 +383,17 @@ namespace Talmerex.VisualGuard.Security.Files.Repository
                     List<string> lstUserIdsLog;
 
                     hasFilter = true;
-                    dtLastActivityDate = principalArgs.GetParam<DateTime>(VGPrincipalParametersType.DefaultActivity);
+                    dtLastActivityDate = principalArgs.GetParam<DateTime>(VGPrincipalParametersType.LastActivityDate);
                     // ShowNoActivity is read without a ContainsKey check, so this filter relies on
                     // it being supplied together with DefaultActivity.
-                    showNoActivity = principalArgs.GetParam<bool>(VGPrincipalParametersType.ShowNoActivity);
+                    showNoActivity = principalArgs.GetParam<bool>(VGPrincipalParametersType.IsExcludeNewlyCreatedNotAuthenticatedUsers);
 
                     // Only log entries strictly later than the given date count. Grouping by
                     // UserId keeps one entry per user, which yields each active user id once.
                     groupedLastLog = LoadAllLogEntries().
                         FindAll(delegate (VGLogEntry log)
                         {
-                            return log.DateTime > dtLastActivityDate;
+                            return log.TimeStamp > dtLastActivityDate;
                         }).
                         GroupBy(i => i.UserId).
                         Select(log => log.First());
@@ -404,11 +404,11 @@ namespace Talmerex.VisualGuard.Security.Files.Repository
                         lstUserIdsLog.Add(log.UserId);
                     });
 
-                    // Principals with no recorded Activity value can be added as well, so users
+                    // Principals with no recorded last-activity claim can be added as well, so users
                     // who never acted are included alongside those active after the date.
                     if (showNoActivity)
                     {
-                        foreach (VGIPrincipalInformation principalTemp in lstPrincipalsTemp.FindAll(delegate (VGIPrincipalInformation p) { return p.Activity == null || p.Activity.Value == null; }))
+                        foreach (VGIPrincipalInformation principalTemp in lstPrincipalsTemp.FindAll(delegate (VGIPrincipalInformation p) { return !p.Claims.IsSupportedLastActivityDate(); }))
                         {
                             if (!lstUserIdsLog.Contains(principalTemp.RepositoryId))
                             {
@@ -448,10 +448,10 @@ namespace Talmerex.VisualGuard.Security.Files.Repository
                 }
 
                 // Like MatchingApplications, this key returns an empty list at once.
-                if (principalArgs.ContainsKey(VGPrincipalParametersType.MatchingAttribute))
+                if (principalArgs.ContainsKey(VGPrincipalParametersType.ProfileAttributeInformation))
                 {
                     hasFilter = true;
-                    VGProfileAttributeInformation matchingAttribute = principalArgs.GetParam<VGProfileAttributeInformation>(VGPrincipalParametersType.MatchingAttribute);
+                    VGProfileAttributeInformation matchingAttribute = principalArgs.GetParam<VGProfileAttributeInformation>(VGPrincipalParametersType.ProfileAttributeInformation);
 
                     return new VGCraftList<VGIPrincipalInformation>();
                 }
@@ -472,14 +472,14 @@ namespace Talmerex.VisualGuard.Security.Files.Repository
                         {
                             lstPrincipalMatch.Sort(delegate (VGIPrincipalInformation x, VGIPrincipalInformation y)
                             {
-                                return x.LogonCount.CompareTo(y.LogonCount);
+                                return string.Compare(x.Name, y.Name);
                             });
                         }
                         else
                         {
                             lstPrincipalMatch.Sort(delegate (VGIPrincipalInformation x, VGIPrincipalInformation y)
                             {
-                                return y.LogonCount.CompareTo(x.LogonCount);
+                                return string.Compare(y.Name, x.Name);
                             });
                         }
                         break;
@@ -488,14 +488,14 @@ namespace Talmerex.VisualGuard.Security.Files.Repository
                         {
                             lstPrincipalMatch.Sort(delegate (VGIPrincipalInformation x, VGIPrincipalInformation y)
                             {
-                                return x.LastActivityDate.CompareTo(y.LastActivityDate);
+                                return LastActivityDateOf(x).CompareTo(LastActivityDateOf(y));
                             });
                         }
                         else
                         {
                             lstPrincipalMatch.Sort(delegate (VGIPrincipalInformation x, VGIPrincipalInformation y)
                             {
-                                return y.LastActivityDate.CompareTo(x.LastActivityDate);
+                                return LastActivityDateOf(y).CompareTo(LastActivityDateOf(x));
                             });
                         }
                         break;
@@ -504,14 +504,14 @@ namespace Talmerex.VisualGuard.Security.Files.Repository
                         {
                             lstPrincipalMatch.Sort(delegate (VGIPrincipalInformation x, VGIPrincipalInformation y)
                             {
-                                return x.LastLogonDate.CompareTo(y.LastLogonDate);
+                                return LastLogonDateOf(x).CompareTo(LastLogonDateOf(y));
                             });
                         }
                         else
                         {
                             lstPrincipalMatch.Sort(delegate (VGIPrincipalInformation x, VGIPrincipalInformation y)
                             {
-                                return y.LastLogonDate.CompareTo(x.LastLogonDate);
+                                return LastLogonDateOf(y).CompareTo(LastLogonDateOf(x));
                             });
                         }
                         break;
@@ -645,7 +645,7 @@ namespace Talmerex.VisualGuard.Security.Files.Repository
             VGRepositoryStoreInformation vgRepositoryStoreInformation = new VGRepositoryStoreInformation();
             // The store is identified by its folder path. The unique identifier is set to an empty
             // string.
-            vgRepositoryStoreInformation.SetProperty(VGRepositoryStoreInformation.StoreInfo.StoreName, RepositoryPath);
+            vgRepositoryStoreInformation.SetProperty(VGRepositoryStoreInformation.StoreInfo.FilePath, RepositoryPath);
             vgRepositoryStoreInformation.SetUniqueIdentifier("");
 
             return vgRepositoryStoreInformation;

@@ -359,7 +359,7 @@ namespace Talmerex.VisualGuard.Security.Files.Repository
                 {
                     // When no sort column is given, roles are sorted newest first by creation
                     // date. An explicit SortOrder below still overrides this descending default.
-                    sortByColumn = VGRoleSortByColumnType.CreationDate;
+                    sortByColumn = VGRoleSortByColumnType.LastModificationDate;
                     sortOrder = VGSortOrderType.Descending;
                 }
 
@@ -441,9 +441,9 @@ namespace Talmerex.VisualGuard.Security.Files.Repository
                         retVal = retVal.FindAll( x => x.IsSharedRole );
                     }
                 }
-                if ( args.ContainsKey( VGRoleFinderParameterTypes.UserName ) )
+                if ( args.ContainsKey( VGRoleFinderParameterTypes.UserId ) )
                 {
-                    userName = args.GetParam<string>( VGRoleFinderParameterTypes.UserName );
+                    userName = args.GetParam<string>( VGRoleFinderParameterTypes.UserId );
                     List<VGIRoleInformation> returnRoleInformation = new List<VGIRoleInformation>();
                     // This step needs the principal to exist, because principal.Roles is read
                     // straight away.
@@ -539,7 +539,7 @@ namespace Talmerex.VisualGuard.Security.Files.Repository
                         }
                         break;
 
-                    case VGRoleSortByColumnType.CreationDate:
+                    case VGRoleSortByColumnType.LastModificationDate:
                     default:
                         if ( sortOrder == VGSortOrderType.Ascending )
                         {

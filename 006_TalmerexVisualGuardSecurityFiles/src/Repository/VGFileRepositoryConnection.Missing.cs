@@ -318,5 +318,21 @@ namespace Talmerex.VisualGuard.Security.Files.Repository
 		}
 
 		#endregion
+
+		#region Principal dates used by FindPrincipals
+
+		// The last activity and last logon dates of a principal are claims of its identity; a
+		// principal without the claim sorts as if it never acted (DateTime.MinValue).
+		private static DateTime LastActivityDateOf(Role.VGIPrincipalInformation principal)
+		{
+			return principal.Claims.IsSupportedLastActivityDate() ? principal.Claims.GetLastActivityDate() : DateTime.MinValue;
+		}
+
+		private static DateTime LastLogonDateOf(Role.VGIPrincipalInformation principal)
+		{
+			return principal.Claims.IsSupportedLastAuthenticatedTime() ? principal.Claims.GetLastAuthenticatedTime() : DateTime.MinValue;
+		}
+
+		#endregion
 	}
 }

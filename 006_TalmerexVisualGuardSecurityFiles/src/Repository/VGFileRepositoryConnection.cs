@@ -357,7 +357,7 @@ namespace Talmerex.VisualGuard.Security.Files.Repository
 
         public VGRepositoryInfoType GetRepositoryInfoType()
         {
-            return VGRepositoryInfoType.VGSecurity;
+            return VGRepositoryInfoType.Normal;
         }
 
 

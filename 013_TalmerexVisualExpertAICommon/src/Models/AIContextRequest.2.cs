@@ -110,6 +110,8 @@ namespace Talmerex.VisualExpert.AI.Common.Models
 		CodeRuleSolution,
 		ApplicationOverview,
 		Explain,
+		// Kinds named by the macros (025) with no member of that meaning.
+		UnitTest = 7
 	}
 
 	public enum VEAIPurpose

@@ -61,7 +61,7 @@ namespace Talmerex.VisualGuard.Security.Oracle.Common
 			switch (attributeDataType)
 			{
 				case VGProfileDataType.String:
-				case VGProfileDataType.DateIntervalPattern:
+				case VGProfileDataType.DropDownList:
 				{
 					return OracleDbType.NVarchar2;
 				}
@@ -83,7 +83,7 @@ namespace Talmerex.VisualGuard.Security.Oracle.Common
 				{
                     return OracleDbType.TimeStamp;
 				}
-				case VGProfileDataType.Array:
+				case VGProfileDataType.Image:
 				case VGProfileDataType.BinaryData:
 				{
                     // Arrays and objects have no column form, so they are kept as binary blobs.

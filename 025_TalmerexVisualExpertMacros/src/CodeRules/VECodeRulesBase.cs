@@ -55,15 +55,15 @@ namespace Talmerex.VisualExpert.Macros.CodeRules
                                                 VEItemType.VELANG_VBS_FUNCTION,
                                                 VEItemType.VEJAVA_METHOD,
                                                 VEItemType.VELANG_WINDEV_PROCEDURE,
-                                                VEItemType.VEDOTNET_METHOD,
+                                                VEItemType.CS_Method,
                                                 VEItemType.VELANG_COBOL_METHOD,
                                                 VEItemType.VELANG_FORM_METHOD,
                                                 VEItemType.VELANG_REPORT_METHOD,
                                                 VEItemType.VEWEB_FUNCTION,
-                                                VEItemType.VESQL_FUNCTION,
-                                                VEItemType.VesqlProcedure,
-                                                VEItemType.VESQL_VIEW,
-                                                VEItemType.VesqlTrigger,
+                                                VEItemType.DB_Function,
+                                                VEItemType.DB_Procedure,
+                                                VEItemType.DB_View,
+                                                VEItemType.DB_Trigger,
                                                 VEItemType.VESQL_INDEX,
                                                 VEItemType.VESQL_DEFAULT,
                                                 VEItemType.VESQL_RULE,
@@ -79,7 +79,7 @@ namespace Talmerex.VisualExpert.Macros.CodeRules
                 // the general query.
                 var ParamsType = new List<VEItemType> { VEItemType.VEJAVASCRIPT_PARAM,
                                                         VEItemType.VEJAVA_PARAM,
-                                                        VEItemType.VEDOTNET_PARAMETERS,
+                                                        VEItemType.CS_Parameter,
                                                         VEItemType.VEPHP_PARAM,
                                                         VEItemType.VESQL_PARAMETER,
                                                         VEItemType.VESQL_FUNCTION_PARAMETER};
@@ -113,7 +113,7 @@ Order By LinksCount.Description desc";
 
 
                     // veitem.HierarchyId fills {1}, which this query text does not reference.
-                    sqlCommand = String.Format(sqlCommand, AnalyseId, veitem.HierarchyId, (int)VELinkTypeEnum.Counting_CodeRule_Issue, top);
+                    sqlCommand = String.Format(sqlCommand, AnalyseId, veitem.HierarchyId, (int)VELinkType.Counting_CodeRule_Issue, top);
                 }
                 else
                 {
@@ -148,7 +148,7 @@ Order By LinksCount.Description desc";
 
                     // Arguments map to {0} table suffix, {1} unused, {2} link type, {3} row limit,
                     // {4} container types, {5} parent types, {6} direct source types.
-                    sqlCommand = String.Format(sqlCommand, AnalyseId, veitem.HierarchyId, (int)VELinkTypeEnum.Counting_CodeRule_Issue, top, itemMethodType, itemParamsType, itemDTypes);
+                    sqlCommand = String.Format(sqlCommand, AnalyseId, veitem.HierarchyId, (int)VELinkType.Counting_CodeRule_Issue, top, itemMethodType, itemParamsType, itemDTypes);
                 }
                 
                 IVEProgressReporterHelper.SetIncrease(Progress);
@@ -250,13 +250,13 @@ Order By LinksCount.Description desc";
                     case VERuleType.Maintainability:
                         typeInclude = parameters.ShowMaintainabilityIssues;
                         break;
-                    case VERuleType.SECURITY_VULNERABILITIES:
+                    case VERuleType.Vulnerability:
                         typeInclude = parameters.ShowSecurityVulnerabilitiesIssues;
                         break;
-                    case VERuleType.SECURITY_WARNINGS:
+                    case VERuleType.SecurityWarning:
                         typeInclude = parameters.ShowSecurityWarningsIssues;
                         break;
-                    case VERuleType.METRICS:
+                    case VERuleType.Metric:
                         typeInclude = parameters.ShowMetricsIssues;
                         break;
                 }
@@ -270,9 +270,9 @@ Order By LinksCount.Description desc";
                 // get the status of the rule
                 var statusInclude = parameters.CodeRuleResultStatusFilter switch
                 {
-                    VECodeRuleResultStatusFilter.WithIssuesAndWithNoIssues => true,
-                    VECodeRuleResultStatusFilter.WithIssues => codeRuleItem.DisplayIcon == (VEDisplayIconType)VERuleResultStatus.Present,
-                    VECodeRuleResultStatusFilter.WithNoIssues => codeRuleItem.DisplayIcon == (VEDisplayIconType)VERuleResultStatus.NotPresent,
+                    VECodeRuleResultStatusFilter.All => true,
+                    VECodeRuleResultStatusFilter.Failed => codeRuleItem.DisplayIcon == VEDisplayIconType.Failed_CodeRule,
+                    VECodeRuleResultStatusFilter.Passed => codeRuleItem.DisplayIcon == VEDisplayIconType.Passed_CodeRule,
                 };
 
                 // An item must pass the severity, type and status checks together.
@@ -309,7 +309,7 @@ Order By LinksCount.Description desc";
                 {
                     Name = ruleImpactLevel.ToString(),
                     DisplayIcon = GetDisplayIcon(ruleImpactLevel),
-                    TemplateOption = VEItemTemplateOptions.VEItemTemplateOption_2
+                    TemplateOption = VEItemTemplateOptions.None
                 };
 
                 codeRulesUIWithSameSeverity.ForEach(x => veitemUI.Children.Add(x));
@@ -327,7 +327,7 @@ Order By LinksCount.Description desc";
         /// </summary>
         private VEDisplayIconType GetDisplayIcon(VERuleImpactLevel ruleImpactLevel)
         {
-            VEDisplayIconType displayIcon = VEDisplayIconType.GrayFolder;
+            VEDisplayIconType displayIcon = VEDisplayIconType.Folder;
             switch (ruleImpactLevel)
             {
                 case VERuleImpactLevel.Critical:
@@ -372,7 +372,7 @@ Order By LinksCount.Description desc";
                 {
                     Name = ruleType.ToString(),
                     DisplayIcon = GetDisplayIcon(ruleType),
-                    TemplateOption = VEItemTemplateOptions.VEItemTemplateOption_2
+                    TemplateOption = VEItemTemplateOptions.None
                 };
 
                 codeRulesUIWithSameSeverity.ForEach(x => veitemUI.Children.Add(x));
@@ -417,7 +417,7 @@ Order By LinksCount.Description desc";
                     {
                         Name = item.Key.ToString(),
                         DisplayIcon = VECodeRuleGroupHelper.GetDisplayIcon(item.Key.ToString()),
-                        TemplateOption = VEItemTemplateOptions.VEItemTemplateOption_2
+                        TemplateOption = VEItemTemplateOptions.None
                     };
 
                     codeRulesUIWithSameSeverity.ForEach(x =>
@@ -446,7 +446,7 @@ Order By LinksCount.Description desc";
         /// </summary>
         private VEDisplayIconType GetDisplayIcon(VERuleType ruleType)
         {
-            VEDisplayIconType displayIcon = VEDisplayIconType.GrayFolder;
+            VEDisplayIconType displayIcon = VEDisplayIconType.Folder;
             switch (ruleType)
             {
                 case VERuleType.Bug:
@@ -457,15 +457,15 @@ Order By LinksCount.Description desc";
                     displayIcon = VEDisplayIconType.VesqlBlueBook;
                     break;
 
-                case VERuleType.SECURITY_VULNERABILITIES:
+                case VERuleType.Vulnerability:
                     displayIcon = VEDisplayIconType.VesqlBlueVulnerability;
                     break;
 
-                case VERuleType.SECURITY_WARNINGS:
+                case VERuleType.SecurityWarning:
                     displayIcon = VEDisplayIconType.VesqlBlueWarning;
                     break;
 
-                case VERuleType.METRICS:
+                case VERuleType.Metric:
                     displayIcon = VEDisplayIconType.VesqlBlueMetrics;
                     break;
             }

@@ -9,7 +9,7 @@ namespace Talmerex.VisualExpert.Macros.Documentation
 {
     public class GetCodeReviewSummary : CommonMacroBase
     {
-        public GetCodeReviewSummary() : base("PS_Doc_GetCodeReviewSummary", VEMacroType.Documentation, VEItemType.VeItem_V3_Documentation_Theme, VEItemType.VeItem_V3_Documentation_ThemeDetail)
+        public GetCodeReviewSummary() : base("PS_Doc_GetCodeReviewSummary", VEMacroType.Documentation, new[] { VEItemType.VeItem_V3_Documentation_Theme }, VEItemType.VeItem_V3_Documentation_ThemeDetail)
         {
         }
 

@@ -300,7 +300,7 @@ namespace Talmerex.VisualExpert.Macros.Documentation
             lstVeItemType.Add(VEItemType.PBDataWindow);
             lstVeItemType.Add(VEItemType.PBNonVisualObject);
             lstVeItemType.Add(VEItemType.PBStructure);
-            lstVeItemType.Add(VEItemType.GlobalVariable);
+            lstVeItemType.Add(VEItemType.PBVariable);
             lstVeItemType.Add(VEItemType.GlobalFunction);
 
             lstVEItemType = this.GetVEItemTypeRef(conn, veitem, lstVeItemType);
@@ -324,7 +324,7 @@ namespace Talmerex.VisualExpert.Macros.Documentation
                                                 veItemTypes.ContainsKey(VEItemType.Function) ||
                                                 veItemTypes.ContainsKey(VEItemType.PBNonVisualObject) ||
                                                 veItemTypes.ContainsKey(VEItemType.GlobalFunction) ||
-                                                veItemTypes.ContainsKey(VEItemType.GlobalVariable);
+                                                veItemTypes.ContainsKey(VEItemType.PBVariable);
 
             if (IsExistAtLeastOneComponent)
             {
@@ -413,9 +413,9 @@ namespace Talmerex.VisualExpert.Macros.Documentation
                     lst.Add(item);
                 }
 
-                if (veItemTypes.ContainsKey(VEItemType.GlobalVariable))
+                if (veItemTypes.ContainsKey(VEItemType.PBVariable))
                 {
-                    VEItemUI item = veItemTypes[VEItemType.GlobalVariable];
+                    VEItemUI item = veItemTypes[VEItemType.PBVariable];
                     // The row appears only when a fresh query finds at least one global variable;
                     // a nonzero entry from GetVEItemTypeRef alone is not enough.
                     int count = this.GetGlobalVariables(conn, veitem).Count;

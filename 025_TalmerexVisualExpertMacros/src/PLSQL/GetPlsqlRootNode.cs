@@ -16,10 +16,10 @@ namespace Talmerex.VisualExpert.Macros.PLSQL
     {
         public GetPlsqlRootNode() : base
         (
-            name: "GetPlsqlRootNode",
-            type: VEMacroType.PlSql, 
-            allSrcVEItemTypes: new VEItemType[] { }, 
-            allTgtVEItemTypes: null
+            "GetPlsqlRootNode",
+            VEMacroType.PlSql, 
+            new VEItemType[] { }, 
+            null
             )
         {            
             // A category missing from the lookup adds no folder, and with every category missing

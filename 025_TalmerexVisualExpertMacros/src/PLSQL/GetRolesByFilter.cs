@@ -22,7 +22,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL
         /// SetParam registers the parameter object, and Parameters is then read back so that
         /// _parameter points at the registered instance.
         /// </summary>
-        public GetRolesByFilter() : base("Plsql_GetRolesByFilter", VEMacroType.PlSql, VEItemType.PLRootRole, null)
+        public GetRolesByFilter() : base("Plsql_GetRolesByFilter", VEMacroType.PlSql, new[] { VEItemType.PLRootRole }, null)
         {
             // On définit la priorité
             Priority = 120;

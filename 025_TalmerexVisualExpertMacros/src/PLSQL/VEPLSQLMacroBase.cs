@@ -41,9 +41,9 @@ namespace Talmerex.VisualExpert.Macros.PLSQL
                 BodyTypes.Add(VEItemType.PL_Procedure);
 
                 InterfaceTypes.Add(VEItemType.PL_Type);
-                InterfaceTypes.Add(VEItemType.PL_Package_Interface);
-                InterfaceTypes.Add(VEItemType.PL_Function_Interface);
-                InterfaceTypes.Add(VEItemType.PL_Procedure_Interface);
+                InterfaceTypes.Add(VEItemType.PL_Package);
+                InterfaceTypes.Add(VEItemType.PL_Function);
+                InterfaceTypes.Add(VEItemType.PL_Procedure);
             }
             catch (Exception ex)
             {
@@ -67,7 +67,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL
             // Only for body
             if (VEPLSQLMacroBaseExt.IsBody(this, veitem))
             {
-                VEItemUI intr = this.GetVEItemsBySource(conn, veitem, myLink: VELinkType.BodyToInterface).FirstOrDefault();
+                VEItemUI intr = this.GetVEItemsBySource(conn, veitem, type: VELinkType.BodyToInterface).FirstOrDefault();
                 if (intr != null)
                 {
                     // Marks the result as an interface link so callers can tell it apart from

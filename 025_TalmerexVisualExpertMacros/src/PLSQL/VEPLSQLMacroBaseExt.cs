@@ -31,7 +31,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL
         {
             // The statement items are collected before any removal so they can be filtered on
             // their own by icon and then put back into the list.
-            var selects = impactedItems.FindAll(X => X.Type == VEItemType.PL_SQL_SQLStatement);
+            var selects = impactedItems.FindAll(X => X.Type == VEItemType.PL_SQL);
             if (!parameter.ShowSQLStmtSelect)
             {
                 selects.RemoveAll(X => X.DisplayIcon == VEDisplayIconType.PL_SQL_Select);
@@ -69,7 +69,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL
                 // System functions are hidden only when they sit under the PL root in the
                 // hierarchy. System functions elsewhere are kept even when ShowSystemFunctions is
                 // false.
-                impactedItems.RemoveAll(X => X.Type == VEItemType.PL_SQL_SystemFunction && X.GetSqlHierarchyId().IsDescendantOf(sqlIdPlRoot).Value == true);
+                impactedItems.RemoveAll(X => X.Type == VEItemType.PL_SQL_SystemObject && X.GetSqlHierarchyId().IsDescendantOf(sqlIdPlRoot).Value == true);
             }
         }
 
@@ -127,7 +127,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL
             if (parameter.ShowFunctions || parameter.ShowSystemFunctions)
             {
                 allowedTypes.Add(VEItemType.PL_Function);
-                allowedTypes.Add(VEItemType.PL_SQL_SystemFunction);
+                allowedTypes.Add(VEItemType.PL_SQL_SystemObject);
             }
 
             if (parameter.ShowTypeBodies)
@@ -174,14 +174,14 @@ namespace Talmerex.VisualExpert.Macros.PLSQL
 
             if (parameter.ShowSystemTypes)
             {
-                allowedTypes.Add(VEItemType.PL_SQL_SystemType);
+                allowedTypes.Add(VEItemType.PL_SQL_SystemObject);
             }
 
             // One statement type covers all four kinds. It is allowed if any single kind is shown,
             // and FilterResultByParameters later narrows the items by icon.
             if (parameter.ShowSQLStmtSelect || parameter.ShowSQLStmtDelete || parameter.ShowSQLStmtInsert || parameter.ShowSQLStmtUpdate)
             {
-                allowedTypes.Add(VEItemType.PL_SQL_SQLStatement);
+                allowedTypes.Add(VEItemType.PL_SQL);
             }
 
             return allowedTypes;
@@ -202,7 +202,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL
             query = string.Format(query, macro.ExecuteQueryContext.AnalyseId);
             query = PrepareSQLQuery(query);
             // Only the first level-1 system object is returned, or null if the analysis has none.
-            return macro.ExecuteQuery(conn, query).FirstOrDefault();
+            return macro.ExecuteQuery(conn, query, false, Array.Empty<SqlParameter>()).FirstOrDefault();
         }
 
         /// <summary>
@@ -243,7 +243,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL
             var parts = macro.GetVEItemsByDestination(conn, item, VELinkType.IS_P_COMPONENT_OF);
             // ForAll sets the link type on each item in parallel. This works only because each
             // item is written exactly once and nothing reads it concurrently.
-            parts.AsParallel().ForAll(X => X.LinkType = LinkInfo.Descendent);
+            parts.AsParallel().ForAll(X => X.LinkType = LinkInfo.Descendant);
             return parts;
         }
 
@@ -263,12 +263,12 @@ namespace Talmerex.VisualExpert.Macros.PLSQL
             restrictedTypes.Add(VEItemType.PL_Procedure);
             restrictedTypes.Add(VEItemType.PL_SQL_ExternalProcedure);
             restrictedTypes.Add(VEItemType.PL_Function);
-            restrictedTypes.Add(VEItemType.PL_SQL_SystemFunction);
+            restrictedTypes.Add(VEItemType.PL_SQL_SystemObject);
             restrictedTypes.Add(VEItemType.PlsqlView);
             restrictedTypes.Add(VEItemType.PL_Trigger);
             restrictedTypes.Add(VEItemType.PL_Cursor);
             restrictedTypes.Add(VEItemType.PlsqlBlock);
-            restrictedTypes.Add(VEItemType.PL_SQL_SQLStatement);
+            restrictedTypes.Add(VEItemType.PL_SQL);
             return restrictedTypes;
         }
 

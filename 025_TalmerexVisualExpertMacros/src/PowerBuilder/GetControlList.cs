@@ -39,7 +39,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder
         {
             List<VEItemUI> ChildrensControl = new List<VEItemUI>();
             // The list created just above is replaced by this result.
-            ChildrensControl = Doc_GetChildrenWithAncestor(conn, veitem, VEItemType.PBControl);
+            ChildrensControl = Doc_GetChildrenWithAncestor(conn, veitem, VEItemType.PBControl, Array.Empty<VEAttributeType>());
             result.AddRange(ChildrensControl);
 
             foreach (var control in ChildrensControl)

@@ -88,7 +88,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder
             // Expands the #VELinkType placeholders inside the query text into their numeric ids
             // before execution.
             query = VEMacroBase.PrepareSQLQuery(query);
-            lstVeItems = ((IVEMacroBase)this).ExecuteQuery(conn, query);
+            lstVeItems = ((IVEMacroBase)this).ExecuteQuery(conn, query, false, Array.Empty<SqlParameter>());
             return lstVeItems;
         }
 
@@ -121,7 +121,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder
                             ORDER BY cte.recLevel";
             query = string.Format(query, AnalyseId, veitem.HierarchyId);
             query = VEMacroBase.PrepareSQLQuery(query);
-            lstVeItems = ((IVEMacroBase)this).ExecuteQuery(conn, query);
+            lstVeItems = ((IVEMacroBase)this).ExecuteQuery(conn, query, false, Array.Empty<SqlParameter>());
             if (GetFirstSystemTypeAncestor)
             {
                 // With ascending order the first system type found is the nearest one reached by
@@ -151,7 +151,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder
             List<VEItemUI> lstVeItems = ((IVEMacroBase)this).GetVEItemsByDestination(conn, item, VELinkType.PBAncestor);
             // Each descendant is labelled with the Uses link type; the assignment touches separate
             // objects, so running it in parallel does not share state.
-            lstVeItems.AsParallel().ForAll(X => X.LinkType = LinkInfo.Uses);
+            lstVeItems.AsParallel().ForAll(X => X.LinkType = LinkInfo.Use);
             return lstVeItems;
         }
 
@@ -312,12 +312,12 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder
                 if (i.IsOverriding)
                 {
                     i.DescriptionDisplay = string.Format("Overrides an ancestor script - {0}", i.Description);
-                    i.TemplateOption = VEItemTemplateOptions.RunMacroOnlyOnce; // Allow only one usage for macro
+                    i.TemplateOption = VEItemTemplateOptions.None; // Allow only one usage for macro
                 }
                 if (i.IsOverridden)
                 {
                     i.DescriptionDisplay = string.Format("Overriden by a descendant script - {0}", i.Description);
-                    i.TemplateOption = VEItemTemplateOptions.RunMacroOnlyOnce; // Allow only one usage for macro
+                    i.TemplateOption = VEItemTemplateOptions.None; // Allow only one usage for macro
                 }
             }
 

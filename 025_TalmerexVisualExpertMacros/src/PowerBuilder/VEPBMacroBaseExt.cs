@@ -202,7 +202,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder
             foreach (VEItemUI veChild in veItemChildren)
             {
                 veChild.LinkType = LinkInfo.Parent;
-                veChild.TemplateOption = VEItemTemplateOptions.SubItemsLoaded;
+                veChild.TemplateOption = VEItemTemplateOptions.None;
 
                 int attributeValue = 0;
                 // A missing or non-numeric kind parses to 0 and is treated as not overridden.
@@ -212,7 +212,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder
                 {
                     veChild.DescriptionDisplay = $"Overriden by a descendant script - {veitem.Description}";
                     // An overridden script is marked so macros do not run on it.
-                    veChild.TemplateOption = VEItemTemplateOptions.DoNotExecuteOnItem | VEItemTemplateOptions.SubItemsLoaded;
+                    veChild.TemplateOption = VEItemTemplateOptions.None | VEItemTemplateOptions.None;
                 }
             }
 
@@ -274,7 +274,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder
                 }
             }
 
-            result.ForEach(X => X.TemplateOption |= VEItemTemplateOptions.SubItemsLoaded);
+            result.ForEach(X => X.TemplateOption |= VEItemTemplateOptions.None);
             result.ForEach(X => X.LinkType = LinkInfo.Containing);
             // change description label if DataWindow extension and icone
             result.FindAll(X => X.DisplayIcon == VEDisplayIconType.PBUserExtensionDataWindow)

@@ -29,7 +29,7 @@ namespace Talmerex.VisualExpert.Macros.Projects
         {
             CancelToken.ThrowIfCancellationRequested();
 
-            List<VEItemUI> result = this.GetProjectDetails(veitem, VEAttributeType.Comment);
+            List<VEItemUI> result = this.GetProjectDetails(veitem, new[] { VEAttributeType.Comment });
             // Only PowerBuilder workspaces get a description, but every project detail is
             // returned.
             List<VEItemUI> items = result.FindAll(X => X.Type == VEItemType.PowerBuilder_Workspace);

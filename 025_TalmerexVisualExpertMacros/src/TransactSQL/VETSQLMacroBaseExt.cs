@@ -26,7 +26,7 @@ public static class VETSQLMacroBaseExt
         // Statement items are split off so the four statement-kind options can prune only
         // statements; the rest of the list is filtered by display icon and the survivors are added
         // back.
-        List<VEItemUI> statement = impactedItems.FindAll((VEItemUI X) => X.Type == VEItemType.TS_SQL_Statement);
+        List<VEItemUI> statement = impactedItems.FindAll((VEItemUI X) => X.Type == VEItemType.TS_SQL);
         if (!parameter.ShowSQLStmtSelect)
         {
             statement.RemoveAll((VEItemUI X) => X.DisplayIcon == VEDisplayIconType.TS_SelectImage);
@@ -134,7 +134,7 @@ public static class VETSQLMacroBaseExt
         // display icon in FilterResultByParameters.
         if (parameter.ShowSQLStmtSelect || parameter.ShowSQLStmtDelete || parameter.ShowSQLStmtInsert ||
             parameter.ShowSQLStmtUpdate)
-            list.Add(VEItemType.TS_SQL_Statement);
+            list.Add(VEItemType.TS_SQL);
 
         if (parameter.ShowSqlStatementExecute)
             list.Add(VEItemType.TS_Execute);
@@ -158,7 +158,7 @@ public static class VETSQLMacroBaseExt
         query = string.Format(query, macro.ExecuteQueryContext.AnalyseId);
 
         query = VEMacroBase.PrepareSQLQuery(query);
-        VEItemUI veItemUI = IVEMacroBaseExt.ExecuteQuery(macro, conn, query).FirstOrDefault();
+        VEItemUI veItemUI = IVEMacroBaseExt.ExecuteQuery(macro, conn, query, false, Array.Empty<SqlParameter>()).FirstOrDefault();
 
         return veItemUI;
     }
@@ -204,7 +204,7 @@ public static class VETSQLMacroBaseExt
         filters.Add(VEItemType.TS_Trigger);
         filters.Add(VEItemType.TS_Cursor);
         filters.Add(VEItemType.TS_Block);
-        filters.Add(VEItemType.TS_SQL_Statement);
+        filters.Add(VEItemType.TS_SQL);
 
         return filters;
 

@@ -7,6 +7,11 @@ namespace Talmerex.VisualExpert.Common.Diagram
     {
         Common,
         HierarchyDiagram,
-        DataModelDiagram
+        DataModelDiagram,
+        // Kinds named by the macros (025) with no member of that meaning.
+        Custom_Relationship_Diagram = 3,
+        REVERSEDIAGRAM = 4,
+        TreeView = 5,
+        UML = 6
     }
 }

@@ -7,6 +7,8 @@ namespace Talmerex.VisualExpert.Common.Model
     {
         WinConsole, WebConsole,
         /// <summary>Application type not known yet.</summary>
-        Undefined = -1
+        Undefined = -1,
+        // Kinds named by the macros (025) with no member of that meaning.
+        NativeDotNet = 2
     }
 }

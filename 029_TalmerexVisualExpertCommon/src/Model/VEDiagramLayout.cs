@@ -11,6 +11,11 @@ namespace Talmerex.VisualExpert.Common.Model
         TipOverTreeLayout,
         MindMapTreeLayout,
         MindMapTreeLayoutVertical,
-        MDSLayout
+        MDSLayout,
+        // Kinds named by the macros (025) with no member of that meaning.
+        ForceDirected = 7,
+        Left_Right = 8,
+        ORTHOGONAL = 9,
+        TatrLayout = 10
     }
 }

@@ -21,5 +21,7 @@ public enum VEItemCustomDataType
 
     AI_ExplainLogic = 1,
     
-    AI_ExplainBusiness = 2
+    AI_ExplainBusiness = 2,
+    // Kinds named by the macros (025) with no member of that meaning.
+    AIUnitTest = 3
 }

@@ -104,6 +104,16 @@ namespace Talmerex.VisualExpert.Common.Model
         SqlContext,
         LocalSQLQueryVariableContext,
         SqlContextCTEColumn,
-        SqlContextCTEColumnColumnInto
+        SqlContextCTEColumnColumnInto,
+        // Kinds named by the macros (025) with no member of that meaning.
+        DB_Define = 27,
+        Modify = 28,
+        PL_AssignedToTarget_Definition = 29,
+        PL_Columns = 30,
+        PL_Constraint_Definition = 31,
+        PL_Index_Definition = 32,
+        PL_Parameters = 33,
+        PL_Return = 34,
+        PL_ViewElement_Definition = 35
     }
 }

@@ -48,14 +48,17 @@ namespace Talmerex.VisualExpert.Engine.Tools
 
         /// <summary>
         /// Names of the databases of the server; the system databases (master, tempdb, model,
-        /// msdb) and the user databases are each included on request.
+        /// msdb) and the user databases are each included on request. The server is asked without
+        /// the catalog of the connection string, which may name a database not yet created.
         /// </summary>
         public static List<string> GetAllDatabases(string connectionString, bool includeSystemDatabase, bool excludeUserDatabase)
         {
             List<string> databases = new List<string>();
             try
             {
-                using (SqlConnection connection = new SqlConnection(connectionString))
+                SqlConnectionStringBuilder builder = new SqlConnectionStringBuilder(connectionString);
+                builder.InitialCatalog = string.Empty;
+                using (SqlConnection connection = new SqlConnection(builder.ConnectionString))
                 {
                     connection.Open();
                     using (SqlCommand command = connection.CreateCommand())

@@ -29,8 +29,8 @@ namespace Talmerex.VisualExpert.ParserManagerV2
         /// </summary>
         private bool IsMatch(VEPowerBuilderItem sourceFunction, VEPowerBuilderItem targetFunction)
         {
-            var targetParameters = targetFunction.Children.Values.Where(p => p.Type == VEItemType.GLOBAL_VARIABLE_DECLARATION).ToList();
-            var sourceParameters = sourceFunction.Children.Values.Where(p => p.Type == VEItemType.GLOBAL_VARIABLE_DECLARATION).ToList();
+            var targetParameters = targetFunction.Children.Values.Where(p => p.Type == VEItemType.PBParameter).ToList();
+            var sourceParameters = sourceFunction.Children.Values.Where(p => p.Type == VEItemType.PBParameter).ToList();
 
             if (sourceParameters.Count != targetParameters.Count)
                 return false;
@@ -311,13 +311,13 @@ namespace Talmerex.VisualExpert.ParserManagerV2
             }
             else
             {
-                if (firstMethod.Type == VEItemType.MEMBER_FUNCTION)
+                if (firstMethod.Type == VEItemType.Function)
                     overloadedMethods.Add(firstMethod);
                 if (firstMethod.Overloads != null)
                 {
                     firstMethod.Overloads.ForEach(o =>
                     {
-                        if (o.Type == VEItemType.MEMBER_FUNCTION)
+                        if (o.Type == VEItemType.Function)
                             overloadedMethods.Add(o as VEPowerBuilderItem);
                     });
                 }
@@ -334,10 +334,10 @@ namespace Talmerex.VisualExpert.ParserManagerV2
         private int NumberOfParametersMatches(VEPowerBuilderItem sourceMethod, VEPowerBuilderItem targetMethod)
         {
             var sourceParametersCount =
-                sourceMethod.Children.Count(c => c.Value.Type == VEItemType.GLOBAL_VARIABLE_DECLARATION);
+                sourceMethod.Children.Count(c => c.Value.Type == VEItemType.PBParameter);
 
             var targetParametersCount =
-                targetMethod.Children.Count(c => c.Value.Type == VEItemType.GLOBAL_VARIABLE_DECLARATION);
+                targetMethod.Children.Count(c => c.Value.Type == VEItemType.PBParameter);
 
             if (sourceParametersCount == targetParametersCount)
                 return targetParametersCount;
@@ -349,7 +349,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
         {
             // Count the number of parameters
             var formalParametersCount =
-                method.Children.Count(c => c.Value.Type == VEItemType.GLOBAL_VARIABLE_DECLARATION);
+                method.Children.Count(c => c.Value.Type == VEItemType.PBParameter);
 
             return actualParameters.Count == formalParametersCount;
         }

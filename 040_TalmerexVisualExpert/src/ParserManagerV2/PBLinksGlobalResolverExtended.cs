@@ -1598,7 +1598,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
             VEPowerBuilderItem ancestor)
         {
             VEPowerBuilderItem foundSystemType;
-            var item = ancestor.FindItemInCurrentComponentOrAncestors(link.Name, CurrentData, VEItemType.Variable, null, null, out foundSystemType);
+            var item = ancestor.FindItemInCurrentComponentOrAncestors(link.Name, CurrentData, VEItemType.PBVariable, null, null, out foundSystemType);
 
             if (item != null)
             {
@@ -2745,7 +2745,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
             VEPowerBuilderItem ancestor)
         {
             VEPowerBuilderItem foundSystemType;
-            var variable = ancestor.FindItemInCurrentComponentOrAncestors(link.Name, CurrentData, VEItemType.Variable, null, null, out foundSystemType);
+            var variable = ancestor.FindItemInCurrentComponentOrAncestors(link.Name, CurrentData, VEItemType.PBVariable, null, null, out foundSystemType);
             if (variable != null)
             {
                 return variable;
@@ -3354,7 +3354,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
             switch (destination.Type)
             {
                 case VEItemType.PBFunctionObject:
-                case VEItemType.Variable:
+                case VEItemType.PBVariable:
                 case VEItemType.Argument:
                 case VEItemType.Enumerator:
                 case VEItemType.PBEvent:

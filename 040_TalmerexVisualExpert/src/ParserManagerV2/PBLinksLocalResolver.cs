@@ -91,7 +91,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                         continue;
                     }
                     VEParserItemBase foundType;
-                    if (link.TypeOfLink == VELinkType.ItemLink)
+                    if (link.TypeOfLink == VELinkType.PBReference)
                     {
                         foundType = FindTypeInSource(link);
 

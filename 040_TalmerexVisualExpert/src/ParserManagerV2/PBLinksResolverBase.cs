@@ -327,8 +327,8 @@ namespace Talmerex.VisualExpert.ParserManagerV2
         {
             switch (sourceType)
             {
-                case VEItemType.EventBody:
-                case VEItemType.PL_FunctionBody:
+                case VEItemType.PBEvent:
+                case VEItemType.Function:
                 case VEItemType.StructureBody:
                 case VEItemType.ExternalFunctionBody:
                 case VEItemType.ExternalSubroutineBody:

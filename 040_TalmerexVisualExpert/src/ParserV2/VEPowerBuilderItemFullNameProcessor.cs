@@ -284,7 +284,7 @@ namespace Talmerex.VisualExpert.ParserV2
 
             // ToList takes a snapshot of the filter, so reassigning Source inside the loop does
             // not affect which links are processed.
-            List<VEPowerBuilderLink> newLinkerSource = links.Where(l => l.Source.Type == VEItemType.Variable).ToList();
+            List<VEPowerBuilderLink> newLinkerSource = links.Where(l => l.Source.Type == VEItemType.PBVariable).ToList();
             foreach (VEPowerBuilderLink link in newLinkerSource)
             {
                 VEParserItemBase newSource = GetValidSource(link);

@@ -56,10 +56,12 @@ namespace Talmerex.VisualExpert.VERuleEngine
                     {
                         if (_instance == null)
                         {
-                            _instance = new VECodeRulesLoader();
-                            // Load runs inside the lock, so callers that arrive while loading is
-                            // in progress wait until the rule dictionary is filled.
-                            _instance.Load();
+                            // Load runs inside the lock and the instance is published only once
+                            // it is filled, so a caller that skips the lock never sees a partly
+                            // filled rule dictionary.
+                            var loader = new VECodeRulesLoader();
+                            loader.Load();
+                            _instance = loader;
                         }
                     }
                 }

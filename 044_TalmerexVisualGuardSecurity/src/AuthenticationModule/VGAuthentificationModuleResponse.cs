@@ -93,7 +93,7 @@ namespace Talmerex.VisualGuard.Security.AuthenticationModule
 
         public void SetIsApproved(bool isApproved)
         {
-            _claims.SetIsApprouved(isApproved);
+            GetOrAddClaim(VGIdentityApprovalSystemClaim.Id, () => new VGIdentityApprovalSystemClaim()).IsApproved = isApproved;
         }
 
         /// <summary>Locks or unlocks the account, with the date of the lock.</summary>

@@ -20,8 +20,11 @@ namespace Talmerex.VisualGuard.Security.Common
     /// </summary>
     internal static class VGCommonHelper
     {
-        /// <summary>Id of the MFA policy that applies to the whole repository.</summary>
-        internal static readonly Guid VGMFARepositoryPolicyId = new Guid("0c1f5a36-3d0e-4c56-9f52-6c2f1f0d6a11");
+        /// <summary>
+        /// Id of the MFA policy that applies to the whole repository: the empty id that
+        /// VGMFAPolicyRepositoryInformation gives itself (application policies use the application id).
+        /// </summary>
+        internal static readonly Guid VGMFARepositoryPolicyId = Guid.Empty;
 
         /// <summary>Pattern of a valid e-mail address.</summary>
         internal const string EmailValidationExp = @"^[^@\s]+@[^@\s]+\.[^@\s]+$";

@@ -61,7 +61,10 @@ namespace Talmerex.VisualGuard.Security.Common
 		/// <summary>Logon name (directories).</summary>
 		LoginName,
 		Company,
-		UserId
+		UserId,
+		// file repository (006): last activity and last logon dates of the identity claims
+		ActiveDate,
+		LastLogonDate
 	}
 
 	/// <summary>

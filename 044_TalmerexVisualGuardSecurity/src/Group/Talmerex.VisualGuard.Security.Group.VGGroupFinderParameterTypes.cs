@@ -42,6 +42,10 @@ namespace Talmerex.VisualGuard.Security.Group
         PageSize,
         SortBy,
         SortOrder,
-        VGGroupIsMulitProfileSupported
+        VGGroupIsMulitProfileSupported,
+        // file repository (006): each of these keys empties the result
+        GroupNotValidParentGroup,
+        GroupnotInSubGroup,
+        GroupnotInSelectedGroup
     }
 }

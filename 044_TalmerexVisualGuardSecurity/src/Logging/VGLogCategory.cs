@@ -20,6 +20,8 @@ namespace Talmerex.VisualGuard.Security.Logging
         WorkFlowManagement = 72,
         All = 79,
         // outside All: report generation was not logged by All before
-        ReportGeneration = 16
+        ReportGeneration = 16,
+        // event ids 60000 - 69999 (file repository event-log filter)
+        Warning = 6
     }
 }

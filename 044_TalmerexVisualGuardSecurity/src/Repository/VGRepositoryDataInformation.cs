@@ -84,12 +84,14 @@ namespace Talmerex.VisualGuard.Security.Repository
                 if (_default == null)
                 {
                     // The instance is created once and cached. There is no locking, so concurrent
-                    // first calls may each build one.
-                    _default = new VGRepositoryDataInformation();
+                    // first calls may each build one; it is published only once loaded, so no
+                    // caller sees an instance without its keys.
+                    VGRepositoryDataInformation data = new VGRepositoryDataInformation();
                     // The standard communication key is added before Load, so the list is never
                     // empty when Load runs.
-                    _default.SetCommunicationKey(VGCryptoKeyInformation.CommunicationStandard);
-                    _default.Load();
+                    data.SetCommunicationKey(VGCryptoKeyInformation.CommunicationStandard);
+                    data.Load();
+                    _default = data;
                 }
 
                 return _default;

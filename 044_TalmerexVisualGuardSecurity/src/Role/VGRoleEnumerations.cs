@@ -42,7 +42,11 @@ namespace Talmerex.VisualGuard.Security.Role
         PageIndex = 10,
         PageSize = 11,
         SortBy = 12,
-        SortOrder = 13
+        SortOrder = 13,
+        // file repository (006): each of these keys empties the result
+        IsEmptyRoleList = 14,
+        IsAppEmpty = 15,
+        IsIdEmpty = 16
     }
 
     /// <summary>

@@ -59,7 +59,10 @@ namespace Talmerex.VisualExpert.Tests.PlSql
             public void AddInfo(VEProgressInformation info) { Infos.Add(info); }
         }
 
-        /// <summary>Runs the PL/SQL driver on one source; returns the items it found, by type and name.</summary>
+        /// <summary>
+        /// Runs the PL/SQL driver on one source; returns the items it found, by type and name, and the
+        /// references it left for the resolvers (no database here), as "link TYPE SOURCE -> NAME".
+        /// </summary>
         private static List<string> Analyse(string source, out Provider provider)
         {
             provider = new Provider();
@@ -90,10 +93,13 @@ namespace Talmerex.VisualExpert.Tests.PlSql
                     Walk(child);
             }
             Walk(data.GlobalApplication);
+            foreach (var references in data.GlobalPlSqlUnResolvedReferences.Values)
+                foreach (VEPlSqlServerLink link in references)
+                    found.Add("link " + link.TypeOfLink + " " + (link.Source?.Name ?? "").ToUpperInvariant() + " -> " + (link.LinkID ?? "").ToUpperInvariant());
             return found;
         }
 
-        [Fact(Skip = "open: the driver does not yet yield the expected items and links on the restored predictions (issues 4/5)")]
+        [Fact]
         public void PackageSpecBodyAndTriggerYieldTheirItems()
         {
             const string source =
@@ -107,6 +113,8 @@ namespace Talmerex.VisualExpert.Tests.PlSql
                 "  BEGIN\n" +
                 "    UPDATE emp SET sal = sal * (1 + p_pct / 100) WHERE empno = p_empno;\n" +
                 "    INSERT INTO audit_log (empno, action) VALUES (p_empno, 'RAISE');\n" +
+                "    MERGE INTO emp_stats s USING (SELECT deptno, COUNT(*) cnt FROM emp GROUP BY deptno) q\n" +
+                "      ON (s.deptno = q.deptno) WHEN MATCHED THEN UPDATE SET s.cnt = q.cnt;\n" +
                 "    log_pkg.write_log('raised');\n" +
                 "  END raise_salary;\n" +
                 "  FUNCTION get_name(p_empno NUMBER) RETURN VARCHAR2 IS\n" +
@@ -129,19 +137,53 @@ namespace Talmerex.VisualExpert.Tests.PlSql
             Assert.Contains(items, i => i.EndsWith(" RAISE_SALARY"));
             Assert.Contains(items, i => i.EndsWith(" GET_NAME"));
             Assert.Contains(items, i => i.EndsWith(" EMP_TRG"));
-            // the UPDATE, INSERT and SELECT of the body are statement items of their procedures
-            Assert.True(items.Count(i => i.StartsWith("PLSQL_Statement")) >= 3);
+            // the cursor's SELECT and the UPDATE, INSERT, MERGE and SELECT of the body are statement items
+            Assert.True(items.Count(i => i.StartsWith("PL_SQL ")) >= 5);
+            // DML on tables, the call to another package's procedure, the trigger's table and call
+            Assert.Contains("link PL_TableOrView_Reference UPDATE -> EMP", items);
+            Assert.Contains("link PL_TableOrView_Reference INSERT -> AUDIT_LOG", items);
+            Assert.Contains("link PL_TableOrView_Reference SQL -> EMP_STATS", items);
+            Assert.Contains("link PL_SQL_Object_Reference RAISE_SALARY -> LOG_PKG", items);
+            Assert.Contains("link PL_Trigger_Target_Object EMP_TRG -> EMP", items);
+            Assert.Contains("link PL_SQL_Object_Reference EMP_TRG -> EMP_PKG", items);
         }
 
-        [Fact(Skip = "open: after the error the parser's recovery does not resume at the next object (FOLLOW sets are derived, see tools/antlr-restore/plsql/README.md)")]
+        // DML outside any unit (unit_statement → data_manipulation_language_statements) belongs to the source.
+        [Fact]
+        public void DmlOutsideAnyUnitIsAStatementOfTheSource()
+        {
+            List<string> items = Analyse("UPDATE emp SET sal = 0 WHERE empno = 1;\nDELETE FROM emp_hist;\n", out Provider provider);
+
+            Assert.Empty(provider.Warnings);
+            Assert.Contains("link PL_TableOrView_Reference UPDATE -> EMP", items);
+            Assert.Contains("link PL_TableOrView_Reference DELETE -> EMP_HIST", items);
+        }
+
+        [Fact]
         public void ASyntaxErrorIsReportedAndTheNextObjectStillParses()
         {
             List<string> items = Analyse(
-                "CREATE OR REPLACE PROCEDURE broken IS\nBEGIN\n  x := := 1;\nEND;\n/\n" +
+                "BEGIN\n  x := := 1;\nEND;\n/\n" +
                 "CREATE OR REPLACE PROCEDURE after_error IS\nBEGIN\n  DELETE FROM tmp_emp;\nEND;\n/\n",
                 out Provider provider);
 
-            Assert.Contains(provider.Warnings, w => w.Contains("Parser Error"));
+            Assert.Contains(provider.Warnings, w => w.StartsWith("Parser Error in '  x := := 1;'"));
+            Assert.Contains(items, i => i.EndsWith(" AFTER_ERROR"));
+            Assert.Contains("link PL_TableOrView_Reference DELETE -> TMP_EMP", items);
+        }
+
+        // A CREATE that no CREATE rule accepts (the backtracking predicates of create_statements
+        // fail on the error in its body) is skipped whole, up to the SOLIDUS line that ends it.
+        [Fact]
+        public void ACreateNoRuleAcceptsIsSkippedToItsEndAndTheNextObjectStillParses()
+        {
+            List<string> items = Analyse(
+                "CREATE OR REPLACE PROCEDURE broken IS\nBEGIN\n  x := := 1;\n  y := 2;\nEND;\n/\n" +
+                "CREATE OR REPLACE PROCEDURE after_error IS\nBEGIN\n  DELETE FROM tmp_emp;\nEND;\n/\n",
+                out Provider provider);
+
+            Assert.Empty(provider.Warnings);
+            Assert.DoesNotContain(items, i => i.EndsWith(" BROKEN"));
             Assert.Contains(items, i => i.EndsWith(" AFTER_ERROR"));
         }
     }

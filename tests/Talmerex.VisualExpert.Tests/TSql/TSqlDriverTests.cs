@@ -1,15 +1,17 @@
 using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.ParserManagerV2;
+using Talmerex.VisualExpert.ParserV2;
+using Talmerex.VisualExpert.ParserV2.ItemRecorder;
 using Talmerex.VisualExpert.ParserV2.Model;
 using Xunit;
 
 namespace Talmerex.VisualExpert.Tests.TSql
 {
     /// <summary>
-    /// A T-SQL script read the way the engine reads a SQL Server source: SqlServerParserV2 (the
-    /// driver CommonParser runs for VELanguage.SqlServer) lexes and parses it with
-    /// TransactSQLLexer/TransactSQLParser.parseSQL and collects the declared items and their links.
+    /// A T-SQL script analysed the way the engine analyses a SQL Server source: CommonParser runs
+    /// SqlServerParserV2 (TransactSQLLexer/TransactSQLParser.parseSQL), resolves the links and
+    /// records the declared items and their links.
     /// </summary>
     public class TSqlDriverTests
     {
@@ -36,65 +38,108 @@ namespace Talmerex.VisualExpert.Tests.TSql
             "  EXEC dbo.p_log 'done'\n" +
             "END\n" +
             "GO\n" +
+            "CREATE TRIGGER dbo.t_orders ON dbo.Orders AFTER DELETE AS\n" +
+            "BEGIN\n" +
+            "  INSERT INTO dbo.Archive (id) SELECT id FROM deleted\n" +
+            "END\n" +
+            "GO\n" +
             "CREATE FUNCTION dbo.f_total (@cid int) RETURNS money AS\n" +
             "BEGIN\n" +
             "  RETURN (SELECT SUM(total) FROM dbo.Orders WHERE customer_id = @cid)\n" +
             "END\n" +
             "GO\n";
 
-        internal static (SqlServerParserV2 driver, SqlDriverTestSupport support) Run(string script)
+        /// <summary>
+        /// Analyses <paramref name="script"/> as one SQL Server source the way the engine does
+        /// (VEAnalysisV3.Step_2): CommonParser runs SqlServerParserV2, resolves the links and records
+        /// the merged items and links through the provider's DB2.
+        /// </summary>
+        internal static SqlDriverTestSupport Run(string script)
         {
             var support = new SqlDriverTestSupport();
             VESourceCodeParserLocation location = support.AddSource(VELanguage.SqlServer, 1, script);
+            VEParserItemBase root = VESqlServerItem.CreateApplicationItem("app");
+            root.HierarchyId = "/";
+            var servers = new VESqlServerItem { Name = "SqlServers", ParserId = "SqlServers_1", Type = VEItemType.SqlServerRootNode, HierarchyId = "/0/" };
+            var virtualItems = new VESqlServerItem { Name = "Sql Server Virtual Items", ParserId = "SqlServers_1|VirtualItems", Type = VEItemType.None, HierarchyId = "/0/0/" };
+            servers.Children.Add(virtualItems.ParserId, virtualItems);
+            root.Children.Add(servers.ParserId, servers);
+
+            // the built-in type catalogs the engine loads in Step_1 (T-SQL 10.0, generic SQL 1.0)
+            var manager = new VEParserManagerV2(support);
+            var tsqlRoot = new VETSQLSystemType { Type = VEItemType.TS_SQL_SystemObject, Name = "TSQL System Objects", SourceCodeExtractedId = -1, ParserId = "TSQL_BUILTIN_TYPE", HierarchyId = "/1/" };
+            var tsqlTypes = (Dictionary<string, VETSQLSystemType>)manager.GetRootBuiltInType(VELanguage.SqlServer, new Version(10, 0));
+            tsqlRoot.Children.Add(tsqlTypes["tsqlobject"].ParserId, tsqlTypes["tsqlobject"]);
+            tsqlTypes["tsqlobject"].GenerateHierarchyId(tsqlRoot.HierarchyId, 0);
+            var gsqlRoot = new VEGSQLSystemType { Type = VEItemType.GenericSQLSystemObject, Name = "Generic SQL System Objects", SourceCodeExtractedId = -1, ParserId = "GSQL_BUILTIN_TYPE", HierarchyId = "/2/" };
+            var gsqlTypes = (Dictionary<string, VEGSQLSystemType>)manager.GetRootBuiltInType(VELanguage.GenericSQL, new Version(1, 0));
+            gsqlRoot.Children.Add(gsqlTypes["GSQLobject"].ParserId, gsqlTypes["GSQLobject"]);
+            gsqlTypes["GSQLobject"].GenerateHierarchyId(gsqlRoot.HierarchyId, 0);
+
             var sqlServer = new SqlServerSetup
             {
                 Server = "srv",
                 Database = "db",
                 Scheme = "dbo",
-                ServerRootNode = VESqlServerItem.CreateApplicationItem("app"),
-                SystemTypes = new Dictionary<string, VETSQLSystemType>(StringComparer.OrdinalIgnoreCase),
+                ServerRootNode = servers,
+                VirtualRootNode = virtualItems,
+                SystemTypesRootNode = tsqlRoot,
+                SystemTypes = tsqlTypes,
             };
-            var setup = new AnalyzeSetup(sqlServer.ServerRootNode, new List<VELanguage> { VELanguage.SqlServer }, TaskManagers.Sequential,
+            var setup = new AnalyzeSetup(root, new List<VELanguage> { VELanguage.SqlServer }, TaskManagers.Sequential,
                 null, sqlServer, null, null, new CommonSetup(), support, support);
-            var driver = new SqlServerParserV2(support, setup);
-            driver.Run(new List<VESourceCodeParserLocation> { location }, setup);
-            return (driver, support);
+            setup.DLLRootNode = new VESqlServerItem { Name = "DLL", ParserId = "DLL", Type = VEItemType.None, HierarchyId = "/3/" };
+            setup.CommonInfo.GenericSQLSystemTypesRootNode = gsqlRoot;
+            setup.CommonInfo.GenericSQLSystemTypes = gsqlTypes;
+            new CommonParser(support, setup).Analyze(new List<VESourceCodeParserLocation> { location }, setup);
+            return support;
         }
 
-        [Fact(Skip = "open: the driver does not yet yield the expected items and links on the restored predictions (issues 4/5)")]
+        /// <summary>Names of what the links recorded for <paramref name="itemName"/> and the items under it point to.</summary>
+        private static string[] LinksFrom(SqlDriverTestSupport support, string itemName)
+        {
+            string hierarchyId = support.Items.First(i => i.Name == itemName).HierarchyId;
+            return support.Links.Where(l => l.SourceItemId != null && l.SourceItemId.StartsWith(hierarchyId, StringComparison.Ordinal))
+                .Select(l => l.Name).ToArray();
+        }
+
+        [Fact]
         public void ScriptYieldsItsObjectsAndTheProcedureLinks()
         {
-            var (_, support) = Run(Script);
+            SqlDriverTestSupport support = Run(Script);
 
             string[] names = support.Items.Select(i => i.Name).ToArray();
-            Assert.Contains("Orders", names);
+            Assert.Contains(support.Items, i => i.Type == VEItemType.TS_Table && i.Name == "Orders");
             Assert.Contains("v_orders", names);
             Assert.Contains("p_main", names);
             Assert.Contains("p_log", names);
-            Assert.Contains("f_total", names);
+            Assert.Contains(support.Items, i => i.Type == VEItemType.TS_Trigger && i.Name == "t_orders");
+            // CREATE FUNCTION goes through CreateSqlServerItem's database-object branch, which keeps the name as written
+            Assert.Contains(support.Items, i => i.Type == VEItemType.TS_Function && i.Name == "dbo.f_total");
 
-            string main = support.Items.First(i => i.Name == "p_main").ParserId;
-            string[] fromMain = support.Links.Where(l => l.SourceItemId != null && l.SourceItemId.StartsWith(main, StringComparison.OrdinalIgnoreCase))
-                .Select(l => l.Name).ToArray();
-            Assert.Contains(fromMain, n => n.EndsWith("Orders", StringComparison.OrdinalIgnoreCase));     // read and written
-            Assert.Contains(fromMain, n => n.EndsWith("Customers", StringComparison.OrdinalIgnoreCase));  // joined
-            Assert.Contains(fromMain, n => n.EndsWith("Archive", StringComparison.OrdinalIgnoreCase));    // deleted from
-            Assert.Contains(fromMain, n => n.EndsWith("p_log", StringComparison.OrdinalIgnoreCase));      // EXEC
+            string[] fromMain = LinksFrom(support, "p_main");
+            Assert.Contains("Orders", fromMain);     // read by the cursor, updated
+            Assert.Contains("Customers", fromMain);  // joined
+            Assert.Contains("Archive", fromMain);    // deleted from
+            Assert.Contains("p_log", fromMain);      // EXEC
+            Assert.Contains("AuditLog", LinksFrom(support, "p_log"));  // inserted into
+            Assert.Contains("Orders", LinksFrom(support, "dbo.f_total"));
         }
 
-        [Fact(Skip = "open: the driver does not yet yield the expected items and links on the restored predictions (issues 4/5)")]
+        [Fact]
         public void ASyntaxErrorIsReportedAndTheNextObjectStillParses()
         {
             string script =
                 "CREATE PROCEDURE dbo.p_bad AS\nBEGIN\n  SELECT FROM WHERE ,, )\nEND\nGO\n" +
                 "CREATE PROCEDURE dbo.p_good AS\nBEGIN\n  SELECT id FROM dbo.Orders\nEND\nGO\n";
 
-            var (_, support) = Run(script);
+            SqlDriverTestSupport support = Run(script);
 
-            Assert.Contains(support.Log, l => l.Contains("TSQL Parser"));
-            string good = support.Items.First(i => i.Name == "p_good").ParserId;
-            Assert.Contains(support.Links, l => l.SourceItemId != null && l.SourceItemId.StartsWith(good, StringComparison.OrdinalIgnoreCase)
-                && l.Name.EndsWith("Orders", StringComparison.OrdinalIgnoreCase));
+            // BaseParser.ReportError logs each syntax error as "Parser Error in '<line>' near '<token>'":
+            // the first one is where the statement stops fitting, inside p_bad's body
+            Assert.StartsWith("Parser Error in '  SELECT FROM WHERE ,, )' near 'FROM'", support.Log[0], StringComparison.Ordinal);
+            Assert.Contains("p_bad", support.Items.Select(i => i.Name));
+            Assert.Contains("Orders", LinksFrom(support, "p_good"));
         }
     }
 }

@@ -475,9 +475,9 @@ namespace Talmerex.VisualGuard.Security.Oracle.CraftSystem.Entity
                     eventIdMax = (((int)category) + 1) * 10000;
                 }
 
-                // For LogBuilder the exclusive upper bound is forced to 69999, so event ID 69999
+                // For ReportGeneration the exclusive upper bound is forced to 69999, so event ID 69999
                 // itself is excluded.
-                if (category == VGLogCategory.LogBuilder)
+                if (category == VGLogCategory.ReportGeneration)
                 {
                     eventIdMax = 69999;
                 }

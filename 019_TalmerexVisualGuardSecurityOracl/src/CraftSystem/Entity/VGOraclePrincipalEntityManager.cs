@@ -922,7 +922,7 @@ namespace Talmerex.VisualGuard.Security.Oracle.CraftSystem.Entity
                         // Equal bounds, or a String, Guid or Boolean attribute, are matched
                         // against one value instead of a range.
                         if (_profileFromValue.Equals(_profileToValue) || _profileAttributeInformation.DataType == VGProfileDataType.String ||
-                            _profileAttributeInformation.DataType == VGProfileDataType.Guid ||
+                            _profileAttributeInformation.DataType == VGProfileDataType.GUID ||
                             _profileAttributeInformation.DataType == VGProfileDataType.Boolean)
                         {
                             dateOrString = true;
@@ -949,7 +949,7 @@ namespace Talmerex.VisualGuard.Security.Oracle.CraftSystem.Entity
                             {
                                 strWhereProfile = string.Format(strWhereProfile, " to_char(\"AttributeValue\") BETWEEN :ProfileFromValue AND :ProfileFromValue");
                             }
-                            else if (_profileAttributeInformation.DataType == VGProfileDataType.Guid)
+                            else if (_profileAttributeInformation.DataType == VGProfileDataType.GUID)
                             {
                                 // Guid and text values are matched with case-insensitive LIKE, so
                                 // wildcards apply.

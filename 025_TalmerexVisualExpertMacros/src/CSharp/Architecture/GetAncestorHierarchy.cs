@@ -80,7 +80,7 @@ namespace Talmerex.VisualExpert.Macros.CSharp.Architecture
         {
             this.CancelToken.ThrowIfCancellationRequested();
 
-            List<VEItemUI> veItemsRes = this.GetVEItemsBySource(conn, veitem, VELinkType.CSMethodExtendsCSMethod, VEAttributeType.CSExtendsType);
+            List<VEItemUI> veItemsRes = this.GetVEItemsBySource(conn, veitem, VELinkType.CSMethodExtendsCSMethod, new[] { VEAttributeType.CSExtendsType });
 
             this.CancelToken.ThrowIfCancellationRequested();
 
@@ -103,7 +103,7 @@ namespace Talmerex.VisualExpert.Macros.CSharp.Architecture
                     if (type.Trim() == "abstract")
                     {
                         vcls.DescriptionDisplay = string.Format("Overriden by descendant script - {0}", vcls.FullName);
-                        vcls.TemplateOption = VEItemTemplateOptions.DisplayDescriptionSecondLine;
+                        vcls.TemplateOption = VEItemTemplateOptions.None;
                         
                     }
                 }

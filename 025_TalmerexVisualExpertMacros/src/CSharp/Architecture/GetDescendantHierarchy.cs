@@ -74,7 +74,7 @@ namespace Talmerex.VisualExpert.Macros.CSharp.Architecture
             this.CancelToken.ThrowIfCancellationRequested();
 
             // One level only, with each descendant's override-type attribute.
-            var res = this.GetVEItemsByDestination(conn, veitem, VELinkType.CSMethodExtendsCSMethod, VEAttributeType.CSOverrideType);
+            var res = this.GetVEItemsByDestination(conn, veitem, VELinkType.CSMethodExtendsCSMethod, new[] { VEAttributeType.CSOverrideType });
 
             this.CancelToken.ThrowIfCancellationRequested();
 
@@ -94,7 +94,7 @@ namespace Talmerex.VisualExpert.Macros.CSharp.Architecture
                     }
                     // The second-line template is set for any item with an attribute, even if its
                     // description was not changed.
-                    vItem.TemplateOption = VEItemTemplateOptions.DisplayDescriptionSecondLine;
+                    vItem.TemplateOption = VEItemTemplateOptions.None;
 
                 }
             }

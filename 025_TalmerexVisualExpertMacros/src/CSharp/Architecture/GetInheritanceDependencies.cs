@@ -143,7 +143,7 @@ namespace Talmerex.VisualExpert.Macros.CSharp.Architecture
 				// The recursion fills this child's own subtree before the child is attached to its
 				// parent.
 				HierarchyCallsDestination(conn, veitem1, typeSearch);
-				veitem1.LinkType = LinkInfo.InheritsParent;
+				veitem1.LinkType = LinkInfo.Ancestor;
 				veitem1.DescriptionDisplay = "Descendant";
 
 				veitem.Children.Add(veitem1);

@@ -102,10 +102,10 @@ namespace Talmerex.VisualExpert.Macros.CSharp.CodeMetrics
 					case VEItemType.CSRootMethod:
 						veItemTypeId = (int)VEItemType.CS_Method;
 						break;
-					case VEItemType.CS_Properties:
+					case VEItemType.CS_Property:
 						veItemTypeId = (int)VEItemType.CS_Property;
 						break;
-					case VEItemType.CS_Fields:
+					case VEItemType.CS_Field:
 						veItemTypeId = (int)VEItemType.CS_Field;
 						break;
 					case VEItemType.CSRootClass:

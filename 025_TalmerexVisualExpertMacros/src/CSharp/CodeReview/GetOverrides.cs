@@ -83,12 +83,12 @@ namespace Talmerex.VisualExpert.Macros.CSharp.CodeReview
 					if (item.IsOverridden)
 					{
 						item.DescriptionDisplay = $"Overriden by a descendant script - {item.Description}";
-						item.TemplateOption = VEItemTemplateOptions.LeafForInfo;
+						item.TemplateOption = VEItemTemplateOptions.None;
 					}
 					else
 					{
 						item.DescriptionDisplay = $"Overrides an ancestor script - {item.Description}";
-						item.TemplateOption = VEItemTemplateOptions.LeafForInfo;
+						item.TemplateOption = VEItemTemplateOptions.None;
 					}
 				}
 				veitem.ResetClone();

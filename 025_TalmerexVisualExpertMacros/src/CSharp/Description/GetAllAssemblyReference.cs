@@ -49,7 +49,7 @@ namespace Talmerex.VisualExpert.Macros.CSharp.Description
             {
                 // Referenced assemblies are stored as CS_ProjectAssembly items under the solution
                 // reference node.
-                veitems = this.GetAllVEItemListByType(conn, veitem, VEItemType.CS_ProjectAssembly);
+                veitems = this.GetAllVEItemListByType(conn, veitem, VEItemType.CS_Assembly);
                 CancelToken.ThrowIfCancellationRequested();
                 Progress.SetIncrease();
             }

@@ -53,7 +53,7 @@ namespace Talmerex.VisualExpert.Macros.CSharp.Description
                 foreach (NumberRefVEItemType duplicateItem in duplicateItems)
                 {
                     // Solution rows are never merged, even when their name is repeated.
-                    if (duplicateItem.DisplayIcon == VEItemType.SOLUTION)
+                    if (duplicateItem.DisplayIcon == VEDisplayIconType.SOLUTION)
                     {
                         continue;
                     }

@@ -82,7 +82,7 @@ namespace Talmerex.VisualExpert.Macros.CSharp.Description
                 // The hierarchy is built under the interface's own HierarchyId, and this result
                 // replaces the flat list.
                 resultList = this.TransformListToHierarchy(connection, resultList,
-                    veitem.HierarchyId);
+                    veitem.HierarchyId, null);
                 return resultList;
             }
 

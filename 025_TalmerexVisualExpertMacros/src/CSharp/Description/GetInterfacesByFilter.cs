@@ -69,7 +69,7 @@ namespace Talmerex.VisualExpert.Macros.CSharp.Description
                 // returns nothing for it.
                 switch (veitem.Type)
                 {
-                    case VEItemType.Project:
+                    case VEItemType.PBProject:
                     case VEItemType.NameSpace:
                     case VEItemType.Class:
                         // Searches descendants up to a depth argument of 100 and keeps only

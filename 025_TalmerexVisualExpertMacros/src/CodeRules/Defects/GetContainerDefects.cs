@@ -37,7 +37,7 @@ namespace Talmerex.VisualExpert.Macros.CodeRules.Defects
             List<VEItemUI> veItems = new List<VEItemUI>();
             // The desktop gets a WEBURI item to open in a browser; other application types get an
             // IMPORT_DATABASE item that carries a JSON filter.
-            if (Engine.VESession.ApplicationType == VEApplicationType.DESKTOP)
+            if (Engine.VESession.ApplicationType == VEApplicationType.WinConsole)
             {
                 var macroResultTreeview = new VEItemUI();
                 macroResultTreeview.Name = "View Defects for " + veitem.Name;

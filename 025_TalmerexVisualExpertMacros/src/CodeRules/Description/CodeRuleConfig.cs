@@ -13,7 +13,7 @@ namespace Talmerex.VisualExpert.Macros.CodeRules.Description
     {
         public CodeRuleConfig()
         {
-            CodeRuleGrouping = VECodeRuleGrouping.NoGrouping;
+            CodeRuleGrouping = VECodeRuleGrouping.None;
         }
 
         private VECodeRuleGrouping codeRuleGrouping;

@@ -16,7 +16,7 @@ namespace Talmerex.VisualExpert.Macros.CodeRules.Description
         {
             // The virtual status filter lets subclasses change its default and hide it from the
             // property grid.
-            CodeRuleResultStatusFilter = VECodeRuleResultStatusFilter.AllRuleAndResult;
+            CodeRuleResultStatusFilter = VECodeRuleResultStatusFilter.All;
             ShowWithZeroIssues = true;
 
             ShowSecurityVulnerabilitiesIssues = true;

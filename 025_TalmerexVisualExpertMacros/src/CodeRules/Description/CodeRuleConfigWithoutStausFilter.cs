@@ -23,7 +23,7 @@ namespace Talmerex.VisualExpert.Macros.CodeRules.Description
 
         public CodeRuleConfigWithoutStausFilter()
         {
-            CodeRuleResultStatusFilter = VECodeRuleResultStatusFilter.WithNotViolatedRuleAndResult;
+            CodeRuleResultStatusFilter = VECodeRuleResultStatusFilter.Passed;
         }
 
         /// <summary>

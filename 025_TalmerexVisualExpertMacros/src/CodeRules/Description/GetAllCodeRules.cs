@@ -43,7 +43,7 @@ namespace Talmerex.VisualExpert.Macros.CodeRules.Description
             
             // The order of the calls below sets the display order, from Critical down to
             // Information.
-            if (_parameter.CodeRuleGrouping == VECodeRuleGrouping.SeverityGrouping)
+            if (_parameter.CodeRuleGrouping == VECodeRuleGrouping.Severity)
             {
                 result.AddRange(ProcessSeverityFilter(veitem, VERuleImpactLevel.Critical, _parameter));
                 result.AddRange(ProcessSeverityFilter(veitem, VERuleImpactLevel.Major, _parameter));
@@ -51,7 +51,7 @@ namespace Talmerex.VisualExpert.Macros.CodeRules.Description
                 result.AddRange(ProcessSeverityFilter(veitem, VERuleImpactLevel.Low, _parameter));
                 result.AddRange(ProcessSeverityFilter(veitem, VERuleImpactLevel.Information, _parameter));
             }
-            else if (_parameter.CodeRuleGrouping == VECodeRuleGrouping.TypeGrouping)
+            else if (_parameter.CodeRuleGrouping == VECodeRuleGrouping.Type)
             {
                 // The order of the calls below sets the display order of the type groups.
                 result.AddRange(ProcessTypeFilter(veitem, VERuleType.Vulnerability, _parameter));

@@ -35,7 +35,7 @@ namespace Talmerex.VisualExpert.Macros.CodeRules.Description
             _parameter = (CodeRuleConfig)Parameters;
             var result = new List<VEItemUI>();
 
-            if (_parameter.CodeRuleGrouping == VECodeRuleGrouping.SeverityGrouping)
+            if (_parameter.CodeRuleGrouping == VECodeRuleGrouping.Severity)
             {
                 result.AddRange(ProcessSeverityFilter(veitem, VERuleImpactLevel.Critical, _parameter));
                 result.AddRange(ProcessSeverityFilter(veitem, VERuleImpactLevel.Major, _parameter));
@@ -43,7 +43,7 @@ namespace Talmerex.VisualExpert.Macros.CodeRules.Description
                 result.AddRange(ProcessSeverityFilter(veitem, VERuleImpactLevel.Low, _parameter));
                 result.AddRange(ProcessSeverityFilter(veitem, VERuleImpactLevel.Information, _parameter));
             }
-            else if (_parameter.CodeRuleGrouping == VECodeRuleGrouping.TypeGrouping)
+            else if (_parameter.CodeRuleGrouping == VECodeRuleGrouping.Type)
             {
                 result.AddRange(ProcessTypeFilter(veitem, VERuleType.Vulnerability, _parameter));
                 result.AddRange(ProcessTypeFilter(veitem, VERuleType.General, _parameter));

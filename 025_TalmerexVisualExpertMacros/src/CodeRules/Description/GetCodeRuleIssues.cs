@@ -176,7 +176,7 @@ namespace Talmerex.VisualExpert.Macros.CodeRules.Description
                     case VERuleImpactLevel.Critical:
                         filterSeverity = parameters.ShowCriticalIssues;
                         break;
-                    case VERuleImpactLevel.HIGH:
+                    case VERuleImpactLevel.Major:
                         filterSeverity = parameters.ShowMajorIssues;
                         break;
                     case VERuleImpactLevel.Minor:

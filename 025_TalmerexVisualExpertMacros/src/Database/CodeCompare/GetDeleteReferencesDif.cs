@@ -173,9 +173,9 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeCompare
                               // never enter the diff.
                               List<VEItemUI> analysisResult = this.GetVEItemsByDestination(analyseId, conn, veitem);
 
-                              analysisResult = analysisResult.FindAll(X => X.DisplayIcon is VisualExpertIcon.EXEC
-                                                                                                                                  or VisualExpertIcon.PL_SQL_IN_COMMAND
-                                                                                                                                  or VisualExpertIcon.SYNC_HEALTH_CHECK
+                              analysisResult = analysisResult.FindAll(X => X.DisplayIcon is VEDisplayIconType.EXEC
+                                                                                                                                  or VEDisplayIconType.PL_SQL_IN_COMMAND
+                                                                                                                                  or VEDisplayIconType.SYNC_HEALTH_CHECK
                                                                                                                                   or VEDisplayIconType.SQL_Delete);
                               return analysisResult;
                 }
@@ -287,9 +287,9 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeCompare
                               // the same as in V1.
                               List<VEItemUI> analysisResult = this.GetVEItemsByDestinationEx(analyseId, conn, veitem);
 
-                              analysisResult = analysisResult.FindAll(X => X.DisplayIcon is VisualExpertIcon.EXEC
-                                                                                                                                  or VisualExpertIcon.PL_SQL_IN_COMMAND
-                                                                                                                                  or VisualExpertIcon.SYNC_HEALTH_CHECK
+                              analysisResult = analysisResult.FindAll(X => X.DisplayIcon is VEDisplayIconType.EXEC
+                                                                                                                                  or VEDisplayIconType.PL_SQL_IN_COMMAND
+                                                                                                                                  or VEDisplayIconType.SYNC_HEALTH_CHECK
                                                                                                                                   or VEDisplayIconType.SQL_Delete);
                               return analysisResult;
                 }

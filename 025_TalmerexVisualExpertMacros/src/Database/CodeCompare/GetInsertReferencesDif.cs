@@ -119,7 +119,7 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeCompare
 		/// </summary>
 		public List<VEItemUI> GetImpactAnalysisResultV1(int analyseId, SqlConnection conn, VEItemUI veitem)
 		{
-            return this.GetVEItemsByDestination(analyseId, conn, veitem).FindAll((Predicate<VEItemUI>)(X => X.DisplayIcon == VEDisplayIconType.GenericDatabase || X.DisplayIcon == IconsPackValue.Database_JoinElement || X.DisplayIcon == IconsPackValue.Modeling_Table || X.DisplayIcon == IconsPackValue.Database_SubElement));
+            return this.GetVEItemsByDestination(analyseId, conn, veitem).FindAll((Predicate<VEItemUI>)(X => X.DisplayIcon == VEDisplayIconType.GenericDatabase || X.DisplayIcon == VEDisplayIconType.Database_JoinElement || X.DisplayIcon == VEDisplayIconType.Modeling_Table || X.DisplayIcon == VEDisplayIconType.Database_SubElement));
 		}
 
         /// <summary>
@@ -186,7 +186,7 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeCompare
 		/// </summary>
 		public List<VEItemUI> GetImpactAnalysisResultV2(int analyseId, SqlConnection conn, VEItemUI veitem)
 		{
-            return this.GetVEItemsByDestinationEx(analyseId, conn, veitem).FindAll((Predicate<VEItemUI>)(X => X.DisplayIcon == VEDisplayIconType.GenericDatabase || X.DisplayIcon == IconsPackValue.Database_JoinElement || X.DisplayIcon == IconsPackValue.Modeling_Table || X.DisplayIcon == IconsPackValue.Database_SubElement));
+            return this.GetVEItemsByDestinationEx(analyseId, conn, veitem).FindAll((Predicate<VEItemUI>)(X => X.DisplayIcon == VEDisplayIconType.GenericDatabase || X.DisplayIcon == VEDisplayIconType.Database_JoinElement || X.DisplayIcon == VEDisplayIconType.Modeling_Table || X.DisplayIcon == VEDisplayIconType.Database_SubElement));
 		}
 	}
 }

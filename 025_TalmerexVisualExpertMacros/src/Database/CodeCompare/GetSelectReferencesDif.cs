@@ -115,8 +115,8 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeCompare
                 // Items are appended in three groups: icon-based objects first, then tables, views
                 // and schemas, then columns and aliases. An item matching both the icon and type
                 // filters is added twice.
-                result.AddRange(listRoot.FindAll(X => X.DisplayIcon == VEDisplayIcon.CARD || X.DisplayIcon == VEDisplayIcon.VISUAL ||
-                           X.DisplayIcon == VEDisplayIcon.OBJECTS || X.DisplayIcon == VEDisplayIconType.Package));
+                result.AddRange(listRoot.FindAll(X => X.DisplayIcon == VEDisplayIconType.CARD || X.DisplayIcon == VEDisplayIconType.VISUAL ||
+                           X.DisplayIcon == VEDisplayIconType.OBJECTS || X.DisplayIcon == VEDisplayIconType.Package));
                 result.AddRange(listRoot.FindAll(X => X.Type == VEItemType.Table || X.Type == VEItemType.View || X.Type == VEItemType.Schema));
                 result.AddRange(listRoot.FindAll(X => X.Type == VEItemType.Column || X.Type == VEItemType.SQL_ALIAS));
             }
@@ -192,8 +192,8 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeCompare
             var result = new List<VEItemUI>();
             {
                 var listRoot = this.GetVEItemsByDestinationEx(analyseId, conn, veitem);
-                result.AddRange(listRoot.FindAll(X => X.DisplayIcon == VEDisplayIcon.CARD || X.DisplayIcon == VEDisplayIcon.VISUAL ||
-                           X.DisplayIcon == VEDisplayIcon.OBJECTS || X.DisplayIcon == VEDisplayIconType.Package));
+                result.AddRange(listRoot.FindAll(X => X.DisplayIcon == VEDisplayIconType.CARD || X.DisplayIcon == VEDisplayIconType.VISUAL ||
+                           X.DisplayIcon == VEDisplayIconType.OBJECTS || X.DisplayIcon == VEDisplayIconType.Package));
                 result.AddRange(listRoot.FindAll(X => X.Type == VEItemType.Table || X.Type == VEItemType.View || X.Type == VEItemType.Schema));
                 result.AddRange(listRoot.FindAll(X => X.Type == VEItemType.Column || X.Type == VEItemType.SQL_ALIAS));
             }

@@ -14,7 +14,7 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeCompare
         /// Registers the macro for reporting and EBD schema items, the two types it starts with.
         /// </summary>
         public GetSynonymCodeComparison()
-            : base("DB_GetSynonymCodeComparison", new VEItemType[] { EVEDB_SOURCE_ITEM.DBREPORTING_SCHEMA, EVEDB_SOURCE_ITEM.DBEBD_SCHEMA})
+            : base("DB_GetSynonymCodeComparison", new VEItemType[] { VEItemType.DBREPORTING_SCHEMA, VEItemType.DBEBD_SCHEMA})
         {
             Priority = 200;
             TotalStepDefault = 5;//typical macro: get and clean source, get and clean target, compare sources and targets, parse results and count

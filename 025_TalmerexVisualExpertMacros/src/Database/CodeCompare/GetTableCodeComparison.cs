@@ -53,7 +53,7 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeCompare
                 // Root, porting table, porting source element and code list items are compared
                 // over every source/target mapping, while other items are compared against their
                 // own counterpart.
-                if (veitem.HierarchyId != "/" && veitem.Type != EVEDB_SOURCE_ITEM.DBPORTING_TABLE && veitem.Type != EVEDB_SOURCE_ITEM.DBPORTING_SOURCE_ELEMENT && veitem.Type != EVEDB_SOURCE_ITEM.DBPORTING_CODELIST)
+                if (veitem.HierarchyId != "/" && veitem.Type != VEItemType.DBPORTING_TABLE && veitem.Type != VEItemType.DBPORTING_SOURCE_ELEMENT && veitem.Type != VEItemType.DBPORTING_CODELIST)
                 {
                     result = GetSourcesComparisonResult(veitem, conn);
                 }
@@ -62,7 +62,7 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeCompare
                     result = GetSourcesComparisonResultAtRoot(veitem, conn);
                     // A single table-schema item at root is returned as it is, skipping the
                     // filters and the hierarchy transform.
-                    if (result.Count == 1 && result.FirstOrDefault().Type == EVEDB_TARGET_ITEM.TABLE_SCHEMA)
+                    if (result.Count == 1 && result.FirstOrDefault().Type == VEItemType.TS_Schema)
                         return result;
                 }
               
@@ -79,14 +79,14 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeCompare
                     {
                         // Annotations, generic text, and object and column comments all count as
                         // comments here.
-                        result.RemoveAll(x => (x.Type == EVECOMMON_ITEM.DBPORTING_ANNOTATION ||
-                                               x.Type == EVECOMMON_ITEM.DBPORTING_TEXT_GENERIC ||
-                                               x.Type == EVEDB_TARGET_ITEM.OBJECT_COMMENTS) ||
-                                              x.Type == EVEDB_TARGET_ITEM.COLUMN_COMMENTS);
+                        result.RemoveAll(x => (x.Type == VEItemType.DBPORTING_ANNOTATION ||
+                                               x.Type == VEItemType.DBPORTING_TEXT_GENERIC ||
+                                               x.Type == VEItemType.OBJECT_COMMENTS) ||
+                                              x.Type == VEItemType.ColumnComments);
                     }
                     if (!parameters.ShowUndefinedElement)
                     {
-                        result.RemoveAll(x => x.Type == EVECommonUndefinedObjectType.VETypeUndefiniedAsItemType);
+                        result.RemoveAll(x => x.Type == VEItemType.Undefined);
                     }
                 }
 

@@ -136,7 +136,7 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeReview
                 query = PrepareSQLQuery(query, parameters);
                 IVEProgressReporterHelper.SetIncrease(Progress);
                 CancelToken.ThrowIfCancellationRequested();
-                dataDictionary = this.ExecuteQuery(conn, query);
+                dataDictionary = this.ExecuteQuery(conn, query, false, Array.Empty<SqlParameter>());
                 // Rows named "*" are removed after the query, so they never become dictionary
                 // entries.
                 dataDictionary.RemoveAll(x => x.Name.Equals("*", StringComparison.InvariantCultureIgnoreCase));
@@ -167,7 +167,7 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeReview
                 dataDictionary.FindAll(X => !X.Description.Equals("1")).ForEach(X =>
                 {
                     X.Type = VEItemType.MS_FOLDER;
-                    X.DisplayIcon = VEDisplayIconType.MS_FOLDER;
+                    X.DisplayIcon = VEDisplayIconType.Folder;
                     // A folder has no source position of its own, so the source link is cleared
                     // with -1.
                     X.SourceCodeExtractedId = -1;
@@ -179,7 +179,7 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeReview
 
                 // This must run after the folder step, which it relies on to tell single
                 // occurrences apart by icon.
-                dataDictionary.FindAll(X => X.DisplayIcon != VEDisplayIconType.MS_FOLDER).ForEach(X =>
+                dataDictionary.FindAll(X => X.DisplayIcon != VEDisplayIconType.Folder).ForEach(X =>
                 {
                     X.DescriptionDisplay = $"Unique occurrence";
                 });

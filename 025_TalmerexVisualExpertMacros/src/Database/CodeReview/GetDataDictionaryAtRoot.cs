@@ -149,7 +149,7 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeReview
                 query = PrepareSQLQuery(query, parameters);
                 IVEProgressReporterHelper.SetIncrease(Progress);
                 CancelToken.ThrowIfCancellationRequested();
-                dataDictionary = this.ExecuteQuery(conn, query);
+                dataDictionary = this.ExecuteQuery(conn, query, false, Array.Empty<SqlParameter>());
                 // The children query runs only when a branch built it, and its counts are merged
                 // into the direct counts by name.
                 if (!string.IsNullOrEmpty(queryChildren))
@@ -157,7 +157,7 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeReview
                     queryChildren = PrepareSQLQuery(queryChildren, parameters);
                     IVEProgressReporterHelper.SetIncrease(Progress);
                     CancelToken.ThrowIfCancellationRequested();
-                    List<VEItemUI> childrenDataDictionary = this.ExecuteQuery(conn, queryChildren);                    
+                    List<VEItemUI> childrenDataDictionary = this.ExecuteQuery(conn, queryChildren, false, Array.Empty<SqlParameter>());                    
                     dataDictionary = MergeItems(dataDictionary, childrenDataDictionary);
                 }
 
@@ -201,7 +201,7 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeReview
                 dataDictionary.FindAll(X => !X.Description.Equals("1")).ForEach(X =>
                 {
                     X.Type = VEItemType.MS_FOLDER;
-                    X.DisplayIcon = VEDisplayIconType.MS_FOLDER;
+                    X.DisplayIcon = VEDisplayIconType.Folder;
                     X.SourceCodeExtractedId = -1;
                     X.HierarchyId = veitem.HierarchyId;
                     X.DescriptionDisplay = $"{X.Description}\t objects";
@@ -209,7 +209,7 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeReview
                     X.Attributes.Add(VEAttributeType.CHILD_HID, veitem.HierarchyId);
                 });
 
-                dataDictionary.FindAll(X => X.DisplayIcon != VEDisplayIconType.MS_FOLDER).ForEach(X =>
+                dataDictionary.FindAll(X => X.DisplayIcon != VEDisplayIconType.Folder).ForEach(X =>
                 {                    
                     X.DescriptionDisplay = $"Unique occurrence";                    
                 });

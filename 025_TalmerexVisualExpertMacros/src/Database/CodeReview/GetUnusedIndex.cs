@@ -108,7 +108,7 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeReview
 
                     ParentItem.Children.Add(veItem);
                     ParentItem.DescriptionDisplay = "Index on this column is not required";
-                    ParentItem.TemplateOption = ParentItem.TemplateOption | VEItemTemplateOptions.ExpandChildren;
+                    ParentItem.TemplateOption = ParentItem.TemplateOption | VEItemTemplateOptions.None;
 
                     veItems.Add(ParentItem);
                 }

@@ -44,32 +44,32 @@ namespace Talmerex.VisualExpert.Macros.Database.Description
             // Filter selection by parameters
             if (param.TemporaryTables)
             {
-                lstResult.AddRange(lstRes.FindAll(X => X.DisplayIcon == DBIconType.TemporaryTable));
+                lstResult.AddRange(lstRes.FindAll(X => X.DisplayIcon == VEDisplayIconType.TS_Temporary_Table));
             }
 
             // Temporary tables are removed whether or not they were included, so they never appear
             // among plain tables.
-            lstRes.RemoveAll(X => X.DisplayIcon == DBIconType.TemporaryTable);
+            lstRes.RemoveAll(X => X.DisplayIcon == VEDisplayIconType.TS_Temporary_Table);
 
             if (param.AliasTables)
             {
                 // The alias flag also brings in system and virtual tables, which have no flag of
                 // their own.
                 lstResult.AddRange(lstRes.FindAll(X => X.DisplayIcon == VEDisplayIconType.SQL_Alias_Table));
-                lstResult.AddRange(lstRes.FindAll(X => X.DisplayIcon == DBIconType.SystemTable));
-                lstResult.AddRange(lstRes.FindAll(X => X.DisplayIcon == DBIconType.VirtualTables));
+                lstResult.AddRange(lstRes.FindAll(X => X.DisplayIcon == VEDisplayIconType.SystemTable));
+                lstResult.AddRange(lstRes.FindAll(X => X.DisplayIcon == VEDisplayIconType.VirtualTables));
             }
 
             lstRes.RemoveAll(X => X.DisplayIcon == VEDisplayIconType.SQL_Alias_Table);
-            lstRes.RemoveAll(X => X.DisplayIcon == DBIconType.SystemTable);
-            lstRes.RemoveAll(X => X.DisplayIcon == DBIconType.VirtualTables);
+            lstRes.RemoveAll(X => X.DisplayIcon == VEDisplayIconType.SystemTable);
+            lstRes.RemoveAll(X => X.DisplayIcon == VEDisplayIconType.VirtualTables);
 
             if (param.VariablesTables)
             {
-                lstResult.AddRange(lstRes.FindAll(X => X.DisplayIcon == DBIconType.Variablestable));
+                lstResult.AddRange(lstRes.FindAll(X => X.DisplayIcon == VEDisplayIconType.Variablestable));
             }
 
-            lstRes.RemoveAll(X => X.DisplayIcon == DBIconType.Variablestable);
+            lstRes.RemoveAll(X => X.DisplayIcon == VEDisplayIconType.Variablestable);
 
             // With every flag false the result is empty.
             if (param.Tables)

@@ -58,44 +58,44 @@ namespace Talmerex.VisualExpert.Macros.Database.Description
             // TablesCreated and TablesReferenced say.
             if (!parameter.Tables)
             {
-                Tables.RemoveAll(X => (int)X.DisplayIcon == (int)VeIcons.TableCreatedSQLI || (int)X.DisplayIcon == (int)VeIcons.TableReferencedSQLI);
+                Tables.RemoveAll(X => (int)X.DisplayIcon == (int)VEDisplayIconType.TableCreatedSQLI || (int)X.DisplayIcon == (int)VEDisplayIconType.TableReferencedSQLI);
             }
             if (!parameter.TablesCreated)
             {
-                Tables.RemoveAll(X => (int)X.DisplayIcon == (int)VeIcons.TableCreatedSQLI);
+                Tables.RemoveAll(X => (int)X.DisplayIcon == (int)VEDisplayIconType.TableCreatedSQLI);
             }
 
             if (!parameter.TablesReferenced)
             {
-                Tables.RemoveAll(X => (int)X.DisplayIcon == (int)VeIcons.TableReferencedSQLI);
+                Tables.RemoveAll(X => (int)X.DisplayIcon == (int)VEDisplayIconType.TableReferencedSQLI);
             }
             if (!parameter.TemporaryTables)
             {
                 // Turning TemporaryTables off also removes table variables, even when
                 // VariablesTables is on.
-                TempTables.RemoveAll(X => (int)X.DisplayIcon == (int)VeIcons.TempTableSQLI || (int)X.DisplayIcon == (int)VeIcons.VariableTableSQLI);
+                TempTables.RemoveAll(X => (int)X.DisplayIcon == (int)VEDisplayIconType.TempTableSQLI || (int)X.DisplayIcon == (int)VEDisplayIconType.VariableTableSQLI);
             }
            
 
             if (!parameter.AliasTables)
             {
-                Tables.RemoveAll(X => (int)X.DisplayIcon==(int)VeIcons.AliasTableSQLI);
+                Tables.RemoveAll(X => (int)X.DisplayIcon==(int)VEDisplayIconType.AliasTableSQLI);
             }
 
             // Table variables are copied out before they are stripped from TempTables, so each one
             // is added to the result only once.
             if (parameter.VariablesTables)
             {
-                VariablesTables = TempTables.FindAll(X => (int)X.DisplayIcon == (int)VeIcons.VariableTableSQLI);
+                VariablesTables = TempTables.FindAll(X => (int)X.DisplayIcon == (int)VEDisplayIconType.VariableTableSQLI);
             }
             else
             {
-                TempTables.RemoveAll(X => (int)X.DisplayIcon == (int)VeIcons.VariableTableSQLI);
+                TempTables.RemoveAll(X => (int)X.DisplayIcon == (int)VEDisplayIconType.VariableTableSQLI);
             }
 
             // This runs whichever branch was taken, so TempTables never holds table variables once
             // it is combined into Result.
-            TempTables.RemoveAll(X => (int)X.DisplayIcon == (int)VeIcons.VariableTableSQLI);
+            TempTables.RemoveAll(X => (int)X.DisplayIcon == (int)VEDisplayIconType.VariableTableSQLI);
 
             List<VEItemUI> Result = new List<VEItemUI>();
             Result.AddRange(Tables);

@@ -44,7 +44,7 @@ namespace Talmerex.VisualExpert.Macros.Database.Description
 
             try
             {
-                VEItemType forcedType = VEItemType.any;
+                VEItemType forcedType = VEItemType.Any;
                 // Holds type ids for the outer query; the switch below sets it per item type, and
                 // it is reset again for connection, column, view and folder types before the main
                 // query is built.
@@ -63,7 +63,7 @@ namespace Talmerex.VisualExpert.Macros.Database.Description
 
                 // Without an item type no filter can be built. InvalidOperationException is
                 // rethrown by the catch below, unlike other failures, which are only logged.
-                if (forcedType == VEItemType.any)
+                if (forcedType == VEItemType.Any)
                     throw new InvalidOperationException("No Itemtype passed on");
 
                 #region Xcm allowed types
@@ -72,7 +72,7 @@ namespace Talmerex.VisualExpert.Macros.Database.Description
                 // SQL invalid.
                 string strColumnTypeIds = string.Join(",", Array.ConvertAll(this.AllColumnTypes().ToArray(), x => ((int)x)));
                 string strParamTypeIds = string.Join(",", Array.ConvertAll(this.AllParameterTypes().ToArray(), x => ((int)x)));
-                string strAndFilterViewsTypeIds = string.Format("{0},{1},{2}", (int)VEItemType.s1003_Column, (int)VEItemType.s3007_Column, (int)VEItemType.view);
+                string strAndFilterViewsTypeIds = string.Format("{0},{1},{2}", (int)VEItemType.s1003_Column, (int)VEItemType.s3007_Column, (int)VEItemType.View);
                 string strTableTypeIds = string.Join(",", Array.ConvertAll(this.AllTableTypes().ToArray(), x => ((int)x)));
                 string strFunctionTypeIds = string.Join(",", Array.ConvertAll(this.AllFunctionTypesExceptInterface().ToArray(), x => ((int)x)));
                 string strProcTypeIds = string.Join(",", Array.ConvertAll(this.AllProcedureTypesExceptInterface().ToArray(), x => ((int)x)));
@@ -122,7 +122,7 @@ namespace Talmerex.VisualExpert.Macros.Database.Description
                 {
                     case VEItemType.Zone:
                     case VEItemType.Branch:
-                    case VEItemType.view:
+                    case VEItemType.View:
                         listVEItemTypeIdToInclude = strAndFilterViewsTypeIds;
                         // Zone, Branch and view search every database object kind as children,
                         // while the parents are limited to the two column types and view.
@@ -227,12 +227,12 @@ namespace Talmerex.VisualExpert.Macros.Database.Description
                     // set in the switch is replaced here.
                     if (forcedType == VEItemType.SQLServerConnection || forcedType == VEItemType.OracleConnection
                        || forcedType == VEItemType.s1003_Column || forcedType == VEItemType.s3007_Column
-                       || forcedType == VEItemType.view
+                       || forcedType == VEItemType.View
                        || forcedType == VEItemType.RootUser || forcedType == VEItemType.FavoritesFolder)
                     {
                         if (forcedType == VEItemType.SQLServerConnection || forcedType == VEItemType.OracleConnection
                        || forcedType == VEItemType.s1003_Column || forcedType == VEItemType.s3007_Column
-                       || forcedType == VEItemType.view)
+                       || forcedType == VEItemType.View)
                         {
                             listVEItemTypeIdToInclude = string.Join(",", new string[] { strColumnTypeIds, strParamTypeIds, strTableTypeIds, strFunctionTypeIds, strProcTypeIds, strTriggerTypeIds, strSynonymTypeIds, strViewTypeIds });
                         }

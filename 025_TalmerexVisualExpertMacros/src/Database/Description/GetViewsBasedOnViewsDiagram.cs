@@ -195,7 +195,7 @@ namespace Talmerex.VisualExpert.Macros.Database.Description
         {
             // One group item holds every node; its attributes tell the diagram control which
             // layout and diagram type to use.
-            VEItemUI configItem = CreateVeItem(veitem.Name, VEItemType.DataModelDiagram, DiagramOption.None.ToString(), "/0/", VEDisplayIconType.DataModelDiagram);
+            VEItemUI configItem = CreateVeItem(veitem.Name, VEItemType.DataModelDiagram, LinkInfo.None.ToString(), "/0/", VEDisplayIconType.DataModelDiagram);
             configItem.ItemNodeType = ItemNodeType.Group;
             configItem.Attributes.Add(VEAttributeType.Diagram_Layout, diagramLayout.ToString());
             configItem.Attributes.Add(VEAttributeType.Diagram_Type, VEDiagramType.Custom_Relationship_Diagram.ToString());
@@ -236,7 +236,7 @@ namespace Talmerex.VisualExpert.Macros.Database.Description
                 // A fresh GUID keeps connection names unique when the same reference occurs
                 // several times.
                 string name = reference.Name + System.Guid.NewGuid().ToString() + "_Connection";
-                VEItemUI connection = CreateVeItem(name, VEItemType.DataModelDiagramCustomConnection, DiagramOption.Referencing.ToString(), reference.HierarchyId, VEDisplayIconType.DataModelDiagramCustomConnection);
+                VEItemUI connection = CreateVeItem(name, VEItemType.DataModelDiagramCustomConnection, LinkInfo.Referencing.ToString(), reference.HierarchyId, VEDisplayIconType.DataModelDiagramCustomConnection);
                 result[processing.HierarchyId].Children.Add(connection);
 
                 // Recursion ends at leaves; termination relies on the trees built earlier having

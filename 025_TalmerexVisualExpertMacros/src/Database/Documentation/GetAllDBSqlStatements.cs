@@ -34,7 +34,7 @@ namespace Talmerex.VisualExpert.Macros.Database.Documentation
                 // Collects SQL statements of both kinds up to depth 100 below the item, by name;
                 // the same statement reached by two paths would appear twice, so duplicates are
                 // dropped by HierarchyId next.
-                sqlTemp = this.GetAllChildren(conn, veitem, 100, new VEItemType[] { VEItemType.SQLStatement, VEItemType.DatabaseTableSQLStatement }, VEItemOrderByStrategy.ByName);
+                sqlTemp = this.GetAllChildren(conn, veitem, 100, new VEItemType[] { VEItemType.SQL_STATEMENT, VEItemType.DatabaseTableSQLStatement }, VEItemOrderByStrategy.ByName);
                 sqlTemp = sqlTemp.DistinctBy(X => X.HierarchyId).ToList();
 
                 //Order the results

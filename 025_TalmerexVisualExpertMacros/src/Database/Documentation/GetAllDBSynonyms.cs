@@ -32,7 +32,7 @@ namespace Talmerex.VisualExpert.Macros.Database.Documentation
                 this.CancelToken.ThrowIfCancellationRequested();
                 // Both resolved synonyms and those not resolved yet are listed, up to depth 100,
                 // by name.
-                return this.GetAllChildren(c, veitem, 100, new VEItemType[] { VEItemType.SQLServerSynonyms, VEItemType.SQLServerSynonymsNotResolvedYet }, VEItemOrderByStrategy.ByName);
+                return this.GetAllChildren(c, veitem, 100, new VEItemType[] { VEItemType.TS_Synonym, VEItemType.SQLServerSynonymsNotResolvedYet }, VEItemOrderByStrategy.ByName);
             }
         }
     }

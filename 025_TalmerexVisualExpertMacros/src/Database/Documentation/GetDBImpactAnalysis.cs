@@ -84,22 +84,22 @@ namespace Talmerex.VisualExpert.Macros.Database.Documentation
                     var datas = this.GetVEItemsBySource(c, veitem, VELinkType.TriggeredByStatement);
                     foreach (var data in datas)
                     {
-                        var table = IVEMacroBaseExt.GetVEItemsByDestination(this, c, data).FindAll(X => X.Type == VEItemType.SQLStatement);
+                        var table = IVEMacroBaseExt.GetVEItemsByDestination(this, c, data).FindAll(X => X.Type == VEItemType.SQL_STATEMENT);
                         // Each event keyword matched adds the statements whose icon marks that
                         // kind of use; a trigger for several events adds several groups.
                         if (attrVal.IndexOf("insert", System.StringComparison.InvariantCultureIgnoreCase) > -1)
                         {
-                            returned.AddRange(table.FindAll(X => X.DisplayIcon == VEIconType.SQLDeclareTable));
+                            returned.AddRange(table.FindAll(X => X.DisplayIcon == VEDisplayIconType.SQLDeclareTable));
                         }
 
                         if (attrVal.IndexOf("update", System.StringComparison.InvariantCultureIgnoreCase) > -1)
                         {
-                            returned.AddRange(table.FindAll(X => X.DisplayIcon == VEIconType.SQLFETCHFROM));
+                            returned.AddRange(table.FindAll(X => X.DisplayIcon == VEDisplayIconType.SQLFETCHFROM));
                         }
 
                         if (attrVal.IndexOf("delete", System.StringComparison.InvariantCultureIgnoreCase) > -1)
                         {
-                            returned.AddRange(table.FindAll(X => X.DisplayIcon == VEIconType.SQLInsertINTO));
+                            returned.AddRange(table.FindAll(X => X.DisplayIcon == VEDisplayIconType.SQLInsertINTO));
                         }
                     }
                 }
@@ -137,30 +137,30 @@ namespace Talmerex.VisualExpert.Macros.Database.Documentation
                         List<VEItemUI> vEItemsBySource = IVEMacroBaseExt.GetVEItemsBySource(this, c, veitem, VELinkType.TableDefinition);
                         foreach (VEItemUI targetUI in vEItemsBySource)
                         {
-                            List<VEItemUI> receivedData = IVEMacroBaseExt.GetVEItemsByDestination(this, c, targetUI).FindAll(X => (X.Type == VEItemType.CSharpImportData) || (X.Type == VEItemType.SQLStatement) || (X.Type == VEItemType.RecordType) || (X.Type == VEItemType.DatabaseTableSQLStatement));
+                            List<VEItemUI> receivedData = IVEMacroBaseExt.GetVEItemsByDestination(this, c, targetUI).FindAll(X => (X.Type == VEItemType.CSharpImportData) || (X.Type == VEItemType.SQL_STATEMENT) || (X.Type == VEItemType.PL_RecordType) || (X.Type == VEItemType.DatabaseTableSQLStatement));
 
                             if (attrVal.IndexOf("insert", System.StringComparison.InvariantCultureIgnoreCase) > -1)
                             {
-                                returned.AddRange(receivedData.FindAll(X => X.DisplayIcon == VEIconType.CSharpExportData));
-                                returned.AddRange(receivedData.FindAll(X => X.DisplayIcon == VEIconType.SQLDeclareTable));
-                                returned.AddRange(receivedData.FindAll(X => X.DisplayIcon == VEIconType.CSharpDataRow));
-                                returned.AddRange(receivedData.FindAll(X => X.DisplayIcon == VEIconType.PackageType));
+                                returned.AddRange(receivedData.FindAll(X => X.DisplayIcon == VEDisplayIconType.CSharpExportData));
+                                returned.AddRange(receivedData.FindAll(X => X.DisplayIcon == VEDisplayIconType.SQLDeclareTable));
+                                returned.AddRange(receivedData.FindAll(X => X.DisplayIcon == VEDisplayIconType.CSharpDataRow));
+                                returned.AddRange(receivedData.FindAll(X => X.DisplayIcon == VEDisplayIconType.PackageType));
                             }
 
                             if (attrVal.IndexOf("update", System.StringComparison.InvariantCultureIgnoreCase) > -1)
                             {
-                                returned.AddRange(receivedData.FindAll(X => X.DisplayIcon == VEIconType.CSharpImportClasses));
-                                returned.AddRange(receivedData.FindAll(X => X.DisplayIcon == VEIconType.SQLFETCHFROM));
-                                returned.AddRange(receivedData.FindAll(X => X.DisplayIcon == VEIconType.CSharpImportData));
-                                returned.AddRange(receivedData.FindAll(X => X.DisplayIcon == VEIconType.RecordTypeFile));
+                                returned.AddRange(receivedData.FindAll(X => X.DisplayIcon == VEDisplayIconType.CSharpImportClasses));
+                                returned.AddRange(receivedData.FindAll(X => X.DisplayIcon == VEDisplayIconType.SQLFETCHFROM));
+                                returned.AddRange(receivedData.FindAll(X => X.DisplayIcon == VEDisplayIconType.CSharpImportData));
+                                returned.AddRange(receivedData.FindAll(X => X.DisplayIcon == VEDisplayIconType.RecordTypeFile));
                             }
 
                             if (attrVal.IndexOf("delete", System.StringComparison.InvariantCultureIgnoreCase) > -1)
                             {
-                                returned.AddRange(receivedData.FindAll(X => X.DisplayIcon == VEIconType.CSharpDeletedData));
-                                returned.AddRange(receivedData.FindAll(X => X.DisplayIcon == VEIconType.SQLInsertINTO));
-                                returned.AddRange(receivedData.FindAll(X => X.DisplayIcon == VEIconType.CSharpIndatabase));
-                                returned.AddRange(receivedData.FindAll(X => X.DisplayIcon == VEIconType.RecordTypeUsed));
+                                returned.AddRange(receivedData.FindAll(X => X.DisplayIcon == VEDisplayIconType.CSharpDeletedData));
+                                returned.AddRange(receivedData.FindAll(X => X.DisplayIcon == VEDisplayIconType.SQLInsertINTO));
+                                returned.AddRange(receivedData.FindAll(X => X.DisplayIcon == VEDisplayIconType.CSharpIndatabase));
+                                returned.AddRange(receivedData.FindAll(X => X.DisplayIcon == VEDisplayIconType.RecordTypeUsed));
                             }
                         }
                     }

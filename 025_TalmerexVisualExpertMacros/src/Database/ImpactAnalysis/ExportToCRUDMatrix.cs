@@ -671,7 +671,7 @@ namespace Talmerex.VisualExpert.Macros.Database.ImpactAnalysis
 
             this.CancelToken.ThrowIfCancellationRequested(); // can throw Exception
 
-            return this.ExecuteQuery(conn, selectQuery).FirstOrDefault();
+            return this.ExecuteQuery(conn, selectQuery, false, Array.Empty<SqlParameter>()).FirstOrDefault();
         }
 
         /// <summary>
@@ -834,7 +834,7 @@ namespace Talmerex.VisualExpert.Macros.Database.ImpactAnalysis
             foreach (var item in views)
             {
                 var list = new List<VEItemUI>();
-                list = this.GetVEItemsBySource(conn, item, VELinkType.PowerBuilderInstanciation, VELinkType.PowerBuilderInstanciationInMethod);
+                list = this.GetVEItemsBySource(conn, item, new[] { VELinkType.PowerBuilderInstanciation, VELinkType.PowerBuilderInstanciationInMethod });
                 // The ancestor's name is changed in place to "view on ancestor".
                 list.ForEach(X => X.Name = item.Name + " on " + X.Name);
 

@@ -116,7 +116,7 @@ namespace Talmerex.VisualExpert.Macros.Database.ImpactAnalysis
     }
 
     [Serializable]
-    public class VEExportToCRUDMatrixSchemaConfig : Report.ExportToCRUDMatrix.VEExportToCRUDMatrixConfig
+    public class VEExportToCRUDMatrixSchemaConfig : ExportToCRUDMatrix.VEExportToCRUDMatrixConfig
     {
         /// <summary>
         /// Only tables are on by default. Functions keep the bool default of false, because the

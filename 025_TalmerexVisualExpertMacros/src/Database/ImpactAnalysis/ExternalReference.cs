@@ -46,7 +46,7 @@ namespace Talmerex.VisualExpert.Macros.Database.ImpactAnalysis
                 IVEProgressReporterHelper.SetIncrease(Progress); CancelToken.ThrowIfCancellationRequested();
 
                 resultVeItemUis = this.GetAllSchemaExternalReferences(connection, veitem,
-                    Common.Model.VELinkType.UsesSchemaDeclaredInSchema, Common.Model.VELinkType.UsesSQLUnitDeclaredInSchema);
+                    new[] { Common.Model.VELinkType.UsesSchemaDeclaredInSchema, Common.Model.VELinkType.UsesSQLUnitDeclaredInSchema });
                 // Each result is tagged with the schema it came from before the hierarchy is
                 // built.
                 resultVeItemUis.ForEach(x => x.VeItemMacroOrigin = veitem.HierarchyId);

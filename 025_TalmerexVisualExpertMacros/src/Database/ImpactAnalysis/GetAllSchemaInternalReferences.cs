@@ -41,7 +41,7 @@ namespace Talmerex.VisualExpert.Macros.Database.ImpactAnalysis
                 IVEProgressReporterHelper.SetIncrease(Progress); CancelToken.ThrowIfCancellationRequested();
 
                 tempResult = this.GetAllSchemaInternalReferences(connection, veitem,
-                    Common.Model.VELinkType.UsesSchemaDeclaredInSchema, Common.Model.VELinkType.UsesSQLUnitDeclaredInSchema);
+                    new[] { Common.Model.VELinkType.UsesSchemaDeclaredInSchema, Common.Model.VELinkType.UsesSQLUnitDeclaredInSchema });
 
                 resultVeItemUis = this.TransformListToHierarchy(connection, tempResult, veitem.HierarchyId, null);
 

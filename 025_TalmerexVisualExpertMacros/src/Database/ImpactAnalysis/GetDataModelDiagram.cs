@@ -151,8 +151,8 @@ namespace Talmerex.VisualExpert.Macros.Database.ImpactAnalysis
             List<VEItemUI> linkedColumns = new List<VEItemUI>();
 
             linkedColumns.AddRange(this.GetVEItemsByDestination(conn, cloneVeItem,
-                                                                    VELinkType.GetAttribute,
-                                                                    VELinkType.SetAttribute));
+                                                                    new[] { VELinkType.GetAttribute,
+                                                                    VELinkType.SetAttribute }));
             IVEProgressReporterHelper.SetIncrease(Progress);
             CancelToken.ThrowIfCancellationRequested();
 
@@ -417,7 +417,7 @@ namespace Talmerex.VisualExpert.Macros.Database.ImpactAnalysis
         private void GetTriggersForTableOrView(SqlConnection conn, VEDiagramControlParams parameters, VEItemUI veitem, ref Dictionary<string, VEItemUI> allTables, ref Dictionary<string, VEItemUI> allColumns)
         {
             List<VEItemUI> veTriggers = new List<VEItemUI>();
-            veTriggers = this.GetVEItemsByDestination(conn, veitem, VEAttributeType.SQL_TRIGGER_BODY, VEAttributeType.SQL_TRIGGER_EVENT_AND_TARGET);
+            veTriggers = this.GetVEItemsByDestination(conn, veitem, new[] { VEAttributeType.SQL_TRIGGER_BODY, VEAttributeType.SQL_TRIGGER_EVENT_AND_TARGET });
 
             veTriggers = veTriggers.FindAll(X => this.AllTriggersTypes().Contains(X.Type));
             veTriggers.ForEach(X => X.LinkType = LinkInfo.ToAttributes);

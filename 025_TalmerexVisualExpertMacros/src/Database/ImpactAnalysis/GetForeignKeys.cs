@@ -68,7 +68,7 @@ namespace Talmerex.VisualExpert.Macros.Database.ImpactAnalysis
                 // each with the columns and tables those keys link to.
                 if (this.AllColumnTypes().ToList().Contains(veitem.Type))
                 {
-                    lstReturn.AddRange(this.GetVEItemsByDestination(connection, veitem, VELinkType.ReferentialLinkFromSQLColumn, VELinkType.ColumnToSQLForeignKeyLink));
+                    lstReturn.AddRange(this.GetVEItemsByDestination(connection, veitem, new[] { VELinkType.ReferentialLinkFromSQLColumn, VELinkType.ColumnToSQLForeignKeyLink }));
                     IVEProgressReporterHelper.SetIncrease(Progress);
                     CancelToken.ThrowIfCancellationRequested();
                     // Grouping is applied to the column results only; table results keep the

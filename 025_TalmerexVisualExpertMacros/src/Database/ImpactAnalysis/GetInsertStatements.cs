@@ -43,10 +43,10 @@ namespace Talmerex.VisualExpert.Macros.Database.ImpactAnalysis
 
                 // Get the destination items of the object being analyzed
                 items = this.GetVEItemsByDestination(conn, veitem)
-                    .FindAll(X => X.DisplayIcon == VEIIconType.INT_TABLE
-                    || X.DisplayIcon == VEIIconType.INT_TABLE_COLUMN
-                    || X.DisplayIcon == VEIIconType.INT_DEFINITION_USER_OBJECTS
-                    || X.DisplayIcon == VEIIconType.INT_VIEW);
+                    .FindAll(X => X.DisplayIcon == VEDisplayIconType.INT_TABLE
+                    || X.DisplayIcon == VEDisplayIconType.INT_TABLE_COLUMN
+                    || X.DisplayIcon == VEDisplayIconType.INT_DEFINITION_USER_OBJECTS
+                    || X.DisplayIcon == VEDisplayIconType.INT_VIEW);
 
                 IVEProgressReporterHelper.SetIncrease(this.Progress);
                 // Set the linktype to Insert(EMI link) for the destination items

@@ -42,7 +42,7 @@ namespace Talmerex.VisualExpert.Macros.Database.ImpactAnalysis
 
                 // Each referencing item is its own origin, and its source view opens on the
                 // analyzed item so the reference can be located.
-                items.ForEach(X => { X.TemplateOption = VEItemTemplateOptions.ShowByDefault; X.LinkType = LinkInfo.Referenced; X.VeItemMacroOrigin = X.HierarchyId; X.DisplaySourceCodeView = veitem.HierarchyId; });
+                items.ForEach(X => { X.TemplateOption = VEItemTemplateOptions.None; X.LinkType = LinkInfo.Referenced; X.VeItemMacroOrigin = X.HierarchyId; X.DisplaySourceCodeView = veitem.HierarchyId; });
 
                 IVEProgressReporterHelper.SetIncrease(this.Progress);
                 this.CancelToken.ThrowIfCancellationRequested();

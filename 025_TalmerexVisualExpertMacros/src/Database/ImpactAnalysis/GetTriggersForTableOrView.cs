@@ -39,7 +39,7 @@ namespace Talmerex.VisualExpert.Macros.Database.ImpactAnalysis
             {
                 // Only the object name and property attributes are loaded, which is all the
                 // description below reads.
-                result = this.GetVEItemsByDestination(conn, veitem, VEAttributeType.ObjectName, VEAttributeType.ObjectProperty);
+                result = this.GetVEItemsByDestination(conn, veitem, new[] { VEAttributeType.ObjectName, VEAttributeType.ObjectProperty });
 
                 // The trigger type list is fetched again for every candidate item.
                 result = result.FindAll(x => CommonMacroBaseExt.AllTriggersTypes(this).Contains(x.Type));

@@ -40,7 +40,7 @@ namespace Talmerex.VisualExpert.Macros.Database.ImpactAnalysis
             {
                 // Only part-of-table and part-of-view links are followed, so other references to
                 // the table are ignored.
-                result = this.GetVEItemsByDestination(conn, veitem, VELinkType.PartOfTable, VELinkType.PartOfView);
+                result = this.GetVEItemsByDestination(conn, veitem, new[] { VELinkType.PartOfTable, VELinkType.PartOfView });
 
                 result = result.FindAll(X => X.Type == VEItemType.DB_View || X.Type == VEItemType.View);
             }

@@ -61,7 +61,7 @@ namespace Talmerex.VisualExpert.Macros.Database.Performance
                 {
                     typeList = typeListTrigger;
                 }
-                else if (veitem.Type == VEItemType.Project)
+                else if (veitem.Type == VEItemType.PBProject)
                 {
                     // A project covers both procedures and functions; if either list were empty
                     // the result would hold a stray comma and break the IN clause.
@@ -115,7 +115,7 @@ namespace Talmerex.VisualExpert.Macros.Database.Performance
 
                 // Every item shares the same maximum, so each execution time can be shown relative
                 // to the largest one, e.g. 50 of 200 is a quarter.
-                ListTemp.ForEach(X => { X.ItemNodeType = ItemNodeType.StaticFilter; X.MaximumExecutionTime = maxExec; if (_parameter.ShowCallerFullName) X.TemplateOption = VEItemTemplateOptions.ShowFullName; });
+                ListTemp.ForEach(X => { X.ItemNodeType = ItemNodeType.StaticFilter; X.MaximumExecutionTime = maxExec; if (_parameter.ShowCallerFullName) X.TemplateOption = VEItemTemplateOptions.Fullname; });
                 // The ORDER BY on the string value is not numeric, so the list is sorted again
                 // here; Reverse flips that sort so the largest values come first before the cut.
                 ListTemp.SortByDescription();

@@ -73,11 +73,11 @@ namespace Talmerex.VisualExpert.Macros.Global.CodeCompare
             rootItems.Add(VEItemType.DWServer);
             rootItems.Add(VEItemType.DWWeb);
             rootItems.Add(VEItemType.DWTask);
-            rootItems.Add(VEItemType.DWTable);
+            rootItems.Add(VEItemType.PBDWTable);
 
-            rootItems.Add(VEItemType.NetIndexser);
+            rootItems.Add(VEItemType.CS_Indexer);
             rootItems.Add(VEItemType.NetPackage);
-            rootItems.Add(VEItemType.NetProperty);
+            rootItems.Add(VEItemType.CS_Property);
         }
         /// <summary>
         /// With no comparisons configured, this returns a single warning item. Otherwise it returns

@@ -227,14 +227,14 @@ namespace Talmerex.VisualExpert.Macros.Global.Description
             CancelToken.ThrowIfCancellationRequested();
 
             List<VEItemUI> triggers = this.ExecuteQuery(conn, query, false, false,
-                new VEAttributeType[] {VEAttributeType.CommentValue});
+                new VEAttributeType[] {VEAttributeType.Comment});
 
             foreach (VEItemUI item in triggers)
             {
                 bool instead = false;
 
                 //Get trigger event via comment
-                String triggerType = item.GetAttribute(VEAttributeType.CommentValue);
+                String triggerType = item.GetAttribute(VEAttributeType.Comment);
 
                 if (!string.IsNullOrEmpty(triggerType))
                 {
@@ -260,7 +260,7 @@ namespace Talmerex.VisualExpert.Macros.Global.Description
                     if (!instead)
                     {
                         //Associate SQLCode emitter to the trigger
-                        List<VEItemUI> emitters = this.GetVEItemsBySource(conn, item, VELinkType.REF_WRITE_LINK, VELinkType.REF_INT_USE);
+                        List<VEItemUI> emitters = this.GetVEItemsBySource(conn, item, new[] { VELinkType.REF_WRITE_LINK, VELinkType.REF_INT_USE });
 
                         foreach (VEItemUI sqlCode in emitters)
                         {
@@ -284,12 +284,12 @@ namespace Talmerex.VisualExpert.Macros.Global.Description
 
                                 lstDesc.AddRange(affectedElem.FindAll(delegate(VEItemUI X)
                                 {
-                                    return X.DisplayIcon == VEItemType.TABLETABLE;
+                                    return X.DisplayIcon == VEDisplayIconType.TABLETABLE;
                                 }));
 
                                 lstDesc.AddRange(affectedElem.FindAll(delegate(VEItemUI X)
                                 {
-                                    return X.DisplayIcon == VEItemType.ENTITY;
+                                    return X.DisplayIcon == VEDisplayIconType.Entity;
                                 }));
                             }
 
@@ -297,22 +297,22 @@ namespace Talmerex.VisualExpert.Macros.Global.Description
                             {
                                 lstDesc.AddRange(affectedElem.FindAll(delegate(VEItemUI X)
                                 {
-                                    return X.DisplayIcon == VEItemType.TABLEUPDATE;
+                                    return X.DisplayIcon == VEDisplayIconType.TableUpdate;
                                 }));
 
                                 lstDesc.AddRange(affectedElem.FindAll(delegate(VEItemUI X)
                                 {
-                                    return X.DisplayIcon == VEItemType.PLTABLEUPDATE;
+                                    return X.DisplayIcon == VEDisplayIconType.PLTABLEUPDATE;
                                 }));
 
                                 lstDesc.AddRange(affectedElem.FindAll(delegate(VEItemUI X)
                                 {
-                                    return X.DisplayIcon == VEItemType.TABLETABLEUPDATE;
+                                    return X.DisplayIcon == VEDisplayIconType.TABLETABLEUPDATE;
                                 }));
 
                                 lstDesc.AddRange(affectedElem.FindAll(delegate(VEItemUI X)
                                 {
-                                    return X.DisplayIcon == VEItemType.ENTITYUPDATE;
+                                    return X.DisplayIcon == VEDisplayIconType.ENTITYUPDATE;
                                 }));
                             }
 
@@ -320,22 +320,22 @@ namespace Talmerex.VisualExpert.Macros.Global.Description
                             {
                                 lstDesc.AddRange(affectedElem.FindAll(delegate(VEItemUI X)
                                 {
-                                    return X.DisplayIcon == VEItemType.TABLEDELETE;
+                                    return X.DisplayIcon == VEDisplayIconType.TableDelete;
                                 }));
 
                                 lstDesc.AddRange(affectedElem.FindAll(delegate(VEItemUI X)
                                 {
-                                    return X.DisplayIcon == VEItemType.PLTABLEDELETE;
+                                    return X.DisplayIcon == VEDisplayIconType.PLTABLEDELETE;
                                 }));
 
                                 lstDesc.AddRange(affectedElem.FindAll(delegate(VEItemUI X)
                                 {
-                                    return X.DisplayIcon == VEItemType.TABLETABLEDELETE;
+                                    return X.DisplayIcon == VEDisplayIconType.TABLETABLEDELETE;
                                 }));
 
                                 lstDesc.AddRange(affectedElem.FindAll(delegate(VEItemUI X)
                                 {
-                                    return X.DisplayIcon == VEItemType.ENTITYDELETE;
+                                    return X.DisplayIcon == VEDisplayIconType.ENTITYDELETE;
                                 }));
                             }
                         }

@@ -82,8 +82,8 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
         {
             public int Compare(VEItemUI x, VEItemUI y)
             {
-                int xStart = x.Attributes.ContainsKey(VEAttributeType.START_INDEX) ? Convert.ToInt32(x.Attributes[VEAttributeType.START_INDEX]) : x.StartIndex;
-                int yStart = y.Attributes.ContainsKey(VEAttributeType.START_INDEX) ? Convert.ToInt32(y.Attributes[VEAttributeType.START_INDEX]) : y.StartIndex;
+                int xStart = x.Attributes.ContainsKey(VEAttributeType.Attribute_StartIndex) ? Convert.ToInt32(x.Attributes[VEAttributeType.Attribute_StartIndex]) : x.StartIndex;
+                int yStart = y.Attributes.ContainsKey(VEAttributeType.Attribute_StartIndex) ? Convert.ToInt32(y.Attributes[VEAttributeType.Attribute_StartIndex]) : y.StartIndex;
                 return xStart.CompareTo(yStart);
             }
         }
@@ -91,8 +91,8 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
         /// <summary>
         /// Type lists are read by several threads and never changed after construction.
         /// </summary>
-        private readonly List<VEItemType> _typeOfSqlContainers = new List<VEItemType>() { VEItemType.TS_Procedure, VEItemType.PL_Procedure, VEItemType.PL_Package, VEItemType.PL_TABLETRIGGER };
-        private readonly List<VEItemType> _typeOfCodeContainers = new List<VEItemType>() { VEItemType.PBFunction, VEItemType.PBEvent, VEItemType.PL_Function, VEItemType.PL_Trigger, VEItemType.CS_Constructor, VEItemType.CS_GETTER, VEItemType.CS_Method, VEItemType.CS_SETTER, VEItemType.PB_LABEL, VEItemType.PB_LOCALFUNCTION, VEItemType.TS_Function, VEItemType.TS_TRIGGER_FOR, VEItemType.TS_TRIGGER_AFTER, VEItemType.TS_TRIGGER_INSTEADOF, VEItemType.Function };
+        private readonly List<VEItemType> _typeOfSqlContainers = new List<VEItemType>() { VEItemType.TS_Procedure, VEItemType.PL_Procedure, VEItemType.PL_Package, VEItemType.PL_Trigger };
+        private readonly List<VEItemType> _typeOfCodeContainers = new List<VEItemType>() { VEItemType.PBFunction, VEItemType.PBEvent, VEItemType.PL_Function, VEItemType.PL_Trigger, VEItemType.CS_Constructor, VEItemType.CS_GETTER, VEItemType.CS_Method, VEItemType.CS_SETTER, VEItemType.PB_LABEL, VEItemType.PB_LOCALFUNCTION, VEItemType.TS_Function, VEItemType.TS_Trigger, VEItemType.TS_Trigger, VEItemType.TS_Trigger, VEItemType.Function };
         private readonly List<VEItemType> _typeOfItemInSQL = new List<VEItemType>() { VEItemType.TS_Procedure, VEItemType.PL_Procedure, VEItemType.PL_Package };
         private readonly List<VEItemType> _typeContainsInterface = new List<VEItemType>() { VEItemType.CS_Constructor, VEItemType.CS_GETTER, VEItemType.CS_Method, VEItemType.CS_SETTER, VEItemType.TRIGGERFUNCTION };
         private VEItemCompareByStartIndex compareByStartIndex;
@@ -223,8 +223,8 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
 
             // Table triggers are removed from the combined PL and T-SQL list after both have been
             // added.
-            if (result.Contains(VEItemType.TS_TABLETRIGGER))
-                result.Remove(VEItemType.TS_TABLETRIGGER);
+            if (result.Contains(VEItemType.TS_Trigger))
+                result.Remove(VEItemType.TS_Trigger);
 
             return result;
         }
@@ -329,7 +329,7 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
             var result = this.GetVEItemsByDestination(conn, tableView, new VEAttributeType[] { VEAttributeType.TYPEACTION, VEAttributeType.PL_TRIGGER_EVENT });
 
             // Select all triggers
-            result.RemoveAll(x => x.Type != VEItemType.PL_TABLETRIGGER);
+            result.RemoveAll(x => x.Type != VEItemType.PL_Trigger);
 
             // Filter Select, Delete, Insert, Update
             if (type != SqlType.NONE)
@@ -404,7 +404,7 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
                 }
                 else
                 {
-                    target.TemplateOption = target.TemplateOption | VEItemTemplateOptions.IsRecursive;
+                    target.TemplateOption = target.TemplateOption | VEItemTemplateOptions.None;
                 }
 
                 CancelToken.ThrowIfCancellationRequested();
@@ -459,7 +459,7 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
                             // When no foreign key link exists, the direct table constraints of the
                             // key item are used instead.
                             if (tsFkContainer.Count == 0)
-                                tsFkContainer = this.GetAllChildren(conn3, fkValue, 1, VEItemType.TS_TABLECONSTRAINT);
+                                tsFkContainer = this.GetAllChildren(conn3, fkValue, 1, VEItemType.TS_Constraint);
 
                             foreach (var item in tsFkContainer)
                             {
@@ -512,7 +512,7 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
                             // Take directly "TS_FOREIGN_KEY"
                             var tsFkContainer = this.GetVEItemsByDestination(conn3, fkValue, VELinkType.TS_FOREIGN_KEYS);
                             if (tsFkContainer.Count == 0)
-                                tsFkContainer = this.GetAllChildren(conn3, fkValue, 1, VEItemType.TS_TABLECONSTRAINT);
+                                tsFkContainer = this.GetAllChildren(conn3, fkValue, 1, VEItemType.TS_Constraint);
 
                             foreach (var item in tsFkContainer)
                             {
@@ -619,7 +619,7 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
             VEItemUI configItem = CreateVeItem(veitem.Name, VEItemType.CONFIG, "None", "/0/", VEDisplayIconType.CONFIG);
             configItem.ItemNodeType = ItemNodeType.MacroResult;
             configItem.Attributes.Add(VEAttributeType.CONFIG_DIAGRAM_TYPE, diagramLayout.ToString());
-            configItem.Attributes.Add(VEAttributeType.CONFIG_DIAGRAM_NOTATION, VEDiagramType.Generic.ToString());
+            configItem.Attributes.Add(VEAttributeType.CONFIG_DIAGRAM_NOTATION, VEDiagramType.Common.ToString());
 
             Dictionary<string, VEItemUI> temp = new Dictionary<string, VEItemUI>();
 

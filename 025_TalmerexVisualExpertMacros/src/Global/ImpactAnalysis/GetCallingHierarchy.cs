@@ -76,13 +76,13 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
             _typeOfSqlContainers.Add(VEItemType.PlsqlView);
             _typeOfSqlContainers.Add(VEItemType.PL_Cursor);
 
-            _typeOfSqlContainers.Add(VEItemType.Transac_SQL_DATABASE);
-            _typeOfSqlContainers.Add(VEItemType.Transac_SQL_Stored_Procedure);
+            _typeOfSqlContainers.Add(VEItemType.TS_Database);
+            _typeOfSqlContainers.Add(VEItemType.TS_Procedure);
             _typeOfSqlContainers.Add(VEItemType.Transac_SQL_Inlined_Table_Valued_Function);
-            _typeOfSqlContainers.Add(VEItemType.Transac_SQL_Scalar_Function);
+            _typeOfSqlContainers.Add(VEItemType.TS_Function);
             _typeOfSqlContainers.Add(VEItemType.TS_Trigger);
             _typeOfSqlContainers.Add(VEItemType.TS_View);
-            _typeOfSqlContainers.Add(VEItemType.Transac_SQL_Sequence);
+            _typeOfSqlContainers.Add(VEItemType.TS_Sequence);
 
 
             _typeContainsInterface.Add(VEItemType.PL_Function);
@@ -490,7 +490,7 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
                     break;
                 case VEItemType.PL_Table:
                 case VEItemType.PLSQL_VIEW_BODY_DEPENDENCY:
-                case VEItemType.Transac_SQL_TABLE:
+                case VEItemType.TS_Table:
                     needAttach = args.Params.ShowTables;
                     break;
                 case VEItemType.PL_TypeBody:
@@ -786,7 +786,7 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
             else
             {
                 // Other desktop elements are drawn without a template.
-                target.TemplateOption |= VEItemTemplateOptions.NoTemplate;
+                target.TemplateOption |= VEItemTemplateOptions.None;
             }
 
             var groupByItems = new List<IGrouping<bool, VEItemUI>>();
@@ -846,7 +846,7 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
             // off without recursing.
             if (source.GetSqlHierarchyId().IsDescendantOf(args.SqlIdTsRoot))
             {
-                if (source.Type == VEItemType.Transac_SQL_TYPE)
+                if (source.Type == VEItemType.TS_Type)
                 {
                     if (!args.Params.ShowSystemFunctions)
                     {
@@ -879,7 +879,7 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
             bool needAttach = false;
             switch (source.Type)
             {
-                case VEItemType.Transac_SQL_STATEMENT:
+                case VEItemType.TS_SQL:
                     switch (source.DisplayIcon)
                     {
                         case VEDisplayIconType.TS_SQL_Select:
@@ -924,28 +924,28 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
                     var targets2 = parents2.FirstOrDefault(X => _typeOfSqlContainers.Contains(X.Type));
                     if (targets2 != null) items.Add(targets2);
                     break;
-                case VEItemType.Transac_SQL_PARAMETER_DEFINITION:
+                case VEItemType.TS_Parameter:
                     needAttach = args.Params.ShowParameters;
                     break;
-                case VEItemType.Transac_SQL_Scalar_Function:
-                case VEItemType.Transac_SQL_Stored_Procedure:
+                case VEItemType.TS_Function:
+                case VEItemType.TS_Procedure:
                 case VEItemType.Transac_SQL_Inlined_Table_Valued_Function:
                     // Functions and procedures are gated by ShowTypeBodies here.
                     needAttach = args.Params.ShowTypeBodies;
                     break;
-                case VEItemType.Transac_SQL_Sequence:
+                case VEItemType.TS_Sequence:
                     needAttach = args.Params.ShowSequences;
                     break;
-                case VEItemType.Transac_SQL_COLUMN:
+                case VEItemType.TS_Column:
                 case VEItemType.Transac_SQL_TABLE_COLUMN:
                     needAttach = args.Params.ShowTableColumns;
                     break;
-                case VEItemType.Transac_SQL_TABLE:
+                case VEItemType.TS_Table:
                 case VEItemType.PLSQL_VIEW_BODY_DEPENDENCY:
-                case VEItemType.Transac_SQL_TEMPORARY_TABLE:
+                case VEItemType.TS_Temporary_Table:
                     needAttach = args.Params.ShowTables;
                     break;
-                case VEItemType.Transac_SQL_VARIABLE_DEFINITION:
+                case VEItemType.TS_Variable:
                     needAttach = args.Params.ShowVariables;
                     break;
                 case VEItemType.TS_View:
@@ -978,7 +978,7 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
                 case VEItemType.Transac_SQL_TABLE_CASCADE_DELETE_STATEMENTS:
                     needAttach = true;
                     break;
-                case VEItemType.Transac_SQL_TYPE:
+                case VEItemType.TS_Type:
                     needAttach = args.Params.ShowSystemTypes;
                     break;
                 case VEItemType.CodeRule:

@@ -175,7 +175,7 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
                 {
                     this.CancelToken.ThrowIfCancellationRequested();
                     script.DescriptionDisplay = "Overrides the ancestor script - " + script.Description;
-                    script.TemplateOption |= VEItemTemplateOptions.Strikethrough;
+                    script.TemplateOption |= VEItemTemplateOptions.None;
                 }
                 this.CancelToken.ThrowIfCancellationRequested();
                 foreach (VEItemUI veItemSql in items)
@@ -216,7 +216,7 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
             foreach (VEItemUI script in overridenScripts)
             {
                 script.DescriptionDisplay = "Overrides the ancestor script - " + script.Description;
-                script.TemplateOption |= VEItemTemplateOptions.Strikethrough;
+                script.TemplateOption |= VEItemTemplateOptions.None;
             }
 
             tempResult.ForEach(X => X.LinkType = LinkInfo.Referenced);
@@ -288,7 +288,7 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
                 if (parameters.ShowTables)
                     result.AddRange(tempResult.FindAll((X) => X.Type == VEItemType.Table || X.Type == VEItemType.TS_Table || X.Type == VEItemType.PL_Table || X.Type == VEItemType.PLTableFromService));
                 if (parameters.ShowColumns)
-                    result.AddRange(tempResult.FindAll((X) => X.Type == VEItemType.PL_Column || X.Type == VEItemType.PLTableColumn));
+                    result.AddRange(tempResult.FindAll((X) => X.Type == VEItemType.PL_Column || X.Type == VEItemType.PL_Column));
                 if (parameters.ShowViews)
                     result.AddRange(tempResult.FindAll((X) => X.Type == VEItemType.View || X.Type == VEItemType.PL_View || X.Type == VEItemType.TS_View));
                 if (parameters.ShowSQLStmtSelect)
@@ -302,7 +302,7 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
 
                 // Delete all objects which have already been added or which is not wanted
                 tempResult.RemoveAll((X) => X.Type == VEItemType.View || X.Type == VEItemType.TS_View || X.Type == VEItemType.PL_View ||
-                X.Type == VEItemType.PL_Column || X.Type == VEItemType.PLTableColumn ||
+                X.Type == VEItemType.PL_Column || X.Type == VEItemType.PL_Column ||
                 X.Type == VEItemType.Table || X.Type == VEItemType.TS_Table || X.Type == VEItemType.PL_Table || X.Type == VEItemType.PLTableFromService ||
                 X.Type == VEItemType.PLTableFromService ||
                 X.DisplayIcon == VEDisplayIconType.TS_SQL_Select || X.DisplayIcon == VEDisplayIconType.SQL_Select || X.DisplayIcon == VEDisplayIconType.PL_SQL_Select ||
@@ -526,7 +526,7 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
 
             if (parameters.ShowColumns)
             {
-                result.AddRange(tempResult.FindAll((X) => X.Type == VEItemType.TSQLViewColumn));
+                result.AddRange(tempResult.FindAll((X) => X.Type == VEItemType.TS_Column));
             }
 
 
@@ -657,7 +657,7 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
                             {
                                 result.AddRange(outStoredBlockCalls.FindAll((X) => X.DisplayIcon == VEDisplayIconType.TS_SQL_Delete));
                                 result.AddRange(outStoredBlockCalls.FindAll((X) => X.DisplayIcon == VEDisplayIconType.SQL_Delete));
-                                result.AddRange(outStoredBlockCalls.FindAll((X) => X.DisplayIcon == VEDisplayIconType.Delete));
+                                result.AddRange(outStoredBlockCalls.FindAll((X) => X.DisplayIcon == VEDisplayIconType.SQL_Delete));
                                 result.AddRange(outStoredBlockCalls.FindAll((X) => X.DisplayIcon == VEDisplayIconType.PL_SQL_Delete));
                             }
                         }
@@ -1044,7 +1044,7 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
                         {
                             result.AddRange(outStoredBlockCalls.FindAll((X) => X.DisplayIcon == VEDisplayIconType.TS_SQL_Delete));
                             result.AddRange(outStoredBlockCalls.FindAll((X) => X.DisplayIcon == VEDisplayIconType.SQL_Delete));
-                            result.AddRange(outStoredBlockCalls.FindAll((X) => X.DisplayIcon == VEDisplayIconType.Delete));
+                            result.AddRange(outStoredBlockCalls.FindAll((X) => X.DisplayIcon == VEDisplayIconType.SQL_Delete));
                             result.AddRange(outStoredBlockCalls.FindAll((X) => X.DisplayIcon == VEDisplayIconType.PL_SQL_Delete));
                         }
                     }

@@ -88,7 +88,7 @@ namespace Talmerex.VisualExpert.Macros.Global.Performance
                 listOfExecutedStatement.ForEach(X => X.VeItemMacroOrigin = veitem.HierarchyId);
                 if (param.ShowCallerFullName)
                 {
-                    listOfExecutedStatement.ForEach(x => x.TemplateOption = VEItemTemplateOptions.AdvancedInformationInName);
+                    listOfExecutedStatement.ForEach(x => x.TemplateOption = VEItemTemplateOptions.Fullname);
                 }
 
                 Progress.SetIncrease();

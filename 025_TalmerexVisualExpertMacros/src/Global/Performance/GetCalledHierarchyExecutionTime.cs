@@ -37,7 +37,7 @@ namespace Talmerex.VisualExpert.Macros.Global.Performance
             _typeOfSqlContainers.Add(VEItemType.PL_JOB);
             _typeOfSqlContainers.Add(VEItemType.PL_SQLSCRIPT);
             _typeOfSqlContainers.Add(VEItemType.TS_Procedure);
-            _typeOfSqlContainers.Add(VEItemType.TS_DEFAULT_CONSTRAINT);
+            _typeOfSqlContainers.Add(VEItemType.TS_Default_Key);
             _typeOfSqlContainers.Add(VEItemType.TS_SQLSCRIPT);
             _typeOfSqlContainers.Add(VEItemType.TS_Trigger);
             _typeOfSqlContainers.Add(VEItemType.TS_Function);
@@ -46,7 +46,7 @@ namespace Talmerex.VisualExpert.Macros.Global.Performance
             // Code containers are copied before TS_CHECK_CONSTRAINT is added, so check constraints
             // count as SQL containers but not as code containers.
             _typeOfCodeContainers.AddRange(_typeOfSqlContainers);
-            _typeOfSqlContainers.Add(VEItemType.TS_CHECK_CONSTRAINT);
+            _typeOfSqlContainers.Add(VEItemType.TS_Constraint);
             _typeOfItemInSQL.Add(VEItemType.TS_Table);
             _typeOfItemInSQL.Add(VEItemType.TS_View);
             _typeOfItemInSQL.Add(VEItemType.TS_Synonym);
@@ -319,7 +319,7 @@ namespace Talmerex.VisualExpert.Macros.Global.Performance
         {
             List<VEItemUI> callingTrigger = new List<VEItemUI>();
 
-            callingTrigger = this.GetVEItemsByDestination(conn, tableView, VEAttributeType.ENTITY_WARNING, VEAttributeType.TABLE_INFO_TO_LINK);
+            callingTrigger = this.GetVEItemsByDestination(conn, tableView, new[] { VEAttributeType.ENTITY_WARNING, VEAttributeType.TABLE_INFO_TO_LINK });
             callingTrigger.RemoveAll(X => X.Type != VEItemType.PL_Trigger);
             if (type != SqlType.NONE)
             {
@@ -424,7 +424,7 @@ namespace Talmerex.VisualExpert.Macros.Global.Performance
             }
             else
             {
-                target.TemplateOption |= VEItemTemplateOptions.ShowTime;
+                target.TemplateOption |= VEItemTemplateOptions.None;
             }
 
             // Cancellation is checked before each database query and before each child, so a
@@ -471,7 +471,7 @@ namespace Talmerex.VisualExpert.Macros.Global.Performance
         {
             List<VEItemUI> callingTrigger = new List<VEItemUI>();
 
-            callingTrigger = this.GetVEItemsByDestination(conn, tableView, VEAttributeType.ENTITY_HISTORY, VEAttributeType.ENTITY_INSERT);
+            callingTrigger = this.GetVEItemsByDestination(conn, tableView, new[] { VEAttributeType.ENTITY_HISTORY, VEAttributeType.ENTITY_INSERT });
             callingTrigger.RemoveAll(X => X.Type != VEItemType.TS_Trigger);
             if (type != SqlType.NONE)
             {

@@ -142,7 +142,7 @@ public abstract partial class GetTotalExecutionTime : PerformanceMacroBase, VEIT
                 var itemType = this.GetItemType(veitem, out isSubType);
                 if (veitem.HierarchyId == "/" || isSubType)
                 {
-                    var list = this.GetAllVEItemListByType(conn, veitem, itemType, VEAttributeType.SQL_Performance_View);
+                    var list = this.GetAllVEItemListByType(conn, veitem, itemType, new[] { VEAttributeType.SQL_Performance_View });
                     // Two steps are reserved per child, but only one is reported here; the other
                     // comes from the per-child query.
                     this.Progress.TotalStep += (list.Count * 2);

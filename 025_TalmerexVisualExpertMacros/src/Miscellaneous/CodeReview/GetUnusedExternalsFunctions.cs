@@ -17,7 +17,7 @@ namespace Talmerex.VisualExpert.Macros.Miscellaneous.CodeReview
 	{
 		public GetUnusedExternalsFunctions()
 			: base("PB_GetUnusedExternalsFunctions", VEMacroType.CodeReview, 
-			VEItemType.PBDLL, null)
+			new[] { VEItemType.PBDLL }, null)
         {
 			this.Priority = 520;
 			TotalStepDefault = 2;

@@ -14,7 +14,7 @@ namespace Talmerex.VisualExpert.Macros.Miscellaneous.CodeReview
 	public class GetUnusedItems : CommonMacroBase
 	{
 		public GetUnusedItems()
-			: base("GetUnusedItems", VEMacroType.CodeReview, VEItemType.RootTag, null)
+			: base("GetUnusedItems", VEMacroType.CodeReview, new[] { VEItemType.RootTag }, null)
 		{
             Priority = 520;
 		}
@@ -51,7 +51,7 @@ namespace Talmerex.VisualExpert.Macros.Miscellaneous.CodeReview
 
 				base.CancelToken.ThrowIfCancellationRequested();
 				List<VEItemUI> veitems;
-				veitems = this.ExecuteQuery(conn, strQuery);
+				veitems = this.ExecuteQuery(conn, strQuery, false, Array.Empty<SqlParameter>());
 				veitems = this.TransformListToHierarchy(conn, veitems);
 				return veitems;
 			}

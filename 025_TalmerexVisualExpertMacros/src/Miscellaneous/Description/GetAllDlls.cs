@@ -14,7 +14,7 @@ namespace Talmerex.VisualExpert.Macros.Miscellaneous.Description
 	public class GetAllDlls : CommonMacroBase
 	{
 		public GetAllDlls()
-			: base("PB_GetAllDlls", VEMacroType.Description, VEItemType.PBResourcesType, null)
+			: base("PB_GetAllDlls", VEMacroType.Description, new[] { VEItemType.PBResourcesType }, null)
 		{
 			IsContextMenu = true;
 			Priority = 110;

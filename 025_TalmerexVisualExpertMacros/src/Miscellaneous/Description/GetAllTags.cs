@@ -13,7 +13,7 @@ namespace Talmerex.VisualExpert.Macros.Miscellaneous.Description
 	public class GetAllTags : CommonMacroBase
 	{
 		public GetAllTags()
-			: base("GetAllTags", VEMacroType.Description, VEItemType.RootTag, null)
+			: base("GetAllTags", VEMacroType.Description, new[] { VEItemType.RootTag }, null)
         {
 			IsContextMenu = true;
 			Priority = 110;

@@ -18,7 +18,7 @@ namespace Talmerex.VisualExpert.Macros.Miscellaneous.Description
     public class GetDeclarations : CommonMacroBase
     {
         public GetDeclarations()
-            : base("PB_GetDeclarations", VEMacroType.Description, VEItemType.PBResourcesType, null)
+            : base("PB_GetDeclarations", VEMacroType.Description, new[] { VEItemType.PBResourcesType }, null)
         {
 			Priority = 140;
 			TotalStepDefault = 2;

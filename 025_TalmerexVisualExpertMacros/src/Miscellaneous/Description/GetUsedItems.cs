@@ -14,7 +14,7 @@ namespace Talmerex.VisualExpert.Macros.Miscellaneous.Description
 	public class GetUsedItems : CommonMacroBase
 	{
 		public GetUsedItems()
-			: base("GetUsedItems", VEMacroType.Description, VEItemType.RootTag, null)
+			: base("GetUsedItems", VEMacroType.Description, new[] { VEItemType.RootTag }, null)
 		{
 			this.IsContextMenu = true;
 			this.Priority = 120;

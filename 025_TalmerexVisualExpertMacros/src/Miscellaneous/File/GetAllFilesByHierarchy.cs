@@ -16,7 +16,7 @@ namespace Talmerex.VisualExpert.Macros.Miscellaneous.File
 	public class GetAllFilesByHierarchy : CommonMacroBase
     {
 		public GetAllFilesByHierarchy()
-			: base("File_GetAllFilesByHierarchy", VEMacroType.Miscellaneous, VEItemType.FileType, null)
+			: base("File_GetAllFilesByHierarchy", VEMacroType.Miscellaneous, new[] { VEItemType.FileType }, null)
         {
             Priority = int.MaxValue;
         }

@@ -16,7 +16,7 @@ namespace Talmerex.VisualExpert.Macros.Miscellaneous.ImpactAnalysis
     {
         public GetLinks()
             : base("GetLinks", VEMacroType.ImpactAnalysis, 
-			VEItemType.TagType, null)
+			new[] { VEItemType.TagType }, null)
         {
 			IsContextMenu = true;
 			Priority = 250;

@@ -17,7 +17,7 @@ namespace Talmerex.VisualExpert.Macros.Miscellaneous.ImpactAnalysis
     public class GetPBComponentLinked : CommonMacroBase
     {
         public GetPBComponentLinked()
-            : base("PB_GetPBComponentLinked", VEMacroType.ImpactAnalysis, VEItemType.PBDLL, null)
+            : base("PB_GetPBComponentLinked", VEMacroType.ImpactAnalysis, new[] { VEItemType.PBDLL }, null)
         {
 			Priority = 250;
 

@@ -15,7 +15,7 @@ namespace Talmerex.VisualExpert.Macros.Miscellaneous.MsgException
     {
         public GetAllMsgException()
             : base("GetAllMsgException", VEMacroType.CodeReview,
-                   VEItemType.PBMessageExceptionType, null)
+                   new[] { VEItemType.PBMessageExceptionType }, null)
         {
             IsContextMenu = true;
             Priority = 120;

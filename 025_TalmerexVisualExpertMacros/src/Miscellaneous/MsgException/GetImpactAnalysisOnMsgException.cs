@@ -14,7 +14,7 @@ namespace Talmerex.VisualExpert.Macros.Miscellaneous.MsgException
     public class GetImpactAnalysisOnMsgException : CommonMacroBase
     {
         public GetImpactAnalysisOnMsgException()
-            : base("GetImpactAnalysisOnMsgException", VEMacroType.ImpactAnalysis, VEItemType.PBMessageExceptionGroupType, null)
+            : base("GetImpactAnalysisOnMsgException", VEMacroType.ImpactAnalysis, new[] { VEItemType.PBMessageExceptionGroupType }, null)
         {
             IsContextMenu = true;
             Priority = 250;

@@ -97,16 +97,16 @@ namespace Talmerex.VisualExpert.Macros.Miscellaneous.Search
             {
                 switch (searchArgs.ComponentNameOption)
                 {
-                    case VESearchArgs.SearchOptions.WholeWord_ETC_CAPS_CAMELCASE:
+                    case VESearchArgs.SearchOptions.ExactWord:
                         dynamicSearch = "\\b" + searchArgs.ComponentName + "\\b";
                         break;
-                    case VESearchArgs.SearchOptions.Leading_Wildcard:
+                    case VESearchArgs.SearchOptions.Contains:
                         dynamicSearch = "\\b\\w*" + searchArgs.ComponentName + "\\w*\\b";
                         break;
-                    case VESearchArgs.SearchOptions.ToTheEnd_Wildcard:
+                    case VESearchArgs.SearchOptions.Startswith:
                         dynamicSearch = "\\b" + searchArgs.ComponentName + "\\w*\\b";
                         break;
-                    case VESearchArgs.SearchOptions.FromHead_Wildcard:
+                    case VESearchArgs.SearchOptions.Endswith:
                         dynamicSearch = "\\b\\w*" + searchArgs.ComponentName + "\\b";
                         break;
                     case VESearchArgs.SearchOptions.Regex:
@@ -134,16 +134,16 @@ namespace Talmerex.VisualExpert.Macros.Miscellaneous.Search
                 // component name version.
                 switch (searchArgs.SourceCodeOption)
                 {
-                    case VESearchArgs.SearchOptions.WholeWord_ETC_CAPS_CAMELCASE:
+                    case VESearchArgs.SearchOptions.ExactWord:
                         lSearch = "\\b" + lSearch + "\\b";
                         break;
-                    case VESearchArgs.SearchOptions.Leading_Wildcard:
+                    case VESearchArgs.SearchOptions.Contains:
                         lSearch = "\\w*" + lSearch + "\\w*";
                         break;
-                    case VESearchArgs.SearchOptions.ToTheEnd_Wildcard:
+                    case VESearchArgs.SearchOptions.Startswith:
                         lSearch = "\\b" + lSearch + "\\w*\\b";
                         break;
-                    case VESearchArgs.SearchOptions.FromHead_Wildcard:
+                    case VESearchArgs.SearchOptions.Endswith:
                         lSearch = "\\b\\w*" + lSearch + "\\b";
                         break;
                     case VESearchArgs.SearchOptions.Regex:
@@ -386,7 +386,7 @@ Order by vei.VeItemType_Id ";
                                         }
                                         else
                                         {
-                                            item.TemplateOption = VEItemTemplateOptions.IsNoResultElement;
+                                            item.TemplateOption = VEItemTemplateOptions.None;
                                         }
 
                                         result.Add(item);

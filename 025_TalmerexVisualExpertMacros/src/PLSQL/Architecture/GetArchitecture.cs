@@ -299,10 +299,10 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Architecture
 
             if (_parameter.ShowSQLStmt)
             {
-                result.AddRange(children.FindAll(X => X.Type == VEItemType.PLSQLSQLStmt));
+                result.AddRange(children.FindAll(X => X.Type == VEItemType.PL_SQL));
             }
             //On retire directement de la liste la sélection pour éviter les doublons
-            children.RemoveAll(X => X.Type == VEItemType.PLSQLSQLStmt);
+            children.RemoveAll(X => X.Type == VEItemType.PL_SQL);
 
             // What remains at this point is every type not tested above.
             if (_parameter.ShowOtherElements)
@@ -399,10 +399,10 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Architecture
 
             if (_parameter.ShowSQLStmt)
             {
-                result.AddRange(children.FindAll(X => X.Type == VEItemType.PLSQLSQLStmt));
+                result.AddRange(children.FindAll(X => X.Type == VEItemType.PL_SQL));
             }
             //On retire directement de la liste la sélection pour éviter les doublons
-            children.RemoveAll(X => X.Type == VEItemType.PLSQLSQLStmt);
+            children.RemoveAll(X => X.Type == VEItemType.PL_SQL);
             if (_parameter.ShowOtherElements)
             {
                 result.AddRange(children);

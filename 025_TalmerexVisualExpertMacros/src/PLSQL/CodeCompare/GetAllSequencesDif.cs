@@ -61,19 +61,19 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.CodeCompare
                 // Only sequence definitions are compared. The same array limits the added, deleted
                 // and modified queries.
                 var typeDefAddDelUpd = new[] { VEItemType.PL_Sequence };
-                var addedItems = this.GetAddedItems(conn, veitem, primaryAnalyseTypes: typeDefAddDelUpd);
+                var addedItems = this.GetAddedItems(conn, veitem, 100, typeDefAddDelUpd);
                 // The style is applied before the lists are merged, because after merging nothing
                 // records which query an item came from.
                 addedItems.ForEach(x => x.SetAddedStyle());
 
                 Progress.SetIncrease();
 
-                var deletedItems = this.GetDeletedItems(conn, veitem, primaryAnalyseTypes: typeDefAddDelUpd);
+                var deletedItems = this.GetDeletedItems(conn, veitem, 100, typeDefAddDelUpd);
                 deletedItems.ForEach(x => x.SetDeletedStyle());
 
                 Progress.SetIncrease();
 
-                var modifiedItems = this.GetUpdatedItems(conn, veitem, primaryAnalyseTypes: typeDefAddDelUpd);
+                var modifiedItems = this.GetUpdatedItems(conn, veitem, 100, typeDefAddDelUpd);
                 modifiedItems.ForEach(x => x.SetModifiedStyle());
 
                 Progress.SetIncrease();
@@ -132,17 +132,17 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.CodeCompare
                 CancelToken.ThrowIfCancellationRequested();
 
                 var typeDefAddDelUpd = new[] { VEItemType.PL_Sequence };
-                var addedItems = this.GetAddedItemsEx(conn, veitem, primaryAnalyseTypes: typeDefAddDelUpd);
+                var addedItems = this.GetAddedItemsEx(conn, veitem, 100, typeDefAddDelUpd);
                 addedItems.ForEach(x => x.SetAddedStyle());
 
                 Progress.SetIncrease();
 
-                var deletedItems = this.GetDeletedItemsEx(conn, veitem, primaryAnalyseTypes: typeDefAddDelUpd);
+                var deletedItems = this.GetDeletedItemsEx(conn, veitem, 100, typeDefAddDelUpd);
                 deletedItems.ForEach(x => x.SetDeletedStyle());
 
                 Progress.SetIncrease();
 
-                var modifiedItems = this.GetUpdatedItemsEx(conn, veitem, primaryAnalyseTypes: typeDefAddDelUpd);
+                var modifiedItems = this.GetUpdatedItemsEx(conn, veitem, 100, typeDefAddDelUpd);
                 modifiedItems.ForEach(x => x.SetModifiedStyle());
 
                 Progress.SetIncrease();

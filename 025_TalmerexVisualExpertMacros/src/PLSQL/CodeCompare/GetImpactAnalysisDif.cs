@@ -185,7 +185,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.CodeCompare
 
             if (veitem.Type == VEItemType.Table)
             {
-                var triggersTypeAttribute = this.GetAttributValue(analyseId, conn, veitem, VEAttributeType.Attribute_Type);
+                var triggersTypeAttribute = this.GetAttributValue(analyseId, conn, veitem, VEAttributeType.AttributeType);
 
                 if (!string.IsNullOrEmpty(triggersTypeAttribute))
                 {
@@ -215,13 +215,13 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.CodeCompare
 
                     //según el tipo de trigger filtrar destino, por ejemplo si el trigger es para un insert mostrar solo triggers que tengan el evento respectivo
                     if (triggersTypeAttribute.IndexOf("insert", StringComparison.InvariantCultureIgnoreCase) > -1)
-                        addVeItems.AddRange(triggerDestination.FindAll(X => X.DisplayIcon == VEItemType.ReferenceForInsert));
+                        addVeItems.AddRange(triggerDestination.FindAll(X => X.DisplayIcon == VEDisplayIconType.ReferenceForInsert));
 
                     if (triggersTypeAttribute.IndexOf("update", StringComparison.InvariantCultureIgnoreCase) > -1)
-                        addVeItems.AddRange(triggerDestination.FindAll(X => X.DisplayIcon == VEItemType.ReferenceForUpdate));
+                        addVeItems.AddRange(triggerDestination.FindAll(X => X.DisplayIcon == VEDisplayIconType.ReferenceForUpdate));
 
                     if (triggersTypeAttribute.IndexOf("delete", StringComparison.InvariantCultureIgnoreCase) > -1)
-                        addVeItems.AddRange(triggerDestination.FindAll(X => X.DisplayIcon == VEItemType.ReferenceForDelete));
+                        addVeItems.AddRange(triggerDestination.FindAll(X => X.DisplayIcon == VEDisplayIconType.ReferenceForDelete));
                     
                 }
 

@@ -275,7 +275,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.CodeMetrics
             if (veitem.Type == VEItemType.Unknown)
             {
                 vImagePart = sourceCode;
-                veFunctions = this.GetFileComponents(conn, veitem, VEItemType.PL_Comment);
+                veFunctions = this.GetFileComponents(conn, veitem, VEItemType.PL_Comment, Array.Empty<VEAttributeType>());
             }
             else
             {
@@ -393,24 +393,24 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.CodeMetrics
 
                 if (instructionLine && funcLineFound)
                 {
-                    Lines[lineNumber] = (int)TypeLine.Mix;
+                    Lines[lineNumber] = Lines.Instruction_Comment;
                 }
                 else
                 {
                     if (instructionLine && !funcLineFound)
                     {
-                        Lines[lineNumber] = (int)TypeLine.NotComment;
+                        Lines[lineNumber] = Lines.Instruction;
                     }
                     else
                     {
                         if (!instructionLine && funcLineFound)
                         {
-                            Lines[lineNumber] = (int)TypeLine.Comment;
+                            Lines[lineNumber] = Lines.Comment;
                         }
                         else
                         {
                             // Lines with no known item and no comment still count as code.
-                            Lines[lineNumber] = (int)TypeLine.NotComment;
+                            Lines[lineNumber] = Lines.Instruction;
                         }
                     }
                 }

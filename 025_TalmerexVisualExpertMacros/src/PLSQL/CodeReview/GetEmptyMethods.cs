@@ -88,12 +88,12 @@ public partial class GetEmptyMethods : CommonMacroBase, VEIEmptyMethodsExecution
                     //We display the following types : Procedure, Function or SQL Statement.
                     returnList.AddRange(codeRuleResults.Where(
                         x => x.Type is VEItemType.PL_Procedure or VEItemType.PL_Function
-                            or VEItemType.PL_SQL_Statement));
+                            or VEItemType.PL_SQL));
                     break;
 
                 case VEItemType.PLRootTrigger:
                     //we display the following types : Statement
-                    returnList.AddRange(codeRuleResults.Where(x => x.Type is VEItemType.PL_SQL_Statement));
+                    returnList.AddRange(codeRuleResults.Where(x => x.Type is VEItemType.PL_SQL));
                     break;
 
                 case VEItemType.PL_Function_Header:
@@ -105,7 +105,7 @@ public partial class GetEmptyMethods : CommonMacroBase, VEIEmptyMethodsExecution
                     break;
 
                 case VEItemType.PL_Package_Header_Function:
-                case VEItemType.PL_Package_Body_Header:
+                case VEItemType.PL_PackageBody:
                     returnList.AddRange(codeRuleResults.Where(
                         x => x.Type is VEItemType.PL_Procedure or VEItemType.PL_Function));
                     break;

@@ -94,7 +94,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.CodeReview
                 case VEItemType.Function:
                     parameters.Add(new VEMacroSQLQueryParameter("#VeItemType", Convert.ToString((int)VEItemType.PL_Function)));
                     break;
-                case VEItemType.VEPLPackage:
+                case VEItemType.PL_Package:
                     query = @"SELECT I.Id.ToString() as IdString, I.Id, I.Name,I.Description, I.SourceCodeExtracted_Id, I.LineNumber, 
                                 I.StartIndex, I.EndIndex, I.VeItemType_Id, I.CharPositionInLine, I.DatabaseId,
                                 I.Fullname, I.SourceCodeId, I.ApplicationId, I.DisplayIcon, I.Level, ImmediateParent.VeItemType_Id As ParentId
@@ -144,7 +144,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.CodeReview
             IVEProgressReporterHelper.SetIncrease(this.Progress);
             // For package scopes the tree is built without an anchor item. For other scopes it is
             // rooted on the requested item.
-            if (veitem.Type == VEItemType.VEPLPackageE || veitem.Type == VEItemType.VEPLPackage)
+            if (veitem.Type == VEItemType.VEPLPackageE || veitem.Type == VEItemType.PL_Package)
                 result = this.TransformListToHierarchy(conn, result);
             else
                 result = this.TransformListToHierarchy(conn, result, veitem);
@@ -166,7 +166,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.CodeReview
             VEItemType parentVeItemType;
             // FindAll returns a separate list, so removing items from result inside this loop does
             // not disturb the enumeration.
-            foreach (VEItemUI veitem in result.FindAll(X => X.Type == VEItemType.VEPLPLSQLVariable))
+            foreach (VEItemUI veitem in result.FindAll(X => X.Type == VEItemType.PL_Variable))
             {
                 // ParentId may hold an enum name or a numeric value, matched case-insensitively. A
                 // variable whose parent type cannot be parsed stays in result without a
@@ -177,7 +177,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.CodeReview
                 // Variables declared directly in a package, package body or file count as global
                 // and are checked against the global prefix.
                 if (parentVeItemType == VEItemType.DB_Package ||
-                    parentVeItemType == VEItemType.DatabasePackageBody ||
+                    parentVeItemType == VEItemType.DB_PackageBody ||
                     parentVeItemType == VEItemType.PL_File)
                 {
                     // The comparison ignores case, so with prefix "g_" a name like "G_COUNT"
@@ -190,7 +190,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.CodeReview
                 }
                 else if (parentVeItemType == VEItemType.PL_Procedure ||
                     parentVeItemType == VEItemType.DB_Procedure ||
-                    parentVeItemType == VEItemType.DatabaseFunction ||
+                    parentVeItemType == VEItemType.DB_Function ||
                     parentVeItemType == VEItemType.PL_Function ||
                     parentVeItemType == VEItemType.Table)
                 {
@@ -222,13 +222,13 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.CodeReview
             result.FindAll(X => X.Type == VEItemType.PL_TableType).ForEach(X => X.DescriptionDisplay = string.Format("Suffix {0} required", parameters.TableTypeSuffix));
 
             VEItemType parentVeItemType;
-            foreach (VEItemUI veitem in result.FindAll(X => X.Type == VEItemType.VEPLPLSQLVariable))
+            foreach (VEItemUI veitem in result.FindAll(X => X.Type == VEItemType.PL_Variable))
             {
                 if (!Enum.TryParse<VEItemType>(veitem.ParentId, true, out parentVeItemType))
                     continue;
 
                 if (parentVeItemType == VEItemType.DB_Package ||
-                    parentVeItemType == VEItemType.DatabasePackageBody ||
+                    parentVeItemType == VEItemType.DB_PackageBody ||
                     parentVeItemType == VEItemType.PL_File)
                 {
                     if (veitem.Name.StartsWith(parameters.GlobalIdentifierPrefix, StringComparison.InvariantCultureIgnoreCase))
@@ -241,7 +241,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.CodeReview
                 // disjoint, so at most one branch applies to a variable.
                 if (parentVeItemType == VEItemType.PL_Procedure ||
                     parentVeItemType == VEItemType.DB_Procedure ||
-                    parentVeItemType == VEItemType.DatabaseFunction ||
+                    parentVeItemType == VEItemType.DB_Function ||
                     parentVeItemType == VEItemType.PL_Function ||
                     parentVeItemType == VEItemType.Table)
                 {

@@ -178,7 +178,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.CodeReview
                                     }
                                     else
                                     {
-                                        parent.TemplateOption = VEItemTemplateOptions.AddFullName;
+                                        parent.TemplateOption = VEItemTemplateOptions.Fullname;
                                         // The parent is stored under its own HierarchyId, while
                                         // later lookups use the child's ParentId. The query
                                         // returns VIP.Id as ParentId, so the two keys have to
@@ -384,7 +384,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.CodeReview
                             }
                             else
                             {
-                                parent.TemplateOption = VEItemTemplateOptions.AddFullName;
+                                parent.TemplateOption = VEItemTemplateOptions.Fullname;
                                 dicVeItems.Add(parent.HierarchyId, parent);
                                 parent.Children.Add(veItemUI);
                             }

@@ -111,7 +111,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.CodeReview
                             AND VeItem.VeItemType_Id IN (#VEItemType.PL_Trigger, #VEItemType.PL_Cursor, #VEItemType.PL_FunctionBody, #VEItemType.PL_ProcedureBody ) 
                             {3}";
 
-            qry = string.Format(qry, AnalyseId, GetUncommentedScriptsCodeRuleParserId(), (int)VERepositoryLinksType.CodeRuleReference, workspaceFilter);
+            qry = string.Format(qry, AnalyseId, GetUncommentedScriptsCodeRuleParserId(), (int)VELinkType.CodeRuleReference, workspaceFilter);
             qry = VEMacroBase.PrepareSQLQuery(qry);
 
             this.CancelToken.ThrowIfCancellationRequested();

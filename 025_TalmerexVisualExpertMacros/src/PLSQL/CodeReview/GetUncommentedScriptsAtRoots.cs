@@ -163,7 +163,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.CodeReview
                             {
                                 // Marks the parent so that all of its grouped children are shown
                                 // as results.
-                                parentFound.TemplateOption = VEItemTemplateOptions.AllItemIsReligible;
+                                parentFound.TemplateOption = VEItemTemplateOptions.None;
                                 parents.Add(parentFound.HierarchyId, parentFound);
                                 parentFound.Children.Add(item);
                             }
@@ -253,7 +253,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.CodeReview
                             AND VELinks.VeLinkType_Id = {2} 
                             AND VeItem.VeItemType_Id IN ({3}) {4}";
 
-                qry = string.Format(qry, this.AnalyseId, GetUncommentedScriptsCodeRuleParserId(), (int)VERepositoryLinksType.CodeRuleReference, itemTypeToSearchString, workspaceFilter);
+                qry = string.Format(qry, this.AnalyseId, GetUncommentedScriptsCodeRuleParserId(), (int)VELinkType.CodeRuleReference, itemTypeToSearchString, workspaceFilter);
                 qry = VEMacroBase.PrepareSQLQuery(qry);
 
                 this.CancelToken.ThrowIfCancellationRequested();
@@ -280,7 +280,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.CodeReview
                         }
                         else
                         {
-                            parentFound.TemplateOption = VEItemTemplateOptions.AllItemIsReligible;
+                            parentFound.TemplateOption = VEItemTemplateOptions.None;
                             parents.Add(parentFound.HierarchyId, parentFound);
                             parentFound.Children.Add(item);
                         }
@@ -336,7 +336,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.CodeReview
                             AND VELinks.VeLinkType_Id = {2} 
                             AND VeItem.VeItemType_Id IN ({3}) {4}";
 
-                qry = string.Format(qry, this.AnalyseId, GetUncommentedScriptsCodeRuleParserId(), (int)VERepositoryLinksType.CodeRuleReference, itemType, workspaceFilter);
+                qry = string.Format(qry, this.AnalyseId, GetUncommentedScriptsCodeRuleParserId(), (int)VELinkType.CodeRuleReference, itemType, workspaceFilter);
                 qry = VEMacroBase.PrepareSQLQuery(qry);
 
                 this.CancelToken.ThrowIfCancellationRequested();

@@ -74,7 +74,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.CodeReview {
 
                 //--- Remove VEPLSQLCursor and VEPLSQLArgument
                 veItems.RemoveAll(X => (X as VEItemUI).Type == VEItemType.PL_Cursor
-                                    || (X as VEItemUI).Type == VEItemType.PL_Argument);
+                                    || (X as VEItemUI).Type == VEItemType.PL_Parameter);
 
                 this.Progress.SetIncrease();
             }
@@ -107,7 +107,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.CodeReview {
                             Where VeItemCodeRule.ParserId = '{1}'
                             AND VELinks.VeLinkType_Id = {2} 
                             {3}";
-            sqlQuery = string.Format(sqlQuery, AnalyseId, GetUnusedComponentsCodeRuleParserId(), (int)VELinkType_Id.CodeRule_ApplyOn, hierarchyQuery);
+            sqlQuery = string.Format(sqlQuery, AnalyseId, GetUnusedComponentsCodeRuleParserId(), (int)VELinkType.CodeRule_ApplyOn, hierarchyQuery);
 
             sqlQuery = VEMacroBase.PrepareSQLQuery(sqlQuery);
 

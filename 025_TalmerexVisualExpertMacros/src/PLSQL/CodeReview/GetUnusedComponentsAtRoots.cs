@@ -173,7 +173,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.CodeReview {
             }
             // The {4} placeholder exists only in the non-package query; the package query ignores
             // the extra argument.
-            sqlQuery = string.Format(sqlQuery, AnalyseId, GetUnusedComponentsCodeRuleParserId(), (int)VELinkType_Id.CodeRule_ApplyOn, typeItemString, hierarchyQuery);
+            sqlQuery = string.Format(sqlQuery, AnalyseId, GetUnusedComponentsCodeRuleParserId(), (int)VELinkType.CodeRule_ApplyOn, typeItemString, hierarchyQuery);
             // PrepareSQLQuery presumably replaces the #VEItemType tokens with their numeric ids
             // before execution.
             sqlQuery = VEMacroBase.PrepareSQLQuery(sqlQuery);
@@ -225,7 +225,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.CodeReview {
                             ORDER BY I.Name";
             sqlQuery = string.Format(sqlQuery, AnalyseId, typesOfVeItemTypes);
             sqlQuery = VEMacroBase.PrepareSQLQuery(sqlQuery);
-            veItems = this.ExecuteQuery(conn, sqlQuery);
+            veItems = this.ExecuteQuery(conn, sqlQuery, false, Array.Empty<SqlParameter>());
 
             return veItems;
         }

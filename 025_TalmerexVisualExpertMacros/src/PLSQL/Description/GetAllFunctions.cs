@@ -43,8 +43,8 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Description
                 // Procedures are queried as well, but only those shown with the function extension
                 // icon survive the filter below.
                 var vres = this.GetAllVEItemListByType(cnx, veitem, new[] { VEItemType.PlsqlFunctionOutside, VEItemType.PL_Procedure });
-                vres.RemoveAll(X => X.DisplayIcon != VEItemType.PlsqlFunctionOutside 
-                    && X.DisplayIcon != ExtensionFolderDisplay.FunctionExtensionVePlSql);
+                vres.RemoveAll(X => X.DisplayIcon != VEDisplayIconType.PlsqlFunctionOutside 
+                    && X.DisplayIcon != VEDisplayIconType.FunctionExtensionVePlSql);
 
                 return vres;
 			}

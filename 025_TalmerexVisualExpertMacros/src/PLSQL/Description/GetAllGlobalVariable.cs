@@ -19,7 +19,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Description
         ("Plsql_GetAllGlobalVariable",
         VEMacroType.Description,
             new VEItemType[] { VEItemType.RootPackage,
-                               VEItemType.PACKAGE_VARIABLE },
+                               VEItemType.PL_Variable },
             null)
         {
             Priority = 195;

@@ -95,7 +95,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Description
 
             // Return entries stay unselectable, and every other item gets the Selectable flag
             // added to the options it already has.
-            VEItemChildren.FindAll(X => X.Type != VEItemType.PL_RETURN).ForEach(X => X.TemplateOption = X.TemplateOption | VEItemTemplateOptions.Selectable);
+            VEItemChildren.FindAll(X => X.Type != VEItemType.PL_RETURN).ForEach(X => X.TemplateOption = X.TemplateOption | VEItemTemplateOptions.None);
 
             IVEProgressReporterHelper.SetIncrease(Progress);
 

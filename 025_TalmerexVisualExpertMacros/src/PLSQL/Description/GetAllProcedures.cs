@@ -49,7 +49,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Description
             using SqlConnection connection = GetNewConnection();
             CancelToken.ThrowIfCancellationRequested();
             // Procedures and functions are returned together in a single list.
-            var result = this.GetAllVEItemListByType(connection, veitem, VEItemType.PL_Procedure, VEItemType.PL_Function);
+            var result = this.GetAllVEItemListByType(connection, veitem, new[] { VEItemType.PL_Procedure, VEItemType.PL_Function });
             return result;
         }
 

@@ -39,14 +39,14 @@ public class GetInsertSQLStatements: VEPLSQLMacroBase
                 files = this.GetFileComponents(conn, veitem);
                 // Action calls sitting directly in the file are kept as they are, then removed so
                 // they are not walked again as parents.
-                result.AddRange(files.FindAll(X => X.DisplayIcon is VEDisplayIconTypePLSQL.PLSQL_ActionCall));
-                files.RemoveAll(X => X.DisplayIcon is VEDisplayIconTypePLSQL.PLSQL_ActionCall);
+                result.AddRange(files.FindAll(X => X.DisplayIcon is VEDisplayIconType.PLSQL_ActionCall));
+                files.RemoveAll(X => X.DisplayIcon is VEDisplayIconType.PLSQL_ActionCall);
                 // Each remaining component is searched down to depth 100 for nested action calls.
-                files.ForEach(X => result.AddRange(this.GetAllChildren(conn, X, 100, VEDisplayIconTypePLSQL.PLSQL_ActionCall)));
+                files.ForEach(X => result.AddRange(this.GetAllChildren(conn, X, 100, VEDisplayIconType.PLSQL_ActionCall)));
             }
             else
             {
-                result = this.GetAllChildren(conn, veitem, 100, VEDisplayIconTypePLSQL.PLSQL_ActionCall);
+                result = this.GetAllChildren(conn, veitem, 100, VEDisplayIconType.PLSQL_ActionCall);
             }
             // A call found from more than one parent appears once; the first occurrence by
             // HierarchyId wins.

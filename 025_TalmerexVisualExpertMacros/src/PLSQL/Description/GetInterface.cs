@@ -34,7 +34,7 @@ public class GetInterface : CommonMacroBase
         using (var conn = GetNewConnection())
         {
             CancelToken.ThrowIfCancellationRequested();
-            itemList = this.GetChildrenByLinkType(conn, veitem, (VELinkType)VELinkTypePLSQL.Plsql_Usage);
+            itemList = this.GetChildrenByLinkType(conn, veitem, VELinkType.Plsql_Usage);
             // Results are relabelled inside the using block, while the connection is still open.
             itemList.ForEach(X => X.LinkType = (LinkInfo)VELinkType.PBAncestor);
         }

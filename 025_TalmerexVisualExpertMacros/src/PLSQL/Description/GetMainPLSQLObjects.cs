@@ -44,7 +44,7 @@ public class GetMainPLSQLObjects : VEPLSQLMacroBase
             lstType.Add(VEItemType.PlsqlView);
             lstType.Add(VEItemType.PL_Synonym);
             lstType.Add(VEItemType.PL_Trigger);
-            lstType.Add(VEItemTypePLSQL.Plsql_UserTypeDef);
+            lstType.Add(VEItemType.Plsql_UserTypeDef);
             lstType.Add(VEItemType.PLRootRole);
             lstType.Add(VEItemType.PL_Package);
             lstType.Add(VEItemType.PL_Sequence);
@@ -76,7 +76,7 @@ public class GetMainPLSQLObjects : VEPLSQLMacroBase
                 node.Name = "Tables";
                 // Tables reuse the generic project type and icon instead of a PL/SQL-specific
                 // folder type.
-                node.Type = VEItemType.Project;
+                node.Type = VEItemType.PBProject;
                 node.DisplayIcon = VEDisplayIconType.PBProject;
 
                 itemList.Add(node)  ;
@@ -87,8 +87,8 @@ public class GetMainPLSQLObjects : VEPLSQLMacroBase
             {
                 var node = veItemTypes[VEItemType.PL_Function];
                 node.Name = "Functions";
-                node.Type = VEItemTypePLSQL.Plsql_Functions;
-                node.DisplayIcon = VEDisplayIconTypePLSQL.PLSQL_Functions;
+                node.Type = VEItemType.Plsql_Functions;
+                node.DisplayIcon = VEDisplayIconType.PLSQL_Functions;
 
                 itemList.Add(node);
 
@@ -151,10 +151,10 @@ public class GetMainPLSQLObjects : VEPLSQLMacroBase
                 itemList.Add(node);
             }
 
-            if (veItemTypes.ContainsKey(VEItemTypePLSQL.Plsql_UserTypeDef))
+            if (veItemTypes.ContainsKey(VEItemType.Plsql_UserTypeDef))
             {
 
-                var node = veItemTypes[VEItemTypePLSQL.Plsql_UserTypeDef];
+                var node = veItemTypes[VEItemType.Plsql_UserTypeDef];
                 node.Name = "Types";
                 node.Type = VEItemType.PlSqlRootType;
                 node.DisplayIcon = VEDisplayIconType.PlSqlRootType;
@@ -169,8 +169,8 @@ public class GetMainPLSQLObjects : VEPLSQLMacroBase
                 node.Name = "Roles";
                 // Roles map to the user-roles folder type, whose name differs from the source
                 // type.
-                node.Type = VEItemTypePLSQL.Plsql_UserRoles;
-                node.DisplayIcon = VEDisplayIconTypePLSQL.PLSQL_UserRoles;
+                node.Type = VEItemType.Plsql_UserRoles;
+                node.DisplayIcon = VEDisplayIconType.PLSQL_UserRoles;
 
                 itemList.Add(node);
             }

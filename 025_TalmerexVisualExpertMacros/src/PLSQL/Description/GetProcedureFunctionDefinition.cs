@@ -134,10 +134,10 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Description
                 if (_parameter.ShowTypeBodies)
                 {
                     resultTmp.AddRange(result.FindAll(X => X.Type == VEItemType.PL_TypeBody ||
-                                                                  X.Type == VEItemType.TypeBodyInner));
+                                                                  X.Type == VEItemType.PL_TypeBody));
                 }
                 result.RemoveAll(X => X.Type == VEItemType.PL_TypeBody ||
-                                        X.Type == VEItemType.TypeBodyInner);
+                                        X.Type == VEItemType.PL_TypeBody);
 
                 if (_parameter.ShowTypeInterfaces)
                 {

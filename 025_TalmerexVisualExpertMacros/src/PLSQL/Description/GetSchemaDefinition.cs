@@ -29,7 +29,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Description
         /// Accepts both real and virtual schemas.
         /// </summary>
         public GetSchemaDefinition() : base("Plsql_GetSchemaDefinition", VEMacroType.Description,
-            VEItemType.Schema, VEItemType.SchemaVirtual)
+            new[] { VEItemType.Schema }, VEItemType.SchemaVirtual)
         {
             IsContextMenu = true;
 

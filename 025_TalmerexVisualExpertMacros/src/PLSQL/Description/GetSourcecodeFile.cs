@@ -41,7 +41,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Description
 				return false;
 			else if (veItem.Type == VEItemType.PL_Function || veItem.Type == VEItemType.Schema || veItem.Type == VEItemType.PL_File || veItem.Type == VEItemType.PL_Procedure || veItem.Type == VEItemType.Package)
 				return false;
-			else if (veItem.Type == VEItemType.PL_SQL_Select || veItem.Type == VEItemType.SQL_Statement || veItem.Type == VEItemType.Trigger)
+			else if (veItem.Type == VEItemType.PL_SQL_Select || veItem.Type == VEItemType.SQL_STATEMENT || veItem.Type == VEItemType.Trigger)
 				return false;
 			else if(!(Convert.ToString(veItem.Type).StartsWith("PL_")))
                 return false;

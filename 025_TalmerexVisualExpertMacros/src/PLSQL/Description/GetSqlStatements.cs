@@ -33,7 +33,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Description
         /// </summary>
         /// <param name="veItem">VeItem to check</param>
         /// <returns>True if supported</returns>
-        public override bool CanSupportedVeItem(VEItemUI veItem) => base.CanSupportedVeItem(veItem) && veItem is not Engine.Macro.NumberRefVEItemType;
+        public override bool CanSupportedVeItem(VEItemUI veItem) => base.CanSupportedVeItem(veItem) && veItem is not Talmerex.VisualExpert.Engine.Macro.NumberRefVEItemType;
 
         /// <summary>
         /// Main Function, to be implemented by the plugins
@@ -55,11 +55,11 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Description
                     components = this.GetFileComponents(conn, veitem);
                     result.AddRange(components.FindAll(X => X.Type == VEItemType.PL_SQL));
                     components.RemoveAll(X => X.Type == VEItemType.PL_SQL);
-                    components.ForEach(X => result.AddRange(this.GetAllChildren(conn, X, type: VEItemType.PL_SQL)));
+                    components.ForEach(X => result.AddRange(this.GetAllChildren(conn, X, 100, VEItemType.PL_SQL)));
                 }
                 else
                 {
-                    result = this.GetAllChildren(conn, veitem, type: VEItemType.PL_SQL);
+                    result = this.GetAllChildren(conn, veitem, 100, VEItemType.PL_SQL);
                 }
                 // A statement can be reached through more than one component, so duplicates are
                 // dropped by hierarchy id before sorting.
@@ -103,7 +103,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Description
                     var removedList = new List<VEItemUI>();
                     foreach (var item in result)
                     {
-                        var references = this.GetAllVEItemsReferencingIn(conn, item, VEAttributeType.TableSqlReference).FindAll(X => CommonMacroBaseExt.AllTableTypes(this).Contains(X.Type) || CommonMacroBaseExt.AllSynonymTypes(this).Contains(X.Type) || CommonMacroBaseExt.AllColumnTypes(this).Contains(X.Type));
+                        var references = this.GetAllVEItemsReferencingIn(conn, item, new[] { VEAttributeType.TableSqlReference }).FindAll(X => CommonMacroBaseExt.AllTableTypes(this).Contains(X.Type) || CommonMacroBaseExt.AllSynonymTypes(this).Contains(X.Type) || CommonMacroBaseExt.AllColumnTypes(this).Contains(X.Type));
                         // Statements with no reference to the selected table or column are
                         // collected here and removed after the loop, because the list cannot
                         // change while it is being enumerated.
@@ -174,7 +174,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Description
                         result = backUp;
                         foreach (var item in result)
                         {
-                            var columns = this.GetAllVEItemsReferencingIn(conn, item, VEAttributeType.TableSqlReference).FindAll(X => CommonMacroBaseExt.AllTableTypes(this).Contains(X.Type) || CommonMacroBaseExt.AllSynonymTypes(this).Contains(X.Type));
+                            var columns = this.GetAllVEItemsReferencingIn(conn, item, new[] { VEAttributeType.TableSqlReference }).FindAll(X => CommonMacroBaseExt.AllTableTypes(this).Contains(X.Type) || CommonMacroBaseExt.AllSynonymTypes(this).Contains(X.Type));
                             if (!columns.Any(x => x.HierarchyId == _parameter.TableId))
                             {
                                 removedList.Add(item);
@@ -203,7 +203,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Description
                     if (!_parameter.Delete) result.RemoveAll(X => X.DisplayIcon == VEDisplayIconType.PL_SQL_Delete);
                     foreach (var item in result)
                     {
-                        var columns = this.GetAllVEItemsReferencingIn(conn, item, VEAttributeType.TableSqlReference).FindAll(X => CommonMacroBaseExt.AllTableTypes(this).Contains(X.Type) || CommonMacroBaseExt.AllSynonymTypes(this).Contains(X.Type));
+                        var columns = this.GetAllVEItemsReferencingIn(conn, item, new[] { VEAttributeType.TableSqlReference }).FindAll(X => CommonMacroBaseExt.AllTableTypes(this).Contains(X.Type) || CommonMacroBaseExt.AllSynonymTypes(this).Contains(X.Type));
                         columns.ForEach(x =>
                         {
                             x.DisplaySourceCodeView = item.HierarchyId;

@@ -71,7 +71,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Description
 				CancelToken.ThrowIfCancellationRequested();
 
 				// get the Tables
-				List<VEItemUI> vlListRes = this.GetAllVEItemListByType(conn, veitem, Common.Model.VEItemType.PLSQLTABLE);
+				List<VEItemUI> vlListRes = this.GetAllVEItemListByType(conn, veitem, Common.Model.VEItemType.PL_Table);
 
 				// An empty or null filter keeps every table under the node.
 				if (!string.IsNullOrEmpty(_parameter.FilterObjectName))

@@ -62,7 +62,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Description
 		{
             // This connection is not wrapped in a using block, so it is not disposed here; the
             // call then goes to the list overload, which throws NotImplementedException.
-            return GetResultCore(base.GetAllVEItemListByType(GetNewConnection(), veitem, Common.Model.VEItemType.PLSQLTRIGGERCLUSTER));
+            return GetResultCore(this.GetAllVEItemListByType(GetNewConnection(), veitem, Common.Model.VEItemType.PLSQLTRIGGERCLUSTER));
 		}
 
         /// <summary>

@@ -117,11 +117,11 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.ImpactAnalysis
         /// </summary>
         public VEPLCalledHierarchyDiagramControlParams()
         {
-            DiagramLayout = VEDiagramLayout.Tree;
+            DiagramLayout = VEDiagramLayout.TreeLayout;
             NumberOfItemsDisplayed = 300;
         }
 
-        public VEPLCalledHierarchyDiagramControlParams(VEDiagramLayout veDiagramLayout = VEDiagramLayout.Tree)
+        public VEPLCalledHierarchyDiagramControlParams(VEDiagramLayout veDiagramLayout = VEDiagramLayout.TreeLayout)
         {
             DiagramLayout = veDiagramLayout;
             NumberOfItemsDisplayed = 300;

@@ -114,7 +114,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.ImpactAnalysis
                 // Hiding functions also hides system functions, whatever ShowSystemFunctions is
                 // set to.
                 result.Add(VEItemType.PL_Function);
-                result.Add(VEItemType.PL_SystemFunction);
+                result.Add(VEItemType.PL_SQL_SystemObject);
             }
             if (!control.ShowBlocks)
             {
@@ -122,12 +122,12 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.ImpactAnalysis
             }
             if (!control.ShowSystemFunctions)
             {
-                result.Add(VEItemType.PL_SystemFunction);
+                result.Add(VEItemType.PL_SQL_SystemObject);
             }
             if (!control.ShowProcedures)
             {
                 result.Add(VEItemType.PL_Procedure);
-                result.Add(VEItemType.PL_SystemProcedure);
+                result.Add(VEItemType.PL_SQL_SystemObject);
             }
             if (!control.ShowTriggers)
             {
@@ -135,8 +135,8 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.ImpactAnalysis
             }
             if (!control.ShowViews)
             {
-                result.Add(VEItemType.ORDB_View);
-                result.Add(VEItemType.PL_SystemView);
+                result.Add(VEItemType.PL_View);
+                result.Add(VEItemType.PL_SQL_SystemObject);
             }
             if (!control.ShowTypeBodies)
             {
@@ -149,7 +149,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.ImpactAnalysis
 
             if (!control.ShowSynonyms)
             {
-                result.Add(VEItemType.ORDB_Synonym);
+                result.Add(VEItemType.PL_Synonym);
             }
             return result;
         }

@@ -49,8 +49,8 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.ImpactAnalysis
                 List<VEItemUI> veitemsret1 = new List<VEItemUI>();
                 List<VEItemUI> veitemsret2 = new List<VEItemUI>();
                 CancelToken.ThrowIfCancellationRequested();
-                veitemsret1.AddRange(this.GetAllVEItemsReferencingIn(sqlmeta, veitem, VEAttributeType.SourceCodeDestLineNumber));
-                if (veitem.Type == VEItemType.SqlStatement)
+                veitemsret1.AddRange(this.GetAllVEItemsReferencingIn(sqlmeta, veitem, new[] { VEAttributeType.SourceCodeDestLineNumber }));
+                if (veitem.Type == VEItemType.SQL_STATEMENT)
                 {
                     // For a statement item, each referencing element of a table type is followed
                     // to the commands that reference it, so matching SQL commands are listed
@@ -58,7 +58,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.ImpactAnalysis
                     List<VEItemUI> plAssociated = veitemsret1.FindAll(X => this.AllTableTypes().ToArray().Contains(X.Type));
                     foreach (VEItemUI VE in plAssociated)
                     {
-                        List<VEItemUI> veitemsCmd = this.GetVEItemsByDestination(sqlmeta, VE, VELinkType.ReferenceReferenceble, VEAttributeType.SourceCode).FindAll(X => X.Type == VEItemType.Command);
+                        List<VEItemUI> veitemsCmd = this.GetVEItemsByDestination(sqlmeta, VE, VELinkType.ReferenceReferenceble, new[] { VEAttributeType.SourceCode }).FindAll(X => X.Type == VEItemType.Command);
                         foreach (VEItemUI ve in veitemsCmd)
                         {
                             string vaClean = ve.GetAttribute(VEAttributeType.SourceCode);
@@ -87,15 +87,15 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.ImpactAnalysis
                             // is missing, and the IndexOf calls below need a non-null string. A
                             // command is added only when its verb matches the icon of the selected
                             // statement, so an insert statement pulls in insert commands only.
-                            if (veitem.DisplayIcon == VEItemIcon.TableInsert && vaClean.IndexOf("insert", StringComparison.InvariantCultureIgnoreCase) > -1)
+                            if (veitem.DisplayIcon == VEDisplayIconType.TableInsert && vaClean.IndexOf("insert", StringComparison.InvariantCultureIgnoreCase) > -1)
                             {
                                 veitemsret1.Add(ve);
                             }
-                            if (veitem.DisplayIcon == VEItemIcon.TableUpdate && vaClean.IndexOf("update", StringComparison.InvariantCultureIgnoreCase) > -1)
+                            if (veitem.DisplayIcon == VEDisplayIconType.TableUpdate && vaClean.IndexOf("update", StringComparison.InvariantCultureIgnoreCase) > -1)
                             {
                                 veitemsret1.Add(ve);
                             }
-                            if (veitem.DisplayIcon == VEItemIcon.TableDelete && vaClean.IndexOf("delete", StringComparison.InvariantCultureIgnoreCase) > -1)
+                            if (veitem.DisplayIcon == VEDisplayIconType.TableDelete && vaClean.IndexOf("delete", StringComparison.InvariantCultureIgnoreCase) > -1)
                             {
                                 veitemsret1.Add(ve);
                             }
@@ -171,11 +171,11 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.ImpactAnalysis
                         {
                             veitemsret2.AddRange(veitemsret1.FindAll(X => X.Type == VEItemType.StoredProcedure || X.Type == VEItemType.TemporaryProcedure));
                         }
-                        if (_parameter.ShowTriggers) { veitemsret2.AddRange(veitemsret1.FindAll(X => X.DisplayIcon == VEItemIcon.TableTrigger)); }
+                        if (_parameter.ShowTriggers) { veitemsret2.AddRange(veitemsret1.FindAll(X => X.DisplayIcon == VEDisplayIconType.TableTrigger)); }
                         if (_parameter.ShowSQLStmtSelect) { veitemsret2.AddRange(veitemsret1.FindAll(X => X.DisplayIcon == VEDisplayIconType.PL_SQL_Select)); }
-                        if (_parameter.ShowSQLStmtInsert) { veitemsret2.AddRange(veitemsret1.FindAll(X => X.DisplayIcon == VEItemIcon.TableInsert)); }
-                        if (_parameter.ShowSQLStmtUpdate) { veitemsret2.AddRange(veitemsret1.FindAll(X => X.DisplayIcon == VEItemIcon.TableUpdate)); }
-                        if (_parameter.ShowSQLStmtDelete) { veitemsret2.AddRange(veitemsret1.FindAll(X => X.DisplayIcon == VEItemIcon.TableDelete)); }
+                        if (_parameter.ShowSQLStmtInsert) { veitemsret2.AddRange(veitemsret1.FindAll(X => X.DisplayIcon == VEDisplayIconType.TableInsert)); }
+                        if (_parameter.ShowSQLStmtUpdate) { veitemsret2.AddRange(veitemsret1.FindAll(X => X.DisplayIcon == VEDisplayIconType.TableUpdate)); }
+                        if (_parameter.ShowSQLStmtDelete) { veitemsret2.AddRange(veitemsret1.FindAll(X => X.DisplayIcon == VEDisplayIconType.TableDelete)); }
                         if (_parameter.ShowSequences) { veitemsret2.AddRange(veitemsret1.FindAll(X => X.Type == VEItemType.PL_Sequence)); }
                         if (_parameter.ShowVariables)
                         {
@@ -203,10 +203,10 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.ImpactAnalysis
                         veitemsret1.RemoveAll(X => X.Type == VEItemType.StoredProcedure);
                         veitemsret1.RemoveAll(X => X.Type == VEItemType.TemporaryProcedure);
                         veitemsret1.RemoveAll(X => X.Type == VEItemType.Command);
-                        veitemsret1.RemoveAll(X => X.DisplayIcon == VEItemIcon.TableInsert);
-                        veitemsret1.RemoveAll(X => X.DisplayIcon == VEItemIcon.TableUpdate);
+                        veitemsret1.RemoveAll(X => X.DisplayIcon == VEDisplayIconType.TableInsert);
+                        veitemsret1.RemoveAll(X => X.DisplayIcon == VEDisplayIconType.TableUpdate);
                         veitemsret1.RemoveAll(X => X.DisplayIcon == VEDisplayIconType.PL_SQL_Select);
-                        veitemsret1.RemoveAll(X => X.DisplayIcon == VEItemIcon.TableDelete);
+                        veitemsret1.RemoveAll(X => X.DisplayIcon == VEDisplayIconType.TableDelete);
                         veitemsret1.RemoveAll(X => X.Type == VEItemType.PL_Variable);
                         veitemsret1.RemoveAll(X => X.Type == VEItemType.PL_Parameter);
                         veitemsret1.RemoveAll(X => X.Type == VEItemType.PL_Variable);
@@ -229,7 +229,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.ImpactAnalysis
                 // source view at the selected item.
                 veitemsret2.ForEach(X =>
                     {
-                        X.TemplateOption = VEItemTemplateOptions.AggregateFactorizesRelations;
+                        X.TemplateOption = VEItemTemplateOptions.None;
                         X.LinkType = LinkInfo.DeclarationReference;
                         X.VeItemMacroOrigin = X.HierarchyId;
                         X.DisplaySourceCodeView = veitem.HierarchyId;

@@ -56,7 +56,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.ImpactAnalysis
 				// the matrix is built from no items.
 				if (_parameter.IncludeTablesInResult) inItems.AddRange(this.GetAllVEItemListByType(cnx, veitem, this.AllTableTypes().ToArray()));
 				// Packages add both specification and body items.
-				if (_parameter.IncludePackagesInResult) inItems.AddRange(this.GetAllVEItemListByType(cnx, veitem, VEItemType.PL_Package, VEItemType.PL_PackageBody));
+				if (_parameter.IncludePackagesInResult) inItems.AddRange(this.GetAllVEItemListByType(cnx, veitem, new[] { VEItemType.PL_Package, VEItemType.PL_PackageBody }));
 				if (_parameter.IncludeProceduresInResult) inItems.AddRange(this.GetAllVEItemListByType(cnx, veitem, this.AllProcedureTypes().ToArray()));
 				if (_parameter.IncludeTriggersInResult) inItems.AddRange(this.GetAllVEItemListByType(cnx, veitem, this.AllTriggersTypes().ToArray()));
 				if (_parameter.IncludeFunctionsInResult) inItems.AddRange(this.GetAllVEItemListByType(cnx, veitem, this.AllFunctionTypes().ToArray()));
@@ -83,7 +83,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.ImpactAnalysis
 				using (SqlConnection cnx = GetNewConnection())
 				{
 					if (_parameter.IncludeTablesInResult) inItems.AddRange(this.GetAllVEItemListByType(cnx, veitem, this.AllTableTypes().ToArray()));
-					if (_parameter.IncludePackagesInResult) inItems.AddRange(this.GetAllVEItemListByType(cnx, veitem, VEItemType.PL_Package, VEItemType.PL_PackageBody));
+					if (_parameter.IncludePackagesInResult) inItems.AddRange(this.GetAllVEItemListByType(cnx, veitem, new[] { VEItemType.PL_Package, VEItemType.PL_PackageBody }));
 					if (_parameter.IncludeProceduresInResult) inItems.AddRange(this.GetAllVEItemListByType(cnx, veitem, this.AllProcedureTypes().ToArray()));
 					if (_parameter.IncludeTriggersInResult) inItems.AddRange(this.GetAllVEItemListByType(cnx, veitem, this.AllTriggersTypes().ToArray()));
 					if (_parameter.IncludeFunctionsInResult) inItems.AddRange(this.GetAllVEItemListByType(cnx, veitem, this.AllFunctionTypes().ToArray()));

@@ -68,7 +68,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Performance
 
 ,
                     ToolTip = message,
-                    Type = VEItemType.GlobalVariable
+                    Type = VEItemType.PBVariable
                 };
                 result.Add(veItemExecutionPlanNotFound);
                 return result;
@@ -90,7 +90,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Performance
                         VETraceHelper.Write("No Source code for the selected item");
                         return result;
                     }
-                    List<VEOraclePlanTableRow> planTableResult = _sourceCodeLocation.GetExecutionPlan(sourceCode, "");
+                    List<VEOraclePlanTableRow> planTableResult = (List<VEOraclePlanTableRow>)_sourceCodeLocation.GetExecutionPlan(sourceCode, "");
 
                     // If the ODBC Connection is wrong an exception will be raised.
                     // GetExecutionPlan will return null.
@@ -111,7 +111,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Performance
                         VETraceHelper.Write("No Source code for the selected item");
                         return result;
                     }
-                    List<VEOraclePlanTableRow> planTableResult = _sourceCodeLocation.GetExecutionPlan(sourceCode, "");
+                    List<VEOraclePlanTableRow> planTableResult = (List<VEOraclePlanTableRow>)_sourceCodeLocation.GetExecutionPlan(sourceCode, "");
 
                     if (planTableResult == null)
                         return result;
@@ -236,7 +236,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Performance
                 {
                     Name = "Filter Predicates",
                     Description = planTableRow.FilterPredicates,
-                    DisplayIcon = VEDisplayIconType.FilterPredicate_32x32,
+                    DisplayIcon = VEDisplayIconType.ExecutionPlanFilterPredicate,
                     DisplaySourceCodeView = veitem.HierarchyId,
                     Type = VEItemType.CodeCall
                 });
@@ -276,7 +276,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Performance
             //Option
             else if (item.Name.ToLowerInvariant().Contains("hash join"))
             {
-                item.DisplayIcon = VEDisplayIconType.HashJoin_32x32;
+                item.DisplayIcon = VEDisplayIconType.ExecutionPlanHashJoin;
             }
             else if (item.Name.ToLowerInvariant().Contains("table"))
             {
@@ -288,7 +288,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Performance
             }
             else if (item.Name.ToLowerInvariant().Contains("filter predicate"))
             {
-                item.DisplayIcon = VEDisplayIconType.FilterPredicate_32x32;
+                item.DisplayIcon = VEDisplayIconType.ExecutionPlanFilterPredicate;
             }
             else if (item.Name.ToLowerInvariant().Contains("filter"))
             {
@@ -296,7 +296,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Performance
             }
             else if (item.Name.ToLowerInvariant().Contains("nested"))
             {
-                item.DisplayIcon = VEDisplayIconType.NestedLoop_32x32;
+                item.DisplayIcon = VEDisplayIconType.ExecutionPlanNestedLoops;
             }
             else if (item.Name.ToLowerInvariant().Contains("merge"))
             {
@@ -308,11 +308,11 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Performance
             }
             else if (item.Name.ToLowerInvariant().Contains("sort"))
             {
-                item.DisplayIcon = VEDisplayIconType.Sort_32x32;
+                item.DisplayIcon = VEDisplayIconType.ExecutionPlanSort;
             }
             else if (item.Name.ToLowerInvariant().Contains("union all pushed predicate"))
             {
-                item.DisplayIcon = VEDisplayIconType.UnionAllPushedPredicate_32x32;
+                item.DisplayIcon = VEDisplayIconType.ExecutionPlanUnionAllPushPredicate;
             }
             else if (item.Name.ToLowerInvariant().Contains("view"))
             {
@@ -320,7 +320,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Performance
             }
             else if (item.Name.ToLowerInvariant().Contains("union-all"))
             {
-                item.DisplayIcon = VEDisplayIconType.UnionAll_32x32;
+                item.DisplayIcon = VEDisplayIconType.ExecutionPlanUnionAll;
             }
             else if (item.Name.ToLowerInvariant().Contains("hash"))
             {

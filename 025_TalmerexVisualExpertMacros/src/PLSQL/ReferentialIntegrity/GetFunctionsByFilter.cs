@@ -40,7 +40,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.ReferentialIntegrity
             using (SqlConnection conn = GetNewConnection())
             {
                 CancelToken.ThrowIfCancellationRequested();
-                var result = this.GetAllVEItemListByType(conn, veitem, VEItemType.PLFunctionHeader);
+                var result = this.GetAllVEItemListByType(conn, veitem, VEItemType.PL_Function);
                 // A null or empty name filter returns every function header.
                 if (!string.IsNullOrEmpty(_parameter.FilterObjectName))
                 {

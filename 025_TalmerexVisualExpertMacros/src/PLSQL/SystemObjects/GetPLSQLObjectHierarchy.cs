@@ -58,7 +58,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.SystemObjects
                 Query = VEMacroBase.PrepareSQLQuery(Query);
 
                 CancelToken.ThrowIfCancellationRequested();
-                appSourceItem = this.ExecuteQuery(conn, Query).FirstOrDefault();
+                appSourceItem = this.ExecuteQuery(conn, Query, false, Array.Empty<SqlParameter>()).FirstOrDefault();
                 // Without a system object node the macro returns an empty list, not an error.
                 if (appSourceItem == null) return resultItems;
 

@@ -88,24 +88,24 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Architecture
             // #VEAttributeType tokens.
             vsqlText = VEMacroBase.PrepareSQLQuery(vsqlText);
             CancelToken.ThrowIfCancellationRequested();
-            result = this.ExecuteQuery(conn, vsqlText, false, false, new VEAttributeType[] { VEAttributeType.Comment_Value },
+            result = this.ExecuteQuery(conn, vsqlText, false, false, new VEAttributeType[] { VEAttributeType.Comment },
                 new SqlParameter("@veItemId", Convert.ToString(veitem.HierarchyId) ?? string.Empty));
 
             foreach (VEItemUI X in result)
             {
 	            X.LinkType=LinkInfo.VEItemLink_Comment ; 
-                X.TemplateOption = VEItemTemplateOptions.REF_VEHierarchy_CanPassThrough;
+                X.TemplateOption = VEItemTemplateOptions.None;
                 int viLinkType = 0;
                 // Comment_Value holds the attribute type; if it does not parse, the link type
                 // stays 0 and the item keeps the pass-through option only.
-                int.TryParse(X.GetAttributeSingleLine(VEAttributeType.Comment_Value), out viLinkType);
+                int.TryParse(X.GetAttributeSingleLine(VEAttributeType.Comment), out viLinkType);
 
                 if (viLinkType == (int)VEItemType.PbScriptEventOverriden)
                 {
                     // Overridden scripts also must fill their children, and their description
                     // names the descendant that overrides them.
                     X.DescriptionDisplay = "Overriden by a descendant script - " + veitem.Description;
-                    X.TemplateOption = VEItemTemplateOptions.REF_VEHierarchy_CanPassThrough | VEItemTemplateOptions.REF_VEHierarchy_Must_Fill_Children;
+                    X.TemplateOption = VEItemTemplateOptions.None | VEItemTemplateOptions.None;
                 }
   
             }

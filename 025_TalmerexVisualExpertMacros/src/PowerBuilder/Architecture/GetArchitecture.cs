@@ -35,7 +35,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Architecture
         {
             // Windows are accepted by their icon even when the base class would reject them;
             // number reference items are always excluded.
-            return (veItem.DisplayIcon == VEDisplayIcon.PBForm || base.CanSupportedVeItem(veItem)) && !(veItem is NumberRefVEItemType);
+            return (veItem.DisplayIcon == VEDisplayIconType.PBForm || base.CanSupportedVeItem(veItem)) && !(veItem is NumberRefVEItemType);
         }
 
         public override List<VEItemUI> GetResultCore(VEItemUI veitem)

@@ -30,10 +30,10 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Architecture
         {
             return base.CanSupportedVeItem(veItem) &&
                     !(veItem is NumberRefVEItemType) &&
-                    (veItem.DisplayIcon == VEIconType.PBComponent
-                    || veItem.DisplayIcon == VEIconType.PBComponentCluster
-                    || veItem.DisplayIcon == VEIconType.VEComponentGoal
-                    || veItem.DisplayIcon == VEIconType.PBSubComponent);
+                    (veItem.DisplayIcon == VEDisplayIconType.PBComponent
+                    || veItem.DisplayIcon == VEDisplayIconType.PBComponentCluster
+                    || veItem.DisplayIcon == VEDisplayIconType.VEComponentGoal
+                    || veItem.DisplayIcon == VEDisplayIconType.PBSubComponent);
         }
 
         /// <summary>

@@ -52,7 +52,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Architecture
                     if (Window != null)
                     {
                         Window.Children.Add(DW);
-                        Window.TemplateOption = VEItemTemplateOptions.DependenciesOutTemplate;
+                        Window.TemplateOption = VEItemTemplateOptions.None;
                     }
                 }
 

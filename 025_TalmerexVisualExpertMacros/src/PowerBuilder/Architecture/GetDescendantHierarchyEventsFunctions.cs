@@ -107,7 +107,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Architecture
       foreach (var _child in children)
       {
         _child.LinkType = LinkInfo.Alternative;
-        _child.TemplateOption = VEItemTemplateOptions.Fill;
+        _child.TemplateOption = VEItemTemplateOptions.None;
         int attrs = 0;
         // If the ancestor-reference attribute is missing or not a number, attrs stays 0.
         int.TryParse(_child.GetAttributeSingleLine(VEAttributeType.PBAncestorScriptReference), out attrs);
@@ -116,7 +116,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Architecture
           _child.DescriptionDisplay = string.Format("Overrides an ancestor script - {0}", veitem.Description);
           // Only overriding scripts get the Rigid option and the description naming the ancestor;
           // extending ones keep Fill alone.
-          _child.TemplateOption = VEItemTemplateOptions.Rigid | VEItemTemplateOptions.Fill;
+          _child.TemplateOption = VEItemTemplateOptions.None | VEItemTemplateOptions.None;
         }
       }
 

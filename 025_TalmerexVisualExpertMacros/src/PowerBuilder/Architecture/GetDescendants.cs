@@ -72,7 +72,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Architecture
       }
 
       IVEProgressReporterHelper.SetIncrease(this.Progress);
-      result.ForEach(X => X.TemplateOption |= VEItemTemplateOptions.Fill);
+      result.ForEach(X => X.TemplateOption |= VEItemTemplateOptions.None);
       return result;
     }
 
@@ -112,7 +112,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Architecture
         this.HierarchyCallsDestination(conn, item, typeSearch, alreadyExplored);
         item.LinkType = LinkInfo.Alternative;
         item.DescriptionDisplay = "User component Descendant";
-        item.TemplateOption |= VEItemTemplateOptions.Fill;
+        item.TemplateOption |= VEItemTemplateOptions.None;
 
         veitem.Children.Add(item);
         // The HierarchyId is recorded only after the item's own subtree has been explored.

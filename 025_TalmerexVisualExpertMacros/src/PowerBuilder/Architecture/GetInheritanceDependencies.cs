@@ -31,7 +31,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Architecture
 
         public override bool CanSupportedVeItem(VEItemUI veItem)
         {
-            return (veItem.DisplayIcon == VEIconType.VEComponentGoal || base.CanSupportedVeItem(veItem)) && !(veItem is NumberRefVEItemType);
+            return (veItem.DisplayIcon == VEDisplayIconType.VEComponentGoal || base.CanSupportedVeItem(veItem)) && !(veItem is NumberRefVEItemType);
         }
         public override List<VEItemUI> GetResultCore(VEItemUI veitem)
         {
@@ -71,7 +71,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Architecture
                 }
                 Progress.SetIncrease();
                 // The |= adds the flag while keeping any template options already set.
-                result.ForEach(X => X.TemplateOption |= VEItemTemplateOptions.DependenciesInTemplate);
+                result.ForEach(X => X.TemplateOption |= VEItemTemplateOptions.None);
 
                 return result;
             }

@@ -54,18 +54,18 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Architecture
             using (var conn = GetNewConnection())
             {
                 Talmerex.VisualExpert.Common.IVEProgressReporterHelper.SetIncrease(Progress);
-                if(_parameters.FunctionsRequired) veitemsResult.AddRange(this.GetChildren(conn, veitem, VEItemType.PBMenuFunction, VEItemOrderByStrategy.None));
-                if(_parameters.EventsRequired) veitemsResult.AddRange(this.GetChildren(conn, veitem, VEItemType.PBMenuEvent, VEItemOrderByStrategy.None));
+                if(_parameters.FunctionsRequired) veitemsResult.AddRange(this.GetChildren(conn, veitem, VEItemType.PBFunction, VEItemOrderByStrategy.None));
+                if(_parameters.EventsRequired) veitemsResult.AddRange(this.GetChildren(conn, veitem, VEItemType.PBEvent, VEItemOrderByStrategy.None));
                 CancelToken.ThrowIfCancellationRequested();
 
                 // Only children showing the menu icon are roots here; their menu text becomes the
                 // display name.
-                lstVEMenu.AddRange(this.GetChildren(conn, veitem, VEItemType.PBMenu, new[] { VEAttributeType.PBTextMenu }, VEItemOrderByStrategy.None).FindAll(X => X.DisplayIcon == VEDisplayIconType.PBMenu));
+                lstVEMenu.AddRange(this.GetChildren(conn, veitem, VEItemType.PBMenu, new[] { VEAttributeType.PB_MENU_TEXT }, VEItemOrderByStrategy.None).FindAll(X => X.DisplayIcon == VEDisplayIconType.PBMenu));
                 Talmerex.VisualExpert.Common.IVEProgressReporterHelper.SetIncrease(Progress);
                 foreach (VEItemUI ve in lstVEMenu)
                 {
                     CancelToken.ThrowIfCancellationRequested();
-                    ve.DescriptionDisplay = ve.GetAttribute(VEAttributeType.PBTextMenu);
+                    ve.DescriptionDisplay = ve.GetAttribute(VEAttributeType.PB_MENU_TEXT);
                     RecursiveArchitecture(conn, ve, veitemsResult, true);
                 }
                 Talmerex.VisualExpert.Common.IVEProgressReporterHelper.SetIncrease(Progress);
@@ -107,12 +107,12 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Architecture
             {
                 // The shared list keeps growing, so menus found on earlier levels are walked again
                 // and may be added to result more than once.
-                menus.AddRange(this.GetChildren(conn, ancestor, VEItemType.PBMenu, new[] { VEAttributeType.PBTextMenu }, VEItemOrderByStrategy.None).FindAll(X => X.DisplayIcon == VEDisplayIconType.PBMenu));
+                menus.AddRange(this.GetChildren(conn, ancestor, VEItemType.PBMenu, new[] { VEAttributeType.PB_MENU_TEXT }, VEItemOrderByStrategy.None).FindAll(X => X.DisplayIcon == VEDisplayIconType.PBMenu));
                 result.Sort(VEItemSorters.ByDisplayIconAndName);
                 foreach (VEItemUI ve in menus)
                 {
                     CancelToken.ThrowIfCancellationRequested();
-                    ve.DescriptionDisplay = ve.GetAttribute(VEAttributeType.PBTextMenu);
+                    ve.DescriptionDisplay = ve.GetAttribute(VEAttributeType.PB_MENU_TEXT);
                     RecursiveArchitecture(conn, ve, result, false);
                 }
                 RecursionForAncestors(conn, ancestor, menus, result);
@@ -130,7 +130,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Architecture
             List<VEItemUI> veitems = new List<VEItemUI>();
 
             //Find functions and events for the menu
-            veitems = this.GetVEItemsByDestination(conn, menu, VELinkType.ReferentialConstraint, new[] { VEAttributeType.PBTextMenu });
+            veitems = this.GetVEItemsByDestination(conn, menu, VELinkType.ReferentialConstraint, new[] { VEAttributeType.PB_MENU_TEXT });
             CancelToken.ThrowIfCancellationRequested();
 
             //There are some sub menu for the current menu, We need to add these object in the treeview
@@ -144,9 +144,9 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Architecture
                     foreach (VEItemUI item in veitems)
                     {
                         Talmerex.VisualExpert.Common.IVEProgressReporterHelper.SetIncrease(Progress);
-                        item.DescriptionDisplay = item.GetAttribute(VEAttributeType.PBTextMenu);
-                        if (_parameters.FunctionsRequired) this.GetChildren(conn, item, VEItemType.PBMenuFunction, VEItemOrderByStrategy.None).ForEach(X => item.Children.Add(X));
-                        if (_parameters.EventsRequired) this.GetChildren(conn, item, VEItemType.PBMenuEvent, VEItemOrderByStrategy.None).ForEach(X => item.Children.Add(X));
+                        item.DescriptionDisplay = item.GetAttribute(VEAttributeType.PB_MENU_TEXT);
+                        if (_parameters.FunctionsRequired) this.GetChildren(conn, item, VEItemType.PBFunction, VEItemOrderByStrategy.None).ForEach(X => item.Children.Add(X));
+                        if (_parameters.EventsRequired) this.GetChildren(conn, item, VEItemType.PBEvent, VEItemOrderByStrategy.None).ForEach(X => item.Children.Add(X));
                     }
 
                     veitems.Sort(VEItemSorters.ByDisplayIconAndName);

@@ -73,7 +73,7 @@ public class GetPBOpenHierarchyRootItems : VEPBMacroBase
                 foreach (var vei in target.Children)
                 {
                     CancelToken.ThrowIfCancellationRequested();
-                    this.RecursiveExplorer(conn, vei, alreadyExplored);
+                    this.RecursiveExplorer(conn, (VEItemUI)vei, alreadyExplored);
                 }
 
                 // A root with no matching children is left out of the result.

@@ -27,7 +27,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeCompare
         { }
 
         public GetAllFunctionObjectsDif()
-            : base("PB_GetAllFunctionObjectsDif", new[] { VEItemType.VEPBFunction })
+            : base("PB_GetAllFunctionObjectsDif", new[] { VEItemType.PBFunction })
         {
             // Five steps: one before each query, one before filtering and one after the hierarchy
             // is built, matching the SetIncrease calls in both result methods.

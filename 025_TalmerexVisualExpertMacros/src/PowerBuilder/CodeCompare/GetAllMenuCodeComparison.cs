@@ -63,7 +63,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeCompare
                 {
                     result = GetSourcesComparisonResultAtRoot(veitem, conn, itemtype);
                     //Si on est à la racine et quu'il n'y a pas de difference, on retourne directement l'élément
-                    if (result.Count == 1 && result.FirstOrDefault().Type == VEItemType.VEPBMenu)
+                    if (result.Count == 1 && result.FirstOrDefault().Type == VEItemType.PBMenu)
                     {
                         // Returns before filtering and before the final progress step, so the menu
                         // is shown as is and the bar stops short.

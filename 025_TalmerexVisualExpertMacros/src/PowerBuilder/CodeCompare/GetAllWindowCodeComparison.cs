@@ -26,7 +26,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeCompare
         /// Registered for windows only; subclasses pass their own id and item types through the
         /// other constructor.
         /// </summary>
-        public GetAllWindowCodeComparison() : base("PB_GetAllWindowCodeComparison", new VEItemType[] { Pb9ObjectVEItemType.Window })
+        public GetAllWindowCodeComparison() : base("PB_GetAllWindowCodeComparison", new VEItemType[] { VEItemType.PBWindow })
         {
             Priority = 200;
             // Five default progress steps; the root path adds three more per mapped pair on top of
@@ -54,10 +54,10 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeCompare
             {
                 CancelToken.ThrowIfCancellationRequested();
                 IVEProgressReporterHelper.SetIncrease(Progress);
-               VEItemType[] itemtype = {CodeVEItemType.CodeBloc};
+               VEItemType[] itemtype = {VEItemType.CodeBloc};
                 // The pair-by-pair walk is used at the root and for windows; any other item goes
                 // through the single-item comparison.
-                if (veitem.HierarchyId != "/" && veitem.Type != Pb9ObjectVEItemType.Window)
+                if (veitem.HierarchyId != "/" && veitem.Type != VEItemType.PBWindow)
                     lstitem = GetSourcesComparisonResult(veitem, conn, itemtype);
                 else
                 {
@@ -65,7 +65,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeCompare
                     // A single Legacy item is returned as-is, skipping the filters and the
                     // hierarchy transform.
                     if (lstitem.Count == 1)
-                        if (lstitem.FirstOrDefault().Type == Pb9ObjectVEItemType.Legacy)
+                        if (lstitem.FirstOrDefault().Type == VEItemType.Legacy)
                             return lstitem;
                     
                 }
@@ -83,7 +83,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeCompare
                         {
                             // Every comment type, whether SQL, parser style, parser or common, is
                             // dropped together so no comment kind leaks through.
-                            lstitem.RemoveAll(x => x.Type == SqlVEItemType.Comment || x.Type == PB9Parser.Object.Standard.StandardVEItemType.CommentStyle || x.Type == PB9Parser.Object.Standard.StandardVEItemType.Comment || x.Type== VEItemType.PBComment);
+                            lstitem.RemoveAll(x => x.Type == VEItemType.PBComment || x.Type == VEItemType.PBComment || x.Type == VEItemType.PBComment || x.Type== VEItemType.PBComment);
                         }
 
                         if (!filterParameter.ShowUndefinedElement)

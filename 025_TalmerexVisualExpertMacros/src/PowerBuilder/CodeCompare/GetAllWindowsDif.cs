@@ -20,7 +20,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeCompare
     {
         public GetAllWindowsDif(string id, VEItemType[] supportedItemTypes) : base(id, supportedItemTypes) { }
 
-        public GetAllWindowsDif() : base("PB_GetAllWindowsDif", new VEItemType[] { Pb9ObjectVEItemType.Window })
+        public GetAllWindowsDif() : base("PB_GetAllWindowsDif", new VEItemType[] { VEItemType.PBWindow })
         {
             // Priority 110, below the per-pair comparison's 200.
             Priority = 110;
@@ -52,7 +52,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeCompare
 				IVEProgressReporterHelper.SetIncrease(Progress);
                 CancelToken.ThrowIfCancellationRequested();
 
-                VEItemType[] itemtype = { CodeVEItemType.CodeBloc };
+                VEItemType[] itemtype = { VEItemType.CodeBloc };
                
                 var lstAdded = this.GetAddedItems(conn, veitem, 100, itemtype);
                 // The style is set before merging so each item keeps its change colour after
@@ -86,7 +86,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeCompare
                     bDisplayCompleteHierarchy = filterParameter.DisplayCompleteHierarchy;
                     if (!filterParameter.DisplayComments)
                     {
-                        lstitem.RemoveAll(x => x.Type == SqlVEItemType.Comment || x.Type == PB9Parser.Object.Standard.StandardVEItemType.CommentStyle || x.Type == PB9Parser.Object.Standard.StandardVEItemType.Comment || x.Type == VEItemType.PBComment);
+                        lstitem.RemoveAll(x => x.Type == VEItemType.PBComment || x.Type == VEItemType.PBComment || x.Type == VEItemType.PBComment || x.Type == VEItemType.PBComment);
                     }
 
                     if (!filterParameter.ShowUndefinedElement)
@@ -124,7 +124,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeCompare
 				IVEProgressReporterHelper.SetIncrease(Progress);
                 CancelToken.ThrowIfCancellationRequested();
 
-                VEItemType[] itemtype = { CodeVEItemType.CodeBloc };
+                VEItemType[] itemtype = { VEItemType.CodeBloc };
 
 
                 var lstAdded = this.GetAddedItemsEx(conn, veitem, 100, itemtype);
@@ -156,7 +156,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeCompare
                     bDisplayCompleteHierarchy = filterParameter.DisplayCompleteHierarchy;
                     if (!filterParameter.DisplayComments)
                     {
-                        lstitem.RemoveAll(x => x.Type == SqlVEItemType.Comment || x.Type == PB9Parser.Object.Standard.StandardVEItemType.CommentStyle || x.Type == PB9Parser.Object.Standard.StandardVEItemType.Comment || x.Type == VEItemType.PBComment);
+                        lstitem.RemoveAll(x => x.Type == VEItemType.PBComment || x.Type == VEItemType.PBComment || x.Type == VEItemType.PBComment || x.Type == VEItemType.PBComment);
                     }
 
                     if (!filterParameter.ShowUndefinedElement)

@@ -155,7 +155,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeCompare
 
                     c.DescriptionDisplay = $"Overrides the ancestor script - {c.Description}";
                     // The flag is OR-ed in so that template options already set are kept.
-                    c.TemplateOption |= VEItemTemplateOptions.OverwriteImage;
+                    c.TemplateOption |= VEItemTemplateOptions.None;
                 }
 
                 

@@ -78,7 +78,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeCompare
             unsupported.Add(VEItemType.FunctionalMenuDefinition);
             unsupported.Add(VEItemType.FunctionalWindowDefinition);
 
-            unsupported.Add(VEItemType.SQLStatement);
+            unsupported.Add(VEItemType.SQL_STATEMENT);
 
             unsupported.Add(VEItemType.DynamicSQLStatement);
 
@@ -86,34 +86,34 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeCompare
 
             unsupported.Add(VEItemType.PBFunctionObject);
             unsupported.Add(VEItemType.DWBand);
-            unsupported.Add(VEItemType.DWBlob);
+            unsupported.Add(VEItemType.PBDWTableblob);
             unsupported.Add(VEItemType.DWBox);
-            unsupported.Add(VEItemType.DWButton);
+            unsupported.Add(VEItemType.PBDWButton);
             unsupported.Add(VEItemType.DWButtonMovil);
             unsupported.Add(VEItemType.DWCheckBox);
             unsupported.Add(VEItemType.DWChecBoxMovil);
-            unsupported.Add(VEItemType.DWColumn);
-            unsupported.Add(VEItemType.DWComputedField);
+            unsupported.Add(VEItemType.PBDWColumnUI);
+            unsupported.Add(VEItemType.PBDWCompute);
             unsupported.Add(VEItemType.DWDrawObject);
             unsupported.Add(VEItemType.DWDrawObjectMovil);
             unsupported.Add(VEItemType.DWDropDownListBox);
             unsupported.Add(VEItemType.DWEditMask);
-            unsupported.Add(VEItemType.DWGraph);
+            unsupported.Add(VEItemType.PBDWGraph);
             unsupported.Add(VEItemType.DWListBox);
             unsupported.Add(VEItemType.DWListView);
 
-            unsupported.Add(VEItemType.DWOLEControl);
-            unsupported.Add(VEItemType.DWPicture);
+            unsupported.Add(VEItemType.PBDWOle);
+            unsupported.Add(VEItemType.PBDWBitmap);
             unsupported.Add(VEItemType.DWPictureHyperlink);
             unsupported.Add(VEItemType.DWPictureMovil);
             unsupported.Add(VEItemType.DWpictureName);
             unsupported.Add(VEItemType.DWRadioButton);
             unsupported.Add(VEItemType.DWRadioButtonMovil);
-            unsupported.Add(VEItemType.DWRectangle);
+            unsupported.Add(VEItemType.PBDWRectangle);
             unsupported.Add(VEItemType.DWRichTextEdit);
-            unsupported.Add(VEItemType.DWRoundedRectangle);
+            unsupported.Add(VEItemType.PBDWRoundrectangle);
             unsupported.Add(VEItemType.DWSingleLineEdit);
-            unsupported.Add(VEItemType.DWStaticText);
+            unsupported.Add(VEItemType.PBDWText);
             unsupported.Add(VEItemType.DWStaticTextMovil);
             unsupported.Add(VEItemType.DWUserObject);
             unsupported.Add(VEItemType.DWUserObjectMobile);
@@ -152,7 +152,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeCompare
                 foreach (var c in firstResult.FindAll(X => X.IsOverridden))
                 {
                     c.DescriptionDisplay = $"Overrides the ancestor script - {c.Description}";
-                    c.TemplateOption |= VEItemTemplateOptions.OverwriteImage;
+                    c.TemplateOption |= VEItemTemplateOptions.None;
                 }
 
 
@@ -167,7 +167,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeCompare
                     foreach (var c in compResult.FindAll(X => X.IsOverridden))
                     {
                         c.DescriptionDisplay = $"Overrides the ancestor script - {c.Description}";
-                        c.TemplateOption |= VEItemTemplateOptions.OverwriteImage;
+                        c.TemplateOption |= VEItemTemplateOptions.None;
                     }
 
                     var veComparer = new VEItemComparer();

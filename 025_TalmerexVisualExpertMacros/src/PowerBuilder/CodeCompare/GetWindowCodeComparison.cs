@@ -10,7 +10,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeCompare
     /// </summary>
     public class GetWindowCodeComparison : GetAllWindowCodeComparison
     {
-        public GetWindowCodeComparison() : base("PB_GetWindowCodeComparison", new VEItemType[] { CodeVEItemType.CodeBloc })
+        public GetWindowCodeComparison() : base("PB_GetWindowCodeComparison", new VEItemType[] { VEItemType.CodeBloc })
         {
             Priority = 200;
             TotalStepDefault = 5;

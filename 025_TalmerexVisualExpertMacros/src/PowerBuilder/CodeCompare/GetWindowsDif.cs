@@ -10,7 +10,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeCompare
     /// </summary>
     public class GetWindowsDif : GetAllWindowsDif
     {
-        public GetWindowsDif() : base("PB_GetWindowsDif", new VEItemType[] { CodeVEItemType.CodeBloc })
+        public GetWindowsDif() : base("PB_GetWindowsDif", new VEItemType[] { VEItemType.CodeBloc })
         {
              Priority = 110;
 			TotalStepDefault = 5;

@@ -275,7 +275,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeMetrics
         || veitem.Type == VEItemType.PBMenu
         || veitem.Type == VEItemType.PBStructure
         || veitem.Type == VEItemType.PBApplicationObject
-        || (veitem.Type == VEItemType.LibraryPowerBuilder || veitem.Type == VEItemType.PBProject)
+        || (veitem.Type == VEItemType.PBPbl || veitem.Type == VEItemType.PBProject)
         || veitem.Type == VEItemType.Virtual
         )
       {

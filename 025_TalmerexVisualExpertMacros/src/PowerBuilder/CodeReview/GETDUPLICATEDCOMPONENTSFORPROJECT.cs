@@ -116,7 +116,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
 
                 // Rows are flagged only once filtering is done, so flags never go to items that
                 // are about to be dropped.
-                veitems.ForEach((X) => X.TemplateOption |= VEItemTemplateOptions.ShowImpacted);
+                veitems.ForEach((X) => X.TemplateOption |= VEItemTemplateOptions.None);
                 veitems.SortByTypeAndName();
             }
 
@@ -190,7 +190,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
 
             // Argument {3} goes to the IsDescendantOf filter, so the argument order must follow
             // the placeholders in the query and not the order in which they appear in the text.
-            query = string.Format(query, this.AnalyseId, this.GetDuplicatedObjectsCodeRuleParserId(), (int)Talmerex.VisualExpert.Common.Model.VERelationType.TransgressRule, veitem.HierarchyId); //80001=TransgressRule
+            query = string.Format(query, this.AnalyseId, this.GetDuplicatedObjectsCodeRuleParserId(), (int)Talmerex.VisualExpert.Common.Model.VELinkType.CodeRule, veitem.HierarchyId); //80001=TransgressRule
             query = VEMacroBase.PrepareSQLQuery(query);
 
             this.CancelToken.ThrowIfCancellationRequested();
@@ -200,7 +200,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
             // returned unchanged.
             if (results != null && results.Count > 0)
             {
-                results.ForEach((X) => X.TemplateOption |= VEItemTemplateOptions.ShowImpacted);
+                results.ForEach((X) => X.TemplateOption |= VEItemTemplateOptions.None);
                 results.SortByTypeAndName();
             }
 

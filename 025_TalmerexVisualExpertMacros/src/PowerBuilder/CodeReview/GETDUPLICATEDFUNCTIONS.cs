@@ -78,11 +78,11 @@ Where filter2.declaration2 > 1";
 
                 // The query has no hierarchy filter, so the result covers the whole analysis, not
                 // just the selected application object.
-                veitems = this.ExecuteQuery(conn, query);
+                veitems = this.ExecuteQuery(conn, query, false, Array.Empty<SqlParameter>());
 
                 IVEProgressReporterHelper.SetIncrease(Progress);
 
-                veitems.ForEach((X) => X.TemplateOption |= VEItemTemplateOptions.ShowImpacted);
+                veitems.ForEach((X) => X.TemplateOption |= VEItemTemplateOptions.None);
                 veitems.SortByTypeAndName();
             }
 

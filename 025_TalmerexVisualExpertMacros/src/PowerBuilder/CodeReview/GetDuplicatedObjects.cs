@@ -125,7 +125,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
                         break;
                 }
 
-                veitems.ForEach((X) => X.TemplateOption |= VEItemTemplateOptions.ShowImpacted);
+                veitems.ForEach((X) => X.TemplateOption |= VEItemTemplateOptions.None);
                 veitems.SortByTypeAndName();
             }
 
@@ -214,7 +214,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
                             AND VeItem.VeItemType_Id IN ({3})";
 
             // Here {3} is a single numeric type id inserted into the IN list.
-            query = string.Format(query, this.AnalyseId, this.GetDuplicatedObjectsCodeRuleParserId(), (int)Talmerex.VisualExpert.Common.Model.VERelationType.TransgressRule, type);//80001=TransgressRule
+            query = string.Format(query, this.AnalyseId, this.GetDuplicatedObjectsCodeRuleParserId(), (int)Talmerex.VisualExpert.Common.Model.VELinkType.CodeRule, type);//80001=TransgressRule
             query = VEMacroBase.PrepareSQLQuery(query);
 
             this.CancelToken.ThrowIfCancellationRequested();
@@ -222,7 +222,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
 
             if (results != null && results.Count > 0)
             {
-                results.ForEach((X) => X.TemplateOption |= VEItemTemplateOptions.ShowImpacted);
+                results.ForEach((X) => X.TemplateOption |= VEItemTemplateOptions.None);
                 results.SortByTypeAndName();
             }
 

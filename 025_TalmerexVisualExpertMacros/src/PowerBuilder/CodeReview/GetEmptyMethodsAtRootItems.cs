@@ -84,7 +84,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
                 // straight into the SQL IN clause.
                 joinDisplayedIconTypes = string.Join(", ", displayIconTypes.ConvertAll<int>(X => (int)X));
 
-                var extensionDynamicAttributeQuery = this.GetAttributeQuery(VEAttributeType.PBExtendedMethod);
+                var extensionDynamicAttributeQuery = this.GetAttributeQuery(new[] { VEAttributeType.PBExtendedMethod });
 
                 // The ExtensionMethod attribute columns and joins come from GetAttributeQuery so
                 // that GetAttribute works on each returned method. The LEFT OUTER JOIN with a
@@ -119,7 +119,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
                 query = VEMacroBase.PrepareSQLQuery(query);
 
                 this.CancelToken.ThrowIfCancellationRequested();
-                methodVeItems = this.ExecuteQuery(conn, query);
+                methodVeItems = this.ExecuteQuery(conn, query, false, Array.Empty<SqlParameter>());
 
                 var linkedMethodVeItems = new List<VEItemUI>();
                 // Retrieve the items linked from the functions and events
@@ -136,7 +136,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
                 query = VEMacroBase.PrepareSQLQuery(query);
 
                 this.CancelToken.ThrowIfCancellationRequested();
-                linkedMethodVeItems = this.ExecuteQuery(conn, query);
+                linkedMethodVeItems = this.ExecuteQuery(conn, query, false, Array.Empty<SqlParameter>());
 
                 // Remove entities that are not the target of PBVisu
                 linkedMethodVeItems.RemoveAll(x => x.Type == VEItemType.PBVisuEntity || x.Type == VEItemType.PBVisual);

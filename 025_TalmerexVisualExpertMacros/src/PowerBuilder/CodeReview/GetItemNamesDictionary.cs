@@ -133,7 +133,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
                         childrenSQLQuery = string.Format(commonSQLQuery, AnalyseId, 
                             childrenTypes, string.Empty, vetypes);
                     }
-                    else if (veitem.Type == VEItemType.PBGlobalFunctions)
+                    else if (veitem.Type == VEItemType.PBFunctionObject)
                     {
                         displayIcons = string.Format("{0},{1}", (int)VEDisplayIconType.DM_PbGlobalExternalFunction, (int)VEDisplayIconType.GlobalFunction);
                         vetypes = Convert.ToString((int)(VEItemType.GlobalFunction));
@@ -175,7 +175,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
 
 					// These categories are identified by display icon, so the type-based query is
 					// replaced entirely. The children query built above still runs afterwards.
-					if(veitem.Type == VEItemType.PBGlobalFunctions || veitem.Type == VEItemType.PBQueries) {
+					if(veitem.Type == VEItemType.PBFunctionObject || veitem.Type == VEItemType.PBQueries) {
 						namesSQLQuery = @"SELECT DISTINCT(VI.Id), VI.Name, '' as Description, VI.SourceCodeExtracted_Id, VI.LineNumber, 
                                         VI.StartIndex, VI.EndIndex, VI.VeItemType_Id, VI.CharPositionInLine, VI.DatabaseId, 
                                         GRP.Description as Fullname, VI.SourceCodeId, VI.ApplicationId, VI.DisplayIcon, VI.Level

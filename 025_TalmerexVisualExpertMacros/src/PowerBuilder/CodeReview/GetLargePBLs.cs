@@ -56,7 +56,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
                 CancelToken.ThrowIfCancellationRequested();
 
                 Progress.SetIncrease();
-                var result = this.GetAllPBLsSize(conn, VEItemType.PBPbl, VEAttributeType.Size);
+                var result = this.GetAllPBLsSize(conn, VEItemType.PBPbl, new[] { VEAttributeType.Size });
 
                 Progress.TotalStep += result.Count;
 

@@ -87,7 +87,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
 					// path; the path goes into the SQL text as a literal.
 					sqlQuery = string.Format(sqlQuery, AnalyseId, veitem.HierarchyId);
 					sqlQuery = PrepareSQLQuery(sqlQuery, queryParameters);
-					resultItems = this.ExecuteQuery(conn, sqlQuery);
+					resultItems = this.ExecuteQuery(conn, sqlQuery, false, Array.Empty<SqlParameter>());
 				}
 				else
 				{
@@ -103,7 +103,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
 					Progress.SetIncrease();
 					sqlQuery = string.Format(sqlQuery, AnalyseId, veitem.HierarchyId);
 					sqlQuery = PrepareSQLQuery(sqlQuery, queryParameters);
-					resultItems = this.ExecuteQuery(conn, sqlQuery);
+					resultItems = this.ExecuteQuery(conn, sqlQuery, false, Array.Empty<SqlParameter>());
 				}
 				Progress.SetIncrease();
 				// Sorting ascending and then reversing puts the longest script first, which
@@ -123,7 +123,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
 						X.MaximumExecutionTime = maxValue;
 						X.ItemExecutionTime = long.Parse(X.Description);
 						X.ItemNodeType = ItemNodeType.ProgressBar;
-						X.TemplateOption = VEItemTemplateOptions.Score;
+						X.TemplateOption = VEItemTemplateOptions.None;
 						// Description becomes display text here, so it is no longer numeric once
 						// this runs.
 						X.Description = string.Format("{0} Lines", X.Description);
@@ -175,7 +175,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
 					X.MaximumExecutionTime = maxValue;
 					X.ItemExecutionTime = long.Parse(X.Description);
 					X.ItemNodeType = ItemNodeType.ProgressBar;
-					X.TemplateOption = VEItemTemplateOptions.Score;
+					X.TemplateOption = VEItemTemplateOptions.None;
 					X.Description = string.Format("{0} Lines", X.Description);
 				});
 

@@ -114,7 +114,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
 					// selections. Placeholders {2} and {3} are each empty or one AND filter.
 					sqlQuery = string.Format(sqlQuery, AnalyseId, plusFromIconClause, hierarchyClause, plusWhereIconClause);
 					Progress.SetIncrease();
-					resultItems = this.ExecuteQuery(conn, sqlQuery);
+					resultItems = this.ExecuteQuery(conn, sqlQuery, false, Array.Empty<SqlParameter>());
 				}
 				else
 				{
@@ -132,7 +132,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
 					sqlQuery = VEMacroBase.PrepareSQLQuery(sqlQuery, queryParameters);
 					sqlQuery = string.Format(sqlQuery, AnalyseId, plusFromIconClause, hierarchyClause, plusWhereIconClause);
 					Progress.SetIncrease();
-					resultItems = this.ExecuteQuery(conn, sqlQuery);
+					resultItems = this.ExecuteQuery(conn, sqlQuery, false, Array.Empty<SqlParameter>());
 				}
 				Progress.SetIncrease();
 
@@ -148,7 +148,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
 						X.MaximumExecutionTime = maxValue;
 						X.ItemExecutionTime = long.Parse(X.Description);
 						X.ItemNodeType = ItemNodeType.ProgressBar;
-						X.TemplateOption = VEItemTemplateOptions.Score;
+						X.TemplateOption = VEItemTemplateOptions.None;
 						X.Description = string.Format("{0} Lines", X.Description);
 					});
 				}
@@ -227,7 +227,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
 					X.MaximumExecutionTime = maxValue;
 					X.ItemExecutionTime = long.Parse(X.Description);
 					X.ItemNodeType = ItemNodeType.ProgressBar;
-					X.TemplateOption = VEItemTemplateOptions.Score;
+					X.TemplateOption = VEItemTemplateOptions.None;
 					X.Description = string.Format("{0} Lines", X.Description);
 				});
 			}

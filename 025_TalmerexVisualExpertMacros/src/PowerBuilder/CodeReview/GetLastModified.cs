@@ -80,14 +80,14 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
         /// </summary>
         private bool FilterResult(VEItemUI X)
         {
-            if (!X.Attributes.ContainsKey(VEAttributeType.LastModified))
+            if (!X.Attributes.ContainsKey(VEAttributeType.LastModificationDate))
                 return false;
 
             var d = DateTime.MinValue;
 
             // The attribute holds ticks, so it is converted before being compared with the
             // configured DateTime bounds.
-            d = DateTimeHelper.ConvertToDateTimeFromTicks(X.Attributes[VEAttributeType.LastModified]);
+            d = DateTimeHelper.ConvertToDateTimeFromTicks(X.Attributes[VEAttributeType.LastModificationDate]);
 
             return _parameters.StartDate <= d && d <= _parameters.EndDate;
         }

@@ -111,12 +111,12 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
                     if (item.IsOverridden)
                     {
                         item.DescriptionDisplay = $"Overriden by a descendant script - {item.Description}";
-                        item.TemplateOption = VEItemTemplateOptions.Comment;
+                        item.TemplateOption = VEItemTemplateOptions.None;
                     }
                     else
                     {
                         item.DescriptionDisplay = $"Overrides an ancestor script - {item.Description}";
-                        item.TemplateOption = VEItemTemplateOptions.Comment;
+                        item.TemplateOption = VEItemTemplateOptions.None;
                     }
                 }
 

@@ -91,7 +91,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
             // An empty filter means no prefix is configured. Running the query without it would
             // return every PBContent item as a finding, so the result stays empty instead.
             if (!string.IsNullOrWhiteSpace(parameterString))
-                result = this.ExecuteQuery(conn, query);
+                result = this.ExecuteQuery(conn, query, false, Array.Empty<SqlParameter>());
             // Descriptions are filled only after the query, because the prefix shown depends on
             // each row's icon code.
             result.ForEach(X => SetItemDescription(X, parameter));
@@ -330,7 +330,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
             // As in GetNormalResult, with no configured prefix nothing is queried and the result
             // is empty.
             if (!string.IsNullOrWhiteSpace(parameterString))
-                result = this.ExecuteQuery(conn, query);
+                result = this.ExecuteQuery(conn, query, false, Array.Empty<SqlParameter>());
             // One step is added to the total before reporting. This keeps the reported progress
             // from passing the total.
             ++Progress.TotalStep;

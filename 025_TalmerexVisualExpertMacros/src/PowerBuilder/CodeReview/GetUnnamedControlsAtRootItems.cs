@@ -37,7 +37,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
             // Supports what the base class supports, except custom visual items referenced by
             // number.
             return base.CanSupportedVeItem(veItem) &&
-                   !(veItem is NumberRefVEItemType && veItem.Type == VEItemTypeRefConstants.CustomVisualItem);
+                   !(veItem is NumberRefVEItemType && veItem.Type == VEItemType.CustomVisualItem);
         }
 
         public override List<VEItemUI> GetResultCore(VEItemUI veitem)
@@ -95,7 +95,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
             if (veitem.Type == VEItemType.Component)
             {
             }
-            else if (veitem.Type == VEItemType.PBWindow || veitem.Type == VEItemTypeRefConstants.CustomVisualItem)
+            else if (veitem.Type == VEItemType.PBWindow || veitem.Type == VEItemType.CustomVisualItem)
             {
                 // The scope is limited to the selected window or custom visual item and everything
                 // beneath it in the hierarchy.
@@ -115,10 +115,10 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
                 else if (veitem.Type == VEItemType.PBFunction)
                     intDisplayIconFilter = (int)VEDisplayIconType.Function;
                 else if (veitem.Type == VEItemType.PBEvent)
-                    intDisplayIconFilter = VEPBIcon.SQLType;
+                    intDisplayIconFilter = (int)VEDisplayIconType.SQLType;
                 else if (veitem.Type == VEItemType.PBStructure)
                     intDisplayIconFilter = (int)VEDisplayIconType.Structure;
-                else if (veitem.Type == VEItemTypeRefConstants.VisualItem)
+                else if (veitem.Type == VEItemType.VisualItem)
                     intDisplayIconFilter = (int)VEDisplayIconType.Window;
                 else if (veitem.Type == VEItemType.PBNonVisualObject)
                     intDisplayIconFilter = (int)VEDisplayIconType.UserObject;
@@ -133,7 +133,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
             {
                 query = string.Format(query, AnalyseId, joinCondition, whereCondition, parameterCondition);
                 query = VEMacroBase.PrepareSQLQuery(query);
-                result = this.ExecuteQuery(conn, query);
+                result = this.ExecuteQuery(conn, query, false, Array.Empty<SqlParameter>());
             }
 
             Progress.SetIncrease();
@@ -195,13 +195,13 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
             if (!string.IsNullOrWhiteSpace(parameters.DataWindowPrefix))
                 conditions.Add($"(VeItemScripts.DisplayIcon={(int)VEDisplayIconType.DataWindow} AND VeItemScripts.Name NOT LIKE '{EscapeLikePrefix(parameters.DataWindowPrefix)}%')");
             if (!string.IsNullOrWhiteSpace(parameters.GraphPrefix))
-                conditions.Add($"(VeItemScripts.DisplayIcon={VEPBIcon.GraphControl} AND VeItemScripts.Name NOT LIKE '{EscapeLikePrefix(parameters.GraphPrefix)}%')");
+                conditions.Add($"(VeItemScripts.DisplayIcon={(int)VEDisplayIconType.GraphControl} AND VeItemScripts.Name NOT LIKE '{EscapeLikePrefix(parameters.GraphPrefix)}%')");
             if (!string.IsNullOrWhiteSpace(parameters.OleControlPrefix))
                 conditions.Add($"(VeItemScripts.DisplayIcon={(int)VEDisplayIconType.OleControl} AND VeItemScripts.Name NOT LIKE '{EscapeLikePrefix(parameters.OleControlPrefix)}%')");
             if (!string.IsNullOrWhiteSpace(parameters.UserObjectPrefix))
                 conditions.Add($"(VeItemScripts.DisplayIcon={(int)VEDisplayIconType.UserObject} AND VeItemScripts.Name NOT LIKE '{EscapeLikePrefix(parameters.UserObjectPrefix)}%')");
             if (!string.IsNullOrWhiteSpace(parameters.TabControlPrefix))
-                conditions.Add($"(VeItemScripts.DisplayIcon={VEPBIcon.TabControl} AND VeItemScripts.Name NOT LIKE '{EscapeLikePrefix(parameters.TabControlPrefix)}%')");
+                conditions.Add($"(VeItemScripts.DisplayIcon={(int)VEDisplayIconType.TabControl} AND VeItemScripts.Name NOT LIKE '{EscapeLikePrefix(parameters.TabControlPrefix)}%')");
             if (!string.IsNullOrWhiteSpace(parameters.TabPagePrefix))
                 conditions.Add($"(VeItemScripts.DisplayIcon={(int)VEDisplayIconType.Tab} AND VeItemScripts.Name NOT LIKE '{EscapeLikePrefix(parameters.TabPagePrefix)}%')");
             if (!string.IsNullOrWhiteSpace(parameters.DatePickerPrefix))
@@ -291,7 +291,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
             if (veitem.Type == VEItemType.Component)
             {
             }
-            else if (veitem.Type == VEItemType.PBWindow || veitem.Type == VEItemTypeRefConstants.CustomVisualItem)
+            else if (veitem.Type == VEItemType.PBWindow || veitem.Type == VEItemType.CustomVisualItem)
             {
                 whereCondition = $" AND VeItemScripts.Id.IsDescendantOf('{veitem.HierarchyId}') = 1";
             }
@@ -305,10 +305,10 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
                 else if (veitem.Type == VEItemType.PBFunction)
                     intDisplayIconFilter = (int)VEDisplayIconType.Function;
                 else if (veitem.Type == VEItemType.PBEvent)
-                    intDisplayIconFilter = VEPBIcon.SQLType;
+                    intDisplayIconFilter = (int)VEDisplayIconType.SQLType;
                 else if (veitem.Type == VEItemType.PBStructure)
                     intDisplayIconFilter = (int)VEDisplayIconType.Structure;
-                else if (veitem.Type == VEItemTypeRefConstants.VisualItem)
+                else if (veitem.Type == VEItemType.VisualItem)
                     intDisplayIconFilter = (int)VEDisplayIconType.Window;
                 else if (veitem.Type == VEItemType.PBNonVisualObject)
                     intDisplayIconFilter = (int)VEDisplayIconType.UserObject;
@@ -325,7 +325,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
             // check then does the prefix filtering.
             if (!string.IsNullOrWhiteSpace(parameterCondition))
             {
-                result = this.ExecuteQuery(conn, query);
+                result = this.ExecuteQuery(conn, query, false, Array.Empty<SqlParameter>());
             }
             Progress.TotalStep++;
             Progress.SetIncrease();
@@ -421,7 +421,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
             {
                 prefix = parameters.DataWindowPrefix;
             }
-            else if (item.DisplayIcon == VEPBIcon.GraphControl)
+            else if (item.DisplayIcon == VEDisplayIconType.GraphControl)
             {
                 prefix = parameters.GraphPrefix;
             }
@@ -433,7 +433,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
             {
                 prefix = parameters.UserObjectPrefix;
             }
-            else if (item.DisplayIcon == VEPBIcon.TabControl)
+            else if (item.DisplayIcon == VEDisplayIconType.TabControl)
             {
                 prefix = parameters.TabControlPrefix;
             }
@@ -863,7 +863,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
             string whereCondition = string.Empty;
             string joinCondition = string.Empty;
 
-            if (veitem.Type == VEItemType.PBWindow || veitem.Type == VEItemTypeRefConstants.CustomVisualItem)
+            if (veitem.Type == VEItemType.PBWindow || veitem.Type == VEItemType.CustomVisualItem)
             {
                 // The hierarchyid IsDescendantOf test also returns true for the node itself, so
                 // the selected item is within its own scope.
@@ -879,10 +879,10 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
                 else if (veitem.Type == VEItemType.PBFunction)
                     displayIconFilter = (int)VEDisplayIconType.Function;
                 else if (veitem.Type == VEItemType.PBEvent)
-                    displayIconFilter = VEPBIcon.SQLType;
+                    displayIconFilter = (int)VEDisplayIconType.SQLType;
                 else if (veitem.Type == VEItemType.PBStructure)
                     displayIconFilter = (int)VEDisplayIconType.Structure;
-                else if (veitem.Type == VEItemTypeRefConstants.VisualItem)
+                else if (veitem.Type == VEItemType.VisualItem)
                     displayIconFilter = (int)VEDisplayIconType.Window;
                 else if (veitem.Type == VEItemType.PBNonVisualObject)
                     displayIconFilter = (int)VEDisplayIconType.UserObject;
@@ -924,7 +924,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
             }
             // Placeholders: {0} analysis table suffix, {1} code-rule parser id, {2} link type that
             // marks a rule violation, {3} root-type joins, {4} selection filter.
-            query = string.Format(query, AnalyseId, GetNamingConventionsCodeRuleParserId(), VELinkTypeRef.VEPBRULE80, joinCondition, whereCondition);
+            query = string.Format(query, AnalyseId, GetNamingConventionsCodeRuleParserId(), (int)VELinkType.VEPBRULE80, joinCondition, whereCondition);
             query = VEMacroBase.PrepareSQLQuery(query);
             CancelToken.ThrowIfCancellationRequested();
 

@@ -54,7 +54,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
                 // This cast throws if Parameters holds anything other than an UnusedItemsConfig.
                 _parameter = (UnusedItemsConfig)Parameters;
 
-                if ((veitem.Type == VEItemType.NameSpace) || (veitem.Type == VEItemType.PBWindow) || (veitem.Type == VEItemType.PBUserObject) || (veitem.Type == VEItemType.UserObjectFunction) || (veitem.Type == VEItemType.PBDataStore))
+                if ((veitem.Type == VEItemType.NameSpace) || (veitem.Type == VEItemType.PBWindow) || (veitem.Type == VEItemType.PBUserObject) || (veitem.Type == VEItemType.PBFunction) || (veitem.Type == VEItemType.PBDataStore))
                 {
                     List<VEItemUI> unusedItems = new List<VEItemUI>();
 
@@ -204,9 +204,9 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
 
                 // Only component-level results are rebuilt into a tree and sorted; folder and
                 // instance results are returned flat in query order.
-                if ((veitem.Type == VEItemType.NameSpace) || (veitem.Type == VEItemType.PBWindow) || (veitem.Type == VEItemType.PBUserObject) || (veitem.Type == VEItemType.UserObjectFunction) || (veitem.Type == VEItemType.PBDataStore))
+                if ((veitem.Type == VEItemType.NameSpace) || (veitem.Type == VEItemType.PBWindow) || (veitem.Type == VEItemType.PBUserObject) || (veitem.Type == VEItemType.PBFunction) || (veitem.Type == VEItemType.PBDataStore))
                 {
-                    hits.ForEach(X => X.TemplateOption |= VEItemTemplateOptions.ShowAttribute);
+                    hits.ForEach(X => X.TemplateOption |= VEItemTemplateOptions.None);
 
                     CancelToken.ThrowIfCancellationRequested();
 

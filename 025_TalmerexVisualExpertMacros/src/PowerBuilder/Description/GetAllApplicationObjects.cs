@@ -44,7 +44,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
             var list = this.GetAllVEItemListByType(
                     cnx, veitem,
                     VEItemType.PowerBuilderSourceCode,
-                    VEAttributeType.SourceCodeExtracted);
+                    new[] { VEAttributeType.SourceCodeExtracted });
 
             Progress.SetIncrease();
             // The single-line form of the source code fits a one-line description column.

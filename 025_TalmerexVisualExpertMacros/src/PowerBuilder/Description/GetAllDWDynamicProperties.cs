@@ -55,7 +55,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
             sqlString = PrepareSQLQuery(sqlString);
 
             CancelToken.ThrowIfCancellationRequested();
-            listAttribute = this.ExecuteQuery(cnx, sqlString);
+            listAttribute = this.ExecuteQuery(cnx, sqlString, false, Array.Empty<SqlParameter>());
             // The step total grows by one per attribute, since each loop pass calls SetIncrease
             // once: with 5 attributes the total becomes 3 + 5 = 8.
             Progress.TotalStep += listAttribute.Count;

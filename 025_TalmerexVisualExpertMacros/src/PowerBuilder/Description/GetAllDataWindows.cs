@@ -36,7 +36,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
             var list = this.GetAllVEItemListByType(
                     cnx, veitem,
                     VEItemType.PBDataWindow,
-                    VEAttributeType.SourceCodeExtracted)
+                    new[] { VEAttributeType.SourceCodeExtracted })
                 .Where(X => X.LineNumber == 0)
                 .ToList();
 

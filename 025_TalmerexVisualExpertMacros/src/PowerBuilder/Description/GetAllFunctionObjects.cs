@@ -19,12 +19,12 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
     {
         public GetAllFunctionObjects() : base("PB_GetAllFunctionObjects",
             VEMacroType.Description,
-            [VEItemType.PowerBuilderFunctionObject], null)
+            [VEItemType.PBFunctionObject], null)
         {
             Priority = 110;
             // Registers the function object type as a default execution type as well as a
             // supported one.
-            DefaultExecutionTypes.Add(VEItemType.PowerBuilderFunctionObject);
+            DefaultExecutionTypes.Add(VEItemType.PBFunctionObject);
             TotalStepDefault = 2;
         }
 
@@ -43,7 +43,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
             var list = this.GetAllVEItemListByType(
                     cnx, veitem,
                     VEItemType.PowerBuilderSourceCodeObject,
-                    VEAttributeType.SourceCodeExtracted);
+                    new[] { VEAttributeType.SourceCodeExtracted });
 
             Progress.SetIncrease();
             // Shows the source code on one line as the description.

@@ -44,8 +44,8 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
             var list = this.GetAllChildren(
                     cnx, veitem,
                     level,
-                    VEItemType.PowerBuilderMenuSourceCode,
-                    VEAttributeType.SourceCodeExtracted);
+                    new[] { VEItemType.PowerBuilderMenuSourceCode },
+                    new[] { VEAttributeType.SourceCodeExtracted });
 
             Progress.SetIncrease();
             // Shows the source code on one line as the description.

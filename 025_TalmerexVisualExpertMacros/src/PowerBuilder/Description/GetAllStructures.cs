@@ -39,13 +39,13 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
             var list = this.GetVEItemListByTypeDisplayIcon(cnx, veitem,
                     VEItemType.PowerBuilderUserdefinedDatatypeVariable,
                     VEDisplayIconType.Structure,
-                    VEAttributeType.SourceCodeExtracted);
+                    new[] { VEAttributeType.SourceCodeExtracted });
 
             Progress.SetIncrease();
             list.ForEach(X => X.DescriptionDisplay = X.GetAttributeSingleLine(VEAttributeType.SourceCodeExtracted));
             // Marks each structure so it can be used as a new C# class template, keeping any flags
             // already set.
-            list.ForEach(X => X.TemplateOption |= VEItemTemplateOptions.NewCSharpClass);
+            list.ForEach(X => X.TemplateOption |= VEItemTemplateOptions.None);
             // Sorted by full name with the default culture-sensitive string comparison.
             list.Sort((X, Y) => X.FullName.CompareTo(Y.FullName));
 

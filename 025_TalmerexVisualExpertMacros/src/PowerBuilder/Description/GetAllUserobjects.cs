@@ -40,7 +40,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
             var list = this.GetVEItemListByTypeDisplayIcon(cnx, veitem,
                     VEItemType.PowerBuilderUserDefinedVisualObject,
                     VEDisplayIconType.VisualContainer,
-                    VEAttributeType.SourceCodeExtracted);
+                    new[] { VEAttributeType.SourceCodeExtracted });
 
             Progress.SetIncrease();
             // Shows the source code on one line as the description.

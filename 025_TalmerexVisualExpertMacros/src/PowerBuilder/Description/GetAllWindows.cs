@@ -41,7 +41,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
             var list = this.GetAllVEItemListByType(
                     cnx, veitem,
                     VEItemType.PBWindow,
-                    VEAttributeType.SourceCodeExtracted);
+                    new[] { VEAttributeType.SourceCodeExtracted });
 
             Progress.SetIncrease();
             // Shows the source code on one line as the description.

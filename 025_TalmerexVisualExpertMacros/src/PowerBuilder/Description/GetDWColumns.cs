@@ -45,7 +45,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
 
                 // Only one of the four default progress steps is advanced here; the result is
                 // returned without the type-and-name sort the other macros apply.
-                veitems_result = this.GetChildren(connection, veitem, VEItemType.PBDWColumn, VEItemOrderByStrategy.HierarchyId);
+                veitems_result = this.GetChildren(connection, veitem, VEItemType.PBDWColumnUI, VEItemOrderByStrategy.HierarchyId);
             }
             return veitems_result;
         }

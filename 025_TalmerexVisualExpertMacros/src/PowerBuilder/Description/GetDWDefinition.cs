@@ -87,7 +87,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
                 
                 if (_parameter.ShowColumns)
                 {
-                    otherelements.AddRange(direct.FindAll(X => X.Type == VEItemType.PBDWColumn));
+                    otherelements.AddRange(direct.FindAll(X => X.Type == VEItemType.PBDWColumnUI));
                 }
                 
                 if (_parameter.ShowRetrieveSQL)
@@ -184,7 +184,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
 				if (_parameter.ShowProperties)
                 {
                     // Code and SQLSelect attributes are passed to the attribute lookup.
-                    List<VEItemUI> attrs = this.GetAttributeValues(Connexion, veitem, VEAttributeType.Code, VEAttributeType.SQLSelect);
+                    List<VEItemUI> attrs = this.GetAttributeValues(Connexion, veitem, new[] { VEAttributeType.Code, VEAttributeType.SQLSelect });
                     otherelements.AddRange(attrs);
                     
                     // Rows are grandchildren of the analysed item whose parent is a PBDWDataWindow
@@ -213,7 +213,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
                 // only when they were already listed; otherwise they survive into the
                 // other-elements group.
                 direct.RemoveAll(X => dwControls.Contains(X.Type));
-                direct.RemoveAll(X => X.Type == VEItemType.PBDWColumn);
+                direct.RemoveAll(X => X.Type == VEItemType.PBDWColumnUI);
                 direct.RemoveAll(X => X.Type == VEItemType.PBDWSQLSelect);
                 
                 if (_parameter.ShowOtherElements)
@@ -250,7 +250,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
                 VEItemType.PBDWRectangle,
                 VEItemType.PBDWButton,
                 VEItemType.PBDWText,
-                VEItemType.PBDWComputedField,
+                VEItemType.PBDWCompute,
                 VEItemType.PBDWLine,
                 VEItemType.PBDWOval,
                 VEItemType.PBDWGroupbox,

@@ -203,7 +203,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
 
 		#region Constructors
 		public GetDWFilter()
-			: base("PB_GetDWFilter", VEMacroType.Description, new[] { VEItemType.PBPowerbuilderLibrary }, null)
+			: base("PB_GetDWFilter", VEMacroType.Description, new[] { VEItemType.PBPbl }, null)
 		{
 			Priority = 120;
 			SetParam(_parameter);
@@ -393,7 +393,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
 					query = PrepareSQLQuery(query);
 
 					CancelToken.ThrowIfCancellationRequested();
-					veReturn.AddRange(this.ExecuteQuery(connection, query));
+					veReturn.AddRange(this.ExecuteQuery(connection, query, false, Array.Empty<SqlParameter>()));
 				}
 
 				//----------------------
@@ -415,7 +415,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
 					query = PrepareSQLQuery(query);
 
 					CancelToken.ThrowIfCancellationRequested();
-					veReturn.AddRange(this.ExecuteQuery(connection, query));
+					veReturn.AddRange(this.ExecuteQuery(connection, query, false, Array.Empty<SqlParameter>()));
 				}
 
 				//----------------------
@@ -436,7 +436,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
 					query = PrepareSQLQuery(query);
 
 					CancelToken.ThrowIfCancellationRequested();
-					veReturn.AddRange(this.ExecuteQuery(connection, query));
+					veReturn.AddRange(this.ExecuteQuery(connection, query, false, Array.Empty<SqlParameter>()));
 				}
 				// DescriptionDisplay is cleared before the HierarchyId dedup, so the copy kept for
 				// each item carries no per-query description.

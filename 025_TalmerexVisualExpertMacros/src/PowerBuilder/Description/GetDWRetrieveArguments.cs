@@ -47,7 +47,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
 				IVEProgressReporterHelper.SetIncrease(Progress);
 				CancelToken.ThrowIfCancellationRequested();
 
-				result = this.GetChildren(connection, veitem, VEItemType.PBDWRetrieveArguments);
+				result = this.GetChildren(connection, veitem, VEItemType.PBRetrieveArgument);
 				IVEProgressReporterHelper.SetIncrease(Progress);
 				return result;
 			}

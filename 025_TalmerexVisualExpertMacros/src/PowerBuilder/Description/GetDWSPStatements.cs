@@ -64,7 +64,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
             // query reaches the server.
             sqlQuery = VEMacroBase.PrepareSQLQuery(sqlQuery);
             CancelToken.ThrowIfCancellationRequested();
-            vIList = this.ExecuteQuery(connection, sqlQuery);
+            vIList = this.ExecuteQuery(connection, sqlQuery, false, Array.Empty<SqlParameter>());
             IVEProgressReporterHelper.SetIncrease(Progress);
             // Converts the flat rows into a tree before sorting, so sorting applies to the
             // hierarchy built here.

@@ -60,7 +60,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
             // does not parse.
             sqlQuery = VEMacroBase.PrepareSQLQuery(sqlQuery);
             CancelToken.ThrowIfCancellationRequested();
-            linkUIList = this.ExecuteQuery(connection, sqlQuery);
+            linkUIList = this.ExecuteQuery(connection, sqlQuery, false, Array.Empty<SqlParameter>());
             IVEProgressReporterHelper.SetIncrease(Progress);
             // The hierarchy is built from the flat result and then sorted by type and name.
             linkUIList = this.TransformListToHierarchy(connection, linkUIList);

@@ -72,7 +72,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
                     veitems.RemoveAll(X => (int)X.Type == (int)VEItemType.PBMethod || (int)X.Type == (int)VEItemType.MethodEvent);
                 }
 
-                veitems.ForEach(X => X.TemplateOption |= VEItemTemplateOptions.ReadOnly);
+                veitems.ForEach(X => X.TemplateOption |= VEItemTemplateOptions.None);
 
                 CancelToken.ThrowIfCancellationRequested();
                 members.AddRange(veitems);
@@ -168,7 +168,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
                     var firstParent = this.GetFirstParent(sqlcn, veitem);
                     if (firstParent != null)
                     {
-                        firstParent.TemplateOption |= VEItemTemplateOptions.ReadOnly;
+                        firstParent.TemplateOption |= VEItemTemplateOptions.None;
                         firstParent.LinkType = LinkInfo.FromParent;
                         result.Add(firstParent);
                     }
@@ -207,7 +207,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
 
                         builtInAttributes.ForEach(X =>
                         {
-                            X.TemplateOption = VEItemTemplateOptions.ReadOnly;
+                            X.TemplateOption = VEItemTemplateOptions.None;
                             X.LinkType = LinkInfo.Declare;
                             X.VeItemMacroOrigin = X.HierarchyId;
                             X.DisplaySourceCodeView = veitem.HierarchyId;
@@ -227,7 +227,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
                             builtInAttributes2.ForEach(t =>
                             {
                                 if (builtInAttributes.Any(x => x.FullName == t.FullName)) return;
-                                t.TemplateOption = VEItemTemplateOptions.ReadOnly;
+                                t.TemplateOption = VEItemTemplateOptions.None;
                                 t.LinkType = LinkInfo.Ancestor;
                                 t.VeItemMacroOrigin = t.HierarchyId;
                                 // The source view opens on the ancestor that declares the
@@ -257,7 +257,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
                     // declarations that the selected method references.
                     overloadedMethods.AddRange(this.GetVEItemsBySource(sqlcn, veitem, VELinkType.CodeRule).FindAll(X =>
                             X.Name.Equals(veitem.Name) && (int)X.Type == (int)VEItemType.PBMethod));
-                    overloadedMethods.ForEach(X => X.TemplateOption |= VEItemTemplateOptions.ReadOnly);
+                    overloadedMethods.ForEach(X => X.TemplateOption |= VEItemTemplateOptions.None);
                     overloadedMethods.ForEach(X => X.LinkType = LinkInfo.Ancestor);
                     overloadedMethods.ForEach(X => X.DescriptionDisplay = "{Overloaded Method}");
 
@@ -267,7 +267,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
                 CancelToken.ThrowIfCancellationRequested();
                 // These two filters run after all sections are assembled, so they also remove enum
                 // values and global elements that earlier sections added.
-                result.RemoveAll(X => (int)X.DisplayIcon == (int)VEDisplayIconType.EnumValue);
+                result.RemoveAll(X => (int)X.DisplayIcon == (int)VEDisplayIconType.CS_EnumValue);
 
                 // Global variable elements are kept only when the selected item is itself a global
                 // variable or a variable.

@@ -112,7 +112,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
                     ovAnc.AddRange(this.GetVEItemsBySource(connection, veitem, VELinkType.PBDLLOverride)
                         .FindAll(X => X.Name.Equals(veitem.Name) && X.Type == VEItemType.PBFunction));
 
-                    ovAnc.ForEach(X => X.TemplateOption |= VEItemTemplateOptions.InheritedMenu);
+                    ovAnc.ForEach(X => X.TemplateOption |= VEItemTemplateOptions.None);
                     ovAnc.ForEach(X => X.LinkType = LinkInfo.PBDescOvLink);
                     ovAnc.ForEach(X => X.DescriptionDisplay = "{Overloaded Method}");
 
@@ -149,9 +149,9 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
             linkUIList.AddRange(vec);
             // Default event and function icons, and display icon 20057, are dropped from every
             // source of results, including the container and ancestors.
-            linkUIList.RemoveAll(X => X.DisplayIcon == VEDisplayIcon.DefaultEvent
-            || X.DisplayIcon == VEDisplayIcon.DefaultFunction
-            || X.DisplayIcon == (VEDisplayIcon)20057);
+            linkUIList.RemoveAll(X => X.DisplayIcon == VEDisplayIconType.DefaultEvent
+            || X.DisplayIcon == VEDisplayIconType.DefaultFunction
+            || X.DisplayIcon == (VEDisplayIconType)20057);
 
             return linkUIList;
         }

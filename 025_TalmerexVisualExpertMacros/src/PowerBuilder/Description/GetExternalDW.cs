@@ -66,7 +66,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
             // SortByTypeAndName.
             sqlQuery = VEMacroBase.PrepareSQLQuery(sqlQuery);
             CancelToken.ThrowIfCancellationRequested();
-            linkUIList = this.ExecuteQuery(connection, sqlQuery);
+            linkUIList = this.ExecuteQuery(connection, sqlQuery, false, Array.Empty<SqlParameter>());
             linkUIList = this.TransformListToHierarchy(connection, linkUIList);
             linkUIList.SortByTypeAndName();
 

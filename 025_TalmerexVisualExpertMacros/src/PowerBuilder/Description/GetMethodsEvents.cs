@@ -60,7 +60,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
                 this.CancelToken.ThrowIfCancellationRequested();
                 GetParentMembers(cnx, veitem, parentResults);
                 parentResults.ForEach(X => X.LinkType = LinkInfo.Parent);
-                parentResults.ForEach(X => X.TemplateOption = VEItemTemplateOptions.CanAddAttribute);
+                parentResults.ForEach(X => X.TemplateOption = VEItemTemplateOptions.None);
             }
 
             var objectEventsFunctionsResults = new List<VEItemUI>();

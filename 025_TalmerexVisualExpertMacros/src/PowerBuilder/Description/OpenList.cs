@@ -45,7 +45,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
             itemTypes.Remove(VEItemType.PBLFilterForFindComponent);
             itemTypes.Remove(VEItemType.MenuFromPBD);
             itemTypes.Remove(VEItemType.Application);
-            itemTypes.Remove(VEItemType.LIBRARY);
+            itemTypes.Remove(VEItemType.Library);
             itemTypes.Remove(VEItemType.ApplicationReference);
             itemTypes.Remove(VEItemType.UserObjectReference);
             itemTypes.Remove(VEItemType.LIBRARYDEPENDENCY);
@@ -152,7 +152,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
 
                 IVEProgressReporterHelper.SetIncrease(Progress);
                 // Virtual directories are left without TemplateOneType.
-                result.FindAll(X => X.Type != VEItemType.VirtualDirectory).ForEach(X => X.TemplateOption |= VEItemTemplateOptions.TemplateOneType);
+                result.FindAll(X => X.Type != VEItemType.VirtualDirectory).ForEach(X => X.TemplateOption |= VEItemTemplateOptions.None);
                 IVEProgressReporterHelper.SetIncrease(Progress);
 
                 // Sorting comes last, so the order does not depend on which query produced the

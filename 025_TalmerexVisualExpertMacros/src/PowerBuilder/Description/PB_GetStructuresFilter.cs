@@ -85,7 +85,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
 
                 // Only this filter and OpenList set TemplateOneType here; the user-object and
                 // window filters leave TemplateOption unchanged.
-                result.ForEach(X => X.TemplateOption |= VEItemTemplateOptions.TemplateOneType);
+                result.ForEach(X => X.TemplateOption |= VEItemTemplateOptions.None);
                 result.ForEach(X => X.DescriptionDisplay = string.Empty);
 
                 return result;

@@ -32,7 +32,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Documentation
             // Children are searched down to 10 levels, and the Syntax attribute is loaded with
             // them so that SetAttributes can read attribute values. Items whose type is not in
             // GetItemTypesToList are discarded before anything else runs.
-            List<VEItemUI> datawindowElements = this.GetAllChildren(conn, veitem, maxLevel: 10, new[] { VEAttributeType.ItemAttribute_Syntax })
+            List<VEItemUI> datawindowElements = this.GetAllChildren(conn, veitem, 10, new[] { VEAttributeType.ItemAttribute_Syntax })
                                                     .FindAll(X => GetItemTypesToList().Contains(X.Type));
             List<VEItemUI> bandElements = datawindowElements.FindAll(X => GetBandsList().Contains(X.Type));
 
@@ -50,7 +50,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Documentation
                 {
                     // Columns are labelled "field". All other objects use their display icon as
                     // the type name.
-                    if (column.Type is not VEItemType.PBDW_Column)
+                    if (column.Type is not VEItemType.PBDWColumnUI)
                     {
                         band.Description += column.Name + " of type " + column.DisplayIcon + Environment.NewLine;
                     }
@@ -95,7 +95,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Documentation
             Dictionary<DWAttribute, string> attributes = SetAttributes(uiColumnAttributes);
             switch (uiColumn.Type)
             {
-                case VEItemType.PBDW_Column:
+                case VEItemType.PBDWColumnUI:
 
                     // The checks run in this order, so a column that has both "editmask." and
                     // "ddlb." attributes is described as an edit mask. Only when none of the
@@ -455,8 +455,8 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Documentation
             new List<VEItemType>() { VEItemType.PBDWFooter, VEItemType.PBDWHeader, VEItemType.PBDWDetail,
                 VEItemType.PBDWSummary, VEItemType.PBDWText, VEItemType.PBDWGraph, VEItemType.PBDWLine,
                 VEItemType.PBDWOle, VEItemType.PBDWRectangle, VEItemType.PBRoundRectangle, VEItemType.PBDW_DWOControl,
-                VEItemType.PBDW_Chart, VEItemType.PBDW_DrawObject, VEItemType.PBDWCompute, VEItemType.PBPicture,
-                VEItemType.PBDW_Column, VEItemType.PBGraphicObject, VEItemType.PBDW_TextNotEditable, 
+                VEItemType.PBDWGraph, VEItemType.PBDW_DrawObject, VEItemType.PBDWCompute, VEItemType.PBPicture,
+                VEItemType.PBDWColumnUI, VEItemType.PBGraphicObject, VEItemType.PBDW_TextNotEditable, 
                 VEItemType.PBDW_NumberNotEditable, VEItemType.PBDW_LineEditNotEditable, VEItemType.PBDWTable, 
                 VEItemType.PBDW_Table_Joint, VEItemType.PBDWReport, VEItemType.PBDW_ReportParameter,
                 VEItemType.PBDWButton, VEItemType.PBDWGroupbox, VEItemType.PBInkPicture

@@ -19,7 +19,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
         public GetCalledDDDW() : base("PB_GetCalledDDDW", VEMacroType.PowerBuilder,
                                       new[]
                                       {
-                                          VEItemType.PowerBuilder_DW,
+                                          VEItemType.PBDataWindow,
                                       }, null)
         {
             // TotalStepDefault of 3 covers the fixed progress increases before, between and after

@@ -62,8 +62,8 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
                 lDB.ForEach(X => X.LinkType = LinkInfo.LinkOut);
                 // Only tables and columns get a display description; any other returned type keeps
                 // its own.
-                lDB.FindAll(X => X.Type == VEItemType.Database_Table).ForEach(X => X.DescriptionDisplay = "TABLE");
-                lDB.FindAll(X => X.Type == VEItemType.Database_Column).ForEach(X => X.DescriptionDisplay = "COLUMN");
+                lDB.FindAll(X => X.Type == VEItemType.DB_Table).ForEach(X => X.DescriptionDisplay = "TABLE");
+                lDB.FindAll(X => X.Type == VEItemType.DB_Column).ForEach(X => X.DescriptionDisplay = "COLUMN");
                 return lDB;
             }
         }

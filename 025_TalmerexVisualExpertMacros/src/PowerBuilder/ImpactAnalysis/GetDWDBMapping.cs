@@ -110,8 +110,8 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
                         if (result != null)
                         {
                            
-                            col.LinkType = LinkInfo.Inherit;
-                            col.TemplateOption |= VEItemTemplateOptions.IsTaggable;
+                            col.LinkType = LinkInfo.Ancestor;
+                            col.TemplateOption |= VEItemTemplateOptions.None;
                             result.Children.Add(col);
                         }
                     }

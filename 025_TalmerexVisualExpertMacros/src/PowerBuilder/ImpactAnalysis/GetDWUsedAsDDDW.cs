@@ -66,7 +66,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
             // Placeholders such as #VELinkType.PBDDDWReference are plain text until
             // PrepareSQLQuery turns them into values the server can run.
             sQuery = VEMacroBase.PrepareSQLQuery(sQuery);
-            listdwdddw = this.ExecuteQuery(connection, sQuery);
+            listdwdddw = this.ExecuteQuery(connection, sQuery, false, Array.Empty<SqlParameter>());
             this.Progress.SetIncrease();
 
             // récupérés les datawindows et colonnes dddw
@@ -150,7 +150,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
                 {
                     CancelToken.ThrowIfCancellationRequested();
                     child.LinkType = LinkInfo.IsImpactedBy;
-                    child.TemplateOption |= VEItemTemplateOptions.ShowOriginPopup;
+                    child.TemplateOption |= VEItemTemplateOptions.None;
                     VEItemUI? cc = colsddddw.Find(X =>
                     {
                         // Both ids are parsed on every call, so an unparsable HierarchyId throws
@@ -162,7 +162,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
                     {
                         // A column that is the parent of several matched DataWindows is added
                         // under each of them, and its LinkType is set again each time.
-                        cc.LinkType = LinkInfo.Implements;
+                        cc.LinkType = LinkInfo.Implementation;
                         child.Children.Add(cc);
                     }
                 }

@@ -94,7 +94,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
                 CancelToken.ThrowIfCancellationRequested();
                 externalFunctions = this.ExecuteQuery(cnn, sqlQuery, false, true, true, null, new SqlParameter("@hierarchyId", Convert.ToString(veitem.HierarchyId)));
                 // Marks functions as inherited links for display.
-                externalFunctions.ForEach(X => X.LinkType = LinkInfo.Inherit);
+                externalFunctions.ForEach(X => X.LinkType = LinkInfo.Ancestor);
 
                 // Get parents of external functions
                 if ((veitem.Type as VEItemType?) == VEItemType.PBProject)
@@ -140,7 +140,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
                 sqlQuery = PrepareSQLQuery(sqlQuery);
                 this.Progress.SetIncrease();
                 CancelToken.ThrowIfCancellationRequested();
-                dlls = this.ExecuteQuery(cnn, sqlQuery);
+                dlls = this.ExecuteQuery(cnn, sqlQuery, false, Array.Empty<SqlParameter>());
 
                 Progress.SetIncrease();
 

@@ -60,7 +60,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
 
             sQuery = string.Format(sQuery, AnalyseId);
             sQuery = VEMacroBase.PrepareSQLQuery(sQuery);
-            listdw = this.ExecuteQuery(connection, sQuery);
+            listdw = this.ExecuteQuery(connection, sQuery, false, Array.Empty<SqlParameter>());
             this.Progress.SetIncrease();
             CancelToken.ThrowIfCancellationRequested();
             // Builds the hierarchy and sorts before the dynamic DataObject items are appended, so
@@ -83,7 +83,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
 
             sQuery = string.Format(sQuery, AnalyseId);
             sQuery = VEMacroBase.PrepareSQLQuery(sQuery);
-            listobj = this.ExecuteQuery(connection, sQuery);
+            listobj = this.ExecuteQuery(connection, sQuery, false, Array.Empty<SqlParameter>());
             foreach (VEItemUI item in listobj)
             {
                 // Only items named "dataobject" (any case) are kept; other rows are used only as

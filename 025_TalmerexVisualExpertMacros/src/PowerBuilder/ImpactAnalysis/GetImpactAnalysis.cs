@@ -68,7 +68,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
         {
             // Default-type items are accepted unless they are number references or show a menu or
             // popup-menu icon.
-            if (veItem.Type == VEItemType.Default && !(veItem is NumberRefVEItemType) && veItem.DisplayIcon != VEDisplayIconType.pb_menu && veItem.DisplayIcon != VEDisplayIconType.pb_menuPopup)
+            if (veItem.Type == VEItemType.Default && !(veItem is NumberRefVEItemType) && veItem.DisplayIcon != VEDisplayIconType.PBMenu && veItem.DisplayIcon != VEDisplayIconType.pb_menuPopup)
             {
                 return true;
             }
@@ -82,7 +82,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
 
                 // Roots, files and fine-grained PowerBuilder items are refused; any other
                 // PowerBuilder type passes. The list is rebuilt on every call.
-                List<VEItemType> veItemTypesToExclude = new List<VEItemType> { VEItemType.PBRootApplicationObject, VEItemType.PBDataWindow, VEItemType.PBUserObjectsRoot, VEItemType.PBRootMenu, VEItemType.PBRootWindows, VEItemType.PBRootStructure, VEItemType.PBQueriesRoot, VEItemType.PBRootFunctionObject, VEItemType.PBSourceCodeFile, VEItemType.PBVisualElementUI, VEItemType.PBPipelinesRoot, VEItemType.PBWindow, VEItemType.PBUserObject, VEItemType.PBMenu, VEItemType.PBFunction, VEItemType.PBEvent, VEItemType.PBControl, VEItemType.PBDataStore, VEItemType.PBDWColumn, VEItemType.PBStructure, VEItemType.PBDWAttribute, VEItemType.PBVariable, VEItemType.PBVariable, VEItemType.PBNvo, VEItemType.PBAttribute, VEItemType.PBArray, VEItemType.PBBuiltinFunction, VEItemType.PBDynamicType, VEItemType.PBDynamicField, VEItemType.PBDynamicExtension, VEItemType.PBNativeProperty, VEItemType.PBDynamicValue, VEItemType.PBOleControl, VEItemType.PBMenuItemUI, VEItemType.PBDataWindow, VEItemType.PBTransaction, VEItemType.PBLibraryDefinitionUI, VEItemType.PBObjectReference, VEItemType.PBSQLReference, VEItemType.PBQuery, VEItemType.PBPipeLine, VEItemType.PBProxy, VEItemType.PBExternalFunction, VEItemType.PBProxiesRoot };
+                List<VEItemType> veItemTypesToExclude = new List<VEItemType> { VEItemType.PBRootApplicationObject, VEItemType.PBDataWindow, VEItemType.PBRootUserObject, VEItemType.PBRootMenu, VEItemType.PBRootWindows, VEItemType.PBRootStructure, VEItemType.PBQueriesRoot, VEItemType.PBRootFunctionObject, VEItemType.PBSourceCodeFile, VEItemType.PBVisualElementUI, VEItemType.PBPipelinesRoot, VEItemType.PBWindow, VEItemType.PBUserObject, VEItemType.PBMenu, VEItemType.PBFunction, VEItemType.PBEvent, VEItemType.PBControl, VEItemType.PBDataStore, VEItemType.PBDWColumnUI, VEItemType.PBStructure, VEItemType.PBDWAttribute, VEItemType.PBVariable, VEItemType.PBVariable, VEItemType.PBNonVisualObject, VEItemType.PBAttribute, VEItemType.PBArray, VEItemType.PBBuiltinFunction, VEItemType.PBDynamicType, VEItemType.PBDynamicField, VEItemType.PBDynamicExtension, VEItemType.PBNativeProperty, VEItemType.PBDynamicValue, VEItemType.PBOleControl, VEItemType.PBMenuItemUI, VEItemType.PBDataWindow, VEItemType.PBTransaction, VEItemType.PBLibraryDefinitionUI, VEItemType.PBObjectReference, VEItemType.PBSQLReference, VEItemType.PBQuery, VEItemType.PBPipeLine, VEItemType.PBProxy, VEItemType.PBExternalFunction, VEItemType.PBProxiesRoot };
                 return !veItemTypesToExclude.Contains(veItem.Type) && !(veItem is NumberRefVEItemType);
             }
             else

@@ -53,8 +53,8 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
             VEItemTypeExtractList.Add(VEItemType.PBDwConsultingArea);
             VEItemTypeExtractList.Add(VEItemType.PBDWField);
             VEItemTypeExtractList.Add(VEItemType.PBDwButtonArea);
-            VEItemTypeExtractList.Add(VEItemType.PBDwColumn);
-            VEItemTypeExtractList.Add(VEItemType.PBDwComputedField);
+            VEItemTypeExtractList.Add(VEItemType.PBDWColumnUI);
+            VEItemTypeExtractList.Add(VEItemType.PBDWCompute);
             VEItemTypeExtractList.Add(VEItemType.PBDwComputedFieldOnExpression);
             VEItemTypeExtractList.Add(VEItemType.PBDwColumnOnExpression);
             VEItemTypeExtractList.Add(VEItemType.PBDwFieldOnExpression);
@@ -69,13 +69,13 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
             VEItemTypeExtractList.Add(VEItemType.PBInstructionInclude);
             VEItemTypeExtractList.Add(VEItemType.PBSaveDate);
             VEItemTypeExtractList.Add(VEItemType.PBDWExport);
-            VEItemTypeExtractList.Add(VEItemType.PBGlobalStructure);
+            VEItemTypeExtractList.Add(VEItemType.PBStructure);
             VEItemTypeExtractList.Add(VEItemType.PBInstance);
             VEItemTypeExtractList.Add(VEItemType.PBInstruction);
             VEItemTypeExtractList.Add(VEItemType.PBQuery);
             VEItemTypeExtractList.Add(VEItemType.PBMenu);
             VEItemTypeExtractList.Add(VEItemType.PBProjection);
-            VEItemTypeExtractList.Add(VEItemType.PBVariableGlobal);
+            VEItemTypeExtractList.Add(VEItemType.PBVariable);
             VEItemTypeExtractList.Add(VEItemType.PBVariable);
             VEItemTypeExtractList.Add(VEItemType.PBStructureLevel);
             VEItemTypeExtractList.Add(VEItemType.PBNumstyle);
@@ -84,7 +84,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
             VEItemTypeExtractList.Add(VEItemType.PBStructureElement);
             VEItemTypeExtractList.Add(VEItemType.PBOperation);
             VEItemTypeExtractList.Add(VEItemType.PBAssignment);
-            VEItemTypeExtractList.Add(VEItemType.PBExecSql);
+            VEItemTypeExtractList.Add(VEItemType.PBSql);
             VEItemTypeExtractList.Add(VEItemType.File);
             VEItemTypeExtractList.Add(VEItemType.PBImportedFile);
             VEItemTypeExtractList.Add((VEItemType)DIAGRAM_TREEVIEW_LIMIT);
@@ -206,14 +206,14 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
     {
         public VEPBImpactAnalysisDiagramControlParams()
         {
-            DiagramLayout = VEDiagramLayout.Hierarchical;
+            DiagramLayout = VEDiagramLayout.SugiyamaLayout;
             NumberOfItemsDisplayed = 300;
         }
         /// <summary>
         /// With its default argument this overload matches every call the parameterless constructor
         /// does not; both set 300 items.
         /// </summary>
-        public VEPBImpactAnalysisDiagramControlParams(VEDiagramLayout veDiagramLayout = VEDiagramLayout.Hierarchical)
+        public VEPBImpactAnalysisDiagramControlParams(VEDiagramLayout veDiagramLayout = VEDiagramLayout.SugiyamaLayout)
         {
             DiagramLayout = veDiagramLayout;
             NumberOfItemsDisplayed = 300;

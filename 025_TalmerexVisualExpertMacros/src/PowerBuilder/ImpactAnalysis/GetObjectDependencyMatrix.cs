@@ -49,8 +49,8 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
             VEItemTypeExtractList.Add(VEItemType.PBDwConsultingArea);
             VEItemTypeExtractList.Add(VEItemType.PBDWField);
             VEItemTypeExtractList.Add(VEItemType.PBDwButtonArea);
-            VEItemTypeExtractList.Add(VEItemType.PBDwColumn);
-            VEItemTypeExtractList.Add(VEItemType.PBDwComputedField);
+            VEItemTypeExtractList.Add(VEItemType.PBDWColumnUI);
+            VEItemTypeExtractList.Add(VEItemType.PBDWCompute);
             VEItemTypeExtractList.Add(VEItemType.PBDwComputedFieldOnExpression);
             VEItemTypeExtractList.Add(VEItemType.PBDwColumnOnExpression);
             VEItemTypeExtractList.Add(VEItemType.PBDwFieldOnExpression);
@@ -64,13 +64,13 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
             VEItemTypeExtractList.Add(VEItemType.PBInstructionInclude);
             VEItemTypeExtractList.Add(VEItemType.PBSaveDate);
             VEItemTypeExtractList.Add(VEItemType.PBDWExport);
-            VEItemTypeExtractList.Add(VEItemType.PBGlobalStructure);
+            VEItemTypeExtractList.Add(VEItemType.PBStructure);
             VEItemTypeExtractList.Add(VEItemType.PBInstance);
             VEItemTypeExtractList.Add(VEItemType.PBInstruction);
             VEItemTypeExtractList.Add(VEItemType.PBQuery);
             VEItemTypeExtractList.Add(VEItemType.PBMenu);
             VEItemTypeExtractList.Add(VEItemType.PBProjection);
-            VEItemTypeExtractList.Add(VEItemType.PBVariableGlobal);
+            VEItemTypeExtractList.Add(VEItemType.PBVariable);
             VEItemTypeExtractList.Add(VEItemType.PBVariable);
             VEItemTypeExtractList.Add(VEItemType.PBStructureLevel);
             VEItemTypeExtractList.Add(VEItemType.PBNumstyle);
@@ -79,7 +79,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
             VEItemTypeExtractList.Add(VEItemType.PBStructureElement);
             VEItemTypeExtractList.Add(VEItemType.PBOperation);
             VEItemTypeExtractList.Add(VEItemType.PBAssignment);
-            VEItemTypeExtractList.Add(VEItemType.PBExecSql);
+            VEItemTypeExtractList.Add(VEItemType.PBSql);
             VEItemTypeExtractList.Add(VEItemType.File);
             VEItemTypeExtractList.Add(VEItemType.PBImportedFile);
             VEItemTypeExtractList.Add((VEItemType)DIAGRAM_TREEVIEW_LIMIT);

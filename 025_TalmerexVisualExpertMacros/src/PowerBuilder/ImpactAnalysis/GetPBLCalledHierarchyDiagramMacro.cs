@@ -201,7 +201,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
         /// <summary>
         /// Defaults to a top-to-bottom tree with a depth of 1 and 150 displayed items.
         /// </summary>
-        public PBLDependencyConfigDiagram() : this(VEDiagramLayout.TopToBottomTree)
+        public PBLDependencyConfigDiagram() : this(VEDiagramLayout.TreeLayout)
         {
 
         }
@@ -209,7 +209,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
         /// The constructor.
         /// </summary>
         /// <param name="veDiagramLayout"></param>
-        public PBLDependencyConfigDiagram(VEDiagramLayout veDiagramLayout = VEDiagramLayout.TopToBottomTree)
+        public PBLDependencyConfigDiagram(VEDiagramLayout veDiagramLayout = VEDiagramLayout.TreeLayout)
         {
             DiagramLayout = veDiagramLayout;
             NumberOfItemsDisplayed = 150;

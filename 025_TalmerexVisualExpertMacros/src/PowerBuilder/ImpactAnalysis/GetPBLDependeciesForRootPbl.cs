@@ -19,7 +19,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
     /// </summary>
     public class GetPBLDependeciesForRootPbl : CommonMacroBase, VEIPBLsDependenciesExecution
     {
-        public GetPBLDependeciesForRootPbl() : base("PB_GetPBLDependeciesForRootPbl", VEMacroType.ImpactAnalysis, new[] { VEItemType.PBLlibrary }, null)
+        public GetPBLDependeciesForRootPbl() : base("PB_GetPBLDependeciesForRootPbl", VEMacroType.ImpactAnalysis, new[] { VEItemType.PBPbl }, null)
         {
             base.Priority = 220;
             base.TotalStepDefault = 3;

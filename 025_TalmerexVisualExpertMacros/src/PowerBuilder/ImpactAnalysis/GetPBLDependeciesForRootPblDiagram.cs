@@ -22,7 +22,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
     /// </summary>
     public class GetPBLDependeciesForRootPblDiagram : CommonDiagramMacroBase, VEIPBLDependeciesForRootPblDiagramExecution
     {
-        public GetPBLDependeciesForRootPblDiagram() : base("PB_GetPBLDependeciesForRootPblDiagram", VEMacroType.ImpactAnalysis, new[] { VEItemType.PBLlibrary }, null)
+        public GetPBLDependeciesForRootPblDiagram() : base("PB_GetPBLDependeciesForRootPblDiagram", VEMacroType.ImpactAnalysis, new[] { VEItemType.PBPbl }, null)
         {
             base.Priority = 221;
             base.TotalStepDefault = 3;

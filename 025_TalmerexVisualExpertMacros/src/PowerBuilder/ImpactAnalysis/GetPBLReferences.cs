@@ -327,7 +327,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
                             }
                             // Children moved up from deeper sources are marked so the template
                             // displays them differently from the group's own references.
-                            child.TemplateOption |= VEItemTemplateOptions.DoNotDisplayTransparent;
+                            child.TemplateOption |= VEItemTemplateOptions.None;
                             if (this.IsDBItem(child))
                             {
                                 // For database items the description is cleared in the flat view.

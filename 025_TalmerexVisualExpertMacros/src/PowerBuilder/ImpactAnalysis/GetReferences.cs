@@ -133,20 +133,20 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
 						filteredResults.AddRange(results.FindAll(X => X.Type == VEItemType.PBFunctionObject
 							|| X.Type == VEItemType.PBMenu || X.Type == VEItemType.PBNativeFunction 
 							|| X.Type == VEItemType.PBRootHierarchyNode || X.Type == VEItemType.PBProxyObject 
-							|| X.DisplayIcon == DisplayIcon.PBSystemProxyObject  
-							|| X.DisplayIcon == DisplayIcon.PBSystemDataWindowFolder 
-							|| X.DisplayIcon == DisplayIcon.PBSystemFunctionObject 
-							|| X.DisplayIcon == DisplayIcon.PBFwkUserObject));
+							|| X.DisplayIcon == VEDisplayIconType.PBSystemProxyObject  
+							|| X.DisplayIcon == VEDisplayIconType.PBSystemDataWindowFolder 
+							|| X.DisplayIcon == VEDisplayIconType.PBSystemFunctionObject 
+							|| X.DisplayIcon == VEDisplayIconType.PBFwkUserObject));
 					}
 					// The list of types and icons here must match the one above, or items would be
 					// shown twice or lost.
 					results.RemoveAll(X=> X.Type == VEItemType.PBFunctionObject
 							|| X.Type == VEItemType.PBMenu || X.Type == VEItemType.PBNativeFunction 
 							|| X.Type == VEItemType.PBRootHierarchyNode || X.Type == VEItemType.PBProxyObject 
-							|| X.DisplayIcon == DisplayIcon.PBSystemProxyObject  
-							|| X.DisplayIcon == DisplayIcon.PBSystemDataWindowFolder 
-							|| X.DisplayIcon == DisplayIcon.PBSystemFunctionObject 
-							|| X.DisplayIcon == DisplayIcon.PBFwkUserObject);
+							|| X.DisplayIcon == VEDisplayIconType.PBSystemProxyObject  
+							|| X.DisplayIcon == VEDisplayIconType.PBSystemDataWindowFolder 
+							|| X.DisplayIcon == VEDisplayIconType.PBSystemFunctionObject 
+							|| X.DisplayIcon == VEDisplayIconType.PBFwkUserObject);
 
 					if(_parameter.ShowUserFunctions)
 					{
@@ -227,7 +227,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
 				{
 					// Each item records its own id as where the macro started, and the selected
 					// item's id as the source view to show.
-					X.TemplateOption = VEItemTemplateOptions.Hide_Missing_Source;
+					X.TemplateOption = VEItemTemplateOptions.None;
 					X.LinkType = LinkInfo.Undefine;
 					X.VeItemMacroOrigin = X.HierarchyId;
 					X.DisplaySourceCodeView = veitem.HierarchyId;

@@ -65,9 +65,9 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
                     lstDisplayIcon.Add(VEDisplayIconType.PBEnvironmentEmbeddedScript);
                     lstDisplayIcon.Add(VEDisplayIconType.PBControlBase);
                     lstDisplayIcon.Add(VEDisplayIconType.PBProject);
-                    lstDisplayIcon.Add(VEDisplayIconType.PBScriptEvent);
+                    lstDisplayIcon.Add(VEDisplayIconType.PBEvent);
                     lstDisplayIcon.Add(VEDisplayIconType.PBControlUser);
-                    lstDisplayIcon.Add(VEDisplayIconType.PBScriptFunction);
+                    lstDisplayIcon.Add(VEDisplayIconType.PBFunction);
                     lstDisplayIcon.Add(VEDisplayIconType.PBEnvironmentDataTransfert);
                     break;
                 case VEItemType.PBWindow:
@@ -87,11 +87,11 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
                     lstDisplayIcon.Add(VEDisplayIconType.PBControlUser);
                     break;
                 case VEItemType.PBScript:
-                    lstDisplayIcon.Add(VEDisplayIconType.PBScriptFunction);
+                    lstDisplayIcon.Add(VEDisplayIconType.PBFunction);
                     lstDisplayIcon.Add(VEDisplayIconType.PBEnvironmentDataTransfert);
                     break;
                 case VEItemType.PBDataStore:
-                    lstDisplayIcon.Add(VEDisplayIconType.PBScriptEvent);
+                    lstDisplayIcon.Add(VEDisplayIconType.PBEvent);
                     break;
             }
 
@@ -169,7 +169,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
                     result = this.ExecuteQuery(cnn, cmdText, false, true, false, null, hierarchyIdParameter);
                     result.ForEach(X =>
                     {
-                        X.TemplateOption = VEItemTemplateOptions.HideToolTip;
+                        X.TemplateOption = VEItemTemplateOptions.None;
                         X.LinkType = LinkInfo.MacroRelation;
                         // Each result records its own HierarchyId as origin, so a procedure
                         // reached from several roots keeps separate entries.

@@ -128,7 +128,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
 
                 // Only the first matching non-DataWindow item is kept; if several items share the
                 // exact same source span, which one is picked depends on row order.
-                lastDwParent = this.ExecuteQuery(cnn: cnn, query: text).FirstOrDefault();
+                lastDwParent = this.ExecuteQuery(cnn, text, false, Array.Empty<SqlParameter>()).FirstOrDefault();
 
                 // Check if any parent was found and add the cloned item as a child of that parent
                 if (lastDwParent == null)
@@ -152,7 +152,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
                         // The children are re-pointed from their own HierarchyId to the
                         // PowerBuilder ancestor, so their source view opens in the enclosing
                         // object.
-                        c.DisplaySourceCodeView = lastPBParent.HierarchyId.ToString();
+                        ((VEItemUI)c).DisplaySourceCodeView = lastPBParent.HierarchyId.ToString();
                     }
                 }
 

@@ -72,7 +72,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
 
 				query = VEMacroBase.PrepareSQLQuery( query );
 
-				sharedDWList = this.ExecuteQuery( connectionToDatabase, query );
+				sharedDWList = this.ExecuteQuery( connectionToDatabase, query , false, Array.Empty<SqlParameter>());
 
 				List<VEItemUI> realDWList = new();
 				// Rows whose Description differs from their own id are the sharing data windows.
@@ -138,7 +138,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
 
 						// Only the first match is used as the container. If a span matches more
 						// than one non-data-window source, the others are dropped.
-						container = this.ExecuteQuery(connectionToDatabase, query).FirstOrDefault();
+						container = this.ExecuteQuery(connectionToDatabase, query, false, Array.Empty<SqlParameter>()).FirstOrDefault();
 
 						if (container != null)
 						{

@@ -166,7 +166,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
                 result = this.ExecuteQuery(conn, sQLRequestAsString, false, true, false);
                 result.ForEach(X =>
                 {
-                    X.TemplateOption = VEItemTemplateOptions.ShowReference;
+                    X.TemplateOption = VEItemTemplateOptions.None;
                     X.LinkType = LinkInfo.ReferenceLink;
                     // The origin of each result is its own hierarchy id, while the source view is
                     // anchored on the root returned in ParentId.

@@ -63,7 +63,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
                     result = this.ExecuteQuery(conn, sQLRequestAsString, false);
                     result.ForEach(X =>
                     {
-                        X.TemplateOption = VEItemTemplateOptions.ShowReference;
+                        X.TemplateOption = VEItemTemplateOptions.None;
                         X.LinkType = LinkInfo.ReferenceLink;
                         X.VeItemMacroOrigin = X.HierarchyId;
                         // Unlike the other macros, the source view is anchored on the analysed

@@ -135,7 +135,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
                     fromParentsResult = this.ExecuteQuery(conn, sQLRequestAsString, false, true, false);
                     fromParentsResult.ForEach(X =>
                     {
-                        X.TemplateOption = VEItemTemplateOptions.ShowReference;
+                        X.TemplateOption = VEItemTemplateOptions.None;
                         X.LinkType = LinkInfo.ReferenceLink;
                         X.VeItemMacroOrigin = X.HierarchyId;
                     });

@@ -40,7 +40,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
                                     From VeItem_{AnalyseId} vi
                                     Inner Join VeItem_{AnalyseId} vii on vii.Id = vi.Id and vii.VeItemType_Id = {GetWebServicesCalled.GetItemType(veitem)}
                                     Inner Join VeLink_{AnalyseId} vl on (vl.Destination_Id.IsDescendantOf(vii.Id) = 1 or vl.Source_Id.IsDescendantOf(vii.Id) = 1)   and vl.VeLinkType_Id = {(int)VELinkType.POST_WEBACCESS_WSPARAV1}
-                                    Inner Join VeItem_{AnalyseId} viiR on viiR.Id = vl.Source_Id and viiR.DisplayIcon <> {(int)VEIcon.Miss}
+                                    Inner Join VeItem_{AnalyseId} viiR on viiR.Id = vl.Source_Id and viiR.DisplayIcon <> {(int)VEDisplayIconType.Miss}
                                     Where vi.Id.IsDescendantOf(@hierarchyId) = 1 
                                     Order By viiR.Id";
 

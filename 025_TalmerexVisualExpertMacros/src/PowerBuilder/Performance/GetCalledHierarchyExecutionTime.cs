@@ -16,7 +16,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Performance
         /// </summary>
         public GetCalledHierarchyExecutionTime() :
             base("PB_GetCalledHierarchyExecutionTime", VEMacroType.Performance,
-            new[] { VEItemType.PowerBuilderMenuEvent, VEItemType.PBEvent },
+            new[] { VEItemType.PBEvent, VEItemType.PBEvent },
             null)
         {
             Priority = 559;

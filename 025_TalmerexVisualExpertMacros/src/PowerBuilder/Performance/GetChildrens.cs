@@ -17,7 +17,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Performance
     internal class GetChildrens : CommonMacroBase, IVEMacroBase, IVEMacroPerformance
     {
         public GetChildrens()
-            : base("PB_GetChildrens", VEMacroType.Performance, new[] { VEItemType.PBEvent, VEItemType.PowerBuilderMenuEvent }, null)
+            : base("PB_GetChildrens", VEMacroType.Performance, new[] { VEItemType.PBEvent, VEItemType.PBEvent }, null)
         {
             Priority = 560;
             SetParam(new GetChildrensParameters());

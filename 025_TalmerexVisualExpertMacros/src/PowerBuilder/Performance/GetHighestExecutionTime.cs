@@ -22,7 +22,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Performance
         {
             if (veItem.Type == VEItemType.PBControl)
             {
-                return base.CanSupportedVeItem(veItem) && veItem.DisplayIcon == VEDisplayIcon.PowerBuilderDatawindow24X24;
+                return base.CanSupportedVeItem(veItem) && veItem.DisplayIcon == VEDisplayIconType.PowerBuilderDatawindow24X24;
             }
             else
             {

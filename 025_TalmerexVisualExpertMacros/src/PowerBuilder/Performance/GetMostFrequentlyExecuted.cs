@@ -35,7 +35,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Performance
         {
             if (veItem.Type == VEItemType.PBControl)
             {
-                return base.CanSupportedVeItem(veItem) && veItem.DisplayIcon == VEDisplayIcon.PowerBuilderDatawindow24X24;
+                return base.CanSupportedVeItem(veItem) && veItem.DisplayIcon == VEDisplayIconType.PowerBuilderDatawindow24X24;
             }
             else
             {
@@ -137,7 +137,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Performance
                 // matching child is queried on its own and only those with results are kept.
                 if (veitem.HierarchyId == "/" || isItemDescend)
                 {
-                    var appList = this.GetAllVEItemListByType(conn, veitem, itemType, VEAttributeType.AttributeExecutionCount);
+                    var appList = this.GetAllVEItemListByType(conn, veitem, itemType, new[] { VEAttributeType.AttributeExecutionCount });
                     // Two progress steps are reserved per child: one taken here and one inside the
                     // per-child query.
                     Progress.TotalStep += appList.Count * 2;
@@ -185,7 +185,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Performance
                 {
                     VEItemType.PBEvent,
                     VEItemType.PBFunction,
-                    VEItemType.PowerBuilderMenuEvent
+                    VEItemType.PBEvent
                 };
             // Type ids are joined into an IN list, e.g. "10,11,12", because a SQL parameter cannot
             // expand into a list.
@@ -256,7 +256,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Performance
                 {
                     VEItemType.PBEvent,
                     VEItemType.PBFunction,
-                    VEItemType.PowerBuilderMenuEvent
+                    VEItemType.PBEvent
                 };
 
             var isItemDescend = false;

@@ -26,7 +26,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Performance
             if (veItem.Type == VEItemType.Performance_PowerBuilderScriptMethodPerformance)
             {
                 // Ignore some kind of performance items.
-                return base.CanSupportedVeItem(veItem) && (int)veItem.DisplayIcon == (int)Ressources.VEResources.VEIconIds.Branch;
+                return base.CanSupportedVeItem(veItem) && (int)veItem.DisplayIcon == (int)VEDisplayIconType.Branch;
             }
            
             return base.CanSupportedVeItem(veItem);

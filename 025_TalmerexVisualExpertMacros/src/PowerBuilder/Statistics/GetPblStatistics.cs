@@ -83,7 +83,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Statistics
                     {
                         // Cancellation is checked before execution and after every row, so a
                         // cancelled request stops between rows instead of after the whole read.
-                        cmd.SetCommandTimeout(conn);
+                        cmd.SetCommandTimeout(conn, 500);
                         cmd.Parameters.Add(new SqlParameter("VeItemType", VEItemType.PBPbl));
                         cmd.Parameters.Add(new SqlParameter("fullpath", VEAttributeType.AttributeFullPath));
                         cmd.Parameters.Add(new SqlParameter("size", VEAttributeType.Size));

@@ -109,7 +109,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.SystemObjects
                 vEItems.ForEach(X => ((IVEMacroBase)this).SetReferenceCount(conn, X));
                 // The AND keeps only the NoReferencesVEItem bit of the current options and clears
                 // all others.
-                vEItems.ForEach(X => X.TemplateOption &= VEItemTemplateOptions.NoReferencesVEItem);
+                vEItems.ForEach(X => X.TemplateOption &= VEItemTemplateOptions.None);
 
                 IVEProgressReporterHelper.SetIncrease(Progress);
                 return vEItems;

@@ -141,24 +141,24 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.CodeCompare
                         // results.
                         if (attrib.IndexOf("insert", StringComparison.InvariantCultureIgnoreCase) > -1)
                         {
-                            results.AddRange(sub.FindAll(X => X.DisplayIcon == VEItemType.TS_SQL_Insert));
                             results.AddRange(sub.FindAll(X => X.DisplayIcon == VEDisplayIconType.TS_SQL_Insert));
-                            results.AddRange(sub.FindAll(X => X.DisplayIcon == VEItemType.IMPACT_INSERT_IF_FLOW));
-                            results.AddRange(sub.FindAll(X => X.DisplayIcon == VEItemType.IMPACT_INSERT_STATEMENT));
+                            results.AddRange(sub.FindAll(X => X.DisplayIcon == VEDisplayIconType.TS_SQL_Insert));
+                            results.AddRange(sub.FindAll(X => X.DisplayIcon == VEDisplayIconType.IMPACT_INSERT_IF_FLOW));
+                            results.AddRange(sub.FindAll(X => X.DisplayIcon == VEDisplayIconType.IMPACT_INSERT_STATEMENT));
                         }
                         if (attrib.IndexOf("update", StringComparison.InvariantCultureIgnoreCase) > -1)
                         {
-                            results.AddRange(sub.FindAll(X => X.DisplayIcon == VEItemType.UPDATE_SQL_STM));
-                            results.AddRange(sub.FindAll(X => X.DisplayIcon == VEItemType.UPDATE_OPERATION));
-                            results.AddRange(sub.FindAll(X => X.DisplayIcon == VEItemType.IMPACT_UPDATE_IF_FLOW));
-                            results.AddRange(sub.FindAll(X => X.DisplayIcon == VEItemType.IMPACT_UPDATE_STATEMENT));
+                            results.AddRange(sub.FindAll(X => X.DisplayIcon == VEDisplayIconType.UPDATE_SQL_STM));
+                            results.AddRange(sub.FindAll(X => X.DisplayIcon == VEDisplayIconType.UPDATE_OPERATION));
+                            results.AddRange(sub.FindAll(X => X.DisplayIcon == VEDisplayIconType.IMPACT_UPDATE_IF_FLOW));
+                            results.AddRange(sub.FindAll(X => X.DisplayIcon == VEDisplayIconType.IMPACT_UPDATE_STATEMENT));
                         }
                         if (attrib.IndexOf("delete", StringComparison.InvariantCultureIgnoreCase) > -1)
                         {
-                            results.AddRange(sub.FindAll(X => X.DisplayIcon == VEItemType.TS_SQL_Delete));
-                            results.AddRange(sub.FindAll(X => X.DisplayIcon == VEItemType.DELETE_OPERATION));
-                            results.AddRange(sub.FindAll(X => X.DisplayIcon == VEItemType.IMPACT_DELETE_IF_FLOW));
-                            results.AddRange(sub.FindAll(X => X.DisplayIcon == VEItemType.IMPACT_DELETE_STATEMENT));
+                            results.AddRange(sub.FindAll(X => X.DisplayIcon == VEDisplayIconType.TS_SQL_Delete));
+                            results.AddRange(sub.FindAll(X => X.DisplayIcon == VEDisplayIconType.DELETE_OPERATION));
+                            results.AddRange(sub.FindAll(X => X.DisplayIcon == VEDisplayIconType.IMPACT_DELETE_IF_FLOW));
+                            results.AddRange(sub.FindAll(X => X.DisplayIcon == VEDisplayIconType.IMPACT_DELETE_STATEMENT));
                         }
                     }
                 }

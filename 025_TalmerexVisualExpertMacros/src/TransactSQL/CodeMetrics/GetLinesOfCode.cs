@@ -256,7 +256,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.CodeMetrics
             if (veitem.Type == VEItemType.TS_File)
             {
                 content = strTmp;
-                listComments = this.GetFileComponents(conn, veitem, VEItemType.TS_Comment);
+                listComments = this.GetFileComponents(conn, veitem, VEItemType.TS_Comment, Array.Empty<VEAttributeType>());
             }
             else
             {

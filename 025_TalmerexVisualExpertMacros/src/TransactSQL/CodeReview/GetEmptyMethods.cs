@@ -90,7 +90,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.CodeReview
                     // A table node shows only its table triggers, not triggers defined at database
                     // level.
                     case VEItemType.TS_Table:
-                        result.AddRange(resUi.Where(x => (int)x.Type == (int)VEItemType.TSQL_TABLE_TRIGGER));
+                        result.AddRange(resUi.Where(x => (int)x.Type == (int)VEItemType.TS_Trigger));
                         break;
                 }
             }

@@ -80,7 +80,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.CodeReview
                     vetypeId = 7015;
                     break;
 
-                case VEItemType.TSQL_STATEMENT:
+                case VEItemType.TS_SQL:
                     vetypeId = 7014;
                     break;
             }
@@ -150,7 +150,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.CodeReview
                 query = VEMacroBase.PrepareSQLQuery(query, queryParameters);
                 IVEProgressReporterHelper.SetIncrease(this.Progress);
 
-                result = this.ExecuteQuery(conn, query);
+                result = this.ExecuteQuery(conn, query, false, Array.Empty<SqlParameter>());
             }
 
             result.SortByDescription();
@@ -207,7 +207,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.CodeReview
                     veItemTypeId = 7015;
                     break;
 
-                case VEItemType.TSQL_STATEMENT:
+                case VEItemType.TS_SQL:
                     veItemTypeId = 7014;
                     break;
             }

@@ -114,7 +114,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.CodeReview
 
                 CancelToken.ThrowIfCancellationRequested();
 
-                result = this.ExecuteQuery(conn, query);
+                result = this.ExecuteQuery(conn, query, false, Array.Empty<SqlParameter>());
                 // Rows come back unfiltered by name. This step removes the compliant ones and
                 // labels the rest.
                 ValidateFileNamingConventions(conn, result, veitem, namingParameters);
@@ -183,7 +183,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.CodeReview
             query = VEMacroBase.PrepareSQLQuery(query, parameters);
 
             CancelToken.ThrowIfCancellationRequested();
-            result = this.ExecuteQuery(conn, query);
+            result = this.ExecuteQuery(conn, query, false, Array.Empty<SqlParameter>());
             // The rule engine has already chosen the failing items, so only the descriptions are
             // filled in.
             SetDescription(conn, result, veitem, namingParameters);

@@ -93,7 +93,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.CodeReview
                 query = string.Format(query, AnalyseId, veitem.HierarchyId);
                 query = VEMacroBase.PrepareSQLQuery(query);
 
-                result = this.ExecuteQuery(conn, query);
+                result = this.ExecuteQuery(conn, query, false, Array.Empty<SqlParameter>());
             }
             return result;
         }

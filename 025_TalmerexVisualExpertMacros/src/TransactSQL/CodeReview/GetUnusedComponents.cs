@@ -63,9 +63,9 @@ public class GetUnusedComponents : VETSQLMacroBase, VEIUnusedComponentsExecution
                         VEItemType.TS_Trigger,
                         VEItemType.TS_Table,
                         VEItemType.TS_Rule,
-                        VEItemType.TS_FunctionInlined,
+                        VEItemType.TS_Function,
                         VEItemType.TS_Type,
-                        VEItemType.TS_TableExt,
+                        VEItemType.TS_Table,
                         VEItemType.Datatype,
                         VEItemType.TS_Sequence,
                         VEItemType.TS_Synonym

@@ -12,11 +12,11 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Description
     public class GetAllFiles : CommonMacroBase
     {
         public GetAllFiles()
-            : base("TS_GetAllFiles", VEMacroType.Description, [VEItemType.TS_InternalFile], null)
+            : base("TS_GetAllFiles", VEMacroType.Description, [VEItemType.TS_File], null)
         {
             Debug.Assert(!string.Equals("", Id));
             Priority = 115;
-            DefaultExecutionTypes.Add(VEItemType.TS_InternalFile);
+            DefaultExecutionTypes.Add(VEItemType.TS_File);
         }
 
         protected override System.Drawing.Bitmap InitImg()

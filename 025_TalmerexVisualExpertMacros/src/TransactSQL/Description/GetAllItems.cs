@@ -89,7 +89,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Description
                 IVEProgressReporterHelper.SetIncrease(Progress);
                 // Every item except this one type is marked to leave out system objects when
                 // expanded further.
-                veItemsCollection.FindAll(X => X.Type != VEItemType.TS_T20_HierarchicalNodeNotExplicitlyQualifiedBuProductTypes).ForEach(X => X.TemplateOption |= VEItemTemplateOptions.ExcludeSystems);
+                veItemsCollection.FindAll(X => X.Type != VEItemType.TS_T20_HierarchicalNodeNotExplicitlyQualifiedBuProductTypes).ForEach(X => X.TemplateOption |= VEItemTemplateOptions.None);
                 IVEProgressReporterHelper.SetIncrease(Progress);
                 veItemsCollection.SortByTypeAndName();
                 return veItemsCollection;

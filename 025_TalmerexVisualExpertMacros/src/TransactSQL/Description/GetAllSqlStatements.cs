@@ -119,7 +119,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Description
                 {
                     // References include columns so that a statement that only touches a column of
                     // the target can still be matched.
-                    var tables = this.GetAllVEItemsReferencingIn(conn, item, VEAttributeType.EntityId).FindAll(X => (CommonMacroBaseExt.AllTableTypes(this).ToArray().Contains(X.Type) || CommonMacroBaseExt.AllSynonymTypes(this).ToArray().Contains(X.Type)) || CommonMacroBaseExt.AllColumnTypes(this).ToArray().Contains(X.Type));
+                    var tables = this.GetAllVEItemsReferencingIn(conn, item, new[] { VEAttributeType.EntityId }).FindAll(X => (CommonMacroBaseExt.AllTableTypes(this).ToArray().Contains(X.Type) || CommonMacroBaseExt.AllSynonymTypes(this).ToArray().Contains(X.Type)) || CommonMacroBaseExt.AllColumnTypes(this).ToArray().Contains(X.Type));
                     // Statements that do not reference the target id are collected and removed
                     // after the loop, since the list cannot be changed while it is being
                     // enumerated.
@@ -186,7 +186,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Description
                     result = columnItems;
                     foreach (var item in result)
                     {
-                        tableRefs = this.GetAllVEItemsReferencingIn(conn, item, VEAttributeType.EntityId).FindAll(X => CommonMacroBaseExt.AllTableTypes(this).ToArray().Contains(X.Type) || CommonMacroBaseExt.AllSynonymTypes(this).ToArray().Contains(X.Type));
+                        tableRefs = this.GetAllVEItemsReferencingIn(conn, item, new[] { VEAttributeType.EntityId }).FindAll(X => CommonMacroBaseExt.AllTableTypes(this).ToArray().Contains(X.Type) || CommonMacroBaseExt.AllSynonymTypes(this).ToArray().Contains(X.Type));
                         if (!tableRefs.Any(x => x.HierarchyId == _parameter.TableId))
                         {
                             removedList.Add(item);
@@ -216,7 +216,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Description
 
                 foreach (var item in result)
                 {
-                    var tables = this.GetAllVEItemsReferencingIn(conn, item, VEAttributeType.EntityId).FindAll(X => CommonMacroBaseExt.AllTableTypes(this).ToArray().Contains(X.Type) || CommonMacroBaseExt.AllSynonymTypes(this).ToArray().Contains(X.Type));
+                    var tables = this.GetAllVEItemsReferencingIn(conn, item, new[] { VEAttributeType.EntityId }).FindAll(X => CommonMacroBaseExt.AllTableTypes(this).ToArray().Contains(X.Type) || CommonMacroBaseExt.AllSynonymTypes(this).ToArray().Contains(X.Type));
                     tables.ForEach(x =>
                     {
                         ((VETreeviewItem)item).Children.Add((VETreeviewItem)x);

@@ -19,10 +19,10 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Description
         public GetAllViews(string Id, VEMacroType macroType, VEItemType[] SupportedVEItems, object Parameters) : base(Id, macroType, SupportedVEItems, Parameters)
         { }
 
-        public GetAllViews() : base("TS_GetAllViews", VEMacroType.Description, new VEItemType[] { VEItemType.TSQLViewBase }, null)
+        public GetAllViews() : base("TS_GetAllViews", VEMacroType.Description, new VEItemType[] { VEItemType.TS_View }, null)
         {
             Priority = 107;
-            DefaultExecutionTypes.Add(VEItemType.TSQLViewBase);
+            DefaultExecutionTypes.Add(VEItemType.TS_View);
         }
 
         override protected Bitmap InitImg() { return Img.ve_all; }

@@ -10,7 +10,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Description
     public class GetDBTriggers : GetAllTriggers
     {
         public GetDBTriggers()
-            : base("TS_GetDBTriggers", VEMacroType.Description, new VEItemType[] { VEItemType.DatabaseServersRootNode, VEItemType.SqlServerDB }, null)
+            : base("TS_GetDBTriggers", VEMacroType.Description, new VEItemType[] { VEItemType.DatabaseServersRootNode, VEItemType.TS_Database }, null)
         {
             Priority = 111;
         }

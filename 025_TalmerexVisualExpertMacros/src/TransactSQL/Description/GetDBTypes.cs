@@ -11,7 +11,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Description
     public class GetDBTypes : GetAllTypes
     {
         public GetDBTypes()
-            : base("TS_GetDBTypes", VEMacroType.Description, new VEItemType[] { VEItemType.DatabaseServersRootNode, VEItemType.SqlServerDB }, null)
+            : base("TS_GetDBTypes", VEMacroType.Description, new VEItemType[] { VEItemType.DatabaseServersRootNode, VEItemType.TS_Database }, null)
         {
             Priority = 112;
         }

@@ -18,7 +18,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Description
     {
         FileFilterParameter _parameter = new FileFilterParameter();
 
-        public GetFilesByFilter() : base("TS_GetFilesByFilter", VEMacroType.Description, new VEItemType[] { VEItemType.TSQLVEFile }, null)
+        public GetFilesByFilter() : base("TS_GetFilesByFilter", VEMacroType.Description, new VEItemType[] { VEItemType.TS_File }, null)
         {
             Priority = 120;
             SetParam(_parameter);

@@ -19,7 +19,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Description
     {
         FunctionFilterParameter _parameter = new FunctionFilterParameter();
 
-        public GetFunctionsByFilter() : base("TS_GetFunctionsByFilter", VEMacroType.Description, new VEItemType[] { VEItemType.TSQLFunctionBase }, null)
+        public GetFunctionsByFilter() : base("TS_GetFunctionsByFilter", VEMacroType.Description, new VEItemType[] { VEItemType.TS_Function }, null)
         {
             Priority = 120;
             SetParam(_parameter);

@@ -44,7 +44,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Description
                                                     VEItemType.TS_Temporary_Table,
                                                     VEItemType.TS_Type,
                                                     VEItemType.TS_View,
-                                                    VEItemType.TS_SystemView,
+                                                    VEItemType.TS_SystemObject,
                                                     VEItemType.TS_Synonym,
                                                     VEItemType.TS_Synonym,
                                                     VEItemType.TS_Procedure,
@@ -118,9 +118,9 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Description
                     {
                         tempCollection.Add(dctrVeItemTypes[VEItemType.TS_View]);
                     }
-                    if (dctrVeItemTypes.ContainsKey(VEItemType.TS_SystemView))
+                    if (dctrVeItemTypes.ContainsKey(VEItemType.TS_SystemObject))
                     {
-                        tempCollection.Add(dctrVeItemTypes[VEItemType.TS_SystemView]);
+                        tempCollection.Add(dctrVeItemTypes[VEItemType.TS_SystemObject]);
                     }
 
                     if (0 < tempCollection.Count)

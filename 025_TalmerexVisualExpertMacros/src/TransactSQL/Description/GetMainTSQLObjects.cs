@@ -43,7 +43,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Description
                 listITem.Add(VEItemType.TS_View);
                 listITem.Add(VEItemType.TS_Synonym);
                 listITem.Add(VEItemType.VEDatabaseTrigger);
-                listITem.Add(VEItemType.VETSQLDatabaseRole);
+                listITem.Add(VEItemType.TS_Role);
                 listITem.Add(VEItemType.TS_Sequence);
 
                 // Schemas are grouped only when the macro runs on a file, since a schema cannot
@@ -101,7 +101,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Description
                 {
                     var item = veItemTypes[VEItemType.TS_Schema];
                     item.Name = "Schemas";
-                    item.Type = VEItemType.VETSQLSchema;
+                    item.Type = VEItemType.TS_Schema;
                     item.DisplayIcon = VEDisplayIconType.DefaultSchema;
                     result.Add(item);
                 }
@@ -122,7 +122,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Description
                     var item = veItemTypes[VEItemType.TS_Synonym];
                     item.Name = "Synonyms";
                     item.Type = VEItemType.VEUnknown;
-                    item.DisplayIcon = VEDisplayIconType.VeUnknown;
+                    item.DisplayIcon = VEDisplayIconType.UNKOWN;
                     result.Add(item);
                 }
                 
@@ -137,11 +137,11 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Description
                 }
 
                 //Roles
-                if (veItemTypes.ContainsKey(VEItemType.VETSQLDatabaseRole))
+                if (veItemTypes.ContainsKey(VEItemType.TS_Role))
                 {
-                    var item = veItemTypes[VEItemType.VETSQLDatabaseRole];
+                    var item = veItemTypes[VEItemType.TS_Role];
                     item.Name = "Roles";
-                    item.Type = VEItemType.VETSQLUserRole;
+                    item.Type = VEItemType.TS_Role;
                     item.DisplayIcon = VEDisplayIconType.TSQLUserRole;
                     result.Add(item);
                 }

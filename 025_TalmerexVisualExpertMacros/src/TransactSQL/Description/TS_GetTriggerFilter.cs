@@ -28,7 +28,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Description
         /// Constructor.
         /// </summary>
         public GetTriggerFilter() :
-            base("TS_GetTriggerFilter", VEMacroType.Description, new VEItemType[] { VEItemType.Sql2000Trigger }, null)
+            base("TS_GetTriggerFilter", VEMacroType.Description, new VEItemType[] { VEItemType.TS_Trigger }, null)
         {
             Priority = 120;
             // Register the parameter object first so Parameters is populated for the read-back
@@ -55,7 +55,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Description
             // Stop before any querying if the user has already cancelled.
             CancelToken.ThrowIfCancellationRequested();
 
-            var veitems = this.GetAllVEItemListByType(conn, veitem, VEItemType.Sql2000Table);
+            var veitems = this.GetAllVEItemListByType(conn, veitem, VEItemType.TS_Table);
             // A null or empty name filter keeps every item returned by the lookup.
             if (!string.IsNullOrEmpty(_parameter.FilterObjectName))
             {

@@ -31,7 +31,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.ImpactAnalysis
         /// </summary>
         public override bool CanSupportedVeItem(VEItemUI veItem)
         {
-            if (veItem.Type == VEItemTypeTSQL.Root && veItem.Level == 1)
+            if (veItem.Type == VEItemType.Root && veItem.Level == 1)
                 return false;
             return base.CanSupportedVeItem(veItem) && (!(veItem is NumberRefVEItemType));
         }

@@ -24,7 +24,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.ImpactAnalysis
 
         public override bool CanSupportedVeItem(VEItemUI veItem)
         {
-            if (veItem.Type == VEItemTypeTSQL.Root && veItem.Level == 1)
+            if (veItem.Type == VEItemType.Root && veItem.Level == 1)
                 return false;
             return base.CanSupportedVeItem(veItem) && (!(veItem is NumberRefVEItemType));
         }

@@ -70,7 +70,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.ImpactAnalysis
                     var list = result.FindAll(X => (int) X.Type == 7006 || (int) X.Type == 6007 || (int) X.Type == 1308 || (int) X.Type == 300);
                     foreach (var veItemUI in list)
                     {
-                        var list1 = this.GetVEItemsByDestination(cnx, veItemUI, VELinkType.SqlSelect, VEAttributeType.SqlCode).FindAll(X => (int) X.Type == 7015);
+                        var list1 = this.GetVEItemsByDestination(cnx, veItemUI, VELinkType.SqlSelect, new[] { VEAttributeType.SqlCode }).FindAll(X => (int) X.Type == 7015);
                         foreach (var item in list1)
                         {
                             var name = item.GetAttribute(VEAttributeType.SqlCode);
@@ -266,7 +266,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.ImpactAnalysis
                 // calls returned.
                 out1.ForEach(X =>
                 {
-                    X.TemplateOption = VEItemTemplateOptions.Focus;
+                    X.TemplateOption = VEItemTemplateOptions.None;
                     X.LinkType = LinkInfo.Impact;
                     X.VeItemMacroOrigin = X.HierarchyId;
                     X.DisplaySourceCodeView = veitem.HierarchyId;

@@ -20,7 +20,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.ImpactAnalysis
         private TSSchemaObjectDependencyMatrixParam _parameter = new TSSchemaObjectDependencyMatrixParam();
 
         public GetSchemaObjectDependencyMatrix()
-            : base("TS_GetSchemaObjectDependencyMatrix", VEMacroType.ImpactAnalysis, new[] { Schema }, null)
+            : base("TS_GetSchemaObjectDependencyMatrix", VEMacroType.ImpactAnalysis, new[] { VEItemType.TS_Schema }, null)
         {
             IsContextMenu = true;
 

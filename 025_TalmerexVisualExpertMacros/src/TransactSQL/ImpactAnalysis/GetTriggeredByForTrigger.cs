@@ -15,11 +15,11 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.ImpactAnalysis
     public class GetTriggeredByForTrigger : CommonMacroBase
     {
         public GetTriggeredByForTrigger(): base("TS_GetTriggeredByForTrigger",
-    VEMacroType.ImpactAnalysis,new []{TriggerType}, null)
+    VEMacroType.ImpactAnalysis,new []{VEItemType.TS_Trigger}, null)
         {
             Priority = 221;
             TotalStepDefault = 3;
-            DefaultExecutionTypes.Add(TriggerType);
+            DefaultExecutionTypes.Add(VEItemType.TS_Trigger);
             IsLimitedMacro = true;
         }
 

@@ -14,7 +14,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.ImpactAnalysis
     public class GetViewDependencies: CommonMacroBase
     {
         public GetViewDependencies(): base("TS_GetViewDependencies",
-            VEMacroType.ImpactAnalysis, new[]{TableView}, null)
+            VEMacroType.ImpactAnalysis, new[]{VEItemType.TS_View}, null)
         {
             Priority = 260;
             IsLimitedMacro = true;
@@ -40,7 +40,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.ImpactAnalysis
                 dependenciesItems = this.GetVEItemsBySource(connection, veitem, VEItemOrderByStrategy.ByVeItemType_Id);
                 // Only items typed TableView are kept, so every other dependency is dropped.
                 // Removing items does not change the order of the rest.
-                dependenciesItems.RemoveAll(X=>X.Type != TableView);
+                dependenciesItems.RemoveAll(X=>X.Type != VEItemType.TS_View);
                 dependenciesItems.ForEach(X =>
                 {
                     // Each result is tagged as a caller, and its source view points at the

@@ -19,7 +19,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Performance
 {
     public class GetExecutionPlan : CommonMacroBase, VEIExecutionPlanExecution
     {
-        public GetExecutionPlan() : base("TS_GetExecutionPlan", VEMacroType.ostgGetExecutionPlan, new VEItemType[] { VEItemType.veitTsName }, null)
+        public GetExecutionPlan() : base("TS_GetExecutionPlan", VEMacroType.Performance, new VEItemType[] { VEItemType.veitTsName }, null)
         {
             this.Priority = 340;
             // Marks this macro as limited. The base class decides what that restricts.
@@ -353,7 +353,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Performance
             {
                 // Only variable and table-variable declarations are fetched, along with their
                 // variable_type attribute, which AddDeclarations writes out as the declared type.
-                List<VEItemUI> children = this.GetChildren(conn, parent, new VEItemType[2] { VEItemType.veitTsDeclareVariableName, VEItemType.veitTsTableVariableName }, new VEAttributeType[1] { VEAttributeType.variable_type }, VEItemOrderByStrategy.orderByStartIndex);
+                List<VEItemUI> children = this.GetChildren(conn, parent, new VEItemType[2] { VEItemType.veitTsDeclareVariableName, VEItemType.veitTsTableVariableName }, new VEAttributeType[1] { VEAttributeType.variable_type }, VEItemOrderByStrategy.ByStartIndex);
                 foreach (VEItemUI child in children)
                 {
                     int num = -1;
@@ -1033,11 +1033,11 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Performance
             }
             else if (item.Name.ToLowerInvariant().Contains("assign"))
             {
-                item.DisplayIcon = VEDisplayIconType.vediExecutionPlanAssign;
+                item.DisplayIcon = VEDisplayIconType.ExecutionPlanAssign;
             }
             else if (item.Name.ToLowerInvariant().Contains("merge join"))
             {
-                item.DisplayIcon = VEDisplayIconType.veposjMergeJoin;
+                item.DisplayIcon = VEDisplayIconType.ExecutionPlanMergeJoin;
             }
             else if (item.Name.ToLowerInvariant().Contains("merge"))
             {
@@ -1045,23 +1045,23 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Performance
             }
             else if (item.Name.ToLowerInvariant().Contains("hash match"))
             {
-                item.DisplayIcon = VEDisplayIconType.veposjHashJoin;
+                item.DisplayIcon = VEDisplayIconType.ExecutionPlanHashJoin;
             }
             else if (item.Name.ToLowerInvariant().Contains("left outer join"))
             {
-                item.DisplayIcon = VEDisplayIconType.veExecutionPlanLeftJoin;
+                item.DisplayIcon = VEDisplayIconType.ExecutionPlanLeftOuterJoin;
             }
             else if (item.Name.ToLowerInvariant().Contains("right outer join"))
             {
-                item.DisplayIcon = VEDisplayIconType.veExecutionPlanRightJoin;
+                item.DisplayIcon = VEDisplayIconType.ExecutionPlanRightOuterJoin;
             }
             else if (item.Name.ToLowerInvariant().Contains("full outer join"))
             {
-                item.DisplayIcon = VEDisplayIconType.veExecutionPlanFullJoin;
+                item.DisplayIcon = VEDisplayIconType.ExecutionPlanFullOuterJoin;
             }
             else if (item.Name.ToLowerInvariant().Contains("inner join"))
             {
-                item.DisplayIcon = VEDisplayIconType.veExecutionPlanInnerJoin;
+                item.DisplayIcon = VEDisplayIconType.ExecutionPlanInnerJoin;
             }
             else if (item.Name.ToLowerInvariant().Contains("clustered index seek"))
             {
@@ -1069,43 +1069,43 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Performance
             }
             else if (item.Name.ToLowerInvariant().Contains("clustered index scan"))
             {
-                item.DisplayIcon = VEDisplayIconType.veclusteredIndexScan;
+                item.DisplayIcon = VEDisplayIconType.ExecutionPlanClusteredIndexScan;
             }
             else if (item.Name.ToLowerInvariant().Contains("key lookup"))
             {
-                item.DisplayIcon = VEDisplayIconType.vediKeyLookup;
+                item.DisplayIcon = VEDisplayIconType.ExecutionPlanKeyLookup;
             }
             else if (item.Name.ToLowerInvariant().Contains("index seek"))
             {
-                item.DisplayIcon = VEDisplayIconType.vediExecutionPlanIndexSeek;
+                item.DisplayIcon = VEDisplayIconType.ExecutionPlanIndexSeek;
             }
             else if (item.Name.ToLowerInvariant().Contains("index scan"))
             {
-                item.DisplayIcon = VEDisplayIconType.indexScan;
+                item.DisplayIcon = VEDisplayIconType.ExecutionPlanIndexScan;
             }
             else if (item.Name.ToLowerInvariant().Contains("rid lookup"))
             {
-                item.DisplayIcon = VEDisplayIconType.vediExecutionRIDLookup;
+                item.DisplayIcon = VEDisplayIconType.ExecutionPlanRidLookup;
             }
             else if (item.Name.ToLowerInvariant().Contains("distinct sort"))
             {
-                item.DisplayIcon = VEDisplayIconType.veExecutionPlanDistinctSort;
+                item.DisplayIcon = VEDisplayIconType.ExecutionPlanDistinctSort;
             }
             else if (item.Name.ToLowerInvariant().Contains("sort"))
             {
-                item.DisplayIcon = VEDisplayIconType.veExecutionPlanSortIcon;
+                item.DisplayIcon = VEDisplayIconType.ExecutionPlanSort;
             }
             else if (item.Name.ToLowerInvariant().Contains("compute scalar"))
             {
-                item.DisplayIcon = VEDisplayIconType.veExecutionPlanComputeScalar;
+                item.DisplayIcon = VEDisplayIconType.ExecutionPlanComputeScalar;
             }
             else if (item.Name.ToLowerInvariant().Contains("filter"))
             {
-                item.DisplayIcon = VEDisplayIconType.veExecutionPlanFIlter;
+                item.DisplayIcon = VEDisplayIconType.ExecutionPlanFilter;
             }
             else if (item.Name.ToLowerInvariant().Contains("top"))
             {
-                item.DisplayIcon = VEDisplayIconType.vediExecutionPlanTop;
+                item.DisplayIcon = VEDisplayIconType.ExecutionPlanTop;
             }
             else if (item.Name.ToLowerInvariant().Contains("udx"))
             {
@@ -1113,7 +1113,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Performance
             }
             else if (item.Name.ToLowerInvariant().Contains("stream aggregate"))
             {
-                item.DisplayIcon = VEDisplayIconType.vediExecutionPlanStreamAggregate;
+                item.DisplayIcon = VEDisplayIconType.ExecutionPlanStreamAggregate;
             }
             else if (item.Name.ToLowerInvariant().Contains("table-valued function"))
             {
@@ -1121,7 +1121,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Performance
             }
             else if (item.Name.ToLowerInvariant().Contains("table scan"))
             {
-                item.DisplayIcon = VEDisplayIconType.vediExecutionPlanTableScan;
+                item.DisplayIcon = VEDisplayIconType.ExecutionPlanTableScan;
             }
             else if (item.Name.ToLowerInvariant().Contains("assert"))
             {

@@ -51,7 +51,7 @@ public class GetTSQLObjectHierarchy : VETSQLMacroBase
 
         CancelToken.ThrowIfCancellationRequested();
         // Only the first match is used if several rows qualify.
-        systemobjectItem = this.ExecuteQuery(conn, query).FirstOrDefault();
+        systemobjectItem = this.ExecuteQuery(conn, query, false, Array.Empty<SqlParameter>()).FirstOrDefault();
 
 
         // An empty list means the analysis holds no such entry.

@@ -5,6 +5,19 @@ namespace Talmerex.VisualExpert.Engine.API.Common
     /// </summary>
     public enum ItemNodeType
     {
-        Macro, Normal, Performance, Diagram, NoResult, NoResultBuyProduct, LimitedResult, LimitedResultForTrial, LimitedKey, TrimmedResult, NoPerformanceData, LoadMoreResult, NotCompatibleVersion, AINoCreditAvailable
+        Macro, Normal, Performance, Diagram, NoResult, NoResultBuyProduct, LimitedResult, LimitedResultForTrial, LimitedKey, TrimmedResult, NoPerformanceData, LoadMoreResult, NotCompatibleVersion, AINoCreditAvailable,
+        // Kinds named by the macros (025) with no member of that meaning.
+        ExecutionTimeOccurence = 14,
+        GetImpactsType = 15,
+        Group = 16,
+        Integer = 17,
+        MacroResult = 18,
+        Parent = 19,
+        ProgressBar = 20,
+        Result_TreeList = 21,
+        Specific = 22,
+        StaticFilter = 23,
+        TreeViewItem = 24,
+        Value = 25
     }
 }

@@ -1155,6 +1155,19 @@ namespace Talmerex.VisualExpert.ParserManagerV2.Resolvers
         private void AddItemToStore(SqlServerParserGlobalData data, VESqlServerItem virtualItemForColumnLink)
         {
             VESqlServerItem parentItem;
+            VESqlServerItem existingItem;
+            // The item may already stand as the placeholder parent of one of its columns resolved
+            // before it (a column key met before its table key): its links go to that item.
+            if (data.GlobalDeclarations.TryGetValue(virtualItemForColumnLink.ParserId, out existingItem) && existingItem != virtualItemForColumnLink)
+            {
+                foreach (VESqlServerLink link in virtualItemForColumnLink.Links)
+                {
+                    link.Destination = existingItem;
+                    link.TypeOfLink = GetLinkType(link.Source, existingItem);
+                    existingItem.Links.Add(link);
+                }
+                return;
+            }
             if (!data.GlobalDeclarations.TryGetValue(virtualItemForColumnLink.ParentId, out parentItem))
             {
                 parentItem = CreateVirtualItemForNonDefaults(virtualItemForColumnLink.ParentId, data);

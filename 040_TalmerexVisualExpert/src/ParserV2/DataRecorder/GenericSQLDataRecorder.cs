@@ -188,7 +188,8 @@ namespace Talmerex.VisualExpert.ParserV2.DataRecorder
         }
 
         /// <summary>
-        /// Collects the DML statement items
+        /// Collects the DML statement items that have an hierarchy Id (as the T-SQL and PL/SQL
+        /// recorders; the statements of a SQL file get theirs in the merged recording)
         /// </summary>
         /// <param name="allItems"></param>
         /// <param name="items"></param>
@@ -196,6 +197,8 @@ namespace Talmerex.VisualExpert.ParserV2.DataRecorder
         {
             foreach (var item in items.Values)
             {
+                if (string.IsNullOrEmpty(item.HierarchyId))
+                    continue;
                 if (!IsDMLStatementItem(item))    
                     continue;
 

@@ -15,10 +15,6 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 
     public partial class GenericSQLParser
     {
-        // Name prefix and counter of the statement items, as TransactSQLParser names its SQL items.
-        private const string StatementItemNamePrefix = "SQL_";
-        private int statementItemCounter;
-
         // Statement items opened by CreateStatementItem and not yet closed, innermost last.
         private readonly List<VEParserItemBase> containers = new List<VEParserItemBase>();
 
@@ -30,6 +26,8 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
         public GenericSQLParser(ITokenStream input, RecognizerSharedState state)
             : base(input, state)
         {
+            // a token no alternative of a decision starts with is a NoViableAltException (see TrialPrediction.cs)
+            this.TrialPredictor.NoAlternativeWithoutProgress = true;
         }
 
         /// <summary>
@@ -39,6 +37,19 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
         public GenericSQLParser(ITokenStream input, IVEProvider engine)
             : base(input, new RecognizerSharedState(), engine)
         {
+            this.TrialPredictor.NoAlternativeWithoutProgress = true;
+        }
+
+        // The generated overrides every ANTLR parser has (TransactSQLParser.cs, SQLQueryGrammarParser.cs):
+        // error reporting and recovery (Parser.GetMissingSymbol, GetErrorMessage) read the token names.
+        public override string[] TokenNames
+        {
+            get { return GenericSQLParser.tokenNames; }
+        }
+
+        public override string GrammarFileName
+        {
+            get { return "GenericSQL.g"; }
         }
 
         /// <summary>
@@ -71,32 +82,64 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 
         /// <summary>
         /// Opens a statement item of <paramref name="type"/> starting at <paramref name="start"/>
-        /// as a child of the current container; it is the container of what follows until
-        /// RemoveLastContainer closes it. <paramref name="previous"/> is the token before the
-        /// statement; the item starts on the later of the two.
+        /// as a child of the current container (a statement at top level goes under the default
+        /// source item); it is the container of what follows until RemoveLastContainer closes it.
+        /// As PlSqlItemsManager.CreatePLSQLStatmentItem does for PL/SQL, the item is named after its
+        /// kind, numbered per parent and kind ("parent|Select#2", the counters of MyApplication
+        /// that a literal's SQLItemsID presets) and declared in MyApplication.Declarations, where
+        /// GenericSQLDataRecorder finds the DML statement items it records.
+        /// <paramref name="previous"/> is the token before the statement; the item starts on
+        /// <paramref name="start"/>, else on it.
         /// </summary>
         private VEParserItemBase CreateStatementItem(IToken start, IToken previous, VEItemType type)
         {
             VEParserItemBase parent = GetContainer();
             IToken first = start ?? previous;
-            this.statementItemCounter++;
-            string name = StatementItemNamePrefix + this.statementItemCounter;
-            var item = new VESqlServerItem
+            string name = GetStatementItemName(type);
+            int itemId = MyApplication.GetSqlItemIdByItem(parent.ParserId, type);
+            string parserId = parent.ParserId + "|" + name + "#" + itemId;
+            VESqlServerItem item;
+            if (!MyApplication.Declarations.TryGetValue(parserId, out item))
             {
-                Name = name,
-                ParserId = parent.ParserId + "|" + name,
-                SourceCodeExtractedId = this.SourceCodeId,
-                StartIndex = first != null ? first.StartIndex : 0,
-                EndIndex = first != null ? first.StopIndex : 0,
-                LineNumber = first != null ? first.Line : 0,
-                CharPositionInLine = first != null ? first.CharPositionInLine : 0,
-                Children = new Dictionary<string, VEParserItemBase>(StringComparer.OrdinalIgnoreCase),
-                Links = new List<VEParserLinkBase>(),
-                Type = type,
-            };
+                item = new VESqlServerItem
+                {
+                    Name = name,
+                    ParserId = parserId,
+                    ParentId = parent.ParserId,
+                    Parent = parent as VESqlServerItem,
+                    FullName = parent.Name + "." + name,
+                    SourceCodeExtractedId = this.SourceCodeId,
+                    Children = new Dictionary<string, VEParserItemBase>(StringComparer.OrdinalIgnoreCase),
+                    Links = new List<VEParserLinkBase>(),
+                    Type = type,
+                };
+                MyApplication.Declarations.Add(parserId, item);
+            }
+            item.StartIndex = first != null ? first.StartIndex : 0;
+            item.EndIndex = first != null ? first.StopIndex : 0;
+            item.LineNumber = first != null ? first.Line : 0;
+            item.CharPositionInLine = first != null ? first.CharPositionInLine : 0;
             parent.Children[item.ParserId] = item;
             this.containers.Add(item);
             return item;
+        }
+
+        // Item name of a statement kind, as PlSqlItemsManager.GetPLSQLStatementName names them.
+        private static string GetStatementItemName(VEItemType type)
+        {
+            switch (type)
+            {
+                case VEItemType.SQL_Select:
+                    return "Select";
+                case VEItemType.SQL_Insert:
+                    return "Insert";
+                case VEItemType.SQL_Update:
+                    return "Update";
+                case VEItemType.SQL_Delete:
+                    return "Delete";
+                default:
+                    return "SQL";
+            }
         }
 
         /// <summary>

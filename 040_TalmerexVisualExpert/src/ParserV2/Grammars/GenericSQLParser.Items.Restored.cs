@@ -105,7 +105,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
             {
                 tableSource.AliasName = CleanName(alias.Text(input));
             }
-            tableSource.GenerateLinks(GetDefaultSourceItem(), this.SourceCodeId, MyApplication.Application.Name, MyApplication.DefaultQualifiedName);
+            tableSource.GenerateLinks(GetDefaultSourceItem(), this.SourceCodeId, MyApplication.Application.ParserId, MyApplication.DefaultQualifiedName);
             return tableSource;
         }
     }

@@ -112,6 +112,13 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
         [GrammarRule("if_statement")]
         private ExpressionDetails if_statement()
         {
+            if (state.backtracking > 0 && input.LA(1) != IF)
+            {
+                // Not an IF statement at all: the trial of this alternative fails outright (out of this
+                // rule's recovery), so that sqlStmt's CallExpOnIfStatementFailure (an IF that is an
+                // expression after all) does not make any expression statement parse as this alternative.
+                throw new MismatchedTokenException(IF, input);
+            }
             EnterRule("if_statement", 3);
             ExpressionDetails expDetails = new ExpressionDetails();
             try

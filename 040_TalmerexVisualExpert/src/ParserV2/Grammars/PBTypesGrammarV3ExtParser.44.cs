@@ -194,7 +194,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars {
                 paramLink.EndIndex = parameter.EndIndex;
                 paramLink.LineNumber = parameter.LineNumber;
                 paramLink.CharPositionInLine = parameter.CharPositionInLine;
-                paramLink.TypeOfLink = VELinkType.PBDWDBArgument;
+                paramLink.TypeOfLink = VELinkType.PBReference;
                 paramLink.DestinationType = VEItemType.PBVariable;
                 StoreIntermediateReferences(paramLink);
             }
@@ -366,7 +366,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars {
                 VEParserItemBase container = GetContainer();
                 VEDependantLink orig = VEDependantLink.New(container, superToken, input);
                 orig.LinkID = orig.Name;
-                orig.TypeOfLink = VELinkType.PBDWDBArgument;
+                orig.TypeOfLink = VELinkType.PBReference;
                 localList.Add(orig);
 
                 VEDependantLink origLast = localList.Last();
@@ -479,7 +479,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars {
                         link.EndIndex = hostVariable.StopIndex;
                         link.LineNumber = hostVariable.Line;
                         link.CharPositionInLine = hostVariable.CharPositionInLine;
-                        link.TypeOfLink = VELinkType.PBDWDBArgument;
+                        link.TypeOfLink = VELinkType.PBReference;
                         StoreIntermediateReferences(link);
                     }
                 }
@@ -606,7 +606,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars {
             else
                 dependantLink = VEDependantLink.New(container, superLocalToken, input);
             localList.Add(dependantLink);
-            dependantLink.TypeOfLink = VELinkType.PBDWDBArgument;
+            dependantLink.TypeOfLink = VELinkType.PBReference;
             dependantLink.LinkID = dependantLink.Name;
             string depLinkName = dependantLink.Name.ToLower();
             bool handled = false;
@@ -621,7 +621,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars {
                     VEPowerBuilderItem s = FindThisTarget(dependantLink);
                     if (s == null) s = dependantLink.Source as VEPowerBuilderObjectItem;
                     dependantLink.Destination = s;
-                    dependantLink.TypeOfLink = VELinkType.PBDWDBArgument;
+                    dependantLink.TypeOfLink = VELinkType.PBReference;
                     dependantLink.LinkID = string.Empty;
                     dependantLink.IsResolved = true;
                     AddItemLink(s, dependantLink);
@@ -635,7 +635,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars {
             VEDependantLink dependantLink = null;
             VEParserItemBase container = GetContainer();
             dependantLink = VEDependantLink.New(container, dataType, input);
-            dependantLink.TypeOfLink = VELinkType.PBDWDBArgument;
+            dependantLink.TypeOfLink = VELinkType.PBReference;
             localList.Add(dependantLink);
             dependantLink.LinkID = dependantLink.Name;
             string depLinkName = dependantLink.Name.ToLower();
@@ -644,7 +644,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars {
                     VEPowerBuilderItem s = FindThisTarget(dependantLink);
                     if (s == null) s = dependantLink.Source as VEPowerBuilderObjectItem;
                     dependantLink.Destination = s;
-                    dependantLink.TypeOfLink = VELinkType.PBDWDBArgument;
+                    dependantLink.TypeOfLink = VELinkType.PBReference;
                     dependantLink.LinkID = string.Empty;
                     dependantLink.IsResolved = true;
                     AddItemLink(s, dependantLink);

@@ -22,7 +22,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 			
             localList.Add(link);
 			link.LinkID = link.Name;
-			link.TypeOfLink = VELinkType.pbAccord;
+			link.TypeOfLink = VELinkType.PBReference;
 			// Here "global" is a qualifier and not a target. It only marks the link, and such
 			// links are not stored as intermediate references.
 			switch (link.Name.ToLower())
@@ -39,7 +39,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
                     if(item == null)
                         item = link.Source as VEPowerBuilderObjectItem;
                     link.Destination = item;
-					link.TypeOfLink = VELinkType.pbAccord;
+					link.TypeOfLink = VELinkType.PBReference;
 					// A resolved "this" link has an empty LinkID, so it is not grouped with
 					// name-based references.
 					link.LinkID = string.Empty;
@@ -60,13 +60,13 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 			link = VEDependantLink.New(containerItem, dataType, this.input);
 			
             localList.Add(link);
-			link.TypeOfLink = VELinkType.pbAccord;
+			link.TypeOfLink = VELinkType.PBReference;
 			link.LinkID = link.Name;
 			if (tokenEventAlternative2 != null)
 			{
 				// Link to an Event redefinition
 				link.TypeOfLink = VELinkType.PBEvent;
-				// Event and function alternatives replace the pbAccord type set just before.
+				// Event and function alternatives replace the PBReference type set just before.
 				FillExceptions(link);
 			}
 			else if (tokenFunctionAlternative2 != null)
@@ -83,7 +83,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
                     if (item == null)
                         item = link.Source as VEPowerBuilderObjectItem;
                     link.Destination = item;
-			        link.TypeOfLink = VELinkType.pbAccord;
+			        link.TypeOfLink = VELinkType.PBReference;
 				    link.LinkID = string.Empty;
 				    link.IsResolved = true;
                     AddItemLink(item, link);
@@ -121,7 +121,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 			if (tokenEvent != null)
 				link.TypeOfLink = VELinkType.PBEvent;
 			else
-				link.TypeOfLink = VELinkType.pbAccord;
+				link.TypeOfLink = VELinkType.PBReference;
 
 			if (link.TypeOfLink == VELinkType.PBEvent)
 			{

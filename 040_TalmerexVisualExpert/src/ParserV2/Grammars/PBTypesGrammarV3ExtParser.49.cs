@@ -520,7 +520,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
         {
             if (parameterLink == null)
                 return;
-            parameterLink.DestinationType = VEItemType.Variable;
+            parameterLink.DestinationType = VEItemType.PBVariable;
             if (procedureParameterReturnValue.NamedParameter != null)
                 parameterLink.NamedParameter = procedureParameterReturnValue.NamedParameter.Text(input);
             procedureParameterReturnValue.ParameterLink = parameterLink;
@@ -529,7 +529,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
         {
             if (parameterLink == null)
                 return;
-            parameterLink.DestinationType = VEItemType.Variable;
+            parameterLink.DestinationType = VEItemType.PBVariable;
             if (procedureParameterReturnValue.NamedParameter != null)
                 parameterLink.NamedParameter = procedureParameterReturnValue.NamedParameter.Text(input);
             procedureParameterReturnValue.ParameterLink = parameterLink;
@@ -618,7 +618,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
                 data.Append(param.NamedParameter.Text(input));
                 data.Append("=");
             }
-            if (param.ParameterLink.DestinationType == VEItemType.Variable && param.ParameterLink.TypeOfLink != VELinkType.Virtual)
+            if (param.ParameterLink.DestinationType == VEItemType.PBVariable && param.ParameterLink.TypeOfLink != VELinkType.Virtual)
                 data.Append(":");
             string paramName = PowerBuilderParserGlobalData.GetDependantLinkFullName(param.ParameterLink);
             data.Append(paramName);
@@ -745,8 +745,8 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
                 links.Add(l);
             }
             // When the name has only one part, First and Last are the same link.
-            links.First().DestinationType = VEItemType.Variable;
-            links.Last().DestinationType = VEItemType.Variable;
+            links.First().DestinationType = VEItemType.PBVariable;
+            links.Last().DestinationType = VEItemType.PBVariable;
         }
 
         private bool IsNotCommaOrSemiToken(IToken token)

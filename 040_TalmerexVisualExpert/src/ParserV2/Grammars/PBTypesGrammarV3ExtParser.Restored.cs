@@ -56,9 +56,9 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
             return false;
         }
 
-        private int PredictByTrial(DFA dfa, int decision, int altCount)
+        private int PredictByTrial(DFA dfa, int decision, int altCount, System.Func<int, bool> notAt = null)
         {
-            int alt = this.TrialPredictor.Predict(decision, this.input, altCount);
+            int alt = this.TrialPredictor.Predict(decision, this.input, altCount, notAt);
             if (alt <= 0)
             {
                 if (this.state.backtracking > 0) { this.state.failed = true; return -1; }
@@ -87,10 +87,14 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
                 this.decisionNumber = 28;
             }
 
-            // body_rule: 13 alternatives
+            // body_rule: 13 alternatives. Alternative 2, preprocessor_if_statement, starts with #IF;
+            // elsewhere it skips any text up to the next #END IF (or the end), so a trial would
+            // find it parses anywhere: it is taken at #IF and not tried elsewhere.
             public override int Predict(IIntStream input)
             {
-                return ((PBTypesGrammarV3ExtParser)this.recognizer).PredictByTrial(this, 28, 13);
+                if (input.LA(1) == HashIF)
+                    return 2;
+                return ((PBTypesGrammarV3ExtParser)this.recognizer).PredictByTrial(this, 28, 13, alt => alt == 2);
             }
         }
 

@@ -17,6 +17,12 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
         /// <summary>column_definition_AND_virtual_column_definition_Combined passes this as its rule index.</summary>
         private const int RULE_COLUMN_DEFINITION_AND_VIRTUAL_COLUMN_DEFINITION_COMBINED = 3210;
 
+        /// <summary>The names of the token types, which error reporting and recovery read (Parser.GetMissingSymbol, GetErrorMessage).</summary>
+        public override string[] TokenNames
+        {
+            get { return PLSQLALLV1Parser.tokenNames; }
+        }
+
         /// <summary>While true, expression leaves a following SOLIDUS to its caller (see LeaveRule_expression).</summary>
         private bool skipSolidus;
 
@@ -164,7 +170,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
         {
             "avg", "corr", "lag", "lead", "max", "median", "min", "ntile", "ratio_to_report", "row_number", "sum",
             "variance", "stddev", "stddev_pop", "stddev_samp", "var_pop", "var_samp", "covar_pop", "covar_samp",
-            "first_value", "last_value", "nth_value", "count"
+            "nth_value"
         };
 
         private static readonly HashSet<string> usingClauseFunctions = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
@@ -184,7 +190,11 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
             return functionName != null && predictionFunctions.Contains(functionName);
         }
 
-        /// <summary>Aggregate/analytic functions that take an OVER clause (the REGR_ family included).</summary>
+        /// <summary>
+        /// Aggregate/analytic functions that take an OVER clause (the REGR_ family included); COUNT,
+        /// FIRST_VALUE and LAST_VALUE are not among them: standard_function tests this first and
+        /// gives those their own alternatives after it.
+        /// </summary>
         private bool enablesOverClause(string functionName)
         {
             return functionName != null && (overClauseFunctions.Contains(functionName)
@@ -280,10 +290,63 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
             this.skippedStatementStart = input.LT(1);
         }
 
-        /// <summary>Consumes the rest of a skipped statement, up to its semicolon (left for sql_script).</summary>
+        /// <summary>
+        /// Consumes the rest of a skipped statement, up to where it ends as a SQL*Plus script reads
+        /// it: a statement that creates a PL/SQL unit holds semicolons in its code and ends at the
+        /// SOLIDUS alone on its line that follows it (or the end of input); any other statement ends
+        /// at its semicolon. The terminator is left for sql_script.
+        /// </summary>
         private void ConsumeUntilSemi()
         {
-            ConsumeUntilTokenOrEOFFound(SEMICOLON);
+            if (!SkippedStatementCreatesPlSqlUnit())
+            {
+                ConsumeUntilTokenOrEOFFound(SEMICOLON);
+                return;
+            }
+            while (input.LA(1) != TokenTypes.EndOfFile && !IsScriptTerminator())
+            {
+                input.Consume();
+            }
+        }
+
+        /// <summary>Words that may stand between CREATE and the kind of object it creates.</summary>
+        private static readonly HashSet<string> createModifierWords = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
+        {
+            "or", "replace", "editionable", "noneditionable", "force", "noforce", "and", "resolve", "compile"
+        };
+
+        /// <summary>Kinds of object whose CREATE holds PL/SQL code (SQL*Plus ends them with a SOLIDUS line).</summary>
+        private static readonly HashSet<string> plSqlUnitWords = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
+        {
+            "function", "procedure", "package", "trigger", "type", "library", "java"
+        };
+
+        private bool SkippedStatementCreatesPlSqlUnit()
+        {
+            IToken start = this.skippedStatementStart;
+            if (start == null || !"create".Equals(start.Text, StringComparison.OrdinalIgnoreCase))
+                return false;
+            // only CREATE is read yet: the kind of object is the next word after the modifiers
+            for (int k = 1; ; k++)
+            {
+                IToken token = input.LT(k);
+                if (token == null || token.Type == TokenTypes.EndOfFile)
+                    return false;
+                if (!createModifierWords.Contains(token.Text ?? ""))
+                    return plSqlUnitWords.Contains(token.Text ?? "");
+            }
+        }
+
+        /// <summary>Whether the next token is a SOLIDUS alone on its line (the end of a PL/SQL unit in a script).</summary>
+        private bool IsScriptTerminator()
+        {
+            IToken slash = input.LT(1);
+            if (slash == null || slash.Type != SOLIDUS)
+                return false;
+            IToken previous = input.LT(-1);
+            IToken next = input.LT(2);
+            return (previous == null || previous.Line < slash.Line)
+                && (next == null || next.Type == TokenTypes.EndOfFile || next.Line > slash.Line);
         }
 
         /// <summary>Consumes tokens up to (not including) the first one of the given type, or end of input.</summary>

@@ -357,7 +357,9 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
         // data_manipulation_language_statements : merge_statement | lock_table_statement | select_statement
         //     | update_statement | delete_statement | insert_statement | explain_statement ;
         // Each statement runs in its own SQL link scope; UPDATE, DELETE, INSERT and MERGE get a
-        // statement item, as explain_statement does for the statement it explains.
+        // statement item, as explain_statement does for the statement it explains. Only unit_statement
+        // calls it, outside any container: the default schema is then its scope (the schema-scope
+        // helpers "IfCurrentScopeIsNull" that nothing else calls), so the statement item has a parent.
         [GrammarRule("data_manipulation_language_statements")]
         private void data_manipulation_language_statements()
         {
@@ -369,6 +371,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
             PLSQLALLV1Parser.merge_statement_return merge_statement5 = default(PLSQLALLV1Parser.merge_statement_return);
             PLSQLALLV1Parser.lock_table_statement_return lock_table_statement6 = default(PLSQLALLV1Parser.lock_table_statement_return);
             VESqlServerItem statementItem = null;
+            bool schemaScopeOpened = false;
             try
             {
                 int alt1 = 0;
@@ -408,6 +411,8 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 
                 if (state.backtracking == 0)
                 {
+                    schemaScopeOpened = MyApplication.ScopeManager.GetCurrentScope() == null;
+                    OpenScopeForDefaultSchemaIfCurrentScopeIsNull();
                     OpenSqlLinkScope();
                     if (alt1 == 4)
                         statementItem = CreateSQLStatementItemAndOpenScope(VEItemType.PL_SQL_Update);
@@ -499,6 +504,10 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
             }
             finally
             {
+                if (schemaScopeOpened)
+                {
+                    CloseScopeIfCurrentScopeIfDefaultSchema();
+                }
                 LeaveRule("data_manipulation_language_statements", 704);
             }
         }

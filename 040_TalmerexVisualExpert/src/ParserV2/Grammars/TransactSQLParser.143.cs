@@ -234,7 +234,7 @@ using Talmerex.VisualExpert.ParserV2.Grammars;
 
             SetDataTypeAttribute(source, link.Name);
         }
-        else if (source.Type == VEItemType.TS_Variable)
+        else if (source.Type == VEItemType.TS_Parameter)
         {
             var currentVeParserItemBase = source as VESqlServerItem;
             if (currentVeParserItemBase != null && currentVeParserItemBase.Parent != null)

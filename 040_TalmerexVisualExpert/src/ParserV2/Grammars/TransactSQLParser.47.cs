@@ -73,7 +73,7 @@ public partial class TransactSQLParser : Talmerex.VisualExpert.ParserV2.Grammars
 							        // The item is created straight after the name so that
 							        // SetTriggerTypeAttribute and SetTriggerEventAttribute,
 							        // further down, already have it to write to.
-							        trigger = CreateSqlServerItem(trigger_name3991, VEItemType.Trigger);
+							        trigger = CreateSqlServerItem(trigger_name3991, VEItemType.TS_Trigger);
 									
 			}
 			PushFollow(Follow._on_key_in_create_trigger_statement12010);

@@ -82,7 +82,7 @@ public partial class TransactSQLParser : BaseParser
     	    	  	    			      // any column is read, with the TABLE item type.
     	    	  	    			      // CloseItemScope at the end of this rule is the matching
     	    	  	    			      // closing step.
-    	    	  	    			      VEParserItemBase tableItem = CreateTableOrView(a, Talmerex.VisualExpert.Common.Model.VEItemType.Table);
+    	    	  	    			      VEParserItemBase tableItem = CreateTableOrView(a, Talmerex.VisualExpert.Common.Model.VEItemType.TS_Table);
     	    	  	    			
     	    	}
     	    	DebugLocation(4152, 9);

@@ -16,6 +16,10 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
         public TransactSQLParser(ITokenStream input, IVEProvider engine)
             : base(input, new RecognizerSharedState(), engine)
         {
+            // the lost DFAs were greedy: a statement whose first tokens fit is entered (and its
+            // error reported there) rather than the loop around it left (TrialPrediction.cs)
+            this.TrialPredictor.PreferFurtherFailedAlternative = true;
+            this.TrialPredictor.LastAlternativeWhenTrialsStopShort = true;
         }
 
         /// <summary>

@@ -132,6 +132,34 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
         private readonly Func<string, bool> invokeRule;
         private readonly Func<RecognizerSharedState> getState;
 
+        /// <summary>
+        /// When set, a decision at which no alternative parses and none gets past the current
+        /// token predicts nothing (0): the parser then raises NoViableAltException there, as a
+        /// DFA does for a token no alternative starts with, instead of entering an alternative
+        /// whose first match would be "recovered" by inserting the missing token without
+        /// consuming anything (which can recurse without end, e.g. exp at a FROM).
+        /// </summary>
+        public bool NoAlternativeWithoutProgress { get; set; }
+
+        /// <summary>
+        /// When set, an alternative tried before the first one that parses, which failed only
+        /// after getting further than that parse ends, is predicted instead: as a lookahead DFA
+        /// (greedy) enters the alternative its next tokens start rather than leave a loop or skip
+        /// an optional part, so that the real pass reports the error inside it (e.g. a bad
+        /// statement in a procedure body, instead of an empty body). Not at the end of the input,
+        /// where a failed trial may "get further" only by consuming EOF again.
+        /// </summary>
+        public bool PreferFurtherFailedAlternative { get; set; }
+
+        /// <summary>
+        /// When set, a decision whose trials all stop short of the current token (the real pass
+        /// got here by recovering from an error earlier in the same rule, which a trial from the
+        /// rule's start cannot do) predicts its last alternative: the exit of a loop or the skip
+        /// of an optional part, so that the rule goes on to what follows instead of entering
+        /// alternatives at every token left after the error.
+        /// </summary>
+        public bool LastAlternativeWhenTrialsStopShort { get; set; }
+
         /// <param name="invokeRule">runs the named rule method from the current token (false when the name is unknown)</param>
         public ParserTrialPredictor(Func<string, bool> invokeRule, Func<RecognizerSharedState> getState)
         {
@@ -160,6 +188,16 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
         /// </summary>
         public int Predict(int decision, ITokenStream input, int altCount)
         {
+            return this.Predict(decision, input, altCount, null);
+        }
+
+        /// <summary>
+        /// As <see cref="Predict(int, ITokenStream, int)"/>, not trying the alternatives for which
+        /// <paramref name="notAt"/> is true at the current token (an alternative whose rule
+        /// accepts any text, so that a trial cannot tell whether it starts here).
+        /// </summary>
+        public int Predict(int decision, ITokenStream input, int altCount, Func<int, bool> notAt)
+        {
             int index = input.Index;
             int f;
             if (this.forced.TryGetValue((decision, index), out f))
@@ -179,14 +217,20 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
             }
 
             int best = 0;
+            int bestReached = -1;
             int furthest = -1;
             int furthestAlt = 1;
             for (int alt = 1; alt <= altCount && best == 0; alt++)
             {
+                if (notAt != null && notAt(alt))
+                {
+                    continue;
+                }
                 int reached;
                 if (this.TryAlternative(frame, decision, index, input, alt, out reached))
                 {
                     best = alt;
+                    bestReached = reached;
                 }
                 else if (reached > furthest)
                 {
@@ -194,7 +238,15 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
                     furthestAlt = alt;
                 }
             }
-            int result = best != 0 ? best : furthestAlt;
+            int result = best != 0 ? best : (this.NoAlternativeWithoutProgress && furthest <= index ? 0 : furthestAlt);
+            if (best != 0 && this.PreferFurtherFailedAlternative && furthest > bestReached && input.LA(1) != TokenTypes.EndOfFile)
+            {
+                result = furthestAlt;
+            }
+            if (this.LastAlternativeWhenTrialsStopShort && furthest < index && bestReached < index)
+            {
+                result = altCount;
+            }
             this.memo[key] = result;
             return result;
         }

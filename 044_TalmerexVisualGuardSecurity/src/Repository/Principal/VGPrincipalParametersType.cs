@@ -118,6 +118,13 @@ namespace Talmerex.VisualGuard.Security.Repository.Principal
         /// <summary>
         /// This parameter indicates the value of the Operator, if it's AND or OR.
         /// </summary>
-        Operator = 21
+        Operator = 21,
+
+        // file repository (006): application and profile-attribute matches it does not search
+        MatchingApplications = 22,
+
+        MatchingAttributes = 23,
+
+        MatchingAttributeNames = 24
     }
 }

@@ -4,6 +4,9 @@ using Talmerex.VisualGuard.Security.Authentication;
 using Talmerex.VisualGuard.Security.AuthenticationModule;
 using Talmerex.VisualGuard.Security.Common;
 using Talmerex.VisualGuard.Security.CraftSystem;
+using Talmerex.VisualGuard.Security.IdentityModule;
+using Talmerex.VisualGuard.Security.MFA.Policy;
+using Talmerex.VisualGuard.Security.Module;
 using Talmerex.VisualGuard.Security.Role;
 
 namespace Talmerex.VisualGuard.Security.Repository.RepositoryData
@@ -47,11 +50,50 @@ namespace Talmerex.VisualGuard.Security.Repository.RepositoryData
             if (progressReporter != null)
                 progressReporter.Secondary.SetIncrease("Creating the VisualGuard console...");
 
+            // The repository information (name, store, authentication modes, default password
+            // policy, licence serial) is the first item of a new repository.
+            if (TryGetRepository() == null)
+            {
+                VGRepositoryInfo repository = new VGRepositoryInfo(repositoryName,
+                    new VGRepositoryStoreInfo(Connection.GetRepositoryStoreInformation()), authenticationModes);
+                Connection.CreateRepository(repository);
+            }
+
+            // The repository-wide MFA policy, read at every authentication (default: MFA off).
+            if (Connection.GetMFAPolicy(VGCommonHelper.VGMFARepositoryPolicyId) == null)
+                Connection.SetMFAPolicy(VGMFAPolicyRepositoryInformation.GetDefault());
+
             if (TryGetApplication(VGApplicationInformation.VisualGuardConsoleId) == null)
             {
                 VGApplicationInformation console = new VGApplicationInformation(ConsoleApplicationName,
                     "Administration of the repository " + repositoryName, true, VGApplicationType.Console, VGApplicationInformation.VisualGuardConsoleId);
                 Connection.CreateApplication(console);
+                // As for every new application (VGCraftController.CreateApplication).
+                Connection.SetMFAPolicy(new VGMFAPolicyApplicationInformation(console.Id));
+            }
+
+            // The built-in identity modules (user name, MFA, database, Windows, ...) are
+            // recorded in the repository, where the identity module manager finds their records.
+            foreach (VGModuleBase module in _controller.Runtime.ModuleManager.GetAllModulesType(VGModuleType.Identity))
+            {
+                VGIdentityModule identityModule = module as VGIdentityModule;
+                if (identityModule == null || TryGetModule(module.ModuleName) != null)
+                    continue;
+                VGModuleInformation information = new VGModuleInformation();
+                information.Id = module.Id;
+                information.Name = module.ModuleName;
+                information.Version = module.Version;
+                information.Description = module.Description;
+                information.ModuleType = module.ModuleType;
+                information.ModuleTarget = module.GetType().FullName;
+                information.IsInternalModule = true;
+                information.IsEnable = true;
+                information.IsBuiltIn = true;
+                information.IsDeletable = false;
+                information.RequiredAuthenticationMode = identityModule.RequiredAuthenticationMode;
+                information.TimeStamp = _controller.GetNow();
+                information.LastModification = information.TimeStamp;
+                Connection.CreateModule(information);
             }
 
             if (TryGetRole(MasterAdministratorRoleId.RoleId) == null)
@@ -79,6 +121,16 @@ namespace Talmerex.VisualGuard.Security.Repository.RepositoryData
                 throw VGTrace.TraceException(new InvalidOperationException("The VisualGuard console is not created: no Master Administrator role."));
 
             VGPrincipalInformation principal = new VGPrincipalInformation(namePassword.Name, new VGIRoleInformation[] { masterRole }, now);
+            // The name is stored as the user-name claim (what the principal serialises), as
+            // VGMembershipInstance.CreateUser sets it.
+            principal.Name = namePassword.Name;
+            // The user name and id claims, as VGMembershipInstance.CreateUser sets them: the stored
+            // name is the user-name claim's (VGPrincipalInformation.GetObjectData).
+            principal.Claims.SetClaim(new IdentityModule.IdentityInformationOptions.VGIdentityUserNameClaim());
+            principal.Claims.SetClaim(new IdentityModule.IdentityInformationOptions.VGIdentityIdClaim());
+            principal.Claims.SetUserId(principal.RepositoryId);
+            principal.Claims.SetUserName(namePassword.Name);
+            principal.Name = namePassword.Name;
             Connection.CreatePrincipal(principal);
             Connection.CreateCredential(new VGCredentialInformation(namePassword.Name, namePassword.Password, now));
         }
@@ -120,6 +172,33 @@ namespace Talmerex.VisualGuard.Security.Repository.RepositoryData
             if (progressReporter != null)
                 progressReporter.Secondary.SetIncrease("Checking FIPS compliance...");
             _controller.Cache.ClearAllCache();
+        }
+
+        private VGIRepositoryInformation TryGetRepository()
+        {
+            try
+            {
+                return Connection.GetRepositoryInformation();
+            }
+            catch (Exception ex)
+            {
+                VGTrace.WriteVerbose("Repository information not found (" + ex.Message + ")", "VGRepositoryDataManager", "TryGetRepository");
+                return null;
+            }
+        }
+
+        private VGModuleInformation TryGetModule(string name)
+        {
+            try
+            {
+                VGCraftList<VGModuleInformation> modules = Connection.GetAllModules(0, int.MaxValue, false);
+                return modules.Find(m => string.Equals(m.Name, name, StringComparison.OrdinalIgnoreCase));
+            }
+            catch (Exception ex)
+            {
+                VGTrace.WriteVerbose("Module not found: " + name + " (" + ex.Message + ")", "VGRepositoryDataManager", "TryGetModule");
+                return null;
+            }
         }
 
         private VGIApplicationInformation TryGetApplication(Guid id)

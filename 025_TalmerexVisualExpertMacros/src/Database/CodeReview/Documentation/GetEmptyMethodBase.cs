@@ -57,7 +57,7 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeReview.Documentation
                 this.CancelToken.ThrowIfCancellationRequested();
 
                 //Remove empty blocks
-                targetVeItems.RemoveAll(x => x.Type == VEItemType.EmptyKeyword || x.Type == VEItemType.Block || x.Type == VEItemType.ExecutableCellBlock);
+                targetVeItems.RemoveAll(x => x.Type == VEItemType.EmptyKeyword || x.Type == VEItemType.PlsqlBlock || x.Type == VEItemType.ExecutableCellBlock);
 
                 // Iterates over a copy because items are removed from targetVeItems inside the
                 // loop.
@@ -66,7 +66,7 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeReview.Documentation
                 {
                     var parents = this.GetAllParents(connection, targetVeItem);
                     // Targets inside a block or empty keyword count as empty content.
-                    if (parents.Any(x => x.Type == VEItemType.Block || x.Type == VEItemType.EmptyKeyword))
+                    if (parents.Any(x => x.Type == VEItemType.PlsqlBlock || x.Type == VEItemType.EmptyKeyword))
                     {
                         targetVeItems.Remove(targetVeItem);
                     }

@@ -98,7 +98,7 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeReview.Documentation
                         }
                     }
                     
-                    if (objectValue.Type == VEItemType.TSQLDatabaseTriggers)
+                    if (objectValue.Type == VEItemType.TS_Trigger)
                     {
                         bool DDLTrigger = false;
                         // The trigger code attribute is cut down to its event part. With a newline
@@ -145,31 +145,31 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeReview.Documentation
                                                                     .FindAll(X => X.Type == VEItemType.TS_Table
                                                                                 || X.Type == VEItemType.TS_View
                                                                                 || X.Type == VEItemType.TS_Function
-                                                                                || X.Type == VEItemType.TSQLDatabaseTabularFunction);
+                                                                                || X.Type == VEItemType.TS_Function);
                                 // Event words are matched anywhere in the reduced text, so a
                                 // trigger for several events collects matches for each one. An
                                 // empty event text matches none of them and keeps the trigger
                                 // listed.
                                 if (ddlTriggerEvent.IndexOf("insert", StringComparison.InvariantCultureIgnoreCase) > -1)
                                 {
-                                    BugTypes.AddRange(objectValuesTable.FindAll(X => X.DisplayIcon == DisplayIconType.TSQLTriggerInsertColumnReference));
-                                    BugTypes.AddRange(objectValuesTable.FindAll(X => X.DisplayIcon == DisplayIconType.TSQLStmntInsert));
-                                    BugTypes.AddRange(objectValuesTable.FindAll(X => X.DisplayIcon == DisplayIconType.TSQLTriggerInsertOutputColumnReference));
-                                    BugTypes.AddRange(objectValuesTable.FindAll(X => X.DisplayIcon == DisplayIconType.TSQLFunctionInsertOperationReferenceOut));
+                                    BugTypes.AddRange(objectValuesTable.FindAll(X => X.DisplayIcon == VEDisplayIconType.TSQLTriggerInsertColumnReference));
+                                    BugTypes.AddRange(objectValuesTable.FindAll(X => X.DisplayIcon == VEDisplayIconType.TS_SQL_Insert));
+                                    BugTypes.AddRange(objectValuesTable.FindAll(X => X.DisplayIcon == VEDisplayIconType.TSQLTriggerInsertOutputColumnReference));
+                                    BugTypes.AddRange(objectValuesTable.FindAll(X => X.DisplayIcon == VEDisplayIconType.TSQLFunctionInsertOperationReferenceOut));
                                 }
                                 if (ddlTriggerEvent.IndexOf("update", StringComparison.InvariantCultureIgnoreCase) > -1)
                                 {
-                                    BugTypes.AddRange(objectValuesTable.FindAll(X => X.DisplayIcon == DisplayIconType.TSQLTriggerUpdateColumnReference));
-                                    BugTypes.AddRange(objectValuesTable.FindAll(X => X.DisplayIcon == DisplayIconType.TSQLStmntUpdate));
-                                    BugTypes.AddRange(objectValuesTable.FindAll(X => X.DisplayIcon == DisplayIconType.TSQLTriggerUpdateOutputColumnReference));
-                                    BugTypes.AddRange(objectValuesTable.FindAll(X => X.DisplayIcon == DisplayIconType.TSQLFunctionUpdateOperationReferenceOut));
+                                    BugTypes.AddRange(objectValuesTable.FindAll(X => X.DisplayIcon == VEDisplayIconType.TSQLTriggerUpdateColumnReference));
+                                    BugTypes.AddRange(objectValuesTable.FindAll(X => X.DisplayIcon == VEDisplayIconType.TS_SQL_Update));
+                                    BugTypes.AddRange(objectValuesTable.FindAll(X => X.DisplayIcon == VEDisplayIconType.TSQLTriggerUpdateOutputColumnReference));
+                                    BugTypes.AddRange(objectValuesTable.FindAll(X => X.DisplayIcon == VEDisplayIconType.TSQLFunctionUpdateOperationReferenceOut));
                                 }
                                 if (ddlTriggerEvent.IndexOf("delete", StringComparison.InvariantCultureIgnoreCase) > -1)
                                 {
-                                    BugTypes.AddRange(objectValuesTable.FindAll(X => X.DisplayIcon == DisplayIconType.TSQLTriggerDeleteColumnReference));
-                                    BugTypes.AddRange(objectValuesTable.FindAll(X => X.DisplayIcon == DisplayIconType.TSQLStmntDelete));
-                                    BugTypes.AddRange(objectValuesTable.FindAll(X => X.DisplayIcon == DisplayIconType.TSQLTriggerDeleteOutputColumnReference));
-                                    BugTypes.AddRange(objectValuesTable.FindAll(X => X.DisplayIcon == DisplayIconType.TSQLFunctionDeleteOperationReferenceOut));
+                                    BugTypes.AddRange(objectValuesTable.FindAll(X => X.DisplayIcon == VEDisplayIconType.TSQLTriggerDeleteColumnReference));
+                                    BugTypes.AddRange(objectValuesTable.FindAll(X => X.DisplayIcon == VEDisplayIconType.TS_SQL_Delete));
+                                    BugTypes.AddRange(objectValuesTable.FindAll(X => X.DisplayIcon == VEDisplayIconType.TSQLTriggerDeleteOutputColumnReference));
+                                    BugTypes.AddRange(objectValuesTable.FindAll(X => X.DisplayIcon == VEDisplayIconType.TSQLFunctionDeleteOperationReferenceOut));
                                 }
 
                             }
@@ -217,22 +217,22 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeReview.Documentation
                                                             || X.Type == VEItemType.TS_Function);
                             if (ddlTriggerEvent.IndexOf("insert", StringComparison.InvariantCultureIgnoreCase) > -1)
                             {
-                                objectValuesTable.AddRange(objectValues.FindAll(X => X.DisplayIcon == DisplayIconType.TSQLStmntInsert));
-                                objectValuesTable.AddRange(objectValues.FindAll(X => X.DisplayIcon == DisplayIconType.TSQLTriggerInsertOutputColumnReference));
-                                objectValuesTable.AddRange(objectValues.FindAll(X => X.DisplayIcon == DisplayIconType.TSQLTriggerInsertColumnReference));
+                                objectValuesTable.AddRange(objectValues.FindAll(X => X.DisplayIcon == VEDisplayIconType.TS_SQL_Insert));
+                                objectValuesTable.AddRange(objectValues.FindAll(X => X.DisplayIcon == VEDisplayIconType.TSQLTriggerInsertOutputColumnReference));
+                                objectValuesTable.AddRange(objectValues.FindAll(X => X.DisplayIcon == VEDisplayIconType.TSQLTriggerInsertColumnReference));
                             }
                             if (ddlTriggerEvent.IndexOf("update", StringComparison.InvariantCultureIgnoreCase) > -1)
                             {
-                                objectValuesTable.AddRange(objectValues.FindAll(X => X.DisplayIcon == DisplayIconType.TSQLStmntUpdate));
-                                objectValuesTable.AddRange(objectValues.FindAll(X => X.DisplayIcon == DisplayIconType.TSQLTriggerUpdateOutputColumnReference));
-                                objectValuesTable.AddRange(objectValues.FindAll(X => X.DisplayIcon == DisplayIconType.TSQLTriggerUpdateColumnReference));
+                                objectValuesTable.AddRange(objectValues.FindAll(X => X.DisplayIcon == VEDisplayIconType.TS_SQL_Update));
+                                objectValuesTable.AddRange(objectValues.FindAll(X => X.DisplayIcon == VEDisplayIconType.TSQLTriggerUpdateOutputColumnReference));
+                                objectValuesTable.AddRange(objectValues.FindAll(X => X.DisplayIcon == VEDisplayIconType.TSQLTriggerUpdateColumnReference));
 
                             }
                             if (ddlTriggerEvent.IndexOf("delete", StringComparison.InvariantCultureIgnoreCase) > -1)
                             {
-                                objectValuesTable.AddRange(objectValues.FindAll(X => X.DisplayIcon == DisplayIconType.TSQLStmntDelete));
-                                objectValuesTable.AddRange(objectValues.FindAll(X => X.DisplayIcon == DisplayIconType.TSQLTriggerDeleteOutputColumnReference));
-                                objectValuesTable.AddRange(objectValues.FindAll(X => X.DisplayIcon == DisplayIconType.TSQLTriggerDeleteColumnReference));
+                                objectValuesTable.AddRange(objectValues.FindAll(X => X.DisplayIcon == VEDisplayIconType.TS_SQL_Delete));
+                                objectValuesTable.AddRange(objectValues.FindAll(X => X.DisplayIcon == VEDisplayIconType.TSQLTriggerDeleteOutputColumnReference));
+                                objectValuesTable.AddRange(objectValues.FindAll(X => X.DisplayIcon == VEDisplayIconType.TSQLTriggerDeleteColumnReference));
                             }
                         }
 						if (objectValuesTable.Count > 0)

@@ -48,7 +48,7 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeReview.Documentation
 			{
 				// Only these two type ids are spliced into the IN clause. Other type kinds are
 				// never reported.
-				var types = string.Join(",", Array.ConvertAll(new VEItemType[] { VEItemType.TSQLTypeUser, VEItemType.TSQLXmlSchemaCollection }, x => (int)x));
+				var types = string.Join(",", Array.ConvertAll(new VEItemType[] { VEItemType.TS_Type, VEItemType.TSQLXmlSchemaCollection }, x => (int)x));
 				queryTable =
 							@"SELECT ve.Id.ToString() as IdString, ve.Id, ve.Name,ve.Description, ve.SourceCodeExtracted_Id, ve.LineNumber, 
                                 ve.StartIndex, ve.EndIndex, ve.VeItemType_Id, ve.CharPositionInLine, ve.DatabaseId,

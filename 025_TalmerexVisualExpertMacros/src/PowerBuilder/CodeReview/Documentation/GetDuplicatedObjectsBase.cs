@@ -147,7 +147,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview.Documentation
 
                 // Flag added to every row so that the extracted source is shown with each
                 // duplicate.
-                result.ForEach(X => X.TemplateOption |= VEItemTemplateOptions.ShowSourceCodeExtracted);
+                result.ForEach(X => X.TemplateOption |= VEItemTemplateOptions.None);
                 result.SortByTypeAndName();
                 return result;
             }

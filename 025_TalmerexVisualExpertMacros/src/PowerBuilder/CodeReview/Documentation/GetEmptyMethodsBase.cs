@@ -126,7 +126,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview.Documentation
 
                         // A method counts as empty only if its children are arguments, variables
                         // or external functions.
-                        if (lNoMethodSharingCode && (subChildren.Count == 0 || subChildren.All(x => (x.Type == VEItemType.PBArgument || x.Type == VEItemType.PBVariable) || x.DisplayIcon == VEDisplayIconType.ExternalFunction)))
+                        if (lNoMethodSharingCode && (subChildren.Count == 0 || subChildren.All(x => (x.Type == VEItemType.PBParameter || x.Type == VEItemType.PBVariable) || x.DisplayIcon == VEDisplayIconType.ExternalFunction)))
                         {
                             result.Add(item);
                         }
@@ -206,7 +206,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview.Documentation
                         // Same rule as the parallel branch: with source text, up to one
                         // destination; without it, none.
                         lNoMethodSharingCode = ((hasDocumentation && subItems.Count <= 1) || (!hasDocumentation && subItems.Count == 0));
-                        if (lNoMethodSharingCode && (subChildren.Count == 0 || subChildren.All(x => (x.Type == VEItemType.PBArgument || x.Type == VEItemType.PBVariable) || x.DisplayIcon == VEDisplayIconType.ExternalFunction)))
+                        if (lNoMethodSharingCode && (subChildren.Count == 0 || subChildren.All(x => (x.Type == VEItemType.PBParameter || x.Type == VEItemType.PBVariable) || x.DisplayIcon == VEDisplayIconType.ExternalFunction)))
                         {
                             result.Add(item);
                         }

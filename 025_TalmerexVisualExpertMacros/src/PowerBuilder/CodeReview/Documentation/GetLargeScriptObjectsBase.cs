@@ -104,7 +104,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview.Documentation
                 // Left empty for other scopes, so {1} adds no filter and the whole analysis is
                 // searched.
                 string hierarchyFilter = string.Empty;
-                if (veitem.Type == VEItemType.Application || veitem.Type == VEItemType.apl_pb_library)
+                if (veitem.Type == VEItemType.Application || veitem.Type == VEItemType.PBPbl)
                 {
                     // Restricts the scripts to those below the selected application or library.
                     hierarchyFilter = string.Format(" AND VeItemScripts.Id.IsDescendantOf('{0}') = 1", veitem.HierarchyId);

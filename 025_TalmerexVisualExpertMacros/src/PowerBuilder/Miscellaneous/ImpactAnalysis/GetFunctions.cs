@@ -72,7 +72,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Miscellaneous.ImpactAnalysis
 
                 result.ForEach(X =>
                 {
-                    X.TemplateOption |= VEItemTemplateOptions.ShowAllChildren;
+                    X.TemplateOption |= VEItemTemplateOptions.None;
 
                     Microsoft.SqlServer.Types.SqlHierarchyId id = X.GetSqlHierarchyId();
                     // The source view shows the function's direct parent in the hierarchy, not the

@@ -13,4 +13,6 @@ public enum VERuleType
     Vulnerability,
     SecurityWarning,
     Metric,
+    // Kinds named by the macros (025) with no member of that meaning.
+    General = 5
 }

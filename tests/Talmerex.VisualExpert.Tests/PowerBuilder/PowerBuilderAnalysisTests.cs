@@ -1,0 +1,227 @@
+using Talmerex.VisualExpert.Common;
+using Talmerex.VisualExpert.Common.Model;
+using Talmerex.VisualExpert.Common.Model.DB;
+using Talmerex.VisualExpert.Common.Parser;
+using Talmerex.VisualExpert.Common.PowerBuilder;
+using Talmerex.VisualExpert.ParserManagerV2;
+using Talmerex.VisualExpert.ParserV2;
+using Talmerex.VisualExpert.ParserV2.ItemRecorder;
+using Talmerex.VisualExpert.ParserV2.Model;
+using Xunit;
+
+namespace Talmerex.VisualExpert.Tests.PowerBuilder
+{
+    /// <summary>
+    /// Exported PowerBuilder objects analysed the way the engine's Step_2 runs them: Parser.Analyze →
+    /// CommonParser → PowerBuilderParser (PBTypesGrammarV3Ext for scripts, DataWindow + DWSQL through
+    /// PBDWMainApplication for .srd), then the PowerBuilder resolver records items and links.
+    /// </summary>
+    public class PowerBuilderAnalysisTests
+    {
+        private sealed class Sources : ISourceCodeProvider
+        {
+            public readonly Dictionary<int, string> Texts = new Dictionary<int, string>();
+            public string GetSourceCode(VESourceCodeParserLocation location) { return Texts[location.SourceCodeExtractedId]; }
+        }
+
+        private sealed class Progress : IVEProgressInformationReporter
+        {
+            public IVEProgress Primary { get; } = new VEProgressInfo();
+            public IVEProgress Secondary { get; } = new VEProgressInfo();
+            public List<VEProgressInformation> Infos { get; } = new List<VEProgressInformation>();
+            public string ProjectName => "test";
+            public bool IsAnalyse => true;
+            public void AddInfo(VEProgressInformation info) { Infos.Add(info); }
+        }
+
+        private static readonly Lazy<Dictionary<string, VEPowerBuilderSystemType>> SystemTypes = new(() =>
+        {
+            using (var manager = new VEParserManagerV2(new NoDatabaseProvider()))
+                return (Dictionary<string, VEPowerBuilderSystemType>)manager.GetRootBuiltInType(VELanguage.PowerBuilder, new Version(11, 5));
+        });
+
+        /// <summary>Exported objects of one library (name, PB type, source), analysed as one PowerBuilder application.</summary>
+        internal static RecordingProvider Analyse(params (string name, PBTypeReader type, string text)[] objects)
+        {
+            var provider = new RecordingProvider();
+            var sources = new Sources();
+            var root = new VEPowerBuilderObjectItem { Name = "Root", ParserId = "ROOT", HierarchyId = "/", Type = VEItemType.RootFile };
+            var app = new VEPowerBuilderObjectItem { Name = "app", ParserId = "APP", HierarchyId = "/1/", Type = VEItemType.Application };
+            var virtualNode = new VEPowerBuilderObjectItem { Name = "Virtual Items", ParserId = "APP|VirtualItems", HierarchyId = "/1/0/", Type = VEItemType.None };
+            var servers = new VESqlServerItem { Name = "Servers", ParserId = "Servers_1", HierarchyId = "/2/", Type = VEItemType.DatabaseServerRootNode };
+            var serverVirtual = new VESqlServerItem { Name = "Server Virtual Items", ParserId = "Servers_1|VirtualItems", HierarchyId = "/2/0/", Type = VEItemType.None };
+            var sqlFiles = new VESqlServerItem { Name = "Sql Server Files", ParserId = "Servers_1|SQLFiles", HierarchyId = "/2/1/", Type = VEItemType.None };
+            var pbl = new VEPowerBuilderObjectItem { Name = "lib", ParserId = "APP|lib", HierarchyId = "/1/1/", Type = VEItemType.PBRootPBL };
+            root.Children.Add(app.ParserId, app);
+            app.Children.Add(virtualNode.ParserId, virtualNode);
+            app.Children.Add(pbl.ParserId, pbl);
+            servers.Children.Add(serverVirtual.ParserId, serverVirtual);
+            servers.Children.Add(sqlFiles.ParserId, sqlFiles);
+
+            var pb = new PowerBuilderSetup
+            {
+                SystemTypes = SystemTypes.Value,
+                ApplicationRootBase = app,
+                VirtualItemRootNode = virtualNode,
+                SystemTypesRootNode = new VEPowerBuilderObjectItem { Name = "PowerBuilder System Objects", ParserId = "PBL_BUILTIN_TYPE", HierarchyId = "/3/", Type = VEItemType.PBSystemType },
+                Applications = new List<string> { app.ParserId },
+            };
+            var sql = new SqlServerSetup { Server = "<No Server>", Database = "<No Database>", Scheme = "<No Schema>", ServerRootNode = servers, VirtualRootNode = serverVirtual, FileSqlRoot = sqlFiles, Applications = new List<string>() };
+            var oracle = new OracleSetup { Server = "<No Server>", Database = "<No Database>", Scheme = "<No Schema>", ServerRootNode = servers, VirtualRootNode = serverVirtual, FileSqlRoot = sqlFiles, Applications = new List<string>() };
+            string folder = Path.Combine(Path.GetTempPath(), "pb-analysis-" + Guid.NewGuid().ToString("N"));
+            // As the engine's Step_1: the PowerBuilder and generic SQL (the database language of the
+            // embedded SQL) system types under their root nodes.
+            VEPowerBuilderItemExtensions.GenerateSystemTypeHierarchyId(SystemTypes.Value["powerobject"], pb.SystemTypesRootNode.HierarchyId, 0);
+            var gsqlRoot = new VEGSQLSystemType { Type = VEItemType.GenericSQLSystemObject, Name = "Generic SQL System Objects", SourceCodeExtractedId = -1, ParserId = "GSQL_BUILTIN_TYPE", HierarchyId = "/5/" };
+            Dictionary<string, VEGSQLSystemType> gsqlTypes;
+            using (var manager = new VEParserManagerV2(provider))
+                gsqlTypes = (Dictionary<string, VEGSQLSystemType>)manager.GetRootBuiltInType(VELanguage.GenericSQL, new Version(1, 0));
+            gsqlRoot.Children.Add(gsqlTypes["GSQLobject"].ParserId, gsqlTypes["GSQLobject"]);
+            VEPowerBuilderItemExtensions.GenerateHierarchyId(gsqlTypes["GSQLobject"], gsqlRoot.HierarchyId, 0);
+            var common = new CommonSetup { AnalysisCommonDataDirectory = folder, AppId = 1, GenericSQLSystemTypes = gsqlTypes, GenericSQLSystemTypesRootNode = gsqlRoot };
+            var setup = new AnalyzeSetup(root, new List<VELanguage> { VELanguage.PowerBuilder }, TaskManagers.Sequential,
+                new CSharpSetup(), sql, pb, oracle, common, sources, new Progress());
+            setup.DLLRootNode = new VEPowerBuilderObjectItem { Name = "DLL Items", ParserId = "DLLItems", HierarchyId = "/4/", Type = VEItemType.RootDll };
+            setup.ExceptionInfo = new ExceptionSetup { Exceptions = new List<VEException>() };
+
+            var locations = new List<VESourceCodeParserLocation>();
+            int id = 1;
+            foreach (var (name, type, text) in objects)
+            {
+                sources.Texts[id] = text;
+                var metadata = new Dictionary<VEAttributeType, object>
+                {
+                    { VEAttributeType.PB_ComponentName, name },
+                    { VEAttributeType.PB_Type, type },
+                    { VEAttributeType.PowerBuilderLibraryName, "lib" },
+                };
+                var parserType = type == PBTypeReader.e_PbType_DATAWINDOW ? VEParserType.PowerBuilderDataWindow : VEParserType.PowerBuilderScript;
+                locations.Add(new VESourceCodeParserLocation(VELanguage.PowerBuilder, id, parserType, metadata) { RootFileNodeBase = pbl });
+                id++;
+            }
+            try
+            {
+                new ParserManagerV2.Parser(provider).Analyze(locations, setup);
+            }
+            finally
+            {
+                if (Directory.Exists(folder))
+                    Directory.Delete(folder, true);
+            }
+            return provider;
+        }
+
+        internal const string Window =
+            "$PBExportHeader$w_main.srw\n" +
+            "forward\nglobal type w_main from window\nend type\ntype cb_ok from commandbutton within w_main\nend type\nend forward\n\n" +
+            "global type w_main from window\ninteger width = 1200\nstring title = \"Main\"\ncb_ok cb_ok\nend type\nglobal w_main w_main\n\n" +
+            "type variables\nstring is_name\nlong il_count = 0\nn_cst_util inv_util\nend variables\n\n" +
+            "forward prototypes\npublic function integer wf_compute (integer ai_value)\nend prototypes\n\n" +
+            "public function integer wf_compute (integer ai_value);integer li_result\n" +
+            "li_result = ai_value * 2\n" +
+            "SELECT count(*) INTO :il_count FROM employee WHERE emp_id = :ai_value;\n" +
+            "return li_result\nend function\n\n" +
+            "on w_main.create\nthis.cb_ok=create cb_ok\nthis.Control[]={this.cb_ok}\nend on\n\n" +
+            "on w_main.destroy\ndestroy(this.cb_ok)\nend on\n\n" +
+            "event open;wf_compute(3)\ninv_util.of_log(\"opened\")\nend event\n\n" +
+            "type cb_ok from commandbutton within w_main\ninteger x = 10\nstring text = \"OK\"\nend type\n\n" +
+            "event clicked;parent.wf_compute(il_count)\nend event\n";
+
+        internal const string Util =
+            "$PBExportHeader$n_cst_util.sru\n" +
+            "forward\nglobal type n_cst_util from nonvisualobject\nend type\nend forward\n\n" +
+            "global type n_cst_util from nonvisualobject\nend type\nglobal n_cst_util n_cst_util\n\n" +
+            "forward prototypes\npublic subroutine of_log (string as_msg)\nend prototypes\n\n" +
+            "public subroutine of_log (string as_msg);INSERT INTO audit_log (msg) VALUES (:as_msg);\nend subroutine\n";
+
+        internal const string DataWindow =
+            "$PBExportHeader$d_employee.srd\n" +
+            "release 12.5;\n" +
+            "datawindow(units=0 timer_interval=0 color=1073741824 processing=0 )\n" +
+            "header(height=80 color=\"536870912\" )\n" +
+            "detail(height=92 color=\"536870912\" )\n" +
+            "table(column=(type=long updatewhereclause=yes key=yes name=emp_id dbname=\"employee.emp_id\" )\n" +
+            " column=(type=char(40) updatewhereclause=yes name=emp_name dbname=\"employee.emp_name\" )\n" +
+            " retrieve=\"PBSELECT( VERSION(400) TABLE(NAME=~\"employee~\" ) COLUMN(NAME=~\"employee.emp_id~\") COLUMN(NAME=~\"employee.emp_name~\")" +
+            "WHERE(    EXP1 =~\"employee.dept_id~\"   OP =~\"=~\"    EXP2 =~\":al_dept~\" ) ) ARG(NAME = ~\"al_dept~\" TYPE = number) \" " +
+            "update=\"employee\" updatewhere=1 updatekeyinplace=no arguments=((\"al_dept\", number)) )\n" +
+            "text(band=header alignment=\"2\" text=\"Emp Id\" border=\"0\" x=\"5\" y=\"4\" height=\"64\" width=\"329\" name=emp_id_t visible=\"1\" )\n" +
+            "column(band=detail id=1 alignment=\"1\" tabsequence=32766 border=\"0\" x=\"5\" y=\"4\" height=\"76\" width=\"329\" format=\"[general]\" name=emp_id visible=\"1\" )\n";
+
+        internal const string Broken =
+            "$PBExportHeader$n_bad.sru\n" +
+            "forward\nglobal type n_bad from nonvisualobject\nend type\nend forward\n\n" +
+            "global type n_bad from nonvisualobject\nend type\nglobal n_bad n_bad\n\n" +
+            "forward prototypes\npublic subroutine of_bad ()\npublic subroutine of_good ()\nend prototypes\n\n" +
+            "public subroutine of_bad ();if then ) = \nend subroutine\n\n" +
+            "public subroutine of_good ();DELETE FROM archive WHERE id = 1;\nend subroutine\n";
+
+        private static VEDBItem Item(RecordingProvider provider, string parserId)
+        {
+            return provider.Items.First(i => string.Equals(i.ParserId, parserId, StringComparison.OrdinalIgnoreCase));
+        }
+
+        /// <summary>The links recorded from the item <paramref name="sourceParserId"/>, as (link type, destination parser id).</summary>
+        private static List<(VELinkType type, string destination)> LinksFrom(RecordingProvider provider, string sourceParserId)
+        {
+            string source = Item(provider, sourceParserId).HierarchyId;
+            var byHierarchy = provider.Items.Where(i => i.HierarchyId != null).GroupBy(i => i.HierarchyId).ToDictionary(g => g.Key, g => g.First().ParserId);
+            return provider.Links.Where(l => l.SourceItemId == source)
+                .Select(l => (l.TypeOfLink, byHierarchy.TryGetValue(l.DestinationItemId ?? "", out string d) ? d : l.DestinationItemId)).ToList();
+        }
+
+        [Fact]
+        public void WindowAndUserObjectYieldTheirItemsAndLinks()
+        {
+            RecordingProvider provider = Analyse(("w_main", PBTypeReader.e_PbType_WINDOW, Window), ("n_cst_util", PBTypeReader.e_PbType_USEROBJECT, Util));
+
+            Assert.Equal(VEItemType.PBWindow, Item(provider, "APP|w_main").Type);
+            Assert.Equal(VEItemType.PBUserObject, Item(provider, "APP|n_cst_util").Type);
+            Assert.Equal(VEItemType.Function, Item(provider, "APP|w_main|wf_compute").Type);
+            Assert.Equal(VEItemType.PBParameter, Item(provider, "APP|w_main|wf_compute|ai_value").Type);
+            Assert.Equal(VEItemType.PBVariable, Item(provider, "APP|w_main|inv_util").Type);
+            Assert.Equal(VEItemType.PBEvent, Item(provider, "APP|w_main|open").Type);
+            Assert.Equal(VEItemType.PBEvent, Item(provider, "APP|w_main|cb_ok&type|clicked").Type);
+            Assert.Equal(VEItemType.Function, Item(provider, "APP|n_cst_util|of_log").Type);
+
+            // the instance variable is of the other object's type; the event uses it and calls that object's function
+            Assert.Contains((VELinkType.PBAncestor, "APP|n_cst_util"), LinksFrom(provider, "APP|w_main|inv_util"));
+            var fromOpen = LinksFrom(provider, "APP|w_main|open");
+            Assert.Contains((VELinkType.PBReference, "APP|w_main|inv_util"), fromOpen);
+            Assert.Contains((VELinkType.PBFunction, "APP|n_cst_util|of_log"), fromOpen);
+            Assert.Contains((VELinkType.PBFunction, "APP|w_main|wf_compute"), fromOpen);
+
+            // embedded SQL: the SELECT of wf_compute reads employee, the INSERT of of_log writes audit_log
+            Assert.Contains(LinksFrom(provider, "APP|w_main|wf_compute|Select#1"), l => l.destination.EndsWith("|employee|emp_id"));
+            Assert.Contains(LinksFrom(provider, "APP|n_cst_util|of_log"), l => l.destination.EndsWith("|audit_log"));
+        }
+
+        [Fact]
+        public void DataWindowYieldsItsColumnsAndTheTablesItReads()
+        {
+            RecordingProvider provider = Analyse(("d_employee", PBTypeReader.e_PbType_DATAWINDOW, DataWindow));
+
+            Assert.Equal(VEItemType.PBDataWindow, Item(provider, "APP|d_employee").Type);
+            Item(provider, "APP|d_employee|emp_id");
+            Item(provider, "APP|d_employee|emp_name");
+            Assert.Contains(provider.Items, i => i.Type == VEItemType.TS_Table && i.Name == "employee");
+
+            // the retrieve SELECT (PBSELECT turned into SQL) reads the employee columns, its argument included
+            var fromSelect = LinksFrom(provider, "APP|d_employee|Retrieve SQL|Select#1");
+            Assert.Contains(fromSelect, l => l.destination.EndsWith("|employee|emp_id"));
+            Assert.Contains(fromSelect, l => l.destination.EndsWith("|employee|emp_name"));
+            Assert.Contains(fromSelect, l => l.destination.EndsWith("|employee|dept_id"));
+        }
+
+        [Fact]
+        public void ASyntaxErrorIsReportedAndTheNextObjectStillParses()
+        {
+            RecordingProvider provider = Analyse(("n_bad", PBTypeReader.e_PbType_USEROBJECT, Broken), ("n_cst_util", PBTypeReader.e_PbType_USEROBJECT, Util));
+
+            Assert.Contains(provider.Log, l => l.StartsWith("Parser Error") && l.Contains("of_bad"));
+            // the function after the error, in the same object, and the next object
+            Assert.Contains(LinksFrom(provider, "APP|n_bad|of_good"), l => l.destination.EndsWith("|archive"));
+            Assert.Contains(LinksFrom(provider, "APP|n_cst_util|of_log"), l => l.destination.EndsWith("|audit_log"));
+        }
+    }
+}
