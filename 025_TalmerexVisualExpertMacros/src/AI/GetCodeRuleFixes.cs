@@ -51,7 +51,7 @@ namespace Talmerex.VisualExpert.Macros.AI
             // VeItemMacroOrigin so the rule context still reaches the AI call.
             if (veitem.Type == VEItemType.CODE_RULE_IMPLEMENTATION)
             {
-                veitemRef = GetVeItemById(connection: connection, veItemId: veitem.DisplaySourceCodeView);
+                veitemRef = GetVeItemById(conn: connection, veItemId: veitem.DisplaySourceCodeView);
                 veitemRef.VeItemMacroOrigin = veitem.VeItemMacroOrigin;
             }
 

@@ -1234,7 +1234,6 @@ namespace Talmerex.VisualExpert.Common.Model
        VisualObjectBody = 31002,
        WindowBody = 31003,
        // Kinds named by the macros (025) with no member of that meaning.
-       AI_SQL_CONNEXION = 72000,
        AllTable = 72001,
        AlphabeticCombinaison = 72002,
        AlphabeticCombination = 72003,

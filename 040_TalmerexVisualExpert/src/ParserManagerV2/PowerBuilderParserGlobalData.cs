@@ -1068,7 +1068,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
         {
             // Links of unknown type are treated as literals. One whose destination derives from
             // string is quoted, so a Name of abc gives 'abc'. Any other name is returned as it is.
-            if ( paramLink.TypeOfLink == VELinkType.PBDataType ) // literal ?
+            if ( paramLink.TypeOfLink == VELinkType.PBDummyLink ) // literal ?
             {
                 VEPowerBuilderItem destination = paramLink.Destination as VEPowerBuilderItem;
                 if ( destination == null )

@@ -37,7 +37,7 @@ namespace Talmerex.VisualExpert.Macros.Database.Description
             // Children are the tables this item creates, and parents are the tables it references.
             var Created = this.GetChildren(connection, veitem, VEItemOrderByStrategy.OrderByParent);
             CancelToken.ThrowIfCancellationRequested();
-            var Referenced = this.GetParents(connection, veitem, VEItemOrderByStrategy.OrderByParent);
+            var Referenced = this.GetVEItemsBySource(connection, veitem, VEItemOrderByStrategy.OrderByParent);
 
 
             List<VEItemUI> Tables = new List<VEItemUI>();

@@ -405,7 +405,7 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
             // SQL operation that filters the table callers below.
             switch (source.Type)
             {
-                case VEItemType.AI_SQL_CONNEXION:
+                case VEItemType.PL_SQL:
                     switch (source.DisplayIcon)
                     {
                         case VEDisplayIconType.SQL_Select:

@@ -282,7 +282,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 			VEParserItemBase parentItem = this.StatementContainer == null ? MainApplication.Declarations[ScopeType] : this.StatementContainer;
 			VEDependantLink link = VEDependantLink.New(this.SourceCodeId, parentItem, systemTypeName);
 
-			link.TypeOfLink = VELinkType.PBDataType;
+			link.TypeOfLink = VELinkType.PBDummyLink;
 			link.IsResolved = true;
 			if (isEnum)
 			{
@@ -305,7 +305,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 			VEParserItemBase parentItem = this.StatementContainer == null ? (string.IsNullOrEmpty(ScopeType)?MainApplication.Component:MainApplication.Declarations[ScopeType]) : this.StatementContainer;
 			VEDependantLink link = VEDependantLink.New(this.SourceCodeId, parentItem, systemTypeName);
 
-			link.TypeOfLink = VELinkType.PBDataType;
+			link.TypeOfLink = VELinkType.PBDummyLink;
 			link.IsResolved = true;
 			link.Destination = GetDummyItem(this.MainApplication.SystemTypes[systemTypeName]);
 			return link;
@@ -326,7 +326,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
                 endIndex = typeToken.StopIndex - 1;
 		    }
             VEDependantLink link = VEDependantLink.New(this.SourceCodeId, parentItem, typeText);
-            link.TypeOfLink = VELinkType.PBDataType;
+            link.TypeOfLink = VELinkType.PBDummyLink;
 			link.IsResolved = true;
             // costly operation : add 3 types to DependantLink
             link.StartIndex = startIndex;

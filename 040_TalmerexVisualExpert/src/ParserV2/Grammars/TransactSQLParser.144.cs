@@ -124,7 +124,7 @@ public partial class TransactSQLParser : BaseParser
 			{
 				// The alter link's name is compared with declared Table items exactly and
 				// case-sensitively.
-				if (declaration.Value.Name == tableName && declaration.Value.Type == VEItemType.Table)
+				if (declaration.Value.Name == tableName && declaration.Value.Type == VEItemType.TS_Table)
 				{
 					// Brackets and double quotes are removed, so both [Id] and "Id" match a
 					// declared column named Id.
@@ -165,7 +165,7 @@ public partial class TransactSQLParser : BaseParser
 		{
 			foreach (KeyValuePair<string, VESqlServerItem> declaration in MyApplication.Declarations)
 			{
-				if (declaration.Value.Name == tableName && declaration.Value.Type == VEItemType.Table)
+				if (declaration.Value.Name == tableName && declaration.Value.Type == VEItemType.TS_Table)
 				{
 					var columnName = vETSqlServerLink.Name.Replace("[", string.Empty)
 													.Replace("]", string.Empty)

@@ -373,7 +373,7 @@ namespace Talmerex.VisualExpert.ParserV2.PowerBuilder.Extensions
         {
             if (link.Destination != null)
             {
-                if (link.TypeOfLink == VELinkType.PBUse)
+                if (link.TypeOfLink == VELinkType.PBDummyLink)
                 {
                     VEPowerBuilderItem ancestor = (link.Destination as VEPowerBuilderItem).Ancestor;
                     if (ancestor == null)
@@ -860,7 +860,7 @@ namespace Talmerex.VisualExpert.ParserV2.PowerBuilder.Extensions
         {
             if (link.DestinationItemId != null)
             {
-                if (link.TypeOfLink == VELinkType.PBUse)
+                if (link.TypeOfLink == VELinkType.PBDummyLink)
                 {
                     VEPowerBuilderItem item = VEPowerBuilderObjectItem.BlankClone(link.Name, null);
                     link.Destination = item as VEParserItemBase;
@@ -902,7 +902,7 @@ namespace Talmerex.VisualExpert.ParserV2.PowerBuilder.Extensions
         {
             if (link.DestinationItemId != null)
             {
-                if (link.TypeOfLink == VELinkType.PBUse)
+                if (link.TypeOfLink == VELinkType.PBDummyLink)
                 {
                     VEPowerBuilderItem item = VEPowerBuilderObjectItem.BlankClone(link.Name, null);
                     link.Destination = item as VEParserItemBase;
