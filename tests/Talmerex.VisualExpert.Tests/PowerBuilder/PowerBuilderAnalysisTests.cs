@@ -186,14 +186,25 @@ namespace Talmerex.VisualExpert.Tests.PowerBuilder
 
             // the instance variable is of the other object's type; the event uses it and calls that object's function
             Assert.Contains((VELinkType.PBAncestor, "APP|n_cst_util"), LinksFrom(provider, "APP|w_main|inv_util"));
-            var fromOpen = LinksFrom(provider, "APP|w_main|open");
-            Assert.Contains((VELinkType.PBReference, "APP|w_main|inv_util"), fromOpen);
-            Assert.Contains((VELinkType.PBFunction, "APP|n_cst_util|of_log"), fromOpen);
-            Assert.Contains((VELinkType.PBFunction, "APP|w_main|wf_compute"), fromOpen);
+            Assert.Contains((VELinkType.PBReference, "APP|w_main|inv_util"), LinksFrom(provider, "APP|w_main|open"));
+            // names used in a function body resolve to its parameter and local variable
+            var fromCompute = LinksFrom(provider, "APP|w_main|wf_compute");
+            Assert.Contains((VELinkType.PBReference, "APP|w_main|wf_compute|ai_value"), fromCompute);
+            Assert.Contains((VELinkType.PBReference, "APP|w_main|wf_compute|li_result"), fromCompute);
 
             // embedded SQL: the SELECT of wf_compute reads employee, the INSERT of of_log writes audit_log
             Assert.Contains(LinksFrom(provider, "APP|w_main|wf_compute|Select#1"), l => l.destination.EndsWith("|employee|emp_id"));
             Assert.Contains(LinksFrom(provider, "APP|n_cst_util|of_log"), l => l.destination.EndsWith("|audit_log"));
+        }
+
+        [Fact]
+        public void EventCallsTheFunctionsOfItsOwnAndOfAnotherObject()
+        {
+            RecordingProvider provider = Analyse(("w_main", PBTypeReader.e_PbType_WINDOW, Window), ("n_cst_util", PBTypeReader.e_PbType_USEROBJECT, Util));
+
+            var fromOpen = LinksFrom(provider, "APP|w_main|open");
+            Assert.Contains((VELinkType.PBFunction, "APP|n_cst_util|of_log"), fromOpen);
+            Assert.Contains((VELinkType.PBFunction, "APP|w_main|wf_compute"), fromOpen);
         }
 
         [Fact]
