@@ -3,6 +3,7 @@ using Microsoft.Data.SqlClient;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.Engine.Macro;
+using System;
 using System.Collections.Generic;
 
 // Library (PBL) results of the performance macros: each object of the library gets the macro's own
@@ -11,15 +12,15 @@ using System.Collections.Generic;
 
 namespace Talmerex.VisualExpert.Macros.Global.Performance
 {
-    public abstract partial class GetTotalExecutionTime
+    internal static class PBLResults
     {
-        private List<VEItemUI> GetPBLResult(SqlConnection conn, VEItemUI pbl)
+        internal static List<VEItemUI> Collect(VEMacroBase macro, SqlConnection conn, VEItemUI pbl, Func<SqlConnection, VEItemUI, List<VEItemUI>> getResult)
         {
             var result = new List<VEItemUI>();
-            foreach (var item in this.GetChildren(conn, pbl))
+            foreach (var item in macro.GetChildren(conn, pbl))
             {
-                this.CancelToken.ThrowIfCancellationRequested();
-                var res = this.GetResult(conn, item);
+                macro.CancelToken.ThrowIfCancellationRequested();
+                var res = getResult(conn, item);
                 if (res == null || res.Count == 0)
                     continue;
                 item.Children.AddRange(res);
@@ -29,22 +30,14 @@ namespace Talmerex.VisualExpert.Macros.Global.Performance
         }
     }
 
+    public abstract partial class GetTotalExecutionTime
+    {
+        private List<VEItemUI> GetPBLResult(SqlConnection conn, VEItemUI pbl) => PBLResults.Collect(this, conn, pbl, this.GetResult);
+    }
+
     public abstract partial class GetSelectedItemExecutionTime
     {
-        private List<VEItemUI> GetPBLResult(SqlConnection conn, VEItemUI pbl)
-        {
-            var result = new List<VEItemUI>();
-            foreach (var item in this.GetChildren(conn, pbl))
-            {
-                this.CancelToken.ThrowIfCancellationRequested();
-                var res = this.GetResult(conn, item);
-                if (res == null || res.Count == 0)
-                    continue;
-                item.Children.AddRange(res);
-                result.Add(item);
-            }
-            return result;
-        }
+        private List<VEItemUI> GetPBLResult(SqlConnection conn, VEItemUI pbl) => PBLResults.Collect(this, conn, pbl, this.GetResult);
     }
 }
 
@@ -52,19 +45,6 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Performance
 {
     public partial class GetMostFrequentlyExecuted
     {
-        private List<VEItemUI> GetPBLResult(SqlConnection conn, VEItemUI pbl)
-        {
-            var result = new List<VEItemUI>();
-            foreach (var item in this.GetChildren(conn, pbl))
-            {
-                this.CancelToken.ThrowIfCancellationRequested();
-                var res = this.GetResult(conn, item);
-                if (res == null || res.Count == 0)
-                    continue;
-                item.Children.AddRange(res);
-                result.Add(item);
-            }
-            return result;
-        }
+        private List<VEItemUI> GetPBLResult(SqlConnection conn, VEItemUI pbl) => Global.Performance.PBLResults.Collect(this, conn, pbl, this.GetResult);
     }
 }
