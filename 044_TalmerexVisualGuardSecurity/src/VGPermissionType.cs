@@ -7,6 +7,8 @@ namespace Talmerex.VisualGuard.Security
     {
         Role = 0,
         Permission = 1,
-        None = 2
+        None = 2,
+        /// <summary>An authenticated user (by name or repository id when one is given).</summary>
+        User = 3
     }
 }

@@ -30,8 +30,8 @@ namespace Talmerex.VisualGuard.Security
 
         private readonly object _syncRoot = new object();
         private readonly VGSecurityRuntime _parent;
-        private readonly VGRepositoryData _repositoryData;
-        private readonly Guid _applicationId;
+        private VGRepositoryData _repositoryData;
+        private Guid _applicationId;
 
         private VGICraftConnection _craftSystem;
         private VGModuleManager _moduleManager;
@@ -108,7 +108,7 @@ namespace Talmerex.VisualGuard.Security
 
         public VGRepositoryData RepositoryData { get { return _repositoryData; } }
 
-        public Guid ApplicationId { get { return _applicationId; } }
+        public Guid ApplicationId { get { return _applicationId; } set { _applicationId = value; } }
 
         // The runtime reads its own application without the administration read check (the
         // craft system's unsecure read): it is the application the client runs, not an

@@ -12,3 +12,9 @@ using System.Runtime.CompilerServices;
 [assembly: InternalsVisibleTo("Talmerex.VisualGuard.Security.Tests")]
 // The SQL Server repository test builds a permission (VGPermission is internal), as the console does through VGCraftController.CreatePermission.
 [assembly: InternalsVisibleTo("Talmerex.VisualGuard.Security.SQLServer.Tests")]
+// VGServer (047 services implement IVGPrivateWebServiceV10 and serialize through VGPrivateServiceSerializeHelper; 048 reads the
+// runtime's licence; 034 writes repository settings through VGSecuritySettingsHelper) and its tests (repository set-up as the core tests do).
+[assembly: InternalsVisibleTo("Talmerex.VisualGuard.Tools.VGServer")]
+[assembly: InternalsVisibleTo("Talmerex.VisualGuard.Tools.VGServer.VGService")]
+[assembly: InternalsVisibleTo("Talmerex.VisualGuard.Tools.VGServer.Snapin")]
+[assembly: InternalsVisibleTo("Talmerex.VisualGuard.Tools.VGServer.Tests")]

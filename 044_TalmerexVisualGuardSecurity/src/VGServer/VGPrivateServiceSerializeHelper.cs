@@ -30,7 +30,7 @@ namespace Talmerex.VisualGuard.Security.VGServer
             return Serialize(obj);
         }
 
-        private static byte[] Serialize(object obj)
+        internal static byte[] Serialize(object obj)
         {
             using (MemoryStream stream = new MemoryStream())
             {
