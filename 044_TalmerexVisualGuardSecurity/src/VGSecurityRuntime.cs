@@ -131,10 +131,23 @@ namespace Talmerex.VisualGuard.Security
             }
         }
 
+        /// <summary>
+        /// Configuration file of the runtime. A runtime created without repository data reads its
+        /// repository configuration (the default repository of the file) when the file is set.
+        /// </summary>
         public string ConfigurationFile
         {
             get { return _configurationFile; }
-            set { _configurationFile = value; }
+            set
+            {
+                _configurationFile = value;
+                if (_repositoryData == null && !string.IsNullOrEmpty(value) && System.IO.File.Exists(value))
+                {
+                    VGRepositoryData data = new Talmerex.VisualGuard.Security.Configuration.VGSecurityConfigurationView(new Talmerex.VisualGuard.Security.EntLib.Configuration.ConfigurationContext(value)).GetRepositoryData();
+                    _repositoryData = data;
+                    _applicationId = data.ApplicationId;
+                }
+            }
         }
 
         public VGAuthenticationMode SupportedAuthenticationModes

@@ -18,3 +18,4 @@ using System.Runtime.CompilerServices;
 [assembly: InternalsVisibleTo("Talmerex.VisualGuard.Tools.VGServer.VGService")]
 [assembly: InternalsVisibleTo("Talmerex.VisualGuard.Tools.VGServer.Snapin")]
 [assembly: InternalsVisibleTo("Talmerex.VisualGuard.Tools.VGServer.Tests")]
+[assembly: InternalsVisibleTo("Talmerex.VisualGuard.Security.WebForm")]
