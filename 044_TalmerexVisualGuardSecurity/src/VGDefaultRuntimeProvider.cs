@@ -55,9 +55,9 @@ namespace Talmerex.VisualGuard.Security
         }
 
         /// <summary>
-        /// Runtime of the application described by the default configuration file. Reading that
-        /// file needs the configuration block, which was not shipped: until a host registers a
-        /// provider, asking for it fails.
+        /// Runtime of the application described by its configuration file, created on first use:
+        /// a host names the file when DefaultRuntimeInitialized is raised (the VGServer service
+        /// does), else the default configuration file beside the application is read.
         /// </summary>
         public VGSecurityRuntime DefaultRuntime
         {
@@ -65,7 +65,19 @@ namespace Talmerex.VisualGuard.Security
             {
                 VGSecurityRuntime runtime = _defaultRuntime;
                 if (runtime == null)
-                    throw new VGConfigurationException("No security runtime: register a runtime provider (VGSecurityManager.AddRuntimeProvider).");
+                {
+                    lock (_sync)
+                    {
+                        if (_defaultRuntime == null)
+                        {
+                            VGSecurityRuntime created = new VGSecurityRuntime();
+                            DefaultRuntime = created;
+                            if (created.ConfigurationFile == null)
+                                created.ConfigurationFile = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, VGSecurityManager.DefaultConfigurationFilename);
+                        }
+                        runtime = _defaultRuntime;
+                    }
+                }
                 return runtime;
             }
             set
