@@ -48,6 +48,7 @@ namespace Talmerex.VisualGuard.Security
 		UserAccountWithDuplicateEmail = 536870912uL,
 		LicenseError = 0x40000000,
 		/// <summary>The multi-factor authentication of the user is not activated.</summary>
-		MFA_NotActivated = 0x80000000uL
+		MFA_NotActivated = 0x80000000uL,
+		Disabled = 0x100000000uL
 	}
 }

@@ -29,6 +29,12 @@ namespace Talmerex.VisualGuard.Security
         /// The authentication status that tells the same result: a user not found or not
         /// authorized keeps that reason, any other failure is a plain failure.
         /// </summary>
+        /// <summary>True when the repository version does not match this runtime.</summary>
+        public bool IsVersionNotCompatible
+        {
+            get { return (status & VGAuthorizationStatus.VersionNotCompatible) == VGAuthorizationStatus.VersionNotCompatible; }
+        }
+
         public VGAuthenticationStatus ConvertToAuthenticationStatus()
         {
             return ConvertToAuthenticationStatus(status);

@@ -17,6 +17,8 @@ namespace Talmerex.VisualGuard.Security
 		VersionNotCompatible = 0x20,
 		GroupSelectionInvalid = 0x40,
 		RoleSelectionInvalid = 0x80,
-		InProgress = 0x100
+		InProgress = 0x100,
+		PasswordChanged = 0x200,
+		Disabled = 0x400
 	}
 }

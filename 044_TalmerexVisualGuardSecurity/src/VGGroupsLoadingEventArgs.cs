@@ -5,5 +5,10 @@ namespace Talmerex.VisualGuard.Security
 {
     public class VGGroupsLoadingEventArgs : EventArgs
     {
+        /// <summary>Contextual groups chosen for the principal; a handler may narrow them.</summary>
+        public VGContextualGroup[] SelectedContextualGroups { get; set; }
+
+        /// <summary>Authorization status of the loading; a handler may change it.</summary>
+        public VGAuthorizationStatus Status { get; set; }
     }
 }

@@ -53,6 +53,20 @@ namespace Talmerex.VisualGuard.Security
         /// </summary>
         public bool CheckContext(bool throwOnError)
         {
+            // A runtime created without repository data is configured through its configuration
+            // file; the hosts (HTTP module, middleware) call this on a runtime just created.
+            if (_repositoryData == null)
+            {
+                if (throwOnError)
+                    throw new VGConfigurationException("The security runtime has no repository configuration: the configuration file '" + _configurationFile + "' was not found or names no repository.");
+                return false;
+            }
+            return true;
+        }
+
+        /// <summary>Checks that a session is open: a principal is loaded.</summary>
+        private bool CheckSession(bool throwOnError)
+        {
             if (_principal != null && !_authorizationState.IsFailed)
                 return true;
             if (throwOnError)
@@ -194,6 +208,21 @@ namespace Talmerex.VisualGuard.Security
             return ApplyAuthorization(CraftSystem.GetAuthorization(request));
         }
 
+        /// <summary>
+        /// Loads the security of an identity for a client the host describes (web hosts give the
+        /// address of the browser, VGHttpModule.GetDetailsToken); null details describe this machine.
+        /// </summary>
+        public VGAuthorizationState LoadSecurity(IIdentity identity, VGTokenDetailsInformation details, VGAuthenticationResponse response)
+        {
+            VGArgumentValidation.CheckForNullReference(identity, "identity");
+            if (details == null)
+                details = GetTokenDetails();
+            details.AppId = _applicationId;
+            Guid authenticationRequestId = response == null ? Guid.Empty : response.AuthenticationRequestId;
+            VGCraftAuthorizationRequest request = new VGCraftAuthorizationRequest(identity, _applicationId, details, authenticationRequestId);
+            return ApplyAuthorization(CraftSystem.GetAuthorization(request));
+        }
+
         /// <summary>Loads the security of the session a token was given for.</summary>
         public VGAuthorizationState LoadSecurity(VGToken token)
         {
@@ -229,7 +258,11 @@ namespace Talmerex.VisualGuard.Security
             if (!state.IsFailed && transfer.Principal != null)
             {
                 SetPrincipal(transfer.Principal);
-                VGSecurityManager.OnSecurityLoaded(this, new VGSecurityLoadedEventArgs(transfer.Principal));
+                VGSecurityLoadedEventArgs loaded = new VGSecurityLoadedEventArgs(transfer.Principal);
+                VGSecurityLoadedEventHandler handler = SecurityLoaded;
+                if (handler != null)
+                    handler(this, loaded);
+                VGSecurityManager.OnSecurityLoaded(this, loaded);
             }
             return state;
         }
@@ -326,7 +359,7 @@ namespace Talmerex.VisualGuard.Security
             VGArgumentValidation.CheckForNullReference(type, "type");
             if (!_enabled)
                 return;
-            CheckContext(true);
+            CheckSession(true);
             VGIApplicationInformation app = CraftSystem.GetApplication(_applicationId, true);
             VGIExecutionEngine engine = VGExecutionEngineProvider.Current.InitializeExecutionEngine(app.FrameworkType, _principal, VGSecurityManager.OnSecurityError, VGSecurityManager.AllowAutomaticInterception, false);
             engine.SetSecurity(target, type);

@@ -30,8 +30,8 @@ namespace Talmerex.VisualGuard.Security
 
         private readonly object _syncRoot = new object();
         private readonly VGSecurityRuntime _parent;
-        private readonly VGRepositoryData _repositoryData;
-        private readonly Guid _applicationId;
+        private VGRepositoryData _repositoryData;
+        private Guid _applicationId;
 
         private VGICraftConnection _craftSystem;
         private VGModuleManager _moduleManager;
@@ -131,10 +131,23 @@ namespace Talmerex.VisualGuard.Security
             }
         }
 
+        /// <summary>
+        /// Configuration file of the runtime. A runtime created without repository data reads its
+        /// repository configuration (the default repository of the file) when the file is set.
+        /// </summary>
         public string ConfigurationFile
         {
             get { return _configurationFile; }
-            set { _configurationFile = value; }
+            set
+            {
+                _configurationFile = value;
+                if (_repositoryData == null && !string.IsNullOrEmpty(value) && System.IO.File.Exists(value))
+                {
+                    VGRepositoryData data = new Talmerex.VisualGuard.Security.Configuration.VGSecurityConfigurationView(new Talmerex.VisualGuard.Security.EntLib.Configuration.ConfigurationContext(value)).GetRepositoryData();
+                    _repositoryData = data;
+                    _applicationId = data.ApplicationId;
+                }
+            }
         }
 
         public VGAuthenticationMode SupportedAuthenticationModes

@@ -48,6 +48,40 @@ namespace Talmerex.VisualGuard.Security
                     _groups.Add(new VGSecurityIdentifier(group));
         }
 
+        private VGWindowsIdentity(string name, string sid, IEnumerable<string> groups)
+        {
+            _name = name;
+            _sid = new VGSecurityIdentifier(sid);
+            _groups = new List<VGSecurityIdentifier>();
+            foreach (string group in groups)
+                _groups.Add(new VGSecurityIdentifier(group));
+        }
+
+        /// <summary>
+        /// Identity of a Windows account given by its claims (name, primary SID, group SIDs), for
+        /// a Windows identity whose token carries no user SID.
+        /// </summary>
+        public static VGWindowsIdentity ConvertClaims(IEnumerable<System.Security.Claims.Claim> claims)
+        {
+            if (claims == null)
+                throw new ArgumentNullException("claims");
+            string name = null;
+            string sid = null;
+            List<string> groups = new List<string>();
+            foreach (System.Security.Claims.Claim claim in claims)
+            {
+                if (claim.Type == System.Security.Claims.ClaimTypes.Name)
+                    name = claim.Value;
+                else if (claim.Type == System.Security.Claims.ClaimTypes.PrimarySid)
+                    sid = claim.Value;
+                else if (claim.Type == System.Security.Claims.ClaimTypes.GroupSid)
+                    groups.Add(claim.Value);
+            }
+            if (name == null || sid == null)
+                throw new ArgumentException("The claims hold no Windows account name or primary SID.", "claims");
+            return new VGWindowsIdentity(name, sid, groups);
+        }
+
         private VGWindowsIdentity(SerializationInfo info, StreamingContext context)
         {
             _name = info.GetString("Name");

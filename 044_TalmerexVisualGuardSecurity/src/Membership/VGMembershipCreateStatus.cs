@@ -18,6 +18,8 @@ namespace Talmerex.VisualGuard.Security.Membership
         ProviderError,
         TooManyUsers,
         InvalidWindowsAccount,
-        EmailAddressIsRequired
+        EmailAddressIsRequired,
+        UnknownError,
+        ConfigurationError
     }
 }

@@ -20,6 +20,12 @@ namespace Talmerex.VisualGuard.Security.Membership
             get { return status; }
         }
 
+        /// <summary>True when the new password was refused by the password policy.</summary>
+        public bool NewPasswordDoesNotPassValidation
+        {
+            get { return (status & VGPasswordModificationStatus.NewPasswordDoesNotPassValidation) == VGPasswordModificationStatus.NewPasswordDoesNotPassValidation; }
+        }
+
         public override bool IsFailed
         {
             get { return (status & VGPasswordModificationStatus.Failure) == VGPasswordModificationStatus.Failure; }

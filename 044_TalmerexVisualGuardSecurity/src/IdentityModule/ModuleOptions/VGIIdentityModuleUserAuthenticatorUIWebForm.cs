@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 namespace Talmerex.VisualGuard.Security.IdentityModule.ModuleOptions
 {
-    public interface VGIIdentityModuleUserAuthenticatorUIWebForm
+    public interface VGIIdentityModuleUserAuthenticatorUIWebForm : VGIIdentityModuleUserAuthenticatorUI
     {
     }
 }
