@@ -5,6 +5,7 @@ using System.Web;
 using System.Web.Security;
 
 using Talmerex.VisualGuard.Security.Common;
+using Talmerex.VisualGuard.Security.Data;
 using Talmerex.VisualGuard.Security.Token;
 
 namespace Talmerex.VisualGuard.Security.WebForm

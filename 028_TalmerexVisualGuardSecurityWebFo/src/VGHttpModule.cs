@@ -106,7 +106,7 @@ namespace Talmerex.VisualGuard.Security.WebForm
 
 		internal static void AttachTraceListener()
 		{
-			if ((VGTraceLevel.Off != VGTrace.Level)
+			if ((TraceLevel.Off != VGTrace.Level)
                 && (null == VGTrace.DefaultListener) 
                 && (false == Debugger.IsAttached))
 			{
@@ -379,7 +379,7 @@ namespace Talmerex.VisualGuard.Security.WebForm
 				{
 					// If there is still no token, a claim whose type matches the vg scope,
 					// compared case-insensitively, can supply it.
-					var claim = claimIdentity.Claims.FirstOrDefault(x => x.Type.ToLower() == VGScopeType.vg.ToString().ToLower());
+					var claim = claimIdentity.Claims.FirstOrDefault(x => x.Type.ToLower() == VGScopeType.VGToken.ToString().ToLower());
 					if (null != claim)
 						vgToken = claim.Value;
 				}
@@ -903,7 +903,7 @@ namespace Talmerex.VisualGuard.Security.WebForm
 								if (webCache.CanCreateWebSSOCookie)
 								{
 									if (false == __runtime.Licence.AllowWebSSO)
-										throw new VGAdministrationException("Your license does not allow Web SSO.", VGAdministrationException.CodeError.AllowWebSSO);
+										throw new VGAdministrationException("Your license does not allow Web SSO.", VGAdministrationException.CodeError.LimitedLicence);
 
 									// A Web SSO cookie must name a domain so that it can be shared
 									// across sites.
@@ -1125,7 +1125,7 @@ namespace Talmerex.VisualGuard.Security.WebForm
 
             // A disabled runtime counts as success so that token requests are not rejected.
             if (false == vgRuntime.Enabled)
-                return new VGAuthorizationState(VGAuthorizationStatus.Succeeded);
+                return new VGAuthorizationState(VGAuthorizationStatus.Success);
 
             if (null != context.Request && null != context.Request.UrlReferrer)
             {

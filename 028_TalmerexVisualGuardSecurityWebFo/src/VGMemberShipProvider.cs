@@ -137,9 +137,9 @@ namespace Talmerex.VisualGuard.Security.WebForm
         {
             switch (status)
             {
-                case VGMembershipCreateStatus.UserCreated:
+                case VGMembershipCreateStatus.Success:
                     return MembershipCreateStatus.Success;
-                case VGMembershipCreateStatus.InvalidLogin:
+                case VGMembershipCreateStatus.InvalidUserName:
                     return MembershipCreateStatus.InvalidUserName;
                 case VGMembershipCreateStatus.InvalidPassword:
                     return MembershipCreateStatus.InvalidPassword;
@@ -149,13 +149,13 @@ namespace Talmerex.VisualGuard.Security.WebForm
                     return MembershipCreateStatus.InvalidAnswer;
                 case VGMembershipCreateStatus.InvalidEmail:
                     return MembershipCreateStatus.InvalidEmail;
-                case VGMembershipCreateStatus.InvalidProvider:
+                case VGMembershipCreateStatus.ProviderError:
                     return MembershipCreateStatus.ProviderError;
-                case VGMembershipCreateStatus.DuplicateLogin:
+                case VGMembershipCreateStatus.DuplicateUserName:
                     return MembershipCreateStatus.DuplicateUserName;
                 case VGMembershipCreateStatus.DuplicateEmail:
                     return MembershipCreateStatus.DuplicateEmail;
-                case VGMembershipCreateStatus.UserRefused:
+                case VGMembershipCreateStatus.UserRejected:
                     return MembershipCreateStatus.UserRejected;
                 case VGMembershipCreateStatus.UnknownError:
                     return MembershipCreateStatus.UserRejected;

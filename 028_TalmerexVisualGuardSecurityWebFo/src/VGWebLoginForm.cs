@@ -511,14 +511,14 @@ namespace Talmerex.VisualGuard.Security.WebForm
                     this.AuthenticationMode = VGSecurityManager.Runtime.SupportedAuthenticationModes;
                     SetSavedUserLogon();
 
-                    if ((VGSecurityManager.Runtime.AuthorizationState.Status & VGAuthorizationStatus.NotAuthorized) == VGAuthorizationStatus.NotAuthorized)
+                    if ((VGSecurityManager.Runtime.AuthorizationState.Status & VGAuthorizationStatus.UserNotAuthorized) == VGAuthorizationStatus.UserNotAuthorized)
                     {
                         if (Page.Request != null && Page.Request.QueryString["VGError"] != null)
                         {
                             ShowErrorMessage(SR.NotAuthorizedToLogon);
                         }
                     }
-                    else if ((VGSecurityManager.Runtime.AuthorizationState.Status & VGAuthorizationStatus.NeedToSelect) == VGAuthorizationStatus.NeedToSelect)
+                    else if ((VGSecurityManager.Runtime.AuthorizationState.Status & VGAuthorizationStatus.InProgress) == VGAuthorizationStatus.InProgress)
                     {
                         ShowSelectionMode(VGSecurityManager.Runtime.AuthorizationState.Status);
                         ShowErrorMessage(SR.NotAuthorizedNeedToSelect);
@@ -592,7 +592,7 @@ namespace Talmerex.VisualGuard.Security.WebForm
             try
             {
                 VGAuthenticationState authenticationState = null;
-                VGAuthenticationStatus authenticationStatus = VGAuthenticationStatus.Failed;
+                VGAuthenticationStatus authenticationStatus = VGAuthenticationStatus.Failure;
 
                 Page.Validate();
                 if (!Page.IsValid)
@@ -654,23 +654,23 @@ namespace Talmerex.VisualGuard.Security.WebForm
                     userLogon = UserId = UserLogon;
                     userPassword = Password;
 
-                    if (authenticationMode == VGAuthenticationMode.Basic)
+                    if (authenticationMode == VGAuthenticationMode.VisualGuard)
                     {
-                        authenticationState = Runtime.Authenticate(userLogon, userPassword, VGAuthenticationMode.Basic);
+                        authenticationState = Runtime.Authenticate(userLogon, userPassword, VGAuthenticationMode.VisualGuard);
                     }
                     else if (authenticationMode == VGAuthenticationMode.Windows)
                     {
                         authenticationState = Runtime.Authenticate(string.Empty, string.Empty, VGAuthenticationMode.Windows);
                     }
-                    else if (authenticationMode == VGAuthenticationMode.Forms)
+                    else if (authenticationMode == VGAuthenticationMode.Database)
                     {
-                        authenticationState = Runtime.Authenticate(userLogon, userPassword, VGAuthenticationMode.Forms);
+                        authenticationState = Runtime.Authenticate(userLogon, userPassword, VGAuthenticationMode.Database);
                     }
-                    else if (authenticationMode == VGAuthenticationMode.Passport)
+                    else if (authenticationMode == VGAuthenticationMode.WindowsByCredential)
                     {
-                        authenticationState = Runtime.Authenticate(userLogon, userPassword, VGAuthenticationMode.Passport);
+                        authenticationState = Runtime.Authenticate(userLogon, userPassword, VGAuthenticationMode.WindowsByCredential);
                     }
-                    else if (authenticationMode == VGAuthenticationMode.ADFS)
+                    else if (authenticationMode == VGAuthenticationMode.Federation)
                     {
                         string serverID = Page.Request.Form[ddlServer.UniqueID];
 
@@ -690,7 +690,7 @@ namespace Talmerex.VisualGuard.Security.WebForm
                 }
 
                 authenticationStatus = authenticationState.Status;
-                if ((authenticationStatus & VGAuthenticationStatus.Failed) == VGAuthenticationStatus.Failed)
+                if ((authenticationStatus & VGAuthenticationStatus.Failure) == VGAuthenticationStatus.Failure)
                 {
                     FormsAuthentication.SignOut();
 
@@ -705,27 +705,27 @@ namespace Talmerex.VisualGuard.Security.WebForm
                         {
                             throw new Exception("Process Cancelled");
                         }
-                        if ((authenticationStatus & VGAuthenticationStatus.PasswordNotYetAvailable) == VGAuthenticationStatus.PasswordNotYetAvailable)
+                        if ((authenticationStatus & VGAuthenticationStatus.UserAccountNotYetAvailable) == VGAuthenticationStatus.UserAccountNotYetAvailable)
                         {
                             throw new Exception(SR.UserAccountIsNotYetAvailable);
                         }
-                        if ((authenticationStatus & VGAuthenticationStatus.UserDisabled) == VGAuthenticationStatus.UserDisabled)
+                        if ((authenticationStatus & VGAuthenticationStatus.UserAccountDisabled) == VGAuthenticationStatus.UserAccountDisabled)
                         {
                             throw new Exception(SR.UserAccountIsDisabled);
                         }
-                        if ((authenticationStatus & VGAuthenticationStatus.ExpiredUser) == VGAuthenticationStatus.ExpiredUser)
+                        if ((authenticationStatus & VGAuthenticationStatus.UserAccountExpired) == VGAuthenticationStatus.UserAccountExpired)
                         {
                             throw new Exception(SR.UserAccountIsExpired);
                         }
-                        if ((authenticationStatus & VGAuthenticationStatus.NotAuthorized) == VGAuthenticationStatus.NotAuthorized)
+                        if ((authenticationStatus & VGAuthenticationStatus.UserNotAuthorized) == VGAuthenticationStatus.UserNotAuthorized)
                         {
                             throw new Exception(SR.NotAuthorizedToLogon);
                         }
-                        if ((authenticationStatus & VGAuthenticationStatus.ApplicationLocked) == VGAuthenticationStatus.ApplicationLocked)
+                        if ((authenticationStatus & VGAuthenticationStatus.PasswordIsLocked) == VGAuthenticationStatus.PasswordIsLocked)
                         {
                             throw new Exception(SR.LockedAccountContactAdmin);
                         }
-                        if ((authenticationStatus & VGAuthenticationStatus.UserLocked) == VGAuthenticationStatus.UserLocked)
+                        if ((authenticationStatus & VGAuthenticationStatus.UserAccountLocked) == VGAuthenticationStatus.UserAccountLocked)
                         {
                             throw new Exception(SR.LockedAccountContactAdmin);
                         }
@@ -737,14 +737,14 @@ namespace Talmerex.VisualGuard.Security.WebForm
                         {
                             throw new Exception(SR.UserNotFoundInCustomIdentityModule);
                         }
-                        if ((authenticationStatus & VGAuthenticationStatus.NoPasswordPolicy) != VGAuthenticationStatus.NoPasswordPolicy)
+                        if ((authenticationStatus & VGAuthenticationStatus.MustChangePasswordAtNextLogon) != VGAuthenticationStatus.MustChangePasswordAtNextLogon)
                         {
                             string errorMessage = SR.InvalidUserOrPassword;
-                            if ((authenticationStatus & VGAuthenticationStatus.WillLockApplication) == VGAuthenticationStatus.WillLockApplication)
+                            if ((authenticationStatus & VGAuthenticationStatus.PasswordWillBeLocked) == VGAuthenticationStatus.PasswordWillBeLocked)
                             {
                                 errorMessage = errorMessage + " " + SR.NextFailedLogonLockAccount;
                             }
-                            else if ((authenticationStatus & VGAuthenticationStatus.GlobalLocked) == VGAuthenticationStatus.GlobalLocked)
+                            else if ((authenticationStatus & VGAuthenticationStatus.LastBadLogin) == VGAuthenticationStatus.LastBadLogin)
                             {
                                 errorMessage = errorMessage + " " + SR.LockedAccountContactAdmin;
                             }
@@ -781,7 +781,7 @@ namespace Talmerex.VisualGuard.Security.WebForm
                 VGTrace.TraceException(ex);
 
                 ShowErrorMessage(ex.Message);
-                if (authenticationMode == VGAuthenticationMode.ADFS)
+                if (authenticationMode == VGAuthenticationMode.Federation)
                 {
                     BindServers();
                 }
@@ -851,7 +851,7 @@ namespace Talmerex.VisualGuard.Security.WebForm
                         selectionModeStorage.SelectedGroups.Clear();
                         selectionModeStorage.SelectedGroups.AddRange(Runtime.Principal.SelectedContextualGroups);
                     }
-                    else if ((authorizationStatus & VGAuthorizationStatus.NeedToSelectContextualGroup) == VGAuthorizationStatus.NeedToSelectContextualGroup && groupSelectionMode != VGGroupSelectionMode.None)
+                    else if ((authorizationStatus & VGAuthorizationStatus.GroupSelectionInvalid) == VGAuthorizationStatus.GroupSelectionInvalid && groupSelectionMode != VGGroupSelectionMode.None)
                     {
                         List<VGContextualGroup> contextualGroups = new List<VGContextualGroup>(Runtime.Principal.ContextualGroups);
                         if (1 >= contextualGroups.Count)
@@ -868,7 +868,7 @@ namespace Talmerex.VisualGuard.Security.WebForm
                     }
                 }
 
-                if ((authorizationStatus & VGAuthorizationStatus.NeedToSelectRole) == VGAuthorizationStatus.NeedToSelectRole && roleSelectionMode != VGRoleSelectionMode.None)
+                if ((authorizationStatus & VGAuthorizationStatus.RoleSelectionInvalid) == VGAuthorizationStatus.RoleSelectionInvalid && roleSelectionMode != VGRoleSelectionMode.None)
                 {
                     List<VGGrantedRole> rolesToSelect = GetRolesToSelect(selectionModeStorage);
                     if (1 >= rolesToSelect.Count)
@@ -949,15 +949,15 @@ namespace Talmerex.VisualGuard.Security.WebForm
         {
             try
             {
-                if ((args.Status & VGAuthorizationStatus.NotAuthorized) ==
-                    VGAuthorizationStatus.NotAuthorized)
+                if ((args.Status & VGAuthorizationStatus.UserNotAuthorized) ==
+                    VGAuthorizationStatus.UserNotAuthorized)
                 {
                     return;
                 }
 
                 if (args.Roles == null || args.Roles.Length == 0)
                 {
-                    args.Status = VGAuthorizationStatus.Failed;
+                    args.Status = VGAuthorizationStatus.Failure;
                     return;
                 }
 
@@ -988,7 +988,7 @@ namespace Talmerex.VisualGuard.Security.WebForm
         {
             try
             {
-                if ((args.Status & VGAuthorizationStatus.NotAuthorized) == VGAuthorizationStatus.NotAuthorized)
+                if ((args.Status & VGAuthorizationStatus.UserNotAuthorized) == VGAuthorizationStatus.UserNotAuthorized)
                 {
                     return;
                 }
@@ -1353,7 +1353,7 @@ namespace Talmerex.VisualGuard.Security.WebForm
             {
                 VGAuthenticationMode authenticationMode = (VGAuthenticationMode)Enum.Parse(typeof(VGAuthenticationMode), savedAuthenticationMode);
 
-                if (authenticationMode == VGAuthenticationMode.ADFS)
+                if (authenticationMode == VGAuthenticationMode.Federation)
                 {
                     ScriptManager.RegisterStartupScript(this.Page, this.GetType(), "SavedServer", "WebForm_DoCallback('" + UniqueID + "', '" + ((int)authenticationMode).ToString() + "', clientResponse, null, ErrorFunction, true); ", true);
                 }
@@ -1904,7 +1904,7 @@ namespace Talmerex.VisualGuard.Security.WebForm
             }
             else
             {
-                if (selectedAuthenticationMode == VGAuthenticationMode.ADFS && (AuthenticationMode & VGAuthenticationMode.ADFS) == VGAuthenticationMode.ADFS)
+                if (selectedAuthenticationMode == VGAuthenticationMode.Federation && (AuthenticationMode & VGAuthenticationMode.Federation) == VGAuthenticationMode.Federation)
                 {
                     CreateADFSServerDesign(loginHolder);
                 }
@@ -2002,7 +2002,7 @@ namespace Talmerex.VisualGuard.Security.WebForm
                     throw new InvalidOperationException(string.Format("Could not find Identity Module '{0}'", identityModuleName));
                 }
 
-                if (!this.identityModule.HasSupportedAuthenticationControl(VGCustomUserControlKind.WebForm))
+                if (!this.identityModule.HasSupportedAuthenticationControl(VGCustomUserControlKind.Webform))
                 {
                     throw new InvalidOperationException("VG Could not find Web Authentication Control."); ;
                 }
@@ -2036,7 +2036,7 @@ namespace Talmerex.VisualGuard.Security.WebForm
 
         private void ddlAuthentication_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (GetSelectedAuthenticationMode() == VGAuthenticationMode.ADFS)
+            if (GetSelectedAuthenticationMode() == VGAuthenticationMode.Federation)
             {
                 Servers = VGSecurityManager.Runtime.AdfsServers.GetAllAdfsServer();
                 BindServers();
@@ -2046,26 +2046,26 @@ namespace Talmerex.VisualGuard.Security.WebForm
 
         private void BindAuthenticationModes()
         {
-            if ((AuthenticationMode & VGAuthenticationMode.Basic) == VGAuthenticationMode.Basic)
+            if ((AuthenticationMode & VGAuthenticationMode.VisualGuard) == VGAuthenticationMode.VisualGuard)
             {
-                ddlAuthentication.Items.Add(new ListItem(Convert.ToString(VGAuthenticationMode.Basic), Convert.ToString(Convert.ToInt16(VGAuthenticationMode.Basic))));
+                ddlAuthentication.Items.Add(new ListItem(Convert.ToString(VGAuthenticationMode.VisualGuard), Convert.ToString(Convert.ToInt16(VGAuthenticationMode.VisualGuard))));
             }
-            if ((AuthenticationMode & VGAuthenticationMode.Passport) == VGAuthenticationMode.Passport)
+            if ((AuthenticationMode & VGAuthenticationMode.WindowsByCredential) == VGAuthenticationMode.WindowsByCredential)
             {
-                ddlAuthentication.Items.Add(new ListItem(Convert.ToString(VGAuthenticationMode.Windows), Convert.ToString(Convert.ToInt16(VGAuthenticationMode.Passport))));
+                ddlAuthentication.Items.Add(new ListItem(Convert.ToString(VGAuthenticationMode.Windows), Convert.ToString(Convert.ToInt16(VGAuthenticationMode.WindowsByCredential))));
             }
-            if ((AuthenticationMode & VGAuthenticationMode.ADFS) == VGAuthenticationMode.ADFS && Runtime.AdfsServers.GetAllAdfsServer().Count > 0)
+            if ((AuthenticationMode & VGAuthenticationMode.Federation) == VGAuthenticationMode.Federation && Runtime.AdfsServers.GetAllAdfsServer().Count > 0)
             {
-                ddlAuthentication.Items.Add(new ListItem("Identity Federation", Convert.ToString(Convert.ToInt16(VGAuthenticationMode.ADFS))));
+                ddlAuthentication.Items.Add(new ListItem("Identity Federation", Convert.ToString(Convert.ToInt16(VGAuthenticationMode.Federation))));
             }
-            if ((AuthenticationMode & VGAuthenticationMode.Forms) == VGAuthenticationMode.Forms)
+            if ((AuthenticationMode & VGAuthenticationMode.Database) == VGAuthenticationMode.Database)
             {
-                ddlAuthentication.Items.Add(new ListItem(Convert.ToString(VGAuthenticationMode.Forms), Convert.ToString(Convert.ToInt16(VGAuthenticationMode.Forms))));
+                ddlAuthentication.Items.Add(new ListItem(Convert.ToString(VGAuthenticationMode.Database), Convert.ToString(Convert.ToInt16(VGAuthenticationMode.Database))));
             }
 
             if ((AuthenticationMode & VGAuthenticationMode.Custom) == VGAuthenticationMode.Custom)
             {
-                List<string> identityModules = Runtime.IdentityModules.GetAllSupportedCustomIdentityModulesForAuthentication(VGCustomUserControlKind.WebForm);
+                List<string> identityModules = Runtime.IdentityModules.GetAllSupportedCustomIdentityModulesForAuthentication(VGCustomUserControlKind.Webform);
                 foreach (var name in identityModules)
                 {
                     ddlAuthentication.Items.Add(name);
