@@ -19,7 +19,7 @@ namespace Talmerex.VisualGuard.Security.Web
     /// It is similar the Microsoft AuthorizeAttribute class and deals with VisualGuard users and roles
     /// </remarks>
     [AttributeUsage(AttributeTargets.Class | AttributeTargets.Method, Inherited = true, AllowMultiple = true)]
-    public class VGAuthorizeAttribute : AuthorizeAttribute
+    public partial class VGAuthorizeAttribute : AuthorizeAttribute
     {
         private string _permissions;
 

@@ -15,7 +15,7 @@ namespace Talmerex.VisualGuard.Security.Web
     /// It is similar the Microsoft AuthorizeAttribute class and deals with VisualGuard users and roles
     /// </remarks>
     [AttributeUsage(AttributeTargets.Class | AttributeTargets.Method, Inherited = true, AllowMultiple = true)]
-    public class VGWebAuthorizeAttribute : AuthorizeAttribute
+    public partial class VGWebAuthorizeAttribute : AuthorizeAttribute
     {
         private string _permissions;
 
@@ -228,7 +228,7 @@ namespace Talmerex.VisualGuard.Security.Web
             string str = string.Format("The user might not have the necessary permissions for a resource. Required permissions are: {0}", requiredPermissions);
             str = str.Trim();
 
-            return new HttpStatusCodeResult(HttpStatusCode.Forbidden, str);
+            return new HttpStatusCodeResult((int)HttpStatusCode.Forbidden, str);
         }
         #endregion
     }
