@@ -38,7 +38,7 @@ namespace Talmerex.VisualGuard.Security.WebExtension
             {
                 // A wrong password yields a failed state rather than an exception; only unexpected
                 // errors reach the catch, which traces them and rethrows with the stack intact.
-                state = VGSecurityManager.Authenticate(userName, password, VGAuthenticationMode.UserName);
+                state = VGSecurityManager.Authenticate(userName, password, VGAuthenticationMode.VisualGuard);
                 if (!state.IsFailed)
                 {
                     // The forms sign-in happens only after authentication succeeds, so a failed
@@ -79,7 +79,7 @@ namespace Talmerex.VisualGuard.Security.WebExtension
         private List<VGRoleData> GetPrincipalRoles()
         {
             List<VGGrantedRole> vgRoles = VGSecurityManager.Principal.Roles.ToList();
-            return vgRoles.ConvertAll(X => new VGRoleData { Id = X.RepositoryId.ToString(), Name = X.Name });
+            return vgRoles.ConvertAll(X => new VGRoleData { Id = X.Id.ToString(), Name = X.Name });
         }
 
         private List<VGGroupData> GetPrincipalGroups()
