@@ -13,3 +13,4 @@ using System.Runtime.CompilerServices;
 // The SQL Server repository test builds a permission (VGPermission is internal), as the console does through VGCraftController.CreatePermission.
 [assembly: InternalsVisibleTo("Talmerex.VisualGuard.Security.SQLServer.Tests")]
 [assembly: InternalsVisibleTo("Talmerex.VisualGuard.Security.WebForm")]
+[assembly: InternalsVisibleTo("Talmerex.VisualGuard.Security.WebForm.Tests")]
