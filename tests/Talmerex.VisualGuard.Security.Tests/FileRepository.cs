@@ -68,10 +68,11 @@ internal sealed class FileRepository : IDisposable
         transaction.Commit();
     }
 
-    public VGApplicationInformation StoreApplication(string name)
+    public VGApplicationInformation StoreApplication(string name, Action<VGApplicationInformation>? settings = null)
     {
         VGApplicationInformation application = new VGApplicationInformation(name, VGApplicationType.WinForm, Guid.NewGuid());
         application.FrameworkType = VGApplicationFrameworkType.CoreFramework;
+        settings?.Invoke(application);
         InTransaction(c =>
         {
             c.CreateApplication(application);
