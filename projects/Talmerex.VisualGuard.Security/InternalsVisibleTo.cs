@@ -19,3 +19,4 @@ using System.Runtime.CompilerServices;
 [assembly: InternalsVisibleTo("Talmerex.VisualGuard.Tools.VGServer.Snapin")]
 [assembly: InternalsVisibleTo("Talmerex.VisualGuard.Tools.VGServer.Tests")]
 [assembly: InternalsVisibleTo("Talmerex.VisualGuard.Security.WebForm")]
+[assembly: InternalsVisibleTo("Talmerex.VisualGuard.Security.WebForm.Tests")]
