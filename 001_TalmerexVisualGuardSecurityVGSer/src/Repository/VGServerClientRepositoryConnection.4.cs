@@ -43,10 +43,10 @@ namespace Talmerex.VisualGuard.Security.VGServerClient.Repository
 				{
 					// The token is fetched again on each attempt, so a retry sends whatever
 					// GetVGToken returns at that moment.
-					OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGToken", "urn:http://www.vendor.example/07-11-2007/security/VGToken/Namespace", GetVGToken()));
+					OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGToken", "urn:http://www.visual-guard.com/07-11-2007/security/VGToken/Namespace", GetVGToken()));
 					// The application id travels as its ToString form. Its namespace must match
 					// the namespace the server reads this header from.
-					OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGApplicationId", "urn:http://www.vendor.example/07-11-2007/security/application/Id", this.appId.ToString()));
+					OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGApplicationId", "urn:http://www.visual-guard.com/07-11-2007/security/application/Id", this.appId.ToString()));
 
 					// The reply is a byte array that must be decoded with the same _key used for
 					// requests. Deserialization runs inside the try, so a CommunicationException
@@ -86,8 +86,8 @@ namespace Talmerex.VisualGuard.Security.VGServerClient.Repository
 				VGPrivateWebService client = getClient();
 				using (OperationContextScope scope = new OperationContextScope(client.InnerChannel))
 				{
-					OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGToken", "urn:http://www.vendor.example/07-11-2007/security/VGToken/Namespace", GetVGToken()));
-					OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGApplicationId", "urn:http://www.vendor.example/07-11-2007/security/application/Id", this.appId.ToString()));
+					OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGToken", "urn:http://www.visual-guard.com/07-11-2007/security/VGToken/Namespace", GetVGToken()));
+					OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGApplicationId", "urn:http://www.visual-guard.com/07-11-2007/security/application/Id", this.appId.ToString()));
 
 					// The payload is serialized after the headers are added, on every attempt. A
 					// retry therefore serializes the same customAction object again rather than
@@ -126,8 +126,8 @@ namespace Talmerex.VisualGuard.Security.VGServerClient.Repository
 
 				using (OperationContextScope scope = new OperationContextScope(client.InnerChannel))
 				{
-					OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGToken", "urn:http://www.vendor.example/07-11-2007/security/VGToken/Namespace", GetVGToken()));
-					OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGApplicationId", "urn:http://www.vendor.example/07-11-2007/security/application/Id", this.appId.ToString()));
+					OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGToken", "urn:http://www.visual-guard.com/07-11-2007/security/VGToken/Namespace", GetVGToken()));
+					OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGApplicationId", "urn:http://www.visual-guard.com/07-11-2007/security/application/Id", this.appId.ToString()));
 
 					// role is serialized with _key before sending. The server returns the created
 					// role, and callers should use the returned object rather than the one they
@@ -166,8 +166,8 @@ namespace Talmerex.VisualGuard.Security.VGServerClient.Repository
 
 				using (OperationContextScope scope = new OperationContextScope(client.InnerChannel))
 				{
-					OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGToken", "urn:http://www.vendor.example/07-11-2007/security/VGToken/Namespace", GetVGToken()));
-					OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGApplicationId", "urn:http://www.vendor.example/07-11-2007/security/application/Id", this.appId.ToString()));
+					OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGToken", "urn:http://www.visual-guard.com/07-11-2007/security/VGToken/Namespace", GetVGToken()));
+					OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGApplicationId", "urn:http://www.visual-guard.com/07-11-2007/security/application/Id", this.appId.ToString()));
 
 					byte[] bRole = VGPrivateServiceSerializeHelper.Serialize(role, _key);
 
@@ -201,8 +201,8 @@ namespace Talmerex.VisualGuard.Security.VGServerClient.Repository
 
 				using (OperationContextScope scope = new OperationContextScope(client.InnerChannel))
 				{
-					OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGToken", "urn:http://www.vendor.example/07-11-2007/security/VGToken/Namespace", GetVGToken()));
-					OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGApplicationId", "urn:http://www.vendor.example/07-11-2007/security/application/Id", this.appId.ToString()));
+					OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGToken", "urn:http://www.visual-guard.com/07-11-2007/security/VGToken/Namespace", GetVGToken()));
+					OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGApplicationId", "urn:http://www.visual-guard.com/07-11-2007/security/application/Id", this.appId.ToString()));
 
 					byte[] bRole = VGPrivateServiceSerializeHelper.Serialize(role, _key);
 					// Delete returns no value. After a successful failover the method simply
@@ -240,8 +240,8 @@ namespace Talmerex.VisualGuard.Security.VGServerClient.Repository
 
 				using (OperationContextScope scope = new OperationContextScope(client.InnerChannel))
 				{
-					OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGToken", "urn:http://www.vendor.example/07-11-2007/security/VGToken/Namespace", GetVGToken()));
-					OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGApplicationId", "urn:http://www.vendor.example/07-11-2007/security/application/Id", this.appId.ToString()));
+					OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGToken", "urn:http://www.visual-guard.com/07-11-2007/security/VGToken/Namespace", GetVGToken()));
+					OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGApplicationId", "urn:http://www.visual-guard.com/07-11-2007/security/application/Id", this.appId.ToString()));
 
 					// roleId is sent as a plain Guid argument. Only the reply is decoded with
 					// _key.
@@ -275,8 +275,8 @@ namespace Talmerex.VisualGuard.Security.VGServerClient.Repository
 
 				using (OperationContextScope scope = new OperationContextScope(client.InnerChannel))
 				{
-					OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGToken", "urn:http://www.vendor.example/07-11-2007/security/VGToken/Namespace", GetVGToken()));
-					OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGApplicationId", "urn:http://www.vendor.example/07-11-2007/security/application/Id", this.appId.ToString()));
+					OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGToken", "urn:http://www.visual-guard.com/07-11-2007/security/VGToken/Namespace", GetVGToken()));
+					OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGApplicationId", "urn:http://www.visual-guard.com/07-11-2007/security/application/Id", this.appId.ToString()));
 
 					return VGPrivateServiceSerializeHelper.Deserialize<VGCraftList<VGIRoleInformation>>(client.GetAllRoleByApplication(applicationId), _key);
 				}
@@ -310,8 +310,8 @@ namespace Talmerex.VisualGuard.Security.VGServerClient.Repository
 
 				using (OperationContextScope scope = new OperationContextScope(client.InnerChannel))
 				{
-					OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGToken", "urn:http://www.vendor.example/07-11-2007/security/VGToken/Namespace", GetVGToken()));
-					OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGApplicationId", "urn:http://www.vendor.example/07-11-2007/security/application/Id", this.appId.ToString()));
+					OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGToken", "urn:http://www.visual-guard.com/07-11-2007/security/VGToken/Namespace", GetVGToken()));
+					OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGApplicationId", "urn:http://www.visual-guard.com/07-11-2007/security/application/Id", this.appId.ToString()));
 
 					return VGPrivateServiceSerializeHelper.Deserialize<VGCraftList<VGIRoleInformation>>(client.GetAllRole(), _key);
 				}
@@ -344,8 +344,8 @@ namespace Talmerex.VisualGuard.Security.VGServerClient.Repository
 
 				using (OperationContextScope scope = new OperationContextScope(client.InnerChannel))
 				{
-					OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGToken", "urn:http://www.vendor.example/07-11-2007/security/VGToken/Namespace", GetVGToken()));
-					OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGApplicationId", "urn:http://www.vendor.example/07-11-2007/security/application/Id", this.appId.ToString()));
+					OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGToken", "urn:http://www.visual-guard.com/07-11-2007/security/VGToken/Namespace", GetVGToken()));
+					OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGApplicationId", "urn:http://www.visual-guard.com/07-11-2007/security/application/Id", this.appId.ToString()));
 
 					// The whole finder object, including its paging values, is serialized with
 					// _key. A retry resends it unchanged.
@@ -379,8 +379,8 @@ namespace Talmerex.VisualGuard.Security.VGServerClient.Repository
 				VGPrivateWebService client = getClient();
 				using (OperationContextScope scope = new OperationContextScope(client.InnerChannel))
 				{
-					OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGToken", "urn:http://www.vendor.example/07-11-2007/security/VGToken/Namespace", GetVGToken()));
-					OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGApplicationId", "urn:http://www.vendor.example/07-11-2007/security/application/Id", this.appId.ToString()));
+					OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGToken", "urn:http://www.visual-guard.com/07-11-2007/security/VGToken/Namespace", GetVGToken()));
+					OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGApplicationId", "urn:http://www.visual-guard.com/07-11-2007/security/application/Id", this.appId.ToString()));
 
 					byte[] bCustomAction = VGPrivateServiceSerializeHelper.Serialize(customAction, _key);
 
@@ -415,8 +415,8 @@ namespace Talmerex.VisualGuard.Security.VGServerClient.Repository
 
 				using (OperationContextScope scope = new OperationContextScope(client.InnerChannel))
 				{
-					OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGToken", "urn:http://www.vendor.example/07-11-2007/security/VGToken/Namespace", GetVGToken()));
-					OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGApplicationId", "urn:http://www.vendor.example/07-11-2007/security/application/Id", this.appId.ToString()));
+					OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGToken", "urn:http://www.visual-guard.com/07-11-2007/security/VGToken/Namespace", GetVGToken()));
+					OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGApplicationId", "urn:http://www.visual-guard.com/07-11-2007/security/application/Id", this.appId.ToString()));
 
 					// The cast to VGIApplicationInformation fixes the generic type used by
 					// Serialize to the interface, which is also the type the reply is decoded as.
@@ -453,8 +453,8 @@ namespace Talmerex.VisualGuard.Security.VGServerClient.Repository
 
 				using (OperationContextScope scope = new OperationContextScope(client.InnerChannel))
 				{
-					OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGToken", "urn:http://www.vendor.example/07-11-2007/security/VGToken/Namespace", GetVGToken()));
-					OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGApplicationId", "urn:http://www.vendor.example/07-11-2007/security/application/Id", this.appId.ToString()));
+					OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGToken", "urn:http://www.visual-guard.com/07-11-2007/security/VGToken/Namespace", GetVGToken()));
+					OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGApplicationId", "urn:http://www.visual-guard.com/07-11-2007/security/application/Id", this.appId.ToString()));
 
 					return VGPrivateServiceSerializeHelper.Deserialize<VGCraftList<VGIApplicationInformation>>(client.GetAllApplication(pageIndex, pageSize), _key);
 				}
@@ -486,8 +486,8 @@ namespace Talmerex.VisualGuard.Security.VGServerClient.Repository
 
 				using (OperationContextScope scope = new OperationContextScope(client.InnerChannel))
 				{
-					OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGToken", "urn:http://www.vendor.example/07-11-2007/security/VGToken/Namespace", GetVGToken()));
-					OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGApplicationId", "urn:http://www.vendor.example/07-11-2007/security/application/Id", this.appId.ToString()));
+					OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGToken", "urn:http://www.visual-guard.com/07-11-2007/security/VGToken/Namespace", GetVGToken()));
+					OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGApplicationId", "urn:http://www.visual-guard.com/07-11-2007/security/application/Id", this.appId.ToString()));
 
 					// applicationId is sent as a plain argument. Only the headers carry the
 					// caller's own appId, which can differ from the application being deleted.
@@ -522,8 +522,8 @@ namespace Talmerex.VisualGuard.Security.VGServerClient.Repository
 
 				using (OperationContextScope scope = new OperationContextScope(client.InnerChannel))
 				{
-					OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGToken", "urn:http://www.vendor.example/07-11-2007/security/VGToken/Namespace", GetVGToken()));
-					OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGApplicationId", "urn:http://www.vendor.example/07-11-2007/security/application/Id", this.appId.ToString()));
+					OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGToken", "urn:http://www.visual-guard.com/07-11-2007/security/VGToken/Namespace", GetVGToken()));
+					OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGApplicationId", "urn:http://www.visual-guard.com/07-11-2007/security/application/Id", this.appId.ToString()));
 
 					// Same interface cast as in CreateApplication, so the request and the reply
 					// share one declared type.
@@ -560,8 +560,8 @@ namespace Talmerex.VisualGuard.Security.VGServerClient.Repository
 
 				using (OperationContextScope scope = new OperationContextScope(client.InnerChannel))
 				{
-					OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGToken", "urn:http://www.vendor.example/07-11-2007/security/VGToken/Namespace", GetVGToken()));
-					OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGApplicationId", "urn:http://www.vendor.example/07-11-2007/security/application/Id", this.appId.ToString()));
+					OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGToken", "urn:http://www.visual-guard.com/07-11-2007/security/VGToken/Namespace", GetVGToken()));
+					OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGApplicationId", "urn:http://www.visual-guard.com/07-11-2007/security/application/Id", this.appId.ToString()));
 
 					// useUnsecure is forwarded to the server unchanged, and the retry keeps the
 					// same flag.
@@ -595,8 +595,8 @@ namespace Talmerex.VisualGuard.Security.VGServerClient.Repository
 
 				using (OperationContextScope scope = new OperationContextScope(client.InnerChannel))
 				{
-					OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGToken", "urn:http://www.vendor.example/07-11-2007/security/VGToken/Namespace", GetVGToken()));
-					OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGApplicationId", "urn:http://www.vendor.example/07-11-2007/security/application/Id", this.appId.ToString()));
+					OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGToken", "urn:http://www.visual-guard.com/07-11-2007/security/VGToken/Namespace", GetVGToken()));
+					OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGApplicationId", "urn:http://www.visual-guard.com/07-11-2007/security/application/Id", this.appId.ToString()));
 
 					byte[] bApp = VGPrivateServiceSerializeHelper.Serialize((VGIApplicationInformation)application, _key);
 					// version is passed as a separate argument next to the serialized application.
@@ -631,8 +631,8 @@ namespace Talmerex.VisualGuard.Security.VGServerClient.Repository
 
 				using (OperationContextScope scope = new OperationContextScope(client.InnerChannel))
 				{
-					OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGToken", "urn:http://www.vendor.example/07-11-2007/security/VGToken/Namespace", GetVGToken()));
-					OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGApplicationId", "urn:http://www.vendor.example/07-11-2007/security/application/Id", this.appId.ToString()));
+					OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGToken", "urn:http://www.visual-guard.com/07-11-2007/security/VGToken/Namespace", GetVGToken()));
+					OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGApplicationId", "urn:http://www.visual-guard.com/07-11-2007/security/application/Id", this.appId.ToString()));
 
 					// The principal and the group are serialized separately with the same _key,
 					// and the server receives them as two byte arrays in this order.
@@ -669,8 +669,8 @@ namespace Talmerex.VisualGuard.Security.VGServerClient.Repository
 
 				using (OperationContextScope scope = new OperationContextScope(client.InnerChannel))
 				{
-					OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGToken", "urn:http://www.vendor.example/07-11-2007/security/VGToken/Namespace", GetVGToken()));
-					OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGApplicationId", "urn:http://www.vendor.example/07-11-2007/security/application/Id", this.appId.ToString()));
+					OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGToken", "urn:http://www.visual-guard.com/07-11-2007/security/VGToken/Namespace", GetVGToken()));
+					OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGApplicationId", "urn:http://www.visual-guard.com/07-11-2007/security/application/Id", this.appId.ToString()));
 
 					// Only the principal is sent on update. There is no group argument, unlike
 					// CreatePrincipal.
@@ -705,8 +705,8 @@ namespace Talmerex.VisualGuard.Security.VGServerClient.Repository
 
 				using (OperationContextScope scope = new OperationContextScope(client.InnerChannel))
 				{
-					OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGToken", "urn:http://www.vendor.example/07-11-2007/security/VGToken/Namespace", GetVGToken()));
-					OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGApplicationId", "urn:http://www.vendor.example/07-11-2007/security/application/Id", this.appId.ToString()));
+					OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGToken", "urn:http://www.visual-guard.com/07-11-2007/security/VGToken/Namespace", GetVGToken()));
+					OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGApplicationId", "urn:http://www.visual-guard.com/07-11-2007/security/application/Id", this.appId.ToString()));
 
 					// withCredential is forwarded unchanged and decides, on the server, whether
 					// the returned principal includes its credential.
@@ -740,8 +740,8 @@ namespace Talmerex.VisualGuard.Security.VGServerClient.Repository
 
 				using (OperationContextScope scope = new OperationContextScope(client.InnerChannel))
 				{
-					OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGToken", "urn:http://www.vendor.example/07-11-2007/security/VGToken/Namespace", GetVGToken()));
-					OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGApplicationId", "urn:http://www.vendor.example/07-11-2007/security/application/Id", this.appId.ToString()));
+					OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGToken", "urn:http://www.visual-guard.com/07-11-2007/security/VGToken/Namespace", GetVGToken()));
+					OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGApplicationId", "urn:http://www.visual-guard.com/07-11-2007/security/application/Id", this.appId.ToString()));
 
 					byte[] serPrincipal = VGPrivateServiceSerializeHelper.Serialize(principal, _key);
 					// The whole principal object is serialized for deletion, not only its id.

@@ -39,10 +39,10 @@ namespace Talmerex.VisualGuard.Security.VGServerClient.Repository
                     // sends the value current at that moment. The header name and the namespace
                     // string together identify the header, so changing either one changes what is
                     // sent.
-                    OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGToken", "urn:http://www.vendor.example/07-11-2007/security/VGToken/Namespace", GetVGToken()));
+                    OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGToken", "urn:http://www.visual-guard.com/07-11-2007/security/VGToken/Namespace", GetVGToken()));
                     // The application id travels as its string form rather than in the serialized
                     // body, so it is sent the same way for every operation.
-                    OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGApplicationId", "urn:http://www.vendor.example/07-11-2007/security/application/Id", this.appId.ToString()));
+                    OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGApplicationId", "urn:http://www.visual-guard.com/07-11-2007/security/application/Id", this.appId.ToString()));
 
                     // The request is serialized with _key, and the reply is deserialized with the
                     // same _key, so both directions depend on that one field.
@@ -87,8 +87,8 @@ namespace Talmerex.VisualGuard.Security.VGServerClient.Repository
                 VGPrivateWebService client = getClient();
                 using (OperationContextScope operationContextScope = new OperationContextScope((IContextChannel)client.InnerChannel))
                 {
-                    OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGToken", "urn:http://www.vendor.example/07-11-2007/security/VGToken/Namespace", GetVGToken()));
-                    OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGApplicationId", "urn:http://www.vendor.example/07-11-2007/security/application/Id", this.appId.ToString()));
+                    OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGToken", "urn:http://www.visual-guard.com/07-11-2007/security/VGToken/Namespace", GetVGToken()));
+                    OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGApplicationId", "urn:http://www.visual-guard.com/07-11-2007/security/application/Id", this.appId.ToString()));
 
                     Byte[] lReturn = client.MakeCustomStatisticsAction(VGPrivateServiceSerializeHelper.Serialize(action, _key));
 
@@ -128,8 +128,8 @@ namespace Talmerex.VisualGuard.Security.VGServerClient.Repository
                 VGPrivateWebService client = getClient();
                 using (OperationContextScope operationContextScope = new OperationContextScope((IContextChannel)client.InnerChannel))
                 {
-                    OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGToken", "urn:http://www.vendor.example/07-11-2007/security/VGToken/Namespace", GetVGToken()));
-                    OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGApplicationId", "urn:http://www.vendor.example/07-11-2007/security/application/Id", this.appId.ToString()));
+                    OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGToken", "urn:http://www.visual-guard.com/07-11-2007/security/VGToken/Namespace", GetVGToken()));
+                    OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGApplicationId", "urn:http://www.visual-guard.com/07-11-2007/security/application/Id", this.appId.ToString()));
 
                     Byte[] lReturn = client.FindAllIdentitySevers(VGPrivateServiceSerializeHelper.Serialize(identityServerParams, _key));
 
@@ -163,8 +163,8 @@ namespace Talmerex.VisualGuard.Security.VGServerClient.Repository
                 VGPrivateWebService client = getClient();
                 using (OperationContextScope operationContextScope = new OperationContextScope((IContextChannel)client.InnerChannel))
                 {
-                    OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGToken", "urn:http://www.vendor.example/07-11-2007/security/VGToken/Namespace", GetVGToken()));
-                    OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGApplicationId", "urn:http://www.vendor.example/07-11-2007/security/application/Id", this.appId.ToString()));
+                    OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGToken", "urn:http://www.visual-guard.com/07-11-2007/security/VGToken/Namespace", GetVGToken()));
+                    OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGApplicationId", "urn:http://www.visual-guard.com/07-11-2007/security/application/Id", this.appId.ToString()));
 
                     Byte[] lReturn = client.CreateIdentityServer(VGPrivateServiceSerializeHelper.Serialize(serverInformation, _key));
 
@@ -197,8 +197,8 @@ namespace Talmerex.VisualGuard.Security.VGServerClient.Repository
                 VGPrivateWebService client = getClient();
                 using (OperationContextScope operationContextScope = new OperationContextScope((IContextChannel)client.InnerChannel))
                 {
-                    OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGToken", "urn:http://www.vendor.example/07-11-2007/security/VGToken/Namespace", GetVGToken()));
-                    OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGApplicationId", "urn:http://www.vendor.example/07-11-2007/security/application/Id", this.appId.ToString()));
+                    OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGToken", "urn:http://www.visual-guard.com/07-11-2007/security/VGToken/Namespace", GetVGToken()));
+                    OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGApplicationId", "urn:http://www.visual-guard.com/07-11-2007/security/application/Id", this.appId.ToString()));
 
                     Byte[] lReturn = client.UpdateIdentityServer(VGPrivateServiceSerializeHelper.Serialize(serverInformation, _key));
 
@@ -230,8 +230,8 @@ namespace Talmerex.VisualGuard.Security.VGServerClient.Repository
                 VGPrivateWebService client = getClient();
                 using (OperationContextScope operationContextScope = new OperationContextScope((IContextChannel)client.InnerChannel))
                 {
-                    OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGToken", "urn:http://www.vendor.example/07-11-2007/security/VGToken/Namespace", GetVGToken()));
-                    OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGApplicationId", "urn:http://www.vendor.example/07-11-2007/security/application/Id", this.appId.ToString()));
+                    OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGToken", "urn:http://www.visual-guard.com/07-11-2007/security/VGToken/Namespace", GetVGToken()));
+                    OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGApplicationId", "urn:http://www.visual-guard.com/07-11-2007/security/application/Id", this.appId.ToString()));
 
                     // The result of the service call is ignored. Only an exception signals a
                     // failure.
@@ -270,8 +270,8 @@ namespace Talmerex.VisualGuard.Security.VGServerClient.Repository
                 VGPrivateWebService client = getClient();
                 using (OperationContextScope operationContextScope = new OperationContextScope((IContextChannel)client.InnerChannel))
                 {
-                    OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGToken", "urn:http://www.vendor.example/07-11-2007/security/VGToken/Namespace", GetVGToken()));
-                    OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGApplicationId", "urn:http://www.vendor.example/07-11-2007/security/application/Id", this.appId.ToString()));
+                    OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGToken", "urn:http://www.visual-guard.com/07-11-2007/security/VGToken/Namespace", GetVGToken()));
+                    OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGApplicationId", "urn:http://www.visual-guard.com/07-11-2007/security/application/Id", this.appId.ToString()));
 
                     Byte[] lReturn = client.CreateIdentityAppClient(VGPrivateServiceSerializeHelper.Serialize(identityAppClientInformation, _key));
 
@@ -304,8 +304,8 @@ namespace Talmerex.VisualGuard.Security.VGServerClient.Repository
                 VGPrivateWebService client = getClient();
                 using (OperationContextScope operationContextScope = new OperationContextScope((IContextChannel)client.InnerChannel))
                 {
-                    OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGToken", "urn:http://www.vendor.example/07-11-2007/security/VGToken/Namespace", GetVGToken()));
-                    OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGApplicationId", "urn:http://www.vendor.example/07-11-2007/security/application/Id", this.appId.ToString()));
+                    OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGToken", "urn:http://www.visual-guard.com/07-11-2007/security/VGToken/Namespace", GetVGToken()));
+                    OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGApplicationId", "urn:http://www.visual-guard.com/07-11-2007/security/application/Id", this.appId.ToString()));
 
                     client.DeleteIdentityAppClient(VGPrivateServiceSerializeHelper.Serialize(identityAppClientInformation, _key));
                 }
@@ -335,8 +335,8 @@ namespace Talmerex.VisualGuard.Security.VGServerClient.Repository
                 VGPrivateWebService client = getClient();
                 using (OperationContextScope operationContextScope = new OperationContextScope((IContextChannel)client.InnerChannel))
                 {
-                    OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGToken", "urn:http://www.vendor.example/07-11-2007/security/VGToken/Namespace", GetVGToken()));
-                    OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGApplicationId", "urn:http://www.vendor.example/07-11-2007/security/application/Id", this.appId.ToString()));
+                    OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGToken", "urn:http://www.visual-guard.com/07-11-2007/security/VGToken/Namespace", GetVGToken()));
+                    OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGApplicationId", "urn:http://www.visual-guard.com/07-11-2007/security/application/Id", this.appId.ToString()));
 
                     Byte[] lReturn = client.UpdateIdentityAppClient(VGPrivateServiceSerializeHelper.Serialize(identityAppClientInformation, _key));
 
@@ -369,8 +369,8 @@ namespace Talmerex.VisualGuard.Security.VGServerClient.Repository
                 VGPrivateWebService client = getClient();
                 using (OperationContextScope operationContextScope = new OperationContextScope((IContextChannel)client.InnerChannel))
                 {
-                    OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGToken", "urn:http://www.vendor.example/07-11-2007/security/VGToken/Namespace", GetVGToken()));
-                    OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGApplicationId", "urn:http://www.vendor.example/07-11-2007/security/application/Id", this.appId.ToString()));
+                    OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGToken", "urn:http://www.visual-guard.com/07-11-2007/security/VGToken/Namespace", GetVGToken()));
+                    OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGApplicationId", "urn:http://www.visual-guard.com/07-11-2007/security/application/Id", this.appId.ToString()));
 
                     Byte[] lReturn = client.FindAllIdentityAppClients(VGPrivateServiceSerializeHelper.Serialize(identityAppClientParams, _key));
 
@@ -403,8 +403,8 @@ namespace Talmerex.VisualGuard.Security.VGServerClient.Repository
                 VGPrivateWebService client = getClient();
                 using (OperationContextScope operationContextScope = new OperationContextScope((IContextChannel)client.InnerChannel))
                 {
-                    OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGToken", "urn:http://www.vendor.example/07-11-2007/security/VGToken/Namespace", GetVGToken()));
-                    OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGApplicationId", "urn:http://www.vendor.example/07-11-2007/security/application/Id", this.appId.ToString()));
+                    OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGToken", "urn:http://www.visual-guard.com/07-11-2007/security/VGToken/Namespace", GetVGToken()));
+                    OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGApplicationId", "urn:http://www.visual-guard.com/07-11-2007/security/application/Id", this.appId.ToString()));
 
                     // The reply from the service goes straight into Deserialize, with no separate
                     // local variable.
@@ -437,8 +437,8 @@ namespace Talmerex.VisualGuard.Security.VGServerClient.Repository
                 VGPrivateWebService client = getClient();
                 using (OperationContextScope operationContextScope = new OperationContextScope((IContextChannel)client.InnerChannel))
                 {
-                    OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGToken", "urn:http://www.vendor.example/07-11-2007/security/VGToken/Namespace", GetVGToken()));
-                    OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGApplicationId", "urn:http://www.vendor.example/07-11-2007/security/application/Id", this.appId.ToString()));
+                    OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGToken", "urn:http://www.visual-guard.com/07-11-2007/security/VGToken/Namespace", GetVGToken()));
+                    OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGApplicationId", "urn:http://www.visual-guard.com/07-11-2007/security/application/Id", this.appId.ToString()));
 
                     Byte[] lReturn = client.FindAllAuthenticationOptions(VGPrivateServiceSerializeHelper.Serialize(authenticationOptionInformationParams, _key));
 
@@ -470,8 +470,8 @@ namespace Talmerex.VisualGuard.Security.VGServerClient.Repository
                 VGPrivateWebService client = getClient();
                 using (OperationContextScope operationContextScope = new OperationContextScope((IContextChannel)client.InnerChannel))
                 {
-                    OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGToken", "urn:http://www.vendor.example/07-11-2007/security/VGToken/Namespace", GetVGToken()));
-                    OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGApplicationId", "urn:http://www.vendor.example/07-11-2007/security/application/Id", this.appId.ToString()));
+                    OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGToken", "urn:http://www.visual-guard.com/07-11-2007/security/VGToken/Namespace", GetVGToken()));
+                    OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGApplicationId", "urn:http://www.visual-guard.com/07-11-2007/security/application/Id", this.appId.ToString()));
 
                     Byte[] lReturn = client.CreateAuthenticationOption(VGPrivateServiceSerializeHelper.Serialize(authenticationOptionInformation, _key));
 
@@ -503,8 +503,8 @@ namespace Talmerex.VisualGuard.Security.VGServerClient.Repository
                 VGPrivateWebService client = getClient();
                 using (OperationContextScope operationContextScope = new OperationContextScope((IContextChannel)client.InnerChannel))
                 {
-                    OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGToken", "urn:http://www.vendor.example/07-11-2007/security/VGToken/Namespace", GetVGToken()));
-                    OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGApplicationId", "urn:http://www.vendor.example/07-11-2007/security/application/Id", this.appId.ToString()));
+                    OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGToken", "urn:http://www.visual-guard.com/07-11-2007/security/VGToken/Namespace", GetVGToken()));
+                    OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGApplicationId", "urn:http://www.visual-guard.com/07-11-2007/security/application/Id", this.appId.ToString()));
 
                     Byte[] lReturn = client.UpdateAuthenticationOption(VGPrivateServiceSerializeHelper.Serialize(authenticationOptionInformation, _key));
 
@@ -536,8 +536,8 @@ namespace Talmerex.VisualGuard.Security.VGServerClient.Repository
                 VGPrivateWebService client = getClient();
                 using (OperationContextScope operationContextScope = new OperationContextScope((IContextChannel)client.InnerChannel))
                 {
-                    OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGToken", "urn:http://www.vendor.example/07-11-2007/security/VGToken/Namespace", GetVGToken()));
-                    OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGApplicationId", "urn:http://www.vendor.example/07-11-2007/security/application/Id", this.appId.ToString()));
+                    OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGToken", "urn:http://www.visual-guard.com/07-11-2007/security/VGToken/Namespace", GetVGToken()));
+                    OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGApplicationId", "urn:http://www.visual-guard.com/07-11-2007/security/application/Id", this.appId.ToString()));
 
                     client.DeleteAuthenticationOption(VGPrivateServiceSerializeHelper.Serialize(authenticationOptionInformation, _key));
                 }
@@ -572,8 +572,8 @@ namespace Talmerex.VisualGuard.Security.VGServerClient.Repository
                 VGPrivateWebService client = getClient();
                 using (OperationContextScope operationContextScope = new OperationContextScope((IContextChannel)client.InnerChannel))
                 {
-                    OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGToken", "urn:http://www.vendor.example/07-11-2007/security/VGToken/Namespace", GetVGToken()));
-                    OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGApplicationId", "urn:http://www.vendor.example/07-11-2007/security/application/Id", this.appId.ToString()));
+                    OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGToken", "urn:http://www.visual-guard.com/07-11-2007/security/VGToken/Namespace", GetVGToken()));
+                    OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGApplicationId", "urn:http://www.visual-guard.com/07-11-2007/security/application/Id", this.appId.ToString()));
 
                     Byte[] lReturn = client.MakeCustomActionPowerBuilder(VGPrivateServiceSerializeHelper.Serialize(action, _key));
 
@@ -611,8 +611,8 @@ namespace Talmerex.VisualGuard.Security.VGServerClient.Repository
                 VGPrivateWebService client = getClient();
                 using (OperationContextScope operationContextScope = new OperationContextScope((IContextChannel)client.InnerChannel))
                 {
-                    OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGToken", "urn:http://www.vendor.example/07-11-2007/security/VGToken/Namespace", GetVGToken()));
-                    OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGApplicationId", "urn:http://www.vendor.example/07-11-2007/security/application/Id", this.appId.ToString()));
+                    OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGToken", "urn:http://www.visual-guard.com/07-11-2007/security/VGToken/Namespace", GetVGToken()));
+                    OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGApplicationId", "urn:http://www.visual-guard.com/07-11-2007/security/application/Id", this.appId.ToString()));
 
                     return VGPrivateServiceSerializeHelper.Deserialize<VGCraftList<VGBaseDistributedTransientDataInformation>>(client.GetAllDistributedTransientData(), _key);
                 }
@@ -647,8 +647,8 @@ namespace Talmerex.VisualGuard.Security.VGServerClient.Repository
                 VGPrivateWebService client = getClient();
                 using (OperationContextScope operationContextScope = new OperationContextScope((IContextChannel)client.InnerChannel))
                 {
-                    OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGToken", "urn:http://www.vendor.example/07-11-2007/security/VGToken/Namespace", GetVGToken()));
-                    OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGApplicationId", "urn:http://www.vendor.example/07-11-2007/security/application/Id", this.appId.ToString()));
+                    OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGToken", "urn:http://www.visual-guard.com/07-11-2007/security/VGToken/Namespace", GetVGToken()));
+                    OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGApplicationId", "urn:http://www.visual-guard.com/07-11-2007/security/application/Id", this.appId.ToString()));
 
                     return VGPrivateServiceSerializeHelper.Deserialize<VGBaseDistributedTransientDataInformation>(client.GetDistributedTransientData(type, key), _key);
                 }

@@ -23,8 +23,8 @@ namespace Talmerex.VisualGuard.Security.VGServerClient.Repository
                 // connection, both headers must be added again inside every scope.
                 using (new OperationContextScope(client.InnerChannel)) //because new connection in each call of webservice operation with IIS
                 {
-                    OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGToken", "urn:http://www.secure-app.example/07-11-2007/security/VGToken/Namespace", GetVGToken()));
-                    OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGApplicationId", "urn:http://www.secure-app.example/07-11-2007/security/application/Id", appId.ToString()));
+                    OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGToken", "urn:http://www.visual-guard.com/07-11-2007/security/VGToken/Namespace", GetVGToken()));
+                    OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGApplicationId", "urn:http://www.visual-guard.com/07-11-2007/security/application/Id", appId.ToString()));
                     // Serialization happens inside the try block, so it runs again on each retry.
                     // Any failure it raises that is not a CommunicationException goes straight to
                     // the caller.
@@ -56,8 +56,8 @@ namespace Talmerex.VisualGuard.Security.VGServerClient.Repository
                 VGService.VGPrivateWebService client = getClient();
                 using (new OperationContextScope(client.InnerChannel)) //because new connection in each call of webservice operation with IIS
                 {
-                    OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGToken", "urn:http://www.secure-app.example/07-11-2007/security/VGToken/Namespace", GetVGToken()));
-                    OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGApplicationId", "urn:http://www.secure-app.example/07-11-2007/security/application/Id", appId.ToString()));
+                    OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGToken", "urn:http://www.visual-guard.com/07-11-2007/security/VGToken/Namespace", GetVGToken()));
+                    OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGApplicationId", "urn:http://www.visual-guard.com/07-11-2007/security/application/Id", appId.ToString()));
                     byte[] data = VGPrivateServiceSerializeHelper.Serialize(distributedTransientDataInformation, _key);
                     client.DeleteDistributedTransientData(data);
                 }
@@ -84,9 +84,9 @@ namespace Talmerex.VisualGuard.Security.VGServerClient.Repository
                 using (new OperationContextScope(client.InnerChannel)) // because new connection in each call of webservice operation with IIS
                 {
                     OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGToken",
-                                                                       "urn:http://www.secure-app.example/07-11-2007/security/VGToken/Namespace", GetVGToken()));
+                                                                       "urn:http://www.visual-guard.com/07-11-2007/security/VGToken/Namespace", GetVGToken()));
                     OperationContext.Current.OutgoingMessageHeaders.Add(MessageHeader.CreateHeader("VGApplicationId",
-                                                                       "urn:http://www.secure-app.example/07-11-2007/security/application/Id", appId.ToString()));
+                                                                       "urn:http://www.visual-guard.com/07-11-2007/security/application/Id", appId.ToString()));
                     byte[] data = VGPrivateServiceSerializeHelper.Serialize(action, _key);
                     // The reply must be deserialized with the same key used for the request. A
                     // failure while deserializing is caught here only if it is a

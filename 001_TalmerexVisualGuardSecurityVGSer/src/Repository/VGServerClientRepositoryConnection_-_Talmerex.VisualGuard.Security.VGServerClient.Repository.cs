@@ -41,12 +41,12 @@ namespace Talmerex.VisualGuard.Security.VGServerClient.Repository
                     // GetVGToken returns at that moment.
                     OperationContext.Current.OutgoingMessageHeaders.Add(
                         MessageHeader.CreateHeader("VGToken",
-                                                    "urn:http://www.vendor.example/07-11-2007/security/VGToken/Namespace", GetVGToken()));
+                                                    "urn:http://www.visual-guard.com/07-11-2007/security/VGToken/Namespace", GetVGToken()));
                     // The application id is sent as plain text in a header. Only the body is
                     // encrypted.
                     OperationContext.Current.OutgoingMessageHeaders.Add(
                         MessageHeader.CreateHeader("VGApplicationId",
-                                                    "urn:http://www.vendor.example/07-11-2007/security/application/Id", appId.ToString()));
+                                                    "urn:http://www.visual-guard.com/07-11-2007/security/application/Id", appId.ToString()));
 
                     // Serialize and Deserialize both take _key. Changing the key on one side only
                     // makes every payload unreadable to the other.
@@ -95,10 +95,10 @@ namespace Talmerex.VisualGuard.Security.VGServerClient.Repository
                 {
                     OperationContext.Current.OutgoingMessageHeaders.Add(
                         MessageHeader.CreateHeader("VGToken",
-                                                    "urn:http://www.vendor.example/07-11-2007/security/VGToken/Namespace", GetVGToken()));
+                                                    "urn:http://www.visual-guard.com/07-11-2007/security/VGToken/Namespace", GetVGToken()));
                     OperationContext.Current.OutgoingMessageHeaders.Add(
                         MessageHeader.CreateHeader("VGApplicationId",
-                                                    "urn:http://www.vendor.example/07-11-2007/security/application/Id", appId.ToString()));
+                                                    "urn:http://www.visual-guard.com/07-11-2007/security/application/Id", appId.ToString()));
 
                     byte[] encodedProfileAttribute = VGPrivateServiceSerializeHelper.
                         Serialize(profileAttribute, _key);
@@ -136,10 +136,10 @@ namespace Talmerex.VisualGuard.Security.VGServerClient.Repository
                 {
                     OperationContext.Current.OutgoingMessageHeaders.Add(
                         MessageHeader.CreateHeader("VGToken",
-                                                    "urn:http://www.vendor.example/07-11-2007/security/VGToken/Namespace", GetVGToken()));
+                                                    "urn:http://www.visual-guard.com/07-11-2007/security/VGToken/Namespace", GetVGToken()));
                     OperationContext.Current.OutgoingMessageHeaders.Add(
                         MessageHeader.CreateHeader("VGApplicationId",
-                                                    "urn:http://www.vendor.example/07-11-2007/security/application/Id", appId.ToString()));
+                                                    "urn:http://www.visual-guard.com/07-11-2007/security/application/Id", appId.ToString()));
 
                     return VGPrivateServiceSerializeHelper.
                         Deserialize<VGCraftList<VGProfileAttributeInformation>>(
@@ -176,10 +176,10 @@ namespace Talmerex.VisualGuard.Security.VGServerClient.Repository
                 {
                     OperationContext.Current.OutgoingMessageHeaders.Add(
                         MessageHeader.CreateHeader("VGToken",
-                                                    "urn:http://www.vendor.example/07-11-2007/security/VGToken/Namespace", GetVGToken()));
+                                                    "urn:http://www.visual-guard.com/07-11-2007/security/VGToken/Namespace", GetVGToken()));
                     OperationContext.Current.OutgoingMessageHeaders.Add(
                         MessageHeader.CreateHeader("VGApplicationId",
-                                                    "urn:http://www.vendor.example/07-11-2007/security/application/Id", appId.ToString()));
+                                                    "urn:http://www.visual-guard.com/07-11-2007/security/application/Id", appId.ToString()));
 
                     return VGPrivateServiceSerializeHelper.
                         Deserialize<VGCraftList<VGModuleMappedProfileInformation>>(
@@ -216,10 +216,10 @@ namespace Talmerex.VisualGuard.Security.VGServerClient.Repository
                 {
                     OperationContext.Current.OutgoingMessageHeaders.Add(
                         MessageHeader.CreateHeader("VGToken",
-                                                    "urn:http://www.vendor.example/07-11-2007/security/VGToken/Namespace", GetVGToken()));
+                                                    "urn:http://www.visual-guard.com/07-11-2007/security/VGToken/Namespace", GetVGToken()));
                     OperationContext.Current.OutgoingMessageHeaders.Add(
                         MessageHeader.CreateHeader("VGApplicationId",
-                                                    "urn:http://www.vendor.example/07-11-2007/security/application/Id", appId.ToString()));
+                                                    "urn:http://www.visual-guard.com/07-11-2007/security/application/Id", appId.ToString()));
 
                     byte[] encodedProfileAttributeID = VGPrivateServiceSerializeHelper.Serialize(
                             profileAttributeID, _key);
@@ -258,10 +258,10 @@ namespace Talmerex.VisualGuard.Security.VGServerClient.Repository
                 {
                     OperationContext.Current.OutgoingMessageHeaders.Add(
                         MessageHeader.CreateHeader("VGToken",
-                                                    "urn:http://www.vendor.example/07-11-2007/security/VGToken/Namespace", GetVGToken()));
+                                                    "urn:http://www.visual-guard.com/07-11-2007/security/VGToken/Namespace", GetVGToken()));
                     OperationContext.Current.OutgoingMessageHeaders.Add(
                         MessageHeader.CreateHeader("VGApplicationId",
-                                                    "urn:http://www.vendor.example/07-11-2007/security/application/Id", appId.ToString()));
+                                                    "urn:http://www.visual-guard.com/07-11-2007/security/application/Id", appId.ToString()));
 
                     byte[] encodedMappedAttribute = VGPrivateServiceSerializeHelper.
                         Serialize(vgMappedProfileAttribute, _key);
@@ -300,10 +300,10 @@ namespace Talmerex.VisualGuard.Security.VGServerClient.Repository
                 {
                     OperationContext.Current.OutgoingMessageHeaders.Add(
                         MessageHeader.CreateHeader("VGToken",
-                                                    "urn:http://www.vendor.example/07-11-2007/security/VGToken/Namespace", GetVGToken()));
+                                                    "urn:http://www.visual-guard.com/07-11-2007/security/VGToken/Namespace", GetVGToken()));
                     OperationContext.Current.OutgoingMessageHeaders.Add(
                         MessageHeader.CreateHeader("VGApplicationId",
-                                                    "urn:http://www.vendor.example/07-11-2007/security/application/Id", appId.ToString()));
+                                                    "urn:http://www.visual-guard.com/07-11-2007/security/application/Id", appId.ToString()));
 
                     // The entire parameter object is encrypted as one payload.
                     byte[] encodedData = VGPrivateServiceSerializeHelper.Serialize(createParam, _key);
@@ -343,10 +343,10 @@ namespace Talmerex.VisualGuard.Security.VGServerClient.Repository
                 {
                     OperationContext.Current.OutgoingMessageHeaders.Add(
                         MessageHeader.CreateHeader("VGToken",
-                                                    "urn:http://www.vendor.example/07-11-2007/security/VGToken/Namespace", GetVGToken()));
+                                                    "urn:http://www.visual-guard.com/07-11-2007/security/VGToken/Namespace", GetVGToken()));
                     OperationContext.Current.OutgoingMessageHeaders.Add(
                         MessageHeader.CreateHeader("VGApplicationId",
-                                                    "urn:http://www.vendor.example/07-11-2007/security/application/Id", appId.ToString()));
+                                                    "urn:http://www.visual-guard.com/07-11-2007/security/application/Id", appId.ToString()));
 
                     byte[] encodedModuleName = VGPrivateServiceSerializeHelper.Serialize(moduleName, _key);
 
@@ -385,10 +385,10 @@ namespace Talmerex.VisualGuard.Security.VGServerClient.Repository
                 {
                     OperationContext.Current.OutgoingMessageHeaders.Add(
                         MessageHeader.CreateHeader("VGToken",
-                                                    "urn:http://www.vendor.example/07-11-2007/security/VGToken/Namespace", GetVGToken()));
+                                                    "urn:http://www.visual-guard.com/07-11-2007/security/VGToken/Namespace", GetVGToken()));
                     OperationContext.Current.OutgoingMessageHeaders.Add(
                         MessageHeader.CreateHeader("VGApplicationId",
-                                                    "urn:http://www.vendor.example/07-11-2007/security/application/Id", appId.ToString()));
+                                                    "urn:http://www.visual-guard.com/07-11-2007/security/application/Id", appId.ToString()));
 
                     byte[] encodedParam = VGPrivateServiceSerializeHelper.
                         Serialize(param, _key);
@@ -429,10 +429,10 @@ namespace Talmerex.VisualGuard.Security.VGServerClient.Repository
                 {
                     OperationContext.Current.OutgoingMessageHeaders.Add(
                         MessageHeader.CreateHeader("VGToken",
-                                                    "urn:http://www.vendor.example/07-11-2007/security/VGToken/Namespace", GetVGToken()));
+                                                    "urn:http://www.visual-guard.com/07-11-2007/security/VGToken/Namespace", GetVGToken()));
                     OperationContext.Current.OutgoingMessageHeaders.Add(
                         MessageHeader.CreateHeader("VGApplicationId",
-                                                    "urn:http://www.vendor.example/07-11-2007/security/application/Id", appId.ToString()));
+                                                    "urn:http://www.visual-guard.com/07-11-2007/security/application/Id", appId.ToString()));
 
                     byte[] encodedTokenData = VGPrivateServiceSerializeHelper.
                         Serialize(tokenData, _key);
@@ -471,10 +471,10 @@ namespace Talmerex.VisualGuard.Security.VGServerClient.Repository
                 {
                     OperationContext.Current.OutgoingMessageHeaders.Add(
                         MessageHeader.CreateHeader("VGToken",
-                                                    "urn:http://www.vendor.example/07-11-2007/security/VGToken/Namespace", GetVGToken()));
+                                                    "urn:http://www.visual-guard.com/07-11-2007/security/VGToken/Namespace", GetVGToken()));
                     OperationContext.Current.OutgoingMessageHeaders.Add(
                         MessageHeader.CreateHeader("VGApplicationId",
-                                                    "urn:http://www.vendor.example/07-11-2007/security/application/Id", appId.ToString()));
+                                                    "urn:http://www.visual-guard.com/07-11-2007/security/application/Id", appId.ToString()));
 
                     byte[] encodedToken = VGPrivateServiceSerializeHelper.Serialize(tokenData, _key);
 
@@ -511,10 +511,10 @@ namespace Talmerex.VisualGuard.Security.VGServerClient.Repository
                 {
                     OperationContext.Current.OutgoingMessageHeaders.Add(
                         MessageHeader.CreateHeader("VGToken",
-                                                    "urn:http://www.vendor.example/07-11-2007/security/VGToken/Namespace", GetVGToken()));
+                                                    "urn:http://www.visual-guard.com/07-11-2007/security/VGToken/Namespace", GetVGToken()));
                     OperationContext.Current.OutgoingMessageHeaders.Add(
                         MessageHeader.CreateHeader("VGApplicationId",
-                                                    "urn:http://www.vendor.example/07-11-2007/security/application/Id", appId.ToString()));
+                                                    "urn:http://www.visual-guard.com/07-11-2007/security/application/Id", appId.ToString()));
 
 
                     byte[] encodedCustomAction = VGPrivateServiceSerializeHelper.Serialize(customAction, _key);
@@ -553,10 +553,10 @@ namespace Talmerex.VisualGuard.Security.VGServerClient.Repository
                 {
                     OperationContext.Current.OutgoingMessageHeaders.Add(
                         MessageHeader.CreateHeader("VGToken",
-                                                    "urn:http://www.vendor.example/07-11-2007/security/VGToken/Namespace", GetVGToken()));
+                                                    "urn:http://www.visual-guard.com/07-11-2007/security/VGToken/Namespace", GetVGToken()));
                     OperationContext.Current.OutgoingMessageHeaders.Add(
                         MessageHeader.CreateHeader("VGApplicationId",
-                                                    "urn:http://www.vendor.example/07-11-2007/security/application/Id", appId.ToString()));
+                                                    "urn:http://www.visual-guard.com/07-11-2007/security/application/Id", appId.ToString()));
 
 
                     byte[] encodedCustomAction = VGPrivateServiceSerializeHelper.Serialize(customAction, _key);
@@ -596,10 +596,10 @@ namespace Talmerex.VisualGuard.Security.VGServerClient.Repository
                 {
                     OperationContext.Current.OutgoingMessageHeaders.Add(
                         MessageHeader.CreateHeader("VGToken",
-                                                    "urn:http://www.vendor.example/07-11-2007/security/VGToken/Namespace", GetVGToken()));
+                                                    "urn:http://www.visual-guard.com/07-11-2007/security/VGToken/Namespace", GetVGToken()));
                     OperationContext.Current.OutgoingMessageHeaders.Add(
                         MessageHeader.CreateHeader("VGApplicationId",
-                                                    "urn:http://www.vendor.example/07-11-2007/security/application/Id", appId.ToString()));
+                                                    "urn:http://www.visual-guard.com/07-11-2007/security/application/Id", appId.ToString()));
 
 
                     byte[] encodedCustomAction = VGPrivateServiceSerializeHelper.Serialize(customAction, _key);
@@ -638,10 +638,10 @@ namespace Talmerex.VisualGuard.Security.VGServerClient.Repository
                 {
                     OperationContext.Current.OutgoingMessageHeaders.Add(
                         MessageHeader.CreateHeader("VGToken",
-                                                    "urn:http://www.vendor.example/07-11-2007/security/VGToken/Namespace", GetVGToken()));
+                                                    "urn:http://www.visual-guard.com/07-11-2007/security/VGToken/Namespace", GetVGToken()));
                     OperationContext.Current.OutgoingMessageHeaders.Add(
                         MessageHeader.CreateHeader("VGApplicationId",
-                                                    "urn:http://www.vendor.example/07-11-2007/security/application/Id", appId.ToString()));
+                                                    "urn:http://www.visual-guard.com/07-11-2007/security/application/Id", appId.ToString()));
 
                     byte[] encodedCustomAction = VGPrivateServiceSerializeHelper.Serialize(customAction, _key);
 
@@ -679,10 +679,10 @@ namespace Talmerex.VisualGuard.Security.VGServerClient.Repository
                 {
                     OperationContext.Current.OutgoingMessageHeaders.Add(
                         MessageHeader.CreateHeader("VGToken",
-                                                    "urn:http://www.vendor.example/07-11-2007/security/VGToken/Namespace", GetVGToken()));
+                                                    "urn:http://www.visual-guard.com/07-11-2007/security/VGToken/Namespace", GetVGToken()));
                     OperationContext.Current.OutgoingMessageHeaders.Add(
                         MessageHeader.CreateHeader("VGApplicationId",
-                                                    "urn:http://www.vendor.example/07-11-2007/security/application/Id", appId.ToString()));
+                                                    "urn:http://www.visual-guard.com/07-11-2007/security/application/Id", appId.ToString()));
 
                     // The server returns the count as an encrypted payload, not as a plain int.
                     return VGPrivateServiceSerializeHelper.
@@ -718,10 +718,10 @@ namespace Talmerex.VisualGuard.Security.VGServerClient.Repository
                 {
                     OperationContext.Current.OutgoingMessageHeaders.Add(
                         MessageHeader.CreateHeader("VGToken",
-                                                    "urn:http://www.vendor.example/07-11-2007/security/VGToken/Namespace", GetVGToken()));
+                                                    "urn:http://www.visual-guard.com/07-11-2007/security/VGToken/Namespace", GetVGToken()));
                     OperationContext.Current.OutgoingMessageHeaders.Add(
                         MessageHeader.CreateHeader("VGApplicationId",
-                                                    "urn:http://www.vendor.example/07-11-2007/security/application/Id", appId.ToString()));
+                                                    "urn:http://www.visual-guard.com/07-11-2007/security/application/Id", appId.ToString()));
 
                     byte[] encodedRoleProfileAttributeInformation = VGPrivateServiceSerializeHelper.
                         Serialize(roleProfileAttributeInformation, _key);
@@ -761,10 +761,10 @@ namespace Talmerex.VisualGuard.Security.VGServerClient.Repository
                 {
                     OperationContext.Current.OutgoingMessageHeaders.Add(
                         MessageHeader.CreateHeader("VGToken",
-                                                    "urn:http://www.vendor.example/07-11-2007/security/VGToken/Namespace", GetVGToken()));
+                                                    "urn:http://www.visual-guard.com/07-11-2007/security/VGToken/Namespace", GetVGToken()));
                     OperationContext.Current.OutgoingMessageHeaders.Add(
                         MessageHeader.CreateHeader("VGApplicationId",
-                                                    "urn:http://www.vendor.example/07-11-2007/security/application/Id", appId.ToString()));
+                                                    "urn:http://www.visual-guard.com/07-11-2007/security/application/Id", appId.ToString()));
 
                     byte[] encodedRoleProfileAttributeInformation = VGPrivateServiceSerializeHelper.
                        Serialize(roleProfileAttributeInformation, _key);

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Web;
 using System.Diagnostics;
 
+using Talmerex.VisualGuard.Security;
 using Talmerex.VisualGuard.Security.Common;
 
 

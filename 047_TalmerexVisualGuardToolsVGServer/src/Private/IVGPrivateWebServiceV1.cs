@@ -7,19 +7,13 @@ using System.Security.Cryptography.X509Certificates;
 using System.Security.Principal;
 
 using Talmerex.VisualGuard.Security;
-using Talmerex.VisualGuard.Security.Event;
 using Talmerex.VisualGuard.Security.ADFS;
 using Talmerex.VisualGuard.Security.WebPortal;
 using Talmerex.VisualGuard.Security.App;
-using Talmerex.VisualGuard.Security.VGO;
 using Talmerex.VisualGuard.Security.Scripting;
 using Talmerex.VisualGuard.Security.Role;
 using Talmerex.VisualGuard.Security.Permission;
-using Talmerex.VisualGuard.Security.Profile;
-using Talmerex.VisualGuard.Security.Workflow;
-using Talmerex.VisualGuard.Security.Organization;
 using Talmerex.VisualGuard.Security.Common;
-using Talmerex.VisualGuard.Security.Monitor;
 
 using Talmerex.VisualGuard.Tools.VGServer.Common;
 using Talmerex.VisualGuard.Tools.VGServer.Private.Security;

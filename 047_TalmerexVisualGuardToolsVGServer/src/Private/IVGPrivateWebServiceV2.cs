@@ -7,13 +7,11 @@ using System.Security.Principal;
 
 using Talmerex.VisualGuard.Security;
 using Talmerex.VisualGuard.Security.App;
-using Talmerex.VisualGuard.Security.Monitor;
 using Talmerex.VisualGuard.Security.Permission;
 using Talmerex.VisualGuard.Security.Common;
 using Talmerex.VisualGuard.Security.ADFS;
 using Talmerex.VisualGuard.Security.Domain;
 using Talmerex.VisualGuard.Security.WebPortal;
-using Talmerex.VisualGuard.Security.Event;
 using Talmerex.VisualGuard.Security.Role;
 using Talmerex.VisualGuard.Security.Token;
 

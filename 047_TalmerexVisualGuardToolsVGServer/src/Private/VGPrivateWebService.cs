@@ -43,7 +43,7 @@ namespace Talmerex.VisualGuard.Tools.VGServer.Private
     /// <summary>
     /// VGPrivateWebService
     /// </summary>
-    internal class VGPrivateWebService : IVGPrivateWebService, IVGPrivateWebServiceV10
+    internal partial class VGPrivateWebService : IVGPrivateWebService, IVGPrivateWebServiceV10
     {
         /// <summary>
         /// Key
@@ -179,7 +179,7 @@ namespace Talmerex.VisualGuard.Tools.VGServer.Private
         {
             try
             {
-                VGICredential credential = VGPrivateServiceSerializeHelper.Deserialize<VGICredential>(credentialData, this._key);
+                VGAuthenticationRequest credential = VGPrivateServiceSerializeHelper.Deserialize<VGAuthenticationRequest>(credentialData, this._key);
                 return VGPrivateServiceSerializeHelper.Serialize(this.CraftSystem.Authentication(credential), this._key);
             }
             catch (Exception ex)

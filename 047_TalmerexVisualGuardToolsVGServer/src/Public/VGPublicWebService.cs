@@ -13,41 +13,32 @@ using Talmerex.VisualGuard.Security;
 using System.ServiceModel.Activation;
 using Talmerex.VisualGuard.Security.Token;
 using Talmerex.VisualGuard.Security.Logging;
-using Talmerex.VisualGuard.Security.Principal;
 using System.Diagnostics;
 using Talmerex.VisualGuard.Security.Common;
 using System.Runtime.Serialization;
 using System.Collections.Specialized;
 using System.Web;
-using Talmerex.VisualGuard.Security.Driver.Principal;
 using Talmerex.VisualGuard.Security.Role;
 using Talmerex.VisualGuard.Security.Permission;
-using Talmerex.VisualGuard.Security.Driver.Principal.Mapper;
 using Talmerex.VisualGuard.Security.CraftSystem;
-using Talmerex.VisualGuard.Security.Driver.Information;
-using Talmerex.VisualGuard.Security.Driver.Information.Mapper;
-using Talmerex.VisualGuard.Security.Driver.Principal.Mapper.VGClient;
 using Talmerex.VisualGuard.Security.Group;
 using Talmerex.VisualGuard.Security.UserProfile;
-using Talmerex.VisualGuard.Security.CraftSystem.Validation;
 using Talmerex.VisualGuard.Security.Membership;
 using System.Reflection;
 using System.ServiceModel.Channels;
 using Talmerex.VisualGuard.Security.Repository;
-using Talmerex.VisualGuard.Security.VGClient;
 using System.Xml;
 using System.ServiceModel.Dispatcher;
-using Talmerex.VisualGuard.Security.LicenseSystem;
 using Talmerex.VisualGuard.Security.CraftSystem.Action;
 using Talmerex.VisualGuard.Security.IdentityModule;
 using Talmerex.VisualGuard.Security.IdentityModule.VGModule.WindowsIdentity;
 using Talmerex.VisualGuard.Security.App;
 using Talmerex.VisualGuard.Security.PowerBuilder;
-using Talmerex.VisualGuard.Security.CraftSystem.Value.Member;
 using Talmerex.VisualGuard.Tools.VGServer;
 using Talmerex.VisualGuard.Tools.VGServer.Public.Ressources;
 using System.Security.Cryptography.X509Certificates;
 using System.Runtime.Serialization.Json;
+using VGPermission = Talmerex.VisualGuard.Security.Membership.VGPermission;
 
 namespace Talmerex.VisualGuard.Tools.VGServer.Public
 {
@@ -1130,7 +1121,7 @@ namespace Talmerex.VisualGuard.Tools.VGServer.Public
 
 
             VGCraftPrincipal craftPrincipal = new VGCraftPrincipal(principal);
-            this._runtime.CraftSystem.CreatePrincipal(craftPrincipal);
+            this._runtime.CraftSystem.CreatePrincipal(craftPrincipal, null);
 
             var status = (VGMembershipCreateStatus)craftPrincipal.AdditionInformationToRuntime;
             if (status != VGMembershipCreateStatus.Success)
@@ -2319,7 +2310,7 @@ namespace Talmerex.VisualGuard.Tools.VGServer.Public
                     throw new VGWebFaultException(HttpStatusCode.BadRequest, "no found Password parameter in data Post");
 
                 // We do the authentification
-                if (runtime.Authenticate(login, password, VGAuthenticationMode.VGUser).IsFailed)
+                if (runtime.Authenticate(login, password, VGAuthenticationMode.VisualGuard).IsFailed)
                     throw new VGWebFaultException(HttpStatusCode.BadRequest, "The authentication is failed");
             }
             else if (authenticationInfo.ToUpper().Equals("VGWINDOWS"))
@@ -2345,7 +2336,7 @@ namespace Talmerex.VisualGuard.Tools.VGServer.Public
                 VGWindowsInternalIdentity identity = new VGWindowsInternalIdentity(ntUsername, ntUsername, groups);
                 
                 // We do the authentification
-                if (runtime.LoadSecurity(identity).IsFailed)
+                if (runtime.LoadSecurity(identity, null).IsFailed)
                 {
                     throw new VGWebFaultException(HttpStatusCode.BadRequest, "The authorization is failed");
                 }

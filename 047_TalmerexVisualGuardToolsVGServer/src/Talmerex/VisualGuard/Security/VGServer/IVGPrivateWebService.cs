@@ -3,7 +3,7 @@ using System.ServiceModel;
 namespace Talmerex.VisualGuard.Security.VGServer
 {
     [ServiceContract(Namespace = "VisualGuard")]
-    interface IVGPrivateWebService : IVGPrivateWebServiceV10
+    partial interface IVGPrivateWebService : IVGPrivateWebServiceV10
     {
         #region Service
         [OperationContract]

@@ -36,7 +36,7 @@ namespace Talmerex.VisualGuard.Tools.VGServer.VGService
 
 		private static void CurrentDomain_AssemblyLoad(object sender, AssemblyLoadEventArgs args)
 		{
-			Security.Common.VGTrace.WriteVerbose("Assembly loaded: " + args.LoadedAssembly.FullName + " path: " + args.LoadedAssembly.Location);
+			Security.VGTrace.WriteVerbose("Assembly loaded: " + args.LoadedAssembly.FullName + " path: " + args.LoadedAssembly.Location);
 		}
 
 		static Assembly CurrentDomain_AssemblyResolve(object sender, ResolveEventArgs args)
@@ -57,12 +57,12 @@ namespace Talmerex.VisualGuard.Tools.VGServer.VGService
 					catch (Exception ex1)
 					{
 						var stack = string.Format("Assembly.LoadFrom error \n---------\n assemblyLocation={0} \n---------\n {1} \n---------\n StackTrace={2}", path, ex1.Message, ex1.StackTrace);
-						Security.Common.VGTrace.TraceException(ex1);
+						Security.VGTrace.TraceException(ex1);
 					}
 
 					if (null == assemblyToLoad)
 					{
-						Security.Common.VGTrace.WriteVerbose("AssemblyResolve error" + Environment.NewLine +
+						Security.VGTrace.WriteVerbose("AssemblyResolve error" + Environment.NewLine +
 							  String.Format("args.Name={0}", args.Name) + Environment.NewLine +
 							  String.Format("assemblyLocation={0}", path));
 					}
@@ -72,16 +72,16 @@ namespace Talmerex.VisualGuard.Tools.VGServer.VGService
 					return assemblyToLoad;
 				}
 
-				Security.Common.VGTrace.WriteVerbose("AssemblyResolve error" + Environment.NewLine +
+				Security.VGTrace.WriteVerbose("AssemblyResolve error" + Environment.NewLine +
 					  String.Format("args.Name={0}", args.Name) + Environment.NewLine +
 					  String.Format("assemblyLocation={0}", path));
 
-				Security.Common.VGTrace.WriteVerbose("Don't resolved: " + args.Name);
+				Security.VGTrace.WriteVerbose("Don't resolved: " + args.Name);
 				return null;
 			}
 			catch (Exception ex)
 			{
-				Security.Common.VGTrace.TraceException(ex);
+				Security.VGTrace.TraceException(ex);
 				return null;
 			}
 		}
