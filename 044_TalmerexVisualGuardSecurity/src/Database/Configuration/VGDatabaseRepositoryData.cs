@@ -12,7 +12,7 @@ namespace Talmerex.VisualGuard.Security.Database.Configuration
     /// The XML root name and namespace must match existing configuration files for them to
     /// deserialize.
     /// </summary>
-    [XmlRoot("repository", Namespace = "http://www.visualguard.example/01-09-2005/security")]
+    [XmlRoot("repository", Namespace = "http://www.visual-guard.com/01-09-2005/security")]
     [EditorBrowsable(EditorBrowsableState.Never)]
 	public abstract class VGDatabaseRepositoryData : VGRepositoryData
 	{
