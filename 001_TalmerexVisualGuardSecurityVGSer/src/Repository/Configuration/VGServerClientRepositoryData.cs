@@ -11,7 +11,7 @@ namespace Talmerex.VisualGuard.Security.VGServerClient.Repository.Configuration
     /// The XML element name and namespace set the stored layout of the settings. Changing either
     /// stops existing configuration from loading.
     /// </summary>
-    [XmlRoot("repository", Namespace = "http://www.secure-app.example/01-09-2005/security")]
+    [XmlRoot("repository", Namespace = "http://www.visual-guard.com/01-09-2005/security")]
     [EditorBrowsable(EditorBrowsableState.Never)]
     public class VGServerClientRepositoryData : VGRepositoryData
     {

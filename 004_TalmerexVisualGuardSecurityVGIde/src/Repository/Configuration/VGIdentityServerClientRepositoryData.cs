@@ -7,7 +7,7 @@ using Talmerex.VisualGuard.Security.Repository.Configuration;
 namespace Talmerex.VisualGuard.Security.VGIdentityServerClient.Repository.Configuration
 {
 
-    [XmlRoot("repository", Namespace = "http://www.vendor.example/01-09-2005/security")]
+    [XmlRoot("repository", Namespace = "http://www.visual-guard.com/01-09-2005/security")]
     public class VGIdentityServerClientRepositoryData : VGRepositoryData
     {
         // 实例化变量
