@@ -5,6 +5,7 @@ using Talmerex.VisualGuard.Security.CraftSystem.Security;
 using Talmerex.VisualGuard.Security.Membership;
 using Talmerex.VisualGuard.Security.Permission;
 using Talmerex.VisualGuard.Security.Repository;
+using Talmerex.VisualGuard.Security.Repository.Principal;
 using Talmerex.VisualGuard.Security.Scripting;
 using Talmerex.VisualGuard.Security.Role;
 using Xunit;
@@ -32,11 +33,37 @@ public class FileRepositorySecurityTests
 
         Assert.Equal(VGAuthenticationStatus.Failure | VGAuthenticationStatus.PasswordDoesNotMatch, runtime.Authenticate("jdoe", "wrong").Status);
         Assert.Null(runtime.Principal);
+        Assert.Equal(VGAuthenticationStatus.Failure | VGAuthenticationStatus.UserNotFound, runtime.Authenticate("nobody", "Secret#123").Status);
         Assert.Equal(VGAuthenticationStatus.Failure | VGAuthenticationStatus.PasswordIsLocked, runtime.Authenticate("locked", "Secret#123").Status);
         Assert.Equal(VGAuthenticationStatus.Failure | VGAuthenticationStatus.UserAccountExpired, runtime.Authenticate("expired", "Secret#123").Status);
 
         Assert.Equal(VGAuthenticationStatus.Success, runtime.Authenticate("jdoe", "Secret#123").Status);
         Assert.Equal("jdoe", runtime.Principal.Identity.Name);
+    }
+
+    [Fact]
+    public void The_inactive_users_search_keeps_the_users_with_no_activity_since_the_date()
+    {
+        using FileRepository repository = FileRepository.Create();
+        var application = repository.StoreApplication("Orders");
+        var role = repository.StoreRole(application, "Clerk");
+        repository.StoreUser("jdoe", "Secret#123", null, role);
+        var idle = repository.StoreUser("idle", "Secret#123", null, role);
+        DateTime since = DateTime.UtcNow.AddMinutes(-1);
+
+        using VGSecurityRuntime runtime = repository.Open(application.Id);
+        Assert.Equal(VGAuthenticationStatus.Success, runtime.Authenticate("jdoe", "Secret#123").Status);
+
+        // The arguments VGCraftController's InActiveUsersByLastActivityDate finder hands the repository.
+        VGPrincipalFinderArgs args = new VGPrincipalFinderArgs();
+        args.SetParam(VGPrincipalParametersType.PageIndex, 0);
+        args.SetParam(VGPrincipalParametersType.PageSize, int.MaxValue);
+        args.SetParam(VGPrincipalParametersType.LastActivityDate, since);
+        args.SetParam(VGPrincipalParametersType.IsExcludeNewlyCreatedNotAuthenticatedUsers, false);
+        var names = ((VGCraftController)runtime.CraftSystem).Connection.FindPrincipals(args).Select(p => p.Name).ToList();
+
+        Assert.Contains(idle.Name, names);
+        Assert.DoesNotContain("jdoe", names);
     }
 
     [Fact]

@@ -355,7 +355,10 @@ namespace Talmerex.VisualGuard.Security.Files.Repository
         /// <seealso cref="VGIRepositoryConnection.GetCredentialById"/>
         public VGICredentialInformation GetCredentialById(string userId)
         {
-            return this.CredentialManager.Get(userId);
+            VGICredentialInformation credential = this.CredentialManager.Get(userId);
+            if (credential == null)
+                throw VGTrace.TraceExceptionIf(VGTrace.TraceVerbose, new VGItemNotFoundException(SR.ExceptionItemNotFound(userId, typeof(VGICredentialInformation), this.RepositoryPath)));
+            return credential;
         }
         #endregion
 
@@ -987,7 +990,10 @@ namespace Talmerex.VisualGuard.Security.Files.Repository
         /// <seealso cref="VGIRepositoryConnection.GetPrincipal"/>
         public VGIPrincipalInformation GetPrincipal(string userId)
         {
-            return this.PrincipalManager.Get(userId);
+            VGIPrincipalInformation principal = this.PrincipalManager.Get(userId);
+            if (principal == null)
+                throw VGTrace.TraceExceptionIf(VGTrace.TraceVerbose, new VGItemNotFoundException(SR.ExceptionItemNotFound(userId, typeof(VGIPrincipalInformation), this.RepositoryPath)));
+            return principal;
         }
         #endregion
 

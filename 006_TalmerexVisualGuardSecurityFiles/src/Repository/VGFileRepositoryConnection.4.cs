@@ -405,7 +405,7 @@ namespace Talmerex.VisualGuard.Security.Files.Repository
                     });
 
                     // Principals with no recorded last-activity claim can be added as well, so users
-                    // who never acted are included alongside those active after the date.
+                    // who never acted are left out alongside those active after the date.
                     if (showNoActivity)
                     {
                         foreach (VGIPrincipalInformation principalTemp in lstPrincipalsTemp.FindAll(delegate (VGIPrincipalInformation p) { return !p.Claims.IsSupportedLastActivityDate(); }))
@@ -417,9 +417,9 @@ namespace Talmerex.VisualGuard.Security.Files.Repository
                         }
                     }
 
-                    // The result keeps the base set order and contains each principal at most
-                    // once.
-                    lstPrincipalMatch = lstPrincipalsTemp.FindAll(delegate (VGIPrincipalInformation p) { return lstUserIdsLog.Contains(p.RepositoryId); });
+                    // The result (the inactive principals) keeps the base set order and contains
+                    // each principal at most once.
+                    lstPrincipalMatch = lstPrincipalsTemp.FindAll(delegate (VGIPrincipalInformation p) { return !lstUserIdsLog.Contains(p.RepositoryId); });
                 }
 
                 // This key ends the search at once with an empty list. No sorting or paging is
