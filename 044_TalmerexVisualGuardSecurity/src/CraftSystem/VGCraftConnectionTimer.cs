@@ -15,7 +15,6 @@ namespace Talmerex.VisualGuard.Security.CraftSystem
     /// <summary>
     /// Connection used while performance tracing is on: forwards every call to the connection it
     /// wraps and adds the time each call took to its PerformanceTracingManager (per member name).
-    /// Generated from VGICraftConnection by tools/vgcore/gen_connection_timer.py.
     /// </summary>
     internal sealed class VGCraftConnectionTimer : VGICraftConnection
     {
