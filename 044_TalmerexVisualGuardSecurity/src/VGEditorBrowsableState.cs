@@ -11,6 +11,10 @@ namespace Talmerex.VisualGuard.Security
         Always = 0,
         OnlyIfBrowsable = 1,
         Never = 2,
-        OnlyAtDesignTime = 3
+        OnlyAtDesignTime = 3,
+        /// <summary>Internal plumbing of the tools' objects, not offered for securing.</summary>
+        Internal = 4,
+        /// <summary>Offered only in the advanced view of the tools.</summary>
+        Advanced = 5
     }
 }

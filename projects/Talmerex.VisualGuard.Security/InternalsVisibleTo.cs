@@ -19,3 +19,6 @@ using System.Runtime.CompilerServices;
 [assembly: InternalsVisibleTo("Talmerex.VisualGuard.Tools.VGServer.Snapin")]
 [assembly: InternalsVisibleTo("Talmerex.VisualGuard.Tools.VGServer.Tests")]
 [assembly: InternalsVisibleTo("Talmerex.VisualGuard.Security.WebForm")]
+// WinForms tools: the common UI (043 reads the runtime's cache, licence and directory tree) and the login dialogs (027).
+[assembly: InternalsVisibleTo("Talmerex.VisualGuard.Common.UI")]
+[assembly: InternalsVisibleTo("Talmerex.VisualGuard.Security.WinForm")]
