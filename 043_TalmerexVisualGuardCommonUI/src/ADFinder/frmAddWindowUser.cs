@@ -8,6 +8,7 @@ namespace Talmerex.VisualGuard.Common.UI.ADFinder
     using Talmerex.VisualGuard.Security.Membership;
 
     using UI = Talmerex.VisualGuard.Common.UI;
+    using SR = Talmerex.VisualGuard.Common.UI.SR;
     
 
     /// <summary>

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using Talmerex.VisualGuard.Common.UI.ADFinder.ActiveDirectoryHelper;
-using Talmerex.VisualGuard.Security.Common;
+using Talmerex.VisualGuard.Security;
 using Talmerex.VisualGuard.Security.Membership;
 
 namespace Talmerex.VisualGuard.Common.UI.ADFinder

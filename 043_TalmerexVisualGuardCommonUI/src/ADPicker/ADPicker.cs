@@ -284,7 +284,7 @@ namespace Talmerex.VisualGuard.Common.UI.ADPicker
         ///   </item>
         /// </list>
         /// </remarks>
-        public ADPicker(System.ComponentModel.IContainer container)
+        public unsafe ADPicker(System.ComponentModel.IContainer container)
         {
             ///
             /// Required for Windows.Forms Class Composition Designer support
@@ -371,7 +371,7 @@ namespace Talmerex.VisualGuard.Common.UI.ADPicker
         ///   </item>
         /// </list>
         /// </remarks>
-        public ADPicker()
+        public unsafe ADPicker()
         {
             //
             // Required for Windows.Forms Class Composition Designer support

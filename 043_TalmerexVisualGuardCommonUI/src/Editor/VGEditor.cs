@@ -132,14 +132,14 @@ namespace Talmerex.VisualGuard.Common.UI.Editor
             // If the node is not in the repository anymore, we hide all the controls
             switch (this.node.IsItemChanged)
             {
-                case VGInformationChangeAction.Modify:
+                case VGInformationChangeAction.Changed:
                     // Refresh can dispose the node, and a disposed node does not raise the Enter
                     // event.
                     this.node.Refresh();
                     if (node == null || node.IsDisposed)
                         return;
                     break;
-                case VGInformationChangeAction.Remove:
+                case VGInformationChangeAction.Deleted:
                     {
                         // Controls already in the editor are hidden and disabled rather than
                         // removed, and a label saying the item is gone is shown over them.

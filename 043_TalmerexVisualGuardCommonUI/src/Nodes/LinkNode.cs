@@ -338,7 +338,7 @@ namespace Talmerex.VisualGuard.Common.UI.Nodes
             {
                 if (this.LinkedNode == null || this.LinkedNode.IsDisposed)
                 {
-                    return VGInformationChangeAction.Removed;
+                    return VGInformationChangeAction.Deleted;
                 }
 
                 return this.LinkedNode.IsItemChanged;

@@ -2747,7 +2747,7 @@ namespace Talmerex.VisualGuard.Common.UI.Nodes
 		/// Indicates the change state of the node.
 		/// </summary>
 		[Browsable(false)]
-		public virtual VGInformationChangeAction IsItemChanged { get { return VGInformationChangeAction.NotChanged; } }
+		public virtual VGInformationChangeAction IsItemChanged { get { return VGInformationChangeAction.Unchanged; } }
 		#endregion
 		#region Refresh methods
 		/// <summary>

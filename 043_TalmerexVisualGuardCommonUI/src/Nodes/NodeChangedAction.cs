@@ -19,4 +19,8 @@ public enum NodeChangedAction
     /// Shares its value with VisibilityChanged, so a switch cannot have separate cases for both.
     /// </summary>
     ChildVisibilityChanged = VisibilityChanged,
+    /// <summary>
+    /// No action: the views refresh nothing for it.
+    /// </summary>
+    None = -1,
 }

@@ -1,7 +1,7 @@
 using System;
 using Talmerex.VisualGuard.Common.UI;
 using System.Windows.Forms;
-using Talmerex.VisualGuard.Security.Common;
+using Talmerex.VisualGuard.Security;
 using System.ComponentModel;
 using Talmerex.VisualGuard.Common.UI.Nodes;
 

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Threading;
 using System.Windows.Forms;
-using Talmerex.VisualGuard.Security.Query;
 using System.Drawing;
 
 namespace Talmerex.VisualGuard.Common.UI.Nodes

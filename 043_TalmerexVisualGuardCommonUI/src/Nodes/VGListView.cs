@@ -227,11 +227,11 @@ namespace Talmerex.VisualGuard.Common.UI.Nodes
         {
             if (node != null && this.displayContextMenu && !node.IsDisposed)
             {
-                NodeMenuItem[] itemMenus = node.GetMenuItems(this.LabelEdit, true);
+                var itemMenus = node.GetMenuItems(this.LabelEdit, true);
                 this.ContextMenuStrip = new ContextMenuStrip();
                 foreach (NodeMenuItem item in itemMenus)
                 {
-                    if (item.InsertionPoint == MenuItemInsertionPoint.ContextMenu)
+                    if (item.InsertionPoint == InsertionPoint.Action)
                     {
 						// The go-to-reference entry is always enabled in the context menu,
 						// whatever the node reports.

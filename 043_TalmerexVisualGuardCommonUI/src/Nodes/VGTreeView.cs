@@ -611,7 +611,7 @@ namespace Talmerex.VisualGuard.Common.UI.Nodes
                     // rebuilt from empty each time.
                     foreach (NodeMenuItem menuItem in node.GetMenuItems(this.LabelEdit, this.GotoDefinitionEnabled))
                     {
-                        if (menuItem.InsertionPoint == NodeMenuItemInsertionPoint.ContextMenu)
+                        if (menuItem.InsertionPoint == InsertionPoint.Action)
                         {
                             ToolStripItem item = menuItem.CreateToolStripItem(this);
                             this.ContextMenuStrip.Items.Add(item);

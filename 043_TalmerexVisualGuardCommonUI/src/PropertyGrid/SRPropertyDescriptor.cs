@@ -106,7 +106,7 @@ namespace Talmerex.VisualGuard.Common.UI.PropertyGrid
                 = (VGEditorBrowsableAttribute)Attributes[typeof(VGEditorBrowsableAttribute)];
 			this.isBrowsable = basePropertyDescriptor.IsBrowsable;
 
-			// Always and DoNotShow override the wrapped IsBrowsable value; any other state keeps
+			// Always and Never override the wrapped IsBrowsable value; any other state keeps
 			// it.
 			if (browsableState != null)
 			{
@@ -114,14 +114,14 @@ namespace Talmerex.VisualGuard.Common.UI.PropertyGrid
 				{
 					this.isBrowsable = true;
 				}
-				else if (browsableState.State == VGEditorBrowsableState.DoNotShow)
+				else if (browsableState.State == VGEditorBrowsableState.Never)
 				{
 					this.isBrowsable = false;
 				}
 
-				// True only for ByVisualGuardTool; this state leaves isBrowsable as the wrapped
+				// True only for OnlyAtDesignTime (shown by the VisualGuard tools); this state leaves isBrowsable as the wrapped
 				// descriptor set it.
-				this.onlyAtVGDesignTime = browsableState.State == VGEditorBrowsableState.ByVisualGuardTool;
+				this.onlyAtVGDesignTime = browsableState.State == VGEditorBrowsableState.OnlyAtDesignTime;
 			}
 
 			// Captured once here; later changes go only through SetConverter.

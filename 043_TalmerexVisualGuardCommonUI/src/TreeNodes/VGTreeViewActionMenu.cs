@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using Talmerex.VisualGuard.Common.UI;
-using Talmerex.VisualGuard.Security.Common;
+using Talmerex.VisualGuard.Security;
 
 namespace Talmerex.VisualGuard.Common.UI.TreeNodes
 {

@@ -137,7 +137,7 @@ public class VGCommonADHelper
                 nodeDomain.Tag = domain;
                 // Directory domains of the Azure type get their own icon key; every other domain
                 // uses "Network".
-                if (domain.DomainType == VGDomainType.AzureDomain)
+                if (domain.DomainType == VGDomainType.EntraID)
                 {
                     try
                     {

@@ -22,19 +22,19 @@ internal class VGRuntimeADHelper
     {
         // Fallback filter; every enum value not listed below searches users whose name begins with
         // the text.
-        var objectOption = VGActiveDirectorySearch.SearchFilter.User | VGActiveDirectorySearch.SearchFilter.BeginWith;
+        var objectOption = VGActiveDirectorySearch.SearchFilter.Search_User | VGActiveDirectorySearch.SearchFilter.Search_StartWith;
         switch (ObjectOption)
         {
             case ADHelperEnums.SelectedObjectOption.User:
                 if (IsStartWith == true)
                 {
-                    objectOption = VGActiveDirectorySearch.SearchFilter.User |
-                                   VGActiveDirectorySearch.SearchFilter.BeginWith;
+                    objectOption = VGActiveDirectorySearch.SearchFilter.Search_User |
+                                   VGActiveDirectorySearch.SearchFilter.Search_StartWith;
                 }
                 else
                 {
-                    objectOption = VGActiveDirectorySearch.SearchFilter.User |
-                                   VGActiveDirectorySearch.SearchFilter.Contains;
+                    objectOption = VGActiveDirectorySearch.SearchFilter.Search_User |
+                                   VGActiveDirectorySearch.SearchFilter.Search_Contains;
                 }
 
                 break;
@@ -43,13 +43,13 @@ internal class VGRuntimeADHelper
 
                 if (IsStartWith == true)
                 {
-                    objectOption = VGActiveDirectorySearch.SearchFilter.Group |
-                                   VGActiveDirectorySearch.SearchFilter.BeginWith;
+                    objectOption = VGActiveDirectorySearch.SearchFilter.Search_Group |
+                                   VGActiveDirectorySearch.SearchFilter.Search_StartWith;
                 }
                 else
                 {
-                    objectOption = VGActiveDirectorySearch.SearchFilter.Group |
-                                   VGActiveDirectorySearch.SearchFilter.Contains;
+                    objectOption = VGActiveDirectorySearch.SearchFilter.Search_Group |
+                                   VGActiveDirectorySearch.SearchFilter.Search_Contains;
                 }
 
                 break;
@@ -57,21 +57,21 @@ internal class VGRuntimeADHelper
 
                 if (IsStartWith == true)
                 {
-                    objectOption = VGActiveDirectorySearch.SearchFilter.User |
-                                   VGActiveDirectorySearch.SearchFilter.Group |
-                                   VGActiveDirectorySearch.SearchFilter.BeginWith;
+                    objectOption = VGActiveDirectorySearch.SearchFilter.Search_User |
+                                   VGActiveDirectorySearch.SearchFilter.Search_Group |
+                                   VGActiveDirectorySearch.SearchFilter.Search_StartWith;
                 }
                 else
                 {
-                    objectOption = VGActiveDirectorySearch.SearchFilter.User |
-                                   VGActiveDirectorySearch.SearchFilter.Group |
-                                   VGActiveDirectorySearch.SearchFilter.Contains;
+                    objectOption = VGActiveDirectorySearch.SearchFilter.Search_User |
+                                   VGActiveDirectorySearch.SearchFilter.Search_Group |
+                                   VGActiveDirectorySearch.SearchFilter.Search_Contains;
                 }
 
                 break;
 
             default:
-                objectOption = VGActiveDirectorySearch.SearchFilter.User | VGActiveDirectorySearch.SearchFilter.BeginWith;
+                objectOption = VGActiveDirectorySearch.SearchFilter.Search_User | VGActiveDirectorySearch.SearchFilter.Search_StartWith;
                 break;
         }
 
