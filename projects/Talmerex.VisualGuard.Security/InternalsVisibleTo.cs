@@ -20,3 +20,6 @@ using System.Runtime.CompilerServices;
 [assembly: InternalsVisibleTo("Talmerex.VisualGuard.Tools.VGServer.Tests")]
 [assembly: InternalsVisibleTo("Talmerex.VisualGuard.Security.WebForm")]
 [assembly: InternalsVisibleTo("Talmerex.VisualGuard.Security.WebForm.Tests")]
+// WinForms tools: the common UI (043 reads the runtime's cache, licence and directory tree) and the login dialogs (027).
+[assembly: InternalsVisibleTo("Talmerex.VisualGuard.Common.UI")]
+[assembly: InternalsVisibleTo("Talmerex.VisualGuard.Security.WinForm")]
