@@ -6,7 +6,6 @@ using System.Globalization;
 using System.Diagnostics;
 using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Common.Model;
-using Talmerex.VisualExpert.Common.Helpers;
 using System.Diagnostics.CodeAnalysis;
 
 namespace Talmerex.VisualExpert.UI.Converters

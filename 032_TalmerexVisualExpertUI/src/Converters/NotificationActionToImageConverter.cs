@@ -5,7 +5,6 @@ using System.Windows.Media.Imaging;
 using System.Globalization;
 using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Common.Model;
-using Talmerex.VisualExpert.Common.Helpers;
 using System.Diagnostics.CodeAnalysis;
 
 namespace Talmerex.VisualExpert.UI.Converters

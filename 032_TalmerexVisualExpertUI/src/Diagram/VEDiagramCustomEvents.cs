@@ -2,7 +2,6 @@ using DevExpress.Diagram.Core;
 using DevExpress.Xpf.Diagram;
 using DevExpress.Xpf.Diagram.ObjectModel;
 using Talmerex.VisualExpert.Engine.API.Common;
-using Talmerex.VisualExpert.UI.Common;
 using Talmerex.VisualExpert.UI.UIHelper;
 using System.Diagnostics.CodeAnalysis;
 

@@ -8,12 +8,9 @@ namespace Talmerex.VisualExpert.UI.Diagram
     using DevExpress.Mvvm.UI;
     using DevExpress.Xpf.Diagram;
     using Talmerex.VisualExpert.Common;
-    using Talmerex.VisualExpert.Engine.API.Commands;
     using Talmerex.VisualExpert.Engine.API.Common;
     using Talmerex.VisualExpert.Engine.Tools;
-    using Talmerex.VisualExpert.UI.Common;
     using Talmerex.VisualExpert.UI.Managers;
-    using Talmerex.VisualExpert.UI.Models;
     using WPFConsole;
 
     public partial class VEDiagramTemplateEventManager : ResourceDictionary

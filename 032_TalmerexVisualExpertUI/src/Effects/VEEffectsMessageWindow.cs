@@ -1,9 +1,7 @@
 using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Engine;
 using Talmerex.VisualExpert.Engine.Tools;
-using Talmerex.VisualExpert.UI.Application;
 using Talmerex.VisualExpert.UI.Command;
-using Talmerex.VisualExpert.Common.AppLog.v3;
 using Talmerex.VisualExpert.UI.Effects;
 using System;
 using System.Windows;

@@ -2,7 +2,6 @@ using ActiproSoftware.Text.Tagging;
 using Talmerex.VisualExpert.Engine;
 using ActiproSoftware.Windows.Controls.SyntaxEditor.TextViewRenderer;
 using ActiproSoftware.Windows.Controls.SyntaxEditor;
-using Talmerex.VisualExpert.Engine.API.Project;
 using Talmerex.VisualExpert.Engine.API.Common;
 
 namespace Talmerex.VisualExpert.UI.Hyperlink

@@ -1,6 +1,5 @@
 using Talmerex.VisualExpert.Common.Diagram;
 using Talmerex.VisualExpert.Common.Model;
-using Talmerex.VisualExpert.Common.Ui;
 using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.Engine.Tools;
 using Talmerex.VisualExpert.UI.Diagram;

@@ -6,10 +6,7 @@ using Talmerex.VisualExpert.Engine;
 using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.Engine.Config;
 using Talmerex.VisualExpert.Engine.Tools;
-using Talmerex.VisualExpert.UI.Configuration;
 using Talmerex.VisualExpert.UI.Globalization;
-using Talmerex.VisualExpert.UI.Helper;
-using Talmerex.VisualExpert.UI.Tools;
 using Talmerex.VisualExpert.UI.Views;
 using WPFConsole;
 

@@ -2,7 +2,6 @@ using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Common.Tools;
 using Talmerex.VisualExpert.DocumentationV3;
 using Talmerex.VisualExpert.Engine.API.Common;
-using Talmerex.VisualExpert.Engine.API.ProjectData;
 using Talmerex.VisualExpert.UI.Globalization;
 using Talmerex.VisualExpert.UI.UIHelper;
 using Talmerex.VisualExpert.UI.UserControls;

@@ -1,8 +1,6 @@
 using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Engine.API.Common;
-using Talmerex.VisualExpert.Engine.API.ProjectData;
 using Talmerex.VisualExpert.Engine.Tools;
-using Talmerex.VisualExpert.UI.Converter;
 using Talmerex.VisualExpert.UI.Diagram;
 using System.Collections.Generic;
 using System.Windows;

@@ -7,7 +7,6 @@ using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Common.Tools;
 using Talmerex.VisualExpert.Engine.Config;
 using Talmerex.VisualExpert.Engine.License;
-using Talmerex.VisualExpert.Engine.Log;
 using Talmerex.VisualExpert.Engine.Tools;
 using Talmerex.VisualExpert.Engine.Tools.Tracking;
 using Talmerex.VisualExpert.UI.Globalization;
@@ -23,8 +22,6 @@ using System.Windows;
 using System.Windows.Input;
 using System.Windows.Threading;
 using Talmerex.VisualExpert.Engine.ADO;
-using Talmerex.VisualExpert.Engine.Tools.Exceptions;
-using Talmerex.VisualExpert.UI.Views.Notifications;
 using ProtoBuf;
 using Window = System.Windows.Window;
 

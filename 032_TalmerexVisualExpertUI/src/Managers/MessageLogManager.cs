@@ -5,7 +5,6 @@ using System.Windows.Threading;
 using DevExpress.Xpf.Docking;
 using Talmerex.VisualExpert.Engine;
 using Talmerex.VisualExpert.Engine.Tools;
-using Talmerex.VisualExpert.Common.Core;
 using Talmerex.VisualExpert.UI.Model;
 using Talmerex.VisualExpert.UI.Views;
 using WPFConsole;

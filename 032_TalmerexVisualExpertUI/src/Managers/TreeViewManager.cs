@@ -2,13 +2,9 @@ namespace Talmerex.VisualExpert.UI.Managers
 {
 	using DevExpress.Xpf.Core;
 	using DevExpress.Xpf.Docking;
-	using Talmerex.VisualExpert.Common.Collections;
-	using Talmerex.VisualExpert.Common.Helpers;
 	using Talmerex.VisualExpert.Common.Model;
 	using Talmerex.VisualExpert.Engine;
 	using Talmerex.VisualExpert.Engine.API.Common;
-	using Talmerex.VisualExpert.Engine.API.Common.SearchManager;
-	using Talmerex.VisualExpert.Engine.Documentation;
 	using Talmerex.VisualExpert.Engine.Tools;
 	using Talmerex.VisualExpert.Engine.Tools.Tracking;
 	using Talmerex.VisualExpert.UI.Touring;

@@ -4,7 +4,6 @@ using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.Engine.Macro;
-using Talmerex.VisualExpert.Engine.Options;
 using Talmerex.VisualExpert.Engine.Tools;
 using Talmerex.VisualExpert.UI.Command;
 using Talmerex.VisualExpert.UI.UIHelper;

@@ -1,6 +1,5 @@
 using DevExpress.Xpf.NavBar;
 using DevExpress.Xpf.Ribbon;
-using Talmerex.AdvancedWpfApp.Touring.Tours;
 using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Engine.ADO;
 using Talmerex.VisualExpert.Engine.Tools;
@@ -17,7 +16,6 @@ using ThinkSharp.FeatureTouring;
 using ThinkSharp.FeatureTouring.Models;
 using ThinkSharp.FeatureTouring.Navigation;
 using WPFConsole;
-using WPFConsole.General;
 using DPlacement = ThinkSharp.FeatureTouring.Placement;
 
 namespace Talmerex.VisualExpert.UI.Touring

@@ -11,7 +11,6 @@ using Talmerex.VisualExpert.UI.Globalization;
 using Talmerex.VisualExpert.UI.Model;
 using Talmerex.VisualExpert.UI.Touring;
 using Talmerex.VisualExpert.VERuleEngine;
-using Talmerex.VisualExpert.VERuleEngine.Json;
 using System;
 using System.Collections.Generic;
 using System.Linq;

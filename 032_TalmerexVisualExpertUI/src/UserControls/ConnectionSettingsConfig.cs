@@ -1,6 +1,5 @@
 using System.Security.Principal;
 using System.Xml.Serialization;
-using Talmerex.VisualExpert.Common.Manager;
 using Talmerex.VisualExpert.Engine.Tools;
 using ProtoBuf;
 

@@ -1,9 +1,7 @@
 using Microsoft.Data.SqlClient;
 using Talmerex.VisualExpert.Engine;
 using Talmerex.VisualExpert.Engine.Config;
-using Talmerex.VisualExpert.Engine.DataAccess;
 using Talmerex.VisualExpert.UI.Globalization;
-using Talmerex.VisualExpert.UI.Helper;
 using System;
 using System.Windows;
 using System.Windows.Controls;

@@ -3,8 +3,6 @@ using System.Windows;
 using System.Windows.Controls;
 using Talmerex.VisualExpert.UI.Properties;
 using Talmerex.VisualExpert.Common.Model;
-using Talmerex.VisualExpert.Common.Interfaces;
-using Talmerex.VisualExpert.Common.Helpers;
 namespace Talmerex.VisualExpert.UI.UserControls
 {
     /// <summary>

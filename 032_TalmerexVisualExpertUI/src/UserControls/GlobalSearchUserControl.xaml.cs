@@ -1,4 +1,3 @@
-using Talmerex.VisualExpert.Engine.API.SourceCodeInput;
 using Talmerex.VisualExpert.UI.Properties;
 
 namespace Talmerex.VisualExpert.UI.UserControls

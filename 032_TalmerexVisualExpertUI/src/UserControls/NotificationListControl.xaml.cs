@@ -2,7 +2,6 @@ using DevExpress.Xpf.Docking;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Engine.ADO;
 using Talmerex.VisualExpert.Engine.Analysis;
-using Talmerex.VisualExpert.Engine.Properties;
 using Talmerex.VisualExpert.Engine.Tools;
 using Talmerex.VisualExpert.UI.Globalization;
 using Talmerex.VisualExpert.UI.Model;

@@ -1,5 +1,4 @@
 using Talmerex.VisualExpert.UI.UIHelper;
-using Talmerex.VisualExpert.UI.Windows;
 using System.Windows;
 using System.Windows.Controls;
 

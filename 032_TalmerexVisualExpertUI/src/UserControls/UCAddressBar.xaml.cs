@@ -1,4 +1,3 @@
-using Talmerex.VisualExpert.Common.Localization;
 using Talmerex.VisualExpert.Engine;
 using Talmerex.VisualExpert.Engine.API;
 using Talmerex.VisualExpert.Engine.API.Common;

@@ -2,8 +2,6 @@ using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Engine;
 using Talmerex.VisualExpert.Engine.SourceCode.Localization;
 using Talmerex.VisualExpert.Engine.Tools;
-using Talmerex.VisualExpert.UI.Helper;
-using Talmerex.VisualExpert.UI.Scheduler;
 using Talmerex.VisualExpert.UI.Views;
 using System;
 using System.ComponentModel;

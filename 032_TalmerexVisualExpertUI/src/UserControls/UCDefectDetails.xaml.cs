@@ -8,7 +8,6 @@ using DevExpress.Xpf.Grid;
 using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Common.Tools;
-using Talmerex.VisualExpert.Console.Window;
 using Talmerex.VisualExpert.Engine.ADO;
 using Talmerex.VisualExpert.Engine.API;
 using Talmerex.VisualExpert.Engine.API.Common;
@@ -36,12 +35,10 @@ using System.Windows;
 using System.Windows.Input;
 using System.Windows.Media;
 using System.Windows.Controls.Primitives;
-using WPFConsole.Tools;
 using ActiproSoftware.Text;
 using ActiproSoftware.Text.Implementation;
 using ActiproSoftware.Text.Tagging.Implementation;
 using ActiproSoftware.Windows.Controls.SyntaxEditor.Adornments.Implementation;
-using Talmerex.VisualExpert.Engine.API.Macros;
 using Talmerex.VisualExpert.Engine.Analysis;
 
 namespace Talmerex.VisualExpert.UI.UserControls

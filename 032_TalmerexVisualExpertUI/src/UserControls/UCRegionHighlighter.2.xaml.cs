@@ -3,7 +3,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media.Animation;
 using System.Windows.Threading;
-using Talmerex.VisualExpert.Common.Trace;
 
 namespace Talmerex.VisualExpert.UI.UserControls
 {

@@ -7,7 +7,6 @@ using System.Windows.Documents;
 using Talmerex.VisualExpert.Common.Tools;
 using System.Xml;
 using Talmerex.VisualExpert.Engine;
-using Talmerex.VisualExpert.Engine.Plugin;
 using Talmerex.VisualExpert.Engine.Tools;
 using Talmerex.VisualExpert.UI.UIHelper;
 using System.ComponentModel;

@@ -1,7 +1,6 @@
 using DevExpress.Xpf.Core;
 using Talmerex.VisualExpert.Common.Model.Configuration;
 using Talmerex.VisualExpert.UI.UIHelper;
-using Talmerex.VisualExpert.UI.VisualEditor;
 using System.ComponentModel;
 using System.Windows;
 using System.Windows.Controls;

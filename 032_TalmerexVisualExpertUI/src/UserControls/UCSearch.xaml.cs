@@ -2,7 +2,6 @@ using System;
 using System.Windows;
 using System.Windows.Controls;
 
-using Talmerex.VisualExpert.UI.Lib;
 using Talmerex.VisualExpert.UI.ViewModels;
 
 namespace Talmerex.VisualExpert.UI.UserControls

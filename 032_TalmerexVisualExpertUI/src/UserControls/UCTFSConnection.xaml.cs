@@ -1,7 +1,5 @@
 using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Common.Tools;
-using Talmerex.VisualExpert.Common.WorkSources;
-using Talmerex.VisualExpert.Engine.CodeRules;
 using Talmerex.VisualExpert.Engine.SourceCode.Localization;
 using Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl;
 using Talmerex.VisualExpert.Engine.Tools;

@@ -9,7 +9,6 @@ using Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl;
 using Talmerex.VisualExpert.Engine.Tools;
 using Talmerex.VisualExpert.UI.Globalization;
 using Talmerex.VisualExpert.UI.UserControls.File;
-using Talmerex.VisualExpert.UI.UserControls.TFSFileSystem;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;

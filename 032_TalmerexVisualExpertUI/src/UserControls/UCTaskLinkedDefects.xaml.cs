@@ -6,13 +6,10 @@ using System.Windows.Documents;
 using System.Windows.Input;
 using Talmerex.VisualExpert.Engine;
 using Talmerex.VisualExpert.Engine.ADO;
-using Talmerex.VisualExpert.Engine.Language.VisualExpert;
-using Talmerex.VisualExpert.Engine.PACS;
 using Talmerex.VisualExpert.Engine.Resources;
 using Talmerex.VisualExpert.Engine.Tools;
 using Talmerex.VisualExpert.UI.Views;
 using WPFConsole;
-using WPFConsole.Dialog;
 
 namespace Talmerex.VisualExpert.UI.UserControls
 {

@@ -4,10 +4,8 @@ using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Common.Tools;
 using Talmerex.VisualExpert.Engine;
 using Talmerex.VisualExpert.Engine.API.Common;
-using Talmerex.VisualExpert.Engine.API.Malcov;
 using Talmerex.VisualExpert.UI.Diagram;
 using Talmerex.VisualExpert.UI.Globalization;
-using Talmerex.VisualExpert.UI.Manager;
 using Talmerex.VisualExpert.UI.Model;
 using Talmerex.VisualExpert.UI.Touring;
 using Talmerex.VisualExpert.UI.UIHelper;
@@ -27,10 +25,8 @@ using System.Windows.Media;
 using System.Windows.Media.Animation;
 using System.Windows.Media.Imaging;
 using WPFConsole;
-using Talmerex.VisualExpert.UI.UserControls.DiagramComponent;
 using System.Xml;
 using Microsoft.Win32;
-using Talmerex.VisualExpert.Common.Common;
 
 namespace Talmerex.VisualExpert.UI.UserControls
 {

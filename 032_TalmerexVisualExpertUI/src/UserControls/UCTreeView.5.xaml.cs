@@ -16,7 +16,6 @@ using Talmerex.VisualExpert.Engine.Tools;
 using System.Windows.Controls.Primitives;
 using DevExpress.Xpf.Core;
 using DevExpress.Xpf.Docking;
-using Talmerex.VisualExpert.Engine.API.Macro;
 using Model;
 using Talmerex.VisualExpert.UI.Model;
 using System.ComponentModel;

@@ -21,9 +21,7 @@ using DevExpress.Mvvm.UI;
 using System.Windows.Documents;
 using System.Threading;
 using DevExpress.Xpf.NavBar;
-using Talmerex.VisualExpert.UI.Views.Controls;
 using ThinkSharp.FeatureTouring.Navigation;
-using Talmerex.VisualExpert.UI.Controller;
 using static Talmerex.VisualExpert.UI.UIHelper.VEHelper;
 
 namespace Talmerex.VisualExpert.UI.UserControls

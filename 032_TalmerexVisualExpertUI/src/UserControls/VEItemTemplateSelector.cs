@@ -3,7 +3,6 @@ namespace Talmerex.VisualExpert.UI.UserControls
     using System.Windows;
     using System.Windows.Controls;
     using Talmerex.VisualExpert.Engine.API.Common;
-    using Talmerex.VisualExpert.UI.UserControls.Tools;
     
     /// <summary>
     /// Picks the node template from ItemNodeType; each template is set in XAML.

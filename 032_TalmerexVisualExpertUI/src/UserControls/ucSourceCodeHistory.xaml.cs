@@ -1,4 +1,3 @@
-using Talmerex.VisualExpert.UI.CrossRef;
 using Talmerex.VisualExpert.UI.SourceCodeView;
 using System;
 using System.Collections.Generic;

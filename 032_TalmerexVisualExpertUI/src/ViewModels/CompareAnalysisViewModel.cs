@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Linq.Expressions;
 using Talmerex.VisualExpert.Engine.ADO;
-using Talmerex.VisualExpert.Engine.API.Documentation;
 using Talmerex.VisualExpert.UI.Command;
 using Talmerex.VisualExpert.UI.Model;
 using System.Collections.ObjectModel;
@@ -17,11 +16,9 @@ using DevExpress.Xpf.Ribbon;
 using Talmerex.VisualExpert.Engine;
 using Talmerex.VisualExpert.Engine.Analysis;
 using Talmerex.VisualExpert.Engine.Config;
-using Talmerex.VisualExpert.Engine.Source;
 using Talmerex.VisualExpert.Engine.Tools;
 using Talmerex.VisualExpert.Engine.API.Common;
 using DevExpress.Xpf.Editors;
-using Talmerex.VisualExpert.UI.Helper;
 using DevExpress.Data;
 
 namespace Talmerex.VisualExpert.UI.ViewModels

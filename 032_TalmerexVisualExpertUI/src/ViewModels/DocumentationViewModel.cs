@@ -1,9 +1,7 @@
 using Talmerex.VisualExpert.DocumentationV3;
-using Talmerex.VisualExpert.DocumentationV3.RefDoc;
 using Talmerex.VisualExpert.DocumentationV3.Settings;
 using Talmerex.VisualExpert.Engine.API;
 using Talmerex.VisualExpert.Engine.API.Common;
-using Talmerex.VisualExpert.Engine.Configuration.Translations;
 using Talmerex.VisualExpert.UI.Globalization;
 using Talmerex.VisualExpert.UI.Model;
 using Talmerex.VisualExpert.UI.UserControls.GenerateDocument;

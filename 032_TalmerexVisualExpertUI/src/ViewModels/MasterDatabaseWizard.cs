@@ -1,9 +1,7 @@
 using DevExpress.Xpf.Bars;
 using Talmerex.VisualExpert.Common.Language;
-using Talmerex.VisualExpert.Common.Models;
 using Talmerex.VisualExpert.Common.Tools;
 using Talmerex.VisualExpert.Engine.Tools;
-using Talmerex.VisualExpert.UI.Common;
 using Talmerex.VisualExpert.UI.Command;
 using Talmerex.VisualExpert.UI.Globalization;
 using Talmerex.VisualExpert.UI.Managers;

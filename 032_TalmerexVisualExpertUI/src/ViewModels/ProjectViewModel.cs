@@ -6,10 +6,7 @@ using Talmerex.VisualExpert.Engine.Tools;
 using Talmerex.VisualExpert.Engine.ADO;
 using Talmerex.VisualExpert.UI;
 using Talmerex.VisualExpert.UI.Command;
-using Talmerex.VisualExpert.Engine.Utility;
-using Talmerex.VisualExpert.Engine.RESTful;
 using Talmerex.VisualExpert.Console;
-using Talmerex.VisualExpert.Console.Helpers;
 
 namespace Talmerex.VisualExpert.UI.ViewModels
 {

@@ -1,7 +1,6 @@
 using Talmerex.VisualExpert.Engine;
 using Talmerex.VisualExpert.Engine.API;
 using Talmerex.VisualExpert.Engine.Config;
-using Talmerex.VisualExpert.Engine.Rights;
 using Talmerex.VisualExpert.Engine.Tools;
 using Talmerex.VisualExpert.UI.Globalization;
 using System.Diagnostics;

@@ -9,17 +9,11 @@ using System.Windows.Media.Imaging;
 using ActiproSoftware.Windows.Controls.Wizard;
 using Talmerex.VisualExpert.Engine;
 using Talmerex.VisualExpert.UI.Globalization;
-using Talmerex.VisualExpert.UI.Controls;
-using Talmerex.VisualExpert.UI.Helper;
 using Talmerex.VisualExpert.UI.UserControls;
-using WPFConsole.UI.Controls.ReceivedFile;
 using Talmerex.VisualExpert.UI.UserControls.Git;
 using Talmerex.VisualExpert.UI.UserControls.SVN;
 using Talmerex.VisualExpert.Common;
-using Talmerex.VisualExpert.UI.Engine;
-using Talmerex.VisualExpert.Common.Utility;
 using Microsoft.Win32;
-using Talmerex.VisualExpert.UI.UserControls.TFS;
 
 
 namespace Talmerex.VisualExpert.UI.Views

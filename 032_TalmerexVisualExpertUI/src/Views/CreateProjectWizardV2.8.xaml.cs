@@ -15,20 +15,14 @@ using DevExpress.Xpf.Core;
 using DevExpress.Xpf.Grid;
 using Microsoft.Data.SqlClient;
 using Talmerex.VisualExpert.Common;
-using Talmerex.VisualExpert.Common.ExceptionManagement;
 using Talmerex.VisualExpert.Common.Tools;
-using Talmerex.VisualExpert.Documentation.V3;
 using Talmerex.VisualExpert.Engine;
-using Talmerex.VisualExpert.Engine.LowLevelModel;
 using Talmerex.VisualExpert.Engine.SourceCode.Localization;
 using Talmerex.VisualExpert.Engine.SourceCode.Localization.Database;
 using Talmerex.VisualExpert.Engine.SourceCode.Localization.FileSytem;
-using Talmerex.VisualExpert.Engine.SourceCode.Localization.QualityAssessment;
 using Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl;
 using Talmerex.VisualExpert.Engine.Tools;
-using Talmerex.VisualExpert.Refactoring.Database.NVX;
 using Talmerex.VisualExpert.UI.Globalization;
-using Talmerex.VisualExpert.UI.Helpers;
 using Talmerex.VisualExpert.UI.UserControls;
 using Talmerex.VisualExpert.UI.UserControls.Database;
 using File = Talmerex.VisualExpert.UI.UserControls.File;
@@ -36,7 +30,6 @@ using Path = System.IO.Path;
 using DevExpress.Xpf.Editors.Validation;
 #region Git
 
-using Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl.V2;
 using Talmerex.VisualExpert.UI.UserControls.Git;
 
 #endregion

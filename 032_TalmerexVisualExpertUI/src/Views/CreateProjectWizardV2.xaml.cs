@@ -8,33 +8,24 @@ using WPFConsole;
 using System.ComponentModel;
 using Talmerex.VisualExpert.UI;
 using Talmerex.VisualExpert.UI.UserControls;
-using Talmerex.VisualExpert.Engine.SourceCode.PowerBuilder;
 using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.Engine.SourceCode.Localization.Database;
-using Talmerex.VisualExpert.UI.Controls;
-using Talmerex.VisualExpert.Engine.API.Common.Database;
 using System.Collections.ObjectModel;
 using System.Text;
-using Talmerex.VisualExpert.UI.ViewModel;
 using Talmerex.VisualExpert.UI.Globalization;
 using Talmerex.VisualExpert.Engine.Repository;
-using Talmerex.VisualExpert.Engine.Code;
 using System.Windows.Interop;
 using Talmerex.VisualExpert.Engine.Config;
 using Talmerex.VisualExpert.Common;
-using Talmerex.VisualExpert.Engine.Project;
 using Talmerex.VisualExpert.Engine.SourceCode;
 using Microsoft.Data.SqlClient;
 using Oracle.ManagedDataAccess.Client;
 using System.Data.Odbc;
-using Talmerex.VisualExpert.Common.Enum;
 using Talmerex.VisualExpert.Engine.Tools;
 using System.Windows.Forms;
 using VESourceCodeLocationBase = Talmerex.VisualExpert.Engine.SourceCode.Localization.VESourceCodeLocationBase;
 using Talmerex.VisualExpert.Engine.Tools.Tracking;
 using Application = System.Windows.Application;
-using Talmerex.VisualExpert.ParserV3.SourceCode;
-using Talmerex.VisualExpert.Engine.SourceCode.TFS;
 
 namespace Talmerex.VisualExpert.UI.Views
 {

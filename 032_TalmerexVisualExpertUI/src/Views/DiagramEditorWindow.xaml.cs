@@ -2,15 +2,12 @@ using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.Engine.Tools;
 using Talmerex.VisualExpert.UI.Diagram;
 using Talmerex.VisualExpert.UI.Diagram.Extensions;
-using Talmerex.VisualExpert.UI.Diagram.ViewModel;
 using Talmerex.VisualExpert.UI.Managers;
 using Talmerex.VisualExpert.UI.ViewModels;
 using System;
 using System.ComponentModel;
 using System.IO;
 using System.Windows;
-using VisualExpert.ViewModels.Diagram;
-using Talmerex.VisualExpert.UI.WPFConsole;
 using DevExpress.Xpf.Docking;
 using Talmerex.VisualExpert.UI.Globalization;
 

@@ -1,7 +1,6 @@
 using Talmerex.VisualExpert.Engine.Config;
 using Talmerex.VisualExpert.Engine.Tools;
 using Talmerex.VisualExpert.UI.Globalization;
-using Talmerex.VisualExpert.UI.UserControls.Administration.Repository;
 using Talmerex.VisualExpert.UI.UserControls.GenerateDocument;
 using System.Windows;
 using WPFConsole;

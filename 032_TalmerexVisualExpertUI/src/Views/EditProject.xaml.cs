@@ -1,8 +1,6 @@
 using Microsoft.Data.SqlClient;
-using Talmerex.VisualExpert.Common.WebAPI.Models;
 using Talmerex.VisualExpert.Engine;
 using Talmerex.VisualExpert.Engine.ADO;
-using Talmerex.VisualExpert.Engine.Helper;
 using Talmerex.VisualExpert.Engine.Tools;
 using Talmerex.VisualExpert.UI.Globalization;
 using Talmerex.VisualExpert.UI.UIHelper;

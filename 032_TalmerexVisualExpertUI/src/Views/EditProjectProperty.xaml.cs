@@ -1,7 +1,6 @@
 using Microsoft.Data.SqlClient;
 using Talmerex.VisualExpert.Engine.Tools;
 using Talmerex.VisualExpert.UI.Globalization;
-using Talmerex.VisualExpert.UI.Toolbox;
 using System;
 using System.ComponentModel;
 using System.IO;
@@ -15,7 +14,6 @@ using Talmerex.VisualExpert.Engine;
 using ActiproSoftware.Properties.Shared.Layout;
 using System.Windows.Threading;
 using WPFConsole;
-using WPFConsole.Dialog;
 using Talmerex.VisualExpert.UI.UIHelper;
 
 namespace Talmerex.VisualExpert.UI.Views

@@ -6,7 +6,6 @@ using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Input;
 using Talmerex.VisualExpert.Common.Tools;
-using Talmerex.VisualExpert.Engine.Nodes;
 using System.IO;
 using Talmerex.VisualExpert.Engine.Macro.Options;
 using Talmerex.VisualExpert.UI.UserControls;

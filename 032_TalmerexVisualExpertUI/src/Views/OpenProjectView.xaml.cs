@@ -3,8 +3,6 @@ using DevExpress.Data.Filtering;
 using Microsoft.Data.SqlClient;
 using Talmerex.VisualExpert.Engine.ADO;
 using Talmerex.VisualExpert.Engine.API.Common;
-using Talmerex.VisualExpert.Engine.Languages;
-using Talmerex.VisualExpert.Engine.Plugin;
 using Talmerex.VisualExpert.Engine.Tools;
 using Talmerex.VisualExpert.Engine.Tools.Tracking;
 using Talmerex.VisualExpert.UI.Command;

@@ -2,7 +2,6 @@ using Microsoft.EntityFrameworkCore;
 using Talmerex.VisualExpert.CodeRules;
 using Talmerex.VisualExpert.Engine;
 using Talmerex.VisualExpert.Engine.ADO;
-using Talmerex.VisualExpert.Engine.CodeGeneration.Repository;
 using Talmerex.VisualExpert.Engine.Tools;
 using System;
 using System.Linq;

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Security.Principal;
 using System.Windows;
 using Talmerex.VisualExpert.UI.Globalization;
-using Talmerex.VisualExpert.UI.Helpers;
 using Talmerex.VisualExpert.UI.UIHelper;
 using Talmerex.VisualExpert.UI.Model;
 using System.Diagnostics;

@@ -6,18 +6,9 @@ using WPFConsole;
 using DevExpress.Xpf.Docking;
 
 using Talmerex.VisualExpert.Common;
-using Talmerex.VisualExpert.Common.OperationRulesEngine;
 using Talmerex.VisualExpert.Engine;
 using Talmerex.VisualExpert.Engine.API;
 using Talmerex.VisualExpert.Engine.API.Common;
-using Talmerex.VisualExpert.Engine.API.Contracts;
-using Talmerex.VisualExpert.Engine.API.Search;
-using Talmerex.VisualExpert.Engine.Cobol.EntityOperations;
-using Talmerex.VisualExpert.Engine.Database;
-using Talmerex.VisualExpert.Engine.Logging;
-using Talmerex.VisualExpert.Engine.Model;
-using Talmerex.VisualExpert.Engine.Option;
-using Talmerex.VisualExpert.Engine.PMF;
 using Talmerex.VisualExpert.UI.Globalization;
 using Talmerex.VisualExpert.Engine.Tools;
 using Talmerex.VisualExpert.UI.Documentation; using Talmerex.VisualExpert.Engine.Analysis;

@@ -4,17 +4,10 @@ using DevExpress.Xpf.Editors;
 using WPFConsole;
 using DevExpress.Xpf.Docking;
 using Talmerex.VisualExpert.Engine;
-using Talmerex.VisualExpert.Engine.Cobol.EntityOperations;
 using Talmerex.VisualExpert.Engine.Tools;
 using Talmerex.VisualExpert.Engine.Analysis;
-using Talmerex.VisualExpert.Engine.Search;
-using Talmerex.VisualExpert.Engine.Model;
-using Talmerex.VisualExpert.Engine.Logging;
 using Talmerex.VisualExpert.UI.Globalization;
 using Talmerex.VisualExpert.Engine.API.Common;
-using Talmerex.VisualExpert.Engine.Database;
-using Talmerex.VisualExpert.UI.Documentation.Grammar;
-using Talmerex.VisualExpert.UI.Documentation; 
 
 namespace Talmerex.VisualExpert.UI.Views
 {

@@ -25,7 +25,6 @@ using Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl;
 using Talmerex.VisualExpert.Engine.Tools;
 using Talmerex.VisualExpert.Engine.Tools.Tracking;
 using Talmerex.VisualExpert.UI.Globalization;
-using Talmerex.VisualExpert.UI.Wpf.Utilities;
 using Talmerex.VisualExpert.UI.ViewModels;
 
 namespace Talmerex.VisualExpert.UI.Views

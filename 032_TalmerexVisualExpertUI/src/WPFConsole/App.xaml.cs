@@ -13,7 +13,6 @@ using System.Text;
 using System.Windows;
 using System.Windows.Media;
 using System.Windows.Threading;
-using WPFConsole.Helper;
 using System.Management;
 using ActiproSoftware.Products;
 using DevExpress.Mvvm;

@@ -14,21 +14,13 @@ using DevExpress.Mvvm.Native;
 using DevExpress.Xpf.Diagram;
 using Talmerex.VisualExpert.Common.Diagram;
 using Talmerex.VisualExpert.Common.Model;
-using Talmerex.VisualExpert.ViewModel.Model;
 using Talmerex.VisualExpert.Engine.API.Common;
-using Talmerex.VisualExpert.Engine.Model;
 using Talmerex.VisualExpert.Engine.Tools;
-using Talmerex.VisualExpert.UI.Diagram.NewDiagram;
-using Talmerex.VisualExpert.UI.Diagram.NewDiagram.Items;
-using Talmerex.VisualExpert.UI.Diagram.ExInterface;
-using Talmerex.VisualExpert.UI.ExInterface;
 using Talmerex.VisualExpert.UI.Managers;
 using Talmerex.VisualExpert.UI.Touring;
 using Talmerex.VisualExpert.Engine.Macro;
 using WPFConsole;
 using Talmerex.VisualExpert.UI.UserControls;
-using Talmerex.VisualExpert.Engine.API.Common.Managers;
-using Talmerex.VisualExpert.Engine.API.Common.Configuration;
 using DevExpress.Mvvm.UI;
 
 namespace Talmerex.VisualExpert.UI.Diagram.Extensions

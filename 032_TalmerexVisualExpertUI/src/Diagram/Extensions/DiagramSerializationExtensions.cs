@@ -5,9 +5,7 @@ using System.Windows;
 using Talmerex.VisualExpert.Common;
 
 using System.Diagnostics.CodeAnalysis;
-using Talmerex.VisualExpert.Engine.Model;
 
-using Talmerex.VisualExpert.Common.Helpers;
 using Talmerex.VisualExpert.UI.Views;
 using System.Windows.Controls;
 using System.Xml.Serialization;

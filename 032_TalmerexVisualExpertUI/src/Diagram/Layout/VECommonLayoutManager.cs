@@ -1,11 +1,9 @@
 namespace Talmerex.VisualExpert.UI.Diagram.Layout
 {
     using DevExpress.Diagram.Core;
-    using Talmerex.VisualExpert.UI.Common;
     using Talmerex.VisualExpert.Common.Diagram;
 
     using Talmerex.VisualExpert.UI.Managers;
-    using Talmerex.VisualExpert.UI.Models;
     using Talmerex.VisualExpert.Common;
     using Engine.Tools;
 

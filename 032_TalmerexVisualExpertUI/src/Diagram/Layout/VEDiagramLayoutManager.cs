@@ -10,7 +10,6 @@ using System.Diagnostics;
 using System.Linq;
 using System.Windows;
 using System.Windows.Input;
-using Talmerex.VisualExpert.UI.Diagram.ShapeDesigner;
 using System.Security.Cryptography;
 using System.Windows.Controls.Primitives;
 

@@ -3,7 +3,6 @@ using DevExpress.Xpf.Diagram;
 using Talmerex.VisualExpert.Common.Diagram;
 using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.UI.Diagram.Extensions;
-using Talmerex.VisualExpert.UI.Diagram.Services;
 using Talmerex.VisualExpert.UI.Managers;
 using System.Collections.Generic;
 using System.Diagnostics;

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Talmerex.VisualExpert.UI.Interfaces;
 using WPFConsole;
 using static WPFConsole.MainWindow;
 

@@ -7,19 +7,14 @@ using ThinkSharp.FeatureTouring.Navigation;
 using ThinkSharp.FeatureTouring.Models;
 using System.Windows.Automation.Peers;
 using Talmerex.VisualExpert.UI;
-using Talmerex.VisualExpert.UI.Common;
 using Talmerex.VisualExpert.UI.Model;
 using Talmerex.VisualExpert.Common.Model;
 using System.Windows.Controls.Primitives;
 using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.UI.Globalization;
-using Talmerex.VisualExpert.Engine.API.Query;
 using System.Windows.Threading;
 using DevExpress.Xpf.Grid;
 using Talmerex.VisualExpert.Common;
-using Talmerex.DatabaseAccess;
-using Talmerex.VisualExpert.UI.Dialogs.Database;
-using Talmerex.VisualExpert.UI.Exceptions;
 
 namespace Talmerex.VisualExpert.UI.Touring.Tours
 {

@@ -1,8 +1,6 @@
 using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.Engine.ADO;
-using Talmerex.VisualExpert.UI.Touring.Models;
-using Talmerex.VisualExpert.UI.Touring.ToursSupport;
 using Talmerex.VisualExpert.UI.UserControls.File;
 using Talmerex.VisualExpert.UI.Views;
 using System;

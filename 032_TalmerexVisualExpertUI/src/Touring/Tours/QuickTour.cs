@@ -23,7 +23,6 @@ using ThinkSharp.FeatureTouring.Models;
 using ThinkSharp.FeatureTouring.Models.Tools;
 using ThinkSharp.FeatureTouring.Navigation;
 using WPFConsole;
-using WPFConsole.Dockable;
 
 namespace Talmerex.VisualExpert.UI.Touring.Tours
 {

@@ -1,12 +1,8 @@
 using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Engine.API.Common;
-using Talmerex.VisualExpert.Engine.API.Delivery;
 using Talmerex.VisualExpert.UI.Commands;
-using Talmerex.VisualExpert.UI.Events;
 using Talmerex.VisualExpert.UI.Globalization;
-using Talmerex.VisualExpert.UI.Helpers.Logging;
 using Talmerex.VisualExpert.UI.Model;
-using Talmerex.VisualExpert.UI.MVC;
 using Talmerex.VisualExpert.UI.UserControls;
 using DevExpress.Xpf.Bars;
 using DevExpress.Xpf.Ribbon;
@@ -23,7 +19,6 @@ using ThinkSharp.FeatureTouring.Models;
 using ThinkSharp.FeatureTouring.Navigation;
 using ThinkSharp.FeatureTouring.Wpf.Helper;
 using VECMD = Talmerex.VisualExpert.UI.VEComponents.VEMenu.VECommands;
-using Talmerex.VisualExpert.Engine.API.CS;
 
 namespace Talmerex.VisualExpert.UI.Touring.Tours
 {

@@ -1,7 +1,6 @@
 using DevExpress.Xpf.Core.Native;
 using DevExpress.Xpf.Docking;
 using Talmerex.VisualExpert.Common;
-using Talmerex.VisualExpert.Common.DataModeling;
 using Talmerex.VisualExpert.Common.Tools;
 using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.Engine.SourceCode.Localization;
@@ -9,7 +8,6 @@ using Talmerex.VisualExpert.Engine.SourceCode.Localization.Powerbuilder;
 using Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl;
 using Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl.CodeCommit;
 using Talmerex.VisualExpert.Engine.Tools;
-using Talmerex.VisualExpert.UI.Panes.Common;
 using Talmerex.VisualExpert.UI.UserControls.File;
 using Talmerex.VisualExpert.UI.UserControls.PowerBuilder;
 using Talmerex.VisualExpert.UI.Views;

@@ -10,7 +10,6 @@ using Talmerex.VisualExpert.Engine.Tools;
 using Talmerex.VisualExpert.UI.Command;
 using Talmerex.VisualExpert.UI.Globalization;
 using Talmerex.VisualExpert.UI.Views;
-using Talmerex.VisualExpert.UI.Views.CreateProjectWizard;
 using Talmerex.VisualExpert.Engine.SourceCode.Localization.Database.Preview;
 
 namespace Talmerex.VisualExpert.UI.UserControls.Database

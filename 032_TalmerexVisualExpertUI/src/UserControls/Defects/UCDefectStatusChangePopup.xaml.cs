@@ -5,8 +5,6 @@ using System.Windows;
 using System.Windows.Controls;
 using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Common.Model;
-using Talmerex.VisualExpert.Common.Task.Impl;
-using Talmerex.VisualExpert.Common.Task;
 using WPFConsole;
 
 namespace Talmerex.VisualExpert.UI.UserControls.Defects

@@ -17,7 +17,6 @@ using System.Windows.Input;
 using System.Windows.Controls;
 using System.Text.RegularExpressions;
 using Talmerex.VisualExpert.Common;
-using Talmerex.VisualExpert.Common.Execution;
 
 namespace Talmerex.VisualExpert.UI.UserControls.File
 {

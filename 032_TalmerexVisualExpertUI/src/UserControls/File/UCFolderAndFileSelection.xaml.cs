@@ -26,10 +26,7 @@ using System.Windows.Media;
 using System.Windows.Media.Imaging;
 using System.Collections.ObjectModel;
 using System.Diagnostics;
-using Talmerex.VisualExpert.Engine.Server;
 using Talmerex.KayakoRestApi.Model;
-using Talmerex.VisualExpert.Engine.SubSystem.Impact;
-using Talmerex.VisualExpert.UI.Controller.DataView;
 using System.Windows.Automation;
 
 using System.Windows.Controls;

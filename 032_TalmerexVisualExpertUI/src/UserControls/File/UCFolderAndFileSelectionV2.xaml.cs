@@ -17,7 +17,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using MessageBox = System.Windows.MessageBox;
-using Talmerex.VisualExpert.UI.Views.Menu;
 
 
 namespace Talmerex.VisualExpert.UI.UserControls.File

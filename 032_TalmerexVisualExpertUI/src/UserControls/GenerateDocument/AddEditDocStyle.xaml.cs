@@ -2,7 +2,6 @@ namespace Talmerex.VisualExpert.UI.UserControls.GenerateDocument
 {
     using Microsoft.Win32;
     using Talmerex.VisualExpert.Common.Documentation.Style;
-    using Talmerex.VisualExpert.Documentation.Data;
     using Talmerex.VisualExpert.Engine.Tools;
     using Talmerex.VisualExpert.UI.Globalization;
     using System;

@@ -2,7 +2,6 @@ namespace Talmerex.VisualExpert.UI.UserControls.GenerateDocument
 {
     using DevExpress.Xpf.Grid;
     using Talmerex.VisualExpert.Common.Documentation.Style;
-    using Talmerex.VisualExpert.Documentation.Data;
     using Talmerex.VisualExpert.UI.Command;
     using Talmerex.VisualExpert.UI.Globalization;
     using Talmerex.VisualExpert.UI.UIHelper;

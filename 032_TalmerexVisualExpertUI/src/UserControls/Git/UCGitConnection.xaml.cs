@@ -5,7 +5,6 @@ using Talmerex.VisualExpert.Engine.SourceCode.Localization.Powerbuilder;
 using Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl;
 using Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl.Git;
 using Talmerex.VisualExpert.Engine.Tools;
-using Talmerex.VisualExpert.UI.Common;
 using Talmerex.VisualExpert.UI.Globalization;
 using Talmerex.VisualExpert.UI.Views;
 using System;

@@ -8,17 +8,11 @@ using System.Windows;
 using System.Windows.Controls;
 using DevExpress.Xpf.Grid;
 using Talmerex.VisualExpert.Engine.API.Common;
-using Talmerex.VisualExpert.UI.ViewModels.File;
-using Talmerex.VisualExpert.Engine.SourceCode.Localization.File;
 using Talmerex.VisualExpert.Engine.Tools;
 using Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl.Git;
 using Talmerex.VisualExpert.UI.UserControls.Git;
-using Talmerex.VisualExpert.Engine.API.Common.SourceControl;
-using Talmerex.VisualExpert.Common.Extensions.Systems;
-using Talmerex.VisualExpert.Common.Resources.File;
 using Talmerex.VisualExpert.UI.Views;
 using Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl;
-using Talmerex.VisualExpert.UI.ViewModels.SourcesControl;
 using Talmerex.VisualExpert.UI.UserControls.PowerBuilder;
 using Talmerex.VisualExpert.Engine.SourceCode.Localization.Powerbuilder;
 using System.Windows.Threading;
@@ -27,7 +21,6 @@ using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.UI.Globalization;
 using DevExpress.Xpf.Editors;
 using Talmerex.VisualExpert.UI.UserControls.File;
-using Talmerex.VisualExpert.Common.Resources.SourceControl;
 
 namespace Talmerex.VisualExpert.UI.UserControls.Git
 {

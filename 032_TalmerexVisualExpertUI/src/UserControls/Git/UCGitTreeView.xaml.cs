@@ -1,15 +1,12 @@
 using DevExpress.Xpf.Core;
 using DevExpress.Xpf.Grid;
 using Talmerex.VisualExpert.Common;
-using Talmerex.VisualExpert.Common.Constants;
-using Talmerex.VisualExpert.Common.Extensions.Systems;
 using Talmerex.VisualExpert.Common.Tools;
 using Talmerex.VisualExpert.Engine.SourceCode.Localization;
 using Talmerex.VisualExpert.Engine.SourceCode.Localization.Powerbuilder;
 using Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl;
 using Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl.Git;
 using Talmerex.VisualExpert.Engine.Tools;
-using Talmerex.VisualExpert.UI.Components.File;
 using Talmerex.VisualExpert.UI.Globalization;
 using Talmerex.VisualExpert.UI.UserControls.File;
 using Talmerex.VisualExpert.UI.Views;

@@ -1,13 +1,10 @@
 using Talmerex.VisualExpert.Common;
-using Talmerex.VisualExpert.Common.Exceptions;
 using Talmerex.VisualExpert.Common.Tools;
 using Talmerex.VisualExpert.Engine;
 using Talmerex.VisualExpert.Engine.ADO;
-using Talmerex.VisualExpert.Engine.Common;
 using Talmerex.VisualExpert.Engine.Tools;
 using Talmerex.VisualExpert.UI;
 using Talmerex.VisualExpert.UI.Globalization;
-using Talmerex.VisualExpert.UI.Tools;
 using Talmerex.VisualExpert.UI.UIHelper;
 using Talmerex.VisualExpert.UI.UserControls.GenerateDocument;
 using Talmerex.VisualExpert.UI.Views;

@@ -3,7 +3,6 @@ using Talmerex.VisualExpert.Common.Tools;
 using Talmerex.VisualExpert.Engine;
 using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.UI.Globalization;
-using Talmerex.VisualExpert.UI.Tools;
 using Talmerex.VisualExpert.UI.UIHelper;
 using System;
 using System.Collections.ObjectModel;

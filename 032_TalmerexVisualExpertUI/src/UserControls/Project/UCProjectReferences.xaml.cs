@@ -2,7 +2,6 @@ using DevExpress.Xpf.Diagram;
 using DevExpress.Xpf.Grid;
 using DevExpress.Xpf.Grid.TreeList;
 using Talmerex.VisualExpert.Engine.API.Common;
-using Talmerex.VisualExpert.Engine.API.Common.Tools;
 using Talmerex.VisualExpert.UI.Command;
 using Talmerex.VisualExpert.UI.Globalization;
 using Talmerex.VisualExpert.UI.Views;

@@ -23,7 +23,6 @@ using Talmerex.VisualExpert.Common.Tools;
 
 using Talmerex.VisualExpert.Engine;
 
-using Talmerex.VisualExpert.Engine.SourceCode.Localization.PackageSourceCode;
 using Talmerex.VisualExpert.Engine.SourceCode.Localization.Powerbuilder;
 
 using Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl;

@@ -11,8 +11,6 @@ using Talmerex.VisualExpert.Engine.SourceCode.Localization.Powerbuilder;
 using Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl;
 using Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl.SVN;
 using Talmerex.VisualExpert.Engine.Tools;
-using Talmerex.VisualExpert.Engine.Version;
-using Talmerex.VisualExpert.UI.Binding.Common;
 using Talmerex.VisualExpert.UI.Globalization;
 using Talmerex.VisualExpert.UI.UserControls.PowerBuilder;
 using Talmerex.VisualExpert.UI.Views;

@@ -9,13 +9,9 @@ using Talmerex.VisualExpert.Common.Code_Rule_Engine;
 using Talmerex.VisualExpert.Engine;
 using Talmerex.VisualExpert.Engine.ADO;
 using Talmerex.VisualExpert.Engine.Macro;
-using Talmerex.VisualExpert.Engine.Report;
 using Talmerex.VisualExpert.Engine.Tools;
-using Talmerex.VisualExpert.Newparser.Newparser;
-using Talmerex.VisualExpert.ParserV3;
 using Talmerex.VisualExpert.UI.Globalization;
 using Talmerex.VisualExpert.UI.Views;
-using Talmerex.VisualExpert.VEParser;
 using Talmerex.VisualExpert.VERuleEngine;
 using PropertyGrid = ActiproSoftware.Windows.Controls.Grids.PropertyGrid;
 
