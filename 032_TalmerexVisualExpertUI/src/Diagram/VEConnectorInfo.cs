@@ -1,5 +1,4 @@
 using DevExpress.Utils.Serializing;
-using DevExpress.Utils.Serializing.Helpers;
 using DevExpress.Xpf.Diagram;
 using static DevExpress.Xpf.Diagram.DiagramControl;
 using System.Xml.Serialization;

@@ -1,5 +1,4 @@
 using DevExpress.Xpf.Diagram;
-using DevExpress.Xpf.Diagram.ObjectModel;
 using Talmerex.VisualExpert.Engine.API.Common;
 
 namespace Talmerex.VisualExpert.UI.Diagram

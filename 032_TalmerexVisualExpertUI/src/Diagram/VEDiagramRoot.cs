@@ -1,5 +1,4 @@
 using DevExpress.Xpf.Diagram;
-using DevExpress.Xpf.Diagram.ObjectModel;
 using DevExpress.Utils.Serializing;
 using Talmerex.VisualExpert.Engine.Tools;
 using Talmerex.VisualExpert.Common.Tools;

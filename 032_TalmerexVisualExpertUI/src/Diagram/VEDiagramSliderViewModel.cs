@@ -3,7 +3,6 @@ namespace Talmerex.VisualExpert.UI.Diagram
     using System;
     using System.Windows.Threading;
     using DevExpress.Diagram.Core;
-    using DevExpress.Utils.Extensions;
     using Talmerex.VisualExpert.UI.ViewModels;
 
     /// <summary>

@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using Talmerex.VisualExpert.UI.Command;
-using ActiproSoftware.Wizard.Wpf;
 using Talmerex.VisualExpert.CodeRules;
 using Talmerex.VisualExpert.Common;
 using Microsoft.Win32;

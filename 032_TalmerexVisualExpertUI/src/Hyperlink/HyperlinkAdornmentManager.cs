@@ -12,8 +12,6 @@ using ActiproSoftware.Text.Utility;
 using ActiproSoftware.Windows.Controls.SyntaxEditor;
 using ActiproSoftware.Windows.Controls.SyntaxEditor.Adornments;
 using ActiproSoftware.Windows.Controls.SyntaxEditor.Adornments.Implementation;
-using ActiproSoftware.Windows.Controls.SyntaxEditor.Highlighting;
-using ActiproSoftware.Windows.Controls.SyntaxEditor.TextViewRenderer;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.UI.Views;

@@ -1,6 +1,5 @@
 using ActiproSoftware.Text.Tagging;
 using Talmerex.VisualExpert.Engine;
-using ActiproSoftware.Windows.Controls.SyntaxEditor.TextViewRenderer;
 using ActiproSoftware.Windows.Controls.SyntaxEditor;
 using Talmerex.VisualExpert.Engine.API.Common;
 

@@ -1,6 +1,5 @@
 using ActiproSoftware.Windows.Controls.SyntaxEditor;
 using ActiproSoftware.Windows.Controls.SyntaxEditor.Margins;
-using ActiproSoftware.Windows.Controls.SyntaxEditor.Margins.Implementation;
 using Talmerex.VisualExpert.Engine.API.Common;
 using System.Collections.Generic;
 

@@ -5,7 +5,6 @@ using System.Windows.Controls;
 using System.Windows.Media;
 using ActiproSoftware.Text.Implementation;
 using ActiproSoftware.Text.Utility;
-using ActiproSoftware.UI.WPF.Internal;
 using ActiproSoftware.Windows.Controls;
 using ActiproSoftware.Windows.Controls.SyntaxEditor;
 using ActiproSoftware.Windows.Controls.SyntaxEditor.Implementation;

@@ -25,7 +25,6 @@ using System.Diagnostics;
 using Talmerex.VisualExpert.UI.Command;
 using System.Threading.Tasks;
 using System.Text;
-using DevExpress.Mvvm.Native;
 using Talmerex.VisualExpert.Common.Tools;
 using DevExpress.Xpf.Ribbon;
 using WPFConsole;
@@ -44,7 +43,6 @@ using Talmerex.VisualExpert.Common.Language;
 using Talmerex.VisualExpert.Engine.SourceCode.Localization;
 using Talmerex.VisualExpert.Engine.SourceCode.Localization.Database;
 using Talmerex.VisualExpert.Engine.SourceCode.Localization.Performance;
-using Talmerex.VisualExpert.Console;
 using Talmerex.VisualExpert.Common.VEService;
 
 namespace Talmerex.VisualExpert.UI.Managers

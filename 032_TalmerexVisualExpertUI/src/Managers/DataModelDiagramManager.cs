@@ -12,7 +12,6 @@ using System.Windows.Controls;
 using System.Windows.Media;
 using DevExpress.Diagram.Core;
 using DevExpress.Diagram.Core.Layout;
-using DevExpress.Xpf.CodeView;
 using DevExpress.Xpf.Diagram;
 
 namespace Talmerex.VisualExpert.UI.Managers

@@ -1,10 +1,8 @@
 using DevExpress.Diagram.Core;
 using DevExpress.Diagram.Core.Layout;
-using DevExpress.Xpf.CodeView;
 using DevExpress.Xpf.Diagram;
 using Microsoft.Msagl.Core.Geometry.Curves;
 using Microsoft.Msagl.Core.Layout;
-using MsaglHelpers;
 using Talmerex.VisualExpert.Common.Diagram;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Engine.API.Common;

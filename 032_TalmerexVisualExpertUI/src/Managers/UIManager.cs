@@ -1,4 +1,3 @@
-using ActiproSoftware.Windows.Controls.Grids.Primitives;
 using DevExpress.Diagram.Core;
 using DevExpress.Xpf.Bars;
 using DevExpress.Xpf.Docking;

@@ -1,4 +1,3 @@
-using ActiproSoftware.Windows.Controls.Grids.Tasks;
 using DevExpress.Xpf.Ribbon;
 using Microsoft.Data.SqlClient;
 using Talmerex.VisualExpert.Engine;
@@ -8,7 +7,6 @@ using Talmerex.VisualExpert.Engine.License;
 using Talmerex.VisualExpert.Engine.Macro;
 using Talmerex.VisualExpert.Engine.Tools;
 using Talmerex.VisualExpert.Engine.Tools.Tracking;
-using Talmerex.VisualExpert.UI.Commands;
 using Talmerex.VisualExpert.UI.Globalization;
 using Talmerex.VisualExpert.UI.UIHelper;
 using Talmerex.VisualExpert.UI.Views;

@@ -1,5 +1,4 @@
 using ActiproSoftware.Windows.Controls.SyntaxEditor.Margins;
-using ActiproSoftware.Windows.Controls.SyntaxEditor.Margins.Implementation;
 
 namespace Talmerex.VisualExpert.UI.PrintSettings;
 

@@ -5,7 +5,6 @@ using System.Windows.Controls;
 using ActiproSoftware.Text.Utility;
 using ActiproSoftware.Windows.Controls.SyntaxEditor;
 using ActiproSoftware.Windows.Controls.SyntaxEditor.Margins;
-using ActiproSoftware.Windows.Controls.SyntaxEditor.Margins.Implementation;
 
 namespace Talmerex.VisualExpert.UI.PrintSettings;
 

@@ -13,8 +13,6 @@ using Talmerex.VisualExpert.VERuleEngine;
 using Talmerex.VisualExpert.UI.Views;
 using Talmerex.VisualExpert.UI.Globalization;
 using Talmerex.VisualExpert.Common;
-using DevExpress.XtraPrinting;
-using DevExpress.Utils.Extensions;
 using static Talmerex.VisualExpert.VERuleEngine.VERule;
 using static Talmerex.VisualExpert.VERuleEngine.VERuleComplianceDefintion;
 using Talmerex.VisualExpert.Engine.Tools;

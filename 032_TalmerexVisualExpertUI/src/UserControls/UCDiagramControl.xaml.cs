@@ -1,4 +1,3 @@
-using DevExpress.Xpf.Grid.LookUp;
 using Talmerex.VisualExpert.Common.Tools;
 using Talmerex.VisualExpert.Engine.API;
 using Talmerex.VisualExpert.Engine.API.Common;

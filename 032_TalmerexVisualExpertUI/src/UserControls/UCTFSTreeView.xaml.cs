@@ -1,4 +1,3 @@
-using DevExpress.Data.TreeList;
 using DevExpress.Xpf.Grid;
 using DevExpress.Xpf.Grid.TreeList;
 using Talmerex.VisualExpert.Common;

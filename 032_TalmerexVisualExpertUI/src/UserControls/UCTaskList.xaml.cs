@@ -1,4 +1,3 @@
-using DevExpress.Data.Filtering.Helpers;
 using DevExpress.Xpf.Data;
 using DevExpress.Xpf.Editors;
 using DevExpress.Xpf.Editors.DateNavigator;

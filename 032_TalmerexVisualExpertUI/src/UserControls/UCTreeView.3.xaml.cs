@@ -5,43 +5,27 @@ namespace Talmerex.VisualExpert.UI.UserControls
     using System.Linq;
     using Talmerex.VisualExpert.UI.Model;
     using Common;
-    using API.CSharpParser;
     using DevExpress.Xpf.Editors;
     using System.Windows;
-    using UI.Windows;
     using Talmerex.VisualExpert.UI.ViewModels;
     using System.Windows.Controls;
     using ActiproSoftware.Text.Searching;
-    using API.Exceptions;
     using System.Collections.ObjectModel;
     using System.Windows.Controls.Primitives;
     using DevExpress.Xpf.Core.Serialization;
     using DevExpress.Xpf.Grid.TreeList;
     using ActiproSoftware.Text;
     using System.Runtime.InteropServices;
-    using Controls;
     using ActiproSoftware.Windows.Extensions;
     using System.Threading.Tasks;
     using System.Windows.Threading;
-    using API.Common;
 
-    using API.Parsing;
-    using API.Parser.BE.Internal;
-    using API.Common.Widget;
 
-    using Configuration.VisualUI;
-    using Configuration.VisualUI.Bundles;
-    using Configuration.Manager;
 
-    using API.Documentation;
 
-    using Engine.Lineage;
-    using Engine.Preview;
-    using Engine.References;
     using Engine;
     using Engine.API.Common;
     using Engine.Tools;
-    using Events;
 
     using Talmerex.VisualExpert.UI.Globalization;
 

@@ -16,7 +16,6 @@ using Talmerex.VisualExpert.Engine.Tools;
 using System.Windows.Controls.Primitives;
 using DevExpress.Xpf.Core;
 using DevExpress.Xpf.Docking;
-using Model;
 using Talmerex.VisualExpert.UI.Model;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;

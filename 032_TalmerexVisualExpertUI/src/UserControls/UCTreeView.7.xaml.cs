@@ -21,7 +21,6 @@ namespace Talmerex.VisualExpert.UI.UserControls
     using Talmerex.VisualExpert.UI;
     using Talmerex.VisualExpert.UI.Model;
     using Talmerex.VisualExpert.UI.UserControls;
-    using Xceed.Wpf.AvalonDock.Controls;
     using Xceed.Wpf.Toolkit;
     #endregion
 

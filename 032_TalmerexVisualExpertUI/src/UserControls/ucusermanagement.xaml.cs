@@ -1,4 +1,3 @@
-using DevExpress.Mvvm.Native;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.Engine.Tools;

@@ -6,7 +6,6 @@ using Talmerex.VisualExpert.Engine.Tools;
 using Talmerex.VisualExpert.Engine.ADO;
 using Talmerex.VisualExpert.UI;
 using Talmerex.VisualExpert.UI.Command;
-using Talmerex.VisualExpert.Console;
 
 namespace Talmerex.VisualExpert.UI.ViewModels
 {

@@ -2,9 +2,7 @@ namespace Talmerex.VisualExpert.UI.Views;
 
 using ActiproSoftware.Windows;
 using ActiproSoftware.Windows.Controls.Wizard;
-using ActiproSoftware.Windows.Controls.Wizard.Primitives;
 using Talmerex.VisualExpert.Common;
-using Talmerex.VisualExpert.Console;
 using Talmerex.VisualExpert.Engine.SourceCode.Localization;
 using Talmerex.VisualExpert.Engine.SourceCode.Localization.Database;
 using Talmerex.VisualExpert.Engine.SourceCode.Localization.Database.Preview;
@@ -25,7 +23,6 @@ using System.Windows;
 using System.Windows.Media.Animation;
 using System.Windows.Media.Effects;
 using System.Windows.Media.Imaging;
-using WpfCommandLine;
 
 /// <summary>
 /// Interaction logic for CreateProjectWizardV2.xaml

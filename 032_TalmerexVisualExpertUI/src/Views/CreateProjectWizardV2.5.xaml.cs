@@ -19,7 +19,6 @@ using Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl.Git;
 using Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl.SVN;
 using Talmerex.VisualExpert.Engine.Tools;
 using Talmerex.VisualExpert.Engine.Tools.Tracking;
-using Talmerex.VisualExpert.UI.Commands;
 using Talmerex.VisualExpert.UI.Globalization;
 using Talmerex.VisualExpert.UI.Model;
 using System;

@@ -1,4 +1,3 @@
-using DevExpress.Utils.Extensions;
 using Talmerex.VisualExpert.Engine;
 using Talmerex.VisualExpert.Engine.SourceCode.Localization.Database;
 using Talmerex.VisualExpert.Engine.Tools;

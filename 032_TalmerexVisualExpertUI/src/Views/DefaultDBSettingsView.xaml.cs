@@ -1,4 +1,3 @@
-using DevExpress.Xpf.Core.DataSources;
 using Talmerex.VisualExpert.Engine.Tools;
 using Talmerex.VisualExpert.UI.ViewModels;
 using System;

@@ -5,7 +5,6 @@ using System;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
-using Xceed.Wpf.Toolkit.Core.Utilities;
 using PropertyGrid = Xceed.Wpf.Toolkit.PropertyGrid;
 using WPFConsole;
 using Talmerex.VisualExpert.Engine;

@@ -4,8 +4,6 @@ using System.ComponentModel;
 using System.Windows.Controls;
 using DevExpress.Xpf.Editors;
 using DevExpress.Xpf.Bars;
-using DevExpress.Data.Helpers;
-using DevExpress.Xpf.LayoutControl;
 using System.ServiceProcess;
 using WPFConsole;
 using System.Windows.Automation;

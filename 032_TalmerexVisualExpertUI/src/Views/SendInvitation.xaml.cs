@@ -6,8 +6,6 @@ using System.Windows.Input;
 using System.Collections.Generic;
 using DevExpress.Xpf.Editors;
 using DevExpress.Xpf.Bars;
-using DevExpress.Data.Helpers;
-using DevExpress.Xpf.LayoutControl;
 using System.ServiceProcess;
 using System.Collections.Specialized;
 using WPFConsole;

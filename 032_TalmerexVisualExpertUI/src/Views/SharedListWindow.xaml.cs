@@ -14,7 +14,6 @@ using Talmerex.VisualExpert.Engine.Tools;
 using Talmerex.VisualExpert.UI.Globalization;
 using Talmerex.VisualExpert.UI.Model;
 using DevExpress.Xpf.Grid;
-using DevExpress.Data.Filtering.Helpers;
 using Talmerex.VisualExpert.UI.UIHelper;
 
 namespace Talmerex.VisualExpert.UI.Views

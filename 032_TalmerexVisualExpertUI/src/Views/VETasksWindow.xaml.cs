@@ -12,11 +12,9 @@ using System.Windows.Controls;
 using Talmerex.VisualExpert.UI.Diagram;
 using Talmerex.VisualExpert.UI.UIHelper;
 using System.Drawing.Printing;
-using DevExpress.Xpf.Printing;
 using WPFConsole;
 using DevExpress.Xpf.Diagram;
 using Talmerex.VisualExpert.CodeRules;
-using DevExpress.XtraDiagram;
 using DevExpress.Diagram.Core;
 
 namespace Talmerex.VisualExpert.UI.Views

@@ -9,8 +9,6 @@ using System.Threading.Tasks;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
-using ActiproSoftware.Windows.Controls.Navigation;
-using ActiproSoftware.Windows.Controls.Navigation.Wizard;
 using Microsoft.Data.SqlClient;
 using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Engine;

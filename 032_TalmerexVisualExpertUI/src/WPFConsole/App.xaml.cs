@@ -19,7 +19,6 @@ using DevExpress.Mvvm;
 using DevExpress.Xpf.Bars;
 using DevExpress.Xpf.Core;
 using DevExpress.Xpf.Editors;
-using DevExpress.Xpf.Editors.Popups;
 using DevExpress.Xpf.Grid.TreeList;
 using DevExpress.Xpf.Ribbon;
 using Talmerex.VisualExpert.Common;

@@ -52,7 +52,6 @@ using ActiproSoftware.Text;
 using ActiproSoftware.Text.Implementation;
 using ActiproSoftware.Text.Parsing;
 using ActiproSoftware.Windows.Controls.SyntaxEditor;
-using ActiproSoftware.Windows.Controls.SyntaxEditor.Commands;
 using System.Windows.Controls.Primitives;
 using System.Windows.Shapes;
 using Xceed.Wpf.Toolkit;

@@ -2,7 +2,6 @@ using DevExpress.Diagram.Core;
 using DevExpress.Utils;
 using DevExpress.Xpf.Core;
 using DevExpress.Xpf.Diagram;
-using DevExpress.Xpf.Diagram.ObjectModel;
 using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Common.Diagram;
 using Talmerex.VisualExpert.Engine.API.Common;
@@ -11,7 +10,6 @@ using Talmerex.VisualExpert.UI.Managers;
 using System;
 using System.Collections.Concurrent;
 using System.Windows;
-using VisualExpertManager.Constants;
 using static Talmerex.VisualExpert.UI.Diagram.Enums.Enums;
 
 namespace Talmerex.VisualExpert.UI.Diagram.Extensions

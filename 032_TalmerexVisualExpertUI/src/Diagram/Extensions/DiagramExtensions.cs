@@ -10,7 +10,6 @@ using System.Windows.Threading;
 using DevExpress.Diagram.Core;
 using DevExpress.Diagram.Core.Localization;
 using DevExpress.Diagram.Core.Native;
-using DevExpress.Mvvm.Native;
 using DevExpress.Xpf.Diagram;
 using Talmerex.VisualExpert.Common.Diagram;
 using Talmerex.VisualExpert.Common.Model;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using DevExpress.Diagram.Core.NativeMath;
-using DevExpress.Xpf.Diagram.Native;
 using System.Windows.Media;
 using DevExpress.Diagram.Core;
 using DevExpress.Xpf.Diagram;

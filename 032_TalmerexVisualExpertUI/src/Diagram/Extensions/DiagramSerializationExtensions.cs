@@ -10,7 +10,6 @@ using Talmerex.VisualExpert.UI.Views;
 using System.Windows.Controls;
 using System.Xml.Serialization;
 
-using Talmerex.VisualExpert.Console;
 using System.Xml.Schema;
 using System.Xml.Linq;
 using DevExpress.Xpf.Diagram;

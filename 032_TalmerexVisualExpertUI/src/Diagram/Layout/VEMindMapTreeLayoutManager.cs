@@ -1,6 +1,5 @@
 using DevExpress.Diagram.Core;
 using DevExpress.Xpf.Diagram;
-using DevExpress.Xpf.Diagram.ObjectModel;
 using Talmerex.VisualExpert.Common.Diagram;
 using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.UI.Diagram.Extensions;

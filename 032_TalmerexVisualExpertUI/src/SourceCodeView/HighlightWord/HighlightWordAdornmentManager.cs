@@ -7,7 +7,6 @@ using ActiproSoftware.Text.Tagging;
 using System.Windows;
 using ActiproSoftware.Text.Utility;
 using Talmerex.VisualExpert.UI.SourceCodeView;
-using ActiproSoftware.Windows.Controls.Rendering;
 using Talmerex.VisualExpert.Engine.Tools;
 
 namespace Talmerex.VisualExpert.UI.SourceCodeView.HighlightWord

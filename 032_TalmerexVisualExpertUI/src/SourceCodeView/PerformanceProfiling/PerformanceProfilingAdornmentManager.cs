@@ -1,6 +1,5 @@
 using ActiproSoftware.Text.Tagging;
 using ActiproSoftware.Text.Utility;
-using ActiproSoftware.Windows.Controls.Rendering;
 using ActiproSoftware.Windows.Controls.SyntaxEditor;
 using ActiproSoftware.Windows.Controls.SyntaxEditor.Adornments;
 using ActiproSoftware.Windows.Controls.SyntaxEditor.Adornments.Implementation;

@@ -5,9 +5,7 @@ using System.Windows;
 using DevExpress.Xpf.Core;
 using DevExpress.Xpf.Docking;
 using DevExpress.Xpf.Docking.VisualElements;
-using DevExpress.Xpf.DXBinding;
 using DevExpress.Xpf.Editors;
-using DevExpress.Xpf.Editors.Settings;
 using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Engine;
 using Talmerex.VisualExpert.Engine.API.Common;
@@ -18,9 +16,7 @@ using Talmerex.VisualExpert.UI.Globalization;
 using Talmerex.VisualExpert.UI.Model;
 using Talmerex.VisualExpert.UI.Touring;
 using Talmerex.VisualExpert.UI.UserControls;
-using ThinkSharp.FeatureTouring.CreateManageTours.Operations.JumpNavigationSupport;
 using ThinkSharp.FeatureTouring.Navigation;
-using ThinkSharp.FeatureTouring.Settings.Model;
 
 namespace Talmerex.VisualExpert.UI.Touring.Tours
 {

@@ -16,7 +16,6 @@ using Talmerex.VisualExpert.UI.Views;
 using ThinkSharp.FeatureTouring;
 using ThinkSharp.FeatureTouring.Models;
 using ThinkSharp.FeatureTouring.Navigation;
-using VEWPFFrameworkHelper;
 using WPFConsole;
 using DevExpress.Mvvm.UI;
 

@@ -14,10 +14,8 @@ using Talmerex.VisualExpert.Engine.Analysis;
 using Talmerex.VisualExpert.UI.UserControls.File;
 using Talmerex.VisualExpert.UI.Views;
 using ThinkSharp.FeatureTouring;
-using ThinkSharp.FeatureTouring.Container;
 using ThinkSharp.FeatureTouring.Models;
 using ThinkSharp.FeatureTouring.Navigation;
-using ThinkSharp.FeatureTouring.Views;
 using WPFConsole;
 
 namespace Talmerex.VisualExpert.UI.Touring.Tours

@@ -9,7 +9,6 @@ using System.Windows.Media;
 using DevExpress.Mvvm.UI;
 using DevExpress.Xpf.Core;
 using ThinkSharp.FeatureTouring;
-using ThinkSharp.FeatureTouring.ExtensionMethods;
 using ThinkSharp.FeatureTouring.Models;
 using ThinkSharp.FeatureTouring.Navigation;
 using Talmerex.VisualExpert.Common;

@@ -20,7 +20,6 @@ using Talmerex.VisualExpert.UI.Globalization;
 using Talmerex.VisualExpert.UI.Model;
 using Talmerex.VisualExpert.UI.UserControls;
 using ThinkSharp.FeatureTouring.Models;
-using ThinkSharp.FeatureTouring.Models.Tools;
 using ThinkSharp.FeatureTouring.Navigation;
 using WPFConsole;
 

@@ -1,6 +1,5 @@
 using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Engine.API.Common;
-using Talmerex.VisualExpert.UI.Commands;
 using Talmerex.VisualExpert.UI.Globalization;
 using Talmerex.VisualExpert.UI.Model;
 using Talmerex.VisualExpert.UI.UserControls;
@@ -14,10 +13,8 @@ using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using System.Windows.Threading;
 using ThinkSharp.FeatureTouring;
-using ThinkSharp.FeatureTouring.Common;
 using ThinkSharp.FeatureTouring.Models;
 using ThinkSharp.FeatureTouring.Navigation;
-using ThinkSharp.FeatureTouring.Wpf.Helper;
 using VECMD = Talmerex.VisualExpert.UI.VEComponents.VEMenu.VECommands;
 
 namespace Talmerex.VisualExpert.UI.Touring.Tours

@@ -17,7 +17,6 @@ using ActiproSoftware.Text;
 using ActiproSoftware.Text.Tagging.Implementation;
 using ActiproSoftware.Text.Implementation;
 using ActiproSoftware.Windows.Controls.SyntaxEditor.Adornments;
-using ActiproSoftware.Text.Adornments;
 using Talmerex.VisualExpert.UI.Hyperlink;
 using Talmerex.VisualExpert.UI.SourceCodeView;
 using Talmerex.VisualExpert.UI.SourceCodeView.HighlightWord;

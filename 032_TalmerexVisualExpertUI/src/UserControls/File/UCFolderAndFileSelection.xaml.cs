@@ -12,8 +12,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Windows;
 using System.Windows.Input;
-using DevExpress.Data.TreeList;
-using DevExpress.Utils.Extensions;
 using DevExpress.Xpf.Grid;
 using System.Windows.Controls;
 using System.Windows.Documents;

@@ -1,4 +1,3 @@
-using DevExpress.Mvvm.Native;
 using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Common.Tools;
 using Talmerex.VisualExpert.Engine.SourceCode.Localization.Powerbuilder;

@@ -1,6 +1,4 @@
 using DevExpress.Data;
-using DevExpress.Data.TreeList;
-using DevExpress.Diagram.Demo.Wpf;
 using DevExpress.Xpf.Grid.TreeList;
 using Talmerex.VisualExpert.Engine;
 using Talmerex.VisualExpert.Engine.ExceptionConfig;

@@ -4,8 +4,6 @@ using System.Collections.ObjectModel;
 using System.Windows;
 using System.Windows.Controls;
 using DevExpress.Xpf.Bars;
-using ActiproSoftware.Windows.Controls.Grids.Cells;
-using ActiproSoftware.Windows.Controls.Grids.Content;
 using DevExpress.Xpf.Grid.TreeList;
 using Talmerex.VisualExpert.Engine;
 using Talmerex.VisualExpert.Engine.Tools;

@@ -1,5 +1,3 @@
-using ActiproSoftware.Windows.Controls.ListView;
-using ActiproSoftware.Windows.Controls.ListView.Implementations;
 using DevExpress.Xpf.Editors;
 using DevExpress.Xpf.Grid;
 using DevExpress.Xpf.Grid.TreeList;

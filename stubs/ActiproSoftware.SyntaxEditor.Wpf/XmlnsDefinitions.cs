@@ -1,0 +1,4 @@
+// Compile stand-in for Actipro's SyntaxEditor (not served): the XAML namespace URI 032's XAML uses.
+using System.Windows.Markup;
+
+[assembly: XmlnsDefinition("http://schemas.actiprosoftware.com/winfx/xaml/syntaxeditor", "ActiproSoftware.Windows.Controls.SyntaxEditor")]

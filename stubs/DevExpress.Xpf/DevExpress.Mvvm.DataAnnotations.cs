@@ -1,0 +1,10 @@
+// Compile stand-in for the DevExpress WPF suite (not served by any registry): only the types, members and XAML properties the VisualExpert UI (032) uses, on plain WPF base classes.
+// Namespace DevExpress.Mvvm.DataAnnotations.
+namespace DevExpress.Mvvm.DataAnnotations
+{
+    public class POCOViewModelAttribute : System.Attribute
+    {
+
+    }
+
+}

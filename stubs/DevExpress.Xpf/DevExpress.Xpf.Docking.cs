@@ -1,0 +1,104 @@
+// Compile stand-in for the DevExpress WPF suite (not served by any registry): only the types, members and XAML properties the VisualExpert UI (032) uses, on plain WPF base classes.
+// Namespace DevExpress.Xpf.Docking.
+namespace DevExpress.Xpf.Docking
+{
+    public enum AutoHideExpandState { Hidden }
+
+    public class AutoHideGroup : DevExpress.Xpf.Docking.LayoutGroup
+    {
+
+    }
+
+    public class BaseLayoutItem : System.Windows.Controls.ContentControl
+    {
+        public bool AllowClose { get; set; }
+        public bool IsAutoHidden { get; set; }
+        public bool IsFloating { get; set; }
+    }
+
+    public class DockControllerBase
+    {
+        public object ActiveItem { get; set; }
+    }
+
+    public class DockLayoutManager : System.Windows.Controls.Control
+    {
+        public object ActiveDockItem { get; set; }
+        public bool AutoHideGroups { get; set; }
+        public object DockController(params object[] args) { return null; }
+        public event System.EventHandler<DevExpress.Xpf.Docking.Base.DockItemClosedEventArgs> DockItemClosed;
+        public event System.EventHandler<DevExpress.Xpf.Docking.Base.DockItemExpandedEventArgs> DockItemExpanded;
+        public object FloatGroups(params object[] args) { return null; }
+        public object GetItem(params object[] args) { return null; }
+        public object GetItems(params object[] args) { return null; }
+        public System.Collections.IList ItemContextMenuCustomizations { get; set; }
+        public object LayoutController { get; set; }
+        public object LayoutRoot { get; set; }
+        public object RestoreLayoutFromXml(params object[] args) { return null; }
+        public object SaveLayoutToXml(params object[] args) { return null; }
+        public object ShowingMenu { get; set; }
+    }
+
+    public class DockLayoutManagerExtension
+    {
+        public object GetItem(params object[] args) { return null; }
+    }
+
+    public class DocumentGroup : DevExpress.Xpf.Docking.LayoutGroup
+    {
+        public object Add(params object[] args) { return null; }
+        public object Clear(params object[] args) { return null; }
+        public event System.EventHandler<DevExpress.Xpf.Docking.Base.SelectedItemChangedEventArgs> SelectedItemChanged;
+    }
+
+    public class DocumentPanel : DevExpress.Xpf.Docking.LayoutPanel
+    {
+        public bool AllowActivate { get; set; }
+        public bool AllowHide { get; set; }
+        public bool AllowRename { get; set; }
+        public string Caption { get; set; }
+        public object CaptionImage { get; set; }
+        public System.Windows.DataTemplate CaptionTemplate { get; set; }
+        public object FloatLocationBeforeClose(params object[] args) { return null; }
+        public object FloatOffsetBeforeClose(params object[] args) { return null; }
+        public object FloatSize(params object[] args) { return null; }
+        public object FloatSizeBeforeClose(params object[] args) { return null; }
+        public bool IsActive { get; set; }
+        public object ShowCaptionImage(params object[] args) { return null; }
+    }
+
+    public class FloatGroup : DevExpress.Xpf.Docking.LayoutGroup
+    {
+        public object Add(params object[] args) { return null; }
+        public object FloatLocation(params object[] args) { return null; }
+        public object FloatSize(params object[] args) { return null; }
+        public object FloatState(params object[] args) { return null; }
+        public bool IsOpen { get; set; }
+    }
+
+    public enum FloatState { Maximized, Normal }
+
+    public interface IActiveItemOwner
+    {
+
+    }
+
+    public class LayoutGroup : DevExpress.Xpf.Docking.BaseLayoutItem
+    {
+
+    }
+
+    public class LayoutItemsHelper
+    {
+        public object GetDockLayoutManager(params object[] args) { return null; }
+        public object GetItems(params object[] args) { return null; }
+    }
+
+    public class LayoutPanel : DevExpress.Xpf.Docking.BaseLayoutItem
+    {
+        public bool AutoHidden { get; set; }
+        public bool AutoHideExpandState { get; set; }
+        public bool IsClosed { get; set; }
+    }
+
+}

@@ -1,0 +1,142 @@
+// Compile stand-in for the DevExpress WPF suite (not served by any registry): only the types, members and XAML properties the VisualExpert UI (032) uses, on plain WPF base classes.
+// Namespace DevExpress.Xpf.Editors.
+namespace DevExpress.Xpf.Editors
+{
+    public class BaseEdit : System.Windows.Controls.Control
+    {
+        public object GetOwnerEdit(params object[] args) { return null; }
+    }
+
+    public class CheckEdit : DevExpress.Xpf.Editors.BaseEdit
+    {
+        public bool IsChecked { get; set; }
+    }
+
+    public class CheckEditSettings : System.Windows.DependencyObject
+    {
+
+    }
+
+    public class CheckedComboBoxStyleSettings : System.Windows.DependencyObject
+    {
+
+    }
+
+    public class ClosePopupEventArgs : System.Windows.RoutedEventArgs
+    {
+        public object EditValue { get; set; }
+    }
+
+    public class ComboBoxEdit : DevExpress.Xpf.Editors.TextEdit
+    {
+        public string DisplayMember { get; set; }
+        public bool IsPopupOpen { get; set; }
+        public bool IsTextEditable { get; set; }
+        public event System.Windows.RoutedEventHandler PopupClosed;
+        public int SelectedIndex { get; set; }
+        public event System.Windows.RoutedEventHandler SelectedIndexChanged;
+        public object SelectedItem { get; set; }
+        public System.Collections.IList SelectedItems { get; set; }
+        public bool StaysPopupOpen { get; set; }
+        public object StyleSettings { get; set; }
+        public string ValueMember { get; set; }
+    }
+
+    public class DateEdit : DevExpress.Xpf.Editors.TextEdit
+    {
+        public bool AllowNullInput { get; set; }
+        public object ClosePopup(params object[] args) { return null; }
+        public bool IsEditorActive { get; set; }
+        public object PopupElement { get; set; }
+        public event System.Windows.RoutedEventHandler PopupOpened;
+    }
+
+    public class DateEditSettings : System.Windows.DependencyObject
+    {
+        public string DisplayFormatString { get; set; }
+    }
+
+    public class EditValueChangedEventArgs : System.Windows.RoutedEventArgs
+    {
+        public object NewValue { get; set; }
+        public object OldValue { get; set; }
+    }
+
+    public class EditValueChangingEventArgs : System.Windows.RoutedEventArgs
+    {
+        public object NewValue { get; set; }
+    }
+
+    public class EditorLocalizer
+    {
+        public bool Active { get; set; }
+        public object AddString(params object[] args) { return null; }
+        public object PopulateStringTable(params object[] args) { return null; }
+        public object TranslationManager { get; set; }
+    }
+
+    public enum EditorStringId { CheckedComboBoxSelectAll }
+
+    public class HyperlinkEditRequestNavigationEventArgs : System.Windows.RoutedEventArgs
+    {
+
+    }
+
+    public class OpenPopupEventArgs : System.Windows.RoutedEventArgs
+    {
+
+    }
+
+    public class ProgressBarEdit : DevExpress.Xpf.Editors.BaseEdit
+    {
+        public object StyleSettings { get; set; }
+    }
+
+    public class ProgressBarMarqueeStyleSettings : System.Windows.DependencyObject
+    {
+
+    }
+
+    public class SpinEdit : DevExpress.Xpf.Editors.TextEdit
+    {
+        public double Increment { get; set; }
+        public double MaxValue { get; set; }
+        public double MinValue { get; set; }
+    }
+
+    public class TextEdit : DevExpress.Xpf.Editors.BaseEdit
+    {
+        public bool AcceptsReturn { get; set; }
+        public string DisplayText { get; set; }
+        public object EditValue { get; set; }
+        public event System.EventHandler<DevExpress.Xpf.Editors.EditValueChangedEventArgs> EditValueChanged;
+        public bool IsReadOnly { get; set; }
+        public string NullText { get; set; }
+        public string Text { get; set; }
+        public object TextWrapping { get; set; }
+    }
+
+    public class TextEditSettings : System.Windows.DependencyObject
+    {
+
+    }
+
+    public class ToggleSwitch : DevExpress.Xpf.Editors.BaseEdit
+    {
+        public event System.Windows.RoutedEventHandler Checked;
+        public bool IsChecked { get; set; }
+        public event System.Windows.RoutedEventHandler Unchecked;
+    }
+
+    public class TrackBarEdit : DevExpress.Xpf.Editors.BaseEdit
+    {
+        public object EditValue { get; set; }
+        public event System.EventHandler<DevExpress.Xpf.Editors.EditValueChangedEventArgs> EditValueChanged;
+        public double LargeStep { get; set; }
+        public double Maximum { get; set; }
+        public double Minimum { get; set; }
+        public double SmallStep { get; set; }
+        public double TickFrequency { get; set; }
+    }
+
+}
