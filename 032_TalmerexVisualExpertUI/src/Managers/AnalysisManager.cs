@@ -332,7 +332,7 @@ internal class AnalysisManager : ManagerBase
 					if (Controller.Engine.HasProjectLoaded)
 					{
 						List<VESourceCodeLocation> add = Controller.Engine.CurrentProject.GetAllSourceCodeLocations();
-						Controller.IsProjectContainsPB = add.Any(x => x.VELanguage == VELanguage.Powerbuilder);
+						Controller.IsProjectContainsPB = add.Any(x => x.VELanguage == VELanguage.PowerBuilder);
 					}
 
 					//We do not need to track the creation of the first analysis

@@ -1238,11 +1238,11 @@ namespace Talmerex.VisualExpert.UI.Managers
                 var vehelpURL = @"https://www.codeanalyzer.example/EN/resources/how-to-pl-sql-powerbuilder/create-call-graphs-for-powerbuilder-code.html";
                 // The default link is replaced by a language-specific one for SQL Server, Oracle
                 // and PowerBuilder. Other languages keep the default.
-                if (VEEditionTools.Language == VELanguage.SQLServer)
+                if (VEEditionTools.Language == VELanguage.SqlServer)
                 {
                     vehelpURL = @"https://www.codeanalyzer.example/EN/resources/how-to-pl-sql-powerbuilder/create-call-graphs-for-sql-server-code.html";
                 }
-                else if (VEEditionTools.Language == VELanguage.Oracle)
+                else if (VEEditionTools.Language == VELanguage.Pl_Sql)
                 {
                     vehelpURL = @"https://www.codeanalyzer.example/EN/resources/how-to-pl-sql-powerbuilder/create-call-graphs-for-oracle-code.html";
                 }
@@ -1569,11 +1569,11 @@ namespace Talmerex.VisualExpert.UI.Managers
             try
             {
                 var vehelpURL = @"https://www.codeanalyzer.example/howto_diagrams";
-                if (VEEditionTools.Language == VELanguage.SQLServer)
+                if (VEEditionTools.Language == VELanguage.SqlServer)
                 {
                     vehelpURL = @"https://www.codeanalyzer.example/howto_diagrams_ts";
                 }
-                else if (VEEditionTools.Language == VELanguage.Oracle)
+                else if (VEEditionTools.Language == VELanguage.Pl_Sql)
                 {
                     vehelpURL = @"https://www.codeanalyzer.example/howto_diagrams_pl";
                 }
@@ -1613,11 +1613,11 @@ namespace Talmerex.VisualExpert.UI.Managers
             try
             {
                 var vehelpURL = @"https://www.codeanalyzer.example/EN/resources/how-to-pl-sql-powerbuilder";
-                if (VEEditionTools.Language == VELanguage.SQLServer)
+                if (VEEditionTools.Language == VELanguage.SqlServer)
                 {
                     vehelpURL = @"https://www.codeanalyzer.example/howto_createproject_sqlserver";
                 }
-                else if (VEEditionTools.Language == VELanguage.Oracle)
+                else if (VEEditionTools.Language == VELanguage.Pl_Sql)
                 {
                     vehelpURL = @"https://www.codeanalyzer.example/howto_createproject_oracle";
                 }
@@ -1688,10 +1688,10 @@ namespace Talmerex.VisualExpert.UI.Managers
                         case VELanguage.PowerBuilder:
                             vehelpURL = @"https://www.codeanalyzer.example/gs-powerbuilder";
                             break;
-                        case VELanguage.Oracle:
+                        case VELanguage.Pl_Sql:
                             vehelpURL = @"https://www.codeanalyzer.example/gs-oracle";
                             break;
-                        case VELanguage.SQLServer:
+                        case VELanguage.SqlServer:
                             vehelpURL = @"https://www.codeanalyzer.example/gs-sql-server";
                             break;
                         case VELanguage.Universal:
@@ -2203,15 +2203,15 @@ namespace Talmerex.VisualExpert.UI.Managers
                 {
                     case VELanguage.PowerBuilder:
                         break;
-                    case VELanguage.SQLServer:
+                    case VELanguage.SqlServer:
                         break;
-                    case VELanguage.Oracle:
+                    case VELanguage.Pl_Sql:
                         System.Windows.MessageBox.Show(
                             TranslationManager.Instance.Translate("VEU_OraclePerformanceMonitor_NotActivated").ToString()
                             , TranslationManager.Instance.Translate("VEU_TitleVE7").ToString()
                             , MessageBoxButton.OK, MessageBoxImage.Error);
                         break;
-                    case VELanguage.JAVA:
+                    case VELanguage.Java:
                         break;
                     case VELanguage.Universal:
                         break;

@@ -794,10 +794,10 @@ namespace Talmerex.VisualExpert.UI.Managers
 					case VELanguage.PowerBuilder:
 						productName = "VE_PB";
 						break;
-					case VELanguage.TransactSQL:
+					case VELanguage.SqlServer:
 						productName = "VE_TS";
 						break;
-					case VELanguage.PLSQL:
+					case VELanguage.Pl_Sql:
 						productName = "VE_PL";
 						break;
 					case VELanguage.Undefined:

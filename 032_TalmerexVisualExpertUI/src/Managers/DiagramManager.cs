@@ -379,7 +379,7 @@ namespace Talmerex.VisualExpert.UI.Managers
                     case VEDiagramLayout.Sugyama:
                         Calculator = new SugiyamaLayoutCalculator();
                         break;
-                    case VEDiagramLayout.Tree:
+                    case VEDiagramLayout.TreeLayout:
                         break;
                     case VEDiagramLayout.Circular:
                         break;
@@ -1019,7 +1019,7 @@ namespace Talmerex.VisualExpert.UI.Managers
                 case VEItemType.VeItemEvent:
                 case VEItemType.EventHandler:
                 case VEItemType.Function:
-                case VEItemType.Procedure:
+                case VEItemType.DB_Procedure:
                 case VEItemType.VeItemTrigger:
                 case VEItemType.FieldFunction:
                     //backgroundColor = #FFB8CCE4 
@@ -1309,7 +1309,7 @@ namespace Talmerex.VisualExpert.UI.Managers
                     diagramControl.ApplySugiyamaLayout(DevExpress.Diagram.Core.Direction.Right, null);
                     break;
 
-                case VEDiagramLayout.Tree:
+                case VEDiagramLayout.TreeLayout:
                     diagramControl.TreeLayoutHorizontalSpacing = 30;
                     diagramControl.TreeLayoutVerticalSpacing = 20;
                     diagramControl.ApplyTreeLayout(DevExpress.Diagram.Core.Direction.Down, null);
@@ -1354,7 +1354,7 @@ namespace Talmerex.VisualExpert.UI.Managers
             ArrowDescription arrowDescription = null;
             switch (displayIcon)
             {
-                case VEDisplayIconType.Control:
+                case VEDisplayIconType.PBOmControl:
                     arrowDescription = ArrowDescriptions.Open90;
                     break;
                 case VEDisplayIconType.Region:

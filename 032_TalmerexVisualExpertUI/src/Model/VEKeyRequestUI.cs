@@ -146,8 +146,8 @@ namespace Talmerex.VisualExpert.UI.Model
                     // One element per language flag; a language not listed here is not reported
                     // even if present in the selection.
                     xmlWriter.WriteElementString("VEPB", _languages.Contains(VELanguage.PowerBuilder).ToString());
-                    xmlWriter.WriteElementString("VEPL", _languages.Contains(VELanguage.PLSql).ToString());
-                    xmlWriter.WriteElementString("VETS", _languages.Contains(VELanguage.TSql).ToString());
+                    xmlWriter.WriteElementString("VEPL", _languages.Contains(VELanguage.Pl_Sql).ToString());
+                    xmlWriter.WriteElementString("VETS", _languages.Contains(VELanguage.SqlServer).ToString());
 					xmlWriter.WriteElementString("VE.NET", _languages.Contains(VELanguage.VBNet).ToString());
 					xmlWriter.WriteElementString("OS", VEOperatingSystemHelper.GetOSName());
                                           
@@ -189,11 +189,11 @@ namespace Talmerex.VisualExpert.UI.Model
             {
                 switch (Language.First())
                 {
-                    case VELanguage.PLSql:                                      
+                    case VELanguage.Pl_Sql:                                      
                         LicenseProcessName = "VEExpressEdition_Oracle";
                         LicenseProcessType = LicenseProcessType.Trial;
                         break;
-                    case VELanguage.TSql:
+                    case VELanguage.SqlServer:
                         LicenseProcessName = "VEExpressEdition_TSQL";
                         LicenseProcessType = LicenseProcessType.Trial;
                         break;
@@ -217,11 +217,11 @@ namespace Talmerex.VisualExpert.UI.Model
             {
                 switch (Language.First())
                 {
-                    case VELanguage.PLSql:                       
+                    case VELanguage.Pl_Sql:                       
                         LicenseProcessName = "VE_Trial_PL_2026";
                         LicenseProcessType = isImmediate ? LicenseProcessType.ImmediateTrial : LicenseProcessType.Trial;
                         break;
-                    case VELanguage.TSql:                       
+                    case VELanguage.SqlServer:                       
                         LicenseProcessName = "VE_Trial_TS_2026";
                         LicenseProcessType = isImmediate ? LicenseProcessType.ImmediateTrial : LicenseProcessType.Trial;
                         break;

@@ -76,7 +76,7 @@ namespace Talmerex.VisualExpert.UI.Model
             this.CreatedDate = notification.CreatedDate;
             // Every status other than UNREAD counts as read, so any new status value will show as
             // read.
-            this.IsRead = notification.Status != VENotificationStatus.UNREAD;
+            this.IsRead = notification.Status != VENotificationStatus.Unread;
             // Actions is never null: missing template data or a missing action list both give an
             // empty list. ToList builds a separate list for this model.
             this.Actions = notification.TemplateData?.Actions?.ToList() ?? new List<VENotificationAction>();
@@ -218,30 +218,30 @@ namespace Talmerex.VisualExpert.UI.Model
                     break;
 
                 // Analysis        
-                case VENotificationIcon.ANALYSIS_STARTED:
+                case VENotificationIcon.Analysis_Started:
                     this.Icon = "pack://application:,,,/Talmerex.VisualExpert.Console;component/Images/Notification/Analysis_Started_32.png";
                     break;
-                case VENotificationIcon.ANALYSIS_COMPLETED:
+                case VENotificationIcon.Analysis_Completed:
                     this.Icon = "pack://application:,,,/Talmerex.VisualExpert.Console;component/Images/Notification/Analysis_Completed_32.png";
                     break;
-                case VENotificationIcon.ANALYSIS_FAILED:
+                case VENotificationIcon.Analysis_Failed:
                     this.Icon = "pack://application:,,,/Talmerex.VisualExpert.Console;component/Images/Notification/Analysis_Failed_32.png";
                     break;
-                case VENotificationIcon.ANALYSIS_DELETED:
+                case VENotificationIcon.Analysis_Deleted:
                     this.Icon = "pack://application:,,,/Talmerex.VisualExpert.Console;component/Images/Notification/Analysis_Deleted_32.png";
                     break;
 
                 //User
-                case VENotificationIcon.USER_REGISTERED:
+                case VENotificationIcon.User_Registered:
                     this.Icon = "pack://application:,,,/Talmerex.VisualExpert.Console;component/Images/Notification/User_Registered_32.png";
                     break;
                 case VENotificationIcon.USER_WELCOMEMAIL_QUEUED:
                     this.Icon = "pack://application:,,,/Talmerex.VisualExpert.Console;component/Images/Notification/User_Welcome_32.png";
                     break;
-                case VENotificationIcon.USER_REGISTRATION_REQUESTED:
+                case VENotificationIcon.User_RegistrationRequested:
                     this.Icon = "pack://application:,,,/Talmerex.VisualExpert.Console;component/Images/Notification/User_RegistrationRequested_32.png";
                     break;
-                case VENotificationIcon.USER_DELETED:
+                case VENotificationIcon.User_Deleted:
                     this.Icon = "pack://application:,,,/Talmerex.VisualExpert.Console;component/Images/Notification/User_Deleted_32.png";
                     break;
                 //Shared
@@ -269,10 +269,10 @@ namespace Talmerex.VisualExpert.UI.Model
                     this.Icon = "pack://application:,,,/Talmerex.VisualExpert.Console;component/Images/Shared/Shared_32.png";
                     break;
                 // Licence
-                case VENotificationIcon.LICENSE_EXPIRING_SOON:
+                case VENotificationIcon.License_ExpiringSoon:
                     this.Icon = "pack://application:,,,/Talmerex.VisualExpert.Console;component/Images/Notification/License_ExpiringSoon_32.png";
                     break;
-                case VENotificationIcon.LICENSE_EXPIRED:
+                case VENotificationIcon.License_Expired:
                     this.Icon = "pack://application:,,,/Talmerex.VisualExpert.Console;component/Images/Notification/License_Expired_32.png";
                     break;
                 //System - Errors
@@ -296,15 +296,15 @@ namespace Talmerex.VisualExpert.UI.Model
 
                 //Task events
 
-                case VENotificationIcon.TASK_CREATED:
+                case VENotificationIcon.Task_Created:
                     this.Icon = "pack://application:,,,/Talmerex.VisualExpert.Console;component/Images/Notification/Task_Created_32.png";
                     break;
 
-                case VENotificationIcon.TASK_CHANGED:
+                case VENotificationIcon.Task_Changed:
                     this.Icon = "pack://application:,,,/Talmerex.VisualExpert.Console;component/Images/Notification/Task_Changed_32.png";
                     break;
 
-                case VENotificationIcon.TASK_DELETED:
+                case VENotificationIcon.Task_Deleted:
                     this.Icon = "pack://application:,,,/Talmerex.VisualExpert.Console;component/Images/Notification/Task_Deleted_32.png";
                     break;
 

@@ -135,7 +135,7 @@ namespace Talmerex.VisualExpert.UI.Model
                     // Unknown or child types - don't display
                     break;
 
-                case VESharedType.TREEVIEW:
+                case VESharedType.TreeView:
                     // DocumentTypePath holds the 16 px image and DocumentTypeIcon the 32 px one.
                     // Both are component-relative URIs, not the full pack URIs used for
                     // notification icons.
@@ -152,19 +152,19 @@ namespace Talmerex.VisualExpert.UI.Model
                     this.SharedTypeText = VEResourceManagerHelper.GetResourceValue("VEE_SharedType_CRUDMatrix");
                     break;
 
-                case VESharedType.AI_RESULT:
+                case VESharedType.AIResult:
                     this.DocumentTypePath = "/Talmerex.VisualExpert.Console;component/Images/Shared/ve-ai-16.png";
                     this.DocumentTypeIcon = "/Talmerex.VisualExpert.Console;component/Images/Shared/ve-ai-32.png";
                     this.SharedTypeText = VEResourceManagerHelper.GetResourceValue("VEE_SharedType_AIResult");
                     break;
 
-                case VESharedType.CODE_INSPECTION:
+                case VESharedType.CodeInspection:
                     this.DocumentTypePath = "/Talmerex.VisualExpert.Console;component/Images/Shared/CodeInspection_16.png";
                     this.DocumentTypeIcon = "/Talmerex.VisualExpert.Console;component/Images/Shared/CodeInspection_32.png";
                     this.SharedTypeText = VEResourceManagerHelper.GetResourceValue("VEE_SharedType_CodeInspection");
                     break;
 
-                case VESharedType.DOCUMENTATION:
+                case VESharedType.Documentation:
                     this.DocumentTypePath = "/Talmerex.VisualExpert.Console;component/Images/Shared/Documentation_16.png";
                     this.DocumentTypeIcon = "/Talmerex.VisualExpert.Console;component/Images/Shared/Documentation_32.png";
                     this.SharedTypeText = VEResourceManagerHelper.GetResourceValue("VEE_SharedType_Documentation");
@@ -176,7 +176,7 @@ namespace Talmerex.VisualExpert.UI.Model
                     this.SharedTypeText = VEResourceManagerHelper.GetResourceValue("VEE_SharedType_ObjectDependencyMatrix");
                     break;
 
-                case VESharedType.DISCUSSION:
+                case VESharedType.Discussion:
                     this.DocumentTypePath = "/Talmerex.VisualExpert.Console;component/Images/Shared/Shared_16.png";
                     this.DocumentTypeIcon = "/Talmerex.VisualExpert.Console;component/Images/Shared/Shared_32.png";
                     this.SharedTypeText = VEResourceManagerHelper.GetResourceValue("VEE_SharedType_Discussion");

@@ -143,7 +143,7 @@ namespace Talmerex.VisualExpert.UI.Touring
             switch (treeViewItem.Type)
             {
                 case VEItemType.SyndAppli:
-                case VEItemType.PBL:
+                case VEItemType.PBPbl:
                 case VEItemType.SyndTopArchi:
                     return true;
             }
@@ -171,9 +171,9 @@ namespace Talmerex.VisualExpert.UI.Touring
             switch (treeViewItem.Type)
             {
                 case VEItemType.Table:
-                case VEItemType.TSTable:
-                case VEItemType.PBTable:
-                case VEItemType.TSView:
+                case VEItemType.TS_Table:
+                case VEItemType.PBDWTable:
+                case VEItemType.TS_View:
                     return true;
             }
 
@@ -233,7 +233,7 @@ namespace Talmerex.VisualExpert.UI.Touring
             {
                 case VEItemType.Column:
                 case VEItemType.PBColumn:
-                case VEItemType.TSColumn:
+                case VEItemType.TS_Column:
                 case VEItemType.TSViewCol:
                     return true;
             }
@@ -312,7 +312,7 @@ namespace Talmerex.VisualExpert.UI.Touring
             if (treeViewItem is VEItemUI)
             {
                 VEItemUI item = treeViewItem as VEItemUI;
-                return item.Type == VEItemType.PBL;
+                return item.Type == VEItemType.PBPbl;
             }
             else return false;
         }
@@ -366,7 +366,7 @@ namespace Talmerex.VisualExpert.UI.Touring
             if (treeViewItem is VEItemUI)
             {
                 VEItemUI item = treeViewItem as VEItemUI;
-                return item.Type == VEItemType.PowerBuilderUserObject;
+                return item.Type == VEItemType.PBUserObject;
             }
             else return false;
         }
@@ -396,20 +396,20 @@ namespace Talmerex.VisualExpert.UI.Touring
                     case VEItemType.PLSQL_Main_Package:
                     case VEItemType.PLSQL_Main_Function:
                     case VEItemType.PLSQL_Main_Trigger:
-                    case VEItemType.PowerBuilderUserObject:
+                    case VEItemType.PBUserObject:
                     case VEItemType.Application:
-                    case VEItemType.PowerBuilderFunction:
+                    case VEItemType.PBFunction:
                     case VEItemType.PowerBuilderContent:
-                    case VEItemType.PowerBuilderDataWindow:
-                    case VEItemType.Plsql_Package:
+                    case VEItemType.PBDataWindow:
+                    case VEItemType.PL_Package:
                     case VEItemType.Plsql_Proc_Functions:
                     case VEItemType.PowerBuilderVariable:
-                    case VEItemType.PowerBuilderMenu:
+                    case VEItemType.PBMenu:
                     case VEItemType.DWLocalObject:
                     case VEItemType.SequenceOfInstruction:
                     case VEItemType.Column:
                     case VEItemType.PBColumn:
-                    case VEItemType.TSColumn:
+                    case VEItemType.TS_Column:
                     case VEItemType.TSViewCol:
                         return CanSupportedLocateItem(item);
                 }
@@ -440,8 +440,8 @@ namespace Talmerex.VisualExpert.UI.Touring
                 {
                     case VEItemType.PLSQL_Main_Trigger:
                     case VEItemType.PLSQL_Main_Function:
-                    case VEItemType.PowerBuilderMenu:
-                    case VEItemType.PowerBuilderUserObject:
+                    case VEItemType.PBMenu:
+                    case VEItemType.PBUserObject:
                     case VEItemType.Plsql_Proc_Functions:
                     case VEItemType.PowerBuilderContent:
                     case VEItemType.DWLocalObject:
@@ -458,7 +458,7 @@ namespace Talmerex.VisualExpert.UI.Touring
             if (treeViewItem is VEItemUI)
             {
                 VEItemUI item = treeViewItem as VEItemUI;
-                return item.Type == VEItemType.PowerBuilderMenu;
+                return item.Type == VEItemType.PBMenu;
             }
             else return false;
         }
@@ -550,13 +550,13 @@ namespace Talmerex.VisualExpert.UI.Touring
         {
             switch (treeViewItem.Type)
             {
-                case VEItemType.PowerBuilderUserObject: 
-                case VEItemType.Plsql_Package:
-                case VEItemType.PowerBuilderMenu:
+                case VEItemType.PBUserObject: 
+                case VEItemType.PL_Package:
+                case VEItemType.PBMenu:
                 case VEItemType.OracleStoreProcedure:
                 case VEItemType.PLSQL_Main_Function:
                 case VEItemType.PLSQL_Main_Trigger:
-                case VEItemType.PowerBuilderFunction:
+                case VEItemType.PBFunction:
                 case VEItemType.PowerBuilderVariable:
                 case VEItemType.Plsql_Proc_Functions:
                     return true;
@@ -567,13 +567,13 @@ namespace Talmerex.VisualExpert.UI.Touring
         {
             switch (treeViewItem.Type)
             {
-                case VEItemType.PowerBuilderUserObject:
-                case VEItemType.Plsql_Package:
-                case VEItemType.PowerBuilderMenu:
+                case VEItemType.PBUserObject:
+                case VEItemType.PL_Package:
+                case VEItemType.PBMenu:
                 case VEItemType.PowerBuilderContent:
-                case VEItemType.PowerBuilderFunction:
+                case VEItemType.PBFunction:
                 case VEItemType.PLSQL_Main_Trigger:
-                case VEItemType.PowerBuilderDataWindow:
+                case VEItemType.PBDataWindow:
                     return true;
             }
 
@@ -584,7 +584,7 @@ namespace Talmerex.VisualExpert.UI.Touring
             switch (treeViewItem.Type)
             {
                 case VEItemType.Plsql_Proc_Functions:
-                case VEItemType.PowerBuilderFunction:
+                case VEItemType.PBFunction:
                     return true;
             }
             return false;

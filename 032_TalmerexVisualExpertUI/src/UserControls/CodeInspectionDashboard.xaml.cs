@@ -955,7 +955,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
                 SeriesPoint pie = chartHitInfo.SeriesPoint;
 
                 System.Console.WriteLine(pie.Argument);
-                LoadSubCodeInspectionResult?.Invoke(SubCodeInspectionResultTypeBy.Severity, pie.Argument, false, false);
+                LoadSubCodeInspectionResult?.Invoke(SubCodeInspectionResultTypeBy.SEVERITY, pie.Argument, false, false);
             }
         }
 
@@ -980,7 +980,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
 
                 System.Console.WriteLine(pie.Argument);
                 // A bar in the cost chart opens the severity list for remediation cost.
-                LoadSubCodeInspectionResult?.Invoke(SubCodeInspectionResultTypeBy.Severity, pie.Argument, true, false);
+                LoadSubCodeInspectionResult?.Invoke(SubCodeInspectionResultTypeBy.SEVERITY, pie.Argument, true, false);
             }
         }
 
@@ -993,7 +993,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
 
                 System.Console.WriteLine(pie.Argument);
                 // A bar in the debt chart opens the severity list for technical debt.
-                LoadSubCodeInspectionResult?.Invoke(SubCodeInspectionResultTypeBy.Severity, pie.Argument, false, true);
+                LoadSubCodeInspectionResult?.Invoke(SubCodeInspectionResultTypeBy.SEVERITY, pie.Argument, false, true);
             }
         }
 
@@ -1005,7 +1005,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
         {
             try
             {
-                LoadSubCodeInspectionResult?.Invoke(SubCodeInspectionResultTypeBy.Severity, "Critical", false, false);
+                LoadSubCodeInspectionResult?.Invoke(SubCodeInspectionResultTypeBy.SEVERITY, "Critical", false, false);
             }
             catch (Exception ex)
             {
@@ -1020,7 +1020,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
         {
             try
             {
-                LoadSubCodeInspectionResult?.Invoke(SubCodeInspectionResultTypeBy.Severity, "Information", false, false);
+                LoadSubCodeInspectionResult?.Invoke(SubCodeInspectionResultTypeBy.SEVERITY, "Information", false, false);
             }
             catch (Exception ex)
             {
@@ -1033,7 +1033,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
         {
             try
             {
-                LoadSubCodeInspectionResult?.Invoke(SubCodeInspectionResultTypeBy.Severity, "Major", false, false);
+                LoadSubCodeInspectionResult?.Invoke(SubCodeInspectionResultTypeBy.SEVERITY, "Major", false, false);
             }
             catch (Exception ex)
             {
@@ -1046,7 +1046,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
         {
             try
             {
-                LoadSubCodeInspectionResult?.Invoke(SubCodeInspectionResultTypeBy.Severity, "Low", false, false);
+                LoadSubCodeInspectionResult?.Invoke(SubCodeInspectionResultTypeBy.SEVERITY, "Low", false, false);
             }
             catch (Exception ex)
             {
@@ -1059,7 +1059,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
         {
             try
             {
-                LoadSubCodeInspectionResult?.Invoke(SubCodeInspectionResultTypeBy.Severity, "Minor", false, false);
+                LoadSubCodeInspectionResult?.Invoke(SubCodeInspectionResultTypeBy.SEVERITY, "Minor", false, false);
             }
             catch (Exception ex)
             {
@@ -1075,7 +1075,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
         {
             try
             {
-                LoadSubCodeInspectionResult?.Invoke(SubCodeInspectionResultTypeBy.Severity, "Critical", true, false);
+                LoadSubCodeInspectionResult?.Invoke(SubCodeInspectionResultTypeBy.SEVERITY, "Critical", true, false);
             }
             catch (Exception ex)
             {
@@ -1090,7 +1090,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
         {
             try
             {
-                LoadSubCodeInspectionResult?.Invoke(SubCodeInspectionResultTypeBy.Severity, "Information", true, false);
+                LoadSubCodeInspectionResult?.Invoke(SubCodeInspectionResultTypeBy.SEVERITY, "Information", true, false);
             }
             catch (Exception ex)
             {
@@ -1103,7 +1103,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
         {
             try
             {
-                LoadSubCodeInspectionResult?.Invoke(SubCodeInspectionResultTypeBy.Severity, "Major", true, false);
+                LoadSubCodeInspectionResult?.Invoke(SubCodeInspectionResultTypeBy.SEVERITY, "Major", true, false);
             }
             catch (Exception ex)
             {
@@ -1116,7 +1116,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
         {
             try
             {
-                LoadSubCodeInspectionResult?.Invoke(SubCodeInspectionResultTypeBy.Severity, "Low", true, false);
+                LoadSubCodeInspectionResult?.Invoke(SubCodeInspectionResultTypeBy.SEVERITY, "Low", true, false);
             }
             catch (Exception ex)
             {
@@ -1129,7 +1129,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
         {
             try
             {
-                LoadSubCodeInspectionResult?.Invoke(SubCodeInspectionResultTypeBy.Severity, "Minor", true, false);
+                LoadSubCodeInspectionResult?.Invoke(SubCodeInspectionResultTypeBy.SEVERITY, "Minor", true, false);
             }
             catch (Exception ex)
             {
@@ -1145,7 +1145,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
         {
             try
             {
-                LoadSubCodeInspectionResult?.Invoke(SubCodeInspectionResultTypeBy.Severity, "Critical", false, true);
+                LoadSubCodeInspectionResult?.Invoke(SubCodeInspectionResultTypeBy.SEVERITY, "Critical", false, true);
             }
             catch (Exception ex)
             {
@@ -1160,7 +1160,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
         {
             try
             {
-                LoadSubCodeInspectionResult?.Invoke(SubCodeInspectionResultTypeBy.Severity, "Information", false, true);
+                LoadSubCodeInspectionResult?.Invoke(SubCodeInspectionResultTypeBy.SEVERITY, "Information", false, true);
             }
             catch (Exception ex)
             {
@@ -1173,7 +1173,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
         {
             try
             {
-                LoadSubCodeInspectionResult?.Invoke(SubCodeInspectionResultTypeBy.Severity, "Major", false, true);
+                LoadSubCodeInspectionResult?.Invoke(SubCodeInspectionResultTypeBy.SEVERITY, "Major", false, true);
             }
             catch (Exception ex)
             {
@@ -1186,7 +1186,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
         {
             try
             {
-                LoadSubCodeInspectionResult?.Invoke(SubCodeInspectionResultTypeBy.Severity, "Low", false, true);
+                LoadSubCodeInspectionResult?.Invoke(SubCodeInspectionResultTypeBy.SEVERITY, "Low", false, true);
             }
             catch (Exception ex)
             {
@@ -1199,7 +1199,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
         {
             try
             {
-                LoadSubCodeInspectionResult?.Invoke(SubCodeInspectionResultTypeBy.Severity, "Minor", false, true);
+                LoadSubCodeInspectionResult?.Invoke(SubCodeInspectionResultTypeBy.SEVERITY, "Minor", false, true);
             }
             catch (Exception ex)
             {
@@ -1324,7 +1324,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
                 {
                     isApplicationSelected = true;
                 }
-                List<VEItemUI> allrules = Controller.Engine.Macro.GetCodeRules(selectedItemInTreeView, typeof(VERuleType), (int)VERuleType.Reliability);
+                List<VEItemUI> allrules = Controller.Engine.Macro.GetCodeRules(selectedItemInTreeView, typeof(VERuleType), (int)VERuleType.Bug);
                 string bugsCounts = string.Empty;
 
                 if (isApplicationSelected)
@@ -1553,7 +1553,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
                 {
                     isApplicationSelected = true;
                 }
-                List<VEItemUI> allrules = Controller.Engine.Macro.GetCodeRules(selectedItemInTreeView, typeof(VERuleType), (int)VERuleType.Maintenability);
+                List<VEItemUI> allrules = Controller.Engine.Macro.GetCodeRules(selectedItemInTreeView, typeof(VERuleType), (int)VERuleType.Maintainability);
                 string bugsCounts = string.Empty;
 
                 if (isApplicationSelected)

@@ -387,7 +387,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
                     // Rules whose language is none of these three are grouped but never shown. The
                     // groups are visited in whatever order GroupBy yields, so each collection only
                     // keeps the numeric order inside its own language.
-                    if (languageGroup.Key == VELanguage.POWERBUILDER)
+                    if (languageGroup.Key == VELanguage.PowerBuilder)
                     {
                         orderedVeRuleList.ForEach(x => PowerBuilderCodeRules.Add(x));
                     }
@@ -395,7 +395,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
                     {
                         orderedVeRuleList.ForEach(x => OracleCodeRules.Add(x));
                     }
-                    else if (languageGroup.Key == VELanguage.SQLServer)
+                    else if (languageGroup.Key == VELanguage.SqlServer)
                     {
                         orderedVeRuleList.ForEach(x => SqlServerCodeRules.Add(x));
                     }

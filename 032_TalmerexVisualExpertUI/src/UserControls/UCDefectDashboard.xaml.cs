@@ -818,7 +818,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
 					severities = new List<VERuleImpactLevel>() { VERuleImpactLevel.Major };
 					break;
 				case "OtherDefects":
-					severities = new List<VERuleImpactLevel>() { VERuleImpactLevel.Minor, VERuleImpactLevel.Hint, VERuleImpactLevel.Info };
+					severities = new List<VERuleImpactLevel>() { VERuleImpactLevel.Minor, VERuleImpactLevel.Hint, VERuleImpactLevel.Information };
 					break;
 			}
 

@@ -590,13 +590,13 @@ namespace Talmerex.VisualExpert.UI.UserControls
                 ISyntaxLanguage editorlanguage;
                 switch (language)
                 {
-                    case VELanguage.PL_SQL: editorlanguage = SyntaxEditorHelper.LoadLanguageDefinitionFromResourceStream("PlSql.langdef");
+                    case VELanguage.Pl_Sql: editorlanguage = SyntaxEditorHelper.LoadLanguageDefinitionFromResourceStream("PlSql.langdef");
                         break;
-                    case VELanguage.SQL: editorlanguage = SyntaxEditorHelper.LoadLanguageDefinitionFromResourceStream("Sql.langdef");
+                    case VELanguage.SqlServer: editorlanguage = SyntaxEditorHelper.LoadLanguageDefinitionFromResourceStream("Sql.langdef");
                         break;
-                    case VELanguage.POWERBUILDER: editorlanguage = SyntaxEditorHelper.LoadLanguageDefinitionFromResourceStream("PB.langdef");
+                    case VELanguage.PowerBuilder: editorlanguage = SyntaxEditorHelper.LoadLanguageDefinitionFromResourceStream("PB.langdef");
                         break;
-                    case VELanguage.C_SHARP: editorlanguage = SyntaxEditorHelper.LoadLanguageDefinitionFromResourceStream("CSharp.langdef");
+                    case VELanguage.CSharp: editorlanguage = SyntaxEditorHelper.LoadLanguageDefinitionFromResourceStream("CSharp.langdef");
                         break;
                     case VELanguage.SQL_BATCH: editorlanguage = SyntaxEditorHelper.LoadLanguageDefinitionFromResourceStream("GenericSQL.langdef");
                         break;

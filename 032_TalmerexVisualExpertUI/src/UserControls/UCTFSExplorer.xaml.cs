@@ -39,7 +39,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
 		/// </summary>
 		public UCTFSExplorer()
 		{
-			VELanguageSelected = VELanguage.None;
+			VELanguageSelected = VELanguage.Unknown;
 			SourceControlFileSource = new System.Collections.ObjectModel.ObservableCollection<VESourceControlItem>();
 			SourceControlFileTarget = new System.Collections.ObjectModel.ObservableCollection<VESourceControlItem>();
 			// The control is its own binding source. Both grids bind to the two collections

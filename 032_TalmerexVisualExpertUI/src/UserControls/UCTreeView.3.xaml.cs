@@ -419,13 +419,6 @@ namespace Talmerex.VisualExpert.UI.UserControls
             return (parent as VEItemMacroUI);
         }        
         
-        /// <summary>
-        /// Gets or sets the last selected history item.
-        /// </summary>
-        /// <value>
-        /// The last selected history item.
-        /// </value>
-        public HistoryEntry LastSelectedHistoryItem { get; set; }
 
         /// <summary>
         /// Navigate to search item

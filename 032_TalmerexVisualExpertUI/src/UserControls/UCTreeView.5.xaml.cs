@@ -797,41 +797,6 @@ namespace Talmerex.VisualExpert.UI.UserControls
         #endregion
         #endregion Events
 
-        public TreeViewItem ParentItem { get; set; }
-
-
-
-        public bool IsDiagramViewPanel { get; set; }
-
-        private SolidColorBrush brush;
-
-        private List<VEItemUI> lstSearchedItems { get; set; }
-        private VEItemUI nextItemAfterRemovedItem;
-        /// <summary>
-        /// keep track of whether the delete key was pressed
-        /// </summary>
-        private bool isDeletedKeyPressed;
-        /// <summary>
-        /// keep track of index / Location in list being iterated 
-        /// </summary>
-        private int iCnt;
-        /// <summary>
-        /// Placeholder tooltip. ToolTip is typed as object, so the check against it in the tooltip
-        /// handler is a reference comparison, not a string comparison.
-        /// </summary>
-        private string constantTooltip;
-        /// <summary>
-        /// Gets the ve items seleted.
-        /// </summary>
-        public List<VEItemUI> VeItemsSeleted
-        {
-            get;
-        }
-
-        /// <summary>
-        /// Current tree zoom factor. 1 is the unscaled size.
-        /// </summary>
-        private double treeviewScale;
 
         #endregion Method
     }

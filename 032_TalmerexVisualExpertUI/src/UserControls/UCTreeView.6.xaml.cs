@@ -446,11 +446,11 @@ namespace Talmerex.VisualExpert.UI.UserControls
                 string tutorialUrl = "https://www.product.example/howto_performance";
                 // The tutorial page depends on the edition's language. Any language not listed
                 // here gets the general page.
-                if (VEEditionTools.Language == VELanguage.TSQL)
+                if (VEEditionTools.Language == VELanguage.SqlServer)
                 {
                     tutorialUrl = "https://www.product.example/howto_performance_ts";
                 }
-                else if (VEEditionTools.Language == VELanguage.PLSQL)
+                else if (VEEditionTools.Language == VELanguage.Pl_Sql)
                 {
                     tutorialUrl = "https://www.product.example/howto_performance_pl";
                 }

@@ -210,16 +210,16 @@ namespace Talmerex.VisualExpert.UI.ViewModels
         /// </summary>
         private void OnDocumentationLanguageChanged(UserLanguage setlanguage)
         {
-            if (setlanguage == UserLanguage.English)
-                SelectedDocumentationLanguage = DocumentationLanguges.FirstOrDefault(x => x.Key == UserLanguage.English.ToString());
-            else if (setlanguage == UserLanguage.Japanese)
-                SelectedDocumentationLanguage = DocumentationLanguges.FirstOrDefault(x => x.Key == UserLanguage.Japanese.ToString());
-            else if (setlanguage == UserLanguage.Spanish)
-                SelectedDocumentationLanguage = DocumentationLanguges.FirstOrDefault(x => x.Key == UserLanguage.Spanish.ToString());
-            else if (setlanguage == UserLanguage.French)
-                SelectedDocumentationLanguage = DocumentationLanguges.FirstOrDefault(x => x.Key == UserLanguage.French.ToString());
+            if (setlanguage == UserLanguage.EN)
+                SelectedDocumentationLanguage = DocumentationLanguges.FirstOrDefault(x => x.Key == UserLanguage.EN.ToString());
+            else if (setlanguage == UserLanguage.JA)
+                SelectedDocumentationLanguage = DocumentationLanguges.FirstOrDefault(x => x.Key == UserLanguage.JA.ToString());
+            else if (setlanguage == UserLanguage.ES)
+                SelectedDocumentationLanguage = DocumentationLanguges.FirstOrDefault(x => x.Key == UserLanguage.ES.ToString());
+            else if (setlanguage == UserLanguage.FR)
+                SelectedDocumentationLanguage = DocumentationLanguges.FirstOrDefault(x => x.Key == UserLanguage.FR.ToString());
             else
-                SelectedDocumentationLanguage = DocumentationLanguges.FirstOrDefault(x => x.Key == UserLanguage.English.ToString());
+                SelectedDocumentationLanguage = DocumentationLanguges.FirstOrDefault(x => x.Key == UserLanguage.EN.ToString());
         }
         private void OnDocumentationEditStyle()
         {
@@ -513,7 +513,7 @@ namespace Talmerex.VisualExpert.UI.ViewModels
         /// </summary>
         public DocumentationViewModel()
         {
-            DefaultDocumentationLanguage = new KeyValueDictionary() { Key = UserLanguage.English.ToString(), Value = UI.Globalization.TranslationManager.Instance.Translate("VEU_RibbonControlPageCategory_Settings_tabLanguage_GalleryItem_English").ToString() };
+            DefaultDocumentationLanguage = new KeyValueDictionary() { Key = UserLanguage.EN.ToString(), Value = UI.Globalization.TranslationManager.Instance.Translate("VEU_RibbonControlPageCategory_Settings_tabLanguage_GalleryItem_English").ToString() };
             IsVisibleGenerateDocumentationControls = true;
             IsVisibleGenerateDocumentationProgress = false;
             Reports = new ObservableCollection<IVEDocReport>();
@@ -1175,7 +1175,7 @@ namespace Talmerex.VisualExpert.UI.ViewModels
 
             // English is the fallback key when no documentation language is selected, so a
             // translator lookup still takes place.
-            string selectedLanguage = UserLanguage.English.ToString();
+            string selectedLanguage = UserLanguage.EN.ToString();
             if (SelectedDocumentationLanguage != null)
                 selectedLanguage = SelectedDocumentationLanguage.Key;
 

@@ -435,25 +435,25 @@ namespace Talmerex.VisualExpert.UI.ViewModels
 
             this.FindIntos.Add(new VEFindIntoCategory(TranslationManager.Instance.Translate("VEU_Database").ToString()));
             this.FindIntos.Add(new VEFindInto(VEItemType.Table, this.GetImg("/Talmerex.VisualExpert.Console;component/Images/TreeView/PL_Table.png")));
-            this.FindIntos.Add(new VEFindInto(VEItemType.DatabaseColumn, this.GetImg("/Talmerex.VisualExpert.Console;component/Images/TreeView/PL_Column.png")));
+            this.FindIntos.Add(new VEFindInto(VEItemType.PL_Column, this.GetImg("/Talmerex.VisualExpert.Console;component/Images/TreeView/PL_Column.png")));
             this.FindIntos.Add(new VEFindInto(VEItemType.View, this.GetImg("/Talmerex.VisualExpert.Console;component/Images/TreeView/PL_View.png")));
             this.FindIntos.Add(new VEFindInto(VEItemType.Package, this.GetImg("/Talmerex.VisualExpert.Console;component/Images/TreeView/PL_PackageBody.png")));
-            this.FindIntos.Add(new VEFindInto(VEItemType.Procedure, this.GetImg("/Talmerex.VisualExpert.Console;component/Images/TreeView/PL_ProcedureBody.png")));
-            this.FindIntos.Add(new VEFindInto(VEItemType.DatabaseTrigger, this.GetImg("/Talmerex.VisualExpert.Console;component/Images/TreeView/TSRootTrigger.png")));
+            this.FindIntos.Add(new VEFindInto(VEItemType.DB_Procedure, this.GetImg("/Talmerex.VisualExpert.Console;component/Images/TreeView/PL_ProcedureBody.png")));
+            this.FindIntos.Add(new VEFindInto(VEItemType.DB_Trigger, this.GetImg("/Talmerex.VisualExpert.Console;component/Images/TreeView/TSRootTrigger.png")));
             this.FindIntos.Add(new VEFindInto(VEItemType.DatabaseOwner, this.GetImg("/Talmerex.VisualExpert.Console;component/Images/Project Wizard/DB_Owner.png")));
             this.FindIntos.Add(new VEFindInto(VEItemType.Function, this.GetImg("/Talmerex.VisualExpert.Console;component/Images/TreeView/PL_FunctionBody.png")));
 
             this.FindIntos.Add(new VEFindIntoCategory(TranslationManager.Instance.Translate("VEU_tabPowerBuilder").ToString()));
-            this.FindIntos.Add(new VEFindInto(VEItemType.Window, this.GetImg("/Talmerex.VisualExpert.Console;component/Images/TreeView/PBWindow.png")));
-            this.FindIntos.Add(new VEFindInto(VEItemType.DataWindow, this.GetImg("/Talmerex.VisualExpert.Console;component/Images/TreeView/PBDataWindowControl.png")));
-            this.FindIntos.Add(new VEFindInto(VEItemType.UserObject, this.GetImg("/Talmerex.VisualExpert.Console;component/Images/TreeView/PBUserObjectControl.png")));
-            this.FindIntos.Add(new VEFindInto(VEItemType.Menu, this.GetImg("/Talmerex.VisualExpert.Console;component/Images/TreeView/PBMenu.png")));
-            this.FindIntos.Add(new VEFindInto(VEItemType.FunctionObject, this.GetImg("/Talmerex.VisualExpert.Console;component/Images/TreeView/PBFunctionObject_2.png")));
+            this.FindIntos.Add(new VEFindInto(VEItemType.PBWindow, this.GetImg("/Talmerex.VisualExpert.Console;component/Images/TreeView/PBWindow.png")));
+            this.FindIntos.Add(new VEFindInto(VEItemType.PBDataWindow, this.GetImg("/Talmerex.VisualExpert.Console;component/Images/TreeView/PBDataWindowControl.png")));
+            this.FindIntos.Add(new VEFindInto(VEItemType.PBUserObject, this.GetImg("/Talmerex.VisualExpert.Console;component/Images/TreeView/PBUserObjectControl.png")));
+            this.FindIntos.Add(new VEFindInto(VEItemType.PBMenu, this.GetImg("/Talmerex.VisualExpert.Console;component/Images/TreeView/PBMenu.png")));
+            this.FindIntos.Add(new VEFindInto(VEItemType.PBFunctionObject, this.GetImg("/Talmerex.VisualExpert.Console;component/Images/TreeView/PBFunctionObject_2.png")));
             this.FindIntos.Add(new VEFindInto(VEItemType.Application, this.GetImg("/Talmerex.VisualExpert.Console;component/Images/TreeView/application.png")));
-            this.FindIntos.Add(new VEFindInto(VEItemType.Structure, this.GetImg("/Talmerex.VisualExpert.Console;component/Images/TreeView/PBStructure.png")));
+            this.FindIntos.Add(new VEFindInto(VEItemType.PBStructure, this.GetImg("/Talmerex.VisualExpert.Console;component/Images/TreeView/PBStructure.png")));
             this.FindIntos.Add(new VEFindInto(VEItemType.GlobalFunction, this.GetImg("/Talmerex.VisualExpert.Console;component/Images/TreeView/PBFunction.png")));
-            this.FindIntos.Add(new VEFindInto(VEItemType.Event, this.GetImg("/Talmerex.VisualExpert.Console;component/Images/TreeView/PBEvent.png")));
-            this.FindIntos.Add(new VEFindInto(VEItemType.Comment, this.GetImg("/Talmerex.VisualExpert.Console;component/Images/TreeView/comment.png")));
+            this.FindIntos.Add(new VEFindInto(VEItemType.PBEvent, this.GetImg("/Talmerex.VisualExpert.Console;component/Images/TreeView/PBEvent.png")));
+            this.FindIntos.Add(new VEFindInto(VEItemType.PBComment, this.GetImg("/Talmerex.VisualExpert.Console;component/Images/TreeView/comment.png")));
 
             this.FindIntos.Add(new VEFindIntoCategory(TranslationManager.Instance.Translate("VEU_Others").ToString()));
             this.FindIntos.Add(new VEFindInto(VEItemType.Module, this.GetImg("/Talmerex.VisualExpert.Console;component/Images/TreeView/Dll.png")));
@@ -1284,8 +1284,8 @@ namespace Talmerex.VisualExpert.UI.ViewModels
             {
                 case 1: return VESearchArgs.SearchOptions.ExactWord;
                 case 2: return VESearchArgs.SearchOptions.Contains;
-                case 3: return VESearchArgs.SearchOptions.StartsWith;
-                case 4: return VESearchArgs.SearchOptions.EndsWith;
+                case 3: return VESearchArgs.SearchOptions.Startswith;
+                case 4: return VESearchArgs.SearchOptions.Endswith;
                 case 5: return VESearchArgs.SearchOptions.Regex;
                 default: return VESearchArgs.SearchOptions.Contains;
             }

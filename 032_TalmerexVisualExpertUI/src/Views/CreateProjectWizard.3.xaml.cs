@@ -49,7 +49,7 @@ namespace Talmerex.VisualExpert.UI.Views
                 }
                 else if (PLSetupPage == e.NewSelectedPage)
                 {
-                    this.CurrentSourceLocationLanguage = VELanguage.Dotnet;
+                    this.CurrentSourceLocationLanguage = VELanguage.CSharp;
                     VETracking.Obs.AddEvent(VETrackingEventId.SelectedSource, this.CurrentSourceLocationLanguage.ToString());
                 }
                 else if (SqlSetupPage == e.NewSelectedPage)

@@ -45,7 +45,7 @@ namespace Talmerex.VisualExpert.UI.Views
         {
             try
             {
-                if (VEUserLanguage.CurrentLanguage == UserLanguage.Japanese)
+                if (VEUserLanguage.CurrentLanguage == UserLanguage.JA)
                 {
                     MessageBoxResult mbDialog = MessageBox.Show(this, TranslationManager.Instance.Translate("VEU_EncodingChangedConfirmation").ToString(),
                                                                     TranslationManager.Instance.Translate("VEU_TitleVE7").ToString(),

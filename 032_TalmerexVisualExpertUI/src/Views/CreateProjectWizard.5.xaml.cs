@@ -159,9 +159,9 @@ namespace Talmerex.VisualExpert.UI.Views
                         // For .NET no language is set and the selection page opens.
                         if (CanSkipFirstPage && !HasLicense)
                         {
-                            if (ExpressEditionLanguage == VELanguage.Oracle)
+                            if (ExpressEditionLanguage == VELanguage.Pl_Sql)
                             {
-                                CurrentSourceLocationLanguage = VELanguage.Oracle;
+                                CurrentSourceLocationLanguage = VELanguage.Pl_Sql;
                                 wizard.SelectedPage = PLSetupPage;
                             }
                             else if (ExpressEditionLanguage == VELanguage.SqlServer)
@@ -169,12 +169,12 @@ namespace Talmerex.VisualExpert.UI.Views
                                 CurrentSourceLocationLanguage = VELanguage.SqlServer;
                                 wizard.SelectedPage = SqlSetupPage;
                             }
-                            else if (ExpressEditionLanguage == VELanguage.PB)
+                            else if (ExpressEditionLanguage == VELanguage.PowerBuilder)
                             {
-                                CurrentSourceLocationLanguage = VELanguage.PB;
+                                CurrentSourceLocationLanguage = VELanguage.PowerBuilder;
                                 wizard.SelectedPage = PBVersionPage;
                             }
-                            else if (ExpressEditionLanguage == VELanguage.Dotnet)
+                            else if (ExpressEditionLanguage == VELanguage.CSharp)
                                 wizard.SelectedPage = LangSelectPage;
                         }
                         else if (CanSkipFirstPage & HasLicense)
@@ -184,7 +184,7 @@ namespace Talmerex.VisualExpert.UI.Views
                             // stays as it was.
                             if (_allowOracle)
                             {
-                                CurrentSourceLocationLanguage = VELanguage.Oracle;
+                                CurrentSourceLocationLanguage = VELanguage.Pl_Sql;
                                 wizard.SelectedPage = PLSetupPage;
                             }
                             else if (_allowTSql)
@@ -196,7 +196,7 @@ namespace Talmerex.VisualExpert.UI.Views
                             }
                             else if (_allowPb)
                             {
-                                CurrentSourceLocationLanguage = VELanguage.PB;
+                                CurrentSourceLocationLanguage = VELanguage.PowerBuilder;
                                 wizard.SelectedPage = PBVersionPage;
                             }
                         }

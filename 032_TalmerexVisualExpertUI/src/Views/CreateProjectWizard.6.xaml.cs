@@ -334,7 +334,7 @@ namespace Talmerex.VisualExpert.UI.Views
                                     ucdbConn.tbDatabaseName.Visibility = Visibility.Visible;
                                 }
                             }
-                            DatabaseTypeSelected = DatabaseType.SQLServer;
+                            DatabaseTypeSelected = DatabaseType.SqlServer;
                         }
                         else if (dbBase is VESourceCodeLocationODBCSqlServerDatabase && connectionStringBuilder is OdbcConnectionStringBuilder)
                         {
@@ -417,7 +417,7 @@ namespace Talmerex.VisualExpert.UI.Views
                                     ucdbConn.tbDatabaseName.Visibility = Visibility.Visible;
                                 }
                             }
-                            DatabaseTypeSelected = DatabaseType.SQLServer;
+                            DatabaseTypeSelected = DatabaseType.SqlServer;
                         }
                         else if (connectionStringBuilder is OracleConnectionStringBuilder)
                         {
@@ -506,8 +506,8 @@ namespace Talmerex.VisualExpert.UI.Views
                         // which overrides the value guessed from the connection string above.
                         if (DbFilters.CurrentDatabase.DatabaseType == DatabaseType.Oracle)
                             DatabaseTypeSelected = DatabaseType.Oracle;
-                        else if (DbFilters.CurrentDatabase.DatabaseType == DatabaseType.SQLServer)
-                            DatabaseTypeSelected = DatabaseType.SQLServer;
+                        else if (DbFilters.CurrentDatabase.DatabaseType == DatabaseType.SqlServer)
+                            DatabaseTypeSelected = DatabaseType.SqlServer;
 
                         wizard.SelectedPage = DbFilterPage;
                         DbFilters.RefreshPreviewData();
@@ -556,7 +556,7 @@ namespace Talmerex.VisualExpert.UI.Views
             // one database must be ticked; in single mode a selected item or typed text is enough.
             try
             {
-                if (ucdbConn.DatabaseSelected == DatabaseType.SQLServer)
+                if (ucdbConn.DatabaseSelected == DatabaseType.SqlServer)
                 {
                     if (ucdbConn.rbMultipleDB != null &&
                         ucdbConn.rbMultipleDB.IsChecked.HasValue &&

@@ -219,8 +219,6 @@ namespace Talmerex.VisualExpert.UI.Views
 
         #endregion
 
-        public bool IsPBTargetSourceControlSelected { get; set; }
-
         #region Private Events
 
         private void Window_Closing(object sender, System.ComponentModel.CancelEventArgs e)
@@ -252,7 +250,7 @@ namespace Talmerex.VisualExpert.UI.Views
                 {
                     goHelp = @"https://docs.example/howto/createproject-sqlserver";
                 }
-                else if (CurrentSourceLocationLanguage == VELanguage.Oracle)
+                else if (CurrentSourceLocationLanguage == VELanguage.Pl_Sql)
                 {
                     goHelp = @"https://docs.example/howto/createproject-oracle";
                 }

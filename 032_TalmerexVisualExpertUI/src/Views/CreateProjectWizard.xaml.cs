@@ -348,7 +348,7 @@ namespace Talmerex.VisualExpert.UI.Views
             }
             else if (((CommandButton)sender).Name == "OracleDB")
             {
-                this.DatabaseTypeSelected = DatabaseType.ORACLE;
+                this.DatabaseTypeSelected = DatabaseType.Oracle;
             }
             else if (((CommandButton)sender).Name == "SQLdb")
             {
@@ -356,7 +356,7 @@ namespace Talmerex.VisualExpert.UI.Views
             }
             else if (((CommandButton)sender).Name == "sqlfolder")
             {
-                this.CurrentSourceLocationLanguage = VELanguage.TSQL;
+                this.CurrentSourceLocationLanguage = VELanguage.SqlServer;
                 this.CurrentSourceLocationExtension = ".sql";
             }
             else if (((CommandButton)sender).Name == "sqlfile")
@@ -365,7 +365,7 @@ namespace Talmerex.VisualExpert.UI.Views
             }
             else if (((CommandButton)sender).Name == "DotNetFolder")
             {
-                this.CurrentSourceLocationLanguage = VELanguage.CSHARP;
+                this.CurrentSourceLocationLanguage = VELanguage.CSharp;
                 this.CurrentSourceLocationExtension = ".dll";
             }
             else if (((CommandButton)sender).Name == "folder")
@@ -386,12 +386,12 @@ namespace Talmerex.VisualExpert.UI.Views
             //---PowerBuilder
             else if (((CommandButton)sender).Name == "pbfolder")
             {
-                this.CurrentSourceLocationLanguage = VELanguage.POWERBUILDER;
+                this.CurrentSourceLocationLanguage = VELanguage.PowerBuilder;
                 this.CurrentSourceLocationExtension = ".pbl";
             }
             else if (((CommandButton)sender).Name == "pbfile")
             {
-                this.CurrentSourceLocationLanguage = VELanguage.POWERBUILDER;
+                this.CurrentSourceLocationLanguage = VELanguage.PowerBuilder;
                 this.CurrentSourceLocationExtension = ".pbl";
             }
             //TFS sources
@@ -403,13 +403,13 @@ namespace Talmerex.VisualExpert.UI.Views
             }
             else if (((CommandButton)sender).Name == "tfsServerTSQL")
             {
-                this.CurrentSourceLocationLanguage = VELanguage.TSQL;
+                this.CurrentSourceLocationLanguage = VELanguage.SqlServer;
                 this.CurrentSourceLocationExtension = ".sql";
                 this.IsPBTargetSourceControlSelected = false;
             }
             else if (((CommandButton)sender).Name == "tfsServerDotNet")
             {
-                this.CurrentSourceLocationLanguage = VELanguage.CSHARP;
+                this.CurrentSourceLocationLanguage = VELanguage.CSharp;
                 this.CurrentSourceLocationExtension = ".dll";
                 this.IsPBTargetSourceControlSelected = false;
             }
@@ -428,49 +428,49 @@ namespace Talmerex.VisualExpert.UI.Views
             }
             else if (((CommandButton)sender).Name == "tsFolderGit")
             {
-                this.CurrentSourceLocationLanguage = VELanguage.TSQL;
+                this.CurrentSourceLocationLanguage = VELanguage.SqlServer;
                 this.CurrentSourceLocationExtension = ".sql";
                 this.IsPBTargetSourceControlSelected = false;
             }
             else if (((CommandButton)sender).Name == "tsFolderSVN")
             {
-                this.CurrentSourceLocationLanguage = VELanguage.TSQL;
+                this.CurrentSourceLocationLanguage = VELanguage.SqlServer;
                 this.CurrentSourceLocationExtension = ".sql";
                 this.IsPBTargetSourceControlSelected = false;
             }
             else if (((CommandButton)sender).Name == "pbTargetTFS")
             {
-                this.CurrentSourceLocationLanguage = VELanguage.POWERBUILDER;
+                this.CurrentSourceLocationLanguage = VELanguage.PowerBuilder;
                 this.CurrentSourceLocationExtension = ".pbl";
                 this.IsPBTargetSourceControlSelected = true;
             }
             else if (((CommandButton)sender).Name == "pbTargetGit")
             {
-                this.CurrentSourceLocationLanguage = VELanguage.POWERBUILDER;
+                this.CurrentSourceLocationLanguage = VELanguage.PowerBuilder;
                 this.CurrentSourceLocationExtension = ".pbl";
                 this.IsPBTargetSourceControlSelected = true;
             }
             else if (((CommandButton)sender).Name == "pbTargetSVN")
             {
-                this.CurrentSourceLocationLanguage = VELanguage.POWERBUILDER;
+                this.CurrentSourceLocationLanguage = VELanguage.PowerBuilder;
                 this.CurrentSourceLocationExtension = ".pbl";
                 this.IsPBTargetSourceControlSelected = true;
             }
             else if (((CommandButton)sender).Name == "pbFolderTFS")
             {
-                this.CurrentSourceLocationLanguage = VELanguage.POWERBUILDER;
+                this.CurrentSourceLocationLanguage = VELanguage.PowerBuilder;
                 this.CurrentSourceLocationExtension = ".pbl";
                 this.IsPBTargetSourceControlSelected = false;
             }
             else if (((CommandButton)sender).Name == "pbFolderGit")
             {
-                this.CurrentSourceLocationLanguage = VELanguage.POWERBUILDER;
+                this.CurrentSourceLocationLanguage = VELanguage.PowerBuilder;
                 this.CurrentSourceLocationExtension = ".pbl";
                 this.IsPBTargetSourceControlSelected = false;
             }
             else if (((CommandButton)sender).Name == "pbFolderSVN")
             {
-                this.CurrentSourceLocationLanguage = VELanguage.POWERBUILDER;
+                this.CurrentSourceLocationLanguage = VELanguage.PowerBuilder;
                 this.CurrentSourceLocationExtension = ".pbl";
                 this.IsPBTargetSourceControlSelected = false;
             }

@@ -35,7 +35,7 @@ namespace Talmerex.VisualExpert.UI.Views
             }
             else if (((CommandButton)sender).Name == "OracleFolder")
             {
-                CurrentSourceLocationLanguage = VELanguage.PlSql;
+                CurrentSourceLocationLanguage = VELanguage.Pl_Sql;
                 CurrentSourceLocationExtension = ".plsql";
             }
             else if (((CommandButton)sender).Name == "OracleDB")
@@ -46,11 +46,11 @@ namespace Talmerex.VisualExpert.UI.Views
             }
             else if (((CommandButton)sender).Name == "SQLdb")
             {
-                DatabaseTypeSelected = DatabaseType.SQLServer;
+                DatabaseTypeSelected = DatabaseType.SqlServer;
             }
             else if (((CommandButton)sender).Name == "sqlfolder")
             {
-                CurrentSourceLocationLanguage = VELanguage.TSQL;
+                CurrentSourceLocationLanguage = VELanguage.SqlServer;
                 CurrentSourceLocationExtension = ".sql";
             }
             else if (((CommandButton)sender).Name == "sqlfile")
@@ -61,7 +61,7 @@ namespace Talmerex.VisualExpert.UI.Views
             }
             else if (((CommandButton)sender).Name == "DotNetFolder")
             {
-                CurrentSourceLocationLanguage = VELanguage.VB_NET;
+                CurrentSourceLocationLanguage = VELanguage.VBNet;
                 CurrentSourceLocationExtension = ".dll";
             }
             else if ((((CommandButton)sender).Name == "folder"))
@@ -89,7 +89,7 @@ namespace Talmerex.VisualExpert.UI.Views
             }
             else if (((CommandButton)sender).Name == "tfsServerPLSQL")  //Visual Studio TFS - PL/SQL
             {
-                CurrentSourceLocationLanguage = VELanguage.PlSql;
+                CurrentSourceLocationLanguage = VELanguage.Pl_Sql;
                 CurrentSourceLocationExtension = ".plsql";
                 // Every source-control branch sets this flag explicitly so that switching from a
                 // PowerBuilder target link to any other choice clears it.
@@ -97,49 +97,49 @@ namespace Talmerex.VisualExpert.UI.Views
             }
             else if (((CommandButton)sender).Name == "tfsServerTSQL")  //Visual Studio TFS - T-SQL
             {
-                CurrentSourceLocationLanguage = VELanguage.TSQL;
+                CurrentSourceLocationLanguage = VELanguage.SqlServer;
                 CurrentSourceLocationExtension = ".sql";
                 IsPBTargetSourceControlSelected = false;
             }
             else if (((CommandButton)sender).Name == "tfsServerDotNet") //Visual Studio TFS - .Net
             {
-                CurrentSourceLocationLanguage = VELanguage.VB_NET;
+                CurrentSourceLocationLanguage = VELanguage.VBNet;
                 CurrentSourceLocationExtension = ".dll";
                 IsPBTargetSourceControlSelected = false;
             }
             else if (((CommandButton)sender).Name == "plFolderGit") // Git - PL/SQL
             {
-                CurrentSourceLocationLanguage = VELanguage.PlSql;
+                CurrentSourceLocationLanguage = VELanguage.Pl_Sql;
                 CurrentSourceLocationExtension = ".plsql";
                 IsPBTargetSourceControlSelected = false;
             }
             else if (((CommandButton)sender).Name == "plFolderSVN") //Subversion - PL/SQL
             {
-                CurrentSourceLocationLanguage = VELanguage.PlSql;
+                CurrentSourceLocationLanguage = VELanguage.Pl_Sql;
                 CurrentSourceLocationExtension = ".plsql";
                 IsPBTargetSourceControlSelected = false;
             }
             else if (((CommandButton)sender).Name == "plFolderCodeCommit") //AWS Code Commit - PL/SQL
             {
-                CurrentSourceLocationLanguage = VELanguage.PlSql;
+                CurrentSourceLocationLanguage = VELanguage.Pl_Sql;
                 CurrentSourceLocationExtension = ".plsql";
                 IsPBTargetSourceControlSelected = false;
             }
             else if (((CommandButton)sender).Name == "tsFolderGit") // Git - T-SQL
             {
-                CurrentSourceLocationLanguage = VELanguage.TSQL;
+                CurrentSourceLocationLanguage = VELanguage.SqlServer;
                 CurrentSourceLocationExtension = ".sql";
                 IsPBTargetSourceControlSelected = false;
             }
             else if (((CommandButton)sender).Name == "tsFolderSVN") //Subversion - T-SQL
             {
-                CurrentSourceLocationLanguage = VELanguage.TSQL;
+                CurrentSourceLocationLanguage = VELanguage.SqlServer;
                 CurrentSourceLocationExtension = ".sql";
                 IsPBTargetSourceControlSelected = false;
             }
             else if (((CommandButton)sender).Name == "tsFolderCodeCommit") //AWS Code Commit - T-SQL
             {
-                CurrentSourceLocationLanguage = VELanguage.TSQL;
+                CurrentSourceLocationLanguage = VELanguage.SqlServer;
                 CurrentSourceLocationExtension = ".sql";
                 IsPBTargetSourceControlSelected = false;
             }

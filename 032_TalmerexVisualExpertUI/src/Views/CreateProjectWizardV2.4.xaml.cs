@@ -93,7 +93,7 @@ namespace Talmerex.VisualExpert.UI.Views
             {
                 // The prompt appears only for a Japanese UI language. Other languages leave
                 // encodings untouched.
-                if (VEUserLanguage.CurrentLanguage == UserLanguage.Japanese)
+                if (VEUserLanguage.CurrentLanguage == UserLanguage.JA)
                 {
                     MessageBoxResult result = MessageBox.Show(this, TranslationManager.Instance.Translate("VEU_EncodingChangedConfirmation").ToString(), TranslationManager.Instance.Translate("VEU_TitleVE7").ToString(), MessageBoxButton.YesNo, MessageBoxImage.Information);
 

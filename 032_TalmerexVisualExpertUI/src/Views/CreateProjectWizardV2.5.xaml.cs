@@ -400,7 +400,7 @@ namespace Talmerex.VisualExpert.UI.Views
                                         else if (TFSExplorer == wizard.SelectedPage)
                                         {
                                             VESourceCodeLocationSourceControl srcLocationTFS = TFSFileExplorer.GetSourceLocation();
-                                            if (srcLocationTFS.VELanguage == VELanguage.PB)
+                                            if (srcLocationTFS.VELanguage == VELanguage.PowerBuilder)
                                             {
                                                 var srcLocations = GetAllSourceLocations(new List<VESourceCodeLocationBase> { (VESourceCodeLocationBase)srcLocationTFS });
                                                 isUserRestricted = IsRestrictTrialUser(srcLocations);
@@ -417,7 +417,7 @@ namespace Talmerex.VisualExpert.UI.Views
                                         else if (GitExplorer == wizard.SelectedPage)
                                         {
                                             VESourceCodeLocationSourceControl srcLocationGit = GitFileExplorer.GetSourceLocation();
-                                            if (srcLocationGit.VELanguage == VELanguage.PB)
+                                            if (srcLocationGit.VELanguage == VELanguage.PowerBuilder)
                                             {
                                                 var srcLocations = GetAllSourceLocations(new List<VESourceCodeLocationBase> { (VESourceCodeLocationBase)srcLocationGit });
                                                 isUserRestricted = IsRestrictTrialUser(srcLocations);
@@ -446,7 +446,7 @@ namespace Talmerex.VisualExpert.UI.Views
                                         else if (SVNExplorer == wizard.SelectedPage)
                                         {
                                             VESourceCodeLocationSourceControl srcLocationSVN = SVNFileExplorer.GetSourceLocation();
-                                            if (srcLocationSVN.VELanguage == VELanguage.PB)
+                                            if (srcLocationSVN.VELanguage == VELanguage.PowerBuilder)
                                             {
                                                 var srcLocations = GetAllSourceLocations(new List<VESourceCodeLocationBase> { (VESourceCodeLocationBase)srcLocationSVN });
                                                 isUserRestricted = IsRestrictTrialUser(srcLocations);
@@ -475,7 +475,7 @@ namespace Talmerex.VisualExpert.UI.Views
                                         else if (AWSCodeCommitExplorer == wizard.SelectedPage)
                                         {
                                             VESourceCodeLocationSourceControl srcLocationCodeCommit = CodeCommitFileExplorer.GetSourceLocation();
-                                            if (srcLocationCodeCommit.VELanguage == VELanguage.PB)
+                                            if (srcLocationCodeCommit.VELanguage == VELanguage.PowerBuilder)
                                             {
                                                 var srcLocations = GetAllSourceLocations(new List<VESourceCodeLocationBase> { (VESourceCodeLocationBase)srcLocationCodeCommit });
                                                 isUserRestricted = IsRestrictTrialUser(srcLocations);
@@ -504,7 +504,7 @@ namespace Talmerex.VisualExpert.UI.Views
                                         else if (FileSelectPage == wizard.SelectedPage)
                                         {
                                             VESourceCodeLocationFileSystem srcLocation = FolderAndFileSelectionV2.GetSourceLocation();
-                                            if (srcLocation.VELanguage == VELanguage.PB)
+                                            if (srcLocation.VELanguage == VELanguage.PowerBuilder)
                                             {
                                                 var srcLocations = GetAllSourceLocations(new List<VESourceCodeLocationBase> { (VESourceCodeLocationBase)srcLocation });
                                                 isUserRestricted = IsRestrictTrialUser(srcLocations);
@@ -587,7 +587,7 @@ namespace Talmerex.VisualExpert.UI.Views
                                             else if (FileSelectPage == wizard.SelectedPage)
                                             {
                                                 VESourceCodeLocationFileSystem srcLocation = FolderAndFileSelectionV2.GetSourceLocation();
-                                                if (srcLocation.VELanguage == VELanguage.PB)
+                                                if (srcLocation.VELanguage == VELanguage.PowerBuilder)
                                                 {
                                                     isUserRestricted = IsRestrictTrialUser(new List<VESourceCodeLocationBase> { (VESourceCodeLocationBase)srcLocation });
                                                     if (!isUserRestricted)
@@ -612,7 +612,7 @@ namespace Talmerex.VisualExpert.UI.Views
                                             else if (TFSExplorer == wizard.SelectedPage)
                                             {
                                                 VESourceCodeLocationSourceControl srcLocationTFS = TFSFileExplorer.GetSourceLocation();
-                                                if (srcLocationTFS.VELanguage == VELanguage.PB)
+                                                if (srcLocationTFS.VELanguage == VELanguage.PowerBuilder)
                                                 {
                                                     isUserRestricted = IsRestrictTrialUser(new List<VESourceCodeLocationBase> { (VESourceCodeLocationBase)srcLocationTFS });
                                                     if (!isUserRestricted)
@@ -637,7 +637,7 @@ namespace Talmerex.VisualExpert.UI.Views
                                             else if (GitExplorer == wizard.SelectedPage)
                                             {
                                                 VESourceCodeLocationSourceControl srcLocationGit = GitFileExplorer.GetSourceLocation();
-                                                if (srcLocationGit.VELanguage == VELanguage.PB)
+                                                if (srcLocationGit.VELanguage == VELanguage.PowerBuilder)
                                                 {
                                                     isUserRestricted = IsRestrictTrialUser(new List<VESourceCodeLocationBase> { (VESourceCodeLocationBase)srcLocationGit });
                                                     if (!isUserRestricted)
@@ -662,7 +662,7 @@ namespace Talmerex.VisualExpert.UI.Views
                                             else if (SVNExplorer == wizard.SelectedPage)
                                             {
                                                 VESourceCodeLocationSourceControl srcLocationSVN = SVNFileExplorer.GetSourceLocation();
-                                                if (srcLocationSVN.VELanguage == VELanguage.PB)
+                                                if (srcLocationSVN.VELanguage == VELanguage.PowerBuilder)
                                                 {
                                                     isUserRestricted = IsRestrictTrialUser(new List<VESourceCodeLocationBase> { (VESourceCodeLocationBase)srcLocationSVN });
                                                     if (!isUserRestricted)
@@ -687,7 +687,7 @@ namespace Talmerex.VisualExpert.UI.Views
                                             else if (AWSCodeCommitExplorer == wizard.SelectedPage)
                                             {
                                                 VESourceCodeLocationSourceControl srcLocationCodeCommit = CodeCommitFileExplorer.GetSourceLocation();
-                                                if (srcLocationCodeCommit.VELanguage == VELanguage.PB)
+                                                if (srcLocationCodeCommit.VELanguage == VELanguage.PowerBuilder)
                                                 {
                                                     isUserRestricted = IsRestrictTrialUser(new List<VESourceCodeLocationBase> { (VESourceCodeLocationBase)srcLocationCodeCommit });
                                                     if (!isUserRestricted)

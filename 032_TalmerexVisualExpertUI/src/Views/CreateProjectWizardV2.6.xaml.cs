@@ -33,20 +33,20 @@ namespace Talmerex.VisualExpert.UI.Views
                 string retour = string.Empty;
                 switch (vELanguage)
                 {
-                    case VELanguage.None:
+                    case VELanguage.Unknown:
                         break;
                     case VELanguage.PowerBuilder:
                         retour = "PB";
                         break;
-                    case VELanguage.SQLServer:
+                    case VELanguage.SqlServer:
                         retour = "SQLServer";
                         break;
-                    case VELanguage.Oracle:
+                    case VELanguage.Pl_Sql:
                         retour = "Oracle";
                         break;
-                    case VELanguage.Sql:
+                    case VELanguage.Pl_Sql:
                         break;
-                    case VELanguage.Dotnet:
+                    case VELanguage.CSharp:
                         break;
                     default:
                         break;
@@ -201,14 +201,14 @@ namespace Talmerex.VisualExpert.UI.Views
                         // leaves the wizard where it is.
                         if (goDirectToLanguagePage && !hasProrungLicense)
                         {
-                            if (ExpressEditionLanguage == VELanguage.Oracle)
+                            if (ExpressEditionLanguage == VELanguage.Pl_Sql)
                             {
-                                CurrentSourceLocationLanguage = VELanguage.Oracle;
+                                CurrentSourceLocationLanguage = VELanguage.Pl_Sql;
                                 wizard.SelectedPage = PLSetupPage;
                             }
-                            else if (ExpressEditionLanguage == VELanguage.SQLServer)
+                            else if (ExpressEditionLanguage == VELanguage.SqlServer)
                             {
-                                CurrentSourceLocationLanguage = VELanguage.SQLServer;
+                                CurrentSourceLocationLanguage = VELanguage.SqlServer;
                                 wizard.SelectedPage = SqlSetupPage;
                             }
                             else if (ExpressEditionLanguage == VELanguage.PowerBuilder)
@@ -216,7 +216,7 @@ namespace Talmerex.VisualExpert.UI.Views
                                 CurrentSourceLocationLanguage =  VELanguage.PowerBuilder;
                                 wizard.SelectedPage = PBVersionPage;
                             }
-                            else if (ExpressEditionLanguage == VELanguage.None)
+                            else if (ExpressEditionLanguage == VELanguage.Unknown)
                                 wizard.SelectedPage = LangSelectPage;
                         }
                         else if (goDirectToLanguagePage & hasProrungLicense)
@@ -226,12 +226,12 @@ namespace Talmerex.VisualExpert.UI.Views
                             // Dotnet is allowed, none of these match and no page is selected here.
                             if (_allowOracle)
                             {
-                                CurrentSourceLocationLanguage = VELanguage.Oracle;
+                                CurrentSourceLocationLanguage = VELanguage.Pl_Sql;
                                 wizard.SelectedPage = PLSetupPage;
                             }
                             else if (_allowTSql)
                             {
-                                CurrentSourceLocationLanguage = VELanguage.SQLServer;
+                                CurrentSourceLocationLanguage = VELanguage.SqlServer;
                                 wizard.SelectedPage = SqlSetupPage;
                             }
                             else if (_allowPb)

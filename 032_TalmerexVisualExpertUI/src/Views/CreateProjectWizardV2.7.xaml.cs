@@ -164,7 +164,7 @@ namespace Talmerex.VisualExpert.UI.Views
                         // The target location holds only connection settings. A plain TFS location
                         // with no items is built from that connection, so the target page can
                         // browse the server again.
-                        VESourceCodeLocationTFS sourceLocationTFS = new VESourceCodeLocationTFS(tfsUrl, sourceLocationTFSPBTarget.SourceControlConnection, new List<VESourceControlItem>(), VELanguage.Powerbuilder);
+                        VESourceCodeLocationTFS sourceLocationTFS = new VESourceCodeLocationTFS(tfsUrl, sourceLocationTFSPBTarget.SourceControlConnection, new List<VESourceControlItem>(), VELanguage.PowerBuilder);
                         TFSPowerBuilderTarget.SourceCodeLocationTFS = sourceLocationTFS;
 
                         // The second segment of the target path is taken as the TFS project, just
@@ -187,7 +187,7 @@ namespace Talmerex.VisualExpert.UI.Views
                         string gitUrl = sourceLocationGitPBTarget.SourceControlConnection.ServerURL;
                         // The repository id and branch name are carried over so the new Git
                         // location points at the same repository and branch as the saved target.
-                        VESourceCodeLocationGit sourceLocationGit = new VESourceCodeLocationGit(gitUrl, sourceLocationGitPBTarget.SourceControlConnection, new List<VESourceControlItem>(), VELanguage.Powerbuilder, sourceLocationGitPBTarget.RepositoryId, sourceLocationGitPBTarget.BranchName);
+                        VESourceCodeLocationGit sourceLocationGit = new VESourceCodeLocationGit(gitUrl, sourceLocationGitPBTarget.SourceControlConnection, new List<VESourceControlItem>(), VELanguage.PowerBuilder, sourceLocationGitPBTarget.RepositoryId, sourceLocationGitPBTarget.BranchName);
                         GitPowerBuilderTarget.SourceCodeLocationGit = sourceLocationGit;
 
                         string[] paths = sourceLocationGitPBTarget.PbTargetGitPath.Split('/');
@@ -214,7 +214,7 @@ namespace Talmerex.VisualExpert.UI.Views
                         string svnUrl = sourceLocationSvnPBTarget.SourceControlConnection.ServerURL;
                         // The SVN location is rebuilt with an empty item list. Unlike TFS, no
                         // project is taken from a path.
-                        VESourceCodeLocationSVN sourceLocationSVN = new VESourceCodeLocationSVN(svnUrl, sourceLocationSvnPBTarget.SourceControlConnection, new List<VESourceControlItem>(), VELanguage.Powerbuilder);
+                        VESourceCodeLocationSVN sourceLocationSVN = new VESourceCodeLocationSVN(svnUrl, sourceLocationSvnPBTarget.SourceControlConnection, new List<VESourceControlItem>(), VELanguage.PowerBuilder);
                         SVNPowerBuilderTarget.SourceCodeLocationSVN = sourceLocationSVN;
 
                         SVNPowerBuilderTarget.SetEditableFiles(UpdateSourceCodeLocation);
@@ -231,7 +231,7 @@ namespace Talmerex.VisualExpert.UI.Views
                         string codecommitUrl = sourceLocationCodeCommitPBTarget.SourceControlConnection.ServerURL;
                         // The repository name and branch name are carried over so the rebuilt
                         // CodeCommit location matches the saved target.
-                        VESourceCodeLocationCodeCommit sourceLocationCodeCommit = new VESourceCodeLocationCodeCommit(codecommitUrl, sourceLocationCodeCommitPBTarget.SourceControlConnection, new List<VESourceControlItem>(), VELanguage.Powerbuilder, sourceLocationCodeCommitPBTarget.RepositoryName, sourceLocationCodeCommitPBTarget.BranchName);
+                        VESourceCodeLocationCodeCommit sourceLocationCodeCommit = new VESourceCodeLocationCodeCommit(codecommitUrl, sourceLocationCodeCommitPBTarget.SourceControlConnection, new List<VESourceControlItem>(), VELanguage.PowerBuilder, sourceLocationCodeCommitPBTarget.RepositoryName, sourceLocationCodeCommitPBTarget.BranchName);
                         CodeCommitPowerBuilderTarget.SourceCodeLocationCodeCommit = sourceLocationCodeCommit;
 
                         string[] paths = sourceLocationCodeCommitPBTarget.PbTargetCodeCommitPath.Split('/');
@@ -394,7 +394,7 @@ namespace Talmerex.VisualExpert.UI.Views
                                     }
                                 }
 
-                                DatabaseTypeSelected = DatabaseType.SQLServer;
+                                DatabaseTypeSelected = DatabaseType.SqlServer;
 
                             }
                             else if (sourceLocationDatabase is VESourceCodeLocationODBCSqlServerDatabase && databaseSettings is System.Data.Odbc.OdbcConnectionStringBuilder)
@@ -487,7 +487,7 @@ namespace Talmerex.VisualExpert.UI.Views
                                     }
                                 }
 
-                                DatabaseTypeSelected = DatabaseType.SQLServer;
+                                DatabaseTypeSelected = DatabaseType.SqlServer;
                             }
                             else if (databaseSettings is Oracle.ManagedDataAccess.Client.OracleConnectionStringBuilder)
                             {
@@ -571,8 +571,8 @@ namespace Talmerex.VisualExpert.UI.Views
                             sourceLocationDatabase.CheckConnection();
                             if (DbFilters.CurrentDatabase.DatabaseType == DatabaseType.Oracle)
                                 DatabaseTypeSelected = DatabaseType.Oracle;
-                            else if (DbFilters.CurrentDatabase.DatabaseType == DatabaseType.SQLServer)
-                                DatabaseTypeSelected = DatabaseType.SQLServer;
+                            else if (DbFilters.CurrentDatabase.DatabaseType == DatabaseType.SqlServer)
+                                DatabaseTypeSelected = DatabaseType.SqlServer;
                             wizard.SelectedPage = DbFilterPage;
                             DbFilters.RefreshPreviewData();
                             DbFilters.CollapseDBFilterTreeViews();

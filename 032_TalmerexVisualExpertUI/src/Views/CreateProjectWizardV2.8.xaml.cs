@@ -395,11 +395,11 @@ namespace Talmerex.VisualExpert.UI.Views
                 string url = "https://help.example/howto_createproject";
                 // The help topic follows the current source language. Any language other than SQL,
                 // PL/SQL or PowerBuilder opens the general page.
-                if (CurrentSourceLocationLanguage == VELanguage.SQL)
+                if (CurrentSourceLocationLanguage == VELanguage.SqlServer)
                 {
                     url = "https://help.example/howto_createproject_sqlserver";
                 }
-                else if (CurrentSourceLocationLanguage == VELanguage.PLSQL)
+                else if (CurrentSourceLocationLanguage == VELanguage.Pl_Sql)
                 {
                     url = "https://help.example/howto_createproject_oracle";
                 }

@@ -272,7 +272,7 @@ namespace Talmerex.VisualExpert.UI.Views
 
                 ExportExceptionsToExcel.IsEnabled = HasExceptionSelected();
                 ExportExceptions.IsEnabled = HasExceptionSelected();
-                PBNamingRules.Language = VELanguage.Powerbuilder;
+                PBNamingRules.Language = VELanguage.PowerBuilder;
                 PBNamingRules.Engine = this.Engine;
                 // data will be loaded asynchronous
                 SourceCodeLocationUI.PreviewTreeList.SelectedItemChanged += PreviewTreeList_SelectedItemChanged;
@@ -364,7 +364,7 @@ namespace Talmerex.VisualExpert.UI.Views
                 }
 
                 VESourceCodeLocation ses = SourceCodeLocationUI.PreviewTreeListView.SelectedRows[0] as VESourceCodeLocation;
-                if (ses != null && ses.VELanguage == VELanguage.Powerbuilder)
+                if (ses != null && ses.VELanguage == VELanguage.PowerBuilder)
                 {
                     SqlParserBTItem.IsVisible = true;
                 }
@@ -372,7 +372,7 @@ namespace Talmerex.VisualExpert.UI.Views
                 {
                     SqlParserBTItem.IsVisible = false;
                 }
-                if (ses != null && ses.SourceLocation is VESourceCodeLocationPBTarget && (ses.VELanguage == VELanguage.Powerbuilder))
+                if (ses != null && ses.SourceLocation is VESourceCodeLocationPBTarget && (ses.VELanguage == VELanguage.PowerBuilder))
                 {
                     WorkspaceBrowserBTItem.IsVisible = true;
                 }
@@ -380,7 +380,7 @@ namespace Talmerex.VisualExpert.UI.Views
                 {
                     WorkspaceBrowserBTItem.IsVisible = false;
                 }
-                if (ses != null && ses.VELanguage == VELanguage.PLSQL)
+                if (ses != null && ses.VELanguage == VELanguage.Pl_Sql)
                 {
                     AdvancedSettingsBTItem.IsVisible = true;
                 }
@@ -416,7 +416,7 @@ namespace Talmerex.VisualExpert.UI.Views
             else
             {
                 VESourceCodeLocation ses = SourceCodeLocationUIPerformance.PreviewTreeListView.SelectedRows[0] as VESourceCodeLocation;
-                if (ses != null && ses.VELanguage == VELanguage.Powerbuilder && (ses.SourceLocation is VESourceCodeLocationPBTarget ||
+                if (ses != null && ses.VELanguage == VELanguage.PowerBuilder && (ses.SourceLocation is VESourceCodeLocationPBTarget ||
                                                                         ses.SourceLocation is VESourceCodeLocationTFSPBTarget ||
                                                                         ses.SourceLocation is VESourceCodeLocationGitPBTarget ||
                                                                         ses.SourceLocation is VESourceCodeLocationSVNPBTarget ||
@@ -811,7 +811,7 @@ namespace Talmerex.VisualExpert.UI.Views
             if (!Engine.Rights.CurrentProjectIsSample && SourceCodeLocationUI.PreviewTreeListView.SelectedRows.Count > 0)
             {
                 VESourceCodeLocation ses = SourceCodeLocationUI.PreviewTreeListView.SelectedRows[0] as VESourceCodeLocation;
-                if (ses != null && ses.VELanguage == VELanguage.Powerbuilder)
+                if (ses != null && ses.VELanguage == VELanguage.PowerBuilder)
                 {
                     SqlParserBTItem.IsVisible = true;
                 }
@@ -820,7 +820,7 @@ namespace Talmerex.VisualExpert.UI.Views
                     SqlParserBTItem.IsVisible = false;
                 }
 
-                if (ses != null && ses.SourceLocation is VESourceCodeLocationPBTarget && (ses.VELanguage == VELanguage.Powerbuilder))
+                if (ses != null && ses.SourceLocation is VESourceCodeLocationPBTarget && (ses.VELanguage == VELanguage.PowerBuilder))
                 {
                     WorkspaceBrowserBTItem.IsVisible = true;
                 }
@@ -839,23 +839,23 @@ namespace Talmerex.VisualExpert.UI.Views
         /// </summary>
         void RadioButton_Checked(object sender, RoutedEventArgs e)
         {
-            UserLanguage lang = UserLanguage.English;
+            UserLanguage lang = UserLanguage.EN;
 
             if (((RadioButton)sender).Name == "rbEn")
             {
-                lang = UserLanguage.English;
+                lang = UserLanguage.EN;
             }
             else if (((RadioButton)sender).Name == "rbFr")
             {
-                lang = UserLanguage.French;
+                lang = UserLanguage.FR;
             }
             else if (((RadioButton)sender).Name == "rbJa")
             {
-                lang = UserLanguage.Japanese;
+                lang = UserLanguage.JA;
             }
             else if (((RadioButton)sender).Name == "rbEs")
             {
-                lang = UserLanguage.Spanish;
+                lang = UserLanguage.ES;
             }
 
             if (lang != LastSelectedLanguage)
@@ -1498,7 +1498,7 @@ namespace Talmerex.VisualExpert.UI.Views
                     defaultDBDialog.DefaultDBSettingsViewModel.Database = source.SqlServerConf.Database;
                     defaultDBDialog.DefaultDBSettingsViewModel.Schema = source.SqlServerConf.Schema;
                     defaultDBDialog.DefaultDBSettingsViewModel.DBLinks = source.SqlServerConf.DBLinks;
-                    defaultDBDialog.DefaultDBSettingsViewModel.IsPLSQLSource = source.VELanguage == VELanguage.PLSQL;
+                    defaultDBDialog.DefaultDBSettingsViewModel.IsPLSQLSource = source.VELanguage == VELanguage.Pl_Sql;
                 }
                 else
                 {
@@ -1506,7 +1506,7 @@ namespace Talmerex.VisualExpert.UI.Views
                     defaultDBDialog.DefaultDBSettingsViewModel.Database = source.SqlServerConf.Database;
                     defaultDBDialog.DefaultDBSettingsViewModel.Schema = source.SqlServerConf.Schema;
                     defaultDBDialog.DefaultDBSettingsViewModel.DBLinks = source.SqlServerConf.DBLinks;
-                    defaultDBDialog.DefaultDBSettingsViewModel.IsPLSQLSource = source.VELanguage == VELanguage.PLSQL;
+                    defaultDBDialog.DefaultDBSettingsViewModel.IsPLSQLSource = source.VELanguage == VELanguage.Pl_Sql;
 
                 }
 
@@ -1950,7 +1950,7 @@ namespace Talmerex.VisualExpert.UI.Views
                 VESourceCodeLocation ses = SourceCodeLocationUI.PreviewTreeListView.SelectedRows[0] as VESourceCodeLocation;
                 // Only PL/SQL sources have advanced settings; for other languages the click does
                 // nothing.
-                if (ses.VELanguage == VELanguage.PLSQL)
+                if (ses.VELanguage == VELanguage.Pl_Sql)
                 {
                     OracleSourceAdvancedSettings oracleAdvanceSettingsView = new OracleSourceAdvancedSettings(ses);
                     oracleAdvanceSettingsView.Owner = this;
@@ -2351,22 +2351,22 @@ namespace Talmerex.VisualExpert.UI.Views
         /// </summary>
         void SetLanguage()
         {
-            if (LastSelectedLanguage == UserLanguage.English)
+            if (LastSelectedLanguage == UserLanguage.EN)
             {
                 rbEn.IsChecked = true;
                 PreviousSelectedLangRB = rbEn;
             }
-            else if (LastSelectedLanguage == UserLanguage.French)
+            else if (LastSelectedLanguage == UserLanguage.FR)
             {
                 rbFr.IsChecked = true;
                 PreviousSelectedLangRB = rbFr;
             }
-            else if (LastSelectedLanguage == UserLanguage.Japanese)
+            else if (LastSelectedLanguage == UserLanguage.JA)
             {
                 rbJa.IsChecked = true;
                 PreviousSelectedLangRB = rbJa;
             }
-            else if (LastSelectedLanguage == UserLanguage.Spanish)
+            else if (LastSelectedLanguage == UserLanguage.ES)
             {
                 rbEs.IsChecked = true;
                 PreviousSelectedLangRB = rbEs;
@@ -3071,7 +3071,7 @@ namespace Talmerex.VisualExpert.UI.Views
 
                     var selectedVESource = SourceCodeLocationUIPerformance.PreviewTreeListView.SelectedRows[0] as VESourceCodeLocation;
 
-                    if (selectedVESource.VELanguage == VELanguage.Powerbuilder)
+                    if (selectedVESource.VELanguage == VELanguage.PowerBuilder)
                     {
                         var pbPerformanceConfigPopup = new PBPerformanceConfig(selectedVESource);
                         pbPerformanceConfigPopup.Owner = this;

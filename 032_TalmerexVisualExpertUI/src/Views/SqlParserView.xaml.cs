@@ -70,8 +70,8 @@ namespace Talmerex.VisualExpert.UI.Views
             this.ParserList = new List<SqlParserModel>();
             // The display names are shown as they are; each maps to the language the chosen parser
             // handles.
-            this.ParserList.Add(new SqlParserModel("Generic SQL Parser", VELanguage.SQL));
-            this.ParserList.Add(new SqlParserModel("PL SQL Parser", VELanguage.PLSQL));
+            this.ParserList.Add(new SqlParserModel("Generic SQL Parser", VELanguage.SqlServer));
+            this.ParserList.Add(new SqlParserModel("PL SQL Parser", VELanguage.Pl_Sql));
         }
     }
 

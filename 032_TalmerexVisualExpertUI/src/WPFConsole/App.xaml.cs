@@ -312,10 +312,10 @@ namespace WPFConsole
                     var language = "";
                     switch (VEEditionTools.Language)
                     {
-                        case VELanguage.Dotnet:
+                        case VELanguage.CSharp:
                             language = ".Net";
                             break;
-                        case VELanguage.Oracle:
+                        case VELanguage.Pl_Sql:
                             language = "Oracle";
                             break;
                         case VELanguage.SqlServer:

@@ -156,7 +156,7 @@ namespace Talmerex.VisualExpert.UI.Diagram.Extensions
             // Deferred to Render priority so the rebuild runs after the current layout work on the
             // dispatcher.
             diagramControl.Dispatcher.BeginInvoke(new Action(() =>
-                diagramControl.DiagramManager.UpdateDiagram(VEDiagramLayout.Hierarchical, VEDiagramType.MacroUiOnly, true)), DispatcherPriority.Render);
+                diagramControl.DiagramManager.UpdateDiagram(VEDiagramLayout.SugiyamaLayout, VEDiagramType.MacroUiOnly, true)), DispatcherPriority.Render);
         }
         /// <summary>
         /// Sets the item's Width to the largest measured width among itself and all nested content

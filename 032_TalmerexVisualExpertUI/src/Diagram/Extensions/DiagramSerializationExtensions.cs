@@ -191,7 +191,7 @@ namespace Talmerex.VisualExpert.UI.Diagram.Extensions
             {
                 switch (layout)
                 {
-                    case VEDiagramLayout.Tree:
+                    case VEDiagramLayout.TreeLayout:
                         diagramControl.ApplyTreeLayoutForSubordinates(diagramItems);
                         break;
                     // Bubble and the two forest layouts do nothing here.

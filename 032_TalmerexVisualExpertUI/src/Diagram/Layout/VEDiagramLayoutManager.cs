@@ -30,7 +30,7 @@ public class VEDiagramLayoutManager
         {
             case VEDiagramLayout.Common:
                 return new VECommonLayoutManager();
-            case VEDiagramLayout.Hierarchical:
+            case VEDiagramLayout.SugiyamaLayout:
                 return new VECommonLayoutManager();
             case VEDiagramLayout.Organic:
                 return new VECommonLayoutManager();

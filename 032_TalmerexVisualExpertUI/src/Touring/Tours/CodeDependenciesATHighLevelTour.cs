@@ -352,13 +352,13 @@ namespace Talmerex.VisualExpert.UI.Touring.Tours
         {
             switch (treeViewItem.Type)
             {
-                case VEItemType.Window : 
-                case VEItemType.Menu : 
-                case VEItemType.UserObject : 
-                case VEItemType.ApplicationObject : 
-                case VEItemType.FunctionObject : 
-                case VEItemType.DataWindow : 
-                case VEItemType.PBL : 
+                case VEItemType.PBWindow : 
+                case VEItemType.PBMenu : 
+                case VEItemType.PBUserObject : 
+                case VEItemType.PBApplicationObject : 
+                case VEItemType.PBFunctionObject : 
+                case VEItemType.PBDataWindow : 
+                case VEItemType.PBPbl : 
                     return true;
 
                 default :
@@ -451,25 +451,25 @@ namespace Talmerex.VisualExpert.UI.Touring.Tours
         {
             switch (treeViewItem.Type)
             {
-                case VEItemType.Window:
+                case VEItemType.PBWindow:
                     return VETourUIElementType.Windows;
 
-                case VEItemType.Menu:
+                case VEItemType.PBMenu:
                     return VETourUIElementType.Menu;
 
-                case VEItemType.UserObject:
+                case VEItemType.PBUserObject:
                     return VETourUIElementType.UserObject;
 
-                case VEItemType.ApplicationObject:
+                case VEItemType.PBApplicationObject:
                     return VETourUIElementType.ApplicationObject;
 
-                case VEItemType.FunctionObject:
+                case VEItemType.PBFunctionObject:
                     return VETourUIElementType.FunctionObject;
 
-                case VEItemType.DataWindow:
+                case VEItemType.PBDataWindow:
                     return VETourUIElementType.DataWindows;
 
-                case VEItemType.PBL:
+                case VEItemType.PBPbl:
                     return VETourUIElementType.PBL;
 
                 default:

@@ -67,7 +67,7 @@ namespace Talmerex.VisualExpert.UI.Touring.Tours
         public override List<VELanguage> GetLanguages()
         {
             // The tour is offered for Oracle only.
-            return new List<VELanguage>() { VELanguage.Oracle };
+            return new List<VELanguage>() { VELanguage.Pl_Sql };
         }
 
         /// <summary>
@@ -901,7 +901,7 @@ namespace Talmerex.VisualExpert.UI.Touring.Tours
             // highlights the Oracle button.
             if (createProjectWizard.PLSetupPage == createProjectWizard.wizard.SelectedPage)
             {
-                createProjectWizard.CurrentSourceLocationLanguage = VELanguage.Oracle;
+                createProjectWizard.CurrentSourceLocationLanguage = VELanguage.Pl_Sql;
                 FeatureTour.GetNavigator().JumpIntoStep("Create New Oracle Project Using File Tour Step3");
             }
             else

@@ -111,7 +111,7 @@ namespace Talmerex.VisualExpert.UI.Touring.Tours
     {
       return new List<VELanguage>
       {
-        VELanguage.TSQL
+        VELanguage.SqlServer
       };
     }
 
@@ -220,7 +220,7 @@ namespace Talmerex.VisualExpert.UI.Touring.Tours
       // The SQL setup page is selected and the language set before the folder option is targeted.
       // The pbfolder control is the one the arrow points at on that page.
       CreateProjectWizard.SqlSetupPage.IsSelected = true;
-      CreateProjectWizard.CurrentSourceLocationLanguage = VELanguage.TSQL;
+      CreateProjectWizard.CurrentSourceLocationLanguage = VELanguage.SqlServer;
       UIElementFinder.WaitForBackgroundProcess(CreateProjectWizard.Dispatcher);
       UIElementFinder.SetTourTargetElement(CreateProjectWizard.pbfolder, targetElementId, Placement.Left);
       Controller.MessageLogManager.AddMessageLog("Set Tour Element on Transact-SQL Folder Or FilesOption", "Set Tour Element on Transact-SQL Folder Or FilesOption",

@@ -356,10 +356,10 @@ namespace Talmerex.VisualExpert.UI.Touring.Tours
         {
             switch (treeViewItem.Type)
             {
-                case VEItemType.Window:
+                case VEItemType.PBWindow:
                 case VEItemType.CurrentProjectRootWindow:
                     return VETourUIElementType.Windows;
-                case VEItemType.Menu:
+                case VEItemType.PBMenu:
                 case VEItemType.CurrentProjectRootMenu:
                     return VETourUIElementType.Menu;
                 case VEItemType.ProgramExternal:
@@ -398,8 +398,8 @@ namespace Talmerex.VisualExpert.UI.Touring.Tours
         {
             switch (treeViewItem.Type)
             {
-                case VEItemType.Window:
-                case VEItemType.Menu:
+                case VEItemType.PBWindow:
+                case VEItemType.PBMenu:
                 case VEItemType.ProgramExternal:
                     return true;
                 default:

@@ -55,7 +55,7 @@ namespace Talmerex.VisualExpert.UI.Touring.Tours
         public override List<VELanguage> GetLanguages()
         {
             List<VELanguage> result = new List<VELanguage>();
-            result.Add(VELanguage.POWERBUILDER);
+            result.Add(VELanguage.PowerBuilder);
             return result;
         }
         /// <summary>
@@ -453,12 +453,12 @@ namespace Talmerex.VisualExpert.UI.Touring.Tours
                 case Talmerex.VisualExpert.Common.Model.VEItemType.SQL_ALTERTABLE:
                 case Talmerex.VisualExpert.Common.Model.VEItemType.SQL_CLAUSEFROM:
                 case Talmerex.VisualExpert.Common.Model.VEItemType.SQL_CLAUSEJOIN:
-                case Talmerex.VisualExpert.Common.Model.VEItemType.SQL_COLUMN:
+                case Talmerex.VisualExpert.Common.Model.VEItemType.TS_Column:
                 case Talmerex.VisualExpert.Common.Model.VEItemType.SQL_COLUMNDESC:
                 case Talmerex.VisualExpert.Common.Model.VEItemType.SQL_CURSOR:
-                case Talmerex.VisualExpert.Common.Model.VEItemType.SQL_DATABASE:
-                case Talmerex.VisualExpert.Common.Model.VEItemType.SQL_DELETE:
-                case Talmerex.VisualExpert.Common.Model.VEItemType.SQL_INSERT:
+                case Talmerex.VisualExpert.Common.Model.VEItemType.SqlDatabase:
+                case Talmerex.VisualExpert.Common.Model.VEItemType.SQL_Delete:
+                case Talmerex.VisualExpert.Common.Model.VEItemType.SQL_Insert:
                 case Talmerex.VisualExpert.Common.Model.VEItemType.SQL_INTOCLAUSE:
                 case Talmerex.VisualExpert.Common.Model.VEItemType.SQL_LANGUAGECALL:
                 case Talmerex.VisualExpert.Common.Model.VEItemType.SQL_LIBRARY:
@@ -466,7 +466,7 @@ namespace Talmerex.VisualExpert.UI.Touring.Tours
                 case Talmerex.VisualExpert.Common.Model.VEItemType.SQL_OBJECT_REF:
                 case Talmerex.VisualExpert.Common.Model.VEItemType.SQL_PRIVILEGES:
                 case Talmerex.VisualExpert.Common.Model.VEItemType.SQL_PSELECTCLAUSE:
-                case Talmerex.VisualExpert.Common.Model.VEItemType.SQL_UPDATE:
+                case Talmerex.VisualExpert.Common.Model.VEItemType.SQL_Update:
                     return IMPACTANALYSISMACRO_REF;
                 // These two SQL types are listed on purpose so they stay on the general macro
                 // rather than the reference variant.

@@ -43,7 +43,7 @@ namespace Talmerex.VisualExpert.UI.Touring.Tours
 
         public override List<VELanguage> GetLanguages()
         {
-            return new List<VELanguage>() { VELanguage.VB, VELanguage.VBNET, VELanguage.CSHARP };
+            return new List<VELanguage>() { VELanguage.VB, VELanguage.VBNet, VELanguage.CSharp };
         }
 
         /// <summary>

@@ -444,11 +444,11 @@ namespace Talmerex.VisualExpert.UI.UserControls.Database
                 this.DbObjects.Add(filter);
             }
 
-            if (db.DatabaseTypeSupported.HasFlag(DatabaseObjectType.DBLink))
+            if (db.DatabaseTypeSupported.HasFlag(DatabaseObjectType.DB_Link))
             {
                 bool isActivated = (EditorMode == Mode.Create)
-                    || db.ObjectType.HasFlag(DatabaseObjectType.DBLink);
-                FilterObjectView filter = new FilterObjectView(this, DatabaseObjectType.DBLink, isActivated);
+                    || db.ObjectType.HasFlag(DatabaseObjectType.DB_Link);
+                FilterObjectView filter = new FilterObjectView(this, DatabaseObjectType.DB_Link, isActivated);
                 filter.FilterName = Talmerex.VisualExpert.UI.Globalization.TranslationManager.Instance.Translate("VEU_DBLinks").ToString();
                 filter.Imagesource = "/Talmerex.VisualExpert.Console;component/Images/TreeView/PL_DatabaseLink.png";
                 this.DbObjects.Add(filter);
@@ -474,7 +474,7 @@ namespace Talmerex.VisualExpert.UI.UserControls.Database
             this.IndexColumn.Visible = db.DatabaseTypeSupported.HasFlag(DatabaseObjectType.Index);
             this.SequenceColumn.Visible = db.DatabaseTypeSupported.HasFlag(DatabaseObjectType.Sequence);
             this.SynonymColumn.Visible = db.DatabaseTypeSupported.HasFlag(DatabaseObjectType.Synonym);
-            this.DBLinkColumn.Visible = db.DatabaseTypeSupported.HasFlag(DatabaseObjectType.DBLink);
+            this.DBLinkColumn.Visible = db.DatabaseTypeSupported.HasFlag(DatabaseObjectType.DB_Link);
             this.TypeColumn.Visible = db.DatabaseTypeSupported.HasFlag(DatabaseObjectType.Type);
             this.MViewColumn.Visible = db.DatabaseTypeSupported.HasFlag(DatabaseObjectType.MView);
 

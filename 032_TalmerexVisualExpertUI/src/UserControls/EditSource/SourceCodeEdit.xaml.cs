@@ -197,7 +197,7 @@ namespace Talmerex.VisualExpert.UI.UserControls.EditSource
                 // GetLanguage maps to plain text.
                 if (editSourceCode.Metadata.ContainsKey(VEAttributeType.ASMABLE_KIND))
                 {
-                    elanguage = VELanguage.UNKNOWN;
+                    elanguage = VELanguage.Unknown;
                 }
                 var language = GetLanguage(elanguage);
 
@@ -297,19 +297,19 @@ namespace Talmerex.VisualExpert.UI.UserControls.EditSource
                 ISyntaxLanguage syntaxLanguage;
                 switch (language)
                 {
-                    case VELanguage.PLSQL:
+                    case VELanguage.Pl_Sql:
                         syntaxLanguage = UI.SourceCodeView.SyntaxEditorHelper.LoadLanguageDefinitionFromResourceStream("PlSql.langdef");
                         break;
-                    case VELanguage.SQL:
+                    case VELanguage.SqlServer:
                         syntaxLanguage = UI.SourceCodeView.SyntaxEditorHelper.LoadLanguageDefinitionFromResourceStream("Sql.langdef");
                         break;
-                    case VELanguage.PB:
+                    case VELanguage.PowerBuilder:
                         syntaxLanguage = UI.SourceCodeView.SyntaxEditorHelper.LoadLanguageDefinitionFromResourceStream("PB.langdef");
                         break;
-                    case VELanguage.CS:
+                    case VELanguage.CSharp:
                         syntaxLanguage = UI.SourceCodeView.SyntaxEditorHelper.LoadLanguageDefinitionFromResourceStream("CSharp.langdef");
                         break;
-                    case VELanguage.GENERICSQL:
+                    case VELanguage.GenericSQL:
                         syntaxLanguage = UI.SourceCodeView.SyntaxEditorHelper.LoadLanguageDefinitionFromResourceStream("GenericSQL.langdef");
                         break;
                     default:

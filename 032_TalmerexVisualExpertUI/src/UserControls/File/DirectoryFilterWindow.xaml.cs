@@ -194,7 +194,7 @@ namespace Talmerex.VisualExpert.UI.UserControls.File
                     // For .NET only compiled binaries count, so the list shrinks to at most ".exe"
                     // and ".dll". Every other language keeps everything that is not on the
                     // blacklist.
-                    if (this.VELanguageSelected == VELanguage.DotNet)
+                    if (this.VELanguageSelected == VELanguage.CSharp)
                     {
                         string[] binaryExtensions = { ".exe", ".dll" };
                         fileList = fileList.Intersect(binaryExtensions).ToList();
@@ -316,7 +316,7 @@ namespace Talmerex.VisualExpert.UI.UserControls.File
                     }
                     directoryfileList.ForEach(x => fileList.Add(x.ToLowerInvariant()));
 
-                    if (this.VELanguageSelected == VELanguage.DotNet)
+                    if (this.VELanguageSelected == VELanguage.CSharp)
                     {
                         string[] binaryExtensions = { ".exe", ".dll" };
                         fileList = fileList.Intersect(binaryExtensions).ToList();

@@ -96,7 +96,7 @@ namespace Talmerex.VisualExpert.UI.UserControls.File
         {
             // Starts with no language chosen; the host is expected to set VELanguageSelected
             // before GetSourceLocation or AddItem use it.
-            VELanguageSelected = VELanguage.None;
+            VELanguageSelected = VELanguage.Unknown;
             FileSystemSource = new ObservableCollection<VEFileSystem>();
             FileSystemTarget = new ObservableCollection<EntryFileSystem>();
 
@@ -634,7 +634,7 @@ namespace Talmerex.VisualExpert.UI.UserControls.File
                 {
                     URL = "https://www.help-center.example/howto_createproject_sqlserver";
                 }
-                else if (VEEditionTools.Language == VELanguage.Oracle)
+                else if (VEEditionTools.Language == VELanguage.Pl_Sql)
                 {
                     URL = "https://www.help-center.example/howto_createproject_oracle";
                 }

@@ -33,7 +33,7 @@ namespace Talmerex.VisualExpert.UI.UserControls.File
         private EntryFileSystemComparer entryFileSystemComparer;
         public UCFolderAndFileSelectionV2()
         {
-            VELanguageSelected = VELanguage.None;
+            VELanguageSelected = VELanguage.Unknown;
             // The collection must exist before InitializeComponent, and DataContext must be this
             // control, so the grid's binding to FileSystemTarget resolves to it.
             this.FileSystemTarget = new ObservableCollection<EntryFileSystem>();

@@ -79,7 +79,7 @@ namespace Talmerex.VisualExpert.UI.UserControls.Git
 
         public UCGitExplorer()
         {
-            VELanguageSelected = VELanguage.VbNet;
+            VELanguageSelected = VELanguage.VBNet;
             SourceControlFileSource = new ObservableCollection<VESourceControlItem>();
             SourceControlFileTarget = new ObservableCollection<VESourceControlItem>();
             // DataContext is set before InitializeComponent so the XAML bindings to

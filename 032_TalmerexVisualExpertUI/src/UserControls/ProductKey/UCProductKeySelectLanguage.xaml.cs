@@ -27,14 +27,14 @@ namespace Talmerex.VisualExpert.UI.UserControls.ProductKey
 		{
 			List<VELanguage> lstLanguage = new List<VELanguage>();
 			if (sender == cmdOracle) {
-				lstLanguage.Add(VELanguage.Oracle);
+				lstLanguage.Add(VELanguage.Pl_Sql);
 			} else if (sender == cmdPB) {
 				lstLanguage.Add(VELanguage.PowerBuilder);
 				Controller.LicenseManager.KeyRequesting.IsProductionLicence = true;
 			} else if (sender == cmdTS) {
-				lstLanguage.Add(VELanguage.TransactSQL);
+				lstLanguage.Add(VELanguage.SqlServer);
 			} else if (sender == cmdPBAndOracle) {
-				lstLanguage.Add(VELanguage.Oracle);
+				lstLanguage.Add(VELanguage.Pl_Sql);
 				lstLanguage.Add(VELanguage.PowerBuilder);
 				Controller.LicenseManager.KeyRequesting.IsProductionLicence = true;
 			}

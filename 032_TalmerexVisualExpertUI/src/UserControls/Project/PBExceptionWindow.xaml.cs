@@ -49,7 +49,7 @@ namespace Talmerex.VisualExpert.UI.UserControls.Project
                     this.txtInfomation.Text = TranslationManager.Instance.Translate("VEU_DescOpenWindowExce").ToString();
                     this.txtDescHowtoDefineExce.Text = TranslationManager.Instance.Translate("VEU_OpenWindowDefineExce").ToString();
                     break;
-                case VEExceptionType.SetDataObject:
+                case VEExceptionType.SetDataobject:
                     this.Height = 460;
                     this.HeaderImage.Source = new System.Windows.Media.Imaging.BitmapImage(new System.Uri("/Talmerex.VisualExpert.Console;component/Images/Settings/Exception_SetDataObject 64x64.png", UriKind.RelativeOrAbsolute));
                     this.Title = TranslationManager.Instance.Translate("VEU_setDataobject").ToString();
@@ -131,7 +131,7 @@ namespace Talmerex.VisualExpert.UI.UserControls.Project
                 {
                     return ((ExceptionItemType)this.cmbExecpItemType.SelectedItem).ExceptionType;
                 }
-                return VEExceptionItemType.Function;
+                return VEExceptionItemType.CustomFunction;
             }
             set {
                 // A value that has no entry in ExceptionTypes leaves the current selection
@@ -160,7 +160,7 @@ namespace Talmerex.VisualExpert.UI.UserControls.Project
         private void FillExceptionItemTypes()
         {
             this.ExceptionTypes.Clear();
-            this.ExceptionTypes.Add(new ExceptionItemType(VEExceptionItemType.Function, TranslationManager.Instance.Translate("VEU_CustomFunction").ToString()));
+            this.ExceptionTypes.Add(new ExceptionItemType(VEExceptionItemType.CustomFunction, TranslationManager.Instance.Translate("VEU_CustomFunction").ToString()));
             this.ExceptionTypes.Add(new ExceptionItemType(VEExceptionItemType.DataObject, TranslationManager.Instance.Translate("VEU_CustomAttribute").ToString()));
             this.ExceptionTypes.Add(new ExceptionItemType(VEExceptionItemType.SystemFunction, TranslationManager.Instance.Translate("VEU_SystemFunction").ToString()));
             this.ExceptionTypes.Add(new ExceptionItemType(VEExceptionItemType.SystemDataObject, TranslationManager.Instance.Translate("VEU_SystemAttribute").ToString()));

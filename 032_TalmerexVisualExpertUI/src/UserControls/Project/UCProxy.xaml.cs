@@ -208,7 +208,7 @@ namespace Talmerex.VisualExpert.UI.UserControls.Project
                     ProxyParameters objParam = new ProxyParameters();
                     if (rbNoproxy.IsChecked.Value)
                     {
-                        objParam.ProxyOption = ProxySettingOption.NoProxy;
+                        objParam.ProxyOption = ProxySettingOption.Noproxy;
                         // The returned instance is not used; only the call itself happens here.
                         var obj = PACSRuntimeHelper.GetInstance(null, false);
 
@@ -401,7 +401,7 @@ namespace Talmerex.VisualExpert.UI.UserControls.Project
             var objProxyParameters = VEProxyHelper.GetProxyParameters();
             if (objProxyParameters != null)
             {
-                if (objProxyParameters.ProxyOption == ProxySettingOption.NoProxy)
+                if (objProxyParameters.ProxyOption == ProxySettingOption.Noproxy)
                 {
                     // A stored no-proxy choice is also removed from storage, so next time this
                     // takes the nothing-stored branch.

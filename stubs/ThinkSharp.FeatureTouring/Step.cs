@@ -1,0 +1,30 @@
+// Stand-in for ThinkSharp.FeatureTouring (guided tours; not served): one step of a tour, pointing at the element
+// whose TourHelper element id is the step's id.
+namespace ThinkSharp.FeatureTouring.Models
+{
+    public class Step
+    {
+        public Step(string id, object header, object content)
+        {
+            ID = id;
+            ElementID = id;
+            Name = id;
+            Header = header;
+            Content = content;
+            CanExecute = true;
+        }
+
+        public string ID { get; }
+
+        public string ElementID { get; set; }
+
+        public string Name { get; set; }
+
+        public object Header { get; set; }
+
+        public object Content { get; set; }
+
+        /// <summary>False stops the actions registered for the step from running.</summary>
+        public bool CanExecute { get; set; }
+    }
+}
