@@ -1,6 +1,7 @@
 // Stand-in for Actipro's WPF PropertyGrid control (the product is not served): only the members the
 // VisualExpert code and XAML use. A plain Control showing nothing; DataObject is the edited object,
 // Columns the name and value columns the real grid starts with.
+using System;
 using System.Collections.ObjectModel;
 using System.Windows;
 using System.Windows.Controls;
@@ -19,6 +20,23 @@ namespace ActiproSoftware.Windows.Controls.Grids
         {
             get => GetValue(DataObjectProperty);
             set => SetValue(DataObjectProperty, value);
+        }
+
+        public static readonly DependencyProperty IsReadOnlyProperty =
+            DependencyProperty.Register(nameof(IsReadOnly), typeof(bool), typeof(PropertyGrid));
+
+        public bool IsReadOnly
+        {
+            get => (bool)GetValue(IsReadOnlyProperty);
+            set => SetValue(IsReadOnlyProperty, value);
+        }
+
+        /// <summary>Raised after the grid changed a property of DataObject.</summary>
+        public event EventHandler<PropertyModelValueChangeEventArgs> PropertyValueChanged;
+
+        protected virtual void OnPropertyValueChanged(PropertyModelValueChangeEventArgs e)
+        {
+            PropertyValueChanged?.Invoke(this, e);
         }
 
         public ObservableCollection<TreeListViewColumn> Columns { get; } =

@@ -1,3 +1,4 @@
+using Talmerex.VisualExpert.Common;
 using DevExpress.Xpf.Grid;
 using Talmerex.AutoUpdate.Runtime;
 using Talmerex.AutoUpdate.Runtime.Model;

@@ -39,7 +39,6 @@ using Microsoft.VisualBasic;
 using Microsoft.Win32;
 using Microsoft.Win32.SafeHandles;
 using WPFConsole;
-using AnchorSide = Talmerex.VisualExpert.Engine.API.Common.AnchorSide;
 
 #endregion
 

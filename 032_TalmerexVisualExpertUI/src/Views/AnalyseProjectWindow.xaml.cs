@@ -381,7 +381,7 @@ namespace Talmerex.VisualExpert.UI.Views
     /// Gets the status.
     /// </summary>
     /// <value>The status.</value>
-    public Analysis.Status Status { get; set; }
+    public Engine.Analysis.Status Status { get; set; }
 
     /// <summary>
     /// Gets the analyse.

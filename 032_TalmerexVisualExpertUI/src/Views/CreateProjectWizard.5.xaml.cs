@@ -154,7 +154,7 @@ namespace Talmerex.VisualExpert.UI.Views
 
                 switch (EditorMode)
                 {
-                    case Mode.New:
+                    case Mode.CreateProject:
                         // Express edition without a licence opens the page for its fixed language.
                         // For .NET no language is set and the selection page opens.
                         if (CanSkipFirstPage && !HasLicense)

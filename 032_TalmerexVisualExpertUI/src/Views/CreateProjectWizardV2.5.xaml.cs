@@ -35,8 +35,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
 using static Talmerex.VisualExpert.Common.VEEnum;
-using Talmerex.KayakoRestApi.Requests.Tickets;
-using Talmerex.KayakoRestApi.Requests.Departments;
 using static Talmerex.VisualExpert.UI.Views.CreateProjectWizard;
 
 namespace Talmerex.VisualExpert.UI.Views

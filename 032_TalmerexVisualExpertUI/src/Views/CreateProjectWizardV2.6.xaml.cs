@@ -193,8 +193,8 @@ namespace Talmerex.VisualExpert.UI.Views
                 IsEnabled = true;
                 switch (EditorMode)
                 {
-                    case CreateProjectWizard.Mode.NewProject:
-                    case CreateProjectWizard.Mode.EditProject:
+                    case CreateProjectWizard.Mode.CreateProject:
+                    case CreateProjectWizard.Mode.EditSource:
                         // This branch runs only for the express edition without a licence. The
                         // page comes from ExpressEditionLanguage, not from the rights flags read
                         // above. A value not handled here, such as Dotnet, changes no page and

@@ -1,3 +1,4 @@
+using Talmerex.VisualExpert.Engine;
 using System;
 using System.Windows;
 using System.Windows.Controls;

@@ -1,3 +1,4 @@
+using WPFConsole;
 using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.Engine.Tools;
 using Talmerex.VisualExpert.UI.Diagram;

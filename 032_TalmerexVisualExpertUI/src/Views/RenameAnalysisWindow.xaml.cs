@@ -11,7 +11,7 @@ using Talmerex.VisualExpert.Engine.API;
 using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.UI.Globalization;
 using Talmerex.VisualExpert.Engine.Tools;
-using Talmerex.VisualExpert.UI.Documentation; using Talmerex.VisualExpert.Engine.Analysis;
+using Talmerex.VisualExpert.Engine.Analysis;
 
 namespace Talmerex.VisualExpert.UI.Views
 {

@@ -1,3 +1,4 @@
+using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.UI.Globalization;
 using Talmerex.VisualExpert.UI.Model;

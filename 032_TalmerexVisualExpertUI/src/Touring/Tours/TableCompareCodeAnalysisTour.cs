@@ -15,7 +15,6 @@ using System.Windows.Threading;
 using ThinkSharp.FeatureTouring;
 using ThinkSharp.FeatureTouring.Models;
 using ThinkSharp.FeatureTouring.Navigation;
-using VECMD = Talmerex.VisualExpert.UI.VEComponents.VEMenu.VECommands;
 
 namespace Talmerex.VisualExpert.UI.Touring.Tours
 {

@@ -9,6 +9,7 @@ using System.Windows.Media.Animation;
 using Talmerex.VisualExpert.Engine;
 using Talmerex.VisualExpert.Engine.API.Preferences;
 using Talmerex.VisualExpert.Engine.ADO;
+using CommentHeader = Talmerex.VisualExpert.Engine.API.Preferences.CommentHeader;
 using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.UI.UserControls;
 

@@ -21,7 +21,7 @@ namespace Talmerex.VisualExpert.UI.UserControls.Database
         /// <summary>
         /// Create mode makes SetDatabase tick every supported object type.
         /// </summary>
-        public Mode EditorMode { get; set; }
+        public CreateProjectWizard.Mode EditorMode { get; set; }
 
         private bool showIncludeSystemItems;
 
@@ -355,7 +355,7 @@ namespace Talmerex.VisualExpert.UI.UserControls.Database
             this.DbObjects.Clear();
             if (db.DatabaseTypeSupported.HasFlag(DatabaseObjectType.Table))
             {
-                bool isActivated = (EditorMode == Mode.Create)
+                bool isActivated = (EditorMode == CreateProjectWizard.Mode.CreateProject)
                     || db.ObjectType.HasFlag(DatabaseObjectType.Table);
                 FilterObjectView filter = new FilterObjectView(this, DatabaseObjectType.Table, isActivated);
                 filter.FilterName = Talmerex.VisualExpert.UI.Globalization.TranslationManager.Instance.Translate("VEU_Table").ToString();
@@ -364,7 +364,7 @@ namespace Talmerex.VisualExpert.UI.UserControls.Database
             }
             if (db.DatabaseTypeSupported.HasFlag(DatabaseObjectType.Procedure))
             {
-                bool isActivated = (EditorMode == Mode.Create)
+                bool isActivated = (EditorMode == CreateProjectWizard.Mode.CreateProject)
                     || db.ObjectType.HasFlag(DatabaseObjectType.Procedure);
                 FilterObjectView filter = new FilterObjectView(this, DatabaseObjectType.Procedure, isActivated);
                 filter.FilterName = Talmerex.VisualExpert.UI.Globalization.TranslationManager.Instance.Translate("VEU_Procedure").ToString();
@@ -373,7 +373,7 @@ namespace Talmerex.VisualExpert.UI.UserControls.Database
             }
             if (db.DatabaseTypeSupported.HasFlag(DatabaseObjectType.Trigger))
             {
-                bool isActivated = (EditorMode == Mode.Create)
+                bool isActivated = (EditorMode == CreateProjectWizard.Mode.CreateProject)
                     || db.ObjectType.HasFlag(DatabaseObjectType.Trigger);
                 FilterObjectView filter = new FilterObjectView(this, DatabaseObjectType.Trigger, isActivated);
                 filter.FilterName = Talmerex.VisualExpert.UI.Globalization.TranslationManager.Instance.Translate("VEU_Trigger").ToString();
@@ -382,7 +382,7 @@ namespace Talmerex.VisualExpert.UI.UserControls.Database
             }
             if (db.DatabaseTypeSupported.HasFlag(DatabaseObjectType.View))
             {
-                bool isActivated = (EditorMode == Mode.Create)
+                bool isActivated = (EditorMode == CreateProjectWizard.Mode.CreateProject)
                     || db.ObjectType.HasFlag(DatabaseObjectType.View);
                 FilterObjectView filter = new FilterObjectView(this, DatabaseObjectType.View, isActivated);
                 filter.FilterName = Talmerex.VisualExpert.UI.Globalization.TranslationManager.Instance.Translate("VEU_View").ToString();
@@ -391,7 +391,7 @@ namespace Talmerex.VisualExpert.UI.UserControls.Database
             }
             if (db.DatabaseTypeSupported.HasFlag(DatabaseObjectType.MView))
             {
-                bool isActivated = (EditorMode == Mode.Create)
+                bool isActivated = (EditorMode == CreateProjectWizard.Mode.CreateProject)
                     || db.ObjectType.HasFlag(DatabaseObjectType.MView);
                 FilterObjectView filter = new FilterObjectView(this, DatabaseObjectType.MView, isActivated);
                 filter.FilterName = Talmerex.VisualExpert.UI.Globalization.TranslationManager.Instance.Translate("VEU_MViews").ToString();
@@ -400,7 +400,7 @@ namespace Talmerex.VisualExpert.UI.UserControls.Database
             }
             if (db.DatabaseTypeSupported.HasFlag(DatabaseObjectType.Package))
             {
-                bool isActivated = (EditorMode == Mode.Create)
+                bool isActivated = (EditorMode == CreateProjectWizard.Mode.CreateProject)
                     || db.ObjectType.HasFlag(DatabaseObjectType.Package);
                 FilterObjectView filter = new FilterObjectView(this, DatabaseObjectType.Package, isActivated);
                 filter.FilterName = Talmerex.VisualExpert.UI.Globalization.TranslationManager.Instance.Translate("VEU_Package").ToString();
@@ -409,7 +409,7 @@ namespace Talmerex.VisualExpert.UI.UserControls.Database
             }
             if (db.DatabaseTypeSupported.HasFlag(DatabaseObjectType.Function))
             {
-                bool isActivated = (EditorMode == Mode.Create)
+                bool isActivated = (EditorMode == CreateProjectWizard.Mode.CreateProject)
                     || db.ObjectType.HasFlag(DatabaseObjectType.Function);
                 FilterObjectView filter = new FilterObjectView(this, DatabaseObjectType.Function, isActivated);
                 filter.FilterName = Talmerex.VisualExpert.UI.Globalization.TranslationManager.Instance.Translate("VEU_Function").ToString();
@@ -418,7 +418,7 @@ namespace Talmerex.VisualExpert.UI.UserControls.Database
             }
             if (db.DatabaseTypeSupported.HasFlag(DatabaseObjectType.Index))
             {
-                bool isActivated = (EditorMode == Mode.Create)
+                bool isActivated = (EditorMode == CreateProjectWizard.Mode.CreateProject)
                     || db.ObjectType.HasFlag(DatabaseObjectType.Index);
                 FilterObjectView filter = new FilterObjectView(this, DatabaseObjectType.Index, isActivated);
                 filter.FilterName = Talmerex.VisualExpert.UI.Globalization.TranslationManager.Instance.Translate("VEU_Index").ToString();
@@ -427,7 +427,7 @@ namespace Talmerex.VisualExpert.UI.UserControls.Database
             }
             if (db.DatabaseTypeSupported.HasFlag(DatabaseObjectType.Sequence))
             {
-                bool isActivated = (EditorMode == Mode.Create)
+                bool isActivated = (EditorMode == CreateProjectWizard.Mode.CreateProject)
                     || db.ObjectType.HasFlag(DatabaseObjectType.Sequence);
                 FilterObjectView filter = new FilterObjectView(this, DatabaseObjectType.Sequence, isActivated);
                 filter.FilterName = Talmerex.VisualExpert.UI.Globalization.TranslationManager.Instance.Translate("VEU_Sequence").ToString();
@@ -436,7 +436,7 @@ namespace Talmerex.VisualExpert.UI.UserControls.Database
             }
             if (db.DatabaseTypeSupported.HasFlag(DatabaseObjectType.Synonym))
             {
-                bool isActivated = (EditorMode == Mode.Create)
+                bool isActivated = (EditorMode == CreateProjectWizard.Mode.CreateProject)
                     || db.ObjectType.HasFlag(DatabaseObjectType.Synonym);
                 FilterObjectView filter = new FilterObjectView(this, DatabaseObjectType.Synonym, isActivated);
                 filter.FilterName = Talmerex.VisualExpert.UI.Globalization.TranslationManager.Instance.Translate("VEU_Synonym").ToString();
@@ -446,7 +446,7 @@ namespace Talmerex.VisualExpert.UI.UserControls.Database
 
             if (db.DatabaseTypeSupported.HasFlag(DatabaseObjectType.DB_Link))
             {
-                bool isActivated = (EditorMode == Mode.Create)
+                bool isActivated = (EditorMode == CreateProjectWizard.Mode.CreateProject)
                     || db.ObjectType.HasFlag(DatabaseObjectType.DB_Link);
                 FilterObjectView filter = new FilterObjectView(this, DatabaseObjectType.DB_Link, isActivated);
                 filter.FilterName = Talmerex.VisualExpert.UI.Globalization.TranslationManager.Instance.Translate("VEU_DBLinks").ToString();
@@ -455,7 +455,7 @@ namespace Talmerex.VisualExpert.UI.UserControls.Database
             }
             if (db.DatabaseTypeSupported.HasFlag(DatabaseObjectType.Type))
             {
-                bool isActivated = (EditorMode == Mode.Create)
+                bool isActivated = (EditorMode == CreateProjectWizard.Mode.CreateProject)
                     || db.ObjectType.HasFlag(DatabaseObjectType.Type);
                 FilterObjectView filter = new FilterObjectView(this, DatabaseObjectType.Type, isActivated);
                 filter.FilterName = Talmerex.VisualExpert.UI.Globalization.TranslationManager.Instance.Translate("VEU_Types").ToString();

@@ -24,7 +24,6 @@ using System.Windows.Media;
 using System.Windows.Media.Imaging;
 using System.Collections.ObjectModel;
 using System.Diagnostics;
-using Talmerex.KayakoRestApi.Model;
 using System.Windows.Automation;
 
 using System.Windows.Controls;

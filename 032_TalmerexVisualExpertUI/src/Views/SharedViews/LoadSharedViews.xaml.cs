@@ -23,7 +23,7 @@ namespace Talmerex.VisualExpert.UI.Views.SharedViews
         private int shareviewAnalyseID { get; set; }
 
         private readonly MainWindow _mainController = MainWindow.Controller;
-        List<ADO.SharedView> SharedViews = new();
+        List<Engine.ADO.SharedView> SharedViews = new();
         public LoadSharedViews()
         {
 
