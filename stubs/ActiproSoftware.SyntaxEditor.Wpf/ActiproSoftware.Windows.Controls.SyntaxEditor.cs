@@ -41,9 +41,15 @@ namespace ActiproSoftware.Windows.Controls.SyntaxEditor
         object VisualElement { get; }
     }
 
-    public interface IEditorViewMargin
+    public interface IEditorViewMargin : ActiproSoftware.Text.Utility.IOrderable
     {
+        void Draw(ActiproSoftware.Windows.Controls.SyntaxEditor.Implementation.TextViewDrawContext context);
 
+        ActiproSoftware.Windows.Controls.SyntaxEditor.Margins.EditorViewMarginPlacement Placement { get; }
+
+        System.Windows.FrameworkElement VisualElement { get; }
+
+        System.Windows.Visibility Visibility { get; }
     }
 
     public interface IEditorViewMarginCollection
@@ -72,9 +78,13 @@ namespace ActiproSoftware.Windows.Controls.SyntaxEditor
         object SyntaxEditor { get; }
     }
 
-    public interface IPrinterViewMargin
+    public interface IPrinterViewMargin : ActiproSoftware.Text.Utility.IOrderable
     {
+        void Draw(ActiproSoftware.Windows.Controls.SyntaxEditor.Implementation.TextViewDrawContext context);
 
+        ActiproSoftware.Windows.Controls.SyntaxEditor.Margins.PrinterViewMarginPlacement Placement { get; }
+
+        System.Windows.FrameworkElement VisualElement { get; }
     }
 
     public interface ITextViewLine

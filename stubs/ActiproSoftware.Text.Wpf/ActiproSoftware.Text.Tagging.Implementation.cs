@@ -7,12 +7,30 @@ namespace ActiproSoftware.Text.Tagging.Implementation
 
     }
 
-    public class TaggerBase<T0>
+    /// <summary>Base of a document's taggers: GetTags gives the tags over the asked ranges.</summary>
+    public class TaggerBase<T0> where T0 : ActiproSoftware.Text.Tagging.ITag
     {
-        public object Document { get; set; }
-        public object GetTags(params object[] args) { return null; }
-        public event System.Windows.RoutedEventHandler OnTagsChanged;
-        public object VEItemType { get; set; }
+        protected TaggerBase(string key, System.Collections.Generic.IEnumerable<ActiproSoftware.Text.Utility.Ordering> orderings, ActiproSoftware.Text.ICodeDocument document, bool isForLanguage)
+        {
+            Key = key;
+            Document = document;
+        }
+
+        public string Key { get; }
+
+        public ActiproSoftware.Text.ICodeDocument Document { get; }
+
+        public event System.EventHandler<ActiproSoftware.Text.Tagging.TagsChangedEventArgs> TagsChanged;
+
+        public virtual System.Collections.Generic.IEnumerable<ActiproSoftware.Text.Tagging.TagSnapshotRange<T0>> GetTags(ActiproSoftware.Text.NormalizedTextSnapshotRangeCollection snapshotRanges, object parameter)
+        {
+            yield break;
+        }
+
+        protected virtual void OnTagsChanged(ActiproSoftware.Text.Tagging.TagsChangedEventArgs e)
+        {
+            TagsChanged?.Invoke(this, e);
+        }
     }
 
 }

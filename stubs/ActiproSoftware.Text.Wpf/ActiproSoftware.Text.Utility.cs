@@ -4,19 +4,28 @@ namespace ActiproSoftware.Text.Utility
 {
     public interface IKeyedObject
     {
-
+        string Key { get; }
     }
 
-    public interface IOrderable
+    public interface IOrderable : IKeyedObject
     {
-
+        System.Collections.Generic.IEnumerable<Ordering> Orderings { get; }
     }
 
     public enum OrderPlacement { After, Before }
 
+    /// <summary>Places an ordered object before or after the object of the given key.</summary>
     public class Ordering
     {
+        public Ordering(string key, OrderPlacement placement)
+        {
+            Key = key;
+            Placement = placement;
+        }
 
+        public string Key { get; }
+
+        public OrderPlacement Placement { get; }
     }
 
 }

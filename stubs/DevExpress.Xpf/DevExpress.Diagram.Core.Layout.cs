@@ -2,9 +2,13 @@
 // Namespace DevExpress.Diagram.Core.Layout.
 namespace DevExpress.Diagram.Core.Layout
 {
-    public class MDSLayoutCalculator
+    /// <summary>Lays the graph out by multidimensional scaling (MSAGL's MDS layout, from the served package).</summary>
+    public class MDSLayoutCalculator : MsaglHelpers.ILayoutCalculator
     {
-
+        public void CalculateLayout(Microsoft.Msagl.Core.Layout.GeometryGraph graph)
+        {
+            new Microsoft.Msagl.Layout.MDS.MdsGraphLayout(new Microsoft.Msagl.Layout.MDS.MdsLayoutSettings(), graph).Run();
+        }
     }
 
     public class PositionInfo<T0>
@@ -12,9 +16,13 @@ namespace DevExpress.Diagram.Core.Layout
 
     }
 
-    public class SugiyamaLayoutCalculator
+    /// <summary>Lays the graph out in layers (Sugiyama; MSAGL's layered layout, from the served package).</summary>
+    public class SugiyamaLayoutCalculator : MsaglHelpers.ILayoutCalculator
     {
-
+        public void CalculateLayout(Microsoft.Msagl.Core.Layout.GeometryGraph graph)
+        {
+            new Microsoft.Msagl.Layout.Layered.LayeredLayout(graph, new Microsoft.Msagl.Layout.Layered.SugiyamaLayoutSettings()).Run();
+        }
     }
 
     public enum TipOverOffsetMode { Level }

@@ -7,4 +7,11 @@ namespace DevExpress.Mvvm.DataAnnotations
 
     }
 
+    /// <summary>Names the service (by its Key in the view) that a view-model property returns.</summary>
+    [System.AttributeUsage(System.AttributeTargets.Property)]
+    public class ServicePropertyAttribute : System.Attribute
+    {
+        public string Key { get; set; }
+    }
+
 }

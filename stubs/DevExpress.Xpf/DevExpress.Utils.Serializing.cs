@@ -17,9 +17,27 @@ namespace DevExpress.Utils.Serializing
 
     }
 
+    /// <summary>Marks a property the layout serializer writes (Content: the property's own properties).</summary>
     public class XtraSerializablePropertyAttribute : System.Attribute
     {
+        public XtraSerializablePropertyAttribute()
+        {
+        }
 
+        public XtraSerializablePropertyAttribute(XtraSerializationVisibility visibility)
+        {
+            Visibility = visibility;
+        }
+
+        public XtraSerializablePropertyAttribute(XtraSerializationVisibility visibility, bool useCreateItem)
+        {
+            Visibility = visibility;
+            UseCreateItem = useCreateItem;
+        }
+
+        public XtraSerializationVisibility Visibility { get; }
+
+        public bool UseCreateItem { get; }
     }
 
     public enum XtraSerializationVisibility { Content }

@@ -63,7 +63,7 @@ namespace DevExpress.Xpf.Bars
 
     }
 
-    public class BarItem : System.Windows.FrameworkElement
+    public class BarItem : System.Windows.FrameworkElement, IBarManagerControllerAction
     {
 
     }
@@ -154,7 +154,7 @@ namespace DevExpress.Xpf.Bars
 
     public delegate void ItemClickEventHandler(object sender, DevExpress.Xpf.Bars.ItemClickEventArgs e);
 
-    public class RemoveBarItemAndLinkAction
+    public class RemoveBarItemAndLinkAction : IBarManagerControllerAction
     {
         public string ItemName { get; set; }
     }

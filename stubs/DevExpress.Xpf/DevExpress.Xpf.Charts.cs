@@ -29,9 +29,13 @@ namespace DevExpress.Xpf.Charts
         public object SeriesPoint { get; set; }
     }
 
+    /// <summary>A chart's own aggregation of the values of one group of points.</summary>
     public class CustomAggregateFunction
     {
-        public object Calculate(params object[] args) { return null; }
+        public virtual double[] Calculate(GroupInfo groupInfo)
+        {
+            return new double[0];
+        }
     }
 
     public class DiagramCoordinates
@@ -42,7 +46,7 @@ namespace DevExpress.Xpf.Charts
 
     public class GroupInfo
     {
-        public object Values1 { get; set; }
+        public System.Collections.Generic.IList<double> Values1 { get; set; } = new System.Collections.Generic.List<double>();
     }
 
     public class LineSeries2D : System.Windows.DependencyObject

@@ -1,5 +1,7 @@
 // Compile stand-in for the DevExpress WPF suite (not served by any registry): only the types, members and XAML properties the VisualExpert UI (032) uses, on plain WPF base classes.
 // Namespace DevExpress.Xpf.Diagram.
+using System.Linq;
+
 namespace DevExpress.Xpf.Diagram
 {
     public class DiagramConnector : DevExpress.Xpf.Diagram.DiagramItem
@@ -29,15 +31,26 @@ namespace DevExpress.Xpf.Diagram
 
     public class DiagramContentItem : DevExpress.Xpf.Diagram.DiagramItem
     {
-        public object CreateContentItemController(params object[] args) { return null; }
-        public object ItemTypeRegistrator { get; set; }
-        public object VEAttributeType { get; set; }
-        public object VECommonSerializeHelper { get; set; }
+        protected virtual DiagramContentItemController CreateContentItemController()
+        {
+            return new DiagramContentItemController(this);
+        }
     }
 
+    /// <summary>Gives the properties of a content item that the diagram shows and serializes.</summary>
     public class DiagramContentItemController
     {
-        public object GetItemPropertiesCore(params object[] args) { return null; }
+        public DiagramContentItemController(DiagramContentItem item)
+        {
+            Item = item;
+        }
+
+        public DiagramContentItem Item { get; }
+
+        protected virtual System.Collections.Generic.IEnumerable<System.ComponentModel.PropertyDescriptor> GetItemPropertiesCore()
+        {
+            return System.ComponentModel.TypeDescriptor.GetProperties(Item).Cast<System.ComponentModel.PropertyDescriptor>();
+        }
     }
 
     public class DiagramControl : System.Windows.Controls.Control
@@ -55,13 +68,19 @@ namespace DevExpress.Xpf.Diagram
         public object ClearSelection(params object[] args) { return null; }
         public System.Collections.IList Connectors { get; set; }
         public object Controller { get; set; }
-        public object CreateContextMenu(params object[] args) { return null; }
-        public object CreateRootItem(params object[] args) { return null; }
+        protected virtual System.Collections.Generic.IEnumerable<DevExpress.Xpf.Bars.IBarManagerControllerAction> CreateContextMenu()
+        {
+            return new DevExpress.Xpf.Bars.IBarManagerControllerAction[0];
+        }
+
+        protected virtual DiagramRoot CreateRootItem()
+        {
+            return new DiagramRoot();
+        }
         public object FitToDrawing(params object[] args) { return null; }
         public object FitToDrawingMargin(params object[] args) { return null; }
         public object GetViewportBounds(params object[] args) { return null; }
         public object GetVisualParents(params object[] args) { return null; }
-        public object ItemTypeRegistrator { get; set; }
         public event System.Windows.RoutedEventHandler ItemsDeleting;
         public object LineJumpPlacement { get; set; }
         public double MinZoomFactor { get; set; }
@@ -79,7 +98,6 @@ namespace DevExpress.Xpf.Diagram
         public double SugiyamaLayoutLayerSpacing { get; set; }
         public object TipOverTreeLayoutOffsetMode { get; set; }
         public double TipOverTreeLayoutVerticalSpacing { get; set; }
-        public object TranslationManager { get; set; }
         public double TreeLayoutHorizontalSpacing { get; set; }
         public double TreeLayoutVerticalSpacing { get; set; }
         public object UnselectItem(params object[] args) { return null; }

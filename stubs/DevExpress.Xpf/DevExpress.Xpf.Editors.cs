@@ -67,12 +67,32 @@ namespace DevExpress.Xpf.Editors
         public object NewValue { get; set; }
     }
 
+    /// <summary>The texts the controls show, by id; Active is the localizer in use (an application's subclass
+    /// fills the table in PopulateStringTable).</summary>
     public class EditorLocalizer
     {
-        public bool Active { get; set; }
-        public object AddString(params object[] args) { return null; }
-        public object PopulateStringTable(params object[] args) { return null; }
-        public object TranslationManager { get; set; }
+        private readonly System.Collections.Generic.Dictionary<EditorStringId, string> strings = new System.Collections.Generic.Dictionary<EditorStringId, string>();
+
+        public EditorLocalizer()
+        {
+            PopulateStringTable();
+        }
+
+        public static EditorLocalizer Active { get; set; }
+
+        protected virtual void PopulateStringTable()
+        {
+        }
+
+        protected void AddString(EditorStringId id, string value)
+        {
+            strings[id] = value;
+        }
+
+        public string GetLocalizedString(EditorStringId id)
+        {
+            return strings.TryGetValue(id, out var value) ? value : id.ToString();
+        }
     }
 
     public enum EditorStringId { CheckedComboBoxSelectAll }

@@ -121,9 +121,10 @@ namespace DevExpress.Xpf.Grid
 
     }
 
+    /// <summary>Gives the child rows of a row of a tree list bound to a hierarchy.</summary>
     public interface IChildNodesSelector
     {
-
+        System.Collections.IEnumerable SelectChildren(object item);
     }
 
     public class InitNewRowEventArgs : System.Windows.RoutedEventArgs
@@ -237,9 +238,13 @@ namespace DevExpress.Xpf.Grid
         public int RowHandle { get; set; }
     }
 
+    /// <summary>Chooses the image of a tree-list row.</summary>
     public class TreeListNodeImageSelector
     {
-        public object Select(params object[] args) { return null; }
+        public virtual System.Windows.Media.ImageSource Select(DevExpress.Xpf.Grid.TreeList.TreeListRowData rowData)
+        {
+            return null;
+        }
     }
 
     public class TreeListView : DevExpress.Xpf.Grid.TableView

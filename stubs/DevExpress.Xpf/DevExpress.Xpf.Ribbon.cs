@@ -38,12 +38,32 @@ namespace DevExpress.Xpf.Ribbon
         public object ToolbarShowMode { get; set; }
     }
 
+    /// <summary>The texts the controls show, by id; Active is the localizer in use (an application's subclass
+    /// fills the table in PopulateStringTable).</summary>
     public class RibbonControlLocalizer
     {
-        public bool Active { get; set; }
-        public object AddString(params object[] args) { return null; }
-        public object PopulateStringTable(params object[] args) { return null; }
-        public object TranslationManager { get; set; }
+        private readonly System.Collections.Generic.Dictionary<RibbonControlStringId, string> strings = new System.Collections.Generic.Dictionary<RibbonControlStringId, string>();
+
+        public RibbonControlLocalizer()
+        {
+            PopulateStringTable();
+        }
+
+        public static RibbonControlLocalizer Active { get; set; }
+
+        protected virtual void PopulateStringTable()
+        {
+        }
+
+        protected void AddString(RibbonControlStringId id, string value)
+        {
+            strings[id] = value;
+        }
+
+        public string GetLocalizedString(RibbonControlStringId id)
+        {
+            return strings.TryGetValue(id, out var value) ? value : id.ToString();
+        }
     }
 
     public enum RibbonControlStringId { RibbonCustomizationStrings_AddItemButtonContentString, RibbonCustomizationStrings_AddNewGroupMenuItemCoreContent, RibbonCustomizationStrings_AddNewPageMenuItemCoreContent, RibbonCustomizationStrings_AllItemsComboBoxItemContent, RibbonCustomizationStrings_AllTabsComboBoxItemContent, RibbonCustomizationStrings_ApplyChangesButtonContent, RibbonCustomizationStrings_BarButtonGroupString, RibbonCustomizationStrings_ChooseCommandsFrom, RibbonCustomizationStrings_CloseButtonContent, RibbonCustomizationStrings_CustomizationFormCaption, RibbonCustomizationStrings_CustomizationsStringTextBlockText, RibbonCustomizationStrings_CustomizeTheRibbon, RibbonCustomizationStrings_DropDownNewCaption, RibbonCustomizationStrings_ExportAllCustomizationsString, RibbonCustomizationStrings_ImportCustomizationFileString, RibbonCustomizationStrings_ImportExportString, RibbonCustomizationStrings_IsCustomTextString, RibbonCustomizationStrings_IsUnnamedItemString, RibbonCustomizationStrings_MainTabsComboBoxItemContent, RibbonCustomizationStrings_MoveDownMenuItemCoreContent, RibbonCustomizationStrings_MoveUpMenuItemCoreContent, RibbonCustomizationStrings_NewPageCaption, RibbonCustomizationStrings_NewPageGroupCation, RibbonCustomizationStrings_RemoveItemButtonContentString, RibbonCustomizationStrings_RemoveMenuItemCoreContent, RibbonCustomizationStrings_RenameMenuItemCoreContent, RibbonCustomizationStrings_ResetAllCustomizationsQuestion, RibbonCustomizationStrings_ResetAllCustomizationsString, RibbonCustomizationStrings_ResetMenuItemCoreContent, RibbonCustomizationStrings_ResetOnlySelectedRibbonPageString, RibbonCustomizationStrings_SeparatorString, RibbonCustomizationStrings_ShowPageMenuItemCoreContent, RibbonCustomizationStrings_ToolTabsComboBoxItemContent, RibbonCustomizationStrings_ToolbarCaptionEditorWindowCaption, RibbonCustomizationStrings_ToolbarCaptionEditorWindowCaptionForm, RibbonPopupMenuItemText_AddToToolbar, RibbonPopupMenuItemText_CustomizeRibbonMenuItem, RibbonPopupMenuItemText_MinimizeRibbon, RibbonPopupMenuItemText_RemoveFromToolbar, RibbonPopupMenuItemText_ShowQuickAccessToolbarAboveTheRibbon, RibbonPopupMenuItemText_ShowQuickAccessToolbarBelowTheRibbon, SpacingModeStrings_MenuHeaderCaption, SpacingModeStrings_MouseModeContent, SpacingModeStrings_MouseModeDescription, SpacingModeStrings_TouchModeContent, SpacingModeStrings_TouchModeDescription }

@@ -14,7 +14,6 @@ using Talmerex.VisualExpert.UI.Views;
 using Talmerex.VisualExpert.UI.Globalization;
 using Talmerex.VisualExpert.Common;
 using static Talmerex.VisualExpert.VERuleEngine.VERule;
-using static Talmerex.VisualExpert.VERuleEngine.VERuleComplianceDefintion;
 using Talmerex.VisualExpert.Engine.Tools;
 using System.IO;
 

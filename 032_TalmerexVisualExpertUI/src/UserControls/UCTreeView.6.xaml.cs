@@ -22,7 +22,6 @@ using System.Windows.Documents;
 using System.Threading;
 using DevExpress.Xpf.NavBar;
 using ThinkSharp.FeatureTouring.Navigation;
-using static Talmerex.VisualExpert.UI.UIHelper.VEHelper;
 
 namespace Talmerex.VisualExpert.UI.UserControls
 {

@@ -27,7 +27,6 @@ using Talmerex.VisualExpert.UI.UserControls;
 using Talmerex.VisualExpert.UI.ViewModels.Helpers;
 using Talmerex.VisualExpert.UI.Views;
 using WPFConsole;
-using SearchResult = Talmerex.VisualExpert.Engine.API.Data.SearchResult;
 using DevExpress.Xpf.Docking;
 using DevExpress.Xpf.Core;
 using Microsoft.Data.SqlClient;

@@ -34,7 +34,6 @@ using System.Threading.Tasks;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
-using static Talmerex.VisualExpert.Common.VEEnum;
 using static Talmerex.VisualExpert.UI.Views.CreateProjectWizard;
 
 namespace Talmerex.VisualExpert.UI.Views

@@ -10,7 +10,6 @@ using Talmerex.VisualExpert.UI.Managers;
 using System;
 using System.Collections.Concurrent;
 using System.Windows;
-using static Talmerex.VisualExpert.UI.Diagram.Enums.Enums;
 
 namespace Talmerex.VisualExpert.UI.Diagram.Extensions
 {

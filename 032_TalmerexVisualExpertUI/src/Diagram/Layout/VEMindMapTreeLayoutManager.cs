@@ -7,7 +7,6 @@ using Talmerex.VisualExpert.UI.Managers;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Windows;
-using static Talmerex.VisualExpert.UI.Diagram.Enums.Enums;
 
 namespace Talmerex.VisualExpert.UI.Diagram.Layout
 {
