@@ -2,37 +2,17 @@ namespace Talmerex.VisualExpert.UI.Views;
 
 using ActiproSoftware.Windows;
 using ActiproSoftware.Windows.Controls.Wizard;
-using ActiproSoftware.Windows.Controls.Wizard.Primitives;
 using Talmerex.VisualExpert.Common;
-using Talmerex.VisualExpert.Common.Environments;
-using Talmerex.VisualExpert.Common.TrialVersion;
-using Talmerex.VisualExpert.Console;
-using Talmerex.VisualExpert.Engine.Analysis.Database;
-using Talmerex.VisualExpert.Engine.Common.Extensions;
-using Talmerex.VisualExpert.Engine.Common.Licensing;
-using Talmerex.VisualExpert.Engine.Common.Progress;
-using Talmerex.VisualExpert.Engine.Database.ExtractionStrategies;
 using Talmerex.VisualExpert.Engine.SourceCode.Localization;
 using Talmerex.VisualExpert.Engine.SourceCode.Localization.Database;
 using Talmerex.VisualExpert.Engine.SourceCode.Localization.Database.Preview;
 using Talmerex.VisualExpert.Engine.SourceCode.Localization.FileSytem;
-using Talmerex.VisualExpert.Engine.SourceCode.Localization.Mainframe;
-using Talmerex.VisualExpert.Engine.SourceCode.Localization.PowerBuilder;
-using Talmerex.VisualExpert.Engine.SourceCode.Localization.PowerBuilder.PortableExecutable;
 using Talmerex.VisualExpert.Engine.SourceCode.Localization.Powerbuilder;
 using Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl;
-using Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl.Credential;
-using Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl.Folder;
 using Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl.Git;
 using Talmerex.VisualExpert.Engine.Tools.Tracking;
-using Talmerex.VisualExpert.PowerBuilder.Engine.Common;
 using Talmerex.VisualExpert.UI.Globalization;
-using Talmerex.VisualExpert.UI.Helper;
-using Talmerex.VisualExpert.UI.Serialization;
-using Talmerex.VisualExpert.UI.Services;
-using Talmerex.VisualExpert.UI.Services.OpenedWindowsManager;
 using Talmerex.VisualExpert.UI.ViewModels;
-using Talmerex.VisualExpert.UI.Views.Dialogs;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -43,7 +23,6 @@ using System.Windows;
 using System.Windows.Media.Animation;
 using System.Windows.Media.Effects;
 using System.Windows.Media.Imaging;
-using WpfCommandLine;
 
 /// <summary>
 /// Interaction logic for CreateProjectWizardV2.xaml

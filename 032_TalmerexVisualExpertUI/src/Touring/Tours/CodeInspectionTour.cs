@@ -5,27 +5,18 @@ using System.Windows;
 using DevExpress.Xpf.Core;
 using DevExpress.Xpf.Docking;
 using DevExpress.Xpf.Docking.VisualElements;
-using DevExpress.Xpf.DXBinding;
 using DevExpress.Xpf.Editors;
-using DevExpress.Xpf.Editors.Settings;
 using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Engine;
 using Talmerex.VisualExpert.Engine.API.Common;
-using Talmerex.VisualExpert.Engine.BackgroundTasks;
-using Talmerex.VisualExpert.Engine.State.Artifacts;
 using Talmerex.VisualExpert.Engine.Tools;
 using Talmerex.VisualExpert.Engine.Tools.Tracking;
 using Talmerex.VisualExpert.UI.Effects;
 using Talmerex.VisualExpert.UI.Globalization;
 using Talmerex.VisualExpert.UI.Model;
 using Talmerex.VisualExpert.UI.Touring;
-using Talmerex.VisualExpert.UI.Touring.TourCreator;
-using Talmerex.VisualExpert.UI.Touring.TourSettings.SettingModel;
-using Talmerex.VisualExpert.UI.Touring.TourSupport;
 using Talmerex.VisualExpert.UI.UserControls;
-using ThinkSharp.FeatureTouring.CreateManageTours.Operations.JumpNavigationSupport;
 using ThinkSharp.FeatureTouring.Navigation;
-using ThinkSharp.FeatureTouring.Settings.Model;
 
 namespace Talmerex.VisualExpert.UI.Touring.Tours
 {

@@ -14,10 +14,8 @@ using Talmerex.VisualExpert.Engine.Analysis;
 using Talmerex.VisualExpert.UI.UserControls.File;
 using Talmerex.VisualExpert.UI.Views;
 using ThinkSharp.FeatureTouring;
-using ThinkSharp.FeatureTouring.Container;
 using ThinkSharp.FeatureTouring.Models;
 using ThinkSharp.FeatureTouring.Navigation;
-using ThinkSharp.FeatureTouring.Views;
 using WPFConsole;
 
 namespace Talmerex.VisualExpert.UI.Touring.Tours
@@ -113,7 +111,7 @@ namespace Talmerex.VisualExpert.UI.Touring.Tours
     {
       return new List<VELanguage>
       {
-        VELanguage.TSQL
+        VELanguage.SqlServer
       };
     }
 
@@ -222,7 +220,7 @@ namespace Talmerex.VisualExpert.UI.Touring.Tours
       // The SQL setup page is selected and the language set before the folder option is targeted.
       // The pbfolder control is the one the arrow points at on that page.
       CreateProjectWizard.SqlSetupPage.IsSelected = true;
-      CreateProjectWizard.CurrentSourceLocationLanguage = VELanguage.TSQL;
+      CreateProjectWizard.CurrentSourceLocationLanguage = VELanguage.SqlServer;
       UIElementFinder.WaitForBackgroundProcess(CreateProjectWizard.Dispatcher);
       UIElementFinder.SetTourTargetElement(CreateProjectWizard.pbfolder, targetElementId, Placement.Left);
       Controller.MessageLogManager.AddMessageLog("Set Tour Element on Transact-SQL Folder Or FilesOption", "Set Tour Element on Transact-SQL Folder Or FilesOption",
