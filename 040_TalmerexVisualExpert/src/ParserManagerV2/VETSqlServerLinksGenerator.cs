@@ -416,7 +416,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
             if (string.IsNullOrEmpty(columnLink.LinkID))
                 columnLink.LinkID = columnLink.Name;
 
-            if (columnLink.DestinationType == VEItemType.Literal)
+            if (columnLink.DestinationType == VEItemType.Literal || columnLink.TypeOfLink == VELinkType.TS_Variable_Reference)
             {
                 var column = new VETSqlServerColumnLink(columnLink);
                 return column;

@@ -136,7 +136,7 @@ namespace Talmerex.VisualExpert.ParserV2
                 }
 
                 // Link type is System functions eg: SUM, MIN, Max, SELECT SUM(A) FROM B
-                if (colLink.Link.TypeOfLink == VELinkType.SelectFieldFunctionReference)
+                if (colLink.Link.TypeOfLink == VELinkType.TS_Function_Reference)
                 {
                     VETSQLSystemType sysFunction;
                     FindSystemFunction(colLink.Link, out sysFunction);
@@ -610,7 +610,7 @@ namespace Talmerex.VisualExpert.ParserV2
             // where such a name is looked up, by link type, before a placeholder is created.
             if (link.LinkID.Equals(link.Name))
             {
-                if (link.TypeOfLink == VELinkType.SelectFieldFunctionReference)
+                if (link.TypeOfLink == VELinkType.TS_Function_Reference)
                 {
                     VETSQLSystemType sysFunction;
                     FindSystemFunction(link, out sysFunction);
@@ -1225,8 +1225,8 @@ namespace Talmerex.VisualExpert.ParserV2
         {
             bool isFound = false;
             // Name matches also need a type match, a generic destination, or, for subquery links,
-            // a table or view child. Without a match, the search continues in the parent, up to
-            // the root.
+            // a table or view child; a variable reference (@name) also matches a parameter. Without
+            // a match, the search continues in the parent, up to the root.
             foreach (var children in parentItem.Children)// For TSQLDatabaseIdentifier both TSQLServerIdentifier and database search id done
             {
                 bool isIdenfiedAsTable = false;
@@ -1240,7 +1240,8 @@ namespace Talmerex.VisualExpert.ParserV2
                 // link.LinkID.ToLower() == children.Value.Name.ToLower() - this is just a name search. Embeded Queries are complexed to handle.It could have multiple level of Embeded queries.
                 // Ex: SELECT A.FIRST_NAME FROM (SELECT ACTOR_ID, FIRST_NAME FROM (SELECT * FROM SAKILA.ACTOR) B) A
                     if (link.LinkID.ToLower() == children.Value.Name.ToLower() && (link.DestinationType == children.Value.Type || isIdenfiedAsTable ||
-                         link.DestinationType == VEItemType.Generic))
+                         link.DestinationType == VEItemType.Generic ||
+                         link.TypeOfLink == VELinkType.TS_Variable_Reference && (children.Value.Type == VEItemType.TS_Variable || children.Value.Type == VEItemType.TS_Parameter)))
                 {
                     SetLinkItem(link, children.Value as VESqlServerItem);
                     isFound = true;
@@ -1396,7 +1397,7 @@ namespace Talmerex.VisualExpert.ParserV2
                     CreateVirtualColumnTo(Data.GlobalApplication, actualLink);
                     break;
                 // These are scoping issues.
-                case VELinkType.SelectFieldFunctionReference:
+                case VELinkType.TS_Function_Reference:
                     CreateItemTo(Data.GlobalApplication, actualLink);
                     break;
                 default:
@@ -1627,7 +1628,7 @@ namespace Talmerex.VisualExpert.ParserV2
                     break;
 
                 // These are scoping issues.
-                case VELinkType.SelectFieldFunctionReference:
+                case VELinkType.TS_Function_Reference:
                     CreateItemTo(Data.GlobalApplication, link);
                     break;
                 default:

@@ -469,7 +469,7 @@ public partial class TransactSQLParser : BaseParser {
       case VEItemType.SQL_Delete:
         result = "Delete";
         break;
-      case VEItemType.SQL_Insert:
+      case VEItemType.TS_SQL_Insert:
         result = "Insert";
         break;
       case VEItemType.TS_SQL_Merge:
@@ -478,7 +478,7 @@ public partial class TransactSQLParser : BaseParser {
       case VEItemType.TS_SQL_ReadText:
         result = "ReadText";
         break;
-      case VEItemType.SQL_Select:
+      case VEItemType.TS_SQL_Select:
         result = "Select";
         break;
       case VEItemType.SQL_Update:

@@ -114,7 +114,7 @@ namespace	Talmerex.VisualExpert.ParserV2.Grammars
 					if ( (state.backtracking == 0) ) {
 					   // Opens the execute item from the keyword's return scope before the rest of
 					   // the statement is parsed. The EXECUTE branch makes the same call.
-					   CreateExecuteItem(exec_key149, VEItemType.Unknown); 
+					   CreateExecuteItem(exec_key149, VEItemType.TS_Execute); 
 					}
 					}
 					break;
@@ -130,7 +130,7 @@ namespace	Talmerex.VisualExpert.ParserV2.Grammars
 					if (state.failed) return ;
 					DebugLocation(7802, 5);
 					if ( (state.backtracking == 0) ) {
-					   CreateExecuteItem(execute_key150, VEItemType.Unknown); 
+					   CreateExecuteItem(execute_key150, VEItemType.TS_Execute); 
 					}
 					}
 					break;

@@ -90,7 +90,7 @@ Talmerex.VisualExpert.Common.Model.VEParserItemBase dmlStatement = null;
         	    // kinds. The same dmlStatement and INSERT171 pair is later handed to
         	    // CloseDMLItemScope, so everything the rest of the rule records happens between
         	    // those two calls.
-        	    dmlStatement = CreateDMLStatementItem(INSERT171, Talmerex.VisualExpert.Common.Model.VEItemType.TS_SQL_Insert, Talmerex.VisualExpert.Common.Model.VEItemType.TS_SQL_Select);
+        	    dmlStatement = CreateDMLStatementItem(INSERT171, Talmerex.VisualExpert.Common.Model.VEItemType.TS_SQL_Insert, Talmerex.VisualExpert.Common.Model.VEItemType.TS_SQL_Insert);
         	}
         	DebugLocation(2765, 2);
         	// .\\Grammars\\TransactSQL.g:2765:2: ( top_key LPAREN expression RPAREN ( PERCENT )? )?
