@@ -1150,11 +1150,13 @@ public partial class TransactSQLParser : BaseParser
 						int alt385 = 2; try { DebugEnterSubRule(385);
 						try { DebugEnterDecision(385, false);
 						// A statement is parsed only when the next token is one of the listed
-						// starters and synpred386 holds. Otherwise alt385 stays 2 and this pass
-						// parses no statement.
+						// starters and synpred386 holds (a CREATE is always entered outside a
+						// trial, as the first unit_statement is, so an error in its body is
+						// reported there). Otherwise alt385 stays 2 and this pass parses no
+						// statement.
 						int LA385_1 = input.LA(1);
 
-						if ((LA385_1 == CREATE) && (EvaluatePredicate(synpred386_TransactSQL_fragment)))
+						if ((LA385_1 == CREATE) && (state.backtracking == 0 || EvaluatePredicate(synpred386_TransactSQL_fragment)))
 						{
 							alt385 = 1;
 						}
