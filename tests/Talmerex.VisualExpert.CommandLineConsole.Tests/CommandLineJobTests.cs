@@ -139,35 +139,17 @@ namespace Talmerex.VisualExpert.CommandLineConsole.Tests
         }
 
         /// <summary>
-        /// Jobs 2-5 from the real start: every engine command begins with new VEEngine(master CS); on Linux the
-        /// engine's session (the Windows account, WindowsIdentity) can't be had, so the command stops there, before
-        /// the licence check, prints the error and ends.
+        /// Job 2 from the real start: -L sets the project-list task (ProcessCommands then
+        /// creates the engine on the master connection and writes the names, see ProjectList_IsWrittenToProjectListFile).
         /// </summary>
         [Fact]
-        public void ProjectList_FromTheRealStart_StopsAtTheWindowsSession()
+        public void ProjectList_IsTheProjectListTask()
         {
-            string output = Run("-L");
+            var settings = new VEConsoleCommandLineManagerSetting();
+            new VEConsoleCommandLineManager().ProcessArguments(new[] { "-L" }, settings);
 
-            Assert.Equal("ERROR: Windows Principal functionality is not supported on this platform.", output.Trim());
-        }
-
-        /// <summary>
-        /// Jobs 2-5 from just behind the session: with a session given and a master repository on the SQL Server
-        /// stand-in, the engine stops when it first reads the master repository (SetMasterDatabaseId): its EF model
-        /// holds WPF-typed properties (VEItemUI), and WPF doesn't run here. The licence manager comes after it.
-        /// </summary>
-        [Fact]
-        public void Engine_FromBehindTheSession_StopsAtTheMasterRepositoryModel()
-        {
-            Environment.SetEnvironmentVariable("VE_SQLSTUB_DATA", Path.Combine(Path.GetTempPath(), "cli-tests-" + Guid.NewGuid().ToString("N")));
-            string cs = new SqlConnectionStringBuilder { DataSource = "(localdb)\\MSSQLLocalDB", InitialCatalog = "VEMASTER_CLI", IntegratedSecurity = true }.ConnectionString;
-            Assert.ThrowsAny<Exception>(() => new VEMasterDatabaseSetup(cs).CreateOrUpdateDatabase(new VEProgressReportingHelper().Primary));
-            var session = new VESession(VEUserType.Windows, "S-1-5-21-1-1001", Environment.MachineName, "tester", Guid.NewGuid().ToString());
-
-            var wpf = Assert.Throws<FileNotFoundException>(() => new VEEngine(cs, session));
-
-            Assert.Contains("PresentationCore", wpf.Message);
-            Assert.Contains("SetMasterDatabaseId", wpf.StackTrace);
+            Assert.True(settings.GetAllProjectsTask);
+            Assert.False(settings.AnalysisTask || settings.DocumentationTask || settings.ReportTask);
         }
 
         /// <summary>

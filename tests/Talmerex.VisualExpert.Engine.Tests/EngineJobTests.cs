@@ -14,21 +14,36 @@ namespace Talmerex.VisualExpert.Engine.Tests
         private static string Cs(string catalog) => StandIn.Cs(catalog);
 
         /// <summary>
-        /// Job 1: the master repository is created from nothing (database, schema, version row). The last step, the
-        /// internal data (VEMasterDatabaseSetup.CreateOrUpdateInternalData), opens the master EF model, whose VEShared
-        /// entity holds VEItemUI lists (WPF value types): WPF does not run here, so it stops there.
+        /// Job 1: the master repository is created from nothing: VEMasterDatabaseSetup.CreateOrUpdateDatabase's steps
+        /// (database, then schema and version row), each followed by the status check it makes. The last step, the
+        /// internal data, opens the master EF model (VEItemUI's WPF value types), which WPF can't give here.
         /// </summary>
         [Fact]
         public void MasterRepository_IsCreated_UpToTheInternalData()
         {
             string cs = Cs("VEMASTER_JOB1");
             Assert.Equal(VERepositoryStatus.NeedCreateDatabase, VEMasterDatabaseSetup.CheckDatabaseStatus(cs));
-
             var setup = new VEMasterDatabaseSetup(cs);
-            var wpf = Assert.Throws<FileNotFoundException>(() => setup.CreateOrUpdateDatabase(new VEProgressReportingHelper().Primary));
 
-            Assert.Contains("PresentationCore", wpf.Message);
+            Step(setup, "CreateDatabase");
+            Assert.Equal(VERepositoryStatus.NeedCreateSchema, VEMasterDatabaseSetup.CheckDatabaseStatus(cs));
+            Step(setup, "CreateDatabaseSchema");
+
             Assert.Equal(VERepositoryStatus.NeedUpdateInternalData, VEMasterDatabaseSetup.CheckDatabaseStatus(cs));
+            Assert.Equal(VEMasterDatabaseSetup.RequiredVersion, VEMasterDatabaseSetup.CurrentVersion);
+        }
+
+        /// <summary>Runs one private step of the master setup, as CreateOrUpdateDatabase runs it.</summary>
+        private static void Step(VEMasterDatabaseSetup setup, string name, params object[] args)
+        {
+            try
+            {
+                typeof(VEMasterDatabaseSetup).GetMethod(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)!.Invoke(setup, args);
+            }
+            catch (System.Reflection.TargetInvocationException e)
+            {
+                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException!).Throw();
+            }
         }
 
         /// <summary>
@@ -74,8 +89,8 @@ namespace Talmerex.VisualExpert.Engine.Tests
 
         /// <summary>
         /// Issue 7 job 1, migrate an older one: a master repository at schema 1.0.0.6 is migrated step by step to
-        /// 1.0.0.14; the 1.0.0.6 step rewrites each project's connection string with TrustServerCertificate. Then
-        /// the internal data step stops at the master EF model (WPF), as in creation.
+        /// 1.0.0.14 (CreateOrUpdateDatabase's Migrate step); the 1.0.0.6 step rewrites each project's connection string
+        /// with TrustServerCertificate. The internal data step comes next, as in creation.
         /// </summary>
         [Fact]
         public void MasterRepository_OfAnOlderVersion_IsMigrated()
@@ -83,7 +98,8 @@ namespace Talmerex.VisualExpert.Engine.Tests
             string cs = Cs("VEMASTER_OLD");
             string projectCs = Cs("VEPROJECT_OLD");
             var setup = new VEMasterDatabaseSetup(cs);
-            Assert.Throws<FileNotFoundException>(() => setup.CreateOrUpdateDatabase(new VEProgressReportingHelper().Primary));
+            Step(setup, "CreateDatabase");
+            Step(setup, "CreateDatabaseSchema");
             Assert.Equal(VERepositoryStatus.Ready, new VEProjectDatabaseSetup(projectCs) { CanCreateDatabaseDefault = true }.CreateOrUpdateProjectDatabase());
             using (var conn = new SqlConnection(cs))
             {
@@ -106,10 +122,9 @@ INSERT INTO [dbo].[Projects] ([OwnerId], [Name], [ConnectionString], [IsSamplePr
                 Path.Combine(Common.Tools.VEFileSystemHelper.GetServiceFolder(), "MasterDbConnectionChanged.data"),
             };
             byte[][] before = machineFiles.Select(f => File.Exists(f) ? File.ReadAllBytes(f) : null).ToArray();
-            FileNotFoundException wpf;
             try
             {
-                wpf = Assert.Throws<FileNotFoundException>(() => setup.CreateOrUpdateDatabase(new VEProgressReportingHelper().Primary));
+                Step(setup, "Migrate", VEMasterDatabaseSetup.CurrentVersion, cs);
             }
             finally
             {
@@ -120,7 +135,6 @@ INSERT INTO [dbo].[Projects] ([OwnerId], [Name], [ConnectionString], [IsSamplePr
                 }
             }
 
-            Assert.Contains("PresentationCore", wpf.Message);
             Assert.Equal(VERepositoryStatus.NeedUpdateInternalData, VEMasterDatabaseSetup.CheckDatabaseStatus(cs));
             Assert.Equal(VEMasterDatabaseSetup.RequiredVersion, VEMasterDatabaseSetup.CurrentVersion);
             using (var conn = new SqlConnection(cs))
