@@ -2,8 +2,8 @@
 // connection string is one SQLite file "<catalog>.db" in the folder named by the environment variable
 // VE_SQLSTUB_DATA (default: <temp>/sqlstub-data). A connection without a catalog (or to "master") is the
 // server itself: an in-memory SQLite database that sees the folder through sys.databases.
-// SQL CLR: CREATE ASSEMBLY / CREATE FUNCTION have no effect; the functions of the macros assembly are built into
-// the stand-in (SqlStubFunctions), so 'clr enabled' is 1 and sys.assemblies lists no user assembly.
+// SQL CLR: 'clr enabled' is 1; CREATE ASSEMBLY keeps the assembly in the database and CREATE FUNCTION ... EXTERNAL NAME
+// runs the assembly's own static method (SqlClrFunctions); sys.assemblies lists the user assemblies.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -96,6 +96,7 @@ namespace Microsoft.Data.SqlClient
                 {
                     cmd.CommandText = CatalogViews;
                     cmd.ExecuteNonQuery();
+                    SqlClrFunctions.RegisterAll(c);
                     cmd.CommandText = "INSERT INTO temp.sys_databases(name, database_id) VALUES ($n, $i)";
                     var pn = cmd.Parameters.Add("$n", SqliteType.Text);
                     var pi = cmd.Parameters.Add("$i", SqliteType.Integer);
@@ -116,10 +117,10 @@ namespace Microsoft.Data.SqlClient
             return c;
         }
 
-        private const string CatalogViews = @"
+        private const string CatalogViews = SqlClrFunctions.Tables + @"
 CREATE TEMP TABLE IF NOT EXISTS sys_databases(name TEXT COLLATE NOCASE, database_id INTEGER, state INTEGER DEFAULT 0, state_desc TEXT DEFAULT 'ONLINE', is_fulltext_enabled INTEGER DEFAULT 0, create_date TEXT);
 CREATE TABLE IF NOT EXISTS main.sqlstub_procedures(name TEXT PRIMARY KEY COLLATE NOCASE, params TEXT, body TEXT);
-CREATE TEMP VIEW IF NOT EXISTS sys_tables AS SELECT name AS name, rowid AS object_id, 1 AS schema_id, 'U' AS type, 'USER_TABLE' AS type_desc, 0 AS is_ms_shipped FROM main.sqlite_master WHERE type = 'table' AND name NOT LIKE 'sqlite_%' AND name <> 'sqlstub_procedures';
+CREATE TEMP VIEW IF NOT EXISTS sys_tables AS SELECT name AS name, rowid AS object_id, 1 AS schema_id, 'U' AS type, 'USER_TABLE' AS type_desc, 0 AS is_ms_shipped FROM main.sqlite_master WHERE type = 'table' AND name NOT LIKE 'sqlite_%' AND name NOT IN ('sqlstub_procedures', 'sqlstub_assemblies', 'sqlstub_clrfunctions');
 CREATE TEMP VIEW IF NOT EXISTS sys_views AS SELECT name AS name, rowid AS object_id, 1 AS schema_id, 'V' AS type, 0 AS is_ms_shipped FROM main.sqlite_master WHERE type = 'view';
 CREATE TEMP VIEW IF NOT EXISTS sys_procedures AS SELECT name AS name, -rowid AS object_id, 1 AS schema_id, 'P' AS type, 0 AS is_ms_shipped FROM main.sqlstub_procedures;
 CREATE TEMP VIEW IF NOT EXISTS sys_objects AS SELECT name, object_id, schema_id, type, is_ms_shipped, NULL AS parent_object_id FROM sys_tables UNION ALL SELECT name, object_id, schema_id, type, is_ms_shipped, NULL FROM sys_views UNION ALL SELECT name, object_id, schema_id, type, is_ms_shipped, NULL FROM sys_procedures
@@ -128,7 +129,7 @@ CREATE TEMP VIEW IF NOT EXISTS sys_columns AS SELECT t.rowid AS object_id, p.nam
 CREATE TEMP VIEW IF NOT EXISTS sys_indexes AS SELECT t.rowid AS object_id, m.name AS name, m.rowid AS index_id, 2 AS type, 0 AS is_primary_key, 0 AS is_unique_constraint FROM main.sqlite_master m JOIN main.sqlite_master t ON t.name = m.tbl_name AND t.type = 'table' WHERE m.type = 'index';
 CREATE TEMP VIEW IF NOT EXISTS sys_schemas AS SELECT 1 AS schema_id, 'dbo' AS name;
 CREATE TEMP VIEW IF NOT EXISTS sys_configurations AS SELECT 1 AS configuration_id, 'clr enabled' AS name, 1 AS value, 1 AS value_in_use UNION ALL SELECT 2, 'clr strict security', 0, 0 UNION ALL SELECT 3, 'show advanced options', 0, 0;
-CREATE TEMP VIEW IF NOT EXISTS sys_assemblies AS SELECT '' AS name, 0 AS assembly_id, 0 AS is_user_defined WHERE 0;
+CREATE TEMP VIEW IF NOT EXISTS sys_assemblies AS SELECT name AS name, rowid + 65535 AS assembly_id, 1 AS is_user_defined FROM main.sqlstub_assemblies;
 CREATE TEMP VIEW IF NOT EXISTS sys_assembly_modules AS SELECT 0 AS object_id, 0 AS assembly_id, '' AS assembly_class, '' AS assembly_method WHERE 0;
 CREATE TEMP VIEW IF NOT EXISTS sys_trusted_assemblies AS SELECT NULL AS hash, '' AS description WHERE 0;
 CREATE TEMP VIEW IF NOT EXISTS sysdatabases AS SELECT name, database_id AS dbid, 0 AS mode, 0 AS status, create_date AS crdate, '' AS filename FROM sys_databases;
@@ -141,7 +142,7 @@ CREATE TEMP VIEW IF NOT EXISTS syslogins AS SELECT '' AS name, NULL AS sid, 0 AS
 CREATE TEMP VIEW IF NOT EXISTS sys_fulltext_catalogs AS SELECT 0 AS fulltext_catalog_id, '' AS name WHERE 0;
 CREATE TEMP VIEW IF NOT EXISTS sys_fulltext_indexes AS SELECT 0 AS object_id WHERE 0;
 CREATE TEMP VIEW IF NOT EXISTS sys_fulltext_index_columns AS SELECT 0 AS object_id, 0 AS column_id WHERE 0;
-CREATE TEMP VIEW IF NOT EXISTS INFORMATION_SCHEMA_TABLES AS SELECT db_name() AS TABLE_CATALOG, 'dbo' AS TABLE_SCHEMA, name AS TABLE_NAME, CASE type WHEN 'view' THEN 'VIEW' ELSE 'BASE TABLE' END AS TABLE_TYPE FROM main.sqlite_master WHERE type IN ('table', 'view') AND name NOT LIKE 'sqlite_%' AND name <> 'sqlstub_procedures';
+CREATE TEMP VIEW IF NOT EXISTS INFORMATION_SCHEMA_TABLES AS SELECT db_name() AS TABLE_CATALOG, 'dbo' AS TABLE_SCHEMA, name AS TABLE_NAME, CASE type WHEN 'view' THEN 'VIEW' ELSE 'BASE TABLE' END AS TABLE_TYPE FROM main.sqlite_master WHERE type IN ('table', 'view') AND name NOT LIKE 'sqlite_%' AND name NOT IN ('sqlstub_procedures', 'sqlstub_assemblies', 'sqlstub_clrfunctions');
 CREATE TEMP VIEW IF NOT EXISTS INFORMATION_SCHEMA_COLUMNS AS SELECT db_name() AS TABLE_CATALOG, 'dbo' AS TABLE_SCHEMA, t.name AS TABLE_NAME, p.name AS COLUMN_NAME, p.cid + 1 AS ORDINAL_POSITION, CASE WHEN p.""notnull"" = 0 THEN 'YES' ELSE 'NO' END AS IS_NULLABLE, lower(CASE WHEN instr(p.type, '(') > 0 THEN substr(p.type, 1, instr(p.type, '(') - 1) ELSE p.type END) AS DATA_TYPE, CASE WHEN instr(p.type, '(') > 0 THEN CAST(substr(p.type, instr(p.type, '(') + 1) AS INTEGER) ELSE NULL END AS CHARACTER_MAXIMUM_LENGTH, p.dflt_value AS COLUMN_DEFAULT FROM main.sqlite_master t, pragma_table_info(t.name) p WHERE t.type = 'table';
 ";
 

@@ -83,11 +83,7 @@ namespace Microsoft.Data.SqlClient
             c.CreateFunction("hid_getreparentedvalue", (object a, object o, object n) => a == null ? null : SqlHierarchyCodec.Text(SqlHierarchyCodec.From(a).GetReparentedValue(SqlHierarchyCodec.From(o), SqlHierarchyCodec.From(n))), isDeterministic: true);
             c.CreateFunction("hid_getroot", () => "/", isDeterministic: true);
 
-            // the SQL CLR functions of the macros assembly (Talmerex.VisualExpert.Macros.SqlMacros, SqlRegex), which
-            // the engine deploys with CREATE ASSEMBLY / CREATE FUNCTION: the same regex work, done here.
-            c.CreateFunction("regexpmatch", (object text, object pattern, object isSensitive) => RegExpMatch(text, pattern, isSensitive), isDeterministic: true);
-            c.CreateFunction("assemblyproperty", (string name, string property) => (object)null);
-            c.CreateFunction("sqlstub_getfullmatches", (object text, object pattern, object isSensitive) => GetFullMatches(text, pattern, isSensitive), isDeterministic: true);
+            c.CreateFunction("assemblyproperty", (string name, string property) => SqlClrFunctions.AssemblyProperty(c, name, property));
 
             c.CreateFunction("getdate", () => DateTime.Now.ToString(DateFormat, CultureInfo.InvariantCulture));
             c.CreateFunction("sysdatetime", () => DateTime.Now.ToString(DateFormat, CultureInfo.InvariantCulture));
@@ -217,41 +213,6 @@ namespace Microsoft.Data.SqlClient
                 case "isclustered": return 0L;
                 default: return null;
             }
-        }
-
-        private static string NotNull(object v) =>
-            v == null ? throw new System.Data.SqlTypes.SqlNullValueException() : Convert.ToString(v, CultureInfo.InvariantCulture);
-
-        private static bool ToBit(object v) =>
-            v is string s ? s == "1" || s.Equals("true", StringComparison.OrdinalIgnoreCase) : v != null && Convert.ToInt64(v, CultureInfo.InvariantCulture) != 0;
-
-        /// <summary>dbo.RegExpMatch(@Text, @Pattern, @IsSensitive): 1 when the pattern matches (Singleline, pattern whitespace ignored).</summary>
-        private static long RegExpMatch(object text, object pattern, object isSensitive)
-        {
-            var options = RegexOptions.Singleline | RegexOptions.IgnorePatternWhitespace;
-            if (!ToBit(isSensitive)) options |= RegexOptions.IgnoreCase;
-            return Regex.IsMatch(NotNull(text), NotNull(pattern), options) ? 1 : 0;
-        }
-
-        /// <summary>
-        /// dbo.GetFullMatches(@text, @pattern, @IsSensitiveCase): its rows (RexIndex, RexLength, RexValue, RexLineNumber,
-        /// RexPositionInLine) as a JSON array, which the translated CROSS APPLY reads with json_each. Lines are counted by "\r\n".
-        /// </summary>
-        private static string GetFullMatches(object text, object pattern, object isSensitive)
-        {
-            var options = RegexOptions.None;
-            if (!ToBit(isSensitive)) options |= RegexOptions.IgnoreCase;
-            string input = NotNull(text);
-            var rows = new List<object>();
-            foreach (Match match in Regex.Matches(input, NotNull(pattern), options))
-            {
-                string before = input.Substring(0, match.Index);
-                int lineNumber = before.Split(new[] { "\r\n" }, StringSplitOptions.None).Length;
-                int lastLineBreak = before.LastIndexOf("\r\n", StringComparison.Ordinal);
-                int lineStart = lastLineBreak < 0 ? 0 : lastLineBreak + 2;
-                rows.Add(new { RexIndex = match.Index, RexLength = match.Length, RexValue = match.Value, RexLineNumber = lineNumber, RexPositionInLine = match.Index - lineStart });
-            }
-            return JsonSerializer.Serialize(rows);
         }
 
         internal static DateTime? ToDate(string d)

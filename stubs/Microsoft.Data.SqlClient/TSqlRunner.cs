@@ -263,6 +263,8 @@ namespace Microsoft.Data.SqlClient
                         while (k < sig.Count && (sig[k].Is("UNIQUE") || sig[k].Is("CLUSTERED") || sig[k].Is("NONCLUSTERED") || sig[k].Is("OR") || sig[k].Is("ALTER"))) k++;
                         string what = k < sig.Count ? sig[k].Text.ToUpperInvariant() : "";
                         if (what == "DATABASE") { SqlStubEngine.CreateDatabase(sig[k + 1].Text); yield break; }
+                        if (what == "ASSEMBLY") { SqlClrFunctions.CreateAssembly(connection, sig); yield break; }
+                        if (what == "FUNCTION" && SqlClrFunctions.CreateFunction(connection, sig, k)) yield break;
                         if (IgnoredObjects.Contains(what)) yield break;
                         if (what == "TABLE") { yield return Unit(CreateTable(toks), false); yield break; }
                         if (what == "VIEW" && sig.Any(x => x.Is("ALTER"))) yield return Unit("DROP VIEW IF EXISTS \"" + sig[k + 1].Text + "\"", false);
@@ -278,6 +280,8 @@ namespace Microsoft.Data.SqlClient
                             Exec("DELETE FROM main.sqlstub_procedures WHERE name = $n", new Dictionary<string, object> { { "$n", name.Text } });
                             yield break;
                         }
+                        if (w1 == "ASSEMBLY") { SqlClrFunctions.DropAssembly(connection, sig.Last().Text); yield break; }
+                        if (w1 == "FUNCTION") { SqlClrFunctions.DropFunction(connection, sig.Last().Text); yield break; }
                         if (IgnoredObjects.Contains(w1)) yield break;
                         if (w1 == "INDEX")
                         {

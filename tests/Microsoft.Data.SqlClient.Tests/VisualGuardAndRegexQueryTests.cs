@@ -184,9 +184,31 @@ namespace Microsoft.Data.SqlClient.Tests
             }
         }
 
+        /// <summary>
+        /// 010's assembly installed as VEMacroManager.InstallSqlMacros installs it: CREATE ASSEMBLY from its bytes, then the
+        /// statement of each of its *DeployScript fields (CREATE FUNCTION/PROCEDURE ... EXTERNAL NAME).
+        /// </summary>
+        private static void InstallSqlMacros(SqlConnection con)
+        {
+            string dll = Path.GetFullPath(Path.Combine(AppContext.BaseDirectory, "../../../../../projects/Talmerex.VisualExpert.Macros.SqlMacros/bin/Debug/net48/Talmerex.VisualExpert.Macros.SqlMacros.dll"));
+            using (var cmd = new SqlCommand("CREATE ASSEMBLY [Talmerex.VisualExpert.Macros.SqlMacros] AUTHORIZATION [dbo] FROM 0x" + Convert.ToHexString(File.ReadAllBytes(dll)) + " WITH PERMISSION_SET = SAFE", con))
+                cmd.ExecuteNonQuery();
+            var assembly = System.Runtime.Loader.AssemblyLoadContext.Default.LoadFromAssemblyPath(dll);
+            foreach (var field in assembly.GetTypes().SelectMany(t => t.GetFields()).Where(f => f.Name.EndsWith("DeployScript")))
+                using (var cmd = new SqlCommand((string)field.GetValue(null), con))
+                    cmd.ExecuteNonQuery();
+        }
+
         private static SqlConnection AnalysisWithSource(string project, int analyseId, string source)
         {
-            var con = new SqlConnection(CreateProject(project));
+            string cs = CreateProject(project);
+            // installed once in the database; a later connection runs the functions the database holds
+            using (var install = new SqlConnection(cs))
+            {
+                install.Open();
+                InstallSqlMacros(install);
+            }
+            var con = new SqlConnection(cs);
             con.Open();
             Run(null, Script("AnalyseScriptInstallation.sql").Replace("<ANALYSEID>", analyseId.ToString()), null, con);
             using (var cmd = new SqlCommand(string.Format("INSERT INTO [dbo].[SourceCodeExtracted_{0}] ([SourceCodeParsed]) VALUES (@s)", analyseId), con))
