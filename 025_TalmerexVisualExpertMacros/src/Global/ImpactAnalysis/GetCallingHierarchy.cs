@@ -73,7 +73,7 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
             _typeOfSqlContainers.Add(VEItemType.PL_Function);
             _typeOfSqlContainers.Add(VEItemType.PL_Function);
             _typeOfSqlContainers.Add(VEItemType.PL_Trigger);
-            _typeOfSqlContainers.Add(VEItemType.PlsqlView);
+            _typeOfSqlContainers.Add(VEItemType.PL_View);
             _typeOfSqlContainers.Add(VEItemType.PL_Cursor);
 
             _typeOfSqlContainers.Add(VEItemType.TS_Database);
@@ -499,7 +499,7 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
                 case VEItemType.PL_Variable:
                     needAttach = args.Params.ShowVariables;
                     break;
-                case VEItemType.PlsqlView:
+                case VEItemType.PL_View:
                     type = SqlType.SELECT;
                     needAttach = args.Params.ShowViews;
                     break;
@@ -592,7 +592,7 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
                 else if (type == SqlType.SELECT)
                 {
                     items.AddRange(rels.FindAll(X => X.DisplayIcon == VEDisplayIconType.PB_SQL_Select || X.DisplayIcon == VEDisplayIconType.SQL_Select || X.DisplayIcon == VEDisplayIconType.PB_SQL_Select));
-                    items.AddRange(rels.FindAll(X => X.Type == VEItemType.PL_Cursor || X.Type == VEItemType.VirtualTable || X.Type == VEItemType.PlsqlView));
+                    items.AddRange(rels.FindAll(X => X.Type == VEItemType.PL_Cursor || X.Type == VEItemType.VirtualTable || X.Type == VEItemType.PL_View));
                 }
                 else
                 {
@@ -602,7 +602,7 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
                     items.AddRange(rels.FindAll(X => X.DisplayIcon == VEDisplayIconType.PB_SQL_Delete || X.DisplayIcon == VEDisplayIconType.SQL_Delete || X.DisplayIcon == VEDisplayIconType.PB_SQL_Delete));
                     items.AddRange(this.GetChildren(args.Conn, source, VEItemType.PLSQL_TABLE_CASCADE_DELETE_STATEMENTS, new VEAttributeType[] { VEAttributeType.PLSQL_TABLE_REFERENCEKEY_DEFINITION }, VEItemOrderByStrategy.None).FindAll(X => X.DisplayIcon == VEDisplayIconType.PLSQL_TABLE_CASCADE_DELETE_STATEMENTS));
                     items.AddRange(rels.FindAll(X => X.DisplayIcon == VEDisplayIconType.PB_SQL_Select || X.DisplayIcon == VEDisplayIconType.SQL_Select || X.DisplayIcon == VEDisplayIconType.PB_SQL_Select));
-                    items.AddRange(rels.FindAll(X => X.Type == VEItemType.PL_Cursor || X.Type == VEItemType.VirtualTable || X.Type == VEItemType.PlsqlView));
+                    items.AddRange(rels.FindAll(X => X.Type == VEItemType.PL_Cursor || X.Type == VEItemType.VirtualTable || X.Type == VEItemType.PL_View));
                     items.AddRange(rels.FindAll(X => X.Type == VEItemType.PL_Trigger));
                 }
 
