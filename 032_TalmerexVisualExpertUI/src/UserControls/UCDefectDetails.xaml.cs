@@ -8,7 +8,6 @@ using DevExpress.Xpf.Grid;
 using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Common.Tools;
-using Talmerex.VisualExpert.Console.Window;
 using Talmerex.VisualExpert.Engine.ADO;
 using Talmerex.VisualExpert.Engine.API;
 using Talmerex.VisualExpert.Engine.API.Common;
@@ -36,12 +35,10 @@ using System.Windows;
 using System.Windows.Input;
 using System.Windows.Media;
 using System.Windows.Controls.Primitives;
-using WPFConsole.Tools;
 using ActiproSoftware.Text;
 using ActiproSoftware.Text.Implementation;
 using ActiproSoftware.Text.Tagging.Implementation;
 using ActiproSoftware.Windows.Controls.SyntaxEditor.Adornments.Implementation;
-using Talmerex.VisualExpert.Engine.API.Macros;
 using Talmerex.VisualExpert.Engine.Analysis;
 
 namespace Talmerex.VisualExpert.UI.UserControls
@@ -593,13 +590,13 @@ namespace Talmerex.VisualExpert.UI.UserControls
                 ISyntaxLanguage editorlanguage;
                 switch (language)
                 {
-                    case VELanguage.PL_SQL: editorlanguage = SyntaxEditorHelper.LoadLanguageDefinitionFromResourceStream("PlSql.langdef");
+                    case VELanguage.Pl_Sql: editorlanguage = SyntaxEditorHelper.LoadLanguageDefinitionFromResourceStream("PlSql.langdef");
                         break;
-                    case VELanguage.SQL: editorlanguage = SyntaxEditorHelper.LoadLanguageDefinitionFromResourceStream("Sql.langdef");
+                    case VELanguage.SqlServer: editorlanguage = SyntaxEditorHelper.LoadLanguageDefinitionFromResourceStream("Sql.langdef");
                         break;
-                    case VELanguage.POWERBUILDER: editorlanguage = SyntaxEditorHelper.LoadLanguageDefinitionFromResourceStream("PB.langdef");
+                    case VELanguage.PowerBuilder: editorlanguage = SyntaxEditorHelper.LoadLanguageDefinitionFromResourceStream("PB.langdef");
                         break;
-                    case VELanguage.C_SHARP: editorlanguage = SyntaxEditorHelper.LoadLanguageDefinitionFromResourceStream("CSharp.langdef");
+                    case VELanguage.CSharp: editorlanguage = SyntaxEditorHelper.LoadLanguageDefinitionFromResourceStream("CSharp.langdef");
                         break;
                     case VELanguage.SQL_BATCH: editorlanguage = SyntaxEditorHelper.LoadLanguageDefinitionFromResourceStream("GenericSQL.langdef");
                         break;

@@ -13,14 +13,12 @@ using System.Text;
 using System.Windows;
 using System.Windows.Media;
 using System.Windows.Threading;
-using WPFConsole.Helper;
 using System.Management;
 using ActiproSoftware.Products;
 using DevExpress.Mvvm;
 using DevExpress.Xpf.Bars;
 using DevExpress.Xpf.Core;
 using DevExpress.Xpf.Editors;
-using DevExpress.Xpf.Editors.Popups;
 using DevExpress.Xpf.Grid.TreeList;
 using DevExpress.Xpf.Ribbon;
 using Talmerex.VisualExpert.Common;
@@ -314,10 +312,10 @@ namespace WPFConsole
                     var language = "";
                     switch (VEEditionTools.Language)
                     {
-                        case VELanguage.Dotnet:
+                        case VELanguage.CSharp:
                             language = ".Net";
                             break;
-                        case VELanguage.Oracle:
+                        case VELanguage.Pl_Sql:
                             language = "Oracle";
                             break;
                         case VELanguage.SqlServer:

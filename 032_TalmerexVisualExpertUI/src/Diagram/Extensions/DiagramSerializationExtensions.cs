@@ -5,14 +5,11 @@ using System.Windows;
 using Talmerex.VisualExpert.Common;
 
 using System.Diagnostics.CodeAnalysis;
-using Talmerex.VisualExpert.Engine.Model;
 
-using Talmerex.VisualExpert.Common.Helpers;
 using Talmerex.VisualExpert.UI.Views;
 using System.Windows.Controls;
 using System.Xml.Serialization;
 
-using Talmerex.VisualExpert.Console;
 using System.Xml.Schema;
 using System.Xml.Linq;
 using DevExpress.Xpf.Diagram;
@@ -194,7 +191,7 @@ namespace Talmerex.VisualExpert.UI.Diagram.Extensions
             {
                 switch (layout)
                 {
-                    case VEDiagramLayout.Tree:
+                    case VEDiagramLayout.TreeLayout:
                         diagramControl.ApplyTreeLayoutForSubordinates(diagramItems);
                         break;
                     // Bubble and the two forest layouts do nothing here.
