@@ -196,7 +196,11 @@ namespace Talmerex.VisualGuard.Security
                         if (_craftSystem == null)
                         {
                             VGICraftConnection craft = VGCraftFactory.Get(this, _repositoryData);
-                            craft.Initialize(new VGCraftCustomAction<VGCraftCustomInitialize>(VGCraftCustomInitialize.Init));
+                            VGICraftCustomAction<VGCraftCustomInitialize> init = craft.Initialize(new VGCraftCustomAction<VGCraftCustomInitialize>(VGCraftCustomInitialize.Init));
+                            // A remote repository (VGServer) hands back the communication key its
+                            // replies are encrypted with: the client's cache decrypts with it.
+                            if (Cache.CryptoManager == null && init != null && init.ParamsReturn.HasParam(VGCraftFinderParamType.VGInitInternal))
+                                Cache.CryptoManager = new Talmerex.VisualGuard.Security.Common.Crypto.VGCryptoManager(init.ParamsReturn.Get<Talmerex.VisualGuard.Security.Common.Crypto.VGICryptoKeyInformation>(VGCraftFinderParamType.VGInitInternal));
                             _craftSystem = craft;
                         }
                     }

@@ -30,6 +30,14 @@ namespace Talmerex.VisualGuard.Security.Common.Crypto
                 this.CurrentData = dataInfo.GetStorage();
             }
 
+            /// <summary>Manager of a client of a remote repository: only the communication key it was given.</summary>
+            internal VGCryptoManager(VGICryptoKeyInformation commKey)
+            {
+                this.CommKey = commKey;
+                this.CurrentComm = new VGCryptoProvider(commKey);
+                _keys.Add(commKey.Id, this.CurrentComm);
+            }
+
             Dictionary<Guid, VGICryptoProvider> _keys = new Dictionary<Guid, VGICryptoProvider>();
 
             static Encoding _encoding = Encoding.UTF8;            
