@@ -41,6 +41,10 @@ namespace Talmerex.VisualGuard.Tools.VGServer
 			{
 				if (!_providerAdded)
 				{
+					// The server authenticates for its clients through its craft system, which finds
+					// the identity modules in the repository's cache: they are loaded there as
+					// VGSecurityRuntime.Authenticate loads them before it authenticates.
+					VGSecurityManager.DefaultRuntime.ModuleManager.LoadAllModule(false);
 					VGSecurityManager.AddRuntimeProvider(new VGServerRuntimeProvider(), 0);
 					_providerAdded = true;
 				}
