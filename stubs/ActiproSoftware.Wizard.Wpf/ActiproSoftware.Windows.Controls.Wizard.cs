@@ -7,8 +7,10 @@ namespace ActiproSoftware.Windows.Controls.Wizard
 
     }
 
+    [System.Windows.Markup.ContentProperty("Items")]
     public class Wizard : System.Windows.Controls.Control
     {
+        public System.Collections.ObjectModel.ObservableCollection<object> Items { get; } = new System.Collections.ObjectModel.ObservableCollection<object>();
         public bool BackButtonEnabled { get; set; }
         public string BackButtonText { get; set; }
         public bool BackButtonVisible { get; set; }

@@ -2,9 +2,22 @@
 // Namespace DevExpress.Mvvm.UI.
 namespace DevExpress.Mvvm.UI
 {
-    public class Interaction
+    /// <summary>The behaviors (such as NotificationService) attached to an element.</summary>
+    public static class Interaction
     {
-        public System.Collections.IList Behaviors { get; set; }
+        public static readonly System.Windows.DependencyProperty BehaviorsProperty =
+            System.Windows.DependencyProperty.RegisterAttached("BehaviorsInternal", typeof(System.Windows.FreezableCollection<System.Windows.DependencyObject>), typeof(Interaction));
+
+        public static System.Windows.FreezableCollection<System.Windows.DependencyObject> GetBehaviors(System.Windows.DependencyObject element)
+        {
+            var behaviors = (System.Windows.FreezableCollection<System.Windows.DependencyObject>)element.GetValue(BehaviorsProperty);
+            if (behaviors == null)
+            {
+                behaviors = new System.Windows.FreezableCollection<System.Windows.DependencyObject>();
+                element.SetValue(BehaviorsProperty, behaviors);
+            }
+            return behaviors;
+        }
     }
 
     public class LayoutTreeHelper

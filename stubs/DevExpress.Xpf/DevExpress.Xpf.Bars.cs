@@ -2,8 +2,10 @@
 // Namespace DevExpress.Xpf.Bars.
 namespace DevExpress.Xpf.Bars
 {
+    [System.Windows.Markup.ContentProperty("Items")]
     public class Bar : System.Windows.DependencyObject
     {
+        public System.Collections.ObjectModel.ObservableCollection<object> Items { get; } = new System.Collections.ObjectModel.ObservableCollection<object>();
         public bool AllowQuickCustomization { get; set; }
         public string Caption { get; set; }
         public object DockInfo { get; set; }
@@ -65,7 +67,7 @@ namespace DevExpress.Xpf.Bars
 
     public class BarItem : System.Windows.FrameworkElement, IBarManagerControllerAction
     {
-
+        public object Content { get; set; }
     }
 
     public class BarItemLink : DevExpress.Xpf.Bars.BarItemLinkBase
@@ -101,6 +103,7 @@ namespace DevExpress.Xpf.Bars
 
     public class BarManager : System.Windows.Controls.ContentControl
     {
+        public System.Collections.ObjectModel.ObservableCollection<object> Items { get; } = new System.Collections.ObjectModel.ObservableCollection<object>();
         public System.Collections.IList Bars { get; set; }
         public object CheckBarItemNames(params object[] args) { return null; }
         public event System.Windows.RoutedEventHandler CreateStandardLayout;
@@ -113,6 +116,7 @@ namespace DevExpress.Xpf.Bars
 
     public class BarStaticItem : DevExpress.Xpf.Bars.BarItem
     {
+        public System.Collections.ObjectModel.ObservableCollection<object> ContentTemplate { get; } = new System.Collections.ObjectModel.ObservableCollection<object>();
 
     }
 
@@ -137,8 +141,10 @@ namespace DevExpress.Xpf.Bars
         public bool IsChecked { get; set; }
     }
 
+    [System.Windows.Markup.ContentProperty("Items")]
     public class GalleryItemGroup : System.Windows.DependencyObject
     {
+        public System.Collections.ObjectModel.ObservableCollection<object> Items { get; } = new System.Collections.ObjectModel.ObservableCollection<object>();
 
     }
 

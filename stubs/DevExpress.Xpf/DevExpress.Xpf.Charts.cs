@@ -15,8 +15,10 @@ namespace DevExpress.Xpf.Charts
         public string ValueDataMember { get; set; }
     }
 
+    [System.Windows.Markup.ContentProperty("Items")]
     public class ChartControl : System.Windows.Controls.Control
     {
+        public System.Collections.ObjectModel.ObservableCollection<object> Items { get; } = new System.Collections.ObjectModel.ObservableCollection<object>();
         public object CalcHitInfo(params object[] args) { return null; }
         public object Diagram { get; set; }
     }
@@ -76,13 +78,17 @@ namespace DevExpress.Xpf.Charts
         public object Value { get; set; }
     }
 
+    [System.Windows.Markup.ContentProperty("Items")]
     public class SimpleDiagram2D : System.Windows.DependencyObject
     {
+        public System.Collections.ObjectModel.ObservableCollection<object> Items { get; } = new System.Collections.ObjectModel.ObservableCollection<object>();
 
     }
 
+    [System.Windows.Markup.ContentProperty("Items")]
     public class XYDiagram2D : System.Windows.DependencyObject
     {
+        public System.Collections.ObjectModel.ObservableCollection<object> Items { get; } = new System.Collections.ObjectModel.ObservableCollection<object>();
         public object AxisY { get; set; }
         public object DiagramToPoint(params object[] args) { return null; }
         public object PointToDiagram(params object[] args) { return null; }

@@ -83,9 +83,13 @@ namespace DevExpress.Xpf.Docking
 
     }
 
+    /// <summary>A group of layout items (panels, document groups) laid out along Orientation.</summary>
+    [System.Windows.Markup.ContentProperty("Items")]
     public class LayoutGroup : DevExpress.Xpf.Docking.BaseLayoutItem
     {
+        public System.Windows.Controls.Orientation Orientation { get; set; }
 
+        public System.Collections.ObjectModel.ObservableCollection<BaseLayoutItem> Items { get; } = new System.Collections.ObjectModel.ObservableCollection<BaseLayoutItem>();
     }
 
     public class LayoutItemsHelper

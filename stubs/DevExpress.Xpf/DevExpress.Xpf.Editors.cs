@@ -9,6 +9,7 @@ namespace DevExpress.Xpf.Editors
 
     public class CheckEdit : DevExpress.Xpf.Editors.BaseEdit
     {
+        public object Content { get; set; }
         public bool IsChecked { get; set; }
     }
 
@@ -29,6 +30,7 @@ namespace DevExpress.Xpf.Editors
 
     public class ComboBoxEdit : DevExpress.Xpf.Editors.TextEdit
     {
+        public object ItemsSource { get; set; }
         public string DisplayMember { get; set; }
         public bool IsPopupOpen { get; set; }
         public bool IsTextEditable { get; set; }
@@ -138,11 +140,13 @@ namespace DevExpress.Xpf.Editors
 
     public class TextEditSettings : System.Windows.DependencyObject
     {
+        public object HorizontalContentAlignment { get; set; }
 
     }
 
     public class ToggleSwitch : DevExpress.Xpf.Editors.BaseEdit
     {
+        public object Content { get; set; }
         public event System.Windows.RoutedEventHandler Checked;
         public bool IsChecked { get; set; }
         public event System.Windows.RoutedEventHandler Unchecked;

@@ -19,8 +19,10 @@ namespace DevExpress.Xpf.Grid
         public bool AllowInfiniteGridSize { get; set; }
     }
 
+    [System.Windows.Markup.ContentProperty("Items")]
     public class DataControlDetailDescriptor : System.Windows.DependencyObject
     {
+        public System.Collections.ObjectModel.ObservableCollection<object> Items { get; } = new System.Collections.ObjectModel.ObservableCollection<object>();
         public string ItemsSourcePath { get; set; }
     }
 
@@ -54,6 +56,8 @@ namespace DevExpress.Xpf.Grid
 
     public class GridColumn : System.Windows.DependencyObject
     {
+        public object MaxWidth { get; set; }
+        public object Width { get; set; }
         public bool AllowEditing { get; set; }
         public System.Windows.DataTemplate CellTemplate { get; set; }
         public object EditSettings { get; set; }
@@ -66,6 +70,7 @@ namespace DevExpress.Xpf.Grid
 
     public class GridControl : DevExpress.Xpf.Grid.DataControlBase
     {
+        public object ItemsSource { get; set; }
         public bool AutoGenerateColumns { get; set; }
         public System.Collections.IList Columns { get; set; }
         public object CurrentItem { get; set; }
@@ -214,11 +219,13 @@ namespace DevExpress.Xpf.Grid
 
     public class TreeListColumn : DevExpress.Xpf.Grid.GridColumn
     {
+        public object Width { get; set; }
 
     }
 
     public class TreeListControl : DevExpress.Xpf.Grid.DataControlBase
     {
+        public object ItemsSource { get; set; }
         public bool AutoGenerateColumns { get; set; }
         public System.Collections.IList Columns { get; set; }
         public event System.EventHandler<DevExpress.Xpf.Grid.CurrentItemChangedEventArgs> CurrentItemChanged;

@@ -2,8 +2,9 @@
 // Namespace DevExpress.Xpf.NavBar.
 namespace DevExpress.Xpf.NavBar
 {
-    public class ExplorerBarView : System.Windows.DependencyObject
+    public class ExplorerBarView : System.Windows.FrameworkElement
     {
+        public event System.Windows.RoutedEventHandler Click;
         public event System.Windows.RoutedEventHandler GroupExpandedChanged;
     }
 

@@ -214,7 +214,7 @@ namespace Talmerex.VisualExpert.UI.Managers
             System.Diagnostics.Trace.WriteLine("AddConnectorsAndItemsToDiagram time in milliseconds (elapsed): " + stopwatchAddConnectors.ElapsedMilliseconds);
         }
 
-        public virtual void ReLayoutDiagramInternal(bool relayoutRequired = true, bool isNeedToCollapse = true, VEDiagramType veDiagramType = VEDiagramType.Nothing)
+        public virtual void ReLayoutDiagramInternal(bool relayoutRequired = true, bool isNeedToCollapse = true, VEDiagramType veDiagramType = VEDiagramType.Common)
         {
             List<VEItemUI> rootItem = new List<VEItemUI>() { this.ResultSet };
 

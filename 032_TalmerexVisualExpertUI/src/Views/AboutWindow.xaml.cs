@@ -61,13 +61,13 @@ namespace Talmerex.VisualExpert.UI.Views
                         Engine.Rights.Notify();
 
                         Paragraph para1 = new Paragraph();
-                        para1.Inlines.Add(new Run(TranslationManager.Instance.Translate(Translations.VEU_AllowPB)?.ToString() + " " + this.Engine.Rights.AllowAnalyzePBCode));
+                        para1.Inlines.Add(new Run(TranslationManager.Instance.Translate(UIHelper.TranslationKey.VEU_AllowPB)?.ToString() + " " + this.Engine.Rights.AllowAnalyzePBCode));
                         para1.Inlines.Add(new LineBreak());
-                        para1.Inlines.Add(new Run(TranslationManager.Instance.Translate(Translations.VEU_Allowplsql)?.ToString() + " " + this.Engine.Rights.AllowAnalyzePLSQLCode));
+                        para1.Inlines.Add(new Run(TranslationManager.Instance.Translate(UIHelper.TranslationKey.VEU_Allowplsql)?.ToString() + " " + this.Engine.Rights.AllowAnalyzePLSQLCode));
                         para1.Inlines.Add(new LineBreak());
-                        para1.Inlines.Add(new Run(TranslationManager.Instance.Translate(Translations.VEU_AllowTsql)?.ToString() + " " + this.Engine.Rights.AllowAnalyzeTSQLCode));
+                        para1.Inlines.Add(new Run(TranslationManager.Instance.Translate(UIHelper.TranslationKey.VEU_AllowTsql)?.ToString() + " " + this.Engine.Rights.AllowAnalyzeTSQLCode));
                         para1.Inlines.Add(new LineBreak());
-                        para1.Inlines.Add(new Run(TranslationManager.Instance.Translate(Translations.VEU_AllowDoc)?.ToString() + " " + this.Engine.Rights.AllowGenerateDocumentation));
+                        para1.Inlines.Add(new Run(TranslationManager.Instance.Translate(UIHelper.TranslationKey.VEU_AllowDoc)?.ToString() + " " + this.Engine.Rights.AllowGenerateDocumentation));
                         fd.Blocks.Add(para1);
                         this.rtbVersionDetail.Document = fd;
                         this.rtbVersionDetail.IsReadOnly = true;
@@ -75,18 +75,18 @@ namespace Talmerex.VisualExpert.UI.Views
                         // fd1 is built but never attached to any control in this window.
                         FlowDocument fd1 = new FlowDocument();
                         Paragraph para2 = new Paragraph();
-                        para2.Inlines.Add(new Run($"{TranslationManager.Instance.Translate(Translations.VEU_KeyInfo)}"));
+                        para2.Inlines.Add(new Run($"{TranslationManager.Instance.Translate(UIHelper.TranslationKey.VEU_KeyInfo)}"));
                         para2.Inlines.Add(new LineBreak());
                         para2.Inlines.Add(new LineBreak());
-                        para2.Inlines.Add(new Run($"{TranslationManager.Instance.Translate(Translations.VEU_SeriNum)?.ToString() + " " + Engine.LicenseManager.CurrentSerialNumber }"));
+                        para2.Inlines.Add(new Run($"{TranslationManager.Instance.Translate(UIHelper.TranslationKey.VEU_SeriNum)?.ToString() + " " + Engine.LicenseManager.CurrentSerialNumber }"));
                         para2.Inlines.Add(new LineBreak());
-                        para2.Inlines.Add(new Run(TranslationManager.Instance.Translate(Translations.VEU_AllowPB)?.ToString() + " " + this.Engine.Rights.AllowAnalyzePBCode));
+                        para2.Inlines.Add(new Run(TranslationManager.Instance.Translate(UIHelper.TranslationKey.VEU_AllowPB)?.ToString() + " " + this.Engine.Rights.AllowAnalyzePBCode));
                         para2.Inlines.Add(new LineBreak());
-                        para2.Inlines.Add(new Run(TranslationManager.Instance.Translate(Translations.VEU_Allowplsql)?.ToString() + " " + this.Engine.Rights.AllowAnalyzePLSQLCode));
+                        para2.Inlines.Add(new Run(TranslationManager.Instance.Translate(UIHelper.TranslationKey.VEU_Allowplsql)?.ToString() + " " + this.Engine.Rights.AllowAnalyzePLSQLCode));
                         para2.Inlines.Add(new LineBreak());
-                        para2.Inlines.Add(new Run(TranslationManager.Instance.Translate(Translations.VEU_AllowTsql)?.ToString() + " " + this.Engine.Rights.AllowAnalyzeTSQLCode));
+                        para2.Inlines.Add(new Run(TranslationManager.Instance.Translate(UIHelper.TranslationKey.VEU_AllowTsql)?.ToString() + " " + this.Engine.Rights.AllowAnalyzeTSQLCode));
                         para2.Inlines.Add(new LineBreak());
-                        para2.Inlines.Add(new Run(TranslationManager.Instance.Translate(Translations.VEU_AllowDoc)?.ToString() + " " + this.Engine.Rights.AllowGenerateDocumentation));
+                        para2.Inlines.Add(new Run(TranslationManager.Instance.Translate(UIHelper.TranslationKey.VEU_AllowDoc)?.ToString() + " " + this.Engine.Rights.AllowGenerateDocumentation));
 
                         fd1.Blocks.Add(para2);
 
@@ -109,7 +109,7 @@ namespace Talmerex.VisualExpert.UI.Views
                         Assembly assembly = Assembly.GetEntryAssembly();
                         FileVersionInfo fileVersion = FileVersionInfo.GetVersionInfo(assembly.Location);
                         // Appends to the existing text, so each load adds another version suffix.
-                        tbCopyright.Text = tbCopyright.Text  + ", " + TranslationManager.Instance.Translate(Translations.VEU_VerInfo)?.ToString() + " " + fileVersion.FileVersion;
+                        tbCopyright.Text = tbCopyright.Text  + ", " + TranslationManager.Instance.Translate(UIHelper.TranslationKey.VEU_VerInfo)?.ToString() + " " + fileVersion.FileVersion;
                     }
                 }
             }
@@ -135,31 +135,31 @@ namespace Talmerex.VisualExpert.UI.Views
         {
             FlowDocument fd = new FlowDocument();
             Paragraph para1 = new Paragraph();
-            para1.Inlines.Add(new Run(TranslationManager.Instance.Translate(Translations.VEU_AllowPB)?.ToString() + " " + false));
+            para1.Inlines.Add(new Run(TranslationManager.Instance.Translate(UIHelper.TranslationKey.VEU_AllowPB)?.ToString() + " " + false));
             para1.Inlines.Add(new LineBreak());
-            para1.Inlines.Add(new Run(TranslationManager.Instance.Translate(Translations.VEU_Allowplsql)?.ToString() + " " + false));
+            para1.Inlines.Add(new Run(TranslationManager.Instance.Translate(UIHelper.TranslationKey.VEU_Allowplsql)?.ToString() + " " + false));
             para1.Inlines.Add(new LineBreak());
-            para1.Inlines.Add(new Run(TranslationManager.Instance.Translate(Translations.VEU_AllowTsql)?.ToString() + " " + false));
+            para1.Inlines.Add(new Run(TranslationManager.Instance.Translate(UIHelper.TranslationKey.VEU_AllowTsql)?.ToString() + " " + false));
             para1.Inlines.Add(new LineBreak());
-            para1.Inlines.Add(new Run(TranslationManager.Instance.Translate(Translations.VEU_AllowDoc)?.ToString() + " " + false));
+            para1.Inlines.Add(new Run(TranslationManager.Instance.Translate(UIHelper.TranslationKey.VEU_AllowDoc)?.ToString() + " " + false));
             fd.Blocks.Add(para1);
             this.rtbVersionDetail.Document = fd;
             this.rtbVersionDetail.IsReadOnly = true;
 
             FlowDocument fd1 = new FlowDocument();
             Paragraph para2 = new Paragraph();
-            para2.Inlines.Add(new Run($"{TranslationManager.Instance.Translate(Translations.VEU_KeyInfo)}"));
+            para2.Inlines.Add(new Run($"{TranslationManager.Instance.Translate(UIHelper.TranslationKey.VEU_KeyInfo)}"));
             para2.Inlines.Add(new LineBreak());
             para2.Inlines.Add(new LineBreak());
-            para2.Inlines.Add(new Run($"{TranslationManager.Instance.Translate(Translations.VEU_SeriNum)?.ToString() + " " + string.Empty }"));
+            para2.Inlines.Add(new Run($"{TranslationManager.Instance.Translate(UIHelper.TranslationKey.VEU_SeriNum)?.ToString() + " " + string.Empty }"));
             para2.Inlines.Add(new LineBreak());
-            para2.Inlines.Add(new Run(TranslationManager.Instance.Translate(Translations.VEU_AllowPB)?.ToString() + " " + false));
+            para2.Inlines.Add(new Run(TranslationManager.Instance.Translate(UIHelper.TranslationKey.VEU_AllowPB)?.ToString() + " " + false));
             para2.Inlines.Add(new LineBreak());
-            para2.Inlines.Add(new Run(TranslationManager.Instance.Translate(Translations.VEU_Allowplsql)?.ToString() + " " + false));
+            para2.Inlines.Add(new Run(TranslationManager.Instance.Translate(UIHelper.TranslationKey.VEU_Allowplsql)?.ToString() + " " + false));
             para2.Inlines.Add(new LineBreak());
-            para2.Inlines.Add(new Run(TranslationManager.Instance.Translate(Translations.VEU_AllowTsql)?.ToString() + " " + false));
+            para2.Inlines.Add(new Run(TranslationManager.Instance.Translate(UIHelper.TranslationKey.VEU_AllowTsql)?.ToString() + " " + false));
             para2.Inlines.Add(new LineBreak());
-            para2.Inlines.Add(new Run(TranslationManager.Instance.Translate(Translations.VEU_AllowDoc)?.ToString() + " " + false));
+            para2.Inlines.Add(new Run(TranslationManager.Instance.Translate(UIHelper.TranslationKey.VEU_AllowDoc)?.ToString() + " " + false));
 
             fd1.Blocks.Add(para2);
 
@@ -177,7 +177,7 @@ namespace Talmerex.VisualExpert.UI.Views
 
             Assembly assembly = Assembly.GetEntryAssembly();
             FileVersionInfo fileVersion = FileVersionInfo.GetVersionInfo(assembly.Location);
-            tbCopyright.Text = $"{tbCopyright.Text}, {TranslationManager.Instance.Translate(Translations.VEU_VerInfo)} {fileVersion.FileVersion}";
+            tbCopyright.Text = $"{tbCopyright.Text}, {TranslationManager.Instance.Translate(UIHelper.TranslationKey.VEU_VerInfo)} {fileVersion.FileVersion}";
         }
     }
 }
