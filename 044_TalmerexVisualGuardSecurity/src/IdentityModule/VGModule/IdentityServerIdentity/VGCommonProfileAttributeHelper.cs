@@ -21,8 +21,8 @@ namespace Talmerex.VisualGuard.Security.IdentityModule.VGModule.IdentityServerId
         }
 
         /// <summary>
-        /// A new definition for the data type: String, Boolean and DropDownList have one; the
-        /// other types have no rules to define (null).
+        /// A new definition for the data type; the other types (image, guid) have no rules to
+        /// define (null).
         /// </summary>
         public VGIProfileAttributeDefinition GetProfileAttributeDefinition(VGCommonProfileDataType datatypeEnum)
         {
@@ -34,6 +34,12 @@ namespace Talmerex.VisualGuard.Security.IdentityModule.VGModule.IdentityServerId
                     return new VGProfileAttributeDefinitionBoolean();
                 case VGCommonProfileDataType.DropDownList:
                     return new VGProfileAttributeDefinitionDropDownList();
+                case VGCommonProfileDataType.Integer:
+                    return new VGProfileAttributeDefinitionInteger();
+                case VGCommonProfileDataType.Double:
+                    return new VGProfileAttributeDefinitionDouble();
+                case VGCommonProfileDataType.DateTime:
+                    return new VGProfileAttributeDefinitionDateTime();
                 default:
                     return null;
             }
