@@ -11,7 +11,7 @@ namespace Talmerex.VisualGuard.WebConsole.Models
         /// </summary>
         public VGSortContainer()
         {
-            VGPrincipalSortByColumnType = VGPrincipalSortByColumnType.FullName;
+            VGPrincipalSortByColumnType = VGPrincipalSortByColumnType.DisplayName;
             VGSortOrderType = VGSortOrderType.Ascending;
         }
 

@@ -1,3 +1,4 @@
+using Talmerex.VisualGuard.Security;
 using System.Diagnostics;
 using Talmerex.VisualGuard.Security.Membership;
 

@@ -1,10 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
-using Talmerex.VisualGuard.WebConsole.Resources;
-using Resource = Talmerex.VisualGuard.WebConsole.Resources.Properties.Resources;
-using Resource1 = Talmerex.VisualGuard.WebConsole.Resources.License.Resources;
-using com.VisualGuard.Utility;
 using Talmerex.VisualGuard.Security;
 using Talmerex.VisualGuard.Security.Membership;
 using Microsoft.AspNetCore.Mvc.Rendering;

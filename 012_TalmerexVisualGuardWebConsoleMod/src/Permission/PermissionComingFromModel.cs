@@ -37,18 +37,18 @@ namespace Talmerex.VisualGuard.WebConsole.Models.Permission
                 case VGAuditHierarchyItemType.User:
                     this.TypeImageUrl = "VGUSER.ico";
                     break;
-                case VGAuditHierarchyItemType.ApplicationRole:
+                case VGAuditHierarchyItemType.Role:
                     this.TypeImageUrl = "ApplicationRole.png";
                     break;
-                case VGAuditHierarchyItemType.ApplicationPermissionSet:
+                case VGAuditHierarchyItemType.PermissionSet:
                 // Application and inherited permission sets share one icon.
-                case VGAuditHierarchyItemType.InheritedPermissionSet:
+                case VGAuditHierarchyItemType.SubPermissionSet:
                     this.TypeImageUrl = "PermissionSetNode.png";
                     break;
-                case VGAuditHierarchyItemType.ApplicationPermission:
+                case VGAuditHierarchyItemType.Permission:
                     this.TypeImageUrl = "PermissionNode.png";
                     break;
-                case VGAuditHierarchyItemType.GlobalRole:
+                case VGAuditHierarchyItemType.SharedRole:
                     this.TypeImageUrl = "SharedRole.png";
                     break;
                 // Any other type leaves TypeImageUrl null.

@@ -2,7 +2,6 @@ using Talmerex.VisualGuard.Security;
 using Talmerex.VisualGuard.WebConsole.Models.Common;
 using System;
 using System.ComponentModel.DataAnnotations;
-using Talmerex.VisualGuard.Security.ApplicationRepository;
 using Talmerex.VisualGuard.Security.Membership;
 
 namespace Talmerex.VisualGuard.WebConsole.Models.Permission

@@ -1,6 +1,5 @@
 using System;
 using Talmerex.VisualGuard.WebConsole.Models.Common;
-using Talmerex.VisualGuard.Security.ApplicationRepository;
 using Talmerex.VisualGuard.Security.Membership;
 
 namespace Talmerex.VisualGuard.WebConsole.Models.PermissionSet

@@ -1,9 +1,7 @@
 using System;
 using System.ComponentModel.DataAnnotations;
 using Talmerex.VisualGuard.Security.Membership;
-using Talmerex.VisualGuard.WebConsole.Models.VGEnumerations.GroupManager;
 using Microsoft.AspNetCore.Mvc.Rendering;
-using Talmerex.VisualGuard.WebConsole.Models.VGEnumerations;
 
 namespace Talmerex.VisualGuard.WebConsole.Models.Role
 {

@@ -3,7 +3,6 @@ using Microsoft.AspNetCore.Mvc.Rendering;
 using Talmerex.VisualGuard.Security;
 using Talmerex.VisualGuard.Security.Common;
 using Talmerex.VisualGuard.Security.IdentityModule.IdentityInformationOptions;
-using Talmerex.VisualGuard.Security.OU;
 using System;
 using System.Collections.Generic;
 

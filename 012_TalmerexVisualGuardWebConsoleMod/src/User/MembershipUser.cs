@@ -55,9 +55,9 @@ namespace Talmerex.VisualGuard.WebConsole.Models.User
 
             // Duplication is offered only for these four externally backed modes. For other modes
             // it stays false.
-            if ( vgUser.AuthenticationMode == VGAuthenticationMode.ActiveDirectory ||
-                vgUser.AuthenticationMode == VGAuthenticationMode.Azure ||
-                vgUser.AuthenticationMode == VGAuthenticationMode.DatabaseUser ||
+            if ( vgUser.AuthenticationMode == VGAuthenticationMode.Windows ||
+                vgUser.AuthenticationMode == VGAuthenticationMode.Federation ||
+                vgUser.AuthenticationMode == VGAuthenticationMode.Database ||
                 vgUser.AuthenticationMode == VGAuthenticationMode.Windows)
             {
                 this.CanDuplicateUser = true;

@@ -1,3 +1,4 @@
+using Talmerex.MelviBex.Security.Membership;
 using Microsoft.AspNetCore.Mvc.Rendering;
 using Talmerex.VisualGuard.Security.Common;
 using Talmerex.VisualGuard.Security.Membership;
@@ -71,7 +72,7 @@ namespace Talmerex.VisualGuard.WebConsole.Models.User
                 case VGProfileDataType.DateTime: return ProfileValueControlType.TextBoxDateTime;
                 case VGProfileDataType.Boolean: return ProfileValueControlType.CheckBoxBoolean;
                 case VGProfileDataType.Image: return ProfileValueControlType.Image;
-                case VGProfileDataType.DropdownList: return ProfileValueControlType.DropdownList;
+                case VGProfileDataType.DropDownList: return ProfileValueControlType.DropdownList;
                 case VGProfileDataType.String:
                 default: return ProfileValueControlType.TextBoxString;
             }

@@ -1,7 +1,6 @@
 using System;
 using Talmerex.VisualGuard.Security;
 using Talmerex.VisualGuard.Security.Membership;
-using Talmerex.VisualGuard.Security.WorkFlow.Actions;
 using Talmerex.VisualGuard.Security.WorkFlow;
 using Talmerex.VisualGuard.Security.Logging;
 using Talmerex.VisualGuard.Security.WorkFlow.Triggers;
@@ -63,7 +62,7 @@ namespace Talmerex.VisualGuard.WebConsole.Models.VGNotification
         public override VGWorkFlowProcessType ProcessType
         {
             // Fixed as Custom, whatever trigger is selected.
-            get { return VGWorkFlowProcessType.Custom; }
+            get { return VGWorkFlowProcessType.ProcessCustom; }
         }
 
         /// <summary>
@@ -79,7 +78,7 @@ namespace Talmerex.VisualGuard.WebConsole.Models.VGNotification
                 // When Process is set, its Trigger must not be null. An event-based trigger must
                 // be a VGWorkFlowTriggerByEventLogId; otherwise the cast below yields null and
                 // throws.
-                if (this.Process != null && this.Process.Trigger.TriggerType == VGWorkFlowTriggerType.EventBased)
+                if (this.Process != null && this.Process.Trigger.TriggerType == VGWorkFlowTriggerType.EventLogId)
                 {
                     // Produces text of the form "Trigger Type: EventBased. Trigger Data: "
                     // followed by the trigger's EventId.

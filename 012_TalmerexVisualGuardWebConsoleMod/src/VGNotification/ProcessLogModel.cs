@@ -70,7 +70,7 @@ namespace Talmerex.VisualGuard.WebConsole.Models.VGNotification
             VGSortOrderType sortOrder, out Int32 totalRecords)
         {
             _model = VGSecurityManager.Runtime.EventLogs.GetAllEventLogByCategory
-                (VGLogCategory.Process, StartDate, EndDate, pageIndex, pageSize, sortBy, sortOrder, out totalRecords);
+                (VGLogCategory.WorkFlowManagement, StartDate, EndDate, pageIndex, pageSize, sortBy, sortOrder, out totalRecords);
 
             return _model;
         }
@@ -82,14 +82,14 @@ namespace Talmerex.VisualGuard.WebConsole.Models.VGNotification
         /// </summary>
         private VGEventLogSortByColumnType GetVGEventLogSortByColumnType(string columnName)
         {
-            VGEventLogSortByColumnType sortByColumnName = VGEventLogSortByColumnType.Event_Time;
+            VGEventLogSortByColumnType sortByColumnName = VGEventLogSortByColumnType.TimeStamp;
 
             // TryParse sets the out value to the enum default on failure, so the reassignment
             // below is needed to keep Event_Time. The match is case-sensitive, and numeric strings
             // also parse.
             if (!Enum.TryParse<VGEventLogSortByColumnType>(columnName, out sortByColumnName))
             {
-                sortByColumnName = VGEventLogSortByColumnType.Event_Time;
+                sortByColumnName = VGEventLogSortByColumnType.TimeStamp;
             }
 
             return sortByColumnName;

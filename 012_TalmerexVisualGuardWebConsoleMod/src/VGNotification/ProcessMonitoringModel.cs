@@ -7,8 +7,6 @@ using Talmerex.VisualGuard.Security.WorkFlow;
 using Microsoft.AspNetCore.Mvc.Rendering;
 using Talmerex.VisualGuard.WebConsole.Models.Common;
 using System.ComponentModel.DataAnnotations;
-using Talmerex.VisualGuard.WebConsole.Resources.Properties;
-using Talmerex.VisualGuard.WebConsole.Models.VGEnumerations;
 
 namespace Talmerex.VisualGuard.WebConsole.Models.VGNotification
 {

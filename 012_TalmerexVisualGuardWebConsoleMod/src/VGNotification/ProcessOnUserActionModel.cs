@@ -1,7 +1,6 @@
 using System;
 using Talmerex.VisualGuard.Security;
 using Talmerex.VisualGuard.Security.Membership;
-using Talmerex.VisualGuard.Security.WorkFlow.Actions;
 using Talmerex.VisualGuard.Security.WorkFlow;
 using Talmerex.VisualGuard.Security.Logging;
 using Talmerex.VisualGuard.Security.WorkFlow.Triggers;
@@ -9,7 +8,6 @@ using System.ComponentModel.DataAnnotations;
 using Talmerex.VisualGuard.WebConsole.Models.Workflow;
 using System.Text.Json;
 using System.Text.Encodings.Web;
-using Talmerex.VisualGuard.WebConsole.Models.VGEnumerations;
 
 namespace Talmerex.VisualGuard.WebConsole.Models.VGNotification
 {
@@ -54,7 +52,7 @@ namespace Talmerex.VisualGuard.WebConsole.Models.VGNotification
         public override VGWorkFlowProcessType ProcessType
         {
             // Fixed as event-based, whatever the selected event is.
-            get { return VGWorkFlowProcessType.EventBased; }
+            get { return VGWorkFlowProcessType.ProcessOnUserAction; }
         }
 
         #endregion

@@ -5,7 +5,6 @@ using Talmerex.VisualGuard.Security.Common;
 using Talmerex.VisualGuard.Security.WorkFlow;
 using System.Web;
 using System.ComponentModel.DataAnnotations;
-using Talmerex.VisualGuard.WebConsole.Resources.Properties;
 
 namespace Talmerex.VisualGuard.WebConsole.Models.VGNotification
 {

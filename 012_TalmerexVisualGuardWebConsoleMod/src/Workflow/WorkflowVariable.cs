@@ -2,7 +2,6 @@ using Newtonsoft.Json;
 using Microsoft.AspNetCore.Http;
 using Talmerex.VisualGuard.Security;
 using Talmerex.VisualGuard.Security.Common;
-using Talmerex.VisualGuard.Security.OU;
 using Talmerex.VisualGuard.Security.WorkFlow;
 using System;
 

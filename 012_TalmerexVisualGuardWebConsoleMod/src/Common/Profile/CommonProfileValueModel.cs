@@ -53,7 +53,7 @@ namespace Talmerex.VisualGuard.WebConsole.Models.Common.Profile
                     return ProfileValueControlType.TextBoxDateTime;
                 case VGCommonProfileDataType.Boolean:
                     return ProfileValueControlType.CheckBoxBoolean;
-                case VGCommonProfileDataType.EnumeratedList:
+                case VGCommonProfileDataType.DropDownList:
                     return ProfileValueControlType.DropdownList;
                 case VGCommonProfileDataType.Image:
                     return ProfileValueControlType.Image;
