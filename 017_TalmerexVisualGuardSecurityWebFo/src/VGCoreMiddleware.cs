@@ -491,7 +491,7 @@ namespace Talmerex.VisualGuard.Security.WebForm.Core
                 VGToken vgToken = new VGToken(token);
                 // Authorization / Load user security....
                 VGAuthorizationState state = this.LoadSecurity(context, vgToken);
-                if (state.Status.HasFlag(VGAuthorizationStatus.Failed) & flagVGIdentityServer)
+                if (state.Status.HasFlag(VGAuthorizationStatus.Failure) & flagVGIdentityServer)
                 {
                     await context.SignOutAsync();
                     return false;
@@ -532,7 +532,7 @@ namespace Talmerex.VisualGuard.Security.WebForm.Core
                             if (string.IsNullOrEmpty(loginUrl))
                                 loginUrl = new PathString("/Identity/Account/Login");
 
-                            string redirect = context.GetLoginPage(loginUrl);
+                            string redirect = context.GetLoginPage(loginUrl, null);
                             context.Response.Redirect(redirect);
                             if (IsAjax(context.Request))
                             {
@@ -749,7 +749,7 @@ namespace Talmerex.VisualGuard.Security.WebForm.Core
 
             if (!runtime.Enabled)
             {
-                return new VGAuthorizationState(VGAuthorizationStatus.Failed);
+                return new VGAuthorizationState(VGAuthorizationStatus.Failure);
             }
 
             ////

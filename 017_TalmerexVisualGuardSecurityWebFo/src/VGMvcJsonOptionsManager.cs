@@ -8,7 +8,7 @@ using Talmerex.VisualGuard.Security.Common;
 
 public class VGMvcJsonOptionsManager
 {
-	public static void VGMvcJsonOptionsHandler(MvcJsonOptions options)
+	public static void VGMvcJsonOptionsHandler(MvcNewtonsoftJsonOptions options)
 	{
 		if (options == null)
 		{
