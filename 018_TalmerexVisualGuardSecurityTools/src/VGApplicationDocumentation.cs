@@ -119,19 +119,19 @@ namespace Talmerex.VisualGuard.Security.Tools.Documentation
                     // repository policy.
                     if (appPolicy.Preference.Count > 0)
                     {
-                        policyStr.AppendLine($"        Send Secure Link on Email       : {appPolicy.HasPreference(VGMFATransportMode.EMail, VGMFAAuthMode.SecureLink)}");
-                        policyStr.AppendLine($"        Send Secure OTP on Email        : {appPolicy.HasPreference(VGMFATransportMode.EMail, VGMFAAuthMode.SecureOTP)}");
-                        policyStr.AppendLine($"        Send Secure Link on SMS         : {appPolicy.HasPreference(VGMFATransportMode.Sms, VGMFAAuthMode.SecureLink)}");
-                        policyStr.AppendLine($"        Send Secure OTP on SMS          : {appPolicy.HasPreference(VGMFATransportMode.Sms, VGMFAAuthMode.SecureOTP)}");
-                        policyStr.AppendLine($"        Microsoft Authenticator(TOTP)   : {appPolicy.HasPreference(VGMFATransportMode.OTP, VGMFAAuthMode.SecureOTP)}");
+                        policyStr.AppendLine($"        Send Secure Link on Email       : {appPolicy.HasPreference(VGMFATransportMode.Email, VGMFAAuthMode.Link)}");
+                        policyStr.AppendLine($"        Send Secure OTP on Email        : {appPolicy.HasPreference(VGMFATransportMode.Email, VGMFAAuthMode.OTP)}");
+                        policyStr.AppendLine($"        Send Secure Link on SMS         : {appPolicy.HasPreference(VGMFATransportMode.SMS, VGMFAAuthMode.Link)}");
+                        policyStr.AppendLine($"        Send Secure OTP on SMS          : {appPolicy.HasPreference(VGMFATransportMode.SMS, VGMFAAuthMode.OTP)}");
+                        policyStr.AppendLine($"        Microsoft Authenticator(TOTP)   : {appPolicy.HasPreference(VGMFATransportMode.MicrosoftAuthenticator, VGMFAAuthMode.OTP)}");
                     }
                     else
                     {
-                        policyStr.AppendLine($"        Send Secure Link on Email       : {repositoryPolicy.HasPreference(VGMFATransportMode.EMail, VGMFAAuthMode.SecureLink)}");
-                        policyStr.AppendLine($"        Send Secure OTP on Email        : {repositoryPolicy.HasPreference(VGMFATransportMode.EMail, VGMFAAuthMode.SecureOTP)}");
-                        policyStr.AppendLine($"        Send Secure Link on SMS         : {repositoryPolicy.HasPreference(VGMFATransportMode.Sms, VGMFAAuthMode.SecureLink)}");
-                        policyStr.AppendLine($"        Send Secure OTP on SMS          : {repositoryPolicy.HasPreference(VGMFATransportMode.Sms, VGMFAAuthMode.SecureOTP)}");
-                        policyStr.AppendLine($"        Microsoft Authenticator(TOTP)   : {repositoryPolicy.HasPreference(VGMFATransportMode.OTP, VGMFAAuthMode.SecureOTP)}");
+                        policyStr.AppendLine($"        Send Secure Link on Email       : {repositoryPolicy.HasPreference(VGMFATransportMode.Email, VGMFAAuthMode.Link)}");
+                        policyStr.AppendLine($"        Send Secure OTP on Email        : {repositoryPolicy.HasPreference(VGMFATransportMode.Email, VGMFAAuthMode.OTP)}");
+                        policyStr.AppendLine($"        Send Secure Link on SMS         : {repositoryPolicy.HasPreference(VGMFATransportMode.SMS, VGMFAAuthMode.Link)}");
+                        policyStr.AppendLine($"        Send Secure OTP on SMS          : {repositoryPolicy.HasPreference(VGMFATransportMode.SMS, VGMFAAuthMode.OTP)}");
+                        policyStr.AppendLine($"        Microsoft Authenticator(TOTP)   : {repositoryPolicy.HasPreference(VGMFATransportMode.MicrosoftAuthenticator, VGMFAAuthMode.OTP)}");
                     }
 
                     // Process GraceLogin

@@ -144,7 +144,7 @@ namespace Talmerex.VisualGuard.Security.Tools.Documentation
             #region TypeNumber
 
             // TypeNumber attributes use the Integer definition class.
-            if (commonProfileAttribute.DataTypeEnum == VGCommonProfileDataType.TypeNumber)
+            if (commonProfileAttribute.DataTypeEnum == VGCommonProfileDataType.Integer)
             {
                 VGProfileAttributeDefinitionInteger definitionInteger = (VGProfileAttributeDefinitionInteger)commonProfileAttribute.ProfileAttributeDefinition;
                 this.Property.Add("Is DefaultValue Supported", definitionInteger.IsDefaultValueSupported.ToString());
@@ -156,7 +156,7 @@ namespace Talmerex.VisualGuard.Security.Tools.Documentation
 
             #region Text
 
-            if (commonProfileAttribute.DataTypeEnum == VGCommonProfileDataType.Text)
+            if (commonProfileAttribute.DataTypeEnum == VGCommonProfileDataType.String)
             {
                 VGProfileAttributeDefinitionString definitionString = (VGProfileAttributeDefinitionString)commonProfileAttribute.ProfileAttributeDefinition;
                 this.Property.Add("Is DefaultValue Supported", definitionString.IsDefaultValueSupported.ToString());

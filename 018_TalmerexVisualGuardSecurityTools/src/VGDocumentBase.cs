@@ -44,7 +44,7 @@ namespace Talmerex.VisualGuard.Security.Tools.Documentation
             // process, not from the security runtime's user.
             NodeDocument document = new NodeDocument(title, string.Empty, WindowsIdentity.GetCurrent().Name, documentDetailOptions);
             // Any page size other than Letter, including values never set, falls back to A4.
-            document.SetPageSize(this.PageSize == PageSize.Letter ? PageSize.Letter : PageSize.A4);
+            document.SetPageSize(this.PageSize == PageSize.LETTER ? PageSize.LETTER : PageSize.A4);
             document.SetMargins(30, 30, 30, 30);
 
             document.AddAuthor(WindowsIdentity.GetCurrent().Name);

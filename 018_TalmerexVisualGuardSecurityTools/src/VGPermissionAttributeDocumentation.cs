@@ -3,7 +3,6 @@ using System.Data.SqlTypes;
 using Talmerex.VisualGuard.Security.Common;
 using Talmerex.VisualGuard.Security.Documentation;
 using Talmerex.VisualGuard.Security.Membership;
-using Talmerex.VisualGuard.Security.Storage;
 using Talmerex.VisualGuard.Security.Tools.Documentation.iTextSharp;
 
 namespace Talmerex.VisualGuard.Security.Tools.Documentation

@@ -61,7 +61,7 @@ namespace Talmerex.VisualGuard.Security.Tools.Documentation
             ProgressReporter.Primary.SetIncrease();
             if (_permissionSettings.ShowProfileValues)
             {
-                VGPermissionAttributeCollection perAttributes = permission.Attributes;
+                Membership.VGPermissionAttributeCollection perAttributes = permission.Attributes;
                 ProgressReporter.Secondary.TotalStep = perAttributes.Count + 2;
                 ProgressReporter.Secondary.SetProgress(1, "Processing permission attributes");
 

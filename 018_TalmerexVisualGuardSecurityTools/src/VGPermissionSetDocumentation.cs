@@ -25,7 +25,7 @@ namespace Talmerex.VisualGuard.Security.Tools.Documentation
         /// Builds "type name = default, " for each attribute, keeping the trailing comma and space.
         /// Example: two attributes give "Int32 A = 1, String B = x, ".
         /// </summary>
-        private string GetAttributeValues(VGPermissionAttributeCollection vGPermissionAttributeCollection)
+        private string GetAttributeValues(Membership.VGPermissionAttributeCollection vGPermissionAttributeCollection)
         {
             string attributesValue = string.Empty;
 

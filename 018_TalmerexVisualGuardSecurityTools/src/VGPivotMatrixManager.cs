@@ -12,6 +12,8 @@ using Talmerex.VisualGuard.Security.Membership.Audit;
 using Talmerex.VisualGuard.Security.Tools.Documentation.PivotMatrix;
 using Talmerex.VisualGuard.Security.WorkFlow;
 using Talmerex.VisualGuard.Security.Permission;
+using VGPermission = Talmerex.VisualGuard.Security.Membership.VGPermission;
+using VGPermissionSet = Talmerex.VisualGuard.Security.Membership.VGPermissionSet;
 using ClosedXML.Excel;
 namespace Talmerex.VisualGuard.Security.Tools.Documentation
 {
@@ -387,7 +389,7 @@ namespace Talmerex.VisualGuard.Security.Tools.Documentation
                 if (this.Settings.ShowApplicationSpecificSheet)
                 {
                     // Group items are taken once and shared across every application sheet.
-                    var groupitems = cacheMatrixItems.Values.ToList().FindAll(x => x.Type == VGMatrixItemType.Groups);
+                    var groupitems = cacheMatrixItems.Values.ToList().FindAll(x => x.Type == VGMatrixItemType.Group);
                     foreach (var selectedApp in appMatrixItems.Keys)
                     {
                         // Applications left with no items, whether they had none or all were
@@ -797,7 +799,7 @@ namespace Talmerex.VisualGuard.Security.Tools.Documentation
                     // The application part comes from the permission's own application, so it must
                     // print the same as application.Id for the match to work.
                     VGMatrixItemContainer matrixitem = new VGMatrixItemContainer(GetColumnName(perms.Permission.Permission.Application.ToString(), ((VGIPermission)perms.Permission).Id.ToString()),
-                        perms.PermissionName, VGMatrixItemType.Permissions);
+                        perms.PermissionName, VGMatrixItemType.Permission);
                     lstAllItems.Add(matrixitem);
                 }
 
@@ -808,15 +810,15 @@ namespace Talmerex.VisualGuard.Security.Tools.Documentation
                 // Only users, groups and permission sets have role lookups. Any other member type
                 // with roles shown returns an empty list, which also drops the permissions
                 // gathered above.
-                if (member.Type == VGPermissionAuditSupportedType.VGMembershipUser)
+                if (member.Type == VGPermissionAuditSupportedType.User)
                 {
                     lstRoles = _runtime.Roles.GetAllRolesForUser((VGMembershipUser)member).ToList();
                 }
-                else if (member.Type == VGPermissionAuditSupportedType.VGGroup)
+                else if (member.Type == VGPermissionAuditSupportedType.Group)
                 {
                     lstRoles = _runtime.Groups.GetAllRolesFromGroup((VGGroup)member);
                 }
-                else if (member.Type == VGPermissionAuditSupportedType.VGPermissionSet)
+                else if (member.Type == VGPermissionAuditSupportedType.PermissionSet)
                 {
                     lstRoles = _runtime.Roles.GetRolesByPermissionSet((VGPermissionSet)member, true);
                 }
@@ -828,7 +830,7 @@ namespace Talmerex.VisualGuard.Security.Tools.Documentation
                 foreach (VGRole role in lstRoles.ToList())
                 {
                     VGMatrixItemContainer matrixitem = new VGMatrixItemContainer(GetColumnName(role.ApplicationId.ToString(), role.Id.ToString()),
-                       role.Name, VGMatrixItemType.Roles);
+                       role.Name, VGMatrixItemType.Role);
                     lstAllItems.Add(matrixitem);
                 }
             }
@@ -837,7 +839,7 @@ namespace Talmerex.VisualGuard.Security.Tools.Documentation
                 // Group membership is only looked up for users and roles. Other types keep an
                 // empty list.
                 List<VGGroup> lstGroups = new List<VGGroup>();
-                if (member.Type == VGPermissionAuditSupportedType.VGMembershipUser)
+                if (member.Type == VGPermissionAuditSupportedType.User)
                 {
                     VGMembershipUser user = member as VGMembershipUser;
                     if (user != null)
@@ -845,7 +847,7 @@ namespace Talmerex.VisualGuard.Security.Tools.Documentation
                         lstGroups = _runtime.Groups.GetGroupsFromUser(user);
                     }
                 }
-                else if (member.Type == VGPermissionAuditSupportedType.VGRole)
+                else if (member.Type == VGPermissionAuditSupportedType.Role)
                 {
                     VGRole role = member as VGRole;
                     if (role != null)
@@ -857,7 +859,7 @@ namespace Talmerex.VisualGuard.Security.Tools.Documentation
                 foreach (VGGroup group in lstGroups.ToList())
                 {
                     VGMatrixItemContainer matrixitem = new VGMatrixItemContainer(group.Id.ToString(),
-                       group.Name, VGMatrixItemType.Groups);
+                       group.Name, VGMatrixItemType.Group);
                     lstAllItems.Add(matrixitem);
                 }
             }
@@ -891,7 +893,7 @@ namespace Talmerex.VisualGuard.Security.Tools.Documentation
 
             if (this.Settings.ShowGroups)
             {
-                foreach (var grp_item in cacheMatrixItems.Values.ToList().FindAll(x => x.Type == VGMatrixItemType.Groups))
+                foreach (var grp_item in cacheMatrixItems.Values.ToList().FindAll(x => x.Type == VGMatrixItemType.Group))
                 {
                     if (dt.Columns.Contains(grp_item.Id) == false)
                     {
@@ -923,7 +925,7 @@ namespace Talmerex.VisualGuard.Security.Tools.Documentation
             List<string> lstCols = new List<string>();
             if (this.Settings.ShowUsersGroupsDependencyInEachApplicationSheet && this.Settings.ShowGroups)
             {
-                foreach (var grp_item in lstCacheItems.Values.ToList().FindAll(x => x.Type == VGMatrixItemType.Groups))
+                foreach (var grp_item in lstCacheItems.Values.ToList().FindAll(x => x.Type == VGMatrixItemType.Group))
                 {
                     if (dt.Columns.Contains(grp_item.Id) == false)
                     {
@@ -981,7 +983,7 @@ namespace Talmerex.VisualGuard.Security.Tools.Documentation
             List<string> lstCols = new List<string>();
             if (this.Settings.ShowGroups)
             {
-                foreach (var grp_item in lstCacheItems.Values.ToList().FindAll(x => x.Type == VGMatrixItemType.Groups))
+                foreach (var grp_item in lstCacheItems.Values.ToList().FindAll(x => x.Type == VGMatrixItemType.Group))
                 {
                     if (dt.Columns.Contains(grp_item.Id) == false)
                     {
@@ -1091,7 +1093,7 @@ namespace Talmerex.VisualGuard.Security.Tools.Documentation
                     }
                 }
             }
-            foreach (var groupItem in lstCacheItems.Values.ToList().FindAll(x => x.Type == VGMatrixItemType.Groups))
+            foreach (var groupItem in lstCacheItems.Values.ToList().FindAll(x => x.Type == VGMatrixItemType.Group))
             {
                 var grpId = groupItem.Id;
                 VGIMatrixSupported match = matrixItemsforCurrentMember.Find(x => x.Id.ToLower() == grpId.ToLower());
@@ -1220,7 +1222,7 @@ namespace Talmerex.VisualGuard.Security.Tools.Documentation
             int totalColsCount = lstFixCols.Count + cacheItems.Count;
             if (sheetName == USERS_GROUPS)
             {
-                totalColsCount = lstFixCols.Count + cacheItems.Values.ToList().FindAll(x => x.Type == VGMatrixItemType.Groups).Count - 1;
+                totalColsCount = lstFixCols.Count + cacheItems.Values.ToList().FindAll(x => x.Type == VGMatrixItemType.Group).Count - 1;
             }
             CreatePivotMatrixTitleRow(GlobalSheet, dt, totalColsCount);
             this.ProgressReporter.Primary.SetIncrease($"Generating applications and/or groups as columns in the sheet: '{sheetName}' ");
@@ -1244,7 +1246,7 @@ namespace Talmerex.VisualGuard.Security.Tools.Documentation
                 // 2 groups put the first application item at column 7.
                 int startCol = lstFixCols.Count;
                 int counter = 0;
-                var grpItems = cacheItems.Values.ToList().FindAll(x => x.Type == VGMatrixItemType.Groups).ToList();
+                var grpItems = cacheItems.Values.ToList().FindAll(x => x.Type == VGMatrixItemType.Group).ToList();
                 foreach (var grp_item in grpItems)
                 {
                     counter++;
@@ -1451,16 +1453,16 @@ namespace Talmerex.VisualGuard.Security.Tools.Documentation
                     int gCol = counter + lstFixCols.Count;
                     this.FillCellValue("4", Convert.ToString(gCol), item.Name, globalSheet);
                     var cell = globalSheet.Cell(4, gCol);
-                    if (item.Type == VGMatrixItemType.Roles)
+                    if (item.Type == VGMatrixItemType.Role)
                     {
                         Applystyle(cell.Style, VGMatrixCellStyle.MatrixItemRoleStyle);
                     }
-                    else if (item.Type == VGMatrixItemType.Permissions)
+                    else if (item.Type == VGMatrixItemType.Permission)
                     {
                         Applystyle(cell.Style, VGMatrixCellStyle.MatrixItemPermissionStyle);
 
                     }
-                    else if (item.Type == VGMatrixItemType.Groups)
+                    else if (item.Type == VGMatrixItemType.Group)
                     {
                         Applystyle(cell.Style, VGMatrixCellStyle.MatrixItemGroupStyle);
                     }
@@ -1498,7 +1500,7 @@ namespace Talmerex.VisualGuard.Security.Tools.Documentation
             int grouFromCol = 0;
             int grouToCol = 0;
             int currentCol = lstFixCols.Count;
-            var groupItems = cacheMatrixItems.Values.ToList().FindAll(x => x.Type == VGMatrixItemType.Groups).ToList();
+            var groupItems = cacheMatrixItems.Values.ToList().FindAll(x => x.Type == VGMatrixItemType.Group).ToList();
             if (groupItems.Count > 0)
             {
                 // The sheet name decides which setting controls the group header. Application
@@ -1574,7 +1576,7 @@ namespace Talmerex.VisualGuard.Security.Tools.Documentation
                     IXLRange grpmergedRange = sheet.Range(3, grpfromCol, 3, grptoCol);
                     lastcurrentIndex = grptoCol;
                     grpmergedRange.Merge();
-                    if (groupitem.Key == VGMatrixItemType.Roles)
+                    if (groupitem.Key == VGMatrixItemType.Role)
                     {
                         Applystyle(grpmergedRange.Style, VGMatrixCellStyle.ApplicationRoleColumnStyle);
                     }

@@ -1,3 +1,4 @@
+using Talmerex.MelviBex.Security.Membership;
 using System.Collections.Generic;
 using System.Drawing;
 using Talmerex.VisualGuard.Security;
@@ -10,9 +11,7 @@ using System.Text;
 using System;
 using Font = iTextSharp.text.Font;
 using Talmerex.VisualGuard.Security.VGMFAService.Entity;
-using resources = Talmerex.VisualGuard.Security.Tools.Documentation.GlobRes;
 using Talmerex.VisualGuard.Security.Tools.Documentation.iTextSharp;
-using VGSecurityTools;
 using iTextSharp.text;
 
 namespace Talmerex.VisualGuard.Security.Tools.Documentation
@@ -173,11 +172,11 @@ namespace Talmerex.VisualGuard.Security.Tools.Documentation
                     information.AppendLine(
                         $"        Send Secure OTP on Email        : {repoPolicy.HasPreference(VGMFATransportMode.Email, VGMFAAuthMode.OTP)}");
                     information.AppendLine(
-                        $"        Send Secure Link on SMS         : {repoPolicy.HasPreference(VGMFATransportMode.Sms, VGMFAAuthMode.Link)}");
+                        $"        Send Secure Link on SMS         : {repoPolicy.HasPreference(VGMFATransportMode.SMS, VGMFAAuthMode.Link)}");
                     information.AppendLine(
-                        $"        Send Secure OTP on SMS          : {repoPolicy.HasPreference(VGMFATransportMode.Sms, VGMFAAuthMode.OTP)}");
+                        $"        Send Secure OTP on SMS          : {repoPolicy.HasPreference(VGMFATransportMode.SMS, VGMFAAuthMode.OTP)}");
                     information.AppendLine(
-                        $"        Microsoft Authenticator(TOTP)   : {repoPolicy.HasPreference(VGMFATransportMode.PushOnDevice, VGMFAAuthMode.OTP)}");
+                        $"        Microsoft Authenticator(TOTP)   : {repoPolicy.HasPreference(VGMFATransportMode.MicrosoftAuthenticator, VGMFAAuthMode.OTP)}");
 
                     // A null grace login count is shown as 0.
                     int graceLogin = 0;
@@ -268,7 +267,7 @@ namespace Talmerex.VisualGuard.Security.Tools.Documentation
             ProgressReporter.Primary.SetIncrease("Processing repository: " + repository.RepositoryName);
 
             // Every later section is nested under this node, which is named after the repository.
-            NodeSection repositorySection = section.GetSection(repository.RepositoryName);
+            NodeSection repositorySection = section.GetSection(repository.RepositoryName, false);
 
             ProgressReporter.Primary.SetIncrease();
 

@@ -1,3 +1,4 @@
+using Talmerex.MelviBex.Security.Membership;
 using System;
 using System.Collections.Generic;
 using Talmerex.VisualGuard.Security.Common;
@@ -41,7 +42,7 @@ namespace Talmerex.VisualGuard.Security.Tools.Documentation
             // transversal module exists.
             if (modules.Count == 0)
             {
-                modules = runtime.Modules.GetModulesByType(VGModuleType.Transversal);
+                modules = runtime.Modules.GetModulesByType(VGModuleType.Identity);
             }
             if (lstModuleMappedProfiles.Count == 0)
             {

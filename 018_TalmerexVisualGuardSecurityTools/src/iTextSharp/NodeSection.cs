@@ -62,7 +62,7 @@ namespace Talmerex.VisualGuard.Security.Tools.Documentation.iTextSharp
      /// </summary>
      public void AddNewPage()
      {
-       this.section.Add(Chunk.NEXTPAGE);
+       this.section.Add(Chunk.Nextpage);
      }
 
     #endregion
