@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using Talmerex.VisualGuard.Security;
 using Talmerex.VisualGuard.Security.Common;
 
 namespace Talmerex.VisualGuard.WebConsole.Engine;

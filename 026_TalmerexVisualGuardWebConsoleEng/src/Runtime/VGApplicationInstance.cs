@@ -5,7 +5,6 @@ using System.Text;
 using Talmerex.VisualGuard.Security;
 using Talmerex.VisualGuard.Security.Common;
 using Talmerex.VisualGuard.Security.Membership;
-using Parameter = Talmerex.VisualGuard.Security.Scripting.Parameter;
 using System.Threading.Tasks;
 using Talmerex.VisualGuard.Security.Scripting;
 using Talmerex.VisualGuard.WebConsole.Models.Application;
@@ -320,7 +319,7 @@ namespace Talmerex.VisualGuard.WebConsole.Engine.Runtime
             if (pbConfig.SupportedAuthenticationModes.HasFlag(VGAuthenticationMode.VisualGuard))
                 strBuilder.Append("VG");
 
-            if (pbConfig.SupportedAuthenticationModes.HasFlag(VGAuthenticationMode.ActiveDirectory))
+            if (pbConfig.SupportedAuthenticationModes.HasFlag(VGAuthenticationMode.Windows))
             {
                 if (strBuilder.ToString() != string.Empty)
                     strBuilder.Append("|");
@@ -334,28 +333,28 @@ namespace Talmerex.VisualGuard.WebConsole.Engine.Runtime
                 strBuilder.Append("DB");
             }
 
-            if (pbConfig.SupportedAuthenticationModes.HasFlag(VGAuthenticationMode.WindowsCredentials))
+            if (pbConfig.SupportedAuthenticationModes.HasFlag(VGAuthenticationMode.WindowsByCredential))
             {
                 if (strBuilder.ToString() != string.Empty)
                     strBuilder.Append("|");
                 strBuilder.Append("WC");
             }
 
-            if (pbConfig.SupportedAuthenticationModes.HasFlag(VGAuthenticationMode.FileAccount))
+            if (pbConfig.SupportedAuthenticationModes.HasFlag(VGAuthenticationMode.Custom))
             {
                 if (strBuilder.ToString() != string.Empty)
                     strBuilder.Append("|");
                 strBuilder.Append("FA");
             }
 
-            if (pbConfig.SupportedAuthenticationModes.HasFlag(VGAuthenticationMode.CardAccount))
+            if (pbConfig.SupportedAuthenticationModes.HasFlag(VGAuthenticationMode.Custom))
             {
                 if (strBuilder.ToString() != string.Empty)
                     strBuilder.Append("|");
                 strBuilder.Append("CA");
             }
 
-            if (pbConfig.SupportedAuthenticationModes.HasFlag(VGAuthenticationMode.Microsoft))
+            if (pbConfig.SupportedAuthenticationModes.HasFlag(VGAuthenticationMode.Federation))
             {
                 if (strBuilder.ToString() != string.Empty)
                     strBuilder.Append("|");

@@ -194,7 +194,7 @@ namespace Talmerex.VisualGuard.WebConsole.Engine.Runtime
             // The search is a name pattern over all pages (int.MaxValue), so the exact comparison
             // below is still needed. Names compare case-insensitively, and only within the same
             // parent. The same name under another parent is allowed.
-            List<VGGroup> groups = VGSecurityManager.Runtime.Groups.FindGroupsByName(0, int.MaxValue, groupName, VGSortOrderType.Ascending, VGGroupSortByColumnType.LastModificationLT, out totalRecords);
+            List<VGGroup> groups = VGSecurityManager.Runtime.Groups.FindGroupsByName(0, int.MaxValue, groupName, VGSortOrderType.Ascending, VGGroupSortByColumnType.LastModificationDate, out totalRecords);
 
             if (0 < totalRecords)
             {
@@ -486,19 +486,19 @@ namespace Talmerex.VisualGuard.WebConsole.Engine.Runtime
         {
             switch (sortBy)
             {
-                case VGGroupSortByColumnType.Name:
+                case VGGroupSortByColumnType.GroupName:
                     if (orderBy == VGSortOrderType.Ascending)
                         groups = groups.OrderBy(x => x.Name).ToList();
                     else
                         groups = groups.OrderByDescending(x => x.Name).ToList();
                     break;
-                case VGGroupSortByColumnType.LastModificationLT:
+                case VGGroupSortByColumnType.LastModificationDate:
                     if (orderBy == VGSortOrderType.Ascending)
                         groups = groups.OrderBy(x => x.LastModificationLT).ToList();
                     else
                         groups = groups.OrderByDescending(x => x.LastModificationLT).ToList();
                     break;
-                case VGGroupSortByColumnType.ParentId:
+                case VGGroupSortByColumnType.ParentGroupId:
                     if (orderBy == VGSortOrderType.Ascending)
                         groups = groups.OrderBy(x => x.ParentId).ToList();
                     else
@@ -580,7 +580,7 @@ namespace Talmerex.VisualGuard.WebConsole.Engine.Runtime
                         throw new VGInvalidOperationException("Couldn't find group with id: " + Id);
                     }
 
-                    if (action == GroupAction.Delete)
+                    if (action == GroupAction.Remove)
                     {
                         try
                         {

@@ -30,79 +30,79 @@ namespace Talmerex.VisualGuard.WebConsole.Engine.Runtime
 
             // Setting entries use priority 1, except MaxApps at 4, so within the Setting group it
             // sorts after the feature flags.
-            lst.Add(new LicenseInformationModel("EndOfLicense", "End Of License", license.EndOfLicense.ToLongDateString(), LicenseGroup.Setting, 1));
-            lst.Add(new LicenseInformationModel("MaxApps", "Maximum No. of Applications", license.SerialNumberMaxApplication.ToString(), LicenseGroup.Setting, 4));
+            lst.Add(new LicenseInformationModel("EndOfLicense", "End Of License", license.EndOfLicense.ToLongDateString(), LicenseGroup.Repository, 1));
+            lst.Add(new LicenseInformationModel("MaxApps", "Maximum No. of Applications", license.SerialNumberMaxApplication.ToString(), LicenseGroup.Repository, 4));
 
             // Feature flags are only added when enabled, so a disabled feature produces no row
             // instead of a false row.
             if (license.AllowAdfsSystem)
             {
-                lst.Add(new LicenseInformationModel("AllowAdfsSystem", "Allows Adfs System", LicenseGroup.Setting, 1));
+                lst.Add(new LicenseInformationModel("AllowAdfsSystem", "Allows Adfs System", LicenseGroup.Repository, 1));
             }
 
             if (license.AllowAuditing)
             {
-                lst.Add(new LicenseInformationModel("AllowAuditing", "Allows Auditing", LicenseGroup.Setting, 1));
+                lst.Add(new LicenseInformationModel("AllowAuditing", "Allows Auditing", LicenseGroup.Repository, 1));
             }
 
             if (license.AllowDevelopmentEnvironment)
             {
-                lst.Add(new LicenseInformationModel("AllowDevelopmentEnvironment", "Allows Development Environment", LicenseGroup.Setting, 1));
+                lst.Add(new LicenseInformationModel("AllowDevelopmentEnvironment", "Allows Development Environment", LicenseGroup.Repository, 1));
             }
 
             if (license.AllowDynamicPermission)
             {
-                lst.Add(new LicenseInformationModel("AllowDynamicPermission", "Allows Dynamic Permission", LicenseGroup.Setting, 1));
+                lst.Add(new LicenseInformationModel("AllowDynamicPermission", "Allows Dynamic Permission", LicenseGroup.Repository, 1));
             }
 
             if (license.AllowMonitoring)
             {
-                lst.Add(new LicenseInformationModel("AllowDynamicPermission", "Allows Monitoring", LicenseGroup.Setting, 1));
+                lst.Add(new LicenseInformationModel("AllowDynamicPermission", "Allows Monitoring", LicenseGroup.Repository, 1));
             }
 
             if (license.AllowNotification)
             {
-                lst.Add(new LicenseInformationModel("AllowDynamicPermission", "Allows Notification", LicenseGroup.Setting, 1));
+                lst.Add(new LicenseInformationModel("AllowDynamicPermission", "Allows Notification", LicenseGroup.Repository, 1));
             }
 
             if (license.AllowPowerBuilder)
             {
-                lst.Add(new LicenseInformationModel("AllowDynamicPermission", "Allows PowerBuilder", LicenseGroup.Setting, 1));
+                lst.Add(new LicenseInformationModel("AllowDynamicPermission", "Allows PowerBuilder", LicenseGroup.Repository, 1));
             }
 
             if (license.AllowReporting)
             {
-                lst.Add(new LicenseInformationModel("AllowPrivateVGServer", "Allows Reporting", LicenseGroup.Setting, 1));
+                lst.Add(new LicenseInformationModel("AllowPrivateVGServer", "Allows Reporting", LicenseGroup.Repository, 1));
             }
 
             if (license.AllowSqlAdvancedFeature)
             {
-                lst.Add(new LicenseInformationModel("AllowSqlAdvancedFeature", "Allows Sql Advanced Feature", LicenseGroup.Setting, 1));
+                lst.Add(new LicenseInformationModel("AllowSqlAdvancedFeature", "Allows Sql Advanced Feature", LicenseGroup.Repository, 1));
             }
 
             if (license.AllowVGModule)
             {
-                lst.Add(new LicenseInformationModel("AllowVGModule", "Allows VGModule", LicenseGroup.Setting, 1));
+                lst.Add(new LicenseInformationModel("AllowVGModule", "Allows VGModule", LicenseGroup.Repository, 1));
             }
 
             if (license.AllowVGModuleIdentity)
             {
-                lst.Add(new LicenseInformationModel("AllowVGModuleIdentity", "Allows VGModule Identity", LicenseGroup.Setting, 1));
+                lst.Add(new LicenseInformationModel("AllowVGModuleIdentity", "Allows VGModule Identity", LicenseGroup.Repository, 1));
             }
 
             if (license.AllowWebConsole)
             {
-                lst.Add(new LicenseInformationModel("AllowWebConsole", "Allows Web Console", LicenseGroup.Setting, 1));
+                lst.Add(new LicenseInformationModel("AllowWebConsole", "Allows Web Console", LicenseGroup.Repository, 1));
             }
 
             if (license.AllowWebPortal)
             {
-                lst.Add(new LicenseInformationModel("AllowWebPortal", "Allows Web Portal", LicenseGroup.Setting, 1));
+                lst.Add(new LicenseInformationModel("AllowWebPortal", "Allows Web Portal", LicenseGroup.Repository, 1));
             }
 
             if (license.AllowWebSSO)
             {
-                lst.Add(new LicenseInformationModel("AllowWebSSO", "Allows Web SSO", LicenseGroup.Setting, 1));
+                lst.Add(new LicenseInformationModel("AllowWebSSO", "Allows Web SSO", LicenseGroup.Repository, 1));
             }
 
             // Evaluated at the current UTC time, so the limit shown can depend on when the page is
@@ -112,43 +112,43 @@ namespace Talmerex.VisualGuard.WebConsole.Engine.Runtime
             // becomes "2,500" in an English culture.
             string MaxUsers = maximumUser == 16000000 ? "Unlimited" : string.Format("{0:N0}", maximumUser);
 
-            lst.Add(new LicenseInformationModel("NBUsers", "Maximum No. of Users", MaxUsers, LicenseGroup.Account, 4));
+            lst.Add(new LicenseInformationModel("NBUsers", "Maximum No. of Users", MaxUsers, LicenseGroup.User, 4));
 
             if (license.AllowDuplicate)
             {
-                lst.Add(new LicenseInformationModel("AllowDuplicate", "Allows Duplicate", LicenseGroup.Account, 4));
+                lst.Add(new LicenseInformationModel("AllowDuplicate", "Allows Duplicate", LicenseGroup.User, 4));
             }
 
             if (license.AllowsWindowsAccounts)
             {
-                lst.Add(new LicenseInformationModel("AllowSqlAdvancedFeature", "Allows Windows Accounts", LicenseGroup.Account, 4));
+                lst.Add(new LicenseInformationModel("AllowSqlAdvancedFeature", "Allows Windows Accounts", LicenseGroup.User, 4));
             }
 
             if (license.AllowsWindowsGroups)
             {
-                lst.Add(new LicenseInformationModel("AllowsWindowsGroups", "Allows Windows Groups", LicenseGroup.Account, 4));
+                lst.Add(new LicenseInformationModel("AllowsWindowsGroups", "Allows Windows Groups", LicenseGroup.User, 4));
             }
 
             if (license.AllowUserProfile)
             {
-                lst.Add(new LicenseInformationModel("AllowsWindowsGroups", "Allows User Profile", LicenseGroup.Account, 4));
+                lst.Add(new LicenseInformationModel("AllowsWindowsGroups", "Allows User Profile", LicenseGroup.User, 4));
             }
 
             if (license.AllowVGUser)
             {
-                lst.Add(new LicenseInformationModel("AllowVGUser", "Allows VGUser", LicenseGroup.Account, 4));
+                lst.Add(new LicenseInformationModel("AllowVGUser", "Allows VGUser", LicenseGroup.User, 4));
             }
 
             // Priorities fix group order: Setting 1, VGServer 2, Licensing 3, Account 4, MFA 5,
             // IdentityServer 6, Group 7.
             if (license.AllowDeploy)
             {
-                lst.Add(new LicenseInformationModel("AllowDeploy", "Allows Deploy", LicenseGroup.Licensing, 3));
+                lst.Add(new LicenseInformationModel("AllowDeploy", "Allows Deploy", LicenseGroup.Deployment, 3));
             }
 
             if (license.AllowDeployKey)
             {
-                lst.Add(new LicenseInformationModel("AllowDeployKey", "Allows Deploy Key", LicenseGroup.Licensing, 3));
+                lst.Add(new LicenseInformationModel("AllowDeployKey", "Allows Deploy Key", LicenseGroup.Deployment, 3));
             }
 
             if (license.AllowPrivateVGServer)

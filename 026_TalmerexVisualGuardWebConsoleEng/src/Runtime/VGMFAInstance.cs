@@ -107,7 +107,7 @@ public class VGMFAInstance : VGWebConsoleRuntimeBase
         }
 
         // The TOTPMicrosoftAuthenticator flag maps to the TOTP transport with OTP auth.
-        priority = new MFAPriority(VGMFATransportMode.TOTP, VGMFAAuthMode.OTP);
+        priority = new MFAPriority(VGMFATransportMode.MicrosoftAuthenticator, VGMFAAuthMode.OTP);
         if (policy.TOTPMicrosoftAuthenticator)
         {
             mfaPolicy.SetPreference(priority);

@@ -1,3 +1,5 @@
+using Talmerex.VisualGuard.Security.CraftSystem;
+using Talmerex.MelviBex.Security.Membership;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -9,6 +11,7 @@ using System.Drawing;
 using System.IO;
 using Talmerex.VisualGuard.Security.Role;
 using Talmerex.VisualGuard.Security.IdentityModule;
+using IdentityInformationOptions = Talmerex.VisualGuard.Security.IdentityModule.IdentityInformationOptions;
 using Talmerex.VisualGuard.Security.Tools;
 using Talmerex.VisualGuard.Security.Domain.ActiveDirectory;
 using Talmerex.VisualGuard.Security.Database;
@@ -123,7 +126,7 @@ namespace Talmerex.VisualGuard.WebConsole.Engine.Runtime
             // Otherwise the plain module key is kept.
             if ((principal.IdentityModuleName == "VGWindows")
                 && principal.Claims.IsSupportedIdentityAccountType()
-                && principal.Claims.GetIdentityAccountType() == IdentityInformationOptions.VGIdentityAccountType.Group)
+                && principal.Claims.GetIdentityAccountType() == IdentityInformationOptions.VGIdentityAccountType.GroupAccount)
             {
                 key = string.Format("{0}ADGroup,{1}", principal.Claims.ModuleName, isAdmin);
             }
@@ -204,7 +207,7 @@ namespace Talmerex.VisualGuard.WebConsole.Engine.Runtime
             {
                 return principal.Claims.GetIdentityAccountType();
             }
-            return IdentityInformationOptions.VGIdentityAccountType.User;
+            return IdentityInformationOptions.VGIdentityAccountType.UserAccount;
         }
 
         /// <summary>
@@ -655,7 +658,7 @@ namespace Talmerex.VisualGuard.WebConsole.Engine.Runtime
                                 usersNotProcessed.Add(vgUser);
                             }
                             break;
-                        case UserAction.Unlock:
+                        case UserAction.UnLock:
                             // Unlock is applied even to the signed-in user; there is no self
                             // check.
                             if (VGSecurityManager.Runtime.Membership.UnlockUser(vgUser) == false)
@@ -671,7 +674,7 @@ namespace Talmerex.VisualGuard.WebConsole.Engine.Runtime
                                 usersNotProcessed.Add(vgUser);
                             }
                             break;
-                        case UserAction.Disapprove:
+                        case UserAction.UnApprove:
                             // Disapproving yourself is refused like Remove and Lock.
                             if (currentUser.RepositoryId == vgUser.RepositoryId)
                             {

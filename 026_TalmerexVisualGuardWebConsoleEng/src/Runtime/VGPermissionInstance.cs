@@ -14,7 +14,9 @@ using Talmerex.VisualGuard.Security.PowerBuilder.DBComponentMapping;
 using Talmerex.VisualGuard.Security.Permission;
 using Talmerex.VisualGuard.Security.PowerBuilder.PBLStructure;
 using Talmerex.VisualGuard.Security.PowerBuilder.PBReader;
-using Talmerex.VisualGuard.WebConsole.Models.Membership;
+using VGPermission = Talmerex.VisualGuard.Security.Membership.VGPermission;
+using VGPermissionSet = Talmerex.VisualGuard.Security.Membership.VGPermissionSet;
+using VGPermissionAttribute = Talmerex.VisualGuard.Security.Membership.VGPermissionAttribute;
 using Talmerex.VisualGuard.WebConsole.Resources;
 using VGSecurityManager = Talmerex.VisualGuard.Security.VGSecurityManager;
 
@@ -52,7 +54,7 @@ namespace Talmerex.VisualGuard.WebConsole.Engine.Runtime
             
             switch (permission.AuditInformationType)
             {
-                case VGAuditInformationType.FolderOfEntities:
+                case VGAuditInformationType.Group:
                     // GrantedToType is a flags value. Both bits set give "User & Group", and
                     // neither gives an empty string.
                     if (permission.GrantedToType.HasFlag(VGPermissionAuditGrantedToType.User))
@@ -68,7 +70,7 @@ namespace Talmerex.VisualGuard.WebConsole.Engine.Runtime
                         grantedToValue += "Group";
                     }
                     break;
-                case VGAuditInformationType.Users:
+                case VGAuditInformationType.User:
                     if (permission.IsInherited)
                     {
                         grantedToValue = "Inherited";
@@ -216,7 +218,7 @@ namespace Talmerex.VisualGuard.WebConsole.Engine.Runtime
                         permissions = permissions.OrderByDescending(x => x.Name).ToList();
                     }
                     break;
-                case PermissionSortOrder.LastModified:
+                case PermissionSortOrder.LastModificationDate:
                     if (orderBy == VGSortOrderType.Ascending)
                     {
                         permissions = permissions.OrderBy(x => x.LastModificationLT).ToList();
@@ -904,7 +906,7 @@ namespace Talmerex.VisualGuard.WebConsole.Engine.Runtime
             // One row is built for each DataWindow in the application's PowerBuilder target,
             // ordered by name. Components with no stored CRUD entry get a default
             // VGPowerServerComponentCRUD.
-            List<VGPBComponentStructure> allComps = VGSecurityManager.Runtime.PowerBuilder.GetPBTargetStructure(app).GetAllComponents(VGPBTypeReader.DataWindow).OrderBy(x => x.Name).ToList();
+            List<VGPBComponentStructure> allComps = VGSecurityManager.Runtime.PowerBuilder.GetPBTargetStructure(app).GetAllComponents(VGPBTypeReader.DATAWINDOW).OrderBy(x => x.Name).ToList();
 
             // Here the type is compared with ToUpper against "VGPSDWCRUD", the same key
             // SetPowerServerSecurityData uses. A missing extension yields all-default rows and is

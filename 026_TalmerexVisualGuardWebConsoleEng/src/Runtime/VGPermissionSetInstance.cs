@@ -4,7 +4,6 @@ namespace Talmerex.VisualGuard.WebConsole.Engine.Runtime
     using System.Collections.Generic;
     using System.Linq;
     using System.Threading.Tasks;
-    using Common;
     using Talmerex.VisualGuard.Security;
     using Talmerex.VisualGuard.Security.Common;
     using Talmerex.VisualGuard.Security.Membership;
@@ -66,7 +65,7 @@ namespace Talmerex.VisualGuard.WebConsole.Engine.Runtime
             switch (sortBy)
             {
                 case PermissionSetSortOrder.Name:
-                    if (orderBy == VGSortOrderType.Asc)
+                    if (orderBy == VGSortOrderType.Ascending)
                     {
                         permissionSets = permissionSets.OrderBy(x => x.Name).ToList();
                     }
@@ -76,8 +75,8 @@ namespace Talmerex.VisualGuard.WebConsole.Engine.Runtime
                     }
 
                     break;
-                case PermissionSetSortOrder.LastModificationTime:
-                    if (orderBy == VGSortOrderType.Asc)
+                case PermissionSetSortOrder.LastModificationDate:
+                    if (orderBy == VGSortOrderType.Ascending)
                     {
                         permissionSets = permissionSets.OrderBy(x => x.LastModificationLT).ToList();
                     }

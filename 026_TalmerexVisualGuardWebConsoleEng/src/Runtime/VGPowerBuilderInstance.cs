@@ -103,7 +103,7 @@ namespace Talmerex.VisualGuard.WebConsole.Engine.Runtime
                 return new();
             }
 
-            var result = targetStructure.GetAllComponents(VGPBTypeReader.DataWindow);
+            var result = targetStructure.GetAllComponents(VGPBTypeReader.DATAWINDOW);
             if (result is null || result.Count == 0)
             {
                 return new();
@@ -120,7 +120,7 @@ namespace Talmerex.VisualGuard.WebConsole.Engine.Runtime
                 return new();
             }
 
-            var result = targetStructure.GetAllComponents(VGPBTypeReader.DataWindow);
+            var result = targetStructure.GetAllComponents(VGPBTypeReader.DATAWINDOW);
             if (result is null || result.Count == 0)
             {
                 return new();
@@ -138,7 +138,7 @@ namespace Talmerex.VisualGuard.WebConsole.Engine.Runtime
                 return result;
             }
 
-            var components = targetStructure.GetAllComponents(VGPBTypeReader.DataWindow);
+            var components = targetStructure.GetAllComponents(VGPBTypeReader.DATAWINDOW);
             if (components is null || components.Count == 0)
             {
                 return result;

@@ -1,5 +1,6 @@
 #region
 
+using Talmerex.VisualGuard.Security.CraftSystem;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -389,7 +390,7 @@ namespace Talmerex.VisualGuard.WebConsole.Engine.Runtime
 						}
 						break;
 					}
-				case VGRoleSortByColumnType.LastModificationTime:
+				case VGRoleSortByColumnType.LastModificationDate:
 					{
 						if (VGSortOrderType.Ascending == orderBy)
 						{

@@ -1,3 +1,4 @@
+using Talmerex.MelviBex.Security.Membership;
 using System;
 using System.Collections.Generic;
 using System.Linq;

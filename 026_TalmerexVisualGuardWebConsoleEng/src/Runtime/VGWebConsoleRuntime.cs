@@ -541,21 +541,21 @@ namespace Talmerex.VisualGuard.WebConsole.Engine.Runtime
                 // credential.
                 credential = new VGWindowsCredential();
             }
-            else if (mode == VGAuthenticationMode.PluggedIn)
+            else if (mode == VGAuthenticationMode.WindowsByCredential)
             {
                 // PluggedIn mode reuses the Windows credential type, but with the supplied name
                 // and password.
                 credential = new VGWindowsCredential(userName, password);
             }
-            else if (mode == VGAuthenticationMode.NamePassword)
+            else if (mode == VGAuthenticationMode.VisualGuard)
             {
                 credential = new VGNamePasswordCredential(userName, password);
             }
-            else if (mode == VGAuthenticationMode.Okta)
+            else if (mode == VGAuthenticationMode.OKTA)
             {
                 credential = new VGOktaCredential(userName, password);
             }
-            else if (mode == VGAuthenticationMode.PasswordLess)
+            else if (mode == VGAuthenticationMode.Passwordless)
             {
                 // Password-less sign-in uses only the user name; the password is dropped.
                 credential = new VGPasswordLessCredential(userName);

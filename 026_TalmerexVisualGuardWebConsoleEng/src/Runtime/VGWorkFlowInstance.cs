@@ -4,14 +4,11 @@ using System.Linq;
 using Talmerex.VisualGuard.Security;
 using Talmerex.VisualGuard.WebConsole.Models.VGNotification;
 using Talmerex.VisualGuard.Security.IdentityModule.VGModule.WorkflowIdentity;
-using Talmerex.VisualGuard.Security.VGSecurityManager.Runtime.WorkFlow;
-using Talmerex.VisualGuard.Security.VGSecurityManager.Configuration.WorkFlow;
 using Talmerex.VisualGuard.Security.Membership;
 using Talmerex.VisualGuard.Security.WorkFlow;
 using Talmerex.VisualGuard.WebConsole.Models.Workflow;
 using Talmerex.VisualGuard.Security.Common;
 using Talmerex.VisualGuard.Security.WorkFlow.Triggers;
-using Talmerex.VisualGuard.Security.VGSecurityManager;
 
 
 namespace Talmerex.VisualGuard.WebConsole.Engine.Runtime
@@ -37,6 +34,12 @@ namespace Talmerex.VisualGuard.WebConsole.Engine.Runtime
 
                 return this._builder;
             }
+        }
+
+        /// <summary>Workflows of the security runtime the console works on.</summary>
+        private Talmerex.VisualGuard.Security.Membership.VGWorkFlowInstance WorkFlow
+        {
+            get { return VGSecurityManager.Runtime.WorkFlow; }
         }
 
         public VGWorkFlowProcess DuplicateProcess(VGWorkFlowProcess sourceProcess, string newProcessName)
@@ -67,13 +70,13 @@ namespace Talmerex.VisualGuard.WebConsole.Engine.Runtime
             switch (sortBy)
             {
                 case WorkflowSortOrder.Name:
-                    if (orderBy == VGSortOrderType.Asc)
+                    if (orderBy == VGSortOrderType.Ascending)
                         workflows = workflows.OrderBy(x => x.Name).ToList();
                     else
                         workflows = workflows.OrderByDescending(x => x.Name).ToList();
                     break;
-                case WorkflowSortOrder.LastModificationLT:
-                    if (orderBy == VGSortOrderType.Asc)
+                case WorkflowSortOrder.LastModificationDate:
+                    if (orderBy == VGSortOrderType.Ascending)
                         workflows = workflows.OrderBy(x => x.LastModificationLT).ToList();
                     else
                         workflows = workflows.OrderByDescending(x => x.LastModificationLT).ToList();
@@ -81,7 +84,7 @@ namespace Talmerex.VisualGuard.WebConsole.Engine.Runtime
                 // Sorting on a bool puts false first in ascending order and true first in
                 // descending order.
                 case WorkflowSortOrder.IsActive:
-                    if (orderBy == VGSortOrderType.Asc)
+                    if (orderBy == VGSortOrderType.Ascending)
                         workflows = workflows.OrderBy(x => x.IsActive).ToList();
                     else
                         workflows = workflows.OrderByDescending(x => x.IsActive).ToList();
