@@ -48,20 +48,24 @@ namespace Talmerex.VisualGuard.Security
         }
 
         /// <summary>
-        /// Checks that a session is open: a principal is loaded. Throws or returns false
+        /// Checks the configuration of the runtime (a repository and an application), as the web
+        /// hosts do before their first request. Throws VGConfigurationException or returns false
         /// otherwise.
         /// </summary>
         public bool CheckContext(bool throwOnError)
         {
             // A runtime created without repository data is configured through its configuration
             // file; the hosts (HTTP module, middleware) call this on a runtime just created.
+            string error = null;
             if (_repositoryData == null)
-            {
-                if (throwOnError)
-                    throw new VGConfigurationException("The security runtime has no repository configuration: the configuration file '" + _configurationFile + "' was not found or names no repository.");
-                return false;
-            }
-            return true;
+                error = "The security runtime has no repository configuration: the configuration file '" + _configurationFile + "' was not found or names no repository.";
+            else if (_applicationId == Guid.Empty)
+                error = "No application is configured for the security runtime (applicationId).";
+            if (error == null)
+                return true;
+            if (throwOnError)
+                throw new VGConfigurationException(error);
+            return false;
         }
 
         /// <summary>Checks that a session is open: a principal is loaded.</summary>
