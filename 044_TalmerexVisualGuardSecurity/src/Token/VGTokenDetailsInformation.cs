@@ -29,20 +29,6 @@ namespace Talmerex.VisualGuard.Security.Token
             MachineName = machineName;
         }
 
-        /// <summary>Details of the current machine, for a token asked by this process.</summary>
-        public VGTokenDetailsInformation()
-        {
-        }
-
-        /// <summary>Details of a client the host describes (web hosts: the browser's address and host name).</summary>
-        public VGTokenDetailsInformation(Guid appId, string ip, string macAddress, string machineName)
-        {
-            AppId = appId;
-            IP = ip;
-            MacAddress = macAddress;
-            MachineName = machineName;
-        }
-
         public static VGTokenDetailsInformation FromCurrentMachine(Guid appId, string fromInformation)
         {
             VGTokenDetailsInformation details = new VGTokenDetailsInformation();
