@@ -326,6 +326,12 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder
 
         internal List<VEItemUI> GetVEItemsByDestinationWithOverriddenFlag(SqlConnection conn, VEItemUI veitem)
         {
+            return GetVEItemsByDestinationWithOverriddenFlag(base.AnalyseId, conn, veitem);
+        }
+
+        /// <summary>The same, in the given analysis (the code-compare macros read the analysis and the one compared).</summary>
+        internal List<VEItemUI> GetVEItemsByDestinationWithOverriddenFlag(int analyseId, SqlConnection conn, VEItemUI veitem)
+        {
             List<VEItemUI> vEItems = new List<VEItemUI>();
             // Items linked to the given item as destination; IsOverridden is 1 only when a label
             // or SCM url attribute exists with an empty value. With no such attribute the join
@@ -348,7 +354,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder
             string attributesList = string.Format("({0}, {1})", (int)VEAttributeType.VeVSSLabel, (int)VEAttributeType.VeHTMLSCMUrl);
 
             // No PrepareSQLQuery call here because this text contains no # placeholders.
-            selectQuery = string.Format(selectQuery, base.AnalyseId, attributesList, veitem.HierarchyId);
+            selectQuery = string.Format(selectQuery, analyseId, attributesList, veitem.HierarchyId);
             using (SqlCommand sqlCommand = new SqlCommand(selectQuery, conn))
             {
                 using (MacroCancel.New(CancelToken, sqlCommand))
