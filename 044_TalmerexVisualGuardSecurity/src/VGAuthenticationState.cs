@@ -8,7 +8,7 @@ namespace Talmerex.VisualGuard.Security
     [Serializable]
     public class VGAuthenticationState : VGOperationResult
     {
-        private readonly VGAuthenticationStatus status;
+        private VGAuthenticationStatus status;
 
         public VGAuthenticationState(VGAuthenticationStatus status)
         {
@@ -18,6 +18,7 @@ namespace Talmerex.VisualGuard.Security
         public VGAuthenticationStatus Status
         {
             get { return status; }
+            set { status = value; }
         }
 
         /// <summary>True when the status holds the Failure flag.</summary>

@@ -116,15 +116,29 @@ namespace Talmerex.VisualGuard.Security
         public VGAuthenticationState Authenticate(VGICredential credential)
         {
             VGArgumentValidation.CheckForNullReference(credential, "credential");
+            return Authenticate(new VGAuthenticationRequest(credential, _applicationId));
+        }
+
+        /// <summary>
+        /// Authenticates the credential of a request (the runtime's application when the request names none). The
+        /// <see cref="VGAuthenticationResponse"/> event is raised with the response before the security is loaded, so a
+        /// login dialog can act on it (a password to change) and change its status.
+        /// </summary>
+        public VGAuthenticationResponse Authenticate(VGAuthenticationRequest request)
+        {
+            VGArgumentValidation.CheckForNullReference(request, "request");
+            if (request.ApplicationId == Guid.Empty)
+                request.ApplicationId = _applicationId;
             // The identity modules the repository records are loaded (once, then from the cache)
             // before one of them authenticates.
             ModuleManager.LoadAllModule(false);
 
-            VGAuthenticationRequest request = new VGAuthenticationRequest(credential, _applicationId);
             VGAuthentificationCraftResponse craftResponse = CraftSystem.Authentication(request);
             VGAuthenticationResponse response = new VGAuthenticationResponse(craftResponse);
             _authenticationState = response;
-            VGSecurityManager.OnAuthenticationSucceeded(this, new VGAuthenticationResponseEventArgs(response, this));
+            VGAuthenticationResponseEventArgs args = new VGAuthenticationResponseEventArgs(response, this);
+            VGSecurityManager.OnAuthenticationSucceeded(this, args);
+            VGAuthenticationResponse?.Invoke(this, args);
 
             if (response.IsFailed || (response.Status & VGAuthenticationStatus.Success) != VGAuthenticationStatus.Success)
                 return response;
@@ -132,8 +146,7 @@ namespace Talmerex.VisualGuard.Security
             VGAuthorizationState authorization = LoadSecurity(response.Identity, response);
             if (authorization.IsFailed)
             {
-                _authenticationState = new VGAuthenticationState(authorization.ConvertToAuthenticationStatus());
-                return _authenticationState;
+                response.Status = authorization.ConvertToAuthenticationStatus();
             }
             return response;
         }

@@ -42,6 +42,24 @@ namespace Talmerex.VisualGuard.Security.Authentication
             ExceptionDetails = craftResponse.ExceptionDetails;
         }
 
+        /// <summary>The user cancelled the authentication.</summary>
+        public bool IsCanceled
+        {
+            get { return (Status & VGAuthenticationStatus.ProcessCanceled) == VGAuthenticationStatus.ProcessCanceled; }
+        }
+
+        /// <summary>The user must enroll a second factor before signing in.</summary>
+        public bool IsMFAEnrollmentRequired
+        {
+            get { return (Status & VGAuthenticationStatus.MFA_EnrollmentRequired) == VGAuthenticationStatus.MFA_EnrollmentRequired; }
+        }
+
+        /// <summary>The user must authenticate with a second factor (one of <see cref="MFAAvailables"/>).</summary>
+        public bool IsMFAAuthenticationRequired
+        {
+            get { return (Status & VGAuthenticationStatus.MFA_AuthenticationRequired) == VGAuthenticationStatus.MFA_AuthenticationRequired; }
+        }
+
         /// <summary>
         /// The unique identifier of the authentication request.
         /// </summary>
