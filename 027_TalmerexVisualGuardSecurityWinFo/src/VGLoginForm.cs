@@ -1,3 +1,4 @@
+using Talmerex.VisualGuard.Common.UI;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -13,7 +14,6 @@ using System.Windows.Forms;
 using Talmerex.VisualGuard.Security.App;
 using Talmerex.VisualGuard.Security.Authentication;
 using Talmerex.VisualGuard.Security.AuthenticationModule;
-using Talmerex.VisualGuard.Security.Authorization.Group;
 using Talmerex.VisualGuard.Security.Common;
 using Talmerex.VisualGuard.Security.Configuration;
 using Talmerex.VisualGuard.Security.IdentityModule.ModuleOptions;
@@ -21,9 +21,7 @@ using Talmerex.VisualGuard.Security.IdentityModule.VGModule.OktaIdentity;
 using Talmerex.VisualGuard.Security.IdentityModule.VGModule.MFAIdentity;
 
 using Talmerex.VisualGuard.Security.Membership;
-using Talmerex.VisualGuard.Security.Authorization.Permission;
-using Talmerex.VisualGuard.Security.Authorization.Role;
-using Talmerex.VisualGuard.Security.Authentication.MFA;
+using Talmerex.VisualGuard.Security.MFA;
 using Talmerex.VisualGuard.Security.VGMFAService.Entity;
 using Talmerex.VisualGuard.Security.WinForm.MFA;
 
@@ -63,7 +61,7 @@ namespace Talmerex.VisualGuard.Security.WinForm
         private VGAuthenticationMode supportedModes;
         private VGAuthenticationMode currentMode;
         string _selectedCustomAuthenticationMode;
-        private VGAuthenticationStatus status = VGAuthenticationStatus.AuthenticationFailed;
+        private VGAuthenticationStatus status = VGAuthenticationStatus.Failure;
         private List<string> LstCustomAuthenticationModes = new List<string>();
 
         private System.Windows.Forms.Button Cancel;
@@ -126,14 +124,14 @@ namespace Talmerex.VisualGuard.Security.WinForm
                 // because the fill that the setter triggers reads LstCustomAuthenticationModes. If
                 // gathering fails, only the trace is written and the list stays empty, so no
                 // custom entries appear.
-                if ((this.runtime.AllowedAuthenticationModes & VGAuthenticationMode.CustomAuthentication) == VGAuthenticationMode.CustomAuthentication)
+                if ((this.runtime.AllowedAuthenticationModes & VGAuthenticationMode.Custom) == VGAuthenticationMode.Custom)
                 {
                     LstCustomAuthenticationModes = GetCustomAuthenticationModes();
                 }
             }
             catch (Exception ex) //if any identity module generates exception then log it and skip this identity module.
             {
-                Common.VGTrace.TraceException(ex);
+                VGTrace.TraceException(ex);
             }
 
             this.authenticationModeComboBox.SelectedIndexChanged += new EventHandler(authenticationModeComboBox_SelectedIndexChanged);
@@ -177,7 +175,7 @@ namespace Talmerex.VisualGuard.Security.WinForm
             if ((this.authenticationModeComboBox.SelectedIndex >= 0) && (this.authenticationModeComboBox.SelectedItem != null))
             {
                 VGAuthenticationMode supportedAuthenticationMode = this.ConvertModeFromString(Convert.ToString(this.authenticationModeComboBox.SelectedItem));
-                if (supportedAuthenticationMode == VGAuthenticationMode.CustomAuthentication)
+                if (supportedAuthenticationMode == VGAuthenticationMode.Custom)
                 {
                     this.SelectedCustomAuthenticationMode = Convert.ToString(this.authenticationModeComboBox.SelectedItem);
                 }
@@ -245,14 +243,14 @@ namespace Talmerex.VisualGuard.Security.WinForm
             // the current attempt as UserProcessCanceled, whether or not the change succeeded, so
             // the user must sign in again. After a successful change the password box is cleared
             // for the new password.
-            if ((args.AuthenticationResponse).Status.HasFlag(VGAuthenticationStatus.PasswordMustChangeAtNextLogon))
+            if ((args.AuthenticationResponse).Status.HasFlag(VGAuthenticationStatus.MustChangePasswordAtNextLogon))
             {
                 string message;
-                if (((args.AuthenticationResponse).Status & VGAuthenticationStatus.ExpiredPassword) == VGAuthenticationStatus.ExpiredPassword)
+                if (((args.AuthenticationResponse).Status & VGAuthenticationStatus.PasswordExpired) == VGAuthenticationStatus.PasswordExpired)
                 {
                     message = SR.ExpiredPassword + Environment.NewLine + SR.YouMustChangePassword; ;
                 }
-                else if (((args.AuthenticationResponse).Status & VGAuthenticationStatus.NotEnoughSecurePassword) == VGAuthenticationStatus.NotEnoughSecurePassword)
+                else if (((args.AuthenticationResponse).Status & VGAuthenticationStatus.PasswordDoesNotPassValidation) == VGAuthenticationStatus.PasswordDoesNotPassValidation)
                 {
                     message = SR.NotEnoughSecurePassword + Environment.NewLine + SR.YouMustChangePassword; ;
                 }
@@ -271,27 +269,27 @@ namespace Talmerex.VisualGuard.Security.WinForm
                     if (form.ShowDialog(this) == DialogResult.OK)
                     {
                         this.Password = string.Empty;
-                        args.AuthenticationResponse.Status = VGAuthenticationStatus.UserProcessCanceled;
+                        args.AuthenticationResponse.Status = VGAuthenticationStatus.ProcessCanceled;
                     }
                     else
                     {
                         passwordMessage = SR.YouMustChangePassword;
                         MessageBox.Show(this, passwordMessage, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                        args.AuthenticationResponse.Status = VGAuthenticationStatus.UserProcessCanceled;
+                        args.AuthenticationResponse.Status = VGAuthenticationStatus.ProcessCanceled;
                     }
                 }
             }
-            else if (args.AuthenticationResponse.Status.HasFlag(VGAuthenticationStatus.NotEnoughSecurePassword)
-               || args.AuthenticationResponse.Status.HasFlag(VGAuthenticationStatus.ExpiredPassword))
+            else if (args.AuthenticationResponse.Status.HasFlag(VGAuthenticationStatus.PasswordDoesNotPassValidation)
+               || args.AuthenticationResponse.Status.HasFlag(VGAuthenticationStatus.PasswordExpired))
             {
                 bool isExpectedToChangePassword = false;
 
-                if (((args.AuthenticationResponse).Status & VGAuthenticationStatus.ExpiredPassword) == VGAuthenticationStatus.ExpiredPassword)
+                if (((args.AuthenticationResponse).Status & VGAuthenticationStatus.PasswordExpired) == VGAuthenticationStatus.PasswordExpired)
                 {
                     passwordMessage = SR.ExpiredPassword;
                     isExpectedToChangePassword = true;
                 }
-                else if (((args.AuthenticationResponse).Status & VGAuthenticationStatus.NotEnoughSecurePassword) == VGAuthenticationStatus.NotEnoughSecurePassword)
+                else if (((args.AuthenticationResponse).Status & VGAuthenticationStatus.PasswordDoesNotPassValidation) == VGAuthenticationStatus.PasswordDoesNotPassValidation)
                 {
                     passwordMessage = SR.NotEnoughSecurePassword;
                     isExpectedToChangePassword = true;
@@ -313,7 +311,7 @@ namespace Talmerex.VisualGuard.Security.WinForm
                             {
                                 // After an accepted optional change, the attempt is canceled so
                                 // the user re-enters the new password.
-                                args.AuthenticationResponse.Status = VGAuthenticationStatus.UserProcessCanceled;
+                                args.AuthenticationResponse.Status = VGAuthenticationStatus.ProcessCanceled;
                             }
                         }
                     }
@@ -352,7 +350,7 @@ namespace Talmerex.VisualGuard.Security.WinForm
         private List<string> GetCustomAuthenticationModes()
         {
             List<string> CustomAuthenticationModes = new List<string>();
-            string[] strCustomModeNames = this.Runtime.IdentityModules.GetAllCustomIdentityModule();
+            List<string> strCustomModeNames = this.Runtime.IdentityModules.GetAllCustomIdentityModule();
 
             foreach (string CustomModeName in strCustomModeNames)
             {
@@ -370,7 +368,7 @@ namespace Talmerex.VisualGuard.Security.WinForm
             // When the full flag set is present, every built-in label is added unconditionally,
             // with no check for configured ADFS servers. The order here becomes the order shown to
             // the user.
-            if ((supportedModeSetByLoginForm & VGAuthenticationMode.AllAuthenticationMode) == VGAuthenticationMode.AllAuthenticationMode)
+            if ((supportedModeSetByLoginForm & VGAuthenticationMode.All) == VGAuthenticationMode.All)
             {
                 this.authenticationModeComboBox.Items.Add(this.vgAuthenticationLabel);
                 this.authenticationModeComboBox.Items.Add(this.passwordlessAuthenticationLabel);
@@ -405,7 +403,7 @@ namespace Talmerex.VisualGuard.Security.WinForm
                     }
                     catch (Exception ex) // If problem occurs in getting Adfs server remove Federated Authentication from list
                     {
-                        Common.VGTrace.TraceException(ex);
+                        VGTrace.TraceException(ex);
                         if (this.authenticationModeComboBox.Items.Contains(SR.FederationAuthentication))
                         {
                             this.authenticationModeComboBox.Items.Remove(SR.FederationAuthentication);
@@ -420,7 +418,7 @@ namespace Talmerex.VisualGuard.Security.WinForm
                 {
                     this.authenticationModeComboBox.Items.Add(SR.WindowsAuthentication);
                 }
-                if ((supportedModeSetByLoginForm & VGAuthenticationMode.WindowsCredential) == VGAuthenticationMode.WindowsCredential)
+                if ((supportedModeSetByLoginForm & VGAuthenticationMode.WindowsByCredential) == VGAuthenticationMode.WindowsByCredential)
                 {
                     this.authenticationModeComboBox.Items.Add(SR.WindowsAuthenticationByCredential);
                 }
@@ -428,7 +426,7 @@ namespace Talmerex.VisualGuard.Security.WinForm
                 {
                     this.authenticationModeComboBox.Items.Add(this.vgAuthenticationLabel);
                 }
-                if ((supportedModeSetByLoginForm & VGAuthenticationMode.CustomAuthentication) == VGAuthenticationMode.CustomAuthentication)
+                if ((supportedModeSetByLoginForm & VGAuthenticationMode.Custom) == VGAuthenticationMode.Custom)
                 {
                     foreach (string CustomAuthMode in this.LstCustomAuthenticationModes)
                     {
@@ -465,7 +463,7 @@ namespace Talmerex.VisualGuard.Security.WinForm
                 }
                 else if (this.LstCustomAuthenticationModes.Count > 0)
                 {
-                    this.SelectedAuthenticationMode = VGAuthenticationMode.CustomAuthentication;
+                    this.SelectedAuthenticationMode = VGAuthenticationMode.Custom;
                     this.SelectedCustomAuthenticationMode = this.LstCustomAuthenticationModes[0];
                 }
             }
@@ -484,7 +482,7 @@ namespace Talmerex.VisualGuard.Security.WinForm
                 {
                     this.runtime.LoadAnomymousSecurity();
                     status = this.runtime.AuthenticationState.Status;
-                    return (status & VGAuthenticationStatus.Authenticated) == VGAuthenticationStatus.Authenticated;
+                    return (status & VGAuthenticationStatus.Success) == VGAuthenticationStatus.Success;
                 }
                 #endregion Anonymous Connection
 
@@ -502,7 +500,7 @@ namespace Talmerex.VisualGuard.Security.WinForm
 
                 // The form is disabled so that no second click or mode change can occur while the
                 // custom module authenticates.
-                if (this.SelectedAuthenticationMode == VGAuthenticationMode.CustomAuthentication)
+                if (this.SelectedAuthenticationMode == VGAuthenticationMode.Custom)
                 {
                     using (new WaitCursor())
                     {
@@ -553,7 +551,7 @@ namespace Talmerex.VisualGuard.Security.WinForm
                                 credential = new VGWindowsCredential();
                             }
                             break;
-                        case VGAuthenticationMode.WindowsCredential:
+                        case VGAuthenticationMode.WindowsByCredential:
                             {
                                 if (!this.usercontrolVGAuthentication.ValidateControls())
                                 {
@@ -563,7 +561,7 @@ namespace Talmerex.VisualGuard.Security.WinForm
                             }
                             break;
                         // Okta skips ValidateControls, unlike the other name and password modes.
-                        case VGAuthenticationMode.Okta:
+                        case VGAuthenticationMode.OKTA:
                             {
                                 credential = new VGOktaCredential(userName, password);
                             }
@@ -732,7 +730,7 @@ namespace Talmerex.VisualGuard.Security.WinForm
                                 }
                             }
                         }
-                        else if (mfaAvailable.AuthenticationMode.HasFlag(VGMFAAuthMode.Secure))
+                        else if (mfaAvailable.AuthenticationMode.HasFlag(VGMFAAuthMode.OTP))
                         {
                             //Secure Code Authenitcation
                             using (VGSecureCodeForm frm = new VGSecureCodeForm(this.runtime, request, mfaAvailable))
@@ -778,84 +776,84 @@ namespace Talmerex.VisualGuard.Security.WinForm
                 #region Message
 
                 //This condition is Hardcoded because if we add custom authentication status, we have to change source code(VisualGuard also).
-                if ((status & VGAuthenticationStatus.AuthenticationFailed) == VGAuthenticationStatus.AuthenticationFailed)
+                if ((status & VGAuthenticationStatus.Failure) == VGAuthenticationStatus.Failure)
                 {
                     // A failed send of a link or OTP takes priority over every other flag in the
                     // status.
-                    if ((status).HasFlag(VGAuthenticationStatus.MFASendingLinkOTPRequestFailed))
+                    if ((status).HasFlag(VGAuthenticationStatus.MFA_FailedSendingRequest))
                     {
                         message = Resources.SendingLinkOTPRequestFailed;
                     }
-                    else if ((status & VGAuthenticationStatus.MFAAuthenticationRequired) != VGAuthenticationStatus.MFAAuthenticationRequired)
+                    else if ((status & VGAuthenticationStatus.MFA_AuthenticationRequired) != VGAuthenticationStatus.MFA_AuthenticationRequired)
                     {
                         // UserProcessCanceled deliberately gives no message. This covers the
                         // password-change flow in runtime_VGAuthenticationResponse, which has
                         // already shown its own dialogs.
-                        if (((status) & VGAuthenticationStatus.UserProcessCanceled) == VGAuthenticationStatus.UserProcessCanceled)
+                        if (((status) & VGAuthenticationStatus.ProcessCanceled) == VGAuthenticationStatus.ProcessCanceled)
                         {
                             message = null;
                         }
-                        else if (((status) & VGAuthenticationStatus.UserIsNotYetAvailable) == VGAuthenticationStatus.UserIsNotYetAvailable)
+                        else if (((status) & VGAuthenticationStatus.UserAccountNotYetAvailable) == VGAuthenticationStatus.UserAccountNotYetAvailable)
                         {
                             message = SR.UserAccountIsNotYetAvailable;
                         }
-                        else if (((status) & VGAuthenticationStatus.UserAccountIsDisabled) == VGAuthenticationStatus.UserAccountIsDisabled)
+                        else if (((status) & VGAuthenticationStatus.UserAccountDisabled) == VGAuthenticationStatus.UserAccountDisabled)
                         {
                             message = SR.UserAccountIsDisabled;
                         }
-                        else if (((status) & VGAuthenticationStatus.UserIsExpired) == VGAuthenticationStatus.UserIsExpired)
+                        else if (((status) & VGAuthenticationStatus.UserAccountExpired) == VGAuthenticationStatus.UserAccountExpired)
                         {
                             message = SR.UserAccountIsExpired;
                         }
-                        else if (((status) & VGAuthenticationStatus.UserIsNotAllowedToLog) == VGAuthenticationStatus.UserIsNotAllowedToLog)
+                        else if (((status) & VGAuthenticationStatus.UserNotAuthorized) == VGAuthenticationStatus.UserNotAuthorized)
                         {
                             message = SR.NotAuthorizedToLogon;
                         }
-                        else if (((status) & VGAuthenticationStatus.LockedByAdmin) == VGAuthenticationStatus.LockedByAdmin)
+                        else if (((status) & VGAuthenticationStatus.UserAccountLocked) == VGAuthenticationStatus.UserAccountLocked)
                         {
                             message = SR.LockedAccountContactAdmin;
                         }
-                        else if (((status) & VGAuthenticationStatus.AccountLockedByAdmin) == VGAuthenticationStatus.AccountLockedByAdmin)
+                        else if (((status) & VGAuthenticationStatus.UserAccountLocked) == VGAuthenticationStatus.UserAccountLocked)
                         {
                             message = SR.LockedAccountContactAdmin;
                         }
-                        else if ((status & VGAuthenticationStatus.ApprovalPending) == VGAuthenticationStatus.ApprovalPending)
+                        else if ((status & VGAuthenticationStatus.NotApproved) == VGAuthenticationStatus.NotApproved)
                         {
                             message = SR.UserAccountNotApproved;
                         }
-                        else if ((status & VGAuthenticationStatus.UserNotFoundInCustomIdentityModule) == VGAuthenticationStatus.UserNotFoundInCustomIdentityModule)
+                        else if ((status & VGAuthenticationStatus.UserNotFoundInCustomStorage) == VGAuthenticationStatus.UserNotFoundInCustomStorage)
                         {
                             message = SR.UserNotFoundInCustomIdentityModule;
                         }
-                        else if ((status & VGAuthenticationStatus.NotValidUser) == VGAuthenticationStatus.NotValidUser)
+                        else if ((status & VGAuthenticationStatus.UserNotFound) == VGAuthenticationStatus.UserNotFound)
                         {
                             message = Resources.InvalidUser;
                         }
-                        else if ((status & VGAuthenticationStatus.MFAIncorrectSecureCode) == VGAuthenticationStatus.MFAIncorrectSecureCode)
+                        else if ((status & VGAuthenticationStatus.SecureCodeDoesNotMatch) == VGAuthenticationStatus.SecureCodeDoesNotMatch)
                         {
                             message = Resources.InvalidSecureCode;
                         }
-                        else if ((status & VGAuthenticationStatus.MFALinkTimedOut) == VGAuthenticationStatus.MFALinkTimedOut)
+                        else if ((status & VGAuthenticationStatus.MFA_LinkTimeout) == VGAuthenticationStatus.MFA_LinkTimeout)
                         {
                             message = Resources.LinkTimedOut;
                         }
-                        else if ((status & VGAuthenticationStatus.MFACouldNotFindEmailForUser) == VGAuthenticationStatus.MFACouldNotFindEmailForUser)
+                        else if ((status & VGAuthenticationStatus.UserAccountMissingEmail) == VGAuthenticationStatus.UserAccountMissingEmail)
                         {
                             message = Resources.CouldNotFindEmailForUser;
                         }
-                        else if ((status & VGAuthenticationStatus.MFADuplicateEmailFoundForUser) == VGAuthenticationStatus.MFADuplicateEmailFoundForUser)
+                        else if ((status & VGAuthenticationStatus.UserAccountWithDuplicateEmail) == VGAuthenticationStatus.UserAccountWithDuplicateEmail)
                         {
                             message = Resources.UserAccountDuplicateEmail;
                         }
-                        else if ((status & VGAuthenticationStatus.MFACouldNotFindSMSAddressForUser) == VGAuthenticationStatus.MFACouldNotFindSMSAddressForUser)
+                        else if ((status & VGAuthenticationStatus.UserAccountMissingMobilePhone) == VGAuthenticationStatus.UserAccountMissingMobilePhone)
                         {
                             message = Resources.CouldNotFindMobileForUser;
                         }
-                        else if ((status & VGAuthenticationStatus.MFACustomProviderError) == VGAuthenticationStatus.MFACustomProviderError)
+                        else if ((status & VGAuthenticationStatus.CustomProviderError) == VGAuthenticationStatus.CustomProviderError)
                         {
                             message = Resources.CustomProviderError;
                         }
-                        else if ((status & VGAuthenticationStatus.MFASendingLinkOTPRequestFailed) == VGAuthenticationStatus.MFASendingLinkOTPRequestFailed)
+                        else if ((status & VGAuthenticationStatus.MFA_FailedSendingRequest) == VGAuthenticationStatus.MFA_FailedSendingRequest)
                         {
                             message = Resources.SendingLinkOTPRequestFailed;
                         }
@@ -863,11 +861,11 @@ namespace Talmerex.VisualGuard.Security.WinForm
                         {
                             message = SR.InvalidUserOrPassword;
 
-                            if (((status) & VGAuthenticationStatus.UserAccountWillBeLockedOnNextFailedLoginAttempt) == VGAuthenticationStatus.UserAccountWillBeLockedOnNextFailedLoginAttempt)
+                            if (((status) & VGAuthenticationStatus.PasswordWillBeLocked) == VGAuthenticationStatus.PasswordWillBeLocked)
                             {
                                 message = message + Environment.NewLine + SR.NextFailedLogonLockAccount;
                             }
-                            else if (((status) & VGAuthenticationStatus.UserAccountIsLocked) == VGAuthenticationStatus.UserAccountIsLocked)
+                            else if (((status) & VGAuthenticationStatus.PasswordIsLocked) == VGAuthenticationStatus.PasswordIsLocked)
                             {
                                 message = message + Environment.NewLine + SR.LockedAccountContactAdmin;
                             }
@@ -878,7 +876,7 @@ namespace Talmerex.VisualGuard.Security.WinForm
                 // Handlers can rewrite both the status and the message. The decision below uses
                 // their values, so a handler can turn a success into a failure or silence the
                 // message.
-                if ((status & VGAuthenticationStatus.Authenticated) == VGAuthenticationStatus.Authenticated)
+                if ((status & VGAuthenticationStatus.Success) == VGAuthenticationStatus.Success)
                 {
                     if (AuthenticationSucceeded != null)
                     {
@@ -1001,9 +999,9 @@ namespace Talmerex.VisualGuard.Security.WinForm
                 {
                     VGAuthenticationStatus status = authenticationStatus;
                     string message = string.Empty;
-                    if ((status & VGAuthenticationStatus.AuthenticationFailed) == VGAuthenticationStatus.AuthenticationFailed)
+                    if ((status & VGAuthenticationStatus.Failure) == VGAuthenticationStatus.Failure)
                     {
-                        if ((status).HasFlag(VGAuthenticationStatus.MFASendingLinkOTPRequestFailed))
+                        if ((status).HasFlag(VGAuthenticationStatus.MFA_FailedSendingRequest))
                         {
                             // A send failure is reported per delivery channel. The message field
                             // stays empty, so no second box is shown below.
@@ -1016,61 +1014,61 @@ namespace Talmerex.VisualGuard.Security.WinForm
                                 MessageBox.Show(Resources.SendingOTPRequestFailed, Resources.PasswordlessAuthentication, MessageBoxButtons.OK, MessageBoxIcon.Error);
                             }
                         }
-                        else if ((status & VGAuthenticationStatus.MFAAuthenticationRequired) != VGAuthenticationStatus.MFAAuthenticationRequired)
+                        else if ((status & VGAuthenticationStatus.MFA_AuthenticationRequired) != VGAuthenticationStatus.MFA_AuthenticationRequired)
                         {
-                            if (((status) & VGAuthenticationStatus.UserProcessCanceled) == VGAuthenticationStatus.UserProcessCanceled)
+                            if (((status) & VGAuthenticationStatus.ProcessCanceled) == VGAuthenticationStatus.ProcessCanceled)
                             {
                                 message = Resources.UserProcessCancelled;
                             }
-                            else if (((status) & VGAuthenticationStatus.UserIsNotYetAvailable) == VGAuthenticationStatus.UserIsNotYetAvailable)
+                            else if (((status) & VGAuthenticationStatus.UserAccountNotYetAvailable) == VGAuthenticationStatus.UserAccountNotYetAvailable)
                             {
                                 message = SR.UserAccountIsNotYetAvailable;
                             }
-                            else if (((status) & VGAuthenticationStatus.UserAccountIsDisabled) == VGAuthenticationStatus.UserAccountIsDisabled)
+                            else if (((status) & VGAuthenticationStatus.UserAccountDisabled) == VGAuthenticationStatus.UserAccountDisabled)
                             {
                                 message = SR.UserAccountIsDisabled;
                             }
-                            else if (((status) & VGAuthenticationStatus.UserIsExpired) == VGAuthenticationStatus.UserIsExpired)
+                            else if (((status) & VGAuthenticationStatus.UserAccountExpired) == VGAuthenticationStatus.UserAccountExpired)
                             {
                                 message = SR.UserAccountIsExpired;
                             }
-                            else if (((status) & VGAuthenticationStatus.UserIsNotAllowedToLog) == VGAuthenticationStatus.UserIsNotAllowedToLog)
+                            else if (((status) & VGAuthenticationStatus.UserNotAuthorized) == VGAuthenticationStatus.UserNotAuthorized)
                             {
                                 message = SR.NotAuthorizedToLogon;
                             }
-                            else if (((status) & VGAuthenticationStatus.LockedByAdmin) == VGAuthenticationStatus.LockedByAdmin)
+                            else if (((status) & VGAuthenticationStatus.UserAccountLocked) == VGAuthenticationStatus.UserAccountLocked)
                             {
                                 message = SR.LockedAccountContactAdmin;
                             }
-                            else if (((status) & VGAuthenticationStatus.AccountLockedByAdmin) == VGAuthenticationStatus.AccountLockedByAdmin)
+                            else if (((status) & VGAuthenticationStatus.UserAccountLocked) == VGAuthenticationStatus.UserAccountLocked)
                             {
                                 message = SR.LockedAccountContactAdmin;
                             }
-                            else if ((status & VGAuthenticationStatus.ApprovalPending) == VGAuthenticationStatus.ApprovalPending)
+                            else if ((status & VGAuthenticationStatus.NotApproved) == VGAuthenticationStatus.NotApproved)
                             {
                                 message = SR.UserAccountNotApproved;
                             }
-                            else if ((status & VGAuthenticationStatus.UserNotFoundInCustomIdentityModule) == VGAuthenticationStatus.UserNotFoundInCustomIdentityModule)
+                            else if ((status & VGAuthenticationStatus.UserNotFoundInCustomStorage) == VGAuthenticationStatus.UserNotFoundInCustomStorage)
                             {
                                 message = SR.UserNotFoundInCustomIdentityModule;
                             }
-                            else if ((status & VGAuthenticationStatus.NotValidUser) == VGAuthenticationStatus.NotValidUser)
+                            else if ((status & VGAuthenticationStatus.UserNotFound) == VGAuthenticationStatus.UserNotFound)
                             {
                                 message = Resources.InvalidUser;
                             }
-                            else if ((status & VGAuthenticationStatus.MFAIncorrectSecureCode) == VGAuthenticationStatus.MFAIncorrectSecureCode)
+                            else if ((status & VGAuthenticationStatus.SecureCodeDoesNotMatch) == VGAuthenticationStatus.SecureCodeDoesNotMatch)
                             {
                                 message = Resources.InvalidSecureCode;
                             }
-                            else if ((status & VGAuthenticationStatus.MFALinkTimedOut) == VGAuthenticationStatus.MFALinkTimedOut)
+                            else if ((status & VGAuthenticationStatus.MFA_LinkTimeout) == VGAuthenticationStatus.MFA_LinkTimeout)
                             {
                                 message = Resources.LinkTimedOut;
                             }
-                            else if ((status & VGAuthenticationStatus.MFACouldNotFindEmailForUser) == VGAuthenticationStatus.MFACouldNotFindEmailForUser)
+                            else if ((status & VGAuthenticationStatus.UserAccountMissingEmail) == VGAuthenticationStatus.UserAccountMissingEmail)
                             {
                                 message = Resources.CouldNotFindEmailForUser;
                             }
-                            else if ((status & VGAuthenticationStatus.MFACouldNotFindSMSAddressForUser) == VGAuthenticationStatus.MFACouldNotFindSMSAddressForUser)
+                            else if ((status & VGAuthenticationStatus.UserAccountMissingMobilePhone) == VGAuthenticationStatus.UserAccountMissingMobilePhone)
                             {
                                 message = Resources.CouldNotFindMobileForUser;
                             }
@@ -1081,7 +1079,7 @@ namespace Talmerex.VisualGuard.Security.WinForm
                         }
                     }
 
-                    if ((status & VGAuthenticationStatus.Authenticated) == VGAuthenticationStatus.Authenticated)
+                    if ((status & VGAuthenticationStatus.Success) == VGAuthenticationStatus.Success)
                     {
                         if (AuthenticationSucceeded != null)
                         {
@@ -1155,13 +1153,13 @@ namespace Talmerex.VisualGuard.Security.WinForm
                     string password = this.Password;
                     string message = string.Empty;
 
-                    if ((status & VGAuthenticationStatus.PasswordMustChangeAtNextLogon) == VGAuthenticationStatus.PasswordMustChangeAtNextLogon)
+                    if ((status & VGAuthenticationStatus.MustChangePasswordAtNextLogon) == VGAuthenticationStatus.MustChangePasswordAtNextLogon)
                     {
-                        if (((status) & VGAuthenticationStatus.ExpiredPassword) == VGAuthenticationStatus.ExpiredPassword)
+                        if (((status) & VGAuthenticationStatus.PasswordExpired) == VGAuthenticationStatus.PasswordExpired)
                         {
                             message = SR.ExpiredPassword + Environment.NewLine + SR.YouMustChangePassword; ;
                         }
-                        else if (((status) & VGAuthenticationStatus.NotEnoughSecurePassword) == VGAuthenticationStatus.NotEnoughSecurePassword)
+                        else if (((status) & VGAuthenticationStatus.PasswordDoesNotPassValidation) == VGAuthenticationStatus.PasswordDoesNotPassValidation)
                         {
                             message = SR.NotEnoughSecurePassword + Environment.NewLine + SR.YouMustChangePassword; ;
                         }
@@ -1193,44 +1191,44 @@ namespace Talmerex.VisualGuard.Security.WinForm
                             }
                         }
                     }
-                    else if ((status & VGAuthenticationStatus.AuthenticationFailed) == VGAuthenticationStatus.AuthenticationFailed)
+                    else if ((status & VGAuthenticationStatus.Failure) == VGAuthenticationStatus.Failure)
                     {
-                        if (((status) & VGAuthenticationStatus.UserProcessCanceled) == VGAuthenticationStatus.UserProcessCanceled)
+                        if (((status) & VGAuthenticationStatus.ProcessCanceled) == VGAuthenticationStatus.ProcessCanceled)
                         {
                             message = null;
                         }
-                        else if (((status) & VGAuthenticationStatus.UserIsNotYetAvailable) == VGAuthenticationStatus.UserIsNotYetAvailable)
+                        else if (((status) & VGAuthenticationStatus.UserAccountNotYetAvailable) == VGAuthenticationStatus.UserAccountNotYetAvailable)
                         {
                             message = SR.UserAccountIsNotYetAvailable;
                         }
-                        else if (((status) & VGAuthenticationStatus.UserIsExpired) == VGAuthenticationStatus.UserIsExpired)
+                        else if (((status) & VGAuthenticationStatus.UserAccountExpired) == VGAuthenticationStatus.UserAccountExpired)
                         {
                             message = SR.UserAccountIsExpired;
                         }
-                        else if (((status) & VGAuthenticationStatus.UserIsNotAllowedToLog) == VGAuthenticationStatus.UserIsNotAllowedToLog)
+                        else if (((status) & VGAuthenticationStatus.UserNotAuthorized) == VGAuthenticationStatus.UserNotAuthorized)
                         {
                             message = SR.NotAuthorizedToLogon;
                         }
-                        else if (((status) & VGAuthenticationStatus.AccountLockedByAdmin) == VGAuthenticationStatus.AccountLockedByAdmin)
+                        else if (((status) & VGAuthenticationStatus.UserAccountLocked) == VGAuthenticationStatus.UserAccountLocked)
                         {
                             message = SR.LockedAccountContactAdmin;
                         }
-                        else if ((status & VGAuthenticationStatus.ApprovalPending) == VGAuthenticationStatus.ApprovalPending)
+                        else if ((status & VGAuthenticationStatus.NotApproved) == VGAuthenticationStatus.NotApproved)
                         {
                             message = SR.UserAccountNotApproved;
                         }
-                        else if ((status & VGAuthenticationStatus.UserNotFoundInCustomIdentityModule) == VGAuthenticationStatus.UserNotFoundInCustomIdentityModule)
+                        else if ((status & VGAuthenticationStatus.UserNotFoundInCustomStorage) == VGAuthenticationStatus.UserNotFoundInCustomStorage)
                         {
                             message = SR.UserNotFoundInCustomIdentityModule;
                         }
-                        else if ((status & VGAuthenticationStatus.PasswordMustChangeAtNextLogon) == VGAuthenticationStatus.PasswordMustChangeAtNextLogon)
+                        else if ((status & VGAuthenticationStatus.MustChangePasswordAtNextLogon) == VGAuthenticationStatus.MustChangePasswordAtNextLogon)
                         {
                             string changeMessage;
-                            if (((status) & VGAuthenticationStatus.ExpiredPassword) == VGAuthenticationStatus.ExpiredPassword)
+                            if (((status) & VGAuthenticationStatus.PasswordExpired) == VGAuthenticationStatus.PasswordExpired)
                             {
                                 changeMessage = SR.ExpiredPassword + Environment.NewLine + SR.YouMustChangePassword; ;
                             }
-                            else if (((status) & VGAuthenticationStatus.NotEnoughSecurePassword) == VGAuthenticationStatus.NotEnoughSecurePassword)
+                            else if (((status) & VGAuthenticationStatus.PasswordDoesNotPassValidation) == VGAuthenticationStatus.PasswordDoesNotPassValidation)
                             {
                                 changeMessage = SR.NotEnoughSecurePassword + Environment.NewLine + SR.YouMustChangePassword; ;
                             }
@@ -1263,29 +1261,29 @@ namespace Talmerex.VisualGuard.Security.WinForm
                         {
                             message = SR.InvalidUserOrPassword;
 
-                            if (((status) & VGAuthenticationStatus.UserAccountWillBeLockedOnNextFailedLoginAttempt) == VGAuthenticationStatus.UserAccountWillBeLockedOnNextFailedLoginAttempt)
+                            if (((status) & VGAuthenticationStatus.PasswordWillBeLocked) == VGAuthenticationStatus.PasswordWillBeLocked)
                             {
                                 message = message + Environment.NewLine + SR.NextFailedLogonLockAccount;
                             }
-                            else if (((status) & VGAuthenticationStatus.UserAccountIsLocked) == VGAuthenticationStatus.UserAccountIsLocked)
+                            else if (((status) & VGAuthenticationStatus.PasswordIsLocked) == VGAuthenticationStatus.PasswordIsLocked)
                             {
                                 message = message + Environment.NewLine + SR.LockedAccountContactAdmin;
                             }
                         }
                     }
-                    else if (status != VGAuthenticationStatus.Authenticated)
+                    else if (status != VGAuthenticationStatus.Success)
                     {
-                        if (((status) & VGAuthenticationStatus.NotEnoughSecurePassword) == VGAuthenticationStatus.NotEnoughSecurePassword
-                            || ((status) & VGAuthenticationStatus.ExpiredPassword) == VGAuthenticationStatus.ExpiredPassword)
+                        if (((status) & VGAuthenticationStatus.PasswordDoesNotPassValidation) == VGAuthenticationStatus.PasswordDoesNotPassValidation
+                            || ((status) & VGAuthenticationStatus.PasswordExpired) == VGAuthenticationStatus.PasswordExpired)
                         {
                             bool isExpectedToChangePassword = false;
 
-                            if (((status) & VGAuthenticationStatus.ExpiredPassword) == VGAuthenticationStatus.ExpiredPassword)
+                            if (((status) & VGAuthenticationStatus.PasswordExpired) == VGAuthenticationStatus.PasswordExpired)
                             {
                                 message = SR.ExpiredPassword;
                                 isExpectedToChangePassword = true;
                             }
-                            else if (((status) & VGAuthenticationStatus.NotEnoughSecurePassword) == VGAuthenticationStatus.NotEnoughSecurePassword)
+                            else if (((status) & VGAuthenticationStatus.PasswordDoesNotPassValidation) == VGAuthenticationStatus.PasswordDoesNotPassValidation)
                             {
                                 message = SR.NotEnoughSecurePassword;
                                 isExpectedToChangePassword = true;
@@ -1308,7 +1306,7 @@ namespace Talmerex.VisualGuard.Security.WinForm
                                         form.objMembershipUser = objMemberShipUser;
                                         if (form.ShowDialog(this) == DialogResult.OK)
                                         {
-                                            status = VGAuthenticationStatus.Authenticated;
+                                            status = VGAuthenticationStatus.Success;
                                         }
                                     }
                                 }
@@ -1316,7 +1314,7 @@ namespace Talmerex.VisualGuard.Security.WinForm
                         }
                     }
 
-                    if ((status & VGAuthenticationStatus.Authenticated) == VGAuthenticationStatus.Authenticated)
+                    if ((status & VGAuthenticationStatus.Success) == VGAuthenticationStatus.Success)
                     {
                         if (this.AuthenticationSucceeded != null)
                         {
@@ -1388,7 +1386,7 @@ namespace Talmerex.VisualGuard.Security.WinForm
                     }
 
 
-                    if (this.status == VGAuthenticationStatus.Authenticated)
+                    if (this.status == VGAuthenticationStatus.Success)
                     {
                         return true;
                     }
@@ -1397,17 +1395,17 @@ namespace Talmerex.VisualGuard.Security.WinForm
 
                     // The lockout checks run before the generic failure checks. For this reason,
                     // AuthenticationFailed is not raised when a lockout flag is present.
-                    if (((this.status) & VGAuthenticationStatus.UserAccountWillBeLockedOnNextFailedLoginAttempt) == VGAuthenticationStatus.UserAccountWillBeLockedOnNextFailedLoginAttempt)
+                    if (((this.status) & VGAuthenticationStatus.PasswordWillBeLocked) == VGAuthenticationStatus.PasswordWillBeLocked)
                     {
                         errorMessage = errorMessage + Environment.NewLine + SR.NextFailedLogonLockAccount;
                     }
-                    else if (((this.status) & VGAuthenticationStatus.UserAccountIsLocked) == VGAuthenticationStatus.UserAccountIsLocked)
+                    else if (((this.status) & VGAuthenticationStatus.PasswordIsLocked) == VGAuthenticationStatus.PasswordIsLocked)
                     {
                         errorMessage = errorMessage + Environment.NewLine + SR.LockedAccountContactAdmin;
                     }
-                    else if ((this.status & VGAuthenticationStatus.AuthenticationFailed) == VGAuthenticationStatus.AuthenticationFailed)
+                    else if ((this.status & VGAuthenticationStatus.Failure) == VGAuthenticationStatus.Failure)
                     {
-                        if (((this.status) & VGAuthenticationStatus.UserIsNotAllowedToLog) == VGAuthenticationStatus.UserIsNotAllowedToLog)
+                        if (((this.status) & VGAuthenticationStatus.UserNotAuthorized) == VGAuthenticationStatus.UserNotAuthorized)
                         {
                             errorMessage = SR.NotAuthorizedToLogon;
                             if (this.AuthenticationFailed != null)
@@ -1454,7 +1452,7 @@ namespace Talmerex.VisualGuard.Security.WinForm
             }
             else if (String.Compare(mode, SR.WindowsAuthenticationByCredential, false, System.Globalization.CultureInfo.InvariantCulture) == 0)
             {
-                return VGAuthenticationMode.WindowsCredential;
+                return VGAuthenticationMode.WindowsByCredential;
             }
             else if (String.Compare(mode, SR.DatabaseAuthentication, false, System.Globalization.CultureInfo.InvariantCulture) == 0)
             {
@@ -1470,7 +1468,7 @@ namespace Talmerex.VisualGuard.Security.WinForm
             }
             else if (this.LstCustomAuthenticationModes.Contains(mode))
             {
-                return VGAuthenticationMode.CustomAuthentication;
+                return VGAuthenticationMode.Custom;
             }
             else
             {
@@ -1504,11 +1502,11 @@ namespace Talmerex.VisualGuard.Security.WinForm
             {
                 return SR.WindowsAuthentication;
             }
-            else if (mode == VGAuthenticationMode.WindowsCredential)
+            else if (mode == VGAuthenticationMode.WindowsByCredential)
             {
                 return SR.WindowsAuthenticationByCredential;
             }
-            else if (mode == VGAuthenticationMode.CustomAuthentication)
+            else if (mode == VGAuthenticationMode.Custom)
             {
                 return this.SelectedCustomAuthenticationMode;
             }
@@ -1535,7 +1533,7 @@ namespace Talmerex.VisualGuard.Security.WinForm
         private void OnPermissionLoading(object sender, VGPermissionsLoadingEventArgs args)
         {
             // When permissions are already authorized, the runtime's role choice is left alone.
-            if ((args.Status & VGAuthorizationStatus.Authorized) == VGAuthorizationStatus.Authorized)
+            if ((args.Status & VGAuthorizationStatus.Success) == VGAuthorizationStatus.Success)
             {
                 return;
             }
@@ -1544,7 +1542,7 @@ namespace Talmerex.VisualGuard.Security.WinForm
             // AllowConnectionWithoutRole is set.
             if (args.Roles.Length == 0 && !allowConnectionWithoutRole)
             {
-                args.Status = VGAuthorizationStatus.NoRoleAllocated;
+                args.Status = VGAuthorizationStatus.UserNotAuthorized;
                 return;
             }
 
@@ -1556,7 +1554,7 @@ namespace Talmerex.VisualGuard.Security.WinForm
 
                 // GrantedAll and DefaultRole keep the runtime's own selection. grantedRoles stays
                 // as it was reset at the start of Authenticate.
-                if (roleSelectionMode == App.VGRoleSelectionMode.GrantedAll || roleSelectionMode == App.VGRoleSelectionMode.DefaultRole)
+                if (roleSelectionMode == App.VGRoleSelectionMode.None || roleSelectionMode == App.VGRoleSelectionMode.Custom)
                 {
                     // default mode, roles where selected by the runtime.
                 }
@@ -1571,7 +1569,7 @@ namespace Talmerex.VisualGuard.Security.WinForm
                         if (frm.ShowDialog() == DialogResult.OK)
                         {
                             // update
-                            args.Status = VGAuthorizationStatus.SelectedForUser;
+                            args.Status = VGAuthorizationStatus.Success;
 
                             args.Roles = frm.Roles;
 
@@ -1583,7 +1581,7 @@ namespace Talmerex.VisualGuard.Security.WinForm
                             // Canceling role selection aborts the login instead of continuing with
                             // no roles.
                             this.grantedRoles = new VGGrantedRole[0];
-                            args.Status = VGAuthorizationStatus.LoginAborted;
+                            args.Status = VGAuthorizationStatus.ProcessCanceled;
                         }
 
                         // The explicit Dispose is in addition to the one at the end of the using
@@ -1605,12 +1603,12 @@ namespace Talmerex.VisualGuard.Security.WinForm
         /// </summary>
         private void runtime_GroupsLoading(object sender, VGGroupsLoadingEventArgs args)
         {
-            if ((args.Status & VGAuthorizationStatus.Authorized) == VGAuthorizationStatus.Authorized)
+            if ((args.Status & VGAuthorizationStatus.Success) == VGAuthorizationStatus.Success)
             {
                 return;
             }
 
-            if ((args.Status & VGAuthorizationStatus.GroupsOverrideUser) != VGAuthorizationStatus.GroupsOverrideUser)
+            if ((args.Status & VGAuthorizationStatus.GroupSelectionInvalid) != VGAuthorizationStatus.GroupSelectionInvalid)
             {
                 return;
             }
@@ -1625,9 +1623,9 @@ namespace Talmerex.VisualGuard.Security.WinForm
 
                     if (
                             (
-                                    currentApp.GroupSelectionMode == VGGroupSelectionMode.GrantedAll
+                                    currentApp.GroupSelectionMode == VGGroupSelectionMode.None
                                     ||
-                                    currentApp.GroupSelectionMode == VGGroupSelectionMode.DefaultGroup
+                                    currentApp.GroupSelectionMode == VGGroupSelectionMode.Custom
                             )
                             ||
                             args.SelectedContextualGroups.Length <= 1
@@ -1664,7 +1662,7 @@ namespace Talmerex.VisualGuard.Security.WinForm
         {
             switch (SelectedAuthenticationMode)
             {
-                case VGAuthenticationMode.CustomAuthentication:
+                case VGAuthenticationMode.Custom:
                     this.usercontrolCustomAuthentication.ApplyAnonymousSettings(isAnonymous);
                     break;
                 case VGAuthenticationMode.Federation:
@@ -1725,7 +1723,7 @@ namespace Talmerex.VisualGuard.Security.WinForm
                 {
                     case VGAuthenticationMode.Federation:
                         return this.usercontrolFedAuthentication.FederatedUserName;
-                    case VGAuthenticationMode.CustomAuthentication:
+                    case VGAuthenticationMode.Custom:
                         return string.Empty;
                     case VGAuthenticationMode.None:
                         return string.Empty;
@@ -1745,7 +1743,7 @@ namespace Talmerex.VisualGuard.Security.WinForm
                     case VGAuthenticationMode.Passwordless:
                         this.usercontrolPasswordlessAuthentication.Username = value;
                         break;
-                    case VGAuthenticationMode.CustomAuthentication:
+                    case VGAuthenticationMode.Custom:
                         break;
                     case VGAuthenticationMode.None:
                         break;
@@ -1769,7 +1767,7 @@ namespace Talmerex.VisualGuard.Security.WinForm
                 {
                     case VGAuthenticationMode.Federation:
                         return this.usercontrolFedAuthentication.FederatedPassword;
-                    case VGAuthenticationMode.CustomAuthentication:
+                    case VGAuthenticationMode.Custom:
                         return string.Empty;
                     default:
                         return this.usercontrolVGAuthentication.Password;
@@ -1784,7 +1782,7 @@ namespace Talmerex.VisualGuard.Security.WinForm
                     case VGAuthenticationMode.Federation:
                         this.usercontrolFedAuthentication.FederatedPassword = value;
                         break;
-                    case VGAuthenticationMode.CustomAuthentication:
+                    case VGAuthenticationMode.Custom:
                         break;
                     default:
                         this.usercontrolVGAuthentication.Password = value;
@@ -1987,10 +1985,10 @@ namespace Talmerex.VisualGuard.Security.WinForm
                     case VGAuthenticationMode.Windows:
                     case VGAuthenticationMode.VisualGuard:
                     case VGAuthenticationMode.Database:
-                    case VGAuthenticationMode.CustomAuthentication:
+                    case VGAuthenticationMode.Custom:
                     case VGAuthenticationMode.Passwordless:
                     case VGAuthenticationMode.Federation:
-                    case VGAuthenticationMode.WindowsCredential:
+                    case VGAuthenticationMode.WindowsByCredential:
                         break;
                     default:
                         throw new ArgumentException(SR.InvalidAuthenticationMode(value.ToString("F")), "SelectedAuthenticationMode");
@@ -2007,7 +2005,7 @@ namespace Talmerex.VisualGuard.Security.WinForm
                 this.OK.Enabled = true;
 
 
-                if (value != VGAuthenticationMode.CustomAuthentication)
+                if (value != VGAuthenticationMode.Custom)
                 {
 
                     // The SelectedIndexChanged handler is detached while Text is set because that
@@ -2057,7 +2055,7 @@ namespace Talmerex.VisualGuard.Security.WinForm
                     // and the panel stays empty. A custom name that is not in
                     // LstCustomAuthenticationModes falls back to the standard name and password
                     // control.
-                    case VGAuthenticationMode.CustomAuthentication:
+                    case VGAuthenticationMode.Custom:
                         if (this.authenticationModeComboBox.SelectedItem != null)
                         {
                             if (LstCustomAuthenticationModes.Contains((this.authenticationModeComboBox.SelectedItem.ToString())))
@@ -2168,7 +2166,7 @@ namespace Talmerex.VisualGuard.Security.WinForm
                 this._selectedCustomAuthenticationMode = value;
                 // Setting the name also switches the form to custom mode. The name is stored first
                 // so that the mode setter can select the matching combo item.
-                this.SelectedAuthenticationMode = Talmerex.VisualGuard.Security.Authentication.VGAuthenticationMode.CustomAuthentication;
+                this.SelectedAuthenticationMode = VGAuthenticationMode.Custom;
             }
         }
 
@@ -2188,7 +2186,7 @@ namespace Talmerex.VisualGuard.Security.WinForm
             }
             catch (Exception ex)
             {
-                Common.VGTrace.TraceException(ex);
+                VGTrace.TraceException(ex);
                 throw ex;
             }
         }
@@ -2229,7 +2227,7 @@ namespace Talmerex.VisualGuard.Security.WinForm
                 // When exactly one mode is supported, the selector is hidden because there is
                 // nothing to choose. CustomAuthentication alone is not in this list, so the
                 // selector stays visible and shows the individual custom module names.
-                if (supportedModes == VGAuthenticationMode.Windows || supportedModes == VGAuthenticationMode.WindowsCredential || supportedModes == VGAuthenticationMode.VisualGuard || supportedModes == VGAuthenticationMode.Database || supportedModes == VGAuthenticationMode.Federation || supportedModes == VGAuthenticationMode.Passwordless)
+                if (supportedModes == VGAuthenticationMode.Windows || supportedModes == VGAuthenticationMode.WindowsByCredential || supportedModes == VGAuthenticationMode.VisualGuard || supportedModes == VGAuthenticationMode.Database || supportedModes == VGAuthenticationMode.Federation || supportedModes == VGAuthenticationMode.Passwordless)
                 {
                     this.authenticationModeComboBox.Visible = false;
                     this.authenticationModeLabel.Visible = false;

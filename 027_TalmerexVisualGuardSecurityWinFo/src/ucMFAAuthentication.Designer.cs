@@ -8,7 +8,7 @@ namespace Talmerex.VisualGuard.Security.WinForm
         private System.Windows.Forms.Panel pnlOTP;
         private System.Windows.Forms.Label lblOTPTimeout;
         private System.Windows.Forms.Button btnCancelOTP;
-        private VGPasswordTextBox txtSecureCode;
+        private MFA.VGPasswordTextBox txtSecureCode;
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.Button btnSendOTP;
         private System.Windows.Forms.Panel pnlLink;
@@ -44,7 +44,7 @@ namespace Talmerex.VisualGuard.Security.WinForm
             this.pnlOTP = new System.Windows.Forms.Panel();
             this.lblOTPTimeout = new System.Windows.Forms.Label();
             this.btnCancelOTP = new System.Windows.Forms.Button();
-            this.txtSecureCode = new VGPasswordTextBox();
+            this.txtSecureCode = new MFA.VGPasswordTextBox();
             this.label2 = new System.Windows.Forms.Label();
             this.btnSendOTP = new System.Windows.Forms.Button();
             this.pnl = new System.Windows.Forms.Panel();

@@ -1,3 +1,4 @@
+using Talmerex.VisualGuard.Common.UI;
 using Talmerex.VisualGuard.Security.Common;
 using Talmerex.VisualGuard.Security.IdentityModule;
 using Talmerex.VisualGuard.Security.IdentityModule.VGModule.MFAIdentity;
@@ -323,7 +324,7 @@ namespace Talmerex.VisualGuard.Security.WinForm
                     var credential = new VGPasswordLessCredential();
 
                     credential.Username = this.txtUsername.Text;
-                    credential.Action = VGMFAAction.SendingOTP;
+                    credential.Action = VGMFAAction.SendOTP;
                     credential.CancelTokenSource = cancelTokensourceOTP;
 
                     if (_option == VGMFALoginOptions.OTPViaSMS || _option == VGMFALoginOptions.OTPViaEmail)
@@ -494,13 +495,13 @@ namespace Talmerex.VisualGuard.Security.WinForm
                     credential.Username = this.txtUsername.Text;
                     if (authMode == VGMFAAuthMode.OTP)
                     {
-                        credential.Action = VGMFAAction.CancelSendingOTP;
+                        credential.Action = VGMFAAction.CancelOTP;
                         // The source SendOtp created for the request being cancelled.
                         credential.CancelTokenSource = cancelTokensourceOTP;
                     }
                     else if (authMode == VGMFAAuthMode.Link)
                     {
-                        credential.Action = VGMFAAction.CancelSendingLink;
+                        credential.Action = VGMFAAction.CancelLink;
                         credential.CancelTokenSource = cancelTokensourceLink;
                     }
 
@@ -738,7 +739,7 @@ namespace Talmerex.VisualGuard.Security.WinForm
                 var credential = new VGPasswordLessCredential();
 
                 credential.Username = this.txtUsername.Text;
-                credential.Action = VGMFAAction.ValidateOTP;
+                credential.Action = VGMFAAction.AuthenticateOTP;
 
                 if (_option == VGMFALoginOptions.OTPViaSMS || _option == VGMFALoginOptions.OTPViaEmail)
                 {
@@ -757,27 +758,27 @@ namespace Talmerex.VisualGuard.Security.WinForm
 
                     // Status is tested as flags in this order, and the first match wins. A status
                     // holding both UserNotAssociated and Failed, for example, clears the username.
-                    if (resultStatus.HasFlag(VGAuthenticationStatus.OTPRequestServerError))
+                    if (resultStatus.HasFlag(VGAuthenticationStatus.MFA_FailedSendingRequest))
                     {
                         // These CancelTimeout calls do not ask the server to cancel; they only
                         // stop the countdown and reset the controls.
                         CancelTimeout(VGMFAAuthMode.OTP);
                     }
-                    else if (resultStatus.HasFlag(VGAuthenticationStatus.SenderIdentityError))
+                    else if (resultStatus.HasFlag(VGAuthenticationStatus.MFA_FailedSendingRequest))
                     {
                         // A sender identity error or the retry limit returns with the countdown
                         // still running and the code box unchanged, leaving the reaction to the
                         // caller.
                         return state;
                     }
-                    else if (resultStatus.HasFlag(VGAuthenticationStatus.UserNotAssociated))
+                    else if (resultStatus.HasFlag(VGAuthenticationStatus.UserNotFound))
                     {
                         CancelTimeout(VGMFAAuthMode.OTP);
                         txtUsername.Text = string.Empty;
                         txtUsername.Enabled = true;
                         txtUsername.Select();
                     }
-                    else if (resultStatus.HasFlag(VGAuthenticationStatus.FailedOTPMaximumRetry))
+                    else if (resultStatus.HasFlag(VGAuthenticationStatus.UserAccountLocked))
                     {
                         return state;
                     }
@@ -790,7 +791,7 @@ namespace Talmerex.VisualGuard.Security.WinForm
                         isAuthSuccessful = true;
                         CancelTimeout(VGMFAAuthMode.OTP, isCallMFAServiceCancel: false, isForAuthSuccess: true);
                     }
-                    else if (resultStatus.HasFlag(VGAuthenticationStatus.Failed))
+                    else if (resultStatus.HasFlag(VGAuthenticationStatus.Failure))
                     {
                         CancelTimeout(VGMFAAuthMode.OTP);
                     }
@@ -822,7 +823,7 @@ namespace Talmerex.VisualGuard.Security.WinForm
                         // A new source per call, kept so btnCancelLink_Click can cancel this wait.
                         cancelTokensourceLink = new CancellationTokenSource();
                         credential.Username = this.txtUsername.Text;
-                        credential.Action = VGMFAAction.ValidateLink;
+                        credential.Action = VGMFAAction.SendLink;
                         credential.CancelTokenSource = cancelTokensourceLink;
                         credential.AuthenticationMode = VGMFAAuthMode.Link;
 
@@ -863,17 +864,17 @@ namespace Talmerex.VisualGuard.Security.WinForm
                 // Tested in this order, and the first match wins. Success matches no branch, so
                 // the countdown keeps running and the user can enter the code. SenderIdentityError
                 // also leaves the countdown running, but shows no message.
-                if ((status.HasFlag(VGAuthenticationStatus.OTPRequestServerError)))
+                if ((status.HasFlag(VGAuthenticationStatus.MFA_FailedSendingRequest)))
                 {
                     CancelTimeout(VGMFAAuthMode.OTP);
 
                     MessageBox.Show(Resources.SendingOTPRequestFailed, Resources.PasswordlessAuthentication, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
-                else if ((status & VGAuthenticationStatus.SenderIdentityError) == VGAuthenticationStatus.SenderIdentityError)
+                else if ((status & VGAuthenticationStatus.MFA_FailedSendingRequest) == VGAuthenticationStatus.MFA_FailedSendingRequest)
                 {
                     return;
                 }
-                else if ((status & VGAuthenticationStatus.UserNotAssociated) == VGAuthenticationStatus.UserNotAssociated)
+                else if ((status & VGAuthenticationStatus.UserNotFound) == VGAuthenticationStatus.UserNotFound)
                 {
                     CancelTimeout(VGMFAAuthMode.OTP);
 
@@ -883,7 +884,7 @@ namespace Talmerex.VisualGuard.Security.WinForm
                     txtUsername.Enabled = true;
                     txtUsername.Select();
                 }
-                else if ((status & VGAuthenticationStatus.AccountLocked) == VGAuthenticationStatus.AccountLocked)
+                else if ((status & VGAuthenticationStatus.PasswordIsLocked) == VGAuthenticationStatus.PasswordIsLocked)
                 {
                     CancelTimeout(VGMFAAuthMode.OTP);
 
@@ -893,7 +894,7 @@ namespace Talmerex.VisualGuard.Security.WinForm
                     txtUsername.Enabled = true;
                     txtUsername.Select();
                 }
-                else if ((status & VGAuthenticationStatus.AccountExpired) == VGAuthenticationStatus.AccountExpired)
+                else if ((status & VGAuthenticationStatus.UserAccountExpired) == VGAuthenticationStatus.UserAccountExpired)
                 {
                     CancelTimeout(VGMFAAuthMode.OTP);
 
@@ -903,7 +904,7 @@ namespace Talmerex.VisualGuard.Security.WinForm
                     txtUsername.Enabled = true;
                     txtUsername.Select();
                 }
-                else if ((status & VGAuthenticationStatus.AccountNotApproved) == VGAuthenticationStatus.AccountNotApproved)
+                else if ((status & VGAuthenticationStatus.NotApproved) == VGAuthenticationStatus.NotApproved)
                 {
                     CancelTimeout(VGMFAAuthMode.OTP);
 
@@ -913,7 +914,7 @@ namespace Talmerex.VisualGuard.Security.WinForm
                     txtUsername.Enabled = true;
                     txtUsername.Select();
                 }
-                else if ((status & VGAuthenticationStatus.AccountDisabled) == VGAuthenticationStatus.AccountDisabled)
+                else if ((status & VGAuthenticationStatus.UserAccountDisabled) == VGAuthenticationStatus.UserAccountDisabled)
                 {
                     CancelTimeout(VGMFAAuthMode.OTP);
 
@@ -923,7 +924,7 @@ namespace Talmerex.VisualGuard.Security.WinForm
                     txtUsername.Enabled = true;
                     txtUsername.Select();
                 }
-                else if ((status & VGAuthenticationStatus.InvalidPassword) == VGAuthenticationStatus.InvalidPassword)
+                else if ((status & VGAuthenticationStatus.PasswordDoesNotMatch) == VGAuthenticationStatus.PasswordDoesNotMatch)
                 {
                     CancelTimeout(VGMFAAuthMode.OTP);
 
@@ -933,7 +934,7 @@ namespace Talmerex.VisualGuard.Security.WinForm
                     txtUsername.Enabled = true;
                     txtUsername.Select();
                 }
-                else if ((status & VGAuthenticationStatus.Failed) == VGAuthenticationStatus.Failed)
+                else if ((status & VGAuthenticationStatus.Failure) == VGAuthenticationStatus.Failure)
                 {
                     CancelTimeout(VGMFAAuthMode.OTP);
                     MessageBox.Show(Resources.SendingOTPRequestFailed, Resources.PasswordlessAuthentication, MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -1042,15 +1043,15 @@ namespace Talmerex.VisualGuard.Security.WinForm
         {
             var status = authenticationState.Status;
 
-            if (status.HasFlag(VGAuthenticationStatus.OTPRequestServerError))
+            if (status.HasFlag(VGAuthenticationStatus.MFA_FailedSendingRequest))
             {
                 CancelTimeout(VGMFAAuthMode.Link);
             }
-            else if ((status & VGAuthenticationStatus.SenderIdentityError) == VGAuthenticationStatus.SenderIdentityError)
+            else if ((status & VGAuthenticationStatus.MFA_FailedSendingRequest) == VGAuthenticationStatus.MFA_FailedSendingRequest)
             {
                 return;
             }
-            else if (status.HasFlag(VGAuthenticationStatus.UserNotAssociated))
+            else if (status.HasFlag(VGAuthenticationStatus.UserNotFound))
             {
                 CancelTimeout(VGMFAAuthMode.Link);
                 SetUsernameEmpty();

@@ -1,3 +1,5 @@
+using Talmerex.VisualGuard.Common.UI;
+using Talmerex.VisualGuard.Security.MFA;
 using System;
 using System.Drawing;
 using System.Linq;

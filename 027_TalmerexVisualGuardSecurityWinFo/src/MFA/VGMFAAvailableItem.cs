@@ -1,3 +1,4 @@
+using Talmerex.VisualGuard.Security.MFA;
 namespace Talmerex.VisualGuard.Security.WinForm.MFA
 {
     using Talmerex.VisualGuard.Security.Membership;
@@ -32,7 +33,7 @@ namespace Talmerex.VisualGuard.Security.WinForm.MFA
             string mfaPreferenceItem = string.Empty;
             // Software transport names the authenticator app instead of a destination, because a
             // code generated in an app is not sent anywhere.
-            if (MFAAvailable.TransportMode==Talmerex.VisualGuard.Security.VGMFAService.Entity.VGMFATransportMode.Software)
+            if (MFAAvailable.TransportMode==Talmerex.VisualGuard.Security.VGMFAService.Entity.VGMFATransportMode.MicrosoftAuthenticator)
             {
               mfaPreferenceItem= string.Format(Resources.SendMFAPreferenceItemForTOTP, MFAAvailable.AuthenticationMode.ToString(), Resources.MicrosoftAuthenticator);
             }

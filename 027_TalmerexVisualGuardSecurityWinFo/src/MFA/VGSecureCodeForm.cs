@@ -1,3 +1,6 @@
+using Keys = System.Windows.Forms.Keys;
+using Talmerex.VisualGuard.Common.UI;
+using Talmerex.VisualGuard.Security.MFA;
 using Talmerex.VisualGuard.Security.Authentication;
 using Talmerex.VisualGuard.Security.Common;
 using Talmerex.VisualGuard.Security.IdentityModule.VGModule.MFAIdentity;
@@ -111,13 +114,13 @@ namespace Talmerex.VisualGuard.Security.WinForm.MFA
 
                 // A provider error and a temporary failure are handled the same way: the code is
                 // treated as not sent and the dialog closes with Cancel.
-                if (AuthenticationResult.Status.HasFlag(VGAuthenticationStatus.ThirdPartyProviderError))
+                if (AuthenticationResult.Status.HasFlag(VGAuthenticationStatus.CustomProviderError))
                 {
                     MFATempStatus = MFATempStatus.OTPRequestSendingFailed;
                     DialogResult = System.Windows.Forms.DialogResult.Cancel;
                 }
 
-                else if (AuthenticationResult.Status.HasFlag(VGAuthenticationStatus.AuthenticationFailedTemporarily))
+                else if (AuthenticationResult.Status.HasFlag(VGAuthenticationStatus.Failure))
                 {
                     MFATempStatus = MFATempStatus.OTPRequestSendingFailed;
                     DialogResult = System.Windows.Forms.DialogResult.Cancel;
@@ -222,7 +225,7 @@ namespace Talmerex.VisualGuard.Security.WinForm.MFA
                         this.AuthenticationResult = this._runtime.Authenticate(this._request);
 
                         //If authentication was failed due to incorrect code.
-                        if (this.AuthenticationResult.Status.HasFlag(VGAuthenticationStatus.ValidationFailed))
+                        if (this.AuthenticationResult.Status.HasFlag(VGAuthenticationStatus.SecureCodeDoesNotMatch))
                         {
                             System.Windows.Forms.MessageBox.Show(Resources.InvalidSecureCode, Resources.MFAAuthentication, MessageBoxButtons.OK, MessageBoxIcon.Error);                            
                             // After a wrong code the field is cleared and the dialog stays open.
