@@ -22,3 +22,4 @@ using System.Runtime.CompilerServices;
 // WinForms tools: the common UI (043 reads the runtime's cache, licence and directory tree) and the login dialogs (027).
 [assembly: InternalsVisibleTo("Talmerex.VisualGuard.Common.UI")]
 [assembly: InternalsVisibleTo("Talmerex.VisualGuard.Security.WinForm")]
+[assembly: InternalsVisibleTo("Talmerex.VisualGuard.Security.WinForm.Tests")]

@@ -162,7 +162,8 @@ namespace Talmerex.VisualGuard.Security.Authentication
         public string NewRepositoryId { get { return RepositoryId; } }
         public bool IsRepositoryIdChanged { get { return false; } }
 
-        /// <summary>Sets a new password: the old one goes to the history, the bad logons are cleared.</summary>
+        /// <summary>Sets a new password: the old one goes to the history, the bad logons are cleared and a change asked
+        /// for the next logon is done.</summary>
         public void SetPassword(string password, DateTime now)
         {
             if (_hashedPassword != null)
@@ -171,6 +172,7 @@ namespace Talmerex.VisualGuard.Security.Authentication
             _lastChangedTime = now;
             _graceLoginCount = 0;
             _consecutiveBadLoginCount = 0;
+            _mustChangePasswordAtNextLogon = false;
         }
 
         public void SetPasswordQuestionAndAnswer(string question, string answer, DateTime utcNow)
