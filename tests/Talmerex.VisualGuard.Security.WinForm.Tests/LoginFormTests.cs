@@ -1,0 +1,104 @@
+using System.Windows.Forms;
+using Talmerex.VisualGuard.Security.App;
+using Talmerex.VisualGuard.Security.Repository.RepositoryData.Information;
+using Talmerex.VisualGuard.Security.Tests;
+using Xunit;
+
+namespace Talmerex.VisualGuard.Security.WinForm.Tests;
+
+/// <summary>
+/// Job 1 of issue 20: signing in through VGLoginForm with a VisualGuard user name and password on a file repository,
+/// the form driven through its own OK handler as a click does.
+/// </summary>
+public class LoginFormTests
+{
+    /// <summary>A message of the login form's strings.</summary>
+    private static string Text(string key)
+    {
+        return new System.Resources.ResourceManager("Talmerex.VisualGuard.Security.WinForm.SR", typeof(VGLoginForm).Assembly).GetString(key);
+    }
+
+    private static Func<bool> Type(VGLoginForm form, string user, string password)
+    {
+        return () => { form.UserName = user; form.Password = password; return true; };
+    }
+
+    [Fact]
+    public void Job1_a_user_signs_in_and_the_form_returns_the_authenticated_state()
+    {
+        using FileRepository repository = FileRepository.Create();
+        var application = repository.StoreApplication("Orders");
+        var clerk = repository.StoreRole(application, "Clerk");
+        repository.StoreUser("jdoe", "Secret#123", null, clerk);
+        using VGSecurityRuntime runtime = repository.Open(application.Id);
+        using var form = new VGLoginForm(runtime);
+
+        DialogResult result = FormDriver.Run(form, Type(form, "jdoe", "Secret#123"), FormDriver.Click(form, "OK_Click"));
+
+        Assert.Equal(DialogResult.OK, result);
+        Assert.Equal(VGAuthenticationStatus.Success, form.State.Status);
+        Assert.Equal("jdoe", runtime.Principal.Identity.Name);
+    }
+
+    [Fact]
+    public void A_wrong_password_shows_the_message_and_leaves_the_dialog_open()
+    {
+        using FileRepository repository = FileRepository.Create();
+        var application = repository.StoreApplication("Orders");
+        var clerk = repository.StoreRole(application, "Clerk");
+        repository.StoreUser("jdoe", "Secret#123", null, clerk);
+        using VGSecurityRuntime runtime = repository.Open(application.Id);
+        using var form = new VGLoginForm(runtime);
+        var messages = new List<string>();
+        bool openAfterMessage = false;
+
+        DialogResult result = FormDriver.Run(form,
+            Type(form, "jdoe", "wrong"),
+            FormDriver.Click(form, "OK_Click"),
+            FormDriver.CloseMessageBox(messages),
+            () => { openAfterMessage = form.Visible && form.DialogResult == DialogResult.None; form.Close(); return true; });
+
+        Assert.True(openAfterMessage);
+        Assert.Contains(messages, m => m.Contains(Text("InvalidUserOrPassword")));
+        Assert.NotEqual(DialogResult.OK, result);
+        Assert.Null(runtime.Principal);
+    }
+
+    [Fact]
+    public void A_password_to_change_at_this_logon_leads_to_the_change_password_form_and_a_new_sign_in()
+    {
+        using FileRepository repository = FileRepository.Create();
+        var application = repository.StoreApplication("Orders");
+        var clerk = repository.StoreRole(application, "Clerk");
+        repository.StoreUser("jdoe", "Secret#123", c => c.MustChangePasswordAtNextLogon = true, clerk);
+        using VGSecurityRuntime runtime = repository.Open(application.Id);
+        using var form = new VGLoginForm(runtime);
+        var messages = new List<string>();
+        bool changeFormShown = false;
+
+        DialogResult result = FormDriver.Run(form,
+            Type(form, "jdoe", "Secret#123"),
+            FormDriver.Click(form, "OK_Click"),
+            FormDriver.CloseMessageBox(messages),
+            () =>
+            {
+                Form? change = FormDriver.Open("VGChangePasswordForm");
+                if (change == null) return false;
+                changeFormShown = true;
+                FormDriver.Field<TextBox>(change, "txtOldPassword").Text = "Secret#123";
+                FormDriver.Field<TextBox>(change, "txtNewPassword").Text = "Changed#456";
+                FormDriver.Field<TextBox>(change, "txtConfirmPassword").Text = "Changed#456";
+                FormDriver.Field<Button>(change, "btnOk").PerformClick();
+                return true;
+            },
+            () => { if (FormDriver.Open("VGChangePasswordForm") != null) return false; form.Close(); return true; });
+        form.Dispose();
+
+        Assert.True(changeFormShown);
+        Assert.Contains(messages, m => m.Contains(Text("PasswordMustChangeAtNextLogon")));
+        // The attempt ends cancelled: the user signs in again with the new password.
+        Assert.NotEqual(DialogResult.OK, result);
+        Assert.Equal(VGAuthenticationStatus.Success, runtime.Authenticate("jdoe", "Changed#456").Status);
+        Assert.True(runtime.Authenticate("jdoe", "Secret#123").IsFailed);
+    }
+}
