@@ -23,26 +23,18 @@ using System.IO;
 using Talmerex.VisualExpert.Engine.Install;
 using System.Diagnostics;
 using Talmerex.VisualExpert.UI.Command;
-using Talmerex.VisualExpert.Engine.Install.VEUpdate;
 using System.Threading.Tasks;
 using System.Text;
-using WPFConsole.Resources;
-using DevExpress.Mvvm.Native;
 using Talmerex.VisualExpert.Common.Tools;
 using DevExpress.Xpf.Ribbon;
 using WPFConsole;
 using DevExpress.Xpf.Docking;
 using Talmerex.VisualExpert.UI.ViewModels;
 using System.Collections.ObjectModel;
-using Talmerex.VisualExpert.Engine.Caching;
 using Talmerex.VisualExpert.Engine.Performance;
-using Talmerex.VisualExpert.Engine.VEException;
 using System.Net.Mail;
 using System.Collections;
 using System.Collections.Concurrent;
-using Talmerex.VisualExpert.UI.UserControls.Notification;
-using Talmerex.VisualExpert.UI.UserControls.Popups;
-using Talmerex.VisualExpert.UI.UserControls.NotificationToasters;
 using DevExpress.Xpf.Core;
 using DevExpress.Xpf.Core.Serialization;
 using DevExpress.Xpf.Bars;
@@ -50,21 +42,8 @@ using System.Windows.Input;
 using Talmerex.VisualExpert.Common.Language;
 using Talmerex.VisualExpert.Engine.SourceCode.Localization;
 using Talmerex.VisualExpert.Engine.SourceCode.Localization.Database;
-using Talmerex.VisualExpert.Engine.SourceCode.Localization.SCM;
-using Talmerex.VisualExpert.Engine.SourceCode.Localization.Files.SCM;
 using Talmerex.VisualExpert.Engine.SourceCode.Localization.Performance;
-using Talmerex.VisualExpert.Engine.Install.VEHelp;
-using Talmerex.VisualExpert.Engine.ExternalLinks;
-using Talmerex.VisualExpert.Engine.Documentation;
-using Talmerex.VisualExpert.Engine.Install.MasterDatabase;
-using Talmerex.VisualExpert.Console;
-using Talmerex.VisualExpert.Console.Extensions;
-using Talmerex.VisualExpert.Common.Browser;
-using Talmerex.VisualExpert.Common.Service;
-using Talmerex.VisualExpert.Engine.Tools.Service;
 using Talmerex.VisualExpert.Common.VEService;
-using Talmerex.VisualExpert.UI.Interface;
-using Talmerex.VisualExpert.UI.Settings;
 
 namespace Talmerex.VisualExpert.UI.Managers
 {
@@ -1259,11 +1238,11 @@ namespace Talmerex.VisualExpert.UI.Managers
                 var vehelpURL = @"https://www.codeanalyzer.example/EN/resources/how-to-pl-sql-powerbuilder/create-call-graphs-for-powerbuilder-code.html";
                 // The default link is replaced by a language-specific one for SQL Server, Oracle
                 // and PowerBuilder. Other languages keep the default.
-                if (VEEditionTools.Language == VELanguage.SQLServer)
+                if (VEEditionTools.Language == VELanguage.SqlServer)
                 {
                     vehelpURL = @"https://www.codeanalyzer.example/EN/resources/how-to-pl-sql-powerbuilder/create-call-graphs-for-sql-server-code.html";
                 }
-                else if (VEEditionTools.Language == VELanguage.Oracle)
+                else if (VEEditionTools.Language == VELanguage.Pl_Sql)
                 {
                     vehelpURL = @"https://www.codeanalyzer.example/EN/resources/how-to-pl-sql-powerbuilder/create-call-graphs-for-oracle-code.html";
                 }
@@ -1590,11 +1569,11 @@ namespace Talmerex.VisualExpert.UI.Managers
             try
             {
                 var vehelpURL = @"https://www.codeanalyzer.example/howto_diagrams";
-                if (VEEditionTools.Language == VELanguage.SQLServer)
+                if (VEEditionTools.Language == VELanguage.SqlServer)
                 {
                     vehelpURL = @"https://www.codeanalyzer.example/howto_diagrams_ts";
                 }
-                else if (VEEditionTools.Language == VELanguage.Oracle)
+                else if (VEEditionTools.Language == VELanguage.Pl_Sql)
                 {
                     vehelpURL = @"https://www.codeanalyzer.example/howto_diagrams_pl";
                 }
@@ -1634,11 +1613,11 @@ namespace Talmerex.VisualExpert.UI.Managers
             try
             {
                 var vehelpURL = @"https://www.codeanalyzer.example/EN/resources/how-to-pl-sql-powerbuilder";
-                if (VEEditionTools.Language == VELanguage.SQLServer)
+                if (VEEditionTools.Language == VELanguage.SqlServer)
                 {
                     vehelpURL = @"https://www.codeanalyzer.example/howto_createproject_sqlserver";
                 }
-                else if (VEEditionTools.Language == VELanguage.Oracle)
+                else if (VEEditionTools.Language == VELanguage.Pl_Sql)
                 {
                     vehelpURL = @"https://www.codeanalyzer.example/howto_createproject_oracle";
                 }
@@ -1709,10 +1688,10 @@ namespace Talmerex.VisualExpert.UI.Managers
                         case VELanguage.PowerBuilder:
                             vehelpURL = @"https://www.codeanalyzer.example/gs-powerbuilder";
                             break;
-                        case VELanguage.Oracle:
+                        case VELanguage.Pl_Sql:
                             vehelpURL = @"https://www.codeanalyzer.example/gs-oracle";
                             break;
-                        case VELanguage.SQLServer:
+                        case VELanguage.SqlServer:
                             vehelpURL = @"https://www.codeanalyzer.example/gs-sql-server";
                             break;
                         case VELanguage.Universal:
@@ -2224,15 +2203,15 @@ namespace Talmerex.VisualExpert.UI.Managers
                 {
                     case VELanguage.PowerBuilder:
                         break;
-                    case VELanguage.SQLServer:
+                    case VELanguage.SqlServer:
                         break;
-                    case VELanguage.Oracle:
+                    case VELanguage.Pl_Sql:
                         System.Windows.MessageBox.Show(
                             TranslationManager.Instance.Translate("VEU_OraclePerformanceMonitor_NotActivated").ToString()
                             , TranslationManager.Instance.Translate("VEU_TitleVE7").ToString()
                             , MessageBoxButton.OK, MessageBoxImage.Error);
                         break;
-                    case VELanguage.JAVA:
+                    case VELanguage.Java:
                         break;
                     case VELanguage.Universal:
                         break;

@@ -1,14 +1,13 @@
+using Talmerex.VisualExpert.Common;
 using DevExpress.Xpf.Grid;
 using Talmerex.AutoUpdate.Runtime;
 using Talmerex.AutoUpdate.Runtime.Model;
 using Talmerex.VisualExpert.Common.Language;
 using Talmerex.VisualExpert.Common.Tools;
 using Talmerex.VisualExpert.Engine.API;
-using Talmerex.VisualExpert.Engine.Scheduler;
 using Talmerex.VisualExpert.Engine.Tools;
 using Talmerex.VisualExpert.Engine.Tools.Tracking;
 using Talmerex.VisualExpert.UI.Globalization;
-using Talmerex.VisualExpert.UI.Helpers;
 using System;
 using System.ComponentModel;
 using System.Diagnostics;
@@ -796,10 +795,10 @@ namespace Talmerex.VisualExpert.UI.Managers
 					case VELanguage.PowerBuilder:
 						productName = "VE_PB";
 						break;
-					case VELanguage.TransactSQL:
+					case VELanguage.SqlServer:
 						productName = "VE_TS";
 						break;
-					case VELanguage.PLSQL:
+					case VELanguage.Pl_Sql:
 						productName = "VE_PL";
 						break;
 					case VELanguage.Undefined:

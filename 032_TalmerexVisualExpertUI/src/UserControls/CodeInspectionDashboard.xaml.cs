@@ -11,7 +11,6 @@ using Talmerex.VisualExpert.UI.Globalization;
 using Talmerex.VisualExpert.UI.Model;
 using Talmerex.VisualExpert.UI.Touring;
 using Talmerex.VisualExpert.VERuleEngine;
-using Talmerex.VisualExpert.VERuleEngine.Json;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -956,7 +955,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
                 SeriesPoint pie = chartHitInfo.SeriesPoint;
 
                 System.Console.WriteLine(pie.Argument);
-                LoadSubCodeInspectionResult?.Invoke(SubCodeInspectionResultTypeBy.Severity, pie.Argument, false, false);
+                LoadSubCodeInspectionResult?.Invoke(SubCodeInspectionResultTypeBy.SEVERITY, pie.Argument, false, false);
             }
         }
 
@@ -981,7 +980,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
 
                 System.Console.WriteLine(pie.Argument);
                 // A bar in the cost chart opens the severity list for remediation cost.
-                LoadSubCodeInspectionResult?.Invoke(SubCodeInspectionResultTypeBy.Severity, pie.Argument, true, false);
+                LoadSubCodeInspectionResult?.Invoke(SubCodeInspectionResultTypeBy.SEVERITY, pie.Argument, true, false);
             }
         }
 
@@ -994,7 +993,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
 
                 System.Console.WriteLine(pie.Argument);
                 // A bar in the debt chart opens the severity list for technical debt.
-                LoadSubCodeInspectionResult?.Invoke(SubCodeInspectionResultTypeBy.Severity, pie.Argument, false, true);
+                LoadSubCodeInspectionResult?.Invoke(SubCodeInspectionResultTypeBy.SEVERITY, pie.Argument, false, true);
             }
         }
 
@@ -1006,7 +1005,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
         {
             try
             {
-                LoadSubCodeInspectionResult?.Invoke(SubCodeInspectionResultTypeBy.Severity, "Critical", false, false);
+                LoadSubCodeInspectionResult?.Invoke(SubCodeInspectionResultTypeBy.SEVERITY, "Critical", false, false);
             }
             catch (Exception ex)
             {
@@ -1021,7 +1020,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
         {
             try
             {
-                LoadSubCodeInspectionResult?.Invoke(SubCodeInspectionResultTypeBy.Severity, "Information", false, false);
+                LoadSubCodeInspectionResult?.Invoke(SubCodeInspectionResultTypeBy.SEVERITY, "Information", false, false);
             }
             catch (Exception ex)
             {
@@ -1034,7 +1033,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
         {
             try
             {
-                LoadSubCodeInspectionResult?.Invoke(SubCodeInspectionResultTypeBy.Severity, "Major", false, false);
+                LoadSubCodeInspectionResult?.Invoke(SubCodeInspectionResultTypeBy.SEVERITY, "Major", false, false);
             }
             catch (Exception ex)
             {
@@ -1047,7 +1046,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
         {
             try
             {
-                LoadSubCodeInspectionResult?.Invoke(SubCodeInspectionResultTypeBy.Severity, "Low", false, false);
+                LoadSubCodeInspectionResult?.Invoke(SubCodeInspectionResultTypeBy.SEVERITY, "Low", false, false);
             }
             catch (Exception ex)
             {
@@ -1060,7 +1059,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
         {
             try
             {
-                LoadSubCodeInspectionResult?.Invoke(SubCodeInspectionResultTypeBy.Severity, "Minor", false, false);
+                LoadSubCodeInspectionResult?.Invoke(SubCodeInspectionResultTypeBy.SEVERITY, "Minor", false, false);
             }
             catch (Exception ex)
             {
@@ -1076,7 +1075,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
         {
             try
             {
-                LoadSubCodeInspectionResult?.Invoke(SubCodeInspectionResultTypeBy.Severity, "Critical", true, false);
+                LoadSubCodeInspectionResult?.Invoke(SubCodeInspectionResultTypeBy.SEVERITY, "Critical", true, false);
             }
             catch (Exception ex)
             {
@@ -1091,7 +1090,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
         {
             try
             {
-                LoadSubCodeInspectionResult?.Invoke(SubCodeInspectionResultTypeBy.Severity, "Information", true, false);
+                LoadSubCodeInspectionResult?.Invoke(SubCodeInspectionResultTypeBy.SEVERITY, "Information", true, false);
             }
             catch (Exception ex)
             {
@@ -1104,7 +1103,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
         {
             try
             {
-                LoadSubCodeInspectionResult?.Invoke(SubCodeInspectionResultTypeBy.Severity, "Major", true, false);
+                LoadSubCodeInspectionResult?.Invoke(SubCodeInspectionResultTypeBy.SEVERITY, "Major", true, false);
             }
             catch (Exception ex)
             {
@@ -1117,7 +1116,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
         {
             try
             {
-                LoadSubCodeInspectionResult?.Invoke(SubCodeInspectionResultTypeBy.Severity, "Low", true, false);
+                LoadSubCodeInspectionResult?.Invoke(SubCodeInspectionResultTypeBy.SEVERITY, "Low", true, false);
             }
             catch (Exception ex)
             {
@@ -1130,7 +1129,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
         {
             try
             {
-                LoadSubCodeInspectionResult?.Invoke(SubCodeInspectionResultTypeBy.Severity, "Minor", true, false);
+                LoadSubCodeInspectionResult?.Invoke(SubCodeInspectionResultTypeBy.SEVERITY, "Minor", true, false);
             }
             catch (Exception ex)
             {
@@ -1146,7 +1145,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
         {
             try
             {
-                LoadSubCodeInspectionResult?.Invoke(SubCodeInspectionResultTypeBy.Severity, "Critical", false, true);
+                LoadSubCodeInspectionResult?.Invoke(SubCodeInspectionResultTypeBy.SEVERITY, "Critical", false, true);
             }
             catch (Exception ex)
             {
@@ -1161,7 +1160,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
         {
             try
             {
-                LoadSubCodeInspectionResult?.Invoke(SubCodeInspectionResultTypeBy.Severity, "Information", false, true);
+                LoadSubCodeInspectionResult?.Invoke(SubCodeInspectionResultTypeBy.SEVERITY, "Information", false, true);
             }
             catch (Exception ex)
             {
@@ -1174,7 +1173,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
         {
             try
             {
-                LoadSubCodeInspectionResult?.Invoke(SubCodeInspectionResultTypeBy.Severity, "Major", false, true);
+                LoadSubCodeInspectionResult?.Invoke(SubCodeInspectionResultTypeBy.SEVERITY, "Major", false, true);
             }
             catch (Exception ex)
             {
@@ -1187,7 +1186,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
         {
             try
             {
-                LoadSubCodeInspectionResult?.Invoke(SubCodeInspectionResultTypeBy.Severity, "Low", false, true);
+                LoadSubCodeInspectionResult?.Invoke(SubCodeInspectionResultTypeBy.SEVERITY, "Low", false, true);
             }
             catch (Exception ex)
             {
@@ -1200,7 +1199,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
         {
             try
             {
-                LoadSubCodeInspectionResult?.Invoke(SubCodeInspectionResultTypeBy.Severity, "Minor", false, true);
+                LoadSubCodeInspectionResult?.Invoke(SubCodeInspectionResultTypeBy.SEVERITY, "Minor", false, true);
             }
             catch (Exception ex)
             {
@@ -1325,7 +1324,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
                 {
                     isApplicationSelected = true;
                 }
-                List<VEItemUI> allrules = Controller.Engine.Macro.GetCodeRules(selectedItemInTreeView, typeof(VERuleType), (int)VERuleType.Reliability);
+                List<VEItemUI> allrules = Controller.Engine.Macro.GetCodeRules(selectedItemInTreeView, typeof(VERuleType), (int)VERuleType.Bug);
                 string bugsCounts = string.Empty;
 
                 if (isApplicationSelected)
@@ -1554,7 +1553,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
                 {
                     isApplicationSelected = true;
                 }
-                List<VEItemUI> allrules = Controller.Engine.Macro.GetCodeRules(selectedItemInTreeView, typeof(VERuleType), (int)VERuleType.Maintenability);
+                List<VEItemUI> allrules = Controller.Engine.Macro.GetCodeRules(selectedItemInTreeView, typeof(VERuleType), (int)VERuleType.Maintainability);
                 string bugsCounts = string.Empty;
 
                 if (isApplicationSelected)

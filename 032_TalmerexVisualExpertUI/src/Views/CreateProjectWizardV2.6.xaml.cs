@@ -1,43 +1,14 @@
 using ActiproSoftware.Windows.Controls.Wizard;
 using Microsoft.Win32;
-using Talmerex.PACS.Client.Business.Category.Object;
 using Talmerex.PACS.Runtime;
-using Talmerex.PACS.Runtime.Sysobject;
-using Talmerex.PACS.Runtime.Syspacs;
-using Talmerex.VisualExpert.Business.Impl.CodeRule;
 using Talmerex.VisualExpert.CodeRules;
 using Talmerex.VisualExpert.Common;
-using Talmerex.VisualExpert.Common.Control.InputField;
-using Talmerex.VisualExpert.Common.Control.Util;
-using Talmerex.VisualExpert.Common.Exceptions;
-using Talmerex.VisualExpert.Common.Indentation;
-using Talmerex.VisualExpert.Common.Log;
-using Talmerex.VisualExpert.Common.Util;
-using Talmerex.VisualExpert.Console.Exceptions;
-using Talmerex.VisualExpert.Console.ViewModel;
-using Talmerex.VisualExpert.Console.VisualExpertInformationServiceReference;
 using Talmerex.VisualExpert.Engine;
-using Talmerex.VisualExpert.Engine.Extensibility.Data;
-using Talmerex.VisualExpert.Engine.Extensibility.Data.Sources;
-using Talmerex.VisualExpert.Engine.Extensibility.Interaction;
-using Talmerex.VisualExpert.Engine.Library.Progress;
 using Talmerex.VisualExpert.Engine.Schedular;
-using Talmerex.VisualExpert.Engine.Services.Cloud;
 using Talmerex.VisualExpert.Engine.SourceCode.Localization.Database;
-using Talmerex.VisualExpert.Engine.SourceCode.Localization.Database.Parser.Extensibility;
-using Talmerex.VisualExpert.Engine.SourceCode.Localization.Database.Tools;
-using Talmerex.VisualExpert.Engine.SourceCode.Localization.Dotnet.Extensibility.Language;
-using Talmerex.VisualExpert.Engine.SourceCode.Localization.PowerBuilderV3;
-using Talmerex.VisualExpert.Engine.SourceCode.Localization.PowerBuilderV3.Parser.Grammar.Standard;
-using Talmerex.VisualExpert.Engine.SourceCode.Localization.PowerBuilderV3.Tools;
-using Talmerex.VisualExpert.Engine.SourceCode.Localization.SybaseSQL.Extensibility.Language;
 using Talmerex.VisualExpert.Engine.Tools;
-using Talmerex.VisualExpert.Sql;
-using Talmerex.VisualExpert.Sql.SqlConnectionWindow;
-using Talmerex.VisualExpert.UI.Common;
 using Talmerex.VisualExpert.UI.UserControls;
 using Talmerex.VisualExpert.UI.UserControls.Database;
-using Talmerex.VisualExpert.UI.UserControls.SyncfusionExtension;
 using System;
 using System.ComponentModel;
 using System.Diagnostics.CodeAnalysis;
@@ -62,20 +33,20 @@ namespace Talmerex.VisualExpert.UI.Views
                 string retour = string.Empty;
                 switch (vELanguage)
                 {
-                    case VELanguage.None:
+                    case VELanguage.Unknown:
                         break;
                     case VELanguage.PowerBuilder:
                         retour = "PB";
                         break;
-                    case VELanguage.SQLServer:
+                    case VELanguage.SqlServer:
                         retour = "SQLServer";
                         break;
-                    case VELanguage.Oracle:
+                    case VELanguage.Pl_Sql:
                         retour = "Oracle";
                         break;
-                    case VELanguage.Sql:
+                    case VELanguage.Pl_Sql:
                         break;
-                    case VELanguage.Dotnet:
+                    case VELanguage.CSharp:
                         break;
                     default:
                         break;
@@ -222,22 +193,22 @@ namespace Talmerex.VisualExpert.UI.Views
                 IsEnabled = true;
                 switch (EditorMode)
                 {
-                    case CreateProjectWizard.Mode.NewProject:
-                    case CreateProjectWizard.Mode.EditProject:
+                    case CreateProjectWizard.Mode.CreateProject:
+                    case CreateProjectWizard.Mode.EditSource:
                         // This branch runs only for the express edition without a licence. The
                         // page comes from ExpressEditionLanguage, not from the rights flags read
                         // above. A value not handled here, such as Dotnet, changes no page and
                         // leaves the wizard where it is.
                         if (goDirectToLanguagePage && !hasProrungLicense)
                         {
-                            if (ExpressEditionLanguage == VELanguage.Oracle)
+                            if (ExpressEditionLanguage == VELanguage.Pl_Sql)
                             {
-                                CurrentSourceLocationLanguage = VELanguage.Oracle;
+                                CurrentSourceLocationLanguage = VELanguage.Pl_Sql;
                                 wizard.SelectedPage = PLSetupPage;
                             }
-                            else if (ExpressEditionLanguage == VELanguage.SQLServer)
+                            else if (ExpressEditionLanguage == VELanguage.SqlServer)
                             {
-                                CurrentSourceLocationLanguage = VELanguage.SQLServer;
+                                CurrentSourceLocationLanguage = VELanguage.SqlServer;
                                 wizard.SelectedPage = SqlSetupPage;
                             }
                             else if (ExpressEditionLanguage == VELanguage.PowerBuilder)
@@ -245,7 +216,7 @@ namespace Talmerex.VisualExpert.UI.Views
                                 CurrentSourceLocationLanguage =  VELanguage.PowerBuilder;
                                 wizard.SelectedPage = PBVersionPage;
                             }
-                            else if (ExpressEditionLanguage == VELanguage.None)
+                            else if (ExpressEditionLanguage == VELanguage.Unknown)
                                 wizard.SelectedPage = LangSelectPage;
                         }
                         else if (goDirectToLanguagePage & hasProrungLicense)
@@ -255,12 +226,12 @@ namespace Talmerex.VisualExpert.UI.Views
                             // Dotnet is allowed, none of these match and no page is selected here.
                             if (_allowOracle)
                             {
-                                CurrentSourceLocationLanguage = VELanguage.Oracle;
+                                CurrentSourceLocationLanguage = VELanguage.Pl_Sql;
                                 wizard.SelectedPage = PLSetupPage;
                             }
                             else if (_allowTSql)
                             {
-                                CurrentSourceLocationLanguage = VELanguage.SQLServer;
+                                CurrentSourceLocationLanguage = VELanguage.SqlServer;
                                 wizard.SelectedPage = SqlSetupPage;
                             }
                             else if (_allowPb)

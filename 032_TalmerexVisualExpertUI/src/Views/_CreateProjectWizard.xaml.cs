@@ -9,8 +9,6 @@ using System.Threading.Tasks;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
-using ActiproSoftware.Windows.Controls.Navigation;
-using ActiproSoftware.Windows.Controls.Navigation.Wizard;
 using Microsoft.Data.SqlClient;
 using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Engine;
@@ -25,7 +23,6 @@ using Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl;
 using Talmerex.VisualExpert.Engine.Tools;
 using Talmerex.VisualExpert.Engine.Tools.Tracking;
 using Talmerex.VisualExpert.UI.Globalization;
-using Talmerex.VisualExpert.UI.Wpf.Utilities;
 using Talmerex.VisualExpert.UI.ViewModels;
 
 namespace Talmerex.VisualExpert.UI.Views
