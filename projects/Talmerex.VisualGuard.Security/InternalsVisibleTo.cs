@@ -32,3 +32,4 @@ using System.Runtime.CompilerServices;
 // The documentation library (018) documents the licences and reads the matrix containers; the console engine (026) administers through the runtime's internals.
 [assembly: InternalsVisibleTo("Talmerex.VisualGuard.Security.Tools.Documentation")]
 [assembly: InternalsVisibleTo("Talmerex.VisualGuard.WebConsole.Engine")]
+[assembly: InternalsVisibleTo("Talmerex.VisualGuard.Security.WinForm.Tests")]
