@@ -64,14 +64,10 @@ namespace Talmerex.VisualGuard.Security
             return true;
         }
 
-        /// <summary>Checks that a session is open: a principal is loaded.</summary>
-        private bool CheckSession(bool throwOnError)
+        /// <summary>True when a session is open: a principal is loaded.</summary>
+        private bool HasSession
         {
-            if (_principal != null && !_authorizationState.IsFailed)
-                return true;
-            if (throwOnError)
-                throw new VGInvalidOperationException("The security of the application is not loaded: authenticate the user or call LoadSecurity first.");
-            return false;
+            get { return _principal != null && !_authorizationState.IsFailed; }
         }
 
         /// <summary>Ends the session: forgets the principal and raises SignedOut.</summary>
@@ -357,9 +353,10 @@ namespace Talmerex.VisualGuard.Security
         {
             VGArgumentValidation.CheckForNullReference(target, "target");
             VGArgumentValidation.CheckForNullReference(type, "type");
-            if (!_enabled)
+            // Without a session (a page of a web site before sign-in, secured by VGHttpModule)
+            // there is no permission to apply.
+            if (!_enabled || !HasSession)
                 return;
-            CheckSession(true);
             VGIApplicationInformation app = CraftSystem.GetApplication(_applicationId, true);
             VGIExecutionEngine engine = VGExecutionEngineProvider.Current.InitializeExecutionEngine(app.FrameworkType, _principal, VGSecurityManager.OnSecurityError, VGSecurityManager.AllowAutomaticInterception, false);
             engine.SetSecurity(target, type);
