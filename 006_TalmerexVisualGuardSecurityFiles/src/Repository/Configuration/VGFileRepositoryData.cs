@@ -11,7 +11,7 @@ namespace Talmerex.VisualGuard.Security.Files.Repository.Configuration
 	/// <summary>
 	/// File repository configuration element.
 	/// </summary>
-	[XmlRoot("repository", Namespace = "http://www.vendor.example/01-09-2005/security")]
+	[XmlRoot("repository", Namespace = "http://www.visual-guard.com/01-09-2005/security")]
 	[EditorBrowsable(EditorBrowsableState.Never)]
 	[DefaultProperty("Path")]
 	public sealed class VGFileRepositoryData : VGRepositoryData
