@@ -611,9 +611,15 @@ namespace Talmerex.VisualGuard.Security.WebForm
 			VGVirtualPathProvider sampleVirtualPathProvider = new VGVirtualPathProvider();
 
 			// get HostingEnvironment
-			var hostingEnvironment = (HostingEnvironment)typeof(HostingEnvironment)
-				.InvokeMember("_theHostingEnvironment",
-				BindingFlags.Static | BindingFlags.GetField | BindingFlags.NonPublic, null, null, null);
+			var hostingEnvironmentField = typeof(HostingEnvironment).GetField("_theHostingEnvironment", BindingFlags.Static | BindingFlags.NonPublic);
+			if (null == hostingEnvironmentField)
+			{
+				// Mono's System.Web has no such field and registers a provider at run time through
+				// the public method.
+				HostingEnvironment.RegisterVirtualPathProvider(sampleVirtualPathProvider);
+				return;
+			}
+			var hostingEnvironment = (HostingEnvironment)hostingEnvironmentField.GetValue(null);
 
 			if (null == hostingEnvironment)
 				return;
@@ -660,6 +666,8 @@ namespace Talmerex.VisualGuard.Security.WebForm
 					VGTrace.TraceException(ex);
 				}
 
+				// Mono runs the modules' Init before the context has its application instance.
+				if (null != HttpContext.Current && null != HttpContext.Current.ApplicationInstance)
 				for (int i = 0; i < HttpContext.Current.ApplicationInstance.Modules.Count; i++)
 				{
 					IHttpModule module = HttpContext.Current.ApplicationInstance.Modules[i];

@@ -518,7 +518,7 @@ namespace Talmerex.VisualGuard.Security.WebForm
                             ShowErrorMessage(SR.NotAuthorizedToLogon);
                         }
                     }
-                    else if ((VGSecurityManager.Runtime.AuthorizationState.Status & VGAuthorizationStatus.InProgress) == VGAuthorizationStatus.InProgress)
+                    else if ((VGSecurityManager.Runtime.AuthorizationState.Status & (VGAuthorizationStatus.RoleSelectionInvalid | VGAuthorizationStatus.GroupSelectionInvalid)) != 0)
                     {
                         ShowSelectionMode(VGSecurityManager.Runtime.AuthorizationState.Status);
                         ShowErrorMessage(SR.NotAuthorizedNeedToSelect);

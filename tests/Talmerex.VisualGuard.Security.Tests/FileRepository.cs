@@ -32,9 +32,9 @@ internal sealed class FileRepository : IDisposable
         Folder = folder;
     }
 
-    public static FileRepository Create()
+    public static FileRepository Create(string? folder = null)
     {
-        string folder = Path.Combine(Path.GetTempPath(), "vg-file-repository-" + Guid.NewGuid().ToString("N"));
+        folder ??= Path.Combine(Path.GetTempPath(), "vg-file-repository-" + Guid.NewGuid().ToString("N"));
         Directory.CreateDirectory(folder);
         VGRepositoryData data = VGRepositoryManager.CreateRepositoryDataForFile(VGAuthenticationMode.VisualGuard, folder);
         VGRepositoryManager manager = new VGRepositoryManager(data);
