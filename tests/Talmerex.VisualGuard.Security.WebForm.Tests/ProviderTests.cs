@@ -12,23 +12,9 @@ namespace Talmerex.VisualGuard.Security.WebForm.Tests
     /// Job 2: the membership and role providers answer from the repository, outside a web request,
     /// where they take the runtime the host registers with VGSecurityManager.
     /// </summary>
+    [Collection(nameof(HostRuntime))]
     public class ProviderTests
     {
-        private sealed class HostRuntime : VGIRuntimeProvider
-        {
-            internal VGSecurityRuntime Runtime;
-            public VGSecurityRuntime GetSecurityRuntime() { return Runtime; }
-        }
-
-        private static readonly HostRuntime Host = Register();
-
-        private static HostRuntime Register()
-        {
-            var host = new HostRuntime();
-            VGSecurityManager.AddRuntimeProvider(host, 0);
-            return host;
-        }
-
         [Fact]
         public void Job2_membership_and_role_providers_answer_from_the_repository()
         {
@@ -41,7 +27,7 @@ namespace Talmerex.VisualGuard.Security.WebForm.Tests
                 repository.StoreUser("jdoe", "Secret#123", null, clerk);
                 using (VGSecurityRuntime runtime = repository.Open(application.Id))
                 {
-                    Host.Runtime = runtime;
+                    HostRuntime.Current = runtime;
                     var membership = new VGMemberShipProvider();
                     membership.Initialize("VGMembership", new NameValueCollection());
                     var roles = new VGRoleProvider();
