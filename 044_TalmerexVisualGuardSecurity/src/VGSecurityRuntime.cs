@@ -108,7 +108,7 @@ namespace Talmerex.VisualGuard.Security
 
         public VGRepositoryData RepositoryData { get { return _repositoryData; } }
 
-        public Guid ApplicationId { get { return _applicationId; } }
+        public Guid ApplicationId { get { return _applicationId; } set { _applicationId = value; } }
 
         // The runtime reads its own application without the administration read check (the
         // craft system's unsecure read): it is the application the client runs, not an
@@ -196,7 +196,11 @@ namespace Talmerex.VisualGuard.Security
                         if (_craftSystem == null)
                         {
                             VGICraftConnection craft = VGCraftFactory.Get(this, _repositoryData);
-                            craft.Initialize(new VGCraftCustomAction<VGCraftCustomInitialize>(VGCraftCustomInitialize.Init));
+                            VGICraftCustomAction<VGCraftCustomInitialize> init = craft.Initialize(new VGCraftCustomAction<VGCraftCustomInitialize>(VGCraftCustomInitialize.Init));
+                            // A remote repository (VGServer) hands back the communication key its
+                            // replies are encrypted with: the client's cache decrypts with it.
+                            if (Cache.CryptoManager == null && init != null && init.ParamsReturn.HasParam(VGCraftFinderParamType.VGInitInternal))
+                                Cache.CryptoManager = new Talmerex.VisualGuard.Security.Common.Crypto.VGCryptoManager(init.ParamsReturn.Get<Talmerex.VisualGuard.Security.Common.Crypto.VGICryptoKeyInformation>(VGCraftFinderParamType.VGInitInternal));
                             _craftSystem = craft;
                         }
                     }

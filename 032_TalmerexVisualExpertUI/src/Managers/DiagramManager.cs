@@ -1,26 +1,19 @@
 using DevExpress.Diagram.Core;
 using DevExpress.Diagram.Core.Layout;
-using DevExpress.Xpf.CodeView;
 using DevExpress.Xpf.Diagram;
 using Microsoft.Msagl.Core.Geometry.Curves;
 using Microsoft.Msagl.Core.Layout;
-using MsaglHelpers;
 using Talmerex.VisualExpert.Common.Diagram;
 using Talmerex.VisualExpert.Common.Model;
-using Talmerex.VisualExpert.Common.Utils;
 using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.Engine.Macro;
 using Talmerex.VisualExpert.Engine.Tools;
 using Talmerex.VisualExpert.UI;
-using Talmerex.VisualExpert.UI.Associations;
 using Talmerex.VisualExpert.UI.Diagram;
-using Talmerex.VisualExpert.UI.Diagram.Data;
 using Talmerex.VisualExpert.UI.Diagram.Extensions;
 using Talmerex.VisualExpert.UI.Diagram.Layout;
 using Talmerex.VisualExpert.UI.Globalization;
-using Talmerex.VisualExpert.UI.Interface;
 using Talmerex.VisualExpert.UI.Touring;
-using Talmerex.VisualExpert.UI.TreeView;
 using Talmerex.VisualExpert.UI.Views;
 using System;
 using System.Collections.Generic;
@@ -221,7 +214,7 @@ namespace Talmerex.VisualExpert.UI.Managers
             System.Diagnostics.Trace.WriteLine("AddConnectorsAndItemsToDiagram time in milliseconds (elapsed): " + stopwatchAddConnectors.ElapsedMilliseconds);
         }
 
-        public virtual void ReLayoutDiagramInternal(bool relayoutRequired = true, bool isNeedToCollapse = true, VEDiagramType veDiagramType = VEDiagramType.Nothing)
+        public virtual void ReLayoutDiagramInternal(bool relayoutRequired = true, bool isNeedToCollapse = true, VEDiagramType veDiagramType = VEDiagramType.Common)
         {
             List<VEItemUI> rootItem = new List<VEItemUI>() { this.ResultSet };
 
@@ -386,7 +379,7 @@ namespace Talmerex.VisualExpert.UI.Managers
                     case VEDiagramLayout.Sugyama:
                         Calculator = new SugiyamaLayoutCalculator();
                         break;
-                    case VEDiagramLayout.Tree:
+                    case VEDiagramLayout.TreeLayout:
                         break;
                     case VEDiagramLayout.Circular:
                         break;
@@ -1026,7 +1019,7 @@ namespace Talmerex.VisualExpert.UI.Managers
                 case VEItemType.VeItemEvent:
                 case VEItemType.EventHandler:
                 case VEItemType.Function:
-                case VEItemType.Procedure:
+                case VEItemType.DB_Procedure:
                 case VEItemType.VeItemTrigger:
                 case VEItemType.FieldFunction:
                     //backgroundColor = #FFB8CCE4 
@@ -1316,7 +1309,7 @@ namespace Talmerex.VisualExpert.UI.Managers
                     diagramControl.ApplySugiyamaLayout(DevExpress.Diagram.Core.Direction.Right, null);
                     break;
 
-                case VEDiagramLayout.Tree:
+                case VEDiagramLayout.TreeLayout:
                     diagramControl.TreeLayoutHorizontalSpacing = 30;
                     diagramControl.TreeLayoutVerticalSpacing = 20;
                     diagramControl.ApplyTreeLayout(DevExpress.Diagram.Core.Direction.Down, null);
@@ -1361,7 +1354,7 @@ namespace Talmerex.VisualExpert.UI.Managers
             ArrowDescription arrowDescription = null;
             switch (displayIcon)
             {
-                case VEDisplayIconType.Control:
+                case VEDisplayIconType.PBOmControl:
                     arrowDescription = ArrowDescriptions.Open90;
                     break;
                 case VEDisplayIconType.Region:

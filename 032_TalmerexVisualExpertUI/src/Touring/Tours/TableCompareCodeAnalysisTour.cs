@@ -1,12 +1,7 @@
 using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Engine.API.Common;
-using Talmerex.VisualExpert.Engine.API.Delivery;
-using Talmerex.VisualExpert.UI.Commands;
-using Talmerex.VisualExpert.UI.Events;
 using Talmerex.VisualExpert.UI.Globalization;
-using Talmerex.VisualExpert.UI.Helpers.Logging;
 using Talmerex.VisualExpert.UI.Model;
-using Talmerex.VisualExpert.UI.MVC;
 using Talmerex.VisualExpert.UI.UserControls;
 using DevExpress.Xpf.Bars;
 using DevExpress.Xpf.Ribbon;
@@ -18,12 +13,8 @@ using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using System.Windows.Threading;
 using ThinkSharp.FeatureTouring;
-using ThinkSharp.FeatureTouring.Common;
 using ThinkSharp.FeatureTouring.Models;
 using ThinkSharp.FeatureTouring.Navigation;
-using ThinkSharp.FeatureTouring.Wpf.Helper;
-using VECMD = Talmerex.VisualExpert.UI.VEComponents.VEMenu.VECommands;
-using Talmerex.VisualExpert.Engine.API.CS;
 
 namespace Talmerex.VisualExpert.UI.Touring.Tours
 {
@@ -51,7 +42,7 @@ namespace Talmerex.VisualExpert.UI.Touring.Tours
 
         public override List<VELanguage> GetLanguages()
         {
-            return new List<VELanguage>() { VELanguage.VB, VELanguage.VBNET, VELanguage.CSHARP };
+            return new List<VELanguage>() { VELanguage.VB, VELanguage.VBNet, VELanguage.CSharp };
         }
 
         /// <summary>
