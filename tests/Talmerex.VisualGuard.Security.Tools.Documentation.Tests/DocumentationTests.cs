@@ -1,0 +1,85 @@
+using System.Text;
+using ClosedXML.Excel;
+using iTextSharp.text.pdf;
+using Talmerex.VisualGuard.Security.Documentation;
+using Talmerex.VisualGuard.Security.Membership;
+using Talmerex.VisualGuard.Security.Permission;
+using Talmerex.VisualGuard.Security.App;
+using Talmerex.VisualGuard.Security.Tests;
+using Talmerex.VisualGuard.Security.Tools.Documentation.iTextSharp;
+using Talmerex.VisualGuard.Security.Tools.Documentation.PivotMatrix;
+using Xunit;
+
+namespace Talmerex.VisualGuard.Security.Tools.Documentation.Tests;
+
+/// <summary>
+/// Issue 19, job 1: the PDF documentation of an application and the Excel permission matrix of its
+/// members, from a file repository. GenerateDocumentation first checks the licence (reporting
+/// feature), which no licence here passes: the PDF is written from just behind that check, with
+/// the manager's own document and the writer it picks for the entity.
+/// </summary>
+public class DocumentationTests
+{
+    private sealed class BehindLicenceCheck : VGDocumentationManager
+    {
+        public BehindLicenceCheck(VGSecurityRuntime runtime) : base(runtime) { }
+
+        public void Write(Stream stream, VGDocumentationSettings settings, VGIDocumentationMembershipObject entity)
+        {
+            using (VGDocument document = GetVGDocument(stream, settings, "Orders"))
+            {
+                NodeChapter chapter = iTextSharpHelper.GetChapter(document.Document, "List of Applications", null);
+                GetBaseDocumentationManager(entity, settings).GenerateDocumentation(entity, chapter, Runtime);
+                document.Document.Add(chapter.Chapter);
+            }
+        }
+    }
+
+    [Fact]
+    public void Job1_the_pdf_documentation_and_the_permission_matrix_hold_the_application_s_names()
+    {
+        using FileRepository repository = FileRepository.Create();
+        var orders = repository.StoreApplication("Orders");
+        var edit = repository.StorePermission(orders, "EditOrder");
+        var clerk = repository.StoreRole(orders, "Clerk", repository.StorePermissionSet(orders, "Editing", edit));
+        var jdoe = repository.StoreUser("jdoe", "Secret#123", null, clerk);
+        repository.StoreGroup("Managers", new[] { clerk }, jdoe);
+
+        ConsoleAdministrator.Store(repository);
+
+        using VGSecurityRuntime console = repository.Open(VGApplicationInformation.VisualGuardConsoleId);
+        Assert.Equal(VGAuthenticationStatus.Success, console.Authenticate(ConsoleAdministrator.Name, ConsoleAdministrator.Password).Status);
+        // the console program's runtime is the process's default one (entities read it, e.g. VGRole.LastModificationLT)
+        VGSecurityManager.RuntimeProvider.DefaultRuntime = console;
+        VGApplication application = console.Application.GetApplication(orders.Id);
+
+        var pdf = new MemoryStream();
+        var settings = new VGDocumentationSettings();
+        settings.Applications.ShowProperties = true;
+        settings.Applications.Roles.ShowProperties = true;
+        settings.Applications.PermissionSets.ShowProperties = true;
+        settings.Applications.Permissions.ShowProperties = true;
+        new BehindLicenceCheck(console).Write(pdf, settings, application);
+        string text = PdfText(pdf.ToArray());
+        foreach (string name in new[] { "Orders", "Clerk", "Editing", "EditOrder" })
+            Assert.Contains(name, text);
+
+        var members = new List<VGIPermissionAuditSupported> { console.Membership.GetUser("jdoe") };
+        var matrix = new MemoryStream();
+        var matrixSettings = new VGPivotMatrixSettings(new List<VGApplication> { application }) { ShowUsersAsRows = true, ShowRoles = true, ShowPermissions = true, ShowGlobalSheet = true };
+        new VGPivotMatrixManager(console, matrixSettings).GeneratePivotMatrix(matrix, members);
+        using var workbook = new XLWorkbook(new MemoryStream(matrix.ToArray()));
+        string cells = string.Join("|", workbook.Worksheets.SelectMany(w => w.CellsUsed()).Select(c => c.GetString()));
+        foreach (string name in new[] { "jdoe", "Clerk", "EditOrder" })
+            Assert.Contains(name, cells);
+    }
+
+    private static string PdfText(byte[] pdf)
+    {
+        var reader = new PdfReader(pdf);
+        var text = new StringBuilder();
+        for (int page = 1; page <= reader.NumberOfPages; page++)
+            text.Append(Encoding.GetEncoding(1252).GetString(reader.GetPageContent(page)));
+        return text.ToString();
+    }
+}
