@@ -400,8 +400,7 @@ namespace Talmerex.VisualGuard.Security.Files.Repository
                     {
                         regex = null;
                     }
-                    // The name matches are collected in roleReturnList, but that list is never
-                    // assigned back to retVal.
+                    // The name matches are collected in roleReturnList, which becomes the result.
                     List<VGIRoleInformation> roleReturnList = new List<VGIRoleInformation>();
                     foreach ( VGIRoleInformation role in retVal )
                     {
@@ -420,6 +419,7 @@ namespace Talmerex.VisualGuard.Security.Files.Repository
                             }
                         }
                     }
+                    retVal = roleReturnList;
                 }
 
                 if ( args.ContainsKey( VGRoleFinderParameterTypes.RoleId ) )
