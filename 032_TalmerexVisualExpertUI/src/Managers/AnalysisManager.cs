@@ -6,12 +6,8 @@ using Talmerex.VisualExpert.Engine;
 using Talmerex.VisualExpert.Engine.ADO;
 using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.Engine.Config;
-using Talmerex.VisualExpert.Engine.CSM.API;
-using Talmerex.VisualExpert.Engine.Measurement.API;
-using Talmerex.VisualExpert.Engine.MuGraphLib;
 using Talmerex.VisualExpert.Engine.Tools;
 using Talmerex.VisualExpert.Engine.Tools.Tracking;
-using Talmerex.VisualExpert.Engine.Usages;
 using Talmerex.VisualExpert.UI.Globalization;
 using Talmerex.VisualExpert.UI.UIHelper;
 using Talmerex.VisualExpert.UI.UserControls;
@@ -336,7 +332,7 @@ internal class AnalysisManager : ManagerBase
 					if (Controller.Engine.HasProjectLoaded)
 					{
 						List<VESourceCodeLocation> add = Controller.Engine.CurrentProject.GetAllSourceCodeLocations();
-						Controller.IsProjectContainsPB = add.Any(x => x.VELanguage == VELanguage.Powerbuilder);
+						Controller.IsProjectContainsPB = add.Any(x => x.VELanguage == VELanguage.PowerBuilder);
 					}
 
 					//We do not need to track the creation of the first analysis

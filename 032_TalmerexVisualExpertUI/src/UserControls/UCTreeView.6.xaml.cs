@@ -21,10 +21,7 @@ using DevExpress.Mvvm.UI;
 using System.Windows.Documents;
 using System.Threading;
 using DevExpress.Xpf.NavBar;
-using Talmerex.VisualExpert.UI.Views.Controls;
 using ThinkSharp.FeatureTouring.Navigation;
-using Talmerex.VisualExpert.UI.Controller;
-using static Talmerex.VisualExpert.UI.UIHelper.VEHelper;
 
 namespace Talmerex.VisualExpert.UI.UserControls
 {
@@ -448,11 +445,11 @@ namespace Talmerex.VisualExpert.UI.UserControls
                 string tutorialUrl = "https://www.product.example/howto_performance";
                 // The tutorial page depends on the edition's language. Any language not listed
                 // here gets the general page.
-                if (VEEditionTools.Language == VELanguage.TSQL)
+                if (VEEditionTools.Language == VELanguage.SqlServer)
                 {
                     tutorialUrl = "https://www.product.example/howto_performance_ts";
                 }
-                else if (VEEditionTools.Language == VELanguage.PLSQL)
+                else if (VEEditionTools.Language == VELanguage.Pl_Sql)
                 {
                     tutorialUrl = "https://www.product.example/howto_performance_pl";
                 }

@@ -3,42 +3,17 @@ using Talmerex.PACS.Runtime;
 using Talmerex.VisualExpert.CodeRules;
 using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Common.Language;
-using Talmerex.VisualExpert.Common.Log;
-using Talmerex.VisualExpert.Datamodel.Common.MDMaster;
-using Talmerex.VisualExpert.Datamodel.Internal.MDMaster;
-using Talmerex.VisualExpert.Datamodel.Internal.Sql;
 using Talmerex.VisualExpert.DocumentationV3;
 using Talmerex.VisualExpert.Engine;
 using Talmerex.VisualExpert.Engine.API;
 using Talmerex.VisualExpert.Engine.API.Common;
-using Talmerex.VisualExpert.Engine.API.Common.Internal;
-using Talmerex.VisualExpert.Engine.Common;
-using Talmerex.VisualExpert.Engine.Common.ImportExport;
-using Talmerex.VisualExpert.Engine.Common.Internal;
 using Talmerex.VisualExpert.Engine.Config;
-using Talmerex.VisualExpert.Engine.DataModel;
-using Talmerex.VisualExpert.Engine.DataModel.Import;
-using Talmerex.VisualExpert.Engine.Launcher;
-using Talmerex.VisualExpert.Engine.Plugins;
-using Talmerex.VisualExpert.Engine.Reporting;
 using Talmerex.VisualExpert.Engine.SourceCode;
-using Talmerex.VisualExpert.Engine.SourceCode.AddOns.IMS;
 using Talmerex.VisualExpert.Engine.SourceCode.Localization;
-using Talmerex.VisualExpert.Engine.SourceCode.PACS;
 using Talmerex.VisualExpert.Engine.Tools;
 using Talmerex.VisualExpert.Engine.Tools.Tracking;
-using Talmerex.VisualExpert.Parser.Model.Common.Delimitation;
-using Talmerex.VisualExpert.Parser.Model.Common.VSRepositories;
-using Talmerex.VisualExpert.Parser.Model.Tools;
-using Talmerex.VisualExpert.UI.API.Constants;
-using Talmerex.VisualExpert.UI.Common;
-using Talmerex.VisualExpert.UI.Common.Language;
-using Talmerex.VisualExpert.UI.Controls;
 using Talmerex.VisualExpert.UI.Globalization;
-using Talmerex.VisualExpert.UI.Globalization.Entries;
 using Talmerex.VisualExpert.UI.Managers;
-using Talmerex.VisualExpert.UI.Tools;
-using Talmerex.VisualExpert.UI.Tools.IO;
 using Talmerex.VisualExpert.UI.ViewModels;
 using Talmerex.VisualExpert.UI.Views;
 using Talmerex.VisualExpert.UI.Views.SharedViews;
@@ -70,7 +45,7 @@ namespace Talmerex.VisualExpert.UI.Views
         {
             try
             {
-                if (VEUserLanguage.CurrentLanguage == UserLanguage.Japanese)
+                if (VEUserLanguage.CurrentLanguage == UserLanguage.JA)
                 {
                     MessageBoxResult mbDialog = MessageBox.Show(this, TranslationManager.Instance.Translate("VEU_EncodingChangedConfirmation").ToString(),
                                                                     TranslationManager.Instance.Translate("VEU_TitleVE7").ToString(),

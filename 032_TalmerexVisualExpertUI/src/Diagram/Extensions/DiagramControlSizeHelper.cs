@@ -2,32 +2,14 @@ using DevExpress.Diagram.Core;
 using DevExpress.Utils;
 using DevExpress.Xpf.Core;
 using DevExpress.Xpf.Diagram;
-using DevExpress.Xpf.Diagram.ObjectModel;
 using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Common.Diagram;
-using Talmerex.VisualExpert.Common.Diagram.InputObjects;
-using Talmerex.VisualExpert.Common.Diagram.OutputObjects;
-using Talmerex.VisualExpert.DocumentationV3.API.Objects.Output;
-using Talmerex.VisualExpert.DocumentationV3.Repository.API;
 using Talmerex.VisualExpert.Engine.API.Common;
-using Talmerex.VisualExpert.Engine.API.Common.OutputObjects;
-using Talmerex.VisualExpert.UI.Controles.VueModele;
-using Talmerex.VisualExpert.UI.Diagram.Commands;
 using Talmerex.VisualExpert.UI.Diagram.Layout;
-using Talmerex.VisualExpert.UI.Diagram.Selectors;
-using Talmerex.VisualExpert.UI.Diagram.Services;
-using Talmerex.VisualExpert.UI.Editor;
-using Talmerex.VisualExpert.UI.Fenetres;
 using Talmerex.VisualExpert.UI.Managers;
-using Talmerex.VisualExpert.UI.Services;
-using Talmerex.VisualExpert.UI.Services.Invokation;
-using Talmerex.VisualExpert.UI.VueModeles;
-using Talmerex.VisualExpert.UI.VueModeles.EditeurSQL;
 using System;
 using System.Collections.Concurrent;
 using System.Windows;
-using VisualExpertManager.Constants;
-using static Talmerex.VisualExpert.UI.Diagram.Enums.Enums;
 
 namespace Talmerex.VisualExpert.UI.Diagram.Extensions
 {

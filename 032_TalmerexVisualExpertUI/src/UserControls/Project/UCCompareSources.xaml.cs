@@ -1,12 +1,7 @@
 using DevExpress.Xpf.Grid;
-using DevExpress.Xpf.Grid.LookUp;
 using Talmerex.VisualExpert.Engine;
 using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.Engine.Tools;
-using Talmerex.VisualExpert.UI.Windows;
-using Talmerex.VisualExpert.UI.Windows.Common;
-using Talmerex.VisualExpert.UI.Windows.Config;
-using Talmerex.VisualExpert.UI.Windows.Export;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;

@@ -3,14 +3,9 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using Talmerex.VisualExpert.Common;
-using Talmerex.VisualExpert.Engine.Client.VEService;
 using Talmerex.VisualExpert.Engine.License;
-using Talmerex.VisualExpert.Engine._Triage;
-using Talmerex.VisualExpert.UI.Documentation;
 using Talmerex.VisualExpert.UI.Globalization;
-using Talmerex.VisualExpert.UI.Windows;
 using Talmerex.VisualExpert.UI.UIHelper;
-using Talmerex.VisualExpert.Common.Parameter;
 using Talmerex.VisualExpert.Common.Tools;
 using System.Net;
 using Talmerex.PACS.Runtime;
@@ -213,7 +208,7 @@ namespace Talmerex.VisualExpert.UI.UserControls.Project
                     ProxyParameters objParam = new ProxyParameters();
                     if (rbNoproxy.IsChecked.Value)
                     {
-                        objParam.ProxyOption = ProxySettingOption.NoProxy;
+                        objParam.ProxyOption = ProxySettingOption.Noproxy;
                         // The returned instance is not used; only the call itself happens here.
                         var obj = PACSRuntimeHelper.GetInstance(null, false);
 
@@ -406,7 +401,7 @@ namespace Talmerex.VisualExpert.UI.UserControls.Project
             var objProxyParameters = VEProxyHelper.GetProxyParameters();
             if (objProxyParameters != null)
             {
-                if (objProxyParameters.ProxyOption == ProxySettingOption.NoProxy)
+                if (objProxyParameters.ProxyOption == ProxySettingOption.Noproxy)
                 {
                     // A stored no-proxy choice is also removed from storage, so next time this
                     // takes the nothing-stored branch.
