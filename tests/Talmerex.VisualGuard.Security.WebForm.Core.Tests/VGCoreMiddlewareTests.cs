@@ -35,9 +35,11 @@ public class VGCoreMiddlewareTests
         using FileRepository repository = FileRepository.Create();
         var orders = repository.StoreApplication("Orders");
         var edit = repository.StorePermission(orders, "EditOrder");
-        repository.StorePermission(orders, "ApproveOrder");
+        var approveOrder = repository.StorePermission(orders, "ApproveOrder");
         var clerk = repository.StoreRole(orders, "Clerk", repository.StorePermissionSet(orders, "Editing", edit));
+        var manager = repository.StoreRole(orders, "Manager", repository.StorePermissionSet(orders, "Approving", approveOrder));
         repository.StoreUser("jdoe", "Secret#123", null, clerk);
+        repository.StoreUser("boss", "Secret#123", null, manager);
 
         VGSecurityRuntime application = repository.Open(orders.Id);
         VGSecurityManager.RuntimeProvider.DefaultRuntime = application;
@@ -45,6 +47,9 @@ public class VGCoreMiddlewareTests
         using VGSecurityRuntime signIn = repository.Open(orders.Id);
         Assert.Equal(VGAuthenticationStatus.Success, signIn.Authenticate("jdoe", "Secret#123").Status);
         string token = signIn.Principal.Token.Data;
+        using VGSecurityRuntime bossSignIn = repository.Open(orders.Id);
+        Assert.Equal(VGAuthenticationStatus.Success, bossSignIn.Authenticate("boss", "Secret#123").Status);
+        string bossToken = bossSignIn.Principal.Token.Data;
 
         using IHost host = await new HostBuilder()
             .ConfigureWebHost(web => web
@@ -80,5 +85,9 @@ public class VGCoreMiddlewareTests
         var approve = new HttpRequestMessage(HttpMethod.Get, "/orders/approve");
         approve.Headers.Add("VGToken", token);
         Assert.Equal(HttpStatusCode.Forbidden, (await client.SendAsync(approve)).StatusCode);
+
+        var approveByBoss = new HttpRequestMessage(HttpMethod.Get, "/orders/approve");
+        approveByBoss.Headers.Add("VGToken", bossToken);
+        Assert.Equal("approved", await (await client.SendAsync(approveByBoss)).Content.ReadAsStringAsync());
     }
 }
