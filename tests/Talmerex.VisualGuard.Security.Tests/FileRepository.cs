@@ -118,6 +118,13 @@ internal sealed class FileRepository : IDisposable
         return principal;
     }
 
+    /// <summary>A role granted to a stored user, as the grant writes it once its checks have passed (the principal's roles, then UpdatePrincipal).</summary>
+    public void StoreGrant(VGPrincipalInformation principal, VGRoleInformation role)
+    {
+        principal.Roles = principal.Roles.Append(role.RoleId).ToArray();
+        InTransaction(c => c.UpdatePrincipal(principal));
+    }
+
     public VGGroupInformation StoreGroup(string name, VGRoleInformation[] roles, params VGPrincipalInformation[] members)
     {
         VGGroupInformation group = new VGGroupInformation();

@@ -1,6 +1,7 @@
 using Talmerex.VisualGuard.Security;
 using Talmerex.VisualGuard.Security.App;
 using Talmerex.VisualGuard.Security.Common;
+using Talmerex.VisualGuard.Security.CraftSystem;
 using Talmerex.VisualGuard.Security.CraftSystem.Security;
 using Talmerex.VisualGuard.Security.Group;
 using Talmerex.VisualGuard.Security.Role;
@@ -14,8 +15,8 @@ namespace Talmerex.VisualGuard.WebConsole.Engine.Tests;
 /// <summary>
 /// Issue 19, job 3: the console engine over a file repository, signed in as a console account
 /// holding the console's administration rights (the console program's runtime is the process's
-/// default one). Creating and granting reach the licence check, which no licence passes here; a
-/// duplicate name is refused by the engine before it.
+/// default one). A duplicate name is refused before the licence check; creating and granting are
+/// refused by it, and the test writes what follows it.
 /// </summary>
 public class VGWebConsoleRuntimeTests
 {
@@ -42,15 +43,22 @@ public class VGWebConsoleRuntimeTests
 
         var duplicate = Assert.Throws<VGInvalidOperationException>(() => engine.Role.CreateRole("Clerk", "", orders.Id));
         Assert.Equal("A role named 'Clerk' already exists in this application.", duplicate.Message);
+        var clerkRole = console.Roles.GetRole(clerk.Id, orders.Id);
+        Assert.Null(engine.Role.DuplicateRole(clerkRole, "Clerk", "", true, true, new VGDuplicateRoleEventArgs(), out var status));
+        Assert.Equal(VGRoleCreateStatus.DuplicateRole, status);
+
+        // Creating and granting reach the licence check, which no licence passes here; the test
+        // then writes what follows the check (the store) and reads it back through the engine.
         var refused = Assert.Throws<VGAdministrationException>(() => engine.Role.CreateRole("Approver", "", orders.Id));
         Assert.Equal(VGAdministrationException.CodeError.LicenceExpired, refused.VGCodeError);
-
-        // The grant reaches the licence check too; what it writes when the check passes (a role
-        // of the user) is listed by the engine as the console shows it.
-        string jdoeId = users.Single(u => u.UserName == "jdoe").RepositoryId;
         var approver = repository.StoreRole(orders, "Approver");
+        Assert.Contains(engine.Role.GetRolesByApplication(orders.Id, 0, 100, VGSortOrderType.Ascending, VGRoleSortByColumnType.Name, out _), r => r.Name == "Approver");
+
+        string jdoeId = users.Single(u => u.UserName == "jdoe").RepositoryId;
         refused = Assert.Throws<VGAdministrationException>(() => engine.Role.GrantRoleToUsers(new List<string> { jdoeId }, approver.Id, orders.Id));
         Assert.Equal(VGAdministrationException.CodeError.LicenceExpired, refused.VGCodeError);
-        Assert.Contains(engine.Role.GetUserAllRoles(jdoeId), r => r.RoleName == "Clerk");
+        Assert.DoesNotContain(engine.Role.GetUserAllRoles(jdoeId), r => r.RoleName == "Approver");
+        repository.StoreGrant(jdoe, approver);
+        Assert.Contains(engine.Role.GetUserAllRoles(jdoeId), r => r.RoleName == "Approver");
     }
 }
