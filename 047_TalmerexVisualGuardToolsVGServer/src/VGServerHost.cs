@@ -83,6 +83,13 @@ namespace Talmerex.VisualGuard.Tools.VGServer
 				host.AddServiceEndpoint(endpoint);
 			}
 
+			if (mode == VGServerMode.Public)
+			{
+				host.Description.Behaviors.Add(new VGWebFaultErrorHandler());
+				// A sessionless (REST) binding gives each call its own service instance, and so its
+				// own runtime; Mono keeps one instance unless told.
+				host.Description.Behaviors.Find<ServiceBehaviorAttribute>().InstanceContextMode = InstanceContextMode.PerCall;
+			}
 			if (VGServerAuthorizationBehavior.IsNeeded)
 				host.Description.Behaviors.Add(new VGServerAuthorizationBehavior());
 			return host;

@@ -13,6 +13,9 @@ using System.ServiceModel.Description;
 using System.ServiceModel.Dispatcher;
 using System.ServiceModel.Security;
 using System.Threading;
+using Mono.Cecil;
+using System.ServiceModel.Web;
+using Talmerex.VisualGuard.Tools.VGServer.Public;
 
 using Talmerex.VisualGuard.Security;
 
@@ -23,8 +26,9 @@ namespace Talmerex.VisualGuard.Tools.VGServer.Common
 	/// never calls the host's ServiceAuthorizationManager, does not set the principal of the
 	/// operation (PrincipalPermissionMode.Custom) and does not enforce declarative demands. For each
 	/// request this evaluates the manager's authorization policies into the request's security
-	/// context and calls its CheckAccess, sets the thread principal from the context's "Principal",
-	/// and demands the operation's VGPrincipalPermission attributes, as .NET does.
+	/// context and calls its CheckAccess, sets the thread principal of the operation from the context's
+	/// "Principal", and demands the operation's VGPrincipalPermission attributes, as .NET does; a
+	/// VGWebFaultException of a REST operation is answered with its HTTP status.
 	/// </summary>
 	internal class VGServerAuthorizationBehavior : IServiceBehavior
 	{
@@ -46,12 +50,40 @@ namespace Talmerex.VisualGuard.Tools.VGServer.Common
 					endpoint.DispatchRuntime.MessageInspectors.Add(new AccessInspector(manager));
 					foreach (DispatchOperation operation in endpoint.DispatchRuntime.Operations)
 					{
-						MethodInfo method = serviceDescription.ServiceType.GetMethod(operation.Name);
-						IPermission[] demands = method == null ? new IPermission[0] : method.GetCustomAttributes(typeof(VGPrincipalPermissionAttribute), true)
-							.Cast<VGPrincipalPermissionAttribute>().Where(a => a.Action == SecurityAction.Demand).Select(a => a.CreatePermission()).ToArray();
-						operation.CallContextInitializers.Add(new PrincipalInitializer(demands));
+						operation.Invoker = new DemandingInvoker(operation.Invoker, GetDemands(serviceDescription.ServiceType, operation.Name));
 					}
 				}
+			}
+		}
+
+		/// <summary>
+		/// The VGPrincipalPermission demands declared on the operation's method. Declarative security
+		/// attributes are kept in the assembly's security metadata, not among its custom attributes,
+		/// so they are read with Mono.Cecil and the attributes built from what it reads.
+		/// </summary>
+		private static IPermission[] GetDemands(Type serviceType, string methodName)
+		{
+			using (ModuleDefinition module = ModuleDefinition.ReadModule(serviceType.Assembly.Location))
+			{
+				TypeDefinition type = module.GetType(serviceType.FullName.Replace('+', '/'));
+				MethodDefinition method = type == null ? null : type.Methods.FirstOrDefault(m => m.Name == methodName && m.HasSecurityDeclarations);
+				if (method == null)
+					return new IPermission[0];
+				return method.SecurityDeclarations.Where(d => d.Action == Mono.Cecil.SecurityAction.Demand).SelectMany(d => d.SecurityAttributes).Select(a =>
+				{
+					Type attributeType = Type.GetType(a.AttributeType.FullName + ", " + a.AttributeType.Module.Assembly.FullName, false)
+						?? AppDomain.CurrentDomain.GetAssemblies().Select(x => x.GetType(a.AttributeType.FullName, false)).FirstOrDefault(t => t != null);
+					if (attributeType == null || !typeof(VGPrincipalPermissionAttribute).IsAssignableFrom(attributeType))
+						return null;
+					VGPrincipalPermissionAttribute attribute = (VGPrincipalPermissionAttribute)Activator.CreateInstance(attributeType, System.Security.Permissions.SecurityAction.Demand);
+					foreach (Mono.Cecil.CustomAttributeNamedArgument property in a.Properties)
+					{
+						PropertyInfo info = attributeType.GetProperty(property.Name);
+						object value = property.Argument.Value;
+						info.SetValue(attribute, info.PropertyType.IsEnum ? Enum.ToObject(info.PropertyType, value) : value);
+					}
+					return attribute.CreatePermission();
+				}).Where(p => p != null).ToArray();
 			}
 		}
 
@@ -91,16 +123,27 @@ namespace Talmerex.VisualGuard.Tools.VGServer.Common
 			}
 		}
 
-		private class PrincipalInitializer : ICallContextInitializer
+		/// <summary>
+		/// Runs the operation with the principal of the request on the thread, once the operation's
+		/// demands have passed (a refused demand is the operation's fault).
+		/// </summary>
+		private class DemandingInvoker : IOperationInvoker
 		{
+			private readonly IOperationInvoker _inner;
 			private readonly IPermission[] _demands;
 
-			public PrincipalInitializer(IPermission[] demands)
+			public DemandingInvoker(IOperationInvoker inner, IPermission[] demands)
 			{
+				_inner = inner;
 				_demands = demands;
 			}
 
-			public object BeforeInvoke(InstanceContext instanceContext, IClientChannel channel, Message message)
+			public object[] AllocateInputs()
+			{
+				return _inner.AllocateInputs();
+			}
+
+			public object Invoke(object instance, object[] inputs, out object[] outputs)
 			{
 				IPrincipal previous = Thread.CurrentPrincipal;
 				ServiceSecurityContext security = OperationContext.Current.ServiceSecurityContext;
@@ -108,14 +151,39 @@ namespace Talmerex.VisualGuard.Tools.VGServer.Common
 				if (security == null || security.AuthorizationContext == null || !security.AuthorizationContext.Properties.TryGetValue("Principal", out principal) || !(principal is IPrincipal))
 					principal = new GenericPrincipal(new GenericIdentity(string.Empty), new string[0]);
 				Thread.CurrentPrincipal = (IPrincipal)principal;
-				foreach (IPermission demand in _demands)
-					demand.Demand();
-				return previous;
+				try
+				{
+					foreach (IPermission demand in _demands)
+						demand.Demand();
+					return _inner.Invoke(instance, inputs, out outputs);
+				}
+				catch (VGWebFaultException fault)
+				{
+					// Mono sends no reply for a fault of a REST operation: its status is set here.
+					WebOperationContext.Current.OutgoingResponse.StatusCode = fault.StatusCode;
+					WebOperationContext.Current.OutgoingResponse.StatusDescription = fault.Message;
+					outputs = new object[0];
+					return null;
+				}
+				finally
+				{
+					Thread.CurrentPrincipal = previous;
+				}
 			}
 
-			public void AfterInvoke(object correlationState)
+			public IAsyncResult InvokeBegin(object instance, object[] inputs, AsyncCallback callback, object state)
 			{
-				Thread.CurrentPrincipal = (IPrincipal)correlationState;
+				return _inner.InvokeBegin(instance, inputs, callback, state);
+			}
+
+			public object InvokeEnd(object instance, out object[] outputs, IAsyncResult result)
+			{
+				return _inner.InvokeEnd(instance, out outputs, result);
+			}
+
+			public bool IsSynchronous
+			{
+				get { return _inner.IsSynchronous; }
 			}
 		}
 	}

@@ -5,13 +5,15 @@ namespace Talmerex.VisualGuard.Tools.VGServer.Public
 {
 	/// <summary>
 	/// Web fault whose detail body carries the reason text, with Status defaulting to "Error".
+	/// Mono's System.ServiceModel.Web has no WebFaultException&lt;T&gt;: the fault derives from its base,
+	/// FaultException&lt;T&gt;, and VGWebFaultErrorHandler answers it with its status code.
 	/// </summary>
-	public class VGWebFaultException : System.ServiceModel.Web.WebFaultException<VGSServiceError>
+	public class VGWebFaultException : System.ServiceModel.FaultException<VGSServiceError>
 	{
 		string _msg = null;
 
 		public VGWebFaultException(HttpStatusCode code, string reason, Exception ex)
-			: base(new VGSServiceError { ErrorMessage = reason }, code)
+			: base(new VGSServiceError { ErrorMessage = reason }, new System.ServiceModel.FaultReason(reason ?? string.Empty))
 		{
 			// Kept separately so Message returns the reason rather than the base exception's
 			// message.
