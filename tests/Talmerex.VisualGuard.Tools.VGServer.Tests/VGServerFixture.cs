@@ -118,7 +118,7 @@ namespace Talmerex.VisualGuard.Tools.VGServer.Tests
 
         public void Dispose()
         {
-            foreach (string file in Directory.GetFiles(ServiceFolder, ServerName + ".*"))
+            foreach (string file in Directory.GetFiles(ServiceFolder, ServerName + "*"))
                 File.Delete(file);
             try { Directory.Delete(Folder, true); } catch (IOException) { }
         }

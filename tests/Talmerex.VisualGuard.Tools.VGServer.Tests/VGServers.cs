@@ -39,6 +39,7 @@ namespace Talmerex.VisualGuard.Tools.VGServer.Tests
             VGServerHost.Create(repository.ServerName, repository.ServerFile).Open();
             VGServerHost.Create(repository.ServerName, publicFile).Open();
             AppDomain.CurrentDomain.ProcessExit += (sender, e) => repository.Dispose();
+            AppDomain.CurrentDomain.DomainUnload += (sender, e) => repository.Dispose();
             return set;
         }
     }
