@@ -10,15 +10,10 @@ using System.Windows.Documents;
 using System.Windows.Input;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.VERuleEngine;
-using Talmerex.VisualExpert.CSVGenerator;
 using Talmerex.VisualExpert.UI.Views;
 using Talmerex.VisualExpert.UI.Globalization;
 using Talmerex.VisualExpert.Common;
-using DevExpress.XtraPrinting;
-using DevExpress.Utils.Extensions;
 using static Talmerex.VisualExpert.VERuleEngine.VERule;
-using Talmerex.VisualExpert.Common.CustomAttributes;
-using static Talmerex.VisualExpert.VERuleEngine.VERuleComplianceDefintion;
 using Talmerex.VisualExpert.Engine.Tools;
 using System.IO;
 
@@ -391,7 +386,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
                     // Rules whose language is none of these three are grouped but never shown. The
                     // groups are visited in whatever order GroupBy yields, so each collection only
                     // keeps the numeric order inside its own language.
-                    if (languageGroup.Key == VELanguage.POWERBUILDER)
+                    if (languageGroup.Key == VELanguage.PowerBuilder)
                     {
                         orderedVeRuleList.ForEach(x => PowerBuilderCodeRules.Add(x));
                     }
@@ -399,7 +394,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
                     {
                         orderedVeRuleList.ForEach(x => OracleCodeRules.Add(x));
                     }
-                    else if (languageGroup.Key == VELanguage.SQLServer)
+                    else if (languageGroup.Key == VELanguage.SqlServer)
                     {
                         orderedVeRuleList.ForEach(x => SqlServerCodeRules.Add(x));
                     }

@@ -1,4 +1,3 @@
-using DevExpress.Data.TreeList;
 using DevExpress.Xpf.Grid;
 using DevExpress.Xpf.Grid.TreeList;
 using Talmerex.VisualExpert.Common;
@@ -9,7 +8,6 @@ using Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl;
 using Talmerex.VisualExpert.Engine.Tools;
 using Talmerex.VisualExpert.UI.Globalization;
 using Talmerex.VisualExpert.UI.UserControls.File;
-using Talmerex.VisualExpert.UI.UserControls.TFSFileSystem;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;

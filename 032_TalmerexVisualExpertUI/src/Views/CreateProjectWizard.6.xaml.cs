@@ -14,8 +14,6 @@ using Microsoft.Win32;
 using Talmerex.PACS.Runtime;
 using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Engine;
-using Talmerex.VisualExpert.Engine.Base;
-using Talmerex.VisualExpert.Engine.PACSTools;
 using Talmerex.VisualExpert.Engine.SourceCode;
 using Talmerex.VisualExpert.Engine.SourceCode.Localization;
 using Talmerex.VisualExpert.Engine.SourceCode.Localization.Database;
@@ -23,13 +21,8 @@ using Talmerex.VisualExpert.Engine.SourceCode.Localization.Powerbuilder;
 using Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl;
 using Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl.Git;
 using Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl.SVN;
-using Talmerex.VisualExpert.Engine.SourceCode.Localization.TFS;
 using Talmerex.VisualExpert.Engine.Tools;
-using Talmerex.VisualExpert.ParserV3.Database;
-using Talmerex.VisualExpert.UI.Documentation.Helpers;
 using Talmerex.VisualExpert.UI.Globalization;
-using Talmerex.VisualExpert.UI.Helpers;
-using Talmerex.VisualExpert.UI.Settings;
 using Talmerex.VisualExpert.UI.UserControls;
 using Oracle.ManagedDataAccess.Client;
 
@@ -341,7 +334,7 @@ namespace Talmerex.VisualExpert.UI.Views
                                     ucdbConn.tbDatabaseName.Visibility = Visibility.Visible;
                                 }
                             }
-                            DatabaseTypeSelected = DatabaseType.SQLServer;
+                            DatabaseTypeSelected = DatabaseType.SqlServer;
                         }
                         else if (dbBase is VESourceCodeLocationODBCSqlServerDatabase && connectionStringBuilder is OdbcConnectionStringBuilder)
                         {
@@ -424,7 +417,7 @@ namespace Talmerex.VisualExpert.UI.Views
                                     ucdbConn.tbDatabaseName.Visibility = Visibility.Visible;
                                 }
                             }
-                            DatabaseTypeSelected = DatabaseType.SQLServer;
+                            DatabaseTypeSelected = DatabaseType.SqlServer;
                         }
                         else if (connectionStringBuilder is OracleConnectionStringBuilder)
                         {
@@ -513,8 +506,8 @@ namespace Talmerex.VisualExpert.UI.Views
                         // which overrides the value guessed from the connection string above.
                         if (DbFilters.CurrentDatabase.DatabaseType == DatabaseType.Oracle)
                             DatabaseTypeSelected = DatabaseType.Oracle;
-                        else if (DbFilters.CurrentDatabase.DatabaseType == DatabaseType.SQLServer)
-                            DatabaseTypeSelected = DatabaseType.SQLServer;
+                        else if (DbFilters.CurrentDatabase.DatabaseType == DatabaseType.SqlServer)
+                            DatabaseTypeSelected = DatabaseType.SqlServer;
 
                         wizard.SelectedPage = DbFilterPage;
                         DbFilters.RefreshPreviewData();
@@ -563,7 +556,7 @@ namespace Talmerex.VisualExpert.UI.Views
             // one database must be ticked; in single mode a selected item or typed text is enough.
             try
             {
-                if (ucdbConn.DatabaseSelected == DatabaseType.SQLServer)
+                if (ucdbConn.DatabaseSelected == DatabaseType.SqlServer)
                 {
                     if (ucdbConn.rbMultipleDB != null &&
                         ucdbConn.rbMultipleDB.IsChecked.HasValue &&

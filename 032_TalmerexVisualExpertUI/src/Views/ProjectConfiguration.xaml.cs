@@ -6,8 +6,6 @@ using DevExpress.Xpf.Grid;
 using Microsoft.Data.SqlClient;
 using Microsoft.Win32;
 using Talmerex.VisualExpert.Common;
-using Talmerex.VisualExpert.Common.Abstract;
-using Talmerex.VisualExpert.Common.ADO;
 using Talmerex.VisualExpert.Common.BackgroundJobService;
 using Talmerex.VisualExpert.Common.Documentation.Style;
 using Talmerex.VisualExpert.Common.Language;
@@ -18,8 +16,6 @@ using Talmerex.VisualExpert.Engine;
 using Talmerex.VisualExpert.Engine.API;
 using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.Engine.ADO;
-using Talmerex.VisualExpert.Engine.Analysis.Offline;
-using Talmerex.VisualExpert.Engine.Analysis.Premium;
 using Talmerex.VisualExpert.Engine.Analysis.V2;
 using Talmerex.VisualExpert.Engine.Config;
 using Talmerex.VisualExpert.Engine.ExceptionConfig;
@@ -27,12 +23,9 @@ using Talmerex.VisualExpert.Engine.SourceCode;
 using Talmerex.VisualExpert.Engine.SourceCode.Localization;
 using Talmerex.VisualExpert.Engine.SourceCode.Localization.Database;
 using Talmerex.VisualExpert.Engine.SourceCode.Localization.FileSytem;
-using Talmerex.VisualExpert.Engine.SourceCode.Localization.Oracle;
 using Talmerex.VisualExpert.Engine.SourceCode.Localization.Powerbuilder;
 using Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl;
 using Talmerex.VisualExpert.Engine.Tools;
-using Talmerex.VisualExpert.UI.Common;
-using Talmerex.VisualExpert.UI.Engine;
 using Talmerex.VisualExpert.UI.Globalization;
 using Talmerex.VisualExpert.UI.UserControls;
 using Talmerex.VisualExpert.UI.UserControls.GenerateDocument;
@@ -40,9 +33,7 @@ using Talmerex.VisualExpert.UI.UserControls.PLSQL;
 using Talmerex.VisualExpert.UI.UserControls.PowerBuilder;
 using Talmerex.VisualExpert.UI.UserControls.Project;
 using Talmerex.VisualExpert.UI.UserControls.TSQL;
-using Talmerex.VisualExpert.UI.UserControls.Updater;
 using Talmerex.VisualExpert.UI.Views;
-using Talmerex.VisualExpert.UI.Wizard;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -281,7 +272,7 @@ namespace Talmerex.VisualExpert.UI.Views
 
                 ExportExceptionsToExcel.IsEnabled = HasExceptionSelected();
                 ExportExceptions.IsEnabled = HasExceptionSelected();
-                PBNamingRules.Language = VELanguage.Powerbuilder;
+                PBNamingRules.Language = VELanguage.PowerBuilder;
                 PBNamingRules.Engine = this.Engine;
                 // data will be loaded asynchronous
                 SourceCodeLocationUI.PreviewTreeList.SelectedItemChanged += PreviewTreeList_SelectedItemChanged;
@@ -373,7 +364,7 @@ namespace Talmerex.VisualExpert.UI.Views
                 }
 
                 VESourceCodeLocation ses = SourceCodeLocationUI.PreviewTreeListView.SelectedRows[0] as VESourceCodeLocation;
-                if (ses != null && ses.VELanguage == VELanguage.Powerbuilder)
+                if (ses != null && ses.VELanguage == VELanguage.PowerBuilder)
                 {
                     SqlParserBTItem.IsVisible = true;
                 }
@@ -381,7 +372,7 @@ namespace Talmerex.VisualExpert.UI.Views
                 {
                     SqlParserBTItem.IsVisible = false;
                 }
-                if (ses != null && ses.SourceLocation is VESourceCodeLocationPBTarget && (ses.VELanguage == VELanguage.Powerbuilder))
+                if (ses != null && ses.SourceLocation is VESourceCodeLocationPBTarget && (ses.VELanguage == VELanguage.PowerBuilder))
                 {
                     WorkspaceBrowserBTItem.IsVisible = true;
                 }
@@ -389,7 +380,7 @@ namespace Talmerex.VisualExpert.UI.Views
                 {
                     WorkspaceBrowserBTItem.IsVisible = false;
                 }
-                if (ses != null && ses.VELanguage == VELanguage.PLSQL)
+                if (ses != null && ses.VELanguage == VELanguage.Pl_Sql)
                 {
                     AdvancedSettingsBTItem.IsVisible = true;
                 }
@@ -425,7 +416,7 @@ namespace Talmerex.VisualExpert.UI.Views
             else
             {
                 VESourceCodeLocation ses = SourceCodeLocationUIPerformance.PreviewTreeListView.SelectedRows[0] as VESourceCodeLocation;
-                if (ses != null && ses.VELanguage == VELanguage.Powerbuilder && (ses.SourceLocation is VESourceCodeLocationPBTarget ||
+                if (ses != null && ses.VELanguage == VELanguage.PowerBuilder && (ses.SourceLocation is VESourceCodeLocationPBTarget ||
                                                                         ses.SourceLocation is VESourceCodeLocationTFSPBTarget ||
                                                                         ses.SourceLocation is VESourceCodeLocationGitPBTarget ||
                                                                         ses.SourceLocation is VESourceCodeLocationSVNPBTarget ||
@@ -820,7 +811,7 @@ namespace Talmerex.VisualExpert.UI.Views
             if (!Engine.Rights.CurrentProjectIsSample && SourceCodeLocationUI.PreviewTreeListView.SelectedRows.Count > 0)
             {
                 VESourceCodeLocation ses = SourceCodeLocationUI.PreviewTreeListView.SelectedRows[0] as VESourceCodeLocation;
-                if (ses != null && ses.VELanguage == VELanguage.Powerbuilder)
+                if (ses != null && ses.VELanguage == VELanguage.PowerBuilder)
                 {
                     SqlParserBTItem.IsVisible = true;
                 }
@@ -829,7 +820,7 @@ namespace Talmerex.VisualExpert.UI.Views
                     SqlParserBTItem.IsVisible = false;
                 }
 
-                if (ses != null && ses.SourceLocation is VESourceCodeLocationPBTarget && (ses.VELanguage == VELanguage.Powerbuilder))
+                if (ses != null && ses.SourceLocation is VESourceCodeLocationPBTarget && (ses.VELanguage == VELanguage.PowerBuilder))
                 {
                     WorkspaceBrowserBTItem.IsVisible = true;
                 }
@@ -848,23 +839,23 @@ namespace Talmerex.VisualExpert.UI.Views
         /// </summary>
         void RadioButton_Checked(object sender, RoutedEventArgs e)
         {
-            UserLanguage lang = UserLanguage.English;
+            UserLanguage lang = UserLanguage.EN;
 
             if (((RadioButton)sender).Name == "rbEn")
             {
-                lang = UserLanguage.English;
+                lang = UserLanguage.EN;
             }
             else if (((RadioButton)sender).Name == "rbFr")
             {
-                lang = UserLanguage.French;
+                lang = UserLanguage.FR;
             }
             else if (((RadioButton)sender).Name == "rbJa")
             {
-                lang = UserLanguage.Japanese;
+                lang = UserLanguage.JA;
             }
             else if (((RadioButton)sender).Name == "rbEs")
             {
-                lang = UserLanguage.Spanish;
+                lang = UserLanguage.ES;
             }
 
             if (lang != LastSelectedLanguage)
@@ -1507,7 +1498,7 @@ namespace Talmerex.VisualExpert.UI.Views
                     defaultDBDialog.DefaultDBSettingsViewModel.Database = source.SqlServerConf.Database;
                     defaultDBDialog.DefaultDBSettingsViewModel.Schema = source.SqlServerConf.Schema;
                     defaultDBDialog.DefaultDBSettingsViewModel.DBLinks = source.SqlServerConf.DBLinks;
-                    defaultDBDialog.DefaultDBSettingsViewModel.IsPLSQLSource = source.VELanguage == VELanguage.PLSQL;
+                    defaultDBDialog.DefaultDBSettingsViewModel.IsPLSQLSource = source.VELanguage == VELanguage.Pl_Sql;
                 }
                 else
                 {
@@ -1515,7 +1506,7 @@ namespace Talmerex.VisualExpert.UI.Views
                     defaultDBDialog.DefaultDBSettingsViewModel.Database = source.SqlServerConf.Database;
                     defaultDBDialog.DefaultDBSettingsViewModel.Schema = source.SqlServerConf.Schema;
                     defaultDBDialog.DefaultDBSettingsViewModel.DBLinks = source.SqlServerConf.DBLinks;
-                    defaultDBDialog.DefaultDBSettingsViewModel.IsPLSQLSource = source.VELanguage == VELanguage.PLSQL;
+                    defaultDBDialog.DefaultDBSettingsViewModel.IsPLSQLSource = source.VELanguage == VELanguage.Pl_Sql;
 
                 }
 
@@ -1959,7 +1950,7 @@ namespace Talmerex.VisualExpert.UI.Views
                 VESourceCodeLocation ses = SourceCodeLocationUI.PreviewTreeListView.SelectedRows[0] as VESourceCodeLocation;
                 // Only PL/SQL sources have advanced settings; for other languages the click does
                 // nothing.
-                if (ses.VELanguage == VELanguage.PLSQL)
+                if (ses.VELanguage == VELanguage.Pl_Sql)
                 {
                     OracleSourceAdvancedSettings oracleAdvanceSettingsView = new OracleSourceAdvancedSettings(ses);
                     oracleAdvanceSettingsView.Owner = this;
@@ -2360,22 +2351,22 @@ namespace Talmerex.VisualExpert.UI.Views
         /// </summary>
         void SetLanguage()
         {
-            if (LastSelectedLanguage == UserLanguage.English)
+            if (LastSelectedLanguage == UserLanguage.EN)
             {
                 rbEn.IsChecked = true;
                 PreviousSelectedLangRB = rbEn;
             }
-            else if (LastSelectedLanguage == UserLanguage.French)
+            else if (LastSelectedLanguage == UserLanguage.FR)
             {
                 rbFr.IsChecked = true;
                 PreviousSelectedLangRB = rbFr;
             }
-            else if (LastSelectedLanguage == UserLanguage.Japanese)
+            else if (LastSelectedLanguage == UserLanguage.JA)
             {
                 rbJa.IsChecked = true;
                 PreviousSelectedLangRB = rbJa;
             }
-            else if (LastSelectedLanguage == UserLanguage.Spanish)
+            else if (LastSelectedLanguage == UserLanguage.ES)
             {
                 rbEs.IsChecked = true;
                 PreviousSelectedLangRB = rbEs;
@@ -3080,7 +3071,7 @@ namespace Talmerex.VisualExpert.UI.Views
 
                     var selectedVESource = SourceCodeLocationUIPerformance.PreviewTreeListView.SelectedRows[0] as VESourceCodeLocation;
 
-                    if (selectedVESource.VELanguage == VELanguage.Powerbuilder)
+                    if (selectedVESource.VELanguage == VELanguage.PowerBuilder)
                     {
                         var pbPerformanceConfigPopup = new PBPerformanceConfig(selectedVESource);
                         pbPerformanceConfigPopup.Owner = this;

@@ -17,7 +17,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using MessageBox = System.Windows.MessageBox;
-using Talmerex.VisualExpert.UI.Views.Menu;
 
 
 namespace Talmerex.VisualExpert.UI.UserControls.File
@@ -34,7 +33,7 @@ namespace Talmerex.VisualExpert.UI.UserControls.File
         private EntryFileSystemComparer entryFileSystemComparer;
         public UCFolderAndFileSelectionV2()
         {
-            VELanguageSelected = VELanguage.None;
+            VELanguageSelected = VELanguage.Unknown;
             // The collection must exist before InitializeComponent, and DataContext must be this
             // control, so the grid's binding to FileSystemTarget resolves to it.
             this.FileSystemTarget = new ObservableCollection<EntryFileSystem>();
