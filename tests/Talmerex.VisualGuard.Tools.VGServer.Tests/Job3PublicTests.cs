@@ -61,7 +61,10 @@ namespace Talmerex.VisualGuard.Tools.VGServer.Tests
             Assert.Contains("Get the roles of the current user.", body);
             Assert.Contains("Does the user have a permission (permission name) ?", body);
             Assert.Contains("Security/HasPermissionByName/{name}", body);
+            Assert.Contains("'/Html/Ressources/vgserver.js'", body);
             Assert.DoesNotContain("Get all user for an adfs server", body);
+            Assert.Equal(HttpStatusCode.OK, Call("GET", VGServers.Current.PublicUrl + "Html/Ressources/vgserver.js", null, out body));
+            Assert.Contains("new Vue(", body);
         }
     }
 }

@@ -815,8 +815,8 @@ namespace Talmerex.VisualGuard.Tools.VGServer.Public
             string response = "<html>" +
                               "<head>" +
                               "<title>The VG Server developper&#39;s guide</title>" +
-                              "<script src = '/HTML/Ressources/jquery-3.4.1.min.js' ></script>" +
-                              "<script src = '/HTML/Ressources/vue.js' ></script>" +
+                              "<script src = '/Html/Ressources/jquery-3.4.1.min.js' ></script>" +
+                              "<script src = '/Html/Ressources/vue.js' ></script>" +
                               "<script src = 'https://stackpath.bootstrapcdn.com/bootstrap/4.4.1/js/bootstrap.min.js' ></script>" +
                               "\r\n" +
                               "            <style type='text/css'>\r\n" +
@@ -969,7 +969,7 @@ namespace Talmerex.VisualGuard.Tools.VGServer.Public
                 response += "</table><br/>";
             }
 
-            response += " <script src='/HTML/Ressources/vgserver.js' ></script>";
+            response += " <script src='/Html/Ressources/vgserver.js' ></script>";
             response += "</div></body>";
 
             WebOperationContext.Current.OutgoingResponse.ContentType = "text/html";
@@ -985,9 +985,10 @@ namespace Talmerex.VisualGuard.Tools.VGServer.Public
             IncomingWebRequestContext request = WebOperationContext.Current.IncomingRequest;
             string response = string.Empty;
 
-            if (request.UriTemplateMatch.RelativePathSegments.Count >= 3)
+            // Mono fills only WildcardPathSegments: there the resource name is its last segment.
+            string ress = request.UriTemplateMatch.RelativePathSegments.Count >= 3 ? request.UriTemplateMatch.RelativePathSegments[2] : request.UriTemplateMatch.WildcardPathSegments.LastOrDefault();
+            if (ress != null)
             {
-                string ress = request.UriTemplateMatch.RelativePathSegments[2];                
                 Stream result = PublicRessourceManager.Get.GetRessource(ress);
                 if (result != null)
                 {
