@@ -8,6 +8,8 @@ namespace Talmerex.VisualGuard.Security.Membership
         SqlServer,
         Oracle,
         File,
-        Nothing
+        Nothing,
+        /// <summary>A repository reached through a VGServer (VGServerClientRepositoryData); chosen in the VGServer console (034).</summary>
+        VGServer
     }
 }
