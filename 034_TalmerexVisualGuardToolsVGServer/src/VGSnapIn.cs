@@ -7,7 +7,6 @@ using System.Reflection;
 using Microsoft.ManagementConsole;
 using Microsoft.ManagementConsole.Advanced;
 using System.Windows.Forms;
-using Talmerex.VisualGuard.Tools.VGServer.Snapin.Resources;
 using Talmerex.VisualGuard.Tools.VGServer.Snapin.Utils;
 using Talmerex.VisualGuard.Tools.VGServer.VGService;
 using System.Security.Principal;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Talmerex.VisualGuard.Security;
-using Talmerex.VisualGuard.Tools.VGServer.AgentInterface;
 
 namespace Talmerex.VisualGuard.Tools.VGServer.Snapin.HttpAccessControl
 {

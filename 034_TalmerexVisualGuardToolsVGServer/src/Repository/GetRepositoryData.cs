@@ -26,6 +26,7 @@ using System.IO;
 using System.IO.IsolatedStorage;
 using System.Reflection;
 using System.Windows.Forms;
+using Talmerex.VisualGuard.Security.Membership;
 
 namespace Talmerex.VisualGuard.Tools.VGServer.Snapin.Repository
 {
@@ -108,7 +109,7 @@ namespace Talmerex.VisualGuard.Tools.VGServer.Snapin.Repository
             else if (_repositoryData is VGSQLServerRepositoryData)
             {
                 connectionString = ((VGSQLServerRepositoryData)_repositoryData).ConnectionString;
-                type = VGRepositoryType.SQLServer;
+                type = VGRepositoryType.SqlServer;
             }
             else if (_repositoryData is VGFileRepositoryData)
             {
@@ -199,14 +200,14 @@ namespace Talmerex.VisualGuard.Tools.VGServer.Snapin.Repository
                             return;
                         } 
                         break;
-                    case VGRepositoryType.SQLServer:
+                    case VGRepositoryType.SqlServer:
                         Talmerex.VisualGuard.Common.UI.SQLConfiguration.EditSQLServerConnectionStringForm dialog2 = new Talmerex.VisualGuard.Common.UI.SQLConfiguration.EditSQLServerConnectionStringForm();
                         try
                         {
                             // The saved string holds encrypted user id and password. They are
                             // decrypted so the dialog shows plain values and re-encrypted on OK.
                             // With integrated security, credentials are left untouched.
-                            dialog2.ConnectionString = GetConnectionString(VGRepositoryType.SQLServer);
+                            dialog2.ConnectionString = GetConnectionString(VGRepositoryType.SqlServer);
 
                             //Decrypt credentials
                             IDictionary prms = VGDatabaseHelper.ParseConnectionString(dialog2.ConnectionString);
@@ -237,7 +238,7 @@ namespace Talmerex.VisualGuard.Tools.VGServer.Snapin.Repository
                                 }
                                 string cs = VGDatabaseHelper.BuildConnectionString(prms2);
 
-                                SaveConnectionString(VGRepositoryType.SQLServer, cs);
+                                SaveConnectionString(VGRepositoryType.SqlServer, cs);
                             }
                         }
                         catch (Exception ex2)
@@ -379,7 +380,7 @@ namespace Talmerex.VisualGuard.Tools.VGServer.Snapin.Repository
                 case VGRepositoryType.File:
                     // The name is empty here and is filled in from the repository once the
                     // connection succeeds.
-                    data = new VGFileRepositoryData("", VGAuthenticationMode.Legacy, false, Guid.Empty, GetConnectionString(type));
+                    data = new VGFileRepositoryData("", VGAuthenticationMode.VisualGuard, false, Guid.Empty, GetConnectionString(type));
                     break;
 
                 case VGRepositoryType.Oracle:
@@ -387,17 +388,17 @@ namespace Talmerex.VisualGuard.Tools.VGServer.Snapin.Repository
                     {
                         schemaName = string.Empty;
                     }
-                    data = new VGOracleRepositoryData("", schemaName, VGAuthenticationMode.Legacy, false, Guid.Empty,  GetConnectionString(type));
+                    data = new VGOracleRepositoryData("", schemaName, VGAuthenticationMode.VisualGuard, false, Guid.Empty,  GetConnectionString(type));
                     break;
 
-                case VGRepositoryType.SQLServer:
-                    data = new VGSQLServerRepositoryData("", VGAuthenticationMode.Legacy, false, Guid.Empty, GetConnectionString(type));
+                case VGRepositoryType.SqlServer:
+                    data = new VGSQLServerRepositoryData("", VGAuthenticationMode.VisualGuard, false, Guid.Empty, GetConnectionString(type));
                     break;
 
                 case VGRepositoryType.VGServer:
                     // The VGServer client constructor takes the connection string first, unlike
                     // the other types.
-                    data = new VGServerClientRepositoryData(GetConnectionString(type), "", VGAuthenticationMode.Legacy, false, Guid.Empty);
+                    data = new VGServerClientRepositoryData(GetConnectionString(type), "", VGAuthenticationMode.VisualGuard, false, Guid.Empty);
                     break;
 
                 default:
@@ -466,7 +467,7 @@ namespace Talmerex.VisualGuard.Tools.VGServer.Snapin.Repository
                     _connPanel.Visible = true;
                     break;
 
-                case VGRepositoryType.SQLServer:
+                case VGRepositoryType.SqlServer:
                     _schemaPanel.Visible = false;
                     _connPanel.Visible = true;
                     break;

@@ -5,7 +5,6 @@ using Talmerex.VisualGuard.Security.Configuration;
 using Talmerex.VisualGuard.Security.EntLib.Configuration;
 using Talmerex.VisualGuard.Security.Oracle.Repository.Configuration;
 using Talmerex.VisualGuard.Security.Repository.Configuration;
-using Talmerex.VisualGuard.Security.Files.Repository.Cache;
 using Talmerex.VisualGuard.Security.VGServerClient.Repository;
 using Talmerex.VisualGuard.Security.VGServerClient;
 using Talmerex.VisualGuard.Security.Common;

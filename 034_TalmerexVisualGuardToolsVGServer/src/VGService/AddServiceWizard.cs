@@ -132,9 +132,9 @@ namespace Talmerex.VisualGuard.Tools.VGServer.Snapin.VGService
 
                 _status = WizardAction.PreviousOrNext;
                 this.VGServerMode = _getServiceType.ServerMode;
-                // In VGServer mode the application page is skipped and the wizard goes straight to
+                // In Private mode the application page is skipped and the wizard goes straight to
                 // the address page.
-                if(_getServiceType.ServerMode == VGServerMode.VGServer)
+                if(_getServiceType.ServerMode == VGServerMode.Private)
                 {
                     return _configAddress;
                 }

@@ -329,14 +329,14 @@ namespace Talmerex.VisualGuard.Tools.VGServer.Snapin.VGService
             var result = "Unknown";
 
             // The server type comes from the WCF service name; a name ending in "Public" selects
-            // EnterpriseLibraryContainer mode, any other non-empty name selects Private.
+            // Public mode, any other non-empty name selects Private.
             if (_vgServerType.Equals(""))
             {
                 result = "Unknown";
             }
             else if (_vgServerType.EndsWith("Public"))
             {
-                this.VGServerMode = VGServerMode.EnterpriseLibraryContainer;
+                this.VGServerMode = VGServerMode.Public;
                 result = "Public";
             }
             else

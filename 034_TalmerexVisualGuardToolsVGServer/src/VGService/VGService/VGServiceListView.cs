@@ -19,7 +19,6 @@ using Talmerex.VisualGuard.Security.App;
 using Talmerex.VisualGuard.Security.WinForm;
 
 using Talmerex.VisualGuard.Security.VGServerClient;
-using Talmerex.VisualGuard.Security.VGServerClient.Provider;
 using Talmerex.VisualGuard.Security.VGServerClient.Repository.Configuration;
 
 using Talmerex.VisualGuard.Tools.VGServer.VGService;
@@ -31,7 +30,6 @@ using System.Diagnostics;
 
 using System.Net;
 
-using Talmerex.VisualGuard.Security.VGServiceManager;
 
 using Talmerex.VisualGuard.Tools.VGServer.Snapin.certificate;
 
@@ -596,7 +594,7 @@ namespace Talmerex.VisualGuard.Tools.VGServer.Snapin.VGService.VGService
 
                 // Only HTTP bindings go through HTTP.sys, so URL ACLs and SSL bindings matter only
                 // for them.
-                if (wiz.VGServerBinding == VGServerBinding.WsHttpBinding || wiz.VGServerBinding == VGServerBinding.BasicHttpBinding || wiz.VGServerBinding == VGServerBinding.WebHttpBinding)
+                if (wiz.VGServerBinding == VGServerBinding.wsHttpBinding || wiz.VGServerBinding == VGServerBinding.basicHttpBinding || wiz.VGServerBinding == VGServerBinding.webHttpBinding)
                 {
                     SecurityIdentity securityIdentitySelected;
 
@@ -714,7 +712,7 @@ namespace Talmerex.VisualGuard.Tools.VGServer.Snapin.VGService.VGService
                                 }
 
 
-                                SslBindingManager.CurrentManager.AddSSLCertificationBindings(ip, wiz.BaseAddress.Port, wiz.Certificate, HelperInfo.AppGuid);
+                                SslBindingManager.CurrentManager.AddSSLCertificationBindings(ip, wiz.BaseAddress.Port, wiz.Certificate, VGServiceHelperInfo.AppGuid);
                             }
                         }
                         catch (Exception e)
