@@ -60,6 +60,8 @@ namespace Talmerex.VisualGuard.Tools.VGServer.Snapin.VGService
 
 			using (RegistryKey key = Registry.LocalMachine.OpenSubKey(@"System\CurrentControlSet\Services\" + serviceName, true))
 			{
+				// Where no service control manager took the service (Mono outside Windows), there is no key to complete.
+				if (key == null) throw new InvalidOperationException("The service " + serviceName + " was not registered with the service control manager.");
 				key.SetValue("ImagePath", string.Format("{0} {1}", key.GetValue("ImagePath"), serviceName));
 			}
 		}
