@@ -48,30 +48,30 @@ namespace Talmerex.VisualGuard.Security
         }
 
         /// <summary>
-        /// Checks that a session is open: a principal is loaded. Throws or returns false
+        /// Checks the configuration of the runtime (a repository and an application), as the web
+        /// hosts do before their first request. Throws VGConfigurationException or returns false
         /// otherwise.
         /// </summary>
         public bool CheckContext(bool throwOnError)
         {
             // A runtime created without repository data is configured through its configuration
             // file; the hosts (HTTP module, middleware) call this on a runtime just created.
+            string error = null;
             if (_repositoryData == null)
-            {
-                if (throwOnError)
-                    throw new VGConfigurationException("The security runtime has no repository configuration: the configuration file '" + _configurationFile + "' was not found or names no repository.");
-                return false;
-            }
-            return true;
-        }
-
-        /// <summary>Checks that a session is open: a principal is loaded.</summary>
-        private bool CheckSession(bool throwOnError)
-        {
-            if (_principal != null && !_authorizationState.IsFailed)
+                error = "The security runtime has no repository configuration: the configuration file '" + _configurationFile + "' was not found or names no repository.";
+            else if (_applicationId == Guid.Empty)
+                error = "No application is configured for the security runtime (applicationId).";
+            if (error == null)
                 return true;
             if (throwOnError)
-                throw new VGInvalidOperationException("The security of the application is not loaded: authenticate the user or call LoadSecurity first.");
+                throw new VGConfigurationException(error);
             return false;
+        }
+
+        /// <summary>True when a session is open: a principal is loaded.</summary>
+        private bool HasSession
+        {
+            get { return _principal != null && !_authorizationState.IsFailed; }
         }
 
         /// <summary>Ends the session: forgets the principal and raises SignedOut.</summary>
@@ -370,9 +370,10 @@ namespace Talmerex.VisualGuard.Security
         {
             VGArgumentValidation.CheckForNullReference(target, "target");
             VGArgumentValidation.CheckForNullReference(type, "type");
-            if (!_enabled)
+            // Without a session (a page of a web site before sign-in, secured by VGHttpModule)
+            // there is no permission to apply.
+            if (!_enabled || !HasSession)
                 return;
-            CheckSession(true);
             VGIApplicationInformation app = CraftSystem.GetApplication(_applicationId, true);
             VGIExecutionEngine engine = VGExecutionEngineProvider.Current.InitializeExecutionEngine(app.FrameworkType, _principal, VGSecurityManager.OnSecurityError, VGSecurityManager.AllowAutomaticInterception, false);
             engine.SetSecurity(target, type);

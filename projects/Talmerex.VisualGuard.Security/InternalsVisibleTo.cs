@@ -23,3 +23,13 @@ using System.Runtime.CompilerServices;
 // WinForms tools: the common UI (043 reads the runtime's cache, licence and directory tree) and the login dialogs (027).
 [assembly: InternalsVisibleTo("Talmerex.VisualGuard.Common.UI")]
 [assembly: InternalsVisibleTo("Talmerex.VisualGuard.Security.WinForm")]
+// The ASP.NET Core security library (017) reaches the runtime's cache, token identity and default-runtime provider.
+[assembly: InternalsVisibleTo("Talmerex.VisualGuard.Security.WebForm.Core")]
+// Tests of the web libraries build their repository data through the repository connection, as the core tests do.
+[assembly: InternalsVisibleTo("Talmerex.VisualGuard.Security.WebForm.Core.Tests")]
+[assembly: InternalsVisibleTo("Talmerex.VisualGuard.WebConsole.Engine.Tests")]
+[assembly: InternalsVisibleTo("Talmerex.VisualGuard.Security.Tools.Documentation.Tests")]
+// The documentation library (018) documents the licences and reads the matrix containers; the console engine (026) administers through the runtime's internals.
+[assembly: InternalsVisibleTo("Talmerex.VisualGuard.Security.Tools.Documentation")]
+[assembly: InternalsVisibleTo("Talmerex.VisualGuard.WebConsole.Engine")]
+[assembly: InternalsVisibleTo("Talmerex.VisualGuard.Security.WinForm.Tests")]
