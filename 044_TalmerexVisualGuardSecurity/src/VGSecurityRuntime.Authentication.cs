@@ -48,7 +48,7 @@ namespace Talmerex.VisualGuard.Security
         }
 
         /// <summary>
-        /// Checks the configuration of the runtime (a repository and an application), as the web
+        /// Checks the configuration of the runtime (its repository), as the web
         /// hosts do before their first request. Throws VGConfigurationException or returns false
         /// otherwise.
         /// </summary>
@@ -59,8 +59,6 @@ namespace Talmerex.VisualGuard.Security
             string error = null;
             if (_repositoryData == null)
                 error = "The security runtime has no repository configuration: the configuration file '" + _configurationFile + "' was not found or names no repository.";
-            else if (_applicationId == Guid.Empty)
-                error = "No application is configured for the security runtime (applicationId).";
             if (error == null)
                 return true;
             if (throwOnError)

@@ -12,6 +12,15 @@ using System.Runtime.CompilerServices;
 [assembly: InternalsVisibleTo("Talmerex.VisualGuard.Security.Tests")]
 // The SQL Server repository test builds a permission (VGPermission is internal), as the console does through VGCraftController.CreatePermission.
 [assembly: InternalsVisibleTo("Talmerex.VisualGuard.Security.SQLServer.Tests")]
+// The ASP.NET Core security library (017) reaches the runtime's cache, token identity and default-runtime provider.
+[assembly: InternalsVisibleTo("Talmerex.VisualGuard.Security.WebForm.Core")]
+// Tests of the web libraries build their repository data through the repository connection, as the core tests do.
+[assembly: InternalsVisibleTo("Talmerex.VisualGuard.Security.WebForm.Core.Tests")]
+[assembly: InternalsVisibleTo("Talmerex.VisualGuard.WebConsole.Engine.Tests")]
+[assembly: InternalsVisibleTo("Talmerex.VisualGuard.Security.Tools.Documentation.Tests")]
+// The documentation library (018) documents the licences and reads the matrix containers; the console engine (026) administers through the runtime's internals.
+[assembly: InternalsVisibleTo("Talmerex.VisualGuard.Security.Tools.Documentation")]
+[assembly: InternalsVisibleTo("Talmerex.VisualGuard.WebConsole.Engine")]
 // VGServer (047 services implement IVGPrivateWebServiceV10 and serialize through VGPrivateServiceSerializeHelper; 048 reads the
 // runtime's licence; 034 writes repository settings through VGSecuritySettingsHelper) and its tests (repository set-up as the core tests do).
 [assembly: InternalsVisibleTo("Talmerex.VisualGuard.Tools.VGServer")]
