@@ -23,3 +23,5 @@ using System.Runtime.CompilerServices;
 // WinForms tools: the common UI (043 reads the runtime's cache, licence and directory tree) and the login dialogs (027).
 [assembly: InternalsVisibleTo("Talmerex.VisualGuard.Common.UI")]
 [assembly: InternalsVisibleTo("Talmerex.VisualGuard.Security.WinForm")]
+// The web-console setup action test stores a web user interface as a licensed console left it (VGWebUserInterfaceInformation is internal).
+[assembly: InternalsVisibleTo("VGWebSetupAction.Tests")]
