@@ -24,7 +24,6 @@ using Talmerex.VisualGuard.Security;
 using System.ComponentModel;
 using System.Security.AccessControl;
 using System.Security.Principal;
-using Talmerex.VisualGuard.Security.Activation;
 using Newtonsoft.Json;
 using Talmerex.VisualGuard.Security.Membership;
 using Talmerex.VisualGuard.Security.Database;
@@ -1240,7 +1239,7 @@ namespace VGWebSetupAction
         {
             // Reuses the interface whose id is stored in the registry value, applying its
             // stylesheet and logo. A missing value, a malformed GUID or any exception while
-            // fetching or applying it falls through to creating a new interface of type Other,
+            // fetching or applying it falls through to creating a new interface of type WebConsole,
             // which gets no customization here.
             VGWebUserInterface webUI = null;
 
@@ -1272,7 +1271,7 @@ namespace VGWebSetupAction
                 }
             }
 
-            return _runtime.WebUserInterfaces.Create(VGUserInterfaceType.Other);
+            return _runtime.WebUserInterfaces.Create(VGUserInterfaceType.WebConsole);
         }
 
         /// <summary>
@@ -1343,11 +1342,11 @@ namespace VGWebSetupAction
 
                     var typesList = string.Empty;
                     // For a key that allows VG users and Windows users only, typesList becomes
-                    // 'VGUser Windows ' and Trim gives supportedAuthenticationModes="VGUser
+                    // 'VisualGuard Windows ' and Trim gives supportedAuthenticationModes="VisualGuard
                     // Windows". If the key allows none of them, the attribute value becomes empty.
                     if (_runtime.Administration.Key.AllowVGUser)
                     {
-                        typesList += VGAuthenticationMode.VGUser.ToString() + " ";
+                        typesList += VGAuthenticationMode.VisualGuard.ToString() + " ";
                     }
 
 
@@ -1362,7 +1361,7 @@ namespace VGWebSetupAction
 
                     if (_runtime.Administration.Key.AllowsWindowsAccountsCredential)
                     {
-                        typesList += VGAuthenticationMode.WindowsKey.ToString() + " ";
+                        typesList += VGAuthenticationMode.WindowsByCredential.ToString() + " ";
                     }
 
                     var oldSupport = "supportedAuthenticationModes=\"All\"";
@@ -1543,6 +1542,12 @@ namespace VGWebSetupAction
                         // Moves to the connection panel of the checked repository type;
                         // CurrentView.None hides every panel.
                         ShowPanelByView(view);
+                        break;
+                    case CurrentView.FileRepository:
+                        if (GenerateVGConfigAndWebConfig())
+                        {
+                            CallFinalStep();
+                        }
                         break;
                     case CurrentView.SQLRepository:
                         if (ValidateSQLScreen())
