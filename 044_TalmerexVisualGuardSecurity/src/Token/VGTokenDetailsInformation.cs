@@ -17,12 +17,10 @@ namespace Talmerex.VisualGuard.Security.Token
         public string FromInformation { get; set; }
         public Guid AppId { get; set; }
 
-        /// <summary>Details of the current machine, for a token asked by this process.</summary>
         public VGTokenDetailsInformation()
         {
         }
 
-        /// <summary>Details of a client the host describes (web hosts: the browser's address and host name).</summary>
         public VGTokenDetailsInformation(Guid appId, string ip, string macAddress, string machineName)
         {
             AppId = appId;
