@@ -42,3 +42,5 @@ using System.Runtime.CompilerServices;
 [assembly: InternalsVisibleTo("Talmerex.VisualGuard.Security.Tools.Documentation")]
 [assembly: InternalsVisibleTo("Talmerex.VisualGuard.WebConsole.Engine")]
 [assembly: InternalsVisibleTo("Talmerex.VisualGuard.Security.WinForm.Tests")]
+// The web-console setup action test stores a web user interface as a licensed console left it (VGWebUserInterfaceInformation is internal).
+[assembly: InternalsVisibleTo("VGWebSetupAction.Tests")]
