@@ -29,6 +29,11 @@ namespace Talmerex.VisualGuard.Security
         /// The authentication status that tells the same result: a user not found or not
         /// authorized keeps that reason, any other failure is a plain failure.
         /// </summary>
+        public bool IsVersionNotCompatible
+        {
+            get { return (status & VGAuthorizationStatus.VersionNotCompatible) == VGAuthorizationStatus.VersionNotCompatible; }
+        }
+
         public VGAuthenticationStatus ConvertToAuthenticationStatus()
         {
             return ConvertToAuthenticationStatus(status);

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Talmerex.VisualGuard.Security.Common;
+using Talmerex.VisualGuard.Security.Runtime;
 
 namespace Talmerex.VisualGuard.Security
 {
@@ -16,6 +17,9 @@ namespace Talmerex.VisualGuard.Security
 
         /// <summary>Raised when the default runtime is created.</summary>
         public event VGSecurityInitializedEventHandler DefaultRuntimeInitialized;
+
+        /// <summary>Raised when the default runtime is given, before DefaultRuntimeInitialized (a host sets its configuration file there).</summary>
+        public event VGSecurityInitializingEventHandler DefaultRuntimeInitializing;
 
         /// <summary>Registers a provider; providers are asked in increasing priority value.</summary>
         public void AddRuntimeProvider(VGIRuntimeProvider runtimeProvider, int priority)
@@ -72,6 +76,9 @@ namespace Talmerex.VisualGuard.Security
             {
                 if (value == null)
                     throw new ArgumentNullException("value");
+                VGSecurityInitializingEventHandler initializing = DefaultRuntimeInitializing;
+                if (initializing != null)
+                    initializing(this, new VGSecurityInitializingEventArgs(value));
                 _defaultRuntime = value;
                 VGSecurityInitializedEventHandler handler = DefaultRuntimeInitialized;
                 if (handler != null)

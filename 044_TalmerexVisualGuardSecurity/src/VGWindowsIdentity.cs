@@ -48,6 +48,40 @@ namespace Talmerex.VisualGuard.Security
                     _groups.Add(new VGSecurityIdentifier(group));
         }
 
+        private VGWindowsIdentity(string name, string sid, IEnumerable<string> groups)
+        {
+            _name = name;
+            _sid = new VGSecurityIdentifier(sid);
+            _groups = new List<VGSecurityIdentifier>();
+            foreach (string group in groups)
+                _groups.Add(new VGSecurityIdentifier(group));
+        }
+
+        /// <summary>
+        /// The Windows account described by the claims of a Windows sign-in (name, primary SID and
+        /// group SIDs), when the host has no WindowsIdentity.User.
+        /// </summary>
+        public static VGWindowsIdentity ConvertClaims(IEnumerable<System.Security.Claims.Claim> claims)
+        {
+            if (claims == null)
+                throw new ArgumentNullException("claims");
+            string name = null;
+            string sid = null;
+            List<string> groups = new List<string>();
+            foreach (System.Security.Claims.Claim claim in claims)
+            {
+                if (claim.Type == System.Security.Claims.ClaimTypes.Name && name == null)
+                    name = claim.Value;
+                else if (claim.Type == System.Security.Claims.ClaimTypes.PrimarySid && sid == null)
+                    sid = claim.Value;
+                else if (claim.Type == System.Security.Claims.ClaimTypes.GroupSid)
+                    groups.Add(claim.Value);
+            }
+            if (sid == null)
+                throw new VGInvalidOperationException("The claims hold no Windows account (primary SID).");
+            return new VGWindowsIdentity(name, sid, groups);
+        }
+
         private VGWindowsIdentity(SerializationInfo info, StreamingContext context)
         {
             _name = info.GetString("Name");

@@ -12,3 +12,5 @@ using System.Runtime.CompilerServices;
 [assembly: InternalsVisibleTo("Talmerex.VisualGuard.Security.Tests")]
 // The SQL Server repository test builds a permission (VGPermission is internal), as the console does through VGCraftController.CreatePermission.
 [assembly: InternalsVisibleTo("Talmerex.VisualGuard.Security.SQLServer.Tests")]
+// The ASP.NET Core security library (017) reaches the runtime's cache, token identity and default-runtime provider.
+[assembly: InternalsVisibleTo("Talmerex.VisualGuard.Security.WebForm.Core")]

@@ -17,6 +17,18 @@ namespace Talmerex.VisualGuard.Security.Token
         public string FromInformation { get; set; }
         public Guid AppId { get; set; }
 
+        public VGTokenDetailsInformation()
+        {
+        }
+
+        public VGTokenDetailsInformation(Guid appId, string ip, string macAddress, string machineName)
+        {
+            AppId = appId;
+            IP = ip;
+            MacAddress = macAddress;
+            MachineName = machineName;
+        }
+
         /// <summary>Details of the current machine, for a token asked by this process.</summary>
         public static VGTokenDetailsInformation FromCurrentMachine(Guid appId, string fromInformation)
         {

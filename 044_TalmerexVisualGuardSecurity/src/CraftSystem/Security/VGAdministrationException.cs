@@ -89,7 +89,8 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.Security
             /// <summary>
             /// Too many users.
             /// </summary>
-            TooManyUsers // 5
+            TooManyUsers, // 5
+            FeatureNotLicensed // 6
         }
 	}
 }

@@ -101,6 +101,7 @@ namespace Talmerex.VisualGuard.Security.Repository.License
         public bool AllowVGUser { get { return IsLicenseVersionValid; } }
         public bool AllowWebConsole { get { return IsLicenseVersionValid; } }
         public bool AllowWebPortal { get { return IsLicenseVersionValid; } }
+        public bool AllowWebSSO { get { return IsLicenseVersionValid; } }
         public bool AllowsWindowsAccounts { get { return IsLicenseVersionValid; } }
         public bool AllowsWindowsAccountsCredential { get { return IsLicenseVersionValid; } }
         public bool AllowsWindowsGroups { get { return IsLicenseVersionValid; } }
