@@ -48,15 +48,21 @@ namespace Talmerex.VisualGuard.Security
         }
 
         /// <summary>
-        /// Checks that a session is open: a principal is loaded. Throws or returns false
+        /// Checks the configuration of the runtime (a repository and an application), as the web
+        /// hosts do before their first request. Throws VGConfigurationException or returns false
         /// otherwise.
         /// </summary>
         public bool CheckContext(bool throwOnError)
         {
-            if (_principal != null && !_authorizationState.IsFailed)
+            string error = null;
+            if (_repositoryData == null)
+                error = "No repository is configured for the security runtime.";
+            else if (_applicationId == Guid.Empty)
+                error = "No application is configured for the security runtime (applicationId).";
+            if (error == null)
                 return true;
             if (throwOnError)
-                throw new VGInvalidOperationException("The security of the application is not loaded: authenticate the user or call LoadSecurity first.");
+                throw new VGConfigurationException(error);
             return false;
         }
 

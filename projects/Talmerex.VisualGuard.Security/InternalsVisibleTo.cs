@@ -14,3 +14,7 @@ using System.Runtime.CompilerServices;
 [assembly: InternalsVisibleTo("Talmerex.VisualGuard.Security.SQLServer.Tests")]
 // The ASP.NET Core security library (017) reaches the runtime's cache, token identity and default-runtime provider.
 [assembly: InternalsVisibleTo("Talmerex.VisualGuard.Security.WebForm.Core")]
+// Tests of the web libraries build their repository data through the repository connection, as the core tests do.
+[assembly: InternalsVisibleTo("Talmerex.VisualGuard.Security.WebForm.Core.Tests")]
+[assembly: InternalsVisibleTo("Talmerex.VisualGuard.WebConsole.Engine.Tests")]
+[assembly: InternalsVisibleTo("Talmerex.VisualGuard.Security.Tools.Documentation.Tests")]
