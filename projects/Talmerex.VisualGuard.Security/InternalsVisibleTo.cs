@@ -18,3 +18,6 @@ using System.Runtime.CompilerServices;
 [assembly: InternalsVisibleTo("Talmerex.VisualGuard.Security.WebForm.Core.Tests")]
 [assembly: InternalsVisibleTo("Talmerex.VisualGuard.WebConsole.Engine.Tests")]
 [assembly: InternalsVisibleTo("Talmerex.VisualGuard.Security.Tools.Documentation.Tests")]
+// The documentation library (018) documents the licences and reads the matrix containers; the console engine (026) administers through the runtime's internals.
+[assembly: InternalsVisibleTo("Talmerex.VisualGuard.Security.Tools.Documentation")]
+[assembly: InternalsVisibleTo("Talmerex.VisualGuard.WebConsole.Engine")]

@@ -69,6 +69,7 @@ namespace Talmerex.VisualGuard.Security.Repository.License
             return LicenseType(now) == VGLicenseType.BadLicenseKey;
         }
 
+        public VGLicenseType SerialNumberLicenseType { get { return VGLicenseType.BadLicenseKey; } }
         public bool IsLicenseVersionValid { get { return SerialNumberValidation == VGSerialNumberValidation.Valid; } }
         public DateTime EndOfLicense { get { return DateTime.MinValue; } }
         public bool IsDeployedLicense { get { return false; } }
