@@ -76,6 +76,14 @@ namespace Talmerex.VisualGuard.Security
         }
 
         /// <summary>
+        /// Runtime of an application of the repository of the process (VGSecurityManager.Runtime).
+        /// </summary>
+        public VGSecurityRuntime(Guid appId)
+            : this(VGSecurityManager.Runtime, appId)
+        {
+        }
+
+        /// <summary>
         /// Runtime of another application of the same repository: it shares the repository data
         /// (and so the cache) of its parent.
         /// </summary>

@@ -9,6 +9,7 @@ using System.Runtime.CompilerServices;
 [assembly: InternalsVisibleTo("Talmerex.VisualGuard.Security.Core")]
 [assembly: InternalsVisibleTo("Talmerex.VisualGuard.Security.NetFramework")]
 [assembly: InternalsVisibleTo("Talmerex.VisualGuard.Security.ADFS")]
+[assembly: InternalsVisibleTo("Talmerex.VisualGuard.Tools.VGIdentityServer")]
 [assembly: InternalsVisibleTo("Talmerex.VisualGuard.Security.Tests")]
 // The SQL Server repository test builds a permission (VGPermission is internal), as the console does through VGCraftController.CreatePermission.
 [assembly: InternalsVisibleTo("Talmerex.VisualGuard.Security.SQLServer.Tests")]
