@@ -42,6 +42,11 @@ namespace Talmerex.VisualGuard.Security.Repository
     /// <summary>
     /// Error while opening expected schema
     /// </summary>
-    SchemaFailed
+    SchemaFailed,
+
+    /// <summary>
+    /// No status established yet (the identity server's connection result starts with it).
+    /// </summary>
+    UnknownError
   }
 }
