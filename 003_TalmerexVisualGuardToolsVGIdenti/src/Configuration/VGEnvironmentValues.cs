@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
+using Talmerex.VisualGuard.Security;
 using Talmerex.VisualGuard.Security.Common;
 
 namespace Talmerex.VisualGuard.Tools.VGIdentityServer.Configuration

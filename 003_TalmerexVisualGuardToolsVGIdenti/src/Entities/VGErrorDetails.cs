@@ -1,5 +1,6 @@
 using System.Text;
 using Newtonsoft.Json;
+using Talmerex.VisualGuard.Security;
 using Talmerex.VisualGuard.Security.Common;
 using Talmerex.VisualGuard.Tools.VGIdentityServer.Exceptions;
 

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using Microsoft.Extensions.DependencyInjection;
+using Talmerex.VisualGuard.Security;
 using Talmerex.VisualGuard.Security.Common;
 using Talmerex.VisualGuard.Tools.VGIdentityServer.Configuration;
 using Talmerex.VisualGuard.Tools.VGIdentityServer.Contracts;

@@ -1,14 +1,10 @@
 using Talmerex.VisualGuard.Security;
-using Talmerex.VisualGuard.Security.Administration;
 using Talmerex.VisualGuard.Security.Authentication;
 using Talmerex.VisualGuard.Security.Common;
 using Talmerex.VisualGuard.Security.IdentityModule.VGModule;
-using Talmerex.VisualGuard.Security.IdentityModule.VGModule.Credentials;
 using Talmerex.VisualGuard.Security.IdentityModule.VGModule.IdentityServerIdentity;
 using Talmerex.VisualGuard.Security.IdentityModule.VGModule.WindowsIdentity;
 using Talmerex.VisualGuard.Security.IdentityServer;
-using Talmerex.VisualGuard.Security.Repositories;
-using Talmerex.VisualGuard.Security.Schema;
 using Talmerex.VisualGuard.Security.VGDistributedTransientData;
 using Talmerex.VisualGuard.Tools.VGIdentityServer.Configuration;
 using System;
@@ -278,9 +274,9 @@ namespace Talmerex.VisualGuard.Tools.VGIdentityServer.Helpers
         {
             // Nothing is attached when the trace level is NoTraceLog or a listener already exists,
             // so repeated calls do not replace a listener.
-            if (Talmerex.VisualGuard.Security.Common.VGTrace.Level != Talmerex.VisualGuard.Security.VGLogLevel.NoTraceLog)
+            if (Talmerex.VisualGuard.Security.VGTrace.Level != System.Diagnostics.TraceLevel.Off)
             {
-                if (Talmerex.VisualGuard.Security.Common.VGTrace.DefaultListener == null)
+                if (Talmerex.VisualGuard.Security.VGTrace.DefaultListener == null)
                 {
                     try
                     {
@@ -353,7 +349,7 @@ namespace Talmerex.VisualGuard.Tools.VGIdentityServer.Helpers
                 List<string> groupIds = new List<string>();
 
                 //In case where VG is mapping roles for windows identity, we need to set windows group SIDs. Because Roles need to be set from database. Hence, here we need to map windows group sids stored in database
-                if (VGAccountOptions.IncludeWindowsGroups)
+                if (VGSecurityManager.IncludeWindowsGroups)
                 {
                     //primary group sid
                     if (user.HasClaim(delegate (Claim x) { return x.Type == ClaimTypes.PrimaryGroupSid; }))

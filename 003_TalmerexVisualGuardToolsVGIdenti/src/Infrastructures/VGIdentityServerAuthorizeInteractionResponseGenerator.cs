@@ -12,7 +12,6 @@ using Microsoft.AspNetCore.Hosting;
 using Microsoft.Extensions.Configuration;
 using Microsoft.AspNetCore.Http;
 using System;
-using Talmerex.VisualGuard.Tools.VGIdentityServer.Models;
 using Talmerex.VisualGuard.Tools.VGIdentityServer.Contracts;
 using Talmerex.VisualGuard.Tools.VGIdentityServer.Controllers;
 using Talmerex.VisualGuard.Security.Common;

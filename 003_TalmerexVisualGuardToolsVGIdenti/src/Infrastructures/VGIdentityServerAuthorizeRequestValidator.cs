@@ -3,7 +3,6 @@ using IdentityServer4.Validation;
 using Microsoft.AspNetCore.Http;
 using System.Linq;
 using System.Threading.Tasks;
-using Talmerex.VisualGuard.Tools.VGIdentityServer.Models;
 using Talmerex.VisualGuard.Security.Common;
 using System;
 using Talmerex.VisualGuard.Security.Token;

@@ -123,7 +123,7 @@ namespace Talmerex.VisualGuard.Tools.VGIdentityServer.Api.Attribute
             bool isRecreateNewExecutetionRuntime = false;
             if (defaultRuntime == null)
                 isRecreateNewExecutetionRuntime = true;
-            else if(defaultRuntime.AuthorizationState.Status != VGAuthorizationStatus.Authorized)
+            else if(defaultRuntime.AuthorizationState.Status != VGAuthorizationStatus.Success)
                 isRecreateNewExecutetionRuntime = true;
 
             VGSecurityRuntime currentExecutetionRuntime = null;
@@ -136,7 +136,7 @@ namespace Talmerex.VisualGuard.Tools.VGIdentityServer.Api.Attribute
             else
                 currentExecutetionRuntime= defaultRuntime;
 
-            if (currentExecutetionRuntime.AuthorizationState.Status == VGAuthorizationStatus.Authorized)
+            if (currentExecutetionRuntime.AuthorizationState.Status == VGAuthorizationStatus.Success)
             {
                 var requestPipe = context.HttpContext.RequestServices.GetService<IRequestPipe>();
                 if (requestPipe != null)

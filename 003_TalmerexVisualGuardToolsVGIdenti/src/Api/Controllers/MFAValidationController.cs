@@ -17,8 +17,6 @@ using Talmerex.VisualGuard.Security.VGMFAService.Entity;
 using Talmerex.VisualGuard.Tools.VGIdentityServer.Api.Validators;
 using Talmerex.VisualGuard.Tools.VGIdentityServer.Exceptions;
 using Swashbuckle.AspNetCore.Annotations;
-using Talmerex.VisualGuard.Security.VGIdentityServer.Localization;
-using Talmerex.VisualGuard.Security.VGIdentityServer.Api.Controllers;
 
 namespace Talmerex.VisualGuard.Tools.VGIdentityServer.Api.Controllers
 {

@@ -13,7 +13,6 @@ using Talmerex.VisualGuard.Security.IdentityModule.VGModule.OktaIdentity;
 using Talmerex.VisualGuard.Security.Logging;
 using Talmerex.VisualGuard.Security.Membership;
 using Talmerex.VisualGuard.Security.UserProfile;
-using Talmerex.VisualGuard.Security.VGAuthorizationManager;
 using Talmerex.VisualGuard.Security.VGIdentityServer.Models;
 using Talmerex.VisualGuard.Security.VGIdentityServer.Models.Entities;
 using Talmerex.VisualGuard.Security.VGIdentityServer.Models.Request;

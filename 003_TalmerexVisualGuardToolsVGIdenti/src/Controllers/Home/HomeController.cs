@@ -8,8 +8,8 @@ namespace Talmerex.VisualGuard.Tools.VGIdentityServer.Controllers.Home
     using Microsoft.AspNetCore.Http;
     using Microsoft.AspNetCore.Mvc;
     using Microsoft.Extensions.Hosting;
+    using Talmerex.VisualGuard.Security;
     using Talmerex.VisualGuard.Security.Common;
-    using Talmerex.VisualGuard.Security.VGSecurityManager;
     using System;
     using System.Linq;
 

@@ -4,6 +4,7 @@ namespace Talmerex.VisualGuard.Tools.VGIdentityServer.Controllers.Home
     using Microsoft.AspNetCore.Authorization;
     using Microsoft.AspNetCore.Diagnostics;
     using Microsoft.AspNetCore.Mvc;
+    using Talmerex.VisualGuard.Security;
     using Talmerex.VisualGuard.Security.Common;
     using System;
 

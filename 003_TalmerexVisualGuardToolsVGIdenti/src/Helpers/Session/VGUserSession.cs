@@ -1,4 +1,3 @@
-using Talmerex.VisualGuard.Tools.VGIdentityServer.Helpers.Config;
 using System;
 using System.Collections.Generic;
 using System.Linq;

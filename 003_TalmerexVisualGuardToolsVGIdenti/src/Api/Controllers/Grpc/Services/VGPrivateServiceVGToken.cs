@@ -6,16 +6,6 @@ using Talmerex.VisualGuard.Security.IdentityServer;
 using Talmerex.VisualGuard.Security.Token;
 using Talmerex.VisualGuard.Security.VGIdentityServer.Models;
 using Talmerex.VisualGuard.Security;
-using Talmerex.VisualGuard.Server.Roles.UserProfile;
-using Talmerex.VisualGuard.ServerResources;
-using Talmerex.VisualGuard.ServerResources.Application;
-using Talmerex.VisualGuard.ServerResources.Localization;
-using Talmerex.VisualGuard.ServerResources.Membership;
-using Talmerex.VisualGuard.ServerResources.Metadatas;
-using Talmerex.VisualGuard.ServerResources.Organisation;
-using Talmerex.VisualGuard.ServerResources.Permission;
-using Talmerex.VisualGuard.ServerResources.Profile;
-using Talmerex.VisualGuard.ServerResources.Security;
 using Newtonsoft.Json;
 using Talmerex.VisualGuard.Tools.VGIdentityServer.Configuration;
 using Talmerex.VisualGuard.Tools.VGIdentityServer.Contracts;
@@ -33,9 +23,6 @@ using Microsoft.AspNetCore.Http;
 using Grpc.Core.Interceptors;
 using Google.Protobuf.WellKnownTypes;
 using Grpc.Core;
-using ApiItems;
-using Talmerex.VisualGuard.Server.Provisioning;
-using Talmerex.VisualGuard.Server.Tenant;
 namespace Talmerex.VisualGuard.Tools.VGIdentityServer.Api.Controllers.Grpc.Services
 {
 
@@ -80,7 +67,7 @@ namespace Talmerex.VisualGuard.Tools.VGIdentityServer.Api.Controllers.Grpc.Servi
 
             // Status is treated as bit flags. Success is tested with a mask, so other flags may be
             // set along with it.
-            if (((craftResp.Status & VGAuthenticationResult.Authentication_Success) == VGAuthenticationResult.Authentication_Success))
+            if (((craftResp.Status & VGAuthenticationStatus.Success) == VGAuthenticationStatus.Success))
             {
                 var runtimeState = requestPipe.Runtime.LoadSecurity(craftResp.Identity);
                 // If loading security fails, the failure is only logged. The response still goes

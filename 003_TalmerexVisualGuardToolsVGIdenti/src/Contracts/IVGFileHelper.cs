@@ -1,0 +1,9 @@
+namespace Talmerex.VisualGuard.Tools.VGIdentityServer.Contracts
+{
+    /// <summary>
+    /// File access of the identity server (settings files).
+    /// </summary>
+    public interface IVGFileHelper
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Talmerex.VisualGuard.Tools.VGIdentityServer.Contracts
+{
+    /// <summary>
+    /// Operations on the identity-server entries of the repository.
+    /// </summary>
+    public interface IVGIdentityServerOperations
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Talmerex.VisualGuard.Tools.VGIdentityServer.Contracts
+{
+    /// <summary>
+    /// Serializer of the identity server.
+    /// </summary>
+    public interface IVGSerializer
+    {
+    }
+}
