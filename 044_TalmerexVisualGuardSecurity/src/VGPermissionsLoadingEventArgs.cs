@@ -19,6 +19,9 @@ namespace Talmerex.VisualGuard.Security
 
         public IIdentity Identity { get; private set; }
 
+        /// <summary>Set by a host that refuses the contextual roles offered (the identity server's token request).</summary>
+        public bool Cancel { get; set; }
+
         public string PrincipalName { get; private set; }
 
         /// <summary>Roles granted to the user; a handler may replace them.</summary>
