@@ -10,6 +10,8 @@ using System.Runtime.CompilerServices;
 [assembly: InternalsVisibleTo("Talmerex.VisualGuard.Security.NetFramework")]
 [assembly: InternalsVisibleTo("Talmerex.VisualGuard.Security.ADFS")]
 [assembly: InternalsVisibleTo("Talmerex.VisualGuard.Tools.VGIdentityServer")]
+// The identity-server tests build their file repository as the core tests do (FileRepository.cs).
+[assembly: InternalsVisibleTo("Talmerex.VisualGuard.Tools.VGIdentityServer.Tests")]
 [assembly: InternalsVisibleTo("Talmerex.VisualGuard.Security.Tests")]
 // The SQL Server repository test builds a permission (VGPermission is internal), as the console does through VGCraftController.CreatePermission.
 [assembly: InternalsVisibleTo("Talmerex.VisualGuard.Security.SQLServer.Tests")]
