@@ -13,6 +13,7 @@ using Talmerex.VisualGuard.Tools.VGIdentityServer.Helpers;
 using Talmerex.VisualGuard.Tools.VGIdentityServer.Helpers.Session;
 using Talmerex.VisualGuard.Tools.VGIdentityServer.Infrastructures;
 using Talmerex.VisualGuard.Tools.VGIdentityServer.Infrastructures.Stores;
+using Talmerex.VisualGuard.Tools.VGIdentityServer.Infrastructures.ROPC;
 
 namespace Talmerex.VisualGuard.Tools.VGIdentityServer
 {
@@ -54,6 +55,7 @@ namespace Talmerex.VisualGuard.Tools.VGIdentityServer
                 .AddClientStore<VGClientStore>()
                 .AddResourceStore<VGResourceStore>()
                 .AddProfileService<VGProfileService>()
+                .AddResourceOwnerValidator<VGResourceOwnerPasswordValidator>()
                 .AddAuthorizeInteractionResponseGenerator<VGIdentityServerAuthorizeInteractionResponseGenerator>()
                 .AddCustomAuthorizeRequestValidator<VGIdentityServerAuthorizeRequestValidator>();
             services.AddLocalApiAuthentication();

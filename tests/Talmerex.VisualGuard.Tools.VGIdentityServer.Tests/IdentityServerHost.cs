@@ -1,13 +1,7 @@
 using Microsoft.AspNetCore.Hosting;
 using Microsoft.AspNetCore.Mvc.Testing;
 using Microsoft.Extensions.Configuration;
-using Talmerex.VisualGuard.Security;
-using Talmerex.VisualGuard.Security.AuthenticationModule;
-using Talmerex.VisualGuard.Security.Repository;
-using Talmerex.VisualGuard.Security.Repository.Configuration;
-using Talmerex.VisualGuard.Security.Repository.RepositoryData.Information;
-using Talmerex.VisualGuard.Security.Authentication;
-using Xunit;
+using Talmerex.VisualGuard.Security.Tests;
 
 namespace Talmerex.VisualGuard.Tools.VGIdentityServer.Tests;
 
@@ -17,31 +11,43 @@ namespace Talmerex.VisualGuard.Tools.VGIdentityServer.Tests;
 /// </summary>
 public sealed class IdentityServerHost : WebApplicationFactory<Program>
 {
-    public const string AdminName = "admin";
-    public const string AdminPassword = "Admin#1234";
+    internal FileRepository Repository { get; } = FileRepository.Create();
 
-    public string Folder { get; } = Path.Combine(Path.GetTempPath(), "vg-identity-server-" + Guid.NewGuid().ToString("N"));
+    public string SettingsFile { get; }
 
     public IdentityServerHost()
     {
-        Directory.CreateDirectory(Path.Combine(Folder, "repository"));
-        VGRepositoryData data = VGRepositoryManager.CreateRepositoryDataForFile(VGAuthenticationMode.VisualGuard, Path.Combine(Folder, "repository"));
-        RepositoryState state = new VGRepositoryManager(data).Create(new VGNamePasswordCredential(AdminName, AdminPassword));
-        Assert.Equal(RepositoryState.Ready, state);
-        File.WriteAllText(Path.Combine(Folder, "VisualGuardConfigurationAppSettings.json"),
-            "{ \"AppSettings\": { \"ConnectionString\": " + System.Text.Json.JsonSerializer.Serialize(Path.Combine(Folder, "repository")) + " },\n" +
+        SettingsFile = Path.Combine(Repository.Folder, "..", Path.GetFileName(Repository.Folder) + "-VisualGuardConfigurationAppSettings.json");
+        File.WriteAllText(SettingsFile,
+            "{ \"AppSettings\": { \"ConnectionString\": " + System.Text.Json.JsonSerializer.Serialize(Repository.Folder) + " },\n" +
             "  \"VGIdentityServerConfiguration\": { \"ServerUrl\": \"http://localhost\" } }");
     }
 
     protected override void ConfigureWebHost(IWebHostBuilder builder)
     {
-        builder.UseContentRoot(Folder);
-        builder.ConfigureAppConfiguration(config => config.AddJsonFile(Path.Combine(Folder, "VisualGuardConfigurationAppSettings.json")));
+        builder.UseContentRoot(Path.GetDirectoryName(SettingsFile)!);
+        builder.ConfigureAppConfiguration(config => config.AddJsonFile(SettingsFile));
+    }
+
+    /// <summary>Token request of the resource-owner-password grant for a user of an application, as a client sends it.</summary>
+    public async Task<HttpResponseMessage> RequestTokenAsync(HttpClient client, Guid applicationId, string userName, string password)
+    {
+        return await client.PostAsync("/connect/token", new FormUrlEncodedContent(new Dictionary<string, string>
+        {
+            { "grant_type", "password" },
+            { "client_id", applicationId + "_PrivateConnection" },
+            { "client_secret", applicationId.ToString() },
+            { "username", userName },
+            { "password", password },
+            { "AuthenticationMethod", "VisualGuard" },
+            { "scope", "openid VGToken IdentityServerApi" }
+        }));
     }
 
     protected override void Dispose(bool disposing)
     {
         base.Dispose(disposing);
-        try { Directory.Delete(Folder, true); } catch (IOException) { }
+        Repository.Dispose();
+        File.Delete(SettingsFile);
     }
 }

@@ -4,14 +4,21 @@ using Xunit;
 namespace Talmerex.VisualGuard.Tools.VGIdentityServer.Tests;
 
 /// <summary>
-/// Issue 25: the identity server on a file repository.
+/// Issue 25: the identity server on a file repository. One server for the class: the process's runtime
+/// provider (VGSecurityManager) is static, as in the program, which starts once.
 /// </summary>
-public class IdentityServerJobTests
+public class IdentityServerJobTests : IClassFixture<IdentityServerHost>
 {
+    private readonly IdentityServerHost host;
+
+    public IdentityServerJobTests(IdentityServerHost host)
+    {
+        this.host = host;
+    }
+
     [Fact]
     public async Task Job1_the_server_starts_on_the_file_repository_and_the_discovery_document_answers()
     {
-        using var host = new IdentityServerHost();
         using HttpClient client = host.CreateClient();
 
         HttpResponseMessage response = await client.GetAsync("/.well-known/openid-configuration");
@@ -22,5 +29,24 @@ public class IdentityServerJobTests
         string[] scopes = discovery.RootElement.GetProperty("scopes_supported").EnumerateArray().Select(s => s.GetString()!).ToArray();
         Assert.Contains("VGToken", scopes);
         Assert.Contains("IdentityServerApi", scopes);
+        Assert.Contains("password", discovery.RootElement.GetProperty("grant_types_supported").EnumerateArray().Select(s => s.GetString()));
+    }
+
+    [Fact]
+    public async Task Job2_the_password_grant_returns_a_token_for_a_user_and_refuses_a_wrong_password()
+    {
+        var application = host.Repository.StoreApplication("Orders");
+        host.Repository.StoreUser("jdoe", "Secret#123", null, host.Repository.StoreRole(application, "Clerk"));
+        using HttpClient client = host.CreateClient();
+
+        HttpResponseMessage granted = await host.RequestTokenAsync(client, application.Id, "jdoe", "Secret#123");
+        string grantedBody = await granted.Content.ReadAsStringAsync();
+        Assert.True(granted.IsSuccessStatusCode, grantedBody);
+        Assert.False(string.IsNullOrEmpty(JsonDocument.Parse(grantedBody).RootElement.GetProperty("access_token").GetString()));
+
+        HttpResponseMessage refused = await host.RequestTokenAsync(client, application.Id, "jdoe", "wrong");
+        string refusedBody = await refused.Content.ReadAsStringAsync();
+        Assert.False(refused.IsSuccessStatusCode, refusedBody);
+        Assert.Contains("PasswordDoesNotMatch", refusedBody);
     }
 }

@@ -349,7 +349,7 @@ namespace Talmerex.VisualGuard.Tools.VGIdentityServer.Helpers
                 List<string> groupIds = new List<string>();
 
                 //In case where VG is mapping roles for windows identity, we need to set windows group SIDs. Because Roles need to be set from database. Hence, here we need to map windows group sids stored in database
-                if (VGSecurityManager.IncludeWindowsGroups)
+                if (VGAccountOptions.IncludeWindowsGroups)
                 {
                     //primary group sid
                     if (user.HasClaim(delegate (Claim x) { return x.Type == ClaimTypes.PrimaryGroupSid; }))

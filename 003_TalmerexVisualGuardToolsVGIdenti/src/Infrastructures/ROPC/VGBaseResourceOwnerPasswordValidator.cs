@@ -1,4 +1,6 @@
 using IdentityServer4.Validation;
+using IdentityServer4.Models;
+using Talmerex.VisualGuard.Security.VGMFAService.Entity;
 using Microsoft.AspNetCore.Authentication;
 using Microsoft.AspNetCore.Http;
 using Newtonsoft.Json;
@@ -202,7 +204,7 @@ namespace Talmerex.VisualGuard.Tools.VGIdentityServer.Infrastructures.ROPC
                 #region okta
 
                 /// Okta Authentication
-                else if (AuthenticationMode == VGAuthenticationMode.Okta)
+                else if (AuthenticationMode == VGAuthenticationMode.OKTA)
                 {
                     VGTrace.WriteVerbose($"<VGResourceOwnerPasswordValidator>.Authentication -> OKTA Authentication: " + AuthenticationMode.ToString());
                     authenticationResponse = OktaAuthentication(runtime, authenticationRequest, context, Username, Password);
@@ -459,7 +461,7 @@ namespace Talmerex.VisualGuard.Tools.VGIdentityServer.Infrastructures.ROPC
 
 
             // Granted permissions take precedence even if selection flags are also set.
-            if (authorizationState.Status.HasFlag(VGAuthorizationStatus.PermissionsGranted))
+            if (authorizationState.Status.HasFlag(VGAuthorizationStatus.Success))
             {
 
                 var claims = new List<Claim>();
@@ -484,7 +486,7 @@ namespace Talmerex.VisualGuard.Tools.VGIdentityServer.Infrastructures.ROPC
            
             // Groups are checked before roles. When both flags are set, the client is asked for
             // groups first and for roles on a later request.
-            if (authorizationState.Status.HasFlag(VGAuthorizationStatus.ContextualSelectionRequired))
+            if (authorizationState.Status.HasFlag(VGAuthorizationStatus.InProgress))
             {
                 VGResponse vGResponse = CreateResultObject(authenticationResponse, authenticationState, authorizationState, null, string.Empty);
                 var customResponse = new Dictionary<string, object>();
@@ -497,9 +499,9 @@ namespace Talmerex.VisualGuard.Tools.VGIdentityServer.Infrastructures.ROPC
                 customResponse.Add("GroupSelectionMode", CurrentApp.GroupSelectionMode.ToString());
                 customResponse.Add("RoleSelectionMode", CurrentApp.RoleSelectionMode.ToString());
 
-                if (authorizationState.Status.HasFlag(VGAuthorizationStatus.GroupSelectionRequired))
+                if (authorizationState.Status.HasFlag(VGAuthorizationStatus.GroupSelectionInvalid))
                 {
-                    customResponse.Add("VGAuthorizationState", VGAuthorizationStatus.GroupSelectionRequired.ToString());
+                    customResponse.Add("VGAuthorizationState", VGAuthorizationStatus.GroupSelectionInvalid.ToString());
                     customResponse.Add("AvailableContextualGroups", runtime.Principal.ContextualGroups);
                     result = new GrantValidationResult(
                     TokenRequestErrors.InvalidRequest,
@@ -508,9 +510,9 @@ namespace Talmerex.VisualGuard.Tools.VGIdentityServer.Infrastructures.ROPC
                     );
                 }
 
-                else if (authorizationState.Status.HasFlag(VGAuthorizationStatus.RoleSelectionRequired))
+                else if (authorizationState.Status.HasFlag(VGAuthorizationStatus.RoleSelectionInvalid))
                 {
-                    customResponse.Add("VGAuthorizationState", VGAuthorizationStatus.RoleSelectionRequired.ToString());
+                    customResponse.Add("VGAuthorizationState", VGAuthorizationStatus.RoleSelectionInvalid.ToString());
                     // The selected groups are echoed back so the client can resend them with its
                     // role choice; groups are read again on every request.
                     customResponse.Add("SelectedContextualGroups", runtime.Principal.SelectedContextualGroups);
@@ -642,7 +644,7 @@ namespace Talmerex.VisualGuard.Tools.VGIdentityServer.Infrastructures.ROPC
             }
 
             SecureCode = string.Empty;
-            if (parsed_MFAAction == VGMFAAction.OTPVerificationAndAuthenticate)
+            if (parsed_MFAAction == VGMFAAction.AuthenticateOTP)
             {
                 // The secure code is required only for OTPVerificationAndAuthenticate; every other
                 // action sends string.Empty.

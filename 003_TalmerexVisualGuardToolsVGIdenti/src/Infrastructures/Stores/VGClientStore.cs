@@ -37,12 +37,10 @@ namespace Talmerex.VisualGuard.Tools.VGIdentityServer.Infrastructures.Stores
                 ClientId = clientId,
                 ClientName = application.Name,
                 ClientSecrets = { new Secret(VGIdentityServerCommonFunctions.GetApplicationSecret(applicationId).Sha256()) },
-                AllowedGrantTypes = GrantTypes.ResourceOwnerPasswordAndClientCredentials.Concat(GrantTypes.Code).ToList(),
-                RequirePkce = false,
+                AllowedGrantTypes = GrantTypes.ResourceOwnerPasswordAndClientCredentials,
                 RequireConsent = false,
                 AllowOfflineAccess = true,
                 AllowedScopes = scopes,
-                RedirectUris = { },
                 AlwaysSendClientClaims = true,
                 ClientClaimsPrefix = string.Empty
             });
