@@ -49,4 +49,23 @@ public class IdentityServerJobTests : IClassFixture<IdentityServerHost>
         Assert.False(refused.IsSuccessStatusCode, refusedBody);
         Assert.Contains("PasswordDoesNotMatch", refusedBody);
     }
+
+    [Fact]
+    public async Task Job3_the_api_answers_with_the_token_and_refuses_without_it()
+    {
+        var application = host.Repository.StoreApplication("Billing");
+        host.Repository.StoreUser("asmith", "Secret#123", null, host.Repository.StoreRole(application, "Clerk"));
+        using HttpClient client = host.CreateClient();
+        HttpResponseMessage granted = await host.RequestTokenAsync(client, application.Id, "asmith", "Secret#123");
+        string token = JsonDocument.Parse(await granted.Content.ReadAsStringAsync()).RootElement.GetProperty("access_token").GetString()!;
+
+        Assert.Equal(System.Net.HttpStatusCode.Unauthorized, (await client.GetAsync("/api/Identity")).StatusCode);
+
+        client.DefaultRequestHeaders.Authorization = new System.Net.Http.Headers.AuthenticationHeaderValue("Bearer", token);
+        HttpResponseMessage identity = await client.GetAsync("/api/Identity");
+        string claims = await identity.Content.ReadAsStringAsync();
+        Assert.True(identity.IsSuccessStatusCode, claims);
+        Assert.Contains("vgToken", claims);
+        Assert.Contains(application.Id + "_PrivateConnection", claims);
+    }
 }

@@ -10,7 +10,8 @@ namespace Talmerex.VisualGuard.Tools.VGIdentityServer.Infrastructures.Stores
 {
     /// <summary>
     /// IdentityServer resources: openid and profile, the VisualGuard identity resources (VGToken, VGRoles,
-    /// VGPermissions, ...), the local API (IdentityServerApi) and the VisualGuard API resources of the core.
+    /// VGPermissions, ...), the local API (IdentityServerApi, whose access token carries the caller's VGToken, which the
+    /// API's AuthenticateAttribute loads) and the VisualGuard API resources of the core.
     /// </summary>
     public class VGResourceStore : IResourceStore
     {
@@ -22,7 +23,8 @@ namespace Talmerex.VisualGuard.Tools.VGIdentityServer.Infrastructures.Stores
             identityResources.AddRange(VGIdentityServerCommonFunctions.GetVGIdentityResources()
                 .Select(r => new IdentityResource(r.Name, r.DisplayName, r.UserClaims) { Description = r.Description, Required = r.IsRequired, Emphasize = r.Emphasize }));
 
-            var apiResources = new List<ApiResource> { new ApiResource(IdentityServerConstants.LocalApi.ScopeName, "Local API access") };
+            var apiResources = new List<ApiResource> { new ApiResource(IdentityServerConstants.LocalApi.ScopeName, "Local API access",
+                new[] { VGIdentityServerConstants.VGClaims.VGTokenClaim, VGIdentityServerConstants.VGClaims.VGPrivateConnAppIdClaim }) };
             apiResources.AddRange(VGIdentityServerCommonFunctions.GetVGApiScopes()
                 .Select(r => new ApiResource(r.Name, r.DisplayName, r.UserClaims) { Description = r.Description }));
 
