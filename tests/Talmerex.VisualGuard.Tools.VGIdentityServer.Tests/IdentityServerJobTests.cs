@@ -67,5 +67,10 @@ public class IdentityServerJobTests : IClassFixture<IdentityServerHost>
         Assert.True(identity.IsSuccessStatusCode, claims);
         Assert.Contains("vgToken", claims);
         Assert.Contains(application.Id + "_PrivateConnection", claims);
+
+        HttpResponseMessage module = await client.GetAsync("/api/IdentityModule/GetIdentityModuleConfiguration?moduleName=VGMFA");
+        string moduleBody = await module.Content.ReadAsStringAsync();
+        Assert.True(module.IsSuccessStatusCode, moduleBody);
+        Assert.Contains("OTPLength", moduleBody);
     }
 }
