@@ -31,7 +31,7 @@ namespace Talmerex.VisualGuard.Tools.VGIdentityServer.Api.Controllers.Grpc.Servi
     /// runtime, and encrypted when requested. It depends on the interceptor having filled
     /// context.UserState first.
     /// </summary>
-    public class VGPrivateServiceVGToken
+    public partial class VGPrivateServiceVGToken
         : VGPrivate.VGPrivateBase
     {
         /// <summary>
