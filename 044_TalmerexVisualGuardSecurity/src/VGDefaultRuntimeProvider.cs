@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Talmerex.VisualGuard.Security.Common;
-using Talmerex.VisualGuard.Security.Runtime;
 
 namespace Talmerex.VisualGuard.Security
 {
@@ -17,9 +16,6 @@ namespace Talmerex.VisualGuard.Security
 
         /// <summary>Raised when the default runtime is created.</summary>
         public event VGSecurityInitializedEventHandler DefaultRuntimeInitialized;
-
-        /// <summary>Raised when the default runtime is given, before DefaultRuntimeInitialized (a host sets its configuration file there).</summary>
-        public event VGSecurityInitializingEventHandler DefaultRuntimeInitializing;
 
         /// <summary>Registers a provider; providers are asked in increasing priority value.</summary>
         public void AddRuntimeProvider(VGIRuntimeProvider runtimeProvider, int priority)
@@ -59,9 +55,9 @@ namespace Talmerex.VisualGuard.Security
         }
 
         /// <summary>
-        /// Runtime of the application described by the default configuration file. Reading that
-        /// file needs the configuration block, which was not shipped: until a host registers a
-        /// provider, asking for it fails.
+        /// Runtime of the application described by its configuration file, created on first use:
+        /// a host names the file when DefaultRuntimeInitialized is raised (the VGServer service
+        /// does), else the default configuration file beside the application is read.
         /// </summary>
         public VGSecurityRuntime DefaultRuntime
         {
@@ -69,16 +65,25 @@ namespace Talmerex.VisualGuard.Security
             {
                 VGSecurityRuntime runtime = _defaultRuntime;
                 if (runtime == null)
-                    throw new VGConfigurationException("No security runtime: register a runtime provider (VGSecurityManager.AddRuntimeProvider).");
+                {
+                    lock (_sync)
+                    {
+                        if (_defaultRuntime == null)
+                        {
+                            VGSecurityRuntime created = new VGSecurityRuntime();
+                            DefaultRuntime = created;
+                            if (created.ConfigurationFile == null)
+                                created.ConfigurationFile = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, VGSecurityManager.DefaultConfigurationFilename);
+                        }
+                        runtime = _defaultRuntime;
+                    }
+                }
                 return runtime;
             }
             set
             {
                 if (value == null)
                     throw new ArgumentNullException("value");
-                VGSecurityInitializingEventHandler initializing = DefaultRuntimeInitializing;
-                if (initializing != null)
-                    initializing(this, new VGSecurityInitializingEventArgs(value));
                 _defaultRuntime = value;
                 VGSecurityInitializedEventHandler handler = DefaultRuntimeInitialized;
                 if (handler != null)

@@ -5,10 +5,13 @@ namespace Talmerex.VisualGuard.Security
 {
     public class VGGroupsLoadingEventArgs : EventArgs
     {
-        /// <summary>Contextual groups offered for selection; the host keeps those it selects.</summary>
-        public VGContextualGroup[] SelectedContextualGroups { get; set; } = new VGContextualGroup[0];
+        /// <summary>Contextual groups chosen for the principal; a handler may narrow them.</summary>
+        public VGContextualGroup[] SelectedContextualGroups { get; set; }
 
-        /// <summary>Set by the host to refuse the loading of the groups.</summary>
+        /// <summary>Authorization status of the loading; a handler may change it.</summary>
+        public VGAuthorizationStatus Status { get; set; }
+
+        /// <summary>Set by a host that refuses the contextual groups offered (the identity server's token request).</summary>
         public bool Cancel { get; set; }
     }
 }

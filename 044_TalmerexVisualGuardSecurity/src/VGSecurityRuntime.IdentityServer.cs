@@ -23,9 +23,6 @@ namespace Talmerex.VisualGuard.Security
             set { _allowExecutionEngine = value; }
         }
 
-        /// <summary>Raised while the contextual groups of the principal are selected (the core offers none yet).</summary>
-        public event System.EventHandler<VGGroupsLoadingEventArgs> GroupsLoading;
-
         /// <summary>
         /// Authenticates an authentication request (credential, application, context) as Authenticate(VGICredential)
         /// does, and returns the whole response: identity, MFA options and the request ids of a pending step.

@@ -30,8 +30,8 @@ namespace Talmerex.VisualGuard.Security
 
         private readonly object _syncRoot = new object();
         private readonly VGSecurityRuntime _parent;
-        private readonly VGRepositoryData _repositoryData;
-        private readonly Guid _applicationId;
+        private VGRepositoryData _repositoryData;
+        private Guid _applicationId;
 
         private VGICraftConnection _craftSystem;
         private VGModuleManager _moduleManager;
@@ -116,7 +116,7 @@ namespace Talmerex.VisualGuard.Security
 
         public VGRepositoryData RepositoryData { get { return _repositoryData; } }
 
-        public Guid ApplicationId { get { return _applicationId; } }
+        public Guid ApplicationId { get { return _applicationId; } set { _applicationId = value; } }
 
         // The runtime reads its own application without the administration read check (the
         // craft system's unsecure read): it is the application the client runs, not an
@@ -139,10 +139,23 @@ namespace Talmerex.VisualGuard.Security
             }
         }
 
+        /// <summary>
+        /// Configuration file of the runtime. A runtime created without repository data reads its
+        /// repository configuration (the default repository of the file) when the file is set.
+        /// </summary>
         public string ConfigurationFile
         {
             get { return _configurationFile; }
-            set { _configurationFile = value; }
+            set
+            {
+                _configurationFile = value;
+                if (_repositoryData == null && !string.IsNullOrEmpty(value) && System.IO.File.Exists(value))
+                {
+                    VGRepositoryData data = new Talmerex.VisualGuard.Security.Configuration.VGSecurityConfigurationView(new Talmerex.VisualGuard.Security.EntLib.Configuration.ConfigurationContext(value)).GetRepositoryData();
+                    _repositoryData = data;
+                    _applicationId = data.ApplicationId;
+                }
+            }
         }
 
         public VGAuthenticationMode SupportedAuthenticationModes
@@ -191,7 +204,11 @@ namespace Talmerex.VisualGuard.Security
                         if (_craftSystem == null)
                         {
                             VGICraftConnection craft = VGCraftFactory.Get(this, _repositoryData);
-                            craft.Initialize(new VGCraftCustomAction<VGCraftCustomInitialize>(VGCraftCustomInitialize.Init));
+                            VGICraftCustomAction<VGCraftCustomInitialize> init = craft.Initialize(new VGCraftCustomAction<VGCraftCustomInitialize>(VGCraftCustomInitialize.Init));
+                            // A remote repository (VGServer) hands back the communication key its
+                            // replies are encrypted with: the client's cache decrypts with it.
+                            if (Cache.CryptoManager == null && init != null && init.ParamsReturn.HasParam(VGCraftFinderParamType.VGInitInternal))
+                                Cache.CryptoManager = new Talmerex.VisualGuard.Security.Common.Crypto.VGCryptoManager(init.ParamsReturn.Get<Talmerex.VisualGuard.Security.Common.Crypto.VGICryptoKeyInformation>(VGCraftFinderParamType.VGInitInternal));
                             _craftSystem = craft;
                         }
                     }

@@ -58,8 +58,8 @@ namespace Talmerex.VisualGuard.Security
         }
 
         /// <summary>
-        /// The Windows account described by the claims of a Windows sign-in (name, primary SID and
-        /// group SIDs), when the host has no WindowsIdentity.User.
+        /// Identity of a Windows account given by its claims (name, primary SID, group SIDs), for
+        /// a Windows identity whose token carries no user SID.
         /// </summary>
         public static VGWindowsIdentity ConvertClaims(IEnumerable<System.Security.Claims.Claim> claims)
         {
@@ -70,15 +70,15 @@ namespace Talmerex.VisualGuard.Security
             List<string> groups = new List<string>();
             foreach (System.Security.Claims.Claim claim in claims)
             {
-                if (claim.Type == System.Security.Claims.ClaimTypes.Name && name == null)
+                if (claim.Type == System.Security.Claims.ClaimTypes.Name)
                     name = claim.Value;
-                else if (claim.Type == System.Security.Claims.ClaimTypes.PrimarySid && sid == null)
+                else if (claim.Type == System.Security.Claims.ClaimTypes.PrimarySid)
                     sid = claim.Value;
                 else if (claim.Type == System.Security.Claims.ClaimTypes.GroupSid)
                     groups.Add(claim.Value);
             }
-            if (sid == null)
-                throw new VGInvalidOperationException("The claims hold no Windows account (primary SID).");
+            if (name == null || sid == null)
+                throw new ArgumentException("The claims hold no Windows account name or primary SID.", "claims");
             return new VGWindowsIdentity(name, sid, groups);
         }
 

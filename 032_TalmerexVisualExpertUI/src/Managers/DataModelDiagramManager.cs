@@ -1,6 +1,5 @@
 using Talmerex.VisualExpert.Common.Diagram;
 using Talmerex.VisualExpert.Common.Model;
-using Talmerex.VisualExpert.Common.Ui;
 using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.Engine.Tools;
 using Talmerex.VisualExpert.UI.Diagram;
@@ -13,7 +12,6 @@ using System.Windows.Controls;
 using System.Windows.Media;
 using DevExpress.Diagram.Core;
 using DevExpress.Diagram.Core.Layout;
-using DevExpress.Xpf.CodeView;
 using DevExpress.Xpf.Diagram;
 
 namespace Talmerex.VisualExpert.UI.Managers

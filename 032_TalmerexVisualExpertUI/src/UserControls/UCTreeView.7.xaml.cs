@@ -14,34 +14,13 @@ namespace Talmerex.VisualExpert.UI.UserControls
     using System.Windows.Documents;
     using System.Windows.Threading;
     using Talmerex.VisualExpert.Common;
-    using Talmerex.VisualExpert.CRules;
-    using Talmerex.VisualExpert.DB.BusinessObject;
-    using Talmerex.VisualExpert.Documentationv3;
-    using Talmerex.VisualExpert.Documentationv3.Dialog;
     using Talmerex.VisualExpert.Engine;
     using Talmerex.VisualExpert.Engine.API.Common;
-    using Talmerex.VisualExpert.Engine.BL;
-    using Talmerex.VisualExpert.Engine.BusinessEntities;
-    using Talmerex.VisualExpert.Engine.Common.Interface;
-    using Talmerex.VisualExpert.Engine.Common.Managers;
-    using Talmerex.VisualExpert.Engine.Common.VirtualServer;
-    using Talmerex.VisualExpert.Engine.Parameter;
-    using Talmerex.VisualExpert.Engine.Result.ResultAnalysis;
-    using Talmerex.VisualExpert.Engine.Result.ResultAnalysis.Common.XML;
-    using Talmerex.VisualExpert.Engine.StructureExplorer.BussinessEntities;
     using Talmerex.VisualExpert.Engine.Tools;
-    using Talmerex.VisualExpert.Engine.UIHelper.Behaviors;
-    using Talmerex.VisualExpert.Engine.UIHelper.Local;
     using Talmerex.VisualExpert.Parser;
-    using Talmerex.VisualExpert.ParserV3;
-    using Talmerex.VisualExpert.Services.VirtualServer;
     using Talmerex.VisualExpert.UI;
-    using Talmerex.VisualExpert.UI.Diag;
     using Talmerex.VisualExpert.UI.Model;
-    using Talmerex.VisualExpert.UI.ResultExplorer;
-    using Talmerex.VisualExpert.UI.Tools;
     using Talmerex.VisualExpert.UI.UserControls;
-    using Xceed.Wpf.AvalonDock.Controls;
     using Xceed.Wpf.Toolkit;
     #endregion
 

@@ -3,25 +3,10 @@ using DevExpress.Xpf.Grid;
 using Microsoft.Data.SqlClient;
 using Microsoft.Win32;
 using Talmerex.VisualExpert.Common;
-using Talmerex.VisualExpert.Common.Context;
-using Talmerex.VisualExpert.Common.Localization;
 using Talmerex.VisualExpert.Common.Model;
-using Talmerex.VisualExpert.Common.PACS;
-using Talmerex.VisualExpert.Common.PACS.MetricsProviders.Source.AWSCodeCommit;
-using Talmerex.VisualExpert.Common.PACS.MetricsProviders.Source.Git;
-using Talmerex.VisualExpert.Common.PACS.MetricsProviders.Source.SourceSafe;
-using Talmerex.VisualExpert.Common.PACS.MetricsProviders.Source.SVN;
-using Talmerex.VisualExpert.Common.PACS.MetricsProviders.Source.TFS;
-using Talmerex.VisualExpert.Common.Properties;
-using Talmerex.VisualExpert.Common.TFS;
-using Talmerex.VisualExpert.Common.VersionControl.Providers;
 using Talmerex.VisualExpert.Engine;
 using Talmerex.VisualExpert.Engine.ADO;
-using Talmerex.VisualExpert.Engine.Auth;
 using Talmerex.VisualExpert.Engine.Config;
-using Talmerex.VisualExpert.Engine.Delegate;
-using Talmerex.VisualExpert.Engine.ObjectManager;
-using Talmerex.VisualExpert.Engine.Quality.RecommendedStandards;
 using Talmerex.VisualExpert.Engine.Repository;
 using Talmerex.VisualExpert.Engine.Schedular;
 using Talmerex.VisualExpert.Engine.SourceCode.Localization;
@@ -33,21 +18,9 @@ using Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl.CodeCom
 using Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl.Git;
 using Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl.SVN;
 using Talmerex.VisualExpert.Engine.Tools;
-using Talmerex.VisualExpert.Engine.Tools.Collections;
-using Talmerex.VisualExpert.Engine.Tools.Settings;
 using Talmerex.VisualExpert.Engine.Tools.Tracking;
-using Talmerex.VisualExpert.UI.Commands;
-using Talmerex.VisualExpert.UI.Context;
-using Talmerex.VisualExpert.UI.Controls;
-using Talmerex.VisualExpert.UI.Data;
 using Talmerex.VisualExpert.UI.Globalization;
-using Talmerex.VisualExpert.UI.Helpers;
 using Talmerex.VisualExpert.UI.Model;
-using Talmerex.VisualExpert.UI.Model.Parsing;
-using Talmerex.VisualExpert.UI.RegistrationService;
-using Talmerex.VisualExpert.UI.Settings;
-using Talmerex.VisualExpert.UI.Views.Dashboard.Gauges;
-using Talmerex.VisualExpert.UI.Views.ImportExport;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -61,13 +34,6 @@ using System.Threading.Tasks;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
-using static Talmerex.VisualExpert.Common.VEEnum;
-using Talmerex.VisualExpert.Common.Interfaces;
-using Talmerex.VisualExpert.UI.Common;
-using Talmerex.VisualExpert.UI.Views.SettingsPages;
-using Talmerex.KayakoRestApi.Requests.Tickets;
-using Talmerex.KayakoRestApi.Requests.Departments;
-using Talmerex.VisualExpert.UI.Toolbox.History;
 using static Talmerex.VisualExpert.UI.Views.CreateProjectWizard;
 
 namespace Talmerex.VisualExpert.UI.Views
@@ -431,7 +397,7 @@ namespace Talmerex.VisualExpert.UI.Views
                                         else if (TFSExplorer == wizard.SelectedPage)
                                         {
                                             VESourceCodeLocationSourceControl srcLocationTFS = TFSFileExplorer.GetSourceLocation();
-                                            if (srcLocationTFS.VELanguage == VELanguage.PB)
+                                            if (srcLocationTFS.VELanguage == VELanguage.PowerBuilder)
                                             {
                                                 var srcLocations = GetAllSourceLocations(new List<VESourceCodeLocationBase> { (VESourceCodeLocationBase)srcLocationTFS });
                                                 isUserRestricted = IsRestrictTrialUser(srcLocations);
@@ -448,7 +414,7 @@ namespace Talmerex.VisualExpert.UI.Views
                                         else if (GitExplorer == wizard.SelectedPage)
                                         {
                                             VESourceCodeLocationSourceControl srcLocationGit = GitFileExplorer.GetSourceLocation();
-                                            if (srcLocationGit.VELanguage == VELanguage.PB)
+                                            if (srcLocationGit.VELanguage == VELanguage.PowerBuilder)
                                             {
                                                 var srcLocations = GetAllSourceLocations(new List<VESourceCodeLocationBase> { (VESourceCodeLocationBase)srcLocationGit });
                                                 isUserRestricted = IsRestrictTrialUser(srcLocations);
@@ -477,7 +443,7 @@ namespace Talmerex.VisualExpert.UI.Views
                                         else if (SVNExplorer == wizard.SelectedPage)
                                         {
                                             VESourceCodeLocationSourceControl srcLocationSVN = SVNFileExplorer.GetSourceLocation();
-                                            if (srcLocationSVN.VELanguage == VELanguage.PB)
+                                            if (srcLocationSVN.VELanguage == VELanguage.PowerBuilder)
                                             {
                                                 var srcLocations = GetAllSourceLocations(new List<VESourceCodeLocationBase> { (VESourceCodeLocationBase)srcLocationSVN });
                                                 isUserRestricted = IsRestrictTrialUser(srcLocations);
@@ -506,7 +472,7 @@ namespace Talmerex.VisualExpert.UI.Views
                                         else if (AWSCodeCommitExplorer == wizard.SelectedPage)
                                         {
                                             VESourceCodeLocationSourceControl srcLocationCodeCommit = CodeCommitFileExplorer.GetSourceLocation();
-                                            if (srcLocationCodeCommit.VELanguage == VELanguage.PB)
+                                            if (srcLocationCodeCommit.VELanguage == VELanguage.PowerBuilder)
                                             {
                                                 var srcLocations = GetAllSourceLocations(new List<VESourceCodeLocationBase> { (VESourceCodeLocationBase)srcLocationCodeCommit });
                                                 isUserRestricted = IsRestrictTrialUser(srcLocations);
@@ -535,7 +501,7 @@ namespace Talmerex.VisualExpert.UI.Views
                                         else if (FileSelectPage == wizard.SelectedPage)
                                         {
                                             VESourceCodeLocationFileSystem srcLocation = FolderAndFileSelectionV2.GetSourceLocation();
-                                            if (srcLocation.VELanguage == VELanguage.PB)
+                                            if (srcLocation.VELanguage == VELanguage.PowerBuilder)
                                             {
                                                 var srcLocations = GetAllSourceLocations(new List<VESourceCodeLocationBase> { (VESourceCodeLocationBase)srcLocation });
                                                 isUserRestricted = IsRestrictTrialUser(srcLocations);
@@ -618,7 +584,7 @@ namespace Talmerex.VisualExpert.UI.Views
                                             else if (FileSelectPage == wizard.SelectedPage)
                                             {
                                                 VESourceCodeLocationFileSystem srcLocation = FolderAndFileSelectionV2.GetSourceLocation();
-                                                if (srcLocation.VELanguage == VELanguage.PB)
+                                                if (srcLocation.VELanguage == VELanguage.PowerBuilder)
                                                 {
                                                     isUserRestricted = IsRestrictTrialUser(new List<VESourceCodeLocationBase> { (VESourceCodeLocationBase)srcLocation });
                                                     if (!isUserRestricted)
@@ -643,7 +609,7 @@ namespace Talmerex.VisualExpert.UI.Views
                                             else if (TFSExplorer == wizard.SelectedPage)
                                             {
                                                 VESourceCodeLocationSourceControl srcLocationTFS = TFSFileExplorer.GetSourceLocation();
-                                                if (srcLocationTFS.VELanguage == VELanguage.PB)
+                                                if (srcLocationTFS.VELanguage == VELanguage.PowerBuilder)
                                                 {
                                                     isUserRestricted = IsRestrictTrialUser(new List<VESourceCodeLocationBase> { (VESourceCodeLocationBase)srcLocationTFS });
                                                     if (!isUserRestricted)
@@ -668,7 +634,7 @@ namespace Talmerex.VisualExpert.UI.Views
                                             else if (GitExplorer == wizard.SelectedPage)
                                             {
                                                 VESourceCodeLocationSourceControl srcLocationGit = GitFileExplorer.GetSourceLocation();
-                                                if (srcLocationGit.VELanguage == VELanguage.PB)
+                                                if (srcLocationGit.VELanguage == VELanguage.PowerBuilder)
                                                 {
                                                     isUserRestricted = IsRestrictTrialUser(new List<VESourceCodeLocationBase> { (VESourceCodeLocationBase)srcLocationGit });
                                                     if (!isUserRestricted)
@@ -693,7 +659,7 @@ namespace Talmerex.VisualExpert.UI.Views
                                             else if (SVNExplorer == wizard.SelectedPage)
                                             {
                                                 VESourceCodeLocationSourceControl srcLocationSVN = SVNFileExplorer.GetSourceLocation();
-                                                if (srcLocationSVN.VELanguage == VELanguage.PB)
+                                                if (srcLocationSVN.VELanguage == VELanguage.PowerBuilder)
                                                 {
                                                     isUserRestricted = IsRestrictTrialUser(new List<VESourceCodeLocationBase> { (VESourceCodeLocationBase)srcLocationSVN });
                                                     if (!isUserRestricted)
@@ -718,7 +684,7 @@ namespace Talmerex.VisualExpert.UI.Views
                                             else if (AWSCodeCommitExplorer == wizard.SelectedPage)
                                             {
                                                 VESourceCodeLocationSourceControl srcLocationCodeCommit = CodeCommitFileExplorer.GetSourceLocation();
-                                                if (srcLocationCodeCommit.VELanguage == VELanguage.PB)
+                                                if (srcLocationCodeCommit.VELanguage == VELanguage.PowerBuilder)
                                                 {
                                                     isUserRestricted = IsRestrictTrialUser(new List<VESourceCodeLocationBase> { (VESourceCodeLocationBase)srcLocationCodeCommit });
                                                     if (!isUserRestricted)

@@ -17,10 +17,12 @@ namespace Talmerex.VisualGuard.Security.Token
         public string FromInformation { get; set; }
         public Guid AppId { get; set; }
 
+        /// <summary>Details of the current machine, for a token asked by this process.</summary>
         public VGTokenDetailsInformation()
         {
         }
 
+        /// <summary>Details of a client the host describes (web hosts: the browser's address and host name).</summary>
         public VGTokenDetailsInformation(Guid appId, string ip, string macAddress, string machineName)
         {
             AppId = appId;
@@ -29,7 +31,6 @@ namespace Talmerex.VisualGuard.Security.Token
             MachineName = machineName;
         }
 
-        /// <summary>Details of the current machine, for a token asked by this process.</summary>
         public static VGTokenDetailsInformation FromCurrentMachine(Guid appId, string fromInformation)
         {
             VGTokenDetailsInformation details = new VGTokenDetailsInformation();

@@ -10,25 +10,16 @@ using System.Windows.Threading;
 using DevExpress.Diagram.Core;
 using DevExpress.Diagram.Core.Localization;
 using DevExpress.Diagram.Core.Native;
-using DevExpress.Mvvm.Native;
 using DevExpress.Xpf.Diagram;
 using Talmerex.VisualExpert.Common.Diagram;
 using Talmerex.VisualExpert.Common.Model;
-using Talmerex.VisualExpert.ViewModel.Model;
 using Talmerex.VisualExpert.Engine.API.Common;
-using Talmerex.VisualExpert.Engine.Model;
 using Talmerex.VisualExpert.Engine.Tools;
-using Talmerex.VisualExpert.UI.Diagram.NewDiagram;
-using Talmerex.VisualExpert.UI.Diagram.NewDiagram.Items;
-using Talmerex.VisualExpert.UI.Diagram.ExInterface;
-using Talmerex.VisualExpert.UI.ExInterface;
 using Talmerex.VisualExpert.UI.Managers;
 using Talmerex.VisualExpert.UI.Touring;
 using Talmerex.VisualExpert.Engine.Macro;
 using WPFConsole;
 using Talmerex.VisualExpert.UI.UserControls;
-using Talmerex.VisualExpert.Engine.API.Common.Managers;
-using Talmerex.VisualExpert.Engine.API.Common.Configuration;
 using DevExpress.Mvvm.UI;
 
 namespace Talmerex.VisualExpert.UI.Diagram.Extensions
@@ -165,7 +156,7 @@ namespace Talmerex.VisualExpert.UI.Diagram.Extensions
             // Deferred to Render priority so the rebuild runs after the current layout work on the
             // dispatcher.
             diagramControl.Dispatcher.BeginInvoke(new Action(() =>
-                diagramControl.DiagramManager.UpdateDiagram(VEDiagramLayout.Hierarchical, VEDiagramType.MacroUiOnly, true)), DispatcherPriority.Render);
+                diagramControl.DiagramManager.UpdateDiagram(VEDiagramLayout.SugiyamaLayout, VEDiagramType.MacroUiOnly, true)), DispatcherPriority.Render);
         }
         /// <summary>
         /// Sets the item's Width to the largest measured width among itself and all nested content

@@ -1,16 +1,12 @@
 using DevExpress.Diagram.Core;
 using DevExpress.Xpf.Diagram;
-using DevExpress.Xpf.Diagram.ObjectModel;
 using Talmerex.VisualExpert.Common.Diagram;
 using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.UI.Diagram.Extensions;
-using Talmerex.VisualExpert.UI.Fenetres;
 using Talmerex.VisualExpert.UI.Managers;
-using Talmerex.VisualExpert.UI.VueModeles;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Windows;
-using static Talmerex.VisualExpert.UI.Diagram.Enums.Enums;
 
 namespace Talmerex.VisualExpert.UI.Diagram.Layout
 {

@@ -7,19 +7,14 @@ using ThinkSharp.FeatureTouring.Navigation;
 using ThinkSharp.FeatureTouring.Models;
 using System.Windows.Automation.Peers;
 using Talmerex.VisualExpert.UI;
-using Talmerex.VisualExpert.UI.Common;
 using Talmerex.VisualExpert.UI.Model;
 using Talmerex.VisualExpert.Common.Model;
 using System.Windows.Controls.Primitives;
 using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.UI.Globalization;
-using Talmerex.VisualExpert.Engine.API.Query;
 using System.Windows.Threading;
 using DevExpress.Xpf.Grid;
 using Talmerex.VisualExpert.Common;
-using Talmerex.DatabaseAccess;
-using Talmerex.VisualExpert.UI.Dialogs.Database;
-using Talmerex.VisualExpert.UI.Exceptions;
 
 namespace Talmerex.VisualExpert.UI.Touring.Tours
 {
@@ -357,13 +352,13 @@ namespace Talmerex.VisualExpert.UI.Touring.Tours
         {
             switch (treeViewItem.Type)
             {
-                case VEItemType.Window : 
-                case VEItemType.Menu : 
-                case VEItemType.UserObject : 
-                case VEItemType.ApplicationObject : 
-                case VEItemType.FunctionObject : 
-                case VEItemType.DataWindow : 
-                case VEItemType.PBL : 
+                case VEItemType.PBWindow : 
+                case VEItemType.PBMenu : 
+                case VEItemType.PBUserObject : 
+                case VEItemType.PBApplicationObject : 
+                case VEItemType.PBFunctionObject : 
+                case VEItemType.PBDataWindow : 
+                case VEItemType.PBPbl : 
                     return true;
 
                 default :
@@ -456,25 +451,25 @@ namespace Talmerex.VisualExpert.UI.Touring.Tours
         {
             switch (treeViewItem.Type)
             {
-                case VEItemType.Window:
+                case VEItemType.PBWindow:
                     return VETourUIElementType.Windows;
 
-                case VEItemType.Menu:
+                case VEItemType.PBMenu:
                     return VETourUIElementType.Menu;
 
-                case VEItemType.UserObject:
+                case VEItemType.PBUserObject:
                     return VETourUIElementType.UserObject;
 
-                case VEItemType.ApplicationObject:
+                case VEItemType.PBApplicationObject:
                     return VETourUIElementType.ApplicationObject;
 
-                case VEItemType.FunctionObject:
+                case VEItemType.PBFunctionObject:
                     return VETourUIElementType.FunctionObject;
 
-                case VEItemType.DataWindow:
+                case VEItemType.PBDataWindow:
                     return VETourUIElementType.DataWindows;
 
-                case VEItemType.PBL:
+                case VEItemType.PBPbl:
                     return VETourUIElementType.PBL;
 
                 default:

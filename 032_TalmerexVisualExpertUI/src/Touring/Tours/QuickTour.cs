@@ -20,10 +20,8 @@ using Talmerex.VisualExpert.UI.Globalization;
 using Talmerex.VisualExpert.UI.Model;
 using Talmerex.VisualExpert.UI.UserControls;
 using ThinkSharp.FeatureTouring.Models;
-using ThinkSharp.FeatureTouring.Models.Tools;
 using ThinkSharp.FeatureTouring.Navigation;
 using WPFConsole;
-using WPFConsole.Dockable;
 
 namespace Talmerex.VisualExpert.UI.Touring.Tours
 {

@@ -12,8 +12,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Windows;
 using System.Windows.Input;
-using DevExpress.Data.TreeList;
-using DevExpress.Utils.Extensions;
 using DevExpress.Xpf.Grid;
 using System.Windows.Controls;
 using System.Windows.Documents;
@@ -26,10 +24,6 @@ using System.Windows.Media;
 using System.Windows.Media.Imaging;
 using System.Collections.ObjectModel;
 using System.Diagnostics;
-using Talmerex.VisualExpert.Engine.Server;
-using Talmerex.KayakoRestApi.Model;
-using Talmerex.VisualExpert.Engine.SubSystem.Impact;
-using Talmerex.VisualExpert.UI.Controller.DataView;
 using System.Windows.Automation;
 
 using System.Windows.Controls;
@@ -101,7 +95,7 @@ namespace Talmerex.VisualExpert.UI.UserControls.File
         {
             // Starts with no language chosen; the host is expected to set VELanguageSelected
             // before GetSourceLocation or AddItem use it.
-            VELanguageSelected = VELanguage.None;
+            VELanguageSelected = VELanguage.Unknown;
             FileSystemSource = new ObservableCollection<VEFileSystem>();
             FileSystemTarget = new ObservableCollection<EntryFileSystem>();
 
@@ -639,7 +633,7 @@ namespace Talmerex.VisualExpert.UI.UserControls.File
                 {
                     URL = "https://www.help-center.example/howto_createproject_sqlserver";
                 }
-                else if (VEEditionTools.Language == VELanguage.Oracle)
+                else if (VEEditionTools.Language == VELanguage.Pl_Sql)
                 {
                     URL = "https://www.help-center.example/howto_createproject_oracle";
                 }

@@ -89,8 +89,7 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.Security
             /// <summary>
             /// Too many users.
             /// </summary>
-            TooManyUsers, // 5
-            FeatureNotLicensed // 6
+            TooManyUsers // 5
         }
 	}
 }

@@ -69,7 +69,6 @@ namespace Talmerex.VisualGuard.Security.Repository.License
             return LicenseType(now) == VGLicenseType.BadLicenseKey;
         }
 
-        public VGLicenseType SerialNumberLicenseType { get { return VGLicenseType.BadLicenseKey; } }
         public bool IsLicenseVersionValid { get { return SerialNumberValidation == VGSerialNumberValidation.Valid; } }
         public DateTime EndOfLicense { get { return DateTime.MinValue; } }
         public bool IsDeployedLicense { get { return false; } }
