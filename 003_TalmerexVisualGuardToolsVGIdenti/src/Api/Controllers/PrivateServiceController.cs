@@ -15,6 +15,7 @@ namespace Talmerex.VisualGuard.Tools.VGIdentityServer.Api.Controllers
     /// string), the answer the JSON string of the serialized result. Authentication is anonymous (application id
     /// header only); every other operation needs the VGToken header.
     /// </summary>
+    [ApiExplorerSettings(IgnoreApi = true)]
     [Route("vgapi/PrivateService")]
     public class PrivateServiceController : BasePrivateApiControllerVGToken
     {
