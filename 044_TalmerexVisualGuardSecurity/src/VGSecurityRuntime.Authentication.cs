@@ -48,30 +48,28 @@ namespace Talmerex.VisualGuard.Security
         }
 
         /// <summary>
-        /// Checks that a session is open: a principal is loaded. Throws or returns false
+        /// Checks the configuration of the runtime (its repository), as the web
+        /// hosts do before their first request. Throws VGConfigurationException or returns false
         /// otherwise.
         /// </summary>
         public bool CheckContext(bool throwOnError)
         {
             // A runtime created without repository data is configured through its configuration
             // file; the hosts (HTTP module, middleware) call this on a runtime just created.
+            string error = null;
             if (_repositoryData == null)
-            {
-                if (throwOnError)
-                    throw new VGConfigurationException("The security runtime has no repository configuration: the configuration file '" + _configurationFile + "' was not found or names no repository.");
-                return false;
-            }
-            return true;
-        }
-
-        /// <summary>Checks that a session is open: a principal is loaded.</summary>
-        private bool CheckSession(bool throwOnError)
-        {
-            if (_principal != null && !_authorizationState.IsFailed)
+                error = "The security runtime has no repository configuration: the configuration file '" + _configurationFile + "' was not found or names no repository.";
+            if (error == null)
                 return true;
             if (throwOnError)
-                throw new VGInvalidOperationException("The security of the application is not loaded: authenticate the user or call LoadSecurity first.");
+                throw new VGConfigurationException(error);
             return false;
+        }
+
+        /// <summary>True when a session is open: a principal is loaded.</summary>
+        private bool HasSession
+        {
+            get { return _principal != null && !_authorizationState.IsFailed; }
         }
 
         /// <summary>Ends the session: forgets the principal and raises SignedOut.</summary>
@@ -116,15 +114,29 @@ namespace Talmerex.VisualGuard.Security
         public VGAuthenticationState Authenticate(VGICredential credential)
         {
             VGArgumentValidation.CheckForNullReference(credential, "credential");
+            return Authenticate(new VGAuthenticationRequest(credential, _applicationId));
+        }
+
+        /// <summary>
+        /// Authenticates the credential of a request (the runtime's application when the request names none). The
+        /// <see cref="VGAuthenticationResponse"/> event is raised with the response before the security is loaded, so a
+        /// login dialog can act on it (a password to change) and change its status.
+        /// </summary>
+        public VGAuthenticationResponse Authenticate(VGAuthenticationRequest request)
+        {
+            VGArgumentValidation.CheckForNullReference(request, "request");
+            if (request.ApplicationId == Guid.Empty)
+                request.ApplicationId = _applicationId;
             // The identity modules the repository records are loaded (once, then from the cache)
             // before one of them authenticates.
             ModuleManager.LoadAllModule(false);
 
-            VGAuthenticationRequest request = new VGAuthenticationRequest(credential, _applicationId);
             VGAuthentificationCraftResponse craftResponse = CraftSystem.Authentication(request);
             VGAuthenticationResponse response = new VGAuthenticationResponse(craftResponse);
             _authenticationState = response;
-            VGSecurityManager.OnAuthenticationSucceeded(this, new VGAuthenticationResponseEventArgs(response, this));
+            VGAuthenticationResponseEventArgs args = new VGAuthenticationResponseEventArgs(response, this);
+            VGSecurityManager.OnAuthenticationSucceeded(this, args);
+            VGAuthenticationResponse?.Invoke(this, args);
 
             if (response.IsFailed || (response.Status & VGAuthenticationStatus.Success) != VGAuthenticationStatus.Success)
                 return response;
@@ -132,8 +144,7 @@ namespace Talmerex.VisualGuard.Security
             VGAuthorizationState authorization = LoadSecurity(response.Identity, response);
             if (authorization.IsFailed)
             {
-                _authenticationState = new VGAuthenticationState(authorization.ConvertToAuthenticationStatus());
-                return _authenticationState;
+                response.Status = authorization.ConvertToAuthenticationStatus();
             }
             return response;
         }
@@ -357,9 +368,10 @@ namespace Talmerex.VisualGuard.Security
         {
             VGArgumentValidation.CheckForNullReference(target, "target");
             VGArgumentValidation.CheckForNullReference(type, "type");
-            if (!_enabled)
+            // Without a session (a page of a web site before sign-in, secured by VGHttpModule)
+            // there is no permission to apply.
+            if (!_enabled || !HasSession)
                 return;
-            CheckSession(true);
             VGIApplicationInformation app = CraftSystem.GetApplication(_applicationId, true);
             VGIExecutionEngine engine = VGExecutionEngineProvider.Current.InitializeExecutionEngine(app.FrameworkType, _principal, VGSecurityManager.OnSecurityError, VGSecurityManager.AllowAutomaticInterception, false);
             engine.SetSecurity(target, type);

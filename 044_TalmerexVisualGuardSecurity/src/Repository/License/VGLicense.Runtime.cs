@@ -69,6 +69,7 @@ namespace Talmerex.VisualGuard.Security.Repository.License
             return LicenseType(now) == VGLicenseType.BadLicenseKey;
         }
 
+        public VGLicenseType SerialNumberLicenseType { get { return VGLicenseType.BadLicenseKey; } }
         public bool IsLicenseVersionValid { get { return SerialNumberValidation == VGSerialNumberValidation.Valid; } }
         public DateTime EndOfLicense { get { return DateTime.MinValue; } }
         public bool IsDeployedLicense { get { return false; } }
@@ -102,6 +103,7 @@ namespace Talmerex.VisualGuard.Security.Repository.License
         public bool AllowWebConsole { get { return IsLicenseVersionValid; } }
         public bool AllowWebPortal { get { return IsLicenseVersionValid; } }
         public bool AllowWebSSO { get { return IsLicenseVersionValid; } }
+        public bool AllowVGIdentityServer { get { return IsLicenseVersionValid; } }
         public bool AllowsWindowsAccounts { get { return IsLicenseVersionValid; } }
         public bool AllowsWindowsAccountsCredential { get { return IsLicenseVersionValid; } }
         public bool AllowsWindowsGroups { get { return IsLicenseVersionValid; } }
