@@ -7,7 +7,7 @@ namespace Talmerex.VisualGuard.Security
 {
     /// <summary>
     /// Members the identity server (part 003) reaches through the runtime: its identity-server
-    /// entries, the per-runtime execution-engine switch, authentication requests and loading the security of an identity.
+    /// entries, the per-runtime execution-engine switch and loading the security of an identity.
     /// </summary>
     public partial class VGSecurityRuntime
     {
@@ -21,25 +21,6 @@ namespace Talmerex.VisualGuard.Security
         {
             get { return _allowExecutionEngine ?? VGSecurityManager.AllowExecutionEngine; }
             set { _allowExecutionEngine = value; }
-        }
-
-        /// <summary>
-        /// Authenticates an authentication request (credential, application, context) as Authenticate(VGICredential)
-        /// does, and returns the whole response: identity, MFA options and the request ids of a pending step.
-        /// </summary>
-        public VGAuthenticationResponse Authenticate(VGAuthenticationRequest request)
-        {
-            VGArgumentValidation.CheckForNullReference(request, "request");
-            ModuleManager.LoadAllModule(false);
-            if (request.ApplicationId == System.Guid.Empty)
-                request.ApplicationId = _applicationId;
-
-            VGAuthenticationResponse response = new VGAuthenticationResponse(CraftSystem.Authentication(request));
-            _authenticationState = response;
-            VGSecurityManager.OnAuthenticationSucceeded(this, new VGAuthenticationResponseEventArgs(response, this));
-            if (!response.IsFailed && (response.Status & VGAuthenticationStatus.Success) == VGAuthenticationStatus.Success)
-                LoadSecurity(response.Identity, response);
-            return response;
         }
 
         /// <summary>Loads the security of an identity authenticated elsewhere (the craft system's response).</summary>

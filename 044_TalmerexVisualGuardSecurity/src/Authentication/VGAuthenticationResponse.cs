@@ -85,12 +85,6 @@ namespace Talmerex.VisualGuard.Security.Authentication
         /// </summary>
         public VGAuthenticationMFAEnrollmentRequest AuthenticationEnrollmentRequest { get; private set; }
 
-        /// <summary>Whether the authentication waits for a multi-factor step (MFA options were offered).</summary>
-        public bool IsMFAAuthenticationRequired
-        {
-            get { return MFAAvailables != null && MFAAvailables.Count > 0; }
-        }
-
         /// <summary>
         /// Gets a <see cref="VGMFAAvailable"/> list including all MFA available for the user, at the moment of the authentication request.
         /// </summary>
