@@ -7,7 +7,7 @@ namespace Talmerex.VisualGuard.Tools.VGIdentityServer.Tests;
 
 /// <summary>
 /// The server as it starts (Program, Startup) with VisualGuardConfigurationAppSettings.json pointing at a
-/// file repository created in a fresh folder as the repository manager creates one.
+/// file repository created in a fresh folder as the repository manager creates one, listening on 127.0.0.1.
 /// </summary>
 public sealed class IdentityServerHost : WebApplicationFactory<Program>
 {
@@ -21,6 +21,8 @@ public sealed class IdentityServerHost : WebApplicationFactory<Program>
         File.WriteAllText(SettingsFile,
             "{ \"AppSettings\": { \"ConnectionString\": " + System.Text.Json.JsonSerializer.Serialize(Repository.Folder) + " },\n" +
             "  \"VGIdentityServerConfiguration\": { \"ServerUrl\": \"http://localhost\" } }");
+        // on a loopback port, so that the client repository (004) reaches it over HTTP too
+        UseKestrel(0);
     }
 
     protected override void ConfigureWebHost(IWebHostBuilder builder)

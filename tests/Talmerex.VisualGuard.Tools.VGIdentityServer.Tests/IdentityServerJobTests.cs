@@ -73,4 +73,25 @@ public class IdentityServerJobTests : IClassFixture<IdentityServerHost>
         Assert.True(module.IsSuccessStatusCode, moduleBody);
         Assert.Contains("OTPLength", moduleBody);
     }
+
+    [Fact]
+    public void Job4_the_client_repository_signs_a_user_in_and_reads_roles_and_permissions_through_the_server()
+    {
+        IdentityServerHost server = host;
+        var application = server.Repository.StoreApplication("Shipping");
+        var ship = server.Repository.StorePermission(application, "ShipOrder");
+        server.Repository.StoreUser("bkent", "Secret#123", null, server.Repository.StoreRole(application, "Clerk", server.Repository.StorePermissionSet(application, "Shipping", ship)));
+        server.StartServer();
+        Uri address = server.ClientOptions.BaseAddress;
+
+        var data = new Talmerex.VisualGuard.Security.VGIdentityServerClient.Repository.Configuration.VGIdentityServerClientRepositoryData(
+            "http://127.0.0.1:" + address.Port + "/", "Shipping server", Talmerex.VisualGuard.Security.VGAuthenticationMode.VisualGuard, false, application.Id);
+        using var runtime = new Talmerex.VisualGuard.Security.VGSecurityRuntime(data) { ReplaceCurrentPrincipal = false };
+
+        Assert.Equal(Talmerex.VisualGuard.Security.VGAuthenticationStatus.Success, runtime.Authenticate("bkent", "Secret#123").Status);
+        var principal = (Talmerex.VisualGuard.Security.Role.VGPrincipal)runtime.Principal;
+        Assert.True(principal.IsInRole("Clerk"));
+        Assert.True(principal.HasPermission("ShipOrder"));
+        Assert.False(principal.HasPermission("DeleteOrder"));
+    }
 }

@@ -23,6 +23,8 @@ namespace Talmerex.VisualGuard.Tools.VGIdentityServer.Api.Controllers
         [HttpPost("Authentication")]
         public async Task<byte[]> Authentication()
         {
+            // The user signs in on a runtime of the caller's application, not on the process runtime.
+            RequestPipe.Runtime = new VGSecurityRuntime(RequestPipe.Runtime, RequestPipe.ApplicationId);
             return VGPrivateServiceDispatcher.Authentication(RequestPipe.Runtime, await ReadParametersAsync());
         }
 
@@ -32,7 +34,7 @@ namespace Talmerex.VisualGuard.Tools.VGIdentityServer.Api.Controllers
         /// </summary>
         [AllowAnonymous]
         [AcceptVerbs("GET", "POST", "PUT", "DELETE")]
-        [Route("{method:regex(^(Initialize|GetAllModuleInfos)$)}")]
+        [Route("{method:regex(^(Initialize|GetAllModuleInfos|FindModules)$)}")]
         public Task<byte[]> CallBeforeSignIn(string method)
         {
             RequestPipe.Runtime = new VGSecurityRuntime(RequestPipe.Runtime, RequestPipe.ApplicationId);
