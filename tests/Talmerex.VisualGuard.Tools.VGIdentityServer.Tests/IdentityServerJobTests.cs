@@ -1,3 +1,4 @@
+using System.Net.Http.Json;
 using System.Text.Json;
 using Xunit;
 
@@ -93,5 +94,25 @@ public class IdentityServerJobTests : IClassFixture<IdentityServerHost>
         Assert.True(principal.IsInRole("Clerk"));
         Assert.True(principal.HasPermission("ShipOrder"));
         Assert.False(principal.HasPermission("DeleteOrder"));
+    }
+
+    [Fact]
+    public async Task Job3_change_password_takes_the_old_password_and_refuses_a_confirmation_that_differs()
+    {
+        var application = host.Repository.StoreApplication("Payroll");
+        host.Repository.StoreUser("mlee", "Secret#123", null, host.Repository.StoreRole(application, "Clerk"));
+        using HttpClient client = host.CreateClient();
+        client.DefaultRequestHeaders.Add("VGApplicationId", application.Id.ToString());
+
+        HttpResponseMessage refused = await client.PostAsJsonAsync("/api/User/ChangePassword",
+            new { Username = "mlee", OldPassword = "Secret#123", NewPassword = "Other#456", PasswordConfirmation = "Other#457" });
+        Assert.False(refused.IsSuccessStatusCode);
+        Assert.Contains("NewPassword", await refused.Content.ReadAsStringAsync());
+
+        HttpResponseMessage changed = await client.PostAsJsonAsync("/api/User/ChangePassword",
+            new { Username = "mlee", OldPassword = "Secret#123", NewPassword = "Other#456", PasswordConfirmation = "Other#456" });
+        string changedBody = await changed.Content.ReadAsStringAsync();
+        Assert.True(changed.IsSuccessStatusCode, changedBody);
+        Assert.True((await host.RequestTokenAsync(client, application.Id, "mlee", "Other#456")).IsSuccessStatusCode);
     }
 }

@@ -45,7 +45,7 @@ namespace Talmerex.VisualGuard.Tools.VGIdentityServer.Api.Controllers
 
             // new password doesn't meet the underlying password complexity repository requirements but this is no issue if
             // user is authenticated with SecurID or Okta because they don't check password complexity
-            if (vgState.Status.HasFlag(VGPasswordModificationStatus.InvalidPassword))
+            if (vgState.Status.HasFlag(VGPasswordModificationStatus.NewPasswordDoesNotPassValidation))
             {
                 int totalUserCount;
                 // The lookup runs under an impersonated runtime rather than the request's own
@@ -73,19 +73,19 @@ namespace Talmerex.VisualGuard.Tools.VGIdentityServer.Api.Controllers
                 // For SecurID and Impersonified users, the old password first authenticates a
                 // Windows credential. The resulting identity is then passed to the runtime's
                 // ChangePassword, which uses the old password again.
-                if (user.AuthenticationMode == VGAuthenticationMode.SecurID ||
-                    user.AuthenticationMode == VGAuthenticationMode.Impersonified)
+                if (user.AuthenticationMode == VGAuthenticationMode.Custom ||
+                    user.AuthenticationMode == VGAuthenticationMode.WindowsByCredential)
                 {
-                    VGIdentity authenticatedIdentity = RequestPipe.Runtime.Authenticate(new VGAuthenticationRequest(new VGWindowsCredential(user.UserName, userChangePasswordRequest.OldPassword))).Identity;
-                    vgState = RequestPipe.Runtime.ChangePassword(authenticatedIdentity, userChangePasswordRequest.OldPassword, userChangePasswordRequest.NewPassword, userChangePasswordRequest.PasswordConfirmation);
+                    var authenticatedIdentity = RequestPipe.Runtime.Authenticate(new VGAuthenticationRequest(new VGWindowsCredential(user.UserName, userChangePasswordRequest.OldPassword))).Identity;
+                    vgState = RequestPipe.Runtime.ChangePassword(authenticatedIdentity.Name, userChangePasswordRequest.OldPassword, userChangePasswordRequest.NewPassword, userChangePasswordRequest.PasswordConfirmation);
                 }
-                else if (user.AuthenticationMode == VGAuthenticationMode.OktaIdentity)
+                else if (user.AuthenticationMode == VGAuthenticationMode.OKTA)
                 {
                     // Okta users follow the same authenticate-then-change order, but with an Okta
                     // credential built from the stored user name and the old password.
                     VGOktaCredential oktaCredential = new VGOktaCredential(user.UserName, userChangePasswordRequest.OldPassword);
-                    VGIdentity authenticatedOktaIdentity = RequestPipe.Runtime.Authenticate(new VGAuthenticationRequest(oktaCredential)).Identity;
-                    vgState = RequestPipe.Runtime.ChangePassword(authenticatedOktaIdentity, userChangePasswordRequest.OldPassword, userChangePasswordRequest.NewPassword, userChangePasswordRequest.PasswordConfirmation);
+                    var authenticatedOktaIdentity = RequestPipe.Runtime.Authenticate(new VGAuthenticationRequest(oktaCredential)).Identity;
+                    vgState = RequestPipe.Runtime.ChangePassword(authenticatedOktaIdentity.Name, userChangePasswordRequest.OldPassword, userChangePasswordRequest.NewPassword, userChangePasswordRequest.PasswordConfirmation);
                 }
                 else
                 {
@@ -98,7 +98,7 @@ namespace Talmerex.VisualGuard.Tools.VGIdentityServer.Api.Controllers
             // Status is a flags value, so HasFlag also matches combined states. Whichever path
             // produced vgState, a result that still has InvalidPassword ends in a validation
             // exception instead of being returned.
-            if (vgState.Status.HasFlag(VGPasswordModificationStatus.InvalidPassword))
+            if (vgState.Status.HasFlag(VGPasswordModificationStatus.NewPasswordDoesNotPassValidation))
             {
                 throw new VGValidationException(new VGValidationError()
                                                 {
