@@ -8,6 +8,7 @@ using Microsoft.AspNetCore.Mvc;
 using Talmerex.VisualGuard.Security;
 using Talmerex.VisualGuard.Security.IdentityModule.VGModule.MFAIdentity;
 using Talmerex.VisualGuard.Security.Membership;
+using Talmerex.VisualGuard.Security.MFA;
 using Talmerex.VisualGuard.Security.MFA.Action;
 using Talmerex.VisualGuard.Security.VGIdentityServer;
 using Talmerex.VisualGuard.Security.VGIdentityServer.Models.Entities;
@@ -160,9 +161,9 @@ namespace Talmerex.VisualGuard.Tools.VGIdentityServer.Api.Controllers
             // The action follows the stored factor's authentication mode, not anything the caller
             // sends: OOB always becomes AuthenticateOOB and ignores any secure code, and every
             // other mode is handled as an OTP.
-            if (selectedAvailableMFA.AuthenticationMode == VGMFAAuthMode.OOB)
+            if (selectedAvailableMFA.AuthenticationMode == VGMFAAuthMode.Link)
             {
-                actionRequest.MFAAction = VGMFAAction.AuthenticateOOB;
+                actionRequest.MFAAction = VGMFAAction.SendLink;
             }
             else
             {
@@ -172,7 +173,7 @@ namespace Talmerex.VisualGuard.Tools.VGIdentityServer.Api.Controllers
                 {
                     // This is an authentication method request and secure code is not supplied hence, 
                     // start by sending the authentication method.
-                    actionRequest.MFAAction = VGMFAAction.SendAuthenticationMethod;
+                    actionRequest.MFAAction = VGMFAAction.SendOTP;
                 }
                 else
                 {
@@ -255,9 +256,9 @@ namespace Talmerex.VisualGuard.Tools.VGIdentityServer.Api.Controllers
             VGMFAActionRequest actionRequest = new VGMFAActionRequest(selectedAvailableMFA.RequestId, selectedAvailableMFA.Id);
 
 
-            if (selectedAvailableMFA.AuthenticationMode == VGMFAAuthMode.OOB)
+            if (selectedAvailableMFA.AuthenticationMode == VGMFAAuthMode.Link)
             {
-                actionRequest.MFAAction = VGMFAAction.AuthenticateOOB;
+                actionRequest.MFAAction = VGMFAAction.SendLink;
             }
             else
             {
@@ -267,7 +268,7 @@ namespace Talmerex.VisualGuard.Tools.VGIdentityServer.Api.Controllers
                 {
                     // This is an authentication method request and secure code is not supplied hence, 
                     // start by sending the authentication method.
-                    actionRequest.MFAAction = VGMFAAction.SendAuthenticationMethod;
+                    actionRequest.MFAAction = VGMFAAction.SendOTP;
                 }
                 else
                 {
