@@ -10,5 +10,8 @@ namespace Talmerex.VisualGuard.Security
 
         /// <summary>Authorization status of the loading; a handler may change it.</summary>
         public VGAuthorizationStatus Status { get; set; }
+
+        /// <summary>Set by a host that refuses the contextual groups offered (the identity server's token request).</summary>
+        public bool Cancel { get; set; }
     }
 }

@@ -32,6 +32,9 @@ using System.Runtime.CompilerServices;
 // WinForms tools: the common UI (043 reads the runtime's cache, licence and directory tree) and the login dialogs (027).
 [assembly: InternalsVisibleTo("Talmerex.VisualGuard.Common.UI")]
 [assembly: InternalsVisibleTo("Talmerex.VisualGuard.Security.WinForm")]
+// The identity server (003) and its tests (file repository built as the core tests do).
+[assembly: InternalsVisibleTo("Talmerex.VisualGuard.Tools.VGIdentityServer")]
+[assembly: InternalsVisibleTo("Talmerex.VisualGuard.Tools.VGIdentityServer.Tests")]
 // The ASP.NET Core security library (017) reaches the runtime's cache, token identity and default-runtime provider.
 [assembly: InternalsVisibleTo("Talmerex.VisualGuard.Security.WebForm.Core")]
 // Tests of the web libraries build their repository data through the repository connection, as the core tests do.

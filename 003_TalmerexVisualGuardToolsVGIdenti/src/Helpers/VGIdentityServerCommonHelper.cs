@@ -1,14 +1,10 @@
 using Talmerex.VisualGuard.Security;
-using Talmerex.VisualGuard.Security.Administration;
 using Talmerex.VisualGuard.Security.Authentication;
 using Talmerex.VisualGuard.Security.Common;
 using Talmerex.VisualGuard.Security.IdentityModule.VGModule;
-using Talmerex.VisualGuard.Security.IdentityModule.VGModule.Credentials;
 using Talmerex.VisualGuard.Security.IdentityModule.VGModule.IdentityServerIdentity;
 using Talmerex.VisualGuard.Security.IdentityModule.VGModule.WindowsIdentity;
 using Talmerex.VisualGuard.Security.IdentityServer;
-using Talmerex.VisualGuard.Security.Repositories;
-using Talmerex.VisualGuard.Security.Schema;
 using Talmerex.VisualGuard.Security.VGDistributedTransientData;
 using Talmerex.VisualGuard.Tools.VGIdentityServer.Configuration;
 using System;
@@ -278,9 +274,9 @@ namespace Talmerex.VisualGuard.Tools.VGIdentityServer.Helpers
         {
             // Nothing is attached when the trace level is NoTraceLog or a listener already exists,
             // so repeated calls do not replace a listener.
-            if (Talmerex.VisualGuard.Security.Common.VGTrace.Level != Talmerex.VisualGuard.Security.VGLogLevel.NoTraceLog)
+            if (Talmerex.VisualGuard.Security.VGTrace.Level != System.Diagnostics.TraceLevel.Off)
             {
-                if (Talmerex.VisualGuard.Security.Common.VGTrace.DefaultListener == null)
+                if (Talmerex.VisualGuard.Security.VGTrace.DefaultListener == null)
                 {
                     try
                     {

@@ -1,0 +1,118 @@
+using System.Net.Http.Json;
+using System.Text.Json;
+using Xunit;
+
+namespace Talmerex.VisualGuard.Tools.VGIdentityServer.Tests;
+
+/// <summary>
+/// Issue 25: the identity server on a file repository. One server for the class: the process's runtime
+/// provider (VGSecurityManager) is static, as in the program, which starts once.
+/// </summary>
+public class IdentityServerJobTests : IClassFixture<IdentityServerHost>
+{
+    private readonly IdentityServerHost host;
+
+    public IdentityServerJobTests(IdentityServerHost host)
+    {
+        this.host = host;
+    }
+
+    [Fact]
+    public async Task Job1_the_server_starts_on_the_file_repository_and_the_discovery_document_answers()
+    {
+        using HttpClient client = host.CreateClient();
+
+        HttpResponseMessage response = await client.GetAsync("/.well-known/openid-configuration");
+
+        Assert.True(response.IsSuccessStatusCode, await response.Content.ReadAsStringAsync());
+        using JsonDocument discovery = JsonDocument.Parse(await response.Content.ReadAsStringAsync());
+        Assert.EndsWith("/connect/token", discovery.RootElement.GetProperty("token_endpoint").GetString());
+        string[] scopes = discovery.RootElement.GetProperty("scopes_supported").EnumerateArray().Select(s => s.GetString()!).ToArray();
+        Assert.Contains("VGToken", scopes);
+        Assert.Contains("IdentityServerApi", scopes);
+        Assert.Contains("password", discovery.RootElement.GetProperty("grant_types_supported").EnumerateArray().Select(s => s.GetString()));
+    }
+
+    [Fact]
+    public async Task Job2_the_password_grant_returns_a_token_for_a_user_and_refuses_a_wrong_password()
+    {
+        var application = host.Repository.StoreApplication("Orders");
+        host.Repository.StoreUser("jdoe", "Secret#123", null, host.Repository.StoreRole(application, "Clerk"));
+        using HttpClient client = host.CreateClient();
+
+        HttpResponseMessage granted = await host.RequestTokenAsync(client, application.Id, "jdoe", "Secret#123");
+        string grantedBody = await granted.Content.ReadAsStringAsync();
+        Assert.True(granted.IsSuccessStatusCode, grantedBody);
+        Assert.False(string.IsNullOrEmpty(JsonDocument.Parse(grantedBody).RootElement.GetProperty("access_token").GetString()));
+
+        HttpResponseMessage refused = await host.RequestTokenAsync(client, application.Id, "jdoe", "wrong");
+        string refusedBody = await refused.Content.ReadAsStringAsync();
+        Assert.False(refused.IsSuccessStatusCode, refusedBody);
+        Assert.Contains("PasswordDoesNotMatch", refusedBody);
+    }
+
+    [Fact]
+    public async Task Job3_the_api_answers_with_the_token_and_refuses_without_it()
+    {
+        var application = host.Repository.StoreApplication("Billing");
+        host.Repository.StoreUser("asmith", "Secret#123", null, host.Repository.StoreRole(application, "Clerk"));
+        using HttpClient client = host.CreateClient();
+        HttpResponseMessage granted = await host.RequestTokenAsync(client, application.Id, "asmith", "Secret#123");
+        string token = JsonDocument.Parse(await granted.Content.ReadAsStringAsync()).RootElement.GetProperty("access_token").GetString()!;
+
+        Assert.Equal(System.Net.HttpStatusCode.Unauthorized, (await client.GetAsync("/api/Identity")).StatusCode);
+
+        client.DefaultRequestHeaders.Authorization = new System.Net.Http.Headers.AuthenticationHeaderValue("Bearer", token);
+        HttpResponseMessage identity = await client.GetAsync("/api/Identity");
+        string claims = await identity.Content.ReadAsStringAsync();
+        Assert.True(identity.IsSuccessStatusCode, claims);
+        Assert.Contains("vgToken", claims);
+        Assert.Contains(application.Id + "_PrivateConnection", claims);
+
+        HttpResponseMessage module = await client.GetAsync("/api/IdentityModule/GetIdentityModuleConfiguration?moduleName=VGMFA");
+        string moduleBody = await module.Content.ReadAsStringAsync();
+        Assert.True(module.IsSuccessStatusCode, moduleBody);
+        Assert.Contains("OTPLength", moduleBody);
+    }
+
+    [Fact]
+    public void Job4_the_client_repository_signs_a_user_in_and_reads_roles_and_permissions_through_the_server()
+    {
+        IdentityServerHost server = host;
+        var application = server.Repository.StoreApplication("Shipping");
+        var ship = server.Repository.StorePermission(application, "ShipOrder");
+        server.Repository.StoreUser("bkent", "Secret#123", null, server.Repository.StoreRole(application, "Clerk", server.Repository.StorePermissionSet(application, "Shipping", ship)));
+        server.StartServer();
+        Uri address = server.ClientOptions.BaseAddress;
+
+        var data = new Talmerex.VisualGuard.Security.VGIdentityServerClient.Repository.Configuration.VGIdentityServerClientRepositoryData(
+            "http://127.0.0.1:" + address.Port + "/", "Shipping server", Talmerex.VisualGuard.Security.VGAuthenticationMode.VisualGuard, false, application.Id);
+        using var runtime = new Talmerex.VisualGuard.Security.VGSecurityRuntime(data) { ReplaceCurrentPrincipal = false };
+
+        Assert.Equal(Talmerex.VisualGuard.Security.VGAuthenticationStatus.Success, runtime.Authenticate("bkent", "Secret#123").Status);
+        var principal = (Talmerex.VisualGuard.Security.Role.VGPrincipal)runtime.Principal;
+        Assert.True(principal.IsInRole("Clerk"));
+        Assert.True(principal.HasPermission("ShipOrder"));
+        Assert.False(principal.HasPermission("DeleteOrder"));
+    }
+
+    [Fact]
+    public async Task Job3_change_password_takes_the_old_password_and_refuses_a_confirmation_that_differs()
+    {
+        var application = host.Repository.StoreApplication("Payroll");
+        host.Repository.StoreUser("mlee", "Secret#123", null, host.Repository.StoreRole(application, "Clerk"));
+        using HttpClient client = host.CreateClient();
+        client.DefaultRequestHeaders.Add("VGApplicationId", application.Id.ToString());
+
+        HttpResponseMessage refused = await client.PostAsJsonAsync("/api/User/ChangePassword",
+            new { Username = "mlee", OldPassword = "Secret#123", NewPassword = "Other#456", PasswordConfirmation = "Other#457" });
+        Assert.False(refused.IsSuccessStatusCode);
+        Assert.Contains("NewPassword", await refused.Content.ReadAsStringAsync());
+
+        HttpResponseMessage changed = await client.PostAsJsonAsync("/api/User/ChangePassword",
+            new { Username = "mlee", OldPassword = "Secret#123", NewPassword = "Other#456", PasswordConfirmation = "Other#456" });
+        string changedBody = await changed.Content.ReadAsStringAsync();
+        Assert.True(changed.IsSuccessStatusCode, changedBody);
+        Assert.True((await host.RequestTokenAsync(client, application.Id, "mlee", "Other#456")).IsSuccessStatusCode);
+    }
+}
