@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.ParserManagerV2;
 using Talmerex.VisualExpert.ParserV2.Model;
@@ -83,86 +84,83 @@ namespace Talmerex.VisualExpert.VERuleEngine
         {
             // Only one leading '[' and one trailing ']' matter for the check: "[fnTotal]" is
             // tested as "fnTotal".
-            if (urItem.Type == VEItemType.TSQL_FUNCTION
+            if (urItem.Type == VEItemType.TS_Function
               && urItem.Name.TrimStart('[').TrimEnd(']').StartsWith(this._parameter.FunctionPrefix, System.StringComparison.InvariantCultureIgnoreCase))
             {
                 return false;
             }
 
-            if (urItem.Type == VEItemType.TSQL_STORED_PROCEDURE
+            if (urItem.Type == VEItemType.TS_Procedure
               && urItem.Name.TrimStart('[').TrimEnd(']').StartsWith(this._parameter.StoredProcedurePrefix, System.StringComparison.InvariantCultureIgnoreCase))
             {
                 return false;
             }
 
-            if (urItem.Type == VEItemType.TSQL_VIEW
+            if (urItem.Type == VEItemType.TS_View
               && urItem.Name.TrimStart('[').TrimEnd(']').StartsWith(this._parameter.ViewPrefix, System.StringComparison.InvariantCultureIgnoreCase))
             {
                 return false;
             }
 
-            if (urItem.Type == VEItemType.TSQL_SEQUENCE
+            if (urItem.Type == VEItemType.TS_Sequence
               && urItem.Name.TrimStart('[').TrimEnd(']').StartsWith(this._parameter.SequencePrefix, System.StringComparison.InvariantCultureIgnoreCase))
             {
                 return false;
             }
 
-            if (urItem.Type == VEItemType.TSQL_USERDEFINED_DATA_TYPE
+            if (urItem.Type == VEItemType.TS_Type
               && urItem.Name.TrimStart('[').TrimEnd(']').StartsWith(this._parameter.TypePrefix, System.StringComparison.InvariantCultureIgnoreCase))
             {
                 return false;
             }
 
-            if (urItem.Type == VEItemType.TSQL_TRIGGER
+            if (urItem.Type == VEItemType.TS_Trigger
               && urItem.Name.TrimStart('[').TrimEnd(']').StartsWith(this._parameter.TriggerPrefix, System.StringComparison.InvariantCultureIgnoreCase))
             {
                 return false;
             }
 
-            if (urItem.Type == VEItemType.TSQL_PRIMARYKEY
+            if (urItem.Type == VEItemType.TS_Primary_Key
               && urItem.Name.TrimStart('[').TrimEnd(']').StartsWith(this._parameter.PrimaryKey, System.StringComparison.InvariantCultureIgnoreCase))
             {
                 return false;
             }
 
-            if (urItem.Type == VEItemType.TSQL_FOREIGNKEY
+            if (urItem.Type == VEItemType.TS_Foreign_Key
               && urItem.Name.TrimStart('[').TrimEnd(']').StartsWith(this._parameter.ForeignKey, System.StringComparison.InvariantCultureIgnoreCase))
             {
                 return false;
             }
 
-            if (urItem.Type == VEItemType.TSQL_UNIQUEKEY
+            if (urItem.Type == VEItemType.TS_Unique_Key
               && urItem.Name.TrimStart('[').TrimEnd(']').StartsWith(this._parameter.UniqueKey, System.StringComparison.InvariantCultureIgnoreCase))
             {
                 return false;
             }
 
-            // The index type attribute is parsed as an integer and compared with VEItemType
-            // values, so it applies to any item whose attribute holds one of the three index
-            // kinds.
-            int indexType = System.VEConvert.TryParseInt32(urItem.GetAttributeValue(VEAttributeType.TSQL_INDEXTYPE));
+            // The combined index kind is built from the separate index attributes the parser
+            // records (GetIndexKind).
+            IndexKind indexType = GetIndexKind(urItem);
 
-            if (indexType == (int)VEItemType.TSQL_CLUSTERED_UNIQUE_INDEX
+            if (indexType == IndexKind.ClusteredUnique
               && urItem.Name.TrimStart('[').TrimEnd(']').StartsWith(this._parameter.PrimaryKeyClusteredIndex, System.StringComparison.InvariantCultureIgnoreCase))
             {
                 return false;
             }
 
-            if (indexType == (int)VEItemType.TSQL_NONCLUSTERED_UNIQUE_INDEX
+            if (indexType == IndexKind.NonclusteredUnique
               && urItem.Name.TrimStart('[').TrimEnd(']').StartsWith(this._parameter.UniqueNonclusteredIndex, System.StringComparison.InvariantCultureIgnoreCase))
             {
                 return false;
             }
 
-            if (indexType == (int)VEItemType.TSQL_NONCLUSTERED_NONUNIQUE_INDEX
+            if (indexType == IndexKind.NonclusteredNonunique
               && urItem.Name.TrimStart('[').TrimEnd(']').StartsWith(this._parameter.NonuniqueNonclusteredIndex, System.StringComparison.InvariantCultureIgnoreCase))
             {
                 return false;
             }
 
-            // Reaching here means no rule for the item's kind accepted the name. TSQL_PROCEDURE
-            // has no prefix rule above, so every such item that passes IsValidItemType is
-            // reported.
+            // Reaching here means no rule for the item's kind accepted the name.
             return true;
         }
 
@@ -174,16 +172,15 @@ namespace Talmerex.VisualExpert.VERuleEngine
         {
             switch (urItem.Type)
             {
-                case VEItemType.TSQL_VIEW:
-                case VEItemType.TSQL_PROCEDURE: 
-                case VEItemType.TSQL_USERDEFINED_DATA_TYPE:
-                case VEItemType.TSQL_FUNCTION:
-                case VEItemType.TSQL_SEQUENCE: 
-                case VEItemType.TSQL_TRIGGER: 
-                case VEItemType.TSQL_STORED_PROCEDURE:
-                case VEItemType.TSQL_PRIMARYKEY:
-                case VEItemType.TSQL_FOREIGNKEY:
-                case VEItemType.TSQL_UNIQUEKEY:
+                case VEItemType.TS_View:
+                case VEItemType.TS_Type:
+                case VEItemType.TS_Function:
+                case VEItemType.TS_Sequence: 
+                case VEItemType.TS_Trigger: 
+                case VEItemType.TS_Procedure:
+                case VEItemType.TS_Primary_Key:
+                case VEItemType.TS_Foreign_Key:
+                case VEItemType.TS_Unique_Key:
                     {
                         return true;
                     }
@@ -191,13 +188,40 @@ namespace Talmerex.VisualExpert.VERuleEngine
                     break;
             }
 
-            int indexType = System.VEConvert.TryParseInt32(urItem.GetAttributeValue(VEAttributeType.TSQL_INDEXTYPE));
-            if (indexType == (int)VEItemType.TSQL_CLUSTERED_UNIQUE_INDEX || indexType == (int)VEItemType.TSQL_NONCLUSTERED_UNIQUE_INDEX || indexType == (int)VEItemType.TSQL_NONCLUSTERED_NONUNIQUE_INDEX)
+            IndexKind indexType = GetIndexKind(urItem);
+            if (indexType == IndexKind.ClusteredUnique || indexType == IndexKind.NonclusteredUnique || indexType == IndexKind.NonclusteredNonunique)
             {
                 return true;
             }
 
             return false;
+        }
+
+        private enum IndexKind
+        {
+            None,
+            ClusteredUnique,
+            NonclusteredUnique,
+            NonclusteredNonunique,
+        }
+
+        /// <summary>
+        /// The combined kind of an index from the separate TS_UNIQUE_INDEX/TS_CLUSTERED_INDEX/
+        /// TS_NONCLUSTERED_INDEX attributes of a CREATE INDEX item; an index that names neither
+        /// CLUSTERED nor NONCLUSTERED is nonclustered, as on SQL Server. A clustered non-unique
+        /// index has no combined kind.
+        /// </summary>
+        private static IndexKind GetIndexKind(VESqlServerItem urItem)
+        {
+            if (urItem.Type != VEItemType.TS_Index)
+                return IndexKind.None;
+
+            bool isUnique = urItem.Attributes.Any(a => a.AttributeType == VEAttributeType.TS_UNIQUE_INDEX);
+            bool isClustered = urItem.Attributes.Any(a => a.AttributeType == VEAttributeType.TS_CLUSTERED_INDEX);
+            if (isClustered)
+                return isUnique ? IndexKind.ClusteredUnique : IndexKind.None;
+
+            return isUnique ? IndexKind.NonclusteredUnique : IndexKind.NonclusteredNonunique;
         }
 
         public override void Reset()

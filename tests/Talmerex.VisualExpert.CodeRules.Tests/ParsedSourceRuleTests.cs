@@ -212,6 +212,25 @@ namespace Talmerex.VisualExpert.CodeRules.Tests
         }
     
         [Fact]
+        public void TSqlNamesWithoutTheirKindsPrefixAreFoundInTheParsedScript()
+        {
+            const string script =
+                "CREATE PROCEDURE dbo.p_orders AS\nBEGIN\n  SELECT 1\nEND\nGO\n" +
+                "CREATE PROCEDURE dbo.usp_customers AS\nBEGIN\n  SELECT 1\nEND\nGO\n" +
+                "CREATE TABLE dbo.Person (id INT NOT NULL, name VARCHAR(50))\nGO\n" +
+                "CREATE INDEX idx_person_name ON dbo.Person (name)\nGO\n" +
+                "CREATE NONCLUSTERED INDEX IX_person_id ON dbo.Person (id)\nGO\n" +
+                "CREATE UNIQUE INDEX IX_person_key ON dbo.Person (id, name)\nGO\n";
+
+            AnalysisSupport support = AnalyseTSql(script, "VETSQLRULE86");
+
+            // the procedure without "usp", the plain index without "IX_" and the unique
+            // nonclustered index without "AK_" (the combined kind read from the index attributes)
+            List<int> found = Findings(support, "VETSQLRULE86").Select(f => f.LineNumber).OrderBy(l => l).ToList();
+            Assert.Equal(new List<int> { 1, 13, 17 }, found);
+        }
+
+        [Fact]
         public void PlSqlReturnInAProcedureIsFoundInTheParsedSource()
         {
             const string bad =

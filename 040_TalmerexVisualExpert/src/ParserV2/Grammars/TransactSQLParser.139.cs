@@ -204,6 +204,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
                 case VEItemType.TS_Trigger:
                 case VEItemType.TSQL_SchemaObject_Trigger_DML:
                 case VEItemType.TS_Synonym:
+                case VEItemType.TS_Index:
                     return CreateSchemaObectItem(itemName, type);
                 default: return null;
             }
