@@ -2113,7 +2113,6 @@ namespace Talmerex.VisualExpert.Common.Model
        PBWindowEvent = 73014,
        PBWindowFunction = 73015,
        PB_ApplicationFile = 73016,
-       PLSQL_FUNCTION = 73017,
        PLSQL_SQL_STATEMENT_TABLE = 73018,
        PLSQL_TABLE_COLUMN = 73019,
        PL_Function_Header = 73020,

@@ -450,7 +450,7 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
                 case VEItemType.PLSQL_SQL_STATEMENT_TABLE:
                     needAttach = args.Params.GetBlocks;
                     break;
-                case VEItemType.PLSQL_FUNCTION:
+                case VEItemType.PL_Function:
                 case VEItemType.PL_Procedure:
                     // Adds the interface of the function or procedure as a caller when it has one.
                     var interfaceOf = this.GetInterface(args.Conn, source);
@@ -463,7 +463,7 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
 
                     switch (source.Type)
                     {
-                        case VEItemType.PLSQL_FUNCTION:
+                        case VEItemType.PL_Function:
                             needAttach = args.Params.ShowFunctions;
                             break;
                         case VEItemType.PL_Procedure:
@@ -475,7 +475,6 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
                     needAttach = args.Params.ShowParameters;
                     break;
                 case VEItemType.PL_Column:
-                case VEItemType.PL_Function:
                 case VEItemType.PL_PackageBody:
                 case VEItemType.PLSQL_PACKAGE_PROCEDURE_DEFINITION:
                     needAttach = false;
