@@ -14,27 +14,6 @@ namespace Talmerex.VisualGuard.Security
     /// </summary>
     public partial class VGSecurityRuntime
     {
-        /// <summary>
-        /// Authenticates a request (credential, and the authentication request of a multi-factor
-        /// sign-in) and loads the security of the authenticated identity; the response tells the
-        /// caller what the sign-in still needs.
-        /// </summary>
-        public VGAuthenticationResponse Authenticate(VGAuthenticationRequest request)
-        {
-            VGArgumentValidation.CheckForNullReference(request, "request");
-            ModuleManager.LoadAllModule(false);
-            VGAuthenticationResponse response = new VGAuthenticationResponse(CraftSystem.Authentication(request));
-            _authenticationState = response;
-            VGSecurityManager.OnAuthenticationSucceeded(this, new VGAuthenticationResponseEventArgs(response, this));
-            if (!response.IsFailed && (response.Status & VGAuthenticationStatus.Success) == VGAuthenticationStatus.Success)
-            {
-                VGAuthorizationState authorization = LoadSecurity(response.Identity, response);
-                if (authorization.IsFailed)
-                    _authenticationState = new VGAuthenticationState(authorization.ConvertToAuthenticationStatus());
-            }
-            return response;
-        }
-
         public VGPowerBuilderInstance PowerBuilder { get { return new VGPowerBuilderInstance(this); } }
 
         public VGIdentityAppClientInstance IdentityAppClients { get { return new VGIdentityAppClientInstance(this); } }
