@@ -687,6 +687,14 @@ namespace Talmerex.VisualGuard.Security.CraftSystem
             {
                 authStatus = this.PrincipalHelper.MarkActiveForRoles(application, groups, grRoles);
             }
+            // As for anonymous sessions, the host sees the roles before the principal is built: a login dialog lets the
+            // user choose among several when the application's role selection mode asks for it.
+            VGPermissionsLoadingEventArgs loadingArgs = new VGPermissionsLoadingEventArgs(authorizationRequest.Identity, grRoles.ToArray(), authStatus, userName);
+            this.Runtime.OnPermissionsLoading(this, loadingArgs);
+            if ((authStatus & VGAuthorizationStatus.Success) != VGAuthorizationStatus.Success && (loadingArgs.Status & VGAuthorizationStatus.Success) == VGAuthorizationStatus.Success)
+                Array.ForEach(loadingArgs.Roles, r => r.IsActive = true);
+            authStatus = loadingArgs.Status;
+            grRoles = new List<VGGrantedRole>(loadingArgs.Roles);
 
             try
             {
