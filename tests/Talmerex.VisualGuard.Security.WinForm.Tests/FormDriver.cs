@@ -71,4 +71,9 @@ internal static class FormDriver
     {
         return (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic)!.GetValue(target)!;
     }
+
+    public static T Property<T>(object target, string name)
+    {
+        return (T)target.GetType().GetProperty(name, BindingFlags.Instance | BindingFlags.NonPublic)!.GetValue(target)!;
+    }
 }

@@ -101,4 +101,36 @@ public class LoginFormTests
         Assert.Equal(VGAuthenticationStatus.Success, runtime.Authenticate("jdoe", "Changed#456").Status);
         Assert.True(runtime.Authenticate("jdoe", "Secret#123").IsFailed);
     }
+
+    [Fact]
+    public void A_user_with_several_roles_chooses_one_in_the_role_selection_form()
+    {
+        using FileRepository repository = FileRepository.Create();
+        var application = repository.StoreApplication("Orders", a => a.RoleSelectionMode = VGRoleSelectionMode.Single);
+        var clerk = repository.StoreRole(application, "Clerk");
+        var manager = repository.StoreRole(application, "Manager");
+        repository.StoreUser("jdoe", "Secret#123", null, clerk, manager);
+        using VGSecurityRuntime runtime = repository.Open(application.Id);
+        using var form = new VGLoginForm(runtime);
+        int offered = 0;
+
+        DialogResult result = FormDriver.Run(form,
+            Type(form, "jdoe", "Secret#123"),
+            FormDriver.Click(form, "OK_Click"),
+            () =>
+            {
+                Form? selection = FormDriver.Open("VGRoleSelectionForm");
+                if (selection == null) return false;
+                var list = FormDriver.Field<CheckedListBox>(selection, "lstRoles");
+                offered = list.Items.Count;
+                list.SetItemChecked(list.Items.IndexOf(list.Items.Cast<object>().First(i => i.ToString() == "Manager")), true);
+                FormDriver.Field<Button>(selection, "btnOk").PerformClick();
+                return true;
+            });
+
+        Assert.Equal(DialogResult.OK, result);
+        Assert.Equal(2, offered);
+        Assert.True(runtime.Principal.IsInRole("Manager"));
+        Assert.False(runtime.Principal.IsInRole("Clerk"));
+    }
 }
