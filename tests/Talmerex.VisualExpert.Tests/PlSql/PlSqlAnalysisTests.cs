@@ -186,5 +186,19 @@ namespace Talmerex.VisualExpert.Tests.PlSql
             Assert.DoesNotContain(items, i => i.EndsWith(" BROKEN"));
             Assert.Contains(items, i => i.EndsWith(" AFTER_ERROR"));
         }
+
+        [Fact]
+        public void ParametersOfAPackageProcedureHaveThePlSqlParameterKind()
+        {
+            List<string> items = Analyse(
+                "CREATE OR REPLACE PACKAGE BODY order_pkg AS\n" +
+                "  PROCEDURE ship(p_order IN NUMBER, p_when IN DATE) IS\n" +
+                "  BEGIN\n    UPDATE orders SET shipped = p_when WHERE id = p_order;\n  END ship;\n" +
+                "END order_pkg;\n/\n", out Provider provider);
+
+            Assert.Empty(provider.Warnings);
+            Assert.Contains("PL_Parameter P_ORDER", items);
+            Assert.Contains("PL_Parameter P_WHEN", items);
+        }
     }
 }

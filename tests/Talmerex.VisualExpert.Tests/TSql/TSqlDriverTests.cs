@@ -1,4 +1,5 @@
 using Talmerex.VisualExpert.Common;
+using Talmerex.VisualExpert.Common.Model.DB;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.ParserManagerV2;
 using Talmerex.VisualExpert.ParserV2;
@@ -140,6 +141,43 @@ namespace Talmerex.VisualExpert.Tests.TSql
             Assert.StartsWith("Parser Error in '  SELECT FROM WHERE ,, )' near 'FROM'", support.Log[0], StringComparison.Ordinal);
             Assert.Contains("p_bad", support.Items.Select(i => i.Name));
             Assert.Contains("Orders", LinksFrom(support, "p_good"));
+        }
+
+        [Fact]
+        public void ProcedureStatementsKeepTheirOwnItemsAndLinkToTheParametersTheyUse()
+        {
+            SqlDriverTestSupport support = Run(
+                "CREATE TABLE dbo.Account (acc_id int, balance money)\nGO\n" +
+                "CREATE PROCEDURE dbo.usp_credit @acc int, @amount money AS\nBEGIN\n" +
+                "  DECLARE @old money\n" +
+                "  SELECT @old = MAX(balance) FROM dbo.Account WHERE acc_id = @acc\n" +
+                "  INSERT INTO dbo.Account (acc_id, balance) VALUES (@acc, @amount)\n" +
+                "  EXEC dbo.usp_audit @acc\nEND\nGO\n" +
+                "CREATE PROCEDURE dbo.usp_audit @acc int AS\nBEGIN\n  DELETE FROM dbo.Account WHERE acc_id = @acc\nEND\nGO\n");
+
+            string proc = support.Items.First(i => i.Name == "usp_credit").ParserId;
+            VEDBItem[] statements = support.Items.Where(i => i.ParserId.StartsWith(proc + "|", StringComparison.Ordinal) && !i.Name.StartsWith("@")).ToArray();
+            Assert.Contains(statements, i => i.Name == "Select");
+            Assert.Contains(statements, i => i.Type == VEItemType.TS_SQL_Insert && i.Name == "Insert");
+            Assert.Contains(statements, i => i.Type == VEItemType.TS_Execute);
+            Assert.Equal(statements.Length, statements.Select(i => i.ParserId).Distinct().Count());
+            // @acc in the SELECT and INSERT is the parameter, MAX is no column of Account
+            VEDBItem acc = support.Items.First(i => i.ParserId == proc + "|@acc");
+            Assert.Contains(support.Links, l => l.Name == "@acc" && l.DestinationItemId == acc.HierarchyId && l.SourceItemId != support.Items.First(i => i.Name == "usp_credit").HierarchyId);
+            Assert.DoesNotContain(support.Items, i => i.ParserId.Contains("|Account|@") || i.ParserId.EndsWith("|Account|MAX", StringComparison.Ordinal));
+        }
+
+        [Fact]
+        public void AnErrorInALaterProcedureIsReportedInItsBodyAndTheProcedureKept()
+        {
+            SqlDriverTestSupport support = Run(
+                "CREATE TABLE dbo.Item (id int)\nGO\n" +
+                "CREATE PROCEDURE dbo.p_worse AS\nBEGIN\n  SELECT FROM WHERE\n  DELETE FROM dbo.Item\nEND\nGO\n" +
+                "CREATE PROCEDURE dbo.p_next AS\nBEGIN\n  SELECT id FROM dbo.Item\nEND\nGO\n");
+
+            Assert.StartsWith("Parser Error in '  SELECT FROM WHERE' near 'FROM'", support.Log[0], StringComparison.Ordinal);
+            Assert.Contains("p_worse", support.Items.Select(i => i.Name));
+            Assert.Contains("Item", LinksFrom(support, "p_next"));
         }
     }
 }
