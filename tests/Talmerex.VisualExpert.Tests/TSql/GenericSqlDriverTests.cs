@@ -102,5 +102,18 @@ namespace Talmerex.VisualExpert.Tests.TSql
             Assert.Contains(support.Log, l => l.StartsWith("Parser Error") && l.Contains("near 'FROM'"));
             Assert.Contains(support.Links, l => l.Name == "Invoices");
         }
+
+        [Fact]
+        public void TheColumnsAnInsertWritesAreColumnsOfItsTargetTable()
+        {
+            SqlDriverTestSupport support = Analyze(
+                "CREATE TABLE Carrier (car_id int, car_name varchar(30));\n" +
+                "INSERT INTO CarrierHistory (car_id, car_name) SELECT car_id, car_name FROM Carrier;\n");
+
+            VEDBItem target = support.Items.First(i => i.Name == "CarrierHistory");
+            VEDBItem[] columns = support.Items.Where(i => i.HierarchyId.StartsWith(target.HierarchyId, StringComparison.Ordinal) && i != target).ToArray();
+            Assert.Equal(new[] { "car_id", "car_name" }, columns.Select(i => i.Name).OrderBy(n => n));
+            Assert.All(columns, c => Assert.Equal(VEItemType.Column, c.Type));
+        }
     }
 }

@@ -168,7 +168,7 @@ using ITree 		= Antlr.Runtime.Tree.ITree;
 			        link4 = CreateLink(idListItem1);
 			     }
 			     link4.LinkID = string.Empty;
-                 link4.DestinationType = Talmerex.VisualExpert.Common.Model.VEItemType.SQLDeclareVariable;
+                 link4.DestinationType = Talmerex.VisualExpert.Common.Model.VEItemType.Column;
 			     finalListOfLinks.Add(link4);
 			     break;
 
@@ -181,7 +181,7 @@ using ITree 		= Antlr.Runtime.Tree.ITree;
 
 			  link3 = CreateLink(idList[1]);
 			  link3.LinkID = link2.LinkID.GenerateID(link3.Name);
-               link3.DestinationType = Talmerex.VisualExpert.Common.Model.VEItemType.SQLDeclareVariable;
+               link3.DestinationType = Talmerex.VisualExpert.Common.Model.VEItemType.Column;
 			  finalListOfLinks.Add(link3);
 			  break;
 
@@ -222,7 +222,7 @@ using ITree 		= Antlr.Runtime.Tree.ITree;
 
 				 link3 = CreateLink(idList[2]);
 				 link3.LinkID = link2.LinkID.GenerateID(link3.Name);
-				 link3.DestinationType = Talmerex.VisualExpert.Common.Model.VEItemType.SQLDeclareVariable;
+				 link3.DestinationType = Talmerex.VisualExpert.Common.Model.VEItemType.Column;
 				 finalListOfLinks.Add(link3);
 			  }
 			  break;
@@ -258,7 +258,7 @@ using ITree 		= Antlr.Runtime.Tree.ITree;
 
 			  link3 = CreateLink(idList[3]);
 			  link3.LinkID = link2.LinkID.GenerateID(link3.Name);
-			  link3.DestinationType = Talmerex.VisualExpert.Common.Model.VEItemType.SQLDeclareVariable;
+			  link3.DestinationType = Talmerex.VisualExpert.Common.Model.VEItemType.Column;
 			  finalListOfLinks.Add(link3);
 			  break;
 
@@ -286,7 +286,7 @@ using ITree 		= Antlr.Runtime.Tree.ITree;
 
 			  link4 = CreateLink(idList[4]);
 			  link4.LinkID = link3.LinkID.GenerateID(link4.Name);
-			  link4.DestinationType = Talmerex.VisualExpert.Common.Model.VEItemType.SQLDeclareVariable;
+			  link4.DestinationType = Talmerex.VisualExpert.Common.Model.VEItemType.Column;
 			  finalListOfLinks.Add(link4);
 			  break;
 		   }
