@@ -6,45 +6,19 @@ using System.Windows.Controls;
 using System.Windows.Media.Imaging;
 using System.ComponentModel;
 using System.Windows.Media;
-using DevExpress.Xpf.Editors.Settings;
 using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Engine;
-using Talmerex.VisualExpert.Engine.DataContext;
-using Talmerex.VisualExpert.Engine.ImpactAnalysis;
 using Talmerex.VisualExpert.Engine.Schedular;
 using Talmerex.VisualExpert.Engine.SourceCode;
-using Talmerex.VisualExpert.Engine.SourceCode.Core;
-using Talmerex.VisualExpert.Engine.SourceCode.Csharp.Region;
 using Talmerex.VisualExpert.Engine.SourceCode.Localization;
 using Talmerex.VisualExpert.Engine.SourceCode.Localization.Database;
-using Talmerex.VisualExpert.Engine.SourceCode.Localization.Folder;
-using Talmerex.VisualExpert.Engine.SourceCode.Localization.Git;
-using Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl.SubVersion;
-using Talmerex.VisualExpert.Engine.SourceCode.PB.ApplicationLibrary;
 using Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl;
-using Talmerex.VisualExpert.Engine.SourceCode.PB.Project.MultiProject;
-using Talmerex.VisualExpert.Engine.SourceCode.Tsql.PowerDesigner;
-using Talmerex.VisualExpert.Engine.SourceCode.Util.Compression;
-using Talmerex.VisualExpert.Engine.SourceCode.Util.Compression.ZipFile;
 using Talmerex.VisualExpert.Engine.Tools;
-using Talmerex.VisualExpert.UI.CustomWindow;
-using Talmerex.VisualExpert.UI.Serializable;
-using Talmerex.VisualExpert.UI.Serializable.SourceCode;
 using System.Xml.Serialization;
-using Talmerex.VisualExpert.UI.Components;
-using Talmerex.VisualExpert.UI.Serializable.CodeRules;
 using Talmerex.VisualExpert.UI.UserControls;
-using Talmerex.VisualExpert.UI.UserControls.AdditionalComposition;
-using Talmerex.VisualExpert.UI.UserControls.DatabaseServer;
-using Talmerex.VisualExpert.UI.UserControls.SourceControl;
 using Microsoft.Win32;
 using System.Security.Principal;
-using Talmerex.VisualExpert.UI.UserControls.SourceControl.SVN;
-using Talmerex.VisualExpert.Engine.SourceCode.Localization.Compression;
 using Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl.Git;
-using Talmerex.VisualExpert.Engine.SourceCode.PB.Project;
-using Talmerex.VisualExpert.UI.UserControls.AdditionalComposition.Jasper;
-using Talmerex.VisualExpert.Engine.SourceCode.PB.Project.AdditionalSources.Jasper;
 using Talmerex.VisualExpert.UI.UserControls.Database;
 #endregion
 
@@ -180,14 +154,14 @@ namespace Talmerex.VisualExpert.UI.Views
 
                 switch (EditorMode)
                 {
-                    case Mode.New:
+                    case Mode.CreateProject:
                         // Express edition without a licence opens the page for its fixed language.
                         // For .NET no language is set and the selection page opens.
                         if (CanSkipFirstPage && !HasLicense)
                         {
-                            if (ExpressEditionLanguage == VELanguage.Oracle)
+                            if (ExpressEditionLanguage == VELanguage.Pl_Sql)
                             {
-                                CurrentSourceLocationLanguage = VELanguage.Oracle;
+                                CurrentSourceLocationLanguage = VELanguage.Pl_Sql;
                                 wizard.SelectedPage = PLSetupPage;
                             }
                             else if (ExpressEditionLanguage == VELanguage.SqlServer)
@@ -195,12 +169,12 @@ namespace Talmerex.VisualExpert.UI.Views
                                 CurrentSourceLocationLanguage = VELanguage.SqlServer;
                                 wizard.SelectedPage = SqlSetupPage;
                             }
-                            else if (ExpressEditionLanguage == VELanguage.PB)
+                            else if (ExpressEditionLanguage == VELanguage.PowerBuilder)
                             {
-                                CurrentSourceLocationLanguage = VELanguage.PB;
+                                CurrentSourceLocationLanguage = VELanguage.PowerBuilder;
                                 wizard.SelectedPage = PBVersionPage;
                             }
-                            else if (ExpressEditionLanguage == VELanguage.Dotnet)
+                            else if (ExpressEditionLanguage == VELanguage.CSharp)
                                 wizard.SelectedPage = LangSelectPage;
                         }
                         else if (CanSkipFirstPage & HasLicense)
@@ -210,7 +184,7 @@ namespace Talmerex.VisualExpert.UI.Views
                             // stays as it was.
                             if (_allowOracle)
                             {
-                                CurrentSourceLocationLanguage = VELanguage.Oracle;
+                                CurrentSourceLocationLanguage = VELanguage.Pl_Sql;
                                 wizard.SelectedPage = PLSetupPage;
                             }
                             else if (_allowTSql)
@@ -222,7 +196,7 @@ namespace Talmerex.VisualExpert.UI.Views
                             }
                             else if (_allowPb)
                             {
-                                CurrentSourceLocationLanguage = VELanguage.PB;
+                                CurrentSourceLocationLanguage = VELanguage.PowerBuilder;
                                 wizard.SelectedPage = PBVersionPage;
                             }
                         }

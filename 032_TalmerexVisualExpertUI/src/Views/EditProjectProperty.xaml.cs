@@ -1,7 +1,6 @@
 using Microsoft.Data.SqlClient;
 using Talmerex.VisualExpert.Engine.Tools;
 using Talmerex.VisualExpert.UI.Globalization;
-using Talmerex.VisualExpert.UI.Toolbox;
 using System;
 using System.ComponentModel;
 using System.IO;
@@ -9,13 +8,10 @@ using System.Security.Cryptography;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
-using Xceed.Wpf.Toolkit.Core.Utilities;
 using PropertyGrid = Xceed.Wpf.Toolkit.PropertyGrid;
 using Talmerex.VisualExpert.Engine;
-using ActiproSoftware.Properties.Shared.Layout;
 using System.Windows.Threading;
 using WPFConsole;
-using WPFConsole.Dialog;
 using Talmerex.VisualExpert.UI.UIHelper;
 
 namespace Talmerex.VisualExpert.UI.Views

@@ -10,7 +10,6 @@ using System.Diagnostics;
 using System.Linq;
 using System.Windows;
 using System.Windows.Input;
-using Talmerex.VisualExpert.UI.Diagram.ShapeDesigner;
 using System.Security.Cryptography;
 using System.Windows.Controls.Primitives;
 
@@ -31,7 +30,7 @@ public class VEDiagramLayoutManager
         {
             case VEDiagramLayout.Common:
                 return new VECommonLayoutManager();
-            case VEDiagramLayout.Hierarchical:
+            case VEDiagramLayout.SugiyamaLayout:
                 return new VECommonLayoutManager();
             case VEDiagramLayout.Organic:
                 return new VECommonLayoutManager();
