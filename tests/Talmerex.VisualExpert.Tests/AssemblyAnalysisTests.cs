@@ -1,5 +1,6 @@
 using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Common.Model;
+using Talmerex.VisualExpert.Common.Model.DB;
 using Talmerex.VisualExpert.ParserManagerV2.CSharp;
 using Talmerex.VisualExpert.ParserV2.Model;
 using Xunit;
@@ -11,6 +12,19 @@ namespace Talmerex.VisualExpert.Tests
     {
         public int Total(int a, int b) => Add(a, b);
         private static int Add(int a, int b) => a + b;
+    }
+
+    /// <summary>Analysed by the test below: a class that calls, through a field, a method of another.</summary>
+    public class AnalysedScale
+    {
+        public decimal WeightOf(int count) => count * 2 + Packaging();
+        private static decimal Packaging() => 1;
+    }
+
+    public class AnalysedShippingQuote
+    {
+        private AnalysedScale scale = new AnalysedScale();
+        public decimal Quote(int count, decimal rate) { decimal weight = scale.WeightOf(count); return weight * rate; }
     }
 
     // Job 2: a .NET assembly is analysed into items and links (CSharpParser -> AssemblyParser -> VECSharpItemsGenerator) and recorded through DB2.
@@ -46,6 +60,13 @@ namespace Talmerex.VisualExpert.Tests
             Assert.True(provider.Items.Any(i => i.Name == "AnalysedCalculator"), string.Join("\n", provider.Log));
             Assert.Contains(provider.Items, i => i.Name != null && i.Name.StartsWith("Total"));
             Assert.NotEmpty(provider.Links);
+
+            // the field is a field of its class, and the parameters are used from the method
+            VEDBItem Item(string name) => provider.Items.First(i => i.ParserId != null && i.ParserId.EndsWith("|Talmerex.VisualExpert.Tests|AnalysedShippingQuote|" + name));
+            Assert.Equal(VEItemType.CS_Field, Item("scale").Type);
+            string quote = Item("Quote").HierarchyId;
+            Assert.Contains(provider.Links, l => l.SourceItemId == quote && l.DestinationItemId == Item("Quote|rate").HierarchyId);
+            Assert.Contains(provider.Links, l => l.SourceItemId == quote && l.DestinationItemId == Item("scale").HierarchyId);
         }
     }
 }

@@ -209,6 +209,14 @@ namespace Talmerex.VisualExpert.ParserManagerV2.CSharp.Decompiler
                 output.AddSegment(target, baseOffset + start, baseOffset + end, isLocal, isDefinition);
             }
 
+            /// <summary>At the end of a member, a definition of it there too: the generator takes its container range from its first to its last definition.</summary>
+            public override void EndNode(AstNode node)
+            {
+                base.EndNode(node);
+                if (node is EntityDeclaration && !(node is TypeDeclaration) && node.GetSymbol() is IEntity entity && ToCecil(entity) is object target)
+                    output.AddSegment(target, baseOffset + writer.GetStringBuilder().Length, baseOffset + writer.GetStringBuilder().Length, false, true);
+            }
+
             public void Flush()
             {
                 output.Write(writer.ToString());
@@ -236,7 +244,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2.CSharp.Decompiler
                     return GetVariable(ilVariable);
                 }
 
-                ISymbol symbol = owner.GetSymbol();
+                ISymbol symbol = owner.GetSymbol() ?? (owner is VariableInitializer ? owner.Parent.GetSymbol() : null);
                 if (symbol is IParameter && owner is ParameterDeclaration)
                 {
                     IParameterizedMember member = ((IParameter)symbol).Owner as IParameterizedMember;
