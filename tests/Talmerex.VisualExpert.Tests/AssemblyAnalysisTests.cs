@@ -61,12 +61,17 @@ namespace Talmerex.VisualExpert.Tests
             Assert.Contains(provider.Items, i => i.Name != null && i.Name.StartsWith("Total"));
             Assert.NotEmpty(provider.Links);
 
-            // the field is a field of its class, and the parameters are used from the method
+            // the field is a field of its class, and the parameter and the field are used from the method
             VEDBItem Item(string name) => provider.Items.First(i => i.ParserId != null && i.ParserId.EndsWith("|Talmerex.VisualExpert.Tests|AnalysedShippingQuote|" + name));
             Assert.Equal(VEItemType.CS_Field, Item("scale").Type);
             string quote = Item("Quote").HierarchyId;
             Assert.Contains(provider.Links, l => l.SourceItemId == quote && l.DestinationItemId == Item("Quote|rate").HierarchyId);
             Assert.Contains(provider.Links, l => l.SourceItemId == quote && l.DestinationItemId == Item("scale").HierarchyId);
+            // the method calls the other class's method through the field
+            string weightOf = provider.Items.First(i => i.ParserId != null && i.ParserId.EndsWith("|AnalysedScale|WeightOf")).HierarchyId;
+            Assert.Contains(provider.Links, l => l.SourceItemId == quote && l.DestinationItemId == weightOf && l.TypeOfLink == VELinkType.CS_Method_Reference);
+            string packaging = provider.Items.First(i => i.ParserId != null && i.ParserId.EndsWith("|AnalysedScale|Packaging")).HierarchyId;
+            Assert.Contains(provider.Links, l => l.SourceItemId == weightOf && l.DestinationItemId == packaging && l.TypeOfLink == VELinkType.CS_Method_Reference);
         }
     }
 }

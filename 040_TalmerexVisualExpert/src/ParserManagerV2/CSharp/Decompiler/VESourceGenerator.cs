@@ -244,7 +244,8 @@ namespace Talmerex.VisualExpert.ParserManagerV2.CSharp.Decompiler
                     return GetVariable(ilVariable);
                 }
 
-                ISymbol symbol = owner.GetSymbol() ?? (owner is VariableInitializer ? owner.Parent.GetSymbol() : null);
+                // a field's symbol stands on its declaration, a called method's on the invocation
+                ISymbol symbol = owner.GetSymbol() ?? (owner is VariableInitializer || (owner.Parent is InvocationExpression && ((InvocationExpression)owner.Parent).Target == owner) ? owner.Parent.GetSymbol() : null);
                 if (symbol is IParameter && owner is ParameterDeclaration)
                 {
                     IParameterizedMember member = ((IParameter)symbol).Owner as IParameterizedMember;
