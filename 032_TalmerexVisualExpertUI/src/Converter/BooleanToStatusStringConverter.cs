@@ -1,0 +1,20 @@
+using System;
+using System.Globalization;
+using System.Windows.Data;
+
+namespace Talmerex.VisualExpert.UI.Converter
+{
+    /// <summary>A status flag (maintenance) shown as text on the licence information page. Written from its XAML use.</summary>
+    public class BooleanToStatusStringConverter : IValueConverter
+    {
+        public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
+        {
+            return value is bool b && b ? "Active" : "Expired";
+        }
+
+        public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
+        {
+            return Binding.DoNothing;
+        }
+    }
+}
