@@ -54,11 +54,11 @@ namespace DevExpress.Diagram.Core
 
     public interface IDiagramConnector
     {
-        object BeginArrow(params object[] args);
-        object BeginItem(params object[] args);
-        object BeginItemPointIndex(params object[] args);
-        object EndItem(params object[] args);
-        object EndItemPointIndex(params object[] args);
+        object BeginArrow { get; }
+        object BeginItem { get; }
+        int BeginItemPointIndex { get; set; }
+        object EndItem { get; }
+        int EndItemPointIndex { get; set; }
         object Type { get; }
     }
 

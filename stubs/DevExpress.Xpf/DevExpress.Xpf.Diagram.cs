@@ -6,15 +6,15 @@ namespace DevExpress.Xpf.Diagram
 {
     public class DiagramConnector : DevExpress.Xpf.Diagram.DiagramItem
     {
-        public object BeginArrow(params object[] args) { return null; }
-        public object BeginItem(params object[] args) { return null; }
-        public object BeginItemPointIndex(params object[] args) { return null; }
+        public object BeginArrow { get; set; }
+        public DevExpress.Xpf.Diagram.DiagramItem BeginItem { get; set; }
+        public int BeginItemPointIndex { get; set; }
         public bool CanCopy { get; set; }
         public bool CanDelete { get; set; }
         public bool CanSelect { get; set; }
-        public object EndArrow(params object[] args) { return null; }
-        public object EndItem(params object[] args) { return null; }
-        public object EndItemPointIndex(params object[] args) { return null; }
+        public object EndArrow { get; set; }
+        public DevExpress.Xpf.Diagram.DiagramItem EndItem { get; set; }
+        public int EndItemPointIndex { get; set; }
         public object Stroke { get; set; }
         public object Type { get; set; }
     }

@@ -16,16 +16,70 @@ namespace DevExpress.Xpf.Docking
         public bool IsFloating { get; set; }
     }
 
-    public class DockControllerBase
+    /// <summary>Docks, floats, hides, restores, closes and activates the panels of one layout manager.</summary>
+    public class DockControllerBase : IActiveItemOwner
     {
         public object ActiveItem { get; set; }
+
+        public bool Activate(BaseLayoutItem item, bool focus = false)
+        {
+            if (item == null) return false;
+            Restore(item);
+            ActiveItem = item;
+            if (focus) item.Focus();
+            return true;
+        }
+
+        public bool Close(BaseLayoutItem item)
+        {
+            if (item == null) return false;
+            item.Visibility = System.Windows.Visibility.Collapsed;
+            if (ReferenceEquals(ActiveItem, item)) ActiveItem = null;
+            return true;
+        }
+
+        public bool Hide(BaseLayoutItem item)
+        {
+            if (item == null) return false;
+            item.IsAutoHidden = true;
+            return true;
+        }
+
+        public bool Restore(BaseLayoutItem item)
+        {
+            if (item == null) return false;
+            item.Visibility = System.Windows.Visibility.Visible;
+            item.IsAutoHidden = false;
+            return true;
+        }
+
+        public bool Dock(BaseLayoutItem item)
+        {
+            if (item == null) return false;
+            item.IsFloating = false;
+            return Restore(item);
+        }
+
+        public bool Float(BaseLayoutItem item)
+        {
+            if (item == null) return false;
+            item.IsFloating = true;
+            return true;
+        }
+
+        public bool RemovePanel(BaseLayoutItem item)
+        {
+            if (item == null) return false;
+            (item.Parent as LayoutGroup)?.Items.Remove(item);
+            return Close(item);
+        }
     }
 
     public class DockLayoutManager : System.Windows.Controls.Control
     {
         public object ActiveDockItem { get; set; }
         public bool AutoHideGroups { get; set; }
-        public object DockController(params object[] args) { return null; }
+        public DockControllerBase DockController { get; } = new DockControllerBase();
         public event System.EventHandler<DevExpress.Xpf.Docking.Base.DockItemClosedEventArgs> DockItemClosed;
         public event System.EventHandler<DevExpress.Xpf.Docking.Base.DockItemExpandedEventArgs> DockItemExpanded;
         public object FloatGroups(params object[] args) { return null; }
@@ -80,7 +134,7 @@ namespace DevExpress.Xpf.Docking
 
     public interface IActiveItemOwner
     {
-
+        bool Activate(BaseLayoutItem item, bool focus);
     }
 
     /// <summary>A group of layout items (panels, document groups) laid out along Orientation.</summary>

@@ -15,6 +15,7 @@ namespace DevExpress.Xpf.NavBar
 
     public class NavBarGroup : System.Windows.FrameworkElement
     {
+        public System.Collections.ObjectModel.ObservableCollection<NavBarItem> Items { get; } = new System.Collections.ObjectModel.ObservableCollection<NavBarItem>();
         public object Header { get; set; }
         public bool IsExpanded { get; set; }
     }

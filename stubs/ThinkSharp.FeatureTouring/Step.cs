@@ -14,6 +14,14 @@ namespace ThinkSharp.FeatureTouring.Models
             CanExecute = true;
         }
 
+        /// <summary>A step whose element id and name are given apart from its id.</summary>
+        public Step(string elementId, object header, object content, string id, string name)
+            : this(id, header, content)
+        {
+            ElementID = elementId;
+            Name = name;
+        }
+
         public string ID { get; }
 
         public string ElementID { get; set; }
