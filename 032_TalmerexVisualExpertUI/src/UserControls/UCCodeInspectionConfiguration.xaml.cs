@@ -671,9 +671,9 @@ namespace Talmerex.VisualExpert.UI.UserControls
                 // files always hold only the current run's output. A missing folder makes the
                 // StreamWriter throw, and the catch then skips the remaining files.
                 string fileName = @"C:\Temp\PB_CodeRules.txt";
-                if (File.Exists(fileName))
+                if (System.IO.File.Exists(fileName))
                 {
-                    File.Delete(fileName);
+                    System.IO.File.Delete(fileName);
                 }
 
                 using (StreamWriter file = new StreamWriter(fileName, true))
@@ -737,9 +737,9 @@ namespace Talmerex.VisualExpert.UI.UserControls
                 }
 
                 fileName = @"C:\Temp\PL_CodeRules.txt";
-                if (File.Exists(fileName))
+                if (System.IO.File.Exists(fileName))
                 {
-                    File.Delete(fileName);
+                    System.IO.File.Delete(fileName);
                 }
 
                 using (StreamWriter file = new StreamWriter(fileName, true))
@@ -801,9 +801,9 @@ namespace Talmerex.VisualExpert.UI.UserControls
                 }
 
                 fileName = @"C:\Temp\TS_CodeRules.txt";
-                if (File.Exists(fileName))
+                if (System.IO.File.Exists(fileName))
                 {
-                    File.Delete(fileName);
+                    System.IO.File.Delete(fileName);
                 }
 
                 using (StreamWriter file = new StreamWriter(fileName, true))

@@ -875,7 +875,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
 
                 // Entries with neither a server nor a data source name are dropped on load.
                 // Duplicates, as defined by the comparer, are skipped.
-                if (File.Exists(SQLServerConnectionFilePath))
+                if (System.IO.File.Exists(SQLServerConnectionFilePath))
                 {
                     SQLServerConnectionData[] connection = VECommonSerializeHelper.ProtobufDeserialize<SQLServerConnectionData[]>(SQLServerConnectionFilePath);
                     if (connection != null)
@@ -1379,7 +1379,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
                 if (!isDefaultFileExist)
                 {
                     string veFileTnsNames = Path.Combine(VETNSManager.VETNS_ADMIN_DIR, "VE_tnsnames.ora");
-                    if (File.Exists(veFileTnsNames))
+                    if (System.IO.File.Exists(veFileTnsNames))
                     {
                         System.Diagnostics.Process tnsEditor = System.Diagnostics.Process.Start("notepad.exe", veFileTnsNames);
                         tnsEditor.Exited += new EventHandler(this.tnsEditor_Exited);
@@ -1418,7 +1418,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
                 if (!isDefaultFileExist)
                 {
                     string veFileSqlNames = Path.Combine(VETNSManager.VETNS_ADMIN_DIR, "VE_sqlnet.ora");
-                    if (File.Exists(veFileSqlNames))
+                    if (System.IO.File.Exists(veFileSqlNames))
                     {
                         System.Diagnostics.Process sqlnetEditor = System.Diagnostics.Process.Start("notepad.exe", veFileSqlNames);
                         sqlnetEditor.Exited += new EventHandler(this.sqlnetEditor_Exited);
@@ -1960,7 +1960,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
             try
             {
                 this.whileLoading = true;
-                if (File.Exists(this.SQLServerConnectionFilePath))
+                if (System.IO.File.Exists(this.SQLServerConnectionFilePath))
                 {
                     SQLServerConnectionData[] connection = VECommonSerializeHelper.ProtobufDeserialize<SQLServerConnectionData[]>(this.SQLServerConnectionFilePath);
                     if (connection != null)

@@ -1307,9 +1307,9 @@ namespace Talmerex.VisualExpert.UI.UserControls
                 if (exportFile != null)
                 {
                     string exportFilePath = Path.Combine(VEFileSystemHelper.GlobalExportFolder, exportFile.FileName);
-                    await File.WriteAllTextAsync(exportFilePath, exportFile.Content, Encoding.UTF8);
+                    await System.IO.File.WriteAllTextAsync(exportFilePath, exportFile.Content, Encoding.UTF8);
 
-                    if (File.Exists(exportFilePath))
+                    if (System.IO.File.Exists(exportFilePath))
                     {
                         var openWindow = new OpenDocGenerated();
                         openWindow.tbDocGenMessage.Text = TranslationManager.Instance.Translate("VEU_ExportSuccess").ToString();

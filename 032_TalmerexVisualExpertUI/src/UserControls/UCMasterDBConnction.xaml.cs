@@ -447,7 +447,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
 
                 ConnectionSettingsList = new List<ConnectionSettingsConfig>();
 
-                if (!File.Exists(_pathConnectionSettingsXML) && !File.Exists(connectionSettingsProtoPath) && !this.IsEnterpriseEdition)
+                if (!System.IO.File.Exists(_pathConnectionSettingsXML) && !System.IO.File.Exists(connectionSettingsProtoPath) && !this.IsEnterpriseEdition)
                 {
                     var defaultConnectionSettings = CreateDefaultConnectionSettings();
 
@@ -456,13 +456,13 @@ namespace Talmerex.VisualExpert.UI.UserControls
                     serverList.AddRange(ConnectionSettingsList.Select(x => x.ServerName));
 
                 }
-                else if (File.Exists(connectionSettingsProtoPath))
+                else if (System.IO.File.Exists(connectionSettingsProtoPath))
                 {
                     ConnectionSettingsList = VECommonSerializeHelper.ProtobufDeserialize<List<ConnectionSettingsConfig>>(connectionSettingsProtoPath);
 
                     serverList.AddRange(ConnectionSettingsList.Select(x => x.ServerName));
                 }
-                else if (File.Exists(_pathConnectionSettingsXML))
+                else if (System.IO.File.Exists(_pathConnectionSettingsXML))
                 {
                     XmlDocument doc = new XmlDocument();
                     doc.Load(_pathConnectionSettingsXML);
@@ -486,7 +486,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
                     SaveConnectionSettings();
 
                     // Delete the XML file after migration to ProtoBuf
-                    File.Delete(_pathConnectionSettingsXML);
+                    System.IO.File.Delete(_pathConnectionSettingsXML);
                 }
 
                 serverList.ForEach(x => AvailableServers.Add(x));

@@ -77,7 +77,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
                 XmlNodeList nodeMasterDB = null;
 
                 // When the file is missing both dropdowns keep their earlier items.
-                if (File.Exists(pathMaster))
+                if (System.IO.File.Exists(pathMaster))
                 {
                     XmlDocument doc = new XmlDocument();
                     XmlNodeList nodes = null;

@@ -74,7 +74,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
                 // loaded.
                 this.createProjectWizard = Window.GetWindow(this.Parent) as CreateProjectWizardV2;
                 
-                    if (File.Exists(this.tfsConnectionFilePath))
+                    if (System.IO.File.Exists(this.tfsConnectionFilePath))
                     {
                         // Duplicates in the file are dropped by ServerURL only (see
                         // TFSConnectionComparer). The first entry for a URL wins.

@@ -332,7 +332,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
                 PreviousSerachItemList.Clear();
                 // The proto file takes precedence; the XML store is read only when no proto file
                 // exists, so the migration runs once.
-                if (File.Exists(searchKeywordFilePathProto))
+                if (System.IO.File.Exists(searchKeywordFilePathProto))
                 {
                     searchKeyResults = searchKeywordFilePathProto.ProtobufDeserialize<SearchKeywordsResult>();
                     foreach (MasterDB master in searchKeyResults.DatabaseList)
@@ -352,7 +352,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
                         }
                     }
                 }
-                else if (File.Exists(pathMasterXML))
+                else if (System.IO.File.Exists(pathMasterXML))
                 {
                     XmlNodeList nodeLgt = null;
                     XmlNodeList nodeProj = null;
@@ -395,7 +395,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
                     // the catch below skips the delete and the XML is migrated again on the next
                     // load.
                     SaveXMLToProto();
-                    File.Delete(pathMasterXML);
+                    System.IO.File.Delete(pathMasterXML);
                 }
 
 

@@ -50,17 +50,17 @@ namespace Talmerex.VisualExpert.UI.Views
                 else if (PLSetupPage == e.NewSelectedPage)
                 {
                     this.CurrentSourceLocationLanguage = VELanguage.CSharp;
-                    VETracking.Obs.AddEvent(VETrackingEventId.SelectedSource, this.CurrentSourceLocationLanguage.ToString());
+                    VETracking.Obs.AddEvent(VETrackingEventId.Software_Create_Project_LanguageSelected, this.CurrentSourceLocationLanguage.ToString());
                 }
                 else if (SqlSetupPage == e.NewSelectedPage)
                 {
                     this.CurrentSourceLocationLanguage = VELanguage.SqlScript;
-                    VETracking.Obs.AddEvent(VETrackingEventId.SelectedSource, this.CurrentSourceLocationLanguage.ToString());
+                    VETracking.Obs.AddEvent(VETrackingEventId.Software_Create_Project_LanguageSelected, this.CurrentSourceLocationLanguage.ToString());
                 }
                 else if (PBVersionPage == e.NewSelectedPage)
                 {
                     this.CurrentSourceLocationLanguage = VELanguage.WinAppPB;
-                    VETracking.Obs.AddEvent(VETrackingEventId.SelectedSource, this.CurrentSourceLocationLanguage.ToString());
+                    VETracking.Obs.AddEvent(VETrackingEventId.Software_Create_Project_LanguageSelected, this.CurrentSourceLocationLanguage.ToString());
                 }
             }
 
@@ -87,7 +87,7 @@ namespace Talmerex.VisualExpert.UI.Views
                     PowerBuilderTarget.SetDefaultWorkspacesFromRegistry(PBVersion.VersionSelected);
                     PowerBuilderTarget.AddDefultWorkspace("pbw");
                     PowerBuilderTarget.AddDefultWorkspace("pbt");
-                    VETracking.Obs.AddEvent(VETrackingEventId.PBTargetSourceType, "PB Workspace/Target Type");
+                    VETracking.Obs.AddEvent(VETrackingEventId.Software_Create_Project_SourceLocationTypeSelected, "PB Workspace/Target Type");
                     
                 }
                 else if (TFSConnectPage == e.NewSelectedPage)
@@ -102,12 +102,12 @@ namespace Talmerex.VisualExpert.UI.Views
                     if (IsPBTargetSourceControlSelected)
                     {
                         TFSConnectPage.NextPage = TFSPBTargetSelectPage;
-                        VETracking.Obs.AddEvent(VETrackingEventId.PBTargetSourceType, "TFS PB Target Type");
+                        VETracking.Obs.AddEvent(VETrackingEventId.Software_Create_Project_SourceLocationTypeSelected, "TFS PB Target Type");
                     }
                     else
                     {
                         TFSConnectPage.NextPage = TFSExplorer;
-                        VETracking.Obs.AddEvent(VETrackingEventId.PBTargetSourceType, "TFS File Type");
+                        VETracking.Obs.AddEvent(VETrackingEventId.Software_Create_Project_SourceLocationTypeSelected, "TFS File Type");
                     }                    
                 }
                 else if (GitConnectPage == e.NewSelectedPage)
@@ -117,12 +117,12 @@ namespace Talmerex.VisualExpert.UI.Views
                     if (IsPBTargetSourceControlSelected)
                     {
                         GitConnectPage.NextPage = GitPBTargetSelectPage;
-                        VETracking.Obs.AddEvent(VETrackingEventId.PBTargetSourceType, "Git PB Target Type");
+                        VETracking.Obs.AddEvent(VETrackingEventId.Software_Create_Project_SourceLocationTypeSelected, "Git PB Target Type");
                     }
                     else
                     {
                         GitConnectPage.NextPage = GitExplorer;
-                        VETracking.Obs.AddEvent(VETrackingEventId.PBTargetSourceType, "Git File Type");
+                        VETracking.Obs.AddEvent(VETrackingEventId.Software_Create_Project_SourceLocationTypeSelected, "Git File Type");
                     }
                 }
                 else if (SVNConnectPage == e.NewSelectedPage)
@@ -132,17 +132,17 @@ namespace Talmerex.VisualExpert.UI.Views
                     if (IsPBTargetSourceControlSelected)
                     {
                         SVNConnectPage.NextPage = SVNPBTargetSelectPage;
-                        VETracking.Obs.AddEvent(VETrackingEventId.PBTargetSourceType, "SVN PB Target Type");
+                        VETracking.Obs.AddEvent(VETrackingEventId.Software_Create_Project_SourceLocationTypeSelected, "SVN PB Target Type");
                     }
                     else
                     {
                         SVNConnectPage.NextPage = SVNExplorer;
-                        VETracking.Obs.AddEvent(VETrackingEventId.PBTargetSourceType, "SVN File Type");
+                        VETracking.Obs.AddEvent(VETrackingEventId.Software_Create_Project_SourceLocationTypeSelected, "SVN File Type");
                     }
                 }
                 else if (FileSelectPage == e.NewSelectedPage)
                 {
-                    VETracking.Obs.AddEvent(VETrackingEventId.PBTargetSourceType, "File Type");
+                    VETracking.Obs.AddEvent(VETrackingEventId.Software_Create_Project_SourceLocationTypeSelected, "File Type");
                 }
             }
             //
@@ -168,13 +168,13 @@ namespace Talmerex.VisualExpert.UI.Views
                     dbConnPage.PreviousPage = SqlSetupPage;
                     wizard.WindowDefaultButton = WizardWindowDefaultButton.Finish;
 
-                    VETracking.Obs.AddEvent(VETrackingEventId.PBTargetSourceType, "SQL Server Database Type");
+                    VETracking.Obs.AddEvent(VETrackingEventId.Software_Create_Project_SourceLocationTypeSelected, "SQL Server Database Type");
                 }
 
                 if (e.NewSelectedPage == TFSConnectPage)
                 {
                     TFSConnectPage.PreviousPage = e.OldSelectedPage;
-                    VETracking.Obs.AddEvent(VETrackingEventId.PBTargetSourceType, "TFS File Type");
+                    VETracking.Obs.AddEvent(VETrackingEventId.Software_Create_Project_SourceLocationTypeSelected, "TFS File Type");
                 }
                 // This runs on every departure from the SQL setup page, not only when TFS is
                 // chosen. It undoes any earlier routing to TFSPBTargetSelectPage, so
@@ -184,7 +184,7 @@ namespace Talmerex.VisualExpert.UI.Views
                 if (e.NewSelectedPage == GitConnectPage)
                 {
                     GitConnectPage.PreviousPage = e.OldSelectedPage;
-                    VETracking.Obs.AddEvent(VETrackingEventId.PBTargetSourceType, "Git File Type");
+                    VETracking.Obs.AddEvent(VETrackingEventId.Software_Create_Project_SourceLocationTypeSelected, "Git File Type");
                 }
                 // For the same reason, Git always continues to the file explorer from here.
                 GitConnectPage.NextPage = GitExplorer;
@@ -192,14 +192,14 @@ namespace Talmerex.VisualExpert.UI.Views
                 if (e.NewSelectedPage == SVNConnectPage)
                 {
                     SVNConnectPage.PreviousPage = e.OldSelectedPage;
-                    VETracking.Obs.AddEvent(VETrackingEventId.PBTargetSourceType, "SVN File Type");
+                    VETracking.Obs.AddEvent(VETrackingEventId.Software_Create_Project_SourceLocationTypeSelected, "SVN File Type");
                 }
                 // For the same reason, SVN always continues to the file explorer from here.
                 SVNConnectPage.NextPage = SVNExplorer;
 
                 if (e.NewSelectedPage == FileSelectPage)
                 {
-                    VETracking.Obs.AddEvent(VETrackingEventId.PBTargetSourceType, "File Type");
+                    VETracking.Obs.AddEvent(VETrackingEventId.Software_Create_Project_SourceLocationTypeSelected, "File Type");
                 }
             }
             //
@@ -223,33 +223,33 @@ namespace Talmerex.VisualExpert.UI.Views
                     dbConnPage.PreviousPage = PLSetupPage;
                     wizard.WindowDefaultButton = WizardWindowDefaultButton.Finish;
 
-                    VETracking.Obs.AddEvent(VETrackingEventId.PBTargetSourceType, "Oracle Database Type");
+                    VETracking.Obs.AddEvent(VETrackingEventId.Software_Create_Project_SourceLocationTypeSelected, "Oracle Database Type");
                 }
 
                 if (e.NewSelectedPage == TFSConnectPage)
                 {
                     TFSConnectPage.PreviousPage = e.OldSelectedPage;
-                    VETracking.Obs.AddEvent(VETrackingEventId.PBTargetSourceType, "TFS File Type");
+                    VETracking.Obs.AddEvent(VETrackingEventId.Software_Create_Project_SourceLocationTypeSelected, "TFS File Type");
                 }
                 TFSConnectPage.NextPage = TFSExplorer;
 
                 if (e.NewSelectedPage == GitConnectPage)
                 {
                     GitConnectPage.PreviousPage = e.OldSelectedPage;
-                    VETracking.Obs.AddEvent(VETrackingEventId.PBTargetSourceType, "Git File Type");
+                    VETracking.Obs.AddEvent(VETrackingEventId.Software_Create_Project_SourceLocationTypeSelected, "Git File Type");
                 }
                 GitConnectPage.NextPage = GitExplorer;
 
                 if (e.NewSelectedPage == SVNConnectPage)
                 {
                     SVNConnectPage.PreviousPage = e.OldSelectedPage;
-                    VETracking.Obs.AddEvent(VETrackingEventId.PBTargetSourceType, "SVN File Type");
+                    VETracking.Obs.AddEvent(VETrackingEventId.Software_Create_Project_SourceLocationTypeSelected, "SVN File Type");
                 }
                 SVNConnectPage.NextPage = SVNExplorer;
 
                 if (e.NewSelectedPage == FileSelectPage)
                 {
-                    VETracking.Obs.AddEvent(VETrackingEventId.PBTargetSourceType, "File Type");
+                    VETracking.Obs.AddEvent(VETrackingEventId.Software_Create_Project_SourceLocationTypeSelected, "File Type");
                 }
             }
 
@@ -261,27 +261,27 @@ namespace Talmerex.VisualExpert.UI.Views
                 if (e.NewSelectedPage == TFSConnectPage)
                 {
                     TFSConnectPage.PreviousPage = e.OldSelectedPage;
-                    VETracking.Obs.AddEvent(VETrackingEventId.PBTargetSourceType, "TFS File Type");
+                    VETracking.Obs.AddEvent(VETrackingEventId.Software_Create_Project_SourceLocationTypeSelected, "TFS File Type");
                 }
                 TFSConnectPage.NextPage = TFSExplorer;
 
                 if (e.NewSelectedPage == GitConnectPage)
                 {
                     GitConnectPage.PreviousPage = e.OldSelectedPage;
-                    VETracking.Obs.AddEvent(VETrackingEventId.PBTargetSourceType, "Git File Type");
+                    VETracking.Obs.AddEvent(VETrackingEventId.Software_Create_Project_SourceLocationTypeSelected, "Git File Type");
                 }
                 GitConnectPage.NextPage = GitExplorer;
 
                 if (e.NewSelectedPage == SVNConnectPage)
                 {
                     SVNConnectPage.PreviousPage = e.OldSelectedPage;
-                    VETracking.Obs.AddEvent(VETrackingEventId.PBTargetSourceType, "SVN File Type");
+                    VETracking.Obs.AddEvent(VETrackingEventId.Software_Create_Project_SourceLocationTypeSelected, "SVN File Type");
                 }
                 SVNConnectPage.NextPage = SVNExplorer;
 
                 if (e.NewSelectedPage == FileSelectPage)
                 {
-                    VETracking.Obs.AddEvent(VETrackingEventId.PBTargetSourceType, "File Type");
+                    VETracking.Obs.AddEvent(VETrackingEventId.Software_Create_Project_SourceLocationTypeSelected, "File Type");
                 }
             }
             //
@@ -332,7 +332,7 @@ namespace Talmerex.VisualExpert.UI.Views
                         }
                         else if (SourceCodeLocations.Count > 0)
                         {
-                            VETracking.Obs.AddEvent(VETrackingEventId.AddMorePageDefault, "");
+                            VETracking.Obs.AddEvent(VETrackingEventId.Software_Create_Project_AddMoreSourceLocation, "");
                         }
                     }
                     else
@@ -377,7 +377,7 @@ namespace Talmerex.VisualExpert.UI.Views
                         }
                         else if (SourceCodeLocations.Count > 0)
                         {
-                            VETracking.Obs.AddEvent(VETrackingEventId.AddMorePageDefault, "");
+                            VETracking.Obs.AddEvent(VETrackingEventId.Software_Create_Project_AddMoreSourceLocation, "");
                         }
                     }
                     else
@@ -497,7 +497,7 @@ namespace Talmerex.VisualExpert.UI.Views
                         {
                             this.SourceCodeLocations.Add(SourceCodeLocation);
                         }
-                        if(SourceCodeLocations.Count > 0)VETracking.Obs.AddEvent(VETrackingEventId.AddMorePageDefault, "");
+                        if(SourceCodeLocations.Count > 0)VETracking.Obs.AddEvent(VETrackingEventId.Software_Create_Project_AddMoreSourceLocation, "");
                     }
                     else
                     {
@@ -523,7 +523,7 @@ namespace Talmerex.VisualExpert.UI.Views
                         {
                             this.SourceCodeLocations.Add(SourceCodeLocation);
                         }
-                        if (SourceCodeLocations.Count > 0) VETracking.Obs.AddEvent(VETrackingEventId.AddMorePageDefault, "");
+                        if (SourceCodeLocations.Count > 0) VETracking.Obs.AddEvent(VETrackingEventId.Software_Create_Project_AddMoreSourceLocation, "");
                     }
                     else
                     {
@@ -548,7 +548,7 @@ namespace Talmerex.VisualExpert.UI.Views
                         {
                             this.SourceCodeLocations.Add(SourceCodeLocation);
                         }
-                        if (SourceCodeLocations.Count > 0) VETracking.Obs.AddEvent(VETrackingEventId.AddMorePageDefault, "");
+                        if (SourceCodeLocations.Count > 0) VETracking.Obs.AddEvent(VETrackingEventId.Software_Create_Project_AddMoreSourceLocation, "");
                     }
                     else
                     {
@@ -579,7 +579,7 @@ namespace Talmerex.VisualExpert.UI.Views
                                 this.SourceCodeLocations.Add(target);
                             }
                         }
-                        if (SourceCodeLocations.Count > 0) VETracking.Obs.AddEvent(VETrackingEventId.AddMorePageDefault, "");
+                        if (SourceCodeLocations.Count > 0) VETracking.Obs.AddEvent(VETrackingEventId.Software_Create_Project_AddMoreSourceLocation, "");
                     }
                     else
                     {
@@ -606,7 +606,7 @@ namespace Talmerex.VisualExpert.UI.Views
                                 this.SourceCodeLocations.Add(target);
                             }
                         }
-                        if (SourceCodeLocations.Count > 0) VETracking.Obs.AddEvent(VETrackingEventId.AddMorePageDefault, "");
+                        if (SourceCodeLocations.Count > 0) VETracking.Obs.AddEvent(VETrackingEventId.Software_Create_Project_AddMoreSourceLocation, "");
                     }
                     else
                     {
@@ -633,7 +633,7 @@ namespace Talmerex.VisualExpert.UI.Views
                                 this.SourceCodeLocations.Add(target);
                             }
                         }
-                        if (SourceCodeLocations.Count > 0) VETracking.Obs.AddEvent(VETrackingEventId.AddMorePageDefault, "");
+                        if (SourceCodeLocations.Count > 0) VETracking.Obs.AddEvent(VETrackingEventId.Software_Create_Project_AddMoreSourceLocation, "");
                     }
                     else
                     {

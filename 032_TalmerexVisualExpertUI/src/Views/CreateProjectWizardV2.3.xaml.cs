@@ -64,17 +64,17 @@ private void wizard_SelectedPageChanging(object sender, WizardSelectedPageChange
                 // trial checks and default settings read CurrentSourceLocationLanguage, so it must
                 // be set on leaving the language page.
                 this.CurrentSourceLocationLanguage = VELanguage.Oracle_PL_SQL;
-                VETracking.Obs.AddEvent(VETrackingEventId.SelectSourceType, this.CurrentSourceLocationLanguage.ToString(), false);
+                VETracking.Obs.AddEvent(VETrackingEventId.Software_Create_Project_SourceLocationTypeSelected, this.CurrentSourceLocationLanguage.ToString(), false);
             }
             else if (this.SqlSetupPage == e.NewSelectedPage)
             {
                 this.CurrentSourceLocationLanguage = VELanguage.MS_SQL_Server;
-                VETracking.Obs.AddEvent(VETrackingEventId.SelectSourceType, this.CurrentSourceLocationLanguage.ToString(), false);
+                VETracking.Obs.AddEvent(VETrackingEventId.Software_Create_Project_SourceLocationTypeSelected, this.CurrentSourceLocationLanguage.ToString(), false);
             }
             else if (this.PBVersionPage == e.NewSelectedPage)
             {
                 this.CurrentSourceLocationLanguage = VELanguage.PowerBuilder;
-                VETracking.Obs.AddEvent(VETrackingEventId.SelectSourceType, this.CurrentSourceLocationLanguage.ToString(), false);
+                VETracking.Obs.AddEvent(VETrackingEventId.Software_Create_Project_SourceLocationTypeSelected, this.CurrentSourceLocationLanguage.ToString(), false);
             }
         } // End if (::LangSelectPage == e.OldSelectedPage)
         else if (this.PBSelectPage == e.OldSelectedPage)
@@ -95,7 +95,7 @@ private void wizard_SelectedPageChanging(object sender, WizardSelectedPageChange
                 this.PowerBuilderTarget.SetDefaultWorkspacesFromRegistry(this.PBVersion.VersionSelected);
                 this.PowerBuilderTarget.AddDefultWorkspace("pbw");
                 this.PowerBuilderTarget.AddDefultWorkspace("pbt");
-                VETracking.Obs.AddEvent(VETrackingEventId.SelectSource, "PB Workspace/Target Type", false);
+                VETracking.Obs.AddEvent(VETrackingEventId.Software_Create_Project_SourceLocationTypeSelected, "PB Workspace/Target Type", false);
             }
             else if (this.TFSConnectPage == e.NewSelectedPage)
             {
@@ -107,12 +107,12 @@ private void wizard_SelectedPageChanging(object sender, WizardSelectedPageChange
                 if (this.IsPBTargetSourceControlSelected)
                 {
                     this.TFSConnectPage.NextPage = this.TFSPBTargetSelectPage;
-                    VETracking.Obs.AddEvent(VETrackingEventId.SelectSource, "TFS PB Target Type", false);
+                    VETracking.Obs.AddEvent(VETrackingEventId.Software_Create_Project_SourceLocationTypeSelected, "TFS PB Target Type", false);
                 }
                 else
                 {
                     this.TFSConnectPage.NextPage = this.TFSExplorer;
-                    VETracking.Obs.AddEvent(VETrackingEventId.SelectSource, "TFS File Type", false);
+                    VETracking.Obs.AddEvent(VETrackingEventId.Software_Create_Project_SourceLocationTypeSelected, "TFS File Type", false);
                 }
             }
             else if (this.GitConnectPage == e.NewSelectedPage)
@@ -121,12 +121,12 @@ private void wizard_SelectedPageChanging(object sender, WizardSelectedPageChange
                 if (this.IsPBTargetSourceControlSelected)
                 {
                     this.GitConnectPage.NextPage = this.GitPBTargetSelectPage;
-                    VETracking.Obs.AddEvent(VETrackingEventId.SelectSource, "Git PB Target Type", false);
+                    VETracking.Obs.AddEvent(VETrackingEventId.Software_Create_Project_SourceLocationTypeSelected, "Git PB Target Type", false);
                 }
                 else
                 {
                     this.GitConnectPage.NextPage = this.GitExplorer;
-                    VETracking.Obs.AddEvent(VETrackingEventId.SelectSource, "Git File Type", false);
+                    VETracking.Obs.AddEvent(VETrackingEventId.Software_Create_Project_SourceLocationTypeSelected, "Git File Type", false);
                 }
             }
             else if (this.SVNConnectPage == e.NewSelectedPage)
@@ -135,12 +135,12 @@ private void wizard_SelectedPageChanging(object sender, WizardSelectedPageChange
                 if (this.IsPBTargetSourceControlSelected)
                 {
                     this.SVNConnectPage.NextPage = this.SVNPBTargetSelectPage;
-                    VETracking.Obs.AddEvent(VETrackingEventId.SelectSource, "SVN PB Target Type", false);
+                    VETracking.Obs.AddEvent(VETrackingEventId.Software_Create_Project_SourceLocationTypeSelected, "SVN PB Target Type", false);
                 }
                 else
                 {
                     this.SVNConnectPage.NextPage = this.SVNExplorer;
-                    VETracking.Obs.AddEvent(VETrackingEventId.SelectSource, "SVN File Type", false);
+                    VETracking.Obs.AddEvent(VETrackingEventId.Software_Create_Project_SourceLocationTypeSelected, "SVN File Type", false);
                 }
             }
             else if (this.AWSCodeCommitConnectPage == e.NewSelectedPage)
@@ -149,17 +149,17 @@ private void wizard_SelectedPageChanging(object sender, WizardSelectedPageChange
                 if (this.IsPBTargetSourceControlSelected)
                 {
                     this.AWSCodeCommitConnectPage.NextPage = this.AWSCodeCommitPBTargetSelectPage;
-                    VETracking.Obs.AddEvent(VETrackingEventId.SelectSource, "AWS CodeCommit Target Type", false);
+                    VETracking.Obs.AddEvent(VETrackingEventId.Software_Create_Project_SourceLocationTypeSelected, "AWS CodeCommit Target Type", false);
                 }
                 else
                 {
                     this.AWSCodeCommitConnectPage.NextPage = this.AWSCodeCommitExplorer;
-                    VETracking.Obs.AddEvent(VETrackingEventId.SelectSource, "AWS CodeCommit File Type", false);
+                    VETracking.Obs.AddEvent(VETrackingEventId.Software_Create_Project_SourceLocationTypeSelected, "AWS CodeCommit File Type", false);
                 }
             }
             else if (this.FileSelectPage == e.NewSelectedPage)
             {
-                VETracking.Obs.AddEvent(VETrackingEventId.SelectSource, "File Type", false);
+                VETracking.Obs.AddEvent(VETrackingEventId.Software_Create_Project_SourceLocationTypeSelected, "File Type", false);
             }
         }
         else if (this.SqlSetupPage == e.OldSelectedPage)
@@ -183,13 +183,13 @@ private void wizard_SelectedPageChanging(object sender, WizardSelectedPageChange
                 // With no default button, pressing Enter in the connection fields does not move
                 // the wizard on before the connection has been checked.
                 this.wizard.WindowDefaultButton = WizardWindowDefaultButton.None;
-                VETracking.Obs.AddEvent(VETrackingEventId.SelectSource, "SQL Server Database Type", false);
+                VETracking.Obs.AddEvent(VETrackingEventId.Software_Create_Project_SourceLocationTypeSelected, "SQL Server Database Type", false);
             }
 
             if (e.NewSelectedPage == this.TFSConnectPage)
             {
                 this.TFSConnectPage.PreviousPage = e.OldSelectedPage;
-                VETracking.Obs.AddEvent(VETrackingEventId.SelectSource, "TFS File Type", false);
+                VETracking.Obs.AddEvent(VETrackingEventId.Software_Create_Project_SourceLocationTypeSelected, "TFS File Type", false);
             }
 
             // This runs whatever the destination page is, so the TFS connect page always leads to
@@ -198,27 +198,27 @@ private void wizard_SelectedPageChanging(object sender, WizardSelectedPageChange
             if (e.NewSelectedPage == this.GitConnectPage)
             {
                 this.GitConnectPage.PreviousPage = e.OldSelectedPage;
-                VETracking.Obs.AddEvent(VETrackingEventId.SelectSource, "Git File Type", false);
+                VETracking.Obs.AddEvent(VETrackingEventId.Software_Create_Project_SourceLocationTypeSelected, "Git File Type", false);
             }
 
             this.GitConnectPage.NextPage = this.GitExplorer;
             if (e.NewSelectedPage == this.SVNConnectPage)
             {
                 this.SVNConnectPage.PreviousPage = e.OldSelectedPage;
-                VETracking.Obs.AddEvent(VETrackingEventId.SelectSource, "SVN File Type", false);
+                VETracking.Obs.AddEvent(VETrackingEventId.Software_Create_Project_SourceLocationTypeSelected, "SVN File Type", false);
             }
 
             this.SVNConnectPage.NextPage = this.SVNExplorer;
             if (e.NewSelectedPage == this.AWSCodeCommitConnectPage)
             {
                 this.AWSCodeCommitConnectPage.PreviousPage = e.OldSelectedPage;
-                VETracking.Obs.AddEvent(VETrackingEventId.SelectSource, "AWS CodeCommit File Type", false);
+                VETracking.Obs.AddEvent(VETrackingEventId.Software_Create_Project_SourceLocationTypeSelected, "AWS CodeCommit File Type", false);
             }
 
             this.AWSCodeCommitConnectPage.NextPage = this.AWSCodeCommitExplorer;
             if (e.NewSelectedPage == this.FileSelectPage)
             {
-                VETracking.Obs.AddEvent(VETrackingEventId.SelectSource, "File Type", false);
+                VETracking.Obs.AddEvent(VETrackingEventId.Software_Create_Project_SourceLocationTypeSelected, "File Type", false);
             }
         } // End if (e.OldSelectedPage == SqlSetupPage)
         else if (this.PLSetupPage == e.OldSelectedPage)
@@ -235,40 +235,40 @@ private void wizard_SelectedPageChanging(object sender, WizardSelectedPageChange
                 this.ucdbConn.cmbdbName.Visibility = Visibility.Collapsed;
                 this.dbConnPage.PreviousPage = this.PLSetupPage;
                 this.wizard.WindowDefaultButton = WizardWindowDefaultButton.None;
-                VETracking.Obs.AddEvent(VETrackingEventId.SelectSource, "Oracle Database Type", false);
+                VETracking.Obs.AddEvent(VETrackingEventId.Software_Create_Project_SourceLocationTypeSelected, "Oracle Database Type", false);
             }
 
             if (e.NewSelectedPage == this.TFSConnectPage)
             {
                 this.TFSConnectPage.PreviousPage = e.OldSelectedPage;
-                VETracking.Obs.AddEvent(VETrackingEventId.SelectSource, "TFS File Type", false);
+                VETracking.Obs.AddEvent(VETrackingEventId.Software_Create_Project_SourceLocationTypeSelected, "TFS File Type", false);
             }
 
             this.TFSConnectPage.NextPage = this.TFSExplorer;
             if (e.NewSelectedPage == this.GitConnectPage)
             {
                 this.GitConnectPage.PreviousPage = e.OldSelectedPage;
-                VETracking.Obs.AddEvent(VETrackingEventId.SelectSource, "Git File Type", false);
+                VETracking.Obs.AddEvent(VETrackingEventId.Software_Create_Project_SourceLocationTypeSelected, "Git File Type", false);
             }
 
             this.GitConnectPage.NextPage = this.GitExplorer;
             if (e.NewSelectedPage == this.SVNConnectPage)
             {
                 this.SVNConnectPage.PreviousPage = e.OldSelectedPage;
-                VETracking.Obs.AddEvent(VETrackingEventId.SelectSource, "SVN File Type", false);
+                VETracking.Obs.AddEvent(VETrackingEventId.Software_Create_Project_SourceLocationTypeSelected, "SVN File Type", false);
             }
 
             this.SVNConnectPage.NextPage = this.SVNExplorer;
             if (e.NewSelectedPage == this.AWSCodeCommitConnectPage)
             {
                 this.AWSCodeCommitConnectPage.PreviousPage = e.OldSelectedPage;
-                VETracking.Obs.AddEvent(VETrackingEventId.SelectSource, "AWS CodeCommit File Type", false);
+                VETracking.Obs.AddEvent(VETrackingEventId.Software_Create_Project_SourceLocationTypeSelected, "AWS CodeCommit File Type", false);
             }
 
             this.AWSCodeCommitConnectPage.NextPage = this.AWSCodeCommitExplorer;
             if (e.NewSelectedPage == this.FileSelectPage)
             {
-                VETracking.Obs.AddEvent(VETrackingEventId.SelectSource, "File Type", false);
+                VETracking.Obs.AddEvent(VETrackingEventId.Software_Create_Project_SourceLocationTypeSelected, "File Type", false);
             }
         }
         else if (this.DotNetSetupPage == e.OldSelectedPage)
@@ -279,34 +279,34 @@ private void wizard_SelectedPageChanging(object sender, WizardSelectedPageChange
             if (e.NewSelectedPage == this.TFSConnectPage)
             {
                 this.TFSConnectPage.PreviousPage = e.OldSelectedPage;
-                VETracking.Obs.AddEvent(VETrackingEventId.SelectSource, "TFS File Type", false);
+                VETracking.Obs.AddEvent(VETrackingEventId.Software_Create_Project_SourceLocationTypeSelected, "TFS File Type", false);
             }
 
             this.TFSConnectPage.NextPage = this.TFSExplorer;
             if (e.NewSelectedPage == this.GitConnectPage)
             {
                 this.GitConnectPage.PreviousPage = e.OldSelectedPage;
-                VETracking.Obs.AddEvent(VETrackingEventId.SelectSource, "Git File Type", false);
+                VETracking.Obs.AddEvent(VETrackingEventId.Software_Create_Project_SourceLocationTypeSelected, "Git File Type", false);
             }
 
             this.GitConnectPage.NextPage = this.GitExplorer;
             if (e.NewSelectedPage == this.SVNConnectPage)
             {
                 this.SVNConnectPage.PreviousPage = e.OldSelectedPage;
-                VETracking.Obs.AddEvent(VETrackingEventId.SelectSource, "SVN File Type", false);
+                VETracking.Obs.AddEvent(VETrackingEventId.Software_Create_Project_SourceLocationTypeSelected, "SVN File Type", false);
             }
 
             this.SVNConnectPage.NextPage = this.SVNExplorer;
             if (e.NewSelectedPage == this.AWSCodeCommitConnectPage)
             {
                 this.AWSCodeCommitConnectPage.PreviousPage = e.OldSelectedPage;
-                VETracking.Obs.AddEvent(VETrackingEventId.SelectSource, "AWS CodeCommit File Type", false);
+                VETracking.Obs.AddEvent(VETrackingEventId.Software_Create_Project_SourceLocationTypeSelected, "AWS CodeCommit File Type", false);
             }
 
             this.AWSCodeCommitConnectPage.NextPage = this.AWSCodeCommitExplorer;
             if (e.NewSelectedPage == this.FileSelectPage)
             {
-                VETracking.Obs.AddEvent(VETrackingEventId.SelectSource, "File Type", false);
+                VETracking.Obs.AddEvent(VETrackingEventId.Software_Create_Project_SourceLocationTypeSelected, "File Type", false);
             }
         }
         else if (this.PBVersionPage == e.OldSelectedPage)
@@ -349,7 +349,7 @@ private void wizard_SelectedPageChanging(object sender, WizardSelectedPageChange
                     }
                     else if (this.SourceCodeLocations.Count > 0)
                     {
-                        VETracking.Obs.AddEvent(VETrackingEventId.AddProject, string.Empty, false);
+                        VETracking.Obs.AddEvent(VETrackingEventId.Software_Create_Project_SourceLocationAdded, string.Empty, false);
                     }
                 }
                 else
@@ -393,7 +393,7 @@ private void wizard_SelectedPageChanging(object sender, WizardSelectedPageChange
                     }
                     else if (this.SourceCodeLocations.Count > 0)
                     {
-                        VETracking.Obs.AddEvent(VETrackingEventId.AddProject, string.Empty, false);
+                        VETracking.Obs.AddEvent(VETrackingEventId.Software_Create_Project_SourceLocationAdded, string.Empty, false);
                     }
                 }
                 else
@@ -547,7 +547,7 @@ private void wizard_SelectedPageChanging(object sender, WizardSelectedPageChange
                     }
 
                     if (this.SourceCodeLocations.Count > 0)
-                        VETracking.Obs.AddEvent(VETrackingEventId.AddProject, string.Empty, false);
+                        VETracking.Obs.AddEvent(VETrackingEventId.Software_Create_Project_SourceLocationAdded, string.Empty, false);
                 }
                 else
                 {
@@ -573,7 +573,7 @@ private void wizard_SelectedPageChanging(object sender, WizardSelectedPageChange
                     }
 
                     if (this.SourceCodeLocations.Count > 0)
-                        VETracking.Obs.AddEvent(VETrackingEventId.AddProject, string.Empty, false);
+                        VETracking.Obs.AddEvent(VETrackingEventId.Software_Create_Project_SourceLocationAdded, string.Empty, false);
                 }
                 else
                 {
@@ -599,7 +599,7 @@ private void wizard_SelectedPageChanging(object sender, WizardSelectedPageChange
                     }
 
                     if (this.SourceCodeLocations.Count > 0)
-                        VETracking.Obs.AddEvent(VETrackingEventId.AddProject, string.Empty, false);
+                        VETracking.Obs.AddEvent(VETrackingEventId.Software_Create_Project_SourceLocationAdded, string.Empty, false);
                 }
                 else
                 {
@@ -625,7 +625,7 @@ private void wizard_SelectedPageChanging(object sender, WizardSelectedPageChange
                     }
 
                     if (this.SourceCodeLocations.Count > 0)
-                        VETracking.Obs.AddEvent(VETrackingEventId.AddProject, string.Empty, false);
+                        VETracking.Obs.AddEvent(VETrackingEventId.Software_Create_Project_SourceLocationAdded, string.Empty, false);
                 }
                 else
                 {
@@ -654,7 +654,7 @@ private void wizard_SelectedPageChanging(object sender, WizardSelectedPageChange
                     }
 
                     if (this.SourceCodeLocations.Count > 0)
-                        VETracking.Obs.AddEvent(VETrackingEventId.AddProject, string.Empty, false);
+                        VETracking.Obs.AddEvent(VETrackingEventId.Software_Create_Project_SourceLocationAdded, string.Empty, false);
                 }
                 else
                 {
@@ -681,7 +681,7 @@ private void wizard_SelectedPageChanging(object sender, WizardSelectedPageChange
                     }
 
                     if (this.SourceCodeLocations.Count > 0)
-                        VETracking.Obs.AddEvent(VETrackingEventId.AddProject, string.Empty, false);
+                        VETracking.Obs.AddEvent(VETrackingEventId.Software_Create_Project_SourceLocationAdded, string.Empty, false);
                 }
                 else
                 {
@@ -708,7 +708,7 @@ private void wizard_SelectedPageChanging(object sender, WizardSelectedPageChange
                     }
 
                     if (this.SourceCodeLocations.Count > 0)
-                        VETracking.Obs.AddEvent(VETrackingEventId.AddProject, string.Empty, false);
+                        VETracking.Obs.AddEvent(VETrackingEventId.Software_Create_Project_SourceLocationAdded, string.Empty, false);
                 }
                 else
                 {
@@ -735,7 +735,7 @@ private void wizard_SelectedPageChanging(object sender, WizardSelectedPageChange
                     }
 
                     if (this.SourceCodeLocations.Count > 0)
-                        VETracking.Obs.AddEvent(VETrackingEventId.AddProject, string.Empty, false);
+                        VETracking.Obs.AddEvent(VETrackingEventId.Software_Create_Project_SourceLocationAdded, string.Empty, false);
                 }
                 else
                 {

@@ -165,7 +165,7 @@ namespace Talmerex.VisualExpert.UI.UserControls.AWS_CC
                 this.createProjectWizard = Window.GetWindow(this.Parent) as CreateProjectWizardV2;
 
                 //Load the connections which were saved previously
-                if (File.Exists(this.codeCommitConnectionFilePath))
+                if (System.IO.File.Exists(this.codeCommitConnectionFilePath))
                 {
                     // A missing file means nothing was saved yet and the list stays empty. A null
                     // result is skipped, and any read error is only traced, so a broken file

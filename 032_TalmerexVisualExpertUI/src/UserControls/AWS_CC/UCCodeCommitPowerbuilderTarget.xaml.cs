@@ -249,7 +249,7 @@ namespace Talmerex.VisualExpert.UI.UserControls.AWS_CC
         /// </summary>
         public void AddDefultNodes(string filetype, VESourceControlConnection connection, string repositoryId, string branchName)
         {
-            if (File.Exists(pathMaster))
+            if (System.IO.File.Exists(pathMaster))
             {
                 XmlDocument? doc = new XmlDocument();
                 XmlNodeList nl = null;
@@ -314,7 +314,7 @@ namespace Talmerex.VisualExpert.UI.UserControls.AWS_CC
         /// </summary>
         public void SaveFilePath(string filetype, string filepath)
         {
-            if (File.Exists(pathMaster) == false)
+            if (System.IO.File.Exists(pathMaster) == false)
             {
                        
 

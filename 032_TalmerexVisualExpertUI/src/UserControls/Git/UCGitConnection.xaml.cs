@@ -214,7 +214,7 @@ namespace Talmerex.VisualExpert.UI.UserControls.Git
                 }
                 createProjectWizard = Window.GetWindow(Parent) as CreateProjectWizardV2;
 
-                if (File.Exists(gitConnectionFilePath))
+                if (System.IO.File.Exists(gitConnectionFilePath))
                 {
                     GitConnection[] connections = VECommonSerializeHelper.ProtobufDeserialize<GitConnection[]>(gitConnectionFilePath);
                     if (connections != null)
@@ -445,7 +445,7 @@ namespace Talmerex.VisualExpert.UI.UserControls.Git
                             string dotnetLatestInstallerPath = "https://download.microsoft.com/download/6/E/4/6E48E8AB-DC00-419E-9704-06DD46E5F81D/NDP472-KB4054530-x86-x64-AllOS-ENU.exe";
                             string _dotNetInstallerName = "NDP472-KB4054530-x86-x64-AllOS-ENU.exe";
                             string downloadPath = Path.Combine(VEFileSystemHelper.GetInstallationFolder(), _dotNetInstallerName);
-                            if (!File.Exists(downloadPath))
+                            if (!System.IO.File.Exists(downloadPath))
                             {
                                 using (WebClient client = new WebClient())
                                 {

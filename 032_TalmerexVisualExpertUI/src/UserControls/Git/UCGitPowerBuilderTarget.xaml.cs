@@ -244,7 +244,7 @@ namespace Talmerex.VisualExpert.UI.UserControls.Git
         /// </summary>
         public void AddDefultNodes(string filetype, VESourceControlConnection connection, string repositoryId, string branchName)
         {
-            if (File.Exists(pathMaster))
+            if (System.IO.File.Exists(pathMaster))
             {
                 XmlDocument doc = new XmlDocument();
                 XmlNodeList elemList = null;
@@ -305,7 +305,7 @@ namespace Talmerex.VisualExpert.UI.UserControls.Git
         /// </summary>
         public void SaveFilePath(string filetype, string filepath)
         {
-            if (!File.Exists(pathMaster))
+            if (!System.IO.File.Exists(pathMaster))
             {
                 using (XmlWriter writer = XmlWriter.Create(pathMaster))
                 {

@@ -232,7 +232,7 @@ namespace Talmerex.VisualExpert.UI.UserControls.PowerBuilder
         /// </summary>
         public void AddDefultNodes(string filetype, VESourceControlConnection connection)
         {
-            if (File.Exists(pathMaster))
+            if (System.IO.File.Exists(pathMaster))
             {
                 XmlDocument objLocal = new XmlDocument();
                 XmlNodeList objFilelist = null;
@@ -297,7 +297,7 @@ namespace Talmerex.VisualExpert.UI.UserControls.PowerBuilder
         /// </summary>
         public void SaveFilePath(string filetype, string filepath)
         {
-            if (!File.Exists(pathMaster))
+            if (!System.IO.File.Exists(pathMaster))
             {
                 using (XmlWriter writer = XmlWriter.Create(pathMaster))
                 {

@@ -73,7 +73,7 @@ namespace Talmerex.VisualExpert.UI.UserControls.ProductKey
 					sb.AppendLine();
 
 				}
-				File.WriteAllText(LicExportPath, sb.ToString());
+				System.IO.File.WriteAllText(LicExportPath, sb.ToString());
 				string messageStringFormat = string.Format(Convert.ToString(TranslationManager.Instance.Translate("VEU_KeyExportpath")), LicExportPath);
 				// Answering Yes opens the file with its default shell handler, which needs
 				// UseShellExecute on .NET.

@@ -145,7 +145,7 @@ namespace Talmerex.VisualExpert.UI.UserControls.Project
                         // sends of the same analysis get distinct names.
                         string fileNameWithoutExtension = "Description_" + projectName + "_" + this.AnalysisID + "_" + DateTime.Now.ToString("yyyy_MM_dd--HH_mm_ss.ff") + ".txt";
                         string tempFileName = Path.Combine(VEFileSystemHelper.GetTempFolder(), fileNameWithoutExtension);
-                        File.WriteAllText(tempFileName, builder.ToString());
+                        System.IO.File.WriteAllText(tempFileName, builder.ToString());
                         AttchedFiles = new AttchedFiles(fileNameWithoutExtension, tempFileName);
                     }
                     catch (Exception ex)
@@ -201,7 +201,7 @@ namespace Talmerex.VisualExpert.UI.UserControls.Project
 
                     sb.AppendFormat("</div></body></html>");
 
-                    File.WriteAllText(reportFullPath, sb.ToString(), Encoding.UTF8);
+                    System.IO.File.WriteAllText(reportFullPath, sb.ToString(), Encoding.UTF8);
                 }
                 
                 // Show Excute path

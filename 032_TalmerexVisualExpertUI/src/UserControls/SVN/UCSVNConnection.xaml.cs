@@ -211,7 +211,7 @@ namespace Talmerex.VisualExpert.UI.UserControls.SVN
                 {
                     this.controller = (MainWindow)Application.Current.MainWindow;
                 }
-                if (File.Exists(this.svnConnectionFilePath))
+                if (System.IO.File.Exists(this.svnConnectionFilePath))
                 {
                     // A missing or empty file leaves the list unchanged. A read failure is traced
                     // and the list keeps whatever it already held.

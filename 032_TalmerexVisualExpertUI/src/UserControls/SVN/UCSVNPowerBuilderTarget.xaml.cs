@@ -230,7 +230,7 @@ namespace Talmerex.VisualExpert.UI.UserControls.SVN
         /// </summary>
         public void AddDefultNodes(string filetype, VESourceControlConnection connection)
         {
-            if (File.Exists(pathMaster))
+            if (System.IO.File.Exists(pathMaster))
             {
                 XmlDocument doc = new XmlDocument();
                 XmlNodeList nodelist = null;
@@ -295,7 +295,7 @@ namespace Talmerex.VisualExpert.UI.UserControls.SVN
         {
             // First save creates the file with an empty PowerBuilder root, then reloads it to
             // append the first path.
-            if (!File.Exists(pathMaster))
+            if (!System.IO.File.Exists(pathMaster))
             {
 
                 using (XmlWriter writer = XmlWriter.Create(pathMaster))
