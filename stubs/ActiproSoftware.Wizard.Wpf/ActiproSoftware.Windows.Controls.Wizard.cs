@@ -34,6 +34,11 @@ namespace ActiproSoftware.Windows.Controls.Wizard
 
     public class WizardPage : System.Windows.Controls.ContentControl
     {
+        public bool BackButtonEnabled { get; set; }
+        public bool IsSelected { get; set; }
+        /// <summary>The page the Next button goes to; the previous page is the one Back returns to.</summary>
+        public WizardPage NextPage { get; set; }
+        public WizardPage PreviousPage { get; set; }
         public string Caption { get; set; }
         public string Description { get; set; }
         public bool FinishButtonEnabled { get; set; }
