@@ -172,19 +172,24 @@ namespace Talmerex.VisualExpert.Tests.PlSql
             Assert.Contains("link PL_TableOrView_Reference DELETE -> TMP_EMP", items);
         }
 
-        // A CREATE that no CREATE rule accepts (the backtracking predicates of create_statements
-        // fail on the error in its body) is skipped whole, up to the SOLIDUS line that ends it.
+        // A procedure or package whose body has a syntax error is parsed all the same: the error is
+        // reported where it is and what parsed around it is kept.
         [Fact]
-        public void ACreateNoRuleAcceptsIsSkippedToItsEndAndTheNextObjectStillParses()
+        public void AnErrorInAProcedureOrPackageBodyIsReportedAndWhatParsedIsKept()
         {
             List<string> items = Analyse(
-                "CREATE OR REPLACE PROCEDURE broken IS\nBEGIN\n  x := := 1;\n  y := 2;\nEND;\n/\n" +
-                "CREATE OR REPLACE PROCEDURE after_error IS\nBEGIN\n  DELETE FROM tmp_emp;\nEND;\n/\n",
+                "CREATE OR REPLACE PROCEDURE purge_orders IS\nBEGIN\n  DELETE FROM old_orders;\n  SELECT FROM WHERE;\nEND;\n/\n" +
+                "CREATE OR REPLACE PACKAGE BODY ship_pkg AS\n" +
+                "  PROCEDURE pack IS BEGIN SELECT FROM WHERE; END pack;\n" +
+                "  PROCEDURE send IS BEGIN UPDATE parcels SET sent = 1; END send;\n" +
+                "END ship_pkg;\n/\n",
                 out Provider provider);
 
-            Assert.Empty(provider.Warnings);
-            Assert.DoesNotContain(items, i => i.EndsWith(" BROKEN"));
-            Assert.Contains(items, i => i.EndsWith(" AFTER_ERROR"));
+            Assert.Contains(provider.Warnings, w => w.Contains("FROM WHERE"));
+            Assert.Contains(items, i => i.EndsWith(" PURGE_ORDERS"));
+            Assert.Contains("link PL_TableOrView_Reference DELETE -> OLD_ORDERS", items);
+            Assert.Contains(items, i => i.EndsWith(" SHIP_PKG"));
+            Assert.Contains("link PL_TableOrView_Reference UPDATE -> PARCELS", items);
         }
 
         [Fact]

@@ -846,8 +846,9 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
                                                                                                                 // No predicate accepted the statement, so
                                                                                                                 // alternative 23 hands it to create_statement_skip.
                                                                                                                 // This fallback exists only in the branch for token
-                                                                                                                // type 147.
-                                                                                                                alt18 = 23;
+                                                                                                                // type 147. A FUNCTION, PROCEDURE or PACKAGE is entered
+                                                                                                                // on the real pass, so an error in its body is reported there.
+                                                                                                                alt18 = CreatedUnitAlternative();
                                                                                                             }
                                                                                                         }
                                                                                                     }

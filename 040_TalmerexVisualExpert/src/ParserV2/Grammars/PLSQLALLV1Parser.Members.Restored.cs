@@ -337,6 +337,25 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
             }
         }
 
+        /// <summary>
+        /// Alternative of create_statements for a CREATE whose trials all failed: outside a trial,
+        /// 1, 2 or 3 for a FUNCTION, PROCEDURE or PACKAGE (its rule then reports the error in its
+        /// body); else 23, the skip.
+        /// </summary>
+        private int CreatedUnitAlternative()
+        {
+            for (int k = 2; state.backtracking == 0; k++)
+            {
+                IToken token = input.LT(k);
+                if (token == null || token.Type == TokenTypes.EndOfFile || !createModifierWords.Contains(token.Text ?? ""))
+                {
+                    int alt = Array.IndexOf(new[] { "function", "procedure", "package" }, (token?.Text ?? "").ToLowerInvariant()) + 1;
+                    return alt > 0 ? alt : 23;
+                }
+            }
+            return 23;
+        }
+
         /// <summary>Whether the next token is a SOLIDUS alone on its line (the end of a PL/SQL unit in a script).</summary>
         private bool IsScriptTerminator()
         {
