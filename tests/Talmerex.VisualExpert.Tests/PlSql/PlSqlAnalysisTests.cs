@@ -93,7 +93,7 @@ namespace Talmerex.VisualExpert.Tests.PlSql
                     Walk(child);
             }
             Walk(data.GlobalApplication);
-            foreach (var references in data.GlobalPlSqlUnResolvedReferences.Values)
+            foreach (var references in data.GlobalPlSqlUnResolvedReferences.Values.Concat(data.GlobalPlSqlUnResolvedDependantReferences.Values))
                 foreach (VEPlSqlServerLink link in references)
                     found.Add("link " + link.TypeOfLink + " " + (link.Source?.Name ?? "").ToUpperInvariant() + " -> " + (link.LinkID ?? "").ToUpperInvariant());
             return found;
@@ -190,6 +190,21 @@ namespace Talmerex.VisualExpert.Tests.PlSql
             Assert.Contains("link PL_TableOrView_Reference DELETE -> OLD_ORDERS", items);
             Assert.Contains(items, i => i.EndsWith(" SHIP_PKG"));
             Assert.Contains("link PL_TableOrView_Reference UPDATE -> PARCELS", items);
+        }
+
+        // A call of a sibling procedure in a package body is a call, not a variable reference.
+        [Fact]
+        public void ACallOfASiblingProcedureIsAProcedureCall()
+        {
+            List<string> items = Analyse(
+                "CREATE OR REPLACE PACKAGE BODY fee_pkg AS\n" +
+                "  PROCEDURE charge(p_acct NUMBER) IS BEGIN UPDATE accounts SET fee = 1 WHERE id = p_acct; END charge;\n" +
+                "  PROCEDURE close_acct(p_acct NUMBER) IS BEGIN charge(p_acct); DELETE FROM accounts WHERE id = p_acct; END close_acct;\n" +
+                "END fee_pkg;\n/\n", out Provider provider);
+
+            Assert.Empty(provider.Warnings);
+            Assert.Contains("link PL_Function_Reference CLOSE_ACCT -> CHARGE", items);
+            Assert.DoesNotContain("link PL_Variable_Reference CLOSE_ACCT -> CHARGE", items);
         }
 
         [Fact]

@@ -156,7 +156,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
         private VEPlSqlServerLink CreateLinksForFunctionName(ParserRuleReturnScope<IToken> functionName)
         {
             var links = CreateLinks(functionName);
-            ItemsManager.SetLastLinkType(links, VELinkType.PL_Variable_Reference);
+            ItemsManager.SetLastLinkType(links, VELinkType.PL_Function_Reference);
             AddLinksToCurrentScope(links);
             return ItemsManager.GetLastLinkFromDependantLink(links.LastOrDefault());
         }
@@ -169,7 +169,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
         private VEPlSqlServerLink CreateLinksForFunctionCall(ParserRuleReturnScope<IToken> functionName, List<Talmerex.VisualExpert.ParserV2.Model.VEPlSqlServerLink> elementLinks)
         {
             var links = CreateLinks(functionName);
-            ItemsManager.SetLastLinkType(links, VELinkType.PL_Variable_Reference);
+            ItemsManager.SetLastLinkType(links, VELinkType.PL_Function_Reference);
             elementLinks.AddRange(links);
             return ItemsManager.GetLastLinkFromDependantLink(links.LastOrDefault());
         }
