@@ -1180,6 +1180,8 @@ namespace Talmerex.VisualGuard.Security.IdentityModule
                     }
                     else
                     {
+                        // The username module hands the typed password on with the response (SetPassword).
+                        newPassword = response.Password ?? string.Empty;
                     }
 
                     VGIdentityActivityDateClaim icadpc = null;
