@@ -1,5 +1,7 @@
 using System.Windows.Forms;
 using Talmerex.VisualGuard.Security.App;
+using Talmerex.VisualGuard.Security.CraftSystem;
+using Talmerex.VisualGuard.Security.Repository;
 using Talmerex.VisualGuard.Security.Repository.RepositoryData.Information;
 using Talmerex.VisualGuard.Security.Tests;
 using Xunit;
@@ -132,5 +134,51 @@ public class LoginFormTests
         Assert.Equal(2, offered);
         Assert.True(runtime.Principal.IsInRole("Manager"));
         Assert.False(runtime.Principal.IsInRole("Clerk"));
+    }
+    [Fact]
+    public void An_expired_password_asks_Yes_No_and_Yes_opens_the_change_password_form()
+    {
+        using FileRepository repository = FileRepository.Create();
+        var application = repository.StoreApplication("Orders");
+        repository.StoreUser("jdoe", "Secret#123", null, repository.StoreRole(application, "Clerk"));
+        using (VGSecurityRuntime console = repository.Open(VGApplicationInformation.VisualGuardConsoleId))
+        {
+            VGIRepositoryConnection connection = ((VGCraftController)console.CraftSystem).Connection;
+            using VGICraftConnectionLink link = connection.GetConnection();
+            link.Open();
+            using VGRepositoryTransaction transaction = connection.GetTransaction(link);
+            VGIRepositoryInformation info = connection.GetRepositoryInformation();
+            info.PasswordPolicy.MaxAge = 1;   // one tick: the password is expired at once
+            connection.UpdateRepository(info);
+            transaction.Commit();
+        }
+        using VGSecurityRuntime runtime = repository.Open(application.Id);
+        using var form = new VGLoginForm(runtime);
+        bool asked = false, changeFormShown = false;
+
+        FormDriver.Run(form,
+            Type(form, "jdoe", "Secret#123"),
+            FormDriver.Click(form, "OK_Click"),
+            () =>
+            {
+                Form? box = FormDriver.Open("MessageBox");
+                if (box == null) return false;
+                asked = true;
+                box.DialogResult = DialogResult.Yes;
+                box.Close();
+                return true;
+            },
+            () =>
+            {
+                Form? change = FormDriver.Open("VGChangePasswordForm");
+                if (change == null) return false;
+                changeFormShown = true;
+                change.Close();
+                return true;
+            },
+            () => { if (FormDriver.Open("VGChangePasswordForm") != null) return false; form.Close(); return true; });
+
+        Assert.True(asked);
+        Assert.True(changeFormShown);
     }
 }
