@@ -5,10 +5,11 @@ For each control its InitializeComponent passes to ApplyResources: buttons, labe
 words of their name ("btnCancel" -> "Cancel"); controls are stacked top to bottom in their parent (panels sized to hold
 their children, table layouts docked with one column and a row per child); the form gets a client size and a title.
 Each value InitializeComponent unboxes with resources.GetObject gets its type's default (ErrorIconAlignment MiddleRight,
-Color White, Size, Point, bool False, ImeMode NoControl, RightToLeft No, Image a blank 1x1 PNG).
+Color White, Size, Point, bool False (Enabled/Visible True), ImeMode NoControl, RightToLeft No, Image a blank 1x1 PNG,
+ImageListStreamer a blank image list of as many images as the designer names).
 Usage: make_form_resx.py <source.cs> <out.resx> [Title]
 """
-import re, sys, base64, struct, zlib, html
+import re, sys, base64, struct, zlib, html, os, subprocess
 
 HEADER = '''<?xml version="1.0" encoding="utf-8"?>
 <root>
@@ -130,14 +131,21 @@ def main():
         elif t == 'Point':
             out_s += data(key, '0, 0', 'System.Drawing.Point, ' + SD)
         elif t in ('bool', 'Boolean'):
-            out_s += data(key, 'False', 'System.Boolean, mscorlib')
+            out_s += data(key, 'True' if key.endswith(('.Enabled', '.Visible')) else 'False', 'System.Boolean, mscorlib')
+        elif t == 'ImageListStreamer':
+            # A blank image list with as many images as the designer names (blank_imagelist.cs, run under Mono).
+            n = len(re.findall(r'this\.%s\.Images\.SetKeyName' % key.split('.')[0], s))
+            here = os.path.dirname(os.path.abspath(__file__))
+            subprocess.check_call(['mcs', '-r:System.Windows.Forms', '-r:System.Drawing', '-out:/tmp/blank_imagelist.exe', os.path.join(here, 'blank_imagelist.cs')])
+            b64 = subprocess.check_output(['xvfb-run', '-a', 'mono', '/tmp/blank_imagelist.exe', str(n)]).decode().strip()
+            out_s += '  <data name="%s" mimetype="application/x-microsoft.net.object.binary.base64"><value>%s</value></data>\n' % (key, b64)
         elif t == 'ImeMode':
             out_s += data(key, 'NoControl', 'System.Windows.Forms.ImeMode, ' + SWF)
         elif t == 'RightToLeft':
             out_s += data(key, 'No', 'System.Windows.Forms.RightToLeft, ' + SWF)
         elif t in ('Image', 'Bitmap'):
             out_s += '  <data name="%s" type="System.Drawing.Bitmap, %s" mimetype="application/x-microsoft.net.object.bytearray.base64"><value>%s</value></data>\n' % (key, SD, base64.b64encode(blank_png()).decode())
-        elif t == 'Icon':
+        elif t in ('Icon', 'Font'):
             continue
         else:
             print('unhandled', key, cast, file=sys.stderr)
