@@ -706,6 +706,8 @@ namespace Talmerex.AutoUpdate.Runtime.Model
     public enum ContentType
     {
         XML,
-        JSON
+        JSON,
+        // Names the WPF client (032) uses with no member of that meaning (tools/enum-map/ContentType.tsv).
+        Binary
     }
 }

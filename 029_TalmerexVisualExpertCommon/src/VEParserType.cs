@@ -63,6 +63,12 @@ namespace Talmerex.VisualExpert.Common
         /// <summary>every language (code-rule summary filter).</summary>
         All = 99,
         /// <summary>VB.NET.</summary>
-        VBNet = 18
+        VBNet = 18,
+        // Names the WPF client (032) uses with no member of that meaning (tools/enum-map/VELanguage.tsv).
+        IBMLanguage = 100,
+        MicroFocusLanguage = 101,
+        NECLanguage = 102,
+        EN = 103,
+        FR = 104
     }
 }

@@ -10,6 +10,12 @@ namespace Talmerex.VisualExpert.Engine
         TRIAL_KEY_ACTIVE,
         NO_KEY_AFTER_30DAYS_USED_TRIALKEY,
         PRODUCTION,
-        NOT_COMPATIBLE_VERSION
+        NOT_COMPATIBLE_VERSION,
+        // Names the WPF client (032) uses with no member of that meaning (tools/enum-map/VETrialStatus.tsv).
+        BlockedByMaxWarnings,
+        CannotExecute,
+        OneTrialRemainingLeft,
+        ExpiredTrialLicenseForOffline,
+        NoTrial
     }
 }

@@ -87,6 +87,8 @@ namespace Talmerex.VisualExpert.AI.Common.Models
 		Expired,
 		InsufficientCredit,
 		LicenseNotFound,
+		// Names the WPF client (032) uses with no member of that meaning (tools/enum-map/VEAILicenseInfoStatus.tsv).
+		NearCreditLimit
 	}
 
 	public enum VEAILicenseRequestType

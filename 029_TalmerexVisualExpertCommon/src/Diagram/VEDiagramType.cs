@@ -12,6 +12,11 @@ namespace Talmerex.VisualExpert.Common.Diagram
         Custom_Relationship_Diagram = 3,
         REVERSEDIAGRAM = 4,
         TreeView = 5,
-        UML = 6
+        UML = 6,
+        // Names the WPF client (032) uses with no member of that meaning (tools/enum-map/VEDiagramType.tsv).
+        Map = 7,
+        MacroUiOnly = 8,
+        CodeScopeFlowModeled = 9,
+        CodeScopeNotationModeled = 10
     }
 }

@@ -1234,6 +1234,19 @@ namespace Talmerex.VisualExpert.Common.Model
         VesQL_Rule_ImpactLevel = 31092,
         VesQL_Rule_Type = 31093,
         WEB_URL_TO_OPEN = 31094,
-        variable_type = 31095
+        variable_type = 31095,
+        // Names the WPF client (032) uses with no member of that meaning (tools/enum-map/VEAttributeType.tsv).
+        AIDocumention = 31096,
+        AIPropertiesServiceProject = 31097,
+        AIStatistics = 31098,
+        AiDocumentationConfiguration = 31099,
+        DocumentationAIAnalyserReport = 31100,
+        ASMABLE_KIND = 31101,
+        Analyse = 31102,
+        DataModelDiagramType = 31103,
+        RESTART_CRAWLING = 31104,
+        VEIsGraphicElement = 31105,
+        VeAttReferenceNodeToken = 31106,
+        VeAttributeImpactDiagramOriginalItem = 31107
     }
 }

@@ -14,6 +14,10 @@ namespace Talmerex.VisualExpert.Common.Model
         RecentlyUpdated,
         Code_Optimization,
         Security,
-        Optimize_Query
+        Optimize_Query,
+        // Names the WPF client (032) uses with no member of that meaning (tools/enum-map/VEDefectFilterScope.tsv).
+        Bug,
+        Cover,
+        CriticalMajor
     };
 }

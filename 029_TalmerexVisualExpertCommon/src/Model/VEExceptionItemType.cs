@@ -18,5 +18,7 @@ public enum VEExceptionItemType
     /// <summary>category node of PB command exceptions.</summary>
     CommandCategory = 5,
     /// <summary>category node of PB instruction exceptions.</summary>
-    InstructionCategory = 6
+    InstructionCategory = 6,
+    // Names the WPF client (032) uses with no member of that meaning (tools/enum-map/VEExceptionItemType.tsv).
+    None = 7
 }

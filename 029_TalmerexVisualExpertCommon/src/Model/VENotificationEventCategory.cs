@@ -45,7 +45,10 @@ public enum VENotificationActionType
     /// Decline and (Notifiy / Open)
     /// </summary>
     [ProtoEnum]
-    Decline
+    Decline,
+    // Names the WPF client (032) uses with no member of that meaning (tools/enum-map/VENotificationActionType.tsv).
+    OpenReadyPage,
+    AsynchronousAction
 }
 
 /// <summary>

@@ -135,5 +135,8 @@ public enum VENotificationEventType
     /// <summary>task modified, told apart from TASK_UPDATED in the same switches (VENotificationEventTask).</summary>
     Task_Modified = 651,
     /// <summary>task assigned, told apart from a status change in the same switch.</summary>
-    Task_Assigned = 652
+    Task_Assigned = 652,
+    // Names the WPF client (032) uses with no member of that meaning (tools/enum-map/VENotificationEventType.tsv).
+    ErrorWhenOpenProject = 1156,
+    TourationReminder = 1157
 }

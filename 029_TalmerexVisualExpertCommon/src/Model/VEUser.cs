@@ -7,7 +7,10 @@ public enum VEUserType
 {
     Windows,
     VEUser,
-    Anonymous
+    Anonymous,
+    // Names the WPF client (032) uses with no member of that meaning (tools/enum-map/VEUserType.tsv).
+    CentralDatabase,
+    SelfRegister
 }
 
 /// <summary>
@@ -32,5 +35,7 @@ public enum VEUserStatus
     /// </summary>
     Deleted = 3,
     /// <summary>Anonymous account.</summary>
-    Anonymous = 4
+    Anonymous = 4,
+    // Names the WPF client (032) uses with no member of that meaning (tools/enum-map/VEUserStatus.tsv).
+    Unknown = 5
 }

@@ -15,5 +15,7 @@ namespace Talmerex.VisualExpert.Engine.ADO
         Activated = 4,
         Used = 8,
         NotCompatibleVersion = 16,
+        // Names the WPF client (032) uses with no member of that meaning (tools/enum-map/LicenseStatus.tsv).
+        Waiting = 32
     }
 }

@@ -40,5 +40,7 @@ namespace Talmerex.VisualExpert.Engine.Analysis
         ResetPasswordLinkExpiredOrInvalid,
         LocalDBNotSupported,
         InvalidLicenseStatus,
+        // Names the WPF client (032) uses with no member of that meaning (tools/enum-map/ExceptionType.tsv).
+        AccessVioletion = 21
     }
 }

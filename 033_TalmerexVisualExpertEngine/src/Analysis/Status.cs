@@ -9,6 +9,8 @@ namespace Talmerex.VisualExpert.Engine.Analysis
         Aborted = 1,
         Error = 2,
         Completed = 3,
-        Deleted = 4
+        Deleted = 4,
+        // Names the WPF client (032) uses with no member of that meaning (tools/enum-map/Status.tsv).
+        NOT_STARTED = 5
     }
 }

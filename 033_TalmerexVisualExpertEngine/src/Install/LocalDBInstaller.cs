@@ -385,7 +385,7 @@ namespace Talmerex.VisualExpert.Engine.Install
         /// <summary>
         /// Checks the version of the dotnet framework.
         /// </summary>
-        private void CheckDotnetFrameworkVersion()
+        internal void CheckDotnetFrameworkVersion()
         {
             // Check the version of dotnet framework.
             Version current = Environment.Version;

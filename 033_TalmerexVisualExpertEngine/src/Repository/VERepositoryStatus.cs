@@ -12,6 +12,8 @@ namespace Talmerex.VisualExpert.Engine.Repository
         NeedCreateSchema,
         NeedMigrateSchema,
         NeedUpdateInternalData,
-        Ready
+        Ready,
+        // Names the WPF client (032) uses with no member of that meaning (tools/enum-map/VERepositoryStatus.tsv).
+        RepositoryUnknown
     }
 }

@@ -32,6 +32,52 @@ namespace Talmerex.VisualExpert.Engine.Tools
             IS_LOCALDB_Connected = builder.DataSource.StartsWith(LocalDbPrefix, StringComparison.OrdinalIgnoreCase);
         }
 
+        /// <summary>
+        /// Checks the connection of the master repository; when the repository database is about to be created
+        /// (isCheckDBCreate), only the server is opened, as the catalog may not exist yet.
+        /// </summary>
+        public static void CheckConnectionForMD(string connectionString, bool isCheckDBCreate)
+        {
+            SqlConnectionStringBuilder builder = new SqlConnectionStringBuilder(connectionString);
+            if (isCheckDBCreate)
+            {
+                builder.InitialCatalog = string.Empty;
+            }
+            CheckConnection(builder.ConnectionString);
+        }
+
+        /// <summary>
+        /// True when the server of the connection string holds a database of that name.
+        /// </summary>
+        public static bool CheckProjectAlreadyExists(string connectionString, string databaseName)
+        {
+            return GetAllDatabases(connectionString, includeSystemDatabase: false, excludeUserDatabase: false)
+                .Exists(name => string.Equals(name, databaseName, StringComparison.OrdinalIgnoreCase));
+        }
+
+        /// <summary>
+        /// True when the database holds a project repository: its Repository table has the SchemaVersion row
+        /// (as VEProjectDatabaseSetup.CheckDatabaseStatus reads it; the master repository has MasterRepository).
+        /// </summary>
+        public static bool IsProjectDatabase(string connectionString)
+        {
+            try
+            {
+                using (SqlConnection connection = new SqlConnection(connectionString))
+                using (SqlCommand command = new SqlCommand("SELECT [Data] FROM Repository WHERE Id = @key", connection))
+                {
+                    command.Parameters.AddWithValue("@key", "SchemaVersion");
+                    connection.Open();
+                    return !string.IsNullOrEmpty(command.ExecuteScalar() as string);
+                }
+            }
+            catch (SqlException ex)
+            {
+                VETraceHelper.WriteException(ex);
+                return false;
+            }
+        }
+
         public static bool HasConnection(string connectionString)
         {
             try

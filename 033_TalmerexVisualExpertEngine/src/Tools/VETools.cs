@@ -18,6 +18,15 @@ namespace Talmerex.VisualExpert.Engine.Tools
         }
 
         /// <summary>
+        /// The .NET Framework check of the local SQL Server installer (LocalDBInstaller), run by the UI at start:
+        /// throws VEExceptionNeedComponent when the framework it needs is missing.
+        /// </summary>
+        public static void CheckDotnetFrameworkVersion()
+        {
+            new Install.LocalDBInstaller().CheckDotnetFrameworkVersion();
+        }
+
+        /// <summary>
         /// True when the .NET Framework of the version (3.5, or 4.x and later) is installed; with
         /// exactVersion, a 4.x must have the same minor version.
         /// </summary>
@@ -75,6 +84,14 @@ namespace Talmerex.VisualExpert.Engine.Tools
     /// </summary>
     public static class VEOperatingSystemHelper
     {
+        /// <summary>
+        /// Name and version of the operating system, as sent with a licence key request.
+        /// </summary>
+        public static string GetOSName()
+        {
+            return System.Runtime.InteropServices.RuntimeInformation.OSDescription;
+        }
+
         /// <summary>
         /// True on a Windows Server edition (registry InstallationType "Server" or "Server Core");
         /// false on a Windows client and on other systems.

@@ -23,6 +23,10 @@ namespace Talmerex.PACS.Runtime.Model {
         [Description("Installed")]
         Installed = 7,
         [Description("ImmediateToProcess")]
-        ImmediateToProcess = 8
+        ImmediateToProcess = 8,
+        // Names the WPF client (032) uses with no member of that meaning (tools/enum-map/KeyStatus.tsv).
+        InstalledAndMoreKeyLicense = 9,
+        NoRequestFound = 10,
+        NoWaitingForInstallation = 11
     }
 }

@@ -4,6 +4,9 @@ namespace Talmerex.PACS.Runtime.Model {
     /// </summary>
     public enum LicenseProcessType {
         Normal,
-        Immediate
+        Immediate,
+        // Names the WPF client (032) uses with no member of that meaning (tools/enum-map/LicenseProcessType.tsv).
+        Trial,
+        ImmediateTrial
     }
 }

@@ -17,6 +17,8 @@ namespace Talmerex.VisualExpert.Common.Documentation.Style
         RTF = 2,
         /// <summary>Opened with the program the shell associates with the file.</summary>
         [ProtoEnum]
-        Auto = 3
+        Auto = 3,
+        // Names the WPF client (032) uses with no member of that meaning (tools/enum-map/VEDocumentationFormat.tsv).
+        Excel = 4
     }
 }

@@ -18,6 +18,9 @@ namespace Talmerex.VisualExpert.Engine.API.Common
         Specific = 22,
         StaticFilter = 23,
         TreeViewItem = 24,
-        Value = 25
+        Value = 25,
+        // Names the WPF client (032) uses with no member of that meaning (tools/enum-map/ItemNodeType.tsv).
+        VEVersion = 26,
+        IsFolder = 27
     }
 }

@@ -181,6 +181,8 @@ namespace Talmerex.VisualExpert.Engine.API.Common
         VeLinkTypeInternal = 86,
         belongsToBODY = 87,
         belongsToINTERFACE = 88,
-        intr = 89
+        intr = 89,
+        // Names the WPF client (032) uses with no member of that meaning (tools/enum-map/LinkInfo.tsv).
+        AiModel = 90
     }
 }

@@ -399,6 +399,20 @@ namespace Talmerex.VisualExpert.Engine.Tools.Tracking
         /// above, or one of the unused thousands such as 2000 or 4000.
         /// </summary>
         Software_Project_Execution_Step3_Success = 9999,
+        // Names the WPF client (032) uses with no member of that meaning (tools/enum-map/VETrackingEventId.tsv).
+        VisualExpertCommonVersionCheckAttemptInConsole = 10000,
+        ProjectId = 10001,
+        Global = 10002,
+        CUSTOM_EVENT = 10003,
+        USER_DEFECT_SOLUTION_RULE_DETAIL = 10004,
+        VE_LargeNumberOfSourceCode = 10005,
+        VE_LargeNumberOfSourceCode_AbortAction = 10006,
+        DB_WIZARD_OPENED = 10007,
+        ApplicationType = 10008,
+        DebugMode = 10009,
+        DebugTemp = 10010,
+        VE_RepositoryLineOfCode = 10011,
+        VEUProjectDrivenotReady = 10012
 
     }
 }

@@ -13,4 +13,6 @@ public enum VERuleImpactLevel
     Minor,
     Low,
     Information,
+    // Names the WPF client (032) uses with no member of that meaning (tools/enum-map/VERuleImpactLevel.tsv).
+    Hint
 }

@@ -16,6 +16,8 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.Database
         [ProtoEnum]
         Oracle,
         [ProtoEnum]
-        ASE
+        ASE,
+        // Names the WPF client (032) uses with no member of that meaning (tools/enum-map/DatabaseType.tsv).
+        POSTGRESQL
     }
 }

@@ -10,6 +10,9 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.Database.Preview
         /// </summary>
         Database,
         GroupFilter,
-        Filter
+        Filter,
+        // Names the WPF client (032) uses with no member of that meaning (tools/enum-map/VEPreviewType.tsv).
+        VEPreviewTable,
+        VEPreviewView
     }
 }
