@@ -66,7 +66,7 @@ namespace Talmerex.VisualExpert.UI
             VERepositoryStatus updateStatus = veMasterDBSetup.CreateOrUpdateDatabase(new VEProgressInfo());
 
             // Any other status leaves ConnectionString and objengine as they were before the call.
-            if (updateStatus == VERepositoryStatus.Updated)
+            if (updateStatus == VERepositoryStatus.Ready)
             {
                 ConnectionString = connectionString;
                 objengine = new VEEngine(ConnectionString, default(VESession));

@@ -37,13 +37,13 @@ namespace Talmerex.VisualExpert.UI.Converters
                     string imagePath = string.Empty;
                     switch (actionType)
                     {
-                        case VENotificationActionType.OpenProject:
+                        case VENotificationActionType.Open:
                             imagePath = "/Images/Menus/File-Open Project-16x16.png";
                             break;
                         case VENotificationActionType.OpenReadyPage:
                             imagePath = "/Images/VEReadyPageIcon.png";
                             break;
-                        case VENotificationActionType.RemoveCommentary:
+                        case VENotificationActionType.Decline:
                             imagePath = "/Images/Delete.png";
                             break;
                         default:

@@ -84,7 +84,7 @@ namespace Talmerex.VisualExpert.UI.Diagram
         {
             double zoomeFactor;
 
-            var attr = resultSet.GetAttribute(VEAttributeType.ZoomFactor);
+            var attr = resultSet.GetAttribute(VEAttributeType.Diagram_DiagramZoomFactorInfo);
             if (!string.IsNullOrEmpty(attr))
             {
                 if (double.TryParse(attr, out zoomeFactor))
@@ -99,7 +99,7 @@ namespace Talmerex.VisualExpert.UI.Diagram
         /// </summary>
         public static Point GetMousePositionFromAttribute(VEItemUI resultSet)
         {
-            var attr = resultSet.GetAttribute(VEAttributeType.Position);
+            var attr = resultSet.GetAttribute(VEAttributeType.Diagram_DiagramMousePositionInfo);
             if (!string.IsNullOrEmpty(attr))
             {
                 try
@@ -252,10 +252,10 @@ namespace Talmerex.VisualExpert.UI.Diagram
                     case "veDataModelNonContainerItemStyle":
                     case "veDataModelContainerStyle":
                     case "veDataModelContentStyle":
-                        result = VEDiagramType.DataModel;
+                        result = VEDiagramType.DataModelDiagram;
                         break;
                     case "veHierarchyDiagramContentStyle":
-                        result = VEDiagramType.Hierarchy;
+                        result = VEDiagramType.HierarchyDiagram;
                         break;
                 }
             }
@@ -275,10 +275,10 @@ namespace Talmerex.VisualExpert.UI.Diagram
                 case VEDiagramType.Common:
                     bkg = DiagramConnectionItemDefaultBackgroundColor;
                     break;
-                case VEDiagramType.Hierarchy:
+                case VEDiagramType.HierarchyDiagram:
                     bkg = DiagramConnectionItemDefaultBackgroundColor;
                     break;
-                case VEDiagramType.DataModel:
+                case VEDiagramType.DataModelDiagram:
                     bkg = DiagramConnectionItemWhiteBackgroundColor;
                     break;
             }
@@ -294,10 +294,10 @@ namespace Talmerex.VisualExpert.UI.Diagram
                 case VEDiagramType.Common:
                     bkg = DiagramConnectionItemDefaultBackgroundColor;
                     break;
-                case VEDiagramType.Hierarchy:
+                case VEDiagramType.HierarchyDiagram:
                     bkg = DiagramConnectionItemDefaultBackgroundColor;
                     break;
-                case VEDiagramType.DataModel:
+                case VEDiagramType.DataModelDiagram:
                     bkg = DiagramConnectionItemWhiteBackgroundColor;
                     break;
             }
@@ -391,7 +391,7 @@ namespace Talmerex.VisualExpert.UI.Diagram
         /// </summary>
         public static VEDiagramType GetDiagramType(VEItemUI rootItem)
         {
-            string diagramType = rootItem.GetAttribute(VEAttributeType.DiagramType);
+            string diagramType = rootItem.GetAttribute(VEAttributeType.Diagram_Type);
             VEDiagramType diagramType1 = VEDiagramType.Common;
 
             bool canParse = Enum.TryParse<VEDiagramType>(diagramType, out diagramType1);
@@ -411,10 +411,10 @@ namespace Talmerex.VisualExpert.UI.Diagram
                 case VEDiagramType.Common:
                     return new CommonDiagramManager(diagramControl, containerStyle, isEditor);
 
-                case VEDiagramType.Hierarchy:
+                case VEDiagramType.HierarchyDiagram:
                     return new HierarchyDiagramManager(diagramControl, containerStyle, isEditor);
 
-                case VEDiagramType.DataModel:
+                case VEDiagramType.DataModelDiagram:
                     return new DataModelDiagramManager(diagramControl, containerStyle, isEditor);
                 default:
                     return null;

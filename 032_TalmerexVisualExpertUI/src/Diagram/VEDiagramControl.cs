@@ -374,7 +374,7 @@ namespace Talmerex.VisualExpert.UI.Diagram
                 return;
             // An empty VeAttributeDiagramCompleteView attribute means no complete view was saved,
             // so LoadDiagram gets true; a saved view gets false.
-            var x = this.ResultSet.GetAttribute(VEAttributeType.VeAttributeDiagramCompleteView);
+            var x = this.ResultSet.GetAttribute(VEAttributeType.Diagram_View);
             if (string.IsNullOrEmpty(x))
                 this.Dispatcher.BeginInvoke(new Action(() => this.DiagramManager.LoadDiagram(true)), DispatcherPriority.Render);
             else
@@ -820,12 +820,12 @@ namespace Talmerex.VisualExpert.UI.Diagram
                 // The mouse position, item info and zoom are written into ResultSet before
                 // CreateDiagramView, which reads the view from these attributes.
                 if (resetMousePosition)
-                    this.DiagramManager.ResultSet.SetAttribute(VEAttributeType.VeAttributeDiagramMousePosition, DiagramSerializationExtensions.MousePointConverter.ConvertToInvariantString(new Point()));
+                    this.DiagramManager.ResultSet.SetAttribute(VEAttributeType.Diagram_DiagramMousePositionInfo, DiagramSerializationExtensions.MousePointConverter.ConvertToInvariantString(new Point()));
                 else
-                    this.DiagramManager.ResultSet.SetAttribute(VEAttributeType.VeAttributeDiagramMousePosition, DiagramSerializationExtensions.MousePointConverter.ConvertToInvariantString(this.RightClickMousePosition));
+                    this.DiagramManager.ResultSet.SetAttribute(VEAttributeType.Diagram_DiagramMousePositionInfo, DiagramSerializationExtensions.MousePointConverter.ConvertToInvariantString(this.RightClickMousePosition));
                 this.Items.SetDiagramItemInfoAttribute();
                 UpdateResultSet(this.Items, this.DiagramManager);
-                this.DiagramManager.ResultSet.SetAttribute(VEAttributeType.VeAttributeDiagramZoomFactor, this.ZoomFactor.ToString());
+                this.DiagramManager.ResultSet.SetAttribute(VEAttributeType.Diagram_DiagramZoomFactorInfo, this.ZoomFactor.ToString());
                 Controller.TreeViewManager.CreateDiagramView(this.DiagramManager.ResultSet);
             }
             catch (Exception ex)
@@ -920,8 +920,8 @@ namespace Talmerex.VisualExpert.UI.Diagram
                         UpdateResultSet(diagram.Items, diagram.DiagramManager);
                         // The attribute's value is its own enum name. Load checks only that it is
                         // not empty.
-                        diagram.DiagramManager.ResultSet.SetAttribute(VEAttributeType.VeAttributeDiagramCompleteView, VEAttributeType.VeAttributeDiagramCompleteView.ToString());
-                        diagram.DiagramManager.ResultSet.SetAttribute(VEAttributeType.VeAttributeDiagramZoomFactor, diagram.ZoomFactor.ToString());
+                        diagram.DiagramManager.ResultSet.SetAttribute(VEAttributeType.Diagram_View, VEAttributeType.Diagram_View.ToString());
+                        diagram.DiagramManager.ResultSet.SetAttribute(VEAttributeType.Diagram_DiagramZoomFactorInfo, diagram.ZoomFactor.ToString());
                     }
                 }
             }

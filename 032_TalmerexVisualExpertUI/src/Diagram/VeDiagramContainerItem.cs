@@ -146,7 +146,7 @@ namespace Talmerex.VisualExpert.UI.Diagram
                 string containerInfoText = VECommonSerializeHelper.ProtobufSerializeToString(diagramContainerInfo);
                 
                 if (!string.IsNullOrEmpty(containerInfoText))
-                    VEItem.SetAttribute(VEAttributeType.UIDiagramInfo, containerInfoText);
+                    VEItem.SetAttribute(VEAttributeType.Diagram_VEDiagramItemInfo, containerInfoText);
             }
             catch (Exception ex)
             {

@@ -1,4 +1,5 @@
 using Talmerex.VisualExpert.Common.Tools;
+using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.Engine.Tools;
 using Talmerex.VisualExpert.UI.Diagram.Extensions;
@@ -125,7 +126,7 @@ namespace Talmerex.VisualExpert.UI.Diagram
                 VEDiagramSerializeInfo diagramContentInfo = VEDiagramSerializeInfo.Create(VEItem, false, false, Double.NaN, Position, Height, Width, OutgoingConnectors);
                 string diagramInfoText = VECommonSerializeHelper.ProtobufSerializeToString(diagramContentInfo);
                 if (!string.IsNullOrEmpty(diagramInfoText))
-                    VEItem.SetAttribute(VEAttributeType.UIDiagramInfo, diagramInfoText);
+                    VEItem.SetAttribute(VEAttributeType.Diagram_VEDiagramItemInfo, diagramInfoText);
             }
             catch (Exception ex)
             {

@@ -63,7 +63,7 @@ namespace Talmerex.VisualExpert.UI.Hyperlink
                 rectItemBoxUnderLine.Visibility = Visibility.Hidden;
             // Links get a blue underline and a hand cursor with click handling; other items get
             // light blue and no click.
-            if (tag.VEUIElement.TypeOfElement == VEElementType.Link)
+            if (tag.VEUIElement.TypeOfElement == VEElementType.VELink)
             {
                 rectItemBoxUnderLine.Fill = new SolidColorBrush(Colors.Blue);
             }
@@ -82,7 +82,7 @@ namespace Talmerex.VisualExpert.UI.Hyperlink
             stack.ToolTip = "undefine";
             stack.ToolTipOpening += stackpanel_ToolTipOpening;
             stack.Tag = tag;
-            if (tag.VEUIElement.TypeOfElement == VEElementType.Link)
+            if (tag.VEUIElement.TypeOfElement == VEElementType.VELink)
             {
                 stack.MouseDown += stack_MouseDown;
                 stack.Cursor = Cursors.Hand;

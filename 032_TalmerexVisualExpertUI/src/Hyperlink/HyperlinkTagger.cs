@@ -9,6 +9,7 @@ using ActiproSoftware.Text.Utility;
 using ActiproSoftware.Windows.Controls.SyntaxEditor;
 using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.Engine;
+using Talmerex.VisualExpert.Common.Model;
 
 namespace Talmerex.VisualExpert.UI.Hyperlink
 {

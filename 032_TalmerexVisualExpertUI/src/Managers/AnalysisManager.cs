@@ -173,11 +173,11 @@ internal class AnalysisManager : ManagerBase
 					// The count is of completed analyses even though the variable is named for
 					// errors; the two trial-key cases below block the refresh only when at least
 					// one completed analysis already exists.
-					int analysisInError = analysis.Count(x => x.AnalyseStatus == Engine.Analysis.Status.Completed);
+					int analysisInError = analysis.Count(x => x.AnalyseStatus == VisualExpert.Engine.Analysis.Status.Completed);
 
 					switch (Engine.TrialStatus)
 					{
-						case VETrialStatus.ExpiredGuestLicense:
+						case VETrialStatus.NO_KEY_AFTER_30DAYS:
 
 							if (analysisInError > 0)
 							{
@@ -205,7 +205,7 @@ internal class AnalysisManager : ManagerBase
 								return;
 							}
 							break;
-						case VETrialStatus.ExpiredTrialLicense:
+						case VETrialStatus.NO_KEY_AFTER_30DAYS_USED_TRIALKEY:
 
 							MessageBoxResult result = MessageBox.Show(TranslationManager.Instance.Translate("VEU_BuyProduct_RefreshedAnalysis_ToProceed").ToString(),
 																	  TranslationManager.Instance.Translate("VEU_TitleVE7").ToString(),
@@ -227,9 +227,9 @@ internal class AnalysisManager : ManagerBase
 								Controller.ApplicationManager.RegistrationWizard();
 							}
 							break;
-						case VETrialStatus.ActiveTrial:
+						case VETrialStatus.TRIAL_KEY_ACTIVE:
+						case VETrialStatus.PRODUCTION:
 						case VETrialStatus.NoTrial:
-						case VETrialStatus.CommercialLicense:
 						default:
 							break;
 					}
@@ -292,7 +292,7 @@ internal class AnalysisManager : ManagerBase
 				Controller.LoadLOCData();// load LOC data after analysis
 
 				#region - Traitement du résultat de l'analyse -
-				if (analyseWin.Status == Engine.Analysis.Status.Completed)
+				if (analyseWin.Status == VisualExpert.Engine.Analysis.Status.Completed)
 				{
 					if (Controller.ProjectManager.IsProjectCreatedwithNewAnalysis)
 					{
@@ -338,14 +338,14 @@ internal class AnalysisManager : ManagerBase
 					//We do not need to track the creation of the first analysis
 					if (Controller.Engine.HasProjectLoaded && (analyseWin.Analyse.Id > 1 || Controller.Engine.CurrentProject.GetCurrentProject().IsSampleProject))
 					{
-						VETracking.Obs.AddEvent(VETrackingEventId.OpenProject, Controller.Engine.CurrentProject.ProjectName);
+						VETracking.Obs.AddEvent(VETrackingEventId.Software_Open_Project_Success, Controller.Engine.CurrentProject.ProjectName);
 						Controller.IsCodeRulesAllowed = Controller.Engine.HasProjectLoaded && Controller.Engine.Rights.AllowCodeInspection;
 					}
 					return;
 				}//Analysis Completed
-				else if (analyseWin.Status == Engine.Analysis.Status.Error)
+				else if (analyseWin.Status == VisualExpert.Engine.Analysis.Status.Error)
 				{
-					VETracking.Obs.AddEvent(VETrackingEventId.OpenErrorProject, "");
+					VETracking.Obs.AddEvent(VETrackingEventId.Software_Open_Project_Error_CreateOpenProjectFails, "");
 					// Answering no falls through to loading the last completed analysis.
 					if (MessageBox.Show(Controller, TranslationManager.Instance.Translate("VEU_EditProjectSetting").ToString(),
 						TranslationManager.Instance.Translate("VEU_TitleVE7").ToString(),

@@ -631,7 +631,7 @@ namespace Talmerex.VisualExpert.UI.Managers
             {
                 Controller.MessageLogManager.AddMessageLog(TranslationManager.Instance.Translate("VEU_ErrorMainWin").ToString(), ex);
                 var errorText = ex.Message + Environment.NewLine + ex.StackTrace;
-                VETracking.Obs.AddEvent(VETrackingEventId.VisualExpertCommonExceptionError, errorText);
+                VETracking.Obs.AddEvent(VETrackingEventId.Software_Init_Error_ErrorWhileApplicationExecution, errorText);
                 VETracking.Obs.Send();
                 UI.Views.ExceptionWindow.ShowError(ex);
             }
@@ -980,7 +980,7 @@ namespace Talmerex.VisualExpert.UI.Managers
                 }
 
                 VETracking.Obs.AddEvent(VETrackingEventId.VisualExpertCommonVersionCheckAttemptInConsole, strData.ToString());
-                VETracking.Obs.AddEvent(VETrackingEventId.VisualExpertCommonUserHasVisitedTalmerexShop, "VE_VisitedTalmerexShop|1");
+                VETracking.Obs.AddEvent(VETrackingEventId.Software_Init_ClickOnBuyProduct, "VE_VisitedTalmerexShop|1");
 
                 string ShopURL = @"https://shop.codeanalyzer.example/";
                 ProcessStartInfo processStart = new ProcessStartInfo("explorer.exe", ShopURL);
@@ -1694,7 +1694,7 @@ namespace Talmerex.VisualExpert.UI.Managers
                         case VELanguage.SqlServer:
                             vehelpURL = @"https://www.codeanalyzer.example/gs-sql-server";
                             break;
-                        case VELanguage.Universal:
+                        case VELanguage.All:
                         case VELanguage.Unknown:
                         default:
                             vehelpURL = @"https://www.codeanalyzer.example/video";
@@ -1979,7 +1979,7 @@ namespace Talmerex.VisualExpert.UI.Managers
 
                 // Performance is switched off only when the status is DB_NOT_OPTIMIZED. Other
                 // statuses are still saved and the cache cleared, without changing the setting.
-                if (defaultStatus == VEPerformanceStatus.DB_NOT_OPTIMIZED)
+                if (defaultStatus == VEPerformanceStatus.NeedInstallation)
                 {
                     source.SourceLocation.SetPerformance(false);
                 }
@@ -2122,7 +2122,7 @@ namespace Talmerex.VisualExpert.UI.Managers
 
                 // DB_OPTIMIZED is a flag test, so combined statuses also match. This branch asks
                 // for confirmation before activation.
-                if (defaultStatus.HasFlag(VEPerformanceStatus.DB_OPTIMIZED))
+                if (defaultStatus.HasFlag(VEPerformanceStatus.EventInstalled))
                 {
                     var msg = TranslationManager.Instance.Translate("VEU_ConfirmationPerformanceComponent").ToString();
 
@@ -2155,7 +2155,7 @@ namespace Talmerex.VisualExpert.UI.Managers
                         source.SourceLocation.SetPerformance(true);
                     }
                 }
-                else if (defaultStatus.HasFlag(VEPerformanceStatus.VE_DB_NOT_INSTALLED))
+                else if (defaultStatus.HasFlag(VEPerformanceStatus.NotSupported))
                 {
                     source.SourceLocation.SetPerformance(true);
                 }
@@ -2213,7 +2213,7 @@ namespace Talmerex.VisualExpert.UI.Managers
                         break;
                     case VELanguage.Java:
                         break;
-                    case VELanguage.Universal:
+                    case VELanguage.All:
                         break;
                     default:
                         break;
@@ -2595,7 +2595,7 @@ namespace Talmerex.VisualExpert.UI.Managers
             {
                 Controller.MessageLogManager.AddMessageLog(TranslationManager.Instance.Translate("VEU_ErrorMainWin").ToString(), ex);
                 var errorText = ex.Message + Environment.NewLine + ex.StackTrace;
-                VETracking.Obs.AddEvent(VETrackingEventId.VisualExpertCommonExceptionError, errorText);
+                VETracking.Obs.AddEvent(VETrackingEventId.Software_Init_Error_ErrorWhileApplicationExecution, errorText);
                 VETracking.Obs.Send();
                 UI.Views.ExceptionWindow.ShowError(ex);
             }
@@ -3464,7 +3464,7 @@ namespace Talmerex.VisualExpert.UI.Managers
                         userSelectedOption = "User have checked don't show me again check box.";
                     }
 
-                    VETracking.Obs.AddEvent(VETrackingEventId.VisualExpertCommonShowTrialLicenseMessage, userSelectedOption);
+                    VETracking.Obs.AddEvent(VETrackingEventId.Software_Init_Trial_License_Message_Shown, userSelectedOption);
                 }
             }
             catch (Exception ex)

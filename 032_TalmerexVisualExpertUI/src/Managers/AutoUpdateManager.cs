@@ -70,14 +70,14 @@ namespace Talmerex.VisualExpert.UI.Managers
 					Task.Factory.StartNew(() => { result = CheckForUpdates(); })
 										.ContinueWith((Task a) =>
 										   {
-											   if (result == AutoUpdateResponseStatus.NewVersionFound)
+											   if (result == AutoUpdateResponseStatus.LimitedUpdate)
 											   {
 												   installationFile = DownloadingInstaller();
 											   }
 										   })
 										   .ContinueWith((Task a) =>
 											{
-												if (!string.IsNullOrEmpty(installationFile) && result == AutoUpdateResponseStatus.NewVersionFound)
+												if (!string.IsNullOrEmpty(installationFile) && result == AutoUpdateResponseStatus.LimitedUpdate)
 												{
 													InstalledLatestVersion(installationFile);
 												}
@@ -123,7 +123,7 @@ namespace Talmerex.VisualExpert.UI.Managers
 
 			try
 			{
-				if (VEConfigRecorder.AutoUpdateSettings.AutoUpdateOption == AutoUpdateOptions.Disabled)
+				if (VEConfigRecorder.AutoUpdateSettings.AutoUpdateOption == AutoUpdateOptions.Never)
 				{
 					StopProgressBar(TranslationManager.Instance.Translate("VEU_AutoUpdate_CheckSettings").ToString());
 					return;
@@ -165,14 +165,14 @@ namespace Talmerex.VisualExpert.UI.Managers
 					Task.Factory.StartNew(() => { result = CheckForUpdates(); })
 									  .ContinueWith((Task a) =>
 									  {
-										  if (result == AutoUpdateResponseStatus.NewVersionFound)
+										  if (result == AutoUpdateResponseStatus.LimitedUpdate)
 										  {
 											  installationFile = DownloadingInstaller();
 										  }
 									  })
 										.ContinueWith((Task a) =>
 										{
-											if (!string.IsNullOrEmpty(installationFile) && result == AutoUpdateResponseStatus.NewVersionFound)
+											if (!string.IsNullOrEmpty(installationFile) && result == AutoUpdateResponseStatus.LimitedUpdate)
 											{
 												InstalledLatestVersion(installationFile);
 											}
@@ -209,7 +209,7 @@ namespace Talmerex.VisualExpert.UI.Managers
 					return;
 				}
 
-				if (VEConfigRecorder.AutoUpdateSettings.AutoUpdateOption == AutoUpdateOptions.AskBeforeInstallation || isExplicitUpdateCheck)
+				if (VEConfigRecorder.AutoUpdateSettings.AutoUpdateOption == AutoUpdateOptions.DownloadAndAsk || isExplicitUpdateCheck)
 				{
 					bool continueWithInstallation = true;
 					Controller.Dispatcher.Invoke(() =>
@@ -227,7 +227,7 @@ namespace Talmerex.VisualExpert.UI.Managers
 						return;
 					}
 				}
-				else if (VEConfigRecorder.AutoUpdateSettings.AutoUpdateOption == AutoUpdateOptions.AutomaticallyInstall)
+				else if (VEConfigRecorder.AutoUpdateSettings.AutoUpdateOption == AutoUpdateOptions.DownloadAndInstall)
 				{
 					Controller.NotificationServiceManager.Send(TranslationManager.Instance.Translate("VEU_AutoUpdate_NotificationTitle").ToString(),
 						TranslationManager.Instance.Translate("VEU_AutoUpdate_InformationMessage").ToString(),
@@ -745,7 +745,7 @@ namespace Talmerex.VisualExpert.UI.Managers
 
 					if (serverVersion > globalVersion && !VEEditionTools.IsTrial && !VEEditionTools.IsTrialEnterprise)
 					{
-						Engine.Notification.TriggerEvent(Talmerex.VisualExpert.Common.Model.VENotificationEventType.NewVisualExpertUpdate);
+						Engine.Notification.TriggerEvent(Talmerex.VisualExpert.Common.Model.VENotificationEventType.System_Update);
 					}
 
 				}
@@ -801,7 +801,7 @@ namespace Talmerex.VisualExpert.UI.Managers
 					case VELanguage.Pl_Sql:
 						productName = "VE_PL";
 						break;
-					case VELanguage.Undefined:
+					case VELanguage.Unknown:
 					default:
 						productName = "VE";
 						break;

@@ -154,7 +154,7 @@ namespace Talmerex.VisualExpert.UI.Managers
         {
             // Saved position, size and connectors come from the item's map-position attribute;
             // items without it keep their current layout.
-            var containerInfo = containerItem.VEItem.GetAttribute(VEAttributeType.AnalysisMapDiagramPositionInfo);
+            var containerInfo = containerItem.VEItem.GetAttribute(VEAttributeType.Diagram_VEDiagramItemInfo);
             if (!string.IsNullOrEmpty(containerInfo))
             {
                 var containerInfoDes = VEDiagramSerializer.StringToObject(containerInfo);

@@ -80,7 +80,7 @@ namespace Talmerex.VisualExpert.UI.Managers
 		{
 			// The calculator is cleared so the relayout cannot reuse a previous calculation.
 			this.Calculator = null;
-			this.ReLayoutDiagramInternal(relayoutRequired, isNeedToCollapse, VEDiagramType.DataModel);
+			this.ReLayoutDiagramInternal(relayoutRequired, isNeedToCollapse, VEDiagramType.DataModelDiagram);
 		}
 
 		/// <summary>
@@ -369,7 +369,7 @@ namespace Talmerex.VisualExpert.UI.Managers
 		private void UpdateDiagramContainerItemPosition(VeDiagramContainerItem containerItem, Dictionary<string, VEDiagramConnectorInfoSerializeInfo> outGoingConnectorsItems)
 		{
 			// Get object from attribute.
-			string containerAttribute = containerItem.VEItem.GetAttribute((VEAttributeType)VETechnicalAttributeType.SerializeInfo);
+			string containerAttribute = containerItem.VEItem.GetAttribute(VEAttributeType.Diagram_VEDiagramItemInfo);
 			// A container without saved info keeps the position it was given by the layout; only
 			// its children are still visited.
 			if (!String.IsNullOrEmpty(containerAttribute))

@@ -322,8 +322,8 @@ namespace Talmerex.VisualExpert.UI.Managers
         {
             if (source == null || destination == null) return;
 
-            destination.CopyDiagramConfigurationAttributeFrom(source, VEAttributeType.VeAttDiagramConfiguration);
-            destination.CopyDiagramConfigurationAttributeFrom(source, VEAttributeType.VeAttDiagramLayout);
+            destination.CopyDiagramConfigurationAttributeFrom(source, VEAttributeType.CONFIG_DIAGRAM_TYPE);
+            destination.CopyDiagramConfigurationAttributeFrom(source, VEAttributeType.Diagram_Layout);
         }
 
         public virtual void ApplyDiagramConfiguration(List<VEItemUI> rootItem)
@@ -332,8 +332,8 @@ namespace Talmerex.VisualExpert.UI.Managers
             VEItemUI VeDiagramNode = rootItem.FirstOrDefault(x => x.Type == VEItemType.VeItemDiagram);
             if (VeDiagramNode != null)
             {
-                var layoutAttribute = VeDiagramNode.Attributes[VEAttributeType.VeAttDiagramLayout];
-                var layout = VEDiagramLayout.TipOverTree;
+                var layoutAttribute = VeDiagramNode.Attributes[VEAttributeType.Diagram_Layout];
+                var layout = VEDiagramLayout.TipOverTreeLayout;
                 // If parsing fails, TryParse sets the layout to the enum's default value, not to
                 // the TipOverTree initialiser. The same applies in
                 // GetLayoutAndSetLayoutCalculator.
@@ -344,7 +344,7 @@ namespace Talmerex.VisualExpert.UI.Managers
             else
             {
                 // Remark: Circular is too slow for Macro
-                var layout = VEDiagramLayout.Sugyama;
+                var layout = VEDiagramLayout.SugiyamaLayout;
                 ApplyLayout(layout);
             }
             stopwatch.Stop();
@@ -366,30 +366,30 @@ namespace Talmerex.VisualExpert.UI.Managers
 
         public VEDiagramLayout GetLayoutAndSetLayoutCalculator(VEItemUI rootItem)
         {
-            VEDiagramLayout veDiagramLayout = VEDiagramLayout.TipOverTree;
+            VEDiagramLayout veDiagramLayout = VEDiagramLayout.TipOverTreeLayout;
             if (rootItem.Type == VEItemType.VeItemDiagram)
             {
-                var layoutAttribute = rootItem.Attributes[VEAttributeType.VeAttDiagramLayout];
+                var layoutAttribute = rootItem.Attributes[VEAttributeType.Diagram_Layout];
                 Enum.TryParse<VEDiagramLayout>(layoutAttribute, out veDiagramLayout);
 
                 // Only Sugiyama, MDS and unknown values set a calculator. The other layouts leave
                 // Calculator unchanged, so a calculator assigned earlier stays in use.
                 switch (veDiagramLayout)
                 {
-                    case VEDiagramLayout.Sugyama:
+                    case VEDiagramLayout.SugiyamaLayout:
                         Calculator = new SugiyamaLayoutCalculator();
                         break;
                     case VEDiagramLayout.TreeLayout:
                         break;
-                    case VEDiagramLayout.Circular:
+                    case VEDiagramLayout.CircularLayout:
                         break;
-                    case VEDiagramLayout.TipOverTree:
+                    case VEDiagramLayout.TipOverTreeLayout:
                         break;
-                    case VEDiagramLayout.MindMap:
+                    case VEDiagramLayout.MindMapTreeLayout:
                         break;
-                    case VEDiagramLayout.MindMapTopToBottom:
+                    case VEDiagramLayout.MindMapTreeLayoutVertical:
                         break;
-                    case VEDiagramLayout.MDS:
+                    case VEDiagramLayout.MDSLayout:
                         Calculator = new MDSLayoutCalculator();
                         break;
                     default:
@@ -770,7 +770,7 @@ namespace Talmerex.VisualExpert.UI.Managers
 
                     SolidColorBrush connectorColor = null;
 
-                    if (target.Attributes.TryGetValue(VEAttributeType.VeAttConnectionColor, out string connectionColor))
+                    if (target.Attributes.TryGetValue(VEAttributeType.Diagram_ConnectorColor, out string connectionColor))
                     {
                         // The color string is parsed with WPF's BrushConverter, which can throw on
                         // an invalid value. A value that is not a SolidColorBrush yields null, and
@@ -877,7 +877,7 @@ namespace Talmerex.VisualExpert.UI.Managers
         #region Private Methods
         public void UpdateDiagramContentItemConnectors(VeDiagramContentItem contentItem, Dictionary<string, VEDiagramConnectorInfoSerializeInfo> outGoingConnectorsItems)
         {
-            var serializedData = contentItem.VEItem.GetAttribute(VEAttributeType.VeAttDiagramItemConfiguration);
+            var serializedData = contentItem.VEItem.GetAttribute(VEAttributeType.Diagram_VEDiagramItemInfo);
 
             // Items without a saved configuration keep their laid-out position and size.
             if (string.IsNullOrEmpty(serializedData)) return;
@@ -1015,20 +1015,20 @@ namespace Talmerex.VisualExpert.UI.Managers
                 case VEItemType.VeItemBlockCode:
                 case VEItemType.VeItemCPPMemberFunction:
                 case VEItemType.VeItemCPPNonMemberFunction:
-                case VEItemType.VeItemMethod:
+                case VEItemType.Method:
                 case VEItemType.VeItemEvent:
                 case VEItemType.EventHandler:
                 case VEItemType.Function:
                 case VEItemType.DB_Procedure:
-                case VEItemType.VeItemTrigger:
+                case VEItemType.Trigger:
                 case VEItemType.FieldFunction:
                     //backgroundColor = #FFB8CCE4 
                     if (ProcedureTriggerFunctionBlockItemBrush == null) ProcedureTriggerFunctionBlockItemBrush = new SolidColorBrush(Color.FromRgb(184, 204, 228));
                     return ProcedureTriggerFunctionBlockItemBrush;
 
                 case VEItemType.Schema:
-                case VEItemType.VeItemServer:
-                case VEItemType.VeItemDatabase:
+                case VEItemType.Server:
+                case VEItemType.Database:
                 case VEItemType.VeItemServerCatalog:
                 case VEItemType.VeItemXmlRuleEngine:
                 case VEItemType.VeItemXmlRuleFile:
@@ -1039,16 +1039,16 @@ namespace Talmerex.VisualExpert.UI.Managers
                     return PBLSchemaServerDatabaseItemBrush;
 
                 case VEItemType.Package:
-                case VEItemType.VeItemPackageBody:
+                case VEItemType.PL_PackageBody:
                     // #FFDCE6F1 = Color.FromRgb(220, 230, 241);
                     if (PackageItemBrush == null) PackageItemBrush = new SolidColorBrush(Color.FromRgb(220, 230, 241));
                     return PackageItemBrush;
 
                 case VEItemType.Table:
-                case VEItemType.VeItemDataWindow:
-                case VEItemType.VeItemView:
+                case VEItemType.PBDataWindow:
+                case VEItemType.View:
                 case VEItemType.VeItemDataWindowDataStore:
-                case VEItemType.VeItemDataStore:
+                case VEItemType.PBDataStore:
                 case VEItemType.Tables:
                     // #FFF2DCDB = Color.FromRgb(242, 220, 219);
                     if (PBDataWindowDataStoreTableViewBrush == null) PBDataWindowDataStoreTableViewBrush = new SolidColorBrush(Color.FromRgb(242, 220, 219));
@@ -1060,11 +1060,11 @@ namespace Talmerex.VisualExpert.UI.Managers
                     if (SQLItemBrush == null) SQLItemBrush = new SolidColorBrush(Color.FromRgb(230, 184, 183));
                     return SQLItemBrush;
 
-                case VEItemType.VeItemClass:
-                case VEItemType.VeItemStruct:
+                case VEItemType.Class:
+                case VEItemType.PBStructure:
                 case VEItemType.VeItemPowerBuilderComponent:
-                case VEItemType.VeItemUserObject:
-                case VEItemType.VeItemWindow:
+                case VEItemType.PBUserObject:
+                case VEItemType.PBWindow:
                     // #FFEBF1DE = Color.FromRgb(235, 241, 222);
                     if (PBComponentItemBrush == null) PBComponentItemBrush = new SolidColorBrush(Color.FromRgb(235, 241, 222));
                     return PBComponentItemBrush;
@@ -1194,7 +1194,7 @@ namespace Talmerex.VisualExpert.UI.Managers
             cachingResult = new Dictionary<string, IDiagramItem>();
 
             ShowConnectionText = false;
-            CurrentDiagramLayout = VEDiagramLayout.TipOverTree;
+            CurrentDiagramLayout = VEDiagramLayout.TipOverTreeLayout;
             ConnectionsDictionary = new Dictionary<string, VEItemUI>();
             VisibleCreateDiagramView = false;
             DiagramItemNeedToSelected = null;
@@ -1303,7 +1303,7 @@ namespace Talmerex.VisualExpert.UI.Managers
         {
             switch (layout)
             {
-                case VEDiagramLayout.Sugyama:
+                case VEDiagramLayout.SugiyamaLayout:
                     diagramControl.SugiyamaLayoutColumnSpacing = 20;
                     diagramControl.SugiyamaLayoutLayerSpacing = 30;
                     diagramControl.ApplySugiyamaLayout(DevExpress.Diagram.Core.Direction.Right, null);
@@ -1315,25 +1315,25 @@ namespace Talmerex.VisualExpert.UI.Managers
                     diagramControl.ApplyTreeLayout(DevExpress.Diagram.Core.Direction.Down, null);
                     break;
 
-                case VEDiagramLayout.Circular:
+                case VEDiagramLayout.CircularLayout:
                     diagramControl.CircularLayoutNodesSpacing = 25;
                     diagramControl.ApplyCircularLayout(null);
                     break;
 
-                case VEDiagramLayout.TipOverTree:
+                case VEDiagramLayout.TipOverTreeLayout:
                     diagramControl.TipOverTreeLayoutOffsetMode = DevExpress.Diagram.Core.Layout.TipOverOffsetMode.Level;
                     diagramControl.TipOverTreeLayoutVerticalSpacing = 10;
                     diagramControl.ApplyTipOverTreeLayout(null);
                     break;
 
-                case VEDiagramLayout.MindMap:
+                case VEDiagramLayout.MindMapTreeLayout:
                     diagramControl.MindMapTreeLayoutNodeSpacing = 10;
                     diagramControl.MindMapTreeLayoutHierarchySpacing = 10;
                     diagramControl.MindMapTreeLayoutRootSpacing = 30;
                     diagramControl.ApplyMindMapTreeLayout(null);
                     break;
 
-                case VEDiagramLayout.MindMapTopToBottom:
+                case VEDiagramLayout.MindMapTreeLayoutVertical:
                     diagramControl.MindMapTreeLayoutNodeSpacing = 30;
                     diagramControl.MindMapTreeLayoutHierarchySpacing = 30;
                     diagramControl.MindMapTreeLayoutRootSpacing = 30;

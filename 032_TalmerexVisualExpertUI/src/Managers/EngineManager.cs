@@ -48,14 +48,14 @@ namespace Talmerex.VisualExpert.UI.Managers
             VERepositoryStatus RepoStatus = VERepositoryStatus.RepositoryUnknown;
             // The status is read twice so that a schema update done here is followed by a fresh
             // check for a data update.
-            if (VEMasterDatabaseSetup.CheckDatabaseStatus(VEDBConfig.MasterDatabaseCS) == VERepositoryStatus.RepositoryNeedUpdate)
+            if (VEMasterDatabaseSetup.CheckDatabaseStatus(VEDBConfig.MasterDatabaseCS) == VERepositoryStatus.NeedMigrateSchema)
             {
                 this.Controller.ProgressBar.Title = TranslationManager.Instance.Translate("VEU_MDBMigration").ToString();
                 var databaseSetup = new VEMasterDatabaseSetup(VEDBConfig.MasterDatabaseCS);
                 RepoStatus = databaseSetup.CreateOrUpdateDatabase(new VEProgressInfo());
             }
 
-            if (VEMasterDatabaseSetup.CheckDatabaseStatus(VEDBConfig.MasterDatabaseCS) == VERepositoryStatus.RepositoryDateNeedUpdate)
+            if (VEMasterDatabaseSetup.CheckDatabaseStatus(VEDBConfig.MasterDatabaseCS) == VERepositoryStatus.NeedUpdateInternalData)
             {
                 var databaseSetup = new VEMasterDatabaseSetup(VEDBConfig.MasterDatabaseCS);
                 RepoStatus = databaseSetup.CreateOrUpdateDatabase(new VEProgressInfo());

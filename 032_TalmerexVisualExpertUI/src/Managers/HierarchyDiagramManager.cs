@@ -40,7 +40,7 @@ namespace Talmerex.VisualExpert.UI.Managers
         {
             // The diagram type is passed explicitly so the shared layout routine applies the
             // hierarchy rules rather than a default.
-            base.ReLayoutDiagramInternal(relayoutRequired, isNeedToCollapse, VisualExpert.Common.Diagram.VEDiagramType.Hierarchy);
+            base.ReLayoutDiagramInternal(relayoutRequired, isNeedToCollapse, VisualExpert.Common.Diagram.VEDiagramType.HierarchyDiagram);
         }
 
         /// <summary>

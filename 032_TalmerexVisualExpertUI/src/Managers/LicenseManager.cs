@@ -159,14 +159,14 @@ namespace Talmerex.VisualExpert.UI.Managers
         // Allow to display status of a license key
         public static void DisplayLicenseKeyStatus(LicensesStatus a, Window win)
         {
-            if (a == LicensesStatus.AllKeysUsed)
+            if (a == LicensesStatus.AllKeyAlreadyUsed)
             {
                 MessageBox.Show(win,
                         TranslationManager.Instance.Translate("VEU_AllkeysUsed").ToString(),
                         TranslationManager.Instance.Translate("VEU_TitleVE7").ToString(),
                         MessageBoxButton.OK, MessageBoxImage.Warning);
             }
-            else if (a == LicensesStatus.AllKeysExpired)
+            else if (a == LicensesStatus.AllKeyExpired)
             {
                 MessageBox.Show(win,
                         TranslationManager.Instance.Translate("VEU_AllkeysExpired").ToString(),
@@ -392,7 +392,7 @@ namespace Talmerex.VisualExpert.UI.Managers
             catch (Exception e)
             {
                 VETraceHelper.WriteException(e);
-                VETracking.Obs.AddEvent(VETrackingEventId.CreationRequestHandlingFailure, e.Message, false);
+                VETracking.Obs.AddEvent(VETrackingEventId.Software_Project_Execution_Step2_Error_WhileRequestSent, e.Message, false);
 
                 return false;
             }
@@ -427,7 +427,7 @@ namespace Talmerex.VisualExpert.UI.Managers
             {
                 KeyStatus status = _pacsRuntime.GetStatusByRequestIdentifier(requestIdentifier);
 
-                if (status == KeyStatus.Completed || status == KeyStatus.Installed || status == KeyStatus.InstalledAndMoreKeyLicense)
+                if (status == KeyStatus.Installed || status == KeyStatus.Installed || status == KeyStatus.InstalledAndMoreKeyLicense)
                 {
                     string data = _pacsRuntime.DownloadLicenseKey(requestIdentifier);
                     KeyLicense license = (KeyLicense)data;
@@ -437,7 +437,7 @@ namespace Talmerex.VisualExpert.UI.Managers
                     {
                         string message = TranslationManager.Instance.Translate("VEU_KeyDownloadedOnVEStartMessage").ToString();
                         Controller.MessageLogManager.AddMessageLog("Key Downloaded", message, EventLogEntryType.Information);
-                        VETracking.Obs.AddEvent(VETrackingEventId.KeyLicenseMessageOpening, "", false);
+                        VETracking.Obs.AddEvent(VETrackingEventId.Software_Project_Execution_Step2_RegistrationStarted, "", false);
                         VETrialConfig.SetLicenseKeyInstallationDate(DateTime.Now);
                         Controller.Engine.AddUpdateTrialDetails();
                         Controller.Engine.SetTrialStatus();
@@ -605,7 +605,7 @@ namespace Talmerex.VisualExpert.UI.Managers
 
                 CloseRegistrationWizard = true;
 
-                VETracking.Obs.AddEvent(VETrackingEventId.KeyLicenseInstalled, requestIdentifier, false);
+                VETracking.Obs.AddEvent(VETrackingEventId.Software_Project_Execution_Step2_LicenseDownloadAndRegistered, requestIdentifier, false);
                 ResetLicenceRequestId(requestIdentifier);
                 return true;
             }
@@ -631,7 +631,7 @@ namespace Talmerex.VisualExpert.UI.Managers
                 {
                     keyStatus = _pacsRuntime.GetStatusByRequestIdentifier(requestIdentifier);
 
-                    if (keyStatus == KeyStatus.Completed)
+                    if (keyStatus == KeyStatus.Installed)
                     {
                         _pacsRuntime.SetInstalled(requestIdentifier);
                         ResetLicenceRequestId(requestIdentifier);
@@ -722,14 +722,14 @@ namespace Talmerex.VisualExpert.UI.Managers
                             KeyStatus state = GetPACSStatus(requestId);
 
                             // If the key is Canceled or Deleted or NoRequest/NotFound
-                            if (state == KeyStatus.Canceled || state == KeyStatus.Deleted || state == KeyStatus.NoRequestFound)
+                            if (state == KeyStatus.Cancelled || state == KeyStatus.Deleted || state == KeyStatus.NoRequestFound)
                             {
                                 VETraceHelper.Write("CheckAllKeys() called.");
                                 VETraceHelper.Write(GetCallStackTrace());
 
                                 Engine.LicenseManager.DeleteLicense(license);
                             }
-                            else if (state == KeyStatus.Completed)
+                            else if (state == KeyStatus.Installed)
                             {
                                 string keyLicense = _pacsRuntime.DownloadLicenseKey(requestId);
                                 KeyLicense installedLicense = (KeyLicense)keyLicense;

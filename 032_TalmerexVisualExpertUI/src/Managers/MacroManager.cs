@@ -566,8 +566,8 @@ namespace Talmerex.VisualExpert.UI.Managers
                         {
                             // BetaTest groups are visible only while the beta feature tab is
                             // active; every other group is always visible.
-                            grouptempVEMacro.IsVisible = (firstMacro.MacroType != VEMacroType.BetaTest);
-                            if (firstMacro.MacroType == VEMacroType.BetaTest)
+                            grouptempVEMacro.IsVisible = (firstMacro.MacroType != VEMacroType.BetaFeatures);
+                            if (firstMacro.MacroType == VEMacroType.BetaFeatures)
                             {
                                grouptempVEMacro.IsVisible = Controller.IsBetaFeatureTabIsActive;
                             }
@@ -680,8 +680,8 @@ namespace Talmerex.VisualExpert.UI.Managers
                         var firstMacro = item.macros.FirstOrDefault();
                         if (firstMacro != null)
                         {
-                            grouptempVEMacro.IsVisible = (firstMacro.MacroType != VEMacroType.BetaTest);
-                            if (firstMacro.MacroType == VEMacroType.BetaTest)
+                            grouptempVEMacro.IsVisible = (firstMacro.MacroType != VEMacroType.BetaFeatures);
+                            if (firstMacro.MacroType == VEMacroType.BetaFeatures)
                             {
                                 grouptempVEMacro.IsVisible = Controller.IsBetaFeatureTabIsActive;
                             }

@@ -29,6 +29,7 @@ using Talmerex.VisualExpert.UI.UserControls;
 using Talmerex.VisualExpert.UI.ViewModels.Helpers;
 using Talmerex.VisualExpert.UI.Views;
 using VE = Talmerex.VisualExpert.Engine.ADO;
+using Tools = Talmerex.VisualExpert.Engine.Tools;
 
 namespace Talmerex.VisualExpert.UI.Managers
 {
@@ -70,7 +71,7 @@ namespace Talmerex.VisualExpert.UI.Managers
             {
                 return false;
             }
-            if(Controller.Engine.LicenseManager.Status == Engine.License.LicensesStatus.LookingForLicense)
+            if(Controller.Engine.LicenseManager.Status == VisualExpert.Engine.License.LicensesStatus.LookingForLicense)
             {
                 return false;
             }
@@ -96,7 +97,7 @@ namespace Talmerex.VisualExpert.UI.Managers
                     Controller.CanCreateProject = Controller.Engine.CurrentUser.CanCreateProject;
                     return false;
                 }
-                if (Controller.Engine.LicenseManager.Status == Engine.License.LicensesStatus.LookingForLicense)
+                if (Controller.Engine.LicenseManager.Status == VisualExpert.Engine.License.LicensesStatus.LookingForLicense)
                 {
                     return false;
                 }
@@ -291,13 +292,13 @@ namespace Talmerex.VisualExpert.UI.Managers
                 }
                 if (Controller.Engine.HasProjectLoaded)
                 {
-                    VETracking.Obs.AddEvent(VETrackingEventId.RT_OpenProject, Controller.Engine.CurrentProject.ProjectName, false);
+                    VETracking.Obs.AddEvent(VETrackingEventId.Software_Open_Project_Success, Controller.Engine.CurrentProject.ProjectName, false);
                     Controller.IsCodeRulesAllowed = Controller.Engine.HasProjectLoaded && Controller.Engine.Rights.AllowCodeInspection;
                 }
             }
             catch (Exception ex)
             {
-                VETracking.Obs.AddEvent(VETrackingEventId.ET_Exceptions, ex.Message, false);
+                VETracking.Obs.AddEvent(VETrackingEventId.Software_Init_Error_ErrorWhileApplicationExecution, ex.Message, false);
                 Controller.MessageLogManager.AddMessageLog(TranslationManager.Instance.Translate("VEU_ErrorProjCreate").ToString(), ex);
             }
         }
@@ -359,7 +360,7 @@ namespace Talmerex.VisualExpert.UI.Managers
                             return;
                         }
                         break;
-                    case VETrialStatus.NewTrial:
+                    case VETrialStatus.NO_KEY_LESS_30DAYS:
                         {
                             var result = MessageBox.Show(TranslationManager.Instance.Translate("VEU_RequestTrialKey_CreateProject_ToProceed").ToString(), TranslationManager.Instance.Translate("VEU_TitleVE7").ToString(), MessageBoxButton.YesNo, MessageBoxImage.Question);
                             if (result == MessageBoxResult.Yes)
@@ -370,7 +371,7 @@ namespace Talmerex.VisualExpert.UI.Managers
                             CloseProject();
                             return;
                         }                                                
-                    case VETrialStatus.Expired:
+                    case VETrialStatus.NO_KEY_AFTER_30DAYS_USED_TRIALKEY:
                         {
                             var result = MessageBox.Show(TranslationManager.Instance.Translate("VEU_BuyProduct_CreateProject_ToProceed").ToString(), TranslationManager.Instance.Translate("VEU_TitleVE7").ToString(), MessageBoxButton.YesNo, MessageBoxImage.Question);
                             if (result == MessageBoxResult.Yes)
@@ -381,7 +382,7 @@ namespace Talmerex.VisualExpert.UI.Managers
                             CloseProject();
                             return;
                         }
-                    case VETrialStatus.Incompatible:
+                    case VETrialStatus.NOT_COMPATIBLE_VERSION:
                         {
                             var result = MessageBox.Show(TranslationManager.Instance.Translate("VEU_NotCompatibleLicense").ToString(), TranslationManager.Instance.Translate("VEU_TitleVE7").ToString(), MessageBoxButton.YesNo, MessageBoxImage.Question);
                             if (result == MessageBoxResult.Yes)
@@ -391,9 +392,9 @@ namespace Talmerex.VisualExpert.UI.Managers
                             Controller.ShowWaitIndicator(false);
                             break;
                         }
-                    case VETrialStatus.Active:
+                    case VETrialStatus.TRIAL_KEY_ACTIVE:
                         break;
-                    case VETrialStatus.Full:
+                    case VETrialStatus.PRODUCTION:
                         break;
                 }
 
@@ -554,14 +555,14 @@ namespace Talmerex.VisualExpert.UI.Managers
 
                 if (Controller.Engine.HasProjectLoaded)
                 {
-                    VETracking.Obs.AddEvent(VETrackingEventId.RT_OpenProject, Controller.Engine.CurrentProject.ProjectName, false);
+                    VETracking.Obs.AddEvent(VETrackingEventId.Software_Open_Project_Success, Controller.Engine.CurrentProject.ProjectName, false);
                     Controller.IsCodeRulesAllowed = Controller.Engine.HasProjectLoaded && Controller.Engine.Rights.AllowCodeInspection;
                 }
 
             }
             catch (Exception ex)
             {
-                VETracking.Obs.AddEvent(VETrackingEventId.ET_Exceptions, ex.Message, false);
+                VETracking.Obs.AddEvent(VETrackingEventId.Software_Init_Error_ErrorWhileApplicationExecution, ex.Message, false);
                 Controller.MessageLogManager.AddMessageLog(TranslationManager.Instance.Translate("VEU_ErrorProjCreate").ToString(), ex);
             }
         }
@@ -599,7 +600,7 @@ namespace Talmerex.VisualExpert.UI.Managers
                     }
                     if (lastProjectDB != null)
                     {
-                        VERepositoryStatus status = VERepositoryStatus.ConnectionInvalid;
+                        VERepositoryStatus status = VERepositoryStatus.InvalidConnection;
                         string connectionString = VEConnectionStringEncryptionHelper.DecryptConnectionString(lastProjectDB.ConnectionString);
                         using (new VECursorSelected(Cursors.Wait))
                         {
@@ -608,8 +609,8 @@ namespace Talmerex.VisualExpert.UI.Managers
                         // Only connection problems discard the remembered project. Unauthorized or
                         // outdated databases still go through OpenProject, which reports or
                         // upgrades them.
-                        if (status == VERepositoryStatus.ConnectionInvalid ||
-                            status == VERepositoryStatus.ConnectionFailure)
+                        if (status == VERepositoryStatus.InvalidConnection ||
+                            status == VERepositoryStatus.InvalidServerConnection)
                         {
                             lastProjectDB = null;
                         }
@@ -631,14 +632,14 @@ namespace Talmerex.VisualExpert.UI.Managers
                 }
                 OpenProject(lastProjectDB);
             }
-            catch (Engine.License.VELicenceException ex)
+            catch (VisualExpert.Engine.License.VELicenceException ex)
             {
                 MessageBox.Show(Controller, TranslationManager.Instance.Translate("VEU_NoLic").ToString(), TranslationManager.Instance.Translate("VEU_TitleVE7").ToString(), MessageBoxButton.OK, MessageBoxImage.Stop);
                 Controller.MessageLogManager.AddMessageLog(TranslationManager.Instance.Translate("VEU_NoLic").ToString(), ex);
             }
             catch (Exception ex)
             {
-                VETracking.Obs.AddEvent(VETrackingEventId.ET_Exceptions, ex.Message, false);
+                VETracking.Obs.AddEvent(VETrackingEventId.Software_Init_Error_ErrorWhileApplicationExecution, ex.Message, false);
                 Controller.MessageLogManager.AddMessageLog(TranslationManager.Instance.Translate("VEU_ErrorCreateOpenPorject").ToString(), ex);
             }
             finally
@@ -739,7 +740,7 @@ namespace Talmerex.VisualExpert.UI.Managers
             if (Controller.Engine.HasProjectLoaded)
             {
                 VEAPIPermission userRight = Controller.Engine.Users.GetAnonymousUserRights(project.Id);
-                if (!Controller.Engine.Rights.CanOpen && !(userRight.HasFlag(VEAPIPermission.Open)) && !Controller.Engine.Rights.IsOwner && !project.IsSampleProject)
+                if (!Controller.Engine.Rights.CanOpen && !(userRight.HasFlag(VEAPIPermission.CanOpen)) && !Controller.Engine.Rights.IsOwner && !project.IsSampleProject)
                 {
                     // The warning is shown only to licensed users. Without a license the project
                     // is just closed.
@@ -825,7 +826,7 @@ namespace Talmerex.VisualExpert.UI.Managers
                 {
                     Controller.CachingManager.CleanAll();
                 }
-                VERepositoryStatus status = VERepositoryStatus.ConnectionInvalid;
+                VERepositoryStatus status = VERepositoryStatus.InvalidConnection;
                 string connectionString = VEConnectionStringEncryptionHelper.DecryptConnectionString(project.ConnectionString);
 
                 using (new VECursorSelected(Cursors.Wait))
@@ -842,11 +843,11 @@ namespace Talmerex.VisualExpert.UI.Managers
                 // Connection failures return through Dispatcher.BeginInvoke so the fallback dialog
                 // opens after this call has unwound, not nested inside it. Sample projects cannot
                 // be edited, so they only get the plain retry path.
-                if (status == VERepositoryStatus.ConnectionFailure)
+                if (status == VERepositoryStatus.InvalidServerConnection)
                 {
                     //Warn user for connection failure and show error message
                     if (!Controller.Engine.IsBackGroundEngine)
-                        VETracking.Obs.AddEvent(VETrackingEventId.RT_LoadingProjectFailed, "InvalidServerConnection", false);
+                        VETracking.Obs.AddEvent(VETrackingEventId.Software_Open_Project_Error_ProjectDBAccessFailed, "InvalidServerConnection", false);
                     if (project.IsSampleProject)
                     {
                         Controller.ShowWaitIndicator(false);
@@ -868,11 +869,11 @@ namespace Talmerex.VisualExpert.UI.Managers
                     }
                     return;
                 }
-                else if (VERepositoryStatus.ConnectionInvalid == status)
+                else if (VERepositoryStatus.InvalidConnection == status)
                 {
                     //Warn user for connection invalid and show error message
                     if (!Controller.Engine.IsBackGroundEngine)
-                        VETracking.Obs.AddEvent(VETrackingEventId.RT_LoadingProjectFailed, "InvalidConnection", false);
+                        VETracking.Obs.AddEvent(VETrackingEventId.Software_Open_Project_Error_ProjectDBAccessFailed, "InvalidConnection", false);
                     if (project.IsSampleProject)
                     {
                         Controller.ShowWaitIndicator(false);
@@ -894,11 +895,11 @@ namespace Talmerex.VisualExpert.UI.Managers
                     }
                     return;
                 }
-                else if (VERepositoryStatus.Unauthorized == status)
+                else if (VERepositoryStatus.InvalidRights == status)
                 {
                     //Warn user for connection authorization error and show error message
                     if (!Controller.Engine.IsBackGroundEngine)
-                        VETracking.Obs.AddEvent(VETrackingEventId.RT_LoadingProjectFailed, "InvalidRights", false);
+                        VETracking.Obs.AddEvent(VETrackingEventId.Software_Open_Project_Error_ProjectDBAccessFailed, "InvalidRights", false);
                     // Unauthorized is reported with server and catalog parsed from the decrypted
                     // string. Null parts are turned into "" so the message still formats.
                     SqlConnectionStringBuilder connection = new SqlConnectionStringBuilder();
@@ -917,7 +918,7 @@ namespace Talmerex.VisualExpert.UI.Managers
                     Controller.Dispatcher.BeginInvoke(new Action(this.OpenOrSelectProject));
                     return;
                 }
-                else if (VERepositoryStatus.Operational != status)
+                else if (VERepositoryStatus.Ready != status)
                 {
                     //Check if Database already exists
                     SqlConnectionStringBuilder connection = new SqlConnectionStringBuilder();
@@ -941,7 +942,7 @@ namespace Talmerex.VisualExpert.UI.Managers
                             }
                             catch (Exception ex)
                             {
-                                status = VERepositoryStatus.ConnectionInvalid;
+                                status = VERepositoryStatus.InvalidConnection;
                                 Controller.MessageLogManager.AddMessageLog(TranslationManager.Instance.Translate("VEU_MigrationError").ToString(), ex);
                             }
                         }
@@ -951,7 +952,7 @@ namespace Talmerex.VisualExpert.UI.Managers
                 // Any status other than Operational here, including a failed migration, aborts the
                 // open through the outer catch. That catch closes the engine project and shows the
                 // error window.
-                if (status != VERepositoryStatus.Operational)
+                if (status != VERepositoryStatus.Ready)
                 {
                     throw new System.IO.InvalidDataException(TranslationManager.Instance.Translate("VEU_NeedMigrationProjectDB").ToString());
                 }
@@ -980,26 +981,26 @@ namespace Talmerex.VisualExpert.UI.Managers
                 // The project has already been opened at this point. An incompatible license only
                 // warns. LookingForLicense closes the project again and blocks in the waiting
                 // room.
-                if (this.Engine.LicenseManager.Status == Engine.License.LicensesStatus.Incompatible)
+                if (this.Engine.LicenseManager.Status == VisualExpert.Engine.License.LicensesStatus.NotCompatibleVersion)
                 {
                     //the licences arent compatible so show a invalid licence view and return after project has been opend
                     Controller.ShowWaitIndicator(false);
                     string invalidLicenseKey = string.Empty;
                     License invalidLicense = this.Engine.LicenseManager.Licenses.LastOrDefault();
                     if (invalidLicense != null) invalidLicenseKey = invalidLicense.Key;
-                    VETracking.Obs.AddEvent(VETrackingEventId.RT_OpenIncompatibleLicense, invalidLicenseKey, false);
+                    VETracking.Obs.AddEvent(VETrackingEventId.Software_Project_Execution_Step2_Error_NotCompatibleLicense, invalidLicenseKey, false);
                     var res = MessageBox.Show(windowParent, TranslationManager.Instance.Translate("VEU_NotCompatibleLicense").ToString(), TranslationManager.Instance.Translate("VEU_TitleVE7").ToString(), MessageBoxButton.YesNo, MessageBoxImage.Warning);
                     if (res == MessageBoxResult.Yes)
                     {
                         Controller.ApplicationManager.RegistrationWizard();
                     }
                 }
-                else if (this.Engine.LicenseManager.Status == Engine.License.LicensesStatus.InvalidVirtualMachineLicense)
+                else if (this.Engine.LicenseManager.Status == VisualExpert.Engine.License.LicensesStatus.VirtualMachineNotAllowed)
                 {
                     string message = TranslationManager.Instance.Translate("VEU_VirtualMachineLicenseInvalid_Message").ToString();
                     Controller.NotificationServiceManager.Send("Invalid License", message, EventLogEntryType.Error, isBalloonNotification: true, timeout: 6);
                 }
-                else if (this.Engine.LicenseManager.Status == Engine.License.LicensesStatus.LookingForLicense)
+                else if (this.Engine.LicenseManager.Status == VisualExpert.Engine.License.LicensesStatus.LookingForLicense)
                 {
                     // Returns before the analysis is loaded, so the project is left closed while
                     // the waiting room is shown.
@@ -1041,7 +1042,7 @@ namespace Talmerex.VisualExpert.UI.Managers
                     // Only a successful analysis can be loaded. A failed or cancelled remembered
                     // analysis is dropped here, and the fallback to the newest completed one
                     // happens below.
-                    if (Engine.Analysis.Status.Succeed != analyse.AnalyseStatus)
+                    if (VisualExpert.Engine.Analysis.Status.Completed != analyse.AnalyseStatus)
                     {
                         analyse = null;
                     }
@@ -1159,7 +1160,7 @@ namespace Talmerex.VisualExpert.UI.Managers
                         Analyse lastAnalyseFailed = Controller.Engine.CurrentProject.GetLastAnalyse();
                         // A support log is offered only when the newest analysis ended in an error
                         // state. A cancelled analysis just shows the create-new-analysis hint.
-                        if (lastAnalyseFailed != null && lastAnalyseFailed.AnalyseStatus != Engine.Analysis.Status.Succeed && lastAnalyseFailed.AnalyseStatus != Engine.Analysis.Status.Cancelled)
+                        if (lastAnalyseFailed != null && lastAnalyseFailed.AnalyseStatus != VisualExpert.Engine.Analysis.Status.Completed && lastAnalyseFailed.AnalyseStatus != VisualExpert.Engine.Analysis.Status.Cancelled)
                         {
                             using (new VECursorSelected(Cursors.Arrow))
                             {
@@ -1198,7 +1199,7 @@ namespace Talmerex.VisualExpert.UI.Managers
                 {
                     projectName = project.Name;
                 }
-                VETracking.Obs.AddEvent(VETrackingEventId.Project_Open, projectName, false);
+                VETracking.Obs.AddEvent(VETrackingEventId.Software_Open_Project_Begin, projectName, false);
 
                 try
                 {
@@ -1310,7 +1311,7 @@ namespace Talmerex.VisualExpert.UI.Managers
 
                 if (Controller.Engine.HasProjectLoaded)
                 {
-                    VETracking.Obs.AddEvent(VETrackingEventId.RT_OpenProject, Controller.Engine.CurrentProject.ProjectName, false);
+                    VETracking.Obs.AddEvent(VETrackingEventId.Software_Open_Project_Success, Controller.Engine.CurrentProject.ProjectName, false);
                     Controller.IsCodeRulesAllowed = Controller.Engine.HasProjectLoaded && Controller.Engine.Rights.AllowCodeInspection;
                 }
 
@@ -1575,7 +1576,7 @@ namespace Talmerex.VisualExpert.UI.Managers
 
             if (Controller.Engine.HasProjectLoaded)
             {
-                var analyses = Controller.Engine.CurrentProject.GetAllAnalyses(Engine.Analysis.Status.Succeed);
+                var analyses = Controller.Engine.CurrentProject.GetAllAnalyses(VisualExpert.Engine.Analysis.Status.Completed);
 
                 foreach (Analyse analyze in analyses)
                 {

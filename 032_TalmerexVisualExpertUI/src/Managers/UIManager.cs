@@ -270,7 +270,7 @@ namespace Talmerex.VisualExpert.UI.Managers
                 // The progress bar is reset first, so the expiry text is the only title left when
                 // the license check fails on connection.
                 Controller.ProgressBar.Reset();
-                if (Controller.Engine.LicenseManager.Status == LicensesStatus.ConnectionError)
+                if (Controller.Engine.LicenseManager.Status == LicensesStatus.Failed)
                 {
                     DateTime endofLicence = Controller.Engine.LicenseManager.EndOfLicence;
                     // A DateTime.MaxValue end date is treated as "no end", so no expiry message is
@@ -1113,7 +1113,7 @@ namespace Talmerex.VisualExpert.UI.Managers
                 }
                 // An expired or not-started trial also skips the wizard. Only a running trial
                 // reaches it.
-                if (Controller.Engine.TrialStatus == VETrialStatus.Expired || Controller.Engine.TrialStatus == VETrialStatus.NotStarted)
+                if (Controller.Engine.TrialStatus == VETrialStatus.NO_KEY_AFTER_30DAYS_USED_TRIALKEY || Controller.Engine.TrialStatus == VETrialStatus.NO_KEY_LESS_30DAYS)
                 {
                     return;
                 }

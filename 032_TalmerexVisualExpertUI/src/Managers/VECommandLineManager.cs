@@ -158,7 +158,7 @@ namespace Talmerex.VisualExpert.UI.Managers
 			catch(Exception ex)
 			{
 				string  exMsg = ex.Message + Environment.NewLine + ex.StackTrace;
-				VETracking.Obs.AddEvent(VETrackingEventId.ErrorApplication, exMsg);
+				VETracking.Obs.AddEvent(VETrackingEventId.Software_Init_Error_ErrorWhileApplicationExecution, exMsg);
 				VETracking.Obs.Send();
 					
 				ExceptionWindow.ShowError(ex);
@@ -235,7 +235,7 @@ namespace Talmerex.VisualExpert.UI.Managers
 			catch(Exception ex)
 			{	
 					string  exMsg = ex.Message + Environment.NewLine + ex.StackTrace;
-					VETracking.Obs.AddEvent(VETrackingEventId.ErrorApplication, exMsg);
+					VETracking.Obs.AddEvent(VETrackingEventId.Software_Init_Error_ErrorWhileApplicationExecution, exMsg);
 					VETracking.Obs.Send();
 					
 					ExceptionWindow.ShowError(ex);

@@ -195,7 +195,7 @@ namespace Talmerex.VisualExpert.UI.Managers
                     // modally and stops startup. Any other status continues unchanged.
                     switch (Controller.Engine.LicenseManager.Status)
                     {
-                        case LicensesStatus.OK:
+                        case LicensesStatus.Success:
                             break;
                         case LicensesStatus.OutOfService:
                             Controller.LicenseManager.CloseRegistrationWizard = false;

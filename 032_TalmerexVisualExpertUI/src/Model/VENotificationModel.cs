@@ -209,11 +209,11 @@ namespace Talmerex.VisualExpert.UI.Model
             // the generic image.
             switch (notification.VENotificationEvent.Icon)
             {
-                case VENotificationIcon.DEFAULT:
+                case VENotificationIcon.None:
                     break;
 
                 //Project
-                case VENotificationIcon.PROJECT_CREATED:
+                case VENotificationIcon.Project_New:
                     this.Icon = "pack://application:,,,/Talmerex.VisualExpert.Console;component/Images/Notification/Project_New_32.png";
                     break;
 
@@ -235,7 +235,7 @@ namespace Talmerex.VisualExpert.UI.Model
                 case VENotificationIcon.User_Registered:
                     this.Icon = "pack://application:,,,/Talmerex.VisualExpert.Console;component/Images/Notification/User_Registered_32.png";
                     break;
-                case VENotificationIcon.USER_WELCOMEMAIL_QUEUED:
+                case VENotificationIcon.User_Welcome:
                     this.Icon = "pack://application:,,,/Talmerex.VisualExpert.Console;component/Images/Notification/User_Welcome_32.png";
                     break;
                 case VENotificationIcon.User_RegistrationRequested:
@@ -245,27 +245,27 @@ namespace Talmerex.VisualExpert.UI.Model
                     this.Icon = "pack://application:,,,/Talmerex.VisualExpert.Console;component/Images/Notification/User_Deleted_32.png";
                     break;
                 //Shared
-                case VENotificationIcon.SHARED_TREEVIEW:
+                case VENotificationIcon.Document_Shared_TreeView:
                     // Shared kinds use the Images/Shared folder. These are the same 32 px files
                     // that VESharedDocumentModel uses for DocumentTypeIcon.
                     this.Icon = "pack://application:,,,/Talmerex.VisualExpert.Console;component/Images/Shared/TreeView_32.png";
                     break;
-                case VENotificationIcon.SHARED_AI_RESULT:
+                case VENotificationIcon.Document_Shared_AIResult:
                     this.Icon = "pack://application:,,,/Talmerex.VisualExpert.Console;component/Images/Shared/ve-ai-32.png";
                     break;
-                case VENotificationIcon.SHARED_CRU_MATRIX:
+                case VENotificationIcon.Document_Shared_CRUDMatrix:
                     this.Icon = "pack://application:,,,/Talmerex.VisualExpert.Console;component/Images/Shared/CRUD_Matrix_32.png";
                     break;
-                case VENotificationIcon.SHARED_CODE_INSPECTION:
+                case VENotificationIcon.Document_Shared_CodeInspection:
                     this.Icon = "pack://application:,,,/Talmerex.VisualExpert.Console;component/Images/Shared/CodeInspection_32.png";
                     break;
-                case VENotificationIcon.SHARED_DOCUMENTATION:
+                case VENotificationIcon.Document_Shared_Documentation:
                     this.Icon = "pack://application:,,,/Talmerex.VisualExpert.Console;component/Images/Shared/Documentation_32.png";
                     break;
-                case VENotificationIcon.SHARED_DHM:
+                case VENotificationIcon.Document_Shared_ObjectDependencyMatrix:
                     this.Icon = "pack://application:,,,/Talmerex.VisualExpert.Console;component/Images/Shared/ObjectD_Matrix_32.png";
                     break;
-                case VENotificationIcon.SHARED_DISCUSSION:
+                case VENotificationIcon.Document_Shared_Discussion:
                     this.Icon = "pack://application:,,,/Talmerex.VisualExpert.Console;component/Images/Shared/Shared_32.png";
                     break;
                 // Licence
@@ -276,21 +276,21 @@ namespace Talmerex.VisualExpert.UI.Model
                     this.Icon = "pack://application:,,,/Talmerex.VisualExpert.Console;component/Images/Notification/License_Expired_32.png";
                     break;
                 //System - Errors
-                case VENotificationIcon.CUSTOM_SMTP_NOT_CONFIGURED:
+                case VENotificationIcon.System_CustomSMTPNotConfigured:
                     this.Icon = "pack://application:,,,/Talmerex.VisualExpert.Console;component/Images/Notification/System_CustomSMTPNotConfigured_32.png";
                     break;
-                case VENotificationIcon.SEND_EMAIL_FAILED:
+                case VENotificationIcon.System_EmailSendingFailed:
                     this.Icon = "pack://application:,,,/Talmerex.VisualExpert.Console;component/Images/Notification/System_EmailSendingFailed_32.png";
                     break;
-                case VENotificationIcon.SMTP_OPTIONS_UPDATE_FAILED:
+                case VENotificationIcon.System_SMTPUpdated:
                     this.Icon = "pack://application:,,,/Talmerex.VisualExpert.Console;component/Images/Notification/System_SMTPUpdated_32.png";
                     break;
-                case VENotificationIcon.UPDATE:
+                case VENotificationIcon.System_Update:
                     this.Icon = "pack://application:,,,/Talmerex.VisualExpert.Console;component/Images/Notification/System_Update_32.png";
                     break;
 
                 //Authentification
-                case VENotificationIcon.PASSWORD_CHANGED:
+                case VENotificationIcon.Auth_PasswordChanged:
                     this.Icon = "pack://application:,,,/Talmerex.VisualExpert.Console;component/Images/Notification/Auth_PasswordChanged_32.png";
                     break;
 

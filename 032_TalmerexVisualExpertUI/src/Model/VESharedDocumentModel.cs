@@ -115,15 +115,15 @@ namespace Talmerex.VisualExpert.UI.Model
             {
                 // With a count of 1 this reads "Just you". Any other count shows the number, for
                 // example 3 gives "3 Peoples".
-                case VESharedScope.USER_SPECIFIC:
+                case VESharedScope.Restricted:
                     this.SharedWith = shared.SharedUserCount == 1 ? "Just you" : $"{shared.SharedUserCount} Peoples";
                     break;
-                case VESharedScope.PROJECT_COLLABORATORS:
+                case VESharedScope.ProjectUsers:
                     // Same wording as the user case, with project users added.
                     this.SharedWith = shared.SharedUserCount == 1 ? "Just you + Project users" : $"{shared.SharedUserCount} Peoples + Project users";
                     break;
                 // Workspace scope leaves SharedWith null, and so does any scope without a case.
-                case VESharedScope.WORKSPACE_COLLABORATORS:
+                case VESharedScope.Anyone:
                     break;
             }
 
@@ -131,7 +131,7 @@ namespace Talmerex.VisualExpert.UI.Model
             // SharedTypeText null.
             switch (shared.SharedType)
             {
-                case VESharedType.DEFAULT:
+                case VESharedType.None:
                     // Unknown or child types - don't display
                     break;
 
@@ -146,7 +146,7 @@ namespace Talmerex.VisualExpert.UI.Model
                     this.SharedTypeText = VEResourceManagerHelper.GetResourceValue("VEE_SharedType_TreeView");
                     break;
 
-                case VESharedType.CRU_MATRIX:
+                case VESharedType.CRUDMatrix:
                     this.DocumentTypePath = "/Talmerex.VisualExpert.Console;component/Images/Shared/CRUD_Matrix_16.png";
                     this.DocumentTypeIcon = "/Talmerex.VisualExpert.Console;component/Images/Shared/CRUD_Matrix_32.png";
                     this.SharedTypeText = VEResourceManagerHelper.GetResourceValue("VEE_SharedType_CRUDMatrix");
@@ -170,7 +170,7 @@ namespace Talmerex.VisualExpert.UI.Model
                     this.SharedTypeText = VEResourceManagerHelper.GetResourceValue("VEE_SharedType_Documentation");
                     break;
 
-                case VESharedType.DEPENDENCY_MATRIX:
+                case VESharedType.ObjectDependencyMatrix:
                     this.DocumentTypePath = "/Talmerex.VisualExpert.Console;component/Images/Shared/ObjectD_Matrix_16.png";
                     this.DocumentTypeIcon = "/Talmerex.VisualExpert.Console;component/Images/Shared/ObjectD_Matrix_32.png";
                     this.SharedTypeText = VEResourceManagerHelper.GetResourceValue("VEE_SharedType_ObjectDependencyMatrix");

@@ -259,7 +259,7 @@ namespace Talmerex.VisualExpert.UI.Resources
             catch (Exception ex)
             {
                 var error = ex.Message + System.Environment.NewLine + ex.StackTrace;
-                Talmerex.VisualExpert.Engine.Tools.Tracking.VETracking.Obs.AddEvent(Talmerex.VisualExpert.Engine.Tools.Tracking.VETrackingEventId.Error, error, false);
+                Talmerex.VisualExpert.Engine.Tools.Tracking.VETracking.Obs.AddEvent(Talmerex.VisualExpert.Engine.Tools.Tracking.VETrackingEventId.Software_Init_Error_ErrorWhileApplicationExecution, error, false);
                 Talmerex.VisualExpert.Engine.Tools.Tracking.VETracking.Obs.Send();
                 ExceptionWindow.ShowError(ex);
             }
@@ -294,7 +294,7 @@ namespace Talmerex.VisualExpert.UI.Resources
             catch (Exception ex)
             {
                 var error = ex.Message + System.Environment.NewLine + ex.StackTrace;
-                Talmerex.VisualExpert.Engine.Tools.Tracking.VETracking.Obs.AddEvent(Talmerex.VisualExpert.Engine.Tools.Tracking.VETrackingEventId.Error, error, false);
+                Talmerex.VisualExpert.Engine.Tools.Tracking.VETracking.Obs.AddEvent(Talmerex.VisualExpert.Engine.Tools.Tracking.VETrackingEventId.Software_Init_Error_ErrorWhileApplicationExecution, error, false);
                 Talmerex.VisualExpert.Engine.Tools.Tracking.VETracking.Obs.Send();
                 ExceptionWindow.ShowError(ex);
                 return;
@@ -358,7 +358,7 @@ namespace Talmerex.VisualExpert.UI.Resources
             catch (Exception ex)
             {
                 var error = ex.Message + System.Environment.NewLine + ex.StackTrace;
-                Talmerex.VisualExpert.Engine.Tools.Tracking.VETracking.Obs.AddEvent(Talmerex.VisualExpert.Engine.Tools.Tracking.VETrackingEventId.Error, error, false);
+                Talmerex.VisualExpert.Engine.Tools.Tracking.VETracking.Obs.AddEvent(Talmerex.VisualExpert.Engine.Tools.Tracking.VETrackingEventId.Software_Init_Error_ErrorWhileApplicationExecution, error, false);
                 Talmerex.VisualExpert.Engine.Tools.Tracking.VETracking.Obs.Send();
                 ExceptionWindow.ShowError(ex);
             }

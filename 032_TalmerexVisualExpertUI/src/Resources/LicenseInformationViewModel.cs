@@ -361,7 +361,7 @@ namespace Talmerex.VisualExpert.UI.Resources
         {
             // A near-limit credit still counts as valid, so it gets a percentage-based warning
             // rather than the Invalid one.
-            get => AICreditInfo != null && (AICreditInfo.Status == AI.Common.Models.VEAILicenseInfoStatus.Valid 
+            get => AICreditInfo != null && (AICreditInfo.Status == AI.Common.Models.VEAILicenseInfoStatus.Ready 
                 || AICreditInfo.Status == AI.Common.Models.VEAILicenseInfoStatus.NearCreditLimit);
         }
 
@@ -414,7 +414,7 @@ namespace Talmerex.VisualExpert.UI.Resources
                     {
                         // Any status other than valid or near-limit, such as expired or not found,
                         // shows the Invalid warning whatever the percentage is.
-                        AICreditWarningType = WarningType.Invalid;
+                        AICreditWarningType = WarningType.None;
                     }
                 }
 
@@ -509,7 +509,7 @@ namespace Talmerex.VisualExpert.UI.Resources
                     {
                         return String.Format(TranslationManager.Instance.Translate($"VEU_AI_CreditWarningExpired").ToString());
                     }
-                    else if(AICreditInfo.Status == AI.Common.Models.VEAILicenseInfoStatus.NotFound)
+                    else if(AICreditInfo.Status == AI.Common.Models.VEAILicenseInfoStatus.LicenseNotFound)
                     {
                         return String.Format(TranslationManager.Instance.Translate($"VEU_AI_CreditWarningLicenseNotFound").ToString());
                     }
@@ -557,9 +557,9 @@ namespace Talmerex.VisualExpert.UI.Resources
             // normal colour.
             return warningType switch
             {
-                WarningType.Eighty => "#FDF8EA",
-                WarningType.NinetyPercent => "#FBEDE9",
-                WarningType.Invalid => "#FBEDE9",
+                WarningType.Yellow => "#FDF8EA",
+                WarningType.Red => "#FBEDE9",
+                WarningType.None => "#FBEDE9",
                 _ => "#C1F1BC",
             };
         }
@@ -568,9 +568,9 @@ namespace Talmerex.VisualExpert.UI.Resources
         {
             return warningType switch
             {
-                WarningType.Eighty => "/Talmerex.VisualExpert.Console;component/Images/warning_32x32.png",
-                WarningType.NinetyPercent => "/Talmerex.VisualExpert.Console;component/Images/warning-red-32.png",
-                WarningType.Invalid => "/Talmerex.VisualExpert.Console;component/Images/warning-red-32.png",
+                WarningType.Yellow => "/Talmerex.VisualExpert.Console;component/Images/warning_32x32.png",
+                WarningType.Red => "/Talmerex.VisualExpert.Console;component/Images/warning-red-32.png",
+                WarningType.None => "/Talmerex.VisualExpert.Console;component/Images/warning-red-32.png",
                 _ => "",
             };
         }

@@ -221,7 +221,7 @@ namespace Talmerex.VisualExpert.UI.Touring
                 VETraceHelper.WriteException(ex);
                 controller.MessageLogManager.AddMessageLog("Error in Quick Tour", ex);
                 VisualExpert.Engine.Tools.Tracking.VETracking.Obs.AddEvent(
-                    VisualExpert.Engine.Tools.Tracking.VETrackingEventId.CUSTOM_LOGS, ex.Message);
+                    VisualExpert.Engine.Tools.Tracking.VETrackingEventId.Software_Open_Project_Error_ErrorInQuickTour, ex.Message);
             }
         }
         #endregion
@@ -945,7 +945,7 @@ namespace Talmerex.VisualExpert.UI.Touring
         /// </summary>
         public static void ComparePBCodeAnalysisTour(MainWindow controller, RibbonControl ribbonControl)
         {
-            List<Analyse> x = controller.Engine.CurrentProject.GetAllAnalyses(VisualExpert.Engine.Analysis.Status.Normal);
+            List<Analyse> x = controller.Engine.CurrentProject.GetAllAnalyses(VisualExpert.Engine.Analysis.Status.Completed);
             if (x == null || x.Count < 2)
             {
                 string title = TranslationManager.Instance.Translate("VETour_AnanlysisNotAvailableTourTitle").ToString();
@@ -1020,7 +1020,7 @@ namespace Talmerex.VisualExpert.UI.Touring
         /// </summary>
         public static void TableCompareCodeAnalysisTour(MainWindow controller, RibbonControl ribbonControl)
         {
-            List<Analyse> x = controller.Engine.CurrentProject.GetAllAnalyses(VisualExpert.Engine.Analysis.Status.Normal);
+            List<Analyse> x = controller.Engine.CurrentProject.GetAllAnalyses(VisualExpert.Engine.Analysis.Status.Completed);
             if (x == null || x.Count < 2)
             {
                 string title = TranslationManager.Instance.Translate("VETour_AnanlysisNotAvailableTourTitle").ToString();
@@ -1668,7 +1668,7 @@ namespace Talmerex.VisualExpert.UI.Touring
                 VETraceHelper.WriteException(ex);
                 controller.MessageLogManager.AddMessageLog("Error in Find References Tour", ex);
                 VisualExpert.Engine.Tools.Tracking.VETracking.Obs.AddEvent(
-                    VisualExpert.Engine.Tools.Tracking.VETrackingEventId.CUSTOM_LOGS, ex.Message);
+                    VisualExpert.Engine.Tools.Tracking.VETrackingEventId.Software_Open_Project_Error_ErrorInQuickTour, ex.Message);
             }
         }
         #endregion
@@ -1737,7 +1737,7 @@ namespace Talmerex.VisualExpert.UI.Touring
                 VETraceHelper.WriteException(ex);
                 controller.MessageLogManager.AddMessageLog("Error in Code Inspection Tour", ex);
                 VisualExpert.Engine.Tools.Tracking.VETracking.Obs.AddEvent(
-                    VisualExpert.Engine.Tools.Tracking.VETrackingEventId.CUSTOM_LOGS, ex.Message);
+                    VisualExpert.Engine.Tools.Tracking.VETrackingEventId.Software_Open_Project_Error_ErrorInQuickTour, ex.Message);
             }
         }
         #endregion

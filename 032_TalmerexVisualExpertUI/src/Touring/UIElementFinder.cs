@@ -1496,7 +1496,7 @@ namespace Talmerex.VisualExpert.UI.Touring
         /// queued item of higher priority (layout, render, data binding) has run, so containers and
         /// positions are current afterwards. Calling it from the UI thread runs those items inline.
         /// </summary>
-        public static void WaitForBackgroundProcess(Dispatcher dispatcher)
+        public static void WaitForBackgroundProcess(this Dispatcher dispatcher)
         {
             dispatcher.Invoke(DispatcherPriority.Background, new Action(() => { }));
         }
@@ -1504,7 +1504,7 @@ namespace Talmerex.VisualExpert.UI.Touring
         /// <summary>
         /// Same flush as above, but only down to the given priority.
         /// </summary>
-        public static void WaitForBackgroundProcess(Dispatcher dispatcher, DispatcherPriority dispatcherPriority)
+        public static void WaitForBackgroundProcess(this Dispatcher dispatcher, DispatcherPriority dispatcherPriority)
         {
             dispatcher.Invoke(dispatcherPriority, new Action(() => { }));
         }
@@ -2040,7 +2040,7 @@ namespace Talmerex.VisualExpert.UI.Touring
                 // Second phase: a status of Nothing means the macro has not started yet, so keep
                 // polling until it leaves that state or the shared budget runs out.
                 var isRunning = macroUi.IsRunning();
-                while ((isRunning == VEItemMacroUI.VEMacroProgress.VEMacroProgressStatus.Nothing)
+                while ((isRunning == VEItemMacroUI.VEMacroProgress.VEMacroProgressStatus.NotStarted)
                        && stopWatch.Elapsed.TotalMilliseconds < totalWaitTimeOutInMilliSeconds)
                 {
                     System.Threading.Thread.Sleep(millisecondsTimeOut);
@@ -2048,11 +2048,11 @@ namespace Talmerex.VisualExpert.UI.Touring
                 }
                 // If the macro skipped Running, it already finished or failed, so there is nothing
                 // more to wait for.
-                if (isRunning != VEItemMacroUI.VEMacroProgress.VEMacroProgressStatus.Running)
+                if (isRunning != VEItemMacroUI.VEMacroProgress.VEMacroProgressStatus.Started)
                     return hasMacro;
                 // Third phase: wait while Running. All three phases share one stopwatch, so the
                 // total wait never exceeds the overall budget plus one poll interval.
-                while ((isRunning == VEItemMacroUI.VEMacroProgress.VEMacroProgressStatus.Running)
+                while ((isRunning == VEItemMacroUI.VEMacroProgress.VEMacroProgressStatus.Started)
                        && stopWatch.Elapsed.TotalMilliseconds < totalWaitTimeOutInMilliSeconds)
                 {
                     System.Threading.Thread.Sleep(millisecondsTimeOut);

@@ -188,7 +188,7 @@ namespace Talmerex.VisualExpert.UI.Touring
         {
             switch (treeViewItem.Type)
             {
-                case VEItemType.PLSQL_DMLSelect:
+                case VEItemType.PL_SQL_Select:
                     return treeViewItem.DisplayIcon == VEDisplayIconType.REQUESTSELECT;
             }
 
@@ -208,8 +208,8 @@ namespace Talmerex.VisualExpert.UI.Touring
         {
             switch (treeViewItem.Type)
             {
-                case VEItemType.OracleStoreProcedure:
-                case VEItemType.TSStoreProcedure:
+                case VEItemType.PL_Procedure:
+                case VEItemType.TS_Procedure:
                     return true;
             }
 
@@ -276,7 +276,7 @@ namespace Talmerex.VisualExpert.UI.Touring
             if (treeViewItem is VEItemUI)
             {
                 VEItemUI item = treeViewItem as VEItemUI;
-                return item.Type == VEItemType.OracleTablesRoot;
+                return item.Type == VEItemType.PLRootTable;
             }
             else return false;
         }
@@ -285,7 +285,7 @@ namespace Talmerex.VisualExpert.UI.Touring
             if (treeViewItem is VEItemUI)
             {
                 VEItemUI item = treeViewItem as VEItemUI;
-                return item.Type == VEItemType.OracleSPRoot;
+                return item.Type == VEItemType.PLRootProcedureBody;
             }
             else return false;
         }
@@ -294,7 +294,7 @@ namespace Talmerex.VisualExpert.UI.Touring
             if (treeViewItem is VEItemUI)
             {
                 VEItemUI item = treeViewItem as VEItemUI;
-                return item.Type == VEItemType.PBLsRoot;
+                return item.Type == VEItemType.PBRootPBL;
             }
             else return false;
         }
@@ -375,7 +375,7 @@ namespace Talmerex.VisualExpert.UI.Touring
             if (treeViewItem is VEItemUI)
             {
                 VEItemUI item = treeViewItem as VEItemUI;
-                return item.Type == VEItemType.PowerBuilderGraphicObject;
+                return item.Type == VEItemType.PBGraphicObject;
             }
             else return false;
         }
@@ -394,16 +394,16 @@ namespace Talmerex.VisualExpert.UI.Touring
                     case VEItemType.Unknown:
                     case VEItemType.Instruction:
                     case VEItemType.PLSQL_Main_Package:
-                    case VEItemType.PLSQL_Main_Function:
-                    case VEItemType.PLSQL_Main_Trigger:
+                    case VEItemType.PL_Function:
+                    case VEItemType.PL_Trigger:
                     case VEItemType.PBUserObject:
                     case VEItemType.Application:
                     case VEItemType.PBFunction:
-                    case VEItemType.PowerBuilderContent:
+                    case VEItemType.PBContent:
                     case VEItemType.PBDataWindow:
                     case VEItemType.PL_Package:
                     case VEItemType.Plsql_Proc_Functions:
-                    case VEItemType.PowerBuilderVariable:
+                    case VEItemType.PBVariable:
                     case VEItemType.PBMenu:
                     case VEItemType.DWLocalObject:
                     case VEItemType.SequenceOfInstruction:
@@ -438,16 +438,16 @@ namespace Talmerex.VisualExpert.UI.Touring
                 VEItemUI item = treeViewItem as VEItemUI;
                 switch (item.Type)
                 {
-                    case VEItemType.PLSQL_Main_Trigger:
-                    case VEItemType.PLSQL_Main_Function:
+                    case VEItemType.PL_Trigger:
+                    case VEItemType.PL_Function:
                     case VEItemType.PBMenu:
                     case VEItemType.PBUserObject:
                     case VEItemType.Plsql_Proc_Functions:
-                    case VEItemType.PowerBuilderContent:
+                    case VEItemType.PBContent:
                     case VEItemType.DWLocalObject:
-                    case VEItemType.PowerBuilderGraphicObject:
-                    case VEItemType.PowerBuilderVariable:
-                    case VEItemType.VariableDefinition:
+                    case VEItemType.PBGraphicObject:
+                    case VEItemType.PBVariable:
+                    case VEItemType.Variable:
                         return true;
                 }
             }
@@ -467,7 +467,7 @@ namespace Talmerex.VisualExpert.UI.Touring
             if (treeViewItem is VEItemUI)
             {
                 VEItemUI item = treeViewItem as VEItemUI;
-                return item.Type == VEItemType.PowerBuilderContent;
+                return item.Type == VEItemType.PBContent;
             }
             else return false;
         }
@@ -478,7 +478,7 @@ namespace Talmerex.VisualExpert.UI.Touring
         {
             switch (treeViewItem.Type)
             {
-                case VEItemType.PLSQL_Main_Trigger:
+                case VEItemType.PL_Trigger:
                     return true;
             }
 
@@ -531,8 +531,8 @@ namespace Talmerex.VisualExpert.UI.Touring
         {
             switch (treeViewItem.Type)
             {
-                case VEItemType.OracleStoreProcedure:
-                case VEItemType.TSStoreProcedure:
+                case VEItemType.PL_Procedure:
+                case VEItemType.TS_Procedure:
                 case VEItemType.PLSQL_Main_Procedure:
                 case VEItemType.ODBCStoreProcedure:
                 case VEItemType.Plsql_StoreProc:
@@ -553,11 +553,11 @@ namespace Talmerex.VisualExpert.UI.Touring
                 case VEItemType.PBUserObject: 
                 case VEItemType.PL_Package:
                 case VEItemType.PBMenu:
-                case VEItemType.OracleStoreProcedure:
-                case VEItemType.PLSQL_Main_Function:
-                case VEItemType.PLSQL_Main_Trigger:
+                case VEItemType.PL_Procedure:
+                case VEItemType.PL_Function:
+                case VEItemType.PL_Trigger:
                 case VEItemType.PBFunction:
-                case VEItemType.PowerBuilderVariable:
+                case VEItemType.PBVariable:
                 case VEItemType.Plsql_Proc_Functions:
                     return true;
             }
@@ -570,9 +570,9 @@ namespace Talmerex.VisualExpert.UI.Touring
                 case VEItemType.PBUserObject:
                 case VEItemType.PL_Package:
                 case VEItemType.PBMenu:
-                case VEItemType.PowerBuilderContent:
+                case VEItemType.PBContent:
                 case VEItemType.PBFunction:
-                case VEItemType.PLSQL_Main_Trigger:
+                case VEItemType.PL_Trigger:
                 case VEItemType.PBDataWindow:
                     return true;
             }
@@ -602,8 +602,8 @@ namespace Talmerex.VisualExpert.UI.Touring
         {
             switch (treeViewItem.Type)
             {
-                case VEItemType.VariableDefinition:
-                case VEItemType.PowerBuilderVariable:
+                case VEItemType.Variable:
+                case VEItemType.PBVariable:
                     return true;
             }
             return false;

@@ -967,7 +967,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
                 SeriesPoint pie = chartHitInfo.SeriesPoint;
 
                 System.Console.WriteLine(pie.Argument);
-                LoadSubCodeInspectionResult?.Invoke(SubCodeInspectionResultTypeBy.IssueType, pie.Argument, false, false);
+                LoadSubCodeInspectionResult?.Invoke(SubCodeInspectionResultTypeBy.TYPE, pie.Argument, false, false);
             }
         }
 
@@ -1216,7 +1216,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
         {
             try
             {
-                LoadSubCodeInspectionResult?.Invoke(SubCodeInspectionResultTypeBy.IssueType, "Bug", false, false);
+                LoadSubCodeInspectionResult?.Invoke(SubCodeInspectionResultTypeBy.TYPE, "Bug", false, false);
             }
             catch (Exception ex)
             {
@@ -1230,7 +1230,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
         {
             try
             {
-                LoadSubCodeInspectionResult?.Invoke(SubCodeInspectionResultTypeBy.IssueType, "Vulnerability", false, false);
+                LoadSubCodeInspectionResult?.Invoke(SubCodeInspectionResultTypeBy.TYPE, "Vulnerability", false, false);
             }
             catch (Exception ex)
             {
@@ -1243,7 +1243,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
         {
             try
             {
-                LoadSubCodeInspectionResult?.Invoke(SubCodeInspectionResultTypeBy.IssueType, "SecurityWarning", false, false);
+                LoadSubCodeInspectionResult?.Invoke(SubCodeInspectionResultTypeBy.TYPE, "SecurityWarning", false, false);
             }
             catch (Exception ex)
             {
@@ -1256,7 +1256,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
         {
             try
             {
-                LoadSubCodeInspectionResult?.Invoke(SubCodeInspectionResultTypeBy.IssueType, "Maintainability", false, false);
+                LoadSubCodeInspectionResult?.Invoke(SubCodeInspectionResultTypeBy.TYPE, "Maintainability", false, false);
             }
             catch (Exception ex)
             {
@@ -1269,7 +1269,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
         {
             try
             {
-                LoadSubCodeInspectionResult?.Invoke(SubCodeInspectionResultTypeBy.IssueType, "Metric", false, false);
+                LoadSubCodeInspectionResult?.Invoke(SubCodeInspectionResultTypeBy.TYPE, "Metric", false, false);
             }
             catch (Exception ex)
             {
@@ -1320,7 +1320,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
             try
             {
                 bool isApplicationSelected = false;
-                if (selectedItemInTreeView.Type == VEItemKind.Root || selectedItemInTreeView.Type == VEItemKind.RootProvider || selectedItemInTreeView.Type == VEItemKind.DataBaseRoot)
+                if (selectedItemInTreeView.Type == VEItemType.Root || selectedItemInTreeView.Type == VEItemType.RootProvider || selectedItemInTreeView.Type == VEItemType.DatabaseServersRootNode)
                 {
                     isApplicationSelected = true;
                 }
@@ -1488,9 +1488,9 @@ namespace Talmerex.VisualExpert.UI.UserControls
             try
             {
                 bool isApplicationSelected = false;
-                if (selectedItemInTreeView.Type == VEItemKind.Root ||
-                    selectedItemInTreeView.Type == VEItemKind.RootProvider ||
-                    selectedItemInTreeView.Type == VEItemKind.DataBaseRoot)
+                if (selectedItemInTreeView.Type == VEItemType.Root ||
+                    selectedItemInTreeView.Type == VEItemType.RootProvider ||
+                    selectedItemInTreeView.Type == VEItemType.DatabaseServersRootNode)
                 {
                     isApplicationSelected = true;
                 }
@@ -1549,7 +1549,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
             try
             {
                 bool isApplicationSelected = false;
-                if (selectedItemInTreeView.Type == VEItemKind.Root || selectedItemInTreeView.Type == VEItemKind.RootProvider || selectedItemInTreeView.Type == VEItemKind.DataBaseRoot)
+                if (selectedItemInTreeView.Type == VEItemType.Root || selectedItemInTreeView.Type == VEItemType.RootProvider || selectedItemInTreeView.Type == VEItemType.DatabaseServersRootNode)
                 {
                     isApplicationSelected = true;
                 }
@@ -1580,7 +1580,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
             try
             {
                 // "ALL" with both flags false asks for the full issue list with no filter.
-                LoadSubCodeInspectionResult?.Invoke(SubCodeInspectionResultTypeBy.AllIssues, "ALL", false, false);
+                LoadSubCodeInspectionResult?.Invoke(SubCodeInspectionResultTypeBy.ALL, "ALL", false, false);
             }
             catch (Exception ex)
             {

@@ -197,7 +197,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
                         ColorBrush = GetBootstrapColor(bootstrapColorState),
                         IconClass = "dx-icon-check"
                     };
-                case VEDefectOperationType.ReAssigned:
+                case VEDefectOperationType.Update:
                     // Réaffectation
                     string bootstrapColorReAssigned = "warning";
                     return new VEDefectHistoryItem
@@ -212,7 +212,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
                         IconClass = "dx-icon-info"
                     };
 
-                case VEDefectOperationType.TaskCreation:
+                case VEDefectOperationType.TaskUpdated:
                     // Création d'une tâche.
                     string bootstrapColorCreation = "info";
                     return new VEDefectHistoryItem

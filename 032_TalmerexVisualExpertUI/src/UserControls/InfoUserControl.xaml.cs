@@ -234,17 +234,17 @@ namespace Talmerex.VisualExpert.UI.UserControls
                 switch (creditQuoteStatus)
                 {
                     // Ok 
-                    case Common.Model.VEAICreditQuoteStatus.OK:
+                    case Common.Model.VEAICreditQuoteStatus.SUCCESS:
                         MessageBox.Show(TranslationManager.Instance.Translate("VEU_AI_CreditQuote_Success").ToString(), TranslationManager.Instance.Translate("VEU_TitleVE7").ToString(), MessageBoxButton.OK, MessageBoxImage.Information);
                         break;
 
                     // Quote Already Exist
-                    case Common.Model.VEAICreditQuoteStatus.QUOTE_ALREADY_EXISTS:
+                    case Common.Model.VEAICreditQuoteStatus.ALREADY_EXISTS:
                         MessageBox.Show(TranslationManager.Instance.Translate("VEU_AI_CreditQuote_AlreadyExists").ToString(), TranslationManager.Instance.Translate("VEU_TitleVE7").ToString(), MessageBoxButton.OK, MessageBoxImage.Warning);
                         break;
 
                     // Error 
-                    case Common.Model.VEAICreditQuoteStatus.ERROR:
+                    case Common.Model.VEAICreditQuoteStatus.FAIL:
                         MessageBox.Show(TranslationManager.Instance.Translate("VEU_AI_CreditQuote_Error").ToString(), TranslationManager.Instance.Translate("VEU_TitleVE7").ToString(), MessageBoxButton.OK, MessageBoxImage.Warning);
                         break;
                 }

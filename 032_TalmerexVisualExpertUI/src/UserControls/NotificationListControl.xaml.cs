@@ -151,7 +151,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
 
             switch (notificationEvent.EventType)
             {
-                case VENotificationEventType.ErrorWhileOpenAnalysis:
+                case VENotificationEventType.Analysis_Failed:
                     MainWindow.Controller.ProjectManager.OpenProject(project, analyse, true, true);
                     break;
 
@@ -223,12 +223,12 @@ namespace Talmerex.VisualExpert.UI.UserControls
             var actionType = (VENotificationActionType)(button.Tag);
             switch (actionType)
             {
-                case VENotificationActionType.OpenItem:
+                case VENotificationActionType.Open:
                     OpenNotificationItem(sender, e);
                     break;
 
-                case VENotificationActionType.ImmediateAction:
-                    ExecuteAction(sender, e, VENotificationActionType.ImmediateAction);
+                case VENotificationActionType.Confirm:
+                    ExecuteAction(sender, e, VENotificationActionType.Confirm);
                     break;
                 case VENotificationActionType.AsynchronousAction:
                     ExecuteAction(sender, e, VENotificationActionType.AsynchronousAction);
@@ -244,7 +244,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
                 (VENotification? notification, VECustomException? exception) result = Controller.Engine.Notification.ExecuteNotificationAction(new VENotificationActionRequest
                 {
                     NotificationId = notification.NotificationId,
-                    ActionType = VENotificationActionType.OpenItem
+                    ActionType = VENotificationActionType.Open
                 });
                 // The event type of the returned notification chooses where to navigate; unlisted
                 // types fall back to the action's redirection URL.
@@ -253,12 +253,12 @@ namespace Talmerex.VisualExpert.UI.UserControls
                 switch (notificationevent.EventType)
                 {
                     case VENotificationEventType.ErrorWhenOpenProject:
-                    case VENotificationEventType.ErrorWhileOpenAnalysis:
+                    case VENotificationEventType.Analysis_Failed:
                         OpenNotificationProject(notificationevent);
                         break;
 
-                    case VENotificationEventType.UserAccountCreated:
-                    case VENotificationEventType.PasswordReset:
+                    case VENotificationEventType.User_Registered:
+                    case VENotificationEventType.Auth_ForgotPassword:
                         MainWindow.Controller.SettingsManager.OpenSettings("USERS");
                         break;
 
@@ -267,8 +267,8 @@ namespace Talmerex.VisualExpert.UI.UserControls
                         MainWindow.Controller.GuideTourVM.FeaturesIntroductionTour(true);
                         break;
 
-                    case VENotificationEventType.MailVerificationFailed:
-                    case VENotificationEventType.MailConfigurationProblem:
+                    case VENotificationEventType.System_EmailSendingFailed:
+                    case VENotificationEventType.System_CustomSMTPNotConfigured:
                         MainWindow.Controller.SettingsManager.OpenSettings("SMTP_CONFIGURATION");
                         break;
 

@@ -192,7 +192,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
 
             // ByAll charts totals across every severity. Any other value charts only the entry
             // keyed by selectedOption.
-            if (this.subCodeInspectionResultType == SubCodeInspectionResultTypeBy.ByAll)
+            if (this.subCodeInspectionResultType == SubCodeInspectionResultTypeBy.ALL)
             {
                 PopulateSubCodeInspectionDashboardAllData(codeRulesSummaries, veLanguage);
             }
@@ -354,8 +354,8 @@ namespace Talmerex.VisualExpert.UI.UserControls
             {
                 // These two flags drive the XAML visibility. Exactly one of them is true for the
                 // BySeverity and ByType modes handled here.
-                this.IsSeverityResultType = subCodeInspectionResultType == SubCodeInspectionResultTypeBy.BySeverity;
-                this.IsTypeResultType = subCodeInspectionResultType == SubCodeInspectionResultTypeBy.ByType;
+                this.IsSeverityResultType = subCodeInspectionResultType == SubCodeInspectionResultTypeBy.SEVERITY;
+                this.IsTypeResultType = subCodeInspectionResultType == SubCodeInspectionResultTypeBy.TYPE;
 
                 this.HistoryValues = new ObservableCollection<DataPointOverDate>();
 
@@ -454,12 +454,12 @@ namespace Talmerex.VisualExpert.UI.UserControls
 
                 // selectedOption must match an enum member name for the filter to pick the
                 // intended rules. With any mode other than these two, the grid stays empty.
-                if (subCodeInspectionResultType == SubCodeInspectionResultTypeBy.BySeverity)
+                if (subCodeInspectionResultType == SubCodeInspectionResultTypeBy.SEVERITY)
                 {
                     Enum.TryParse(selectedOption, out VERuleImpactLevel impactLevel);
                     finalCodeRules.AddRange(rules.Where((VERule x) => x.ImpactLevel == impactLevel));
                 }
-                else if (subCodeInspectionResultType == SubCodeInspectionResultTypeBy.ByType)
+                else if (subCodeInspectionResultType == SubCodeInspectionResultTypeBy.TYPE)
                 {
                     Enum.TryParse(selectedOption, out VERuleType type);
                     finalCodeRules.AddRange(rules.Where((VERule x) => x.Category == type));
@@ -711,8 +711,8 @@ namespace Talmerex.VisualExpert.UI.UserControls
                 bool isCodeRulesOnApplication = false;
                 // Items produced by a code-rule selection or search use the application-level
                 // macro. All other items use the general one.
-                if (selectedItemInTreeView.Type == VETypeVEItem.VEUseSelectionCodeRules || selectedItemInTreeView.Type == VETypeVEItem.VEUseSearchCodeRules ||
-                    selectedItemInTreeView.Type == VETypeVEItem.VEUseSelectionElementCodeRules)
+                if (selectedItemInTreeView.Type == VEItemType.VEUseSelectionCodeRules || selectedItemInTreeView.Type == VEItemType.VEUseSearchCodeRules ||
+                    selectedItemInTreeView.Type == VEItemType.VEUseSelectionElementCodeRules)
                 {
                     isCodeRulesOnApplication = true;
                 }

@@ -390,7 +390,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
                     {
                         orderedVeRuleList.ForEach(x => PowerBuilderCodeRules.Add(x));
                     }
-                    else if (languageGroup.Key == VELanguage.ORACLE)
+                    else if (languageGroup.Key == VELanguage.Pl_Sql)
                     {
                         orderedVeRuleList.ForEach(x => OracleCodeRules.Add(x));
                     }

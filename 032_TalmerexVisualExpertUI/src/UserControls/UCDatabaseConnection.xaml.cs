@@ -306,7 +306,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
 
             switch (this.DatabaseSelected)
             {
-                case DatabaseType.SybaseAgent:
+                case DatabaseType.ASE:
                     {
                         string dbConnString = null;
                         vsldb = new VESourceCodeLocationASEDatabase(dbConnString);
@@ -1071,7 +1071,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
                     this.spMultiDB.Visibility = Visibility.Collapsed;
                     switch (this.DatabaseSelected)
                     {
-                        case DatabaseType.SybaseAgent:
+                        case DatabaseType.ASE:
                             {
                                 break;
                             }

@@ -316,14 +316,14 @@ namespace Talmerex.VisualExpert.UI.UserControls
 			{
 				string newTitle = null;
 
-				if (filter is VEDefectFilterScope.New)
+				if (filter is VEDefectFilterScope.NewDefects)
 				{
 					// The trailing space lets this prefix sit before the severity, type or status
 					// title built below.
 					newTitle = TranslationManager.Instance.Translate("VEU_Defect_DashboardName_New").ToString() + " ";
 				}
 
-				if (filter is VEDefectFilterScope.AssignedOnMe)
+				if (filter is VEDefectFilterScope.AssignedToMe)
 				{
 					title = string.Format(TranslationManager.Instance.Translate("VEU_Defect_DashboardName_Filter").ToString(), filter);
 				}
@@ -392,17 +392,17 @@ namespace Talmerex.VisualExpert.UI.UserControls
 
 				switch (filter)
 				{
-					case VEDefectFilterScope.OpenAndUpdated:
+					case VEDefectFilterScope.RecentlyUpdated:
 						statuses.AddRange(Controller.Engine.Defect.ActiveDefectStatus);
 						break;
 
-					case VEDefectFilterScope.New:
+					case VEDefectFilterScope.NewDefects:
 						// The "New" scope means "in the last completed analysis": for a
 						// Resolved-first status list the match is on the analysis that resolved
 						// the defect, otherwise on the one that detected it.
 						string field = statuses != null && statuses.FirstOrDefault() == VEDefectStatus.Resolved
-							? nameof(VEViewDefect.ResolvedAnalysisId)
-							: nameof(VEViewDefect.DetectedAnalysisId);
+							? nameof(VEDefect.ResolvedAnalysisId)
+							: nameof(VEDefect.DetectedAnalysisId);
 
 						queryRequest.AddFilter(new VEFilterField
 						{
@@ -412,10 +412,10 @@ namespace Talmerex.VisualExpert.UI.UserControls
 						});
 						break;
 
-					case VEDefectFilterScope.AssignedOnMe:
+					case VEDefectFilterScope.AssignedToMe:
 						queryRequest.AddFilter(new VEFilterField
 						{
-							Field = nameof(VEViewDefect.TaskId),
+							Field = nameof(VEDefect.TaskId),
 							Operator = VEFilterOperator.NotEqual,
 							Value = null
 						});
@@ -423,7 +423,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
 					case VEDefectFilterScope.Unassigned:
 						queryRequest.AddFilter(new VEFilterField
 						{
-							Field = nameof(VEViewDefect.TaskId),
+							Field = nameof(VEDefect.TaskId),
 							Operator = VEFilterOperator.Equal,
 							Value = null
 						});
@@ -431,14 +431,14 @@ namespace Talmerex.VisualExpert.UI.UserControls
 					case VEDefectFilterScope.Cover:
 						queryRequest.AddFilter(new VEFilterField
 						{
-							Field = nameof(VEViewDefect.UpdatedDate),
+							Field = nameof(VEDefect.UpdatedDate),
 							Operator = VEFilterOperator.GreaterThanOrEqual,
 							Value = DateTime.Now.Date.AddDays(-2)
 						});
 						break;
 					case VEDefectFilterScope.CriticalMajor:
 					case VEDefectFilterScope.Bug:
-					case VEDefectFilterScope.Vulnerability:
+					case VEDefectFilterScope.Security:
 						// These scopes only add the active statuses; severity or type come from
 						// the caller's arguments.
 						statuses.AddRange(Controller.Engine.Defect.ActiveDefectStatus);
@@ -450,8 +450,8 @@ namespace Talmerex.VisualExpert.UI.UserControls
 			{
 				queryRequest.AddFilter(new VEFilterField
 				{
-					Field = nameof(VEViewDefect.StatusEnum),
-					Operator = statuses.Count == 1 ? VEFilterOperator.Equal : VEFilterOperator.IsInList,
+					Field = nameof(VEDefect.StatusEnum),
+					Operator = statuses.Count == 1 ? VEFilterOperator.Equal : VEFilterOperator.In,
 					Value = statuses.Count == 1 ? statuses[0] : statuses
 				});
 			}
@@ -460,8 +460,8 @@ namespace Talmerex.VisualExpert.UI.UserControls
 			{
 				queryRequest.AddFilter(new VEFilterField
 				{
-					Field = nameof(VEViewDefect.SeverityEnum),
-					Operator = severities.Count == 1 ? VEFilterOperator.Equal : VEFilterOperator.IsInList,
+					Field = nameof(VEDefect.SeverityEnum),
+					Operator = severities.Count == 1 ? VEFilterOperator.Equal : VEFilterOperator.In,
 					Value = severities.Count == 1 ? severities[0] : severities
 				});
 			}
@@ -470,8 +470,8 @@ namespace Talmerex.VisualExpert.UI.UserControls
             {
 				queryRequest.AddFilter(new VEFilterField
 				{
-					Field = nameof(VEViewDefect.TypeEnum),
-					Operator = types.Count == 1 ? VEFilterOperator.Equal : VEFilterOperator.IsInList,
+					Field = nameof(VEDefect.TypeEnum),
+					Operator = types.Count == 1 ? VEFilterOperator.Equal : VEFilterOperator.In,
 					Value = types.Count == 1 ? types[0] : types
 				});
 			}
@@ -486,7 +486,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
 				{
 					queryRequest.AddFilter(new VEFilterField
 					{
-						Field = nameof(VEViewDefect.CreatedDate),
+						Field = nameof(VEDefect.CreatedDate),
 						Operator = VEFilterOperator.GreaterThanOrEqual,
 						Value = startDate
 					});
@@ -496,7 +496,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
 				{
 					queryRequest.AddFilter(new VEFilterField
 					{
-						Field = nameof(VEViewDefect.CreatedDate),
+						Field = nameof(VEDefect.CreatedDate),
 						Operator = VEFilterOperator.LessThanOrEqual,
 						Value = endDate
 					});
@@ -515,7 +515,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
 		{
 			try
 			{
-				ViewDefectList(filter: VEDefectFilterScope.OpenAndUpdated);
+				ViewDefectList(filter: VEDefectFilterScope.RecentlyUpdated);
 			}
 			catch (Exception ex)
 			{
@@ -527,7 +527,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
 		{
 			try
 			{
-				ViewDefectList(filter: VEDefectFilterScope.OpenAndUpdated, severities: Controller.Engine.Defect.CriticalMajorDefect);
+				ViewDefectList(filter: VEDefectFilterScope.RecentlyUpdated, severities: Controller.Engine.Defect.CriticalMajorDefect);
 			}
 			catch (Exception ex)
 			{
@@ -543,7 +543,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
 				// for the other "New" handlers.
 				if (this.DashboardData.NewCriticalMajorDefects > 0)
 				{
-					ViewDefectList(filter: VEDefectFilterScope.New, severities: Controller.Engine.Defect.CriticalMajorDefect);
+					ViewDefectList(filter: VEDefectFilterScope.NewDefects, severities: Controller.Engine.Defect.CriticalMajorDefect);
 				}
 			}
 			catch (Exception ex)
@@ -556,7 +556,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
         {
 			try
 			{
-				ViewDefectList(filter: VEDefectFilterScope.New);
+				ViewDefectList(filter: VEDefectFilterScope.NewDefects);
 			}
             catch (Exception ex)
 			{
@@ -568,7 +568,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
 		{
 			try
 			{
-				ViewDefectList(filter: VEDefectFilterScope.OpenAndUpdated, types: new List<VERuleType> { VERuleType.Bug } );
+				ViewDefectList(filter: VEDefectFilterScope.RecentlyUpdated, types: new List<VERuleType> { VERuleType.Bug } );
 			}
 			catch (Exception ex)
 			{
@@ -582,7 +582,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
 			{
 				if (this.DashboardData.NewBugs > 0)
 				{
-					ViewDefectList(filter: VEDefectFilterScope.New, types: new List<VERuleType> { VERuleType.Bug } );
+					ViewDefectList(filter: VEDefectFilterScope.NewDefects, types: new List<VERuleType> { VERuleType.Bug } );
 				}
 			}
 			catch (Exception ex)
@@ -594,7 +594,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
 		{
 			try
 			{
-				ViewDefectList(filter: VEDefectFilterScope.OpenAndUpdated, types: new List<VERuleType> { VERuleType.Vulnerability });
+				ViewDefectList(filter: VEDefectFilterScope.RecentlyUpdated, types: new List<VERuleType> { VERuleType.Vulnerability });
 			}
 			catch (Exception ex)
 			{
@@ -607,7 +607,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
 			{
 				if (this.DashboardData.NewVulnerabilities > 0)
 				{
-					ViewDefectList(filter: VEDefectFilterScope.New, types: new List<VERuleType> { VERuleType.Vulnerability });
+					ViewDefectList(filter: VEDefectFilterScope.NewDefects, types: new List<VERuleType> { VERuleType.Vulnerability });
 				}
 			}
 			catch (Exception ex)
@@ -620,7 +620,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
 		{
 			try
 			{
-				ViewDefectList(filter: VEDefectFilterScope.AssignedOnMe, statuses: Controller.Engine.Defect.ActiveDefectStatus);
+				ViewDefectList(filter: VEDefectFilterScope.AssignedToMe, statuses: Controller.Engine.Defect.ActiveDefectStatus);
 			}
 			catch (Exception ex)
 			{
@@ -648,7 +648,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
 			{
 				if (this.DashboardData.ResolvedDefectsInAnalysis > 0)
 				{
-					ViewDefectList(filter: VEDefectFilterScope.New, statuses: new List<VEDefectStatus> { VEDefectStatus.Resolved } );
+					ViewDefectList(filter: VEDefectFilterScope.NewDefects, statuses: new List<VEDefectStatus> { VEDefectStatus.Resolved } );
 				}
 			}
 			catch (Exception ex)
@@ -665,7 +665,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
 			// The tag must be a VERuleImpactLevel name; other tags do nothing.
 			if(Enum.TryParse(tag, out VERuleImpactLevel severity))
 			{
-				ViewDefectList(VEDefectFilterScope.OpenAndUpdated, severities: new List<VERuleImpactLevel> { severity });
+				ViewDefectList(VEDefectFilterScope.RecentlyUpdated, severities: new List<VERuleImpactLevel> { severity });
 			}
 		}
 
@@ -696,7 +696,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
 			if (index >= severities.Length) return;
 
 			VERuleImpactLevel severity = severities[index];
-			ViewDefectList(VEDefectFilterScope.OpenAndUpdated, severities: new List<VERuleImpactLevel> { severity });
+			ViewDefectList(VEDefectFilterScope.RecentlyUpdated, severities: new List<VERuleImpactLevel> { severity });
 		}
 
 		/// <summary>
@@ -826,7 +826,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
 			{
 				// A DefectType cell filters by type only, with no status scope; any count cell
 				// also keeps to active defects.
-				filter = hitInfo.Column.FieldName == "DefectType" ? null : VEDefectFilterScope.OpenAndUpdated;
+				filter = hitInfo.Column.FieldName == "DefectType" ? null : VEDefectFilterScope.RecentlyUpdated;
 				// Cell text is parsed case-insensitively into VERuleType; text that does not parse
 				// leaves the type unfiltered.
 				var defectTypeText = SeverityGrid.GetCellValue(hitInfo.RowHandle, "DefectType")?.ToString();
@@ -895,7 +895,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
 			// Bucket names must parse to VEDefectAging, ignoring case; others are ignored.
 			if (Enum.TryParse(ageCategory, ignoreCase: true, out VEDefectAging aging))
 			{
-				ViewDefectList(VEDefectFilterScope.OpenAndUpdated, aging: aging);
+				ViewDefectList(VEDefectFilterScope.RecentlyUpdated, aging: aging);
 			}
 		}
 
@@ -918,7 +918,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
 
 			if (!parserId.IsNullOrEmpty())
 			{
-				ViewDefectList(VEDefectFilterScope.OpenAndUpdated, null, parserId: parserId);
+				ViewDefectList(VEDefectFilterScope.RecentlyUpdated, null, parserId: parserId);
 			}
 		}
 

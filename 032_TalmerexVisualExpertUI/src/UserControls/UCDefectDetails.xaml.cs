@@ -135,7 +135,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
                 // The AI solution stays disabled for VEO defects even when an AI macro exists.
                 // When the status changes, ChangeDefectStatusCoreAsync raises PropertyChanged for
                 // this property.
-                return _hasPotentialSolutionAI && Defect?.Status != VEDefectStatus.VEO;
+                return _hasPotentialSolutionAI && Defect?.Status != VEDefectStatus.Open;
             }
             set
             {
@@ -179,11 +179,11 @@ namespace Talmerex.VisualExpert.UI.UserControls
         /// <summary>
         /// A null Defect also gives true here, because null != VEO.
         /// </summary>
-        public bool CanChangeDefectStatus => Defect?.Status != VEDefectStatus.VEO;
+        public bool CanChangeDefectStatus => Defect?.Status != VEDefectStatus.Open;
         /// <summary>
         /// Assigning needs both the collaborative right and a status other than VEO.
         /// </summary>
-        public bool CanAssignDefect => Controller.Engine.Rights.AllowCollaborative && Defect?.Status != VEDefectStatus.VEO;
+        public bool CanAssignDefect => Controller.Engine.Rights.AllowCollaborative && Defect?.Status != VEDefectStatus.Open;
         public bool IsTaskIdNull => Defect?.TaskId is null;
 
         private bool _isSourceCodeAvailable;
@@ -598,7 +598,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
                         break;
                     case VELanguage.CSharp: editorlanguage = SyntaxEditorHelper.LoadLanguageDefinitionFromResourceStream("CSharp.langdef");
                         break;
-                    case VELanguage.SQL_BATCH: editorlanguage = SyntaxEditorHelper.LoadLanguageDefinitionFromResourceStream("GenericSQL.langdef");
+                    case VELanguage.GenericSQL: editorlanguage = SyntaxEditorHelper.LoadLanguageDefinitionFromResourceStream("GenericSQL.langdef");
                         break;
                     // Any language not listed here falls back to plain text, which still receives
                     // the same tagger services.
@@ -962,7 +962,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
 
             // VEO cannot be chosen from the combo box. A defect already in VEO also has the combo
             // box disabled through CanChangeDefectStatus.
-            if (newStatus == VEDefectStatus.VEO)
+            if (newStatus == VEDefectStatus.Open)
                 return;
 
             await ChangeDefectStatusCoreAsync(newStatus, comboBox);
@@ -1180,7 +1180,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
 
                 if (baseUrl.IsNullOrEmpty())
                 {
-                    throw new VECustomException(ExceptionType.API_ERR_INVALID_VEWEB_URL);
+                    throw new VECustomException(ExceptionType.VEWebBaseUrlNotConfigured);
                 }
 
                 var fullUrl = baseUrl + taskDetailUrl;
@@ -1345,7 +1345,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
                 // message.
                 if (baseUrl.IsNullOrEmpty())
                 {
-                    throw new VECustomException(ExceptionType.API_ERR_INVALID_VEWEB_URL);
+                    throw new VECustomException(ExceptionType.VEWebBaseUrlNotConfigured);
                 }
 
                 var fullUrl = baseUrl + docUrl;

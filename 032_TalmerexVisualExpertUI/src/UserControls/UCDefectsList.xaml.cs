@@ -563,7 +563,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
                 // base URL is set. When it is missing, TaskLink_Click shows a message instead.
                 if (VECommonHelper.IsNullOrEmpty(veWebApiUrl))
                 {
-                    throw new VECustomException(ExceptionType.VEW_BaseUrlNotSet, null);
+                    throw new VECustomException(ExceptionType.VEWebBaseUrlNotConfigured, null);
                 }
 
                 string openTaskUrl = veWebApiUrl + url;

@@ -70,17 +70,17 @@ namespace Talmerex.VisualExpert.UI.UserControls
             {
                 if ((this.ManualAnalysisRB.IsChecked ?? false))
                 {
-                    return AnalysisType.Manual;
+                    return AnalysisType.ImmediateAnalysis;
                 }
                 if ((this.SilentModeRB.IsChecked ?? false))
                 {
-                    return AnalysisType.Silent;
+                    return AnalysisType.SilentAnalysis;
                 }
                 if ((this.ScheduleModeRB.IsChecked ?? false))
                 {
-                    return AnalysisType.Schedule;
+                    return AnalysisType.ScheduledAnalysis;
                 }
-                return AnalysisType.Manual;
+                return AnalysisType.ImmediateAnalysis;
             }
             set
             {
@@ -90,15 +90,15 @@ namespace Talmerex.VisualExpert.UI.UserControls
 
                 switch (value)
                 {
-                    case AnalysisType.Manual:
+                    case AnalysisType.ImmediateAnalysis:
                         this.ManualAnalysisRB.IsChecked = true;
                         this.LastSelectedItem = this.ManualAnalysisRB;
                         break;
-                    case AnalysisType.Schedule:
+                    case AnalysisType.ScheduledAnalysis:
                         this.ScheduleModeRB.IsChecked = true;
                         this.LastSelectedItem = this.ScheduleModeRB;
                         break;
-                    case AnalysisType.Silent:
+                    case AnalysisType.SilentAnalysis:
                         this.LastSelectedItem = this.SilentModeRB;
                         this.SilentModeRB.IsChecked = true;
                         break;

@@ -419,7 +419,7 @@ public partial class UCTaskList : UserControl, INotifyPropertyChanged
             // message.
             if (VECommonHelper.IsNullOrEmpty(baseurl))
             {
-                throw new VECustomException(ExceptionType.FailedToObtainVEWebBaseUrlParameter);
+                throw new VECustomException(ExceptionType.VEWebBaseUrlNotConfigured);
             }
 
             string taskurl = baseurl + url;

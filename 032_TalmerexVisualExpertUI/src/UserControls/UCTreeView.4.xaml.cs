@@ -455,7 +455,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
            searchKeywordFilePathProto.ProtobufSerialize(searchKeyResults);
            // File security is applied after every write because the serializer may create the file
            // anew.
-           searchKeywordFilePathProto.SetFileSecurity();
+           VEFileSystemHelper.SetFileSecurity(searchKeywordFilePathProto);
            
         }
 
@@ -704,8 +704,8 @@ namespace Talmerex.VisualExpert.UI.UserControls
             }
             // The limited-result notice shows only for an unlicensed user on a non-sample project
             // whose trial has not expired; the expired case is flagged separately below.
-            IsLimitedResultMessageVisible = !(Controller.IsUserHasLicense() || (IsSampleProjectLoaded) || Controller.Engine.TrialStatus == VETrialStatus.TrialExpired);
-            IsTrialPeriodExpired = !Controller.IsUserHasLicense() && !IsSampleProjectLoaded && Controller.Engine.TrialStatus == VETrialStatus.TrialExpired;
+            IsLimitedResultMessageVisible = !(Controller.IsUserHasLicense() || (IsSampleProjectLoaded) || Controller.Engine.TrialStatus == VETrialStatus.NO_KEY_AFTER_30DAYS_USED_TRIALKEY);
+            IsTrialPeriodExpired = !Controller.IsUserHasLicense() && !IsSampleProjectLoaded && Controller.Engine.TrialStatus == VETrialStatus.NO_KEY_AFTER_30DAYS_USED_TRIALKEY;
         }
 
         private void UserControl_Unloaded(object sender, RoutedEventArgs e)

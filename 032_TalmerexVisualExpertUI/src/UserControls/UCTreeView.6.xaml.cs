@@ -188,7 +188,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
                     if (treeView1.SelectedItem is VEItemUI)
                     {
                         VEItemUI veItemUI = treeView1.SelectedItem as VEItemUI;
-                        isLimited = veItemUI.ItemNodeType == ItemNodeType.LimitedResultInforamtion;
+                        isLimited = veItemUI.ItemNodeType == ItemNodeType.LimitedResultForTrial;
                     }
                 }
             }
@@ -864,7 +864,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
                 // The search descends through each last child until it reaches a leaf or a
                 // limited-result node. A limited-result node's children are not followed. A null
                 // node throws inside the try, is logged, and gives null.
-                if (lastRootNode.Children.Count > 0 && lastRootNode.ItemNodeType != ItemNodeType.ImpactAnalysisLimitedResult)
+                if (lastRootNode.Children.Count > 0 && lastRootNode.ItemNodeType != ItemNodeType.LimitedResult)
                 {
                     lastItemInTreeView = GetLastItemInResult(lastRootNode.Children.LastOrDefault() as VETreeviewItem);
                 }

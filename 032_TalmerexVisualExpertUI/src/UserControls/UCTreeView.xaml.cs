@@ -370,7 +370,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
             {
                 VEItemUI item = new VEItemUI();
                 item.Name = CLEARHISTORY;
-                item.Type = VEItemType.NA;
+                item.Type = VEItemType.None;
                 var container = GetContainer();
                 if (container == null) return;
                 HistoryManager.AddHistoryPage(container, item.Name, null);
@@ -518,7 +518,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
                         // breaks the restore of paging commands.
                         if (innerItemMacroUI.Name == "Load more result")
                         {
-                            innerItemMacroUI.ItemNodeType = ItemNodeType.LoadMore;
+                            innerItemMacroUI.ItemNodeType = ItemNodeType.LoadMoreResult;
                             if (item is VEItemMacroUI)
                             {
                                 innerItemMacroUI.RootMacroUIItem = (VEItemMacroUI)item;

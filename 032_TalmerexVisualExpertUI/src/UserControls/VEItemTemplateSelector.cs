@@ -108,8 +108,8 @@ namespace Talmerex.VisualExpert.UI.UserControls
             switch (ent)
             {
                 case ItemNodeType.Macro : dataTemplate = this.MacroTemplate; break;
-                case ItemNodeType.VEItem : dataTemplate = this.VEItemTemplate; break;
-                case ItemNodeType.PerformanceItem : dataTemplate = this.PerformanceTemplate; break;
+                case ItemNodeType.Normal : dataTemplate = this.VEItemTemplate; break;
+                case ItemNodeType.Performance : dataTemplate = this.PerformanceTemplate; break;
                 case ItemNodeType.Diagram : dataTemplate = this.DiagramTemplate; break;
                 case ItemNodeType.NoResult: dataTemplate = this.NoResultTemplate; break;
                 case ItemNodeType.NoResultBuyProduct: dataTemplate = this.NoResultBuyProductTemplate; break;
@@ -117,7 +117,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
                 case ItemNodeType.LimitedResultForTrial: dataTemplate = this.LimitedResultForTrialTemplate; break;
                 case ItemNodeType.TrimmedResult: dataTemplate = this.TrimmedResultTemplate; break;
                 case ItemNodeType.NoPerformanceData: dataTemplate = this.NoPerformanceDataTemplate; break;
-                case ItemNodeType.LimitedKeyData: dataTemplate = this.LimitedKeyDataTemplate; break;
+                case ItemNodeType.LimitedKey: dataTemplate = this.LimitedKeyDataTemplate; break;
                 case ItemNodeType.LoadMoreResult: dataTemplate = this.LoadMoreResultTemplate; break;
                 case ItemNodeType.NotCompatibleVersion: dataTemplate = this.NotCompatibleVersionTemplate; break;
                 case ItemNodeType.AINoCreditAvailable: dataTemplate = this.AINoCreditAvailableTemplate; break;

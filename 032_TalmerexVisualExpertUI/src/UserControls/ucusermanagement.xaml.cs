@@ -201,11 +201,11 @@ namespace Talmerex.VisualExpert.UI.UserControls {
                     // so the row always persists exactly what is shown. For example Open plus
                     // Export gives Open | Export.
                     VEAPIPermission permission = VEAPIPermission.None;
-                    if (projectPermission.CanOpen) permission = permission | VEAPIPermission.Open;
-                    if (projectPermission.CanEdit) permission = permission | VEAPIPermission.Edit;
-                    if (projectPermission.CanExport) permission = permission | VEAPIPermission.Export;
-                    if (projectPermission.CanManageRights) permission = permission | VEAPIPermission.ManageRights;
-                    if (projectPermission.CanAnalyze) permission = permission | VEAPIPermission.Analyze;
+                    if (projectPermission.CanOpen) permission = permission | VEAPIPermission.CanOpen;
+                    if (projectPermission.CanEdit) permission = permission | VEAPIPermission.CanEdit;
+                    if (projectPermission.CanExport) permission = permission | VEAPIPermission.CanExport;
+                    if (projectPermission.CanManageRights) permission = permission | VEAPIPermission.CanManageRights;
+                    if (projectPermission.CanAnalyze) permission = permission | VEAPIPermission.CanAnalyze;
                     // Rights is set on the row as well as sent to the engine, so the in-memory row
                     // keeps the same mask that was saved.
                     projectPermission.Rights = (int)permission;
@@ -314,7 +314,7 @@ namespace Talmerex.VisualExpert.UI.UserControls {
                     EnableRemoveUser = (selectedUser != CurrentUser) && CurrentUser.CanDeleteUser && selectedUser.UserStatus != VEUserStatus.Unknown && selectedUser.UserType != VEUserType.CentralDatabase;
                     // Password reset is limited to approved users of type User, and only
                     // administrators with full access control can do it.
-                    EnableResetPassword = CurrentUser.FullAccessControl && selectedUser.UserType == VEUserType.User && selectedUser.UserStatus == VEUserStatus.Approved;
+                    EnableResetPassword = CurrentUser.FullAccessControl && selectedUser.UserType == VEUserType.VEUser && selectedUser.UserStatus == VEUserStatus.Approved;
                     EnableSetProjectOwner = false;
                     // Clearing the detail selection keeps Set project owner tied to a project row
                     // of the newly selected user.

@@ -463,7 +463,7 @@ namespace Talmerex.VisualExpert.UI.ViewModels
                 string parserVersionMin = Engine.Macro.ParserVersionMin.ToString();
                 // Only finished analyses that meet the macro's minimum parser version are listed.
                 // Both combo boxes draw from this set.
-                List<Analyse> analyses = Engine.CurrentProject.GetAllAnalysesForComparisonByParserVersion(Status.Finished, parserVersionMin).ToList<Analyse>();
+                List<Analyse> analyses = Engine.CurrentProject.GetAllAnalysesForComparisonByParserVersion(Status.Completed, parserVersionMin).ToList<Analyse>();
 
                 List<CodeAnalysis> entryList = new List<CodeAnalysis>();
 

@@ -524,7 +524,7 @@ namespace Talmerex.VisualExpert.UI.ViewModels
             DefaultDocumentationContent = new DocumentationContentModel() { Key = VEDocumentationContent.WholeProject, Value = TranslationManager.Instance.Translate("VEU_RibbonControlPageCategory_Documentation_Whole_Project").ToString() };
             DocumentationContents = new List<DocumentationContentModel>();
             DocumentationContents.Add(DefaultDocumentationContent);
-            DocumentationContents.Add(new DocumentationContentModel() { Key = VEDocumentationContent.SelectedItemOnly, Value = TranslationManager.Instance.Translate("VEU_RibbonControlPageCategory_Documentation_Selected_Items_Only").ToString() });
+            DocumentationContents.Add(new DocumentationContentModel() { Key = VEDocumentationContent.SelectedComponents, Value = TranslationManager.Instance.Translate("VEU_RibbonControlPageCategory_Documentation_Selected_Items_Only").ToString() });
 
             SelectedDocumentationContent = DefaultDocumentationContent;
 
@@ -879,7 +879,7 @@ namespace Talmerex.VisualExpert.UI.ViewModels
 
         private void OnSelectedItemsOnlyClick()
         {
-            SaveDocumentationContent(VEDocumentationContent.SelectedItemOnly);
+            SaveDocumentationContent(VEDocumentationContent.SelectedComponents);
         }
 
         private void OnWholeProjectClick()
@@ -1153,7 +1153,7 @@ namespace Talmerex.VisualExpert.UI.ViewModels
             // it. Only settings that are selected, visible in the property grid and not in the
             // "Undefined" category count, and if none remain the run is refused. When the report
             // returns no settings at all, the check passes.
-            if (SelectedDocumentationContent.Key != VEDocumentationContent.SelectedItemOnly)
+            if (SelectedDocumentationContent.Key != VEDocumentationContent.SelectedComponents)
             {
                 var settings = SelectedReport.GetDocumentationSettings();
                 if (settings != null)
@@ -1197,7 +1197,7 @@ namespace Talmerex.VisualExpert.UI.ViewModels
 
             // Selected-items mode reads its items from the active tree view at validation time. A
             // missing tree view, a null selection list or an empty one all stop the run.
-            if (SelectedDocumentationContent.Key == VEDocumentationContent.SelectedItemOnly)
+            if (SelectedDocumentationContent.Key == VEDocumentationContent.SelectedComponents)
             {
                 var treeView = MainWindow.Controller.TreewiewActive;
 

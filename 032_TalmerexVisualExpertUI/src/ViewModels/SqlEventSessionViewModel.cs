@@ -128,7 +128,7 @@ namespace Talmerex.VisualExpert.UI.ViewModels
             IsSuccess = false;
             // Any status other than PermissionException is reported as a server version problem,
             // with sqlVersion placed into the translated format string.
-            if (eventStatus == VEEventSessionStatus.PermissionException)
+            if (eventStatus == VEEventSessionStatus.PermissionIssue)
                 EventPermissionException = TranslationManager.Instance.Translate("VEU_SourceCodeLocation_SQLEventSession_PermissionExMSG").ToString();
             else
                 EventPermissionException = string.Format(TranslationManager.Instance.Translate("VEU_SourceCodeLocation_SQLEventSession_VersionIssue").ToString(), sqlVersion);
@@ -150,7 +150,7 @@ namespace Talmerex.VisualExpert.UI.ViewModels
 
                 var useradded = false;
                 //Check performance is enabled or not
-                if (odbcSource.GetPerformanceStatus() == Engine.SourceCode.Localization.Performance.VEPerformanceStatus.Enabled)
+                if (odbcSource.GetPerformanceStatus() == Engine.SourceCode.Localization.Performance.VEPerformanceStatus.Running)
                 {
                     string msg = TranslationManager.Instance.Translate("VEU_ConfirmationPerformanceComponent").ToString();
                     // The translated text holds the literal token "dbName", which is replaced by
@@ -178,7 +178,7 @@ namespace Talmerex.VisualExpert.UI.ViewModels
 
                 var useradded = false;
                 //Check performance is enabled or not
-                if (sqlSource.GetPerformanceStatus() == Engine.SourceCode.Localization.Performance.VEPerformanceStatus.Enabled)
+                if (sqlSource.GetPerformanceStatus() == Engine.SourceCode.Localization.Performance.VEPerformanceStatus.Running)
                 {
                     string msg = TranslationManager.Instance.Translate("VEU_ConfirmationPerformanceComponent").ToString();
                     msg = msg.Replace("dbName", sqlSource.SqlServerConf.Database);
@@ -214,16 +214,16 @@ namespace Talmerex.VisualExpert.UI.ViewModels
             VEEventSessionStatus status= sqlSource.CheckEventExist(EventName, databaseID);
             string version;
             //if event not exist and role has appropriate rights then create event
-            if (status == VEEventSessionStatus.NotExist)
+            if (status == VEEventSessionStatus.NotExists)
             {
                 //try to get status
                 status = sqlSource.CreateVESQLPerformanceEvent(out version);
-                if (status == VEEventSessionStatus.Created)
+                if (status == VEEventSessionStatus.Success)
                 {
                     EventMessage = TranslationManager.Instance.Translate("VEU_SourceCodeLocation_SQLEventSession_EventSuccess").ToString();
                 }
                 //exception, Success = false
-                else if (status == VEEventSessionStatus.Exception)
+                else if (status == VEEventSessionStatus.Fail)
                 {
                     EventMessage = TranslationManager.Instance.Translate("VEU_SourceCodeLocation_SQLEventSession_EventFail").ToString();
                     EventImgSource = "/Talmerex.VisualExpert.Console;component/Images/Settings/Status_error.PNG";
@@ -235,12 +235,12 @@ namespace Talmerex.VisualExpert.UI.ViewModels
                 }
             }
             //if event exist and is stopped, try to start
-            else if (status == VEEventSessionStatus.Exist)
+            else if (status == VEEventSessionStatus.Exists)
             {
                 // A session that is already running counts as success, with nothing to start.
                 if (!sqlSource.IsStartedVESQLPerformanceEvent(EventName))
                 {
-                    if (VEEventSessionStatus.Started == sqlSource.StartVESQLPerformanceEvent(EventName))
+                    if (VEEventSessionStatus.Success == sqlSource.StartVESQLPerformanceEvent(EventName))
                         EventMessage = TranslationManager.Instance.Translate("VEU_SourceCodeLocation_SQLEventSession_EventSuccess").ToString();
                     else
                     {
@@ -253,7 +253,7 @@ namespace Talmerex.VisualExpert.UI.ViewModels
                     EventMessage = TranslationManager.Instance.Translate("VEU_SourceCodeLocation_SQLEventSession_EventSuccess").ToString();
             }
             //if permission ecx set all visiblity
-            else if (status == VEEventSessionStatus.PermissionException)
+            else if (status == VEEventSessionStatus.PermissionIssue)
                 SetVisibility(status);
         }
 
@@ -272,16 +272,16 @@ namespace Talmerex.VisualExpert.UI.ViewModels
             VEEventSessionStatus status = odbcSource.CheckEventExist(EventName, databaseID);
             string version;
             //if event not exist and role has appropriate rights then create event
-            if (status == VEEventSessionStatus.NotExist)
+            if (status == VEEventSessionStatus.NotExists)
             {
                 //try to get status
                 status = odbcSource.CreateVESQLPerformanceEvent(out version);
-                if (status == VEEventSessionStatus.Created)
+                if (status == VEEventSessionStatus.Success)
                 {
                     EventMessage = TranslationManager.Instance.Translate("VEU_SourceCodeLocation_SQLEventSession_EventSuccess").ToString();
                 }
                 //exception, Success = false
-                else if (status == VEEventSessionStatus.Exception)
+                else if (status == VEEventSessionStatus.Fail)
                 {
                     EventMessage = TranslationManager.Instance.Translate("VEU_SourceCodeLocation_SQLEventSession_EventFail").ToString();
                     EventImgSource = "/Talmerex.VisualExpert.Console;component/Images/Settings/Status_error.PNG";
@@ -293,11 +293,11 @@ namespace Talmerex.VisualExpert.UI.ViewModels
                 }
             }
             //if event exist and is stopped, try to start
-            else if (status == VEEventSessionStatus.Exist)
+            else if (status == VEEventSessionStatus.Exists)
             {
                 if (!odbcSource.IsStartedVESQLPerformanceEvent(EventName))
                 {
-                    if (VEEventSessionStatus.Started == odbcSource.StartVESQLPerformanceEvent(EventName))
+                    if (VEEventSessionStatus.Success == odbcSource.StartVESQLPerformanceEvent(EventName))
                         EventMessage = TranslationManager.Instance.Translate("VEU_SourceCodeLocation_SQLEventSession_EventSuccess").ToString();
                     else
                     {
@@ -310,7 +310,7 @@ namespace Talmerex.VisualExpert.UI.ViewModels
                     EventMessage = TranslationManager.Instance.Translate("VEU_SourceCodeLocation_SQLEventSession_EventSuccess").ToString();
             }
             //if permission ecx set all visiblity
-            else if (status == VEEventSessionStatus.PermissionException)
+            else if (status == VEEventSessionStatus.PermissionIssue)
                 SetVisibility(status);
         }
     }

@@ -235,9 +235,9 @@ namespace Talmerex.VisualExpert.UI.ViewModels
             if (this.Engine == null || this.Engine.Schedular == null)
             { return; }
             SchedularStatus = this.Engine.Scheduler.State;
-            // Any state with the STOPPED flag counts as stopped; every other combination counts as
+            // Any state with the Stopped flag counts as stopped; every other combination counts as
             // started.
-            if (SchedularStatus.HasFlag(SchedulerState.STOPPED))
+            if (SchedularStatus.HasFlag(SchedulerState.Stopped))
                 IsSchedulerStarted = false;
             else
                 IsSchedulerStarted = true;                               

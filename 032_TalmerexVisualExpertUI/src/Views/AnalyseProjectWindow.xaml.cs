@@ -94,7 +94,7 @@ namespace Talmerex.VisualExpert.UI.Views
         {
           projectName = engine.CurrentProject.ProjectName;
         }
-        VETracking.Obs.AddEvent(VETrackingEventId.ANALYZE_STARTED, projectName);
+        VETracking.Obs.AddEvent(VETrackingEventId.Software_Create_Project_AnalysisStarted, projectName);
         this.DisplayWarningAndError = VEConfigRecorder.GeneralApplicationSettings.DisplayWarningAndErrorAnalyse;
       }
       catch (Exception ex)
@@ -103,7 +103,7 @@ namespace Talmerex.VisualExpert.UI.Views
       }
 
       //Initialize Variables
-      Status = Analysis.Status.NOT_STARTED;
+      Status = VisualExpert.Engine.Analysis.Status.NOT_STARTED;
       Information = new ObservableCollection<VEProgressInformation>();
       this.WarningAndErrors = new ObservableCollection<VEProgressInformation>();
       this._engine = engine;
@@ -232,12 +232,12 @@ namespace Talmerex.VisualExpert.UI.Views
       {
         // The branches are checked in this order: exception, cancel, logged errors, then warnings.
         // Only the first match is tracked.
-        VETracking.Obs.AddEvent(VETrackingEventId.ANALYZE_ERROR, e.Error.Message);
+        VETracking.Obs.AddEvent(VETrackingEventId.Software_Create_Project_AnalysisFailed, e.Error.Message);
         ExceptionWindow.ShowError(e.Error);
       }
-      else if (this.Status == Analysis.Status.CANCELED)
+      else if (this.Status == VisualExpert.Engine.Analysis.Status.Aborted)
       {
-        VETracking.Obs.AddEvent(VETrackingEventId.ANALYZE_CANCELED);
+        VETracking.Obs.AddEvent(VETrackingEventId.Software_Create_Project_AnalysisAborted);
         this._analyseInfo.Primary.Title = TranslationManager.Instance.Translate("VEU_AnalysisCanceled").ToString();
         this._analyseInfo.Secondary.Title = TranslationManager.Instance.Translate("VEU_AnalysisCanceled").ToString();
       }
@@ -253,7 +253,7 @@ namespace Talmerex.VisualExpert.UI.Views
           stringBuilder.Append(error.Title);
           stringBuilder.Append(error.Message);
         }
-        VETracking.Obs.AddEvent(VETrackingEventId.ANALYZE_ERROR, stringBuilder.ToString());
+        VETracking.Obs.AddEvent(VETrackingEventId.Software_Create_Project_AnalysisFailed, stringBuilder.ToString());
         this._analyseInfo.Primary.Title = TranslationManager.Instance.Translate("VEU_ErrorinAnalysis").ToString();
         this._analyseInfo.Secondary.Title = TranslationManager.Instance.Translate("VEU_ErrorinAnalysis").ToString();
         this.SendLogBt.Visibility = Visibility.Visible;
@@ -356,7 +356,7 @@ namespace Talmerex.VisualExpert.UI.Views
         this.TotalLineOfCode = totalLineOfCode;
 
         // Keep the analyse if success
-        if (this.Status == Analysis.Status.SUCCESS)
+        if (this.Status == VisualExpert.Engine.Analysis.Status.Completed)
         {
           // Analyse is only set on SUCCESS; otherwise it keeps its previous value.
           this.Analyse = this._engine.CurrentProject.GetLastAnalyseCompleted();

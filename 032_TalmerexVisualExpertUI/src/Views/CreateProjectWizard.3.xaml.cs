@@ -54,12 +54,12 @@ namespace Talmerex.VisualExpert.UI.Views
                 }
                 else if (SqlSetupPage == e.NewSelectedPage)
                 {
-                    this.CurrentSourceLocationLanguage = VELanguage.SqlScript;
+                    this.CurrentSourceLocationLanguage = VELanguage.GenericSQL;
                     VETracking.Obs.AddEvent(VETrackingEventId.Software_Create_Project_LanguageSelected, this.CurrentSourceLocationLanguage.ToString());
                 }
                 else if (PBVersionPage == e.NewSelectedPage)
                 {
-                    this.CurrentSourceLocationLanguage = VELanguage.WinAppPB;
+                    this.CurrentSourceLocationLanguage = VELanguage.PowerBuilder;
                     VETracking.Obs.AddEvent(VETrackingEventId.Software_Create_Project_LanguageSelected, this.CurrentSourceLocationLanguage.ToString());
                 }
             }
@@ -294,7 +294,7 @@ namespace Talmerex.VisualExpert.UI.Views
                 if (IsValidWizardPageSelectionFlag(e, WizardPageSelectionFlags.UserInteractive))
                 {
                     CurrentSourceLocationVersion = PBVersion.VersionSelected;
-                    VETracking.Obs.AddEvent(VETrackingEventId.SelectedPB, CurrentSourceLocationVersion.ToString());
+                    VETracking.Obs.AddEvent(VETrackingEventId.Software_Create_Project_PBVersionSelected, CurrentSourceLocationVersion.ToString());
                 }
             }
             else if (PBFileSelectPage == e.OldSelectedPage)
@@ -418,7 +418,7 @@ namespace Talmerex.VisualExpert.UI.Views
 
                     // This event is recorded on every Forward attempt, including ones that were
                     // refused above.
-                    VETracking.Obs.AddEvent(VETrackingEventId.SameAndJuniorRelease, "Connected to TFS Server");
+                    VETracking.Obs.AddEvent(VETrackingEventId.Software_Create_Project_TFSConnected, "Connected to TFS Server");
                 }
             }
             else if (GitConnectPage == e.OldSelectedPage)
@@ -454,7 +454,7 @@ namespace Talmerex.VisualExpert.UI.Views
                         MessageBox.Show(this, TranslationManager.Instance.Translate("VEU_SelectBranchMessage").ToString(), TranslationManager.Instance.Translate("VEU_TitleVE7").ToString(), MessageBoxButton.OK, MessageBoxImage.Error);
                         e.NewSelectedPage = e.OldSelectedPage;
                     }
-                    VETracking.Obs.AddEvent(VETrackingEventId.SameAndJuniorRelease, "Connected to Git Server");
+                    VETracking.Obs.AddEvent(VETrackingEventId.Software_Create_Project_TFSConnected, "Connected to Git Server");
                 }
             }
             else if (SVNConnectPage == e.OldSelectedPage)
@@ -473,7 +473,7 @@ namespace Talmerex.VisualExpert.UI.Views
                         MessageBox.Show(this, TranslationManager.Instance.Translate("VEU_SVNConnectionMessage").ToString(), TranslationManager.Instance.Translate("VEU_TitleVE7").ToString(), MessageBoxButton.OK, MessageBoxImage.Error);
                         e.NewSelectedPage = e.OldSelectedPage;
                     }
-                    VETracking.Obs.AddEvent(VETrackingEventId.SameAndJuniorRelease, "Connected to SVN Server");
+                    VETracking.Obs.AddEvent(VETrackingEventId.Software_Create_Project_TFSConnected, "Connected to SVN Server");
                 }
             }
             //
@@ -665,7 +665,7 @@ namespace Talmerex.VisualExpert.UI.Views
                         //Set default value as Analysis projet
                         rbAnalyseProject.IsChecked = true;
 
-                        VETracking.Obs.AddEvent(VETrackingEventId.AddSourceToProject, "");
+                        VETracking.Obs.AddEvent(VETrackingEventId.Software_Create_Project_SourceLocationAdded, "");
                         // While the Oracle file tour is running, the tour is moved on to its
                         // second step to follow this jump.
                         if (CreateNewOracleProjectUsingFileTour.IsTourRunning())
@@ -776,7 +776,7 @@ namespace Talmerex.VisualExpert.UI.Views
                             }
                             strconn_detail = ucdbConn.txtUserId.Text + " - " + strconn_detail;
                         }
-                        VETracking.Obs.AddEvent(VETrackingEventId.EditConnectDetail, strconn_detail);
+                        VETracking.Obs.AddEvent(VETrackingEventId.Software_Create_Project_DBConnected, strconn_detail);
 
                     }
                     else
@@ -823,7 +823,7 @@ namespace Talmerex.VisualExpert.UI.Views
 
                     if (!string.IsNullOrEmpty(txtProjName.Text))
                     {
-                        VETracking.Obs.AddEvent(VETrackingEventId.ProjectCreate, txtProjName.Text);
+                        VETracking.Obs.AddEvent(VETrackingEventId.Software_Create_Project_GivenProjectName, txtProjName.Text);
                     }
                 }
             }
@@ -850,7 +850,7 @@ namespace Talmerex.VisualExpert.UI.Views
                         }
                         else if (SourceCodeLocations.Count > 0)
                         {
-                            VETracking.Obs.AddEvent(VETrackingEventId.EditFilterDetail, "");
+                            VETracking.Obs.AddEvent(VETrackingEventId.Software_Create_Project_DbFilteringDone, "");
                         }
                     }
                     else
@@ -880,7 +880,7 @@ namespace Talmerex.VisualExpert.UI.Views
                     }
                     else
                     {
-                        VETracking.Obs.AddEvent(VETrackingEventId.ProjectSchedule, "");
+                        VETracking.Obs.AddEvent(VETrackingEventId.Software_Create_Project_SchedulingIsDone, "");
                     }
                 }
             }

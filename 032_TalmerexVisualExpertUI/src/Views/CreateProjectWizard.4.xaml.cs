@@ -145,7 +145,7 @@ namespace Talmerex.VisualExpert.UI.Views
             try
             {
                 string strMessage = string.Format("Total Number of Components: {0} ", totalNumberOfComp);
-                VETracking.Obs.AddEvent(VETrackingEventId.TotalNumberOfSourceCodeComponentsDuringLoad, strMessage, false);
+                VETracking.Obs.AddEvent(VETrackingEventId.Software_Create_Project_CreateProjectTotalComponents, strMessage, false);
                 // All() is true on an empty list, so with no sources both flags are true and the
                 // 20000 limit applies; with a count of 0 the limit is never exceeded anyway.
                 bool isMF = tempSources.All(x => x.VELanguage == VELanguage.MicroFocusLanguage);
@@ -163,7 +163,7 @@ namespace Talmerex.VisualExpert.UI.Views
                     {
                         if(e != null) e.Cancel = true;
                         string trackingMessage = String.Format("User have added source code with {0} components but they are restricted to {1} components", totalNumberOfComp, appEditionAuthorizedComponents);
-                        VETracking.Obs.AddEvent(VETrackingEventId.TrialUserTryToAddSourceCode, trackingMessage, false);
+                        VETracking.Obs.AddEvent(VETrackingEventId.Software_Create_Project_Error_RestrictedUser, trackingMessage, false);
                         string message = String.Format(TranslationManager.Instance.Translate("VEU_SelectSmallerProject").ToString(), appEditionAuthorizedComponents);
                         MessageBox.Show(this, message, TranslationManager.Instance.Translate("VEU_TitleVE7").ToString(), MessageBoxButton.OK, MessageBoxImage.Error);
                         restrictTrialUserResult = true;
@@ -188,14 +188,14 @@ namespace Talmerex.VisualExpert.UI.Views
                         {
                             restrictTrialUserResult = false;
                             string temp = String.Format(@"{0}, {1}", configErrors.ToString(), "User proceed with warning.");
-                            VETracking.Obs.AddEvent(VETrackingEventId.Restrictuser, temp, false);
+                            VETracking.Obs.AddEvent(VETrackingEventId.Software_Create_Project_Error_RestrictedUser, temp, false);
                         }
                         else
                         {
                             if(e !=null) e.Cancel = true;
                             restrictTrialUserResult = true;
                             string temp = String.Format(@"{0}, {1}", configErrors.ToString(), "User do not proceed with warning.");
-                            VETracking.Obs.AddEvent(VETrackingEventId.Restrictuser, temp, false);
+                            VETracking.Obs.AddEvent(VETrackingEventId.Software_Create_Project_Error_RestrictedUser, temp, false);
                         }
                         // The requirements page opens after the dialog whatever the answer, and a
                         // failure to start the browser is only traced.

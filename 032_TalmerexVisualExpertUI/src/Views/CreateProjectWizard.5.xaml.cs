@@ -136,8 +136,8 @@ namespace Talmerex.VisualExpert.UI.Views
                 // first so no earlier values remain.
                 SchedulerControl.LoadSchedulingInfo(new SchedulingInfo(true)
                 {
-                    AnalysisType = AnalysisType.Snapshot,
-                    Frequency = Frequency.OneTime
+                    AnalysisType = AnalysisType.ImmediateAnalysis,
+                    Frequency = Frequency.Once
                 });
                 SchedulerControl.IsEnabled = true;
                 #endregion

@@ -47,18 +47,18 @@ namespace Talmerex.VisualExpert.UI.Views
         {
             this.UpdateSourceCodeLocation = sourceCodeLocation;
         }
-        private VELanguage _currentSourceLocationLanguage = VELanguage.ANY;
+        private VELanguage _currentSourceLocationLanguage = VELanguage.All;
         public bool IsPBTargetSourceControlSelected { get; set; }
         public VEProgressInfoUI ProgressBar { get; set; }
         public VEProgressInfoUI VELogProgresInfo { get; set; }
 
         public VELanguage ExpressEditionLanguage { get; set; }
         /// <summary>
-        /// Anything other than VELanguage.ANY means the edition is limited to that single language.
+        /// Anything other than VELanguage.All means the edition is limited to that single language.
         /// </summary>
         public bool IsExpressEdition
         {
-            get { return ExpressEditionLanguage != VELanguage.ANY; }
+            get { return ExpressEditionLanguage != VELanguage.All; }
         }
 
         /// <summary>
@@ -299,7 +299,7 @@ namespace Talmerex.VisualExpert.UI.Views
 
                 // e.Error is always null here because DoWork catches its own exceptions, so the
                 // tracked event normally carries an empty string.
-                VETracking.Obs.AddEvent(VETrackingEventId.DB_CRITICAL_ERROR, e.Error?.ToString() ?? string.Empty, false);
+                VETracking.Obs.AddEvent(VETrackingEventId.Software_Create_Project_Error_Failed, e.Error?.ToString() ?? string.Empty, false);
             }
             else //proceed to load wizard data---
             {
@@ -336,14 +336,14 @@ namespace Talmerex.VisualExpert.UI.Views
             // Each button sets the language and extension that the later pages filter on. Buttons
             // that choose a database only set DatabaseTypeSelected and leave the language
             // unchanged.
-            if (sender == this.VELOGBtn)
+            if (sender == this.VELogBtn)
             {
-                this.CurrentSourceLocationLanguage = VELanguage.ANY;
+                this.CurrentSourceLocationLanguage = VELanguage.All;
                 this.CurrentSourceLocationExtension = ".*";
             }
             else if (((CommandButton)sender).Name == "OracleFolder")
             {
-                this.CurrentSourceLocationLanguage = VELanguage.ORACLE;
+                this.CurrentSourceLocationLanguage = VELanguage.Pl_Sql;
                 this.CurrentSourceLocationExtension = ".plsql";
             }
             else if (((CommandButton)sender).Name == "OracleDB")
@@ -352,7 +352,7 @@ namespace Talmerex.VisualExpert.UI.Views
             }
             else if (((CommandButton)sender).Name == "SQLdb")
             {
-                this.DatabaseTypeSelected = DatabaseType.TSQL;
+                this.DatabaseTypeSelected = DatabaseType.SqlServer;
             }
             else if (((CommandButton)sender).Name == "sqlfolder")
             {
@@ -370,12 +370,12 @@ namespace Talmerex.VisualExpert.UI.Views
             }
             else if (((CommandButton)sender).Name == "folder")
             {
-                this.CurrentSourceLocationLanguage = VELanguage.ANY;
+                this.CurrentSourceLocationLanguage = VELanguage.All;
                 this.CurrentSourceLocationExtension = ".*";
             }
             else if (((CommandButton)sender).Name == "file" || ((CommandButton)sender).Name == "cmdTextfiles")
             {
-                this.CurrentSourceLocationLanguage = VELanguage.ANY;
+                this.CurrentSourceLocationLanguage = VELanguage.All;
                 this.CurrentSourceLocationExtension = ".*";
                 // Both generic file entries set Back on the file page to return to language
                 // selection.
@@ -397,7 +397,7 @@ namespace Talmerex.VisualExpert.UI.Views
             //TFS sources
             else if (((CommandButton)sender).Name == "tfsServerPLSQL")
             {
-                this.CurrentSourceLocationLanguage = VELanguage.ORACLE;
+                this.CurrentSourceLocationLanguage = VELanguage.Pl_Sql;
                 this.CurrentSourceLocationExtension = ".plsql";
                 this.IsPBTargetSourceControlSelected = false;
             }
@@ -416,13 +416,13 @@ namespace Talmerex.VisualExpert.UI.Views
             //GIT
             else if (((CommandButton)sender).Name == "plFolderGit")
             {
-                this.CurrentSourceLocationLanguage = VELanguage.ORACLE;
+                this.CurrentSourceLocationLanguage = VELanguage.Pl_Sql;
                 this.CurrentSourceLocationExtension = ".plsql";
                 this.IsPBTargetSourceControlSelected = false;
             }
             else if (((CommandButton)sender).Name == "plFolderSVN")
             {
-                this.CurrentSourceLocationLanguage = VELanguage.ORACLE;
+                this.CurrentSourceLocationLanguage = VELanguage.Pl_Sql;
                 this.CurrentSourceLocationExtension = ".plsql";
                 this.IsPBTargetSourceControlSelected = false;
             }

@@ -21,16 +21,16 @@ namespace Talmerex.VisualExpert.UI.Views
     {
         /// <summary>
         /// Maps the clicked source-type button to the language and file extension the later pages
-        /// use. VELOGBtn is matched by reference and every other button by its Name, so renaming a
+        /// use. VELogBtn is matched by reference and every other button by its Name, so renaming a
         /// button in XAML silently drops its case and leaves the previous selection in place.
         /// </summary>
         private void CommandSelect_Click(object sender, RoutedEventArgs e)
         {
             // Checked before the cast because the other branches cast sender to CommandButton and
             // would throw for any sender of another type.
-            if (sender == VELOGBtn)
+            if (sender == VELogBtn)
             {
-                CurrentSourceLocationLanguage = VELanguage.AnyVEAnalyzableSourceLanguage;
+                CurrentSourceLocationLanguage = VELanguage.All;
                 CurrentSourceLocationExtension = ".*";
             }
             else if (((CommandButton)sender).Name == "OracleFolder")
@@ -66,12 +66,12 @@ namespace Talmerex.VisualExpert.UI.Views
             }
             else if ((((CommandButton)sender).Name == "folder"))
             {
-                CurrentSourceLocationLanguage = VELanguage.AnyVEAnalyzableSourceLanguage;
+                CurrentSourceLocationLanguage = VELanguage.All;
                 CurrentSourceLocationExtension = ".*";
             }
             else if ((((CommandButton)sender).Name == "file" || ((CommandButton)sender).Name == "cmdTextfiles"))
             {
-                CurrentSourceLocationLanguage = VELanguage.AnyVEAnalyzableSourceLanguage;
+                CurrentSourceLocationLanguage = VELanguage.All;
                 CurrentSourceLocationExtension = ".*";
                 // Sending Back from the file page to the language page keeps these generic file
                 // choices from returning to a page tied to one source type.

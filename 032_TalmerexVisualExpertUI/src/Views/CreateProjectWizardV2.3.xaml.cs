@@ -63,12 +63,12 @@ private void wizard_SelectedPageChanging(object sender, WizardSelectedPageChange
                 // Choosing a setup page is what fixes the source language. Later steps such as
                 // trial checks and default settings read CurrentSourceLocationLanguage, so it must
                 // be set on leaving the language page.
-                this.CurrentSourceLocationLanguage = VELanguage.Oracle_PL_SQL;
+                this.CurrentSourceLocationLanguage = VELanguage.Pl_Sql;
                 VETracking.Obs.AddEvent(VETrackingEventId.Software_Create_Project_SourceLocationTypeSelected, this.CurrentSourceLocationLanguage.ToString(), false);
             }
             else if (this.SqlSetupPage == e.NewSelectedPage)
             {
-                this.CurrentSourceLocationLanguage = VELanguage.MS_SQL_Server;
+                this.CurrentSourceLocationLanguage = VELanguage.SqlServer;
                 VETracking.Obs.AddEvent(VETrackingEventId.Software_Create_Project_SourceLocationTypeSelected, this.CurrentSourceLocationLanguage.ToString(), false);
             }
             else if (this.PBVersionPage == e.NewSelectedPage)
@@ -316,7 +316,7 @@ private void wizard_SelectedPageChanging(object sender, WizardSelectedPageChange
             if (this.IsValidWizardPageSelectionFlag(e, WizardPageSelectionFlags.ForwardProgress))
             {
                 this.CurrentSourceLocationVersion = this.PBVersion.VersionSelected;
-                VETracking.Obs.AddEvent(VETrackingEventId.SelectSourceVersion, this.CurrentSourceLocationVersion.ToString(), false);
+                VETracking.Obs.AddEvent(VETrackingEventId.Software_Create_Project_PBVersionSelected, this.CurrentSourceLocationVersion.ToString(), false);
             }
         } // End if (PBVersionPage == e.OldSelectedPage)
         else if (this.PBFileSelectPage == e.OldSelectedPage)
@@ -431,7 +431,7 @@ private void wizard_SelectedPageChanging(object sender, WizardSelectedPageChange
 
                 // This event is logged on every Next press, even when validation above sent the
                 // user back.
-                VETracking.Obs.AddEvent(VETrackingEventId.AddSourceType, "Connected to TFS Server", false);
+                VETracking.Obs.AddEvent(VETrackingEventId.Software_Create_Project_TFSConnected, "Connected to TFS Server", false);
             }
         }
         else if (this.GitConnectPage == e.OldSelectedPage)
@@ -467,7 +467,7 @@ private void wizard_SelectedPageChanging(object sender, WizardSelectedPageChange
                     e.NewSelectedPage = e.OldSelectedPage;
                 }
 
-                VETracking.Obs.AddEvent(VETrackingEventId.AddSourceType, "Connected to Git Server", false);
+                VETracking.Obs.AddEvent(VETrackingEventId.Software_Create_Project_TFSConnected, "Connected to Git Server", false);
             }
         }
         else if (this.SVNConnectPage == e.OldSelectedPage)
@@ -487,7 +487,7 @@ private void wizard_SelectedPageChanging(object sender, WizardSelectedPageChange
                     e.NewSelectedPage = e.OldSelectedPage;
                 }
 
-                VETracking.Obs.AddEvent(VETrackingEventId.AddSourceType, "Connected to SVN Server", false);
+                VETracking.Obs.AddEvent(VETrackingEventId.Software_Create_Project_TFSConnected, "Connected to SVN Server", false);
             }
         }
         else if (this.AWSCodeCommitConnectPage == e.OldSelectedPage)
@@ -522,7 +522,7 @@ private void wizard_SelectedPageChanging(object sender, WizardSelectedPageChange
                     e.NewSelectedPage = e.OldSelectedPage;
                 }
 
-                VETracking.Obs.AddEvent(VETrackingEventId.AddSourceType, "Connected to CodeCommit Server", false);
+                VETracking.Obs.AddEvent(VETrackingEventId.Software_Create_Project_TFSConnected, "Connected to CodeCommit Server", false);
             }
         }
         else if (this.TFSExplorer == e.OldSelectedPage)
@@ -771,7 +771,7 @@ private void wizard_SelectedPageChanging(object sender, WizardSelectedPageChange
                             this.DbFilters.CurrentDatabase = this.ucdbConn.GetSourceCodeLocationDatabaseBase();
                             this.DbFilters.CurrentDatabase.ProgressBar = this.ProgressBar;
 
-                            if (this.DbFilters.CurrentDatabase.VELanguage == VELanguage.Oracle_PL_SQL)
+                            if (this.DbFilters.CurrentDatabase.VELanguage == VELanguage.Pl_Sql)
                             {
                                 // Large Oracle schemas, with more objects than
                                 // TOTAL_OBJECTS_CHECK, first ask for an owner filter so that the
@@ -836,7 +836,7 @@ private void wizard_SelectedPageChanging(object sender, WizardSelectedPageChange
                         connStatus = this.ucdbConn.txtUserId.Text + " - " + connStatus;
                     }
 
-                    VETracking.Obs.AddEvent(VETrackingEventId.AddSchemaType, connStatus, false);
+                    VETracking.Obs.AddEvent(VETrackingEventId.Software_Create_Project_DBConnected, connStatus, false);
                 }
                 else
                 {
@@ -873,7 +873,7 @@ private void wizard_SelectedPageChanging(object sender, WizardSelectedPageChange
 
                 if (!string.IsNullOrEmpty(this.txtProjName.Text))
                 {
-                    VETracking.Obs.AddEvent(VETrackingEventId.ValidateProject, this.txtProjName.Text, false);
+                    VETracking.Obs.AddEvent(VETrackingEventId.Software_Create_Project_GivenProjectName, this.txtProjName.Text, false);
                 }
             }
         }
@@ -920,7 +920,7 @@ private void wizard_SelectedPageChanging(object sender, WizardSelectedPageChange
                             totalPreview.AppendFormat($"TOTAL Type : {preview.Types.Count}");
                         }
 
-                        VETracking.Obs.AddEvent(VETrackingEventId.AddDBFilterType, totalPreview.ToString(), false);
+                        VETracking.Obs.AddEvent(VETrackingEventId.Software_Create_Project_DbFilteringDone, totalPreview.ToString(), false);
                     }
                 }
                 else

@@ -190,10 +190,10 @@ namespace Talmerex.VisualExpert.UI.Views
             try
             {
                 string totalNumberOfCompMessage = string.Format("Total Number of Components: {0} ", totalNumberOfComp);
-                VETracking.Obs.AddEvent(VETrackingEventId.VE_lib_new_check_license, totalNumberOfCompMessage);
+                VETracking.Obs.AddEvent(VETrackingEventId.Software_Create_Project_CreateProjectTotalComponents, totalNumberOfCompMessage);
 
                 var isJava = tempSources.All(x => x.VELanguage == VELanguage.Java);
-                var isNET = tempSources.All(x => x.VELanguage == VELanguage.NET);
+                var isNET = tempSources.All(x => x.VELanguage == VELanguage.CSharp);
 
                 var numOfCompAllowedUserTrial = 3000;
 
@@ -258,7 +258,7 @@ namespace Talmerex.VisualExpert.UI.Views
                                 // user consent to proceed with slow operation
                                 isCanceled = false;
                                 var message789 = string.Format("{0}, {1}", systemConfig.ToString(), "User proceed with warning.");
-                                VETracking.Obs.AddEvent(VETrackingEventId.VE_SystemCheckOptionalRequirement, message789);
+                                VETracking.Obs.AddEvent(VETrackingEventId.Software_Create_Project_Error_SystemRequirementIssue, message789);
                             }
                             else
                             {
@@ -269,7 +269,7 @@ namespace Talmerex.VisualExpert.UI.Views
                                 // user do not want to slow process continue with import 
                                 isCanceled = true;
                                 var message799 = string.Format("{0}, {1}", systemConfig.ToString(), "User do not proceed with warning.");
-                                VETracking.Obs.AddEvent(VETrackingEventId.VE_SystemCheckOptionalRequirement, message799);
+                                VETracking.Obs.AddEvent(VETrackingEventId.Software_Create_Project_Error_SystemRequirementIssue, message799);
                             }
                             //VE7 - 2059 - open visual expert webpage to check system configuration
                             try
@@ -363,7 +363,7 @@ namespace Talmerex.VisualExpert.UI.Views
                 {
                     isSwitched = true;
 
-                    VETracking.Obs.AddEvent(VETrackingEventId.VE_Community_to_Enterprise_Upgrade, "Proceed to Enterprise edition");
+                    VETracking.Obs.AddEvent(VETrackingEventId.Software_Create_Project_Error_ProceedToEnterpriseEdition, "Proceed to Enterprise edition");
 
                     // Close to Default Vocabulary
                     _mainController.ProjectManager.CloseProjectInternal();
@@ -410,7 +410,7 @@ namespace Talmerex.VisualExpert.UI.Views
                 else
                 {
                     isSwitched = false;
-                    VETracking.Obs.AddEvent(VETrackingEventId.VE_Community_to_Enterprise_Upgrade, "Avoid switching to Enterprise edition");
+                    VETracking.Obs.AddEvent(VETrackingEventId.Software_Create_Project_Error_ProceedToEnterpriseEdition, "Avoid switching to Enterprise edition");
                 }
             }
             catch (Exception ex)

@@ -161,7 +161,7 @@ namespace Talmerex.VisualExpert.UI.Views
                                 // Each retry calls the full create-or-update again and then waits
                                 // three seconds, so at most about forty retries follow the first
                                 // call.
-                                while (statusResult != VERepositoryStatus.eUpdateCompleted && DateTime.Now < dt)
+                                while (statusResult != VERepositoryStatus.Ready && DateTime.Now < dt)
                                 {
                                     statusResult = objproj.CreateOrUpdateProjectDatabase();
                                     Thread.Sleep(3000);
@@ -169,7 +169,7 @@ namespace Talmerex.VisualExpert.UI.Views
 
                                 // If setup never reports completion, the wizard closes with a
                                 // false result and no project is created or opened.
-                                if (statusResult != VERepositoryStatus.eUpdateCompleted)
+                                if (statusResult != VERepositoryStatus.Ready)
                                 {
                                     _mainController.Dispatcher.Invoke(() =>
                                     {
@@ -268,10 +268,10 @@ namespace Talmerex.VisualExpert.UI.Views
                                 // after a successful creation.
                                 if (objProj != null)
                                 {
-                                    VETracking.Obs.AddEvent(VETrackingEventId.ApplicationUsage, "VE_CreateProjectSuccess|1", false);
+                                    VETracking.Obs.AddEvent(VETrackingEventId.Software_Create_Project_Success, "VE_CreateProjectSuccess|1", false);
                                     VETracking.Obs.AddEvent(VETrackingEventId.ProjectId, objProj.Name, false);
 
-                                    Engine.Notification.TriggerEvent(VENotificationEventType.ProjectCreated, objProj);
+                                    Engine.Notification.TriggerEvent(VENotificationEventType.Project_New, objProj);
 
                                     // One usage event is sent for each source location, identified
                                     // by its kind of location.
@@ -335,7 +335,7 @@ namespace Talmerex.VisualExpert.UI.Views
                                         }
                                         if (!string.IsNullOrEmpty(eventInternalName))
                                         {
-                                            VETracking.Obs.AddEvent(VETrackingEventId.ApplicationUsage, string.Format("VE_PreferredCreateProjectOptions|1|{0}", eventInternalName), false);
+                                            VETracking.Obs.AddEvent(VETrackingEventId.Software_Create_Project_Success, string.Format("VE_PreferredCreateProjectOptions|1|{0}", eventInternalName), false);
                                         }
                                     }
                                 }
@@ -765,12 +765,12 @@ namespace Talmerex.VisualExpert.UI.Views
                     }
                     catch (OperationCanceledException ex)
                     {
-                        VETracking.Obs.AddEvent(VETrackingEventId.CreateProjectDecortaorCanceled, ex.Message);
+                        VETracking.Obs.AddEvent(VETrackingEventId.Software_Create_Project_Error_OperationCanceled, ex.Message);
                         VETraceHelper.WriteException(ex);
                     }
                     catch (InvalidOperationException ex)
                     {
-                        VETracking.Obs.AddEvent(VETrackingEventId.CreateProjectDecoratorNotIntialized, ex.Message);
+                        VETracking.Obs.AddEvent(VETrackingEventId.Software_Create_Project_Error_InvalidOperation, ex.Message);
                         ShowWaitIndicatorOnFinished(false);
                         _mainController.Dispatcher.Invoke(() =>
                         {
@@ -785,7 +785,7 @@ namespace Talmerex.VisualExpert.UI.Views
                     {
                         VETraceHelper.WriteException(exx);
                         string errorMessage = string.Format("SqlException while creating new project : {0}", exx.Message);
-                        VETracking.Obs.AddEvent(VETrackingEventId.CreateProjectCreatingNewException, errorMessage);
+                        VETracking.Obs.AddEvent(VETrackingEventId.Software_Create_Project_Error_Failed, errorMessage);
                         ShowWaitIndicatorOnFinished(false);
                         // A SQL failure is shown in the error window, recorded in the message log,
                         // and ends the wizard with a false result if it is still open.
@@ -800,7 +800,7 @@ namespace Talmerex.VisualExpert.UI.Views
                     catch (Exception ex)
                     {
                         VETraceHelper.WriteException(ex);
-                        VETracking.Obs.AddEvent(VETrackingEventId.CreateProjectCreatingNewException, ex.Message);
+                        VETracking.Obs.AddEvent(VETrackingEventId.Software_Create_Project_Error_Failed, ex.Message);
                         ShowWaitIndicatorOnFinished(false);
                         _mainController.Dispatcher.Invoke(() =>
                         {
@@ -818,13 +818,13 @@ namespace Talmerex.VisualExpert.UI.Views
             catch (SqlException x)
             {
                 string errorMessage = string.Format("SqlException while creating new project : {0}", x.Message);
-                VETracking.Obs.AddEvent(VETrackingEventId.CreateProjectCreatingNewException, errorMessage);
+                VETracking.Obs.AddEvent(VETrackingEventId.Software_Create_Project_Error_Failed, errorMessage);
                 VETraceHelper.WriteException(x);
 
             }
             catch (Exception ex)
             {
-                VETracking.Obs.AddEvent(VETrackingEventId.CreateProjectCreatingNewException, ex.Message);
+                VETracking.Obs.AddEvent(VETrackingEventId.Software_Create_Project_Error_Failed, ex.Message);
                 VETraceHelper.WriteException(ex);
             }
         }

@@ -44,7 +44,7 @@ namespace Talmerex.VisualExpert.UI.Views
                     case VELanguage.Pl_Sql:
                         retour = "Oracle";
                         break;
-                    case VELanguage.Pl_Sql:
+                    case VELanguage.GenericSQL:
                         break;
                     case VELanguage.CSharp:
                         break;
@@ -175,14 +175,14 @@ namespace Talmerex.VisualExpert.UI.Views
                 // starts from them.
                 CurrentSourceLocationVersion = new Version(1, 0);
                 CurrentSourceLocationExtension = ".sql";
-                DatabaseTypeSelected = DatabaseType.Mssql;
+                DatabaseTypeSelected = DatabaseType.SqlServer;
                 // The scheduler is cleared before new settings are loaded, so no values from an
                 // earlier use of the page carry over. A new project then defaults to a daily
                 // schedule for both analysis types.
                 ucCreateProjectFinishPage.SchedulerControl.ClearControls();
                 ucCreateProjectFinishPage.SchedulerControl.LoadSchedulingInfo(new SchedulingInfo(true)
                 {
-                    AnalysisType = AnalysisType.Both,
+                    AnalysisType = AnalysisType.ImmediateScheduledAnalysis,
                     Frequency = Frequency.Daily
                 });
                 ucCreateProjectFinishPage.SchedulerControl.IsEnabled = true;
@@ -194,7 +194,7 @@ namespace Talmerex.VisualExpert.UI.Views
                 switch (EditorMode)
                 {
                     case CreateProjectWizard.Mode.CreateProject:
-                    case CreateProjectWizard.Mode.EditSource:
+                    case CreateProjectWizard.Mode.AddSource:
                         // This branch runs only for the express edition without a licence. The
                         // page comes from ExpressEditionLanguage, not from the rights flags read
                         // above. A value not handled here, such as Dotnet, changes no page and

@@ -72,7 +72,7 @@ namespace Talmerex.VisualExpert.UI.Views
         {
             try
             {
-                if (ucdbConn.DatabaseSelected == DatabaseType.SQLSever)
+                if (ucdbConn.DatabaseSelected == DatabaseType.SqlServer)
                 {
                 // In multiple-database mode, at least one database must be ticked. A null or empty
                 // list shows the warning and blocks the step.
@@ -234,7 +234,7 @@ namespace Talmerex.VisualExpert.UI.Views
             if (!string.IsNullOrWhiteSpace(dbSourceCodeLoc.ConnectionString))
             {
                 // if server property is set to "<Default Server>" search for already selected server
-                if (dbSourceCodeLoc.DatabaseType == DatabaseType.SQLSever)
+                if (dbSourceCodeLoc.DatabaseType == DatabaseType.SqlServer)
                 {
 
                     // Defaults are filled in only when server, database and schema all still hold

@@ -35,7 +35,7 @@ namespace Talmerex.VisualExpert.UI.Views
 
         #region Fields
 
-        private VELanguage _currentSourceLocationLanguage = VELanguage.NONE;
+        private VELanguage _currentSourceLocationLanguage = VELanguage.Unknown;
         private Version _currentSourceLocationVersion = new Version(1, 0);
         private string _currentSourceLocationExtension = ".*";
         protected VESourceCodeLocation UpdateSourceCodeLocation = null;
@@ -89,11 +89,11 @@ namespace Talmerex.VisualExpert.UI.Views
         public VELanguage ExpressEditionLanguage { get; set; }
 
         /// <summary>
-        /// Express edition means a single fixed language; VELanguage.NONE means the full product.
+        /// Express edition means a single fixed language; VELanguage.Unknown means the full product.
         /// </summary>
         public bool IsExpressEdition
         {
-            get { return ExpressEditionLanguage != VELanguage.NONE; }
+            get { return ExpressEditionLanguage != VELanguage.Unknown; }
         }
 
         public VEEngine Engine
@@ -232,7 +232,7 @@ namespace Talmerex.VisualExpert.UI.Views
             try
             {
                 VETracking.Obs.ResetThePrevEventIdStatus();
-                VETracking.Obs.AddEvent(VETrackingEventId.CreateProjectWizardViewShown, string.Empty ,false);
+                VETracking.Obs.AddEvent(VETrackingEventId.Software_Create_Project_Begin, string.Empty ,false);
 
                 this._engine = engine;
                 this.EditorMode = editorMode;
@@ -420,7 +420,7 @@ namespace Talmerex.VisualExpert.UI.Views
                 cmdSybase.IsEnabled = false;
                 // Because DoWork catches everything, e.Error is normally null here and the event
                 // is recorded with an empty detail string.
-                VETracking.Obs.AddEvent(VETrackingEventId.DatabaseConnectivityTestFailed, e.Error != null ? e.Error.ToString() : string.Empty ,false);
+                VETracking.Obs.AddEvent(VETrackingEventId.Software_Init_Error_ConnectionFailed, e.Error != null ? e.Error.ToString() : string.Empty ,false);
             }
             else
             {

@@ -27,12 +27,12 @@ namespace Talmerex.VisualExpert.UI.Views
         private void SetError()
         {
             this.tbEventMessage.Text = TranslationManager.Instance.Translate("VEU_SourceCodeLocation_SQLEventSession_EventFail").ToString();
-            if (this.dbException.EventSessionStatus == VEEventSessionStatus.PermissionsIssue)
+            if (this.dbException.EventSessionStatus == VEEventSessionStatus.PermissionIssue)
             {
                 this.txtErrorMessage.Text = TranslationManager.Instance.Translate("VEU_SourceCodeLocation_SQLEventSession_PermissionExMSG").ToString();
                 this.txtFailedQuery.Text = this.dbException.Query;
             }
-            else if (this.dbException.EventSessionStatus == VEEventSessionStatus.SQLVersionIssue)
+            else if (this.dbException.EventSessionStatus == VEEventSessionStatus.VersionIssue)
             {
                 // The translated text is a format string; SQLVersion fills its {0} slot.
                 this.txtErrorMessage.Text = string.Format(TranslationManager.Instance.Translate("VEU_SourceCodeLocation_SQLEventSession_VersionIssue").ToString(), this.dbException.SQLVersion);

@@ -36,7 +36,7 @@ namespace Talmerex.VisualExpert.UI.Views
             this.entryFileSystem = entryFileSystem;
             // Set before InitializeComponent so the checkbox binding reads the stored value on
             // first load; the event fires with no listeners yet.
-            IsProcess_WS_Objects = this.entryFileSystem.SpecialProcessing == VESpecialProcessing.ProcessWSObject;
+            IsProcess_WS_Objects = this.entryFileSystem.SpecialProcessing == VESpecialProcessing.WS_Objects;
 
             InitializeComponent();
 
@@ -47,7 +47,7 @@ namespace Talmerex.VisualExpert.UI.Views
             this.sourceControlItem = sourceControlItem;
             // Any value other than ProcessWSObject shows as unchecked, and OK then writes Normal
             // back.
-            IsProcess_WS_Objects = this.sourceControlItem.SpecialProcessing == VESpecialProcessing.ProcessWSObject;
+            IsProcess_WS_Objects = this.sourceControlItem.SpecialProcessing == VESpecialProcessing.WS_Objects;
             InitializeComponent();
         }
 
@@ -78,22 +78,22 @@ namespace Talmerex.VisualExpert.UI.Views
                 {
                     if (this.entryFileSystem != null)
                     {
-                        this.entryFileSystem.SpecialProcessing = VESpecialProcessing.ProcessWSObject;
+                        this.entryFileSystem.SpecialProcessing = VESpecialProcessing.WS_Objects;
                     }
                     else
                     {
-                        this.sourceControlItem.SpecialProcessing = VESpecialProcessing.ProcessWSObject;
+                        this.sourceControlItem.SpecialProcessing = VESpecialProcessing.WS_Objects;
                     }
                 }
                 else
                 {
                     if (this.entryFileSystem != null)
                     {
-                        this.entryFileSystem.SpecialProcessing = VESpecialProcessing.Normal;
+                        this.entryFileSystem.SpecialProcessing = VESpecialProcessing.None;
                     }
                     else
                     {
-                        this.sourceControlItem.SpecialProcessing = VESpecialProcessing.Normal;
+                        this.sourceControlItem.SpecialProcessing = VESpecialProcessing.None;
                     }
                 }
                 // Setting DialogResult on a window shown with ShowDialog already closes it, before

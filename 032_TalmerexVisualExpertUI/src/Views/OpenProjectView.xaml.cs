@@ -325,7 +325,7 @@ namespace Talmerex.VisualExpert.UI.Views
                         if ((MainController.Engine.CurrentProject.GetCurrentProject().Id != project.Id))
                         {
                             var permission = MainController.Engine.Users.GetCurrentUserRights(project.Id);
-                            return permission.HasFlag(VEAPIPermission.AdminProject);
+                            return permission.HasFlag(VEAPIPermission.FullRights);
                         }
                         else
                             return false;
@@ -333,7 +333,7 @@ namespace Talmerex.VisualExpert.UI.Views
                     else
                     {
                         var permission = MainController.Engine.Users.GetCurrentUserRights(project.Id);
-                        return permission.HasFlag(VEAPIPermission.AdminProject);
+                        return permission.HasFlag(VEAPIPermission.FullRights);
                     }
                 }
                 else

@@ -86,7 +86,7 @@ namespace Talmerex.VisualExpert.UI.Views
                     // away.
                     switch (ProgressOperation)
                     {
-                        case VEProgressOperation.DefectMigration:
+                        case VEProgressOperation.ProcessDefectHistory:
                             this.ProcessDefectHistory();
                             break;
                         default:
@@ -112,7 +112,7 @@ namespace Talmerex.VisualExpert.UI.Views
             {
                 try
                 {
-                    var analyses = this.Engine.CurrentProject.GetAllAnalyses(Talmerex.VisualExpert.Engine.Analysis.Status.Finished);
+                    var analyses = this.Engine.CurrentProject.GetAllAnalyses(Talmerex.VisualExpert.Engine.Analysis.Status.Completed);
                     var minAnalysisId = this.Engine.Defect.GetMinAnalyseIdForDefect();
                     // Picks up to five finished analyses older than the oldest one that already
                     // has defects, where -1 means no defects exist. For example, with Ids

@@ -297,7 +297,7 @@ namespace Talmerex.VisualExpert.UI.Views
                 // just read.
                 switch(VEConfigRecorder.AutoUpdateSettings.AutoUpdateOption)
                 {
-                    case AutoUpdateOptions.DownloadAndAskBeforeInstallation:
+                    case AutoUpdateOptions.DownloadAndAsk:
                         rbDownloadAndAsk.IsChecked = true;
                         gbAutoUpdateFrequency.IsEnabled = true;
                         break;
@@ -305,7 +305,7 @@ namespace Talmerex.VisualExpert.UI.Views
                         rbDownloadAndInstall.IsChecked = true;
                         gbAutoUpdateFrequency.IsEnabled = true;
                         break;
-                    case AutoUpdateOptions.Off:
+                    case AutoUpdateOptions.Never:
                         rbNever.IsChecked = true;
                         gbAutoUpdateFrequency.IsEnabled = false;
                         break;
@@ -884,7 +884,7 @@ namespace Talmerex.VisualExpert.UI.Views
         {
             try
             {
-                ShowExceptionWindows(VEExceptionType.ExceptionOpenWindow);
+                ShowExceptionWindows(VEExceptionType.OpenWindow);
             }
             catch (Exception ex)
             {
@@ -897,7 +897,7 @@ namespace Talmerex.VisualExpert.UI.Views
         {
             try
             {
-                ShowExceptionWindows(VEExceptionType.ExceptionSetDataObject);
+                ShowExceptionWindows(VEExceptionType.SetDataobject);
             }
             catch (Exception ex)
             {
@@ -910,7 +910,7 @@ namespace Talmerex.VisualExpert.UI.Views
         {
             try
             {
-                ShowExceptionWindows(VEExceptionType.ExceptionMessageBox);
+                ShowExceptionWindows(VEExceptionType.ShowMessage);
             }
             catch (Exception ex)
             {
@@ -1722,7 +1722,7 @@ namespace Talmerex.VisualExpert.UI.Views
 
                 // Monitoring may be activated only with a license or an ongoing trial. Otherwise
                 // the user is offered the registration wizard and nothing is activated.
-                if (!mainController.IsUserHasLicense() && !(mainController.Engine.TrialStatus == VETrialStatus.Ongoing))
+                if (!mainController.IsUserHasLicense() && !(mainController.Engine.TrialStatus == VETrialStatus.TRIAL_KEY_ACTIVE))
                 {
                     string perfofMonitor_Trial_Msg = TranslationManager.Instance.Translate("VEU_TrialLicense_Message").ToString();
                     if (MessageBox.Show(perfofMonitor_Trial_Msg,
@@ -2769,11 +2769,11 @@ namespace Talmerex.VisualExpert.UI.Views
                 }
                 else if (rbDownloadAndAsk != null && rbDownloadAndAsk.IsChecked.HasValue && rbDownloadAndAsk.IsChecked.Value)
                 {
-                    VEConfigRecorder.AutoUpdateSettings.AutoUpdateOption = AutoUpdateOptions.DownloadAndAskBeforeInstallation;
+                    VEConfigRecorder.AutoUpdateSettings.AutoUpdateOption = AutoUpdateOptions.DownloadAndAsk;
                 }
                 else
                 {
-                    VEConfigRecorder.AutoUpdateSettings.AutoUpdateOption = AutoUpdateOptions.Off;
+                    VEConfigRecorder.AutoUpdateSettings.AutoUpdateOption = AutoUpdateOptions.Never;
                     gbAutoUpdateFrequency.IsEnabled = false;
                 }
                 VEConfigRecorder.SaveAutoUpdateSettings();

@@ -192,7 +192,7 @@ namespace Talmerex.VisualExpert.UI.Views
                         // window closes after reporting.
                         if(identity == null)
                         {
-                            VETracking.Obs.AddEvent(VETrackingEventId.QcikInstallFailLocalDBInstall, e.Error.Message);
+                            VETracking.Obs.AddEvent(VETrackingEventId.Software_Init_Error_LocalDBInstallationFails, e.Error.Message);
                             MessageBox.Show(this, TranslationManager.Instance.Translate("VEU_NotFoundWindowUser").ToString(), TranslationManager.Instance.Translate("VEU_TitleVE7").ToString(), MessageBoxButton.OK, MessageBoxImage.Error);
                             Dispatcher.Invoke(() =>
                             {
@@ -215,7 +215,7 @@ namespace Talmerex.VisualExpert.UI.Views
                                 WPFConsole.App.RestartOnAdmininitrator();
                             } else
                             {
-                                VETracking.Obs.AddEvent(VETrackingEventId.QcikInstallAsAdminFailLocalDBInstall, e.Error.Message);
+                                VETracking.Obs.AddEvent(VETrackingEventId.Software_Init_Error_VEExceptionNeedAdminRights, e.Error.Message);
                                 Dispatcher.Invoke(() =>
                                 {
                                     ExceptionWindow.ShowError(e.Error);
@@ -230,7 +230,7 @@ namespace Talmerex.VisualExpert.UI.Views
                     if (e.Error is VEExceptionNeedComponent)
                     {
                         // need new component
-                        VETracking.Obs.AddEvent(VETrackingEventId.QcikInstallNeedComponentLocalDBInstall, e.Error.Message);
+                        VETracking.Obs.AddEvent(VETrackingEventId.Software_Init_Error_VEExceptionNeedComponent, e.Error.Message);
                         VEExceptionNeedComponent ex = (VEExceptionNeedComponent)e.Error;
                         // a popup
                         if (System.Windows.MessageBox.Show(this, "We need to install a component " + ex.ComponentName + ", do you want to download it ?", TranslationManager.Instance.Translate("VEU_TitleVE7").ToString(), MessageBoxButton.YesNo, MessageBoxImage.Error) == MessageBoxResult.Yes)
@@ -241,7 +241,7 @@ namespace Talmerex.VisualExpert.UI.Views
                     }
                     else if (e.Error is VEOpenDocumentationException)
                     {
-                        VETracking.Obs.AddEvent(VETrackingEventId.QcikInstallOpenDocumentationLocalDBInstall, e.Error.Message);
+                        VETracking.Obs.AddEvent(VETrackingEventId.Software_Init_Error_VEOpenDocumentationException, e.Error.Message);
                         VEOpenDocumentationException ex = (VEOpenDocumentationException)e.Error;
                         string message = ex.Message + System.Environment.NewLine + "Would you like to open the Help Manual for more details ?";
                         if (System.Windows.MessageBox.Show(this, message, TranslationManager.Instance.Translate("VEU_TitleVE7").ToString(), MessageBoxButton.YesNo, MessageBoxImage.Error) == MessageBoxResult.Yes)
@@ -251,7 +251,7 @@ namespace Talmerex.VisualExpert.UI.Views
                     }
                     else if (e.Error is VEExceptionDBInstallationFails)
                     {
-                        VETracking.Obs.AddEvent(VETrackingEventId.QcikInstallDBInstallationFailsLocalDBInstall, e.Error.Message);
+                        VETracking.Obs.AddEvent(VETrackingEventId.Software_Init_Error_VEExceptionDBInstallationFails, e.Error.Message);
                         VEExceptionDBInstallationFails exInstallationFail = e.Error as VEExceptionDBInstallationFails;
                         string pathToMSI = exInstallationFail.DBInstallationPath;
                         string messageBoxText = TranslationManager.Instance.Translate("VEU_DBInstaller_Fails_Message").ToString();
@@ -269,7 +269,7 @@ namespace Talmerex.VisualExpert.UI.Views
                     }
                     else if (e.Error is VEExceptionDBInstallerNotFound)
                     {
-                        VETracking.Obs.AddEvent(VETrackingEventId.QcikInstallDBInstallerNotFoundLocalDBInstall, e.Error.Message);
+                        VETracking.Obs.AddEvent(VETrackingEventId.Software_Init_Error_VEExceptionDBInstallerNotFound, e.Error.Message);
                         string messageBoxText = TranslationManager.Instance.Translate("VEU_DBInstaller_NotFound_Message").ToString();
                         if (System.Windows.MessageBox.Show(messageBoxText, TranslationManager.Instance.Translate("VEU_TitleVE7").ToString(), MessageBoxButton.YesNo, MessageBoxImage.Error) == MessageBoxResult.Yes)
                         {
@@ -279,7 +279,7 @@ namespace Talmerex.VisualExpert.UI.Views
                     }
                     else
                     {
-                        VETracking.Obs.AddEvent(VETrackingEventId.QcikInstallErrorLocalDBInstall, e.Error.Message);
+                        VETracking.Obs.AddEvent(VETrackingEventId.Software_Init_Error_ErrorInDbWizardInstallation, e.Error.Message);
                         System.Windows.MessageBox.Show(this, TranslationManager.Instance.Translate("VEU_ErrorDbwizardinstallation")?.ToString() + "\n" + e.Error.Message, TranslationManager.Instance.Translate("VEU_TitleVE7").ToString(), MessageBoxButton.OK, MessageBoxImage.Error);
                     }
                     // Non-trial users go back to the database selection page; trial users only see
@@ -308,7 +308,7 @@ namespace Talmerex.VisualExpert.UI.Views
             {
                 // e.Error may be null here when the failure came from the success branch, so the
                 // caught exception's message is used instead.
-                VETracking.Obs.AddEvent(VETrackingEventId.QcikInstallExceptionLocalDBInstall, (e.Error ?? ex).Message);
+                VETracking.Obs.AddEvent(VETrackingEventId.Software_Init_Error_ErrorInDbWizardInstallation, (e.Error ?? ex).Message);
                 Controller.MessageLogManager.AddMessageLog(TranslationManager.Instance.Translate("VEU_ErrorInstallSqlserver").ToString(), ex);
                 Dispatcher.Invoke(() =>
                 {
@@ -353,7 +353,7 @@ namespace Talmerex.VisualExpert.UI.Views
             {
                 if (e.Error != null)
                 {
-                    VETracking.Obs.AddEvent(VETrackingEventId.QcikInstallFailSqlInstall, e.Error.Message);
+                    VETracking.Obs.AddEvent(VETrackingEventId.Software_Init_Error_ErrorWhileInstallingSqlserver, e.Error.Message);
                     VETraceHelper.WriteException(e.Error);
                     System.Windows.MessageBox.Show(this, TranslationManager.Instance.Translate("VEU_ErrorDbwizardinstallation")?.ToString() + "\n" + e.Error.Message, TranslationManager.Instance.Translate("VEU_TitleVE7").ToString(), MessageBoxButton.OK, MessageBoxImage.Error);
                     ShowErrorWindowAndGoToSelectPage(e.Error);
@@ -403,11 +403,11 @@ namespace Talmerex.VisualExpert.UI.Views
             string connStr = e.Argument.ToString();
             Progress.Title = TranslationManager.Instance.Translate("VEU_InstallMasterDB").ToString();
             VEMasterDatabaseSetup veMasterDBSetup = new VEMasterDatabaseSetup(connStr);
-            VERepositoryStatus status = VERepositoryStatus.NotCreated;
+            VERepositoryStatus status = VERepositoryStatus.NeedCreateDatabase;
 
             // The status is checked before any change so an existing repository that needs
             // migration takes the migration path instead of plain creation.
-            bool isMigrationRequired = VEMasterDatabaseSetup.CheckDatabaseStatus(connStr) == VERepositoryStatus.NeedMigration;
+            bool isMigrationRequired = VEMasterDatabaseSetup.CheckDatabaseStatus(connStr) == VERepositoryStatus.NeedMigrateSchema;
 
             if (isMigrationRequired)
             {
@@ -420,7 +420,7 @@ namespace Talmerex.VisualExpert.UI.Views
                     Progress.Title = TranslationManager.Instance.Translate("VEU_MDBMigration").ToString();
                     status = veMasterDBSetup.CreateOrUpdateDatabase(Progress);
 
-                    if (status == VERepositoryStatus.CreatedOrUpgraded)
+                    if (status == VERepositoryStatus.Ready)
                     {
                         try
                         {

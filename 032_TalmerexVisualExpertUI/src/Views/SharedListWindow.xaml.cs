@@ -172,7 +172,7 @@ namespace Talmerex.VisualExpert.UI.Views
                 }
             }
 
-            VEPagedQueryResult<VEShared> result = await this.controller.Engine.Shared.GetCurrentUserSharedDocumentsAsync(VESharedDocType.Document, request);
+            VEPagedQueryResult<VEShared> result = await this.controller.Engine.Shared.GetCurrentUserSharedDocumentsAsync(VESharedDocType.All, request);
             VESharedDocumentModel[] items = result.Items.Select(x => new VESharedDocumentModel(x)).ToArray();
             // More rows are assumed while a full page came back or the total is not yet reached,
             // e.g. Skip 100, 40 items, total 140 gives false because 40 is not 100 and 140 is not
@@ -190,7 +190,7 @@ namespace Talmerex.VisualExpert.UI.Views
         {
             try
             {
-                var recentlyOpened = this.controller.Engine.Shared.GetCurrentUserRecentSharedDocuments(VESharedDocType.Document);
+                var recentlyOpened = this.controller.Engine.Shared.GetCurrentUserRecentSharedDocuments(VESharedDocType.All);
 
                 this.RecentSharedList.Clear();
                 recentlyOpened.ForEach(sharedDoc =>

@@ -136,7 +136,7 @@ namespace Talmerex.VisualExpert.UI.Views
                                 // the limit.
                                 VERepositoryStatus satus = objproj.CreateOrUpdateProjectDatabase();
                                 DateTime dt = DateTime.Now.AddMinutes(2);
-                                while (satus != VERepositoryStatus.UpToDateSchematic && DateTime.Now < dt)
+                                while (satus != VERepositoryStatus.Ready && DateTime.Now < dt)
                                 {
                                     satus = objproj.CreateOrUpdateProjectDatabase();
                                     Thread.Sleep(3000);
@@ -144,7 +144,7 @@ namespace Talmerex.VisualExpert.UI.Views
                                 // If the schema never becomes current, the dialog closes with
                                 // false and nothing else is created. The return leaves the task
                                 // without hiding the wait indicator.
-                                if (satus != VERepositoryStatus.UpToDateSchematic)
+                                if (satus != VERepositoryStatus.Ready)
                                 {
                                     _mainController.Dispatcher.Invoke(new Action(() =>
                                     {
@@ -221,7 +221,7 @@ namespace Talmerex.VisualExpert.UI.Views
                                 // reach the general catch, though.
                                 if (project is not null)
                                 {
-                                    VETracking.Obs.AddEvent(VETrackingEventId.VE_ADD_PROJECT, project.Name, false);
+                                    VETracking.Obs.AddEvent(VETrackingEventId.Software_Create_Project_Success, project.Name, false);
                                 }
                             }
                             else
@@ -279,7 +279,7 @@ namespace Talmerex.VisualExpert.UI.Views
                                            // Only JavaScript locations from explorer pages go
                                            // through the trial check. Other languages are always
                                            // added.
-                                           if (tfsSource.VELanguage == VELanguage.JavaScript)
+                                           if (tfsSource.VELanguage == VELanguage.Web)
                                            {
                                                var locations = GetAllSourceLocations(new List<VESourceCodeLocationBase> { tfsSource });
                                                restricted = IsRestrictTrialUser(locations);
@@ -292,7 +292,7 @@ namespace Talmerex.VisualExpert.UI.Views
                                        else if (GitExplorer == wizard.SelectedPage)
                                        {
                                            var gitSource = GitFileExplorer.GetSourceLocation();
-                                           if (gitSource.VELanguage == VELanguage.JavaScript)
+                                           if (gitSource.VELanguage == VELanguage.Web)
                                            {
                                                var locations = GetAllSourceLocations(new List<VESourceCodeLocationBase> { gitSource });
                                                restricted = IsRestrictTrialUser(locations);
@@ -315,7 +315,7 @@ namespace Talmerex.VisualExpert.UI.Views
                                        else if (SVNExplorer == wizard.SelectedPage)
                                        {
                                            var svnSource = SVNFileExplorer.GetSourceLocation();
-                                           if (svnSource.VELanguage == VELanguage.JavaScript)
+                                           if (svnSource.VELanguage == VELanguage.Web)
                                            {
                                                var locations = GetAllSourceLocations(new List<VESourceCodeLocationBase> { svnSource });
                                                restricted = IsRestrictTrialUser(locations);
@@ -338,7 +338,7 @@ namespace Talmerex.VisualExpert.UI.Views
                                        else if (FileSelectPage == wizard.SelectedPage)
                                        {
                                            var source = FolderAndFileSelection.GetSourceLocation();
-                                           if (source.VELanguage == VELanguage.JavaScript)
+                                           if (source.VELanguage == VELanguage.Web)
                                            {
                                                var locations = GetAllSourceLocations(new List<VESourceCodeLocationBase> { source });
                                                restricted = IsRestrictTrialUser(locations);
@@ -383,7 +383,7 @@ namespace Talmerex.VisualExpert.UI.Views
                                        }
                                        if (Engine.CurrentProject != null)
                                        {
-                                           VETracking.Obs.AddEvent(VETrackingEventId.VE_ADD_PROJECT, Engine.CurrentProject.ProjectName, false);
+                                           VETracking.Obs.AddEvent(VETrackingEventId.Software_Create_Project_Success, Engine.CurrentProject.ProjectName, false);
                                        }
                                    }
                                    else
@@ -421,7 +421,7 @@ namespace Talmerex.VisualExpert.UI.Views
                                            else if (FileSelectPage == wizard.SelectedPage)
                                            {
                                                var source = FolderAndFileSelection.GetSourceLocation();
-                                               if (source.VELanguage == VELanguage.JavaScript)
+                                               if (source.VELanguage == VELanguage.Web)
                                                {
                                                    restricted = IsRestrictTrialUser(new List<VESourceCodeLocationBase> { source });
                                                    if (!restricted)
@@ -442,7 +442,7 @@ namespace Talmerex.VisualExpert.UI.Views
                                            else if (TFSExplorer == wizard.SelectedPage)
                                            {
                                                var tfsSource = TFSFileExplorer.GetSourceLocation();
-                                               if (tfsSource.VELanguage == VELanguage.JavaScript)
+                                               if (tfsSource.VELanguage == VELanguage.Web)
                                                {
                                                    restricted = IsRestrictTrialUser(new List<VESourceCodeLocationBase> { tfsSource });
                                                    if (!restricted)
@@ -463,7 +463,7 @@ namespace Talmerex.VisualExpert.UI.Views
                                            else if (GitExplorer == wizard.SelectedPage)
                                            {
                                                var gitSource = GitFileExplorer.GetSourceLocation();
-                                               if (gitSource.VELanguage == VELanguage.JavaScript)
+                                               if (gitSource.VELanguage == VELanguage.Web)
                                                {
                                                    restricted = IsRestrictTrialUser(new List<VESourceCodeLocationBase> { gitSource });
                                                    if (!restricted)
@@ -484,7 +484,7 @@ namespace Talmerex.VisualExpert.UI.Views
                                            else if (SVNExplorer == wizard.SelectedPage)
                                            {
                                                var svnSource = SVNFileExplorer.GetSourceLocation();
-                                               if (svnSource.VELanguage == VELanguage.JavaScript)
+                                               if (svnSource.VELanguage == VELanguage.Web)
                                                {
                                                    restricted = IsRestrictTrialUser(new List<VESourceCodeLocationBase> { svnSource });
                                                    if (!restricted)
@@ -549,7 +549,7 @@ namespace Talmerex.VisualExpert.UI.Views
                                        }
                                        if (Engine.CurrentProject != null)
                                        {
-                                           VETracking.Obs.AddEvent(VETrackingEventId.VE_ADD_PROJECT, Engine.CurrentProject.ProjectName, false);
+                                           VETracking.Obs.AddEvent(VETrackingEventId.Software_Create_Project_Success, Engine.CurrentProject.ProjectName, false);
                                        }
                                    }
                                }
@@ -563,12 +563,12 @@ namespace Talmerex.VisualExpert.UI.Views
                     }
                     catch (OperationCanceledException ex)
                     {
-                        VETracking.Obs.AddEvent(VETrackingEventId.VE_ANALYSIS_CANCEL_BY_USER, ex.Message, false);
+                        VETracking.Obs.AddEvent(VETrackingEventId.Software_Create_Project_AnalysisAborted, ex.Message, false);
                         VETraceHelper.WriteException(ex);
                     }
                     catch (InvalidOperationException e)
                     {
-                        VETracking.Obs.AddEvent(VETrackingEventId.VE_BOT_CONFIG_ERROR, e.Message, false);
+                        VETracking.Obs.AddEvent(VETrackingEventId.Software_Create_Project_Error_Failed, e.Message, false);
                         ShowWaitIndicator(false);
                         _mainController.Dispatcher.Invoke(new Action(() =>
                         {
@@ -586,7 +586,7 @@ namespace Talmerex.VisualExpert.UI.Views
                     {
                         VETraceHelper.WriteException(exx);
                         string mess = string.Format("SqlException while creating new project : {0}", exx.Message);
-                        VETracking.Obs.AddEvent(VETrackingEventId.VE_CREATE_NEW_PROJECT, mess, false);
+                        VETracking.Obs.AddEvent(VETrackingEventId.Software_Create_Project_Begin, mess, false);
                         ShowWaitIndicator(false);
                         _mainController.Dispatcher.Invoke(new Action(() =>
                         {
@@ -601,7 +601,7 @@ namespace Talmerex.VisualExpert.UI.Views
                     catch (Exception ex)
                     {
                         VETraceHelper.WriteException(ex);
-                        VETracking.Obs.AddEvent(VETrackingEventId.VE_CREATE_NEW_PROJECT, ex.Message, false);
+                        VETracking.Obs.AddEvent(VETrackingEventId.Software_Create_Project_Begin, ex.Message, false);
                         ShowWaitIndicator(false);
                         _mainController.Dispatcher.Invoke(new Action(() =>
                         {
@@ -618,12 +618,12 @@ namespace Talmerex.VisualExpert.UI.Views
             catch (SqlException exx)
             {
                 string mess = string.Format("SqlException while creating new project : {0}", exx.Message);
-                VETracking.Obs.AddEvent(VETrackingEventId.VE_CREATE_NEW_PROJECT, mess, false);
+                VETracking.Obs.AddEvent(VETrackingEventId.Software_Create_Project_Begin, mess, false);
                 VETraceHelper.WriteException(exx);
             }
             catch (Exception ex)
             {
-                VETracking.Obs.AddEvent(VETrackingEventId.VE_CREATE_NEW_PROJECT, ex.Message, false);
+                VETracking.Obs.AddEvent(VETrackingEventId.Software_Create_Project_Begin, ex.Message, false);
                 VETraceHelper.WriteException(ex);
             }
         }

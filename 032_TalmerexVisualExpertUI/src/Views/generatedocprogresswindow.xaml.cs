@@ -189,13 +189,13 @@ namespace Talmerex.VisualExpert.UI.Views
                     StringBuilder Trackingmessage = new StringBuilder();
                     Trackingmessage.AppendLine(e.Error.Message);
                     Trackingmessage.AppendLine(e.Error.StackTrace);
-                    VETracking.Obs.AddEvent(VETrackingEventId.ExceptionDuringDocGeneration, Trackingmessage.ToString());
+                    VETracking.Obs.AddEvent(VETrackingEventId.Software_Project_Execution_Step1_Error_ErrorWhileDocumentationGeneration, Trackingmessage.ToString());
                 }
                 else
                 {
                     // On success two tracking events are sent, one with a fixed payload and one
                     // carrying the project name, which may be empty.
-                    VETracking.Obs.AddEvent(VETrackingEventId.GeneratedDocumentation, "VE_GeneratedDocumentation|1");
+                    VETracking.Obs.AddEvent(VETrackingEventId.Software_Project_Execution_Step1_DocumentationGenerationCompleted, "VE_GeneratedDocumentation|1");
 
                     string projectName = string.Empty;
                     if (DocumentationVM != null)
@@ -208,7 +208,7 @@ namespace Talmerex.VisualExpert.UI.Views
                             }
                         }
                     }
-                    VETracking.Obs.AddEvent(VETrackingEventId.DocumentationCompletedSuccessfully, projectName);
+                    VETracking.Obs.AddEvent(VETrackingEventId.Software_Project_Execution_Step1_DocumentationGenerationCompleted, projectName);
                 }
                 // The event is raised for both failed and successful runs. Handlers receive the
                 // worker's e, so they can check e.Error or e.Result.
@@ -250,7 +250,7 @@ namespace Talmerex.VisualExpert.UI.Views
                         }
                     }
                 }
-                VETracking.Obs.AddEvent(VETrackingEventId.DocumentationLaunched, projectName);
+                VETracking.Obs.AddEvent(VETrackingEventId.Software_Project_Execution_Step1_DocumentationGenerationStarted, projectName);
 
                 // These keys must match the ones added in Start and StartDocumentation. A missing
                 // key throws KeyNotFoundException, which falls into the general catch and is

@@ -181,7 +181,7 @@ namespace WPFConsole
 
         private static void Current_DispatcherUnhandledException(object sender, System.Windows.Threading.DispatcherUnhandledExceptionEventArgs e)
         {
-            VETracking.Obs.AddEvent(VETrackingEventId.UnhandledException, e.Exception.Message);
+            VETracking.Obs.AddEvent(VETrackingEventId.Software_Init_Error_ApplicationCrashed, e.Exception.Message);
             // The exact Source string includes a version suffix, so only a NullReferenceException
             // raised from that ribbon assembly version takes this path.
             if ((e.Exception.Source == "DevExpress.Xpf.Ribbon.v21.2") && (e.Exception is NullReferenceException))
@@ -202,7 +202,7 @@ namespace WPFConsole
         /// </summary>
         static void CurrentDomain_UnhandledException(object sender, UnhandledExceptionEventArgs e)
         {
-            VETracking.Obs.AddEvent(VETrackingEventId.UnhandledException, e.ExceptionObject.ToString());
+            VETracking.Obs.AddEvent(VETrackingEventId.Software_Init_Error_ApplicationCrashed, e.ExceptionObject.ToString());
             TraceHelper.TraceError(e.ExceptionObject.ToString());
         }
 
@@ -233,7 +233,7 @@ namespace WPFConsole
 				// This turns off the tree list's cross-thread access detection, so tree data
 				// touched from other threads does not raise errors.
 				TreeListDataController.DisableThreadingProblemsDetection = true;
-                VETracking.Obs.AddEvent(VETrackingEventId.InitializeApplication);
+                VETracking.Obs.AddEvent(VETrackingEventId.Software_Init_ApplicationStarted);
                 var appType = GetApplicationType();
                 VETracking.Obs.AddEvent(VETrackingEventId.ApplicationType, appType);
                 TraceHelper.Write(String.Format("Visual-Expert Edition : {0}", appType));
@@ -259,7 +259,7 @@ namespace WPFConsole
             catch (Exception ex)
             {
                 var msg = ex.Message + Environment.NewLine + ex.StackTrace;
-                VETracking.Obs.AddEvent(VETrackingEventId.StartupException, msg);
+                VETracking.Obs.AddEvent(VETrackingEventId.Software_Init_Error_ApplicationCrashed, msg);
                 VETracking.Obs.Send();
                 ExceptionWindow.ShowError(ex);
             }
@@ -369,7 +369,7 @@ namespace WPFConsole
             catch (Exception ex)
             {
                 var msg = ex.Message + Environment.NewLine + ex.StackTrace;
-                VETracking.Obs.AddEvent(VETrackingEventId.StartupException, msg);
+                VETracking.Obs.AddEvent(VETrackingEventId.Software_Init_Error_ApplicationCrashed, msg);
                 VETracking.Obs.Send();
                 ExceptionWindow.ShowError(ex);
             }

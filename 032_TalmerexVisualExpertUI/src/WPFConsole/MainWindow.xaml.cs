@@ -717,7 +717,7 @@ namespace WPFConsole
                 // Any start-up failure is sent to tracking with its message and stack trace, and
                 // is also shown to the user.
                 string exceptionDetails = ex.Message + System.Environment.NewLine + ex.StackTrace;
-                VETracking.Obs.AddEvent(VETrackingEventId.VE_Exception, exceptionDetails, false);
+                VETracking.Obs.AddEvent(VETrackingEventId.Software_Init_Error_ErrorWhileApplicationExecution, exceptionDetails, false);
                 VETracking.Obs.Send();
                 ExceptionWindow.ShowError(ex);
             }
@@ -730,7 +730,7 @@ namespace WPFConsole
                 // The icon is first set to the empty bell so that it shows no unread items if the
                 // count query fails.
                 NotificationBellIcon = @"Talmerex.VisualExpert.Console;component/Images/Notification/Notification_16_Empty.png";
-                var count = Engine.Notification.GetUnreadCountForUser(VENotificationChannel.UserInterface);
+                var count = Engine.Notification.GetUnreadCountForUser(VENotificationChannel.InApp);
                 if (count > 0)
                 {
                     NotificationBellIcon = @"Talmerex.VisualExpert.Console;component/Images/Notification/Notification_16.png";
@@ -812,7 +812,7 @@ namespace WPFConsole
                 // which runs this method through the dispatcher, is not held up by the send.
                 System.Threading.Tasks.Task.Factory.StartNew(() =>
                 {
-                    VETracking.Obs.AddEvent(VETrackingEventId.VE_ApplicationDuration, duration.ToString(), false);
+                    VETracking.Obs.AddEvent(VETrackingEventId.Special_Set_Duration, duration.ToString(), false);
                     VETracking.Obs.Send();
                 });
                 // Reset clears the elapsed time so the next Start begins a new interval rather

@@ -352,10 +352,10 @@ namespace Talmerex.VisualExpert.UI.Diagram.Extensions
             if (vediagramControl == null) return;
             // Uses the nearest ancestor tree view item whose data item has node type VEItem,
             // skipping other nodes in between.
-            var containerTreeViewitem = vediagramControl.GetVisualParents().OfType<TreeViewItem>().FirstOrDefault(t => t.IsNodeTypeNormal(ItemNodeType.VEItem));
+            var containerTreeViewitem = vediagramControl.GetVisualParents().OfType<TreeViewItem>().FirstOrDefault(t => t.IsNodeTypeNormal(ItemNodeType.Normal));
             if (containerTreeViewitem == null) return;
             veitem.DiagramContainerTreeViewItem = containerTreeViewitem.DataContext as VEItemUI;
-            veitem.SetAttribute(VEAttributeType.FocusDiagramInTV, "true");
+            veitem.SetAttribute(VEAttributeType.FocusNode, "true");
         }
 		/// <summary>
 		/// Briefly lowers the zoom by 0.1, clamped to the minimum, then restores it, so the control

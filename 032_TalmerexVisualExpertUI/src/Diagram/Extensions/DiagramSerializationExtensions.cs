@@ -197,10 +197,10 @@ namespace Talmerex.VisualExpert.UI.Diagram.Extensions
                     // Bubble and the two forest layouts do nothing here.
                     case VEDiagramLayout.Bubble:
                         break;
-                    case VEDiagramLayout.TipOverTree:
+                    case VEDiagramLayout.TipOverTreeLayout:
                         diagramControl.ApplyTipOverTreeLayoutForSubordinates(diagramItems);
                         break;
-                    case VEDiagramLayout.MindMapTree:
+                    case VEDiagramLayout.MindMapTreeLayout:
                         diagramControl.ApplyMindMapTreeLayoutForSubordinates(diagramItems);
                         break;
                     case VEDiagramLayout.TipOverTreeForest:

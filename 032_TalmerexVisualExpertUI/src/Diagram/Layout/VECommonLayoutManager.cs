@@ -21,7 +21,7 @@ namespace Talmerex.VisualExpert.UI.Diagram.Layout
         {
             switch (currentDiagramType)
             {
-                case VEDiagramType.DataModel:
+                case VEDiagramType.DataModelDiagram:
                     // Data models use 3 where every other type uses 10; the other numbers are the
                     // same for all types.
                     UpdateDataModelDiagram(diagramManager, isNeedToCollapse, 35, 55, 45, 3,-5);

@@ -32,7 +32,7 @@ public class VEDiagramLayoutManager
                 return new VECommonLayoutManager();
             case VEDiagramLayout.SugiyamaLayout:
                 return new VECommonLayoutManager();
-            case VEDiagramLayout.Organic:
+            case VEDiagramLayout.ForceDirected:
                 return new VECommonLayoutManager();
             case VEDiagramLayout.Overlap:
                 return new VETipOverTreeLayoutManager();
@@ -553,7 +553,7 @@ public class VEDiagramLayoutManager
                 continue;
             }
 
-            var isExpanded = container.VEItem.GetAttribute(VEAttributeType.IsExpanded);
+            var isExpanded = container.VEItem.GetAttribute(VEAttributeType.Diagram_SetTableExpanded);
             if (string.IsNullOrEmpty(isExpanded)) 
                 container.IsExpanded = false;
             else
@@ -573,7 +573,7 @@ public class VEDiagramLayoutManager
                 continue;
             }
 
-            var isExpanded = container.VEItem.GetAttribute(VEAttributeType.IsExpanded);
+            var isExpanded = container.VEItem.GetAttribute(VEAttributeType.Diagram_SetTableExpanded);
             if (!string.IsNullOrEmpty(isExpanded))
                 return container;
         }

@@ -13,10 +13,10 @@ public class VEMDSLayoutLayoutManager : VEDiagramLayoutManager, IVEDiagramLayout
     {
         switch (currentDiagramType)
         {
-            case VEDiagramType.Relationships:
+            case VEDiagramType.Custom_Relationship_Diagram:
                 UpdateDataModelDiagram(diagramManager, isNeedToCollapse);
                 break;
-            case VEDiagramType.ImpactAnalysis:
+            case VEDiagramType.TreeView:
                 UpdateImpactAnalysisDiagram(diagramManager);
                 break;
             default:

@@ -25,7 +25,7 @@ namespace Talmerex.VisualExpert.UI.Diagram.Layout
         {
             switch (currentDiagramType)
             {
-                case VEDiagramType.ImpactAnalysis:
+                case VEDiagramType.TreeView:
                     {
                         UpdateTipOverTreeImpactAnalysisDiagram(diagramManager, 35.0, 55.0, 45.0, 15.0, 0.0);
                         break;

@@ -417,7 +417,7 @@ namespace Talmerex.VisualExpert.UI.Touring.Tours
                     {
                         msg = $"{this.Name} : {step.ID} - {step.Name} # All steps completed.";
                     }
-                    VETracking.Obs.AddEvent(VETrackingEventId.ExitTourGuide, msg);
+                    VETracking.Obs.AddEvent(VETrackingEventId.Software_Open_Project_QuickTourCompleted, msg);
                     // Selects the Home ribbon page before closing.
                     Controller.rpcHome.IsSelected = true;
                     mainNav.CloseById(this.CurrentlyRunningTourId);
@@ -899,7 +899,7 @@ namespace Talmerex.VisualExpert.UI.Touring.Tours
             IFeatureTourNavigator mainNav = FeatureTour.GetNavigator();
             var step = mainNav.GetCurrentTourCurrentStep();
             String msg = $"{this.Name} : {step.ID} - {step.Name}";
-            VETracking.Obs.AddEvent(VETrackingEventId.EnterTourGuide, msg);
+            VETracking.Obs.AddEvent(VETrackingEventId.Software_Open_Project_QuickTourStarted, msg);
             // Set before validation, so steps count as completed even when validation fails and no
             // move follows.
             StepCompletedCount = 1;

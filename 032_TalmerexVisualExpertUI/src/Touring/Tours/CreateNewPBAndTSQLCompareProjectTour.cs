@@ -107,7 +107,7 @@ namespace Talmerex.VisualExpert.UI.Touring.Tours
 
         public override List<VELanguage> GetLanguages()
         {
-            return new List<VELanguage> { VELanguage.IL_PowerBuilder, VELanguage.TI_TransactSQL };
+            return new List<VELanguage> { VELanguage.PowerBuilder, VELanguage.SqlServer };
         }
 
         #endregion
@@ -216,7 +216,7 @@ namespace Talmerex.VisualExpert.UI.Touring.Tours
             // The PowerBuilder source location is preset to version 17.0 and the PowerBuilder
             // language before the folder option is targeted.
             CreateProjectWizard.CurrentSourceLocationVersion = new Version(17, 0);
-            CreateProjectWizard.CurrentSourceLocationLanguage = VELanguage.IL_PowerBuilder;
+            CreateProjectWizard.CurrentSourceLocationLanguage = VELanguage.PowerBuilder;
             UIElementFinder.WaitForBackgroundProcess(CreateProjectWizard.Dispatcher);
             UIElementFinder.SetTourTargetElement(CreateProjectWizard.pbfolder, targetElementId, Placement.Right);
             if (IsValidStep(targetElementId))
@@ -232,7 +232,7 @@ namespace Talmerex.VisualExpert.UI.Touring.Tours
                 return;
             }
             CreateProjectWizard.SqlSetupPage.IsSelected = true;
-            CreateProjectWizard.CurrentSourceLocationLanguage = VELanguage.TI_TransactSQL;
+            CreateProjectWizard.CurrentSourceLocationLanguage = VELanguage.SqlServer;
 
             UIElementFinder.WaitForBackgroundProcess(CreateProjectWizard.Dispatcher);
             UIElementFinder.SetTourTargetElement(CreateProjectWizard.sqlfolder, targetElementId, Placement.Right);
@@ -556,7 +556,7 @@ namespace Talmerex.VisualExpert.UI.Touring.Tours
         {
             // Edit mode reopens the wizard on the project's first PowerBuilder source location.
             // With no such location, the step does nothing.
-            VESourceCodeLocation sourceCodeLocationAnalysis1 = GetSourceCodeLocationByLanguage(VELanguage.IL_PowerBuilder);
+            VESourceCodeLocation sourceCodeLocationAnalysis1 = GetSourceCodeLocationByLanguage(VELanguage.PowerBuilder);
 
             if (sourceCodeLocationAnalysis1 == null)
             {
@@ -575,7 +575,7 @@ namespace Talmerex.VisualExpert.UI.Touring.Tours
         public void EditTSQLProjectSourceCode(string targetElementId)
         {
 
-            VESourceCodeLocation tSqlsourceCodeLocationAnalysis1 = GetSourceCodeLocationByLanguage(VELanguage.TI_TransactSQL);
+            VESourceCodeLocation tSqlsourceCodeLocationAnalysis1 = GetSourceCodeLocationByLanguage(VELanguage.SqlServer);
 
             if (tSqlsourceCodeLocationAnalysis1 == null)
             {

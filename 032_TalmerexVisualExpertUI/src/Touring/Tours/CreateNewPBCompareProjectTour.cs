@@ -451,7 +451,7 @@ namespace Talmerex.VisualExpert.UI.Touring.Tours
 
             // If the first analysis is missing or not Ready, there is nothing to compare against.
             // The tour project is removed, and it is closed only when the removal succeeded.
-            if (analyse == null || analyse.AnalyseStatus != Status.Ready)
+            if (analyse == null || analyse.AnalyseStatus != Status.Completed)
             {
                 var result = Controller.Engine.Projects.RemoveProject(Controller.Engine.CurrentProject.GetCurrentProject());
 

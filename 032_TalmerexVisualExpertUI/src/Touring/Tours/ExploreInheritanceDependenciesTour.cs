@@ -357,13 +357,13 @@ namespace Talmerex.VisualExpert.UI.Touring.Tours
             switch (treeViewItem.Type)
             {
                 case VEItemType.PBWindow:
-                case VEItemType.CurrentProjectRootWindow:
+                case VEItemType.PBRootWindows:
                     return VETourUIElementType.Windows;
                 case VEItemType.PBMenu:
-                case VEItemType.CurrentProjectRootMenu:
+                case VEItemType.PBRootMenu:
                     return VETourUIElementType.Menu;
                 case VEItemType.ProgramExternal:
-                case VEItemType.CurrentProjectRootUserObject:
+                case VEItemType.PBRootUserObject:
                     return VETourUIElementType.UserObject;
 
                 default:
@@ -380,9 +380,9 @@ namespace Talmerex.VisualExpert.UI.Touring.Tours
         {
             switch (treeViewItem.Type)
             {
-                case VEItemType.CurrentProjectRootWindow:
-                case VEItemType.CurrentProjectRootMenu:
-                case VEItemType.CurrentProjectRootUserObject:
+                case VEItemType.PBRootWindows:
+                case VEItemType.PBRootMenu:
+                case VEItemType.PBRootUserObject:
                     return true;
 
                 default:

@@ -610,7 +610,7 @@ namespace Talmerex.VisualExpert.UI.Touring.Tours
                             eventDesc = Name + " : " + currentStep.ID + " - " + currentStep.Name + " # All steps completed.";
 
                         // Close tour notification
-                        VETracking.Obs.AddEvent(VETrackingEventId.ExitImpactAnalysisTour, eventDesc, false);
+                        VETracking.Obs.AddEvent(VETrackingEventId.Software_Open_Project_QuickTourCompleted, eventDesc, false);
                     }
 
                     // Set first tab as default
@@ -1358,7 +1358,7 @@ namespace Talmerex.VisualExpert.UI.Touring.Tours
             string eventDesc = Name + " : " + currentStep.ID + " - " + currentStep.Name;
             // The start is tracked from the navigator's current step, so Step1 must still be
             // current when this runs.
-            VETracking.Obs.AddEvent(VETrackingEventId.StartImpactAnalysisTour, eventDesc, false);
+            VETracking.Obs.AddEvent(VETrackingEventId.Software_Open_Project_QuickTourStarted, eventDesc, false);
 
             //Mark step has completed to tour
             StepCompletedCount = 1;

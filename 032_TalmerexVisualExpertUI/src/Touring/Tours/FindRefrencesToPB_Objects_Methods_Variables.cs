@@ -470,7 +470,7 @@ namespace Talmerex.VisualExpert.UI.Touring.Tours
                     return IMPACTANALYSISMACRO_REF;
                 // These two SQL types are listed on purpose so they stay on the general macro
                 // rather than the reference variant.
-                case Talmerex.VisualExpert.Common.Model.VEItemType.SQL_INDEX:
+                case Talmerex.VisualExpert.Common.Model.VEItemType.VESQL_INDEX:
                 case Talmerex.VisualExpert.Common.Model.VEItemType.SQL_PK:
                 default:
                     return IMPACTANALYSISMACRO;

@@ -409,7 +409,7 @@ namespace Talmerex.VisualExpert.UI.Touring.Tours
                     {
                         trackMessage = $"{Name} : {currentStep.ID} - {currentStep.Name} # All steps completed.";
                     }
-                    VETracking.Obs.AddEvent(VETrackingEventId.ExitQuickTour, trackMessage, false);
+                    VETracking.Obs.AddEvent(VETrackingEventId.Software_Open_Project_QuickTourCompleted, trackMessage, false);
                     // Switches back to Home because steps 16 to 18 leave other ribbon pages
                     // selected.
                     Controller.rpcHome.IsSelected = true;
@@ -1397,7 +1397,7 @@ namespace Talmerex.VisualExpert.UI.Touring.Tours
             IFeatureTourNavigator navigator = FeatureTour.GetNavigator();
             Step currentStep = navigator.GetCurrentTourCurrentStep();
             string trackMessage = $"{currentStep.ID} - {currentStep.Name}";
-            VETracking.Obs.AddEvent(VETrackingEventId.CompleteQuickTourStep, trackMessage, false);
+            VETracking.Obs.AddEvent(VETrackingEventId.Software_Project_Execution_Step1_MacroExecutedInTour, trackMessage, false);
             // Steps 1 and 2 also set the counter before validation. Every completion handler
             // follows this order, so a rejected stale callback still updates the counter.
             StepCompletedCount = 1;

@@ -42,7 +42,7 @@ namespace Talmerex.VisualExpert.UI.Touring.Tours
 
         public override List<VELanguage> GetLanguages()
         {
-            return new List<VELanguage>() { VELanguage.VB, VELanguage.VBNet, VELanguage.CSharp };
+            return new List<VELanguage>() { VELanguage.VisualBasic6, VELanguage.VBNet, VELanguage.CSharp };
         }
 
         /// <summary>

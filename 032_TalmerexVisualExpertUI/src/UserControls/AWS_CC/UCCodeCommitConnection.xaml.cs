@@ -301,7 +301,7 @@ namespace Talmerex.VisualExpert.UI.UserControls.AWS_CC
                 vesourceControlConnection.Password = this.Password;
                 vesourceControlConnection.ServerURL = this.ServerURL;
                 vesourceControlConnection.AWS_RegionEndpoint = this.AWS_RegionEndpoint;
-                vesourceControlConnection.ConnectionType = ConnectionType.AmazonCodeCommit;
+                vesourceControlConnection.ConnectionType = ConnectionType.AWS_CODE_COMMIT;
                 // The current selections are passed on so the new location can try to select the
                 // same repository and branch again after reconnecting.
                 string otherRepositoryName = this.SelectedRepository is not null ? this.SelectedRepository.Name : string.Empty;

@@ -259,7 +259,7 @@ namespace Talmerex.VisualExpert.UI.UserControls.Database
 
                 // The object type is the bitwise OR of every ticked type. For example, ticking
                 // Table and View gives Table | View. With nothing ticked, it stays None.
-                DatabaseObjectType dbTypeSelected = DatabaseObjectType.None;
+                DatabaseObjectType dbTypeSelected = DatabaseObjectType.Nothing;
                 this.DbObjects.ToList().FindAll(X => X.IsActivated).ForEach(X => dbTypeSelected |= X.DbType);
                 this._currentDatabase.ObjectType = dbTypeSelected;
                 return this._currentDatabase;
@@ -269,7 +269,7 @@ namespace Talmerex.VisualExpert.UI.UserControls.Database
             set
             {
                 this._currentDatabase = value;
-                if (_currentDatabase.DatabaseType == DatabaseType.PLSQL && this.IsAdvancedActived)
+                if (_currentDatabase.DatabaseType == DatabaseType.Oracle && this.IsAdvancedActived)
                 {
                     this.ShowIncludeSystemItems = true;
                     // Setting IsChecked raises the Checked or Unchecked handler, which writes
@@ -389,11 +389,11 @@ namespace Talmerex.VisualExpert.UI.UserControls.Database
                 filter.Imagesource = "/Talmerex.VisualExpert.Console;component/Images/TreeView/PL_View.png";
                 this.DbObjects.Add(filter);
             }
-            if (db.DatabaseTypeSupported.HasFlag(DatabaseObjectType.MView))
+            if (db.DatabaseTypeSupported.HasFlag(DatabaseObjectType.Materialized_View))
             {
                 bool isActivated = (EditorMode == CreateProjectWizard.Mode.CreateProject)
-                    || db.ObjectType.HasFlag(DatabaseObjectType.MView);
-                FilterObjectView filter = new FilterObjectView(this, DatabaseObjectType.MView, isActivated);
+                    || db.ObjectType.HasFlag(DatabaseObjectType.Materialized_View);
+                FilterObjectView filter = new FilterObjectView(this, DatabaseObjectType.Materialized_View, isActivated);
                 filter.FilterName = Talmerex.VisualExpert.UI.Globalization.TranslationManager.Instance.Translate("VEU_MViews").ToString();
                 filter.Imagesource = "/Talmerex.VisualExpert.Console;component/Images/TreeView/PL_View.png";
                 this.DbObjects.Add(filter);
@@ -476,7 +476,7 @@ namespace Talmerex.VisualExpert.UI.UserControls.Database
             this.SynonymColumn.Visible = db.DatabaseTypeSupported.HasFlag(DatabaseObjectType.Synonym);
             this.DBLinkColumn.Visible = db.DatabaseTypeSupported.HasFlag(DatabaseObjectType.DB_Link);
             this.TypeColumn.Visible = db.DatabaseTypeSupported.HasFlag(DatabaseObjectType.Type);
-            this.MViewColumn.Visible = db.DatabaseTypeSupported.HasFlag(DatabaseObjectType.MView);
+            this.MViewColumn.Visible = db.DatabaseTypeSupported.HasFlag(DatabaseObjectType.Materialized_View);
 
             // The predefined owner summary is cut to 30 characters. For example, a joined list of
             // 45 characters shows its first 30 followed by "...", and the label also gets the full
@@ -594,7 +594,7 @@ namespace Talmerex.VisualExpert.UI.UserControls.Database
 
 
             // Reading CurrentDatabase here also syncs the UI selections into the database object.
-            if (this.CurrentDatabase != null && this.CurrentDatabase.DatabaseType == DatabaseType.PLSQL && this.IsAdvancedActived)
+            if (this.CurrentDatabase != null && this.CurrentDatabase.DatabaseType == DatabaseType.Oracle && this.IsAdvancedActived)
             {
                 this.ShowIncludeSystemItems = true;
                 this.chkIncludeSystemItems.IsChecked = this.CurrentDatabase.IncludeSystemItems;

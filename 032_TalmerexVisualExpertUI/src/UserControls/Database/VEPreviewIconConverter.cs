@@ -27,7 +27,7 @@ namespace Talmerex.VisualExpert.UI.UserControls.Database
                 var uriSource = string.Empty;
                 switch (itemType)
                 {
-                    case VEPreviewType.VEPreviewDatabase:
+                    case VEPreviewType.Database:
                         uriSource = @"/Talmerex.VisualExpert.Console;component/Images/SQLdb.jpg";
                         break;
                     case VEPreviewType.VEPreviewTable:

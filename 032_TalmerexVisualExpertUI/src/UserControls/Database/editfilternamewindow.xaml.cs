@@ -43,7 +43,7 @@ public partial class EditFilterNameWindow : Window, INotifyPropertyChanged
         // The ComboBox offers only the types in the caller's flags, plus DatabaseObjectTypeAll.
         // That extra entry is what makes the default set below a valid item.
         List<DatabaseObjectType> list = VESourceCodeLocationDatabaseBase.TransformDatabaseObjectTypeToList(databaseObjSupported);
-        list.Add(DatabaseObjectType.DatabaseObjectTypeAll);
+        list.Add(DatabaseObjectType.ALL);
         DatabaseObjectSupported = new ObservableCollection<DatabaseObjectType>(list);
 
         Operators = new ObservableCollection<DatabaseObjectFilterOperators>();
@@ -59,8 +59,8 @@ public partial class EditFilterNameWindow : Window, INotifyPropertyChanged
         this.InitializeComponent();
         // The defaults are set after InitializeComponent so the bindings can push them into the
         // controls that now exist.
-        OperatorSelected = DatabaseObjectFilterOperators.Contain;
-        DatabaseObjectSelected = DatabaseObjectType.DatabaseObjectTypeAll;
+        OperatorSelected = DatabaseObjectFilterOperators.Contains;
+        DatabaseObjectSelected = DatabaseObjectType.ALL;
         // The TwoWay binding checks the Include radio button. Its Checked handler then sets
         // _filterName.IsIncludeSelected, keeping the field and the object in step.
         IsIncludeSelected = true;
@@ -143,40 +143,40 @@ public partial class EditFilterNameWindow : Window, INotifyPropertyChanged
             // ImageSource the object already had.
             switch (DatabaseObjectSelected)
             {
-                case DatabaseObjectType.DatabaseObjectTypeAllTable:
+                case DatabaseObjectType.Table:
                     this._filterName.ImageSource = "/Talmerex.VisualExpert.Console;component/Images/TreeView/Table.png";
                     break;
-                case DatabaseObjectType.DatabaseObjectTypeAllFunction:
+                case DatabaseObjectType.Function:
                     this._filterName.ImageSource = "/Talmerex.VisualExpert.Console;component/Images/Project Wizard/Procedure.png";
                     break;
-                case DatabaseObjectType.DatabaseObjectTypeAllTrigger:
+                case DatabaseObjectType.Trigger:
                     this._filterName.ImageSource = "/Talmerex.VisualExpert.Console;component/Images/Project Wizard/Trigger.png";
                     break;
-                case DatabaseObjectType.DatabaseObjectTypeView:
+                case DatabaseObjectType.View:
                     this._filterName.ImageSource = "/Talmerex.VisualExpert.Console;component/Images/TreeView/Views.png";
                     break;
-                case DatabaseObjectType.DatabaseObjectTypePackage:
+                case DatabaseObjectType.Package:
                     this._filterName.ImageSource = "/Talmerex.VisualExpert.Console;component/Images/TreeView/PL_PackageBody.png";
                     break;
-                case DatabaseObjectType.DatabaseObjectTypeFunction:
+                case DatabaseObjectType.Procedure:
                     this._filterName.ImageSource = "/Talmerex.VisualExpert.Console;component/Images/TreeView/PL_FunctionBody.png";
                     break;
-                case DatabaseObjectType.DatabaseObjectTypeIndex:
+                case DatabaseObjectType.Index:
                     this._filterName.ImageSource = "/Talmerex.VisualExpert.Console;component/Images/TreeView/PL_Index.png";
                     break;
-                case DatabaseObjectType.DatabaseObjectTypeSequence:
+                case DatabaseObjectType.Sequence:
                     this._filterName.ImageSource = "/Talmerex.VisualExpert.Console;component/Images/TreeView/PL_Sequence.png";
                     break;
-                case DatabaseObjectType.DatabaseObjectTypeSynonym:
+                case DatabaseObjectType.Synonym:
                     this._filterName.ImageSource = "/Talmerex.VisualExpert.Console;component/Images/TreeView/PL_Synonym.png";
                     break;
-                case DatabaseObjectType.DatabaseObjectTypeDatabaseLink:
+                case DatabaseObjectType.DB_Link:
                     this._filterName.ImageSource = "/Talmerex.VisualExpert.Console;component/Images/TreeView/PL_DatabaseLink.png";
                     break;
-                case DatabaseObjectType.DatabaseObjectTypeType:
+                case DatabaseObjectType.Type:
                     this._filterName.ImageSource = "/Talmerex.VisualExpert.Console;component/Images/TreeView/PL_TypeBody.png";
                     break;
-                case DatabaseObjectType.DatabaseObjectTypeAll:
+                case DatabaseObjectType.ALL:
                     this._filterName.ImageSource = "/Talmerex.VisualExpert.Console;component/Images/Project Wizard/Filter.png";
                     break;
                 default:

@@ -189,9 +189,9 @@ namespace Talmerex.VisualExpert.UI.UserControls.File
                     // A drive that throws is still shown, but with "(Not Supported)" appended so
                     // the user can see it could not be read.
                     string updatedName = path + "(Not Supported)";
-                    var message = ex.ExtractAllDetailsFromException();
+                    var message = VETraceHelper.ExtractAllDetailsFromException(ref ex);
                     message = message.Insert(0, updatedName);
-                    VETracking.Logger.Add(VETrackingEventId.VEUProjectDrivenotReady, message);
+                    VETracking.Obs.AddEvent(VETrackingEventId.VEUProjectDrivenotReady, message);
                     try
                     {
                         // this is to remove any invalid characters from File/Folder names so that those can be displayed in SourceLocation.
@@ -629,7 +629,7 @@ namespace Talmerex.VisualExpert.UI.UserControls.File
                 // The default page applies to any edition that is not Transact, Oracle or
                 // PowerBuilder.
                 String URL = "https://www.help-center.example/EN/product-resources/how-to-pl-sql-powerbuilder";
-                if (VEEditionTools.Language == VELanguage.Transact)
+                if (VEEditionTools.Language == VELanguage.SqlServer)
                 {
                     URL = "https://www.help-center.example/howto_createproject_sqlserver";
                 }

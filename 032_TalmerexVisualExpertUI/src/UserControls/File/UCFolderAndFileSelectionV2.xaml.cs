@@ -646,7 +646,7 @@ namespace Talmerex.VisualExpert.UI.UserControls.File
 
                     // Advanced settings are only ever enabled for a folder while the language is
                     // CSharpDotNet.
-                    if (((EntryFileSystem)gridControl1.SelectedItem).IsFolder && VELanguageSelected == VELanguage.CSharpDotNet)
+                    if (((EntryFileSystem)gridControl1.SelectedItem).IsFolder && VELanguageSelected == VELanguage.CSharp)
                         AdvancedSettingsSourceBTItem.IsEnabled = true;
                 }
                 else

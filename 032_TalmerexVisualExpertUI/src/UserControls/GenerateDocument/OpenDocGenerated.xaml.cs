@@ -64,7 +64,7 @@ namespace Talmerex.VisualExpert.UI.UserControls.GenerateDocument
             {
                 if (objParent != null)
                 {
-                    if (objParent.ucDocCenter.DocumentationVM.SelectedFormat == VEDocumentationFormat.MicrosoftWord || objParent.ucDocCenter.DocumentationVM.SelectedFormat == VEDocumentationFormat.Excel)
+                    if (objParent.ucDocCenter.DocumentationVM.SelectedFormat == VEDocumentationFormat.RTF || objParent.ucDocCenter.DocumentationVM.SelectedFormat == VEDocumentationFormat.Excel)
                     {
                         Process proccess = new Process();
                         proccess.StartInfo.FileName = DocPath;

@@ -280,7 +280,7 @@ namespace Talmerex.VisualExpert.UI.UserControls.Git
                 UserName = sourceCodeLocationGitPBTarget.SourceControlConnection.UserName;
                 txtGitPassword.Password = sourceCodeLocationGitPBTarget.SourceControlConnection.Password;
                 rbAzureGit.IsChecked = true;
-                if (sourceCodeLocationGitPBTarget.SourceControlConnection.ConnectionType == ConnectionType.GithubCom)
+                if (sourceCodeLocationGitPBTarget.SourceControlConnection.ConnectionType == ConnectionType.GITHUB)
                 {
                     rbGitHub.IsChecked = true;
                 }
@@ -316,7 +316,7 @@ namespace Talmerex.VisualExpert.UI.UserControls.Git
                 {
                     controller = (MainWindow)Application.Current.MainWindow;
                 }
-                ConnectionType connectionType = ConnectionType.AzureContainer;
+                ConnectionType connectionType = ConnectionType.AZURE_GIT;
                 CheckDotNetFrameworkInstalled();
                 
                 createProjectWizard.SplashScreenViewModel.WaitIndicatorMessage = TranslationManager.Instance.Translate("VEU_ConnectingGitServer_Message").ToString();
@@ -355,7 +355,7 @@ namespace Talmerex.VisualExpert.UI.UserControls.Git
 
                 if (rbGitHub.IsChecked.HasValue && rbGitHub.IsChecked.Value)
                 {
-                    connectionType = ConnectionType.GithubCom;
+                    connectionType = ConnectionType.GITHUB;
                 }
 
                 //create VESourceControlConnection
@@ -662,7 +662,7 @@ namespace Talmerex.VisualExpert.UI.UserControls.Git
                     txtGitUserName.Text = selected.UserName;
                     txtGitPassword.Password = string.Empty;
 
-                    if (selected.ConnectionType == ConnectionType.GithubCom)
+                    if (selected.ConnectionType == ConnectionType.GITHUB)
                     {
                         rbGitHub.IsChecked = true;
                     }

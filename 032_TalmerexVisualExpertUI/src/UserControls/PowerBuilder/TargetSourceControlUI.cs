@@ -44,7 +44,7 @@ namespace Talmerex.VisualExpert.UI.UserControls.PowerBuilder
         {
             SourceControlLocation = pbtSourceControlPath;
             string pbtName = System.IO.Path.GetFileNameWithoutExtension(pbtSourceControlPath);
-            if (sourceControlConnection.ConnectionType == ConnectionType.CodeCommit)
+            if (sourceControlConnection.ConnectionType == ConnectionType.AWS_CODE_COMMIT)
             {
                 _target = new VESourceCodeLocationCodeCommitPBTarget(pbtName, pbtSourceControlPath, sourceControlConnection, repositoryId, branchName);
                 List<string> lst = (_target as VESourceCodeLocationCodeCommitPBTarget).GetPblList(SourceControlLocation);

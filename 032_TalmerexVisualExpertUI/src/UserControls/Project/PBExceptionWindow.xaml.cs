@@ -161,9 +161,9 @@ namespace Talmerex.VisualExpert.UI.UserControls.Project
         {
             this.ExceptionTypes.Clear();
             this.ExceptionTypes.Add(new ExceptionItemType(VEExceptionItemType.CustomFunction, TranslationManager.Instance.Translate("VEU_CustomFunction").ToString()));
-            this.ExceptionTypes.Add(new ExceptionItemType(VEExceptionItemType.DataObject, TranslationManager.Instance.Translate("VEU_CustomAttribute").ToString()));
+            this.ExceptionTypes.Add(new ExceptionItemType(VEExceptionItemType.CustomAttribute, TranslationManager.Instance.Translate("VEU_CustomAttribute").ToString()));
             this.ExceptionTypes.Add(new ExceptionItemType(VEExceptionItemType.SystemFunction, TranslationManager.Instance.Translate("VEU_SystemFunction").ToString()));
-            this.ExceptionTypes.Add(new ExceptionItemType(VEExceptionItemType.SystemDataObject, TranslationManager.Instance.Translate("VEU_SystemAttribute").ToString()));
+            this.ExceptionTypes.Add(new ExceptionItemType(VEExceptionItemType.SystemAttribute, TranslationManager.Instance.Translate("VEU_SystemAttribute").ToString()));
         }
         #endregion
 

@@ -117,11 +117,11 @@ namespace Talmerex.VisualExpert.UI.UserControls.Project
                 // SaveProjectPermissions rebuilds the mask the other way.
                 VEAPIPermission rights = (VEAPIPermission)item.Rights;
 
-                item.CanOpen = rights.HasFlag(VEAPIPermission.Open);
-                item.CanEdit = rights.HasFlag(VEAPIPermission.Edit);
-                item.CanExport = rights.HasFlag(VEAPIPermission.Export);
-                item.CanManageRights = rights.HasFlag(VEAPIPermission.ManageRights);
-                item.CanAnalyze = rights.HasFlag(VEAPIPermission.Analyze);
+                item.CanOpen = rights.HasFlag(VEAPIPermission.CanOpen);
+                item.CanEdit = rights.HasFlag(VEAPIPermission.CanEdit);
+                item.CanExport = rights.HasFlag(VEAPIPermission.CanExport);
+                item.CanManageRights = rights.HasFlag(VEAPIPermission.CanManageRights);
+                item.CanAnalyze = rights.HasFlag(VEAPIPermission.CanAnalyze);
 
                 if (item != null)
                 {
@@ -171,11 +171,11 @@ namespace Talmerex.VisualExpert.UI.UserControls.Project
             // is not carried into the saved value.
             VEAPIPermission rights = VEAPIPermission.None;
             // Gérer les droits
-            if (item.CanOpen) rights |= VEAPIPermission.Open;
-            if (item.CanEdit) rights |= VEAPIPermission.Edit;
-            if (item.CanExport) rights |= VEAPIPermission.Export;
-            if (item.CanManageRights) rights |= VEAPIPermission.ManageRights;
-            if (item.CanAnalyze) rights |= VEAPIPermission.Analyze;
+            if (item.CanOpen) rights |= VEAPIPermission.CanOpen;
+            if (item.CanEdit) rights |= VEAPIPermission.CanEdit;
+            if (item.CanExport) rights |= VEAPIPermission.CanExport;
+            if (item.CanManageRights) rights |= VEAPIPermission.CanManageRights;
+            if (item.CanAnalyze) rights |= VEAPIPermission.CanAnalyze;
 
             // Keeps the row's Rights in step with what is written, so a later reload or refresh
             // reads the same mask.
@@ -218,7 +218,7 @@ namespace Talmerex.VisualExpert.UI.UserControls.Project
 
                     // Either ManageRights or FullControl is enough. Without one of them the action
                     // stops before any confirmation is shown.
-                    if (!userRights.HasFlag(VEAPIPermission.ManageRights) && !userRights.HasFlag(VEAPIPermission.FullControl))
+                    if (!userRights.HasFlag(VEAPIPermission.CanManageRights) && !userRights.HasFlag(VEAPIPermission.FullRights))
                     {
                         MessageBox.Show(TranslationManager.Instance.Translate("VEU_UserRightsWarning").ToString(), TranslationManager.Instance.Translate("VEU_TitleVE7").ToString(), MessageBoxButton.OK, MessageBoxImage.Warning);
                         return;
@@ -264,7 +264,7 @@ namespace Talmerex.VisualExpert.UI.UserControls.Project
                 // Uses the same rights rule as removal: ManageRights or FullControl is required.
                 VEAPIPermission userRights = _mainController.Engine.Users.GetCurrentUserRights(contextProjectId);
 
-                if (!userRights.HasFlag(VEAPIPermission.ManageRights) && !userRights.HasFlag(VEAPIPermission.FullControl))
+                if (!userRights.HasFlag(VEAPIPermission.CanManageRights) && !userRights.HasFlag(VEAPIPermission.FullRights))
                 {
                     MessageBox.Show(TranslationManager.Instance.Translate("VEU_UserRightsWarning").ToString(), TranslationManager.Instance.Translate("VEU_TitleVE7").ToString(), MessageBoxButton.OK, MessageBoxImage.Warning);
                     return;
@@ -294,11 +294,11 @@ namespace Talmerex.VisualExpert.UI.UserControls.Project
                 }
                 VEAPIPermission rights = (VEAPIPermission)item.Rights;
 
-                item.CanOpen = rights.HasFlag(VEAPIPermission.Open);
-                item.CanEdit = rights.HasFlag(VEAPIPermission.Edit);
-                item.CanExport = rights.HasFlag(VEAPIPermission.Export);
-                item.CanManageRights = rights.HasFlag(VEAPIPermission.ManageRights);
-                item.CanAnalyze = rights.HasFlag(VEAPIPermission.Analyze);
+                item.CanOpen = rights.HasFlag(VEAPIPermission.CanOpen);
+                item.CanEdit = rights.HasFlag(VEAPIPermission.CanEdit);
+                item.CanExport = rights.HasFlag(VEAPIPermission.CanExport);
+                item.CanManageRights = rights.HasFlag(VEAPIPermission.CanManageRights);
+                item.CanAnalyze = rights.HasFlag(VEAPIPermission.CanAnalyze);
 
                 PermissionList.Add(item);
 

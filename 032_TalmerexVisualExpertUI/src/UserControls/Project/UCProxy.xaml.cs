@@ -217,7 +217,7 @@ namespace Talmerex.VisualExpert.UI.UserControls.Project
                     }
                     else if (rbAutodetect.IsChecked.Value)
                     {
-                        objParam.ProxyOption = ProxySettingOption.AutoDetectProxy;
+                        objParam.ProxyOption = ProxySettingOption.AutoDetect;
                         var obj = PACSRuntimeHelper.GetInstance(null, false);
                         
                         VEProxyHelper.SaveProxyParameters(objParam);
@@ -226,7 +226,7 @@ namespace Talmerex.VisualExpert.UI.UserControls.Project
                     }
                     else
                     {
-                        objParam.ProxyOption = ProxySettingOption.ManualProxy;
+                        objParam.ProxyOption = ProxySettingOption.Manual;
                         objParam.ProxyType = ((ComboBoxItem)cmbProxyType.SelectedValue).Content.ToString();
                         objParam.Host = txtHost.Text;
                         // An empty port is stored as 80, the same default used when the proxy URI
@@ -411,7 +411,7 @@ namespace Talmerex.VisualExpert.UI.UserControls.Project
                     txtPortint.Text = string.Empty;
                     chkReqPwd.IsChecked = false;
                 }
-                else if (objProxyParameters.ProxyOption == ProxySettingOption.AutoDetectProxy)
+                else if (objProxyParameters.ProxyOption == ProxySettingOption.AutoDetect)
                 {
                     rbAutodetect.IsChecked = true;
                     txtHost.Text = string.Empty;

@@ -359,7 +359,7 @@ namespace Talmerex.VisualExpert.UI.UserControls.SVN
                     }
                 }
 
-                ConnectionType connectionType = ConnectionType.VisualStudio2010;
+                ConnectionType connectionType = ConnectionType.TFS;
                 VESourceControlConnection sourceControlConnection = new VESourceControlConnection();
                 sourceControlConnection.UserName = this.UserName;
                 sourceControlConnection.Password = this.Password;

@@ -1,4 +1,5 @@
 using Talmerex.VisualExpert.Engine.ADO;
+using ADO = Talmerex.VisualExpert.Engine.ADO;
 using Talmerex.VisualExpert.Engine.API;
 using Talmerex.VisualExpert.UI.Command;
 using Talmerex.VisualExpert.UI.Globalization;
