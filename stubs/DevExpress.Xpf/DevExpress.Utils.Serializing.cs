@@ -7,9 +7,47 @@ namespace DevExpress.Utils.Serializing
 
     }
 
+    /// <summary>Writes an object's public readable properties (recursively for those marked Content) as XML.</summary>
     public class XmlXtraSerializer
     {
-        public object SerializeObject(params object[] args) { return null; }
+        public void SerializeObject(object data, System.IO.Stream stream, string appName)
+        {
+            var root = new System.Xml.Linq.XElement("XtraSerializer", new System.Xml.Linq.XAttribute("application", appName ?? ""), Write("root", data, 0));
+            root.Save(stream);
+        }
+
+        private static System.Xml.Linq.XElement Write(string name, object value, int depth)
+        {
+            var element = new System.Xml.Linq.XElement("property", new System.Xml.Linq.XAttribute("name", name));
+            if (value == null) return element;
+            var type = value.GetType();
+            if (type.IsPrimitive || type.IsEnum || value is string || value is decimal || value is System.DateTime || value is System.Guid || depth > 8)
+            {
+                element.Value = System.Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture);
+                return element;
+            }
+            if (value is System.Collections.IEnumerable items)
+            {
+                int i = 0;
+                foreach (var item in items) element.Add(Write("Item" + (++i), item, depth + 1));
+                return element;
+            }
+            foreach (var property in type.GetProperties(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance))
+            {
+                if (!property.CanRead || property.GetIndexParameters().Length > 0) continue;
+                var attribute = (XtraSerializablePropertyAttribute)System.Attribute.GetCustomAttribute(property, typeof(XtraSerializablePropertyAttribute));
+                if (attribute == null) continue;
+                element.Add(Write(property.Name, property.GetValue(value), depth + 1));
+            }
+            return element;
+        }
+    }
+
+    /// <summary>A serialized property: its name.</summary>
+    public class XtraPropertyInfo
+    {
+        public XtraPropertyInfo(string name) { Name = name; }
+        public string Name { get; }
     }
 
     public class XtraItemEventArgs : System.EventArgs

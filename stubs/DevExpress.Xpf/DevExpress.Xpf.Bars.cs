@@ -1,29 +1,55 @@
 // Compile stand-in for the DevExpress WPF suite (not served by any registry): only the types, members and XAML properties the VisualExpert UI (032) uses, on plain WPF base classes.
-// Namespace DevExpress.Xpf.Bars.
+// Namespace DevExpress.Xpf.Bars: bar items (buttons, check items, sub-menus) that run their command when clicked, the links that place them on bars, and the bar manager.
 namespace DevExpress.Xpf.Bars
 {
+    using System.Collections.ObjectModel;
+
     [System.Windows.Markup.ContentProperty("Items")]
     public class Bar : System.Windows.DependencyObject
     {
-        public System.Collections.ObjectModel.ObservableCollection<object> Items { get; } = new System.Collections.ObjectModel.ObservableCollection<object>();
+        public ObservableCollection<object> Items { get; } = new ObservableCollection<object>();
         public bool AllowQuickCustomization { get; set; }
         public string Caption { get; set; }
-        public object DockInfo { get; set; }
-        public object GetBarButtonItemLink(params object[] args) { return null; }
-        public System.Collections.IList ItemLinks { get; set; }
+        public BarDockInfo DockInfo { get; set; }
+        public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
+
+        /// <summary>The link of the bar that places the item of that name.</summary>
+        public BarItemLink GetBarButtonItemLink(string itemName)
+        {
+            foreach (var entry in Items)
+                if (entry is BarItemLink link && string.Equals(link.BarItemName, itemName, System.StringComparison.OrdinalIgnoreCase)) return link;
+            foreach (var entry in ItemLinks)
+                if (entry is BarItemLink link && string.Equals(link.BarItemName, itemName, System.StringComparison.OrdinalIgnoreCase)) return link;
+            return null;
+        }
+    }
+
+    /// <summary>An item of a bar or menu: clicking it raises BeforeCommandExecute and ItemClick and runs its Command.</summary>
+    public class BarItem : System.Windows.FrameworkElement, IBarManagerControllerAction
+    {
+        public object Content { get; set; }
+        public System.Windows.Input.ICommand Command { get; set; }
+        public object CommandParameter { get; set; }
+        public string CategoryName { get; set; }
+        public System.Windows.Media.ImageSource Glyph { get; set; }
+        public System.Windows.Input.KeyGesture KeyGesture { get; set; }
+        public new bool IsVisible { get; set; } = true;
+        public BarItemLinkCollection Links { get; } = new BarItemLinkCollection();
+        public event ItemClickEventHandler BeforeCommandExecute;
+        public event ItemClickEventHandler ItemClick;
+
+        public void PerformClick()
+        {
+            var args = new ItemClickEventArgs(this, null);
+            BeforeCommandExecute?.Invoke(this, args);
+            ItemClick?.Invoke(this, args);
+            if (Command != null && Command.CanExecute(CommandParameter)) Command.Execute(CommandParameter);
+        }
     }
 
     public class BarButtonItem : DevExpress.Xpf.Bars.BarItem
     {
-        public event System.Windows.RoutedEventHandler BeforeCommandExecute;
-        public string CategoryName { get; set; }
-        public object Command { get; set; }
-        public object CommandParameter { get; set; }
-        public object Glyph { get; set; }
-        public event System.EventHandler<DevExpress.Xpf.Bars.ItemClickEventArgs> ItemClick;
-        public object KeyGesture { get; set; }
-        public System.Collections.IList Links { get; set; }
-        public event System.Windows.RoutedEventHandler PerformClick;
+
     }
 
     public class BarButtonItemLink : DevExpress.Xpf.Bars.BarItemLink
@@ -33,9 +59,19 @@ namespace DevExpress.Xpf.Bars
 
     public class BarCheckItem : DevExpress.Xpf.Bars.BarItem
     {
-        public event System.Windows.RoutedEventHandler BeforeCommandExecute;
-        public event System.Windows.RoutedEventHandler CheckedChanged;
-        public bool IsChecked { get; set; }
+        private bool? isChecked = false;
+        public event ItemClickEventHandler CheckedChanged;
+
+        public bool? IsChecked
+        {
+            get { return isChecked; }
+            set
+            {
+                if (isChecked == value) return;
+                isChecked = value;
+                CheckedChanged?.Invoke(this, new ItemClickEventArgs(this, null));
+            }
+        }
     }
 
     public class BarCheckItemLink : DevExpress.Xpf.Bars.BarItemLink
@@ -43,21 +79,34 @@ namespace DevExpress.Xpf.Bars
 
     }
 
+    public enum BarContainerType { None, Top, Bottom, Left, Right, Floating }
+
     public class BarContainerControl : System.Windows.Controls.ContentControl
     {
-        public object ContainerType { get; set; }
+        public BarContainerType ContainerType { get; set; }
     }
 
     public class BarDockInfo : System.Windows.DependencyObject
     {
-        public object ContainerType { get; set; }
+        public BarContainerType ContainerType { get; set; }
     }
 
     public class BarEditItem : DevExpress.Xpf.Bars.BarItem
     {
+        private object editValue;
         public object EditSettings { get; set; }
-        public object EditValue { get; set; }
-        public event System.EventHandler<DevExpress.Xpf.Editors.EditValueChangedEventArgs> EditValueChanged;
+        public event DevExpress.Xpf.Editors.EditValueChangedEventHandler EditValueChanged;
+
+        public object EditValue
+        {
+            get { return editValue; }
+            set
+            {
+                var old = editValue;
+                editValue = value;
+                if (!Equals(old, value)) EditValueChanged?.Invoke(this, new DevExpress.Xpf.Editors.EditValueChangedEventArgs(old, value));
+            }
+        }
     }
 
     public class BarEditItemLink : DevExpress.Xpf.Bars.BarItemLink
@@ -65,23 +114,21 @@ namespace DevExpress.Xpf.Bars
 
     }
 
-    public class BarItem : System.Windows.FrameworkElement, IBarManagerControllerAction
-    {
-        public object Content { get; set; }
-    }
-
     public class BarItemLink : DevExpress.Xpf.Bars.BarItemLinkBase
     {
-        public string BarItemName { get; set; }
-        public object LinkControl { get; set; }
+        /// <summary>The element that shows the link (the link itself here).</summary>
+        public System.Windows.UIElement LinkControl { get { return this; } }
     }
 
-    public class BarItemLinkBase : System.Windows.FrameworkElement
+    /// <summary>Places a bar item (named by BarItemName) on a bar, page group or menu.</summary>
+    public class BarItemLinkBase : System.Windows.FrameworkElement, IBarManagerControllerAction
     {
-
+        public string BarItemName { get; set; }
+        public BarItem Item { get; set; }
+        public new bool IsVisible { get; set; } = true;
     }
 
-    public class BarItemLinkCollection
+    public class BarItemLinkCollection : ObservableCollection<BarItemLinkBase>
     {
 
     }
@@ -93,7 +140,7 @@ namespace DevExpress.Xpf.Bars
 
     public class BarLinkContainerItem : DevExpress.Xpf.Bars.BarItem
     {
-        public System.Collections.IList ItemLinks { get; set; }
+        public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
     }
 
     public class BarLinkContainerItemLink : DevExpress.Xpf.Bars.BarItemLink
@@ -101,29 +148,32 @@ namespace DevExpress.Xpf.Bars
 
     }
 
+    [System.Windows.Markup.ContentProperty("Child")]
     public class BarManager : System.Windows.Controls.ContentControl
     {
-        public System.Collections.ObjectModel.ObservableCollection<object> Items { get; } = new System.Collections.ObjectModel.ObservableCollection<object>();
-        public System.Collections.IList Bars { get; set; }
-        public object CheckBarItemNames(params object[] args) { return null; }
-        public event System.Windows.RoutedEventHandler CreateStandardLayout;
+        /// <summary>Whether item names are checked for uniqueness (off in this stand-in).</summary>
+        public static bool CheckBarItemNames { get; set; }
+        public ObservableCollection<object> Items { get; } = new ObservableCollection<object>();
+        public ObservableCollection<Bar> Bars { get; } = new ObservableCollection<Bar>();
+        public bool CreateStandardLayout { get; set; }
+        public object Child { get { return Content; } set { Content = value; } }
     }
 
-    public class BarManagerActionCollection
+    /// <summary>Actions applied to a menu when it opens: items to add, links to remove.</summary>
+    public class BarManagerActionCollection : ObservableCollection<IBarManagerControllerAction>
     {
 
     }
 
     public class BarStaticItem : DevExpress.Xpf.Bars.BarItem
     {
-        public System.Collections.ObjectModel.ObservableCollection<object> ContentTemplate { get; } = new System.Collections.ObjectModel.ObservableCollection<object>();
-
+        public System.Windows.DataTemplate ContentTemplate { get; set; }
     }
 
     public class BarSubItem : DevExpress.Xpf.Bars.BarItem
     {
-        public System.Collections.IList ItemLinks { get; set; }
-        public object ItemLinksSource { get; set; }
+        public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
+        public System.Collections.IEnumerable ItemLinksSource { get; set; }
     }
 
     public class BarSubItemLink : DevExpress.Xpf.Bars.BarItemLink
@@ -131,23 +181,25 @@ namespace DevExpress.Xpf.Bars
 
     }
 
+    [System.Windows.Markup.ContentProperty("Groups")]
     public class Gallery : System.Windows.DependencyObject
     {
-        public System.Collections.IList Groups { get; set; }
+        public ObservableCollection<GalleryItemGroup> Groups { get; } = new ObservableCollection<GalleryItemGroup>();
     }
 
-    public class GalleryItem : System.Windows.DependencyObject
+    public class GalleryItem : System.Windows.FrameworkElement
     {
         public bool IsChecked { get; set; }
+        public object Caption { get; set; }
     }
 
     [System.Windows.Markup.ContentProperty("Items")]
     public class GalleryItemGroup : System.Windows.DependencyObject
     {
-        public System.Collections.ObjectModel.ObservableCollection<object> Items { get; } = new System.Collections.ObjectModel.ObservableCollection<object>();
-
+        public ObservableCollection<GalleryItem> Items { get; } = new ObservableCollection<GalleryItem>();
     }
 
+    /// <summary>An action applied to a menu or bar (an item to add, a link to remove).</summary>
     public interface IBarManagerControllerAction
     {
 
@@ -155,14 +207,23 @@ namespace DevExpress.Xpf.Bars
 
     public class ItemClickEventArgs : System.Windows.RoutedEventArgs
     {
-
+        public ItemClickEventArgs() { }
+        public ItemClickEventArgs(BarItem item, BarItemLink link) { Item = item; Link = link; }
+        public BarItem Item { get; }
+        public BarItemLink Link { get; }
     }
 
     public delegate void ItemClickEventHandler(object sender, DevExpress.Xpf.Bars.ItemClickEventArgs e);
 
+    /// <summary>Removes the item of that name, and its links, from a menu.</summary>
     public class RemoveBarItemAndLinkAction : IBarManagerControllerAction
     {
         public string ItemName { get; set; }
     }
 
+    /// <summary>A pop-up menu: the actions (items, separators) it shows.</summary>
+    public class PopupMenu : System.Windows.Controls.ContextMenu
+    {
+        public new BarManagerActionCollection Items { get; } = new BarManagerActionCollection();
+    }
 }

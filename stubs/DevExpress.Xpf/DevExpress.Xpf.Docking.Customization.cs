@@ -1,20 +1,12 @@
 // Compile stand-in for the DevExpress WPF suite (not served by any registry): only the types, members and XAML properties the VisualExpert UI (032) uses, on plain WPF base classes.
-// Namespace DevExpress.Xpf.Docking.Customization.
+// Namespace DevExpress.Xpf.Docking.Customization: the standard items of a panel's context menu and their unique names.
 namespace DevExpress.Xpf.Docking.Customization
 {
-    public class MenuItemHelper
-    {
-        public object MenuItemsUniqueNames { get; set; }
-    }
+    public enum MenuItems { Pin, Close, CloseAll, Float, DockAsTabbedDocument, AutoHide }
 
-    public class MenuItems
+    public static class MenuItemHelper
     {
-        public bool AutoHide { get; set; }
-        public object Close(params object[] args) { return null; }
-        public object CloseAll(params object[] args) { return null; }
-        public object DockAsTabbedDocument(params object[] args) { return null; }
-        public object Float(params object[] args) { return null; }
-        public object Pin(params object[] args) { return null; }
+        public static readonly System.Collections.Generic.Dictionary<MenuItems, string> MenuItemsUniqueNames = System.Linq.Enumerable.ToDictionary(
+            (MenuItems[])System.Enum.GetValues(typeof(MenuItems)), m => m, m => "DockLayoutManagerMenuItem" + m);
     }
-
 }

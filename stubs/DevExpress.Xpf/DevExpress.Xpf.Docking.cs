@@ -1,8 +1,12 @@
 // Compile stand-in for the DevExpress WPF suite (not served by any registry): only the types, members and XAML properties the VisualExpert UI (032) uses, on plain WPF base classes.
-// Namespace DevExpress.Xpf.Docking.
+// Namespace DevExpress.Xpf.Docking: a layout manager holding a root group, auto-hide groups, float groups and closed panels; its controller moves panels between them.
 namespace DevExpress.Xpf.Docking
 {
-    public enum AutoHideExpandState { Hidden }
+    using System.Collections.Generic;
+    using System.Collections.ObjectModel;
+    using System.Linq;
+
+    public enum AutoHideExpandState { Hidden, Visible, Expanded }
 
     public class AutoHideGroup : DevExpress.Xpf.Docking.LayoutGroup
     {
@@ -11,21 +15,54 @@ namespace DevExpress.Xpf.Docking
 
     public class BaseLayoutItem : System.Windows.Controls.ContentControl
     {
-        public bool AllowClose { get; set; }
+        public bool AllowClose { get; set; } = true;
         public bool IsAutoHidden { get; set; }
         public bool IsFloating { get; set; }
+        public bool Closed { get; set; }
+        public bool IsClosed { get { return Closed; } }
+        public bool IsActive { get; set; }
+        public object Caption { get; set; }
+        public System.Windows.Media.ImageSource CaptionImage { get; set; }
+        public System.Windows.DataTemplate CaptionTemplate { get; set; }
+        public bool ShowCaptionImage { get; set; } = true;
+        public System.Windows.Size FloatSize { get; set; }
+        public System.Windows.Point FloatLocationBeforeClose { get; set; }
+        public System.Windows.Point FloatOffsetBeforeClose { get; set; }
+        public System.Windows.Size FloatSizeBeforeClose { get; set; }
+    }
+
+    /// <summary>What owns the active item of a layout: activates an item and names its layout manager.</summary>
+    public interface IActiveItemOwner
+    {
+        DockLayoutManager Container { get; }
+        bool Activate(BaseLayoutItem item, bool focus);
+    }
+
+    /// <summary>The layout controller of one layout manager.</summary>
+    public class LayoutController : IActiveItemOwner
+    {
+        public LayoutController(DockLayoutManager container) { Container = container; }
+        public DockLayoutManager Container { get; }
+        public bool Activate(BaseLayoutItem item, bool focus) { return Container.DockController.Activate(item, focus); }
     }
 
     /// <summary>Docks, floats, hides, restores, closes and activates the panels of one layout manager.</summary>
     public class DockControllerBase : IActiveItemOwner
     {
-        public object ActiveItem { get; set; }
+        public DockControllerBase(DockLayoutManager container) { Container = container; }
+        public DockLayoutManager Container { get; }
+        public BaseLayoutItem ActiveItem { get; set; }
 
-        public bool Activate(BaseLayoutItem item, bool focus = false)
+        public bool Activate(BaseLayoutItem item) { return Activate(item, false); }
+
+        public bool Activate(BaseLayoutItem item, bool focus)
         {
             if (item == null) return false;
             Restore(item);
+            if (ActiveItem != null) ActiveItem.IsActive = false;
             ActiveItem = item;
+            item.IsActive = true;
+            if (Container != null) Container.ActiveDockItem = item;
             if (focus) item.Focus();
             return true;
         }
@@ -34,7 +71,10 @@ namespace DevExpress.Xpf.Docking
         {
             if (item == null) return false;
             item.Visibility = System.Windows.Visibility.Collapsed;
+            item.Closed = true;
+            if (Container != null && item is LayoutPanel panel && !Container.ClosedPanels.Contains(panel)) Container.ClosedPanels.Add(panel);
             if (ReferenceEquals(ActiveItem, item)) ActiveItem = null;
+            Container?.OnDockItemClosed(item);
             return true;
         }
 
@@ -42,6 +82,7 @@ namespace DevExpress.Xpf.Docking
         {
             if (item == null) return false;
             item.IsAutoHidden = true;
+            if (item is LayoutPanel panel) panel.AutoHidden = true;
             return true;
         }
 
@@ -49,7 +90,8 @@ namespace DevExpress.Xpf.Docking
         {
             if (item == null) return false;
             item.Visibility = System.Windows.Visibility.Visible;
-            item.IsAutoHidden = false;
+            item.Closed = false;
+            if (Container != null && item is LayoutPanel panel) Container.ClosedPanels.Remove(panel);
             return true;
         }
 
@@ -57,6 +99,8 @@ namespace DevExpress.Xpf.Docking
         {
             if (item == null) return false;
             item.IsFloating = false;
+            item.IsAutoHidden = false;
+            if (item is LayoutPanel panel) panel.AutoHidden = false;
             return Restore(item);
         }
 
@@ -71,71 +115,117 @@ namespace DevExpress.Xpf.Docking
         {
             if (item == null) return false;
             (item.Parent as LayoutGroup)?.Items.Remove(item);
+            (item.Parent as System.Windows.Controls.Panel)?.Children.Remove(item);
             return Close(item);
         }
     }
 
     public class DockLayoutManager : System.Windows.Controls.Control
     {
-        public object ActiveDockItem { get; set; }
-        public bool AutoHideGroups { get; set; }
-        public DockControllerBase DockController { get; } = new DockControllerBase();
-        public event System.EventHandler<DevExpress.Xpf.Docking.Base.DockItemClosedEventArgs> DockItemClosed;
-        public event System.EventHandler<DevExpress.Xpf.Docking.Base.DockItemExpandedEventArgs> DockItemExpanded;
-        public object FloatGroups(params object[] args) { return null; }
-        public object GetItem(params object[] args) { return null; }
-        public object GetItems(params object[] args) { return null; }
-        public System.Collections.IList ItemContextMenuCustomizations { get; set; }
-        public object LayoutController { get; set; }
-        public object LayoutRoot { get; set; }
-        public object RestoreLayoutFromXml(params object[] args) { return null; }
-        public object SaveLayoutToXml(params object[] args) { return null; }
-        public object ShowingMenu { get; set; }
+        public DockLayoutManager()
+        {
+            DockController = new DockControllerBase(this);
+            LayoutController = new LayoutController(this);
+        }
+
+        public BaseLayoutItem ActiveDockItem { get; set; }
+        public ObservableCollection<AutoHideGroup> AutoHideGroups { get; } = new ObservableCollection<AutoHideGroup>();
+        public ObservableCollection<FloatGroup> FloatGroups { get; } = new ObservableCollection<FloatGroup>();
+        public ObservableCollection<LayoutPanel> ClosedPanels { get; } = new ObservableCollection<LayoutPanel>();
+        public DockControllerBase DockController { get; }
+        public LayoutController LayoutController { get; }
+        public LayoutGroup LayoutRoot { get; set; }
+        public DevExpress.Xpf.Bars.BarManagerActionCollection ItemContextMenuCustomizations { get; } = new DevExpress.Xpf.Bars.BarManagerActionCollection();
+
+        public event DevExpress.Xpf.Docking.Base.DockItemClosedEventHandler DockItemClosed;
+        public event DevExpress.Xpf.Docking.Base.DockItemExpandedEventHandler DockItemExpanded;
+        public event DevExpress.Xpf.Docking.Base.ShowingMenuEventHandler ShowingMenu;
+
+        internal void OnDockItemClosed(BaseLayoutItem item)
+        {
+            DockItemClosed?.Invoke(this, new DevExpress.Xpf.Docking.Base.DockItemClosedEventArgs(item));
+        }
+
+        /// <summary>Every item of the layout: the root group's tree, the auto-hide and float groups, the closed panels.</summary>
+        public BaseLayoutItem[] GetItems()
+        {
+            var items = new List<BaseLayoutItem>();
+            if (LayoutRoot != null) { items.Add(LayoutRoot); items.AddRange(LayoutItemsHelper.GetItems(LayoutRoot.Items)); }
+            items.AddRange(LayoutItemsHelper.GetItems(AutoHideGroups));
+            items.AddRange(LayoutItemsHelper.GetItems(FloatGroups));
+            items.AddRange(ClosedPanels.Where(p => !items.Contains(p)));
+            return items.ToArray();
+        }
+
+        public BaseLayoutItem GetItem(string name)
+        {
+            return GetItems().FirstOrDefault(i => i.Name == name);
+        }
+
+        /// <summary>Saves the names, captions and states of the panels as XML.</summary>
+        public void SaveLayoutToXml(string path)
+        {
+            var root = new System.Xml.Linq.XElement("Layout",
+                GetItems().Where(i => !string.IsNullOrEmpty(i.Name)).Select(i => new System.Xml.Linq.XElement("Item",
+                    new System.Xml.Linq.XAttribute("Name", i.Name),
+                    new System.Xml.Linq.XAttribute("Closed", i.Closed),
+                    new System.Xml.Linq.XAttribute("IsAutoHidden", i.IsAutoHidden),
+                    new System.Xml.Linq.XAttribute("IsFloating", i.IsFloating))));
+            root.Save(path);
+        }
+
+        /// <summary>Gives the panels named in a saved layout their saved states.</summary>
+        public void RestoreLayoutFromXml(string path)
+        {
+            var root = System.Xml.Linq.XElement.Load(path);
+            foreach (var element in root.Elements("Item"))
+            {
+                var item = GetItem((string)element.Attribute("Name"));
+                if (item == null) continue;
+                item.IsAutoHidden = (bool)element.Attribute("IsAutoHidden");
+                item.IsFloating = (bool)element.Attribute("IsFloating");
+                if ((bool)element.Attribute("Closed")) DockController.Close(item); else DockController.Restore(item);
+            }
+        }
     }
 
-    public class DockLayoutManagerExtension
+    public static class DockLayoutManagerExtension
     {
-        public object GetItem(params object[] args) { return null; }
+        public static BaseLayoutItem GetItem(DockLayoutManager manager, string name) { return manager?.GetItem(name); }
+        public static BaseLayoutItem[] GetItems(DockLayoutManager manager) { return manager?.GetItems() ?? new BaseLayoutItem[0]; }
     }
 
     public class DocumentGroup : DevExpress.Xpf.Docking.LayoutGroup
     {
-        public object Add(params object[] args) { return null; }
-        public object Clear(params object[] args) { return null; }
-        public event System.EventHandler<DevExpress.Xpf.Docking.Base.SelectedItemChangedEventArgs> SelectedItemChanged;
+        public event DevExpress.Xpf.Docking.Base.SelectedItemChangedEventHandler SelectedItemChanged;
+        public int SelectedTabIndex { get; set; }
+
+        public void Add(BaseLayoutItem item)
+        {
+            Items.Add(item);
+            SelectedTabIndex = Items.Count - 1;
+            SelectedItemChanged?.Invoke(this, new DevExpress.Xpf.Docking.Base.SelectedItemChangedEventArgs(item));
+        }
+
+        public void Clear() { Items.Clear(); }
     }
 
     public class DocumentPanel : DevExpress.Xpf.Docking.LayoutPanel
     {
-        public bool AllowActivate { get; set; }
-        public bool AllowHide { get; set; }
+        public bool AllowActivate { get; set; } = true;
+        public bool AllowHide { get; set; } = true;
         public bool AllowRename { get; set; }
-        public string Caption { get; set; }
-        public object CaptionImage { get; set; }
-        public System.Windows.DataTemplate CaptionTemplate { get; set; }
-        public object FloatLocationBeforeClose(params object[] args) { return null; }
-        public object FloatOffsetBeforeClose(params object[] args) { return null; }
-        public object FloatSize(params object[] args) { return null; }
-        public object FloatSizeBeforeClose(params object[] args) { return null; }
-        public bool IsActive { get; set; }
-        public object ShowCaptionImage(params object[] args) { return null; }
     }
 
     public class FloatGroup : DevExpress.Xpf.Docking.LayoutGroup
     {
-        public object Add(params object[] args) { return null; }
-        public object FloatLocation(params object[] args) { return null; }
-        public object FloatSize(params object[] args) { return null; }
-        public object FloatState(params object[] args) { return null; }
+        public void Add(BaseLayoutItem item) { Items.Add(item); item.IsFloating = true; }
+        public System.Windows.Point FloatLocation { get; set; }
+        public FloatState FloatState { get; set; }
         public bool IsOpen { get; set; }
     }
 
-    public enum FloatState { Maximized, Normal }
-
-    public interface IActiveItemOwner
-    {
-        bool Activate(BaseLayoutItem item, bool focus);
-    }
+    public enum FloatState { Normal, Minimized, Maximized }
 
     /// <summary>A group of layout items (panels, document groups) laid out along Orientation.</summary>
     [System.Windows.Markup.ContentProperty("Items")]
@@ -143,20 +233,48 @@ namespace DevExpress.Xpf.Docking
     {
         public System.Windows.Controls.Orientation Orientation { get; set; }
 
-        public System.Collections.ObjectModel.ObservableCollection<BaseLayoutItem> Items { get; } = new System.Collections.ObjectModel.ObservableCollection<BaseLayoutItem>();
+        public ObservableCollection<BaseLayoutItem> Items { get; } = new ObservableCollection<BaseLayoutItem>();
     }
 
-    public class LayoutItemsHelper
+    public static class LayoutItemsHelper
     {
-        public object GetDockLayoutManager(params object[] args) { return null; }
-        public object GetItems(params object[] args) { return null; }
+        /// <summary>The layout manager that holds an item: the first one among its visual/logical parents.</summary>
+        public static DockLayoutManager GetDockLayoutManager(System.Windows.DependencyObject item)
+        {
+            var current = item;
+            while (current != null && !(current is DockLayoutManager))
+            {
+                current = System.Windows.LogicalTreeHelper.GetParent(current)
+                          ?? (current is System.Windows.Media.Visual ? System.Windows.Media.VisualTreeHelper.GetParent(current) : null);
+            }
+            return current as DockLayoutManager;
+        }
+
+        /// <summary>The items of the given groups and of all their nested groups.</summary>
+        public static BaseLayoutItem[] GetItems(System.Collections.IEnumerable groups)
+        {
+            var result = new List<BaseLayoutItem>();
+            foreach (var entry in groups)
+            {
+                if (!(entry is BaseLayoutItem item)) continue;
+                if (item is LayoutGroup group)
+                {
+                    foreach (var child in group.Items)
+                    {
+                        result.Add(child);
+                        if (child is LayoutGroup) result.AddRange(GetItems(new[] { child }));
+                    }
+                }
+                else result.Add(item);
+            }
+            return result.ToArray();
+        }
     }
 
     public class LayoutPanel : DevExpress.Xpf.Docking.BaseLayoutItem
     {
-        public bool AutoHidden { get; set; }
-        public bool AutoHideExpandState { get; set; }
-        public bool IsClosed { get; set; }
+        public bool AutoHidden { get { return IsAutoHidden; } set { IsAutoHidden = value; } }
+        public AutoHideExpandState AutoHideExpandState { get; set; }
     }
 
 }

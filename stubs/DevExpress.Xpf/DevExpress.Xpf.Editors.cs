@@ -1,73 +1,176 @@
 // Compile stand-in for the DevExpress WPF suite (not served by any registry): only the types, members and XAML properties the VisualExpert UI (032) uses, on plain WPF base classes.
-// Namespace DevExpress.Xpf.Editors.
+// Namespace DevExpress.Xpf.Editors: editors holding an EditValue (text, combo box, check, date, spin, track bar, toggle, progress) and their events.
 namespace DevExpress.Xpf.Editors
 {
+    using System.Windows;
+
+    /// <summary>An editor: EditValue is its value; setting it raises EditValueChanging (which may cancel) and EditValueChanged.</summary>
     public class BaseEdit : System.Windows.Controls.Control
     {
-        public object GetOwnerEdit(params object[] args) { return null; }
+        public static readonly DependencyProperty EditValueProperty = DependencyProperty.Register(
+            "EditValue", typeof(object), typeof(BaseEdit), new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault, OnEditValueChanged, CoerceEditValue));
+
+        public static readonly DependencyProperty IsReadOnlyProperty = DependencyProperty.Register("IsReadOnly", typeof(bool), typeof(BaseEdit));
+        public static readonly DependencyProperty OwnerEditProperty = DependencyProperty.RegisterAttached("OwnerEdit", typeof(BaseEdit), typeof(BaseEdit));
+
+        public object EditValue { get { return GetValue(EditValueProperty); } set { SetValue(EditValueProperty, value); } }
+        public bool IsReadOnly { get { return (bool)GetValue(IsReadOnlyProperty); } set { SetValue(IsReadOnlyProperty, value); } }
+        public object EditSettings { get; set; }
+        public event EditValueChangedEventHandler EditValueChanged;
+        public event EditValueChangingEventHandler EditValueChanging;
+
+        /// <summary>The editor that owns an element of its pop-up (set on the pop-up's content).</summary>
+        public static BaseEdit GetOwnerEdit(DependencyObject element) { return (BaseEdit)element.GetValue(OwnerEditProperty); }
+        public static void SetOwnerEdit(DependencyObject element, BaseEdit value) { element.SetValue(OwnerEditProperty, value); }
+
+        private static object CoerceEditValue(DependencyObject d, object value)
+        {
+            var edit = (BaseEdit)d;
+            var args = new EditValueChangingEventArgs(edit.EditValue, value);
+            edit.EditValueChanging?.Invoke(edit, args);
+            return args.IsCancel ? edit.EditValue : value;
+        }
+
+        private static void OnEditValueChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
+        {
+            var edit = (BaseEdit)d;
+            edit.OnEditValueChanged(e.OldValue, e.NewValue);
+            edit.EditValueChanged?.Invoke(edit, new EditValueChangedEventArgs(e.OldValue, e.NewValue));
+        }
+
+        protected virtual void OnEditValueChanged(object oldValue, object newValue) { }
     }
 
-    public class CheckEdit : DevExpress.Xpf.Editors.BaseEdit
+    public class CheckEdit : BaseEdit
     {
         public object Content { get; set; }
-        public bool IsChecked { get; set; }
+        public bool? IsChecked { get { return EditValue as bool?; } set { EditValue = value; } }
+        public event RoutedEventHandler Checked;
+        public event RoutedEventHandler Unchecked;
+
+        protected override void OnEditValueChanged(object oldValue, object newValue)
+        {
+            if (newValue is bool b && b) Checked?.Invoke(this, new RoutedEventArgs());
+            else Unchecked?.Invoke(this, new RoutedEventArgs());
+        }
     }
 
-    public class CheckEditSettings : System.Windows.DependencyObject
+    public class BaseEditSettings : DependencyObject
+    {
+        public string DisplayFormat { get; set; }
+        public HorizontalAlignment HorizontalContentAlignment { get; set; }
+    }
+
+    public class CheckEditSettings : BaseEditSettings
     {
 
     }
 
-    public class CheckedComboBoxStyleSettings : System.Windows.DependencyObject
+    public class CheckedComboBoxStyleSettings : DependencyObject
     {
 
     }
 
-    public class ClosePopupEventArgs : System.Windows.RoutedEventArgs
+    public class ClosePopupEventArgs : RoutedEventArgs
     {
+        public ClosePopupEventArgs() { }
+        public ClosePopupEventArgs(object editValue) { EditValue = editValue; }
         public object EditValue { get; set; }
     }
 
-    public class ComboBoxEdit : DevExpress.Xpf.Editors.TextEdit
+    public delegate void ClosePopupEventHandler(object sender, ClosePopupEventArgs e);
+
+    public class OpenPopupEventArgs : RoutedEventArgs
     {
-        public object ItemsSource { get; set; }
+
+    }
+
+    public delegate void OpenPopupEventHandler(object sender, OpenPopupEventArgs e);
+
+    /// <summary>A text editor with a drop-down list of items; the selection sets EditValue (ValueMember of the item, or the item).</summary>
+    public class ComboBoxEdit : TextEdit
+    {
+        public static readonly DependencyProperty ItemsSourceProperty = DependencyProperty.Register("ItemsSource", typeof(System.Collections.IEnumerable), typeof(ComboBoxEdit));
+        public static readonly DependencyProperty SelectedItemProperty = DependencyProperty.Register(
+            "SelectedItem", typeof(object), typeof(ComboBoxEdit), new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault, OnSelectedItemChanged));
+        private bool isPopupOpen;
+
+        public System.Collections.IEnumerable ItemsSource { get { return (System.Collections.IEnumerable)GetValue(ItemsSourceProperty); } set { SetValue(ItemsSourceProperty, value); } }
+        public object SelectedItem { get { return GetValue(SelectedItemProperty); } set { SetValue(SelectedItemProperty, value); } }
+        public System.Collections.ObjectModel.ObservableCollection<object> Items { get; } = new System.Collections.ObjectModel.ObservableCollection<object>();
+        public System.Collections.Generic.List<object> SelectedItems { get; } = new System.Collections.Generic.List<object>();
         public string DisplayMember { get; set; }
-        public bool IsPopupOpen { get; set; }
-        public bool IsTextEditable { get; set; }
-        public event System.Windows.RoutedEventHandler PopupClosed;
-        public int SelectedIndex { get; set; }
-        public event System.Windows.RoutedEventHandler SelectedIndexChanged;
-        public object SelectedItem { get; set; }
-        public System.Collections.IList SelectedItems { get; set; }
+        public string ValueMember { get; set; }
+        public bool IsTextEditable { get; set; } = true;
         public bool StaysPopupOpen { get; set; }
         public object StyleSettings { get; set; }
-        public string ValueMember { get; set; }
+        public event ClosePopupEventHandler PopupClosed;
+        public event OpenPopupEventHandler PopupOpening;
+        public event RoutedEventHandler SelectedIndexChanged;
+
+        public int SelectedIndex
+        {
+            get { int i = 0; foreach (var item in (System.Collections.IEnumerable)ItemsSource ?? Items) { if (Equals(item, SelectedItem)) return i; i++; } return -1; }
+            set { int i = 0; foreach (var item in (System.Collections.IEnumerable)ItemsSource ?? Items) { if (i++ == value) { SelectedItem = item; return; } } SelectedItem = null; }
+        }
+
+        public bool IsPopupOpen
+        {
+            get { return isPopupOpen; }
+            set
+            {
+                if (isPopupOpen == value) return;
+                isPopupOpen = value;
+                if (value) PopupOpening?.Invoke(this, new OpenPopupEventArgs());
+                else PopupClosed?.Invoke(this, new ClosePopupEventArgs(EditValue));
+            }
+        }
+
+        private static void OnSelectedItemChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
+        {
+            var edit = (ComboBoxEdit)d;
+            var item = e.NewValue;
+            edit.EditValue = item != null && !string.IsNullOrEmpty(edit.ValueMember) ? item.GetType().GetProperty(edit.ValueMember)?.GetValue(item) : item;
+            edit.SelectedIndexChanged?.Invoke(edit, new RoutedEventArgs());
+        }
     }
 
-    public class DateEdit : DevExpress.Xpf.Editors.TextEdit
+    public class DateEdit : TextEdit
     {
         public bool AllowNullInput { get; set; }
-        public object ClosePopup(params object[] args) { return null; }
-        public bool IsEditorActive { get; set; }
-        public object PopupElement { get; set; }
-        public event System.Windows.RoutedEventHandler PopupOpened;
+        public bool IsEditorActive { get { return IsKeyboardFocusWithin; } }
+        public System.Windows.Controls.Primitives.Popup PopupElement { get; set; }
+        public System.DateTime DateTime { get { return EditValue is System.DateTime d ? d : System.DateTime.MinValue; } set { EditValue = value; } }
+        public event RoutedEventHandler PopupOpened;
+        public void ClosePopup() { if (PopupElement != null) PopupElement.IsOpen = false; }
+        public void ShowPopup() { if (PopupElement != null) PopupElement.IsOpen = true; PopupOpened?.Invoke(this, new RoutedEventArgs()); }
     }
 
-    public class DateEditSettings : System.Windows.DependencyObject
+    public class DateEditSettings : BaseEditSettings
     {
         public string DisplayFormatString { get; set; }
     }
 
-    public class EditValueChangedEventArgs : System.Windows.RoutedEventArgs
+    public class EditValueChangedEventArgs : RoutedEventArgs
     {
+        public EditValueChangedEventArgs() { }
+        public EditValueChangedEventArgs(object oldValue, object newValue) { OldValue = oldValue; NewValue = newValue; }
         public object NewValue { get; set; }
         public object OldValue { get; set; }
     }
 
-    public class EditValueChangingEventArgs : System.Windows.RoutedEventArgs
+    public delegate void EditValueChangedEventHandler(object sender, EditValueChangedEventArgs e);
+
+    public class EditValueChangingEventArgs : RoutedEventArgs
     {
+        public EditValueChangingEventArgs() { }
+        public EditValueChangingEventArgs(object oldValue, object newValue) { OldValue = oldValue; NewValue = newValue; }
         public object NewValue { get; set; }
+        public object OldValue { get; set; }
+        public bool IsCancel { get; set; }
     }
+
+    public delegate void EditValueChangingEventHandler(object sender, EditValueChangingEventArgs e);
 
     /// <summary>The texts the controls show, by id; Active is the localizer in use (an application's subclass
     /// fills the table in PopulateStringTable).</summary>
@@ -99,68 +202,72 @@ namespace DevExpress.Xpf.Editors
 
     public enum EditorStringId { CheckedComboBoxSelectAll }
 
-    public class HyperlinkEditRequestNavigationEventArgs : System.Windows.RoutedEventArgs
+    public class HyperlinkEditRequestNavigationEventArgs : RoutedEventArgs
     {
-
+        public object NavigationUrl { get; set; }
     }
 
-    public class OpenPopupEventArgs : System.Windows.RoutedEventArgs
-    {
-
-    }
-
-    public class ProgressBarEdit : DevExpress.Xpf.Editors.BaseEdit
+    public class ProgressBarEdit : BaseEdit
     {
         public object StyleSettings { get; set; }
+        public double Minimum { get; set; }
+        public double Maximum { get; set; } = 100;
     }
 
-    public class ProgressBarMarqueeStyleSettings : System.Windows.DependencyObject
+    public class ProgressBarMarqueeStyleSettings : DependencyObject
     {
 
     }
 
-    public class SpinEdit : DevExpress.Xpf.Editors.TextEdit
+    /// <summary>A numeric editor: EditValue is a decimal kept between MinValue and MaxValue.</summary>
+    public class SpinEdit : TextEdit
     {
-        public double Increment { get; set; }
-        public double MaxValue { get; set; }
-        public double MinValue { get; set; }
+        public decimal Increment { get; set; } = 1;
+        public decimal MaxValue { get; set; } = decimal.MaxValue;
+        public decimal MinValue { get; set; } = decimal.MinValue;
+        public decimal Value { get { return System.Convert.ToDecimal(EditValue ?? 0m); } set { EditValue = System.Math.Min(MaxValue, System.Math.Max(MinValue, value)); } }
     }
 
-    public class TextEdit : DevExpress.Xpf.Editors.BaseEdit
+    /// <summary>A text editor: Text is the edit value as text.</summary>
+    public class TextEdit : BaseEdit
     {
         public bool AcceptsReturn { get; set; }
-        public string DisplayText { get; set; }
-        public object EditValue { get; set; }
-        public event System.EventHandler<DevExpress.Xpf.Editors.EditValueChangedEventArgs> EditValueChanged;
-        public bool IsReadOnly { get; set; }
+        public string DisplayText { get { return System.Convert.ToString(EditValue, System.Globalization.CultureInfo.CurrentCulture) ?? ""; } }
         public string NullText { get; set; }
-        public string Text { get; set; }
-        public object TextWrapping { get; set; }
+        public string Text { get { return EditValue as string ?? System.Convert.ToString(EditValue); } set { EditValue = value; } }
+        public TextWrapping TextWrapping { get; set; }
+        public string MaskType { get; set; }
+        public string Mask { get; set; }
+        public int MaxLength { get; set; }
+        public void SelectAll() { }
     }
 
-    public class TextEditSettings : System.Windows.DependencyObject
+    public class TextEditSettings : BaseEditSettings
     {
-        public object HorizontalContentAlignment { get; set; }
 
     }
 
-    public class ToggleSwitch : DevExpress.Xpf.Editors.BaseEdit
+    public class ToggleSwitch : BaseEdit
     {
         public object Content { get; set; }
-        public event System.Windows.RoutedEventHandler Checked;
-        public bool IsChecked { get; set; }
-        public event System.Windows.RoutedEventHandler Unchecked;
+        public bool? IsChecked { get { return EditValue as bool?; } set { EditValue = value; } }
+        public event RoutedEventHandler Checked;
+        public event RoutedEventHandler Unchecked;
+
+        protected override void OnEditValueChanged(object oldValue, object newValue)
+        {
+            if (newValue is bool b && b) Checked?.Invoke(this, new RoutedEventArgs());
+            else Unchecked?.Invoke(this, new RoutedEventArgs());
+        }
     }
 
-    public class TrackBarEdit : DevExpress.Xpf.Editors.BaseEdit
+    public class TrackBarEdit : BaseEdit
     {
-        public object EditValue { get; set; }
-        public event System.EventHandler<DevExpress.Xpf.Editors.EditValueChangedEventArgs> EditValueChanged;
         public double LargeStep { get; set; }
         public double Maximum { get; set; }
         public double Minimum { get; set; }
         public double SmallStep { get; set; }
         public double TickFrequency { get; set; }
+        public double Value { get { return System.Convert.ToDouble(EditValue ?? 0d); } set { EditValue = value; } }
     }
-
 }

@@ -1,98 +1,316 @@
 // Compile stand-in for the DevExpress WPF suite (not served by any registry): only the types, members and XAML properties the VisualExpert UI (032) uses, on plain WPF base classes.
-// Namespace DevExpress.Xpf.Grid.
+// Namespace DevExpress.Xpf.Grid: a grid and a tree list holding their ItemsSource as rows (a row handle is the row's index),
+// a column list, the focused/selected rows and cell values read and written through the rows' properties.
 namespace DevExpress.Xpf.Grid
 {
-    public class CellValueChangedEventArgs : System.Windows.RoutedEventArgs
+    using System.Collections;
+    using System.Collections.Generic;
+    using System.Collections.ObjectModel;
+    using System.Linq;
+    using System.Threading.Tasks;
+    using System.Windows;
+
+    public class CellValueChangedEventArgs : RoutedEventArgs
     {
+        public CellValueChangedEventArgs() { }
+        public CellValueChangedEventArgs(int rowHandle, GridColumn column, object value, object oldValue, object row) { RowHandle = rowHandle; Column = column; Value = value; OldValue = oldValue; Row = row; }
+        public int RowHandle { get; }
+        public GridColumn Column { get; }
+        public object Value { get; }
+        public object OldValue { get; }
         public object Row { get; set; }
     }
 
-    public class CurrentItemChangedEventArgs : System.Windows.RoutedEventArgs
+    public delegate void CellValueChangedEventHandler(object sender, CellValueChangedEventArgs e);
+
+    public class CurrentItemChangedEventArgs : RoutedEventArgs
     {
+        public CurrentItemChangedEventArgs() { }
+        public CurrentItemChangedEventArgs(object oldItem, object newItem) { OldItem = oldItem; NewItem = newItem; }
+        public object OldItem { get; }
         public object NewItem { get; set; }
     }
 
     public delegate void CurrentItemChangedEventHandler(object sender, DevExpress.Xpf.Grid.CurrentItemChangedEventArgs e);
 
-    public class DataControlBase : System.Windows.Controls.Control
+    public class SelectedItemChangedEventArgs : RoutedEventArgs
     {
-        public bool AllowInfiniteGridSize { get; set; }
+        public SelectedItemChangedEventArgs() { }
+        public SelectedItemChangedEventArgs(object oldItem, object newItem) { OldItem = oldItem; NewItem = newItem; }
+        public object OldItem { get; }
+        public object NewItem { get; }
     }
 
-    [System.Windows.Markup.ContentProperty("Items")]
-    public class DataControlDetailDescriptor : System.Windows.DependencyObject
+    public delegate void SelectedItemChangedEventHandler(object sender, SelectedItemChangedEventArgs e);
+
+    public enum MultiSelectMode { None, Row, Cell, MultipleRow }
+
+    public class ColumnBase : DependencyObject
     {
-        public System.Collections.ObjectModel.ObservableCollection<object> Items { get; } = new System.Collections.ObjectModel.ObservableCollection<object>();
+        public string FieldName { get; set; }
+        public object Header { get; set; }
+        public DataTemplate HeaderTemplate { get; set; }
+        public DataTemplate CellTemplate { get; set; }
+        public object EditSettings { get; set; }
+        public bool AllowEditing { get; set; } = true;
+        public bool ReadOnly { get; set; }
+        public bool Visible { get; set; } = true;
+        public double MaxWidth { get; set; } = double.PositiveInfinity;
+        public GridColumnWidth Width { get; set; }
+        public string Name { get; set; }
+        public int VisibleIndex { get; set; }
+    }
+
+    /// <summary>A column width: a number of pixels, or Auto/Star.</summary>
+    [System.ComponentModel.TypeConverter(typeof(GridColumnWidthConverter))]
+    public struct GridColumnWidth
+    {
+        public GridColumnWidth(double value) { Value = value; }
+        public double Value { get; }
+        public static implicit operator GridColumnWidth(double value) { return new GridColumnWidth(value); }
+        public static implicit operator double(GridColumnWidth width) { return width.Value; }
+    }
+
+    public class GridColumnWidthConverter : System.ComponentModel.TypeConverter
+    {
+        public override bool CanConvertFrom(System.ComponentModel.ITypeDescriptorContext context, System.Type sourceType) { return sourceType == typeof(string) || base.CanConvertFrom(context, sourceType); }
+
+        public override object ConvertFrom(System.ComponentModel.ITypeDescriptorContext context, System.Globalization.CultureInfo culture, object value)
+        {
+            var text = (value as string ?? "").Trim().TrimEnd('*');
+            return new GridColumnWidth(double.TryParse(text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.InvariantCulture, out var d) ? d : double.NaN);
+        }
+    }
+
+    public class GridColumn : ColumnBase
+    {
+
+    }
+
+    /// <summary>The columns of a grid; a column can be found by its field name.</summary>
+    public class GridColumnCollection : ObservableCollection<GridColumn>
+    {
+        public GridColumn this[string fieldName] { get { return this.FirstOrDefault(c => c.FieldName == fieldName || c.Name == fieldName); } }
+    }
+
+    /// <summary>What a grid or tree list shares: its rows (ItemsSource), columns, current and selected items.</summary>
+    [System.Windows.Markup.ContentProperty("Columns")]
+    public class DataControlBase : System.Windows.Controls.Control
+    {
+        public const int InvalidRowHandle = int.MinValue;
+
+        public static readonly DependencyProperty ItemsSourceProperty = DependencyProperty.Register(
+            "ItemsSource", typeof(object), typeof(DataControlBase), new PropertyMetadata(null, (d, e) => ((DataControlBase)d).OnItemsSourceChanged()));
+        public static readonly DependencyProperty SelectedItemProperty = DependencyProperty.Register(
+            "SelectedItem", typeof(object), typeof(DataControlBase), new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault, (d, e) => ((DataControlBase)d).OnSelectedItemChanged(e.OldValue, e.NewValue)));
+        public static readonly DependencyProperty CurrentItemProperty = DependencyProperty.Register(
+            "CurrentItem", typeof(object), typeof(DataControlBase), new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault, (d, e) => ((DataControlBase)d).OnCurrentItemChanged(e.OldValue, e.NewValue)));
+
+        private DataViewBase view;
+
+        /// <summary>Whether the grid may take an infinite size when laid out (kept for the callers; no effect here).</summary>
+        public static bool AllowInfiniteGridSize { get; set; }
+
+        public object ItemsSource { get { return GetValue(ItemsSourceProperty); } set { SetValue(ItemsSourceProperty, value); } }
+        public object SelectedItem { get { return GetValue(SelectedItemProperty); } set { SetValue(SelectedItemProperty, value); } }
+        public object CurrentItem { get { return GetValue(CurrentItemProperty); } set { SetValue(CurrentItemProperty, value); } }
+        public GridColumnCollection Columns { get; } = new GridColumnCollection();
+        public ObservableCollection<object> SelectedItems { get; } = new ObservableCollection<object>();
+        public MultiSelectMode SelectionMode { get; set; }
+        public object AutoGenerateColumns { get; set; }
+        public string FilterString { get; set; }
+        public DevExpress.Data.Filtering.CriteriaOperator FixedFilter { get; set; }
+        public ObservableCollection<GridSummaryItem> TotalSummary { get; } = new ObservableCollection<GridSummaryItem>();
+        public event SelectedItemChangedEventHandler SelectedItemChanged;
+        public event CurrentItemChangedEventHandler CurrentItemChanged;
+
+        public DataViewBase View
+        {
+            get { return view; }
+            set { view = value; if (view != null) view.DataControl = this; }
+        }
+
+        /// <summary>The rows: ItemsSource as a list (the loaded rows of an async source).</summary>
+        public IList<object> Rows
+        {
+            get
+            {
+                if (ItemsSource is DevExpress.Xpf.Data.InfiniteAsyncSource source) return source.Rows;
+                return ItemsSource is IEnumerable items ? items.Cast<object>().ToList() : new List<object>();
+            }
+        }
+
+        public int RowCount { get { return Rows.Count; } }
+        public bool IsValidRowHandle(int rowHandle) { return rowHandle >= 0 && rowHandle < Rows.Count; }
+        public object GetRow(int rowHandle) { return IsValidRowHandle(rowHandle) ? Rows[rowHandle] : null; }
+        public Task<object> GetRowAsync(int rowHandle) { return Task.FromResult(GetRow(rowHandle)); }
+        public int GetRowHandleByListIndex(int listIndex) { return IsValidRowHandle(listIndex) ? listIndex : InvalidRowHandle; }
+        public int GetListIndexByRowHandle(int rowHandle) { return rowHandle; }
+        public int FindRow(object row) { return Rows.IndexOf(row); }
+        public object GetFocusedRow() { return View != null ? GetRow(View.FocusedRowHandle) : CurrentItem; }
+
+        public object GetCellValue(int rowHandle, string fieldName)
+        {
+            var row = GetRow(rowHandle);
+            return row == null || string.IsNullOrEmpty(fieldName) ? null : PropertyPath(row, fieldName, out var owner)?.GetValue(owner);
+        }
+
+        public object GetCellValue(int rowHandle, GridColumn column) { return GetCellValue(rowHandle, column?.FieldName); }
+
+        public void SetCellValue(int rowHandle, string fieldName, object value)
+        {
+            var row = GetRow(rowHandle);
+            if (row == null) return;
+            var property = PropertyPath(row, fieldName, out var owner);
+            if (property == null || !property.CanWrite) return;
+            var old = property.GetValue(owner);
+            property.SetValue(owner, value);
+            (View as TableView)?.OnCellValueChanged(new CellValueChangedEventArgs(rowHandle, Columns[fieldName], value, old, row));
+        }
+
+        public void SetCellValue(int rowHandle, GridColumn column, object value) { SetCellValue(rowHandle, column?.FieldName, value); }
+
+        private static System.Reflection.PropertyInfo PropertyPath(object row, string path, out object owner)
+        {
+            owner = row;
+            var parts = path.Split('.');
+            for (int i = 0; i < parts.Length - 1 && owner != null; i++) owner = owner.GetType().GetProperty(parts[i])?.GetValue(owner);
+            return owner?.GetType().GetProperty(parts[parts.Length - 1]);
+        }
+
+        public void RefreshData()
+        {
+            if (ItemsSource is DevExpress.Xpf.Data.InfiniteAsyncSource source) source.RefreshRows();
+            OnItemsSourceChanged();
+        }
+
+        public void BeginSelection() { }
+        public void EndSelection() { }
+        public void UnselectAll() { SelectedItems.Clear(); }
+        public void SelectItem(int rowHandle) { var row = GetRow(rowHandle); if (row != null && !SelectedItems.Contains(row)) SelectedItems.Add(row); }
+        public void ExpandMasterRow(int rowHandle) { }
+        public void ShowFilterEditor() { }
+
+        protected virtual void OnItemsSourceChanged() { }
+
+        private void OnSelectedItemChanged(object oldItem, object newItem)
+        {
+            SelectedItems.Clear();
+            if (newItem != null) SelectedItems.Add(newItem);
+            if (View != null) View.FocusedRowHandle = FindRow(newItem);
+            SelectedItemChanged?.Invoke(this, new SelectedItemChangedEventArgs(oldItem, newItem));
+        }
+
+        private void OnCurrentItemChanged(object oldItem, object newItem)
+        {
+            CurrentItemChanged?.Invoke(this, new CurrentItemChangedEventArgs(oldItem, newItem));
+        }
+    }
+
+    [System.Windows.Markup.ContentProperty("DataControl")]
+    public class DataControlDetailDescriptor : DependencyObject
+    {
+        public DataControlBase DataControl { get; set; }
         public string ItemsSourcePath { get; set; }
     }
 
+    /// <summary>A view of a grid: the focused row (by handle) and its visual rows.</summary>
     public class DataViewBase : System.Windows.Controls.Control
     {
-        public int FocusedRowHandle { get; set; }
-        public object GetRowElementByRowHandle(params object[] args) { return null; }
+        private int focusedRowHandle = DataControlBase.InvalidRowHandle;
+
+        public DataControlBase DataControl { get; internal set; }
+        public DataControlBase Grid { get { return DataControl; } }
+        public bool AllowEditing { get; set; } = true;
+        public bool IsEditing { get; private set; }
+        public object FocusedRow { get { return DataControl?.GetRow(FocusedRowHandle); } set { if (DataControl != null) FocusedRowHandle = DataControl.FindRow(value); } }
+        public bool ShowColumnHeaders { get; set; } = true;
+        public bool ShowSearchPanelMode { get; set; }
+        public string SearchString { get; set; }
+        public ObservableCollection<object> Commands { get; } = new ObservableCollection<object>();
+        public event FocusedRowChangedEventHandler FocusedRowChanged;
+
+        public int FocusedRowHandle
+        {
+            get { return focusedRowHandle; }
+            set
+            {
+                if (focusedRowHandle == value) return;
+                var old = FocusedRow;
+                focusedRowHandle = value;
+                if (DataControl != null) DataControl.CurrentItem = FocusedRow;
+                FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(old, FocusedRow));
+            }
+        }
+
+        /// <summary>The element showing a row: the row container found among the view's visual children by its row data.</summary>
+        public FrameworkElement GetRowElementByRowHandle(int rowHandle)
+        {
+            var row = DataControl?.GetRow(rowHandle);
+            return DevExpress.Mvvm.UI.LayoutTreeHelper.GetVisualChildren(DataControl).OfType<RowControl>()
+                .FirstOrDefault(r => r.DataContext is RowData data && ReferenceEquals(data.Row, row));
+        }
+
+        public void MoveFirstRow() { FocusedRowHandle = DataControl != null && DataControl.RowCount > 0 ? 0 : DataControl.InvalidRowHandleValue(); }
+        public void MoveLastRow() { if (DataControl != null && DataControl.RowCount > 0) FocusedRowHandle = DataControl.RowCount - 1; }
+        public void MoveNextRow() { if (DataControl != null && FocusedRowHandle + 1 < DataControl.RowCount) FocusedRowHandle++; }
+        public void MovePrevRow() { if (FocusedRowHandle > 0) FocusedRowHandle--; }
+        public void ScrollIntoView(int rowHandle) { }
+        public bool PostEditor() { IsEditing = false; return true; }
+        public void CloseEditor() { IsEditing = false; }
+        public void ShowEditor() { IsEditing = AllowEditing; }
+        public void CommitEditing() { IsEditing = false; }
     }
 
-    public class EditGridCellData : DevExpress.Xpf.Grid.GridCellData
+    internal static class DataControlExtensions
     {
-        public object RowData { get; set; }
+        public static int InvalidRowHandleValue(this DataControlBase control) { return DataControlBase.InvalidRowHandle; }
     }
 
-    public class EditorEventArgs : System.Windows.RoutedEventArgs
+    public class EditGridCellData : GridCellData
     {
-        public object Column { get; set; }
-        public object Editor { get; set; }
+
+    }
+
+    public class EditorEventArgs : RoutedEventArgs
+    {
+        public GridColumn Column { get; set; }
+        public DevExpress.Xpf.Editors.BaseEdit Editor { get; set; }
         public int RowHandle { get; set; }
     }
 
-    public class FocusedRowChangedEventArgs : System.Windows.RoutedEventArgs
-    {
+    public delegate void EditorEventHandler(object sender, EditorEventArgs e);
 
+    public class FocusedRowChangedEventArgs : RoutedEventArgs
+    {
+        public FocusedRowChangedEventArgs() { }
+        public FocusedRowChangedEventArgs(object oldRow, object newRow) { OldRow = oldRow; NewRow = newRow; }
+        public object OldRow { get; }
+        public object NewRow { get; }
     }
 
-    public class GridCellData : System.Windows.DependencyObject
+    public delegate void FocusedRowChangedEventHandler(object sender, FocusedRowChangedEventArgs e);
+
+    /// <summary>The data of one cell: its row data and column.</summary>
+    public class GridCellData : DependencyObject
     {
-        public object Row { get; set; }
+        public RowData RowData { get; set; }
+        public object Row { get { return RowData?.Row; } }
+        public ColumnBase Column { get; set; }
+        public object Value { get; set; }
     }
 
-    public class GridColumn : System.Windows.DependencyObject
+    /// <summary>A grid: GridControl with a table view.</summary>
+    public class GridControl : DataControlBase
     {
-        public object MaxWidth { get; set; }
-        public object Width { get; set; }
-        public bool AllowEditing { get; set; }
-        public System.Windows.DataTemplate CellTemplate { get; set; }
-        public object EditSettings { get; set; }
-        public string FieldName { get; set; }
-        public object Header { get; set; }
-        public System.Windows.DataTemplate HeaderTemplate { get; set; }
-        public bool ReadOnly { get; set; }
-        public bool Visible { get; set; }
+        public GridControl() { View = new TableView(); }
+        public DataControlDetailDescriptor DetailDescriptor { get; set; }
+        public event RowAllowEventHandler MasterRowExpanding;
     }
 
-    public class GridControl : DevExpress.Xpf.Grid.DataControlBase
+    public class GridRow : RowControl
     {
-        public object ItemsSource { get; set; }
-        public bool AutoGenerateColumns { get; set; }
-        public System.Collections.IList Columns { get; set; }
-        public object CurrentItem { get; set; }
-        public event System.EventHandler<DevExpress.Xpf.Grid.CurrentItemChangedEventArgs> CurrentItemChanged;
-        public object DetailDescriptor { get; set; }
-        public object ExpandMasterRow(params object[] args) { return null; }
-        public string FilterString { get; set; }
-        public string FixedFilter { get; set; }
-        public object GetCellValue(params object[] args) { return null; }
-        public object GetFocusedRow(params object[] args) { return null; }
-        public object GetRow(params object[] args) { return null; }
-        public object GetRowAsync(params object[] args) { return null; }
-        public object GetRowHandleByListIndex(params object[] args) { return null; }
-        public int InvalidRowHandle { get; set; }
-        public event System.Windows.RoutedEventHandler MasterRowExpanding;
-        public object RefreshData(params object[] args) { return null; }
-        public object SelectedItem { get; set; }
-        public event System.EventHandler<DevExpress.Xpf.Docking.Base.SelectedItemChangedEventArgs> SelectedItemChanged;
-        public object SelectionMode { get; set; }
-        public object SetCellValue(params object[] args) { return null; }
-        public System.Collections.IList TotalSummary { get; set; }
-        public object View { get; set; }
+
     }
 
     public class GridRowContent : System.Windows.Controls.ContentControl
@@ -100,25 +318,31 @@ namespace DevExpress.Xpf.Grid
 
     }
 
-    public class GridRowValidationEventArgs : System.Windows.RoutedEventArgs
+    public class GridRowValidationEventArgs : RoutedEventArgs
     {
-        public bool IsValid { get; set; }
+        public bool IsValid { get; set; } = true;
+        public object ErrorContent { get; set; }
         public object Row { get; set; }
         public int RowHandle { get; set; }
+        public object Value { get { return Row; } }
     }
+
+    public delegate void GridRowValidationEventHandler(object sender, GridRowValidationEventArgs e);
 
     public class GridSearchControl : System.Windows.Controls.Control
     {
         public string NullText { get; set; }
         public string SearchText { get; set; }
-        public object View { get; set; }
+        public DataViewBase View { get; set; }
     }
 
-    public class GridSummaryItem : System.Windows.DependencyObject
+    public enum SummaryItemType { Count, Sum, Min, Max, Average, Custom, None }
+
+    public class GridSummaryItem : DependencyObject
     {
         public string DisplayFormat { get; set; }
         public string FieldName { get; set; }
-        public object SummaryType { get; set; }
+        public SummaryItemType SummaryType { get; set; }
     }
 
     public class GridToggleStateButton : System.Windows.Controls.Primitives.ToggleButton
@@ -129,120 +353,195 @@ namespace DevExpress.Xpf.Grid
     /// <summary>Gives the child rows of a row of a tree list bound to a hierarchy.</summary>
     public interface IChildNodesSelector
     {
-        System.Collections.IEnumerable SelectChildren(object item);
+        IEnumerable SelectChildren(object item);
     }
 
-    public class InitNewRowEventArgs : System.Windows.RoutedEventArgs
+    public class InitNewRowEventArgs : RoutedEventArgs
     {
-
+        public int RowHandle { get; set; }
     }
+
+    public delegate void InitNewRowEventHandler(object sender, InitNewRowEventArgs e);
 
     public class LookUpEdit : DevExpress.Xpf.Editors.ComboBoxEdit
     {
         public bool AutoPopulateColumns { get; set; }
     }
 
-    public class RowAllowEventArgs : System.Windows.RoutedEventArgs
+    public class RowAllowEventArgs : RoutedEventArgs
+    {
+        public bool Allow { get; set; } = true;
+        public object Row { get; set; }
+        public int RowHandle { get; set; }
+    }
+
+    public delegate void RowAllowEventHandler(object sender, RowAllowEventArgs e);
+
+    public class RowControl : System.Windows.Controls.ContentControl
+    {
+
+    }
+
+    /// <summary>The handle of a row (its index).</summary>
+    public class RowHandle
+    {
+        public RowHandle(int value) { Value = value; }
+        public int Value { get; }
+    }
+
+    /// <summary>The data of one visual row: the row object and its handle.</summary>
+    public class RowData : DependencyObject
     {
         public object Row { get; set; }
+        public RowHandle RowHandle { get; set; }
+        public DataViewBase View { get; set; }
     }
 
-    public class RowControl : System.Windows.Controls.Control
+    public class RowDoubleClickEventArgs : RoutedEventArgs
     {
-
+        public TableViewHitInfo HitInfo { get; set; }
+        public System.Windows.Input.MouseButton ChangedButton { get; set; }
     }
 
-    public class RowData : System.Windows.DependencyObject
-    {
-        public object Row { get; set; }
-    }
+    public delegate void RowDoubleClickEventHandler(object sender, RowDoubleClickEventArgs e);
 
-    public class RowDoubleClickEventArgs : System.Windows.RoutedEventArgs
+    public class SearchStringToFilterCriteriaEventArgs : RoutedEventArgs
     {
-        public object HitInfo { get; set; }
-    }
-
-    public class SearchStringToFilterCriteriaEventArgs : System.Windows.RoutedEventArgs
-    {
-        public string Filter { get; set; }
+        public DevExpress.Data.Filtering.CriteriaOperator Filter { get; set; }
         public string SearchString { get; set; }
     }
 
-    public class SelectedItemChangedEventArgs : System.Windows.RoutedEventArgs
-    {
+    public delegate void SearchStringToFilterCriteriaEventHandler(object sender, SearchStringToFilterCriteriaEventArgs e);
 
-    }
+    public enum NewItemRowPosition { None, Top, Bottom }
 
-    public class TableView : DevExpress.Xpf.Grid.DataViewBase
+    /// <summary>A table view: rows under column headers; hit-testing finds the row and column under a point.</summary>
+    public class TableView : DataViewBase
     {
-        public object AddNewRow(params object[] args) { return null; }
-        public bool AllowEditing { get; set; }
         public bool AllowResizing { get; set; }
         public bool AutoWidth { get; set; }
-        public object CalcHitInfo(params object[] args) { return null; }
-        public event System.EventHandler<DevExpress.Xpf.Grid.CellValueChangedEventArgs> CellValueChanged;
-        public System.Collections.IList Commands { get; set; }
-        public System.Windows.DataTemplate DataRowTemplate { get; set; }
-        public object DeleteRow(params object[] args) { return null; }
-        public object FocusedRow { get; set; }
-        public object Grid { get; set; }
-        public event System.EventHandler<DevExpress.Xpf.Grid.InitNewRowEventArgs> InitNewRow;
-        public bool IsEditing { get; set; }
-        public object NewItemRowPosition { get; set; }
-        public object PostEditor(params object[] args) { return null; }
-        public event System.EventHandler<DevExpress.Xpf.Grid.RowDoubleClickEventArgs> RowDoubleClick;
-        public event System.EventHandler<DevExpress.Xpf.Grid.SearchStringToFilterCriteriaEventArgs> SearchStringToFilterCriteria;
+        public DataTemplate DataRowTemplate { get; set; }
+        public NewItemRowPosition NewItemRowPosition { get; set; }
         public bool ShowAutoFilterRow { get; set; }
-        public bool ShowColumnHeaders { get; set; }
         public bool ShowGroupPanel { get; set; }
         public bool ShowIndicator { get; set; }
-        public bool ShowSearchPanelMode { get; set; }
         public bool ShowTotalSummary { get; set; }
-        public object ShownEditor { get; set; }
-        public event System.Windows.RoutedEventHandler ValidateRow;
+        public event CellValueChangedEventHandler CellValueChanged;
+        public event InitNewRowEventHandler InitNewRow;
+        public event RowDoubleClickEventHandler RowDoubleClick;
+        public event SearchStringToFilterCriteriaEventHandler SearchStringToFilterCriteria;
+        public event EditorEventHandler ShownEditor;
+        public event GridRowValidationEventHandler ValidateRow;
+
+        internal void OnCellValueChanged(CellValueChangedEventArgs e) { CellValueChanged?.Invoke(this, e); }
+
+        /// <summary>Adds a new row (of the source list's element type) and focuses it.</summary>
+        public void AddNewRow()
+        {
+            if (DataControl?.ItemsSource is IList list && !list.IsFixedSize && !list.IsReadOnly)
+            {
+                var elementType = list.GetType().IsGenericType ? list.GetType().GetGenericArguments()[0] : null;
+                var row = elementType != null && elementType.GetConstructor(System.Type.EmptyTypes) != null ? System.Activator.CreateInstance(elementType) : null;
+                if (row == null) return;
+                list.Add(row);
+                FocusedRowHandle = list.Count - 1;
+                InitNewRow?.Invoke(this, new InitNewRowEventArgs { RowHandle = FocusedRowHandle });
+            }
+        }
+
+        public void DeleteRow(int rowHandle)
+        {
+            if (DataControl?.ItemsSource is IList list && rowHandle >= 0 && rowHandle < list.Count && !list.IsFixedSize && !list.IsReadOnly) list.RemoveAt(rowHandle);
+        }
+
+        /// <summary>The row and column under an element of the view (found through its row and cell data).</summary>
+        public TableViewHitInfo CalcHitInfo(DependencyObject element)
+        {
+            var info = new TableViewHitInfo { RowHandle = DataControlBase.InvalidRowHandle };
+            for (var current = element; current != null; current = System.Windows.Media.VisualTreeHelper.GetParent(current) as DependencyObject ?? LogicalTreeHelper.GetParent(current))
+            {
+                var context = (current as FrameworkElement)?.DataContext;
+                if (context is GridCellData cell)
+                {
+                    info.Column = cell.Column as GridColumn;
+                    info.InRowCell = true;
+                    if (cell.RowData?.RowHandle != null) info.RowHandle = cell.RowData.RowHandle.Value;
+                }
+                if (context is RowData row && info.RowHandle == DataControlBase.InvalidRowHandle && row.RowHandle != null)
+                {
+                    info.RowHandle = row.RowHandle.Value;
+                    info.InRow = true;
+                }
+                if (current is System.Windows.Controls.Primitives.DataGridColumnHeader) info.InColumnHeader = true;
+                if (ReferenceEquals(current, this)) break;
+            }
+            info.InRow |= info.InRowCell;
+            return info;
+        }
+
+        public TableViewHitInfo CalcHitInfo(Point point)
+        {
+            return CalcHitInfo(InputHitTest(point) as DependencyObject);
+        }
     }
 
     public class TableViewHitInfo
     {
-        public object Column { get; set; }
-        public object InColumnHeader { get; set; }
-        public object InRowCell { get; set; }
+        public GridColumn Column { get; set; }
+        public bool InColumnHeader { get; set; }
+        public bool InRowCell { get; set; }
+        public bool InRow { get; set; }
         public int RowHandle { get; set; }
     }
 
-    public class TokenLookUpEditStyleSettings : System.Windows.DependencyObject
+    public class TokenLookUpEditStyleSettings : DependencyObject
     {
 
     }
 
-    public enum TreeDerivationMode { ChildNodesSelector, Selfreference }
+    public enum TreeDerivationMode { Selfreference, ChildNodesSelector, HierarchicalDataTemplate }
 
-    public class TreeListColumn : DevExpress.Xpf.Grid.GridColumn
+    public class TreeListColumn : GridColumn
     {
-        public object Width { get; set; }
 
     }
 
-    public class TreeListControl : DevExpress.Xpf.Grid.DataControlBase
+    /// <summary>A tree list: TreeListControl with a tree-list view whose nodes hold the rows.</summary>
+    public class TreeListControl : DataControlBase
     {
-        public object ItemsSource { get; set; }
-        public bool AutoGenerateColumns { get; set; }
-        public System.Collections.IList Columns { get; set; }
-        public event System.EventHandler<DevExpress.Xpf.Grid.CurrentItemChangedEventArgs> CurrentItemChanged;
-        public object SelectedItem { get; set; }
-        public event System.EventHandler<DevExpress.Xpf.Docking.Base.SelectedItemChangedEventArgs> SelectedItemChanged;
-        public System.Collections.IList SelectedItems { get; set; }
-        public object SelectionMode { get; set; }
-        public object View { get; set; }
+        public TreeListControl() { View = new TreeListView(); }
+        public new TreeListView View { get { return (TreeListView)base.View; } set { base.View = value; } }
+
+        protected override void OnItemsSourceChanged() { View?.BuildNodes(); }
     }
 
-    public class TreeListNode
+    /// <summary>A node of a tree list: the row (Content), its child nodes, expanded and checked states.</summary>
+    public class TreeListNode : System.ComponentModel.INotifyPropertyChanged
     {
+        private bool isExpanded;
+        private bool? isChecked = false;
+
+        public TreeListNode() { }
+        public TreeListNode(object content) { Content = content; }
+
         public object Content { get; set; }
-        public bool IsChecked { get; set; }
-        public bool IsExpanded { get; set; }
-        public System.Collections.IList Nodes { get; set; }
-        public int RowHandle { get; set; }
+        public TreeListNode ParentNode { get; internal set; }
+        public TreeListNodeCollection Nodes { get; } = new TreeListNodeCollection();
+        public int RowHandle { get; internal set; } = DataControlBase.InvalidRowHandle;
+        public bool HasChildren { get { return Nodes.Count > 0; } }
+        public int Level { get { return ParentNode == null ? 0 : ParentNode.Level + 1; } }
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+        public bool IsExpanded { get { return isExpanded; } set { if (isExpanded == value) return; isExpanded = value; OnPropertyChanged(nameof(IsExpanded)); } }
+        public bool? IsChecked { get { return isChecked; } set { if (isChecked == value) return; isChecked = value; OnPropertyChanged(nameof(IsChecked)); } }
+        public void ExpandAll() { IsExpanded = true; foreach (var node in Nodes) node.ExpandAll(); }
+        public void CollapseAll() { IsExpanded = false; foreach (var node in Nodes) node.CollapseAll(); }
+        private void OnPropertyChanged(string name) { PropertyChanged?.Invoke(this, new System.ComponentModel.PropertyChangedEventArgs(name)); }
+    }
+
+    public class TreeListNodeCollection : ObservableCollection<TreeListNode>
+    {
+
     }
 
     /// <summary>Chooses the image of a tree-list row.</summary>
@@ -254,20 +553,96 @@ namespace DevExpress.Xpf.Grid
         }
     }
 
-    public class TreeListView : DevExpress.Xpf.Grid.TableView
+    /// <summary>The view of a tree list: builds its nodes from the rows (by ChildNodesSelector or ChildNodesPath) and tracks the focused node.</summary>
+    public class TreeListView : TableView
     {
         public string ChildNodesPath { get; set; }
-        public object ChildNodesSelector { get; set; }
-        public object CollapseAllNodes(params object[] args) { return null; }
-        public object ExpandAllNodes(params object[] args) { return null; }
+        public IChildNodesSelector ChildNodesSelector { get; set; }
         public string ExpandStateFieldName { get; set; }
-        public object FocusedRowData { get; set; }
-        public object MoveFocusedRow(params object[] args) { return null; }
-        public System.Collections.IList Nodes { get; set; }
-        public System.Collections.IList SelectedRows { get; set; }
-        public event System.EventHandler<DevExpress.Data.SelectionChangedEventArgs> SelectionChanged;
+        public TreeDerivationMode TreeDerivationMode { get; set; }
+        public string KeyFieldName { get; set; }
+        public string ParentFieldName { get; set; }
+        public TreeListNodeCollection Nodes { get; } = new TreeListNodeCollection();
+        public ObservableCollection<object> SelectedRows { get; } = new ObservableCollection<object>();
         public int TopRowIndex { get; set; }
-        public object TreeDerivationMode { get; set; }
-    }
+        public bool ShowCheckboxes { get; set; }
+        public event DevExpress.Xpf.Grid.TreeList.TreeListSelectionChangedEventHandler SelectionChanged;
+        public event DevExpress.Xpf.Grid.TreeList.TreeListNodeAllowEventHandler NodeExpanding;
+        public event DevExpress.Xpf.Grid.TreeList.TreeListNodeEventHandler NodeExpanded;
+        public new event DevExpress.Xpf.Grid.TreeList.TreeListCellValueChangedEventHandler CellValueChanged;
 
+        public DevExpress.Xpf.Grid.TreeList.TreeListRowData FocusedRowData
+        {
+            get { var node = FocusedNode; return node == null ? null : new DevExpress.Xpf.Grid.TreeList.TreeListRowData(node, this); }
+        }
+
+        public TreeListNode FocusedNode
+        {
+            get { return GetNodeByRowHandle(FocusedRowHandle); }
+            set { FocusedRowHandle = value?.RowHandle ?? DataControlBase.InvalidRowHandle; }
+        }
+
+        /// <summary>The nodes in display order (each node before its children).</summary>
+        public IEnumerable<TreeListNode> AllNodes() { return Flatten(Nodes); }
+
+        private static IEnumerable<TreeListNode> Flatten(IEnumerable<TreeListNode> nodes)
+        {
+            foreach (var node in nodes)
+            {
+                yield return node;
+                foreach (var child in Flatten(node.Nodes)) yield return child;
+            }
+        }
+
+        public TreeListNode GetNodeByRowHandle(int rowHandle) { return AllNodes().FirstOrDefault(n => n.RowHandle == rowHandle); }
+        public TreeListNode GetNodeByContent(object content) { return AllNodes().FirstOrDefault(n => Equals(n.Content, content)); }
+
+        internal void BuildNodes()
+        {
+            Nodes.Clear();
+            int handle = 0;
+            void Add(TreeListNodeCollection target, TreeListNode parent, IEnumerable items, int depth)
+            {
+                if (items == null || depth > 64) return;
+                foreach (var item in items)
+                {
+                    var node = new TreeListNode(item) { ParentNode = parent, RowHandle = handle++ };
+                    target.Add(node);
+                    IEnumerable children = ChildNodesSelector?.SelectChildren(item)
+                        ?? (string.IsNullOrEmpty(ChildNodesPath) ? null : item?.GetType().GetProperty(ChildNodesPath)?.GetValue(item) as IEnumerable);
+                    Add(node.Nodes, node, children, depth + 1);
+                }
+            }
+            Add(Nodes, null, DataControl?.ItemsSource as IEnumerable, 0);
+        }
+
+        public void ExpandAllNodes() { foreach (var node in Nodes) node.ExpandAll(); }
+        public void CollapseAllNodes() { foreach (var node in Nodes) node.CollapseAll(); }
+
+        public void ExpandNode(int rowHandle)
+        {
+            var node = GetNodeByRowHandle(rowHandle);
+            if (node == null) return;
+            var args = new DevExpress.Xpf.Grid.TreeList.TreeListNodeAllowEventArgs(node);
+            NodeExpanding?.Invoke(this, args);
+            if (!args.Allow) return;
+            node.IsExpanded = true;
+            NodeExpanded?.Invoke(this, new DevExpress.Xpf.Grid.TreeList.TreeListNodeEventArgs(node));
+        }
+
+        public void MoveFocusedRow(int rowHandle) { FocusedRowHandle = rowHandle; }
+
+        public void SelectNode(TreeListNode node)
+        {
+            if (node == null || SelectedRows.Contains(node.Content)) return;
+            SelectedRows.Add(node.Content);
+            SelectionChanged?.Invoke(this, new DevExpress.Xpf.Grid.TreeList.TreeListSelectionChangedEventArgs(node));
+        }
+
+        public void UnselectNode(TreeListNode node)
+        {
+            if (node == null || !SelectedRows.Remove(node.Content)) return;
+            SelectionChanged?.Invoke(this, new DevExpress.Xpf.Grid.TreeList.TreeListSelectionChangedEventArgs(node));
+        }
+    }
 }

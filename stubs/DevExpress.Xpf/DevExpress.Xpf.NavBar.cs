@@ -1,33 +1,67 @@
 // Compile stand-in for the DevExpress WPF suite (not served by any registry): only the types, members and XAML properties the VisualExpert UI (032) uses, on plain WPF base classes.
-// Namespace DevExpress.Xpf.NavBar.
+// Namespace DevExpress.Xpf.NavBar: a navigation bar of expandable groups of items, shown by an explorer-bar view.
 namespace DevExpress.Xpf.NavBar
 {
-    public class ExplorerBarView : System.Windows.FrameworkElement
+    public class NavBarViewBase : System.Windows.FrameworkElement
     {
         public event System.Windows.RoutedEventHandler Click;
-        public event System.Windows.RoutedEventHandler GroupExpandedChanged;
+        public event NavBarGroupExpandedChangedEventHandler GroupExpandedChanged;
+
+        internal void OnGroupExpandedChanged(NavBarGroup group)
+        {
+            GroupExpandedChanged?.Invoke(this, new NavBarGroupExpandedChangedEventArgs(group));
+        }
+
+        protected void OnClick(System.Windows.RoutedEventArgs e) { Click?.Invoke(this, e); }
+    }
+
+    public class ExplorerBarView : NavBarViewBase
+    {
+
     }
 
     public class NavBarControl : System.Windows.Controls.Control
     {
-        public object View { get; set; }
+        public NavBarViewBase View { get; set; }
+        public System.Collections.ObjectModel.ObservableCollection<NavBarGroup> Groups { get; } = new System.Collections.ObjectModel.ObservableCollection<NavBarGroup>();
+        public System.Collections.IEnumerable ItemsSource { get; set; }
     }
 
     public class NavBarGroup : System.Windows.FrameworkElement
     {
+        private bool isExpanded;
         public System.Collections.ObjectModel.ObservableCollection<NavBarItem> Items { get; } = new System.Collections.ObjectModel.ObservableCollection<NavBarItem>();
         public object Header { get; set; }
-        public bool IsExpanded { get; set; }
+        public new bool IsVisible { get; set; } = true;
+        public NavBarControl NavBar { get; set; }
+
+        public bool IsExpanded
+        {
+            get { return isExpanded; }
+            set
+            {
+                if (isExpanded == value) return;
+                isExpanded = value;
+                NavBar?.View?.OnGroupExpandedChanged(this);
+            }
+        }
     }
 
     public class NavBarGroupExpandedChangedEventArgs : System.Windows.RoutedEventArgs
     {
-
+        public NavBarGroupExpandedChangedEventArgs() { }
+        public NavBarGroupExpandedChangedEventArgs(NavBarGroup group) { Group = group; }
+        public NavBarGroup Group { get; }
+        public bool IsExpanded { get { return Group != null && Group.IsExpanded; } }
     }
+
+    public delegate void NavBarGroupExpandedChangedEventHandler(object sender, NavBarGroupExpandedChangedEventArgs e);
 
     public class NavBarItem : System.Windows.FrameworkElement
     {
+        public object Content { get; set; }
         public object CommandParameter { get; set; }
+        public System.Windows.Input.ICommand Command { get; set; }
     }
 
     public class NavBarItemControl : System.Windows.Controls.ContentControl
@@ -40,14 +74,19 @@ namespace DevExpress.Xpf.NavBar
 
     }
 
-    public class NavBarSmoothScroller
+    /// <summary>Scrolls the content of a navigation bar: ChildOffset is the vertical offset of the content.</summary>
+    public class NavBarSmoothScroller : System.Windows.Controls.ContentControl
     {
-        public int ChildOffset { get; set; }
+        public double ChildOffset { get; set; }
     }
 
-    public class ScrollingSettings
+    /// <summary>Attached scrolling settings of a navigation bar view.</summary>
+    public static class ScrollingSettings
     {
-        public object SetClickMode(params object[] args) { return null; }
-    }
+        public static readonly System.Windows.DependencyProperty ClickModeProperty = System.Windows.DependencyProperty.RegisterAttached(
+            "ClickMode", typeof(System.Windows.Controls.ClickMode), typeof(ScrollingSettings), new System.Windows.PropertyMetadata(System.Windows.Controls.ClickMode.Hover));
 
+        public static void SetClickMode(System.Windows.DependencyObject element, System.Windows.Controls.ClickMode value) { element.SetValue(ClickModeProperty, value); }
+        public static System.Windows.Controls.ClickMode GetClickMode(System.Windows.DependencyObject element) { return (System.Windows.Controls.ClickMode)element.GetValue(ClickModeProperty); }
+    }
 }

@@ -2,6 +2,6 @@
 // Namespace DevExpress.XtraEditors.DXErrorProvider.
 namespace DevExpress.XtraEditors.DXErrorProvider
 {
-    public enum ErrorType { Warning }
+    public enum ErrorType { None, Default, Information, Warning, Critical }
 
 }
