@@ -11,9 +11,26 @@ namespace DevExpress.Diagram.Core.Layout
         }
     }
 
+    /// <summary>Where a layout places an item.</summary>
     public class PositionInfo<T0>
     {
+        public PositionInfo(T0 item, System.Windows.Point position) { Item = item; Position = position; }
+        public T0 Item { get; }
+        public System.Windows.Point Position { get; }
+    }
 
+    /// <summary>Reads the positions an MSAGL layout gave the nodes whose UserData is a diagram item (top-left corners).</summary>
+    public static class MsaglGeometryGraphHelpers
+    {
+        public static System.Collections.Generic.IEnumerable<PositionInfo<IDiagramItem>> GetGetNodesPositionInfo(Microsoft.Msagl.Core.Layout.GeometryGraph graph)
+        {
+            foreach (var node in graph.Nodes)
+            {
+                if (!(node.UserData is IDiagramItem item)) continue;
+                var box = node.BoundingBox;
+                yield return new PositionInfo<IDiagramItem>(item, new System.Windows.Point(box.Left, box.Bottom));
+            }
+        }
     }
 
     /// <summary>Lays the graph out in layers (Sugiyama; MSAGL's layered layout, from the served package).</summary>
@@ -25,6 +42,6 @@ namespace DevExpress.Diagram.Core.Layout
         }
     }
 
-    public enum TipOverOffsetMode { Level }
+    public enum TipOverOffsetMode { Level, Node }
 
 }

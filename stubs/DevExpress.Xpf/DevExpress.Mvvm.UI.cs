@@ -28,7 +28,7 @@ namespace DevExpress.Mvvm.UI
     public static class LayoutTreeHelper
     {
         /// <summary>All visual descendants of an element, depth first.</summary>
-        public static IEnumerable<DependencyObject> GetVisualChildren(DependencyObject parent)
+        public static IEnumerable<DependencyObject> GetVisualChildren(this DependencyObject parent)
         {
             if (!(parent is Visual || parent is System.Windows.Media.Media3D.Visual3D)) yield break;
             for (int i = 0; i < VisualTreeHelper.GetChildrenCount(parent); i++)
@@ -40,7 +40,7 @@ namespace DevExpress.Mvvm.UI
         }
 
         /// <summary>The visual (else logical) parents of an element up to stopAt or the root.</summary>
-        public static IEnumerable<DependencyObject> GetVisualParents(DependencyObject child, DependencyObject stopAt = null)
+        public static IEnumerable<DependencyObject> GetVisualParents(this DependencyObject child, DependencyObject stopAt = null)
         {
             var current = child;
             while (current != null)

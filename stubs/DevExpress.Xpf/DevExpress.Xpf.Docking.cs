@@ -157,6 +157,8 @@ namespace DevExpress.Xpf.Docking
             return items.ToArray();
         }
 
+        public bool Activate(BaseLayoutItem item) { return DockController.Activate(item, true); }
+
         public BaseLayoutItem GetItem(string name)
         {
             return GetItems().FirstOrDefault(i => i.Name == name);

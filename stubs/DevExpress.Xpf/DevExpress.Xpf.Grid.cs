@@ -115,7 +115,7 @@ namespace DevExpress.Xpf.Grid
         public object SelectedItem { get { return GetValue(SelectedItemProperty); } set { SetValue(SelectedItemProperty, value); } }
         public object CurrentItem { get { return GetValue(CurrentItemProperty); } set { SetValue(CurrentItemProperty, value); } }
         public GridColumnCollection Columns { get; } = new GridColumnCollection();
-        public ObservableCollection<object> SelectedItems { get; } = new ObservableCollection<object>();
+        public IList SelectedItems { get; set; } = new ObservableCollection<object>();
         public MultiSelectMode SelectionMode { get; set; }
         public object AutoGenerateColumns { get; set; }
         public string FilterString { get; set; }
@@ -188,6 +188,7 @@ namespace DevExpress.Xpf.Grid
         public void EndSelection() { }
         public void UnselectAll() { SelectedItems.Clear(); }
         public void SelectItem(int rowHandle) { var row = GetRow(rowHandle); if (row != null && !SelectedItems.Contains(row)) SelectedItems.Add(row); }
+        public void UnselectItem(int rowHandle) { SelectedItems.Remove(GetRow(rowHandle)); }
         public void ExpandMasterRow(int rowHandle) { }
         public void ShowFilterEditor() { }
 
@@ -227,8 +228,13 @@ namespace DevExpress.Xpf.Grid
         public bool ShowColumnHeaders { get; set; } = true;
         public bool ShowSearchPanelMode { get; set; }
         public string SearchString { get; set; }
-        public ObservableCollection<object> Commands { get; } = new ObservableCollection<object>();
+        public DataViewCommands Commands { get; }
         public event FocusedRowChangedEventHandler FocusedRowChanged;
+
+        public DataViewBase() { Commands = new DataViewCommands(this); }
+
+        /// <summary>Whether the filter editor is open (ShowFilterEditor opens it).</summary>
+        public bool IsFilterEditorShown { get; set; }
 
         public int FocusedRowHandle
         {
@@ -260,6 +266,17 @@ namespace DevExpress.Xpf.Grid
         public void CloseEditor() { IsEditing = false; }
         public void ShowEditor() { IsEditing = AllowEditing; }
         public void CommitEditing() { IsEditing = false; }
+    }
+
+    /// <summary>The commands of a view.</summary>
+    public class DataViewCommands
+    {
+        public DataViewCommands(DataViewBase view)
+        {
+            ShowFilterEditor = new DevExpress.Mvvm.DelegateCommand(() => { view.IsFilterEditorShown = true; view.DataControl?.ShowFilterEditor(); });
+        }
+
+        public System.Windows.Input.ICommand ShowFilterEditor { get; }
     }
 
     internal static class DataControlExtensions
@@ -310,6 +327,8 @@ namespace DevExpress.Xpf.Grid
 
     public class GridRow : RowControl
     {
+        /// <summary>The element that shows the row's cells (the row itself here).</summary>
+        public FrameworkElement RowDataContent { get { return this; } }
 
     }
 
