@@ -1,29 +1,27 @@
-// Compile stand-in for Actipro's SyntaxEditor for WPF (not served): only the types, members and XAML properties the VisualExpert UI (032) uses, on plain WPF base classes.
-// Namespace ActiproSoftware.Windows.Controls.SyntaxEditor.Margins.
+// Compile stand-in for Actipro's syntax editor (ActiproSoftware.SyntaxEditor.Wpf, not served): only the types and members the VisualExpert UI (032) uses, on plain WPF base classes.
+// Namespace ActiproSoftware.Windows.Controls.SyntaxEditor.Margins: the margin collections of views and printed pages.
 namespace ActiproSoftware.Windows.Controls.SyntaxEditor.Margins
 {
-    public class EditorViewMarginCollection
+    public class EditorViewMarginCollection : System.Collections.ObjectModel.Collection<IEditorViewMargin>, IEditorViewMarginCollection
     {
 
     }
 
-    public enum EditorViewMarginPlacement { Left }
+    public enum EditorViewMarginPlacement { Left, Right, Top, Bottom, ScrollBar }
 
-    public interface IPrinterViewMarginCollection
+    public interface IPrinterViewMarginCollection : System.Collections.Generic.IList<IPrinterViewMargin>
     {
-        object Add(params object[] args);
     }
 
     public interface IPrinterViewMarginFactory
     {
-
+        IPrinterViewMarginCollection CreateMargins(IPrinterView view);
     }
 
-    public class PrinterViewMarginCollection
+    public class PrinterViewMarginCollection : System.Collections.ObjectModel.Collection<IPrinterViewMargin>, IPrinterViewMarginCollection
     {
 
     }
 
-    public enum PrinterViewMarginPlacement { Bottom }
-
+    public enum PrinterViewMarginPlacement { Left, Right, Top, Bottom }
 }

@@ -1,7 +1,10 @@
 // Compile stand-in for Actipro's Wizard for WPF (not served): only the types, members and XAML properties the VisualExpert UI (032) uses, on plain WPF base classes.
-// Namespace ActiproSoftware.Windows.Controls.Wizard.
+// Namespace ActiproSoftware.Windows.Controls.Wizard: a wizard of pages moved through by Next/Back (each page may name its next and previous page), with Finish and Cancel.
 namespace ActiproSoftware.Windows.Controls.Wizard
 {
+    using System.Linq;
+    using System.Windows;
+
     public class CommandButton : System.Windows.Controls.Button
     {
 
@@ -10,53 +13,117 @@ namespace ActiproSoftware.Windows.Controls.Wizard
     [System.Windows.Markup.ContentProperty("Items")]
     public class Wizard : System.Windows.Controls.Control
     {
+        public static readonly RoutedEvent FinishEvent = EventManager.RegisterRoutedEvent("Finish", RoutingStrategy.Bubble, typeof(RoutedEventHandler), typeof(Wizard));
+        public static readonly RoutedEvent CancelEvent = EventManager.RegisterRoutedEvent("Cancel", RoutingStrategy.Bubble, typeof(RoutedEventHandler), typeof(Wizard));
+        private WizardPage selectedPage;
+
         public System.Collections.ObjectModel.ObservableCollection<object> Items { get; } = new System.Collections.ObjectModel.ObservableCollection<object>();
-        public bool BackButtonEnabled { get; set; }
+        public bool BackButtonEnabled { get; set; } = true;
         public string BackButtonText { get; set; }
-        public bool BackButtonVisible { get; set; }
+        public bool BackButtonVisible { get; set; } = true;
         public bool Cancel { get; set; }
-        public bool CancelButtonEnabled { get; set; }
+        public bool CancelButtonEnabled { get; set; } = true;
         public string CancelButtonText { get; set; }
-        public event System.Windows.RoutedEventHandler ExecuteCancel;
-        public event System.Windows.RoutedEventHandler Finish;
-        public bool FinishButtonEnabled { get; set; }
+        public bool FinishButtonEnabled { get; set; } = true;
         public string FinishButtonText { get; set; }
-        public bool FinishButtonVisible { get; set; }
-        public object FinishEvent { get; set; }
+        public bool FinishButtonVisible { get; set; } = true;
         public bool HelpButtonVisible { get; set; }
-        public bool NextButtonEnabled { get; set; }
+        public bool NextButtonEnabled { get; set; } = true;
         public string NextButtonText { get; set; }
-        public bool NextButtonVisible { get; set; }
-        public object SelectedPage { get; set; }
-        public event System.Windows.RoutedEventHandler SelectedPageChanged;
-        public event System.Windows.RoutedEventHandler SelectedPageChanging;
+        public bool NextButtonVisible { get; set; } = true;
+        public WizardWindowDefaultButton WindowDefaultButton { get; set; }
+        public event WizardSelectedPageChangeEventHandler SelectedPageChanged;
+        public event WizardSelectedPageChangeEventHandler SelectedPageChanging;
+        public event RoutedEventHandler ExecuteCancel;
+
+        public event RoutedEventHandler Finish
+        {
+            add { AddHandler(FinishEvent, value); }
+            remove { RemoveHandler(FinishEvent, value); }
+        }
+
+        public System.Collections.Generic.IEnumerable<WizardPage> Pages { get { return Items.OfType<WizardPage>(); } }
+
+        public WizardPage SelectedPage
+        {
+            get { return selectedPage ?? Pages.FirstOrDefault(); }
+            set { SelectPage(value, WizardPageSelectionFlags.ProgrammaticSelectionChange); }
+        }
+
+        /// <summary>Moves to a page: SelectedPageChanging may cancel it; SelectedPageChanged follows.</summary>
+        public bool SelectPage(WizardPage page, WizardPageSelectionFlags flags)
+        {
+            var old = SelectedPage;
+            if (ReferenceEquals(old, page)) return true;
+            var args = new WizardSelectedPageChangeEventArgs(old, page, flags);
+            SelectedPageChanging?.Invoke(this, args);
+            if (args.Cancel) return false;
+            if (old != null) old.IsSelected = false;
+            selectedPage = page;
+            if (page != null) page.IsSelected = true;
+            SelectedPageChanged?.Invoke(this, new WizardSelectedPageChangeEventArgs(old, page, flags));
+            return true;
+        }
+
+        /// <summary>The page after the selected one: its NextPage, else the next in order.</summary>
+        public bool GoNext()
+        {
+            var current = SelectedPage;
+            var list = Pages.ToList();
+            var next = current?.NextPage ?? list.SkipWhile(p => !ReferenceEquals(p, current)).Skip(1).FirstOrDefault();
+            if (next == null) return false;
+            if (next.PreviousPage == null) next.PreviousPage = current;
+            return SelectPage(next, WizardPageSelectionFlags.Next | WizardPageSelectionFlags.UserInteractive);
+        }
+
+        /// <summary>The page before the selected one: its PreviousPage, else the previous in order.</summary>
+        public bool GoBack()
+        {
+            var current = SelectedPage;
+            var list = Pages.ToList();
+            var previous = current?.PreviousPage ?? list.TakeWhile(p => !ReferenceEquals(p, current)).LastOrDefault();
+            return previous != null && SelectPage(previous, WizardPageSelectionFlags.Back | WizardPageSelectionFlags.UserInteractive);
+        }
+
+        public void DoFinish() { RaiseEvent(new RoutedEventArgs(FinishEvent, this)); }
+        public void DoCancel() { ExecuteCancel?.Invoke(this, new RoutedEventArgs(CancelEvent, this)); }
     }
 
     public class WizardPage : System.Windows.Controls.ContentControl
     {
-        public bool BackButtonEnabled { get; set; }
+        public bool BackButtonEnabled { get; set; } = true;
+        public bool BackButtonVisible { get; set; } = true;
         public bool IsSelected { get; set; }
         /// <summary>The page the Next button goes to; the previous page is the one Back returns to.</summary>
         public WizardPage NextPage { get; set; }
         public WizardPage PreviousPage { get; set; }
         public string Caption { get; set; }
         public string Description { get; set; }
-        public bool FinishButtonEnabled { get; set; }
-        public bool FinishButtonVisible { get; set; }
+        public bool FinishButtonEnabled { get; set; } = true;
+        public bool FinishButtonVisible { get; set; } = true;
         public object HeaderImage { get; set; }
-        public bool NextButtonVisible { get; set; }
+        public bool NextButtonVisible { get; set; } = true;
+        public bool NextButtonEnabled { get; set; } = true;
     }
 
-    public enum WizardPageSelectionFlags { Back, Canceled, Forward, ForwardProgress, IsBack, IsNext, ProgrammaticSelectionChange, SelectedByBackButton, SelectedByNextButton, UserInteractive }
-
-    public class WizardSelectedPageChangeEventArgs : System.Windows.RoutedEventArgs
+    [System.Flags]
+    public enum WizardPageSelectionFlags
     {
-        public bool Cancel { get; set; }
-        public object NewSelectedPage { get; set; }
-        public object OldSelectedPage { get; set; }
-        public object SelectionFlags { get; set; }
+        None = 0, Back = 1, Next = 2, Cancel = 4, Finish = 8, ProgrammaticSelectionChange = 16, UserInteractive = 32,
+        Canceled = Cancel, Forward = Next, ForwardProgress = 64, IsBack = Back, IsNext = Next, SelectedByBackButton = Back | UserInteractive, SelectedByNextButton = Next | UserInteractive
     }
 
-    public enum WizardWindowDefaultButton { Cancel, Finish, Next, None }
+    public class WizardSelectedPageChangeEventArgs : RoutedEventArgs
+    {
+        public WizardSelectedPageChangeEventArgs() { }
+        public WizardSelectedPageChangeEventArgs(WizardPage oldPage, WizardPage newPage, WizardPageSelectionFlags flags) { OldSelectedPage = oldPage; NewSelectedPage = newPage; SelectionFlags = flags; }
+        public bool Cancel { get; set; }
+        public WizardPage NewSelectedPage { get; set; }
+        public WizardPage OldSelectedPage { get; set; }
+        public WizardPageSelectionFlags SelectionFlags { get; set; }
+    }
 
+    public delegate void WizardSelectedPageChangeEventHandler(object sender, WizardSelectedPageChangeEventArgs e);
+
+    public enum WizardWindowDefaultButton { None, Cancel, Finish, Next }
 }
