@@ -87,6 +87,7 @@ namespace ActiproSoftware.Windows.Controls.SyntaxEditor.Adornments.Implementatio
         public T0 View { get; }
         public AdornmentLayerDefinition LayerDefinition { get; }
         public AdornmentLayer AdornmentLayer { get; }
+        public ActiproSoftware.Text.TextRangeTrackingModes TextRangeTrackingModes { get; set; }
 
         protected virtual void AddAdornment(AdornmentChangeReason reason, ITextViewLine viewLine, ActiproSoftware.Text.Tagging.TagSnapshotRange<T1> tagRange, TextBounds bounds)
         {

@@ -2,9 +2,18 @@
 // Namespace ActiproSoftware.Text.Tagging.Implementation.
 namespace ActiproSoftware.Text.Tagging.Implementation
 {
-    public class CodeDocumentTaggerProvider<T0>
+    /// <summary>Creates a tagger of type T0 (constructed with the document) for each document of the language, kept in the document's Properties under its type.</summary>
+    public class CodeDocumentTaggerProvider<T0> : ActiproSoftware.Text.Tagging.ICodeDocumentTaggerProvider
     {
+        private readonly System.Type taggerType;
 
+        public CodeDocumentTaggerProvider(System.Type taggerType) { this.taggerType = taggerType ?? typeof(T0); }
+
+        public void OnDocumentActivated(ActiproSoftware.Text.ICodeDocument document)
+        {
+            if (document.Properties.ContainsKey(taggerType)) return;
+            document.Properties[taggerType] = System.Activator.CreateInstance(taggerType, document);
+        }
     }
 
     /// <summary>Base of a document's taggers: GetTags gives the tags over the asked ranges.</summary>

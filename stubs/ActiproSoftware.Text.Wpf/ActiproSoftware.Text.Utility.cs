@@ -17,6 +17,8 @@ namespace ActiproSoftware.Text.Utility
     /// <summary>Places an ordered object before or after the object of the given key.</summary>
     public class Ordering
     {
+        public Ordering(string key) : this(key, OrderPlacement.Before) { }
+
         public Ordering(string key, OrderPlacement placement)
         {
             Key = key;

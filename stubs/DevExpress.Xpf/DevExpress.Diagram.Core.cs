@@ -92,8 +92,8 @@ namespace DevExpress.Diagram.Core
         object ShowSaveFileDialog(string fileName, string filter, string title, string initialDirectory, int filterIndex);
     }
 
-    /// <summary>The item types the diagram's serializer may create.</summary>
-    public class ItemTypeRegistrator
+    /// <summary>The item types the diagram's serializer may create (DiagramControl.ItemTypeRegistrator).</summary>
+    public class DiagramItemTypeRegistrator
     {
         private readonly HashSet<System.Type> types = new HashSet<System.Type>();
         public IReadOnlyCollection<System.Type> Types { get { return types; } }
@@ -108,6 +108,7 @@ namespace DevExpress.Diagram.Core
 
     public struct ThicknessInfo
     {
+        public ThicknessInfo(double uniform) : this(uniform, uniform, uniform, uniform) { }
         public ThicknessInfo(double left, double top, double right, double bottom) { Left = left; Top = top; Right = right; Bottom = bottom; }
         public double Bottom { get; }
         public double Left { get; }

@@ -119,6 +119,8 @@ namespace DevExpress.Xpf.Diagram
 
     public class DiagramRoot : DiagramContainer
     {
+        public DiagramRoot() { }
+        public DiagramRoot(DiagramControl diagram) { Diagram = diagram; }
 
     }
 
@@ -126,21 +128,23 @@ namespace DevExpress.Xpf.Diagram
     public class DiagramControl : System.Windows.Controls.Control
     {
         private readonly List<DiagramItem> selectedItems = new List<DiagramItem>();
+        private readonly System.Collections.ObjectModel.ReadOnlyCollection<DiagramItem> selectedView;
         private double zoomFactor = 1;
 
         public DiagramControl()
         {
+            selectedView = selectedItems.AsReadOnly();
             RootItem = CreateRootItem();
             RootItem.Diagram = this;
             Items = new DiagramItemCollection(RootItem, this);
             Controller = new DevExpress.Diagram.Core.Native.DiagramController(this);
         }
 
-        public static ItemTypeRegistrator ItemTypeRegistrator { get; } = new ItemTypeRegistrator();
+        public static DiagramItemTypeRegistrator ItemTypeRegistrator { get; } = new DiagramItemTypeRegistrator();
         public DiagramRoot RootItem { get; }
         public DiagramItemCollection Items { get; }
         public DevExpress.Diagram.Core.Native.DiagramController Controller { get; }
-        public IEnumerable<DiagramItem> SelectedItems { get { return selectedItems; } }
+        public IReadOnlyList<DiagramItem> SelectedItems { get { return selectedView; } }
         public Thickness FitToDrawingMargin { get; set; } = new Thickness(10);
         public Thickness ScrollMargin { get; set; }
         public Point ScrollOffset { get; set; }

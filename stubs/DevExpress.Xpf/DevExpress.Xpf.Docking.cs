@@ -224,6 +224,7 @@ namespace DevExpress.Xpf.Docking
         public void Add(BaseLayoutItem item) { Items.Add(item); item.IsFloating = true; }
         public System.Windows.Point FloatLocation { get; set; }
         public FloatState FloatState { get; set; }
+        public bool IsMaximized { get { return FloatState == FloatState.Maximized; } }
         public bool IsOpen { get; set; }
     }
 
