@@ -6,8 +6,7 @@ namespace ActiproSoftware.Windows.Controls.SyntaxEditor.Adornments
 
     public class AdornmentLayerDefinition : ActiproSoftware.Text.Utility.IOrderable
     {
-        public AdornmentLayerDefinition(string key) : this(key, null) { }
-        public AdornmentLayerDefinition(string key, System.Collections.Generic.IEnumerable<ActiproSoftware.Text.Utility.Ordering> orderings)
+        public AdornmentLayerDefinition(string key, params ActiproSoftware.Text.Utility.Ordering[] orderings)
         {
             Key = key;
             Orderings = orderings ?? new ActiproSoftware.Text.Utility.Ordering[0];

@@ -34,7 +34,6 @@ namespace ActiproSoftware.Windows.Controls.Wizard
         public WizardWindowDefaultButton WindowDefaultButton { get; set; }
         public event WizardSelectedPageChangeEventHandler SelectedPageChanged;
         public event WizardSelectedPageChangeEventHandler SelectedPageChanging;
-        public event RoutedEventHandler ExecuteCancel;
 
         public event RoutedEventHandler Finish
         {
@@ -86,7 +85,8 @@ namespace ActiproSoftware.Windows.Controls.Wizard
         }
 
         public void DoFinish() { RaiseEvent(new RoutedEventArgs(FinishEvent, this)); }
-        public void DoCancel() { ExecuteCancel?.Invoke(this, new RoutedEventArgs(CancelEvent, this)); }
+        /// <summary>Cancels the wizard (raises the Cancel routed event).</summary>
+        public void ExecuteCancel() { Cancel = true; RaiseEvent(new RoutedEventArgs(CancelEvent, this)); }
     }
 
     public class WizardPage : System.Windows.Controls.ContentControl

@@ -63,7 +63,7 @@ namespace DevExpress.Diagram.Core.Native
                                              point.Y * diagram.ZoomFactor - (vertical == VerticalAlignmentKind.Center ? diagram.ActualHeight / 2 : 0));
         }
 
-        public static void BringItemsIntoView(DevExpress.Xpf.Diagram.DiagramControl diagram, System.Collections.Generic.IEnumerable<DevExpress.Xpf.Diagram.DiagramItem> items, BringIntoViewMode mode)
+        public static void BringItemsIntoView(DevExpress.Xpf.Diagram.DiagramControl diagram, System.Collections.Generic.IEnumerable<IDiagramItem> items, BringIntoViewMode mode)
         {
             var bounds = Rect.Empty;
             foreach (var item in items) bounds.Union(new Rect(item.Position, new Size(System.Math.Max(0, item.Width), System.Math.Max(0, item.Height))));

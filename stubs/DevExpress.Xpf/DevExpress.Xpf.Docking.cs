@@ -15,6 +15,9 @@ namespace DevExpress.Xpf.Docking
 
     public class BaseLayoutItem : System.Windows.Controls.ContentControl
     {
+        /// <summary>The group that holds the item.</summary>
+        public new LayoutGroup Parent { get; internal set; }
+
         public bool AllowClose { get; set; } = true;
         public bool IsAutoHidden { get; set; }
         public bool IsFloating { get; set; }
@@ -114,8 +117,7 @@ namespace DevExpress.Xpf.Docking
         public bool RemovePanel(BaseLayoutItem item)
         {
             if (item == null) return false;
-            (item.Parent as LayoutGroup)?.Items.Remove(item);
-            (item.Parent as System.Windows.Controls.Panel)?.Children.Remove(item);
+            item.Parent?.Items.Remove(item);
             return Close(item);
         }
     }
@@ -234,6 +236,15 @@ namespace DevExpress.Xpf.Docking
     [System.Windows.Markup.ContentProperty("Items")]
     public class LayoutGroup : DevExpress.Xpf.Docking.BaseLayoutItem
     {
+        public LayoutGroup()
+        {
+            Items.CollectionChanged += (s, e) =>
+            {
+                if (e.OldItems != null) foreach (BaseLayoutItem item in e.OldItems) if (ReferenceEquals(item.Parent, this)) item.Parent = null;
+                if (e.NewItems != null) foreach (BaseLayoutItem item in e.NewItems) item.Parent = this;
+            };
+        }
+
         public System.Windows.Controls.Orientation Orientation { get; set; }
 
         public ObservableCollection<BaseLayoutItem> Items { get; } = new ObservableCollection<BaseLayoutItem>();

@@ -139,11 +139,12 @@ namespace DevExpress.Xpf.Editors
     {
         public bool AllowNullInput { get; set; }
         public bool IsEditorActive { get { return IsKeyboardFocusWithin; } }
-        public System.Windows.Controls.Primitives.Popup PopupElement { get; set; }
+        public FrameworkElement PopupElement { get; set; }
         public System.DateTime DateTime { get { return EditValue is System.DateTime d ? d : System.DateTime.MinValue; } set { EditValue = value; } }
         public event RoutedEventHandler PopupOpened;
-        public void ClosePopup() { if (PopupElement != null) PopupElement.IsOpen = false; }
-        public void ShowPopup() { if (PopupElement != null) PopupElement.IsOpen = true; PopupOpened?.Invoke(this, new RoutedEventArgs()); }
+        public bool IsPopupOpen { get; private set; }
+        public void ClosePopup() { IsPopupOpen = false; }
+        public void ShowPopup() { IsPopupOpen = true; PopupOpened?.Invoke(this, new RoutedEventArgs()); }
     }
 
     public class DateEditSettings : BaseEditSettings

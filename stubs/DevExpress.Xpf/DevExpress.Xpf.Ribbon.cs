@@ -141,6 +141,7 @@ namespace DevExpress.Xpf.Ribbon
     {
         public ObservableCollection<object> Items { get; } = new ObservableCollection<object>();
         public object Caption { get; set; }
+        public new bool IsVisible { get; set; } = true;
     }
 
     public class RibbonPageHeaderControl : System.Windows.Controls.Control

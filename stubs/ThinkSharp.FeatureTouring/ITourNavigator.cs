@@ -6,6 +6,7 @@ namespace ThinkSharp.FeatureTouring.Navigation
     public interface ITourNavigator
     {
         bool GoNext(bool force = false);
+        bool GoNext(bool force, string tourId);
 
         bool GoPrevious();
 

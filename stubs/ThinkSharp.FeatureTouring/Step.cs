@@ -22,6 +22,17 @@ namespace ThinkSharp.FeatureTouring.Models
             Name = name;
         }
 
+        /// <summary>A step that shows the Next button or not, with a hint shown beside its content.</summary>
+        public Step(string id, object header, object content, bool showNextButton, object hint)
+            : this(id, header, content)
+        {
+            ShowNextButton = showNextButton;
+            Hint = hint;
+        }
+
+        public bool ShowNextButton { get; set; } = true;
+        public object Hint { get; set; }
+
         public string ID { get; }
 
         public string ElementID { get; set; }

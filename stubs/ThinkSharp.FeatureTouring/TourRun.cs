@@ -104,6 +104,13 @@ namespace ThinkSharp.FeatureTouring.Navigation
             return true;
         }
 
+        /// <summary>Moves on only when the running tour is the one of that id.</summary>
+        public bool GoNext(bool force, string tourId)
+        {
+            if (tour == null || tour.CurrentlyRunningTourId != tourId) return false;
+            return GoNext(force);
+        }
+
         public bool GoPrevious()
         {
             if (tour == null || index <= 0) return false;
