@@ -87,7 +87,13 @@ namespace ActiproSoftware.Windows.Controls.SyntaxEditor.Adornments.Implementatio
         public T0 View { get; }
         public AdornmentLayerDefinition LayerDefinition { get; }
         public AdornmentLayer AdornmentLayer { get; }
-        public ActiproSoftware.Text.TextRangeTrackingModes TextRangeTrackingModes { get; set; }
+
+        /// <summary>The tracking modes an adornment's range takes (named here for the managers' use).</summary>
+        public static class TextRangeTrackingModes
+        {
+            public const ActiproSoftware.Text.TextRangeTrackingModes Default = ActiproSoftware.Text.TextRangeTrackingModes.Default;
+            public const ActiproSoftware.Text.TextRangeTrackingModes PreserveAll = ActiproSoftware.Text.TextRangeTrackingModes.PreserveAll;
+        }
 
         protected virtual void AddAdornment(AdornmentChangeReason reason, ITextViewLine viewLine, ActiproSoftware.Text.Tagging.TagSnapshotRange<T1> tagRange, TextBounds bounds)
         {

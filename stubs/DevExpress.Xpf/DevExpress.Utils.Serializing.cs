@@ -2,9 +2,10 @@
 // Namespace DevExpress.Utils.Serializing.
 namespace DevExpress.Utils.Serializing
 {
+    /// <summary>Creates the value of a content-serialized property while it is read back.</summary>
     public interface IXtraSupportCreateContentPropertyValue
     {
-
+        object Create(XtraItemEventArgs e);
     }
 
     /// <summary>Writes an object's public readable properties (recursively for those marked Content) as XML.</summary>
@@ -52,8 +53,10 @@ namespace DevExpress.Utils.Serializing
 
     public class XtraItemEventArgs : System.EventArgs
     {
-
+        public XtraItemEventArgs(XtraPropertyInfo item) { Item = item; }
+        public XtraPropertyInfo Item { get; }
     }
+
 
     /// <summary>Marks a property the layout serializer writes (Content: the property's own properties).</summary>
     public class XtraSerializablePropertyAttribute : System.Attribute

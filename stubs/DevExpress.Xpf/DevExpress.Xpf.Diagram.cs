@@ -264,6 +264,17 @@ namespace DevExpress.Xpf.Diagram
             ScrollOffset = new Point(horizontal == HorizontalAlignment.Left ? bounds.X * ZoomFactor : ScrollOffset.X, vertical == VerticalAlignment.Top ? bounds.Y * ZoomFactor : ScrollOffset.Y);
         }
 
+        /// <summary>Renders the control to a PNG file.</summary>
+        public void ExportDiagram(string fileName)
+        {
+            int width = System.Math.Max(1, (int)System.Math.Ceiling(ActualWidth)), height = System.Math.Max(1, (int)System.Math.Ceiling(ActualHeight));
+            var bitmap = new System.Windows.Media.Imaging.RenderTargetBitmap(width, height, 96, 96, System.Windows.Media.PixelFormats.Pbgra32);
+            bitmap.Render(this);
+            var encoder = new System.Windows.Media.Imaging.PngBitmapEncoder();
+            encoder.Frames.Add(System.Windows.Media.Imaging.BitmapFrame.Create(bitmap));
+            using (var stream = System.IO.File.Create(fileName)) encoder.Save(stream);
+        }
+
         /// <summary>Puts each item at its computed position.</summary>
         public void RelayoutDiagramItems(IEnumerable<DevExpress.Diagram.Core.Layout.PositionInfo<IDiagramItem>> positions)
         {

@@ -455,15 +455,15 @@ namespace DevExpress.Xpf.Grid
         internal void OnCellValueChanged(CellValueChangedEventArgs e) { CellValueChanged?.Invoke(this, e); }
 
         /// <summary>Adds a new row (of the source list's element type) and focuses it.</summary>
-        public void AddNewRow()
+        public void AddNewRow(bool addRowAtTop = false)
         {
             if (DataControl?.ItemsSource is IList list && !list.IsFixedSize && !list.IsReadOnly)
             {
                 var elementType = list.GetType().IsGenericType ? list.GetType().GetGenericArguments()[0] : null;
                 var row = elementType != null && elementType.GetConstructor(System.Type.EmptyTypes) != null ? System.Activator.CreateInstance(elementType) : null;
                 if (row == null) return;
-                list.Add(row);
-                FocusedRowHandle = list.Count - 1;
+                if (addRowAtTop) list.Insert(0, row); else list.Add(row);
+                FocusedRowHandle = addRowAtTop ? 0 : list.Count - 1;
                 InitNewRow?.Invoke(this, new InitNewRowEventArgs { RowHandle = FocusedRowHandle });
             }
         }
