@@ -28,8 +28,10 @@ namespace DevExpress.Xpf.Bars
     public class BarItem : System.Windows.FrameworkElement, IBarManagerControllerAction
     {
         public object Content { get; set; }
-        public System.Windows.Input.ICommand Command { get; set; }
-        public object CommandParameter { get; set; }
+        public static readonly System.Windows.DependencyProperty CommandProperty = System.Windows.DependencyProperty.Register("Command", typeof(System.Windows.Input.ICommand), typeof(BarItem));
+        public System.Windows.Input.ICommand Command { get { return (System.Windows.Input.ICommand)GetValue(CommandProperty); } set { SetValue(CommandProperty, value); } }
+        public static readonly System.Windows.DependencyProperty CommandParameterProperty = System.Windows.DependencyProperty.Register("CommandParameter", typeof(object), typeof(BarItem));
+        public object CommandParameter { get { return (object)GetValue(CommandParameterProperty); } set { SetValue(CommandParameterProperty, value); } }
         public string CategoryName { get; set; }
         public System.Windows.Media.ImageSource Glyph { get; set; }
         public System.Windows.Input.KeyGesture KeyGesture { get; set; }
@@ -59,19 +61,13 @@ namespace DevExpress.Xpf.Bars
 
     public class BarCheckItem : DevExpress.Xpf.Bars.BarItem
     {
-        private bool? isChecked = false;
+        public static readonly System.Windows.DependencyProperty IsCheckedProperty = System.Windows.DependencyProperty.Register(
+            "IsChecked", typeof(bool?), typeof(BarCheckItem), new System.Windows.FrameworkPropertyMetadata(false, System.Windows.FrameworkPropertyMetadataOptions.BindsTwoWayByDefault,
+                (d, e) => { var item = (BarCheckItem)d; item.CheckedChanged?.Invoke(item, new ItemClickEventArgs(item, null)); }));
+
         public event ItemClickEventHandler CheckedChanged;
 
-        public bool? IsChecked
-        {
-            get { return isChecked; }
-            set
-            {
-                if (isChecked == value) return;
-                isChecked = value;
-                CheckedChanged?.Invoke(this, new ItemClickEventArgs(this, null));
-            }
-        }
+        public bool? IsChecked { get { return (bool?)GetValue(IsCheckedProperty); } set { SetValue(IsCheckedProperty, value); } }
     }
 
     public class BarCheckItemLink : DevExpress.Xpf.Bars.BarItemLink

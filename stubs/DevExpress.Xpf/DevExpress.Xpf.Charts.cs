@@ -18,7 +18,8 @@ namespace DevExpress.Xpf.Charts
         private readonly ObservableCollection<SeriesPoint> points = new ObservableCollection<SeriesPoint>();
 
         public string ArgumentDataMember { get; set; }
-        public object DataSource { get; set; }
+        public static readonly System.Windows.DependencyProperty DataSourceProperty = System.Windows.DependencyProperty.Register("DataSource", typeof(object), typeof(Series));
+        public object DataSource { get { return (object)GetValue(DataSourceProperty); } set { SetValue(DataSourceProperty, value); } }
         public string ValueDataMember { get; set; }
         public string DisplayName { get; set; }
         public bool Visible { get; set; } = true;
@@ -126,8 +127,10 @@ namespace DevExpress.Xpf.Charts
 
     public class Range : DependencyObject
     {
-        public double MaxValue { get; set; }
-        public double MinValue { get; set; }
+        public static readonly System.Windows.DependencyProperty MaxValueProperty = System.Windows.DependencyProperty.Register("MaxValue", typeof(double), typeof(Range), new System.Windows.PropertyMetadata(0d));
+        public double MaxValue { get { return (double)GetValue(MaxValueProperty); } set { SetValue(MaxValueProperty, value); } }
+        public static readonly System.Windows.DependencyProperty MinValueProperty = System.Windows.DependencyProperty.Register("MinValue", typeof(double), typeof(Range), new System.Windows.PropertyMetadata(0d));
+        public double MinValue { get { return (double)GetValue(MinValueProperty); } set { SetValue(MinValueProperty, value); } }
     }
 
     public class SeriesPoint : DependencyObject

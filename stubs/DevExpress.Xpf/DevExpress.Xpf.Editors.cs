@@ -44,12 +44,15 @@ namespace DevExpress.Xpf.Editors
     public class CheckEdit : BaseEdit
     {
         public object Content { get; set; }
-        public bool? IsChecked { get { return EditValue as bool?; } set { EditValue = value; } }
+        public static readonly DependencyProperty IsCheckedProperty = DependencyProperty.Register(
+            "IsChecked", typeof(bool?), typeof(CheckEdit), new FrameworkPropertyMetadata(false, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault, (d, e) => ((CheckEdit)d).EditValue = e.NewValue));
+        public bool? IsChecked { get { return (bool?)GetValue(IsCheckedProperty); } set { SetValue(IsCheckedProperty, value); } }
         public event RoutedEventHandler Checked;
         public event RoutedEventHandler Unchecked;
 
         protected override void OnEditValueChanged(object oldValue, object newValue)
         {
+            IsChecked = newValue as bool?;
             if (newValue is bool b && b) Checked?.Invoke(this, new RoutedEventArgs());
             else Unchecked?.Invoke(this, new RoutedEventArgs());
         }
@@ -108,10 +111,21 @@ namespace DevExpress.Xpf.Editors
         public event OpenPopupEventHandler PopupOpening;
         public event RoutedEventHandler SelectedIndexChanged;
 
-        public int SelectedIndex
+        public static readonly DependencyProperty SelectedIndexProperty = DependencyProperty.Register(
+            "SelectedIndex", typeof(int), typeof(ComboBoxEdit), new FrameworkPropertyMetadata(-1, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault, (d, e) => ((ComboBoxEdit)d).SelectIndex((int)e.NewValue)));
+
+        public int SelectedIndex { get { return (int)GetValue(SelectedIndexProperty); } set { SetValue(SelectedIndexProperty, value); } }
+
+        private int IndexOfSelected
         {
             get { int i = 0; foreach (var item in (System.Collections.IEnumerable)ItemsSource ?? Items) { if (Equals(item, SelectedItem)) return i; i++; } return -1; }
-            set { int i = 0; foreach (var item in (System.Collections.IEnumerable)ItemsSource ?? Items) { if (i++ == value) { SelectedItem = item; return; } } SelectedItem = null; }
+        }
+
+        private void SelectIndex(int index)
+        {
+            int i = 0;
+            foreach (var item in (System.Collections.IEnumerable)ItemsSource ?? Items) { if (i++ == index) { SelectedItem = item; return; } }
+            SelectedItem = null;
         }
 
         public bool IsPopupOpen
@@ -131,6 +145,7 @@ namespace DevExpress.Xpf.Editors
             var edit = (ComboBoxEdit)d;
             var item = e.NewValue;
             edit.EditValue = item != null && !string.IsNullOrEmpty(edit.ValueMember) ? item.GetType().GetProperty(edit.ValueMember)?.GetValue(item) : item;
+            edit.SelectedIndex = edit.IndexOfSelected;
             edit.SelectedIndexChanged?.Invoke(edit, new RoutedEventArgs());
         }
     }
@@ -235,7 +250,10 @@ namespace DevExpress.Xpf.Editors
         public bool AcceptsReturn { get; set; }
         public string DisplayText { get { return System.Convert.ToString(EditValue, System.Globalization.CultureInfo.CurrentCulture) ?? ""; } }
         public string NullText { get; set; }
-        public string Text { get { return EditValue as string ?? System.Convert.ToString(EditValue); } set { EditValue = value; } }
+        public static readonly DependencyProperty TextProperty = DependencyProperty.Register(
+            "Text", typeof(string), typeof(TextEdit), new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault, (d, e) => { var t = (TextEdit)d; if (!Equals(t.EditValue as string, e.NewValue)) t.EditValue = e.NewValue; }));
+        public string Text { get { return (string)GetValue(TextProperty); } set { SetValue(TextProperty, value); } }
+        protected override void OnEditValueChanged(object oldValue, object newValue) { Text = newValue as string ?? System.Convert.ToString(newValue); }
         public TextWrapping TextWrapping { get; set; }
         public string MaskType { get; set; }
         public string Mask { get; set; }
@@ -251,12 +269,15 @@ namespace DevExpress.Xpf.Editors
     public class ToggleSwitch : BaseEdit
     {
         public object Content { get; set; }
-        public bool? IsChecked { get { return EditValue as bool?; } set { EditValue = value; } }
+        public static readonly DependencyProperty IsCheckedProperty = DependencyProperty.Register(
+            "IsChecked", typeof(bool?), typeof(ToggleSwitch), new FrameworkPropertyMetadata(false, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault, (d, e) => ((ToggleSwitch)d).EditValue = e.NewValue));
+        public bool? IsChecked { get { return (bool?)GetValue(IsCheckedProperty); } set { SetValue(IsCheckedProperty, value); } }
         public event RoutedEventHandler Checked;
         public event RoutedEventHandler Unchecked;
 
         protected override void OnEditValueChanged(object oldValue, object newValue)
         {
+            IsChecked = newValue as bool?;
             if (newValue is bool b && b) Checked?.Invoke(this, new RoutedEventArgs());
             else Unchecked?.Invoke(this, new RoutedEventArgs());
         }
@@ -264,11 +285,16 @@ namespace DevExpress.Xpf.Editors
 
     public class TrackBarEdit : BaseEdit
     {
-        public double LargeStep { get; set; }
-        public double Maximum { get; set; }
-        public double Minimum { get; set; }
-        public double SmallStep { get; set; }
-        public double TickFrequency { get; set; }
+        public static readonly System.Windows.DependencyProperty LargeStepProperty = System.Windows.DependencyProperty.Register("LargeStep", typeof(double), typeof(TrackBarEdit), new System.Windows.PropertyMetadata(1d));
+        public double LargeStep { get { return (double)GetValue(LargeStepProperty); } set { SetValue(LargeStepProperty, value); } }
+        public static readonly System.Windows.DependencyProperty MaximumProperty = System.Windows.DependencyProperty.Register("Maximum", typeof(double), typeof(TrackBarEdit), new System.Windows.PropertyMetadata(10d));
+        public double Maximum { get { return (double)GetValue(MaximumProperty); } set { SetValue(MaximumProperty, value); } }
+        public static readonly System.Windows.DependencyProperty MinimumProperty = System.Windows.DependencyProperty.Register("Minimum", typeof(double), typeof(TrackBarEdit), new System.Windows.PropertyMetadata(0d));
+        public double Minimum { get { return (double)GetValue(MinimumProperty); } set { SetValue(MinimumProperty, value); } }
+        public static readonly System.Windows.DependencyProperty SmallStepProperty = System.Windows.DependencyProperty.Register("SmallStep", typeof(double), typeof(TrackBarEdit), new System.Windows.PropertyMetadata(1d));
+        public double SmallStep { get { return (double)GetValue(SmallStepProperty); } set { SetValue(SmallStepProperty, value); } }
+        public static readonly System.Windows.DependencyProperty TickFrequencyProperty = System.Windows.DependencyProperty.Register("TickFrequency", typeof(double), typeof(TrackBarEdit), new System.Windows.PropertyMetadata(1d));
+        public double TickFrequency { get { return (double)GetValue(TickFrequencyProperty); } set { SetValue(TickFrequencyProperty, value); } }
         public double Value { get { return System.Convert.ToDouble(EditValue ?? 0d); } set { EditValue = value; } }
     }
 }

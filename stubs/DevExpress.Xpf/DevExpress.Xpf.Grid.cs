@@ -54,7 +54,8 @@ namespace DevExpress.Xpf.Grid
         public object EditSettings { get; set; }
         public bool AllowEditing { get; set; } = true;
         public bool ReadOnly { get; set; }
-        public bool Visible { get; set; } = true;
+        public static readonly System.Windows.DependencyProperty VisibleProperty = System.Windows.DependencyProperty.Register("Visible", typeof(bool), typeof(ColumnBase), new System.Windows.PropertyMetadata(true));
+        public bool Visible { get { return (bool)GetValue(VisibleProperty); } set { SetValue(VisibleProperty, value); } }
         public double MaxWidth { get; set; } = double.PositiveInfinity;
         public GridColumnWidth Width { get; set; }
         public string Name { get; set; }
