@@ -7,7 +7,6 @@ namespace ActiproSoftware.Windows.Controls.SyntaxEditor.Outlining.Implementation
         public OutliningNodeDefinition(string key) { Key = key; }
         public string Key { get; }
         public bool IsImplementation { get; set; }
-        public bool IsCollapsible { get; set; } = true;
     }
 
     /// <summary>An outlining source over one snapshot: the ranges added to it, each with its node definition.</summary>
@@ -18,7 +17,6 @@ namespace ActiproSoftware.Windows.Controls.SyntaxEditor.Outlining.Implementation
         protected RangeOutliningSourceBase(ActiproSoftware.Text.ITextSnapshot snapshot) { Snapshot = snapshot; }
 
         public ActiproSoftware.Text.ITextSnapshot Snapshot { get; }
-        public int NodeCount { get { return nodes.Count; } }
 
         protected void AddNode(ActiproSoftware.Text.TextRange range, OutliningNodeDefinition definition) { nodes.Add(System.Tuple.Create(range, definition)); }
     }

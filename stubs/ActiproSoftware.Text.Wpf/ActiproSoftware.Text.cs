@@ -85,7 +85,6 @@ namespace ActiproSoftware.Text
         public int Line { get; }
         public int Character { get; }
         public int DisplayLine { get { return Line + 1; } }
-        public int DisplayCharacter { get { return Character + 1; } }
         public static readonly TextPosition Zero = new TextPosition(0, 0);
         public override string ToString() { return "(" + Line + "," + Character + ")"; }
     }
@@ -95,8 +94,6 @@ namespace ActiproSoftware.Text
         public TextPositionRange(TextPosition first, TextPosition last) { FirstPosition = first; LastPosition = last; }
         public TextPosition FirstPosition { get; }
         public TextPosition LastPosition { get; }
-        public TextPosition StartPosition { get { return FirstPosition; } }
-        public TextPosition EndPosition { get { return LastPosition; } }
     }
 
     /// <summary>A range of offsets [StartOffset, EndOffset).</summary>
@@ -107,7 +104,6 @@ namespace ActiproSoftware.Text
         public int StartOffset { get; }
         public int EndOffset { get; }
         public int Length { get { return EndOffset - StartOffset; } }
-        public bool IsZeroLength { get { return Length == 0; } }
         public bool Contains(int offset) { return offset >= StartOffset && offset < EndOffset; }
         public static TextRange FromSpan(int offset, int length) { return new TextRange(offset, offset + length); }
     }
@@ -127,10 +123,8 @@ namespace ActiproSoftware.Text
         public int StartOffset { get { return TextRange.StartOffset; } }
         public int EndOffset { get { return TextRange.EndOffset; } }
         public int Length { get { return TextRange.Length; } }
-        public bool IsZeroLength { get { return TextRange.IsZeroLength; } }
         public TextPosition StartPosition { get { return Snapshot.OffsetToPosition(StartOffset); } }
-        public TextPosition EndPosition { get { return Snapshot.OffsetToPosition(EndOffset); } }
-        public TextPositionRange PositionRange { get { return new TextPositionRange(StartPosition, EndPosition); } }
+        public TextPositionRange PositionRange { get { return new TextPositionRange(StartPosition, Snapshot.OffsetToPosition(EndOffset)); } }
 
         public string Text
         {

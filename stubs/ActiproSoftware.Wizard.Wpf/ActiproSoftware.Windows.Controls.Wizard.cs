@@ -41,7 +41,7 @@ namespace ActiproSoftware.Windows.Controls.Wizard
             remove { RemoveHandler(FinishEvent, value); }
         }
 
-        public System.Collections.Generic.IEnumerable<WizardPage> Pages { get { return Items.OfType<WizardPage>(); } }
+        private System.Collections.Generic.IEnumerable<WizardPage> Pages { get { return Items.OfType<WizardPage>(); } }
 
         public WizardPage SelectedPage
         {
@@ -64,27 +64,6 @@ namespace ActiproSoftware.Windows.Controls.Wizard
             return true;
         }
 
-        /// <summary>The page after the selected one: its NextPage, else the next in order.</summary>
-        public bool GoNext()
-        {
-            var current = SelectedPage;
-            var list = Pages.ToList();
-            var next = current?.NextPage ?? list.SkipWhile(p => !ReferenceEquals(p, current)).Skip(1).FirstOrDefault();
-            if (next == null) return false;
-            if (next.PreviousPage == null) next.PreviousPage = current;
-            return SelectPage(next, WizardPageSelectionFlags.Next | WizardPageSelectionFlags.UserInteractive);
-        }
-
-        /// <summary>The page before the selected one: its PreviousPage, else the previous in order.</summary>
-        public bool GoBack()
-        {
-            var current = SelectedPage;
-            var list = Pages.ToList();
-            var previous = current?.PreviousPage ?? list.TakeWhile(p => !ReferenceEquals(p, current)).LastOrDefault();
-            return previous != null && SelectPage(previous, WizardPageSelectionFlags.Back | WizardPageSelectionFlags.UserInteractive);
-        }
-
-        public void DoFinish() { RaiseEvent(new RoutedEventArgs(FinishEvent, this)); }
         /// <summary>Cancels the wizard (raises the Cancel routed event).</summary>
         public void ExecuteCancel() { Cancel = true; RaiseEvent(new RoutedEventArgs(CancelEvent, this)); }
     }

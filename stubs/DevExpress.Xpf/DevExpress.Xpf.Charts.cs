@@ -101,7 +101,6 @@ namespace DevExpress.Xpf.Charts
     {
         public bool IsEmpty { get; set; } = true;
         public string QualitativeArgument { get; set; }
-        public double NumericalValue { get; set; }
     }
 
     public class ControlCoordinates
@@ -174,7 +173,7 @@ namespace DevExpress.Xpf.Charts
             var args = Arguments();
             if (args.Count == 0 || point.X < 0 || point.X > Size.Width || point.Y < 0 || point.Y > Size.Height) return new DiagramCoordinates();
             int index = System.Math.Min(args.Count - 1, (int)(point.X / (Size.Width / args.Count)));
-            return new DiagramCoordinates { IsEmpty = false, QualitativeArgument = args[index], NumericalValue = Min() + (Size.Height - point.Y) / Size.Height * (Max() - Min()) };
+            return new DiagramCoordinates { IsEmpty = false, QualitativeArgument = args[index] };
         }
     }
 }

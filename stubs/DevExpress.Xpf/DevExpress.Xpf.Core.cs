@@ -126,8 +126,6 @@ namespace DevExpress.Xpf.Core
             "ThemeName", typeof(string), typeof(ThemeManager));
 
         public static void SetTheme(System.Windows.DependencyObject element, Theme theme) { element.SetValue(ThemeNameProperty, theme?.Name); }
-        public static void SetThemeName(System.Windows.DependencyObject element, string name) { element.SetValue(ThemeNameProperty, name); }
-        public static string GetThemeName(System.Windows.DependencyObject element) { return (string)element.GetValue(ThemeNameProperty); }
     }
 
     /// <summary>A wait indicator shown while DeferedVisibility is true.</summary>

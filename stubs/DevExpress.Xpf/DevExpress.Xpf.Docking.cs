@@ -202,12 +202,10 @@ namespace DevExpress.Xpf.Docking
     public class DocumentGroup : DevExpress.Xpf.Docking.LayoutGroup
     {
         public event DevExpress.Xpf.Docking.Base.SelectedItemChangedEventHandler SelectedItemChanged;
-        public int SelectedTabIndex { get; set; }
 
         public void Add(BaseLayoutItem item)
         {
             Items.Add(item);
-            SelectedTabIndex = Items.Count - 1;
             SelectedItemChanged?.Invoke(this, new DevExpress.Xpf.Docking.Base.SelectedItemChangedEventArgs(item));
         }
 

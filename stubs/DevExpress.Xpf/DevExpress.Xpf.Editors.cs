@@ -88,8 +88,6 @@ namespace DevExpress.Xpf.Editors
 
     }
 
-    public delegate void OpenPopupEventHandler(object sender, OpenPopupEventArgs e);
-
     /// <summary>A text editor with a drop-down list of items; the selection sets EditValue (ValueMember of the item, or the item).</summary>
     public class ComboBoxEdit : TextEdit
     {
@@ -108,7 +106,6 @@ namespace DevExpress.Xpf.Editors
         public bool StaysPopupOpen { get; set; }
         public object StyleSettings { get; set; }
         public event ClosePopupEventHandler PopupClosed;
-        public event OpenPopupEventHandler PopupOpening;
         public event RoutedEventHandler SelectedIndexChanged;
 
         public static readonly DependencyProperty SelectedIndexProperty = DependencyProperty.Register(
@@ -135,8 +132,7 @@ namespace DevExpress.Xpf.Editors
             {
                 if (isPopupOpen == value) return;
                 isPopupOpen = value;
-                if (value) PopupOpening?.Invoke(this, new OpenPopupEventArgs());
-                else PopupClosed?.Invoke(this, new ClosePopupEventArgs(EditValue));
+                if (!value) PopupClosed?.Invoke(this, new ClosePopupEventArgs(EditValue));
             }
         }
 
@@ -220,7 +216,6 @@ namespace DevExpress.Xpf.Editors
 
     public class HyperlinkEditRequestNavigationEventArgs : RoutedEventArgs
     {
-        public object NavigationUrl { get; set; }
     }
 
     public class ProgressBarEdit : BaseEdit
@@ -255,7 +250,6 @@ namespace DevExpress.Xpf.Editors
         public string Text { get { return (string)GetValue(TextProperty); } set { SetValue(TextProperty, value); } }
         protected override void OnEditValueChanged(object oldValue, object newValue) { Text = newValue as string ?? System.Convert.ToString(newValue); }
         public TextWrapping TextWrapping { get; set; }
-        public string MaskType { get; set; }
         public string Mask { get; set; }
         public int MaxLength { get; set; }
         public void SelectAll() { }

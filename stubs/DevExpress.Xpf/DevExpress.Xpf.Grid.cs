@@ -59,7 +59,6 @@ namespace DevExpress.Xpf.Grid
         public double MaxWidth { get; set; } = double.PositiveInfinity;
         public GridColumnWidth Width { get; set; }
         public string Name { get; set; }
-        public int VisibleIndex { get; set; }
     }
 
     /// <summary>A column width: a number of pixels, or Auto/Star.</summary>
@@ -146,7 +145,6 @@ namespace DevExpress.Xpf.Grid
         public object GetRow(int rowHandle) { return IsValidRowHandle(rowHandle) ? Rows[rowHandle] : null; }
         public Task<object> GetRowAsync(int rowHandle) { return Task.FromResult(GetRow(rowHandle)); }
         public int GetRowHandleByListIndex(int listIndex) { return IsValidRowHandle(listIndex) ? listIndex : InvalidRowHandle; }
-        public int GetListIndexByRowHandle(int rowHandle) { return rowHandle; }
         public int FindRow(object row) { return Rows.IndexOf(row); }
         public object GetFocusedRow() { return View != null ? GetRow(View.FocusedRowHandle) : CurrentItem; }
 
@@ -185,9 +183,6 @@ namespace DevExpress.Xpf.Grid
             OnItemsSourceChanged();
         }
 
-        public void BeginSelection() { }
-        public void EndSelection() { }
-        public void UnselectAll() { SelectedItems.Clear(); }
         public void SelectItem(int rowHandle) { var row = GetRow(rowHandle); if (row != null && !SelectedItems.Contains(row)) SelectedItems.Add(row); }
         public void UnselectItem(int rowHandle) { SelectedItems.Remove(GetRow(rowHandle)); }
         public void ExpandMasterRow(int rowHandle) { }
@@ -258,15 +253,8 @@ namespace DevExpress.Xpf.Grid
                 .FirstOrDefault(r => r.DataContext is RowData data && ReferenceEquals(data.Row, row));
         }
 
-        public void MoveFirstRow() { FocusedRowHandle = DataControl != null && DataControl.RowCount > 0 ? 0 : DataControl.InvalidRowHandleValue(); }
         public void MoveLastRow() { if (DataControl != null && DataControl.RowCount > 0) FocusedRowHandle = DataControl.RowCount - 1; }
-        public void MoveNextRow() { if (DataControl != null && FocusedRowHandle + 1 < DataControl.RowCount) FocusedRowHandle++; }
-        public void MovePrevRow() { if (FocusedRowHandle > 0) FocusedRowHandle--; }
-        public void ScrollIntoView(int rowHandle) { }
         public bool PostEditor() { IsEditing = false; return true; }
-        public void CloseEditor() { IsEditing = false; }
-        public void ShowEditor() { IsEditing = AllowEditing; }
-        public void CommitEditing() { IsEditing = false; }
     }
 
     /// <summary>The commands of a view.</summary>
@@ -278,11 +266,6 @@ namespace DevExpress.Xpf.Grid
         }
 
         public System.Windows.Input.ICommand ShowFilterEditor { get; }
-    }
-
-    internal static class DataControlExtensions
-    {
-        public static int InvalidRowHandleValue(this DataControlBase control) { return DataControlBase.InvalidRowHandle; }
     }
 
     public class EditGridCellData : GridCellData
@@ -580,12 +563,9 @@ namespace DevExpress.Xpf.Grid
         public IChildNodesSelector ChildNodesSelector { get; set; }
         public string ExpandStateFieldName { get; set; }
         public TreeDerivationMode TreeDerivationMode { get; set; }
-        public string KeyFieldName { get; set; }
-        public string ParentFieldName { get; set; }
         public TreeListNodeCollection Nodes { get; } = new TreeListNodeCollection();
         public ObservableCollection<object> SelectedRows { get; } = new ObservableCollection<object>();
         public int TopRowIndex { get; set; }
-        public bool ShowCheckboxes { get; set; }
         public event DevExpress.Xpf.Grid.TreeList.TreeListSelectionChangedEventHandler SelectionChanged;
         public event DevExpress.Xpf.Grid.TreeList.TreeListNodeAllowEventHandler NodeExpanding;
         public event DevExpress.Xpf.Grid.TreeList.TreeListNodeEventHandler NodeExpanded;
@@ -615,7 +595,6 @@ namespace DevExpress.Xpf.Grid
         }
 
         public TreeListNode GetNodeByRowHandle(int rowHandle) { return AllNodes().FirstOrDefault(n => n.RowHandle == rowHandle); }
-        public TreeListNode GetNodeByContent(object content) { return AllNodes().FirstOrDefault(n => Equals(n.Content, content)); }
 
         internal void BuildNodes()
         {
