@@ -1,6 +1,12 @@
+using System.Net;
+using System.Security.Cryptography;
+using System.Security.Cryptography.X509Certificates;
 using Microsoft.AspNetCore.Hosting;
+using Microsoft.AspNetCore.Hosting.Server;
+using Microsoft.AspNetCore.Hosting.Server.Features;
 using Microsoft.AspNetCore.Mvc.Testing;
 using Microsoft.Extensions.Configuration;
+using Microsoft.Extensions.DependencyInjection;
 using Talmerex.VisualGuard.Security.Tests;
 
 namespace Talmerex.VisualGuard.Tools.VGIdentityServer.Tests;
@@ -21,8 +27,35 @@ public sealed class IdentityServerHost : WebApplicationFactory<Program>
         File.WriteAllText(SettingsFile,
             "{ \"AppSettings\": { \"ConnectionString\": " + System.Text.Json.JsonSerializer.Serialize(Repository.Folder) + " },\n" +
             "  \"VGIdentityServerConfiguration\": { \"ServerUrl\": \"http://localhost\" } }");
-        // on a loopback port, so that the client repository (004) reaches it over HTTP too
-        UseKestrel(0);
+        // on loopback ports, so that the client repository (004) reaches it over HTTP, and over TLS (gRPC) with a
+        // certificate for 127.0.0.1 made now; the factory's clients take the last address (plain HTTP)
+        Certificate = CreateLoopbackCertificate();
+        UseKestrel(options =>
+        {
+            options.Listen(IPAddress.Loopback, 0, listen => listen.UseHttps(Certificate));
+            options.Listen(IPAddress.Loopback, 0);
+        });
+    }
+
+    /// <summary>The self-signed certificate of the TLS address (a client trusts it through its trust store).</summary>
+    public X509Certificate2 Certificate { get; }
+
+    /// <summary>The address of the started server for a scheme (http or https://127.0.0.1:PORT).</summary>
+    public Uri Address(string scheme)
+    {
+        StartServer();
+        return new Uri(Services.GetRequiredService<IServer>().Features.Get<IServerAddressesFeature>()!.Addresses.First(a => a.StartsWith(scheme + ":")));
+    }
+
+    private static X509Certificate2 CreateLoopbackCertificate()
+    {
+        using RSA key = RSA.Create(2048);
+        var request = new CertificateRequest("CN=127.0.0.1", key, HashAlgorithmName.SHA256, RSASignaturePadding.Pkcs1);
+        var names = new SubjectAlternativeNameBuilder();
+        names.AddIpAddress(IPAddress.Loopback);
+        request.CertificateExtensions.Add(names.Build());
+        request.CertificateExtensions.Add(new X509EnhancedKeyUsageExtension(new OidCollection { new Oid("1.3.6.1.5.5.7.3.1") }, false));
+        return request.CreateSelfSigned(DateTimeOffset.UtcNow.AddDays(-1), DateTimeOffset.UtcNow.AddDays(1));
     }
 
     protected override void ConfigureWebHost(IWebHostBuilder builder)

@@ -82,8 +82,7 @@ public class IdentityServerJobTests : IClassFixture<IdentityServerHost>
         var application = server.Repository.StoreApplication("Shipping");
         var ship = server.Repository.StorePermission(application, "ShipOrder");
         server.Repository.StoreUser("bkent", "Secret#123", null, server.Repository.StoreRole(application, "Clerk", server.Repository.StorePermissionSet(application, "Shipping", ship)));
-        server.StartServer();
-        Uri address = server.ClientOptions.BaseAddress;
+        Uri address = server.Address("http");
 
         var data = new Talmerex.VisualGuard.Security.VGIdentityServerClient.Repository.Configuration.VGIdentityServerClientRepositoryData(
             "http://127.0.0.1:" + address.Port + "/", "Shipping server", Talmerex.VisualGuard.Security.VGAuthenticationMode.VisualGuard, false, application.Id);
@@ -94,6 +93,38 @@ public class IdentityServerJobTests : IClassFixture<IdentityServerHost>
         Assert.True(principal.IsInRole("Clerk"));
         Assert.True(principal.HasPermission("ShipOrder"));
         Assert.False(principal.HasPermission("DeleteOrder"));
+    }
+
+    [Theory]
+    [InlineData("grpcweb")]
+    [InlineData("grpc2")]
+    public void Job4_the_client_repository_signs_a_user_in_and_reads_roles_and_permissions_over_grpc(string scheme)
+    {
+        var application = host.Repository.StoreApplication("Receiving " + scheme);
+        var receive = host.Repository.StorePermission(application, "ReceiveOrder");
+        host.Repository.StoreUser("rgray" + scheme, "Secret#123", null, host.Repository.StoreRole(application, "Clerk", host.Repository.StorePermissionSet(application, "Receiving", receive)));
+        Uri address = host.Address("https");
+        // the client validates the server's certificate: this user's trust store holds it for the test
+        using var roots = new System.Security.Cryptography.X509Certificates.X509Store(
+            System.Security.Cryptography.X509Certificates.StoreName.Root, System.Security.Cryptography.X509Certificates.StoreLocation.CurrentUser);
+        roots.Open(System.Security.Cryptography.X509Certificates.OpenFlags.ReadWrite);
+        roots.Add(host.Certificate);
+        try
+        {
+            var data = new Talmerex.VisualGuard.Security.VGIdentityServerClient.Repository.Configuration.VGIdentityServerClientRepositoryData(
+                scheme + "://127.0.0.1:" + address.Port + "/", "Receiving server", Talmerex.VisualGuard.Security.VGAuthenticationMode.VisualGuard, false, application.Id);
+            using var runtime = new Talmerex.VisualGuard.Security.VGSecurityRuntime(data) { ReplaceCurrentPrincipal = false };
+
+            Assert.Equal(Talmerex.VisualGuard.Security.VGAuthenticationStatus.Success, runtime.Authenticate("rgray" + scheme, "Secret#123").Status);
+            var principal = (Talmerex.VisualGuard.Security.Role.VGPrincipal)runtime.Principal;
+            Assert.True(principal.IsInRole("Clerk"));
+            Assert.True(principal.HasPermission("ReceiveOrder"));
+            Assert.False(principal.HasPermission("ShipOrder"));
+        }
+        finally
+        {
+            roots.Remove(host.Certificate);
+        }
     }
 
     [Fact]

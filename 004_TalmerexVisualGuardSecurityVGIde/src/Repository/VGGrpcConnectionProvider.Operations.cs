@@ -44,7 +44,10 @@ namespace Talmerex.VisualGuard.Security.VGIdentityServerClient.Repository
             {
                 paramNames.Add(methodParam.Name);
             }
-            return CallFunction<VGAuthenticationRequest, VGAuthentificationCraftResponse>(_client.Authentication, methodBase.Name, paramNames, credential);
+            var result = CallFunction<VGAuthenticationRequest, VGAuthentificationCraftResponse>(_client.Authentication, methodBase.Name, paramNames, credential);
+            // The connection keeps the VGToken of the server's answer for the calls that follow, as the REST transport does.
+            AccessToken = result.AccessToken ?? string.Empty;
+            return result;
         }
 
         public VGICraftConnection Clone(VGSecurityRuntime runtime)

@@ -1,6 +1,9 @@
 using System.Threading.Tasks;
 using Google.Protobuf;
 using Grpc.Core;
+using Microsoft.AspNetCore.Authorization;
+using Talmerex.VisualGuard.Security;
+using Talmerex.VisualGuard.Tools.VGIdentityServer.Contracts;
 
 namespace Talmerex.VisualGuard.Tools.VGIdentityServer.Api.Controllers.Grpc.Services
 {
@@ -15,6 +18,17 @@ namespace Talmerex.VisualGuard.Tools.VGIdentityServer.Api.Controllers.Grpc.Servi
             GetRequestPipe(context);
             byte[] result = VGPrivateServiceDispatcher.Call(_requestPipe.Runtime, operation, request.Bytes.ToByteArray());
             return Task.FromResult(new VGPrivateServiceResponse { Bytes = ByteString.CopyFrom(result) });
+        }
+
+        /// <summary>
+        /// Operations the client repository calls before its user signs in (no VGToken yet): they run on a runtime
+        /// of the caller's application (VGApplicationId header), as over HTTP.
+        /// </summary>
+        private Task<VGPrivateServiceResponse> DispatchBeforeSignIn(string operation, VGPrivateServiceRequest request, ServerCallContext context)
+        {
+            IRequestPipe requestPipe = GetRequestPipe(context);
+            requestPipe.Runtime = new VGSecurityRuntime(requestPipe.Runtime, requestPipe.ApplicationId);
+            return Dispatch(operation, request, context);
         }
 
 
@@ -188,7 +202,8 @@ namespace Talmerex.VisualGuard.Tools.VGIdentityServer.Api.Controllers.Grpc.Servi
 
         public override Task<VGPrivateServiceResponse> MakeCustomActionMFA(VGPrivateServiceRequest request, ServerCallContext context) => Dispatch(nameof(MakeCustomActionMFA), request, context);
 
-        public override Task<VGPrivateServiceResponse> Initialize(VGPrivateServiceRequest request, ServerCallContext context) => Dispatch(nameof(Initialize), request, context);
+        [AllowAnonymous]
+        public override Task<VGPrivateServiceResponse> Initialize(VGPrivateServiceRequest request, ServerCallContext context) => DispatchBeforeSignIn(nameof(Initialize), request, context);
 
         public override Task<VGPrivateServiceResponse> ValidateCredential(VGPrivateServiceRequest request, ServerCallContext context) => Dispatch(nameof(ValidateCredential), request, context);
 
@@ -228,9 +243,11 @@ namespace Talmerex.VisualGuard.Tools.VGIdentityServer.Api.Controllers.Grpc.Servi
 
         public override Task<VGPrivateServiceResponse> GetAllModules(VGPrivateServiceRequest request, ServerCallContext context) => Dispatch(nameof(GetAllModules), request, context);
 
-        public override Task<VGPrivateServiceResponse> FindModules(VGPrivateServiceRequest request, ServerCallContext context) => Dispatch(nameof(FindModules), request, context);
+        [AllowAnonymous]
+        public override Task<VGPrivateServiceResponse> FindModules(VGPrivateServiceRequest request, ServerCallContext context) => DispatchBeforeSignIn(nameof(FindModules), request, context);
 
-        public override Task<VGPrivateServiceResponse> GetAllModuleInfos(VGPrivateServiceRequest request, ServerCallContext context) => Dispatch(nameof(GetAllModuleInfos), request, context);
+        [AllowAnonymous]
+        public override Task<VGPrivateServiceResponse> GetAllModuleInfos(VGPrivateServiceRequest request, ServerCallContext context) => DispatchBeforeSignIn(nameof(GetAllModuleInfos), request, context);
 
         public override Task<VGPrivateServiceResponse> CreateModule(VGPrivateServiceRequest request, ServerCallContext context) => Dispatch(nameof(CreateModule), request, context);
 

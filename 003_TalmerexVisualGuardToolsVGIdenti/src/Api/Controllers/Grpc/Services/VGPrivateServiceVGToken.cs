@@ -56,6 +56,8 @@ namespace Talmerex.VisualGuard.Tools.VGIdentityServer.Api.Controllers.Grpc.Servi
             VGPrivateServiceResponse response = new VGPrivateServiceResponse();
             // Must come first, because GetParamValues below uses the _requestPipe that this sets.
             IRequestPipe requestPipe = GetRequestPipe(context);
+            // The user signs in on a runtime of the caller's application, not on the process runtime.
+            requestPipe.Runtime = new VGSecurityRuntime(requestPipe.Runtime, requestPipe.ApplicationId);
             byte[] bytes = request.Bytes.ToByteArray();
             // The request is a serialized dictionary of parameters read in order. The
             // authentication request is the first entry.
