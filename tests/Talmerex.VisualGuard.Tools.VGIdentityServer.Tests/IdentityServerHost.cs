@@ -79,6 +79,29 @@ public sealed class IdentityServerHost : WebApplicationFactory<Program>
         }));
     }
 
+    /// <summary>
+    /// An identity client of the application for a browser application (SPA, code grant, no secret) with its redirect
+    /// address, stored as the administration stores one once its checks have passed; its client id.
+    /// </summary>
+    internal string StoreBrowserClient(Talmerex.VisualGuard.Security.App.VGApplicationInformation application, string redirectUri)
+    {
+        var client = new Talmerex.VisualGuard.Security.IdentityServer.VGIdentityAppClientInformation
+        {
+            Name = application.Name + " web", AppId = application.Id, PlatformType = Talmerex.VisualGuard.Security.IdentityServer.VGIdentityClientPlatformType.SPA,
+            AllowedGrantTypes = new List<string> { Talmerex.VisualGuard.Security.IdentityServer.VGGrantType.AuthorizationCode },
+            RedirectURIs = new List<string> { redirectUri }, PostLogoutURIs = new List<string>(), AllowedCorsOriginis = new List<string>(),
+            Secrets = new List<Talmerex.VisualGuard.Security.IdentityServer.VGSecret>()
+        };
+        using var runtime = Repository.Open(Talmerex.VisualGuard.Security.App.VGApplicationInformation.VisualGuardConsoleId);
+        var connection = ((Talmerex.VisualGuard.Security.CraftSystem.VGCraftController)runtime.CraftSystem).Connection;
+        using var link = connection.GetConnection();
+        link.Open();
+        using var transaction = connection.GetTransaction(link);
+        connection.CreateIdentityAppClient(client);
+        transaction.Commit();
+        return application.Id + "_SPA";
+    }
+
     protected override void Dispose(bool disposing)
     {
         base.Dispose(disposing);

@@ -128,6 +128,57 @@ public class IdentityServerJobTests : IClassFixture<IdentityServerHost>
     }
 
     [Fact]
+    public async Task Job5_the_login_page_signs_a_user_in_and_the_authorize_request_returns_the_code_to_the_client()
+    {
+        var application = host.Repository.StoreApplication("Portal");
+        host.Repository.StoreUser("cwong", "Secret#123", null, host.Repository.StoreRole(application, "Clerk"));
+        const string redirectUri = "http://127.0.0.1/portal/callback";
+        string clientId = host.StoreBrowserClient(application, redirectUri);
+        // a browser: it keeps the cookies, and the test follows the redirects
+        using HttpClient browser = new HttpClient(new HttpClientHandler { AllowAutoRedirect = false }) { BaseAddress = host.Address("http") };
+        string verifier = Convert.ToBase64String(System.Security.Cryptography.RandomNumberGenerator.GetBytes(32)).TrimEnd('=').Replace('+', '-').Replace('/', '_');
+        string challenge = Convert.ToBase64String(System.Security.Cryptography.SHA256.HashData(System.Text.Encoding.ASCII.GetBytes(verifier))).TrimEnd('=').Replace('+', '-').Replace('/', '_');
+
+        HttpResponseMessage authorize = await browser.GetAsync("/connect/authorize?client_id=" + clientId + "&response_type=code&scope=openid&state=s42"
+            + "&redirect_uri=" + Uri.EscapeDataString(redirectUri) + "&code_challenge=" + challenge + "&code_challenge_method=S256");
+        Assert.Equal(System.Net.HttpStatusCode.Redirect, authorize.StatusCode);
+        Uri loginPage = new Uri(browser.BaseAddress!, authorize.Headers.Location!);
+        Assert.Equal("/Account/Login", loginPage.AbsolutePath);
+        string page = await browser.GetStringAsync(loginPage);
+        Assert.Contains("name=\"Password\"", page);
+        string returnUrl = System.Web.HttpUtility.ParseQueryString(loginPage.Query)["ReturnUrl"]!;
+
+        JsonElement refused = await PostLoginAsync(browser, "cwong", "wrong", returnUrl);
+        Assert.False(refused.GetProperty("result").GetBoolean());
+        Assert.Contains("PasswordDoesNotMatch", refused.GetProperty("authenticationStatus").GetString());
+        JsonElement signedIn = await PostLoginAsync(browser, "cwong", "Secret#123", returnUrl);
+        Assert.True(signedIn.GetProperty("result").GetBoolean(), signedIn.ToString());
+
+        HttpResponseMessage callback = await browser.GetAsync(signedIn.GetProperty("returnUrl").GetString());
+        Assert.Equal(System.Net.HttpStatusCode.Redirect, callback.StatusCode);
+        Uri back = callback.Headers.Location!;
+        Assert.StartsWith(redirectUri + "?", back.ToString());
+        var answer = System.Web.HttpUtility.ParseQueryString(back.Query);
+        Assert.Equal("s42", answer["state"]);
+
+        HttpResponseMessage token = await browser.PostAsync("/connect/token", new FormUrlEncodedContent(new Dictionary<string, string>
+        {
+            { "grant_type", "authorization_code" }, { "client_id", clientId }, { "code", answer["code"]! },
+            { "redirect_uri", redirectUri }, { "code_verifier", verifier }
+        }));
+        Assert.True(token.IsSuccessStatusCode, await token.Content.ReadAsStringAsync());
+    }
+
+    private static async Task<JsonElement> PostLoginAsync(HttpClient browser, string userName, string password, string returnUrl)
+    {
+        HttpResponseMessage response = await browser.PostAsync("/Account/Login", new FormUrlEncodedContent(new Dictionary<string, string>
+        {
+            { "Username", userName }, { "Password", password }, { "ReturnUrl", returnUrl }
+        }));
+        return JsonDocument.Parse(await response.Content.ReadAsStringAsync()).RootElement;
+    }
+
+    [Fact]
     public async Task Job3_change_password_takes_the_old_password_and_refuses_a_confirmation_that_differs()
     {
         var application = host.Repository.StoreApplication("Payroll");

@@ -15,6 +15,7 @@ using System;
 using Talmerex.VisualGuard.Tools.VGIdentityServer.Contracts;
 using Talmerex.VisualGuard.Tools.VGIdentityServer.Controllers;
 using Talmerex.VisualGuard.Security.Common;
+using Talmerex.VisualGuard.Security.IdentityServer;
 using Talmerex.VisualGuard.Security.Token;
 
 namespace Talmerex.VisualGuard.Tools.VGIdentityServer.Infrastructures
@@ -63,7 +64,8 @@ namespace Talmerex.VisualGuard.Tools.VGIdentityServer.Infrastructures
                     {
                         // The security state is rebuilt from the token on each authorize request,
                         // so it reflects the latest selection made on the account pages.
-                        VGAuthorizationState securityState = VGSecurityManager.Runtime.LoadSecurity(new VGToken(vgTokenStr));
+                        // The token loads on a runtime of the client's application, the one its user signed in on.
+                        VGAuthorizationState securityState = new VGSecurityRuntime(VGSecurityManager.Runtime, new Guid(VGIdentityServerCommonFunctions.GetApplicationId(request.ClientId))).LoadSecurity(new VGToken(vgTokenStr));
                         // This is an exact match: a status that combines Success with other flags
                         // does not take this branch and falls through to the flag checks below.
                         if (securityState.Status == VGAuthorizationStatus.Success)

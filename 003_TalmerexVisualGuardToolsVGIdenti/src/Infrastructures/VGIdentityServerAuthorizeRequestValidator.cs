@@ -5,6 +5,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using Talmerex.VisualGuard.Security.Common;
 using System;
+using Talmerex.VisualGuard.Security.IdentityServer;
 using Talmerex.VisualGuard.Security.Token;
 
 namespace Talmerex.VisualGuard.Tools.VGIdentityServer.Infrastructures
@@ -33,7 +34,8 @@ namespace Talmerex.VisualGuard.Tools.VGIdentityServer.Infrastructures
                     {
                         // Loading the token here means an unreadable token fails at validation
                         // time, through the rethrow below.
-                        VGAuthorizationState securityState = VGSecurityManager.Runtime.LoadSecurity(new VGToken(vgTokenStr));
+                        // The token loads on a runtime of the client's application, the one its user signed in on.
+                        VGAuthorizationState securityState = new VGSecurityRuntime(VGSecurityManager.Runtime, new Guid(VGIdentityServerCommonFunctions.GetApplicationId(request.ClientId))).LoadSecurity(new VGToken(vgTokenStr));
                         if (securityState.Status == VGAuthorizationStatus.Success)
                         {
                             return Task.CompletedTask;

@@ -42,7 +42,14 @@ namespace Talmerex.VisualGuard.Security.Files.Repository
 		/// <inheritdoc/>
 		public VGCraftList<VGIdentityAppClientInformation> FindIdentityAppClients(VGIdentityAppClientArgs args)
 		{
-			return new VGCraftList<VGIdentityAppClientInformation>();
+			// the clients CreateIdentityAppClient stores, of the application the args name (all without one)
+			VGCraftList<VGIdentityAppClientInformation> clients = new VGCraftList<VGIdentityAppClientInformation>();
+			foreach (VGIdentityAppClientInformation client in this.IdentityAppClientManager.GetAllItems())
+			{
+				if (!args.ContainsKey(VGIdentityAppClientFinder.AppId) || client.AppId == args.GetParam<Guid>(VGIdentityAppClientFinder.AppId))
+					clients.Add(client);
+			}
+			return clients;
 		}
 
 		#endregion VGICraftConnectionClientProvider Members
