@@ -49,7 +49,8 @@ namespace Talmerex.VisualGuard.Tools.VGIdentityServer
             }
 
             services.AddControllersWithViews().AddNewtonsoftJson();
-            services.AddIdentityServer()
+            // IdentityServer's error page is ErrorController.Error (its default /home/error has no action)
+            services.AddIdentityServer(options => options.UserInteraction.ErrorUrl = "/Error/Error")
                 // defaultIdentityServerCertificate.pfx was not shipped: a developer key, created at first start beside the settings.
                 .AddDeveloperSigningCredential(true, Path.Combine(Environment.ContentRootPath, "tempkey.rsa"))
                 .AddClientStore<VGClientStore>()

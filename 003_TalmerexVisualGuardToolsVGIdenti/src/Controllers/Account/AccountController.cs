@@ -59,7 +59,7 @@ namespace Talmerex.VisualGuard.Tools.VGIdentityServer.Controllers.Account
                 });
             }
             string returnUrl = _interaction.IsValidReturnUrl(model.ReturnUrl) ? model.ReturnUrl : Url.Content("~/");
-            return PrepareJsonResponse(signedIn, runtime.AuthorizationState.Status.HasFlag(VGAuthorizationStatus.InProgress), response.IsMFAAuthenticationRequired,
+            return PrepareJsonResponse(signedIn, !response.IsFailed && runtime.AuthorizationState.Status.HasFlag(VGAuthorizationStatus.InProgress), response.IsMFAAuthenticationRequired,
                 signedIn ? string.Empty : response.Status.ToString(), signedIn ? returnUrl : string.Empty, response.Status);
         }
 

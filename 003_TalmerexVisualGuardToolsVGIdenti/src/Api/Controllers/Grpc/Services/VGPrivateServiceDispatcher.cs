@@ -68,6 +68,9 @@ namespace Talmerex.VisualGuard.Tools.VGIdentityServer.Api.Controllers.Grpc.Servi
         public static byte[] Authentication(VGSecurityRuntime runtime, byte[] parameters)
         {
             Dictionary<string, object> values = VGIdentityServerSerializeHelper.Deserialize<Dictionary<string, object>>(parameters, runtime, true);
+            // The identity modules of the repository are loaded (once, then from the cache) before one of them
+            // authenticates, as the runtime's own Authenticate does.
+            runtime.ModuleManager.LoadAllModule(false);
             VGAuthentificationCraftResponse response = runtime.CraftSystem.Authentication((VGAuthenticationRequest)values.Values.First());
             if ((response.Status & VGAuthenticationStatus.Success) == VGAuthenticationStatus.Success && !runtime.LoadSecurity(response.Identity).IsFailed)
             {

@@ -63,6 +63,8 @@ namespace Talmerex.VisualGuard.Tools.VGIdentityServer.Api.Controllers.Grpc.Servi
             // authentication request is the first entry.
             Dictionary<string, object> paramValues = GetParamValues(bytes, true);
             var autehnticationRequest = GetObjectValue<VGAuthenticationRequest>(0, paramValues);
+            // The identity modules are loaded before one of them authenticates, as the runtime's own Authenticate does.
+            requestPipe.Runtime.ModuleManager.LoadAllModule(false);
             var craftResp = requestPipe.Runtime.CraftSystem.Authentication(autehnticationRequest);
 
             byte[] resultPayload;
