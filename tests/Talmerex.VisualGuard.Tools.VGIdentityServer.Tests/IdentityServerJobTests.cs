@@ -128,7 +128,7 @@ public class IdentityServerJobTests : IClassFixture<IdentityServerHost>
     }
 
     [Fact]
-    public async Task Job5_the_login_page_signs_a_user_in_and_the_authorize_request_returns_the_code_to_the_client()
+    public async Task Job5_the_login_page_signs_a_user_in_and_after_consent_the_authorize_request_returns_the_code_to_the_client()
     {
         var application = host.Repository.StoreApplication("Portal");
         host.Repository.StoreUser("cwong", "Secret#123", null, host.Repository.StoreRole(application, "Clerk"));
@@ -154,9 +154,18 @@ public class IdentityServerJobTests : IClassFixture<IdentityServerHost>
         JsonElement signedIn = await PostLoginAsync(browser, "cwong", "Secret#123", returnUrl);
         Assert.True(signedIn.GetProperty("result").GetBoolean(), signedIn.ToString());
 
+        // the client asks for consent: the consent page shows its scope, the user allows it
         HttpResponseMessage callback = await browser.GetAsync(signedIn.GetProperty("returnUrl").GetString());
-        Assert.Equal(System.Net.HttpStatusCode.Redirect, callback.StatusCode);
-        Uri back = callback.Headers.Location!;
+        Uri consentPage = new Uri(browser.BaseAddress!, callback.Headers.Location!);
+        Assert.Equal("/consent", consentPage.AbsolutePath);
+        Assert.Contains("value=\"openid\"", await browser.GetStringAsync(consentPage));
+        HttpResponseMessage consent = await browser.PostAsync("/Consent/Index", new FormUrlEncodedContent(new Dictionary<string, string>
+        {
+            { "button", "yes" }, { "scopesConsented", "openid" }, { "returnUrl", System.Web.HttpUtility.ParseQueryString(consentPage.Query)["returnUrl"]! }
+        }));
+        HttpResponseMessage authorized = await browser.GetAsync(consent.Headers.Location);
+        Assert.Equal(System.Net.HttpStatusCode.Redirect, authorized.StatusCode);
+        Uri back = authorized.Headers.Location!;
         Assert.StartsWith(redirectUri + "?", back.ToString());
         var answer = System.Web.HttpUtility.ParseQueryString(back.Query);
         Assert.Equal("s42", answer["state"]);

@@ -76,7 +76,6 @@ namespace Talmerex.VisualGuard.Tools.VGIdentityServer.Infrastructures.Stores
                 RedirectUris = appClient.RedirectURIs ?? new List<string>(),
                 PostLogoutRedirectUris = appClient.PostLogoutURIs ?? new List<string>(),
                 AllowedCorsOrigins = appClient.AllowedCorsOriginis ?? new List<string>(),
-                RequireConsent = false,
                 AllowedScopes = scopes.Distinct().ToList()
             };
         }
