@@ -1,5 +1,6 @@
 using System;
 using System.Text;
+using Talmerex.VisualGuard.Security.CraftSystem;
 using Talmerex.VisualGuard.Security.Role;
 using Talmerex.VisualGuard.Security.Token;
 
@@ -45,7 +46,22 @@ namespace Talmerex.VisualGuard.Security.PowerBuilder
             return result.ToString();
         }
 
-        private static void AppendLine(StringBuilder result, params string[] cells)
+        /// <summary>
+        /// Security of the runtime's principal in the PowerBuilder export the craft system writes (v1 form); the
+        /// licence's PowerBuilder allowance is checked first.
+        /// </summary>
+        public static string Export(VGSecurityRuntime runtime)
+        {
+            return ((VGCraftController)runtime.CraftSystem).PowerBuilderHelper.Export();
+        }
+
+        /// <summary>The same export in its 2020 form.</summary>
+        public static string ExportV2020(VGSecurityRuntime runtime)
+        {
+            return ((VGCraftController)runtime.CraftSystem).PowerBuilderHelper.ExportV2020();
+        }
+
+                private static void AppendLine(StringBuilder result, params string[] cells)
         {
             if (result.Length > 0)
                 result.Append(Environment.NewLine);
