@@ -188,6 +188,22 @@ public class IdentityServerJobTests : IClassFixture<IdentityServerHost>
     }
 
     [Fact]
+    public async Task PowerBuilder_api_answers_with_the_token_and_its_export_stays_behind_the_licence()
+    {
+        var application = host.Repository.StoreApplication("Ledger");
+        host.Repository.StoreUser("pbuser", "Secret#123", null, host.Repository.StoreRole(application, "Clerk"));
+        using HttpClient client = host.CreateClient();
+        HttpResponseMessage granted = await host.RequestTokenAsync(client, application.Id, "pbuser", "Secret#123");
+        client.DefaultRequestHeaders.Authorization = new System.Net.Http.Headers.AuthenticationHeaderValue("Bearer",
+            JsonDocument.Parse(await granted.Content.ReadAsStringAsync()).RootElement.GetProperty("access_token").GetString());
+
+        Assert.Equal("ok", await client.GetStringAsync("/vgapi/PowerBuilder/IsOnline"));
+        HttpResponseMessage export = await client.GetAsync("/vgapi/PowerBuilder/GetPowerbuilderPrincipalV2020");
+        Assert.False(export.IsSuccessStatusCode);
+        Assert.Contains("license does not allow PowerBuilder", await export.Content.ReadAsStringAsync());
+    }
+
+    [Fact]
     public async Task Job3_change_password_takes_the_old_password_and_refuses_a_confirmation_that_differs()
     {
         var application = host.Repository.StoreApplication("Payroll");
