@@ -204,6 +204,25 @@ public class IdentityServerJobTests : IClassFixture<IdentityServerHost>
     }
 
     [Fact]
+    public async Task MFA_enrollment_checks_the_rule_sets_each_step_names_and_answers_failure_for_an_unknown_request()
+    {
+        var application = host.Repository.StoreApplication("Enrolment");
+        using HttpClient client = host.CreateClient();
+        client.DefaultRequestHeaders.Add("VGApplicationId", application.Id.ToString());
+        string requestId = Guid.NewGuid().ToString();
+
+        HttpResponseMessage withoutCode = await client.PostAsJsonAsync("/api/MFAEnrollment/ValidateEmail", new { RequestId = requestId });
+        Assert.False(withoutCode.IsSuccessStatusCode);
+        Assert.Contains("SecureCode", await withoutCode.Content.ReadAsStringAsync());
+        HttpResponseMessage withoutDestination = await client.PostAsJsonAsync("/api/MFAEnrollment/SendEmailVerification", new { RequestId = requestId });
+        Assert.Contains("Destination", await withoutDestination.Content.ReadAsStringAsync());
+
+        HttpResponseMessage unknown = await client.PostAsJsonAsync("/api/MFAEnrollment/ValidateEmail", new { RequestId = requestId, SecureCode = "123456" });
+        Assert.True(unknown.IsSuccessStatusCode);
+        Assert.Contains("Failure", await unknown.Content.ReadAsStringAsync());
+    }
+
+    [Fact]
     public async Task Job3_change_password_takes_the_old_password_and_refuses_a_confirmation_that_differs()
     {
         var application = host.Repository.StoreApplication("Payroll");

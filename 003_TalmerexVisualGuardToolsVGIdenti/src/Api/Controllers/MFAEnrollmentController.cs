@@ -228,9 +228,9 @@ namespace Talmerex.VisualGuard.Tools.VGIdentityServer.Api.Controllers
             VGValidationHelper.ValidateAndThrowException(mfaEnrollmentRequest, propertiesToValidate.ToArray());
             var mfaSendSMSRequest = new VGMFAEnrollmentRequest(mfaEnrollmentRequest.RequestId);
             mfaSendSMSRequest.SecureCode = mfaEnrollmentRequest.SecureCode;
-            // The provider is fixed to MicrosoftAPP, matching the QR code endpoints. A second
+            // The provider is fixed to Microsoft, matching the QR code endpoints. A second
             // authenticator would need its own endpoint or a provider parameter.
-            var response = RequestPipe.Runtime.MFA.ValidateOTPAuthenticator(mfaSendSMSRequest, VGOTPAuthenticatorProvider.MicrosoftAPP);
+            var response = RequestPipe.Runtime.MFA.ValidateOTPAuthenticator(mfaSendSMSRequest, VGOTPAuthenticatorProvider.Microsoft);
             return new VGMFAEnrollmentInformationResponse(response.RequestId, response.Status.ToString());
         }
 

@@ -7,11 +7,12 @@ namespace Talmerex.VisualGuard.Tools.VGIdentityServer.Api.Validators
 {
     /// <summary>
     /// Validates an API request with its validator of this program (the AbstractValidator of the request type under
-    /// Api/Validators) and throws a VGValidationException carrying the failures; given property names, only those are validated.
+    /// Api/Validators) and throws a VGValidationException carrying the failures; given rule-set names (the validator's
+    /// RuleSet names, as the MFA enrollment API passes them), only those rule sets are validated.
     /// </summary>
     public static class VGValidationHelper
     {
-        public static void ValidateAndThrowException<T>(T request, params string[] propertiesToValidate)
+        public static void ValidateAndThrowException<T>(T request, params string[] ruleSetsToValidate)
         {
             if (request == null)
                 throw new VGValidationException(new VGValidationError(typeof(T).Name, "The request is empty.", string.Empty, Severity.Error.ToString()));
@@ -22,8 +23,8 @@ namespace Talmerex.VisualGuard.Tools.VGIdentityServer.Api.Validators
                 return;
 
             IValidator<T> validator = (IValidator<T>)Activator.CreateInstance(validatorType);
-            FluentValidation.Results.ValidationResult result = propertiesToValidate != null && propertiesToValidate.Length > 0
-                ? validator.Validate(request, options => options.IncludeProperties(propertiesToValidate))
+            FluentValidation.Results.ValidationResult result = ruleSetsToValidate != null && ruleSetsToValidate.Length > 0
+                ? validator.Validate(request, options => options.IncludeRuleSets(ruleSetsToValidate))
                 : validator.Validate(request);
             if (!result.IsValid)
                 throw new VGValidationException(result.Errors.Select(e => new VGValidationError(e.PropertyName, e.ErrorMessage, e.ErrorCode, e.Severity.ToString())).ToList());
