@@ -1,3 +1,4 @@
+using VGWebSetupAction;
 namespace Talmerex.VisualGuard.VGAzureWebAppSetup
 {
     partial class frmMain

@@ -1,3 +1,4 @@
+using Talmerex.VisualGuard.Security;
 using Talmerex.VisualGuard.Security.Common;
 using Talmerex.VisualGuard.VGAzureWebAppSetup.Controls;
 using System;

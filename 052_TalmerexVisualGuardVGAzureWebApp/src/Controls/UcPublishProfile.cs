@@ -1,5 +1,7 @@
 using Microsoft.Web.Deployment;
+using Talmerex.VisualGuard.Security;
 using Talmerex.VisualGuard.Security.Common;
+using Talmerex.VisualGuard.Common.UI;
 using System;
 using System.ComponentModel;
 using System.Diagnostics;

@@ -6,20 +6,20 @@ using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 using Talmerex.VisualGuard.Security;
-using Talmerex.VisualGuard.Security.Administration.Repository;
 using Talmerex.VisualGuard.Security.Configuration;
 using Talmerex.VisualGuard.Security.Repository;
 using Talmerex.VisualGuard.Security.Repository.Configuration;
 using Talmerex.VisualGuard.Security.WinForm;
 using System.Text.RegularExpressions;
 using Talmerex.VisualGuard.Security.Common;
-using Talmerex.VisualGuard.Security.Administration.String;
 using System.Data.SqlClient;
 using Talmerex.VisualGuard.Security.EntLib.Configuration;
+using Talmerex.VisualGuard.Common.UI;
+using VGWebSetupAction;
 
 namespace Talmerex.VisualGuard.VGAzureWebAppSetup.Controls
 {
-    public class ucCreatePackage : VGAzureControlBase
+    public partial class ucCreatePackage : VGAzureControlBase
     {
         #region Instance Variables
 
@@ -140,7 +140,7 @@ namespace Talmerex.VisualGuard.VGAzureWebAppSetup.Controls
 
         public override void ExecuteStep()
         {
-            Talmerex.VisualGuard.Security.Common.VGTrace.WriteInfo("Create Package - Execute Step.");
+            Talmerex.VisualGuard.Security.VGTrace.WriteInfo("Create Package - Execute Step.");
             base.ExecuteStep();
 
             // Extract Source File
@@ -393,7 +393,7 @@ namespace Talmerex.VisualGuard.VGAzureWebAppSetup.Controls
 
                     if (_runtime.Administration.Key.AllowWindowsUser || _runtime.Administration.Key.AllowWindowsGroup)
                     {
-                        supportedMode += VGAuthenticationMode.VisualGuard_Integrated + " ";
+                        supportedMode += VGAuthenticationMode.Windows + " ";
                     }
 
                     if (_runtime.Administration.Key.AllowsWindowsAccountsCredential)
