@@ -1,6 +1,6 @@
 // Stand-in for the Args command-line binder (not served): Configuration.Configure<T>() gives a binder that
 // creates a T and binds positional values and switches (/name value, or /name alone for a bool) to the
-// members marked with ArgsMemberSwitchAttribute.
+// members marked with ArgsMemberSwitchAttribute; a value that names no switch is the next positional value.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -29,12 +29,12 @@ namespace Args
             for (int i = 0; i < args.Length; i++)
             {
                 string arg = args[i];
-                if (arg.Length > 1 && (arg[0] == '/' || arg[0] == '-'))
+                // A value that starts with a delimiter but names no switch (a rooted path here) is a positional value.
+                var member = arg.Length > 1 && (arg[0] == '/' || arg[0] == '-')
+                    ? members.FirstOrDefault(m => m.Switch.Names.Any(n => string.Equals(n, arg.Substring(1), StringComparison.OrdinalIgnoreCase)))
+                    : null;
+                if (member != null)
                 {
-                    string name = arg.Substring(1);
-                    var member = members.FirstOrDefault(m => m.Switch.Names.Any(n => string.Equals(n, name, StringComparison.OrdinalIgnoreCase)));
-                    if (member == null)
-                        throw new ArgumentException("Unknown switch: " + arg);
                     if (member.Property.PropertyType == typeof(bool))
                         member.Property.SetValue(model, true);
                     else if (i + 1 < args.Length)
@@ -44,7 +44,7 @@ namespace Args
                 }
                 else
                 {
-                    var member = members.FirstOrDefault(m => m.Switch.Position == position);
+                    member = members.FirstOrDefault(m => m.Switch.Position == position);
                     if (member == null)
                         throw new ArgumentException("Unexpected argument: " + arg);
                     Set(model, member.Property, arg);

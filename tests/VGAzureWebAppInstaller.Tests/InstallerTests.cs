@@ -1,0 +1,75 @@
+using System.Reflection;
+using Talmerex.VisualGuard.Security;
+using Talmerex.VisualGuard.Security.Repository;
+using Talmerex.VisualGuard.Security.AuthenticationModule;
+using Talmerex.VisualGuard.Security.Repository.RepositoryData.Information;
+using Xunit;
+
+namespace VGAzureWebAppInstaller.Tests;
+
+public class InstallerTests
+{
+    // Job 2 from the program's start: the wizard packages the web console for the repository (the generated configuration
+    // in the package) and publishes the package to the folder the publish settings name. 051's licence check
+    // (AllowWebConsole) refuses to go on to the sign-in without a key, so the package keeps its generated configuration.
+    [Fact]
+    public void Program_packages_the_web_console_and_publishes_it_with_the_publish_settings()
+    {
+        string repository = NewRepository();
+        string deployRoot = Path.Combine(Path.GetTempPath(), "vgazure-deploy-" + Guid.NewGuid().ToString("N"));
+        string settings = PublishSettingsFile("vgconsole-test");
+        Environment.SetEnvironmentVariable("VG_WEBDEPLOY_STANDIN_DIR", deployRoot);
+
+        WizardRun driver = RunProgram(d => d.Start("AzureRepository", repository, "admin", "Admin#1234", settings));
+
+        Assert.True(driver.Failure == null, driver.Failure + " / " + string.Join(" / ", driver.Messages));
+        Assert.Contains("bin/VisualGuardConfiguration.config", driver.PackageEntries);
+        Assert.Contains("bin/VisualGuardConfiguration.exe.config", driver.PackageEntries);
+        Assert.Contains("name=\"AzureRepository\"", driver.PackageConfig);
+        Assert.Contains("connectionString=\"" + repository + "\"", driver.PackageConfig);
+        // Stopped by the licence check before the repository id was written and the sign-in.
+        Assert.Contains("RepositoryId=\"" + Guid.Empty + "\"", driver.PackageConfig);
+        Assert.False(driver.SignedIn);
+        Assert.Equal("http://vgconsole-test.azurewebsites.net", driver.PublishedUrl);
+        string site = Path.Combine(deployRoot, "vgconsole-test");
+        Assert.True(File.Exists(Path.Combine(site, "Web.config")));
+        Assert.Equal(driver.PackageConfig, File.ReadAllText(Path.Combine(site, "bin", "VisualGuardConfiguration.config")));
+    }
+
+    // A file repository created as the repository manager creates one, with its administrator admin/Admin#1234.
+    internal static string NewRepository()
+    {
+        string folder = Path.Combine(Path.GetTempPath(), "vgazure-repo-" + Guid.NewGuid().ToString("N"));
+        Directory.CreateDirectory(folder);
+        var manager = new VGRepositoryManager(VGRepositoryManager.CreateRepositoryDataForFile(VGAuthenticationMode.VisualGuard, folder));
+        Assert.Equal(RepositoryState.Ready, manager.Create(new VGNamePasswordCredential("admin", "Admin#1234")));
+        return folder;
+    }
+
+    internal static string PublishSettingsFile(string site)
+    {
+        string file = Path.Combine(Path.GetTempPath(), site + "-" + Guid.NewGuid().ToString("N") + ".PublishSettings");
+        File.WriteAllText(file, "<publishData><publishProfile profileName=\"" + site + " - Web Deploy\" publishMethod=\"MSDeploy\" publishUrl=\"" + site
+            + ".scm.azurewebsites.net:443\" msdeploySite=\"" + site + "\" userName=\"$" + site + "\" userPWD=\"secret\" destinationAppUrl=\"http://" + site
+            + ".azurewebsites.net\" /></publishData>");
+        return file;
+    }
+
+    // The program runs in an application domain of its own, whose entry assembly it is (the package is embedded there).
+    private static WizardRun RunProgram(Action<WizardDriver> start)
+    {
+        string folder = Path.GetDirectoryName(typeof(InstallerTests).Assembly.Location)!;
+        AppDomain domain = AppDomain.CreateDomain("VGAzureWebAppInstaller", null, new AppDomainSetup { ApplicationBase = folder });
+        try
+        {
+            var driver = (WizardDriver)domain.CreateInstanceAndUnwrap(typeof(WizardDriver).Assembly.FullName, typeof(WizardDriver).FullName);
+            start(driver);
+            domain.ExecuteAssembly(Path.Combine(folder, "VGAzureWebAppInstaller.exe"));
+            return driver.Run;
+        }
+        finally
+        {
+            AppDomain.Unload(domain);
+        }
+    }
+}
