@@ -20,7 +20,7 @@ public class InstallerTests
         string settings = PublishSettingsFile("vgconsole-test");
         Environment.SetEnvironmentVariable("VG_WEBDEPLOY_STANDIN_DIR", deployRoot);
 
-        WizardRun driver = RunProgram(d => d.Start("AzureRepository", repository, "admin", "Admin#1234", settings));
+        WizardRun driver = RunProgram("VGAzureWebAppInstaller.exe", d => d.Start("AzureRepository", repository, "admin", "Admin#1234", settings));
 
         Assert.True(driver.Failure == null, driver.Failure + " / " + string.Join(" / ", driver.Messages));
         Assert.Contains("bin/VisualGuardConfiguration.config", driver.PackageEntries);
@@ -34,6 +34,26 @@ public class InstallerTests
         string site = Path.Combine(deployRoot, "vgconsole-test");
         Assert.True(File.Exists(Path.Combine(site, "Web.config")));
         Assert.Equal(driver.PackageConfig, File.ReadAllText(Path.Combine(site, "bin", "VisualGuardConfiguration.config")));
+    }
+
+    // The wizard library in a host program (tools/VGAzureWizardHost) that does not check the web-console licence (the state just behind 051's check): the
+    // package step signs in through the login form, writes the repository's id, and the authentication modes the
+    // licence allows (none without a key) reach the package.
+    [Fact]
+    public void Wizard_signs_in_and_writes_the_repository_id_and_the_licensed_modes_into_the_package()
+    {
+        string repository = NewRepository();
+        Guid repositoryId;
+        using (var runtime = new VGSecurityRuntime(VGRepositoryManager.CreateRepositoryDataForFile(VGAuthenticationMode.All, repository)) { ReplaceCurrentPrincipal = false })
+            repositoryId = runtime.Repository.GetCurrentRepository().Id;
+        Environment.SetEnvironmentVariable("VG_WEBDEPLOY_STANDIN_DIR", Path.Combine(Path.GetTempPath(), "vgazure-deploy-" + Guid.NewGuid().ToString("N")));
+
+        WizardRun run = RunProgram("VGAzureWizardHost.exe", d => d.Start("AzureRepository", repository, "admin", "Admin#1234", PublishSettingsFile("vgconsole-host")));
+
+        Assert.True(run.Failure == null, run.Failure + " / " + string.Join(" / ", run.Messages));
+        Assert.True(run.SignedIn);
+        Assert.Contains("RepositoryId=\"" + repositoryId + "\"", run.PackageConfig);
+        Assert.Contains("supportedAuthenticationModes=\"\"", run.PackageConfig);
     }
 
     // A file repository created as the repository manager creates one, with its administrator admin/Admin#1234.
@@ -56,7 +76,7 @@ public class InstallerTests
     }
 
     // The program runs in an application domain of its own, whose entry assembly it is (the package is embedded there).
-    private static WizardRun RunProgram(Action<WizardDriver> start)
+    private static WizardRun RunProgram(string program, Action<WizardDriver> start)
     {
         string folder = Path.GetDirectoryName(typeof(InstallerTests).Assembly.Location)!;
         AppDomain domain = AppDomain.CreateDomain("VGAzureWebAppInstaller", null, new AppDomainSetup { ApplicationBase = folder });
@@ -64,7 +84,7 @@ public class InstallerTests
         {
             var driver = (WizardDriver)domain.CreateInstanceAndUnwrap(typeof(WizardDriver).Assembly.FullName, typeof(WizardDriver).FullName);
             start(driver);
-            domain.ExecuteAssembly(Path.Combine(folder, "VGAzureWebAppInstaller.exe"));
+            domain.ExecuteAssembly(Path.Combine(folder, program));
             return driver.Run;
         }
         finally

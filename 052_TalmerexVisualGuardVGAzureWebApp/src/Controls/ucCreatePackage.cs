@@ -410,6 +410,7 @@ namespace Talmerex.VisualGuard.VGAzureWebAppSetup.Controls
                 {
                     wSr.Write(configText);
                 }
+                VGAzureCommon.AddToPackage("bin\\VisualGuardConfiguration.config", VGCONFIG, "bin");
             }
         }
         #endregion Private Methods
