@@ -19,7 +19,9 @@ using System.Reflection.Metadata;
 using System.Reflection.Metadata.Ecma335;
 using System.Reflection.PortableExecutable;
 using System.Runtime.CompilerServices;
+#if !NETFRAMEWORK
 using System.Runtime.Loader;
+#endif
 using System.Security.Cryptography;
 using System.Text.Json;
 using Microsoft.Data.Sqlite;
@@ -44,7 +46,7 @@ CREATE TABLE IF NOT EXISTS main.sqlstub_clrfunctions(name TEXT PRIMARY KEY COLLA
             if (from < 0 || from + 1 >= sig.Count)
                 throw SqlException.Create(102, 15, "Incorrect syntax near 'ASSEMBLY'.");
             Tok source = sig[from + 1];
-            byte[] bits = source.Kind == TokKind.Blob ? Convert.FromHexString(source.Text.Length % 2 == 1 ? "0" + source.Text : source.Text)
+            byte[] bits = source.Kind == TokKind.Blob ? FromHex(source.Text.Length % 2 == 1 ? "0" + source.Text : source.Text)
                 : source.Kind == TokKind.Str ? File.ReadAllBytes(source.Text)
                 : throw SqlException.Create(102, 15, $"Incorrect syntax near '{source.Text}'.");
             Assembly assembly;
@@ -143,9 +145,24 @@ CREATE TABLE IF NOT EXISTS main.sqlstub_clrfunctions(name TEXT PRIMARY KEY COLLA
         private static Dictionary<string, Version> VersionsOf(SqliteConnection c) =>
             Versions.GetValue(c, _ => new Dictionary<string, Version>(StringComparer.OrdinalIgnoreCase));
 
+#if NETFRAMEWORK
+        private static byte[] FromHex(string hex) => Enumerable.Range(0, hex.Length / 2).Select(i => Convert.ToByte(hex.Substring(2 * i, 2), 16)).ToArray();
+        private static string ToHex(byte[] bits) => BitConverter.ToString(bits).Replace("-", "");
+        private static byte[] Sha256(byte[] bits) { using (var sha = SHA256.Create()) return sha.ComputeHash(bits); }
+#else
+        private static byte[] FromHex(string hex) => Convert.FromHexString(hex);
+        private static string ToHex(byte[] bits) => Convert.ToHexString(bits);
+        private static byte[] Sha256(byte[] bits) => SHA256.HashData(bits);
+#endif
+
         private static Assembly Load(byte[] bits) =>
-            Loaded.GetOrAdd(Convert.ToHexString(SHA256.HashData(bits)), key =>
+            Loaded.GetOrAdd(ToHex(Sha256(bits)), key =>
+                
+#if NETFRAMEWORK
+                Assembly.Load(bits));
+#else
                 new AssemblyLoadContext("sqlclr-" + key).LoadFromStream(new MemoryStream(bits)));
+#endif
 
         private static byte[] Bits(SqlConnection connection, string assembly)
         {
