@@ -1,4 +1,5 @@
 using System.Reflection;
+using Microsoft.Data.SqlClient;
 using Talmerex.VisualGuard.Security;
 using Talmerex.VisualGuard.Security.Repository;
 using Talmerex.VisualGuard.Security.AuthenticationModule;
@@ -9,7 +10,7 @@ namespace VGAzureWebAppInstaller.Tests;
 
 public class InstallerTests
 {
-    // Job 2 from the program's start: the wizard packages the web console for the repository (the generated configuration
+    // Job 2 from the program's start: the wizard packages the web console for a SQL Server repository (the generated configuration
     // in the package) and publishes the package to the folder the publish settings name. 051's licence check
     // (AllowWebConsole) refuses to go on to the sign-in without a key, so the package keeps its generated configuration.
     [Fact]
@@ -44,7 +45,7 @@ public class InstallerTests
     {
         string repository = NewRepository();
         Guid repositoryId;
-        using (var runtime = new VGSecurityRuntime(VGRepositoryManager.CreateRepositoryDataForFile(VGAuthenticationMode.All, repository)) { ReplaceCurrentPrincipal = false })
+        using (var runtime = new VGSecurityRuntime(VGRepositoryManager.CreateRepositoryDataForSQLServer(VGAuthenticationMode.All, repository)) { ReplaceCurrentPrincipal = false })
             repositoryId = runtime.Repository.GetCurrentRepository().Id;
         Environment.SetEnvironmentVariable("VG_WEBDEPLOY_STANDIN_DIR", Path.Combine(Path.GetTempPath(), "vgazure-deploy-" + Guid.NewGuid().ToString("N")));
 
@@ -56,14 +57,15 @@ public class InstallerTests
         Assert.Contains("supportedAuthenticationModes=\"\"", run.PackageConfig);
     }
 
-    // A file repository created as the repository manager creates one, with its administrator admin/Admin#1234.
+    // A SQL Server repository on the stand-in (its databases in a new folder), created as the repository manager creates
+    // one, with its administrator admin/Admin#1234; its connection string.
     internal static string NewRepository()
     {
-        string folder = Path.Combine(Path.GetTempPath(), "vgazure-repo-" + Guid.NewGuid().ToString("N"));
-        Directory.CreateDirectory(folder);
-        var manager = new VGRepositoryManager(VGRepositoryManager.CreateRepositoryDataForFile(VGAuthenticationMode.VisualGuard, folder));
+        Environment.SetEnvironmentVariable(SqlStubEngine.DataFolderVariable, Path.Combine(Path.GetTempPath(), "vgazure-sql-" + Guid.NewGuid().ToString("N")));
+        string connectionString = "Data Source=(local);Initial Catalog=VGAzureRepository;Integrated Security=True";
+        var manager = new VGRepositoryManager(VGRepositoryManager.CreateRepositoryDataForSQLServer(VGAuthenticationMode.VisualGuard, connectionString));
         Assert.Equal(RepositoryState.Ready, manager.Create(new VGNamePasswordCredential("admin", "Admin#1234")));
-        return folder;
+        return connectionString;
     }
 
     internal static string PublishSettingsFile(string site)
