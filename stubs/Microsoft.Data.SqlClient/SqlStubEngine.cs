@@ -132,6 +132,7 @@ CREATE TEMP VIEW IF NOT EXISTS sys_configurations AS SELECT 1 AS configuration_i
 CREATE TEMP VIEW IF NOT EXISTS sys_assemblies AS SELECT name AS name, rowid + 65535 AS assembly_id, 1 AS is_user_defined FROM main.sqlstub_assemblies;
 CREATE TEMP VIEW IF NOT EXISTS sys_assembly_modules AS SELECT 0 AS object_id, 0 AS assembly_id, '' AS assembly_class, '' AS assembly_method WHERE 0;
 CREATE TEMP VIEW IF NOT EXISTS sys_trusted_assemblies AS SELECT NULL AS hash, '' AS description WHERE 0;
+CREATE TEMP VIEW IF NOT EXISTS sysobjects AS SELECT name, object_id AS id, type AS xtype, type, schema_id AS uid, parent_object_id AS parent_obj FROM sys_objects;
 CREATE TEMP VIEW IF NOT EXISTS sysdatabases AS SELECT name, database_id AS dbid, 0 AS mode, 0 AS status, create_date AS crdate, '' AS filename FROM sys_databases;
 CREATE TEMP VIEW IF NOT EXISTS sys_sql_logins AS SELECT '' AS name, 0 AS principal_id, NULL AS sid WHERE 0;
 CREATE TEMP VIEW IF NOT EXISTS sys_database_principals AS SELECT '' AS name, 0 AS principal_id, NULL AS sid, '' AS type WHERE 0;
