@@ -19,7 +19,7 @@ using System.Threading;
 using System.Reflection;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using System.Data.SqlClient;
+using Microsoft.Data.SqlClient;
 using Talmerex.VisualGuard.Security;
 using System.ComponentModel;
 using System.Security.AccessControl;

@@ -1,4 +1,5 @@
 using System.Reflection;
+using Microsoft.Data.SqlClient;
 using System.Windows.Forms;
 using System.Xml;
 using Talmerex.VisualGuard.Security;
@@ -45,6 +46,39 @@ public class FrmRepositoryTests
         Assert.Equal(2, modules.SelectNodes("/Modules/Module").Count);
     }
 
+    // Job 1 on SQL Server (the stand-in): the database list comes from the server, choosing the repository's database
+    // fills the repository name, and the configuration names the SQL Server repository.
+    [Fact]
+    public void SqlServerRepositoryWizardWritesConfigurationIntoTarget()
+    {
+        Environment.SetEnvironmentVariable(SqlStubEngine.DataFolderVariable, Path.Combine(Path.GetTempPath(), "vgwebsetup-sql-" + Guid.NewGuid().ToString("N")));
+        string connectionString = "server=(local);Initial Catalog=WebConsoleRepository;Trusted_Connection=true;";
+        var data = VGRepositoryManager.CreateRepositoryDataForSQLServer(VGAuthenticationMode.VisualGuard, connectionString);
+        Assert.Equal(RepositoryState.Ready, new VGRepositoryManager(data).Create(new VGNamePasswordCredential("admin", "Admin#1234")));
+        string target = NewTarget();
+        var messages = new List<string>();
+        frmRepository form = Wizard(target, null, messages);
+        Guid userInterfaceId = StoreWebUserInterface(VGRepositoryManager.CreateRepositoryDataForSQLServer(VGAuthenticationMode.All, connectionString));
+        Common.WriteRegistry(("vgwcuiid_" + form.ProductCode).ToUpper(), userInterfaceId.ToString());
+
+        Click(form, "btnNext"); // type selection -> SQL Server panel
+        Control<TextBox>(form, "txtServerName").Text = "(local)";
+        typeof(frmRepository).GetMethod("ddlDatabase_DropDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, EventArgs.Empty });
+        ComboBox databases = Control<ComboBox>(form, "ddlDatabase");
+        databases.SelectedIndex = databases.Items.IndexOf("WebConsoleRepository");
+        Assert.True(Control<TextBox>(form, "txtSQLRepositoryName").Text != "", databases.Items.Count + " databases / " + string.Join(" / ", messages));
+        Click(form, "btnNext"); // SQL Server panel -> configuration and final step
+
+        Assert.True(form._isValid, string.Join(" / ", messages));
+        string config = File.ReadAllText(Path.Combine(target, "bin", "VisualGuardConfiguration.config"));
+        Assert.Contains("VGSQLServerRepositoryData", config);
+        Assert.Contains("Initial Catalog=WebConsoleRepository", config);
+        Assert.DoesNotContain("RepositoryId=\"" + Guid.Empty + "\"", config);
+        var web = new XmlDocument();
+        web.Load(Path.Combine(target, "web.config"));
+        Assert.Equal(userInterfaceId.ToString(), web.SelectSingleNode("//appSettings/add[@key='WCUIID']/@value")?.Value);
+    }
+
     // An empty repository path is refused with the file panel's message and nothing is written.
     [Fact]
     public void EmptyFileRepositoryPathIsRefused()
@@ -72,9 +106,12 @@ public class FrmRepositoryTests
         return folder;
     }
 
-    static Guid StoreWebUserInterface(string repository)
+    static Guid StoreWebUserInterface(string repository) =>
+        StoreWebUserInterface(VGRepositoryManager.CreateRepositoryDataForFile(VGAuthenticationMode.All, repository));
+
+    static Guid StoreWebUserInterface(Talmerex.VisualGuard.Security.Repository.Configuration.VGRepositoryData data)
     {
-        using var runtime = new VGSecurityRuntime(VGRepositoryManager.CreateRepositoryDataForFile(VGAuthenticationMode.All, repository)) { ReplaceCurrentPrincipal = false };
+        using var runtime = new VGSecurityRuntime(data) { ReplaceCurrentPrincipal = false };
         VGIRepositoryConnection connection = ((VGCraftController)runtime.CraftSystem).Connection;
         using VGICraftConnectionLink link = connection.GetConnection();
         link.Open();
@@ -94,11 +131,11 @@ public class FrmRepositoryTests
 
     // The form as the setup entry prepares it (target folder with the MSI's trailing separator), with a
     // file repository chosen; message boxes are closed as they open and their captions recorded.
-    static frmRepository Wizard(string target, string repositoryFolder, List<string> messages)
+    static frmRepository Wizard(string target, string? repositoryFolder, List<string> messages)
     {
         var form = new frmRepository { ProductCode = Guid.NewGuid().ToString("B"), _targetDir = target + Path.DirectorySeparatorChar };
         form.Show();
-        Control<RadioButton>(form, "rdbFile").Checked = true;
+        Control<RadioButton>(form, repositoryFolder == null ? "rdbSQL" : "rdbFile").Checked = true;
         Control<TextBox>(form, "txtRepositoryPath").Text = repositoryFolder;
         Control<TextBox>(form, "txtFileRepositoryName").Text = "SetupRepository";
         var closer = new System.Windows.Forms.Timer { Interval = 100 };

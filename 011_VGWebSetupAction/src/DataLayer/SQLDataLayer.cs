@@ -1,5 +1,5 @@
 // Written for the build (not shipped): the connection check frmRepository makes on a SQL Server repository.
-using System.Data.SqlClient;
+using Microsoft.Data.SqlClient;
 
 namespace Talmerex.VisualGuard.Security.DataLayer
 {
