@@ -2,7 +2,8 @@
 // msdeploy.axd service). A source object is a package (zip) or a folder; SyncTo a content path makes the
 // folder <root>/<path> hold the same files, where <root> is VG_WEBDEPLOY_STANDIN_DIR (default
 // %TEMP%/webdeploy-standin), the folder that stands for the web server named by the destination's
-// ComputerName. Files the source lacks are deleted unless DoNotDelete; WhatIf only counts the changes.
+// ComputerName. Every source file is written (with UseChecksum only those whose content differs); files the
+// source lacks are deleted unless DoNotDelete; WhatIf only counts the changes.
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
