@@ -371,7 +371,7 @@ namespace Talmerex.VisualGuard.VGAzureWebAppSetup.Controls
         /// <summary>
         /// This rewrites the file that GenerateVisualGuardConfig saved, so it must run after it.
         /// Only the exact text supportedAuthenticationModes="All" is replaced. For example,
-        /// AllowVGUser plus AllowWindowsGroup gives "VisualGuard VisualGuard_Integrated". If no
+        /// AllowVGUser plus AllowWindowsGroup gives "VisualGuard Windows". If no
         /// flag is set, the value becomes empty.
         /// </summary>
         private void SetSupportedAuthenticationMode()
