@@ -82,8 +82,7 @@ public class IdentityServerJobTests : IClassFixture<IdentityServerHost>
         var application = server.Repository.StoreApplication("Shipping");
         var ship = server.Repository.StorePermission(application, "ShipOrder");
         server.Repository.StoreUser("bkent", "Secret#123", null, server.Repository.StoreRole(application, "Clerk", server.Repository.StorePermissionSet(application, "Shipping", ship)));
-        server.StartServer();
-        Uri address = server.ClientOptions.BaseAddress;
+        Uri address = server.Address("http");
 
         var data = new Talmerex.VisualGuard.Security.VGIdentityServerClient.Repository.Configuration.VGIdentityServerClientRepositoryData(
             "http://127.0.0.1:" + address.Port + "/", "Shipping server", Talmerex.VisualGuard.Security.VGAuthenticationMode.VisualGuard, false, application.Id);
@@ -94,6 +93,133 @@ public class IdentityServerJobTests : IClassFixture<IdentityServerHost>
         Assert.True(principal.IsInRole("Clerk"));
         Assert.True(principal.HasPermission("ShipOrder"));
         Assert.False(principal.HasPermission("DeleteOrder"));
+    }
+
+    [Theory]
+    [InlineData("grpcweb")]
+    [InlineData("grpc2")]
+    public void Job4_the_client_repository_signs_a_user_in_and_reads_roles_and_permissions_over_grpc(string scheme)
+    {
+        var application = host.Repository.StoreApplication("Receiving " + scheme);
+        var receive = host.Repository.StorePermission(application, "ReceiveOrder");
+        host.Repository.StoreUser("rgray" + scheme, "Secret#123", null, host.Repository.StoreRole(application, "Clerk", host.Repository.StorePermissionSet(application, "Receiving", receive)));
+        Uri address = host.Address("https");
+        // the client validates the server's certificate: this user's trust store holds it for the test
+        using var roots = new System.Security.Cryptography.X509Certificates.X509Store(
+            System.Security.Cryptography.X509Certificates.StoreName.Root, System.Security.Cryptography.X509Certificates.StoreLocation.CurrentUser);
+        roots.Open(System.Security.Cryptography.X509Certificates.OpenFlags.ReadWrite);
+        roots.Add(host.Certificate);
+        try
+        {
+            var data = new Talmerex.VisualGuard.Security.VGIdentityServerClient.Repository.Configuration.VGIdentityServerClientRepositoryData(
+                scheme + "://127.0.0.1:" + address.Port + "/", "Receiving server", Talmerex.VisualGuard.Security.VGAuthenticationMode.VisualGuard, false, application.Id);
+            using var runtime = new Talmerex.VisualGuard.Security.VGSecurityRuntime(data) { ReplaceCurrentPrincipal = false };
+
+            Assert.Equal(Talmerex.VisualGuard.Security.VGAuthenticationStatus.Success, runtime.Authenticate("rgray" + scheme, "Secret#123").Status);
+            var principal = (Talmerex.VisualGuard.Security.Role.VGPrincipal)runtime.Principal;
+            Assert.True(principal.IsInRole("Clerk"));
+            Assert.True(principal.HasPermission("ReceiveOrder"));
+            Assert.False(principal.HasPermission("ShipOrder"));
+        }
+        finally
+        {
+            roots.Remove(host.Certificate);
+        }
+    }
+
+    [Fact]
+    public async Task Job5_the_login_page_signs_a_user_in_and_after_consent_the_authorize_request_returns_the_code_to_the_client()
+    {
+        var application = host.Repository.StoreApplication("Portal");
+        host.Repository.StoreUser("cwong", "Secret#123", null, host.Repository.StoreRole(application, "Clerk"));
+        const string redirectUri = "http://127.0.0.1/portal/callback";
+        string clientId = host.StoreBrowserClient(application, redirectUri);
+        // a browser: it keeps the cookies, and the test follows the redirects
+        using HttpClient browser = new HttpClient(new HttpClientHandler { AllowAutoRedirect = false }) { BaseAddress = host.Address("http") };
+        string verifier = Convert.ToBase64String(System.Security.Cryptography.RandomNumberGenerator.GetBytes(32)).TrimEnd('=').Replace('+', '-').Replace('/', '_');
+        string challenge = Convert.ToBase64String(System.Security.Cryptography.SHA256.HashData(System.Text.Encoding.ASCII.GetBytes(verifier))).TrimEnd('=').Replace('+', '-').Replace('/', '_');
+
+        HttpResponseMessage authorize = await browser.GetAsync("/connect/authorize?client_id=" + clientId + "&response_type=code&scope=openid&state=s42"
+            + "&redirect_uri=" + Uri.EscapeDataString(redirectUri) + "&code_challenge=" + challenge + "&code_challenge_method=S256");
+        Assert.Equal(System.Net.HttpStatusCode.Redirect, authorize.StatusCode);
+        Uri loginPage = new Uri(browser.BaseAddress!, authorize.Headers.Location!);
+        Assert.Equal("/Account/Login", loginPage.AbsolutePath);
+        string page = await browser.GetStringAsync(loginPage);
+        Assert.Contains("name=\"Password\"", page);
+        string returnUrl = System.Web.HttpUtility.ParseQueryString(loginPage.Query)["ReturnUrl"]!;
+
+        JsonElement refused = await PostLoginAsync(browser, "cwong", "wrong", returnUrl);
+        Assert.False(refused.GetProperty("result").GetBoolean());
+        Assert.Contains("PasswordDoesNotMatch", refused.GetProperty("authenticationStatus").GetString());
+        JsonElement signedIn = await PostLoginAsync(browser, "cwong", "Secret#123", returnUrl);
+        Assert.True(signedIn.GetProperty("result").GetBoolean(), signedIn.ToString());
+
+        // the client asks for consent: the consent page shows its scope, the user allows it
+        HttpResponseMessage callback = await browser.GetAsync(signedIn.GetProperty("returnUrl").GetString());
+        Uri consentPage = new Uri(browser.BaseAddress!, callback.Headers.Location!);
+        Assert.Equal("/consent", consentPage.AbsolutePath);
+        Assert.Contains("value=\"openid\"", await browser.GetStringAsync(consentPage));
+        HttpResponseMessage consent = await browser.PostAsync("/Consent/Index", new FormUrlEncodedContent(new Dictionary<string, string>
+        {
+            { "button", "yes" }, { "scopesConsented", "openid" }, { "returnUrl", System.Web.HttpUtility.ParseQueryString(consentPage.Query)["returnUrl"]! }
+        }));
+        HttpResponseMessage authorized = await browser.GetAsync(consent.Headers.Location);
+        Assert.Equal(System.Net.HttpStatusCode.Redirect, authorized.StatusCode);
+        Uri back = authorized.Headers.Location!;
+        Assert.StartsWith(redirectUri + "?", back.ToString());
+        var answer = System.Web.HttpUtility.ParseQueryString(back.Query);
+        Assert.Equal("s42", answer["state"]);
+
+        HttpResponseMessage token = await browser.PostAsync("/connect/token", new FormUrlEncodedContent(new Dictionary<string, string>
+        {
+            { "grant_type", "authorization_code" }, { "client_id", clientId }, { "code", answer["code"]! },
+            { "redirect_uri", redirectUri }, { "code_verifier", verifier }
+        }));
+        Assert.True(token.IsSuccessStatusCode, await token.Content.ReadAsStringAsync());
+    }
+
+    private static async Task<JsonElement> PostLoginAsync(HttpClient browser, string userName, string password, string returnUrl)
+    {
+        HttpResponseMessage response = await browser.PostAsync("/Account/Login", new FormUrlEncodedContent(new Dictionary<string, string>
+        {
+            { "Username", userName }, { "Password", password }, { "ReturnUrl", returnUrl }
+        }));
+        return JsonDocument.Parse(await response.Content.ReadAsStringAsync()).RootElement;
+    }
+
+    [Fact]
+    public async Task PowerBuilder_api_answers_with_the_token_and_its_export_stays_behind_the_licence()
+    {
+        var application = host.Repository.StoreApplication("Ledger");
+        host.Repository.StoreUser("pbuser", "Secret#123", null, host.Repository.StoreRole(application, "Clerk"));
+        using HttpClient client = host.CreateClient();
+        HttpResponseMessage granted = await host.RequestTokenAsync(client, application.Id, "pbuser", "Secret#123");
+        client.DefaultRequestHeaders.Authorization = new System.Net.Http.Headers.AuthenticationHeaderValue("Bearer",
+            JsonDocument.Parse(await granted.Content.ReadAsStringAsync()).RootElement.GetProperty("access_token").GetString());
+
+        Assert.Equal("ok", await client.GetStringAsync("/vgapi/PowerBuilder/IsOnline"));
+        HttpResponseMessage export = await client.GetAsync("/vgapi/PowerBuilder/GetPowerbuilderPrincipalV2020");
+        Assert.False(export.IsSuccessStatusCode);
+        Assert.Contains("license does not allow PowerBuilder", await export.Content.ReadAsStringAsync());
+    }
+
+    [Fact]
+    public async Task MFA_enrollment_checks_the_rule_sets_each_step_names_and_answers_failure_for_an_unknown_request()
+    {
+        var application = host.Repository.StoreApplication("Enrolment");
+        using HttpClient client = host.CreateClient();
+        client.DefaultRequestHeaders.Add("VGApplicationId", application.Id.ToString());
+        string requestId = Guid.NewGuid().ToString();
+
+        HttpResponseMessage withoutCode = await client.PostAsJsonAsync("/api/MFAEnrollment/ValidateEmail", new { RequestId = requestId });
+        Assert.False(withoutCode.IsSuccessStatusCode);
+        Assert.Contains("SecureCode", await withoutCode.Content.ReadAsStringAsync());
+        HttpResponseMessage withoutDestination = await client.PostAsJsonAsync("/api/MFAEnrollment/SendEmailVerification", new { RequestId = requestId });
+        Assert.Contains("Destination", await withoutDestination.Content.ReadAsStringAsync());
+
+        HttpResponseMessage unknown = await client.PostAsJsonAsync("/api/MFAEnrollment/ValidateEmail", new { RequestId = requestId, SecureCode = "123456" });
+        Assert.True(unknown.IsSuccessStatusCode);
+        Assert.Contains("Failure", await unknown.Content.ReadAsStringAsync());
     }
 
     [Fact]
