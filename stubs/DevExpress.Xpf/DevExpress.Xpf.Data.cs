@@ -5,11 +5,6 @@ namespace DevExpress.Xpf.Data
     using System.Collections.Generic;
     using System.Threading.Tasks;
 
-    public static class CriteriaOperatorNullExtensions
-    {
-        public static bool ReferenceEqualsNull(this DevExpress.Data.Filtering.CriteriaOperator criteria) { return ReferenceEquals(criteria, null); }
-    }
-
     public class SortDefinition
     {
         public SortDefinition(string propertyName, System.ComponentModel.ListSortDirection direction) { PropertyName = propertyName; Direction = direction; }
