@@ -18,6 +18,9 @@ namespace DevExpress.Xpf.Docking
         /// <summary>The group that holds the item.</summary>
         public new LayoutGroup Parent { get; internal set; }
 
+        /// <summary>The layout manager whose root, auto-hide/float group or closed-panel list holds the item directly.</summary>
+        internal DockLayoutManager Manager { get; set; }
+
         public bool AllowClose { get; set; } = true;
         public bool IsAutoHidden { get; set; }
         public bool IsFloating { get; set; }
@@ -128,7 +131,16 @@ namespace DevExpress.Xpf.Docking
         {
             DockController = new DockControllerBase(this);
             LayoutController = new LayoutController(this);
+            System.Collections.Specialized.NotifyCollectionChangedEventHandler own = (sender, e) =>
+            {
+                if (e.NewItems != null) foreach (BaseLayoutItem item in e.NewItems) item.Manager = this;
+            };
+            AutoHideGroups.CollectionChanged += own;
+            FloatGroups.CollectionChanged += own;
+            ClosedPanels.CollectionChanged += own;
         }
+
+        private LayoutGroup layoutRoot;
 
         public BaseLayoutItem ActiveDockItem { get; set; }
         public ObservableCollection<AutoHideGroup> AutoHideGroups { get; } = new ObservableCollection<AutoHideGroup>();
@@ -136,7 +148,11 @@ namespace DevExpress.Xpf.Docking
         public ObservableCollection<LayoutPanel> ClosedPanels { get; } = new ObservableCollection<LayoutPanel>();
         public DockControllerBase DockController { get; }
         public LayoutController LayoutController { get; }
-        public LayoutGroup LayoutRoot { get; set; }
+        public LayoutGroup LayoutRoot
+        {
+            get { return layoutRoot; }
+            set { layoutRoot = value; if (value != null) value.Manager = this; }
+        }
         public DevExpress.Xpf.Bars.BarManagerActionCollection ItemContextMenuCustomizations { get; } = new DevExpress.Xpf.Bars.BarManagerActionCollection();
 
         public event DevExpress.Xpf.Docking.Base.DockItemClosedEventHandler DockItemClosed;
@@ -152,10 +168,16 @@ namespace DevExpress.Xpf.Docking
         public BaseLayoutItem[] GetItems()
         {
             var items = new List<BaseLayoutItem>();
-            if (LayoutRoot != null) { items.Add(LayoutRoot); items.AddRange(LayoutItemsHelper.GetItems(LayoutRoot.Items)); }
-            items.AddRange(LayoutItemsHelper.GetItems(AutoHideGroups));
-            items.AddRange(LayoutItemsHelper.GetItems(FloatGroups));
-            items.AddRange(ClosedPanels.Where(p => !items.Contains(p)));
+            void Walk(BaseLayoutItem item)
+            {
+                if (item == null || items.Contains(item)) return;
+                items.Add(item);
+                if (item is LayoutGroup group) foreach (var child in group.Items) Walk(child);
+            }
+            Walk(LayoutRoot);
+            foreach (var group in AutoHideGroups) Walk(group);
+            foreach (var group in FloatGroups) Walk(group);
+            foreach (var panel in ClosedPanels) Walk(panel);
             return items.ToArray();
         }
 
@@ -250,9 +272,11 @@ namespace DevExpress.Xpf.Docking
 
     public static class LayoutItemsHelper
     {
-        /// <summary>The layout manager that holds an item: the first one among its visual/logical parents.</summary>
+        /// <summary>The layout manager that holds an item: through its groups, else the first one among its visual/logical parents.</summary>
         public static DockLayoutManager GetDockLayoutManager(System.Windows.DependencyObject item)
         {
+            for (var layoutItem = item as BaseLayoutItem; layoutItem != null; layoutItem = layoutItem.Parent)
+                if (layoutItem.Manager != null) return layoutItem.Manager;
             var current = item;
             while (current != null && !(current is DockLayoutManager))
             {

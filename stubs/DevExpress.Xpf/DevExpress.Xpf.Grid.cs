@@ -461,7 +461,7 @@ namespace DevExpress.Xpf.Grid
         public TableViewHitInfo CalcHitInfo(DependencyObject element)
         {
             var info = new TableViewHitInfo { RowHandle = DataControlBase.InvalidRowHandle };
-            for (var current = element; current != null; current = System.Windows.Media.VisualTreeHelper.GetParent(current) as DependencyObject ?? LogicalTreeHelper.GetParent(current))
+            for (var current = element; current != null; current = (current is System.Windows.Media.Visual ? System.Windows.Media.VisualTreeHelper.GetParent(current) : null) ?? LogicalTreeHelper.GetParent(current))
             {
                 var context = (current as FrameworkElement)?.DataContext;
                 if (context is GridCellData cell)
