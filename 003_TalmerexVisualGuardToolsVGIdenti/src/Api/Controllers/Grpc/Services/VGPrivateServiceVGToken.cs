@@ -56,11 +56,15 @@ namespace Talmerex.VisualGuard.Tools.VGIdentityServer.Api.Controllers.Grpc.Servi
             VGPrivateServiceResponse response = new VGPrivateServiceResponse();
             // Must come first, because GetParamValues below uses the _requestPipe that this sets.
             IRequestPipe requestPipe = GetRequestPipe(context);
+            // The user signs in on a runtime of the caller's application, not on the process runtime.
+            requestPipe.Runtime = new VGSecurityRuntime(requestPipe.Runtime, requestPipe.ApplicationId);
             byte[] bytes = request.Bytes.ToByteArray();
             // The request is a serialized dictionary of parameters read in order. The
             // authentication request is the first entry.
             Dictionary<string, object> paramValues = GetParamValues(bytes, true);
             var autehnticationRequest = GetObjectValue<VGAuthenticationRequest>(0, paramValues);
+            // The identity modules are loaded before one of them authenticates, as the runtime's own Authenticate does.
+            requestPipe.Runtime.ModuleManager.LoadAllModule(false);
             var craftResp = requestPipe.Runtime.CraftSystem.Authentication(autehnticationRequest);
 
             byte[] resultPayload;
