@@ -1,3 +1,4 @@
+using DevExpress.Utils.Extensions;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;

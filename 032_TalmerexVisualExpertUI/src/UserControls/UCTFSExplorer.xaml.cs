@@ -1,3 +1,4 @@
+using DevExpress.Mvvm.Native;
 using System;
 using System.Collections;
 using System.Collections.Generic;

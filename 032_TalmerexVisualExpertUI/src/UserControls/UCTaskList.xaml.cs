@@ -1,3 +1,4 @@
+using DevExpress.Data.Filtering.Helpers;
 using DevExpress.Xpf.Data;
 using DevExpress.Xpf.Editors;
 using DevExpress.Xpf.Editors.DateNavigator;

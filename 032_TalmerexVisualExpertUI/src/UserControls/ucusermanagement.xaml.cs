@@ -1,3 +1,4 @@
+using DevExpress.Mvvm.Native;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Engine.API.Common;
 using Talmerex.VisualExpert.Engine.Tools;

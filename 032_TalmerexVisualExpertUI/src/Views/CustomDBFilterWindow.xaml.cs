@@ -1,3 +1,4 @@
+using DevExpress.Utils.Extensions;
 using Talmerex.VisualExpert.Engine;
 using Talmerex.VisualExpert.Engine.SourceCode.Localization.Database;
 using Talmerex.VisualExpert.Engine.Tools;

@@ -1,3 +1,4 @@
+using DevExpress.Data.Filtering.Helpers;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,3 +1,4 @@
+using DevExpress.Utils.Extensions;
 using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Engine;
 using Talmerex.VisualExpert.Engine.API.Common;

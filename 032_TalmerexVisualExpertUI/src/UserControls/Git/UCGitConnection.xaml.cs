@@ -1,3 +1,4 @@
+using DevExpress.Mvvm.Native;
 using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Common.Tools;
 using Talmerex.VisualExpert.Engine.SourceCode.Localization.Powerbuilder;
