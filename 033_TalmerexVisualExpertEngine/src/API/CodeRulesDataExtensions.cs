@@ -192,7 +192,7 @@ namespace Talmerex.VisualExpert.Engine.API
             return result;
         }
 
-        public static string CalculateReliability(VECodeRulesSummary codeRulesSummary, out SolidColorBrush backgroundColor)
+        public static string CalculateReliability(this VECodeRulesSummary codeRulesSummary, out SolidColorBrush backgroundColor)
         {
             string result = CalculateReliability(codeRulesSummary);
             backgroundColor = SetCircleBackgroundColorEx(result);
@@ -213,7 +213,7 @@ namespace Talmerex.VisualExpert.Engine.API
             return result;
         }
 
-        public static string CalculateSecurity(VECodeRulesSummary codeRulesSummary, out SolidColorBrush backgroundColor)
+        public static string CalculateSecurity(this VECodeRulesSummary codeRulesSummary, out SolidColorBrush backgroundColor)
         {
             string result = CalculateSecurity(codeRulesSummary);
             backgroundColor = SetCircleBackgroundColorEx(result);
@@ -235,7 +235,7 @@ namespace Talmerex.VisualExpert.Engine.API
             return result;
         }
 
-        public static string CalculateMaintainablity(VECodeRulesSummary codeRulesSummary, out SolidColorBrush backgroundColor)
+        public static string CalculateMaintainablity(this VECodeRulesSummary codeRulesSummary, out SolidColorBrush backgroundColor)
         {
             string result = CalculateMaintainablity(codeRulesSummary);
             backgroundColor = SetCircleBackgroundColorEx(result);
