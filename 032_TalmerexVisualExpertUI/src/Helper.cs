@@ -245,7 +245,7 @@ namespace Talmerex.VisualExpert.UI
         /// <param name="webproxy"></param>
         /// <param name="TestConnection"></param>
         /// <returns></returns>
-        public static PACSRuntime GetInstance(WebProxy webproxy, bool TestConnection)
+        public static PACSRuntime GetInstance(WebProxy webproxy = null, bool TestConnection = false)
         {
             if (webproxy != null)
             {

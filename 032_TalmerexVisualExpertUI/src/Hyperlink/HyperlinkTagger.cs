@@ -77,7 +77,7 @@ namespace Talmerex.VisualExpert.UI.Hyperlink
                 // exactly at the range end is included.
                 List<VEItemUI> veItems = ItemSourceCodeLinks.Items.FindAll(X => snapRange.StartOffset + startOffset <= X.StartIndex && !(X.StartIndex > snapRange.EndOffset + startOffset));
                 // Web items get no tag.
-                veItems.RemoveAll(X => X.Type == VEItemType.VEItemWEB);
+                veItems.RemoveAll(X => X.Type == VEItemType.WEBURI);
                 foreach (VEItemUI veitem in veItems)
                 {
                     HyperlinkTag tagItem = new HyperlinkTag(veitem, Engine);

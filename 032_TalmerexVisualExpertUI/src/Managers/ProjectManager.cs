@@ -1160,7 +1160,7 @@ namespace Talmerex.VisualExpert.UI.Managers
                         Analyse lastAnalyseFailed = Controller.Engine.CurrentProject.GetLastAnalyse();
                         // A support log is offered only when the newest analysis ended in an error
                         // state. A cancelled analysis just shows the create-new-analysis hint.
-                        if (lastAnalyseFailed != null && lastAnalyseFailed.AnalyseStatus != VisualExpert.Engine.Analysis.Status.Completed && lastAnalyseFailed.AnalyseStatus != VisualExpert.Engine.Analysis.Status.Cancelled)
+                        if (lastAnalyseFailed != null && lastAnalyseFailed.AnalyseStatus != VisualExpert.Engine.Analysis.Status.Completed && lastAnalyseFailed.AnalyseStatus != VisualExpert.Engine.Analysis.Status.Aborted)
                         {
                             using (new VECursorSelected(Cursors.Arrow))
                             {

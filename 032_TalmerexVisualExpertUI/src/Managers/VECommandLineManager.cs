@@ -70,7 +70,7 @@ namespace Talmerex.VisualExpert.UI.Managers
 			{   
                 VEConsoleOutputHelper.WriteLine($"Started execution ...", false);
 
-				var result = Parser.Default.ParseArguments<Options>(args)
+				var result = CommandLine.Parser.Default.ParseArguments<Options>(args)
 				.WithParsed(o =>
 				{
 

@@ -140,7 +140,7 @@ namespace Talmerex.VisualExpert.UI.UIHelper
 
         private static void AppendLink(InlineCollection target, HtmlAgilityPack.HtmlNode node)
         {
-            var hyperlink = new Hyperlink
+            var hyperlink = new System.Windows.Documents.Hyperlink
             {
                 Foreground = Brushes.DodgerBlue,
                 TextDecorations = System.Windows.TextDecorations.Underline

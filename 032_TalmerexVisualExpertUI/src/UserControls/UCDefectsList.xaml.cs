@@ -235,7 +235,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
         {
             try
             {
-                int defectId = int.Parse(((Hyperlink)e.Source).CommandParameter.ToString());
+                int defectId = int.Parse(((System.Windows.Documents.Hyperlink)e.Source).CommandParameter.ToString());
                 OpenDocument(defectId);
 
             }
@@ -582,7 +582,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
         {
             try
             {
-                int taskId = int.Parse(((Hyperlink)e.Source).CommandParameter.ToString());
+                int taskId = int.Parse(((System.Windows.Documents.Hyperlink)e.Source).CommandParameter.ToString());
                 OpenTask(taskId);
             }
             catch (VECustomException)

@@ -29,7 +29,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
         RegInfo objreg = new RegInfo();
         KayakoHelper objkh = new KayakoHelper();
         KayakoClient client;
-        PACSRuntime objpacs = Talmerex.VisualExpert.Runtime.PACSRuntimeHelper.GetInstance(null);
+        PACSRuntime objpacs = PACSRuntimeHelper.GetInstance(null);
 
         #region Properties
         public string Email

@@ -437,7 +437,7 @@ public partial class UCTaskList : UserControl, INotifyPropertyChanged
         try
         {
             // CommandParameter is bound to Row.Id in the Id column template.
-            int taskId = int.Parse(((Hyperlink)e.Source).CommandParameter.ToString());
+            int taskId = int.Parse(((System.Windows.Documents.Hyperlink)e.Source).CommandParameter.ToString());
             OpenTask(taskId);
         }
         catch (VECustomException)
@@ -487,7 +487,7 @@ public partial class UCTaskList : UserControl, INotifyPropertyChanged
     {
         try
         {
-            if (!(sender is Hyperlink hyperlink) || !(hyperlink.CommandParameter is VETask task))
+            if (!(sender is System.Windows.Documents.Hyperlink hyperlink) || !(hyperlink.CommandParameter is VETask task))
                 return;
 
             // Load defects from VETask.VEDefects and ensure CodeRule is populated

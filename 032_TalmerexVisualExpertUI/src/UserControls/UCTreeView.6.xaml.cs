@@ -805,7 +805,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
         {
             try
             {
-                Hyperlink hyperLink = sender as Hyperlink;
+                System.Windows.Documents.Hyperlink hyperLink = sender as System.Windows.Documents.Hyperlink;
                 if (hyperLink != null)
                 {
                     VEItemMacroUI impactAnalysisMacroUI = hyperLink.DataContext as VEItemMacroUI;
@@ -827,7 +827,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
         {
             try
             {
-                Hyperlink hyperLink = sender as Hyperlink;
+                System.Windows.Documents.Hyperlink hyperLink = sender as System.Windows.Documents.Hyperlink;
                 if (hyperLink != null)
                 {
                     VEItemMacroUI impactAnalysisMacroUI = hyperLink.DataContext as VEItemMacroUI;

@@ -284,7 +284,7 @@ namespace Talmerex.VisualExpert.UI.UserControls {
                 string projectName = string.Empty;
                 // A false return is treated as a refusal because the user owns a project;
                 // projectName is filled by the engine for the warning text.
-                if (!Controller.Engine.Users.RemoveUser(this.SelectedUser.UserId, ref projectName)) {
+                if (!Controller.Engine.Users.RemoveUser(this.SelectedUser.UserId, out projectName)) {
                     string ownerWarning = string.Format(TranslationManager.Instance.Translate("VEU_OwnerUser_Warning").ToString(), this.SelectedUser.UserName, projectName);
                     MessageBox.Show(ownerWarning, TranslationManager.Instance.Translate("VEU_TitleVE7").ToString(), MessageBoxButton.OK, MessageBoxImage.Warning);
                 }

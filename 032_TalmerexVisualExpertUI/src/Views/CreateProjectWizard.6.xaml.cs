@@ -322,7 +322,7 @@ namespace Talmerex.VisualExpert.UI.Views
                                 {
                                     foreach (var item in dbBase.Databases)
                                     {
-                                        DatabaseItem dbSource;
+                                        UCDatabaseConnection.DatabaseItem dbSource;
                                         // db name comparison une insensitive
                                         if ((dbSource = ucdbConn.DatabaseCollection.FirstOrDefault(x => x.DBName.ToUpperInvariant() == item.ToUpperInvariant())) != null)
                                         {
@@ -405,7 +405,7 @@ namespace Talmerex.VisualExpert.UI.Views
                                 {
                                     foreach (var item in dbBase.Databases)
                                     {
-                                        DatabaseItem dbSource;
+                                        UCDatabaseConnection.DatabaseItem dbSource;
                                         // db name comparison une insensitive
                                         if ((dbSource = ucdbConn.DatabaseCollection.FirstOrDefault(x => x.DBName.ToUpperInvariant() == item.ToUpperInvariant())) != null)
                                         {

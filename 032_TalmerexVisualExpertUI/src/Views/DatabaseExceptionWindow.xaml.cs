@@ -34,8 +34,8 @@ namespace Talmerex.VisualExpert.UI.Views
             }
             else if (this.dbException.EventSessionStatus == VEEventSessionStatus.VersionIssue)
             {
-                // The translated text is a format string; SQLVersion fills its {0} slot.
-                this.txtErrorMessage.Text = string.Format(TranslationManager.Instance.Translate("VEU_SourceCodeLocation_SQLEventSession_VersionIssue").ToString(), this.dbException.SQLVersion);
+                // The translated text is a format string; SqlVersion fills its {0} slot.
+                this.txtErrorMessage.Text = string.Format(TranslationManager.Instance.Translate("VEU_SourceCodeLocation_SQLEventSession_VersionIssue").ToString(), this.dbException.SqlVersion);
                 this.txtFailedQuery.Text = this.dbException.Query;
             }
             else

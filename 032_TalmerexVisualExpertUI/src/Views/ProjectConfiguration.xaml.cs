@@ -2124,7 +2124,7 @@ namespace Talmerex.VisualExpert.UI.Views
                 {
                     string localRepoLocation = string.Empty;
                     VESourceCodeLocationGitPBTarget sourceControl = ses.SourceLocation as VESourceCodeLocationGitPBTarget;
-                    isSourceControlSuccess = sourceControl.CheckConnection(ref localRepoLocation);
+                    isSourceControlSuccess = sourceControl.CheckConnection(out localRepoLocation);
                     if (!isSourceControlSuccess)
                     {
                         string message = TranslationManager.Instance.Translate("VEU_CheckSourceCodeConfiguration_Message").ToString();
@@ -2141,7 +2141,7 @@ namespace Talmerex.VisualExpert.UI.Views
                 {
                     string localRepoLocation = string.Empty;
                     VESourceCodeLocationSVNPBTarget sourceControl = ses.SourceLocation as VESourceCodeLocationSVNPBTarget;
-                    isSourceControlSuccess = sourceControl.CheckConnection(ref localRepoLocation);
+                    isSourceControlSuccess = sourceControl.CheckConnection(out localRepoLocation);
                     if (!isSourceControlSuccess)
                     {
                         string message = TranslationManager.Instance.Translate("VEU_CheckSourceCodeConfiguration_Message").ToString();
@@ -2158,7 +2158,7 @@ namespace Talmerex.VisualExpert.UI.Views
                 {
                     string localRepoLocation = string.Empty;
                     VESourceCodeLocationCodeCommitPBTarget sourceControl = ses.SourceLocation as VESourceCodeLocationCodeCommitPBTarget;
-                    isSourceControlSuccess = sourceControl.CheckConnection(ref localRepoLocation);
+                    isSourceControlSuccess = sourceControl.CheckConnection(out localRepoLocation);
                     if (!isSourceControlSuccess)
                     {
                         string message = TranslationManager.Instance.Translate("VEU_CheckSourceCodeConfiguration_Message").ToString();

@@ -246,7 +246,7 @@ namespace Talmerex.VisualExpert.UI.Views
                         string message = ex.Message + System.Environment.NewLine + "Would you like to open the Help Manual for more details ?";
                         if (System.Windows.MessageBox.Show(this, message, TranslationManager.Instance.Translate("VEU_TitleVE7").ToString(), MessageBoxButton.YesNo, MessageBoxImage.Error) == MessageBoxResult.Yes)
                         {
-                            System.Windows.Forms.Help.ShowHelp(null, VEFileSystemHelper.GetCHMPath(), ex.Keywork);
+                            System.Windows.Forms.Help.ShowHelp(null, VEFileSystemHelper.GetCHMPath(), ex.HelpPage);
                         }
                     }
                     else if (e.Error is VEExceptionDBInstallationFails)

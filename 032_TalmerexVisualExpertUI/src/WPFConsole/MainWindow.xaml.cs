@@ -1908,7 +1908,7 @@ namespace WPFConsole
         {
             try
             {
-                ProgressBarHelper.ProgressBarAnimationCollapsed(sender as ProgressBar);
+                ProgressBarHelper.ProgressBarAnimationCollapsed(sender as System.Windows.Controls.ProgressBar);
             }
             catch (Exception ex)
             {

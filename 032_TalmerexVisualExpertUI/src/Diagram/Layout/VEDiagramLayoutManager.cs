@@ -603,7 +603,7 @@ public class VEDiagramLayoutManager
             (diagramControl as VEDiagramControl).BringDiagramControlIntoView(itemSelect as DevExpress.Xpf.Diagram.DiagramItem);
             diagramControl.SelectItem(itemSelect);
             if (diagramManager.Controller != null)
-                diagramManager.Controller.Dispatcher.Invoke(() => CommandManager.InvalidateRequerySuggested());
+                diagramManager.Controller.Dispatcher.Invoke(() => System.Windows.Input.CommandManager.InvalidateRequerySuggested());
         }
     }
 
