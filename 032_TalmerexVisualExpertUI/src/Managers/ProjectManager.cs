@@ -185,7 +185,7 @@ namespace Talmerex.VisualExpert.UI.Managers
                     }
                     else
                     {
-                        Controller.CmdOpenSettings.Execute();
+                        Controller.CmdOpenSettings.Execute(null);
                         //If user remove all source code then let them not to proceed any futher.
 
                         if (ProjectConfiguration.IsSourceCodeChanged == false)
@@ -432,7 +432,7 @@ namespace Talmerex.VisualExpert.UI.Managers
                         if (objCreateProj.NeedToAddMoreSourceCode)
                             Controller.CmdOpenSettings.Execute("ADD_MORE_SOURCECODE");
                         else
-                            Controller.CmdOpenSettings.Execute();
+                            Controller.CmdOpenSettings.Execute(null);
 
                         //If user remove all source code then let them not to proceed any futher.
 

@@ -1183,7 +1183,7 @@ namespace Talmerex.VisualExpert.UI.Managers
 									// PB_Project, PL_Application or TS_Application becomes
 									// selected. The break leaves only the inner loop, so each
 									// matching root can select one item.
-									if (i.Type == VEDisplayIconType.PBProject || i.Type == VEDisplayIconType.PL_Application || i.Type == VEDisplayIconType.TS_Application)
+									if (i.Type == VEItemType.PBProject || i.Type == VEItemType.PL_Application || i.Type == VEItemType.TS_Application)
 									{
 										treeView.SetTreeItemAsSelected(i);
 										break;

@@ -1359,7 +1359,7 @@ namespace Talmerex.VisualExpert.UI.Touring
             return null;
         }
 
-        public static void SetFocusToRibbonBarItemLink(WPFConsole.MainWindow controller, RibbonControl ribbonControl, string pageName, string itemName)
+        public static void SetFocusToRibbonBarItemLink(this WPFConsole.MainWindow controller, RibbonControl ribbonControl, string pageName, string itemName)
         {
             // Tour access is switched off before moving focus, so the focus change itself is not
             // blocked by the tour overlay.

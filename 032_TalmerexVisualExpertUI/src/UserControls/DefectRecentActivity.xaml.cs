@@ -133,7 +133,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
                 // A null DefectId means no filter: the history of all defects is shown.
                 if (DefectId != null)
                 {
-                    request.AddFilter(new VEFilterField { Field = "DefectId", Operator = VEFilterOperator.Equals, Value = DefectId.Value });
+                    request.AddFilter(new VEFilterField { Field = "DefectId", Operator = VEFilterOperator.Equal, Value = DefectId.Value });
                 }
 
                 var result = await Controller.Engine.Defect.GetDefectsLogsAsync(request);

@@ -301,16 +301,16 @@ namespace Talmerex.VisualExpert.UI.UserControls
                     ActionType = actionType
                 });
                 // The warning appears only when both an exception and an action result came back.
-                if(result.exception != null && result.notification?.ActionResult != null)
+                if(result.exception != null && result.notificationAction?.ActionResult != null)
                 {
-                    string Title = result.notification.ActionResult.Title;
+                    string Title = result.notificationAction.ActionResult.Title;
                     if (VECommonHelper.IsNullOrEmpty(Title))
                     {
                         // Falls back to a translated default title when the action result supplies
                         // none.
                         Title = TranslationManager.Instance.Translate("VEU_TitleVE7").ToString();
                     }
-                    MessageBox.Show(Controller, result.notification.ActionResult.Message, Title, MessageBoxButton.OK, MessageBoxImage.Warning);
+                    MessageBox.Show(Controller, result.notificationAction.ActionResult.Message, Title, MessageBoxButton.OK, MessageBoxImage.Warning);
                 }
                    
 

@@ -1302,7 +1302,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
             {
                 // Defect is not checked for null here. The export is written in UTF-8 to the
                 // global export folder and overwrites any file with the same name.
-                AIExport exportFile = await Controller.Engine.Defect.GetAIDefectExportFileAsync(Defect.Id);
+                AIExport exportFile = await Controller.Engine.Defect.GetAIDefectExportFileAsync(Defect.Id, default);
 
                 if (exportFile != null)
                 {

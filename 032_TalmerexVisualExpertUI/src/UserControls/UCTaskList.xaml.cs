@@ -357,7 +357,7 @@ public partial class UCTaskList : UserControl, INotifyPropertyChanged
             }
 
             await Controller.Engine.Task
-                .UpdateTaskPriorityAsync(taskIds, (int)priority, reason: null);
+                .UpdateTaskPriorityAsync(taskIds, (int)priority, comment: null);
         }
         catch (Exception ex)
         {
@@ -393,7 +393,7 @@ public partial class UCTaskList : UserControl, INotifyPropertyChanged
             var taskIds = new List<int> { taskId };
 
             await Controller.Engine.Task
-                .UpdateTaskStatusAsync(taskIds, (int)status, reason: null);
+                .UpdateTaskStatusAsync(taskIds, (int)status, comment: null);
         }
         catch (Exception ex)
         {
@@ -603,7 +603,7 @@ public partial class UCTaskList : UserControl, INotifyPropertyChanged
             // assigned: true sets the assignee, and false in the reporter handler sets the
             // reporter.
             await Controller.Engine.Task
-                .UpdateTaskUserAsync(assigneeId, taskIds, assigned: true, reason: null);
+                .UpdateTaskUserAsync(assigneeId, taskIds, isAssignee: true, comment: null);
         }
         catch (Exception ex)
         {
@@ -632,7 +632,7 @@ public partial class UCTaskList : UserControl, INotifyPropertyChanged
             var taskIds = new List<int> { taskId };
 
             await Controller.Engine.Task
-                .UpdateTaskUserAsync(reporterId, taskIds, assigned: false, reason: null);
+                .UpdateTaskUserAsync(reporterId, taskIds, isAssignee: false, comment: null);
         }
         catch (Exception ex)
         {
@@ -697,7 +697,7 @@ public partial class UCTaskList : UserControl, INotifyPropertyChanged
 
             var taskIds = new List<int> { taskId };
             await Controller.Engine.Task
-                .UpdateTaskDueDateAsync(newDate, taskIds, reason: null);
+                .UpdateTaskDueDateAsync(newDate, taskIds, comment: null);
         }
         catch (Exception ex)
         {

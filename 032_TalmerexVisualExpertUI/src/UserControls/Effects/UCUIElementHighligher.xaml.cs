@@ -34,6 +34,14 @@ namespace Talmerex.VisualExpert.UI.UserControls.Effects
         }
 
         /// <summary>
+        /// The XAML's Loaded handler: the highlight storyboard starts once the control is shown.
+        /// </summary>
+        private void OnUserControlLoaded(object sender, RoutedEventArgs e)
+        {
+            ((Storyboard)this.Resources["HighlightStoryboard"]).Begin();
+        }
+
+        /// <summary>
         /// The storyboard fades opacity from 1 to 0.2 and back twice, so this fires after about 1.6
         /// seconds.
         /// </summary>
