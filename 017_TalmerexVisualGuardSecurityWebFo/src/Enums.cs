@@ -41,5 +41,11 @@ public enum VGMode
 	/// <summary>
 	/// Trial is 1 and Standard is 0, so an unset mode defaults to Standard.
 	/// </summary>
-	Standard = 0, Trial = 1
+	Standard = 0, Trial = 1,
+
+	/// <summary>
+	/// The web console administers the repository's domain: the first sign-in of an empty
+	/// repository is sent to the getting-started tour.
+	/// </summary>
+	DomainAdministration = 2
 }
