@@ -1,8 +1,6 @@
 using Microsoft.AspNetCore.Http.Features;
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.Extensions.Localization;
-using Talmerex.VisualGuard.Security.Component;
-using Talmerex.VisualGuard.WebConsole.Common;
 using Talmerex.VisualGuard.WebConsole.Resources;
 using System;
 using Talmerex.VisualGuard.Security.Common;

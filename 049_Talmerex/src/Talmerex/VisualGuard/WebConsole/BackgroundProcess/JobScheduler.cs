@@ -2,6 +2,7 @@ using Talmerex.VisualGuard.Security.Common;
 using Talmerex.VisualGuard.WebConsole.Resources;
 using Talmerex.VisualGuard.Security.WorkFlow;
 using Quartz;
+using Quartz.AspNetCore;
 using System;
 using System.Collections.Generic;
 using System.DirectoryServices;

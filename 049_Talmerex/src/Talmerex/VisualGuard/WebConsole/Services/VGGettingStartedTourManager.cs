@@ -484,7 +484,7 @@ namespace Talmerex.VisualGuard.WebConsole.Services
             }
         }
 
-        internal void Init(VGMode mode = VGMode.Production)
+        internal void Init(VGMode mode = VGMode.Standard)
         {
             try
             {
@@ -499,7 +499,7 @@ namespace Talmerex.VisualGuard.WebConsole.Services
                 VGGettingStartedInfo gettingStartedInfo = new VGGettingStartedInfo();
                 // Only Testing mode seeds a default user id; SetUser then records that id in place
                 // of the user it is given.
-                if (mode == VGMode.Testing)
+                if (mode == VGMode.Trial)
                 {
                     gettingStartedInfo.SetDefaultUserId("admin");
                 }

@@ -21,6 +21,7 @@ using Talmerex.VisualGuard.Security.Common;
 using Talmerex.VisualGuard.Security.IdentityModule;
 using Talmerex.VisualGuard.Security.IdentityModule.VGModule.MFAIdentity;
 using Talmerex.VisualGuard.Security.Membership;
+using Talmerex.VisualGuard.Security.MFA;
 using Talmerex.VisualGuard.Security.MFA.Enrollment;
 using Talmerex.VisualGuard.Security.Module;
 using Talmerex.VisualGuard.Security.Repository.License;

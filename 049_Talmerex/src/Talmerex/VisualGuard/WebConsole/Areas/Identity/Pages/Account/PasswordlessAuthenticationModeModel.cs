@@ -1,8 +1,6 @@
 using Talmerex.VisualGuard.Security.Authentication;
 using Talmerex.VisualGuard.Security.Helpers;
-using Talmerex.VisualGuard.WebConsole.Areas.Configuration;
 using Talmerex.VisualGuard.WebConsole.Engine;
-using Pv2018.Public.publicAPI;
 
 namespace Talmerex.VisualGuard.WebConsole.Areas.Identity.Pages.Account
 {
