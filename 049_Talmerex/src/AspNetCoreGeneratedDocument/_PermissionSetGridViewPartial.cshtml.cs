@@ -35,7 +35,6 @@ namespace AspNetCoreGeneratedDocument
     using Microsoft.Extensions.DependencyInjection;
     using Microsoft.Extensions.Primitives;
     using Microsoft.Extensions.Options;
-    using IdentityModel;
     using System.ComponentModel;
     using Talmerex.VisualGuard.WebConsole;
     using DevExtreme.AspNet;

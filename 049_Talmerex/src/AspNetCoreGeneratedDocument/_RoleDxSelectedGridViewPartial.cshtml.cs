@@ -33,8 +33,6 @@ namespace AspNetCoreGeneratedDocument
     using Talmerex.VisualGuard.WebConsole.Models;
     using Talmerex.VisualGuard.WebConsole.Models.Role;
     using Talmerex.VisualGuard.WebConsole.Resources;
-    using VisualGuard.Areas.VGApplication.Services;
-    using VisualGuard.Services;
     #line hidden
     [global::Microsoft.AspNetCore.Razor.Hosting.RazorSourceChecksumAttribute(@"Sha256", @"bf39b442473fe508195002ea4a91adbd9087c5a0bee70427246e5f753e05f8e8", @"/Areas/VGRole/Views/Shared/_RoleDxSelectedGridViewPartial.cshtml")]
     [global::Microsoft.AspNetCore.Razor.Hosting.RazorSourceChecksumAttribute(@"Sha256", @"3821a2334f2bd4986d489358afe196fc0bb860b0da5f01559bf3957dc745e9a9", @"/Areas/VGRole/Views/_ViewImports.cshtml")]

@@ -30,8 +30,6 @@ namespace AspNetCoreGeneratedDocument
     using Talmerex.VisualGuard.WebConsole.Models;
     using Talmerex.VisualGuard.WebConsole.Models.Role;
     using Talmerex.VisualGuard.WebConsole.Resources;
-    using VisualGuard.Areas.VGApplication.Services;
-    using VisualGuard.Services;
     #line hidden
     [global::Microsoft.AspNetCore.Razor.Hosting.RazorSourceChecksumAttribute(@"Sha256", @"f01a374e9c81e3db89b3a42940c4d6a5447684986a1296e42bf13f196eed6295", @"/Areas/VGRole/Views/Shared/_RoleProfileValuesViewPartial.cshtml")]
     [global::Microsoft.AspNetCore.Razor.Hosting.RazorSourceChecksumAttribute(@"Sha256", @"3821a2334f2bd4986d489358afe196fc0bb860b0da5f01559bf3957dc745e9a9", @"/Areas/VGRole/Views/_ViewImports.cshtml")]

@@ -29,12 +29,8 @@ namespace AspNetCoreGeneratedDocument
     using System.Text.Encodings.Web;
     using System.Text.Json;
     using System.Threading.Tasks;
-    using DevExtreme.AspNet.Core;
-    using DevExtreme.AspNet.Core.UI;
     using DevExtreme.AspNet.Data;
     using DevExtreme.AspNet.Mvc;
-    using Microsoft.AspNetCore.Identity.UI.V4;
-    using Microsoft.AspNetCore.Identity.UI.V5;
 
 
 

@@ -30,8 +30,6 @@ namespace AspNetCoreGeneratedDocument
     using Talmerex.VisualGuard.WebConsole.Models;
     using Talmerex.VisualGuard.WebConsole.Models.Role;
     using Talmerex.VisualGuard.WebConsole.Resources;
-    using VisualGuard.Areas.VGApplication.Services;
-    using VisualGuard.Services;
     #line hidden
     /// <summary>
     /// This file's checksum also appears on every view in the area that imports it. Editing it

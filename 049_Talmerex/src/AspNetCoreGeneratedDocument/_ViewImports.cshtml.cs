@@ -10,7 +10,6 @@ namespace AspNetCoreGeneratedDocument
     using Talmerex.VisualGuard.Security.WebForm.Core;
     using Talmerex.VisualGuard.Security;
     using Talmerex.VisualGuard.WebConsole.Models;
-    using IdentityModel;
 #nullable restore
     /// <summary>
     /// The using directives above apply to every view under Areas/VGApplication/Views, so each view

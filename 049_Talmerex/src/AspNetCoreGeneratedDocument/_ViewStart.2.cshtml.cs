@@ -30,8 +30,6 @@ namespace AspNetCoreGeneratedDocument
     using Talmerex.VisualGuard.WebConsole.Models;
     using Talmerex.VisualGuard.WebConsole.Models.Role;
     using Talmerex.VisualGuard.WebConsole.Resources;
-    using VisualGuard.Areas.VGApplication.Services;
-    using VisualGuard.Services;
     #line hidden
     /// <summary>
     /// Runs before each full view in the area. Views rendered as partials do not run it, so the

@@ -40,12 +40,10 @@ using Talmerex.VisualGuard.WebConsole;
 #line default
 #line hidden
 #line 9 "E:\DEV_VisualGuard2020_2\Core (implementation)\Console\Areas\VGApplication\Views\_ViewImports.cshtml"
-using Talmerex.VisualGuard.WebConsole.CustomControl;
 
 #line default
 #line hidden
 #line 10 "E:\DEV_VisualGuard2020_2\Core (implementation)\Console\Areas\VGApplication\Views\_ViewImports.cshtml"
-using Talmerex.VisualGuard.WebConsole.Validator;
 
 #line default
 #line hidden
@@ -65,7 +63,6 @@ using Microsoft.AspNetCore.Http.Extensions;
 #line default
 #line hidden
 #line 13 "E:\DEV_VisualGuard2020_2\Core (implementation)\Console\Areas\VGApplication\Views\_ViewImports.cshtml"
-using Talmerex.VisualGuard.WebConsole.Engine.SSO;
 
 #line default
 #line hidden
@@ -80,7 +77,6 @@ using Talmerex.VisualGuard.WebConsole.Engine;
 #line default
 #line hidden
 #line 16 "E:\DEV_VisualGuard2020_2\Core (implementation)\Console\Areas\VGApplication\Views\_ViewImports.cshtml"
-using Talmerex.VisualGuard.WebConsole.Engine.Resource;
 
 #line default
 #line hidden

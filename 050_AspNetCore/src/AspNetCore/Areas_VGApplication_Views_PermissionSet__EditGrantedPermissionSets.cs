@@ -15,21 +15,12 @@ namespace AspNetCore
     using DevExtreme.AspNet.Mvc;
     using Talmerex.VisualGuard.Security;
     using Talmerex.VisualGuard.WebConsole;
-    using Talmerex.VisualGuard.WebConsole.Common;
     using Talmerex.VisualGuard.WebConsole.Resources;
     using Talmerex.VisualGuard.WebConsole.Models.Common;
-    using Talmerex.VisualGuard.WebConsole.Models.Home;
-    using Talmerex.VisualGuard.WebConsole.VGManager.Logic;
-    using Talmerex.VisualGuard.WebConsole.Models.Shared;
     using Talmerex.VisualGuard.WebConsole.Models.PermissionSet;
     using Talmerex.VisualGuard.WebConsole.Models.Permission;
-    using Talmerex.VisualGuard.WebConsole.Models.Account;
     using Talmerex.VisualGuard.WebConsole.Models.User;
     using Talmerex.VisualGuard.WebConsole.Models.Role;
-    using Talmerex.VisualGuard.WebConsole.Models.MyAccount;
-    using Talmerex.VisualGuard.WebConsole.Models.Presentation;
-    using Talmerex.VisualGuard.WebConsole.Logic;
-    using Talmerex.VisualGuard.WebConsole.Models.Dashboard;
     [Microsoft.AspNetCore.Razor.Hosting.RazorSourceChecksumAttribute(@"SHA1", @"c21fcd9750a142c37916409c1e5ecfb38cd20806", @"/Areas/VGApplication/Views/PermissionSet/_EditGrantedPermissionSets.cshtml")]
     [Microsoft.AspNetCore.Razor.Hosting.RazorSourceChecksumAttribute(@"SHA1", @"2f28eec90f41267f9bb6ccff21857bbda114c19a", @"/Areas/VGApplication/Views/_ViewImports.cshtml")]
     public class Areas_VGApplication_Views_PermissionSet__EditGrantedPermissionSets : Microsoft.AspNetCore.Mvc.Razor.RazorPage<Talmerex.VisualGuard.WebConsole.Models.PermissionSet.PermissionSetModel>

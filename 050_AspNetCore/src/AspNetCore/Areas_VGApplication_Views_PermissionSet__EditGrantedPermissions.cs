@@ -25,12 +25,10 @@ using Talmerex.VisualGuard.WebConsole.Resources;
 #line default
 #line hidden
 #line 6 "/Areas/VGApplication/Views/PermissionSet/_EditGrantedPermissions.cshtml"
-using Talmerex.VisualGuard.WebConsole.VGWebConsoleManager.Runtime;
 
 #line default
 #line hidden
 #line 7 "/Areas/VGApplication/Views/PermissionSet/_EditGrantedPermissions.cshtml"
-using Talmerex.VisualGuard.WebConsole.VGWebConsoleManager;
 
 #line default
 #line hidden

@@ -15,7 +15,6 @@ namespace AspNetCore
     #line hidden
     #nullable restore
     #line 2 "D:\VS\Release_4.1_Win10\WebConsole\Utilities_Console_WebConsole\WebConsole.Webapp\Areas\VGGroup\Views\_ViewImports.cshtml"
-    using Talmerex.VisualGuard.WebConsole.Engine.Models.Group;
 
     #line default
     #line hidden
@@ -27,7 +26,6 @@ namespace AspNetCore
     #line hidden
     #nullable restore
     #line 4 "D:\VS\Release_4.1_Win10\WebConsole\Utilities_Console_WebConsole\WebConsole.Webapp\Areas\VGGroup\Views\_ViewImports.cshtml"
-    using Talmerex.VisualGuard.WebConsole.VGGroup.Resources;
 
     #line default
     #line hidden
@@ -39,13 +37,11 @@ namespace AspNetCore
     #line hidden
     #nullable restore
     #line 6 "D:\VS\Release_4.1_Win10\WebConsole\Utilities_Console_WebConsole\WebConsole.Webapp\Areas\VGGroup\Views\_ViewImports.cshtml"
-    using Talmerex.VisualGuard.WebConsole.Models.VGAuditTrail;
 
     #line default
     #line hidden
     #nullable restore
     #line 7 "D:\VS\Release_4.1_Win10\WebConsole\Utilities_Console_WebConsole\WebConsole.Webapp\Areas\VGGroup\Views\_ViewImports.cshtml"
-    using Talmerex.VisualGuard.WebConsole.Models.VGUser;
 
     #line default
     #line hidden
@@ -57,13 +53,11 @@ namespace AspNetCore
     #line hidden
     #nullable restore
     #line 9 "D:\VS\Release_4.1_Win10\WebConsole\Utilities_Console_WebConsole\WebConsole.Webapp\Areas\VGGroup\Views\_ViewImports.cshtml"
-    using Talmerex.VisualGuard.WebConsole.VGGroup.Models.Group;
 
     #line default
     #line hidden
     #nullable restore
     #line 10 "D:\VS\Release_4.1_Win10\WebConsole\Utilities_Console_WebConsole\WebConsole.Webapp\Areas\VGGroup\Views\_ViewImports.cshtml"
-    using Talmerex.VisualGuard.WebConsole.VGGroup.Engine.Models.Group;
 
     #line default
     #line hidden

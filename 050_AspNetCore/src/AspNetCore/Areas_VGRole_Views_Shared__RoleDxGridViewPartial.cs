@@ -167,14 +167,12 @@ namespace AspNetCore
     #line hidden
     ;
     #line 18 "Areas/VGRole/Views/_ViewImports.cshtml"
-    using Talmerex.VisualGuard.WebConsole.Views.VGUtils
 
     #nullable restore
 
     #line default
 
     #line hidden
-    ;
     [global::Microsoft.AspNetCore.Razor.Hosting.RazorSourceChecksumAttribute(@"SHA1", @"df96c03d232bdf7a9e0ddd71b1dfcc1a9b1b4c5e", @"/Areas/VGRole/Views/Shared/_RoleDxGridViewPartial.cshtml")]
     [global::Microsoft.AspNetCore.Razor.Hosting.RazorSourceChecksumAttribute(@"SHA1", @"debe131582aba966cd0830b2c6103194c78e220a", @"/Areas/VGRole/Views/_ViewImports.cshtml")]
     public class Areas_VGRole_Views_Shared__RoleDxGridViewPartial : global::Microsoft.AspNetCore.Mvc.Razor.RazorPage<Talmerex.VisualGuard.WebConsole.Areas.VGRole.Models.GridSearchModel>

@@ -15,7 +15,6 @@ namespace AspNetCore
     using global::DevExtreme.AspNet.Mvc;
 #nullable restore
 #line 1 "/Areas/VGUser/Views/_ViewImports.cshtml"
-using Talmerex.VisualGuard.Security.Cookie;
 
 #line default
 #line hidden
@@ -29,21 +28,18 @@ using Talmerex.VisualGuard.Security;
 #nullable disable
 #nullable restore
 #line 3 "/Areas/VGUser/Views/_ViewImports.cshtml"
-using Talmerex.VisualGuard.Engine;
 
 #line default
 #line hidden
 #nullable disable
 #nullable restore
 #line 4 "/Areas/VGUser/Views/_ViewImports.cshtml"
-using Talmerex.VisualGuard.Engine.Crypto;
 
 #line default
 #line hidden
 #nullable disable
 #nullable restore
 #line 5 "/Areas/VGUser/Views/_ViewImports.cshtml"
-using Talmerex.VisualGuard.Engine.Security;
 
 #line default
 #line hidden

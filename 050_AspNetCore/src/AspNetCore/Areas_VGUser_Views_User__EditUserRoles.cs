@@ -15,7 +15,6 @@ namespace AspNetCore
     using Talmerex.VisualGuard.WebConsole;
     using Talmerex.VisualGuard.WebConsole.Engine;
     using Talmerex.VisualGuard.WebConsole.Models;
-    using Talmerex.VisualGuard.WebConsole.Models.Authorization;
     using Talmerex.VisualGuard.WebConsole.Models.User;
     using Talmerex.VisualGuard.WebConsole.Resources;
     using DevExtreme.AspNet.Mvc;

@@ -11,7 +11,6 @@ namespace AspNetCore
     using Microsoft.AspNetCore.Mvc.Razor.TagHelpers;
     using Microsoft.AspNetCore.Razor.Runtime.TagHelpers;
 #line 4 "/Areas/VGWorkflow/Views/Process/Template/_VgWorkFlowUserApprovalTemplate.cshtml"
-using Talmerex.PACS.Runtime.Core;
 
 #line default
 #line hidden
@@ -21,12 +20,10 @@ using Newtonsoft.Json;
 #line default
 #line hidden
 #line 2 "/Areas/VGWorkflow/Views/Process/Template/_VgWorkFlowUserApprovalTemplate.cshtml"
-using Talmerex.VisualGuard.Security.Workflow.Core.Workflow.Members;
 
 #line default
 #line hidden
 #line 3 "/Areas/VGWorkflow/Views/Process/Template/_VgWorkFlowUserApprovalTemplate.cshtml"
-using Talmerex.VisualGuard.Security.Workflow.Core.Workflow.Nodes;
 
 #line default
 #line hidden

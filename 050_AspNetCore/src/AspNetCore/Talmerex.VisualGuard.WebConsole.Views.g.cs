@@ -45,7 +45,6 @@ namespace AspNetCore
 #line default
 #line hidden
     #line 7 "D:\Dossiers\Source\Talmerex\VisualGuard\Talmerex.VisualGuard.WebConsole\Views\_ViewImports.cshtml"
-    using Talmerex.PACS.Runtime.Core;
 
 #line default
 #line hidden
@@ -167,7 +166,6 @@ namespace AspNetCore
 #line default
 #line hidden
     #line 7 "D:\Dossiers\Source\Talmerex\VisualGuard\Talmerex.VisualGuard.WebConsole\Views\_ViewImports.cshtml"
-    using Talmerex.PACS.Runtime.Core;
 
 #line default
 #line hidden

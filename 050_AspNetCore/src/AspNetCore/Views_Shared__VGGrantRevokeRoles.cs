@@ -15,10 +15,6 @@ namespace AspNetCore
     using DevExtreme.AspNet.Mvc;
     using Talmerex.VisualGuard.WebConsole;
     using Talmerex.VisualGuard.WebConsole.Controllers;
-    using Talmerex.VisualGuard.WebConsole.Documentation;
-    using Talmerex.VisualGuard.WebConsole.Exceptions;
-    using Talmerex.VisualGuard.WebConsole.Helpers;
-    using Talmerex.VisualGuard.WebConsole.ModelBinders;
     using Talmerex.VisualGuard.WebConsole.Models;
     using Talmerex.VisualGuard.WebConsole.Resources;
 

@@ -12,7 +12,6 @@ namespace AspNetCore
     using Talmerex.VisualGuard.WebConsole;
     using Talmerex.VisualGuard.WebConsole.Models;
     using Talmerex.VisualGuard.WebConsole.Engine;
-    using Talmerex.PACS.Runtime.Core;
     using Talmerex.VisualGuard.Security.WebForm.Core;
     using Talmerex.VisualGuard.Security;
     using Talmerex.VisualGuard.WebConsole.Resources;
@@ -21,7 +20,6 @@ namespace AspNetCore
     using System.Text.Encodings.Web;
     using System.Web;
     using System.Runtime.CompilerServices;
-    using DevExtreme.AspNet.Core;
     using Microsoft.AspNetCore.Http;
     using Microsoft.AspNetCore.Http.Features;
     using Microsoft.AspNetCore.Html;

@@ -24,17 +24,11 @@ namespace AspNetCore
     using DevExtreme.AspNet.Mvc;
     using DevExtreme.AspNet.Mvc.Builders;
     using DevExtreme.AspNet.Mvc.Factories;
-    using DevExtreme.AspNet.Mvc.Infrastructure;
-    using DevExtreme.AspNet.Mvc.Reporting.Viewers;
 
    
     using Talmerex.VisualGuard.WebConsole.Models.Application;
-    using global::VisualGuard.Security.Application;
     using Talmerex.VisualGuard.Security;
-    using Talmerex.VisualGuard.WebConsole.App_Start;
     using Talmerex.VisualGuard.WebConsole.Models.PermissionSet;
-    using Talmerex.VisualGuard.WebConsole.VGWebConsoleManager.Runtime;
-    using Talmerex.VisualGuard.WebConsole.Helpers;
     using Talmerex.VisualGuard.WebConsole.Models.Common;
     
     #line default

@@ -15,7 +15,6 @@ using Talmerex.VisualGuard.WebConsole.Models;
 
 #line default
 #line hidden
-using Talmerex.VisualGuard.WebConsole.Models.Account;
 
 #line default
 #line hidden
@@ -23,19 +22,15 @@ using Talmerex.VisualGuard.WebConsole.Models.Permission;
 
 #line default
 #line hidden
-using Talmerex.VisualGuard.WebConsole.Models.Configuration;
 
 #line default
 #line hidden
-using Talmerex.VisualGuard.WebConsole.Models.Tutorial;
 
 #line default
 #line hidden
-using PACS.Runtime.Core;
 
 #line default
 #line hidden
-using Talmerex.PACS.Runtime.Core;
 
 #line default
 #line hidden
@@ -47,7 +42,6 @@ using Talmerex.VisualGuard.Security.WebForm.Core;
 
 #line default
 #line hidden
-using WebConsole.Utils;
 
 #line default
 #line hidden

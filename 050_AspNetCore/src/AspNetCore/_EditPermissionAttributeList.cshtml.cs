@@ -18,12 +18,10 @@ namespace AspNetCore
     #line default
     #line hidden
     #line 3 "Areas/VGApplication/Views/Permission/_EditPermissionAttributeList.cshtml"
-    using Syncfusion.EJ2;
 
     #line default
     #line hidden
     #line 4 "Areas/VGApplication/Views/Permission/_EditPermissionAttributeList.cshtml"
-    using Talmerex.VisualGuard.WebConsole.Helpers;
 
     #line default
     #line hidden

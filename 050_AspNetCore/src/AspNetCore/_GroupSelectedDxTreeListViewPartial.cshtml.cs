@@ -12,10 +12,8 @@ namespace AspNetCore
     using Microsoft.AspNetCore.Mvc.Rendering;
     using Microsoft.AspNetCore.Mvc.ViewFeatures;
     using Microsoft.AspNetCore.Mvc.Localization;
-    using DevExtreme.AspNet.UI;
     using DevExtreme.AspNet.Mvc;
     using DevExtreme.AspNet.Data;
-    using DevExtreme.AspNet.Mvc.ViewModel;
     using Talmerex.VisualGuard.WebConsole.Models.Group;
 #line 3 "/Areas/VGGroup/Views/_ViewImports.cshtml"
 using Talmerex.VisualGuard.WebConsole.Resources;

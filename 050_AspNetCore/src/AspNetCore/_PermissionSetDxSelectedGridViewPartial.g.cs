@@ -23,7 +23,6 @@ namespace AspNetCore
     using DevExtreme.AspNet.Data;
     using DevExtreme;
     using DevExtreme.AspNet.Mvc.Factories;
-    using DevExtreme.AspNet.Mvc.ModelBinding;
     using System.Runtime.CompilerServices;
     using global::System.Drawing;
     using System.Web;

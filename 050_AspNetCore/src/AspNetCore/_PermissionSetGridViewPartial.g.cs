@@ -20,7 +20,6 @@ namespace AspNetCore
     using DevExtreme.AspNet.Mvc.Factories;
     using Talmerex.VisualGuard.Security;
     using Talmerex.VisualGuard.Security.Membership;
-    using Talmerex.VisualGuard.Security.WebForm.Core.Model;
     using Talmerex.VisualGuard.WebConsole.Models.PermissionSet;
     using Talmerex.VisualGuard.WebConsole.Resources; 
     using Talmerex.VisualGuard.WebConsole;

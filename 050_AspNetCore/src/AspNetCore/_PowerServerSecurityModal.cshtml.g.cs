@@ -14,8 +14,6 @@ namespace AspNetCore
     using Microsoft.AspNetCore.Identity;
     using Talmerex.VisualGuard.WebConsole;
     using Talmerex.VisualGuard.WebConsole.Models;
-    using Talmerex.VisualGuard.WebConsole.Models.AccountViewModels;
-    using Talmerex.VisualGuard.WebConsole.Models.ManageViewModels;
     [global::Microsoft.AspNetCore.Razor.Hosting.RazorSourceChecksumAttribute(@"SHA1", @"2f28eec90f41267f9bb6ccff21857bbda114c19a", @"/Areas/VGApplication/Views/_ViewImports.cshtml")]
     [global::Microsoft.AspNetCore.Razor.Hosting.RazorSourceChecksumAttribute(@"SHA1", @"450c9a05e559a84d2ab4416230c7a2f70d7b98c1", @"/Areas/VGApplication/Views/Permission/_PowerServerSecurityModal.cshtml")]
     public class Areas_VGApplication_Views_Permission__PowerServerSecurityModal : Microsoft.AspNetCore.Mvc.Razor.RazorPage<Talmerex.VisualGuard.WebConsole.Models.Permission.PermissionModel>

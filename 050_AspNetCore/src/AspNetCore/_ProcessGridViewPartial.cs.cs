@@ -20,12 +20,10 @@ using DevExtreme.AspNet.Mvc;
 #line default
 #line hidden
 #line 3 "/Areas/VGWorkflow/Views/Process/_ProcessGridViewPartial.cshtml"
-using Talmerex.VisualGuard.WebConsole.Models.VGWorkflow;
 
 #line default
 #line hidden
 #line 4 "/Areas/VGWorkflow/Views/Process/_ProcessGridViewPartial.cshtml"
-using Talmerex.VisualGuard.WebConsole.Core.Helpers.VGPermissionHelpers;
 
 #line default
 #line hidden
@@ -65,12 +63,10 @@ using Talmerex.VisualGuard.Security;
 #line default
 #line hidden
 #line 3 "/Areas/VGWorkflow/Views/Process/_ProcessGridViewPartial.cshtml"
-using Talmerex.VisualGuard.WebConsole.Core.Helpers;
 
 #line default
 #line hidden
 #line 4 "/Areas/VGWorkflow/Views/Process/_ProcessGridViewPartial.cshtml"
-using Talmerex.VisualGuard.WebConsole.Models.VGOrganization;
 
 #line default
 #line hidden

@@ -12,11 +12,9 @@ namespace AspNetCore
     using Microsoft.AspNetCore.Mvc.TagHelpers;
     using DevExtreme.AspNet.Mvc;
 #line 1 "/Areas/VGRole/Views/_ViewImports.cshtml"
-using Talmerex.VisualGuard.WebConsole.Models.Roles
 
 #line default
 #line hidden
-;
 #line 2 "/Areas/VGRole/Views/_ViewImports.cshtml"
 using Talmerex.VisualGuard.WebConsole.Resources
 

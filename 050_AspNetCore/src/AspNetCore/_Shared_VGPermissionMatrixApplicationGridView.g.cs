@@ -22,7 +22,6 @@ using Talmerex.VisualGuard.Security;
 #line default
 #line hidden
 #line 4 "F:\Projets\Talmerex\VisualGuard\vg.enterprise.branch-4.0\src\VisualGuard.WebConsole\Views\_ViewImports.cshtml"
-using Talmerex.VisualGuard.Security.Models;
 #line default
 #line hidden
 #line 5 "F:\Projets\Talmerex\VisualGuard\vg.enterprise.branch-4.0\src\VisualGuard.WebConsole\Views\_ViewImports.cshtml"

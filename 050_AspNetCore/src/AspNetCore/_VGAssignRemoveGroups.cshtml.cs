@@ -14,7 +14,6 @@ namespace AspNetCore
     using Microsoft.AspNetCore.Mvc.Rendering;
     using Microsoft.AspNetCore.Mvc.ViewFeatures;
     using Microsoft.AspNetCore.Mvc.Razor;
-    using Talmerex.VisualGuard.Security.WebForm.Core.Service;
     using Talmerex.VisualGuard.WebConsole.Models;
     using Talmerex.VisualGuard.WebConsole.Models.Common;
     #line 4 "/Views/Shared/_VGAssignRemoveGroups.cshtml"

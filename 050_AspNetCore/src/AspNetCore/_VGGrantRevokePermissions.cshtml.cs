@@ -17,7 +17,6 @@ namespace AspNetCore
     using Talmerex.VisualGuard.Security.WebForm.Core;
     using DevExtreme.AspNet.Mvc;
     using DevExtreme.AspNet.Data;
-    using Talmerex.PACS.Runtime.Core;
     using Microsoft.AspNetCore.Http;
     using Language = Talmerex.VisualGuard.WebConsole.Resources.VGWebConsoleResource;
 

@@ -51,21 +51,18 @@ using Talmerex.VisualGuard.WebConsole.Models;
 #nullable disable
 #nullable restore
 #line 8 "C:\VisualGuard (นอก)\VG30dev\src\VisualGuard.WebConsole\Views\_ViewImports.cshtml"
-using Talmerex.VisualGuard.WebConsole.HelperClasses;
 
 #line default
 #line hidden
 #nullable disable
 #nullable restore
 #line 9 "C:\VisualGuard (นอก)\VG30dev\src\VisualGuard.WebConsole\Views\_ViewImports.cshtml"
-using Talmerex.VisualGuard.WebConsole.ActionFeatures;
 
 #line default
 #line hidden
 #nullable disable
 #nullable restore
 #line 10 "C:\VisualGuard (นอก)\VG30dev\src\VisualGuard.WebConsole\Views\_ViewImports.cshtml"
-using Talmerex.VisualGuard.WebConsole.ActionFeatures.Authorization;
 
 #line default
 #line hidden

@@ -97,7 +97,6 @@ using Talmerex.VisualGuard.Security;
 #line default
 #line hidden
 #line 19 "/Views/_ViewImports.cshtml"
-using Talmerex.PACS.Runtime.Core;
 
 #line default
 #line hidden

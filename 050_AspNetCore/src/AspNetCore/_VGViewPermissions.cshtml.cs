@@ -12,8 +12,6 @@ namespace AspNetCore
     using Talmerex.VisualGuard.Security;
     using Talmerex.VisualGuard.WebConsole.Models;
     using Talmerex.VisualGuard.WebConsole.Models.Common;
-    using Talmerex.VisualGuard.WebConsole.Powershell;
-    using Talmerex.VisualGuard.WebConsole.Models.Wizards;
     using DevExtreme.AspNet.Mvc;
 
     [global::Microsoft.AspNetCore.Razor.Hosting.RazorSourceChecksumAttribute(@"SHA1", @"e540eb3567dfaaec8cfa85f60c7e2d47845dfa12", @"/Views/Shared/_VGViewPermissions.cshtml")]

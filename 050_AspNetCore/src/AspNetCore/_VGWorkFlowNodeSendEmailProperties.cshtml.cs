@@ -8,11 +8,6 @@ namespace AspNetCore
     using Talmerex.VisualGuard.WebConsole;
     using Talmerex.VisualGuard.WebConsole.Resources;
     using Talmerex.VisualGuard.WebConsole.Models;
-    using Talmerex.VisualGuard.WebConsole.Models.GridModels;
-    using Talmerex.VisualGuard.WebConsole.Models.AjaxModels;
-    using Talmerex.VisualGuard.WebConsole.Models.AjaxModels.GridModels;
-    using Talmerex.VisualGuard.WebConsole.Models.AjaxModels.WorkflowModels;
-    using Talmerex.VisualGuard.WebConsole.Models.AjaxModels.Wizard;
     
     #line default
     #line hidden

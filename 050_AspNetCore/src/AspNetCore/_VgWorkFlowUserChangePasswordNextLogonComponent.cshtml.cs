@@ -12,7 +12,6 @@ namespace AspNetCore {
 #line default
 #line hidden
     #line 2 "/Areas/VGWorkflow/Views/_ViewImports.cshtml"
-    using Talmerex.VisualGuard.WebConsole.Areas.VGWorkflow.Models;
 
 #line default
 #line hidden

@@ -72,7 +72,6 @@ namespace AspNetCore {
     #line default
     #line hidden
     #line 16 "/Areas/VGApplication/Views/_ViewImports.cshtml"
-    using Talmerex.VisualGuard.WebConsole.Common;
     
     #line default
     #line hidden
@@ -87,17 +86,14 @@ namespace AspNetCore {
     #line default
     #line hidden
     #line 19 "/Areas/VGApplication/Views/_ViewImports.cshtml"
-    using Talmerex.VisualGuard.WebConsole.Models.Home;
     
     #line default
     #line hidden
     #line 20 "/Areas/VGApplication/Views/_ViewImports.cshtml"
-    using Talmerex.VisualGuard.WebConsole.VGManager.Logic;
     
     #line default
     #line hidden
     #line 21 "/Areas/VGApplication/Views/_ViewImports.cshtml"
-    using Talmerex.VisualGuard.WebConsole.Models.Shared;
     
     #line default
     #line hidden
@@ -112,7 +108,6 @@ namespace AspNetCore {
     #line default
     #line hidden
     #line 24 "/Areas/VGApplication/Views/_ViewImports.cshtml"
-    using Talmerex.VisualGuard.WebConsole.Models.Account;
     
     #line default
     #line hidden
@@ -127,22 +122,18 @@ namespace AspNetCore {
     #line default
     #line hidden
     #line 27 "/Areas/VGApplication/Views/_ViewImports.cshtml"
-    using Talmerex.VisualGuard.WebConsole.Models.MyAccount;
     
     #line default
     #line hidden
     #line 28 "/Areas/VGApplication/Views/_ViewImports.cshtml"
-    using Talmerex.VisualGuard.WebConsole.Models.Presentation;
     
     #line default
     #line hidden
     #line 29 "/Areas/VGApplication/Views/_ViewImports.cshtml"
-    using Talmerex.VisualGuard.WebConsole.Logic;
     
     #line default
     #line hidden
     #line 30 "/Areas/VGApplication/Views/_ViewImports.cshtml"
-    using Talmerex.VisualGuard.WebConsole.Models.Dashboard;
     
     #line default
     #line hidden

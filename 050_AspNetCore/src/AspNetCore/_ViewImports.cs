@@ -7,7 +7,6 @@ namespace AspNetCore
     using Microsoft.AspNetCore.Mvc.Rendering;
     using Microsoft.AspNetCore.Mvc.ViewFeatures;
     #line 1 "/Areas/VGApplication/Views/_ViewImports.cshtml"
-    using Talmerex.VisualGuard.WebConsole.VGWebConsoleManager.Runtime;
 
     #line default
     #line hidden

@@ -17,13 +17,9 @@ namespace AspNetCore
     using Microsoft.AspNetCore.Mvc.Rendering;
     using Talmerex.VisualGuard.WebConsole;
     using Talmerex.VisualGuard.WebConsole.Resources;
-    using System.Web.Http;
-    using System.Web.Http.OData.Builder;
     using System.Security.Cryptography;
     using Talmerex.VisualGuard.Security;
-    using Talmerex.PACS.Runtime.Core;
     using System.Security.Principal;
-    using System.Web.Security;
     using System.Net.Http;
     public class Views__ViewImports : Microsoft.AspNetCore.Mvc.Razor.RazorPage<dynamic>
     {

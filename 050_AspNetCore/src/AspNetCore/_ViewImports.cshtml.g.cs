@@ -15,8 +15,6 @@ namespace AspNetCore
     using Microsoft.AspNetCore.Identity;
     using Talmerex.VisualGuard.WebConsole;
     using Talmerex.VisualGuard.WebConsole.Models;
-    using Talmerex.VisualGuard.WebConsole.Models.AccountViewModels;
-    using Talmerex.VisualGuard.WebConsole.Models.ManageViewModels;
     [global::Microsoft.AspNetCore.Razor.Hosting.RazorSourceChecksumAttribute(@"SHA1", @"2f28eec90f41267f9bb6ccff21857bbda114c19a", @"/Areas/VGApplication/Views/_ViewImports.cshtml")]
     [global::Microsoft.AspNetCore.Razor.Hosting.RazorSourceChecksumAttribute(@"SHA1", @"b73606ecf07e0122f7f367fb6027338b8b2f6709", @"/Areas/VGApplication/Views/Permission/_PermissionTreeListPartial.cshtml")]
     public class Areas_VGApplication_Views_Permission__PermissionTreeListPartial : Microsoft.AspNetCore.Mvc.Razor.RazorPage<Talmerex.VisualGuard.WebConsole.Areas.VGApplication.Models.PermissionViewModel>

@@ -70,7 +70,6 @@ using Talmerex.VisualGuard.WebConsole.Models.User;
 #nullable disable
 #nullable restore
 #line 9 "Areas/VGUser/Views/_ViewImports.cshtml"
-using Talmerex.VisualGuard.WebConsole.Models.Domain;
 
 #line default
 #line hidden
@@ -119,7 +118,6 @@ using Microsoft.AspNetCore.Http;
 #nullable disable
 #nullable restore
 #line 16 "Areas/VGUser/Views/Shared/_UserDxGridViewPartial.cshtml"
-using DevExtreme.AspNet.Core;
 
 #line default
 #line hidden

@@ -10,7 +10,6 @@ using Talmerex.VisualGuard.Security.Logging;
 using Talmerex.VisualGuard.Security.Membership;
 using Talmerex.VisualGuard.Security.Monitoring.Graphs;
 using Talmerex.VisualGuard.Security.Monitoring.Graphs.GraphSeriesContainer;
-using Talmerex.VisualGuard.Security.Monitoring.Graphs.Dashboard.GraphWidget;
 using Talmerex.VisualGuard.WebConsole.Areas.VGMonitoring.Models;
 using Talmerex.VisualGuard.WebConsole.Controllers;
 using Talmerex.VisualGuard.WebConsole.Models;

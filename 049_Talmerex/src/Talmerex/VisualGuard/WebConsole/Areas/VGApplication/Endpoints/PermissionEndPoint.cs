@@ -7,18 +7,13 @@ using Microsoft.AspNetCore.Mvc;
 using Newtonsoft.Json.Linq;
 
 using Talmerex.VisualGuard.Security.Common;
-using Talmerex.VisualGuard.Security.Extensions.Common;
 using Talmerex.VisualGuard.Security.Membership;
 using Talmerex.VisualGuard.Security.Permission;
 using Talmerex.VisualGuard.Security.PowerBuilder.DBComponentMapping;
-using Talmerex.VisualGuard.Security.Tools.Macros.XPath;
-using Talmerex.VisualGuard.Security.Tools.Macros.XSLT;
 using Talmerex.VisualGuard.WebConsole.Areas.VGApplication.Models;
 using Talmerex.VisualGuard.WebConsole.Models;
 using Talmerex.VisualGuard.WebConsole.Models.Application;
-using Talmerex.VisualGuard.WebConsole.Models.Configuration;
 using Talmerex.VisualGuard.WebConsole.Models.Group;
-using Talmerex.VisualGuard.WebConsole.Models.Options;
 using Talmerex.VisualGuard.WebConsole.Models.Permission;
 using Talmerex.VisualGuard.WebConsole.Models.PermissionSet;
 using Talmerex.VisualGuard.WebConsole.Resources;

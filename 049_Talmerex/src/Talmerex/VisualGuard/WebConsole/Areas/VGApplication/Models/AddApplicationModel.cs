@@ -6,7 +6,6 @@ using Talmerex.VisualGuard.Security.App;
 using Talmerex.VisualGuard.Security.Common;
 using Talmerex.VisualGuard.Security.Scripting;
 using Talmerex.VisualGuard.Security.WebForm.Core;
-using Talmerex.VisualGuard.WebConsole.Areas.VGLogin.Models.Shared;
 using Talmerex.VisualGuard.WebConsole.Models;
 using Talmerex.VisualGuard.WebConsole.Models.Application;
 using Talmerex.VisualGuard.WebConsole.Models.IdentityClient;

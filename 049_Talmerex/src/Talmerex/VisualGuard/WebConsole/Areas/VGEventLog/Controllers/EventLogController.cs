@@ -7,7 +7,6 @@ using Talmerex.VisualGuard.WebConsole.Controllers;
 using Talmerex.VisualGuard.WebConsole.Models;
 using Talmerex.VisualGuard.WebConsole.Models.Application;
 using Talmerex.VisualGuard.WebConsole.Models.EventLog;
-using Talmerex.VisualGuard.WebConsole.Models.Page;
 using Talmerex.VisualGuard.WebConsole.Resources;
 using fwc = Talmerex.VisualGuard.Security.WebForm.Core;
 using System;

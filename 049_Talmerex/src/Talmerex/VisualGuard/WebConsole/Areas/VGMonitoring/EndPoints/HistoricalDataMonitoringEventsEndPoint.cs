@@ -7,7 +7,6 @@ using Microsoft.AspNetCore.Mvc;
 using Talmerex.VisualGuard.Security.Common;
 using Talmerex.VisualGuard.Security.Monitoring.Graphs;
 using Talmerex.VisualGuard.Security.Monitoring.Graphs.VGGraphDataPoint;
-using Talmerex.VisualGuard.Security.Monitoring.Graphs.VGGraphDataPoint.VGGraphDataPointInformation;
 using Talmerex.VisualGuard.Security.Logging;
 using Talmerex.VisualGuard.WebConsole.Models.EventLog;
 using Talmerex.VisualGuard.WebConsole.Controllers;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Web;
 using Talmerex.VisualGuard.WebConsole.Engine;
-using Talmerex.VisualGuard.WebConsole.Engine.Security;
 using Talmerex.VisualGuard.WebConsole.Models;
 using Talmerex.VisualGuard.WebConsole.Models.Monitoring;
 using Talmerex.VisualGuard.Security.Logging;

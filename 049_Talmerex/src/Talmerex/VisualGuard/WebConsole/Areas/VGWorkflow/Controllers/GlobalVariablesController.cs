@@ -3,7 +3,6 @@ using Microsoft.AspNetCore.Mvc;
 using Talmerex.VisualGuard.Security;
 using Talmerex.VisualGuard.Security.Common;
 using Talmerex.VisualGuard.Security.Membership;
-using Talmerex.VisualGuard.Security.TransverseSituations;
 using Talmerex.VisualGuard.Security.WebForm.Core;
 using Talmerex.VisualGuard.Security.WorkFlow;
 using Talmerex.VisualGuard.WebConsole.Controllers;

@@ -1,9 +1,7 @@
 using Microsoft.AspNetCore.Mvc;
-using Talmerex.PACS.Runtime.Core.Log;
 using Talmerex.VisualGuard.Security.Common;
 using Talmerex.VisualGuard.Security.WebForm.Core;
 using Talmerex.VisualGuard.WebConsole.Controllers;
-using Talmerex.VisualGuard.WebConsole.Localization;
 using Talmerex.VisualGuard.WebConsole.Models;
 using Talmerex.VisualGuard.WebConsole.Resources;
 using System;

@@ -3,7 +3,6 @@ using Talmerex.VisualGuard.Security.Common;
 using Talmerex.VisualGuard.Security.Membership;
 using Talmerex.VisualGuard.Security.WebForm.Core;
 using Talmerex.VisualGuard.WebConsole.Controllers;
-using Talmerex.VisualGuard.WebConsole.Localization;
 using Talmerex.VisualGuard.WebConsole.Models.Monitoring;
 using System;
 

@@ -6,7 +6,6 @@ using Talmerex.VisualGuard.Security.WebForm.Core;
 using Talmerex.VisualGuard.Security.WorkFlow;
 using Talmerex.VisualGuard.Security.WorkFlow.Nodes;
 using Talmerex.VisualGuard.Security.WorkFlow.Triggers;
-using Talmerex.VisualGuard.WebConsole.Engine.Utilities;
 using Talmerex.VisualGuard.WebConsole.Models;
 using Talmerex.VisualGuard.WebConsole.Models.Email;
 using Talmerex.VisualGuard.WebConsole.Models.VGNotification;

@@ -7,7 +7,6 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.VGMonitoring.Controllers.API
     using Talmerex.VisualGuard.Security.Logging;
     using Talmerex.VisualGuard.Security.Monitoring.Graphs;
     using Talmerex.VisualGuard.Security.Monitoring.Graphs.VGGraphDataPoint;
-    using Talmerex.VisualGuard.Security.Monitoring.Graphs.VGGraphDataPoint.VGGraphDataPointInformation;
     using Talmerex.VisualGuard.WebConsole.Controllers;
     using Talmerex.VisualGuard.WebConsole.Models.EventLog;
     using Talmerex.VisualGuard.WebConsole.Models.Monitoring;
