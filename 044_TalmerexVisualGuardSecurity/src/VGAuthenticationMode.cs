@@ -21,6 +21,12 @@ namespace Talmerex.VisualGuard.Security
 		OKTA = 0x80,
 		All = 0xFF,
 		/// <summary>Authentication by a token kept for offline use; outside All, a repository may refuse it.</summary>
-		OfflineToken = 0x100
+		OfflineToken = 0x100,
+		/// <summary>User name and password of the form, the password sent hashed (MD5).</summary>
+		FormAuthenticationMD5 = 0x200,
+		/// <summary>Multi-factor sign-in.</summary>
+		MFA = 0x400,
+		/// <summary>Sign-in mode given by the repository's policy.</summary>
+		Policy = 0x800
 	}
 }

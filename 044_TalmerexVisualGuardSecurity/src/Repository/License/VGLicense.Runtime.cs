@@ -72,6 +72,8 @@ namespace Talmerex.VisualGuard.Security.Repository.License
         public VGLicenseType SerialNumberLicenseType { get { return VGLicenseType.BadLicenseKey; } }
         public bool IsLicenseVersionValid { get { return SerialNumberValidation == VGSerialNumberValidation.Valid; } }
         public DateTime EndOfLicense { get { return DateTime.MinValue; } }
+        /// <summary>True when the licence has an end date (EndOfLicense is set).</summary>
+        public bool IsLicenseExpirable { get { return EndOfLicense != DateTime.MinValue; } }
         public bool IsDeployedLicense { get { return false; } }
         public int SerialNumberMaxUsers { get { return 0; } }
         public int SerialNumberMaxApplication { get { return 0; } }

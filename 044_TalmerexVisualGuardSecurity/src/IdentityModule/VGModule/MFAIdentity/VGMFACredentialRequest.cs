@@ -47,7 +47,7 @@ namespace Talmerex.VisualGuard.Security.IdentityModule.VGModule.MFAIdentity
         /// <summary>
         /// Indicates the action to be performed by the Cradential instance.
         /// </summary>
-        public VGMFAAction Action { get; internal set; } = VGMFAAction.None;
+        public VGMFAAction Action { get; set; } = VGMFAAction.None;
 
         /// <summary>
         /// Not serialized by the runtime; the deserializing constructor builds it again from the
