@@ -90,15 +90,15 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.Identity.Pages.Account
 
                 var modes = _webconsoleManager.RuntimeV2.SupportedAuthenticationModes;
 
-                if (modes.HasFlag(VGAuthenticationMode.WindowsPasswordValidation))
+                if (modes.HasFlag(VGAuthenticationMode.WindowsByCredential))
                 {
-                    result.Add(new AuthenticationModeModel { Name = VGAuthenticationMode.WindowsPasswordValidation.ToString(), Id = (int)VGAuthenticationMode.WindowsPasswordValidation });
+                    result.Add(new AuthenticationModeModel { Name = VGAuthenticationMode.WindowsByCredential.ToString(), Id = (int)VGAuthenticationMode.WindowsByCredential });
                 }
 
-                if (modes.HasFlag(VGAuthenticationMode.FormAuthentication) ||
+                if (modes.HasFlag(VGAuthenticationMode.VisualGuard) ||
                     modes.HasFlag(VGAuthenticationMode.FormAuthenticationMD5))
                 {
-                    result.Add(new AuthenticationModeModel { Name = VGAuthenticationMode.FormAuthenticationMD5.ToString(), Id = (int)VGAuthenticationMode.FormAuthentication });
+                    result.Add(new AuthenticationModeModel { Name = VGAuthenticationMode.FormAuthenticationMD5.ToString(), Id = (int)VGAuthenticationMode.VisualGuard });
                 }
 
                 if (modes.HasFlag(VGAuthenticationMode.Passwordless))
@@ -159,8 +159,8 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.Identity.Pages.Account
                     {
                         this.Input.AuthenticationMode = (VGAuthenticationMode)Enum.Parse(typeof(VGAuthenticationMode), username[0]);
 
-                        if (this.Input.AuthenticationMode.HasFlag(VGAuthenticationMode.WindowsPasswordValidation) || 
-                            this.Input.AuthenticationMode.HasFlag(VGAuthenticationMode.FormAuthentication))
+                        if (this.Input.AuthenticationMode.HasFlag(VGAuthenticationMode.WindowsByCredential) || 
+                            this.Input.AuthenticationMode.HasFlag(VGAuthenticationMode.VisualGuard))
                         {
                             FormAuthInput = new FormAuthInputModel();
                             FormAuthInput.Username = username[1];
@@ -196,7 +196,7 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.Identity.Pages.Account
             }
             try
             {
-                var authenticationMode = VGAuthenticationMode.WindowsPasswordValidation;
+                var authenticationMode = VGAuthenticationMode.WindowsByCredential;
 
                 if (!Enum.TryParse(authMode, out authenticationMode))
                 {
@@ -207,10 +207,10 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.Identity.Pages.Account
 
                 switch (authenticationMode)
                 {
-                    case VGAuthenticationMode.WindowsPasswordValidation:
+                    case VGAuthenticationMode.WindowsByCredential:
                     case VGAuthenticationMode.FormAuthenticationMD5:
                     case VGAuthenticationMode.MFA:
-                    case VGAuthenticationMode.FormAuthentication:
+                    case VGAuthenticationMode.VisualGuard:
                     case VGAuthenticationMode.Policy:
 
                         if (string.IsNullOrWhiteSpace(userName))
@@ -381,7 +381,7 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.Identity.Pages.Account
 
                 if (authMode.HasFlag(VGMFAAuthMode.Link))
                 {
-                    mfaRequestCredential.Action = VGMFAAction.Resend;
+                    mfaRequestCredential.Action = VGMFAAction.SendLink;
 
                     VGMFAConfigurationInformation configuration = GetMFAConfiguration();
 
@@ -395,7 +395,7 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.Identity.Pages.Account
 
                     SetCancellationTokenCache(requestId.ToString(), linkExpirationTime, out cancellation);
                 }
-                else if (authMode.HasFlag(VGMFAAuthMode.OneTimePassword))
+                else if (authMode.HasFlag(VGMFAAuthMode.OTP))
                 {
                     if (transportMode == VGMFATransportMode.MicrosoftAuthenticator)
                     {
@@ -406,7 +406,7 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.Identity.Pages.Account
                         });
                     }
 
-                    mfaRequestCredential.Action = VGMFAAction.Validate;
+                    mfaRequestCredential.Action = VGMFAAction.AuthenticateOTP;
                     cancellation = new CancellationTokenSource();
                 }
 
@@ -418,10 +418,10 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.Identity.Pages.Account
 
                 if (cancellationToken.IsCancellationRequested)
                 {
-                    authenticationResponse.Status = VGAuthenticationStatus.Failed | VGAuthenticationStatus.MFARequestFailed;
+                    authenticationResponse.Status = VGAuthenticationStatus.Failure | VGAuthenticationStatus.MFA_FailedSendingRequest;
                 }
 
-                if (VGAuthenticationStatus.MFARequestValidated == (authenticationResponse.Status & VGAuthenticationStatus.MFARequestValidated))
+                if (VGAuthenticationStatus.MFA_WaitingUserAction == (authenticationResponse.Status & VGAuthenticationStatus.MFA_WaitingUserAction))
                 {
                     return new JsonResult(new
                     {
@@ -482,7 +482,7 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.Identity.Pages.Account
 
                 if (cancellation.IsCancellationRequested)
                 {
-                    authenticationResponse.Status = VGAuthenticationStatus.Failed | VGAuthenticationStatus.MFARequestFailed;
+                    authenticationResponse.Status = VGAuthenticationStatus.Failure | VGAuthenticationStatus.MFA_FailedSendingRequest;
                 }
 
                 var returnUrl = _urlHelper.Action("Index", "Home");
@@ -584,11 +584,11 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.Identity.Pages.Account
 
                     SetLicenseCache();
 
-                    if (response.Status.HasFlag(VGAuthenticationStatus.PasswordChangeAfterLogin))
+                    if (response.Status.HasFlag(VGAuthenticationStatus.LastGraceLogon))
                     {
                         var newReturnUrl = returnUrl;
 
-                        if (response.Status.HasFlag(VGAuthenticationStatus.ShowEnrollmentRequired))
+                        if (response.Status.HasFlag(VGAuthenticationStatus.MFA_EnrollmentRequired))
                         {
                             newReturnUrl = GenerateEnrollmentUrl(response.AuthenticationEnrollmentRequest);
                         }
@@ -645,8 +645,8 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.Identity.Pages.Account
 
                     VGAuthenticationStatus status = response.Status;
                     //UAC
-                    if (status.HasFlag(VGAuthenticationStatus.PasswordModifiedAfterLogin) ||
-                        status.HasFlag(VGAuthenticationStatus.PasswordChangeDoNotMatch))
+                    if (status.HasFlag(VGAuthenticationStatus.PasswordExpired) ||
+                        status.HasFlag(VGAuthenticationStatus.PasswordDoesNotPassValidation))
                     {
                         return new JsonResult(new
                         {
@@ -656,11 +656,11 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.Identity.Pages.Account
                         });
 
                     }
-                    else if (VGAuthenticationStatus.ShowPasswordChangeAfterLogin == (status & VGAuthenticationStatus.ShowPasswordChangeAfterLogin))
+                    else if (VGAuthenticationStatus.MustChangePasswordAtNextLogon == (status & VGAuthenticationStatus.MustChangePasswordAtNextLogon))
                     {
                         var newReturnUrl = returnUrl;
 
-                        if (VGAuthenticationStatus.ShowEnrollmentRequired == (status & VGAuthenticationStatus.ShowEnrollmentRequired))
+                        if (VGAuthenticationStatus.MFA_EnrollmentRequired == (status & VGAuthenticationStatus.MFA_EnrollmentRequired))
                         {
                             newReturnUrl = GenerateEnrollmentUrl(response.AuthenticationEnrollmentRequest);
                         }
@@ -673,7 +673,7 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.Identity.Pages.Account
                             IsEnrollmentRequired = true
                         });
                     }
-                    else if (VGAuthenticationStatus.ShowEnrollmentRequired == (status & VGAuthenticationStatus.ShowEnrollmentRequired))
+                    else if (VGAuthenticationStatus.MFA_EnrollmentRequired == (status & VGAuthenticationStatus.MFA_EnrollmentRequired))
                     {
                         string enrollmentUrl = GenerateEnrollmentUrl(response.AuthenticationEnrollmentRequest);
 
@@ -685,84 +685,84 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.Identity.Pages.Account
                         });
                     }
                     //MFA
-                    else if (VGAuthenticationStatus.InvalidCredential == (status & VGAuthenticationStatus.InvalidCredential))
+                    else if (VGAuthenticationStatus.PasswordDoesNotMatch == (status & VGAuthenticationStatus.PasswordDoesNotMatch))
                     {
                         throw new VGInvalidOperationException(VGWebConsoleResource.InvalidUser);
                     }
-                    else if (VGAuthenticationStatus.ProcessCancelled == (status & VGAuthenticationStatus.ProcessCancelled))
+                    else if (VGAuthenticationStatus.ProcessCanceled == (status & VGAuthenticationStatus.ProcessCanceled))
                     {
                         throw new VGInvalidOperationException("Process Cancelled");
                     }
                     //Passwordless
-                    else if (VGAuthenticationStatus.UnavailableAccount == (status & VGAuthenticationStatus.UnavailableAccount))
+                    else if (VGAuthenticationStatus.UserAccountNotYetAvailable == (status & VGAuthenticationStatus.UserAccountNotYetAvailable))
                     {
                         throw new VGInvalidOperationException(VGWebConsoleResource.UnAvailableAccount);
                     }
                     //AD
-                    else if (VGAuthenticationStatus.InvalidAccount == (status & VGAuthenticationStatus.InvalidAccount))
+                    else if (VGAuthenticationStatus.UserNotFound == (status & VGAuthenticationStatus.UserNotFound))
                     {
                         throw new VGInvalidOperationException(VGWebConsoleResource.InValidAccount);
                     }
-                    else if (VGAuthenticationStatus.UnAuthorized == (status & VGAuthenticationStatus.UnAuthorized))
+                    else if (VGAuthenticationStatus.UserNotAuthorized == (status & VGAuthenticationStatus.UserNotAuthorized))
                     {
                         throw new VGInvalidOperationException(VGWebConsoleResource.UnAuthorizedUser);
                     }
-                    else if (VGAuthenticationStatus.LockOut == (status & VGAuthenticationStatus.LockOut))
+                    else if (VGAuthenticationStatus.UserAccountLocked == (status & VGAuthenticationStatus.UserAccountLocked))
                     {
                         throw new VGInvalidOperationException(VGWebConsoleResource.YourAccountIsLocked);
                     }
-                    else if (VGAuthenticationStatus.AccountNotValidated == (status & VGAuthenticationStatus.AccountNotValidated))
+                    else if (VGAuthenticationStatus.NotApproved == (status & VGAuthenticationStatus.NotApproved))
                     {
                         throw new VGInvalidOperationException(VGWebConsoleResource.UnApprovedAccount);
                     }
-                    else if (VGAuthenticationStatus.UserNotFoundInCIM == (status & VGAuthenticationStatus.UserNotFoundInCIM))
+                    else if (VGAuthenticationStatus.UserNotFoundInCustomStorage == (status & VGAuthenticationStatus.UserNotFoundInCustomStorage))
                     {
                         throw new VGInvalidOperationException(VGWebConsoleResource.UserNotFoundInCustomIdentityModule);
                     }
-                    else if (status.HasFlag(VGAuthenticationStatus.OTPExpired))
+                    else if (status.HasFlag(VGAuthenticationStatus.SecureCodeDoesNotMatch))
                     {
                         throw new VGInvalidOperationException(VGWebConsoleResource.InvalidOTP);
                     }
-                    else if (status.HasFlag(VGAuthenticationStatus.MFATimeOut))
+                    else if (status.HasFlag(VGAuthenticationStatus.MFA_LinkTimeout))
                     {
                         throw new VGInvalidOperationException(VGWebConsoleResource.MFATimeOut);
                     }
-                    else if (VGAuthenticationStatus.MFALockedOut == (status & VGAuthenticationStatus.MFALockedOut))
+                    else if (VGAuthenticationStatus.PasswordIsLocked == (status & VGAuthenticationStatus.PasswordIsLocked))
                     {
                         throw new VGInvalidOperationException(VGWebConsoleResource.AccountLockedOut);
                     }
-                    else if (VGAuthenticationStatus.MFAUnAuthorized == (status & VGAuthenticationStatus.MFAUnAuthorized))
+                    else if (VGAuthenticationStatus.MFA_NotActivated == (status & VGAuthenticationStatus.MFA_NotActivated))
                     {
                         throw new VGInvalidOperationException(VGWebConsoleResource.UserAccountNotAuthorized);
                     }
-                    else if (status.HasFlag(VGAuthenticationStatus.MFARequestFailed))
+                    else if (status.HasFlag(VGAuthenticationStatus.MFA_FailedSendingRequest))
                     {
                         throw new VGInvalidOperationException(VGWebConsoleResource.FailedToSendRequest);
                     }
                     //Passwordless
-                    else if (VGAuthenticationStatus.MFAAuthenticationRequired == (status & VGAuthenticationStatus.MFAAuthenticationRequired))
+                    else if (VGAuthenticationStatus.MFA_AuthenticationRequired == (status & VGAuthenticationStatus.MFA_AuthenticationRequired))
                     {
                         throw new VGInvalidOperationException(VGWebConsoleResource.MFAUserNotFound);
                     }
-                    else if (VGAuthenticationStatus.ExpiredLink == (status & VGAuthenticationStatus.ExpiredLink))
+                    else if (VGAuthenticationStatus.MFA_LinkTimeout == (status & VGAuthenticationStatus.MFA_LinkTimeout))
                     {
                         throw new VGInvalidOperationException(VGWebConsoleResource.MFALinkExpired);
                     }
-                    else if (VGAuthenticationStatus.MFAProviderError == (status & VGAuthenticationStatus.MFAProviderError))
+                    else if (VGAuthenticationStatus.CustomProviderError == (status & VGAuthenticationStatus.CustomProviderError))
                     {
                         throw new VGInvalidOperationException("Error thrown from Provider");
                     }
-                    else if (VGAuthenticationStatus.MFAUserNotFound == (status & VGAuthenticationStatus.MFAUserNotFound))
+                    else if (VGAuthenticationStatus.UserAccountMissingEmail == (status & VGAuthenticationStatus.UserAccountMissingEmail))
                     {
                         throw new VGInvalidOperationException(VGWebConsoleResource.NoEmailFound);
                     }
 
                     //V4
-                    else if (status.HasFlag(VGAuthenticationStatus.NextFailedLogonLockAccount))
+                    else if (status.HasFlag(VGAuthenticationStatus.PasswordWillBeLocked))
                     {
                         failedAttemptMessage = failedAttemptMessage + " " + VGWebConsoleResource.NextFailedLogonLockAccount;
                     }
-                    else if (status.HasFlag(VGAuthenticationStatus.AccountLockedOut))
+                    else if (status.HasFlag(VGAuthenticationStatus.UserAccountLocked))
                     {
                         failedAttemptMessage = failedAttemptMessage + " " + VGWebConsoleResource.YourAccountIsLocked;
                     }
@@ -952,14 +952,14 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.Identity.Pages.Account
 
         private async Task<VGAuthenticationState> CancelMFA(VGMFAMode mfaMode, string userName, CancellationToken cancellationToken)
         {
-            VGPasswordLessCredential credential = new VGPasswordLessCredential();
+            VGPasswordLessCredential credential = new VGPasswordLessCredential(userName.Trim());
             credential.Username = userName.Trim();
 
-            if (mfaMode.HasFlag(VGMFAMode.SMS) || mfaMode.HasFlag(VGMFAMode.EMAIL))
+            if (mfaMode.HasFlag(VGMFAMode.OTPViaSMS) || mfaMode.HasFlag(VGMFAMode.OTPViaEmail))
             {
                 credential.Action = VGMFAAction.CancelOTP;
             }
-            else if (mfaMode.HasFlag(VGMFAMode.SMSMagicLink) || mfaMode.HasFlag(VGMFAMode.EmailMagicLink))
+            else if (mfaMode.HasFlag(VGMFAMode.LinkViaSMS) || mfaMode.HasFlag(VGMFAMode.LinkViaEmail))
             {
                 credential.Action = VGMFAAction.CancelLink;
             }
@@ -1008,18 +1008,18 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.Identity.Pages.Account
             {
                 VGAuthenticationResponse response = null;
 
-                if (mfaMode.HasFlag(VGMFAMode.EmailMagicLink) || mfaMode.HasFlag(VGMFAMode.SMSMagicLink))
+                if (mfaMode.HasFlag(VGMFAMode.LinkViaEmail) || mfaMode.HasFlag(VGMFAMode.LinkViaSMS))
                 {
                     VGMFATransportMode transportMode = VGMFATransportMode.None;
                     VGMFAAuthMode authMode = VGMFAAuthMode.None;
 
                     authMode = VGMFAAuthMode.Link;
 
-                    if (mfaMode.HasFlag(VGMFAMode.EmailMagicLink))
+                    if (mfaMode.HasFlag(VGMFAMode.LinkViaEmail))
                     {
                         transportMode = VGMFATransportMode.Email;
                     }
-                    else if (mfaMode.HasFlag(VGMFAMode.SMSMagicLink))
+                    else if (mfaMode.HasFlag(VGMFAMode.LinkViaSMS))
                     {
                         transportMode = VGMFATransportMode.SMS;
                     }
@@ -1059,7 +1059,7 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.Identity.Pages.Account
 
                 switch (authModeValue)
                 {
-                    case VGMFAAuthMode.OneTimePassword:
+                    case VGMFAAuthMode.OTP:
                         return new OkObjectResult(new TimeSpan(0, 0, configObject.OTPExpirationTime).ToString(@"mm\:ss"));
                     case VGMFAAuthMode.Link:
                         return new OkObjectResult(new TimeSpan(0, 0, configObject.LinkExpirationTime).ToString(@"mm\:ss"));
@@ -1135,15 +1135,15 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.Identity.Pages.Account
                 VGMFAAuthMode authMode = VGMFAAuthMode.None;
                 CancellationTokenSource cancellation = new CancellationTokenSource();
 
-                if (mfaMode.HasFlag(VGMFAMode.SMS) || mfaMode.HasFlag(VGMFAMode.EMAIL))
+                if (mfaMode.HasFlag(VGMFAMode.OTPViaSMS) || mfaMode.HasFlag(VGMFAMode.OTPViaEmail))
                 {
-                    authMode = VGMFAAuthMode.OneTimePassword;
+                    authMode = VGMFAAuthMode.OTP;
 
-                    if (mfaMode.HasFlag(VGMFAMode.EMAIL))
+                    if (mfaMode.HasFlag(VGMFAMode.OTPViaEmail))
                     {
                         transportMode = VGMFATransportMode.Email;
                     }
-                    else if (mfaMode.HasFlag(VGMFAMode.SMS))
+                    else if (mfaMode.HasFlag(VGMFAMode.OTPViaSMS))
                     {
                         transportMode = VGMFATransportMode.SMS;
                     }
