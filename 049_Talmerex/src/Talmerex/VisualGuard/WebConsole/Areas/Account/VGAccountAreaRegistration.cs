@@ -12,7 +12,7 @@ public class VGAccountAreaRegistration : VGAreaRegistrationBase
 {
     public override bool IsActive => true;
 
-    public override Guid Id => new Guid("zb51be1f-79ed-4b12-bb0c-32f65b121299");
+    public override Guid Id => new Guid("eb51be1f-79ed-4b12-bb0c-32f65b121299");
 
     public override string Name => "VGAccount";
 
