@@ -12,6 +12,13 @@ namespace Talmerex.VisualGuard.Security.Monitoring.Graphs.GraphSeriesContainer
             Severity = -1;
         }
 
+        /// <summary>The series of one event id, titled with its description.</summary>
+        public VGEventIdGraphSeries(VGEventId eventId)
+            : this(eventId.Description)
+        {
+            EventId = eventId.EventId;
+        }
+
         public string SeriesTitle { get; private set; }
 
         /// <summary>Event id counted; 0 counts every event.</summary>
