@@ -495,7 +495,7 @@ namespace Talmerex.VisualGuard.WebConsole.Engine.Runtime
 		/// <param name="roleId">Role id</param>
 		/// <param name="applicationId">Application id</param>
 		/// <returns>Role model</returns>
-		public RoleModel GetRoleById(Guid roleId, Guid? applicationId)
+		public RoleModel GetRoleById(Guid roleId, Guid? applicationId = null)
 		{
 			return new RoleModel(this.GetVGRoleById(roleId, applicationId));
 		}		

@@ -1,6 +1,7 @@
 namespace AspNetCoreGeneratedDocument
 {
     using DevExtreme.AspNet.Mvc;
+    using Microsoft.AspNetCore.Mvc;
 
     #pragma warning disable 1591
 

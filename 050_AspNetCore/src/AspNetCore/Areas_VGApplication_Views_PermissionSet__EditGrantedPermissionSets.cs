@@ -90,7 +90,7 @@ Write(Html.DevExtreme().DataGrid<PermissionSetGridItem>()
                         // Url.Action gets only the area here, so its result has no query string,
                         // and the literal "?" that follows starts one. The browser fills appId and
                         // psid from each row's ApplicationId and Id.
-                        WriteAttributeValue("", 1761, Url.Action("EditPermissionSet", "PermissionSet", new { Area = VGApplication.AreaName }), 1761, 79, false);
+                        WriteAttributeValue("", 1761, Url.Action("EditPermissionSet", "PermissionSet", new { Area = "VGApplication" }), 1761, 79, false);
                         WriteAttributeValue("", 1840, "?appId=<%=", 1840, 10, true);
                         WriteAttributeValue(" ", 1850, "data.ApplicationId", 1851, 19, true);
                         WriteAttributeValue(" ", 1869, "%>&psid=<%=", 1870, 12, true);
@@ -183,8 +183,8 @@ Write(Html.DevExtreme().DataGrid<PermissionSetGridItem>()
                 operation.Filtering(false);
             })
            .DataSource(d => d.Mvc()                            
-                                .Area(VGApplication.AreaName)
-                                .Controller(VGApplication.PermissionSetEndPoint)
+                                .Area("VGApplication")
+                                .Controller("PermissionSetEndPoint")
                                 .LoadAction("GetAllPermissionSetsByPermissionSet")
                            .Key("Id")
                                 .LoadParams(new { id = Model.Id })
@@ -203,7 +203,7 @@ Write(Html.DevExtreme().DataGrid<PermissionSetGridItem>()
             WriteAttributeValue(" ", 4894, "window.location.href='", 4895, 23, true);
 #nullable restore
 #line 38 "/Areas/VGApplication/Views/PermissionSet/_EditGrantedPermissionSets.cshtml"
-WriteAttributeValue("", 4917, Url.Action("Index", "PermissionSet", new { Area = VGApplication.AreaName }), 4917, 68, false);
+WriteAttributeValue("", 4917, Url.Action("Index", "PermissionSet", new { Area = "VGApplication" }), 4917, 68, false);
 
 #line default
 #line hidden
@@ -248,7 +248,7 @@ WriteAttributeValue(" ", 5155, !isAuthorized ? "disabled" : "", 5156, 64, false)
             WriteLiteral(" type=\"button\"            \r\n            data-toggle=\"modal\"\r\n            data-target=\"#grantRevokePermissionSetsModal\"\r\n            data-request-url=\"");
 #nullable restore
 #line 45 "/Areas/VGApplication/Views/PermissionSet/_EditGrantedPermissionSets.cshtml"
-                        Write(Url.Action("GetGrantRevokePermissionSetsModel", "PermissionSet", new { Area = VGApplication.AreaName }));
+                        Write(Url.Action("GetGrantRevokePermissionSetsModel", "PermissionSet", new { Area = "VGApplication" }));
 
 #line default
 #line hidden

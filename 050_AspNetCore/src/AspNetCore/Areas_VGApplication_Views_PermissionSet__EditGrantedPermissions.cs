@@ -48,7 +48,7 @@ using Talmerex.VisualGuard.WebConsole.Models.Common;
 #line 3 "/Areas/VGApplication/Views/PermissionSet/_EditGrantedPermissions.cshtml"
  
     // Read once, at the start of the render, and reused by the edit button below.
-    bool canPerformAdmin = Administration.CanGrantRevokePermissionToPermissionSet();
+    bool canPerformAdmin = Talmerex.VisualGuard.WebConsole.VGWebConsoleManager.Runtime.Administration.CanGrantRevokePermissionToPermissionSet();
     // Absolute path of the image folder; cell and group templates prefix their image names with
     // it.
     string imgPath = Url.Content("~/img/WebConsole/");

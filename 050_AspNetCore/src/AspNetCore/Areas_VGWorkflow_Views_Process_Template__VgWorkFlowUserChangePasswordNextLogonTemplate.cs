@@ -8,6 +8,7 @@ namespace AspNetCore
     using System.Threading.Tasks;
     using Microsoft.AspNetCore.Mvc;
     using Microsoft.AspNetCore.Mvc.Rendering;
+    using Microsoft.AspNetCore.Mvc.ViewFeatures;
     using Microsoft.AspNetCore.Mvc.Razor.TagHelpers;
     using Microsoft.AspNetCore.Razor.Runtime.TagHelpers;
 #line 4 "/Areas/VGWorkflow/Views/Process/Template/_VgWorkFlowUserChangePasswordNextLogonTemplate.cshtml"

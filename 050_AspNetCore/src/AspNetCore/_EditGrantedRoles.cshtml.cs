@@ -40,7 +40,7 @@ namespace AspNetCore
         #line hidden
         #pragma warning disable 0169
         private string __tagHelperStringValueBuffer = null;
-        private global::Microsoft.AspNetCore.Razor.TagHelpers.TagHelperExecutionContext __tagHelperExecutionContext = null;
+        private global::Microsoft.AspNetCore.Razor.Runtime.TagHelpers.TagHelperExecutionContext __tagHelperExecutionContext = null;
         private global::Microsoft.AspNetCore.Razor.Runtime.TagHelpers.TagHelperRunner __tagHelperRunner = null;
         private global::Microsoft.AspNetCore.Razor.Runtime.TagHelpers.TagHelperScopeManager __backed__tagHelperScopeManager = null;
         private global::Microsoft.AspNetCore.Razor.Runtime.TagHelpers.TagHelperScopeManager __tagHelperScopeManager
@@ -55,7 +55,7 @@ namespace AspNetCore
                 return __backed__tagHelperScopeManager;
             }
         }
-        private global::Microsoft.AspNetCore.Mvc.TagHelpers.UrlResolutionTagHelper __Microsoft_AspNetCore_Mvc_TagHelpers_UrlResolutionTagHelper;
+        private global::Microsoft.AspNetCore.Mvc.Razor.TagHelpers.UrlResolutionTagHelper __Microsoft_AspNetCore_Mvc_TagHelpers_UrlResolutionTagHelper;
         #pragma warning restore 0169
 
         [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute]
@@ -84,7 +84,7 @@ namespace AspNetCore
   
     // The right is checked once per render, and the result only controls the edit button's
     // disabled state.
-    bool canManagePermission = Administration.CanGrantRevokePermissionSetToRole();
+    bool canManagePermission = Talmerex.VisualGuard.WebConsole.VGWebConsoleManager.Runtime.Administration.CanGrantRevokePermissionSetToRole();
     // "~" resolves against the application's base path, so icon URLs stay correct when the site
     // runs under a sub-path.
     string imgPath = Url.Content("~/img/WebConsole/");

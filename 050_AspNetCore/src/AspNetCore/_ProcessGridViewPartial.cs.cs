@@ -163,8 +163,8 @@ using Talmerex.VisualGuard.WebConsole.Models;
     // Both badge strings are computed once per render and reused for every row. The column
     // template below writes them without HTML encoding, so whatever markup this call returns
     // appears in each cell as is.
-    var activeMessage = CommonShared.GetGridViewHtmlValue(GridViewHtmlValueEnum.Active, "Active");
-    var inActiveMessage = CommonShared.GetGridViewHtmlValue(GridViewHtmlValueEnum.InActive, "InActive");
+    var activeMessage = CommonShared.GetGridViewHtmlValue(GridViewHtmlValueEnum.Success, "Active");
+    var inActiveMessage = CommonShared.GetGridViewHtmlValue(GridViewHtmlValueEnum.Error, "InActive");
 
 #line default
 #line hidden

@@ -58,12 +58,12 @@ namespace AspNetCore
 
 #line 6 "C:\Talmerex\Demonstration-Visualguard-1.5.4.14801\VGWebConsole.Engine\WebConsole\Areas\VGUser\Views\Shared\_UserSelectedDxGridViewPartial.cshtml"
   
-    var lockedMessage = CommonShared.GetGridViewHtmlValue(GridViewHtmlValueEnum.Locked, VGWebConsoleResource.Locked);
-    var unLockedMessage = CommonShared.GetGridViewHtmlValue(GridViewHtmlValueEnum.UnLocked, VGWebConsoleResource.UnLocked);
+    var lockedMessage = CommonShared.GetGridViewHtmlValue(GridViewHtmlValueEnum.Error, VGWebConsoleResource.Locked);
+    var unLockedMessage = CommonShared.GetGridViewHtmlValue(GridViewHtmlValueEnum.Success, VGWebConsoleResource.UnLocked);
     // Approved is drawn with the unlocked look and Pending with the locked look, so a green-style
     // badge means "fine" in both status columns.
-    var approveMessage = CommonShared.GetGridViewHtmlValue(GridViewHtmlValueEnum.UnLocked, VGWebConsoleResource.Approved);
-    var unApproveMessage = CommonShared.GetGridViewHtmlValue(GridViewHtmlValueEnum.Locked, VGWebConsoleResource.Pending);
+    var approveMessage = CommonShared.GetGridViewHtmlValue(GridViewHtmlValueEnum.Success, VGWebConsoleResource.Approved);
+    var unApproveMessage = CommonShared.GetGridViewHtmlValue(GridViewHtmlValueEnum.Error, VGWebConsoleResource.Pending);
 
     // Url.Content resolves "~" against the application base path, so the icons still load when the
     // console runs under a virtual directory.

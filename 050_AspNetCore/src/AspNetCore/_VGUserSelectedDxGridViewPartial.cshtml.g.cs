@@ -73,12 +73,10 @@ using Talmerex.VisualGuard.WebConsole.Resources;
 #line default
 #line hidden
 #line 14 "/Views/_ViewImports.cshtml"
-using System.Web.Http;
 
 #line default
 #line hidden
 #line 15 "/Views/_ViewImports.cshtml"
-using System.Web.Http.OData.Builder;
 
 #line default
 #line hidden
@@ -106,7 +104,6 @@ using System.Security.Principal;
 #line default
 #line hidden
 #line 21 "/Views/_ViewImports.cshtml"
-using System.Web.Security;
 
 #line default
 #line hidden
@@ -154,11 +151,11 @@ using System.Net.Http;
 #line 1 "/Views/Shared/_VGUserSelectedDxGridViewPartial.cshtml"
 WriteLiteral("\r\n");
 
-            string lockedMessage = CommonShared.GetGridViewHtmlValue(GridViewHtmlValueEnum.ImageLocked, VGWebConsoleResource.Locked);
-            string unLockedMessage = CommonShared.GetGridViewHtmlValue(GridViewHtmlValueEnum.ImageUnLocked, VGWebConsoleResource.UnLocked);
-            string approveMessage = CommonShared.GetGridViewHtmlValue(GridViewHtmlValueEnum.ImageUnLocked, VGWebConsoleResource.Approved);
+            string lockedMessage = CommonShared.GetGridViewHtmlValue(GridViewHtmlValueEnum.Error, VGWebConsoleResource.Locked);
+            string unLockedMessage = CommonShared.GetGridViewHtmlValue(GridViewHtmlValueEnum.Success, VGWebConsoleResource.UnLocked);
+            string approveMessage = CommonShared.GetGridViewHtmlValue(GridViewHtmlValueEnum.Success, VGWebConsoleResource.Approved);
 
-            string unApproveMessage = CommonShared.GetGridViewHtmlValue(GridViewHtmlValueEnum.ImageLocked, VGWebConsoleResource.Pending);
+            string unApproveMessage = CommonShared.GetGridViewHtmlValue(GridViewHtmlValueEnum.Error, VGWebConsoleResource.Pending);
 
             var imgPath = Url.Content("~/img/webconsole/");
 

@@ -154,10 +154,10 @@ using Talmerex.VisualGuard.WebConsole.Resources;
 #nullable restore
 #line 22 "Areas/VGUser/Views/Shared/_UserDxGridViewPartial.cshtml"
        
-        var lockedMessage = CommonShared.GetGridViewHtmlValue(GridViewHtmlValueEnum.DangerBadge, VGWebConsoleResource.Locked);
-        var unLockedMessage = CommonShared.GetGridViewHtmlValue(GridViewHtmlValueEnum.SuccessBadge, VGWebConsoleResource.UnLocked);
-        var approveMessage = CommonShared.GetGridViewHtmlValue(GridViewHtmlValueEnum.SuccessBadge, VGWebConsoleResource.Approved);
-        var unApproveMessage = CommonShared.GetGridViewHtmlValue(GridViewHtmlValueEnum.DangerBadge, VGWebConsoleResource.Pending);
+        var lockedMessage = CommonShared.GetGridViewHtmlValue(GridViewHtmlValueEnum.Error, VGWebConsoleResource.Locked);
+        var unLockedMessage = CommonShared.GetGridViewHtmlValue(GridViewHtmlValueEnum.Success, VGWebConsoleResource.UnLocked);
+        var approveMessage = CommonShared.GetGridViewHtmlValue(GridViewHtmlValueEnum.Success, VGWebConsoleResource.Approved);
+        var unApproveMessage = CommonShared.GetGridViewHtmlValue(GridViewHtmlValueEnum.Error, VGWebConsoleResource.Pending);
         var selectionMode = SelectionMode.Multiple;
 
         if (!Model.CanSelectUser)

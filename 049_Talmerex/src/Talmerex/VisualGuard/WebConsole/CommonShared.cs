@@ -9,7 +9,7 @@ namespace Talmerex.VisualGuard.WebConsole
     /// Helpers of the ASP.NET Core pages (the System.Web App_Helpers.CommonShared is the older
     /// version): the remembered user-name cookie, its encoding, and signing out.
     /// </summary>
-    public static class CommonShared
+    public static partial class CommonShared
     {
         /// <summary>Base64 of the UTF-8 bytes (no key: it keeps the cookie value plain ASCII).</summary>
         public static string EncryptString(string toEncode)

@@ -33,7 +33,7 @@ namespace WebConsole.Areas.VGApplication.Controllers
                     var applicationId = data[0].ApplicationId;
                     ApplicationModel app = VGWebConsoleManager.Runtime.Application.GetApplicationById(applicationId);
                     var pbWindowstructureList = VGWebConsoleManager.Runtime.Powerbuilder.GetAllDataWindows(app.VGApplication);
-                    var pbPsdbItemsMappings = new Talmerex.VisualGuard.Security.Membership.VGPBPSDBItemsToComponentsMappings(app.VGApplication);
+                    var pbPsdbItemsMappings = new Talmerex.VisualGuard.Security.PowerBuilder.DBComponentMapping.VGPBPSDBItemsToComponentsMappings(app.VGApplication);
                     VGPBPSDBItemToComponentsMapping component;
                     VGPBPSDBItemToPBCRUD crudItem;
                     

@@ -70,7 +70,7 @@ public class PermissionSetEndPoint : VGWebApiGridControllerBase<PermissionSetMod
     /// <returns></returns>
     protected override List<PermissionSetModel> FetchData(DataSourceLoadOptions loadOptions,Dictionary<string, StringValues> queryParams, int pageIndex, int pageSize, out int totalRecords)
     {
-        PermissionSetSortOrder permissionSetSortBy = PermissionSetSortOrder.PermissionSetName;
+        PermissionSetSortOrder permissionSetSortBy = PermissionSetSortOrder.Name;
         // Without a grid sort, permission sets are listed by name in descending order.
         VGSortOrderType permissionSetSortOrder = VGSortOrderType.Descending;
         string filter = null;
@@ -103,7 +103,7 @@ public class PermissionSetEndPoint : VGWebApiGridControllerBase<PermissionSetMod
             // direction.
             if (!Enum.TryParse(sortBy, out permissionSetSortBy))
             {
-                permissionSetSortBy = PermissionSetSortOrder.PermissionSetName;
+                permissionSetSortBy = PermissionSetSortOrder.Name;
             }
         }
         return GetPermissionSets(appId, filter, pageIndex, pageSize, permissionSetSortBy, permissionSetSortOrder, out totalRecords);

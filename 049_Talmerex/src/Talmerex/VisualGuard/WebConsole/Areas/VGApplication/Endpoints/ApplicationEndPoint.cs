@@ -10,6 +10,7 @@ using Talmerex.VisualGuard.Security.Logging;
 using Talmerex.VisualGuard.Security.Membership;
 using Talmerex.VisualGuard.Security.Monitoring.Graphs;
 using Talmerex.VisualGuard.Security.Monitoring.Graphs.GraphSeriesContainer;
+using VGGraphDataPoint = Talmerex.VisualGuard.Security.Monitoring.Graphs.VGGraphDataPoint;
 using Talmerex.VisualGuard.WebConsole.Areas.VGMonitoring.Models;
 using Talmerex.VisualGuard.WebConsole.Controllers;
 using Talmerex.VisualGuard.WebConsole.Models;
@@ -138,11 +139,11 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.VGApplication.Endpoints
                     {
                         VGGraph vgGraph = (VGGraph)vgIGraph;
                         sChartType = vgGraph.Title;
-                        foreach (VGGraphDataPoint.VGIGraphDataPoint vgGraphDataPointTimeSpanValue in vgGraph.DataPoints)
+                        foreach (VGGraphDataPoint.VGIGraphDataPoint vgGraphDataPointTimeSpanValue in vgGraph.Points)
                         {
                             // The cast assumes every data point carries a TimeSpan X and an Int64
                             // Y; any other point type throws InvalidCastException.
-                            VGGraphDataPoint.VGGraphDataPoint<TimeSpan, Int64> value = (VGGraphDataPoint.VGGraphDataPoint<TimeSpan, Int64>)vgGraphDataPointTimeSpanValue;
+                            VGGraphDataPoint.VGGraphDataPointDetail<TimeSpan, Int64> value = (VGGraphDataPoint.VGGraphDataPointDetail<TimeSpan, Int64>)vgGraphDataPointTimeSpanValue;
                             // A bar is keyed by time point and graph title, so a repeated point
                             // within one graph overwrites the earlier value instead of adding a
                             // new bar.

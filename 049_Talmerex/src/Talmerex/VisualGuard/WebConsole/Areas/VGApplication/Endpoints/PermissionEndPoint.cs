@@ -184,7 +184,7 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.VGApplication.Endpoints
                     throw new VGInvalidOperationException(VGWebConsoleResource.NotParsePermId);
                 }
 
-                _ = VGWebConsoleManager.Runtime.Permission.SetPowerServerSecurityData(changes, permIdGuid, appIdGuid);
+                VGWebConsoleManager.Runtime.Permission.SetPowerServerSecurityData(changes, permIdGuid, appIdGuid);
 
                 return Ok(changes);
             }

@@ -21,7 +21,7 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.VGApplication.Models
     /// </summary>
     public class AddApplicationTypeModel
     {
-        public VGLanguages VGLanguages { get; set; } = VGLanguages.JavaScript;
+        public VGLanguages VGLanguages { get; set; } = VGLanguages.Neutral;
 
         public List<SelectListItem> VGLanguagesList { get; set; } = new List<SelectListItem>();
 

@@ -103,7 +103,7 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.VGSetting.Controllers
                         // port.
                         string portStr = (port > 0) ? $":{port}" : "";
 
-                        if (model.EnrollmentUrlType == VGMFAEnrollmentUrlType.Base)//Base only
+                        if (model.EnrollmentUrlType == VGMFAEnrollmentUrlType.IdentityServerUrl)//Base only
                         {
                             var base_url = uri.Scheme + "://" + uri.Host + portStr;
                             model.EnrollmentUrl = WebUtility.UrlDecode(base_url.Trim());

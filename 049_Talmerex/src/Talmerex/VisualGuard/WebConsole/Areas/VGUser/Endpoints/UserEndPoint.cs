@@ -7,6 +7,7 @@ using Talmerex.VisualGuard.Security.Authentication;
 using Talmerex.VisualGuard.Security.Common;
 using Talmerex.VisualGuard.Security.Membership;
 using Talmerex.VisualGuard.Security.Permission;
+using Talmerex.MelviBex.Security.Membership;
 using Talmerex.VisualGuard.WebConsole.Areas.VGUser.Models;
 using Talmerex.VisualGuard.WebConsole.Controllers;
 using Talmerex.VisualGuard.WebConsole.Engine.Injector;
@@ -120,7 +121,7 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.VGUser.Endpoints
                         throw new VGInvalidOperationException("Could not parse base filter value.");
                     }
                     string[] tab = baseFilter.Split("|".ToCharArray());
-                    UserDxFilterEnum typefilter = UserDxFilterEnum.No;
+                    UserDxFilterEnum typefilter = UserDxFilterEnum.None;
                     if ((UserDxFilterEnum.TryParse(tab[0], out typefilter) != true))
                     {
                         throw new VGInvalidOperationException("Could not parse base UserDxFilterEnum.");
@@ -227,7 +228,7 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.VGUser.Endpoints
             {
                 f = lstFilter[0].ToString();
             }
-            VGMembershipInstance m = new VGMembershipInstance(this._env);
+            Engine.Runtime.VGMembershipInstance m = new Engine.Runtime.VGMembershipInstance(this._env);
             //check filter
             if (String.IsNullOrEmpty(f))
             {
@@ -267,23 +268,23 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.VGUser.Endpoints
                 case UserSearchListEnum.EmailAddress:
                     return m.GetUserByEmail(valueToFind, pageIndex, pageSize, principalSortBy, principalSortOrder, out totalRecords);
                 case UserSearchListEnum.AuthenticationTypes:
-                    VGAuthenticationMode auth = VGAuthenticationMode.ActiveDirectory;
+                    VGAuthenticationMode auth = VGAuthenticationMode.Windows;
                     if ((VGAuthenticationMode.TryParse(valueToFind, out auth) != true))
                     {
                         // An unparsable mode becomes Unknown rather than the ActiveDirectory
                         // initial value.
-                        auth = VGAuthenticationMode.Unknown;
+                        auth = VGAuthenticationMode.None;
                     }
 
                     return m.GetUserByAuthenticationMode(auth, pageIndex, pageSize, principalSortBy, principalSortOrder, out totalRecords);
                 case UserSearchListEnum.LockedUnLocked:
                 case UserSearchListEnum.ApprovedPending:
-                    VGMemberShipUserState cs = VGMemberShipUserState.Approved;
+                    VGMemberShipUserState cs = VGMemberShipUserState.IsApprouved;
                     if ((VGMemberShipUserState.TryParse(valueToFind, out cs) != true))
                     {
                         // An unrecognised state falls back to Approved, so locked and pending
                         // requests with a bad value list approved users.
-                        cs = VGMemberShipUserState.Approved;
+                        cs = VGMemberShipUserState.IsApprouved;
                     }
                     return m.GetUserByState(cs, pageIndex, pageSize, principalSortBy, principalSortOrder, out totalRecords);
                 case UserSearchListEnum.Group:
@@ -297,7 +298,7 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.VGUser.Endpoints
                     if ((Guid.Empty != groupId))
                     {
                         VGGroupInstance wgroup = new VGGroupInstance(this._env);
-                        VGGroup group = wgroup.GetGroupById(groupId).VGGroup;
+                        Security.Membership.VGGroup group = wgroup.GetGroupById(groupId).VGGroup;
                         return wgroup.GetUsersFromGroup(group, pageIndex, pageSize, principalSortBy, principalSortOrder, out totalRecords);
                     }
                     break;
@@ -310,7 +311,7 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.VGUser.Endpoints
                     if ((Guid.Empty != groupidDesc))
                     {
                         VGGroupInstance wgroup = new VGGroupInstance(this._env);
-                        VGGroup group = wgroup.GetGroupById(groupidDesc).VGGroup;
+                        Security.Membership.VGGroup group = wgroup.GetGroupById(groupidDesc).VGGroup;
                         return wgroup.GetUsersFromGroupAndDescendantGroups(group, pageIndex, pageSize, principalSortBy, principalSortOrder, out totalRecords);
                     }
                     //else none

@@ -48,7 +48,7 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.VGUser.ViewComponents
 
             // When this sign-in mode is not allowed, the entry stays in the list with IsEnabled
             // and RedirectUrl left at their model defaults.
-            if (allowedAuthModes.HasFlag(VGAuthenticationMode.VGUser))
+            if (allowedAuthModes.HasFlag(VGAuthenticationMode.VisualGuard))
             {
                 newVGUser.IsEnabled = enableTaskLink;
                 routeUrl = urlHelper.Action("CreateVGUser", "User", new { area="VGUser"}) + guideTourParam;
@@ -64,7 +64,7 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.VGUser.ViewComponents
 
             // Windows accounts and Active Directory authentication share one entry, so either mode
             // is enough to offer it.
-            if (allowedAuthModes.HasFlag(VGAuthenticationMode.WindowsUser) || allowedAuthModes.HasFlag(VGAuthenticationMode.VGAuthAD))
+            if (allowedAuthModes.HasFlag(VGAuthenticationMode.Windows) || allowedAuthModes.HasFlag(VGAuthenticationMode.WindowsByCredential))
             {
                 newVGUser.IsEnabled = enableTaskLink;
                 routeUrl = urlHelper.Action("CreateADUser", "User", new { area = "VGUser" });
@@ -78,7 +78,7 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.VGUser.ViewComponents
             newVGUser.DisplayName = VGWebConsoleResource.AddDatabaseUser;
             newVGUser.IconName = "fa-user";
 
-            if (allowedAuthModes.HasFlag(VGAuthenticationMode.VGAuthDatabase))
+            if (allowedAuthModes.HasFlag(VGAuthenticationMode.Database))
             {
                 newVGUser.IsEnabled = enableTaskLink;
                 routeUrl = urlHelper.Action("CreateDBUser", "User", new { area = "VGUser" }) ;
@@ -94,8 +94,8 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.VGUser.ViewComponents
 
             // The licence is checked even when passwordless sign-in is not allowed; only the
             // status Defined counts as licensed.
-            bool HasMFALicense = VGWebConsoleManager.Runtime.License.GetMFALicense().Status == VGMFALicense.VGMFALicenseStatus.Defined;
-            if (allowedAuthModes.HasFlag(VGAuthenticationMode.PasswordlessUser))
+            bool HasMFALicense = VGWebConsoleManager.Runtime.License.GetMFALicense().Status == VGMFALicense.VGMFALicenseStatus.Valided;
+            if (allowedAuthModes.HasFlag(VGAuthenticationMode.Passwordless))
             {
                 // Passwordless creation needs the creation rights and the MFA licence; with an
                 // undefined licence the link is shown but disabled.
@@ -113,7 +113,7 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.VGUser.ViewComponents
             // modes.
             foreach (var identityModule in identityModules)
             {
-                if (identityModule.HasSupportedUserCreatorEditorControl(VGCustomUserControlKind.Custom))
+                if (identityModule.HasSupportedUserCreatorEditorControl(VGCustomUserControlKind.Webform))
                 {
                     newVGUser = new CreateUserModel();
                     newVGUser.DisplayName = identityModule.DisplayName;
