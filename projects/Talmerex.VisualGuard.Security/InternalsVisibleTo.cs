@@ -47,3 +47,4 @@ using System.Runtime.CompilerServices;
 [assembly: InternalsVisibleTo("Talmerex.VisualGuard.Security.WinForm.Tests")]
 // The web-console setup action test stores a web user interface as a licensed console left it (VGWebUserInterfaceInformation is internal).
 [assembly: InternalsVisibleTo("VGWebSetupAction.Tests")]
+[assembly: InternalsVisibleTo("Talmerex.VisualGuard.WebConsole.Tests")]
