@@ -1,5 +1,3 @@
-using System;
-using System.IO;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Hosting;
 using Microsoft.AspNetCore.Http;
@@ -8,12 +6,6 @@ using Microsoft.AspNetCore.Mvc.Infrastructure;
 using Microsoft.AspNetCore.Mvc.Routing;
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
-using Talmerex.VisualGuard.Security;
-using Talmerex.VisualGuard.Security.Authentication;
-using Talmerex.VisualGuard.Security.Common;
-using Talmerex.VisualGuard.Security.Repository;
-using Talmerex.VisualGuard.Security.Repository.Configuration;
-using Talmerex.VisualGuard.WebConsole.Engine;
 using Talmerex.VisualGuard.Security.WebForm.Core;
 using Talmerex.VisualGuard.WebConsole.BackgroundProcess;
 using Talmerex.VisualGuard.WebConsole.Injector;
@@ -23,10 +15,11 @@ using Talmerex.VisualGuard.WebConsole.Services;
 namespace Talmerex.VisualGuard.WebConsole
 {
     /// <summary>
-    /// Services and request pipeline of the web console: the console's runtime on the repository of
-    /// the settings file, MVC with the areas' routes (IVGAreaRegistration), Razor Pages (sign-in),
-    /// session, memory cache, Newtonsoft JSON, CORS, the language middlewares, the VisualGuard
-    /// configuration of 017 and the workflow job (Quartz).
+    /// Services and request pipeline of the web console: MVC with the areas' routes
+    /// (IVGAreaRegistration), Razor Pages (sign-in), session, memory cache, Newtonsoft JSON, CORS, the
+    /// language middlewares, the VisualGuard configuration and authentication of 017 (VGToken; the
+    /// console application's runtime is the repository of VisualGuardConfiguration.exe.config beside
+    /// the program) and the workflow job (Quartz).
     /// </summary>
     public class Startup
     {
@@ -39,16 +32,6 @@ namespace Talmerex.VisualGuard.WebConsole
 
         public void ConfigureServices(IServiceCollection services)
         {
-            // The console is the VisualGuard console application of the repository named by
-            // AppSettings:ConnectionString (a file repository's folder).
-            string repository = Configuration["AppSettings:ConnectionString"];
-            if (!string.IsNullOrWhiteSpace(repository))
-            {
-                VGRepositoryData data = VGRepositoryManager.CreateRepositoryDataForFile(VGAuthenticationMode.VisualGuard, repository);
-                data.ApplicationId = VGCommonShared._VisualGuardConsoleId;
-                VGSecurityManager.AddRuntimeProvider(new VGWebConsoleRuntimeProvider(data), 0);
-            }
-
             services.AddVGConfig(Configuration);
             services.Configure<VGWebConfiguration>(Configuration.GetSection("VGWebConfiguration"));
             services.AddSingleton(Configuration.GetSection(nameof(SmartSettings)).Get<SmartSettings>() ?? new SmartSettings());
@@ -61,8 +44,10 @@ namespace Talmerex.VisualGuard.WebConsole
             services.AddScoped<IUrlHelper>(provider => provider.GetRequiredService<IUrlHelperFactory>()
                 .GetUrlHelper(provider.GetRequiredService<IActionContextAccessor>().ActionContext));
 
-            services.AddScoped<IVGSessionInjector, VGSessionManager>();
-            services.AddScoped<VGSessionHelper>();
+            // the session helpers read the current request's session through the accessor: one for the
+            // process, as the middlewares that take them are
+            services.AddSingleton<IVGSessionInjector, VGSessionManager>();
+            services.AddSingleton<VGSessionHelper>();
             services.AddSingleton<VGWebConsoleManager>();
             services.AddSingleton<VGGettingStartedTourManager>();
 
@@ -83,6 +68,7 @@ namespace Talmerex.VisualGuard.WebConsole
             app.UseVGLanguageMiddleware();
             app.UseRouting();
             app.UseCors(VGCorsManager.VGCorsPolicy);
+            app.UseVGAuthentication();
             app.UseAuthorization();
             app.UseEndpoints(endpoints =>
             {

@@ -1,0 +1,71 @@
+using Microsoft.AspNetCore.Hosting;
+using Microsoft.AspNetCore.Mvc.Testing;
+using Microsoft.Extensions.Configuration;
+using Talmerex.VisualGuard.Security;
+using Talmerex.VisualGuard.Security.App;
+using Talmerex.VisualGuard.Security.Common;
+using Talmerex.VisualGuard.Security.Configuration;
+using Talmerex.VisualGuard.Security.Tests;
+using Talmerex.VisualGuard.Security.Tools.Documentation.Tests;
+
+namespace Talmerex.VisualGuard.WebConsole.Tests;
+
+/// <summary>
+/// The console as it starts (Program, Startup): VisualGuardConfiguration.exe.config beside the program
+/// names a file repository created in a fresh folder (the console application of it), which holds the
+/// console account (ConsoleAdministrator) that signs in; the settings file is the program's
+/// appsettings.json. One host for the test run: the console's default runtime is the process's, as in
+/// the program.
+/// </summary>
+public sealed class WebConsoleHost : WebApplicationFactory<Program>
+{
+    internal FileRepository Repository { get; } = FileRepository.Create();
+
+    /// <summary>The repository configuration the console reads beside the entry assembly.</summary>
+    public string ConfigurationFile { get; } = Path.Combine(Path.GetDirectoryName(System.Reflection.Assembly.GetEntryAssembly()!.Location)!, VGSecurityManager.DefaultConfigurationFilename);
+
+    public WebConsoleHost()
+    {
+        ConsoleAdministrator.Store(Repository);
+        var settings = new VGSecuritySettings();
+        var data = Repository.DataFor(VGApplicationInformation.VisualGuardConsoleId);
+        settings.Repositories.Add(data);
+        settings.DefaultRepositoryProviderName = data.Name;
+        VGSecuritySettingsHelper.SetSecuritySettings(ConfigurationFile, settings);
+    }
+
+    protected override void ConfigureWebHost(IWebHostBuilder builder)
+    {
+        // the program's own settings file
+        string program = Path.GetDirectoryName(typeof(Startup).Assembly.Location)!;
+        builder.UseContentRoot(program);
+        builder.ConfigureAppConfiguration(config => config.AddJsonFile(Path.Combine(program, "appsettings.json")));
+    }
+
+    public HttpClient CreateBrowser()
+    {
+        return CreateClient(new WebApplicationFactoryClientOptions { AllowAutoRedirect = false });
+    }
+
+    /// <summary>The Login page's form post (handler Authentication), as its script sends the page's form.</summary>
+    public static async Task<HttpResponseMessage> SignInAsync(HttpClient client, string userName, string password)
+    {
+        string page = await client.GetStringAsync("/Identity/Account/Login");
+        string token = System.Text.RegularExpressions.Regex.Match(page, "name=\"__RequestVerificationToken\" type=\"hidden\" value=\"([^\"]+)\"").Groups[1].Value;
+        return await client.PostAsync("/Identity/Account/Login?handler=Authentication", new FormUrlEncodedContent(new Dictionary<string, string>
+        {
+            { "__RequestVerificationToken", token },
+            { "authMode", ((int)Talmerex.VisualGuard.Security.VGAuthenticationMode.VisualGuard).ToString() },
+            { "userName", userName },
+            { "password", password },
+            { "rememberMe", "false" },
+        }));
+    }
+
+    protected override void Dispose(bool disposing)
+    {
+        base.Dispose(disposing);
+        Repository.Dispose();
+        File.Delete(ConfigurationFile);
+    }
+}

@@ -1,0 +1,68 @@
+using System.Net;
+using System.Text.Json;
+using Talmerex.VisualGuard.Security.Tools.Documentation.Tests;
+using Xunit;
+
+namespace Talmerex.VisualGuard.WebConsole.Tests;
+
+/// <summary>
+/// Issue 23: the web console starts on a file repository, signs a user in and out, and shows its
+/// layout with the menu of the active areas. One host for the class (the console's process runtime
+/// is static, as in the program).
+/// </summary>
+public class WebConsoleJobTests : IClassFixture<WebConsoleHost>
+{
+    private readonly WebConsoleHost host;
+
+    public WebConsoleJobTests(WebConsoleHost host)
+    {
+        this.host = host;
+    }
+
+    [Fact]
+    public async Task Job1_the_console_starts_on_the_repository_of_its_settings_and_serves_the_sign_in_page()
+    {
+        using HttpClient client = host.CreateBrowser();
+
+        HttpResponseMessage home = await client.GetAsync("/");
+        Assert.Equal(HttpStatusCode.Redirect, home.StatusCode);
+
+        HttpResponseMessage login = await client.GetAsync("/Identity/Account/Login");
+        string page = await login.Content.ReadAsStringAsync();
+        Assert.True(login.IsSuccessStatusCode, page);
+        Assert.Contains("name=\"userName\"", page);
+        // the modes offered are the repository's (a file repository: VisualGuard user name and password)
+        Assert.Contains("<option value=\"" + (int)Talmerex.VisualGuard.Security.VGAuthenticationMode.VisualGuard + "\">", page);
+    }
+
+    [Fact]
+    public async Task Job2_sign_in_sets_the_VGToken_and_goes_to_the_dashboard_a_wrong_password_or_no_name_is_refused_sign_out_ends_it()
+    {
+        using HttpClient client = host.CreateBrowser();
+
+        HttpResponseMessage wrong = await WebConsoleHost.SignInAsync(client, ConsoleAdministrator.Name, "wrong");
+        Assert.Equal(HttpStatusCode.BadRequest, wrong.StatusCode);
+        Assert.Equal(Resources.VGWebConsoleResource.InvalidUser, JsonDocument.Parse(await wrong.Content.ReadAsStringAsync()).RootElement.GetProperty("errorMessages").GetString());
+
+        HttpResponseMessage noName = await WebConsoleHost.SignInAsync(client, " ", "x");
+        Assert.Equal(HttpStatusCode.BadRequest, noName.StatusCode);
+        Assert.Contains("Username is required.", await noName.Content.ReadAsStringAsync());
+
+        HttpResponseMessage signedIn = await WebConsoleHost.SignInAsync(client, ConsoleAdministrator.Name, ConsoleAdministrator.Password);
+        string answer = await signedIn.Content.ReadAsStringAsync();
+        Assert.True(signedIn.IsSuccessStatusCode, answer);
+        using JsonDocument json = JsonDocument.Parse(answer);
+        Assert.True(json.RootElement.GetProperty("success").GetBoolean(), answer);
+        string returnUrl = json.RootElement.GetProperty("returnUrl").GetString()!;
+        Assert.Contains(signedIn.Headers.GetValues("Set-Cookie"), c => c.StartsWith("VGToken="));
+
+        HttpResponseMessage dashboard = await client.GetAsync(returnUrl);
+        string page = await dashboard.Content.ReadAsStringAsync();
+        Assert.True(dashboard.IsSuccessStatusCode, returnUrl + " " + dashboard.StatusCode + page);
+        Assert.Contains(ConsoleAdministrator.Name, page);
+
+        HttpResponseMessage signOut = await client.GetAsync("/Identity/Account/LogOut");
+        Assert.True(signOut.IsSuccessStatusCode);
+        Assert.Equal(HttpStatusCode.Redirect, (await client.GetAsync(returnUrl)).StatusCode);
+    }
+}
