@@ -44,7 +44,8 @@ public sealed class WebConsoleHost : WebApplicationFactory<Program>
 
     public HttpClient CreateBrowser()
     {
-        return CreateClient(new WebApplicationFactoryClientOptions { AllowAutoRedirect = false });
+        // https: the authentication middleware renews the VGToken cookie as a Secure cookie
+        return CreateClient(new WebApplicationFactoryClientOptions { AllowAutoRedirect = false, BaseAddress = new Uri("https://localhost") });
     }
 
     /// <summary>The Login page's form post (handler Authentication), as its script sends the page's form.</summary>

@@ -65,4 +65,27 @@ public class WebConsoleJobTests : IClassFixture<WebConsoleHost>
         Assert.True(signOut.IsSuccessStatusCode);
         Assert.Equal(HttpStatusCode.Redirect, (await client.GetAsync(returnUrl)).StatusCode);
     }
+
+    [Fact]
+    public async Task Job3_the_layout_shows_the_menu_of_the_active_areas_whose_entries_and_routes_wait_for_a_web_console_licence()
+    {
+        using HttpClient client = host.CreateBrowser();
+        HttpResponseMessage signedIn = await WebConsoleHost.SignInAsync(client, ConsoleAdministrator.Name, ConsoleAdministrator.Password);
+        Assert.True(signedIn.IsSuccessStatusCode, await signedIn.Content.ReadAsStringAsync());
+
+        // the active areas give their entries (event log; workflow module and its functions); each entry's
+        // right check reads the licence too (auditing, notification), which no licence here allows
+        var manager = (VGWebConsoleManager)host.Services.GetService(typeof(VGWebConsoleManager))!;
+        var entries = manager.Areas.Where(a => a.IsActive).SelectMany(a => a.GetMenu(manager)).ToList();
+        Assert.Contains(entries, e => e.Id == new Guid("4fb3b956-aab4-4c55-be3e-2726a672dfcf") && e.Title == Resources.VGWebConsoleResource.EventViewer && !e.IsVisible);
+        Assert.Contains(entries, e => e.Id == new Guid("d2609b6f-b9d4-421f-95c4-58aec870c7b0") && !e.IsVisible);
+
+        string page = await client.GetStringAsync("/Dashboard");
+        Assert.Contains("<span id=\"vg-user\">" + ConsoleAdministrator.Name + "</span>", page);
+        Assert.DoesNotContain("id=\"vg-menu\"", page);
+
+        // no web-console licence: the areas map no route
+        Assert.Equal(HttpStatusCode.NotFound, (await client.GetAsync("/VGEventLog/EventLog")).StatusCode);
+        Assert.Equal(HttpStatusCode.NotFound, (await client.GetAsync("/VGWorkflow/Log")).StatusCode);
+    }
 }

@@ -5,6 +5,7 @@ using System.Reflection;
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.AspNetCore.Routing;
 using Microsoft.Extensions.Caching.Memory;
+using Newtonsoft.Json;
 using Talmerex.VisualGuard.Security.Common;
 using Talmerex.VisualGuard.WebConsole.Engine.Cache;
 using Talmerex.VisualGuard.WebConsole.Engine.Runtime;
@@ -121,13 +122,18 @@ namespace Talmerex.VisualGuard.WebConsole
                     VGTrace.TraceException(ex);
                 }
             }
-            sessionHelper.SetValue(UserMenuSessionName, menu.OrderBy(item => item.Priority).ToList());
+            string json = JsonConvert.SerializeObject(menu.OrderBy(item => item.Priority).ToList());
+            sessionHelper.SetValue(UserMenuSessionName, System.Text.Encoding.UTF8.GetBytes(json));
         }
+
+        // menu items are made inside the console only (their constructors are internal)
+        private static readonly JsonSerializerSettings MenuSettings = new JsonSerializerSettings { ConstructorHandling = ConstructorHandling.AllowNonPublicDefaultConstructor };
 
         /// <summary>The menu that RefreshVGMenu kept for this session (empty before sign-in).</summary>
         public static List<ListItem> GetMenu(VGSessionHelper sessionHelper)
         {
-            return sessionHelper.GetValue<List<ListItem>>(UserMenuSessionName) ?? new List<ListItem>();
+            byte[] json = sessionHelper.GetValue(UserMenuSessionName);
+            return json == null ? new List<ListItem>() : JsonConvert.DeserializeObject<List<ListItem>>(System.Text.Encoding.UTF8.GetString(json), MenuSettings);
         }
     }
 }
