@@ -1,4 +1,7 @@
 using System.Net;
+using Microsoft.AspNetCore.Hosting;
+using Microsoft.AspNetCore.Mvc.Testing;
+using Microsoft.Extensions.DependencyInjection;
 using System.Text.Json;
 using Talmerex.VisualGuard.Security.Tools.Documentation.Tests;
 using Xunit;
@@ -87,5 +90,21 @@ public class WebConsoleJobTests : IClassFixture<WebConsoleHost>
         // no web-console licence: the areas map no route
         Assert.Equal(HttpStatusCode.NotFound, (await client.GetAsync("/VGEventLog/EventLog")).StatusCode);
         Assert.Equal(HttpStatusCode.NotFound, (await client.GetAsync("/VGWorkflow/Log")).StatusCode);
+    }
+
+    [Fact]
+    public async Task Job3_from_just_behind_the_licence_checks_the_layout_shows_the_areas_menu()
+    {
+        using var behind = host.WithWebHostBuilder(b => b.ConfigureServices(s => s.AddTransient<IStartupFilter, BehindLicenceCheck>()));
+        using HttpClient client = behind.CreateClient(new WebApplicationFactoryClientOptions { AllowAutoRedirect = false, BaseAddress = new Uri("https://localhost") });
+        HttpResponseMessage signedIn = await WebConsoleHost.SignInAsync(client, ConsoleAdministrator.Name, ConsoleAdministrator.Password);
+        Assert.True(signedIn.IsSuccessStatusCode, await signedIn.Content.ReadAsStringAsync());
+        Assert.Equal("ok", await client.GetStringAsync("/behind-licence/menu"));
+
+        string page = await client.GetStringAsync("/Dashboard");
+        Assert.Contains("id=\"vg-menu\"", page);
+        Assert.Contains("data-id=\"4fb3b956-aab4-4c55-be3e-2726a672dfcf\"", page);
+        Assert.Contains(Resources.VGWebConsoleResource.EventViewer, page);
+        Assert.Contains("data-id=\"d2609b6f-b9d4-421f-95c4-58aec870c7b0\"", page);
     }
 }
