@@ -54,7 +54,10 @@ namespace Talmerex.VisualGuard.WebConsole
             {
                 _runtime = new VGWebConsoleRuntime(new VGMemoryCache(memoryCache));
             }
+            _current = this;
         }
+
+        private static VGWebConsoleManager _current;
 
         /// <summary>The console engine, as the pages and controllers that receive the manager use it.</summary>
         public VGWebConsoleRuntime RuntimeV2 => Runtime;
@@ -109,7 +112,7 @@ namespace Talmerex.VisualGuard.WebConsole
         /// </summary>
         public static void RefreshVGMenu(IUrlHelper urlHelper, VGSessionHelper sessionHelper, VGGettingStartedTourManager gettingStartedManager)
         {
-            var manager = new VGWebConsoleManager(null);
+            var manager = _current ?? new VGWebConsoleManager(new MemoryCache(new MemoryCacheOptions()));
             var menu = new List<ListItem>();
             foreach (IVGAreaRegistration area in _areas.Where(a => a.IsActive))
             {
