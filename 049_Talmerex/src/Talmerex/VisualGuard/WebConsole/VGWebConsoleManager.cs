@@ -5,6 +5,7 @@ using System.Reflection;
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.AspNetCore.Routing;
 using Microsoft.Extensions.Caching.Memory;
+using Newtonsoft.Json;
 using Talmerex.VisualGuard.Security.Common;
 using Talmerex.VisualGuard.WebConsole.Engine.Cache;
 using Talmerex.VisualGuard.WebConsole.Engine.Runtime;
@@ -53,7 +54,10 @@ namespace Talmerex.VisualGuard.WebConsole
             {
                 _runtime = new VGWebConsoleRuntime(new VGMemoryCache(memoryCache));
             }
+            _current = this;
         }
+
+        private static VGWebConsoleManager _current;
 
         /// <summary>The console engine, as the pages and controllers that receive the manager use it.</summary>
         public VGWebConsoleRuntime RuntimeV2 => Runtime;
@@ -108,7 +112,7 @@ namespace Talmerex.VisualGuard.WebConsole
         /// </summary>
         public static void RefreshVGMenu(IUrlHelper urlHelper, VGSessionHelper sessionHelper, VGGettingStartedTourManager gettingStartedManager)
         {
-            var manager = new VGWebConsoleManager(null);
+            var manager = _current ?? new VGWebConsoleManager(new MemoryCache(new MemoryCacheOptions()));
             var menu = new List<ListItem>();
             foreach (IVGAreaRegistration area in _areas.Where(a => a.IsActive))
             {
@@ -121,13 +125,18 @@ namespace Talmerex.VisualGuard.WebConsole
                     VGTrace.TraceException(ex);
                 }
             }
-            sessionHelper.SetValue(UserMenuSessionName, menu.OrderBy(item => item.Priority).ToList());
+            string json = JsonConvert.SerializeObject(menu.OrderBy(item => item.Priority).ToList());
+            sessionHelper.SetValue(UserMenuSessionName, System.Text.Encoding.UTF8.GetBytes(json));
         }
+
+        // menu items are made inside the console only (their constructors are internal)
+        private static readonly JsonSerializerSettings MenuSettings = new JsonSerializerSettings { ConstructorHandling = ConstructorHandling.AllowNonPublicDefaultConstructor };
 
         /// <summary>The menu that RefreshVGMenu kept for this session (empty before sign-in).</summary>
         public static List<ListItem> GetMenu(VGSessionHelper sessionHelper)
         {
-            return sessionHelper.GetValue<List<ListItem>>(UserMenuSessionName) ?? new List<ListItem>();
+            byte[] json = sessionHelper.GetValue(UserMenuSessionName);
+            return json == null ? new List<ListItem>() : JsonConvert.DeserializeObject<List<ListItem>>(System.Text.Encoding.UTF8.GetString(json), MenuSettings);
         }
     }
 }
