@@ -7,6 +7,7 @@ namespace AspNetCoreGeneratedDocument
     using Microsoft.AspNetCore.Mvc;
     using Microsoft.AspNetCore.Mvc.Localization;
     using Microsoft.AspNetCore.Mvc.Rendering;
+    using Microsoft.AspNetCore.Mvc.ViewFeatures;
     using Microsoft.AspNetCore.Mvc.TagHelpers;
     using Microsoft.AspNetCore.Razor;
     using Microsoft.AspNetCore.Razor.Runtime.TagHelpers;
@@ -29,12 +30,8 @@ namespace AspNetCoreGeneratedDocument
     using System.Text.Encodings.Web;
     using System.Text.Json;
     using System.Threading.Tasks;
-    using DevExtreme.AspNet.Core;
-    using DevExtreme.AspNet.Core.UI;
     using DevExtreme.AspNet.Data;
     using DevExtreme.AspNet.Mvc;
-    using Microsoft.AspNetCore.Identity.UI.V4;
-    using Microsoft.AspNetCore.Identity.UI.V5;
 
 
 

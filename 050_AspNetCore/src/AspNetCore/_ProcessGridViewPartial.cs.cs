@@ -20,12 +20,10 @@ using DevExtreme.AspNet.Mvc;
 #line default
 #line hidden
 #line 3 "/Areas/VGWorkflow/Views/Process/_ProcessGridViewPartial.cshtml"
-using Talmerex.VisualGuard.WebConsole.Models.VGWorkflow;
 
 #line default
 #line hidden
 #line 4 "/Areas/VGWorkflow/Views/Process/_ProcessGridViewPartial.cshtml"
-using Talmerex.VisualGuard.WebConsole.Core.Helpers.VGPermissionHelpers;
 
 #line default
 #line hidden
@@ -65,12 +63,10 @@ using Talmerex.VisualGuard.Security;
 #line default
 #line hidden
 #line 3 "/Areas/VGWorkflow/Views/Process/_ProcessGridViewPartial.cshtml"
-using Talmerex.VisualGuard.WebConsole.Core.Helpers;
 
 #line default
 #line hidden
 #line 4 "/Areas/VGWorkflow/Views/Process/_ProcessGridViewPartial.cshtml"
-using Talmerex.VisualGuard.WebConsole.Models.VGOrganization;
 
 #line default
 #line hidden
@@ -167,8 +163,8 @@ using Talmerex.VisualGuard.WebConsole.Models;
     // Both badge strings are computed once per render and reused for every row. The column
     // template below writes them without HTML encoding, so whatever markup this call returns
     // appears in each cell as is.
-    var activeMessage = CommonShared.GetGridViewHtmlValue(GridViewHtmlValueEnum.Active, "Active");
-    var inActiveMessage = CommonShared.GetGridViewHtmlValue(GridViewHtmlValueEnum.InActive, "InActive");
+    var activeMessage = CommonShared.GetGridViewHtmlValue(GridViewHtmlValueEnum.Success, "Active");
+    var inActiveMessage = CommonShared.GetGridViewHtmlValue(GridViewHtmlValueEnum.Error, "InActive");
 
 #line default
 #line hidden
