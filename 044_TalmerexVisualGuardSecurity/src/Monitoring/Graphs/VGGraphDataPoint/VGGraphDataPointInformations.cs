@@ -6,6 +6,9 @@ namespace Talmerex.VisualGuard.Security.Monitoring.Graphs.VGGraphDataPoint
     [Serializable]
     public class VGHistoricalGraphDataPointInformation : VGIGraphDataPointInformation
     {
+        /// <summary>The range searched, of which the point is a part (the console sets it beside the point's own times).</summary>
+        public DateTime StartDate { get; set; }
+        public DateTime EndDate { get; set; }
         public DateTime StartTime { get; set; }
         public DateTime EndTime { get; set; }
         public int EventId { get; set; }
@@ -28,6 +31,9 @@ namespace Talmerex.VisualGuard.Security.Monitoring.Graphs.VGGraphDataPoint
     [Serializable]
     public class VGAttendanceGraphDataPointInformation : VGIGraphDataPointInformation
     {
+        /// <summary>The range of days searched; the point's hours are StartTimeSpan and EndTimeTimeSpan.</summary>
+        public DateTime StartDate { get; set; }
+        public DateTime EndDate { get; set; }
         public TimeSpan StartTimeSpan { get; set; }
         public TimeSpan EndTimeTimeSpan { get; set; }
         public int EventId { get; set; }
