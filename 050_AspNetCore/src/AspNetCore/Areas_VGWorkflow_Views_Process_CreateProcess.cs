@@ -63,7 +63,7 @@ using Talmerex.VisualGuard.Security.WorkFlow;
                             <div class=""p-3 rounded shadow mb-g border border-faded"" id=""divBox1"" data-val=""");
 #nullable restore
 #line 65 "/Areas/VGWorkflow/Views/Process/CreateProcess.cshtml"
-                                                                                                                    Write(VGWorkFlowProcessType.SecuredProcess.ToString());
+                                                                                                                    Write(VGWorkFlowProcessType.ProcessOnUserAction.ToString());
 
 #line default
 #line hidden
@@ -92,7 +92,7 @@ using Talmerex.VisualGuard.Security.WorkFlow;
                             <div class=""p-3 rounded shadow mb-g border border-faded"" id=""divBox2"" data-val=""");
 #nullable restore
 #line 73 "/Areas/VGWorkflow/Views/Process/CreateProcess.cshtml"
-                                                                                                                    Write(VGWorkFlowProcessType.Custom.ToString());
+                                                                                                                    Write(VGWorkFlowProcessType.ProcessCustom.ToString());
 
 #line default
 #line hidden

@@ -70,7 +70,7 @@ Write(Html.DevExtreme().Chart()
                                 ))
                 .DataSourceOptions(op => op.Filter("['StartDate=" + startDate.ToString("M/dd/yyyy")+ "'" + ", 'EndDate=" + endDate.ToString("M/dd/yyyy") + "'" + ", 'ChartType=" + Model.MonitoringChartType + "']"))
                 .OnDone("NotificationChartOnDone").OnPointClick("OnNotificationChartOnPointClick")
-                .DataSource(d => d.WebApi().RouteName("VGNotification").Controller("NotificationMonitoring").LoadAction("GetNotificationMonitoringData").Key("Id")));
+                .DataSource(d => d.WebApi().RouteName("VGNotification").Controller("NotificationDataMonitoringEndPoint").LoadAction("GetNotificationMonitoringData").Key("Id")));
 
 #line default
 #line hidden

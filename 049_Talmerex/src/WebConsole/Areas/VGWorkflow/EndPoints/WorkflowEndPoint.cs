@@ -32,7 +32,7 @@ public class WorkflowEndPoint : VGWebApiGridControllerBase<ProcessViewModel>
     protected override List<ProcessViewModel> FetchData(DataSourceLoadOptions loadOptions, Dictionary<string, StringValues> queryParams, int pageIndex, int pageSize, out int totalRecords)
     {
         // With no sort from the grid, processes come newest-first by Id.
-        WorkflowSortOrder workflowSortBy = WorkflowSortOrder.Id;
+        WorkflowSortOrder workflowSortBy = WorkflowSortOrder.None;
         VGSortOrderType workflowSortOrder = VGSortOrderType.Descending;
 
         if (loadOptions.Sort != null)
@@ -53,7 +53,7 @@ public class WorkflowEndPoint : VGWebApiGridControllerBase<ProcessViewModel>
             // chosen direction.
             if (!Enum.TryParse(sortBy, out workflowSortBy))
             {
-                workflowSortBy = WorkflowSortOrder.Id;
+                workflowSortBy = WorkflowSortOrder.None;
             }
         }
 

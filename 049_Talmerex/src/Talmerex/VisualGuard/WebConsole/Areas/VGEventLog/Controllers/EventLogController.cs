@@ -31,7 +31,7 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.VGEventLog.Controllers
             {
                 EventLogFilterModel model = new EventLogFilterModel();
                 model.FilterTypesSelectItems = CommonShared.EnumToSelectListItem<EventFilterType>();
-                model.SelectedFilterType = EventFilterType.None;
+                model.SelectedFilterType = EventFilterType.DisplayAll;
                 // The default range is one day inside DateTime's limits, so the range is
                 // effectively unbounded. The format must stay compatible with the endpoint's
                 // "M/dd/yyyy" parser; "01/01/0001" works because a leading zero is accepted for M.
@@ -70,24 +70,24 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.VGEventLog.Controllers
                 // is returned.
                 VGArgumentValidation.CheckForEmptyString(selectedValue, nameof(selectedValue));
 
-                EventFilterType filterType = EventFilterType.None;
+                EventFilterType filterType = EventFilterType.DisplayAll;
 
                 if (Enum.TryParse<EventFilterType>(selectedValue, out filterType) == false)
                 {
-                    filterType = EventFilterType.None;
+                    filterType = EventFilterType.DisplayAll;
                 }
 
                 // None, or any name that is not recognised, renders no editor and falls through to
                 // the empty content.
                 switch (filterType)
                 {
-                    case EventFilterType.Category:
+                    case EventFilterType.ByEventCategory:
                         {
                             EventLogFilterModel filterList = new EventLogFilterModel();
                             filterList.FilterTypeEventSelectItems = CommonShared.EnumToSelectListItem<VGLogCategory>();
                             return PartialView(@"~/Areas/VGEventLog/Views/Shared/_VGEventLogFilter_DropdownListBox.cshtml", filterList);
                         }
-                    case EventFilterType.EventId:
+                    case EventFilterType.ByEventId:
                         {
                             EventLogFilterModel filterList = new EventLogFilterModel();
                             List<VGEventId> eventIdList = VGWebConsoleManager.Runtime.Event.GetAllEventIds();
@@ -100,12 +100,12 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.VGEventLog.Controllers
 
                             return PartialView(@"~/Areas/VGEventLog/Views/Shared/_VGEventLogFilter_DropdownListBox.cshtml", filterList);
                         }
-                    case EventFilterType.UserNameOrDisplayName:
+                    case EventFilterType.ByUserName:
                         {
                             EventLogFilterModel filterList = new EventLogFilterModel();
                             return PartialView(@"~/Areas/VGEventLog/Views/Shared/_VGEventLogFilter_TextBox.cshtml", filterList);
                         }
-                    case EventFilterType.Severity:
+                    case EventFilterType.BySeverity:
                         {
                             EventLogFilterModel filterList = new EventLogFilterModel();
                             // Offers TraceEventType names as severity options. The endpoint
@@ -164,7 +164,7 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.VGEventLog.Controllers
             try
             {
                 EventLogFilterModel model = new EventLogFilterModel();
-                model.SelectedFilterType = EventFilterType.None;
+                model.SelectedFilterType = EventFilterType.DisplayAll;
                 // ToShortDateString follows the current culture, so these strings may not match
                 // the endpoint's "M/dd/yyyy" format.
                 model.StartDate = DateTime.MinValue.AddDays(1).Date.ToShortDateString();

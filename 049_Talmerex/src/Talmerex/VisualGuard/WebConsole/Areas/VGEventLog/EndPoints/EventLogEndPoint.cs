@@ -53,7 +53,7 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.VGEventLog.EndPoints
         {
             VGEventLogArgs args = new VGEventLogArgs();
 
-            EventFilterType fitlerType = EventFilterType.None;
+            EventFilterType fitlerType = EventFilterType.DisplayAll;
             string searchValue = null;
 
             if (loadOptions.Filter.Count > 0)
@@ -129,21 +129,21 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.VGEventLog.EndPoints
 
                 switch (fitlerType)
                 {
-                    case EventFilterType.Category:
+                    case EventFilterType.ByEventCategory:
                         {
-                            VGLogCategory cat = VGLogCategory.General;
+                            VGLogCategory cat = VGLogCategory.Application;
                             // A category that cannot be parsed falls back to General instead of
                             // being rejected.
                             if (Enum.TryParse<VGLogCategory>(searchValue, out cat) == false)
                             {
-                                cat = VGLogCategory.General;
+                                cat = VGLogCategory.Application;
                             }
 
                             args.SetCategory(cat);
                         }
                         break;
 
-                    case EventFilterType.EventId:
+                    case EventFilterType.ByEventId:
                         {
                             if (string.IsNullOrEmpty(searchValue) == false)
                             {
@@ -159,7 +159,7 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.VGEventLog.EndPoints
                         }
                         break;
 
-                    case EventFilterType.UserNameOrDisplayName:
+                    case EventFilterType.ByUserName:
                         {
                             string userName = searchValue;
                             if (!String.IsNullOrEmpty(userName))
@@ -169,7 +169,7 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.VGEventLog.EndPoints
                         }
                         break;
 
-                    case EventFilterType.Severity:
+                    case EventFilterType.BySeverity:
                         {
                             if (string.IsNullOrEmpty(searchValue) == false)
                             {
@@ -192,7 +192,7 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.VGEventLog.EndPoints
             args.SetPageIndex(pageIndex);
             args.SetPageSize(pageSize);
 
-            VGEventLogSortByColumnType sortByColumnType = VGEventLogSortByColumnType.EventDate;
+            VGEventLogSortByColumnType sortByColumnType = VGEventLogSortByColumnType.TimeStamp;
             VGSortOrderType sortOrderType = VGSortOrderType.Descending;
 
             // Only the first sort column is used. An unknown column name falls back to EventDate,
@@ -201,7 +201,7 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.VGEventLog.EndPoints
             {
                 if (Enum.TryParse<VGEventLogSortByColumnType>(loadOptions.Sort[0].Selector, out sortByColumnType) == false)
                 {
-                    sortByColumnType = VGEventLogSortByColumnType.EventDate;
+                    sortByColumnType = VGEventLogSortByColumnType.TimeStamp;
                 }
 
                 // Any sort with Desc false is treated as ascending.
@@ -236,7 +236,7 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.VGEventLog.EndPoints
 
                 if (queryParams.ContainsKey("categoryId"))
                 {
-                    VGLogCategory category = VGLogCategory.General;
+                    VGLogCategory category = VGLogCategory.Application;
                     if (Enum.TryParse(queryParams["categoryId"].ToString(), out category) == true)
                     {
                         args.SetCategory(category);
@@ -264,7 +264,7 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.VGEventLog.EndPoints
         {
             if (string.IsNullOrEmpty(filter))
             {
-                return EventFilterType.None;
+                return EventFilterType.DisplayAll;
             }
 
             string filterType = filter.Substring(0, filter.IndexOf("="));

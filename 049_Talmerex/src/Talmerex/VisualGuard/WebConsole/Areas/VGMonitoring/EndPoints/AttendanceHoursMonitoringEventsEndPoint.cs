@@ -161,7 +161,7 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.VGMonitoring.EndPoints
             
             dataPoint.DataPointInformation = dataPointInformation;
 
-            VGEventLogSortByColumnType sortByColumnName = VGEventLogSortByColumnType.EventTime;
+            VGEventLogSortByColumnType sortByColumnName = VGEventLogSortByColumnType.TimeStamp;
             VGSortOrderType sortType = VGSortOrderType.Descending;
 
             // Only the first sort entry counts. An unknown selector falls back to EventTime while
@@ -170,7 +170,7 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.VGMonitoring.EndPoints
             {
                 if (!Enum.TryParse(loadOptions.Sort[0].Selector, out sortByColumnName))
                 {
-                    sortByColumnName = VGEventLogSortByColumnType.EventTime;
+                    sortByColumnName = VGEventLogSortByColumnType.TimeStamp;
                 }
 
                 if (!loadOptions.Sort[0].Desc)

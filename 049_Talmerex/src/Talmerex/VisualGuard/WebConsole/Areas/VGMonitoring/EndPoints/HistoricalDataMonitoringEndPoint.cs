@@ -78,8 +78,8 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.VGMonitoring.EndPoints
                 Guid appId = Guid.Empty;
                 List<int> eventIds = new List<int>();
 
-                VGGraphDurationTypes graphDurationType = VGGraphDurationTypes.Day;
-                MonitoringControlType mControlType = MonitoringControlType.Default;
+                VGGraphDurationTypes graphDurationType = VGGraphDurationTypes.Daily;
+                MonitoringControlType mControlType = MonitoringControlType.Repository;
                 string userId = null;
 
                 // With an empty filter every default above stands, including an empty event list,
@@ -154,12 +154,12 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.VGMonitoring.EndPoints
 
                 // These checks also run when no filter was sent, but then the control type is
                 // still Default and they never fire.
-                if (MonitoringControlType.ApplicationById == mControlType && appId == Guid.Empty)
+                if (MonitoringControlType.Application == mControlType && appId == Guid.Empty)
                 {
                     throw new VGInvalidOperationException("Application Id required.");
                 }
 
-                if (MonitoringControlType.UserById == mControlType && string.IsNullOrEmpty(userId))
+                if (MonitoringControlType.User == mControlType && string.IsNullOrEmpty(userId))
                 {
                     throw new VGInvalidOperationException("User Id required.");
                 }
@@ -168,11 +168,11 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.VGMonitoring.EndPoints
 
                 // Event ids that are not known to the runtime are dropped silently instead of
                 // being rejected.
-                List<VisualGuardSecurity.Membership.VGEventId> allEventIds = VGWebConsoleManager.Runtime.Event.GetAllEventIds().FindAll(x => eventIds.Contains(x.EventId)).ToList();
+                List<VisualGuardSecurity.VGEventId> allEventIds = VGWebConsoleManager.Runtime.Event.GetAllEventIds().FindAll(x => eventIds.Contains(x.EventId)).ToList();
 
                 List<Monitoring.Graphs.GraphSeriesContainer.VGIGraphSeries> lstAllSeries = new List<Monitoring.Graphs.GraphSeriesContainer.VGIGraphSeries>();
                 Monitoring.Graphs.GraphSeriesContainer.VGEventIdGraphSeries graphSeries = null;
-                foreach (VisualGuardSecurity.Membership.VGEventId series in allEventIds)
+                foreach (VisualGuardSecurity.VGEventId series in allEventIds)
                 {
                     graphSeries = new Monitoring.Graphs.GraphSeriesContainer.VGEventIdGraphSeries(series);
 
@@ -206,7 +206,7 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.VGMonitoring.EndPoints
                     Monitoring.Graphs.VGGraph graph = (Monitoring.Graphs.VGGraph)iGraph;
                     tempChartLegend = graph.Title;
 
-                    foreach (Monitoring.Graphs.VGGraphDataPoint.VGIGraphDataPoint iDataPoint in graph.DataPoints)
+                    foreach (Monitoring.Graphs.VGGraphDataPoint.VGIGraphDataPoint iDataPoint in graph.Points)
                     {
                         Monitoring.Graphs.VGGraphDataPoint.VGGraphDataPointDetail<DateTime, long> dataPointDetail = (Monitoring.Graphs.VGGraphDataPoint.VGGraphDataPointDetail<DateTime, long>)iDataPoint;
 

@@ -53,8 +53,8 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.VGMonitoring.EndPoints
             DateTime endDate = new DateTime(currentDate.Year, currentDate.Month, currentDate.Day, 23, 59, 59);
             Guid appId = Guid.Empty;
 
-            VGGraphDurationTypes graphDurationType = VGGraphDurationTypes.Day;
-            MonitoringControlType mControlType = MonitoringControlType.Default;
+            VGGraphDurationTypes graphDurationType = VGGraphDurationTypes.Daily;
+            MonitoringControlType mControlType = MonitoringControlType.Repository;
             string userId = null;
 
             // Criteria arrive as bracketed query keys rather than as grid filter entries.
@@ -170,20 +170,20 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.VGMonitoring.EndPoints
             // instead of throwing.
             if (!Enum.TryParse(chartTypeValue, out graphDurationType))
             {
-                graphDurationType = VGGraphDurationTypes.Day;
+                graphDurationType = VGGraphDurationTypes.Daily;
             }
 
             if (!Enum.TryParse(monitoringControlTypeValue, out mControlType))
             {
-                mControlType = MonitoringControlType.Default;
+                mControlType = MonitoringControlType.Repository;
             }
 
-            if (MonitoringControlType.ApplicationById == mControlType && appId == Guid.Empty)
+            if (MonitoringControlType.Application == mControlType && appId == Guid.Empty)
             {
                 throw new VGInvalidOperationException("Application Id required.");
             }
 
-            if (MonitoringControlType.UserById == mControlType && string.IsNullOrEmpty(userId))
+            if (MonitoringControlType.User == mControlType && string.IsNullOrEmpty(userId))
             {
                 throw new VGInvalidOperationException("User Id required.");
             }
@@ -197,13 +197,13 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.VGMonitoring.EndPoints
             // The bar's time window depends on the bucket size. For Day it is the whole day; for
             // Month, for example, a bar on 10 February 2024 covers 1 February 00:00:00 to 29
             // February 23:59:59.
-            if (graphDurationType == VGGraphDurationTypes.Day)
+            if (graphDurationType == VGGraphDurationTypes.Daily)
             {
                 historyGraphInformation.StartTime = new DateTime(chartDate.Year, chartDate.Month, chartDate.Day, 0, 0, 0);
                 historyGraphInformation.EndTime = new DateTime(chartDate.Year, chartDate.Month, chartDate.Day, 23, 59, 59);
             }
 
-            if (graphDurationType == VGGraphDurationTypes.Month)
+            if (graphDurationType == VGGraphDurationTypes.Monthly)
             {
                 historyGraphInformation.StartTime = new DateTime(chartDate.Year, chartDate.Month, 1, 0, 0, 0);
                 DateTime nextMonth = historyGraphInformation.StartTime;
@@ -214,7 +214,7 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.VGMonitoring.EndPoints
                 historyGraphInformation.EndTime = new DateTime(tempDate.Year, tempDate.Month, tempDate.Day, 23, 59, 59);
             }
 
-            if (graphDurationType == VGGraphDurationTypes.Hour)
+            if (graphDurationType == VGGraphDurationTypes.Hourly)
             {
                 // For Hour, a time span of "14:00" gives a window from 14:00:00 to 14:59:59 on the
                 // bar's day.
@@ -233,7 +233,7 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.VGMonitoring.EndPoints
 
             dataPointDetail.DataPointInformation = historyGraphInformation;
 
-            VGEventLogSortByColumnType columnSortBy = VGEventLogSortByColumnType.EventDateTime;
+            VGEventLogSortByColumnType columnSortBy = VGEventLogSortByColumnType.TimeStamp;
             VGSortOrderType sortDirection = VGSortOrderType.Descending;
 
             // Only the first sort column is honoured; unknown selectors sort by event time, and
@@ -242,7 +242,7 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.VGMonitoring.EndPoints
             {
                 if (!Enum.TryParse(loadOptions.Sort[0].Selector, out columnSortBy))
                 {
-                    columnSortBy = VGEventLogSortByColumnType.EventDateTime;
+                    columnSortBy = VGEventLogSortByColumnType.TimeStamp;
                 }
                 if (false == loadOptions.Sort[0].Desc)
                 {

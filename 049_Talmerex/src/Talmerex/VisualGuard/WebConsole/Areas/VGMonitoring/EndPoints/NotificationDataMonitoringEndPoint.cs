@@ -135,7 +135,7 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.VGMonitoring.EndPoints
                 {
                     VGGraph graph = (VGGraph)oGraph;
                     chartType = graph.Title;
-                    foreach (object oDataPoint in graph.DataPoints)
+                    foreach (object oDataPoint in graph.Points)
                     {
                         VGGraphDataPointDetail<DateTime, long> dataPoint = (VGGraphDataPointDetail<DateTime, long>)oDataPoint;
                         if (!chartColumns.Any(x => x.DateTimeValue == dataPoint.X && x.ChartLegend == chartType))

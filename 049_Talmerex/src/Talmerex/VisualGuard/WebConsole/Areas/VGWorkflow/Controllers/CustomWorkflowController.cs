@@ -46,6 +46,19 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.VGWorkflow.Controllers
             return SerializeVGWorkflow(node);
         }
 
+        /// <summary>
+        /// A new node is named after its kind (the class name less its VGWorkFlowNode prefix: SendEmail, If, ...),
+        /// the name the process controllers look nodes up by.
+        /// </summary>
+        private void SetNodeName(object node)
+        {
+            VGWorkFlowNode workflowNode = node as VGWorkFlowNode;
+            if (workflowNode != null && string.IsNullOrEmpty(workflowNode.Name))
+            {
+                workflowNode.Name = System.Text.RegularExpressions.Regex.Replace(workflowNode.GetType().Name, "^VGWorkflowNode", "", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+            }
+        }
+
         [HttpPost]
         [VGAuthorize(PermissionIds = "a9966361-a805-45e6-9481-578663e840a0")]
         public IActionResult CreateCustomProcess(ProcessCustomModel model)
@@ -66,18 +79,18 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.VGWorkflow.Controllers
                 VGWorkFlowProcess newProcess;
                 switch (selectedTrigger)
                 {
-                    case VGWorkFlowTriggerType.ByEventLogId:
+                    case VGWorkFlowTriggerType.EventLogId:
                         trigger = new VGWorkFlowTriggerByEventLogId() { EventId = model.SelectedEvent };
                         break;
 
-                    case VGWorkFlowTriggerType.ByInterval:
+                    case VGWorkFlowTriggerType.Interval:
                         // Seconds are always zero, so 1 hour and 30 minutes gives 01:30:00.
                         // TimeSpan carries minutes of 60 or more into hours, so 0 and 90 also
                         // gives 01:30:00.
                         trigger = new VGWorkFlowTriggerByInterval() { Interval = new TimeSpan(model.SelectedHour, model.SelectedMinutes, 0) };
                         break;
 
-                    case VGWorkFlowTriggerType.BySchedule:
+                    case VGWorkFlowTriggerType.Schedule:
                         // A schedule needs at least one day and a time. Null and empty day lists
                         // are rejected alike.
                         if (model.SelectedDays == null || model.SelectedDays.Length == 0)
@@ -223,26 +236,26 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.VGWorkflow.Controllers
 
                     // Event-log workflows also get one global variable per VGEventLogVariableName
                     // except "none", named in lower case.
-                    if (processModel.Process.Trigger.TriggerType == VGWorkFlowTriggerType.ByEventLogId)
+                    if (processModel.Process.Trigger.TriggerType == VGWorkFlowTriggerType.EventLogId)
                     {
                         VGWorkFlowVariable variable = null;
                         foreach (string name in Enum.GetNames(typeof(VGEventLogVariableName)))
                         {
                             if (name.ToLower() == "none") { continue; }
                             variable = new VGWorkFlowVariable(name.ToLower());
-                            variable.VariableType = VGWorkFlowVariableType.Global;
+                            variable.VariableType = VGWorkFlowVariableType.VGEvent;
                             processModel.Variables.Add(new WorkflowVariable(variable));
                         }
                         // The event id is shown as its VGPredefinedMessageId name, or as the bare
                         // number if no name matches.
                         processModel.TriggerInformation = string.Format("Trigger Event: {0}", ((VGPredefinedMessageId)((VGWorkFlowTriggerByEventLogId)processModel.Process.Trigger).EventId).ToString());
                     }
-                    else if (processModel.Process.Trigger.TriggerType == VGWorkFlowTriggerType.ByInterval)
+                    else if (processModel.Process.Trigger.TriggerType == VGWorkFlowTriggerType.Interval)
                     {
                         VGWorkFlowTriggerByInterval triggerByInterval = (VGWorkFlowTriggerByInterval)processModel.Process.Trigger;
                         processModel.TriggerInformation = string.Format("Trigger Interval: {0}", triggerByInterval.Interval.ToString());
                     }
-                    else if (processModel.Process.Trigger.TriggerType == VGWorkFlowTriggerType.BySchedule)
+                    else if (processModel.Process.Trigger.TriggerType == VGWorkFlowTriggerType.Schedule)
                     {
                         VGWorkFlowTriggerBySchedule triggerScheduled = (VGWorkFlowTriggerBySchedule)processModel.Process.Trigger;
                         // The parts are not zero-padded, so 9:05:00 displays as 9:5:0.

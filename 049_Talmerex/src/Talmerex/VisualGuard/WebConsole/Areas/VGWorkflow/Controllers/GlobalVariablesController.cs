@@ -32,14 +32,14 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.VGWorkflow.Controllers
                 List<GlobalVariableModel> returnedGlobalVariables = new List<GlobalVariableModel>();
                 GlobalVariableModel globalVariableModel = null;
 
-                VGCollection<VGWorkFlowVariable> workFlowVariables = VGWebConsoleManager.Runtime.WorkFlow.GetWorkFlowVariables();
+                List<VGWorkFlowVariable> workFlowVariables = VGWebConsoleManager.Runtime.WorkFlow.GetWorkFlowVariables();
                 foreach (VGWorkFlowVariable workFlowVariable in workFlowVariables)
                 {
                     globalVariableModel = new GlobalVariableModel();
                     globalVariableModel.Id = workFlowVariable.Id;
                     globalVariableModel.Name = workFlowVariable.Name;
                     globalVariableModel.Description = workFlowVariable.Description;
-                    globalVariableModel.VariableType = workFlowVariable.VariableType;
+                    globalVariableModel.VariableType = (VariableType)workFlowVariable.VariableType;
                     globalVariableModel.Value = Convert.ToString(workFlowVariable.Value);
                     returnedGlobalVariables.Add(globalVariableModel);
                 }
@@ -89,7 +89,7 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.VGWorkflow.Controllers
                     case VariableType.Boolean:
                         returnPartialView = PartialView("_VariableBooleanPartial", newVariableValueKVPair);
                         break;
-                    case VariableType.Integer:
+                    case VariableType.Int32:
                         returnPartialView = PartialView("_VariableIntegerPartial", newVariableValueKVPair);
                         break;
                     case VariableType.String:
@@ -239,7 +239,7 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.VGWorkflow.Controllers
         {
             object returnValue = null;
 
-            if (variableType == VGWorkFlowVariableType.Integer)
+            if (variableType == VGWorkFlowVariableType.Int32)
             {
                 CommonShared.ParseObject<int>(value, out returnValue);
             }
@@ -256,7 +256,7 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.VGWorkflow.Controllers
             {
                 CommonShared.ParseObject<string>(value, out returnValue);
             }
-            else if (variableType == VGWorkFlowVariableType.TimeSpan)
+            else if (variableType == VGWorkFlowVariableType.TimeStamp)
             {
                 CommonShared.ParseObject<TimeSpan>(value, out returnValue);
             }

@@ -24,7 +24,7 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.VGWorkflow.Controllers
             // The end time of 23:59:59 is dropped by the date-only format, leaving only the
             // current UTC day.
             model.EndDate = new DateTime(currentDate.Year, currentDate.Month, currentDate.Day, 23, 59, 59).ToString("M/dd/yyyy");
-            model.MonitoringChartType = MonitoringChartType.TotalAvg;
+            model.MonitoringChartType = MonitoringChartType.Daily;
             model.MonitoringChartTypes = CommonShared.EnumToSelectListItem<MonitoringChartType>();
 
             return View(model);

@@ -100,9 +100,9 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.VGWorkflow.Controllers
                     throw new VGInvalidOperationException(VGWebConsoleResource.ProcessNotFound);
                 }
 
-                if (process.ProcessType != VGWorkFlowProcessType.OnUserAction)
+                if (process.ProcessType != VGWorkFlowProcessType.ProcessOnUserAction)
                 {
-                    throw new VGInvalidOperationException(String.Format(VGWebConsoleResource.InvalidProcessType, VGWorkFlowProcessType.OnUserAction.ToString()));
+                    throw new VGInvalidOperationException(String.Format(VGWebConsoleResource.InvalidProcessType, VGWorkFlowProcessType.ProcessOnUserAction.ToString()));
                 }
 
                 process.Name = processModel.Name;
@@ -169,7 +169,7 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.VGWorkflow.Controllers
 
             switch (process.ProcessType)
             {
-                case VGWorkFlowProcessType.OnUserAction:
+                case VGWorkFlowProcessType.ProcessOnUserAction:
                     processModel = new ProcessOnUserActionModel();
                     if (sendEmailNode != null)
                     {
@@ -318,7 +318,7 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.VGWorkflow.Controllers
                 model.IsActive = false;
 
                 var triggerValues = Enum.GetValues(typeof(VGWorkFlowTriggerType))
-                                   .Cast<VGWorkFlowTriggerType>().Where(e => e != VGWorkFlowTriggerType.UserAction)
+                                   .Cast<VGWorkFlowTriggerType>().Where(e => e != VGWorkFlowTriggerType.None)
                                    .Select(e => new Microsoft.AspNetCore.Mvc.Rendering.SelectListItem()
                                    {
                                        Value = ((int)e).ToString(),
