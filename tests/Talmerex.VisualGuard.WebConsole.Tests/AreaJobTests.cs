@@ -1,0 +1,93 @@
+using System.Net;
+using System.Text.Json;
+using Microsoft.AspNetCore.Hosting;
+using Microsoft.AspNetCore.Mvc.Testing;
+using Microsoft.Extensions.DependencyInjection;
+using Talmerex.VisualGuard.Security;
+using Talmerex.VisualGuard.Security.Tools.Documentation.Tests;
+using Xunit;
+
+namespace Talmerex.VisualGuard.WebConsole.Tests;
+
+/// <summary>
+/// Issue 24: the administration areas from the running console, signed in, on the file repository of
+/// the host, from just behind the web-console licence check (the areas' routes as RegisterArea maps them
+/// once HasWebconsoleLicense answers yes). A change the licence refuses is written behind that check
+/// through the repository, and the list is read again through the console.
+/// </summary>
+public class AreaJobTests : IClassFixture<WebConsoleHost>
+{
+    private readonly WebConsoleHost host;
+
+    public AreaJobTests(WebConsoleHost host)
+    {
+        this.host = host;
+    }
+
+    private async Task<(WebApplicationFactory<Program> factory, HttpClient client)> SignedInAsync()
+    {
+        var behind = host.WithWebHostBuilder(b => b.ConfigureServices(s => s.AddTransient<IStartupFilter, BehindLicenceCheck>()));
+        HttpClient client = behind.CreateClient(new WebApplicationFactoryClientOptions { AllowAutoRedirect = false, BaseAddress = new Uri("https://localhost") });
+        HttpResponseMessage signedIn = await WebConsoleHost.SignInAsync(client, ConsoleAdministrator.Name, ConsoleAdministrator.Password);
+        Assert.True(signedIn.IsSuccessStatusCode, await signedIn.Content.ReadAsStringAsync());
+        return (behind, client);
+    }
+
+    private static async Task<string> PageAsync(HttpClient client, string url)
+    {
+        HttpResponseMessage response = await client.GetAsync(url);
+        string body = await response.Content.ReadAsStringAsync();
+        Assert.True(response.IsSuccessStatusCode, url + " " + response.StatusCode + " " + body);
+        return body;
+    }
+
+    private static async Task<JsonElement> PostAsync(HttpClient client, string url, Dictionary<string, string> form)
+    {
+        HttpResponseMessage response = await client.PostAsync(url, new FormUrlEncodedContent(form));
+        string body = await response.Content.ReadAsStringAsync();
+        Assert.True(response.IsSuccessStatusCode, url + " " + response.StatusCode + " " + body);
+        return JsonDocument.Parse(body).RootElement;
+    }
+
+    [Fact]
+    public async Task Job1_applications_list_details_security_add_and_PowerBuilder_mapping()
+    {
+        var orders = host.Repository.StoreApplication("Orders");
+        var (factory, client) = await SignedInAsync();
+        using (factory)
+        using (client)
+        {
+            string list = await PageAsync(client, "/VGApplication/Application");
+            Assert.Contains(">Orders</a>", list);
+
+            string details = await PageAsync(client, "/VGApplication/Application/GetApplicationDetails?applicationId=" + orders.Id);
+            Assert.Contains("name=\"Name\" value=\"Orders\"", details);
+
+            JsonElement security = await PostAsync(client, "/VGApplication/Application/GetApplicationSecurityForApplication", new() { { "applicationId", orders.Id.ToString() } });
+            Assert.True(security.GetProperty("success").GetBoolean(), security.ToString());
+
+            // the grid's EndPoint answers the application as a LoadResult
+            string grid = await PageAsync(client, "/api/ApplicationEndPoint/GetData?applicationId=" + orders.Id + "&requireTotalCount=true");
+            Assert.Contains("\"Orders\"", grid);
+
+            // adding: the platform cards, then the form; an empty name is refused by the application's own check,
+            // a good one by the licence check, behind which the repository stores it
+            string add = await PageAsync(client, "/VGApplication/Application/AddApplication");
+            string platform = CommonShared.EncryptString(((int)Models.Application.ApplicationPlatform.WinForm).ToString());
+            Assert.Contains("data-VGApplicationType=\"" + platform + "\"", add);
+            Assert.Contains("name=\"Name\"", await PageAsync(client, "/VGApplication/Application/AddNewApplication/" + platform));
+            JsonElement empty = await PostAsync(client, "/VGApplication/Application/AddNewApplication/" + platform, new() { { "Name", "" } });
+            Assert.False(empty.GetProperty("success").GetBoolean());
+            JsonElement refused = await PostAsync(client, "/VGApplication/Application/AddNewApplication/" + platform, new() { { "Name", "Billing" } });
+            Assert.False(refused.GetProperty("success").GetBoolean());
+            Assert.StartsWith("UnAuthorized Access.", refused.GetProperty("message").GetString());
+            host.Repository.StoreApplication("Billing");
+            Assert.Contains(">Billing</a>", await PageAsync(client, "/VGApplication/Application"));
+
+            // PowerBuilder component mapping of a PowerBuilder application
+            var pb = host.Repository.StoreApplication("Stock", a => a.ApplicationType = VGApplicationType.PowerBuilder);
+            string mapping = await PageAsync(client, "/VGApplication/Settings/MapPBComponents/" + pb.Id);
+            Assert.Contains("id=\"vg-pb-tables\" data-application-id=\"" + pb.Id + "\"", mapping);
+        }
+    }
+}
