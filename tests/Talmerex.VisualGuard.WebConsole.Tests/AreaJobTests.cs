@@ -15,7 +15,8 @@ namespace Talmerex.VisualGuard.WebConsole.Tests;
 /// once HasWebconsoleLicense answers yes). A change the licence refuses is written behind that check
 /// through the repository, and the list is read again through the console.
 /// </summary>
-public class AreaJobTests : IClassFixture<WebConsoleHost>
+[Collection(WebConsoleCollection.Name)]
+public class AreaJobTests
 {
     private readonly WebConsoleHost host;
 
@@ -24,13 +25,12 @@ public class AreaJobTests : IClassFixture<WebConsoleHost>
         this.host = host;
     }
 
-    private async Task<(WebApplicationFactory<Program> factory, HttpClient client)> SignedInAsync()
+    private async Task<HttpClient> SignedInAsync()
     {
-        var behind = host.WithWebHostBuilder(b => b.ConfigureServices(s => s.AddTransient<IStartupFilter, BehindLicenceCheck>()));
-        HttpClient client = behind.CreateClient(new WebApplicationFactoryClientOptions { AllowAutoRedirect = false, BaseAddress = new Uri("https://localhost") });
+        HttpClient client = host.BehindLicence.CreateClient(new WebApplicationFactoryClientOptions { AllowAutoRedirect = false, BaseAddress = new Uri("https://localhost") });
         HttpResponseMessage signedIn = await WebConsoleHost.SignInAsync(client, ConsoleAdministrator.Name, ConsoleAdministrator.Password);
         Assert.True(signedIn.IsSuccessStatusCode, await signedIn.Content.ReadAsStringAsync());
-        return (behind, client);
+        return client;
     }
 
     private static async Task<string> PageAsync(HttpClient client, string url)
@@ -53,9 +53,7 @@ public class AreaJobTests : IClassFixture<WebConsoleHost>
     public async Task Job1_applications_list_details_security_add_and_PowerBuilder_mapping()
     {
         var orders = host.Repository.StoreApplication("Orders");
-        var (factory, client) = await SignedInAsync();
-        using (factory)
-        using (client)
+        using (HttpClient client = await SignedInAsync())
         {
             string list = await PageAsync(client, "/VGApplication/Application");
             Assert.Contains(">Orders</a>", list);

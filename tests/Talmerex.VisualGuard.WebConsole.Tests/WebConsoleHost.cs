@@ -1,12 +1,14 @@
 using Microsoft.AspNetCore.Hosting;
 using Microsoft.AspNetCore.Mvc.Testing;
 using Microsoft.Extensions.Configuration;
+using Microsoft.Extensions.DependencyInjection;
 using Talmerex.VisualGuard.Security;
 using Talmerex.VisualGuard.Security.App;
 using Talmerex.VisualGuard.Security.Common;
 using Talmerex.VisualGuard.Security.Configuration;
 using Talmerex.VisualGuard.Security.Tests;
 using Talmerex.VisualGuard.Security.Tools.Documentation.Tests;
+using Xunit;
 
 namespace Talmerex.VisualGuard.WebConsole.Tests;
 
@@ -17,6 +19,12 @@ namespace Talmerex.VisualGuard.WebConsole.Tests;
 /// appsettings.json. One host for the test run: the console's default runtime is the process's, as in
 /// the program.
 /// </summary>
+[CollectionDefinition(Name)]
+public sealed class WebConsoleCollection : ICollectionFixture<WebConsoleHost>
+{
+    public const string Name = "WebConsole";
+}
+
 public sealed class WebConsoleHost : WebApplicationFactory<Program>
 {
     internal FileRepository Repository { get; } = FileRepository.Create();
@@ -42,6 +50,14 @@ public sealed class WebConsoleHost : WebApplicationFactory<Program>
         builder.ConfigureAppConfiguration(config => config.AddJsonFile(Path.Combine(program, "appsettings.json")));
     }
 
+    private WebApplicationFactory<Program>? behindLicence;
+
+    /// <summary>
+    /// The console from just behind the web-console licence check (BehindLicenceCheck), one for the
+    /// test run: a host disposed while others run leaves Quartz's static logging on its disposed logger.
+    /// </summary>
+    public WebApplicationFactory<Program> BehindLicence => behindLicence ??= WithWebHostBuilder(b => b.ConfigureServices(s => s.AddTransient<Microsoft.AspNetCore.Hosting.IStartupFilter, BehindLicenceCheck>()));
+
     public HttpClient CreateBrowser()
     {
         // https: the authentication middleware renews the VGToken cookie as a Secure cookie
@@ -65,6 +81,7 @@ public sealed class WebConsoleHost : WebApplicationFactory<Program>
 
     protected override void Dispose(bool disposing)
     {
+        behindLicence?.Dispose();
         base.Dispose(disposing);
         Repository.Dispose();
         File.Delete(ConfigurationFile);

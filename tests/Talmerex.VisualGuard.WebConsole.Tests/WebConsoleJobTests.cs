@@ -13,7 +13,8 @@ namespace Talmerex.VisualGuard.WebConsole.Tests;
 /// layout with the menu of the active areas. One host for the class (the console's process runtime
 /// is static, as in the program).
 /// </summary>
-public class WebConsoleJobTests : IClassFixture<WebConsoleHost>
+[Collection(WebConsoleCollection.Name)]
+public class WebConsoleJobTests
 {
     private readonly WebConsoleHost host;
 
@@ -85,7 +86,7 @@ public class WebConsoleJobTests : IClassFixture<WebConsoleHost>
 
         string page = await client.GetStringAsync("/Dashboard");
         Assert.Contains("<span id=\"vg-user\">" + ConsoleAdministrator.Name + "</span>", page);
-        Assert.DoesNotContain("id=\"vg-menu\"", page);
+        Assert.DoesNotContain("data-id=\"4fb3b956-aab4-4c55-be3e-2726a672dfcf\"", page);
 
         // no web-console licence: the areas map no route
         Assert.Equal(HttpStatusCode.NotFound, (await client.GetAsync("/VGEventLog/EventLog")).StatusCode);
@@ -95,7 +96,7 @@ public class WebConsoleJobTests : IClassFixture<WebConsoleHost>
     [Fact]
     public async Task Job3_from_just_behind_the_licence_checks_the_layout_shows_the_areas_menu()
     {
-        using var behind = host.WithWebHostBuilder(b => b.ConfigureServices(s => s.AddTransient<IStartupFilter, BehindLicenceCheck>()));
+        var behind = host.BehindLicence;
         using HttpClient client = behind.CreateClient(new WebApplicationFactoryClientOptions { AllowAutoRedirect = false, BaseAddress = new Uri("https://localhost") });
         HttpResponseMessage signedIn = await WebConsoleHost.SignInAsync(client, ConsoleAdministrator.Name, ConsoleAdministrator.Password);
         Assert.True(signedIn.IsSuccessStatusCode, await signedIn.Content.ReadAsStringAsync());
