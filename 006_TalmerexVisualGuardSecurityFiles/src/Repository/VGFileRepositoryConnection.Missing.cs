@@ -239,13 +239,33 @@ namespace Talmerex.VisualGuard.Security.Files.Repository
 
 		public VGWorkFlowProcessInstanceInformation SaveProcessInstance(VGWorkFlowProcessInstanceInformation processInstance)
 		{
-			this.WorkFlowProcessInstanceManager.Save(processInstance);
+			this.InTransactionOfItsOwn(() => this.WorkFlowProcessInstanceManager.Save(processInstance));
 			return processInstance;
 		}
 
 		public void DeleteWorkFlowProcessInstance(VGWorkFlowProcessInstanceInformation processInstanceInfo)
 		{
-			this.WorkFlowProcessInstanceManager.Delete(processInstanceInfo);
+			this.InTransactionOfItsOwn(() => this.WorkFlowProcessInstanceManager.Delete(processInstanceInfo));
+		}
+
+		/// <summary>
+		/// The workflow executor saves and removes its process instance outside any transaction of the controller
+		/// (on its own thread): the write then gets a transaction of its own, as file writes need one.
+		/// </summary>
+		private void InTransactionOfItsOwn(System.Action write)
+		{
+			if (this.IsConnectionHavingTransaction())
+			{
+				write();
+				return;
+			}
+			VGICraftConnectionLink link = this.GetConnection();
+			link.Open();
+			using (VGRepositoryTransaction transaction = this.GetTransaction(link))
+			{
+				write();
+				transaction.Commit();
+			}
 		}
 
 		#endregion
