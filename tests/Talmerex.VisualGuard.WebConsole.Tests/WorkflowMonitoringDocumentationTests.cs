@@ -1,0 +1,161 @@
+using System.Net;
+using System.Text.Json;
+using Microsoft.AspNetCore.Mvc.Testing;
+using Microsoft.Extensions.DependencyInjection;
+using Quartz;
+using Talmerex.VisualGuard.Security;
+using Talmerex.VisualGuard.Security.App;
+using Talmerex.VisualGuard.Security.CraftSystem;
+using Talmerex.VisualGuard.Security.Logging;
+using Talmerex.VisualGuard.Security.Membership;
+using Talmerex.VisualGuard.Security.Repository;
+using Talmerex.VisualGuard.Security.Tests;
+using Talmerex.VisualGuard.Security.Tools.Documentation.Tests;
+using Talmerex.VisualGuard.Security.WorkFlow;
+using Talmerex.VisualGuard.Security.WorkFlow.Nodes;
+using Talmerex.VisualGuard.Security.WorkFlow.Triggers;
+using Xunit;
+
+namespace Talmerex.VisualGuard.WebConsole.Tests;
+
+/// <summary>
+/// Issue 24, jobs 5, 6 and 8: workflows and notifications, monitoring and the event log, documentation,
+/// from the running console, signed in, on the host's file repository, from just behind the
+/// web-console licence check (BehindLicenceCheck).
+/// </summary>
+[Collection(WebConsoleCollection.Name)]
+public class WorkflowMonitoringDocumentationTests
+{
+    private readonly WebConsoleHost host;
+
+    public WorkflowMonitoringDocumentationTests(WebConsoleHost host)
+    {
+        this.host = host;
+    }
+
+    private async Task<HttpClient> SignedInAsync()
+    {
+        HttpClient client = host.BehindLicence.CreateClient(new WebApplicationFactoryClientOptions { AllowAutoRedirect = false, BaseAddress = new Uri("https://localhost") });
+        HttpResponseMessage signedIn = await WebConsoleHost.SignInAsync(client, ConsoleAdministrator.Name, ConsoleAdministrator.Password);
+        Assert.True(signedIn.IsSuccessStatusCode, await signedIn.Content.ReadAsStringAsync());
+        return client;
+    }
+
+    private static async Task<string> GetAsync(HttpClient client, string url)
+    {
+        HttpResponseMessage response = await client.GetAsync(url);
+        string body = await response.Content.ReadAsStringAsync();
+        Assert.True(response.IsSuccessStatusCode, url + " " + response.StatusCode + " " + body);
+        return body;
+    }
+
+    private static async Task<(HttpStatusCode, string)> PostAsync(HttpClient client, string url, Dictionary<string, string> form)
+    {
+        HttpResponseMessage response = await client.PostAsync(url, new FormUrlEncodedContent(form));
+        return (response.StatusCode, await response.Content.ReadAsStringAsync());
+    }
+
+    /// <summary>Writes to the host's repository as the console's own calls do once their licence check has passed.</summary>
+    private void BehindTheCheck(Action<VGIRepositoryConnection> work)
+    {
+        using VGSecurityRuntime runtime = host.Repository.Open(VGApplicationInformation.VisualGuardConsoleId);
+        VGIRepositoryConnection connection = ((VGCraftController)runtime.CraftSystem).Connection;
+        using VGICraftConnectionLink link = connection.GetConnection();
+        link.Open();
+        using VGRepositoryTransaction transaction = connection.GetTransaction(link);
+        work(connection);
+        transaction.Commit();
+    }
+
+    /// <summary>A process that e-mails on a user action, as CreateProcessOnUserAction and the builder's SetNotification write it.</summary>
+    private VGWorkFlowProcess StoreProcess(string name, VGPredefinedMessageId eventId, string to)
+    {
+        var process = new VGWorkFlowProcess(new VGWorkFlowProcessInformation(name)
+        {
+            Description = name, IsActive = true, TraceLevel = System.Diagnostics.TraceLevel.Info,
+            ProcessType = VGWorkFlowProcessType.ProcessOnUserAction, Trigger = new VGWorkFlowTriggerByEventLogId { EventId = (int)eventId },
+        });
+        process.RootSequence.Add(new VGWorkFlowNodeSendEmail { Name = "SendEmail", From = "vg@example.com", To = to, Subject = name, Message = "Event of " + name });
+        BehindTheCheck(c => c.CreateWorkFlowProcess(process.VGWorkFlowProcessBeforeSaving));
+        return process;
+    }
+
+    [Fact]
+    public async Task Job5_processes_and_custom_workflows_from_the_console_whose_process_list_waits_for_the_notification_licence()
+    {
+        using HttpClient client = await SignedInAsync();
+        // the processes' page: its grid loads from WorkflowEndPoint, which the licence refuses with its message
+        Assert.Contains("data-dx-url=\"/api/WorkflowEndPoint/GetData", await GetAsync(client, "/VGWorkflow/Process"));
+        HttpResponseMessage list = await client.GetAsync("/api/WorkflowEndPoint/GetData?requireTotalCount=true");
+        Assert.Equal(HttpStatusCode.Forbidden, list.StatusCode);
+        Assert.Contains("Your license is expired", await list.Content.ReadAsStringAsync());
+
+        // the on-user-action form lists the event ids; the custom one the triggers a custom process can take
+        Assert.Contains("<option value=\"10001\">10001 - InvalidLogonAttempt</option>", await GetAsync(client, "/VGWorkflow/Process/ProcessOnUserAction"));
+        string custom = await GetAsync(client, "/VGWorkflow/Process/ProcessCustom");
+        Assert.Contains("<option value=\"1\">EventLogId</option>", custom);
+        Assert.DoesNotContain(">None</option>", custom);
+
+        // the designer's calls: a new node named after its kind, expressions checked
+        using JsonDocument node = JsonDocument.Parse(JsonDocument.Parse(await GetAsync(client, "/VGWorkflow/CustomWorkflow/GetNode?className=VGWorkFlowNodeSendEmail")).RootElement.GetProperty("data").GetString()!);
+        Assert.Equal("SendEmail", node.RootElement.GetProperty("name").GetString());
+        var (status, body) = await PostAsync(client, "/VGWorkflow/CustomWorkflow/ParseExpression", new() { { "expression", "1 == 1" } });
+        Assert.Contains("\"success\":true", body);
+        (status, body) = await PostAsync(client, "/VGWorkflow/CustomWorkflow/ParseExpression", new() { { "expression", "1 ==" } });
+        Assert.Contains("\"success\":false", body);
+
+        // a process stored behind the licence check: changing it through the console gives the licence's message
+        VGWorkFlowProcess lockouts = StoreProcess("Lockouts", VGPredefinedMessageId.InvalidLogonAttempt, "admin@example.com");
+        (status, body) = await PostAsync(client, "/VGWorkflow/Process/UpdateProcessOnUserAction", new()
+        {
+            { "Id", lockouts.Id.ToString() }, { "Name", "Lockouts" }, { "EventId", "10001" }, { "Emails", "security@example.com" }, { "Subject", "Lockout" }, { "Message", "m" },
+        });
+        Assert.Contains("Your license is expired", body);
+        // a copy without a name is refused by the argument check, before the licence's
+        (status, body) = await PostAsync(client, "/VGWorkflow/Process/CopyProcess?sourceId=" + lockouts.Id + "&newProcessName=", new());
+        Assert.Equal(HttpStatusCode.InternalServerError, status);
+        Assert.Contains("newProcessName", body);
+    }
+
+    [Fact]
+    public async Task Job5_the_minute_job_runs_the_workflow_server_whose_licence_check_holds_and_behind_it_a_process_mails_through_the_SMTP_setting()
+    {
+        // the job Startup schedules with Quartz: WorkFlowBackgroundProcessor every minute
+        IScheduler scheduler = await host.BehindLicence.Services.GetRequiredService<ISchedulerFactory>().GetScheduler();
+        var trigger = (ISimpleTrigger)(await scheduler.GetTrigger(new TriggerKey("VGTrigger")))!;
+        Assert.Equal(TimeSpan.FromMinutes(1), trigger.RepeatInterval);
+        Assert.Equal(typeof(BackgroundProcess.WorkFlowBackgroundProcessor), (await scheduler.GetJobDetail(trigger.JobKey))!.JobType);
+
+        using var smtp = new LoopbackSmtp();
+        BehindTheCheck(c => c.UpdateSmtpData(new VGSmtpDataInformation { Host = "127.0.0.1", Port = smtp.Port, UserName = "", Password = "", EnableSSL = false }));
+        VGWorkFlowProcess alerts = StoreProcess("Logon alerts", VGPredefinedMessageId.InvalidLogonAttempt, "security@example.com");
+
+        // the job's run: the workflow server's check (execute workflow processes) refuses it, no mail goes out
+        await new BackgroundProcess.WorkFlowBackgroundProcessor().Execute(null!);
+        Assert.False(smtp.Messages.TryTake(out _, 1000));
+
+        // behind that check, as the run goes on once it has passed (the server runs as the user it impersonates): the
+        // process's instance is saved in the file repository and its executor starts; the executor's read of the
+        // global variables meets the licence again
+        using VGSecurityRuntime runtime = host.Repository.Open(VGApplicationInformation.VisualGuardConsoleId);
+        Assert.Equal(VGAuthenticationStatus.Success, runtime.Authenticate(ConsoleAdministrator.Name, ConsoleAdministrator.Password).Status);
+        var controller = (VGCraftController)runtime.CraftSystem;
+        controller.WorkFlowHelper.RunProcessSequence(new VGWorkFlowProcessInstanceInformation(controller.Connection.GetWorkFlowProcess(alerts.Id)));
+        Assert.Equal("Your license is expired", Assert.ThrowsAny<Exception>(() => controller.WorkFlowHelper.GetGlobalVariablesForExecutor()).Message);
+
+        // behind that one: the context the executor builds (the SMTP setting of the repository as SMTP_* variables), in
+        // which the process's e-mail node sends its mail to the SMTP server the setting names
+        VGSmtpDataInformation setting = controller.Connection.GetSmtpData();
+        using var context = new VGWorkFlowContext(runtime, null, alerts.RootSequence.Id);
+        context.Variables.Add(new VGWorkFlowVariable("SMTP_HOST") { VariableType = VGWorkFlowVariableType.String, Value = setting.Host });
+        context.Variables.Add(new VGWorkFlowVariable("SMTP_USERNAME") { VariableType = VGWorkFlowVariableType.String, Value = setting.UserName });
+        context.Variables.Add(new VGWorkFlowVariable("SMTP_PASSWORD") { VariableType = VGWorkFlowVariableType.String, Value = setting.Password });
+        context.Variables.Add(new VGWorkFlowVariable("SMTP_PORT") { VariableType = VGWorkFlowVariableType.Int32, Value = setting.Port });
+        context.Variables.Add(new VGWorkFlowVariable("SMTP_ENABLESSL") { VariableType = VGWorkFlowVariableType.Boolean, Value = setting.EnableSSL });
+        VGWorkFlowTransition sent = alerts.RootSequence.Nodes[0].Execute(context, new VGWorkFlowTransition());
+        Assert.Equal("Email Sent successfully", sent.Log);
+        Assert.True(smtp.Messages.TryTake(out string? mail, 10000));
+        Assert.Contains("Subject: Logon alerts", mail);
+        Assert.Contains("security@example.com", mail);
+    }
+}
