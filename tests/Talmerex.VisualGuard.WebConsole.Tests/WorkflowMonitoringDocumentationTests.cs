@@ -5,6 +5,7 @@ using Microsoft.Extensions.DependencyInjection;
 using Quartz;
 using Talmerex.VisualGuard.Security;
 using Talmerex.VisualGuard.Security.App;
+using Talmerex.VisualGuard.Security.Common;
 using Talmerex.VisualGuard.Security.CraftSystem;
 using Talmerex.VisualGuard.Security.Logging;
 using Talmerex.VisualGuard.Security.Membership;
@@ -157,5 +158,65 @@ public class WorkflowMonitoringDocumentationTests
         Assert.True(smtp.Messages.TryTake(out string? mail, 10000));
         Assert.Contains("Subject: Logon alerts", mail);
         Assert.Contains("security@example.com", mail);
+    }
+
+    private static string Filter(params string[] criteria)
+    {
+        return Uri.EscapeDataString(JsonSerializer.Serialize(new[] { criteria }));
+    }
+
+    [Fact]
+    public async Task Job6_event_log_search_criteria_and_recent_events_and_the_monitoring_charts_waiting_for_their_licence()
+    {
+        // events of the repository's log (logging on, as the repository's settings switch it), written as the core logs them
+        BehindTheCheck(c =>
+        {
+            var repository = c.GetRepositoryInformation();
+            ((VGRepositoryInfo)repository).LogEnabled = true;
+            c.UpdateRepository(repository);
+        });
+        using (VGSecurityRuntime runtime = host.Repository.Open(VGApplicationInformation.VisualGuardConsoleId))
+        {
+            runtime.WriteLog(VGLogEntry.GetLogEntryForInvalidLogonAttempt("jdoe", "", "Orders", VGAuthenticationStatus.PasswordDoesNotMatch, "wrong password"));
+            runtime.WriteLog(VGLogEntry.GetLogEntryForSuccessfullLogonAttempt("mary", "", "Orders", VGAuthenticationStatus.Success, "signed in"));
+        }
+
+        using HttpClient client = await SignedInAsync();
+        Assert.Contains("name=\"SelectedFilterType\"", await GetAsync(client, "/VGEventLog/EventLog"));
+        // the grid's EndPoint: the log holds the entries, the licence (auditing) lets the console read none of them
+        Assert.Contains("\"totalCount\":0", await GetAsync(client, "/api/EventLogEndPoint/GetData?requireTotalCount=true"));
+
+        // the criteria of a kind, and the filter SearchEventLog hands the grid
+        Assert.Contains("<option value=\"10001\">10001 - ", await GetAsync(client, "/VGEventLog/EventLog/GetEventSearchCriteriaPartialView?selectedValue=ByEventId"));
+        var (status, body) = await PostAsync(client, "/VGEventLog/EventLog/SearchEventLog", new()
+        {
+            { "SelectedFilterType", "ByEventId" }, { "SelectedFilterTypeEvent", "10001" }, { "StartDate", "1/01/2000" }, { "EndDate", "12/31/2099" }, { "SelectedFilterApplication", Guid.Empty.ToString() },
+        });
+        string[] criteria = JsonDocument.Parse(body).RootElement.GetProperty("data").EnumerateArray().Select(e => e.GetString()!).ToArray();
+        Assert.Equal(new[] { "StartDate=1/01/2000", "EndDate=12/31/2099", "ApplicationId=" + Guid.Empty, "ByEventId=10001" }, criteria);
+        Assert.Contains("\"totalCount\":0", await GetAsync(client, "/api/EventLogEndPoint/GetData?requireTotalCount=true&filter=" + Filter(criteria)));
+
+        // behind the licence's check, the repository's search on those criteria: the one matching entry
+        BehindTheCheck(c =>
+        {
+            var args = new VGEventLogArgs();
+            args.SetStartDate(new DateTime(2000, 1, 1));
+            args.SetEventId(10001);
+            Assert.Equal(new[] { "jdoe" }, c.FindLogEvents(args).Select(e => e.UserName).ToArray());
+        });
+
+        // the ten most recent, without paging; a severity that is no number is refused with the code's message
+        Assert.Contains("PageSize=10", await GetAsync(client, "/VGEventLog/EventLog/GetRecentEvents"));
+        HttpResponseMessage severity = await client.GetAsync("/api/EventLogEndPoint/GetData?filter=" + Filter("BySeverity=high"));
+        Assert.Contains("Invalid Severity.", await severity.Content.ReadAsStringAsync());
+
+        // monitoring: the notifications' chart loads from its EndPoint, whose data the licence refuses with its message; a
+        // historical chart asked without its range gets the code's message
+        Assert.Contains("/api/NotificationDataMonitoringEndPoint/GetNotificationMonitoringData", await GetAsync(client, "/VGWorkflow/Monitoring"));
+        HttpResponseMessage chart = await client.GetAsync("/api/NotificationDataMonitoringEndPoint/GetNotificationMonitoringData");
+        Assert.Equal(HttpStatusCode.BadRequest, chart.StatusCode);
+        Assert.Equal("Your license is expired", await chart.Content.ReadAsStringAsync());
+        HttpResponseMessage noRange = await client.GetAsync("/api/HistoricalDataMonitoringEndPoint/GetHistoricalDataMonitoringData");
+        Assert.Contains("loadOptions.Filter", await noRange.Content.ReadAsStringAsync());
     }
 }
