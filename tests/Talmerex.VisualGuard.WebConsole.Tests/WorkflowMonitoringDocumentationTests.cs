@@ -219,4 +219,41 @@ public class WorkflowMonitoringDocumentationTests
         HttpResponseMessage noRange = await client.GetAsync("/api/HistoricalDataMonitoringEndPoint/GetHistoricalDataMonitoringData");
         Assert.Contains("loadOptions.Filter", await noRange.Content.ReadAsStringAsync());
     }
+
+    [Fact]
+    public async Task Job8_the_permission_matrix_of_selected_users_downloads_as_Excel_and_follows_a_change_the_PDF_waits_for_its_right()
+    {
+        var orders = host.Repository.StoreApplication("Ledger");
+        var post = host.Repository.StorePermission(orders, "PostEntry");
+        var clerk = host.Repository.StoreRole(orders, "Bookkeeper", host.Repository.StorePermissionSet(orders, "Posting", post));
+        var jane = host.Repository.StoreUser("jane", "Secret#123", null, clerk);
+
+        using HttpClient client = await SignedInAsync();
+        // the modal's application list
+        Assert.Contains("PermissionMatrixApplicationGrid", await GetAsync(client, "/VGDocumentation/Documentation/GetPermissionMatrixView?entityType=User&appId=" + orders.Id));
+
+        string matrixUrl = "/VGDocumentation/Documentation/PermissionMatrix?entityType=User&ids=" + jane.RepositoryId + "&applicationIds=" + orders.Id;
+        Assert.Equal(new[] { "Bookkeeper", "PostEntry" }, await MatrixMarksAsync(client, matrixUrl, "jane"));
+
+        // a new role granted to her (behind the licence's check): the next matrix marks it
+        host.Repository.StoreGrant(jane, host.Repository.StoreRole(orders, "Reviewer"));
+        Assert.Equal(new[] { "Bookkeeper", "Reviewer", "PostEntry" }, await MatrixMarksAsync(client, matrixUrl, "jane"));
+
+        // nothing selected: the code's message
+        Assert.Contains(Resources.VGWebConsoleResource.SelectOneRowToGeneratePermissionMatrix, await GetAsync(client, "/VGDocumentation/Documentation/PermissionMatrix?entityType=User&applicationIds=" + orders.Id));
+        // the PDF documentation: refused by 018's right check (the reporting licence), with its message
+        Assert.Contains("You do not have permission to generate documentation.", await GetAsync(client, "/VGDocumentation/Documentation/Documentation?entityType=User&ids=" + jane.RepositoryId));
+    }
+
+    /// <summary>The roles and permissions the matrix marks for a member: the headers of the columns holding an X in the member's row.</summary>
+    private static async Task<string[]> MatrixMarksAsync(HttpClient client, string url, string member)
+    {
+        HttpResponseMessage response = await client.GetAsync(url);
+        Assert.True(response.Content.Headers.ContentType?.MediaType == "application/vnd.openxmlformats-officedocument.spreadsheetml.sheet", await response.Content.ReadAsStringAsync());
+        using var workbook = new ClosedXML.Excel.XLWorkbook(new MemoryStream(await response.Content.ReadAsByteArrayAsync()));
+        var sheet = workbook.Worksheet("All Applications");
+        var row = sheet.CellsUsed().First(c => c.GetString() == member).WorksheetRow();
+        var header = sheet.CellsUsed().First(c => c.GetString() == "Name").WorksheetRow();
+        return row.CellsUsed().Where(c => c.GetString() == "X").Select(c => header.Cell(c.Address.ColumnNumber).GetString()).ToArray();
+    }
 }
