@@ -88,4 +88,44 @@ public class AreaJobTests
             Assert.Contains("id=\"vg-pb-tables\" data-application-id=\"" + pb.Id + "\"", mapping);
         }
     }
+
+    [Fact]
+    public async Task Job2_users_list_edit_lock_approve_remove_and_groups_with_the_add_user_choices()
+    {
+        var jdoe = host.Repository.StoreUser("jdoe2", "Secret#123");
+        var managers = host.Repository.StoreGroup("Managers2", Array.Empty<Talmerex.VisualGuard.Security.Role.VGRoleInformation>());
+        using HttpClient client = await SignedInAsync();
+
+        string users = await PageAsync(client, "/api/UserEndPoint/GetData?baseFilter=None%7C&requireTotalCount=true&take=100");
+        Assert.Contains("\"jdoe2\"", users);
+        string page = await PageAsync(client, "/VGUser/User");
+        Assert.Contains("data-dx-url=\"/api/UserEndPoint/GetData?baseFilter=None%7C", page);
+        // the add-user choices (AddUserViewComponent in the action panel): creating a user reads the console
+        // licence, which none allows here, so every kind is listed and none is offered
+        Assert.Contains("<li data-enabled=\"false\">\n                <span>" + Resources.VGWebConsoleResource.NewVisualGuardUser + "</span>", page);
+        Assert.Contains("<li data-enabled=\"false\">\n                <span>" + Resources.VGWebConsoleResource.CreatePasswordlessAccount + "</span>", page);
+
+        Assert.Contains("id=\"vg-user-name\">jdoe2<", await PageAsync(client, "/VGUser/User/EditUser/" + jdoe.RepositoryId));
+
+        JsonElement none = await PostAsync(client, "/VGUser/User/LockUser", new());
+        Assert.Equal(Resources.VGWebConsoleResource.SelectOneUserToLock, none.GetProperty("message").GetString());
+        // locking, approving, assigning a group and removing reach the licence check, which refuses them; the
+        // user is listed unchanged. The group stored behind that check shows in the user's groups.
+        foreach (var action in new[] { "LockUser", "UnApproveUser" })
+        {
+            JsonElement refused = await PostAsync(client, "/VGUser/User/" + action, new() { { "userIds", jdoe.RepositoryId } });
+            Assert.Equal("UnAuthorized Access. Your license is expired", refused.GetProperty("message").GetString());
+        }
+        // removing answers the users it could not remove
+        JsonElement notRemoved = await PostAsync(client, "/VGUser/User/RemoveUser", new() { { "userIds", jdoe.RepositoryId } });
+        Assert.Equal("jdoe2", notRemoved.GetProperty("data")[0].GetString());
+        JsonElement assign = await PostAsync(client, "/VGUser/User/AssignGroupToUsers", new() { { "groupId", managers.Id.ToString() }, { "userIds", jdoe.RepositoryId } });
+        Assert.False(assign.GetProperty("success").GetBoolean(), assign.ToString());
+        string user = await PageAsync(client, "/VGUser/User/EditUser/" + jdoe.RepositoryId);
+        Assert.Contains("id=\"vg-user-locked\">False<", user);
+        Assert.Contains("id=\"vg-user-approved\">True<", user);
+        Assert.Contains("\"jdoe2\"", await PageAsync(client, "/api/UserEndPoint/GetData?baseFilter=None%7C&requireTotalCount=true&take=100"));
+        host.Repository.StoreGroup("Auditors2", Array.Empty<Talmerex.VisualGuard.Security.Role.VGRoleInformation>(), jdoe);
+        Assert.Contains("Auditors2", await PageAsync(client, "/api/UserEndPoint/GetUserAllGroups?userId=" + jdoe.RepositoryId));
+    }
 }

@@ -189,7 +189,7 @@ Write(Html.DevExtreme().DataGrid<MembershipUser>()
                 .Area("VGUser").Controller("UserEndPoint")
                 .LoadAction("GetData")
                 .Key("RepositoryId")
-                .LoadParams(new { filter = Model.UserDxFilter.ToString() + "|" + Model.UserDxFilterValue, pageSize = Model.PageSize })
+                .LoadParams(new { baseFilter = Model.UserDxFilter.ToString() + "|" + Model.UserDxFilterValue, pageSize = Model.PageSize })
                      )
                     .Export(exp =>
                     {

@@ -49,6 +49,7 @@ namespace Talmerex.VisualGuard.WebConsole
             services.AddSingleton<IVGSessionInjector, VGSessionManager>();
             services.AddSingleton<VGSessionHelper>();
             services.AddSingleton<VGWebConsoleManager>();
+            services.AddSingleton<Talmerex.VisualGuard.WebConsole.Engine.Injector.VGIWebHostEnvironment, VGWebHostEnvironmentService>();
             services.AddSingleton<VGGettingStartedTourManager>();
 
             VGCorsManager.SetAllowedOriginsFromConfiguration(Configuration);
