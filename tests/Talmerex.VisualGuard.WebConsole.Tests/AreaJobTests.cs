@@ -128,4 +128,47 @@ public class AreaJobTests
         host.Repository.StoreGroup("Auditors2", Array.Empty<Talmerex.VisualGuard.Security.Role.VGRoleInformation>(), jdoe);
         Assert.Contains("Auditors2", await PageAsync(client, "/api/UserEndPoint/GetUserAllGroups?userId=" + jdoe.RepositoryId));
     }
+
+    [Fact]
+    public async Task Job3_groups_roles_permission_sets_and_permissions_list_detail_create()
+    {
+        var sales = host.Repository.StoreApplication("Sales3");
+        var read = host.Repository.StorePermission(sales, "ReadOrders3");
+        var clerks = host.Repository.StorePermissionSet(sales, "Clerks3", read);
+        var clerk = host.Repository.StoreRole(sales, "Clerk3", clerks);
+        var team = host.Repository.StoreGroup("Team3", new[] { clerk });
+        using HttpClient client = await SignedInAsync();
+        string app = sales.Id.ToString();
+
+        // groups: list, a group's roles and permissions, create (empty name, duplicate)
+        Assert.Contains(">Team3</a>", await PageAsync(client, "/VGGroup/Group"));
+        Assert.Contains("id=\"vg-group-name\">Team3<", await PageAsync(client, "/VGGroup/Group/EditGroup/" + team.Id));
+        Assert.Contains("Clerk3", await PageAsync(client, "/api/GroupEndPoint/GetGroupAllRoles?groupId=" + team.Id));
+        Assert.Contains("ReadOrders3", await PageAsync(client, "/api/GroupEndPoint/GetAllPermissions?entityId=" + team.Id));
+        Assert.Equal(Resources.VGWebConsoleResource.EmptyGroupName, (await PostAsync(client, "/VGGroup/Group/CreateGroup", new() { { "groupName", " " } })).GetProperty("message").GetString());
+        Assert.Equal("Duplicate group found with the name: Team3.", (await PostAsync(client, "/VGGroup/Group/CreateGroup", new() { { "groupName", "Team3" } })).GetProperty("message").GetString());
+
+        // roles of the application: list, a role's permission sets and permissions, create
+        Assert.Contains("data-dx-url=\"/api/RoleEndPoint/GetData?isSharedRole=false&amp;applicationId=" + app, await PageAsync(client, "/VGRole/Role/Index/" + app));
+        Assert.Contains("\"Clerk3\"", await PageAsync(client, "/api/RoleEndPoint/GetData?isSharedRole=false&applicationId=" + app + "&requireTotalCount=true"));
+        Assert.Contains("id=\"vg-role-name\">Clerk3<", await PageAsync(client, "/VGRole/Role/EditRole/" + clerk.Id + "?applicationId=" + app));
+        Assert.Contains("Clerks3", await PageAsync(client, "/api/RoleEndPoint/GetAllPermissionSetsByRole?roleId=" + clerk.Id + "&applicationId=" + app));
+        Assert.Contains("ReadOrders3", await PageAsync(client, "/api/RoleEndPoint/GetAllPermissions?entityId=" + clerk.Id + "&applicationId=" + app));
+        Assert.Equal("A role named 'Clerk3' already exists in this application.", (await PostAsync(client, "/VGRole/Role/CreateRole", new() { { "name", "Clerk3" }, { "applicationId", app } })).GetProperty("message").GetString());
+        Assert.Equal("UnAuthorized Access. Your license is expired", (await PostAsync(client, "/VGRole/Role/CreateRole", new() { { "name", "Approver3" }, { "applicationId", app } })).GetProperty("message").GetString());
+        host.Repository.StoreRole(sales, "Approver3");
+        Assert.Contains("\"Approver3\"", await PageAsync(client, "/api/RoleEndPoint/GetData?isSharedRole=false&applicationId=" + app + "&requireTotalCount=true"));
+
+        // permission sets: list, a permission set's permissions and roles, create a duplicate
+        Assert.Contains("\"Clerks3\"", await PageAsync(client, "/api/PermissionSetEndPoint/GetData?applicationId=" + app));
+        Assert.Contains("id=\"vg-permission-set-name\">Clerks3<", await PageAsync(client, "/VGApplication/PermissionSet/EditPermissionSet/" + clerks.Id));
+        Assert.Contains("ReadOrders3", await PageAsync(client, "/api/PermissionSetEndPoint/GetAllPermissionsByPermissionSet?permissionSetId=" + clerks.Id));
+        Assert.Equal("A permission set named 'Clerks3' already exists in this application.", (await PostAsync(client, "/VGApplication/PermissionSet/CreatePermissionSet", new() { { "name", "Clerks3" }, { "applicationId", app } })).GetProperty("message").GetString());
+
+        // permissions: list, a permission's page, create a duplicate, the matrix
+        Assert.Contains("\"ReadOrders3\"", await PageAsync(client, "/api/PermissionEndPoint/GetData?applicationId=" + app));
+        Assert.Contains("id=\"vg-permission-name\">ReadOrders3<", await PageAsync(client, "/VGApplication/Permission/EditPermission/" + read.Id));
+        Assert.Equal("Permission name 'ReadOrders3' already exists", (await PostAsync(client, "/VGApplication/Permission/CreatePermission", new() { { "name", "ReadOrders3" }, { "folderId", Guid.Empty.ToString() }, { "applicationId", app } })).GetProperty("message").GetString());
+        Assert.Contains(app, await PageAsync(client, "/VGApplication/Permission/GetPermissionMatrixView?applicationId=" + app));
+    }
 }
