@@ -171,4 +171,43 @@ public class AreaJobTests
         Assert.Equal("Permission name 'ReadOrders3' already exists", (await PostAsync(client, "/VGApplication/Permission/CreatePermission", new() { { "name", "ReadOrders3" }, { "folderId", Guid.Empty.ToString() }, { "applicationId", app } })).GetProperty("message").GetString());
         Assert.Contains(app, await PageAsync(client, "/VGApplication/Permission/GetPermissionMatrixView?applicationId=" + app));
     }
+
+    /// <summary>An identity-server client of an application with one secret, written as the client's creation writes it once the licence check has passed.</summary>
+    private Guid StoreIdentityAppClient(Guid applicationId, string name, string secret)
+    {
+        using VGSecurityRuntime runtime = host.Repository.Open(Talmerex.VisualGuard.Security.App.VGApplicationInformation.VisualGuardConsoleId);
+        var connection = ((Talmerex.VisualGuard.Security.CraftSystem.VGCraftController)runtime.CraftSystem).Connection;
+        using var link = connection.GetConnection();
+        link.Open();
+        using var transaction = connection.GetTransaction(link);
+        var client = connection.CreateIdentityAppClient(new Talmerex.VisualGuard.Security.IdentityServer.VGIdentityAppClientInformation
+        {
+            Name = name, Description = "", AppId = applicationId, IdentityResources = new(), AllowedGrantTypes = new List<string>(), AllowedCorsOriginis = new List<string>(),
+            RedirectURIs = new List<string>(), PostLogoutURIs = new List<string>(), Secrets = new List<Talmerex.VisualGuard.Security.IdentityServer.VGSecret> { new(secret, "first key") },
+        });
+        transaction.Commit();
+        return client.Id;
+    }
+
+    [Fact]
+    public async Task Job4_identity_server_app_clients_and_their_secret_keys()
+    {
+        var portal = host.Repository.StoreApplication("Portal4");
+        Guid clientId = StoreIdentityAppClient(portal.Id, "PortalWeb4", "s3cret-4");
+        using HttpClient client = await SignedInAsync();
+
+        string page = await PageAsync(client, "/VGApplication/Application/IdentityClients/" + portal.Id);
+        Assert.Contains("<h2>PortalWeb4</h2>", page);
+        Assert.Contains("/api/IdentityAppClientEndPoint/GetSecretKeysData?identityAppClientId=" + clientId, page);
+        Assert.Contains("\"PortalWeb4\"", await PageAsync(client, "/api/IdentityAppClientEndPoint/GetData?applicationId=" + portal.Id));
+        Assert.Contains("s3cret-4", await PageAsync(client, "/api/IdentityAppClientEndPoint/GetSecretKeysData?identityAppClientId=" + clientId));
+
+        // a key of the same value is refused (the EndPoint lets the exception through); a new key reaches the
+        // update of the client and shows in its keys
+        FormUrlEncodedContent Key(string value) => new(new Dictionary<string, string> { { "values", "{\"IdentityAppClientId\":\"" + clientId + "\",\"SecretKey\":\"" + value + "\"}" } });
+        var duplicate = await Assert.ThrowsAsync<Talmerex.VisualGuard.Security.Common.VGInvalidOperationException>(() => client.PostAsync("/api/IdentityAppClientEndPoint/InsertSecretKeysData", Key("S3CRET-4")));
+        Assert.Equal("SecretKey already Exists with this name", duplicate.Message);
+        Assert.True((await client.PostAsync("/api/IdentityAppClientEndPoint/InsertSecretKeysData", Key("second-4"))).IsSuccessStatusCode);
+        Assert.Contains("second-4", await PageAsync(client, "/api/IdentityAppClientEndPoint/GetSecretKeysData?identityAppClientId=" + clientId));
+    }
 }

@@ -174,7 +174,7 @@ namespace AspNetCoreGeneratedDocument
                 .InsertAction("InsertSecretKeysData")
                 .DeleteAction("DeleteSecretKeysData")
                 .Key("SecretKey")
-                .LoadParams(new { appClientId = Model.Id })
+                .LoadParams(new { identityAppClientId = Model.Id })
                 )
             .OnRowUpdating("onRowUpdating")
             .OnRowInserting("onRowInserting")

@@ -172,6 +172,12 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.VGApplication.Controllers
             return parsed;
         }
 
+        /// <summary>The identity-server clients of the application id, each with its secret keys (_SecretKeysTab).</summary>
+        public IActionResult IdentityClients(Guid id)
+        {
+            return View(VGWebConsoleManager.Runtime.IdentityAppClient.GetAllIdentityAppClients(id));
+        }
+
         public IActionResult GetApplicationDetails(Guid applicationId)
         {
             try
