@@ -10,8 +10,8 @@ namespace Talmerex.VisualGuard.WebConsole.Tests;
 
 /// <summary>
 /// Issue 23: the web console starts on a file repository, signs a user in and out, and shows its
-/// layout with the menu of the active areas. One host for the class (the console's process runtime
-/// is static, as in the program).
+/// layout with the menu of the active areas. One host for the test run (the collection: the console's
+/// default runtime is the process's, as in the program).
 /// </summary>
 [Collection(WebConsoleCollection.Name)]
 public class WebConsoleJobTests
@@ -91,6 +91,7 @@ public class WebConsoleJobTests
         // no web-console licence: the areas map no route
         Assert.Equal(HttpStatusCode.NotFound, (await client.GetAsync("/VGEventLog/EventLog")).StatusCode);
         Assert.Equal(HttpStatusCode.NotFound, (await client.GetAsync("/VGWorkflow/Log")).StatusCode);
+        Assert.Equal(HttpStatusCode.NotFound, (await client.GetAsync("/VGGroup/Group")).StatusCode);
     }
 
     [Fact]
@@ -107,5 +108,7 @@ public class WebConsoleJobTests
         Assert.Contains("data-id=\"4fb3b956-aab4-4c55-be3e-2726a672dfcf\"", page);
         Assert.Contains(Resources.VGWebConsoleResource.EventViewer, page);
         Assert.Contains("data-id=\"d2609b6f-b9d4-421f-95c4-58aec870c7b0\"", page);
+        // and the areas' pages are served on the routes their registrations map
+        Assert.Equal(HttpStatusCode.OK, (await client.GetAsync("/VGGroup/Group")).StatusCode);
     }
 }
