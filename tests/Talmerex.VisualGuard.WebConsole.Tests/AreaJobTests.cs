@@ -210,4 +210,29 @@ public class AreaJobTests
         Assert.True((await client.PostAsync("/api/IdentityAppClientEndPoint/InsertSecretKeysData", Key("second-4"))).IsSuccessStatusCode);
         Assert.Contains("second-4", await PageAsync(client, "/api/IdentityAppClientEndPoint/GetSecretKeysData?identityAppClientId=" + clientId));
     }
+
+    [Fact]
+    public async Task Job8_the_permission_matrix_and_the_pdf_documentation_downloaded_from_the_console()
+    {
+        var billing = host.Repository.StoreApplication("Billing8");
+        var pay = host.Repository.StorePermission(billing, "PayInvoice8");
+        var payer = host.Repository.StoreUser("payer8", "Secret#123", null, host.Repository.StoreRole(billing, "Payer8", host.Repository.StorePermissionSet(billing, "Paying8", pay)));
+        using HttpClient client = await SignedInAsync();
+
+        string details = await PageAsync(client, "/VGApplication/Application/GetApplicationDetails?applicationId=" + billing.Id);
+        Assert.Contains("/VGDocumentation/Documentation/GeneratePermissionMatrix?applicationId=" + billing.Id, details);
+
+        JsonElement none = JsonDocument.Parse(await PageAsync(client, "/VGDocumentation/Documentation/GeneratePermissionMatrix?applicationId=" + billing.Id)).RootElement;
+        Assert.Equal(Resources.VGWebConsoleResource.SelectOneRowToGeneratePermissionMatrix, none.GetProperty("message").GetString());
+        HttpResponseMessage matrix = await client.GetAsync("/VGDocumentation/Documentation/GeneratePermissionMatrix?applicationId=" + billing.Id + "&userIds=" + payer.RepositoryId);
+        Assert.True(matrix.Content.Headers.ContentType?.MediaType == "application/vnd.openxmlformats-officedocument.spreadsheetml.sheet", await matrix.Content.ReadAsStringAsync());
+        using var workbook = new ClosedXML.Excel.XLWorkbook(new MemoryStream(await matrix.Content.ReadAsByteArrayAsync()));
+        string cells = string.Join("|", workbook.Worksheets.SelectMany(w => w.CellsUsed()).Select(c => c.GetString()));
+        Assert.Contains("payer8", cells);
+        Assert.Contains("PayInvoice8", cells);
+
+        // the PDF documentation checks the right to generate it, which reads the licence that none allows here
+        JsonElement pdf = JsonDocument.Parse(await PageAsync(client, "/VGDocumentation/Documentation/GenerateDocumentation?applicationId=" + billing.Id)).RootElement;
+        Assert.Equal("You do not have permission to generate documentation.", pdf.GetProperty("message").GetString());
+    }
 }
