@@ -9,10 +9,8 @@ using Talmerex.VisualGuard.WebConsole.Models.Menu;
 namespace Talmerex.VisualGuard.WebConsole.Areas.VGDocumentation;
 
 /// <summary>
-/// The documentation area on ASP.NET Core (its DocumentationController: permission matrix and PDF
-/// documentation of the selected entities). The System.Web registration of the same name is the older
-/// version, whose module id it keeps; like it, the area has no menu or widget of its own (the matrix is
-/// asked for from the users', groups', roles' and permission sets' pages).
+/// The documentation area on ASP.NET Core (VGDocumentationAreaRegistration.cs in Talmerex/.. is the older
+/// System.Web version, whose module id it keeps): its Documentation controller, reached from an application.
 /// </summary>
 public class VGDocumentationAreaRegistration : VGAreaRegistrationBase
 {

@@ -17,7 +17,8 @@ using Talmerex.VisualGuard.WebConsole.Models;
 namespace Talmerex.VisualGuard.WebConsole.Areas.VGDocumentation.Controllers
 {
     /// <summary>
-    /// Documentation of the repository from the console, written from its callers: the permission-matrix
+    /// Documentation of the repository from the console, written from its callers: the application's page (its PDF
+    /// documentation and the matrix of its users); the permission-matrix
     /// modal (_VGPermissionMatrixModal: the selected entities, their kind and application; the applications
     /// of _VGPermissionMatrixApplicationGridView) gives an Excel matrix (018 VGPivotMatrixManager through the
     /// engine's PermissionMatrix); the PDF documentation of the selected entities, or of the repository when
@@ -28,6 +29,33 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.VGDocumentation.Controllers
     public class DocumentationController : VGWebConsoleControllerBase
     {
         private const string ExcelContentType = "application/vnd.openxmlformats-officedocument.spreadsheetml.sheet";
+
+        /// <summary>The PDF documentation of an application (its roles, permission sets and permissions), from the application's page.</summary>
+        public IActionResult GenerateDocumentation(Guid applicationId)
+        {
+            try
+            {
+                var application = VGSecurityManager.Runtime.Application.GetApplication(applicationId);
+                var settings = new VGDocumentationSettings();
+                settings.Applications.ShowProperties = true;
+                settings.Applications.Roles.ShowProperties = true;
+                settings.Applications.PermissionSets.ShowProperties = true;
+                settings.Applications.Permissions.ShowProperties = true;
+                var pdf = new MemoryStream();
+                new VGDocumentationManager(VGSecurityManager.Runtime).GenerateDocumentation(pdf, settings, application);
+                return File(pdf.ToArray(), "application/pdf", application.Name + ".pdf");
+            }
+            catch (Exception exception)
+            {
+                return ErrorOccured(exception.Message, exception);
+            }
+        }
+
+        /// <summary>The permission matrix of the selected users in the application (the application's page).</summary>
+        public IActionResult GeneratePermissionMatrix(Guid applicationId, List<string> userIds)
+        {
+            return PermissionMatrix(VGEntityType.User, userIds?.ToArray(), new[] { applicationId });
+        }
 
         /// <summary>The applications the matrix can cover (the modal's application grid).</summary>
         [HttpGet]
