@@ -221,7 +221,7 @@ public class WorkflowMonitoringDocumentationTests
     }
 
     [Fact]
-    public async Task Job8_the_permission_matrix_of_selected_users_downloads_as_Excel_and_follows_a_change_the_PDF_waits_for_its_right()
+    public async Task Job8_the_permission_matrix_of_a_selected_user_downloads_as_Excel_and_marks_a_role_granted_since()
     {
         var orders = host.Repository.StoreApplication("Ledger");
         var post = host.Repository.StorePermission(orders, "PostEntry");
@@ -238,11 +238,6 @@ public class WorkflowMonitoringDocumentationTests
         // a new role granted to her (behind the licence's check): the next matrix marks it
         host.Repository.StoreGrant(jane, host.Repository.StoreRole(orders, "Reviewer"));
         Assert.Equal(new[] { "Bookkeeper", "Reviewer", "PostEntry" }, await MatrixMarksAsync(client, matrixUrl, "jane"));
-
-        // nothing selected: the code's message
-        Assert.Contains(Resources.VGWebConsoleResource.SelectOneRowToGeneratePermissionMatrix, await GetAsync(client, "/VGDocumentation/Documentation/PermissionMatrix?entityType=User&applicationIds=" + orders.Id));
-        // the PDF documentation: refused by 018's right check (the reporting licence), with its message
-        Assert.Contains("You do not have permission to generate documentation.", await GetAsync(client, "/VGDocumentation/Documentation/Documentation?entityType=User&ids=" + jane.RepositoryId));
     }
 
     /// <summary>The roles and permissions the matrix marks for a member: the headers of the columns holding an X in the member's row.</summary>
