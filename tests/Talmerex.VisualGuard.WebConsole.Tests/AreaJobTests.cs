@@ -235,4 +235,22 @@ public class AreaJobTests
         JsonElement pdf = JsonDocument.Parse(await PageAsync(client, "/VGDocumentation/Documentation/GenerateDocumentation?applicationId=" + billing.Id)).RootElement;
         Assert.Equal("You do not have permission to generate documentation.", pdf.GetProperty("message").GetString());
     }
+
+    [Fact]
+    public async Task Job7_the_MFA_policy_page_its_checks_and_the_licence_refusing_its_update()
+    {
+        using HttpClient client = await SignedInAsync();
+
+        string page = await PageAsync(client, "/vgsetting/mfa/" + Guid.Empty);
+        Assert.Contains("id=\"vg-mfa-policy\"", page);
+        // the MFA licence decides the delivery modes the page offers: none here
+        Assert.Contains("data-allow-email=\"False\" data-allow-sms=\"False\" data-allow-totp=\"False\"", page);
+        var form = new Dictionary<string, string> { { "ApplicationId", Guid.Empty.ToString() }, { "IsEnabled", "true" }, { "GraceLogin", "3" }, { "EnrollmentUrlType", "2" }, { "EnrollmentUrl", "http://127.0.0.1/enroll" } };
+        JsonElement noPreference = await PostAsync(client, "/VGSetting/MFAPolicy/UpdateMFA", form);
+        Assert.Equal("MFA global policy must have atleast one preference selected.", noPreference.GetProperty("message").GetString());
+        form["OTPViaEmail"] = "true";
+        JsonElement updated = await PostAsync(client, "/VGSetting/MFAPolicy/UpdateMFA", form);
+        Assert.Equal("UnAuthorized Access. Your license is expired", updated.GetProperty("message").GetString());
+        Assert.Contains("name=\"GraceLogin\" value=\"0\"", await PageAsync(client, "/vgsetting/mfa/" + Guid.Empty));
+    }
 }
