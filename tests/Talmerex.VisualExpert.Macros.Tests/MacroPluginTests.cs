@@ -57,6 +57,25 @@ namespace Talmerex.VisualExpert.Macros.Tests
         }
 
         /// <summary>
+        /// Job 1 for the macros that call the engine's named ExecuteQuery options and GetChildren(item, attributes): each is
+        /// a concrete VEMacroBase subclass the loader creates (they can't run here: VEItemUI holds WPF value types).
+        /// </summary>
+        [Fact]
+        public void TheMacrosOnTheNamedQueryOptionsAreListed()
+        {
+            using var context = PluginContext();
+            Assembly plugin = context.LoadFromAssemblyPath(PluginPath);
+            Type macroBase = context.LoadFromAssemblyName("Talmerex.VisualExpert.Engine").GetType("Talmerex.VisualExpert.Engine.Macro.VEMacroBase", true)!;
+
+            foreach (string name in new[] { "Projects.GetPBProjects", "Projects.GetPLProjects", "Database.ImpactAnalysis.ExportToCRUDMatrix",
+                "Database.ImpactAnalysis.ExportToCRUDMatrixSchema", "TransactSQL.CodeReview.GetDuplicatedComponents" })
+            {
+                Type macro = plugin.GetType("Talmerex.VisualExpert.Macros." + name, true)!;
+                Assert.True(macro.IsSubclassOf(macroBase) && !macro.IsAbstract, name);
+            }
+        }
+
+        /// <summary>
         /// Job 2 rests on VEMacroBase.PrepareSQLQuery replacing each #Enum.Member token of a macro's SQL by the member's
         /// value, looked up by name in the engine's enums; a token naming no member stays in the SQL text and the query
         /// fails or finds nothing.

@@ -3,7 +3,7 @@ using Talmerex.VisualExpert.Engine.API.Common;
 using System;
 using System.Collections.Generic;
 using System.IO;
-
+using Talmerex.VisualExpert.Engine.Macro;
 
 namespace Talmerex.VisualExpert.Macros.Projects
 {

@@ -2,7 +2,7 @@ using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Engine.API.Common;
 using System;
 using System.Collections.Generic;
-
+using Talmerex.VisualExpert.Engine.Macro;
 
 namespace Talmerex.VisualExpert.Macros.Projects
 {

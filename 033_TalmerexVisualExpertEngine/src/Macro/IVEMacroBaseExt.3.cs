@@ -82,7 +82,7 @@ ORDER BY Name";
             }
         }
 
-        public static List<VEItemUI> GetChildren(this IVEMacroBase macro, VEItemUI veitem, VEAttributeType[] attributeTypes)
+        public static List<VEItemUI> GetChildren(this IVEMacroBase macro, VEItemUI veitem, params VEAttributeType[] attributeTypes)
         {
             using (SqlConnection conn = macro.GetNewConnection())
             {

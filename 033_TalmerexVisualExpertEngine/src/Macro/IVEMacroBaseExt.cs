@@ -66,6 +66,21 @@ public static partial class IVEMacroBaseExt
     }
 
     /// <summary>
+    /// <para>IVEMacroBase Extension : the form the macros call with named options (ExportToCRUDMatrix, GetDuplicatedComponents).</para>
+    /// <para>isParameter: the rows are parameters whose ParentId column holds their routine's id; noTree false: the rows
+    /// name the item they hang from in a ParentId column, unless queryByLeftRight (the query reaches its items through the
+    /// source and destination sides of links and selects no parent). The engine adds no ORDER BY in any form: the
+    /// caller's SQL holds its own order, so noOrder changes nothing. Lower priority: a call that another form takes
+    /// keeps that form.</para>
+    /// </summary>
+    [System.Runtime.CompilerServices.OverloadResolutionPriority(-1)]
+    public static List<VEItemUI> ExecuteQuery(this IVEMacroBase macro, SqlConnection connection, string query, bool containsLink = false, bool noTree = true, bool noOrder = false, bool queryByLeftRight = false, bool isParameter = false, VEAttributeType[]? attTypes = null, params SqlParameter[] sqlParams)
+    {
+        bool containsParentId = isParameter || (!noTree && !queryByLeftRight);
+        return VEMacroHelper.ExecuteQuery(macro.ExecuteQueryContext, connection, query, macro.CancelToken, containsLink, containsParentId, attTypes, sqlParams);
+    }
+
+    /// <summary>
     /// <para>IVEMacroBase Extension : Get the first parent of a VeItem impacted</para>
     /// </summary>
     /// <param name="connection">Database connection</param>
