@@ -764,12 +764,12 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
 
             if (parameters.ShowPackages)
             {
-                result.AddRange(tempResult.FindAll((X) => X.Type == VEItemType.PLSpecification || X.Type == VEItemType.PLBody));
+                result.AddRange(tempResult.FindAll((X) => X.Type == VEItemType.PL_Package || X.Type == VEItemType.PL_PackageBody));
             }
             else
             {
-                filteredContainers.Add(VEItemType.PLBody);// Only PL packages can be filtered
-                filteredContainers.Add(VEItemType.PLSpecification);// Only PL packages can be filtered
+                filteredContainers.Add(VEItemType.PL_PackageBody);// Only PL packages can be filtered
+                filteredContainers.Add(VEItemType.PL_Package);// Only PL packages can be filtered
             }
 
             if (parameters.ShowFunctions)
@@ -916,8 +916,8 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
             tempResult.RemoveAll((X) => X.Type == VEItemType.PL_Cursor);
             tempResult.RemoveAll((X) => X.Type == VEItemType.PLExternalFunction);
             tempResult.RemoveAll((X) => X.Type == VEItemType.PL_Function);
-            tempResult.RemoveAll((X) => X.Type == VEItemType.PLSpecification);
-            tempResult.RemoveAll((X) => X.Type == VEItemType.PLBody);
+            tempResult.RemoveAll((X) => X.Type == VEItemType.PL_Package);
+            tempResult.RemoveAll((X) => X.Type == VEItemType.PL_PackageBody);
             tempResult.RemoveAll((X) => X.Type == VEItemType.PL_Parameter);
             tempResult.RemoveAll((X) => X.Type == VEItemType.PLRange);
             tempResult.RemoveAll((X) => X.Type == VEItemType.PLSystemType);
