@@ -94,9 +94,9 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
 
                 result = GetPBImpactedItems(veitem, conn);
 
-                // Variables (type VN) are expanded into the items that reference them and are then
+                // Variables (type PBVariable) are expanded into the items that reference them and are then
                 // removed, so the result lists the variable's users and not the variable itself.
-                List<VEItemUI> pbVariables = result.FindAll((X) => X.Type == VEItemType.VN);
+                List<VEItemUI> pbVariables = result.FindAll((X) => X.Type == VEItemType.PBVariable);
 
                 foreach (VEItemUI x in pbVariables)
                 {
@@ -243,7 +243,7 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
         /// </summary>
         protected void GetPBVariableImpactedItems(SqlConnection conn, List<VEItemUI> tempResult)
         {
-            List<VEItemUI> pbVariables = tempResult.FindAll((X) => X.Type == VEItemType.VN);
+            List<VEItemUI> pbVariables = tempResult.FindAll((X) => X.Type == VEItemType.PBVariable);
 
             foreach (VEItemUI pbVariable in pbVariables)
             {
@@ -871,7 +871,7 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
             else
             {
                 filteredContainers.Add(VEItemType.PL_View);// Only view can be filtered
-                filteredContainers.Add(VEItemType.PLExternalView);// Only view can be filtered
+                filteredContainers.Add(VEItemType.PlsqlView);// Only view can be filtered
             }
 
             if (parameters.ShowColumns)
