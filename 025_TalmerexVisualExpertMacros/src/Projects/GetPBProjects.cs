@@ -32,7 +32,7 @@ namespace Talmerex.VisualExpert.Macros.Projects
             CancelToken.ThrowIfCancellationRequested();
 
             // on prends les enfants uniquements de ce type.
-            List<VEItemUI> items = this.GetChildren(veitem, VEAttributeType.Comment).FindAll(X => X.Type == VEItemType.PowerBuilder_Workspace);
+            List<VEItemUI> items = this.GetChildren(veitem, VEAttributeType.Comment).FindAll(X => X.Type == VEItemType.PbWorkspace);
 
             // Each workspace is changed in place, so callers holding the same instances also see
             // the new name and description.

@@ -32,7 +32,7 @@ namespace Talmerex.VisualExpert.Macros.Projects
             List<VEItemUI> result = this.GetProjectDetails(veitem, new[] { VEAttributeType.Comment });
             // Only PowerBuilder workspaces get a description, but every project detail is
             // returned.
-            List<VEItemUI> items = result.FindAll(X => X.Type == VEItemType.PowerBuilder_Workspace);
+            List<VEItemUI> items = result.FindAll(X => X.Type == VEItemType.PbWorkspace);
 
             foreach (VEItemUI item in items)
             {

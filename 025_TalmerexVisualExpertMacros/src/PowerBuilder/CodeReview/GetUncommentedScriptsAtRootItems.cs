@@ -89,7 +89,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
                     IVEProgressReporterHelper.SetIncrease(this.Progress);
                     // A workspace filters roots only by display icon and has no hierarchy limit,
                     // so every matching root in the analysis is used.
-                    if (veitem.Type == VEItemType.PBPowerBuilderWorkSpace)
+                    if (veitem.Type == VEItemType.PbWorkspace)
                     {
                         whereClause = @" WHERE VeRootTypes.DisplayIcon IN (#VEDisplayIconType.PBUserObject, #VEDisplayIconType.PBStructure, #VEDisplayIconType.PBWindow, #VEDisplayIconType.PBFunctionObject, #VEDisplayIconType.PBApplicationObject, #VEDisplayIconType.PBMenu, #VEDisplayIconType.PBDataWindow )";
                     }
@@ -184,7 +184,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
 
             // For a workspace, only the icon filter applies; there is no hierarchy limit on the
             // roots.
-            if (veitem.Type == VEItemType.PBPowerBuilderWorkSpace)
+            if (veitem.Type == VEItemType.PbWorkspace)
             {
                 whereClause = @" AND VeRootTypes.DisplayIcon IN (#VEDisplayIconType.PBUserObject, #VEDisplayIconType.PBStructure, #VEDisplayIconType.PBWindow, #VEDisplayIconType.PBFunctionObject, #VEDisplayIconType.PBApplicationObject, #VEDisplayIconType.PBMenu, #VEDisplayIconType.PBDataWindow )";
             }
