@@ -73,12 +73,10 @@ using Talmerex.VisualGuard.WebConsole.Resources;
 #line default
 #line hidden
 #line 14 "/Views/_ViewImports.cshtml"
-using System.Web.Http;
 
 #line default
 #line hidden
 #line 15 "/Views/_ViewImports.cshtml"
-using System.Web.Http.OData.Builder;
 
 #line default
 #line hidden
@@ -97,7 +95,6 @@ using Talmerex.VisualGuard.Security;
 #line default
 #line hidden
 #line 19 "/Views/_ViewImports.cshtml"
-using Talmerex.PACS.Runtime.Core;
 
 #line default
 #line hidden
@@ -107,7 +104,6 @@ using System.Security.Principal;
 #line default
 #line hidden
 #line 21 "/Views/_ViewImports.cshtml"
-using System.Web.Security;
 
 #line default
 #line hidden
@@ -155,11 +151,11 @@ using System.Net.Http;
 #line 1 "/Views/Shared/_VGUserSelectedDxGridViewPartial.cshtml"
 WriteLiteral("\r\n");
 
-            string lockedMessage = CommonShared.GetGridViewHtmlValue(GridViewHtmlValueEnum.ImageLocked, VGWebConsoleResource.Locked);
-            string unLockedMessage = CommonShared.GetGridViewHtmlValue(GridViewHtmlValueEnum.ImageUnLocked, VGWebConsoleResource.UnLocked);
-            string approveMessage = CommonShared.GetGridViewHtmlValue(GridViewHtmlValueEnum.ImageUnLocked, VGWebConsoleResource.Approved);
+            string lockedMessage = CommonShared.GetGridViewHtmlValue(GridViewHtmlValueEnum.Error, VGWebConsoleResource.Locked);
+            string unLockedMessage = CommonShared.GetGridViewHtmlValue(GridViewHtmlValueEnum.Success, VGWebConsoleResource.UnLocked);
+            string approveMessage = CommonShared.GetGridViewHtmlValue(GridViewHtmlValueEnum.Success, VGWebConsoleResource.Approved);
 
-            string unApproveMessage = CommonShared.GetGridViewHtmlValue(GridViewHtmlValueEnum.ImageLocked, VGWebConsoleResource.Pending);
+            string unApproveMessage = CommonShared.GetGridViewHtmlValue(GridViewHtmlValueEnum.Error, VGWebConsoleResource.Pending);
 
             var imgPath = Url.Content("~/img/webconsole/");
 

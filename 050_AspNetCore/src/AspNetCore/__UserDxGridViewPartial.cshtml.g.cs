@@ -70,7 +70,6 @@ using Talmerex.VisualGuard.WebConsole.Models.User;
 #nullable disable
 #nullable restore
 #line 9 "Areas/VGUser/Views/_ViewImports.cshtml"
-using Talmerex.VisualGuard.WebConsole.Models.Domain;
 
 #line default
 #line hidden
@@ -119,7 +118,6 @@ using Microsoft.AspNetCore.Http;
 #nullable disable
 #nullable restore
 #line 16 "Areas/VGUser/Views/Shared/_UserDxGridViewPartial.cshtml"
-using DevExtreme.AspNet.Core;
 
 #line default
 #line hidden
@@ -156,10 +154,10 @@ using Talmerex.VisualGuard.WebConsole.Resources;
 #nullable restore
 #line 22 "Areas/VGUser/Views/Shared/_UserDxGridViewPartial.cshtml"
        
-        var lockedMessage = CommonShared.GetGridViewHtmlValue(GridViewHtmlValueEnum.DangerBadge, VGWebConsoleResource.Locked);
-        var unLockedMessage = CommonShared.GetGridViewHtmlValue(GridViewHtmlValueEnum.SuccessBadge, VGWebConsoleResource.UnLocked);
-        var approveMessage = CommonShared.GetGridViewHtmlValue(GridViewHtmlValueEnum.SuccessBadge, VGWebConsoleResource.Approved);
-        var unApproveMessage = CommonShared.GetGridViewHtmlValue(GridViewHtmlValueEnum.DangerBadge, VGWebConsoleResource.Pending);
+        var lockedMessage = CommonShared.GetGridViewHtmlValue(GridViewHtmlValueEnum.Error, VGWebConsoleResource.Locked);
+        var unLockedMessage = CommonShared.GetGridViewHtmlValue(GridViewHtmlValueEnum.Success, VGWebConsoleResource.UnLocked);
+        var approveMessage = CommonShared.GetGridViewHtmlValue(GridViewHtmlValueEnum.Success, VGWebConsoleResource.Approved);
+        var unApproveMessage = CommonShared.GetGridViewHtmlValue(GridViewHtmlValueEnum.Error, VGWebConsoleResource.Pending);
         var selectionMode = SelectionMode.Multiple;
 
         if (!Model.CanSelectUser)
@@ -191,7 +189,7 @@ Write(Html.DevExtreme().DataGrid<MembershipUser>()
                 .Area("VGUser").Controller("UserEndPoint")
                 .LoadAction("GetData")
                 .Key("RepositoryId")
-                .LoadParams(new { filter = Model.UserDxFilter.ToString() + "|" + Model.UserDxFilterValue, pageSize = Model.PageSize })
+                .LoadParams(new { baseFilter = Model.UserDxFilter.ToString() + "|" + Model.UserDxFilterValue, pageSize = Model.PageSize })
                      )
                     .Export(exp =>
                     {

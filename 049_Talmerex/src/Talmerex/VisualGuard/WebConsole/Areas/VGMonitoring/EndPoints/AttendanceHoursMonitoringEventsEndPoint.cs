@@ -7,14 +7,12 @@ using Talmerex.VisualGuard.Security.Common;
 using Talmerex.VisualGuard.Security.Logging;
 using Talmerex.VisualGuard.Security.Monitoring.Graphs.GraphSeriesContainer;
 using Talmerex.VisualGuard.Security.Monitoring.Graphs.VGGraphDataPoint;
-using Talmerex.VisualGuard.Security.Monitoring.Graphs.VGGraphDataPoint.VGGraphDataPointInformation;  
 using Talmerex.VisualGuard.Security.WebForm.Core;
 using Talmerex.VisualGuard.WebConsole.Controllers;
 using Talmerex.VisualGuard.WebConsole.Engine;
 using Talmerex.VisualGuard.WebConsole.Models;
 using Talmerex.VisualGuard.WebConsole.Models.EventLog;
 using Talmerex.VisualGuard.WebConsole.Models.Monitoring;
-using Talmerex.VisualGuard.WebConsole.Models.Shared;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -163,7 +161,7 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.VGMonitoring.EndPoints
             
             dataPoint.DataPointInformation = dataPointInformation;
 
-            VGEventLogSortByColumnType sortByColumnName = VGEventLogSortByColumnType.EventTime;
+            VGEventLogSortByColumnType sortByColumnName = VGEventLogSortByColumnType.TimeStamp;
             VGSortOrderType sortType = VGSortOrderType.Descending;
 
             // Only the first sort entry counts. An unknown selector falls back to EventTime while
@@ -172,7 +170,7 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.VGMonitoring.EndPoints
             {
                 if (!Enum.TryParse(loadOptions.Sort[0].Selector, out sortByColumnName))
                 {
-                    sortByColumnName = VGEventLogSortByColumnType.EventTime;
+                    sortByColumnName = VGEventLogSortByColumnType.TimeStamp;
                 }
 
                 if (!loadOptions.Sort[0].Desc)

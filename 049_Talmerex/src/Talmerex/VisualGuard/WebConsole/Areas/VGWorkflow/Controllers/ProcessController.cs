@@ -6,7 +6,6 @@ using Talmerex.VisualGuard.Security.WebForm.Core;
 using Talmerex.VisualGuard.Security.WorkFlow;
 using Talmerex.VisualGuard.Security.WorkFlow.Nodes;
 using Talmerex.VisualGuard.Security.WorkFlow.Triggers;
-using Talmerex.VisualGuard.WebConsole.Engine.Utilities;
 using Talmerex.VisualGuard.WebConsole.Models;
 using Talmerex.VisualGuard.WebConsole.Models.Email;
 using Talmerex.VisualGuard.WebConsole.Models.VGNotification;
@@ -101,9 +100,9 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.VGWorkflow.Controllers
                     throw new VGInvalidOperationException(VGWebConsoleResource.ProcessNotFound);
                 }
 
-                if (process.ProcessType != VGWorkFlowProcessType.OnUserAction)
+                if (process.ProcessType != VGWorkFlowProcessType.ProcessOnUserAction)
                 {
-                    throw new VGInvalidOperationException(String.Format(VGWebConsoleResource.InvalidProcessType, VGWorkFlowProcessType.OnUserAction.ToString()));
+                    throw new VGInvalidOperationException(String.Format(VGWebConsoleResource.InvalidProcessType, VGWorkFlowProcessType.ProcessOnUserAction.ToString()));
                 }
 
                 process.Name = processModel.Name;
@@ -170,7 +169,7 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.VGWorkflow.Controllers
 
             switch (process.ProcessType)
             {
-                case VGWorkFlowProcessType.OnUserAction:
+                case VGWorkFlowProcessType.ProcessOnUserAction:
                     processModel = new ProcessOnUserActionModel();
                     if (sendEmailNode != null)
                     {
@@ -319,7 +318,7 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.VGWorkflow.Controllers
                 model.IsActive = false;
 
                 var triggerValues = Enum.GetValues(typeof(VGWorkFlowTriggerType))
-                                   .Cast<VGWorkFlowTriggerType>().Where(e => e != VGWorkFlowTriggerType.UserAction)
+                                   .Cast<VGWorkFlowTriggerType>().Where(e => e != VGWorkFlowTriggerType.None)
                                    .Select(e => new Microsoft.AspNetCore.Mvc.Rendering.SelectListItem()
                                    {
                                        Value = ((int)e).ToString(),
