@@ -21,7 +21,6 @@ namespace ActiproSoftware.Windows.Controls.Wizard
         public bool BackButtonEnabled { get; set; } = true;
         public string BackButtonText { get; set; }
         public bool BackButtonVisible { get; set; } = true;
-        public bool Cancel { get; set; }
         public bool CancelButtonEnabled { get; set; } = true;
         public string CancelButtonText { get; set; }
         public bool FinishButtonEnabled { get; set; } = true;
@@ -34,6 +33,12 @@ namespace ActiproSoftware.Windows.Controls.Wizard
         public WizardWindowDefaultButton WindowDefaultButton { get; set; }
         public event WizardSelectedPageChangeEventHandler SelectedPageChanged;
         public event WizardSelectedPageChangeEventHandler SelectedPageChanging;
+
+        public event RoutedEventHandler Cancel
+        {
+            add { AddHandler(CancelEvent, value); }
+            remove { RemoveHandler(CancelEvent, value); }
+        }
 
         public event RoutedEventHandler Finish
         {
@@ -65,7 +70,7 @@ namespace ActiproSoftware.Windows.Controls.Wizard
         }
 
         /// <summary>Cancels the wizard (raises the Cancel routed event).</summary>
-        public void ExecuteCancel() { Cancel = true; RaiseEvent(new RoutedEventArgs(CancelEvent, this)); }
+        public void ExecuteCancel() { RaiseEvent(new RoutedEventArgs(CancelEvent, this)); }
     }
 
     public class WizardPage : System.Windows.Controls.ContentControl

@@ -222,7 +222,7 @@ namespace DevExpress.Xpf.Grid
         public bool IsEditing { get; private set; }
         public object FocusedRow { get { return DataControl?.GetRow(FocusedRowHandle); } set { if (DataControl != null) FocusedRowHandle = DataControl.FindRow(value); } }
         public bool ShowColumnHeaders { get; set; } = true;
-        public bool ShowSearchPanelMode { get; set; }
+        public ShowSearchPanelMode ShowSearchPanelMode { get; set; }
         public string SearchString { get; set; }
         public DataViewCommands Commands { get; }
         public event FocusedRowChangedEventHandler FocusedRowChanged;
@@ -417,6 +417,8 @@ namespace DevExpress.Xpf.Grid
     public delegate void SearchStringToFilterCriteriaEventHandler(object sender, SearchStringToFilterCriteriaEventArgs e);
 
     public enum NewItemRowPosition { None, Top, Bottom }
+
+    public enum ShowSearchPanelMode { Default, Always, Never, Hotkey }
 
     /// <summary>A table view: rows under column headers; hit-testing finds the row and column under a point.</summary>
     public class TableView : DataViewBase
