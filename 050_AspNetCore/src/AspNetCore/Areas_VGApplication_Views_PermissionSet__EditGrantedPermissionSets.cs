@@ -15,21 +15,12 @@ namespace AspNetCore
     using DevExtreme.AspNet.Mvc;
     using Talmerex.VisualGuard.Security;
     using Talmerex.VisualGuard.WebConsole;
-    using Talmerex.VisualGuard.WebConsole.Common;
     using Talmerex.VisualGuard.WebConsole.Resources;
     using Talmerex.VisualGuard.WebConsole.Models.Common;
-    using Talmerex.VisualGuard.WebConsole.Models.Home;
-    using Talmerex.VisualGuard.WebConsole.VGManager.Logic;
-    using Talmerex.VisualGuard.WebConsole.Models.Shared;
     using Talmerex.VisualGuard.WebConsole.Models.PermissionSet;
     using Talmerex.VisualGuard.WebConsole.Models.Permission;
-    using Talmerex.VisualGuard.WebConsole.Models.Account;
     using Talmerex.VisualGuard.WebConsole.Models.User;
     using Talmerex.VisualGuard.WebConsole.Models.Role;
-    using Talmerex.VisualGuard.WebConsole.Models.MyAccount;
-    using Talmerex.VisualGuard.WebConsole.Models.Presentation;
-    using Talmerex.VisualGuard.WebConsole.Logic;
-    using Talmerex.VisualGuard.WebConsole.Models.Dashboard;
     [Microsoft.AspNetCore.Razor.Hosting.RazorSourceChecksumAttribute(@"SHA1", @"c21fcd9750a142c37916409c1e5ecfb38cd20806", @"/Areas/VGApplication/Views/PermissionSet/_EditGrantedPermissionSets.cshtml")]
     [Microsoft.AspNetCore.Razor.Hosting.RazorSourceChecksumAttribute(@"SHA1", @"2f28eec90f41267f9bb6ccff21857bbda114c19a", @"/Areas/VGApplication/Views/_ViewImports.cshtml")]
     public class Areas_VGApplication_Views_PermissionSet__EditGrantedPermissionSets : Microsoft.AspNetCore.Mvc.Razor.RazorPage<Talmerex.VisualGuard.WebConsole.Models.PermissionSet.PermissionSetModel>
@@ -99,7 +90,7 @@ Write(Html.DevExtreme().DataGrid<PermissionSetGridItem>()
                         // Url.Action gets only the area here, so its result has no query string,
                         // and the literal "?" that follows starts one. The browser fills appId and
                         // psid from each row's ApplicationId and Id.
-                        WriteAttributeValue("", 1761, Url.Action("EditPermissionSet", "PermissionSet", new { Area = VGApplication.AreaName }), 1761, 79, false);
+                        WriteAttributeValue("", 1761, Url.Action("EditPermissionSet", "PermissionSet", new { Area = "VGApplication" }), 1761, 79, false);
                         WriteAttributeValue("", 1840, "?appId=<%=", 1840, 10, true);
                         WriteAttributeValue(" ", 1850, "data.ApplicationId", 1851, 19, true);
                         WriteAttributeValue(" ", 1869, "%>&psid=<%=", 1870, 12, true);
@@ -192,8 +183,8 @@ Write(Html.DevExtreme().DataGrid<PermissionSetGridItem>()
                 operation.Filtering(false);
             })
            .DataSource(d => d.Mvc()                            
-                                .Area(VGApplication.AreaName)
-                                .Controller(VGApplication.PermissionSetEndPoint)
+                                .Area("VGApplication")
+                                .Controller("PermissionSetEndPoint")
                                 .LoadAction("GetAllPermissionSetsByPermissionSet")
                            .Key("Id")
                                 .LoadParams(new { id = Model.Id })
@@ -212,7 +203,7 @@ Write(Html.DevExtreme().DataGrid<PermissionSetGridItem>()
             WriteAttributeValue(" ", 4894, "window.location.href='", 4895, 23, true);
 #nullable restore
 #line 38 "/Areas/VGApplication/Views/PermissionSet/_EditGrantedPermissionSets.cshtml"
-WriteAttributeValue("", 4917, Url.Action("Index", "PermissionSet", new { Area = VGApplication.AreaName }), 4917, 68, false);
+WriteAttributeValue("", 4917, Url.Action("Index", "PermissionSet", new { Area = "VGApplication" }), 4917, 68, false);
 
 #line default
 #line hidden
@@ -257,7 +248,7 @@ WriteAttributeValue(" ", 5155, !isAuthorized ? "disabled" : "", 5156, 64, false)
             WriteLiteral(" type=\"button\"            \r\n            data-toggle=\"modal\"\r\n            data-target=\"#grantRevokePermissionSetsModal\"\r\n            data-request-url=\"");
 #nullable restore
 #line 45 "/Areas/VGApplication/Views/PermissionSet/_EditGrantedPermissionSets.cshtml"
-                        Write(Url.Action("GetGrantRevokePermissionSetsModel", "PermissionSet", new { Area = VGApplication.AreaName }));
+                        Write(Url.Action("GetGrantRevokePermissionSetsModel", "PermissionSet", new { Area = "VGApplication" }));
 
 #line default
 #line hidden

@@ -25,12 +25,10 @@ using Talmerex.VisualGuard.WebConsole.Resources;
 #line default
 #line hidden
 #line 6 "/Areas/VGApplication/Views/PermissionSet/_EditGrantedPermissions.cshtml"
-using Talmerex.VisualGuard.WebConsole.VGWebConsoleManager.Runtime;
 
 #line default
 #line hidden
 #line 7 "/Areas/VGApplication/Views/PermissionSet/_EditGrantedPermissions.cshtml"
-using Talmerex.VisualGuard.WebConsole.VGWebConsoleManager;
 
 #line default
 #line hidden
@@ -50,7 +48,7 @@ using Talmerex.VisualGuard.WebConsole.Models.Common;
 #line 3 "/Areas/VGApplication/Views/PermissionSet/_EditGrantedPermissions.cshtml"
  
     // Read once, at the start of the render, and reused by the edit button below.
-    bool canPerformAdmin = Administration.CanGrantRevokePermissionToPermissionSet();
+    bool canPerformAdmin = Talmerex.VisualGuard.WebConsole.VGWebConsoleManager.Runtime.Administration.CanGrantRevokePermissionToPermissionSet();
     // Absolute path of the image folder; cell and group templates prefix their image names with
     // it.
     string imgPath = Url.Content("~/img/WebConsole/");

@@ -3,7 +3,6 @@ using Talmerex.VisualGuard.Security.Common;
 using Talmerex.VisualGuard.Security.Membership;
 using Talmerex.VisualGuard.Security.WebForm.Core;
 using Talmerex.VisualGuard.WebConsole.Controllers;
-using Talmerex.VisualGuard.WebConsole.Localization;
 using Talmerex.VisualGuard.WebConsole.Models.Monitoring;
 using System;
 
@@ -25,7 +24,7 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.VGWorkflow.Controllers
             // The end time of 23:59:59 is dropped by the date-only format, leaving only the
             // current UTC day.
             model.EndDate = new DateTime(currentDate.Year, currentDate.Month, currentDate.Day, 23, 59, 59).ToString("M/dd/yyyy");
-            model.MonitoringChartType = MonitoringChartType.TotalAvg;
+            model.MonitoringChartType = MonitoringChartType.Daily;
             model.MonitoringChartTypes = CommonShared.EnumToSelectListItem<MonitoringChartType>();
 
             return View(model);

@@ -1,0 +1,256 @@
+using System.Net;
+using System.Text.Json;
+using Microsoft.AspNetCore.Hosting;
+using Microsoft.AspNetCore.Mvc.Testing;
+using Microsoft.Extensions.DependencyInjection;
+using Talmerex.VisualGuard.Security;
+using Talmerex.VisualGuard.Security.Tools.Documentation.Tests;
+using Xunit;
+
+namespace Talmerex.VisualGuard.WebConsole.Tests;
+
+/// <summary>
+/// Issue 24: the administration areas from the running console, signed in, on the file repository of
+/// the host, from just behind the web-console licence check (the areas' routes as RegisterArea maps them
+/// once HasWebconsoleLicense answers yes). A change the licence refuses is written behind that check
+/// through the repository, and the list is read again through the console.
+/// </summary>
+[Collection(WebConsoleCollection.Name)]
+public class AreaJobTests
+{
+    private readonly WebConsoleHost host;
+
+    public AreaJobTests(WebConsoleHost host)
+    {
+        this.host = host;
+    }
+
+    private async Task<HttpClient> SignedInAsync()
+    {
+        HttpClient client = host.BehindLicence.CreateClient(new WebApplicationFactoryClientOptions { AllowAutoRedirect = false, BaseAddress = new Uri("https://localhost") });
+        HttpResponseMessage signedIn = await WebConsoleHost.SignInAsync(client, ConsoleAdministrator.Name, ConsoleAdministrator.Password);
+        Assert.True(signedIn.IsSuccessStatusCode, await signedIn.Content.ReadAsStringAsync());
+        return client;
+    }
+
+    private static async Task<string> PageAsync(HttpClient client, string url)
+    {
+        HttpResponseMessage response = await client.GetAsync(url);
+        string body = await response.Content.ReadAsStringAsync();
+        Assert.True(response.IsSuccessStatusCode, url + " " + response.StatusCode + " " + body);
+        return body;
+    }
+
+    private static async Task<JsonElement> PostAsync(HttpClient client, string url, Dictionary<string, string> form)
+    {
+        HttpResponseMessage response = await client.PostAsync(url, new FormUrlEncodedContent(form));
+        string body = await response.Content.ReadAsStringAsync();
+        Assert.True(response.IsSuccessStatusCode, url + " " + response.StatusCode + " " + body);
+        return JsonDocument.Parse(body).RootElement;
+    }
+
+    [Fact]
+    public async Task Job1_applications_list_details_security_add_and_PowerBuilder_mapping()
+    {
+        var orders = host.Repository.StoreApplication("Orders");
+        using (HttpClient client = await SignedInAsync())
+        {
+            string list = await PageAsync(client, "/VGApplication/Application");
+            Assert.Contains(">Orders</a>", list);
+
+            string details = await PageAsync(client, "/VGApplication/Application/GetApplicationDetails?applicationId=" + orders.Id);
+            Assert.Contains("name=\"Name\" value=\"Orders\"", details);
+
+            JsonElement security = await PostAsync(client, "/VGApplication/Application/GetApplicationSecurityForApplication", new() { { "applicationId", orders.Id.ToString() } });
+            Assert.True(security.GetProperty("success").GetBoolean(), security.ToString());
+
+            // the grid's EndPoint answers the application as a LoadResult
+            string grid = await PageAsync(client, "/api/ApplicationEndPoint/GetData?applicationId=" + orders.Id + "&requireTotalCount=true");
+            Assert.Contains("\"Orders\"", grid);
+
+            // adding: the platform cards, then the form; an empty name is refused by the application's own check,
+            // a good one by the licence check, behind which the repository stores it
+            string add = await PageAsync(client, "/VGApplication/Application/AddApplication");
+            string platform = CommonShared.EncryptString(((int)Models.Application.ApplicationPlatform.WinForm).ToString());
+            Assert.Contains("data-VGApplicationType=\"" + platform + "\"", add);
+            Assert.Contains("name=\"Name\"", await PageAsync(client, "/VGApplication/Application/AddNewApplication/" + platform));
+            JsonElement empty = await PostAsync(client, "/VGApplication/Application/AddNewApplication/" + platform, new() { { "Name", "" } });
+            Assert.False(empty.GetProperty("success").GetBoolean());
+            JsonElement refused = await PostAsync(client, "/VGApplication/Application/AddNewApplication/" + platform, new() { { "Name", "Billing" } });
+            Assert.False(refused.GetProperty("success").GetBoolean());
+            Assert.StartsWith("UnAuthorized Access.", refused.GetProperty("message").GetString());
+            host.Repository.StoreApplication("Billing");
+            Assert.Contains(">Billing</a>", await PageAsync(client, "/VGApplication/Application"));
+
+            // PowerBuilder component mapping of a PowerBuilder application
+            var pb = host.Repository.StoreApplication("Stock", a => a.ApplicationType = VGApplicationType.PowerBuilder);
+            string mapping = await PageAsync(client, "/VGApplication/Settings/MapPBComponents/" + pb.Id);
+            Assert.Contains("id=\"vg-pb-tables\" data-application-id=\"" + pb.Id + "\"", mapping);
+        }
+    }
+
+    [Fact]
+    public async Task Job2_users_list_edit_lock_approve_remove_and_groups_with_the_add_user_choices()
+    {
+        var jdoe = host.Repository.StoreUser("jdoe2", "Secret#123");
+        var managers = host.Repository.StoreGroup("Managers2", Array.Empty<Talmerex.VisualGuard.Security.Role.VGRoleInformation>());
+        using HttpClient client = await SignedInAsync();
+
+        string users = await PageAsync(client, "/api/UserEndPoint/GetData?baseFilter=None%7C&requireTotalCount=true&take=100");
+        Assert.Contains("\"jdoe2\"", users);
+        string page = await PageAsync(client, "/VGUser/User");
+        Assert.Contains("data-dx-url=\"/api/UserEndPoint/GetData?baseFilter=None%7C", page);
+        // the add-user choices (AddUserViewComponent in the action panel): creating a user reads the console
+        // licence, which none allows here, so every kind is listed and none is offered
+        Assert.Contains("<li data-enabled=\"false\">\n                <span>" + Resources.VGWebConsoleResource.NewVisualGuardUser + "</span>", page);
+        Assert.Contains("<li data-enabled=\"false\">\n                <span>" + Resources.VGWebConsoleResource.CreatePasswordlessAccount + "</span>", page);
+
+        Assert.Contains("id=\"vg-user-name\">jdoe2<", await PageAsync(client, "/VGUser/User/EditUser/" + jdoe.RepositoryId));
+
+        JsonElement none = await PostAsync(client, "/VGUser/User/LockUser", new());
+        Assert.Equal(Resources.VGWebConsoleResource.SelectOneUserToLock, none.GetProperty("message").GetString());
+        // locking, approving, assigning a group and removing reach the licence check, which refuses them; the
+        // user is listed unchanged. The group stored behind that check shows in the user's groups.
+        foreach (var action in new[] { "LockUser", "UnApproveUser" })
+        {
+            JsonElement refused = await PostAsync(client, "/VGUser/User/" + action, new() { { "userIds", jdoe.RepositoryId } });
+            Assert.Equal("UnAuthorized Access. Your license is expired", refused.GetProperty("message").GetString());
+        }
+        // removing answers the users it could not remove
+        JsonElement notRemoved = await PostAsync(client, "/VGUser/User/RemoveUser", new() { { "userIds", jdoe.RepositoryId } });
+        Assert.Equal("jdoe2", notRemoved.GetProperty("data")[0].GetString());
+        JsonElement assign = await PostAsync(client, "/VGUser/User/AssignGroupToUsers", new() { { "groupId", managers.Id.ToString() }, { "userIds", jdoe.RepositoryId } });
+        Assert.False(assign.GetProperty("success").GetBoolean(), assign.ToString());
+        string user = await PageAsync(client, "/VGUser/User/EditUser/" + jdoe.RepositoryId);
+        Assert.Contains("id=\"vg-user-locked\">False<", user);
+        Assert.Contains("id=\"vg-user-approved\">True<", user);
+        Assert.Contains("\"jdoe2\"", await PageAsync(client, "/api/UserEndPoint/GetData?baseFilter=None%7C&requireTotalCount=true&take=100"));
+        host.Repository.StoreGroup("Auditors2", Array.Empty<Talmerex.VisualGuard.Security.Role.VGRoleInformation>(), jdoe);
+        Assert.Contains("Auditors2", await PageAsync(client, "/api/UserEndPoint/GetUserAllGroups?userId=" + jdoe.RepositoryId));
+    }
+
+    [Fact]
+    public async Task Job3_groups_roles_permission_sets_and_permissions_list_detail_create()
+    {
+        var sales = host.Repository.StoreApplication("Sales3");
+        var read = host.Repository.StorePermission(sales, "ReadOrders3");
+        var clerks = host.Repository.StorePermissionSet(sales, "Clerks3", read);
+        var clerk = host.Repository.StoreRole(sales, "Clerk3", clerks);
+        var team = host.Repository.StoreGroup("Team3", new[] { clerk });
+        using HttpClient client = await SignedInAsync();
+        string app = sales.Id.ToString();
+
+        // groups: list, a group's roles and permissions, create (empty name, duplicate)
+        Assert.Contains(">Team3</a>", await PageAsync(client, "/VGGroup/Group"));
+        Assert.Contains("id=\"vg-group-name\">Team3<", await PageAsync(client, "/VGGroup/Group/EditGroup/" + team.Id));
+        Assert.Contains("Clerk3", await PageAsync(client, "/api/GroupEndPoint/GetGroupAllRoles?groupId=" + team.Id));
+        Assert.Contains("ReadOrders3", await PageAsync(client, "/api/GroupEndPoint/GetAllPermissions?entityId=" + team.Id));
+        Assert.Equal(Resources.VGWebConsoleResource.EmptyGroupName, (await PostAsync(client, "/VGGroup/Group/CreateGroup", new() { { "groupName", " " } })).GetProperty("message").GetString());
+        Assert.Equal("Duplicate group found with the name: Team3.", (await PostAsync(client, "/VGGroup/Group/CreateGroup", new() { { "groupName", "Team3" } })).GetProperty("message").GetString());
+
+        // roles of the application: list, a role's permission sets and permissions, create
+        Assert.Contains("data-dx-url=\"/api/RoleEndPoint/GetData?isSharedRole=false&amp;applicationId=" + app, await PageAsync(client, "/VGRole/Role/Index/" + app));
+        Assert.Contains("\"Clerk3\"", await PageAsync(client, "/api/RoleEndPoint/GetData?isSharedRole=false&applicationId=" + app + "&requireTotalCount=true"));
+        Assert.Contains("id=\"vg-role-name\">Clerk3<", await PageAsync(client, "/VGRole/Role/EditRole/" + clerk.Id + "?applicationId=" + app));
+        Assert.Contains("Clerks3", await PageAsync(client, "/api/RoleEndPoint/GetAllPermissionSetsByRole?roleId=" + clerk.Id + "&applicationId=" + app));
+        Assert.Contains("ReadOrders3", await PageAsync(client, "/api/RoleEndPoint/GetAllPermissions?entityId=" + clerk.Id + "&applicationId=" + app));
+        Assert.Equal("A role named 'Clerk3' already exists in this application.", (await PostAsync(client, "/VGRole/Role/CreateRole", new() { { "name", "Clerk3" }, { "applicationId", app } })).GetProperty("message").GetString());
+        Assert.Equal("UnAuthorized Access. Your license is expired", (await PostAsync(client, "/VGRole/Role/CreateRole", new() { { "name", "Approver3" }, { "applicationId", app } })).GetProperty("message").GetString());
+        host.Repository.StoreRole(sales, "Approver3");
+        Assert.Contains("\"Approver3\"", await PageAsync(client, "/api/RoleEndPoint/GetData?isSharedRole=false&applicationId=" + app + "&requireTotalCount=true"));
+
+        // permission sets: list, a permission set's permissions and roles, create a duplicate
+        Assert.Contains("\"Clerks3\"", await PageAsync(client, "/api/PermissionSetEndPoint/GetData?applicationId=" + app));
+        Assert.Contains("id=\"vg-permission-set-name\">Clerks3<", await PageAsync(client, "/VGApplication/PermissionSet/EditPermissionSet/" + clerks.Id));
+        Assert.Contains("ReadOrders3", await PageAsync(client, "/api/PermissionSetEndPoint/GetAllPermissionsByPermissionSet?permissionSetId=" + clerks.Id));
+        Assert.Equal("A permission set named 'Clerks3' already exists in this application.", (await PostAsync(client, "/VGApplication/PermissionSet/CreatePermissionSet", new() { { "name", "Clerks3" }, { "applicationId", app } })).GetProperty("message").GetString());
+
+        // permissions: list, a permission's page, create a duplicate, the matrix
+        Assert.Contains("\"ReadOrders3\"", await PageAsync(client, "/api/PermissionEndPoint/GetData?applicationId=" + app));
+        Assert.Contains("id=\"vg-permission-name\">ReadOrders3<", await PageAsync(client, "/VGApplication/Permission/EditPermission/" + read.Id));
+        Assert.Equal("Permission name 'ReadOrders3' already exists", (await PostAsync(client, "/VGApplication/Permission/CreatePermission", new() { { "name", "ReadOrders3" }, { "folderId", Guid.Empty.ToString() }, { "applicationId", app } })).GetProperty("message").GetString());
+        Assert.Contains(app, await PageAsync(client, "/VGApplication/Permission/GetPermissionMatrixView?applicationId=" + app));
+    }
+
+    /// <summary>An identity-server client of an application with one secret, written as the client's creation writes it once the licence check has passed.</summary>
+    private Guid StoreIdentityAppClient(Guid applicationId, string name, string secret)
+    {
+        using VGSecurityRuntime runtime = host.Repository.Open(Talmerex.VisualGuard.Security.App.VGApplicationInformation.VisualGuardConsoleId);
+        var connection = ((Talmerex.VisualGuard.Security.CraftSystem.VGCraftController)runtime.CraftSystem).Connection;
+        using var link = connection.GetConnection();
+        link.Open();
+        using var transaction = connection.GetTransaction(link);
+        var client = connection.CreateIdentityAppClient(new Talmerex.VisualGuard.Security.IdentityServer.VGIdentityAppClientInformation
+        {
+            Name = name, Description = "", AppId = applicationId, IdentityResources = new(), AllowedGrantTypes = new List<string>(), AllowedCorsOriginis = new List<string>(),
+            RedirectURIs = new List<string>(), PostLogoutURIs = new List<string>(), Secrets = new List<Talmerex.VisualGuard.Security.IdentityServer.VGSecret> { new(secret, "first key") },
+        });
+        transaction.Commit();
+        return client.Id;
+    }
+
+    [Fact]
+    public async Task Job4_identity_server_app_clients_and_their_secret_keys()
+    {
+        var portal = host.Repository.StoreApplication("Portal4");
+        Guid clientId = StoreIdentityAppClient(portal.Id, "PortalWeb4", "s3cret-4");
+        using HttpClient client = await SignedInAsync();
+
+        string page = await PageAsync(client, "/VGApplication/Application/IdentityClients/" + portal.Id);
+        Assert.Contains("<h2>PortalWeb4</h2>", page);
+        Assert.Contains("/api/IdentityAppClientEndPoint/GetSecretKeysData?identityAppClientId=" + clientId, page);
+        Assert.Contains("\"PortalWeb4\"", await PageAsync(client, "/api/IdentityAppClientEndPoint/GetData?applicationId=" + portal.Id));
+        Assert.Contains("s3cret-4", await PageAsync(client, "/api/IdentityAppClientEndPoint/GetSecretKeysData?identityAppClientId=" + clientId));
+
+        // a key of the same value is refused (the EndPoint lets the exception through); a new key reaches the
+        // update of the client and shows in its keys
+        FormUrlEncodedContent Key(string value) => new(new Dictionary<string, string> { { "values", "{\"IdentityAppClientId\":\"" + clientId + "\",\"SecretKey\":\"" + value + "\"}" } });
+        var duplicate = await Assert.ThrowsAsync<Talmerex.VisualGuard.Security.Common.VGInvalidOperationException>(() => client.PostAsync("/api/IdentityAppClientEndPoint/InsertSecretKeysData", Key("S3CRET-4")));
+        Assert.Equal("SecretKey already Exists with this name", duplicate.Message);
+        Assert.True((await client.PostAsync("/api/IdentityAppClientEndPoint/InsertSecretKeysData", Key("second-4"))).IsSuccessStatusCode);
+        Assert.Contains("second-4", await PageAsync(client, "/api/IdentityAppClientEndPoint/GetSecretKeysData?identityAppClientId=" + clientId));
+    }
+
+    [Fact]
+    public async Task Job8_the_permission_matrix_and_the_pdf_documentation_downloaded_from_the_console()
+    {
+        var billing = host.Repository.StoreApplication("Billing8");
+        var pay = host.Repository.StorePermission(billing, "PayInvoice8");
+        var payer = host.Repository.StoreUser("payer8", "Secret#123", null, host.Repository.StoreRole(billing, "Payer8", host.Repository.StorePermissionSet(billing, "Paying8", pay)));
+        using HttpClient client = await SignedInAsync();
+
+        string details = await PageAsync(client, "/VGApplication/Application/GetApplicationDetails?applicationId=" + billing.Id);
+        Assert.Contains("/VGDocumentation/Documentation/GeneratePermissionMatrix?applicationId=" + billing.Id, details);
+
+        JsonElement none = JsonDocument.Parse(await PageAsync(client, "/VGDocumentation/Documentation/GeneratePermissionMatrix?applicationId=" + billing.Id)).RootElement;
+        Assert.Equal(Resources.VGWebConsoleResource.SelectOneRowToGeneratePermissionMatrix, none.GetProperty("message").GetString());
+        HttpResponseMessage matrix = await client.GetAsync("/VGDocumentation/Documentation/GeneratePermissionMatrix?applicationId=" + billing.Id + "&userIds=" + payer.RepositoryId);
+        Assert.True(matrix.Content.Headers.ContentType?.MediaType == "application/vnd.openxmlformats-officedocument.spreadsheetml.sheet", await matrix.Content.ReadAsStringAsync());
+        using var workbook = new ClosedXML.Excel.XLWorkbook(new MemoryStream(await matrix.Content.ReadAsByteArrayAsync()));
+        string cells = string.Join("|", workbook.Worksheets.SelectMany(w => w.CellsUsed()).Select(c => c.GetString()));
+        Assert.Contains("payer8", cells);
+        Assert.Contains("PayInvoice8", cells);
+
+        // the PDF documentation checks the right to generate it, which reads the licence that none allows here
+        JsonElement pdf = JsonDocument.Parse(await PageAsync(client, "/VGDocumentation/Documentation/GenerateDocumentation?applicationId=" + billing.Id)).RootElement;
+        Assert.Equal("You do not have permission to generate documentation.", pdf.GetProperty("message").GetString());
+    }
+
+    [Fact]
+    public async Task Job7_the_MFA_policy_page_its_checks_and_the_licence_refusing_its_update()
+    {
+        using HttpClient client = await SignedInAsync();
+
+        string page = await PageAsync(client, "/vgsetting/mfa/" + Guid.Empty);
+        Assert.Contains("id=\"vg-mfa-policy\"", page);
+        // the MFA licence decides the delivery modes the page offers: none here
+        Assert.Contains("data-allow-email=\"False\" data-allow-sms=\"False\" data-allow-totp=\"False\"", page);
+        var form = new Dictionary<string, string> { { "ApplicationId", Guid.Empty.ToString() }, { "IsEnabled", "true" }, { "GraceLogin", "3" }, { "EnrollmentUrlType", "2" }, { "EnrollmentUrl", "http://127.0.0.1/enroll" } };
+        JsonElement noPreference = await PostAsync(client, "/VGSetting/MFAPolicy/UpdateMFA", form);
+        Assert.Equal("MFA global policy must have atleast one preference selected.", noPreference.GetProperty("message").GetString());
+        form["OTPViaEmail"] = "true";
+        JsonElement updated = await PostAsync(client, "/VGSetting/MFAPolicy/UpdateMFA", form);
+        Assert.Equal("UnAuthorized Access. Your license is expired", updated.GetProperty("message").GetString());
+        Assert.Contains("name=\"GraceLogin\" value=\"0\"", await PageAsync(client, "/vgsetting/mfa/" + Guid.Empty));
+    }
+}
