@@ -38,7 +38,22 @@ namespace Talmerex.VisualGuard.WebConsole.Models.GettingStarted
 
         public bool CanCreatePermission { get; set; }
 
-        public bool IsApplicationIdentityClientCreated => !string.IsNullOrEmpty(ApplicationIdentityClientId);
+        public bool IsApplicationIdentityClientCreated() => !string.IsNullOrEmpty(ApplicationIdentityClientId);
+
+        // the tour page's steps, each done once its record is kept
+        public bool IsFirstApplicationCreated() => Guid.Empty != ApplicationId;
+
+        public bool IsFirstRoleCreated() => Guid.Empty != RoleId;
+
+        public bool IsFirstPermissionCreated() => Guid.Empty != PermissionId;
+
+        public bool IsFirstRoleGranted() => HasGrantedPermissionToRole;
+
+        public bool IsUserCreated() => !string.IsNullOrEmpty(UserId);
+
+        public bool IsRoleGrantedToUser() => HasGrantRoleToUser;
+
+        public bool IsAuditUser() => HasAuditUser;
 
         public void SetDefaultUserId(string userId)
         {
