@@ -48,3 +48,5 @@ using System.Runtime.CompilerServices;
 // The web-console setup action test stores a web user interface as a licensed console left it (VGWebUserInterfaceInformation is internal).
 [assembly: InternalsVisibleTo("VGWebSetupAction.Tests")]
 [assembly: InternalsVisibleTo("Talmerex.VisualGuard.WebConsole.Tests")]
+// The web console's licence page model keeps the repository's licence-request status (VGLicenseRequestInfo.RequestStatus is internal).
+[assembly: InternalsVisibleTo("Talmerex.VisualGuard.WebConsole")]
