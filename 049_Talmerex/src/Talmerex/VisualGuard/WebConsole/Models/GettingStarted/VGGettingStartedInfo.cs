@@ -30,15 +30,32 @@ namespace Talmerex.VisualGuard.WebConsole.Models.GettingStarted
 
         public bool HasGrantedPermissionToRole { get; set; }
 
-        public bool IsVGConfigGenerated { get; set; }
-
         public bool CanCreateApplication { get; set; }
 
         public bool CanCreateRole { get; set; }
 
         public bool CanCreatePermission { get; set; }
 
-        public bool IsApplicationIdentityClientCreated => !string.IsNullOrEmpty(ApplicationIdentityClientId);
+        // the steps the tour's page (GettingStarted/Index, _Angular, _PowerBuilder) marks done
+
+        public bool IsFirstApplicationCreated() => ApplicationId != Guid.Empty;
+
+        public bool IsFirstRoleCreated() => RoleId != Guid.Empty;
+
+        public bool IsFirstPermissionCreated() => PermissionId != Guid.Empty;
+
+        public bool IsFirstRoleGranted() => HasGrantedPermissionToRole;
+
+        public bool IsUserCreated() => !string.IsNullOrWhiteSpace(UserId);
+
+        public bool IsRoleGrantedToUser() => HasGrantRoleToUser;
+
+        public bool IsAuditUser() => HasAuditUser;
+
+        public bool IsApplicationIdentityClientCreated() => !string.IsNullOrEmpty(ApplicationIdentityClientId);
+
+        /// <summary>The tour manager's SetGenerateVGConfig records a generated configuration as the permission-to-role step.</summary>
+        public bool IsVGConfigGenerated() => HasGrantedPermissionToRole;
 
         public void SetDefaultUserId(string userId)
         {
