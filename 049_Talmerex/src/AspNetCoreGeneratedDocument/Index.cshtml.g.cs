@@ -3,6 +3,7 @@
 namespace AspNetCoreGeneratedDocument
 {
     using System.Threading.Tasks;
+    using Microsoft.AspNetCore.Mvc;
     using Microsoft.AspNetCore.Mvc.TagHelpers;
     #nullable restore
     [global::Microsoft.AspNetCore.Razor.Hosting.RazorSourceChecksumAttribute(@"Sha256", @"9dc4dbe879820faef3806a56a23d3181740b4ae99cd8d2578227a9c09f854f55", @"/Views/GettingStarted/Index.cshtml")]
