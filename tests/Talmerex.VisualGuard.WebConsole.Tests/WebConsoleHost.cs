@@ -19,6 +19,8 @@ namespace Talmerex.VisualGuard.WebConsole.Tests;
 /// </summary>
 public sealed class WebConsoleHost : WebApplicationFactory<Program>
 {
+    public const string Collection = "Web console";
+
     internal FileRepository Repository { get; } = FileRepository.Create();
 
     /// <summary>The repository configuration the console reads beside the entry assembly.</summary>
@@ -69,4 +71,10 @@ public sealed class WebConsoleHost : WebApplicationFactory<Program>
         Repository.Dispose();
         File.Delete(ConfigurationFile);
     }
+}
+
+/// <summary>The test classes of the console share its one host (the console's default runtime is the process's).</summary>
+[Xunit.CollectionDefinition(WebConsoleHost.Collection)]
+public class WebConsoleCollection : Xunit.ICollectionFixture<WebConsoleHost>
+{
 }

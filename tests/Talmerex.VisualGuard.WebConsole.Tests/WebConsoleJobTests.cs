@@ -13,7 +13,8 @@ namespace Talmerex.VisualGuard.WebConsole.Tests;
 /// layout with the menu of the active areas. One host for the class (the console's process runtime
 /// is static, as in the program).
 /// </summary>
-public class WebConsoleJobTests : IClassFixture<WebConsoleHost>
+[Collection(WebConsoleHost.Collection)]
+public class WebConsoleJobTests
 {
     private readonly WebConsoleHost host;
 
