@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.AspNetCore.Routing;
+using Talmerex.VisualGuard.Security;
+using Talmerex.VisualGuard.WebConsole.Engine;
 using Talmerex.VisualGuard.WebConsole.Models;
 using Talmerex.VisualGuard.WebConsole.Models.Menu;
 using Talmerex.VisualGuard.WebConsole.Resources;
@@ -28,9 +30,13 @@ public class VGSettingAreaRegistration : VGAreaRegistrationBase
 
     public override List<ListItem> GetMenu(VGWebConsoleManager webconsoleManager)
     {
+        // the entries lead to the area's routes, which only a web-console licence maps
+        bool licensed = HasWebconsoleLicense(webconsoleManager);
         var administration = VGWebConsoleManager.Runtime.Administration;
-        bool canReadMFA = administration.CanReadMFAPolicy();
-        bool canUpdateUserInterface = administration.CanUpdateUserInterface();
+        bool canReadMFA = licensed && administration.CanReadMFAPolicy();
+        bool canUpdateUserInterface = licensed && administration.CanUpdateUserInterface();
+        // the licence page is the master administrator's (its controller's role check)
+        bool isMasterAdministrator = licensed && VGSecurityManager.Runtime.Principal?.IsInRole(new Guid(VGCommonShared._MasterAdminRoleId)) == true;
         return new List<ListItem>
         {
             new ListItem(new Guid("9e2f4c71-0b3a-4d5e-8f16-2a7c9d3b5e40"), "MFAPolicy")
@@ -46,7 +52,7 @@ public class VGSettingAreaRegistration : VGAreaRegistrationBase
             new ListItem(new Guid("a7c3e5f1-2d4b-4968-8e0a-6b1f3d5c7e92"), "License")
             {
                 Priority = 203, Title = VGWebConsoleResource.License, Icon = "fa-key", AreaName = Name,
-                ControllerName = "License", ActionName = "Index", IsEnable = true, IsVisible = true,
+                ControllerName = "License", ActionName = "Index", IsEnable = isMasterAdministrator, IsVisible = isMasterAdministrator,
             },
         };
     }

@@ -1,0 +1,217 @@
+using System.Net;
+using System.Reflection;
+using Microsoft.AspNetCore.Hosting;
+using Microsoft.AspNetCore.Mvc.Testing;
+using Microsoft.Extensions.Configuration;
+using Microsoft.Extensions.DependencyInjection;
+using Newtonsoft.Json.Linq;
+using Talmerex.VisualGuard.Security;
+using Talmerex.VisualGuard.Security.App;
+using Talmerex.VisualGuard.Security.Authentication;
+using Talmerex.VisualGuard.Security.CraftSystem;
+using Talmerex.VisualGuard.Security.CraftSystem.Security;
+using Talmerex.VisualGuard.Security.VGMFAService.Entity;
+using Talmerex.VisualGuard.Security.MFA.Enrollment;
+using Talmerex.VisualGuard.Security.MFA.Policy;
+using Talmerex.VisualGuard.Security.Permission;
+using Talmerex.VisualGuard.Security.Repository;
+using Talmerex.VisualGuard.Security.Repository.RepositoryData.Information;
+using Talmerex.VisualGuard.Security.Role;
+using Talmerex.VisualGuard.Security.Tests;
+using Talmerex.VisualGuard.Security.Tools.Documentation.Tests;
+using Xunit;
+
+namespace Talmerex.VisualGuard.WebConsole.Tests;
+
+/// <summary>
+/// Issue 24, jobs 7 (settings: MFA policy, user interface, licence) and 9 (getting-started tour), from
+/// just behind the web-console licence check (BehindLicenceCheck maps the areas' routes), signed in.
+/// </summary>
+[Collection(WebConsoleHost.Collection)]
+public class SettingsAndTourTests : IDisposable
+{
+    private readonly WebConsoleHost host;
+    private readonly WebApplicationFactory<Program> behind;
+
+    public SettingsAndTourTests(WebConsoleHost host)
+    {
+        this.host = host;
+        // Quartz keeps for the process the logger factory of a host that may have ended before this one starts
+        Quartz.Logging.LogContext.SetCurrentLogProvider(Microsoft.Extensions.Logging.Abstractions.NullLoggerFactory.Instance);
+        // the settings name domain administration: the sign-in then sends an administrator of a repository
+        // without applications to the tour
+        behind = host.WithWebHostBuilder(builder =>
+        {
+            builder.ConfigureServices(s => s.AddTransient<IStartupFilter, BehindLicenceCheck>());
+            builder.ConfigureAppConfiguration(c => c.AddInMemoryCollection(new Dictionary<string, string?> { { "VGWebConfiguration:VGMode", "DomainAdministration" } }));
+        });
+    }
+
+    public void Dispose() => behind.Dispose();
+
+    private HttpClient CreateBrowser() =>
+        behind.CreateClient(new WebApplicationFactoryClientOptions { AllowAutoRedirect = false, BaseAddress = new Uri("https://localhost") });
+
+    private async Task<HttpClient> SignedInAsync(string name = ConsoleAdministrator.Name, string password = ConsoleAdministrator.Password)
+    {
+        HttpClient client = CreateBrowser();
+        HttpResponseMessage signedIn = await WebConsoleHost.SignInAsync(client, name, password);
+        Assert.True(signedIn.IsSuccessStatusCode, await signedIn.Content.ReadAsStringAsync());
+        return client;
+    }
+
+    private static async Task<JObject> PostAsync(HttpClient client, string url, Dictionary<string, string> form)
+    {
+        HttpResponseMessage answer = await client.PostAsync(url, new FormUrlEncodedContent(form));
+        string text = await answer.Content.ReadAsStringAsync();
+        Assert.True(answer.IsSuccessStatusCode, url + " " + answer.StatusCode + " " + text);
+        // the console's envelope { Success, Data | Message }, read whatever the JSON naming
+        return new JObject(JObject.Parse(text).Properties().Select(p => new JProperty(char.ToUpper(p.Name[0]) + p.Name.Substring(1), p.Value)));
+    }
+
+    [Fact]
+    public async Task Job7_the_global_MFA_policy_is_shown_changed_and_shown_again_one_without_a_delivery_method_is_refused()
+    {
+        using HttpClient client = await SignedInAsync();
+        string url = "/vgsetting/mfa/" + Guid.Empty;
+
+        string page = await client.GetStringAsync(url);
+        Assert.Contains("id=\"vg-mfa-form\"", page);
+        Assert.Contains("name=\"GraceLogin\"", page);
+
+        var form = new Dictionary<string, string>
+        {
+            { "ApplicationId", Guid.Empty.ToString() }, { "EnrollmentUrlType", "2" }, { "EnrollmentUrl", " http://127.0.0.1:5000/enroll " },
+            { "Scope", "1" }, { "GraceLogin", "4" }, { "SessionDuration", "30" }, { "SessionDurationType", "2" },
+        };
+        // no delivery method chosen: the core's check
+        JObject refused = await PostAsync(client, "/VGSetting/MFAPolicy/UpdateMFA", form);
+        Assert.False((bool)refused["Success"]!);
+        Assert.Equal("MFA global policy must have atleast one preference selected.", (string?)refused["Message"]);
+
+        // a valid policy reaches the licence check of the save, which no licence passes here; the test then
+        // writes what follows the check (the repository's store of the policy the console sent)
+        form["OTPViaEmail"] = "true";
+        JObject saved = await PostAsync(client, "/VGSetting/MFAPolicy/UpdateMFA", form);
+        Assert.Equal("UnAuthorized Access. Your license is expired", (string?)saved["Message"]);
+        StoreBehindLicenceCheck(host.Repository, connection =>
+        {
+            var policy = (VGMFAPolicyRepositoryInformation)connection.GetMFAPolicy(Guid.Empty);
+            policy.Preferences = new List<MFAPriority> { new MFAPriority(VGMFATransportMode.Email, VGMFAAuthMode.OTP) };
+            policy.EnrollmentUrlType = VGMFAEnrollmentUrlType.Custom;
+            policy.EnrollmentUrl = "http://127.0.0.1:5000/enroll";
+            policy.GraceLogin = 4;
+            policy.SessionDuration = 30;
+            policy.SessionDurationType = VGMFAPolicySessionDurationType.Hours;
+            connection.SetMFAPolicy(policy);
+        });
+
+        page = await client.GetStringAsync(url);
+        Assert.Contains("name=\"GraceLogin\" value=\"4\"", page);
+        Assert.Contains("name=\"SessionDuration\" value=\"30\"", page);
+        Assert.Contains("value=\"http://127.0.0.1:5000/enroll\"", page);
+    }
+
+    [Fact]
+    public async Task Job7_the_user_interface_refuses_a_fixed_ribbon_without_a_fixed_header_before_it_reads_the_record()
+    {
+        using HttpClient client = await SignedInAsync();
+
+        JObject refused = await PostAsync(client, "/VGSetting/UserInterface/UpdateTheme", new Dictionary<string, string>
+        {
+            { "userInterfaceId", Guid.NewGuid().ToString() }, { "selectedTheme", "DarkElegance" }, { "fixedRibbon", "true" }, { "fixedNavigation", "true" },
+        });
+        Assert.False((bool)refused["Success"]!);
+        Assert.Equal(Resources.VGWebConsoleResource.FixedRibbonRequirement, (string?)refused["Message"]);
+    }
+
+    [Fact]
+    public async Task Job7_the_licence_page_shows_the_licence_groups_to_a_master_administrator_only()
+    {
+        StoreMasterAdministrator(host.Repository);
+
+        using HttpClient administrator = await SignedInAsync();
+        Assert.Equal(HttpStatusCode.Forbidden, (await administrator.GetAsync("/VGSetting/License")).StatusCode);
+
+        using HttpClient master = await SignedInAsync("master", "Master#123");
+        HttpResponseMessage answer = await master.GetAsync("/VGSetting/License");
+        string page = await answer.Content.ReadAsStringAsync();
+        Assert.True(answer.IsSuccessStatusCode, page);
+        // the repository's licence (none can be validated here): its end date and user limit, no Allow* flag
+        Assert.Contains("data-id=\"EndOfLicense\"", page);
+        Assert.Contains("data-id=\"NBUsers\"", page);
+        Assert.DoesNotContain("data-id=\"AllowWebConsole\"", page);
+        Assert.Contains("id=\"vg-mfa-license\"", page);
+    }
+
+    [Fact]
+    public async Task Job9_a_domain_administrator_without_applications_is_sent_to_the_tour_which_ends_on_request()
+    {
+        string tourFile = Path.Combine(Path.GetDirectoryName(Assembly.GetEntryAssembly()!.Location)!, "VGGettingStarted.vggs");
+        File.WriteAllText(tourFile, "{}");
+        try
+        {
+            using HttpClient client = CreateBrowser();
+            HttpResponseMessage signedIn = await WebConsoleHost.SignInAsync(client, ConsoleAdministrator.Name, ConsoleAdministrator.Password);
+            JObject answer = JObject.Parse(await signedIn.Content.ReadAsStringAsync());
+            Assert.True((bool?)answer["isFirstLogin"], answer.ToString());
+            string tour = (string)answer["returnUrl"]!;
+            Assert.StartsWith("/GettingStarted", tour);
+
+            HttpResponseMessage shown = await client.GetAsync(tour);
+            string page = await shown.Content.ReadAsStringAsync();
+            Assert.True(shown.IsSuccessStatusCode, page);
+            Assert.Contains(Resources.VGWebConsoleResource.CreateYourFirstApp, page);
+            Assert.Contains("id=\"btnEndTour\"", page);
+
+            JObject ended = await PostAsync(client, "/GettingStarted/EndTour", new Dictionary<string, string>());
+            Assert.True((bool)ended["Success"]!);
+            Assert.False(File.Exists(tourFile));
+            Assert.Equal(HttpStatusCode.Redirect, (await client.GetAsync("/GettingStarted")).StatusCode);
+        }
+        finally
+        {
+            File.Delete(tourFile);
+        }
+    }
+
+    /// <summary>A second console account whose role is the master administrator role (the licence page's).</summary>
+    private static void StoreMasterAdministrator(FileRepository repository)
+    {
+        Guid console = VGApplicationInformation.VisualGuardConsoleId;
+        var grants = typeof(VGSecurityAdministrationBase)
+            .GetFields(BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public)
+            .Where(f => f.Name.StartsWith("PermissionId") && f.FieldType == typeof(Guid))
+            .Select(f => (Guid)f.GetValue(null)!).Distinct()
+            .Select(id =>
+            {
+                var p = new VGPermission(id.ToString(), "", id.ToString(), console, new VGIPermissionAttribute[0], new VGIGrantedAction[0], false);
+                ((Talmerex.VisualGuard.Security.Common.VGIInformation)p).Id = id;
+                return (VGIGrantedPermission)new VGGrantedPermission(p, false);
+            }).ToArray();
+        var set = new VGPermissionSet("Master administration", console, "", false) { GrantedPermissions = grants };
+        var role = new VGRoleInformation("Master Administrator", console, "", new[] { set.Id }, false);
+        ((Talmerex.VisualGuard.Security.Common.VGIInformation)role).Id = new Guid("5689cb14-fe04-4a93-a930-23f53e7184fa");
+        var principal = new VGPrincipalInformation("master", new VGIRoleInformation[] { role }, DateTime.UtcNow) { Name = "master" };
+
+        StoreBehindLicenceCheck(repository, connection =>
+        {
+            connection.CreatePermissionSet(set);
+            connection.CreateRole(role);
+            connection.CreatePrincipal(principal);
+            connection.CreateCredential(new VGCredentialInformation("master", "Master#123", DateTime.UtcNow));
+        });
+    }
+
+    /// <summary>Writes to the repository as the administration does once its licence check has passed.</summary>
+    private static void StoreBehindLicenceCheck(FileRepository repository, Action<VGIRepositoryConnection> store)
+    {
+        using VGSecurityRuntime runtime = repository.Open(VGApplicationInformation.VisualGuardConsoleId);
+        VGIRepositoryConnection connection = ((VGCraftController)runtime.CraftSystem).Connection;
+        using VGICraftConnectionLink link = connection.GetConnection();
+        link.Open();
+        using VGRepositoryTransaction transaction = connection.GetTransaction(link);
+        store(connection);
+        transaction.Commit();
+    }
+}
