@@ -2,8 +2,8 @@ using System.Net;
 using System.Reflection;
 using Microsoft.AspNetCore.Hosting;
 using Microsoft.AspNetCore.Mvc.Testing;
-using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
+using Microsoft.Extensions.Options;
 using Newtonsoft.Json.Linq;
 using Talmerex.VisualGuard.Security;
 using Talmerex.VisualGuard.Security.App;
@@ -11,6 +11,7 @@ using Talmerex.VisualGuard.Security.Authentication;
 using Talmerex.VisualGuard.Security.CraftSystem;
 using Talmerex.VisualGuard.Security.CraftSystem.Security;
 using Talmerex.VisualGuard.Security.VGMFAService.Entity;
+using Talmerex.VisualGuard.Security.WebForm.Core;
 using Talmerex.VisualGuard.Security.MFA.Enrollment;
 using Talmerex.VisualGuard.Security.MFA.Policy;
 using Talmerex.VisualGuard.Security.Permission;
@@ -27,30 +28,18 @@ namespace Talmerex.VisualGuard.WebConsole.Tests;
 /// Issue 24, jobs 7 (settings: MFA policy, user interface, licence) and 9 (getting-started tour), from
 /// just behind the web-console licence check (BehindLicenceCheck maps the areas' routes), signed in.
 /// </summary>
-[Collection(WebConsoleHost.Collection)]
-public class SettingsAndTourTests : IDisposable
+[Collection(WebConsoleCollection.Name)]
+public class SettingsAndTourTests
 {
     private readonly WebConsoleHost host;
-    private readonly WebApplicationFactory<Program> behind;
 
     public SettingsAndTourTests(WebConsoleHost host)
     {
         this.host = host;
-        // Quartz keeps for the process the logger factory of a host that may have ended before this one starts
-        Quartz.Logging.LogContext.SetCurrentLogProvider(Microsoft.Extensions.Logging.Abstractions.NullLoggerFactory.Instance);
-        // the settings name domain administration: the sign-in then sends an administrator of a repository
-        // without applications to the tour
-        behind = host.WithWebHostBuilder(builder =>
-        {
-            builder.ConfigureServices(s => s.AddTransient<IStartupFilter, BehindLicenceCheck>());
-            builder.ConfigureAppConfiguration(c => c.AddInMemoryCollection(new Dictionary<string, string?> { { "VGWebConfiguration:VGMode", "DomainAdministration" } }));
-        });
     }
 
-    public void Dispose() => behind.Dispose();
-
     private HttpClient CreateBrowser() =>
-        behind.CreateClient(new WebApplicationFactoryClientOptions { AllowAutoRedirect = false, BaseAddress = new Uri("https://localhost") });
+        host.BehindLicence.CreateClient(new WebApplicationFactoryClientOptions { AllowAutoRedirect = false, BaseAddress = new Uri("https://localhost") });
 
     private async Task<HttpClient> SignedInAsync(string name = ConsoleAdministrator.Name, string password = ConsoleAdministrator.Password)
     {
@@ -149,6 +138,10 @@ public class SettingsAndTourTests : IDisposable
     {
         string tourFile = Path.Combine(Path.GetDirectoryName(Assembly.GetEntryAssembly()!.Location)!, "VGGettingStarted.vggs");
         File.WriteAllText(tourFile, "{}");
+        // the settings name domain administration (VGWebConfiguration:VGMode)
+        VGWebConfiguration settings = host.BehindLicence.Services.GetRequiredService<IOptions<VGWebConfiguration>>().Value;
+        VGMode mode = settings.VGMode;
+        settings.VGMode = VGMode.DomainAdministration;
         try
         {
             using HttpClient client = CreateBrowser();
@@ -171,6 +164,7 @@ public class SettingsAndTourTests : IDisposable
         }
         finally
         {
+            settings.VGMode = mode;
             File.Delete(tourFile);
         }
     }

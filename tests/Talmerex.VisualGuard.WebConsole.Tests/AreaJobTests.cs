@@ -1,0 +1,131 @@
+using System.Net;
+using System.Text.Json;
+using Microsoft.AspNetCore.Hosting;
+using Microsoft.AspNetCore.Mvc.Testing;
+using Microsoft.Extensions.DependencyInjection;
+using Talmerex.VisualGuard.Security;
+using Talmerex.VisualGuard.Security.Tools.Documentation.Tests;
+using Xunit;
+
+namespace Talmerex.VisualGuard.WebConsole.Tests;
+
+/// <summary>
+/// Issue 24: the administration areas from the running console, signed in, on the file repository of
+/// the host, from just behind the web-console licence check (the areas' routes as RegisterArea maps them
+/// once HasWebconsoleLicense answers yes). A change the licence refuses is written behind that check
+/// through the repository, and the list is read again through the console.
+/// </summary>
+[Collection(WebConsoleCollection.Name)]
+public class AreaJobTests
+{
+    private readonly WebConsoleHost host;
+
+    public AreaJobTests(WebConsoleHost host)
+    {
+        this.host = host;
+    }
+
+    private async Task<HttpClient> SignedInAsync()
+    {
+        HttpClient client = host.BehindLicence.CreateClient(new WebApplicationFactoryClientOptions { AllowAutoRedirect = false, BaseAddress = new Uri("https://localhost") });
+        HttpResponseMessage signedIn = await WebConsoleHost.SignInAsync(client, ConsoleAdministrator.Name, ConsoleAdministrator.Password);
+        Assert.True(signedIn.IsSuccessStatusCode, await signedIn.Content.ReadAsStringAsync());
+        return client;
+    }
+
+    private static async Task<string> PageAsync(HttpClient client, string url)
+    {
+        HttpResponseMessage response = await client.GetAsync(url);
+        string body = await response.Content.ReadAsStringAsync();
+        Assert.True(response.IsSuccessStatusCode, url + " " + response.StatusCode + " " + body);
+        return body;
+    }
+
+    private static async Task<JsonElement> PostAsync(HttpClient client, string url, Dictionary<string, string> form)
+    {
+        HttpResponseMessage response = await client.PostAsync(url, new FormUrlEncodedContent(form));
+        string body = await response.Content.ReadAsStringAsync();
+        Assert.True(response.IsSuccessStatusCode, url + " " + response.StatusCode + " " + body);
+        return JsonDocument.Parse(body).RootElement;
+    }
+
+    [Fact]
+    public async Task Job1_applications_list_details_security_add_and_PowerBuilder_mapping()
+    {
+        var orders = host.Repository.StoreApplication("Orders");
+        using (HttpClient client = await SignedInAsync())
+        {
+            string list = await PageAsync(client, "/VGApplication/Application");
+            Assert.Contains(">Orders</a>", list);
+
+            string details = await PageAsync(client, "/VGApplication/Application/GetApplicationDetails?applicationId=" + orders.Id);
+            Assert.Contains("name=\"Name\" value=\"Orders\"", details);
+
+            JsonElement security = await PostAsync(client, "/VGApplication/Application/GetApplicationSecurityForApplication", new() { { "applicationId", orders.Id.ToString() } });
+            Assert.True(security.GetProperty("success").GetBoolean(), security.ToString());
+
+            // the grid's EndPoint answers the application as a LoadResult
+            string grid = await PageAsync(client, "/api/ApplicationEndPoint/GetData?applicationId=" + orders.Id + "&requireTotalCount=true");
+            Assert.Contains("\"Orders\"", grid);
+
+            // adding: the platform cards, then the form; an empty name is refused by the application's own check,
+            // a good one by the licence check, behind which the repository stores it
+            string add = await PageAsync(client, "/VGApplication/Application/AddApplication");
+            string platform = CommonShared.EncryptString(((int)Models.Application.ApplicationPlatform.WinForm).ToString());
+            Assert.Contains("data-VGApplicationType=\"" + platform + "\"", add);
+            Assert.Contains("name=\"Name\"", await PageAsync(client, "/VGApplication/Application/AddNewApplication/" + platform));
+            JsonElement empty = await PostAsync(client, "/VGApplication/Application/AddNewApplication/" + platform, new() { { "Name", "" } });
+            Assert.False(empty.GetProperty("success").GetBoolean());
+            JsonElement refused = await PostAsync(client, "/VGApplication/Application/AddNewApplication/" + platform, new() { { "Name", "Billing" } });
+            Assert.False(refused.GetProperty("success").GetBoolean());
+            Assert.StartsWith("UnAuthorized Access.", refused.GetProperty("message").GetString());
+            host.Repository.StoreApplication("Billing");
+            Assert.Contains(">Billing</a>", await PageAsync(client, "/VGApplication/Application"));
+
+            // PowerBuilder component mapping of a PowerBuilder application
+            var pb = host.Repository.StoreApplication("Stock", a => a.ApplicationType = VGApplicationType.PowerBuilder);
+            string mapping = await PageAsync(client, "/VGApplication/Settings/MapPBComponents/" + pb.Id);
+            Assert.Contains("id=\"vg-pb-tables\" data-application-id=\"" + pb.Id + "\"", mapping);
+        }
+    }
+
+    [Fact]
+    public async Task Job2_users_list_edit_lock_approve_remove_and_groups_with_the_add_user_choices()
+    {
+        var jdoe = host.Repository.StoreUser("jdoe2", "Secret#123");
+        var managers = host.Repository.StoreGroup("Managers2", Array.Empty<Talmerex.VisualGuard.Security.Role.VGRoleInformation>());
+        using HttpClient client = await SignedInAsync();
+
+        string users = await PageAsync(client, "/api/UserEndPoint/GetData?baseFilter=None%7C&requireTotalCount=true&take=100");
+        Assert.Contains("\"jdoe2\"", users);
+        string page = await PageAsync(client, "/VGUser/User");
+        Assert.Contains("data-dx-url=\"/api/UserEndPoint/GetData?baseFilter=None%7C", page);
+        // the add-user choices (AddUserViewComponent in the action panel): creating a user reads the console
+        // licence, which none allows here, so every kind is listed and none is offered
+        Assert.Contains("<li data-enabled=\"false\">\n                <span>" + Resources.VGWebConsoleResource.NewVisualGuardUser + "</span>", page);
+        Assert.Contains("<li data-enabled=\"false\">\n                <span>" + Resources.VGWebConsoleResource.CreatePasswordlessAccount + "</span>", page);
+
+        Assert.Contains("id=\"vg-user-name\">jdoe2<", await PageAsync(client, "/VGUser/User/EditUser/" + jdoe.RepositoryId));
+
+        JsonElement none = await PostAsync(client, "/VGUser/User/LockUser", new());
+        Assert.Equal(Resources.VGWebConsoleResource.SelectOneUserToLock, none.GetProperty("message").GetString());
+        // locking, approving, assigning a group and removing reach the licence check, which refuses them; the
+        // user is listed unchanged. The group stored behind that check shows in the user's groups.
+        foreach (var action in new[] { "LockUser", "UnApproveUser" })
+        {
+            JsonElement refused = await PostAsync(client, "/VGUser/User/" + action, new() { { "userIds", jdoe.RepositoryId } });
+            Assert.Equal("UnAuthorized Access. Your license is expired", refused.GetProperty("message").GetString());
+        }
+        // removing answers the users it could not remove
+        JsonElement notRemoved = await PostAsync(client, "/VGUser/User/RemoveUser", new() { { "userIds", jdoe.RepositoryId } });
+        Assert.Equal("jdoe2", notRemoved.GetProperty("data")[0].GetString());
+        JsonElement assign = await PostAsync(client, "/VGUser/User/AssignGroupToUsers", new() { { "groupId", managers.Id.ToString() }, { "userIds", jdoe.RepositoryId } });
+        Assert.False(assign.GetProperty("success").GetBoolean(), assign.ToString());
+        string user = await PageAsync(client, "/VGUser/User/EditUser/" + jdoe.RepositoryId);
+        Assert.Contains("id=\"vg-user-locked\">False<", user);
+        Assert.Contains("id=\"vg-user-approved\">True<", user);
+        Assert.Contains("\"jdoe2\"", await PageAsync(client, "/api/UserEndPoint/GetData?baseFilter=None%7C&requireTotalCount=true&take=100"));
+        host.Repository.StoreGroup("Auditors2", Array.Empty<Talmerex.VisualGuard.Security.Role.VGRoleInformation>(), jdoe);
+        Assert.Contains("Auditors2", await PageAsync(client, "/api/UserEndPoint/GetUserAllGroups?userId=" + jdoe.RepositoryId));
+    }
+}
