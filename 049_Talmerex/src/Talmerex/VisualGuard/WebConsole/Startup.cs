@@ -51,6 +51,7 @@ namespace Talmerex.VisualGuard.WebConsole
             services.AddSingleton<VGWebConsoleManager>();
             services.AddSingleton<Talmerex.VisualGuard.WebConsole.Engine.Injector.VGIWebHostEnvironment, VGWebHostEnvironmentService>();
             services.AddSingleton<VGGettingStartedTourManager>();
+            services.AddSingleton<IVGRepositoryConfigurationManagerInjector, VGRepositoryConfigurationManager>();
 
             VGCorsManager.SetAllowedOriginsFromConfiguration(Configuration);
             services.AddCors(VGCorsManager.VGCorsOptionsHandler);
