@@ -169,6 +169,47 @@ public class SettingsAndTourTests
         }
     }
 
+    [Fact]
+    public async Task Job9_the_set_up_wizard_of_a_console_without_repository_creates_a_SQL_Server_repository_and_refuses_to_create_it_twice()
+    {
+        using HttpClient client = CreateBrowser();
+        Assert.Equal(HttpStatusCode.Redirect, (await client.GetAsync("/VGConfigure")).StatusCode);
+
+        // a console without its configuration file, on the SQL Server stand-in
+        // (the repositories stand in the storage file the configuration names, beside it)
+        string storage = Path.Combine(Path.GetDirectoryName(host.ConfigurationFile)!, "VisualGuardConfiguration.config");
+        string configuration = File.ReadAllText(host.ConfigurationFile), repositories = File.ReadAllText(storage);
+        File.Delete(host.ConfigurationFile);
+        string data = Path.Combine(Path.GetTempPath(), "vgconsole-sql-" + Guid.NewGuid().ToString("N"));
+        Environment.SetEnvironmentVariable(Microsoft.Data.SqlClient.SqlStubEngine.DataFolderVariable, data);
+        try
+        {
+            string page = await client.GetStringAsync("/VGConfigure");
+            Assert.Contains("id=\"vg-configure\"", page);
+            var form = new Dictionary<string, string>
+            {
+                { "IsNewRepository", "true" }, { "SqlServerName", "(local)" }, { "Database", "ConsoleRepository" }, { "IsTrusted", "true" },
+                { "NewRepositoryName", "Console" }, { "MasterAdmin_Username", "admin" }, { "MasterAdmin_Password", "Admin#1234" }, { "MasterAdmin_Confirmation", "Admin#1234" },
+            };
+            page = await (await client.PostAsync("/VGConfigure", new FormUrlEncodedContent(form))).Content.ReadAsStringAsync();
+            Assert.Contains(Resources.VGWebConsoleResource.VGConfigureCompleteMessage, page);
+
+            Assert.Contains("Initial Catalog=ConsoleRepository", File.ReadAllText(storage));
+            Assert.True(File.Exists(Path.Combine(data, "ConsoleRepository.db")));
+
+            // the same database again: the core refuses to create over a repository
+            File.Delete(host.ConfigurationFile);
+            page = await (await client.PostAsync("/VGConfigure", new FormUrlEncodedContent(form))).Content.ReadAsStringAsync();
+            Assert.Contains("<p id=\"vg-configure-error\">The repository already exists</p>", page);
+        }
+        finally
+        {
+            File.WriteAllText(host.ConfigurationFile, configuration);
+            File.WriteAllText(storage, repositories);
+            if (Directory.Exists(data)) Directory.Delete(data, true);
+        }
+    }
+
     /// <summary>A second console account whose role is the master administrator role (the licence page's).</summary>
     private static void StoreMasterAdministrator(FileRepository repository)
     {
