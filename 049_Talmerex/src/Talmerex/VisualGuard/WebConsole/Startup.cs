@@ -70,7 +70,9 @@ namespace Talmerex.VisualGuard.WebConsole
             app.UseVGLanguageMiddleware();
             app.UseRouting();
             app.UseCors(VGCorsManager.VGCorsPolicy);
-            app.UseVGAuthentication();
+            // the repository set-up wizard serves a console that has no repository yet, which the VisualGuard
+            // authentication (its runtime opens the configured repository) cannot serve
+            app.UseWhen(context => !context.Request.Path.StartsWithSegments("/VGConfigure"), branch => branch.UseVGAuthentication());
             app.UseAuthorization();
             app.UseEndpoints(endpoints =>
             {
