@@ -128,4 +128,86 @@ public class AreaJobTests
         host.Repository.StoreGroup("Auditors2", Array.Empty<Talmerex.VisualGuard.Security.Role.VGRoleInformation>(), jdoe);
         Assert.Contains("Auditors2", await PageAsync(client, "/api/UserEndPoint/GetUserAllGroups?userId=" + jdoe.RepositoryId));
     }
+
+    [Fact]
+    public async Task Job3_groups_roles_permission_sets_and_permissions_list_detail_create()
+    {
+        var sales = host.Repository.StoreApplication("Sales3");
+        var read = host.Repository.StorePermission(sales, "ReadOrders3");
+        var clerks = host.Repository.StorePermissionSet(sales, "Clerks3", read);
+        var clerk = host.Repository.StoreRole(sales, "Clerk3", clerks);
+        var team = host.Repository.StoreGroup("Team3", new[] { clerk });
+        using HttpClient client = await SignedInAsync();
+        string app = sales.Id.ToString();
+
+        // groups: list, a group's roles and permissions, create (empty name, duplicate)
+        Assert.Contains(">Team3</a>", await PageAsync(client, "/VGGroup/Group"));
+        Assert.Contains("id=\"vg-group-name\">Team3<", await PageAsync(client, "/VGGroup/Group/EditGroup/" + team.Id));
+        Assert.Contains("Clerk3", await PageAsync(client, "/api/GroupEndPoint/GetGroupAllRoles?groupId=" + team.Id));
+        Assert.Contains("ReadOrders3", await PageAsync(client, "/api/GroupEndPoint/GetAllPermissions?entityId=" + team.Id));
+        Assert.Equal(Resources.VGWebConsoleResource.EmptyGroupName, (await PostAsync(client, "/VGGroup/Group/CreateGroup", new() { { "groupName", " " } })).GetProperty("message").GetString());
+        Assert.Equal("Duplicate group found with the name: Team3.", (await PostAsync(client, "/VGGroup/Group/CreateGroup", new() { { "groupName", "Team3" } })).GetProperty("message").GetString());
+
+        // roles of the application: list, a role's permission sets and permissions, create
+        Assert.Contains("data-dx-url=\"/api/RoleEndPoint/GetData?isSharedRole=false&amp;applicationId=" + app, await PageAsync(client, "/VGRole/Role/Index/" + app));
+        Assert.Contains("\"Clerk3\"", await PageAsync(client, "/api/RoleEndPoint/GetData?isSharedRole=false&applicationId=" + app + "&requireTotalCount=true"));
+        Assert.Contains("id=\"vg-role-name\">Clerk3<", await PageAsync(client, "/VGRole/Role/EditRole/" + clerk.Id + "?applicationId=" + app));
+        Assert.Contains("Clerks3", await PageAsync(client, "/api/RoleEndPoint/GetAllPermissionSetsByRole?roleId=" + clerk.Id + "&applicationId=" + app));
+        Assert.Contains("ReadOrders3", await PageAsync(client, "/api/RoleEndPoint/GetAllPermissions?entityId=" + clerk.Id + "&applicationId=" + app));
+        Assert.Equal("A role named 'Clerk3' already exists in this application.", (await PostAsync(client, "/VGRole/Role/CreateRole", new() { { "name", "Clerk3" }, { "applicationId", app } })).GetProperty("message").GetString());
+        Assert.Equal("UnAuthorized Access. Your license is expired", (await PostAsync(client, "/VGRole/Role/CreateRole", new() { { "name", "Approver3" }, { "applicationId", app } })).GetProperty("message").GetString());
+        host.Repository.StoreRole(sales, "Approver3");
+        Assert.Contains("\"Approver3\"", await PageAsync(client, "/api/RoleEndPoint/GetData?isSharedRole=false&applicationId=" + app + "&requireTotalCount=true"));
+
+        // permission sets: list, a permission set's permissions and roles, create a duplicate
+        Assert.Contains("\"Clerks3\"", await PageAsync(client, "/api/PermissionSetEndPoint/GetData?applicationId=" + app));
+        Assert.Contains("id=\"vg-permission-set-name\">Clerks3<", await PageAsync(client, "/VGApplication/PermissionSet/EditPermissionSet/" + clerks.Id));
+        Assert.Contains("ReadOrders3", await PageAsync(client, "/api/PermissionSetEndPoint/GetAllPermissionsByPermissionSet?permissionSetId=" + clerks.Id));
+        Assert.Equal("A permission set named 'Clerks3' already exists in this application.", (await PostAsync(client, "/VGApplication/PermissionSet/CreatePermissionSet", new() { { "name", "Clerks3" }, { "applicationId", app } })).GetProperty("message").GetString());
+
+        // permissions: list, a permission's page, create a duplicate, the matrix
+        Assert.Contains("\"ReadOrders3\"", await PageAsync(client, "/api/PermissionEndPoint/GetData?applicationId=" + app));
+        Assert.Contains("id=\"vg-permission-name\">ReadOrders3<", await PageAsync(client, "/VGApplication/Permission/EditPermission/" + read.Id));
+        Assert.Equal("Permission name 'ReadOrders3' already exists", (await PostAsync(client, "/VGApplication/Permission/CreatePermission", new() { { "name", "ReadOrders3" }, { "folderId", Guid.Empty.ToString() }, { "applicationId", app } })).GetProperty("message").GetString());
+        Assert.Contains(app, await PageAsync(client, "/VGApplication/Permission/GetPermissionMatrixView?applicationId=" + app));
+    }
+
+    /// <summary>An identity-server client of an application with one secret, written as the client's creation writes it once the licence check has passed.</summary>
+    private Guid StoreIdentityAppClient(Guid applicationId, string name, string secret)
+    {
+        using VGSecurityRuntime runtime = host.Repository.Open(Talmerex.VisualGuard.Security.App.VGApplicationInformation.VisualGuardConsoleId);
+        var connection = ((Talmerex.VisualGuard.Security.CraftSystem.VGCraftController)runtime.CraftSystem).Connection;
+        using var link = connection.GetConnection();
+        link.Open();
+        using var transaction = connection.GetTransaction(link);
+        var client = connection.CreateIdentityAppClient(new Talmerex.VisualGuard.Security.IdentityServer.VGIdentityAppClientInformation
+        {
+            Name = name, Description = "", AppId = applicationId, IdentityResources = new(), AllowedGrantTypes = new List<string>(), AllowedCorsOriginis = new List<string>(),
+            RedirectURIs = new List<string>(), PostLogoutURIs = new List<string>(), Secrets = new List<Talmerex.VisualGuard.Security.IdentityServer.VGSecret> { new(secret, "first key") },
+        });
+        transaction.Commit();
+        return client.Id;
+    }
+
+    [Fact]
+    public async Task Job4_identity_server_app_clients_and_their_secret_keys()
+    {
+        var portal = host.Repository.StoreApplication("Portal4");
+        Guid clientId = StoreIdentityAppClient(portal.Id, "PortalWeb4", "s3cret-4");
+        using HttpClient client = await SignedInAsync();
+
+        string page = await PageAsync(client, "/VGApplication/Application/IdentityClients/" + portal.Id);
+        Assert.Contains("<h2>PortalWeb4</h2>", page);
+        Assert.Contains("/api/IdentityAppClientEndPoint/GetSecretKeysData?identityAppClientId=" + clientId, page);
+        Assert.Contains("\"PortalWeb4\"", await PageAsync(client, "/api/IdentityAppClientEndPoint/GetData?applicationId=" + portal.Id));
+        Assert.Contains("s3cret-4", await PageAsync(client, "/api/IdentityAppClientEndPoint/GetSecretKeysData?identityAppClientId=" + clientId));
+
+        // a key of the same value is refused (the EndPoint lets the exception through); a new key reaches the
+        // update of the client and shows in its keys
+        FormUrlEncodedContent Key(string value) => new(new Dictionary<string, string> { { "values", "{\"IdentityAppClientId\":\"" + clientId + "\",\"SecretKey\":\"" + value + "\"}" } });
+        var duplicate = await Assert.ThrowsAsync<Talmerex.VisualGuard.Security.Common.VGInvalidOperationException>(() => client.PostAsync("/api/IdentityAppClientEndPoint/InsertSecretKeysData", Key("S3CRET-4")));
+        Assert.Equal("SecretKey already Exists with this name", duplicate.Message);
+        Assert.True((await client.PostAsync("/api/IdentityAppClientEndPoint/InsertSecretKeysData", Key("second-4"))).IsSuccessStatusCode);
+        Assert.Contains("second-4", await PageAsync(client, "/api/IdentityAppClientEndPoint/GetSecretKeysData?identityAppClientId=" + clientId));
+    }
 }
