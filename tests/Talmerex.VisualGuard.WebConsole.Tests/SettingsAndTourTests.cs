@@ -41,6 +41,9 @@ public class SettingsAndTourTests
     private HttpClient CreateBrowser() =>
         host.BehindLicence.CreateClient(new WebApplicationFactoryClientOptions { AllowAutoRedirect = false, BaseAddress = new Uri("https://localhost") });
 
+    /// <summary>The tour's progress file beside the program (the tour lasts while it exists).</summary>
+    private static string TourFile => Path.Combine(Path.GetDirectoryName(Assembly.GetEntryAssembly()!.Location)!, "VGGettingStarted.vggs");
+
     private async Task<HttpClient> SignedInAsync(string name = ConsoleAdministrator.Name, string password = ConsoleAdministrator.Password)
     {
         HttpClient client = CreateBrowser();
@@ -136,7 +139,7 @@ public class SettingsAndTourTests
     [Fact]
     public async Task Job9_a_domain_administrator_without_applications_is_sent_to_the_tour_which_ends_on_request()
     {
-        string tourFile = Path.Combine(Path.GetDirectoryName(Assembly.GetEntryAssembly()!.Location)!, "VGGettingStarted.vggs");
+        string tourFile = TourFile;
         File.WriteAllText(tourFile, "{}");
         // the settings name domain administration (VGWebConfiguration:VGMode)
         VGWebConfiguration settings = host.BehindLicence.Services.GetRequiredService<IOptions<VGWebConfiguration>>().Value;
@@ -196,6 +199,7 @@ public class SettingsAndTourTests
 
             Assert.Contains("Initial Catalog=ConsoleRepository", File.ReadAllText(storage));
             Assert.True(File.Exists(Path.Combine(data, "ConsoleRepository.db")));
+            Assert.True(File.Exists(TourFile));
 
             // the same database again: the core refuses to create over a repository
             File.Delete(host.ConfigurationFile);
@@ -207,6 +211,7 @@ public class SettingsAndTourTests
             File.WriteAllText(host.ConfigurationFile, configuration);
             File.WriteAllText(storage, repositories);
             if (Directory.Exists(data)) Directory.Delete(data, true);
+            File.Delete(TourFile);
         }
     }
 

@@ -2,31 +2,39 @@ using System;
 using System.IO;
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.Extensions.Hosting;
+using Microsoft.Extensions.Options;
 using Talmerex.VisualGuard.Security;
 using Talmerex.VisualGuard.Security.AuthenticationModule;
 using Talmerex.VisualGuard.Security.Repository;
 using Talmerex.VisualGuard.Security.Repository.Configuration;
 using Talmerex.VisualGuard.Security.Repository.RepositoryData.Information;
+using Talmerex.VisualGuard.Security.WebForm.Core;
 using Talmerex.VisualGuard.WebConsole.Injector;
 using Talmerex.VisualGuard.WebConsole.Models;
+using Talmerex.VisualGuard.WebConsole.Services;
 
 namespace Talmerex.VisualGuard.WebConsole.Controllers
 {
     /// <summary>
     /// The repository set-up wizard of a console that has no repository yet (its last step,
     /// _Step6_Complete, posts VGConfigure/RestartApp): the SQL Server connection, a new repository with its
-    /// master administrator or an existing one, then the configuration file the console opens at its next
-    /// start. A console whose configuration file exists is sent home.
+    /// master administrator (which starts the getting-started tour) or an existing one, then the configuration
+    /// file the console opens at its next start. A console whose configuration file exists is sent home.
     /// </summary>
     public class VGConfigureController : VGWebConsoleControllerBase
     {
         private readonly IVGRepositoryConfigurationManagerInjector _configuration;
         private readonly IHostApplicationLifetime _lifetime;
+        private readonly VGGettingStartedTourManager _tourManager;
+        private readonly IOptions<VGWebConfiguration> _settings;
 
-        public VGConfigureController(IVGRepositoryConfigurationManagerInjector configuration, IHostApplicationLifetime lifetime)
+        public VGConfigureController(IVGRepositoryConfigurationManagerInjector configuration, IHostApplicationLifetime lifetime,
+            VGGettingStartedTourManager tourManager, IOptions<VGWebConfiguration> settings)
         {
             _configuration = configuration;
             _lifetime = lifetime;
+            _tourManager = tourManager;
+            _settings = settings;
         }
 
         private static bool IsConfigured =>
@@ -56,6 +64,8 @@ namespace Talmerex.VisualGuard.WebConsole.Controllers
                     {
                         throw error ?? new InvalidOperationException(state.ToString());
                     }
+                    // a new repository starts the getting-started tour
+                    _tourManager.Init(_settings.Value.VGMode);
                 }
                 else if (status != VGConnectionStorageStatus.Success)
                 {
