@@ -10,10 +10,7 @@ using Talmerex.VisualGuard.Security.App;
 using Talmerex.VisualGuard.Security.Authentication;
 using Talmerex.VisualGuard.Security.CraftSystem;
 using Talmerex.VisualGuard.Security.CraftSystem.Security;
-using Talmerex.VisualGuard.Security.VGMFAService.Entity;
 using Talmerex.VisualGuard.Security.WebForm.Core;
-using Talmerex.VisualGuard.Security.MFA.Enrollment;
-using Talmerex.VisualGuard.Security.MFA.Policy;
 using Talmerex.VisualGuard.Security.Permission;
 using Talmerex.VisualGuard.Security.Repository;
 using Talmerex.VisualGuard.Security.Repository.RepositoryData.Information;
@@ -25,7 +22,7 @@ using Xunit;
 namespace Talmerex.VisualGuard.WebConsole.Tests;
 
 /// <summary>
-/// Issue 24, jobs 7 (settings: MFA policy, user interface, licence) and 9 (getting-started tour), from
+/// Issue 24, jobs 7 (settings: user interface, licence; the MFA policy is in AreaJobTests) and 9 (getting-started tour), from
 /// just behind the web-console licence check (BehindLicenceCheck maps the areas' routes), signed in.
 /// </summary>
 [Collection(WebConsoleCollection.Name)]
@@ -59,49 +56,6 @@ public class SettingsAndTourTests
         Assert.True(answer.IsSuccessStatusCode, url + " " + answer.StatusCode + " " + text);
         // the console's envelope { Success, Data | Message }, read whatever the JSON naming
         return new JObject(JObject.Parse(text).Properties().Select(p => new JProperty(char.ToUpper(p.Name[0]) + p.Name.Substring(1), p.Value)));
-    }
-
-    [Fact]
-    public async Task Job7_the_global_MFA_policy_is_shown_changed_and_shown_again_one_without_a_delivery_method_is_refused()
-    {
-        using HttpClient client = await SignedInAsync();
-        string url = "/vgsetting/mfa/" + Guid.Empty;
-
-        string page = await client.GetStringAsync(url);
-        Assert.Contains("id=\"vg-mfa-form\"", page);
-        Assert.Contains("name=\"GraceLogin\"", page);
-
-        var form = new Dictionary<string, string>
-        {
-            { "ApplicationId", Guid.Empty.ToString() }, { "EnrollmentUrlType", "2" }, { "EnrollmentUrl", " http://127.0.0.1:5000/enroll " },
-            { "Scope", "1" }, { "GraceLogin", "4" }, { "SessionDuration", "30" }, { "SessionDurationType", "2" },
-        };
-        // no delivery method chosen: the core's check
-        JObject refused = await PostAsync(client, "/VGSetting/MFAPolicy/UpdateMFA", form);
-        Assert.False((bool)refused["Success"]!);
-        Assert.Equal("MFA global policy must have atleast one preference selected.", (string?)refused["Message"]);
-
-        // a valid policy reaches the licence check of the save, which no licence passes here; the test then
-        // writes what follows the check (the repository's store of the policy the console sent)
-        form["OTPViaEmail"] = "true";
-        JObject saved = await PostAsync(client, "/VGSetting/MFAPolicy/UpdateMFA", form);
-        Assert.Equal("UnAuthorized Access. Your license is expired", (string?)saved["Message"]);
-        StoreBehindLicenceCheck(host.Repository, connection =>
-        {
-            var policy = (VGMFAPolicyRepositoryInformation)connection.GetMFAPolicy(Guid.Empty);
-            policy.Preferences = new List<MFAPriority> { new MFAPriority(VGMFATransportMode.Email, VGMFAAuthMode.OTP) };
-            policy.EnrollmentUrlType = VGMFAEnrollmentUrlType.Custom;
-            policy.EnrollmentUrl = "http://127.0.0.1:5000/enroll";
-            policy.GraceLogin = 4;
-            policy.SessionDuration = 30;
-            policy.SessionDurationType = VGMFAPolicySessionDurationType.Hours;
-            connection.SetMFAPolicy(policy);
-        });
-
-        page = await client.GetStringAsync(url);
-        Assert.Contains("name=\"GraceLogin\" value=\"4\"", page);
-        Assert.Contains("name=\"SessionDuration\" value=\"30\"", page);
-        Assert.Contains("value=\"http://127.0.0.1:5000/enroll\"", page);
     }
 
     [Fact]

@@ -9,8 +9,8 @@ using Talmerex.VisualGuard.WebConsole.Models.Menu;
 namespace Talmerex.VisualGuard.WebConsole.Areas.VGSetting;
 
 /// <summary>
-/// The settings area on ASP.NET Core: its MFAPolicy controller (the MFA policy page is reached at /vgsetting/mfa/{id}); the
-/// System.Web settings (user interface, licence) have no ASP.NET Core controller yet.
+/// The settings area on ASP.NET Core: its MFAPolicy controller (the MFA policy page is reached at /vgsetting/mfa/{id}),
+/// UserInterface and License controllers.
 /// </summary>
 public class VGSettingAreaRegistration : VGAreaRegistrationBase
 {
