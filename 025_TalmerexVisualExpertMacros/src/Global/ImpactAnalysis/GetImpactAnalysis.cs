@@ -94,9 +94,9 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
 
                 result = GetPBImpactedItems(veitem, conn);
 
-                // Variables (type VN) are expanded into the items that reference them and are then
+                // Variables (type PBVariable) are expanded into the items that reference them and are then
                 // removed, so the result lists the variable's users and not the variable itself.
-                List<VEItemUI> pbVariables = result.FindAll((X) => X.Type == VEItemType.VN);
+                List<VEItemUI> pbVariables = result.FindAll((X) => X.Type == VEItemType.PBVariable);
 
                 foreach (VEItemUI x in pbVariables)
                 {
@@ -243,7 +243,7 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
         /// </summary>
         protected void GetPBVariableImpactedItems(SqlConnection conn, List<VEItemUI> tempResult)
         {
-            List<VEItemUI> pbVariables = tempResult.FindAll((X) => X.Type == VEItemType.VN);
+            List<VEItemUI> pbVariables = tempResult.FindAll((X) => X.Type == VEItemType.PBVariable);
 
             foreach (VEItemUI pbVariable in pbVariables)
             {
@@ -764,12 +764,12 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
 
             if (parameters.ShowPackages)
             {
-                result.AddRange(tempResult.FindAll((X) => X.Type == VEItemType.PLSpecification || X.Type == VEItemType.PLBody));
+                result.AddRange(tempResult.FindAll((X) => X.Type == VEItemType.PL_Package || X.Type == VEItemType.PL_PackageBody));
             }
             else
             {
-                filteredContainers.Add(VEItemType.PLBody);// Only PL packages can be filtered
-                filteredContainers.Add(VEItemType.PLSpecification);// Only PL packages can be filtered
+                filteredContainers.Add(VEItemType.PL_PackageBody);// Only PL packages can be filtered
+                filteredContainers.Add(VEItemType.PL_Package);// Only PL packages can be filtered
             }
 
             if (parameters.ShowFunctions)
@@ -871,7 +871,7 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
             else
             {
                 filteredContainers.Add(VEItemType.PL_View);// Only view can be filtered
-                filteredContainers.Add(VEItemType.PLExternalView);// Only view can be filtered
+                filteredContainers.Add(VEItemType.PlsqlView);// Only view can be filtered
             }
 
             if (parameters.ShowColumns)
@@ -916,8 +916,8 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
             tempResult.RemoveAll((X) => X.Type == VEItemType.PL_Cursor);
             tempResult.RemoveAll((X) => X.Type == VEItemType.PLExternalFunction);
             tempResult.RemoveAll((X) => X.Type == VEItemType.PL_Function);
-            tempResult.RemoveAll((X) => X.Type == VEItemType.PLSpecification);
-            tempResult.RemoveAll((X) => X.Type == VEItemType.PLBody);
+            tempResult.RemoveAll((X) => X.Type == VEItemType.PL_Package);
+            tempResult.RemoveAll((X) => X.Type == VEItemType.PL_PackageBody);
             tempResult.RemoveAll((X) => X.Type == VEItemType.PL_Parameter);
             tempResult.RemoveAll((X) => X.Type == VEItemType.PLRange);
             tempResult.RemoveAll((X) => X.Type == VEItemType.PLSystemType);
