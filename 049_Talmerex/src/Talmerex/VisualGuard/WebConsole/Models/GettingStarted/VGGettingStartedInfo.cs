@@ -30,30 +30,32 @@ namespace Talmerex.VisualGuard.WebConsole.Models.GettingStarted
 
         public bool HasGrantedPermissionToRole { get; set; }
 
-        public bool IsVGConfigGenerated { get; set; }
-
         public bool CanCreateApplication { get; set; }
 
         public bool CanCreateRole { get; set; }
 
         public bool CanCreatePermission { get; set; }
 
-        public bool IsApplicationIdentityClientCreated() => !string.IsNullOrEmpty(ApplicationIdentityClientId);
+        // the steps the tour's page (GettingStarted/Index, _Angular, _PowerBuilder) marks done
 
-        // the tour page's steps, each done once its record is kept
-        public bool IsFirstApplicationCreated() => Guid.Empty != ApplicationId;
+        public bool IsFirstApplicationCreated() => ApplicationId != Guid.Empty;
 
-        public bool IsFirstRoleCreated() => Guid.Empty != RoleId;
+        public bool IsFirstRoleCreated() => RoleId != Guid.Empty;
 
-        public bool IsFirstPermissionCreated() => Guid.Empty != PermissionId;
+        public bool IsFirstPermissionCreated() => PermissionId != Guid.Empty;
 
         public bool IsFirstRoleGranted() => HasGrantedPermissionToRole;
 
-        public bool IsUserCreated() => !string.IsNullOrEmpty(UserId);
+        public bool IsUserCreated() => !string.IsNullOrWhiteSpace(UserId);
 
         public bool IsRoleGrantedToUser() => HasGrantRoleToUser;
 
         public bool IsAuditUser() => HasAuditUser;
+
+        public bool IsApplicationIdentityClientCreated() => !string.IsNullOrEmpty(ApplicationIdentityClientId);
+
+        /// <summary>The tour manager's SetGenerateVGConfig records a generated configuration as the permission-to-role step.</summary>
+        public bool IsVGConfigGenerated() => HasGrantedPermissionToRole;
 
         public void SetDefaultUserId(string userId)
         {
