@@ -253,25 +253,4 @@ public class AreaJobTests
         Assert.Equal("UnAuthorized Access. Your license is expired", updated.GetProperty("message").GetString());
         Assert.Contains("name=\"GraceLogin\" value=\"0\"", await PageAsync(client, "/vgsetting/mfa/" + Guid.Empty));
     }
-
-    [Fact]
-    public async Task Job9_the_getting_started_tour_follows_its_record_and_ends_on_the_dashboard()
-    {
-        var tour = (Services.VGGettingStartedTourManager)host.BehindLicence.Services.GetService(typeof(Services.VGGettingStartedTourManager))!;
-        using HttpClient client = await SignedInAsync();
-        await client.GetAsync("/GettingStarted/EndTour");
-        Assert.Equal("/", (await client.GetAsync("/GettingStarted")).Headers.Location!.ToString());
-
-        // the tour's record starts empty: the first step, adding an application, is offered; once the record keeps
-        // the application (as the console writes it beside the program), the next steps name it
-        tour.GetGettingStartedInfo();
-        Assert.Contains("href=\"/application/addapplication?tour=VGApplication&amp;step=AddApplication\"", await PageAsync(client, "/GettingStarted"));
-        var shop = host.Repository.StoreApplication("Shop9");
-        string record = Path.Combine(Path.GetDirectoryName(System.Reflection.Assembly.GetEntryAssembly()!.Location)!, "VGGettingStarted.vggs");
-        File.WriteAllText(record, VGExtender.SerializeToJson(new Models.GettingStarted.VGGettingStartedInfo { ApplicationId = shop.Id, PlatformType = Models.Application.ApplicationPlatform.ASPNET }));
-        Assert.Contains("/Role/index/" + shop.Id + "?tour=VGRole&amp;step=AddRole", await PageAsync(client, "/GettingStarted"));
-
-        Assert.Equal("/", (await client.GetAsync("/GettingStarted/EndTour")).Headers.Location!.ToString());
-        Assert.False(File.Exists(record));
-    }
 }

@@ -78,3 +78,4 @@ using Microsoft.AspNetCore.Razor.Hosting;
 [assembly: RazorCompiledItem(typeof(AspNetCore.Areas_VGWorkflow_Views_Process_Component__VgWorkflowVariableComponent), "mvc.1.0.view", "/Areas/VGWorkflow/Views/Process/Component/_VgWorkflowVariableComponent.cshtml")]
 [assembly: RazorCompiledItem(typeof(AspNetCore.Areas_VGWorkflow_Views_Process_Component__VgWorkflowCallUrlComponent), "mvc.1.0.view", "/Areas/VGWorkflow/Views/Process/Component/_VgWorkflowCallUrlComponent.cshtml")]
 [assembly: RazorCompiledItem(typeof(AspNetCore.Areas_VGApplication_Views_Permission__PermissionTreeListPartial), "mvc.1.0.view", "/Areas/VGApplication/Views/Permission/_PermissionTreeListPartial.cshtml")]
+[assembly: RazorCompiledItem(typeof(AspNetCore.Areas_VGUser_Views_Shared__UserDxGridViewPartial), "mvc.1.0.view", "/Areas/VGUser/Views/Shared/_UserDxGridViewPartial.cshtml")]
