@@ -127,6 +127,14 @@ public class AreaJobTests
         Assert.Contains("\"jdoe2\"", await PageAsync(client, "/api/UserEndPoint/GetData?baseFilter=None%7C&requireTotalCount=true&take=100"));
         host.Repository.StoreGroup("Auditors2", Array.Empty<Talmerex.VisualGuard.Security.Role.VGRoleInformation>(), jdoe);
         Assert.Contains("Auditors2", await PageAsync(client, "/api/UserEndPoint/GetUserAllGroups?userId=" + jdoe.RepositoryId));
+
+        // granting a role: refused by the licence; the grant written behind it shows in the user's roles
+        var orders = host.Repository.StoreApplication("Orders2");
+        var clerk = host.Repository.StoreRole(orders, "Clerk2");
+        JsonElement grant = await PostAsync(client, "/VGUser/User/GrantRoleToUsers", new() { { "roleId", clerk.Id.ToString() }, { "applicationId", orders.Id.ToString() }, { "userIds", jdoe.RepositoryId } });
+        Assert.Equal("UnAuthorized Access. Your license is expired", grant.GetProperty("message").GetString());
+        host.Repository.StoreGrant(jdoe, clerk);
+        Assert.Contains("Clerk2", await PageAsync(client, "/api/UserEndPoint/GetUserAllRoles?userId=" + jdoe.RepositoryId));
     }
 
     [Fact]

@@ -13,7 +13,7 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.VGUser.Controllers
     /// <summary>
     /// The users of the repository on ASP.NET Core, as the user views and the action panel call it: the
     /// list (grid of UserEndPoint, the add-user choices of AddUserViewComponent), a user's page, the
-    /// actions on the selected users (lock, unlock, approve, disapprove, remove) and their groups.
+    /// actions on the selected users (lock, unlock, approve, disapprove, remove), their groups and roles.
     /// </summary>
     [Area("VGUser")]
     [VGAuthorize]
@@ -84,6 +84,22 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.VGUser.Controllers
 
         [HttpPost]
         public IActionResult RemoveGroupToUsers(Guid groupId, List<string> userIds) => GroupAction(userIds, () => VGWebConsoleManager.Runtime.Group.RemoveGroupFromUsers(userIds, groupId), VGWebConsoleResource.SelectOneUserToRemoveGroup, VGWebConsoleResource.UsersRemovedFromGroup);
+
+        public IActionResult GetRolesToGrantRoles()
+        {
+            return Successful(VGWebConsoleManager.Runtime.Membership.GetListToGrantRoles());
+        }
+
+        public IActionResult GetRolesToRevokeRoles(List<string> userIds)
+        {
+            return Successful(VGWebConsoleManager.Runtime.Membership.GetListToRevokeRoles(userIds ?? new List<string>()));
+        }
+
+        [HttpPost]
+        public IActionResult GrantRoleToUsers(Guid roleId, Guid? applicationId, List<string> userIds) => GroupAction(userIds, () => VGWebConsoleManager.Runtime.Role.GrantRoleToUsers(userIds, roleId, applicationId), VGWebConsoleResource.SelectOneUserToGrantRole, VGWebConsoleResource.UserGrantedToRoles);
+
+        [HttpPost]
+        public IActionResult RevokeRoleFromUsers(Guid roleId, Guid? applicationId, List<string> userIds) => GroupAction(userIds, () => VGWebConsoleManager.Runtime.Role.RevokeRoleFromUsers(userIds, roleId, applicationId), VGWebConsoleResource.SelectOneUserToRevokeRole, VGWebConsoleResource.UsersRemovedFromRole);
 
         private IActionResult GroupAction(List<string> userIds, Action action, string noneSelected, string done)
         {
