@@ -152,6 +152,7 @@ public class AreaJobTests
         Assert.Contains(">Team3</a>", await PageAsync(client, "/VGGroup/Group"));
         Assert.Contains("id=\"vg-group-name\">Team3<", await PageAsync(client, "/VGGroup/Group/EditGroup/" + team.Id));
         Assert.Contains("Clerk3", await PageAsync(client, "/api/GroupEndPoint/GetGroupAllRoles?groupId=" + team.Id));
+        Assert.Contains("Team3", await PageAsync(client, "/api/GroupEndPoint/GetHierarchyData?selectedGroupId=" + team.Id));
         Assert.Contains("ReadOrders3", await PageAsync(client, "/api/GroupEndPoint/GetAllPermissions?entityId=" + team.Id));
         Assert.Equal(Resources.VGWebConsoleResource.EmptyGroupName, (await PostAsync(client, "/VGGroup/Group/CreateGroup", new() { { "groupName", " " } })).GetProperty("message").GetString());
         Assert.Equal("Duplicate group found with the name: Team3.", (await PostAsync(client, "/VGGroup/Group/CreateGroup", new() { { "groupName", "Team3" } })).GetProperty("message").GetString());
