@@ -127,6 +127,14 @@ public class AreaJobTests
         Assert.Contains("\"jdoe2\"", await PageAsync(client, "/api/UserEndPoint/GetData?baseFilter=None%7C&requireTotalCount=true&take=100"));
         host.Repository.StoreGroup("Auditors2", Array.Empty<Talmerex.VisualGuard.Security.Role.VGRoleInformation>(), jdoe);
         Assert.Contains("Auditors2", await PageAsync(client, "/api/UserEndPoint/GetUserAllGroups?userId=" + jdoe.RepositoryId));
+
+        // granting a role: refused by the licence; the grant written behind it shows in the user's roles
+        var orders = host.Repository.StoreApplication("Orders2");
+        var clerk = host.Repository.StoreRole(orders, "Clerk2");
+        JsonElement grant = await PostAsync(client, "/VGUser/User/GrantRoleToUsers", new() { { "roleId", clerk.Id.ToString() }, { "applicationId", orders.Id.ToString() }, { "userIds", jdoe.RepositoryId } });
+        Assert.Equal("UnAuthorized Access. Your license is expired", grant.GetProperty("message").GetString());
+        host.Repository.StoreGrant(jdoe, clerk);
+        Assert.Contains("Clerk2", await PageAsync(client, "/api/UserEndPoint/GetUserAllRoles?userId=" + jdoe.RepositoryId));
     }
 
     [Fact]
@@ -144,6 +152,7 @@ public class AreaJobTests
         Assert.Contains(">Team3</a>", await PageAsync(client, "/VGGroup/Group"));
         Assert.Contains("id=\"vg-group-name\">Team3<", await PageAsync(client, "/VGGroup/Group/EditGroup/" + team.Id));
         Assert.Contains("Clerk3", await PageAsync(client, "/api/GroupEndPoint/GetGroupAllRoles?groupId=" + team.Id));
+        Assert.Contains("Team3", await PageAsync(client, "/api/GroupEndPoint/GetHierarchyData?selectedGroupId=" + team.Id));
         Assert.Contains("ReadOrders3", await PageAsync(client, "/api/GroupEndPoint/GetAllPermissions?entityId=" + team.Id));
         Assert.Equal(Resources.VGWebConsoleResource.EmptyGroupName, (await PostAsync(client, "/VGGroup/Group/CreateGroup", new() { { "groupName", " " } })).GetProperty("message").GetString());
         Assert.Equal("Duplicate group found with the name: Team3.", (await PostAsync(client, "/VGGroup/Group/CreateGroup", new() { { "groupName", "Team3" } })).GetProperty("message").GetString());

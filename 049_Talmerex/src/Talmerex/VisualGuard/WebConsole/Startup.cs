@@ -51,6 +51,7 @@ namespace Talmerex.VisualGuard.WebConsole
             services.AddSingleton<VGWebConsoleManager>();
             services.AddSingleton<Talmerex.VisualGuard.WebConsole.Engine.Injector.VGIWebHostEnvironment, VGWebHostEnvironmentService>();
             services.AddSingleton<VGGettingStartedTourManager>();
+            services.AddSingleton<IVGRepositoryConfigurationManagerInjector, VGRepositoryConfigurationManager>();
 
             VGCorsManager.SetAllowedOriginsFromConfiguration(Configuration);
             services.AddCors(VGCorsManager.VGCorsOptionsHandler);
@@ -69,7 +70,9 @@ namespace Talmerex.VisualGuard.WebConsole
             app.UseVGLanguageMiddleware();
             app.UseRouting();
             app.UseCors(VGCorsManager.VGCorsPolicy);
-            app.UseVGAuthentication();
+            // the repository set-up wizard serves a console that has no repository yet, which the VisualGuard
+            // authentication (its runtime opens the configured repository) cannot serve
+            app.UseWhen(context => !context.Request.Path.StartsWithSegments("/VGConfigure"), branch => branch.UseVGAuthentication());
             app.UseAuthorization();
             app.UseEndpoints(endpoints =>
             {
