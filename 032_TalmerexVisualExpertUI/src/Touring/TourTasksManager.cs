@@ -81,7 +81,7 @@ internal class TourTasksManager
             MacroExecutionArgs arguments = new()
             {
                 Dispatcher = controller.Dispatcher,
-                Macro = macro.Macro,
+                Macro = (VEMacroBase)macro.Macro,
             };
 
             // A macro run that completes reports back through this handler, which is what ends the
