@@ -101,6 +101,16 @@ namespace Talmerex.VisualExpert.Common.Model
             return FindFilterInternal(Filter, fieldName, 0, maxDepth);
         }
 
+        /// <summary>
+        /// The filter on the field, as FindFilter finds it, when it uses that operator (the task list looks for
+        /// the grid's "Id = …" filter this way); null otherwise.
+        /// </summary>
+        public VEFilterField? FindFilter(string fieldName, VEFilterOperator filterOperator, int maxDepth = 1)
+        {
+            VEFilterField? filterField = FindFilter(fieldName, maxDepth);
+            return filterField != null && filterField.Operator == filterOperator ? filterField : null;
+        }
+
         private VEFilterField? FindFilterInternal(VEFilterNode filter, string fieldName, int currentDepth, int maxDepth)
         {
             if (filter == null || currentDepth > maxDepth) return null;
