@@ -114,11 +114,14 @@ namespace Talmerex.VisualExpert.VERuleEngine
                 return;
             }
 
-            // Only top-level statements of the body are checked, so a RETURN inside an IF, loop or
-            // nested block is not reported.
+            // The statements of the body and those nested in its IF, loop and block statements are
+            // checked; a function or procedure declared inside is not (its own RETURN is its own).
             for (int i = 0; i < seqofstatements.Children.Count; i++)
             {
                 RuleSet statement = seqofstatements.Children[i];
+                if (!string.Equals("create_function_spec_body", statement.RuleName, StringComparison.OrdinalIgnoreCase) &&
+                    !string.Equals("create_procedure_spec_body", statement.RuleName, StringComparison.OrdinalIgnoreCase))
+                    this.CheckProcedure(statement, failResults, sourceCodeExtractedId);
                 // A statement that wraps exactly one return_statement child is how a bare RETURN
                 // appears; anything with extra children is skipped.
                 if (string.Equals("statement", statement.RuleName, StringComparison.OrdinalIgnoreCase) &&

@@ -253,6 +253,17 @@ namespace Talmerex.VisualExpert.CodeRules.Tests
             Assert.Equal("/9/0/", finding.DestinationItemId);
 
             Assert.Empty(Findings(AnalysePlSql(clean, "VEPLSQLRULE131"), "VEPLSQLRULE131"));
+
+            // a RETURN nested in an IF of the body is found as well
+            const string nested =
+                "CREATE OR REPLACE PROCEDURE p_guard(p_id IN NUMBER) IS\n" +
+                "BEGIN\n" +
+                "  IF p_id IS NULL THEN\n" +
+                "    RETURN;\n" +
+                "  END IF;\n" +
+                "  DELETE FROM tmp_emp WHERE empno = p_id;\n" +
+                "END;\n/\n";
+            Assert.Equal(4, Assert.Single(Findings(AnalysePlSql(nested, "VEPLSQLRULE131"), "VEPLSQLRULE131")).LineNumber);
         }
     
         [Fact]

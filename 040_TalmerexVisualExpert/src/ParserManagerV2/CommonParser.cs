@@ -164,8 +164,8 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                 // Data, DB and DataWindow column-position links are held back for column matching
                 // once the database results are merged. Every other link is parsed as SQL text by
                 // the dependant parsers.
-                if (item.TypeOfLink == VELinkType.DataLink ||
-                    item.TypeOfLink == VELinkType.DBLink ||
+                if (item.TypeOfLink == VELinkType.PBDWDBColumn ||
+                    item.TypeOfLink == VELinkType.PBDWDBTable ||
                     item.TypeOfLink == VELinkType.DWDBColumnPostionLink)
                     dbColumnLiterals.Add(item);
                 else

@@ -82,7 +82,7 @@ namespace Talmerex.VisualExpert.ParserV2
 
         /// <summary>
         /// Icons are set first because SetDisplayIcon and SetRemoteDisplayIcon change item types,
-        /// for example PackageBody to Schema and Table to TableRemote. Descriptions and full names
+        /// for example Table to TableRemote. Descriptions and full names
         /// are computed afterwards, from the changed types.
         /// </summary>
         private void PostProcessing()
@@ -319,7 +319,6 @@ namespace Talmerex.VisualExpert.ParserV2
                     break;
                 case VEItemType.PL_PackageBody:
                     id = (int)VEDisplayIconType.PL_PackageBody;
-                    item.Type = VEItemType.PL_Schema;
                     break;
                 case VEItemType.PL_Schema:
                     id = (int)VEDisplayIconType.PL_Schema;

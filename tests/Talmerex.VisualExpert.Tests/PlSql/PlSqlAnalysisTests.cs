@@ -220,5 +220,20 @@ namespace Talmerex.VisualExpert.Tests.PlSql
             Assert.Contains("PL_Parameter P_ORDER", items);
             Assert.Contains("PL_Parameter P_WHEN", items);
         }
+
+        // The body of a procedure declared in the package spec completes that declaration.
+        [Fact]
+        public void ASpecProcedureAndItsBodyAreOneItem()
+        {
+            List<string> items = Analyse(
+                "CREATE OR REPLACE PACKAGE fleet_pkg AS\n  PROCEDURE park(p_truck IN NUMBER, p_bay IN VARCHAR2);\nEND fleet_pkg;\n/\n" +
+                "CREATE OR REPLACE PACKAGE BODY fleet_pkg AS\n" +
+                "  PROCEDURE park(p_truck IN NUMBER, p_bay IN VARCHAR2) IS\n  BEGIN\n    UPDATE trucks SET bay = p_bay WHERE id = p_truck;\n  END park;\n" +
+                "END fleet_pkg;\n/\n", out Provider provider);
+
+            Assert.Empty(provider.Warnings);
+            Assert.Single(items, "PL_Procedure PARK");
+            Assert.Single(items, "PL_Parameter P_BAY");
+        }
     }
 }

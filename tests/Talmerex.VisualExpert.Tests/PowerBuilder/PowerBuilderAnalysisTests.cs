@@ -194,7 +194,7 @@ namespace Talmerex.VisualExpert.Tests.PowerBuilder
 
             // embedded SQL: the SELECT of wf_compute reads employee, the INSERT of of_log writes audit_log
             Assert.Contains(LinksFrom(provider, "APP|w_main|wf_compute|Select#1"), l => l.destination.EndsWith("|employee|emp_id"));
-            Assert.Contains(LinksFrom(provider, "APP|n_cst_util|of_log"), l => l.destination.EndsWith("|audit_log"));
+            Assert.Contains(LinksFrom(provider, "APP|n_cst_util|of_log|Insert#1"), l => l.destination.EndsWith("|audit_log"));
         }
 
         [Fact]
@@ -205,6 +205,25 @@ namespace Talmerex.VisualExpert.Tests.PowerBuilder
             var fromOpen = LinksFrom(provider, "APP|w_main|open");
             Assert.Contains((VELinkType.PBFunction, "APP|n_cst_util|of_log"), fromOpen);
             Assert.Contains((VELinkType.PBFunction, "APP|w_main|wf_compute"), fromOpen);
+        }
+
+        // An argument that is a parameter or a local variable matches the function by its declared type.
+        [Fact]
+        public void ACallWithVariableArgumentsResolvesToTheObjectsFunction()
+        {
+            const string text =
+                "$PBExportHeader$n_text.sru\n" +
+                "forward\nglobal type n_text from nonvisualobject\nend type\nend forward\n\n" +
+                "global type n_text from nonvisualobject\nend type\nglobal n_text n_text\n\n" +
+                "forward prototypes\npublic function string of_clean (string as_raw)\npublic function string of_label (string as_in)\nend prototypes\n\n" +
+                "public function string of_clean (string as_raw);return trim(as_raw)\nend function\n\n" +
+                "public function string of_label (string as_in);string ls_tmp\nls_tmp = of_clean(as_in)\nreturn this.of_clean(ls_tmp)\nend function\n";
+
+            RecordingProvider provider = Analyse(("n_text", PBTypeReader.e_PbType_USEROBJECT, text));
+
+            var fromLabel = LinksFrom(provider, "APP|n_text|of_label");
+            Assert.Contains((VELinkType.PBFunction, "APP|n_text|of_clean"), fromLabel);
+            Assert.DoesNotContain(fromLabel, l => l.destination.Contains("VirtualItems"));
         }
 
         [Fact]
@@ -222,6 +241,11 @@ namespace Talmerex.VisualExpert.Tests.PowerBuilder
             Assert.Contains(fromSelect, l => l.destination.EndsWith("|employee|emp_id"));
             Assert.Contains(fromSelect, l => l.destination.EndsWith("|employee|emp_name"));
             Assert.Contains(fromSelect, l => l.destination.EndsWith("|employee|dept_id"));
+            // the table the SELECT reads and the update attribute names is the employee table itself
+            VEDBItem employee = provider.Items.Single(i => i.Name == "employee");
+            Assert.Equal(VEItemType.TS_Table, employee.Type);
+            Assert.Contains(fromSelect, l => l.destination == employee.ParserId);
+            Assert.Contains(LinksFrom(provider, "APP|d_employee|table|update"), l => l.destination == employee.ParserId);
         }
 
         [Fact]
@@ -231,8 +255,8 @@ namespace Talmerex.VisualExpert.Tests.PowerBuilder
 
             Assert.Contains(provider.Log, l => l.StartsWith("Parser Error") && l.Contains("of_bad"));
             // the function after the error, in the same object, and the next object
-            Assert.Contains(LinksFrom(provider, "APP|n_bad|of_good"), l => l.destination.EndsWith("|archive"));
-            Assert.Contains(LinksFrom(provider, "APP|n_cst_util|of_log"), l => l.destination.EndsWith("|audit_log"));
+            Assert.Contains(LinksFrom(provider, "APP|n_bad|of_good|Delete#1"), l => l.destination.EndsWith("|archive"));
+            Assert.Contains(LinksFrom(provider, "APP|n_cst_util|of_log|Insert#1"), l => l.destination.EndsWith("|audit_log"));
         }
     }
 }

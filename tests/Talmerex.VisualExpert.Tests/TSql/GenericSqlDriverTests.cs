@@ -114,6 +114,9 @@ namespace Talmerex.VisualExpert.Tests.TSql
             VEDBItem[] columns = support.Items.Where(i => i.HierarchyId.StartsWith(target.HierarchyId, StringComparison.Ordinal) && i != target).ToArray();
             Assert.Equal(new[] { "car_id", "car_name" }, columns.Select(i => i.Name).OrderBy(n => n));
             Assert.All(columns, c => Assert.Equal(VEItemType.Column, c.Type));
+            // the write is the Insert's, and the column list is no derived table
+            Assert.True(Links(support, Item(support, VEItemType.SQL_Insert, "Insert"), "CarrierHistory"), "insert -> CarrierHistory");
+            Assert.DoesNotContain(support.Items, i => i.Name == "DERIVEDTABLE");
         }
     }
 }

@@ -312,6 +312,7 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers {
 
         public VESqlServerItem CreateParameterItem(ParserRuleReturnScope<IToken> parameterNameToken, ParserRuleReturnScope<IToken> parameterTypeToken, ParserRuleReturnScope<IToken> parameterDataTypeToken, ParserRuleReturnScope<IToken> parameterDefaultValueToken, VEItemType type) {
             var item = this.GetItemFromParserRule(parameterNameToken, VEItemType.PL_Parameter);
+            AddAttributeToItem(item, parameterNameToken, VEAttributeType.Name);
             AddAttributeToItem(item, parameterTypeToken, VEAttributeType.PL_ParameterType);
             AddAttributeToItem(item, parameterDataTypeToken, VEAttributeType.PL_ParameterDataType);
             AddAttributeToItem(item, parameterDefaultValueToken, VEAttributeType.PL_ParameterDefaultValue);

@@ -413,7 +413,7 @@ using ITree 		= Antlr.Runtime.Tree.ITree;
 
 		private void GenerateLinksFromStatement(VESqlStatement sqlStatement)
 		{
-		   var linksGenerator = new VESqlServerLinksGenerator(MyApplication.Schema.ParserId, GetDefaultSourceItem());
+		   var linksGenerator = new VESqlServerLinksGenerator(MyApplication.Schema.ParserId, GetContainer());
 		   var usedTables = new List<TableLinkData>();
 		   var linkForwarderByTable = new Dictionary<string, List<VESqlServerColumnLink>>(StringComparer.OrdinalIgnoreCase);
 		   var duplicateColumnLinks = new Dictionary<string, List<VESqlServerLink>>(StringComparer.OrdinalIgnoreCase);

@@ -54,7 +54,9 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 
         /// <summary>
         /// Syntactic predicate of tableSPEC: an argument list (a table-valued function call) follows
-        /// the name segment just read.
+        /// the name segment just read. A parenthesised list followed by what starts an INSERT's data
+        /// source (SELECT, VALUES, EXEC, a parenthesised query) is the column list of the INSERT's
+        /// target table, which the insert rule reads itself.
         /// </summary>
         private void TableSpecFunctionCallPredicate()
         {
@@ -64,6 +66,11 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
                 return;
             }
             funCall(null);
+            int next = input.LA(1);
+            if (next == SELECT || next == SELECTBLOB || next == VALUES || next == EXEC || next == LPAREN)
+            {
+                state.failed = true;
+            }
         }
 
         /// <summary>start_with_exp returns [ExpressionDetails] : START WITH exp ; (hierarchical query start condition)</summary>

@@ -96,6 +96,10 @@ namespace Talmerex.VisualExpert.ParserV2.PowerBuilder.Extensions
             {
                 VEPowerBuilderObjectItem pbItem = item.Value;
                 pbItem.FromIdToObject(items, types, systemTypes, setup);
+                // Children are stored as copies (not by reference): their types, such as a
+                // function's parameter types that the overload match reads, are restored here too.
+                foreach (VEPowerBuilderItem child in pbItem.Children.Values.OfType<VEPowerBuilderItem>())
+                    child.SetAncestorItem(items, types, systemTypes, setup);
             }
         }
         /// <summary>
