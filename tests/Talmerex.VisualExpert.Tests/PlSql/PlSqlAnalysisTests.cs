@@ -5,6 +5,7 @@ using Talmerex.VisualExpert.Common.Model.DB;
 using Talmerex.VisualExpert.Common.Parser;
 using Talmerex.VisualExpert.ParserManagerV2;
 using Talmerex.VisualExpert.ParserV2;
+using Talmerex.VisualExpert.ParserV2.ItemRecorder;
 using Talmerex.VisualExpert.ParserV2.Model;
 using Xunit;
 
@@ -219,6 +220,57 @@ namespace Talmerex.VisualExpert.Tests.PlSql
             Assert.Empty(provider.Warnings);
             Assert.Contains("PL_Parameter P_ORDER", items);
             Assert.Contains("PL_Parameter P_WHEN", items);
+        }
+
+        /// <summary>
+        /// Runs one PL/SQL source the way the engine's Step_2 does (CommonParser: PlSqlParser, then
+        /// the PL/SQL resolver) and returns what it records through the provider's DB2.
+        /// </summary>
+        private static TSql.SqlDriverTestSupport Resolve(string source)
+        {
+            var support = new TSql.SqlDriverTestSupport();
+            VESourceCodeParserLocation location = support.AddSource(VELanguage.Pl_Sql, 1, source);
+            var root = new VESqlServerItem { Name = "app", ParserId = "APPROOT", HierarchyId = "/", Type = VEItemType.RootFile };
+            var host = new VESqlServerItem { Name = "Oracle", ParserId = "Oracles_1", HierarchyId = "/1/", Type = VEItemType.PlSqlServerRootNode };
+            var virtualItems = new VESqlServerItem { Name = "Oracle Virtual Items", ParserId = "Oracles_1|VirtualItems", HierarchyId = "/1/0/", Type = VEItemType.None };
+            var files = new VESqlServerItem { Name = "Oracle Files", ParserId = "Oracles_1|SQLFiles", HierarchyId = "/1/1/", Type = VEItemType.None };
+            root.Children.Add(host.ParserId, host);
+            host.Children.Add(virtualItems.ParserId, virtualItems);
+            host.Children.Add(files.ParserId, files);
+            var manager = new VEParserManagerV2(support);
+            var plsqlRoot = new VEPLSQLSystemType { Type = VEItemType.PL_SQL_SystemObject, Name = "Oracle System Objects", SourceCodeExtractedId = -1, ParserId = "PLSQL_BUILTIN_TYPE", HierarchyId = "/2/" };
+            var plsqlTypes = (Dictionary<string, VEPLSQLSystemType>)manager.GetRootBuiltInType(VELanguage.Pl_Sql, new Version(11, 2));
+            plsqlRoot.Children.Add(plsqlTypes["oracleobject"].ParserId, plsqlTypes["oracleobject"]);
+            VEPowerBuilderItemExtensions.GenerateHierarchyId(plsqlTypes["oracleobject"], plsqlRoot.HierarchyId, 0);
+            var gsqlRoot = new VEGSQLSystemType { Type = VEItemType.GenericSQLSystemObject, Name = "Generic SQL System Objects", SourceCodeExtractedId = -1, ParserId = "GSQL_BUILTIN_TYPE", HierarchyId = "/3/" };
+            var gsqlTypes = (Dictionary<string, VEGSQLSystemType>)manager.GetRootBuiltInType(VELanguage.GenericSQL, new Version(1, 0));
+            gsqlRoot.Children.Add(gsqlTypes["GSQLobject"].ParserId, gsqlTypes["GSQLobject"]);
+            VEPowerBuilderItemExtensions.GenerateHierarchyId(gsqlTypes["GSQLobject"], gsqlRoot.HierarchyId, 0);
+            var oracle = new OracleSetup { Server = "srv", Database = "db", Scheme = "sch", ServerRootNode = host, VirtualRootNode = virtualItems, FileSqlRoot = files, SystemTypesRootNode = plsqlRoot, SystemTypes = plsqlTypes, Applications = new List<string>() };
+            var sql = new SqlServerSetup { Server = "srv", Database = "db", Scheme = "sch", ServerRootNode = host, VirtualRootNode = virtualItems, FileSqlRoot = files, Applications = new List<string>() };
+            var common = new CommonSetup { GenericSQLSystemTypesRootNode = gsqlRoot, GenericSQLSystemTypes = gsqlTypes };
+            var setup = new AnalyzeSetup(root, new List<VELanguage> { VELanguage.Pl_Sql }, TaskManagers.Sequential,
+                new CSharpSetup(), sql, new PowerBuilderSetup(), oracle, common, support, support);
+            setup.DLLRootNode = new VESqlServerItem { Name = "DLL", ParserId = "DLL", Type = VEItemType.None, HierarchyId = "/4/" };
+            new CommonParser(support, setup).Analyze(new List<VESourceCodeParserLocation> { location }, setup);
+            return support;
+        }
+
+        // Resolved and recorded: the package body keeps its kind, and a call of a sibling procedure
+        // links to that procedure of the package.
+        [Fact]
+        public void ARecordedPackageBodyLinksACallToItsOwnProcedure()
+        {
+            TSql.SqlDriverTestSupport support = Resolve(
+                "CREATE OR REPLACE PACKAGE BODY dock_pkg AS\n" +
+                "  PROCEDURE berth(p_ship IN VARCHAR2) IS BEGIN UPDATE quays SET ship = p_ship WHERE free = 1; END berth;\n" +
+                "  PROCEDURE unload(p_ship IN VARCHAR2) IS BEGIN berth(p_ship); DELETE FROM holds WHERE ship = p_ship; END unload;\n" +
+                "END dock_pkg;\n/\n");
+
+            Assert.Equal(VEItemType.PL_PackageBody, support.Items.Single(i => string.Equals(i.Name, "DOCK_PKG", StringComparison.OrdinalIgnoreCase)).Type);
+            VEDBItem berth = support.Items.Single(i => string.Equals(i.Name, "BERTH", StringComparison.OrdinalIgnoreCase));
+            VEDBItem unload = support.Items.Single(i => string.Equals(i.Name, "UNLOAD", StringComparison.OrdinalIgnoreCase));
+            Assert.Contains(support.Links, l => l.TypeOfLink == VELinkType.PL_Function_Reference && l.SourceItemId == unload.HierarchyId && l.DestinationItemId == berth.HierarchyId);
         }
 
         // The body of a procedure declared in the package spec completes that declaration.

@@ -58,6 +58,8 @@ namespace Talmerex.VisualExpert.ParserV2.PLSQL.Extensions
             {
                 case VEItemType.Function:
                 case VEItemType.DB_Procedure:
+                case VEItemType.PL_Function:
+                case VEItemType.PL_Procedure:
                 case VEItemType.Trigger:
                 case VEItemType.View:
                 case VEItemType.PL_View:
