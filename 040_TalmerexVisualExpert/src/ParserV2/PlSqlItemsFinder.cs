@@ -540,7 +540,7 @@ namespace Talmerex.VisualExpert.ParserV2
                         if (parent == null)
                             return true;
                         else
-                            return parent.Type == VEItemType.PL_Package;
+                            return parent.Type == VEItemType.PL_Package || parent.Type == VEItemType.PL_PackageBody;
                     }
                     break;
 
@@ -568,7 +568,7 @@ namespace Talmerex.VisualExpert.ParserV2
                         if (container == null)
                             return true;
                         else
-                            return container.Type == VEItemType.PL_Package;
+                            return container.Type == VEItemType.PL_Package || container.Type == VEItemType.PL_PackageBody;
                     }
                     break;
                 case VELinkType.PL_TableOrView_Reference:

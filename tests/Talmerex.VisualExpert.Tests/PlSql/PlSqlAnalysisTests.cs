@@ -265,12 +265,15 @@ namespace Talmerex.VisualExpert.Tests.PlSql
                 "CREATE OR REPLACE PACKAGE BODY dock_pkg AS\n" +
                 "  PROCEDURE berth(p_ship IN VARCHAR2) IS BEGIN UPDATE quays SET ship = p_ship WHERE free = 1; END berth;\n" +
                 "  PROCEDURE unload(p_ship IN VARCHAR2) IS BEGIN berth(p_ship); DELETE FROM holds WHERE ship = p_ship; END unload;\n" +
+                "  FUNCTION quay_free RETURN NUMBER IS BEGIN berth('none'); RETURN 1; END quay_free;\n" +
                 "END dock_pkg;\n/\n");
 
             Assert.Equal(VEItemType.PL_PackageBody, support.Items.Single(i => string.Equals(i.Name, "DOCK_PKG", StringComparison.OrdinalIgnoreCase)).Type);
             VEDBItem berth = support.Items.Single(i => string.Equals(i.Name, "BERTH", StringComparison.OrdinalIgnoreCase));
             VEDBItem unload = support.Items.Single(i => string.Equals(i.Name, "UNLOAD", StringComparison.OrdinalIgnoreCase));
             Assert.Contains(support.Links, l => l.TypeOfLink == VELinkType.PL_Function_Reference && l.SourceItemId == unload.HierarchyId && l.DestinationItemId == berth.HierarchyId);
+            VEDBItem quayFree = support.Items.Single(i => string.Equals(i.Name, "QUAY_FREE", StringComparison.OrdinalIgnoreCase));
+            Assert.Contains(support.Links, l => l.TypeOfLink == VELinkType.PL_Function_Reference && l.SourceItemId == quayFree.HierarchyId && l.DestinationItemId == berth.HierarchyId);
         }
 
         // The body of a procedure declared in the package spec completes that declaration.
