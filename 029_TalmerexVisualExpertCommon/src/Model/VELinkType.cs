@@ -502,10 +502,6 @@ namespace Talmerex.VisualExpert.Common.Model
         // Link kinds of 040's parsers and resolvers that no member above means: markers the
         // resolvers set on a link and test again in their own switches and filters.
         /// <summary>link kind that CommonParser sets or tests.</summary>
-        DataLink = 80107,
-        /// <summary>link kind that CommonParser sets or tests.</summary>
-        DBLink = 80108,
-        /// <summary>link kind that CommonParser sets or tests.</summary>
         DWDBColumnPostionLink = 80109,
         /// <summary>link kind that DataWindowParser sets or tests.</summary>
         VEPBColumnChange = 80110,
@@ -571,8 +567,6 @@ namespace Talmerex.VisualExpert.Common.Model
         SELECTS = 80140,
         /// <summary>link kind that TSQLLinksResolver sets or tests.</summary>
         SelectFieldSubQueryReference = 80141,
-        /// <summary>link kind that TSQLLinksResolver sets or tests.</summary>
-        SelectFieldFunctionReference = 80142,
         /// <summary>link kind that TSQLLinksResolver sets or tests.</summary>
         SelectFieldDataTypeReference = 80143,
         /// <summary>link kind that TSQLLinksResolver sets or tests.</summary>
