@@ -181,6 +181,40 @@ public class AreaJobTests
         Assert.Contains(app, await PageAsync(client, "/VGApplication/Permission/GetPermissionMatrixView?applicationId=" + app));
     }
 
+    [Fact]
+    public async Task Job3_role_page_users_groups_and_permission_sets_of_the_selected_roles()
+    {
+        var sales = host.Repository.StoreApplication("Sales4");
+        var clerks = host.Repository.StorePermissionSet(sales, "Clerks4", host.Repository.StorePermission(sales, "ReadOrders4"));
+        var clerk = host.Repository.StoreRole(sales, "Clerk4");
+        host.Repository.StoreGroup("Team4", new[] { clerk });
+        var others = host.Repository.StoreGroup("Others4", Array.Empty<Talmerex.VisualGuard.Security.Role.VGRoleInformation>());
+        var jdoe = host.Repository.StoreUser("jdoe4", "Secret#123");
+        using HttpClient client = await SignedInAsync();
+        string app = sales.Id.ToString(), role = clerk.Id.ToString();
+
+        // the groups to pick from, and the role's own groups
+        string toAssign = (await PostAsync(client, "/VGRole/Role/GetAllGroupsToAssign", new() { { "roleIds", role }, { "applicationId", app } })).ToString();
+        Assert.Contains("\"Others4\"", toAssign);
+        string assigned = (await PostAsync(client, "/VGRole/Role/GetAssignedGroupsOfRole", new() { { "roleIds", role }, { "applicationId", app } })).ToString();
+        Assert.Contains("\"Team4\"", assigned);
+        Assert.DoesNotContain("\"Others4\"", assigned);
+        Assert.Contains("/api/UserEndPoint/GetData", await PageAsync(client, "/VGRole/Role/LoadUserPartialView"));
+
+        // changes reach the licence check, which refuses them; the role keeps its groups
+        foreach (var (url, form) in new (string, Dictionary<string, string>)[]
+        {
+            ("/VGRole/SharedRole/AssignUsersToRole", new() { { "selectedUsers", jdoe.RepositoryId }, { "selectedRoles", role }, { "applicationId", app } }),
+            ("/VGRole/Role/RemoveUsersFromRole", new() { { "userIds", jdoe.RepositoryId }, { "roleIds", role }, { "applicationId", app } }),
+            ("/VGRole/Role/AssignRemoveRoleGroups", new() { { "roleIds", role }, { "applicationId", app }, { "source[0].Id", others.Id.ToString() } }),
+            ("/VGRole/Role/GrantRevokeSelectedPermissionSets", new() { { "roleId", role }, { "source[0].NodeId", clerks.Id.ToString() }}),
+        })
+        {
+            Assert.StartsWith("UnAuthorized Access.", (await PostAsync(client, url, form)).GetProperty("message").GetString());
+        }
+        Assert.Contains("\"Team4\"", (await PostAsync(client, "/VGRole/Role/GetAssignedGroupsOfRole", new() { { "roleIds", role }, { "applicationId", app } })).ToString());
+    }
+
     /// <summary>An identity-server client of an application with one secret, written as the client's creation writes it once the licence check has passed.</summary>
     private Guid StoreIdentityAppClient(Guid applicationId, string name, string secret)
     {
