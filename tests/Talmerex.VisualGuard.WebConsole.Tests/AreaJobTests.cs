@@ -215,6 +215,22 @@ public class AreaJobTests
         Assert.Contains("\"Team4\"", (await PostAsync(client, "/VGRole/Role/GetAssignedGroupsOfRole", new() { { "roleIds", role }, { "applicationId", app } })).ToString());
     }
 
+    [Fact]
+    public async Task Job3_permission_set_action_panel_trees_and_removal()
+    {
+        var sales = host.Repository.StoreApplication("Sales5");
+        var clerks = host.Repository.StorePermissionSet(sales, "Clerks5", host.Repository.StorePermission(sales, "ReadOrders5"));
+        using HttpClient client = await SignedInAsync();
+        string id = clerks.Id.ToString();
+
+        // the grant/revoke trees and the removal reach the licence check (the removal answers the sets left in place)
+        Assert.StartsWith("UnAuthorized Access.", (await PostAsync(client, "/VGApplication/PermissionSet/GetGrantRevokePermissionSetsModel", new() { { "permissionSetId", id } })).GetProperty("message").GetString());
+        Assert.StartsWith("UnAuthorized Access.", (await PostAsync(client, "/VGApplication/PermissionSet/GetGrantRevokePermissionsModel", new() { { "permissionSetId", id } })).GetProperty("message").GetString());
+        JsonElement removed = await PostAsync(client, "/VGApplication/PermissionSet/RemovePermissionSet", new() { { "permissionSetIds", id } });
+        Assert.Equal(string.Format(Resources.VGWebConsoleResource.SomePermissionSetsNotRemoveError, 1), removed.GetProperty("data").GetString());
+        Assert.Contains("\"Clerks5\"", await PageAsync(client, "/api/PermissionSetEndPoint/GetData?applicationId=" + sales.Id));
+    }
+
     /// <summary>An identity-server client of an application with one secret, written as the client's creation writes it once the licence check has passed.</summary>
     private Guid StoreIdentityAppClient(Guid applicationId, string name, string secret)
     {
