@@ -231,6 +231,21 @@ public class AreaJobTests
         Assert.Contains("\"Clerks5\"", await PageAsync(client, "/api/PermissionSetEndPoint/GetData?applicationId=" + sales.Id));
     }
 
+    [Fact]
+    public async Task Job3_where_a_role_permission_comes_from()
+    {
+        var sales = host.Repository.StoreApplication("Sales6");
+        var read = host.Repository.StorePermission(sales, "ReadOrders6");
+        var clerk = host.Repository.StoreRole(sales, "Clerk6", host.Repository.StorePermissionSet(sales, "Clerks6", read));
+        using HttpClient client = await SignedInAsync();
+
+        // the modal's tree loads the EndPoint with the permission and the role it was opened for
+        string tree = await PageAsync(client, "/VGApplication/Permission/GetPermissionComingFromTreeList?selectedPermissionId=" + read.Id + "&entityId=" + clerk.Id + "&entityType=Role");
+        string url = System.Text.RegularExpressions.Regex.Match(tree, "data-dx-url=\"([^\"]+)\"").Groups[1].Value.Replace("&amp;", "&");
+        Assert.Contains("PermissionEndPoint/GetPermissionComingFromData?", url);
+        Assert.Contains("\"Clerks6\"", await PageAsync(client, "/api/PermissionEndPoint/GetPermissionComingFromData" + url.Substring(url.IndexOf('?'))));
+    }
+
     /// <summary>An identity-server client of an application with one secret, written as the client's creation writes it once the licence check has passed.</summary>
     private Guid StoreIdentityAppClient(Guid applicationId, string name, string secret)
     {

@@ -1,5 +1,6 @@
 using System;
 using Microsoft.AspNetCore.Mvc;
+using Talmerex.VisualGuard.Security.Membership;
 using Talmerex.VisualGuard.Security.WebForm.Core;
 using Talmerex.VisualGuard.WebConsole.Controllers;
 using Talmerex.VisualGuard.WebConsole.Models;
@@ -49,6 +50,12 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.VGApplication.Controllers
         public IActionResult GetPermissionMatrixView(Guid applicationId)
         {
             return PartialView("_VGPermissionMatrixApplicationGridView", new VGPermissionMatrixModel { ApplicationId = applicationId });
+        }
+
+        /// <summary>Where a permission of a user, group, role or permission set comes from (the tree of PermissionEndPoint).</summary>
+        public IActionResult GetPermissionComingFromTreeList(Guid selectedPermissionId, string entityId, VGAuditInformationType entityType)
+        {
+            return PartialView("_VGPermissionComingFromTreeList", new VGPermissionComingFromModel { PermissionId = selectedPermissionId, EntityId = entityId, EntityType = entityType });
         }
     }
 }
