@@ -232,7 +232,7 @@ public class AreaJobTests
     }
 
     [Fact]
-    public async Task Job3_where_a_role_permission_comes_from()
+    public async Task Job3_where_a_role_permission_comes_from_and_its_PowerServer_security()
     {
         var sales = host.Repository.StoreApplication("Sales6");
         var read = host.Repository.StorePermission(sales, "ReadOrders6");
@@ -244,6 +244,10 @@ public class AreaJobTests
         string url = System.Text.RegularExpressions.Regex.Match(tree, "data-dx-url=\"([^\"]+)\"").Groups[1].Value.Replace("&amp;", "&");
         Assert.Contains("PermissionEndPoint/GetPermissionComingFromData?", url);
         Assert.Contains("\"Clerks6\"", await PageAsync(client, "/api/PermissionEndPoint/GetPermissionComingFromData" + url.Substring(url.IndexOf('?'))));
+
+        // the PowerServer security modal's grid of the permission
+        string powerServer = await PageAsync(client, "/VGApplication/Permission/LoadPowerServerSecurityMatrix?permissionId=" + read.Id + "&appId=" + sales.Id);
+        Assert.Contains("GetPowerServerSecurityData?applicationId=" + sales.Id + "&amp;repositoryId=" + read.Id, powerServer);
     }
 
     /// <summary>An identity-server client of an application with one secret, written as the client's creation writes it once the licence check has passed.</summary>

@@ -52,6 +52,12 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.VGApplication.Controllers
             return PartialView("_VGPermissionMatrixApplicationGridView", new VGPermissionMatrixModel { ApplicationId = applicationId });
         }
 
+        /// <summary>The PowerServer security of a permission (the modal's grid of PermissionEndPoint).</summary>
+        public IActionResult LoadPowerServerSecurityMatrix(Guid permissionId)
+        {
+            return PartialView("_PowerServerSecurityPartial", VGWebConsoleManager.Runtime.Permission.GetPermissionById(permissionId));
+        }
+
         /// <summary>Where a permission of a user, group, role or permission set comes from (the tree of PermissionEndPoint).</summary>
         public IActionResult GetPermissionComingFromTreeList(Guid selectedPermissionId, string entityId, VGAuditInformationType entityType)
         {
