@@ -200,6 +200,7 @@ public class AreaJobTests
         Assert.Contains("\"Team4\"", assigned);
         Assert.DoesNotContain("\"Others4\"", assigned);
         Assert.Contains("/api/UserEndPoint/GetData", await PageAsync(client, "/VGRole/Role/LoadUserPartialView"));
+        Assert.Contains("data-dx-url=\"/api/RoleEndPoint/GetData?isSharedRole=true", await PageAsync(client, "/VGRole/SharedRole"));
 
         // changes reach the licence check, which refuses them; the role keeps its groups
         foreach (var (url, form) in new (string, Dictionary<string, string>)[]

@@ -108,6 +108,7 @@ public class WebConsoleJobTests
         Assert.Contains("data-id=\"4fb3b956-aab4-4c55-be3e-2726a672dfcf\"", page);
         Assert.Contains(Resources.VGWebConsoleResource.EventViewer, page);
         Assert.Contains("data-id=\"d2609b6f-b9d4-421f-95c4-58aec870c7b0\"", page);
+        Assert.Contains("data-id=\"cc0289dc-d36d-464e-9823-a02bf591b4a5\"", page); // shared roles
         // and the areas' pages are served on the routes their registrations map
         Assert.Equal(HttpStatusCode.OK, (await client.GetAsync("/VGGroup/Group")).StatusCode);
     }

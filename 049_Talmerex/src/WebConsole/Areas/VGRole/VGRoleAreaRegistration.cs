@@ -11,7 +11,7 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.VGRole;
 
 /// <summary>
 /// The roles area on ASP.NET Core (VGRoleAreaRegistration.cs in Talmerex/.. is the older System.Web version, whose module id it keeps):
-/// its Role controller and RoleEndPoint; roles are reached from an application.
+/// its Role and SharedRole controllers and RoleEndPoint; application roles are reached from an application, shared roles from the menu.
 /// </summary>
 public class VGRoleAreaRegistration : VGAreaRegistrationBase
 {
@@ -28,7 +28,21 @@ public class VGRoleAreaRegistration : VGAreaRegistrationBase
 
     public override List<ListItem> GetMenu(VGWebConsoleManager webconsoleManager)
     {
-        return new List<ListItem>();
+        bool canRead = VGWebConsoleManager.Runtime.Administration.CanReadSharedRole();
+        return new List<ListItem>
+        {
+            new ListItem(new Guid("cc0289dc-d36d-464e-9823-a02bf591b4a5"), "Shared Roles")
+            {
+                Priority = 201,
+                Title = VGWebConsoleResource.SharedRoles,
+                Icon = "fa-share-alt",
+                AreaName = Name,
+                ControllerName = "SharedRole",
+                ActionName = "Index",
+                IsEnable = canRead,
+                IsVisible = canRead,
+            }
+        };
     }
 
     public override void RegisterArea(IEndpointRouteBuilder endpoints, VGWebConsoleManager webconsoleManager)

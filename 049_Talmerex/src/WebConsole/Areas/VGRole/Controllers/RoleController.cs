@@ -22,7 +22,7 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.VGRole.Controllers
     public class RoleController : VGWebConsoleControllerBase
     {
         /// <summary>The roles of the application id.</summary>
-        public IActionResult Index(Guid id)
+        public virtual IActionResult Index(Guid id)
         {
             return View(VGWebConsoleManager.Runtime.Application.GetApplicationById(id));
         }
