@@ -181,6 +181,76 @@ public class AreaJobTests
         Assert.Contains(app, await PageAsync(client, "/VGApplication/Permission/GetPermissionMatrixView?applicationId=" + app));
     }
 
+    [Fact]
+    public async Task Job3_role_page_users_groups_and_permission_sets_of_the_selected_roles()
+    {
+        var sales = host.Repository.StoreApplication("Sales4");
+        var clerks = host.Repository.StorePermissionSet(sales, "Clerks4", host.Repository.StorePermission(sales, "ReadOrders4"));
+        var clerk = host.Repository.StoreRole(sales, "Clerk4");
+        host.Repository.StoreGroup("Team4", new[] { clerk });
+        var others = host.Repository.StoreGroup("Others4", Array.Empty<Talmerex.VisualGuard.Security.Role.VGRoleInformation>());
+        var jdoe = host.Repository.StoreUser("jdoe4", "Secret#123");
+        using HttpClient client = await SignedInAsync();
+        string app = sales.Id.ToString(), role = clerk.Id.ToString();
+
+        // the groups to pick from, and the role's own groups
+        string toAssign = (await PostAsync(client, "/VGRole/Role/GetAllGroupsToAssign", new() { { "roleIds", role }, { "applicationId", app } })).ToString();
+        Assert.Contains("\"Others4\"", toAssign);
+        string assigned = (await PostAsync(client, "/VGRole/Role/GetAssignedGroupsOfRole", new() { { "roleIds", role }, { "applicationId", app } })).ToString();
+        Assert.Contains("\"Team4\"", assigned);
+        Assert.DoesNotContain("\"Others4\"", assigned);
+        Assert.Contains("/api/UserEndPoint/GetData", await PageAsync(client, "/VGRole/Role/LoadUserPartialView"));
+        Assert.Contains("data-dx-url=\"/api/RoleEndPoint/GetData?isSharedRole=true", await PageAsync(client, "/VGRole/SharedRole"));
+
+        // changes reach the licence check, which refuses them; the role keeps its groups
+        foreach (var (url, form) in new (string, Dictionary<string, string>)[]
+        {
+            ("/VGRole/SharedRole/AssignUsersToRole", new() { { "selectedUsers", jdoe.RepositoryId }, { "selectedRoles", role }, { "applicationId", app } }),
+            ("/VGRole/Role/RemoveUsersFromRole", new() { { "userIds", jdoe.RepositoryId }, { "roleIds", role }, { "applicationId", app } }),
+            ("/VGRole/Role/AssignRemoveRoleGroups", new() { { "roleIds", role }, { "applicationId", app }, { "source[0].Id", others.Id.ToString() } }),
+            ("/VGRole/Role/GrantRevokeSelectedPermissionSets", new() { { "roleId", role }, { "source[0].NodeId", clerks.Id.ToString() }}),
+        })
+        {
+            Assert.StartsWith("UnAuthorized Access.", (await PostAsync(client, url, form)).GetProperty("message").GetString());
+        }
+        Assert.Contains("\"Team4\"", (await PostAsync(client, "/VGRole/Role/GetAssignedGroupsOfRole", new() { { "roleIds", role }, { "applicationId", app } })).ToString());
+    }
+
+    [Fact]
+    public async Task Job3_permission_set_action_panel_trees_and_removal()
+    {
+        var sales = host.Repository.StoreApplication("Sales5");
+        var clerks = host.Repository.StorePermissionSet(sales, "Clerks5", host.Repository.StorePermission(sales, "ReadOrders5"));
+        using HttpClient client = await SignedInAsync();
+        string id = clerks.Id.ToString();
+
+        // the grant/revoke trees and the removal reach the licence check (the removal answers the sets left in place)
+        Assert.StartsWith("UnAuthorized Access.", (await PostAsync(client, "/VGApplication/PermissionSet/GetGrantRevokePermissionSetsModel", new() { { "permissionSetId", id } })).GetProperty("message").GetString());
+        Assert.StartsWith("UnAuthorized Access.", (await PostAsync(client, "/VGApplication/PermissionSet/GetGrantRevokePermissionsModel", new() { { "permissionSetId", id } })).GetProperty("message").GetString());
+        JsonElement removed = await PostAsync(client, "/VGApplication/PermissionSet/RemovePermissionSet", new() { { "permissionSetIds", id } });
+        Assert.Equal(string.Format(Resources.VGWebConsoleResource.SomePermissionSetsNotRemoveError, 1), removed.GetProperty("data").GetString());
+        Assert.Contains("\"Clerks5\"", await PageAsync(client, "/api/PermissionSetEndPoint/GetData?applicationId=" + sales.Id));
+    }
+
+    [Fact]
+    public async Task Job3_where_a_role_permission_comes_from_and_its_PowerServer_security()
+    {
+        var sales = host.Repository.StoreApplication("Sales6");
+        var read = host.Repository.StorePermission(sales, "ReadOrders6");
+        var clerk = host.Repository.StoreRole(sales, "Clerk6", host.Repository.StorePermissionSet(sales, "Clerks6", read));
+        using HttpClient client = await SignedInAsync();
+
+        // the modal's tree loads the EndPoint with the permission and the role it was opened for
+        string tree = await PageAsync(client, "/VGApplication/Permission/GetPermissionComingFromTreeList?selectedPermissionId=" + read.Id + "&entityId=" + clerk.Id + "&entityType=Role");
+        string url = System.Text.RegularExpressions.Regex.Match(tree, "data-dx-url=\"([^\"]+)\"").Groups[1].Value.Replace("&amp;", "&");
+        Assert.Contains("PermissionEndPoint/GetPermissionComingFromData?", url);
+        Assert.Contains("\"Clerks6\"", await PageAsync(client, "/api/PermissionEndPoint/GetPermissionComingFromData" + url.Substring(url.IndexOf('?'))));
+
+        // the PowerServer security modal's grid of the permission
+        string powerServer = await PageAsync(client, "/VGApplication/Permission/LoadPowerServerSecurityMatrix?permissionId=" + read.Id + "&appId=" + sales.Id);
+        Assert.Contains("GetPowerServerSecurityData?applicationId=" + sales.Id + "&amp;repositoryId=" + read.Id, powerServer);
+    }
+
     /// <summary>An identity-server client of an application with one secret, written as the client's creation writes it once the licence check has passed.</summary>
     private Guid StoreIdentityAppClient(Guid applicationId, string name, string secret)
     {
