@@ -75,10 +75,10 @@ public class AreaJobTests
             Assert.Contains("data-VGApplicationType=\"" + platform + "\"", add);
             Assert.Contains("name=\"Name\"", await PageAsync(client, "/VGApplication/Application/AddNewApplication/" + platform));
             JsonElement empty = await PostAsync(client, "/VGApplication/Application/AddNewApplication/" + platform, new() { { "Name", "" } });
-            Assert.False(empty.GetProperty("success").GetBoolean());
+            Assert.False(empty.GetProperty("Success").GetBoolean());
             JsonElement refused = await PostAsync(client, "/VGApplication/Application/AddNewApplication/" + platform, new() { { "Name", "Billing" } });
-            Assert.False(refused.GetProperty("success").GetBoolean());
-            Assert.StartsWith("UnAuthorized Access.", refused.GetProperty("message").GetString());
+            Assert.False(refused.GetProperty("Success").GetBoolean());
+            Assert.StartsWith("UnAuthorized Access.", refused.GetProperty("Data").GetString());
             host.Repository.StoreApplication("Billing");
             Assert.Contains(">Billing</a>", await PageAsync(client, "/VGApplication/Application"));
 
@@ -108,19 +108,19 @@ public class AreaJobTests
         Assert.Contains("id=\"vg-user-name\">jdoe2<", await PageAsync(client, "/VGUser/User/EditUser/" + jdoe.RepositoryId));
 
         JsonElement none = await PostAsync(client, "/VGUser/User/LockUser", new());
-        Assert.Equal(Resources.VGWebConsoleResource.SelectOneUserToLock, none.GetProperty("message").GetString());
+        Assert.Equal(Resources.VGWebConsoleResource.SelectOneUserToLock, none.GetProperty("Data").GetString());
         // locking, approving, assigning a group and removing reach the licence check, which refuses them; the
         // user is listed unchanged. The group stored behind that check shows in the user's groups.
         foreach (var action in new[] { "LockUser", "UnApproveUser" })
         {
             JsonElement refused = await PostAsync(client, "/VGUser/User/" + action, new() { { "userIds", jdoe.RepositoryId } });
-            Assert.Equal("UnAuthorized Access. Your license is expired", refused.GetProperty("message").GetString());
+            Assert.Equal("UnAuthorized Access. Your license is expired", refused.GetProperty("Data").GetString());
         }
         // removing answers the users it could not remove
         JsonElement notRemoved = await PostAsync(client, "/VGUser/User/RemoveUser", new() { { "userIds", jdoe.RepositoryId } });
-        Assert.Equal("jdoe2", notRemoved.GetProperty("data")[0].GetString());
+        Assert.Equal("jdoe2", notRemoved.GetProperty("Data")[0].GetString());
         JsonElement assign = await PostAsync(client, "/VGUser/User/AssignGroupToUsers", new() { { "groupId", managers.Id.ToString() }, { "userIds", jdoe.RepositoryId } });
-        Assert.False(assign.GetProperty("success").GetBoolean(), assign.ToString());
+        Assert.False(assign.GetProperty("Success").GetBoolean(), assign.ToString());
         string user = await PageAsync(client, "/VGUser/User/EditUser/" + jdoe.RepositoryId);
         Assert.Contains("id=\"vg-user-locked\">False<", user);
         Assert.Contains("id=\"vg-user-approved\">True<", user);
@@ -132,7 +132,7 @@ public class AreaJobTests
         var orders = host.Repository.StoreApplication("Orders2");
         var clerk = host.Repository.StoreRole(orders, "Clerk2");
         JsonElement grant = await PostAsync(client, "/VGUser/User/GrantRoleToUsers", new() { { "roleId", clerk.Id.ToString() }, { "applicationId", orders.Id.ToString() }, { "userIds", jdoe.RepositoryId } });
-        Assert.Equal("UnAuthorized Access. Your license is expired", grant.GetProperty("message").GetString());
+        Assert.Equal("UnAuthorized Access. Your license is expired", grant.GetProperty("Data").GetString());
         host.Repository.StoreGrant(jdoe, clerk);
         Assert.Contains("Clerk2", await PageAsync(client, "/api/UserEndPoint/GetUserAllRoles?userId=" + jdoe.RepositoryId));
     }
@@ -154,8 +154,8 @@ public class AreaJobTests
         Assert.Contains("Clerk3", await PageAsync(client, "/api/GroupEndPoint/GetGroupAllRoles?groupId=" + team.Id));
         Assert.Contains("Team3", await PageAsync(client, "/api/GroupEndPoint/GetHierarchyData?selectedGroupId=" + team.Id));
         Assert.Contains("ReadOrders3", await PageAsync(client, "/api/GroupEndPoint/GetAllPermissions?entityId=" + team.Id));
-        Assert.Equal(Resources.VGWebConsoleResource.EmptyGroupName, (await PostAsync(client, "/VGGroup/Group/CreateGroup", new() { { "groupName", " " } })).GetProperty("message").GetString());
-        Assert.Equal("Duplicate group found with the name: Team3.", (await PostAsync(client, "/VGGroup/Group/CreateGroup", new() { { "groupName", "Team3" } })).GetProperty("message").GetString());
+        Assert.Equal(Resources.VGWebConsoleResource.EmptyGroupName, (await PostAsync(client, "/VGGroup/Group/CreateGroup", new() { { "groupName", " " } })).GetProperty("Data").GetString());
+        Assert.Equal("Duplicate group found with the name: Team3.", (await PostAsync(client, "/VGGroup/Group/CreateGroup", new() { { "groupName", "Team3" } })).GetProperty("Data").GetString());
 
         // roles of the application: list, a role's permission sets and permissions, create
         Assert.Contains("data-dx-url=\"/api/RoleEndPoint/GetData?isSharedRole=false&amp;applicationId=" + app, await PageAsync(client, "/VGRole/Role/Index/" + app));
@@ -163,8 +163,8 @@ public class AreaJobTests
         Assert.Contains("id=\"vg-role-name\">Clerk3<", await PageAsync(client, "/VGRole/Role/EditRole/" + clerk.Id + "?applicationId=" + app));
         Assert.Contains("Clerks3", await PageAsync(client, "/api/RoleEndPoint/GetAllPermissionSetsByRole?roleId=" + clerk.Id + "&applicationId=" + app));
         Assert.Contains("ReadOrders3", await PageAsync(client, "/api/RoleEndPoint/GetAllPermissions?entityId=" + clerk.Id + "&applicationId=" + app));
-        Assert.Equal("A role named 'Clerk3' already exists in this application.", (await PostAsync(client, "/VGRole/Role/CreateRole", new() { { "name", "Clerk3" }, { "applicationId", app } })).GetProperty("message").GetString());
-        Assert.Equal("UnAuthorized Access. Your license is expired", (await PostAsync(client, "/VGRole/Role/CreateRole", new() { { "name", "Approver3" }, { "applicationId", app } })).GetProperty("message").GetString());
+        Assert.Equal("A role named 'Clerk3' already exists in this application.", (await PostAsync(client, "/VGRole/Role/CreateRole", new() { { "name", "Clerk3" }, { "applicationId", app } })).GetProperty("Data").GetString());
+        Assert.Equal("UnAuthorized Access. Your license is expired", (await PostAsync(client, "/VGRole/Role/CreateRole", new() { { "name", "Approver3" }, { "applicationId", app } })).GetProperty("Data").GetString());
         host.Repository.StoreRole(sales, "Approver3");
         Assert.Contains("\"Approver3\"", await PageAsync(client, "/api/RoleEndPoint/GetData?isSharedRole=false&applicationId=" + app + "&requireTotalCount=true"));
 
@@ -172,12 +172,12 @@ public class AreaJobTests
         Assert.Contains("\"Clerks3\"", await PageAsync(client, "/api/PermissionSetEndPoint/GetData?applicationId=" + app));
         Assert.Contains("id=\"vg-permission-set-name\">Clerks3<", await PageAsync(client, "/VGApplication/PermissionSet/EditPermissionSet/" + clerks.Id));
         Assert.Contains("ReadOrders3", await PageAsync(client, "/api/PermissionSetEndPoint/GetAllPermissionsByPermissionSet?permissionSetId=" + clerks.Id));
-        Assert.Equal("A permission set named 'Clerks3' already exists in this application.", (await PostAsync(client, "/VGApplication/PermissionSet/CreatePermissionSet", new() { { "name", "Clerks3" }, { "applicationId", app } })).GetProperty("message").GetString());
+        Assert.Equal("A permission set named 'Clerks3' already exists in this application.", (await PostAsync(client, "/VGApplication/PermissionSet/CreatePermissionSet", new() { { "name", "Clerks3" }, { "applicationId", app } })).GetProperty("Data").GetString());
 
         // permissions: list, a permission's page, create a duplicate, the matrix
         Assert.Contains("\"ReadOrders3\"", await PageAsync(client, "/api/PermissionEndPoint/GetData?applicationId=" + app));
         Assert.Contains("id=\"vg-permission-name\">ReadOrders3<", await PageAsync(client, "/VGApplication/Permission/EditPermission/" + read.Id));
-        Assert.Equal("Permission name 'ReadOrders3' already exists", (await PostAsync(client, "/VGApplication/Permission/CreatePermission", new() { { "name", "ReadOrders3" }, { "folderId", Guid.Empty.ToString() }, { "applicationId", app } })).GetProperty("message").GetString());
+        Assert.Equal("Permission name 'ReadOrders3' already exists", (await PostAsync(client, "/VGApplication/Permission/CreatePermission", new() { { "name", "ReadOrders3" }, { "folderId", Guid.Empty.ToString() }, { "applicationId", app } })).GetProperty("Data").GetString());
         Assert.Contains(app, await PageAsync(client, "/VGApplication/Permission/GetPermissionMatrixView?applicationId=" + app));
     }
 
@@ -211,7 +211,7 @@ public class AreaJobTests
             ("/VGRole/Role/GrantRevokeSelectedPermissionSets", new() { { "roleId", role }, { "source[0].NodeId", clerks.Id.ToString() }}),
         })
         {
-            Assert.StartsWith("UnAuthorized Access.", (await PostAsync(client, url, form)).GetProperty("message").GetString());
+            Assert.StartsWith("UnAuthorized Access.", (await PostAsync(client, url, form)).GetProperty("Data").GetString());
         }
         Assert.Contains("\"Team4\"", (await PostAsync(client, "/VGRole/Role/GetAssignedGroupsOfRole", new() { { "roleIds", role }, { "applicationId", app } })).ToString());
     }
@@ -225,10 +225,10 @@ public class AreaJobTests
         string id = clerks.Id.ToString();
 
         // the grant/revoke trees and the removal reach the licence check (the removal answers the sets left in place)
-        Assert.StartsWith("UnAuthorized Access.", (await PostAsync(client, "/VGApplication/PermissionSet/GetGrantRevokePermissionSetsModel", new() { { "permissionSetId", id } })).GetProperty("message").GetString());
-        Assert.StartsWith("UnAuthorized Access.", (await PostAsync(client, "/VGApplication/PermissionSet/GetGrantRevokePermissionsModel", new() { { "permissionSetId", id } })).GetProperty("message").GetString());
+        Assert.StartsWith("UnAuthorized Access.", (await PostAsync(client, "/VGApplication/PermissionSet/GetGrantRevokePermissionSetsModel", new() { { "permissionSetId", id } })).GetProperty("Data").GetString());
+        Assert.StartsWith("UnAuthorized Access.", (await PostAsync(client, "/VGApplication/PermissionSet/GetGrantRevokePermissionsModel", new() { { "permissionSetId", id } })).GetProperty("Data").GetString());
         JsonElement removed = await PostAsync(client, "/VGApplication/PermissionSet/RemovePermissionSet", new() { { "permissionSetIds", id } });
-        Assert.Equal(string.Format(Resources.VGWebConsoleResource.SomePermissionSetsNotRemoveError, 1), removed.GetProperty("data").GetString());
+        Assert.Equal(string.Format(Resources.VGWebConsoleResource.SomePermissionSetsNotRemoveError, 1), removed.GetProperty("Data").GetString());
         Assert.Contains("\"Clerks5\"", await PageAsync(client, "/api/PermissionSetEndPoint/GetData?applicationId=" + sales.Id));
     }
 
@@ -302,7 +302,7 @@ public class AreaJobTests
         Assert.Contains("/VGDocumentation/Documentation/GeneratePermissionMatrix?applicationId=" + billing.Id, details);
 
         JsonElement none = JsonDocument.Parse(await PageAsync(client, "/VGDocumentation/Documentation/GeneratePermissionMatrix?applicationId=" + billing.Id)).RootElement;
-        Assert.Equal(Resources.VGWebConsoleResource.SelectOneRowToGeneratePermissionMatrix, none.GetProperty("message").GetString());
+        Assert.Equal(Resources.VGWebConsoleResource.SelectOneRowToGeneratePermissionMatrix, none.GetProperty("Data").GetString());
         HttpResponseMessage matrix = await client.GetAsync("/VGDocumentation/Documentation/GeneratePermissionMatrix?applicationId=" + billing.Id + "&userIds=" + payer.RepositoryId);
         Assert.True(matrix.Content.Headers.ContentType?.MediaType == "application/vnd.openxmlformats-officedocument.spreadsheetml.sheet", await matrix.Content.ReadAsStringAsync());
         using var workbook = new ClosedXML.Excel.XLWorkbook(new MemoryStream(await matrix.Content.ReadAsByteArrayAsync()));
@@ -312,7 +312,7 @@ public class AreaJobTests
 
         // the PDF documentation checks the right to generate it, which reads the licence that none allows here
         JsonElement pdf = JsonDocument.Parse(await PageAsync(client, "/VGDocumentation/Documentation/GenerateDocumentation?applicationId=" + billing.Id)).RootElement;
-        Assert.Equal("You do not have permission to generate documentation.", pdf.GetProperty("message").GetString());
+        Assert.Equal("You do not have permission to generate documentation.", pdf.GetProperty("Data").GetString());
     }
 
     [Fact]
@@ -326,10 +326,10 @@ public class AreaJobTests
         Assert.Contains("data-allow-email=\"False\" data-allow-sms=\"False\" data-allow-totp=\"False\"", page);
         var form = new Dictionary<string, string> { { "ApplicationId", Guid.Empty.ToString() }, { "IsEnabled", "true" }, { "GraceLogin", "3" }, { "EnrollmentUrlType", "2" }, { "EnrollmentUrl", "http://127.0.0.1/enroll" } };
         JsonElement noPreference = await PostAsync(client, "/VGSetting/MFAPolicy/UpdateMFA", form);
-        Assert.Equal("MFA global policy must have atleast one preference selected.", noPreference.GetProperty("message").GetString());
+        Assert.Equal("MFA global policy must have atleast one preference selected.", noPreference.GetProperty("Data").GetString());
         form["OTPViaEmail"] = "true";
         JsonElement updated = await PostAsync(client, "/VGSetting/MFAPolicy/UpdateMFA", form);
-        Assert.Equal("UnAuthorized Access. Your license is expired", updated.GetProperty("message").GetString());
+        Assert.Equal("UnAuthorized Access. Your license is expired", updated.GetProperty("Data").GetString());
         Assert.Contains("name=\"GraceLogin\" value=\"0\"", await PageAsync(client, "/vgsetting/mfa/" + Guid.Empty));
     }
 }

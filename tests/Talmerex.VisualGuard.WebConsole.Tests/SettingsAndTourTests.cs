@@ -68,7 +68,7 @@ public class SettingsAndTourTests
             { "userInterfaceId", Guid.NewGuid().ToString() }, { "selectedTheme", "DarkElegance" }, { "fixedRibbon", "true" }, { "fixedNavigation", "true" },
         });
         Assert.False((bool)refused["Success"]!);
-        Assert.Equal(Resources.VGWebConsoleResource.FixedRibbonRequirement, (string?)refused["Message"]);
+        Assert.Equal(Resources.VGWebConsoleResource.FixedRibbonRequirement, (string?)refused["Data"]);
     }
 
     [Fact]

@@ -46,7 +46,7 @@ public class WebConsoleJobTests
 
         HttpResponseMessage wrong = await WebConsoleHost.SignInAsync(client, ConsoleAdministrator.Name, "wrong");
         Assert.Equal(HttpStatusCode.BadRequest, wrong.StatusCode);
-        Assert.Equal(Resources.VGWebConsoleResource.InvalidUser, JsonDocument.Parse(await wrong.Content.ReadAsStringAsync()).RootElement.GetProperty("errorMessages").GetString());
+        Assert.Equal(Resources.VGWebConsoleResource.InvalidUser, JsonDocument.Parse(await wrong.Content.ReadAsStringAsync()).RootElement.GetProperty("ErrorMessages").GetString());
 
         HttpResponseMessage noName = await WebConsoleHost.SignInAsync(client, " ", "x");
         Assert.Equal(HttpStatusCode.BadRequest, noName.StatusCode);

@@ -98,12 +98,12 @@ public class WorkflowMonitoringDocumentationTests
         Assert.DoesNotContain(">None</option>", custom);
 
         // the designer's calls: a new node named after its kind, expressions checked
-        using JsonDocument node = JsonDocument.Parse(JsonDocument.Parse(await GetAsync(client, "/VGWorkflow/CustomWorkflow/GetNode?className=VGWorkFlowNodeSendEmail")).RootElement.GetProperty("data").GetString()!);
+        using JsonDocument node = JsonDocument.Parse(JsonDocument.Parse(await GetAsync(client, "/VGWorkflow/CustomWorkflow/GetNode?className=VGWorkFlowNodeSendEmail")).RootElement.GetProperty("Data").GetString()!);
         Assert.Equal("SendEmail", node.RootElement.GetProperty("name").GetString());
         var (status, body) = await PostAsync(client, "/VGWorkflow/CustomWorkflow/ParseExpression", new() { { "expression", "1 == 1" } });
-        Assert.Contains("\"success\":true", body);
+        Assert.Contains("\"Success\":true", body);
         (status, body) = await PostAsync(client, "/VGWorkflow/CustomWorkflow/ParseExpression", new() { { "expression", "1 ==" } });
-        Assert.Contains("\"success\":false", body);
+        Assert.Contains("\"Success\":false", body);
 
         // a process stored behind the licence check: changing it through the console gives the licence's message
         VGWorkFlowProcess lockouts = StoreProcess("Lockouts", VGPredefinedMessageId.InvalidLogonAttempt, "admin@example.com");
@@ -192,7 +192,7 @@ public class WorkflowMonitoringDocumentationTests
         {
             { "SelectedFilterType", "ByEventId" }, { "SelectedFilterTypeEvent", "10001" }, { "StartDate", "1/01/2000" }, { "EndDate", "12/31/2099" }, { "SelectedFilterApplication", Guid.Empty.ToString() },
         });
-        string[] criteria = JsonDocument.Parse(body).RootElement.GetProperty("data").EnumerateArray().Select(e => e.GetString()!).ToArray();
+        string[] criteria = JsonDocument.Parse(body).RootElement.GetProperty("Data").EnumerateArray().Select(e => e.GetString()!).ToArray();
         Assert.Equal(new[] { "StartDate=1/01/2000", "EndDate=12/31/2099", "ApplicationId=" + Guid.Empty, "ByEventId=10001" }, criteria);
         Assert.Contains("\"totalCount\":0", await GetAsync(client, "/api/EventLogEndPoint/GetData?requireTotalCount=true&filter=" + Filter(criteria)));
 

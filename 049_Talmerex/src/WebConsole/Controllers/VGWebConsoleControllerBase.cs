@@ -11,8 +11,8 @@ namespace Talmerex.VisualGuard.WebConsole.Controllers
     public class VGWebConsoleControllerBase : Controller
     {
         /// <summary>
-        /// { Success = false, Message } (HTTP 200); an administration or access refusal is told as
-        /// "UnAuthorized Access. " and the exception's message.
+        /// { Success = false, Data = message } (HTTP 200; the console's scripts show result.Data); an
+        /// administration or access refusal is told as "UnAuthorized Access. " and the exception's message.
         /// </summary>
         public JsonResult ErrorOccured(string errorMessage, Exception ex)
         {
@@ -28,7 +28,7 @@ namespace Talmerex.VisualGuard.WebConsole.Controllers
             {
                 VGTrace.WriteWarning(errorMessage);
             }
-            return Json(new { Success = false, Message = errorMessage });
+            return Json(new { Success = false, Data = errorMessage });
         }
 
         /// <summary>{ Success = true, Data } (HTTP 200).</summary>

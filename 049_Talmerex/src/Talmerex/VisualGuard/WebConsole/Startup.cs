@@ -55,7 +55,12 @@ namespace Talmerex.VisualGuard.WebConsole
 
             VGCorsManager.SetAllowedOriginsFromConfiguration(Configuration);
             services.AddCors(VGCorsManager.VGCorsOptionsHandler);
-            services.AddControllersWithViews().AddNewtonsoftJson(VGMvcJsonOptionsManager.VGMvcJsonOptionsHandler);
+            // The console's scripts read the members as the code names them (result.Success, result.Data).
+            services.AddControllersWithViews().AddNewtonsoftJson(options =>
+            {
+                VGMvcJsonOptionsManager.VGMvcJsonOptionsHandler(options);
+                options.SerializerSettings.ContractResolver = new Newtonsoft.Json.Serialization.DefaultContractResolver();
+            });
             services.AddRazorPages();
 
             VGWebConsoleManager.AddModule(typeof(Startup).Assembly);
