@@ -10,6 +10,7 @@ namespace DevExpress.Xpf.Bars
         public ObservableCollection<object> Items { get; } = new ObservableCollection<object>();
         public bool AllowQuickCustomization { get; set; }
         public string Caption { get; set; }
+        public bool IsStatusBar { get; set; }
         public BarDockInfo DockInfo { get; set; }
         public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
 
@@ -27,7 +28,8 @@ namespace DevExpress.Xpf.Bars
     /// <summary>An item of a bar or menu: clicking it raises BeforeCommandExecute and ItemClick and runs its Command.</summary>
     public class BarItem : System.Windows.FrameworkElement, IBarManagerControllerAction
     {
-        public object Content { get; set; }
+        public static readonly System.Windows.DependencyProperty ContentProperty = System.Windows.DependencyProperty.Register("Content", typeof(object), typeof(BarItem));
+        public object Content { get { return GetValue(ContentProperty); } set { SetValue(ContentProperty, value); } }
         public static readonly System.Windows.DependencyProperty CommandProperty = System.Windows.DependencyProperty.Register("Command", typeof(System.Windows.Input.ICommand), typeof(BarItem));
         public System.Windows.Input.ICommand Command { get { return (System.Windows.Input.ICommand)GetValue(CommandProperty); } set { SetValue(CommandProperty, value); } }
         public static readonly System.Windows.DependencyProperty CommandParameterProperty = System.Windows.DependencyProperty.Register("CommandParameter", typeof(object), typeof(BarItem));
@@ -177,6 +179,11 @@ namespace DevExpress.Xpf.Bars
 
     }
 
+    public class BarStaticItemLink : DevExpress.Xpf.Bars.BarItemLink
+    {
+
+    }
+
     [System.Windows.Markup.ContentProperty("Groups")]
     public class Gallery : System.Windows.DependencyObject
     {
@@ -186,7 +193,8 @@ namespace DevExpress.Xpf.Bars
     public class GalleryItem : System.Windows.FrameworkElement
     {
         public bool IsChecked { get; set; }
-        public object Caption { get; set; }
+        public static readonly System.Windows.DependencyProperty CaptionProperty = System.Windows.DependencyProperty.Register("Caption", typeof(object), typeof(GalleryItem));
+        public object Caption { get { return GetValue(CaptionProperty); } set { SetValue(CaptionProperty, value); } }
     }
 
     [System.Windows.Markup.ContentProperty("Items")]

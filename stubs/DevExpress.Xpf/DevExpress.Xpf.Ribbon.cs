@@ -126,12 +126,19 @@ namespace DevExpress.Xpf.Ribbon
         public DevExpress.Xpf.Bars.Gallery Gallery { get; set; }
     }
 
+    /// <summary>The link that places a gallery item on a ribbon page group.</summary>
+    public class RibbonGalleryBarItemLink : DevExpress.Xpf.Bars.BarItemLink
+    {
+
+    }
+
     [System.Windows.Markup.ContentProperty("Groups")]
     public class RibbonPage : System.Windows.FrameworkElement
     {
         public ObservableCollection<RibbonPageGroup> Groups { get; } = new ObservableCollection<RibbonPageGroup>();
         public ObservableCollection<RibbonPageGroup> ActualGroups { get { return Groups; } }
-        public object Caption { get; set; }
+        public static readonly System.Windows.DependencyProperty CaptionProperty = System.Windows.DependencyProperty.Register("Caption", typeof(object), typeof(RibbonPage));
+        public object Caption { get { return GetValue(CaptionProperty); } set { SetValue(CaptionProperty, value); } }
         public bool IsSelected { get; set; }
         public RibbonControl Ribbon { get; set; }
     }
@@ -140,7 +147,8 @@ namespace DevExpress.Xpf.Ribbon
     public class RibbonPageGroup : System.Windows.FrameworkElement
     {
         public ObservableCollection<object> Items { get; } = new ObservableCollection<object>();
-        public object Caption { get; set; }
+        public static readonly System.Windows.DependencyProperty CaptionProperty = System.Windows.DependencyProperty.Register("Caption", typeof(object), typeof(RibbonPageGroup));
+        public object Caption { get { return GetValue(CaptionProperty); } set { SetValue(CaptionProperty, value); } }
         public new bool IsVisible { get; set; } = true;
     }
 
