@@ -132,6 +132,12 @@ namespace DevExpress.Diagram.Core
             return new DevExpress.Diagram.Core.NativeMath.Rect_Angle(new Rect(item.Position, new Size(System.Math.Max(0, item.Width), System.Math.Max(0, item.Height))), item.Angle);
         }
 
+        /// <summary>An item's bounds in diagram coordinates, without its rotation.</summary>
+        public static Rect DiagramBounds(this IDiagramItem item)
+        {
+            return new Rect(item.Position, new Size(System.Math.Max(0, item.Width), System.Math.Max(0, item.Height)));
+        }
+
         /// <summary>The rectangle between a connector's two end points.</summary>
         public static Rect GetOutlineDiagramBounds(this IDiagramConnector connector)
         {
