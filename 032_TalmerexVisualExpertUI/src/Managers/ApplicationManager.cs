@@ -3050,7 +3050,7 @@ namespace Talmerex.VisualExpert.UI.Managers
             try
             {
                 Controller.GuideTourVM.Load(Controller);
-                Controller.GuideTourVM.FeaturesIntroductionTour(isFromProjectCreation:true);
+                Controller.GuideTourVM.FeaturesIntroductionTour(skipFirstStep: true);
             }
             catch (Exception ex)
             {

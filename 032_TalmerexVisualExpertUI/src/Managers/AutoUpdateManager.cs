@@ -745,7 +745,7 @@ namespace Talmerex.VisualExpert.UI.Managers
 
 					if (serverVersion > globalVersion && !VEEditionTools.IsTrial && !VEEditionTools.IsTrialEnterprise)
 					{
-						Engine.Notification.TriggerEvent(Talmerex.VisualExpert.Common.Model.VENotificationEventType.System_Update);
+						Engine.Notification.TriggerEvent<string>(Talmerex.VisualExpert.Common.Model.VENotificationEventType.System_Update);
 					}
 
 				}

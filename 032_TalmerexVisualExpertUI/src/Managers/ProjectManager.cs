@@ -998,7 +998,7 @@ namespace Talmerex.VisualExpert.UI.Managers
                 else if (this.Engine.LicenseManager.Status == VisualExpert.Engine.License.LicensesStatus.VirtualMachineNotAllowed)
                 {
                     string message = TranslationManager.Instance.Translate("VEU_VirtualMachineLicenseInvalid_Message").ToString();
-                    Controller.NotificationServiceManager.Send("Invalid License", message, EventLogEntryType.Error, isBalloonNotification: true, timeout: 6);
+                    Controller.NotificationServiceManager.Send("Invalid License", message, EventLogEntryType.Error, false, 6);
                 }
                 else if (this.Engine.LicenseManager.Status == VisualExpert.Engine.License.LicensesStatus.LookingForLicense)
                 {

@@ -1250,7 +1250,7 @@ namespace Talmerex.VisualExpert.UI.Managers
 		{
 			// A treeview not yet hosted in a ContentPresenter is ignored. A host that is not a
 			// DocumentPanel throws.
-			ContentPresenter presenter = treeview.GetParent() as ContentPresenter;
+			ContentPresenter presenter = System.Windows.Media.VisualTreeHelper.GetParent(treeview) as ContentPresenter;
 			if (presenter == null)
 				return;
 
@@ -1435,7 +1435,7 @@ namespace Talmerex.VisualExpert.UI.Managers
 				}
 			}
 
-			ContentPresenter presenter = Controller.ShortListTreeview.GetParent() as ContentPresenter;
+			ContentPresenter presenter = System.Windows.Media.VisualTreeHelper.GetParent(Controller.ShortListTreeview) as ContentPresenter;
 			UCTreeViewPanel panel = presenter.Parent as UCTreeViewPanel;
 			// The caption is reset to the translated text on each call, so a rename of the
 			// shortlist panel does not persist across calls.

@@ -367,7 +367,7 @@ namespace Talmerex.VisualExpert.UI.Managers
                 // step; any other step silently ignores the refresh.
                 if (ThinkSharp.FeatureTouring.Navigation.FeatureTour.GetNavigator().AnyTourRunning(true))
                 {
-                    if (ThinkSharp.FeatureTouring.Navigation.FeatureTour.GetNavigator().GetCurrentTourNavigator().IsValidNextStepElement(new TourNavigationData(controlName: "Quick Tour Step14")))//quick tour step 14
+                    if (ThinkSharp.FeatureTouring.Navigation.FeatureTour.GetNavigator().GetCurrentTourNavigator().IsValidNextStepElement(new TourNavigationData(null, null, "Quick Tour Step14")))//quick tour step 14
                         FeatureTour.GetNavigator().GetCurrentTourNavigator().GoNext(true);
                     else
                         return;

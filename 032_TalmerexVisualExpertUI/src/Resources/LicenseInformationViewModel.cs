@@ -630,7 +630,7 @@ namespace Talmerex.VisualExpert.UI.Resources
         /// <summary>
         /// Formatted without preformatted thousands separators.
         /// </summary>
-        public string DisplayLineOfCode => LinesOfCode.ConvertToDynamicFormatWithCulture(doPreformatThousands:false);
+        public string DisplayLineOfCode => LinesOfCode.ConvertToDynamicFormatWithCulture();
 
         public LineOfCodeViewModel()
         {

@@ -1155,7 +1155,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
 
                 // TaskId is dereferenced with !. If the defect has no task this throws, the catch
                 // traces it, and the assignee is not saved.
-                await Controller.Engine.Defect.UpdateSharedTaskAssigneeAsync(Defect.TaskId!.Value, assigneeIdToSet);
+                await Controller.Engine.Defect.UpdateSharedTaskAssigneeAsync(Defect.TaskId!.Value, assigneeIdToSet, new List<int> { Defect.Id });
 
                 RecentActivityControl?.RefreshActivity();
             }

@@ -264,7 +264,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
         {
             this.diagram.ZoomFactor = this.diagram.DiagramManager.VEDiagramSliderVM.DiagramZoomFactor;
 
-            Size extent = this.diagram.Controller.LayersHost.Controller.Extent;
+            Size extent = ((DevExpress.Xpf.Diagram.DiagramControl)this.diagram).Controller.LayersHost.Controller.Extent;
             this.diagram.Height = extent.Height;
             this.diagram.Width = extent.Width;
 

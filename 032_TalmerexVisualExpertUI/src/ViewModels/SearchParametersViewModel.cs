@@ -749,7 +749,7 @@ namespace Talmerex.VisualExpert.UI.ViewModels
                 this.Controller.Dispatcher.BeginInvoke(new Action(() =>
                 {
                     UCTreeViewPanel treeViewPanel = null;
-                    ContentPresenter contentPresenter = this.CurrentTreeview.GetParent() as ContentPresenter;
+                    ContentPresenter contentPresenter = System.Windows.Media.VisualTreeHelper.GetParent(this.CurrentTreeview) as ContentPresenter;
                     if (contentPresenter != null) treeViewPanel = contentPresenter.Parent as UCTreeViewPanel;
                     if (treeViewPanel != null)
                     {
@@ -780,9 +780,9 @@ namespace Talmerex.VisualExpert.UI.ViewModels
                              if (root.Children.Count > 1)
                              {
                                  var search = root.Children[1]; //Search Result
-                                 this.CurrentTreeview.SetTreeItemAsSelected(search);
+                                 this.CurrentTreeview.SetTreeItemAsSelected(search as VEItemUI);
                                  var hierar = root.Children[0]; //Hierarchy Search
-                                 this.CurrentTreeview.SetTreeItemAsSelected(hierar);
+                                 this.CurrentTreeview.SetTreeItemAsSelected(hierar as VEItemUI);
                              }
                          }
                      }));

@@ -253,6 +253,35 @@ namespace Talmerex.VisualExpert.UI.Views
             }
         }
 
+        /// <summary>
+        /// Written from its caller (VELogBtn_Click, on a pool thread): the engine downloads and
+        /// decrypts the support log and rebuilds its project (VELogManager.GetVELog); that project is
+        /// opened, code rules are switched on when asked, and the main window starts its analysis.
+        /// A log that yields no project does nothing more.
+        /// </summary>
+        private void ProcessAndAnalyze(VELogArgument velogArg, bool enableCodeRules)
+        {
+            try
+            {
+                VisualExpert.Engine.ADO.Project project;
+                using (VELogManager manager = new VELogManager(velogArg, null))
+                {
+                    manager.GetVELog(out project);
+                }
+                if (project == null)
+                    return;
+
+                Engine.OpenProject(project);
+                if (enableCodeRules && Engine.HasProjectLoaded)
+                    Engine.CurrentProject.SetRepositoryInfo("CodeRulesEnable", "true");
+                Dispatcher.Invoke(() => WPFConsole.MainWindow.Controller.CmdRefreshAnalysis.Execute());
+            }
+            catch (Exception exc)
+            {
+                VETraceHelper.WriteException(exc);
+            }
+        }
+
         private void ProjectName_Loaded(object sender, RoutedEventArgs e)
         {
             // Fills in the default name only when the box is empty, so a name the user typed

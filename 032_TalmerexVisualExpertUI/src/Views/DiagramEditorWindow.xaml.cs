@@ -154,7 +154,7 @@ namespace Talmerex.VisualExpert.UI.Views
                     {
                         case DevExpress.Diagram.Core.MessageBoxResultKind.Yes:
                             // Save & Open a new document.
-                            this.diagramControlEditor.TrySaveDocument(newFile: true, source: this.diagramControlEditor.DocumentSource);
+                            this.diagramControlEditor.TrySaveDocument(true, this.diagramControlEditor.DocumentSource);
                             this.diagramControlEditor.NewDocument();
                             break;
                         case DevExpress.Diagram.Core.MessageBoxResultKind.No:
@@ -168,11 +168,11 @@ namespace Talmerex.VisualExpert.UI.Views
                             return;
                     }
                 }
-                this.diagramControlEditor.AllowChanges(enableChanges: true);
+                this.diagramControlEditor.AllowChanges(true);
                 if (this.diagramControlEditor.DocumentSource != null)
                 {
                     // Opens a new document.
-                    this.diagramControlEditor.NewFile();
+                    this.diagramControlEditor.NewDocument();
                 }
                 this.Hide();
             }

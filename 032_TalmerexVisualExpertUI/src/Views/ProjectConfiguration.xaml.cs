@@ -2440,7 +2440,7 @@ namespace Talmerex.VisualExpert.UI.Views
         {
             if (!CheckEngineMessage())
                 return;
-            PBExceptionWindow dial = new PBExceptionWindow(type);
+            PBExceptionWindow dial = new PBExceptionWindow(new VEExceptionDetails { ExceptionType = type });
             dial.Owner = this;
             // ShowDialog returns a nullable bool, and .Value reads it directly.
             if (dial.ShowDialog().Value)

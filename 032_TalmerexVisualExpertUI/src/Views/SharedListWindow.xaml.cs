@@ -191,7 +191,7 @@ namespace Talmerex.VisualExpert.UI.Views
         {
             try
             {
-                var recentlyOpened = this.controller.Engine.Shared.GetCurrentUserRecentSharedDocuments(VESharedDocType.All);
+                var recentlyOpened = this.controller.Engine.Shared.GetAllRecentSharedDocuments();
 
                 this.RecentSharedList.Clear();
                 recentlyOpened.ForEach(sharedDoc =>

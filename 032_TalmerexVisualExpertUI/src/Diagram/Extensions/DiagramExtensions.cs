@@ -508,7 +508,7 @@ namespace Talmerex.VisualExpert.UI.Diagram.Extensions
                         vestems.Add(vediagramitemdata.Item);
                     }
                     // the macro code is executed
-                    diagram.ExecuteMacro(vestems, macro as IVEMacroBase);
+                    diagram.ExecuteMacro<IVEMacroBase>(vestems, macro);
                 }
             }
         }

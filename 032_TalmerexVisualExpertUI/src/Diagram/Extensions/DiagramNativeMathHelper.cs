@@ -30,7 +30,7 @@ namespace Talmerex.VisualExpert.UI.Diagram.Extensions
             var viewPortBounds = diagramControl.GetViewportBounds();
             // Include all diagram additional items in the refreshed diagram area.
             var diagramItemsContainingRectangle = new Rect();
-            foreach (var extendedDiagramItem in diagramControl.Items())
+            foreach (var extendedDiagramItem in diagramControl.Items)
             {
                 var extendedRect = ((IDiagramItem)extendedDiagramItem).DiagramBounds();
                 diagramItemsContainingRectangle.Union(extendedRect);

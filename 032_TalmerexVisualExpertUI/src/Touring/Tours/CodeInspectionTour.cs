@@ -514,7 +514,7 @@ namespace Talmerex.VisualExpert.UI.Touring.Tours
             {
                 Controller.MessageLogManager.AddMessageLog("Step1 Entering", "Step1 Entering", EventLogEntryType.Information);
                 // Shown for 2 seconds. OnStep1Completed then records the start and advances.
-                VEEffectsManager.ShowMessageWindow(TranslationManager.Instance.Translate("VE_CodeInspectionTourStep1").ToString(), TimeSpan.FromSeconds(2), false, onMessageCompleted: OnStep1Completed);
+                VEEffectsManager.ShowMessageWindow(TranslationManager.Instance.Translate("VE_CodeInspectionTourStep1").ToString(), TimeSpan.FromSeconds(2), false, effectCompletedHandler: OnStep1Completed);
             }
             catch (Exception ex)
             {

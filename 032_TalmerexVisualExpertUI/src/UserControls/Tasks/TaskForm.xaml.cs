@@ -251,7 +251,7 @@ namespace Talmerex.VisualExpert.UI.UserControls.Tasks
                         TaskTypeEnum = (int)TaskType,
                         ExpectedDate = ExpectedDate ?? DateTime.Today.AddDays(7)
                     };
-                    await Controller.Engine.Task.SaveOrUpdateTasksAsync(new List<int> { DefectId.Value }, NewTask);             
+                    await Controller.Engine.Task.SaveOrUpdateTasksAsync(new List<int> { DefectId.Value }, NewTask, false);             
                     
                     // TaskSaved is raised only after the save completes; if the save throws, the
                     // error is just traced and the window still closes.
