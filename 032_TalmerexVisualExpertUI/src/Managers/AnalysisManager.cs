@@ -149,7 +149,7 @@ internal class AnalysisManager : ManagerBase
 
 			// Set before any early return below, so even a refresh cancelled by a licence check
 			// leaves it set.
-			DBConnectionWizard.FinishClicked = true;
+			DBConnectionWizardV2.FinishClicked = true;
 			if (!Controller.ProjectManager.IsProjectCreatedwithNewAnalysis) // Don't show the information message after NewProject or ConnectionWizard
 			{
 				VEStartupUIConfig config = VEStartupUIConfig.Get();

@@ -1125,7 +1125,7 @@ namespace Talmerex.VisualExpert.UI.Managers
                     Controller.ProgressBar.Title = TranslationManager.Instance.Translate("VEU_LastAnalysisNotFound").ToString();
                     // FinishClicked is set before any prompt in this branch. Every path below then
                     // either runs a command on the dispatcher or closes the project.
-                    DBConnectionWizard.FinishClicked = true;
+                    DBConnectionWizardV2.FinishClicked = true;
 
                     Controller.ShowWaitIndicator(false);
 

@@ -177,9 +177,9 @@ namespace Talmerex.VisualExpert.UI.Managers
                 #region Engine Creation and Migration
                 try
                 {
-                    // Once DBConnectionWizard.FinishClicked is set, the rest of startup is
+                    // Once DBConnectionWizardV2.FinishClicked is set, the rest of startup is
                     // skipped.
-                    if (DBConnectionWizard.FinishClicked)
+                    if (DBConnectionWizardV2.FinishClicked)
                         return;
                     VEEngine engine = Controller.EngineManager.CreateEngineAndCheckMigration(Controller.ProgressBar);
 

@@ -356,7 +356,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
         {
             AddDatabaseWindow newDatabaseUI = new AddDatabaseWindow();
 
-            newDatabaseUI.Owner = Application.Current.Windows.OfType<MasterDatabaseWizard>().First();
+            newDatabaseUI.Owner = Application.Current.Windows.OfType<DBConnectionWizardV2>().First();
             newDatabaseUI.ShowDialog();
 
             AddDatabase(newDatabaseUI.DatabaseName);
