@@ -290,5 +290,21 @@ namespace Talmerex.VisualExpert.Tests.PlSql
             Assert.Single(items, "PL_Procedure PARK");
             Assert.Single(items, "PL_Parameter P_BAY");
         }
+
+        // Built-in SQL functions in a query are the catalog's functions, not columns of the table.
+        [Fact]
+        public void BuiltInSqlFunctionsAreNotColumnsOfTheTable()
+        {
+            TSql.SqlDriverTestSupport support = Resolve(
+                "CREATE OR REPLACE PROCEDURE tally_orders(p_cust IN NUMBER) IS\n  v_sum NUMBER;\n  v_cnt NUMBER;\nBEGIN\n" +
+                "  SELECT SUM(NVL(amount, 0)), COUNT(order_id) INTO v_sum, v_cnt FROM orders WHERE cust_id = p_cust;\nEND;\n/\n");
+
+            List<string> columns = support.Items.Where(i => i.Type == VEItemType.Column).Select(i => i.Name.ToUpperInvariant()).ToList();
+            Assert.Contains("AMOUNT", columns);
+            Assert.Contains("ORDER_ID", columns);
+            Assert.DoesNotContain("SUM", columns);
+            Assert.DoesNotContain("NVL", columns);
+            Assert.DoesNotContain("COUNT", columns);
+        }
     }
 }
