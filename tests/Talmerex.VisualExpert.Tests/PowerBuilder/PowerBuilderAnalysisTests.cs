@@ -258,5 +258,30 @@ namespace Talmerex.VisualExpert.Tests.PowerBuilder
             Assert.Contains(LinksFrom(provider, "APP|n_bad|of_good|Delete#1"), l => l.destination.EndsWith("|archive"));
             Assert.Contains(LinksFrom(provider, "APP|n_cst_util|of_log|Insert#1"), l => l.destination.EndsWith("|audit_log"));
         }
+
+        // A component inherits from its ancestor: `super` is that ancestor, and an event triggered
+        // on `this` is the inherited system function, not a placeholder.
+        [Fact]
+        public void SuperAndTriggerEventResolveThroughTheAncestor()
+        {
+            const string parent =
+                "$PBExportHeader$u_panel.sru\n" +
+                "forward\nglobal type u_panel from userobject\nend type\nend forward\n\n" +
+                "global type u_panel from userobject\ninteger width = 200\nend type\nglobal u_panel u_panel\n\n" +
+                "on u_panel.create\nTriggerEvent( this, \"constructor\" )\nend on\n";
+            const string child =
+                "$PBExportHeader$u_panel_ext.sru\n" +
+                "forward\nglobal type u_panel_ext from u_panel\nend type\nend forward\n\n" +
+                "global type u_panel_ext from u_panel\nend type\nglobal u_panel_ext u_panel_ext\n\n" +
+                "on u_panel_ext.create\ncall super::create\nTriggerEvent( this, \"resize\" )\nend on\n";
+
+            RecordingProvider provider = Analyse(("u_panel", PBTypeReader.e_PbType_USEROBJECT, parent), ("u_panel_ext", PBTypeReader.e_PbType_USEROBJECT, child));
+
+            var fromChild = LinksFrom(provider, "APP|u_panel_ext");
+            Assert.Contains((VELinkType.PBAncestor, "APP|u_panel"), fromChild);
+            Assert.Contains((VELinkType.PBReference, "APP|u_panel"), fromChild);
+            Assert.Contains((VELinkType.PBFunction, "PBBuiltInType!powerobject#F_TriggerEvent"), fromChild);
+            Assert.DoesNotContain(fromChild, l => l.destination.Contains("VirtualItems"));
+        }
     }
 }

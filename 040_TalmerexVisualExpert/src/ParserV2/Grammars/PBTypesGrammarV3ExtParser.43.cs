@@ -91,7 +91,7 @@ public partial class PBTypesGrammarV3ExtParser : BaseParser {
                 {
                     this.SetItemType(item, dataTypeName, isComponent);
                     var dataType = VEPowerBuilderLink.New(SourceCodeId, item, VEItemType.Unknown, dataTypeName, input);
-                    dataType.TypeOfLink = VELinkType.PBDataType;
+                    dataType.TypeOfLink = VELinkType.PBAncestor;
                     // The id format must match the ids built in GenerateID, or the later lookup
                     // finds nothing.
                     dataType.LinkID = String.Format("{0}|{1}|{2}{3}", MainApplication.Application.ParserId, link.Name, dataType.Name, TYPEID_TAIL);
@@ -116,7 +116,7 @@ public partial class PBTypesGrammarV3ExtParser : BaseParser {
                 // dataTypeName is not null-checked on this branch, unlike the external branch
                 // above.
                 var dataType = VEPowerBuilderLink.New(SourceCodeId, item, VEItemType.Unknown, dataTypeName, input);
-                dataType.TypeOfLink = VELinkType.PBDataType;
+                dataType.TypeOfLink = VELinkType.PBAncestor;
                 dataType.LinkID = String.Format("{0}|{1}|{2}{3}", MainApplication.Application.ParserId, link.Name, dataType.Name, TYPEID_TAIL);
                 
                 // When the built id equals the item's own id, the item would point at itself. The
@@ -149,7 +149,7 @@ public partial class PBTypesGrammarV3ExtParser : BaseParser {
             if (dataTypeName != null)
             {
                 var dataType = VEPowerBuilderLink.New(SourceCodeId, item, VEItemType.Unknown, dataTypeName, input);
-                dataType.TypeOfLink = VELinkType.PBDataType;
+                dataType.TypeOfLink = VELinkType.PBAncestor;
                 // Without an ancestor, the data type id has no middle segment.
                 dataType.LinkID = String.Format("{0}|{1}{2}", MainApplication.Application.ParserId, dataType.Name, TYPEID_TAIL);
                 if(!IsCurrentComponent(dataTypeName.Text(input)))
