@@ -998,7 +998,7 @@ namespace Talmerex.VisualExpert.UI.Managers
                 else if (this.Engine.LicenseManager.Status == VisualExpert.Engine.License.LicensesStatus.VirtualMachineNotAllowed)
                 {
                     string message = TranslationManager.Instance.Translate("VEU_VirtualMachineLicenseInvalid_Message").ToString();
-                    Controller.NotificationServiceManager.Send("Invalid License", message, EventLogEntryType.Error, isBalloonNotification: true, timeout: 6);
+                    Controller.NotificationServiceManager.Send("Invalid License", message, EventLogEntryType.Error, false, 6);
                 }
                 else if (this.Engine.LicenseManager.Status == VisualExpert.Engine.License.LicensesStatus.LookingForLicense)
                 {
@@ -1125,7 +1125,7 @@ namespace Talmerex.VisualExpert.UI.Managers
                     Controller.ProgressBar.Title = TranslationManager.Instance.Translate("VEU_LastAnalysisNotFound").ToString();
                     // FinishClicked is set before any prompt in this branch. Every path below then
                     // either runs a command on the dispatcher or closes the project.
-                    DBConnectionWizard.FinishClicked = true;
+                    DBConnectionWizardV2.FinishClicked = true;
 
                     Controller.ShowWaitIndicator(false);
 
