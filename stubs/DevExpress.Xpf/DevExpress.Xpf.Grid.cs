@@ -565,6 +565,8 @@ namespace DevExpress.Xpf.Grid
         public IChildNodesSelector ChildNodesSelector { get; set; }
         public string ExpandStateFieldName { get; set; }
         public TreeDerivationMode TreeDerivationMode { get; set; }
+        public bool ShowNodeImages { get; set; }
+        public TreeListNodeImageSelector NodeImageSelector { get; set; }
         public TreeListNodeCollection Nodes { get; } = new TreeListNodeCollection();
         public ObservableCollection<object> SelectedRows { get; } = new ObservableCollection<object>();
         public int TopRowIndex { get; set; }

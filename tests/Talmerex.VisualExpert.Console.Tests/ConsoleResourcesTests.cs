@@ -52,6 +52,22 @@ namespace Talmerex.VisualExpert.Console.Tests
         }
 
         [Fact]
+        public void EveryStaticResourceAWindowNamesIsInItsOwnResourcesOrTheApplications()
+        {
+            static IEnumerable<string> Keys(string xaml) => Regex.Matches(xaml, @"x:Key=""([^""]+)""").Select(m => m.Groups[1].Value);
+            var application = Keys(File.ReadAllText(Path.Combine(Src(), "WPFConsole", "App.xaml"))).ToHashSet();
+
+            foreach (var file in Directory.EnumerateFiles(Src(), "*.xaml", SearchOption.AllDirectories))
+            {
+                var xaml = File.ReadAllText(file);
+                // DesignTimeModel is read by the designer alone (mc:Choice Requires="d").
+                var missing = Regex.Matches(xaml, @"\{StaticResource\s+(?:ResourceKey=)?([\w.]+)\s*\}").Select(m => m.Groups[1].Value)
+                    .Where(k => k != "DesignTimeModel" && !application.Contains(k) && !Keys(xaml).Contains(k));
+                Assert.True(!missing.Any(), Path.GetFileName(file) + ": " + string.Join(", ", missing));
+            }
+        }
+
+        [Fact]
         public void EveryRibbonItemIsJoinedToACommandTheWindowCreatesAndPlacedOnAPage()
         {
             var window = XDocument.Load(Path.Combine(Src(), "WPFConsole", "MainWindow.xaml"));

@@ -195,8 +195,7 @@ namespace Talmerex.VisualExpert.UI.Views
                 this.ProgressBar = new Talmerex.VisualExpert.UI.Model.VEProgressInfoUI();
                 
                 this.VELogProgresInfo = new Talmerex.VisualExpert.UI.Model.VEProgressInfoUI();
-                // The log progress starts at 0 out of 1, which matches the 0 to 1 range that the
-                // VE-Log loop wraps at.
+                // The log progress starts at 0 out of 1; the VE-Log loop shows its own percentage.
                 IVEProgressReporterHelper.SetProgress(this.VELogProgresInfo, 0, 1);
                 this.DataContext = this;
                 // DataContext is set before InitializeComponent so bindings declared in XAML
@@ -511,17 +510,17 @@ namespace Talmerex.VisualExpert.UI.Views
                         {
                             while (!isCompleted)
                             {
-                                VELogProgresInfo.LoadingText = GetLocalizedString("VEU_VELogDownloading");
+                                VELogProgresInfo.Title = GetLocalizedString("VEU_VELogDownloading");
                                 Thread.Sleep(500);
-                                // Progress advances by 0.02 every 500 ms, so it goes from 0 to 1
+                                // Progress advances by 2 percent every 500 ms, so it goes from 0 to 100
                                 // in about 50 steps (around 25 s) and then wraps back to 0.
-                                if (VELogProgresInfo.Progress >= 1)
+                                if (VELogProgresInfo.CompletedPercentage >= 100)
                                 {
-                                    VELogProgresInfo.Progress = 0;
+                                    VELogProgresInfo.CompletedPercentage = 0;
                                 }
-                                VELogProgresInfo.Progress += 0.02f;
+                                VELogProgresInfo.CompletedPercentage += 2;
                             }
-                            VELogProgresInfo.LoadingText = GetLocalizedString("EntryPoint_StatusReady");
+                            VELogProgresInfo.Title = GetLocalizedString("EntryPoint_StatusReady");
 
                         });
                     });
@@ -530,60 +529,31 @@ namespace Talmerex.VisualExpert.UI.Views
                     {
                         dispacher.Invoke(() =>
                         {
-                                //Validate the Project File---
-                                string absyProjectPath = null;
-                                string outputProcessPath = null;
-                                string exceptionFilePath = null;
-                                string outputDirectory = null;
-                                string templateName = null;
-
-                                // An invalid key shows an error and returns from the dispatched
-                                // body. The lines after the Invoke call still run, so isCompleted
-                                // is set and the completion text is shown anyway.
-                                if (requestLogFile.Verify())
+                                // The engine downloads and decrypts the support log and rebuilds its
+                                // project (VELogManager.GetVELog); a key or file id that yields no
+                                // project shows an error and returns from the dispatched body. The
+                                // lines after the Invoke call still run, so isCompleted is set and the
+                                // completion text is shown anyway.
+                                Talmerex.VisualExpert.Engine.ADO.Project project;
+                                using (VELogManager manager = new VELogManager(requestLogFile, null))
                                 {
-                                    requestLogFile.Download();
-                                    
-                                    absyProjectPath = requestLogFile.Project.LocalPath;
-                                    outputProcessPath = requestLogFile.OutputData.Document.LocalPath;
-                                    exceptionFilePath = requestLogFile.ExceptionData.Document.LocalPath;
-                                    outputDirectory = requestLogFile.AnalysisDirectory.LocalPath;
-                                    templateName = requestLogFile.Template.DisplayName;
+                                    manager.GetVELog(out project);
                                 }
-                                else
+                                if (project == null)
                                 {
                                     System.Windows.MessageBox.Show(GetLocalizedString("VEU_VELogErrorForInvalidKey"), "Error", MessageBoxButton.OK, MessageBoxImage.Error);
                                     return;
                                 }
-                                //-- Create a Path for a temporary Project----
-                                string tempPath = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString());
-                               //--Extract the ZipArchive with the project file---
-                               System.IO.Compression.ZipFile.ExtractToDirectory(absyProjectPath,tempPath);
-                               //--Open the project in Temp Directory---
-                                VEProjectHelper proj = new VEProjectHelper(tempPath,absyProjectPath);
-                                // The project is opened, started and waited on before the export,
-                                // so the documentation is built from a finished analysis.
-                                proj.OpenLastForVELog();
-                                proj.Start();
-                                proj.Wait();
-                                //---Let's Execute the Export Document---
-                                VEDocumentationHelper documentationHelper = new VEDocumentationHelper(this._engine);
-                                documentationHelper.Export(outputProcessPath, templateName);
-                                //---Copy the Log File to Analysis Directory---
-                                File.Copy(exceptionFilePath,System.IO.Path.Combine(outputDirectory, "AnalysisLog.log"),true);
-                                absyProjectPath = null;
-                                outputProcessPath = null;
-                                exceptionFilePath = null;
-                                outputDirectory = null;
-                                templateName = null;
-                                tempPath = null;
+                                //--Open the project and start its analysis---
+                                this._engine.OpenProject(project);
+                                WPFConsole.MainWindow.Controller.CmdRefreshAnalysis.Execute();
                                 requestLogFile = null;
                             });
                         // The completion text is written 1 s after the flag is set, so it replaces
                         // the text the loop writes last.
                         isCompleted = true;
                         Thread.Sleep(1000);
-                        VELogProgresInfo.LoadingText = GetLocalizedString("VEU_VELogCompletedGenerateDocument");
+                        VELogProgresInfo.Title = GetLocalizedString("VEU_VELogCompletedGenerateDocument");
 
                     });
             }
