@@ -16,6 +16,7 @@ namespace ActiproSoftware.Windows.Controls.Wizard
         public static readonly RoutedEvent FinishEvent = EventManager.RegisterRoutedEvent("Finish", RoutingStrategy.Bubble, typeof(RoutedEventHandler), typeof(Wizard));
         public static readonly RoutedEvent CancelEvent = EventManager.RegisterRoutedEvent("Cancel", RoutingStrategy.Bubble, typeof(RoutedEventHandler), typeof(Wizard));
         private WizardPage selectedPage;
+        private WizardSelectedPageChangeEventArgs previewArgs;
 
         public System.Collections.ObjectModel.ObservableCollection<object> Items { get; } = new System.Collections.ObjectModel.ObservableCollection<object>();
         public bool BackButtonEnabled { get; set; } = true;
@@ -33,6 +34,7 @@ namespace ActiproSoftware.Windows.Controls.Wizard
         public WizardWindowDefaultButton WindowDefaultButton { get; set; }
         public event WizardSelectedPageChangeEventHandler SelectedPageChanged;
         public event WizardSelectedPageChangeEventHandler SelectedPageChanging;
+        public event WizardSelectedPageChangeEventHandler PreviewSelectedPageChanged;
 
         public event RoutedEventHandler Cancel
         {
@@ -51,17 +53,27 @@ namespace ActiproSoftware.Windows.Controls.Wizard
         public WizardPage SelectedPage
         {
             get { return selectedPage ?? Pages.FirstOrDefault(); }
-            set { SelectPage(value, WizardPageSelectionFlags.ProgrammaticSelectionChange); }
+            set
+            {
+                // Set from a PreviewSelectedPageChanged handler, the page replaces the one about to be shown.
+                if (previewArgs != null) previewArgs.NewSelectedPage = value;
+                else SelectPage(value, WizardPageSelectionFlags.ProgrammaticSelectionChange);
+            }
         }
 
-        /// <summary>Moves to a page: SelectedPageChanging may cancel it; SelectedPageChanged follows.</summary>
+        /// <summary>Moves to a page: SelectedPageChanging may cancel it or point NewSelectedPage elsewhere (back at the old page, it stays);
+        /// PreviewSelectedPageChanged comes just before the page changes; SelectedPageChanged follows.</summary>
         public bool SelectPage(WizardPage page, WizardPageSelectionFlags flags)
         {
             var old = SelectedPage;
             if (ReferenceEquals(old, page)) return true;
             var args = new WizardSelectedPageChangeEventArgs(old, page, flags);
             SelectedPageChanging?.Invoke(this, args);
-            if (args.Cancel) return false;
+            if (args.Cancel || ReferenceEquals(old, args.NewSelectedPage)) return false;
+            previewArgs = args;
+            try { PreviewSelectedPageChanged?.Invoke(this, args); }
+            finally { previewArgs = null; }
+            page = args.NewSelectedPage;
             if (old != null) old.IsSelected = false;
             selectedPage = page;
             if (page != null) page.IsSelected = true;
