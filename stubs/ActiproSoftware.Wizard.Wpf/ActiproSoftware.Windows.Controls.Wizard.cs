@@ -48,6 +48,12 @@ namespace ActiproSoftware.Windows.Controls.Wizard
             remove { RemoveHandler(FinishEvent, value); }
         }
 
+        public Wizard()
+        {
+            // A page knows its wizard, so setting its IsSelected selects it.
+            Items.CollectionChanged += (sender, e) => { foreach (var page in Pages) page.Owner = this; };
+        }
+
         private System.Collections.Generic.IEnumerable<WizardPage> Pages { get { return Items.OfType<WizardPage>(); } }
 
         public WizardPage SelectedPage
@@ -89,7 +95,20 @@ namespace ActiproSoftware.Windows.Controls.Wizard
     {
         public bool BackButtonEnabled { get; set; } = true;
         public bool BackButtonVisible { get; set; } = true;
-        public bool IsSelected { get; set; }
+        private bool isSelected;
+        internal Wizard Owner { get; set; }
+
+        /// <summary>Set to true, the page becomes its wizard's selected page (as SelectPage does).</summary>
+        public bool IsSelected
+        {
+            get { return isSelected; }
+            set
+            {
+                isSelected = value;
+                if (value && Owner != null && !ReferenceEquals(Owner.SelectedPage, this))
+                    Owner.SelectPage(this, WizardPageSelectionFlags.ProgrammaticSelectionChange);
+            }
+        }
         /// <summary>The page the Next button goes to; the previous page is the one Back returns to.</summary>
         public WizardPage NextPage { get; set; }
         public WizardPage PreviousPage { get; set; }
