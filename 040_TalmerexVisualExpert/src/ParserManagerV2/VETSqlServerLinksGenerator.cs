@@ -147,6 +147,10 @@ namespace Talmerex.VisualExpert.ParserManagerV2
 
 		private void AddToDictionary(Dictionary<string, List<VETSqlServerColumnLink>> columnLinks, VETSqlServerColumnLink link, Dictionary<string, List<VETSqlServerLink>> links)
 		{
+			// An alias only names an output column of the SELECT: it is no column of the tables in
+			// scope, so it is filed nowhere (a column's own alias, "qty AS q", records qty alone).
+			if (IsAliasLink(link.Link))
+				return;
 			// Links with no candidate tables, overridden single columns, and one-part simple
 			// columns go straight into the link dictionary instead of waiting for column
 			// resolution.
@@ -204,9 +208,8 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                         }
 						else
 						{
-							// An unresolved expression with an alias is recorded under the alias
-							// name, keeping the original LinkInfo and Destination but the alias
-							// position.
+							// An unresolved expression with an alias gives an alias link under the
+							// alias name, with the original Destination and the alias position.
 							if (mainLink.TypeOfLink == VELinkType.Virtual && !string.IsNullOrEmpty(columnLink.Alias))
 							{
 								var overridedLink = new VETSqlServerLink()
@@ -292,7 +295,6 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                         SourceCodeExtractedId = this.SourceItem.SourceCodeExtractedId
                     };
 
-					// Enregistre le lien en tant que source de colonne de SELECT
 					AddAliasLinkToCurrentLinkScope(link);
 
                     link.StartIndex = columnLink.AliasStartIndex;
@@ -681,9 +683,11 @@ namespace Talmerex.VisualExpert.ParserManagerV2
             }
         }
 
-		// To able to rename it later
+		// T-SQL keeps no link scope: the link is marked as an alias (IsAliasLink), as the PL/SQL
+		// generator marks its aliases.
 		public void AddAliasLinkToCurrentLinkScope(VETSqlServerLink dummyLink)
 		{
+			dummyLink.LinkInfo = new LinkInfo() { TypeOfLink = VELinkType.OverridedItem };
 		}
     }
 }

@@ -167,6 +167,22 @@ namespace Talmerex.VisualExpert.Tests.TSql
             Assert.DoesNotContain(support.Items, i => i.ParserId.Contains("|Account|@") || i.ParserId.EndsWith("|Account|MAX", StringComparison.Ordinal));
         }
 
+        // An alias names the SELECT's output column, no column of the table; the columns its
+        // expressions read still link to the table's own columns.
+        [Fact]
+        public void AnExpressionAliasIsNoColumnOfTheTable()
+        {
+            SqlDriverTestSupport support = Run(
+                "CREATE TABLE dbo.Shipment (ship_id int, carrier varchar(20), weight decimal(9,2))\nGO\n" +
+                "CREATE PROCEDURE dbo.usp_carrier_load AS\nBEGIN\n" +
+                "  SELECT carrier, COUNT(ship_id) AS n_ship, SUM(weight) heavy FROM dbo.Shipment GROUP BY carrier\nEND\nGO\n");
+
+            string table = support.Items.First(i => i.Type == VEItemType.TS_Table && i.Name == "Shipment").ParserId;
+            Assert.DoesNotContain(support.Items, i => i.ParserId == table + "|n_ship" || i.ParserId == table + "|heavy");
+            VEDBItem weight = support.Items.First(i => i.ParserId == table + "|weight" && i.Type == VEItemType.TS_Column);
+            Assert.Contains(support.Links, l => l.Name == "weight" && l.DestinationItemId == weight.HierarchyId);
+        }
+
         [Fact]
         public void AnErrorInALaterProcedureIsReportedInItsBodyAndTheProcedureKept()
         {
