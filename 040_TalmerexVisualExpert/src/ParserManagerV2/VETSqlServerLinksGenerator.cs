@@ -66,6 +66,12 @@ namespace Talmerex.VisualExpert.ParserManagerV2
 					continue;
 				foreach (var statement in columnLink.Statements)
 				{
+					// An ORDER BY name that is an alias of this SELECT's list names that output column,
+					// no column of the tables: it is marked as the alias is, and so filed nowhere.
+					foreach (var name in statement.ColumnLinks.Where(c => c != null && c.Links.Count == 1).Select(c => c.Links[0]))
+						if (name.Next == null && name.LinkLocationType == VELinkLocationType.SQL_OrderBy &&
+							sqlStatement.ColumnLinks.Any(a => a != null && string.Equals(a.Alias, name.Name, StringComparison.OrdinalIgnoreCase)))
+							AddAliasLinkToCurrentLinkScope(name);
 					if (statement.IsSqlStatement)
 						GenerateNested(statement, statementTableSources, ref columnLinks, ref links);
 				}

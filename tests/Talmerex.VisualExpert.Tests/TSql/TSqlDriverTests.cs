@@ -175,12 +175,17 @@ namespace Talmerex.VisualExpert.Tests.TSql
             SqlDriverTestSupport support = Run(
                 "CREATE TABLE dbo.Shipment (ship_id int, carrier varchar(20), weight decimal(9,2))\nGO\n" +
                 "CREATE PROCEDURE dbo.usp_carrier_load AS\nBEGIN\n" +
-                "  SELECT carrier, COUNT(ship_id) AS n_ship, SUM(weight) heavy FROM dbo.Shipment GROUP BY carrier\nEND\nGO\n");
+                "  SELECT carrier, COUNT(ship_id) AS n_ship, SUM(weight) heavy FROM dbo.Shipment GROUP BY carrier\n" +
+                "  ORDER BY n_ship DESC, carrier\nEND\nGO\n");
 
             string table = support.Items.First(i => i.Type == VEItemType.TS_Table && i.Name == "Shipment").ParserId;
             Assert.DoesNotContain(support.Items, i => i.ParserId == table + "|n_ship" || i.ParserId == table + "|heavy");
             VEDBItem weight = support.Items.First(i => i.ParserId == table + "|weight" && i.Type == VEItemType.TS_Column);
             Assert.Contains(support.Links, l => l.Name == "weight" && l.DestinationItemId == weight.HierarchyId);
+            // ORDER BY an alias names the output column; ORDER BY a column of the table links to it
+            Assert.DoesNotContain(support.Links, l => l.Name == "n_ship" && l.LinkLocationType == VELinkLocationType.SQL_OrderBy);
+            string carrier = support.Items.First(i => i.ParserId == table + "|carrier").HierarchyId;
+            Assert.Contains(support.Links, l => l.Name == "carrier" && l.LinkLocationType == VELinkLocationType.SQL_OrderBy && l.DestinationItemId == carrier);
         }
 
         [Fact]
