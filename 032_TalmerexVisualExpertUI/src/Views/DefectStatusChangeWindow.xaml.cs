@@ -27,6 +27,7 @@ namespace Talmerex.VisualExpert.UI.Views
 			this.CodeRuleName = codeRuleName;
 
 			Loaded += DefectStatusChangeWindow_Loaded;
+			ContentRendered += (sender, e) => { if (pendingClose) CloseAsDialog(); };
 		}
 
 		private void DefectStatusChangeWindow_Loaded(object sender,RoutedEventArgs e)
@@ -67,8 +68,8 @@ namespace Talmerex.VisualExpert.UI.Views
 			}
 			else
 			{
-				// If the window is not active yet, the close is only recorded in pendingClose
-				// rather than carried out here.
+				// If the window is not active yet, the close is recorded in pendingClose and
+				// carried out once its content has rendered.
 				pendingClose = true;
 			}
 		}
