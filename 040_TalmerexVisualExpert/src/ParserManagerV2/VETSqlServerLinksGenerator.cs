@@ -301,6 +301,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                         SourceCodeExtractedId = this.SourceItem.SourceCodeExtractedId
                     };
 
+					// Enregistre le lien en tant que source de colonne de SELECT
 					AddAliasLinkToCurrentLinkScope(link);
 
                     link.StartIndex = columnLink.AliasStartIndex;
