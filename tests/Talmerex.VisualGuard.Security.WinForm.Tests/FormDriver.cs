@@ -1,6 +1,9 @@
 using System.Reflection;
 using System.Windows.Forms;
 
+// Mono's WinForms is not safe with dialogs shown on two threads at once (native crashes at the start): the classes run one after another.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Talmerex.VisualGuard.Security.WinForm.Tests;
 
 /// <summary>
