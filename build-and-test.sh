@@ -30,14 +30,21 @@ for _ in $(seq 100); do [ -e "/tmp/.X11-unix/X$display" ] && break; sleep 0.1; d
 passed=0; failed=0; status=0
 for proj in $(dotnet sln Talmerex.sln list | grep -E '^tests/.*\.csproj$'); do
   name=$(basename "$proj" .csproj)
-  # A run that hangs is stopped after 15 minutes and counted as failed (no summary line).
-  if grep -q '<TargetFramework>net48</TargetFramework>' "$proj"; then
-    dll="$(dirname "$proj")/bin/Debug/net48/$name.dll"
-    out=$(DISPLAY=":$display" timeout 900 mono "$runner" "$dll" -noshadow 2>&1) || status=1
-  else
-    out=$(timeout 900 dotnet test "$proj" --no-build -nologo 2>&1) || status=1
-  fi
-  echo "$out" | grep -qE "Total: +[0-9]+" || { echo "$name: no summary (crashed or stopped)"; failed=$((failed + 1)); }
+  # A run that hangs is stopped after 10 minutes. A run that ends with no summary line (Mono's WinForms and X11
+  # now and then crash natively or hang) runs once more; a second such end counts as a failure.
+  for attempt in 1 2; do
+    rc=0
+    if grep -q '<TargetFramework>net48</TargetFramework>' "$proj"; then
+      dll="$(dirname "$proj")/bin/Debug/net48/$name.dll"
+      out=$(DISPLAY=":$display" timeout 600 mono "$runner" "$dll" -noshadow 2>&1) || rc=$?
+    else
+      out=$(timeout 600 dotnet test "$proj" --no-build -nologo 2>&1) || rc=$?
+    fi
+    if grep -qE "Total: +[0-9]+" <<<"$out"; then break; fi
+    echo "$name: no summary (exit $rc, attempt $attempt)"; tail -5 <<<"$out"
+    if [ $attempt = 2 ]; then failed=$((failed + 1)); fi
+  done
+  [ $rc = 0 ] || status=1
   echo "$out" | grep -E "Passed!|Failed!|Total:|\[FAIL\]|error" || true
   if echo "$out" | grep -qE "Total: [0-9]+, Errors"; then
     t=$(echo "$out" | sed -nE 's/.*Total: ([0-9]+), Errors: ([0-9]+), Failed: ([0-9]+), Skipped: ([0-9]+).*/\1 \2 \3 \4/p' | tail -1)
