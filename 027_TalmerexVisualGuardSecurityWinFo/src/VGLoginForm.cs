@@ -151,9 +151,9 @@ namespace Talmerex.VisualGuard.Security.WinForm
         {
             using (new WaitCursor())
             {
-                // The OK button's designer DialogResult is OK, which would close the form on every
-                // click. Resetting it to None keeps the form open when Authenticate fails, and
-                // only a success sets it back to OK.
+                // The OK button carries no DialogResult (a button's DialogResult closes a modal form
+                // on Mono whatever the handler sets afterwards): the form stays open when
+                // Authenticate fails, and only a success sets OK, which closes it.
                 this.DialogResult = DialogResult.None;
                 if (this.Authenticate())
                 {
@@ -2284,7 +2284,6 @@ namespace Talmerex.VisualGuard.Security.WinForm
             // OK
             // 
             resources.ApplyResources(this.OK, "OK");
-            this.OK.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.errorProvider.SetIconAlignment(this.OK, ((System.Windows.Forms.ErrorIconAlignment)(resources.GetObject("OK.IconAlignment"))));
             this.OK.Name = "OK";
             this.OK.Click += new System.EventHandler(this.OK_Click);

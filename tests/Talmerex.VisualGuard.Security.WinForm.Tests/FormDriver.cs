@@ -49,6 +49,16 @@ internal static class FormDriver
         };
     }
 
+    /// <summary>Clicks a button of the form (a private field) as the user does: its PerformClick.</summary>
+    public static Func<bool> Press(Form form, string button)
+    {
+        return () =>
+        {
+            Field<Button>(form, button).PerformClick();
+            return true;
+        };
+    }
+
     /// <summary>The open window (other than the given ones) of the type named, or null.</summary>
     public static Form? Open(string typeName)
     {

@@ -10,7 +10,7 @@ namespace Talmerex.VisualGuard.Security.WinForm.Tests;
 
 /// <summary>
 /// Job 1 of issue 20: signing in through VGLoginForm with a VisualGuard user name and password on a file repository,
-/// the form driven through its own OK handler as a click does.
+/// the form driven through a click of its OK button.
 /// </summary>
 public class LoginFormTests
 {
@@ -35,7 +35,7 @@ public class LoginFormTests
         using VGSecurityRuntime runtime = repository.Open(application.Id);
         using var form = new VGLoginForm(runtime);
 
-        DialogResult result = FormDriver.Run(form, Type(form, "jdoe", "Secret#123"), FormDriver.Click(form, "OK_Click"));
+        DialogResult result = FormDriver.Run(form, Type(form, "jdoe", "Secret#123"), FormDriver.Press(form, "OK"));
 
         Assert.Equal(DialogResult.OK, result);
         Assert.Equal(VGAuthenticationStatus.Success, form.State.Status);
@@ -56,7 +56,7 @@ public class LoginFormTests
 
         DialogResult result = FormDriver.Run(form,
             Type(form, "jdoe", "wrong"),
-            FormDriver.Click(form, "OK_Click"),
+            FormDriver.Press(form, "OK"),
             FormDriver.CloseMessageBox(messages),
             () => { openAfterMessage = form.Visible && form.DialogResult == DialogResult.None; form.Close(); return true; });
 
@@ -80,7 +80,7 @@ public class LoginFormTests
 
         DialogResult result = FormDriver.Run(form,
             Type(form, "jdoe", "Secret#123"),
-            FormDriver.Click(form, "OK_Click"),
+            FormDriver.Press(form, "OK"),
             FormDriver.CloseMessageBox(messages),
             () =>
             {
@@ -118,7 +118,7 @@ public class LoginFormTests
 
         DialogResult result = FormDriver.Run(form,
             Type(form, "jdoe", "Secret#123"),
-            FormDriver.Click(form, "OK_Click"),
+            FormDriver.Press(form, "OK"),
             () =>
             {
                 Form? selection = FormDriver.Open("VGRoleSelectionForm");
@@ -158,7 +158,7 @@ public class LoginFormTests
 
         FormDriver.Run(form,
             Type(form, "jdoe", "Secret#123"),
-            FormDriver.Click(form, "OK_Click"),
+            FormDriver.Press(form, "OK"),
             () =>
             {
                 Form? box = FormDriver.Open("MessageBox");
