@@ -41,6 +41,8 @@ namespace Talmerex.VisualGuard.Tools.VGServer.Tests
                 }
                 string entries = ReadLog(eventLog);
                 Directory.Delete(eventLog, true);
+                Assert.Contains("AppId:" + VGService.VGServiceHelperInfo.AppGuid, entries);
+                Assert.DoesNotContain("AppId:" + Guid.Empty, entries);
                 Assert.Contains("License don't supported VGServer", entries);
                 Assert.DoesNotContain("Open VGRepository", entries);
                 Assert.DoesNotContain("Service started successfully.", entries);
