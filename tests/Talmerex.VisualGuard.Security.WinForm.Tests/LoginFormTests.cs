@@ -67,6 +67,41 @@ public class LoginFormTests
     }
 
     [Fact]
+    public void The_dialog_shows_each_field_and_button_whole_and_apart()
+    {
+        using FileRepository repository = FileRepository.Create();
+        var application = repository.StoreApplication("Orders");
+        using VGSecurityRuntime runtime = repository.Open(application.Id);
+        using var form = new VGLoginForm(runtime);
+        var faults = new List<string>();
+        string header = "";
+
+        FormDriver.Run(form, () =>
+        {
+            Check(form, faults);
+            header = FormDriver.Field<Label>(form, "lHeader").Text + " / " + FormDriver.Field<Label>(form, "lText").Text;
+            form.Close();
+            return true;
+        });
+
+        Assert.Empty(faults);
+        Assert.Equal("Sign in / Enter your credentials to sign in.", header);
+    }
+
+    /// <summary>Each visible control lies inside its parent's client area and over none of its visible siblings.</summary>
+    private static void Check(Control parent, List<string> faults)
+    {
+        List<Control> shown = parent.Controls.Cast<Control>().Where(c => c.Visible).ToList();
+        foreach (Control c in shown)
+        {
+            if (!parent.ClientRectangle.Contains(c.Bounds)) faults.Add(c.Name + " " + c.Bounds + " outside " + parent.Name + " " + parent.ClientRectangle);
+            foreach (Control other in shown.Where(o => o != c && o.Bounds.IntersectsWith(c.Bounds) && string.CompareOrdinal(o.Name, c.Name) > 0))
+                faults.Add(c.Name + " " + c.Bounds + " over " + other.Name + " " + other.Bounds);
+            Check(c, faults);
+        }
+    }
+
+    [Fact]
     public void A_password_to_change_at_this_logon_leads_to_the_change_password_form_and_a_new_sign_in()
     {
         using FileRepository repository = FileRepository.Create();

@@ -8,6 +8,9 @@ Each value InitializeComponent unboxes with resources.GetObject gets its type's 
 Color White, Size, Point, bool False (Enabled/Visible True), ImeMode NoControl, RightToLeft No, Image a blank 1x1 PNG,
 ImageListStreamer a blank image list of as many images as the designer names).
 Usage: make_form_resx.py <source.cs> <out.resx> [Title]
+The stacked layout it writes can clip what code adds later (VGLoginForm's credential panel): 027's VGLoginForm,
+VGSecureCodeForm and VGLinkAuthenticationForm were then laid out by hand (header title and prompt, rows sized to their
+content, buttons side by side); running this again on them would undo that.
 """
 import re, sys, base64, struct, zlib, html, os, subprocess
 
