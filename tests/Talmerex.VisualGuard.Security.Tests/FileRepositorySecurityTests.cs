@@ -179,6 +179,28 @@ public class FileRepositorySecurityTests
         var billing = repository.StoreApplication("Billing");
         Assert.Contains(connection.GetAllApplication(0, int.MaxValue), a => a.Id == billing.Id);
     }
+
+    [Fact]
+    public void A_new_repository_s_master_administrator_holds_every_right_the_administration_checks_and_reads_users_and_applications()
+    {
+        using FileRepository repository = FileRepository.Create();
+        var orders = repository.StoreApplication("Orders");
+        repository.StoreUser("jdoe", "Secret#123", null, repository.StoreRole(orders, "Clerk"));
+
+        using VGSecurityRuntime console = repository.Open(VGApplicationInformation.VisualGuardConsoleId);
+        Assert.Equal(VGAuthenticationStatus.Success, console.Authenticate(FileRepository.AdminName, FileRepository.AdminPassword).Status);
+        VGPrincipal master = (VGPrincipal)console.Principal;
+
+        var checkedIds = typeof(VGSecurityAdministrationBase).GetFields(System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic)
+            .Where(f => f.Name.StartsWith("PermissionId") && f.FieldType == typeof(Guid)).ToList();
+        Assert.NotEmpty(checkedIds);
+        Assert.All(checkedIds, f => Assert.True(master.HasPermission((Guid)f.GetValue(null)!, true), f.Name));
+        Assert.True(master.HasPermission("/Users/CanReadAllUsers"));
+        Assert.True(master.IsInRole("Master Administrator"));
+
+        Assert.Contains(console.Membership.GetAllUsers(), u => u.UserName == "jdoe");
+        Assert.Contains(console.Application.GetAllApplications(), a => a.Name == "Orders");
+    }
 }
 
 /// <summary>An object secured by a dynamic permission: its Amount editor is made read-only by the permission's action.</summary>

@@ -45,8 +45,6 @@ public class DocumentationTests
         var jdoe = repository.StoreUser("jdoe", "Secret#123", null, clerk);
         repository.StoreGroup("Managers", new[] { clerk }, jdoe);
 
-        ConsoleAdministrator.Store(repository);
-
         using VGSecurityRuntime console = repository.Open(VGApplicationInformation.VisualGuardConsoleId);
         Assert.Equal(VGAuthenticationStatus.Success, console.Authenticate(ConsoleAdministrator.Name, ConsoleAdministrator.Password).Status);
         // the console program's runtime is the process's default one (entities read it, e.g. VGRole.LastModificationLT)

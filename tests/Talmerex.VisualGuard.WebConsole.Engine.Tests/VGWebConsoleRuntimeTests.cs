@@ -13,8 +13,8 @@ using Xunit;
 namespace Talmerex.VisualGuard.WebConsole.Engine.Tests;
 
 /// <summary>
-/// Issue 19, job 3: the console engine over a file repository, signed in as a console account
-/// holding the console's administration rights (the console program's runtime is the process's
+/// Issue 19, job 3: the console engine over a file repository, signed in as the repository's master
+/// administrator, whose role holds the console's administration rights (the console program's runtime is the process's
 /// default one). A duplicate name is refused before the licence check; creating and granting are
 /// refused by it, and the test writes what follows it.
 /// </summary>
@@ -28,7 +28,6 @@ public class VGWebConsoleRuntimeTests
         var clerk = repository.StoreRole(orders, "Clerk");
         var jdoe = repository.StoreUser("jdoe", "Secret#123", null, clerk);
         repository.StoreGroup("Managers", new[] { clerk }, jdoe);
-        ConsoleAdministrator.Store(repository);
 
         using VGSecurityRuntime console = repository.Open(VGApplicationInformation.VisualGuardConsoleId);
         Assert.Equal(VGAuthenticationStatus.Success, console.Authenticate(ConsoleAdministrator.Name, ConsoleAdministrator.Password).Status);

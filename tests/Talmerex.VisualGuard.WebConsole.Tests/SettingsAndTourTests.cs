@@ -74,12 +74,12 @@ public class SettingsAndTourTests
     [Fact]
     public async Task Job7_the_licence_page_shows_the_licence_groups_to_a_master_administrator_only()
     {
-        StoreMasterAdministrator(host.Repository);
+        StoreAdministratorNotMaster(host.Repository);
 
-        using HttpClient administrator = await SignedInAsync();
+        using HttpClient administrator = await SignedInAsync("auditor", "Auditor#123");
         Assert.Equal(HttpStatusCode.Forbidden, (await administrator.GetAsync("/VGSetting/License")).StatusCode);
 
-        using HttpClient master = await SignedInAsync("master", "Master#123");
+        using HttpClient master = await SignedInAsync();
         HttpResponseMessage answer = await master.GetAsync("/VGSetting/License");
         string page = await answer.Content.ReadAsStringAsync();
         Assert.True(answer.IsSuccessStatusCode, page);
@@ -169,31 +169,21 @@ public class SettingsAndTourTests
         }
     }
 
-    /// <summary>A second console account whose role is the master administrator role (the licence page's).</summary>
-    private static void StoreMasterAdministrator(FileRepository repository)
+    /// <summary>
+    /// A second console account ("auditor") holding every administration right through a role of its
+    /// own granted the console's Master Administrator permission set, but not the Master Administrator role.
+    /// </summary>
+    private static void StoreAdministratorNotMaster(FileRepository repository)
     {
         Guid console = VGApplicationInformation.VisualGuardConsoleId;
-        var grants = typeof(VGSecurityAdministrationBase)
-            .GetFields(BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public)
-            .Where(f => f.Name.StartsWith("PermissionId") && f.FieldType == typeof(Guid))
-            .Select(f => (Guid)f.GetValue(null)!).Distinct()
-            .Select(id =>
-            {
-                var p = new VGPermission(id.ToString(), "", id.ToString(), console, new VGIPermissionAttribute[0], new VGIGrantedAction[0], false);
-                ((Talmerex.VisualGuard.Security.Common.VGIInformation)p).Id = id;
-                return (VGIGrantedPermission)new VGGrantedPermission(p, false);
-            }).ToArray();
-        var set = new VGPermissionSet("Master administration", console, "", false) { GrantedPermissions = grants };
-        var role = new VGRoleInformation("Master Administrator", console, "", new[] { set.Id }, false);
-        ((Talmerex.VisualGuard.Security.Common.VGIInformation)role).Id = new Guid("5689cb14-fe04-4a93-a930-23f53e7184fa");
-        var principal = new VGPrincipalInformation("master", new VGIRoleInformation[] { role }, DateTime.UtcNow) { Name = "master" };
+        var role = new VGRoleInformation("Administrator", console, "", new[] { VGSecurityAdministrationBase.PermissionSetId_FullTrust }, false);
+        var principal = new VGPrincipalInformation("auditor", new VGIRoleInformation[] { role }, DateTime.UtcNow) { Name = "auditor" };
 
         StoreBehindLicenceCheck(repository, connection =>
         {
-            connection.CreatePermissionSet(set);
             connection.CreateRole(role);
             connection.CreatePrincipal(principal);
-            connection.CreateCredential(new VGCredentialInformation("master", "Master#123", DateTime.UtcNow));
+            connection.CreateCredential(new VGCredentialInformation("auditor", "Auditor#123", DateTime.UtcNow));
         });
     }
 

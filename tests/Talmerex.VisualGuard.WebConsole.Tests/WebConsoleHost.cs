@@ -14,8 +14,8 @@ namespace Talmerex.VisualGuard.WebConsole.Tests;
 
 /// <summary>
 /// The console as it starts (Program, Startup): VisualGuardConfiguration.exe.config beside the program
-/// names a file repository created in a fresh folder (the console application of it), which holds the
-/// console account (ConsoleAdministrator) that signs in; the settings file is the program's
+/// names a file repository created in a fresh folder (the console application of it), whose master
+/// administrator (ConsoleAdministrator) signs in; the settings file is the program's
 /// appsettings.json. One host for the test run: the console's default runtime is the process's, as in
 /// the program.
 /// </summary>
@@ -34,7 +34,6 @@ public sealed class WebConsoleHost : WebApplicationFactory<Program>
 
     public WebConsoleHost()
     {
-        ConsoleAdministrator.Store(Repository);
         var settings = new VGSecuritySettings();
         var data = Repository.DataFor(VGApplicationInformation.VisualGuardConsoleId);
         settings.Repositories.Add(data);

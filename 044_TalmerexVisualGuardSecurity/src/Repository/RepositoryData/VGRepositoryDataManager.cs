@@ -1,12 +1,17 @@
 using System;
+using System.Collections.Generic;
+using System.Reflection;
 using Talmerex.VisualGuard.Security.App;
 using Talmerex.VisualGuard.Security.Authentication;
 using Talmerex.VisualGuard.Security.AuthenticationModule;
 using Talmerex.VisualGuard.Security.Common;
 using Talmerex.VisualGuard.Security.CraftSystem;
+using Talmerex.VisualGuard.Security.CraftSystem.Security;
+using Talmerex.VisualGuard.Security.Folder;
 using Talmerex.VisualGuard.Security.IdentityModule;
 using Talmerex.VisualGuard.Security.MFA.Policy;
 using Talmerex.VisualGuard.Security.Module;
+using Talmerex.VisualGuard.Security.Permission;
 using Talmerex.VisualGuard.Security.Role;
 
 namespace Talmerex.VisualGuard.Security.Repository.RepositoryData
@@ -14,12 +19,57 @@ namespace Talmerex.VisualGuard.Security.Repository.RepositoryData
     /// <summary>
     /// Contents every repository needs, written by the repository manager when a repository is
     /// created or maintained: the VisualGuard console application with its Master Administrator
-    /// role, the first (master) administrator, and the maintenance passes over the stored users.
+    /// role, the console's permission catalogue granted to that role, the first (master)
+    /// administrator, and the maintenance passes over the stored users.
     /// </summary>
     internal sealed class VGRepositoryDataManager
     {
         internal const string ConsoleApplicationName = "VisualGuard Console";
         internal const string MasterAdministratorRoleName = "Master Administrator";
+        internal const string MasterAdministratorPermissionSetName = "Master Administrator";
+
+        /// <summary>
+        /// The console's permission folders (VGSecurityAdministrationBase.FolderPermissionId...) and
+        /// the permissions (VGSecurityAdministrationBase.PermissionId..., without that prefix) each
+        /// holds. A permission the administration checks that is not listed here sits at the root.
+        /// </summary>
+        private static readonly KeyValuePair<string, string[]>[] ConsoleFolders = new KeyValuePair<string, string[]>[]
+        {
+            Folder("Repository", "CanUpdateRepository", "CanDeleteRepository", "CanUpdatePasswordPolicy", "CanDeployRepository", "CanReadCompany", "CanUpdateCompany"),
+            Folder("AuditAndReporting", "CanReadEventLog", "CanCleanEventLog", "CanEditEventLogCategory", "CanGenerateDocumentation"),
+            Folder("Users", "CanCreateUser", "CanReadUser", "CanReadAllUsers", "CanUpdateUser", "CanDeleteUser", "CanForcePassword", "CanGetPasswordUser",
+                "CanDuplicateUser", "CanApprovePendingUser", "CanLockUnlockUser", "CanAssignRemoveUsersToGroups"),
+            Folder("Roles", "CanCreateApplicationRole", "CanReadApplicationRole", "CanUpdateApplicationRole", "CanDeleteApplicationRole",
+                "CanGrantRevokeApplicationRolesToGroups", "CanGrantRevokeApplicationRolesToUsers", "CanReadSharedRole", "CanCreateSharedRole",
+                "CanDeleteSharedRole", "CanUpdateSharedRole", "CanGrantRevokeSharedRolesToUsers", "CanGrantRevokeSharedRolesToGroups", "CanReadSystemRole",
+                "CanCreateSystemRole", "CanDeleteSystemRole", "CanUpdateSystemRole", "CanGrantRevokeSystemRolesToUsers", "CanGrantRevokeSystemRolesToGroups"),
+            Folder("Groups", "CanCreateGroup", "CanReadGroup", "CanReadAllGroups", "CanUpdateGroup", "CanDeleteGroup"),
+            Folder("Applications", "CanCreateApplication", "CanReadApplication", "CanReadAllApplications", "CanUpdateApplication", "CanDeleteApplication",
+                "CanDeployApplication", "CanReadApplicationAttribute", "CanManageApplicationAttribute", "CanUpdateApplicationWebPortal"),
+            Folder("Permissions", "CanCreatePermission", "CanReadPermission", "CanUpdatePermission", "CanDeletePermission",
+                "CanGrantRevokePermissionsToApplicationRoles", "CanGrantRevokePermissionsToSharedRoles"),
+            Folder("PermissionSets", "CanCreatePermissionSet", "CanReadPermissionSet", "CanUpdatePermissionSet", "CanDeletePermissionSet",
+                "CanGrantRevokePermissionSetsToApplicationRoles", "CanGrantRevokePermissionSetsToSharedRoles"),
+            Folder("Domains", "CanCreateDomain", "CanReadDomain", "CanUpdateDomain", "CanDeleteDomain"),
+            Folder("Adfs", "CanCreateAdfsServer", "CanUpdateAdfsServer", "CanDeleteAdfsServer"),
+            Folder("WebPortal", "CanCreateWebPortal", "CanUpdateWebPortal", "CanDeleteWebPortal"),
+            Folder("WorkFlow", "CanCreateWorkFlowProcess", "CanUpdateWorkFlowProcess", "CanDeleteWorkFlowProcess", "CanReadWorkFlowProcess",
+                "CanDuplicateWorkFlowProcess", "CanExportWorkFlowProcess", "CanImportWorkFlowProcess", "CanReadWorkFlowData", "CanManageWorkFlowData"),
+            Folder("UserProfile", "CanManageProfileAttribute", "CanReadProfileAttribute", "CanReadProfileMapping", "CanManageRoleProfileAttribute",
+                "CanManageGroupProfileAttribute"),
+            Folder("Token", "CanDeleteToken", "CanReadToken", "CanReadAllTokens"),
+            Folder("Module", "CanReadAllModules", "CanAddModule", "CanUpdateModule", "CanDeleteModule"),
+            Folder("MFAPolicy", "CanUpdateMFAPolicy"),
+            Folder("UserInterfaceManagement", "CanReadStyle", "CanUpdateStyle", "CanResetDefaultInterface", "CanUpdateDefaultLanguage"),
+            Folder("Monitoring", "CanAccessMonitoringFeature"),
+            Folder("IdentityServer", "CanManageIdentityServer", "CanReadAllIdentityServers", "CanManageIdentityAppClient", "CanReadAllIdentityAppClients",
+                "CanReadIdentityAppClient"),
+        };
+
+        private static KeyValuePair<string, string[]> Folder(string name, params string[] permissions)
+        {
+            return new KeyValuePair<string, string[]>(name, permissions);
+        }
 
         private readonly VGCraftController _controller;
 
@@ -42,8 +92,10 @@ namespace Talmerex.VisualGuard.Security.Repository.RepositoryData
 
         /// <summary>
         /// Creates the console application and its built-in Master Administrator role when the
-        /// repository does not have them yet (an existing console is left as it is). The
-        /// authentication modes are those the repository data gives; they are not stored here.
+        /// repository does not have them yet, and gives the console the permissions its
+        /// administration checks with the permission set that grants them to that role where they
+        /// are missing (what exists is left as it is). The authentication modes are those the
+        /// repository data gives; they are not stored here.
         /// </summary>
         internal void CreateOrUpdateVisualGuardConsole(string repositoryName, VGAuthenticationMode authenticationModes, VGIProgressReporter progressReporter)
         {
@@ -101,6 +153,80 @@ namespace Talmerex.VisualGuard.Security.Repository.RepositoryData
                 VGRoleInformation role = new VGRoleInformation(MasterAdministratorRoleName, MasterAdministratorRoleId,
                     "Has every right on the repository", new Guid[0], true);
                 Connection.CreateRole(role);
+            }
+
+            CreateOrUpdateConsolePermissions();
+        }
+
+        /// <summary>
+        /// The console's built-in permission folders and permissions (the ids the administration
+        /// checks, named after their constants), the Master Administrator permission set granting
+        /// every one of them (PermissionSetId_FullTrust) and that set on the Master Administrator role.
+        /// </summary>
+        private void CreateOrUpdateConsolePermissions()
+        {
+            Guid consoleId = VGApplicationInformation.VisualGuardConsoleId;
+            const BindingFlags statics = BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public;
+
+            Dictionary<string, Guid> folderOf = new Dictionary<string, Guid>();
+            foreach (KeyValuePair<string, string[]> entry in ConsoleFolders)
+            {
+                Guid folderId = (Guid)typeof(VGSecurityAdministrationBase).GetField("FolderPermissionId" + entry.Key, statics).GetValue(null);
+                if (TryGet(() => Connection.GetPermissionFolder(folderId), "folder " + entry.Key) == null)
+                    Connection.CreatePermissionFolder(new VGFolderInformation(folderId, consoleId, consoleId, entry.Key) { IsBuiltIn = true });
+                foreach (string permission in entry.Value)
+                    folderOf[permission] = folderId;
+            }
+
+            List<VGIGrantedPermission> grants = new List<VGIGrantedPermission>();
+            foreach (FieldInfo field in typeof(VGSecurityAdministrationBase).GetFields(statics))
+            {
+                if (field.FieldType != typeof(Guid) || !field.Name.StartsWith("PermissionId", StringComparison.Ordinal))
+                    continue;
+                Guid permissionId = (Guid)field.GetValue(null);
+                string name = field.Name.Substring("PermissionId".Length);
+                VGIPermissionInformation permission = TryGet(() => Connection.GetPermission(permissionId), "permission " + name);
+                if (permission == null)
+                {
+                    Guid folderId;
+                    folderOf.TryGetValue(name, out folderId);
+                    string folderName = folderId == Guid.Empty ? null : Array.Find(ConsoleFolders, f => Array.IndexOf(f.Value, name) >= 0).Key;
+                    permission = new VGPermission(permissionId, name, string.Empty, folderName == null ? name : "/" + folderName + "/" + name,
+                        consoleId, new VGIPermissionAttribute[0], new VGIGrantedAction[0], folderId);
+                    Connection.CreatePermission(permission);
+                }
+                grants.Add(new VGGrantedPermission(permission, true));
+            }
+
+            Guid setId = VGSecurityAdministrationBase.PermissionSetId_FullTrust;
+            VGPermissionSet permissionSet = TryGet(() => Connection.GetPermissionSet(setId), "permission set " + MasterAdministratorPermissionSetName);
+            if (permissionSet == null)
+            {
+                permissionSet = new VGPermissionSet(setId, MasterAdministratorPermissionSetName, consoleId, "Every administration right of the repository", true);
+                permissionSet.GrantedPermissions = grants.ToArray();
+                Connection.CreatePermissionSet(permissionSet);
+            }
+            else
+            {
+                List<VGIGrantedPermission> granted = new List<VGIGrantedPermission>(permissionSet.GrantedPermissions);
+                int count = granted.Count;
+                foreach (VGIGrantedPermission grant in grants)
+                    if (!granted.Exists(g => g.Id == grant.Id))
+                        granted.Add(grant);
+                if (granted.Count != count)
+                {
+                    permissionSet.GrantedPermissions = granted.ToArray();
+                    Connection.UpdatePermissionSet(permissionSet);
+                }
+            }
+
+            VGIRoleInformation masterRole = TryGetRole(MasterAdministratorRoleId.RoleId);
+            if (masterRole != null && Array.IndexOf(masterRole.PermissionSets, setId) < 0)
+            {
+                List<Guid> sets = new List<Guid>(masterRole.PermissionSets);
+                sets.Add(setId);
+                masterRole.PermissionSets = sets.ToArray();
+                Connection.UpdateRole(masterRole);
             }
         }
 
@@ -210,6 +336,19 @@ namespace Talmerex.VisualGuard.Security.Repository.RepositoryData
             catch (Exception ex)
             {
                 VGTrace.WriteVerbose("Application not found: " + id + " (" + ex.Message + ")", "VGRepositoryDataManager", "TryGetApplication");
+                return null;
+            }
+        }
+
+        private T TryGet<T>(Func<T> get, string what) where T : class
+        {
+            try
+            {
+                return get();
+            }
+            catch (Exception ex)
+            {
+                VGTrace.WriteVerbose("Not found: " + what + " (" + ex.Message + ")", "VGRepositoryDataManager", "TryGet");
                 return null;
             }
         }
