@@ -80,8 +80,8 @@ public sealed class IdentityServerHost : WebApplicationFactory<Program>
     }
 
     /// <summary>
-    /// An identity client of the application for a browser application (SPA, code grant, no secret) with its redirect
-    /// address, stored as the administration stores one once its checks have passed; its client id.
+    /// An identity client of the application for a browser application (SPA, code grant, no secret, the VGRoles scope) with
+    /// its redirect address, stored as the administration stores one once its checks have passed; its client id.
     /// </summary>
     internal string StoreBrowserClient(Talmerex.VisualGuard.Security.App.VGApplicationInformation application, string redirectUri)
     {
@@ -90,6 +90,7 @@ public sealed class IdentityServerHost : WebApplicationFactory<Program>
             Name = application.Name + " web", AppId = application.Id, PlatformType = Talmerex.VisualGuard.Security.IdentityServer.VGIdentityClientPlatformType.SPA,
             AllowedGrantTypes = new List<string> { Talmerex.VisualGuard.Security.IdentityServer.VGGrantType.AuthorizationCode },
             RedirectURIs = new List<string> { redirectUri }, PostLogoutURIs = new List<string>(), AllowedCorsOriginis = new List<string>(),
+            IdentityResources = new List<Talmerex.VisualGuard.Security.IdentityServer.VGIdentityResource> { new Talmerex.VisualGuard.Security.IdentityServer.VGScopes.VGIdentityResources.VGRolesScope() },
             Secrets = new List<Talmerex.VisualGuard.Security.IdentityServer.VGSecret>()
         };
         using var runtime = Repository.Open(Talmerex.VisualGuard.Security.App.VGApplicationInformation.VisualGuardConsoleId);

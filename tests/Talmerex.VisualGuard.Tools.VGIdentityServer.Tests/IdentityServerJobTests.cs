@@ -1,6 +1,7 @@
 using System.Net.Http.Json;
 using System.Text.Json;
 using Xunit;
+using Talmerex.VisualGuard.Security.Tests;
 
 namespace Talmerex.VisualGuard.Tools.VGIdentityServer.Tests;
 
@@ -139,7 +140,7 @@ public class IdentityServerJobTests : IClassFixture<IdentityServerHost>
         string verifier = Convert.ToBase64String(System.Security.Cryptography.RandomNumberGenerator.GetBytes(32)).TrimEnd('=').Replace('+', '-').Replace('/', '_');
         string challenge = Convert.ToBase64String(System.Security.Cryptography.SHA256.HashData(System.Text.Encoding.ASCII.GetBytes(verifier))).TrimEnd('=').Replace('+', '-').Replace('/', '_');
 
-        HttpResponseMessage authorize = await browser.GetAsync("/connect/authorize?client_id=" + clientId + "&response_type=code&scope=openid&state=s42"
+        HttpResponseMessage authorize = await browser.GetAsync("/connect/authorize?client_id=" + clientId + "&response_type=code&scope=openid%20VGRoles&state=s42"
             + "&redirect_uri=" + Uri.EscapeDataString(redirectUri) + "&code_challenge=" + challenge + "&code_challenge_method=S256");
         Assert.Equal(System.Net.HttpStatusCode.Redirect, authorize.StatusCode);
         Uri loginPage = new Uri(browser.BaseAddress!, authorize.Headers.Location!);
@@ -159,9 +160,10 @@ public class IdentityServerJobTests : IClassFixture<IdentityServerHost>
         Uri consentPage = new Uri(browser.BaseAddress!, callback.Headers.Location!);
         Assert.Equal("/consent", consentPage.AbsolutePath);
         Assert.Contains("value=\"openid\"", await browser.GetStringAsync(consentPage));
-        HttpResponseMessage consent = await browser.PostAsync("/Consent/Index", new FormUrlEncodedContent(new Dictionary<string, string>
+        HttpResponseMessage consent = await browser.PostAsync("/Consent/Index", new FormUrlEncodedContent(new[]
         {
-            { "button", "yes" }, { "scopesConsented", "openid" }, { "returnUrl", System.Web.HttpUtility.ParseQueryString(consentPage.Query)["returnUrl"]! }
+            KeyValuePair.Create("button", "yes"), KeyValuePair.Create("scopesConsented", "openid"), KeyValuePair.Create("scopesConsented", "VGRoles"),
+            KeyValuePair.Create("returnUrl", System.Web.HttpUtility.ParseQueryString(consentPage.Query)["returnUrl"]!)
         }));
         HttpResponseMessage authorized = await browser.GetAsync(consent.Headers.Location);
         Assert.Equal(System.Net.HttpStatusCode.Redirect, authorized.StatusCode);
@@ -175,7 +177,86 @@ public class IdentityServerJobTests : IClassFixture<IdentityServerHost>
             { "grant_type", "authorization_code" }, { "client_id", clientId }, { "code", answer["code"]! },
             { "redirect_uri", redirectUri }, { "code_verifier", verifier }
         }));
-        Assert.True(token.IsSuccessStatusCode, await token.Content.ReadAsStringAsync());
+        string tokenBody = await token.Content.ReadAsStringAsync();
+        Assert.True(token.IsSuccessStatusCode, tokenBody);
+        // the signed-in user's roles, as the password grant issues them
+        string payload = JsonDocument.Parse(tokenBody).RootElement.GetProperty("access_token").GetString()!.Split('.')[1].Replace('-', '+').Replace('_', '/');
+        Assert.Equal(new[] { "Clerk" }, Values(JsonDocument.Parse(Convert.FromBase64String(payload.PadRight(payload.Length + (4 - payload.Length % 4) % 4, '='))).RootElement, "vgRoles"));
+    }
+
+    [Fact]
+    public async Task A_new_repository_s_master_administrator_reads_users_roles_and_applications_through_the_server()
+    {
+        var application = host.Repository.StoreApplication("Warehouse");
+        host.Repository.StoreUser("pgreen", "Secret#123", null, host.Repository.StoreRole(application, "Picker"));
+        Guid console = Talmerex.VisualGuard.Security.App.VGApplicationInformation.VisualGuardConsoleId;
+        using HttpClient client = host.CreateClient();
+        HttpResponseMessage granted = await host.RequestTokenAsync(client, console, FileRepository.AdminName, FileRepository.AdminPassword);
+        string grantedBody = await granted.Content.ReadAsStringAsync();
+        Assert.True(granted.IsSuccessStatusCode, grantedBody);
+        client.DefaultRequestHeaders.Authorization = new System.Net.Http.Headers.AuthenticationHeaderValue("Bearer",
+            JsonDocument.Parse(grantedBody).RootElement.GetProperty("access_token").GetString());
+
+        HttpResponseMessage users = await client.GetAsync("/api/User/GetAllUsers");
+        string usersBody = await users.Content.ReadAsStringAsync();
+        Assert.True(users.IsSuccessStatusCode, usersBody);
+        Assert.Contains("\"pgreen\"", usersBody);
+
+        // the tools' way: the client repository (004) on the console application, through the private service
+        var data = new Talmerex.VisualGuard.Security.VGIdentityServerClient.Repository.Configuration.VGIdentityServerClientRepositoryData(
+            "http://127.0.0.1:" + host.Address("http").Port + "/", "Console server", Talmerex.VisualGuard.Security.VGAuthenticationMode.VisualGuard, false, console);
+        using var runtime = new Talmerex.VisualGuard.Security.VGSecurityRuntime(data) { ReplaceCurrentPrincipal = false };
+        Assert.Equal(Talmerex.VisualGuard.Security.VGAuthenticationStatus.Success, runtime.Authenticate(FileRepository.AdminName, FileRepository.AdminPassword).Status);
+        Assert.Contains(runtime.Application.GetAllApplications().Cast<Talmerex.VisualGuard.Security.Membership.VGApplication>(), a => a.Name == "Warehouse");
+        Assert.Contains(runtime.Roles.GetAllRolesAsCollection(application.Id).Cast<Talmerex.VisualGuard.Security.Membership.VGRole>(), r => r.Name == "Picker");
+    }
+
+    [Fact]
+    public async Task Job2_a_token_for_the_VG_scopes_carries_each_user_s_own_roles_and_permissions_and_userinfo_answers_them()
+    {
+        var application = host.Repository.StoreApplication("Kitchen");
+        var cook = host.Repository.StoreRole(application, "Cook", host.Repository.StorePermissionSet(application, "Cooking", host.Repository.StorePermission(application, "UseOven")));
+        var waiter = host.Repository.StoreRole(application, "Waiter", host.Repository.StorePermissionSet(application, "Serving", host.Repository.StorePermission(application, "TakeOrder")));
+        host.Repository.StoreUser("kchef", "Secret#123", null, cook);
+        host.Repository.StoreUser("kwait", "Secret#123", null, waiter);
+        using HttpClient client = host.CreateClient();
+
+        JsonElement chef = await TokenClaimsAsync(client, application.Id, "kchef");
+        Assert.Equal(new[] { "Cook" }, Values(chef, "vgRoles"));
+        Assert.Equal(new[] { "UseOven" }, Values(chef, "vgPermissions"));
+        JsonElement wait = await TokenClaimsAsync(client, application.Id, "kwait");
+        Assert.Equal(new[] { "Waiter" }, Values(wait, "vgRoles"));
+        Assert.Equal(new[] { "TakeOrder" }, Values(wait, "vgPermissions"));
+
+        HttpResponseMessage granted = await client.PostAsync("/connect/token", TokenRequest(application.Id, "kwait"));
+        client.DefaultRequestHeaders.Authorization = new System.Net.Http.Headers.AuthenticationHeaderValue("Bearer",
+            JsonDocument.Parse(await granted.Content.ReadAsStringAsync()).RootElement.GetProperty("access_token").GetString());
+        string userInfo = await client.GetStringAsync("/connect/userinfo");
+        JsonElement info = JsonDocument.Parse(userInfo).RootElement;
+        Assert.Equal(new[] { "Waiter" }, Values(info, "vgRoles"));
+        Assert.Equal(new[] { "TakeOrder" }, Values(info, "vgPermissions"));
+    }
+
+    private static FormUrlEncodedContent TokenRequest(Guid applicationId, string userName) => new FormUrlEncodedContent(new Dictionary<string, string>
+    {
+        { "grant_type", "password" }, { "client_id", applicationId + "_PrivateConnection" }, { "client_secret", applicationId.ToString() },
+        { "username", userName }, { "password", "Secret#123" }, { "AuthenticationMethod", "VisualGuard" }, { "scope", "openid VGRoles VGPermissions" }
+    });
+
+    /// <summary>The claims of the access token the password grant returns for the VG scopes (the payload of the JWT).</summary>
+    private static async Task<JsonElement> TokenClaimsAsync(HttpClient client, Guid applicationId, string userName)
+    {
+        HttpResponseMessage granted = await client.PostAsync("/connect/token", TokenRequest(applicationId, userName));
+        string body = await granted.Content.ReadAsStringAsync();
+        Assert.True(granted.IsSuccessStatusCode, body);
+        string payload = JsonDocument.Parse(body).RootElement.GetProperty("access_token").GetString()!.Split('.')[1].Replace('-', '+').Replace('_', '/');
+        return JsonDocument.Parse(Convert.FromBase64String(payload.PadRight(payload.Length + (4 - payload.Length % 4) % 4, '='))).RootElement;
+    }
+
+    private static string[] Values(JsonElement claims, string type)
+    {
+        Assert.True(claims.TryGetProperty(type, out JsonElement value), type + " missing in " + claims);
+        return value.ValueKind == JsonValueKind.Array ? value.EnumerateArray().Select(v => v.GetString()!).ToArray() : new[] { value.GetString()! };
     }
 
     private static async Task<JsonElement> PostLoginAsync(HttpClient browser, string userName, string password, string returnUrl)
