@@ -6,6 +6,7 @@ using Talmerex.VisualGuard.Security.Membership;
 using Talmerex.VisualGuard.Security.Permission;
 using Talmerex.VisualGuard.Security.Repository;
 using Talmerex.VisualGuard.Security.Repository.Principal;
+using Talmerex.VisualGuard.Security.Repository.Configuration;
 using Talmerex.VisualGuard.Security.Scripting;
 using Talmerex.VisualGuard.Security.Role;
 using Xunit;
@@ -200,6 +201,43 @@ public class FileRepositorySecurityTests
 
         Assert.Contains(console.Membership.GetAllUsers(), u => u.UserName == "jdoe");
         Assert.Contains(console.Application.GetAllApplications(), a => a.Name == "Orders");
+    }
+
+    [Fact]
+    public void The_maintenance_gives_an_existing_console_the_permissions_and_the_grant_it_lacks()
+    {
+        using FileRepository repository = FileRepository.Create();
+        VGRepositoryData data = repository.DataFor(VGApplicationInformation.VisualGuardConsoleId);
+        string migrationCode;
+        // a console of before the catalogue: no CanReadAllUsers permission, no permission set on the Master Administrator role
+        using (VGSecurityRuntime runtime = repository.Open(VGApplicationInformation.VisualGuardConsoleId))
+        {
+            VGIRepositoryConnection connection = ((VGCraftController)runtime.CraftSystem).Connection;
+            migrationCode = connection.GetRepositoryInformation().MigrationCode;
+            using VGICraftConnectionLink link = connection.GetConnection();
+            link.Open();
+            using VGRepositoryTransaction transaction = connection.GetTransaction(link);
+            var set = connection.GetPermissionSet(VGSecurityAdministrationBase.PermissionSetId_FullTrust);
+            set.GrantedPermissions = set.GrantedPermissions.Where(g => g.Id != VGSecurityAdministrationBase.PermissionIdCanReadAllUsers).ToArray();
+            connection.UpdatePermissionSet(set);
+            connection.DeletePermission(connection.GetPermission(VGSecurityAdministrationBase.PermissionIdCanReadAllUsers));
+            var master = connection.GetRole(VGSecurityAdministrationBase.Role_MasterAdministrator);
+            master.PermissionSets = new Guid[0];
+            connection.UpdateRole(master);
+            transaction.Commit();
+        }
+        using (VGSecurityRuntime before = repository.Open(VGApplicationInformation.VisualGuardConsoleId))
+        {
+            Assert.Equal(VGAuthenticationStatus.Success, before.Authenticate(FileRepository.AdminName, FileRepository.AdminPassword).Status);
+            Assert.False(((VGPrincipal)before.Principal).HasPermission(VGSecurityAdministrationBase.PermissionIdCanReadUser, true));
+        }
+
+        Assert.True(new VGRepositoryManager(data).PartialMaintenance(migrationCode));
+
+        using VGSecurityRuntime console = repository.Open(VGApplicationInformation.VisualGuardConsoleId);
+        Assert.Equal(VGAuthenticationStatus.Success, console.Authenticate(FileRepository.AdminName, FileRepository.AdminPassword).Status);
+        Assert.True(((VGPrincipal)console.Principal).HasPermission("/Users/CanReadAllUsers"));
+        Assert.True(((VGPrincipal)console.Principal).HasPermission(VGSecurityAdministrationBase.PermissionIdCanReadUser, true));
     }
 }
 
