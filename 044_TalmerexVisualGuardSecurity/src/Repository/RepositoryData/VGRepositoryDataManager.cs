@@ -168,14 +168,16 @@ namespace Talmerex.VisualGuard.Security.Repository.RepositoryData
             Guid consoleId = VGApplicationInformation.VisualGuardConsoleId;
             const BindingFlags statics = BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public;
 
-            Dictionary<string, Guid> folderOf = new Dictionary<string, Guid>();
+            Dictionary<string, Guid> folderIds = new Dictionary<string, Guid>();
+            Dictionary<string, string> folderOf = new Dictionary<string, string>();
             foreach (KeyValuePair<string, string[]> entry in ConsoleFolders)
             {
                 Guid folderId = (Guid)typeof(VGSecurityAdministrationBase).GetField("FolderPermissionId" + entry.Key, statics).GetValue(null);
                 if (TryGet(() => Connection.GetPermissionFolder(folderId), "folder " + entry.Key) == null)
                     Connection.CreatePermissionFolder(new VGFolderInformation(folderId, consoleId, consoleId, entry.Key) { IsBuiltIn = true });
+                folderIds[entry.Key] = folderId;
                 foreach (string permission in entry.Value)
-                    folderOf[permission] = folderId;
+                    folderOf[permission] = entry.Key;
             }
 
             List<VGIGrantedPermission> grants = new List<VGIGrantedPermission>();
@@ -188,11 +190,11 @@ namespace Talmerex.VisualGuard.Security.Repository.RepositoryData
                 VGIPermissionInformation permission = TryGet(() => Connection.GetPermission(permissionId), "permission " + name);
                 if (permission == null)
                 {
-                    Guid folderId;
-                    folderOf.TryGetValue(name, out folderId);
-                    string folderName = folderId == Guid.Empty ? null : Array.Find(ConsoleFolders, f => Array.IndexOf(f.Value, name) >= 0).Key;
-                    permission = new VGPermission(permissionId, name, string.Empty, folderName == null ? name : "/" + folderName + "/" + name,
-                        consoleId, new VGIPermissionAttribute[0], new VGIGrantedAction[0], folderId);
+                    // The full name is the folder path and the name, as VGCraftPermissionHelper.GetFullNamePermission builds it.
+                    string folder;
+                    bool inFolder = folderOf.TryGetValue(name, out folder);
+                    permission = new VGPermission(permissionId, name, string.Empty, inFolder ? "/" + folder + "/" + name : name,
+                        consoleId, new VGIPermissionAttribute[0], new VGIGrantedAction[0], inFolder ? folderIds[folder] : Guid.Empty);
                     Connection.CreatePermission(permission);
                 }
                 grants.Add(new VGGrantedPermission(permission, true));
