@@ -179,7 +179,7 @@ namespace WPFConsole
             return null;
         }
 
-        private static void Current_DispatcherUnhandledException(object sender, System.Windows.Threading.DispatcherUnhandledExceptionEventArgs e)
+        private void Current_DispatcherUnhandledException(object sender, System.Windows.Threading.DispatcherUnhandledExceptionEventArgs e)
         {
             VETracking.Obs.AddEvent(VETrackingEventId.Software_Init_Error_ApplicationCrashed, e.Exception.Message);
             // The exact Source string includes a version suffix, so only a NullReferenceException
