@@ -24,7 +24,40 @@ namespace DevExpress.Xpf.NavBar
     {
         public NavBarViewBase View { get; set; }
         public System.Collections.ObjectModel.ObservableCollection<NavBarGroup> Groups { get; } = new System.Collections.ObjectModel.ObservableCollection<NavBarGroup>();
-        public System.Collections.IEnumerable ItemsSource { get; set; }
+        public static readonly System.Windows.DependencyProperty ItemsSourceProperty = System.Windows.DependencyProperty.Register(
+            "ItemsSource", typeof(System.Collections.IEnumerable), typeof(NavBarControl), new System.Windows.PropertyMetadata(null, OnItemsSourceChanged));
+
+        /// <summary>Source of the groups: the groups it holds (NavBarGroup objects) are the bar's Groups, kept in step with a collection that notifies its changes.</summary>
+        public System.Collections.IEnumerable ItemsSource
+        {
+            get { return (System.Collections.IEnumerable)GetValue(ItemsSourceProperty); }
+            set { SetValue(ItemsSourceProperty, value); }
+        }
+
+        private static void OnItemsSourceChanged(System.Windows.DependencyObject d, System.Windows.DependencyPropertyChangedEventArgs e)
+        {
+            var navBar = (NavBarControl)d;
+            if (e.OldValue is System.Collections.Specialized.INotifyCollectionChanged oldSource) oldSource.CollectionChanged -= navBar.OnSourceCollectionChanged;
+            if (e.NewValue is System.Collections.Specialized.INotifyCollectionChanged newSource) newSource.CollectionChanged += navBar.OnSourceCollectionChanged;
+            navBar.FillGroups();
+        }
+
+        private void OnSourceCollectionChanged(object sender, System.Collections.Specialized.NotifyCollectionChangedEventArgs e)
+        {
+            FillGroups();
+        }
+
+        private void FillGroups()
+        {
+            foreach (var group in Groups) group.NavBar = null;
+            Groups.Clear();
+            if (ItemsSource == null) return;
+            foreach (var group in System.Linq.Enumerable.OfType<NavBarGroup>(ItemsSource))
+            {
+                group.NavBar = this;
+                Groups.Add(group);
+            }
+        }
     }
 
     public class NavBarGroup : System.Windows.FrameworkElement

@@ -20,7 +20,9 @@ namespace Talmerex.VisualExpert.UI.UserControls
 
         private void UserControl_Loaded(object sender, RoutedEventArgs e)
         {
-            
+            // The host sets the main window's SystemTrayWindowsServiceVM as DataContext; its
+            // loaded command reads the run mode saved in the configuration.
+            (DataContext as Talmerex.VisualExpert.UI.ViewModels.SystemTrayWindowsServiceViewModel)?.ViewModelLoaded.Execute(null);
         }
     }
 }

@@ -42,9 +42,10 @@ namespace Talmerex.VisualExpert.UI.UserControls
             this.Controller = mainController;
             InitializeComponent();
 
-            // Requires an engine with a current project; a null there throws out of the
-            // constructor.
-            currentProjectId = Controller.Engine.CurrentProject.Id.ToString(); ;
+            // Built when the ribbon's Search page shows, which may be before a project is open
+            // (CurrentProject then throws): the saved keywords are those of the open project.
+            if (Controller?.Engine != null && Controller.Engine.HasProjectLoaded)
+                currentProjectId = Controller.Engine.CurrentProject.Id.ToString(); ;
             FillSearchText();
         }
 

@@ -254,7 +254,7 @@ namespace WPFConsole
 
 #region Internal/Private Variables
 
-        internal ObservableCollection<Project> lstRecentProjects { get; set; }
+        public ObservableCollection<Project> lstRecentProjects { get; set; }
         public static Window ChildWindow { get; set; }
         
         private string notificationBellIcon = @"Talmerex.VisualExpert.Console;component/Images/Notification/Notification_16_Empty.png";
