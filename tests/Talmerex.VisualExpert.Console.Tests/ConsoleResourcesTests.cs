@@ -93,5 +93,144 @@ namespace Talmerex.VisualExpert.Console.Tests
                 Assert.True(Regex.IsMatch(created, @"\b" + path[^1] + @"\s*=\s*(new |Create)"), name + " -> " + command);
             }
         }
+        // The windows and controls the ribbon, the backstage and the task list open: XAML read as text, the code-behind
+        // and view models as sources (WPF doesn't run here). A binding path is followed through the public properties the
+        // sources declare, starting from the DataContext the code or the host XAML sets.
+        static readonly XNamespace Uc = "clr-namespace:Talmerex.VisualExpert.UI.UserControls";
+        static readonly XNamespace Presentation = "http://schemas.microsoft.com/winfx/2006/xaml/presentation";
+
+        static XDocument Xaml(params string[] path) => XDocument.Load(Path.Combine(new[] { Src() }.Concat(path).ToArray()));
+
+        static string ClassSource(string type) =>
+            string.Concat(Sources("*.cs").Where(s => Regex.IsMatch(s, @"\bclass " + type + @"\b")));
+
+        /// <summary>The declared type (last name, generic arguments dropped) of a public property or field of the type, or null.</summary>
+        static string MemberType(string type, string member)
+        {
+            var m = Regex.Match(ClassSource(type), @"public\s+(?:static\s+|new\s+|virtual\s+|override\s+)*([\w.]+)(?:<[^>]*>)?\??\s+" + member + @"\s*(?:\{|=>|;|=)");
+            return m.Success ? m.Groups[1].Value.Split('.')[^1] : null;
+        }
+
+        /// <summary>Follows a dotted binding path from a type; returns the path's first part that names no public member, or null.</summary>
+        static string Unresolved(string type, string path)
+        {
+            foreach (var part in path.Split('.'))
+            {
+                type = MemberType(type, part);
+                if (type == null) return part;
+            }
+            return null;
+        }
+
+        /// <summary>Paths of the bindings of a XAML text that read the inherited DataContext (no Source, RelativeSource or ElementName).</summary>
+        static IEnumerable<string> DataContextPaths(string xaml)
+        {
+            foreach (Match m in Regex.Matches(xaml, @"\{Binding\b"))
+            {
+                int depth = 0, end = m.Index;
+                do { depth += xaml[end] == '{' ? 1 : xaml[end] == '}' ? -1 : 0; end++; } while (depth > 0);
+                var binding = xaml.Substring(m.Index, end - m.Index);
+                if (Regex.IsMatch(binding, @"\b(Source|RelativeSource|ElementName)=")) continue;
+                var path = Regex.Match(binding, @"^\{Binding\s+(?:Path=)?([A-Za-z_][\w.]*)");
+                if (path.Success) yield return path.Groups[1].Value;
+            }
+        }
+
+        [Fact]
+        public void TheTaskListWindowHostsThePagedTaskList()
+        {
+            var window = Xaml("Views", "VETasksWindow.xaml");
+            var grid = window.Descendants(Presentation + "Grid").Single(g => (string)g.Attribute(X + "Name") == "defectsResult");
+            Assert.Single(grid.Elements(Uc + "UCTaskList"));
+            // The ribbon's task-list command opens this window, and XAML builds the control through its parameterless constructor.
+            Assert.Matches(@"void OpenTaskList\(\)\s*\{\s*try\s*\{\s*VETasksWindow \w+ = new VETasksWindow\(\);", File.ReadAllText(Path.Combine(Src(), "Managers", "ApplicationManager.cs")));
+            Assert.Matches(@"public UCTaskList\(\) : this\(", ClassSource("UCTaskList"));
+        }
+
+        [Fact]
+        public void TheMacroBarShowsTheGroupsTheMacroManagerFills()
+        {
+            var navBar = Xaml("WPFConsole", "MainWindow.xaml").Descendants().Single(e => (string)e.Attribute(X + "Name") == "navBar");
+            Assert.Equal("{Binding MacroGroups}", (string)navBar.Attribute("ItemsSource"));
+            Assert.Equal("ObservableCollection", MemberType("MainWindow", "MacroGroups"));
+            // The property raises no change: the collection must exist when the window becomes its own DataContext, and the
+            // macro manager refills that same collection.
+            var start = File.ReadAllText(Path.Combine(Src(), "Managers", "ApplicationManager.cs"));
+            Assert.True(start.IndexOf("Controller.MacroGroups = new") < start.IndexOf("Controller.DataContext = Controller;"));
+            Assert.Contains("Controller.MacroGroups.Add(", File.ReadAllText(Path.Combine(Src(), "Managers", "MacroManager.cs")));
+            Assert.Matches(@"class VEMacroUIGroup : NavBarGroup", ClassSource("VEMacroUIGroup"));
+            Assert.Matches(@"class VEMacroUI : NavBarItem", ClassSource("VEMacroUI"));
+        }
+
+        [Fact]
+        public void TheBackstageShowsTheRecentProjectsAndTheProductInformation()
+        {
+            var window = Xaml("WPFConsole", "MainWindow.xaml");
+            var info = window.Descendants().Single(e => (string)e.Attribute(X + "Name") == "InfoUsertab");
+            Assert.Single(info.Descendants(Uc + "InfoUserControl"));
+            Assert.Contains("SelectedTab = this.Controller.InfoUsertab", File.ReadAllText(Path.Combine(Src(), "Managers", "ApplicationManager.cs")));
+
+            var recent = window.Descendants().Single(e => (string)e.Attribute(X + "Name") == "lbRecentProjects");
+            var paths = DataContextPaths(recent.ToString(SaveOptions.DisableFormatting)).ToList();
+            Assert.Equal(new[] { "lstRecentProjects", "ProjectVM.RecentOpenedProject", "Name" }, paths);
+            Assert.Null(Unresolved("MainWindow", "lstRecentProjects"));
+            Assert.Null(Unresolved("MainWindow", "ProjectVM.RecentOpenedProject"));
+            Assert.Matches(@"public string Name \{ get;", File.ReadAllText(Path.Combine(Src(), "..", "..", "033_TalmerexVisualExpertEngine", "src", "ADO", "Project.cs")));
+            // The double click runs the view model's command, which opens the selected project.
+            Assert.Contains("DataContext.ProjectVM.CmdRecentProjectItemClicked", recent.ToString());
+            Assert.Null(Unresolved("MainWindow", "ProjectVM.CmdRecentProjectItemClicked"));
+        }
+
+        [Theory]
+        [InlineData("brGlobalSearch", "UCRibbonSearch")]
+        [InlineData("brSearch", "SearchParametersUserControl")]
+        [InlineData("brSearchDisplayOptions", "SearchDisplayOptionsUserControl")]
+        [InlineData("brSystemTrayWindowsService", "SystemTrayWindowsServiceUserControl")]
+        public void TheRibbonSearchAndSettingsItemsHostTheirControlsBoundToTheirViewModels(string item, string control)
+        {
+            var window = Xaml("WPFConsole", "MainWindow.xaml");
+            var hosted = window.Descendants().Single(e => (string)e.Attribute(X + "Name") == item).Descendants(Uc + control).Single();
+            // A control that sets no DataContext of its own gets the view model the host names.
+            var type = control;
+            var dataContext = (string)hosted.Attribute("DataContext");
+            if (dataContext != null)
+            {
+                var path = Regex.Match(dataContext, @"^\{Binding DataContext\.(\w+), RelativeSource=\{RelativeSource AncestorType=Window\}\}$").Groups[1].Value;
+                type = MemberType("MainWindow", path);
+                Assert.NotNull(type);
+            }
+            else
+                Assert.Contains("this.DataContext = this;", ClassSource(control));
+
+            var xaml = File.ReadAllText(Directory.EnumerateFiles(Src(), control + ".xaml", SearchOption.AllDirectories).Single());
+            Assert.Empty(DataContextPaths(xaml).Select(p => Unresolved(type, p)).Where(p => p != null));
+        }
+
+        [Fact]
+        public void TheRibbonSearchFieldsAreTheOnesTheSearchReads()
+        {
+            var xaml = string.Concat(new[] { "SearchParametersUserControl", "SearchDisplayOptionsUserControl" }
+                .Select(c => File.ReadAllText(Path.Combine(Src(), "UserControls", c + ".xaml"))));
+            var read = Regex.Match(ClassSource("SearchParametersViewModel"), @"VESearchArgs GetSearchArgs\(\)(.*?)List<VEFindInto>", RegexOptions.Singleline).Groups[1].Value;
+            var fields = Regex.Matches(read, @"=\s*(?:this\.)?(\w+)").Select(m => m.Groups[1].Value).Where(f => f != "new" && f != "GetSelectedOption").ToList();
+            // The selected options are read as SourceCodeSeletedItem.Value / CompNameSelectedItem.Value.
+            fields.AddRange(new[] { "SourceCodeSeletedItem", "CompNameSelectedItem" });
+            var bound = DataContextPaths(xaml).ToHashSet();
+            Assert.Empty(fields.Where(f => f != "IsSQLInstance" && !bound.Contains(f)));
+        }
+
+        [Fact]
+        public void TheApplicationAttachesItsCrashAndDeactivationHandlers()
+        {
+            var app = Xaml("WPFConsole", "App.xaml").Root;
+            var code = File.ReadAllText(Path.Combine(Src(), "WPFConsole", "App.xaml.cs"));
+            foreach (var (evt, type) in new[] { ("DispatcherUnhandledException", @"System\.Windows\.Threading\.DispatcherUnhandledExceptionEventArgs"), ("Deactivated", "EventArgs"), ("Startup", "StartupEventArgs") })
+            {
+                var handler = (string)app.Attribute(evt);
+                Assert.NotNull(handler);
+                // The generated code attaches this.Handler: an instance method.
+                Assert.Matches(@"private void " + handler + @"\(object sender, " + type + " e\\)", code);
+            }
+        }
     }
 }
