@@ -12,6 +12,8 @@ using System.Runtime.CompilerServices;
 [assembly: InternalsVisibleTo("Talmerex.VisualGuard.Security.Tests")]
 // The SQL Server repository test builds a permission (VGPermission is internal), as the console does through VGCraftController.CreatePermission.
 [assembly: InternalsVisibleTo("Talmerex.VisualGuard.Security.SQLServer.Tests")]
+// The Oracle repository test stores its content as the core tests do (VGApplicationInformation, VGPermission, VGPrincipalInformation are internal).
+[assembly: InternalsVisibleTo("Talmerex.VisualGuard.Security.Oracle.Tests")]
 // The ASP.NET Core security library (017) reaches the runtime's cache, token identity and default-runtime provider.
 [assembly: InternalsVisibleTo("Talmerex.VisualGuard.Security.WebForm.Core")]
 // Tests of the web libraries build their repository data through the repository connection, as the core tests do.
