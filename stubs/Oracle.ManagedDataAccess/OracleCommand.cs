@@ -81,23 +81,30 @@ namespace Oracle.ManagedDataAccess.Client
             var result = new List<string>();
             if (tokens[0].IsWord("BEGIN") || tokens[0].IsWord("DECLARE"))
             {
-                // an anonymous block of SQL statements (and NULL): BEGIN s1; s2; END;
-                if (!tokens[0].IsWord("BEGIN") || tokens.Count < 3 || !tokens[tokens.Count - 1].IsSymbol(";") || !tokens[tokens.Count - 2].IsWord("END"))
-                    throw OracleException.Create(6550, "PLS-00103: this stand-in runs blocks BEGIN statement; ... END;");
-                int start = 1;
-                for (int i = 1; i < tokens.Count - 2; i++)
+                // an anonymous block: its statements run here, one by one
+                OraclePlSqlBlock.Run(text, statement =>
                 {
-                    if (tokens[i].Depth != 0 || !tokens[i].IsSymbol(";")) continue;
-                    string statement = OracleSqlTokenizer.Join(tokens.Skip(start).Take(i - start).Select(t => new OraToken(t.Kind, t.Text + " ")));
-                    start = i + 1;
-                    if (statement.Trim().Equals("NULL", StringComparison.OrdinalIgnoreCase)) continue;
-                    if (!translator.TryRunDefinition(statement)) result.Add(translator.Translate(statement));
-                }
+                    if (translator.TryRunDefinition(statement)) return;
+                    try
+                    {
+                        using (var cmd = Prepare(c, translator.Translate(statement))) cmd.ExecuteNonQuery();
+                    }
+                    catch (Exception ex) when (Wrap(ex) != ex)
+                    {
+                        throw Wrap(ex);
+                    }
+                });
                 return result;
             }
             if (translator.TryRunDefinition(text)) return result;
             result.Add(translator.Translate(text));
             return result;
+        }
+
+        private bool IsBlock()
+        {
+            var first = OracleSqlTokenizer.Tokenize(CommandText ?? string.Empty).FirstOrDefault(t => t.Kind != OraTokenKind.Space);
+            return first != null && (first.IsWord("BEGIN") || first.IsWord("DECLARE"));
         }
 
         private SqliteCommand Prepare(OracleConnection c, string sql)
@@ -176,6 +183,7 @@ namespace Oracle.ManagedDataAccess.Client
             try
             {
                 int total = -1;
+                bool block = IsBlock();
                 foreach (string sql in Statements(c))
                 {
                     using (var cmd = Prepare(c, sql))
@@ -184,7 +192,8 @@ namespace Oracle.ManagedDataAccess.Client
                         if (n >= 0) total = (total < 0 ? 0 : total) + n;
                     }
                 }
-                return total;
+                // an anonymous PL/SQL block reports no row count
+                return block ? -1 : total;
             }
             catch (Exception ex) when (Wrap(ex) != ex)
             {

@@ -66,7 +66,8 @@ namespace Oracle.ManagedDataAccess.Client
             if (t.StartsWith("TIMESTAMP", StringComparison.Ordinal) || t == "DATE") return Kind.Date;
             if (t.StartsWith("NUMBER", StringComparison.Ordinal) || t.StartsWith("INT", StringComparison.Ordinal) || t.StartsWith("DECIMAL", StringComparison.Ordinal)
                 || t.StartsWith("FLOAT", StringComparison.Ordinal) || t.StartsWith("BINARY_", StringComparison.Ordinal) || t == "REAL" || t == "NUMERIC") return Kind.Number;
-            if (t.Contains("CHAR") || t.Contains("CLOB") || t == "TEXT" || t == "LONG") return Kind.Text;
+            // (no Oracle column is TEXT: SQLite names an expression's value TEXT, INTEGER, REAL or BLOB)
+            if (t.Contains("CHAR") || t.Contains("CLOB") || t == "LONG") return Kind.Text;
             if (t == "BLOB" || t.StartsWith("RAW", StringComparison.Ordinal) || t == "LONG RAW") return Kind.Binary;
             return Kind.Unknown;
         }
@@ -82,7 +83,11 @@ namespace Oracle.ManagedDataAccess.Client
                 case Kind.Date: return raw is string s ? OracleFunctions.ParseStored(s) : raw;
                 case Kind.Number: return raw is string ? raw : Convert.ToDecimal(raw, CultureInfo.InvariantCulture);
                 case Kind.Text: return raw is byte[]? raw : Convert.ToString(raw, CultureInfo.InvariantCulture);
-                default: return raw is long || raw is double ? Convert.ToDecimal(raw, CultureInfo.InvariantCulture) : raw;
+                default:
+                    // an expression: numbers are NUMBER, and a text in the storage form of a date is a date (SYSDATE, TO_DATE ...)
+                    if (raw is long || raw is double) return Convert.ToDecimal(raw, CultureInfo.InvariantCulture);
+                    if (raw is string text && DateTime.TryParseExact(text, OracleFunctions.DateFormat, CultureInfo.InvariantCulture, DateTimeStyles.None, out DateTime date)) return date;
+                    return raw;
             }
         }
 

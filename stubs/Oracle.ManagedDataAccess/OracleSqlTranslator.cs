@@ -156,7 +156,7 @@ namespace Oracle.ManagedDataAccess.Client
             {
                 var t = tokens[end];
                 if (t.Depth < d) break;
-                if (t.Depth == d && (t.IsWord("AND") || t.IsWord("OR") || t.IsWord("ORDER") || t.IsWord("GROUP") || t.IsWord("UNION") || t.IsSymbol(")"))) break;
+                if (t.Depth == d && (t.IsWord("AND") || t.IsWord("OR") || t.IsWord("ORDER") || t.IsWord("GROUP") || t.IsWord("UNION"))) break;
                 end++;
             }
             string expr = string.Join(" ", tokens.Skip(i + 2).Take(end - i - 2).Select(t => t.Text));
@@ -164,7 +164,8 @@ namespace Oracle.ManagedDataAccess.Client
             output[pos[i]] = "1 = 1";
             for (int k = i + 1; k < end; k++) output[pos[k]] = string.Empty;
             int scopeEnd = end;
-            while (scopeEnd < tokens.Count && !(tokens[scopeEnd].Depth < d || (tokens[scopeEnd].Depth == d && tokens[scopeEnd].IsSymbol(")")))) scopeEnd++;
+            // the query ends at the ")" that closes its parenthesis (the one depth below) or at the end of the text
+            while (scopeEnd < tokens.Count && tokens[scopeEnd].Depth >= d) scopeEnd++;
             if (scopeEnd < tokens.Count)
                 output[pos[scopeEnd]] = " LIMIT " + limit + " " + output[pos[scopeEnd]];
             else
