@@ -101,6 +101,12 @@ namespace Oracle.ManagedDataAccess.Client
             return result;
         }
 
+        private bool IsDefinition()
+        {
+            var first = OracleSqlTokenizer.Tokenize(CommandText ?? string.Empty).FirstOrDefault(t => t.Kind != OraTokenKind.Space);
+            return first != null && (first.IsWord("CREATE") || first.IsWord("DROP") || first.IsWord("ALTER") || first.IsWord("TRUNCATE") || first.IsWord("GRANT") || first.IsWord("REVOKE"));
+        }
+
         private bool IsBlock()
         {
             var first = OracleSqlTokenizer.Tokenize(CommandText ?? string.Empty).FirstOrDefault(t => t.Kind != OraTokenKind.Space);
@@ -192,8 +198,8 @@ namespace Oracle.ManagedDataAccess.Client
                         if (n >= 0) total = (total < 0 ? 0 : total) + n;
                     }
                 }
-                // an anonymous PL/SQL block reports no row count
-                return block ? -1 : total;
+                // an anonymous PL/SQL block and a DDL statement report no row count
+                return block || IsDefinition() ? -1 : total;
             }
             catch (Exception ex) when (Wrap(ex) != ex)
             {

@@ -44,6 +44,9 @@ namespace Oracle.ManagedDataAccess.Client
             }
         }
 
+        /// <summary>The schema of the data dictionary (roles and role grants).</summary>
+        internal const string DictionarySchema = "SYS";
+
         internal static string SchemaFile(string schema) => Path.Combine(DataFolder, schema + ".db");
 
         /// <summary>The schemas (users) of the database: one file each.</summary>
@@ -99,27 +102,41 @@ namespace Oracle.ManagedDataAccess.Client
                 Run("PRAGMA case_sensitive_like = ON;" +
                     "CREATE TEMP VIEW DUAL AS SELECT 'X' AS DUMMY;" +
                     "CREATE TEMP VIEW V$PARAMETER AS SELECT 'cluster_database' AS NAME, 'FALSE' AS VALUE;" +
-                    "CREATE TEMP VIEW DBA_ROLE_PRIVS AS SELECT '' AS GRANTEE, '' AS GRANTED_ROLE, 'NO' AS ADMIN_OPTION WHERE 0;" +
                     "CREATE TEMP TABLE ALL_USERS(USERNAME TEXT, USER_ID INTEGER, CREATED TEXT);");
                 Attach(UserSchema, true);
-                using (var cmd = c.CreateCommand())
-                {
-                    cmd.CommandText = "INSERT INTO temp.ALL_USERS(USERNAME, USER_ID) VALUES ($n, $i)";
-                    var pn = cmd.Parameters.Add("$n", SqliteType.Text);
-                    var pi = cmd.Parameters.Add("$i", SqliteType.Integer);
-                    int id = 100;
-                    foreach (string schema in Schemas())
-                    {
-                        pn.Value = schema;
-                        pi.Value = id++;
-                        cmd.ExecuteNonQuery();
-                    }
-                }
+                // the data dictionary's roles and their grants, in the SYS schema
+                Attach(DictionarySchema, true);
+                Run("CREATE TABLE IF NOT EXISTS " + Quote(DictionarySchema) + ".orastub_roles(name TEXT PRIMARY KEY);" +
+                    "CREATE TABLE IF NOT EXISTS " + Quote(DictionarySchema) + ".orastub_role_grants(grantee TEXT NOT NULL, granted_role TEXT NOT NULL, PRIMARY KEY (grantee, granted_role));" +
+                    "CREATE TEMP VIEW DBA_ROLES AS SELECT name AS ROLE FROM " + Quote(DictionarySchema) + ".orastub_roles;" +
+                    "CREATE TEMP VIEW DBA_ROLE_PRIVS AS SELECT grantee AS GRANTEE, granted_role AS GRANTED_ROLE, 'NO' AS ADMIN_OPTION FROM " + Quote(DictionarySchema) + ".orastub_role_grants;");
+                RefreshUsers();
             }
             catch (SqliteException ex)
             {
                 Close();
                 throw OracleException.From(ex);
+            }
+        }
+
+        /// <summary>ALL_USERS: the schemas of the database as they are now (one file each).</summary>
+        internal void RefreshUsers()
+        {
+            using (var cmd = Inner.CreateCommand())
+            {
+                cmd.Transaction = transaction?.Inner;
+                cmd.CommandText = "DELETE FROM temp.ALL_USERS";
+                cmd.ExecuteNonQuery();
+                cmd.CommandText = "INSERT INTO temp.ALL_USERS(USERNAME, USER_ID) VALUES ($n, $i)";
+                var pn = cmd.Parameters.Add("$n", SqliteType.Text);
+                var pi = cmd.Parameters.Add("$i", SqliteType.Integer);
+                int id = 100;
+                foreach (string schema in Schemas())
+                {
+                    pn.Value = schema;
+                    pi.Value = id++;
+                    cmd.ExecuteNonQuery();
+                }
             }
         }
 

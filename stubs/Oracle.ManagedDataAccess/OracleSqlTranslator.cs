@@ -31,6 +31,7 @@ namespace Oracle.ManagedDataAccess.Client
             if (tokens.Count > 0 && tokens[tokens.Count - 1].IsSymbol(";"))
                 throw OracleException.Create(911, "invalid character");
             AttachSchemas(tokens);
+            if (tokens.Any(t => t.IsWord("ALL_USERS"))) connection.RefreshUsers();
             // token index in "all" of each significant token
             var output = all.Select(t => t.Text).ToList();
             var pos = new List<int>();
@@ -212,13 +213,85 @@ namespace Oracle.ManagedDataAccess.Client
         }
 
         /// <summary>
+        /// CREATE ROLE name, DROP ROLE name, GRANT role[, ...] TO user[, ...], REVOKE role[, ...] FROM user[, ...]: roles are kept
+        /// in the data dictionary (DBA_ROLES, DBA_ROLE_PRIVS). A grant of privileges (not roles) is accepted and has no effect:
+        /// the stand-in checks no privileges. Returns false for any other statement.
+        /// </summary>
+        private bool TryRunRoleStatement(List<OraToken> tokens)
+        {
+            bool createRole = tokens[0].IsWord("CREATE") && tokens[1].IsWord("ROLE");
+            bool dropRole = tokens[0].IsWord("DROP") && tokens[1].IsWord("ROLE");
+            bool grant = tokens[0].IsWord("GRANT"), revoke = tokens[0].IsWord("REVOKE");
+            if (!createRole && !dropRole && !grant && !revoke) return false;
+            string dictionary = OracleConnection.Quote(OracleConnection.DictionarySchema);
+            using (var cmd = Command())
+            {
+                if (createRole || dropRole)
+                {
+                    cmd.Parameters.AddWithValue("$n", tokens[2].Name);
+                    if (createRole)
+                    {
+                        cmd.CommandText = "SELECT COUNT(*) FROM " + dictionary + ".orastub_roles WHERE name = $n";
+                        if (Convert.ToInt64(cmd.ExecuteScalar(), CultureInfo.InvariantCulture) > 0 || OracleConnection.Schemas().Contains(tokens[2].Name))
+                            throw OracleException.Create(1921, "role name '" + tokens[2].Name + "' conflicts with another user or role name");
+                        cmd.CommandText = "INSERT INTO " + dictionary + ".orastub_roles(name) VALUES ($n)";
+                        cmd.ExecuteNonQuery();
+                        // the creator is granted the role it creates
+                        cmd.Parameters.AddWithValue("$u", connection.UserSchema);
+                        cmd.CommandText = "INSERT OR IGNORE INTO " + dictionary + ".orastub_role_grants(grantee, granted_role) VALUES ($u, $n)";
+                        cmd.ExecuteNonQuery();
+                        return true;
+                    }
+                    cmd.CommandText = "DELETE FROM " + dictionary + ".orastub_roles WHERE name = $n";
+                    if (cmd.ExecuteNonQuery() == 0) throw OracleException.Create(1919, "role '" + tokens[2].Name + "' does not exist");
+                    cmd.CommandText = "DELETE FROM " + dictionary + ".orastub_role_grants WHERE granted_role = $n";
+                    cmd.ExecuteNonQuery();
+                    return true;
+                }
+                int to = tokens.FindIndex(t => t.IsWord(grant ? "TO" : "FROM"));
+                if (to < 2) throw OracleException.Create(990, "missing or invalid privilege");
+                // GRANT ... ON object TO ...: an object privilege
+                if (tokens.Take(to).Any(t => t.IsWord("ON"))) return true;
+                var roles = tokens.Skip(1).Take(to - 1).Where(t => t.IsName).Select(t => t.Name).ToList();
+                var grantees = tokens.Skip(to + 1).Where(t => t.IsName && !t.IsWord("WITH") && !t.IsWord("ADMIN") && !t.IsWord("OPTION")).Select(t => t.Name).ToList();
+                foreach (string role in roles)
+                {
+                    cmd.Parameters.Clear();
+                    cmd.Parameters.AddWithValue("$r", role);
+                    cmd.CommandText = "SELECT COUNT(*) FROM " + dictionary + ".orastub_roles WHERE name = $r";
+                    // a system privilege (CREATE SESSION, ...)
+                    if (Convert.ToInt64(cmd.ExecuteScalar(), CultureInfo.InvariantCulture) == 0) continue;
+                    foreach (string grantee in grantees)
+                    {
+                        if (grantee != "PUBLIC" && !OracleConnection.Schemas().Contains(grantee))
+                        {
+                            cmd.CommandText = "SELECT COUNT(*) FROM " + dictionary + ".orastub_roles WHERE name = $g";
+                            cmd.Parameters.AddWithValue("$g", grantee);
+                            bool isRole = Convert.ToInt64(cmd.ExecuteScalar(), CultureInfo.InvariantCulture) > 0;
+                            cmd.Parameters.RemoveAt("$g");
+                            if (!isRole) throw OracleException.Create(1917, "user or role '" + grantee + "' does not exist");
+                        }
+                        cmd.Parameters.AddWithValue("$g", grantee);
+                        cmd.CommandText = grant
+                            ? "INSERT OR IGNORE INTO " + dictionary + ".orastub_role_grants(grantee, granted_role) VALUES ($g, $r)"
+                            : "DELETE FROM " + dictionary + ".orastub_role_grants WHERE grantee = $g AND granted_role = $r";
+                        cmd.ExecuteNonQuery();
+                        cmd.Parameters.RemoveAt("$g");
+                    }
+                }
+                return true;
+            }
+        }
+
+        /// <summary>
         /// Runs the statements that are not SQL for SQLite: CREATE/DROP SEQUENCE, CREATE [OR REPLACE] FUNCTION (a body
-        /// "RETURN expression;") and PROCEDURE, DROP FUNCTION/PROCEDURE. Returns false for any other statement.
+        /// "RETURN expression;") and PROCEDURE, DROP FUNCTION/PROCEDURE, roles and grants. Returns false for any other statement.
         /// </summary>
         public bool TryRunDefinition(string sql)
         {
             var tokens = Significant(OracleSqlTokenizer.Tokenize(sql));
             if (tokens.Count < 3) return false;
+            if (TryRunRoleStatement(tokens)) return true;
             int k = 0;
             bool create = tokens[0].IsWord("CREATE"), drop = tokens[0].IsWord("DROP");
             if (!create && !drop) return false;
