@@ -44,6 +44,9 @@ namespace Oracle.ManagedDataAccess.Client
             }
         }
 
+        /// <summary>SQLite's limit of databases attached to one connection.</summary>
+        private const int MaxAttached = 10;
+
         /// <summary>The schema of the data dictionary (roles and role grants).</summary>
         internal const string DictionarySchema = "SYS";
 
@@ -104,6 +107,9 @@ namespace Oracle.ManagedDataAccess.Client
                     "CREATE TEMP VIEW V$PARAMETER AS SELECT 'cluster_database' AS NAME, 'FALSE' AS VALUE;" +
                     "CREATE TEMP TABLE ALL_USERS(USERNAME TEXT, USER_ID INTEGER, CREATED TEXT);");
                 Attach(UserSchema, true);
+                // the other schemas now (SQLite attaches no database inside a transaction), as many as SQLite attaches at once
+                foreach (string schema in Schemas().Where(n => n != DictionarySchema).Take(MaxAttached - 2))
+                    Attach(schema, false);
                 // the data dictionary's roles and their grants, in the SYS schema
                 Attach(DictionarySchema, true);
                 Run("CREATE TABLE IF NOT EXISTS " + Quote(DictionarySchema) + ".orastub_roles(name TEXT PRIMARY KEY);" +
@@ -146,6 +152,8 @@ namespace Oracle.ManagedDataAccess.Client
             if (attached.Contains(schema)) return true;
             string file = SchemaFile(schema);
             if (!create && !File.Exists(file)) return false;
+            if (transaction != null)
+                throw OracleException.Create(942, "table or view does not exist (schema " + schema + " was created after this session began a transaction)");
             var b = new SqliteConnectionStringBuilder { DataSource = file };
             using (var cmd = inner.CreateCommand())
             {
