@@ -1,7 +1,5 @@
 namespace Talmerex.PACS.Runtime
 {
-	using System.Windows.Forms;
-
 	/// <summary>
 	/// This class shares all static members across the library 
 	/// </summary>
@@ -9,9 +7,9 @@ namespace Talmerex.PACS.Runtime
 	{
 
 		/// <summary>
-		/// Default PACS Url
+		/// PACS Url: the PACS_BASEURL environment setting when given, else the default
 		/// </summary>
-        internal static readonly string PACSBASEURL = "https://pacsservice.example";
+        internal static readonly string PACSBASEURL = System.Environment.GetEnvironmentVariable("PACS_BASEURL") ?? "https://pacsservice.example";
 
 		/// <summary>
 		/// Check internet connection URL resource
