@@ -156,7 +156,7 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.VGSetting.Controllers
 
         private IActionResult RequestForm(LicenseModel model)
         {
-            model.Country = new PACSRuntime(true).GetCountryList();
+            model.Country = new PACSRuntime().GetCountryList();
             return View("RequestLicenseKey", model);
         }
     }
