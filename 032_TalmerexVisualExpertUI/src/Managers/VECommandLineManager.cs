@@ -27,7 +27,7 @@ namespace Talmerex.VisualExpert.UI.Managers
 		public bool VersionTask { get; set; }
 
 		/// <summary>
-		/// VersionTask is left false here; nothing in ProcessArguments sets it.
+		/// VersionTask starts false; ProcessArguments sets it from the -v option.
 		/// </summary>
 		public VECommandLineManagerSetting()
 		{
@@ -77,6 +77,11 @@ namespace Talmerex.VisualExpert.UI.Managers
 					if (o.Command)
 					{
 						commandLineSettings.CommandTask = true ;
+					}
+
+					if (o.Version)
+					{
+						commandLineSettings.VersionTask = true;
 					}
 					
 					// In command mode the arguments are not scanned for files at all.
@@ -134,7 +139,7 @@ namespace Talmerex.VisualExpert.UI.Managers
 				});
 
 				//Additional validation
-				if (!commandLineSettings.CommandTask && args.Count()!=0 && string.IsNullOrEmpty(commandLineSettings.DiagramFile)  && string.IsNullOrEmpty(commandLineSettings.RepositoryConnectionFile))
+				if (!commandLineSettings.CommandTask && !commandLineSettings.VersionTask && args.Count()!=0 && string.IsNullOrEmpty(commandLineSettings.DiagramFile)  && string.IsNullOrEmpty(commandLineSettings.RepositoryConnectionFile))
 				{
 
 					// Only --help or --version as the first argument counts as a valid non-file
