@@ -28,11 +28,22 @@ namespace Talmerex.VisualExpert.Console.Tests
             var english = XDocument.Load(Path.Combine(dictionaries, "EnglishDictionary.xaml")).Root.Elements()
                 .ToDictionary(e => (string)e.Attribute(X + "Key"), e => e.Value);
 
+            // Keys the XAML binds by constant ({x:Static rb:VEUITranslation.X} through TranslationConverter, grid headers'
+            // {x:Static talmerexHelper:TranslationKey.X}): the constant's value is the key.
+            var constants = new[] { Path.Combine("Resources", "VEUITranslation.cs"), Path.Combine("UIHelper", "TranslationKey.cs") }
+                .SelectMany(f => Regex.Matches(File.ReadAllText(Path.Combine(Src(), f)), @"const string (\w+) = ""([^""]+)"";"))
+                .ToDictionary(m => m.Groups[1].Value, m => m.Groups[2].Value);
+            var bound = Sources("*.xaml").SelectMany(s => Regex.Matches(s, @"\{x:Static \w+:(?:VEUITranslation|TranslationKey)\.(\w+)\}").Select(m => constants[m.Groups[1].Value]))
+                .Distinct().ToList();
+
             var keys = Sources("*.cs").SelectMany(s => Regex.Matches(s, @"Translate\(""([^""]+)""\)").Select(m => m.Groups[1].Value))
                 .Concat(Sources("*.xaml").SelectMany(s => Regex.Matches(s, @"\{glob:Translate ([A-Za-z0-9_]+)\}").Select(m => m.Groups[1].Value)))
+                .Concat(bound)
                 .Distinct().ToList();
 
             Assert.True(keys.Count > 1000);
+            Assert.Contains("VEU_InformationLicense", bound);
+            Assert.Contains("VEU_Tasks_Grid_Header_Id", bound);
             Assert.Empty(keys.Where(k => !english.ContainsKey(k) || english[k].Length == 0));
             // A text the code formats keeps a place for each argument it passes.
             Assert.Contains("{1}", english["VEU_WaitingRoom_Message"]);
@@ -92,6 +103,31 @@ namespace Talmerex.VisualExpert.Console.Tests
                 var created = path.Length == 1 ? code : Sources(path[0].Replace("VM", "ViewModel") + ".cs").FirstOrDefault() ?? "";
                 Assert.True(Regex.IsMatch(created, @"\b" + path[^1] + @"\s*=\s*(new |Create)"), name + " -> " + command);
             }
+        }
+        [Fact]
+        public void TheSettingsWindowHostsTheWebConsoleAnalysisPerformanceAndCommentHeaderControlsInTheirTabs()
+        {
+            var settings = XDocument.Load(Path.Combine(Src(), "Views", "ProjectConfiguration.xaml"));
+            XElement Tab(Func<XElement, bool> which) => settings.Descendants().Single(e => e.Name.LocalName == "TabItem" && which(e));
+            bool Hosts(XElement tab, string control) => tab.Descendants().Any(e => e.Name.LocalName == control);
+
+            Assert.True(Hosts(Tab(t => (string)t.Attribute(X + "Name") == "tbWebConsole"), "UCWebConsoleSettings"));
+            Assert.True(Hosts(Tab(t => (string)t.Attribute(X + "Name") == "tabItem2"), "UCHeaders"));
+            var performance = Tab(t => (string)t.Attribute(X + "Name") == "PerformanceTab").Descendants().Single(e => e.Name.LocalName == "UCAnalysisPerformance");
+            // The tab sits in the project settings: it edits the limits the UI's own analyses read (UIAnalysePerf).
+            Assert.Equal("True", (string)performance.Attribute("IsUIConfig"));
+
+            // The control writes its sliders back on every hide: a slider whose range left out the engine's default
+            // limits would clamp them and save the clamped value.
+            var engineConfig = File.ReadAllText(Path.Combine(Src(), "..", "..", "033_TalmerexVisualExpertEngine", "src", "API", "VEAPIConfigInstance.cs"));
+            var sliders = XDocument.Load(Path.Combine(Src(), "UserControls", "UCAnalysisPerformance.xaml")).Descendants()
+                .Where(e => e.Name.LocalName == "Slider").ToDictionary(e => (string)e.Attribute(X + "Name"));
+            foreach (var (slider, setting) in new[] { ("TaskLimitSlider", "SimultaneousOperations"), ("EntityMemoryLimitSlider", "MemoryEntitiesRecording") })
+            {
+                var value = double.Parse(Regex.Match(engineConfig, setting + @" = (\d+);").Groups[1].Value);
+                Assert.InRange(value, (double)sliders[slider].Attribute("Minimum"), (double)sliders[slider].Attribute("Maximum"));
+            }
+            Assert.Equal(1.0, (double)sliders["TaskLimitSlider"].Attribute("Minimum"));
         }
     }
 }

@@ -1,8 +1,12 @@
+using System;
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
+using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Common.Model;
+using Talmerex.VisualExpert.Engine.API;
 using Talmerex.VisualExpert.Engine.API.Common;
+using Talmerex.VisualExpert.Engine.Tools;
 using Talmerex.VisualExpert.UI.Model;
 using WPFConsole;
 
@@ -55,14 +59,63 @@ namespace Talmerex.VisualExpert.UI.UserControls
             set { defectsContainer.Visibility = value ? Visibility.Visible : Visibility.Collapsed; }
         }
 
-        /// <summary>Keeps the item asked for and shows its source in the editor.</summary>
+        /// <summary>Keeps the item asked for, shows its code-inspection dashboard when it has one and shows its source in the editor.</summary>
         public void PushSelectedItemInRequestedSourceCodeStack(VEItemUI selectedItem)
         {
             if (selectedItem == null || MainController == null) return;
             requestedSourceCodeStack.Push(selectedItem);
+            ShowCodeInspectionDashboardOf(selectedItem);
             var source = MainController.Engine.Macro.GetSourceCodeForEdit(selectedItem);
             editor.Text = source != null && source.IsSuccess && source.SourceCode != null ? source.SourceCode : string.Empty;
             ShowSourceCodeEditor = true;
+        }
+
+        /// <summary>
+        /// The dashboard of a root node (the whole project, all languages) or of an application (its language), as the
+        /// dashboard reads its selected item; shown only when code inspection is allowed by the licence, enabled for the
+        /// project and an analysis is loaded. A click on one of its charts or legends replaces it with the rule list of
+        /// that severity or type (SubCodeInspectionDashboard) over the analyses' history; selecting the item again shows
+        /// the dashboard again.
+        /// </summary>
+        private void ShowCodeInspectionDashboardOf(VEItemUI item)
+        {
+            codeInspectionDashboardContainer.Children.Clear();
+            ShowCodeInspectionDashboard = false;
+            try
+            {
+                bool isProject = item.Type == VEItemType.Root || item.Type == VEItemType.RootProvider || item.Type == VEItemType.DatabaseServersRootNode;
+                VELanguage language;
+                if (isProject) language = VELanguage.All;
+                else if (item.Type == VEItemType.PBProject) language = VELanguage.PowerBuilder;
+                else if (item.Type == VEItemType.PL_Application) language = VELanguage.Pl_Sql;
+                else if (item.Type == VEItemType.TS_Application) language = VELanguage.SqlServer;
+                else return;
+
+                var engine = MainController.Engine;
+                if (!MainController.IsCodeRulesAllowed || !MainController.IsCodeRulesEnable || engine == null || !engine.HasAnalyseLoaded) return;
+
+                VECodeRulesSummary summary = isProject ? engine.Macro.GetCodeRulesSummary(language) : engine.Macro.GetCodeRulesSummaryForApplication(language, item);
+                var dashboard = new CodeInspectionDashboard(summary, item);
+                dashboard.LoadSubCodeInspectionResult += (resultType, selectedOption, isRemediationCostResult, isTechnicalDebtResult) =>
+                {
+                    try
+                    {
+                        List<VECodeRulesSummary> history = isProject ? engine.Macro.GetCodeRulesSummaryHistory(language) : engine.Macro.GetCodeRulesSummaryHistoryPerApplication(language, item);
+                        codeInspectionDashboardContainer.Children.Clear();
+                        codeInspectionDashboardContainer.Children.Add(new SubCodeInspectionDashboard(history, resultType, selectedOption, language, item, isRemediationCostResult, isTechnicalDebtResult));
+                    }
+                    catch (Exception ex)
+                    {
+                        VETraceHelper.WriteException(ex);
+                    }
+                };
+                codeInspectionDashboardContainer.Children.Add(dashboard);
+                ShowCodeInspectionDashboard = true;
+            }
+            catch (Exception ex)
+            {
+                VETraceHelper.WriteException(ex);
+            }
         }
 
         public void ClearBrowserControl()

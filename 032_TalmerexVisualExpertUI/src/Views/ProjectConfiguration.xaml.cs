@@ -233,6 +233,7 @@ namespace Talmerex.VisualExpert.UI.Views
             if (Engine != null)
             {
                 PBTag.Engine = Engine;
+                PBHeaders.Engine = Engine;
                 ucPBExecutableVersionPath.Engine = Engine;
                 ucPlsqlNamingConvention.Engine = Engine;
                 ucTsqlNamingConvention.Engine = Engine;
