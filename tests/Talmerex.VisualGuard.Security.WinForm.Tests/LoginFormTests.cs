@@ -10,7 +10,7 @@ namespace Talmerex.VisualGuard.Security.WinForm.Tests;
 
 /// <summary>
 /// Job 1 of issue 20: signing in through VGLoginForm with a VisualGuard user name and password on a file repository,
-/// the form driven through its own OK handler as a click does.
+/// the form driven through a click of its OK button.
 /// </summary>
 public class LoginFormTests
 {
@@ -35,7 +35,7 @@ public class LoginFormTests
         using VGSecurityRuntime runtime = repository.Open(application.Id);
         using var form = new VGLoginForm(runtime);
 
-        DialogResult result = FormDriver.Run(form, Type(form, "jdoe", "Secret#123"), FormDriver.Click(form, "OK_Click"));
+        DialogResult result = FormDriver.Run(form, Type(form, "jdoe", "Secret#123"), FormDriver.Press(form, "OK"));
 
         Assert.Equal(DialogResult.OK, result);
         Assert.Equal(VGAuthenticationStatus.Success, form.State.Status);
@@ -56,7 +56,7 @@ public class LoginFormTests
 
         DialogResult result = FormDriver.Run(form,
             Type(form, "jdoe", "wrong"),
-            FormDriver.Click(form, "OK_Click"),
+            FormDriver.Press(form, "OK"),
             FormDriver.CloseMessageBox(messages),
             () => { openAfterMessage = form.Visible && form.DialogResult == DialogResult.None; form.Close(); return true; });
 
@@ -64,6 +64,41 @@ public class LoginFormTests
         Assert.Contains(messages, m => m.Contains(Text("InvalidUserOrPassword")));
         Assert.NotEqual(DialogResult.OK, result);
         Assert.Null(runtime.Principal);
+    }
+
+    [Fact]
+    public void The_dialog_shows_each_field_and_button_whole_and_apart()
+    {
+        using FileRepository repository = FileRepository.Create();
+        var application = repository.StoreApplication("Orders");
+        using VGSecurityRuntime runtime = repository.Open(application.Id);
+        using var form = new VGLoginForm(runtime);
+        var faults = new List<string>();
+        string header = "";
+
+        FormDriver.Run(form, () =>
+        {
+            Check(form, faults);
+            header = FormDriver.Field<Label>(form, "lHeader").Text + " / " + FormDriver.Field<Label>(form, "lText").Text;
+            form.Close();
+            return true;
+        });
+
+        Assert.Empty(faults);
+        Assert.Equal("Sign in / Enter your credentials to sign in.", header);
+    }
+
+    /// <summary>Each visible control lies inside its parent's client area and over none of its visible siblings.</summary>
+    private static void Check(Control parent, List<string> faults)
+    {
+        List<Control> shown = parent.Controls.Cast<Control>().Where(c => c.Visible).ToList();
+        foreach (Control c in shown)
+        {
+            if (!parent.ClientRectangle.Contains(c.Bounds)) faults.Add(c.Name + " " + c.Bounds + " outside " + parent.Name + " " + parent.ClientRectangle);
+            foreach (Control other in shown.Where(o => o != c && o.Bounds.IntersectsWith(c.Bounds) && string.CompareOrdinal(o.Name, c.Name) > 0))
+                faults.Add(c.Name + " " + c.Bounds + " over " + other.Name + " " + other.Bounds);
+            Check(c, faults);
+        }
     }
 
     [Fact]
@@ -80,7 +115,7 @@ public class LoginFormTests
 
         DialogResult result = FormDriver.Run(form,
             Type(form, "jdoe", "Secret#123"),
-            FormDriver.Click(form, "OK_Click"),
+            FormDriver.Press(form, "OK"),
             FormDriver.CloseMessageBox(messages),
             () =>
             {
@@ -118,7 +153,7 @@ public class LoginFormTests
 
         DialogResult result = FormDriver.Run(form,
             Type(form, "jdoe", "Secret#123"),
-            FormDriver.Click(form, "OK_Click"),
+            FormDriver.Press(form, "OK"),
             () =>
             {
                 Form? selection = FormDriver.Open("VGRoleSelectionForm");
@@ -158,7 +193,7 @@ public class LoginFormTests
 
         FormDriver.Run(form,
             Type(form, "jdoe", "Secret#123"),
-            FormDriver.Click(form, "OK_Click"),
+            FormDriver.Press(form, "OK"),
             () =>
             {
                 Form? box = FormDriver.Open("MessageBox");
