@@ -200,5 +200,43 @@ namespace Talmerex.VisualExpert.Tests.TSql
             Assert.Contains("p_worse", support.Items.Select(i => i.Name));
             Assert.Contains("Item", LinksFrom(support, "p_next"));
         }
+
+        // An UPDATE whose SET names no column: the error is reported on its line, and the tables, the valid
+        // procedure and the broken one are kept (the NullReferenceException of the column action lost the file).
+        [Fact]
+        public void AnErrorInAnUpdatesSetKeepsTheOtherObjectsOfTheFile()
+        {
+            SqlDriverTestSupport support = Run(
+                "CREATE TABLE dbo.Orders (OrderId int, status varchar(10))\nGO\n" +
+                "CREATE TABLE dbo.Customers (CustomerId int)\nGO\n" +
+                "CREATE PROCEDURE dbo.usp_open @id int AS\nBEGIN\n  SELECT status FROM dbo.Orders WHERE OrderId = @id\nEND\nGO\n" +
+                "CREATE PROCEDURE dbo.usp_close @id int AS\nBEGIN\n  UPDATE dbo.Orders SET WHERE OrderId = @id;\n  DELETE FROM dbo.Customers WHERE CustomerId = @id\nEND\nGO\n");
+
+            Assert.StartsWith("Parser Error in '  UPDATE dbo.Orders SET WHERE OrderId = @id;' near 'WHERE'", support.Log[0], StringComparison.Ordinal);
+            Assert.DoesNotContain(support.Log, l => l.StartsWith("Error in Parsing Sql Server Code", StringComparison.Ordinal));
+            Assert.Contains(support.Items, i => i.Type == VEItemType.TS_Table && i.Name == "Customers");
+            Assert.Contains("Orders", LinksFrom(support, "usp_open"));
+            Assert.Contains("Customers", LinksFrom(support, "usp_close"));
+        }
+
+        // After an error recovered inside a procedure body, the statements that follow stay in the procedure:
+        // its links to the updated table and to the called procedure start from it, not from the file item.
+        [Fact]
+        public void StatementsAfterARecoveredErrorStayInTheProcedure()
+        {
+            SqlDriverTestSupport support = Run(
+                "CREATE TABLE dbo.Stock (sku int, qty int)\nGO\n" +
+                "CREATE PROCEDURE dbo.usp_notify @sku int AS\nBEGIN\n  PRINT 'x'\nEND\nGO\n" +
+                "CREATE PROCEDURE dbo.usp_restock @sku int AS\nBEGIN\n  SELECT FROM WHERE\n" +
+                "  UPDATE dbo.Stock SET qty = qty + 1 WHERE sku = @sku\n  EXEC dbo.usp_notify @sku\nEND\nGO\n");
+
+            string proc = support.Items.First(i => i.Name == "usp_restock").ParserId;
+            Assert.Contains(support.Items, i => i.ParserId.StartsWith(proc + "|", StringComparison.Ordinal) && i.Type == VEItemType.TS_Execute);
+            Assert.DoesNotContain(support.Items, i => i.ParserId.StartsWith("SqlFile", StringComparison.Ordinal) && (i.Name.StartsWith("Update") || i.Type == VEItemType.TS_Execute));
+            string[] fromProc = LinksFrom(support, "usp_restock");
+            Assert.Contains("Stock", fromProc);
+            Assert.Contains("usp_notify", fromProc);
+        }
     }
 }
+

@@ -20,6 +20,39 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
             // error reported there) rather than the loop around it left (TrialPrediction.cs)
             this.TrialPredictor.PreferFurtherFailedAlternative = true;
             this.TrialPredictor.LastAlternativeWhenTrialsStopShort = true;
+            this.TrialPredictor.RunAlternativeStartRule = this.RunStatementLoopAlternative;
+            this.TrialPredictor.NoAlternativeAtRuleStartWithoutProgress = true;
+        }
+
+        /// <summary>
+        /// Runs the rule alternative <paramref name="alt"/> of a statement loop starts with: the loops of BEGIN ... END
+        /// (decision 353: sql_statement, statements, create_table_statement, create_index_statement, drop_statements,
+        /// alter_statement, create_role_statement, create_statistics_statement), of BEGIN TRY / BEGIN CATCH (373, 376:
+        /// the first six) and of a procedure body (517: sql_statement, statements, drop_statements, alter_statement,
+        /// create_table_statement, create_index_statement, create_role_statement). False for another decision.
+        /// </summary>
+        private bool RunStatementLoopAlternative(int decision, int alt)
+        {
+            if (decision == 517)
+            {
+                alt = alt <= 7 ? new[] { 1, 2, 5, 6, 3, 4, 7 }[alt - 1] : 0;
+            }
+            else if (decision != 353 && decision != 373 && decision != 376)
+            {
+                return false;
+            }
+            switch (alt)
+            {
+                case 1: sql_statement(); return true;
+                case 2: statements(); return true;
+                case 3: create_table_statement(); return true;
+                case 4: create_index_statement(); return true;
+                case 5: drop_statements(); return true;
+                case 6: alter_statement(); return true;
+                case 7: create_role_statement(); return true;
+                case 8: create_statistics_statement(); return true;
+            }
+            return false;
         }
 
         /// <summary>

@@ -142,6 +142,15 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
         public bool NoAlternativeWithoutProgress { get; set; }
 
         /// <summary>
+        /// As <see cref="NoAlternativeWithoutProgress"/>, only for a decision taken at the first token
+        /// of its rule: the rule cannot start there at all (e.g. update_column_expression at the WHERE
+        /// of "SET WHERE"), and the rule that raised NoViableAltException reports and recovers, as with
+        /// a DFA, instead of entering an alternative whose first sub-rule fails and leaves its result
+        /// without a stop token to the actions that follow.
+        /// </summary>
+        public bool NoAlternativeAtRuleStartWithoutProgress { get; set; }
+
+        /// <summary>
         /// When set, an alternative tried before the first one that parses, which failed only
         /// after getting further than that parse ends, is predicted instead: as a lookahead DFA
         /// (greedy) enters the alternative its next tokens start rather than leave a loop or skip
@@ -159,6 +168,15 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
         /// alternatives at every token left after the error.
         /// </summary>
         public bool LastAlternativeWhenTrialsStopShort { get; set; }
+
+        /// <summary>
+        /// When set, where <see cref="LastAlternativeWhenTrialsStopShort"/> applies, runs (as a trial,
+        /// at the current token) the rule alternative <c>alt</c> of decision <c>decision</c> starts
+        /// with, and returns false when that rule is not known: the first alternative whose rule
+        /// parses is predicted instead of the exit, as a lookahead DFA decides from the tokens ahead
+        /// only (a statement after an error recovered inside a procedure body is read in the body).
+        /// </summary>
+        public Func<int, int, bool> RunAlternativeStartRule { get; set; }
 
         /// <param name="invokeRule">runs the named rule method from the current token (false when the name is unknown)</param>
         public ParserTrialPredictor(Func<string, bool> invokeRule, Func<RecognizerSharedState> getState)
@@ -238,7 +256,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
                     furthestAlt = alt;
                 }
             }
-            int result = best != 0 ? best : (this.NoAlternativeWithoutProgress && furthest <= index ? 0 : furthestAlt);
+            int result = best != 0 ? best : ((this.NoAlternativeWithoutProgress || (this.NoAlternativeAtRuleStartWithoutProgress && index == frame.StartIndex)) && furthest <= index ? 0 : furthestAlt);
             if (best != 0 && this.PreferFurtherFailedAlternative && furthest > bestReached && input.LA(1) != TokenTypes.EndOfFile)
             {
                 result = furthestAlt;
@@ -246,6 +264,14 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
             if (this.LastAlternativeWhenTrialsStopShort && furthest < index && bestReached < index)
             {
                 result = altCount;
+                for (int alt = 1; alt < altCount && this.RunAlternativeStartRule != null && input.LA(1) != TokenTypes.EndOfFile; alt++)
+                {
+                    if (this.StartRuleParses(decision, input, alt))
+                    {
+                        result = alt;
+                        break;
+                    }
+                }
             }
             this.memo[key] = result;
             return result;
@@ -265,6 +291,33 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
             }
             int reached;
             return this.TryAlternative(this.frames[this.frames.Count - 1], decision, input.Index, input, alt, out reached);
+        }
+
+        private bool StartRuleParses(int decision, ITokenStream input, int alt)
+        {
+            RecognizerSharedState state = this.getState();
+            int frameCount = this.frames.Count;
+            int marker = input.Mark();
+            state.backtracking++;
+            try
+            {
+                state.failed = false;
+                return this.RunAlternativeStartRule(decision, alt) && !state.failed;
+            }
+            catch (RecognitionException)
+            {
+                return false;
+            }
+            finally
+            {
+                state.backtracking--;
+                state.failed = false;
+                while (this.frames.Count > frameCount)
+                {
+                    this.frames.RemoveAt(this.frames.Count - 1);
+                }
+                input.Rewind(marker);
+            }
         }
 
         private bool TryAlternative(Frame frame, int decision, int index, ITokenStream input, int alt, out int reached)
