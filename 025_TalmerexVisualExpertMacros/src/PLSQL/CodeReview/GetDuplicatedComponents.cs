@@ -87,8 +87,9 @@ public class GetDuplicatedComponents : CommonMacroBase, VEIDuplicateComponentExe
                 VEItemType[] type = null;
 
                 // Header nodes search every function or procedure below them. Concrete items also
-                // match package headers or bodies, and are narrowed to the same name with the
-                // selected item itself left out. Any other type leaves the type array null, so the
+                // match package headers or bodies, and are narrowed to the same name, the selected
+                // item included so that its parameters take part in the comparison below (it is left
+                // out of the result). Any other type leaves the type array null, so the
                 // conversion to a string below would throw.
                 switch (veitem.Type)
                 {
@@ -100,7 +101,7 @@ public class GetDuplicatedComponents : CommonMacroBase, VEIDuplicateComponentExe
                     case VEItemType.PL_Function:
                     case VEItemType.PL_Package:
                         type = [VEItemType.PL_Function, VEItemType.PL_Package];
-                        widtwhere = " AND lower(I.Name) = lower(@itemName) AND I.Id <> @itemHierarchyId ";
+                        widtwhere = " AND lower(I.Name) = lower(@itemName) ";
                         break;
 
                     //nominal case or we need find procedures
@@ -112,13 +113,14 @@ public class GetDuplicatedComponents : CommonMacroBase, VEIDuplicateComponentExe
                     case VEItemType.PL_Procedure:
                         type = [VEItemType.PL_Procedure, VEItemType.PL_PackageBody];
 
-                        widtwhere = " AND lower(I.Name) = lower(@itemName)  AND I.Id <> @itemHierarchyId ";
+                        widtwhere = " AND lower(I.Name) = lower(@itemName) ";
                         break;
                 }
 
-                // The root node "/" searches the whole analysis. Any other node limits results to
-                // its own descendants in the hierarchy.
-                if (veitem.HierarchyId != "/")
+                // The root node "/" searches the whole analysis. Any other header node limits
+                // results to its own descendants in the hierarchy; a single item's namesakes are
+                // searched in the whole analysis.
+                if (veitem.HierarchyId != "/" && widtwhere.Length == 0)
                 {
                     string queryFilter = " AND I.Id.IsDescendantOf(@itemHierarchyId) = 1  ";
 
@@ -216,6 +218,7 @@ public class GetDuplicatedComponents : CommonMacroBase, VEIDuplicateComponentExe
                     }
                 }
 
+                returnList.RemoveAll(x => x.HierarchyId == veitem.HierarchyId);
                 //Increase the VE resume Progress
                 IVEProgressReporterHelper.SetIncrease(Progress);
                 return returnList;
@@ -248,9 +251,8 @@ public class GetDuplicatedComponents : CommonMacroBase, VEIDuplicateComponentExe
             case VEItemType.PL_Function:
             case VEItemType.PL_Package:
                 type = [VEItemType.PL_Function, VEItemType.PL_Package];
-                // Unlike the direct query, there is no name filter here; the rule's links already
-                // pair items by name.
-                widtwhere = " AND VeItem.Id <> @itemHierarchyId ";
+                // As the direct query: the flagged items of the same name, except the selected one.
+                widtwhere = " AND lower(VeItem.Name) = lower(@itemName) AND VeItem.Id <> @itemHierarchyId ";
                 break;
 
             //nominal case or we need find procedures
@@ -262,11 +264,11 @@ public class GetDuplicatedComponents : CommonMacroBase, VEIDuplicateComponentExe
             case VEItemType.PL_Procedure:
                 type = [VEItemType.PL_Procedure, VEItemType.PL_PackageBody];
 
-                widtwhere = " AND VeItem.Id <> @itemHierarchyId ";
+                widtwhere = " AND lower(VeItem.Name) = lower(@itemName) AND VeItem.Id <> @itemHierarchyId ";
                 break;
         }
 
-        if (veitem.HierarchyId != "/")
+        if (veitem.HierarchyId != "/" && widtwhere.Length == 0)
         {
             string queryFilter = " AND VeItem.Id.IsDescendantOf(@itemHierarchyId) = 1  ";
 
@@ -275,7 +277,8 @@ public class GetDuplicatedComponents : CommonMacroBase, VEIDuplicateComponentExe
 
         var sqlParameters = new[]
         {
-            new SqlParameter("@itemHierarchyId", veitem.HierarchyId ?? string.Empty)
+            new SqlParameter("@itemHierarchyId", veitem.HierarchyId ?? string.Empty),
+            new SqlParameter("@itemName", veitem.Name ?? string.Empty)
         };
 
         var typesStr = string.Join(",", Array.ConvertAll(type, x => (int)x));

@@ -74,19 +74,21 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.CodeReview
                         break;
                     case VEItemType.TSQL_ROUTINE:
                         vitType = new[] { VEItemType.TSQL_ROUTINE };
-                        // For a single routine, it looks for other routines with the same name,
-                        // case-insensitive, and leaves out the selected routine itself.
-                        strCond = " AND lower(I.Name) = lower(@name) AND I.Id <> CAST(@hierarchyId AS hierarchyid) ";
+                        // For a single routine, it looks for the routines with the same name,
+                        // case-insensitive, the selected one included so that its parameters take part
+                        // in the comparison below; it is left out of the result.
+                        strCond = " AND lower(I.Name) = lower(@name) ";
                         break;
                     case VEItemType.TS_Procedure:
                         vitType = new[] { VEItemType.TS_Procedure };
-                        strCond = " AND lower(I.Name) = lower(@name) AND I.Id <> CAST(@hierarchyId AS hierarchyid) ";
+                        strCond = " AND lower(I.Name) = lower(@name) ";
                         break;
                 }
 
                 // The root hierarchy id "/" means the whole analysis, so no subtree filter is
-                // added; any other node limits the search to its descendants.
-                if (veitem.HierarchyId != "/")
+                // added; any other base node limits the search to its descendants. A single
+                // routine's namesakes are searched in the whole analysis.
+                if (veitem.HierarchyId != "/" && strCond.Length == 0)
                 {
                     string part = @" AND I.Id.IsDescendantOf(CAST(@hierarchyId AS hierarchyid)) = 1  ";
                     strCond += part;
@@ -174,6 +176,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.CodeReview
                         result.AddRange(groupResult);
                     }
                 }
+                result.RemoveAll(x => x.HierarchyId == veitem.HierarchyId);
                 Progress.SetIncrease();
 
                 // The flat list is rebuilt as a tree under the selected node so results show in
@@ -200,7 +203,8 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.CodeReview
             string strCond = string.Empty;
             List<SqlParameter> sqlParameters = new List<SqlParameter>
             {
-                new SqlParameter("@hierarchyId", veitem.HierarchyId ?? string.Empty)
+                new SqlParameter("@hierarchyId", veitem.HierarchyId ?? string.Empty),
+                new SqlParameter("@name", veitem.Name ?? string.Empty)
             };
 
             VEItemType[] vitType = null;
@@ -215,17 +219,16 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.CodeReview
                     break;
                 case VEItemType.TSQL_ROUTINE:
                     vitType = new[] { VEItemType.TSQL_ROUTINE };
-                    // Without the name condition of the SQL path, this keeps every flagged routine
-                    // except the selected one.
-                    strCond = " AND VeItem.Id <> CAST(@hierarchyId AS hierarchyid) ";
+                    // As the SQL path: the flagged routines of the same name, except the selected one.
+                    strCond = " AND lower(VeItem.Name) = lower(@name) AND VeItem.Id <> CAST(@hierarchyId AS hierarchyid) ";
                     break;
                 case VEItemType.TS_Procedure:
                     vitType = new[] { VEItemType.TS_Procedure };
-                    strCond = " AND VeItem.Id <> CAST(@hierarchyId AS hierarchyid) ";
+                    strCond = " AND lower(VeItem.Name) = lower(@name) AND VeItem.Id <> CAST(@hierarchyId AS hierarchyid) ";
                     break;
             }
 
-            if (veitem.HierarchyId != "/")
+            if (veitem.HierarchyId != "/" && strCond.Length == 0)
             {
                 string part = @" AND VeItem.Id.IsDescendantOf(CAST(@hierarchyId AS hierarchyid)) = 1  ";
                 strCond += part;
