@@ -39,7 +39,7 @@ public class OracleRepositoryJobTests
         o.Approve = o.Repository.StorePermission(o.Application, "ApproveOrder");
         o.Clerk = o.Repository.StoreRole(o.Application, "Clerk", o.Repository.StorePermissionSet(o.Application, "Editing", o.Edit));
         o.Manager = o.Repository.StoreRole(o.Application, "Manager", o.Repository.StorePermissionSet(o.Application, "Approving", o.Approve));
-        o.Jdoe = o.Repository.StoreUser("jdoe", "Secret#123", o.Clerk);
+        o.Jdoe = o.Repository.StoreUser("jdoe", "Secret#123", null, o.Clerk);
         o.Asmith = o.Repository.StoreUser("asmith", "Other#456");
         o.Managers = o.Repository.StoreGroup("Managers", new[] { o.Manager }, o.Asmith);
         return o;

@@ -14,50 +14,26 @@ using Xunit;
 namespace Talmerex.VisualGuard.Security.Tests;
 
 /// <summary>
-/// A file repository in a fresh temporary folder, created as the repository manager creates one
-/// (console application, Master Administrator role and first administrator). The Store* methods
-/// write through the repository connection what the core's administration methods write once
-/// their licence and rights checks have passed (VGCraftController.CreateApplication,
+/// A repository created as the repository manager creates one (console application, Master Administrator role and
+/// first administrator). The Store* methods write through the repository connection what the core's administration
+/// methods write once their licence and rights checks have passed (VGCraftController.CreateApplication,
 /// VGPermissionSetsInstance.GrantPermissionToPermissionSet, ...): the tests start behind those checks.
 /// </summary>
-internal sealed class FileRepository : IDisposable
+internal abstract class RepositoryStore
 {
     public const string AdminName = "admin";
     public const string AdminPassword = "Admin#1234";
 
-    public string Folder { get; }
-
-    private FileRepository(string folder)
-    {
-        Folder = folder;
-    }
-
-    public static FileRepository Create(string? folder = null)
-    {
-        folder ??= Path.Combine(Path.GetTempPath(), "vg-file-repository-" + Guid.NewGuid().ToString("N"));
-        Directory.CreateDirectory(folder);
-        VGRepositoryData data = VGRepositoryManager.CreateRepositoryDataForFile(VGAuthenticationMode.VisualGuard, folder);
-        VGRepositoryManager manager = new VGRepositoryManager(data);
-        RepositoryState state = manager.Create(new VGNamePasswordCredential(AdminName, AdminPassword));
-        Assert.True(state == RepositoryState.Ready, "repository creation: " + state + " " + manager.Exception);
-        return new FileRepository(folder);
-    }
-
     /// <summary>Configuration of an application of this repository, as a client application has it.</summary>
-    public VGRepositoryData DataFor(Guid applicationId)
-    {
-        VGRepositoryData data = VGRepositoryManager.CreateRepositoryDataForFile(VGAuthenticationMode.VisualGuard, Folder);
-        data.ApplicationId = applicationId;
-        return data;
-    }
+    public abstract VGRepositoryData DataFor(Guid applicationId);
 
-    /// <summary>A runtime of the application, opened on the repository folder.</summary>
-    public VGSecurityRuntime Open(Guid applicationId)
+    /// <summary>A runtime of the application, opened on the repository.</summary>
+    public virtual VGSecurityRuntime Open(Guid applicationId)
     {
         return new VGSecurityRuntime(DataFor(applicationId)) { ReplaceCurrentPrincipal = false };
     }
 
-    private void InTransaction(Action<VGIRepositoryConnection> work)
+    protected void InTransaction(Action<VGIRepositoryConnection> work)
     {
         using VGSecurityRuntime runtime = Open(VGApplicationInformation.VisualGuardConsoleId);
         VGIRepositoryConnection connection = ((VGCraftController)runtime.CraftSystem).Connection;
@@ -133,6 +109,36 @@ internal sealed class FileRepository : IDisposable
         group.Users.AddRange(members.Select(m => m.RepositoryId));
         InTransaction(c => c.CreateGroup(group));
         return group;
+    }
+}
+
+/// <summary>A file repository in a fresh temporary folder.</summary>
+internal sealed class FileRepository : RepositoryStore, IDisposable
+{
+    public string Folder { get; }
+
+    private FileRepository(string folder)
+    {
+        Folder = folder;
+    }
+
+    public static FileRepository Create(string? folder = null)
+    {
+        folder ??= Path.Combine(Path.GetTempPath(), "vg-file-repository-" + Guid.NewGuid().ToString("N"));
+        Directory.CreateDirectory(folder);
+        VGRepositoryData data = VGRepositoryManager.CreateRepositoryDataForFile(VGAuthenticationMode.VisualGuard, folder);
+        VGRepositoryManager manager = new VGRepositoryManager(data);
+        RepositoryState state = manager.Create(new VGNamePasswordCredential(AdminName, AdminPassword));
+        Assert.True(state == RepositoryState.Ready, "repository creation: " + state + " " + manager.Exception);
+        return new FileRepository(folder);
+    }
+
+    /// <summary>Configuration of an application of this repository, as a client application has it.</summary>
+    public override VGRepositoryData DataFor(Guid applicationId)
+    {
+        VGRepositoryData data = VGRepositoryManager.CreateRepositoryDataForFile(VGAuthenticationMode.VisualGuard, Folder);
+        data.ApplicationId = applicationId;
+        return data;
     }
 
     public void Dispose()
