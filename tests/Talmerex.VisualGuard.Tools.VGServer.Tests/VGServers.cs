@@ -1,6 +1,11 @@
 using System;
 using System.ServiceModel;
 using Talmerex.VisualGuard.Security;
+using Xunit;
+
+// Mono's net.tcp listener now and then resets a client that connects while another connection is
+// being opened: the tests that share the servers run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace Talmerex.VisualGuard.Tools.VGServer.Tests
 {
