@@ -155,7 +155,9 @@ namespace Talmerex.VisualExpert.CommandLineConsole.Tests
         /// <summary>
         /// Job 6 from the real start: -I and -U hand "sc.exe create/delete VisualExpertScheduling" to cmd.exe
         /// (VEServiceHelper.InstallService/UnInstallService); -U first asks the service controller (Windows only).
-        /// Here cmd.exe can't be started: the error is traced and no success line is printed.
+        /// Here cmd.exe can't be started: the error is traced and no success line is printed. On Linux .NET hands a
+        /// shell-executed program it can't find to xdg-open, whose start counts as success; the search path is emptied
+        /// for the run so that the result is the same whether or not xdg-open is installed.
         /// </summary>
         [Fact]
         public void InstallAndUninstallService_WithoutCmd_TraceTheErrorAndClaimNoSuccess()
@@ -163,6 +165,9 @@ namespace Talmerex.VisualExpert.CommandLineConsole.Tests
             var trace = new StringWriter();
             var listener = new TextWriterTraceListener(trace);
             Trace.Listeners.Add(listener);
+            string path = Environment.GetEnvironmentVariable("PATH");
+            string emptyFolder = Directory.CreateTempSubdirectory().FullName;
+            Environment.SetEnvironmentVariable("PATH", emptyFolder);
             string install, uninstall;
             try
             {
@@ -172,6 +177,7 @@ namespace Talmerex.VisualExpert.CommandLineConsole.Tests
             }
             finally
             {
+                Environment.SetEnvironmentVariable("PATH", path);
                 Trace.Listeners.Remove(listener);
             }
 
