@@ -1,6 +1,7 @@
 using Microsoft.Data.SqlClient;
 using Talmerex.VisualGuard.Security.App;
 using Talmerex.VisualGuard.Security.AuthenticationModule;
+using Talmerex.VisualGuard.Security.Database.Configuration;
 using Talmerex.VisualGuard.Security.Group;
 using Talmerex.VisualGuard.Security.IdentityModule.IdentityInformationOptions;
 using Talmerex.VisualGuard.Security.Permission;
@@ -25,7 +26,8 @@ public class SqlServerRepositoryJobTests
     private static VGRepositoryData NewRepositoryData()
     {
         Environment.SetEnvironmentVariable(SqlStubEngine.DataFolderVariable, Path.Combine(Path.GetTempPath(), "vgsql-tests-" + Guid.NewGuid().ToString("N")));
-        string cs = new SqlConnectionStringBuilder { DataSource = "(local)", InitialCatalog = "VisualGuardRepository", IntegratedSecurity = true }.ConnectionString;
+        // A catalog of its own: the core shares its caches between configurations of the same connection string.
+        string cs = new SqlConnectionStringBuilder { DataSource = "(local)", InitialCatalog = "VisualGuardRepository" + Guid.NewGuid().ToString("N"), IntegratedSecurity = true }.ConnectionString;
         return VGRepositoryManager.CreateRepositoryDataForSQLServer(VGAuthenticationMode.VisualGuard, cs);
     }
 
@@ -91,6 +93,27 @@ public class SqlServerRepositoryJobTests
             // the master administrator written by the creation
             Assert.Equal("admin", repository.GetPrincipal("admin").Name);
         }
+    }
+
+    [Fact]
+    public void A_repository_set_back_to_an_older_content_version_is_ready_after_one_migration()
+    {
+        VGRepositoryData data = CreateRepository();
+        using (var connection = new SqlConnection(((VGDatabaseRepositoryData)data).ConnectionString))
+        using (var cmd = new SqlCommand("UPDATE dbo.vg_Repository SET Version = @Version WHERE Id = 'repository'", connection))
+        {
+            connection.Open();
+            cmd.Parameters.AddWithValue("@Version", "1.0.0.0");
+            Assert.Equal(1, cmd.ExecuteNonQuery());
+        }
+
+        var manager = new VGRepositoryManager(data);
+        Assert.Equal(VGRepositoryUpgradeAction.RepositoryContentUpgradeNeeded, manager.GetStatus());
+
+        Assert.Equal(RepositoryState.Ready, manager.MigrateDatabase("0000"));
+
+        Assert.Equal(VGRepositoryUpgradeAction.NoUpgradeNeeded, manager.GetStatus());
+        Assert.False(manager.NeedToMigrate(true));
     }
 
     [Fact]

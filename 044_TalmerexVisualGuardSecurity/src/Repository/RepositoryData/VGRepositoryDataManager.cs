@@ -104,11 +104,21 @@ namespace Talmerex.VisualGuard.Security.Repository.RepositoryData
 
             // The repository information (name, store, authentication modes, default password
             // policy, licence serial) is the first item of a new repository.
-            if (TryGetRepository() == null)
+            VGIRepositoryInformation stored = TryGetRepository();
+            if (stored == null)
             {
                 VGRepositoryInfo repository = new VGRepositoryInfo(repositoryName,
                     new VGRepositoryStoreInfo(Connection.GetRepositoryStoreInformation()), authenticationModes);
                 Connection.CreateRepository(repository);
+            }
+            // An existing repository whose content is older than the product's is brought up to its
+            // version (a file repository reads it from the record, a database from the row's Version).
+            else if (Connection.CheckRepositoryVersion(true, VGProductInformation.MinimumSchemaVersion, VGProductInformation.MinimumSchemaVersionForConsole,
+                VGProductInformation.MinimumRepositoryVersion) == VGRepositoryUpgradeAction.RepositoryContentUpgradeNeeded)
+            {
+                if (stored.RepositoryVersion < VGProductInformation.VersionForNewRepository)
+                    stored.RepositoryVersion = VGProductInformation.VersionForNewRepository;
+                Connection.UpdateRepository(stored);
             }
 
             // The repository-wide MFA policy, read at every authentication (default: MFA off).
