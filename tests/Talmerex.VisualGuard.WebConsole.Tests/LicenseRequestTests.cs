@@ -34,9 +34,9 @@ public sealed class LicenceServiceStandIn : IDisposable
 }
 
 /// <summary>
-/// The licence page's request actions (request a key, download it, cancel the request), from just behind the web-console
-/// licence check, signed in as the repository's first administrator (Master Administrator role); the licence service is
-/// the stand-in, which refuses.
+/// The licence page's request actions (request a key, download it, cancel the request), served without a web-console
+/// licence (most tests go through the host from just behind that check), signed in as the repository's first administrator
+/// (Master Administrator role); the licence service is the stand-in, which refuses.
 /// </summary>
 [Collection(WebConsoleCollection.Name)]
 public class LicenseRequestTests : IClassFixture<LicenceServiceStandIn>
@@ -103,6 +103,28 @@ public class LicenseRequestTests : IClassFixture<LicenceServiceStandIn>
         VGLicenseRequestInfo kept = VGSecurityManager.Runtime.Repository.GetCurrentRepository().LicenseRequestInfo;
         Assert.Equal(requestId, kept.RequestId);
         Assert.Equal(VGLicenseRequestInfo.RequestStatus.Requested, kept.Status);
+    }
+
+    [Fact]
+    public async Task Without_a_console_licence_the_licence_page_reaches_the_licence_service_and_the_MFA_form_posts_to_its_save()
+    {
+        string requestId = "REQ-" + Guid.NewGuid().ToString("N");
+        StoreRequest(requestId);
+        using HttpClient client = host.CreateBrowser();
+        Assert.True((await WebConsoleHost.SignInAsync(client, FileRepository.AdminName, FileRepository.AdminPassword)).IsSuccessStatusCode);
+
+        Assert.Contains(requestId, await client.GetStringAsync("/VGSetting/License"));
+        JObject download = await GetJsonAsync(client, "/VGSetting/License/DownloadLicenseRequest");
+        Assert.Equal("The licence service refuses to issue a licence key for the request '" + requestId + "'.", (string?)download["Data"]);
+
+        // the MFA page's form posts to UpdateMFA, which the core's licence check answers
+        string page = await client.GetStringAsync("/vgsetting/mfa/" + Guid.Empty);
+        string action = System.Text.RegularExpressions.Regex.Match(page, "<form id=\"vg-mfa-policy\" method=\"post\" action=\"([^\"]*)\"").Groups[1].Value;
+        HttpResponseMessage saved = await client.PostAsync(action, new FormUrlEncodedContent(new Dictionary<string, string>
+        {
+            { "ApplicationId", Guid.Empty.ToString() }, { "IsEnabled", "true" }, { "OTPViaEmail", "true" }, { "GraceLogin", "3" }, { "EnrollmentUrlType", "2" }, { "EnrollmentUrl", "http://127.0.0.1/enroll" },
+        }));
+        Assert.Equal("UnAuthorized Access. Your license is expired", (string?)JObject.Parse(await saved.Content.ReadAsStringAsync())["Data"]);
     }
 
     [Fact]

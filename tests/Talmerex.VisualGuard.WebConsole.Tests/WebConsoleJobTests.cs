@@ -95,6 +95,20 @@ public class WebConsoleJobTests
     }
 
     [Fact]
+    public async Task Job3_without_a_web_console_licence_no_menu_entry_leads_to_a_route_that_is_not_served()
+    {
+        using HttpClient client = host.CreateBrowser();
+        Assert.True((await WebConsoleHost.SignInAsync(client, ConsoleAdministrator.Name, ConsoleAdministrator.Password)).IsSuccessStatusCode);
+
+        string menu = System.Text.RegularExpressions.Regex.Match(await client.GetStringAsync("/Dashboard"), "<nav id=\"vg-menu\">.*?</nav>", System.Text.RegularExpressions.RegexOptions.Singleline).Value;
+        foreach (System.Text.RegularExpressions.Match link in System.Text.RegularExpressions.Regex.Matches(menu, "href=\"([^\"]+)\""))
+        {
+            string url = WebUtility.HtmlDecode(link.Groups[1].Value);
+            Assert.NotEqual(HttpStatusCode.NotFound, (await client.GetAsync(url)).StatusCode);
+        }
+    }
+
+    [Fact]
     public async Task Job3_from_just_behind_the_licence_checks_the_layout_shows_the_areas_menu()
     {
         var behind = host.BehindLicence;

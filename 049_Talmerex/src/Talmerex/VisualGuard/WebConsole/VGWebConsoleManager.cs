@@ -90,7 +90,7 @@ namespace Talmerex.VisualGuard.WebConsole
             return _areas.Any(a => a.Id == id && a.IsActive);
         }
 
-        /// <summary>Lets each area register its routes (each one checks the web-console licence itself).</summary>
+        /// <summary>Lets each area register its routes (each one but VGSetting checks the web-console licence itself).</summary>
         public void RegisterAreas(IEndpointRouteBuilder endpoints)
         {
             foreach (IVGAreaRegistration area in _areas)

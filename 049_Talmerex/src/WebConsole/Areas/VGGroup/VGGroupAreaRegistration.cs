@@ -28,7 +28,7 @@ public class VGGroupAreaRegistration : VGAreaRegistrationBase
 
     public override List<ListItem> GetMenu(VGWebConsoleManager webconsoleManager)
     {
-        bool canRead = VGWebConsoleManager.Runtime.Administration.CanReadGroup();
+        bool canRead = HasWebconsoleLicense(webconsoleManager) && VGWebConsoleManager.Runtime.Administration.CanReadGroup();
         return new List<ListItem>
         {
             new ListItem(new Guid("9688f994-f531-4ff0-8e9a-f5b742243c2c"), "Groups")

@@ -28,7 +28,7 @@ public class VGRoleAreaRegistration : VGAreaRegistrationBase
 
     public override List<ListItem> GetMenu(VGWebConsoleManager webconsoleManager)
     {
-        bool canRead = VGWebConsoleManager.Runtime.Administration.CanReadSharedRole();
+        bool canRead = HasWebconsoleLicense(webconsoleManager) && VGWebConsoleManager.Runtime.Administration.CanReadSharedRole();
         return new List<ListItem>
         {
             new ListItem(new Guid("cc0289dc-d36d-464e-9823-a02bf591b4a5"), "Shared Roles")

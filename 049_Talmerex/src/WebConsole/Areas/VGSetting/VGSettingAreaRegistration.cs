@@ -32,10 +32,6 @@ public class VGSettingAreaRegistration : VGAreaRegistrationBase
 
     public override void RegisterArea(IEndpointRouteBuilder endpoints, VGWebConsoleManager webconsoleManager)
     {
-        // no route without a console licence
-        if (!HasWebconsoleLicense(webconsoleManager))
-            return;
-
         endpoints.MapAreaControllerRoute(
             name: Name + "_default",
             areaName: Name,

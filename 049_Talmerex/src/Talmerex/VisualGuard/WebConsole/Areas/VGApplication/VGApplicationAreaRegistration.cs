@@ -28,7 +28,7 @@ public class VGApplicationAreaRegistration : VGAreaRegistrationBase
 
     public override List<ListItem> GetMenu(VGWebConsoleManager webconsoleManager)
     {
-        bool canRead = VGWebConsoleManager.Runtime.Administration.CanReadAllApplication();
+        bool canRead = HasWebconsoleLicense(webconsoleManager) && VGWebConsoleManager.Runtime.Administration.CanReadAllApplication();
         return new List<ListItem>
         {
             new ListItem(new Guid("5d0c7c6e-2f6b-4b8f-a1a4-6f2d3a1c9e01"), "Applications")

@@ -28,7 +28,7 @@ public class VGUserAreaRegistration : VGAreaRegistrationBase
 
     public override List<ListItem> GetMenu(VGWebConsoleManager webconsoleManager)
     {
-        bool canRead = VGWebConsoleManager.Runtime.Administration.CanReadUser();
+        bool canRead = HasWebconsoleLicense(webconsoleManager) && VGWebConsoleManager.Runtime.Administration.CanReadUser();
         return new List<ListItem>
         {
             new ListItem(new Guid("9d1a2b3c-4e5f-4a6b-8c7d-2e3f4a5b6c72"), "Users")
