@@ -139,8 +139,10 @@ namespace Talmerex.VisualExpert.Console.Tests
 
         static XDocument Xaml(params string[] path) => XDocument.Load(Path.Combine(new[] { Src() }.Concat(path).ToArray()));
 
+        // The sources of 032 and the Common models its view models hand on (029's Model, e.g. VEAICreditInfo).
         static string ClassSource(string type) =>
-            string.Concat(Sources("*.cs").Where(s => Regex.IsMatch(s, @"\bclass " + type + @"\b")));
+            string.Concat(Sources("*.cs").Concat(Directory.EnumerateFiles(Path.Combine(Src(), "..", "..", "029_TalmerexVisualExpertCommon", "src", "Model"), "*.cs").Select(File.ReadAllText))
+                .Where(s => Regex.IsMatch(s, @"\bclass " + type + @"\b")));
 
         /// <summary>The declared type (last name, generic arguments dropped) of a public property or field of the type, or null.</summary>
         static string MemberType(string type, string member)
@@ -217,6 +219,31 @@ namespace Talmerex.VisualExpert.Console.Tests
             // The double click runs the view model's command, which opens the selected project.
             Assert.Contains("DataContext.ProjectVM.CmdRecentProjectItemClicked", recent.ToString());
             Assert.Null(Unresolved("MainWindow", "ProjectVM.CmdRecentProjectItemClicked"));
+        }
+
+        [Fact]
+        public void TheInfoPaneBindsTheLicenceAndMasterDatabaseFactsItsViewModelReads()
+        {
+            // Opening the pane (Loaded) reloads the InfoViewModel the control sets as its DataContext; the reload builds the
+            // licence view model from the engine, also when the licence is refused (its refusal is what the pane shows).
+            var control = ClassSource("InfoUserControl");
+            Assert.Equal("InfoViewModel", MemberType("InfoUserControl", "InfoVM"));
+            Assert.Contains("this.DataContext = InfoVM;", control);
+            Assert.Matches(@"UserControl_Loaded\(object sender, RoutedEventArgs e\)\s*\{[^}]*InfoVM\.Load\(\);", control);
+            var info = ClassSource("InfoViewModel");
+            Assert.Matches(@"void BindOnlyStaticData\(\)\s*\{[^}]*LinceseVM = new LicenseInformationViewModel\(this\.engine\);", info);
+
+            var xaml = File.ReadAllText(Path.Combine(Src(), "UserControls", "InfoUserControl.xaml"));
+            var paths = DataContextPaths(xaml).ToList();
+            Assert.True(paths.Count > 30);
+            Assert.Empty(paths.Select(p => Unresolved("InfoViewModel", p)).Where(p => p != null));
+            // No placeholder stands in for a value the view models don't give.
+            Assert.DoesNotContain("FallbackValue", xaml);
+            // Each licence fact bound is computed by its getter or assigned by the view models' code.
+            var license = ClassSource("LicenseInformationViewModel") + info;
+            var unset = paths.Where(p => p.StartsWith("LinceseVM.")).Select(p => p.Split('.')[1]).Distinct()
+                .Where(m => !Regex.IsMatch(license, @"\b" + m + @"\s*(=>|\{\s*get\s*\{)") && !Regex.IsMatch(license, @"\b" + m + @"\s*=[^=>]"));
+            Assert.Empty(unset);
         }
 
         [Theory]

@@ -305,8 +305,8 @@ namespace Talmerex.VisualExpert.UI.Resources
         {
             try
             {
-                // With no engine or no licence, placeholder view models are bound and every
-                // feature shows as not allowed.
+                // With no engine or no licence, every feature shows as not allowed and the licence
+                // view model shows the engine's refusal (empty with no engine).
                 if (this.Engine == null)
                 {
                     BindOnlyStaticData();
@@ -383,7 +383,7 @@ namespace Talmerex.VisualExpert.UI.Resources
         private void BindOnlyStaticData()
         {
             ProjectName = string.Empty;
-            LinceseVM = new LicenseInformationViewModel(null);
+            LinceseVM = new LicenseInformationViewModel(this.engine);
 
             KeyFeaturesVM = new KeyFeaturesViewModel();
             KeyFeaturesVM.IsPowerBuilderParser = false;

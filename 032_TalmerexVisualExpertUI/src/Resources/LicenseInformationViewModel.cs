@@ -8,6 +8,7 @@ using Talmerex.VisualExpert.UI.Globalization;
 using Talmerex.VisualExpert.UI.ViewModels;
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows;
 
 namespace Talmerex.VisualExpert.UI.Resources
@@ -75,6 +76,20 @@ namespace Talmerex.VisualExpert.UI.Resources
                 // it is never opened.
                 Microsoft.Data.SqlClient.SqlConnection conn = new Microsoft.Data.SqlClient.SqlConnection(engine.MasterDatabaseCS);
                 VeMasterRepositoryServerName = conn.DataSource;
+                MasterDatabaseName = conn.Database;
+                // The schema version the master database check read when the engine was created.
+                MasterDatabaseVersion = Talmerex.VisualExpert.Engine.Repository.VEMasterDatabaseSetup.CurrentVersion.ToString();
+                // The licence manager's last answer: with no key, its refusal (NoLicenseExist, NoKey, AllKeyExpired, ...).
+                LicenseStatus = engine.LicenseManager.Status.HasFlag(LicensesStatus.Success);
+                ToolTipMesg = engine.LicenseManager.Status.ToString();
+                // A trial key is the temporary one.
+                UpdateLicenseKey = engine.Rights.IsTrial ? ProductKey : string.Empty;
+                if (!string.IsNullOrEmpty(ProductKey))
+                {
+                    // The licence period runs from the key's installation to its end date.
+                    LicenseStartDate = engine.LicenseManager.Licenses.Where(l => l.Key == ProductKey).Select(l => l.InstallationDate).FirstOrDefault();
+                    Maintenance = $"From {LicenseStartDate:yyyy-MM-dd} To {LicenseEndDate:yyyy-MM-dd}";
+                }
 
                 SetAILicense();
             }
@@ -192,6 +207,27 @@ namespace Talmerex.VisualExpert.UI.Resources
                 OnPropertyChanged(nameof(VeMasterRepositoryServerName));
             }
         }
+
+        public string MasterDatabaseName { get; private set; }
+
+        public string MasterDatabaseVersion { get; private set; }
+
+        public bool LicenseStatus { get; private set; }
+
+        public string ToolTipMesg { get; private set; }
+
+        public string UpdateLicenseKey { get; private set; }
+
+        public string Maintenance { get; private set; }
+
+        public DateTime LicenseStartDate { get; private set; }
+
+        public int LicenseNumberOfDays => LicenseStartDate == default ? 0 : Math.Max(0, (int)(LicenseEndDate - LicenseStartDate).TotalDays);
+
+        // End dates are GMT.
+        public int LicenseDaysLeft => Math.Clamp((int)(LicenseEndDate - DateTime.UtcNow).TotalDays, 0, LicenseNumberOfDays);
+
+        public int LicenseDaysUsed => LicenseNumberOfDays - LicenseDaysLeft;
 
         public long AllowedLinesOfCode
         {
