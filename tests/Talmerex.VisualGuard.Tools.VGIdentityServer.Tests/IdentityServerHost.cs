@@ -13,11 +13,11 @@ namespace Talmerex.VisualGuard.Tools.VGIdentityServer.Tests;
 
 /// <summary>
 /// The server as it starts (Program, Startup) with VisualGuardConfigurationAppSettings.json pointing at a
-/// file repository created in a fresh folder as the repository manager creates one, listening on 127.0.0.1.
+/// SQL Server repository (stand-in) created as the web console's wizard creates one, listening on 127.0.0.1.
 /// </summary>
 public sealed class IdentityServerHost : WebApplicationFactory<Program>
 {
-    internal FileRepository Repository { get; } = FileRepository.Create();
+    internal SqlServerRepository Repository { get; } = SqlServerRepository.Create();
 
     public string SettingsFile { get; }
 
@@ -25,7 +25,7 @@ public sealed class IdentityServerHost : WebApplicationFactory<Program>
     {
         SettingsFile = Path.Combine(Repository.Folder, "..", Path.GetFileName(Repository.Folder) + "-VisualGuardConfigurationAppSettings.json");
         File.WriteAllText(SettingsFile,
-            "{ \"AppSettings\": { \"ConnectionString\": " + System.Text.Json.JsonSerializer.Serialize(Repository.Folder) + " },\n" +
+            "{ \"AppSettings\": { \"ConnectionString\": " + System.Text.Json.JsonSerializer.Serialize(Repository.ConnectionString) + " },\n" +
             "  \"VGIdentityServerConfiguration\": { \"ServerUrl\": \"http://localhost\" } }");
         // on loopback ports, so that the client repository (004) reaches it over HTTP, and over TLS (gRPC) with a
         // certificate for 127.0.0.1 made now; the factory's clients take the last address (plain HTTP)

@@ -6,8 +6,8 @@ using Talmerex.VisualGuard.Security.Tests;
 namespace Talmerex.VisualGuard.Tools.VGIdentityServer.Tests;
 
 /// <summary>
-/// Issue 25: the identity server on a file repository. One server for the class: the process's runtime
-/// provider (VGSecurityManager) is static, as in the program, which starts once.
+/// Issue 25: the identity server on a repository made as the web console's wizard makes one (SQL Server stand-in).
+/// One server for the class: the process's runtime provider (VGSecurityManager) is static, as in the program, which starts once.
 /// </summary>
 public class IdentityServerJobTests : IClassFixture<IdentityServerHost>
 {
@@ -191,7 +191,7 @@ public class IdentityServerJobTests : IClassFixture<IdentityServerHost>
         host.Repository.StoreUser("pgreen", "Secret#123", null, host.Repository.StoreRole(application, "Picker"));
         Guid console = Talmerex.VisualGuard.Security.App.VGApplicationInformation.VisualGuardConsoleId;
         using HttpClient client = host.CreateClient();
-        HttpResponseMessage granted = await host.RequestTokenAsync(client, console, FileRepository.AdminName, FileRepository.AdminPassword);
+        HttpResponseMessage granted = await host.RequestTokenAsync(client, console, RepositoryStore.AdminName, RepositoryStore.AdminPassword);
         string grantedBody = await granted.Content.ReadAsStringAsync();
         Assert.True(granted.IsSuccessStatusCode, grantedBody);
         client.DefaultRequestHeaders.Authorization = new System.Net.Http.Headers.AuthenticationHeaderValue("Bearer",
@@ -206,7 +206,7 @@ public class IdentityServerJobTests : IClassFixture<IdentityServerHost>
         var data = new Talmerex.VisualGuard.Security.VGIdentityServerClient.Repository.Configuration.VGIdentityServerClientRepositoryData(
             "http://127.0.0.1:" + host.Address("http").Port + "/", "Console server", Talmerex.VisualGuard.Security.VGAuthenticationMode.VisualGuard, false, console);
         using var runtime = new Talmerex.VisualGuard.Security.VGSecurityRuntime(data) { ReplaceCurrentPrincipal = false };
-        Assert.Equal(Talmerex.VisualGuard.Security.VGAuthenticationStatus.Success, runtime.Authenticate(FileRepository.AdminName, FileRepository.AdminPassword).Status);
+        Assert.Equal(Talmerex.VisualGuard.Security.VGAuthenticationStatus.Success, runtime.Authenticate(RepositoryStore.AdminName, RepositoryStore.AdminPassword).Status);
         Assert.Contains(runtime.Application.GetAllApplications().Cast<Talmerex.VisualGuard.Security.Membership.VGApplication>(), a => a.Name == "Warehouse");
         Assert.Contains(runtime.Roles.GetAllRolesAsCollection(application.Id).Cast<Talmerex.VisualGuard.Security.Membership.VGRole>(), r => r.Name == "Picker");
     }

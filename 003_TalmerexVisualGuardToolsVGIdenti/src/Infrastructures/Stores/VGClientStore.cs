@@ -60,8 +60,13 @@ namespace Talmerex.VisualGuard.Tools.VGIdentityServer.Infrastructures.Stores
         {
             var args = new VGIdentityAppClientArgs();
             args.SetParam(VGIdentityAppClientFinder.AppId, applicationId);
-            VGIdentityAppClientInformation appClient = ((VGCraftController)VGSecurityManager.Runtime.CraftSystem).Connection.FindIdentityAppClients(args)
-                .FirstOrDefault(c => c.PlatformType.ToString() == platform);
+            var connection = ((VGCraftController)VGSecurityManager.Runtime.CraftSystem).Connection;
+            VGIdentityAppClientInformation appClient;
+            using (VGICraftConnectionLink link = connection.GetConnection())
+            {
+                link.Open();
+                appClient = connection.FindIdentityAppClients(args).FirstOrDefault(c => c.PlatformType.ToString() == platform);
+            }
             if (appClient == null)
                 return null;
             var scopes = new List<string> { IdentityServerConstants.StandardScopes.OpenId };
