@@ -237,10 +237,37 @@ public class IdentityServerJobTests : IClassFixture<IdentityServerHost>
         Assert.Equal(new[] { "TakeOrder" }, Values(info, "vgPermissions"));
     }
 
-    private static FormUrlEncodedContent TokenRequest(Guid applicationId, string userName) => new FormUrlEncodedContent(new Dictionary<string, string>
+    [Fact]
+    public async Task Job2_userinfo_answers_the_user_attributes_the_access_token_carries_for_the_VGProfile_scope()
+    {
+        var application = host.Repository.StoreApplication("Fleet");
+        var driver = host.Repository.StoreRole(application, "Driver");
+        var jane = host.Repository.StoreUser("fjane", "Secret#123", null, driver);
+        var tom = host.Repository.StoreUser("ftom", "Secret#123", null, driver);
+        host.Repository.StoreUserAttribute(jane, "Department", "Dispatch");
+        host.Repository.StoreUserAttribute(tom, "Depot", "North");
+        using HttpClient client = host.CreateClient();
+
+        // tom's token also carries his VGToken (IdentityServerApi): userinfo then reads his attributes again, and gives each once
+        foreach (var (user, scope, attribute, value) in new[] { ("fjane", "openid VGRoles VGPermissions VGProfile", "vgUA_Department", "Dispatch"),
+            ("ftom", "openid VGRoles VGProfile VGToken IdentityServerApi", "vgUA_Depot", "North") })
+        {
+            HttpResponseMessage granted = await client.PostAsync("/connect/token", TokenRequest(application.Id, user, scope));
+            string accessToken = JsonDocument.Parse(await granted.Content.ReadAsStringAsync()).RootElement.GetProperty("access_token").GetString()!;
+            string payload = accessToken.Split('.')[1].Replace('-', '+').Replace('_', '/');
+            Assert.Equal(new[] { value }, Values(JsonDocument.Parse(Convert.FromBase64String(payload.PadRight(payload.Length + (4 - payload.Length % 4) % 4, '='))).RootElement, attribute));
+            using var request = new HttpRequestMessage(HttpMethod.Get, "/connect/userinfo");
+            request.Headers.Authorization = new System.Net.Http.Headers.AuthenticationHeaderValue("Bearer", accessToken);
+            JsonElement info = JsonDocument.Parse(await (await client.SendAsync(request)).Content.ReadAsStringAsync()).RootElement;
+            Assert.Equal(new[] { value }, Values(info, attribute));
+            Assert.Equal(new[] { "Driver" }, Values(info, "vgRoles"));
+        }
+    }
+
+    private static FormUrlEncodedContent TokenRequest(Guid applicationId, string userName, string scope = "openid VGRoles VGPermissions") => new FormUrlEncodedContent(new Dictionary<string, string>
     {
         { "grant_type", "password" }, { "client_id", applicationId + "_PrivateConnection" }, { "client_secret", applicationId.ToString() },
-        { "username", userName }, { "password", "Secret#123" }, { "AuthenticationMethod", "VisualGuard" }, { "scope", "openid VGRoles VGPermissions" }
+        { "username", userName }, { "password", "Secret#123" }, { "AuthenticationMethod", "VisualGuard" }, { "scope", scope }
     });
 
     /// <summary>The claims of the access token the password grant returns for the VG scopes (the payload of the JWT).</summary>

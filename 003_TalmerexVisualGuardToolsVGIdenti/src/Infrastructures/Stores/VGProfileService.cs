@@ -31,13 +31,16 @@ namespace Talmerex.VisualGuard.Tools.VGIdentityServer.Infrastructures.Stores
     {
         public Task GetProfileDataAsync(ProfileDataRequestContext context)
         {
-            context.IssuedClaims.AddRange(context.Subject.Claims.Where(c => context.RequestedClaimTypes.Contains(c.Type)));
+            // A vgUA_<attribute> claim is one of the claims of vgUserAttribute (the user attributes of the VGProfile scope).
+            bool OfType(Claim c, string type) => c.Type == type
+                || type == VGClaims.VGUserAttributeClaim && c.Type.StartsWith(VGIdentityServerConstants.VGUserAttributeDynamicClaimPrefix, StringComparison.Ordinal);
+            context.IssuedClaims.AddRange(context.Subject.Claims.Where(c => context.RequestedClaimTypes.Any(t => OfType(c, t))));
 
             // The VG claims of the requested VG scopes go into every token (the password grant gives no identity token), and
             // the user-info answer copies them from the access token's subject when it has them.
             IEnumerable<string> scopeClaimTypes = context.RequestedResources?.IdentityResources.SelectMany(r => r.UserClaims) ?? Enumerable.Empty<string>();
             ICollection<string> requested = context.RequestedClaimTypes.Concat(scopeClaimTypes).Distinct()
-                .Where(t => t != VGClaims.VGTokenClaim && t.StartsWith("vg", StringComparison.Ordinal) && !context.Subject.HasClaim(c => c.Type == t)).ToList();
+                .Where(t => t != VGClaims.VGTokenClaim && t.StartsWith("vg", StringComparison.Ordinal) && !context.Subject.HasClaim(c => OfType(c, t))).ToList();
             string vgToken = context.Subject.Claims.FirstOrDefault(c => c.Type == VGClaims.VGTokenClaim)?.Value;
             if (requested.Count == 0 || string.IsNullOrEmpty(vgToken) || context.Client == null
                 || !Guid.TryParse(VGIdentityServerCommonHelper.GetApplicationId(context.Client.ClientId), out Guid applicationId))
