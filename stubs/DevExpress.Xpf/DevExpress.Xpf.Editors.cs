@@ -102,6 +102,7 @@ namespace DevExpress.Xpf.Editors
         public System.Collections.Generic.List<object> SelectedItems { get; } = new System.Collections.Generic.List<object>();
         public string DisplayMember { get; set; }
         public string ValueMember { get; set; }
+        public System.Windows.Controls.DataTemplateSelector ItemTemplateSelector { get; set; }
         public bool IsTextEditable { get; set; } = true;
         public bool StaysPopupOpen { get; set; }
         public object StyleSettings { get; set; }
@@ -244,7 +245,8 @@ namespace DevExpress.Xpf.Editors
     {
         public bool AcceptsReturn { get; set; }
         public string DisplayText { get { return System.Convert.ToString(EditValue, System.Globalization.CultureInfo.CurrentCulture) ?? ""; } }
-        public string NullText { get; set; }
+        public static readonly DependencyProperty NullTextProperty = DependencyProperty.Register("NullText", typeof(string), typeof(TextEdit));
+        public string NullText { get { return (string)GetValue(NullTextProperty); } set { SetValue(NullTextProperty, value); } }
         public static readonly DependencyProperty TextProperty = DependencyProperty.Register(
             "Text", typeof(string), typeof(TextEdit), new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault, (d, e) => { var t = (TextEdit)d; if (!Equals(t.EditValue as string, e.NewValue)) t.EditValue = e.NewValue; }));
         public string Text { get { return (string)GetValue(TextProperty); } set { SetValue(TextProperty, value); } }

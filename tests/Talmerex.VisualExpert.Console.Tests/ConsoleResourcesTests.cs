@@ -36,7 +36,8 @@ namespace Talmerex.VisualExpert.Console.Tests
             var bound = Sources("*.xaml").SelectMany(s => Regex.Matches(s, @"\{x:Static \w+:(?:VEUITranslation|TranslationKey)\.(\w+)\}").Select(m => constants[m.Groups[1].Value]))
                 .Distinct().ToList();
 
-            var keys = Sources("*.cs").SelectMany(s => Regex.Matches(s, @"Translate\(""([^""]+)""\)").Select(m => m.Groups[1].Value))
+            // CreateProjectWizard passes its keys through GetLocalizedString, which calls Translate.
+            var keys = Sources("*.cs").SelectMany(s => Regex.Matches(s, @"(?:Translate|GetLocalizedString)\(""([^""]+)""\)").Select(m => m.Groups[1].Value))
                 .Concat(Sources("*.xaml").SelectMany(s => Regex.Matches(s, @"\{glob:Translate ([A-Za-z0-9_]+)\}").Select(m => m.Groups[1].Value)))
                 .Concat(bound)
                 .Distinct().ToList();
@@ -140,7 +141,8 @@ namespace Talmerex.VisualExpert.Console.Tests
         static XDocument Xaml(params string[] path) => XDocument.Load(Path.Combine(new[] { Src() }.Concat(path).ToArray()));
 
         static string ClassSource(string type) =>
-            string.Concat(Sources("*.cs").Where(s => Regex.IsMatch(s, @"\bclass " + type + @"\b")));
+            string.Concat(Sources("*.cs").Concat(Directory.EnumerateFiles(Path.Combine(Src(), "..", "..", "033_TalmerexVisualExpertEngine", "src", "ADO"), "*.cs").Select(File.ReadAllText))
+                .Where(s => Regex.IsMatch(s, @"\bclass " + type + @"\b")));
 
         /// <summary>The declared type (last name, generic arguments dropped) of a public property or field of the type, or null.</summary>
         static string MemberType(string type, string member)
@@ -186,6 +188,31 @@ namespace Talmerex.VisualExpert.Console.Tests
         }
 
         [Fact]
+        public void TheTaskListBindsTheMembersOfItsTasks()
+        {
+            // The grid's rows are the engine's tasks; a cell template reads its task as Row, a column's FieldName names a
+            // member of the task (the linked-defects column counts a collection).
+            Assert.Contains("ElementType = typeof(VETask)", ClassSource("UCTaskList"));
+            var xaml = File.ReadAllText(Path.Combine(Src(), "UserControls", "UCTaskList.xaml"));
+            var paths = Regex.Matches(xaml, @"FieldName=""([\w.]+)""").Select(m => m.Groups[1].Value)
+                .Concat(DataContextPaths(xaml).Where(p => p.StartsWith("Row.")).Select(p => p.Substring(4)))
+                .Select(p => Regex.Replace(p, @"\.Count$", "")).Distinct().ToList();
+            Assert.Contains("CreatedDate", paths);
+            Assert.Empty(paths.Where(p => Unresolved("VETask", p) != null));
+            Assert.Null(Unresolved("UCTaskList", "ProjectUsers"));
+
+            // Each drop-down lists the enum values its selection handler saves, and shows the task's own value as one of them.
+            var task = ClassSource("VETask");
+            var list = ClassSource("UCTaskList");
+            foreach (var (field, items, type) in new[] { ("StatusEnum", "AvailableStatuses", "VETaskStatus"), ("PriorityEnum", "AvailablePriorities", "VETaskPriority") })
+            {
+                Assert.Matches(@"public IEnumerable<" + type + @"> " + items + @" \{ get \{ return Enum\.GetValues<" + type + @">\(\); \} \}", task);
+                Assert.Contains("cb.SelectedItem is " + type + " ", list);
+                Assert.Matches(@"ItemsSource=""\{Binding Row\." + items + @"\}""\s+SelectedItem=""\{Binding Row\." + field + @", Converter=\{x:Static commonConverter:IntToEnumConverter\.Instance\}, ConverterParameter=\{x:Type commonModel:" + type + @"\}\}""", xaml);
+            }
+        }
+
+        [Fact]
         public void TheMacroBarShowsTheGroupsTheMacroManagerFills()
         {
             var navBar = Xaml("WPFConsole", "MainWindow.xaml").Descendants().Single(e => (string)e.Attribute(X + "Name") == "navBar");
@@ -220,8 +247,7 @@ namespace Talmerex.VisualExpert.Console.Tests
         }
 
         [Theory]
-        [InlineData("brGlobalSearch", "UCRibbonSearch")]
-        [InlineData("brSearch", "SearchParametersUserControl")]
+        [InlineData("brSearch", "UCRibbonSearch")]
         [InlineData("brSearchDisplayOptions", "SearchDisplayOptionsUserControl")]
         [InlineData("brSystemTrayWindowsService", "SystemTrayWindowsServiceUserControl")]
         public void TheRibbonSearchAndSettingsItemsHostTheirControlsBoundToTheirViewModels(string item, string control)
@@ -247,14 +273,56 @@ namespace Talmerex.VisualExpert.Console.Tests
         [Fact]
         public void TheRibbonSearchFieldsAreTheOnesTheSearchReads()
         {
-            var xaml = string.Concat(new[] { "SearchParametersUserControl", "SearchDisplayOptionsUserControl" }
-                .Select(c => File.ReadAllText(Path.Combine(Src(), "UserControls", c + ".xaml"))));
-            var read = Regex.Match(ClassSource("SearchParametersViewModel"), @"VESearchArgs GetSearchArgs\(\)(.*?)List<VEFindInto>", RegexOptions.Singleline).Groups[1].Value;
+            // The ribbon's fields are UCRibbonSearch's UCSearch, bound through its SearchParametersVM (the main window's).
+            var xaml = File.ReadAllText(Path.Combine(Src(), "UserControls", "UCSearch.xaml"));
+            Assert.Contains("SearchParametersVM = (Application.Current.MainWindow as WPFConsole.MainWindow).SearchParametersVM;", ClassSource("UCSearch"));
+            var search = ClassSource("SearchParametersViewModel");
+            var read = Regex.Match(search, @"VESearchArgs GetSearchArgs\(\)(.*?)List<VEFindInto>", RegexOptions.Singleline).Groups[1].Value;
             var fields = Regex.Matches(read, @"=\s*(?:this\.)?(\w+)").Select(m => m.Groups[1].Value).Where(f => f != "new" && f != "GetSelectedOption").ToList();
-            // The selected options are read as SourceCodeSeletedItem.Value / CompNameSelectedItem.Value.
-            fields.AddRange(new[] { "SourceCodeSeletedItem", "CompNameSelectedItem" });
-            var bound = DataContextPaths(xaml).ToHashSet();
+            // The selected options are read as SourceCodeSeletedItem.Value / CompNameSelectedItem.Value; the scope as the
+            // ticked FindIntos and the SearchIntoText label.
+            fields.AddRange(new[] { "SourceCodeSeletedItem", "CompNameSelectedItem", "FindIntos", "SearchIntoText" });
+            var bound = DataContextPaths(xaml).Where(p => p.StartsWith("SearchParametersVM.")).Select(p => p.Substring("SearchParametersVM.".Length)).ToHashSet();
             Assert.Empty(fields.Where(f => f != "IsSQLInstance" && !bound.Contains(f)));
+            Assert.Empty(bound.Where(p => Unresolved("SearchParametersViewModel", p) != null));
+
+            // "Find into": each scope is ticked through its IsChecked (which GetSearchArgs filters on); closing the list
+            // runs the view model's command that rebuilds the label from the ticks.
+            var findInto = XDocument.Parse(xaml).Descendants().Single(e => (string)e.Attribute(X + "Name") == "cmbFindInto");
+            Assert.Equal("{StaticResource FindIntoTemplateSelector}", (string)findInto.Attribute("ItemTemplateSelector"));
+            var selector = Xaml("WPFConsole", "App.xaml").Descendants().Single(e => (string)e.Attribute(X + "Key") == "FindIntoTemplateSelector");
+            Assert.Equal("VETypeTemplateSelectorEx", selector.Name.LocalName);
+            Assert.Contains("IsChecked=\"{Binding IsChecked}\"", selector.ToString());
+            Assert.Contains("((VEFindInto)X).IsChecked).Cast<VEFindInto>()", search);
+            Assert.Matches(@"void " + (string)findInto.Attribute("PopupClosed") + @"\(object sender, DevExpress\.Xpf\.Editors\.ClosePopupEventArgs e\)\s*\{\s*SearchParametersVM\.cmdFindIntoPopupClosed\.Execute\(e\);", ClassSource("UCSearch"));
+            Assert.Matches(@"cmdFindIntoPopupClosed = new DelegateCommand<ClosePopupEventArgs>\(this\.OnFindIntoPopupClosed\)", search);
+            Assert.Matches(@"void OnFindIntoPopupClosed\(ClosePopupEventArgs e\)\s*\{\s*//[^\n]*\s*this\.CheckItemsSelected\(\);", search);
+        }
+
+        [Fact]
+        public void TheSearchPageShowsOneSetOfFieldsWhoseSearchButtonRunsTheRibbonSearch()
+        {
+            var window = Xaml("WPFConsole", "MainWindow.xaml");
+            var page = window.Descendants().Single(e => (string)e.Attribute(X + "Name") == "rpcSearch");
+            var items = page.Descendants().Select(e => (string)e.Attribute("BarItemName")).Where(n => n != null).ToHashSet();
+            // The controls the page's items host, with the controls those host in turn.
+            var controls = window.Descendants(Bars + "BarManager.Items").Elements().Where(e => items.Contains((string)e.Attribute(X + "Name")))
+                .SelectMany(e => e.Descendants().Where(d => d.Name.Namespace == Uc)).Select(d => d.Name.LocalName).ToList();
+            for (int i = 0; i < controls.Count; i++)
+                controls.AddRange(Xaml("UserControls", controls[i] + ".xaml").Descendants().Where(d => d.Name.Namespace == Uc).Select(d => d.Name.LocalName));
+            var inputs = controls.SelectMany(c => Xaml("UserControls", c + ".xaml").Descendants()).Count(e => (string)e.Attribute(X + "Name") == "cmbSrcCodeInput");
+            Assert.Equal(1, inputs);
+
+            // UCRibbonSearch's Search button runs the command the ribbon's Start search runs, on the same view model.
+            var startSearch = window.Descendants().Single(e => (string)e.Attribute(X + "Name") == "brStartSearch");
+            Assert.Equal("{Binding SearchParametersVM.cmdSearch}", (string)startSearch.Attribute("Command"));
+            var ribbonSearch = Xaml("UserControls", "UCRibbonSearch.xaml");
+            var button = ribbonSearch.Descendants().Single(e => (string)e.Attribute(X + "Name") == "btnSearch");
+            Assert.Matches(@"void " + (string)button.Attribute("Click") + @"\(object sender, RoutedEventArgs e\)\s*\{\s*//[^\n]*\s*if \(ucGenSearch\.SearchParametersVM\.cmdSearch\.CanExecute\(\)\)\s*ucGenSearch\.SearchParametersVM\.cmdSearch\.Execute\(\);", ClassSource("UCRibbonSearch"));
+            // Its loading image shows while that search runs.
+            var loading = ribbonSearch.Descendants().Single(e => (string)e.Attribute("Name") == "ImgLoading");
+            Assert.Equal("{Binding SearchParametersVM.IsSearchProgressOn, ElementName=ucGenSearch, Converter={StaticResource BooleanToVisibilityConverter}}", (string)loading.Attribute("Visibility"));
+            Assert.Null(Unresolved("UCSearch", "SearchParametersVM.IsSearchProgressOn"));
         }
 
         [Fact]

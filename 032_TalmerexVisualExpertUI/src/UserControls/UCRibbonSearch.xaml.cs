@@ -63,7 +63,9 @@ namespace Talmerex.VisualExpert.UI.UserControls
 
         private void btnSearch_Click(object sender, RoutedEventArgs e)
         {
-
+            // Runs the search its fields describe, as the ribbon's Start search does (ImgLoading shows while it runs).
+            if (ucGenSearch.SearchParametersVM.cmdSearch.CanExecute())
+                ucGenSearch.SearchParametersVM.cmdSearch.Execute();
         }
 
         private void btnClose_Click(object sender, RoutedEventArgs e)

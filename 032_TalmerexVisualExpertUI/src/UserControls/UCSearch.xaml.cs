@@ -34,5 +34,11 @@ namespace Talmerex.VisualExpert.UI.UserControls
       DataContext = this;
       InitializeComponent();
     }
+
+    // Closing "Find into" rebuilds the scope label the search reads from the ticked scopes.
+    private void cmbFindInto_PopupClosed(object sender, DevExpress.Xpf.Editors.ClosePopupEventArgs e)
+    {
+      SearchParametersVM.cmdFindIntoPopupClosed.Execute(e);
+    }
   }
 }
