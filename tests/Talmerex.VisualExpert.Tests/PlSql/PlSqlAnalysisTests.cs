@@ -276,6 +276,32 @@ namespace Talmerex.VisualExpert.Tests.PlSql
             Assert.Contains(support.Links, l => l.TypeOfLink == VELinkType.PL_Function_Reference && l.SourceItemId == quayFree.HierarchyId && l.DestinationItemId == berth.HierarchyId);
         }
 
+        // A syntax error in a DML statement of a package procedure is reported at the bad token; the statements
+        // after it and the routines after it stay in the package, and a call still links to the body's function.
+        [Fact]
+        public void AnErrorInAPackageProcedureKeepsTheRestOfThePackage()
+        {
+            TSql.SqlDriverTestSupport support = Resolve(
+                "CREATE OR REPLACE PACKAGE ship_pkg AS\n  FUNCTION parcel_fee(p_kg IN NUMBER) RETURN NUMBER;\nEND ship_pkg;\n/\n" +
+                "CREATE OR REPLACE PACKAGE BODY ship_pkg AS\n" +
+                "  PROCEDURE ship_order(p_order IN NUMBER) IS BEGIN UPDATE orders SET fee = parcel_fee(2) WHERE id = p_order; END ship_order;\n" +
+                "  PROCEDURE cancel_parcel(p_parcel IN NUMBER) IS\n  BEGIN\n    DELETE FROM parcels WHERE order_id = = p_parcel;\n" +
+                "    INSERT INTO parcel_log (parcel_id) VALUES (p_parcel);\n  END cancel_parcel;\n" +
+                "  FUNCTION parcel_fee(p_kg IN NUMBER) RETURN NUMBER IS BEGIN RETURN p_kg * 2; END parcel_fee;\n" +
+                "END ship_pkg;\n/\n");
+
+            Assert.StartsWith("Parser Error in 'FROM parcels WHERE order_id = = p_parcel;' near '='", Assert.Single(support.Log, l => l.StartsWith("Parser Error", StringComparison.Ordinal)), StringComparison.Ordinal);
+            Assert.DoesNotContain(support.Items, i => i.ParserId.EndsWith("|DELETE", StringComparison.Ordinal));
+            VEDBItem fee = support.Items.Single(i => i.Type == VEItemType.PL_Function);
+            Assert.EndsWith("|SHIP_PKG|PARCEL_FEE", fee.ParserId, StringComparison.Ordinal);
+            Assert.Equal(12, fee.LineNumber);
+            VEDBItem shipOrder = support.Items.Single(i => string.Equals(i.Name, "SHIP_ORDER", StringComparison.OrdinalIgnoreCase));
+            Assert.Contains(support.Links, l => l.TypeOfLink == VELinkType.PL_Function_Reference && l.SourceItemId.StartsWith(shipOrder.HierarchyId, StringComparison.Ordinal) && l.DestinationItemId == fee.HierarchyId);
+            VEDBItem insert = support.Items.Single(i => i.ParserId.EndsWith("|SHIP_PKG|CANCEL_PARCEL|Insert#2", StringComparison.OrdinalIgnoreCase));
+            VEDBItem log = support.Items.Single(i => i.ParserId.EndsWith("|PARCEL_LOG", StringComparison.Ordinal));
+            Assert.Contains(support.Links, l => l.TypeOfLink == VELinkType.PL_TableOrView_Reference && l.SourceItemId == insert.HierarchyId && l.DestinationItemId == log.HierarchyId);
+        }
+
         // The body of a procedure declared in the package spec completes that declaration.
         [Fact]
         public void ASpecProcedureAndItsBodyAreOneItem()

@@ -65,6 +65,7 @@ PLSQLALLV1Parser.label_declaration_return label_declaration345 = default(PLSQLAL
 					PopFollow();
 
 					if (state.failed)  return ;
+					SkipRestOfStatement();
 					if (input.LA(1) == TokenTypes.EndOfFile || input.LA(1) == Preprocessor_END || input.LA(1) == SEMICOLON) {
 					    input.Consume();
 					    state.errorRecovery=false;state.failed=false;

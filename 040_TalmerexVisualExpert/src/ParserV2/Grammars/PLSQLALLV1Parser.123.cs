@@ -900,6 +900,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
                     throw nvae_d673s0;
                 }
                 } finally { DebugExitDecision(673); }
+                alt673 = GreedyStatementAlternative(alt673);
                 // Runs the chosen sub-rule. Each case ends by returning at once if a trial failed,
                 // which skips every later action, including the hash.
                 switch (alt673)

@@ -29,6 +29,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
                 if (this.trialPredictor == null)
                 {
                     this.trialPredictor = new ParserTrialPredictor(this.InvokeRuleForTrial, () => this.state);
+                    this.trialPredictor.LastAlternativeWhenTrialsStopShort = true;
                 }
                 return this.trialPredictor;
             }
@@ -131,6 +132,81 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
         }
 
         #endregion
+
+        /// <summary>
+        /// The statement decision (alternative 21, a call, is taken when the fragments of the earlier
+        /// alternatives fail): when the SQL statement (20) or the assignment (9) failed further on than
+        /// the call parses, at an error inside it, the one that got furthest is entered instead, as a
+        /// greedy lookahead would, so that the error is reported at its token and no routine named
+        /// after the statement's first word (DELETE, the assigned variable) is made up.
+        /// </summary>
+        private int GreedyStatementAlternative(int alt)
+        {
+            if (alt != 21 || state.backtracking > 0)
+            {
+                return alt;
+            }
+            int call = TrialReach(synpred262_PLSQLALLV1_fragment);
+            int sql = TrialReach(synpred261_PLSQLALLV1_fragment);
+            int assignment = TrialReach(synpred250_PLSQLALLV1_fragment);
+            return Math.Max(sql, assignment) <= call ? alt : sql >= assignment ? 20 : 9;
+        }
+
+        /// <summary>Index of the token at which a trial run of <paramref name="fragment"/> stops.</summary>
+        private int TrialReach(Action fragment)
+        {
+            int marker = input.Mark();
+            state.backtracking++;
+            try
+            {
+                fragment();
+            }
+            catch (RecognitionException)
+            {
+            }
+            int reach = input.Index;
+            input.Rewind(marker);
+            state.backtracking--;
+            state.failed = false;
+            return reach;
+        }
+
+        /// <summary>
+        /// After a statement of seq_of_statements that is not followed by its semicolon (it ended at an
+        /// error its rule recovered from, whose recovery stops at the next name): the error is reported
+        /// there unless one was just reported, and the rest of the statement up to its semicolon is
+        /// skipped, so that the statements after it stay in their body. Left as it is when an END
+        /// other than that of a CASE comes first (the end of the body).
+        /// </summary>
+        private void SkipRestOfStatement()
+        {
+            int k = 1;
+            int cases = 0;
+            while (state.backtracking == 0 && input.LA(k) != SEMICOLON && input.LA(k) != Preprocessor_END && input.LA(k) != TokenTypes.EndOfFile)
+            {
+                if (input.LA(k) == SQL92_RESERVED_CASE)
+                {
+                    cases++;
+                }
+                else if (input.LA(k) == SQL92_RESERVED_END && --cases < 0)
+                {
+                    break;
+                }
+                k++;
+            }
+            if (k == 1 || input.LA(k) != SEMICOLON)
+            {
+                return;
+            }
+            if (!state.errorRecovery)
+            {
+                ReportError(new MismatchedSetException(null, input));
+            }
+            for (; k > 1; k--)
+            {
+                input.Consume();
+            }
+        }
 
         // $ANTLR start "start"
         // start : sql_script ;
