@@ -27,11 +27,5 @@ namespace Talmerex.VisualExpert.UI.UserControls
         {
             cmbSrcCodeInput.Focus();
         }
-
-        // Closing "Find into" rebuilds the scope label the search reads from the ticked scopes.
-        private void cmbFindInto_PopupClosed(object sender, DevExpress.Xpf.Editors.ClosePopupEventArgs e)
-        {
-            ((ViewModels.SearchParametersViewModel)DataContext).cmdFindIntoPopupClosed.Execute(e);
-        }
     }
 }
