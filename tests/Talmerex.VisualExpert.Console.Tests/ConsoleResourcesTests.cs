@@ -141,10 +141,11 @@ namespace Talmerex.VisualExpert.Console.Tests
         static XDocument Xaml(params string[] path) => XDocument.Load(Path.Combine(new[] { Src() }.Concat(path).ToArray()));
 
         // The sources of 032, the Common models its view models hand on (029's Model, e.g. VEAICreditInfo) and the engine's tasks (033's ADO).
-        static string ClassSource(string type) =>
-            string.Concat(Sources("*.cs").Concat(new[] { Path.Combine("029_TalmerexVisualExpertCommon", "src", "Model"), Path.Combine("033_TalmerexVisualExpertEngine", "src", "ADO") }
-                .SelectMany(folder => Directory.EnumerateFiles(Path.Combine(Src(), "..", "..", folder), "*.cs")).Select(File.ReadAllText))
-                .Where(s => Regex.IsMatch(s, @"\bclass " + type + @"\b")));
+        static IEnumerable<string> DeclarationSources() =>
+            Sources("*.cs").Concat(new[] { Path.Combine("029_TalmerexVisualExpertCommon", "src", "Model"), Path.Combine("033_TalmerexVisualExpertEngine", "src", "ADO") }
+                .SelectMany(folder => Directory.EnumerateFiles(Path.Combine(Src(), "..", "..", folder), "*.cs")).Select(File.ReadAllText));
+
+        static string ClassSource(string type) => string.Concat(DeclarationSources().Where(s => Regex.IsMatch(s, @"\bclass " + type + @"\b")));
 
         /// <summary>The declared type (last name, generic arguments dropped) of a public property or field of the type, or null.</summary>
         static string MemberType(string type, string member)
@@ -175,6 +176,52 @@ namespace Talmerex.VisualExpert.Console.Tests
                 if (Regex.IsMatch(binding, @"\b(Source|RelativeSource|ElementName)=")) continue;
                 var path = Regex.Match(binding, @"^\{Binding\s+(?:Path=)?([A-Za-z_][\w.]*)");
                 if (path.Success) yield return path.Groups[1].Value;
+            }
+        }
+
+        // WPF properties that bind two-way by default, by the WPF class declaring them, and the WPF controls deriving from
+        // those; the program's own controls and the stand-ins are followed to their WPF base through their class declarations.
+        static readonly Dictionary<string, string[]> TwoWayByDefault = new()
+        {
+            ["Run"] = new[] { "Text" }, ["TextBox"] = new[] { "Text" }, ["ComboBox"] = new[] { "Text" }, ["RangeBase"] = new[] { "Value" },
+            ["ToggleButton"] = new[] { "IsChecked" }, ["Selector"] = new[] { "SelectedItem", "SelectedValue", "SelectedIndex" },
+        };
+        static readonly Dictionary<string, string> WpfBase = new()
+        {
+            ["ProgressBar"] = "RangeBase", ["Slider"] = "RangeBase", ["ScrollBar"] = "RangeBase", ["CheckBox"] = "ToggleButton", ["RadioButton"] = "ToggleButton",
+            ["ComboBox"] = "Selector", ["ListBox"] = "Selector", ["ListView"] = "ListBox", ["TabControl"] = "Selector", ["DataGrid"] = "Selector",
+        };
+
+        /// <summary>The bindings of the program's XAML that WPF refuses: a property that binds two-way by default, without Mode=OneWay/OneTime,
+        /// bound with no path, or to a member whose every public property declaration in the sources has no public setter.
+        /// (The DataContext isn't known statically: a member is judged by its name, a name declared nowhere passes.)</summary>
+        static IEnumerable<string> RefusedTwoWayBindings(string sources)
+        {
+            var bases = new Dictionary<string, string>(WpfBase);
+            foreach (Match m in Regex.Matches(sources, @"class (\w+)\b[^:{;]*:\s*(?:\w+\.)*(\w+)")) bases.TryAdd(m.Groups[1].Value, m.Groups[2].Value);
+            var setters = Regex.Matches(sources, @"public\s+(?:(?:static|new|virtual|override|abstract)\s+)*(?!(?:class|struct|interface|enum|record)\b)[\w.]+(?:<[^>]*>)?\??\s+(\w+)\s*(=>|\{(?>[^{}]+|\{(?<d>)|\}(?<-d>))*(?(d)(?!))\})")
+                .ToLookup(m => m.Groups[1].Value, m => Regex.IsMatch(m.Groups[2].Value, @"(?<!(?:private|protected|internal)\s+)\b(set|init)\s*(;|\{|=>)"));
+            foreach (var file in Directory.EnumerateFiles(Src(), "*.xaml", SearchOption.AllDirectories))
+            foreach (var element in XDocument.Load(file).Descendants())
+            {
+                var twoWay = new List<string>();
+                var type = element.Name.LocalName;
+                for (int depth = 0; type != null && depth < 20; depth++, type = bases.GetValueOrDefault(type))
+                    twoWay.AddRange(TwoWayByDefault.GetValueOrDefault(type, new string[0]));
+                // {Binding …} attributes as their arguments, <Element.Property><Binding …/> as the Binding's attributes.
+                var bindings = element.Attributes().Where(a => twoWay.Contains(a.Name.LocalName) && Regex.IsMatch(a.Value, @"^\{Binding\b"))
+                    .Select(a => (a.Name.LocalName, Regex.Matches(a.Value.Substring(8, a.Value.Length - 9), @"(?:[^,{]|\{(?>[^{}]+|\{(?<d>)|\}(?<-d>))*(?(d)(?!))\})+").Select(m => m.Value.Trim()).ToList()))
+                    .Concat(element.Elements().Where(p => twoWay.Contains(p.Name.LocalName.Split('.')[^1])).SelectMany(p => p.Elements(Presentation + "Binding")
+                        .Select(b => (p.Name.LocalName.Split('.')[^1], b.Attributes().Select(a => a.Name.LocalName + "=" + a.Value).ToList()))));
+                foreach (var (property, arguments) in bindings)
+                {
+                    string Named(string name) => arguments.Select(a => Regex.Match(a, "^" + name + @"\s*=\s*(.*)$")).Where(m => m.Success).Select(m => m.Groups[1].Value).FirstOrDefault();
+                    if (Named("Mode") is "OneWay" or "OneTime" || Named("XPath") != null) continue;
+                    var path = Named("Path") ?? arguments.Take(1).FirstOrDefault(a => !a.Contains('='));
+                    var member = path?.Split('.')[^1];
+                    if (string.IsNullOrEmpty(member) || setters[member].Any() && !setters[member].Contains(true))
+                        yield return Path.GetFileName(file) + ": " + element.Name.LocalName + "." + property + "=" + string.Join(", ", arguments);
+                }
             }
         }
 
@@ -271,6 +318,13 @@ namespace Talmerex.VisualExpert.Console.Tests
             var unset = paths.Where(p => p.StartsWith("LinceseVM.")).Select(p => p.Split('.')[1]).Distinct()
                 .Where(m => !Regex.IsMatch(license, @"\b" + m + @"\s*(=>|\{\s*get\s*\{)") && !Regex.IsMatch(license, @"\b" + m + @"\s*=[^=>]"));
             Assert.Empty(unset);
+
+            // WPF refuses, as the XAML loads or as a value arrives, a binding of a property that binds two-way by default with
+            // no path (the pane's labels bound to their translation) or to a member with no public setter (the licence facts),
+            // unless it says it only reads: no XAML of the program has one, the stand-ins' controls followed to their WPF base.
+            var sources = string.Concat(DeclarationSources().Concat(Directory.EnumerateFiles(Path.Combine(Src(), "..", "..", "stubs"), "*.cs", SearchOption.AllDirectories).Select(File.ReadAllText)));
+            var refused = RefusedTwoWayBindings(sources).ToList();
+            Assert.True(refused.Count == 0, refused.Count + " refused:\n" + string.Join("\n", refused));
         }
 
         [Theory]
