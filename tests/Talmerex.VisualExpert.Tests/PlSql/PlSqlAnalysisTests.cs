@@ -222,11 +222,17 @@ namespace Talmerex.VisualExpert.Tests.PlSql
             Assert.Contains("PL_Parameter P_WHEN", items);
         }
 
+        private static TSql.SqlDriverTestSupport Resolve(string source)
+        {
+            return Resolve(source, out _);
+        }
+
         /// <summary>
         /// Runs one PL/SQL source the way the engine's Step_2 does (CommonParser: PlSqlParser, then
-        /// the PL/SQL resolver) and returns what it records through the provider's DB2.
+        /// the PL/SQL resolver) and returns what it records through the provider's DB2, and the
+        /// built-in catalog it resolved against.
         /// </summary>
-        private static TSql.SqlDriverTestSupport Resolve(string source)
+        private static TSql.SqlDriverTestSupport Resolve(string source, out Dictionary<string, VEPLSQLSystemType> plsqlTypes)
         {
             var support = new TSql.SqlDriverTestSupport();
             VESourceCodeParserLocation location = support.AddSource(VELanguage.Pl_Sql, 1, source);
@@ -239,7 +245,7 @@ namespace Talmerex.VisualExpert.Tests.PlSql
             host.Children.Add(files.ParserId, files);
             var manager = new VEParserManagerV2(support);
             var plsqlRoot = new VEPLSQLSystemType { Type = VEItemType.PL_SQL_SystemObject, Name = "Oracle System Objects", SourceCodeExtractedId = -1, ParserId = "PLSQL_BUILTIN_TYPE", HierarchyId = "/2/" };
-            var plsqlTypes = (Dictionary<string, VEPLSQLSystemType>)manager.GetRootBuiltInType(VELanguage.Pl_Sql, new Version(11, 2));
+            plsqlTypes = (Dictionary<string, VEPLSQLSystemType>)manager.GetRootBuiltInType(VELanguage.Pl_Sql, new Version(11, 2));
             plsqlRoot.Children.Add(plsqlTypes["oracleobject"].ParserId, plsqlTypes["oracleobject"]);
             VEPowerBuilderItemExtensions.GenerateHierarchyId(plsqlTypes["oracleobject"], plsqlRoot.HierarchyId, 0);
             var gsqlRoot = new VEGSQLSystemType { Type = VEItemType.GenericSQLSystemObject, Name = "Generic SQL System Objects", SourceCodeExtractedId = -1, ParserId = "GSQL_BUILTIN_TYPE", HierarchyId = "/3/" };
@@ -331,6 +337,36 @@ namespace Talmerex.VisualExpert.Tests.PlSql
             Assert.DoesNotContain("SUM", columns);
             Assert.DoesNotContain("NVL", columns);
             Assert.DoesNotContain("COUNT", columns);
+        }
+
+        // Aggregates and single-row functions of a query, with each argument count ordinary code gives
+        // them, are calls of the catalog's built-in functions, not columns of the table (the catalog is
+        // not in the recorded tree, so the calls are read from its functions' links).
+        [Fact]
+        public void BuiltInSqlFunctionsInASelectListAreCallsOfTheCatalogFunctions()
+        {
+            TSql.SqlDriverTestSupport support = Resolve(
+                "CREATE OR REPLACE PROCEDURE berth_stats(p_quay IN VARCHAR2) IS\n  v_no NUMBER;\n  v_txt VARCHAR2(40);\nBEGIN\n" +
+                "  SELECT MIN(berth_no), MAX(berth_no), AVG(depth), ABS(MOD(berth_no, 2)), ROUND(depth), ROUND(depth, 1), TRUNC(depth),\n" +
+                "         TRUNC(depth, 1), LENGTH(name), INSTR(name, 'A'), TO_NUMBER(code), UPPER(TRIM(name)), LOWER(REPLACE(name, '-', ' ')),\n" +
+                "         SUBSTR(name, 2), SUBSTR(name, 1, 3), TO_CHAR(opened), TO_CHAR(TO_DATE(code, 'YYYYMMDD'), 'YYYY'),\n" +
+                "         COALESCE(alias, name, '?'), NVL2(alias, 'Y', 'N')\n" +
+                "    INTO v_no, v_no, v_no, v_no, v_no, v_no, v_no, v_no, v_no, v_no, v_no, v_txt, v_txt, v_txt, v_txt, v_txt, v_txt, v_txt, v_txt\n" +
+                "    FROM berth WHERE quay = p_quay;\nEND;\n/\n", out Dictionary<string, VEPLSQLSystemType> plsqlTypes);
+
+            List<string> columns = support.Items.Where(i => i.Type == VEItemType.Column).Select(i => i.Name.ToUpperInvariant()).ToList();
+            Assert.Contains("BERTH_NO", columns);
+            Assert.Contains("NAME", columns);
+            foreach (string function in new[] { "MIN", "MAX", "AVG", "ABS", "MOD", "ROUND", "TRUNC", "LENGTH", "INSTR", "TO_NUMBER", "UPPER", "TRIM",
+                "LOWER", "REPLACE", "SUBSTR", "TO_CHAR", "TO_DATE", "COALESCE", "NVL2" })
+            {
+                Assert.DoesNotContain(function, columns);
+                Assert.True(plsqlTypes["system_functions"].SystemAttributes.TryGetValue(function, out VEPLSQLSystemType builtIn), function);
+                Assert.Contains(builtIn.Links, l => l.Source.ParserId.EndsWith("|BERTH_STATS|Select#1", StringComparison.Ordinal));
+            }
+            // each argument count of SUBSTR, ROUND, TRUNC and TO_CHAR is a call of its one function
+            foreach (string function in new[] { "SUBSTR", "ROUND", "TRUNC", "TO_CHAR" })
+                Assert.Equal(2, plsqlTypes["system_functions"].SystemAttributes[function].Links.Count);
         }
     }
 }
