@@ -106,6 +106,30 @@ public class LicenseRequestTests : IClassFixture<LicenceServiceStandIn>
     }
 
     [Fact]
+    public async Task The_licence_page_loads_jQuery_and_the_page_helpers_from_the_console_before_its_own_script()
+    {
+        using HttpClient client = await SignedInAsync();
+        string page = await client.GetStringAsync("/VGSetting/License");
+
+        // the layout's scripts, then the page's own (its section: the buttons' handlers)
+        int jQuery = page.IndexOf("<script src=\"/js/jquery-3.4.1.min.js\"></script>");
+        int helpers = page.IndexOf("<script src=\"/js/webconsole.js\"></script>");
+        int own = page.IndexOf("$(\"#downloadLicenseKey\").click(");
+        Assert.True(jQuery >= 0 && helpers > jQuery && own > helpers, page);
+
+        HttpResponseMessage library = await client.GetAsync("/js/jquery-3.4.1.min.js");
+        Assert.Equal(HttpStatusCode.OK, library.StatusCode);
+        Assert.StartsWith("/*! jQuery v3.4.1", await library.Content.ReadAsStringAsync());
+        HttpResponseMessage script = await client.GetAsync("/js/webconsole.js");
+        Assert.Equal(HttpStatusCode.OK, script.StatusCode);
+        string text = await script.Content.ReadAsStringAsync();
+        foreach (string helper in new[] { "OnVGConfirm", "ShowLoader", "HideLoader", "SuccessAlert", "ErrorAlert", "SetControlMaxHeight" })
+        {
+            Assert.Contains("function " + helper + "(", text);
+        }
+    }
+
+    [Fact]
     public async Task Without_a_console_licence_the_licence_page_reaches_the_licence_service_and_the_MFA_form_posts_to_its_save()
     {
         string requestId = "REQ-" + Guid.NewGuid().ToString("N");
