@@ -302,6 +302,34 @@ namespace Talmerex.VisualExpert.Tests.PlSql
             Assert.Contains(support.Links, l => l.TypeOfLink == VELinkType.PL_TableOrView_Reference && l.SourceItemId == insert.HierarchyId && l.DestinationItemId == log.HierarchyId);
         }
 
+        // A syntax error in a statement inside a WHILE loop is reported at the bad token; the loop's other
+        // statements, the statements after the loop and the later routines stay, and no routine WHILE is made up.
+        [Fact]
+        public void AnErrorInsideAWhileLoopKeepsTheLoopAndTheRestOfThePackage()
+        {
+            TSql.SqlDriverTestSupport support = Resolve(
+                "CREATE OR REPLACE PACKAGE dock_pkg AS\n  PROCEDURE clear_berths(p_last IN NUMBER);\n  FUNCTION free_berth RETURN NUMBER;\n  PROCEDURE moor(p_ship IN NUMBER);\nEND dock_pkg;\n/\n" +
+                "CREATE OR REPLACE PACKAGE BODY dock_pkg AS\n" +
+                "  PROCEDURE clear_berths(p_last IN NUMBER) IS\n    v_no NUMBER := 1;\n  BEGIN\n    WHILE v_no <= p_last LOOP\n" +
+                "      DELETE FROM mooring WHERE WHERE berth_no = v_no;\n      UPDATE berth SET busy = 'N' WHERE berth_no = v_no;\n      v_no := v_no + 1;\n    END LOOP;\n" +
+                "    INSERT INTO dock_log (last_berth) VALUES (p_last);\n  END clear_berths;\n" +
+                "  FUNCTION free_berth RETURN NUMBER IS BEGIN RETURN 1; END free_berth;\n" +
+                "  PROCEDURE moor(p_ship IN NUMBER) IS BEGIN INSERT INTO mooring (ship_id, berth_no) VALUES (p_ship, free_berth()); END moor;\n" +
+                "END dock_pkg;\n/\n");
+
+            Assert.StartsWith("Parser Error in '    DELETE FROM mooring WHERE WHERE berth_no = v_no;' near 'WHERE'", Assert.Single(support.Log, l => l.StartsWith("Parser Error", StringComparison.Ordinal)), StringComparison.Ordinal);
+            Assert.DoesNotContain(support.Items, i => i.ParserId.EndsWith("|WHILE", StringComparison.Ordinal));
+            VEDBItem update = support.Items.Single(i => i.ParserId.EndsWith("|DOCK_PKG|CLEAR_BERTHS|Update#2", StringComparison.Ordinal));
+            VEDBItem berth = support.Items.Single(i => i.ParserId.EndsWith("|BERTH", StringComparison.Ordinal));
+            Assert.Contains(support.Links, l => l.TypeOfLink == VELinkType.PL_TableOrView_Reference && l.SourceItemId == update.HierarchyId && l.DestinationItemId == berth.HierarchyId);
+            VEDBItem insert = support.Items.Single(i => i.ParserId.EndsWith("|DOCK_PKG|CLEAR_BERTHS|Insert#3", StringComparison.Ordinal));
+            VEDBItem log = support.Items.Single(i => i.ParserId.EndsWith("|DOCK_LOG", StringComparison.Ordinal));
+            Assert.Contains(support.Links, l => l.TypeOfLink == VELinkType.PL_TableOrView_Reference && l.SourceItemId == insert.HierarchyId && l.DestinationItemId == log.HierarchyId);
+            VEDBItem freeBerth = support.Items.Single(i => i.ParserId.EndsWith("|DOCK_PKG|FREE_BERTH", StringComparison.Ordinal));
+            VEDBItem moor = support.Items.Single(i => i.ParserId.EndsWith("|DOCK_PKG|MOOR", StringComparison.Ordinal));
+            Assert.Contains(support.Links, l => l.TypeOfLink == VELinkType.PL_Function_Reference && l.SourceItemId.StartsWith(moor.HierarchyId, StringComparison.Ordinal) && l.DestinationItemId == freeBerth.HierarchyId);
+        }
+
         // The body of a procedure declared in the package spec completes that declaration.
         [Fact]
         public void ASpecProcedureAndItsBodyAreOneItem()

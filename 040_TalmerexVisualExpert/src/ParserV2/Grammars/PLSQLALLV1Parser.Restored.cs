@@ -135,10 +135,11 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 
         /// <summary>
         /// The statement decision (alternative 21, a call, is taken when the fragments of the earlier
-        /// alternatives fail): when the SQL statement (20) or the assignment (9) failed further on than
-        /// the call parses, at an error inside it, the one that got furthest is entered instead, as a
-        /// greedy lookahead would, so that the error is reported at its token and no routine named
-        /// after the statement's first word (DELETE, the assigned variable) is made up.
+        /// alternatives fail): when the SQL statement (20), the assignment (9) or the loop (14, a WHILE
+        /// or plain LOOP arrives as a name) failed further on than the call parses, at an error inside
+        /// it, the one that got furthest is entered instead, as a greedy lookahead would, so that the
+        /// error is reported at its token and no routine named after the statement's first word
+        /// (DELETE, the assigned variable, WHILE, LOOP) is made up.
         /// </summary>
         private int GreedyStatementAlternative(int alt)
         {
@@ -149,7 +150,9 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
             int call = TrialReach(synpred262_PLSQLALLV1_fragment);
             int sql = TrialReach(synpred261_PLSQLALLV1_fragment);
             int assignment = TrialReach(synpred250_PLSQLALLV1_fragment);
-            return Math.Max(sql, assignment) <= call ? alt : sql >= assignment ? 20 : 9;
+            int loop = TrialReach(synpred255_PLSQLALLV1_fragment);
+            int furthest = Math.Max(Math.Max(sql, assignment), loop);
+            return furthest <= call ? alt : furthest == sql ? 20 : furthest == assignment ? 9 : 14;
         }
 
         /// <summary>Index of the token at which a trial run of <paramref name="fragment"/> stops.</summary>
