@@ -248,7 +248,7 @@ public class AreaJobTests
 
         // the PowerServer security modal's grid of the permission
         string powerServer = await PageAsync(client, "/VGApplication/Permission/LoadPowerServerSecurityMatrix?permissionId=" + read.Id + "&appId=" + sales.Id);
-        Assert.Contains("GetPowerServerSecurityData?applicationId=" + sales.Id + "&amp;repositoryId=" + read.Id, powerServer);
+        Assert.Contains("GetPowerServerSecurityData?appId=" + sales.Id + "&amp;permissionId=" + read.Id, powerServer);
     }
 
     /// <summary>An identity-server client of an application with one secret, written as the client's creation writes it once the licence check has passed.</summary>

@@ -32,7 +32,7 @@ namespace AspNetCoreGeneratedDocument
 // run in the browser over the full set returned by GetMappedPBData.
 Write(Html.DevExtreme().DataGrid<MapPBComponentsModel>()
     .ID("PowerServerSecurityGrid")
-    .DataSource(d => d.WebApi().Area("VGApplication").Controller("ApplicationEndPoint").LoadAction("GetMappedPBData").Key("Name").LoadParams(new { applicationId = Model.ApplicationId}))
+    .DataSource(d => d.WebApi().Area("VGApplication").Controller("ApplicationEndPoint").LoadAction("GetMappedPBData").Key("Name").LoadParams(new { appId = Model.ApplicationId}))
     .NoDataText("No components found for mapping")
     .RowAlternationEnabled(true)
     .RemoteOperations(true)    
