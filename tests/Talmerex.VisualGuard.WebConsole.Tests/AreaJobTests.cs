@@ -251,6 +251,40 @@ public class AreaJobTests
         Assert.Contains("GetPowerServerSecurityData?applicationId=" + sales.Id + "&amp;repositoryId=" + read.Id, powerServer);
     }
 
+    /// <summary>
+    /// Each page's grid asks its EndPoint under the names the EndPoint reads (from Request.Query, case-sensitively): the
+    /// load call the page renders sends the names the EndPoint needs from it, and every id it sends is one the EndPoint reads
+    /// (the whole event log sends none: its search's application would be overridden by one).
+    /// </summary>
+    [Fact]
+    public async Task Grids_load_under_the_names_their_EndPoint_reads()
+    {
+        var stock = host.Repository.StoreApplication("Stock7", a => a.ApplicationType = VGApplicationType.PowerBuilder);
+        var print = host.Repository.StorePermission(stock, "Print7");
+        var jdoe = host.Repository.StoreUser("jdoe7", "Secret#123");
+        using HttpClient client = await SignedInAsync();
+        var differing = new List<string>();
+        foreach (var (page, endPoint, sends, reads) in new (string, string, string[], string[]?)[]
+        {
+            ("/VGApplication/Settings/MapPBComponents/" + stock.Id, "ApplicationEndPoint/GetMappedPBData", new[] { "appId" }, null),
+            ("/VGApplication/Permission/LoadPowerServerSecurityMatrix?permissionId=" + print.Id, "PermissionEndPoint/GetPowerServerSecurityData", new[] { "appId", "permissionId" }, null),
+            ("/VGApplication/Permission/GetPermissionMatrixView?applicationId=" + stock.Id, "ApplicationEndPoint/GetData", new[] { "applicationId" }, null),
+            ("/VGDocumentation/Documentation/GetPermissionMatrixView?entityType=User&appId=" + stock.Id, "ApplicationEndPoint/GetData", new[] { "applicationId" }, null),
+            ("/VGUser/User/EditUser/" + jdoe.RepositoryId, "UserEndPoint/GetAllPermissions", new[] { "entityId" }, null),
+            ("/VGEventLog/EventLog", "EventLogEndPoint/GetData", Array.Empty<string>(), null),
+            ("/VGWorkflow/Log", "EventLogEndPoint/GetData", new[] { "categoryId" }, new[] { "appId", "userId", "categoryId" }),
+        })
+        {
+            var load = System.Text.RegularExpressions.Regex.Match(await PageAsync(client, page), "data-dx-url=\"/api/" + endPoint + "\\?([^\"]*)\"");
+            string[] sent = WebUtility.HtmlDecode(load.Groups[1].Value).Split('&').Select(p => p.Split('=')[0]).ToArray();
+            if (!load.Success || !sends.All(sent.Contains) || !sent.Where(n => n.EndsWith("Id", StringComparison.OrdinalIgnoreCase)).All((reads ?? sends).Contains))
+            {
+                differing.Add(page + " loads " + endPoint + ": " + load.Value);
+            }
+        }
+        Assert.True(differing.Count == 0, string.Join("\n", differing));
+    }
+
     /// <summary>An identity-server client of an application with one secret, written as the client's creation writes it once the licence check has passed.</summary>
     private Guid StoreIdentityAppClient(Guid applicationId, string name, string secret)
     {

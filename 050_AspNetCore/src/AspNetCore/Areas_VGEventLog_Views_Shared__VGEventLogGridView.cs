@@ -53,9 +53,9 @@ namespace AspNetCore
             .LoadAction("GetData")
             .LoadParams(new
             {
-                ApplicationId = Model.ApplicationId,
-                UserId = Model.UserId,
-                CategoryId = Model.CategoryId,
+                appId = Model.ApplicationId,
+                userId = Model.UserId,
+                categoryId = Model.CategoryId,
                 PageSize = Model.PageSize
             }
             )

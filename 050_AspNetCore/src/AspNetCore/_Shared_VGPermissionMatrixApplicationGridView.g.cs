@@ -78,7 +78,7 @@ using Talmerex.VisualGuard.WebConsole.Resources;
                     .Controller("ApplicationEndPoint")
                     .LoadAction("GetData")
                     .Key("Id")
-                    .LoadParams(new { Filter = Model.ApplicationId.ToString() })
+                    .LoadParams(new { applicationId = Model.ApplicationId.ToString() })
                 )
                 .ID("PermissionMatrixApplicationGrid")
                 .ShowColumnLines(false)

@@ -27,11 +27,11 @@ namespace Talmerex.VisualGuard.WebConsole.Models
 
         public string SelectedFilterTypeEvent { get; set; }
 
-        public Guid ApplicationId { get; set; }
+        public Guid? ApplicationId { get; set; }
 
         public string UserId { get; set; }
 
-        public int CategoryId { get; set; }
+        public int? CategoryId { get; set; }
 
         public bool CanRightClick { get; set; } = true;
 
