@@ -518,8 +518,9 @@ namespace Talmerex.VisualExpert.ParserV2
             }
             else
             {
-                // A column alias is never treated as a built-in function name.
-                if (!link.IsColumnAlias())
+                // Only a name called with arguments (a function link) is a built-in function; a
+                // bare name or a column alias is not.
+                if (!link.IsColumnAlias() && link.TypeOfLink == VELinkType.PL_Function_Reference)
                 {
                     VEPLSQLSystemType systemFunction;
                     if (FindSystemFunction(link.Name, out systemFunction))

@@ -369,7 +369,8 @@ namespace Talmerex.VisualExpert.Tests.PlSql
 
         // Aggregates and single-row functions of a query, with each argument count ordinary code gives
         // them, are calls of the catalog's built-in functions, not columns of the table (the catalog is
-        // not in the recorded tree, so the calls are read from its functions' links).
+        // not in the recorded tree, so the calls are read from its functions' links); a bare column named
+        // like one of them (round) is a column of the table.
         [Fact]
         public void BuiltInSqlFunctionsInASelectListAreCallsOfTheCatalogFunctions()
         {
@@ -378,21 +379,19 @@ namespace Talmerex.VisualExpert.Tests.PlSql
                 "  SELECT MIN(berth_no), MAX(berth_no), AVG(depth), ABS(MOD(berth_no, 2)), ROUND(depth), ROUND(depth, 1), TRUNC(depth),\n" +
                 "         TRUNC(depth, 1), LENGTH(name), INSTR(name, 'A'), TO_NUMBER(code), UPPER(TRIM(name)), LOWER(REPLACE(name, '-', ' ')),\n" +
                 "         SUBSTR(name, 2), SUBSTR(name, 1, 3), TO_CHAR(opened), TO_CHAR(TO_DATE(code, 'YYYYMMDD'), 'YYYY'),\n" +
-                "         COALESCE(alias, name, '?'), NVL2(alias, 'Y', 'N')\n" +
-                "    INTO v_no, v_no, v_no, v_no, v_no, v_no, v_no, v_no, v_no, v_no, v_no, v_txt, v_txt, v_txt, v_txt, v_txt, v_txt, v_txt, v_txt\n" +
+                "         COALESCE(alias, name, '?'), NVL2(alias, 'Y', 'N'), round\n" +
+                "    INTO v_no, v_no, v_no, v_no, v_no, v_no, v_no, v_no, v_no, v_no, v_no, v_txt, v_txt, v_txt, v_txt, v_txt, v_txt, v_txt, v_txt, v_no\n" +
                 "    FROM berth WHERE quay = p_quay;\nEND;\n/\n", out Dictionary<string, VEPLSQLSystemType> plsqlTypes);
 
-            List<string> columns = support.Items.Where(i => i.Type == VEItemType.Column).Select(i => i.Name.ToUpperInvariant()).ToList();
-            Assert.Contains("BERTH_NO", columns);
-            Assert.Contains("NAME", columns);
+            List<string> columns = support.Items.Where(i => i.Type == VEItemType.Column).Select(i => i.Name.ToUpperInvariant()).OrderBy(c => c, StringComparer.Ordinal).ToList();
+            Assert.Equal(new[] { "ALIAS", "BERTH_NO", "CODE", "DEPTH", "NAME", "OPENED", "QUAY", "ROUND" }, columns);
             foreach (string function in new[] { "MIN", "MAX", "AVG", "ABS", "MOD", "ROUND", "TRUNC", "LENGTH", "INSTR", "TO_NUMBER", "UPPER", "TRIM",
                 "LOWER", "REPLACE", "SUBSTR", "TO_CHAR", "TO_DATE", "COALESCE", "NVL2" })
             {
-                Assert.DoesNotContain(function, columns);
                 Assert.True(plsqlTypes["system_functions"].SystemAttributes.TryGetValue(function, out VEPLSQLSystemType builtIn), function);
                 Assert.Contains(builtIn.Links, l => l.Source.ParserId.EndsWith("|BERTH_STATS|Select#1", StringComparison.Ordinal));
             }
-            // each argument count of SUBSTR, ROUND, TRUNC and TO_CHAR is a call of its one function
+            // each argument count of SUBSTR, ROUND, TRUNC and TO_CHAR is a call of its one function (the bare round is not)
             foreach (string function in new[] { "SUBSTR", "ROUND", "TRUNC", "TO_CHAR" })
                 Assert.Equal(2, plsqlTypes["system_functions"].SystemAttributes[function].Links.Count);
         }
