@@ -19,7 +19,8 @@ using Newtonsoft.Json;
 
 namespace DevExtreme.AspNet.Mvc.Builders
 {
-    public abstract class WidgetBuilder<TSelf, T> : OptionsOwnerBuilder<TSelf, T>, IHtmlContent where TSelf : WidgetBuilder<TSelf, T>
+    /// <summary>The loader script, written once a request: after the first widget, or by a page whose stand-in elements no widget wrote.</summary>
+    public static class StandInLoader
     {
         const string LoaderScript = @"<script>(function(){if(window.dxStandInLoad)return;window.dxStandInLoad=function(el){var url=el.getAttribute('data-dx-url');if(!url)return;
 var cols=JSON.parse(el.getAttribute('data-dx-columns')||'[]');var take=el.getAttribute('data-dx-page-size')||'50';
@@ -30,6 +31,19 @@ var b=t.createTBody();rows.forEach(function(row){var tr=b.insertRow();cols.forEa
 el.innerHTML='';el.appendChild(t);if(res.totalCount>=0){var p=document.createElement('div');p.textContent=rows.length+' / '+res.totalCount;el.appendChild(p);}});};
 document.addEventListener('DOMContentLoaded',function(){document.querySelectorAll('[data-dx-url]').forEach(window.dxStandInLoad);});})();</script>";
 
+        public static IHtmlContent Script(HttpContext context)
+        {
+            if (context.Items.ContainsKey(LoaderScript))
+            {
+                return HtmlString.Empty;
+            }
+            context.Items[LoaderScript] = true;
+            return new HtmlString(LoaderScript);
+        }
+    }
+
+    public abstract class WidgetBuilder<TSelf, T> : OptionsOwnerBuilder<TSelf, T>, IHtmlContent where TSelf : WidgetBuilder<TSelf, T>
+    {
         readonly IHtmlHelper html;
 
         readonly string widget;
@@ -72,12 +86,7 @@ document.addEventListener('DOMContentLoaded',function(){document.querySelectorAl
             writer.Write(">");
             WriteContent(writer, encoder);
             writer.Write("</div>");
-            var context = html.ViewContext.HttpContext;
-            if (!context.Items.ContainsKey(LoaderScript))
-            {
-                context.Items[LoaderScript] = true;
-                writer.Write(LoaderScript);
-            }
+            StandInLoader.Script(html.ViewContext.HttpContext).WriteTo(writer, encoder);
         }
 
         protected virtual void WriteContent(TextWriter writer, HtmlEncoder encoder)

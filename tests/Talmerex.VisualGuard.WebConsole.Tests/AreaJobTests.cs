@@ -49,6 +49,13 @@ public class AreaJobTests
         return JsonDocument.Parse(body).RootElement;
     }
 
+    /// <summary>A page holding the grids' stand-in elements carries the script that fills them, once.</summary>
+    private static string Loaded(string page)
+    {
+        Assert.Single(System.Text.RegularExpressions.Regex.Matches(page, "window.dxStandInLoad="));
+        return page;
+    }
+
     [Fact]
     public async Task Job1_applications_list_details_security_add_and_PowerBuilder_mapping()
     {
@@ -98,14 +105,14 @@ public class AreaJobTests
 
         string users = await PageAsync(client, "/api/UserEndPoint/GetData?baseFilter=None%7C&requireTotalCount=true&take=100");
         Assert.Contains("\"jdoe2\"", users);
-        string page = await PageAsync(client, "/VGUser/User");
+        string page = Loaded(await PageAsync(client, "/VGUser/User"));
         Assert.Contains("data-dx-url=\"/api/UserEndPoint/GetData?baseFilter=None%7C", page);
         // the add-user choices (AddUserViewComponent in the action panel): creating a user reads the console
         // licence, which none allows here, so every kind is listed and none is offered
         Assert.Contains("<li data-enabled=\"false\">\n                <span>" + Resources.VGWebConsoleResource.NewVisualGuardUser + "</span>", page);
         Assert.Contains("<li data-enabled=\"false\">\n                <span>" + Resources.VGWebConsoleResource.CreatePasswordlessAccount + "</span>", page);
 
-        Assert.Contains("id=\"vg-user-name\">jdoe2<", await PageAsync(client, "/VGUser/User/EditUser/" + jdoe.RepositoryId));
+        Assert.Contains("id=\"vg-user-name\">jdoe2<", Loaded(await PageAsync(client, "/VGUser/User/EditUser/" + jdoe.RepositoryId)));
 
         JsonElement none = await PostAsync(client, "/VGUser/User/LockUser", new());
         Assert.Equal(Resources.VGWebConsoleResource.SelectOneUserToLock, none.GetProperty("Data").GetString());
@@ -150,7 +157,7 @@ public class AreaJobTests
 
         // groups: list, a group's roles and permissions, create (empty name, duplicate)
         Assert.Contains(">Team3</a>", await PageAsync(client, "/VGGroup/Group"));
-        Assert.Contains("id=\"vg-group-name\">Team3<", await PageAsync(client, "/VGGroup/Group/EditGroup/" + team.Id));
+        Assert.Contains("id=\"vg-group-name\">Team3<", Loaded(await PageAsync(client, "/VGGroup/Group/EditGroup/" + team.Id)));
         Assert.Contains("Clerk3", await PageAsync(client, "/api/GroupEndPoint/GetGroupAllRoles?groupId=" + team.Id));
         Assert.Contains("Team3", await PageAsync(client, "/api/GroupEndPoint/GetHierarchyData?selectedGroupId=" + team.Id));
         Assert.Contains("ReadOrders3", await PageAsync(client, "/api/GroupEndPoint/GetAllPermissions?entityId=" + team.Id));
@@ -158,9 +165,9 @@ public class AreaJobTests
         Assert.Equal("Duplicate group found with the name: Team3.", (await PostAsync(client, "/VGGroup/Group/CreateGroup", new() { { "groupName", "Team3" } })).GetProperty("Data").GetString());
 
         // roles of the application: list, a role's permission sets and permissions, create
-        Assert.Contains("data-dx-url=\"/api/RoleEndPoint/GetData?isSharedRole=false&amp;applicationId=" + app, await PageAsync(client, "/VGRole/Role/Index/" + app));
+        Assert.Contains("data-dx-url=\"/api/RoleEndPoint/GetData?isSharedRole=false&amp;applicationId=" + app, Loaded(await PageAsync(client, "/VGRole/Role/Index/" + app)));
         Assert.Contains("\"Clerk3\"", await PageAsync(client, "/api/RoleEndPoint/GetData?isSharedRole=false&applicationId=" + app + "&requireTotalCount=true"));
-        Assert.Contains("id=\"vg-role-name\">Clerk3<", await PageAsync(client, "/VGRole/Role/EditRole/" + clerk.Id + "?applicationId=" + app));
+        Assert.Contains("id=\"vg-role-name\">Clerk3<", Loaded(await PageAsync(client, "/VGRole/Role/EditRole/" + clerk.Id + "?applicationId=" + app)));
         Assert.Contains("Clerks3", await PageAsync(client, "/api/RoleEndPoint/GetAllPermissionSetsByRole?roleId=" + clerk.Id + "&applicationId=" + app));
         Assert.Contains("ReadOrders3", await PageAsync(client, "/api/RoleEndPoint/GetAllPermissions?entityId=" + clerk.Id + "&applicationId=" + app));
         Assert.Equal("A role named 'Clerk3' already exists in this application.", (await PostAsync(client, "/VGRole/Role/CreateRole", new() { { "name", "Clerk3" }, { "applicationId", app } })).GetProperty("Data").GetString());
@@ -169,12 +176,14 @@ public class AreaJobTests
         Assert.Contains("\"Approver3\"", await PageAsync(client, "/api/RoleEndPoint/GetData?isSharedRole=false&applicationId=" + app + "&requireTotalCount=true"));
 
         // permission sets: list, a permission set's permissions and roles, create a duplicate
+        Assert.Contains("data-dx-url=\"/api/PermissionSetEndPoint/GetData?applicationId=" + app, Loaded(await PageAsync(client, "/VGApplication/PermissionSet/Index/" + app)));
         Assert.Contains("\"Clerks3\"", await PageAsync(client, "/api/PermissionSetEndPoint/GetData?applicationId=" + app));
-        Assert.Contains("id=\"vg-permission-set-name\">Clerks3<", await PageAsync(client, "/VGApplication/PermissionSet/EditPermissionSet/" + clerks.Id));
+        Assert.Contains("id=\"vg-permission-set-name\">Clerks3<", Loaded(await PageAsync(client, "/VGApplication/PermissionSet/EditPermissionSet/" + clerks.Id)));
         Assert.Contains("ReadOrders3", await PageAsync(client, "/api/PermissionSetEndPoint/GetAllPermissionsByPermissionSet?permissionSetId=" + clerks.Id));
         Assert.Equal("A permission set named 'Clerks3' already exists in this application.", (await PostAsync(client, "/VGApplication/PermissionSet/CreatePermissionSet", new() { { "name", "Clerks3" }, { "applicationId", app } })).GetProperty("Data").GetString());
 
         // permissions: list, a permission's page, create a duplicate, the matrix
+        Assert.Contains("data-dx-url=\"/api/PermissionEndPoint/GetData?applicationId=" + app, Loaded(await PageAsync(client, "/VGApplication/Permission/Index/" + app)));
         Assert.Contains("\"ReadOrders3\"", await PageAsync(client, "/api/PermissionEndPoint/GetData?applicationId=" + app));
         Assert.Contains("id=\"vg-permission-name\">ReadOrders3<", await PageAsync(client, "/VGApplication/Permission/EditPermission/" + read.Id));
         Assert.Equal("Permission name 'ReadOrders3' already exists", (await PostAsync(client, "/VGApplication/Permission/CreatePermission", new() { { "name", "ReadOrders3" }, { "folderId", Guid.Empty.ToString() }, { "applicationId", app } })).GetProperty("Data").GetString());
@@ -200,7 +209,7 @@ public class AreaJobTests
         Assert.Contains("\"Team4\"", assigned);
         Assert.DoesNotContain("\"Others4\"", assigned);
         Assert.Contains("/api/UserEndPoint/GetData", await PageAsync(client, "/VGRole/Role/LoadUserPartialView"));
-        Assert.Contains("data-dx-url=\"/api/RoleEndPoint/GetData?isSharedRole=true", await PageAsync(client, "/VGRole/SharedRole"));
+        Assert.Contains("data-dx-url=\"/api/RoleEndPoint/GetData?isSharedRole=true", Loaded(await PageAsync(client, "/VGRole/SharedRole")));
 
         // changes reach the licence check, which refuses them; the role keeps its groups
         foreach (var (url, form) in new (string, Dictionary<string, string>)[]
@@ -275,7 +284,7 @@ public class AreaJobTests
             ("/VGWorkflow/Log", "EventLogEndPoint/GetData", new[] { "categoryId" }, new[] { "appId", "userId", "categoryId" }),
         })
         {
-            var load = System.Text.RegularExpressions.Regex.Match(await PageAsync(client, page), "data-dx-url=\"/api/" + endPoint + "\\?([^\"]*)\"");
+            var load = System.Text.RegularExpressions.Regex.Match(Loaded(await PageAsync(client, page)), "data-dx-url=\"/api/" + endPoint + "\\?([^\"]*)\"");
             string[] sent = WebUtility.HtmlDecode(load.Groups[1].Value).Split('&').Select(p => p.Split('=')[0]).ToArray();
             if (!load.Success || !sends.All(sent.Contains) || !sent.Where(n => n.EndsWith("Id", StringComparison.OrdinalIgnoreCase)).All((reads ?? sends).Contains))
             {
