@@ -179,6 +179,8 @@ public class WorkflowMonitoringDocumentationTests
         {
             runtime.WriteLog(VGLogEntry.GetLogEntryForInvalidLogonAttempt("jdoe", "", "Orders", VGAuthenticationStatus.PasswordDoesNotMatch, "wrong password"));
             runtime.WriteLog(VGLogEntry.GetLogEntryForSuccessfullLogonAttempt("mary", "", "Orders", VGAuthenticationStatus.Success, "signed in"));
+            // a completed workflow process's entry, as VGWorkFlowExecutor writes it
+            ((VGCraftController)runtime.CraftSystem).WriteLogCore(VGLogEntry.GetLogEntryForWorkFlowProcessCompleted(Guid.NewGuid().ToString(), "Nightly export", "done"), false);
         }
 
         using HttpClient client = await SignedInAsync();
@@ -203,6 +205,12 @@ public class WorkflowMonitoringDocumentationTests
             args.SetStartDate(new DateTime(2000, 1, 1));
             args.SetEventId(10001);
             Assert.Equal(new[] { "jdoe" }, c.FindLogEvents(args).Select(e => e.UserName).ToArray());
+            // the workflow log's category (72) finds the workflow entries and no others
+            args = new VGEventLogArgs();
+            args.SetCategory(VGLogCategory.WorkFlowManagement);
+            int[] workflow = c.FindLogEvents(args).Select(e => e.EventId).ToArray();
+            Assert.Contains(72004, workflow);
+            Assert.All(workflow, id => Assert.InRange(id, 72001, 72010));
         });
 
         // the ten most recent, without paging; a severity that is no number is refused with the code's message

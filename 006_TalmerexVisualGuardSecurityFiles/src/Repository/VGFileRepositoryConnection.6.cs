@@ -145,9 +145,10 @@ namespace Talmerex.VisualGuard.Security.Files.Repository
                 category = eventLogArgs.Category;
                 // Each category owns a block of 10000 event ids starting at category * 10000; for
                 // example, category 3 keeps ids 30000 to 39999, because the upper bound is
-                // exclusive.
-                var eventIdMin = ( int ) category * 10000;
-                var eventIdMax = ( ( int ) category + 1 ) * 10000;
+                // exclusive. WorkFlowManagement owns a block of 1000: ids 72000 to 72999.
+                var blockSize = category == VGLogCategory.WorkFlowManagement ? 1000 : 10000;
+                var eventIdMin = ( int ) category * blockSize;
+                var eventIdMax = ( ( int ) category + 1 ) * blockSize;
                 if ( category == VGLogCategory.Warning )
                 {
                     // Warning has its upper bound lowered to 69999, and the comparison below is

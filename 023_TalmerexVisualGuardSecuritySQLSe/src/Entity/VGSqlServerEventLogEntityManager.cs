@@ -428,10 +428,10 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.Entity
                 int minimumRange;
                 int maximumRange;
                 // EventId ranges per category have a lower bound that is inclusive and an upper
-                // bound that is exclusive. GENERAL uses blocks of 1000, the others blocks of
-                // 10000. For example, category value 3 gives 30000 to 29999+10000, i.e. EventIds
-                // 30000 to 39999.
-                if (category == VGLogCategory.Application)
+                // bound that is exclusive. Application and WorkFlowManagement use blocks of 1000
+                // (WorkFlowManagement: EventIds 72000 to 72999), the others blocks of 10000. For
+                // example, category value 3 gives EventIds 30000 to 39999.
+                if (category == VGLogCategory.Application || category == VGLogCategory.WorkFlowManagement)
                 {
                     minimumRange = ((int)category * 1000);
                     maximumRange = ((int)(category + 1) * 1000);

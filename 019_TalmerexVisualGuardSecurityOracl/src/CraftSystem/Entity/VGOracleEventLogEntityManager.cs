@@ -461,10 +461,11 @@ namespace Talmerex.VisualGuard.Security.Oracle.CraftSystem.Entity
                 int eventIdMax;
 
                 // Each category owns a block of event IDs, with an inclusive lower bound and an
-                // exclusive upper bound. LogSuite uses blocks of 1000, so category n covers n*1000
-                // up to n*1000+999. The other categories use blocks of 10000, so category n covers
-                // n*10000 up to n*10000+9999.
-                if (category == VGLogCategory.Application)
+                // exclusive upper bound. Application and WorkFlowManagement use blocks of 1000, so
+                // category n covers n*1000 up to n*1000+999 (WorkFlowManagement: 72000 to 72999).
+                // The other categories use blocks of 10000, so category n covers n*10000 up to
+                // n*10000+9999.
+                if (category == VGLogCategory.Application || category == VGLogCategory.WorkFlowManagement)
                 {
                     eventIdMin = (int)category * 1000;
                     eventIdMax = (((int)category) + 1) * 1000;
