@@ -1,6 +1,6 @@
 // Stand-in for the DevExtreme ASP.NET Core wrappers (not served): a widget renders as a plain element carrying its
 // EndPoint address (area, controller, load action, load params, key, filter) and its columns; a small script loads the
-// EndPoint's LoadResult into a table, a list or a checkbox.
+// EndPoint's LoadResult (or a console action's Success/Data answer) into a table, a list or a checkbox.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -25,7 +25,7 @@ namespace DevExtreme.AspNet.Mvc.Builders
         const string LoaderScript = @"<script>(function(){if(window.dxStandInLoad)return;window.dxStandInLoad=function(el){var url=el.getAttribute('data-dx-url');if(!url)return;
 var cols=JSON.parse(el.getAttribute('data-dx-columns')||'[]');var take=el.getAttribute('data-dx-page-size')||'50';
 fetch(url+(url.indexOf('?')<0?'?':'&')+'skip=0&take='+take+'&requireTotalCount=true',{credentials:'same-origin'}).then(function(r){return r.json();}).then(function(res){
-var rows=Array.isArray(res)?res:(res.data||[]);if(!cols.length&&rows.length)cols=Object.keys(rows[0]).map(function(k){return{field:k,caption:k};});
+var rows=Array.isArray(res)?res:(res.data||res.Data||[]);if(!cols.length&&rows.length)cols=Object.keys(rows[0]).map(function(k){return{field:k,caption:k};});
 var t=document.createElement('table');t.className='table dx-stand-in';var h=t.createTHead().insertRow();cols.forEach(function(c){h.insertCell().textContent=c.caption||c.field;});
 var b=t.createTBody();rows.forEach(function(row){var tr=b.insertRow();cols.forEach(function(c){var v=c.field.split('.').reduce(function(o,k){return o==null?o:o[k];},row);tr.insertCell().textContent=v==null?'':v;});});
 el.innerHTML='';el.appendChild(t);if(res.totalCount>=0){var p=document.createElement('div');p.textContent=rows.length+' / '+res.totalCount;el.appendChild(p);}});};

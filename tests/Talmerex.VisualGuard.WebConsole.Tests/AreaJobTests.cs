@@ -138,6 +138,8 @@ public class AreaJobTests
         // granting a role: refused by the licence; the grant written behind it shows in the user's roles
         var orders = host.Repository.StoreApplication("Orders2");
         var clerk = host.Repository.StoreRole(orders, "Clerk2");
+        // the grant dialog's grid lists the role from the address the user page gives it
+        Assert.Contains("Clerk2", await PageAsync(client, System.Text.RegularExpressions.Regex.Match(page, "id=\"vg-grant-role\"[^<]*<h2>.*</h2>\\s*<div class=\"dx-stand-in\" data-dx-url=\"([^\"]+)\"").Groups[1].Value));
         JsonElement grant = await PostAsync(client, "/VGUser/User/GrantRoleToUsers", new() { { "roleId", clerk.Id.ToString() }, { "applicationId", orders.Id.ToString() }, { "userIds", jdoe.RepositoryId } });
         Assert.Equal("UnAuthorized Access. Your license is expired", grant.GetProperty("Data").GetString());
         host.Repository.StoreGrant(jdoe, clerk);
