@@ -101,7 +101,7 @@ namespace Talmerex.VisualGuard.Security.VGServerClient.Repository
 
              
 
-                http.Security.Mode = BasicHttpSecurityMode.None;
+                http.Security.Mode = data.Url.StartsWith("https", true, CultureInfo.InvariantCulture) ? BasicHttpSecurityMode.Transport : BasicHttpSecurityMode.None;
                 http.Security.Transport.ClientCredentialType = HttpClientCredentialType.None;
 
                 binding = http;
@@ -169,8 +169,12 @@ namespace Talmerex.VisualGuard.Security.VGServerClient.Repository
                     }
                     catch
                     {
-
+                        client.Abort();
                     }
+                }
+                else if (client != null)
+                {
+                    client.Abort();
                 }
 
                 client = null;
@@ -190,6 +194,7 @@ namespace Talmerex.VisualGuard.Security.VGServerClient.Repository
                 case CommunicationState.Faulted:
                 case CommunicationState.Closing:
                 case CommunicationState.Closed:
+                    client.Abort();
 				    client = new VGPrivateWebService(binding, GetEndPoint());
 				    clientCreated = DateTime.Now;
 				    break;
