@@ -229,10 +229,11 @@ namespace Talmerex.VisualGuard.Tools.VGIdentityServer.ActionFilterAttributes
                             if (runtime.AuthorizationState.Status == VGAuthorizationStatus.Success)
                             {
                                 VGTrace.WriteVerbose(String.Format("<VGIdentityServerAuthorizeActionFilter -> Automatic Windows Authentication -> Success "));
-                                // A token for an application other than the console is admitted
-                                // with no role check.
+                                // A token for an application other than the console is not
+                                // admitted to the console.
                                 if (runtime.ApplicationId != VGIdentityServerCommonHelper.VisualGuardConsoleAppId)
                                 {
+                                    context.Result = new RedirectToRouteResult(new { area = "Account", controller = "NeedMasterAdminAccess" });
                                     return;
                                 }
                                 // Only master administrators may use the console. Any other
@@ -368,10 +369,11 @@ namespace Talmerex.VisualGuard.Tools.VGIdentityServer.ActionFilterAttributes
                                 if (runtime.AuthorizationState.Status == VGAuthorizationStatus.Success)
                                 {
                                     VGTrace.WriteVerbose(String.Format("<VGIdentityServerAuthorizeActionFilter -> Authentication other than Automatic Windows -> Success"));
-                                    // Tokens for other applications pass unchecked, just as in the
-                                    // Windows branch.
+                                    // Tokens for other applications are not admitted, just as in
+                                    // the Windows branch.
                                     if (runtime.ApplicationId != VGIdentityServerCommonHelper.VisualGuardConsoleAppId)
                                     {
+                                        context.Result = new RedirectToRouteResult(new { area = "Account", controller = "NeedMasterAdminAccess" });
                                         return;
 
                                     }
