@@ -110,8 +110,8 @@ namespace Talmerex.VisualGuard.Tools.VGIdentityServer.Api.Controllers.Grpc.Servi
         void GetAccessTokenInfoByVGToken(string vgtoken, string appId, out string accesstoken, out string refreshttoken, out int expiresInMs)
         {
 
-            var httpMessageHandler = new HttpClientHandler();
-            var client = new HttpClient(httpMessageHandler);
+            using var httpMessageHandler = new HttpClientHandler();
+            using var client = new HttpClient(httpMessageHandler);
             var discoveryRequest = new DiscoveryDocumentRequest
             {
                 Address = _serverUrl,
