@@ -216,6 +216,8 @@ namespace Talmerex.VisualGuard.Tools.VGIdentityServer.Api.Controllers
         [Route("ValidateOperationByMode")]
         public VGMFAValidateOperationResponse ValidateOperationByMode([FromBody] VGValidateMFAByModeRequest request)
         {
+            VGValidationHelper.ValidateAndThrowException<VGValidateMFAByModeRequest>(request);
+
             var validationResult = new VGMFAValidateOperationResponse();
 
             VGMFATransportMode transportMode;
