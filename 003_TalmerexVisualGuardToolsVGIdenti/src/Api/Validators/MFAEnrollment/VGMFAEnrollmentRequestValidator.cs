@@ -31,7 +31,7 @@ namespace Talmerex.VisualGuard.Tools.VGIdentityServer.Api.Validators.MFAEnrollme
         private void RequestIdRules()
         {
             // RequestId
-            this.RuleFor(x => x.RequestId != System.Guid.Empty);
+            this.RuleFor(x => x.RequestId).NotEmpty();
         }
 
         /// <summary>
