@@ -13,7 +13,7 @@ namespace Talmerex.VisualGuard.Tools.VGIdentityServer.Api.Validators.MFAValidati
         /// </summary>
         public VGGetMFAAvailableRequestItemValidator()
         {
-            this.RuleFor(x => x.RequestId != System.Guid.Empty);
+            this.RuleFor(x => x.RequestId).NotEqual(System.Guid.Empty);
         }
     }
 }
