@@ -13,8 +13,8 @@ namespace Talmerex.VisualGuard.Tools.VGIdentityServer.Api.Validators.MFAValidati
         /// </summary>
         public VGValidateMFARequestValidator()
         {
-            this.RuleFor(x => x.RequestId != System.Guid.Empty);
-            this.RuleFor(x => x.SelectedMFAId != System.Guid.Empty);
+            this.RuleFor(x => x.RequestId).NotEqual(System.Guid.Empty);
+            this.RuleFor(x => x.SelectedMFAId).NotEqual(System.Guid.Empty);
             // MFAAction must hold a non-default value. Whitespace-only text fails if it is a
             // string.
             this.RuleFor(x => x.MFAAction).NotEmpty();
