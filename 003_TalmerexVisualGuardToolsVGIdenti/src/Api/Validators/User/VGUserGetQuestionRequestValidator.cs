@@ -24,7 +24,8 @@ namespace Talmerex.VisualGuard.Tools.VGIdentityServer.Api.Validators.User
         private bool ValidateAuthenticationMode(string authenticationMode)
         {
             VGAuthenticationMode validAuthenticationMode;
-            return System.Enum.TryParse(authenticationMode, out validAuthenticationMode);
+            return System.Enum.TryParse(authenticationMode, out validAuthenticationMode)
+                && System.Enum.IsDefined(typeof(VGAuthenticationMode), validAuthenticationMode);
         }
     }
 }
