@@ -349,4 +349,15 @@ public class IdentityServerJobTests : IClassFixture<IdentityServerHost>
         Assert.True(changed.IsSuccessStatusCode, changedBody);
         Assert.True((await host.RequestTokenAsync(client, application.Id, "mlee", "Other#456")).IsSuccessStatusCode);
     }
+
+    [Fact]
+    public async Task An_anonymous_restart_request_is_refused_and_the_server_keeps_running()
+    {
+        using HttpClient client = host.CreateClient(new Microsoft.AspNetCore.Mvc.Testing.WebApplicationFactoryClientOptions { AllowAutoRedirect = false, BaseAddress = host.Address("http") });
+
+        HttpResponseMessage restart = await client.PostAsync("/RestartServer", null);
+
+        Assert.False(restart.IsSuccessStatusCode, await restart.Content.ReadAsStringAsync());
+        Assert.False(((Microsoft.Extensions.Hosting.IHostApplicationLifetime)host.Services.GetService(typeof(Microsoft.Extensions.Hosting.IHostApplicationLifetime))!).ApplicationStopping.IsCancellationRequested);
+    }
 }

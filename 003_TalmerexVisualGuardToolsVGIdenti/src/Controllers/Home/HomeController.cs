@@ -42,7 +42,6 @@ namespace Talmerex.VisualGuard.Tools.VGIdentityServer.Controllers.Home
 
         #region Public Functions
 
-        [AllowAnonymous]
         [HttpPost]
         [Route("Home/RestartServer")]
         [Route("RestartServer")]
