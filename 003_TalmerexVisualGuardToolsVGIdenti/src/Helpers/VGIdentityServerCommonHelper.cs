@@ -86,12 +86,11 @@ namespace Talmerex.VisualGuard.Tools.VGIdentityServer.Helpers
         {
             using (MemoryStream ms = new MemoryStream())
             {
-                image.Save(ms, image.RawFormat);
+                image.Save(ms, format);
 
                 string base64 = Convert.ToBase64String(ms.ToArray());
-                // The data URI prefix follows the requested format, while the bytes are saved in
-                // the image's own RawFormat. A format other than Gif, Png or Jpeg returns bare
-                // Base64 with no prefix.
+                // The data URI prefix and the saved bytes both follow the requested format. A
+                // format other than Gif, Png or Jpeg returns bare Base64 with no prefix.
                 if (format == ImageFormat.Gif)
                 {
                     base64 = string.Format("data:image/gif;base64,{0}", base64);
@@ -127,12 +126,10 @@ namespace Talmerex.VisualGuard.Tools.VGIdentityServer.Helpers
                 base64Image = base64Image.Remove(0, base64Image.IndexOf("64,") + 3);
             }
 
-            // Image.FromStream may need its stream for the image's whole lifetime, so the returned
-            // image depends on the disposed MemoryStream staying usable.
-            using (MemoryStream ms = new MemoryStream(Convert.FromBase64String(base64Image)))
-            {
-                return Image.FromStream(ms);
-            }
+            // Image.FromStream may need its stream for the image's whole lifetime, so the
+            // MemoryStream is left open for the returned image to use.
+            MemoryStream ms = new MemoryStream(Convert.FromBase64String(base64Image));
+            return Image.FromStream(ms);
         }
 
         internal static string GetApplicationId(string clientId)
@@ -143,10 +140,11 @@ namespace Talmerex.VisualGuard.Tools.VGIdentityServer.Helpers
         //this will get VGSecurityRuntime for the identity user which is mapped with master admin role
         internal static VGSecurityRuntime GetImpersonatedVGRuntime()
         {
+            VGSecurityRuntime impersonatedVGRuntime = null;
             try
             {
                 //we use Template VGSecurityRuntime for IdentityServer console application to load identity for the impersonated identity server user
-                VGSecurityRuntime impersonatedVGRuntime = new VGSecurityRuntime(VisualGuardConsoleAppId);
+                impersonatedVGRuntime = new VGSecurityRuntime(VisualGuardConsoleAppId);
                 // With the execution engine off, this runtime is used only for repository access.
                 impersonatedVGRuntime.AllowExecutionEngine = false;//we do not want execution engine - only want repository
 
@@ -262,6 +260,10 @@ namespace Talmerex.VisualGuard.Tools.VGIdentityServer.Helpers
             {
                 // Every failure, including the permission exceptions above, leaves this method
                 // through VGTrace.TraceException. Whatever that call returns is what gets thrown.
+                if (impersonatedVGRuntime != null)
+                {
+                    impersonatedVGRuntime.Dispose();
+                }
                 throw VGTrace.TraceException(ex);
             }
         }
@@ -558,9 +560,9 @@ namespace Talmerex.VisualGuard.Tools.VGIdentityServer.Helpers
             // REMEMBERME_SEPARATOR is one character, so this array holds just '|'. Changing the
             // constant to several characters would make each character a separator of its own.
             char[] sep = VGIdentityServerCommonHelper.REMEMBERME_SEPARATOR.ToArray();
-            // RemoveEmptyEntries drops empty pieces, so the result can be shorter than the list
-            // that was joined. For example, "a||c" splits to two values, "a" and "c", not three.
-            return strAppendedValue.Split(sep, StringSplitOptions.RemoveEmptyEntries);
+            // Empty pieces are kept, so each value that was joined keeps its position. For
+            // example, "a||c" splits to three values, "a", "" and "c".
+            return strAppendedValue.Split(sep, StringSplitOptions.None);
         }
     }
 }
