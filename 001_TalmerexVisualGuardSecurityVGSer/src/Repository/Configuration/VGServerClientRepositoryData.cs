@@ -37,12 +37,12 @@ namespace Talmerex.VisualGuard.Security.VGServerClient.Repository.Configuration
         }
 
         /// <summary>
-        /// The copy carries only the Url and Name. Authentication modes, the anonymous-session flag
-        /// and the application id passed to the fuller constructor are not copied.
+        /// The copy carries every value, the Url, Name, authentication modes, anonymous-session flag
+        /// and application id included.
         /// </summary>
         public override VGRepositoryData Clone()
         {
-            var repositoryData = new VGServerClientRepositoryData(_url);
+            var repositoryData = (VGServerClientRepositoryData)MemberwiseClone();
             repositoryData.Name = Name;
             return repositoryData;
         }

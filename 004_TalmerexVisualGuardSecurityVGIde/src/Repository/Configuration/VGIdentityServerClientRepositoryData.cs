@@ -56,9 +56,9 @@ namespace Talmerex.VisualGuard.Security.VGIdentityServerClient.Repository.Config
 
         public override VGRepositoryData Clone()
         {
-            // Only the url and Name are carried over; the other values given to the five-argument
-            // constructor are not copied into the clone.
-            var data = new VGIdentityServerClientRepositoryData(_url);
+            // All field values, including those given to the five-argument constructor, are
+            // copied into the clone.
+            var data = (VGIdentityServerClientRepositoryData)MemberwiseClone();
             data.Name = Name;
             return data;
         }
