@@ -281,7 +281,7 @@ namespace Talmerex.VisualGuard.Security.VGIdentityServerClient.Repository
             try
             {                
                 var urlEndpoint = string.Empty;                
-                var client = GetClient();
+                using var client = GetClient();
                 if (client == null)
                 {
                     // Returns default(TResult) without contacting the server, so callers may
@@ -561,7 +561,7 @@ namespace Talmerex.VisualGuard.Security.VGIdentityServerClient.Repository
 
             try
             {                
-                var client = GetClient();
+                using var client = GetClient();
                 if (client == null)
                 {
                     return;
@@ -579,7 +579,7 @@ namespace Talmerex.VisualGuard.Security.VGIdentityServerClient.Repository
                         switch (operationType)
                         {
                             case VGApiOperationType.GET:
-                                httpResponse = client.PostAsJsonAsync(urlEndpoint, content, cancellationToken).Result;
+                                httpResponse = client.PostAsync(urlEndpoint, content, cancellationToken).Result;
                                 break;
 
                             case VGApiOperationType.POST:
@@ -652,7 +652,7 @@ namespace Talmerex.VisualGuard.Security.VGIdentityServerClient.Repository
 
                 _runtime.OnRepositoryConnectionError(ex);
 
-                throw VGTrace.TraceException(ex);
+                throw VGTrace.TraceException(newEx);
             }
         }
 
