@@ -50,7 +50,7 @@ namespace Talmerex.VisualGuard.Security.VGIdentityServerClient.Repository
                 index += 1;
                 urlBuilder.Append(key);
                 urlBuilder.Append("=");
-                urlBuilder.Append(properties[key]);
+                urlBuilder.Append(Uri.EscapeDataString(properties[key] ?? string.Empty));
 
                 // The ampersand goes only between pairs, so the query never ends with "&"; index
                 // counts the pairs written so far.
