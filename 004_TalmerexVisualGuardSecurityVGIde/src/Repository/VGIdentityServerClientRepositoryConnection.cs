@@ -176,7 +176,9 @@ namespace Talmerex.VisualGuard.Security.VGIdentityServerClient.Repository
                 var request = WebRequest.Create(new UriBuilder(strURL).Uri);
                 // Only reaching the address matters. The response body is not read, so any answer
                 // that does not raise an exception counts as valid.
-                request.GetResponse();
+                using (request.GetResponse())
+                {
+                }
             }
             catch(WebException ex)
             {
