@@ -233,7 +233,7 @@ namespace Talmerex.VisualGuard.Security.Files.Common
 
 			// Example: pageIndex 2 and pageSize 10 with 25 loaded items give firstIndex 20 and
 			// length 5, the last page being shortened to what remains.
-			int firstIndex = pageIndex * pageSize;
+			int firstIndex = Math.Min(pageIndex * pageSize, items.Count);
 			int length = (items.Count - firstIndex < pageSize) ? items.Count - firstIndex : pageSize;
 			return new VGCraftList<T>(items.GetRange(firstIndex, length), items.Count);
 		}
@@ -447,7 +447,7 @@ namespace Talmerex.VisualGuard.Security.Files.Common
 					{
 						foreach (Regex r in regValuesToMatch)
 						{
-							matched = r.IsMatch((string)pi.GetValue(info, null));
+							matched = r.IsMatch((string)pi.GetValue(info, null) ?? String.Empty);
 							if (matched)
 							{
 								break;

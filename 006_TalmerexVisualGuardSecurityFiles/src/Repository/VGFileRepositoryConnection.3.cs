@@ -246,9 +246,8 @@ namespace Talmerex.VisualGuard.Security.Files.Repository
         private List<VGLogEntry> FetchLogEventsForCurrentPage(int pageIndex, int pageSize, VGEventLogSortByColumnType sortBy, VGSortOrderType sortOrder, List<VGLogEntry> logEntries)
         {
             // For example, 25 entries with pageIndex 2 and pageSize 10 give firstEntryIndex 20 and
-            // entryCount 5. A start index past the end gives a negative count, and GetRange
-            // throws.
-            int firstEntryIndex = pageIndex * pageSize;
+            // entryCount 5. A start index past the end gives an empty page.
+            int firstEntryIndex = Math.Min(pageIndex * pageSize, logEntries.Count);
             int entryCount = logEntries.Count - firstEntryIndex < pageSize ? logEntries.Count - firstEntryIndex : pageSize;
 
             switch (sortBy)
@@ -495,10 +494,8 @@ namespace Talmerex.VisualGuard.Security.Files.Repository
         {
             List<T> items = new List<T>();
             int itemCount = list.Count;
-            int firstEntryIndex = pageIndex * pageSize;
-            // When firstEntryIndex is past the end of the list, entryCount is negative and
-            // List.GetRange throws ArgumentException. A page that starts exactly at Count gives an
-            // empty list.
+            // A page that starts at or past the end of the list gives an empty list.
+            int firstEntryIndex = Math.Min(pageIndex * pageSize, itemCount);
             int entryCount = itemCount - firstEntryIndex < pageSize ? itemCount - firstEntryIndex : pageSize;
             return new VGCraftList<T>(list.GetRange(firstEntryIndex, entryCount), itemCount);
         }
