@@ -1,4 +1,5 @@
 using Talmerex.VisualGuard.Security.CraftSystem;
+using Talmerex.VisualGuard.Security.Logging;
 using Talmerex.VisualGuard.Security.Repository;
 using Xunit;
 
@@ -31,5 +32,28 @@ public class FileRepositoryStoreTests
         Assert.Equal(new[] { role.RoleId }, storedGroup.VGRoleIds);
         Assert.Equal("EditOrder", connection.GetPermission(permission.Id).Name);
         Assert.Equal(permission.Id, Assert.Single(connection.GetPermissionSet(permissionSet.Id).GrantedPermissions).Id);
+    }
+
+    [Fact]
+    public void Clearing_the_log_of_one_application_keeps_the_entries_of_the_others()
+    {
+        using FileRepository repository = FileRepository.Create();
+        var orders = repository.StoreApplication("Orders");
+        var billing = repository.StoreApplication("Billing");
+        using VGSecurityRuntime runtime = repository.Open(orders.Id);
+        VGIRepositoryConnection connection = ((VGCraftController)runtime.CraftSystem).Connection;
+        foreach (var application in new[] { orders, billing })
+        {
+            VGLogEntry entry = new VGLogEntry(1000, "Saved", application.Name + " saved");
+            entry.SetApplicationId(application.Id);
+            connection.WriteLog(entry);
+        }
+
+        // What VGCraftController.ClearLog hands the repository for one application once its right is checked.
+        connection.ClearLog(orders.Id, DateTime.MaxValue);
+
+        var messages = connection.FindLogEvents(new VGEventLogArgs()).Select(e => e.Message).ToList();
+        Assert.DoesNotContain("Orders saved", messages);
+        Assert.Contains("Billing saved", messages);
     }
 }

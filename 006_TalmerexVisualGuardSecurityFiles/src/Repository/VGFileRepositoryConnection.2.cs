@@ -367,6 +367,7 @@ namespace Talmerex.VisualGuard.Security.Files.Repository
 
 
             var args = new VGLogWritingEventArgs(log);
+            VGSecurityManager.OnWriteLog(this.Runtime, args);
             if(args.Cancel)
             {
                 return;
@@ -435,13 +436,38 @@ namespace Talmerex.VisualGuard.Security.Files.Repository
 
         void VGIRepositoryConnection.ClearLog(DateTime olderThan)
         {
-            // Truncate empties the existing log file; it throws if the file does not exist.
-            new FileStream(Path.Combine(this.repositoryPath, "vg_Log.log"), FileMode.Truncate, FileAccess.Write, FileShare.ReadWrite).Close();
+            this.ClearLogEntries(null, olderThan);
         }
 
         void VGIRepositoryConnection.ClearLog(Guid applicationId, DateTime olderThan)
         {
-            new FileStream(Path.Combine(this.repositoryPath, "vg_Log.log"), FileMode.Truncate, FileAccess.Write, FileShare.ReadWrite).Close();
+            this.ClearLogEntries(applicationId.ToString(), olderThan);
+        }
+
+        private void ClearLogEntries(string appId, DateTime olderThan)
+        {
+            // Only entries written before the given date, of the given application when one is
+            // given, are removed; the others are written back one a line as WriteLog writes them.
+            var path = Path.Combine(this.repositoryPath, "vg_Log.log");
+            if (!File.Exists(path))
+            {
+                return;
+            }
+            var limit = olderThan.ToUniversalTime();
+            var kept = new StringBuilder();
+            foreach (var line in File.ReadAllLines(path))
+            {
+                var cols = line.Split('\t');
+                DateTime stamp;
+                if (cols.Length >= 9 && (appId == null || cols[1] == appId)
+                    && DateTime.TryParseExact(cols[8], "u", DateTimeFormatInfo.InvariantInfo, DateTimeStyles.AdjustToUniversal, out stamp)
+                    && stamp < limit)
+                {
+                    continue;
+                }
+                kept.Append(line).Append("\r\n");
+            }
+            File.WriteAllText(path, kept.ToString(), new UTF8Encoding(false));
         }
 
         private static void CheckParameters(int pageIndex, int pageSize, ref DateTime start, ref DateTime end)
@@ -478,8 +504,14 @@ namespace Talmerex.VisualGuard.Security.Files.Repository
             {
                 var columns = new EntryColumns();
                 var itemsArray = entry.Split('\t');
-                columns.Parse(new StringBuilder(itemsArray[8]), 8);
-                columns.Parse(new StringBuilder(itemsArray[8]), 8);
+                if (itemsArray.Length < 9)
+                {
+                    continue;
+                }
+                for (var step = 0; step <= 8; step++)
+                {
+                    columns.Parse(new StringBuilder(itemsArray[step]), step);
+                }
 
                 var monitoringEntry = columns.ConvertToMonitoringEntry();
                 entryList.Add(monitoringEntry);
@@ -798,16 +830,27 @@ namespace Talmerex.VisualGuard.Security.Files.Repository
 
         public VGCraftList<VGDomainInformation> GetRecentDomains(int pageIndex, int pageSize)
         {
-            var list = this._domainManager.GetAllItems(pageIndex, pageSize);
+            var list = this._domainManager.GetAllItems(0, Int32.MaxValue);
             list.Sort(CompareRecentDoamins);
 
-            return new VGCraftList<VGDomainInformation>(list);
+            var page = new VGCraftList<VGDomainInformation>();
+            var start = (long)pageIndex * pageSize;
+            var position = 0L;
+            foreach (var domain in list)
+            {
+                if (position >= start && position < start + pageSize)
+                {
+                    page.Add(domain);
+                }
+                position++;
+            }
+            return page;
 
         }
 
         private static int CompareRecentDoamins(VGDomainInformation x, VGDomainInformation y)
         {
-            return x.LastModification.CompareTo(y.LastModification);
+            return y.LastModification.CompareTo(x.LastModification);
         }
         #endregion
 
@@ -887,7 +930,7 @@ namespace Talmerex.VisualGuard.Security.Files.Repository
 
         public void DeleteWebUserInterface(VGWebUserInterfaceInformation userInterfaceInformation)
         {
-            this._webUserInterfaceManager.DeleteById(userInterfaceInformation.ToString());
+            this._webUserInterfaceManager.DeleteById(userInterfaceInformation.Id.ToString());
         }
 
         public VGWebUserInterfaceInformation GetWebUserInterface(Guid id)
