@@ -559,7 +559,8 @@ namespace Talmerex.VisualGuard.Security.Files.Repository
             items = items.FindAll(delegate (VGGroupInformation X) { return (X.VGGroupParent == group.VGGroupParent); });
 
             // A group already stored takes its index in the sibling list. A group not yet stored
-            // takes the sibling count plus one.
+            // takes the sibling count plus one, or the next position after it that no sibling's
+            // code already uses.
             VGGroupInformation groupFound = items.Find(delegate (VGGroupInformation X) { return (X.Id == group.Id); });
             int value = -2;
             if (groupFound != null)
@@ -569,6 +570,10 @@ namespace Talmerex.VisualGuard.Security.Files.Repository
             else
             {
                 value = items.Count + 1;
+                while (items.Exists(delegate (VGGroupInformation X) { byte[] b = BitConverter.GetBytes(value); return X.HierarchyCode != null && X.HierarchyCode.EndsWith(ConvertBY(new byte[] { b[0], b[1] }), StringComparison.Ordinal); }))
+                {
+                    value++;
+                }
             }
 
             // Only the two low bytes of value are kept below, so anything at or above 0x10000
@@ -774,9 +779,9 @@ namespace Talmerex.VisualGuard.Security.Files.Repository
                 string sqlOrderBy = string.Format(" Order By {0} {1}", sortColumn, sortOrderType.ToUpper());
                 sql.Append(sqlOrderBy);
 
-                // The same page index and size are passed to GroupManager.GetAll here and again to
-                // GetRange at the end, after filtering.
-                List<VGGroupInformation> list = this.GroupManager.GetAll(value, endvalue);
+                // All groups are read here, and the page index and size are applied by GetRange at
+                // the end, after filtering.
+                List<VGGroupInformation> list = (List<VGGroupInformation>)this.GroupManager.GetAll();
 
                 if (args.ContainsKey(VGGroupFinderParameterTypes.GroupId))
                 {
@@ -787,8 +792,8 @@ namespace Talmerex.VisualGuard.Security.Files.Repository
                 if (args.ContainsKey(VGGroupFinderParameterTypes.Name))
                 {
                     name = args.GetParam<string>(VGGroupFinderParameterTypes.Name);
-                    //The caller might be assembling a * wildcard. It needs to be converted to SQL's % wildcard.
-                    name = name.Replace(".*", "%");
+                    //The caller might be assembling a * wildcard. It needs to be converted to the regex .* wildcard.
+                    name = name.Replace(".*", "*").Replace("*", ".*");
                     Regex regex = null;
                     // A name that is not a valid regex leaves regex null. Matching then falls back
                     // to a case-insensitive substring test on the raw name.
