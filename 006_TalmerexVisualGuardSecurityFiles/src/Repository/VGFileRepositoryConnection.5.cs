@@ -66,7 +66,7 @@ namespace Talmerex.VisualGuard.Security.Files.Repository
 
 		public VGCraftList<VGModuleInformation> GetAllModules(int pageIndex, int pageSize, bool isModuleDataNeeded)
 		{
-			return ModuleManager.GetAll();
+			return ModuleManager.GetAll(pageIndex, pageSize);
 		}
 
 		public VGModuleInformation GetModuleById(Guid moduleId, bool isModuleDataNeeded)
@@ -227,7 +227,7 @@ namespace Talmerex.VisualGuard.Security.Files.Repository
 
             // A file search pattern with a three-letter extension also matches longer extensions
             // that start with it. This filter drops those extra matches.
-            List<FileInfo> fileList = new List<FileInfo>(new DirectoryInfo(this.RepositoryPath).GetFiles("*." + this.RepositoryManager.FileExtension));
+            List<FileInfo> fileList = new List<FileInfo>(new DirectoryInfo((connectionData as VGFileRepositoryData).Path).GetFiles("*." + this.RepositoryManager.FileExtension));
             fileList.RemoveAll(X => { return X.Extension.EndsWith(this.RepositoryManager.FileExtension) == false; });
 
 			if (fileList.Count == 0)
@@ -237,7 +237,7 @@ namespace Talmerex.VisualGuard.Security.Files.Repository
 
             // Principal files are stored as .pri. A repository with none of them is reported as
             // having no administrator user, not as unrecognized.
-            List<FileInfo> fileList2 = new List<FileInfo>(new DirectoryInfo(this.RepositoryPath).GetFiles("*.pri"));
+            List<FileInfo> fileList2 = new List<FileInfo>(new DirectoryInfo((connectionData as VGFileRepositoryData).Path).GetFiles("*.pri"));
             // Removes files that "*.pri" matched only through a longer extension, such as ".prix".
             fileList2.RemoveAll(X => { return X.Extension.EndsWith("pri") == false; });
 
@@ -495,9 +495,9 @@ namespace Talmerex.VisualGuard.Security.Files.Repository
 			foreach (VGIPrincipalInformation principal in principals)
 			{
                 List<VGRoleId> roleIdList = new List<VGRoleId>(principal.Roles);
-				// Matches on Application alone, so roles from another repository with the same
-				// application also count.
-				if (roleIdList.Exists(delegate(VGRoleId roleId) { return (roleInformation.Application == roleId.AppId); }))
+				// A principal matches when any of its roles has both the role's RepositoryId and
+				// its Application.
+				if (roleIdList.Exists(delegate(VGRoleId roleId) { return (roleId.RepositoryId == roleInformation.RepositoryId && roleInformation.Application == roleId.AppId); }))
                 {
                     principalPermissibleInformationList.Add(principal);
                 }
