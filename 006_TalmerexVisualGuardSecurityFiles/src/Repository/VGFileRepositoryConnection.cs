@@ -405,7 +405,8 @@ namespace Talmerex.VisualGuard.Security.Files.Repository
             {
                 lock (lockObj)
                 {
-                    this._connection.Close();
+                    if (this._connection != null)
+                        this._connection.Close();
                     this._connection = null;
                     this._transactionFile = null;
                 }
@@ -517,10 +518,14 @@ namespace Talmerex.VisualGuard.Security.Files.Repository
         /// </summary>
         private void DeleteInTransaction(string fileName)
         {
-            // Only a committed file can be staged for delete. If fileName is absent nothing
-            // happens, even when a "__" copy exists.
+            // Only a committed file can be staged for delete. If fileName is absent only a
+            // pending "__" copy is discarded.
             if (!File.Exists(fileName))
             {
+                if (File.Exists(fileName + UncommitedFileSuffix))
+                {
+                    VGFileSerializationHelper.Delete(fileName + UncommitedFileSuffix);
+                }
                 return;
             }
 
@@ -623,6 +628,9 @@ namespace Talmerex.VisualGuard.Security.Files.Repository
                     // Waiting for results
                     WaitHandle.WaitAll(new WaitHandle[] { resetEvent1, resetEvent2, resetEvent3 });
                 }
+                resetEvent1.Close();
+                resetEvent2.Close();
+                resetEvent3.Close();
             }
             else
             {
