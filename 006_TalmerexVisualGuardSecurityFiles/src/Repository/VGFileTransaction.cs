@@ -109,7 +109,17 @@ namespace Talmerex.VisualGuard.Security.Files.Repository
 			if (this._transactionFile.Exists)
 				throw VGTrace.TraceException(new InvalidOperationException("Too many transaction in the same time"));
 
-			using (FileStream f = this._transactionFile.Create()) { f.Close(); };// create file and close it			
+			try
+			{
+				using (FileStream f = this._transactionFile.Open(FileMode.CreateNew, FileAccess.Write)) { f.Close(); };// create file and close it
+			}
+			catch (IOException)
+			{
+				this._transactionFile.Refresh();
+				if (this._transactionFile.Exists)
+					throw VGTrace.TraceException(new InvalidOperationException("Too many transaction in the same time"));
+				throw;
+			}
 
 			// This transaction won the possibility to write the new version of the file
 			// We will compute write files at the commit
