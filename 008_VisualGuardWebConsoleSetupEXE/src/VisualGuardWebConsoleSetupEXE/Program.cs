@@ -283,9 +283,10 @@ namespace VisualGuardWebConsoleSetupEXE
             }
             catch (Exception ex)
             {
-                // On failure the path becomes null, and the caller goes on to pass it to msiexec.
+                // On failure the path becomes null, and the error is passed on to the caller.
                 pathSaved = null;
                 WriteLog(_needLog, $"Error in WriteResourceToFile '{fileName}'", ex.Message);
+                throw;
             }
         }
         #endregion
