@@ -3,6 +3,7 @@
 using System;
 using System.Collections.Generic;
 using System.Net.Http;
+using System.Web;
 using System.Web.Http;
 using System.Web.Mvc;
 using System.Web.Mvc.Html;
@@ -224,10 +225,11 @@ namespace Talmerex.VisualGuard.Security.Web
         /// <returns></returns>
         public static MvcHtmlString VGActionLink(this HtmlHelper<dynamic> htmlHelper, dynamic permissionFullName, string linkTextAllow, string linkTextDisallow, string actionName, string controllerName, string protocol, string hostName, string fragment, RouteValueDictionary routeValues, IDictionary<string, object> htmlAttributes)
         {
-            // This overload takes the replacement text as given and does not fill it from the
-            // template.
+            // An empty or null replacement text is built from the template.
             if (String.IsNullOrEmpty(linkTextAllow))
                 throw new ArgumentException("String linktext is Null Or Empty", "linkText");
+            if (String.IsNullOrEmpty(linkTextDisallow))
+                linkTextDisallow = string.Format(VGActionLinkTemplate, linkTextAllow);
 
             // The protocol, host name and fragment are passed to GenerateLink together with the
             // route name set to null, so the route is chosen from the action and controller.
@@ -241,14 +243,13 @@ namespace Talmerex.VisualGuard.Security.Web
         #region Private static methods
 
         /// <summary>
-        /// The text is wrapped as it stands, without HTML encoding. Callers must pass text that is
-        /// already fit to be written into the page.
+        /// The text is HTML encoded before it is wrapped.
         /// </summary>
         private static MvcHtmlString CreateInvalidLink(string linkText)
         {
             // An MvcHtmlString is returned so that Razor writes the text without encoding it
             // again.
-            return new MvcHtmlString(linkText);
+            return new MvcHtmlString(HttpUtility.HtmlEncode(linkText));
         }
 
         /// <summary>
