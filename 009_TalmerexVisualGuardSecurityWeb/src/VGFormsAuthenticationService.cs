@@ -25,6 +25,7 @@ namespace Talmerex.VisualGuard.Security.Web
             {
                 HttpContext.Current.Response.Cookies.Remove(FormsAuthentication.FormsCookieName);
             }
+            FormsAuthentication.SignOut();
         }
 
         /// <summary>
@@ -58,8 +59,17 @@ namespace Talmerex.VisualGuard.Security.Web
         /// <param name="createPersistentCookie">if set to <c>true</c> [create persistent cookie].</param>
         public static void SignIn(string username, bool createPersistentCookie)
         {
-            string encryptedTicket = FormsAuthentication.Encrypt(new FormsAuthenticationTicket(username, createPersistentCookie, 30));
+            FormsAuthenticationTicket ticket = new FormsAuthenticationTicket(username, createPersistentCookie, 30);
+            string encryptedTicket = FormsAuthentication.Encrypt(ticket);
             HttpCookie cookie = new HttpCookie(FormsAuthentication.FormsCookieName, encryptedTicket);
+            cookie.HttpOnly = true;
+            cookie.Secure = FormsAuthentication.RequireSSL;
+            cookie.Path = FormsAuthentication.FormsCookiePath;
+            cookie.Domain = FormsAuthentication.CookieDomain;
+            if (createPersistentCookie)
+            {
+                cookie.Expires = ticket.Expiration;
+            }
             HttpContext.Current.Response.Cookies.Add(cookie);
         }
     }
