@@ -16,7 +16,7 @@ namespace Talmerex.VisualGuard.Security.Web
         public static HelperResult VGRenderSectionIfIsAuthenticated(this System.Web.WebPages.WebPageBase obj, string name)
         {
             bool isAuthenticated = VGHelperExtension.IsAuthenticated();
-            return obj.RenderSection(name, isAuthenticated);
+            return RenderSectionIf(obj, name, isAuthenticated);
         }
 
         /// <summary>
@@ -28,7 +28,7 @@ namespace Talmerex.VisualGuard.Security.Web
         public static HelperResult VGRenderSectionIfHasPermssion(this System.Web.WebPages.WebPageBase obj, string name, object permission)
         {
             bool hasPermission = VGHelperExtension.HasPermission((dynamic)permission);
-            return obj.RenderSection(name, hasPermission);
+            return RenderSectionIf(obj, name, hasPermission);
         }
 
         /// <summary>
@@ -40,7 +40,18 @@ namespace Talmerex.VisualGuard.Security.Web
         public static HelperResult VGRenderSectionIfIsInRole(this System.Web.WebPages.WebPageBase obj, string name, object role)
         {
             bool isInRole = VGHelperExtension.IsInRole((dynamic)role);
-            return obj.RenderSection(name, isInRole);
+            return RenderSectionIf(obj, name, isInRole);
+        }
+
+        private static HelperResult RenderSectionIf(System.Web.WebPages.WebPageBase obj, string name, bool condition)
+        {
+            HelperResult section = obj.RenderSection(name, false);
+            if (condition || section == null)
+            {
+                return section;
+            }
+            section.WriteTo(System.IO.TextWriter.Null);
+            return null;
         }
     }
 }
