@@ -143,6 +143,8 @@ public static class ArchitectureMacro
             }
             catch (Exception exp)
             {
+                if (SqlContext.Pipe.IsSendingResults)
+                    SqlContext.Pipe.SendResultsEnd();
                 SqlContext.Pipe.Send(string.Format("Error- Message: {0}, InnerException: {1}, Stacktrace: {2}", exp.Message, exp.InnerException, exp.StackTrace));
             }
             #endregion

@@ -489,6 +489,8 @@ namespace Talmerex.VisualExpert.Macros.SqlMacros
                 }
                 catch (Exception x)
                 {
+                    if (SqlContext.Pipe.IsSendingResults)
+                        SqlContext.Pipe.SendResultsEnd();
                     SqlContext.Pipe.Send(string.Format("Error- Message: {0}, InnerException: {1}, Stacktrace: {2}", x.Message, x.InnerException, x.StackTrace));
 
                     return 0;
