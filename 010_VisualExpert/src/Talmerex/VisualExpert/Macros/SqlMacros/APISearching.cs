@@ -104,6 +104,7 @@ namespace Talmerex.VisualExpert.Macros.SqlMacros
                         {
                             List<ExtractedCodeNotFound> codesNoVeLinks = new List<ExtractedCodeNotFound>();
                             List<ExtractedCodeNotFound> codesWithLinksException = new List<ExtractedCodeNotFound>();
+                            int linkedCount = 0;
                             try
                             {
                                 try
@@ -140,7 +141,7 @@ namespace Talmerex.VisualExpert.Macros.SqlMacros
                                             {
                                                 try
                                                 {
-                                                    if (reader.HasRows)
+                                                    if (reader.Read())
                                                     {
                                                         VEItem item = new VEItem(reader);
 
@@ -173,13 +174,15 @@ namespace Talmerex.VisualExpert.Macros.SqlMacros
                                                     codesNoVeLinks.Add(codeNotFound);
                                                 }
                                             }
+                                            linkedCount++;
 
                                         }
                                     }
                                 }
                                 catch (Exception)
                                 {
-                                    codesNoVeLinks = codesWithLinksException;
+                                    // Hits not yet looked up fall back like hits with no link.
+                                    codesNoVeLinks.AddRange(extractedCodeNotFoundList.GetRange(linkedCount, extractedCodeNotFoundList.Count - linkedCount));
                                 }
                                 if (codesNoVeLinks.Count > 0)
                                 {
