@@ -91,12 +91,13 @@ namespace Talmerex.VisualExpert.Macros.SqlMacros
         }
         /// <summary>
         /// Reads by column name, so queries with different column orders all work. DatabaseId is
-        /// not read here and keeps its default of 0, so the column must exist in every query that
+        /// read here too, so the column must exist in every query that
         /// uses this constructor.
         /// </summary>
         public VEItem(SqlDataReader reader)
         {
             this.CharPositionInLine = Convert.ToInt32(reader["CharPositionInLine"]);
+            this.DatabaseId = Convert.ToInt32(reader["DatabaseId"]);
             this.EndIndex = Convert.ToInt32(reader["EndIndex"]);
             this.Id = (SqlHierarchyId)(reader["Id"]);
             this.LineNumber = Convert.ToInt32(reader["LineNumber"]);
