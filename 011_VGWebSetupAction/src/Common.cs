@@ -118,7 +118,8 @@ namespace VGWebSetupAction
         {
             // OpenSubKey("SOFTWARE") is not null-checked; only a missing "Talmerex" key returns
             // null.
-            using (RegistryKey rk = Registry.LocalMachine.OpenSubKey("SOFTWARE").OpenSubKey("Talmerex"))
+            using (RegistryKey software = Registry.LocalMachine.OpenSubKey("SOFTWARE"))
+            using (RegistryKey rk = software.OpenSubKey("Talmerex"))
             {
                 if (rk == null)
                 {
