@@ -15,18 +15,20 @@ namespace VGWebSetupAction
             var isEnabled = false;
             try
             {
-                var directoryEntry = new DirectoryEntry("LDAP://" + serverName, userName, password,
-                    AuthenticationTypes.Secure);
+                using (var directoryEntry = new DirectoryEntry("LDAP://" + serverName, userName, password,
+                    AuthenticationTypes.Secure))
                 // The user name is escaped so characters such as '*' or '(' cannot change the
                 // filter. Example: "a*b" becomes "a\2ab".
-                var directorySearcher = new DirectorySearcher(directoryEntry) { Filter = "(sAMAccountName=" + EscapeLdapFilter(userName) + ")" };
-                var searchResult = directorySearcher.FindOne();
-                if (searchResult != null)
+                using (var directorySearcher = new DirectorySearcher(directoryEntry) { Filter = "(sAMAccountName=" + EscapeLdapFilter(userName) + ")" })
                 {
-                    isEnabled = true;
-                }
+                    var searchResult = directorySearcher.FindOne();
+                    if (searchResult != null)
+                    {
+                        isEnabled = true;
+                    }
 
-                directoryEntry.Close();
+                    directoryEntry.Close();
+                }
             }
             catch (Exception ex)
             {
