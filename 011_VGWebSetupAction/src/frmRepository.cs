@@ -565,7 +565,7 @@ namespace VGWebSetupAction
         private XmlDocument LoadConfigDocument()
         {
             // A missing web.config is rethrown as an Exception with a fixed message, while any
-            // other load or parse failure returns null, which callers have to check before use.
+            // other load or parse failure is rethrown with its cause attached.
             try
             {
                 var doc = new XmlDocument();
@@ -576,9 +576,9 @@ namespace VGWebSetupAction
             {
                 throw new Exception("No configuration file found.", e);
             }
-            catch (Exception)
+            catch (Exception e)
             {
-                return null;
+                throw new Exception("Configuration file could not be read. " + e.Message, e);
             }
         }
 
@@ -788,42 +788,44 @@ namespace VGWebSetupAction
             // Always uses the unencrypted form and records it in _connectionString.
             _connectionString = GetConnectionString(CurrentView.SQLRepository, dbName, false, false);
 
-            var con = new SqlConnection(_connectionString);
-            var cmd = new SqlCommand();
-            cmd.Connection = con;
-            cmd.CommandType = CommandType.Text;
-            cmd.CommandText = query;
-            // Open throws SqlException on a bad server or login; both callers catch it and show
-            // its message.
-            con.Open();
-            var past = new List<string>();
-            if (con.State == ConnectionState.Open)
+            using (var con = new SqlConnection(_connectionString))
+            using (var cmd = new SqlCommand())
             {
-                SqlDataReader reader = null;
-                // CloseConnection ties the connection's lifetime to the reader.
-                reader = cmd.ExecuteReader(CommandBehavior.CloseConnection);
-                if (reader.HasRows)
+                cmd.Connection = con;
+                cmd.CommandType = CommandType.Text;
+                cmd.CommandText = query;
+                // Open throws SqlException on a bad server or login; both callers catch it and show
+                // its message.
+                con.Open();
+                var past = new List<string>();
+                if (con.State == ConnectionState.Open)
                 {
-                    // Every query sent here must return a column named name. List mode collects
-                    // every row; otherwise only the first row is read, so the result has at most
-                    // one item. No rows gives an empty list, never null.
-                    if (blnIsList)
+                    SqlDataReader reader = null;
+                    // CloseConnection ties the connection's lifetime to the reader.
+                    using (reader = cmd.ExecuteReader(CommandBehavior.CloseConnection))
+                    if (reader.HasRows)
                     {
-                        while (reader.Read())
+                        // Every query sent here must return a column named name. List mode collects
+                        // every row; otherwise only the first row is read, so the result has at most
+                        // one item. No rows gives an empty list, never null.
+                        if (blnIsList)
                         {
-                            past.Add(reader["name"].ToString());
+                            while (reader.Read())
+                            {
+                                past.Add(reader["name"].ToString());
+                            }
                         }
-                    }
-                    else
-                    {
-                        if (reader.Read())
+                        else
                         {
-                            past.Add(reader["name"].ToString());
+                            if (reader.Read())
+                            {
+                                past.Add(reader["name"].ToString());
+                            }
                         }
                     }
                 }
+                return past;
             }
-            return past;
         }
 
         /// <summary>
@@ -962,7 +964,7 @@ namespace VGWebSetupAction
                     // Accepts letters, digits, hyphens and dots, then a final dot and an ending of
                     // at least two characters: ab.cd passes, while localhost (no dot) and ab.c
                     // (one-character ending) fail.
-                    var dNameRegEx = new Regex(@"^[a-zA-Z0-9\-\.]+\.([a-zA-z]{2,})$");
+                    var dNameRegEx = new Regex(@"^[a-zA-Z0-9\-\.]+\.([a-zA-Z]{2,})$");
                     if (!dNameRegEx.Match(txtDomainName.Text.Trim()).Success)
                     {
                         MessageBox.Show("Please Enter Valid Domain Name", "Domain Name", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
@@ -994,8 +996,8 @@ namespace VGWebSetupAction
         /// </summary>
         private void AssignWritePermissionOnFolder()
         {
-            // Picks the account by Windows NT major version: 6 gives IIS_IUSRS, and every other
-            // version gives ASPNET. A non-NT platform leaves the name empty, and
+            // Picks the account by Windows NT major version: 6 and later give IIS_IUSRS, and
+            // earlier versions give ASPNET. A non-NT platform leaves the name empty, and
             // AddDirectorySecurity then reports failure.
             string ASPNETUser = string.Empty;
             var osInfo = Environment.OSVersion;
@@ -1026,7 +1028,7 @@ namespace VGWebSetupAction
                 }
                 else
                 {
-                    ASPNETUser = "ASPNET";
+                    ASPNETUser = v.Major > 6 ? @"IIS_IUSRS" : "ASPNET";
                 }
             }
 
@@ -1332,7 +1334,7 @@ namespace VGWebSetupAction
             // Replaces the exact text supportedAuthenticationModes="All" in the bin configuration
             // with the modes the administration key allows, separated by spaces. A file without
             // that exact text is written back unchanged, and a missing file is skipped.
-            var file = this._targetDir + Path.Combine("bin", "VisualGuardConfiguration.config");
+            var file = Path.Combine(this._targetDir, "bin", "VisualGuardConfiguration.config");
             if (File.Exists(file))
             {
                 string contents = null;
