@@ -22,7 +22,7 @@ namespace Talmerex.VisualGuard.WebConsole.Models.IdentityClient
             LastModification = client.LastModificationLT;
             ApplicationId = client.ApplicationId;
             Description = client.Description;
-            IdentityResources = client.IdentityResources;
+            IdentityResources = client.IdentityResources.ToList();
             AllowedGrantTypes = client.AllowedGrantTypes.ToList();
             AllowedCorsOrigins = client.AllowedCorsOriginis.ToList();
             RedirectURIs = client.RedirectURIs.ToList();
