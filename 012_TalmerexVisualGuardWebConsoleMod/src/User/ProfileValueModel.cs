@@ -229,7 +229,7 @@ namespace Talmerex.VisualGuard.WebConsole.Models.User
                     byteArray = ms.ToArray();
                 }
                 string x = Convert.ToBase64String(byteArray, 0, byteArray.Length);
-                return "data:image/gif;base64," + x;
+                return "data:image/png;base64," + x;
             }
 
             return "data:image/gif;base64,R0lGODlhAQABAIAAAAAAAP///ywAAAAAAQABAAACAUwAOw==";
