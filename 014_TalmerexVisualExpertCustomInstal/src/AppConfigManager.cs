@@ -58,8 +58,9 @@ namespace Talmerex.VisualExpert.CustomInstallation
                 WriteLog($"TNS_ADMIN in app.config set to : {appDataFilePath}{Environment.NewLine}at:{appConfigFilePath}");
                 return true;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                WriteLog(new Exception("Failed to set TNS_ADMIN in app.config", ex).ToString());
             }
 
             return false;
