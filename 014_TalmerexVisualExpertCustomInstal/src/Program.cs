@@ -176,10 +176,10 @@ public class Program
         try
         {
             // Setting the imagePath of VEService in Registry Key
-            RegistryKey sysKey = Registry.LocalMachine.OpenSubKey("System");
-            RegistryKey ccs = sysKey.OpenSubKey("CurrentControlSet");
-            RegistryKey services = ccs.OpenSubKey("Services");
-            RegistryKey veServiceKey = services.OpenSubKey(VEServiceCommand.ServiceName, true);
+            using RegistryKey sysKey = Registry.LocalMachine.OpenSubKey("System");
+            using RegistryKey ccs = sysKey.OpenSubKey("CurrentControlSet");
+            using RegistryKey services = ccs.OpenSubKey("Services");
+            using RegistryKey veServiceKey = services.OpenSubKey(VEServiceCommand.ServiceName, true);
             string imagePathValue = $"{veServiceKey.GetValue("ImagePath")} {VEServiceCommand.ServiceName}";
 
             veServiceKey.SetValue("ImagePath", imagePathValue);
@@ -228,7 +228,7 @@ public class Program
         // Install VEService
         try
         {
-            string argument = $"create \"{VEServiceCommand.ServiceName}\" binpath=\"{serviceExe}\" displayname=\"Visual-Expert scheduler\" start=delayed-auto";
+            string argument = $"create \"{VEServiceCommand.ServiceName}\" binpath=\"\\\"{serviceExe}\\\"\" displayname=\"Visual-Expert scheduler\" start=delayed-auto";
 
             ProcessStartInfo info = new ProcessStartInfo("sc.exe", argument);
             info.Verb = "runas";

@@ -46,7 +46,7 @@ namespace Talmerex.VisualExpert.Engine.Tools
         {
             try
             {
-                string stringCommand = $"sc.exe create \"{SanitizeCommandValue(serviceName)}\" binpath=\"{SanitizeCommandValue(serviceExePath)}\" displayname=\"{SanitizeCommandValue(serviceDisplayName)}\" start=delayed-auto";
+                string stringCommand = $"sc.exe create \"{SanitizeCommandValue(serviceName)}\" binpath=\"\\\"{SanitizeCommandValue(serviceExePath)}\\\"\" displayname=\"{SanitizeCommandValue(serviceDisplayName)}\" start=delayed-auto";
 
                 ProcessStartInfo psi = new ProcessStartInfo("cmd.exe", "/c " + stringCommand);
                 psi.Verb = "runas";
@@ -414,7 +414,7 @@ namespace Talmerex.VisualExpert.Engine.Tools
                 string assemblyFolder = Path.GetDirectoryName(assemblyPath);
                 string servicePath = Path.Combine(assemblyFolder, "Talmerex.VisualExpert.VEService.exe");
 
-                string stringCommand = string.Format("sc.exe create \"VisualExpertScheduling\" binpath=\"{0}\" displayname=\"Visual-Expert scheduler\" start=auto", servicePath, Path.GetDirectoryName(servicePath));
+                string stringCommand = string.Format("sc.exe create \"VisualExpertScheduling\" binpath=\"\\\"{0}\\\"\" displayname=\"Visual-Expert scheduler\" start=auto", servicePath, Path.GetDirectoryName(servicePath));
 
                 ProcessStartInfo psi = new ProcessStartInfo("cmd.exe", "/c " + stringCommand);
                 psi.Verb = "runas";
@@ -486,7 +486,7 @@ namespace Talmerex.VisualExpert.Engine.Tools
                 string assemblyFolder = Path.GetDirectoryName(assemblyPath);
                 string servicePath = Path.Combine(assemblyFolder, "Talmerex.VisualExpert.VEService.exe");
 
-                string stringCommand = string.Format("sc.exe create \"VisualExpertScheduling\" binpath=\"{0}\" displayname=\"Visual-Expert scheduler\" start=auto", servicePath, Path.GetDirectoryName(servicePath));
+                string stringCommand = string.Format("sc.exe create \"VisualExpertScheduling\" binpath=\"\\\"{0}\\\"\" displayname=\"Visual-Expert scheduler\" start=auto", servicePath, Path.GetDirectoryName(servicePath));
 
                 ProcessStartInfo psi = new ProcessStartInfo("cmd.exe", "/c " + stringCommand);
                 psi.UseShellExecute = true;
