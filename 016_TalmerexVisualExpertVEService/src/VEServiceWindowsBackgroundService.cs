@@ -126,9 +126,18 @@ namespace Talmerex.VisualExpert.VEService
 
                 while (!GlobalTokenSource.IsCancellationRequested)
                 {
-                    // On cancellation Delay throws, which the outer catch takes as a failure,
-                    // giving exit code 1.
-                    await Task.Delay(TimeSpan.FromSeconds(10), GlobalTokenSource.Token);
+                    // On cancellation Delay throws; that is caught here so the loop simply ends.
+                    try
+                    {
+                        await Task.Delay(TimeSpan.FromSeconds(10), GlobalTokenSource.Token);
+                    }
+                    catch (OperationCanceledException)
+                    {
+                    }
+                }
+                if (stoppingToken.IsCancellationRequested)
+                {
+                    _worker?.Cancel();
                 }
             }
             catch (Exception ex)
@@ -138,7 +147,10 @@ namespace Talmerex.VisualExpert.VEService
                 // normal shutdown.
                 Environment.Exit(1);
             }
-            Environment.Exit(0);
+            if (!stoppingToken.IsCancellationRequested)
+            {
+                Environment.Exit(0);
+            }
         }
 
         private void WriteLog(string message, bool inEventlog = false)
@@ -170,9 +182,8 @@ namespace Talmerex.VisualExpert.VEService
         public void Stop()
         {
             StopTokenSource.Cancel();
-            // Only call this once _worker is set; if the worker was never created, this line
-            // throws.
-            _worker.Cancel();
+            // If the worker was never created, there is nothing further to cancel.
+            _worker?.Cancel();
         }
     }
 }
