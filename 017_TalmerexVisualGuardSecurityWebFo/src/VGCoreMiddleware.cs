@@ -308,7 +308,7 @@ namespace Talmerex.VisualGuard.Security.WebForm.Core
             {
                 InitializeRuntime();
                 InitializeConfig();
-                if (!BeginInvoke(context).Result)
+                if (!await BeginInvoke(context))
                 {
                     return;
                 }                
@@ -385,8 +385,8 @@ namespace Talmerex.VisualGuard.Security.WebForm.Core
                 var schemeProvider = context.RequestServices.GetService(typeof(IAuthenticationService)) as IAuthenticationService;
                 if (null != schemeProvider)
                 {
-                    var serviceProvider = schemeProvider as AuthenticationService;
-                    var schemes = (await serviceProvider.Schemes.GetAllSchemesAsync()).ToList();
+                    var serviceProvider = context.RequestServices.GetService<IAuthenticationSchemeProvider>();
+                    var schemes = serviceProvider == null ? new List<AuthenticationScheme>() : (await serviceProvider.GetAllSchemesAsync()).ToList();
                     if (schemes.Find(x => x.Name.ToLower() == "visualguard.identityserver".ToLower()) != null)
                     {
                         flagVGIdentityServer = true;
@@ -759,7 +759,15 @@ namespace Talmerex.VisualGuard.Security.WebForm.Core
             {
                 string refererUrl = context.Request.Headers["Referer"].ToString();
                 UriBuilder senderUrl = new UriBuilder(UriHelper.GetDisplayUrl(context.Request));
-                UriBuilder refererURLB = new UriBuilder(refererUrl);
+                UriBuilder refererURLB = null;
+                try
+                {
+                    refererURLB = new UriBuilder(refererUrl);
+                }
+                catch (UriFormatException)
+                {
+                    runtime.Cache.AuthorizationCache.Remove(token.Data);
+                }
                 if ((null != senderUrl)  && (null != refererURLB))
                 {
                     var xx = senderUrl.Uri;
@@ -818,7 +826,9 @@ namespace Talmerex.VisualGuard.Security.WebForm.Core
             context.Response.Cookies.Append("VGToken", runtime.Principal.Token.Data, new CookieOptions()
             {
                 Expires = maxAge,
-                Secure = true
+                Secure = true,
+                HttpOnly = true,
+                SameSite = SameSiteMode.Lax
             });
         }
 
@@ -921,11 +931,11 @@ namespace Talmerex.VisualGuard.Security.WebForm.Core
                     return;
                 }
                 context.Response.ContentType = "text/html";               
-                context.Response.WriteAsync("<html lang=\"en\"><body>\r\n");
-                context.Response.WriteAsync(String.Format("<h2>Code: {0} <br/>", statusCode.ToString()));
-                context.Response.WriteAsync(String.Format("<h2>Title: {0} <br/>", title));
-                context.Response.WriteAsync(String.Format("<h2>Message: {0} <br/>", message));
-                context.Response.WriteAsync("</body></html>\r\n");
+                context.Response.WriteAsync("<html lang=\"en\"><body>\r\n").GetAwaiter().GetResult();
+                context.Response.WriteAsync(String.Format("<h2>Code: {0} <br/>", statusCode.ToString())).GetAwaiter().GetResult();
+                context.Response.WriteAsync(String.Format("<h2>Title: {0} <br/>", title)).GetAwaiter().GetResult();
+                context.Response.WriteAsync(String.Format("<h2>Message: {0} <br/>", message)).GetAwaiter().GetResult();
+                context.Response.WriteAsync("</body></html>\r\n").GetAwaiter().GetResult();
             }
             catch (Exception ex)
             {
