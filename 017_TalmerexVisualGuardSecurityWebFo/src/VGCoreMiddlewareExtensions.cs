@@ -4,6 +4,7 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Reflection;
+using System.Runtime.ExceptionServices;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Http;
 using Microsoft.Extensions.Configuration;
@@ -195,18 +196,17 @@ public static class VGCoreMiddlewareExtensions
 
 		// VG Config from File
 		var vgConfig = RegisterVGConfiguration(out Exception rex);
+		if (rex != null) { ExceptionDispatchInfo.Capture(rex).Throw(); }
 		// DI Objects (services collection for ctor)
 		services.AddSingleton(vgConfig);
 
 		if (enableTrace)
 		{
 			VGTrace.WriteVerbose("Enabling Trace", ClassName, nameof(AddVGConfig));
-			// vgConfig can be null when the file's section deserializes to null, which would make
-			// this line throw.
+			// vgConfig is not null here, since load errors are raised before registration.
 			VGCoreMiddleware.AttachTraceListener(vgConfig.TraceLevel);
 
-			// Load errors are reported only when tracing is enabled; otherwise the default
-			// configuration is registered silently.
+			// Load errors are raised before any configuration is registered.
 			if (rex != null) { VGTrace.TraceException(rex); }
 		}
 		VGTrace.WriteVerbose("Returning from AddVGConfig with VG AppSettings Config file", ClassName, nameof(AddVGConfig));
