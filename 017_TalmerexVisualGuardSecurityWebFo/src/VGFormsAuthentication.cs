@@ -103,6 +103,13 @@ public class VGFormsAuthentication
 				// Delete uses the default path and no domain, so it targets the website cookie
 				// rather than the domain-scoped one.
 				context.Response.Cookies.Delete(VGTokenCookieName);
+
+				// The domain-scoped cookie needs its own delete with the configured domain.
+				var cookieDomain = VGSecurityManager.Runtime.Cache.WebCache.CookieDomain;
+				if (!string.IsNullOrEmpty(cookieDomain))
+				{
+					context.Response.Cookies.Delete(VGTokenCookieName, new CookieOptions() { Domain = cookieDomain });
+				}
 			}
 		}
 		catch (Exception ex)
