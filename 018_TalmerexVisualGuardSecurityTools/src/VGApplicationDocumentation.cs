@@ -150,9 +150,8 @@ namespace Talmerex.VisualGuard.Security.Tools.Documentation
                     policyStr.AppendLine($"Grace Logins: {graceLogin.ToString()}");
 
                     // Scope, duration type and duration are taken together from one policy,
-                    // decided only by whether the application sets a session duration; the
-                    // repository duration is read with .Value, so a null there throws into the
-                    // catch below.
+                    // decided only by whether the application sets a session duration; a null
+                    // repository duration is shown as 0.
                     if (appPolicy.SessionDuration != null)
                     {
                         scopeType = appPolicy.Scope.ToString();
@@ -163,7 +162,7 @@ namespace Talmerex.VisualGuard.Security.Tools.Documentation
                     {
                         scopeType = repositoryPolicy.Scope.ToString();
                         durationType = repositoryPolicy.SessionDurationType.ToString();
-                        duration = repositoryPolicy.SessionDuration.Value;
+                        duration = repositoryPolicy.SessionDuration.GetValueOrDefault();
                     }
 
                     // Process session scope parameter
