@@ -82,9 +82,9 @@ namespace Talmerex.VisualGuard.Security.Tools.Documentation
 
             this.Property.Add("Id", commonProfileAttribute.Id.ToString());
             this.Property.Add("Property Name", commonProfileAttribute.PropertyName);
-            // The test is on PropertyName, yet the value written is DisplayName, so an attribute
-            // with an empty PropertyName shows an empty display name.
-            this.Property.Add("Display Name", string.IsNullOrEmpty(commonProfileAttribute.PropertyName) ? string.Empty : commonProfileAttribute.DisplayName);
+            // Turns a null display name into an empty string before it is added to the property
+            // list.
+            this.Property.Add("Display Name", string.IsNullOrEmpty(commonProfileAttribute.DisplayName) ? string.Empty : commonProfileAttribute.DisplayName);
             this.Property.Add("Data Type", commonProfileAttribute.DataTypeEnum.ToString());
             this.Property.Add("Is Visible", commonProfileAttribute.IsVisible.ToString());
             this.Property.Add("Is ReadOnly", commonProfileAttribute.IsReadOnly.ToString());

@@ -110,8 +110,7 @@ namespace Talmerex.VisualGuard.Security.Tools.Documentation
 
                 Property.Add("Id", entityAttribute.Id.ToString());
                 Property.Add("Property Name", entityAttribute.PropertyName);
-                // Display name is shown only when the property name is set.
-                Property.Add("Display Name", string.IsNullOrEmpty(entityAttribute.PropertyName) ? string.Empty : entityAttribute.DisplayName);
+                Property.Add("Display Name", string.IsNullOrEmpty(entityAttribute.DisplayName) ? string.Empty : entityAttribute.DisplayName);
                 Property.Add("Attribute Type", entityAttribute.AttributeType.ToString());
                 Property.Add("VGAttribute Information Type", entityAttribute.VGAttributeInformationType.ToString());
                 Property.Add("Data Type", entityAttribute.DataType.ToString());
