@@ -42,13 +42,18 @@ namespace Talmerex.VisualGuard.Security.Tools.Documentation
 
             // Author, creator and document owner all come from the Windows account running the
             // process, not from the security runtime's user.
-            NodeDocument document = new NodeDocument(title, string.Empty, WindowsIdentity.GetCurrent().Name, documentDetailOptions);
+            string currentUserName;
+            using (WindowsIdentity identity = WindowsIdentity.GetCurrent())
+            {
+                currentUserName = identity.Name;
+            }
+            NodeDocument document = new NodeDocument(title, string.Empty, currentUserName, documentDetailOptions);
             // Any page size other than Letter, including values never set, falls back to A4.
             document.SetPageSize(this.PageSize == PageSize.LETTER ? PageSize.LETTER : PageSize.A4);
             document.SetMargins(30, 30, 30, 30);
 
-            document.AddAuthor(WindowsIdentity.GetCurrent().Name);
-            document.AddCreator(WindowsIdentity.GetCurrent().Name);
+            document.AddAuthor(currentUserName);
+            document.AddCreator(currentUserName);
             document.AddTitle(title);
 
             // The last created document is kept in a field, so each call replaces the reference

@@ -126,10 +126,15 @@ namespace Talmerex.VisualGuard.Security.Tools.Documentation.iTextSharp {
                 // Create the document
                 string title = string.Format("Events Log report of {0}", displayName);
                 NodeDocumentOptions options = new NodeDocumentOptions();
-                NodeDocument doc = new NodeDocument(title, criterion, WindowsIdentity.GetCurrent().Name, options);
+                string currentUserName;
+                using (WindowsIdentity identity = WindowsIdentity.GetCurrent())
+                {
+                    currentUserName = identity.Name;
+                }
+                NodeDocument doc = new NodeDocument(title, criterion, currentUserName, options);
                 doc.SetMargins(30, 30, 30, 30);
-                doc.AddAuthor(WindowsIdentity.GetCurrent().Name);
-                doc.AddCreator(WindowsIdentity.GetCurrent().Name);
+                doc.AddAuthor(currentUserName);
+                doc.AddCreator(currentUserName);
                 doc.AddTitle(title);
                 doc.SetPageSize(ConvertPageSizeToRectangle(pageSize).Rotate());
 
