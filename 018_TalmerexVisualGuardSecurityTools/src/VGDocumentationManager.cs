@@ -199,10 +199,10 @@ namespace Talmerex.VisualGuard.Security.Tools.Documentation
         {
             byte[] buffer = File.ReadAllBytes(filePath);
 
-            // The stream is returned positioned at its end, after the write; callers must seek to
-            // 0 before reading it.
+            // The stream is rewound after the write, so callers can read it from the start.
             MemoryStream fs = new MemoryStream(buffer.Length);
             fs.Write(buffer, 0, buffer.Length);
+            fs.Position = 0;
 
             return fs;
         }
