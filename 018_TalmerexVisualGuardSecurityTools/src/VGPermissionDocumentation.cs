@@ -90,8 +90,8 @@ namespace Talmerex.VisualGuard.Security.Tools.Documentation
             ProgressReporter.Primary.SetIncrease();
             if (_permissionSettings.ShowPermissionSets)
             {
-                // If the lookup throws, nothing is cached and the lookup is tried again for the
-                // next permission of that application.
+                // If the lookup throws, nothing is cached and the error is passed on to the
+                // caller.
                 if (!permissionSetCache.ContainsKey(permission.ApplicationId))
                 {
                     try
@@ -104,6 +104,7 @@ namespace Talmerex.VisualGuard.Security.Tools.Documentation
                     }
                     catch (Exception)
                     {
+                        throw;
                     }
                 }
                 ProgressReporter.Secondary.TotalStep = permissionSetCache.Count + 2;
