@@ -131,17 +131,15 @@ namespace Talmerex.VisualGuard.Security.Tools.Documentation
 
                 // Retrieve upper folder to process permission tree is case of filtering purpose
                 List<VGPermissionFolder> AllFolders = runtime.Permissions.GetAllFolderByAppId(application.RepositoryId);
-                // For a single folder, the list is built from that folder and then repeatedly the
-                // first folder whose parent is the last one found, so only one child chain is
-                // followed.
+                // For a single folder, the list is built from that folder and then all the
+                // folders below it, each listed folder adding its own children in turn.
                 folders.Add(folder);
+                int folderIndex = 0;
                 while (folder != null)
                 {
-                    folder = AllFolders.Find(fold => fold.Parent == folder.Id);
-                    if (folder != null)
-                    {
-                        folders.Add(folder);
-                    }
+                    folders.AddRange(AllFolders.FindAll(fold => fold.Parent == folder.Id));
+                    folderIndex++;
+                    folder = folderIndex < folders.Count ? folders[folderIndex] : null;
                 }
             }
 
@@ -149,8 +147,8 @@ namespace Talmerex.VisualGuard.Security.Tools.Documentation
             var permissions = runtime.Permissions.GetAllPermissionByApp(application);
 
             // Starting from the RepositoryId selects the top-level folders; when the entity is a
-            // folder that is not top-level, nothing matches and nothing is written.
-            Guid parentFolderId = application.RepositoryId;
+            // folder, the walk starts from that folder's parent.
+            Guid parentFolderId = entity is VGPermissionFolder ? ((VGPermissionFolder)entity).Parent : application.RepositoryId;
 
             // Sort by name                              
             permissions.Sort((perm1, perm2) => perm1.Name.CompareTo(perm2.Name));
