@@ -149,9 +149,10 @@ namespace Talmerex.VisualGuard.Security.Tools.Documentation
             {
                 VGRoleCollection roleCollection = runtime.Roles.GetRolesByPermissionSet(permissionSet);
 
-                // Roles have no total of their own, so the secondary bar starts at the last total
-                // set, and each role advances it from there.
-                ProgressReporter.Secondary.CurrentStep = ProgressReporter.Secondary.TotalStep;
+                // Roles get their own total, with two extra steps as in the sections above, and
+                // each role advances the secondary bar from step one.
+                ProgressReporter.Secondary.TotalStep = roleCollection.Count + 2;
+                ProgressReporter.Secondary.SetProgress(1, "Processing granted roles");
                 foreach (VGRole role in roleCollection)
                 {
                     ProgressReporter.Secondary.SetIncrease();
