@@ -199,9 +199,8 @@ namespace Talmerex.VisualGuard.Security.Tools.Documentation
                     }
 
                     var eroltype = repoPolicy.EnrollmentUrlType.ToString();
-                    // This throws when EnrollmentUrl is null. The catch below then keeps only the
-                    // lines already appended.
-                    var eroleurl = repoPolicy.EnrollmentUrl.ToString();
+                    // A null EnrollmentUrl is shown as empty.
+                    var eroleurl = repoPolicy.EnrollmentUrl?.ToString();
 
                     information.AppendLine(
                         $"Session Scope: {scope} - {duration} - {sessionDura.ToString()} ");
