@@ -56,9 +56,9 @@ namespace Talmerex.VisualGuard.Security.Tools.Documentation
                 VGModule module = modules.Find(x => x.Id == attribute.ModuleId);
                 if (module == null)
                 {
-                    // A mapping to a module outside the transversal list aborts the whole
-                    // attribute, unlike other lookups here that fail quietly.
-                    throw new InvalidOperationException("Module does not exist in the list.");
+                    // A mapping to a module outside the transversal list is skipped, like
+                    // other lookups here that fail quietly.
+                    continue;
                 }
                 VGIdentityModuleProfileAttribute moduleProfile = GetModuleProfileAttributes(module.Name, runtime).Find(x => x.Id == attribute.ModuleProfileAttributeId);
 
