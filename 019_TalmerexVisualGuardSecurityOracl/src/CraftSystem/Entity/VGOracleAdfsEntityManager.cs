@@ -121,6 +121,7 @@ namespace Talmerex.VisualGuard.Security.Oracle.CraftSystem.Entity
 				}
                 // Set after the check but before serialization, so the blob and the column get the
                 // same new stamp; on a later failure the caller's object already carries it.
+                DateTime previousModification = adfsServer.LastModification;
                 adfsServer.LastModification = now;
 
 				//database update
@@ -137,12 +138,13 @@ namespace Talmerex.VisualGuard.Security.Oracle.CraftSystem.Entity
                 byte[] adfsServerData = Serialize(adfsServer);
                 cmd.Parameters.Add(CreateInputParam("Data", OracleDbType.Blob, adfsServerData));
                 cmd.Parameters.Add(CreateInputParam("LastModification", OracleDbType.TimeStamp, GetSqlDate(adfsServer.LastModification)));            
+                cmd.Parameters.Add(CreateInputParam("PreviousModification", OracleDbType.TimeStamp, GetSqlDate(previousModification)));
 				cmd.CommandType = CommandType.Text;
-                // The WHERE clause does not recheck LastModification, so a write landing between
-                // the SELECT and this UPDATE is not detected.
-                cmd.CommandText = string.Format("UPDATE {0} SET \"Name\" = :Name,\"Description\"= :Description, \"Url\" = :Url,\"RelyingPartyURL\" = :RelyingPartyURL,\"CertificatePrivate\" = :CertificatePrivate, \"CertificateSigning\" = :CertificateSigning, \"CertificateEncryption\" = :CertificateEncryption,  \"CertificatePassword\" = :CertificatePassword  ,\"LastModification\" = :LastModification, \"Data\"= :Data WHERE \"Id\" = :Id", GetTableName("vg_AdfsServer"));
+                // The WHERE clause rechecks LastModification, so a write landing between
+                // the SELECT and this UPDATE affects no rows.
+                cmd.CommandText = string.Format("UPDATE {0} SET \"Name\" = :Name,\"Description\"= :Description, \"Url\" = :Url,\"RelyingPartyURL\" = :RelyingPartyURL,\"CertificatePrivate\" = :CertificatePrivate, \"CertificateSigning\" = :CertificateSigning, \"CertificateEncryption\" = :CertificateEncryption,  \"CertificatePassword\" = :CertificatePassword  ,\"LastModification\" = :LastModification, \"Data\"= :Data WHERE \"Id\" = :Id AND \"LastModification\" = :PreviousModification", GetTableName("vg_AdfsServer"));
 		
-				// Zero rows here means the record vanished after the check above.
+				// Zero rows here means the record vanished or changed after the check above.
 				if (cmd.ExecuteNonQuery() <= 0)
 				{
 					throw new DBConcurrencyException(
