@@ -46,7 +46,7 @@ namespace Talmerex.VisualGuard.Security.Oracle.CraftSystem.Entity
         {
             cmd.CommandType = CommandType.Text;
             cmd.Parameters.Add(CreateInputParam("Status", OracleDbType.Int64, item.Status));
-            cmd.Parameters.Add(CreateInputParam("Data", OracleDbType.Blob, Serialize(item)));
+            cmd.Parameters.Add(CreateInputParam("Data", OracleDbType.Blob, Serialize(item.RequestData)));
             cmd.Parameters.Add(CreateInputParam("p_LastModification", OracleDbType.TimeStamp, Connection.GetNow()));
             cmd.Parameters.Add(CreateInputParam("Id", OracleDbType.NVarchar2, item.Id.ToString()));
             cmd.Parameters.Add(CreateInputParam("p_TimeStamp", OracleDbType.TimeStamp, item.TimeStamp));

@@ -106,9 +106,9 @@ namespace Talmerex.VisualGuard.Security.Oracle.CraftSystem.Entity
 			item.TimeStamp = Connection.GetNow();
 			cmd.CommandType =  System.Data.CommandType.Text;
 			cmd.Parameters.Add(VGOracleRepositoryConnection.CreateInputParam("Id", OracleDbType.NVarchar2, item.Id.ToString()));
-			cmd.Parameters.Add(VGOracleRepositoryConnection.CreateInputParam("LogId", OracleDbType.NVarchar2, item.Id.ToString()));
+			cmd.Parameters.Add(VGOracleRepositoryConnection.CreateInputParam("LogId", OracleDbType.NVarchar2, item.LogId.ToString()));
 			cmd.Parameters.Add(VGOracleRepositoryConnection.CreateInputParam("CreationDate", OracleDbType.TimeStamp, item.CreationDate));
-			cmd.Parameters.Add(VGOracleRepositoryConnection.CreateInputParam("Data", OracleDbType.Blob, Serialize(item)));
+			cmd.Parameters.Add(VGOracleRepositoryConnection.CreateInputParam("Data", OracleDbType.Blob, Serialize(item.RequestData)));
 			cmd.Parameters.Add(VGOracleRepositoryConnection.CreateInputParam("Status", OracleDbType.Int64, item.Status));
 			cmd.Parameters.Add(VGOracleRepositoryConnection.CreateInputParam("LastModification", OracleDbType.TimeStamp, item.TimeStamp));
 
