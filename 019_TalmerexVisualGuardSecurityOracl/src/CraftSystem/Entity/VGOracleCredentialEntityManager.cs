@@ -48,7 +48,7 @@ namespace Talmerex.VisualGuard.Security.Oracle.CraftSystem.Entity
 		protected override void PrepareDeleteCommand(VGICredentialInformation item, OracleCommand cmd)
 		{
 			cmd.CommandType = System.Data.CommandType.Text;
-			cmd.Parameters.Add(this.CreateInputParam("Id", OracleDbType.NVarchar2, item.NewRepositoryId));
+			cmd.Parameters.Add(this.CreateInputParam("Id", OracleDbType.NVarchar2, item.RepositoryId));
 			cmd.CommandText = PrepareSql("DELETE FROM {0} WHERE :Id = \"Id\"", TableName);
 		}
 
@@ -80,7 +80,7 @@ namespace Talmerex.VisualGuard.Security.Oracle.CraftSystem.Entity
 		protected override void PrepareCountCommand(OracleCommand cmd)
 		{
 			cmd.CommandType = System.Data.CommandType.Text;
-			cmd.CommandText = PrepareSql("SELECT count(Id) FROM {0}", TableName);
+			cmd.CommandText = PrepareSql("SELECT count(\"Id\") FROM {0}", TableName);
 		}
 
 		protected override SqlStatisticTableInfo GetStatisticTableInfo()
