@@ -57,7 +57,8 @@ namespace Talmerex.VisualGuard.Security.Oracle.CraftSystem.entity
         {
             List<VGDomainInformation> vgCollection = new List<VGDomainInformation>();
 
-            OracleCommand cmd = this.Connection.CreateCommand();
+            using (OracleCommand cmd = this.Connection.CreateCommand())
+            {
 
             // Column order matters: the reads below use positions 0 to 5, and SequentialAccess
             // requires them in ascending order.
@@ -97,6 +98,7 @@ namespace Talmerex.VisualGuard.Security.Oracle.CraftSystem.entity
                         vgCollection.Add(domain);
                     }
                 }
+            }
             }
             return new VGCraftList<VGDomainInformation>(vgCollection);
         }
@@ -272,7 +274,8 @@ namespace Talmerex.VisualGuard.Security.Oracle.CraftSystem.entity
         {
             List<VGDomainInformation> vgCollection = new List<VGDomainInformation>();
 
-            OracleCommand cmd = this.Connection.CreateCommand();
+            using (OracleCommand cmd = this.Connection.CreateCommand())
+            {
 
             // Uses GetTableName here while GetRecentDomains uses PrepareSql; both must resolve to
             // the same table.
@@ -304,6 +307,7 @@ namespace Talmerex.VisualGuard.Security.Oracle.CraftSystem.entity
                         vgCollection.Add(domain);
                     }
                 }
+            }
             }
             return new VGCraftList<VGDomainInformation>(vgCollection);
         }
