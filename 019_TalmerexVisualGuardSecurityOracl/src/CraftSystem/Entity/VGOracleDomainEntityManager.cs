@@ -49,6 +49,7 @@ namespace Talmerex.VisualGuard.Security.Oracle.CraftSystem.Entity
 
             // SequentialAccess requires columns to be read in ascending order, so Id, name,
             // credentials and timestamp are all read before the Data blob at index 5.
+            using (cmd)
             using (OracleDataReader reader = cmd.ExecuteReader(CommandBehavior.SequentialAccess))
             {
                 if (reader.HasRows)
@@ -81,6 +82,26 @@ namespace Talmerex.VisualGuard.Security.Oracle.CraftSystem.Entity
                             domain = new VGDomainInformation(new Guid(strDomainId), domainName, VGDatabaseHelper.DecryptValue(strDomainUserName), VGDatabaseHelper.DecryptValue(strDomainPassword));
                             domain.LastModification = timeStamp;
                         }
+                        else
+                        {
+                            try
+                            {
+                                domain.UserName = VGDatabaseHelper.DecryptValue(domain.UserName);
+                            }
+                            catch (Exception exception)
+                            {
+                                VGTrace.TraceException(exception);
+                            }
+
+                            try
+                            {
+                                domain.Password = VGDatabaseHelper.DecryptValue(domain.Password);
+                            }
+                            catch (Exception exception)
+                            {
+                                VGTrace.TraceException(exception);
+                            }
+                        }
 
                         domains.Add(domain);
                     }
@@ -102,6 +123,9 @@ namespace Talmerex.VisualGuard.Security.Oracle.CraftSystem.Entity
             {
                 domain.Password = string.Empty;
             }
+
+            string plainUserName = domain.UserName;
+            string plainPassword = domain.Password;
 
             // Encrypt the credential values for storing
             domain.UserName = VGDatabaseHelper.EncryptValue(domain.UserName);
@@ -128,6 +152,8 @@ namespace Talmerex.VisualGuard.Security.Oracle.CraftSystem.Entity
                 // Serialize runs after encryption, so the blob holds the encrypted UserName and
                 // Password, and the readers decrypt them after deserializing.
                 cmd.Parameters.Add(VGOracleRepositoryConnection.CreateInputParam("p_Data", OracleDbType.Blob, Serialize(domain)));
+                domain.UserName = plainUserName;
+                domain.Password = plainPassword;
 
                 // A zero row count means nothing was written, which is reported as an invalid
                 // operation rather than returned silently.
@@ -146,6 +172,9 @@ namespace Talmerex.VisualGuard.Security.Oracle.CraftSystem.Entity
             {
                 domain.Password = string.Empty;
             }
+
+            string plainUserName = domain.UserName;
+            string plainPassword = domain.Password;
 
             // Encrypt the credential values for storing
             domain.UserName = VGDatabaseHelper.EncryptValue(domain.UserName);
@@ -166,6 +195,8 @@ namespace Talmerex.VisualGuard.Security.Oracle.CraftSystem.Entity
                 cmd.Parameters.Add(VGOracleRepositoryConnection.CreateInputParam("p_DomainPassword", OracleDbType.NVarchar2, 256, string.Empty));
                 cmd.Parameters.Add(VGOracleRepositoryConnection.CreateInputParam("p_LastModification", OracleDbType.TimeStampTZ, GetSqlDate(domain.LastModification)));
                 cmd.Parameters.Add(VGOracleRepositoryConnection.CreateInputParam("p_Data", OracleDbType.Blob, Serialize(domain)));
+                domain.UserName = plainUserName;
+                domain.Password = plainPassword;
 
                 // No row matches when the Id is absent from the table, so updating an unknown
                 // domain throws instead of inserting it.
@@ -336,9 +367,29 @@ namespace Talmerex.VisualGuard.Security.Oracle.CraftSystem.Entity
                             result = new VGDomainInformation(itemId, strDomainName, VGDatabaseHelper.DecryptValue(strDomainUserName), VGDatabaseHelper.DecryptValue(strDomainPassword));
                             result.LastModification = timeStamp;
                         }
+                        else
+                        {
+                            try
+                            {
+                                result.UserName = VGDatabaseHelper.DecryptValue(result.UserName);
+                            }
+                            catch (Exception exception)
+                            {
+                                VGTrace.TraceException(exception);
+                            }
 
-                        // When the blob was present, the credentials in result are returned as
-                        // stored, without decryption.
+                            try
+                            {
+                                result.Password = VGDatabaseHelper.DecryptValue(result.Password);
+                            }
+                            catch (Exception exception)
+                            {
+                                VGTrace.TraceException(exception);
+                            }
+                        }
+
+                        // When the blob was present, the credentials in result are decrypted
+                        // before being returned.
                         return result;
                     }
 
@@ -393,6 +444,7 @@ namespace Talmerex.VisualGuard.Security.Oracle.CraftSystem.Entity
             // applied to the query.
             cmd.CommandText = string.Format("SELECT \"Id\", \"DomainName\", \"DomainUserName\", \"DomainPassword\",\"LastModification\",\"Data\" FROM {0} ORDER BY \"DomainName\"", GetTableName(TableName));
 
+            using (cmd)
             using (OracleDataReader reader = cmd.ExecuteReader(CommandBehavior.SequentialAccess))
             {
                 if (reader.HasRows)
