@@ -2,6 +2,7 @@ using Talmerex.VisualGuard.Security.App;
 using Talmerex.VisualGuard.Security.AuthenticationModule;
 using Talmerex.VisualGuard.Security.CraftSystem;
 using Talmerex.VisualGuard.Security.Group;
+using Talmerex.VisualGuard.Security.Logging;
 using Talmerex.VisualGuard.Security.Membership;
 using Talmerex.VisualGuard.Security.Permission;
 using Talmerex.VisualGuard.Security.Repository.Configuration;
@@ -139,5 +140,26 @@ public class OracleRepositoryJobTests
         second.Description = "Enter orders only";
         Assert.ThrowsAny<VGConcurrencyException>(() => repository.UpdateRole(second));
         Assert.Equal("Enter and check orders", repository.GetRole(o.Clerk.Id).Description);
+    }
+
+    [Fact]
+    public void The_event_log_is_searched_over_hours_that_cross_midnight()
+    {
+        OracleRepository repository = OracleRepository.Create();
+        using VGSecurityRuntime runtime = repository.Open(VGApplicationInformation.VisualGuardConsoleId);
+        VGIRepositoryConnection connection = ((VGCraftController)runtime.CraftSystem).Connection;
+        connection.WriteLog(new VGLogEntry(5, "Night", "Written on the night shift"));
+        var args = new VGEventLogArgs();
+        args.SetStartDate(DateTime.Now.AddDays(-1));
+        args.SetEndDate(DateTime.Now.AddDays(1));
+        args.SetPageSize(10);
+        args.SetEventId(5);
+        TimeSpan written = connection.FindLogEvents(args)[0].TimeStamp.TimeOfDay;
+
+        // hours from two minutes after the entry round to the next day, up to one minute after it (as 22:00 to 06:00)
+        TimeSpan end = new TimeSpan(written.Hours, written.Minutes, 0).Add(TimeSpan.FromMinutes(1));
+        args.SetStartTimespan(end.Add(TimeSpan.FromMinutes(1)));
+        args.SetEndTimespan(end);
+        Assert.Single(connection.FindLogEvents(args));
     }
 }

@@ -58,11 +58,10 @@ namespace Talmerex.VisualGuard.Security.Files.Repository
             if ( eventLogArgs.AttendanceHoursStartTimespan != TimeSpan.Zero && eventLogArgs
                     .AttendacneHoursEndTimespan != TimeSpan.Zero )
             {
-                // A start hour of 23 with an end hour of 0 is a window that crosses midnight. It
-                // is split into two ranges, start to 23:59:59 and midnight to the end, because a
-                // single start-to-end comparison would match nothing when start is later than end.
-                if ( ( eventLogArgs.AttendanceHoursStartTimespan.Hours == 23 ) && ( eventLogArgs
-                        .AttendacneHoursEndTimespan.Hours == 0 ) )
+                // A window whose start is later than its end crosses midnight. It is split into
+                // two ranges, start to 23:59:59 and midnight to the end, because a single
+                // start-to-end comparison would match nothing.
+                if ( eventLogArgs.AttendanceHoursStartTimespan > eventLogArgs.AttendacneHoursEndTimespan )
                 {
                     var start1 = eventLogArgs.AttendanceHoursStartTimespan;
                     // Comparisons here are inclusive and TimeOfDay carries sub-second ticks, so a
@@ -87,8 +86,7 @@ namespace Talmerex.VisualGuard.Security.Files.Repository
                 else
                 {
                     // This branch covers windows that stay within one day, with both ends
-                    // inclusive. Any other window whose start is later than its end, such as 22:00
-                    // to 06:00, returns no entries here.
+                    // inclusive.
                     selectedLogEntries = selectedLogEntries.FindAll( X =>
                                                                          (
                                                                              ( X.TimeStamp.TimeOfDay >= eventLogArgs

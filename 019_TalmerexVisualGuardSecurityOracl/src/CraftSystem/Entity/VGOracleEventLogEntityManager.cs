@@ -230,6 +230,7 @@ namespace Talmerex.VisualGuard.Security.Oracle.CraftSystem.Entity
             // With SequentialAccess, columns must be read in increasing ordinal order.
             // AddToCollection reads columns 0 to 10 first, and GetTotalCount then reads the later
             // VGTotalCount column, so these two calls cannot swap places.
+            using (command)
             using (OracleDataReader reader = command.ExecuteReader(CommandBehavior.SequentialAccess))
             {
                 if (reader.HasRows)
@@ -345,10 +346,10 @@ namespace Talmerex.VisualGuard.Security.Oracle.CraftSystem.Entity
                 string startTime = string.Format("{0}:{1}:{2}", eventLogArgs.AttendanceHoursStartTimespan.Hours.ToString(hrsDigits), eventLogArgs.AttendanceHoursStartTimespan.Minutes.ToString(hrsDigits), eventLogArgs.AttendanceHoursStartTimespan.Seconds.ToString(hrsDigits));
                 string endTime = string.Format("{0}:{1}:{2}", eventLogArgs.AttendacneHoursEndTimespan.Hours.ToString(hrsDigits), eventLogArgs.AttendacneHoursEndTimespan.Minutes.ToString(hrsDigits), eventLogArgs.AttendacneHoursEndTimespan.Seconds.ToString(hrsDigits));
 
-                // A time-of-day window that starts in hour 23 and ends in hour 0 crosses midnight,
+                // A time-of-day window whose start is later than its end crosses midnight,
                 // so it is split into two ranges. For example, 23:00:00 to 00:30:00 becomes
                 // 23:00:00–23:59:59 or 00:00:00–00:30:00.
-                if (eventLogArgs.AttendanceHoursStartTimespan.Hours == 23 && eventLogArgs.AttendacneHoursEndTimespan.Hours == 0)
+                if (eventLogArgs.AttendanceHoursStartTimespan > eventLogArgs.AttendacneHoursEndTimespan)
                 {
                     string startTime1 = startTime;
                     string endTime1 = string.Format("{0}:{1}:{2}", new TimeSpan(23, 59, 59).Hours.ToString(hrsDigits), new TimeSpan(23, 59, 59).Minutes.ToString(hrsDigits), new TimeSpan(23, 59, 59).Seconds.ToString(hrsDigits));
