@@ -64,6 +64,7 @@ namespace Talmerex.VisualGuard.Security.Oracle.CraftSystem.Entity
             // This is the version the caller loaded, not the new time; the new time goes into
             // p_LastModification.
             cmd.Parameters.Add(this.CreateInputParam("p_TimeStamp", OracleDbType.TimeStamp, item.TimeStamp));
+            item.TimeStamp = timeStamp;
             // The WHERE clause matches only when the stored LastModification still equals the
             // timestamp the caller read, so a row changed by someone else in the meantime is not
             // updated; the new timestamp then becomes the row's version for the next edit.
