@@ -94,7 +94,7 @@ namespace Talmerex.VisualGuard.Security.Oracle.CraftSystem.Entity
             using (OracleCommand cmd = this.Connection.CreateCommand())
             {
                 cmd.CommandText = PrepareSql("DELETE FROM {0} WHERE \"UserId\" = :UserId", "vg_Users_Roles");
-                cmd.Parameters.Add(CreateInputParam("UserId", OracleDbType.NVarchar2, item.RepositoryId));
+                cmd.Parameters.Add(CreateInputParam("UserId", OracleDbType.NVarchar2, item.IsRepositoryIdChanged ? item.NewRepositoryId : item.RepositoryId));
                 cmd.ExecuteScalar();
 
             }
@@ -122,7 +122,7 @@ namespace Talmerex.VisualGuard.Security.Oracle.CraftSystem.Entity
                 using (OracleCommand cmd = Connection.CreateCommand())
                 {
                     cmd.Parameters.Add(CreateInputParam("Id", OracleDbType.NVarchar2, ""));
-                    cmd.Parameters.Add(CreateInputParam("UserId", OracleDbType.NVarchar2, item.RepositoryId));
+                    cmd.Parameters.Add(CreateInputParam("UserId", OracleDbType.NVarchar2, item.IsRepositoryIdChanged ? item.NewRepositoryId : item.RepositoryId));
                     cmd.Parameters.Add(CreateInputParam("RoleId", OracleDbType.NVarchar2, ""));
                     cmd.Parameters.Add(CreateInputParam("ApplicationId", OracleDbType.NVarchar2, ""));
 
@@ -743,8 +743,12 @@ namespace Talmerex.VisualGuard.Security.Oracle.CraftSystem.Entity
                     {
                         var column = VGPrincipalSortingColumnHelper.GetColumnName(_sortBy);
                         var sortOrder = _sortOrder == VGSortOrderType.Ascending ? "Asc" : "Desc";
-                        // Lower makes column sorting case-insensitive.
-                        var orderByClause = string.Format(" Order By Lower(\"{0}\") {1}", column, sortOrder.ToUpper());
+                        // Lower makes text column sorting case-insensitive; date and numeric
+                        // columns are sorted by their value.
+                        var orderExpression = (column == "LastModification" || column == "CreationDate" || column == "IsApproved" || column == "IsLocked")
+                            ? string.Format("\"{0}\"", column)
+                            : string.Format("Lower(\"{0}\")", column);
+                        var orderByClause = string.Format(" Order By {0} {1}", orderExpression, sortOrder.ToUpper());
                         sortOrderByPattern.Append(orderByClause);
                     }
 
@@ -907,6 +911,10 @@ namespace Talmerex.VisualGuard.Security.Oracle.CraftSystem.Entity
                             _profileToValue = Convert.ToString(_profileToValue, System.Globalization.CultureInfo.InvariantCulture).Replace(".*", "%");
                             _profileToValue = _profileToValue.ToString().ToLowerInvariant();
                         }
+                    }
+                    else
+                    {
+                        _profileToValue = _profileFromValue;
                     }
 
                     if (principalArgs.ContainsKey(VGPrincipalParametersType.ProfileAttributeInformation))
