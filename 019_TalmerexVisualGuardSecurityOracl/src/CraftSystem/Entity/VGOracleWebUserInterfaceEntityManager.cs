@@ -220,10 +220,16 @@ namespace Talmerex.VisualGuard.Security.Oracle.CraftSystem.Entity
                         {
                             userInterface.CSSData = Encoding.Unicode.GetString((byte[])reader[2]);
                         }
-                        // Unlike the name and link columns, the logo, extension and active flag
-                        // are read without null checks.
-                        userInterface.LogoImage = (byte[])reader[3];
-                        userInterface.LogoExtension = reader.GetString(4);
+                        // Unlike the name, link, logo and extension columns, the active flag
+                        // is read without a null check.
+                        if (!reader.IsDBNull(3))
+                        {
+                            userInterface.LogoImage = (byte[])reader[3];
+                        }
+                        if (!reader.IsDBNull(4))
+                        {
+                            userInterface.LogoExtension = reader.GetString(4);
+                        }
                         userInterface.IsActive = Convert.ToBoolean(reader.GetInt32(5));
                         // Same column as read at the start of this method, so the rebuilt object
                         // takes part in the Update concurrency check.
