@@ -188,6 +188,7 @@ namespace Talmerex.VisualGuard.Security.Oracle.CraftSystem.Entity
 			{
 				// Save creation and last modification timestamp on server side.
 				DateTime now = Connection.GetNow();
+				item.TimeStamp = now;
 
 				using (OracleCommand cmd = Connection.CreateCommand())
 				{
@@ -201,9 +202,9 @@ namespace Talmerex.VisualGuard.Security.Oracle.CraftSystem.Entity
 					cmd.Parameters.Add(CreateInputParam("p_IsConcurrency", OracleDbType.Char, item.IsConcurrency ? "1" : "0"));
 					cmd.Parameters.Add(CreateInputParam("p_TraceLevel", OracleDbType.Int32, System.Convert.ToInt32(item.TraceLevel)));
 					cmd.Parameters.Add(CreateInputParam("p_Data", OracleDbType.Blob, VGSerializationHelper.SerializeObj<VGWorkFlowProcessInformation>(item)));
-					// Unlike Create, the new time is written only to the column and is not
-					// assigned to item.TimeStamp, so the returned item and its serialized blob
-					// keep the old timestamp.
+					// As in Create, the new time is assigned to item.TimeStamp before
+					// serialization, so the returned item and its serialized blob carry the
+					// same timestamp as the column.
 					cmd.Parameters.Add(CreateInputParam("p_LastModification", OracleDbType.TimeStamp, now));
 
 					// Exactly one row must change; zero (unknown Id) or several rows both raise an
