@@ -172,6 +172,7 @@ namespace Talmerex.VisualGuard.Security.Oracle.CraftSystem.Entity
 			{
 				// Save last modification timestamp on server side.
 				DateTime now = Connection.GetNow();
+				item.TimeStamp = now;
 
 				using (OracleCommand cmd = Connection.CreateCommand())
 				{
