@@ -396,7 +396,7 @@ namespace Talmerex.VisualGuard.Security.Oracle.CraftSystem.Entity
                 cmd.CommandType = System.Data.CommandType.Text;
                 // Only the "LastModification" rows are counted, one per portal, so the count here
                 // is the number of portals.
-                cmd.CommandText = "SELECT COUNT(\"Id\"), MAX(CONVERT(nvarchar,\"Value\")), " + GetUTCSYSDATE() +
+                cmd.CommandText = "SELECT COUNT(\"Id\"), MAX(TO_CHAR(\"Value\")), " + GetUTCSYSDATE() +
                     " FROM " +
                     PrepareSqlForTableName("vg_WebPortal") +
                     " where \"Name\" = 'LastModification'";
@@ -406,7 +406,7 @@ namespace Talmerex.VisualGuard.Security.Oracle.CraftSystem.Entity
                     if (reader.HasRows)
                     {
                         reader.Read();
-                        int count = (int)reader[0];
+                        int count = Convert.ToInt32(reader[0]);
                         // With no portals, both dates of the statistic are the database's current
                         // UTC time.
                         if (count == 0)
@@ -416,7 +416,7 @@ namespace Talmerex.VisualGuard.Security.Oracle.CraftSystem.Entity
                         }
                         else
                         {
-                            DateTime maxDate = (DateTime)reader[1];
+                            DateTime maxDate = new DateTime(long.Parse(Convert.ToString(reader[1])));
                             DateTime utcNow = (DateTime)reader[2];
                             result = new VGTableStatistic(count, maxDate, utcNow);
                         }
