@@ -57,11 +57,13 @@ namespace Talmerex.VisualGuard.Security.Installer
             catch (Exception systemException) { IsDevWriteException(systemException, false); }
             try
             {
-                var log = new System.Diagnostics.EventLog("Application");
-                log.Source = VGFileSystem.ProductName;
-                log.WriteEntry(string.Format("An error occurs during the installation of {0} ({1})" + Environment.NewLine
-                + "**********************************" + Environment.NewLine
-                + "{2}", VGFileSystem.ProductName, VGFileSystem.FileVersion, ex), type, eventId);
+                using (var log = new System.Diagnostics.EventLog("Application"))
+                {
+                    log.Source = VGFileSystem.ProductName;
+                    log.WriteEntry(string.Format("An error occurs during the installation of {0} ({1})" + Environment.NewLine
+                    + "**********************************" + Environment.NewLine
+                    + "{2}", VGFileSystem.ProductName, VGFileSystem.FileVersion, ex), type, eventId);
+                }
             }
             catch(Exception systemException) { IsDevWriteException(systemException, false); }
 
