@@ -233,28 +233,30 @@ namespace VGIdentityServerCustomAction
         {
             try
             {
-                ServerManager serverManager = new ServerManager();
-                var port = Port;
-                // Defaults to port 5000, giving the binding "*:5000:": all IP addresses, port
-                // 5000, any host.
-                if (String.IsNullOrEmpty(Port))
+                using (ServerManager serverManager = new ServerManager())
                 {
-                    port = "5000";
+                    var port = Port;
+                    // Defaults to port 5000, giving the binding "*:5000:": all IP addresses, port
+                    // 5000, any host.
+                    if (String.IsNullOrEmpty(Port))
+                    {
+                        port = "5000";
+                    }
+                    var site = serverManager.Sites.FirstOrDefault(x => x.Name == websiteName);
+                    if (site == null)
+                    {
+                        serverManager.Sites.Add(websiteName, "http", string.Format("*:{0}:", port), phyPath);
+                    }
+                    // ApplicationDefaults covers applications added later; the loop below moves the
+                    // existing ones, the root included.
+                    serverManager.Sites[websiteName].ApplicationDefaults.ApplicationPoolName = appPool;
+                    foreach (var app in serverManager.Sites[websiteName].Applications)
+                    {
+                        app.ApplicationPoolName = appPool;
+                    }
+                    serverManager.CommitChanges();
+                    Logger.WriteMessage("IIS website : " + websiteName + " Created");
                 }
-                var site = serverManager.Sites.FirstOrDefault(x => x.Name == websiteName);
-                if (site == null)
-                {
-                    serverManager.Sites.Add(websiteName, "http", string.Format("*:{0}:", port), phyPath);
-                }
-                // ApplicationDefaults covers applications added later; the loop below moves the
-                // existing ones, the root included.
-                serverManager.Sites[websiteName].ApplicationDefaults.ApplicationPoolName = appPool;
-                foreach (var app in serverManager.Sites[websiteName].Applications)
-                {
-                    app.ApplicationPoolName = appPool;
-                }
-                serverManager.CommitChanges();
-                Logger.WriteMessage("IIS website : " + websiteName + " Created");
             }
             catch (Exception exc)
             {
@@ -437,22 +439,27 @@ namespace VGIdentityServerCustomAction
                     DirectoryEntry wwwDir;
                     PropertyValueCollection collection;
 
-                    wwwDir = new DirectoryEntry(this.SiteName.Replace("/LM", "IIS://localhost") + "/ROOT");
-                    collection = wwwDir.Properties["Path"];
-                    string FullPath = collection.Value.ToString();
-                    foreach (DirectoryEntry ChildDirEntry in wwwDir.Children)
+                    using (wwwDir = new DirectoryEntry(this.SiteName.Replace("/LM", "IIS://localhost") + "/ROOT"))
                     {
-                        if (ChildDirEntry.Name == virtualDir)
+                        collection = wwwDir.Properties["Path"];
+                        string FullPath = collection.Value.ToString();
+                        foreach (DirectoryEntry ChildDirEntry in wwwDir.Children)
                         {
-                            FullPath += @"\" + ChildDirEntry.Name;
-                            if (ChildDirEntry.Properties["KeyType"].Value.ToString().Trim().ToLower() == "iiswebvirtualdir")
+                            using (ChildDirEntry)
                             {
-                                FullPath = ChildDirEntry.Properties["Path"].Value.ToString();
+                                if (ChildDirEntry.Name == virtualDir)
+                                {
+                                    FullPath += @"\" + ChildDirEntry.Name;
+                                    if (ChildDirEntry.Properties["KeyType"].Value.ToString().Trim().ToLower() == "iiswebvirtualdir")
+                                    {
+                                        FullPath = ChildDirEntry.Properties["Path"].Value.ToString();
+                                    }
+                                    // Deletes the child by schema class and name; CommitChanges writes the
+                                    // deletion to the metabase.
+                                    wwwDir.Invoke("Delete", new object[] { ChildDirEntry.SchemaClassName, virtualDir });
+                                    wwwDir.CommitChanges();
+                                }
                             }
-                            // Deletes the child by schema class and name; CommitChanges writes the
-                            // deletion to the metabase.
-                            wwwDir.Invoke("Delete", new object[] { ChildDirEntry.SchemaClassName, virtualDir });
-                            wwwDir.CommitChanges();
                         }
                     }
 
@@ -483,9 +490,16 @@ namespace VGIdentityServerCustomAction
                 {
                     // Each retry waits five seconds first.
                     System.Threading.Thread.Sleep(5000);
-                    if (!String.IsNullOrEmpty(directory))
+                    try
                     {
-                        System.IO.Directory.Delete(directory, true);
+                        if (!String.IsNullOrEmpty(directory))
+                        {
+                            System.IO.Directory.Delete(directory, true);
+                        }
+                        return;
+                    }
+                    catch (Exception)
+                    {
                     }
                 }
                 throw exc;
