@@ -192,6 +192,8 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.entity
 
                     // The item is stamped only after the check passes, and before Serialize, so
                     // the Data blob and the column agree.
+                    var previousDate = item.LastModification;
+                    cmd.Parameters.Add(this.CreateInputParam("@PreviousLastModification", SqlDbType.DateTime, previousDate));
                     item.LastModification = newDate;
 
                     // PropertyName, DataType and VGAttributeInformationType are not in the SET
@@ -213,7 +215,7 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.entity
                                                                            ,[Data] = @Data
                                                                            ,[LastModification] = @LastModification 
                                                                            ,[IsMultiProfileSupported] = @IsMultiProfileSupported
-                                                                            WHERE [Id] = @Id";
+                                                                            WHERE [Id] = @Id AND [LastModification] = @PreviousLastModification";
 
                     cmd.Parameters.Add(CreateInputParam("@DisplayName", SqlDbType.NVarChar, 256, item.DisplayName == null ? item.DisplayName : item.DisplayName.Trim()));
                     cmd.Parameters.Add(this.CreateInputParam("@MaxLength", SqlDbType.Int, item.MaxLength));
@@ -234,7 +236,9 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.entity
                     // if an item was updated, the count has to be 1
                     if (cmd.ExecuteNonQuery() != 1)
                     {
-                        throw new InvalidOperationException();
+                        item.LastModification = previousDate;
+                        throw VGTrace.TraceException(
+                            new VGConcurrencyException(SR.ExceptionConcurrencyItemAlreadyExist(string.Format("{0} ({1})", item.Id, typeof(VGProfileAttributeInformation)))));
                     }
 
 
