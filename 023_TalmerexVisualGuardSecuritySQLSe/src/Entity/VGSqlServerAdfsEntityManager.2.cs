@@ -135,6 +135,8 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.entity
                       }
                     }
 
+                    cmdSelectUpdate.Parameters.Add(this.CreateInputParam(
+                      "@PreviousModification", SqlDbType.DateTime, GetSqlDate(adfsServer.LastModification)));
                     // The new timestamp is set only after the check passes, so a failed update
                     // leaves the caller's LastModification unchanged.
                     adfsServer.LastModification = updatedTimestamp;
@@ -145,9 +147,9 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.entity
                    
                     cmdSelectUpdate.CommandType = CommandType.Text;
                     cmdSelectUpdate.CommandText =
-                      "UPDATE [dbo].[vg_AdfsServer] SET [Name] = @Name,[Description]= @Description, [Url] = @Url,[RelyingPartyURL] = @RelyingPartyURL,[CertificatePrivate]=@CertificatePrivate,[CertificateSigning] =@CerficateSigning,[CertificateEncryption]=@CertificateEncryption,[CertificatePassword]=@CertificatePassword,[Data]= @Data, [LastModification] = @LastModification WHERE [Id] = @Id";
+                      "UPDATE [dbo].[vg_AdfsServer] SET [Name] = @Name,[Description]= @Description, [Url] = @Url,[RelyingPartyURL] = @RelyingPartyURL,[CertificatePrivate]=@CertificatePrivate,[CertificateSigning] =@CerficateSigning,[CertificateEncryption]=@CertificateEncryption,[CertificatePassword]=@CertificatePassword,[Data]= @Data, [LastModification] = @LastModification WHERE [Id] = @Id AND [LastModification] = @PreviousModification";
 
-                    // Zero affected rows means the row vanished between the SELECT and the UPDATE.
+                    // Zero affected rows means the row vanished or changed between the SELECT and the UPDATE.
                     if (cmdSelectUpdate.ExecuteNonQuery() <= 0)
                     {
                       throw new DBConcurrencyException(
@@ -214,11 +216,11 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.entity
                         string url = reader.GetString(2);
                         DateTime updatedTimestamp = reader.GetDateTime(3);
                         string relyingPartyUrl = reader.GetString(4);
-                        byte[] privateCertificate = (byte[])reader[5];
-                        byte[] signingCertificate = (byte[])reader[6];
-                        byte[] encryptionCertificate = (byte[])reader[7];
-                        byte[] password = (byte[]) reader[8];
-                        byte[] dataBlob = (byte[]) reader[9]; //binary
+                        byte[] privateCertificate = reader[5] as byte[];
+                        byte[] signingCertificate = reader[6] as byte[];
+                        byte[] encryptionCertificate = reader[7] as byte[];
+                        byte[] password = reader[8] as byte[];
+                        byte[] dataBlob = reader[9] as byte[]; //binary
 
                         // A row with a data blob is restored from it alone; the separate columns
                         // are read only to keep the sequential order.
