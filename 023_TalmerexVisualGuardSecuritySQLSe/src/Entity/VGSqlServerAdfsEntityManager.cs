@@ -129,6 +129,8 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.Entity
                         {
                             throw VGTrace.TraceException(new VGConcurrencyException("Reload data"));
                         }
+
+                        command.Parameters.Add(this.CreateInputParam("@OldLastModification", SqlDbType.DateTime2, DataReader.GetValue(0)));
                     }
 
                     // The object is stamped before the UPDATE runs, so if the UPDATE then fails
@@ -140,10 +142,10 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.Entity
                     command.Parameters["@LastModification"] = this.CreateInputParam("@LastModification", SqlDbType.DateTime2, adfsServer.LastModification);
 
                     command.CommandType = CommandType.Text;
-                    command.CommandText = "UPDATE [dbo].[vg_AdfsServer] SET [Name] = @Name,[Description]= @Description, [Url] = @Url,[RelyingPartyURL] = @RelyingPartyURL,[CertificatePrivate]=@CertificatePrivate,[CertificateSigning] =@CerficateSigning,[CertificateEncryption]=@CertificateEncryption,[CertificatePassword]=@CertificatePassword,[Data]= @Data, [LastModification] = @LastModification WHERE [Id] = @Id";
+                    command.CommandText = "UPDATE [dbo].[vg_AdfsServer] SET [Name] = @Name,[Description]= @Description, [Url] = @Url,[RelyingPartyURL] = @RelyingPartyURL,[CertificatePrivate]=@CertificatePrivate,[CertificateSigning] =@CerficateSigning,[CertificateEncryption]=@CertificateEncryption,[CertificatePassword]=@CertificatePassword,[Data]= @Data, [LastModification] = @LastModification WHERE [Id] = @Id AND ([LastModification] = @OldLastModification OR ([LastModification] IS NULL AND @OldLastModification IS NULL))";
 
 
-                    // Zero rows here means the row disappeared between the check and the update.
+                    // Zero rows here means the row disappeared or was changed between the check and the update.
                     if (command.ExecuteNonQuery() <= 0)
                     {
                         throw new DBConcurrencyException(string.Format("VGSqlServer do not update AdfsServer (id={0})", id.ToString()));
@@ -199,10 +201,10 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.Entity
 
                         DataReader.Read();
 
-                        // GetString throws on a database null, so Name, Description, Url,
+                        // GetString throws on a database null, so Name, Url,
                         // LastModification and RelyingPartyURL must be non-null.
                         string name = DataReader.GetString(0);
-                        string description = DataReader.GetString(1);
+                        string description = DataReader.IsDBNull(1) ? null : DataReader.GetString(1);
                         string url = DataReader.GetString(2);
                         DateTime lastModification = DataReader.GetDateTime(3);
                         string relyingPartyUrl = DataReader.GetString(4);
