@@ -70,7 +70,7 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.entity
                     // This is the caller's old timestamp, used only in the WHERE clause; it must
                     // not be overwritten before the command runs.
                     cmd.Parameters.Add(CreateInputParam("@LastModification", SqlDbType.DateTime2, item.TimeStamp));
-                    cmd.Parameters.Add(CreateInputParam("@now", SqlDbType.DateTime, now));
+                    cmd.Parameters.Add(CreateInputParam("@now", SqlDbType.DateTime2, now));
                     cmd.CommandText = @"UPDATE [dbo].[vg_AuthenticationOptions] SET [Name] = @Name,[Description]= @Description, [Data]= @Data, [LastModification] = @now WHERE [Id] = @Id and [LastModification]=@LastModification";
                     // Zero rows means the id is gone or another writer changed LastModification
                     // first; both are reported as a concurrency failure.
