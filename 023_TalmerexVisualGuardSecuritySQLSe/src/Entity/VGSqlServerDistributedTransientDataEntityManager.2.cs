@@ -227,7 +227,7 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.entity
     protected override void PrepareCountCommand(SqlCommand cmd)
     {
       cmd.CommandType = CommandType.Text;
-      cmd.CommandText = "SELECT Count(Id) FROM [dbo].[vg_DistributedTransient] ";
+      cmd.CommandText = "SELECT Count(DataId) FROM [dbo].[vg_DistributedTransient] ";
     }
 
     /// <summary>
