@@ -263,7 +263,7 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.Entity
         protected override void PrepareCountCommand(SqlCommand cmd)
         {
             cmd.CommandType = CommandType.Text;
-            cmd.CommandText = "SELECT Count(Id) FROM [dbo].[vg_DistributedTransient] ";
+            cmd.CommandText = "SELECT Count(DataId) FROM [dbo].[vg_DistributedTransient] ";
         }
 
         protected override void PrepareCreateCommand(VGBaseDistributedTransientDataInformation item, SqlCommand cmd)
