@@ -158,6 +158,8 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.entity
                     }
                 }
 
+                cmd.Parameters.Add(VGSQLServerRepositoryConnection.CreateInputParam("@PreviousLastModification", SqlDbType.DateTime, VGSQLServerRepositoryConnection.GetSqlDate(domain.LastModification)));
+
                 // The timestamp must change before Serialize runs on the Data parameter, or the
                 // blob would keep the old value.
                 domain.LastModification = dtNow;
@@ -177,10 +179,10 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.entity
                                                           [DomainPassword] = @DomainPassword,
                                                           [LastModification] = @LastModification,
                                                           [Data]= @Data  
-                                                      WHERE [Id] = @Id";
+                                                      WHERE [Id] = @Id AND [LastModification] = @PreviousLastModification";
 
-                // The row is not locked between the SELECT and the UPDATE, so a row deleted in
-                // that gap shows up as zero rows and this exception.
+                // The row is not locked between the SELECT and the UPDATE, so a row deleted or
+                // modified in that gap shows up as zero rows and this exception.
                 if (cmd.ExecuteNonQuery() <= 0)
 
                     throw new Exception("VGSqlServer do not update domain");
