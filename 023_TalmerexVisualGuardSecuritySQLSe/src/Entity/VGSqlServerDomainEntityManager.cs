@@ -46,8 +46,10 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.Entity
                 domain.Password = string.Empty;
             }
 
-            // Encryption happens on the caller's object, so the returned domain holds encrypted
-            // UserName and Password, not the values passed in.
+            // Encryption happens on the caller's object only while the Data blob is serialized;
+            // the plain UserName and Password are put back afterwards.
+            string plainUserName = domain.UserName;
+            string plainPassword = domain.Password;
             domain.UserName = VGDatabaseHelper.EncryptValue(domain.UserName);
             domain.Password = VGDatabaseHelper.EncryptValue(domain.Password);
 
@@ -96,6 +98,8 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.Entity
                     // Serialize runs after the credentials were encrypted above, so the blob
                     // carries the encrypted values rather than the plain ones.
                     command.Parameters.Add(CreateInputParam("@Data", SqlDbType.Image, Serialize(domain)));
+                    domain.UserName = plainUserName;
+                    domain.Password = plainPassword;
 
                     // Zero affected rows counts as a failure even when SQL Server raised no error.
                     if (command.ExecuteNonQuery() <= 0)
@@ -154,18 +158,21 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.Entity
                     }
                 }
 
-                // The check and the later UPDATE are separate statements with no transaction, so a
-                // write landing between them is not detected.
+                // The check and the later UPDATE are separate statements with no transaction, so
+                // the UPDATE also requires the stamp that was read to still be stored.
                 if (domain.Password == null)
                 {
                     domain.Password = string.Empty;
                 }
 
+                command.Parameters.Add(CreateInputParam("@OldLastModification", SqlDbType.DateTime2, domain.LastModification));
                 // The new stamp is taken before the SELECT, so it comes from when Update started,
                 // not when the row is written.
                 domain.LastModification = date;
-                // As in Create, the caller's object is changed to hold encrypted credentials after
-                // the call.
+                // As in Create, the credentials are encrypted only while the Data blob is
+                // serialized.
+                string plainUserName = domain.UserName;
+                string plainPassword = domain.Password;
                 domain.UserName = VGDatabaseHelper.EncryptValue(domain.UserName);
                 domain.Password = VGDatabaseHelper.EncryptValue(domain.Password);
 
@@ -176,6 +183,8 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.Entity
                 command.Parameters.Add(CreateInputParam("@DomainPassword", SqlDbType.NVarChar, 256, string.Empty));
                 command.Parameters.Add(CreateInputParam("@LastModification", SqlDbType.DateTime2, domain.LastModification));
                 command.Parameters.Add(CreateInputParam("@Data", SqlDbType.Image, Serialize(domain)));
+                domain.UserName = plainUserName;
+                domain.Password = plainPassword;
 
                 command.CommandText = @"UPDATE [dbo].[vg_Domains]
                                                        SET 
@@ -184,7 +193,7 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.Entity
                                                           [DomainPassword] = @DomainPassword,
                                                           [LastModification] = @LastModification,
                                                           [Data]= @Data  
-                                                      WHERE [Id] = @Id";
+                                                      WHERE [Id] = @Id AND [LastModification] = @OldLastModification";
 
                 if (command.ExecuteNonQuery() <= 0)
                 {
@@ -377,9 +386,8 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.Entity
                 using (SqlCommand command = Connection.CreateCommand())
                 {
                     command.CommandText = "SELECT [Id],[DomainName],[DomainUserName],[DomainPassword],[LastModification],[Data] FROM [dbo].[vg_Domains] WHERE [DomainName] = @DomainName";
-                    // The parameter size is 50 here, while Create and Update write names up to
-                    // 256; longer names are cut before matching.
-                    command.Parameters.Add(CreateInputParam("@DomainName", SqlDbType.NVarChar, 50, domainName.Trim()));
+                    // The parameter size matches the 256 used when Create and Update write names.
+                    command.Parameters.Add(CreateInputParam("@DomainName", SqlDbType.NVarChar, 256, domainName.Trim()));
 
                     using (SqlDataReader reader = command.ExecuteReader())
                     {
