@@ -207,11 +207,10 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.entity
                     string startTime = string.Format("{0}:{1}:{2}", eventLogArgs.AttendanceHoursStartTimespan.Hours.ToString(hhmmssFormat), eventLogArgs.AttendanceHoursStartTimespan.Minutes.ToString(hhmmssFormat), eventLogArgs.AttendanceHoursStartTimespan.Seconds.ToString(hhmmssFormat));
                     string endTime = string.Format("{0}:{1}:{2}", eventLogArgs.AttendacneHoursEndTimespan.Hours.ToString(hhmmssFormat), eventLogArgs.AttendacneHoursEndTimespan.Minutes.ToString(hhmmssFormat), eventLogArgs.AttendacneHoursEndTimespan.Seconds.ToString(hhmmssFormat));
 
-                    // When the window starts in hour 23 and ends in hour 0, it crosses midnight,
+                    // When the window starts later in the day than it ends, it crosses midnight,
                     // so it is split into two ranges: start to 23:59:59, then 00:00:00 to the end
                     // time. A single BETWEEN would match nothing because start > end.
-                    if (eventLogArgs.AttendanceHoursStartTimespan.Hours == 23
-                            && eventLogArgs.AttendacneHoursEndTimespan.Hours == 0)
+                    if (string.CompareOrdinal(startTime, endTime) > 0)
                     {
                         string sql1Start = startTime;
                         string sql1End = string.Format("{0}:{1}:{2}", new TimeSpan(23, 59, 59).Hours.ToString(hhmmssFormat), new TimeSpan(23, 59, 59).Minutes.ToString(hhmmssFormat), new TimeSpan(23, 59, 59).Seconds.ToString(hhmmssFormat));
