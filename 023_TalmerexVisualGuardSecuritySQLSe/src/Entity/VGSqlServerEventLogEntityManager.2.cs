@@ -67,7 +67,7 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.entity
                   " from  [dbo].[vg_Log] as L  Inner join X" + "\r\n" +
                   "on " + "\r\n" +
                   "X.id = L.Id" + "\r\n" +
-                  "Where X.rownumber >= {1} and X.rownumber <= {2} ", wherePattern, lowerBound, upperBound, sortby).ToString();
+                  "Where X.rownumber >= {1} and X.rownumber <= {2} Order By X.rownumber ", wherePattern, lowerBound, upperBound, sortby).ToString();
 
             return query;
 

@@ -121,7 +121,7 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.Entity
              from  [dbo].[vg_Log] as L  Inner join X
             on 
             X.id = L.Id
-            Where X.rownumber >= {1} and X.rownumber <= {2}", wherePattern, LowerBond, UpperBond, sortby,logData).ToString();
+            Where X.rownumber >= {1} and X.rownumber <= {2} Order By X.rownumber", wherePattern, LowerBond, UpperBond, sortby,logData).ToString();
 
             return query;                         
         }
@@ -312,10 +312,10 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.Entity
                 string startTime = string.Format("{0}:{1}:{2}", eventLogArgs.AttendanceHoursStartTimespan.Hours.ToString(pad), eventLogArgs.AttendanceHoursStartTimespan.Minutes.ToString(pad), eventLogArgs.AttendanceHoursStartTimespan.Seconds.ToString(pad));
                 string endTime = string.Format("{0}:{1}:{2}", eventLogArgs.AttendacneHoursEndTimespan.Hours.ToString(pad), eventLogArgs.AttendacneHoursEndTimespan.Minutes.ToString(pad), eventLogArgs.AttendacneHoursEndTimespan.Seconds.ToString(pad));
 
-                // A window from hour 23 to hour 0 crosses midnight, so a single range cannot hold
-                // it. It is split into two ORed ranges. For example, 23:30 to 00:15 becomes
+                // A window whose start is later than its end crosses midnight, so a single range
+                // cannot hold it. It is split into two ORed ranges. For example, 23:30 to 00:15 becomes
                 // 23:30:00 to 23:59:59 plus 00:00:00 to 00:15:00.
-                if (eventLogArgs.AttendanceHoursStartTimespan.Hours == 23 && eventLogArgs.AttendacneHoursEndTimespan.Hours == 0)
+                if (eventLogArgs.AttendanceHoursStartTimespan > eventLogArgs.AttendacneHoursEndTimespan)
                 {
                     string start1 = startTime;
                     // TimeSpan(23,59,59).ToString() yields "23:59:59". The Replace and the
