@@ -246,9 +246,9 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.entity
                             cmd.Parameters["@GroupId"].SqlValue = group.Id.ToString();
                             cmd.Parameters["@RoleId"].SqlValue = roleId.RoleId.ToString();
                             cmd.Parameters["@ApplicationId"].SqlValue = roleId.AppId.ToString();
-                            // On create, every role is stored as assigned to descendant groups,
-                            // whatever flag the VGRoleId carries.
-                            cmd.Parameters["@IsAssignedToDescendantGroups"].SqlValue = true;
+                            // On create, every role is stored with the descendant flag the
+                            // VGRoleId carries.
+                            cmd.Parameters["@IsAssignedToDescendantGroups"].SqlValue = roleId.IsRoleAssignedToDescendantGroups;
                             cmd.ExecuteNonQuery();
                         }
                     }
@@ -422,10 +422,10 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.entity
                             cmd.Parameters["@GroupId"].SqlValue = group.Id.ToString();
                             cmd.Parameters["@RoleId"].SqlValue = roleId.RoleId.ToString();
                             cmd.Parameters["@ApplicationId"].SqlValue = roleId.AppId.ToString();
-                            // A newly added role is stored with the descendant flag true, whatever
-                            // its own flag. A changed flag on a role that already exists is
-                            // written by the update loop below.
-                            cmd.Parameters["@IsAssignedToDescendantGroups"].SqlValue = true;
+                            // A newly added role is stored with its own descendant flag. A
+                            // changed flag on a role that already exists is written by the
+                            // update loop below.
+                            cmd.Parameters["@IsAssignedToDescendantGroups"].SqlValue = roleId.IsRoleAssignedToDescendantGroups;
                             cmd.ExecuteNonQuery();
                         }
                     }
@@ -455,6 +455,8 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.entity
                     cmd.CommandText = @"Update [dbo].[vg_Group_Roles] Set [IsAssignedToDescendantGroups] = @IsAssignedToDescendantGroups Where  [GroupId] = @GroupId and [RoleId] = @RoleId and [ApplicationId]=@ApplicationId ";
                     foreach (VGRoleId roleId in group.VGRoleIds)
                     {
+                        if (roleId == null)
+                            continue;
                         // The stored list is searched for the same role and application pair. A
                         // role with no stored match was just inserted above.
                         VGRoleId regRoldId = registeredGroup.VGRoleIds.Find(delegate(VGRoleId x) { return x.RoleId == roleId.RoleId && x.AppId == roleId.AppId; });
@@ -1050,11 +1052,15 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.entity
                     {
                         attrToValue = args.GetParam<object>(VGGroupFinderParameterTypes.AttributeToValue);
                     }
-                    // With only a lower bound, the upper bound equals it, and the search becomes a
+                    // With only one bound, the other bound equals it, and the search becomes a
                     // pattern match on that single value.
                     if (attrToValue == null)
                     {
                         attrToValue = attrFromValue;
+                    }
+                    else if (attrFromValue == null)
+                    {
+                        attrFromValue = attrToValue;
                     }
 
 

@@ -239,9 +239,8 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.Entity
                             command.Parameters["@GroupId"].SqlValue = group.Id.ToString();
                             command.Parameters["@RoleId"].SqlValue = role.RoleId.ToString();
                             command.Parameters["@ApplicationId"].SqlValue = role.AppId.ToString();
-                            // New role links are always stored as inherited by descendant groups,
-                            // whatever the role's own flag says.
-                            command.Parameters["@IsAssignedToDescendantGroups"].SqlValue = true;
+                            // New role links are stored with the role's own descendant flag.
+                            command.Parameters["@IsAssignedToDescendantGroups"].SqlValue = role.IsRoleAssignedToDescendantGroups;
                             command.ExecuteNonQuery();
                         }
                     }
@@ -404,7 +403,7 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.Entity
                 command.Parameters.Add(this.CreateInputParam("@UserId", System.Data.SqlDbType.NVarChar, string.Empty));
                 command.Parameters.Add(this.CreateInputParam("@GroupId", System.Data.SqlDbType.NVarChar, string.Empty));
                 command.Parameters.Add(this.CreateInputParam("@ApplicationId", System.Data.SqlDbType.NVarChar, string.Empty));
-                // The default here is false, but each inserted link sets the flag to true just
+                // The default here is false, but each inserted link sets the role's own flag just
                 // before it runs.
                 command.Parameters.Add(this.CreateInputParam("@IsAssignedToDescendantGroups", System.Data.SqlDbType.Bit, false));
                 command.Parameters.Add(this.CreateInputParam("@TempId", System.Data.SqlDbType.NVarChar, string.Empty));
@@ -428,7 +427,7 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.Entity
                                 command.Parameters["@GroupId"].SqlValue = group.Id.ToString();
                                 command.Parameters["@RoleId"].SqlValue = role.RoleId.ToString();
                                 command.Parameters["@ApplicationId"].SqlValue = role.AppId.ToString();
-                                command.Parameters["@IsAssignedToDescendantGroups"].SqlValue = true;
+                                command.Parameters["@IsAssignedToDescendantGroups"].SqlValue = role.IsRoleAssignedToDescendantGroups;
                                 command.ExecuteNonQuery();
                             }
                             catch (Exception ex)

@@ -121,7 +121,7 @@ namespace Talmerex.VisualGuard.Security.Oracle.CraftSystem.Entity
             {
                 if (role != null)
                 {
-                    InsertGroupRole(group, role, true);
+                    InsertGroupRole(group, role, role.IsRoleAssignedToDescendantGroups);
                 }
             }
             foreach (var user in group.Users)
@@ -179,7 +179,7 @@ namespace Talmerex.VisualGuard.Security.Oracle.CraftSystem.Entity
                 var originalRole = originalGroup.VGRoleIds.Find(x => x != null && x.RoleId == role.RoleId && x.AppId == role.AppId);
                 if (originalRole == null)
                 {
-                    InsertGroupRole(group, role, true);
+                    InsertGroupRole(group, role, role.IsRoleAssignedToDescendantGroups);
                 }
                 else if (originalRole.IsRoleAssignedToDescendantGroups != role.IsRoleAssignedToDescendantGroups)
                 {
