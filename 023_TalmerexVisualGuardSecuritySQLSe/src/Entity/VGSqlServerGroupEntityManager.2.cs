@@ -324,8 +324,12 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.entity
             bool isAlreadyExist = true;
             DateTime commandTimeStamp = Connection.GetNow();
             // The stored copy is the baseline for the parent check and for the role and user diffs
-            // below. If the id is not stored, Get returns null and the next line throws.
+            // below. If the id is not stored, the update is refused as a concurrency error.
             VGGroupInformation registeredGroup = Get(group.Id);
+            if (registeredGroup == null)
+            {
+                throw VGTrace.TraceException(new VGConcurrencyException(SR.ExceptionConcurrency(string.Format("{0} ({1})", group.Id.ToString(), typeof(VGGroupInformation)))));
+            }
             // A new code is generated only when the group moves to another parent or has no code.
             // Moving a group does not recompute the codes of its own descendants here.
             if (group.VGGroupParent != registeredGroup.VGGroupParent || string.IsNullOrEmpty(group.HierarchyCode))

@@ -316,6 +316,10 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.Entity
             // The stored state is loaded first so that role and member changes can be computed as
             // differences rather than rewritten in full.
             VGGroupInformation originalGroup = this.Get(group.Id);
+            if (originalGroup == null)
+            {
+                throw VGTrace.TraceException(new Security.Repository.VGConcurrencyException(SR.ExceptionConcurrency(string.Format("{0} ({1})", group.Id.ToString(), typeof(VGGroupInformation)))));
+            }
 
             // A new parent needs a new code, because the code is made from the parent's code plus
             // a free sibling number.
@@ -464,7 +468,7 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.Entity
                         // This looks only at the stored roles. Roles added in this call were
                         // already inserted above and are not matched here unless they were also
                         // stored before.
-                        var originalRole = originalGroup.VGRoleIds.Find(x => ((x.RoleId == role.RoleId) && (x.AppId == role.AppId)));
+                        var originalRole = role == null ? null : originalGroup.VGRoleIds.Find(x => x != null && ((x.RoleId == role.RoleId) && (x.AppId == role.AppId)));
 
                         if (originalRole != null && originalRole.IsRoleAssignedToDescendantGroups != role.IsRoleAssignedToDescendantGroups)
                         {
@@ -515,6 +519,7 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.Entity
                             {
                                 VGTrace.WriteVerbose($"SQL 2627 | 2601 > Group '{group.Id}' and User '{user}' already exists {nb} times in the table [dbo].[vg_Group_Users], although it doesn't exists in the DATA column but exits in mapping table.");
                             }
+                            command.CommandText = @"INSERT INTO [dbo].[vg_Group_Users] ([GroupId],[UserId]) VALUES (@GroupId,@UserId)";
                             VGTrace.TraceException(ex);
                         }
                         catch(Exception ex)
@@ -1145,10 +1150,15 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.Entity
                         profileToObject = profileFromObject;
                     }
 
+                    if (profileFromObject == null)
+                    {
+                        profileFromObject = profileToObject;
+                    }
+
                     // Equal bounds, String and Enumeration all use LIKE on the stored text. Other
                     // types with two different bounds use BETWEEN with a typed parameter.
                     bool isPatternSearch = false;
-                    if (profileFromObject.Equals(profileToObject)
+                    if (object.Equals(profileFromObject, profileToObject)
                         || profileAttribute.DataTypeEnum == Security.CommonProfileAttribute.VGCommonProfileDataType.String
                         || profileAttribute.DataTypeEnum == Security.CommonProfileAttribute.VGCommonProfileDataType.DropDownList)
                     {

@@ -642,8 +642,7 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.Entity
                 if (args.ContainsKey(VGRoleFinderParameterTypes.VGRoleProfileAttributeInformation))
                 {
                     roleProfileAttribute = args.GetParam<VGRoleProfileAttributeInformation>(VGRoleFinderParameterTypes.VGRoleProfileAttributeInformation);
-                    // The From value is expected whenever an attribute is given. The test below
-                    // dereferences it.
+                    // A missing From value takes the To value below, and the other way round.
                     if (args.ContainsKey(VGRoleFinderParameterTypes.profile_FromValue))
                     {
                         attributeFromValue = args.GetParam<object>(VGRoleFinderParameterTypes.profile_FromValue);
@@ -661,10 +660,15 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.Entity
                         attributeToValue = attributeFromValue;
                     }
 
+                    if (attributeFromValue == null)
+                    {
+                        attributeFromValue = attributeToValue;
+                    }
+
                     bool exact = false;
                     // String and Guid attributes always use a pattern match on From, and To is
                     // ignored for them. Other types do so only when From equals To.
-                    if ((attributeFromValue.Equals(attributeToValue)) || (roleProfileAttribute.DataTypeEnum == VGCommonProfileDataType.String) || (roleProfileAttribute.DataTypeEnum == VGCommonProfileDataType.Guid))
+                    if ((object.Equals(attributeFromValue, attributeToValue)) || (roleProfileAttribute.DataTypeEnum == VGCommonProfileDataType.String) || (roleProfileAttribute.DataTypeEnum == VGCommonProfileDataType.Guid))
                     {
                         exact = true;
                         // Same wildcard translation as for the role name, applied to the invariant
