@@ -164,6 +164,7 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.entity
                     // The new timestamp is put on the item before the UPDATE so the returned item
                     // carries the value now stored. The caller can then pass it straight back for
                     // its next Update without failing the concurrency check.
+                    cmd.Parameters.Add(CreateInputParam("@PreviousLastModification", SqlDbType.DateTime, item.LastModification));
                     item.LastModification = now;
                     // PropertyName and DataType are absent from the SET list, so they keep the
                     // values written by Create and cannot be changed through Update.
@@ -179,7 +180,7 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.entity
                                                                            ,[AttributeDefinitionDescription] = @AttributeDefinitionDescription                                            
                                                                            ,[Data] = @Data
                                                                            ,[LastModification] = @LastModification 
-                                                                            WHERE [Id] = @Id";
+                                                                            WHERE [Id] = @Id AND [LastModification] = @PreviousLastModification";
 
                     // Set all parameters of the command from the group profile attribute given in parameter.
                     cmd.Parameters.Add(CreateInputParam("@DisplayName", SqlDbType.NVarChar, 256, item.DisplayName == null ? item.DisplayName : item.DisplayName.Trim()));
@@ -197,8 +198,8 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.entity
                     cmd.Parameters.Add(CreateInputParam("@Data", SqlDbType.Image, Serialize(item)));
                     cmd.Parameters.Add(CreateInputParam("@LastModification", SqlDbType.DateTime, item.LastModification));
 
-                    // Exactly one row must change. Zero means the row vanished after the check,
-                    // and more than one would mean Id is not unique.
+                    // Exactly one row must change. Zero means the row vanished or changed after
+                    // the check, and more than one would mean Id is not unique.
                     if (cmd.ExecuteNonQuery() != 1)
                     {
                         throw new Exception("VGSqlServer couldn't not update group profile attribute.");

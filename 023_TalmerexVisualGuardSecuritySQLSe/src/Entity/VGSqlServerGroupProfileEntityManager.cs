@@ -175,6 +175,8 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.Entity
                     // The new timestamp is set on the item only after the concurrency check
                     // passes. This way a rejected update leaves the caller's item unchanged and it
                     // can be reloaded and retried.
+                    cmd.Parameters.Add(this.CreateInputParam("@PreviousLastModification", SqlDbType.DateTime2, item.LastModification));
+                    cmd.Parameters.Add(this.CreateInputParam("@PreviousWasEmpty", SqlDbType.Bit, item.LastModification == DateTime.MinValue));
                     item.LastModification = newLastModification;
 
                     // PropertyName and DataType are left out of the SET list. Once created, an
@@ -192,7 +194,7 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.Entity
                                                                            ,[AttributeDefinitionDescription] = @AttributeDefinitionDescription                                            
                                                                            ,[Data] = @Data
                                                                            ,[LastModification] = @LastModification 
-                                                                            WHERE [Id] = @Id";
+                                                                            WHERE [Id] = @Id AND ([LastModification] = @PreviousLastModification OR ([LastModification] IS NULL AND @PreviousWasEmpty = 1))";
 
                     cmd.Parameters.Add(this.CreateInputParam("@DisplayName", SqlDbType.NVarChar, 256, item.DisplayName == null ? item.DisplayName : item.DisplayName.Trim()));
                     cmd.Parameters.Add(this.CreateInputParam("@IsVisible", SqlDbType.Bit, item.IsVisible));
@@ -207,9 +209,9 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.Entity
                     cmd.Parameters.Add(this.CreateInputParam("@Data", SqlDbType.Image, Serialize(item)));
                     cmd.Parameters.Add(this.CreateInputParam("@LastModification", SqlDbType.DateTime2, item.LastModification));
 
-                    // Exactly one row must change. Zero rows means the record was deleted after
-                    // the check. The check and the write are two separate statements, so a change
-                    // made between them is not caught by the timestamp comparison.
+                    // Exactly one row must change. Zero rows means the record was deleted or
+                    // modified after the check. The UPDATE only matches the row while its
+                    // timestamp is still the one that was checked.
                     if (cmd.ExecuteNonQuery() != 1)
                         throw new Exception("VGSqlServer couldn't not update group profile attribute.");
 
