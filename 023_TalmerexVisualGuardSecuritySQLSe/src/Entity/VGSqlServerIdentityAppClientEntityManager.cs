@@ -64,8 +64,8 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.Entity
             using (SqlCommand sqlCmd = Connection.CreateCommand())
             {
                 sqlCmd.CommandType = CommandType.Text;
-                // The check and the insert run as two separate statements, so two callers can both
-                // see a count of zero for the same AppId and PlatformType and both insert.
+                // The count gives an early error; the insert also re-checks the AppId and
+                // PlatformType pair under a range lock so concurrent callers cannot both insert.
                 sqlCmd.CommandText = "SELECT Count([Id])  FROM [dbo].[vg_IdentityAppClient] WHERE [AppId] = @AppId and [PlatformType]= @PlatformType";
                 sqlCmd.Parameters.Add(CreateInputParam("@AppId", System.Data.SqlDbType.NVarChar, 50, item.AppId.ToString()));
                 // The count check sizes PlatformType at 50 while the insert sizes it at 100.
@@ -79,7 +79,8 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.Entity
                 sqlCmd.Parameters.Clear();
 
                 sqlCmd.CommandText = @"INSERT INTO [dbo].[vg_IdentityAppClient] ([Id],[AppId],[Name],[PlatformType],[Description],[LastModification],[Data]) 
-                        VALUES(@Id, @AppId, @Name,@PlatformType, @Description,@LastModification,@Data)";
+                        SELECT @Id, @AppId, @Name,@PlatformType, @Description,@LastModification,@Data
+                        WHERE NOT EXISTS (SELECT 1 FROM [dbo].[vg_IdentityAppClient] WITH (UPDLOCK, HOLDLOCK) WHERE [AppId] = @AppId and [PlatformType]= @PlatformType)";
                 sqlCmd.Parameters.Add(CreateInputParam("@Id", System.Data.SqlDbType.NVarChar, 50, item.Id.ToString()));
                 sqlCmd.Parameters.Add(CreateInputParam("@AppId", System.Data.SqlDbType.NVarChar, 50, item.AppId.ToString()));
                 sqlCmd.Parameters.Add(CreateInputParam("@Name", System.Data.SqlDbType.NVarChar, 256, item.Name));
