@@ -149,6 +149,40 @@ public class SqlServerRepositoryJobTests
     }
 
     [Fact]
+    public void A_user_changed_since_it_was_read_is_not_stripped_by_a_delete()
+    {
+        VGRepositoryData data = CreateRepository();
+        VGPrincipalInformation user;
+        using (var runtime = new VGSecurityRuntime(data))
+        {
+            VGIRepositoryConnection repository = Open(runtime);
+            var role = new VGRoleInformation("Clerks", Guid.Empty, "Enter orders", new Guid[0], false);
+            repository.CreateRole(role);
+            user = new VGPrincipalInformation("jdoe", new VGIRoleInformation[] { role }, repository.GetNow());
+            user.Claims.SetClaim(new VGIdentityUserNameClaim());
+            user.Claims.SetClaim(new VGIdentityIdClaim());
+            user.Claims.SetUserId(user.RepositoryId);
+            user.Claims.SetUserName("jdoe");
+            user.Name = "jdoe";
+            repository.CreatePrincipal(user);
+            VGIPrincipalInformation read = repository.GetPrincipal(user.RepositoryId);
+            repository.UpdatePrincipal(repository.GetPrincipal(user.RepositoryId));
+
+            repository.DeletePrincipal(read);
+        }
+
+        using (var runtime = new VGSecurityRuntime(data))
+        using (var connection = new SqlConnection(((VGDatabaseRepositoryData)data).ConnectionString))
+        using (var cmd = new SqlCommand("SELECT COUNT(*) FROM dbo.vg_Users_Roles WHERE UserId = @UserId", connection))
+        {
+            connection.Open();
+            cmd.Parameters.AddWithValue("@UserId", user.RepositoryId);
+            Assert.Equal("jdoe", Open(runtime).GetPrincipal("jdoe").Name);
+            Assert.Equal(1, Convert.ToInt32(cmd.ExecuteScalar()));
+        }
+    }
+
+    [Fact]
     public void The_master_administrator_signs_in_and_a_wrong_password_is_refused()
     {
         VGRepositoryData data = CreateRepository();

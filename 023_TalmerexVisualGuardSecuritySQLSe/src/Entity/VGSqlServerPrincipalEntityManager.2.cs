@@ -152,6 +152,21 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.entity
         {
             try
             {
+                if (item.TimeStamp != DateTime.MaxValue)
+                {
+                    using (SqlCommand cmd = Connection.CreateCommand())
+                    {
+                        cmd.CommandType = CommandType.Text;
+                        cmd.CommandText = "SELECT COUNT(Id) FROM [dbo].[vg_Users] WHERE @Id = [Id] AND @TimeStamp = [LastModification]";
+                        cmd.Parameters.Add(VGSQLServerRepositoryConnection.CreateInputParam("@Id", SqlDbType.NVarChar, item.RepositoryId));
+                        cmd.Parameters.Add(VGSQLServerRepositoryConnection.CreateInputParam("@TimeStamp", SqlDbType.DateTime, item.TimeStamp));
+                        if ((int)cmd.ExecuteScalar() == 0)
+                        {
+                            return;
+                        }
+                    }
+                }
+
                 using (SqlCommand cmd = Connection.CreateCommand())
                 {
                     cmd.CommandType = CommandType.Text;
@@ -193,8 +208,8 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.entity
                         cmd.CommandText = "DELETE FROM [dbo].[vg_Users] WHERE @Id = [Id] AND @TimeStamp = [LastModification]";
                         cmd.Parameters.Add(VGSQLServerRepositoryConnection.CreateInputParam("@TimeStamp", SqlDbType.DateTime, item.TimeStamp));
                     }
-                    // A timestamp mismatch affects zero rows and raises nothing. The profile
-                    // values and role links have already been removed above at that point.
+                    // A timestamp mismatch affects zero rows and raises nothing. The check at the
+                    // start leaves the profile values and role links in place in that case.
                     cmd.ExecuteNonQuery();
                 }
             }
@@ -660,9 +675,9 @@ where vg_Group_Users.GroupId in
                 }
 
                 StringBuilder sb = new StringBuilder();
-                // DISTINCT applies to the single result row, not inside COUNT. A user who is in
-                // several matching groups is counted once per membership row.
-                sb.Append("SELECT DISTINCT COUNT(vg_Users.Id) [VGTotalCount] FROM vg_Users INNER JOIN vg_Group_Users On vg_Users.Id = vg_Group_Users.UserId ");
+                // DISTINCT applies inside COUNT. A user who is in several matching groups is
+                // counted once.
+                sb.Append("SELECT COUNT(DISTINCT vg_Users.Id) [VGTotalCount] FROM vg_Users INNER JOIN vg_Group_Users On vg_Users.Id = vg_Group_Users.UserId ");
                 sb.Append(string.Format("WHERE {0} vg_Group_Users.GroupId IN (SELECT DISTINCT b.Id FROM vg_Group AS a INNER JOIN vg_Group AS b ON b.HierarchyCode LIKE a.HierarchyCode + '%' ", filterSqlString));
                 sb.Append(string.Format("WHERE a.Id IN (SELECT DISTINCT GroupId FROM vg_Group_Users WHERE {0}))", users));
 
@@ -914,10 +929,15 @@ where vg_Group_Users.GroupId in
                             _profileToValue = _profileFromValue;
                         }
 
+                        if (_profileFromValue == null)
+                        {
+                            _profileFromValue = _profileToValue;
+                        }
+
                         // An exact value, or any text-like type, is matched with LIKE on its
                         // invariant string form. Only distinct from and to values of numeric, date
-                        // or binary types use BETWEEN. A null from value throws here.
-                        if (_profileFromValue.Equals(_profileToValue)
+                        // or binary types use BETWEEN. A missing from value takes the to value.
+                        if (object.Equals(_profileFromValue, _profileToValue)
                             || _profileAttributeInformation.DataType == VGProfileDataType.STRING
                             || _profileAttributeInformation.DataType == VGProfileDataType.GUID
                             || _profileAttributeInformation.DataType == VGProfileDataType.USER_CONTROL)

@@ -132,6 +132,23 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.Entity
             // rethrown unchanged.
             try
             {
+                // A row changed since it was read is left whole, its profile values and role links
+                // included.
+                if (item.TimeStamp != DateTime.MaxValue)
+                {
+                    using (SqlCommand cmd = Connection.CreateCommand())
+                    {
+                        cmd.CommandType = CommandType.Text;
+                        cmd.CommandText = @"SELECT COUNT(Id) FROM [dbo].[vg_Users] WHERE @Id = [Id] AND @TimeStamp = [LastModification]";
+                        cmd.Parameters.Add(CreateInputParam("@Id", SqlDbType.NVarChar, item.RepositoryId));
+                        cmd.Parameters.Add(CreateInputParam("@TimeStamp", SqlDbType.DateTime2, item.TimeStamp));
+                        if (Convert.ToInt32(cmd.ExecuteScalar(), CultureInfo.InvariantCulture) == 0)
+                        {
+                            return;
+                        }
+                    }
+                }
+
                 #region Clean User Profile
                 using (SqlCommand cmd = Connection.CreateCommand())
                 {
@@ -837,8 +854,8 @@ where vg_Group_Users.GroupId in
 
                     // The profile filter is applied only when attribute information is given. The
                     // attribute id is then taken from that information, so a separately passed
-                    // ProfileAttributeId has no effect on the query. A from value is required here
-                    // because Equals is called on it.
+                    // ProfileAttributeId has no effect on the query. A missing from value takes the
+                    // to value.
                     if (_profileAttributeInformation != null)
                     {
                         bool isStringSearch = false;
@@ -846,12 +863,16 @@ where vg_Group_Users.GroupId in
                         {
                             _profileToValue = _profileFromValue;
                         }
+                        if (_profileFromValue == null)
+                        {
+                            _profileFromValue = _profileToValue;
+                        }
                         // A missing upper bound falls back to the lower one, so a single value
                         // makes a range of one. Equal bounds, or a String, Enum or QualifiedId
                         // attribute, switch to a LIKE match where ".*" becomes "%". For example,
                         // "Jo.*" becomes "Jo%". Every other type uses BETWEEN with the SQL type
                         // that GetSqlDbType picks.
-                        if (_profileFromValue.Equals(_profileToValue) || _profileAttributeInformation.DataType == VGProfileDataType.String || _profileAttributeInformation.DataType == VGProfileDataType.DropDownList || _profileAttributeInformation.DataType == VGProfileDataType.QualifiedId)
+                        if (object.Equals(_profileFromValue, _profileToValue) || _profileAttributeInformation.DataType == VGProfileDataType.String || _profileAttributeInformation.DataType == VGProfileDataType.DropDownList || _profileAttributeInformation.DataType == VGProfileDataType.QualifiedId)
                         {
                             isStringSearch = true;
                            _profileFromValue= Convert.ToString(_profileFromValue, CultureInfo.InvariantCulture).Replace(@".*", "%");
