@@ -409,9 +409,7 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.entity
             {
                 cmd.CommandType = CommandType.Text;
                 cmd.CommandText = query;
-                // ExecuteNonQuery returns rows affected, not a SELECT result. For a count query
-                // this value is not the COUNT.
-                result = cmd.ExecuteNonQuery();
+                result = Convert.ToInt32(cmd.ExecuteScalar(), CultureInfo.InvariantCulture);
             }
 
             return result;

@@ -350,7 +350,7 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.Entity
             {
                 cmd.CommandType = CommandType.Text;
                 cmd.CommandText = query;
-                ret = cmd.ExecuteNonQuery();
+                ret = Convert.ToInt32(cmd.ExecuteScalar(), CultureInfo.InvariantCulture);
             }
             return ret;
 
@@ -601,7 +601,7 @@ where vg_Group_Users.GroupId in
                 }
 
                 StringBuilder wherePattern = new StringBuilder();
-                wherePattern.Append(@"SELECT DISTINCT COUNT(vg_Users.Id) [VGTotalCount] FROM vg_Users INNER JOIN vg_Group_Users On vg_Users.Id = vg_Group_Users.UserId ");
+                wherePattern.Append(@"SELECT COUNT(DISTINCT vg_Users.Id) [VGTotalCount] FROM vg_Users INNER JOIN vg_Group_Users On vg_Users.Id = vg_Group_Users.UserId ");
                 wherePattern.Append(string.Format(@"WHERE {0} vg_Group_Users.GroupId IN (SELECT DISTINCT b.Id FROM vg_Group AS a INNER JOIN vg_Group AS b ON b.HierarchyCode LIKE a.HierarchyCode + '%' ", moduleNameCondition));
                 wherePattern.Append(string.Format(@"WHERE a.Id IN (SELECT DISTINCT GroupId FROM vg_Group_Users WHERE {0}))", conditionus));
 
