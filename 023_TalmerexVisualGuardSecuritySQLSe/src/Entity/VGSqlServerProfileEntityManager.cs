@@ -186,6 +186,7 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.Entity
 
                     // The item gets the new timestamp only after the check passed, so a refused
                     // update leaves the caller's value unchanged.
+                    DateTime previousModification = item.LastModification;
                     item.LastModification = dt;
                     // PropertyName, DataType and the information type are not in the SET list, so
                     // they cannot change once created.
@@ -205,7 +206,7 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.Entity
                                                                            ,[Data] = @Data
                                                                            ,[LastModification] = @LastModification 
                                                                            ,[IsMultiProfileSupported] = @IsMultiProfileSupported
-                                                                            WHERE [Id] = @Id";
+                                                                            WHERE [Id] = @Id AND ([LastModification] = @PreviousModification OR ([LastModification] IS NULL AND @PreviousIsNull = 1))";
 
 
                     cmd.Parameters.Add(CreateInputParam("@DisplayName", SqlDbType.NVarChar, 256, item.DisplayName != null ? item.DisplayName.Trim() : item.DisplayName));
@@ -227,10 +228,12 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.Entity
 
                     cmd.Parameters.Add(CreateInputParam("@AttributeType", SqlDbType.NVarChar, 50, item.AttributeType.ToString()));
                     cmd.Parameters.Add(CreateInputParam("@IsMultiProfileSupported", SqlDbType.Bit, item.IsMultiProfileSupported));
+                    cmd.Parameters.Add(CreateInputParam("@PreviousModification", SqlDbType.DateTime2, previousModification));
+                    cmd.Parameters.Add(CreateInputParam("@PreviousIsNull", SqlDbType.Bit, previousModification == DateTime.MinValue));
 
 
-                    // Exactly one row must change; zero would mean the row vanished between the
-                    // check and the update.
+                    // Exactly one row must change; zero would mean the row vanished or was
+                    // modified by another writer between the check and the update.
                     if (cmd.ExecuteNonQuery() != 1)
                     {
                         throw new System.InvalidOperationException();
