@@ -182,7 +182,7 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.entity
 				// NOLOCK reads without taking shared locks, so the count and date may reflect
 				// uncommitted changes.
 				adapter.CommandText = string.Format(
-						@"SELECT count([Id]), MAX([LastModification]), GETUTCDATE() FROM [dbo].[vg_Repository] WITH (NOLOCK) where [Id] = 'repository' "
+						@"SELECT count([Id]), MAX([LastModification]), GETUTCDATE() FROM [dbo].[vg_Repository] WITH (NOLOCK) where [Id] = 'repositoryData' "
 					);
 
 				// With SequentialAccess, columns must be read in ascending ordinal order. Both
