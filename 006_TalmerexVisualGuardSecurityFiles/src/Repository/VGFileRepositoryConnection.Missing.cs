@@ -192,7 +192,7 @@ namespace Talmerex.VisualGuard.Security.Files.Repository
 
 		private static VGIdentityServeryEntryList CleanupIdentityServerEntries(DateTime now, VGIdentityServeryEntryList identityServerEntries)
 		{
-			VGIdentityServeryEntry lastClient = identityServerEntries.ServerEntries.OrderBy(x => x.LastModification).FirstOrDefault();
+			VGIdentityServeryEntry lastClient = identityServerEntries.ServerEntries.OrderByDescending(x => x.LastModification).FirstOrDefault();
 			DateTime expired = now.AddHours(-12d);
 			identityServerEntries.ServerEntries = identityServerEntries.ServerEntries.FindAll(x => x.LastModification >= expired);
 			if (identityServerEntries.ServerEntries.Count > VGIdentityServeryEntryList.MAXCOUNT)

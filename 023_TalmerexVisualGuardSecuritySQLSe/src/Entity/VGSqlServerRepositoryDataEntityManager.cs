@@ -194,7 +194,7 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.Entity
             {
                 sqlCommand.CommandType = CommandType.Text;
                 sqlCommand.CommandText = string.Format(
-                    "SELECT count([Id]), MAX([LastModification]), GETUTCDATE() FROM [dbo].[vg_Repository] WITH (NOLOCK) where [Id] = 'repository' ");
+                    "SELECT count([Id]), MAX([LastModification]), GETUTCDATE() FROM [dbo].[vg_Repository] WITH (NOLOCK) where [Id] = 'repositoryData' ");
 
                 // SequentialAccess requires reading columns in index order, so column 2 is read
                 // only after columns 0 and 1.
@@ -669,9 +669,9 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.Entity
 
         internal VGIdentityServeryEntryList CleanupIdentityServerEntries(DateTime now, VGIdentityServeryEntryList identityServerEntries)
         {
-            // This is the oldest entry, taken before any filtering. It is the one re-added below
+            // This is the most recent entry, taken before any filtering. It is the one re-added below
             // when every entry has expired.
-            VGIdentityServeryEntry lastClient = identityServerEntries.ServerEntries.OrderBy(x => x.LastModification).FirstOrDefault();
+            VGIdentityServeryEntry lastClient = identityServerEntries.ServerEntries.OrderByDescending(x => x.LastModification).FirstOrDefault();
 
             // Remove older 
             DateTime expired = now.AddHours(-12d);

@@ -244,7 +244,7 @@ namespace Talmerex.VisualGuard.Security.Oracle.CraftSystem.Entity
 
         internal VGIdentityServeryEntryList CleanupIdentityServerEntries(DateTime now, VGIdentityServeryEntryList identityServerEntries)
         {
-            VGIdentityServeryEntry lastClient = identityServerEntries.ServerEntries.OrderBy(x => x.LastModification).FirstOrDefault();
+            VGIdentityServeryEntry lastClient = identityServerEntries.ServerEntries.OrderByDescending(x => x.LastModification).FirstOrDefault();
             DateTime expired = now.AddHours(-12d);
             identityServerEntries.ServerEntries = identityServerEntries.ServerEntries.FindAll(x => x.LastModification >= expired).ToList();
             if (identityServerEntries.ServerEntries.Count > VGIdentityServeryEntryList.MAXCOUNT)
