@@ -324,7 +324,7 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.Entity
                 {
                     return (VGRepositoryUpgradeAction.SchemaUpgradeNeeded);
                 }
-                else if (checkForConsole && VGProductInformation.MinimumSchemaVersionForConsole < currentSchemaVersion)
+                else if (checkForConsole && VGProductInformation.MinimumSchemaVersionForConsole > currentSchemaVersion)
                 {
                     return (VGRepositoryUpgradeAction.SchemaUpgradeNeededForConsole);
                 }

@@ -203,7 +203,7 @@ namespace Talmerex.VisualGuard.Security.Oracle.CraftSystem.Entity
             {
                 return VGRepositoryUpgradeAction.SchemaUpgradeNeeded;
             }
-            if (checkForConsole && VGProductInformation.MinimumSchemaVersionForConsole < currentSchemaVersion)
+            if (checkForConsole && VGProductInformation.MinimumSchemaVersionForConsole > currentSchemaVersion)
             {
                 return VGRepositoryUpgradeAction.SchemaUpgradeNeededForConsole;
             }
