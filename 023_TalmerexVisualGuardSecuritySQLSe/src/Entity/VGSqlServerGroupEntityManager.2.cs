@@ -1084,7 +1084,7 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.entity
                     }
 
                     cmd.Parameters.Add(VGSQLServerRepositoryConnection.CreateInputParam("@ProfileAttributeId", SqlDbType.NVarChar, attributeInfo.Id.ToString()));
-                    string attrQuery = @"And [Id] IN (SELECT distinct [GroupId] FROM [vg_GroupProfileValues] WHERE [AttributeId] = @ProfileAttributeId AND {0}";
+                    string attrQuery = @" And [Id] IN (SELECT distinct [GroupId] FROM [vg_GroupProfileValues] WHERE [AttributeId] = @ProfileAttributeId AND {0}";
                     if (areAttributeValueLike)
                     {
                         cmd.Parameters.Add(VGSQLServerRepositoryConnection.CreateInputParam("@ProfileAttributeFromValuePattern", SqlDbType.NVarChar, Convert.ToString(attrFromValue, CultureInfo.InvariantCulture)));

@@ -1169,7 +1169,7 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.Entity
                     }
 
                     cmd.Parameters.Add(this.CreateInputParam("@ProfileAttributeId", System.Data.SqlDbType.NVarChar, profileAttribute.Id.ToString()));
-                    string profileCondition = "And [Id] IN (SELECT distinct [GroupId] FROM [vg_GroupProfileValues] WHERE [AttributeId] = @ProfileAttributeId AND {0}";
+                    string profileCondition = " And [Id] IN (SELECT distinct [GroupId] FROM [vg_GroupProfileValues] WHERE [AttributeId] = @ProfileAttributeId AND {0}";
 
                     if (isPatternSearch)
                     {

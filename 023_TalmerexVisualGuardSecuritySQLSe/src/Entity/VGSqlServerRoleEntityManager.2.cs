@@ -597,7 +597,7 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.entity
 
                     cmd.Parameters.Add(VGSQLServerRepositoryConnection.CreateInputParam("@ProfileAttributeId", SqlDbType.NVarChar, attributeEntry.Id.ToString()));
 
-                    string conditionAttribute = "And [Id] IN (SELECT distinct [RoleId] FROM [vg_RoleProfileValues] WHERE [AttributeId] = @ProfileAttributeId AND {0}";
+                    string conditionAttribute = " And [Id] IN (SELECT distinct [RoleId] FROM [vg_RoleProfileValues] WHERE [AttributeId] = @ProfileAttributeId AND {0}";
 
                     if (doLikeCompare)
                     {
