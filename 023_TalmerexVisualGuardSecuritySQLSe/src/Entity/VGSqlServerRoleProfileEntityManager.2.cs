@@ -247,8 +247,8 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.entity
                 {
                     cmd.CommandText = "SELECT [LastModification], [Data] FROM [dbo].[vg_RoleProfileAttribute] Where [PropertyName]=@PropertyName";
                     cmd.Parameters.Add(CreateInputParam("@PropertyName", SqlDbType.NVarChar, 256, propertyName == null ? propertyName : propertyName.Trim()));
-                    // SequentialAccess requires columns to be read in order; [Data] is column 1
-                    // and is read before LastModification at index 0, which breaks that order.
+                    // SequentialAccess requires columns to be read in order, so LastModification
+                    // at index 0 is read before [Data] at column 1.
                     using (SqlDataReader dataReader = cmd.ExecuteReader(CommandBehavior.SequentialAccess))
                     {
                         if (dataReader.HasRows)
@@ -256,13 +256,14 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.entity
                             // create a vg item according the sql data
                             while (dataReader.Read())
                             {
+                                DateTime lastModification = dataReader.GetDateTime(0);
                                 byte[] serializedItem = (byte[])dataReader["Data"];
 
                                 profileAttribute = Deserialize<VGRoleProfileAttributeInformation>(serializedItem);
                                 // The timestamp comes from the column and overwrites whatever was
                                 // serialized, so the item carries the value the Update check
                                 // compares against.
-                                profileAttribute.LastModification = dataReader.GetDateTime(0);
+                                profileAttribute.LastModification = lastModification;
                             }
                         }
                     }
