@@ -26,9 +26,9 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.entity
             conBuilder.IntegratedSecurity = false;
             conBuilder.UserID = username;
             conBuilder.Password = password;
-            // ConnectTimeout is in seconds, so 1000 is roughly 16.7 minutes before a connection
-            // attempt gives up.
-            conBuilder.ConnectTimeout = 1000;
+            // ConnectTimeout is in seconds; the repository connection's own timeout is used
+            // so the attempt gives up as soon as a normal connection would.
+            conBuilder.ConnectTimeout = this._conn.Connection.ConnectionTimeout;
             try
             {
                 using (var securityTestConn = new SqlConnection(conBuilder.ConnectionString))
