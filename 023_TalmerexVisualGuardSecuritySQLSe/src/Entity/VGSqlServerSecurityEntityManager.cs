@@ -35,8 +35,8 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.Entity
             connectionStringBuilder.IntegratedSecurity = false;
             connectionStringBuilder.UserID = username;
             connectionStringBuilder.Password = password;
-            // ConnectTimeout is in seconds, so 1000 allows about 16 minutes before giving up.
-            connectionStringBuilder.ConnectTimeout = 1000;
+            // ConnectTimeout is in seconds and follows the repository connection's own timeout.
+            connectionStringBuilder.ConnectTimeout = _conn.Connection.ConnectionTimeout;
 
             try
             {
