@@ -628,10 +628,10 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.Entity
 						VGUserInterfaceType userInterfaceType = VGUserInterfaceType.Undefine;
 						try
 						{
-							// The Type column is read as a 16-bit integer; if that read or the
-							// enum conversion fails, Default is kept and a warning is written
+							// The Type column is read as a number of any width; if that read or
+							// the enum conversion fails, Default is kept and a warning is written
 							// rather than failing the load.
-							int type = Reader.GetInt16(6);
+							int type = Convert.ToInt32(Reader.GetValue(6));
 							userInterfaceType = (VGUserInterfaceType)Enum.ToObject(typeof(VGUserInterfaceType), type);
 						}
 						catch (Exception ex)

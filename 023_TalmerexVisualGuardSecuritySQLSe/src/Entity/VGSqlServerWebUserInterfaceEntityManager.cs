@@ -223,9 +223,9 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.entity
                         var uiType = VGUserInterfaceType.WebPortalUI;
                         try
                         {
-                            // A Type value that cannot be read as a short, or converted to the
+                            // A Type value that cannot be read as a number, or converted to the
                             // enum, is only logged, and the object falls back to WebPortalUI.
-                            var uiTypeValue = dr.GetInt16(6);
+                            var uiTypeValue = Convert.ToInt32(dr.GetValue(6));
                             uiType = (VGUserInterfaceType)Enum.ToObject(typeof(VGUserInterfaceType), uiTypeValue);
                         }
                         catch (Exception e)
