@@ -160,6 +160,7 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.entity
             using (SqlCommand cmd = Connection.CreateCommand())
             {
                 cmd.Parameters.Add(CreateInputParam("@Id", SqlDbType.NVarChar, item.Id.ToString()));
+                cmd.Parameters.Add(CreateInputParam("@Name", SqlDbType.NVarChar, item.Name));
                 cmd.Parameters.Add(CreateInputParam("@Description", SqlDbType.NText, item.Description));
                 cmd.Parameters.Add(CreateInputParam("@IsActive", SqlDbType.Bit, item.IsActive));
                 cmd.Parameters.Add(CreateInputParam("@IsConcurrency", SqlDbType.Bit, item.IsConcurrency));
@@ -170,10 +171,11 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.entity
                 cmd.Parameters.Add(CreateInputParam("@LastModification", SqlDbType.DateTime, GetSqlDate(item.TimeStamp)));
                 cmd.Parameters.Add(CreateInputParam("@NOW", SqlDbType.DateTime, now));
                 cmd.CommandType = CommandType.Text;
-                // Name is not in the SET list, so renaming a process through Update has no effect
-                // on the Name column.
+                // Name is in the SET list, so renaming a process through Update changes the Name
+                // column.
                 cmd.CommandText = @"UPDATE [dbo].[vg_WorkFlowProcess] SET                                
                                 [LastModification] = @NOW,
+                                [Name] = @Name,
                                 [Description] = @Description,
                                 [Data] = @Data,
                                 [IsActive] = @IsActive,
@@ -188,8 +190,9 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.entity
                 }
             }
 
-            // The item's TimeStamp is left at the old value even though the row now holds @NOW, so
-            // a second Update with the same item fails the check above.
+            // The item's TimeStamp takes the value the row now holds, so a second Update with the
+            // same item passes the check above.
+            item.TimeStamp = now;
             return item;
         }
         #endregion

@@ -144,6 +144,7 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.Entity
             using (SqlCommand cmd = Connection.CreateCommand())
             {
                 cmd.Parameters.Add(CreateInputParam("@Id", SqlDbType.NVarChar, item.Id.ToString()));
+                cmd.Parameters.Add(CreateInputParam("@Name", SqlDbType.NVarChar, item.Name));
                 cmd.Parameters.Add(CreateInputParam("@Description", SqlDbType.NText, item.Description));
                 cmd.Parameters.Add(CreateInputParam("@IsActive", SqlDbType.Bit, item.IsActive));
                 cmd.Parameters.Add(CreateInputParam("@IsConcurrency", SqlDbType.Bit, item.IsConcurrency));
@@ -162,6 +163,7 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.Entity
                 // both cases raise VGConcurrencyException.
                 cmd.CommandText = @"UPDATE [dbo].[vg_WorkFlowProcess] SET                                
                                 [LastModification] = @NOW,
+                                [Name] = @Name,
                                 [Description] = @Description,
                                 [Data] = @Data,
                                 [IsActive] = @IsActive,

@@ -192,11 +192,11 @@ namespace Talmerex.VisualGuard.Security.Oracle.CraftSystem.Entity
 
 				using (OracleCommand cmd = Connection.CreateCommand())
 				{
-					// Name and TriggerType are not in the SET list, so an update never changes
-					// those columns, even though the serialized Data may carry new values for
-					// them.
-					cmd.CommandText = PrepareSql(string.Format("UPDATE {0} SET {1} = :p_Description, {2} = :p_IsActive, {3} = :p_IsConcurrency, {4} = :p_TraceLevel, {5} = :p_Data, {6} = :p_LastModification WHERE {7} = :p_Id", "{0}", COL_Description, COL_IsActive, COL_IsConcurrency, COL_TraceLevel, COL_Data, COL_LastModification, COL_Id), TableName);
+					// TriggerType is not in the SET list, so an update never changes that column,
+					// even though the serialized Data may carry a new value for it.
+					cmd.CommandText = PrepareSql(string.Format("UPDATE {0} SET {1} = :p_Description, {2} = :p_IsActive, {3} = :p_IsConcurrency, {4} = :p_TraceLevel, {5} = :p_Data, {6} = :p_LastModification, {8} = :p_Name WHERE {7} = :p_Id", "{0}", COL_Description, COL_IsActive, COL_IsConcurrency, COL_TraceLevel, COL_Data, COL_LastModification, COL_Id, COL_Name), TableName);
 					cmd.Parameters.Add(CreateInputParam("p_Id", OracleDbType.NVarchar2, 50, item.Id.ToString()));
+					cmd.Parameters.Add(CreateInputParam("p_Name", OracleDbType.NVarchar2, 256, item.Name == null ? item.Name : item.Name.Trim()));
 					cmd.Parameters.Add(CreateInputParam("p_Description", OracleDbType.NVarchar2, 2000, item.Description == null ? item.Description : item.Description.Trim()));
 					cmd.Parameters.Add(CreateInputParam("p_IsActive", OracleDbType.Char, item.IsActive ? "1" : "0"));
 					cmd.Parameters.Add(CreateInputParam("p_IsConcurrency", OracleDbType.Char, item.IsConcurrency ? "1" : "0"));
