@@ -178,6 +178,8 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.Entity
                 {
                     throw VGTrace.TraceException(new VGConcurrencyException(SR.ExceptionConcurrency(String.Format("{0} ({1})", item.Id.ToString(), typeof(VGWorkFlowProcessInformation)))));
                 }
+
+                item.TimeStamp = now;
             }
 
             return item;
