@@ -32,7 +32,7 @@ namespace Talmerex.VisualGuard.Security.SQLServer.Common
                 BinaryFormatter formatter = new BinaryFormatter();
                 formatter.Serialize(stream, info);
 
-                return stream.GetBuffer();
+                return stream.ToArray();
             }
         }
         
@@ -51,7 +51,7 @@ namespace Talmerex.VisualGuard.Security.SQLServer.Common
             {
                 Talmerex.VisualGuard.Security.Common.VGSerializationHelper.Serialize(stream, info);
 
-                return stream.GetBuffer();
+                return stream.ToArray();
             }
         }
 
