@@ -143,7 +143,7 @@ namespace Talmerex.AutoUpdate.Runtime
                 throw new ArgumentNullException("Action Name is required.");
             }
 
-            return new Uri($"{BaseAddress}/api/{controllerName}/{actionName}/{parameters}");
+            return new Uri(BaseAddress, $"api/{controllerName}/{actionName}/{parameters}");
         }
 
         /// <summary>
@@ -343,11 +343,15 @@ namespace Talmerex.AutoUpdate.Runtime
         }
 
         /// <summary>
-        /// The first DocumentCompleted ends the wait, and DocumentText is copied here before the
-        /// control navigates away.
+        /// The first DocumentCompleted for the top-level, non-blank document ends the wait, and
+        /// DocumentText is copied here before the control navigates away.
         /// </summary>
         private void OnDocumentCompleted(object sender, WebBrowserDocumentCompletedEventArgs e)
         {
+            if (e.Url != Url || e.Url.Equals(new Uri("about:blank", UriKind.Absolute)))
+            {
+                return;
+            }
             requestCompleted = true;
             text = DocumentText;
         }
@@ -630,7 +634,10 @@ namespace Talmerex.AutoUpdate.Runtime.Model
             {
                 // The XML reply is entity-decoded before parsing, for example "&lt;Status&gt;"
                 // becomes "<Status>". Text that is already plain XML passes through unchanged.
-                request = WebUtility.HtmlDecode(request);
+                if (request != null && !request.TrimStart().StartsWith("<"))
+                {
+                    request = WebUtility.HtmlDecode(request);
+                }
                 return AutoUpdateBase.Deserialize<AutoUpdateResponse>(request);
             }
         }
