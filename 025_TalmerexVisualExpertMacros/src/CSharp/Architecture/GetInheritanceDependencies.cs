@@ -95,8 +95,8 @@ namespace Talmerex.VisualExpert.Macros.CSharp.Architecture
 			Progress.SetIncrease();
 
 			List<VEItemUI> listCallsSource = this.GetAllAncestors(conn, veitem);
-			// The step total is reset to the ancestor count, replacing the increment made above.
-			Progress.TotalStep = listCallsSource.Count;
+			// The step total is reset to two steps per ancestor, replacing the increment made above.
+			Progress.TotalStep = listCallsSource.Count * 2;
 
 			foreach (VEItemUI veitem1 in listCallsSource)
 			{
