@@ -87,7 +87,9 @@ namespace Talmerex.VisualExpert.Macros.CSharp.CodeReview
 						}
 					case VEItemType.CS_Class:
 						{
-							VEItemUI hierarchyItem = LoopAllItems(veitem, classes);
+							VEItemUI selectedItem = veitem.Clone() as VEItemUI;
+							selectedItem.Description = selectedItem.FullName;
+							VEItemUI hierarchyItem = LoopAllItems(selectedItem, classes);
 							if (hierarchyItem != null)
 							{
 								// For a single class, nothing is shown unless at least one nested
@@ -181,7 +183,7 @@ namespace Talmerex.VisualExpert.Macros.CSharp.CodeReview
 		{
 			foreach (VEItemUI filter in filterList)
 			{
-				if (filter.Description.StartsWith(passItm.Description))
+				if (filter.Description.StartsWith(passItm.Description + "."))
 				{
 					// The cut starts one character before the end of the prefix, so the remainder
 					// keeps the last prefix character: for "A.B" below "A", the remainder is
