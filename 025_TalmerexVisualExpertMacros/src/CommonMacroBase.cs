@@ -949,6 +949,8 @@ and veitem.VeItemType_Id In ({vtypes})";
                         // internal call link, so the implementing code is what gets sent.
                         if (VisualExpert.Macros.PLSQL.VEPLSQLMacroBase.InterfaceTypes.Contains(ritem.Type))
                             realitem = this.GetVEItemsByDestination(GetNewConnection(), ritem, VELinkType.PLInternalCall_FromProcedureCallword_ToInterface).FirstOrDefault();
+                        if (realitem == null)
+                            continue;
 
                         var getfullcode = true;
                         if (pbFullSourceCode.Contains(realitem.Type))
@@ -1261,7 +1263,7 @@ and veitem.VeItemType_Id In ({vtypes})";
                         }
                         else if (icon.StartsWith("SQL"))
                         {
-                            vELanguage = VELanguage.PowerBuilder;
+                            vELanguage = VELanguage.GenericSQL;
                         }
                         else if (icon.StartsWith("PL"))
                         {
