@@ -163,15 +163,16 @@ namespace Talmerex.VisualExpert.Macros
         #region Extension methods
 
         /// <summary>
-        /// Keeps the first element for each key and drops later duplicates. The key set lives
-        /// inside the returned query, so enumerating it a second time finds every key already known
-        /// and yields nothing.
+        /// Keeps the first element for each key and drops later duplicates. The key set is
+        /// created afresh for each enumeration of the result.
         /// </summary>
         public static IEnumerable<TSource> DistinctBy<TSource, TKey>
         (this IEnumerable<TSource> source, Func<TSource, TKey> keySelector)
         {
             HashSet<TKey> knownKeys = new HashSet<TKey>();
-            return source.Where(element => knownKeys.Add(keySelector(element)));
+            foreach (TSource element in source)
+                if (knownKeys.Add(keySelector(element)))
+                    yield return element;
         }
 
         #region Filters

@@ -232,9 +232,10 @@ namespace Talmerex.VisualExpert.Macros.PLSQL
         public static IEnumerable<TSource> DistinctBy<TSource, TKey>(this IEnumerable<TSource> source, Func<TSource, TKey> keySelector)
         {
             HashSet<TKey> knownKeys = new HashSet<TKey>();
-            // Keeps the first element for each key; the set is filled lazily, so enumerating the
-            // result twice yields nothing the second time.
-            return source.Where(element => knownKeys.Add(keySelector(element)));
+            // Keeps the first element for each key; the set is created afresh for each enumeration.
+            foreach (TSource element in source)
+                if (knownKeys.Add(keySelector(element)))
+                    yield return element;
         }
     }
     #endregion

@@ -7,13 +7,14 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL;
 public static class VETSQLMacroBaseExtension
 {
     /// <summary>
-    /// Lazy: the key set is filled during enumeration, so each enumeration must use a new call,
-    /// since enumerating twice yields nothing the second time.
+    /// Lazy: the key set is created afresh for each enumeration of the result.
     /// </summary>
     public static IEnumerable<TSource> DistinctBy<TSource, TKey>(this IEnumerable<TSource> source, Func<TSource,
         TKey> keySelector)
     {
         HashSet<TKey> knownKeys = new HashSet<TKey>();
-        return source.Where(element => knownKeys.Add(keySelector(element)));
+        foreach (TSource element in source)
+            if (knownKeys.Add(keySelector(element)))
+                yield return element;
     }
 }
