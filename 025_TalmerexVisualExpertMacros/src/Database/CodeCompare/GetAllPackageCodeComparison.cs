@@ -71,9 +71,9 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeCompare
 				{
 					res = this.GetSourcesComparisonResultAtRoot(veitem, conn, packages);
 
-					// When the root yields exactly one package source code item, it is returned as
-					// is, skipping the comment filters and the hierarchy transform.
-					if (res.Count == 1 && res.FirstOrDefault().Type == VEItemType.PackageSourceCode)
+					// When the root yields only the missing source/target warning item, it is returned
+					// as is, skipping the comment filters and the hierarchy transform.
+					if (res.Count == 1 && res.FirstOrDefault().Type == this.CreateWarningItemSourceTargetNull().Type)
 					{
 						return res;
 					}
