@@ -27,17 +27,17 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeCompare
                       /// Matches items by ParserId only, so it decides which items exist in both
                       /// snapshots.
                       /// </summary>
-                      private VEItemComparer itemComparer;
+                      private VEItemComparer itemComparer = new VEItemComparer();
 
         /// <summary>
         /// Used by the hash-based path to pick out the items reported as modified.
         /// </summary>
-        private VEItemHashComparer itemHashComparer;
+        private VEItemHashComparer itemHashComparer = new VEItemHashComparer();
 
         /// <summary>
         /// Used by the V1 path to pick out the items reported as modified.
         /// </summary>
-        private VeItemContentComparer itemContentComparer;
+        private VeItemContentComparer itemContentComparer = new VeItemContentComparer();
 
                       public override bool CanSupportedVeItem(VEItemUI veItem)
         {

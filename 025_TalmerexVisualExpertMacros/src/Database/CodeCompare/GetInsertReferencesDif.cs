@@ -25,9 +25,9 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeCompare
 	    {
 	    }
 
-		private VEItemComparer itemComparer;
-		private VEItemHashComparer itemHashComparer;
-		private VeItemContentComparer itemContentComparer;
+		private VEItemComparer itemComparer = new VEItemComparer();
+		private VEItemHashComparer itemHashComparer = new VEItemHashComparer();
+		private VeItemContentComparer itemContentComparer = new VeItemContentComparer();
 
         public override bool CanSupportedVeItem(VEItemUI veItem)
         {

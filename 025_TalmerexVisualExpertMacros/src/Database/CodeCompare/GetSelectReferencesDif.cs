@@ -19,9 +19,9 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeCompare
         {
         }
 
-        VEItemComparer itemComparer;        
-        VEItemHashComparer itemHashComparer; 
-        VeItemContentComparer itemContentComparer;        
+        VEItemComparer itemComparer = new VEItemComparer();        
+        VEItemHashComparer itemHashComparer = new VEItemHashComparer(); 
+        VeItemContentComparer itemContentComparer = new VeItemContentComparer();        
          
         public override bool CanSupportedVeItem(VEItemUI veItem)
         {

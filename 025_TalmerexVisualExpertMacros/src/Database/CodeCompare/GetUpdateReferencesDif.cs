@@ -27,9 +27,9 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeCompare
         {
         }
 
-        VEItemComparer itemComparer;
-        VEItemHashComparer itemHashComparer;
-        VeItemContentComparer itemContentComparer;
+        VEItemComparer itemComparer = new VEItemComparer();
+        VEItemHashComparer itemHashComparer = new VEItemHashComparer();
+        VeItemContentComparer itemContentComparer = new VeItemContentComparer();
 
         /// <summary>
         /// Count-summary items are excluded, so this comparison never runs on a NumberRefVEItemType
