@@ -20,12 +20,12 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeCompare
         }
 
         /// <summary>
-        /// Includes Name, so two items with the same ParserId but different names hash differently
-        /// and may not be matched by LINQ set operations.
+        /// Uses only ParserId, so items with the same ParserId hash alike
+        /// and are matched by LINQ set operations.
         /// </summary>
         public int GetHashCode(VEItemUI obj)
         {
-            return string.Format("{0}_{1}", obj.Name, obj.ParserId).GetHashCode();
+            return string.Format("{0}", obj.ParserId).GetHashCode();
         }
     }
 }

@@ -257,7 +257,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.CodeCompare
 
             public int GetHashCode(VEItemUI obj)
             {
-                return string.Format("{0}_{1}",obj.Name,obj.ParserId).GetHashCode();
+                return string.Format("{0}",obj.ParserId).GetHashCode();
             }
         }
 

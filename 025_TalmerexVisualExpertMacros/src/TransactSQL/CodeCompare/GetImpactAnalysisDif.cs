@@ -171,9 +171,8 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.CodeCompare
     internal class VEItemComparer : IEqualityComparer<VEItemUI>
     {
         /// <summary>
-        /// Name does not take part in equality, but it does feed the hash. Two items with the same
-        /// ParserId and different names are equal, yet usually hash apart, so Except may not treat
-        /// them as duplicates.
+        /// Only ParserId takes part in equality and in the hash, so items with the same ParserId
+        /// are matched by Except.
         /// </summary>
         public bool Equals(VEItemUI x, VEItemUI y)
         {
@@ -187,7 +186,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.CodeCompare
         }
         public int GetHashCode(VEItemUI obj)
         {
-            return (obj.Name + "_" + obj.ParserId).GetHashCode();
+            return ("" + obj.ParserId).GetHashCode();
         }
     }
     #endregion
