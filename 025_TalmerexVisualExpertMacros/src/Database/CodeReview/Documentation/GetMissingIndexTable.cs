@@ -85,7 +85,7 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeReview.Documentation
                     if (veitem.Type == VEItemType.TS_Table)
                         tableTypes = string.Join(",", Array.ConvertAll(this.AllTableTypes().ToArray(), x => (int)(x)));
                     else
-                        tableTypes = string.Join(",", Array.ConvertAll(this.AllViewTypes().ToArray(), x => (int)(x)));
+                        tableTypes = string.Join(",", Array.ConvertAll(this.AllTableTypes().ToArray(), x => (int)(x)));
 
                     condition = string.Format("INNER JOIN [dbo].[VeItem_{0}] VIT WITH (NOLOCK) ON VI.Id.GetAncestor(1) = VIT.Id AND VIT.VeItemType_Id IN ({1})  ", this.AnalyseId, tableTypes);
                 }
