@@ -142,7 +142,7 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeReview.Documentation
                 }
                 catch (Exception)
                 {
-                    list = new List<VEItemUI>();
+                    throw;
                 }
 
                 this.Progress.SetIncrease();

@@ -146,7 +146,7 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeReview.Documentation
                 }
                 catch (Exception)
                 {
-                    list = new List<VEItemUI>();
+                    throw;
                 }
 
                 this.Progress.SetIncrease();
