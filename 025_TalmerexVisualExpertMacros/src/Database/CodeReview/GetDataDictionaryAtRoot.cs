@@ -44,14 +44,14 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeReview
         /// <returns></returns>
         public override List<VEItemUI> GetResultCore(VEItemUI veitem)
         {
-            // The same minimum count limits both the parent query and the children query below.
+            // The minimum count is applied to the combined counts once the queries below are merged.
             _parameter = (DataDictionaryRootConfig)Parameters;
             List<VEItemUI> dataDictionary = new();
             IVEProgressReporterHelper.SetIncrease(Progress);
 
             List<VEMacroSQLQueryParameter> parameters = new()
             {
-                new VEMacroSQLQueryParameter("#NumberOfObjects", Convert.ToString(_parameter.MinimumOccurances)),
+                new VEMacroSQLQueryParameter("#NumberOfObjects", Convert.ToString(Math.Min(_parameter.MinimumOccurances, 1))),
             };
             string ColumnTypes = string.Join(",", Array.ConvertAll(this.AllColumnTypes().ToArray(), item => (int)item));
             string ParameterTypes = string.Join(",", Array.ConvertAll(this.AllParameterTypes().ToArray(), item => (int)item));
@@ -161,6 +161,7 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeReview
                     dataDictionary = MergeItems(dataDictionary, childrenDataDictionary);
                 }
 
+                dataDictionary.RemoveAll(x => int.TryParse(x.Description, out int occ) && occ < _parameter.MinimumOccurances);
                 dataDictionary.RemoveAll(x => x.Name.Equals("*", StringComparison.InvariantCultureIgnoreCase));
                 // The name filter runs after merging, so it applies to the combined counts.
                 if (!string.IsNullOrEmpty(_parameter.FilterObjectName))

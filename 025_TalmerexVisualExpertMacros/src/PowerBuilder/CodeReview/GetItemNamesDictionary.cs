@@ -45,7 +45,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
             List<VEMacroSQLQueryParameter> queryParameters = new List<VEMacroSQLQueryParameter>();
             // #NumberOfObjects is substituted textually by PrepareSQLQuery, so the threshold goes
             // into the SQL as a number string rather than as a SqlParameter.
-            queryParameters.Add(new VEMacroSQLQueryParameter("#NumberOfObjects", Convert.ToString(_parameter.MinimumOccurances)));
+            queryParameters.Add(new VEMacroSQLQueryParameter("#NumberOfObjects", Convert.ToString(Math.Min(_parameter.MinimumOccurances, 1))));
             
             string vetypes = string.Empty;
             string displayIcons = string.Empty;
@@ -208,6 +208,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
 						// Merges per name the counts of the object-level and member-level queries.
 						results = MergeItems(results, childrenResult);
 					}
+                    results.RemoveAll(X => int.TryParse(X.FullName, out int occ) && occ < _parameter.MinimumOccurances);
                     if (!string.IsNullOrEmpty(_parameter.FilterObjectName))
                     {
                         if (_parameter.MatchCaseObjName)
