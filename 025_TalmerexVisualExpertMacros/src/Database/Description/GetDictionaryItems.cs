@@ -282,12 +282,12 @@ namespace Talmerex.VisualExpert.Macros.Database.Description
 		                                ON VI.SourceCodeExtracted_Id = VeItemFiles.SourceCodeExtracted_Id   
                                             AND VeItemFiles.VeItemType_Id IN (#VEItemType.PL_File, #VEItemType.TS_File)
 	                                        AND VeItemFiles.Id.IsDescendantOf('{1}') = 1 
-                                WHERE VI.VeItemType_Id IN ({2})
+                                WHERE (VI.VeItemType_Id IN ({2}) {3})
 										AND VI.ParserId NOT LIKE '%builtintype%'
 	                                AND VI.Name = #ItemName";
                         // Single quotes are doubled because the hierarchy id is inlined as a SQL
                         // string literal.
-                        sql = string.Format(sql, AnalyseId, hierarchyId.Replace("'", "''"), listVEItemTypeIdToInclude);
+                        sql = string.Format(sql, AnalyseId, hierarchyId.Replace("'", "''"), listVEItemTypeIdToInclude, andFilter);
                         }
                         else
                         {
@@ -297,10 +297,10 @@ namespace Talmerex.VisualExpert.Macros.Database.Description
                                     VI.Fullname, VI.SourceCodeId, VI.ApplicationId, VI.DisplayIcon, VI.Level  
                                 FROM [dbo].[VeItem_{0}] VI WITH (NOLOCK)	                                        
                                 WHERE VI.Id.IsDescendantOf('{1}') = 1 
-                                        AND VI.VeItemType_Id IN ({2}) 
+                                        AND (VI.VeItemType_Id IN ({2}) {3}) 
 										AND VI.ParserId NOT LIKE '%builtintype%'
 	                                AND VI.Name = #ItemName";
-                            sql = string.Format(sql, AnalyseId, hierarchyIdServer.Replace("'", "''"), listVEItemTypeIdToInclude);
+                            sql = string.Format(sql, AnalyseId, hierarchyIdServer.Replace("'", "''"), listVEItemTypeIdToInclude, andFilter);
                         }
                     }
                     else
