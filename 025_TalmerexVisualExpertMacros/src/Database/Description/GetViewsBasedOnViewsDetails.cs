@@ -104,9 +104,11 @@ namespace Talmerex.VisualExpert.Macros.Database.Description
         private void GetRecursiveHierarchy(SqlConnection conn, VEItemUI clone, VEItemType vEItemType, List<string> alreadyExplored)
         {
             // Marking before descending keeps a cycle between views from recursing forever.
+            bool addedHere = false;
             if (!alreadyExplored.Contains(clone.HierarchyId))
             {
                 alreadyExplored.Add(clone.HierarchyId);
+                addedHere = true;
             }
 
             List<VEItemUI> references = this.GetVEItemsBySource(conn, clone, VEItemOrderByStrategy.DisplayIconType);
@@ -118,8 +120,8 @@ namespace Talmerex.VisualExpert.Macros.Database.Description
                 CancelToken.ThrowIfCancellationRequested();
                 bool isExplored = false;
                 // With ExploreAllComponents, repeats are expanded again wherever they occur;
-                // cycles are then held back only by the recursion itself.
-                if (this._parameter.ExploreAllComponents) isExplored = false;
+                // the list then holds only the current path, so cycles are still held back.
+                if (this._parameter.ExploreAllComponents) isExplored = alreadyExplored.Contains(item.HierarchyId);
                 else isExplored = alreadyExplored.Contains(item.HierarchyId);
 
                 item.LinkType = LinkInfo.Child;
@@ -143,6 +145,11 @@ namespace Talmerex.VisualExpert.Macros.Database.Description
                 {
                     this.GetRecursiveHierarchy(conn, item, vEItemType, alreadyExplored);
                 }
+            }
+
+            if (addedHere && this._parameter.ExploreAllComponents)
+            {
+                alreadyExplored.Remove(clone.HierarchyId);
             }
         }
     }
