@@ -66,7 +66,7 @@ namespace Talmerex.VisualExpert.Macros.Database.Documentation
                 //SQL Server
                 if (veitem.Type == VEItemType.FileTriggers)
                 {
-                    var attrVal = this.GetAttributValue(c, veitem, VEAttributeType.SqlStatement);
+                    var attrVal = this.GetAttributValue(c, veitem, VEAttributeType.SqlStatement) ?? string.Empty;
                     if (!string.IsNullOrEmpty(attrVal))
                     {
                         if (attrVal.IndexOf("\n") > 0)
@@ -109,7 +109,7 @@ namespace Talmerex.VisualExpert.Macros.Database.Documentation
                 if (veitem.Type == VEItemType.PhysicalDataAreaEXDSQLServer)
                 {
                     bool bug = false;
-                    var attrVal = this.GetAttributValue(c, veitem, VEAttributeType.TriggerSqlStatement);
+                    var attrVal = this.GetAttributValue(c, veitem, VEAttributeType.TriggerSqlStatement) ?? string.Empty;
                     if (!string.IsNullOrEmpty(attrVal))
                     {
                         attrVal = attrVal.Trim().ToLower();
