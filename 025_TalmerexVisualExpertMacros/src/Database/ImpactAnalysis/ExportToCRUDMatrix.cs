@@ -473,7 +473,8 @@ namespace Talmerex.VisualExpert.Macros.Database.ImpactAnalysis
 
             try
             {
-                var wbMatrix = new XLWorkbook();
+                using (var wbMatrix = new XLWorkbook())
+                {
                 var wsMatrix = wbMatrix.Worksheets.Add(CRUD_MATRIX_Title);
 
                 this.CreateMatrixTitleRow(wsMatrix, dt);
@@ -509,6 +510,7 @@ namespace Talmerex.VisualExpert.Macros.Database.ImpactAnalysis
                 if (!isWebRequest)
                 {
                     wbMatrix.SaveAs(fileToSave);
+                }
                 }
             }
             catch (Exception ex)
