@@ -68,15 +68,15 @@ namespace Talmerex.VisualExpert.Macros.Database.ImpactAnalysis
         }
 
         /// <summary>
-        /// Expands nodes until it meets the first schema node, which is collapsed. After that,
-        /// shouldIgnore stays set, so later siblings are expanded but their subtrees are not
-        /// visited.
+        /// Expands nodes until it meets a schema node, which is collapsed. shouldIgnore is reset
+        /// for each sibling, so only the subtree of the schema node itself is not visited.
         /// </summary>
         public void CollapsedSchemaItems(IEnumerable<VEItemUI> items)
         {
             var shouldIgnore = false;
             foreach (var item in items)
             {
+                shouldIgnore = false;
                 item.IsExpanded = true;
 
                 if (item.Type.IsSchemaItem())
