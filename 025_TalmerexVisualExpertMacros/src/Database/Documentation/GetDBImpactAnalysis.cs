@@ -77,7 +77,8 @@ namespace Talmerex.VisualExpert.Macros.Database.Documentation
                         else
                         {
                             attrVal = attrVal.Trim().ToLower();
-                            attrVal = attrVal.Substring(0, attrVal.IndexOf(" on"));
+                            if (attrVal.IndexOf(" on") > -1)
+                                attrVal = attrVal.Substring(0, attrVal.IndexOf(" on"));
                         }
                     }
 
@@ -123,7 +124,7 @@ namespace Talmerex.VisualExpert.Macros.Database.Documentation
                             {
                                 bug = true;
                             }
-                            else
+                            else if (attrVal.IndexOf(" on") > -1)
                             {
                                 attrVal = attrVal.Substring(0, attrVal.IndexOf(" on"));
                             }

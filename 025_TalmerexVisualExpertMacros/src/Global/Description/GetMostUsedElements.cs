@@ -252,9 +252,12 @@ namespace Talmerex.VisualExpert.Macros.Global.Description
                     else
                     {
                         // Keeps the text before " on", e.g. "after insert on t1" becomes "after
-                        // insert"; IndexOf returns -1 when " on" is missing, and Substring then
-                        // throws.
-                        triggerType = triggerType.Substring(0, triggerType.IndexOf(" on"));
+                        // insert"; when " on" is missing the whole text is kept.
+                        int onIndex = triggerType.IndexOf(" on");
+                        if (onIndex > -1)
+                        {
+                            triggerType = triggerType.Substring(0, onIndex);
+                        }
                     }
 
                     if (!instead)
