@@ -210,7 +210,7 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
             // again by a SELECT is explored twice, once per filter. For example, "T_SELECT" and
             // "T_INSERT" are two keys.
             string key = target.HierarchyId;
-            if (target.DisplayIcon == VEDisplayIconType.SQL_TABLE_DEFINITION)
+            if (_tableDisplayIcon.Contains(target.DisplayIcon))
             {
                 key += "_" + type;
             }
@@ -324,8 +324,8 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
                                     if (present.Children.Count == 0)
                                     {
                                         distinctAll.Remove(present);
+                                        distinctAll.Add(item);
                                     }
-                                    distinctAll.Add(item);
                                 }
                             }
                         }
