@@ -262,8 +262,8 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
                 bool isWebRequest = Engine.VESession.ApplicationType == VEApplicationType.WebConsole;
                 var ws = GenerateWorksheetForMatrix(dt, isWebRequest);
 
-                // The path comes back empty only when the worksheet step threw before the path was
-                // built. For web requests the path is set even though no file is written.
+                // The path comes back empty when the worksheet step threw. For web requests the
+                // path is set even though no file is written.
                 if (string.IsNullOrEmpty(ws))
                 {
                     VETraceHelper.Write("Error in creating worksheet, path is empty");
@@ -543,9 +543,10 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
         private string GenerateWorksheetForMatrix(DataTable dt, bool isWebRequest)
         {
             string filePath = string.Empty;
+            XLWorkbook wb = null;
             try
             {
-                var wb = new XLWorkbook();
+                wb = new XLWorkbook();
 
                 // Add a worksheet
                 var ws = wb.Worksheets.Add(OBJECT_DEPENDECY_Matrix_TITLE);
@@ -590,6 +591,11 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
             catch (Exception ex)
             {
                 VETraceHelper.WriteException(ex);
+                filePath = string.Empty;
+            }
+            finally
+            {
+                wb?.Dispose();
             }
 
             return filePath;
