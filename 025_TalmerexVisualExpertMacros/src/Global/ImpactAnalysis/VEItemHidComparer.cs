@@ -30,7 +30,7 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
         /// <returns>A hash code for the current object</returns>
         public int GetHashCode(VEItemUI obj)
         {
-            return string.Format("{0}_{1}", obj.Name, obj.ParserId).GetHashCode();
+            return string.Format("{0}_{1}", obj.HierarchyId, StringComparer.InvariantCultureIgnoreCase.GetHashCode(obj.Name)).GetHashCode();
         }
     }
 }
