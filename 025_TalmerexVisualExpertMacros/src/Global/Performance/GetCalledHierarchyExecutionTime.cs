@@ -120,6 +120,7 @@ namespace Talmerex.VisualExpert.Macros.Global.Performance
                 // The selected item's own measured time is copied onto the root.
                 // SetMaximumDurationForeachItems later overwrites MaximumExecutionTime on every
                 // returned node with the slowest time found.
+                MaximumExectionTime = 0;
                 VEItemUI itemPerfo = this.GetAverageExecutionTimeForItem(conn, veItem);
                 if (itemPerfo != null)
                 {
@@ -357,8 +358,7 @@ namespace Talmerex.VisualExpert.Macros.Global.Performance
         }
 
         /// <summary>
-        /// Grows monotonically while exploring and is never reset in this code, so it carries over
-        /// if the same instance runs again.
+        /// Grows monotonically while exploring and is reset at the start of each GetResult run.
         /// </summary>
         public double MaximumExectionTime { get; private set; }
 
