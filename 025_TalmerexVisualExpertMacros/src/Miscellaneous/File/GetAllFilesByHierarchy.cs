@@ -35,9 +35,13 @@ namespace Talmerex.VisualExpert.Macros.Miscellaneous.File
             {
 				List<VEItemUI> veitems;
                 veitems = this.GetAllChildren(conn, veitem, int.MaxValue, VEItemType.Package);
-				// Sorting by full name makes a parent directory's node exist before its
-				// subdirectories' nodes; for example "a\b" comes before "a\b\c\x.txt".
-				veitems.Sort((X, Y) => X.FullName.CompareTo(Y.FullName));
+				// Sorting by directory name, then full name, makes a parent directory's node exist
+				// before its subdirectories' nodes; for example "a\b" comes before "a\b\c".
+				veitems.Sort((X, Y) =>
+				{
+					int cmp = string.Compare(Path.GetDirectoryName(X.FullName), Path.GetDirectoryName(Y.FullName));
+					return cmp != 0 ? cmp : X.FullName.CompareTo(Y.FullName);
+				});
 
 				Dictionary<string, VEItemUI> dicparent;
                 dicparent = new Dictionary<string, VEItemUI>();
@@ -61,11 +65,29 @@ namespace Talmerex.VisualExpert.Macros.Miscellaneous.File
 
 						string strKeyParent;
 						strKeyParent = Path.GetDirectoryName(key);
+						string strAncestor;
+						strAncestor = strKeyParent;
+						while (strAncestor != null && !dicparent.ContainsKey(strAncestor))
+						{
+							strAncestor = Path.GetDirectoryName(strAncestor);
+						}
 						
 						// Niveau en dessous du root
-						if (strKeyParent != null && dicparent.ContainsKey(strKeyParent))
+						if (strAncestor != null)
 						{
-							dicparent[strKeyParent].Children.Add(veitemrepertoire);
+							VEItemUI veitemchild;
+							veitemchild = veitemrepertoire;
+							while (strKeyParent != strAncestor)
+							{
+								VEItemUI veitemintermediaire;
+								veitemintermediaire = base.CreateVeItem(strKeyParent, VEItemType.RepertoireFileType);
+								veitemintermediaire.DisplayIcon = VEDisplayIconType.PackageFile;
+								dicparent.Add(strKeyParent, veitemintermediaire);
+								veitemintermediaire.Children.Add(veitemchild);
+								veitemchild = veitemintermediaire;
+								strKeyParent = Path.GetDirectoryName(strKeyParent);
+							}
+							dicparent[strAncestor].Children.Add(veitemchild);
 						}
 						else
 						{
