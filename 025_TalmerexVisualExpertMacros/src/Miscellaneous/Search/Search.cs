@@ -310,7 +310,7 @@ Order by vei.VeItemType_Id ";
                             lstveVEITemType.Add(VEItemType.VINTAGE_VARIABLE);
                             lstveVEITemType.Add(VEItemType.CS_Variable);
                             lstveVEITemType.Add(VEItemType.JAVA_VARIABLE);
-                            lstveVEITemType.Add(VEItemType.Variables);
+                            lstveVEITemType.Remove(VEItemType.Variables);
                         }
                         bool containProperties = lstveVEITemType.Contains(VEItemType.Properties);
                         if (containProperties)
