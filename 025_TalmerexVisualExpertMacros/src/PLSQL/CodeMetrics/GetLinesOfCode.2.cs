@@ -193,8 +193,8 @@ public class GetLinesOfCodeAtRootItems : GetLinesOfCode, VEILineOfCodeExecution
         this.Progress.SetIncrease();
         string query = string.Empty;
 
-        // The query cross-joins two single-row subqueries, so the reader returns one row. Only the
-        // total subquery is limited to the given hierarchy node.
+        // The query cross-joins two single-row subqueries, so the reader returns one row. Both
+        // subqueries are limited to the given hierarchy node.
         query = @"SELECT * FROM           
 	                    (SELECT SUM(dbo.LinesOfCode(SCE.SourceCodeParsed, VeItemFiles.StartIndex, VeItemFiles.EndIndex)) AS TotalLines
 	                    FROM [dbo].[SourceCodeExtracted_{0}] SCE WITH (NOLOCK) 
@@ -204,7 +204,7 @@ public class GetLinesOfCodeAtRootItems : GetLinesOfCode, VEILineOfCodeExecution
 	                    FROM [dbo].[VeItem_{0}] as VeItemFiles WITH (NOLOCK)
 		                    INNER JOIN [dbo].[VeItem_{0}] as VIC WITH (NOLOCK) ON VIC.SourceCodeExtracted_Id = VeItemFiles.SourceCodeExtracted_Id
 		                    INNER JOIN [dbo].[SourceCodeExtracted_{0}] SCE WITH (NOLOCK) ON SCE.Id = VeItemFiles.SourceCodeExtracted_Id
-	                    WHERE VeItemFiles.VeItemType_Id = #VEItemType.PL_File AND VIC.VeItemType_Id = #VEItemType.PL_Comment) AS Comment";
+	                    WHERE VeItemFiles.Id.IsDescendantOf(@HierarchyId) = 1 AND VeItemFiles.VeItemType_Id = #VEItemType.PL_File AND VIC.VeItemType_Id = #VEItemType.PL_Comment) AS Comment";
 
         this.Progress.TotalStep += 1;
         this.Progress.SetIncrease();

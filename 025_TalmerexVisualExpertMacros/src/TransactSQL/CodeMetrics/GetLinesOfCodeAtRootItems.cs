@@ -231,8 +231,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.CodeMetrics
             base.Progress.TotalStep++;
             IVEProgressReporterHelper.SetIncrease(Progress);
             string commandtext = string.Empty;
-            // Only the total subquery is limited to descendants of @HierarchyId, while the comment
-            // subquery covers every TS_File in the analysis.
+            // Both subqueries are limited to descendants of @HierarchyId.
             commandtext = @"SELECT * FROM           
 	                    (SELECT SUM(dbo.LinesOfCode(SCE.SourceCodeParsed, VeItemFiles.StartIndex, VeItemFiles.EndIndex)) AS TotalLines
 	                    FROM [dbo].[SourceCodeExtracted_{0}] SCE WITH (NOLOCK) 
@@ -242,7 +241,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.CodeMetrics
 	                    FROM [dbo].[VeItem_{0}] as VeItemFiles WITH (NOLOCK)
 		                    INNER JOIN [dbo].[VeItem_{0}] as VIC WITH (NOLOCK) ON VIC.SourceCodeExtracted_Id = VeItemFiles.SourceCodeExtracted_Id
 		                    INNER JOIN [dbo].[SourceCodeExtracted_{0}] SCE WITH (NOLOCK) ON SCE.Id = VeItemFiles.SourceCodeExtracted_Id
-	                    WHERE VeItemFiles.VeItemType_Id = #VEItemType.TS_File AND VIC.VeItemType_Id = #VEItemType.TS_Comment) AS Comment";
+	                    WHERE VeItemFiles.Id.IsDescendantOf(@HierarchyId) = 1 AND VeItemFiles.VeItemType_Id = #VEItemType.TS_File AND VIC.VeItemType_Id = #VEItemType.TS_Comment) AS Comment";
 
             base.Progress.TotalStep++;
             IVEProgressReporterHelper.SetIncrease(Progress);
