@@ -77,10 +77,10 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.CodeMetrics
                     // If we already have the lines of code result, return it.
                     PLLinesOfCode result = new PLLinesOfCode();
                     result.TotalLines = Convert.ToInt32(LinesOfCodeTotal);
-                    // Instruction lines are the total minus the stored instruction attribute:
-                    // total 120 with attribute 30 gives 90. Convert.ToInt32 throws on text that is
+                    // Instruction lines are taken directly from the stored instruction attribute.
+                    // Convert.ToInt32 throws on text that is
                     // not a number.
-                    result.InstructionLines = result.TotalLines - Convert.ToInt32(LinesOfCodeInstruction);
+                    result.InstructionLines = Convert.ToInt32(LinesOfCodeInstruction);
                     result.CommentedLines = Convert.ToInt32(LinesOfCodeComment);
                     Progress.SetIncrease();
                     info.LinesOfCode = result;

@@ -67,7 +67,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.CodeMetrics
                 {
                     var cld = new TSLinesOfCode();
                     cld.TotalLines = Convert.ToInt32(totalGlobalLines);
-                    cld.InstructionLines = cld.TotalLines - Convert.ToInt32(totalGlobalInstructionLines);
+                    cld.InstructionLines = Convert.ToInt32(totalGlobalInstructionLines);
                     cld.CommentedLines = Convert.ToInt32(totalGlobalCommentedLines);
                     this.Progress.SetIncrease(); // 5;
                     info.LinesOfCode = cld;
