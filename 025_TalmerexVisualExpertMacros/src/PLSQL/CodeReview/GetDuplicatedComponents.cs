@@ -194,7 +194,7 @@ public class GetDuplicatedComponents : CommonMacroBase, VEIDuplicateComponentExe
                 // Groups candidates by name and type, so that comparison happens only between
                 // items that could be duplicates of each other.
                 var resultatfinal = resultsDuplicateComp.GroupBy(itm =>
-                    new { itm.Name, itm.Type }).OrderBy(itmGroup => itmGroup.Key.Name);
+                    new { Name = itm.Name.ToLowerInvariant(), itm.Type }).OrderBy(itmGroup => itmGroup.Key.Name);
 
                 //Increase the VE resume Progress
                 IVEProgressReporterHelper.SetIncrease(Progress);

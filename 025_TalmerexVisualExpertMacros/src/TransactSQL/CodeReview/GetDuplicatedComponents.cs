@@ -155,7 +155,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.CodeReview
 
                 // Grouping on name and type keeps routines and procedures that share a name in
                 // separate groups.
-                var groups = resultQuery.GroupBy(itm => new { itm.Name, itm.Type }).OrderBy(itmGroup => itmGroup.Key.Name);
+                var groups = resultQuery.GroupBy(itm => new { Name = itm.Name.ToLowerInvariant(), itm.Type }).OrderBy(itmGroup => itmGroup.Key.Name);
 
                 Progress.SetIncrease();
                 foreach (var bug in groups)
