@@ -106,6 +106,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.CodeReview
             catch (Exception ex)
             {
                 VETraceHelper.WriteException(ex);
+                throw;
             }
         }
 
