@@ -1,6 +1,7 @@
 using System.Reflection.Metadata;
 using System.Reflection.Metadata.Ecma335;
 using System.Reflection.PortableExecutable;
+using System.Text.RegularExpressions;
 using Microsoft.Data.SqlClient;
 using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Common.Model.DB;
@@ -79,6 +80,57 @@ namespace Talmerex.VisualExpert.Macros.Tests
 
             // the selected procedure takes part in the parameter comparison and is then left out of the result
             Assert.Equal(new[] { "/1/1/ usp_list_orders", "/2/1/ USP_LIST_ORDERS" }, found.OrderBy(s => s));
+        }
+
+        /// <summary>
+        /// PLSQL.CodeReview.GetUncommentedScriptsAtRoots on a package or schema, code rule off: its query takes the list
+        /// of script types and lists the scripts under the item that have no commented-lines attribute.
+        /// </summary>
+        [Fact]
+        public void AnUncommentedRoutineOfAPackageIsListed()
+        {
+            Environment.SetEnvironmentVariable("VE_SQLSTUB_DATA", Folder);
+            try
+            {
+                new VEMasterDatabaseSetup(Cs("VEMASTER")).CreateOrUpdateDatabase(new VEProgressReportingHelper().Primary);
+            }
+            catch (FileNotFoundException)
+            {
+                // as above
+            }
+            string cs = Cs("VEPROJECT_UNCOMMENTED");
+            Assert.Equal(VERepositoryStatus.Ready, new VEProjectDatabaseSetup(cs) { CanCreateDatabaseDefault = true }.CreateOrUpdateProjectDatabase());
+            const int analyseId = 6;
+            Assert.True(VEDynamicDatatableHelper.GenerateDynamicTables(analyseId, cs, new VEProgressReportingHelper()));
+            using var conn = new SqlConnection(cs);
+            conn.Open();
+            new DBRecorderV3(analyseId).RecordVEItemInternal(conn, new[]
+            {
+                Item("/1/", "hr", VEItemType.PL_Schema),
+                Item("/1/1/", "pkg_pay", VEItemType.PL_Package),
+                Item("/1/1/1/", "pay_all", VEItemType.PL_ProcedureBody),
+                Item("/1/1/2/", "get_total", VEItemType.PL_FunctionBody),
+                Item("/2/", "ops", VEItemType.PL_Schema),
+                Item("/2/1/", "purge", VEItemType.PL_ProcedureBody),
+            });
+            using (var att = new SqlCommand($"INSERT INTO [dbo].[VeAttribute_{analyseId}] (VeItem_Id, VeAttributType, Value) SELECT Id, @type, '3' FROM [dbo].[VeItem_{analyseId}] WHERE Name = 'get_total'", conn))
+            {
+                att.Parameters.Add(new SqlParameter("@type", (int)VEAttributeType.PL_TotalCommentedLines));
+                Assert.Equal(1, att.ExecuteNonQuery());
+            }
+
+            string query = PluginStrings().Single(s => s.Contains("PL_TotalCommentedLines") && s.Contains("VA.Value IS NULL {2}") && !s.Contains("VIP"));
+            query = Regex.Replace(query, @"#(VEItemType|VEAttributeType)\.(\w+)", m => ((int)Enum.Parse(m.Groups[1].Value == "VEItemType" ? typeof(VEItemType) : typeof(VEAttributeType), m.Groups[2].Value)).ToString());
+            // the script types the macro searches (trigger, cursor, function body, procedure body, package body)
+            string types = string.Join(",", new[] { VEItemType.PL_Trigger, VEItemType.PL_Cursor, VEItemType.PL_FunctionBody, VEItemType.PL_ProcedureBody, VEItemType.PL_PackageBody }.Select(t => (int)t));
+            using var cmd = new SqlCommand(string.Format(query, analyseId, types, " AND I.Id.IsDescendantOf(@HierarchyId) = 1  "), conn);
+            cmd.Parameters.Add(new SqlParameter("@HierarchyId", "/1/1/"));
+            var found = new List<string>();
+            using (var reader = cmd.ExecuteReader())
+                while (reader.Read())
+                    found.Add(reader["Name"].ToString()!);
+
+            Assert.Equal(new[] { "pay_all" }, found);
         }
     }
 }

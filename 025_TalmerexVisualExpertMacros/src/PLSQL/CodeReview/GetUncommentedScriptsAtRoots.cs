@@ -71,11 +71,11 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.CodeReview
                         itemType = Convert.ToString((int)VEItemType.PL_PackageBody);
                         break;
                     case VEItemType.PL_Package:
-                        // A comma list is formatted into "= {1}" in the other branch, so this
-                        // value only suits an IN clause.
+                        // A comma list is formatted into the IN clause of the other branch.
                         itemType = itemTypeToSearchString;
                         break;
                     case VEItemType.PL_Schema:
+                        itemType = itemTypeToSearchString;
                         break;
                 }
 
@@ -186,7 +186,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.CodeReview
                                 VA.Value AS Description
                             FROM [dbo].[VeItem_{0}] as I WITH (NOLOCK) 	
                                 LEFT OUTER JOIN [dbo].[VeAttribute_{0}] as VA WITH (NOLOCK) ON I.Id = VA.VeItem_Id AND VA.VeAttributType = #VEAttributeType.PL_TotalCommentedLines
-                            WHERE I.VeItemType_Id = {1}
+                            WHERE I.VeItemType_Id IN ({1})
                                 AND VA.Value IS NULL {2}";
 
                     qry = string.Format(qry, this.AnalyseId, itemType, workspaceFilter);
@@ -201,7 +201,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.CodeReview
                                 I.StartIndex, I.EndIndex, I.VeItemType_Id, I.CharPositionInLine, I.DatabaseId,
                                 I.Fullname, I.SourceCodeId, I.ApplicationId, I.DisplayIcon, I.Level  
                             FROM [dbo].[VeItem_{0}] as I WITH (NOLOCK) 	
-                            WHERE I.VeItemType_Id = {1} {2}
+                            WHERE I.VeItemType_Id IN ({1}) {2}
                                 AND NOT EXISTS
                                     (SELECT VIC.Id
                                     FROM [dbo].[VeItem_{0}] as VIC WITH (NOLOCK)
