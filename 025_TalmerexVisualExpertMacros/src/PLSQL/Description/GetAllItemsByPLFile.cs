@@ -56,7 +56,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Description
         {
             using SqlConnection connection = GetNewConnection();
 
-            // The progress increments here add up to two steps, while TotalStepDefault is set to
+            // The progress increments here add up to three steps, matching TotalStepDefault of
             // 3.
             IVEProgressReporterHelper.SetIncrease(Progress);
 
@@ -70,6 +70,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Description
             VEItemChildren.ForEach(X => X.VeItemMacroOrigin = X.HierarchyId);
  
             VEItemChildren.SortByTypeAndName();
+            IVEProgressReporterHelper.SetIncrease(Progress);
             return VEItemChildren;
         }
     }
