@@ -289,7 +289,7 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeReview
         public bool MatchCaseObjName { get; set; }
 
         [LocalizedCategory("Object")]
-        [System.ComponentModel.DefaultValue("")]
+        [System.ComponentModel.DefaultValue(1)]
         [LocalizedDisplayName("MinimumOccurrences")]
         [LocalizedDescription("MinimumOccurrences")]
         public int MinimumOccurances

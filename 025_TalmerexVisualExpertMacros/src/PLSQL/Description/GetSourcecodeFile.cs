@@ -114,7 +114,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Description
 		private bool _GetDBEFiles;
 
 		/// <summary>
-		/// DBE files are hidden by default. The attribute says "", but the constructor sets the
+		/// DBE files are hidden by default. The attribute says false, and the constructor sets the
 		/// value to false.
 		/// </summary>
 		public SourceCodeFileConfiguration()
@@ -123,7 +123,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Description
 		}
 
 		[LocalizedCategory("Object")]
-		[DefaultValue("")]
+		[DefaultValue(false)]
 		[LocalizedDisplayName("GetDBEFiles")]
 		[LocalizedDescription("GetDBEFiles")]
 		public bool GetDBEFiles

@@ -141,7 +141,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Description
         }
 
         [LocalizedCategory("Object"),
-         System.ComponentModel.DefaultValue(""),
+         System.ComponentModel.DefaultValue(false),
          LocalizedDisplayName("GetDBEFiles"),
          LocalizedDescription("GetDBEFiles")]
         public bool GetDBEFiles
