@@ -61,14 +61,14 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.ImpactAnalysis
                         List<VEItemUI> veitemsCmd = this.GetVEItemsByDestination(sqlmeta, VE, VELinkType.ReferenceReferenceble, new[] { VEAttributeType.SourceCode }).FindAll(X => X.Type == VEItemType.Command);
                         foreach (VEItemUI ve in veitemsCmd)
                         {
-                            string vaClean = ve.GetAttribute(VEAttributeType.SourceCode);
+                            string vaClean = ve.GetAttribute(VEAttributeType.SourceCode) ?? string.Empty;
                             if (vaClean != null && !string.IsNullOrEmpty(vaClean))
                             {
                                 // Only the first line of a multi-line statement's source is kept
                                 // (trimmed and lower-cased), since that line carries the insert,
                                 // update or delete verb tested below. A newline at index 0 falls
                                 // to the single-line branch.
-                                if (vaClean.IndexOf("\n") > 0)
+                                if (vaClean.Trim().IndexOf("\n") > 0)
                                 {
                                     vaClean = vaClean.Trim().ToLower();
                                     vaClean = vaClean.Substring(0, vaClean.IndexOf("\n"));
@@ -77,14 +77,14 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.ImpactAnalysis
                                 {
                                     // For single-line source the text is cut just before " on", so
                                     // only the part ahead of the target table is searched for the
-                                    // verb. Text without " on" makes IndexOf return -1 and
-                                    // Substring throw.
+                                    // verb. Text without " on" is searched whole.
                                     vaClean = vaClean.Trim().ToLower();
-                                    vaClean = vaClean.Substring(0, vaClean.IndexOf(" on"));
+                                    int onIndex = vaClean.IndexOf(" on");
+                                    if (onIndex > -1) vaClean = vaClean.Substring(0, onIndex);
                                 }
                             }
-                            // vaClean is still null or empty here when the source-code attribute
-                            // is missing, and the IndexOf calls below need a non-null string. A
+                            // vaClean is empty here when the source-code attribute is missing,
+                            // so the IndexOf calls below find nothing for it. A
                             // command is added only when its verb matches the icon of the selected
                             // statement, so an insert statement pulls in insert commands only.
                             if (veitem.DisplayIcon == VEDisplayIconType.TableInsert && vaClean.IndexOf("insert", StringComparison.InvariantCultureIgnoreCase) > -1)
@@ -149,7 +149,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.ImpactAnalysis
                     {
                         // Each flag adds its own category to the result. An item that matches two
                         // enabled categories, such as a function that is also an insert statement,
-                        // is added twice because the list is not deduplicated again.
+                        // is kept once, since the list is deduplicated after the categories are gathered.
                         if (_parameter.ShowCursors) { veitemsret2.AddRange(veitemsret1.FindAll(X => X.Type == VEItemType.Cursor)); }
                         if (_parameter.ShowPackages) { veitemsret2.AddRange(veitemsret1.FindAll(X => X.Type == VEItemType.Package || X.Type == VEItemType.RootPackage)); }
                         if (_parameter.ShowFunctions)
@@ -221,6 +221,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.ImpactAnalysis
                         {
                             veitemsret2.AddRange(veitemsret1);     
                         }
+                        veitemsret2 = veitemsret2.Distinct().ToList();
                         CancelToken.ThrowIfCancellationRequested();
                     }
                 }
