@@ -135,6 +135,8 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Performance
             {
                 // We get the global execution time.
                 currentRow = planTableRows.Find(X => X.Parent_Id == -1);
+                if (currentRow == null)
+                    return result;
                 // Passing the root's own cost as the children's cost gives the root a self time of
                 // zero; its own operation appears again as a child node from GetNextChildren.
                 currentItem = PlanTableRowToVEItemUI(currentRow, currentRow.Cost, veitem);
