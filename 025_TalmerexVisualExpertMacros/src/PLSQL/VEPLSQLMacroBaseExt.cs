@@ -454,6 +454,10 @@ namespace Talmerex.VisualExpert.Macros.PLSQL
                 // case). An unused parameter is harmless to SQL Server.
                 return VEMacroHelper.ExecuteScalar(conn, query, macro.CancelToken, false, new SqlParameter("@hierarchyId", vEItem.HierarchyId ?? string.Empty));
             }
+            catch (OperationCanceledException)
+            {
+                throw;
+            }
             catch (Exception ex)
             {
                 VETraceHelper.WriteException(ex);
@@ -493,6 +497,10 @@ namespace Talmerex.VisualExpert.Macros.PLSQL
                 return VEMacroHelper.ExecuteScalar(conn, query, macro.CancelToken, false,
                     new SqlParameter("@serverHierarchyId", serverHID ?? string.Empty),
                     new SqlParameter("@hierarchyId", vEItem.HierarchyId ?? string.Empty));
+            }
+            catch (OperationCanceledException)
+            {
+                throw;
             }
             catch (Exception ex)
             {

@@ -87,6 +87,10 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder
 
                 return VEMacroHelper.ExecuteScalar(conn, query, macro.CancelToken);
             }
+            catch (OperationCanceledException)
+            {
+                throw;
+            }
             catch (Exception ex)
             {
                 VETraceHelper.WriteException(ex);
@@ -125,6 +129,10 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder
 
                 return VEMacroHelper.ExecuteScalar(conn, query, macro.CancelToken, false,
                     new SqlParameter[] { new SqlParameter("@ParentVEItemHierarchyId", vEItem.HierarchyId.ToString()) });
+            }
+            catch (OperationCanceledException)
+            {
+                throw;
             }
             catch (Exception ex)
             {

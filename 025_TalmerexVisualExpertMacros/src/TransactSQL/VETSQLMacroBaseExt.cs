@@ -293,6 +293,10 @@ public static class VETSQLMacroBaseExt
             return VEMacroHelper.ExecuteScalar(conn, query, macro.CancelToken, false,
                 new SqlParameter("@HierarchyId", (object)veitem.HierarchyId ?? DBNull.Value));
         }
+        catch (OperationCanceledException)
+        {
+            throw;
+        }
         catch (Exception e)
         {
             VETraceHelper.WriteException(e);
@@ -327,6 +331,10 @@ public static class VETSQLMacroBaseExt
             return VEMacroHelper.ExecuteScalar(conn, query, macro.CancelToken, false,
                 new SqlParameter("@ServerHierarchyId", (object)serverHierarchyId ?? DBNull.Value),
                 new SqlParameter("@HierarchyId", (object)vEItem.HierarchyId ?? DBNull.Value));
+        }
+        catch (OperationCanceledException)
+        {
+            throw;
         }
         catch (Exception e)
         {
