@@ -70,7 +70,12 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Architecture
           while (currentItem.Type == VEItemType.ControlObject)
           {
             CancelToken.ThrowIfCancellationRequested();
-            currentItem = this.GetVEItemsBySource(conn, currentItem, VELinkType.ContainerControlUse).FirstOrDefault();
+            var nextItem = this.GetVEItemsBySource(conn, currentItem, VELinkType.ContainerControlUse).FirstOrDefault();
+            if (nextItem == null)
+            {
+              break;
+            }
+            currentItem = nextItem;
             currentItem.LinkType = LinkInfo.Progressive;
             lastItem.Children.Add(currentItem);
             lastItem = currentItem;
