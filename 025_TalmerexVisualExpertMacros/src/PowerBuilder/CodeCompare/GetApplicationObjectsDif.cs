@@ -346,6 +346,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeCompare
                 if (source == null || target == null) // if item is only one on two sources
                 {
                     list.Add(this.CreateWarningItemSourceTargetNull());
+                    Progress.TotalStep -= 3;
                     continue;
                 }
 
