@@ -25,7 +25,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeCompare
 
         public int GetHashCode(VEItemUI obj)
         {
-            return $"{obj.Name}_{obj.ParserId}".GetHashCode();
+            return $"{obj.ParserId}".GetHashCode();
         }
     }
 }
