@@ -41,7 +41,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeMetrics
 
             base.Progress.SetIncrease();
 
-            query = @"SELECT VeItem.DisplayIcon, count(VeItem.Id) as Description
+            query = @"SELECT VeItem.DisplayIcon, count(DISTINCT VeItem.Id) as Description
                             FROM [dbo].[VeItem_{0}] as VeItem WITH (NOLOCK) 
 	                            INNER JOIN [dbo].[VeItem_{0}] as VeItemRootItems WITH (NOLOCK) 
 		                            ON VeItem.Id.IsDescendantOf(VeItemRootItems.Id) = 1 
