@@ -120,7 +120,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeMetrics
         {
           PBLinesOfCode linesOfCode = new PBLinesOfCode();
           linesOfCode.TotalLines = TotalLines;
-          linesOfCode.InstructionLines = linesOfCode.TotalLines - instructionLines;
+          linesOfCode.InstructionLines = instructionLines;
           linesOfCode.CommentedLines = commentedLines;
 
           result.LinesOfCode = linesOfCode;
@@ -301,7 +301,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeMetrics
         }
         else if (veitem.Type == VEItemType.PBStructure)
         {
-          parentType = "#VEItemType.PBFunctionObject";
+          parentType = "#VEItemType.PBStructure";
 
         }
         else if (veitem.Type == VEItemType.PBApplicationObject)
