@@ -192,9 +192,9 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeMetrics
                     {
                         PBLinesOfCode plocs = new CodeMetrics.PBLinesOfCode();
                         plocs.TotalLines = Convert.ToInt32(totalLinesSum);
-                        // Instruction lines are total minus the PB_InstructionsLines sum, e.g. 500
-                        // total and 120 stored gives 380.
-                        plocs.InstructionLines = plocs.TotalLines - Convert.ToInt32(instructionLinesSum);
+                        // Instruction lines are the PB_InstructionsLines sum, e.g. 500
+                        // total and 120 stored gives 120.
+                        plocs.InstructionLines = Convert.ToInt32(instructionLinesSum);
                         plocs.CommentedLines = Convert.ToInt32(commentedLinesSum);
                         loc.LinesOfCode = plocs;
                     }
