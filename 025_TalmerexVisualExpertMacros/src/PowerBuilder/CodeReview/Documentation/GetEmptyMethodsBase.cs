@@ -128,9 +128,13 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview.Documentation
                         // or external functions.
                         if (lNoMethodSharingCode && (subChildren.Count == 0 || subChildren.All(x => (x.Type == VEItemType.PBParameter || x.Type == VEItemType.PBVariable) || x.DisplayIcon == VEDisplayIconType.ExternalFunction)))
                         {
-                            result.Add(item);
+                            lock (result)
+                            {
+                                result.Add(item);
+                            }
                         }
                     });
+                    return result;
                 }
                 else
                 {                    
@@ -241,7 +245,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview.Documentation
                     resultDocumentation.ForEach(X => X.Description = X.GetAttribute(VEAttributeType.Comment));
                 }
                 // Only the SQL branch fills resultDocumentation; the parallel branch fills result
-                // alone, so this returns an empty list there.
+                // alone and returns it above.
                 return resultDocumentation;
             }
         }
