@@ -104,9 +104,9 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
                     CancelToken.ThrowIfCancellationRequested();
 
                     // This pass keeps only names that still occur at least twice after the level
-                    // filter. The match here is case-sensitive, unlike the lower() join in SQL, so
-                    // "W_Main" and "w_main" each count once and both are dropped.
-                    if (veitems.FindAll((X) => X.Name == item.Name).Count == 1)
+                    // filter. The match here ignores case, like the lower() join in SQL, so
+                    // "W_Main" and "w_main" count as the same name.
+                    if (veitems.FindAll((X) => string.Equals(X.Name, item.Name, StringComparison.OrdinalIgnoreCase)).Count == 1)
                     {
                         veitems.Remove(item);
                     }

@@ -86,9 +86,9 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
                 {
                     CancelToken.ThrowIfCancellationRequested();
 
-                    // The count is case-sensitive and taken after the level filter, so only names
-                    // that still have a twin remain.
-                    if (veitems.FindAll((X) => X.Name == item.Name).Count == 1)
+                    // The count ignores case, like the lower() join in SQL, and is taken after the
+                    // level filter, so only names that still have a twin remain.
+                    if (veitems.FindAll((X) => string.Equals(X.Name, item.Name, StringComparison.OrdinalIgnoreCase)).Count == 1)
                     {
                         veitems.Remove(item);
                     }
