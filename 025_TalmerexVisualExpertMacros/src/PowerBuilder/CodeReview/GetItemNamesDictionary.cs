@@ -232,9 +232,8 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
                     }
                     else if (_parameter.SortingType == SortingType.ByNumberOfObjects)
                     {
-                        // Sorts on the count text. Whether this is numeric depends on
-                        // SortByDescription.
-                        results.SortByDescription();
+                        // Sorts on the count carried in FullName, compared as a number.
+                        results = results.OrderBy(X => { int count; int.TryParse(X.FullName, out count); return count; }).ToList();
                     }
 
                     if (_parameter.SortOrder == SortOrder.Descending)
@@ -268,10 +267,14 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
                     Progress.SetIncrease();
                 }
             }
+            catch (OperationCanceledException)
+            {
+                // Cancellation is rethrown so the run does not end with partial results.
+                throw;
+            }
             catch (InvalidOperationException ex)
             {
-                // Cancellation surfaces as OperationCanceledException, which derives from
-                // InvalidOperationException, so it is rethrown. Other failures are logged, and the
+                // Invalid-operation failures are rethrown. Other failures are logged, and the
                 // partial or empty results are returned.
                 throw VETraceHelper.WriteException(ex);
             }
