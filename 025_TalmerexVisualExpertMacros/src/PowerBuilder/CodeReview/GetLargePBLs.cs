@@ -178,7 +178,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
         }
 
         [LocalizedCategoryAttribute("Options")]
-        [System.ComponentModel.DefaultValue(2000000)]
+        [System.ComponentModel.DefaultValue(2000000d)]
         [LocalizedDisplayNameAttribute("SizeLimit")]
         [LocalizedDescriptionAttribute("SizeLimit")]
         public double SizeLimit { get; set; }

@@ -201,7 +201,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
 		}
 
 		[LocalizedCategory("Options")]
-		[DefaultValue(100)]
+		[DefaultValue(100d)]
 		[LocalizedDisplayName("LineLimit")]
 		[LocalizedDescription("LineLimit")]
 		public double LineLimit { get; set; }
