@@ -84,7 +84,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.CodeReview
                     }
 
                     var parameters = new List<VEMacroSQLQueryParameter>();
-                    parameters.Add(new VEMacroSQLQueryParameter("#lineLimit", Convert.ToString(_parameter.LineLimit)));
+                    parameters.Add(new VEMacroSQLQueryParameter("#lineLimit", Convert.ToString(_parameter.LineLimit, System.Globalization.CultureInfo.InvariantCulture)));
 
                     if (veitem.Type == VEItemType.PL_Application)
                     {

@@ -9,6 +9,7 @@ using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Macros.Images;
 using System.Drawing;
 using System.ComponentModel;
+using System.Globalization;
 using Talmerex.VisualExpert.Common.Model;
 
 namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
@@ -56,21 +57,22 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
 				Progress.SetIncrease();
 
 				var queryParameters = new List<VEMacroBase.VEMacroSQLQueryParameter>();
-				queryParameters.Add(new VEMacroBase.VEMacroSQLQueryParameter("#lineLimit", Convert.ToString(_parameter.LineLimit)));
+				queryParameters.Add(new VEMacroBase.VEMacroSQLQueryParameter("#lineLimit", Convert.ToString(_parameter.LineLimit, CultureInfo.InvariantCulture)));
 				Progress.SetIncrease();
 
-				// Counts stored PB_TotalLines attributes across the whole analysis to choose
+				// Counts stored PB_TotalLines attributes under the selected item to choose
 				// between stored line counts and counting lines from the source.
 				sqlQuery = @"SELECT Count(VeItemScripts.Id)
                         FROM [dbo].[VeItem_{0}] VeItemScripts WITH (NOLOCK)
                                 INNER JOIN [dbo].[VeAttribute_{0}] as VA WITH (NOLOCK) ON VeItemScripts.Id = VA.VeItem_Id
-                        WHERE VA.VeAttributType = #VEAttributeType.PB_TotalLines";
+                        WHERE VA.VeAttributType = #VEAttributeType.PB_TotalLines
+                                AND VeItemScripts.Id.IsDescendantOf(@HierarchyId) = 1";
 				sqlQuery = string.Format(sqlQuery, AnalyseId);
 				sqlQuery = PrepareSQLQuery(sqlQuery);
-				int totalLinesAtt = Convert.ToInt32(VEMacroHelper.ExecuteScalar(conn, sqlQuery, CancelToken));
+				int totalLinesAtt = Convert.ToInt32(VEMacroHelper.ExecuteScalar(conn, sqlQuery, CancelToken, false, new SqlParameter("@HierarchyId", veitem.HierarchyId)));
 
-				// The count is not limited to the selected subtree, so any stored count at all
-				// selects the attribute query, even when this subtree has none.
+				// The count is limited to the selected subtree, so a stored count there
+				// selects the attribute query.
 				if (totalLinesAtt > 0)
 				{
 					sqlQuery = @"SELECT I.Id, I.Name, I.SourceCodeExtracted_Id, I.LineNumber, I.StartIndex, 

@@ -9,6 +9,7 @@ using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Macros.Images;
 using System.Drawing;
 using System.ComponentModel;
+using System.Globalization;
 using Talmerex.VisualExpert.Common.Model;
 
 namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
@@ -91,7 +92,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
 					}
 				}
 				var queryParameters = new List<VEMacroBase.VEMacroSQLQueryParameter>();
-				queryParameters.Add(new VEMacroBase.VEMacroSQLQueryParameter("#lineLimit", Convert.ToString(_parameter.LineLimit)));
+				queryParameters.Add(new VEMacroBase.VEMacroSQLQueryParameter("#lineLimit", Convert.ToString(_parameter.LineLimit, CultureInfo.InvariantCulture)));
 				Progress.SetIncrease();
 				if (totalLinesAtt > 0)
 				{

@@ -87,7 +87,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.CodeReview
 
             List<VEMacroBase.VEMacroSQLQueryParameter> queryParameters = [];
 
-            queryParameters.Add(new VEMacroBase.VEMacroSQLQueryParameter("#lineLimit", System.Convert.ToString(this._parameter.LineLimit)));
+            queryParameters.Add(new VEMacroBase.VEMacroSQLQueryParameter("#lineLimit", System.Convert.ToString(this._parameter.LineLimit, System.Globalization.CultureInfo.InvariantCulture)));
             IVEProgressReporterHelper.SetIncrease(this.Progress);
 
             query = @"SELECT Count(VeItemScripts.Id)

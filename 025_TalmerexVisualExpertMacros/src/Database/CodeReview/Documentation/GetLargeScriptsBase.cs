@@ -124,7 +124,7 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeReview.Documentation
                     VEAttributeType[] types1 = new VEAttributeType[] { VEAttributeType.PL_TotalLines, VEAttributeType.TS_TotalLines };
 
                     string types2 = string.Join(",", Array.ConvertAll(types1, x => (int)x));
-                    query = string.Format(query, this.AnalyseId, condition, types2, _parameter.LineLimit);
+                    query = string.Format(query, this.AnalyseId, condition, types2, Convert.ToString(_parameter.LineLimit, System.Globalization.CultureInfo.InvariantCulture));
                 }
                 else
                 {
@@ -146,7 +146,7 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeReview.Documentation
 
                     List<VEMacroBase.VEMacroSQLQueryParameter> parameters = new List<VEMacroBase.VEMacroSQLQueryParameter>();
 
-                    parameters.Add(new VEMacroBase.VEMacroSQLQueryParameter("#lineLimit", Convert.ToString(_parameter.LineLimit)));
+                    parameters.Add(new VEMacroBase.VEMacroSQLQueryParameter("#lineLimit", Convert.ToString(_parameter.LineLimit, System.Globalization.CultureInfo.InvariantCulture)));
 
 
                     query = string.Format(query, this.AnalyseId, condition);

@@ -111,7 +111,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview.Documentation
                 }
 
                 List<VEMacroSQLQueryParameter> parameters = new List<VEMacroSQLQueryParameter>();
-                parameters.Add(new VEMacroSQLQueryParameter("#lineLimit", Convert.ToString(_parameter.LineLimit)));
+                parameters.Add(new VEMacroSQLQueryParameter("#lineLimit", Convert.ToString(_parameter.LineLimit, System.Globalization.CultureInfo.InvariantCulture)));
 
                 IVEProgressReporterHelper.SetIncrease(Progress);
                 // Placeholders are filled before PrepareSQLQuery so #lineLimit and the # type

@@ -89,7 +89,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview.Documentation
                 // object check.
                 query = String.Format(query, AnalyseId, veitem.HierarchyId);
                 List<VEMacroSQLQueryParameter> parameters = new List<VEMacroSQLQueryParameter>();
-                parameters.Add(new VEMacroSQLQueryParameter("#lineLimit", Convert.ToString(_parameter.LineLimit)));
+                parameters.Add(new VEMacroSQLQueryParameter("#lineLimit", Convert.ToString(_parameter.LineLimit, System.Globalization.CultureInfo.InvariantCulture)));
                 // Runs after String.Format so #lineLimit and the # type tokens are replaced in the
                 // finished text.
                 query = PrepareSQLQuery(query, parameters);

@@ -92,7 +92,7 @@ public class GetLargeScriptsFunction : CommonMacroBase
         var a_parameters =
             new List<VEMacroBase.VEMacroSQLQueryParameter>
             {
-                new("#lineLimit", Convert.ToString(_parameter.LineLimit))
+                new("#lineLimit", Convert.ToString(_parameter.LineLimit, System.Globalization.CultureInfo.InvariantCulture))
             };
         IVEProgressReporterHelper.SetIncrease(Progress);
         // {1} is the selected item's hierarchy id, so only descendants of that node are returned.
