@@ -205,15 +205,20 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
                             Where VeItemCodeRule.ParserId = '{1}'
                             AND VA.VeAttributType = #VEAttributeType.PB_TotalLines
                             AND VELinks.VeLinkType_Id = {2} 
-                            AND VIRootItem.DisplayIcon IN ({3})
+                            AND VIRootItem.DisplayIcon IN ({3}) {4}
                             ORDER BY Name";
-				// Unlike the main query, this one has no hierarchy filter, so a root item's scope
-				// covers every matching root item in the analysis.
-				sqlQuery = string.Format(sqlQuery, AnalyseId, this.GetLargeScriptsCodeRuleParserId(), (int)VELinkType.VECodeRuleHaveVEItem, results);
+				// Like the main query, root items are limited to the selected item's subtree
+				// unless the selection is the hierarchy root.
+				string rootScopeClause = string.Empty;
+				if (veitem.HierarchyId != "/")
+				{
+					rootScopeClause = " AND VIRootItem.Id.IsDescendantOf(@HierarchyId) = 1";
+				}
+				sqlQuery = string.Format(sqlQuery, AnalyseId, this.GetLargeScriptsCodeRuleParserId(), (int)VELinkType.VECodeRuleHaveVEItem, results, rootScopeClause);
 				sqlQuery = VEMacroBase.PrepareSQLQuery(sqlQuery);
 
 				CancelToken.ThrowIfCancellationRequested();
-				resultItems = VEMacroHelper.ExecuteQuery(this.ExecuteQueryContext, conn, sqlQuery, CancelToken);
+				resultItems = VEMacroHelper.ExecuteQuery(this.ExecuteQueryContext, conn, sqlQuery, CancelToken, false, new SqlParameter("@HierarchyId", veitem.HierarchyId));
 			}
 
 			if (resultItems != null && resultItems.Count > 0)
