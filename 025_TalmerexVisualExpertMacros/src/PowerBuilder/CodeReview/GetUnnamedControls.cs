@@ -372,7 +372,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
         {
             bool result = false;
             // Upper-casing makes the type match independent of how the ancestor's name is stored.
-            switch (systemTypeItem.Name.ToUpper())
+            switch (systemTypeItem.Name.ToUpperInvariant())
             {
                 case "VSCROLLBAR":
                     if (!string.IsNullOrWhiteSpace(_parameter.VScrollBarPrefix) && !actualItem.Name.StartsWith(_parameter.VScrollBarPrefix))

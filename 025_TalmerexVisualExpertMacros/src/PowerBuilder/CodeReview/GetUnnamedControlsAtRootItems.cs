@@ -542,7 +542,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
             // Returns true only when a prefix is configured for the root type and the name does
             // not start with it. Unknown root names and empty prefixes always give false.
             bool isContainsError = false;
-            switch (systemTypeItem.Name.ToUpper())
+            switch (systemTypeItem.Name.ToUpperInvariant())
             {
                 case "VSCROLLBAR":
                     if (!string.IsNullOrWhiteSpace(parameters.VScrollBarPrefix))
