@@ -83,11 +83,11 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
                     {
                         // Lists variables, parameters and constants declared inside the
                         // component's events, one level below the event, leaving out attributes.
-                        // The constant test looks at the event row Ve1, not at the child row Ve2.
+                        // The constant test looks at the child row Ve2, not at the event row Ve1.
                         query = @"SELECT DISTINCT(Ve2.Id), Ve2.Id.ToString(), Ve2.*
                             FROM [dbo].[VeItem_{0}] as Ve1 WITH (NOLOCK)
 	                            INNER JOIN [dbo].[VeItem_{0}] as Ve2 WITH (NOLOCK) ON Ve2.Id.GetAncestor(1) = Ve1.Id
-                                    AND (Ve2.VeItemType_Id IN (#VEItemType.PBParameter, #VEItemType.PBVariable) OR Ve1.DisplayIcon = #VEDisplayIconType.PBConstant)
+                                    AND (Ve2.VeItemType_Id IN (#VEItemType.PBParameter, #VEItemType.PBVariable) OR Ve2.DisplayIcon = #VEDisplayIconType.PBConstant)
                             WHERE Ve1.Id.GetAncestor(1) = @hierarchyId
 		                            AND Ve1.VeItemType_Id = #VEItemType.PBEvent 
                                     AND Ve2.DisplayIcon <> #VEDisplayIconType.PBAttribute
@@ -127,10 +127,8 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
                                 {
                                     unusedItems.RemoveAt(index);
                                     // Only the first unused item matching this event child is
-                                    // dropped, and the break then ends the loop over the remaining
-                                    // children of this ancestor, so at most one item is removed
-                                    // per ancestor.
-                                    break;
+                                    // dropped; the remaining children of this ancestor are still
+                                    // checked.
                                 }
                             }
                         }
@@ -163,8 +161,8 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
                 }
                 else if (veitem.Type == VEItemType.PBUserObject)
                 {
-                    // For an instance, only direct children whose type id equals the attribute
-                    // display-icon value are reported.
+                    // For an instance, only direct children whose display icon is the attribute
+                    // display icon are reported.
                     string query = @"SELECT DISTINCT(Ve1.Id), Ve1.* 
                                 FROM [dbo].[VeItem_{0}] as Ve1 WITH (NOLOCK)                     	                                
                                 WHERE Ve1.Id.GetAncestor(1) = @hierarchyId
@@ -174,7 +172,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
                                         WHERE Ve1.Id = VL.Destination_Id
                                             AND VL.Source_Id.IsDescendantOf(Ve1.Id) <> 1
                                     ) 
-                                    AND Ve1.VeItemType_Id = #VEDisplayIconType.PBAttribute
+                                    AND Ve1.DisplayIcon = #VEDisplayIconType.PBAttribute
                                 ORDER BY Ve1.VeItemType_Id";
 
                     query = string.Format(query, AnalyseId);
