@@ -123,7 +123,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
 
                 // Each candidate can advance progress twice: once on entry and once after the
                 // first or second check.
-                this.Progress.TotalStep += Convert.ToInt32(items.Count);
+                this.Progress.TotalStep += Convert.ToInt32(items.Count) * 2;
 
                 // Every candidate starts in the result and is removed as soon as any outside
                 // reference is found, so order of the checks only affects cost.
