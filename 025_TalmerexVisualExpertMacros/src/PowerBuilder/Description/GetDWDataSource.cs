@@ -331,20 +331,23 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
                 VEItemUI selectArg = new VEItemUI();
                 if (procType == VEDisplayIconType.procedure_delete)
                 {
-                    // Find returns null when no column name holds the marker, and that null is
-                    // then passed to GetAllVEItemsBySource.
+                    // Find returns null when no column name holds the marker, and the lookup is
+                    // then skipped so the empty item is returned.
                     selectArg = veitems.Find(X => X.Name.IndexOf("delete.method.arguments", StringComparison.InvariantCultureIgnoreCase) > -1);
-                    columnSelectArg = this.GetAllVEItemsBySource(conn, selectArg).FirstOrDefault();
+                    if (selectArg != null)
+                        columnSelectArg = this.GetAllVEItemsBySource(conn, selectArg).FirstOrDefault() ?? columnSelectArg;
                 }
                 else if (procType == VEDisplayIconType.procedure_update)
                 {
                     selectArg = veitems.Find(X => X.Name.IndexOf("update.method.arguments", StringComparison.InvariantCultureIgnoreCase) > -1);
-                    columnSelectArg = this.GetAllVEItemsBySource(conn, selectArg).FirstOrDefault();
+                    if (selectArg != null)
+                        columnSelectArg = this.GetAllVEItemsBySource(conn, selectArg).FirstOrDefault() ?? columnSelectArg;
                 }
                 else if (procType == VEDisplayIconType.procedure_insert)
                 {
                     selectArg = veitems.Find(X => X.Name.IndexOf("insert.method.arguments", StringComparison.InvariantCultureIgnoreCase) > -1);
-                    columnSelectArg = this.GetAllVEItemsBySource(conn, selectArg).FirstOrDefault();
+                    if (selectArg != null)
+                        columnSelectArg = this.GetAllVEItemsBySource(conn, selectArg).FirstOrDefault() ?? columnSelectArg;
                 }
             }
 
