@@ -232,9 +232,9 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
             	
             	IVEProgressReporterHelper.SetIncrease(Progress);
                 
-                // Runs last so the description set for the library above is replaced by the icon
-                // type name for every item.
-                list.ForEach(X => X.DescriptionDisplay = VEUserFriendlynessHelper.GetUserFriendlyDisplayIconTypeName(X.DisplayIcon)); 
+                // Runs last and sets the icon type name as description for every item except the
+                // library, which keeps the path set above.
+                list.ForEach(X => { if (!ReferenceEquals(X, pbl)) X.DescriptionDisplay = VEUserFriendlynessHelper.GetUserFriendlyDisplayIconTypeName(X.DisplayIcon); }); 
 			}
             
             return list;
