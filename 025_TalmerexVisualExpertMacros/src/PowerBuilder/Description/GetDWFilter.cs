@@ -116,7 +116,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
 			}
 
 			[LocalizedCategory("Datasource")]
-            [DefaultValue(false)]
+            [DefaultValue(true)]
             [LocalizedDisplayName("PBSelect")]
             [LocalizedDescription("PBSelect")]
             public bool PBSelect
@@ -125,7 +125,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
             }
 
             [LocalizedCategory("Datasource")]
-            [DefaultValue(false)]
+            [DefaultValue(true)]
             [LocalizedDisplayName("SQLSelect")]
             [LocalizedDescription("SQLSelect")]
             public bool SQLSelect
@@ -134,7 +134,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
             }
 
             [LocalizedCategory("Datasource")]
-            [DefaultValue(false)]
+            [DefaultValue(true)]
             [LocalizedDisplayName("RetrieveProcedure")]
             [LocalizedDescription("RetrieveProcedure")]
             public bool RetrieveProcedure
@@ -143,7 +143,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
             }
 
             [LocalizedCategory("Datasource")]
-            [DefaultValue(false)]
+            [DefaultValue(true)]
             [LocalizedDisplayName("UpdateDBTable")]
             [LocalizedDescription("UpdateDBTable")]
             public bool UpdateDBTable
@@ -152,7 +152,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
             }
 
             [LocalizedCategory("Datasource")]
-            [DefaultValue(false)]
+            [DefaultValue(true)]
             [LocalizedDisplayName("InsertProcedure")]
             [LocalizedDescription("InsertProcedure")]
             public bool InsertProcedure
@@ -161,7 +161,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
             }
 
             [LocalizedCategory("Datasource")]
-            [DefaultValue(false)]
+            [DefaultValue(true)]
             [LocalizedDisplayName("UpdateProcedure")]
             [LocalizedDescription("UpdateProcedure")]
             public bool UpdateProcedure
@@ -170,7 +170,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
             }
 
             [LocalizedCategory("Datasource")]
-            [DefaultValue(false)]
+            [DefaultValue(true)]
             [LocalizedDisplayName("DeleteProcedure")]
             [LocalizedDescription("DeleteProcedure")]
             public bool DeleteProcedure
@@ -179,7 +179,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
             }
 
             [LocalizedCategory("Datasource")]
-            [DefaultValue(false)]
+            [DefaultValue(true)]
             [LocalizedDisplayName("ComputeFields")]
             [LocalizedDescription("ComputeFields")]
             public bool ComputeFields
@@ -188,7 +188,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
             }
 
             [LocalizedCategory("Datasource")]
-            [DefaultValue(false)]
+            [DefaultValue(true)]
             [LocalizedDisplayName("AttributesExpression")]
             [LocalizedDescription("AttributesExpression")]
             public bool AttributesExpression
@@ -376,12 +376,11 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
 				//----------------------
 				if (_parameter.UpdateDBTable)
 				{
-					// The Level column comes from the linked table item VI4 instead of the
-					// DataWindow.
+					// The Level column comes from the DataWindow item VI1.
 					string query = @"SELECT DISTINCT(VI1.Id), VI1.Name, VI1.Description, VI1.SourceCodeExtracted_Id, 
                                         VI1.LineNumber, VI1.StartIndex, VI1.EndIndex, 
                                         VI1.CharPositionInLine, VI1.VeItemType_Id, VI1.DatabaseId, VI1.ParserId,
-                                        VI1.Fullname, VI1.SourceCodeId, VI1.ApplicationId, VI1.DisplayIcon, VI4.Level    
+                                        VI1.Fullname, VI1.SourceCodeId, VI1.ApplicationId, VI1.DisplayIcon, VI1.Level    
                                     FROM [dbo].[VeItem_{0}] as VI1
                                         INNER JOIN [dbo].[VeItem_{0}] as VI2 WITH (NOLOCK) ON VI2.Id.GetAncestor(1) = VI1.Id AND VI2.VeItemType_Id = #VEItemType.PBDWTable
                                         INNER JOIN [dbo].[VeItem_{0}] as VI3 WITH (NOLOCK) ON VI3.Id.GetAncestor(1) = VI2.Id AND VI3.VeItemType_Id = #VEItemType.PBDWAttribute
