@@ -65,6 +65,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
             // The hierarchy is built from the flat result and then sorted by type and name.
             linkUIList = this.TransformListToHierarchy(connection, linkUIList);
             linkUIList.SortByTypeAndName();
+            IVEProgressReporterHelper.SetIncrease(Progress);
 
             return linkUIList;
         }
