@@ -323,7 +323,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
         public bool ShowPBL { get; set; }
 
         [LocalizedCategory("Options")]
-        [DefaultValue(true)]
+        [DefaultValue(false)]
         [LocalizedDisplayName("ShowAncestorObject")]
         [LocalizedDescription("ShowAncestorObject")]
         public bool ShowAncestorObject { get; set; }
