@@ -47,8 +47,9 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
 
         public override List<VEItemUI> GetResultCore(VEItemUI veitem)
         {                        
-            // This connection is never disposed here, unlike in the other macros.
-            SqlConnection cnx = this.GetNewConnection();
+            // This connection is disposed when the method ends, as in the other macros.
+            using (SqlConnection cnx = this.GetNewConnection())
+            {
             _parameter = (MethodsEventsConfiguration)Parameters;
             var parentResults = new List<VEItemUI>();
 
@@ -99,6 +100,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
             objectResults.SortByDisplayIconAndName();
 
             return objectResults;
+            }
         }
 
         public override bool CanGetVeItemContains(VEItemUI container)
