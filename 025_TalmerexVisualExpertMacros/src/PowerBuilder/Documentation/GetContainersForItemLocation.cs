@@ -63,6 +63,8 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Documentation
             // The level bounds the loop, since each pass moves one level up.
             int maxLevel = currentHierarchyid.GetLevel().Value;
             int i = 0;
+            try
+            {
             while (i < maxLevel)
             {
                 i++;
@@ -114,11 +116,14 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Documentation
 
                 lst.Add(item.GetVEItem());
             }
-
+            }
+            finally
+            {
             // The connection is opened only on a cache miss, so it may still be null here.
             if (connection != null)
             {
                 connection.Dispose();
+            }
             }
 
             // Items were gathered from the item upwards; reversing puts the outermost container
