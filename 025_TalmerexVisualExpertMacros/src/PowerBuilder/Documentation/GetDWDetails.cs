@@ -120,7 +120,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Documentation
                     // Trim('"') strips every quote at both ends, so quotes inside the value stay.
                     if (attributes.ContainsKey(DWAttribute.expression))
                         uiColumn.Description += "- Expression: " + attributes[DWAttribute.expression].Trim('\"') + Environment.NewLine;
-                    if (attributes.ContainsKey(DWAttribute.visible))
+                    if (attributes.ContainsKey(DWAttribute.visible) && attributes[DWAttribute.visible].Trim('\"') != "0")
                         uiColumn.Description += "- Calculated field visible" + Environment.NewLine;
                     if (attributes.ContainsKey(DWAttribute.format))
                         uiColumn.Description += "- Display type: " + attributes[DWAttribute.format].Trim('\"') + Environment.NewLine;
@@ -376,10 +376,10 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Documentation
 
         private string GetRequired(string yesNo)
         {
-            // Only "yes", in any case, gives "Optional". Every other value gives "Required".
+            // Only "yes", in any case, gives "Required". Every other value gives "Optional".
             if (yesNo.Equals("yes", StringComparison.InvariantCultureIgnoreCase))
-                return "Optional";
-            return "Required";
+                return "Required";
+            return "Optional";
         }
 
         private string GetAlignment(String number)
