@@ -66,7 +66,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Documentation
                                     INNER JOIN [dbo].[VeLink_{0}] as VELinks WITH (NOLOCK) on VeItem.Id = VELinks.Destination_Id 
                                     INNER JOIN [dbo].[VeItem_{0}] as Parent WITH (NOLOCK) on Parent.Id = VeItem.Id.GetAncestor(1)
                                 WHERE VELinks.Source_Id = @HierarchyId
-                                    AND VeItem.VeItemType_Id IN (#VEDisplayIconType.PBEvent, #VEDisplayIconType.PBFunction)
+                                    AND VeItem.DisplayIcon IN (#VEDisplayIconType.PBEvent, #VEDisplayIconType.PBFunction)
                                 ORDER BY VeItemType_Id";
                 // Formatting must run before PrepareSQLQuery, and any literal brace added to the
                 // query would have to be doubled.

@@ -49,7 +49,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Documentation
                                     INNER JOIN [dbo].[VeLink_{0}] as VELinks WITH (NOLOCK) on VeItem.Id = VELinks.Source_Id 
                                     INNER JOIN [dbo].[VeItem_{0}] as Parent WITH (NOLOCK) on Parent.Id = VeItem.Id.GetAncestor(1)
                                 WHERE VELinks.Destination_Id = @HierarchyId
-                                    AND VeItem.VeItemType_Id IN (#VEDisplayIconType.PBEvent, #VEDisplayIconType.PBFunction)
+                                    AND VeItem.DisplayIcon IN (#VEDisplayIconType.PBEvent, #VEDisplayIconType.PBFunction)
                                 ORDER BY VeItemType_Id";
                 // The analysis id must be substituted before the tokens are expanded.
                 query = string.Format(query, AnalyseId);
