@@ -120,9 +120,8 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder
 
             if (!string.IsNullOrEmpty(this._parameter.FilterObjShortName))
             {
-                // CHARINDEX follows the column's collation, so case-sensitivity of the name match
-                // depends on the database.
-                objNameFilterClause = " AND 0 < CHARINDEX( @ObjNamefilterText, ve1.Name) ";
+                // Both sides are lowered, so the name match ignores case whatever the collation.
+                objNameFilterClause = " AND 0 < CHARINDEX( @ObjNamefilterText, LOWER(ve1.Name)) ";
             }
 
             if (!string.IsNullOrEmpty(this._parameter.FilterPBLName))
