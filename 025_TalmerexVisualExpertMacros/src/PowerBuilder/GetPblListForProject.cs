@@ -63,7 +63,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder
                 }
 
                 // Progress then moves once per library plus the final step.
-                this.Progress.TotalStep = result.Count;
+                this.Progress.TotalStep = result.Count + 2;
 
                 foreach (var item in result) // if we don't need to have the Descriptions for PBL we can remove this block for more performance
                 {
