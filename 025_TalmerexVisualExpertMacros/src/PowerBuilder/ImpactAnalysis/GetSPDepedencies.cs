@@ -55,7 +55,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
 
             // Each item type selects the display icons of the code parts searched under it. A type
             // with no case leaves the list empty, which makes the later IN () clause invalid SQL;
-            // the exception is caught and logged below.
+            // the exception is logged and passed on below.
             switch (veitem.Type)
             {
                 case VEItemType.PBProject:
@@ -214,6 +214,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
             catch (Exception bug)
             {
                 VETraceHelper.WriteException(bug);
+                throw;
             }
 
             return returnResult;
