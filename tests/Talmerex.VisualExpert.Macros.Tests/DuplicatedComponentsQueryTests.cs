@@ -132,5 +132,64 @@ namespace Talmerex.VisualExpert.Macros.Tests
 
             Assert.Equal(new[] { "pay_all" }, found);
         }
+
+        /// <summary>
+        /// PowerBuilder.ImpactAnalysis.GetStoredProcedureReferenced on one application of an analysis that holds two: its
+        /// query takes the procedure types and the window icons, and lists the procedures called from the windows under
+        /// the selected application only.
+        /// </summary>
+        [Fact]
+        public void AnApplicationsStoredProceduresLeaveOutThoseOfAnotherApplication()
+        {
+            Environment.SetEnvironmentVariable("VE_SQLSTUB_DATA", Folder);
+            try
+            {
+                new VEMasterDatabaseSetup(Cs("VEMASTER")).CreateOrUpdateDatabase(new VEProgressReportingHelper().Primary);
+            }
+            catch (FileNotFoundException)
+            {
+                // as above
+            }
+            string cs = Cs("VEPROJECT_SPREFERENCED");
+            Assert.Equal(VERepositoryStatus.Ready, new VEProjectDatabaseSetup(cs) { CanCreateDatabaseDefault = true }.CreateOrUpdateProjectDatabase());
+            const int analyseId = 7;
+            Assert.True(VEDynamicDatatableHelper.GenerateDynamicTables(analyseId, cs, new VEProgressReportingHelper()));
+            using var conn = new SqlConnection(cs);
+            conn.Open();
+            VEDBItem window(string hierarchyId, string name)
+            {
+                VEDBItem w = Item(hierarchyId, name, VEItemType.PBWindow);
+                w.DisplayIcon = VEDisplayIconType.OffshootWindows;
+                return w;
+            }
+            var recorder = new DBRecorderV3(analyseId);
+            recorder.RecordVEItemInternal(conn, new[]
+            {
+                Item("/1/", "orders", VEItemType.Application),
+                window("/1/1/", "w_orders"),
+                Item("/1/1/1/", "open", VEItemType.PBEvent),
+                Item("/2/", "billing", VEItemType.Application),
+                window("/2/1/", "w_bills"),
+                Item("/2/1/1/", "open", VEItemType.PBEvent),
+                Item("/3/", "dbo", VEItemType.TS_Schema),
+                Item("/3/1/", "usp_list_orders", VEItemType.TS_Procedure),
+                Item("/3/2/", "usp_list_bills", VEItemType.TS_Procedure),
+            });
+            recorder.RecordVELinkInternal_QuickRecording(conn, new[]
+            {
+                new VEDBLink { TypeOfLink = VELinkType.MethodToStoredProcedure, Name = "call", SourceItemId = "/1/1/1/", DestinationItemId = "/3/1/" },
+                new VEDBLink { TypeOfLink = VELinkType.MethodToStoredProcedure, Name = "call", SourceItemId = "/2/1/1/", DestinationItemId = "/3/2/" },
+            });
+
+            string query = PluginStrings().Single(s => s.Contains("WHERE ve1.DisplayIcon IN ({2})") && s.Contains("ORDER BY Name"));
+            using var cmd = new SqlCommand(string.Format(query, analyseId, (int)VEItemType.TS_Procedure, (int)VEDisplayIconType.OffshootWindows), conn);
+            cmd.Parameters.Add(new SqlParameter("@HierarchyId", "/1/"));
+            var found = new List<string>();
+            using (var reader = cmd.ExecuteReader())
+                while (reader.Read())
+                    found.Add(reader["Name"].ToString()!);
+
+            Assert.Equal(new[] { "usp_list_orders" }, found);
+        }
     }
 }

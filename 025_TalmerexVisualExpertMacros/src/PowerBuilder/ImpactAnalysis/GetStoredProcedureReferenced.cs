@@ -74,8 +74,8 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
             using (var conn = GetNewConnection())
             {
                 // Comma-separated numeric ids of every procedure type, e.g. "12,13" for two types.
-                // In the PBDWElements query they are compared with DisplayIcon, and in the library
-                // and application queries with VeItemType_Id.
+                // In the PBDWElements query they are compared with DisplayIcon, and in the data
+                // window, library and application queries with VeItemType_Id.
                 var strProceduresTypeIds = string.Join(",", this.AllProcedureTypes().ToArray().Select(x => ((int)x).ToString()).ToArray());
 
                 string sQLRequestAsString = string.Empty;
@@ -110,7 +110,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
                              LEFT OUTER JOIN [dbo].[VeItem_{0}] as VIRootItem WITH (NOLOCK) ON VELinks.Source_Id.IsDescendantOf(VIRootItem.Id) = 1
 																							AND VELinks.Destination_Id.IsDescendantOf(VIRootItem.Id) <> 1
                             WHERE VIRootItem.Id.IsDescendantOf('{1}') = 1
-	                            AND VeItem.DisplayIcon IN ({2})
+	                            AND VeItem.VeItemType_Id IN ({2})
 	                            AND VIRootItem.DisplayIcon IN ({3})
                             ORDER BY Name";
                     // The argument order must follow the placeholders: {1} is the hierarchy id
@@ -142,8 +142,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
                 }
                 else if (veitem.Type == VEItemType.Application)
                 {
-                    // No hierarchy filter is applied, so every matching root in the analysis is
-                    // scanned, not only those under this application.
+                    // Only matching roots that lie under this application are scanned.
                     sQLRequestAsString = @"SELECT ve3.Id, ve3.Name, ve3.Description, ve3.SourceCodeExtracted_Id, 
                                     ve3.LineNumber, ve3.StartIndex, ve3.EndIndex, 
                                     ve3.CharPositionInLine, ve3.VeItemType_Id, ve3.DatabaseId, ve3.ParserId,
@@ -155,6 +154,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
                                     INNER JOIN [dbo].[VeItem_{0}] as ve3 WITH (NOLOCK) on vl.Destination_Id = ve3.Id 
                                         AND ve3.VeItemType_Id IN ({1}) 
                                 WHERE ve1.DisplayIcon IN ({2})
+                                    AND ve1.Id.IsDescendantOf(@HierarchyId) = 1
                                 ORDER BY Name";
 
                     sQLRequestAsString = string.Format(sQLRequestAsString, this.AnalyseId, strProceduresTypeIds, identifier);
@@ -163,7 +163,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
                 // must follow string.Format.
                 sQLRequestAsString = VEMacroBase.PrepareSQLQuery(sQLRequestAsString);
 
-                result = this.ExecuteQuery(conn, sQLRequestAsString, false, true, false);
+                result = this.ExecuteQuery(conn, sQLRequestAsString, false, true, false, null, new SqlParameter("@HierarchyId", veitem.HierarchyId ?? string.Empty));
                 result.ForEach(X =>
                 {
                     X.TemplateOption = VEItemTemplateOptions.None;
