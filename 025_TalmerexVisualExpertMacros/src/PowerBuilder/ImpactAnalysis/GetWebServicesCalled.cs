@@ -41,11 +41,11 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
             using (var connection = GetNewConnection())
             {
                 // DISTINCT on viiR.Id keeps one row per calling item even when several links or
-                // descendant objects match; VeItemMacroOrigin carries the link destination for
-                // that row.
+                // descendant objects match; VeItemMacroOrigin carries one link destination for
+                // that item.
                 var query = $@"Select DISTINCT(viiR.Id), viiR.Id.ToString() as IdString, viiR.Name,viiR.Description, viiR.SourceCodeExtracted_Id, viiR.LineNumber, 
                                            viiR.StartIndex, viiR.EndIndex, viiR.VeItemType_Id, viiR.CharPositionInLine, viiR.DatabaseId,
-                                           viiR.Fullname, viiR.SourceCodeId, viiR.ApplicationId, viiR.DisplayIcon, viiR.Level ,vl.Destination_Id.ToString() as VeItemMacroOrigin
+                                           viiR.Fullname, viiR.SourceCodeId, viiR.ApplicationId, viiR.DisplayIcon, viiR.Level ,MIN(vl.Destination_Id.ToString()) OVER (PARTITION BY viiR.Id) as VeItemMacroOrigin
                                     From VeItem_{AnalyseId} vi
                                     Inner Join VeItem_{AnalyseId} vii on vii.Id = vi.Id and vii.VeItemType_Id = {GetItemType(veitem)}
                                     Inner Join VeLink_{AnalyseId} vl on (vl.Destination_Id.IsDescendantOf(vii.Id) = 1 or vl.Source_Id.IsDescendantOf(vii.Id) = 1)   and vl.VeLinkType_Id = {(int)VELinkType.POST_WEBACCESS_WSPARAV1}
