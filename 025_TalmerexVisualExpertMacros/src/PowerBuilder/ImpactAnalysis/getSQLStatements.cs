@@ -109,7 +109,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
                                     "VI.Fullname, VI.SourceCodeId, VI.ApplicationId, VI.DisplayIcon, VI.Level, VI.Id as ParentId  \r\n" +
                                 "FROM [dbo].[VeItem_{0}] as VI WITH (NOLOCK) \r\n" +
 	                                "INNER JOIN [dbo].[VeItem_{0}] as VIP WITH (NOLOCK) ON VI.Id.IsDescendantOf(VIP.Id) = 1 AND VIP.VeItemType_Id = {1}\r\n" +
-                                "WHERE VI.VeItemType_Id = {5}\r\n" +
+                                "WHERE VI.VeItemType_Id = #VEItemType.SQL_SQL\r\n" +
 								"union\r\n" +
 "Select DISTINCT(viii.Id), viii.Id.ToString() as IdString, viii.Name,viii.Description, viii.SourceCodeExtracted_Id, viii.LineNumber, \r\n" +
                                 "viii.StartIndex, viii.EndIndex, viii.VeItemType_Id, viii.CharPositionInLine, viii.DatabaseId,\r\n" +
@@ -120,7 +120,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
 "Inner Join [dbo].[VeItem_{0}] as viii WITH (NOLOCK) on viii.Id.IsDescendantOf(vl.Destination_Id) = 1 and viii.DisplayIcon = {3}\r\n" +
 "Where vi.VeItemType_Id = {1}";
                     // Placeholder order: {0} AnalyseId, {1} window type, {2} link type, {3} SELECT
-                    // icon, {4} child name, {5} window icon. Changing the argument order changes
+                    // icon, {4} child name; the last argument is not used. Changing the argument order changes
                     // which filter each value lands in.
                     query = string.Format(query, AnalyseId, (int) VEItemType.PBWindow, 
                         (int) VEItemType.PBWindow_DataObject , (int) VEDisplayIconType.PB_SQL_Select, string.Format(
