@@ -211,6 +211,10 @@ public class GetOpenInPbIDE : CommonMacroBase, VEIPBIDEMacro
             // Looks up registry settings for the chosen version; the key must exist in the config
             // for the check below.
             var pbversionInfo = config.PBVersions.Find(X => X.Version == pbVersion);
+            if (pbversionInfo == null)
+            {
+                throw new InvalidOperationException($"PowerBuilder version {pbVersion} is not supported by this functionality!!");
+            }
             // Ensure user own registryKey, if user do not own the current process will cause crash 
             try
             {
@@ -219,7 +223,7 @@ public class GetOpenInPbIDE : CommonMacroBase, VEIPBIDEMacro
                 ReadWriteRegistry.Demand();
                 // Opening the key with full control and reading its access list fails early when
                 // the user lacks rights, turning that into an Administrator-mode message.
-                RegistryKey currentUser = Registry.CurrentUser.OpenSubKey(pbversionInfo.RegistryKey,
+                using RegistryKey currentUser = Registry.CurrentUser.OpenSubKey(pbversionInfo.RegistryKey,
                     RegistryKeyPermissionCheck.ReadWriteSubTree, RegistryRights.FullControl);
                 // Get a registry access control list.
                 if (currentUser != null)
@@ -279,15 +283,17 @@ public class GetOpenInPbIDE : CommonMacroBase, VEIPBIDEMacro
             processInfo.FileName = binaryPath;
             processInfo.Arguments = arguments;
 
-            var process = new System.Diagnostics.Process
+            using var process = new System.Diagnostics.Process
             {
                 StartInfo = processInfo,
                 EnableRaisingEvents = true
             };
+            // Set once the redirected stderr reaches its end.
+            var errorEnd = new ManualResetEventSlim();
             process.Start();
             // The handler is attached after Start, so output arriving in between may be missed.
             process.ErrorDataReceived +=
-                (sender, e) => ProcessError(e.Data, result);
+                (sender, e) => { ProcessError(e.Data, result); if (e.Data == null) errorEnd.Set(); };
             process.BeginErrorReadLine();
 
             // Kill the launcher after 60 seconds
@@ -298,6 +304,9 @@ public class GetOpenInPbIDE : CommonMacroBase, VEIPBIDEMacro
             {
                 process.WaitForExit(60 * 1000);
             }
+            // Waits for the redirected stderr to be fully handled. A program the launcher starts
+            // may keep the stream open, so the wait is bounded.
+            errorEnd.Wait(5000);
 
         }
         catch (Exception ex)
