@@ -176,9 +176,13 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Miscellaneous
 
                 CancelToken.ThrowIfCancellationRequested();
                 PBIDEConfig pBIDEConfig = new PBIDEConfig();
-                // Find returns null if pbVersion matches no configured entry, and infoDll is used
-                // below without a check.
+                // Find returns null if pbVersion matches no configured entry, and that case is
+                // reported as an error.
                 PBVersionInfo infoDll = pBIDEConfig.PBVersions.Find(X => X.Version == pbVersion);
+                if (infoDll == null)
+                {
+                    throw new InvalidOperationException($"PowerBuilder version {pbVersion} is not configured.");
+                }
                 RegistrySecurity rSecurity = null;
 
                 try
@@ -188,7 +192,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Miscellaneous
                     regPerm.Demand();
                     // A missing key returns null and is not treated as an error here. Only a
                     // denied permission or an exception leads to the administrator message.
-                    Microsoft.Win32.RegistryKey lmreg = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(infoDll.RegistryKey, Microsoft.Win32.RegistryKeyPermissionCheck.ReadWriteSubTree, System.Security.AccessControl.RegistryRights.FullControl);
+                    using (Microsoft.Win32.RegistryKey lmreg = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(infoDll.RegistryKey, Microsoft.Win32.RegistryKeyPermissionCheck.ReadWriteSubTree, System.Security.AccessControl.RegistryRights.FullControl))
                     if (lmreg != null)
                     {
                         rSecurity = lmreg.GetAccessControl();
@@ -242,24 +246,29 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Miscellaneous
                 startInfo.FileName = launherLocationPath;
                 startInfo.Arguments = argument;
 
+                using (Process exeProcess = new Process())
                 {
-                    Process exeProcess = new Process();
                     exeProcess.StartInfo = startInfo;
                     exeProcess.EnableRaisingEvents = true;
+                    // Set once the redirected stderr reaches its end.
+                    var errorEnd = new ManualResetEventSlim();
                     exeProcess.Start();
                     // The handler is attached after Start, but BeginErrorReadLine comes after it,
                     // so no line is missed. The handler runs on another thread and adds to result.
-                    exeProcess.ErrorDataReceived += (sender, e) => ProcessError(e.Data, result);
+                    exeProcess.ErrorDataReceived += (sender, e) => { ProcessError(e.Data, result); if (e.Data == null) errorEnd.Set(); };
                     exeProcess.BeginErrorReadLine();
                     // The timer kills the launcher after 60 seconds, which ends the wait loop. The
                     // loop itself would wait indefinitely.
-                    using (var timer = new Timer(new TimerCallback(c => exeProcess.Kill()), null, 60000, Timeout.Infinite))
+                    using (var timer = new Timer(new TimerCallback(c => { try { exeProcess.Kill(); } catch (InvalidOperationException) { } catch (Win32Exception) { } }), null, 60000, Timeout.Infinite))
                     {
                         while (!exeProcess.HasExited)
                         {
                             exeProcess.WaitForExit(60000);
                         }
                     }
+                    // Waits for the redirected stderr to be fully handled. A program the launcher
+                    // starts may keep the stream open, so the wait is bounded.
+                    errorEnd.Wait(5000);
                 }
             }
             catch (Exception ex)
