@@ -302,7 +302,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Performance
                         ORDER BY [Description] DESC";
             
             var strlvlID = string.Join(",", levelsubtypes.ConvertAll(x => ((int)x)));
-            query = string.Format(query, AnalyseId, strlvlID, (int)VEAttributeType.AttributeExecutionTime,viWHEREID, addDescend);
+            query = string.Format(query, AnalyseId, strlvlID, (int)VEAttributeType.AttributeExecutionCount,viWHEREID, addDescend);
             
 
             Progress.SetIncrease();
