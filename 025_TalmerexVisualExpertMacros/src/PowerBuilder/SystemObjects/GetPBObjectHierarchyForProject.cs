@@ -37,9 +37,9 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.SystemObjects
         public override List<VEItemUI> GetResultCore(VEItemUI veitem)
         {
             List<VEItemUI> items = new List<VEItemUI>();
-            // This starts as an empty item, not null, so the null check below always passes even
-            // when no powerobject row exists.
-            VEItemUI application = new VEItemUI();
+            // This stays null when no powerobject row exists, so the null check below skips the
+            // walk.
+            VEItemUI application = null;
 
             using (SqlConnection conn = GetNewConnection())
             {
