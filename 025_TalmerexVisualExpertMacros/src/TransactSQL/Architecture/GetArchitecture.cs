@@ -47,8 +47,8 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Architecture
                 var items = GetRecursiveArchitecture(conn, clone);
 
                 var sqlToGenerate = new List<VEItemUI>();
-                // A generated statement is attached only once per item HierarchyId, so after the
-                // first source of an item is added, its other sources are skipped.
+                // A generated statement is attached only once per source HierarchyId, so a source
+                // shared by several statements is added only for the first of them.
                 items.ForEach(item =>
                 {
                      //Ajout des stmt sql générés des méthodes (SQL code <> SQL Stmt)                  
@@ -60,7 +60,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Architecture
                         sources.RemoveAll(x => x.Type != VEItemType.ProcedureInterface && x.Type != VEItemType.FunctionInterface);
                         foreach (var source in sources)
                         {
-                            if (sqlToGenerate.FirstOrDefault(x => x.HierarchyId == item.HierarchyId) == null)
+                            if (sqlToGenerate.FirstOrDefault(x => x.HierarchyId == source.HierarchyId) == null)
                             {
                                 source.DisplaySourceCodeView = veitem.HierarchyId;
                                 source.VeItemMacroOrigin = source.HierarchyId;
