@@ -50,8 +50,7 @@ public class GetUnusedComponents : VETSQLMacroBase, VEIUnusedComponentsExecution
 
         //Modification de la requête SQL en fonction du type de location
         List<VEItemType> types = new();
-        // The hierarchy filter is set only in the TS_Root case; for the typed containers every
-        // item of the type is returned across the whole analysis.
+        // The hierarchy filter is applied for every location whose HierarchyId is not the root "/".
         switch (veitem.Type)
         {
             case VEItemType.TS_Root:
@@ -95,6 +94,12 @@ public class GetUnusedComponents : VETSQLMacroBase, VEIUnusedComponentsExecution
             case VEItemType.TSRootTable:
                 types = new() { VEItemType.TS_Table };
                 break;
+        }
+
+        if (veitem.HierarchyId != "/")
+        {
+            //Filtre par Hierarchy
+            hierarchyCondition = " AND VeItem.Id.IsDescendantOf(@HierarchyId) = 1 ";
         }
 
         // it fills typeIds with type ids
