@@ -52,7 +52,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Description
                 CancelToken.ThrowIfCancellationRequested();
                 List<VEItemUI> functions = this.GetAllVEItemListByType(sqlConnection, veitem, [VEItemType.TS_Function]);
                 VEItemUI iSytemRoot = this.GetTSQLSytemObjectRoot(sqlConnection);
-                // When no system root is found, nothing is returned, not every function.
+                // When no system root is found, every function is returned.
                 if (iSytemRoot != null)
                 {
                     foreach (VEItemUI item in functions)
@@ -62,6 +62,10 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Description
                         if (!item.GetSqlHierarchyId().IsDescendantOf(iSytemRoot.GetSqlHierarchyId()))
                             resultCollection.Add(item);
                     }
+                }
+                else
+                {
+                    resultCollection.AddRange(functions);
                 }
                 return resultCollection;
             }

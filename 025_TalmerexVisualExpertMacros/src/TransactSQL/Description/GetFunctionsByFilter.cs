@@ -41,8 +41,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Description
                 List<VEItemUI> temp = this.GetAllVEItemListByType(conn, veitem, VEItemType.TS_Function);
                 // exclude functions that are part of the TSQL built-in functions.
                 VEItemUI TSQLSytemObjectRoot = this.GetTSQLSytemObjectRoot(conn);
-                // When no system-object root is found, nothing is added, so the result is empty
-                // rather than unfiltered.
+                // When no system-object root is found, every function is kept.
                 if (TSQLSytemObjectRoot != null)
                 {
                     temp.ForEach(X =>
@@ -54,6 +53,10 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Description
                             result.Add(X);
                         }
                     });
+                }
+                else
+                {
+                    result.AddRange(temp);
                 }
 
                 // The name filter runs only after built-ins are removed, and an empty name keeps
