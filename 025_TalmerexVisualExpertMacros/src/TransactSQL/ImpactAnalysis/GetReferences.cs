@@ -73,12 +73,12 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.ImpactAnalysis
                         var list1 = this.GetVEItemsByDestination(cnx, veItemUI, VELinkType.SqlSelect, new[] { VEAttributeType.SqlCode }).FindAll(X => (int) X.Type == 7015);
                         foreach (var item in list1)
                         {
-                            var name = item.GetAttribute(VEAttributeType.SqlCode);
+                            var name = item.GetAttribute(VEAttributeType.SqlCode) ?? string.Empty;
                             if (!string.IsNullOrEmpty(name))
                             {
-                                // A newline at index 0 does not count here, so text that starts
-                                // with a newline takes the " on" branch.
-                                if (name.IndexOf("\n") > 0)
+                                // A newline at any index, including 0, makes the text take the
+                                // first-line branch.
+                                if (name.IndexOf("\n") > -1)
                                 {
                                     // The text keeps only its first trimmed line, for example
                                     // "update t\nset x=1" becomes "update t".
@@ -98,8 +98,8 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.ImpactAnalysis
 
                             }
 
-                            // When the SQL code is null or empty, name stays null or empty. A null
-                            // name makes IndexOf throw here.
+                            // When the SQL code is null or empty, name is empty and matches no
+                            // keyword here.
                             if ((int) veitem.DisplayIcon == 7020)
                             {
                                 if (name.IndexOf("insert", StringComparison.InvariantCultureIgnoreCase) > -1)
