@@ -235,16 +235,15 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Performance
                 if (vEItemUI2 != null)
                 {
                     string text = vEItemUI2.Name;
-                    string text2 = vEItemUI2.Name;
+                    string text2 = vEItemUI2.Name + " as ";
                     if (!string.IsNullOrEmpty(vEItemUI2.FullName))
                     {
                         // FullName holds the parent item's name from the query in
                         // FindTableForTrigger, so a table "Orders" under "dbo" becomes
                         // "[dbo].[orders]".
                         text = $"[{vEItemUI2.FullName}].[{vEItemUI2.Name}]".ToLower();
-                        // The alias form is used only when the target has a parent name. Otherwise
-                        // the bare table name plus "inserted" or "deleted" is inserted with no
-                        // separator between them.
+                        // With a parent name the qualified table is used. Otherwise the bare
+                        // table name is used with the same alias form.
                         text2 = text + " as ";
                     }
 
@@ -280,11 +279,11 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Performance
                 sourceCode = sourceCode.Substring(sourceCode.IndexOf("("));
                 char[] array = sourceCode.ToCharArray();
                 int num = 0;
-                bool flag = false;
+                int flag = 0;
                 // Scans the text from the opening parenthesis for the parenthesis that closes the
                 // column list. The first character is that opening parenthesis, so the scan starts
-                // at 1. One open parenthesis inside the list, such as varchar(10), is skipped
-                // through its matching close. If nothing closes before the last character, num
+                // at 1. Open parentheses inside the list, such as varchar(10), are skipped
+                // through their matching close. If nothing closes before the last character, num
                 // stays 0 and only "(" is returned.
                 for (int i = 1; i < array.Length - 1; i++)
                 {
@@ -293,9 +292,9 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Performance
                         continue;
                     }
 
-                    if (array[i] == ')' && flag)
+                    if (array[i] == ')' && flag > 0)
                     {
-                        flag = false;
+                        flag--;
                         continue;
                     }
 
@@ -307,7 +306,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Performance
 
                     if (array[i] == '(')
                     {
-                        flag = true;
+                        flag++;
                     }
                 }
 
@@ -642,7 +641,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Performance
 
                         if (childNode2.Name.Equals("Object", StringComparison.InvariantCultureIgnoreCase))
                         {
-                            GenerateObject(childNode2);
+                            stringBuilder.Append(GenerateObject(childNode2));
                         }
                     }
 
@@ -870,7 +869,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Performance
                 {
                     if (childNode16.Name.Equals("Object", StringComparison.InvariantCultureIgnoreCase))
                     {
-                        GenerateObject(childNode16);
+                        stringBuilder.Append(GenerateObject(childNode16));
                     }
                 }
             }
