@@ -495,7 +495,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL
                 query = PrepareSQLQuery(query);
 
                 return VEMacroHelper.ExecuteScalar(conn, query, macro.CancelToken, false,
-                    new SqlParameter("@serverHierarchyId", serverHID ?? string.Empty),
+                    new SqlParameter("@serverHierarchyId", string.IsNullOrEmpty(serverHID) ? DBNull.Value : (object)serverHID),
                     new SqlParameter("@hierarchyId", vEItem.HierarchyId ?? string.Empty));
             }
             catch (OperationCanceledException)

@@ -329,7 +329,7 @@ public static class VETSQLMacroBaseExt
             query = VEMacroBase.PrepareSQLQuery(query);
 
             return VEMacroHelper.ExecuteScalar(conn, query, macro.CancelToken, false,
-                new SqlParameter("@ServerHierarchyId", (object)serverHierarchyId ?? DBNull.Value),
+                new SqlParameter("@ServerHierarchyId", string.IsNullOrEmpty(serverHierarchyId) ? DBNull.Value : (object)serverHierarchyId),
                 new SqlParameter("@HierarchyId", (object)vEItem.HierarchyId ?? DBNull.Value));
         }
         catch (OperationCanceledException)
