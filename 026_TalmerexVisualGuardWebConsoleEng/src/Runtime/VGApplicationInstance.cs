@@ -307,6 +307,12 @@ namespace Talmerex.VisualGuard.WebConsole.Engine.Runtime
 
         private string GetPortNumber(string strVGServerURL)
         {
+            Uri serverUri;
+            if (Uri.TryCreate(strVGServerURL, UriKind.Absolute, out serverUri)
+                && (serverUri.Scheme == Uri.UriSchemeHttp || serverUri.Scheme == Uri.UriSchemeHttps)
+                && serverUri.Port >= 0)
+                return serverUri.Port.ToString();
+
             int lastColonIndex = strVGServerURL.LastIndexOf(":");
             return strVGServerURL.Substring(lastColonIndex + 1, strVGServerURL.Length - (lastColonIndex + 1)).Replace("/", "");
         }
