@@ -117,6 +117,7 @@ namespace Talmerex.VisualGuard.WebConsole.Engine.Runtime
                 m.UniqueId = GetFormattedId(item.Id, count);
                 LoadChildren(result, item.Id, m.UniqueId, items);
                 result.Add(m);
+                unique.Add(m);
             }
             return result;
         }
