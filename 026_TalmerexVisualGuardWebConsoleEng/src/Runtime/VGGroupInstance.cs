@@ -151,6 +151,7 @@ namespace Talmerex.VisualGuard.WebConsole.Engine.Runtime
              List<GroupModel> groups = new List<GroupModel>();
 
              List<VGGroup> allGroups = VGSecurityManager.Runtime.Groups.GetDescendantGroupsFromGroup(vgGroup);
+             totalRecords = allGroups.Count;
 
              allGroups = SortGroup(allGroups, pageIndex, pageSize, sortBy, orderType);
 
@@ -162,8 +163,6 @@ namespace Talmerex.VisualGuard.WebConsole.Engine.Runtime
                  groups.Add(groupModel);
              }
 
-             totalRecords = allGroups.Count;
-
              return groups;
         }
 
@@ -172,6 +171,7 @@ namespace Talmerex.VisualGuard.WebConsole.Engine.Runtime
             List<GroupModel> groups = new List<GroupModel>();
 
             List<VGGroup> allGroups = VGSecurityManager.Runtime.Groups.GetAllDescendantGroupsFromGroup(vgGroup);
+            totalRecords = allGroups.Count;
             allGroups = SortGroup(allGroups, pageIndex, pageSize, sortBy, orderType);
 
             GroupModel groupModel = null;
@@ -182,8 +182,6 @@ namespace Talmerex.VisualGuard.WebConsole.Engine.Runtime
 
                 groups.Add(groupModel);
             }
-
-            totalRecords = allGroups.Count;
 
             return groups;
         }
@@ -822,7 +820,7 @@ namespace Talmerex.VisualGuard.WebConsole.Engine.Runtime
                             Name = role.Name,
                             ParentId = role.IsSharedRole ? null : role.ApplicationId.ToString(),
                             icon = VGRoleInstance.GetRoleImagePath(role),
-                            IsDisabled = !role.CanBeGrantedToUser,
+                            IsDisabled = !role.CanBeGrantedToGroup,
                             IsSharedRole = role.IsSharedRole,
                             IsDefaultRole = role.IsDefault
                         }
