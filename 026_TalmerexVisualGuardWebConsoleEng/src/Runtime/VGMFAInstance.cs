@@ -45,6 +45,10 @@ public class VGMFAInstance : VGWebConsoleRuntimeBase
         {
             VGApplication application = VGSecurityManager.Runtime.Application.GetApplication(policy.ApplicationId);
             mfaPolicy = VGSecurityManager.Runtime.MFA.GetApplicationPolicy(application);
+            if (mfaPolicy is null)
+            {
+                throw new VGInvalidOperationException("Could not find MFA policy");
+            }
             mfaPolicy.IsEnabled = policy.IsEnabled;
             mfaPolicy.CanSkipIfUserIsNotMFAEnabled = policy.CanSkipIfUserIsNotMFAEnabled;
         }
@@ -53,12 +57,15 @@ public class VGMFAInstance : VGWebConsoleRuntimeBase
             // The casts below assume the repository policy is a VGMFARepositoryPolicy.
             // EnrollmentUrl must not be null, because Trim runs on it.
             mfaPolicy = VGSecurityManager.Runtime.MFA.GetRepositoryPolicy();
+            if (mfaPolicy is null)
+            {
+                throw new VGInvalidOperationException("Could not find MFA policy");
+            }
             ((VGMFARepositoryPolicy)mfaPolicy).EnrollmentUrlType = policy.EnrollmentUrlType;
             ((VGMFARepositoryPolicy)mfaPolicy).EnrollmentUrl = policy.EnrollmentUrl.Trim();
         }
 
-        // This check runs after the branch above has already written to mfaPolicy, so a null
-        // policy fails there first.
+        // This check repeats the null checks made in the branches above before any write.
         if (mfaPolicy is null)
         {
             throw new VGInvalidOperationException("Could not find MFA policy");
