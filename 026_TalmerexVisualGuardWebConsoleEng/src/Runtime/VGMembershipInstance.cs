@@ -157,6 +157,8 @@ namespace Talmerex.VisualGuard.WebConsole.Engine.Runtime
 
                 // After a key has been cached, the disk is not checked again. A file deleted while
                 // the process runs is not recreated until the process restarts.
+                lock (_userImagesDictionary)
+                {
                 if (!_userImagesDictionary.ContainsKey(key))
                 {
                     // An existing file is reused as it is, so a file left over from an earlier run
@@ -175,6 +177,7 @@ namespace Talmerex.VisualGuard.WebConsole.Engine.Runtime
                 {
                     return relativePath;
                 }
+                }
             }
             catch (Exception ex)
             {
@@ -189,7 +192,7 @@ namespace Talmerex.VisualGuard.WebConsole.Engine.Runtime
         /// </summary>
         private void SaveImage(System.Drawing.Icon userIcon, string fileName)
         {
-            System.Drawing.Icon icon = new System.Drawing.Icon(userIcon, new System.Drawing.Size(16, 16));
+            using (System.Drawing.Icon icon = new System.Drawing.Icon(userIcon, new System.Drawing.Size(16, 16)))
             using (FileStream fs = new FileStream(fileName, FileMode.Create))
             {
                 icon.Save(fs);
