@@ -324,7 +324,7 @@ namespace Talmerex.VisualGuard.WebConsole.Engine.Runtime
                 }
 
                 // PageIndex is full
-                if (totalResult.Count == pageSize)
+                if (totalResult.Count == (pageIndex + 1) * pageSize)
                 {
                     PageIndexFull = true;
                 }
@@ -384,7 +384,7 @@ namespace Talmerex.VisualGuard.WebConsole.Engine.Runtime
                     }
 
                     // PageIndex is full
-                    if (totalResult.Count == pageSize)
+                    if (totalResult.Count == (pageIndex + 1) * pageSize)
                     {
                         PageIndexFull = true;
                     }
@@ -399,8 +399,10 @@ namespace Talmerex.VisualGuard.WebConsole.Engine.Runtime
                 }
             }
 
-            // Need to append the total permissions size to the totalRecords -- right now it is only has sub folders
-            totalRecords = totalRecords + totalResult.Count;
+            // totalResult already holds both the sub folders and the permissions
+            totalRecords = totalResult.Count;
+
+            totalResult = totalResult.Skip(pageIndex * pageSize).ToList();
 
             // Last and final return statement;
             return totalResult;
@@ -598,7 +600,7 @@ namespace Talmerex.VisualGuard.WebConsole.Engine.Runtime
                         throw new VGDuplicateEntityException($"Duplicate folder name found: {permissionFolderName}");
                     }
                 }// Check if has duplicate folder name
-                else if (allPermsFolders.Any(x => x.ApplicationId == parentId && x.Name.ToLower() == permissionFolderName.ToLower()))
+                else if (allPermsFolders.Any(x => x.Parent == parentId && x.Name.ToLower() == permissionFolderName.ToLower()))
                 {
                     throw new VGDuplicateEntityException($"Duplicate folder name found: {permissionFolderName}");
                 }
