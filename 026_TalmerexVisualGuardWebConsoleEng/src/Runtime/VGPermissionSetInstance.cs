@@ -920,10 +920,9 @@ namespace Talmerex.VisualGuard.WebConsole.Engine.Runtime
 
             treeSources.RevokeTreeSource.AddRange(grantedRoleNodes);
             List<AddRemoveTreeItem> roleNodes = new List<AddRemoveTreeItem>();
-            // These checks are the permission-to-role ones, while the revoke nodes use the
-            // permission-set-to-role checks, so the two trees can disable different nodes.
-            bool canGrantRevokeSharedRole = VGSecurityManager.Runtime.Administration.CanGrantRevokePermissionToSharedRole();
-            bool canGrantRevokeApplicationRole = VGSecurityManager.Runtime.Administration.CanGrantRevokePermissionToApplicationRole();
+            // These checks are the permission-set-to-role ones, the same as the revoke nodes use.
+            bool canGrantRevokeSharedRole = VGSecurityManager.Runtime.Administration.CanGrantRevokePermissionSetToSharedRole();
+            bool canGrantRevokeApplicationRole = VGSecurityManager.Runtime.Administration.CanGrantRevokePermissionSetToApplicationRole();
             // Roles of the system application are always disabled in both trees.
             bool canGrantRevokeSystemRole = false;
 
