@@ -37,8 +37,13 @@ namespace Talmerex.VisualGuard.WebConsole.Engine.Runtime
             // The remaining mappings are copied into a new set rather than removing from the
             // loaded one; the saved set holds every table except the matched name.
             var mappings = new VGPBPSDBItemsToComponentsMappings(application);
-            var items = GetDBItemsToComponentsMapping(application).ComponentMappings;
-            var tableMapFind = items.Where(x => x.Name.ToUpper() == newTableName).FirstOrDefault();
+            var loadedMappings = GetDBItemsToComponentsMapping(application);
+            if (loadedMappings is null)
+            {
+                throw new InvalidOperationException("Table not found with name: " + newTableName);
+            }
+            var items = loadedMappings.ComponentMappings;
+            var tableMapFind = items.Where(x => x.Name.Trim().ToUpper() == newTableName).FirstOrDefault();
             // An unknown name throws instead of saving, so a missing table never rewrites the
             // stored mappings.
             if (tableMapFind is null)
@@ -49,7 +54,7 @@ namespace Talmerex.VisualGuard.WebConsole.Engine.Runtime
             {
                 // Every entry whose name matches case-insensitively is dropped, so duplicates
                 // differing only in case all go.
-                if (!(item.Name.ToUpper() == newTableName))
+                if (!(item.Name.Trim().ToUpper() == newTableName))
                 {
                     mappings.SetComponentMapping(item);
                 }
