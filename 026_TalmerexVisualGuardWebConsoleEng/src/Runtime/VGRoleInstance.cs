@@ -263,9 +263,8 @@ namespace Talmerex.VisualGuard.WebConsole.Engine.Runtime
 			foreach (VGRole vgRole in vgRoles)
 			{
 				roleItem = new RoleModel(vgRole);
-				// Every role in this listing is shown with the shared-role icon, whatever its
-				// kind.
-				roleItem.ImageUrl = "SharedRole.png";
+				// Each role in this listing is shown with the icon of its kind.
+				roleItem.ImageUrl = GetRoleImagePath(vgRole);
 				roleItem.VGRole = null;
 				roles.Add(roleItem);
 			}
@@ -438,7 +437,7 @@ namespace Talmerex.VisualGuard.WebConsole.Engine.Runtime
 
 			if (name.IndexOf("#") == 0)
 			{
-				name = name.Replace("#", string.Empty);
+				name = name.Substring(1);
 			}
 
 			VGRole role = VGSecurityManager.Runtime.Roles.CreateSharedRole(name, description);
@@ -1222,7 +1221,7 @@ namespace Talmerex.VisualGuard.WebConsole.Engine.Runtime
 
 				// The name is read from the cache filled just above. It is present only if the
 				// application was found among all applications.
-				psItem.ApplicationName = applicationNamesById[permisssionSet.ApplicationId];
+				psItem.ApplicationName = applicationNamesById.ContainsKey(permisssionSet.ApplicationId) ? applicationNamesById[permisssionSet.ApplicationId] : string.Empty;
 				psItem.ApplicationImageUrl = VGApplicationInstance.GetApplicationImagePath(permisssionSet.ApplicationId);
 				psItem.ApplicationId = permisssionSet.ApplicationId;
 				permissionSetGrid.Add(psItem);
@@ -1263,7 +1262,7 @@ namespace Talmerex.VisualGuard.WebConsole.Engine.Runtime
 					}
 				}
 
-				permisionItem.ApplicationName = applicationNamesById[permisssion.ApplicationId];
+				permisionItem.ApplicationName = applicationNamesById.ContainsKey(permisssion.ApplicationId) ? applicationNamesById[permisssion.ApplicationId] : string.Empty;
 				permisionItem.ApplicationImageUrl = VGApplicationInstance.GetApplicationImagePath(permisssion.ApplicationId);
 				permisionItem.ApplicationId = permisssion.ApplicationId;
 				permissionGrid.Add(permisionItem);
@@ -1450,9 +1449,9 @@ namespace Talmerex.VisualGuard.WebConsole.Engine.Runtime
 			List<VGPermissionFolder> folders = new List<VGPermissionFolder>();
 			await Task.Factory.StartNew(() =>
 			{
-				// Any value, including Guid.Empty, restricts the folders to that application id.
-				// Only a null value loads every folder.
-				if (appId.HasValue)
+				// A non-empty value restricts the folders to that application id.
+				// A null value or Guid.Empty loads every folder.
+				if (appId.HasValue && Guid.Empty != appId.Value)
 				{
 					folders = runtime.Permissions.GetAllFolderByAppId(appId.Value);
 				}

@@ -2285,11 +2285,11 @@ namespace Talmerex.VisualGuard.Security.Membership
 			// the prefix.
 			VGArgumentValidation.CheckForLength(roleName, 64, "roleName");
 
-            // Replace removes every '#' in the name, not only the leading one. For example, "#A#B"
-            // becomes "AB". Names that do not start with '#' are passed unchanged.
+            // Only the leading '#' is removed. For example, "#A#B" becomes "A#B". Names that do
+            // not start with '#' are passed unchanged.
             if (roleName.StartsWith("#"))
             {
-                roleName = roleName.Replace("#", string.Empty);
+                roleName = roleName.Remove(0, 1);
             }
             
             VGRoleCollection final = new VGRoleCollection();
