@@ -11,7 +11,7 @@ namespace Talmerex.VisualGuard.WebConsole.Engine.Runtime
     /// <summary>
     /// Workflow designer helpers: activity checksums, custom assembly check and manager data.
     /// </summary>
-    public class VGWorkflowBuilderInstance : VGIWebConsoleRuntime, IVGWorkFlowCodeGenVisitor
+    public partial class VGWorkflowBuilderInstance : VGIWebConsoleRuntime, IVGWorkFlowCodeGenVisitor
     {
         #region Methods
 

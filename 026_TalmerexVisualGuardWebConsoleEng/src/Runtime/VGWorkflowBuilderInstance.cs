@@ -11,7 +11,7 @@ namespace Talmerex.VisualGuard.WebConsole.Engine.Runtime
     /// <summary>
     /// Proxy class for building workflow processes.
     /// </summary>
-    public class VGWorkflowBuilderInstance : VGIWebConsoleRuntime
+    public partial class VGWorkflowBuilderInstance : VGIWebConsoleRuntime
     {
         /// <summary>
         /// The email node name
