@@ -48,7 +48,7 @@ public class VGCommonShared
     /// <returns>string</returns>
     public static string GetDateTimeString(DateTime dt)
     {
-        // Uses the current culture, so '/' becomes that culture's date separator.
-        return dt.ToString(VGCommonShared._dateFormat);
+        // Uses the invariant culture, so '/' stays a slash.
+        return dt.ToString(VGCommonShared._dateFormat, CultureInfo.InvariantCulture);
     }
 }

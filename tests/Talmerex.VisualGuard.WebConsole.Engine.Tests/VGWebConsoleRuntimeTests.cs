@@ -60,4 +60,20 @@ public class VGWebConsoleRuntimeTests
         repository.StoreGrant(jdoe, approver);
         Assert.Contains(engine.Role.GetUserAllRoles(jdoeId), r => r.RoleName == "Approver");
     }
+
+    [Fact]
+    public void A_date_the_console_writes_reads_back_under_a_culture_whose_date_separator_is_not_a_slash()
+    {
+        var culture = System.Globalization.CultureInfo.CurrentCulture;
+        System.Globalization.CultureInfo.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+        try
+        {
+            string written = VGCommonShared.GetDateTimeString(new DateTime(2024, 3, 15));
+            Assert.Equal(new DateTime(2024, 3, 15), VGCommonShared.GetDateTime(written));
+        }
+        finally
+        {
+            System.Globalization.CultureInfo.CurrentCulture = culture;
+        }
+    }
 }
