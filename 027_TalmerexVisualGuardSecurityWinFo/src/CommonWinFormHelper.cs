@@ -1,6 +1,7 @@
 using Talmerex.VisualGuard.Security.Common;
 using System;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Web;
 
 namespace Talmerex.VisualGuard.Security.WinForm
@@ -12,10 +13,10 @@ namespace Talmerex.VisualGuard.Security.WinForm
         {
             try
             {
-                // Decoding first lets a percent-encoded placeholder, e.g. "%3C%25requestId%25%3E",
-                // match the key; it also decodes the rest of the URL.
-                url = HttpUtility.UrlDecode(url);
+                // Normalising a percent-encoded placeholder, e.g. "%3C%25requestId%25%3E",
+                // lets it match the key; the rest of the URL is left as given.
                 string key = "<%requestId%>";
+                url = Regex.Replace(url, "(<|%3[Cc])(%|%25)requestId(%|%25)(>|%3[Ee])", key);
                 if (url.Contains(key))
                 {
                     url = url.Replace(key, requestId);

@@ -540,7 +540,7 @@ namespace Talmerex.VisualGuard.Security.MFA
             {
                 if (string.IsNullOrEmpty(url)) return url;
 
-                url = HttpUtility.UrlDecode(url);
+                url = System.Text.RegularExpressions.Regex.Replace(url, "(<|%3C)(%|%25)requestId(%|%25)(>|%3E)", "<%requestId%>", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
                 if (!url.ToLower().EndsWith("/"))
                 {
                     url = url.ToLower() + "/";
