@@ -214,16 +214,24 @@ namespace Talmerex.VisualGuard.Security.WinForm.MFA
          {
             try
             {
+                // The link token source is created here, before the worker starts, so Cancel
+                // can always find it.
+                cancelTokensourceLink = new CancellationTokenSource();
                 // This async void call returns at its first await, so the countdown and the
                 // authentication run side by side rather than one after the other.
                 StartLinkAuthenticationTimeOut();
                 this.linkAuthenticationTask = this.CallLinkAuthenticationAsync();
-                // ContinueWith runs however the task ends, so DialogResult becomes OK even when
-                // CallLinkAuthenticationSync returned null after an exception.
-                await linkAuthenticationTask.ContinueWith(o => 
+                // DialogResult becomes OK only when a response came back and the dialog was not
+                // cancelled, timed out or failed meanwhile.
+                await linkAuthenticationTask;
+                if (this.MFATempStatus == MFATempStatus.None && this.VGAuthenticationResult != null)
                 {
                     this.DialogResult = DialogResult.OK;
-                });
+                }
+                else if (this.MFATempStatus == MFATempStatus.LinkAuthenticationFailed)
+                {
+                    this.DialogResult = DialogResult.Cancel;
+                }
             }
             catch(Exception exc)
             {
@@ -258,10 +266,7 @@ namespace Talmerex.VisualGuard.Security.WinForm.MFA
             {
                 VGMFACredentialRequest mfaCredential = new VGMFACredentialRequest(_vgSelectedMFAAvailable.RequestId, _vgSelectedMFAAvailable.Id);
 
-                // The token source is created on the worker thread, so it stays null for a short
-                // time after SendLink starts. Cancel and timeout both check for null before using
-                // it.
-                cancelTokensourceLink = new CancellationTokenSource();
+                // The token source is created by SendLink before this worker starts.
                 mfaCredential.CancelTokenSource = cancelTokensourceLink;
                 _request.Credential = mfaCredential;
             var response =    _runtime.Authenticate(_request);
@@ -271,8 +276,11 @@ namespace Talmerex.VisualGuard.Security.WinForm.MFA
             catch (Exception exc)
             {
                 VGTrace.TraceException(exc);
-                // This assignment runs on the pool thread, not on the UI thread.
-                this.DialogResult = DialogResult.Cancel;
+                // SendLink closes the dialog on the UI thread once it sees this status.
+                if (this.MFATempStatus == MFATempStatus.None)
+                {
+                    this.MFATempStatus = MFATempStatus.LinkAuthenticationFailed;
+                }
                 return null;
             }
 
@@ -574,6 +582,10 @@ namespace Talmerex.VisualGuard.Security.WinForm.MFA
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing && _runtime != null)
+            {
+                _runtime.VGAuthenticationResponse -= _runtime_VGAuthenticationResponse;
             }
             base.Dispose(disposing);
         }
