@@ -504,8 +504,18 @@ namespace Talmerex.VisualGuard.Security.WinForm.MFA
             }
 
             this.MFATempStatus = MFATempStatus.LinkTimedOut;
-            // This runs on the countdown's pool thread, not through Invoke.
-            this.DialogResult = DialogResult.Cancel;
+            // This runs on the countdown's pool thread, so the result is set on the UI thread.
+            if (this.InvokeRequired)
+            {
+                this.Invoke(new MethodInvoker(delegate
+                {
+                    this.DialogResult = DialogResult.Cancel;
+                }));
+            }
+            else
+            {
+                this.DialogResult = DialogResult.Cancel;
+            }
         }
 
         /// <summary>

@@ -133,11 +133,14 @@ namespace Talmerex.VisualGuard.Security.WinForm.MFA
             }
             catch (Exception ex)
             {
-                // Any exception is recorded as an authentication failure before it is traced and
-                // rethrown. Rethrowing with "throw ex" resets the stack trace.
-                MFATempStatus = MFATempStatus.OTPAuthenticationFailed;
+                // Any exception is recorded as an authentication failure, and closes the dialog,
+                // before it is traced, unless the send was cancelled. It is not rethrown.
+                if (cancelTokensourceOTP == null || !cancelTokensourceOTP.IsCancellationRequested)
+                {
+                    MFATempStatus = MFATempStatus.OTPAuthenticationFailed;
+                    DialogResult = System.Windows.Forms.DialogResult.Cancel;
+                }
                 VGTrace.TraceException(ex);
-                throw ex;
             }
         }
 
@@ -431,9 +434,19 @@ namespace Talmerex.VisualGuard.Security.WinForm.MFA
                 this.cancelTokensourceOTP.Cancel();
             }
             this.MFATempStatus = MFATempStatus.OTPTimedOut;
-            // This runs on the countdown thread, not the UI thread. Setting DialogResult to Cancel
-            // is what closes a modal dialog.
-            this.DialogResult = System.Windows.Forms.DialogResult.Cancel;            
+            // This runs on the countdown thread, so the result is set on the UI thread. Setting
+            // DialogResult to Cancel is what closes a modal dialog.
+            if (this.InvokeRequired)
+            {
+                this.Invoke(new MethodInvoker(delegate
+                {
+                    this.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+                }));
+            }
+            else
+            {
+                this.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            }
         }
 
         private void LoadIdentityModule()
