@@ -273,7 +273,7 @@ namespace Talmerex.VisualGuard.Security.WinForm
                 {
                     errorMessage = Resources.SecureCodeRequired;
                     MessageBox.Show(this, errorMessage, SR.AuthenticationFailedCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    txtUsername.Focus();
+                    txtSecureCode.Focus();
                     return false;
                 }
             }
