@@ -196,6 +196,10 @@ namespace Talmerex.VisualGuard.Security.WebForm
                 
                 // set the cookie in the response
                 cookieEncryptedToken.Secure = true;
+                if (createPersistentCookie)
+                {
+                    cookieEncryptedToken.Expires = ticket.Expiration;
+                }
 
                 httpContext.Response.Cookies.Add(cookieEncryptedToken);
             }
