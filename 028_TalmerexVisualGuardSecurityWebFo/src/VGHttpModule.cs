@@ -815,8 +815,11 @@ namespace Talmerex.VisualGuard.Security.WebForm
 						// Entries are split on commas without trimming, so ".css, .js" stores "
 						// .js" with a leading space, which will not match.
 						string[] extentions = vgConfigSection.ExcludeExtension.Split(',');
-						webCache.UnSecureWebExtension.Clear();
-						webCache.UnSecureWebExtension.AddRange(extentions);
+						foreach (string extention in extentions)
+						{
+							if (!webCache.UnSecureWebExtension.Contains(extention))
+								webCache.UnSecureWebExtension.Add(extention);
+						}
 
 						// .axd handlers (WebResource, ScriptResource) are always left unsecured so
 						// pages can load their scripts.
@@ -1590,9 +1593,9 @@ namespace Talmerex.VisualGuard.Security.WebForm
 
 					vgRuntime.SignOut();
 
-					// Security is loaded only when Passport did not authenticate the identity. In
+					// Security is loaded only when Passport authenticated the identity. In
 					// every case the user becomes whatever principal the runtime holds.
-					if (false == e.Identity.IsAuthenticated)
+					if (e.Identity.IsAuthenticated)
 					{
 						vgRuntime.PermissionsLoading += OnPermissionsLoading;
 						vgRuntime.SecurityLoaded += OnSecurityLoaded;
@@ -1748,10 +1751,12 @@ namespace Talmerex.VisualGuard.Security.WebForm
 			if (FormsAuthentication.SlidingExpiration)
 				ticket = FormsAuthentication.RenewTicketIfOld(ticket);
 
-			// An existing cookie keeps its old value: the updated or renewed ticket is encrypted
-			// only into a new cookie.
+			// The updated or renewed ticket is encrypted into a new cookie or into the existing
+			// one.
 			if (null == cookie)
 				cookie = new HttpCookie("VGEncryptedToken", VGFormsAuthentication.Encrypt(ticket));
+			else
+				cookie.Value = VGFormsAuthentication.Encrypt(ticket);
 
 			// The path and an expiry one day after the ticket's are set only for tickets with a
 			// path other than "/".
