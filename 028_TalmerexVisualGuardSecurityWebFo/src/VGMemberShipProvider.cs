@@ -84,9 +84,14 @@ namespace Talmerex.VisualGuard.Security.WebForm
             // Username must be non-empty and at most 64 characters before the lookup.
             VGArgumentValidation.CheckForEmptyString(username, "username");
             VGArgumentValidation.CheckForLength(username, 64, "username");
-            // GetUser may return null for an unknown name, in which case this call throws instead
-            // of returning false.
-            return Instance.GetUser(username).ChangePasswordQuestionAndAnswer(password, newPasswordQuestion, newPasswordAnswer);
+            // GetUser may return null for an unknown name, in which case this call returns false.
+            var user = Instance.GetUser(username);
+            if (null == user)
+            {
+                return false;
+            }
+
+            return user.ChangePasswordQuestionAndAnswer(password, newPasswordQuestion, newPasswordAnswer);
         }
 
         /// <summary>
@@ -346,6 +351,11 @@ namespace Talmerex.VisualGuard.Security.WebForm
         public override string ResetPassword(string username, string passwordAnswer)
         {
             var user = Instance.GetUser(username);
+
+            if (null == user)
+            {
+                throw new ProviderException(SR.ExceptionUserNotFound, new VGItemNotFoundException(SR.ExceptionUserNotFound));
+            }
 
             try
             {

@@ -49,5 +49,23 @@ namespace Talmerex.VisualGuard.Security.WebForm.Tests
                 }
             }
         }
+
+        [Fact]
+        public void Changing_the_question_and_answer_of_an_unknown_user_returns_false()
+        {
+            using (FileRepository repository = FileRepository.Create())
+            {
+                var application = repository.StoreApplication("Orders", a => a.MembershipAccessLevel = VGMembershipAccessLevel.ReadAllMembersOnly);
+                repository.StoreUser("jdoe", "Secret#123");
+                using (VGSecurityRuntime runtime = repository.Open(application.Id))
+                {
+                    HostRuntime.Current = runtime;
+                    var membership = new VGMemberShipProvider();
+                    membership.Initialize("VGMembership", new NameValueCollection());
+
+                    Assert.False(membership.ChangePasswordQuestionAndAnswer("nobody", "Secret#123", "Colour?", "Blue"));
+                }
+            }
+        }
     }
 }
