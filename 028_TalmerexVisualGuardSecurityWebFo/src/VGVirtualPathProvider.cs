@@ -110,7 +110,12 @@ internal class AssemblyResourceVirtualFile : VirtualFile
         string[] items = this.path.Split('/');
         string resource = items[items.Length - 1];
         string nameSpace = items[items.Length - 2];
-        Assembly assembly = VGSecurityManager.Runtime.IdentityModules.GetAllCustomIdentityModules().Find(x => x.GetType().Namespace.Equals(nameSpace, StringComparison.OrdinalIgnoreCase)).GetType().Assembly;
+        var module = VGSecurityManager.Runtime.IdentityModules.GetAllCustomIdentityModules().Find(x => x.GetType().Namespace.Equals(nameSpace, StringComparison.OrdinalIgnoreCase));
+        if (module == null)
+        {
+            throw new HttpException(404, "Resource not found.");
+        }
+        Assembly assembly = module.GetType().Assembly;
         Assembly resourceAssembly = Assembly.LoadFile(assembly.Location);
 
         if (resourceAssembly != null)
