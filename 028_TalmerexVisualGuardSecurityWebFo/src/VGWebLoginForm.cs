@@ -402,7 +402,7 @@ namespace Talmerex.VisualGuard.Security.WebForm
         [Description("Gets or sets the User Logon textbox text in the login form")]
         public string Password
         {
-            get { return txtPassword.Text.Trim(); }
+            get { return txtPassword.Text; }
             set { txtPassword.Text = value; }
         }
 
@@ -574,8 +574,9 @@ namespace Talmerex.VisualGuard.Security.WebForm
 
                     pnlMain.Attributes.Add("onkeydown", "javascript: return WebForm_FireDefaultButton (event, '" + button.ClientID + "')");
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    VGTrace.TraceException(ex);
                 }
             }
 
@@ -687,6 +688,11 @@ namespace Talmerex.VisualGuard.Security.WebForm
                     {
                         throw new InvalidOperationException("Could not find valid VG Authentication Mode for authentication.");
                     }
+                }
+
+                if (authenticationState == null)
+                {
+                    return;
                 }
 
                 authenticationStatus = authenticationState.Status;
@@ -857,14 +863,15 @@ namespace Talmerex.VisualGuard.Security.WebForm
                         if (1 >= contextualGroups.Count)
                         {
                             selectionModeStorage.SelectedGroups.AddRange(contextualGroups);
+                        }
+                        else
+                        {
+                            BindGrantedGroups(selectionModeStorage, contextualGroups);
+
+                            _hasSelectionMode = true;
+
                             return;
                         }
-
-                        BindGrantedGroups(selectionModeStorage, contextualGroups);
-
-                        _hasSelectionMode = true;
-
-                        return;
                     }
                 }
 
@@ -1263,6 +1270,8 @@ namespace Talmerex.VisualGuard.Security.WebForm
 
                 if (authorizationState.IsFailed)
                 {
+                    Runtime.GroupsLoading -= new VGGroupsLoadingEventHandler(runtime_GroupsLoading);
+                    Runtime.PermissionsLoading -= new VGPermissionsLoadingEventHandler(runtime_PermissionsLoading);
                     ResetLoginView();
                     return;
                 }
@@ -1281,6 +1290,8 @@ namespace Talmerex.VisualGuard.Security.WebForm
             }
             catch (Exception ex)
             {
+                Runtime.GroupsLoading -= new VGGroupsLoadingEventHandler(runtime_GroupsLoading);
+                Runtime.PermissionsLoading -= new VGPermissionsLoadingEventHandler(runtime_PermissionsLoading);
                 throw ex;
             }
         }
@@ -2088,7 +2099,7 @@ namespace Talmerex.VisualGuard.Security.WebForm
             }
 
             string savedAuthenticationMode = GetCookieValue(VGWebLoginForm._authenticationModeCookie);
-            if (!string.IsNullOrEmpty(savedAuthenticationMode))
+            if (!string.IsNullOrEmpty(savedAuthenticationMode) && ddlAuthentication.Items.FindByValue(savedAuthenticationMode) != null)
             {
                 ddlAuthentication.SelectedValue = savedAuthenticationMode;
             }
