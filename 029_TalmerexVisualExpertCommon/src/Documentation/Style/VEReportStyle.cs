@@ -18,6 +18,12 @@ public class VEReportStyle
   private Font _font = null;
   private bool _underline = false;
 
+  private bool FontMatches(string name, float size, FontStyle style)
+  {
+    return _font != null && _font.OriginalFontName == name && _font.Size == size
+      && _font.Style == style && _font.Unit == GraphicsUnit.Point;
+  }
+
   public VEReportStyle()
   {
   }
@@ -34,7 +40,7 @@ public class VEReportStyle
   [Browsable(false)]
   public Font Font
   {
-    // A new Font is created on each read.
+    // A new Font is created only when the stored fields no longer match the cached one.
     get
     {
       bool update = false; ;
@@ -63,12 +69,15 @@ public class VEReportStyle
       if (!String.IsNullOrEmpty(FontName))
       {
         if (update)
-          _font = new Font(new FontFamily(FontName), Size, fontStyle);
-        else
-          _font = new Font(new FontFamily(FontName), Size);
+        {
+          if (!FontMatches(FontName, Size, fontStyle))
+            _font = new Font(FontName, Size, fontStyle);
+        }
+        else if (!FontMatches(FontName, Size, FontStyle.Regular))
+          _font = new Font(FontName, Size);
       }
-      else
-        _font = new Font(new FontFamily("Segoe UI"), 12);
+      else if (!FontMatches("Segoe UI", 12, FontStyle.Regular))
+        _font = new Font("Segoe UI", 12);
       return _font;
     }
     set
