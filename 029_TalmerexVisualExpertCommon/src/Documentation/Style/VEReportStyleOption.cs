@@ -15,7 +15,6 @@ namespace Talmerex.VisualExpert.Common.Documentation.Style;
 /// </summary>
 [Serializable]
 [ProtoContractAttribute]
-[ProtoInclude(100, typeof(VEReportStyle))]
 public class VEReportStyleOption : System.Runtime.Serialization.ISerializable
 {
     private string _styleName;
