@@ -15,7 +15,7 @@ public class VEDocumentationHelper
         /// <param name="DocPath">Chemin du document</param>
         public static void OpenDocument(VEDocumentationFormat SelectedFormat, String DocPath)
         {
-            Process processReporting = new Process();
+            using Process processReporting = new Process();
             try
             {
                 // Auto and RTF open through the shell's file association.
@@ -24,10 +24,10 @@ public class VEDocumentationHelper
                     processReporting.StartInfo.FileName = DocPath;
                     processReporting.StartInfo.UseShellExecute = true;
                     processReporting.StartInfo.WorkingDirectory = Path.GetDirectoryName(DocPath);
-                    processReporting.Start();
-                    // Blocks until the started app is idle; this throws if the process has no
-                    // message loop.
-                    processReporting.WaitForInputIdle();
+                    if (processReporting.Start())
+                        // Blocks until the started app is idle; this throws if the process has no
+                        // message loop.
+                        processReporting.WaitForInputIdle();
                 }
                 else
                 {
@@ -66,7 +66,7 @@ public class VEDocumentationHelper
                         WorkingDirectory = Path.GetDirectoryName(DocPath)
                     };
 
-                    Process.Start(psi);
+                    Process.Start(psi)?.Dispose();
                 }
             }
             catch (Exception ex)
