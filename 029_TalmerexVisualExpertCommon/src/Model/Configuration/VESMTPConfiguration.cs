@@ -28,7 +28,7 @@ public sealed class VESMTPConfiguration
     [ProtoMember(8)] public string Username { get; set; }
     [ProtoMember(9)] public string Password { get; set; }
 
-    [ProtoMember(10)] public int RetryCount { get; set; } = 3;
+    [ProtoMember(10, IsRequired = true)] public int RetryCount { get; set; } = 3;
     [ProtoMember(11)] public int RetryIntervalMinutes { get; set; } = 5;
 
     [ProtoMember(12)] public bool CustomSMTP  { get; set;} = false;
