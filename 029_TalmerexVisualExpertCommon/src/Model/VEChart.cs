@@ -91,10 +91,10 @@ public class VEChartWithSeries<TArgumentName, TArgumentValue, TSeriesName, TSeri
     public TSeriesValue SeriesValue { get; set; }
 }
 
-public class VEChartWithSeries<TArgumentValue, TSeriesValue, TData> : VEChartWithSeries<string, TArgumentValue, TSeriesValue, string, TData>
+public class VEChartWithSeries<TArgumentValue, TSeriesValue, TData> : VEChartWithSeries<string, TArgumentValue, string, TSeriesValue, TData>
 {
 }
 
-public class VEChartWithSeries<TArgumentValue, TSeriesValue> : VEChartWithSeries<string, TArgumentValue, TSeriesValue, string, string>
+public class VEChartWithSeries<TArgumentValue, TSeriesValue> : VEChartWithSeries<string, TArgumentValue, string, TSeriesValue, string>
 {
 }
