@@ -30,6 +30,7 @@ namespace Talmerex.VisualExpert.Common.Model
         {
             this.Language = language;
             this.SourceCodeExtractedId = sourceCodeExtractedId;
+            this.Metadata = new Dictionary<VEAttributeType, object>();
         }
 
         /// <summary>
