@@ -1,4 +1,6 @@
 using Talmerex.VisualExpert.AI.Common.Helper;
+using Talmerex.VisualExpert.Common.Model;
+using Talmerex.VisualExpert.Common.Model.Task;
 using Talmerex.VisualExpert.Common.Tools;
 using Xunit;
 
@@ -34,6 +36,19 @@ namespace Talmerex.VisualExpert.Common.Tests
             Assert.StartsWith("account/reset-password?token=", url);
             string token = Uri.UnescapeDataString(url.Substring("account/reset-password?token=".Length));
             Assert.Equal("12_34_abc", EncryptionHelper.DecryptFIPSCompliance(token));
+        }
+
+        // Cloning an object whose list property holds items copies those items.
+        [Fact]
+        public void CloneObject_CopiesListItems()
+        {
+            var comment = new VEComment { Id = 1, Title = "root" };
+            comment.ChildComments.Add(new VEComment { Id = 2, Title = "reply" });
+
+            var clone = (VEComment)VECloneHelper.CloneObject(comment);
+
+            Assert.Equal("reply", Assert.Single(clone.ChildComments).Title);
+            Assert.NotSame(comment.ChildComments[0], clone.ChildComments[0]);
         }
     }
 }

@@ -27,9 +27,10 @@ namespace Talmerex.VisualExpert.Common.Tools
             foreach (PropertyInfo property in propertyInfo)
             {
                 //  only properties that can be written.
-                if (!property.CanWrite)
+                if (!property.CanWrite || property.GetIndexParameters().Length > 0)
                 {
                     // Read-only properties keep whatever the parameterless constructor set.
+                    // Indexers are skipped; collection items are copied after the properties.
                     continue;
                 }
 
@@ -55,7 +56,30 @@ namespace Talmerex.VisualExpert.Common.Tools
                     }
                 }
             }
+            CopyCollectionItems(objSource, targetObject);
             return targetObject;
+        }
+
+        private static void CopyCollectionItems(object objSource, object targetObject)
+        {
+            Type collectionType = objSource.GetType().GetInterface("ICollection`1");
+            System.Collections.IList list = targetObject as System.Collections.IList;
+            if (collectionType == null && list == null)
+            {
+                return;
+            }
+            foreach (object item in (System.Collections.IEnumerable)objSource)
+            {
+                object copy = (item == null || item is string || item.GetType().IsValueType) ? item : CloneObject(item);
+                if (collectionType != null)
+                {
+                    collectionType.GetMethod("Add").Invoke(targetObject, new object[] { copy });
+                }
+                else
+                {
+                    list.Add(copy);
+                }
+            }
         }
     }
 }
