@@ -385,12 +385,16 @@ namespace Talmerex.VisualExpert.Common.Tools
                 {
                     // Rounding is done explicitly before formatting, using Math.Round's default
                     // banker's rounding. So 1250 with one digit gives "1.2K", not "1.3K".
-                    return prefix + Math.Round(value / 1000, fractionalDigits).ToString(format, culture) + "K";
+                    decimal thousands = Math.Round(value / 1000, fractionalDigits);
+                    if (thousands < 1000 && thousands > -1000)
+                        return prefix + thousands.ToString(format, culture) + "K";
                 }
 
                 if (value < 1000000000 && value > -1000000000)
                 {
-                    return prefix + Math.Round(value / 1000000, fractionalDigits).ToString(format, culture) + "M";
+                    decimal millions = Math.Round(value / 1000000, fractionalDigits);
+                    if (millions < 1000 && millions > -1000)
+                        return prefix + millions.ToString(format, culture) + "M";
                 }
 
                 // Everything at or beyond a billion uses B. There is no larger unit, so 5e12
