@@ -961,10 +961,12 @@ namespace Talmerex.VisualExpert.Common.Tools
                 WindowsIdentity currentUser = WindowsIdentity.GetCurrent();
                 foreach (FileSystemAccessRule rule in collection)
                 {
-                    if (currentUser.Groups.Contains(rule.IdentityReference))
+                    if ((currentUser.User?.Equals(rule.IdentityReference) ?? false) || currentUser.Groups.Contains(rule.IdentityReference))
                     {
                         if ((FileSystemRights.WriteData & rule.FileSystemRights) == FileSystemRights.WriteData)
                         {
+                            if (rule.AccessControlType == AccessControlType.Deny)
+                                return false;
                             if (rule.AccessControlType == AccessControlType.Allow)
                                 return true;
                         }
@@ -1100,6 +1102,10 @@ namespace Talmerex.VisualExpert.Common.Tools
                     if ((currentUser.User?.Equals(rule.IdentityReference) ?? false) ||
                         principal.IsInRole(rule.IdentityReference as SecurityIdentifier))
                     {
+                        if (rule.AccessControlType == AccessControlType.Deny && (rule.FileSystemRights & FileSystemRights.Read) != 0)
+                        {
+                            return false;
+                        }
                         if ((rule.FileSystemRights & FileSystemRights.Read) == FileSystemRights.Read)
                         {
                             if (rule.AccessControlType == AccessControlType.Allow)
