@@ -38,6 +38,18 @@ namespace Talmerex.VisualExpert.Common.Tests
             Assert.Equal("12_34_abc", EncryptionHelper.DecryptFIPSCompliance(token));
         }
 
+        // An In filter on a nullable field (a reply's ParentCommentId) keeps the rows whose value is listed.
+        [Fact]
+        public void InFilter_OnNullableField_KeepsListedRows()
+        {
+            var comments = new[] { new VEComment { Id = 1, ParentCommentId = 7 }, new VEComment { Id = 2 }, new VEComment { Id = 3, ParentCommentId = 8 } };
+            var filter = new VEFilterField { Field = "ParentCommentId", Operator = VEFilterOperator.In, Value = new[] { "7" } };
+
+            var kept = comments.AsQueryable().ApplyVEFilters(filter).ToList();
+
+            Assert.Equal(new[] { 1 }, kept.Select(c => c.Id));
+        }
+
         // Cloning an object whose list property holds items copies those items.
         [Fact]
         public void CloneObject_CopiesListItems()

@@ -260,7 +260,7 @@ namespace Talmerex.VisualExpert.Common.Tools
 
             Type listType =
                 typeof(List<>)
-                    .MakeGenericType(targetType);
+                    .MakeGenericType(left.Type);
 
             object? typedList =
                 Activator.CreateInstance(listType);
@@ -286,7 +286,7 @@ namespace Talmerex.VisualExpert.Common.Tools
                     .First(m =>
                         m.Name == "Contains" &&
                         m.GetParameters().Length == 2)
-                    .MakeGenericMethod(targetType);
+                    .MakeGenericMethod(left.Type);
 
             return Expression.Call(method, collection, left);
         }
@@ -369,10 +369,13 @@ namespace Talmerex.VisualExpert.Common.Tools
                 {
                     // A null value compares against a typed null, so Equal matches rows where the
                     // field is null.
+                    if (member.Type.IsValueType && underlyingType == null)
+                        left = Expression.Convert(member, typeof(Nullable<>).MakeGenericType(member.Type));
+
                     valueExpr =
                         Expression.Constant(
                             null,
-                            member.Type);
+                            left.Type);
                 }
                 else
                 {
