@@ -53,7 +53,14 @@ namespace Talmerex.VisualExpert.Common.Tools
         {
             if (File.Exists(searchSettingsPath))
             {
-                searchSettings = VECommonSerializeHelper.ProtobufDeserialize<VESearchSettings>(searchSettingsPath);
+                try
+                {
+                    searchSettings = VECommonSerializeHelper.ProtobufDeserialize<VESearchSettings>(searchSettingsPath);
+                }
+                catch (Exception ex)
+                {
+                    VETraceHelper.WriteException(ex);
+                }
             }
 
             return searchSettings;
