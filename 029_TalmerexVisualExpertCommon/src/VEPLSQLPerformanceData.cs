@@ -8,7 +8,6 @@ namespace Talmerex.VisualExpert.Common
     /// Sources is protobuf field 3. Changing that number breaks reading data stored earlier.
     /// </summary>
     [ProtoContract]
-    [ProtoInclude(2, typeof(VEPLSQLPerformanceSource))]
     public class VEPLSQLPerformanceData
     {
         /// <summary>
