@@ -254,7 +254,7 @@ namespace Talmerex.VisualExpert.PowerBuilderLauncher
         [DllImport("PBOrcapi.dll", EntryPoint = "PBORCA_SessionGetError")]
         public static extern void aSessionGetError(ref string lpszErrorBuffer, Int16 iReturnCode, Int16 iErrorBufferSize);
 
-        [DllImport("PBOrcapi.dll", EntryPoint = "PBORCA_SessionGetError")]
+        [DllImport("PBOrcapiu.dll", EntryPoint = "PBORCA_SessionGetError")]
         public static extern void uSessionGetError(ref string lpszErrorBuffer, Int16 iReturnCode, Int16 iErrorBufferSize);
 
         /// <summary>
