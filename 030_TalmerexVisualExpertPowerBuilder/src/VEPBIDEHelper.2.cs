@@ -116,6 +116,8 @@ namespace Talmerex.VisualExpert.PowerBuilderLauncher
                     // Everything is cleared first so the new entry is saved at index zero and
                     // becomes the only item and the selection.
                     RemoveAllToDoValuesFromRegistry(correctVersion, targetPath);
+                    try
+                    {
                     VETraceHelper.Write("Trying to save new todo values in registry");
                     SetAllToDoValuesInRegistryByTargetPath(correctVersion, targetPath, newTodo);
                     VETraceHelper.Write("Saved new todo values in registry");
@@ -187,6 +189,9 @@ namespace Talmerex.VisualExpert.PowerBuilderLauncher
                     }
 
                     SetForegroundWindow(p.MainWindowHandle);
+                    }
+                    finally
+                    {
                     // The user's own to-do entries and their last selection are restored after the
                     // temporary entry has been used.
                     RemoveAllToDoValuesFromRegistry(correctVersion, targetPath);
@@ -194,6 +199,7 @@ namespace Talmerex.VisualExpert.PowerBuilderLauncher
                     SetAllToDoValuesInRegistryByTargetPath(correctVersion, targetPath, oldTodo);
                     SetLastSelectedToDoIndex(correctVersion,targetPath, iOldLastSelectedIndex);
                     VETraceHelper.Write("Restored old registry entries for todo list");
+                    }
                     VETraceHelper.Write("Completed executing 'Open in pb ide'...at ->" + DateTime.Now.ToString());
                     VETraceHelper.Write("==================================================");
 
@@ -265,11 +271,13 @@ namespace Talmerex.VisualExpert.PowerBuilderLauncher
 
         /// <summary>
         /// Returns a running editor process, starting the executable first if none is found. The
-        /// loop below has no limit, so this blocks until a matching process shows up.
+        /// loop below waits until a matching process shows up, or returns the last lookup, which
+        /// may be null, once the started process has exited or after about 200 seconds.
         /// </summary>
         private static Process StartAndGetPBIDEProcess(PBVersionInfo strPBVersionToRun)
         {
             Process p = GetPowerbuilderProcess(strPBVersionToRun.ProcessName);
+            Process started = null;
 
             if (p == null)
             {
@@ -279,17 +287,20 @@ namespace Talmerex.VisualExpert.PowerBuilderLauncher
                 startInfo.WindowStyle = ProcessWindowStyle.Maximized;
 
                 Process processnew = new Process();
-                // The process handle is not kept; the process is found again by name in the loop
-                // below.
-                Process.Start(startInfo);
+                // The process handle is kept only to notice an early exit; the process is found
+                // again by name in the loop below.
+                started = Process.Start(startInfo);
 
                 Thread.Sleep(500);
                 VETraceHelper.Write("Started new process..." + strPBVersionToRun.ProcessName);
             }
 
             // A process whose name starts with the expected name is accepted.
+            int processCounter = 0;
             while ((p = GetPowerbuilderProcess(strPBVersionToRun.ProcessName)) == null)
             {
+                if ((started != null && started.HasExited) || ++processCounter >= 2000)
+                    return GetPowerbuilderProcess(strPBVersionToRun.ProcessName);
                 Thread.Sleep(100);
             }
 
@@ -352,7 +363,8 @@ namespace Talmerex.VisualExpert.PowerBuilderLauncher
                     VETraceHelper.Write("Started new process..." + correctVersion.ProcessName);
                 }
 
-                while ((p = GetPowerbuilderProcess(correctVersion.ProcessName)) == null)
+                int processCounter = 0;
+                while ((p = GetPowerbuilderProcess(correctVersion.ProcessName)) == null && ++processCounter < 2000)
                 {
                     Thread.Sleep(100);
                 }
@@ -570,7 +582,7 @@ namespace Talmerex.VisualExpert.PowerBuilderLauncher
                 }
 
                 // Closes the project, uninitializes the provider and closes the session so a later
-                // call starts clean. An exception thrown earlier skips this step.
+                // call starts clean. An exception thrown earlier does this in the catch block below.
                 Disconnect();
 
             }
@@ -578,6 +590,14 @@ namespace Talmerex.VisualExpert.PowerBuilderLauncher
             {
                 VETraceHelper.Write("Exception from Checkoutitem - ");
                 VETraceHelper.Write(ex.Message);
+                try
+                {
+                    Disconnect();
+                }
+                catch (Exception closeEx)
+                {
+                    VETraceHelper.Write(closeEx.Message);
+                }
                 throw VETraceHelper.WriteException(ex);
             }
 
@@ -640,15 +660,14 @@ namespace Talmerex.VisualExpert.PowerBuilderLauncher
                 // 3. Get the menu of pb "Tools"
                 GetToolsMenu(todoMenuHandle, menuItemCount, ref submenuHandle, ref submenuItemCount);
 
-                // The handles and IDs are unsigned, so these less-than-zero checks never throw; a
-                // missing menu leaves the value at 0.
-                if (submenuHandle < 0)
+                // A missing menu leaves the value at 0.
+                if (submenuHandle == 0)
                     throw new Exception("Tools and it's SubMenu not found");
 
                 // 6. Get the todo list menu item from the menu items
                 GetToDoListMenuItem(submenuHandle, submenuItemCount, ref todomenuitemId);
 
-                if (todomenuitemId < 0)
+                if (todomenuitemId == 0)
                     throw new Exception("To Do List Menu not found");
 
                 SendMessage(p.MainWindowHandle, _WM_INITMENU, (int)todoMenuHandle, 0);
@@ -759,14 +778,14 @@ namespace Talmerex.VisualExpert.PowerBuilderLauncher
 
         /// <summary>
         /// Brings the editor to the front. Input is attached across threads only when the
-        /// foreground value differs from this process's window value.
+        /// foreground thread differs from this thread.
         /// </summary>
         private static void SwitchPBEditorWindow(Process p)
         {
             SetForegroundWindow(p.MainWindowHandle);
 
             IntPtr foreThread = GetWindowThreadProcessId(GetForegroundWindow(), IntPtr.Zero);
-            IntPtr appThread = Process.GetCurrentProcess().MainWindowHandle;
+            IntPtr appThread = new IntPtr(GetCurrentThreadId());
 
             if (foreThread != appThread)
             {
@@ -1068,9 +1087,9 @@ namespace Talmerex.VisualExpert.PowerBuilderLauncher
                     throw new InvalidOperationException("defaultVersionInfo is null");
                 }
 
-                // This returns false only when the default version's install folder is missing;
-                // every other failure throws.
-                if (!Directory.Exists(defaultVersionInfo.InstallationDirectory))
+                // This returns false only when the default version's install folder is missing
+                // and no listed version's executable exists; every other failure throws.
+                if (!Directory.Exists(defaultVersionInfo.InstallationDirectory) && !pbIDEConfig.PBVersions.Any((X) => File.Exists(X.ExePath)))
                 {
                     VETraceHelper.Write("Powerbuilder Editor is not installed on your machine");
                     strErrorMessage = "You must have Powerbuilder application installed on your machine for successfully executing this macro!!!";
