@@ -6,8 +6,8 @@ namespace Talmerex.VisualExpert.PowerBuilderLauncher
         internal const int _WM_CLOSE = 0x0010;
         internal const int _WM_KEYDOWN = 0x0100;
         internal const int _WM_MENUSELECT = 0x011F;  // param0 = menuitemID, param1 = parentmenuhandle
-        internal const int _WM_INITMENU = 0x0125;
-        internal const int _WM_INITMENUPOPUP = 0x0126; //param0 = submenu handle, param1 = menuitem id of parent which is being selected
+        internal const int _WM_INITMENU = 0x0116;
+        internal const int _WM_INITMENUPOPUP = 0x0117; //param0 = submenu handle, param1 = menuitem id of parent which is being selected
         internal const int _WM_UNINITMENUPOPUP = 0x0125;
         internal const int _WM_EXITMENULOOP = 0x212;
         internal const int _WM_COMMAND = 0X0111;
