@@ -131,8 +131,15 @@ namespace Talmerex.VisualGuard.Security.ADFS
                 string tokenSubjectAppliesto = string.Format("https://{0}", adfsServer.RelyingPartyUrl);
                 rst.AppliesTo = new EndpointReference(tokenSubjectAppliesto);
                 ServicePointManager.ServerCertificateValidationCallback = (System.Net.Security.RemoteCertificateValidationCallback)Delegate.Combine(ServicePointManager.ServerCertificateValidationCallback, new System.Net.Security.RemoteCertificateValidationCallback(ValidateRemoteCertificate));
-                SecurityToken securityToken = channel.Issue(rst, out rstr);
-                ServicePointManager.ServerCertificateValidationCallback = (System.Net.Security.RemoteCertificateValidationCallback)Delegate.Remove(ServicePointManager.ServerCertificateValidationCallback, new System.Net.Security.RemoteCertificateValidationCallback(ValidateRemoteCertificate));
+                SecurityToken securityToken;
+                try
+                {
+                    securityToken = channel.Issue(rst, out rstr);
+                }
+                finally
+                {
+                    ServicePointManager.ServerCertificateValidationCallback = (System.Net.Security.RemoteCertificateValidationCallback)Delegate.Remove(ServicePointManager.ServerCertificateValidationCallback, new System.Net.Security.RemoteCertificateValidationCallback(ValidateRemoteCertificate));
+                }
 
                 X509Certificate2 privateKeyCert = adfsServer.PrivateCertificate;
                 X509Certificate2 signatureCert = adfsServer.SigningCertificate;
@@ -190,8 +197,15 @@ namespace Talmerex.VisualGuard.Security.ADFS
                 rst.AppliesTo = new EndpointReference(tokenSubjectAppliesto);
                 RequestSecurityTokenResponse rstr;
                 ServicePointManager.ServerCertificateValidationCallback = (System.Net.Security.RemoteCertificateValidationCallback)Delegate.Combine(ServicePointManager.ServerCertificateValidationCallback, new System.Net.Security.RemoteCertificateValidationCallback(ValidateRemoteCertificate));
-                SecurityToken securityToken = channel.Issue(rst, out rstr);
-                ServicePointManager.ServerCertificateValidationCallback = (System.Net.Security.RemoteCertificateValidationCallback)Delegate.Remove(ServicePointManager.ServerCertificateValidationCallback, new System.Net.Security.RemoteCertificateValidationCallback(ValidateRemoteCertificate));
+                SecurityToken securityToken;
+                try
+                {
+                    securityToken = channel.Issue(rst, out rstr);
+                }
+                finally
+                {
+                    ServicePointManager.ServerCertificateValidationCallback = (System.Net.Security.RemoteCertificateValidationCallback)Delegate.Remove(ServicePointManager.ServerCertificateValidationCallback, new System.Net.Security.RemoteCertificateValidationCallback(ValidateRemoteCertificate));
+                }
 
                 X509Certificate2 privateKeyCert = adfsServer.PrivateCertificate;
                 X509Certificate2 signatureCert = adfsServer.SigningCertificate;
