@@ -38,9 +38,12 @@ namespace Talmerex.VisualExpert.UI.Converters
                 throw new InvalidOperationException("Invalid operator");
 
             Visibility visibility = (Visibility)value;
-            // ConvertBack ignores the parameter, so Visible always maps to true even when the
-            // parameter inverted Convert.
-            return (visibility == Visibility.Visible);
+            // The parameter is read the same way as in Convert, so Visible maps back to the
+            // bool that Convert shows as Visible.
+            bool defaultVisibility = true;
+            if (parameter != null)
+                bool.TryParse(parameter.ToString(), out defaultVisibility);
+            return ((visibility == Visibility.Visible) == defaultVisibility);
         }
     }
 }
