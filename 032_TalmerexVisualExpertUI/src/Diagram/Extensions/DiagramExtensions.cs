@@ -113,13 +113,14 @@ namespace Talmerex.VisualExpert.UI.Diagram.Extensions
                     diagram.HasChanges = false;
                 else if (currentDocumentSource is string)
                     diagram.SaveDocument(currentDocumentSource as string);
-                else if (currentDocumentSource is byte[] || currentDocumentSource is Stream)
-                    using (var memoryStream = new MemoryStream())
+                else if (currentDocumentSource is Stream)
+                    diagram.SaveDocument((Stream)currentDocumentSource);
+                else if (currentDocumentSource is byte[])
+                    using (var memoryStream = new MemoryStream((byte[])currentDocumentSource))
                     {
+                        // Writes into the caller's byte array, which must be large enough to
+                        // hold the document.
                         diagram.SaveDocument(memoryStream);
-                        // This only reassigns the local variable, so the caller's byte array or
-                        // stream receives no data.
-                        currentDocumentSource = memoryStream.ToArray();
                     }
                 return true;
             }, DiagramControlStringId.NotifyAllChangesWillBeLost, ExceptionMessageOrigin.Saving);
