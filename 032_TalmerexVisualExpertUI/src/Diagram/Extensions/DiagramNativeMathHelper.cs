@@ -59,7 +59,8 @@ namespace Talmerex.VisualExpert.UI.Diagram.Extensions
         public static Rect GetDiagramItemsContainingRectangle(this IEnumerable<DiagramItem> diagramItems,
             bool includeVisibleOnly = true, DiagramControl diagramControl = null)
         {
-            Rect diagramItemContainingRect = diagramItems.GetDiagramItemsContainingRectangle2( includeVisibleOnly,  diagramControl);
+            Rect diagramItemContainingRect = diagramControl != null ?
+                diagramItems.GetDiagramItemsContainingRectangle2( includeVisibleOnly,  diagramControl) : new Rect();
             int itemsCount = diagramItems.Count();
             if (itemsCount == 0) return new Rect(); // empty rect
             IEnumerable<IDiagramItem> items = includeVisibleOnly ?
