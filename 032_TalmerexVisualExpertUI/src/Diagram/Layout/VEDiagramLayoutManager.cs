@@ -368,11 +368,12 @@ public class VEDiagramLayoutManager
         if (hasContainers) {
             for (var i = 0; i < containers.Count; i++) {
                 var item = containers[i];
-                // The first container sits 10 below the root, so the loop needs a root. Example:
-                // root at Y 20 with height 40 puts it at Y 70 and X containerLeftDistance.
+                // The first container sits 10 below the root, or keeps its own top when there is no
+                // root. Example: root at Y 20 with height 40 puts it at Y 70 and X containerLeftDistance.
                 if (i == 0)
                     ((DevExpress.Xpf.Diagram.DiagramItem)item).Position = new Point(containerLeftDistance,
-                        rootItem.Position.Y + ((rootItem as DevExpress.Xpf.Diagram.DiagramItem).Height + 10));
+                        rootItem == null ? ((DevExpress.Xpf.Diagram.DiagramItem)item).Position.Y
+                            : rootItem.Position.Y + ((rootItem as DevExpress.Xpf.Diagram.DiagramItem).Height + 10));
                 else {
                     var previousItem = containers[i - 1];
                     // Each next container sits to the right of the previous one with the same top.
