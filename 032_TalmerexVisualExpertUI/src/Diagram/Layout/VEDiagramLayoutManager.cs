@@ -231,7 +231,7 @@ public class VEDiagramLayoutManager
                             case 0:
                                 if (connector.BeginItem is VeDiagramContentItem)
                                     connector.BeginItemPointIndex = 3;
-                                else connector.BeginItemPointIndex = 7;
+                                else connector.BeginItemPointIndex = 10;
                                 if (connector.EndItem is VeDiagramContentItem)
                                     connector.EndItemPointIndex = 1;
                                 else connector.EndItemPointIndex = 4;

@@ -285,7 +285,7 @@ namespace Talmerex.VisualExpert.UI.Diagram.Layout
                                         }
                                         else
                                         {
-                                            connector.BeginItemPointIndex = 7; //--> left
+                                            connector.BeginItemPointIndex = 10; //--> left
                                         }
 
 
