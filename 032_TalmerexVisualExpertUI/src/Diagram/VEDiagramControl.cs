@@ -672,8 +672,9 @@ namespace Talmerex.VisualExpert.UI.Diagram
             finally
             {
                 // If Controller was null and could not be found, the early return still runs this
-                // finally and calls through a null Controller.
-                this.Controller.ShowWaitIndicator(false);
+                // finally, so Controller is checked first.
+                if (this.Controller != null)
+                    this.Controller.ShowWaitIndicator(false);
             }
         }
 
@@ -753,7 +754,8 @@ namespace Talmerex.VisualExpert.UI.Diagram
             }
             finally
             {
-                this.Controller.ShowWaitIndicator(false);
+                if (this.Controller != null)
+                    this.Controller.ShowWaitIndicator(false);
             }
         }
         /// <summary>
@@ -785,7 +787,8 @@ namespace Talmerex.VisualExpert.UI.Diagram
             }
             finally
             {
-                this.Controller.ShowWaitIndicator(false);
+                if (this.Controller != null)
+                    this.Controller.ShowWaitIndicator(false);
             }
         }
         /// <summary>
@@ -895,7 +898,8 @@ namespace Talmerex.VisualExpert.UI.Diagram
             }
             finally
             {
-                this.Controller.ShowWaitIndicator(false);
+                if (this.Controller != null)
+                    this.Controller.ShowWaitIndicator(false);
             }
         }
         #endregion
