@@ -59,8 +59,8 @@ namespace Talmerex.VisualExpert.UI.Diagram
             this.ExceptionMessage += VEDiagramControlEditor_ExceptionMessage;
             this.SelectionChanged += VEDiagramControlEditor_SelectionChanged;
             this.ItemsDeleting += VEDiagramControlEditor_ItemsDeleting;
-            // Every subscription made here is removed on Unloaded, including the Unloaded handler
-            // itself, so the control stops reacting after its first unload.
+            // Every subscription made here except Unloaded is removed on Unloaded and made again
+            // on the next Loaded.
             Unloaded += VEDiagramControlEditor_Unloaded;
         }
 
@@ -79,12 +79,26 @@ namespace Talmerex.VisualExpert.UI.Diagram
                 ExceptionMessage -= VEDiagramControlEditor_ExceptionMessage;
                 SelectionChanged -= VEDiagramControlEditor_SelectionChanged;
                 ItemsDeleting -= VEDiagramControlEditor_ItemsDeleting;
-                base.Unloaded -= VEDiagramControlEditor_Unloaded;
+                Loaded -= VEDiagramControlEditor_Reloaded;
+                Loaded += VEDiagramControlEditor_Reloaded;
             }
             catch (Exception ex)
             {
                 VETraceHelper.WriteException(ex);
             }
+        }
+
+        private void VEDiagramControlEditor_Reloaded(object sender, RoutedEventArgs e)
+        {
+            Loaded -= VEDiagramControlEditor_Reloaded;
+            ShowingOpenDialog += new EventHandler<DiagramShowingOpenDialogEventArgs>(OnShowingOpenDialog);
+            CustomLoadDocument += new EventHandler<DiagramCustomLoadDocumentEventArgs>(OnCustomLoadDocument);
+            ShowingSaveDialog += new EventHandler<DiagramShowingSaveDialogEventArgs>(OnShowingSaveDialog);
+            CustomSaveDocument += new EventHandler<DiagramCustomSaveDocumentEventArgs>(OnCustomSaveDocument);
+            DocumentLoaded += VEDiagramControlEditor_DocumentLoaded;
+            ExceptionMessage += VEDiagramControlEditor_ExceptionMessage;
+            SelectionChanged += VEDiagramControlEditor_SelectionChanged;
+            ItemsDeleting += VEDiagramControlEditor_ItemsDeleting;
         }
 
         private void VEDiagramControlEditor_ItemsDeleting(object sender, DiagramItemsDeletingEventArgs e)
@@ -188,8 +202,14 @@ namespace Talmerex.VisualExpert.UI.Diagram
                     // try/finally still wraps the whole save.
                     Dispatcher.Invoke(System.Windows.Threading.DispatcherPriority.Loaded, new Action(() =>
                     {
-                        SaveDocument(filePath);
-                        OnAfterSavedFile();
+                        try
+                        {
+                            SaveDocument(filePath);
+                        }
+                        finally
+                        {
+                            OnAfterSavedFile();
+                        }
                     }));
 
                     e.Handled = true;
@@ -224,8 +244,14 @@ namespace Talmerex.VisualExpert.UI.Diagram
                         if (!filename.EndsWith(VEDiagramExtension, StringComparison.OrdinalIgnoreCase))
                             filename += VEDiagramExtension;
                         OnBeforeSavingFile();
-                        SaveDocument(filename);
-                        OnAfterSavedFile();
+                        try
+                        {
+                            SaveDocument(filename);
+                        }
+                        finally
+                        {
+                            OnAfterSavedFile();
+                        }
 
                     }
 
