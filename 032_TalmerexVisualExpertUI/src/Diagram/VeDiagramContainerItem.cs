@@ -229,6 +229,7 @@ namespace Talmerex.VisualExpert.UI.Diagram
                 if (!Double.IsNaN(PreviousHeight))
                 {
                     Height = PreviousHeight;
+                    PreviousHeight = Double.NaN;
                     UpdateConnectors(value);
                 }
             }
