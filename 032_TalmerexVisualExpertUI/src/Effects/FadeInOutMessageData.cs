@@ -49,8 +49,8 @@ namespace Talmerex.VisualExpert.UI.Effects
         public List<FrameworkElement> FadeInOrder { get; set; }
         public List<FrameworkElement> FadeOutOrder { get; set; }
         /// <summary>
-        /// The Cancel button arguments are taken but not stored, so ShowCancelButton,
-        /// CancelButtonText and CancelCommand keep their defaults after this constructor.
+        /// The Cancel button arguments are stored in ShowCancelButton,
+        /// CancelButtonText and CancelCommand.
         /// </summary>
         public FadeInOutMessageData
         (
@@ -81,6 +81,9 @@ namespace Talmerex.VisualExpert.UI.Effects
             this.RectangleSize = rectangleSize;
             this.EffectCompletedHandler = effectCompletedHandler;
             this.EffectCompletedHandlerData = effectCompletedHandlerData;
+            this.ShowCancelButton = showCancelButton;
+            this.CancelButtonText = cancelButtonText;
+            this.CancelCommand = onCancelCommand;
             this.Initialize();
         }
 
