@@ -519,7 +519,7 @@ namespace Talmerex.VisualExpert.UI.Effects
         {
             // With no cancel callback, clicking does nothing at all: no fade-out and no change to
             // FadeOutRunning.
-            if (OnCancelCommandExecute != null)
+            if (OnCancelCommandExecute != null && !FadeOutRunning)
             {
                 FadeOutRunning = true;
                 // The callback is passed to the manager and runs once the fade-out ends, with
@@ -549,7 +549,7 @@ namespace Talmerex.VisualExpert.UI.Effects
         /// </summary>
         public void onContinueClicked()
         {
-            if (OnContinueCommandExecute != null)
+            if (OnContinueCommandExecute != null && !FadeOutRunning)
             {
                 FadeOutRunning = true;
                 // Unlike cancel, this fade uses the configurable duration, which defaults to 2000
