@@ -107,7 +107,7 @@ namespace Talmerex.VisualExpert.UI.Effects
         public void onCancelClicked()
         {
             // Without a cancel callback, clicking neither fades out nor sets FadeOutRunning.
-            if (OnCancelCommandExecute != null)
+            if (OnCancelCommandExecute != null && !FadeOutRunning)
             {
                 FadeOutRunning = true;
                 // The fade-out time is fixed at 600 ms. The caller is called back with
