@@ -7,6 +7,7 @@ using System.Windows.Media;
 using Talmerex.VisualExpert.UI.UserControls;
 using Talmerex.VisualExpert.UI.UserControls.Effects;
 using System.Threading;
+using System.Windows.Threading;
 
 namespace Talmerex.VisualExpert.UI.Effects;
 
@@ -226,7 +227,7 @@ public class VEEffectsManager {
 		// This overload has no completion handler. The box's buttons drive what happens next, and
 		// the completion data is stored on the spotlighter after Loaded so it includes the
 		// spotlighter itself.
-		var spotLighter = new UCEffectsAreaSpotLighter(elementToBeCovered, spotLightTarget, spotLighterSize, spotLighterPosition, message, FadeOutAnimationTime, showCancelButton, cancelButtonText, onCancelCommand, showContinueButton, continueButtonText, onContinueButtonClicked, effectCompletedHandlerData);
+		var spotLighter = new UCEffectsAreaSpotLighter(elementToBeCovered, spotLightTarget, spotLighterSize, spotLighterPosition, message, fadeOutAnimationTimeInMilliseconds, showCancelButton, cancelButtonText, onCancelCommand, showContinueButton, continueButtonText, onContinueButtonClicked, effectCompletedHandlerData);
 		spotLighter.Loaded += new RoutedEventHandler((sender, e) => {
 			if (effectCompletedHandlerData is Tuple<object, object>) {
 				var temp = effectCompletedHandlerData as Tuple<object, object>;
@@ -265,11 +266,9 @@ public class VEEffectsManager {
 		// top-left, before the inflate in CreateRectangle.
 		var transformedPoint = controlToScreenTransform.Transform(new Point(0, 0));
 		var rectangle = CreateRectangle(transformedPoint, Brushes.Red, rectangleSize, onAnimationCompletedHandler: new EventHandler((s, e) => {
-			// Sleep blocks whichever thread raises the animation-completed event for the whole
-			// waitDuration.
-			Thread.Sleep(waitDuration);
+			// The fade-out is scheduled on the dispatcher once waitDuration has passed.
 			var ucEffectHighlighter = s as UCUIElementHighligher;
-			FadeOut(ucEffectHighlighter, fadeOutAnimationTimeInMilliseconds, new Action<object>(OnShowUIElementHighlighterFadeInOutCompleted), new FadeInOutMessageEventData(new FadeInOutMessageData(containerControl, ucEffectHighlighter, null, null), new FadeInOutMessageData(message, containerControl, selectedControl, waitDuration, locationType, distance, fadeInAnimationTimeInMilliseconds, fadeOutAnimationTimeInMilliseconds, rectangleSize, effectCompletedHandler, effectCompletedHandlerData, showCancelButton, cancelButtonText, onCancelCommand)));
+			RunAfter(waitDuration, () => FadeOut(ucEffectHighlighter, fadeOutAnimationTimeInMilliseconds, new Action<object>(OnShowUIElementHighlighterFadeInOutCompleted), new FadeInOutMessageEventData(new FadeInOutMessageData(containerControl, ucEffectHighlighter, null, null), new FadeInOutMessageData(message, containerControl, selectedControl, waitDuration, locationType, distance, fadeInAnimationTimeInMilliseconds, fadeOutAnimationTimeInMilliseconds, rectangleSize, effectCompletedHandler, effectCompletedHandlerData, showCancelButton, cancelButtonText, onCancelCommand))));
 		}));
 		AddToContainer(containerControl, rectangle);
 	}
@@ -331,9 +330,8 @@ public class VEEffectsManager {
 		var rectangle = CreateRectangle(transformedPoint, Brushes.Red, messageData.Next.RectangleSize, onAnimationCompletedHandler: new EventHandler((s, e) => {
 			// The next stage's data is captured by the closure, so its WaitDuration and fade time
 			// apply to the highlight.
-			Thread.Sleep(messageData.Next.WaitDuration);
 			var ucEffectHighlighter = s as UCUIElementHighligher;
-			FadeOut(ucEffectHighlighter, messageData.Next.FadeOutTimeInMilliseconds, new Action<object>(OnShowMessageAndUIElementHighlighterShowUIElementHighlighterFadeOutCompleted), new FadeInOutMessageEventData(new FadeInOutMessageData(messageData.Next.Container, ucEffectHighlighter, messageData.Next.EffectCompletedHandler, messageData.Next.EffectCompletedHandlerData), null));
+			RunAfter(messageData.Next.WaitDuration, () => FadeOut(ucEffectHighlighter, messageData.Next.FadeOutTimeInMilliseconds, new Action<object>(OnShowMessageAndUIElementHighlighterShowUIElementHighlighterFadeOutCompleted), new FadeInOutMessageEventData(new FadeInOutMessageData(messageData.Next.Container, ucEffectHighlighter, messageData.Next.EffectCompletedHandler, messageData.Next.EffectCompletedHandlerData), null)));
 		}));
 		AddToContainer(messageData.Next.Container, rectangle);
 	}
@@ -446,7 +444,11 @@ public class VEEffectsManager {
 		// The rectangle removes itself through OnFadeInOutCompleted using its own tuple. The
 		// message's tuple starts with a null Item2 that is filled with the box on Loaded.
 		FadeInOut(rectangle, waitDuration, FadeInAnimationTime, FadeOutAnimationTime, OnFadeInOutCompleted, new Tuple<object, object>(containerControl, rectangle));
-		FadeInOutMessage(message, containerControl, selectedControl, waitDuration, locationType, distance, showCancelButton, cancelButtonText, onCancelCommand, fadeInAnimationTimeInMilliseconds, fadeOutAnimationTimeInMilliseconds, false, true, OnShowRectangleMessageCompleted, new Tuple<object, object>(containerControl, null));
+		FadeInOutMessage(message, containerControl, selectedControl, waitDuration, locationType, distance, showCancelButton, cancelButtonText, onCancelCommand, fadeInAnimationTimeInMilliseconds, fadeOutAnimationTimeInMilliseconds, false, true, (o) => {
+			OnShowRectangleMessageCompleted(o);
+			if (effectCompletedHandler != null)
+				effectCompletedHandler(effectCompletedHandlerData);
+		}, new Tuple<object, object>(containerControl, null));
 	}
 	public static UCRegionHighlighter CreateHighlightRegion(string message, TimeSpan waitDuration, double fadeInAnimationTimeInMilliseconds = FadeInAnimationTime, double fadeOutAnimationTimeInMilliseconds = FadeOutAnimationTime) {
 		var highlightRegion = new UCRegionHighlighter(message, waitDuration, fadeInAnimationTimeInMilliseconds, fadeOutAnimationTimeInMilliseconds);
@@ -483,12 +485,13 @@ public class VEEffectsManager {
 		// Show Highlights together
 		VEEffectsManager.FadeIn(highlighters, fadeInAnimationTimeInMilliseconds, (o) => {
 			// Wait till all the regions are displayed
-			Thread.Sleep(waitDuration);
-			foreach (var highlighter in highlighters) {
-				RemoveFromContainer(regionsContainer, highlighter);
-			}
-			if (effectCompletedHandler != null)
-				effectCompletedHandler(effectCompletedHandlerData);
+			RunAfter(waitDuration, () => {
+				foreach (var highlighter in highlighters) {
+					RemoveFromContainer(regionsContainer, highlighter);
+				}
+				if (effectCompletedHandler != null)
+					effectCompletedHandler(effectCompletedHandlerData);
+			});
 		}, effectCompletedHandlerData);
 	}
 	/// <summary>
@@ -664,8 +667,8 @@ public class VEEffectsManager {
 			currentRect2 = new Rect(topLeft.X, topLeft.Y, currentRect.Width, currentRect.Height);
 			UpdateIntersectionRectangle(currentRect2, referenceElementRect, ref maxRect, ref minAreaRect);
 			if (referenceElementRect.IntersectsWith(currentRect2)) {
-				// minAreaRect keeps the candidate whose overlap area was at least as large as the
-				// best seen so far. With equal overlaps, the later corner wins.
+				// minAreaRect keeps the candidate whose overlap area was at most as large as the
+				// smallest seen so far. With equal overlaps, the later corner wins.
 				if (!minAreaRect.IsEmpty)
 					currentRect = minAreaRect;
 			} else
@@ -682,13 +685,13 @@ public class VEEffectsManager {
 		if (temp.IsEmpty) {
 			// No intersection found
 		} else {
-			// On the first overlap, intersectionRect is seeded so that the >= test below also
+			// On the first overlap, intersectionRect is seeded so that the <= test below also
 			// records minAreaRect.
 			if (intersectionRect.IsEmpty) {
 				// assigned the default value
 				intersectionRect = temp;
 			}
-			if (GetArea(temp) >= GetArea(intersectionRect)) {
+			if (GetArea(temp) <= GetArea(intersectionRect)) {
 				intersectionRect = temp;
 				minAreaRect = currentRect;
 			}
@@ -714,11 +717,12 @@ public class VEEffectsManager {
 		}
 		var transformedPoint = controlToScreenTransform.Transform(new Point(0, 0));
 		var rectangle = CreateRectangle(transformedPoint, Brushes.Red, data.RectangleSize, onAnimationCompletedHandler: new EventHandler((s, e) => {
-			// The loaded callback fires only after the highlighter's animation and this blocking
+			// The loaded callback fires only after the highlighter's animation and this
 			// wait.
-			Thread.Sleep(data.WaitDuration);
-			if (onUIElementHighlighterLoaded != null)
-				onUIElementHighlighterLoaded(onUIElementHighlighterLoadedEventArgs);
+			RunAfter(data.WaitDuration, () => {
+				if (onUIElementHighlighterLoaded != null)
+					onUIElementHighlighterLoaded(onUIElementHighlighterLoadedEventArgs);
+			});
 		}));
 		AddToContainer(data.Container, rectangle);
 		return rectangle;
@@ -955,12 +959,14 @@ public class VEEffectsManager {
 	private static void ShiftChildrenFromDummyGrid(Grid grid, Panel panel, FrameworkElement itemToBeRemoved) {
 		if (grid.Children.Contains(itemToBeRemoved)) {
 			grid.Children.Remove(itemToBeRemoved);
+			var index = panel.Children.IndexOf(grid);
 			panel.Children.Remove(grid);
-			// This adds each child to the panel while it is still inside grid.Children. WPF throws
-			// if an element with a logical parent is added to another panel, so this path depends
-			// on how UIElementCollection handles that.
-			foreach (UIElement control in grid.Children) {
-				panel.Children.Add(control);
+			// The children are detached from the grid before being placed where the grid was,
+			// since an element cannot have two logical parents.
+			var remaining = grid.Children.Cast<UIElement>().ToList();
+			grid.Children.Clear();
+			foreach (UIElement control in remaining) {
+				panel.Children.Insert(index++, control);
 			}
 		}
 	}
@@ -1015,7 +1021,34 @@ public class VEEffectsManager {
 			// cannot have two logical parents.
 			grid.Children.Clear();
 			decorator.Child = childrenToShift;
+		} else {
+			RemoveFromNestedDummyGrid(grid, itemToBeRemoved);
 		}
+	}
+
+	private static bool RemoveFromNestedDummyGrid(Grid grid, FrameworkElement itemToBeRemoved) {
+		foreach (var inner in grid.Children.OfType<Grid>().ToList()) {
+			if (inner.Children.Contains(itemToBeRemoved)) {
+				ShiftChildrenFromDummyGrid(inner, grid, itemToBeRemoved);
+				return true;
+			}
+			if (RemoveFromNestedDummyGrid(inner, itemToBeRemoved))
+				return true;
+		}
+		return false;
+	}
+
+	private static void RunAfter(TimeSpan delay, Action action) {
+		if (delay <= TimeSpan.Zero) {
+			action();
+			return;
+		}
+		var timer = new DispatcherTimer { Interval = delay };
+		timer.Tick += (s, e) => {
+			timer.Stop();
+			action();
+		};
+		timer.Start();
 	}
 
 	/// <summary>
