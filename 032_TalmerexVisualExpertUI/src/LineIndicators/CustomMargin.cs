@@ -28,8 +28,8 @@ namespace Talmerex.VisualExpert.UI.LineIndicators
         public bool IsTextSearchInAction { get; set; }
 
         /// <summary>
-        /// Both default lists are single instances shared by every margin that never sets its own,
-        /// and OnCustomDraw clears one of them in place.
+        /// The default lists are single instances shared by every margin that never sets its own;
+        /// the constructor gives each margin its own current-view list, which OnCustomDraw clears.
         /// </summary>
         public static readonly DependencyProperty TextToSearchProperty =
                 DependencyProperty.RegisterAttached("TextToSearch", typeof(string), typeof(CustomMargin), new PropertyMetadata(string.Empty));
@@ -89,6 +89,7 @@ namespace Talmerex.VisualExpert.UI.LineIndicators
         public CustomMargin(IEditorView view)
         {
             this.view = view;
+            SetCurrentValue(Searched_LineNumbersForCurrentViewProperty, new List<int>());
             // Delegate events to this object
             view.MarginsDestroyed += OnViewMarginsDestroyed;
             view.TextAreaLayout += OnViewTextAreaLayout;
