@@ -17,6 +17,7 @@ namespace Talmerex.VisualExpert.UI.LineIndicators
         {
             LineCustomMargin lineIndicatorMargin = new LineCustomMargin(view);
             CustomMargin indicatingCustomMargin = new CustomMargin(view);
+            CustomMargin previousCustomMargin = MyCustomMargin;
             MyCustomMargin = indicatingCustomMargin;
             PerformanceProfileMargin myPerformanceProfileMargin = new PerformanceProfileMargin(view);
             MyPerformanceProfileMargin = myPerformanceProfileMargin; 
@@ -27,9 +28,9 @@ namespace Talmerex.VisualExpert.UI.LineIndicators
             viewMargins.Add(indicatingCustomMargin);
             viewMargins.Add(myPerformanceProfileMargin);
 
-            // TextToSearch is read back from MyCustomMargin, which was just replaced, so this
-            // copies the new margin's own default value and not the previous margin's search text.
-            indicatingCustomMargin.TextToSearch = this.TextToSearch;
+            // TextToSearch is carried over from the previous margin, when there was one.
+            if (previousCustomMargin != null)
+                indicatingCustomMargin.TextToSearch = previousCustomMargin.TextToSearch;
             return viewMargins;
         }
         public  CustomMargin MyCustomMargin
