@@ -31,8 +31,8 @@ namespace Talmerex.VisualExpert.UI.LineIndicators
 		private const String PresenterPartName = "PART_Presenter";
 
 		/// <summary>
-		/// Both defaults are one shared list instance from the metadata, so an instance that never
-		/// sets its own value clears and fills a list shared with every other such instance.
+		/// Both defaults are one shared list instance from the metadata; the constructor gives each
+		/// instance its own current-view list, which OnCustomDraw clears and fills.
 		/// </summary>
 		public static readonly DependencyProperty PerformanceLineNumbersForCurrentViewProperty = DependencyProperty.RegisterAttached("PerformanceLineNumbersForCurrentView", typeof(List<int>), typeof(PerformanceProfileMargin), new PropertyMetadata(new List<int>()));
         public static readonly DependencyProperty PerformanceLinesProperty = DependencyProperty.RegisterAttached("PerformanceLines", typeof(List<VEItemUIPerf>), typeof(PerformanceProfileMargin), new PropertyMetadata(new List<VEItemUIPerf>()));
@@ -69,6 +69,7 @@ namespace Talmerex.VisualExpert.UI.LineIndicators
 		public PerformanceProfileMargin(IEditorView view)
 		{            
             this.view = view;
+            SetCurrentValue(PerformanceLineNumbersForCurrentViewProperty, new List<int>());
             view.MarginsDestroyed += OnViewMarginsDestroyed;
             view.TextAreaLayout += OnViewTextAreaLayout;
 		}
@@ -116,9 +117,6 @@ namespace Talmerex.VisualExpert.UI.LineIndicators
                         if (map.ContainsKey(lineNumber))
                         {
                             Rect bounds = view.TransformFromTextArea(line.Bounds);
-                            // The same transform is applied again further down, so the resulting
-                            // Top depends on both applications.
-                            bounds = view.VisualElement.TransformToDescendant(customDrawElement).TransformBounds(bounds);
 
                             // On crée le texte à afficher
                             FormattedText formattedText = new FormattedText(
