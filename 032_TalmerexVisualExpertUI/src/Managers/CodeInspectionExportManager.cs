@@ -161,11 +161,12 @@ namespace Talmerex.VisualExpert.UI.Managers
                 using (XmlWriter writer = XmlWriter.Create(outputPath))
                 {
                     // The project name, analysis id and date on the root come from the first
-                    // report only; the list is known to be non-empty here.
+                    // non-null report only; the list is known to be non-empty here.
                     writer.WriteStartElement("testsuites");
-                    writer.WriteAttributeString("projectName", codeInspectionData.First().ProjectName);
-                    writer.WriteAttributeString("analysisId", codeInspectionData.First().AnalysisId.ToString());
-                    writer.WriteAttributeString("analysisDate", codeInspectionData.First().AnalysisDate.ToString());
+                    CodeInspectionReport firstReport = codeInspectionData.FirstOrDefault(r => r != null);
+                    writer.WriteAttributeString("projectName", firstReport?.ProjectName);
+                    writer.WriteAttributeString("analysisId", firstReport?.AnalysisId.ToString());
+                    writer.WriteAttributeString("analysisDate", firstReport?.AnalysisDate.ToString());
 
                     // Null reports and null rule results are skipped, so they write no element.
                     codeInspectionData.ForEach(x =>
@@ -185,7 +186,7 @@ namespace Talmerex.VisualExpert.UI.Managers
                             // "tests" counts every rule result, including null entries, while
                             // "failures" counts only results whose IsRuleSucceed is false.
                             totalTest = x.CodeRuleResults.Count.ToString();
-                            failureCount = x.CodeRuleResults.Count(a => a.IsRuleSucceed == false).ToString();
+                            failureCount = x.CodeRuleResults.Count(a => a != null && a.IsRuleSucceed == false).ToString();
                             writer.WriteAttributeString("tests", totalTest);
                             writer.WriteAttributeString("failures", failureCount);
 
@@ -237,6 +238,7 @@ namespace Talmerex.VisualExpert.UI.Managers
             {
                 VETraceHelper.WriteException(ex);
                 Console.WriteLine(ex);
+                return string.Empty;
             }
 
             return outputPath;
