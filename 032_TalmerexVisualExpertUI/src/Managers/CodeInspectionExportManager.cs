@@ -120,9 +120,10 @@ namespace Talmerex.VisualExpert.UI.Managers
             {
                 VETraceHelper.WriteException(ex);
                 Console.WriteLine(ex);
+                return string.Empty;
             }
 
-            // The path is returned even if the write failed; the caller checks File.Exists.
+            // A failed write returns an empty path, so the caller announces no file.
             return outputPath;
         }
 

@@ -100,6 +100,7 @@ namespace Talmerex.VisualExpert.UI.Managers
             {
                 VETraceHelper.WriteException(ex);
                 Console.WriteLine(ex);
+                return string.Empty;
             }
 
             return outputPath;
@@ -153,6 +154,7 @@ namespace Talmerex.VisualExpert.UI.Managers
             {
                 VETraceHelper.WriteException(ex);
                 Console.WriteLine(ex);
+                return string.Empty;
             }
 
             return outputPath;
