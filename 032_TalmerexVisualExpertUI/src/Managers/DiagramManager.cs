@@ -772,10 +772,17 @@ namespace Talmerex.VisualExpert.UI.Managers
 
                     if (target.Attributes.TryGetValue(VEAttributeType.Diagram_ConnectorColor, out string connectionColor))
                     {
-                        // The color string is parsed with WPF's BrushConverter, which can throw on
-                        // an invalid value. A value that is not a SolidColorBrush yields null, and
+                        // The color string is parsed with WPF's BrushConverter; an invalid value is
+                        // traced, and like a value that is not a SolidColorBrush it leaves null, so
                         // the default stroke is kept.
-                        if (connectionColor != null) { connectorColor = ConnectorColorBrushConverter.ConvertFromString(connectionColor) as SolidColorBrush; }
+                        try
+                        {
+                            if (connectionColor != null) { connectorColor = ConnectorColorBrushConverter.ConvertFromString(connectionColor) as SolidColorBrush; }
+                        }
+                        catch (Exception ex)
+                        {
+                            VETraceHelper.WriteException(ex);
+                        }
 
                     }
 
@@ -1127,9 +1134,9 @@ namespace Talmerex.VisualExpert.UI.Managers
         public void CacheOutGoingConnectors(Dictionary<string, VEDiagramConnectorInfoSerializeInfo> outGoingConnectorsItems, List<VEDiagramConnectorInfoSerializeInfo> outGoingConnectors)
         {
             if (outGoingConnectors == null) return;
-            string? outGoingConnectorBeginItemHierarchyId = null;
             foreach (VEDiagramConnectorInfoSerializeInfo item in outGoingConnectors)
             {
+                string? outGoingConnectorBeginItemHierarchyId = null;
                 if (item.BeginItemHierarchyId != null)
                 {
                     outGoingConnectorBeginItemHierarchyId = item.BeginItemHierarchyId;
@@ -1145,6 +1152,8 @@ namespace Talmerex.VisualExpert.UI.Managers
                         outGoingConnectorBeginItemHierarchyId = outGoingConnectorBeginItemHierarchyId + "_" + item.EndItemHierarchyId;
                     }
                 }
+
+                if (outGoingConnectorBeginItemHierarchyId == null) continue;
 
                 //Remark: outGoingConnectorsItems is always identical inside a container
                 if (!outGoingConnectorsItems.ContainsKey(outGoingConnectorBeginItemHierarchyId))
