@@ -40,23 +40,27 @@ namespace Talmerex.VisualExpert.UI.Managers
             try
             {
                 int procCount = Environment.ProcessorCount;
-                foreach (var item in new ManagementObjectSearcher("Select * from Win32_ComputerSystem").Get())
+                using (var searcherSystem = new ManagementObjectSearcher("Select * from Win32_ComputerSystem"))
+                using (var systemResults = searcherSystem.Get())
+                foreach (var item in systemResults)
                 {
                     // The result of this loop is discarded; the check uses the core count below.
                     int ProcessorCount = Convert.ToInt16(item["NumberOfProcessors"]);
                 }
 
                 int CoreCount = 0;
-                foreach (var item in new ManagementObjectSearcher("Select * from Win32_Processor").Get())
+                using (var searcherCPU = new ManagementObjectSearcher("Select * from Win32_Processor"))
+                using (var cpuResults = searcherCPU.Get())
+                foreach (var item in cpuResults)
                 {
                     // Cores are summed over all processor sockets, so two 2-core CPUs count as 4.
                     CoreCount += int.Parse(item["NumberOfCores"].ToString());
                 }
 
                 double Capacity = 0;
-                ManagementObjectSearcher searcher = new ManagementObjectSearcher("Select * From Win32_ComputerSystem");
-
-                foreach (ManagementObject WniPART in searcher.Get())
+                using (ManagementObjectSearcher searcher = new ManagementObjectSearcher("Select * From Win32_ComputerSystem"))
+                using (var memoryResults = searcher.Get())
+                foreach (ManagementObject WniPART in memoryResults)
                 {
                     double bytes = Convert.ToDouble(WniPART["TotalPhysicalMemory"]);
                     // Bytes are converted to GB to two decimals, so 8589934592 bytes gives 8; the
@@ -65,9 +69,9 @@ namespace Talmerex.VisualExpert.UI.Managers
                 }
 
                 double GPUCapacity = 0;
-                ManagementObjectSearcher searcherGPU = new ManagementObjectSearcher("select * from Win32_VideoController");
-
-                foreach (ManagementObject WniPART in searcherGPU.Get())
+                using (ManagementObjectSearcher searcherGPU = new ManagementObjectSearcher("select * from Win32_VideoController"))
+                using (var gpuResults = searcherGPU.Get())
+                foreach (ManagementObject WniPART in gpuResults)
                 {
                     double bytes = Convert.ToDouble(WniPART["AdapterRAM"]);
                     GPUCapacity += Math.Round(bytes / 1024 / 1024 / 1024, 2);
