@@ -1667,7 +1667,7 @@ namespace Talmerex.VisualExpert.UI.Managers
                     cachingMacroExecution[item].Add(macro);
                 }
                 var executedItems = ExecuteMacro(listSelVeItems, macro, isCtrlKeyDown);
-                foreach (var item in executedItems)
+                foreach (var item in listSelVeItems)
                 {
                     if (cachingMacroExecution.ContainsKey(item))
                     {
