@@ -201,5 +201,32 @@ namespace Talmerex.VisualExpert.CommandLineConsole.Tests
             Assert.Equal("ProjectList.txt", Path.GetFileName(path));
             Assert.Equal(names, File.ReadAllText(path));
         }
+
+        /// <summary>
+        /// Jobs 3-4 (-a, -d): the console progress bar prints every info entry the run adds, the first and the
+        /// newest included, on its next redraw (the timer's handler, called once here).
+        /// </summary>
+        [Fact]
+        public void ProgressBar_PrintsEveryInfoEntry()
+        {
+            var progress = new VEProgressReportingHelper();
+            progress.AddInfo(new Talmerex.VisualExpert.Common.VEProgressInformation { Title = "Parsing", Message = "first entry" });
+            progress.AddInfo(new Talmerex.VisualExpert.Common.VEProgressInformation { Title = "Saving", Message = "newest entry" });
+            var output = new StringWriter();
+            TextWriter previous = System.Console.Out;
+            System.Console.SetOut(output);
+            try
+            {
+                using var bar = new Talmerex.VisualExpert.UI.Managers.ProgressBar { ProgressInfo = progress };
+                bar.GetType().GetMethod("TimerHandler", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(bar, new object[] { null });
+            }
+            finally
+            {
+                System.Console.SetOut(previous);
+            }
+
+            Assert.Contains("Message:first entry", output.ToString());
+            Assert.Contains("Message:newest entry", output.ToString());
+        }
     }
 }

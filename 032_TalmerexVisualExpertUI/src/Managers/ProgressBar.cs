@@ -24,7 +24,7 @@ namespace Talmerex.VisualExpert.UI.Managers
         private int animationIndex = 0;
 
         private int prevPercentage=0;
-        private int lastInfoIndex=0;
+        private int lastInfoIndex=-1;
         public VEProgressReportingHelper ProgressInfo { get; set; }
 
         public ProgressBar()
@@ -82,15 +82,15 @@ namespace Talmerex.VisualExpert.UI.Managers
 
                 UpdateText(text);
 
-                // ProgressInfo is dereferenced here without the null check used above.
-                int tempLastInfoIndex=ProgressInfo.Infos.Count-1;
+                // Without ProgressInfo there are no info entries to print.
+                int tempLastInfoIndex=ProgressInfo!=null ? ProgressInfo.Infos.Count-1 : lastInfoIndex;
 
                 if(!(lastInfoIndex==tempLastInfoIndex))
                 {
                     string sep=Environment.NewLine + "---------------------------------------------------------------" + Environment.NewLine;
-                    // The upper bound is exclusive, so the newest info entry is not printed in
+                    // The upper bound is inclusive, so the newest info entry is printed in
                     // this pass.
-                    for(int index=lastInfoIndex+1;index<tempLastInfoIndex;index++)
+                    for(int index=lastInfoIndex+1;index<=tempLastInfoIndex;index++)
                     {
 
                         VEProgressInformation info= ProgressInfo.Infos[index];
@@ -100,7 +100,8 @@ namespace Talmerex.VisualExpert.UI.Managers
                         tempText+="Status:"+ info.Status +Environment.NewLine;
                         tempText+="Message:"+info.Message+ Environment.NewLine ;
                         tempText+=sep;
-                        UpdateText(tempText);
+                        Console.Write(tempText);
+                        currentText = string.Empty;
 
                     }
                     lastInfoIndex=tempLastInfoIndex;
@@ -166,6 +167,7 @@ namespace Talmerex.VisualExpert.UI.Managers
                 Report(1);
                 disposed = true;
                 UpdateText(string.Empty);
+                timer.Dispose();
             }
         }
     }
