@@ -102,7 +102,7 @@ namespace Talmerex.VisualExpert.UI.Managers
                     return false;
                 }
 
-                Controller.CanCreateProject = Controller.Engine.CurrentUser.CanCreateProject;
+                Controller.CanCreateProject = Controller.Engine.CurrentUser == null || Controller.Engine.CurrentUser.CanCreateProject;
 
                 return true;
             }
@@ -1637,11 +1637,10 @@ namespace Talmerex.VisualExpert.UI.Managers
             else
                 Controller.Sub2to4weeks.IsVisible = false;
 
-            // This bucket includes its upper bound (<=) and starts a full month before dtFirst. An
-            // analysis between dtFirst minus 30 days and dtFirst minus one month can fall in both
-            // this and the previous bucket, or in neither, depending on month lengths.
+            // This bucket starts three months before dtFirst and ends just before dtFirst minus
+            // 30 days, where the previous bucket begins, so an analysis falls in exactly one.
             Controller.SubLast3months.ItemLinksSource =
-               Controller.AnalysisCommandsList.Where(i => ((DateTime)i.Tag).Date >= dtFirst.AddMonths(-3).Date && ((DateTime)i.Tag).Date <= dtFirst.AddMonths(-1).Date).OrderByDescending(j => j.Tag);
+               Controller.AnalysisCommandsList.Where(i => ((DateTime)i.Tag).Date >= dtFirst.AddMonths(-3).Date && ((DateTime)i.Tag).Date < dtFirst.AddDays(-30).Date).OrderByDescending(j => j.Tag);
             if (Controller.SubLast3months.ItemLinks.Count > 0)
                 Controller.SubLast3months.IsVisible = true;
             else
