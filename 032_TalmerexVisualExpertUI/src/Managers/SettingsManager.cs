@@ -186,8 +186,9 @@ internal class SettingsManager : ManagerBase
                 }
             }
 
-            // Modal, so this method returns only after the settings window closes.
-            projectConfiguration.ShowDialog();
+            // Modal when newly opened, so this method returns only after the settings window closes.
+            if (!projectConfiguration.IsVisible)
+                projectConfiguration.ShowDialog();
         }
         catch (Exception ex)
         {
