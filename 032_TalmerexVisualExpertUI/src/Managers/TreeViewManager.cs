@@ -656,7 +656,7 @@ namespace Talmerex.VisualExpert.UI.Managers
 				VEItemUI.SetImage(VEDisplayIconType.TS_Default_Key, this.GetImg("/Images/TreeView/TS_Constraint.png"));
 				VEItemUI.SetImage(VEDisplayIconType.TS_Constraint, this.GetImg("/Images/TreeView/TS_Constraint.png"));
 				VEItemUI.SetImage(VEDisplayIconType.TS_TypeColumn, this.GetImg("/Images/TreeView/TS_Column.png"));
-				VEItemUI.SetImage(VEDisplayIconType.TS_ProcedureBody, this.GetImg("/Images/TreeView/TSRootProcedure.png"));
+				VEItemUI.SetImage(VEDisplayIconType.TSRootProcedure, this.GetImg("/Images/TreeView/TSRootProcedure.png"));
 				VEItemUI.SetImage(VEDisplayIconType.TS_Application, this.GetImg("/Images/TreeView/TS_Application.png"));
 				VEItemUI.SetImage(VEDisplayIconType.TS_File, this.GetImg("/Images/TreeView/TS_File.png"));
 				VEItemUI.SetImage(VEDisplayIconType.TSRootFile, this.GetImg("/Images/TreeView/TS_File.png"));
