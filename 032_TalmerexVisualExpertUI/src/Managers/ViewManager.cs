@@ -208,7 +208,7 @@ namespace Talmerex.VisualExpert.UI.Managers
                             if (current is VEItemMacroUI)
                                 parentName=((VEItemMacroUI)current).Name;
                             else
-                                parentName=((VEItemUI)current).NameDisplay;
+                                parentName=((VEItemUI)current)?.NameDisplay;
 
                             if (result==null || !result.Contains(true))
                             {
