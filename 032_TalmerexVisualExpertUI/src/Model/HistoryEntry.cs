@@ -43,6 +43,8 @@ namespace Talmerex.VisualExpert.UI.Model
         public string Name { get; set; }
         public Uri ImageUri { get; set; }
         public bool IsReady { get; set; }
+        private readonly object fileLock = new object();
+        private bool disposed;
 
         private void Serialize(object obj)
         {
@@ -58,12 +60,20 @@ namespace Talmerex.VisualExpert.UI.Model
                     Serializer.Serialize(fs, t);
                 }
                 VEFileSystemHelper.SetFileSecurity(file);
-                FileName = file;
+                lock (fileLock)
+                {
+                    FileName = file;
+                    if (disposed)
+                    {
+                        File.Delete(file);
+                        return;
+                    }
+                }
                 // FileName is set before IsReady, so a ready entry always has its file name.
                 IsReady = true;
 
-                // This queues on the dispatcher of the worker thread, not of the UI thread.
-                Dispatcher.CurrentDispatcher.BeginInvoke((Action)(() => { OnPropertyChanged("IsReady"); }), DispatcherPriority.SystemIdle);
+                // This queues on the dispatcher of the UI thread.
+                Application.Current.Dispatcher.BeginInvoke((Action)(() => { OnPropertyChanged("IsReady"); }), DispatcherPriority.SystemIdle);
                 stw.Stop();
                 VETraceHelper.Write("Time to serialize the treeview: {0}", stw.Elapsed);
             }
@@ -112,6 +122,10 @@ namespace Talmerex.VisualExpert.UI.Model
             try
             {
                 // Failures to delete are swallowed, so disposal never throws.
+                lock (fileLock)
+                {
+                    disposed = true;
+                }
                 if (File.Exists(FileName))
                 {
                     File.Delete(FileName);
