@@ -327,6 +327,7 @@ namespace Talmerex.VisualExpert.UI.Model
         /// </summary>
         private void _worker_DoWork(object sender, DoWorkEventArgs e)
         {
+            System.Windows.Threading.DispatcherTimer dispatcherTimer = null;
             try
             {
                 VEMacroUI macro = e.Argument as VEMacroUI;
@@ -346,16 +347,15 @@ namespace Talmerex.VisualExpert.UI.Model
                     macro.ProgressBarVisibility = Visibility.Visible;
                 }));
 
-                // A new source per run keeps a cancellation from a previous run from immediately
-                // stopping this one.
-                macro._tokenSource = new System.Threading.CancellationTokenSource();
+                // The source was renewed on the UI thread before the run started, so an early
+                // cancellation reaches this run.
                 macro.Macro.CancelToken = macro._tokenSource.Token;
 
            
 
                 // The timer is bound to the UI dispatcher, so ticks and progress refreshes run on
                 // the UI thread every 200 ms while the worker blocks in ExecuteMacroEx.
-                System.Windows.Threading.DispatcherTimer dispatcherTimer = new System.Windows.Threading.DispatcherTimer(System.Windows.Threading.DispatcherPriority.Render, macro.Dispatcher);
+                dispatcherTimer = new System.Windows.Threading.DispatcherTimer(System.Windows.Threading.DispatcherPriority.Render, macro.Dispatcher);
                 dispatcherTimer.Tick += (x, y) => {
                     macro.RefreshProgressBar();
                 };
@@ -378,6 +378,11 @@ namespace Talmerex.VisualExpert.UI.Model
             catch (Exception ex)
             {
                 VETraceHelper.WriteException(ex);
+            }
+            finally
+            {
+                if (dispatcherTimer != null)
+                    dispatcherTimer.Stop();
             }
 
            
@@ -436,6 +441,9 @@ namespace Talmerex.VisualExpert.UI.Model
                             this.IsExecuted = true;
                             CancelMacroVisible = Visibility.Visible;
                             ProgressBarVisibility = Visibility.Visible;
+                            // A new source per run keeps a cancellation from a previous run from
+                            // immediately stopping this one.
+                            this._tokenSource = new System.Threading.CancellationTokenSource();
                             _worker.RunWorkerAsync(this);
                             ProgressBarVisibility = Visibility.Hidden;                      
                     }
