@@ -112,8 +112,8 @@ namespace Talmerex.VisualExpert.UI.Resources
         #region ToString override for ListView, ComboBox and ListBox 
         public override string ToString()
         {
-            // Throws when FirstName is null, which is its default.
-            return this.firstName.ToString();
+            // Returns an empty string when FirstName is null, which is its default.
+            return this.firstName ?? string.Empty;
         }
         #endregion
     }
@@ -156,8 +156,8 @@ namespace Talmerex.VisualExpert.UI.Resources
         #region ToString override for ListView, ComboBox and ListBox 
         public override string ToString()
         {
-            // Throws when TemplateName is null, which is its default.
-            return this.templateName.ToString();
+            // Returns an empty string when TemplateName is null, which is its default.
+            return this.templateName ?? string.Empty;
         }
         #endregion
     }
