@@ -161,7 +161,7 @@ namespace Talmerex.VisualExpert.UI.SourceCodeView.HighlightWord
                                     // on a later line is skipped.
                                     if (snapRange.PositionRange.FirstPosition.DisplayLine == referenceItem.LineNumber)
                                     {
-                                        startindex = referenceItem.StartIndex;
+                                        startindex = referenceItem.StartIndex - startIndexContainer;
                                         HighlightWordTag hTag = new HighlightWordTag();
                                         // EndIndex is inclusive, hence the +1. For example,
                                         // StartIndex 10 and EndIndex 14 give length 5.
