@@ -137,7 +137,7 @@ namespace Talmerex.VisualExpert.UI.SourceCodeView
                 if (haveCompareDeleted)
                 {
                     List<VEItemUI> compareItems = CompareDeletedSourceCodeToHighlight.FindAll(X =>
-                        ((snapRange.StartOffset + startIndexContainer <= X.StartIndex) || (X.StartIndex <= (snapRange.EndOffset + startIndexContainer))));
+                        ((snapRange.StartOffset + startIndexContainer <= X.StartIndex) && (X.StartIndex <= (snapRange.EndOffset + startIndexContainer))));
                     if (0 < compareItems.Count)
                     {
                         foreach (VEItemUI referenceItem in compareItems)
@@ -161,7 +161,7 @@ namespace Talmerex.VisualExpert.UI.SourceCodeView
                 if (haveCompareInserted)
                 {
                     List<VEItemUI> compareItems = CompareInsertedSourceCodeToHighlight.FindAll(X =>
-                        ((snapRange.StartOffset + startIndexContainer <= X.StartIndex) || (X.StartIndex <= (snapRange.EndOffset + startIndexContainer))));
+                        ((snapRange.StartOffset + startIndexContainer <= X.StartIndex) && (X.StartIndex <= (snapRange.EndOffset + startIndexContainer))));
                     if (0 < compareItems.Count)
                     {
                         foreach (VEItemUI referenceItem in compareItems)
