@@ -37,9 +37,11 @@ internal class TourTasksManager
 
     public void Finish(TourTaskData taskData)
     {
+        bool allFinished;
         lock (TaskLocker)
         {
             Tasks--;
+            allFinished = Tasks == 0;
             TasksData.Remove(taskData);
             // Unhooking here means a later completion event from the same arguments can no longer
             // call Finish for this step again.
@@ -48,12 +50,9 @@ internal class TourTasksManager
 
         // Listeners are raised after the lock is released. They fire each time the count comes
         // back to zero, so starting two steps and finishing both raises the event once.
-        if (Tasks == 0)
+        if (allFinished)
         {
-            if (OnAllTasksFinished != null)
-            {
-                OnAllTasksFinished(this);
-            }
+            OnAllTasksFinished?.Invoke(this);
         }
     }
 
