@@ -235,7 +235,7 @@ namespace Talmerex.VisualExpert.UI.Touring.Tours
                 case ("Create New Oracle Project Using File Tour Step9"):
 
                     //Set tour target element
-                    UIElementFinder.SetTourTargetElementToTreeNode((sender as CreateProjectWizard).txtProjName, "Create New Oracle Project Using File Tour Step9", Placement.TopCenter);
+                    UIElementFinder.SetTourTargetElementToTreeNode((sender as CreateProjectWizard).rbAnalyseProject, "Create New Oracle Project Using File Tour Step9", Placement.TopCenter);
                     FeatureTour.GetNavigator().GetCurrentTourNavigator().UpdateTourTarget();
                     return false;
             }
