@@ -363,6 +363,7 @@ namespace Talmerex.VisualExpert.UI.Touring.Tours
                 return;
 
             CreateProjectWizard.FileSelectPage.IsSelected = true;
+            UIElementFinder.WaitForBackgroundProcess(CreateProjectWizard.Dispatcher);
 
             // Targets the first grid row on the file page, which is the top drive entry. If the
             // grid has no row yet, no highlight is set.

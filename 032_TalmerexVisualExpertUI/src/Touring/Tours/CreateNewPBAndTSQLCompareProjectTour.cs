@@ -249,6 +249,7 @@ namespace Talmerex.VisualExpert.UI.Touring.Tours
                 return;
             }
             CreateProjectWizard.FileSelectPage.IsSelected = true;
+            UIElementFinder.WaitForBackgroundProcess(CreateProjectWizard.Dispatcher);
             // Uses the first row control found in the file-selection tree. If the grid has no rows
             // rendered yet, the step is left where it is.
             RowControl rowControl = LayoutTreeHelper.GetVisualChildren(CreateProjectWizard.FolderAndFileSelection).OfType<RowControl>().FirstOrDefault();
@@ -274,6 +275,7 @@ namespace Talmerex.VisualExpert.UI.Touring.Tours
                 return;
             }
             CreateProjectWizard.FileSelectPage.IsSelected = true;
+            UIElementFinder.WaitForBackgroundProcess(CreateProjectWizard.Dispatcher);
             RowControl rowControl = LayoutTreeHelper.GetVisualChildren(CreateProjectWizard.FolderAndFileSelection).OfType<RowControl>().FirstOrDefault();
 
             if (rowControl == null)

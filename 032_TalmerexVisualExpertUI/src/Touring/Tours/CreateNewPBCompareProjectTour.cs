@@ -233,6 +233,7 @@ namespace Talmerex.VisualExpert.UI.Touring.Tours
                 return;
 
             CreateProjectWizard.FileSelectPage.IsSelected = true;
+            UIElementFinder.WaitForBackgroundProcess(CreateProjectWizard.Dispatcher);
 
             // The first visible row of the file tree is taken as the drive entry. If the tree has
             // not produced any row yet, the step returns without advancing.

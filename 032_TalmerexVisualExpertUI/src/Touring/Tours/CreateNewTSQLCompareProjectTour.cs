@@ -240,6 +240,7 @@ namespace Talmerex.VisualExpert.UI.Touring.Tours
       if (CreateProjectWizard == null)
         return;
       CreateProjectWizard.FileSelectPage.IsSelected = true;
+      UIElementFinder.WaitForBackgroundProcess(CreateProjectWizard.Dispatcher);
       // Only the first row of the folder and file grid is targeted. If the grid has not produced
       // any row controls yet, the step ends without placing a target or advancing.
       var firstRc = LayoutTreeHelper.GetVisualChildren(CreateProjectWizard.FolderAndFileSelection).OfType<DevExpress.Xpf.Grid.RowControl>().FirstOrDefault();
