@@ -699,12 +699,13 @@ namespace Talmerex.VisualExpert.UI.Touring.Tours
       // This runs on a thread-pool continuation, so the grid is reached through its dispatcher. It
       // waits for pending UI work so that the rows added by the filter window exist before the
       // tour target is placed on the grid.
-      UIElementFinder.WaitForBackgroundProcess(CreateProjectWizard.FolderAndFileSelection.Dispatcher);
-      if (CreateProjectWizard == null)
+      var wizard = CreateProjectWizard;
+      if (wizard == null)
         return;
-      CreateProjectWizard.FolderAndFileSelection.Dispatcher.Invoke(delegate
+      UIElementFinder.WaitForBackgroundProcess(wizard.FolderAndFileSelection.Dispatcher);
+      wizard.FolderAndFileSelection.Dispatcher.Invoke(delegate
       {
-        UIElementFinder.SetTourTargetElementToTreeNode(CreateProjectWizard.FolderAndFileSelection.gridControl1, nextStepElementId, Placement.Right);
+        UIElementFinder.SetTourTargetElementToTreeNode(wizard.FolderAndFileSelection.gridControl1, nextStepElementId, Placement.Right);
         if (IsValidStep(nextStepElementId))
           FeatureTour.GetNavigator().GetCurrentTourNavigator().GoNext(true);
       });
