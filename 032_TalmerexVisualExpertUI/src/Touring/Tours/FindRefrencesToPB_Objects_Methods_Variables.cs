@@ -525,6 +525,7 @@ namespace Talmerex.VisualExpert.UI.Touring.Tours
             {
                 UIElementFinder.ShowMessage(controller, UI.Globalization.TranslationManager.Instance.Translate("VETour_PBProjectItemNotFoundTitle").ToString(), UI.Globalization.TranslationManager.Instance.Translate("VETour_PBProjectItemNotFoundMsg").ToString());
                 ThinkSharp.FeatureTouring.Navigation.FeatureTour.GetNavigator().EnableShowNextButton(false);
+                GuidedTourManager.RefreshingViewFromGuidedTour = false;
                 return;
             }
             // After a queued macro run, the "ForMacroExecution" variant is used to bring the item
