@@ -222,11 +222,11 @@ namespace Talmerex.VisualExpert.UI.Touring.Tours
         {
             Controller.MessageLogManager.AddMessageLog("Entering into Edit Style Window", "Entering into Edit Style Window", EventLogEntryType.Information);
             if (!HasGenerateDocumentWindow()) return;
-            // If the command cannot execute, this returns null and the Owner assignment below
-            // would be reached with no window.
+            // If the command cannot execute, this returns null and nothing more is done.
             if (DocumentStyles == null)
             {
                 DocumentStyles = OpenDocumentationEditStyleWindow();
+                if (DocumentStyles == null) return;
                 // Owner is set before the deferred content load runs, so the styles window stays
                 // above the documentation window. A second call while DocumentStyles is set does
                 // nothing.
@@ -711,10 +711,10 @@ namespace Talmerex.VisualExpert.UI.Touring.Tours
 
         private void On_CancelBt_Click(object? sender, RoutedEventArgs e)
         {
-            // The sender of a Button Click is the button, not the progress window, so this cast
-            // gives null and the subscription is kept.
-            GenerateDocProgressWindow? objRenderedWindow = sender as GenerateDocProgressWindow;
-            if(objRenderedWindow!=null) objRenderedWindow.CancelBt.Click -= On_CancelBt_Click;
+            // The sender of a Button Click is the button, not the progress window, so the handler
+            // is detached from the button itself.
+            Button? cancelButton = sender as Button;
+            if(cancelButton!=null) cancelButton.Click -= On_CancelBt_Click;
             if (GenerateDocument == null) return;
             if (!IsTourRunning())
             {
