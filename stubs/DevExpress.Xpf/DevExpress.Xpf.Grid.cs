@@ -254,6 +254,8 @@ namespace DevExpress.Xpf.Grid
         }
 
         public void MoveLastRow() { if (DataControl != null && DataControl.RowCount > 0) FocusedRowHandle = DataControl.RowCount - 1; }
+        /// <summary>Makes a row visible without moving the focus.</summary>
+        public void ScrollIntoView(int rowHandle) { GetRowElementByRowHandle(rowHandle)?.BringIntoView(); }
         public bool PostEditor() { IsEditing = false; return true; }
     }
 

@@ -1346,9 +1346,8 @@ namespace Talmerex.VisualExpert.UI.Touring
                         foreach (var item in ribbonpageGroup.Items)
                         {
                             var link = item as BarItemLink;
-                            // Assumes every group item is a BarItemLink; other item kinds would
-                            // make the cast yield null here.
-                            if (string.Equals(link.BarItemName, itemName, StringComparison.OrdinalIgnoreCase))
+                            // Group items that are not a BarItemLink are skipped.
+                            if (link != null && string.Equals(link.BarItemName, itemName, StringComparison.OrdinalIgnoreCase))
                             {
                                 return link;
                             }
@@ -1375,7 +1374,7 @@ namespace Talmerex.VisualExpert.UI.Touring
                         foreach (var item in ribbonpageGroup.Items)
                         {
                             var currentBarItem = item as BarItemLink;
-                            if (string.Equals(currentBarItem.BarItemName, itemName, StringComparison.OrdinalIgnoreCase))
+                            if (currentBarItem != null && string.Equals(currentBarItem.BarItemName, itemName, StringComparison.OrdinalIgnoreCase))
                             {
                                 // Selecting the page first creates its controls, so the link can
                                 // take focus.
@@ -1429,10 +1428,11 @@ namespace Talmerex.VisualExpert.UI.Touring
         {
             if (treeViewNode != null)
             {
-                // Moving to the last row forces the tree list to scroll and realize rows; after
-                // the flush the node's row element may be available, and the target is set on
-                // whatever element is returned.
+                // Moving to the last row and then scrolling the node into view makes the tree
+                // list realize the node's row; after the flush the target is set on whatever
+                // element is returned.
                 treeListControl.View.MoveLastRow();
+                treeListControl.View.ScrollIntoView(treeViewNode.RowHandle);
                 WaitForBackgroundProcess(treeListControl.Dispatcher);
                 var element = treeListControl.View.GetRowElementByRowHandle(treeViewNode.RowHandle);
                 SetTourTargetElementToTreeNode(element, targerElementId);
@@ -1784,22 +1784,22 @@ namespace Talmerex.VisualExpert.UI.Touring
             try
             {
                 BaseLayoutItem messageLogPanel = null;
+                LayoutItemSetting messageLogSetting = new LayoutItemSetting();
                 if (Controller.PanelMsgLog.IsVisible)
                 {
-                    // The message log is hidden for the tour; its entry is flagged as docked so it
-                    // is docked again when the layout is restored.
+                    // The message log is hidden for the tour; its state is recorded first and its
+                    // entry is flagged as docked only if it was docked, so restoring brings it back.
+                    messageLogSetting.IsClosedPanel = Controller.PanelMsgLog.Closed;
+                    messageLogSetting.IsFloatingPanel = Controller.PanelMsgLog.IsFloating;
+                    messageLogSetting.IsAutoHiddenPanel = Controller.PanelMsgLog.IsAutoHidden;
+                    messageLogSetting.IsDockPanel = !messageLogSetting.IsFloatingPanel && !messageLogSetting.IsAutoHiddenPanel;
                     Controller.DemoDockContainer.DockController.Hide(Controller.PanelMsgLog);
                     messageLogPanel = Controller.PanelMsgLog;
                 }
 
                 if (messageLogPanel != null)
                 {
-                    LayoutItemSetting messageLogSetting = new LayoutItemSetting();
                     messageLogSetting.Panel = messageLogPanel;
-                    messageLogSetting.IsClosedPanel = messageLogPanel.Closed;
-                    messageLogSetting.IsFloatingPanel = messageLogPanel.IsFloating;
-                    messageLogSetting.IsAutoHiddenPanel = messageLogPanel.IsAutoHidden;
-                    messageLogSetting.IsDockPanel = true;
                     layoutItemSettings.Add(messageLogSetting);
                 }
             }
