@@ -759,12 +759,12 @@ namespace Talmerex.VisualExpert.UI.Touring
             var listSupportedVirtualItems = new List<VETreeviewItem>();
             foreach (var item in items)
             {
-                if (listItems.Count >= 3)
+                if (listItems.Count >= count)
                     break;
 
                 if (item.IsNonVirtualItem())
                     listItems.Add(item);
-                else if (listSupportedVirtualItems.Count < 3 && CanSupportedItem(item as VEItemUI))
+                else if (listSupportedVirtualItems.Count < count && item is VEItemUI && CanSupportedItem(item as VEItemUI))
                     listSupportedVirtualItems.Add(item);
             }
             // When there are already enough real nodes, the list is cut to count. Otherwise only
