@@ -202,8 +202,8 @@ namespace Talmerex.VisualExpert.UI.UIHelper.CodeRules
         /// </summary>
         private static string GetHtmlBody(VECodeRulesSummary codeRulesSummary)
         {
-            // This stays empty and is returned only when building the body throws. In that case
-            // the page keeps its head and has no body content.
+            // This stays empty. When building the body throws, the exception is logged and passed
+            // on so the caller writes the "not available" page instead.
             string AnalsysDateMessage = string.Empty;
             try
             {
@@ -646,6 +646,7 @@ namespace Talmerex.VisualExpert.UI.UIHelper.CodeRules
             catch (System.Exception exc)
             {
                 VETraceHelper.WriteException(exc);
+                throw;
             }
 
             return AnalsysDateMessage;
@@ -673,8 +674,8 @@ namespace Talmerex.VisualExpert.UI.UIHelper.CodeRules
             IssuesBarChartManager.GenerateTechnicalDebtBarChart(codeRulesSummary);
 
             // This template goes through string.Format, so every literal brace in the JavaScript
-            // must be doubled ({{ and }}). A single brace would make Format throw, and GetHtmlBody
-            // would then return an empty body. Slots {0}-{7} receive the chart scripts in the
+            // must be doubled ({{ and }}). A single brace would make Format throw, and the caller
+            // would then write the "not available" page. Slots {0}-{7} receive the chart scripts in the
             // order of the Format call below.
             var htmlScriptTemplate = @"
                   <script type=""text/javascript"">
