@@ -69,7 +69,7 @@ namespace Talmerex.VisualExpert.UI.UIHelper.CodeRules
                         font:
                         {{
                             size: 12,
-                            wight: 'bold'
+                            weight: 'bold'
                         }},
                         position: 'columns',
                         textOverflow:'none',
@@ -149,7 +149,7 @@ namespace Talmerex.VisualExpert.UI.UIHelper.CodeRules
                         font:
                         {{
                             size: 12,
-                            wight: 'bold'
+                            weight: 'bold'
                         }},
                         position: 'columns',
                         textOverflow:'none',
