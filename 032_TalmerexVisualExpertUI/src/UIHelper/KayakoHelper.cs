@@ -64,7 +64,7 @@ namespace Talmerex.VisualExpert.UI.UIHelper
 
                     Uri url = new Uri(sURL);
 
-                    WebBrowserForm frm = new WebBrowserForm();
+                    using (WebBrowserForm frm = new WebBrowserForm())
 
                     if (frm.BrowseAndWait(url, 20))
                     {
