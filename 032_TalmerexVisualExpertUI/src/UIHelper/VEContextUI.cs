@@ -370,6 +370,7 @@ namespace Talmerex.VisualExpert.UI.UIHelper
         /// True is the dock panel closabled
         /// </summary>
         [ProtoMember(9)]
+        [DefaultValue(true)]
         public bool AllowClose { get; set; }
         /// <summary>
         /// Icons of symbol
@@ -691,6 +692,7 @@ namespace Talmerex.VisualExpert.UI.UIHelper
             LineNumber = veItem.LineNumber;
             Name = veItem.Name;
             SourceCodeExtractedId = veItem.SourceCodeExtractedId;
+            SourceCodeID = veItem.SourceCodeId;
             StartIndex = veItem.StartIndex;
             Type = veItem.Type;
 
