@@ -50,9 +50,11 @@ namespace Talmerex.VisualExpert.UI.UIHelper
 
         public static ItemContainer GetContainerAtPoint<ItemContainer>(this ItemsControl control, Point point) where ItemContainer : DependencyObject
         {
-            // HitTest returns null when the point misses the control, and the next line would then
-            // fail.
+            // HitTest returns null when the point misses the control, and then no container is
+            // found.
             HitTestResult result = VisualTreeHelper.HitTest(control, point);
+            if (result == null)
+                return null;
             DependencyObject container = result.VisualHit;
             // The walk stops at the visual root, so the result is null when no ancestor has the
             // requested container type.
