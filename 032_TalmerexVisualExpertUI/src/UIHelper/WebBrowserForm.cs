@@ -42,6 +42,7 @@ namespace Talmerex.VisualExpert.UI.UIHelper
             Application.DoEvents();
             requestCompleted = false;
             text = String.Empty;
+            innerText = String.Empty;
             DateTime endTime = DateTime.Now.AddSeconds(secondsToWait);
 
             DocumentCompleted += OnDocumentCompleted;
@@ -129,10 +130,12 @@ namespace Talmerex.VisualExpert.UI.UIHelper
 
         private void OnDocumentCompleted(object sender, WebBrowserDocumentCompletedEventArgs e)
         {
+            if (this.ReadyState != WebBrowserReadyState.Complete)
+                return;
             requestCompleted = true;
             text = this.DocumentText;
-            // Throws if the loaded document has no body.
-            innerText = this.Document.Body.InnerText;
+            // Empty if the loaded document has no body.
+            innerText = (this.Document != null && this.Document.Body != null) ? this.Document.Body.InnerText : String.Empty;
         }
 
         internal string GetText()
