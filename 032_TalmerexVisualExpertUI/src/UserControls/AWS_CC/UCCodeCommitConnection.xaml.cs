@@ -418,6 +418,7 @@ namespace Talmerex.VisualExpert.UI.UserControls.AWS_CC
 
                 // The selection is cleared before the branch list is replaced so that the old
                 // branch is not left selected while the list changes.
+                VESourceControlItem previousBranch = this.SelectedBranch;
                 this.cmbRepositoryBranchList.SelectedIndex = -1;
                 this.CodeCommitBranches.Clear();
                 this.SourceCodeLocationCodeCommit.GetBranchesCollection(this.SelectedRepository).ForEach(x => this.CodeCommitBranches.Add(x));
@@ -425,13 +426,13 @@ namespace Talmerex.VisualExpert.UI.UserControls.AWS_CC
                 // Keeps the branch the user chose earlier when the new repository has it.
                 // Otherwise IndexOf gives -1 and nothing is selected; with no earlier choice, the
                 // first branch is picked.
-                if (this.SelectedBranch is null)
+                if (previousBranch is null)
                 {
                     this.cmbRepositoryBranchList.SelectedIndex = 0;
                 }
                 else
                 {
-                    this.cmbRepositoryBranchList.SelectedIndex = this.CodeCommitBranches.IndexOf(this.SelectedBranch);
+                    this.cmbRepositoryBranchList.SelectedIndex = this.CodeCommitBranches.IndexOf(this.CodeCommitBranches.FirstOrDefault(x => x.Name == previousBranch.Name));
                 }
 
                 this.SourceCodeLocationCodeCommit.RepositoryName = this.SelectedRepository.Name;

@@ -594,19 +594,20 @@ namespace Talmerex.VisualExpert.UI.UserControls.Git
             try
             {
                 if (SelectedRepository == null) return;
+                VESourceControlItem previousBranch = SelectedBranch;
                 this.cmbRepositoryBranchList.SelectedIndex = -1;
                 GitBranches.Clear();
                 SourceCodeLocationGit.GetBranchesCollection(SelectedRepository).ForEach(x =>
                 {
                     GitBranches.Add(x);
                 });
-                if (SelectedBranch == null)
+                if (previousBranch == null)
                 {
                     cmbRepositoryBranchList.SelectedIndex = 0;
                 }
                 else
                 {
-                    cmbRepositoryBranchList.SelectedIndex = GitBranches.IndexOf(SelectedBranch);
+                    cmbRepositoryBranchList.SelectedIndex = GitBranches.IndexOf(GitBranches.FirstOrDefault(x => x.Name == previousBranch.Name));
                 }
 
                 SourceCodeLocationGit.RepositoryId = SelectedRepository.ID;
