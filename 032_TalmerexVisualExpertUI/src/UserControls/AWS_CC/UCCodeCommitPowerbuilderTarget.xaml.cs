@@ -455,10 +455,10 @@ namespace Talmerex.VisualExpert.UI.UserControls.AWS_CC
                 bool newValue = oldValue;
                 if (isEmptySearch == false)
                 {
-                    // Only the part after the last '/' is searched. A path with no '/' keeps its
-                    // previous match flag.
+                    // Only the part after the last '/' is searched. A path with no '/' is searched
+                    // whole.
                     var splitTable = veItem.SourceControlLocation.Split('/');
-                    if (splitTable.Length > 1)
+                    if (splitTable.Length > 0)
                     {
                         string ceva2 = splitTable[splitTable.Length - 1];
                         newValue = ceva2.ToUpper().Contains(search.ToUpper());

@@ -416,7 +416,7 @@ namespace Talmerex.VisualExpert.UI.UserControls.Git
 
         /// <summary>
         /// Matches case-insensitively against the last '/' segment of the location. A location
-        /// containing no '/' keeps its previous found state. A newly found row is expanded.
+        /// containing no '/' is matched whole. A newly found row is expanded.
         /// </summary>
         private void SearchChildren(PBSourceControlUI veItem, string search, bool isEmptySearch)
         {
@@ -432,7 +432,7 @@ namespace Talmerex.VisualExpert.UI.UserControls.Git
                 else
                 {
                     var strArr = veItem.SourceControlLocation.Split('/');
-                    if(strArr.Length > 1)
+                    if(strArr.Length > 0)
                     {
                         var repoStrFound = strArr[strArr.Length - 1] ;
                          isFound = repoStrFound.ToUpper().Contains(search.ToUpper());

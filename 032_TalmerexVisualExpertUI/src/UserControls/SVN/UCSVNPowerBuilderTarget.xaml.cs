@@ -428,10 +428,10 @@ namespace Talmerex.VisualExpert.UI.UserControls.SVN
                 else
                 {
                     // Only the last segment of the path is matched, case-insensitively; a path
-                    // with no '/' keeps its previous IsFound value. For "repo/trunk/app.pbt",
+                    // with no '/' is matched whole. For "repo/trunk/app.pbt",
                     // searching "APP" matches.
                     var splitted = veItem.SourceControlLocation.Split('/');
-                    if (splitted.Length > 1)
+                    if (splitted.Length > 0)
                     {
                         string path = splitted[splitted.Length - 1];
                         isMatch = path.ToUpper().Contains(search.ToUpper());
