@@ -236,6 +236,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
         {
             try
             {
+                this.SelectedNode = null;
                 this.Close();
             }
             catch (Exception ex)

@@ -176,8 +176,7 @@ namespace Talmerex.VisualExpert.UI.UserControls.AWS_CC
         private void OkButton_Click(object sender, RoutedEventArgs e)
         {
             // The dialog closes only when a PowerBuilder target or project file is selected.
-            // Cancel leaves SelectedNode as it is, so the caller applies the same file check
-            // again.
+            // Cancel clears SelectedNode, so the caller sees no selection.
             try
             {
                 if (VESourceCodeLocationPBTarget.IsPBTargetOrProjectFile(SelectedNode?.Path))
@@ -206,6 +205,7 @@ namespace Talmerex.VisualExpert.UI.UserControls.AWS_CC
         {
             try
             {
+                SelectedNode = null;
                 this.Close();
             }
             catch (Exception exception)

@@ -137,8 +137,8 @@ namespace Talmerex.VisualExpert.UI.UserControls.Git
 
         /// <summary>
         /// The window closes only when the selected node's path is a target or project file; a null
-        /// selection goes through the same check and shows the error. Cancel leaves SelectedNode as
-        /// whatever row was last selected, so callers re-check the path.
+        /// selection goes through the same check and shows the error. Cancel clears SelectedNode, so
+        /// callers see no selection.
         /// </summary>
         private void OkButton_Click(object sender, RoutedEventArgs e)
         {
@@ -164,6 +164,7 @@ namespace Talmerex.VisualExpert.UI.UserControls.Git
         {
             try
             {
+                SelectedNode = null;
                 this.Close();
             }
             catch(Exception ex)

@@ -131,8 +131,8 @@ namespace Talmerex.VisualExpert.UI.UserControls.SVN
 
                 VESourceControlItem selectedPBT = pbtreeView.SelectedNode;
 
-                // The browser's OK only closes on a target or project file, but a node selected
-                // before Cancel still reaches here, so the file type is checked again.
+                // The browser's OK only closes on a target or project file; the file type is
+                // checked again here.
                 if (VESourceCodeLocationPBTarget.IsPBTargetOrProjectFile(selectedPBT.Path))
                 {
                     var createProjectWizardV2View = Window.GetWindow(Parent) as CreateProjectWizardV2;

@@ -174,6 +174,7 @@ namespace Talmerex.VisualExpert.UI.UserControls.SVN
         {
             try
             {
+                SelectedNode = null;
                 this.Close();
             }
             catch (Exception ex)
