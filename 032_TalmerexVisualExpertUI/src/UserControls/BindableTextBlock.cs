@@ -21,6 +21,9 @@ namespace Talmerex.VisualExpert.UI.UserControls
         private static void OnPropertyChanged(DependencyObject sender, DependencyPropertyChangedEventArgs e)
         {
             BindableTextBlock o = sender as BindableTextBlock;
+            ObservableCollection<Inline> old = e.OldValue as ObservableCollection<Inline>;
+            if (old != null)
+                old.CollectionChanged -= o.InlineCollectionChanged;
             ObservableCollection<Inline> li = e.NewValue as ObservableCollection<Inline>;
             o.Inlines.Clear();
             if (li == null)
