@@ -92,6 +92,7 @@ namespace Talmerex.VisualExpert.UI.UserControls.Configuration
                 DataViewBase dv = this.view;
 
                 GridRow r = (GridRow)dv.GetRowElementByRowHandle(dv.FocusedRowHandle);
+                if (r == null) return;
                 var rowData = r.RowDataContent.DataContext;
                 object row = ((RowData)rowData).Row;
                 ProjectSubject subject = (ProjectSubject)row;
