@@ -36,7 +36,7 @@ public partial class AddDatabaseWindow : Window
             // DatabaseName is assigned only on this path. After Cancel it keeps its prior value,
             // which is null for a new window.
             DatabaseName = this.txtDBName.Text;
-            this.DialogResult = false;
+            this.DialogResult = true;
         }
         else
         {
