@@ -79,6 +79,9 @@ namespace Talmerex.VisualExpert.UI.UserControls
 
                     if (hitInfo.InRowCell)
                     {
+                        // Handled is set before any await, so the grid does not also treat the
+                        // press as a row selection.
+                        e.Handled = true;
                         object rowObject = await grid.GetRowAsync(hitInfo.RowHandle);
                         if (rowObject is VEDefectHistoryItem activity)
                         {
@@ -95,9 +98,6 @@ namespace Talmerex.VisualExpert.UI.UserControls
                                     Topmost = true
                                 };
                                 window.ShowDialog();
-                                // Handled is set only after the modal window closes, so the grid
-                                // does not also treat the press as a row selection.
-                                e.Handled = true;
                             }
                         }
                     }
@@ -147,7 +147,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
             catch (Exception ex)
             {
                 VETraceHelper.WriteException(ex);
-                return null;
+                return new FetchRowsResult(new VEDefectHistoryItem[0], false);
             }
         }
 
