@@ -87,6 +87,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
             // fetched VEItemUI is not used afterwards.
             var treeview = MainWindow.Controller.TreewiewActive;
             treeview?.ExecuteDefaultMacros();
+            e.Handled = true;
 
 
             TreeViewItem clickedItem = sender as TreeViewItem;
