@@ -63,8 +63,13 @@ namespace Talmerex.VisualExpert.UI.UserControls.EditSource
         private void Window_ContentRendered(object sender, EventArgs e)
         {
             // Loading runs on a worker thread; HideProgress runs on completion even when loading
-            // threw, and then reads editSourceCode, which can still be null.
-            Task.Factory.StartNew(() => GetSourceCodeForEdit()).ContinueWith(data => HideProgress());
+            // threw, after the error is reported, and closes the window if nothing was loaded.
+            Task.Factory.StartNew(() => GetSourceCodeForEdit()).ContinueWith(data =>
+            {
+                if (data.IsFaulted)
+                    this.Dispatcher.Invoke(new Action(() => MessageBox.Show(this, data.Exception.GetBaseException().Message, TranslationManager.Instance.Translate("VEU_TitleVE7").ToString(), MessageBoxButton.OK, MessageBoxImage.Error)));
+                HideProgress();
+            });
         }
 
         private void HandleEsc(object sender, System.Windows.Input.KeyEventArgs e)
@@ -156,6 +161,11 @@ namespace Talmerex.VisualExpert.UI.UserControls.EditSource
                 tbLoadingMSG.Visibility = System.Windows.Visibility.Hidden;
                 grdSourceCode.Visibility = System.Windows.Visibility.Visible;
                 grdSourceCodeHeader.Visibility = System.Windows.Visibility.Visible;
+                if (editSourceCode == null)
+                {
+                    Close();
+                    return;
+                }
                 // A successful fetch with empty source is treated as not found and the window
                 // closes.
                 if (editSourceCode.IsSuccess)
@@ -317,6 +327,8 @@ namespace Talmerex.VisualExpert.UI.UserControls.EditSource
                         break;
                 }
                 RegisterServicesInLanguage(syntaxLanguage);
+                if (language == VELanguage.Pl_Sql || language == VELanguage.SqlServer || language == VELanguage.GenericSQL)
+                    syntaxLanguage.RegisterLineCommenter(new LineBasedLineCommenter() { StartDelimiter = "--" });
                 LanguageCache.Add(language, syntaxLanguage);
             }
 
