@@ -135,14 +135,14 @@ namespace Talmerex.VisualExpert.UI.UserControls.File
             {
                 if (SelectedFolders != null)
                 {
+                    this.HasSubFolders = false;
                     foreach (var item in SelectedFolders)
                     {
                         DirectoryInfo parentFolder = new DirectoryInfo(item.Path);
                         DirectoryInfo[] cFolders = parentFolder.GetDirectories();
-                        // This is overwritten for every folder, so it reflects only the last
-                        // folder in SelectedFolders.
+                        // This is true when any folder in SelectedFolders has subfolders.
                         if (cFolders.Length == 0)
-                            this.HasSubFolders = false;
+                            continue;
                         else
                             this.HasSubFolders = true;
 
@@ -155,11 +155,11 @@ namespace Talmerex.VisualExpert.UI.UserControls.File
                         {
                             foreach (var item in SelectedFolders)
                             {
-                                // Each pass assigns rather than appends, so only the last selected
-                                // folder's extensions survive this loop. The search throws on the
+                                // Each pass appends, so every selected folder's extensions are
+                                // kept. The search throws on the
                                 // first folder it cannot read, which sends the whole scan to the
                                 // catch below.
-                                directoryfileList = Directory.GetFiles(item.Path, "*.*", SearchOption.AllDirectories).ToList().Select(x => Path.GetExtension(x)).Distinct().ToList();
+                                directoryfileList.AddRange(Directory.GetFiles(item.Path, "*.*", SearchOption.AllDirectories).ToList().Select(x => Path.GetExtension(x)).Distinct().ToList());
                             }
                         }
                         catch (UnauthorizedAccessException)
@@ -183,7 +183,7 @@ namespace Talmerex.VisualExpert.UI.UserControls.File
                     {
                         foreach (var item in SelectedFolders)
                         {
-                            directoryfileList = Directory.GetFiles(item.Path).ToList().Select(x => Path.GetExtension(x)).Distinct().ToList();
+                            directoryfileList.AddRange(Directory.GetFiles(item.Path).ToList().Select(x => Path.GetExtension(x)).Distinct().ToList());
                         }
                     }
                     // Extensions are lowercased before filtering, so that both the blacklist and
@@ -229,15 +229,15 @@ namespace Talmerex.VisualExpert.UI.UserControls.File
             try
             {
                 // Recurses into child folders depth-first, then adds the extensions of this
-                // folder's own files. These are neither lowercased nor blacklisted here;
-                // GetSourceControlFileList handles case and the blacklist only for top-level
+                // folder's own files. These are lowercased and blacklisted here, as
+                // GetSourceControlFileList does for top-level
                 // files.
                 var childFolders = folderChild.Children.Where(x => x.IsFolder == true);
                 foreach (var childFolder in childFolders)
                 {
                     fileList.AddRange(GetSourceControlChildFileList(childFolder));
                 }
-                var fileSubList = folderChild.Children.Where(x => x.IsFolder == false).Select(x => Path.GetExtension(x.Path)).Distinct().ToList();
+                var fileSubList = folderChild.Children.Where(x => x.IsFolder == false).Select(x => Path.GetExtension(x.Path).ToLowerInvariant()).Distinct().Except(blackListExtention).ToList();
                 fileList.AddRange(fileSubList);
 
                 return fileList;
@@ -274,20 +274,20 @@ namespace Talmerex.VisualExpert.UI.UserControls.File
 
                                 // The presence of a .pbsln file anywhere below marks a
                                 // PowerBuilder workspace. Paths containing "build" or a "\.pb\"
-                                // segment are then skipped. The "build" test matches anywhere in
-                                // the full path, folder or file name alike.
+                                // segment are then skipped. The "build" test looks only at the
+                                // folder part of the path below the selected root.
                                 string[] files = Directory.GetFiles(item.Path, "*.pbsln", SearchOption.AllDirectories);
                                 if (files.Count() > 0)
                                 {
-                                    directoryfileList = Directory.GetFiles(item.Path, "*.*", SearchOption.AllDirectories)
-                                                                 .ToList().Where(dir => !dir.Contains("build", StringComparison.OrdinalIgnoreCase) && !dir.Contains(@"\.pb\", StringComparison.OrdinalIgnoreCase))
+                                    directoryfileList.AddRange(Directory.GetFiles(item.Path, "*.*", SearchOption.AllDirectories)
+                                                                 .ToList().Where(dir => !(Path.GetDirectoryName(Path.GetRelativePath(item.Path, dir)) ?? string.Empty).Contains("build", StringComparison.OrdinalIgnoreCase) && !dir.Contains(@"\.pb\", StringComparison.OrdinalIgnoreCase))
                                                                  .Select(x => Path.GetExtension(x))
                                                                   .Distinct()
-                                                                   .ToList();
+                                                                   .ToList());
                                 }
                                 else
                                 {
-                                    directoryfileList = Directory.GetFiles(item.Path, "*.*", SearchOption.AllDirectories).ToList().Select(x => Path.GetExtension(x)).Distinct().ToList();
+                                    directoryfileList.AddRange(Directory.GetFiles(item.Path, "*.*", SearchOption.AllDirectories).ToList().Select(x => Path.GetExtension(x)).Distinct().ToList());
                                 }
 
 
@@ -311,7 +311,7 @@ namespace Talmerex.VisualExpert.UI.UserControls.File
                     {
                         foreach (var item in SelectedFolders)
                         {
-                            directoryfileList = Directory.GetFiles(item.Path).ToList().Select(x => Path.GetExtension(x)).Distinct().ToList();
+                            directoryfileList.AddRange(Directory.GetFiles(item.Path).ToList().Select(x => Path.GetExtension(x)).Distinct().ToList());
                         }
                     }
                     directoryfileList.ForEach(x => fileList.Add(x.ToLowerInvariant()));
@@ -382,18 +382,15 @@ namespace Talmerex.VisualExpert.UI.UserControls.File
         {
             List<string> fileList = new List<string>();
 
+            this.HasSubFolders = false;
             foreach (var item in SelectedSourceControlFolders)
             {
-                // HasSubFolders, like the local scan, reflects only the last item. Subfolders are
-                // searched only when scanning is on and children exist.
+                // HasSubFolders, like the local scan, is true when any item has subfolders.
+                // Subfolders are searched only when scanning is on and children exist.
                 var folderChildren = item.Children.Where(x => x.IsFolder == true);
                 if (folderChildren.Count() > 0)
                 {
                     this.HasSubFolders = true;
-                }
-                else
-                {
-                    this.HasSubFolders = false;
                 }
                 if (ScanSubFolder.IsChecked.Value && folderChildren.Count() > 0)
                 {
@@ -575,7 +572,7 @@ namespace Talmerex.VisualExpert.UI.UserControls.File
             var dfe = btn.DataContext as DirectoryFilterExtention;
             // Removes the first entry whose Mask matches ignoring case, which is the clicked item
             // when masks are unique.
-            var mask = ExtentionList.FirstOrDefault(x => x.Mask.ToLowerInvariant() == dfe.Mask.ToLowerInvariant());
+            var mask = ExtentionList.FirstOrDefault(x => x.Mask?.ToLowerInvariant() == dfe.Mask.ToLowerInvariant());
             if (mask != null)
             {
                 ExtentionList.Remove(mask);
