@@ -230,6 +230,8 @@ namespace Talmerex.VisualExpert.UI.UserControls.File
                     {
                         System.IO.FileInfo fileInfo = new System.IO.FileInfo(file);
                         fileList.Add(fileInfo);
+                        EntryFileSystem entry = new VEFileSystem(fileInfo).GetFileEntry();
+                        if (!FileSystemTarget.Contains(entry, entryFileSystemComparer)) FileSystemTarget.Add(entry);
                     }
                 }
             }
@@ -419,7 +421,7 @@ namespace Talmerex.VisualExpert.UI.UserControls.File
             {
                 using (new VECursorSelected(Cursors.Wait))
                 {
-                    string folderPath = string.Empty;
+                    string folderPath = (sender as TextBox)?.Text ?? string.Empty;
                     if (Directory.Exists(folderPath))
                     {
                         DirectoryInfo directoryInfo = new DirectoryInfo(folderPath);
@@ -432,7 +434,7 @@ namespace Talmerex.VisualExpert.UI.UserControls.File
                             {
                                 currentNode = FileSystemTLV.Nodes.FirstOrDefault(X => (X.Content as VEFileSystem).DisplayName == FolderName + "\\");
                             }
-                            else
+                            else if (currentNode != null)
                             {
                                 currentNode = currentNode.Nodes.FirstOrDefault(X => (X.Content as VEFileSystem).DisplayName == FolderName);
                             }
@@ -442,8 +444,11 @@ namespace Talmerex.VisualExpert.UI.UserControls.File
                             }
                             i = i + 1;
                         }
-                        if (currentNode != null) currentNode.IsChecked = true;
-                        treeListControl1.SelectedItems = new List<object> { currentNode.Content };
+                        if (currentNode != null)
+                        {
+                            currentNode.IsChecked = true;
+                            treeListControl1.SelectedItems = new List<object> { currentNode.Content };
+                        }
                     }
                 }
             }
@@ -547,7 +552,7 @@ namespace Talmerex.VisualExpert.UI.UserControls.File
                         {
                             currentNode = FileSystemTLV.Nodes.FirstOrDefault(X => (X.Content as VEFileSystem).DisplayName == FolderName + "\\");
                         }
-                        else
+                        else if (currentNode != null)
                         {
                             // This follows the expanded node's children, so each segment depends
                             // on the previous one being found.
@@ -559,8 +564,11 @@ namespace Talmerex.VisualExpert.UI.UserControls.File
                         }
                         i = i + 1;
                     }
-                    if (currentNode != null) currentNode.IsChecked = true;
-                    treeListControl1.SelectedItems = new List<object> { currentNode.Content };
+                    if (currentNode != null)
+                    {
+                        currentNode.IsChecked = true;
+                        treeListControl1.SelectedItems = new List<object> { currentNode.Content };
+                    }
                 }
             }
             return currentNode;
