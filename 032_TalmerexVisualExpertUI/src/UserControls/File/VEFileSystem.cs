@@ -113,7 +113,7 @@ namespace Talmerex.VisualExpert.UI.UserControls.File
                     {
                         foreach (var folder in Directory.GetDirectories())
                         {
-                            if (!folder.Attributes.HasFlag(FileAttributes.Hidden | FileAttributes.System | FileAttributes.Directory))
+                            if ((folder.Attributes & (FileAttributes.Hidden | FileAttributes.System)) == 0)
                             {
                                 result.Add(new VEFileSystem(folder));
                             }
