@@ -11,6 +11,7 @@ namespace Talmerex.VisualExpert.UI.UserControls.GenerateDocument
     using System.IO;
     using System.Linq;
     using System.Reflection;
+    using System.Runtime.InteropServices;
     using System.Windows;
     using System.Windows.Controls;
     using System.Windows.Interop;
@@ -90,6 +91,7 @@ namespace Talmerex.VisualExpert.UI.UserControls.GenerateDocument
                 {
                     newStyle.Editable = true;
                     ReadOnly = false;
+                    this.btnBrowseLogo.IsEnabled = true;
                 }
                 
                 this.propertyStyle.DataObject = newStyle;
@@ -334,14 +336,28 @@ namespace Talmerex.VisualExpert.UI.UserControls.GenerateDocument
                     enc.Frames.Add(BitmapFrame.Create(imageSource));
                     enc.Save(outStream);
                 }
-                return new System.Drawing.Bitmap(outStream);
+                using (System.Drawing.Bitmap streamBitmap = new System.Drawing.Bitmap(outStream))
+                {
+                    return new System.Drawing.Bitmap(streamBitmap);
+                }
             }
         }
         public static BitmapSource BitmapToBitmapSource(Bitmap bitmap)
         {
-            // GetHbitmap allocates a GDI handle that is not released here.
-            return Imaging.CreateBitmapSourceFromHBitmap(bitmap.GetHbitmap(), IntPtr.Zero, Int32Rect.Empty, BitmapSizeOptions.FromEmptyOptions());
+            // GetHbitmap allocates a GDI handle that is released once the source is created.
+            IntPtr hBitmap = bitmap.GetHbitmap();
+            try
+            {
+                return Imaging.CreateBitmapSourceFromHBitmap(hBitmap, IntPtr.Zero, Int32Rect.Empty, BitmapSizeOptions.FromEmptyOptions());
+            }
+            finally
+            {
+                DeleteObject(hBitmap);
+            }
         }
+
+        [DllImport("gdi32.dll")]
+        private static extern bool DeleteObject(IntPtr hObject);
 
     }
 }
