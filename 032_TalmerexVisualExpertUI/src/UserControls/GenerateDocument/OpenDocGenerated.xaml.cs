@@ -66,12 +66,14 @@ namespace Talmerex.VisualExpert.UI.UserControls.GenerateDocument
                 {
                     if (objParent.ucDocCenter.DocumentationVM.SelectedFormat == VEDocumentationFormat.RTF || objParent.ucDocCenter.DocumentationVM.SelectedFormat == VEDocumentationFormat.Excel)
                     {
-                        Process proccess = new Process();
-                        proccess.StartInfo.FileName = DocPath;
-                        proccess.StartInfo.WorkingDirectory = Path.GetDirectoryName(DocPath);
-                        proccess.StartInfo.UseShellExecute = true;
-                        proccess.Start();
-                        proccess.WaitForInputIdle();
+                        using (Process proccess = new Process())
+                        {
+                            proccess.StartInfo.FileName = DocPath;
+                            proccess.StartInfo.WorkingDirectory = Path.GetDirectoryName(DocPath);
+                            proccess.StartInfo.UseShellExecute = true;
+                            proccess.Start();
+                            proccess.WaitForInputIdle();
+                        }
                     }
                     else
                     {
