@@ -513,7 +513,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
 
         public int GetHashCode(TFSConnection obj)
         {
-            return string.Format("{0}_{1}_{2}", obj.ServerURL, obj.UserName, obj.AuthenticationType).GetHashCode();
+            return string.Format("{0}", obj.ServerURL).GetHashCode();
         }
     }
 

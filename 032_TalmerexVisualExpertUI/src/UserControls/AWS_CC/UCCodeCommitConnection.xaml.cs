@@ -567,10 +567,9 @@ namespace Talmerex.VisualExpert.UI.UserControls.AWS_CC
 
         public int GetHashCode(CodeCommitConnection obj)
         {
-            // Hashes ServerURL, UserName and AuthenticationType together, while Equals looks at
-            // ServerURL only. Enumerable.Contains with this comparer calls Equals alone, so the
-            // lists here are deduplicated by URL.
-            return $"{obj.ServerURL}_{obj.UserName}_{obj.AuthenticationType}".GetHashCode();
+            // Hashes ServerURL only, as Equals compares it alone, so the lists here are
+            // deduplicated by URL.
+            return $"{obj.ServerURL}".GetHashCode();
         }
     }
 

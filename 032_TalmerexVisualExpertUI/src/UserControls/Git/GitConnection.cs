@@ -28,7 +28,7 @@ namespace Talmerex.VisualExpert.UI.UserControls.Git
         }
         public int GetHashCode(GitConnection obj)
         {
-            return String.Format("{0}_{1}_{2}", obj.ServerURL, obj.UserName, obj.AuthenticationType).GetHashCode();
+            return String.Format("{0}", obj.ServerURL).GetHashCode();
         }
     }
 

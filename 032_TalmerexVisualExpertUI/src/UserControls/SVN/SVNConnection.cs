@@ -36,13 +36,12 @@ namespace Talmerex.VisualExpert.UI.UserControls.SVN
         }
 
         /// <summary>
-        /// The hash also mixes in UserName and AuthenticationType. As a result, two entries that
-        /// Equals treats as the same can hash differently, which matters when this comparer is used
-        /// by hashing collections. The Contains calls in this step use Equals only.
+        /// The hash uses ServerURL only, as Equals does, so two entries that Equals treats as the
+        /// same hash alike.
         /// </summary>
         public int GetHashCode(SVNConnection obj)
         {
-            return (string.Format("{0}_{1}_{2}", obj.ServerURL, obj.UserName, obj.AuthenticationType)).GetHashCode();
+            return (string.Format("{0}", obj.ServerURL)).GetHashCode();
         }
     }
 }
