@@ -253,7 +253,7 @@ namespace Talmerex.VisualExpert.UI.UserControls.Git
                 {
                     using (new VECursorSelected(Cursors.Wait))
                     {
-                        string path = String.Empty;
+                        string path = (sender as TextBox)?.Text ?? string.Empty;
 
                         if (Directory.Exists(path))
                         {
