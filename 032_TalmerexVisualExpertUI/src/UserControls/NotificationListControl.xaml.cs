@@ -246,6 +246,11 @@ namespace Talmerex.VisualExpert.UI.UserControls
                     NotificationId = notification.NotificationId,
                     ActionType = VENotificationActionType.Open
                 });
+                if (result.notification == null)
+                {
+                    ProcessActionResult(result);
+                    return;
+                }
                 // The event type of the returned notification chooses where to navigate; unlisted
                 // types fall back to the action's redirection URL.
                 var notificationevent = result.notification.VENotificationEvent;
