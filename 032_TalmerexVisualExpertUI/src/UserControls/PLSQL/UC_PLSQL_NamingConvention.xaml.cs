@@ -91,6 +91,7 @@ namespace Talmerex.VisualExpert.UI.UserControls.PLSQL
             catch (Exception ex)
             {
                 MainWindow win = Application.Current.MainWindow as MainWindow;
+                ExceptionWindow.ShowError(ex);
             }
         }
 

@@ -45,6 +45,7 @@ namespace Talmerex.VisualExpert.UI.UserControls.TSQL
             catch (Exception ex)
             {
                 var mainWindow = (Application.Current.MainWindow as WPFConsole.MainWindow);
+                ExceptionWindow.ShowError(ex);
             }
         }
 
