@@ -25,10 +25,13 @@ namespace Talmerex.VisualExpert.UI.UserControls.PowerBuilder
 
             }, (d, o) =>
             {
-                // Subscribes on every coercion, so one node can gain several handlers; they all
-                // write the same value.
-                if (((TreeListRowData)(d as GridRowContent).DataContext).Node != null)
+                // Subscribes on every coercion, removing any earlier subscription first so a node
+                // keeps a single handler.
+                if (d != null && (d as GridRowContent).DataContext != null && ((TreeListRowData)(d as GridRowContent).DataContext).Node != null)
+                {
+                    ((TreeListRowData)(d as GridRowContent).DataContext).Node.PropertyChanged -= new PropertyChangedEventHandler(Node_PropertyChanged);
                     ((TreeListRowData)(d as GridRowContent).DataContext).Node.PropertyChanged += new PropertyChangedEventHandler(Node_PropertyChanged);
+                }
                 return o;
             }));
 
