@@ -201,13 +201,14 @@ namespace Talmerex.VisualExpert.UI.UserControls.PowerBuilder
       {
         return pbexePath;
       }
-      // Changes are pushed to PBIDEConfig only when they differ from the path in VersionInfo,
-      // which is not itself updated here.
+      // Changes are pushed to PBIDEConfig only when they differ from the current path (the path in
+      // VersionInfo before the first assignment).
       set
       {
+        string previousPath = pbexePath ?? this.VersionInfo.ExePath;
         pbexePath = value;
 
-        if (this.VersionInfo.ExePath != pbexePath)
+        if (previousPath != pbexePath)
           PBIDEConfig.SetVersion(VersionInfo.Version, pbexePath);
         OnPropertyChanged("PBExePath");
       }
