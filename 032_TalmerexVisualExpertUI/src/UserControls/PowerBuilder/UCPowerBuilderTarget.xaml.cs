@@ -189,7 +189,7 @@ namespace Talmerex.VisualExpert.UI.UserControls.PowerBuilder
         public void SetDefaultWorkspacesFromRegistry(Version selectedversion)
         {
             var mcu = Registry.CurrentUser;
-            RegistryKey key = mcu.OpenSubKey(@"Software\Sybase\PowerBuilder\" + selectedversion + @"\Workspace");
+            using (RegistryKey key = mcu.OpenSubKey(@"Software\Sybase\PowerBuilder\" + selectedversion + @"\Workspace"))
 
             if (key != null)
             {
@@ -208,8 +208,10 @@ namespace Talmerex.VisualExpert.UI.UserControls.PowerBuilder
                             string newStr;
                             string complete = string.Empty;
                             bool previousFound = false;
+                            int pos = -1;
                             foreach (var rem in entrySplitted)
                             {
+                                pos++;
                                 // The previous step already used this part by joining it with a
                                 // literal '$', so it is skipped here.
                                 if (previousFound)
@@ -228,13 +230,13 @@ namespace Talmerex.VisualExpert.UI.UserControls.PowerBuilder
                                 else
                                 {
                                     // path doesn't exist (the last one is the name, we do not want), breaking function
-                                    var indexOf = entrySplitted.IndexOf(rem) + 1;
+                                    var indexOf = pos + 1;
                                     // A part that does not exist on disk on its own is tried again
                                     // joined to the next part with a literal '$'. If that also
                                     // fails, the rebuild stops.
                                     if (entrySplitted.Count > indexOf)
                                     {
-                                        var remPlus1 = entrySplitted[entrySplitted.IndexOf(rem) + 1];
+                                        var remPlus1 = entrySplitted[indexOf];
                                         complete = str + rem + "$" + remPlus1;
                                         // check if Path exist with next rem appended
                                         if (Directory.Exists(complete) || System.IO.File.Exists(complete))
@@ -539,11 +541,12 @@ namespace Talmerex.VisualExpert.UI.UserControls.PowerBuilder
         {
             bool isExist = false;
             TargetUI tgt = null;
+            List<TargetUI> dups = new List<TargetUI>();
             isExist = RootNode.Any(x => x.Location.ToUpperInvariant() == p.ToUpperInvariant());
             if (isExist) return;
             WorkSpaceUI result = new WorkSpaceUI(p);
-            // Only the last target found already in the tree is kept in tgt, so at most one
-            // duplicate is removed from the new workspace.
+            // Every target found already in the tree is collected, and each of them is removed
+            // from the new workspace.
             foreach (var t in result.Targets)
             {
                 t.IsSelected = IsSelected;
@@ -553,13 +556,14 @@ namespace Talmerex.VisualExpert.UI.UserControls.PowerBuilder
                     if (isExist)
                     {
                         tgt = t;
+                        dups.Add(t);
                         break;
                     }
                 }
             }
             if (tgt != null)
             {
-                result.Targets.Remove(tgt);
+                foreach (var d in dups) result.Targets.Remove(d);
             }
             RootNode.Add(result);
         }
@@ -672,9 +676,8 @@ namespace Talmerex.VisualExpert.UI.UserControls.PowerBuilder
                 var reSubItems = (veItem as WorkSpaceUI).Targets as ObservableCollection<TargetUI>;
                 if (!(reSubItems.Count > 0))
                 {
-                    // The increment above is undone for a workspace with no targets, so it does
-                    // not advance the row count.
-                    FirstSearchIndex--;
+                    // A workspace with no targets shows only its own row, which the increment
+                    // above already counted.
                 }
                 else
                 {
