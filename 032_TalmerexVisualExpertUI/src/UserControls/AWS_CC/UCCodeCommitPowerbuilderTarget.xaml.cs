@@ -116,9 +116,9 @@ namespace Talmerex.VisualExpert.UI.UserControls.AWS_CC
             try
             {
 
-                // Returns only when both are null; with a repository but no location, the cast and
-                // property reads below throw and the exception goes to the trace log.
-                if (SelectedRepository == null && SourceCodeLocationCodeCommit == null)
+                // Returns when the location is null, since a chosen target needs its connection;
+                // a null repository alone still opens the dialog.
+                if (SourceCodeLocationCodeCommit == null)
                     return;
 
                 UCCodeCommitTreeView window = new UCCodeCommitTreeView();

@@ -107,9 +107,9 @@ namespace Talmerex.VisualExpert.UI.UserControls.PowerBuilder
         {
             try
             {
-                // Returns only when both are null; if just one is null the dialog still opens with
-                // it.
-                if (SelectedProject == null && SourceCodeLocationTFS == null)
+                // Returns when the TFS location is null, since a chosen target needs its
+                // connection; a null project alone still opens the dialog.
+                if (SourceCodeLocationTFS == null)
                     return;
                 var tfsTree = new UCTFSTreeView
                 {
