@@ -544,7 +544,7 @@ namespace Talmerex.VisualExpert.UI.Views
           {
             // The file name carries the project, the analysis id and a timestamp down to
             // hundredths of a second.
-            string file = "Description_" + projectName + "_" + Analyse.Id + "_" + DateTime.Now.ToString("yyyy_MM_dd--HH_mm_ss.ff") + ".txt";
+            string file = "Description_" + new string(projectName.Select(c => Path.GetInvalidFileNameChars().Contains(c) ? '_' : c).ToArray()) + "_" + Analyse.Id + "_" + DateTime.Now.ToString("yyyy_MM_dd--HH_mm_ss.ff") + ".txt";
             string filePath = Path.Combine(Talmerex.VisualExpert.Common.Tools.VEFileSystemHelper.GetTempFolder(), file);
             File.WriteAllText(filePath, description.ToString());
             attchedFile = new AttchedFiles(file, filePath);

@@ -338,8 +338,8 @@ namespace Talmerex.VisualExpert.UI.Views
 
         /// <summary>
         /// Appends one entry as a bordered table to sb: an icon with a tooltip, the title, the
-        /// date, and the message across the full width. Title and message are inserted without HTML
-        /// escaping.
+        /// date, and the message across the full width. Title and message are HTML-encoded before
+        /// they are inserted.
         /// </summary>
         private void AddLine(Log item)
         {
@@ -374,12 +374,12 @@ namespace Talmerex.VisualExpert.UI.Views
             // The icon is embedded as a data URI so the report can be opened on its own, because
             // pack URIs cannot be resolved outside the application.
             sb.AppendFormat(@"<td width='10%'><img src='{0}' title='{1}' height='16' width='16' style='vertical-align:middle;' /></td>", GetImage(Image), title);
-            sb.AppendFormat(@"<td width='40%'>{0}</td>", item.Title);
+            sb.AppendFormat(@"<td width='40%'>{0}</td>", System.Net.WebUtility.HtmlEncode(item.Title));
             sb.AppendFormat(@"<td>{0}</td>", item.CreationDate.ToShortDateString());
             sb.Append(@"</tr>");
 
             // Message
-            sb.AppendFormat(@"<tr><td colspan='3'>{0}</td></tr>", item.Message);
+            sb.AppendFormat(@"<tr><td colspan='3'>{0}</td></tr>", System.Net.WebUtility.HtmlEncode(item.Message));
 
             sb.AppendFormat(@"</table>");
 
@@ -392,17 +392,21 @@ namespace Talmerex.VisualExpert.UI.Views
         /// </summary>
         public static string GetImage(BitmapImage bitmapImage)
         {
-            var stream = new MemoryStream();
-            BitmapEncoder encoder = new PngBitmapEncoder();
-            encoder.Frames.Add(BitmapFrame.Create(bitmapImage));
-            // Saving loads the pack resource; if the image cannot be found, an exception is thrown
-            // here and caught by the export handler.
-            encoder.Save(stream);
+            using (var stream = new MemoryStream())
+            {
+                BitmapEncoder encoder = new PngBitmapEncoder();
+                encoder.Frames.Add(BitmapFrame.Create(bitmapImage));
+                // Saving loads the pack resource; if the image cannot be found, an exception is
+                // thrown here and caught by the export handler.
+                encoder.Save(stream);
 
-            var bitmap = new System.Drawing.Bitmap(stream);
-            string image64 = UIHelper.BitmapClass.ToBase64String((System.Drawing.Bitmap)bitmap, System.Drawing.Imaging.ImageFormat.Png);
+                using (var bitmap = new System.Drawing.Bitmap(stream))
+                {
+                    string image64 = UIHelper.BitmapClass.ToBase64String((System.Drawing.Bitmap)bitmap, System.Drawing.Imaging.ImageFormat.Png);
 
-            return "data:image/png;base64," + image64;
+                    return "data:image/png;base64," + image64;
+                }
+            }
         }
 
         #endregion

@@ -1214,7 +1214,7 @@ namespace Talmerex.VisualExpert.UI.Views
 
                     try
                     {
-                        string fname = "Description_" + projectName + "_" + analyse.Id + "_" +
+                        string fname = "Description_" + new string(projectName.Select(c => Path.GetInvalidFileNameChars().Contains(c) ? '_' : c).ToArray()) + "_" + analyse.Id + "_" +
                                             DateTime.Now.ToString("yyyy_MM_dd--HH_mm_ss.ff") + ".txt";
 
                         string filepath = Path.Combine(VEFileSystemHelper.GetTempFolder(), fname);

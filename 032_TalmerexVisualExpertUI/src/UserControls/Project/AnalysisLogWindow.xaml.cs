@@ -143,7 +143,8 @@ namespace Talmerex.VisualExpert.UI.UserControls.Project
                     {
                         // The timestamp includes hundredths of a second, so files from repeated
                         // sends of the same analysis get distinct names.
-                        string fileNameWithoutExtension = "Description_" + projectName + "_" + this.AnalysisID + "_" + DateTime.Now.ToString("yyyy_MM_dd--HH_mm_ss.ff") + ".txt";
+                        string safeProjectName = new string(projectName.Select(c => Path.GetInvalidFileNameChars().Contains(c) ? '_' : c).ToArray());
+                        string fileNameWithoutExtension = "Description_" + safeProjectName + "_" + this.AnalysisID + "_" + DateTime.Now.ToString("yyyy_MM_dd--HH_mm_ss.ff") + ".txt";
                         string tempFileName = Path.Combine(VEFileSystemHelper.GetTempFolder(), fileNameWithoutExtension);
                         System.IO.File.WriteAllText(tempFileName, builder.ToString());
                         AttchedFiles = new AttchedFiles(fileNameWithoutExtension, tempFileName);
@@ -222,8 +223,8 @@ namespace Talmerex.VisualExpert.UI.UserControls.Project
         }
         /// <summary>
         /// Appends one bordered table for a log entry. Severity 1 maps to the aborted icon, 2 to
-        /// the warning icon, and any other value to completed. Title and message are inserted as
-        /// they are.
+        /// the warning icon, and any other value to completed. Title and message are HTML-encoded
+        /// before they are inserted.
         /// </summary>
         private void AddLine(Log item)
         {
@@ -252,10 +253,10 @@ namespace Talmerex.VisualExpert.UI.UserControls.Project
             sb.AppendFormat("<table width='100%' cellpadding=5 cellspacing=2 style='border:solid 1px black;'>");
             sb.Append("<tr>");
             sb.AppendFormat("<td width='10%'><img src='{0}' title='{1}' height='16' width='16' style='vertical-align:middle;' /></td>", GetImage(bitMap), content);
-            sb.AppendFormat("<td width='40%'>{0}</td>", item.Title);
+            sb.AppendFormat("<td width='40%'>{0}</td>", System.Net.WebUtility.HtmlEncode(item.Title));
             sb.AppendFormat("<td>{0}</td>", item.CreationDate.ToShortDateString());
             sb.Append("</tr>");
-            sb.AppendFormat("<tr><td colspan='3'>{0}</td></tr>", item.Message);
+            sb.AppendFormat("<tr><td colspan='3'>{0}</td></tr>", System.Net.WebUtility.HtmlEncode(item.Message));
             sb.AppendFormat("</table>");
             sb.Append("</div>");
 
@@ -268,16 +269,19 @@ namespace Talmerex.VisualExpert.UI.UserControls.Project
         public static string GetImage(BitmapImage bitmapImage)
         {
 
-            System.IO.MemoryStream memStream = new System.IO.MemoryStream();
-            BitmapEncoder encoder = new PngBitmapEncoder();
-            encoder.Frames.Add(BitmapFrame.Create(bitmapImage));
-            encoder.Save(memStream);
+            using (System.IO.MemoryStream memStream = new System.IO.MemoryStream())
+            {
+                BitmapEncoder encoder = new PngBitmapEncoder();
+                encoder.Frames.Add(BitmapFrame.Create(bitmapImage));
+                encoder.Save(memStream);
 
-            System.Drawing.Bitmap bmp = new System.Drawing.Bitmap(memStream);
+                using (System.Drawing.Bitmap bmp = new System.Drawing.Bitmap(memStream))
+                {
+                    string imageTitle = BitmapClass.ToBase64String(bmp, System.Drawing.Imaging.ImageFormat.Png);
 
-            string imageTitle = BitmapClass.ToBase64String(bmp, System.Drawing.Imaging.ImageFormat.Png);
-
-            return "data:image/png;base64," + imageTitle;
+                    return "data:image/png;base64," + imageTitle;
+                }
+            }
         }
         #endregion GetBase64StringForImage
 
