@@ -113,12 +113,14 @@ namespace Talmerex.VisualExpert.UI.UserControls.Project
 			{
 				lineOfCode = value;
 				OnPropertyChanged("LineOfCode");
+				OnPropertyChanged("DisplayLineOfCode");
+				OnPropertyChanged("LineOfCodeTooltip");
 			}
 		}
 
 		/// <summary>
 		/// Zero means no line count was computed, not an empty codebase; this property raises no
-		/// change notification of its own, so a later LineOfCode change does not refresh it.
+		/// change notification of its own, so the LineOfCode setter raises it.
 		/// </summary>
 		public string DisplayLineOfCode
 		{
