@@ -95,6 +95,7 @@ namespace Talmerex.VisualExpert.UI.UserControls.Project
             {
                 this.ExceptionParameters.Clear();
                 VEException.ParametersAllow.ForEach(X => this.ExceptionParameters.Add(X));
+                this.cmbParameter.IsEnabled = true;
 
                 if (0 < VEException.Parameters.Count)
                 {
@@ -258,8 +259,8 @@ namespace Talmerex.VisualExpert.UI.UserControls.Project
                     // know a target was chosen.
                     this.VEException.ParentName = this.Engine.Exception.GetParentName(element);
                     // Old parameters are dropped before refilling. ParametersAllow is replaced
-                    // only when the new target has parameters; otherwise it keeps its previous
-                    // list while the combo is emptied and disabled.
+                    // with the new target's list; when it is empty the combo is emptied and
+                    // disabled.
                     this.ExceptionParameters.Clear();
                     List<VEExceptionParameter> exceptionParameters = this.Engine.Exception.GetParameters(element.CloneToVEItemUI());
                     if (0 < exceptionParameters.Count)
@@ -270,6 +271,7 @@ namespace Talmerex.VisualExpert.UI.UserControls.Project
                     }
                     else
                     {
+                        this.VEException.ParametersAllow = exceptionParameters;
                         this.cmbParameter.IsEnabled = false;
                     }
                 }
