@@ -269,7 +269,7 @@ namespace Talmerex.VisualExpert.UI.UserControls.Project
                     MessageBox.Show(TranslationManager.Instance.Translate("VEU_UserRightsWarning").ToString(), TranslationManager.Instance.Translate("VEU_TitleVE7").ToString(), MessageBoxButton.OK, MessageBoxImage.Warning);
                     return;
                 }
-                _mainController.Engine.Users.SetProjectOwner(selectedItem.UserId, selectedItem.ProjectId);
+                _mainController.Engine.Users.SetProjectOwner(selectedItem.UserId, contextProjectId);
                 RefreshProjectPermissions();
             }
             catch (Exception ex)
