@@ -217,7 +217,7 @@ namespace Talmerex.VisualExpert.UI.UserControls.Project
             }
             catch (Exception ex)
             {
-                ExceptionWindow.ShowErrorMessge(TranslationManager.Instance.Translate("VEU_CantRemoveAnalysis").ToString() + ex.InnerException);
+                ExceptionWindow.ShowErrorMessge(TranslationManager.Instance.Translate("VEU_CantRemoveAnalysis").ToString() + (ex.InnerException ?? ex).ToString());
             }
         }
 
@@ -447,9 +447,9 @@ namespace Talmerex.VisualExpert.UI.UserControls.Project
             FilteredAnalysis.Clear();
 
             var ongoingList = CustomAnalysis.Where(x => x.Status == "Ongoing").ToList();
-            // This reads the saved settings rather than the check boxes, so
-            // AnalysisHistorySettings must not be null when this point is reached.
-            if (VEConfigRecorder.AnalysisHistorySettings.IsOngoingChecked)
+            // This reads the saved settings rather than the check boxes. When
+            // AnalysisHistorySettings is null, the check boxes are read instead.
+            if (VEConfigRecorder.AnalysisHistorySettings?.IsOngoingChecked ?? chkOngoing.IsChecked != false)
             {
                 AddItems(ongoingList);
             }
@@ -459,7 +459,7 @@ namespace Talmerex.VisualExpert.UI.UserControls.Project
             }
 
             var abortedList = CustomAnalysis.Where(x => x.Status == "Aborted").ToList();
-            if (VEConfigRecorder.AnalysisHistorySettings.IsAbortedChecked)
+            if (VEConfigRecorder.AnalysisHistorySettings?.IsAbortedChecked ?? chkAborted.IsChecked != false)
             {
                 AddItems(abortedList);
             }
@@ -469,7 +469,7 @@ namespace Talmerex.VisualExpert.UI.UserControls.Project
             }
 
             var errorList = CustomAnalysis.Where(x => x.Status == "Error").ToList();
-            if (VEConfigRecorder.AnalysisHistorySettings.IsErrorChecked)
+            if (VEConfigRecorder.AnalysisHistorySettings?.IsErrorChecked ?? chkError.IsChecked != false)
             {
                 AddItems(errorList);
             }
@@ -479,7 +479,7 @@ namespace Talmerex.VisualExpert.UI.UserControls.Project
             }
 
             var completedList = CustomAnalysis.Where(x => x.Status == "Completed").ToList();
-            if (VEConfigRecorder.AnalysisHistorySettings.IsCompletedChecked)
+            if (VEConfigRecorder.AnalysisHistorySettings?.IsCompletedChecked ?? chkCompleted.IsChecked != false)
             {
                 AddItems(completedList);
             }
@@ -489,7 +489,7 @@ namespace Talmerex.VisualExpert.UI.UserControls.Project
             }
 
             var deletedList = CustomAnalysis.Where(x => x.Status == "Deleted").ToList();
-            if (VEConfigRecorder.AnalysisHistorySettings.IsDeletedChecked)
+            if (VEConfigRecorder.AnalysisHistorySettings?.IsDeletedChecked ?? chkDeleted.IsChecked != false)
             {
                 AddItems(deletedList);
             }
