@@ -203,6 +203,8 @@ namespace Talmerex.VisualExpert.UI.UserControls.Project
             try
             {
                 var item = gcSourceComparison.SelectedItem as VESourceComparison;
+                if (item == null)
+                    return;
                 Engine.CurrentProject.DeleteSourceComparison(item);
                 SourceComparisons.Remove(item);
 
