@@ -146,7 +146,7 @@ namespace Talmerex.VisualExpert.UI.UserControls.Project
                         // The recursion depends on the reference graph being acyclic, which this
                         // filtering exists to keep true. Stored references that already loop would
                         // recurse without end.
-                        RemoveCyclicRef(refId.SourceId);
+                        RemoveReferencingLocations(refId.SourceId, sourceCodeRefList);
                     }
                 }
                 // Only one level of targets is removed here. Locations that id reaches indirectly
@@ -165,6 +165,15 @@ namespace Talmerex.VisualExpert.UI.UserControls.Project
             {
 
                 MessageBox.Show(TranslationManager.Instance.Translate("VEU_ErrorRemoveCycRef").ToString(), TranslationManager.Instance.Translate("VEU_TitleVE7").ToString(), MessageBoxButton.OK, MessageBoxImage.Error);
+            }
+        }
+
+        private void RemoveReferencingLocations(int id, List<Engine.ADO.SourceCodeLocationRef> sourceCodeRefList)
+        {
+            foreach (var refId in sourceCodeRefList.Where(i => i.TargetId == id))
+            {
+                apps.Remove(apps.SingleOrDefault(X => X.Id == refId.SourceId));
+                RemoveReferencingLocations(refId.SourceId, sourceCodeRefList);
             }
         }
 
