@@ -290,13 +290,19 @@ namespace Talmerex.VisualExpert.UI.UserControls.Project
                Uri uri = null;
                 if (!txtHost.Text.Contains("://"))
                 {
-                    uri = new System.Uri(string.Format("{0}://{1}:{2}", ((ComboBoxItem)cmbProxyType.SelectedValue).Content.ToString(), txtHost.Text, string.IsNullOrEmpty(port) ? "80" : port));
+                    Uri.TryCreate(string.Format("{0}://{1}:{2}", ((ComboBoxItem)cmbProxyType.SelectedValue).Content.ToString(), txtHost.Text, string.IsNullOrEmpty(port) ? "80" : port), UriKind.Absolute, out uri);
                 }
                 else
                 {
-                    uri = new Uri(txtHost.Text);
+                    Uri.TryCreate(txtHost.Text, UriKind.Absolute, out uri);
                 }
 
+                if (uri == null)
+                {
+                    MessageBox.Show(TranslationManager.Instance.Translate("VEU_EnterServer").ToString(), TranslationManager.Instance.Translate("VEU_TitleVE7").ToString(), MessageBoxButton.OK, MessageBoxImage.Error);
+                    txtHost.Focus();
+                    return ProxyStatus.InvaildData;
+                }
                 WebProxy wp = new WebProxy(uri);
                 if (chkReqPwd.IsChecked.Value)
                 {
