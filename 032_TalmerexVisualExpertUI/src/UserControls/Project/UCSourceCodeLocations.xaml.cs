@@ -49,6 +49,10 @@ namespace Talmerex.VisualExpert.UI.UserControls.Project
             {
                 PreviewTreeList.IsEnabled = false;
             }
+            else
+            {
+                PreviewTreeList.IsEnabled = true;
+            }
             this.Engine.LicenseManager.UpdateCurrentProjectLanguages(sourceCodeLocations);
             SetSourceCodeLocations(sourceCodeLocations);
         }
