@@ -169,35 +169,52 @@ namespace Talmerex.VisualExpert.UI.UserControls.SVN
                     // responsive while the wait indicator shows. Every UI change from this task
                     // goes through Controller.Dispatcher.Invoke, because the collections and
                     // wizard are bound to WPF controls.
+                    // The flag is set on the UI thread before StartNew, so a second Loaded event
+                    // or an expansion raised before the task starts sees the load as running.
+                    loadingSVNStructure = true;
                     Task.Factory.StartNew(() =>
                     {
-                        // The flag is set inside the task, not before StartNew. A second Loaded
-                        // event raised before the task starts can therefore start a second load.
-                        loadingSVNStructure = true;
-                        Controller.Dispatcher.Invoke(() =>
-                        {
-                            createProjectWizard.SplashScreenViewModel.WaitIndicatorMessage
-                                      = TranslationManager.Instance.Translate("VEU_LoadingSVNStructure").ToString();
-                            createProjectWizard.ShowWaitIndicator(true);
-                        });
-                        // A null result leaves the source tree empty, since it was cleared above.
-                        // The user sees no node, and no message is shown.
-                        VESourceControlItem repositoryItem = SourceCodeLocationSVN.GetRepositoryStructureV2();
-                        if (repositoryItem != null)
+                        try
                         {
                             Controller.Dispatcher.Invoke(() =>
                             {
-                                SourceControlFileSource.Add(repositoryItem);
+                                createProjectWizard.SplashScreenViewModel.WaitIndicatorMessage
+                                          = TranslationManager.Instance.Translate("VEU_LoadingSVNStructure").ToString();
+                                createProjectWizard.ShowWaitIndicator(true);
+                            });
+                            // A null result leaves the source tree empty, since it was cleared above.
+                            // The user sees no node, and no message is shown.
+                            VESourceControlItem repositoryItem = SourceCodeLocationSVN.GetRepositoryStructureV2();
+                            if (repositoryItem != null)
+                            {
+                                Controller.Dispatcher.Invoke(() =>
+                                {
+                                    SourceControlFileSource.Add(repositoryItem);
+                                });
+                            }
+                            Controller.Dispatcher.Invoke(() =>
+                            {
+                                createProjectWizard.ShowWaitIndicator(false);
                             });
                         }
-                        Controller.Dispatcher.Invoke(() =>
+                        catch (Exception ex)
                         {
-                            createProjectWizard.ShowWaitIndicator(false);
-                        });
-                        // The flag is only cleared if every step above completes. An exception
-                        // thrown inside the task is not caught by the outer try, which only covers
-                        // scheduling the task.
-                        loadingSVNStructure = false;
+                            // An exception thrown inside the task is not caught by the outer try,
+                            // which only covers scheduling the task, so it is handled here.
+                            VETraceHelper.WriteException(ex);
+                            var wizard = createProjectWizard;
+                            if (wizard != null)
+                            {
+                                Controller?.Dispatcher.Invoke(() =>
+                                {
+                                    wizard.ShowWaitIndicator(false);
+                                });
+                            }
+                        }
+                        finally
+                        {
+                            loadingSVNStructure = false;
+                        }
                     });
                 }
             }
@@ -395,7 +412,7 @@ namespace Talmerex.VisualExpert.UI.UserControls.SVN
             }
         }
 
-        private bool loadingSVNStructure = false;
+        private volatile bool loadingSVNStructure = false;
 
         /// <summary>
         /// Loads the children of the nodes under the node being expanded, so the expand arrows of
@@ -450,8 +467,9 @@ namespace Talmerex.VisualExpert.UI.UserControls.SVN
             }
             catch (Exception ex)
             {
-                // The wait indicator is hidden again on failure. The busy flag is not reset here,
-                // so after an exception later expansions, adds and loads return at once.
+                // The wait indicator is hidden again on failure, and the busy flag is reset so
+                // later expansions, adds and loads still run.
+                loadingSVNStructure = false;
                 var createProjectWizard = Window.GetWindow(Parent) as CreateProjectWizardV2;
                 if (createProjectWizard != null)
                 {
@@ -509,6 +527,7 @@ namespace Talmerex.VisualExpert.UI.UserControls.SVN
             }
             catch (Exception ex)
             {
+                loadingSVNStructure = false;
                 var createProjectWizard = Window.GetWindow(Parent) as CreateProjectWizardV2;
                 if (createProjectWizard != null)
                 {
