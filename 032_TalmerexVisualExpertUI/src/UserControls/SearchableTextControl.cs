@@ -162,10 +162,14 @@ namespace Talmerex.VisualExpert.UI.UserControls
             // Null if the template has no PART_TEXT; the branches that write to txt would then
             // throw.
             var txt = this.Template.FindName("PART_TEXT", this) as TextBlock;
-            // With empty Text, txt is not touched, so the TextBlock keeps whatever it showed
-            // before.
+            // With empty Text, txt is cleared so nothing shown before stays visible.
             if (string.IsNullOrEmpty(this.Text))
             {
+                if (txt != null)
+                {
+                    txt.Text = string.Empty;
+                }
+
                 base.OnRender(drawingContext);
             }
             else if (!this.IsHighlight) 
