@@ -493,7 +493,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
                         this.CodeRuleSummaryList.Add(ruleSummary);
                     }
 
-                    if (IsRemediationCostResult && ruleSummary.RemediationCost > 0)
+                    else if (IsRemediationCostResult && ruleSummary.RemediationCost > 0)
                     {
                         this.CodeRuleSummaryList.Add(ruleSummary);
                     }
@@ -732,6 +732,8 @@ namespace Talmerex.VisualExpert.UI.UserControls
                 VERuleSummary selectedRuleSummary = gridControlRuleSummary.SelectedItem as VERuleSummary;
                 // Get selected rule from summary list that matches the rule selected in sub control
                 VEItemUI ruleForMacroExecution = summaryList.FirstOrDefault(x => x.Name == selectedRuleSummary.CodeRule.Name);
+                if (ruleForMacroExecution == null)
+                    return;
                 veItemMacroUI.Children.Add(ruleForMacroExecution);
 
                 VEItemUI parent = clonedItem.CloneToVEItemUI();
