@@ -222,12 +222,13 @@ namespace Talmerex.VisualExpert.UI.UserControls.Tasks
 
 
         /// <summary>
-        /// Only saves when a DefectId is set; in every case, including errors, the wait indicator
-        /// is hidden and the window is closed.
+        /// Only saves when a DefectId is set; in every case the wait indicator is hidden, and the
+        /// window is closed unless the save fails, in which case the error is shown.
         /// </summary>
         private async void Save_Click(object sender, RoutedEventArgs e)
         {
             VETask? NewTask = null;
+            bool closeWindow = true;
             try
             {
                 if (DefectId != null)
@@ -254,7 +255,7 @@ namespace Talmerex.VisualExpert.UI.UserControls.Tasks
                     await Controller.Engine.Task.SaveOrUpdateTasksAsync(new List<int> { DefectId.Value }, NewTask, false);             
                     
                     // TaskSaved is raised only after the save completes; if the save throws, the
-                    // error is just traced and the window still closes.
+                    // error is traced and shown and the window stays open.
                     TaskSaved?.Invoke(this, EventArgs.Empty);
                     NewTask = null;
                 }         
@@ -262,11 +263,17 @@ namespace Talmerex.VisualExpert.UI.UserControls.Tasks
             catch (Exception ex)
             {
                 VETraceHelper.WriteException(ex);
+                closeWindow = false;
+                Controller.ShowWaitIndicator(false);
+                MessageBox.Show(ex.Message);
             }
             finally
             {                
                 Controller.ShowWaitIndicator(false);
-                Window.GetWindow(this)?.Close();
+                if (closeWindow)
+                {
+                    Window.GetWindow(this)?.Close();
+                }
             }
         }
 
