@@ -86,8 +86,8 @@ namespace Talmerex.VisualExpert.UI.UserControls
         }
 
         /// <summary>
-        /// Raises no PropertyChanged. Values assigned from code after the bindings are attached,
-        /// such as the one in UserControl_Loaded, do not reach the check box.
+        /// Raises PropertyChanged, so values assigned from code after the bindings are attached,
+        /// such as the one in UserControl_Loaded, reach the check box.
         /// </summary>
         public bool IsCodeInspectionEnable
         {
@@ -99,6 +99,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
             set
             {
                 isCodeInspectionEnable = value;
+                OnPropertyChanged("IsCodeInspectionEnable");
             }
         }
 
