@@ -228,6 +228,11 @@ namespace Talmerex.VisualExpert.UI.UserControls
         /// </summary>
         private string SQLServerConnectionFilePath = Path.Combine(VEFileSystemHelper.GetConfigFolder(), "SQLServerConnection.data");
         private SQLServerConnectionComparer sqlServerConnectionComparer = new SQLServerConnectionComparer();
+
+        /// <summary>
+        /// The watcher on the Oracle configuration folder.
+        /// </summary>
+        private FileSystemWatcher oraFolderWatcher;
         /// <summary>
         /// Initializes a new instance of the <see cref="UCDatabaseConnection"/> class.
         /// </summary>
@@ -633,13 +638,17 @@ namespace Talmerex.VisualExpert.UI.UserControls
                     // Placeholders in order: host, port, service name, user, password. For
                     // example, db1, 1521, ORCL gives HOST=db1, PORT=1521, SERVICE_NAME=ORCL.
                     string oracleString = @"Data Source=(DESCRIPTION=(ADDRESS_LIST=(ADDRESS=(PROTOCOL=TCP)(HOST={0})(PORT={1})))(CONNECT_DATA=(SERVER=DEDICATED)(SERVICE_NAME={2})));User Id={3};Password={4};";
-                    ocsb = new OracleConnectionStringBuilder(string.Format(oracleString, this.txtServerName.Text.Trim(), this.txtPort.Text.Trim(), this.txtSID.Text.Trim(), userName.Trim(), this.txtpwd.Password.Trim()));
+                    ocsb = new OracleConnectionStringBuilder(string.Format(oracleString, this.txtServerName.Text.Trim(), this.txtPort.Text.Trim(), this.txtSID.Text.Trim(), userName.Trim(), this.txtpwd.Password));
                 }
                 else
                 {
                     string oracleString = @"Data Source=(DESCRIPTION=(ADDRESS_LIST=(ADDRESS=(PROTOCOL=TCP)(HOST={0})(PORT={1})))(CONNECT_DATA=(SERVER=DEDICATED)(SID={2})));User Id={3};Password={4};";
-                    ocsb = new OracleConnectionStringBuilder(string.Format(oracleString, this.txtServerName.Text.Trim(), this.txtPort.Text.Trim(), this.txtSID.Text.Trim(), userName.Trim(), this.txtpwd.Password.Trim()));
+                    ocsb = new OracleConnectionStringBuilder(string.Format(oracleString, this.txtServerName.Text.Trim(), this.txtPort.Text.Trim(), this.txtSID.Text.Trim(), userName.Trim(), this.txtpwd.Password));
                 }
+
+                // Parsing the formatted string trims the password, so it is set through the
+                // builder, as basic mode does, to keep leading and trailing spaces.
+                ocsb.Password = this.txtpwd.Password;
             }
 
             return ocsb.ConnectionString;
@@ -1440,10 +1449,16 @@ namespace Talmerex.VisualExpert.UI.UserControls
         {
             try
             {
-                // The watcher is only referenced by the handler it raises. Each load creates
-                // another watcher on the same folder, so a change may fire the handler once per
-                // watcher.
+                // The previous watcher is disposed before a new one is created, so only one
+                // watcher raises the handler.
+                if (this.oraFolderWatcher != null)
+                {
+                    this.oraFolderWatcher.Dispose();
+                    this.oraFolderWatcher = null;
+                }
+
                 FileSystemWatcher watcher = new FileSystemWatcher(filePath);
+                this.oraFolderWatcher = watcher;
                 watcher.NotifyFilter = NotifyFilters.Attributes
                                      | NotifyFilters.Size
                                      | NotifyFilters.LastWrite
@@ -1890,7 +1905,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
                             this.txtpwd.Password = string.Empty;
                             this.SelectedODBCDriver = connection.ODBCDriver;
                             // Saved entries map back to the combo as SQL Server (0) or Windows
-                            // (1). Interactive is only restored on the Azure MFA branch.
+                            // (1). Interactive is only restored on the Azure MFA and Basic branches.
                             this.cmbAuthentication.SelectedIndex = connection.AuthenticationType == SQLAuthenticationType.SQLServer_Authentication ? 0 : 1;
                             break;
                         case SQLConnectionType.DSN:
@@ -1917,7 +1932,8 @@ namespace Talmerex.VisualExpert.UI.UserControls
                             RBSQLConnectionClick(RBSQLDefaultConnection, null);
                             this.txtUserId.Text = connection.UserId;
                             this.txtpwd.Password = string.Empty;
-                            this.cmbAuthentication.SelectedIndex = connection.AuthenticationType == SQLAuthenticationType.SQLServer_Authentication ? 0 : 1;
+                            this.cmbAuthentication.SelectedIndex = connection.AuthenticationType == SQLAuthenticationType.SQLServer_Authentication ? 0 : (connection.AuthenticationType == SQLAuthenticationType.ActiveDirectoryInteractive ? 2 : 1);
+                            this.txtUserId.Text = connection.UserId;
                             break;
                     }
                 }
