@@ -253,10 +253,9 @@ namespace Talmerex.VisualExpert.UI.UserControls
 				}
 
 				defectListGridMain.Height = 700;
-				if (this.Parent != null)
+				if (this.Parent != null && this.SourceCodeView != null)
 				{
-					// Any non-null Parent leads here, and SourceCodeView is not checked for null;
-					// the 700 height above is only kept when Parent is null.
+					// The 700 height above is only kept when Parent or SourceCodeView is null.
 					defectListGridMain.Height = (this.SourceCodeView).ActualHeight;
 				}
 
@@ -303,11 +302,14 @@ namespace Talmerex.VisualExpert.UI.UserControls
 			}
 			else if (!parserId.IsNullOrEmpty())
 			{
-				// This throws when there is no completed analysis or the item is missing; the
-				// exception goes to the caller's handler, and the container click has none.
+				// With no completed analysis or a missing item, the filter-based title below is
+				// used instead.
 				Analyse analyse = Controller.Engine.CurrentProject.GetLastAnalyseCompleted();
-				VEItemUI veItem = Controller.Engine.CurrentProject.GetVeItemByParserId(parserId, analyse.Id);
-				title = string.Format(TranslationManager.Instance.Translate("VEU_Defect_DashboardName_Container").ToString(), veItem.FullName);
+				VEItemUI veItem = analyse != null ? Controller.Engine.CurrentProject.GetVeItemByParserId(parserId, analyse.Id) : null;
+				if (veItem != null)
+				{
+					title = string.Format(TranslationManager.Instance.Translate("VEU_Defect_DashboardName_Container").ToString(), veItem.FullName);
+				}
 			}
 
 			// Aging and container titles win over every filter-based title; the rest are tried
