@@ -385,7 +385,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
 
                 // Select all the line objects which line number is bigger than start => erase the not anymore present lines.
                 this.LinesOfRefs = new List<int>();
-                if (Defect.OccurrencesLinks.Count > 0)
+                if (Defect.OccurrencesLinks?.Count > 0)
                 {                    
                     List<int> LinesOfRefs = Defect.OccurrencesLinks.ConvertAll(X => X.LineNumber);
                     // Lines of zero or less and lines past endLine are dropped, and duplicates are
@@ -550,7 +550,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
             if (syntaxEditor.Document.Properties.TryGetValue(typeof(RefsTagger), out RefsTagger referenceTagger) && (Defect.Item != null))
             {
                 var lstVE = new List<VEItemUI>();
-                if (Defect.OccurrencesLinks.Count > 0)
+                if (Defect.OccurrencesLinks?.Count > 0)
                 {
                     foreach (var link in Defect.OccurrencesLinks)
                     {
@@ -705,14 +705,14 @@ namespace Talmerex.VisualExpert.UI.UserControls
 
                 // The header shows the total number of occurrence links, duplicates included. The
                 // links below are one per occurrence, so a repeated line appears more than once.
-                string text = string.Format(Convert.ToString(TranslationManager.Instance.Translate("VEU_NumReferences")), this.Defect.OccurrencesLinks.Count.ToString()) + " ";
+                string text = string.Format(Convert.ToString(TranslationManager.Instance.Translate("VEU_NumReferences")), (this.Defect.OccurrencesLinks?.Count ?? 0).ToString()) + " ";
 
                 // create a new textbox
                 TextBlock hyperlink = new TextBlock();
                 hyperlink.Text = text;
                 this.pnlLineLinks.Children.Add(hyperlink);
 
-                foreach (var lineIndex in this.Defect.OccurrencesLinks.Select(x => x.LineNumber))
+                foreach (var lineIndex in this.Defect.OccurrencesLinks?.Select(x => x.LineNumber) ?? Enumerable.Empty<int>())
                 {
                     // create a new textbox
                     TextBlock txtLink = new TextBlock();
@@ -786,11 +786,11 @@ namespace Talmerex.VisualExpert.UI.UserControls
         {
             try
             {
-                // TextPosition is 0-based. Line 1 maps to position 1 instead of 0, and lines from
+                // TextPosition is 0-based. Lines below 2 map to position 0, and lines from
                 // 2 up map to lineIndex - 1.
                 if (lineIndex < 2)
                 {
-                    editor.ActiveView.Selection.StartPosition = new TextPosition(lineIndex, 0);
+                    editor.ActiveView.Selection.StartPosition = new TextPosition(0, 0);
                 }
                 else
                 {
@@ -1038,7 +1038,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
 
                 // Unlike the Loaded search, this loop includes index 0. It keeps the last
                 // container that is valid and has an impact-analysis macro. impactAnalysisMacro is
-                // overwritten on every pass, so it ends null when nothing matches.
+                // replaced only when a container offers such a macro.
                 for (int i = Defect.ItemLocationContainers.Count - 1; i >= 0; i--)
                 {
                     var container = Defect.ItemLocationContainers[i];
@@ -1046,9 +1046,10 @@ namespace Talmerex.VisualExpert.UI.UserControls
                         continue;
 
                     var containerMacros = Controller.Engine.Macro.GetMacros(new List<VEItemUI>() { container });
-                    impactAnalysisMacro = containerMacros.FirstOrDefault(x => x.Id == "PB_GetImpactAnalysis" || x.Id == "Plsql_GetImpactAnalysis" || x.Id == "CS_GetImpactAnalysis" || x.Id == "TS_GetImpactAnalysis" || x.Id == "DB_GetImpactAnalysis");
-                    if (impactAnalysisMacro != null)
+                    var containerMacro = containerMacros.FirstOrDefault(x => x.Id == "PB_GetImpactAnalysis" || x.Id == "Plsql_GetImpactAnalysis" || x.Id == "CS_GetImpactAnalysis" || x.Id == "TS_GetImpactAnalysis" || x.Id == "DB_GetImpactAnalysis");
+                    if (containerMacro != null)
                     {
+                        impactAnalysisMacro = containerMacro;
                         macroItem = container;
                         break;
                     }
