@@ -39,7 +39,8 @@ namespace Talmerex.VisualExpert.UI.UserControls
         /// </summary>
         private const int AutoFilterRowHandle = -2147483645;
 
-        private readonly InfiniteAsyncSource _defectsSource;
+        private InfiniteAsyncSource _defectsSource;
+        private bool _isDefectsSourceDisposed;
         private WPFConsole.MainWindow Controller = (WPFConsole.MainWindow)System.Windows.Application.Current.MainWindow;
 
         private VEDefectStatus? _originalDefectStatus;
@@ -85,6 +86,18 @@ namespace Talmerex.VisualExpert.UI.UserControls
         {
             try
             {
+                if (_isDefectsSourceDisposed)
+                {
+                    _defectsSource = new InfiniteAsyncSource
+                    {
+                        ElementType = typeof(VEDefect),
+                        KeyProperty = "Id"
+                    };
+                    _defectsSource.FetchRows += DefectsSource_FetchRows;
+                    DefectsGrid.ItemsSource = _defectsSource;
+                    _isDefectsSourceDisposed = false;
+                }
+
                 _defectsSource.RefreshRows();
             }
             catch (Exception ex)
@@ -97,9 +110,11 @@ namespace Talmerex.VisualExpert.UI.UserControls
         {
             try
             {
-                // The source is disposed on Unloaded, and Loaded only refreshes it. If the control
-                // is reloaded after this, it keeps using the disposed source.
+                // The source is disposed on Unloaded; Loaded creates a new one if the control
+                // is reloaded after this.
+                _defectsSource.FetchRows -= DefectsSource_FetchRows;
                 _defectsSource.Dispose();
+                _isDefectsSourceDisposed = true;
             }
             catch (Exception ex)
             {
@@ -221,10 +236,10 @@ namespace Talmerex.VisualExpert.UI.UserControls
 
             VEPagedQueryResult<VEDefect> result = await Controller.Engine.Defect.GetDefectsAsync(request);
             VEDefect[] objects = result.Items.ToArray();
-            // More rows are reported when the page came back full, or when the page holds fewer
-            // items than the total count.
+            // More rows are reported when the page came back full, or when the rows up to the end
+            // of this page are fewer than the total count.
             bool hasMoreRows = objects.Count() == batchSize
-                || objects.Length < result.TotalCount;
+                || e.Skip + objects.Length < result.TotalCount;
 
             return new FetchRowsResult(objects,
                 hasMoreRows,
@@ -422,6 +437,9 @@ namespace Talmerex.VisualExpert.UI.UserControls
                 return;
             }
 
+            VEDefect changedDefect = null;
+            int? previousSeverity = null;
+
             try
             {
                 _isUpdatingDefectSeverity = true;
@@ -435,8 +453,10 @@ namespace Talmerex.VisualExpert.UI.UserControls
                     && rowData.Row is VEDefect defect)
                 {
                     // Updates the row in memory before the engine call, so the cell keeps the new
-                    // value even if the grid redraws first. If the call fails, the row keeps the
-                    // new value and the error is only traced.
+                    // value even if the grid redraws first. If the call fails, the row and combo
+                    // box are set back to the previous value and the error is traced.
+                    changedDefect = defect;
+                    previousSeverity = defect.SeverityEnum;
                     defect.SeverityEnum = (int)severity;
                 }
 
@@ -445,6 +465,16 @@ namespace Talmerex.VisualExpert.UI.UserControls
             }
             catch (Exception ex)
             {
+                if (changedDefect != null && previousSeverity.HasValue)
+                {
+                    changedDefect.SeverityEnum = previousSeverity.Value;
+                }
+
+                if (e.RemovedItems.Count > 0)
+                {
+                    comboBox.SelectedItem = e.RemovedItems[0];
+                }
+
                 VETraceHelper.WriteException(ex);
             }
             finally
