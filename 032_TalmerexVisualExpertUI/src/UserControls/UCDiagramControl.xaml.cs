@@ -154,6 +154,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
                 proc.StartInfo.WorkingDirectory = System.IO.Path.GetDirectoryName(filePath);
                 proc.StartInfo.UseShellExecute = true; 
                 proc.Start();
+                proc.Dispose();
 
             }
             catch (Exception ex)
@@ -298,6 +299,11 @@ namespace Talmerex.VisualExpert.UI.UserControls
             if (this.diagram != null && this.diagram.DiagramManager != null)
             {
                 this.diagram.DiagramManager.OnDiagramControlLoaded -= DiagramManager_OnDiagramControlLoaded;
+            }
+
+            if (this.ucDiagramSlider.SliderVM != null)
+            {
+                this.ucDiagramSlider.SliderVM.OnDiagramZoomFactorChanged -= SliderVM_OnDiagramZoomFactorChanged;
             }
         }
 
