@@ -197,7 +197,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
             // Edits before SliderVM is assigned are ignored.
             if (this.SliderVM == null) return;
 
-            if (e.NewValue == e.OldValue) return;
+            if (object.Equals(e.NewValue, e.OldValue)) return;
 
             // Snapping to 100% happens only while dragging, so keyboard or step changes keep their
             // exact values.
