@@ -320,7 +320,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
             bool isValidSQLServerEdition = false;
             try
             {
-                int editionId = -1;
+                long editionId = -1;
                 var edition = String.Empty;
 
                 using (SqlConnection connection = new SqlConnection(connectionString))
@@ -333,7 +333,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
                         {
                             while (reader.Read())
                             {
-                                editionId = reader.GetInt32(0);
+                                editionId = Convert.ToInt64(reader.GetValue(0));
                                 edition = reader.GetString(1);
                             }
                         }
