@@ -214,6 +214,8 @@ namespace Talmerex.VisualExpert.UI.UserControls
             catch (Exception ex)
             {
                 VETraceHelper.WriteException(ex);
+                // Reload the saved preferences so the grid shows what was actually persisted.
+                LoadNotifications();
             }
         }
 
@@ -390,6 +392,8 @@ namespace Talmerex.VisualExpert.UI.UserControls
             catch (Exception ex)
             {
                 VETraceHelper.WriteException(ex);
+                // Reload the saved preferences so the grid shows what was actually persisted.
+                LoadNotifications();
             }
         }
 
