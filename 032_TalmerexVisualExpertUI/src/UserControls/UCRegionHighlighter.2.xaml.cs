@@ -71,6 +71,9 @@ namespace Talmerex.VisualExpert.UI.UserControls
           public void Show(bool fadeInFadeOut = false)
         {
             FadeInFadeOut = fadeInFadeOut;
+            this.BeginAnimation(UIElement.OpacityProperty, null);
+            this.ClearValue(UIElement.OpacityProperty);
+            this.Visibility = Visibility.Visible;
             StartFadeIn(container, 0, this.container.Opacity);
         }
 
