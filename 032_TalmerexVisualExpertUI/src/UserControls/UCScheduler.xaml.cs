@@ -246,6 +246,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
                 // the info object itself is changed, so a later save carries this value.
                 if (info.ScheduleStart == DateTime.MinValue) info.ScheduleStart = DateTime.Now;
                 DateTime dt = info.ScheduleStart.ToLocalTime();
+                StarDatePicker.BlackoutDates.Clear();
                 this.StarDatePicker.SelectedDate = dt;
 
                 txthh.Text = dt.Hour.ToString();
@@ -439,12 +440,13 @@ namespace Talmerex.VisualExpert.UI.UserControls
                     this.Frequency = Frequency.Daily;
 
                 if (GenDoc != null)
-                    if (GenDoc.AnalysisType != AnalysisType || GenDoc.Frequency != Frequency || ScheduleDate != LastSelectedTime)
+                    if (GenDoc.AnalysisType != AnalysisType || GenDoc.Frequency != Frequency || (StarDatePicker.SelectedDate.HasValue && ScheduleDate != LastSelectedTime))
                         GenDoc.CanSave = true;
             }
         }
         private void StarDatePicker_SelectedDateChanged(object sender, SelectionChangedEventArgs e)
         {
+            if (!StarDatePicker.SelectedDate.HasValue) return;
 
             if (this.SchedulerSetup != null)
             {
@@ -468,6 +470,8 @@ namespace Talmerex.VisualExpert.UI.UserControls
 
         private void txthhMM_TextChanged(object sender, TextChangedEventArgs e)
         {
+            if (!StarDatePicker.SelectedDate.HasValue) return;
+
             if (this.SchedulerSetup != null)
             {
                 if ((this.ScheduleDate != this.LastSelectedTime && this.LastSelectedTime != DateTime.MinValue) || this.LastSavedFrequency != this.Frequency)
