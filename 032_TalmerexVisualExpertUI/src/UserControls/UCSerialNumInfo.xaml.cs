@@ -222,7 +222,8 @@ namespace Talmerex.VisualExpert.UI.UserControls
             catch (Exception exception)
             {
                 VETraceHelper.WriteException(exception);
-
+                Views.ExceptionWindow.ShowError(exception);
+                return false;
             }
             return true;
         }
@@ -412,10 +413,10 @@ namespace Talmerex.VisualExpert.UI.UserControls
             XmlNodeList nodes = doc.SelectNodes(xpath);
             foreach (XmlNode node in nodes)
             {
-                if (emailaddr == node.SelectSingleNode("//email").InnerText)
+                if (emailaddr == node.SelectSingleNode("email").InnerText)
                 {
-                    id = node.SelectSingleNode("//id").InnerText;
-                    name = node.SelectSingleNode("//fullname").InnerText;
+                    id = node.SelectSingleNode("id").InnerText;
+                    name = node.SelectSingleNode("fullname").InnerText;
                 }
 
             }
@@ -691,9 +692,11 @@ namespace Talmerex.VisualExpert.UI.UserControls
                 request.ContentType = "application/xml";
                 request.Method = "GET";
 
-                System.Net.WebResponse webResponse = request.GetResponse();
                 XmlDocument xmlResponse = new XmlDocument();
-                xmlResponse.Load(webResponse.GetResponseStream());
+                using (System.Net.WebResponse webResponse = request.GetResponse())
+                {
+                    xmlResponse.Load(webResponse.GetResponseStream());
+                }
 
                 XmlNodeList LeadTransferList = xmlResponse.GetElementsByTagName("LeadTransfer");
 
