@@ -352,6 +352,8 @@ namespace Talmerex.VisualExpert.UI.UserControls
             }
             catch (Exception oException)
             {
+                VETraceHelper.WriteException(oException);
+                System.Windows.MessageBox.Show(oException.Message, TranslationManager.Instance.Translate("VEU_TitleVE7").ToString(), MessageBoxButton.OK, MessageBoxImage.Error);
             }
         }
 
@@ -367,7 +369,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
                         {
                             System.Windows.MessageBox.Show(TranslationManager.Instance.Translate("VEU_NoAdminRights").ToString(), TranslationManager.Instance.Translate("VEU_TitleVE7").ToString(), MessageBoxButton.OK, MessageBoxImage.Error);
                             IsAdmin = false;
-                            IsAdmin = false;
+                            IsAdmin = true;
                             return;
                         }
 
@@ -391,6 +393,8 @@ namespace Talmerex.VisualExpert.UI.UserControls
             }
             catch (Exception oException)
             {
+                VETraceHelper.WriteException(oException);
+                System.Windows.MessageBox.Show(oException.Message, TranslationManager.Instance.Translate("VEU_TitleVE7").ToString(), MessageBoxButton.OK, MessageBoxImage.Error);
             }
         }
 
@@ -411,6 +415,8 @@ namespace Talmerex.VisualExpert.UI.UserControls
             }
             catch (Exception oException)
             {
+                VETraceHelper.WriteException(oException);
+                System.Windows.MessageBox.Show(oException.Message, TranslationManager.Instance.Translate("VEU_TitleVE7").ToString(), MessageBoxButton.OK, MessageBoxImage.Error);
             }
         }
 
@@ -480,20 +486,21 @@ namespace Talmerex.VisualExpert.UI.UserControls
                 // already saved or discarded when the tab was switched.
                 if (TabAnalysisScheduler.IsSelected)
                 {
-                    SaveAnalysisSchedulingInfo();
+                    if (!SaveAnalysisSchedulingInfo())
+                        return;
 
-                    // LastSelectedTime is updated even when validation failed and nothing was
-                    // saved.
+                    // LastSelectedTime is updated only after the schedule was saved.
                     AnalysisScheduler.LastSelectedTime = AnalysisScheduler.ScheduleDate;
                 }
 
                 else if (TabDocScheduler.IsSelected)
                 {
-                    SaveDocSchedulingInfo();
+                    if (!SaveDocSchedulingInfo())
+                        return;
                     GenDocScheduler.LastSelectedTime = GenDocScheduler.ScheduleDate;
                 }
 
-                // CanSave is cleared regardless of whether validation passed, which disables both
+                // CanSave is cleared once the schedule was saved, which disables both
                 // Save and Cancel.
                 CanSave = false;
 
@@ -536,12 +543,17 @@ namespace Talmerex.VisualExpert.UI.UserControls
             try
             {
                 string osName = string.Empty;
-                ManagementObjectSearcher mos = new ManagementObjectSearcher("SELECT Caption FROM Win32_OperatingSystem");
-
-                foreach (ManagementObject managementObject in mos.Get())
+                using (ManagementObjectSearcher mos = new ManagementObjectSearcher("SELECT Caption FROM Win32_OperatingSystem"))
+                using (ManagementObjectCollection results = mos.Get())
                 {
-                    osName = managementObject["Caption"].ToString();
-                    break; // Only need to check the first instance
+                    foreach (ManagementObject managementObject in results)
+                    {
+                        using (managementObject)
+                        {
+                            osName = managementObject["Caption"].ToString();
+                        }
+                        break; // Only need to check the first instance
+                    }
                 }
 
                 // The match is by substring and case-sensitive, so a caption such as "Microsoft
