@@ -81,6 +81,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
         }
 
         private VESourceControlItem selectedNode = null;
+        private bool isAccepted = false;
         /// <summary>
         /// Written by the tree through the two-way binding. It raises no change notification, so
         /// code-side writes do not move the tree's selection.
@@ -214,6 +215,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
                 // closes.
                 if (VESourceCodeLocationPBTarget.IsPBTargetOrProjectFile(this.SelectedNode?.Path))
                 {
+                    this.isAccepted = true;
                     this.Close();
                 }
                 else
@@ -243,6 +245,13 @@ namespace Talmerex.VisualExpert.UI.UserControls
             {
                 VETraceHelper.WriteException(ex);
             }
+        }
+
+        protected override void OnClosed(EventArgs e)
+        {
+            if (!this.isAccepted)
+                this.SelectedNode = null;
+            base.OnClosed(e);
         }
 
         /// <param name="isVisible"></param>

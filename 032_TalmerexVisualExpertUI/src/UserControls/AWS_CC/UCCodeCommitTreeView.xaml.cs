@@ -60,6 +60,7 @@ namespace Talmerex.VisualExpert.UI.UserControls.AWS_CC
         }
 
         private VESourceControlItem selectedNode;
+        private bool isAccepted = false;
 
         public VESourceControlItem SelectedNode
         {
@@ -181,6 +182,7 @@ namespace Talmerex.VisualExpert.UI.UserControls.AWS_CC
             {
                 if (VESourceCodeLocationPBTarget.IsPBTargetOrProjectFile(SelectedNode?.Path))
                 {
+                    this.isAccepted = true;
                     this.Close();
                 }
                 else
@@ -212,6 +214,13 @@ namespace Talmerex.VisualExpert.UI.UserControls.AWS_CC
             {
                 VETraceHelper.WriteException(exception);
             }
+        }
+
+        protected override void OnClosed(EventArgs e)
+        {
+            if (!this.isAccepted)
+                SelectedNode = null;
+            base.OnClosed(e);
         }
 
         /// <summary>

@@ -34,6 +34,7 @@ namespace Talmerex.VisualExpert.UI.UserControls.Git
         private VESourceControlItem selectedBranch;
         public VESourceControlItem SelectedBranch { get => selectedBranch; set => selectedBranch = value; }
         private VESourceControlItem selectedNode;
+        private bool isAccepted = false;
         public VESourceControlItem SelectedNode { get => selectedNode; set => selectedNode = value; }
 
         private SplashScreenViewModel splashScreenViewModel;
@@ -146,6 +147,7 @@ namespace Talmerex.VisualExpert.UI.UserControls.Git
             {
                 if(VESourceCodeLocationPBTarget.IsPBTargetOrProjectFile(SelectedNode?.Path))
                 {
+                    isAccepted = true;
                     this.Close();
                 }
                 else
@@ -171,6 +173,13 @@ namespace Talmerex.VisualExpert.UI.UserControls.Git
             {
                 VETraceHelper.WriteException(ex);
             }
+        }
+
+        protected override void OnClosed(EventArgs e)
+        {
+            if (!isAccepted)
+                SelectedNode = null;
+            base.OnClosed(e);
         }
 
 

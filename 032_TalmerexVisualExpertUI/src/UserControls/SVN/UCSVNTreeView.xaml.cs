@@ -39,6 +39,7 @@ namespace Talmerex.VisualExpert.UI.UserControls.SVN
 
 
         VESourceControlItem selectedNode;
+        bool isAccepted = false;
         public VESourceControlItem SelectedNode
         {
             get { return selectedNode; }
@@ -157,6 +158,7 @@ namespace Talmerex.VisualExpert.UI.UserControls.SVN
                 // project file, otherwise the user is told and the dialog stays open.
                 if (VESourceCodeLocationPBTarget.IsPBTargetOrProjectFile(SelectedNode?.Path))
                 {
+                    isAccepted = true;
                     this.Close();
                 }
                 else
@@ -181,6 +183,13 @@ namespace Talmerex.VisualExpert.UI.UserControls.SVN
             {
                 VETraceHelper.WriteException(ex);
             }
+        }
+
+        protected override void OnClosed(EventArgs e)
+        {
+            if (!isAccepted)
+                SelectedNode = null;
+            base.OnClosed(e);
         }
 
         /// <summary>
