@@ -43,7 +43,8 @@ public partial class UCTaskList : UserControl, INotifyPropertyChanged
 
     private WPFConsole.MainWindow Controller = (WPFConsole.MainWindow)System.Windows.Application.Current.MainWindow;
     private ObservableCollection<User> projectUsers = new ObservableCollection<User>();
-    private readonly InfiniteAsyncSource _tasksSource;
+    private InfiniteAsyncSource _tasksSource;
+    private bool _tasksSourceDisposed;
     private DateEdit? _activeDateFilterEditor;
     private DateNavigator? _activeDateNavigator;
     private bool _isUpdatingTaskPriority;
@@ -82,6 +83,17 @@ public partial class UCTaskList : UserControl, INotifyPropertyChanged
         try
         {
             LoadProjectUsers();
+            if (_tasksSourceDisposed)
+            {
+                _tasksSource = new InfiniteAsyncSource
+                {
+                    ElementType = typeof(VETask),
+                    KeyProperty = "Id"
+                };
+                _tasksSource.FetchRows += tasksSource_FetchRows;
+                TaskGrid.ItemsSource = _tasksSource;
+                _tasksSourceDisposed = false;
+            }
             // Rows are fetched only after the control is loaded; project users are loaded first.
             _tasksSource.RefreshRows();
         }
@@ -126,6 +138,7 @@ public partial class UCTaskList : UserControl, INotifyPropertyChanged
         {
             // The source is disposed when the control unloads.
             _tasksSource.Dispose();
+            _tasksSourceDisposed = true;
         }
         catch (Exception ex)
         {
@@ -492,6 +505,8 @@ public partial class UCTaskList : UserControl, INotifyPropertyChanged
 
             // Load defects from VETask.VEDefects and ensure CodeRule is populated
             var defects = task.VEDefects?.ToList();
+            if (defects == null)
+                return;
 
             foreach (var defect in defects)
             {
