@@ -76,7 +76,10 @@ namespace Talmerex.VisualExpert.UI.UserControls
                         item.IsSelected = false;
             }
             if (LastVeItemSelected == null)
+            {
+                LastVeItemSelected = excludeItem;
                 return;
+            }
             if (LastVeItemSelected != excludeItem)
             {
                 var Last = LastVeItemSelected;
@@ -445,7 +448,8 @@ namespace Talmerex.VisualExpert.UI.UserControls
                         // index1 = 2 and index2 = 6 select roots 3, 4 and 5. The end roots are
                         // handled through their own subtrees.
                         for (int i = 1; index1 + i < index2; i++)
-                            ((VEItemUI)RootItems[index1 + i]).IsSelected = true;
+                            if (RootItems[index1 + i] is VEItemUI)
+                                ((VEItemUI)RootItems[index1 + i]).IsSelected = true;
                     }
                     for (int i = 1; index1 + i < index2; i++)
                     {
@@ -461,8 +465,10 @@ namespace Talmerex.VisualExpert.UI.UserControls
                     }
                     else
                     {
+                        LastVeItemSelected.IsSelected = true;
                         for (int i = 1; index1 + i < index2; i++)
-                            ((VEItemUI)RootItems[index1 + i]).IsSelected = true;
+                            if (RootItems[index1 + i] is VEItemUI)
+                                ((VEItemUI)RootItems[index1 + i]).IsSelected = true;
                     }
                     LastVeItemSelected = currentitem;
                 }
@@ -473,6 +479,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
                     // still becomes the new anchor.
                     LastVeItemSelected.IsSelected = false;
                     var tmp = LastVeItemSelected;
+                    var clicked = currentitem;
                     LastVeItemSelected = currentitem;
                     currentitem = tmp;
 
@@ -480,8 +487,10 @@ namespace Talmerex.VisualExpert.UI.UserControls
                         SelectItemsInsameHierarchy(lastselecteditemparent.GetChildren(), currentitem);
                     else
                     {
+                        currentitem.IsSelected = true;
                         for (int i = 1; index2 + i < index1; i++)
-                            ((VEItemUI)RootItems[index2 + i]).IsSelected = true;
+                            if (RootItems[index2 + i] is VEItemUI)
+                                ((VEItemUI)RootItems[index2 + i]).IsSelected = true;
                     }
                     for (int i = 1; index2 + i < index1; i++)
                     {
@@ -499,9 +508,10 @@ namespace Talmerex.VisualExpert.UI.UserControls
                     {
                         for (int i = 1; index2 + i < index1; i++)
 
-                            ((VEItemUI)RootItems[index2 + i]).IsSelected = true;
+                            if (RootItems[index2 + i] is VEItemUI)
+                                ((VEItemUI)RootItems[index2 + i]).IsSelected = true;
                     }
-                    LastVeItemSelected = currentitem;
+                    LastVeItemSelected = clicked;
 
                 }
                 return;
