@@ -551,12 +551,12 @@ namespace Talmerex.VisualExpert.UI.UserControls
                 }
             }
                 ));
-            // The unloaded count also runs in the background for non-blank text, so typing does
-            // not wait on flattening large result sets.
-            Task.Factory.StartNew(() =>
+            // The unloaded count is also queued at background priority for non-blank text, so
+            // typing does not wait on flattening large result sets.
+            Dispatcher.BeginInvoke(new Action(() =>
             {
                 SearchInUnloadedResult(e.NewValue);
-            });
+            }), DispatcherPriority.Background);
         }
         /// <summary>
         /// Search In Unload Result
