@@ -198,8 +198,9 @@ namespace Talmerex.VisualExpert.UI.UserControls
                     FocusManager.SetFocusedElement(Controller, treeView1);
                 }));
             }
-            catch (Exception)
+            catch (Exception exception)
             {
+                Controller.MessageLogManager.AddMessageLog(TranslationManager.Instance.Translate("VEU_ErrorSearch").ToString(), exception);
             }
 
         }
@@ -548,7 +549,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
             {
 
               // Exceptions are rethrown unchanged; callers such as ListBox_SelectionChanged
-              // swallow them.
+              // log them.
               throw;
             }
             return null;
