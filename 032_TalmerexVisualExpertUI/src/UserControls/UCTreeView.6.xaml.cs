@@ -521,10 +521,11 @@ namespace Talmerex.VisualExpert.UI.UserControls
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                VETraceHelper.WriteException(ex);
             }
-            // Any exception is swallowed. The caller then gets whatever groups were added before
+            // Any exception is logged. The caller then gets whatever groups were added before
             // the failure, possibly none.
             return listmacros;
         }
