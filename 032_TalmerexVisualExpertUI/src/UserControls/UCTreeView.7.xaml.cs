@@ -72,8 +72,9 @@ namespace Talmerex.VisualExpert.UI.UserControls
                     {
                         VEItemMacroUI newItem = (VEItemMacroUI)item as VEItemMacroUI;
                         newItem.LoadAllResultCMD.Execute(null);
-                        // A new handler is added on every click, so repeated clicks on the same
-                        // node make OnAfterMoreResultAdded run once per click.
+                        // The handler is removed before it is added, so repeated clicks on the same
+                        // node keep a single subscription.
+                        newItem.OnAfterMoreResultAdded -= OnAfterMoreResultAdded;
                         newItem.OnAfterMoreResultAdded += new EventHandler<AfterMoreResultEventArgs>(OnAfterMoreResultAdded);
                     }
                 }
@@ -120,7 +121,8 @@ namespace Talmerex.VisualExpert.UI.UserControls
                     // The command runs before the handler is attached, so a synchronous completion
                     // raises the event before this control is subscribed.
                     vm.LoadMoreResultCMD.Execute(null);
-                    // Each click adds one more subscription to the same node.
+                    // The node keeps a single subscription however often it is clicked.
+                    vm.OnAfterMoreResultAdded -= OnAfterMoreResultAdded;
                     vm.OnAfterMoreResultAdded += new EventHandler<AfterMoreResultEventArgs>(OnAfterMoreResultAdded);
 
                 }
@@ -143,6 +145,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
                 {
                     VEItemMacroUI vm = hyperlink.DataContext as VEItemMacroUI;
                     vm.LoadAllResultCMD.Execute(null);
+                    vm.OnAfterMoreResultAdded -= OnAfterMoreResultAdded;
                     vm.OnAfterMoreResultAdded += new EventHandler<AfterMoreResultEventArgs>(OnAfterMoreResultAdded);
                 }
             }
