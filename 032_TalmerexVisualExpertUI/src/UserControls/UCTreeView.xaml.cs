@@ -627,6 +627,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
             {
                 // With no container yet, the item is flagged to be brought into view and selected
                 // so a container gets made; veItem is null here if the node is not a VEItemUI.
+                if (veItem == null) return;
                 veItem.NeedToBringIntoView = true;
                 veItem.IsSelected = true;
             }
