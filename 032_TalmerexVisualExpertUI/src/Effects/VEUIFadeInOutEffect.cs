@@ -297,11 +297,11 @@ namespace Talmerex.VisualExpert.UI.Effects
                 if (animateTillFullOpacity && to < 1) StartFadeIn(c, index, to, 1, false);
                 else
                 {
-                    c = GetControl(index);
+                    SetFadInCompleted(sender, e);
+                    c = GetControl(index + 1);
                     if (c == null) return;
                     index++;
                     StartFadeIn(c, index, from: 0, to: c.Opacity, false);
-                    SetFadInCompleted(sender, e);
                 }
             };
             sb.Begin();

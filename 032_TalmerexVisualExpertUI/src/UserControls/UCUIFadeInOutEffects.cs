@@ -109,7 +109,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
             animation.To = to;
             animation.From = from;
             // Each animation takes the duration for its own direction; fade-outs started from
-            // SetFadeOut pass no flag, so they also use the fade-in time.
+            // SetFadeOut pass the flag, so they use the fade-out time.
             animation.Duration = System.TimeSpan.FromMilliseconds(isFadeOut ? FadeOutAnimationTimeInMilliseconds : FadeInAnimationTimeInMilliseconds);
             animation.EasingFunction = new QuadraticEase();
             animation.BeginTime = beginTime;
@@ -158,7 +158,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
                     // Controls that are already invisible are skipped, so they take no time slot.
                     if (from == 0)
                         continue;
-                    CreateAnimation(sb, c, from, 0, ref beginTime);
+                    CreateAnimation(sb, c, from, 0, ref beginTime, true);
                 }
                 sb.Begin();
             });
@@ -245,16 +245,16 @@ namespace Talmerex.VisualExpert.UI.UserControls
                 }
                 else
                 {                    
-                    // The same index is read before it is incremented, so the first control is
-                    // faded in a second time before the chain moves on.
-                    c = GetControl(index);
+                    // Starts the wait timer after each step when FadeInFadeOut is set; an earlier
+                    // timer is stopped first so only one fade-out is pending.
+                    SetFadInCompleted(sender, e);
+                    // The next index is read, then index is advanced to match it before the
+                    // chain moves on.
+                    c = GetControl(index + 1);
                     if (c == null)
                         return;                    
                     index++;                    
                     StartFadeIn(c, index, 0, c.Opacity, false);
-                    // Starts the wait timer after each step when FadeInFadeOut is set; an earlier
-                    // timer is stopped first so only one fade-out is pending.
-                    SetFadInCompleted(sender, e);
                 }
             });
             sb.Begin();
