@@ -228,7 +228,6 @@ namespace Talmerex.VisualExpert.UI.UserControls
                             if (i == 0)
                                 continue;
                             PreApprovedDomains.Remove(group.ElementAt(i));
-                            domainView.DeleteRow(domainView.FocusedRowHandle);
                         }
                     }
                 }
