@@ -113,6 +113,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
         private void StopSpinning()
         {
             this.animationTimer.Stop();
+            this.animationTimer.Tick -= this.StartSpinning;
             this.animationTimer.Tick -= this.HandleAnimationTick;
 
             this.Opacity = 0;
