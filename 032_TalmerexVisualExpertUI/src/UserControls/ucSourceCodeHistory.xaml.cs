@@ -83,6 +83,8 @@ namespace Talmerex.VisualExpert.UI.UserControls
             if (currentHistoryItem != null)
             {
                 SourceCodeHistoryItem existItem = HistoryItems.FirstOrDefault(x => x.VeItem.HierarchyId == currentHistoryItem.VeItem.HierarchyId && x.VeItem.NameDisplay == currentHistoryItem.VeItem.NameDisplay);
+                if (existItem == null)
+                {
                     // When the list is full, the entry just before the last is removed, so the
                     // "Clear History" marker at the end is kept.
                     if (HistoryItems.Count >= HistoryItems.Capacity)
@@ -97,6 +99,12 @@ namespace Talmerex.VisualExpert.UI.UserControls
                         index = 0;
 
                     HistoryItems.Insert(index, currentHistoryItem);
+                }
+                else
+                {
+                    currentHistoryItem = existItem;
+                    CurrentHistoryItem = existItem;
+                }
             }
             if (HistoryItems.Count > 0)
                 cboHistoryItems.IsEnabled = true;
@@ -324,8 +332,8 @@ namespace Talmerex.VisualExpert.UI.UserControls
             cboHistoryItems.ItemsSource = DynamicHistoryList;
             cboHistoryItems.SelectedItem = currentItem;
             cboHistoryItems.SelectionChanged += CboHistoryItems_SelectionChanged;
-            // This throws if currentItem is null.
-            cboHistoryItems.ToolTip = currentItem.ToString();
+            // The tooltip is empty when currentItem is null.
+            cboHistoryItems.ToolTip = currentItem != null ? currentItem.ToString() : string.Empty;
             // Backward rows sit before the selected row, so the Next button follows them; Prev
             // follows forward rows.
             btnNext.IsEnabled = DynamicHistoryList.Any(i => i.IsBackwordHistoryItem);
