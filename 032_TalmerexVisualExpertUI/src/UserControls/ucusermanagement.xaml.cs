@@ -122,9 +122,9 @@ namespace Talmerex.VisualExpert.UI.UserControls {
                 this.RefreshUserPermissions();
                 var currentUser = Controller.Engine.Users.GetCurrentUser();
                 // CurrentUser is taken from the loaded list, matched by name, so reference
-                // comparisons with grid rows work. It stays null if the name is not in the list,
-                // for example when it is filtered out.
-                this.CurrentUser = this.Users.FirstOrDefault(x => string.Equals(x.UserName, currentUser.UserName));
+                // comparisons with grid rows work. If the name is not in the list, for example
+                // when it is filtered out, it is built from the user returned by the engine.
+                this.CurrentUser = this.Users.FirstOrDefault(x => string.Equals(x.UserName, currentUser.UserName)) ?? new VEUser(currentUser, currentUser);
                 EnableRemoveUser = false;
                 EnableSetProjectOwner = false;
             } catch (Exception ex) {
@@ -310,9 +310,9 @@ namespace Talmerex.VisualExpert.UI.UserControls {
                 var selectedUser = (VEUser)dgUserManagement.SelectedItem;
                 if (selectedUser != null) {
                     // Only users with the delete right may remove, and never themselves, a user
-                    // with Unknown status, or a CentralDatabase user. The comparison is by
-                    // reference against CurrentUser as it was found at load time.
-                    EnableRemoveUser = (selectedUser != CurrentUser) && CurrentUser.CanDeleteUser && selectedUser.UserStatus != VEUserStatus.Unknown && selectedUser.UserType != VEUserType.CentralDatabase;
+                    // with Unknown status, or a CentralDatabase user. The comparison is by user
+                    // id, so it still holds after the list is reloaded.
+                    EnableRemoveUser = (selectedUser.UserId != CurrentUser.UserId) && CurrentUser.CanDeleteUser && selectedUser.UserStatus != VEUserStatus.Unknown && selectedUser.UserType != VEUserType.CentralDatabase;
                     // Password reset is limited to approved users of type User, and only
                     // administrators with full access control can do it.
                     EnableResetPassword = CurrentUser.FullAccessControl && selectedUser.UserType == VEUserType.VEUser && selectedUser.UserStatus == VEUserStatus.Approved;
