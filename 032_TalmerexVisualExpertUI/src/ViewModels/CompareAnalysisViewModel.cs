@@ -393,7 +393,7 @@ namespace Talmerex.VisualExpert.UI.ViewModels
                 // The match is on either side, so a saved comparison that shares only the source
                 // or only the target is reused and updated. A second comparison is not added in
                 // that case.
-                VESourceComparison sourceTargetComparison = allComparisons.FirstOrDefault(x => x.Source.Id == SelectedSource.Id || x.Target.Id == SelectedTarget.Id);
+                VESourceComparison sourceTargetComparison = allComparisons.FirstOrDefault(x => x.Source.Id == SelectedSource?.Id || x.Target.Id == SelectedTarget?.Id);
                 bool isNew = false;
                 if (sourceTargetComparison == null)
                 {
@@ -499,10 +499,7 @@ namespace Talmerex.VisualExpert.UI.ViewModels
 
                 // This counts all locations, active or not, while the lists above hold active ones
                 // only. With a single location there is nothing to pair.
-                if(sources != null && sources.Count > 1)
-                {
-                    IsCompareSourcesEnabled = true;
-                }
+                IsCompareSourcesEnabled = sources != null && sources.Count > 1;
             }
         }
 
