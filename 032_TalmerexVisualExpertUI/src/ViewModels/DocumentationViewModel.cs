@@ -707,17 +707,19 @@ namespace Talmerex.VisualExpert.UI.ViewModels
             try
             {
                 DocumentationLanguges = new List<KeyValueDictionary>();
-                List<IVEDocReport> reports = VEDocumentationManagerV3.GetAllReports();
-                Reports = new ObservableCollection<IVEDocReport>(reports);
-                SelectedReport = reports.FirstOrDefault();
-                LoadDocumentationLanguages();
-
-                SelectedDocumentationLanguage = DocumentationLanguges.FirstOrDefault(x => x.Key == VEUserLanguage.CurrentLanguage.ToString());
                 VEDocumentSettings docSettings = null;
                 if (MainWindow.Controller != null)
                     docSettings = MainWindow.Controller.Engine.Documentation.GetSettings();
                 if (docSettings == null)
                     docSettings = VEDocumentSettings.GetDefault();
+                if (docSettings.Language != null)
+                    selectedDocumentationLanguage = new KeyValueDictionary() { Key = docSettings.Language.Key };
+                List<IVEDocReport> reports = VEDocumentationManagerV3.GetAllReports();
+                Reports = new ObservableCollection<IVEDocReport>(reports);
+                SelectedReport = reports.FirstOrDefault();
+                LoadDocumentationLanguages();
+
+                selectedDocumentationLanguage = DocumentationLanguges.FirstOrDefault(x => x.Key == VEUserLanguage.CurrentLanguage.ToString());
                 DocumentationPath = docSettings.Location;
                 if (docSettings.Language != null)
                     SetDocumentationSelectedLanguage(docSettings.Language.Key);
