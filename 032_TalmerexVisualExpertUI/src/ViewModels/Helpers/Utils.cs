@@ -55,8 +55,9 @@ namespace Talmerex.VisualExpert.UI.ViewModels.Helpers
                 BitmapEncoder enc = new PngBitmapEncoder();
                 enc.Frames.Add(BitmapFrame.Create(bitmapImage as BitmapSource));
                 enc.Save(outStream);
-                Bitmap bitmap = new Bitmap(outStream);
-                return @"data:image/png;base64," + BitmapClass.ToBase64String(new Bitmap(bitmap as Image), System.Drawing.Imaging.ImageFormat.Png);
+                using (Bitmap bitmap = new Bitmap(outStream))
+                using (Bitmap copy = new Bitmap(bitmap as Image))
+                    return @"data:image/png;base64," + BitmapClass.ToBase64String(copy, System.Drawing.Imaging.ImageFormat.Png);
             }
         }
 
