@@ -112,10 +112,10 @@ namespace Talmerex.VisualExpert.UI.ViewModels
         /// </summary>
         private void OnOpenRecentProject()
         {
-            if (this.Controller == null || !this.Controller.HasProject) return;
-            // Reopening the project that is already open is skipped. RecentOpenedProject is not
-            // null-checked here, unlike in OnRecentProjectItemClicked.
-            if (this.RecentOpenedProject.Id == Controller.Engine.CurrentProject.Id) return;
+            if (this.Controller == null || this.RecentOpenedProject == null) return;
+            // Reopening the project that is already open is skipped. RecentOpenedProject is
+            // null-checked above, as in OnRecentProjectItemClicked.
+            if (this.Controller.HasProject && this.RecentOpenedProject.Id == Controller.Engine.CurrentProject.Id) return;
 
             this.Controller.CloseBackStageView();
             this.Controller.ProjectManager.OpenProject(this.RecentOpenedProject, false);
