@@ -830,11 +830,9 @@ namespace Talmerex.VisualExpert.UI.ViewModels
                         ProjectSearchResult projectSearchResult = masterdB.ProjectList.Where(x => x.ProjectId == currentProjectId).FirstOrDefault();
                         if (projectSearchResult != null)
                         {
-                            // Duplicates are detected only by the source-code text. A repeat with
-                            // the same source text but a different component text is not recorded,
-                            // and two component-only searches both have a null SearchText, so only
-                            // the first is kept.
-                            SourceCodeTextResult sourceCodeText = projectSearchResult.SearchKeywordList.Where(x => x.SearchText == srcCodeText).FirstOrDefault();
+                            // Duplicates are detected by both the source-code text and the
+                            // component text, with empty and missing text treated alike.
+                            SourceCodeTextResult sourceCodeText = projectSearchResult.SearchKeywordList.Where(x => (x.SearchText ?? string.Empty) == (srcCodeText ?? string.Empty) && (x.ComponentText ?? string.Empty) == (componentText ?? string.Empty)).FirstOrDefault();
                             if (sourceCodeText == null)
                             {
                                 this.SaveSourceCodeSearchResult(srcCodeText, componentText, projectSearchResult);
