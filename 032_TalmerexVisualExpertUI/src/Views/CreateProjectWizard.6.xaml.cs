@@ -243,6 +243,7 @@ namespace Talmerex.VisualExpert.UI.Views
                         else
                         {
                             DialogResult = false;
+                            return;
                         }
                     }
                     // The filter control and the progress bar are wired to the restored database
@@ -473,8 +474,8 @@ namespace Talmerex.VisualExpert.UI.Views
                             else
                             {
                                 ucdbConn.RbOdbCConnection.IsChecked = true;
-                                ucdbConn.SelectedODBCDriver = ODBCrSelectedDriver.ToString().Replace("{", string.Empty).Replace("}", string.Empty);
-                                ucdbConn.txtServerName.Text = DataSource.ToString();
+                                ucdbConn.SelectedODBCDriver = ODBCrSelectedDriver?.ToString().Replace("{", string.Empty).Replace("}", string.Empty);
+                                ucdbConn.txtServerName.Text = DataSource?.ToString();
                                 ucdbConn.txtUserId.Text = UserId?.ToString();
                                 ucdbConn.txtpwd.Password = pwd?.ToString();
                                 DatabaseTypeSelected = DatabaseType.Oracle;
