@@ -139,8 +139,8 @@ namespace Talmerex.VisualExpert.UI.Views
                             dbSourceCodeLoc.PLServerConf.Server = sqlConnection.DataSource;
                             dbSourceCodeLoc.SqlServerConf.Server = sqlConnection.DataSource;
 
-                            // Falls back to "master" only when InitialCatalog is null.
-                            var dbm = sqlConnection.InitialCatalog ?? "master";
+                            // Falls back to "master" when InitialCatalog is null or empty.
+                            var dbm = string.IsNullOrEmpty(sqlConnection.InitialCatalog) ? "master" : sqlConnection.InitialCatalog;
                             dbSourceCodeLoc.PLServerConf.Database = dbm;
                             dbSourceCodeLoc.SqlServerConf.Database = dbm;
                             var schema = "dbo";
@@ -204,8 +204,8 @@ namespace Talmerex.VisualExpert.UI.Views
                                 dbConnection.TryGetValue("DSN", out ora);
                             }
                             serverName = ora != null ? ora.ToString() : "<Default Server>";
-                            dbName = ora.ToString();
-                            dbschema = userID.ToString();
+                            dbName = ora != null ? ora.ToString() : "<Default Database>";
+                            dbschema = userID != null ? userID.ToString() : "<Default Schema>";
                         }
                         // Chained assignment writes the same value to both configurations.
                         dbSourceCodeLoc.SqlServerConf.Server = dbSourceCodeLoc.PLServerConf.Server = serverName;
