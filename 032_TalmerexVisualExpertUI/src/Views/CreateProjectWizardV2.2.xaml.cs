@@ -203,8 +203,8 @@ namespace Talmerex.VisualExpert.UI.Views
 
         /// <summary>
         /// Runs the trace-log analysis on the thread pool and closes the window when it finishes.
-        /// The button is disabled in finally, so it cannot be clicked again whether or not the
-        /// setup succeeded.
+        /// The button is disabled once the work is queued; if the setup fails it stays enabled so
+        /// the user can retry.
         /// </summary>
         private void VELogBtn_Click(object sender, RoutedEventArgs e)
         {
@@ -228,11 +228,21 @@ namespace Talmerex.VisualExpert.UI.Views
                 // block below never sees them.
                 ThreadPool.QueueUserWorkItem(state =>
                 {
-                    ProcessAndAnalyze(velogArg, enableCodeRules);
-                    isCompleted = true;
+                    try
+                    {
+                        ProcessAndAnalyze(velogArg, enableCodeRules);
+                    }
+                    catch (Exception workerExc)
+                    {
+                        dispatcher.Invoke(new Action(() => MessageBox.Show(workerExc.Message, "Error", MessageBoxButton.OK, MessageBoxImage.Error)));
+                    }
+                    finally
+                    {
+                        isCompleted = true;
+                    }
                 });
-                // Polls once a second until the worker sets the flag. If the worker throws,
-                // isCompleted stays false and this loop never ends.
+                // Polls once a second until the worker sets the flag, which it does whether or not
+                // the analysis succeeded.
                 ThreadPool.QueueUserWorkItem(state =>
                 {
                     while (!isCompleted)
@@ -241,15 +251,12 @@ namespace Talmerex.VisualExpert.UI.Views
                     }
                     dispatcher.Invoke(new Action(Close));
                 });
+                VELogBtn.IsEnabled = false;
             }
             catch (Exception exc)
             {
                 VETraceHelper.WriteException(exc);
                 MessageBox.Show(exc.Message, "Error", MessageBoxButton.OK, MessageBoxImage.Error);
-            }
-            finally
-            {
-                VELogBtn.IsEnabled = false;
             }
         }
 
@@ -279,6 +286,7 @@ namespace Talmerex.VisualExpert.UI.Views
             catch (Exception exc)
             {
                 VETraceHelper.WriteException(exc);
+                throw;
             }
         }
 
