@@ -99,6 +99,7 @@ namespace Talmerex.VisualExpert.UI.Views
                             {
                                 ProjName = txtProjName.Text;
                                 textRange = new TextRange(rtxtDesc.Document.ContentStart, rtxtDesc.Document.ContentEnd);
+                                ProjDescription = textRange.Text;
                             });
 
                             SqlConnectionStringBuilder objSqlstringBuilder = new SqlConnectionStringBuilder(VEDBConfig.MasterDatabaseCS);
@@ -184,9 +185,9 @@ namespace Talmerex.VisualExpert.UI.Views
                                     token.ThrowIfCancellationRequested();
                                 }
 
-                                // The description is read as plain text from the rich text box
-                                // range that was captured on the UI thread.
-                                Project objProj = Engine.Projects.CreateProject(objSqlstringBuilder.ConnectionString, ProjName, textRange.Text, false);
+                                // The description is the plain text read from the rich text box
+                                // range on the UI thread.
+                                Project objProj = Engine.Projects.CreateProject(objSqlstringBuilder.ConnectionString, ProjName, ProjDescription, false);
 
                                 if (token.IsCancellationRequested)
                                 {
