@@ -226,6 +226,7 @@ namespace Talmerex.VisualExpert.UI.Views
                     // IsLoading is set before the settings are applied so that handlers fired
                     // while the controls are being filled can tell a restore from a user edit.
                     IsLoading = true;
+                    bool settingsFailed = false;
                     try
                     {
                         // If the saved settings cannot be applied, the user chooses between
@@ -239,6 +240,7 @@ namespace Talmerex.VisualExpert.UI.Views
                                 MessageBoxButton.YesNo) == MessageBoxResult.Yes)
                         {
                             wizard.SelectedPage = dbConnPage;
+                            settingsFailed = true;
                         }
                         else
                         {
@@ -494,6 +496,9 @@ namespace Talmerex.VisualExpert.UI.Views
                         if (DbFilters.DbOwners != null) DbFilters.tvidbOwner.Visibility = DbFilters.DbOwners.Count > 0 ? Visibility.Visible : Visibility.Collapsed;
                         if (DbFilters.DbNameFilters != null) DbFilters.tvidbNameFilter.Visibility = DbFilters.DbNameFilters.Count > 0 ? Visibility.Visible : Visibility.Collapsed;
                     }
+
+                    if (settingsFailed)
+                        break;
 
 
                     try

@@ -270,11 +270,12 @@ namespace Talmerex.VisualExpert.UI.Views
                         // IsLoading is set before the connection fields are filled in. Nothing
                         // shown here sets it back.
                         IsLoading = true;
+                        bool settingsFailed = false;
                         try
                         {
                             // If the database settings cannot be read, the user can choose to
-                            // reconfigure or to close the dialog. Either way the code below still
-                            // runs, so the connection fields are filled in even after a failure.
+                            // reconfigure or to close the dialog. On reconfigure the code below
+                            // still runs, so the connection fields are filled in even after a failure.
                             sourceLocationDatabase.SetDatabaseSettings();
                         }
                         catch (Exception)
@@ -282,10 +283,12 @@ namespace Talmerex.VisualExpert.UI.Views
                             if (MessageBox.Show("Cannot connect to the database, do you want to reconfigure ?", "", MessageBoxButton.YesNo) == MessageBoxResult.Yes)
                             {
                                 wizard.SelectedPage = dbConnPage;
+                                settingsFailed = true;
                             }
                             else
                             {
                                 DialogResult = false;
+                                return;
                             }
                         }
                         // The filters page and the database progress bar work on the same location
@@ -526,24 +529,24 @@ namespace Talmerex.VisualExpert.UI.Views
                                     {
                                         ucdbConn.RbDSNConnection.IsChecked = true;
                                         ucdbConn.txtDataSourceName.Text = server.ToString();
-                                        // Here uid and pwd are dereferenced without a null check,
-                                        // unlike in the SQL Server ODBC branch above.
-                                        ucdbConn.txtUserId.Text = uid.ToString();
-                                        ucdbConn.txtpwd.Password = pwd.ToString();
+                                        // Here uid and pwd may be missing, as in the SQL Server
+                                        // ODBC branch above.
+                                        ucdbConn.txtUserId.Text = uid?.ToString() ?? string.Empty;
+                                        ucdbConn.txtpwd.Password = pwd?.ToString() ?? string.Empty;
                                         DatabaseTypeSelected = DatabaseType.Oracle;
                                     }
                                 }
                                 else
                                 {
                                     ucdbConn.RbOdbCConnection.IsChecked = true;
-                                    ucdbConn.SelectedODBCDriver = driver.ToString().Replace("{", string.Empty).Replace("}", string.Empty);
+                                    ucdbConn.SelectedODBCDriver = (driver?.ToString() ?? string.Empty).Replace("{", string.Empty).Replace("}", string.Empty);
                                     if (server != null)
                                     {
                                         ucdbConn.txtServerName.Text = server.ToString();
                                     }
 
-                                    ucdbConn.txtUserId.Text = uid.ToString();
-                                    ucdbConn.txtpwd.Password = pwd.ToString();
+                                    ucdbConn.txtUserId.Text = uid?.ToString() ?? string.Empty;
+                                    ucdbConn.txtpwd.Password = pwd?.ToString() ?? string.Empty;
                                     DatabaseTypeSelected = DatabaseType.Oracle;
                                 }
                             }
@@ -561,6 +564,9 @@ namespace Talmerex.VisualExpert.UI.Views
                             if (DbFilters.DbNameFilters != null)
                                 DbFilters.tvidbNameFilter.Visibility = DbFilters.DbNameFilters.Count > 0 ? Visibility.Visible : Visibility.Collapsed;
                         }
+
+                        if (settingsFailed)
+                            break;
 
                         try
                         {
