@@ -275,9 +275,9 @@ namespace Talmerex.VisualExpert.UI.Views
                             string tempKey = null;
 
                             // The server comes straight from DataSource. The catalog falls back to
-                            // "master" when InitialCatalog is null.
+                            // "master" when InitialCatalog is null or empty.
                             dbSourceCodeLoc.SqlServerConf.Server = dbSourceCodeLoc.PLServerConf.Server = tempKey = connStr.DataSource;
-                            dbSourceCodeLoc.SqlServerConf.Database = dbSourceCodeLoc.PLServerConf.Database = tempKey = connStr.InitialCatalog ?? "master";
+                            dbSourceCodeLoc.SqlServerConf.Database = dbSourceCodeLoc.PLServerConf.Database = tempKey = string.IsNullOrEmpty(connStr.InitialCatalog) ? "master" : connStr.InitialCatalog;
                             dbSourceCodeLoc.SqlServerConf.Schema = dbSourceCodeLoc.PLServerConf.Schema = tempKey = "dbo";
                         }
                     }
