@@ -109,9 +109,8 @@ namespace Talmerex.VisualExpert.UI.Views
         }
 
         /// <summary>
-        /// Appends one row per parsed link to DatabaseLinksMapping without clearing it first, so
-        /// setting DBLinks twice leaves duplicate rows; parse errors returned through parsingError
-        /// are not looked at.
+        /// Replaces the rows of DatabaseLinksMapping with one row per parsed link; parse errors
+        /// returned through parsingError are not looked at.
         /// </summary>
         private void ProcessDBLinkString()
         {
@@ -119,6 +118,8 @@ namespace Talmerex.VisualExpert.UI.Views
             {
                 string parsingError = string.Empty;
                 var dbLinks = Talmerex.VisualExpert.VERuleEngine.VERulesExtensions.ParseDatabaseLinks(this.DBLinks, out parsingError);
+
+                this.DatabaseLinksMapping.Clear();
 
                 foreach (var item in dbLinks)
                 {
@@ -156,8 +157,8 @@ namespace Talmerex.VisualExpert.UI.Views
                     }
                 }
 
-                // Setting DBLinks runs ProcessDBLinkString again, which re-appends the rows just
-                // written out to the same collection.
+                // Setting DBLinks runs ProcessDBLinkString again, which rebuilds the collection
+                // from the string just written out.
                 this.DBLinks = dbLinkStringBuilder.ToString();
             }
             catch (Exception ex)
