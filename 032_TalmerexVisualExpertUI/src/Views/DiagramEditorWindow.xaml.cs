@@ -211,8 +211,20 @@ namespace Talmerex.VisualExpert.UI.Views
                     if (mainWindow != null)
                         diagramEditor.Owner = mainWindow;
                 }
-                // ShowDialog blocks until the window is hidden; the file itself is loaded in
-                // ContentRendered.
+                // ContentRendered fires only once per window, so a window that has already loaded
+                // loads the file here; otherwise it is loaded in ContentRendered.
+                if (diagramEditor.IsLoaded)
+                {
+                    try
+                    {
+                        diagramEditor.diagramControlEditor.LoadDocument(diagramFile);
+                    }
+                    finally
+                    {
+                        diagramEditor.DiagramFileToBeLoaded = null;
+                    }
+                }
+                // ShowDialog blocks until the window is hidden.
                 diagramEditor.ShowDialog();
             }
             catch (Exception ex)
