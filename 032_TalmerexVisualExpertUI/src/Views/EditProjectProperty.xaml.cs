@@ -122,6 +122,7 @@ namespace Talmerex.VisualExpert.UI.Views
         /// </summary>
         DispatcherTimer dispatcherTimer = null;
         bool IsProperConnection = false;
+        private string testedConnectionString;
 
         /// <summary>
         /// Initializes a new instance of the <see cref="EditProjectProperty"/> class.
@@ -193,9 +194,10 @@ namespace Talmerex.VisualExpert.UI.Views
         /// <param name="e">The <see cref="System.ComponentModel.CancelEventArgs"/> instance containing the event data.</param>
         private void Window_Closing(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            // If the settings were changed and not yet tested successfully, closing runs a test
-            // first. The close is never cancelled, even when the test fails.
-            if (!IsProperConnection && !OriginalConnectionString.Equals(objSqlStrings.ConnectionString))
+            // If the settings were changed since the last successful test (or from the original
+            // when none passed), closing runs a test first. The close is never cancelled, even
+            // when the test fails.
+            if (IsProperConnection ? !objSqlStrings.ConnectionString.Equals(testedConnectionString) : !OriginalConnectionString.Equals(objSqlStrings.ConnectionString))
                 TestConnection();
         }
         /// <summary>
@@ -257,6 +259,7 @@ namespace Talmerex.VisualExpert.UI.Views
                 // Set only after both checks pass. Any exception clears it, and the error text
                 // includes the exception message.
                 IsProperConnection = true;
+                testedConnectionString = objSqlStrings.ConnectionString;
                 MessageBox.Show(TranslationManager.Instance.Translate("VEU_TestConnSuccess").ToString(), TranslationManager.Instance.Translate("VEU_TitleVE7").ToString(), MessageBoxButton.OK, MessageBoxImage.Information);
             }
             catch (Exception ex)
