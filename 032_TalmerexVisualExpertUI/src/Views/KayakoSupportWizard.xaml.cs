@@ -466,8 +466,8 @@ namespace Talmerex.VisualExpert.UI.Views
         #region Background worker for extended log
 
         /// <summary>
-        /// A result that is not a VELogArgument means the worker swallowed its own failure. The
-        /// inner catch in DoWork leaves e.Result unset instead of raising an error.
+        /// A result that is not a VELogArgument means the worker ended without setting a result.
+        /// Failures inside DoWork arrive here as e.Error.
         /// </summary>
         private void _extendedLogTicket_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
@@ -507,8 +507,7 @@ namespace Talmerex.VisualExpert.UI.Views
 
         /// <summary>
         /// Builds the extended log and copies it into LogGenerationPath. Errors inside the inner
-        /// try are only traced and not rethrown, so they show up in the completed handler as a
-        /// missing result rather than as e.Error.
+        /// try are traced and rethrown, so they reach the completed handler as e.Error.
         /// </summary>
         private void _extendedLogTicket_DoWork(object sender, DoWorkEventArgs e)
         {
@@ -549,9 +548,8 @@ namespace Talmerex.VisualExpert.UI.Views
                     string logFileName = Path.GetFileName(velogArg.VELogAttachedFile);
                     ExtendedLogFile = Path.Combine(LogGenerationPath, logFileName);
 
-                    // An existing file with the same name is kept as is, even though the copy
-                    // would overwrite it.
-                    if (!File.Exists(ExtendedLogFile))
+                    // An existing file with the same name is overwritten by the copy.
+                    if (!string.Equals(Path.GetFullPath(velogArg.VELogAttachedFile), Path.GetFullPath(ExtendedLogFile), StringComparison.OrdinalIgnoreCase))
                         File.Copy(velogArg.VELogAttachedFile, ExtendedLogFile, true);
 
                     e.Result = velogArg;
@@ -559,6 +557,7 @@ namespace Talmerex.VisualExpert.UI.Views
                 catch (Exception ex)
                 {                  
                     VETraceHelper.WriteException(ex);
+                    throw;
                 }
                 #endregion
             }
@@ -1263,12 +1262,11 @@ namespace Talmerex.VisualExpert.UI.Views
                 var nodes = doc.SelectNodes(xpath);
                 foreach (XmlNode nm in nodes)
                 {
-                    // The "//" paths search the whole document, not only the current user node, so
-                    // they match the first email, id and fullname in the response.
-                    if (userEmail == nm.SelectSingleNode("//email").InnerText)
+                    // The email, id and fullname are read from the current user node.
+                    if (userEmail == nm.SelectSingleNode("email").InnerText)
                     {
-                        userID = nm.SelectSingleNode("//id").InnerText;
-                        fullname = nm.SelectSingleNode("//fullname").InnerText;
+                        userID = nm.SelectSingleNode("id").InnerText;
+                        fullname = nm.SelectSingleNode("fullname").InnerText;
                     }
 
                 }
@@ -1439,15 +1437,15 @@ namespace Talmerex.VisualExpert.UI.Views
                     var nodes = doc.SelectNodes(xpath);
                     foreach (XmlNode nm in nodes)
                     {
-                        var emailnode = nm.SelectNodes("//email");
+                        var emailnode = nm.SelectNodes("email");
                         foreach (XmlNode em in emailnode)
                         {
-                            // The e-mail is compared case-insensitively, but the id and name come
-                            // from "//" paths that search the whole response document.
+                            // The e-mail is compared case-insensitively, and the id and name come
+                            // from the same user node.
                             if (email.Equals(em.InnerText.Trim(), StringComparison.InvariantCultureIgnoreCase))
                             {
-                                userID = nm.SelectSingleNode("//id").InnerText.Trim();
-                                fullname = nm.SelectSingleNode("//fullname").InnerText.Trim();
+                                userID = nm.SelectSingleNode("id").InnerText.Trim();
+                                fullname = nm.SelectSingleNode("fullname").InnerText.Trim();
                                 break;
                             }
                         }
@@ -1920,7 +1918,7 @@ namespace Talmerex.VisualExpert.UI.Views
 
                         if (!string.IsNullOrEmpty(logAttached))
                         {
-                            string filename = Path.GetFileNameWithoutExtension(args.VelogArgs.VELogAttachedFile);
+                            string filename = Path.GetFileName(args.VelogArgs.VELogAttachedFile);
 
                             TicketAttachmentRequest attachLogRequest = new TicketAttachmentRequest
                             {
@@ -2264,7 +2262,7 @@ namespace Talmerex.VisualExpert.UI.Views
             StringBuilder sb = new StringBuilder();
             try
             {
-                ManagementObjectSearcher mos = new ManagementObjectSearcher("select * from Win32_OperatingSystem");
+                using (ManagementObjectSearcher mos = new ManagementObjectSearcher("select * from Win32_OperatingSystem"))
 
 
                 foreach (ManagementObject mo in mos.Get())
@@ -2303,7 +2301,7 @@ namespace Talmerex.VisualExpert.UI.Views
                     }
                 }                
 
-                ManagementObjectSearcher moc = new ManagementObjectSearcher("Select * From Win32_ComputerSystem");
+                using (ManagementObjectSearcher moc = new ManagementObjectSearcher("Select * From Win32_ComputerSystem"))
 
                 foreach (ManagementObject mysearchObject in moc.Get())
                 {
@@ -2312,8 +2310,9 @@ namespace Talmerex.VisualExpert.UI.Views
                     sb.AppendFormat("Memory (RAM) : {0} GB usable \n", Math.Round(totalMemory / 1073741824d, 2));
 
                     //used memory as on ticket creation
-                    PerformanceCounter pc = new PerformanceCounter("Memory", "Available KBytes");
-                    double av = pc.NextValue();
+                    double av;
+                    using (PerformanceCounter pc = new PerformanceCounter("Memory", "Available KBytes"))
+                        av = pc.NextValue();
                     // Total bytes divided by 1024 gives KB, from which the available KB are
                     // subtracted. Dividing by 1048576 then turns KB into GB, for example 8388608
                     // KB becomes 8 GB.
