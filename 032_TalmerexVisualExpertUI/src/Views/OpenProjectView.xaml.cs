@@ -93,6 +93,10 @@ namespace Talmerex.VisualExpert.UI.Views
         {
             try
             {
+                // Open is the default button, so Enter in the list lands here too; the project
+                // already loaded is not reopened.
+                if (!this.IsProjectSelectedForOpen())
+                    return;
                 // The wait cursor is restored when the using block disposes it, even on failure.
                 using (var cur = new VECursorSelected(Cursors.Wait))
                 {
@@ -112,7 +116,7 @@ namespace Talmerex.VisualExpert.UI.Views
 
         private void lstProjects_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.Key == Key.Return)
+            if (e.Key == Key.Return && this.IsProjectSelectedForOpen())
                 ConnectDatabase();
         }
 
