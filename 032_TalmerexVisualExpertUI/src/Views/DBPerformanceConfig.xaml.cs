@@ -59,7 +59,7 @@ namespace Talmerex.VisualExpert.UI.Views
                 // dialog is not shown at all.
                 if (SourceCodeLocation.SourceLocation != null)
                 {
-                    FolderBrowserDialog openFileDialog = new FolderBrowserDialog();
+                    using FolderBrowserDialog openFileDialog = new FolderBrowserDialog();
 
                     if (openFileDialog.ShowDialog()== System.Windows.Forms.DialogResult.OK)
                     {

@@ -29,8 +29,8 @@ namespace Talmerex.VisualExpert.UI.Views
                 // configuration only on that location.
                 if (SourceCodeLocation.SourceLocation != null)
                 {
-                    var fbd = new System.Windows.Forms.FolderBrowserDialog();
-
+                    using (var fbd = new System.Windows.Forms.FolderBrowserDialog())
+                    {
                     System.Windows.Forms.DialogResult result = fbd.ShowDialog();
 
                     // The chosen folder is accepted only if it exists and holds at least one
@@ -45,6 +45,7 @@ namespace Talmerex.VisualExpert.UI.Views
                                 PBPerfPath = fbd.SelectedPath;
                             }
                         }
+                    }
                     }
                 }
             }
