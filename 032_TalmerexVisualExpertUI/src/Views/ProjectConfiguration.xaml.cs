@@ -677,7 +677,9 @@ namespace Talmerex.VisualExpert.UI.Views
             {
                 ucExceptions.Engine = Engine;
                 // to activate the edit & remove button
+                ucExceptions.PreviewTreeList.SelectedItemChanged -= Exceptions_PreviewTreeList_SelectedItemChanged;
                 ucExceptions.PreviewTreeList.SelectedItemChanged += Exceptions_PreviewTreeList_SelectedItemChanged;
+                ucExceptions.PreviewTreeListView.RowDoubleClick -= PreviewTreeListView_RowDoubleClick;
                 ucExceptions.PreviewTreeListView.RowDoubleClick += PreviewTreeListView_RowDoubleClick;
                 ucExceptions.Refresh();
             }
@@ -763,7 +765,7 @@ namespace Talmerex.VisualExpert.UI.Views
                 int previousTabIndex = ((System.Windows.Controls.TabControl)(sender)).Items.IndexOf(e.RemovedItems[0]);
                 ProjectTabControl.SelectedIndex = previousTabIndex;
             }
-            else if (e.RemovedItems.Count > 0 && (e.RemovedItems[0] == DocSchedulerTab) && !SaveDocSchedulingInfo())
+            else if (e.RemovedItems.Count > 0 && (e.RemovedItems[0] == DocSchedulerTab) && DocSchedulingDataLoaded && !SaveDocSchedulingInfo())
             {
                 e.Handled = true;
                 int previousTabIndex = ((System.Windows.Controls.TabControl)(sender)).Items.IndexOf(e.RemovedItems[0]);
@@ -1057,6 +1059,7 @@ namespace Talmerex.VisualExpert.UI.Views
             {
                 VEExceptionDetails det = dial.GetException();
                 Engine.Exception.SetExceptionInformation(det);
+                IsSourceCodeChanged = true;
                 ucExceptions.Refresh();
             }
 
@@ -1267,9 +1270,8 @@ namespace Talmerex.VisualExpert.UI.Views
             else
             {
                 string val = txtMinHDSpace.Text + e.Text;
-                // int.Parse can throw once the combined text exceeds int range. Keystrokes beyond
-                // 100000 are rejected, so the text stays short.
-                if (int.Parse(val) > 100000)
+                // Text that does not fit in an int is treated as above 100000 and rejected.
+                if (!int.TryParse(val, out i) || i > 100000)
                 {
                     e.Handled = true;
                 }
@@ -2888,6 +2890,8 @@ namespace Talmerex.VisualExpert.UI.Views
                                     // update its message.
                                     mainController.ShowWaitIndicator(true);
                                     client.DownloadProgressChanged += WebClient_DownloadProgressChanged;
+                                    bool downloadFailed = false;
+                                    client.DownloadFileCompleted += (s, args) => { downloadFailed = args.Error != null || args.Cancelled; };
                                     client.DownloadFileCompleted += WebClient_DownloadFileCompleted;
                                     // The token is passed as the download's UserState.
                                     // WebClient_DownloadFileCompleted locks the same object and
@@ -2904,6 +2908,15 @@ namespace Talmerex.VisualExpert.UI.Views
                                         // the download has completed, failed or been cancelled,
                                         // since all three raise DownloadFileCompleted.
                                         Monitor.Wait(lockToken);
+                                    }
+                                    if (downloadFailed)
+                                    {
+                                        mainController.ShowWaitIndicator(false);
+                                        if (File.Exists(installLocation))
+                                        {
+                                            File.Delete(installLocation);
+                                        }
+                                        return;
                                     }
                                 }
                             }
