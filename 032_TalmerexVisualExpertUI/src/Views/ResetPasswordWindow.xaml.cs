@@ -102,14 +102,15 @@ namespace Talmerex.VisualExpert.UI.Views
                     return;
                 }
                 // The window closes only after the update returns. If an exception is thrown, the
-                // window stays open, the error goes only to the trace, and ErrorMessage stays
-                // empty.
+                // window stays open, the error goes to the trace, and its message is shown in
+                // ErrorMessage.
                 this.Controller.Engine.Users.UpdateVEUserPassword(this.UserName, this.pbNew.Password);
                 this.Close();
             }
             catch (Exception ex)
             {
                 VETraceHelper.WriteException(ex);
+                this.ErrorMessage = ex.Message;
             }
         }
         #endregion
