@@ -140,7 +140,7 @@ namespace Talmerex.VisualExpert.UI.Views
                 using (VECursorSelected cursors = new VECursorSelected(Cursors.Wait))
                 {
                     const string MatchEmailPattern =
-                               @"[a-zA-Z0-9._%+-]+@[a-zA-Z0-9.-]+\.[a-zA-Z]{2,4}";
+                               @"^[a-zA-Z0-9._%+-]+@[a-zA-Z0-9.-]+\.[a-zA-Z]{2,}\z";
                     Regex regex = new Regex(MatchEmailPattern);
                     // In token mode EditValue is expected to be a List<object>; the cast throws if
                     // it is not.
@@ -293,7 +293,7 @@ namespace Talmerex.VisualExpert.UI.Views
                     this.RegisteredEmail = objreg.Email;
                     this.FirstName = objreg.Fname;
                     this.LastName = objreg.Lname;
-                    this.SponsorlinkTextBlock.Text = "https://www.product-site.example/EN/invitations.php?single&sponsor=" + Base64Encode(this.RegisteredEmail);
+                    this.SponsorlinkTextBlock.Text = "https://www.product-site.example/EN/invitations.php?single&sponsor=" + Uri.EscapeDataString(Base64Encode(this.RegisteredEmail));
                 }
             }
             catch (Exception ex)
