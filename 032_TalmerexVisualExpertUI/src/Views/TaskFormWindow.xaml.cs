@@ -21,7 +21,7 @@ namespace Talmerex.VisualExpert.UI.Views
         public bool TaskSaved { get; private set; }
         /// <summary>
         /// Set when the task is saved while the window is not yet loaded or not active, so the
-        /// close is deferred to ContentRendered.
+        /// close is deferred to ContentRendered or the next activation.
         /// </summary>
         bool _pendingClose;
 
@@ -34,6 +34,7 @@ namespace Talmerex.VisualExpert.UI.Views
             // Subscribe to Loaded event to create the task form control
             this.Loaded += this.TaskFormWindow_Loaded;
             this.ContentRendered += TaskFormWindow_ContentRendered;
+            this.Activated += TaskFormWindow_ContentRendered;
         }
 
         /// <summary>
@@ -70,7 +71,7 @@ namespace Talmerex.VisualExpert.UI.Views
             this.TaskSaved = true;
 
             // Closing is attempted only once the window is loaded and active; otherwise it waits
-            // for the ContentRendered handler.
+            // for the ContentRendered or Activated handler.
             if (this.IsLoaded && this.IsActive)  // <-- VERIFICA CHE SIA ATTIVO
             {
                 CloseAsDialog();
