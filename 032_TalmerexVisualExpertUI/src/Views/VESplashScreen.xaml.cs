@@ -62,6 +62,8 @@ namespace Talmerex.VisualExpert.UI.Views
                 ExceptionWindow.ShowError(e.Error);
             }
 
+            _timer.Stop();
+
             // Setting DialogResult ends ShowDialog in StartLoad; this requires the window to have
             // been opened with ShowDialog.
             DialogResult = true;
