@@ -65,6 +65,14 @@ namespace Talmerex.VisualExpert.UI.Views
 
         }
 
+        protected override void OnClosed(EventArgs e)
+        {
+            timer.Elapsed -= Update_WaitingRoom;
+            timer.Stop();
+            timer.Dispose();
+            base.OnClosed(e);
+        }
+
         private void ProgressBar_Loaded(object sender, RoutedEventArgs e)
         {
             try
@@ -94,6 +102,10 @@ namespace Talmerex.VisualExpert.UI.Views
                     {
                         // Unhooking and stopping inside the UI callback keeps later ticks from
                         // closing the window or starting the workflow a second time.
+                        if (!timer.Enabled)
+                        {
+                            return;
+                        }
                         timer.Elapsed -= Update_WaitingRoom;
                         timer.Stop();
 
