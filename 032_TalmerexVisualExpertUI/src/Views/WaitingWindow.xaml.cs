@@ -77,11 +77,12 @@ namespace Talmerex.VisualExpert.UI.Views
         }
 
         /// <summary>
-        /// Dispose only hides the window and does not close it.
+        /// Dispose stops the timer and closes the window.
         /// </summary>
         public void Dispose()
         {
-            Hide();
+            _shower.Stop();
+            Close();
         }
     }
 }
