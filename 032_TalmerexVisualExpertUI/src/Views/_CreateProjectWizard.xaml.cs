@@ -77,15 +77,17 @@ namespace Talmerex.VisualExpert.UI.Views
                         {
                             string ProjName = string.Empty;
                             TextRange range = null;
+                            string desc = string.Empty;
                             // Control values must be read on the UI thread. The task only uses
                             // copies taken here.
                             _mainController.Dispatcher.Invoke(new Action(() =>
                             {
                                 ProjName = txtProjName.Text;
                                 // The description is captured as a TextRange over the whole
-                                // rich-text document. Its Text is read later, off the UI thread,
-                                // when the project is created.
+                                // rich-text document. Its Text is copied here, on the UI thread,
+                                // for use when the project is created.
                                 range = new TextRange(rtxtDesc.Document.ContentStart, rtxtDesc.Document.ContentEnd);
+                                desc = range.Text;
                             }
                             ));
                             SqlConnectionStringBuilder objSqlstringBuilder = new SqlConnectionStringBuilder(VEDBConfig.MasterDatabaseCS);
@@ -161,9 +163,9 @@ namespace Talmerex.VisualExpert.UI.Views
                                 {
                                     token.ThrowIfCancellationRequested();
                                 }
-                                // The final argument is passed as false. range.Text is read here
-                                // on the worker thread.
-                                var project = Engine.Projects.CreateProject(objSqlstringBuilder.ConnectionString, ProjName, range.Text, false);
+                                // The final argument is passed as false. The description text was
+                                // copied on the UI thread.
+                                var project = Engine.Projects.CreateProject(objSqlstringBuilder.ConnectionString, ProjName, desc, false);
                                 if (token.IsCancellationRequested)
                                 {
                                     token.ThrowIfCancellationRequested();
