@@ -410,8 +410,9 @@ namespace WPFConsole
         {
             var processInfo = new System.Diagnostics.ProcessStartInfo
             {
-                FileName = typeof(App).Assembly.Location,
-                UseShellExecute = true
+                FileName = Process.GetCurrentProcess().MainModule.FileName,
+                UseShellExecute = true,
+                Verb = onAdministrator ? "runas" : string.Empty
             };
 
             using (Process process = new Process())
@@ -571,7 +572,7 @@ namespace WPFConsole
                     }
                     else
                     {
-                        strings.Add('\"' + arg + '\"');
+                        strings.Add('\"' + arg + new string('\\', arg.Length - arg.TrimEnd('\\').Length) + '\"');
                     }
                 }
             }
