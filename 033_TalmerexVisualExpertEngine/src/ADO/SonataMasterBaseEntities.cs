@@ -21,8 +21,8 @@ public class SonataMasterBaseEntities : DbContext
         this.connectionString = connectionString;
     }
     /// <summary>
-    /// For dependency injection. OnConfiguring still runs afterwards and adds lazy loading and SQL
-    /// Server to these options.
+    /// For dependency injection. OnConfiguring still runs afterwards and adds lazy loading to these
+    /// options, and SQL Server only when they supply no provider.
     /// </summary>
     public SonataMasterBaseEntities(DbContextOptions<SonataMasterBaseEntities> options)
         : base(options)
@@ -75,14 +75,18 @@ public class SonataMasterBaseEntities : DbContext
 	public virtual DbSet<VEDiscussionThread> VEDiscussionThreads { get; set; }
 
     /// <summary>
-    /// OnConfiguring always calls UseSqlServer with the stored string. When the parameterless or
-    /// options constructor is used, that string stays empty unless options already supply a
-    /// connection.
+    /// OnConfiguring calls UseSqlServer with the stored string only when the options supply no
+    /// provider and the string is not empty. When the parameterless or options constructor is
+    /// used, that string stays empty.
     /// </summary>
     protected override void OnConfiguring(DbContextOptionsBuilder optionsBuilder)
-                    => optionsBuilder
-                            .UseLazyLoadingProxies()
-                            .UseSqlServer(connectionString);
+    {
+        optionsBuilder.UseLazyLoadingProxies();
+        if (!optionsBuilder.IsConfigured && !string.IsNullOrEmpty(connectionString))
+        {
+            optionsBuilder.UseSqlServer(connectionString);
+        }
+    }
 
     protected override void OnModelCreating(ModelBuilder modelBuilder)
     {
