@@ -13,7 +13,7 @@ namespace Talmerex.VisualExpert.Engine.ADO
     {
         /// <summary>
         /// This starts empty and is only set by the string constructor. OnConfiguring passes it to
-        /// UseSqlServer whichever constructor was used.
+        /// UseSqlServer when no database provider was supplied through options.
         /// </summary>
         private string connectionString = string.Empty;
 
@@ -27,8 +27,8 @@ namespace Talmerex.VisualExpert.Engine.ADO
         }
 
         /// <summary>
-        /// Options supplied here are combined with the ones OnConfiguring adds. OnConfiguring runs
-        /// unconditionally, so it calls UseSqlServer again with the empty string field.
+        /// Options supplied here are combined with the ones OnConfiguring adds. When they already
+        /// configure a database provider, OnConfiguring does not call UseSqlServer.
         /// </summary>
         public SonataProjectEntities(DbContextOptions<SonataProjectEntities> options)
             : base(options)
@@ -85,11 +85,15 @@ namespace Talmerex.VisualExpert.Engine.ADO
 
         protected override void OnConfiguring(DbContextOptionsBuilder optionsBuilder)
         {
-            // OnConfiguring always applies this provider and connection string, even when options
-            // were passed in. With the parameterless constructor the connection string stays
-            // empty, so the first query fails when it tries to open a connection.
-            optionsBuilder.UseLazyLoadingProxies()
-                .UseSqlServer(connectionString);
+            // OnConfiguring applies this provider and connection string only when options passed
+            // in did not configure a provider. With the parameterless constructor the connection
+            // string stays empty, so the first query fails when it tries to open a connection.
+            bool providerSupplied = optionsBuilder.IsConfigured;
+            optionsBuilder.UseLazyLoadingProxies();
+            if (!providerSupplied)
+            {
+                optionsBuilder.UseSqlServer(connectionString);
+            }
         }
 
         protected override void OnModelCreating(ModelBuilder modelBuilder)
