@@ -36,6 +36,10 @@ namespace Talmerex.VisualExpert.Engine.ADO
                 {
                     Data = VECommonSerializeHelper.ProtobufSerialize(value);
                 }
+                else
+                {
+                    Data = null;
+                }
             }
         }
 

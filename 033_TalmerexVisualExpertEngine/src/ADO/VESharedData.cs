@@ -35,6 +35,10 @@ namespace Talmerex.VisualExpert.Engine.ADO
                 {
                     Data = VECommonSerializeHelper.ProtobufSerialize(value);
                 }
+                else
+                {
+                    Data = null;
+                }
             }
         }
 
