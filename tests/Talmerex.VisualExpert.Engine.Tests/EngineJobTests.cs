@@ -33,6 +33,18 @@ namespace Talmerex.VisualExpert.Engine.Tests
             Assert.Equal(VEMasterDatabaseSetup.RequiredVersion, VEMasterDatabaseSetup.CurrentVersion);
         }
 
+        /// <summary>
+        /// The code-inspection score (gauge of the dashboard) turns the issue count into issues per 10,000 lines:
+        /// 30 issues in 20,000 lines are 15 per 10,000, 12.5 percent of the 120 that make the score 0.
+        /// </summary>
+        [Fact]
+        public void CodeInspectionScore_FallsWithIssueDensity_NotWithProjectSize()
+        {
+            var summary = new API.VECodeRulesSummary { TotalLines = 20000, TotalIssues = 30 };
+
+            Assert.Equal(87.5m, API.CodeRulesDataExtensions.CalculateFinalScore(summary));
+        }
+
         /// <summary>Runs one private step of the master setup, as CreateOrUpdateDatabase runs it.</summary>
         private static void Step(VEMasterDatabaseSetup setup, string name, params object[] args)
         {

@@ -258,7 +258,7 @@ namespace Talmerex.VisualExpert.Engine.API
         }
         /// <summary>
         /// Starts at 100 and falls as weighted issues approach 120. Example: 30 issues in 20,000
-        /// lines gives 30*2 = 60, which is 50 percent, so the score is 50.
+        /// lines gives 30/2 = 15, which is 12.5 percent, so the score is 87.5.
         /// </summary>
         public static decimal CalculateFinalScore(this VECodeRulesSummary codeRulesSummary)
         {
@@ -266,9 +266,8 @@ namespace Talmerex.VisualExpert.Engine.API
             {
                 return 0;
             }
-            // The issue count is multiplied by project size here, not divided, so larger projects
-            // lose score faster for the same count.
-            decimal proportionIssue = Decimal.Divide(codeRulesSummary.TotalLines, BaseLines);
+            // The issue count is divided by project size here, giving issues per 10,000 lines.
+            decimal proportionIssue = Decimal.Divide(BaseLines, codeRulesSummary.TotalLines);
             decimal totalScore = codeRulesSummary.TotalIssues * proportionIssue;
             decimal scoreResult;
             if ( totalScore >= BaseTotalScore100PercentCount)
