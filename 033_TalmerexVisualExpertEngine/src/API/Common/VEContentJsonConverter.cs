@@ -13,6 +13,10 @@ namespace Talmerex.VisualExpert.Engine.API.Common
         /// </summary>
         public override IVEContentUI ReadJson(JsonReader reader, Type objectType, IVEContentUI existingValue, bool hasExistingValue, JsonSerializer serializer)
         {
+            if (reader.TokenType == JsonToken.Null)
+            {
+                return null;
+            }
             JObject jObject = JObject.Load(reader);
             // A missing key gives null, which falls through to the default case and throws.
             VEContentType? contentType = jObject["ContentType"]?.ToObject<VEContentType>();
