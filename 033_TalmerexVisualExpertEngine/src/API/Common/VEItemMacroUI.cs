@@ -143,9 +143,9 @@ namespace Talmerex.VisualExpert.Engine.API.Common
         {
             // Throws if the macro was disposed or never found.
             info.AddValue("MacroId", _macro.Id);
-            // Every child must be a VEItemUI; a nested VEItemMacroUI such as a load-more node
-            // makes the cast throw.
-            info.AddValue("Children", Children.Cast<VEItemUI>().ToArray(), typeof(VEItemUI[]));
+            // Only VEItemUI children are saved; a nested VEItemMacroUI such as a load-more node
+            // is left out.
+            info.AddValue("Children", Children.OfType<VEItemUI>().ToArray(), typeof(VEItemUI[]));
             try
             {
                 if (CompleteResult != null && CompleteResult.Count > 0)
@@ -189,7 +189,7 @@ namespace Talmerex.VisualExpert.Engine.API.Common
         #region Initialization
 
         /// <summary>
-        /// Every instance built from a macro gets its own progress object, with visibility off, and
+        /// A macro without a progress object gets one, with visibility off, and every instance gets
         /// new commands. _macro must not be null, because the cast and Macro.HasParameter do not
         /// check for it.
         /// </summary>
@@ -202,7 +202,10 @@ namespace Talmerex.VisualExpert.Engine.API.Common
             }
             IsExpanded = false;
             var macroBase = (VEMacroBase) _macro;
-            macroBase.Progress = new VEMacroProgress {IsVisible = false};
+            if (!(macroBase.Progress is VEMacroProgress))
+            {
+                macroBase.Progress = new VEMacroProgress {IsVisible = false};
+            }
             #region Progress Control Initilization
 
             CancelMacroCMD = new RelayCommand(CancelMacroExecution);
@@ -296,7 +299,7 @@ namespace Talmerex.VisualExpert.Engine.API.Common
         }
 
         /// <summary>
-        /// The copy shares the same CompleteResult list and macro and gets a new progress object.
+        /// The copy shares the same CompleteResult list, macro and progress object.
         /// The paging fields that are not serialized are recomputed from the counts.
         /// </summary>
         public override VETreeviewItem Clone()
@@ -466,7 +469,7 @@ namespace Talmerex.VisualExpert.Engine.API.Common
 
             /// <summary>
             /// Queues the run on the given factory and returns at once. The continuation always
-            /// sends tracking and frees resources, even after a failure or cancellation.
+            /// frees resources, even after a failure or cancellation; tracking is sent only on success.
             /// </summary>
             internal void Execute()
             {
@@ -474,15 +477,14 @@ namespace Talmerex.VisualExpert.Engine.API.Common
 
                 // This cast throws if the factory does not use a VETaskScheduler.
                 var execScheduler = (VETaskScheduler)_factory.Scheduler;
-                // If the token is already cancelled, StartNew skips Execution, so no cancel node
-                // is added, but the continuation still runs.
+                // Execution always starts, so a token cancelled while queued still adds the
+                // cancel node and hides the spinner.
                 Task newTask = _factory.StartNew(() =>
                     {
                         Execution();
-                    }, _token)
+                    }, CancellationToken.None)
                 .ContinueWith(t => 
                     {
-                        SendDataToTracking();
                             
                         // Clears _items, so the caller's list passed to the constructor ends up
                         // empty.
@@ -602,11 +604,11 @@ namespace Talmerex.VisualExpert.Engine.API.Common
                     Trace.WriteLine(string.Format("Execute macro '{0}' time: {1}", _macro.Name, DateTime.Now - stopwatch));
 
                     _args.MacroExecutionDone(Parent);
-                    // A synchronous run has no continuation, so tracking and cleanup happen here,
+                    SendDataToTracking();
+                    // A synchronous run has no continuation, so cleanup happens here,
                     // and only on success.
                     if (isSyncCall)
                     {
-                        SendDataToTracking();
                         Dispose();
                     }
                 }
