@@ -185,7 +185,7 @@ namespace Talmerex.VisualExpert.Engine.API.Common
                 writeableBitmap.Blit(
                     new Rect(writeableBitmap.PixelWidth - refImg.PixelWidth, 0, refImg.PixelWidth, refImg.PixelHeight),
                     new WriteableBitmap(refImg),
-                        new Rect(0, 0, 0, 0));
+                        new Rect(0, 0, refImg.PixelWidth, refImg.PixelHeight));
 
                 ImageRefs[type] = ConvertWriteableBitmapToBitmapImage(writeableBitmap);
             }
@@ -203,6 +203,7 @@ namespace Talmerex.VisualExpert.Engine.API.Common
                 PngBitmapEncoder encoder = new PngBitmapEncoder();
                 encoder.Frames.Add(BitmapFrame.Create(wbm));
                 encoder.Save(stream);
+                stream.Position = 0;
                 bmImage.BeginInit();
                 // OnLoad reads the whole stream during EndInit, so the image stays usable after
                 // the using block disposes the MemoryStream.
@@ -283,7 +284,7 @@ namespace Talmerex.VisualExpert.Engine.API.Common
                     return RedStyle;
                 else if (TemplateOption.HasFlag(VEItemTemplateOptions.GreyItalicDescription | VEItemTemplateOptions.GreyItalicTitle))
                 {
-                    return GreyStyle;
+                    return GreyItalicStyle;
                 }
                 else if (TemplateOption.HasFlag(VEItemTemplateOptions.RedDescription))
                 {
