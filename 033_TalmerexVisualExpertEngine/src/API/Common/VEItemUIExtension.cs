@@ -220,8 +220,8 @@ namespace Talmerex.VisualExpert.Engine.API.Common
         }
 
         /// <summary>
-        /// Orders by Description as numbers when both descriptions parse as doubles, otherwise as
-        /// strings.
+        /// Orders by Description as numbers when both descriptions parse as doubles, as strings when
+        /// neither does, and places numeric descriptions before non-numeric ones.
         /// </summary>
         class DescriptionComparer : VEICompare
         {
@@ -240,9 +240,15 @@ namespace Talmerex.VisualExpert.Engine.API.Common
                 double yValue = 0;
                 // Numeric order applies only when both sides parse; for example "10" comes after
                 // "9" numerically but before it as a string.
-                if (double.TryParse(x.Description, out xValue) && double.TryParse(y.Description, out yValue))
+                bool xIsNumber = double.TryParse(x.Description, out xValue);
+                bool yIsNumber = double.TryParse(y.Description, out yValue);
+                if (xIsNumber && yIsNumber)
                 {
                     return xValue.CompareTo(yValue);
+                }
+                else if (xIsNumber != yIsNumber)
+                {
+                    return xIsNumber ? -1 : 1;
                 }
                 else
                 {
