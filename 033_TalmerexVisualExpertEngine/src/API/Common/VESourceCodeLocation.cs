@@ -63,7 +63,7 @@ namespace Talmerex.VisualExpert.Engine.API.Common
         /// </summary>
         public void SaveSourceLocation()
         {
-            SourceLocation.Name = Name;
+            SourceLocation.Name = _sourceCodeLocation.Name;
             _sourceCodeLocation.Source = SourceLocation;
         }
         public int GetUniqueHashCode()
