@@ -124,7 +124,10 @@ namespace Talmerex.VisualExpert.Engine.API.Helper
         {
             _veItemInside.Add(item.ParserId);
             VeItemReadyToRecord parentRecording = new VeItemReadyToRecord(itemParent);
-            this._veItemNeedToPrepareQueue.Push(new VeItemRecording[] { new VeItemRecording(item, parentRecording) { From = "Enter" } });
+            lock (((ICollection)this._veItemNeedToPrepareQueue).SyncRoot)
+            {
+                this._veItemNeedToPrepareQueue.Push(new VeItemRecording[] { new VeItemRecording(item, parentRecording) { From = "Enter" } });
+            }
         }
 
         internal void FatalError(Exception ex)
@@ -144,7 +147,11 @@ namespace Talmerex.VisualExpert.Engine.API.Helper
                     if (0 < _veItemNeedToPrepareQueue.Count)
                     {
                         _veItemThreadPreparingIsAlive = true;
-                        VeItemRecording[] veItems = _veItemNeedToPrepareQueue.Pop();
+                        VeItemRecording[] veItems;
+                        lock (((ICollection)_veItemNeedToPrepareQueue).SyncRoot)
+                        {
+                            veItems = _veItemNeedToPrepareQueue.Pop();
+                        }
                         this.VeItemsPreparingToRecord(veItems);
                         _veItemThreadPreparingIsAlive = false;
                     }
@@ -377,7 +384,7 @@ namespace Talmerex.VisualExpert.Engine.API.Helper
                         var appIdS = appIdValue.ToString();
                         if (1 < appIdS.Length)
                         {
-                            appIdS = appIdS.Substring(1, 1);
+                            appIdS = appIdS.Substring(1, appIdS.IndexOfAny(new[] { '/', '.' }, 1) - 1);
                             veitemrecord.ApplicationId = Convert.ToInt32(appIdS);
                         }
                     }
@@ -462,7 +469,10 @@ namespace Talmerex.VisualExpert.Engine.API.Helper
                             _veItemReadyToRecords.RemoveRange(0, max);
                         }
 
-                        this._veItemQueue.Push(tmpItems.ToArray());
+                        lock (((ICollection)this._veItemQueue).SyncRoot)
+                        {
+                            this._veItemQueue.Push(tmpItems.ToArray());
+                        }
                     }
 
                     if (this._veItemReadyToRecords.Count < 1000)
@@ -497,7 +507,11 @@ namespace Talmerex.VisualExpert.Engine.API.Helper
                     if (0 < this._veItemQueue.Count)
                     {
                         _veItemThreadRecorderIsAlive = true;
-                        VeItemReadyToRecord[] buffer = this._veItemQueue.Pop();
+                        VeItemReadyToRecord[] buffer;
+                        lock (((ICollection)this._veItemQueue).SyncRoot)
+                        {
+                            buffer = this._veItemQueue.Pop();
+                        }
                         DateTime d = DateTime.Now;
                         using (SqlConnection conn = new SqlConnection(_projectCS))
                         {
@@ -510,7 +524,10 @@ namespace Talmerex.VisualExpert.Engine.API.Helper
                         // Written batches go to the explorer only after the write, so when the
                         // explorer builds child ids and links, the parents already have their
                         // hierarchy ids.
-                        _veItemExplorerQueue.Push(buffer);
+                        lock (((ICollection)this._veItemExplorerQueue).SyncRoot)
+                        {
+                            _veItemExplorerQueue.Push(buffer);
+                        }
                         _veItemThreadRecorderIsAlive = false;
                     }
                     else
@@ -541,7 +558,11 @@ namespace Talmerex.VisualExpert.Engine.API.Helper
                     if (0 < this._veItemExplorerQueue.Count)
                     {
                         _veItemThreadExplorerIsAlive = true;
-                        var veitems = this._veItemExplorerQueue.Pop();
+                        VeItemReadyToRecord[] veitems;
+                        lock (((ICollection)this._veItemExplorerQueue).SyncRoot)
+                        {
+                            veitems = this._veItemExplorerQueue.Pop();
+                        }
                         this.VeItemRecordedExplorer(veitems);
                         _veItemThreadExplorerIsAlive = false;
                     }
@@ -575,10 +596,9 @@ namespace Talmerex.VisualExpert.Engine.API.Helper
                 }
 
                 var nbLostLink = this._linksMissingOneVeItemRef.Sum(X => X.Value.Count);
-                // TakeWhile stops at the first key without a hierarchy id, so keys after it are
-                // counted as lost even if they have one; the lost count in the trace is based on
-                // this.
-                var itemFind = this._linksMissingOneVeItemRef.TakeWhile(X => !string.IsNullOrEmpty(X.Key.HierarchyId)).ToList();
+                // Only keys that now have a hierarchy id are kept; the lost count in the trace is
+                // based on this.
+                var itemFind = this._linksMissingOneVeItemRef.Where(X => !string.IsNullOrEmpty(X.Key.HierarchyId)).ToList();
                 var nbFoundLink = itemFind.Sum(X => X.Value.Count);
 
                 lock (((ICollection)this._linksCanRecord).SyncRoot)
@@ -589,10 +609,9 @@ namespace Talmerex.VisualExpert.Engine.API.Helper
                 Trace.WriteLine(string.Format("Lost {0} links in the recorder", nbLostLink - nbFoundLink));
                 this._linksMissingOneVeItemRef.Clear();
 
-                // As above, TakeWhile ends at the first link with an unresolved end; links
-                // resolved and added here are removed from the two-ends list, the rest are then
-                // cleared.
-                var linkMiss = this._linksMissingTwoVeItemRef.AsParallel().TakeWhile(X => !string.IsNullOrEmpty(X.Destination.HierarchyId) && !string.IsNullOrEmpty(X.Source.HierarchyId));
+                // As above, only links with both ends resolved are kept; links added here are
+                // removed from the two-ends list, the rest are then cleared.
+                var linkMiss = this._linksMissingTwoVeItemRef.Where(X => !string.IsNullOrEmpty(X.Destination.HierarchyId) && !string.IsNullOrEmpty(X.Source.HierarchyId)).ToList();
                 lock (((ICollection)this._linksCanRecord).SyncRoot)
                 {
                     this._linksCanRecord.AddRange(linkMiss);
@@ -704,7 +723,10 @@ namespace Talmerex.VisualExpert.Engine.API.Helper
             _reportVeItemDiscover += veItemTmps.Count;
             // Children and overloads of the batch go back to the preparing queue as one array,
             // carrying their parent so ids and names build on it.
-            this._veItemNeedToPrepareQueue.Push(veItemTmps.ToArray());
+            lock (((ICollection)this._veItemNeedToPrepareQueue).SyncRoot)
+            {
+                this._veItemNeedToPrepareQueue.Push(veItemTmps.ToArray());
+            }
 
             lock (((ICollection)this._veAttributToRecords).SyncRoot)
             {
@@ -779,7 +801,10 @@ namespace Talmerex.VisualExpert.Engine.API.Helper
                             _veAttributToRecords.RemoveRange(0, max);
                         }
 
-                        this._veAttributQueue.Push(tmpItems.ToArray());
+                        lock (((ICollection)this._veAttributQueue).SyncRoot)
+                        {
+                            this._veAttributQueue.Push(tmpItems.ToArray());
+                        }
                     }
 
                     if (this._veAttributToRecords.Count < 1000)
@@ -804,7 +829,11 @@ namespace Talmerex.VisualExpert.Engine.API.Helper
                 {
                     if (0 < this._veAttributQueue.Count)
                     {
-                        VeAttributRecording[] buffer = this._veAttributQueue.Pop();
+                        VeAttributRecording[] buffer;
+                        lock (((ICollection)this._veAttributQueue).SyncRoot)
+                        {
+                            buffer = this._veAttributQueue.Pop();
+                        }
                         SaveVEAttributsDB(buffer);
                         buffer = null;
                     }
@@ -916,7 +945,7 @@ namespace Talmerex.VisualExpert.Engine.API.Helper
             {
                 // Keeps running while links are still parked waiting for one of their items, since
                 // resolving those adds to _linksCanRecord.
-                while (HasFatalError == false && ((!(!this.IsRun && this._linksCanRecord.Count == 0)) || this._linksMissingOneVeItemRef.Count != 0))
+                while (HasFatalError == false && ((!(!this.IsRun && this._linksCanRecord.Count == 0)) || this._linksMissingOneVeItemRef.Count != 0 || _veItemThreadExplorer.IsAlive))
                 {
 
 
@@ -985,7 +1014,7 @@ namespace Talmerex.VisualExpert.Engine.API.Helper
         /// </summary>
         public void WaitEmptyRecording(VEProgressReportingHelper progressReport)
         {
-            while (HasFatalError == false && (!(_veItemReadyToRecords.Count == 0 && this._linksMissingOneVeItemRef.Count == 0 && _linksCanRecord.Count == 0 && _veAttributToRecords.Count == 0 && 0 >= _veAttributQueue.Count && _veItemExplorerQueue.Count == 0 && !_veItemThreadRecorderIsAlive && 0 >= _veItemQueue.Count && !_veItemThreadPreparingIsAlive) || this._veItemNeedToPrepareQueue.Count != 0))
+            while (HasFatalError == false && (!(_veItemReadyToRecords.Count == 0 && _linksCanRecord.Count == 0 && _veAttributToRecords.Count == 0 && 0 >= _veAttributQueue.Count && _veItemExplorerQueue.Count == 0 && !_veItemThreadRecorderIsAlive && 0 >= _veItemQueue.Count && !_veItemThreadPreparingIsAlive) || this._veItemNeedToPrepareQueue.Count != 0))
             {
                 SetProgressReport(progressReport);
                 Thread.Sleep(1000);
@@ -1013,8 +1042,8 @@ namespace Talmerex.VisualExpert.Engine.API.Helper
             // below follow the pipeline order.
             IsRun = false;
 
-            while (!(!_veItemThreadRecorder.IsAlive && !_threadVEItemsToRecorderManager.IsAlive && !_veItemThreadExplorer.IsAlive && !_threadVEAttributToRecorderManager.IsAlive && !_veLinksThreadRecorder.IsAlive && !_veAttributRecorderQueue.IsAlive && this._veItemNeedToPrepareQueue.Count == 0)
-               || this._veItemThreadPreparingIsAlive)
+            while (HasFatalError == false && (!(!_veItemThreadRecorder.IsAlive && !_threadVEItemsToRecorderManager.IsAlive && !_veItemThreadExplorer.IsAlive && !_threadVEAttributToRecorderManager.IsAlive && !_veLinksThreadRecorder.IsAlive && !_veAttributRecorderQueue.IsAlive && this._veItemNeedToPrepareQueue.Count == 0)
+               || this._veItemThreadPreparingIsAlive))
             {
                 Thread.Sleep(1000);
                 SetProgressReport(progressReport);
