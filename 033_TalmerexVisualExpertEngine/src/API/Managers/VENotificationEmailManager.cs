@@ -236,8 +236,8 @@ namespace Talmerex.VisualExpert.Engine.API.Managers
                 {
                     List<EmailAttachment> attachments = new List<EmailAttachment>();
                     // Copies attachments into the hosted service's model. Unlike the SMTP path, it
-                    // applies no null or empty-content filtering.
-                    emailMessage.Attachments.ForEach(x => attachments.Add(new EmailAttachment() { Content = x.Content, ContentId = x.ContentId, FileName = x.FileName, IsInline = x.IsInline }));
+                    // applies no filtering of null entries or empty content.
+                    emailMessage.Attachments?.ForEach(x => attachments.Add(new EmailAttachment() { Content = x.Content, ContentId = x.ContentId, FileName = x.FileName, IsInline = x.IsInline }));
 
                    
                     var mailService = new NotificationEmailRuntime();
@@ -251,7 +251,7 @@ namespace Talmerex.VisualExpert.Engine.API.Managers
                         Attachments = attachments,
                         Product = "VE",
                         Tag = emailMessage.Tag,
-                        IsHtml = true
+                        IsHtml = emailMessage.IsBodyHtml
                     };
 
                     // The response pairs a result with an error; only a present result can report
