@@ -19,7 +19,7 @@ namespace Talmerex.VisualExpert.Engine.API.Managers
 {
     /// <summary>
     /// Renders notification e-mails from localized Fluid templates, caching one parsed template per
-    /// resource key and language.
+    /// template id, event type, resource key and language.
     /// </summary>
     public sealed class VENotificationTemplateManager
     {
@@ -74,16 +74,16 @@ namespace Talmerex.VisualExpert.Engine.API.Managers
                 var resourceKey =
                     model.ResourceKey;
 
-                // The key is "{ResourceKey}_{Language}", for example "Scan_English", and does not
-                // include the event type.
-                var cacheKey = $"{resourceKey}_{language}";
+                // The key is "{TemplateId}_{EventType}_{ResourceKey}_{Language}", covering every
+                // input that shapes the built template.
+                var cacheKey = $"{templateId}_{enventType}_{resourceKey}_{language}";
 
                 var lazy = _cache.GetOrAdd(
                     cacheKey,
                     id => new Lazy<IFluidTemplate>(() =>
                 {
-                    // The template id is captured from the first caller, so later calls with the
-                    // same key reuse that template even if their event type maps elsewhere.
+                    // The template id and event type are part of the key, so each entry is built
+                    // from the values it is keyed by.
                     var source = $"VEE_Common_Template_Notification_Email_{templateId}";
 
                     var content = VEResourceManagerHelper.GetCommonResourceValue(source);
@@ -145,13 +145,18 @@ namespace Talmerex.VisualExpert.Engine.API.Managers
             => _cache.Clear();
 
         /// <summary>
-        /// Builds the key from the template id, while Render keys by resource key, so this removes
-        /// an entry only when the two strings match.
+        /// Removes every cached entry built from the given template id and language.
         /// </summary>
         public void Invalidate(VENotificationTemplate templateId, UserLanguage language)
         {
-            var key = templateId + "_" + language;
-            _cache.TryRemove(key, out _);
+            var prefix = templateId + "_";
+            var suffix = "_" + language;
+            foreach (var key in _cache.Keys)
+            {
+                if (key.StartsWith(prefix, StringComparison.Ordinal)
+                    && key.EndsWith(suffix, StringComparison.Ordinal))
+                    _cache.TryRemove(key, out _);
+            }
         }
 
         private IFluidTemplate ParseOrThrow(string content, string templateId)
