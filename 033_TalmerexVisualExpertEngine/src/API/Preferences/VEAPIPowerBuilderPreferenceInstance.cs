@@ -87,6 +87,11 @@ namespace Talmerex.VisualExpert.Engine.API.Preferences
                     else
                     {
                         Header = entities.CommentHeaders.Where(com => pb.Id == com.Id).SingleOrDefault();
+                        if (Header == null)
+                        {
+                            Header = new ADO.CommentHeader();
+                            entities.Add(Header);
+                        }
                     }
                     Header.Name = pb.Name;
                     // The full header is serialized into the row. Name is also copied to its own
