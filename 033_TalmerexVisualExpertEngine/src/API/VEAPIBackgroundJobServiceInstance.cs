@@ -67,7 +67,7 @@ namespace Talmerex.VisualExpert.Engine.API
                 // Cheap pre-check on the loaded row: due by NextRunTime, or a lock held by another
                 // machine for longer than lockTimeout, e.g. locked at 10:00 with a 30-minute
                 // timeout is stale after 10:30.
-                var runJob = job.Enabled && (((job.NextRunTime != null && job.NextRunTime <= now) ||
+                var runJob = job.Enabled && (((job.NextRunTime == null || job.NextRunTime <= now) ||
                          (job.LockTime != null && job.LockTime < lockExpiration && job.LockBy != machineName)));
 
                 if (!runJob)
