@@ -1121,11 +1121,10 @@ namespace Talmerex.VisualExpert.Engine.API
                 {
                     if (compareSource.SourceComparison != null)
                     {
-                        // Matches when either the source or the target matches, not both, so it
-                        // can pick a different comparison that shares one side. If nothing
+                        // Matches only when both the source and the target match. If nothing
                         // matches, sourceComp is null; Attach then throws, and the error is
                         // traced.
-                        var sourceComp = projEntities.SourceComparisons.Where(x => (x.SourceId == compareSource.Source.Id) || (x.TargetId == compareSource.Target.Id)).FirstOrDefault();
+                        var sourceComp = projEntities.SourceComparisons.Where(x => (x.SourceId == compareSource.Source.Id) && (x.TargetId == compareSource.Target.Id)).FirstOrDefault();
                         projEntities.SourceComparisons.Attach(sourceComp);
                         projEntities.SourceComparisons.Remove(sourceComp);
                         projEntities.SaveChanges();
@@ -1145,9 +1144,8 @@ namespace Talmerex.VisualExpert.Engine.API
             {
                 using (SonataProjectEntities projEntities = new SonataProjectEntities(Engine.ProjectDatabaseEDMX))
                 {
-                    // Changes the first comparison row, whatever compareSource is, so this fits a
-                    // project holding a single comparison.
-                    var item = projEntities.SourceComparisons.FirstOrDefault();
+                    // Changes the comparison row that holds compareSource's source and target.
+                    var item = projEntities.SourceComparisons.FirstOrDefault(x => x.SourceId == compareSource.Source.Id && x.TargetId == compareSource.Target.Id);
                     if (item != null)
                     {
                         item.SourceId = source.Id;
@@ -1203,7 +1201,7 @@ namespace Talmerex.VisualExpert.Engine.API
         /// <summary>
         /// Inside one transaction it nulls the reference to the location in every live analysis's
         /// SourceCode table, drops the SourceCode foreign key if present, and deletes refs,
-        /// comparisons and the location row. Any SQL error rolls back without being rethrown.
+        /// comparisons and the location row. Any SQL error rolls back and is rethrown.
         /// </summary>
         public void RemoveSourceCodeLocation(VESourceCodeLocation loc)
         {
@@ -1272,6 +1270,7 @@ namespace Talmerex.VisualExpert.Engine.API
                     catch
                     {
                         transaction.Rollback();
+                        throw;
                     }
                 }
             }
@@ -1660,7 +1659,7 @@ namespace Talmerex.VisualExpert.Engine.API
 
         /// <summary>
         /// An upsert by Id: the existence check and the write use separate connections, so a row
-        /// inserted in between makes the insert fail. That error is only traced.
+        /// inserted in between makes the insert fail. That error is traced and rethrown.
         /// </summary>
         public void AddCustomData(VECustomData customData)
         {
@@ -1673,7 +1672,7 @@ namespace Talmerex.VisualExpert.Engine.API
                     projConn.Open();
                     var query = string.Empty;
                     // A null Data makes GetBytes throw, so the record is not saved and the error
-                    // is only traced.
+                    // is traced and rethrown.
                     var byteCode = System.Text.Encoding.UTF8.GetBytes(customData.Data);
 
                     if (exist)
@@ -1710,6 +1709,7 @@ namespace Talmerex.VisualExpert.Engine.API
             catch (Exception ex)
             {
                 VETraceHelper.WriteException(ex);
+                throw;
             }
         }
 
@@ -2196,7 +2196,7 @@ namespace Talmerex.VisualExpert.Engine.API
                                 project.Data = VECommonSerializeHelper.ProtobufSerialize<VEProjectInfo>(projectsInfo);
                                 isUpdated = true;
                             }
-                            else if (existingInfo.AnalysisInfo?.AnalysisId != projectsInfo.AnalysisInfo.AnalysisId)
+                            else if (existingInfo.AnalysisInfo?.AnalysisId != projectsInfo.AnalysisInfo?.AnalysisId)
                             {
                                 existingInfo.AnalysisInfo = projectsInfo.AnalysisInfo;
                                 project.Data = VECommonSerializeHelper.ProtobufSerialize<VEProjectInfo>(existingInfo);
