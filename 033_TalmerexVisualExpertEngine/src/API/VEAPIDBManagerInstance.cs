@@ -539,13 +539,13 @@ namespace Talmerex.VisualExpert.Engine.API
                     {
                         command.ExecuteNonQuery();
                         // HierarchyId is set only after the insert succeeds. On failure the error
-                        // is logged and not rethrown, so the item keeps an empty id and any child
-                        // built on it gets a broken path.
+                        // is logged and rethrown, so no child is built on an item without an id.
                         item.HierarchyId = itemHierarchyId;
                     }
                     catch (Exception ex)
                     {
                         this.Engine.CurrentProject.WriteLog("Error" + ex.Message, (ex.InnerException ?? ex).ToString(), TraceLevel.Error);
+                        throw;
                     }
                 }
             }
