@@ -313,7 +313,7 @@ namespace Talmerex.VisualExpert.Engine.API
                         // recreate defect summary
                         var newData = CreateDefectSummaryForAnalysis(currentAnalyseId, false, true);
 
-                        data.Add(newData);
+                        if (newData != null) data.Add(newData);
                     }
 
                     // check if data has the latest data
@@ -324,12 +324,12 @@ namespace Talmerex.VisualExpert.Engine.API
                         // recreate defect summary
                         var newData = CreateDefectSummaryForAnalysis(null, false, true);
 
-                        data.Add(newData);
+                        if (newData != null) data.Add(newData);
                     }
                     else
                     {
                         // refresh without saving again
-                        data[index] = CreateDefectSummaryForAnalysis(null, false, false);
+                        data[index] = CreateDefectSummaryForAnalysis(null, false, false) ?? data[index];
                     }
 
                     // currentAnalyseId is taken from lastAnalysis just above, so this is always
