@@ -161,9 +161,10 @@ namespace Talmerex.VisualExpert.UI.UserControls
             // whichever case has value 0 or into the default case.
             VEDefectOperationType operation = (VEDefectOperationType)(Enum.IsDefined(typeof(VEDefectOperationType), log.OperationEnum) ? log.OperationEnum : 0);
             var user = Controller.Engine.Users.GetUser(log.LogBy);
-            // The user name is used only when both first and last name are blank. Otherwise the
+            // A user not found (removed) leaves the author empty, shown as the engine. The user
+            // name is used only when both first and last name are blank. Otherwise the
             // parts are joined and trimmed, so a missing last name leaves no trailing space.
-            string author = string.IsNullOrWhiteSpace(user.FirstName) && string.IsNullOrWhiteSpace(user.LastName) ? user.UserName : $"{user.FirstName} {user.LastName}".Trim();
+            string author = string.IsNullOrWhiteSpace(user?.FirstName) && string.IsNullOrWhiteSpace(user?.LastName) ? user?.UserName : $"{user.FirstName} {user.LastName}".Trim();
             string performedBy = VEDefectHelper.GetPerformedBy(author);
 
             switch (operation)

@@ -175,7 +175,8 @@ ORDER BY LogDate DESC, Id DESC;
                 : VEDefectOperationType.Created;
 
             // LogBy is int.MinValue when the column was null in GetDefectLogs; whatever GetUser
-            // returns for it, logUser is then dereferenced in every branch below.
+            // returns for it, a null logUser leaves a blank name, which GetPerformedBy shows as
+            // the engine in every branch below.
             User? logUser = Engine.Users.GetUser(log.LogBy);
 
             return operation switch
@@ -185,7 +186,7 @@ ORDER BY LogDate DESC, Id DESC;
                     VEDefectId = log.DefectId,
                     Date = log.LogDate,
                     Title = "Defect created",
-                    Description = VEDefectHelper.GetPerformedBy(logUser.FirstName + " " + logUser.LastName),
+                    Description = VEDefectHelper.GetPerformedBy(logUser?.FirstName + " " + logUser?.LastName),
                     BootstrapColor = "secondary",
                     IconClass = "dx-icon-event"
                 },
@@ -195,7 +196,7 @@ ORDER BY LogDate DESC, Id DESC;
                     VEDefectId = log.DefectId,
                     Date = log.LogDate,
                     Title = VEDefectHelper.BuildStatusChangedTitle(log),
-                    Description = VEDefectHelper.GetPerformedBy(logUser.FirstName + " " + logUser.LastName),
+                    Description = VEDefectHelper.GetPerformedBy(logUser?.FirstName + " " + logUser?.LastName),
                     BootstrapColor = VEDefectHelper.GetStatusBootstrapColor(log.NewTableIdOrEnum),
                     IconClass = "dx-icon-check"
                 },
@@ -206,7 +207,7 @@ ORDER BY LogDate DESC, Id DESC;
                     Date = log.LogDate,
                     Title = $"Severity changed from {VEDefectHelper.GetOldDisplayValue(log)} " +
                             $"to {VEDefectHelper.GetNewDisplayValue(log)}",
-                    Description = VEDefectHelper.GetPerformedBy(logUser.FirstName + " " + logUser.LastName),
+                    Description = VEDefectHelper.GetPerformedBy(logUser?.FirstName + " " + logUser?.LastName),
                     BootstrapColor = "warning",
                     IconClass = "dx-icon-info"
                 },
@@ -216,7 +217,7 @@ ORDER BY LogDate DESC, Id DESC;
                     VEDefectId = log.DefectId,
                     Date = log.LogDate,
                     Title = "Defect assigned to a task",
-                    Description = VEDefectHelper.GetPerformedBy(logUser.FirstName + " " + logUser.LastName),
+                    Description = VEDefectHelper.GetPerformedBy(logUser?.FirstName + " " + logUser?.LastName),
                     TaskId = log.NewTableIdOrEnum,
                     BootstrapColor = "info",
                     IconClass = "dx-icon-user"
@@ -227,7 +228,7 @@ ORDER BY LogDate DESC, Id DESC;
                     VEDefectId = log.DefectId,
                     Date = log.LogDate,
                     Title = "Defect updated",
-                    Description = VEDefectHelper.GetPerformedBy(logUser.FirstName + " " + logUser.LastName),
+                    Description = VEDefectHelper.GetPerformedBy(logUser?.FirstName + " " + logUser?.LastName),
                     BootstrapColor = "secondary",
                     IconClass = "dx-icon-event"
                 }

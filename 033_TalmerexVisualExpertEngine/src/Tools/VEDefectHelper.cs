@@ -247,7 +247,7 @@ namespace Talmerex.VisualExpert.Engine.Tools
         /// </summary>
         public static string GetPerformedBy(string user)
         {
-            return string.IsNullOrEmpty(user)
+            return string.IsNullOrWhiteSpace(user)
                 ? VEResourceManagerHelper.GetResourceValue("VEE_DefectLog_ByStaticAnalysisEngine_Subtitle")
                 : string.Format(VEResourceManagerHelper.GetResourceValue("VEE_DefectLog_ByUser_Subtitle"), user);
         }
