@@ -86,6 +86,7 @@ namespace Talmerex.VisualExpert.Engine.API
             {
                 // Errors are traced, not rethrown.
                 VETraceHelper.WriteException(ex);
+                result = new AIExport();
             }
 
             return result;
