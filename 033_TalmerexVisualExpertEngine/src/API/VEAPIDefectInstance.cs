@@ -41,9 +41,12 @@ namespace Talmerex.VisualExpert.Engine.API
         {
             using SonataProjectEntities projectEntities = new(Engine.ProjectDatabaseEDMX);
 
-            // SingleOrDefaultAsync yields null when no defect has this id, and the next lines read
-            // its members without a check.
+            // SingleOrDefaultAsync yields null when no defect has this id, and then nothing is
+            // returned.
             var defect = await projectEntities.VEDefects.AsNoTracking().SingleOrDefaultAsync(x => x.Id == id, cancellationToken);
+
+            if (defect == null)
+                return null;
 
             if (defect.Rule != null)
                 defect.RuleColor = defect.Rule?.Color?.Code;
