@@ -29,6 +29,9 @@ namespace Talmerex.VisualExpert.Engine.API
                 // back through this context.
                 VEDefect defect = await ctx.VEDefects.AsNoTracking().FirstOrDefaultAsync(x => x.Id == id, cancellationToken);
 
+                if (defect == null)
+                    return null;
+
                 // Score is occurrences times the impact weight of the severity, and any severity
                 // not listed gives 0. For example, 4 occurrences at a weight of 5 give a score of
                 // 20.
@@ -100,7 +103,7 @@ namespace Talmerex.VisualExpert.Engine.API
                         // A COBOL item hit by a rule written for another language shows the source
                         // of its first COBOL statement child instead of the whole section. Other
                         // item types keep the container source.
-                        if (language == VELanguage.Cobol && vERule.VELanguage != language)
+                        if (language == VELanguage.Cobol && vERule != null && vERule.VELanguage != language)
                         {
                             if (defect.Item.Type == VEItemType.CobolSection)
                             {
@@ -122,16 +125,16 @@ namespace Talmerex.VisualExpert.Engine.API
 
                         // Link positions are refreshed against the container only when the source
                         // is current.
-                        if (isActual)
+                        if (isActual && defect.OccurrencesLinks != null)
                         {
                             UpdateIssuesBasedOnVEItem(veItemContainer, defect.OccurrencesLinks);
                         }
 
                         // This runs after the refresh, so it drops links whose line number is
                         // negative once UpdateIssuesBasedOnVEItem has run.
-                        defect.OccurrencesLinks.RemoveAll(x => x.LineNumber < 0);
+                        defect.OccurrencesLinks?.RemoveAll(x => x.LineNumber < 0);
 
-                        defect.OccurrencesLinks.ForEach(x =>
+                        defect.OccurrencesLinks?.ForEach(x =>
                         {
                             // The test count uses the item's detected language and falls back to
                             // the rule's language when that is Unknown. The last flag is true only
@@ -216,7 +219,7 @@ namespace Talmerex.VisualExpert.Engine.API
         {
             try
             {
-                SonataProjectEntities ctx = new SonataProjectEntities(Engine.ProjectDatabaseEDMX);
+                using SonataProjectEntities ctx = new SonataProjectEntities(Engine.ProjectDatabaseEDMX);
 
                 var vERules = Engine.CodeRules;
 
@@ -478,7 +481,7 @@ namespace Talmerex.VisualExpert.Engine.API
 
                                 // Same COBOL rule: a section checked by a non-COBOL rule shows its
                                 // statement child's source.
-                                if (language == VELanguage.Cobol && defect.CodeRule.VELanguage != language)
+                                if (language == VELanguage.Cobol && defect.CodeRule != null && defect.CodeRule.VELanguage != language)
                                 {
                                     if (defect.Item.Type == VEItemType.CobolSection)
                                     {
@@ -498,7 +501,7 @@ namespace Talmerex.VisualExpert.Engine.API
                                 VESourceCodeExtractLog.TraceInfo($"Defect[{defect.Id}].DefectKeyData load links...");
                                 defect.OccurrencesLinks = Engine.Macro.GetVELinksForDefect(defect.Id, lastAnalysis.Id)?.Where(x => x.LineNumber > 0).ToList();
 
-                                if (isActual)
+                                if (isActual && defect.OccurrencesLinks != null)
                                 {
                                     UpdateIssuesBasedOnVEItem(veItemContainer, defect.OccurrencesLinks);
                                 }
@@ -562,7 +565,7 @@ namespace Talmerex.VisualExpert.Engine.API
                                     // For document requests, Occurrences becomes the number of
                                     // kept links. Score was already computed from the stored count
                                     // and is not recalculated.
-                                    defect.Occurrences = defect.OccurrencesLinks.Count;
+                                    defect.Occurrences = defect.OccurrencesLinks?.Count ?? 0;
                                 }
                             }
                         }
