@@ -236,7 +236,7 @@ namespace Talmerex.VisualExpert.Engine.API
 			if (!this.Engine.HasProjectLoaded) throw new InvalidOperationException("No project loaded in the engine");
 
 			VELastDocumentGenerated docGenerated = new VELastDocumentGenerated();
-			docGenerated.DocStartedDateTime = DocStartedDateTime.ToString();	// On DateTime.ToString(), information loss on 1st time of day
+			docGenerated.DocStartedDateTime = DateTimeHelper.ConvertToString(DocStartedDateTime);	// On DateTime.ToString(), information loss on 1st time of day
 			docGenerated.DocDateTime = DateTimeHelper.ConvertToString(DateTime.Now);
 			docGenerated.FilePath = filePath;
 			docGenerated.Format = format;
