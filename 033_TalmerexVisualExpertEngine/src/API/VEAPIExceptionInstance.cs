@@ -377,7 +377,7 @@ namespace Talmerex.VisualExpert.Engine.API
 			try
 			{
 				// creation d'un nouveau workbook
-				var wb = new XLWorkbook();
+				using var wb = new XLWorkbook();
 
 				// Creation d'un workshhet et le nom
 				var ws = wb.Worksheets.Add("Visual Expert Exceptions");
