@@ -22,7 +22,11 @@ namespace Talmerex.VisualExpert.Engine.API
         {
             // Each call works on a clone, so parameter values and the cancellation token set below
             // never reach the shared macro in VEMacroManager.Macros.
-            VEMacroBase macros = VEMacroManager.Macros.Where(x => x.MacroHashCode == macroHashCode).FirstOrDefault().Clone();
+            VEMacroBase macros = VEMacroManager.Macros.Where(x => x.MacroHashCode == macroHashCode).FirstOrDefault()?.Clone();
+            if (macros == null)
+            {
+                throw new InvalidOperationException("This macro is not inherited from VEMacroBase");
+            }
             macros.CancelToken = cancellationToken;
             if (parameters != null)
             {
@@ -64,13 +68,13 @@ namespace Talmerex.VisualExpert.Engine.API
         /// </summary>
         public IEnumerable<VEItemMacroUI> GetResult(List<VEItemUI> veItems, string macroHashCode, object parameters, CancellationToken cancellationToken)
         {
-            VEMacroBase macros = VEMacroManager.Macros.Where(x => x.MacroHashCode == macroHashCode).FirstOrDefault().Clone();
-            macros.CancelToken = cancellationToken;
-            // This check comes after Clone and CancelToken have been used on the same value.
+            VEMacroBase macros = VEMacroManager.Macros.Where(x => x.MacroHashCode == macroHashCode).FirstOrDefault()?.Clone();
+            // This check comes before CancelToken is set on the value.
             if (macros == null)
             {
                 throw new InvalidOperationException("This macro is not inherited from VEMacroBase");
             }
+            macros.CancelToken = cancellationToken;
 
             if (parameters != null)
             {
@@ -159,8 +163,8 @@ namespace Talmerex.VisualExpert.Engine.API
                     MacroExecute(macr, veItemsClone, MacroMessageArgs, true);
 
                     // The result is taken as the first child of the first cloned item; with an
-                    // empty item list FirstOrDefault gives null and the Children access throws.
-                    VEItemMacroUI macroUI = veItemsClone.FirstOrDefault().Children.FirstOrDefault() as VEItemMacroUI;
+                    // empty item list FirstOrDefault gives null and no result is added.
+                    VEItemMacroUI macroUI = veItemsClone.FirstOrDefault()?.Children.FirstOrDefault() as VEItemMacroUI;
 
                     if (macroUI != null)
                         res.Add(macroUI);
