@@ -455,7 +455,7 @@ public sealed partial class VEAPIMacroInstance
                 }
                 else if (iconName.StartsWith("SQL"))
                 {
-                    sourceCodeLinks.Language = VELanguage.PowerBuilder;
+                    sourceCodeLinks.Language = VELanguage.SqlServer;
                 }
                 else if (iconName.StartsWith("PL"))
                 {
