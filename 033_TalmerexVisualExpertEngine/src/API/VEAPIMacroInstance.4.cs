@@ -530,7 +530,7 @@ namespace Talmerex.VisualExpert.Engine.API
                         }
                         else if (DisplayIcon.StartsWith("SQL"))
                         {
-                            result.Language = VELanguage.VisualBasic6;
+                            result.Language = VELanguage.GenericSQL;
                         }
                         else if (DisplayIcon.StartsWith("PL"))
                         {
