@@ -210,6 +210,10 @@ namespace Talmerex.VisualExpert.Engine.API
                                     veItemDisplay.VeItemMacroOrigin = veItem.VeItemMacroOrigin;
                                     veItemDisplay.VeItemMacroOriginDisplayChildren = veItem.VeItemMacroOriginDisplayChildren;
                                 }
+                                else
+                                {
+                                    veItemDisplay = veItem;
+                                }
                             }
                         }
                     }
@@ -449,14 +453,14 @@ namespace Talmerex.VisualExpert.Engine.API
                     }
 
                     // A DELETE run adds text that the stored offsets never counted. Everything
-                    // that starts after the running offset is shifted right by the run length, and
+                    // that starts after the running offset (or, for items, blocks and links, at it) is shifted right by the run length, and
                     // its line number moves down by the run's newline count. For example, a
                     // 10-char delete holding 2 newlines at offset 40 moves an item at 55..60 on
                     // line 7 to 65..70 on line 9.
                     if (isAffectedZone)
                     {
                         //===== VeItem =====
-                        var items = obj.Items.FindAll(x => x.StartIndex > startIndexUpdated);
+                        var items = obj.Items.FindAll(x => x.StartIndex >= startIndexUpdated);
                         items.ForEach(delegate(VEItemUI x)
                         {
                             x.StartIndex += lengthDiff;
@@ -474,7 +478,7 @@ namespace Talmerex.VisualExpert.Engine.API
                         });
 
                         //===== VE Block  =====
-                        var blocks = obj.Blocks.FindAll(x => x.StartIndex > startIndexUpdated);
+                        var blocks = obj.Blocks.FindAll(x => x.StartIndex >= startIndexUpdated);
                         blocks.ForEach(delegate(VEItemUI x)
                         {
                             x.StartIndex += lengthDiff;
@@ -489,7 +493,7 @@ namespace Talmerex.VisualExpert.Engine.API
                         });
 
                         //===== VE Link  =====
-                        var links = obj.Links.FindAll(x => x.StartIndex > startIndexUpdated);
+                        var links = obj.Links.FindAll(x => x.StartIndex >= startIndexUpdated);
                         links.ForEach(delegate(VELinkUI x)
                         {
                             x.StartIndex += lengthDiff;
@@ -505,7 +509,7 @@ namespace Talmerex.VisualExpert.Engine.API
 
                         //===== VE Item for Context  =====
                         {
-                            var itemsRef = obj.ItemsRef.FindAll(x => x.StartIndex > startIndexUpdated);
+                            var itemsRef = obj.ItemsRef.FindAll(x => x.StartIndex >= startIndexUpdated);
                             itemsRef.ForEach(delegate(VEItemUI x)
                             {
                                 x.StartIndex += lengthDiff;
