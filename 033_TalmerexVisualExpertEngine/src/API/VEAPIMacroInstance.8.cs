@@ -232,7 +232,11 @@ namespace Talmerex.VisualExpert.Engine.API
                 }
 
                 // If none of Cobol, Java or C# is in the applicable languages, this list is empty
-                // and the query's IN ( ) clause is invalid SQL.
+                // and no rule can match, so an empty list is returned without querying.
+                if (displayIconList.Count == 0)
+                {
+                    return result;
+                }
                 string MachineLearningRuleID = String.Join(", ", displayIconList);
 
                 string query =
