@@ -156,6 +156,7 @@ namespace Talmerex.VisualExpert.Engine.API
                     string saveString = System.Convert.ToBase64String(bytes);
                     Engine.CurrentProject.SetRepositoryInfo("Macro_Parameters_" + macroId, saveString);
                 }
+                else
                 {
                     SaveMacroParameters(macroSave, macroId);
                 }
@@ -399,6 +400,7 @@ namespace Talmerex.VisualExpert.Engine.API
             }
             else
             {
+                var errors = new List<VEItemUI>();
                 items.ForEach(X =>
                 {
                     var containerITem = X;
@@ -412,7 +414,9 @@ namespace Talmerex.VisualExpert.Engine.API
                     var temps = new List<VEItemUI>();
                     temps.Add(X);
                     MacroExecuteCore(macro, containerITem, temps, args, executeInSync);
+                    errors.AddRange(temps.Skip(1));
                 });
+                items.AddRange(errors);
             }
         }
 
