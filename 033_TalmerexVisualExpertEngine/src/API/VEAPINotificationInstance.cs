@@ -377,6 +377,22 @@ namespace Talmerex.VisualExpert.Engine.API
             catch (Exception ex)
             {
                 VETraceHelper.WriteException(ex);
+                try
+                {
+                    using (SonataMasterBaseEntities context = new SonataMasterBaseEntities(Engine.MasterDatabaseEDMX))
+                    {
+                        context.VENotifications.Where(x => x.Id == notification.Id)
+                                        .ExecuteUpdate(x =>
+                                        {
+                                            x.SetProperty(u => u.UpdatedDate, u => DateTime.UtcNow);
+                                            x.SetProperty(u => u.StatusEnum, u => (int)VENotificationStatus.DeliveryFailed);
+                                        });
+                    }
+                }
+                catch (Exception updateEx)
+                {
+                    VETraceHelper.WriteException(updateEx);
+                }
             }
 
             return false;
@@ -630,7 +646,7 @@ namespace Talmerex.VisualExpert.Engine.API
             {
                 using (SonataMasterBaseEntities context = new SonataMasterBaseEntities(Engine.MasterDatabaseEDMX))
                 {
-                    return context.VENotificationEvents.Where(x => x.EventTypeEnum == (int)eventType && x.UniqueId == uniqueId).Select(x => x.CreatedDate).FirstOrDefault();
+                    return context.VENotificationEvents.Where(x => x.EventTypeEnum == (int)eventType && x.UniqueId == uniqueId).OrderByDescending(x => x.CreatedDate).Select(x => x.CreatedDate).FirstOrDefault();
                 }
             }
             catch (Exception ex)
