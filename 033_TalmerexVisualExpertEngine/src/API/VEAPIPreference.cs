@@ -95,8 +95,8 @@ namespace Talmerex.VisualExpert.Engine.API
 					else
 					{
 						// When no row has this id, SingleOrDefault returns null and the
-						// assignments below throw; the catch then logs it and the caller gets an
-						// empty ProjectNamingRule instead of an error.
+						// assignments below throw; the catch then logs it and rethrows it to
+						// the caller.
 						ProjectNamingRule projectNamingRule = (from namingRule
 															   in entity.ProjectNamingRules
 															   where namingRule.Id == NamingRuleId
@@ -116,8 +116,7 @@ namespace Talmerex.VisualExpert.Engine.API
 			}
 			catch (Exception ex)
 			{
-				VETraceHelper.WriteException(ex);
-				result = new ProjectNamingRule();
+				throw VETraceHelper.WriteException(ex);
 			}
 
 			return result;
@@ -144,7 +143,7 @@ namespace Talmerex.VisualExpert.Engine.API
 			}
 			catch (Exception ex)
 			{
-				// Unlike the read and save methods, deletes log the failure and then rethrow it,
+				// Unlike the read methods, saves and deletes log the failure and then rethrow it,
 				// so callers can tell the row was not removed.
 				throw VETraceHelper.WriteException(ex);
 			}
@@ -209,8 +208,8 @@ namespace Talmerex.VisualExpert.Engine.API
                     }
                     else
                     {
-                        // A missing id yields null here, so the caller receives an empty
-                        // ProjectSubject rather than an exception.
+                        // A missing id yields null here, so the assignments below throw and
+                        // the caller receives the exception.
                         ProjectSubject match = (from subject
                                                                in entity.ProjectSubjects
                                                                where subject.Id == SubjectId
@@ -227,8 +226,7 @@ namespace Talmerex.VisualExpert.Engine.API
             }
             catch (Exception ex)
             {
-                VETraceHelper.WriteException(ex);
-                result = new ProjectSubject();
+                throw VETraceHelper.WriteException(ex);
             }
 
             return result;
