@@ -296,7 +296,7 @@ namespace Talmerex.VisualExpert.Engine.API
                     {
                         // The column list is implied, so this relies on the table having exactly
                         // the Id and Data columns in that order.
-                        var sql = @"Insert into [dbo].[MasterRepository] Values (@Id,@Data);";
+                        var sql = @"Set Xact_Abort On; Begin Tran; Update [dbo].[MasterRepository] With (UpdLock, Serializable) Set Data=@Data Where Id=@Id; If @@ROWCOUNT = 0 Insert into [dbo].[MasterRepository] Values (@Id,@Data); Commit Tran;";
 
                         using (SqlCommand cmd = conn.CreateCommand())
                         {
