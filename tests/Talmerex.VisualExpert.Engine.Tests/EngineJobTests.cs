@@ -59,6 +59,21 @@ namespace Talmerex.VisualExpert.Engine.Tests
         }
 
         /// <summary>
+        /// A silent analysis scheduled once, on a project never analysed (the last analysis date is DateTime.MinValue, as
+        /// CanStartSchedulingAnalysisNow gives it), starts now.
+        /// </summary>
+        [Fact]
+        public void SilentAnalysisScheduledOnce_WithNoEarlierAnalysis_StartsNow()
+        {
+            var info = new Schedular.SchedulingInfo(true) { AnalysisType = Schedular.AnalysisType.SilentAnalysis, Frequency = Schedular.Frequency.Once, ScheduleStart = DateTime.UtcNow.AddDays(-1) };
+            var args = new object[] { info, null, (Func<DateTime>)(() => DateTime.MinValue), null };
+
+            object canStart = typeof(API.VEAPISchedulingInstance).GetMethod("CanStartTaskBySchedulingNow", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)!.Invoke(new API.VEAPISchedulingInstance(null), args);
+
+            Assert.True((bool)canStart);
+        }
+
+        /// <summary>
         /// Issue 8 job 1: a project database is created as VEAPIProjectInstance.CreateProject creates it
         /// (CanCreateDatabaseDefault, CreateOrUpdateProjectDatabase: install script, schema, version row), and the
         /// engine's status check reopens it and reads its version back.

@@ -61,8 +61,8 @@ namespace Talmerex.VisualExpert.Engine.API
         /// </summary>         
         public void Refresh()
         {
-            this._schedulingInfo = this.GetAnalysisSchedulingDetails();
-            this._schedulingInfoDocumentation = this.GetDocumentationSchedulingDetails();
+            this._schedulingInfo = this.GetAnalysisSchedulingDetails() ?? new SchedulingInfo(true);
+            this._schedulingInfoDocumentation = this.GetDocumentationSchedulingDetails() ?? new SchedulingInfo(false);
         }
 
         /// <summary>
@@ -272,7 +272,7 @@ namespace Talmerex.VisualExpert.Engine.API
                 switch (objInfo.Frequency)
                 {
                     case Frequency.Once:
-                        if (objInfo.AnalysisType == AnalysisType.ScheduledAnalysis && lastTaskDateUTC == DateTime.MinValue)
+                        if (lastTaskDateTemp == DateTime.MinValue)
                         {
                             nextAction = DateTime.UtcNow;
                             return true;
@@ -283,7 +283,7 @@ namespace Talmerex.VisualExpert.Engine.API
                             silentAnalysisTimeSpan = TimeSpan.MaxValue;
                         }
 
-                        break;
+                        return false;
                     case Frequency.Daily:
                         silentAnalysisTimeSpan = TimeSpan.FromDays(1);
                         break;
@@ -345,7 +345,7 @@ namespace Talmerex.VisualExpert.Engine.API
                         else
                         {
                             // We have already done an analysis since, we are looking for tomorrow
-                            if (lastTaskDateUTC.Date == now.Date)
+                            if (now.TimeOfDay >= objInfo.ScheduleStart.TimeOfDay)
                             {
                                 var tomorow = now.AddDays(1);
                                 nextAction = new DateTime(tomorow.Year, tomorow.Month, tomorow.Day, objInfo.ScheduleStart.Hour, objInfo.ScheduleStart.Minute, 0);
@@ -420,7 +420,7 @@ namespace Talmerex.VisualExpert.Engine.API
                         }
 
                     case Frequency.Monthly:
-                        if (now.Day >= objInfo.ScheduleStart.Day)
+                        if ((now.Day > objInfo.ScheduleStart.Day) || ((now.Day == objInfo.ScheduleStart.Day) && (now.TimeOfDay >= objInfo.ScheduleStart.TimeOfDay)))
                         {
                             if ((now.Day == objInfo.ScheduleStart.Day) && (now.TimeOfDay > objInfo.ScheduleStart.TimeOfDay))
                             {
