@@ -445,6 +445,7 @@ namespace Talmerex.VisualExpert.Engine.API
                                 LastOpened = DateTime.UtcNow,
                                 SharedByUserId = currentUser.Id,
                             };
+                            veSharedDB.VESharedVEUserMaps.Add(veSharedVEUserMap);
                         }
                         else
                         {
@@ -746,19 +747,13 @@ namespace Talmerex.VisualExpert.Engine.API
                 {
                     IQueryable<VEShared> recentDocuments =
                         context.VEShareds
-                            .Join(context.VESharedVEUserMaps, // child table
-                                shared => shared.Id,          // parent PK
-                                map => map.VESharedId,        // child FK
-                                (shared, map) => new
-                                {
-                                    shared,
-                                    map
-                                })
-                            .OrderByDescending(h => h.map.LastOpened) // timestamp
-                            .Select(h => h.shared)                    // back to shared
+                            .Where(shared => context.VESharedVEUserMaps.Any(map => map.VESharedId == shared.Id)) // child rows
+                            .OrderByDescending(shared => context.VESharedVEUserMaps
+                                .Where(map => map.VESharedId == shared.Id)
+                                .Max(map => map.LastOpened)) // timestamp
                             .Take(5);
 
-                    return recentDocuments.Distinct().ToList();
+                    return recentDocuments.ToList();
                 }
             }
             catch (Exception ex)
@@ -1138,13 +1133,17 @@ namespace Talmerex.VisualExpert.Engine.API
                                 context.VESharedVEItemMaps.RemoveRange(veShared.VESharedVEItemMaps);
                             }
 
-                            using (SonataProjectEntities contextProject = new SonataProjectEntities(this.Engine.ProjectDatabaseCS))
+                            Project sharedProject = veShared.ProjectId != null ? GetProject(veShared.ProjectId.Value) : null;
+                            if (sharedProject != null)
                             {
-                                IQueryable<VESharedData> sharedDatas = contextProject.VESharedData.Where(s => s.VESharedId == veShared.Id);
-                                if (sharedDatas.Any())
+                                using (SonataProjectEntities contextProject = new SonataProjectEntities(sharedProject.GetConnectionString()))
                                 {
-                                    contextProject.VESharedData.RemoveRange(sharedDatas);
-                                    contextProject.SaveChanges();
+                                    IQueryable<VESharedData> sharedDatas = contextProject.VESharedData.Where(s => s.VESharedId == veShared.Id);
+                                    if (sharedDatas.Any())
+                                    {
+                                        contextProject.VESharedData.RemoveRange(sharedDatas);
+                                        contextProject.SaveChanges();
+                                    }
                                 }
                             }
 
@@ -1295,13 +1294,17 @@ namespace Talmerex.VisualExpert.Engine.API
                             contextMaster.VESharedVEUserMaps.RemoveRange(sharedDoc.VESharedVEUserMaps);
                             contextMaster.VESharedVEItemMaps.RemoveRange(sharedDoc.VESharedVEItemMaps);
 
-                            using (SonataProjectEntities contextProject = new SonataProjectEntities(this.Engine.ProjectDatabaseCS))
+                            Project sharedProject = sharedDoc.ProjectId != null ? GetProject(sharedDoc.ProjectId.Value) : null;
+                            if (sharedProject != null)
                             {
-                                IQueryable<VESharedData> sharedDatas = contextProject.VESharedData.Where(s => s.VESharedId == sharedDoc.Id);
-                                if (sharedDatas.Any())
+                                using (SonataProjectEntities contextProject = new SonataProjectEntities(sharedProject.GetConnectionString()))
                                 {
-                                    contextProject.VESharedData.RemoveRange(sharedDatas);
-                                    contextProject.SaveChanges();
+                                    IQueryable<VESharedData> sharedDatas = contextProject.VESharedData.Where(s => s.VESharedId == sharedDoc.Id);
+                                    if (sharedDatas.Any())
+                                    {
+                                        contextProject.VESharedData.RemoveRange(sharedDatas);
+                                        contextProject.SaveChanges();
+                                    }
                                 }
                             }
                         }
