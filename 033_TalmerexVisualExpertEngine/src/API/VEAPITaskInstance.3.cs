@@ -22,15 +22,14 @@ namespace Talmerex.VisualExpert.Engine.API
             List<VEDiscussionThread> taskDiscussionThread = new List<VEDiscussionThread>();
             int totalCount = 0;
 
-            // The task is read before the thread lookup. A null task would fail when
-            // DiscussionThreadId is read below.
+            // The task is read before the thread lookup. A null task gives an empty page.
             VETask task = await GetTaskAsync(taskId, cancellationToken);
 
             using (SonataMasterBaseEntities masterEntities = new SonataMasterBaseEntities(Engine.MasterDatabaseEDMX))
             {
 
                 // With no linked thread, the result is an empty page with a total of 0.
-                if (task.DiscussionThreadId.HasValue)
+                if (task != null && task.DiscussionThreadId.HasValue)
                 {
                     // The filter matches on a single thread id, so the total count is always 0 or
                     // 1. Paging here mainly applies the request's shape.
@@ -256,7 +255,7 @@ ORDER BY LogDate DESC, Id DESC;
                         VETaskId = log.TaskId,
                         Date = log.LogDate,
                         Title = "Task created",
-                        Description = VETaskHelper.GetPerformedBy(user.FirstName + " " + user.LastName),
+                        Description = VETaskHelper.GetPerformedBy(user?.FirstName + " " + user?.LastName),
                         BootstrapColor = "secondary",
                         IconClass = "dx-icon-event"
                     };
@@ -268,7 +267,7 @@ ORDER BY LogDate DESC, Id DESC;
                         VETaskId = log.TaskId,
                         Date = log.LogDate,
                         Title = VETaskHelper.BuildStatusChangedTitle(log),
-                        Description = VETaskHelper.GetPerformedBy(user.FirstName + " " + user.LastName),
+                        Description = VETaskHelper.GetPerformedBy(user?.FirstName + " " + user?.LastName),
                         BootstrapColor = VETaskHelper.GetStatusBootstrapColor(log.NewTableIdOrEnum),
                         IconClass = "dx-icon-check"
                     };
@@ -280,7 +279,7 @@ ORDER BY LogDate DESC, Id DESC;
                         VETaskId = log.TaskId,
                         Date = log.LogDate,
                         Title = VETaskHelper.BuildPriorityChangedTitle(log),
-                        Description = VETaskHelper.GetPerformedBy(user.FirstName + " " + user.LastName),
+                        Description = VETaskHelper.GetPerformedBy(user?.FirstName + " " + user?.LastName),
                         BootstrapColor = "warning",
                         IconClass = "dx-icon-info"
                     };
@@ -327,7 +326,7 @@ ORDER BY LogDate DESC, Id DESC;
                         VETaskId = log.TaskId,
                         Date = log.LogDate,
                         Title = VETaskHelper.BuildReporterChangedTitle(log, oldPersonName, newPersonName),
-                        Description = VETaskHelper.GetPerformedBy(user.FirstName + " " + user.LastName),
+                        Description = VETaskHelper.GetPerformedBy(user?.FirstName + " " + user?.LastName),
                         BootstrapColor = "info",
                         IconClass = "dx-icon-user"
                     };
@@ -370,7 +369,7 @@ ORDER BY LogDate DESC, Id DESC;
                         VETaskId = log.TaskId,
                         Date = log.LogDate,
                         Title = VETaskHelper.BuildAssigneeChangedTitle(log, oldPersonName, newPersonName),
-                        Description = VETaskHelper.GetPerformedBy(user.FirstName + " " + user.LastName),
+                        Description = VETaskHelper.GetPerformedBy(user?.FirstName + " " + user?.LastName),
                         BootstrapColor = "info",
                         IconClass = "dx-icon-user"
                     };
@@ -382,7 +381,7 @@ ORDER BY LogDate DESC, Id DESC;
                         VETaskId = log.TaskId,
                         Date = log.LogDate,
                         Title = VETaskHelper.BuildDueDateChangedTitle(log),
-                        Description = VETaskHelper.GetPerformedBy(user.FirstName + " " + user.LastName),
+                        Description = VETaskHelper.GetPerformedBy(user?.FirstName + " " + user?.LastName),
                         BootstrapColor = "info",
                         IconClass = "dx-icon-user"
                     };
@@ -394,7 +393,7 @@ ORDER BY LogDate DESC, Id DESC;
                         VETaskId = log.TaskId,
                         Date = log.LogDate,
                         Title = "Task updated",
-                        Description = VETaskHelper.GetPerformedBy(user.FirstName + " " + user.LastName),
+                        Description = VETaskHelper.GetPerformedBy(user?.FirstName + " " + user?.LastName),
                         BootstrapColor = "secondary",
                         IconClass = "dx-icon-event"
                     };
