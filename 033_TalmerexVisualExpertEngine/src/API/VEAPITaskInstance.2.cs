@@ -203,9 +203,9 @@ namespace Talmerex.VisualExpert.Engine.API
                     }
                     await context.SaveChangesAsync(cancellationToken);
 
-                    // One changed task of a single-task request gets its own notification; several
+                    // One changed task gets its own notification, however many matched; several
                     // changed tasks are sent together as one bulk event.
-                    if (isSingleTask && updatedTaskDetails.Count == 1)
+                    if (updatedTaskDetails.Count == 1)
                     {
                         this.Engine.Notification.TriggerEvent(VENotificationEventType.Task_Changed, updatedTaskDetails[0]);
                     }
@@ -282,7 +282,7 @@ namespace Talmerex.VisualExpert.Engine.API
                     {
                         await context.SaveChangesAsync(cancellationToken);
 
-                        if (isSingleTask && updatedTaskDetails.Count == 1)
+                        if (updatedTaskDetails.Count == 1)
                         {
                             this.Engine.Notification.TriggerEvent(VENotificationEventType.Task_Changed, updatedTaskDetails[0]);
                         }
@@ -367,7 +367,7 @@ namespace Talmerex.VisualExpert.Engine.API
                 await context.SaveChangesAsync(cancellationToken);
 
                 // The same single-versus-bulk rule applies as for status and priority.
-                if (isSingleTask && updatedTaskDetails.Count == 1)
+                if (updatedTaskDetails.Count == 1)
                 {
                     this.Engine.Notification.TriggerEvent(VENotificationEventType.Task_Changed, updatedTaskDetails[0]);
                 }

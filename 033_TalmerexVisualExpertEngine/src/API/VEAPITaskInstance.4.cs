@@ -122,9 +122,10 @@ namespace Talmerex.VisualExpert.Engine.API
             }
             catch (Exception ex)
             {
-                // Failures are logged and swallowed, so callers get no signal that nothing was
+                // Failures are logged and rethrown, so callers know that nothing was
                 // deleted.
                 VETraceHelper.WriteException(ex);
+                throw;
             }
         }
 
@@ -332,7 +333,7 @@ namespace Talmerex.VisualExpert.Engine.API
                             VETaskLinkedItem codeRuleItem = new VETaskLinkedItem
                             {
                                 Title = defect.CodeRule.VERuleID + " : " + defect.CodeRule.Name,
-                                Description = defect.Item.Description ?? "",
+                                Description = defect.CodeRule.Description ?? "",
                                 TaskLinkedType = VETaskLinkedType.CodeRule,
                                 URL = $"{baseUrl}codeinspection/{projectId}/{analysisId}/rules/defects/{defect.CodeRule.VERuleID}?itemId={defect.Item.HierarchyId}"
                             };
@@ -405,8 +406,7 @@ namespace Talmerex.VisualExpert.Engine.API
                 {
                     List<VETask> tasks = await context.VETasks.Where(t => taskIds.Contains(t.Id)).ToListAsync(cancellationToken);
                     // Counts the tasks that were loaded, not the ones that changed. A lone
-                    // TaskUpdated fires only when exactly one task matched and it changed. When
-                    // several matched but only one changed, neither notification branch runs.
+                    // TaskUpdated fires whenever exactly one task changed, however many matched.
                     bool isSingleTask = tasks.Count == 1;
 
                     if (!tasks.Any()) return;
@@ -448,7 +448,7 @@ namespace Talmerex.VisualExpert.Engine.API
                     await context.SaveChangesAsync(cancellationToken);
 
                     // Trigger notifications: single → TaskUpdated, bulk → TaskUpdated with the "Bulk" variant
-                    if (isSingleTask && updatedTaskDetails.Count == 1)
+                    if (updatedTaskDetails.Count == 1)
                     {
                         Engine.Notification.TriggerEvent<VETask>(VENotificationEventType.Task_Changed, updatedTaskDetails[0]);
                     }
