@@ -19,8 +19,7 @@ namespace Talmerex.VisualExpert.Engine.API
         /// <summary>
         /// Assigns each selected defect to userId: defects with no task get a new Open task,
         /// defects with a task have it reassigned, and both get log entries. Any exception,
-        /// including cancellation, is written to the trace and not rethrown, so callers never see a
-        /// failure.
+        /// including cancellation, is written to the trace and then rethrown to the caller.
         /// </summary>
         public async Task BulkAssignDefectsAsync(
      List<int> defectIds,
@@ -209,6 +208,7 @@ namespace Talmerex.VisualExpert.Engine.API
             catch (Exception ex)
             {
                 VETraceHelper.WriteException(ex);
+                throw;
             }
         }
     }
