@@ -102,15 +102,16 @@ namespace Talmerex.VisualExpert.Engine.API
                     var linqedUserProjects = context.UserProjects.Where(userProject => userProject.ProjectId == project.Id && userProject.UserId == user.Id);
                     if (linqedUserProjects.Count() != 0)
                     {
-                        context.Remove(linqedUserProjects.Single());
+                        context.RemoveRange(linqedUserProjects.ToList());
 
                         context.SaveChanges();
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception exception)
             {
-                // do nothing.
+                VETraceHelper.WriteException(exception);
+                throw;
             }
         }
 
@@ -150,7 +151,7 @@ namespace Talmerex.VisualExpert.Engine.API
                         try
                         {
                             var allowDomainNames = _engine.GetWebConsoleConfig().PreApprovedDomains.Select(x => x.DomainName.ToLowerInvariant());
-                            var domainName = allowDomainNames.FirstOrDefault(x => emailid.EndsWith(x, StringComparison.InvariantCultureIgnoreCase));
+                            var domainName = allowDomainNames.FirstOrDefault(x => emailid.EndsWith(x.StartsWith("@") ? x : "@" + x, StringComparison.InvariantCultureIgnoreCase));
                             if (!string.IsNullOrEmpty(domainName))
                             {
                                 userStatus = VEUserStatus.Approved;
@@ -258,7 +259,7 @@ namespace Talmerex.VisualExpert.Engine.API
             {
                 var user = GetCurrentUser(context);
 
-                if (user.SettingsData == null || (user.SettingsData != null && user.SettingsData.Length < 0))
+                if (user != null && (user.SettingsData == null || user.SettingsData.Length == 0))
                 {
                     // Save default data object
                     user.SettingsDataObject = new User.UserSettingsData(true);
@@ -1150,7 +1151,7 @@ where proj.Id = @projectId";
                 using (var context = new SonataMasterBaseEntities(_engine.MasterDatabaseEDMX))
                 {
                     var linkedUser = context.Users.FirstOrDefault(x => x.UserName == user.UserName);
-                    if (user != null)
+                    if (linkedUser != null)
                     {
                         if (user.UserType == VEUserType.Windows)
                         {
