@@ -107,7 +107,8 @@ ORDER BY i.Id", conn);
 
         /// <summary>
         /// The rule job 2 rests on: when a batch fails, DBRecorderV3 records its items one by one, so one bad item
-        /// (here a repeated hierarchy id) doesn't lose the others and the batch doesn't fail.
+        /// (here a repeated hierarchy id) doesn't lose the others, and the batch's failure is still raised for the
+        /// item that was lost.
         /// </summary>
         [Fact]
         public void AFailingBatch_IsRecordedItemByItem_KeepingTheGoodItems()
@@ -118,7 +119,7 @@ ORDER BY i.Id", conn);
             using var conn = new SqlConnection(cs);
             conn.Open();
 
-            recorder.RecordVEItemInternal(conn, new[] { Item("/1/", "orders", VEItemType.DB_Table), Item("/1/", "orders", VEItemType.DB_Table), Item("/2/", "customers", VEItemType.DB_Table) });
+            Assert.Throws<SqlException>(() => recorder.RecordVEItemInternal(conn, new[] { Item("/1/", "orders", VEItemType.DB_Table), Item("/1/", "orders", VEItemType.DB_Table), Item("/2/", "customers", VEItemType.DB_Table) }));
 
             using var cmd = new SqlCommand("SELECT COUNT(Id) FROM [dbo].[VeItem_9]", conn);
             Assert.Equal(2L, Convert.ToInt64(cmd.ExecuteScalar()));

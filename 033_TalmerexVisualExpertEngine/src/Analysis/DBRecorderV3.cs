@@ -302,8 +302,8 @@ namespace Talmerex.VisualExpert.Engine.Analysis
                             }
                             catch (SqlException ex2)
                             {
-                                // Any error code other than this one marks the batch as failed.
-                                if (ex2.ErrorCode != -2146232060)
+                                // Any error other than the class 17 one below marks the batch as failed.
+                                if ((ex2.Class != 17) || (ex2.ErrorCode != -2146232060))
                                 {
                                     errorFound = true;
                                 }
