@@ -833,15 +833,13 @@ namespace Talmerex.VisualExpert.Engine.Analysis.V2
                 if (X.Type.IsApplicationNode())
                     return;
                 string hierarchyId = X.HierarchyId;
-                int indSplit = hierarchyId.IndexOf('/');
+                int start = hierarchyId[0] == '/' ? 1 : 0;
+                int indSplit = hierarchyId.IndexOf('/', start);
                 // The application id is the text before the first '/'. For "12/5/7" it is 12. A
-                // leading '/' skips the first character, but Substring(1, indSplit) then takes
-                // indSplit characters, so the result may include the slash.
-                if (1 < indSplit)
+                // leading '/' is skipped, so "/12/5/7" also gives 12.
+                if (start < indSplit)
                 {
-                    var strAppId = hierarchyId.Substring(0, indSplit);
-                    if (hierarchyId[0] == '/')
-                        strAppId = hierarchyId.Substring(1, indSplit);
+                    var strAppId = hierarchyId.Substring(start, indSplit - start);
                     // Convert.ToInt16 throws on text that is not a number or exceeds 32767; the
                     // catch below then sets ApplicationId to 0.
                     X.ApplicationId = Convert.ToInt16(strAppId);
@@ -885,6 +883,10 @@ namespace Talmerex.VisualExpert.Engine.Analysis.V2
                 else
                 {
                     dBContainer = new DBContainer<VEDBItem>(items, false);
+                    if (dBContainer.IsMemoryStorage)
+                    {
+                        Interlocked.Add(ref _dbEntityMemory, items.Length);
+                    }
                 }
                 // The file scheduler only decides memory versus disk; the database write itself
                 // runs on the separate single-threaded recorder scheduler, so file work and SQL
@@ -917,6 +919,10 @@ namespace Talmerex.VisualExpert.Engine.Analysis.V2
                 else
                 {
                     dBContainer = new DBContainer<VEDBAttribute>(memberAttributs, false);
+                    if (dBContainer.IsMemoryStorage)
+                    {
+                        Interlocked.Add(ref _dbEntityMemory, memberAttributs.Length);
+                    }
                 }
                 _recorderFactory.StartNew(RecordVeAttributs, dBContainer);
             }
@@ -944,6 +950,10 @@ namespace Talmerex.VisualExpert.Engine.Analysis.V2
                 else
                 {
                     dBContainer = new DBContainer<VEDBLink>(links, false);
+                    if (dBContainer.IsMemoryStorage)
+                    {
+                        Interlocked.Add(ref _dbEntityMemory, links.Length);
+                    }
                 }
                 _recorderFactory.StartNew(RecordVeLinks, dBContainer);
             }
@@ -962,21 +972,26 @@ namespace Talmerex.VisualExpert.Engine.Analysis.V2
             try
             {
                 DBContainer<VEDBItem> dBContainer = (DBContainer<VEDBItem>)itemsObj;
-                VEDBItem[] items = dBContainer.GetEntities();
-                itemNBTmp = items.Length;
-                using (var conn = new SqlConnection(ConnectionString))
+                try
                 {
-                    conn.Open();
-                    _dbRecorder.RecordVEItemInternal(conn, items);
+                    VEDBItem[] items = dBContainer.GetEntities();
+                    itemNBTmp = items.Length;
+                    using (var conn = new SqlConnection(ConnectionString))
+                    {
+                        conn.Open();
+                        _dbRecorder.RecordVEItemInternal(conn, items);
+                    }
                 }
-                if (dBContainer.IsMemoryStorage)
+                finally
                 {
-                    // Releases this batch's share of the memory budget only after the insert
-                    // succeeded; on an exception the count is not given back and the container is
-                    // not disposed.
-                    Interlocked.Add(ref _dbEntityMemory, -items.Length);
+                    if (dBContainer.IsMemoryStorage)
+                    {
+                        // Releases this batch's share of the memory budget and disposes the
+                        // container whether or not the insert succeeded.
+                        Interlocked.Add(ref _dbEntityMemory, -itemNBTmp);
+                    }
+                    dBContainer.Dispose();
                 }
-                dBContainer.Dispose();
             } catch (SqlException e)
             {
                 VETraceHelper.WriteException(e);
@@ -1003,18 +1018,24 @@ namespace Talmerex.VisualExpert.Engine.Analysis.V2
             try
             {
                 DBContainer<VEDBAttribute> dBContainer = (DBContainer<VEDBAttribute>)attributsObj;
-                VEDBAttribute[] memberAttributs = dBContainer.GetEntities();
-                itemNBTmp = memberAttributs.Length;
-                using (var conn = new SqlConnection(ConnectionString))
+                try
                 {
-                    conn.Open();
-                    _dbRecorder.RecordVEAttributeInternal_QuickRecording(conn, memberAttributs);
+                    VEDBAttribute[] memberAttributs = dBContainer.GetEntities();
+                    itemNBTmp = memberAttributs.Length;
+                    using (var conn = new SqlConnection(ConnectionString))
+                    {
+                        conn.Open();
+                        _dbRecorder.RecordVEAttributeInternal_QuickRecording(conn, memberAttributs);
+                    }
                 }
-                if (dBContainer.IsMemoryStorage)
+                finally
                 {
-                    Interlocked.Add(ref _dbEntityMemory, -memberAttributs.Length);
+                    if (dBContainer.IsMemoryStorage)
+                    {
+                        Interlocked.Add(ref _dbEntityMemory, -itemNBTmp);
+                    }
+                    dBContainer.Dispose();
                 }
-                dBContainer.Dispose();
             } catch (Exception ex)
             {
                 VETraceHelper.WriteException(ex);
@@ -1034,18 +1055,24 @@ namespace Talmerex.VisualExpert.Engine.Analysis.V2
             try
             {
                 DBContainer<VEDBLink> dBContainer = (DBContainer<VEDBLink>)linksObj;
-                VEDBLink[] links = dBContainer.GetEntities();
-                itemNBTmp = links.Length;
-                using (var conn = new SqlConnection(ConnectionString))
+                try
                 {
-                    conn.Open();
-                    _dbRecorder.RecordVELinkInternal_QuickRecording(conn, links);
+                    VEDBLink[] links = dBContainer.GetEntities();
+                    itemNBTmp = links.Length;
+                    using (var conn = new SqlConnection(ConnectionString))
+                    {
+                        conn.Open();
+                        _dbRecorder.RecordVELinkInternal_QuickRecording(conn, links);
+                    }
                 }
-                if (dBContainer.IsMemoryStorage)
+                finally
                 {
-                    Interlocked.Add(ref _dbEntityMemory, -links.Length);
+                    if (dBContainer.IsMemoryStorage)
+                    {
+                        Interlocked.Add(ref _dbEntityMemory, -itemNBTmp);
+                    }
+                    dBContainer.Dispose();
                 }
-                dBContainer.Dispose();
             } catch (Exception ex)
             {
                 VETraceHelper.WriteException(ex);
