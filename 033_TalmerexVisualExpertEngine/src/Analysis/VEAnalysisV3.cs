@@ -243,9 +243,9 @@ namespace Talmerex.VisualExpert.Engine.Analysis
                 db.Entry(analyse).State = Microsoft.EntityFrameworkCore.EntityState.Detached;
 
                 var countAnalysis = db.Analyses.Count();
-                // Count includes the row saved just above; taking one fewer leaves one row out of
-                // the list that is checked for stale runs.
-                var analyses = db.Analyses.Take(countAnalysis - 1).ToList();
+                // Count includes the row saved just above; that row is excluded and the rest are
+                // listed by id, so it is left out of the list that is checked for stale runs.
+                var analyses = db.Analyses.Where(x => x.Id != analyse.Id).OrderBy(x => x.Id).Take(countAnalysis - 1).ToList();
                 // The last row of that list is spared when it is recent, so only one recent
                 // ongoing run can survive.
                 var lastAnalysis = analyses.LastOrDefault();
@@ -278,6 +278,13 @@ namespace Talmerex.VisualExpert.Engine.Analysis
                 // throws before anything is parsed.
                 if (db.SourceCodeLocations.Where(X => X.IsActive.Value).Count() == 0)
                 {
+                    db.Attach(analyse);
+                    analyse.EndDate = DateTime.Now;
+                    analyse.Status = Status.Error.ToString();
+                    analyse.Name = "Analysis" + _analysisId;
+                    db.SaveChanges();
+                    db.Entry(analyse).State = Microsoft.EntityFrameworkCore.EntityState.Detached;
+                    Engine.HasAnalysisRunning = false;
                     throw new VECustomException(VEResourceManagerHelper.GetResourceValue("VEE_CustEx_NoSourceLocation"),
                         ExceptionType.NoActiveSourceCode);
                 }
@@ -337,6 +344,7 @@ namespace Talmerex.VisualExpert.Engine.Analysis
                             db.SaveChanges();
                             db.Entry(analyse).State = Microsoft.EntityFrameworkCore.EntityState.Detached;
                         }
+                        Engine.HasAnalysisRunning = false;
                         return unhandledExceptionStatus;
                     }
                     else
@@ -356,6 +364,7 @@ namespace Talmerex.VisualExpert.Engine.Analysis
             {
                 VEProgressInformationReporterHelper.AddError(this, "SpaceManager", ex);
                 // Space-check exceptions are reported and rethrown, so they leave Start.
+                Engine.HasAnalysisRunning = false;
                 throw;
             }
             #endregion
@@ -437,6 +446,7 @@ namespace Talmerex.VisualExpert.Engine.Analysis
                     {
                         try
                         {
+                            var parsingWatch = Stopwatch.StartNew();
                             Step_1(analyse, ProgressReport, providerAdvanced);
                             // Recording must finish before the important messages are flushed to
                             // the database log.
@@ -448,9 +458,10 @@ namespace Talmerex.VisualExpert.Engine.Analysis
                                 LogInfoToDB(x);
                             });
 
+                            parsingWatch.Stop();
                             VEProgressInformationReporterHelper.AddInfo(this, "Parser analysis successfully completed",
-                                "The Duration of the operation is: " + databaseCommandWatch.Elapsed,
-                                System.Diagnostics.TraceLevel.Info, databaseCommandWatch.Elapsed);
+                                "The Duration of the operation is: " + parsingWatch.Elapsed,
+                                System.Diagnostics.TraceLevel.Info, parsingWatch.Elapsed);
                         }
                         finally
                         {
@@ -778,6 +789,7 @@ namespace Talmerex.VisualExpert.Engine.Analysis
                     // Iterates over a copy because matched locations are removed from applications
                     // inside the loop.
                     var tempApplications = new List<SourceCodeLocation> (applications);
+                    bool insertedAny = false;
                     foreach (var app in tempApplications)
                     {
                         // All() is true for an empty reference list, so unreferencing applications
@@ -789,7 +801,15 @@ namespace Talmerex.VisualExpert.Engine.Analysis
                             appSequenceId.Add(app.Id);
                             appsSequence.Add(app);
                             applications.Remove(app);
+                            insertedAny = true;
                         }
+                    }
+                    if (!insertedAny)
+                    {
+                        // Locations whose references can never be satisfied are appended in
+                        // their listed order.
+                        appsSequence.AddRange(applications);
+                        break;
                     }
                 }
             }
