@@ -52,7 +52,7 @@ namespace Talmerex.VisualExpert.Engine.Analysis
             }
             if ((analyseSetup.SqlServerInfo.ServerRootNode != null) && !string.IsNullOrEmpty(crossAppInfo.SqlAnalysisResult))
             {
-                resultPowerBuilder.Add(analyseSetup.SqlServerInfo.ServerRootNode.ParserId, crossAppInfo.SqlAnalysisResult);
+                resultSqlServer[analyseSetup.SqlServerInfo.ServerRootNode.ParserId] = crossAppInfo.SqlAnalysisResult;
             }
             if (0 < resultSqlServer.Count)
                 SqlServerResult = resultSqlServer;
