@@ -74,6 +74,20 @@ namespace Talmerex.VisualExpert.Engine.Tests
         }
 
         /// <summary>
+        /// The AI sign-in cookies (VEAPIAIInstance.OnVEAICookiesChanged) are kept per user for 30 minutes and read back.
+        /// </summary>
+        [Fact]
+        public void AICookies_AreKeptForTheUser()
+        {
+            var cookies = new List<System.Net.Cookie> { new System.Net.Cookie("session", "42", "/", "localhost") };
+
+            Cache.VEAICookieCacheManager.Instance.SetMemoryCache(7, cookies);
+
+            Assert.True(Cache.VEAICookieCacheManager.Instance.GetResult<List<System.Net.Cookie>>(7, out var cached));
+            Assert.Same(cookies, cached);
+        }
+
+        /// <summary>
         /// Issue 8 job 1: a project database is created as VEAPIProjectInstance.CreateProject creates it
         /// (CanCreateDatabaseDefault, CreateOrUpdateProjectDatabase: install script, schema, version row), and the
         /// engine's status check reopens it and reads its version back.

@@ -57,12 +57,12 @@ namespace Talmerex.VisualExpert.Engine.Cache
 
         public void Set<T>(string key, T value, DateTimeOffset absoluteExpiration, TimeSpan? slidingExpiration = null)
         {
-            Set(key, value, absoluteExpiration: absoluteExpiration, slidingExpiration: slidingExpiration);
+            Set(key, value, absoluteExpiration: absoluteExpiration, absoluteExpirationRelativeToNow: null, slidingExpiration: slidingExpiration);
         }
 
         public void Set<T>(string key, T value, TimeSpan absoluteExpirationRelativeToNow, TimeSpan? slidingExpiration = null)
         {
-            Set(key, value, absoluteExpirationRelativeToNow: absoluteExpirationRelativeToNow, slidingExpiration: slidingExpiration);
+            Set(key, value, absoluteExpiration: null, absoluteExpirationRelativeToNow: absoluteExpirationRelativeToNow, slidingExpiration: slidingExpiration);
         }
 
         /// <summary>
