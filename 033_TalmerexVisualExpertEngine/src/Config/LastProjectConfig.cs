@@ -33,6 +33,13 @@ namespace Talmerex.VisualExpert.Engine.Config
         [ProtoMember(4)]
         public int CompareAnalyseId { get; set; }
 
+        public LastProjectConfig()
+        {
+            ProjectId = -1;
+            AnalyseId = -1;
+            CompareAnalyseId = -1;
+        }
+
 
 
     }
