@@ -72,7 +72,7 @@ namespace Talmerex.VisualExpert.Engine.Config.Powerbuilder
         public const string PB100_PROCESS = "PB100";
 
         public const string PB90_PROCESS = "PB90";
-        public const string PB80_PROCESS = "PB90";
+        public const string PB80_PROCESS = "PB80";
 
         static private string PBIDEConfigXMLFilePath = null;
         private const string PBIDEConfigXMLFileName = "PBIDEConfig.xml";
@@ -266,7 +266,7 @@ namespace Talmerex.VisualExpert.Engine.Config.Powerbuilder
             {
                 Version = new Version(8, 0),
                 ExeName = PB80_EXE,
-                ProcessName = "PB90",
+                ProcessName = PB80_PROCESS,
                 Folder = POWERBUILDER_FOLDER_8,
                 RegistryKey = @"Software\Sybase\PowerBuilder\8.0",
                 Frame = "PBFRAME80"
@@ -353,9 +353,10 @@ namespace Talmerex.VisualExpert.Engine.Config.Powerbuilder
 
             catch (Exception exc)
             {
-                // Any failure empties the whole list, defaults included, so AllVersions and
-                // PBVersions return nothing until a later successful Load.
+                // Any failure resets the list to the built-in defaults, dropping any partially
+                // merged file entries until a later successful Load.
                 _PBVersions = new List<PBVersionInfo>();
+                DefaultValueLoad();
                 VETraceHelper.WriteException(exc);
             }
             // Records the file time just read, so PBVersions reloads only when the file is written
