@@ -33,6 +33,7 @@ namespace Talmerex.VisualExpert.Engine.ExceptionConfig
 
         #region Serialization
         public VEExceptionDetails(SerializationInfo info, StreamingContext context)
+            : this()
         {
             ItemName = info.GetString("ItemName");
             ParentName = info.GetString("ParentName");
