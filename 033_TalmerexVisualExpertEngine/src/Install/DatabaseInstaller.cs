@@ -307,6 +307,7 @@ namespace Talmerex.VisualExpert.Engine.Install
                     }
                     // Standard error is read before waiting for exit, so the child cannot block on
                     // a full error pipe while this thread waits.
+                    output.ReadToEnd();
                     process.WaitForExit();
                     process.Close();
                 }
