@@ -422,9 +422,9 @@ namespace Talmerex.VisualExpert.Engine.Install
             {
             }
 
-            // Anything below 4.5.1 fails, and that includes a Release value that maps to plain
-            // 4.5.
-            if (current < new Version(4, 5, 1))
+            // Anything below 4.5.2 fails, and that includes a Release value that maps to 4.5
+            // or 4.5.1.
+            if (current < new Version(4, 5, 2))
             {
                 throw new VEExceptionNeedComponent(
                     "You need to install the DotNet Framework 4.5.2",
@@ -606,7 +606,10 @@ namespace Talmerex.VisualExpert.Engine.Install
             if (versions != null && versions.Count > 0)
             {
                 // HKEY_LOCAL_MACHINE\SOFTWARE\Microsoft\Microsoft SQL Server\MSSQL11.LOCALDB3\Tools\ClientSetup Path
-                result = FoundVersionPath(RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry32), versions);
+                using (RegistryKey baseKey = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Default))
+                {
+                    result = FoundVersionPath(baseKey, versions);
+                }
                 if (!string.IsNullOrEmpty(result))
                 {
                     if (File.Exists(result))
@@ -625,7 +628,10 @@ namespace Talmerex.VisualExpert.Engine.Install
                 if (versions != null && versions.Count > 0)
                 {
                     // HKEY_LOCAL_MACHINE\SOFTWARE\Microsoft\Microsoft SQL Server\MSSQL11.LOCALDB3\Tools\ClientSetup Path
-                    result = FoundVersionPath(RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry64), versions);
+                    using (RegistryKey baseKey = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry32))
+                    {
+                        result = FoundVersionPath(baseKey, versions);
+                    }
                     if (!string.IsNullOrEmpty(result))
                     {
                         if (File.Exists(result))
@@ -657,22 +663,25 @@ namespace Talmerex.VisualExpert.Engine.Install
                 return null;
             }
 
-            string itemName = mssqllocaldb.Name;
-            if (mssqllocaldb.SubKeyCount == 0)
+            using (mssqllocaldb)
             {
-                VETraceHelper.TraceError(string.Format("(1001) We don't find a subKey the SqlLocalDB registry in your computer.(Key: {0})", key));
-                return null;
-            }
+                string itemName = mssqllocaldb.Name;
+                if (mssqllocaldb.SubKeyCount == 0)
+                {
+                    VETraceHelper.TraceError(string.Format("(1001) We don't find a subKey the SqlLocalDB registry in your computer.(Key: {0})", key));
+                    return null;
+                }
 
-            // on recupere la version de localdb presente
-            string[] versionLocalDb = mssqllocaldb.GetSubKeyNames();
-            if (versionLocalDb.Length == 0)
-            {
-                VETraceHelper.TraceError(string.Format("(1002) We don't find the SqlLocalDB registry in your computer.(Key: {0})", key));
-                return null;
-            }
+                // on recupere la version de localdb presente
+                string[] versionLocalDb = mssqllocaldb.GetSubKeyNames();
+                if (versionLocalDb.Length == 0)
+                {
+                    VETraceHelper.TraceError(string.Format("(1002) We don't find the SqlLocalDB registry in your computer.(Key: {0})", key));
+                    return null;
+                }
 
-            return versionLocalDb.ToList();
+                return versionLocalDb.ToList();
+            }
         }
 
         /// <summary>
@@ -699,25 +708,28 @@ namespace Talmerex.VisualExpert.Engine.Install
                     continue;
                 }
 
-                // The cast assumes Path is a string value. A value of another type would throw
-                // InvalidCastException here, and IsLocalDbInstalled turns that into false.
-                string installdir = (string)localdb.GetValue("Path", null);
-                if (string.IsNullOrEmpty(installdir))
+                using (localdb)
                 {
-                    VETraceHelper.TraceError("(2001) We don't found the registryKey with Path value: " + registryKeyPathLocalDB);
-                    continue;
-                }
+                    // The cast assumes Path is a string value. A value of another type would throw
+                    // InvalidCastException here, and IsLocalDbInstalled turns that into false.
+                    string installdir = (string)localdb.GetValue("Path", null);
+                    if (string.IsNullOrEmpty(installdir))
+                    {
+                        VETraceHelper.TraceError("(2001) We don't found the registryKey with Path value: " + registryKeyPathLocalDB);
+                        continue;
+                    }
 
-                string sqlLocalDB = Path.Combine(installdir, "SqlLocalDB.exe");
-                if (!File.Exists(sqlLocalDB))
-                {
-                    VETraceHelper.TraceError("(2002) We found the registryKey: " + registryKeyPathLocalDB + " the path isn't correct:" + sqlLocalDB);
-                    continue;
-                }
+                    string sqlLocalDB = Path.Combine(installdir, "SqlLocalDB.exe");
+                    if (!File.Exists(sqlLocalDB))
+                    {
+                        VETraceHelper.TraceError("(2002) We found the registryKey: " + registryKeyPathLocalDB + " the path isn't correct:" + sqlLocalDB);
+                        continue;
+                    }
 
-                // The first registered version whose SqlLocalDB.exe exists is used, in the order
-                // the registry returned the subkey names.
-                return sqlLocalDB;
+                    // The first registered version whose SqlLocalDB.exe exists is used, in the order
+                    // the registry returned the subkey names.
+                    return sqlLocalDB;
+                }
             }
 
             return null;
