@@ -155,7 +155,7 @@ namespace Talmerex.VisualExpert.Engine.Install
                     // Projects from an older sample naming are removed. This runs even when Oracle
                     // is disabled by the trial check, so the cleanup happens in every edition that
                     // reaches this point.
-                    var toDeleteProject = allProjects.First(X => X.Name == "PL Sample");
+                    var toDeleteProject = allProjects.First(X => X.Name == "PL Sample" && X.IsSampleProject);
                     engine.Projects.RemoveProject(toDeleteProject);
                     allProjects.Remove(toDeleteProject);
                     // Dropping the name from the snapshot makes the creation step below treat the
@@ -224,7 +224,7 @@ namespace Talmerex.VisualExpert.Engine.Install
                 //delete previous PL version of this sample
                 if (allProjects.Exists(X => X.Name == "PB+PL Sample" && X.IsSampleProject))
                 {
-                    var toDeleteProject2 = allProjects.First(X => X.Name == "PB+PL Sample");
+                    var toDeleteProject2 = allProjects.First(X => X.Name == "PB+PL Sample" && X.IsSampleProject);
                     engine.Projects.RemoveProject(toDeleteProject2);
                     allProjects.Remove(toDeleteProject2);
                     allProjects.Remove(toDeleteProject2);
@@ -315,7 +315,7 @@ namespace Talmerex.VisualExpert.Engine.Install
                 //delete previous version of this sample
                 if (allProjects.Exists(X => X.Name == "PB+SQL Sample" && X.IsSampleProject))
                 {
-                    var toDeleteProject = allProjects.First(X => X.Name == "PB+SQL Sample");
+                    var toDeleteProject = allProjects.First(X => X.Name == "PB+SQL Sample" && X.IsSampleProject);
                     engine.Projects.RemoveProject(toDeleteProject);
                     allProjects.Remove(toDeleteProject);
                     allProjects.Remove(toDeleteProject);
@@ -400,7 +400,7 @@ namespace Talmerex.VisualExpert.Engine.Install
                     // The database name removed here is dbName, which still holds the PB
                     // repository name set earlier. The PB sample below can then re-add its
                     // locations.
-                    var toDelete = allProjects.First(X => X.Name == "PB Sample");
+                    var toDelete = allProjects.First(X => X.Name == "PB Sample" && X.IsSampleProject);
                     engine.Projects.RemoveProject(toDelete);
                     allProjects.Remove(toDelete);
                     allDataBases.Remove(dbName);
