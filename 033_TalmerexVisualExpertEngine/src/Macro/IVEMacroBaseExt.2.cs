@@ -305,9 +305,11 @@ public static partial class IVEMacroBaseExt
 
     public static List<VEItemUI> GetChildren(this IVEMacroBase macro, VEItemUI veitem)
     {
-        // This opens a new connection through GetNewConnection, and this method does not dispose
-        // it.
-        return GetChildren(macro, macro.GetNewConnection(), veitem, VEItemOrderByStrategy.ByName);
+        // This opens a new connection through GetNewConnection and disposes it after the query.
+        using (var conn = macro.GetNewConnection())
+        {
+            return GetChildren(macro, conn, veitem, VEItemOrderByStrategy.ByName);
+        }
     }
 
     public static List<VEItemUI> GetChildren(this IVEMacroBase macro, SqlConnection conn, VEItemUI veitem, VEItemOrderByStrategy orderByStrategy = VEItemOrderByStrategy.ByName)
