@@ -387,7 +387,7 @@ ORDER BY Name";
             // Hierarchyid '/' is the root; with the root id the descendant filter and the
             // @VeItemId parameter are left out entirely, and only the level and icon conditions
             // limit the rows.
-            if (!veitem.HierarchyId.Equals('/'))
+            if (!veitem.HierarchyId.Equals("/"))
             {
                 veDisplayIconCondition += @" AND I.Id.IsDescendantOf(@VeItemId) = 1 
                                     AND I.Id <> (@VeItemId)";

@@ -447,7 +447,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
 
             // The root item skips the descendant filter, since every item lies under it; the
             // parent itself is always excluded otherwise.
-            if (!veitem.HierarchyId.Equals('/'))
+            if (!veitem.HierarchyId.Equals("/"))
             {
                displayTypesPredicat += @" AND VeItem.Id.IsDescendantOf(@hierarchyId) = 1 
                                     AND VeItem.Id <> (@hierarchyId)";
