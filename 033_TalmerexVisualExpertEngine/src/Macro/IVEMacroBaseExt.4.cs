@@ -30,7 +30,7 @@ namespace Talmerex.VisualExpert.Engine.Macro
                 displayIconFilter = string.Format(@" AND I.DisplayIcon IN ({0}) ", displayIconStr);
             }
 
-            if (!veitem.HierarchyId.Equals('/'))
+            if (veitem.HierarchyId.ToString() != "/")
             {
                 // IsDescendantOf also returns 1 for the node itself, so the next condition is what
                 // keeps the starting item out of its own children.
