@@ -294,10 +294,9 @@ namespace Talmerex.VisualExpert.Engine.Macro
                 // Only the first application row returned decides the outcome. Other application
                 // rows are not looked at.
                 var parserId = resultat.First().ParserId;
-                // IndexOf greater than zero matches "file" only when it is not at the very start
-                // of the parser Id. A parser Id that starts with "file" passes as a live database
-                // project.
-                if (!string.IsNullOrEmpty(parserId) && parserId.IndexOf("file", 0, StringComparison.InvariantCultureIgnoreCase) > 0)
+                // IndexOf at zero or above matches "file" anywhere in the parser Id, including at
+                // the very start.
+                if (!string.IsNullOrEmpty(parserId) && parserId.IndexOf("file", 0, StringComparison.InvariantCultureIgnoreCase) >= 0)
                 {
                     var dbMessage2 = VEResourceManagerHelper.GetResourceValue("VEM_PerformanceWarning_Message");
                     VETraceHelper.Write(dbMessage2);
