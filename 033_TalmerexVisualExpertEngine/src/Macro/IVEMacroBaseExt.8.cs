@@ -92,8 +92,8 @@ namespace Talmerex.VisualExpert.Engine.Macro
         /// <returns>Node converted.</returns>
         public static VENodeCOM ConvertToInterop(this VEMacroNode node)
         {
-            // Node.Value is dereferenced here without a null check, so a node with no value throws
-            // before FillCOMItemFromMacroItem can apply its own null guard.
+            // When Node.Value is null the constructor receives an empty value, and
+            // FillCOMItemFromMacroItem then applies its own null guard.
             VENodeCOM nodeCOM = new VENodeCOM(
                 node.Id,
                 node.Text,
@@ -122,14 +122,14 @@ namespace Talmerex.VisualExpert.Engine.Macro
                     VELinkType?, VELinkType?
                 >(),
                 node.ActionId,
-                new NodeCOMValue
+                node.Value == null ? new NodeCOMValue() : new NodeCOMValue
                 {
                     RawValue = node.Value.NodeComValue.RawValue,
                     MachineUserValue = node.Value.NodeComValue.MachineUserValue,
                     DisplayedValue = node.Value.NodeComValue.DisplayedValue,
 
                 },
-                node.Value.ValueType,
+                node.Value == null ? default : node.Value.ValueType,
                 node.ModifierTypes.ConvertBetweenNamespace<
                     List<API.Common.VEModifierType?>, List<VEModifierType?>
                 >()
@@ -244,13 +244,13 @@ namespace Talmerex.VisualExpert.Engine.Macro
                     VELinkType?, API.Common.VELinkType?
                 >(),
                 actionId: item.ActionId,
-                nodeCOMValue: new NodeCOMValue
+                nodeCOMValue: item.Value == null ? new NodeCOMValue() : new NodeCOMValue
                 {
                     RawValue = item.Value.NodeComValue.RawValue,
                     MachineUserValue = item.Value.NodeComValue.MachineUserValue,
                     DisplayedValue = item.Value.NodeComValue.DisplayedValue,
                 },
-                valueTypeCOM: item.Value.ValueType,
+                valueTypeCOM: item.Value == null ? default : item.Value.ValueType,
                 modifierTypes: item.ModifierTypes.ConvertBetweenNamespace<
                     List<VEModifierType?>, List<API.Common.VEModifierType?>
                 >()
