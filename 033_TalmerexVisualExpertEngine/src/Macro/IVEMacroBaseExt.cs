@@ -595,6 +595,7 @@ public static partial class IVEMacroBaseExt
     {
         // Fetches a connection from GetNewConnection on each call and passes it to the overload
         // that takes a connection.
-        return macro.GetAllVEItemListByType(macro.GetNewConnection(), veItemSource, veitemType);
+        using var connection = macro.GetNewConnection();
+        return macro.GetAllVEItemListByType(connection, veItemSource, veitemType);
     }
 }
