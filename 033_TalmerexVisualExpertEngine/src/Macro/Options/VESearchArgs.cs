@@ -23,6 +23,8 @@ namespace Talmerex.VisualExpert.Engine.Macro.Options
             this.FindInto = new List<VEItemType>();
             this.ComponentName = string.Empty;
             this.SourceCodeSearch = string.Empty;
+            this.SourceCodeOption = SearchOptions.Contains;
+            this.ComponentNameOption = SearchOptions.Contains;
         }
 
         /// <summary>
