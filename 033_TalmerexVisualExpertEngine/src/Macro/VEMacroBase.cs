@@ -1168,6 +1168,7 @@ namespace Talmerex.VisualExpert.Engine.Macro
                 memory.Position = 0;
                 BitmapImage bitmapImage = new BitmapImage();
                 bitmapImage.BeginInit();
+                bitmapImage.CacheOption = BitmapCacheOption.OnLoad;
                 bitmapImage.StreamSource = memory;
                 bitmapImage.EndInit();
 
@@ -1194,7 +1195,7 @@ namespace Talmerex.VisualExpert.Engine.Macro
 
             foreach (VEItemUI item in parameters)
             {
-                string sParamName = item.GetAttribute(VEAttributeType.MethodReturnTypeSimpleName);
+                string sParamName = item.Name;
                 string sParamPassageMode = item.GetAttribute(VEAttributeType.TypeNameSimpleName);
                 string sModifierParam = item.GetAttribute(VEAttributeType.ModifierSimpleName);
                 string sParamType = item.GetAttribute(VEAttributeType.ParameterSignatureTypeSimpleName);
@@ -1206,7 +1207,7 @@ namespace Talmerex.VisualExpert.Engine.Macro
 
                 if (sModifierParam.Length > 0) { sModifierParam += " "; }
 
-                paramList += string.Format("{0}{1}{2},", sModifierParam, sParamName, sParamType);
+                paramList += string.Format("{0}{1} {2},", sModifierParam, sParamType, sParamName);
             }
             paramList = paramList.TrimEnd(',');
             paramList += ")";
