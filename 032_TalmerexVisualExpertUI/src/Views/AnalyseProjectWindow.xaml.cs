@@ -128,6 +128,7 @@ namespace Talmerex.VisualExpert.UI.Views
       // The grids and bars refresh once per second on the UI thread, so the controls can be
       // touched here directly.
       this._timer.Interval = TimeSpan.FromMilliseconds(1000);
+      this.Closed += (s, a) => this._timer.Stop();
       this._timer.Tick += (s, a) =>
       {
         try
@@ -150,12 +151,11 @@ namespace Talmerex.VisualExpert.UI.Views
               newinformation.ForEach(X =>
               {
                 Information.Add(X);
-                lastInformation = X.CreatedDate;
               });
             }
             // The displayed lists are capped near 50 entries by dropping the oldest. The full
             // history stays in _analyseInfo.Infos.
-            if (50 < Information.Count)
+            while (50 < Information.Count)
             {
               Information.RemoveAt(0);
             }
@@ -166,7 +166,7 @@ namespace Talmerex.VisualExpert.UI.Views
             {
               newAnalyseInfo.ForEach(X => WarningAndErrors.Add(X));
             }
-            if (50 < WarningAndErrors.Count)
+            while (50 < WarningAndErrors.Count)
             {
               WarningAndErrors.RemoveAt(0);
             }
@@ -544,7 +544,7 @@ namespace Talmerex.VisualExpert.UI.Views
           {
             // The file name carries the project, the analysis id and a timestamp down to
             // hundredths of a second.
-            string file = "Description_" + new string(projectName.Select(c => Path.GetInvalidFileNameChars().Contains(c) ? '_' : c).ToArray()) + "_" + Analyse.Id + "_" + DateTime.Now.ToString("yyyy_MM_dd--HH_mm_ss.ff") + ".txt";
+            string file = "Description_" + new string(projectName.Select(c => Path.GetInvalidFileNameChars().Contains(c) ? '_' : c).ToArray()) + "_" + Analyse?.Id + "_" + DateTime.Now.ToString("yyyy_MM_dd--HH_mm_ss.ff") + ".txt";
             string filePath = Path.Combine(Talmerex.VisualExpert.Common.Tools.VEFileSystemHelper.GetTempFolder(), file);
             File.WriteAllText(filePath, description.ToString());
             attchedFile = new AttchedFiles(file, filePath);
