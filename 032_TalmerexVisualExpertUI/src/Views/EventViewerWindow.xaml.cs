@@ -399,6 +399,7 @@ namespace Talmerex.VisualExpert.UI.Views
                 // Saving loads the pack resource; if the image cannot be found, an exception is
                 // thrown here and caught by the export handler.
                 encoder.Save(stream);
+                stream.Position = 0;
 
                 using (var bitmap = new System.Drawing.Bitmap(stream))
                 {

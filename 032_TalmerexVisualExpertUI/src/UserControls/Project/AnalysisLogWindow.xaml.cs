@@ -274,6 +274,7 @@ namespace Talmerex.VisualExpert.UI.UserControls.Project
                 BitmapEncoder encoder = new PngBitmapEncoder();
                 encoder.Frames.Add(BitmapFrame.Create(bitmapImage));
                 encoder.Save(memStream);
+                memStream.Position = 0;
 
                 using (System.Drawing.Bitmap bmp = new System.Drawing.Bitmap(memStream))
                 {
