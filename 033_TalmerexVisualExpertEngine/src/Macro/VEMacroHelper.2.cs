@@ -372,12 +372,11 @@ namespace Talmerex.VisualExpert.Engine.Macro
             }
         }
         /// <summary>
-        /// A missing attribute arrives as DBNull, not null, so this test passes and the string cast
-        /// then throws; the registry default is only reached when the indexer returns null.
+        /// A missing attribute arrives as DBNull, and then the registry default value is used.
         /// </summary>
         private static void AddAttribute(SqlDataReader reader, VEItemUI item, VEAttributeType attributeType, int veAttributeType)
         {
-            if (reader[attributeType.ToString()] != null)
+            if (!Convert.IsDBNull(reader[attributeType.ToString()]))
             {
                 item.Attributes.Add(new VEAttributeUI()
                 {
@@ -702,7 +701,7 @@ namespace Talmerex.VisualExpert.Engine.Macro
 
         public static VEItemUI GetOracleVeItemByParseId(string parserId, VEExecuteQueryContext executeQueryContext, OracleConnection conn, System.Threading.CancellationToken token)
         {
-            string queryString = "SELECT ID as IdString, * FROM \"VEITEM_:AnalyseId:\"  WHERE \"PARSERID\" = :VeItemParserId";
+            string queryString = "SELECT T.ID as IdString, T.* FROM \"VEITEM_:AnalyseId:\" T  WHERE T.\"PARSERID\" = :VeItemParserId";
 
             // In order to manage analysis comparison feature it is necessary to pass in the query the Id of the first analysis
             queryString = queryString.Replace(":AnalyseId:", executeQueryContext.AnalyseId.ToString());
@@ -732,7 +731,7 @@ namespace Talmerex.VisualExpert.Engine.Macro
 
         public static VEItemUI GetOracleVeItemById(string veitemId, VEExecuteQueryContext executeQueryContext, OracleConnection conn, System.Threading.CancellationToken token)
         {
-            string queryString = "SELECT \"ID\".ToString() as \"IdString\", * FROM \"VEITEM_:AnalyseId:\"  WHERE \"ID\" = :\"VEITEMID\"";
+            string queryString = "SELECT TO_CHAR(T.\"ID\") as \"IdString\", T.* FROM \"VEITEM_:AnalyseId:\" T  WHERE T.\"ID\" = :\"VEITEMID\"";
 
             // In order to manage analysis comparison feature it is necessary to pass in the query the Id of the first analysis
             queryString = queryString.Replace(":AnalyseId:", executeQueryContext.AnalyseId.ToString());
@@ -909,7 +908,7 @@ namespace Talmerex.VisualExpert.Engine.Macro
             // Analyse
             if (ColumnExists(reader, "Analyse_ID"))
             {
-                item.AnalyseId = (int)ConvertOracleValue(reader["Analyse_ID"]);
+                item.AnalyseId = Convert.ToInt32(ConvertOracleValue(reader["Analyse_ID"]));
                 item.SoftwareModelvId = item.AnalyseId;
             }
 
@@ -969,30 +968,30 @@ namespace Talmerex.VisualExpert.Engine.Macro
             // Set the position in Text 
             if (ColumnExists(reader, "StartIndex"))
             {
-                item.StartIndex = (int)ConvertOracleValue(reader["StartIndex"]);
+                item.StartIndex = Convert.ToInt32(ConvertOracleValue(reader["StartIndex"]));
             }
             // Set the text length
             // mean that the text is from { StartIndex to EndIndex - StartIndex } 
             if (ColumnExists(reader, "EndIndex"))
             {
-                item.EndIndex = (int)ConvertOracleValue(reader["EndIndex"]);
+                item.EndIndex = Convert.ToInt32(ConvertOracleValue(reader["EndIndex"]));
             }
             // Set the line where the item is located
             if (ColumnExists(reader, "LineNumber"))
             {
-                item.LineNumber = (int)ConvertOracleValue(reader["LineNumber"]);
+                item.LineNumber = Convert.ToInt32(ConvertOracleValue(reader["LineNumber"]));
             }
             // Set the column where the text start
             if (ColumnExists(reader, "CharPositionInLine"))
             {
-                item.CharPositionInLine = (int)ConvertOracleValue(reader["CharPositionInLine"]);
+                item.CharPositionInLine = Convert.ToInt32(ConvertOracleValue(reader["CharPositionInLine"]));
             }
 
             if (ColumnExists(reader, "DisplayIcon"))
             {
                 try
                 {
-                    item.DisplayIcon = (VEDisplayIconType)((int)reader["DisplayIcon"]);
+                    item.DisplayIcon = (VEDisplayIconType)Convert.ToInt32(reader["DisplayIcon"]);
                 }
                 catch
                 {
