@@ -677,6 +677,8 @@ namespace Talmerex.VisualExpert.Engine.Macro
                             // trusting it before CREATE ASSEMBLY lets the create succeed.
                             AddAssemblyToTrustedAssemblies(conn, name, assemblybits);
                         }
+                        try
+                        {
                         
                         // The bits go straight into the statement, so the command text grows to
                         // twice the file size plus the prefix.
@@ -692,7 +694,7 @@ namespace Talmerex.VisualExpert.Engine.Macro
 
                         // The local file is loaded only to read its deploy script fields; the
                         // server runs its own copy made by CREATE ASSEMBLY.
-                        Assembly ass = AssemblyLoadContext.Default.LoadFromAssemblyPath(asmFullPath);
+                        Assembly ass = AppDomain.CurrentDomain.Load(File.ReadAllBytes(asmFullPath));
 
                         //Install DeployScript to deploy Sql macro function
                         foreach (var type in ass.GetTypes())
@@ -719,11 +721,15 @@ namespace Talmerex.VisualExpert.Engine.Macro
                             }
                         }
 
+                        }
+                        finally
+                        {
                         if (strictSecurityChanged)
                         {
-                            // Restores strict security only if this run turned it on. An exception
-                            // earlier in the loop leaves it on.
+                            // Restores strict security only if this run turned it on, also when
+                            // the create or a deploy script throws.
                             DisableClrStrictSecurity(conn);
+                        }
                         }
                     }
                 }
