@@ -92,7 +92,7 @@ namespace Talmerex.VisualExpert.Engine.Macro
                                 from VeItem_{0} vi WITH (NOLOCK) 
                                 Inner Join VeAttribute_{0} vatt WITH (NOLOCK) on vatt.VeItem_Id = vi.Id and vatt.VeAttributType In ({1}) 
                                 where vi.VeItemType_Id in ({3}) 
-                                    and CAST( REPLACE(vatt.Value, ',','.') AS float) > {2} 
+                                    and CASE WHEN ISNUMERIC(vatt.Value) = 1 THEN CONVERT(float,vatt.Value) ELSE NULL END > {2} 
                                     {5}
                                 order by SQL_Performance_View_AVG_ExecutionTime_value DESC";
                 string filter = string.Empty;
@@ -647,9 +647,9 @@ namespace Talmerex.VisualExpert.Engine.Macro
         /// <returns></returns>
         public static List<VEItemUI> GetAllChildren(this IVEMacroPerformance macro, Microsoft.Data.SqlClient.SqlConnection conn, VEItemUI veitem, int level, VEItemType[] veitemTypes, VEItemOrderByStrategy orderByStrategy)
         {
-            // No attribute types are requested, so the IN list is empty, and each call also passes
+            // Only SQL_Performance_View_AVG_ExecutionTime is requested, and each call also passes
             // ByName ordering through explicitly.
-            return GetAllChildren(macro, conn, veitem, level, veitemTypes, new VEAttributeType[0], orderByStrategy);
+            return GetAllChildren(macro, conn, veitem, level, veitemTypes, new VEAttributeType[] { VEAttributeType.SQL_Performance_View_AVG_ExecutionTime }, orderByStrategy);
         }
 
         /// <summary>
