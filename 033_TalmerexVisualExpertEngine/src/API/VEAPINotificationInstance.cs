@@ -466,8 +466,9 @@ namespace Talmerex.VisualExpert.Engine.API
                                             .ToList();
 
                 pendingEmailSendEvents.ForEach(x => SendEmail(notification: x));
+                var processedIds = pendingEmailSendEvents.Select(x => x.Id).ToList();
 
-                if (pendingEmailSendEvents.Count == batchSize)
+                if (pendingEmailSendEvents.Count == batchSize && !context.VENotifications.Any(x => processedIds.Contains(x.Id) && pendingNotificationStatus.Contains(x.StatusEnum) && (x.NextActionDate == null || x.NextActionDate <= DateTime.UtcNow)))
                 {
                     SendPendingEmails(batchSize, refreshSMTPConfiguration: false);
                 }

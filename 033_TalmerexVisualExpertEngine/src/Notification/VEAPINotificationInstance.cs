@@ -383,7 +383,7 @@ namespace Talmerex.VisualExpert.Engine.Notification
                     // now if it has none. Repeated failures therefore push the date forward one
                     // interval at a time. For example, with a 10 minute interval, 12:00 becomes
                     // 12:10 and then 12:20.
-                    var nextActionDate = notification.NextActionDate ?? DateTime.Now;
+                    var nextActionDate = notification.NextActionDate ?? DateTime.UtcNow;
 
                     // update email send result
                     if (!isSuccess)
@@ -528,9 +528,10 @@ namespace Talmerex.VisualExpert.Engine.Notification
                 var notifications = context.VENotifications.Include(x => x.VENotificationEvent).Where(x => pendingNotificaitonStatus.Contains(x.StatusEnum) && (x.NextActionDate == null || x.NextActionDate <= DateTime.UtcNow)).OrderBy(x => x.NextActionDate).Take(batchSize).AsNoTracking().ToList();
 
                 notifications.ForEach(notificaiton => _ = this.SendEmail(notificaiton));
+                var processedIds = notifications.Select(x => x.Id).ToList();
 
                 // If we found exactly the batch size, maybe there are more in database pending and will be remaining in order to send, so do another execution of itself and when 0 found, it can stop.
-                if (notifications.Count == batchSize)
+                if (notifications.Count == batchSize && !context.VENotifications.Any(x => processedIds.Contains(x.Id) && pendingNotificaitonStatus.Contains(x.StatusEnum) && (x.NextActionDate == null || x.NextActionDate <= DateTime.UtcNow)))
                 {
                     this.SendPendingEmails(batchSize, false);
                 }
