@@ -277,10 +277,10 @@ public abstract class VENotificationEventBase : IVENotificationEvent
         SetNotificationTemplateData(notification, actions);
 
         // Generate notification title
-        string titleTemplate = GetNotificationTitleAndSubTitleResourceValue();
+        string titleTemplate = GetNotificationTitleAndSubTitleResourceValue(notification.Language);
 
         // Generate notification message
-        string fullMessageTemplate = GetNotificationFullMessageResourceValue();
+        string fullMessageTemplate = GetNotificationFullMessageResourceValue(notification.Language);
 
         string title = VENotificationTemplateManager.Instance.RenderUsingRegex(titleTemplate, notification.TemplateData);
         string message = VENotificationTemplateManager.Instance.RenderUsingRegex(fullMessageTemplate, notification.TemplateData);
