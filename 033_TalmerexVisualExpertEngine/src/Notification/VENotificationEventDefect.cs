@@ -49,8 +49,8 @@ namespace Talmerex.VisualExpert.Engine.Notification
 
                 // The key is year, ISO week and project, so one summary per project per week
                 // shares it; 2024-12-30 gives "2025_1_7" for project 7, since ISOWeek puts that
-                // date in week 1. The year is the calendar year, not the ISO week-year.
-                notificationEvent.UniqueId = $"{data.AsOn.Year}_{ISOWeek.GetWeekOfYear(data.AsOn)}_{notificationEvent.ProjectId}";
+                // date in week 1. The year is the ISO week-year, not the calendar year.
+                notificationEvent.UniqueId = $"{ISOWeek.GetYear(data.AsOn)}_{ISOWeek.GetWeekOfYear(data.AsOn)}_{notificationEvent.ProjectId}";
             }
         }
 
