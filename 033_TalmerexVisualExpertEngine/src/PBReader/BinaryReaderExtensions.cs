@@ -16,7 +16,10 @@ namespace PBReader
         {
             // The number of bytes consumed is the marshaled size of T, so T's layout attributes
             // decide how far the stream advances.
-            byte[] bytes = reader.ReadBytes(Marshal.SizeOf(typeof(T)));
+            int size = Marshal.SizeOf(typeof(T));
+            byte[] bytes = reader.ReadBytes(size);
+            if (bytes.Length < size)
+                throw new EndOfStreamException();
 
             // The array is pinned so the garbage collector cannot move it while PtrToStructure
             // copies from its address.

@@ -12,6 +12,8 @@ public static class BinaryReaderExtensions
     public static T ByteToType<T>(this BinaryReader reader)
     {        
         byte[] bytes = reader.ReadBytes(System.Runtime.InteropServices.Marshal.SizeOf(typeof(T)));
+        if (bytes.Length < System.Runtime.InteropServices.Marshal.SizeOf(typeof(T)))
+            throw new EndOfStreamException();
 
         System.Runtime.InteropServices.GCHandle gch = System.Runtime.InteropServices.GCHandle.Alloc(bytes, System.Runtime.InteropServices.GCHandleType.Pinned);
         T stuff = (T)System.Runtime.InteropServices.Marshal.PtrToStructure(gch.AddrOfPinnedObject(), typeof(T));
