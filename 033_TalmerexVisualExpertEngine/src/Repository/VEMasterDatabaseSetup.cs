@@ -448,6 +448,7 @@ namespace Talmerex.VisualExpert.Engine.Repository
                         // Doubling ] keeps the name inside the brackets: "a]b" becomes [a]]b].
                         string command = string.Format("ALTER DATABASE [{0}] SET PARAMETERIZATION SIMPLE", databaseName.Replace("]", "]]"));
                         cmd.CommandText = command;
+                        cmd.CommandTimeout = 300;
                         // ExecuteNonQuery returns -1 for this statement, so success is signalled
                         // only by the absence of an exception.
                         int returnValue = cmd.ExecuteNonQuery(); //the renvoi -1 but is OK if no exception.
@@ -507,11 +508,12 @@ namespace Talmerex.VisualExpert.Engine.Repository
         /// </summary>
         private void UpdateDefaultReportStyles()
         {
+            VEReportStyleOption reportStyleOption = null;
             try
             {
                 List<VEReportStyleOption> reportStyleOptions = new List<VEReportStyleOption>();
 
-                VEReportStyleOption reportStyleOption = new VEReportStyleOption();
+                reportStyleOption = new VEReportStyleOption();
                 // Not editable, which marks it as the built-in default.
                 reportStyleOption.Editable = false;
                 reportStyleOption.StyleName = "Talmerex Default Style";
@@ -584,6 +586,23 @@ namespace Talmerex.VisualExpert.Engine.Repository
             {
                 VETraceHelper.WriteException(ex);
                 throw;
+            }
+            finally
+            {
+                DisposeReportStyleResources(reportStyleOption);
+            }
+        }
+
+        private static void DisposeReportStyleResources(VEReportStyleOption option)
+        {
+            if (option == null)
+                return;
+            if (option.Logo != null)
+                option.Logo.Dispose();
+            foreach (VEReportStyle style in new VEReportStyle[] { option.ObjectTitle, option.SubSectionTitle, option.SubSectionComment, option.TableHeader, option.TableContent, option.Sourcecode })
+            {
+                if (style != null && style.Font != null)
+                    style.Font.Dispose();
             }
         }
 
