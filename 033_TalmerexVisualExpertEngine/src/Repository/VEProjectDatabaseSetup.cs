@@ -978,14 +978,14 @@ namespace Talmerex.VisualExpert.Engine.Repository
                     }
                     catch (Exception e)
                     {
-                        VETraceHelper.WriteException(e);
+                        throw VETraceHelper.WriteException(e);
                     }
                 } // end of foreach
 
             }
             catch (Exception e)
             {
-                VETraceHelper.WriteException(e);
+                throw VETraceHelper.WriteException(e);
             }
         }
 
