@@ -28,7 +28,15 @@ namespace Talmerex.VisualGuard.Security.PowerBuilder.PBReader
                         // field, 1252.
                         DefaultEncoding = Encoding.GetEncoding(code);
             this._pblStream = File.OpenRead(pblFileName);
-            this.ReadDirectory();
+            try
+                {
+                this.ReadDirectory();
+                }
+            catch
+                {
+                this.Close();
+                throw;
+                }
             }
         #endregion
         #region Utility methods
@@ -143,9 +151,9 @@ namespace Talmerex.VisualGuard.Security.PowerBuilder.PBReader
                     }
                 }
 
-            // The entry comment sits at the front of the content; skipping CommentSize bytes
+            // The entry comment sits at the front of the content; skipping its CommentSize characters
             // returns only the component itself.
-            return source.Skip(entry.CommentSize).ToArray();
+            return source.Skip(IsUnicode ? entry.CommentSize * 2 : entry.CommentSize).ToArray();
             }
 
         #endregion

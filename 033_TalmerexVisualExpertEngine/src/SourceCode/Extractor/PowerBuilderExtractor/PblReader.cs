@@ -74,7 +74,15 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Extractor.PowerBuilderExtracto
 			DefaultEncoding = Encoding.GetEncoding(code);
 			_pblStream = File.OpenRead(pblFileName);
 			Reporter = reporter;
-			ReadDirectory();
+			try
+			{
+				ReadDirectory();
+			}
+			catch
+			{
+				Close();
+				throw;
+			}
 		}
 
 
@@ -200,7 +208,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Extractor.PowerBuilderExtracto
 				}
 			}
 
-			return contentByteArray.ToArray().Skip(entry.CommentSize).ToArray();
+			return contentByteArray.ToArray().Skip(IsUnicode ? entry.CommentSize * 2 : entry.CommentSize).ToArray();
 		}
 
 		public XmlDocument ParseDataWindow(PblEntry entry)
@@ -217,7 +225,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Extractor.PowerBuilderExtracto
 		{
 			foreach (var entry in Entries)
 			{
-				var entryPath = CombineInFolder(targetFolder, entry.Name);
+				var entryPath = CombineInFolder(targetFolder, entry.ObjectName);
 				using (var entryFile = File.Create(entryPath))
 				{
 					var buff = GetContentAsByteArray(entry);
