@@ -51,7 +51,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Extractor.PowerBuilderExtracto
 				foreach (var entry in pblReader.Entries.OrderBy(a => a.ObjectName))
 				{
 					var commentRow = pblReader.Comments;
-					Console.WriteLine("{0}\t{1}\t{2}", pblReader.Name, entry.ObjectName, commentRow);
+					writer.WriteLine("{0}\t{1}\t{2}", pblReader.Name, entry.ObjectName, commentRow);
 				}
 			}
 		}
