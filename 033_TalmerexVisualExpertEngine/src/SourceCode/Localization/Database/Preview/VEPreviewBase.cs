@@ -103,7 +103,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.Database.Preview
                                 // The owner is remembered so it is also stripped from the final
                                 // result, not just from this filter's contribution.
                                 ownerToExclude.Add(ownerFilter.Owner);
-                                objs.RemoveAll(x => x.Owner.Equals(ownerFilter.Owner, StringComparison.InvariantCultureIgnoreCase));
+                                objs = objs.Where(x => !x.Owner.Equals(ownerFilter.Owner, StringComparison.InvariantCultureIgnoreCase)).ToList();
                                 lstseverals.AddRange(objs);
                             }
                             else
