@@ -490,16 +490,17 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.Database
                     using (Sybase.Data.AseClient.AseCommand command = connection.CreateCommand())
                     {
 
-                        // Rows are matched to the table by name only, and the column type name
-                        // comes from systypes through the shared type code. Each column row gives
+                        // Rows are matched to the table by name and object id, and the column type name
+                        // comes from systypes through the user type code. Each column row gives
                         // its name in field 0 and its type name in field 1.
                         command.CommandText = @"select syscolumns.name,systypes.name as type,syscolumns.length 
                                                             from sysobjects, syscolumns, systypes 
-					                                            where sysobjects.name = @TableName and sysobjects.id = syscolumns.id 
-					                                                and systypes.type = syscolumns.type ";
+					                                            where sysobjects.name = @TableName and sysobjects.id = @ObjectId and sysobjects.id = syscolumns.id 
+					                                                and systypes.usertype = syscolumns.usertype ";
                         // The table name is passed as a parameter rather than placed in the SQL
                         // text, so a quote character inside the name cannot change the query.
                         command.Parameters.Add(new Sybase.Data.AseClient.AseParameter("TableName", table.Name));
+                        command.Parameters.Add(new Sybase.Data.AseClient.AseParameter("ObjectId", table.DatabaseId));
                         using (Sybase.Data.AseClient.AseDataReader reader = command.ExecuteReader())
                         {
                             string fullName = table.Name;
