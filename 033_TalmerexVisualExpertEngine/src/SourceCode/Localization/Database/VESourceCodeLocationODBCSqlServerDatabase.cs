@@ -107,8 +107,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.Database
         }
 
         /// <summary>
-        /// CommandTimeout is resolved and cached here but is not assigned to the command, so the
-        /// command keeps the driver default.
+        /// CommandTimeout is resolved and cached here and assigned to the command.
         /// </summary>
         protected override DbCommand GetCommand(OdbcConnection connection)
         {
@@ -127,6 +126,8 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.Database
                 }
             }
 
+            command.CommandTimeout = this.ODBCCommandTimeout;
+
             return command;
         }
 
@@ -138,9 +139,8 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.Database
         }
 
         /// <summary>
-        /// Appends DATABASE to the original ConnectionString. The earlier Remove on the builder has
-        /// no effect on that string, so an existing database key is still present when it is
-        /// reparsed.
+        /// Appends DATABASE to the ConnectionString after any existing database key has been
+        /// removed from it.
         /// </summary>
         protected override DbConnectionStringBuilder GetConnectionStringBuilder(string databaseName)
         {
@@ -151,7 +151,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.Database
                 builder.Remove("database");
             }
 
-            string connectionString = this.ConnectionString;
+            string connectionString = builder.ConnectionString;
             connectionString += string.Format(";DATABASE={0};", databaseName);
 
             builder = new OdbcConnectionStringBuilder(connectionString);
@@ -302,7 +302,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.Database
 
         /// <summary>
         /// Builds an SMO Server from the ODBC keys. Windows authentication is used unless
-        /// trusted_connection says otherwise.
+        /// trusted_connection says otherwise or, when it is absent, a uid is given.
         /// </summary>
         protected override Server ConnectToSQLServer()
         {
@@ -389,7 +389,8 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.Database
         }
 
         /// <summary>
-        /// When trusted_connection is absent this returns true, meaning integrated security. Only
+        /// When trusted_connection is absent this returns true, meaning integrated security, unless
+        /// a uid is given. Only
         /// the value "yes", compared case-insensitively, counts as true when the key is present.
         /// </summary>
         private static bool GetIntegratedSecurity(OdbcConnectionStringBuilder builder)
@@ -397,7 +398,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.Database
             object integratedSecurity;
             builder.TryGetValue("trusted_connection", out integratedSecurity);
 
-            if (integratedSecurity != null) return integratedSecurity.ToString().ToLowerInvariant() == "yes" ? true : false; else return true;
+            if (integratedSecurity != null) return integratedSecurity.ToString().ToLowerInvariant() == "yes" ? true : false; else return string.IsNullOrEmpty(GetUserId(builder));
         }
 
         /// <summary>
