@@ -86,6 +86,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.Database
         /// </summary>
         private Version SupportedVersion = new Version(23, 1);
         private bool _useSpeedExtraction = true;
+        private static readonly object ExtractPositionLock = new object();
         /// <summary>
         /// Owners whose objects are flagged IsDBSystem. Compared against upper-cased owners, except
         /// for synonyms, whose TABLE_OWNER is compared as read.
@@ -702,10 +703,12 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.Database
                     connection.Open();
 
                     //Execute query using DBA_ see https://docs.oracle.com/cd/B19306_01/server.102/b14237/statviews_1161.htm#REFRN20095
+                    try
+                    {
                     using (var command = GetCommand(connection))
                     {
-                        // This DBA_views pass has no inner try. A missing privilege goes to the
-                        // outer catch and is rethrown, which discards the views already collected.
+                        // This DBA_views pass has its own try. A missing privilege is logged and
+                        // the views already collected are kept.
                         command.CommandText = string.Format("select OWNER, VIEW_NAME from DBA_views {0}", whereClause);
                         using (var datareader = command.ExecuteReader())
                         {
@@ -723,6 +726,12 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.Database
                                 }
                             }
                         }
+                    }
+                    }
+                    catch (Exception e)
+                    {
+                        // No acces to 'Sys view', fail execute query and Continue
+                        VETraceHelper.WriteException(e);
                     }
                 }
                 #endregion
@@ -1036,7 +1045,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.Database
                         var userWhereClause = whereClause.Replace("OWNER", "USER");
                         using (var command = GetCommand(connection))
                         {
-                            command.CommandText = string.Format("SELECT USERNAME, DB_LINK FROM USER_DB_LINKS {0}", userWhereClause);
+                            command.CommandText = string.Format("SELECT USER, DB_LINK FROM USER_DB_LINKS {0}", userWhereClause);
                             using (var datareader = command.ExecuteReader())
                             {
                                 while (datareader.Read())
@@ -2129,7 +2138,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.Database
                             {
                                 // The position advances for every row read, including rows that
                                 // then fail to convert, so it tracks ExtractTotal.
-                                this.ExtractPosition++;
+                                lock (ExtractPositionLock) { this.ExtractPosition++; }
                                 try
                                 {
                                     VEPLSQLPerformanceManager.TracePerformanceRecord(dataReader[0], dataReader[1], dataReader[2], dataReader[3]);
@@ -2758,8 +2767,8 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.Database
                     connection.Open();
                     using (var command = GetCommand(connection))
                     {
-                        cmdText = string.Format("Select DISTINCT(LINE), TEXT, TYPE  from {0}_SOURCE where TYPE='PROCEDURE' and USER='{1}' and NAME='{2}' ORDER BY TYPE, LINE",
-                          procedure.DatabaseId, EscapeSqlLiteral(procedure.Owner), EscapeSqlLiteral(procedure.Name));
+                        cmdText = string.Format("Select DISTINCT(LINE), TEXT, TYPE  from {0}_SOURCE where TYPE='PROCEDURE' and {3}='{1}' and NAME='{2}' ORDER BY TYPE, LINE",
+                          procedure.DatabaseId, EscapeSqlLiteral(procedure.Owner), EscapeSqlLiteral(procedure.Name), procedure.DatabaseId == "USER" ? "USER" : "OWNER");
                         command.CommandText = cmdText;
                         using (var datareader = command.ExecuteReader())
                         {
@@ -2943,7 +2952,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.Database
                                 {
                                     try
                                     {
-                                        if (!string.IsNullOrEmpty(datareader["CHAR_LENGTH"].ToString()) &&
+                                        if (!string.IsNullOrEmpty(datareader["CHAR_LENGTH"].ToString()) && datareader["CHAR_LENGTH"].ToString() != "0" &&
                                         !noLengthDataType.Contains(datareader["DATA_TYPE"].ToString().ToLower()))
                                         {
                                             if (datareader["CHAR_LENGTH"].ToString().Equals("-1"))
@@ -3015,9 +3024,9 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.Database
                         var comment = datareader["COMMENTS"].ToString();
                         if (!string.IsNullOrEmpty(comment))
                         {
-                            // The comment text is placed between quotes without doubling embedded
-                            // quotes.
-                            string decorationTable = $"\n COMMENT ON TABLE {tableName}  IS \'{comment}\'; \n";
+                            // The comment text is placed between quotes with embedded quotes
+                            // doubled.
+                            string decorationTable = $"\n COMMENT ON TABLE {tableName}  IS \'{EscapeSqlLiteral(comment)}\'; \n";
                             textToDecorateTable += decorationTable;
                         }
 
@@ -3089,13 +3098,12 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.Database
                         using (var command = GetCommand(connection))
                         {
                             // When readable, the segment size overrides the estimate. The query
-                            // matches on segment name only, so same-named tables in other schemas
-                            // are summed in.
+                            // matches on segment name and owner.
                             command.CommandText = string.Format(@"select round(sum(bytes/ (1024 * 1024 )),3) as SIZE_IN_MB
                                                             From dba_segments 
-                                                            where segment_name = '{0}' and
+                                                            where segment_name = '{0}' and owner = '{1}' and
                                                             segment_type='TABLE'",
-                                                                EscapeSqlLiteral(table.Name));
+                                                                EscapeSqlLiteral(table.Name), EscapeSqlLiteral(table.Owner));
                             using (var datareader = command.ExecuteReader())
                             {
                                 while (datareader.Read())
@@ -4032,7 +4040,7 @@ WHERE l.owner = :schema_owner
                             }
                         }
                         transaction.Commit();
-                        reportResults.OrderBy(X => X.Parent_Id);
+                        reportResults = reportResults.OrderBy(X => X.Parent_Id).ToList();
                         reportResults.ForEach(X => X.FormatThisRow());
                         return reportResults;
                     }
