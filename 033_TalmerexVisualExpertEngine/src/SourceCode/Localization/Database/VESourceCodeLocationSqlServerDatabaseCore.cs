@@ -911,7 +911,7 @@ ORDER BY s.name;");
                                 }
                             }
                         }
-                        catch (Exception)
+                        catch (Exception ex) when (!(ex is OperationCanceledException))
                         {
                             // This exception is swallowed because sometimes data reader deployes wiith some stale event file
                             // and events are not closed properly.
@@ -965,7 +965,7 @@ ORDER BY s.name;");
                 }
 
             }
-            catch (Exception ex)
+            catch (Exception ex) when (!(ex is OperationCanceledException))
             {
                 VETraceHelper.WriteException(ex);
             }
@@ -1066,7 +1066,7 @@ ORDER BY s.name;");
                 }
 
             }
-            catch (Exception ex)
+            catch (Exception ex) when (!(ex is OperationCanceledException))
             {
                 VETraceHelper.WriteException(ex);
             }
@@ -1660,6 +1660,17 @@ and userdefineTypes.user_type_id = {type.DatabaseId} ;";
                                     createScript = createScript + "(" + length + ")";
                                 }
                             }
+                            else if (type.Equals("decimal", StringComparison.OrdinalIgnoreCase) || type.Equals("numeric", StringComparison.OrdinalIgnoreCase))
+                            {
+                                createScript = createScript + "(" + dr["NUMERIC_PRECISION"].ToString() + "," + dr["NUMERIC_SCALE"].ToString() + ")";
+                            }
+                            else if (type.Equals("datetime2", StringComparison.OrdinalIgnoreCase) || type.Equals("time", StringComparison.OrdinalIgnoreCase) || type.Equals("datetimeoffset", StringComparison.OrdinalIgnoreCase))
+                            {
+                                createScript = createScript + "(" + dr["DATETIME_PRECISION"].ToString() + ")";
+                            }
+
+                            if (dr["IS_NULLABLE"].ToString() == "NO")
+                                createScript += " NOT NULL";
 
                             delim = ",";
                         }
@@ -2026,7 +2037,7 @@ WHERE
                         if (!string.IsNullOrEmpty(extendedPropertyValue))
                         {
                             string extendedPropertyQuery = "\nEXEC sys.sp_addextendedproperty @name=N'{0}', @value=N'{1}' , @level0type=N'SCHEMA',@level0name=N'{2}', @level1type=N'TABLE',@level1name=N'{3}', @level2type=N'COLUMN',@level2name=N'{4}'\nGO \n";
-                            string extendedPopertycreateQuery = string.Format(extendedPropertyQuery, extendedPropertyName, extendedPropertyValue, schemaName, tableName, columnName);
+                            string extendedPopertycreateQuery = string.Format(extendedPropertyQuery, EscapeSqlLiteral(extendedPropertyName), extendedPropertyValue, EscapeSqlLiteral(schemaName), EscapeSqlLiteral(tableName), EscapeSqlLiteral(columnName));
                             extendedPropertyScript += extendedPopertycreateQuery;
                         }
                         
@@ -2078,7 +2089,7 @@ WHERE
                         if (!string.IsNullOrEmpty(extendedPropertyValue))
                         {
                             string extendedPropertyQuery = "\nEXEC sys.sp_addextendedproperty @name=N'{0}', @value=N'{1}' , @level0type=N'SCHEMA',@level0name=N'{2}', @level1type=N'TABLE',@level1name=N'{3}' \nGO \n";
-                            string extendedPopertycreateQuery = string.Format(extendedPropertyQuery, extendedPropertyName, extendedPropertyValue, schemaName, tableName);
+                            string extendedPopertycreateQuery = string.Format(extendedPropertyQuery, EscapeSqlLiteral(extendedPropertyName), extendedPropertyValue, EscapeSqlLiteral(schemaName), EscapeSqlLiteral(tableName));
                             extendedPropertyScript += extendedPopertycreateQuery;
                         }
 
@@ -2889,7 +2900,7 @@ WHERE
         private object GetLatestDatabaseObjectIdFromSysObjects(VEDBGenericObject obj)
         {
             var dbName = string.IsNullOrEmpty(obj.Owner) ? obj.Name : obj.Owner + "." + obj.Name;
-            using (T connection = GetConnection())
+            using (T connection = string.IsNullOrEmpty(obj.DatabaseName) ? GetConnection() : GetConnection(GetConnectionStringBuilder(obj.DatabaseName).ConnectionString))
             {
 
                 connection.Open();
@@ -4060,9 +4071,8 @@ WHERE
             {
                 string setOptions = string.Empty;
 
-                // The initial builder is keyed by the full connection string, passed where a
-                // database name is expected; a non-empty databaseName replaces it.
-                DbConnectionStringBuilder builder = GetConnectionStringBuilder(ConnectionString);
+                // The default builder is used; a non-empty databaseName replaces it.
+                DbConnectionStringBuilder builder = GetConnectionStringBuilder();
                 if (!string.IsNullOrEmpty(databaseName))
                 {
                      builder = GetConnectionStringBuilder(databaseName);
