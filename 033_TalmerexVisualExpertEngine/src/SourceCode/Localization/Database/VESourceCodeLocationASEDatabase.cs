@@ -568,7 +568,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.Database
             // The hash is taken from a fixed prefix followed by the data source and database name.
             // string.GetHashCode is randomized per process in .NET, so this value can differ from
             // one run to the next and should not be stored as a lasting key.
-            return ("SybaseASE_" + connection.DataSource + connection.Database).GetHashCode();
+            return ("SybaseASE_" + connection.DataSource + "\0" + connection.Database).GetHashCode();
         }
 
         public override string Description

@@ -363,7 +363,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.Database
 
             var dataSource = GetDataSource(builder);
 
-            string hashStr = "SqlServer_" + dataSource + string.Join(",", this.Databases);
+            string hashStr = "SqlServer_" + dataSource + "\0" + string.Join(",", this.Databases);
 
             return hashStr.GetHashCode();
         }

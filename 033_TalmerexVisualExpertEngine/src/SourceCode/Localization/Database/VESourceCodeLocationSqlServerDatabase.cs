@@ -189,15 +189,15 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.Database
 		}
 		/// <summary>
 		/// string.GetHashCode is randomized per process in .NET, so this key holds only within one
-		/// run. For example, server "srv" and databases A,B hash "SqlServer_srvA,B".
+		/// run. For example, server "srv" and databases A,B hash "SqlServer_srv\0A,B".
 		/// </summary>
 		public override int GetUniqueHashCode()
 		{
 			SqlConnectionStringBuilder connectionStringBuilder = new SqlConnectionStringBuilder(ConnectionString);
 			var databases = string.Join(",", Databases);
-			// No separator follows the data source, so different server and database names can
-			// join into the same string.
-			return ("SqlServer_" + connectionStringBuilder.DataSource + databases).GetHashCode();
+			// A null character follows the data source, so different server and database names
+			// cannot join into the same string.
+			return ("SqlServer_" + connectionStringBuilder.DataSource + "\0" + databases).GetHashCode();
 		}
 
 		protected override string GetUserId()

@@ -104,8 +104,8 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.Database
         public override int GetUniqueHashCode()
         {
             // The "VDB_" prefix separates this hash from other location types. Schema and Database
-            // are concatenated with no separator, so "ab"+"c" and "a"+"bc" produce the same hash.
-            return ("VDB_" + this.Schema + Database).GetHashCode();
+            // are joined with a null character, so "ab"+"c" and "a"+"bc" produce different text.
+            return ("VDB_" + this.Schema + "\0" + Database).GetHashCode();
         }
 
         /// <summary>
