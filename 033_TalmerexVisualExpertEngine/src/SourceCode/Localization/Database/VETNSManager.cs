@@ -113,7 +113,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.Database
                 return false;
 
             //some tools (like Toad) creates an other connection file in ORACLE_HOME (remove extra configurations to specefic environments).             
-            return IsSameFileName(oraFilesCollection[0], TNSNAMESFILENAME); //return only true if the tnsnames.ora is the first file in the collection and not the sqlnet, ldap, ...
+            return oraFilesCollection.Any(file => IsSameFileName(file, TNSNAMESFILENAME)); //return only true if a tnsnames.ora is in the collection and not only the sqlnet, ldap, ...
 
            
         }
@@ -438,7 +438,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.Database
 
         /// <summary>
         /// Adds files in a fixed order: tnsnames.ora, then sqlnet.ora, then ldap.ora. The validity
-        /// check depends on tnsnames.ora being added first.
+        /// check looks for a tnsnames.ora anywhere in the collection.
         /// </summary>
         private static void AddTNSFilesInCollection(string directoryPathTnsAdmin, ref List<string> oraFilesCollection)
         {            
