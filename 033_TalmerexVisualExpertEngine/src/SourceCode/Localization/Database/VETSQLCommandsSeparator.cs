@@ -5,7 +5,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.Database
 {
     public class VETSQLCommandsSeparator
     {
-        public const string TSQLCommandsSeperatorRegexString = @"(?<=^(((/\*(.)*?\*/)|\s)*)?)(\r\n?|\n)?GO(\r\n?|\n)*";
+        public const string TSQLCommandsSeperatorRegexString = @"(?<=^(?:(?:/\*(?:.)*?\*/)|\s)*)(?:\r\n?|\n)?GO\b(?:\r\n?|\n)*";
 
         private static Regex GOSeparatorRegex;
 
