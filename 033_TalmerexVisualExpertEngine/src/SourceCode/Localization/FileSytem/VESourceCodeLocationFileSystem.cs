@@ -95,7 +95,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.FileSytem
             foreach (var entry in Entries)
             {
                 // The outer catch keeps one failing entry from ending the loop. Errors that reach
-                // it are only traced, with no progress warning.
+                // it are traced and reported as a progress warning.
                 try
                 {
                     // Check the permission before doing something
@@ -198,7 +198,9 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.FileSytem
                         // In the workspace branch only the performance trace files of the entry
                         // are added. Other loose files of the entry are not turned into sources
                         // here.
-                        AddPerformanceFileIfExist(files);
+                        List<FileInfo> perfCandidates = files.Where(file => !processedPaths.Contains(file.FullName)).ToList();
+                        processedPaths.AddRange(perfCandidates.Where(file => new[] { ".VEPERF", ".VEPLSQLPERF", ".VETSQLPERF", ".VEPBPERF" }.Contains(file.Extension.ToUpper())).Select(file => file.FullName));
+                        AddPerformanceFileIfExist(perfCandidates);
                     }
                     else
                     {
@@ -283,7 +285,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.FileSytem
                                         }
                                         vESourceCode.SetMetadata(VEAttributeType.PhysicalFullPath, fullName);
                                         vESourceCode.SetMetadata(VEAttributeType.PhysicalFullPath, fullName);
-                                        vESourceCode.SetMetadata(VEAttributeType.SourceCodeLineCount, fullName.Length);
+                                        vESourceCode.SetMetadata(VEAttributeType.SourceCodeLineCount, new FileInfo(fullName).Length);
                                         vESourceCode.SetMetadata(VEAttributeType.Components, VEPBGFile.GetComponents(vEPBFile.PBGFile.Components));
                                         vESourceCode.Type = SourceCodeType.PBGSourceCode;
                                         AddSourceCode(vESourceCode);
@@ -322,13 +324,13 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.FileSytem
                                         Encoding sourceCodeEncoding = Encoding;
 
                                         // With no configured encoding, the encoding StreamReader
-                                        // reports before reading is taken. That is UTF-8 unless
-                                        // the reader has already detected a byte order mark, so
-                                        // for most files it is UTF-8.
+                                        // detects from a byte order mark after a first peek is
+                                        // taken. Without a byte order mark it is UTF-8.
                                         if (sourceCodeEncoding == null)
                                         {
                                             using (StreamReader sr = new StreamReader(fileInfo.FullName))
                                             {
+                                                sr.Peek();
                                                 sourceCodeEncoding = sr.CurrentEncoding;
                                             }
                                         }
@@ -360,6 +362,10 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.FileSytem
                                     }
                                 }
                             }
+                            catch (OperationCanceledException)
+                            {
+                                throw;
+                            }
                             catch (Exception ex)
                             {
                                 VETraceHelper.WriteException(ex);
@@ -371,9 +377,17 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.FileSytem
                         }
                     }
                 }
+                catch (OperationCanceledException)
+                {
+                    throw;
+                }
                 catch (Exception ex)
                 {
                     VETraceHelper.WriteException(ex);
+                    if (AddInfoProgress != null)
+                    {
+                        VEProgressInformationReporterHelper.AddWarning(AddInfoProgress, ex.Message, ex.StackTrace);
+                    }
                 }
             }
 
@@ -393,9 +407,9 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.FileSytem
                 long pblDirectorySize = directoryInfo.EnumerateFiles("*", SearchOption.AllDirectories).Sum(file => file.Length);
 
                 VESourceCode vESourceCode = CreateSourceCode(directoryInfo.FullName);
-                // Every ".src" in the full path is removed, not only the trailing one. For
+                // Only a trailing ".src" is removed from the full path. For
                 // example, C:\x\lib.pbl.src gives C:\x\lib.pbl.
-                vESourceCode.Description = directoryInfo.FullName.Replace(".src","");
+                vESourceCode.Description = directoryInfo.FullName.EndsWith(".src", StringComparison.Ordinal) ? directoryInfo.FullName.Substring(0, directoryInfo.FullName.Length - ".src".Length) : directoryInfo.FullName;
                 vESourceCode.StorageTypeId = (int)VEStorageType.File;
                 vESourceCode.SetMetadata(VEAttributeType.PhysicalFullPath, directoryInfo.FullName);
                 vESourceCode.SetMetadata(VEAttributeType.SourceCodeLineCount, pblDirectorySize);
@@ -411,6 +425,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.FileSytem
                     {
                         using (StreamReader sr = new StreamReader(firstFile.FullName))
                         {
+                            sr.Peek();
                             sourceCodeEncoding = sr.CurrentEncoding;
                         }
                     }
@@ -448,7 +463,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.FileSytem
         /// <summary>
         /// Adds only the files whose extension is one of the four performance types, compared after
         /// upper-casing. Unlike the main loop, it does not check processedPaths or cancellation,
-        /// and one failure ends the remaining files silently.
+        /// and a failure on one file is traced and reported as a warning before the next file.
         /// </summary>
         private void AddPerformanceFileIfExist(List<FileInfo> files)
         {
@@ -466,6 +481,8 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.FileSytem
 
                 foreach (var fileInfo in perfFiles)
                 {
+                    try
+                    {
                     VEStorageType sourceStorageType = VEStorageType.File;
                     // These storage checks are then overridden for .vepbperf, and the other
                     // performance extensions keep File unless the PowerBuilder reader treats them
@@ -494,6 +511,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.FileSytem
                     {
                         using (StreamReader sr = new StreamReader(fileInfo.FullName))
                         {
+                            sr.Peek();
                             sourceCodeEncoding = sr.CurrentEncoding;
                         }
                     }
@@ -518,6 +536,15 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.FileSytem
                     }
 
                     AddSourceCode(vESourceCode);
+                    }
+                    catch (System.Exception exc)
+                    {
+                        VETraceHelper.WriteException(exc);
+                        if (AddInfoProgress != null)
+                        {
+                            VEProgressInformationReporterHelper.AddWarning(AddInfoProgress, exc.Message, exc.StackTrace);
+                        }
+                    }
                 }
             }
             catch (System.Exception exc)
