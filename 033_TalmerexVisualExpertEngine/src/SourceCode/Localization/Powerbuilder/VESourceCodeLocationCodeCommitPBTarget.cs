@@ -521,15 +521,16 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.Powerbuilder
                         }
 
                         // The first file in the top folder is only sampled when no Encoding is
-                        // set. It is null if the folder has no direct files, and reading it then
-                        // throws and ends the whole import through the outer catch.
+                        // set. It is null if the folder has no direct files, and sampling is then
+                        // skipped.
                         FileInfo filePath = new DirectoryInfo(rootDirectoryPath).EnumerateFiles().FirstOrDefault();
                         Encoding encoding = Encoding ;
-                        if (encoding == null) {
+                        if (encoding == null && filePath != null) {
                             using (StreamReader sr = new StreamReader(filePath.FullName)) {
                                 // StreamReader reports its default, or a BOM-detected encoding,
                                 // only after reading; read before any read it gives the
                                 // constructor default.
+                                sr.Peek();
                                 encoding = sr.CurrentEncoding;
                             }
                         }
@@ -567,6 +568,10 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.Powerbuilder
                             }
                         }
                         this.DownloadItem(item, fileName);
+                        if (!System.IO.File.Exists(fileName))
+                        {
+                            continue;
+                        }
 
                         VESourceCode source = this.CreateSourceCode(new FileInfo(fileName), (VEDBGenericObject)null);
                         source.StorageTypeId = (int)storageType;
@@ -579,6 +584,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.Powerbuilder
                         if (encoding == null) {
                             Stream audit= new FileStream(fileName, FileMode.Open);
                             using (StreamReader sr = new StreamReader(audit)) {
+                                sr.Peek();
                                 encoding = sr.CurrentEncoding;
                             }
                         }
@@ -802,15 +808,20 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.Powerbuilder
                             item = GetItem(processedPbTargetEntry);
                         }
 
+                        if (item == null)
+                        {
+                            continue;
+                        }
+
                         string tempFolder = VEFileSystemHelper.GetTempSourceCode();
                         string pblFile = Path.Combine(tempFolder, Guid.NewGuid().ToString());
 
                         if (item.IsFolder)
                         {
                             ExploreAllChild(item);
-                            // Only the direct children of the folder are counted, not the files in
-                            // its subfolders.
-                            objectCount += item.Children.Count;
+                            // The files of the whole folder tree are counted; subfolders themselves
+                            // are not.
+                            objectCount += GetAllChildren(item).Count(x => !x.IsFolder);
                         }
                         else
                         {
@@ -888,9 +899,8 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.Powerbuilder
                         VETraceHelper.Write("Failed to connect to AWS CodeCommit Server. {0}", message);
                 }
 
-                // Only the direct children are fetched here. Files in subfolders sit under child
-                // folder items and are not reached by this loop.
-                foreach (VESourceControlItem childItem in scItem.Children)
+                // Files are fetched through the whole folder tree; folder items are only walked.
+                foreach (VESourceControlItem childItem in GetAllChildren(scItem))
                 {
                     if (!childItem.IsFolder)
                     {
@@ -901,6 +911,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.Powerbuilder
                             continue;
                         }
 
+                        Directory.CreateDirectory(Path.GetDirectoryName(targetFile));
                         var request = new GetFileRequest { CommitSpecifier =this.BranchName, FilePath = childItem.Path, RepositoryName = this.RepositoryName };
                         var response = this.Client.GetFile(request);
                         childItem.LocalFileName = targetFile;
@@ -988,6 +999,26 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.Powerbuilder
         }
 
         /// <summary>
+        /// Lists all descendants of a folder item.
+        /// </summary>
+        /// <param name="folder">The folder item.</param>
+        /// <returns>The children, with those of subfolders.</returns>
+        private static IEnumerable<VESourceControlItem> GetAllChildren(VESourceControlItem folder)
+        {
+            foreach (VESourceControlItem child in folder.Children)
+            {
+                yield return child;
+                if (child.IsFolder)
+                {
+                    foreach (VESourceControlItem descendant in GetAllChildren(child))
+                    {
+                        yield return descendant;
+                    }
+                }
+            }
+        }
+
+        /// <summary>
         /// Deletes the temporary source code.
         /// </summary>
         private static void DeleteTempSourceCode()
@@ -1061,17 +1092,6 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.Powerbuilder
                 {
                     var name = Path.GetFileName(folder.AbsolutePath);
                     var sourceControlItem = this.CreateSourceControlItem(parentNode, name, folder.AbsolutePath, true);
-                    // Files of each subfolder are added here, and the recursive call below lists
-                    // the same subfolder again and adds its files a second time. This gives each
-                    // subfolder's files twice among its children.
-                    var subFoldersRequest = new GetFolderRequest { CommitSpecifier = this.BranchName, FolderPath = folder.AbsolutePath, RepositoryName = this.RepositoryName };
-                    var subFoldersResponse = this.Client.GetFolder(subFoldersRequest);
-
-                    foreach (var file in subFoldersResponse.Files)
-                    {
-                        var name1 = Path.GetFileName(file.AbsolutePath);
-                        this.CreateSourceControlItem(sourceControlItem, name1, file.AbsolutePath, false);
-                    }
 
                     // Recursion depth follows the folder depth in the repository, with one
                     // GetFolder call per level.

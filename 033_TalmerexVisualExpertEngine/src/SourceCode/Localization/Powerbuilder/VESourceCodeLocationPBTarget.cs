@@ -556,6 +556,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.Powerbuilder
                             // is taken without reading, so it stays the default.
                             using (var streamReader = new StreamReader(pbl.FullName))
                             {
+                                streamReader.Peek();
                                 encod = streamReader.CurrentEncoding;
                             }
                         }
@@ -593,6 +594,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.Powerbuilder
                             var firstFile = dir.EnumerateFiles().FirstOrDefault();
                             using (var streamReader = new StreamReader(firstFile.FullName))
                             {
+                                streamReader.Peek();
                                 encod = streamReader.CurrentEncoding;
                             }
                         }

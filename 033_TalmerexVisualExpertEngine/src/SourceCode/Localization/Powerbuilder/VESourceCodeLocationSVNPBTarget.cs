@@ -317,6 +317,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.Powerbuilder
                             {
                                 using (var reader = new StreamReader(targetFile.FullName))
                                 {
+                                    reader.Peek();
                                     encoding = reader.CurrentEncoding;
                                 }
                             }
@@ -366,6 +367,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.Powerbuilder
                             {
                                 using (var reader = new StreamReader(targetFileLocalPath))
                                 {
+                                    reader.Peek();
                                     encoding = reader.CurrentEncoding;
                                 }
                             }

@@ -716,6 +716,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl.Cod
 											// With no configured encoding, CurrentEncoding is read
 											// before anything has been read, so it is the reader's
 											// default and not an encoding detected from the file.
+											reader.Peek();
 											encoding = reader.CurrentEncoding;
 										}
 									}
@@ -787,6 +788,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl.Cod
 									{
 										using (var reader = new StreamReader(stream))
 										{
+											reader.Peek();
 											encoding = reader.CurrentEncoding;
 										}
 									}
@@ -865,6 +867,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl.Cod
 					{
 						using (var reader = new StreamReader(firstFile.FullName))
 						{
+							reader.Peek();
 							encoding = reader.CurrentEncoding;
 						}
 					}

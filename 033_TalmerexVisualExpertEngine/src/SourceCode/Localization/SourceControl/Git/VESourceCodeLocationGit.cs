@@ -577,6 +577,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl.Git
                                     {
                                         using (StreamReader reader = new StreamReader(stream))
                                         {
+                                            reader.Peek();
                                             encoding = reader.CurrentEncoding;
                                         }
                                     }
@@ -648,6 +649,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl.Git
                                     {
                                         using (StreamReader reader = new StreamReader(stream))
                                         {
+                                            reader.Peek();
                                             encoding = reader.CurrentEncoding;
                                         }
                                     }
@@ -723,6 +725,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl.Git
                     {
                         using (StreamReader reader = new StreamReader(pbgbFile.FullName))
                         {
+                            reader.Peek();
                             encoding = reader.CurrentEncoding;
                         }
                     }
