@@ -431,14 +431,15 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.Powerbuilder
                         // The encoding is read from the first file in the downloaded folder only.
                         var uncompressFile = new DirectoryInfo(desktinationPath).EnumerateFiles().FirstOrDefault();
                         
-                        using var fs = new FileStream(uncompressFile.FullName, FileMode.Open);
+                        using var fs = uncompressFile != null ? new FileStream(uncompressFile.FullName, FileMode.Open) : null;
                         var encoding = this.Encoding;
                         // A configured encoding wins. Otherwise, the reader's current encoding is
-                        // used, and it is taken without reading any data.
-                        if (encoding == null)
+                        // used, taken after peeking at the data.
+                        if (encoding == null && fs != null)
                         {
                             using (var reader = new StreamReader(fs))
                             {
+                                reader.Peek();
                                 encoding = reader.CurrentEncoding;
                             }
                         }
@@ -500,6 +501,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.Powerbuilder
                         {
                             using (var reader = new StreamReader(fs))
                             {
+                                reader.Peek();
                                 encoding = reader.CurrentEncoding;
                             }
                         }
@@ -622,6 +624,8 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.Powerbuilder
                         {
                             sourceControlParameter = sourceControlParameter.Replace("\\", "/");
                             sourceControlFile = GitProvider.GetItem(sourceControlParameter);
+                            if (sourceControlFile == null)
+                                continue;
                         }
 
                         var sourceControlLocalFiles = VEFileSystemHelper.GetTempSourceCode();
