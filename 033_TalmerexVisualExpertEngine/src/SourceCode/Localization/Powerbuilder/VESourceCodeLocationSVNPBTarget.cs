@@ -233,7 +233,10 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.Powerbuilder
             try
             {
                 string mssg = string.Empty;
-                this.CheckConnection(out mssg);
+                if (!this.CheckConnection(out mssg))
+                {
+                    throw new InvalidOperationException(mssg);
+                }
 
                 List<string> components = GetPblList(this.PbTargetSVNPath);
 
@@ -272,7 +275,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.Powerbuilder
                         {
                             // the define path could be { path to pb target Folder/name} AND NOT! { path to pb target Folder/name.ext }
                             // so Let's try to get the Pb folder using the localPath
-                            string newPath = svnPath.Replace(extension, String.Empty);
+                            string newPath = svnPath.Substring(0, svnPath.Length - extension.Length);
                             scItem = this.GetItem(newPath);
                             originalPath = newPath;
                         }
@@ -313,7 +316,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.Powerbuilder
                             vefile.CreateDate = scItem.LastModification;
                             var targetFile = new DirectoryInfo(targetFileLocalPath).EnumerateFiles().FirstOrDefault();
                             var encoding = this.Encoding;
-                            if (encoding == null)
+                            if (encoding == null && targetFile != null)
                             {
                                 using (var reader = new StreamReader(targetFile.FullName))
                                 {
@@ -395,6 +398,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.Powerbuilder
             catch (Exception ex)
             {
                 VETraceHelper.WriteException(ex);
+                throw;
             }
         }
 
@@ -433,6 +437,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.Powerbuilder
                     myCred = new NetworkCredential(username, this.SourceControlConnection.Password, domain);
                 }
 
+                this.Client?.Dispose();
                 this.Client = new SvnClient();
                 var uri = new Uri(this.SourceControlConnection.ServerURL);
                 this.Client.Authentication.DefaultCredentials = myCred;
@@ -452,6 +457,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.Powerbuilder
                     returnVar = false;
                 }
 
+                this.IsSVNConnected = returnVar;
                 return returnVar;
             }
             catch (Exception ex)
@@ -472,6 +478,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.Powerbuilder
         public List<string> GetPblList(string pbTargetSVNPath)
         {
             List<string> returnVar = new List<string>();
+            string tempFolder = null;
             try
             {
                 var index = pbTargetSVNPath.LastIndexOf('/');
@@ -480,7 +487,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.Powerbuilder
                 VESVNSourceControlItem rootItem = this.GetItem(pbTargetSVNPath);
                 if (rootItem != null)
                 {
-                    var tempFolder = Path.Combine(VEFileSystemHelper.GetTempFolder(), Guid.NewGuid().ToString());
+                    tempFolder = Path.Combine(VEFileSystemHelper.GetTempFolder(), Guid.NewGuid().ToString());
                     VEFileSystemHelper.CreateFolder(tempFolder);
 
                     var target = rootItem.Name;
@@ -522,6 +529,16 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.Powerbuilder
             catch (Exception ex)
             {
                 VETraceHelper.WriteException(ex);
+                if (tempFolder != null)
+                {
+                    try
+                    {
+                        VEFileSystemHelper.DeleteFolder(tempFolder, true);
+                    }
+                    catch
+                    {
+                    }
+                }
             }
 
             return returnVar;
@@ -554,7 +571,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.Powerbuilder
                     }
                     processFiles.Add(file);
                     string extension = Path.GetExtension(file);
-                    var pbNameWithoutExt = file.Replace(extension, String.Empty);
+                    var pbNameWithoutExt = file.Substring(0, file.Length - extension.Length);
 
                     if (extension.ToUpperInvariant().EndsWith("PBL"))
                     {
@@ -562,6 +579,11 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.Powerbuilder
                         if (scItem == null)
                         {
                             scItem = this.GetItem(pbNameWithoutExt);
+                        }
+
+                        if (scItem == null)
+                        {
+                            continue;
                         }
 
                         var tempFolder = VEFileSystemHelper.GetTempSourceCode();
@@ -679,6 +701,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.Powerbuilder
             catch (Exception ex)
             {
                 VETraceHelper.WriteException(ex);
+                throw;
             }
         }
 
