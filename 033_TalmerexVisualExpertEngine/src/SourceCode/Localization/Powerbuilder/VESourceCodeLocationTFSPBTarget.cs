@@ -262,7 +262,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.Powerbuilder
                     var file = TFVCHttpClient.GetItemAsync(serverNodePath, includeContentMetadata: false).Result;
                     if (!file.IsFolder)
                     {
-                        Stream stream = TFVCHttpClient.GetItemContentAsync(serverNodePath, includeContentMetadata: true).Result;
+                        using (Stream stream = TFVCHttpClient.GetItemContentAsync(serverNodePath, includeContentMetadata: true).Result)
                         using (var fileStream = new FileStream(filePath, FileMode.Create, FileAccess.Write))
                         {
                             stream.CopyTo(fileStream);
@@ -329,7 +329,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.Powerbuilder
                         {
                             string newLocalFileName = child.Path.Replace("$", localFileName);
                             child.LocalFileName = newLocalFileName;
-                            Stream stream = TFVCHttpClient.GetItemContentAsync((child as VETFSSourceControlItem).Path, includeContentMetadata: true).Result;
+                            using (Stream stream = TFVCHttpClient.GetItemContentAsync((child as VETFSSourceControlItem).Path, includeContentMetadata: true).Result)
                             using (var fileStream = new FileStream(newLocalFileName, FileMode.Create, FileAccess.Write))
                             {
                                 stream.CopyTo(fileStream);
@@ -482,7 +482,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.Powerbuilder
                         if (item == null)
                         {
                             string storageLocation = Path.Combine(Path.GetDirectoryName(sourceTfs),
-                                Path.GetFileNameWithoutExtension(sourceTfs));
+                                Path.GetFileNameWithoutExtension(sourceTfs)).Replace("\\", "/");
                             item = this.GetItem(storageLocation);
                             targetStorageLocation = storageLocation;
 
@@ -531,6 +531,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.Powerbuilder
                             {
                                 using (StreamReader sr = new StreamReader(file.FullName))
                                 {
+                                    sr.Peek();
                                     encoding = sr.CurrentEncoding;
                                 }
                             }
@@ -575,6 +576,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.Powerbuilder
                             {
                                 using (StreamReader sr = new StreamReader(tfsTargetStorageLocation))
                                 {
+                                    sr.Peek();
                                     encoding = sr.CurrentEncoding;
                                 }
                             }
@@ -715,7 +717,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.Powerbuilder
                     {
                         listOfStorageLocationAnalyzed.Add(sourceTfs);
                     }
-                    string realPath = Path.Combine(Path.GetDirectoryName(sourceTfs), Path.GetFileNameWithoutExtension(sourceTfs));
+                    string realPath = Path.Combine(Path.GetDirectoryName(sourceTfs), Path.GetFileNameWithoutExtension(sourceTfs)).Replace("\\", "/");
                     string extension = Path.GetExtension(sourceTfs);
                     // A library extension that is also a PowerBuilder component extension is
                     // counted twice: once for its contents and once more below.
