@@ -292,9 +292,16 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl.Cod
 				};
 				var responseGetFolder = Client.GetFolder(requestGetFolder);
 
-				// Only subfolders are visited, so target files sitting at the root are never added
-				// to the list.
+				// Subfolders are visited recursively; target files sitting at the root are added
+				// below.
 				GetPBTInSubStructure(SourceControlBranch, selectedRepository, selectedBranch, responseGetFolder.SubFolders, pbtTargetPurgeList);
+
+				foreach (var file in responseGetFolder.Files)
+				{
+					string fileDisplayName = Path.GetFileName(file.AbsolutePath);
+					if (VESourceCodeLocationPBTarget.IsPBTargetOrProjectFile(fileDisplayName))
+						pbtTargetPurgeList.Add(CreateSourceControlItem(SourceControlBranch, fileDisplayName, file.AbsolutePath, false));
+				}
 
 				return pbtTargetPurgeList;
 			}
@@ -355,10 +362,8 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl.Cod
 				foreach (var entry in this.Entries)
 					stringBuilder.Append(entry.Path);
 
-				// StringBuilder does not override GetHashCode, so this is a per-instance reference
-				// hash and not a hash of the built text. The value differs on every call, even for
-				// identical entries.
-				return stringBuilder.GetHashCode();
+				// The hash is taken from the built text, so identical entries give the same value.
+				return stringBuilder.ToString().GetHashCode();
 			}
 			catch (Exception ex)
 			{
@@ -456,7 +461,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl.Cod
 				// check the connection
 				string message;
 				// The result is ignored; if the connection fails, each GetItem call returns null
-				// and the loop throws, which the outer catch block logs.
+				// and that file is skipped.
 				this.CheckConnection(out message);
 
 				// Holds both PBL folder paths and single file paths, so a folder or file met again
@@ -488,6 +493,11 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl.Cod
 						this.ThrowIfCancellationRequested();
 
 						var item = this.GetItem(x);
+						if (item == null)
+						{
+							VETraceHelper.Write("Unable to retrieve item : {0}", x);
+							return;
+						}
 
 						// Remote paths use '/', and they are turned into Windows separators below
 						// the storage folder. For example "app/lib.pbl" with storage "C:\s\e_1"
@@ -510,9 +520,19 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl.Cod
 
 						ProgressMessage = string.Format("Processing item : {0}", item.Name);
 
-						// DownloadItem logs and swallows its own errors, so a failed download can
-						// leave the file missing while it is still mapped here.
+						// DownloadItem logs and swallows its own errors, so a file missing after
+						// it is reported and not mapped.
 						this.DownloadItem(item, fullName);
+						if (!System.IO.File.Exists(fullName))
+						{
+							var downloadWarning = string.Format("Failed to download item : {0}", item.Path);
+							VETraceHelper.Write(downloadWarning);
+							if (this.AddInfoProgress != null)
+							{
+								this.AddInfoProgress.AddWarning(downloadWarning, downloadWarning);
+							}
+							return;
+						}
 						item.LocalFileName = fullName;
 						var fi = new FileInfo(fullName);
 						// FileInfo does not override equality, so this key check compares
@@ -829,9 +849,14 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl.Cod
 					}
 				}
 			}
+			catch (OperationCanceledException)
+			{
+				throw;
+			}
 			catch (Exception ex)
 			{
 				VETraceHelper.WriteException(ex);
+				throw;
 			}
 		}
 
@@ -1092,9 +1117,9 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl.Cod
 			}
 		}
 		/// <summary>
-		/// Recursive full walk from parentNode. A subfolder's files are added here and then again
-		/// by the recursive call on that subfolder, so each file below the first level appears
-		/// twice.
+		/// Recursive full walk from parentNode. A subfolder's files are added here, and the
+		/// recursive call on that subfolder skips files already present, so each file appears
+		/// once.
 		/// </summary>
 		public void ExploreAllChild(VESourceControlItem parentNode)
 		{
@@ -1114,6 +1139,8 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl.Cod
 				foreach (var file in filesList)
 				{
 					string fileDisplayName = Path.GetFileName(file.AbsolutePath);
+					if (parentNode.Children.Any(c => c.Path == file.AbsolutePath))
+						continue;
 					var item = CreateSourceControlItem(parentNode, fileDisplayName, file.AbsolutePath, false);
 				}
 
@@ -1198,8 +1225,14 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl.Cod
 				var responseGetFolder = Client.GetFolder(requestGetFolder);
 
 				// Recurses into every folder, so each folder costs one GetFolder request.
-				// Root-level files are not added.
+				// Root-level files are added below.
 				GetRepositorySubStructure(SourceControlBranch, selectedRepository, selectedBranch, responseGetFolder.SubFolders);
+
+				foreach (var file in responseGetFolder.Files)
+				{
+					string fileDisplayName = Path.GetFileName(file.AbsolutePath);
+					CreateSourceControlItem(SourceControlBranch, fileDisplayName, file.AbsolutePath, false);
+				}
 
 
 
