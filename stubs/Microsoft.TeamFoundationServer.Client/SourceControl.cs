@@ -161,9 +161,9 @@ namespace Microsoft.TeamFoundation.SourceControl.WebApi
         }
 
         public Task<List<GitItem>> GetItemsAsync(string repositoryId, string scopePath, VersionControlRecursionType? recursionLevel = null,
-            GitVersionDescriptor versionDescriptor = null, CancellationToken cancellationToken = default)
+            bool? latestProcessedChange = null, GitVersionDescriptor versionDescriptor = null, CancellationToken cancellationToken = default)
         {
-            Dictionary<string, object> query = Query(null, recursionLevel, versionDescriptor);
+            Dictionary<string, object> query = Query(null, recursionLevel, versionDescriptor, latestProcessedChange: latestProcessedChange);
             query["scopePath"] = scopePath;
             return GetListAsync<GitItem>("_apis/git/repositories/" + Uri.EscapeDataString(repositoryId) + "/items", query, cancellationToken);
         }
@@ -171,7 +171,7 @@ namespace Microsoft.TeamFoundation.SourceControl.WebApi
         public Task<List<GitItem>> GetItemsAsync(Guid repositoryId, string scopePath, VersionControlRecursionType? recursionLevel = null,
             GitVersionDescriptor versionDescriptor = null, CancellationToken cancellationToken = default)
         {
-            return GetItemsAsync(repositoryId.ToString(), scopePath, recursionLevel, versionDescriptor, cancellationToken);
+            return GetItemsAsync(repositoryId.ToString(), scopePath, recursionLevel, versionDescriptor: versionDescriptor, cancellationToken: cancellationToken);
         }
     }
 }

@@ -25,6 +25,26 @@ namespace Microsoft.VisualStudio.Services.Common
             Credentials = credentials;
         }
 
+        public VssCredentials(WindowsCredential windowsCredential) : this(windowsCredential?.Credentials)
+        {
+            Windows = windowsCredential;
+        }
+
+        public ICredentials Credentials { get; private set; }
+
+        /// <summary>
+        /// Set for Windows (NTLM/Negotiate) sign-in; the credentials then go to the handler, not into a Basic header.
+        /// </summary>
+        public WindowsCredential Windows { get; private set; }
+    }
+
+    public class WindowsCredential
+    {
+        public WindowsCredential(ICredentials credentials)
+        {
+            Credentials = credentials;
+        }
+
         public ICredentials Credentials { get; private set; }
     }
 
@@ -94,6 +114,10 @@ namespace Microsoft.VisualStudio.Services.WebApi
 
         internal static HttpClient CreateHttpClient(VssCredentials credentials, Uri baseUrl)
         {
+            if (credentials?.Windows != null)
+            {
+                return new HttpClient(new HttpClientHandler { Credentials = credentials.Windows.Credentials });
+            }
             HttpClient client = new HttpClient();
             NetworkCredential credential = credentials?.Credentials?.GetCredential(baseUrl, "Basic");
             if (credential != null)

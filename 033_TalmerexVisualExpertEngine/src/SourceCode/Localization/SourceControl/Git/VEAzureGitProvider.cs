@@ -49,7 +49,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl.Git
                 }
 
 
-                var connection = new VssConnection(new Uri(SourceControlConnection.ServerURL), new VssBasicCredential(networkCredential));
+                var connection = new VssConnection(new Uri(SourceControlConnection.ServerURL), SourceControlConnection.IsWindowsAuthentication ? new VssCredentials(new WindowsCredential(networkCredential)) : (VssCredentials)new VssBasicCredential(networkCredential));
                 // Blocks until the handshake finishes, so this must not run on a thread that the
                 // continuation needs.
                 connection.ConnectAsync().SyncResult();
@@ -100,7 +100,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl.Git
                 // provider.
                 System.Net.ServicePointManager.SecurityProtocol =  SecurityProtocolType.Tls12 | SecurityProtocolType.Tls13;
 
-                var connection = new VssConnection(new Uri(SourceControlConnection.ServerURL), new VssBasicCredential(networkCredential));
+                var connection = new VssConnection(new Uri(SourceControlConnection.ServerURL), SourceControlConnection.IsWindowsAuthentication ? new VssCredentials(new WindowsCredential(networkCredential)) : (VssCredentials)new VssBasicCredential(networkCredential));
                 connection.ConnectAsync().SyncResult();
                 if (connection.HasAuthenticated) {
                     message = "Connection established successfully.";
@@ -156,7 +156,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl.Git
                     VersionType = GitVersionType.Branch,
                     Version = BranchName,
                 };
-                var stream = Client.GetItemContentAsync(RepositoryId, sourceControlItem.Path, versionDescriptor: versionDesc).Result;
+                using (var stream = Client.GetItemContentAsync(RepositoryId, sourceControlItem.Path, versionDescriptor: versionDesc).Result)
 
 
                 // FileMode.Create overwrites an existing file. It does not create missing parent
@@ -195,7 +195,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl.Git
                     // carries a LocalFileName.
                     child.LocalFileName = localAssoluteFile;
 
-                    var stream = Client.GetItemContentAsync(RepositoryId, child.Path, versionDescriptor: versionDesc).Result;
+                    using (var stream = Client.GetItemContentAsync(RepositoryId, child.Path, versionDescriptor: versionDesc).Result)
 
 
                     using (var fileStream = new FileStream(localAssoluteFile, FileMode.Create, FileAccess.Write)) {
@@ -473,14 +473,14 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl.Git
                 // Recursion None returns just the item at the path, so the first entry is that
                 // item.
                 List<GitItem> gitItems = this.Client.GetItemsAsync(RepositoryId, file, VersionControlRecursionType.None,
-                    versionDescriptor: versionDesc).Result;
+                    latestProcessedChange: true, versionDescriptor: versionDesc).Result;
                 var itemConfig = gitItems.FirstOrDefault();
 
                 if (itemConfig != null) {
                     return new VEGitSourceControlItem
                     {
                         Path = itemConfig.Path,
-                        Size = itemConfig.Content.Length,
+                        Size = itemConfig.Content != null ? itemConfig.Content.Length : 0,
                         LastModification = itemConfig.LatestProcessedChange.Committer.Date,
                         IsFolder = itemConfig.IsFolder,
                         ID=itemConfig.ObjectId
