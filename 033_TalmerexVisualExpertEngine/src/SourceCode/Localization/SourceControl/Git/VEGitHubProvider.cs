@@ -195,9 +195,11 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl.Git
                 // returns null.
                 RepositoryContent fileContent = GetRepositoryContentItem(sourceControlItem.Path, repoId);
                 var downloadUrl = fileContent.DownloadUrl;
-                var client = new WebClient();
-                var data = client.DownloadData(downloadUrl);
-                return new MemoryStream(data);
+                using (var client = new WebClient())
+                {
+                    var data = client.DownloadData(downloadUrl);
+                    return new MemoryStream(data);
+                }
             }
             catch (Exception ex)
             {
@@ -227,8 +229,10 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl.Git
                 var repoId = long.Parse(RepositoryId);
                 RepositoryContent fileContent = GetRepositoryContentItem(sourceControlItem.Path, repoId);
                 var downloadUrl = fileContent.DownloadUrl;
-                var client = new WebClient();
-                client.DownloadFile(downloadUrl, filePath);
+                using (var client = new WebClient())
+                {
+                    client.DownloadFile(downloadUrl, filePath);
+                }
             }
             catch (Exception ex)
             {
@@ -266,8 +270,10 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl.Git
                         var repoId = long.Parse(RepositoryId);
                         RepositoryContent fileContent = GetRepositoryContentItem(child.Path, repoId);                       
                         var downloadUrl = fileContent.DownloadUrl;
-                        var client = new WebClient();
-                        client.DownloadFile(downloadUrl,localFilePath);
+                        using (var client = new WebClient())
+                        {
+                            client.DownloadFile(downloadUrl,localFilePath);
+                        }
                     }
                 }
             }
@@ -341,8 +347,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl.Git
                 RepositoryContent result = null;
 
                 // Root-level files have no directory part, so they are looked up by listing the
-                // branch root. Nested files list their parent folder instead, and that listing is
-                // not given BranchName.
+                // branch root. Nested files list their parent folder on BranchName instead.
                 string directory = System.IO.Path.GetDirectoryName(file);
                 if (string.IsNullOrEmpty(directory))
                 {
@@ -354,8 +359,8 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl.Git
                 else
                 {
                     // Path.GetDirectoryName on Windows returns backslash separators. For
-                    // "a/b/c.txt" it gives "a\b", which is then sent as the folder path.
-                    var branchItems = Client.Repository.Content.GetAllContents(repositoryId, directory).Result;
+                    // "a/b/c.txt" it gives "a\b", which is turned back into "a/b" before it is sent.
+                    var branchItems = Client.Repository.Content.GetAllContentsByRef(repositoryId, directory.Replace('\\', '/'), BranchName).Result;
                     result = branchItems.ToList().FirstOrDefault(x => x.Path == file);
                 }
                 return result;
@@ -442,8 +447,12 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl.Git
                     else if (item.Type == ContentType.File)
                     {
                         // Each file costs one more request through GetItem, which lists its parent
-                        // folder again. A null from GetItem is added to Children as is.
-                        nodeBranch.Children.Add(GetItem(item.Path));
+                        // folder again. A null from GetItem is not added.
+                        var fileItem = GetItem(item.Path);
+                        if (fileItem != null)
+                        {
+                            nodeBranch.Children.Add(fileItem);
+                        }
                     }
                     else
                     {
@@ -475,10 +484,8 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl.Git
                 // expanded here.
                 if(parentNode == null || string.IsNullOrEmpty(parentNode.Path)) return;
 
-                // Contents are requested by the login's own account name and RepositoryName. This
-                // only resolves repositories owned by the logged-in user, and RepositoryName must
-                // already be set.
-                IReadOnlyList<RepositoryContent> itemList = Client.Repository.Content.GetAllContents(Client.Credentials.Login, RepositoryName, parentNode.Path).Result;
+                // Contents are requested by repository id on BranchName.
+                IReadOnlyList<RepositoryContent> itemList = Client.Repository.Content.GetAllContentsByRef(long.Parse(RepositoryId), parentNode.Path, BranchName).Result;
 
                 foreach (var item in itemList)
                 {
@@ -494,7 +501,11 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl.Git
                     }
                     else if (item.Type == ContentType.File)
                     {
-                        parentNode.Children.Add(GetItem(item.Path));
+                        var fileItem = GetItem(item.Path);
+                        if (fileItem != null)
+                        {
+                            parentNode.Children.Add(fileItem);
+                        }
                     }
                     else
                     {
@@ -519,7 +530,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl.Git
                 {
                     SetRepositoryName();
                 }
-                IReadOnlyList<RepositoryContent> itemList = Client.Repository.Content.GetAllContents(Client.Credentials.Login, RepositoryName, parentNode.Path).Result;
+                IReadOnlyList<RepositoryContent> itemList = Client.Repository.Content.GetAllContentsByRef(long.Parse(RepositoryId), parentNode.Path, BranchName).Result;
 
                 foreach (var item in itemList)
                 {
@@ -537,7 +548,11 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl.Git
                     }
                     else if (item.Type == ContentType.File)
                     {
-                        parentNode.Children.Add(GetItem(item.Path));
+                        var fileItem = GetItem(item.Path);
+                        if (fileItem != null)
+                        {
+                            parentNode.Children.Add(fileItem);
+                        }
                     }
                     else
                     {
@@ -599,7 +614,11 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl.Git
                     }
                     else if (item.Type == ContentType.File)
                     {
-                        nodeBranch.Children.Add(GetItem(item.Path));
+                        var fileItem = GetItem(item.Path);
+                        if (fileItem != null)
+                        {
+                            nodeBranch.Children.Add(fileItem);
+                        }
                     }
                     else
                     {
@@ -773,7 +792,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl.Git
 
                 // The folder is added to the tree before its listing is fetched. If the request
                 // fails, an empty folder node remains.
-                IReadOnlyList<RepositoryContent> itemList = Client.Repository.Content.GetAllContents(Client.Credentials.Login, name, directoryItem.Path).Result;
+                IReadOnlyList<RepositoryContent> itemList = Client.Repository.Content.GetAllContentsByRef(long.Parse(RepositoryId), directoryItem.Path, BranchName).Result;
 
                 foreach (var i in itemList)
                 {
@@ -784,7 +803,11 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl.Git
                     }
                     else if (i.Type == ContentType.File)
                     {
-                        item.Children.Add(GetItem(i.Path));
+                        var fileItem = GetItem(i.Path);
+                        if (fileItem != null)
+                        {
+                            item.Children.Add(fileItem);
+                        }
                     }
                     else
                     {
@@ -808,7 +831,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl.Git
             {
                 VESourceControlItem item = CreateSourceControlItem(parentItem, directoryItem.Name, directoryItem.Path, true);
 
-                IReadOnlyList<RepositoryContent> itemList = Client.Repository.Content.GetAllContents(Client.Credentials.Login, name, directoryItem.Path).Result;
+                IReadOnlyList<RepositoryContent> itemList = Client.Repository.Content.GetAllContentsByRef(long.Parse(RepositoryId), directoryItem.Path, BranchName).Result;
 
                 foreach (var i in itemList)
                 {
