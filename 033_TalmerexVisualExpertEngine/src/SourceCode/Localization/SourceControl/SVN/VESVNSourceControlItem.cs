@@ -7,7 +7,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl.SVN
 {
 	[ProtoContract]
 	[Serializable]
-	public class VESVNSourceControlItem : VESourceControlItem
+	public class VESVNSourceControlItem : VESourceControlItem, ISerializable
 	{
 		/// <summary>
 		///   Contructeur par défaut soutenant la sérialisation binaire
@@ -45,6 +45,10 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl.SVN
 		private VESVNSourceControlItem(SerializationInfo info, StreamingContext context)
 			: base(info, context)
 		{
+			if (Talmerex.VisualExpert.Engine.Tools.VESerializeHelper.IsSerializationInfoContainsField(info, "LastModification"))
+				LastModification = info.GetDateTime("LastModification");
+			if (Talmerex.VisualExpert.Engine.Tools.VESerializeHelper.IsSerializationInfoContainsField(info, "Size"))
+				Size = info.GetInt64("Size");
 		}
 
 		/// <summary>
@@ -54,8 +58,10 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl.SVN
 		/// <param name = "context">Contexte de sérialisation</param>
 		public new void GetObjectData(SerializationInfo info, StreamingContext context)
 		{
-			// Writes only what the base class serializes.
+			// Writes what the base class serializes, then this item's own data.
 			base.GetObjectData(info, context);
+			info.AddValue("LastModification", LastModification);
+			info.AddValue("Size", Size);
 		}
 
 		#region Get/Set
