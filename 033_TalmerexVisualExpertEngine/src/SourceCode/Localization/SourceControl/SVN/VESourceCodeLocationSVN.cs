@@ -83,6 +83,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl.SVN
 
                 // Every call creates a fresh client and replaces the previous one. Callers that
                 // hold on to Client afterwards see the new instance.
+                this.Client?.Dispose();
                 this.Client = new SharpSvn.SvnClient();
 
                 System.Uri serverUri = new System.Uri(this.SourceControlConnection.ServerURL);
@@ -166,6 +167,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl.SVN
                         this.SourceControlConnection.Password, domainName);
                 }
 
+                this.Client?.Dispose();
                 this.Client = new SharpSvn.SvnClient();
 
                 System.Uri serverUri = new System.Uri(this.SourceControlConnection.ServerURL);
@@ -242,8 +244,8 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl.SVN
                     {
                         // The listing of a URL also returns the target itself. That row fills the
                         // parent's date, size and SVN item instead of becoming a child. Here the
-                        // paths must match exactly, including any trailing slash and case.
-                        if (serverUri.LocalPath == item.Uri.LocalPath)
+                        // trailing slashes and case are ignored.
+                        if (serverUri.LocalPath.TrimEnd('/').Equals(item.Uri.LocalPath.TrimEnd('/'), StringComparison.OrdinalIgnoreCase))
                         {
                             parentItem.LastModification = item.Entry.Time;
                             parentItem.Size = item.Entry.FileSize;
@@ -442,9 +444,14 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl.SVN
 
                         this.ThrowIfCancellationRequested();
 
-                        // GetItem returns null when the URL cannot be listed. The next steps
-                        // assume an item was found.
+                        // GetItem returns null when the URL cannot be listed. Such URLs are
+                        // traced and skipped.
                         var item = GetItem(x);
+                        if (item == null)
+                        {
+                            VETraceHelper.Write("Item not found on SVN Server. {0}", x);
+                            return;
+                        }
                         var uri = new SvnUriTarget(x);
                         var localPath = uri.Uri.LocalPath.TrimStart('/').Replace('/', '\\');
                         var file = Path.Combine(entryStorageLocation, localPath);
@@ -640,7 +647,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl.SVN
                                     sourceCode.CreateDate = mappedSourceItem.LastModification;
 
                                     // Setting encoding of files
-                                    var fileStream = new FileStream(mappedSourceItem.LocalFileName, FileMode.Open);
+                                    using var fileStream = new FileStream(mappedSourceItem.LocalFileName, FileMode.Open);
                                     // A configured encoding wins. Otherwise the reader's
                                     // CurrentEncoding is stored as a code page.
                                     Encoding encoding = this.Encoding;
@@ -648,6 +655,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl.SVN
                                     {
                                         using (var sr = new StreamReader(fileStream))
                                         {
+                                            sr.Peek();
                                             encoding = sr.CurrentEncoding;
                                         }
                                     }
@@ -720,12 +728,13 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl.SVN
                                 sourceCode.CreateDate = mappedSourceItem.LastModification;
 
                                 // Setting encoding of files
-                                var fileStream = new FileStream(mappedSourceItem.LocalFileName, FileMode.Open);
+                                using var fileStream = new FileStream(mappedSourceItem.LocalFileName, FileMode.Open);
                                 Encoding encoding = this.Encoding;
                                 if (encoding == null)
                                 {
                                     using (var sr = new StreamReader(fileStream))
                                     {
+                                        sr.Peek();
                                         encoding = sr.CurrentEncoding;
                                     }
                                 }
@@ -807,6 +816,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl.SVN
                     {
                         using (var sr = new StreamReader(firstFile.FullName))
                         {
+                            sr.Peek();
                             encoding = sr.CurrentEncoding;
                         }
                     }
