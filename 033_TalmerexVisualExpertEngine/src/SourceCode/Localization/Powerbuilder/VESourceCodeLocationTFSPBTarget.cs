@@ -141,7 +141,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.Powerbuilder
 
                 uri = new Uri(SourceControlConnection.ServerURL);
                 VssConnection = new VssConnection(uri,
-                                new Microsoft.VisualStudio.Services.Common.VssBasicCredential(networkCred));
+                                SourceControlConnection.IsWindowsAuthentication ? new Microsoft.VisualStudio.Services.Common.VssCredentials(new Microsoft.VisualStudio.Services.Common.WindowsCredential(networkCred)) : (Microsoft.VisualStudio.Services.Common.VssCredentials)new Microsoft.VisualStudio.Services.Common.VssBasicCredential(networkCred));
                 VssConnection.ConnectAsync().SyncResult();
 
                 if (VssConnection.HasAuthenticated)
@@ -181,7 +181,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.Powerbuilder
             {
                 ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls | SecurityProtocolType.Tls11 | SecurityProtocolType.Tls12;
                 VssConnection = new VssConnection(uri,
-                               new Microsoft.VisualStudio.Services.Common.VssBasicCredential(networkCred));
+                               SourceControlConnection.IsWindowsAuthentication ? new Microsoft.VisualStudio.Services.Common.VssCredentials(new Microsoft.VisualStudio.Services.Common.WindowsCredential(networkCred)) : (Microsoft.VisualStudio.Services.Common.VssCredentials)new Microsoft.VisualStudio.Services.Common.VssBasicCredential(networkCred));
                 VssConnection.ConnectAsync().SyncResult();
 
                 if (VssConnection.HasAuthenticated)

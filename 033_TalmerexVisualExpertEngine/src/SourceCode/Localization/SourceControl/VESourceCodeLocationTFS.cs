@@ -465,7 +465,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl
                 uri = new Uri(SourceControlConnection.ServerURL);
                 // Each call builds a new connection and replaces the previous one, and every
                 // caller of CheckConnection triggers this.
-                VssConnection = new VssConnection(uri, new VssBasicCredential(networkCred));
+                VssConnection = new VssConnection(uri, SourceControlConnection.IsWindowsAuthentication ? new VssCredentials(new WindowsCredential(networkCred)) : (VssCredentials)new VssBasicCredential(networkCred));
                 VssConnection.ConnectAsync().SyncResult();
                 if (VssConnection.HasAuthenticated)
                 {
@@ -512,7 +512,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl
                 // ServicePointManager.SecurityProtocol is a static setting, so it affects every
                 // later HTTP connection in the process, not only this one.
                 ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12 | SecurityProtocolType.Tls13;
-                VssConnection = new VssConnection(uri, new VssBasicCredential(networkCred));
+                VssConnection = new VssConnection(uri, SourceControlConnection.IsWindowsAuthentication ? new VssCredentials(new WindowsCredential(networkCred)) : (VssCredentials)new VssBasicCredential(networkCred));
                 VssConnection.ConnectAsync().SyncResult();
                 if (VssConnection.HasAuthenticated)
                 {
@@ -625,7 +625,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl
                         if (sourceItem != null)
                         {
                             // download file
-                            string downloadPath = x.Replace("$", entryStorageLocation).Replace('/', '\\');
+                            string downloadPath = (x.StartsWith("$") ? entryStorageLocation + x.Substring(1) : x).Replace('/', '\\');
                             string directoryName = Path.GetDirectoryName(downloadPath);
                             if (!Directory.Exists(directoryName))
                             {
@@ -811,10 +811,12 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl
                                 {
                                     using (StreamReader sr = new StreamReader(stream))
                                     {
+                                        sr.Peek();
                                         encoding = sr.CurrentEncoding;
                                     }
 
                                 }
+                                stream.Dispose();
 
                                 if (encoding != null) sourceCode.SetMetadata(VEAttributeType.Encoding, encoding.CodePage);
                                 sourceCode.SetMetadata(VEAttributeType.SourceControlFullPath, sourceItem.ServerItem);
@@ -867,9 +869,11 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl
                                     {
                                         using (StreamReader sr = new StreamReader(stream))
                                         {
+                                            sr.Peek();
                                             encoding = sr.CurrentEncoding;
                                         }
                                     }
+                                    stream.Dispose();
 
                                     if (encoding != null) sourceCode.SetMetadata(VEAttributeType.Encoding, encoding.CodePage);
                                     sourceCode.SetMetadata(VEAttributeType.SourceControlFullPath, sourceItem.ServerItem);
@@ -943,6 +947,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl
                     {
                         using (var sr = new StreamReader(firstFile.FullName))
                         {
+                            sr.Peek();
                             encoding = sr.CurrentEncoding;
                         }
                     }
@@ -1240,6 +1245,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl
                         var content = TFVCHttpClient.GetItemContentAsync(serverNodePath, includeContent: true).Result;
                         // FileMode.Create overwrites an existing file at filePath. A missing
                         // target directory throws, and the error is only traced.
+                        using (content)
                         using (var fs = new FileStream(filePath, FileMode.Create, FileAccess.Write))
                         {
                             content.CopyTo(fs);
