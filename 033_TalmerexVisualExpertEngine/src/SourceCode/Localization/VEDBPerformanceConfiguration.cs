@@ -47,6 +47,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization {
             : this() {
             try {
                 Duration = (TimeSpan)info.GetValue("Duration", typeof(TimeSpan));
+                FolderPath = info.GetString("FolderPath");
             }
             catch (Exception ex) {
                 Engine.Tools.VETraceHelper.WriteException(ex);
@@ -59,6 +60,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization {
         /// <param name="context"></param>
         public void GetObjectData(SerializationInfo info, StreamingContext context) {
             info.AddValue("Duration", Duration);
+            info.AddValue("FolderPath", FolderPath);
         }
     }
 }
