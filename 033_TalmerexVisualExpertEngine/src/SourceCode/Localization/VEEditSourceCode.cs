@@ -216,6 +216,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization {
             }
             catch (Exception ex) {
                 VETraceHelper.WriteException(ex);
+                throw;
             }
         }
 
