@@ -366,7 +366,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization
             // and the whole deserialization fails. The entries after them are optional.
             this.VELanguage = (VELanguage)info.GetValue("VELanguage", typeof(VELanguage));
             Version version = (Version)info.GetValue("Version", typeof(Version));
-            this.VersionStr = version.ToString();
+            this.VersionStr = Convert.ToString(version);
             this.Name = info.GetString("Name");
             this.SourceType = info.GetString("SourceType");
             try
@@ -816,13 +816,13 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization
                         sourceCode.StorageTypeId = (int)VEStorageType.File;
                         sourceCode.Language =this.VELanguage;
                         Encoding encoding = this.Encoding;
-                        // With no configured encoding, the reader's default encoding is taken
-                        // before anything has been read, so the file content is not actually
-                        // detected.
+                        // With no configured encoding, the reader peeks at the file first so
+                        // that a byte-order mark can set the detected encoding.
                         if (encoding == null)
                         {
                             using (StreamReader sr = new StreamReader(fileInfo.FullName))
                             {
+                                sr.Peek();
                                 encoding = sr.CurrentEncoding;
                             }
                         }
@@ -914,6 +914,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization
                         {
                             using (StreamReader sr = new StreamReader(fileInfo.FullName))
                             {
+                                sr.Peek();
                                 encoding = sr.CurrentEncoding;
                             }
                         }
