@@ -148,7 +148,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization
         /// <summary>
         /// Indicates if approximate function resolutions are enabled.
         /// </summary>
-        [ProtoMember(5)]
+        [ProtoMember(5, IsRequired = true)]
         public bool IsEnableApproximateFunctionResolutions { get; set; }
 
         /// <summary>
