@@ -48,6 +48,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization
 		private int _analyseID = -1;
 
 		object _lockSourceCodeRecording = new object();
+		object _lockLineOfCode = new object();
 		VEAnalyseSetup _analyseSetup = null;
 		#endregion
 		#region Constructor
@@ -291,7 +292,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization
 			while (_extractingScheduler.IsRunning)
 			{
 				Progress.Secondary.TotalStep = Convert.ToInt32(_extractingScheduler.CompletedTasks + _extractingScheduler.WaitingTasks);
-				Progress.Secondary.CurrentStep = (int)_extractingScheduler.WaitingTasks;
+				Progress.Secondary.CurrentStep = Convert.ToInt32(_extractingScheduler.CompletedTasks);
 				Progress.Secondary.Title = $"Recording: {_sourceCodeRecordingScheduler.WaitingTasks} ,Extraction: {_sourceCodeExtractionScheduler.WaitingTasks}, ExtractedRecorder:{_sourceCodeExtractedRecorderScheduler.WaitingTasks}";
 				Thread.Sleep(200);
 				if (CancelToken.IsCancellationRequested) return;
@@ -302,7 +303,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization
 			while (!(!_extractingScheduler.IsRunning && !_gettingScheduler.IsRunning) || SourceCodeLocationTasks.Any(X=> !X.IsCompleted))
 			{
 				Progress.Secondary.TotalStep = Convert.ToInt32(_extractingScheduler.CompletedTasks + _extractingScheduler.WaitingTasks + _gettingScheduler.CompletedTasks + _gettingScheduler.WaitingTasks);
-				Progress.Secondary.CurrentStep = (int)_extractingScheduler.WaitingTasks + (int)_gettingScheduler.WaitingTasks;
+				Progress.Secondary.CurrentStep = Convert.ToInt32(_extractingScheduler.CompletedTasks + _gettingScheduler.CompletedTasks);
 				Progress.Secondary.Title = $"Waiting for the source code recording...";
 				Thread.Sleep(200);
 				if (CancelToken.IsCancellationRequested) return;
@@ -454,9 +455,8 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization
 							metaData = sourceCode.GetMetadata();
 							cmd.CommandText = query;
 							cmd.CommandType = CommandType.Text;
-							// Data is always written from sourceCode.Data, whatever
-							// NeedToRecordData says.
-							cmd.Parameters.AddWithValue("@Data", sourceCode.Data);
+							// Data is written only when NeedToRecordData says so; otherwise it is empty.
+							cmd.Parameters.AddWithValue("@Data", data);
 							cmd.Parameters.AddWithValue("@SourceCodeLocation_Id", sourceCode.SourceCodeLocation_Id);
 							cmd.Parameters.AddWithValue("@Metadata", metaData);
 							cmd.Parameters.AddWithValue("@CreateDate", sourceCode.CreateDate);
@@ -578,7 +578,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization
 		/// <summary>
 		/// Counts lines after trimming, so blank leading and trailing lines are left out. An empty
 		/// part still counts 1 because Split returns one element. Several recorder threads call
-		/// this and += is not atomic, so the total is not guarded against lost updates.
+		/// this, so the total is updated under a lock.
 		/// </summary>
 		private void AddLineOfCode(List<VESourceCodeExtracted> sourceCodes)
 		{
@@ -588,7 +588,11 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization
 				{
 					string s = item.SourceCode.Trim();
 
-					TotalLineOfCode += s.Split('\n').Count();
+					int count = s.Split('\n').Count();
+					lock (_lockLineOfCode)
+					{
+						TotalLineOfCode += count;
+					}
 				}
 			}
 			catch (Exception ex)
