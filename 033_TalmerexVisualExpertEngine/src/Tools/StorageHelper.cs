@@ -133,7 +133,7 @@ namespace Talmerex.VisualExpert.Engine.Tools
                 zipFile.CompressionLevel = CompressionLevel.BestCompression;
                 // The folder's last segment becomes the root folder inside the archive, so
                 // "C:\Data\Proj" is stored under "Proj\".
-                var directoryNameInArchive = Path.GetFileNameWithoutExtension(folderSource);
+                var directoryNameInArchive = Path.GetFileName(Path.TrimEndingDirectorySeparator(folderSource));
                 zipFile.AddDirectory(folderSource, directoryNameInArchive);
                 // Zip64 records are written only when size or entry count exceed the classic zip
                 // limits.
