@@ -191,7 +191,10 @@ namespace Talmerex.VisualExpert.Engine.Tools
                     // unchanged.
                     var locationList = VECommonSerializeHelper.TryDeserialize<List<VEProjectInfo>>(Convert.FromBase64String(locationData.Data));
 
-                    locationData.Data = VECommonSerializeHelper.ProtobufSerializeToString(locationList);
+                    if (locationList != null)
+                    {
+                        locationData.Data = VECommonSerializeHelper.ProtobufSerializeToString(locationList);
+                    }
                     // A single save per table. Rows are changed in memory during the loop and
                     // persisted together here.
                     sonataMasterEntities.SaveChanges();
@@ -966,7 +969,7 @@ namespace Talmerex.VisualExpert.Engine.Tools
             // this open connection.
             using (SonataProjectEntities sonataProjectEntities = new SonataProjectEntities(projectDatabaseCS))
             {
-                var conn = new SqlConnection(projectDatabaseCS);
+                using var conn = new SqlConnection(projectDatabaseCS);
                 conn.Open();
                 bool succeeded = new[]
                 {
