@@ -19,11 +19,11 @@ namespace Talmerex.VisualExpert.Engine.Tools
 		public void Execute(bool showWindow, out string output, out string error)
 		{
 			output = error = string.Empty;
+			// Creation of the output and error string builders
+			StringBuilder outputBuilder = new StringBuilder();
+			StringBuilder errorBuilder = new StringBuilder();
 			try
 			{
-				// Creation of the output and error string builders
-				StringBuilder outputBuilder = new StringBuilder();
-				StringBuilder errorBuilder = new StringBuilder();
 
 				// Seperate multiple commands from the variable at the seperat ion marker.
 				var commands = Commands.Split(Environment.NewLine, StringSplitOptions.RemoveEmptyEntries);
@@ -101,6 +101,9 @@ namespace Talmerex.VisualExpert.Engine.Tools
 			catch (Exception e)
 			{
 				VETraceHelper.WriteException(e);
+				errorBuilder.AppendLine(e.Message);
+				output = outputBuilder.ToString();
+				error = errorBuilder.ToString();
 			}
 		}
     }
