@@ -177,8 +177,16 @@ namespace Talmerex.VisualExpert.Engine.Tools
 				else if (File.Exists(filepath))
 				{
 					RecentProjects = VECommonSerializeHelper.XmlDeserializeFile<ObservableCollection<Project>>(filepath);
-					SaveRecentProjects(RecentProjects);
-					File.Delete(filepath);
+					try
+					{
+						VECommonSerializeHelper.ProtobufSerialize(RecentProjectsProtoPath, RecentProjects);
+						VEFileSystemHelper.SetFileSecurity(RecentProjectsProtoPath);
+						File.Delete(filepath);
+					}
+					catch (Exception ex)
+					{
+						VETraceHelper.WriteException(ex);
+					}
 				}
 				else
 				{
@@ -246,7 +254,8 @@ namespace Talmerex.VisualExpert.Engine.Tools
 					else if (File.Exists(filepath))
 					{
 						RegistrationDetails = VECommonSerializeHelper.XmlDeserializeFile<RegInfo>(filepath);
-						SaveRegistrationDetails(RegistrationDetails);
+						VECommonSerializeHelper.ProtobufSerialize(RegistrationDetailsProtoPath, RegistrationDetails);
+						VEFileSystemHelper.SetFileSecurity(RegistrationDetailsProtoPath);
 						File.Delete(filepath);
 					}
 				}
@@ -308,9 +317,17 @@ namespace Talmerex.VisualExpert.Engine.Tools
 
 					};
 
-					SaveGeneralApplicationSettings();
-					File.Delete(oldGeneralAppSetting1);
-					File.Delete(oldGeneralAppSetting2);
+					try
+					{
+						VECommonSerializeHelper.ProtobufSerialize(GeneralAppSettingProtoPath, GeneralApplicationSettings);
+						VEFileSystemHelper.SetFileSecurity(GeneralAppSettingProtoPath);
+						File.Delete(oldGeneralAppSetting1);
+						File.Delete(oldGeneralAppSetting2);
+					}
+					catch (Exception ex)
+					{
+						VETraceHelper.WriteException(ex);
+					}
 
 				}
 				else
@@ -339,6 +356,14 @@ namespace Talmerex.VisualExpert.Engine.Tools
 			catch (Exception e)
 			{
 				VETraceHelper.WriteException(e);
+				if (GeneralApplicationSettings == null)
+				{
+					GeneralApplicationSettings = new GeneralApplicationSettings();
+					GeneralApplicationSettings.SendStatisticInformation = true;
+					GeneralApplicationSettings.GeneralSettingsExportFilesFolder = VEFileSystemHelper.GetDefaultExportFolder();
+					GeneralApplicationSettings.IsCachingEnabled = true;
+					GeneralApplicationSettings.CacheBaseDirectory = VEFileSystemHelper.GetCacheBaseDirectory();
+				}
 			}
 		}
 
@@ -375,6 +400,7 @@ namespace Talmerex.VisualExpert.Engine.Tools
 			catch (Exception e)
 			{
 				VETraceHelper.WriteException(e);
+				DiagramZoomSettings = new DiagramZoomSettings();
 			}
 		}
 
@@ -467,6 +493,7 @@ namespace Talmerex.VisualExpert.Engine.Tools
 			catch (Exception e)
 			{
 				VETraceHelper.WriteException(e);
+				GuidedTourSettings = new GuidedTourSettings();
 			}
 		}
 
@@ -477,21 +504,19 @@ namespace Talmerex.VisualExpert.Engine.Tools
 				if (File.Exists(AnalysisHistorySettingsProtoPath))
 				{
 					AnalysisHistorySettings = VECommonSerializeHelper.ProtobufDeserialize<AnalysisHistorySettings>(AnalysisHistorySettingsProtoPath);
-				}
-				else
-				{
-					AnalysisHistorySettings = new AnalysisHistorySettings();
-					AnalysisHistorySettings.IsAbortedChecked = true;
-					AnalysisHistorySettings.IsCompletedChecked = true;
-					AnalysisHistorySettings.IsDeletedChecked = true;
-					AnalysisHistorySettings.IsErrorChecked = true;
-					AnalysisHistorySettings.IsOngoingChecked = true;
+					return;
 				}
 			}
 			catch (Exception e)
 			{
 				VETraceHelper.WriteException(e);
 			}
+			AnalysisHistorySettings = new AnalysisHistorySettings();
+			AnalysisHistorySettings.IsAbortedChecked = true;
+			AnalysisHistorySettings.IsCompletedChecked = true;
+			AnalysisHistorySettings.IsDeletedChecked = true;
+			AnalysisHistorySettings.IsErrorChecked = true;
+			AnalysisHistorySettings.IsOngoingChecked = true;
 		}
 
 		private static void LoadProjectConfigurationSettings()
