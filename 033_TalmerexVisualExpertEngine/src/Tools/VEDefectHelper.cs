@@ -293,9 +293,9 @@ namespace Talmerex.VisualExpert.Engine.Tools
                 case VEDefectAging.Between_31_90Days:
                     return (today.AddDays(-90), today.AddDays(-30));
                 case VEDefectAging.Above90Days:
-                    // The upper bound is today-89, which overlaps the 31-90 bucket's lower bound
-                    // of today-90 by one day.
-                    return (DateTime.MinValue, today.AddDays(-89));
+                    // The upper bound is today-90, the 31-90 bucket's lower bound; the callers'
+                    // half-open ranges count that day in the 31-90 bucket only.
+                    return (DateTime.MinValue, today.AddDays(-90));
                 default:
                     // Unknown values get an unbounded range, matching every date.
                     return (DateTime.MinValue, DateTime.MaxValue);
