@@ -68,9 +68,10 @@ namespace Talmerex.VisualExpert.Engine.Tools
                         {
                             VETraceHelper.Write("Error while creating dynamic tables: {0} ----- {1} ----- {2}", ex.Message, ex.StackTrace, ex.InnerException);
                             VETraceHelper.Write("Rollback Exception Type: {0}", ex.GetType());
-                            // A failed batch is logged and rolled back but not rethrown, so the
-                            // method still reports success below.
+                            // A failed batch is logged, rolled back and rethrown, so the
+                            // method does not report success below.
                             transaction.Rollback();
+                            throw;
                         }
                     }
                     con.Close();
@@ -83,8 +84,8 @@ namespace Talmerex.VisualExpert.Engine.Tools
 
             }catch(Exception ex)
             {
-                // Only failures outside the batch, such as loading the script or opening the
-                // connection, reach the caller.
+                // Failures such as loading the script, opening the connection or running the
+                // batch reach the caller.
                 throw VETraceHelper.WriteException(ex);
             }
             return response;
