@@ -106,14 +106,16 @@ namespace Talmerex.VisualExpert.Engine.Tools
           HttpWReq.Proxy = webProxy;
         }
 
-        HttpWebResponse HttpWResp = (HttpWebResponse)HttpWReq.GetResponse();
-        if (HttpWResp.StatusCode == HttpStatusCode.OK)
+        using (HttpWebResponse HttpWResp = (HttpWebResponse)HttpWReq.GetResponse())
         {
-          VETraceHelper.Write(string.Format("VEProxyHelper.CheckConnectionWithSecurityProtocol -> {0} proxy:{1} Success", URL, webProxy?.Address));
-          // A successful check makes this proxy, or null for a direct connection, the default for
-          // later web requests.
-          HttpWebRequest.DefaultWebProxy = webProxy;
-          return true;
+          if (HttpWResp.StatusCode == HttpStatusCode.OK)
+          {
+            VETraceHelper.Write(string.Format("VEProxyHelper.CheckConnectionWithSecurityProtocol -> {0} proxy:{1} Success", URL, webProxy?.Address));
+            // A successful check makes this proxy, or null for a direct connection, the default for
+            // later web requests.
+            HttpWebRequest.DefaultWebProxy = webProxy;
+            return true;
+          }
         }
 
         VETraceHelper.Write(string.Format("VEProxyHelper.CheckConnectionWithSecurityProtocol -> {0} proxy:{1} Failed", URL, webProxy?.Address));
@@ -145,12 +147,14 @@ namespace Talmerex.VisualExpert.Engine.Tools
           HttpWReq.Proxy = webProxy;
         }
 
-        HttpWebResponse HttpWResp = (HttpWebResponse)HttpWReq.GetResponse();
-        if (HttpWResp.StatusCode == HttpStatusCode.OK)
+        using (HttpWebResponse HttpWResp = (HttpWebResponse)HttpWReq.GetResponse())
         {
-          VETraceHelper.Write(string.Format("VEProxyHelper.CheckConnection -> {0} proxy:{1} Success", URL, webProxy?.Address));
-          HttpWebRequest.DefaultWebProxy = webProxy;
-          return true;
+          if (HttpWResp.StatusCode == HttpStatusCode.OK)
+          {
+            VETraceHelper.Write(string.Format("VEProxyHelper.CheckConnection -> {0} proxy:{1} Success", URL, webProxy?.Address));
+            HttpWebRequest.DefaultWebProxy = webProxy;
+            return true;
+          }
         }
 
         VETraceHelper.Write(string.Format("VEProxyHelper.CheckConnection -> {0} proxy:{1} Failed", URL, webProxy?.Address));
