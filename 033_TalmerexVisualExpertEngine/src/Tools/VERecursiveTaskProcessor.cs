@@ -135,6 +135,16 @@ namespace Talmerex.VisualExpert.Engine.Tools
             if (Interlocked.Exchange(ref _disposed, 1) == 1)
                 return;
 
+            _queue.CompleteAdding();
+
+            try
+            {
+                Task.WaitAll(_workers.ToArray());
+            }
+            catch (AggregateException)
+            {
+            }
+
             _queue.Dispose();
             _pendingWork.Dispose();
         }
