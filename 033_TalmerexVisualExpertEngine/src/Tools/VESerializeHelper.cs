@@ -186,8 +186,15 @@ namespace Talmerex.VisualExpert.Engine.Tools
         }
 
 
+        private static Assembly _macrosAssembly;
+
         private Assembly GetMacrosAssembly()
         {
+            if (_macrosAssembly != null)
+            {
+                return _macrosAssembly;
+            }
+
             Assembly assembly = null;
 
             string macrosAssemblyFilename = "Talmerex.VisualExpert.Macros.dll";
@@ -230,6 +237,7 @@ namespace Talmerex.VisualExpert.Engine.Tools
                     }
                 }
             }
+            _macrosAssembly = assembly;
             return assembly;
         }
     }
