@@ -244,7 +244,8 @@ namespace Talmerex.VisualExpert.Engine.Tools
 
                     if (!VECommonHelper.IsNullOrEmpty(processName))
                     {
-                        var processes = Process.GetProcessesByName(processName);
+                        string lookupName = processName.EndsWith(".exe", StringComparison.OrdinalIgnoreCase) ? Path.GetFileNameWithoutExtension(processName) : processName;
+                        var processes = Process.GetProcessesByName(lookupName);
                         if (processes != null)
                         {
                             foreach (var item in processes)
@@ -597,10 +598,11 @@ namespace Talmerex.VisualExpert.Engine.Tools
                 if (objMOS == null)
                     return false;
 
-                ManagementObjectCollection objMOC = objMOS.Get();
+                using ManagementObjectCollection objMOC = objMOS.Get();
                 foreach (ManagementObject mo in objMOC)
                 {
-                    ManagementBaseObject inputParameters = mo.GetMethodParameters("ChangeStartMode");
+                    using ManagementObject serviceObject = mo;
+                    using ManagementBaseObject inputParameters = mo.GetMethodParameters("ChangeStartMode");
                     string strMode = string.Empty;
 
                     // Manual,
@@ -615,7 +617,7 @@ namespace Talmerex.VisualExpert.Engine.Tools
                     }
                     inputParameters["startmode"] = strMode;
 
-                    ManagementBaseObject outp = mo.InvokeMethod("ChangeStartMode", inputParameters, null);
+                    using ManagementBaseObject outp = mo.InvokeMethod("ChangeStartMode", inputParameters, null);
 
                     returnValue = Convert.ToUInt16(outp.Properties["ReturnValue"].Value);
 
