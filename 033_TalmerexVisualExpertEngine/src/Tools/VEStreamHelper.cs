@@ -11,9 +11,14 @@ namespace Talmerex.VisualExpert.Engine.Tools
 
             byte[] tempData = new byte[stream.Length];
 
-            stream.Read(tempData, 0, Convert.ToInt32(stream.Length));
+            int total = 0;
+            int read;
+            while (total < tempData.Length && (read = stream.Read(tempData, total, tempData.Length - total)) > 0)
+            {
+                total += read;
+            }
 
-            using (MemoryStream ms = new MemoryStream(tempData))
+            using (MemoryStream ms = new MemoryStream(tempData, 0, total))
             {
                 ms.Seek(0, SeekOrigin.Begin);
 
