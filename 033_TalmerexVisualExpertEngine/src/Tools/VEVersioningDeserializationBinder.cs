@@ -91,8 +91,11 @@ namespace Talmerex.VisualExpert.Engine.Tools
             {
                 Type retType;
 
-                if (typeCache.TryGetValue(typeName, out retType))
-                    return retType;
+                lock (LOCK)
+                {
+                    if (typeCache.TryGetValue(typeName, out retType))
+                        return retType;
+                }
 
                 // Get version independant full name of the type for the appropriate assembly
                 var clrTypeName = typeName + ", " + SuppressAssemblyVersion(assemblyName);
@@ -156,8 +159,11 @@ namespace Talmerex.VisualExpert.Engine.Tools
 
             if (null == type)
             {
-                if (typeCache.TryGetValue(typeName, out type))
-                    return type;
+                lock (LOCK)
+                {
+                    if (typeCache.TryGetValue(typeName, out type))
+                        return type;
+                }
 
                 foreach (System.Reflection.Assembly a in AppDomain.CurrentDomain.GetAssemblies())
                 {

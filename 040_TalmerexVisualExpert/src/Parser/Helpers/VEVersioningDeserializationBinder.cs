@@ -98,9 +98,9 @@ namespace Talmerex.VisualExpert.Parser.Helpers
 		}
 
 		/// <summary>
-		/// Reads the static cache without taking the lock; writes always happen under LOCK and
-		/// re-check the cache first, so a concurrent thread that bound the same name first keeps
-		/// its entry and no duplicate key is added.
+		/// Reads and writes of the static cache happen under LOCK; writes re-check the cache first,
+		/// so a concurrent thread that bound the same name first keeps its entry and no duplicate
+		/// key is added.
 		/// </summary>
 		public override Type BindToType(string assemblyName, string typeName)
 		{
@@ -113,8 +113,11 @@ namespace Talmerex.VisualExpert.Parser.Helpers
 				Type type;
 				// The cache key is the type name as passed in, which for this path still contains
 				// any versions inside generic arguments.
-				if (typeCache.TryGetValue(typeName, out type))
-					return type;
+				lock (LOCK)
+				{
+					if (typeCache.TryGetValue(typeName, out type))
+						return type;
+				}
 
 				type = Type.GetType(typeName + ", " + SuppressAssemblyVersion(assemblyName));
 				if (type != null)
@@ -159,8 +162,11 @@ namespace Talmerex.VisualExpert.Parser.Helpers
 
 			if (null == toReturn)
 			{
-				if (typeCache.TryGetValue(typeName, out toReturn))
-					return toReturn;
+				lock (LOCK)
+				{
+					if (typeCache.TryGetValue(typeName, out toReturn))
+						return toReturn;
+				}
 
 				// Last resort: search every loaded assembly, keeping the first match, ignoring
 				// case.
