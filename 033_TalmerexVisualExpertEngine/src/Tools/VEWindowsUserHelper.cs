@@ -7,15 +7,19 @@ namespace Talmerex.VisualExpert.Engine.Tools
     {
         public static bool IsAdministrator()
         {
-            var identity = System.Security.Principal.WindowsIdentity.GetCurrent();
-            var principal = new System.Security.Principal.WindowsPrincipal(identity);
-            return principal.IsInRole(System.Security.Principal.WindowsBuiltInRole.Administrator);
+            using (var identity = System.Security.Principal.WindowsIdentity.GetCurrent())
+            {
+                var principal = new System.Security.Principal.WindowsPrincipal(identity);
+                return principal.IsInRole(System.Security.Principal.WindowsBuiltInRole.Administrator);
+            }
         }
 
         public static String GetCurrentUserSID()
         {
-            var wi = System.Security.Principal.WindowsIdentity.GetCurrent();
-            return wi.User.AccountDomainSid.ToString();
+            using (var wi = System.Security.Principal.WindowsIdentity.GetCurrent())
+            {
+                return wi.User.AccountDomainSid.ToString();
+            }
         }
     }
 }
