@@ -347,7 +347,7 @@ namespace Talmerex.VisualExpert.Engine
                     }
                 }
 
-                VETraceHelper.Write("Found current user : " + user.UserName + " ");
+                VETraceHelper.Write("Found current user : " + user?.UserName + " ");
 
                 ConfigureDefaultValueForRepository();
                 VETraceHelper.Write("Configure VE repository");
@@ -360,7 +360,7 @@ namespace Talmerex.VisualExpert.Engine
                 SetTrialStatus();
             }
 
-            VESession.UserId = user.Id;
+            if (user != null) VESession.UserId = user.Id;
             if (Macro != null) Macro.LoadMacroParameters();
         }
 
@@ -675,6 +675,7 @@ namespace Talmerex.VisualExpert.Engine
             if (project.IsSampleProject == false && !_rights.CanOpen && !anonymousUserRights.HasFlag(VEAPIPermission.CanOpen))
             {
                 var owner = Users.GetUser(project.OwnerId);
+                CloseProject();
                 throw new InvalidOperationException($"You do not have rights to access {project.Name} project, Please contact the project owner, {owner.UserName}, for further assistance.");
             }
             //Loads schedulled tasks
@@ -734,7 +735,7 @@ namespace Talmerex.VisualExpert.Engine
                 {
                     String typeOngoing = Analysis.Status.Ongoing.ToString();
                     int ID_AnalyseOnGoing = -1;
-                    Analyse analyze = sln.Analyses.ToList().LastOrDefault();
+                    Analyse analyze = sln.Analyses.OrderByDescending(a => a.Id).FirstOrDefault();
 
                     if (null == analyze)
                         return false;
@@ -806,7 +807,7 @@ namespace Talmerex.VisualExpert.Engine
                 if (productVersion != null && productVersion != new Version())
                 {
                     // Check if the incomming version is higher than the existing version then only update the globale repo version
-                    if (!IsServerVersionIsHigher(productVersion)) return;
+                    if (productVersion <= GetGlobalHighestVersion()) return;
                 }
                 Repository.AddUpdateData("Global_Highest_Version", productVersion.ToString());
             }
@@ -1329,7 +1330,7 @@ namespace Talmerex.VisualExpert.Engine
             try
             {
                 VEUser user = this.Users.GetCurrentUserWithPermission();
-                if (user != null && !user.CanChangeRepoSettings)
+                if (user == null || !user.CanChangeRepoSettings)
                 {
                     throw new VECustomException(VEResourceManagerHelper.GetResourceValue("VEE_CustEx_Permission_CannotChangeRepoSettings"), ExceptionType.CannotChangeRepoSettings);
                 }
@@ -1341,6 +1342,7 @@ namespace Talmerex.VisualExpert.Engine
             catch (Exception ex)
             {
                 ex.WriteException();
+                if (ex is VECustomException) throw;
             }
         }
 
