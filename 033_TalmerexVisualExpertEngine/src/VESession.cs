@@ -21,11 +21,13 @@ namespace Talmerex.VisualExpert.Engine
         {
             // Studio sessions always describe the Windows account running this process, never a
             // remote user.
-            WindowsIdentity currentUser = WindowsIdentity.GetCurrent();
-            // User is the account SID; its string form is what SID holds.
-            this.SID = currentUser.User.ToString();
-            this.ComputerId = System.Environment.MachineName;
-            this.UserName = currentUser.Name;
+            using (WindowsIdentity currentUser = WindowsIdentity.GetCurrent())
+            {
+                // User is the account SID; its string form is what SID holds.
+                this.SID = currentUser.User.ToString();
+                this.ComputerId = System.Environment.MachineName;
+                this.UserName = currentUser.Name;
+            }
             // Studio sessions are always created as standard users and counted as authenticated.
             this.UserType = VEUserType.Windows;
             this.ApplicationType = VEApplicationType.WinConsole;
