@@ -119,6 +119,7 @@ namespace Talmerex.VisualGuard.Tools.VGServer.Snapin
 
         public static void WriteLog(Exception ex)
         {
+            Logger.WriteEntry(string.Format("VGSnapIn error \n---------\n {0} \n---------\n {1}", ex.Message, ex.ToString()), EventLogEntryType.Error);
         }
 
         #region private method
