@@ -133,16 +133,17 @@ namespace Talmerex.VisualGuard.Tools.VGServer.Snapin.certificate
                 IPEndPoint ipEndPoint = new IPEndPoint(_ipAdress, (int)_port.Value);
                 _errorProvider.SetError(_interfaces, "");
 
-                Socket serverSocket = new Socket(
+                using (Socket serverSocket = new Socket(
                     _ipAdress.AddressFamily,
                     SocketType.Stream,
-                    ProtocolType.Tcp);
-
-                serverSocket.Bind(ipEndPoint);
-                serverSocket.Listen(1);
-                serverSocket.ReceiveTimeout = 10;
-                serverSocket.AcceptAsync(new SocketAsyncEventArgs());
-                serverSocket.Close();
+                    ProtocolType.Tcp))
+                {
+                    serverSocket.Bind(ipEndPoint);
+                    serverSocket.Listen(1);
+                    serverSocket.ReceiveTimeout = 10;
+                    serverSocket.AcceptAsync(new SocketAsyncEventArgs());
+                    serverSocket.Close();
+                }
                 _errorProvider.SetError(_port, "");
             }
             catch (Exception exception)
