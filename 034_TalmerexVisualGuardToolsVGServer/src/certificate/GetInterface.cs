@@ -115,7 +115,10 @@ namespace Talmerex.VisualGuard.Tools.VGServer.Snapin.certificate
         /// </summary>
         void IWizardManager.Finish()
         {
-            _ipAdress = (IPAddress)((ComboxItem)_interfaces.SelectedItem).Tag;
+            if (_interfaces.SelectedItem != null)
+            {
+                _ipAdress = (IPAddress)((ComboxItem)_interfaces.SelectedItem).Tag;
+            }
         }
 
         #endregion
