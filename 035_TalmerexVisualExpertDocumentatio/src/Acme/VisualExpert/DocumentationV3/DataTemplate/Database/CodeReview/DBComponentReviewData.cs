@@ -368,8 +368,8 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.Database.CodeReview
         #region Datatemplates
         
         /// <summary>
-        /// Lazily loaded and cached on first access. The value kept is whatever the second GetData
-        /// call returns.
+        /// Lazily loaded and cached on first access. The value kept combines the table and view
+        /// listings.
         /// </summary>
         public List<VEItemListing> MissingIndexColumns
         {
@@ -377,8 +377,17 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.Database.CodeReview
             {
                 if (missingIndexColumns== null)
                 {
-                    missingIndexColumns = GetData<VEItemListing>("DB_GetMissingIndexTable");
-                    missingIndexColumns = GetData<VEItemListing>("DB_GetMissingIndexView");
+                    List<VEItemListing> tableColumns = GetData<VEItemListing>("DB_GetMissingIndexTable");
+                    List<VEItemListing> viewColumns = GetData<VEItemListing>("DB_GetMissingIndexView");
+                    if (tableColumns != null && viewColumns != null)
+                    {
+                        missingIndexColumns = new List<VEItemListing>(tableColumns);
+                        missingIndexColumns.AddRange(viewColumns);
+                    }
+                    else
+                    {
+                        missingIndexColumns = tableColumns ?? viewColumns;
+                    }
                 }                
                 return missingIndexColumns;
             }
