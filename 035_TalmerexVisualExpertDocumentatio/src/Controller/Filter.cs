@@ -270,13 +270,21 @@ internal class Filter
             }
         }
 
-        // Type matching ignores position, so every item of a listed kind anywhere in the tree
-        // qualifies.
+        // Type matching accepts the item itself and any ancestor or descendant of a listed kind.
         if (this._filterByType)
         {
-            if(this._displayIconFilter.Contains( item.DisplayIcon))
+            if (this.Item.HierarchyId == item.HierarchyId)
             {
                 return true;
+            }
+
+            if(this._displayIconFilter.Contains( item.DisplayIcon))
+            {
+                SqlHierarchyId otherId = item.GetSqlHierarchyId();
+                if (otherId.IsDescendantOf(this.Id).IsTrue || this.Id.IsDescendantOf(otherId).IsTrue)
+                {
+                    return true;
+                }
             }
         }
 
