@@ -16,8 +16,8 @@ namespace Talmerex.VisualExpert.DocumentationV3.Controller
             this.CreateDirectory(Path.Combine(outputLocation, "lib"));
             this.CreateFilesFromEmbeddedResource("Talmerex.VisualExpert.DocumentationV3.ThirdPartyControls.Gentelella.zip", Path.Combine(outputLocation, "lib", "Gentelella.zip"));
             // The zip has to be written to disk first, because extraction reads it back from that
-            // path. ExtractToDirectory throws if a file it would write already exists in lib.
-            ZipFile.ExtractToDirectory(Path.Combine(outputLocation, "lib", "Gentelella.zip"), Path.Combine(outputLocation, "lib"));
+            // path. Files that already exist in lib are overwritten.
+            ZipFile.ExtractToDirectory(Path.Combine(outputLocation, "lib", "Gentelella.zip"), Path.Combine(outputLocation, "lib"), true);
         }
         internal void CopyImagesFromStream(string outputLocation)
         {
@@ -93,7 +93,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.Controller
                 // ;".
                 if (!string.IsNullOrEmpty(objectTitle.FontColor.Name))
                 {
-                    defaultCss = defaultCss.Replace("$ObjectTitleColor$", string.Format("color: {0};", objectTitle.FontColor.Name));
+                    defaultCss = defaultCss.Replace("$ObjectTitleColor$", string.Format("color: {0};", System.Drawing.ColorTranslator.ToHtml(objectTitle.FontColor)));
                 }
                 else
                 {
@@ -144,7 +144,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.Controller
 
                 if (!string.IsNullOrEmpty(objectTitle.FontColor.Name))
                 {
-                    defaultCss = defaultCss.Replace("$SubSectionTitleColor$", string.Format("color: {0};", objectTitle.FontColor.Name));
+                    defaultCss = defaultCss.Replace("$SubSectionTitleColor$", string.Format("color: {0};", System.Drawing.ColorTranslator.ToHtml(objectTitle.FontColor)));
                 }
                 else
                 {
@@ -203,7 +203,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.Controller
 
                 if (!string.IsNullOrEmpty(objectTitle.FontColor.Name))
                 {
-                    defaultCss = defaultCss.Replace("$SubSectionCommentColor$", string.Format("color: {0};", objectTitle.FontColor.Name));
+                    defaultCss = defaultCss.Replace("$SubSectionCommentColor$", string.Format("color: {0};", System.Drawing.ColorTranslator.ToHtml(objectTitle.FontColor)));
                 }
                 else
                 {
@@ -252,7 +252,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.Controller
 
                 if (!string.IsNullOrEmpty(objectTitle.FontColor.Name))
                 {
-                    defaultCss = defaultCss.Replace("$SourcecodeColor$", string.Format("color: {0};", objectTitle.FontColor.Name));
+                    defaultCss = defaultCss.Replace("$SourcecodeColor$", string.Format("color: {0};", System.Drawing.ColorTranslator.ToHtml(objectTitle.FontColor)));
                 }
                 else
                 {
@@ -301,7 +301,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.Controller
 
                 if (!string.IsNullOrEmpty(objectTitle.FontColor.Name))
                 {
-                    defaultCss = defaultCss.Replace("$TableHeaderColor$", string.Format("color: {0};", objectTitle.FontColor.Name));
+                    defaultCss = defaultCss.Replace("$TableHeaderColor$", string.Format("color: {0};", System.Drawing.ColorTranslator.ToHtml(objectTitle.FontColor)));
                 }
                 else
                 {
@@ -350,7 +350,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.Controller
 
                 if (!string.IsNullOrEmpty(objectTitle.FontColor.Name))
                 {
-                    defaultCss = defaultCss.Replace("$TableContentColor$", string.Format("color: {0};", objectTitle.FontColor.Name));
+                    defaultCss = defaultCss.Replace("$TableContentColor$", string.Format("color: {0};", System.Drawing.ColorTranslator.ToHtml(objectTitle.FontColor)));
                 }
                 else
                 {
