@@ -129,9 +129,10 @@ namespace Talmerex.VisualExpert.DocumentationV3.Controller
         /// <returns>link to the page</returns>
         public string GetLink(VEItemUI item, bool needContainer)
         {
-            // An exact cache hit links straight to the item's own page. The needContainer flag
-            // isn't checked here, and the cache is empty until GetAllPages has run.
-            if (_cacheLink.ContainsKey(item.GetSqlHierarchyId()))
+            // An exact cache hit links straight to the item's own page, unless a container is
+            // needed and the item isn't one. The cache is empty until GetAllPages has run.
+            if (_cacheLink.ContainsKey(item.GetSqlHierarchyId())
+                && (!needContainer || _codeContainersAllow.Contains(_cacheLink[item.GetSqlHierarchyId()].Item.Type)))
             {
                 return item.HierarchyId.Replace("/","_") + ".html";
             }
