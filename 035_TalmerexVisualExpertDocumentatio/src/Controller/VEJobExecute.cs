@@ -341,7 +341,10 @@ namespace Talmerex.VisualExpert.DocumentationV3.Controller
 			Task.Factory.StartNew(action, state, this.CancelToken, System.Threading.Tasks.TaskCreationOptions.None, scheduler);
 			try
 			{
-				this.Context.Progress.Primary.TotalStep++;
+				lock (_lockProgressStep)
+				{
+					this.Context.Progress.Primary.TotalStep++;
+				}
 			}
 			catch
 			{
@@ -435,7 +438,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.Controller
 					result = macro.GetResult(_engine, list, this._projectCS, this._analyseId, this.CancelToken);
 					if (saveNonFilter)
 					{
-						lock (pathNonFilter)
+						lock (string.Intern(pathNonFilter))
 						{
 							if (!File.Exists(pathNonFilter))
 							{
@@ -454,7 +457,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.Controller
 
 				try
 				{
-					lock (fileToStore)
+					lock (string.Intern(fileToStore))
 					{
 						// Re-checked inside the lock because another task may have written the
 						// file after the first existence check.
@@ -471,7 +474,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.Controller
 					bool done = true;
 					try
 					{
-						lock (fileToStore)
+						lock (string.Intern(fileToStore))
 						{
 							if (!File.Exists(fileToStore))
 							{
@@ -506,7 +509,10 @@ namespace Talmerex.VisualExpert.DocumentationV3.Controller
 			{
 				// Raised once per executed call, matching the TotalStep increment made when the
 				// task was queued.
-				this.Context.Progress.Primary.CurrentStep++;
+				lock (_lockProgressStep)
+				{
+					this.Context.Progress.Primary.CurrentStep++;
+				}
 			}
 			catch
 			{ }
@@ -565,6 +571,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.Controller
 		}
 
 		object LockSourceCode = new object();
+		object _lockProgressStep = new object();
 
 		private void ExecuteGetSourceCode(object obj)
 		{
@@ -595,11 +602,14 @@ namespace Talmerex.VisualExpert.DocumentationV3.Controller
 		{
 			string path = this.GetPathData1("GetSourceCode", item.SourceCodeExtractedId, false);
 			// Returns an empty string until the extraction task has written the file.
-			if (!File.Exists(path))
-				return string.Empty;
+			lock (LockSourceCode)
+			{
+				if (!File.Exists(path))
+					return string.Empty;
 
 
-			return File.ReadAllText(path);
+				return File.ReadAllText(path);
+			}
 		}
 
 		VEIDocDataTemplate GetTemplate(VEDataTemplateType templateId)
@@ -632,6 +642,8 @@ namespace Talmerex.VisualExpert.DocumentationV3.Controller
 			// without change throws.
 			if (this.lastCompletedTask != this.CompletedTasks || this.lastWaitingTask != this.WaitingTasks)
 			{
+				this.lastCompletedTask = this.CompletedTasks;
+				this.lastWaitingTask = this.WaitingTasks;
 				this._lastMacroAdding = DateTime.Now;
 			}
 
