@@ -381,7 +381,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.Database.CodeReview
                     VEDocNode unnamedsequence = nodeSequences.CreateNode("Naming Conventions Sequence",
                                                                         VEDisplayIconType.Doc_NamingConventions, VEReportType.VEItemListing, item,
                                                                         item.HierarchyId.Replace("/", "_") + "NamingConventionsSequences");
-                    cxt.ExecuteMacroWithFilter(item, VEMacroId.TSQL.GetSequencesNotFollowingNamingConvention, DBViewReviewData.GlobalId, unnamedsequence);
+                    cxt.ExecuteMacroWithFilter(item, VEMacroId.TSQL.GetSequencesNotFollowingNamingConvention, DBSequenceReviewData.GlobalId, unnamedsequence);
                 }
             }
 
@@ -414,7 +414,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.Database.CodeReview
                     VEDocNode unnamedtype = nodeTypes.CreateNode("Naming Conventions Types",
                                                                 VEDisplayIconType.Doc_NamingConventions, VEReportType.VEItemListing, item,
                                                                 item.HierarchyId.Replace("/", "_") + "NamingConventionsTypes");
-                    cxt.ExecuteMacroWithFilter(item, VEMacroId.TSQL.GetTypesNotFollowingNamingConvention, DBViewReviewData.GlobalId, unnamedtype);
+                    cxt.ExecuteMacroWithFilter(item, VEMacroId.TSQL.GetTypesNotFollowingNamingConvention, DBTypeReviewData.GlobalId, unnamedtype);
                 }
             }
 
