@@ -65,6 +65,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PLSQL
             cxt.ExecuteMacro(item, "Plsql_GetAllFunctions");
             cxt.ExecuteMacro(item, "Plsql_GetAllProcedures");
             cxt.ExecuteMacro(item, "Plsql_GetAllTypes");
+            cxt.ExecuteMacro(item, "DB_GetCursors");
             // These three macros also pass the template type that their result rows are built as.
             cxt.ExecuteMacro(item, "DB_GetVariableConstants", DBVariablesConstantsData.GlobalId);
             cxt.ExecuteMacro(item, "DB_Doc_GetReferences", DBReferenceData.GlobalId);
@@ -173,8 +174,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PLSQL
         {
             get
             {
-                // Reads results stored under "DB_GetCursors". FillData above does not run that
-                // macro.
+                // Reads results stored under "DB_GetCursors", the macro that FillData above runs.
                 if (_cursors == null)
                 {
                     _cursors = this.GetData<DBCursorsData>("DB_GetCursors");
