@@ -89,6 +89,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PowerBuilder.CodeRe
 					{
 						// On failure the message is returned without being cached, so the next
 						// read tries the extraction again.
+						_sourceCode = null;
 						return "Can not extract the source code !!";
 					}
 				}
