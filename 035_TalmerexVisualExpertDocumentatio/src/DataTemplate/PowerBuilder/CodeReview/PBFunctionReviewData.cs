@@ -126,6 +126,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PowerBuilder.CodeRe
                         // The fallback text is returned but never cached, so every later read
                         // tries the extraction again; an index range outside the text ends up
                         // here.
+                        _sourceCode = null;
                         return "Can not extract the source code !!";
                     }
                 }
