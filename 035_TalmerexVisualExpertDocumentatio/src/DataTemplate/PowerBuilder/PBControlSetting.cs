@@ -52,7 +52,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PowerBuilder
 
         [ProtoIgnore]
         private bool _controlsRequired = true;
-        [ProtoMember(1)]
+        [ProtoMember(1, IsRequired = true)]
         [Browsable(true)]
         [LocalizedDisplayNameAttributeV2("ControlsRequired")]
         [LocalizedDescriptionAttributeV2("ControlsRequired")]
@@ -68,10 +68,10 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PowerBuilder
                 this._controlsRequired = value;
                 // Turning controls off forces events off. Together with the handler above,
                 // EventsRequired is never true while ControlsRequired is false.
-                if (!this._controlsRequired)
+                if (!this._controlsRequired && this._eventSettings != null)
                 {
-                    // _eventSettings must not be null here, or setting ControlsRequired to false
-                    // throws.
+                    // _eventSettings is still null while deserializing, because it is read after
+                    // this member; its stored value is applied when it is read.
                     this._eventSettings.EventsRequired = false;
                 }
                 this.OnPropertyChanged("ControlsRequired");
