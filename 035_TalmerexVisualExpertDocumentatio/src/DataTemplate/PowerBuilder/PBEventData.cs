@@ -70,11 +70,14 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PowerBuilder
                 cxt.ExecuteMacro(item, "PB_GetFunctionsEventsReferenced");
             if (_settings.FuncEveReferencing)
                 cxt.ExecuteMacro(item, "PB_GetFunctionsEventsReferencing");
-            // The ReferencedAttributes flag runs the local-variables macro. The
+            // The ReferencedAttributes flag runs the local-variables and referenced-attributes macros. The
             // ReferencedAttributes property reads "PB_GetReferencedAttributes" and LocalVariables
             // reads "PB_GetLocalVariables".
             if (_settings.ReferencedAttributes)
+            {
                 cxt.ExecuteMacro(item, "PB_GetLocalVariables");
+                cxt.ExecuteMacro(item, "PB_GetReferencedAttributes");
+            }
             // The macro names here have to match the ones the getters below read.
             if (_settings.ReferencedClasses)
                 cxt.ExecuteMacro(item, "PB_GetReferencedclasses");
@@ -170,13 +173,14 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PowerBuilder
                         // GetSourceCode appears to return the whole owner's text. StartIndex and
                         // EndIndex are inclusive bounds of this event within it. For example,
                         // start 10 and end 19 give a length of 9 + 1 = 10 characters.
-                        _sourceCode = GetSourceCode(VEItem);
+                        string source = GetSourceCode(VEItem);
 
                         int nLength = VEItem.EndIndex - VEItem.StartIndex;
 
                         // A null or empty source is cached as it is, without slicing.
-                        if (!string.IsNullOrEmpty(_sourceCode))
-                            _sourceCode = _sourceCode.Substring(VEItem.StartIndex, nLength + 1);
+                        if (!string.IsNullOrEmpty(source))
+                            source = source.Substring(VEItem.StartIndex, nLength + 1);
+                        _sourceCode = source;
                     }
                     catch (System.Exception)
                     {

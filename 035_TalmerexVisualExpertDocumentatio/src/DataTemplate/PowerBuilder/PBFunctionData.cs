@@ -86,10 +86,13 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PowerBuilder
             if (_settings.FuncEveReferencing)
                 cxt.ExecuteMacro(item, "PB_GetFunctionsEventsReferencing");
 
-            // This setting runs PB_GetLocalVariables, while the ReferencedAttributes property
-            // reads PB_GetReferencedAttributes, which this method never runs.
+            // This setting runs PB_GetLocalVariables and PB_GetReferencedAttributes, which the
+            // ReferencedAttributes property reads.
             if (_settings.ReferencedAttributes)
+            {
                 cxt.ExecuteMacro(item, "PB_GetLocalVariables");
+                cxt.ExecuteMacro(item, "PB_GetReferencedAttributes");
+            }
 
             if (_settings.ReferencedClasses)
                 cxt.ExecuteMacro(item, "PB_GetReferencedclasses");
