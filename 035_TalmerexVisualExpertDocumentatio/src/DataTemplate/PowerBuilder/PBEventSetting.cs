@@ -73,14 +73,14 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PowerBuilder
             {
                 _eventsRequired = value;
                 // These notifications are raised because the dependent properties change their
-                // effective value with the master switch. SqlStatements is not notified here even
-                // though its getter also depends on it.
+                // effective value with the master switch.
                 this.OnPropertyChanged("EventsRequired");
                 this.OnPropertyChanged("SourceCode");
                 this.OnPropertyChanged("FuncEveReferencing");
                 this.OnPropertyChanged("FuncEveReferenced");
                 this.OnPropertyChanged("ReferencedAttributes");
                 this.OnPropertyChanged("ReferencedClasses");
+                this.OnPropertyChanged("SqlStatements");
             }
         }
 
