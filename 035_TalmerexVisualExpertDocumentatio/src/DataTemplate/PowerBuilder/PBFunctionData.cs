@@ -261,6 +261,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PowerBuilder
                     {
                         // If the indices fall outside the text, Substring throws and this message
                         // is returned without being cached, so each later read tries again.
+                        _sourceCode = null;
                         return "Can not extract the source code !!";
                     }
                 }
