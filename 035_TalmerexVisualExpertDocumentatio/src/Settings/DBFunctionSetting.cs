@@ -48,7 +48,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.Settings
 		[ProtoIgnore]
 		private bool _functionsRequired = true;
 
-		[ProtoMember(1)]
+		[ProtoMember(1, IsRequired = true)]
 		[Browsable(true)]
 		[LocalizedCategoryAttributeV2("FunctionSettings")]
 		[LocalizedDisplayNameAttributeV2("FunctionsRequired")]

@@ -49,7 +49,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PowerBuilder
         /// The protobuf tag numbers 1 to 3 identify stored values. Renumbering or reusing a tag
         /// breaks settings that were already saved.
         /// </summary>
-        [ProtoMember(1)]
+        [ProtoMember(1, IsRequired = true)]
         [Browsable(true)]
         [LocalizedCategoryAttributeV2("DatawindowSettings")]
         [LocalizedDisplayNameAttributeV2("DatasourceDetails")]
@@ -64,7 +64,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PowerBuilder
 
         #region DatawindowDetails property
 
-        [ProtoMember(2)]
+        [ProtoMember(2, IsRequired = true)]
         [Browsable(true)]
         [LocalizedCategoryAttributeV2("DatawindowSettings")]
         [LocalizedDisplayNameAttributeV2("DatawindowDetails")]
@@ -79,7 +79,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PowerBuilder
 
         #region SourceCode property
 
-        [ProtoMember(3)]
+        [ProtoMember(3, IsRequired = true)]
         [Browsable(true)]
         [LocalizedCategoryAttributeV2("DatawindowSettings")]
         [LocalizedDisplayNameAttributeV2("SourceCode")]

@@ -61,7 +61,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PowerBuilder
         /// This is the master switch. When it is false, every other getter returns false but keeps
         /// its stored value, so turning it back on restores the earlier choices.
         /// </summary>
-        [ProtoMember(1)]
+        [ProtoMember(1, IsRequired = true)]
         [Browsable(true)]
         [LocalizedCategoryAttributeV2("EventSettings")]
         [LocalizedDisplayNameAttributeV2("EventsRequired")]
@@ -88,7 +88,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PowerBuilder
 
         #region SourceCode property
 
-        [ProtoMember(2)]
+        [ProtoMember(2, IsRequired = true)]
         [Browsable(true)]
         [LocalizedCategoryAttributeV2("EventSettings")]
         [LocalizedDisplayNameAttributeV2("SourceCode")]
@@ -109,7 +109,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PowerBuilder
 
         #region FuncEveReferencing property
 
-        [ProtoMember(3)]
+        [ProtoMember(3, IsRequired = true)]
         [Browsable(true)]
         [LocalizedCategoryAttributeV2("EventSettings")]
         [LocalizedDisplayNameAttributeV2("FunctionsEventsReferencing")]
@@ -128,7 +128,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PowerBuilder
 
         #region FuncEveReferenced property
 
-        [ProtoMember(4)]
+        [ProtoMember(4, IsRequired = true)]
         [Browsable(true)]
         [LocalizedCategoryAttributeV2("EventSettings")]
         [LocalizedDisplayNameAttributeV2("FunctionsEventsReferenced")]
@@ -147,7 +147,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PowerBuilder
 
         #region ReferencedAttributes property
 
-        [ProtoMember(5)]
+        [ProtoMember(5, IsRequired = true)]
         [Browsable(true)]
         [LocalizedCategoryAttributeV2("EventSettings")]
         [LocalizedDisplayNameAttributeV2("ReferencedAttributes")]
@@ -166,7 +166,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PowerBuilder
 
         #region ReferencedClasses property
 
-        [ProtoMember(6)]
+        [ProtoMember(6, IsRequired = true)]
         [Browsable(true)]
         [LocalizedCategoryAttributeV2("EventSettings")]
         [LocalizedDisplayNameAttributeV2("ReferencedClasses")]

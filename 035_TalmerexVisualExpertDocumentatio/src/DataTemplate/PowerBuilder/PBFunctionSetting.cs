@@ -63,7 +63,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PowerBuilder
         /// The ProtoMember numbers are the serialized field keys; renumbering them would break
         /// reading saved settings.
         /// </summary>
-        [ProtoMember(1)]
+        [ProtoMember(1, IsRequired = true)]
         [Browsable(true)]
         [LocalizedCategoryAttributeV2("FunctionSettings")]
         [LocalizedDisplayNameAttributeV2("FunctionsRequired")]
@@ -72,12 +72,11 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PowerBuilder
         {
             get { return _functionsRequired; }
             // FunctionsRequired gates every other option's getter, so changing it raises change
-            // notices for the dependent properties so the grid refreshes them. SqlStatements is
-            // not included in that list.
-            set { _functionsRequired = value; OnPropertyChanged("SourceCode"); OnPropertyChanged("FuncEveReferencing"); OnPropertyChanged("FuncEveReferenced"); OnPropertyChanged("ReferencedAttributes"); OnPropertyChanged("ReferencedClasses"); }
+            // notices for the dependent properties so the grid refreshes them.
+            set { _functionsRequired = value; OnPropertyChanged("SourceCode"); OnPropertyChanged("FuncEveReferencing"); OnPropertyChanged("FuncEveReferenced"); OnPropertyChanged("ReferencedAttributes"); OnPropertyChanged("ReferencedClasses"); OnPropertyChanged("SqlStatements"); }
         }
 
-        [ProtoMember(2)]
+        [ProtoMember(2, IsRequired = true)]
         [Browsable(true)]
         [LocalizedCategoryAttributeV2("FunctionSettings")]
         [LocalizedDisplayNameAttributeV2("SourceCode")]
@@ -96,7 +95,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PowerBuilder
             set { _sourceCode = value; OnPropertyChanged("SourceCode"); }
         }
 
-        [ProtoMember(3)]
+        [ProtoMember(3, IsRequired = true)]
         [Browsable(true)]
         [LocalizedCategoryAttributeV2("FunctionSettings")]
         [LocalizedDisplayNameAttributeV2("FunctionsEventsReferencing")]
@@ -113,7 +112,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PowerBuilder
             set { _funcEveReferencing = value; OnPropertyChanged("FuncEveReferencing"); }
         }
 
-        [ProtoMember(4)]
+        [ProtoMember(4, IsRequired = true)]
         [Browsable(true)]
         [LocalizedCategoryAttributeV2("FunctionSettings")]
         [LocalizedDisplayNameAttributeV2("FunctionsEventsReferenced")]
@@ -130,7 +129,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PowerBuilder
             set { _funcEveReferenced = value; OnPropertyChanged("FuncEveReferenced"); }
         }
 
-        [ProtoMember(5)]
+        [ProtoMember(5, IsRequired = true)]
         [Browsable(true)]
         [LocalizedCategoryAttributeV2("FunctionSettings")]
         [LocalizedDisplayNameAttributeV2("ReferencedAttributes")]
@@ -147,7 +146,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PowerBuilder
             set { _referencedAttributes = value; OnPropertyChanged("ReferencedAttributes"); }
         }
 
-        [ProtoMember(6)]
+        [ProtoMember(6, IsRequired = true)]
         [Browsable(true)]
         [LocalizedCategoryAttributeV2("FunctionSettings")]
         [LocalizedDisplayNameAttributeV2("ReferencedClasses")]
