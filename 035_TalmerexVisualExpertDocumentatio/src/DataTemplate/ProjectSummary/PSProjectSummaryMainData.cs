@@ -107,7 +107,9 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.ProjectSummary
         /// </summary>
         void VEIDocGetData.FillData(VEDocContext cxt, VEItemUI item, VEDocNode parentNode)
         {
-            // These macros must run before GetComponentList and GetSchemaList read their results.
+            // These macros must run before PBProjects, Databases, GetComponentList and GetSchemaList read their results.
+            cxt.ExecuteMacro(item, "GetPBProjects");
+            cxt.ExecuteMacro(item, "DB_Doc_GetAllDatabases");
             cxt.ExecuteMacro(item, "PS_Doc_GetProjectDetailsComponentList");
             // Unlike the component macro, the schema macro runs with a filter applied.
             cxt.ExecuteMacroWithFilter(item, "DB_Doc_GetAllSchemas");
