@@ -61,9 +61,10 @@ namespace Talmerex.VisualExpert.DocumentationV3.Doc
             if (File.Exists(CodeReviewDocumentationSettingsPath))
             {
                 // The file holds a protobuf-serialized list of setting objects, and they are
-                // merged into the existing settings instance rather than replacing it, so any
+                // merged into a freshly created settings instance, so any
                 // setting absent from the file keeps its default value.
                 List<VEDocumentationSettingBase> settings = VECommonSerializeHelper.ProtobufDeserialize<List<VEDocumentationSettingBase>>(CodeReviewDocumentationSettingsPath);
+                this.settings = new CodeReviewDocumentationSettings();
                 this.settings.SetDocumentationSettings(settings);
             }
             else
