@@ -357,7 +357,7 @@ public class VEHtmlExporter : VEExporterBase
 						</a>",
                                             "pages/" + node.FileName, 
                                             node.DisplayIcon, 
-                                            FormatNodeNameToAvoidOverflow(node.Name), 
+                                            WebUtility.HtmlEncode(FormatNodeNameToAvoidOverflow(WebUtility.HtmlDecode(node.Name))), 
                                             showChildrenIcon);
         }
         else
