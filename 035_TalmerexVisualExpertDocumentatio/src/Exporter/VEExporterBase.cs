@@ -32,6 +32,7 @@ public abstract class VEExporterBase
     private Dictionary<SettingId, VEDocumentationSettingBase> _settingsTmp = new();
 
     private CancellationToken _cancelToken;
+    private readonly object _progressLock = new object();
 
     /// <summary>
     /// The degree is passed to the scheduler as its concurrency level, and every page task goes to
@@ -214,10 +215,13 @@ public abstract class VEExporterBase
         {
             // The counter is advanced even for failed pages, so CurrentStep reaches TotalStep once
             // every queued page has been attempted.
-            ++Context.Progress.Primary.CurrentStep;
-            Context.Progress.Primary.Title = string.Format("Generating the pages of documentation (Pages: {0:N0} / {1:N0})",
-                                                           Context.Progress.Primary.CurrentStep, 
-                                                           Context.Progress.Primary.TotalStep);
+            lock (_progressLock)
+            {
+                ++Context.Progress.Primary.CurrentStep;
+                Context.Progress.Primary.Title = string.Format("Generating the pages of documentation (Pages: {0:N0} / {1:N0})",
+                                                               Context.Progress.Primary.CurrentStep, 
+                                                               Context.Progress.Primary.TotalStep);
+            }
         }
     }
 
