@@ -388,7 +388,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.Reports.Html.ProjectSummary
                 if (schemaNode.FileName != null && IsValidNode(schemaNode.FileName))
                 {
                     // Check for existing key or Add new
-                    if (components.Keys.Contains(schemaNode))
+                    if (componentsPerProject.ContainsKey(schemaNode))
                     {
                         int tmp = componentsPerProject[schemaNode];
                         tmp += schemaNode.Children.Count;
