@@ -221,15 +221,16 @@ namespace Talmerex.VisualExpert.DocumentationV3.Reports.Html.ProjectSummary
                                             WebUtility.HtmlEncode(componentsText));
                                     }
                                 }
-                                // Closes the component list, schema item and schema list whether
-                                // or not a schema header was opened, so a schema with no existing
-                                // pages still emits closing tags.
-                                theHtmlContent.Append("</ul></li></ul>");
+                                // Closes the component list, schema item and schema list when a
+                                // schema header was opened; otherwise only the outer list.
+                                theHtmlContent.Append(count > 0 ? "</ul></li></ul>" : "</ul>");
                             }
                         }
-                        // Written for every database that has schemas, even if no database header
-                        // was opened.
-                        theHtmlContent.Append("</li></ul>");
+                        // Written only when the database header was opened.
+                        if (schemaTagOpened == 2)
+                        {
+                            theHtmlContent.Append("</li></ul>");
+                        }
                     }
                 }
                 theHtmlContent.AppendFormat(@" 
