@@ -209,7 +209,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.Settings
         // Raises PropertyChanged so the tree's check box stays in step when the value is set in
         // code.
         [Browsable(false)]
-        [ProtoMember(5)]
+        [ProtoMember(5, IsRequired = true)]
         public bool Selected
         {
             get { return _selected; }
