@@ -351,6 +351,10 @@ namespace Talmerex.VisualExpert.DocumentationV3.Tools
             StringBuilder sbHtml = new StringBuilder();
             StringBuilder sbHierarchy = new StringBuilder();
             PBAncestorHierarchyData lastAncestor = null;
+            if (ancestors.Count == 0)
+            {
+                return sbHtml.ToString();
+            }
             if (ancestors.Count > 0)
             {
                 for (int i = 0; i < ancestors.Count - 1; i++)
@@ -1161,7 +1165,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.Tools
                     {
                         sb.AppendFormat(@"<a href='{0}'>{1}</a>", link, WebUtility.HtmlEncode(me.FullName));
                     }
-                    sb.AppendFormat(@"</tr>");
+                    sb.AppendFormat(@"</td></tr>");
                 }
             }
             sb.Append(@"</tbody> </table>
@@ -1415,8 +1419,8 @@ namespace Talmerex.VisualExpert.DocumentationV3.Tools
                                         </tr>", sData.VEItem.DisplayIcon, WebUtility.HtmlEncode(sData.Name), sData.DataType);
                     sb.Append(CreateMembersAndUsages(sData.MemberUsage));
                 }
-                sb.Append(@"</tbody></table></div></div></div>");
             }
+            sb.Append(@"</tbody></table></div></div></div>");
 
             return sb.ToString();
         }
@@ -1953,7 +1957,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.Tools
                                             <td>
                                                 {3}
                                             </td>                                          
-                                        </tr>", WebUtility.HtmlEncode(ccData.Name), ccData.OnColumn, ccData.Constraint, ccData.Description);
+                                        </tr>", WebUtility.HtmlEncode(ccData.Name), ccData.OnColumn, WebUtility.HtmlEncode(ccData.Constraint), ccData.Description);
                 }
             }
             sb.Append(@"</tbody></table></div></div></div>");
@@ -2388,8 +2392,8 @@ namespace Talmerex.VisualExpert.DocumentationV3.Tools
                                         </tr>", iData.VEItem.DisplayIcon, link, WebUtility.HtmlEncode(iData.Name), iData.Type, iData.Description);
                     }
                 }
-                sb.Append(@"</tbody></table></div></div></div>");
             }
+            sb.Append(@"</tbody></table></div></div></div>");
 
             return sb.ToString();
         }
@@ -2779,7 +2783,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.Tools
                                             </td>
                                         </tr>", li.DisplayIcon, langDepName, langDepDesc, li.Count, li.HyperlinkLocation);
                 }
-                sb.Append(@"</table>");
+                sb.Append(@"</tbody></table></div></div></div>");
             }
             return sb.ToString();
         }
