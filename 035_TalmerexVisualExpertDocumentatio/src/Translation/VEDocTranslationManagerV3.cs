@@ -136,7 +136,16 @@ namespace Talmerex.VisualExpert.DocumentationV3.Translation
             translations = new Dictionary<string, string>();
             if (string.IsNullOrEmpty(_fileLocation)) return;
             if (!File.Exists(_fileLocation)) return;
-            var output = XDocument.Load(_fileLocation);
+            XDocument output;
+            try
+            {
+                output = XDocument.Load(_fileLocation);
+            }
+            catch (Exception exc)
+            {
+                VETraceHelper.WriteException(exc);
+                return;
+            }
             if (output == null)
             {
                 VETraceHelper.WriteException(new InvalidOperationException("The XDocument could not be loaded"));
