@@ -39,8 +39,8 @@ namespace Talmerex.VisualExpert.DocumentationV3
 
         /// <summary>
         /// A null translation manager falls back to the shared default one. The report only gets
-        /// database and project ids when a project is loaded, yet Generate later reads
-        /// CurrentProject without checking.
+        /// database and project ids when a project is loaded, and Generate refuses to run
+        /// without one.
         /// </summary>
         public VEDocumentationManagerV3(VEEngine engine, List<VEItemUI> items, VEDocumentationFormat format, VEReportStyleOption reportStyleOption, string location, IVEDocReport iReport, VEDocTranslationManagerV3 translationManager, CancellationToken cancelToken)
         {
@@ -115,6 +115,10 @@ namespace Talmerex.VisualExpert.DocumentationV3
         /// </summary>
         public string Generate()
         {
+            if (!_engine.HasProjectLoaded)
+            {
+                throw new InvalidOperationException("The documentation cannot be generated because no project is loaded.");
+            }
             try
             {
                 return GenerateCore();
