@@ -52,7 +52,7 @@ namespace Talmerex.VisualGuard.Security.NetFramework.ExecutionEngine
         /// </summary>
         internal static void RegisterEngine(VGNetFrameworkExecutionEngine engine)
         {
-            lock (VGNetFrameworkInterceptionManager._syncRoot)
+            lock (VGNetFrameworkInterceptionManager._engines)
             {
                 if (!VGNetFrameworkInterceptionManager._engines.Contains(engine))
                 {
@@ -148,11 +148,11 @@ namespace Talmerex.VisualGuard.Security.NetFramework.ExecutionEngine
                 return;
             if (!typeof(Form).IsAssignableFrom(type))
                 return;
-            if (!_interceptedTypes.Contains(type))
+            lock (_interceptedTypes)
             {
-                LoadInterception();
-                lock (_interceptedTypes)
+                if (!_interceptedTypes.Contains(type))
                 {
+                    LoadInterception();
                     RemotingConfiguration.RegisterActivatedClientType(type, VGInterceptor);
                     _interceptedTypes.Add(type);
                 }
@@ -183,14 +183,20 @@ namespace Talmerex.VisualGuard.Security.NetFramework.ExecutionEngine
             // Each object gets a unique, culture-independent URI, for example "VGI1", "VGI2".
             // Interlocked keeps the counter unique across threads.
             string uri = VGInterceptor + Interlocked.Increment(ref _objCount).ToString(CultureInfo.InvariantCulture);
-            _objects[uri] = new WeakReference(ob);
+            lock (_objects)
+            {
+                _objects[uri] = new WeakReference(ob);
+            }
 
             return new InterceptObjRef(ob, _channelData, uri);
         }
 
         internal static void DisposeObject(string uri)
         {
-            _objects.Remove(uri);
+            lock (_objects)
+            {
+                _objects.Remove(uri);
+            }
         }
 
         /// <summary>
@@ -199,7 +205,10 @@ namespace Talmerex.VisualGuard.Security.NetFramework.ExecutionEngine
         /// </summary>
         internal static MarshalByRefObject GetObject(string uri)
         {
-            return (MarshalByRefObject)(_objects[uri].Target);
+            lock (_objects)
+            {
+                return (MarshalByRefObject)(_objects[uri].Target);
+            }
         }
 
         private static MarshalByRefObject CreateInternalInstance(IConstructionCallMessage ctorCall)
