@@ -7,8 +7,13 @@ namespace Talmerex.VisualGuard.Security.NetFramework.PlatformPlugIns
     {
         public object LikeString(string text, string pattern, string compareMethodText)
         {
-            // This always uses case-insensitive text comparison and returns a boxed Boolean.
-            return Microsoft.VisualBasic.CompilerServices.LikeOperator.LikeString(text, pattern, Microsoft.VisualBasic.CompareMethod.Text);
+            // This uses the requested comparison method (case-insensitive text comparison by default) and returns a boxed Boolean.
+            Microsoft.VisualBasic.CompareMethod compareMethod;
+            if (!System.Enum.TryParse(compareMethodText, true, out compareMethod))
+            {
+                compareMethod = Microsoft.VisualBasic.CompareMethod.Text;
+            }
+            return Microsoft.VisualBasic.CompilerServices.LikeOperator.LikeString(text, pattern, compareMethod);
         }
     }
 }
