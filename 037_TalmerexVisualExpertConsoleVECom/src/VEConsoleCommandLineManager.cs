@@ -240,7 +240,7 @@ namespace Talmerex.VisualExpert.Console.VECommandLine
                 foreach (Project project in projectList)
                 {
                     sb.AppendLine(project.Name);
-                    System.Console.WriteLine(project.Name, true);
+                    System.Console.WriteLine(project.Name);
                 }
                 // Every name is printed to the console as it is appended. The file is then written
                 // in one go, replacing any previous file.
@@ -490,7 +490,7 @@ namespace Talmerex.VisualExpert.Console.VECommandLine
                 if (result == Status.Completed)
                 {
                     this.GenerateReport(engine,reportOutputPath, reportFormat, reportType);
-                    System.Console.WriteLine($"\nAnalysis completed successfully for the project {projectName}.", true);
+                    System.Console.WriteLine($"\nAnalysis completed successfully for the project {projectName}.");
                 }
 
                 this.ReleaseLicense(engine);
