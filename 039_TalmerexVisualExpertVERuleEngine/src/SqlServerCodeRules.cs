@@ -981,7 +981,7 @@ WHERE LastName LIKE @find;  ");
 						// The trim runs before the second IndexOf, so the cut uses positions in
 						// the trimmed string. For example, "  x\ny" becomes "x\ny" and is cut to
 						// "x".
-						tableName = tableName.Substring(0, tableName.IndexOf("\n"));
+						tableName = tableName.IndexOf("\n") > -1 ? tableName.Substring(0, tableName.IndexOf("\n")) : tableName;
 					}
 					else if (tableName.IndexOf("database") > 0 || tableName.IndexOf("server") > 0)
 					{
@@ -990,10 +990,8 @@ WHERE LastName LIKE @find;  ");
 					else
 					{
 						tableName = tableName.Trim().ToLower();
-						// Throws when the lowercased name has no " on", because IndexOf returns -1
-						// and Substring rejects a negative length. The exception is caught and
-						// traced once in FindUnusedComponents, and that item gets no match.
-						tableName = tableName.Substring(0, tableName.IndexOf(" on"));
+						// When the lowercased name has no " on", the whole trimmed name is kept.
+						tableName = tableName.IndexOf(" on") > -1 ? tableName.Substring(0, tableName.IndexOf(" on")) : tableName;
 					}
 
 					if (!isMsShippedTable)
