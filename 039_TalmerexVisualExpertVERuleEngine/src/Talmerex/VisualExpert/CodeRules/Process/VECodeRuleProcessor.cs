@@ -32,7 +32,7 @@ namespace Talmerex.VisualExpert.CodeRules.Process
         #region Auto-implemented properties
 
         /// <summary>
-        /// Keyed by VECodeRuleId. If two resource files share an id, Add throws and loading stops.
+        /// Keyed by VECodeRuleId. If two resource files share an id, Add throws and that file is skipped.
         /// </summary>
         public Dictionary<string, VECodeRuleDescriptor> FileVECodeRuleDescriptors { get; private set; }
         /// <summary>
@@ -113,13 +113,15 @@ namespace Talmerex.VisualExpert.CodeRules.Process
         {
             try
             {
-                // Resources are processed in the order the assembly lists them. A failure stops
-                // the remaining files, but entries already loaded are kept.
+                // Resources are processed in the order the assembly lists them. A failure skips
+                // only that file, and the remaining files are still loaded.
                 string[] vecoderuleFiles = GetAllVECodeRuleExplanationsFiles();
 
                 // Load and deserialize all the codule rule information
                 foreach (string file in vecoderuleFiles)
                 {
+                    try
+                    {
                     string content = ReadResourceFileContent(file);
                     // A resource name containing "CodeRuleGroups" is read as a list of groups.
                     // Every other JSON resource is read as a single rule descriptor.
@@ -138,10 +140,15 @@ namespace Talmerex.VisualExpert.CodeRules.Process
                         var vecoderule = JsonConvert.DeserializeObject<VECodeRuleDescriptor>(content);
                         if (vecoderule != null)
                         {
-                            // A duplicate or null VECodeRuleId throws here. The outer catch then
-                            // ends the whole load.
+                            // A duplicate or null VECodeRuleId throws here. The per-file catch
+                            // then skips this file.
                             FileVECodeRuleDescriptors.Add(vecoderule.VECodeRuleId, vecoderule);
                         }
+                    }
+                    }
+                    catch (Exception x)
+                    {
+                        VETraceHelper.WriteException(x);
                     }
                 }
             }
