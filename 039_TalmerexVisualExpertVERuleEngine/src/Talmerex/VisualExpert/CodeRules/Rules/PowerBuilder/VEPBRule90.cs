@@ -205,7 +205,7 @@ namespace Talmerex.VisualExpert.CodeRules.Rules.PowerBuilder
             VEPowerBuilderLink ruleLink1 = VEPowerBuilderLink.New(linkContainerComponent.SourceCodeExtractedId, VEPowerBuilderItem.New(obj), structureName) as VEPowerBuilderLink;
             obj.CopyLocationInfoTo(ruleLink1);
 
-            ruleLink1.Destination = RuleItem;
+            ruleLink1.Destination = destinationObjectItem;
             ruleLink1.TypeOfLink = VELinkType.CodeRule;
             // The same item can be reached from several calls, so an equal link is added only
             // once.
@@ -219,7 +219,7 @@ namespace Talmerex.VisualExpert.CodeRules.Rules.PowerBuilder
                 VEPowerBuilderLink ruleLink = VEPowerBuilderLink.New(linkContainerComponent.SourceCodeExtractedId, VEPowerBuilderItem.New(obj), structureName) as VEPowerBuilderLink;
                 ((VEPowerBuilderLink)structureLink).CopyLocationInfoTo(ruleLink);
 
-                ruleLink.Destination = RuleItem;
+                ruleLink.Destination = destinationObjectItem;
                 ruleLink.TypeOfLink = VELinkType.CodeRule;
                 if (!IsLinkContainsByComponentLinks(data.ComponentData.ComponentLinks, ruleLink))
                 {

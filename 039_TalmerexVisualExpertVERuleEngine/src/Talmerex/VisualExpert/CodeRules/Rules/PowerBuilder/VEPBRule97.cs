@@ -174,9 +174,9 @@ namespace Talmerex.VisualExpert.CodeRules.Rules.PowerBuilder
             string linkName = obj.Name + "-" + VERuleID;
             VEPowerBuilderLink ruleLink1 = VEPowerBuilderLink.New(linkContainerComponent.SourceCodeExtractedId, VEPowerBuilderItem.New(obj), linkName) as VEPowerBuilderLink;
             obj.CopyLocationInfoTo(ruleLink1);
-            // The destination is always RuleItem here, even when the caller resolved a powerobject
-            // fallback. A null RuleItem therefore gives a null destination.
-            ruleLink1.Destination = RuleItem;
+            // The destination is the item the caller resolved, which may be the powerobject
+            // fallback when RuleItem is not set.
+            ruleLink1.Destination = destinationObjectItem;
             ruleLink1.TypeOfLink = VELinkType.CodeRule;
             if (!IsLinkContainsByComponentLinks(data.ComponentData.ComponentLinks, ruleLink1))
             {
@@ -189,7 +189,7 @@ namespace Talmerex.VisualExpert.CodeRules.Rules.PowerBuilder
                 // tells two usages apart.
                 VEPowerBuilderLink ruleLink2 = VEPowerBuilderLink.New(linkContainerComponent.SourceCodeExtractedId, VEPowerBuilderItem.New(obj), linkName) as VEPowerBuilderLink;                
                 ((VEPowerBuilderLink)link).CopyLocationInfoTo(ruleLink2);
-                ruleLink2.Destination = RuleItem;
+                ruleLink2.Destination = destinationObjectItem;
                 ruleLink2.TypeOfLink = VELinkType.CodeRule;
                 if (!IsLinkContainsByComponentLinks(data.ComponentData.ComponentLinks, ruleLink2))
                 {
