@@ -213,12 +213,12 @@ namespace Talmerex.VisualExpert.VERuleEngine
 					if (needToCheckVariable) {
 						var assignment = parent.FindParentRuleById(116); // ASSIGNMENT_STATEMENT
 						if (assignment == null || assignment.Children.Count < 2) return;
-						// With "=" as the second child the target is that child's own text.
+						// With "=" as the second child the target is the first child's text.
 						// Otherwise the target name is the text of the children before the first
 						// "+" operator. For example, with children a . b + ..., the name is "a.b".
 						if (assignment.Children[1].RuleId == 173) //EQ
 						{
-							identifierName = assignment.Children[1].SetLinkLocationInfo().GetContent(data.Contents, true).TrimString();
+							identifierName = assignment.Children[0].SetLinkLocationInfo().GetContent(data.Contents, true).TrimString();
 						}
 						else
 						{
@@ -251,8 +251,8 @@ namespace Talmerex.VisualExpert.VERuleEngine
 		private void FindDynamicTableQuery(VEPBRuleData data, RuleSet rule, List<SearchMatch> failResults, string statement)
 		{
 			// Handles a "?" placeholder used in place of a table name, reporting only the keyword
-			// and placeholder. Each later keyword found moves the start again from the value
-			// already shifted, so the offsets add up when more than one keyword occurs.
+			// and placeholder. Each keyword found sets the start from the literal's own start,
+			// so a later keyword replaces an earlier one when more than one occurs.
 			if (statement.Contains("?")) 
 			{
 				if (statement.Contains("UPDATE ?", StringComparison.InvariantCultureIgnoreCase) || 
@@ -261,6 +261,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
 				   	)
 				{
 					VELocationInfo newLocationInfo = rule.SetLinkLocationInfo();
+					int literalStart = newLocationInfo.StartIndex;
 					if (statement.IndexOf("UPDATE ?", StringComparison.InvariantCultureIgnoreCase) != -1) 
 					{
 						newLocationInfo.StartIndex = newLocationInfo.StartIndex + 1;
@@ -271,13 +272,13 @@ namespace Talmerex.VisualExpert.VERuleEngine
 					var newIndex = statement.IndexOf("FROM ?", StringComparison.InvariantCultureIgnoreCase);
 					if (newIndex != -1) 
 					{
-						newLocationInfo.StartIndex = newLocationInfo.StartIndex + newIndex + 1; // Get the new index after 'from table sql'
+						newLocationInfo.StartIndex = literalStart + newIndex + 1; // Get the new index after 'from table sql'
 						newLocationInfo.EndIndex = newLocationInfo.StartIndex + 5; // Length of 'From ?'
 					}
 					var insertIndex = statement.IndexOf("INTO ?", StringComparison.InvariantCultureIgnoreCase);
 					if (insertIndex != -1) 
 					{
-						newLocationInfo.StartIndex = newLocationInfo.StartIndex + insertIndex + 1; 
+						newLocationInfo.StartIndex = literalStart + insertIndex + 1; 
 						newLocationInfo.EndIndex = newLocationInfo.StartIndex + 5; // Length of 'INTO ?'
 					}
 					failResults.Add(new SearchMatch(this.VERuleID, newLocationInfo, data.SourceCodeExtractedId, FindMatch.Items));
@@ -359,6 +360,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
 			const int STRING_CONSTANT = 154;
 			// Only SELECT, UPDATE, DELETE or INSERT count here. An EXECUTE string can pass the
 			// regex yet never be reported as a concatenation.
+			statement = statement.TrimStart('(', '\t', '\r', '\n', ' ');
 			if (statement.StartsWith("Select", StringComparison.OrdinalIgnoreCase) || 
 			    statement.StartsWith("Update", StringComparison.OrdinalIgnoreCase) || 
 			    statement.StartsWith("Delete", StringComparison.OrdinalIgnoreCase) || 
