@@ -140,8 +140,8 @@ lblb_encrypt = lnv_CrypterObject.SymmetricEncrypt(AES!, lblb_data, lblb_key, &Op
 
             VEParserItemBase component = this.RuleItem ?? data.PBSystemTypes["powerobject"];
             List<VEDependantLink> allSymmetricEncrypts;
-            // SymmetricEncrypt calls on a crypter object take priority; when any exist the
-            // ciphermode findings from the tree are not used at all.
+            // SymmetricEncrypt calls on a crypter object are checked first; the ciphermode
+            // findings from the tree are then checked as well.
             data.ComponentData.CurrentComponent.GlobalDependantReferences.TryGetValue("symmetricencrypt", out allSymmetricEncrypts);
             if (allSymmetricEncrypts != null && allSymmetricEncrypts.Count > 0)
             {
@@ -172,7 +172,7 @@ lblb_encrypt = lnv_CrypterObject.SymmetricEncrypt(AES!, lblb_data, lblb_key, &Op
 
                 }
             }
-            else
+
             {
                 if (failResults.Count == 0)
                 {
@@ -316,7 +316,7 @@ lblb_encrypt = lnv_CrypterObject.SymmetricEncrypt(AES!, lblb_data, lblb_key, &Op
                                     {
                                         VELocationInfo location = callChildRule.SetLinkLocationInfo();
                                         featureName = VECodeRuleHelper.GetContent(location, contents, true);
-                                        if (!string.IsNullOrEmpty(featureName) && string.Equals(featureName, "ciphermode", System.StringComparison.OrdinalIgnoreCase))
+                                        if (!isCiphermodeInValid && !string.IsNullOrEmpty(featureName) && string.Equals(featureName, "ciphermode", System.StringComparison.OrdinalIgnoreCase))
                                         {
                                             locationInfo = location;
                                             key = VERuleHelper.Generatekey(location);
