@@ -248,7 +248,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
                     RuleSet stmt = statements[index];
                     if (stmt.Children.Count > 0)
                     {
-                        if (113 == stmt.Children[0].RuleId)
+                        if (113 == stmt.Children[0].RuleId && index == lastStatementIndex)
                         {
                             foundReturn = true; // label is valid only
                             isValidFunc = true; // valid function
