@@ -353,14 +353,14 @@ namespace Talmerex.VisualExpert.VERuleEngine
 				return null;
 			}
 
-			// Tests the whole source, not the condition. Sources with the platform newline strip
-			// whitespace before hashing; others hash the text as it is.
+			// Whitespace is stripped before hashing, whatever line endings the source
+			// uses.
 			if (contents.Contains(Environment.NewLine))
 			{
 				return VECodeRuleHelper.RemoveSpaceAndCreateHash(content, true);
 			}
 
-			return VECodeRuleHelper.CreateHashFromString(content, true);
+			return VECodeRuleHelper.RemoveSpaceAndCreateHash(content, true);
 		}
 	}
 }
