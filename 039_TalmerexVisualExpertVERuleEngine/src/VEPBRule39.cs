@@ -201,10 +201,10 @@ namespace Talmerex.VisualExpert.VERuleEngine
                     // grouped per case key, so each case body is checked independently.
                     rule.FillStatementsForIfCondition(ref ifElseStatements, ref caseStatements, ref caseElseStatements);
 
-                    // Branch lists are examined only when case or case-else statements were found.
+                    // Branch lists are examined only when branch, case or case-else statements were found.
                     // Otherwise this node adds no finding itself, although its children are still
                     // visited below.
-                    if ((caseStatements.Count > 0) || (caseElseStatements.Count > 0))
+                    if ((ifElseStatements.Count > 0) || (caseStatements.Count > 0) || (caseElseStatements.Count > 0))
                     {
                         if (ifElseStatements.Count > 0)
                         {
