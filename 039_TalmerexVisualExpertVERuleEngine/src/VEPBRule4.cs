@@ -251,7 +251,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
             foreach (var veLink in globalLinks)
             {
                 if (!VECodeRuleHelper.IsDerivable(veLink, "SQLCA", ref sqlcatype))
-                    return;   // does not inherit from SQLCA type
+                    continue;   // does not inherit from SQLCA type
                 // A finding is linked only when this reference's span equals the key recorded for
                 // the assignment.
                 string key = VERuleHelper.Generatekey(veLink.StartIndex, veLink.EndIndex);
