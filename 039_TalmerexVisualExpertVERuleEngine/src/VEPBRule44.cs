@@ -183,12 +183,12 @@ namespace Talmerex.VisualExpert.VERuleEngine
                 {
                     // RuleId = 3 - Expression //END VALUE OF PowerBuilder FOR To LOOP
                     var endValue = VERuleHelper.FindRuleById(rule.Children[1], 3);
-                    // A multi-child end expression is flagged when no constant node (100) appears
+                    // A multi-child end expression is flagged when a constant node (100) appears
                     // anywhere in it and no STEP is used.
                     if (endValue != null && endValue.Children.Count > 1)
                     {
                         // RULEID = 100 - constant //Constant Value
-                        if (VERuleHelper.FindRuleById(endValue, 100) == null && !isStepUsed)
+                        if (VERuleHelper.FindRuleById(endValue, 100) != null && !isStepUsed)
                         {
                             // The match spans the whole FOR statement node, not only its end
                             // value.
@@ -200,13 +200,13 @@ namespace Talmerex.VisualExpert.VERuleEngine
                         // RULEID = 100 - constant //Constant Value
                         var endValueExpression = VERuleHelper.FindRuleById(endValue.Children[0], 3);
                         // A single-child end expression is unwrapped one level, and the same
-                        // no-constant test is applied to the inner expression.
+                        // constant test is applied to the inner expression.
                         if (endValueExpression != null && endValueExpression.Children.Count > 1)
                         {
                             // RULEID = 100 - constant
-                            if (VERuleHelper.FindRuleById(endValueExpression, 100) == null && !isStepUsed)
+                            if (VERuleHelper.FindRuleById(endValueExpression, 100) != null && !isStepUsed)
                             {
-                                // The same rule applies at one level deeper: no constant node and
+                                // The same rule applies at one level deeper: a constant node and
                                 // no STEP means a violation.
                                 failResults.Add(new SearchMatch(VERuleID, rule.SetLinkLocationInfo(), sourceCodeExtractedId));
                             }
