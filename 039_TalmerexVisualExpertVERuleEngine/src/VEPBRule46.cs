@@ -316,14 +316,14 @@ end function");
 
                 // On a repeated hash both the current branch and the earlier one it matches are
                 // flagged, so each copy is reported.
-                if (keyValues.ContainsKey(currentKey))
+                if (currentKey != null && keyValues.ContainsKey(currentKey))
                 {
                     if (!failHashSets.Contains(currentLocationInfo))
                         failHashSets.Add(currentLocationInfo);
                     if (!failHashSets.Contains(keyValues[currentKey]))
                         failHashSets.Add(keyValues[currentKey]);
                 }
-                else
+                else if (currentKey != null)
                 {
                     keyValues.Add(currentKey, currentLocationInfo);
                 }
@@ -340,18 +340,17 @@ end function");
                     {
                         currentLocationInfo = ruleSets[0].SetLinkLocationInfo();
                         currentLocationInfo.EndIndex = ruleSets.Last().SetLinkLocationInfo().EndIndex;
-                        // A branch whose content is empty gets a null key, and ContainsKey or Add
-                        // then throws on that null.
+                        // A branch whose content is empty gets a null key and is not compared.
                         currentKey = this.GetHashCode(currentLocationInfo, contents);
 
-                        if (keyValues.ContainsKey(currentKey))
+                        if (currentKey != null && keyValues.ContainsKey(currentKey))
                         {
                             if (!failHashSets.Contains(currentLocationInfo))
                                 failHashSets.Add(currentLocationInfo);
                             if (!failHashSets.Contains(keyValues[currentKey]))
                                 failHashSets.Add(keyValues[currentKey]);
                         }
-                        else
+                        else if (currentKey != null)
                         {
                             keyValues.Add(currentKey, currentLocationInfo);
                         }
@@ -366,14 +365,14 @@ end function");
                 currentLocationInfo.EndIndex = elseClauseRules.Last().SetLinkLocationInfo().EndIndex;
                 currentKey = this.GetHashCode(currentLocationInfo, contents);
 
-                if (keyValues.ContainsKey(currentKey))
+                if (currentKey != null && keyValues.ContainsKey(currentKey))
                 {
                     if (!failHashSets.Contains(currentLocationInfo))
                         failHashSets.Add(currentLocationInfo);
                     if (!failHashSets.Contains(keyValues[currentKey]))
                         failHashSets.Add(keyValues[currentKey]);
                 }
-                else
+                else if (currentKey != null)
                 {
                     keyValues.Add(currentKey, currentLocationInfo);
                 }
