@@ -223,14 +223,14 @@ namespace Talmerex.VisualExpert.VERuleEngine
                     {
                         if (ruleSetFunctionOrEventParam.Children.Count != 0)
                         {
-                            var ruleSetDataType = ruleSetFunctionOrEventParam.Children.FirstOrDefault(c =>
-                                ((int)PBRuleSetId.DataType) == c.RuleId);
+                            var ruleSetParamName = ruleSetFunctionOrEventParam.Children.SkipWhile(c =>
+                                ((int)PBRuleSetId.DataType) != c.RuleId).Skip(1).FirstOrDefault();
 
-                            if (ruleSetDataType != null)
+                            if (ruleSetParamName != null)
                             {
-                                // The name checked is the text at the location of the DataType
-                                // child of each parameter node.
-                                var locationInfoParamName = VERuleExtensions.SetLinkLocationInfo(ruleSetDataType);
+                                // The name checked is the text at the location of the child that
+                                // follows the DataType child of each parameter node.
+                                var locationInfoParamName = VERuleExtensions.SetLinkLocationInfo(ruleSetParamName);
                                 var paramName = locationInfoParamName.GetContent(contents, true);
 
                                 if (!string.IsNullOrEmpty(paramName))
