@@ -175,14 +175,14 @@ namespace Talmerex.VisualExpert.VERuleEngine
             {
                 var locationInfoStatement = VERuleExtensions.SetLinkLocationInfo(rule);
 
-                // Only the line number of the statement's start is compared; two statements that
-                // share a line inside a function body or code block are not reported.
+                // Only the line number of the statement's start is compared; only statements that
+                // share a line directly inside a function body or code block are reported.
                 if (statementsLines.Contains(locationInfoStatement.LineNumber))
                 {
                     // A statement with no parent is never reported, even if its line is already
                     // taken.
-                    if (rule.Parent != null && rule.Parent.RuleId != (int)PBRuleSetId.Function_body &&
-                        rule.Parent.RuleId != (int)PBRuleSetId.CodeBlock)
+                    if (rule.Parent != null && (rule.Parent.RuleId == (int)PBRuleSetId.Function_body ||
+                        rule.Parent.RuleId == (int)PBRuleSetId.CodeBlock))
                     {
                         failResults.Add(new SearchMatch(this.VERuleID, 
                             locationInfoStatement,
