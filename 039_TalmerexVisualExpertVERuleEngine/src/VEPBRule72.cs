@@ -125,10 +125,11 @@ end function");
             if (VERuleHelper.IsValidPowerBuilderContainer(rule) && rule.Children.Count > 0)
             {
                 FindUnusedLocalVariablesInternal(rule, failResults, sourceCodeExtractedId);
+                return;
             }
 
-            // The walk also goes on into children of a container already searched, so nested
-            // containers are searched again; duplicate matches stay in the list.
+            // The walk goes on into children only when this node was not searched as a container,
+            // since that search already covers every nested container.
             foreach (RuleSet child in rule.Children)
             {
                 FindUnusedLocalVariablesInternal(contents, child, failResults, sourceCodeExtractedId);
