@@ -247,9 +247,9 @@ namespace Talmerex.VisualExpert.VERuleEngine
                 foreach (var exceptionLink in item.Value)
                 {
                     VEParserLinkBase link = exceptionLink.Link;
-                    // The source is read before the link itself is tested for null, so a null
-                    // inner link fails here rather than being skipped.
-                    if (link.Source != null && string.Equals(link.Source.HierarchyId, hierarchyId) && link != null && link.Destination != null
+                    // The link itself is tested for null before its source is read, so a null
+                    // inner link is skipped.
+                    if (link != null && link.Source != null && string.Equals(link.Source.HierarchyId, hierarchyId) && link.Destination != null
                         && link.Destination.Type != VEItemType.PBSystemType
                         && !destinationItems.Contains(link.Destination))
                     {
