@@ -347,7 +347,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
                             && !VESQLQueryHelper.IsPBAttribute(input, item.HierarchyId, VEAttributeType.PowerBuilder)
                             && (item.Type == VEItemType.Argument
                                 || item.Type == VEItemType.Variable
-                                || VESQLQueryHelper.IsPBConstant(input, item.Parent.HierarchyId, VEAttributeType.PowerBuilder))
+                                || VESQLQueryHelper.IsPBConstant(input, item.HierarchyId, VEAttributeType.PowerBuilder))
                             && !VESQLQueryHelper.HasPowerBuilderExternalLink(item, input, false))
                         {
                             isCandidateUsed = true;
