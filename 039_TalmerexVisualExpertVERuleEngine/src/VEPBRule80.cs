@@ -595,9 +595,9 @@ namespace Talmerex.VisualExpert.VERuleEngine
 
                 case "USEROBJECT":
                     // Inside the USEROBJECT ancestor, the icon value picks which prefix applies.
-                    // With this value the user-object prefix is used; with any other icon the
+                    // With these values the user-object prefix is used; with any other icon the
                     // tab-page prefix is used.
-                    if(displayIcon == 20053)
+                    if(displayIcon == 20053 || displayIcon == 534)
                     {
                         if(!string.IsNullOrWhiteSpace(_parameter.UserObjectPrefix) && !actualItem.Name.StartsWith(_parameter.UserObjectPrefix))
                         {

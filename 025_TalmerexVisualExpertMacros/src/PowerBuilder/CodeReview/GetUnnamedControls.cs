@@ -438,10 +438,10 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
                     if (!string.IsNullOrWhiteSpace(_parameter.TabControlPrefix) && !actualItem.Name.StartsWith(_parameter.TabControlPrefix))
                         result = true;
                     break;
-                // A USEROBJECT ancestor covers two cases told apart by icon code. Icon 20053 is
+                // A USEROBJECT ancestor covers two cases told apart by icon code. Icons 20053 and 534 are
                 // held to the user-object prefix, and any other icon to the tab-page prefix.
                 case "USEROBJECT":
-                    if ((int)actualItem.DisplayIcon == 20053)
+                    if ((int)actualItem.DisplayIcon == 20053 || (int)actualItem.DisplayIcon == 534)
                     {
                         if (!string.IsNullOrWhiteSpace(_parameter.UserObjectPrefix) && !actualItem.Name.StartsWith(_parameter.UserObjectPrefix))
                             result = true;
