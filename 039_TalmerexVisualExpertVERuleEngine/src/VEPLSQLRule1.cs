@@ -184,6 +184,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
 
             // GOTO and loop subtrees are skipped, which keeps label references in GOTO statements
             // and loop labels out of the duplicate count.
+            Dictionary<string, string> scopeNames = new Dictionary<string, string>(lableNames, StringComparer.OrdinalIgnoreCase);
             foreach (RuleSet child in rule.Children)
             {
                 //Perform in the local scope.
@@ -191,6 +192,14 @@ namespace Talmerex.VisualExpert.VERuleEngine
                     string.Equals("loop_statement", child.RuleName, StringComparison.OrdinalIgnoreCase))
                     continue;
                 CheckIfLabelNameExistInInnerScope(contents, child, lableNames, failResults, sourceCodeExtractedId, processRules);
+                // Names declared for one statement do not carry over to the statements after it.
+                if (!string.Equals("label_declaration", child.RuleName, StringComparison.OrdinalIgnoreCase) &&
+                    !string.Equals("label_declaration", rule.RuleName, StringComparison.OrdinalIgnoreCase))
+                {
+                    lableNames.Clear();
+                    foreach (KeyValuePair<string, string> name in scopeNames)
+                        lableNames.Add(name.Key, name.Value);
+                }
             }
         }
 
