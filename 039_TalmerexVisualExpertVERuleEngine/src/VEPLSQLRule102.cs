@@ -98,9 +98,8 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// <param name="sourceCodeExtractedId">The Source Code extracted ID</param>
         private void FindSQLEXISTSSubqueriesInternal(string contents, RuleSet rule, List<SearchMatch> failResults, int sourceCodeExtractedId)
         {
-            // EXISTSSubqueries searches the whole clause subtree, so an EXISTS inside a nested
-            // subquery also flags the outer WHERE. Because the walk then descends, the inner WHERE
-            // is flagged as well.
+            // EXISTSSubqueries searches the clause subtree but skips nested WHERE clauses; those
+            // are checked on their own as the walk descends.
             if (string.Equals("where_clause", rule.RuleName, StringComparison.OrdinalIgnoreCase) && EXISTSSubqueries(rule))
             {
                 // The match spans the whole WHERE clause, not just the EXISTS expression.
@@ -151,6 +150,8 @@ namespace Talmerex.VisualExpert.VERuleEngine
             // clause.
             foreach (RuleSet child in rule.Children)
             {
+                if (string.Equals("where_clause", child.RuleName, StringComparison.OrdinalIgnoreCase))
+                    continue;
                 bool hasfound = EXISTSSubqueries(child);
                 if (hasfound)
                     return hasfound;
