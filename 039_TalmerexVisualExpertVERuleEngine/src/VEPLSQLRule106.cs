@@ -109,10 +109,11 @@ END;
             if (string.Equals("if_statement", rule.RuleName, StringComparison.OrdinalIgnoreCase) && rule.Children.Count > 0 && !processRules.ContainsKey(rule))
             {
                 processRules.Add(rule, null);
-                // Only the first seq_of_statements child is examined, so ELSIF and ELSE branches
-                // are never considered.
+                // Only the first seq_of_statements child is examined for a nested IF; an IF with
+                // ELSIF or ELSE branches cannot be merged and is not reported.
                 var seqOfStatementSet = rule.Children.FirstOrDefault(c => string.Equals("seq_of_statements", c.RuleName, StringComparison.OrdinalIgnoreCase));
-                if (seqOfStatementSet != null && seqOfStatementSet.Children.Count > 0)
+                bool hasElseBranch = rule.Children.Any(c => string.Equals("elsif_part", c.RuleName, StringComparison.OrdinalIgnoreCase) || string.Equals("else_part", c.RuleName, StringComparison.OrdinalIgnoreCase));
+                if (seqOfStatementSet != null && seqOfStatementSet.Children.Count > 0 && !hasElseBranch)
                 {
                     // Only the first statement of the body matters; other statements after the
                     // nested IF do not prevent a report, as in the documentation sample where PUT
