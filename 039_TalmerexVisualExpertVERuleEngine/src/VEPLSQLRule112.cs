@@ -24,7 +24,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
 
         public VEPLSQLRule112()
             : this(VERuleType.Maintainability, VERuleImpactLevel.Major, VELanguage.Pl_Sql, true, VEMatchType.Regex,
-                                      true,new List<string>(){"[^\r|^\n]+"})
+                                      true,new List<string>(){"[^\r\n]+"})
         {
             this.TechDebt = 1;
         }
