@@ -99,9 +99,8 @@ namespace Talmerex.VisualExpert.VERuleEngine
         }
 
         /// <summary>
-        /// Depth-first search that stops at the first outer_join_sign; it also searches nested
-        /// subqueries inside the clause, so an outer clause is flagged when only its subquery uses
-        /// (+).
+        /// Depth-first search that stops at the first outer_join_sign; it skips the WHERE clauses
+        /// of nested subqueries, which are checked on their own.
         /// </summary>
         private bool IsOuterJoinsign(RuleSet rule)
         {
@@ -110,6 +109,9 @@ namespace Talmerex.VisualExpert.VERuleEngine
 
             foreach (RuleSet element in rule.Children)
             {
+                if (string.Equals("where_clause", element.RuleName, StringComparison.OrdinalIgnoreCase))
+                    continue;
+
                 bool isExisted = this.IsOuterJoinsign(element);
                 if (isExisted)
                     return isExisted;
