@@ -115,7 +115,7 @@ END;");
         {
             // The declarations come from the global data shared by every source unit, so running
             // once per unit would report the same unused variable several times.
-            if (IsAlreadyProcessed)
+            if (IsAlreadyProcessed || data.ASTBuilder.Root.Children.Count == 0)
             {
                 return;
             }
@@ -144,8 +144,8 @@ END;");
         /// </summary>
         private void FindUnusedLocalVariables(VERuleData data)
         {
-            // This guard uses the current unit's tree even though the scan below ignores it, so
-            // the whole check is skipped if the first unit processed parsed empty.
+            // This guard uses the current unit's tree even though the scan below ignores it; Process
+            // leaves the flag unset for such a unit, so a later unit still runs the scan.
             if (data.ASTBuilder.Root.Children.Count == 0)
             {
                 return;
