@@ -6,8 +6,7 @@ using Talmerex.VisualExpert.Common;
 namespace Talmerex.VisualExpert.VERuleEngine
 {
 	/// <summary>
-	/// Flags %TYPE and %ROWTYPE anchors found anywhere under a package specification or a package
-	/// body node.
+	/// Flags %TYPE and %ROWTYPE anchors found anywhere under a package specification node.
 	/// </summary>
 	public class VEPLSQLRule143 : VECodeRule
 	{
@@ -64,7 +63,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
 		{
 			// When a package node contains another one, its anchors are reached by both walks and
 			// reported twice.
-			if (string.Equals("package_obj_spec", rule.RuleName, StringComparison.OrdinalIgnoreCase) || string.Equals("package_obj_body", rule.RuleName, StringComparison.OrdinalIgnoreCase))
+			if (string.Equals("package_obj_spec", rule.RuleName, StringComparison.OrdinalIgnoreCase))
 			{
 				CheckPercentTypeOrRowTypeExist(rule, contents, failResults, sourceCodeExtractedId);
 			}
