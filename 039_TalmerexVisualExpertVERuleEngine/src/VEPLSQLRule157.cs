@@ -142,10 +142,11 @@ END;");
                         if (!string.IsNullOrEmpty(labelName))
                         {
                             labelLocationInfo = childRule.SetLinkLocationInfo();
-                            // This reads the child right after the label without checking i
-                            // against count. A label as the last child of the body would index
-                            // past the end of the list.
+                            // This reads the child right after the label. A label as the last
+                            // child of the body ends the scan.
                             i++;
+                            if (i >= count)
+                                break;
                             childRule = rule.Children[i];
                             if (string.Equals("statement", childRule.RuleName, StringComparison.OrdinalIgnoreCase))
                             {
@@ -159,9 +160,9 @@ END;");
                                 // isValidLoopStatement false, which means it is reported whenever
                                 // it is a loop.
                                 i++;
-                                childRule = rule.Children[i];
                                 for (; i < count; i++)
                                 {
+                                    childRule = rule.Children[i];
                                     if (string.Equals("statement", childRule.RuleName, StringComparison.OrdinalIgnoreCase))
                                     {
                                         CheckStatement(contents, childRule, failResults, sourceCodeExtractedId, labelLocationInfo, labelName, false);
@@ -171,6 +172,8 @@ END;");
                                 }
                             }
                         }
+                        else
+                            i++;
                     }
                     else
                         i++;

@@ -103,10 +103,13 @@ namespace Talmerex.VisualExpert.VERuleEngine
                             if (!string.IsNullOrEmpty(labelName))
                             {
                                 VELocationInfo locationInfo = child.SetLinkLocationInfo();
-                                // Steps past the label to its sibling. The index is not checked
-                                // against count, so this assumes a label is never the last child
-                                // of the sequence.
+                                // Steps past the label to its sibling. A label that is the last
+                                // child of the sequence ends the scan.
                                 i++;
+                                if (i >= count)
+                                {
+                                    break;
+                                }
                                 child = rule.Children[i];
                                 // If the sibling is not a statement, i is not advanced here, so
                                 // the next loop pass examines that sibling itself.
@@ -115,6 +118,10 @@ namespace Talmerex.VisualExpert.VERuleEngine
                                     CheckStatement(contents, child, failResults, sourceCodeExtractedId, labelName, locationInfo);
                                     i++;
                                 }
+                            }
+                            else
+                            {
+                                i++;
                             }
                         }
                         else
