@@ -163,9 +163,10 @@ END;");
                         if (!string.IsNullOrEmpty(labelName))
                         {
                             labelLocationInfo = childRule.SetLinkLocationInfo();
-                            // Reads the child after the label without a bounds check. A trailing
-                            // label would index past the end of the list.
+                            // Reads the child after the label. A trailing label ends the walk.
                             i++;
+                            if (i >= count)
+                                break;
                             childRule = rule.Children[i];
                             if (string.Equals("statement", childRule.RuleName, StringComparison.OrdinalIgnoreCase))
                             {
@@ -179,9 +180,9 @@ END;");
                                 // isValidLoopStatement false, meaning any nested block found there
                                 // fails.
                                 i++;
-                                childRule = rule.Children[i];
                                 for (; i < count; i++)
                                 {
+                                    childRule = rule.Children[i];
                                     if (string.Equals("statement", childRule.RuleName, StringComparison.OrdinalIgnoreCase))
                                     {
                                         CheckStatement(contents, childRule, failResults, sourceCodeExtractedId, labelLocationInfo, labelName, false);
@@ -191,6 +192,8 @@ END;");
                                 }
                             }
                         }
+                        else
+                            i++;
                     }
                     else
                         i++;
