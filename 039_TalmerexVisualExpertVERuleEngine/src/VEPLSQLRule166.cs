@@ -66,9 +66,8 @@ namespace Talmerex.VisualExpert.VERuleEngine
 				CheckGROUPBYUsed(rule, failResults, sourceCodeExtractedId);
 			}
 
-			// The outer walk still descends into nested select statements, so a GROUP BY inside a
-			// subquery can be reported once for the inner and once for each enclosing
-			// select_statement.
+			// The outer walk still descends into nested select statements; each one reports only
+			// the GROUP BY clauses outside its own nested select statements.
 			foreach (RuleSet ruleSetChild in rule.Children)
 			{
 				FindGROUPBYUsedInSELECTStatementsInternal(contents, ruleSetChild, failResults, sourceCodeExtractedId);
@@ -92,6 +91,11 @@ namespace Talmerex.VisualExpert.VERuleEngine
 
 			foreach (RuleSet ruleSetChild in rule.Children)
 			{
+				if (string.Equals("select_statement", ruleSetChild.RuleName, StringComparison.OrdinalIgnoreCase))
+				{
+					continue;
+				}
+
 				if (CheckGROUPBYUsed(ruleSetChild, failResults, sourceCodeExtractedId))
 				{
 					return true;
