@@ -150,10 +150,16 @@ namespace Talmerex.VisualExpert.VERuleEngine
                                 if (expression != null)
                                 {
                                     hash = GetHashCode(expression, contents);
-                                    // Conditions with no comparison or empty text add nothing, so
-                                    // they do not prevent a match.
+                                    // Conditions with empty text add nothing, so they do not
+                                    // prevent a match.
                                     if (!string.IsNullOrEmpty(hash) && !expressionHashes.Contains(hash))
                                         expressionHashes.Add(hash);
+                                }
+                                else
+                                {
+                                    // A condition with no comparison is not a simple test.
+                                    expressionHashes.Clear();
+                                    break;
                                 }
                             }
                             else

@@ -115,6 +115,11 @@ namespace Talmerex.VisualExpert.VERuleEngine
 
                                     if (compoundExp != null && VERuleHelper.ValidateExpression(compoundExp, "relational_expression", "id_expression_with_SQL_Reserved_Keywords"))
                                         hashKey = GetHashCode(compoundExp, contents);
+                                    else
+                                    {
+                                        hashSet.Clear();
+                                        break;
+                                    }
                                 }
                                 else
                                 {
@@ -132,15 +137,20 @@ namespace Talmerex.VisualExpert.VERuleEngine
 
                                 if (string.Equals("condition", elseIfChild.RuleName, StringComparison.OrdinalIgnoreCase))
                                 {
-                                    // Validation and the compound_expression search run on the
-                                    // whole elsif_part, not only on its condition child, so AND/OR
-                                    // inside the ELSIF body also disqualifies the statement.
-                                    if (IsValidCondition(child))
+                                    // Validation and the compound_expression search run only on
+                                    // the condition child of the elsif_part, so AND/OR inside the
+                                    // ELSIF body does not disqualify the statement.
+                                    if (IsValidCondition(elseIfChild))
                                     {
-                                        RuleSet compoundExp = VERuleHelper.FindRuleByName(child, "compound_expression");
+                                        RuleSet compoundExp = VERuleHelper.FindRuleByName(elseIfChild, "compound_expression");
 
                                         if (compoundExp != null && VERuleHelper.ValidateExpression(compoundExp, "relational_expression", "id_expression_with_SQL_Reserved_Keywords"))
                                             hashKey = GetHashCode(compoundExp, contents);
+                                        else
+                                        {
+                                            hashSet.Clear();
+                                            break;
+                                        }
                                     }
                                     else
                                     {
@@ -150,9 +160,8 @@ namespace Talmerex.VisualExpert.VERuleEngine
                                 }
                             }
 
-                            // Conditions that are not a simple relational expression produce no
-                            // key and are ignored, so one matching IF plus such an ELSIF still
-                            // gives a count of 1.
+                            // Conditions that are not a simple relational expression clear the
+                            // set and end the loop above, so such a statement is not reported.
                             if (!string.IsNullOrEmpty(hashKey) && !hashSet.Contains(hashKey))
                                 hashSet.Add(hashKey);
                         }
