@@ -186,21 +186,24 @@ end function");
         {
             bool isValid = true;
 
-            // Only the first line break is examined; later lines of the same literal are not
-            // checked.
+            // Every line break is examined, stepping over the '\r' of a "\r\n" break.
             int lineNumberIndex = statement.IndexOf('\n');
 
             // Index 0 means the literal starts with a line break, so there is no preceding
             // character to test.
-            if (lineNumberIndex > 0)
+            while (lineNumberIndex >= 0)
             {
                 // Step back to the character before the line break, e.g. "ab \nc" has '\n' at 3,
                 // so index 2 holds the space and the literal fails.
-                lineNumberIndex--;
-                if (VERuleHelper.WhiteSpaceChars.Contains(statement[lineNumberIndex]))
+                int charIndex = lineNumberIndex - 1;
+                if (charIndex >= 0 && statement[charIndex] == '\r')
+                    charIndex--;
+                if (charIndex >= 0 && VERuleHelper.WhiteSpaceChars.Contains(statement[charIndex]))
                 {
                     isValid = false;
+                    break;
                 }
+                lineNumberIndex = statement.IndexOf('\n', lineNumberIndex + 1);
             }
 
             return isValid;

@@ -12,8 +12,8 @@ namespace Talmerex.VisualExpert.VERuleEngine
     {
         #region Constants        
         /// <summary>
-        /// Only '\n' is searched for, so a "\r\n" line break leaves '\r' before it, and the check
-        /// below looks at whatever character sits just before the '\n'.
+        /// Only '\n' is searched for, so a "\r\n" line break leaves '\r' before it, which the check
+        /// below steps over before testing the last real character of the line.
         /// </summary>
         public const char NEWLINE = '\n';
         #endregion
@@ -133,9 +133,8 @@ Where ADDRESS like '%BUNGALOWS%';    <span style=""color:#008000;"";><b>--Compli
         }
 
         /// <summary>
-        /// Returns false when the character just before the first newline in the literal is
-        /// whitespace. Only the first line break is tested; for "'a \nb  \n'" the space before the
-        /// first '\n' fails it, while trailing spaces before later breaks are never looked at.
+        /// Returns false when the last character before any newline in the literal (ignoring a
+        /// '\r' of a "\r\n" break) is whitespace. Every line break in the literal is tested.
         /// </summary>
         private bool IsValidStringLiterals(string statement)
         {
@@ -143,15 +142,19 @@ Where ADDRESS like '%BUNGALOWS%';    <span style=""color:#008000;"";><b>--Compli
 
             int newLineIndex = statement.IndexOf(NEWLINE);            
 
-            // An index of 0 means the literal starts with a newline, so there is no character
-            // before it to test; -1 means a single-line literal, which always passes.
-            if (newLineIndex > 0)
+            // A newline at the very start has no character before it to test; -1 means a
+            // single-line literal, which always passes.
+            while (newLineIndex >= 0)
             {
-                newLineIndex--;
-                if (VERuleHelper.WhiteSpaceChars.Contains(statement[newLineIndex]))
+                int charIndex = newLineIndex - 1;
+                if (charIndex >= 0 && statement[charIndex] == '\r')
+                    charIndex--;
+                if (charIndex >= 0 && VERuleHelper.WhiteSpaceChars.Contains(statement[charIndex]))
                 {
                     result = false;
+                    break;
                 }
+                newLineIndex = statement.IndexOf(NEWLINE, newLineIndex + 1);
             }
 
             return result;
