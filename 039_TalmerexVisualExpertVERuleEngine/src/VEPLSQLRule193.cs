@@ -189,19 +189,21 @@ namespace Talmerex.VisualExpert.VERuleEngine
 
                 if (!string.IsNullOrEmpty(commandText))
                 {
-                    // Keeps only the first line of the declaration, or the text before " on" when
-                    // it is a single line; the events are read from that header.
-                    if (commandText.IndexOf("\n") > 0)
+                    // Keeps the text before " on", reading line breaks as spaces, or the first line
+                    // when a multi-line declaration has no " on"; the events are read from that header.
+                    if (commandText.Trim().IndexOf("\n") > 0)
                     {
                         commandText = commandText.Trim().ToLower();
-                        commandText = commandText.Substring(0, commandText.IndexOf("\n"));
+                        var header = commandText.Replace('\r', ' ').Replace('\n', ' ').Replace('\t', ' ');
+                        commandText = header.IndexOf(" on") > 0
+                            ? header.Substring(0, header.IndexOf(" on"))
+                            : commandText.Substring(0, commandText.IndexOf("\n"));
                     }
                     else
                     {
                         commandText = commandText.Trim().ToLower();
-                        // Throws when a single-line declaration has no " on"; the exception is
-                        // caught and traced in FindUnusedComponents.
-                        commandText = commandText.Substring(0, commandText.IndexOf(" on"));
+                        // When a single-line declaration has no " on", the whole trimmed text is kept.
+                        commandText = commandText.IndexOf(" on") > -1 ? commandText.Substring(0, commandText.IndexOf(" on")) : commandText;
                     }
 
                     if (commandText.IndexOf("insert", StringComparison.InvariantCultureIgnoreCase) > -1)
