@@ -63,9 +63,11 @@ namespace Talmerex.VisualExpert.VERuleEngine
             {
                 VELocationInfo locationInfo = rule.SetLinkLocationInfo();
                 string content = VECodeRuleHelper.GetContent(locationInfo.StartIndex, locationInfo.EndIndex, contents, true);
-                // The node's text must equal the constant, ignoring case. ENCRYPT_3DES and
-                // ENCRYPT_3DES_2KEY have different text and do not match here.
-                if (string.Equals("DBMS_CRYPTO.ENCRYPT_DES", content, System.StringComparison.OrdinalIgnoreCase))
+                // The node's text must equal one of the constants, ignoring case. ENCRYPT_DES,
+                // ENCRYPT_3DES and ENCRYPT_3DES_2KEY all match here.
+                if (string.Equals("DBMS_CRYPTO.ENCRYPT_DES", content, System.StringComparison.OrdinalIgnoreCase)
+                    || string.Equals("DBMS_CRYPTO.ENCRYPT_3DES", content, System.StringComparison.OrdinalIgnoreCase)
+                    || string.Equals("DBMS_CRYPTO.ENCRYPT_3DES_2KEY", content, System.StringComparison.OrdinalIgnoreCase))
                 {
                     SearchMatch searchMatch = new SearchMatch(VERuleID, locationInfo, sourceCodeExtractedId);
                     searchMatch.ReferencedRule = this;
