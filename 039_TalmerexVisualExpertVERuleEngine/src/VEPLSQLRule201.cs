@@ -60,7 +60,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
                 "BEGIN\r\n  DBMS_LOB.createtemporary(b, TRUE);" +
                 "                              \r\n  DBMS_LOB.loadFromFile(b, BFILENAME('MEDIA_DIR','pic.jpg'),\r\n" +
                 "                        DBMS_LOB.getLength(BFILENAME('MEDIA_DIR','pic.jpg')));" +
-                " <b>--Compliant code</b></span>\r\n" +
+                " <b>--Compliant code</b>\r\n" +
                 "  INSERT INTO photos_sf VALUES (photos_seq.NEXTVAL, b, 'image/jpeg', NULL, NULL, NULL);" +
                 "\r\nEND;\r\n/");
 
