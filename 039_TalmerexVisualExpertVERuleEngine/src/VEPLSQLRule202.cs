@@ -123,8 +123,8 @@ namespace Talmerex.VisualExpert.VERuleEngine
         }
 
         /// <summary>
-        /// Calls are matched through routine_name (id, id_expression) and constants through
-        /// general_element_part (two id_expression_with_SQL_Reserved_Keywords). The two node kinds
+        /// Calls are matched through routine_name (id, id_expression); constants and calls inside
+        /// expressions through general_element_part (two id_expression_with_SQL_Reserved_Keywords). The two node kinds
         /// exclude each other, and children are always visited after.
         /// </summary>
         private void Find_DBMS_XDB_UsedInternal(string contents, RuleSet rule, List<SearchMatch> failResults, int sourceCodeExtractedId)
@@ -193,10 +193,11 @@ namespace Talmerex.VisualExpert.VERuleEngine
                     VELocationInfo locationInfo = rule2.SetLinkLocationInfo();
                     string constantsName = VECodeRuleHelper.GetContent(locationInfo, contents, true);
 
-                    // The constant list is checked here only. A desupported subprogram reached
-                    // through a general_element_part node is not matched by this branch.
+                    // Both the constant list and the subprogram list are checked here, since a
+                    // subprogram called inside an expression is reached through a general_element_part node.
                     if (dbms_xdb_package.Equals(DBMS_XDB, StringComparison.InvariantCultureIgnoreCase) &&
-                        constantUnsupported.Contains(constantsName.ToUpper()))
+                        (constantUnsupported.Contains(constantsName.ToUpper()) ||
+                         subprogramUnsupported.Contains(constantsName.ToUpper())))
                     {
                         SearchMatch searchMatch = new SearchMatch(VERuleID, locationInfo, sourceCodeExtractedId, FindMatch.Items);
                         searchMatch.ReferencedRule = (this as VERule);
