@@ -174,7 +174,7 @@ END;
             if (string.Equals(rule.RuleName, "routine_name", StringComparison.OrdinalIgnoreCase))
             {
                 //If routine names are used for package name,and function name with out using function argument.
-                if (rule.Children.Count > 2 && VECodeRuleHelper.GetContent(rule.SetLinkLocationInfo(), contents, true).Contains(DBMS_AUDIT_MGMT))
+                if (rule.Children.Count > 1 && VECodeRuleHelper.GetContent(rule.SetLinkLocationInfo(), contents, true).IndexOf(DBMS_AUDIT_MGMT, StringComparison.OrdinalIgnoreCase) >= 0)
                 {
                     int count = rule.Children.Count;
                     RuleSet rule1 = null;
