@@ -139,6 +139,10 @@ END; ");
                                 // The child right after a label is expected to be the labelled
                                 // statement.
                                 i++;
+                                if (i >= childrenLength)
+                                {
+                                    break;
+                                }
                                 childRuleSet = rule.Children[i];
                                 if (string.Equals(childRuleSet.RuleName, "statement", StringComparison.OrdinalIgnoreCase))
                                 {
@@ -148,9 +152,9 @@ END; ");
                                 else
                                 {
                                     i++;//Get next child rulse
-                                    childRuleSet = rule.Children[i];
                                     for (; i < childrenLength; i++)
                                     {
+                                        childRuleSet = rule.Children[i];
                                         if (string.Equals(childRuleSet.RuleName, "statement", StringComparison.OrdinalIgnoreCase))
                                         {
                                             // Passing false skips the label comparison, so any
@@ -161,6 +165,10 @@ END; ");
                                         }
                                     }
                                 }
+                            }
+                            else
+                            {
+                                i++;
                             }
                         }
                         else
