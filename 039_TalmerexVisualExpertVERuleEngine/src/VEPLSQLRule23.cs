@@ -123,6 +123,10 @@ END outerone; ");
                             {
                                 VELocationInfo labelLocationInfo = childRuleSet.SetLinkLocationInfo();
                                 i++;
+                                if (i >= childrenLength)
+                                {
+                                    break;
+                                }
                                 // The child right after a label is expected to be the labelled
                                 // unit statement.
                                 childRuleSet = rule.Children[i];
@@ -134,9 +138,9 @@ END outerone; ");
                                 else
                                 {
                                     i++;//Get next child rulse
-                                    childRuleSet = rule.Children[i];
                                     for (; i < childrenLength; i++)
                                     {
+                                        childRuleSet = rule.Children[i];
                                         if (string.Equals(childRuleSet.RuleName, "unit_statement", StringComparison.OrdinalIgnoreCase))
                                         {
                                             // Passing false skips the label comparison, so any
@@ -147,6 +151,10 @@ END outerone; ");
                                         }
                                     }
                                 }
+                            }
+                            else
+                            {
+                                i++;
                             }
                         }
                         else

@@ -114,8 +114,12 @@ namespace Talmerex.VisualExpert.VERuleEngine
                                 VELocationInfo locationInfo = child.SetLinkLocationInfo();
                                 // The label consumes one slot and the unit_statement that follows
                                 // is read directly. A label that is the last child of sql_script
-                                // would index past the end of Children here.
+                                // ends the scan.
                                 i++;
+                                if (i >= count)
+                                {
+                                    break;
+                                }
                                 child = rule.Children[i];
                                 // When the next sibling is not a unit_statement, i has already
                                 // moved onto it, so the loop re-examines that sibling on the next
@@ -125,6 +129,10 @@ namespace Talmerex.VisualExpert.VERuleEngine
                                     CheckUnitStatement(contents, child, failResults, sourceCodeExtractedId, labelName, locationInfo);
                                     i++;
                                 }
+                            }
+                            else
+                            {
+                                i++;
                             }
                         }
                         else
