@@ -185,5 +185,45 @@ INSERT INTO [dbo].[Projects] ([OwnerId], [Name], [ConnectionString], [IsSamplePr
                 Assert.True(new SqlConnectionStringBuilder((string)cmd.ExecuteScalar()).TrustServerCertificate);
             }
         }
+
+        /// <summary>
+        /// A Unicode library (PowerBuilder 10 and later) stores an entry's comment before its source, two bytes a
+        /// character; the entry's content (PblReader.GetContentAsByteArray, which Export writes) is the source alone.
+        /// </summary>
+        [Fact]
+        public void PblEntryContent_OfAUnicodeLibrary_LeavesOutTheWholeComment()
+        {
+            string pbl = UnicodePbl(Path.Combine(Path.GetTempPath(), "pbl-" + Guid.NewGuid().ToString("N")), "Main window", "global type w_main from window\r\nend type\r\n");
+
+            using (var reader = new SourceCode.Extractor.PowerBuilderExtractor.PblReader(pbl, false))
+            {
+                var entry = reader.Entries.Single();
+                Assert.Equal("Main window", entry.Comment);
+                Assert.Equal("global type w_main from window\r\nend type\r\n", System.Text.Encoding.Unicode.GetString(reader.GetContentAsByteArray(entry)));
+            }
+        }
+
+        /// <summary>Writes lib.pbl in a new folder: a Unicode library with one entry, w_main.srw, whose comment precedes its source.</summary>
+        private static string UnicodePbl(string folder, string comment, string source)
+        {
+            System.Text.Encoding.RegisterProvider(System.Text.CodePagesEncodingProvider.Instance);   // as the engine's start does (VEEngine)
+            const int node = 1024 + 512, data = node + 3072;   // header (byte 5 is 0: Unicode), free-space block, node block, data block
+            var pbl = new byte[data + 512];
+            byte[] name = System.Text.Encoding.Unicode.GetBytes("w_main.srw\0");
+            int p = node + 32 + 4 + 8;                          // first entry: "ENT*", version
+            BitConverter.GetBytes(data).CopyTo(pbl, p);
+            p += 4 + 4 + 4;                                     // first data block, size, time
+            BitConverter.GetBytes((short)comment.Length).CopyTo(pbl, p);
+            BitConverter.GetBytes((short)name.Length).CopyTo(pbl, p + 2);
+            name.CopyTo(pbl, p + 4);
+            BitConverter.GetBytes((short)(node + 3072 - (p + 4 + name.Length))).CopyTo(pbl, node + 16);   // the node's entries end here
+            byte[] content = System.Text.Encoding.Unicode.GetBytes(comment + source);
+            BitConverter.GetBytes((short)content.Length).CopyTo(pbl, data + 8);
+            content.CopyTo(pbl, data + 10);
+            Directory.CreateDirectory(folder);
+            string path = Path.Combine(folder, "lib.pbl");
+            File.WriteAllBytes(path, pbl);
+            return path;
+        }
     }
 }
