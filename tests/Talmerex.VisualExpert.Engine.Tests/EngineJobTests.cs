@@ -203,6 +203,20 @@ INSERT INTO [dbo].[Projects] ([OwnerId], [Name], [ConnectionString], [IsSamplePr
             }
         }
 
+        /// <summary>
+        /// The directory report of a folder of libraries (PblReport.DirectoryReport) lists each entry on the writer it is given.
+        /// </summary>
+        [Fact]
+        public void PblDirectoryReport_IsWrittenToTheGivenWriter()
+        {
+            string folder = Path.GetDirectoryName(UnicodePbl(Path.Combine(Path.GetTempPath(), "pbl-" + Guid.NewGuid().ToString("N")), "", "end type\r\n"))!;
+            var report = new StringWriter();
+
+            SourceCode.Extractor.PowerBuilderExtractor.PblReport.DirectoryReport(folder, report);
+
+            Assert.Equal("lib.pbl\tw_main.srw\t" + Environment.NewLine, report.ToString());
+        }
+
         /// <summary>Writes lib.pbl in a new folder: a Unicode library with one entry, w_main.srw, whose comment precedes its source.</summary>
         private static string UnicodePbl(string folder, string comment, string source)
         {
