@@ -239,5 +239,16 @@ INSERT INTO [dbo].[Projects] ([OwnerId], [Name], [ConnectionString], [IsSamplePr
             File.WriteAllBytes(path, pbl);
             return path;
         }
+
+        /// <summary>
+        /// Saving edited T-SQL splits the script into batches on its GO lines only, never inside a word.
+        /// </summary>
+        [Fact]
+        public void EditedTSqlScript_IsSplitOnGoLinesOnly()
+        {
+            string[] batches = Talmerex.VisualExpert.Engine.SourceCode.Localization.Database.VETSQLCommandsSeparator.Split(
+                "CREATE TABLE CATEGORY (ID INT)\r\nGO\r\nSELECT ID,\r\n    GOODS FROM CATEGORY\r\nGO\r\n");
+            Assert.Equal(new[] { "CREATE TABLE CATEGORY (ID INT)\r\n", "SELECT ID,\r\n    GOODS FROM CATEGORY\r\n" }, batches.Where(b => b.Length > 0));
+        }
     }
 }
