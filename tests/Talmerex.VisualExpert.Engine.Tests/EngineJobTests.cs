@@ -45,6 +45,24 @@ namespace Talmerex.VisualExpert.Engine.Tests
             Assert.Equal(87.5m, API.CodeRulesDataExtensions.CalculateFinalScore(summary));
         }
 
+        /// <summary>
+        /// The defect dashboard's aging chart (VEAPIDefectInstance.GetDefectDashboard) counts each defect in one bucket:
+        /// one defect a day for 100 days gives 100 over the four buckets, 9 of them (91 to 99 days old) above 90 days.
+        /// </summary>
+        [Fact]
+        public void DefectAgingChart_CountsEachDefectInOneBucket()
+        {
+            DateTime today = DateTime.UtcNow.Date;
+            var data = new Common.Model.VEDefectDashboardData();
+            for (int age = 0; age < 100; age++)
+                data.AgingData.Add(new Common.Model.VEDefectSummaryByDateData { Date = today.AddDays(-age), Count = 1 });
+
+            var counts = Enum.GetValues<Common.Model.VEDefectAging>().ToDictionary(a => a, a => data.GetDefectCount(a.GetDefectAgingDates().MinDate, a.GetDefectAgingDates().MaxDate));
+
+            Assert.Equal(100, counts.Values.Sum());
+            Assert.Equal(9, counts[Common.Model.VEDefectAging.Above90Days]);
+        }
+
         /// <summary>Runs one private step of the master setup, as CreateOrUpdateDatabase runs it.</summary>
         private static void Step(VEMasterDatabaseSetup setup, string name, params object[] args)
         {
