@@ -89,7 +89,20 @@ ORDER BY i.Id", conn);
         }
 
         /// <summary>
-        /// Recording before the analysis tables exist (their creation failed: GenerateDynamicTables only logs that) fails
+        /// A failing table script (here analysis 11's tables exist already) is rolled back and raised to VEAnalysisV3.Start
+        /// as SQL Server raises it, not reported as success.
+        /// </summary>
+        [Fact]
+        public void AFailingTableScript_IsRaised_NotReportedAsSuccess()
+        {
+            string cs = ProjectDatabase("VEPROJECT_TWICE");
+            Assert.True(VEDynamicDatatableHelper.GenerateDynamicTables(11, cs, new VEProgressReportingHelper()));
+
+            Assert.Throws<SqlException>(() => VEDynamicDatatableHelper.GenerateDynamicTables(11, cs, new VEProgressReportingHelper()));
+        }
+
+        /// <summary>
+        /// Recording before the analysis tables exist (their creation failed) fails
         /// as SqlClient fails it: "Cannot access destination table", the server's error 208 inside.
         /// </summary>
         [Fact]
