@@ -44,5 +44,20 @@ namespace Talmerex.VisualExpert.DocumentationV3.Tests
                 Assert.True(File.Exists(Path.Combine(projectFolder, linked)), linked);
             }
         }
+
+        [Fact]
+        public void HtmlExportIntoAFolderExportedBeforeUnpacksTheSiteTemplateAgain()
+        {
+            string projectFolder = Path.Combine(Path.GetTempPath(), "doc-tests", Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(projectFolder);
+            var context = (VEDocContext)RuntimeHelpers.GetUninitializedObject(typeof(VEDocContext));
+            MethodInfo copyTemplateFiles = typeof(VEDocContext).GetMethod("CopyTemplateFiles", BindingFlags.Instance | BindingFlags.NonPublic);
+
+            // a second documentation of the same project writes into the same folder
+            copyTemplateFiles.Invoke(context, new object[] { projectFolder });
+            copyTemplateFiles.Invoke(context, new object[] { projectFolder });
+
+            Assert.True(File.Exists(Path.Combine(projectFolder, "lib/Gentelella/build/css/custom.css")));
+        }
     }
 }
