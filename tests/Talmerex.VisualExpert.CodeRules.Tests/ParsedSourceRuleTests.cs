@@ -281,6 +281,37 @@ namespace Talmerex.VisualExpert.CodeRules.Tests
             Assert.Empty(Findings(AnalysePlSql(clean, "VEPLSQLRULE119"), "VEPLSQLRULE119"));
         }
 
+        [Fact]
+        public void PlSqlLabelRedefinedInAnInnerBlockIsFoundButNotOnASiblingBlock()
+        {
+            const string nested =
+                "CREATE OR REPLACE PROCEDURE p_lbl IS\n" +
+                "BEGIN\n" +
+                "  <<blk>>\n" +
+                "  BEGIN\n" +
+                "    <<blk>>\n" +
+                "    BEGIN\n" +
+                "      NULL;\n" +
+                "    END;\n" +
+                "  END;\n" +
+                "END;\n/\n";
+            const string siblings =
+                "CREATE OR REPLACE PROCEDURE p_lbl IS\n" +
+                "BEGIN\n" +
+                "  <<blk>>\n" +
+                "  BEGIN\n" +
+                "    NULL;\n" +
+                "  END;\n" +
+                "  <<blk>>\n" +
+                "  BEGIN\n" +
+                "    NULL;\n" +
+                "  END;\n" +
+                "END;\n/\n";
+
+            Assert.Equal(5, Assert.Single(Findings(AnalysePlSql(nested, "VEPLSQLRULE1"), "VEPLSQLRULE1")).LineNumber);
+            Assert.Empty(Findings(AnalysePlSql(siblings, "VEPLSQLRULE1"), "VEPLSQLRULE1"));
+        }
+
         private static string UserObject(string body)
         {
             return "$PBExportHeader$n_cst_calc.sru\n" +
