@@ -267,6 +267,25 @@ namespace Talmerex.VisualExpert.CodeRules.Tests
         }
     
         [Fact]
+        public void PlSqlNestedLoopIsFoundWhenTheLoopBodyEndsWithALabel()
+        {
+            // the label closing the outer loop's body has no statement after it
+            const string source =
+                "CREATE OR REPLACE PROCEDURE p_loops IS\n" +
+                "BEGIN\n" +
+                "  FOR i IN 1..3 LOOP\n" +
+                "    FOR j IN 1..3 LOOP\n" +
+                "      NULL;\n" +
+                "    END LOOP;\n" +
+                "    <<done>>\n" +
+                "  END LOOP;\n" +
+                "END;\n/\n";
+
+            VEDBLink finding = Assert.Single(Findings(AnalysePlSql(source, "VEPLSQLRULE157"), "VEPLSQLRULE157"));
+            Assert.Equal(4, finding.LineNumber);
+        }
+
+        [Fact]
         public void PlSqlRuleParametersSetFromProtobufDriveTheCheck()
         {
             // as the engine applies a rule's stored configuration (VEAPIProjectInstance.LoadCodeRulesConfigurations)
