@@ -286,6 +286,21 @@ namespace Talmerex.VisualExpert.CodeRules.Tests
         }
 
         [Fact]
+        public void PlSqlExistsInASubqueryIsFoundOnlyInTheSubquerysWhereClause()
+        {
+            const string source =
+                "CREATE OR REPLACE PROCEDURE p_count(n OUT NUMBER) IS\n" +
+                "BEGIN\n" +
+                "  SELECT COUNT(*) INTO n FROM customers c\n" +
+                "  WHERE c.id IN (SELECT v.id FROM vendor v\n" +
+                "                 WHERE EXISTS (SELECT 1 FROM orders o WHERE o.vid = v.id));\n" +
+                "END;\n/\n";
+
+            VEDBLink finding = Assert.Single(Findings(AnalysePlSql(source, "VEPLSQLRULE102"), "VEPLSQLRULE102"));
+            Assert.Equal(5, finding.LineNumber);
+        }
+
+        [Fact]
         public void PlSqlRuleParametersSetFromProtobufDriveTheCheck()
         {
             // as the engine applies a rule's stored configuration (VEAPIProjectInstance.LoadCodeRulesConfigurations)
