@@ -134,10 +134,14 @@ END CUSTOMER_TABLE_ITERATION;");
                         ignoreColumn = this.Ignore_NO_DATA_FOUND;
                     }
                 }
-                // A tolerated NO_DATA_FOUND handler returns before the child loop, so handlers
-                // nested inside it are never visited.
+                // A tolerated NO_DATA_FOUND handler is not flagged, but handlers nested inside it
+                // are still visited.
                 if (ignoreColumn)
                 {
+                    foreach (RuleSet item in rule.Children)
+                    {
+                        this.FindExceptionWithoutStatementInternal(contents, item, failResults, sourceCodeExtractedId);
+                    }
                     return;
                 }
                 var seqofstatements = rule.Children.Where(c => String.Equals(c.RuleName, "seq_of_statements", StringComparison.OrdinalIgnoreCase)).ToList();
