@@ -104,6 +104,7 @@ END;");
                 && rule.Children.Count > 0)
             {
                 this.CheckNegatedExpressions(rule, contents, failResults, sourceCodeExtractedId);
+                return;
             }
 
             foreach (RuleSet item in rule.Children)
@@ -152,11 +153,11 @@ END;");
 
             if (child.Children.Count == 4)
             {
-                // The || lets one matching keyword slot qualify the node. It does not require all
-                // three of IS, NOT and NULL.
+                // All three keyword slots must match, so only IS, NOT and NULL together qualify
+                // the node.
                 if (String.Equals(child.Children[1].RuleName, "is_key", StringComparison.OrdinalIgnoreCase)
-                  || String.Equals(child.Children[2].RuleName, "not_key", StringComparison.OrdinalIgnoreCase)
-                  || String.Equals(child.Children[3].RuleName, "null_key", StringComparison.OrdinalIgnoreCase))
+                  && String.Equals(child.Children[2].RuleName, "not_key", StringComparison.OrdinalIgnoreCase)
+                  && String.Equals(child.Children[3].RuleName, "null_key", StringComparison.OrdinalIgnoreCase))
                 {
                     equalityExp1 = child.Children[0].FindRuleByName("compound_expression");
                     if (equalityExp1 == null)
