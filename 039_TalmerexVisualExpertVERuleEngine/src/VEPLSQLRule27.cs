@@ -118,8 +118,8 @@ WHERE NAME NOT IN (SELECT NAME FROM VENDOR WHERE NAME IS NOT NULL);     <span st
             this.FindNullableSubqueriesNotInConditionsInternal(data.Contents, data.ASTBuilder.Root, data.FailResults, data.SourceCodeExtractedId);
         }
         /// <summary>
-        /// Walks the whole tree depth-first. Nested WHERE clauses are visited both by the
-        /// negated-expression scan of an outer clause and by this recursion.
+        /// Walks the whole tree depth-first. Nested WHERE clauses are visited by this recursion,
+        /// not by the negated-expression scan of an outer clause.
         /// </summary>
         private void FindNullableSubqueriesNotInConditionsInternal(string contents, RuleSet rule, List<SearchMatch> failResults, int sourceCodeExtractedId)
         {
@@ -154,7 +154,10 @@ WHERE NAME NOT IN (SELECT NAME FROM VENDOR WHERE NAME IS NOT NULL);     <span st
 
             foreach (var child in rule.Children)
             {
-                this.CheckNegatedExpressions(child, contents, failResults, sourceCodeExtractedId);
+                if (!string.Equals("where_clause", child.RuleName, StringComparison.OrdinalIgnoreCase))
+                {
+                    this.CheckNegatedExpressions(child, contents, failResults, sourceCodeExtractedId);
+                }
             }
         }
         /// <summary>
@@ -182,11 +185,11 @@ WHERE NAME NOT IN (SELECT NAME FROM VENDOR WHERE NAME IS NOT NULL);     <span st
             }
             if (compoundExpression.Children.Count == 4)
             {
-                // Any one of the three name checks is enough to enter this branch. Children[3] is
-                // then searched for a query_block even if it is not in_elements.
+                // All three name checks must hold to enter this branch. Children[3] is then
+                // searched for a query_block.
                 if (string.Equals("not_key", compoundExpression.Children[1].RuleName, StringComparison.OrdinalIgnoreCase) 
-                    || string.Equals(In_Key, compoundExpression.Children[2].RuleName, StringComparison.OrdinalIgnoreCase)
-                    || string.Equals(In_elements, compoundExpression.Children[3].RuleName, StringComparison.OrdinalIgnoreCase))
+                    && string.Equals(In_Key, compoundExpression.Children[2].RuleName, StringComparison.OrdinalIgnoreCase)
+                    && string.Equals(In_elements, compoundExpression.Children[3].RuleName, StringComparison.OrdinalIgnoreCase))
                 {                    
                     var queryBlock = VERuleHelper.FindRuleByName(compoundExpression.Children[3], "query_block");
                     if (queryBlock == null || queryBlock.Children.Count == 0)
@@ -220,15 +223,15 @@ WHERE NAME NOT IN (SELECT NAME FROM VENDOR WHERE NAME IS NOT NULL);     <span st
                     }
                     else
                     {
-                        var whereEqualityExpression = VERuleHelper.FindRuleByName(whereClause, "equality_expression");
-                        // A WHERE clause whose first equality_expression is missing or does not
-                        // have exactly four children ends the check with no match.
+                        var whereEqualityExpression = FindNullCondition(whereClause);
+                        // A WHERE clause with no equality_expression of four children (no IS [NOT] NULL
+                        // test, wherever it stands among the conditions) counts as a match.
                         if (whereEqualityExpression == null || whereEqualityExpression.Children.Count != 4)
                         {
-                            return; 
+                            isNotNullWhereClausePresent = true;
                         }
                         // where condition can be: NAME IS NOT NULL , NAME NOT NULL , NAME IS NULL
-                        if (string.Equals("is_key", whereEqualityExpression.Children[1].RuleName, StringComparison.OrdinalIgnoreCase)
+                        else if (string.Equals("is_key", whereEqualityExpression.Children[1].RuleName, StringComparison.OrdinalIgnoreCase)
                            || string.Equals("not_key", whereEqualityExpression.Children[2].RuleName, StringComparison.OrdinalIgnoreCase)
                            || string.Equals("null_key", whereEqualityExpression.Children[3].RuleName, StringComparison.OrdinalIgnoreCase))
                         {
@@ -259,6 +262,18 @@ WHERE NAME NOT IN (SELECT NAME FROM VENDOR WHERE NAME IS NOT NULL);     <span st
                     }
                 }
             }
+        }
+        /// <summary>
+        /// The first equality_expression of four children (such as NAME IS NOT NULL) in the
+        /// subtree, or null.
+        /// </summary>
+        private static RuleSet FindNullCondition(RuleSet rule)
+        {
+            if (string.Equals("equality_expression", rule.RuleName, StringComparison.OrdinalIgnoreCase) && rule.Children.Count == 4)
+            {
+                return rule;
+            }
+            return rule.Children.Select(FindNullCondition).FirstOrDefault(c => c != null);
         }
         #region postprocess
 
