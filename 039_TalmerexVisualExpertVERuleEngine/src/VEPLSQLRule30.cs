@@ -182,11 +182,9 @@ namespace Talmerex.VisualExpert.VERuleEngine
                 {
                     isReturnStatementFound = false;
                     isValid = false;
-                    RuleSet statement = statements[afterIndex];
-
                     // This comparison is case sensitive, unlike the other rule name checks in this
                     // class.
-                    if (statement.Children.Count > 0 && string.Equals("label_declaration", statement.RuleName))
+                    if (statements.Skip(afterIndex).All(statement => statement.Children.Count > 0 && string.Equals("label_declaration", statement.RuleName)))
                     {
                         isReturnStatementFound = true;
                         isValid = true;
@@ -206,14 +204,13 @@ namespace Talmerex.VisualExpert.VERuleEngine
 
                     if (string.Equals("if_statement", isStatement.RuleName, StringComparison.OrdinalIgnoreCase))
                     {
-                        // An IF with no ELSIF or ELSE part never passes here, because the path
+                        // An IF with no ELSE part never passes here, because the path
                         // where no branch runs has no RETURN.
                         bool isValidRecursiveMethod = true;
 
                         // IsElsifOrElsePartFound()
                         if (isStatement.Children.Any
                             (c =>
-                                string.Equals("elsif_part", c.RuleName, StringComparison.OrdinalIgnoreCase) ||
                                 string.Equals("else_part", c.RuleName, StringComparison.OrdinalIgnoreCase)
                             )
                            )
