@@ -176,11 +176,11 @@ END GetCompleteCustomerDetails");
             if (requiredTypeItems.Count == 0)
                 return true;
 
-            // Links every item whose start and end indexes equal a match's span, whatever its
-            // type. This is O(matches × items).
+            // Links every unlinked type 5016 item whose start and end indexes equal a match's
+            // span. This is O(matches × items).
             foreach (var match in postProcessingData.MatchItems)
             {
-                foreach (var item in postProcessingData.Items)
+                foreach (var item in requiredTypeItems)
                 {
                     if (item.StartIndex == match.StartIndex && item.EndIndex == match.EndIndex)
                     {
