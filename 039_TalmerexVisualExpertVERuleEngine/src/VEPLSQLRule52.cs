@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using Talmerex.VisualExpert.Common;
 using Talmerex.VisualExpert.Engine.Tools;
@@ -174,7 +175,7 @@ END;");
             if ( rules == null || rules.Count == 0)
                 return;
 
-            var validExpressions = new HashSet<string>();
+            var validExpressions = new Dictionary<string, RuleSet>();
 
             foreach ( var rule in rules)
             {
@@ -197,12 +198,11 @@ END;");
                     if ( InValidRelationalExpression( relational_expression, contents))
                         continue;
 
-                    // The numeric range check covers the whole list, not this one operand, and is
-                    // run again on each pass. When it recognises the list (exactly two numeric
-                    // comparisons on the same left side), it adds its own result and the hash
-                    // comparison below is skipped.
+                    // The numeric range check covers the whole list, not this one operand. When it
+                    // recognises the list (exactly two numeric comparisons on the same left side),
+                    // it adds its own result and the check of the list ends.
                     if ( CheckNumericExpression( parent, rules, contents, failResults, sourceCodeExtractedId))
-                        continue;
+                        return;
 
                     string relationExpressionContent = null;
 
@@ -228,15 +228,23 @@ END;");
                         continue;
 
                     // Left sides are compared by hash, so whitespace or case differences are
-                    // treated as the hashing helper treats them. Any two equal left sides count as
-                    // contradictory, whatever their operators.
+                    // treated as the hashing helper treats them. Two equal left sides count as
+                    // contradictory, unless both are numeric comparisons: these are compared by
+                    // their bounds, as a list of two is.
                     var hashCode = VECodeRuleHelper.CreateHashFromString( relationExpressionContent, false);
 
                     if ( string.IsNullOrEmpty( hashCode))
                         continue;
 
-                    if ( validExpressions.Contains( hashCode))
+                    if ( validExpressions.ContainsKey( hashCode))
                     {
+                        int reported = failResults.Count;
+                        if ( CheckNumericExpression( parent, new List<RuleSet> { validExpressions[hashCode], rule }, contents, failResults, sourceCodeExtractedId))
+                        {
+                            if ( failResults.Count > reported)
+                                return;
+                            continue;
+                        }
 						// The location of the whole WHERE clause is reported, not that of the
 						// repeated operand.
 						var locationInfo = parent.SetLinkLocationInfo();
@@ -245,7 +253,7 @@ END;");
                     }
                     else
                     {
-                        validExpressions.Add( hashCode);
+                        validExpressions.Add( hashCode, rule);
                     }
                 }
                 catch (Exception e)
@@ -347,9 +355,9 @@ END;");
             double min = 0;
 
             // If parsing fails, the value stays at 0 and the comparison goes on with 0. Parsing
-            // uses the current culture's number format.
-            Double.TryParse( number0, out n0); 
-            Double.TryParse( number1, out n1); 
+            // uses the invariant number format.
+            Double.TryParse( number0, NumberStyles.Float, CultureInfo.InvariantCulture, out n0); 
+            Double.TryParse( number1, NumberStyles.Float, CultureInfo.InvariantCulture, out n1); 
 
             if ( string.Equals("<", op0, StringComparison.OrdinalIgnoreCase))
             {
@@ -362,13 +370,13 @@ END;");
                 else if ( string.Equals("=", op1, StringComparison.OrdinalIgnoreCase))
                 {
                     // test a < 5 AND a = 10
-                    SetFailResult(parent.SetLinkLocationInfo(), failResults, sourceCodeExtractedId);
+                    if ( n1 >= n0)
+                        SetFailResult(parent.SetLinkLocationInfo(), failResults, sourceCodeExtractedId);
                     return isNumberictRules;
                 }
                 else if ( string.Equals("<", op1, StringComparison.OrdinalIgnoreCase))
                 {
                     // test a < 5 AND a < 10
-                    SetFailResult(parent.SetLinkLocationInfo(), failResults, sourceCodeExtractedId);
                     return isNumberictRules;
                 }
             }
@@ -383,19 +391,24 @@ END;");
                 else if ( string.Equals("=", op1, StringComparison.OrdinalIgnoreCase))
                 {
                     // test a > 10 AND a = 5
-                    SetFailResult(parent.SetLinkLocationInfo(), failResults, sourceCodeExtractedId);
+                    if ( n1 <= n0)
+                        SetFailResult(parent.SetLinkLocationInfo(), failResults, sourceCodeExtractedId);
                     return isNumberictRules;
                 }
                 else if ( string.Equals(">", op1, StringComparison.OrdinalIgnoreCase))
                 {
                     // test a > 10 AND a > 5
-                    SetFailResult(parent.SetLinkLocationInfo(), failResults, sourceCodeExtractedId);
                     return isNumberictRules;
                 }
             }
             else if ( string.Equals("=", op0, StringComparison.OrdinalIgnoreCase) || string.Equals("=", op1, StringComparison.OrdinalIgnoreCase))
             {
-                SetFailResult(parent.SetLinkLocationInfo(), failResults, sourceCodeExtractedId);
+                bool contradictory = string.Equals("=", op0, StringComparison.OrdinalIgnoreCase)
+                    && ( ( string.Equals("=", op1, StringComparison.OrdinalIgnoreCase) && n0 != n1)
+                        || ( string.Equals("<", op1, StringComparison.OrdinalIgnoreCase) && n0 >= n1)
+                        || ( string.Equals(">", op1, StringComparison.OrdinalIgnoreCase) && n0 <= n1));
+                if ( contradictory)
+                    SetFailResult(parent.SetLinkLocationInfo(), failResults, sourceCodeExtractedId);
                 return isNumberictRules;
             }
 
