@@ -226,7 +226,10 @@ namespace Talmerex.VisualExpert.VERuleEngine
             // sets. The same location is passed down unchanged.
             foreach (RuleSet childRule in rule.Children)
             {
-                this.CheckExpressions(childRule, locationInfo, contents, failResults, sourceCodeExtractedId);
+                if (!string.Equals("where_clause", childRule.RuleName, StringComparison.OrdinalIgnoreCase))
+                {
+                    this.CheckExpressions(childRule, locationInfo, contents, failResults, sourceCodeExtractedId);
+                }
             }
         }
 
