@@ -187,10 +187,10 @@ namespace Talmerex.VisualExpert.VERuleEngine
                 }
 
                 // The first top-level GOTO, EXIT, RAISE or RETURN flags the loop. EXIT here
-                // includes EXIT WHEN, so a conditional exit also counts; this differs from rule
-                // 61.
+                // excludes EXIT WHEN, so a conditional exit does not count.
                 if (string.Equals("goto_statement", statement.Children[0].RuleName, StringComparison.OrdinalIgnoreCase) ||
-                    string.Equals("exit_statement", statement.Children[0].RuleName, StringComparison.OrdinalIgnoreCase) ||
+                    (string.Equals("exit_statement", statement.Children[0].RuleName, StringComparison.OrdinalIgnoreCase) &&
+                     !statement.Children[0].Children.Any(c => string.Equals("condition", c.RuleName, StringComparison.OrdinalIgnoreCase))) ||
                     string.Equals("raise_statement", statement.Children[0].RuleName, StringComparison.OrdinalIgnoreCase) ||
                     string.Equals("return_statement", statement.Children[0].RuleName, StringComparison.OrdinalIgnoreCase))
                 {
