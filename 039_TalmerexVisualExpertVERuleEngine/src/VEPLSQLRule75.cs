@@ -80,7 +80,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
                 string content = VECodeRuleHelper.GetContent(locationInfo, contents, true);
                 // The comparison ignores case, so "as", "As" and "AS" all pass; an empty text is
                 // never flagged.
-                if (!string.IsNullOrEmpty(content) && (!content.StartsWith(VEPLSQLRule75.AS, StringComparison.OrdinalIgnoreCase)))
+                if (!string.IsNullOrEmpty(content) && (!StartsWithAsKeyword(content)))
                 {
 
                     // The report moves to the parent node, so the whole select element is
@@ -99,6 +99,14 @@ namespace Talmerex.VisualExpert.VERuleEngine
             {
                 this.FindColumnAliasesWithoutASInternal(child, contents, failResults, sourceCodeExtractedId);
             }
+        }
+
+        private static bool StartsWithAsKeyword(string content)
+        {
+            if (!content.StartsWith(VEPLSQLRule75.AS, StringComparison.OrdinalIgnoreCase)) { return false; }
+            if (content.Length == VEPLSQLRule75.AS.Length) { return true; }
+            char next = content[VEPLSQLRule75.AS.Length];
+            return !(char.IsLetterOrDigit(next) || next == '_' || next == '$' || next == '#');
         }
     }
     
