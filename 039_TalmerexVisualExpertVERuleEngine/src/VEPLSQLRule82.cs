@@ -6,8 +6,8 @@ using Talmerex.VisualExpert.Common;
 namespace Talmerex.VisualExpert.VERuleEngine
 {
     /// <summary>
-    /// Flags a loop whose statement sequence contains an IF statement that has an EXIT anywhere
-    /// beneath it.
+    /// Flags a loop whose statement sequence contains an IF statement that has an EXIT beneath
+    /// it, outside nested loops.
     /// </summary>
     public class VEPLSQLRule82 : VECodeRule
     {
@@ -97,8 +97,8 @@ namespace Talmerex.VisualExpert.VERuleEngine
         }
 
         /// <summary>
-        /// Returns false once any if_statement in the subtree contains an exit_statement; the
-        /// search stops at the first failure.
+        /// Returns false once any if_statement in the subtree, outside nested loops, contains an
+        /// exit_statement; the search stops at the first failure.
         /// </summary>
         private bool IsValidLoopStatement(string contents, RuleSet rule)
         {
@@ -110,7 +110,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
             {
                 iResb = IsValidExitStatement(contents, rule);
             }
-            else
+            else if (!string.Equals(rule.RuleName, "loop_statement", StringComparison.OrdinalIgnoreCase))
             {
                 // With no children, the loop body never runs and the result stays true.
                 foreach (RuleSet iLocalRule in rule.Children)
@@ -127,8 +127,8 @@ namespace Talmerex.VisualExpert.VERuleEngine
         }
 
         /// <summary>
-        /// Searches the whole subtree, so an EXIT anywhere under the IF counts, including an EXIT
-        /// in its ELSIF or ELSE branch or an EXIT WHEN written inside the IF.
+        /// Searches the subtree outside nested loops, so an EXIT anywhere under the IF counts,
+        /// including an EXIT in its ELSIF or ELSE branch or an EXIT WHEN written inside the IF.
         /// </summary>
         private bool IsValidExitStatement(string contents, RuleSet rule)
         {
@@ -138,7 +138,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
             {
                 iResb = false;
             }
-            else
+            else if (!string.Equals(rule.RuleName, "loop_statement", StringComparison.OrdinalIgnoreCase))
             {
                 foreach (RuleSet iLocalRule in rule.Children)
                 {
