@@ -6,7 +6,7 @@ using Talmerex.VisualExpert.Common;
 namespace Talmerex.VisualExpert.VERuleEngine
 {
     /// <summary>
-    /// Flags a join_clause whose outer_join_type holds both a full_key and an outer_key child.
+    /// Flags a join_clause whose outer_join_type holds a full_key child, with or without an outer_key child.
     /// </summary>
     public class VEPLSQLRule86 : VECodeRule
     {
@@ -78,9 +78,9 @@ namespace Talmerex.VisualExpert.VERuleEngine
                             }
                         }
 
-                        // Both keywords are required, so a join written as FULL JOIN without OUTER
-                        // does not match here.
-                        if (hasFullKeyword && hasOuterKeyword)
+                        // The OUTER keyword is optional, so a join written as FULL JOIN without OUTER
+                        // matches here too.
+                        if (hasFullKeyword)
                         {
                             VELocationInfo iLocationInfo = rule.SetLinkLocationInfo();
                             SearchMatch iResSearchMatch = new SearchMatch(base.VERuleID, iLocationInfo, sourceCodeExtractedId);
