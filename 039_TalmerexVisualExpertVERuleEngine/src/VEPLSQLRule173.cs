@@ -23,7 +23,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         }
 
         public VEPLSQLRule173() : this(VERuleType.Bug, VERuleImpactLevel.Low, VELanguage.Pl_Sql, true,
-            VEMatchType.Regex, true, new List<string>() { @"[^\r|^\n]+" })
+            VEMatchType.Regex, true, new List<string>() { @"[^\r\n]+" })
         {
             this.MAXIMUMLINESOFCODEFROMFILE = 100;
             this.TechDebt = 15;

@@ -22,7 +22,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         }
 
         /// <summary>
-        /// The pattern matches each run of characters that are not CR, LF, '|' or '^'.
+        /// The pattern matches each run of characters that are not CR or LF.
         /// IsMultiLineStatements counts these runs to decide whether a branch spans more than one
         /// line.
         /// </summary>
@@ -30,7 +30,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
             : this(VERuleType.Maintainability, VERuleImpactLevel.Low, VELanguage.Pl_Sql, true, VEMatchType.Regex, true,
                                new List<string>()
                                    {
-                                       "[^\r|^\n]+",
+                                       "[^\r\n]+",
                                    })
         {
             this.TechDebt = 2;
