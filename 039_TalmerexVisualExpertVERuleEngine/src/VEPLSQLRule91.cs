@@ -168,19 +168,24 @@ namespace Talmerex.VisualExpert.VERuleEngine
                 {
                     processRules.Add(rule);
                     string key = VECodeRuleHelper.GetContent(rule, contents, true);
-                    // A read is matched only against the nearest enclosing body. A read inside a
-                    // nested body therefore does not clear an assignment recorded in an outer one.
+                    // A read is matched against every enclosing body, so a read inside a nested
+                    // body also clears an assignment recorded in an outer one.
                     RuleSet bodyRule = VERuleHelper.FindFirstParentBodyRule(rule);
                     Dictionary<string, List<RuleSet>> subCollection = null;
-                    if (bodyRule != null && statementsCollection.TryGetValue(bodyRule, out subCollection))
+                    while (bodyRule != null)
                     {
-                        if (!string.IsNullOrEmpty(key) && subCollection.ContainsKey(key))
+                        if (statementsCollection.TryGetValue(bodyRule, out subCollection))
                         {
-                            // A read removes all assignments to the name recorded so far in that
-                            // body. Assignments met later in the walk are collected again under a
-                            // new entry.
-                            subCollection.Remove(key);
+                            if (!string.IsNullOrEmpty(key) && subCollection.ContainsKey(key))
+                            {
+                                // A read removes all assignments to the name recorded so far in that
+                                // body. Assignments met later in the walk are collected again under a
+                                // new entry.
+                                subCollection.Remove(key);
+                            }
                         }
+                        RuleSet outerBodyRule = VERuleHelper.FindFirstParentBodyRule(bodyRule);
+                        bodyRule = outerBodyRule == bodyRule ? null : outerBodyRule;
                     }
                 }
             }
