@@ -101,8 +101,8 @@ ORDER BY CREDIT_LIMIT ASC; <span style=""color:#008000;"";><b>--Compliant code (
                     foreach (var orderByElement in orderByElements)
                     {
                         var expression = orderByElement.Children.FirstOrDefault(c => string.Equals(c.RuleName, "expression", System.StringComparison.OrdinalIgnoreCase));
-                        // An element is flagged when a "numeric" node appears anywhere under its
-                        // expression, so ORDER BY COL + 1 is flagged as well as ORDER BY 2.
+                        // An element is flagged only when its expression is a bare "numeric" node,
+                        // so ORDER BY 2 is flagged but ORDER BY COL + 1 is not.
                         if (expression != null && IsNumericExpression(expression))
                         {
                             // The location is taken from the whole clause, so two numeric elements
@@ -125,8 +125,8 @@ ORDER BY CREDIT_LIMIT ASC; <span style=""color:#008000;"";><b>--Compliant code (
         }
 
         /// <summary>
-        /// Depth-first search that stops at the first node named "numeric" and returns false for a
-        /// leaf with any other name.
+        /// Follows single-child nodes down to a node named "numeric"; returns false when a node has
+        /// several children or is a leaf with any other name.
         /// </summary>
         private bool IsNumericExpression(RuleSet rule)
         {
@@ -135,13 +135,9 @@ ORDER BY CREDIT_LIMIT ASC; <span style=""color:#008000;"";><b>--Compliant code (
                 return true;
             }
 
-            foreach (var child in rule.Children)
+            if (rule.Children.Count == 1)
             {
-                var result = IsNumericExpression(child);
-                if (result)
-                {
-                    return result;
-                }
+                return IsNumericExpression(rule.Children.First());
             }
 
             return false;
