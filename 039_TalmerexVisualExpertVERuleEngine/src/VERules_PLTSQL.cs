@@ -374,6 +374,8 @@ namespace Talmerex.VisualExpert.VERuleEngine
             "DBMS_CRYPTO.HASH_MD4",
             "DBMS_CRYPTO.HASH_MD5",
             "DBMS_CRYPTO.HASH_SH1",
+            "HMAC_MD5",
+            "HMAC_SH1",
             "DBMS_CRYPTO.HMAC_MD5",
             "DBMS_CRYPTO.HMAC_SH1"
         };
@@ -488,9 +490,9 @@ namespace Talmerex.VisualExpert.VERuleEngine
                 return isValid;
             }
 
-            // Exactly two arguments are required in this shape. For example, HASH(src, HASH_MD5)
-            // is checked, while a three-argument call is skipped.
-            if (subprogram.Children.Count != 2)
+            // At least two arguments are required in this shape. For example, HASH(src, HASH_MD5)
+            // and a three-argument MAC call are both checked.
+            if (subprogram.Children.Count < 2)
             {
                 return isValid;
             }
@@ -524,8 +526,8 @@ namespace Talmerex.VisualExpert.VERuleEngine
             }
 
             RuleSet subprogram = rule.Children.FirstOrDefault(c => string.Equals("function_argument", c.RuleName, System.StringComparison.OrdinalIgnoreCase));
-            // This shape accepts two or more arguments, unlike the function_call shape, which
-            // requires exactly two. Only the second argument is examined.
+            // This shape accepts two or more arguments, as does the function_call shape. Only the
+            // second argument is examined.
             if (subprogram == null || subprogram.Children.Count < 2)
             {
                 return isValid;
