@@ -56,8 +56,8 @@ FROM OrderDetails;");
             {
                 return;
             }
-            // Shared across the walk so a nested IF already counted as part of an outer chain is
-            // not analyzed again on its own.
+            // Shared across the walk so a rule that has already been analyzed is not analyzed
+            // again.
             HashSet<RuleSet> ifConditionalSearchRules = new HashSet<RuleSet>();
             FindSameImplementationInConditionalStructureInternal(data.Contents, data.ASTBuilder.Root,
                 data.FailResults, data.SourceCodeExtractedId, ifConditionalSearchRules);
@@ -172,19 +172,19 @@ FROM OrderDetails;");
         }
 
         /// <summary>
-        /// Walks the whole IF tree, counting every if_clause body and else_clause body and
-        /// collecting their hashes into the caller's set.
+        /// Walks the IF tree, leaving out nested IF statements, counting every if_clause body and
+        /// else_clause body and collecting their hashes into the caller's set.
         /// </summary>
         private void CheckIfStatement(RuleSet rule, HashSet<string> hashList, string contents,
             List<SearchMatch> failResults, int sourceCodeExtractedId, HashSet<RuleSet> processedRules, ref int totalStatements)
         {
             if (string.Equals("if_else_statement", rule.RuleName, StringComparison.OrdinalIgnoreCase))
             {
-                // Nested if_else_statement nodes are marked processed so the outer walk does not
-                // also report them as separate chains.
+                // Nested if_else_statement nodes are not walked here; the outer walk analyzes
+                // them as separate chains.
                 if (rule.Children.Count > 0 && !processedRules.Contains(rule))
                 {
-                    processedRules.Add(rule);
+                    return;
                 }
             }
             else if (string.Equals("if_clause", rule.RuleName, StringComparison.OrdinalIgnoreCase))
@@ -216,8 +216,8 @@ FROM OrderDetails;");
                     }
                 }
             }
-            // Recursion includes branch bodies, so an IF nested inside a branch adds its own
-            // clauses to the same count and hash set.
+            // Recursion includes branch bodies, but stops at an IF nested inside a branch, so its
+            // clauses are not added to the same count and hash set.
             foreach (RuleSet child in rule.Children)
             {
                 CheckIfStatement(child, hashList, contents, failResults, sourceCodeExtractedId, processedRules, 
