@@ -57,7 +57,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
                           "Product.Name," + "\r\n" +
                           "Color  " + "\r\n" +
                           "FROM Production.Product  " + "\r\n" +
-                          "WHERE ListPrice > 50; <span style=\"color:#008000;\";><b> --Compliant code (Where clause condition is not contradictory)");
+                          "WHERE ListPrice > 50; <span style=\"color:#008000;\";><b> --Compliant code (Where clause condition is not contradictory)</b></span>");
             return compliant;
         }
         
@@ -276,14 +276,14 @@ namespace Talmerex.VisualExpert.VERuleEngine
                         return;
                     }
                     double conditionValue = 0;
-                    // A value that does not parse as a double, such as a quoted string, is
-                    // dropped, and the method returns without a text match either.
-                    if (double.TryParse(expressionValue, out conditionValue))
+                    // A value that does not parse as a double, such as a quoted string, is left
+                    // to the text match below.
+                    if (double.TryParse(expressionValue, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out conditionValue))
                     {
                         expression.Value = conditionValue;
                         expressionInfos.Add(expression);
+                        return;
                     }
-                    return;
                 }
             }
 
@@ -306,8 +306,8 @@ namespace Talmerex.VisualExpert.VERuleEngine
 
         /// <summary>
         /// Decides whether the gathered numeric comparisons leave no value. Exactly two on the same
-        /// operand are compared by operator and bounds; more than two are reported as soon as an
-        /// operand repeats.
+        /// operand are compared by operator and bounds; more than two are compared in pairs the
+        /// same way.
         /// </summary>
         private void CheckNumericExpression(List<ExpressionInfo> expressionInfos, List<SearchMatch> failResults, int sourceCodeExtractedId, VELocationInfo locationInfo, HashSet<string> hashList)
         {
@@ -323,8 +323,8 @@ namespace Talmerex.VisualExpert.VERuleEngine
                 
                 double smallValue = 0;
                 double greaterValue = 0;
-                // Only "<" and ">" as the first operator fill in the two bounds; "<=" and ">="
-                // leave them at zero and are never reported by the final comparison.
+                // Only "<" and ">" as the first operator fill in the two bounds; other lower and
+                // upper pairs are left to the range check at the end.
                 if (string.Equals("<", expressionInfos[0].Oparator, StringComparison.OrdinalIgnoreCase))
                 {
                     if (string.Equals(">", expressionInfos[1].Oparator, StringComparison.OrdinalIgnoreCase))
@@ -380,6 +380,8 @@ namespace Talmerex.VisualExpert.VERuleEngine
                 else if (string.Equals("=", expressionInfos[0].Oparator, StringComparison.OrdinalIgnoreCase)
                     || string.Equals("=", expressionInfos[1].Oparator, StringComparison.OrdinalIgnoreCase))
                 {
+                    // An equality beside another comparison on the same operand either contradicts
+                    // it or makes it redundant, so it is reported whatever the values (VETSQLRule67).
                     if (string.Equals(expressionInfos[0].Name, expressionInfos[1].Name, StringComparison.OrdinalIgnoreCase))
                     {
                         this.SetFailResult(locationInfo, failResults, sourceCodeExtractedId);
@@ -387,9 +389,9 @@ namespace Talmerex.VisualExpert.VERuleEngine
                     }
                 }
 
-                // Both bounds stay zero unless a "<"/">" pair set them, so every other case ends
-                // here without a report. Equal bounds, as in "A > 5 AND A < 5", are not reported.
-                if (greaterValue > smallValue)
+                // Both bounds stay zero unless a "<"/">" pair set them; any lower and upper bound
+                // pair that leaves no value, equal strict bounds included, is reported here.
+                if (greaterValue > smallValue || IsEmptyRange(expressionInfos))
                 {
                     this.SetFailResult(locationInfo, failResults, sourceCodeExtractedId);
                     return;
@@ -398,23 +400,19 @@ namespace Talmerex.VisualExpert.VERuleEngine
             }
             else if (expressionInfos.Count > 2)
             {
-                // Uses the same set as the text keys, but these keys come from the operand name
-                // alone, so the two kinds of key may collide.
-                string hashKey = null;
-                foreach (ExpressionInfo expression in expressionInfos)
+                // Each pair is checked as above; ranges on a line that overlap in pairs all
+                // overlap, so one pair that leaves no value is enough to report.
+                for (int i = 0; i < expressionInfos.Count; i++)
                 {
-                    hashKey = VECodeRuleHelper.CreateHashFromString(expression.Name, false);
-                    // An empty key stops the check for the remaining comparisons as well.
-                    if (string.IsNullOrEmpty(hashKey))
+                    for (int j = i + 1; j < expressionInfos.Count; j++)
                     {
-                        return;
+                        int reported = failResults.Count;
+                        this.CheckNumericExpression(new List<ExpressionInfo> { expressionInfos[i], expressionInfos[j] }, failResults, sourceCodeExtractedId, locationInfo, hashList);
+                        if (failResults.Count > reported)
+                        {
+                            return;
+                        }
                     }
-                    if (hashList.Contains(hashKey))
-                    {
-                        this.SetFailResult(locationInfo, failResults, sourceCodeExtractedId);
-                        return;
-                    }
-                    hashList.Add(hashKey);
                 }
             }
         }
@@ -441,6 +439,26 @@ namespace Talmerex.VisualExpert.VERuleEngine
             return isInvalid;
         }
         
+        private static bool Satisfies(string oparator, double bound, double value)
+        {
+            switch (oparator)
+            {
+                case "<": return value < bound;
+                case "<=": return value <= bound;
+                case ">": return value > bound;
+                case ">=": return value >= bound;
+                default: return value == bound;
+            }
+        }
+
+        private static bool IsEmptyRange(List<ExpressionInfo> expressionInfos)
+        {
+            ExpressionInfo lower = expressionInfos.FirstOrDefault(e => e.Oparator.StartsWith(">", StringComparison.Ordinal));
+            ExpressionInfo upper = expressionInfos.FirstOrDefault(e => e.Oparator.StartsWith("<", StringComparison.Ordinal));
+            return lower != null && upper != null
+                && (!Satisfies(lower.Oparator, lower.Value, upper.Value) || !Satisfies(upper.Oparator, upper.Value, lower.Value));
+        }
+
         private void SetFailResult(VELocationInfo locationinfo, List<SearchMatch> failResults, int sourceCodeExtractedId)
         {
             // Matches are marked uncertain because the check works on operand text and parsed
