@@ -225,9 +225,16 @@ namespace Talmerex.VisualExpert.VERuleEngine
                         }
                     }
                 }
+                // The clause body is not walked: IF statements inside it form their own chains.
+                return;
             }
-            // The descent reaches IF statements inside branch bodies too, so they share this
-            // chain's key set.
+            else if (string.Equals("else_clause", rule.RuleName, StringComparison.OrdinalIgnoreCase))
+            {
+                // Nor is the ELSE body; an ELSE IF is an else_if_clause, walked below.
+                return;
+            }
+            // The descent stops at IF and ELSE clause bodies, so only this chain's conditions
+            // share its key set.
             foreach (RuleSet children in rule.Children)
             {
                 this.CheckIfStatement(children, hashList, contents, failResults, sourceCodeExtractedId, processedRules, failLocationsInfo);
