@@ -200,9 +200,9 @@ GO");
         /// <returns></returns>
         private bool IsValid(string name)
         {
-            // ToUpper follows the current culture, so the case-insensitive match depends on the
-            // culture's casing rules.
-            switch (name.ToUpper())
+            // ToUpperInvariant ignores the current culture, so the case-insensitive match does not
+            // depend on the culture's casing rules.
+            switch (name.ToUpperInvariant())
             {
                 case SYSCURCONFIGS:
                     return false;
