@@ -164,8 +164,8 @@ END;");
         /// <returns></returns>
         private bool IsValid(string name)
         {
-            // Culture-sensitive upper-casing makes the comparison ignore case.
-            string str = name.ToUpper();
+            // Invariant-culture upper-casing makes the comparison ignore case.
+            string str = name.ToUpperInvariant();
 
             if (str == ANSI_NULLS || str == ANSI_PADDING || str == CONCAT_NULL_YIELDS_NULL)
                 return false;
