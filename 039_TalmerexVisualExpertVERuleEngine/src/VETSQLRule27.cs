@@ -217,7 +217,8 @@ FROM Production.Product;");
 
                 // Four children is taken as the IIF shape, and only child 1, the condition, is
                 // tested. The branch values are not.
-                if (rule.Children.Count == 4)
+                if (rule.Children.Count == 4 && string.Equals("function_name", rule.Children[0].RuleName, StringComparison.OrdinalIgnoreCase)
+                    && string.Equals("IIF", VECodeRuleHelper.GetContent(rule.Children[0], contents), StringComparison.OrdinalIgnoreCase))
                 {
                     if (string.Equals("function_name", rule.Children[0].RuleName, StringComparison.OrdinalIgnoreCase))
                     {
