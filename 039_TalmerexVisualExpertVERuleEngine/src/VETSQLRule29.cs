@@ -437,9 +437,9 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// </summary>
         private bool IsValidFunctionOrProcedure(string functionName)
         {
-            // ToUpper follows the current culture. Under cultures with special casing rules, such
-            // as Turkish dotted and dotless i, a lowercase name may fail to match its constant.
-            switch (functionName.ToUpper())
+            // ToUpperInvariant ignores the current culture, so special casing rules such as
+            // Turkish dotted and dotless i do not stop a lowercase name from matching its constant.
+            switch (functionName.ToUpperInvariant())
             {
                 // SPs
                 case SP_ADDAPPROLE:
@@ -533,7 +533,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         private bool IsValidSetStatement(string name)
         {
            
-            var upperName = name.ToUpper();
+            var upperName = name.ToUpperInvariant();
             if (string.Equals(upperName, REMOTE_PROC_TRANSACTIONS) || string.Equals(upperName, TORN_PAGE_DETECTION) || string.Equals(upperName, ROWCOUNT))
                 return false;
 
