@@ -163,12 +163,9 @@ namespace Talmerex.VisualExpert.VERuleEngine
                                 var currentCursorCollection = default(Dictionary<string, int>);
                                 if (cursorCollection.TryGetValue(currentBodyRule, out currentCursorCollection))
                                 {
-                                    // When a body declares the same cursor name twice, the first
-                                    // column count is kept.
-                                    if (!currentCursorCollection.ContainsKey(cursorName))
-                                    {
-                                        currentCursorCollection.Add(cursorName, numberOfCursorColumns);
-                                    }
+                                    // When a body declares the same cursor name twice, the latest
+                                    // column count replaces the earlier one.
+                                    currentCursorCollection[cursorName] = numberOfCursorColumns;
                                 }
                                 else
                                 {
