@@ -129,9 +129,9 @@ GO");
         {
             if (string.Equals("if_else_statement", rule.RuleName, StringComparison.OrdinalIgnoreCase))
             {
-                // Nested IF nodes inside the chain are marked processed but are still recursed
-                // below. Their branches share this chain's hash table, so bodies in a nested IF
-                // can match bodies in the outer chain.
+                // ELSE IF nodes of the chain are marked processed so they are not checked again as
+                // chains of their own. Branch bodies are not walked below, so an IF nested inside
+                // a body is checked separately with its own hash table.
                 if (rule.Children.Count > 0 && !processedRules.Contains(rule))
                 {
                     processedRules.Add(rule);
@@ -211,8 +211,26 @@ GO");
 
             foreach (RuleSet childRule in rule.Children)
             {
+                if (this.IsBranchBody(rule, childRule))
+                {
+                    continue;
+                }
                 this.CheckIfStatement(childRule, hashList, contents, failResults, sourceCodeExtractedId, processedRules, failLocationsInfo);
             }
+        }
+
+        private bool IsBranchBody(RuleSet rule, RuleSet childRule)
+        {
+            if (string.Equals("if_clause", rule.RuleName, StringComparison.OrdinalIgnoreCase))
+            {
+                return rule.Children.Count > 1 && ReferenceEquals(childRule, rule.Children[1]);
+            }
+            if (string.Equals("else_clause", rule.RuleName, StringComparison.OrdinalIgnoreCase))
+            {
+                // An ELSE IF is an else_if_clause, so an else_clause's child is always its body.
+                return ReferenceEquals(childRule, rule.Children[0]);
+            }
+            return false;
         }
 
         /// <summary>
