@@ -202,8 +202,8 @@ ORDER by p.LastName;");
             {
                 return;
             }
-            // The right-hand text is tested as written. A quoted literal such as '%415' starts
-            // with a quote, so the first character after the quote is not what is examined here.
+            // GetContent trims the quotes from the right-hand text, so for a quoted literal such
+            // as '%415' the first character after the quote is what is examined here.
             if (literalString.StartsWith("%") || literalString.StartsWith("_"))
             {
                 SearchMatch searchResult = new SearchMatch(this.VERuleID, locationInfo, sourceCodeExtractedId, FindMatch.Items);
