@@ -139,10 +139,11 @@ namespace Talmerex.VisualExpert.VERuleEngine
                             }
                             else if (string.Equals("begin_end_statement", ifClauseStatement.Children[0].RuleName, StringComparison.OrdinalIgnoreCase))
                             {
-                                // Looks one level inside a BEGIN...END block for its first
-                                // statement; deeper blocks are not unwrapped.
+                                // Looks one level inside a BEGIN...END block holding one
+                                // statement (BEGIN, the statement, END); deeper blocks are not
+                                // unwrapped.
                                 ifClauseStatements = ifClauseStatement.Children[0].Children.FirstOrDefault(c => string.Equals(c.RuleName, "statements", StringComparison.OrdinalIgnoreCase));
-                                if (ifClauseStatements != null && ifClauseStatements.Children.Count > 0)
+                                if (ifClauseStatements != null && ifClauseStatements.Children.Count > 0 && ifClauseStatement.Children[0].Children.Count == 3)
                                 {
                                     ifClauseStatement = ifClauseStatements.Children[0];
 
