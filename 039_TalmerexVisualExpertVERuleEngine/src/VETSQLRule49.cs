@@ -121,6 +121,7 @@ public class VETSQLRule49 : VECodeRule
             if (this.IsInValidStatement(statement, validateStatement))
             {
                 returnStatement = true;
+                isExecuteStatement = false;
                 // The location of the latest matching jump is kept. That is the one reported when
                 // nothing follows.
                 failLocation = statement.SetLinkLocationInfo();
