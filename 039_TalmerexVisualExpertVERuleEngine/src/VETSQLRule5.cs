@@ -225,6 +225,10 @@ namespace Talmerex.VisualExpert.VERuleEngine
                     return;
                 }
             }
+            else
+            {
+                return;
+            }
             // subquery : LEFT_PAREN query RIGHT_PAREN
             RuleSet rule2 = ruleSetList[2];
             if (!string.Equals(rule2.RuleName, VEParserTSqlRuleSet.subExpression, System.StringComparison.OrdinalIgnoreCase) 
