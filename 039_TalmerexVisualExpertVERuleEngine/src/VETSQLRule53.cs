@@ -109,8 +109,11 @@ namespace  Talmerex.VisualExpert.VERuleEngine
             }
 
             this.FindUnusedLocalVariables(data);
-            // Set only after the scan finishes. If the scan throws, the next call tries again.
-            this.IsAlreadyProcessed = true;
+            // Set only after the scan finishes. If the scan throws or the tree is empty, the next call tries again.
+            if (data.ASTBuilder.Root.Children.Count != 0)
+            {
+                this.IsAlreadyProcessed = true;
+            }
         }
 
         /// <summary>
