@@ -180,7 +180,7 @@ namespace  Talmerex.VisualExpert.VERuleEngine
                                         // The match spans from the first semicolon to the second.
                                         // The column is always reported as 1.
                                         endPosition = index;
-                                        index++;
+                                        index--;
 
                                         //// Add in fail match, in case of mixed code.
                                         var searchmatch = new SearchMatch(this.VERuleID, startPosition, endPosition, lineNumber, 1, sourceCodeExtractedId, FindMatch.Items);
@@ -191,7 +191,7 @@ namespace  Talmerex.VisualExpert.VERuleEngine
                                     {
                                         // Any other character means the semicolon ended a real
                                         // statement. The scan resumes in the outer loop.
-                                        index++;
+                                        index--;
                                     }
 
                                     break;
