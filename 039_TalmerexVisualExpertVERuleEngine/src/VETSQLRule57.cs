@@ -247,9 +247,9 @@ namespace Talmerex.VisualExpert.VERuleEngine
                 }
                 else if (string.Equals(Column_definition, tableConstraintRule.RuleName, System.StringComparison.OrdinalIgnoreCase))
                 {
-                    // For a plain column, only its first column_constraint node is examined, so a
-                    // PRIMARY KEY given in a later constraint on the same column is not seen.
-                    var columnConstraintRule = tableConstraintRule.Children.FirstOrDefault(c => string.Equals(Column_constraint, c.RuleName, System.StringComparison.OrdinalIgnoreCase));
+                    // For a plain column, every column_constraint node is examined, and the first
+                    // one holding a PRIMARY KEY is used.
+                    var columnConstraintRule = tableConstraintRule.Children.FirstOrDefault(c => string.Equals(Column_constraint, c.RuleName, System.StringComparison.OrdinalIgnoreCase) && c.Children.Any(p => string.Equals("primary_key", p.RuleName, System.StringComparison.OrdinalIgnoreCase)));
                     if (columnConstraintRule != null && columnConstraintRule.Children.Count > 0) 
                     {
                         if (columnConstraintRule.Children.Any(c => string.Equals("primary_key", c.RuleName, System.StringComparison.OrdinalIgnoreCase)))
