@@ -88,9 +88,9 @@ GO", MAXDEEPLEVEL));
                 {
                     processRules.Add(rule, null);
                     int deepLevel = 1;
-                    // Counts every IF/WHILE node in the subtree, including siblings, not only the
-                    // longest path. For example, five ELSE IF steps under one IF give a count of
-                    // 6, which is over 4.
+                    // Takes the deepest IF/WHILE path in the subtree; siblings do not add to each
+                    // other. For example, five IF statements side by side under one WHILE give a
+                    // count of 2.
                     CountControlflowStatementsDeepLevel(rule, ref deepLevel, processRules);
                     if (deepLevel > MAXDEEPLEVEL)
                     {
@@ -148,9 +148,13 @@ GO", MAXDEEPLEVEL));
                     deepLevel = deepLevel + 1;
                 }
             }
+            int currentLevel = deepLevel;
             foreach (var child in rule.Children)
             {
-                CountControlflowStatementsDeepLevel(child, ref deepLevel, processRules);
+                int childLevel = currentLevel;
+                CountControlflowStatementsDeepLevel(child, ref childLevel, processRules);
+                if (childLevel > deepLevel)
+                    deepLevel = childLevel;
             }
         }
     }
