@@ -169,44 +169,49 @@ GO");
             {
                 if (String.Equals("statements", child.RuleName, StringComparison.OrdinalIgnoreCase))
                 {
-                    // Only the first set_statement found under each statements node is examined,
-                    // so a later SET ARITHABORT OFF in the same block can go unreported.
-                    var set_statementRule = VERuleHelper.FindRuleByName(child, "set_statement");
-
-                    if (set_statementRule != null && set_statementRule.Children.Count > 0)
+                    // Every set_statement found under each statements node is examined.
+                    foreach (var set_statementRule in FindRulesByName(child, "set_statement"))
                     {
-                        // Only identifiers that are direct children of the SET statement are
-                        // compared.
-                        List<RuleSet> identifierRules = set_statementRule.Children.Where(c => String.Equals(c.RuleName, "identifier", StringComparison.OrdinalIgnoreCase)).ToList();
-
-                        if (identifierRules != null && identifierRules.Count > 0)
+                        if (set_statementRule != null && set_statementRule.Children.Count > 0)
                         {
-                            foreach (var item in identifierRules)
+                            // Only identifiers that are direct children of the SET statement are
+                            // compared.
+                            List<RuleSet> identifierRules = set_statementRule.Children.Where(c => String.Equals(c.RuleName, "identifier", StringComparison.OrdinalIgnoreCase)).ToList();
+
+                            if (identifierRules != null && identifierRules.Count > 0)
                             {
-                                string variableName = VECodeRuleHelper.GetContent(item.SetLinkLocationInfo(), contents);
-
-                                if (!String.IsNullOrEmpty(variableName) && String.Equals(variableName, VETSQLRule68.ARITHABORT, StringComparison.OrdinalIgnoreCase))
+                                foreach (var item in identifierRules)
                                 {
-                                    // Any off_key directly under the same SET statement counts as
-                                    // switching ARITHABORT off; SET ARITHABORT ON passes.
-                                    var offRule = set_statementRule.Children.FirstOrDefault(c => String.Equals("off_key", c.RuleName, StringComparison.OrdinalIgnoreCase));
+                                    string variableName = VECodeRuleHelper.GetContent(item.SetLinkLocationInfo(), contents);
 
-                                    if (offRule != null)
+                                    if (!String.IsNullOrEmpty(variableName) && String.Equals(variableName, VETSQLRule68.ARITHABORT, StringComparison.OrdinalIgnoreCase))
                                     {
-                                        isValid = false;
-                                        setRule = set_statementRule;
-                                        break;
+                                        // Any off_key directly under the same SET statement counts as
+                                        // switching ARITHABORT off; SET ARITHABORT ON passes.
+                                        var offRule = set_statementRule.Children.FirstOrDefault(c => String.Equals("off_key", c.RuleName, StringComparison.OrdinalIgnoreCase));
+
+                                        if (offRule != null)
+                                        {
+                                            isValid = false;
+                                            setRule = set_statementRule;
+                                            break;
+                                        }
                                     }
                                 }
-                            }
 
-                            // Once one OFF is found the outer loop stops, so a block yields at
-                            // most one match.
-                            if (!isValid)
-                            {
-                                break;
+                                // Once one OFF is found the outer loops stop, so a block yields at
+                                // most one match.
+                                if (!isValid)
+                                {
+                                    break;
+                                }
                             }
                         }
+                    }
+
+                    if (!isValid)
+                    {
+                        break;
                     }
                 }
             }
@@ -219,6 +224,24 @@ GO");
                 result.ReferencedRule = this;
                 failResults.Add(result);
             }
+        }
+
+        private static List<RuleSet> FindRulesByName(RuleSet rule, string ruleName)
+        {
+            List<RuleSet> found = new List<RuleSet>();
+
+            if (String.Equals(ruleName, rule.RuleName, StringComparison.OrdinalIgnoreCase))
+            {
+                found.Add(rule);
+                return found;
+            }
+
+            foreach (RuleSet child in rule.Children)
+            {
+                found.AddRange(FindRulesByName(child, ruleName));
+            }
+
+            return found;
         }
 
         protected override Type GetParameterType()
