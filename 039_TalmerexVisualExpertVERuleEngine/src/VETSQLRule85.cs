@@ -81,7 +81,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
                 // Matching the same HierarchyId is excluded so an item is never compared with
                 // itself; a name is compared exactly, so case or brackets make names differ.
                 var codeItems = from x in data.GlobalDeclarations
-                                where x.Value.Type == urItem.Type && x.Value.Name == urItem.Name && x.Value.HierarchyId != urItem.HierarchyId
+                                where x.Value != null && x.Value.Type == urItem.Type && x.Value.Name == urItem.Name && x.Value.HierarchyId != urItem.HierarchyId
                                 select x;
 
                 if (codeItems != null && codeItems.Count() > 0)
