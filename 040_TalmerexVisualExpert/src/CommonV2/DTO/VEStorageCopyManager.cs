@@ -25,6 +25,9 @@ namespace Talmerex.VisualExpert.CommonV2.DTO
         public Dictionary<string, Mapper> Map { get; set; }
         public Dictionary<string, VEParserItemBase> DeserializedMap { get; set; }
 
+        private readonly Dictionary<VEStorageLink, VEPowerBuilderLink> linksBeingRead = new Dictionary<VEStorageLink, VEPowerBuilderLink>();
+        private readonly Dictionary<ParserManagerV2.VEDependantLink, VEStorageLink> dependantLinksBeingCreated = new Dictionary<ParserManagerV2.VEDependantLink, VEStorageLink>();
+
         public class Mapper
         {
             public VEStorageItem Destination { get; set; }
@@ -43,6 +46,8 @@ namespace Talmerex.VisualExpert.CommonV2.DTO
         public VEPowerBuilderObjectItem ReadItem(VEStorageItem item)
         {
             if (item == null)
+                return null;
+            if (item.ParserId == null)
                 return null;
             VEPowerBuilderObjectItem result;
             if(!string.IsNullOrEmpty(item.ItemType))
@@ -85,8 +90,8 @@ namespace Talmerex.VisualExpert.CommonV2.DTO
             result.LineNumber = item.LineNumber;
             result.CharPositionInLine = item.CharPositionInLine;
 
-            // ReadItem returns null only for a null child, so each child entry here must be
-            // non-null.
+            // ReadItem returns null only for a null item or a system-type placeholder, and neither
+            // is stored as a child, so each child entry here must be non-null.
             foreach (VEStorageItem child in item.Children.Values)
             {
                 var cr = ReadItem(child);
@@ -135,14 +140,20 @@ namespace Talmerex.VisualExpert.CommonV2.DTO
         /// </summary>
         public VEPowerBuilderLink ReadLink(VEStorageLink link)
         {
+            if (link == null)
+                return null;
             VEPowerBuilderLink result;
+            if (linksBeingRead.TryGetValue(link, out result))
+                return result;
             // The link becomes a dependant link when either neighbour is set. A missing neighbour
             // is then passed to ReadLink as null.
             if (link.Next != null || link.Previous != null)
             {
                 result = new ParserManagerV2.VEDependantLink();
+                linksBeingRead.Add(link, result);
                 (result as ParserManagerV2.VEDependantLink).Next = ReadLink(link.Next) as ParserManagerV2.VEDependantLink;
                 (result as ParserManagerV2.VEDependantLink).Previous = ReadLink(link.Previous) as ParserManagerV2.VEDependantLink;
+                linksBeingRead.Remove(link);
             }
             else
                 result = new VEPowerBuilderLink();
@@ -303,7 +314,8 @@ namespace Talmerex.VisualExpert.CommonV2.DTO
             pblink.Source = Create(link.Source);
             if (pblink.Source != null)
                 pblink.Source.SourceLinks.Add(pblink);
-            pblink.Destination = Create(link.Destination);
+            if (link.Destination != null)
+                pblink.Destination = Create(link.Destination);
             if (pblink.Destination != null)
                 pblink.Destination.Links.Add(pblink);
             return pblink;
@@ -311,9 +323,16 @@ namespace Talmerex.VisualExpert.CommonV2.DTO
 
         private VEStorageLink CreateDependantLink(ParserManagerV2.VEDependantLink link)
         {
+            VEStorageLink pending;
+            if (dependantLinksBeingCreated.TryGetValue(link, out pending))
+                return pending;
             VEStorageLink glink = Create(link as VEPowerBuilderLink);
-            glink.Previous = CreateLink(link.Previous);
-            glink.Next = CreateLink(link.Next);
+            dependantLinksBeingCreated.Add(link, glink);
+            if (link.Previous != null)
+                glink.Previous = CreateLink(link.Previous);
+            if (link.Next != null)
+                glink.Next = CreateLink(link.Next);
+            dependantLinksBeingCreated.Remove(link);
             return glink;
         }
 
@@ -406,6 +425,8 @@ namespace Talmerex.VisualExpert.CommonV2.DTO
 
             foreach (VEParserItemBase child in item.Children.Values)
             {
+                if (IsSystemType(child))
+                    continue;
                 var cr = Create(child);
                 result.Children.Add(cr.ParserId, cr);
             }
@@ -415,7 +436,7 @@ namespace Talmerex.VisualExpert.CommonV2.DTO
                 var v = CreateAncestor(item.Ancestor);
                 // An ancestor that came back as a name-only placeholder is stored as AncestorId
                 // rather than as an object reference.
-                if(string.IsNullOrEmpty(v.AncestorId))
+                if(!string.IsNullOrEmpty(v.ParserId))
                     result.Ancestor = v;
                 else
                     result.AncestorId = v.AncestorId;
