@@ -255,6 +255,8 @@ namespace Talmerex.VisualExpert.ParserManagerV2.CSharp.Decompiler {
                     for (var i = 0; i < result.Length; i++)
                     {
                         Tuple<VECSharpItemsGenerator, VEAssemblyItem, VEAssemblyDefinition> tuple = result[i];
+                        if (tuple == null)
+                            continue;
                         VECSharpItemsGenerator itemsGenerator = tuple.Item1;
                         VEAssemblyItem assembly = tuple.Item2;
                         VEAssemblyDefinition extractedAssembly = tuple.Item3;
