@@ -196,12 +196,13 @@ namespace Talmerex.VisualExpert.ParserManagerV2.CSharp.Decompiler {
 
                 // Removes duplicate file paths, ignoring case, so each file is generated once.
                 // This also keeps ParsedAssemblies.Add and ParserResults.Add from meeting the same
-                // key twice. Entries with no file path are dropped.
+                // key twice. Entries with no file path or no assembly (a module without a manifest)
+                // are dropped.
                 List<VEAssemblyDefinition> uniqueAssemblies = [];
                 Dictionary<string, string> existingAssemblies = new(StringComparer.OrdinalIgnoreCase);
                 foreach (VEAssemblyDefinition item in extractedAssemblies)
                 {
-                    if (string.IsNullOrEmpty(item.AssemblyFilePath))
+                    if (string.IsNullOrEmpty(item.AssemblyFilePath) || item.AssemblyDef == null)
                         continue;
 
                     string existingFile = null;
@@ -304,7 +305,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2.CSharp.Decompiler {
             if (extractedAssemblies == null || extractedAssemblies.Count == 0)
                 return string.Empty;
 
-            return $"Assemblies Count:{extractedAssemblies.Count}{Environment.NewLine}{string.Join(Environment.NewLine, extractedAssemblies.Select(x => x.AssemblyDef.FullName + "|" + x.AssemblyFilePath).ToList())}";
+            return $"Assemblies Count:{extractedAssemblies.Count}{Environment.NewLine}{string.Join(Environment.NewLine, extractedAssemblies.Select(x => x.AssemblyDef?.FullName + "|" + x.AssemblyFilePath).ToList())}";
         }
 
         private void AddAssemblyItem(VEAssemblyItem assembly, VECSharpItemsGenerator itemsGenerator) {

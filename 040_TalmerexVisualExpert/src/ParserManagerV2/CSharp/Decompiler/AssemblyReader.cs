@@ -35,7 +35,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2.CSharp.Decompiler
         public AssemblyDefinition ExtractAssembly(string fileName, bool useDebugSymbols)
         {
             Stream state = null;
-            ModuleDefinition module = LoadAssembly(fileName, state, true);
+            ModuleDefinition module = LoadAssembly(fileName, state, useDebugSymbols);
             return (module == null) ? null : module.Assembly;
         }
 
@@ -176,7 +176,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2.CSharp.Decompiler
 
             var AssemblyFilePath = Path.GetDirectoryName(mainAssembly.AssemblyFilePath);
 
-            ModuleDefinition mainModule = mainAssembly.AssemblyDef.MainModule;
+            ModuleDefinition mainModule = mainAssembly.AssemblyDef == null ? null : mainAssembly.AssemblyDef.MainModule;
             if (mainModule != null)
             {
                 // Sorting by simple name makes the traversal, and so the output order, independent
