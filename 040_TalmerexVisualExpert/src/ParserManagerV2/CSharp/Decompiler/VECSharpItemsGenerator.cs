@@ -1213,6 +1213,10 @@ namespace Talmerex.VisualExpert.ParserManagerV2.CSharp.Decompiler
                     }
                 }
                 catch { }
+                finally
+                {
+                    reader.Close();
+                }
                 SetItemResourceTypeAttribute(item, RESOURCE_RESOURCEFILE);
                 string sourceCode = CreateResourceFileXMLContent(stringTableEntries, otherEntries);
                 CreateSourceCodeInfo(item, sourceCode);
@@ -1674,6 +1678,8 @@ namespace Talmerex.VisualExpert.ParserManagerV2.CSharp.Decompiler
                                         localVariables.TryGetValue(originalVariable, out typeItemForRef);
                                         if (typeItemForRef != null)
                                             typeItemForRef.AddChild(item);
+                                        else
+                                            parentlessItems.Add(item);
                                         //To Get Proper Full Name Of Variable Item
                                         item.FullName = item.GenerateFullName(item.Parent);
                                     }
