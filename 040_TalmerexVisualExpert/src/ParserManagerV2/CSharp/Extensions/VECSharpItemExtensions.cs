@@ -75,12 +75,8 @@ namespace Talmerex.VisualExpert.ParserManagerV2.CSharp.Extensions
 
             foreach (var child in item.Children.Values)
             {
-                // Each child's id is built from the parent of this item, not from this item; when
-                // this item has no parent, its children and their subtrees are skipped.
-                VECSharpItem parent = (item as VECSharpItem).Parent;
-                if (parent == null)
-                    continue;
-                child.CreateItemParserID(parent.ParserId);
+                // Each child's id is built from this item's id.
+                child.CreateItemParserID(item.ParserId);
                 child.CreateAllChildrenParserID();
             }
         }
