@@ -411,9 +411,9 @@ namespace Talmerex.VisualExpert.ParserManagerV2.CSharp.Helpers
 
             LineNumberMap = new Dictionary<int, List<LineInfo>>();
 
-            // A line is recorded only when its '\n' is reached, so text after the last newline
-            // gets no LineInfo. Its offsets then make GetLineNumber return null. Line numbers
-            // start at 1, and Stop is the offset of the newline itself.
+            // A line is recorded when its '\n' is reached, and text after the last newline is
+            // recorded as a final line. Line numbers start at 1, and Stop is the offset of the
+            // newline itself, or of the last character for a final line without one.
             int i = -1;
             int lineStart = 0;
             int lineCount = 0;
@@ -432,6 +432,17 @@ namespace Talmerex.VisualExpert.ParserManagerV2.CSharp.Helpers
                     AddLineInfo(lineInfo);
                     lineStart = i + 1;
                 }
+            }
+
+            if (lineStart < sourceCode.Length)
+            {
+                lineCount++;
+                AddLineInfo(new LineInfo()
+                {
+                    Start = lineStart,
+                    Stop = i,
+                    Line = lineCount
+                });
             }
 
             //lineCount is the last line number result of the loop (on this case is equals to Line property of last line info , is the same thing)
@@ -502,6 +513,17 @@ namespace Talmerex.VisualExpert.ParserManagerV2.CSharp.Helpers
                     lines.Add(lineInfo);
                     lineStart = i + 1;
                 }
+            }
+
+            if (lineStart < sourceCode.Length)
+            {
+                lineCount++;
+                lines.Add(new LineInfo()
+                {
+                    Start = lineStart,
+                    Stop = i,
+                    Line = lineCount
+                });
             }
 
             TOTALLINES = lines.Count;
