@@ -20,10 +20,10 @@ namespace Talmerex.VisualExpert.ParserManagerV2
 			if (!Directory.Exists(cachePath))
 				Directory.CreateDirectory(cachePath);
 
-			// The "hh" hour format is 12-hour with no AM/PM marker, so morning and afternoon times
-			// can give the same name, and FileMode.Create would then overwrite the earlier dump.
+			// The "HH" hour format is 24-hour, so morning and afternoon times give different names;
+			// FileMode.Create would still overwrite an earlier dump with the same name.
 			// Milliseconds make a clash unlikely but still possible.
-			string dumpFileName = "Dump" + DateTime.Now.ToString("yy-MM-dd-hh-mm-ss-fff") + ".txt";
+			string dumpFileName = "Dump" + DateTime.Now.ToString("yy-MM-dd-HH-mm-ss-fff") + ".txt";
 			string dumpFilePath = Path.Combine(cachePath, dumpFileName);
 
 			// Write failures are dropped, so a failed dump never stops the caller.
