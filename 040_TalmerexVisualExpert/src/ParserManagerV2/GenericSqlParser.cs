@@ -604,7 +604,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
             {                
                 int actaulDuplicateItems = baseItem.DuplicateItems;
                 VEParserItemDifferentiater item;
-                for (int i = 1; i <= baseItem.DuplicateItems; i++)
+                for (int i = 1; i <= actaulDuplicateItems; i++)
                 {
                     // DuplicateItems is set for each candidate only so GetValidParserID builds
                     // that candidate's ID. It is put back to the saved value on both return paths.
