@@ -67,8 +67,8 @@ namespace Talmerex.VisualExpert.ParserManagerV2
             if (lastScope == null) return null;
             if (lastScope.SubqueryLinks.Count == 0) return null;
 
-            // Returns a copy of the innermost subquery list, or null when none is open.
-            return lastScope.SubqueryLinks[lastScope.SubqueryLinks.Count - 1].ToList();
+            // Returns the innermost subquery list, or null when none is open.
+            return lastScope.SubqueryLinks[lastScope.SubqueryLinks.Count - 1];
         }
 
         /// <summary>
