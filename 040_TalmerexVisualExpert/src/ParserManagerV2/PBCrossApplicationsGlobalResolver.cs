@@ -45,7 +45,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                     VEParserItemBase virtualType = CreateVirtual(firstLink);
                     SetLinksAndAncestors(itemGroup.Value, virtualType);
                 }
-                SetLinksAndAncestors(itemGroup.Value, type);
+                else SetLinksAndAncestors(itemGroup.Value, type);
             }
             foreach (var itemGroup in Data.GlobalUnresolvedAncestors) {
                 var firstLink = itemGroup.Value.First();
@@ -54,7 +54,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                     VEParserItemBase virtualType = CreateVirtual(firstLink);
                     SetLinksAndAncestors(itemGroup.Value, virtualType);
                 }
-                SetLinksAndAncestors(itemGroup.Value, type);
+                else SetLinksAndAncestors(itemGroup.Value, type);
             }
         }
 
@@ -1269,7 +1269,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                 VEParserItemBase virtualType = CreateVirtual(link);
                 SetLinks(itemGroup, virtualType, link.TypeOfLink);
             }
-            SetLinks(itemGroup, type, link.TypeOfLink);
+            else SetLinks(itemGroup, type, link.TypeOfLink);
         }
 
         /// <summary>
