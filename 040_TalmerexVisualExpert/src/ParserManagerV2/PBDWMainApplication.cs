@@ -1156,8 +1156,9 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                 grammarParser.startParse();
                 return grammarParser.DWSQLOutput;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                this.Parser.LogException("Error in Parsing PowerBuilder DataWindow SQL : ", $"AT {link.Source?.ParserId} QUERY : {link.Name}", ex, TraceLevel.Warning);
                 return null;
             }
         }
@@ -1187,8 +1188,9 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                 grammarParser.start_rule();
                 return grammarParser.Output;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                this.Parser.LogException("Error in Parsing PowerBuilder DataWindow Retrieve SQL Parameters : ", $"AT {link.Source?.ParserId} QUERY : {link.Name}", ex, TraceLevel.Warning);
                 return null;
             }
         }
