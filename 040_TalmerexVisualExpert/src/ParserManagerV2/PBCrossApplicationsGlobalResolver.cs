@@ -475,7 +475,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
         /// </summary>
         private bool ResolveDataWindowObjectPropertyReference(List<VEPowerBuilderLink> list, VEPowerBuilderLink pbLink, VELinkType type) {
             var link = pbLink as VEDependantLink;
-            if (link.Name.IsObject() && link.Next != null) {
+            if (link != null && link.Name.IsObject() && link.Next != null) {
                 var dataWindowType = link.Source as VEPowerBuilderItem;
                 var dwType = dataWindowType.Parent == null ? dataWindowType : dataWindowType.Parent;
                 if (dwType.IsDerivable("datawindow") || dwType.IsDerivable("datastore")) {

@@ -685,7 +685,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
         {
             VEDependantLink link = pbLink as VEDependantLink;
 
-            if (link.Name.IsObject() && link.Next != null)
+            if (link != null && link.Name.IsObject() && link.Next != null)
             {
                 VEPowerBuilderItem parent = link.Source as VEPowerBuilderItem;
                 VEPowerBuilderItem targetType = parent.Parent == null ? parent : parent.Parent;
