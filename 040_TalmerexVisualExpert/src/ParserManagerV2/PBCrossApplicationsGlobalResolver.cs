@@ -317,7 +317,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
         /// </summary>
         private bool ResolveDependantReference(List<VEDependantLink> links, VEDependantLink link, int level) {
             if (level == 1) {
-                if (link.Previous != null && link.Previous.Name.Equals("global")) {
+                if (link.Previous != null && link.Previous.Name.Equals("global", StringComparison.OrdinalIgnoreCase)) {
                     VEParserItemBase globalType = FindReferenceInGlobalVariables(link);
                     if (globalType != null) {
                         SetDependantLink(link, globalType);
@@ -816,7 +816,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
             // At level 1 a previous element named "global" marks a call forced to global scope.
             // Only system functions are searched, and a miss makes the whole chain virtual.
             if (level == 1) {
-                if (link.Previous != null && link.Previous.Name.Equals("global")) {
+                if (link.Previous != null && link.Previous.Name.Equals("global", StringComparison.OrdinalIgnoreCase)) {
                     VEParserItemBase globalType = FindInSystemFunctions(link);
                     if (globalType != null) {
                         SetDependantLink(link, globalType);

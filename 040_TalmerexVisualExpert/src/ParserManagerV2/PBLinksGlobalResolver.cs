@@ -478,9 +478,9 @@ namespace Talmerex.VisualExpert.ParserManagerV2
             //Case of global.????
             if(level == 1) {
                 // 'global.x' is only possible at the head of a chain, and it limits the lookup to
-                // global variables. Previous here is the 'global' qualifier token, compared with
-                // exact case.
-                if (link.Previous != null && link.Previous.Name.Equals("global"))
+                // global variables. Previous here is the 'global' qualifier token, compared
+                // ignoring case.
+                if (link.Previous != null && link.Previous.Name.Equals("global", StringComparison.OrdinalIgnoreCase))
                 {
                     VEParserItemBase globalVariable = FindReferenceInGlobalVariables(link);
 
@@ -1065,7 +1065,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
             if(level == 1) {
                 // 'global.f()' at the head of a chain bypasses object functions and looks only in
                 // the system functions.
-                if (link.Previous != null && link.Previous.Name.Equals("global"))
+                if (link.Previous != null && link.Previous.Name.Equals("global", StringComparison.OrdinalIgnoreCase))
                 {
                     VEParserItemBase functionItem = FindInSystemFunctions(link);
 

@@ -2164,9 +2164,8 @@ namespace Talmerex.VisualExpert.ParserManagerV2
         {
             if (link.Previous != null)
             {
-                // The comparison here uses the default ordinal, case-sensitive string Equals.
-                // "Global" with any other casing does not take this path.
-                if (link.Previous.Name.Equals("global"))
+                // The comparison ignores case, so "Global" with any casing takes this path.
+                if (link.Previous.Name.Equals("global", StringComparison.OrdinalIgnoreCase))
                 {
                     var item = FindInSystemFunctions(link);
                     if (item != null)
@@ -2392,7 +2391,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
         {
             if (link.Previous != null)
             {
-                if (link.Previous.Name.Equals("global"))
+                if (link.Previous.Name.Equals("global", StringComparison.OrdinalIgnoreCase))
                 {
                     var item = FindReferenceInGlobalVariables(link);
                     if (item != null)
