@@ -445,10 +445,10 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                     return null;
                 }
 
-                parametersCount = methods[0].Ranks.Count;
-                // Only candidates with at least as many ranks as the first one are kept, so
-                // indexing up to parametersCount never runs past a shorter rank list. The first
-                // entry always survives this filter, so the list is never empty.
+                parametersCount = Math.Min(passedParametersCount, methods.Min(x => x.Ranks.Count));
+                // Only the positions of the passed arguments are compared, capped at the shortest
+                // rank list, so indexing up to parametersCount never runs past a rank list. Every
+                // entry survives this filter, so the list is never empty.
                 methods = methods.Where(x => x.Ranks.Count >= parametersCount).ToList();
 
                 // Ties are broken one position at a time, left to right. For example, ranks [1,2]
