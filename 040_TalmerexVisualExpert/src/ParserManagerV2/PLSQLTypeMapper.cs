@@ -66,7 +66,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2 {
 				// rather than null and every type then counts as non-primitive.
 				PLSQLTypeConversion = new Dictionary<string, Dictionary<string, string>>(StringComparer.OrdinalIgnoreCase);
 				var dictionaryfileName = Path.GetFullPath(Path.Combine(RulesDirectory, type_conversion));
-				if(!File.Exists(dictionaryfileName.TrimStart("file:\\".ToArray()))) {
+				if(!File.Exists(dictionaryfileName.StartsWith("file:\\", StringComparison.OrdinalIgnoreCase) ? dictionaryfileName.Substring("file:\\".Length) : dictionaryfileName)) {
 					return PLSQLTypeConversion;
 				}
 				XElement document = XElement.Load(dictionaryfileName);
@@ -109,7 +109,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2 {
 			try {
 				OtherSQLTypesConversion = new Dictionary<string, Dictionary<string, string>>(StringComparer.OrdinalIgnoreCase);
 				var dictionaryfileName = Path.GetFullPath(Path.Combine(RulesDirectory, othersqlstandardtypes));
-				if(!File.Exists(dictionaryfileName.TrimStart("file:\\".ToArray()))) {
+				if(!File.Exists(dictionaryfileName.StartsWith("file:\\", StringComparison.OrdinalIgnoreCase) ? dictionaryfileName.Substring("file:\\".Length) : dictionaryfileName)) {
 					return OtherSQLTypesConversion;
 				}
 				XElement document = XElement.Load(dictionaryfileName);

@@ -121,7 +121,7 @@ namespace Talmerex.VisualExpert.RulesV2
 
                 // A missing file still yields a type named after the file, with no children, so a
                 // dangling SubTypes reference does not stop the load.
-                if (!File.Exists(path.TrimStart(@"file:\".ToArray())))
+                if (!File.Exists(path.StartsWith(@"file:\", StringComparison.OrdinalIgnoreCase) ? path.Substring(@"file:\".Length) : path))
                 {
                     systemType.Name = Path.GetFileNameWithoutExtension(typeName);
                     systemType.ParserId = GSQLBUILTINTYPE + systemType.Name;

@@ -70,9 +70,8 @@ namespace Talmerex.VisualExpert.RulesV2
         {
             string systemTypeFilePath = System.IO.Path.GetFullPath(System.IO.Path.Combine(this.RulesDirectory, typeName));
             VEPLSQLSystemType objPackages = new VEPLSQLSystemType();
-            // The file: prefix is trimmed only for the existence check. TrimStart removes any
-            // leading run of the characters f, i, l, e, colon and backslash, not the exact prefix.
-            if (!File.Exists(systemTypeFilePath.TrimStart("file:\\".ToArray())))
+            // The file: prefix is removed only for the existence check.
+            if (!File.Exists(systemTypeFilePath.StartsWith("file:\\", StringComparison.OrdinalIgnoreCase) ? systemTypeFilePath.Substring("file:\\".Length) : systemTypeFilePath))
             {
                 return;
             }
@@ -106,7 +105,7 @@ namespace Talmerex.VisualExpert.RulesV2
 
                 // When the rule file is missing, a placeholder type with only a name and ParserId
                 // is registered. Later lookups by that name still succeed, and nothing fails.
-                if (!File.Exists(systemTypeFilePath.TrimStart("file:\\".ToArray())))
+                if (!File.Exists(systemTypeFilePath.StartsWith("file:\\", StringComparison.OrdinalIgnoreCase) ? systemTypeFilePath.Substring("file:\\".Length) : systemTypeFilePath))
                 {
                     objSystemType.Name = System.IO.Path.GetFileNameWithoutExtension(typeName);
                     objSystemType.ParserId = PLSQLRulesReader.PLSQLBUILTINTYPE + objSystemType.Name;

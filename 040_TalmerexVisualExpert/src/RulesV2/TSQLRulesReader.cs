@@ -74,7 +74,7 @@ namespace Talmerex.VisualExpert.RulesV2
 
                 // A missing file is not an error: a bare placeholder type named after the file is
                 // registered instead, so a SubTypes reference still resolves.
-                if (!File.Exists(xmlFile.TrimStart("file:\\".ToArray())))
+                if (!File.Exists(xmlFile.StartsWith("file:\\", StringComparison.OrdinalIgnoreCase) ? xmlFile.Substring("file:\\".Length) : xmlFile))
                 {
                     result.Name = Path.GetFileNameWithoutExtension(typeName);
                     result.ParserId = TSQLBUILTINTYPE + result.Name;
