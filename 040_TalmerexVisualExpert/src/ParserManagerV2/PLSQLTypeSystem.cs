@@ -130,7 +130,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2 {
 			if(parametersLinks.Count > methodParameters.Count )
 				return null;
 			//cases such as method has no parameters but the invoke has passed 1,it can't return anything
-			if(methodParameters.Count == 0 )
+			if(methodParameters.Count == 0 && actualParameters.Count > 0)
 				return null;
 			// Sized to the parameter list, so slots not filled by any link stay null and are
 			// treated as omitted.
