@@ -109,6 +109,12 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                     item.Value.ForEach(i => UpdateItemPosition(i));
                 }
 
+                // Those also in Declarations were shifted above and are not shifted twice.
+                foreach (var item in GroupedIntermediateUnresolvedDeclarations)
+                {
+                    item.Value.ForEach(i => { if (!Declarations.ContainsValue(i)) UpdateItemPosition(i); });
+                }
+
                 foreach (var item in GroupedIntermediateAncestors)
                 {
                     item.Value.ForEach(l => UpdateLinkPosition(l));
