@@ -185,9 +185,9 @@ namespace Talmerex.VisualExpert.ParserManagerV2 {
                     return value;
                 }
                 // first time: start at 0
-                SourceHierarchyItems[hierarchyId] = 0;
-                // An ID seen for the first time returns 0 and stores 0 rather than childCount, so
-                // the next call with that ID also returns 0.
+                SourceHierarchyItems[hierarchyId] = childCount;
+                // An ID seen for the first time returns 0 and stores childCount, so the next call
+                // with that ID returns childCount.
                 return 0;
             }
         }
@@ -348,7 +348,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2 {
                 GSQLTypeConversion = new Dictionary<string, Dictionary<string, string>>(StringComparer.OrdinalIgnoreCase);
                 string path = System.IO.Path.GetFullPath(System.IO.Path.Combine(RulesDirectory, type_conversion));
                 // A missing file leaves an empty map instead of raising an error.
-                if (!System.IO.File.Exists(path.TrimStart("file:\\".ToArray()))) {
+                if (!System.IO.File.Exists(path.StartsWith("file:\\") ? path.Substring("file:\\".Length) : path)) {
                     return GSQLTypeConversion;
                 }
                 var rulesdoc = System.Xml.Linq.XElement.Load(path);
