@@ -121,18 +121,20 @@ namespace Talmerex.VisualExpert.ParserManagerV2
         {
             foreach (var item in plSqlExpressionDetails.Links)
             {
-                // A link with no Previous is added alone; its Next chain is not walked here.
+                // A link with no Previous is added together with every link reachable through Next.
                 if (item.Previous == null)
-                    allLinks.Add(item);
-                else
                 {
-                    // A link with a Previous is added together with every link reachable through
-                    // Next, so a chain may appear more than once.
                     allLinks.Add(item);
                     for (VEPlSqlServerLink next = item.Next; next != null; next = next.Next)
                     {
                         allLinks.Add(next);
                     }
+                }
+                else
+                {
+                    // A link with a Previous is added alone, unless its chain already brought it in.
+                    if (!allLinks.Contains(item))
+                        allLinks.Add(item);
                 }
             }
             foreach (var item in plSqlExpressionDetails.Statements)

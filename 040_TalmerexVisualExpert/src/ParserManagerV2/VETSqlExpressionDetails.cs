@@ -112,16 +112,14 @@ namespace Talmerex.VisualExpert.ParserManagerV2
 
         /// <summary>
         /// Collects links depth-first, column expressions before table expressions. For a link with
-        /// a Previous, the links after it in its Next chain are added too, so a chain can be
-        /// collected more than once.
+        /// no Previous, the links after it in its Next chain are added too; a link with a Previous
+        /// is added alone, unless its chain already brought it in.
         /// </summary>
         public void GenerateNestedLinks(VETSqlExpressionDetails tsSqlExpressionDetails, ref List<VETSqlServerLink>  allLinks)
         {
             foreach (var link in tsSqlExpressionDetails.Links)
             {
                  if (link.Previous == null)
-                    allLinks.Add(link);
-                else
                 {
                     allLinks.Add(link);
                     for (var nextLink = link.Next; nextLink != null; nextLink = nextLink.Next )
@@ -129,6 +127,8 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                         allLinks.Add(nextLink);
                     }
                 }
+                else if (!allLinks.Contains(link))
+                    allLinks.Add(link);
             }
 
             foreach (var statement in tsSqlExpressionDetails.Statements)
