@@ -94,8 +94,8 @@ namespace Talmerex.VisualExpert.ParserManagerV2
 
         /// <summary>
         /// Returns the current start index for hierarchyId and then advances it by childCount.
-        /// First call for a key returns 0 and stores 0 without adding childCount, so a second call
-        /// also returns 0. Example: calls with 3 then 2 return 0, 0, 3.
+        /// First call for a key returns 0 and stores childCount, so the next call returns childCount.
+        /// Example: calls with 3, 2 and 1 return 0, 3, 5.
         /// </summary>
         public int NextValue(string hierarchyId, int childCount)
         {
@@ -109,7 +109,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                 }
                 else
                 {
-                    SourceHierarchyItems[hierarchyId] = 0;
+                    SourceHierarchyItems[hierarchyId] = childCount;
                     return 0;
                 }
             }
