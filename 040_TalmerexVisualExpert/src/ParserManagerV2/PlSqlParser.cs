@@ -826,7 +826,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
             // GetValidParserID derives the id from it, and it is put back before every return.
             // Example: with DuplicateItems 2, the ids for 1 and 2 are probed and the count ends at
             // 2 again.
-            for (int duplicateCount = 1; duplicateCount <= baseItem.DuplicateItems; duplicateCount++)
+            for (int duplicateCount = 1; duplicateCount <= baseDuplicateCount; duplicateCount++)
             {
                 baseItem.DuplicateItems = duplicateCount;
                 string parserID = baseItem.GetValidParserID();
