@@ -947,7 +947,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                 foreach ( VEParameterLinkInfo link in couple )
                 {
                     if ( link.SourceCodeExtractedId == dataContainer.ComponentSourceCodeExtractedId 
-                        && link.DestinationItemId == null)
+                        && link.DestinationItemId == null && link.DestinationID != null)
                         parameters.Add( link );
                 }
             }
