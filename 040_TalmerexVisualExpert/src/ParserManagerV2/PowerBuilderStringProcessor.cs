@@ -165,20 +165,35 @@ public class PowerBuilderStringProcessor {
     /// </summary>
     /// <param name="strValue">A string value with escape sequences.</param>
     /// <returns>A string without the escape sequences.</returns>
-    public static string RemoveEscapeSequences(string strValue) {
-        // Every "~x" pair is expanded in a single left-to-right sweep per call. "~~" comes last,
-        // so a tilde it produces is not read again as an escape.
-        return strValue
-           .Replace(ESC_NEWLINE, NEWLINE)
-           .Replace(ESC_FORMFEED, FORMFEED)
-           .Replace(ESC_CARRIAGERETURN, CARRIAGERETURN)
-           .Replace(ESC_BELL, BELL)
-           .Replace(ESC_TAB, TAB)
-           .Replace(ESC_VERTAB, VERTAB)
-           .Replace(ESC_DOUBLEQUOTES, DOUBLEQUOTES)
-           .Replace(ESC_SINGLEQUOTE, SINGLEQUOTE)
-           .Replace(ESC_TILDE, TILDE)
-           ;
+    public static string RemoveEscapeSequences(string strValue, bool quotes = true) {
+        // Every "~x" pair is expanded in a single left-to-right sweep per call. A tilde produced
+        // by "~~" is not read again as an escape.
+        var sb = new System.Text.StringBuilder(strValue.Length);
+        for (int i = 0; i < strValue.Length; i++) {
+            char c = strValue[i];
+            if (c == TildeChar && i + 1 < strValue.Length) {
+                string decoded;
+                switch (strValue[i + 1]) {
+                    case 'n': decoded = NEWLINE; break;
+                    case 'f': decoded = FORMFEED; break;
+                    case 'r': decoded = CARRIAGERETURN; break;
+                    case 'b': decoded = BELL; break;
+                    case 't': decoded = TAB; break;
+                    case 'v': decoded = VERTAB; break;
+                    case DoubleQuoteChar: decoded = quotes ? DOUBLEQUOTES : null; break;
+                    case SingelQuoteChar: decoded = quotes ? SINGLEQUOTE : null; break;
+                    case TildeChar: decoded = TILDE; break;
+                    default: decoded = null; break;
+                }
+                if (decoded != null) {
+                    sb.Append(decoded);
+                    i++;
+                    continue;
+                }
+            }
+            sb.Append(c);
+        }
+        return sb.ToString();
     }
 
 
@@ -188,15 +203,7 @@ public class PowerBuilderStringProcessor {
     /// <param name="strValue">A string value with escape sequences.</param>
     /// <returns>A string without the escape sequences.</returns>
     public static string RemoveEscapeSequencesExceptQuotes(string strValue) {
-        return strValue
-           .Replace(ESC_NEWLINE, NEWLINE)
-           .Replace(ESC_FORMFEED, FORMFEED)
-           .Replace(ESC_CARRIAGERETURN, CARRIAGERETURN)
-           .Replace(ESC_BELL, BELL)
-           .Replace(ESC_TAB, TAB)
-           .Replace(ESC_VERTAB, VERTAB)
-           .Replace(ESC_TILDE, TILDE)
-           ;
+        return RemoveEscapeSequences(strValue, false);
     }
 
     #endregion PUBLIC METHODS
