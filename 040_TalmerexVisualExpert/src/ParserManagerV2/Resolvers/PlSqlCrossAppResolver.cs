@@ -163,7 +163,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2.Resolvers
                         databases = g.ToList();
                         break;
                     case DBItemGroup.Schemas:
-                        schemas = g.ToList();
+                        schemas.AddRange(g.ToList());
                         break;
                     case DBItemGroup.SchemaObjects:
                         if (g.Key == VEItemType.Method)
@@ -727,7 +727,13 @@ namespace Talmerex.VisualExpert.ParserManagerV2.Resolvers
                 var packageBodyItems = crossResult.Servers;
                 var nonDefaultKey = VESqlServerItem.GetNonDefaultId(linkDictionaryItem.Key, crossResult.Defaults);
 
-                if (packageBodyItems.TryGetValue(nonDefaultKey, out foundItems))
+                bool found;
+                lock (CollectionLocker)
+                {
+                    found = packageBodyItems.TryGetValue(nonDefaultKey, out foundItems);
+                }
+
+                if (found)
                 {
                     firstFoundItemTarget = foundItems[0];
                     GenerateLinksForTargetItem(firstFoundItemTarget, linkDictionaryItem, foundItems);
@@ -738,6 +744,9 @@ namespace Talmerex.VisualExpert.ParserManagerV2.Resolvers
             // instead of recomputing the key.
             var completeName = VESqlServerItem.GetNonDefaultId(linkDictionaryItem.Key, data.Defaults);
             data.NonDefaultKeyMap[linkDictionaryItem.Key] = completeName;
+
+            if (firstFoundItemTarget != null)
+                return;
 
             if (firstFoundItemTarget == null)
             {
@@ -784,7 +793,13 @@ namespace Talmerex.VisualExpert.ParserManagerV2.Resolvers
                 var packageBodyItems = crossResult.Servers;
                 var nonDefaultKey = VESqlServerItem.GetNonDefaultId(linkDictionaryItem.Key, crossResult.Defaults);
 
-                if (packageBodyItems.TryGetValue(nonDefaultKey, out foundItems))
+                bool found;
+                lock (CollectionLocker)
+                {
+                    found = packageBodyItems.TryGetValue(nonDefaultKey, out foundItems);
+                }
+
+                if (found)
                 {
                     firstFoundItemTarget = foundItems[0];
                     GenerateLinksForTargetItem(firstFoundItemTarget, linkDictionaryItem, foundItems);
@@ -792,6 +807,9 @@ namespace Talmerex.VisualExpert.ParserManagerV2.Resolvers
             }
             var completeName = VESqlServerItem.GetNonDefaultId(linkDictionaryItem.Key, data.Defaults);
             data.NonDefaultKeyMap[linkDictionaryItem.Key] = completeName;
+
+            if (firstFoundItemTarget != null)
+                return;
 
             if (firstFoundItemTarget == null)
             {
@@ -1610,9 +1628,11 @@ namespace Talmerex.VisualExpert.ParserManagerV2.Resolvers
             var completeName = VESqlServerItem.GetNonDefaultId(linkDictionaryItem.Key, data.Defaults);
             data.NonDefaultKeyMap[linkDictionaryItem.Key] = completeName;
 
+            if (firstFoundItemTarget != null)
+                return;
 
-            // In this pass a virtual method is always created and registered in
-            // CurrentData.Methods, whether or not a cross result matched. A matched method
+            // In this pass a virtual method is created and registered in CurrentData.Methods
+            // only when no cross result matched. A matched method
             // receives links only through GenerateLinksForTargetItem above.
             firstFoundItemTarget = CreateVirtualItem(linkDictionaryItem.Value.First(), linkDictionaryItem.Key);
             virtualItems[index] = firstFoundItemTarget;
@@ -1666,9 +1686,11 @@ namespace Talmerex.VisualExpert.ParserManagerV2.Resolvers
             var completeName = VESqlServerItem.GetNonDefaultId(linkDictionaryItem.Key, data.Defaults);
             data.NonDefaultKeyMap[linkDictionaryItem.Key] = completeName;
 
+            if (firstFoundItemTarget != null)
+                return;
 
-            // In this pass a virtual method is always created and registered in
-            // CurrentData.Methods, whether or not a cross result matched. A matched method
+            // In this pass a virtual method is created and registered in CurrentData.Methods
+            // only when no cross result matched. A matched method
             // receives links only through GenerateLinksForTargetItem above.
             firstFoundItemTarget = CreateVirtualItem(linkDictionaryItem.Value.First(), linkDictionaryItem.Key);
             virtualItems[index] = firstFoundItemTarget;
