@@ -30,6 +30,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2.Resolvers
         public SqlServerCrossAppParserGlobalData Resolve(SqlServerParserGlobalData Data, Dictionary<string, object> results, List<string> applications)
         {
             AnalysisResults = new List<SqlServerCrossAppParserGlobalData>();
+            CurrentData = null;
             FillAnalysisResults(Data, results, applications);
             ResolveCrossReference(Data);
             SetResult();
@@ -226,11 +227,11 @@ namespace Talmerex.VisualExpert.ParserManagerV2.Resolvers
                         {
                             // Retries with the key recomputed under that result's own Defaults,
                             // since the same ID can reduce to a different non-default key in
-                            // another application. This overwrites key, so later lookups in the
-                            // loop use the last recomputed value.
-                            var requiredType1 = parserIdOfItemToBeSearched.GetItemTypeFromIdEx(result.Defaults, out key);
+                            // another application. The recomputed key is kept apart, so later
+                            // lookups in the loop still use key.
+                            var requiredType1 = parserIdOfItemToBeSearched.GetItemTypeFromIdEx(result.Defaults, out string key1);
                             var resultItems1 = result.GetItemsByType(requiredType1);
-                            if (resultItems1.TryGetValue(key, out foundItems))
+                            if (resultItems1.TryGetValue(key1, out foundItems))
                             {
                                 destinationParserItem = foundItems[0];
                                 break;
@@ -302,9 +303,9 @@ namespace Talmerex.VisualExpert.ParserManagerV2.Resolvers
                             }
                             else
                             {
-                                var requiredType1 = item.Key.GetItemTypeFromIdEx(result.Defaults, out key);
+                                var requiredType1 = item.Key.GetItemTypeFromIdEx(result.Defaults, out string key1);
                                 var resultItems1 = result.GetItemsByType(requiredType1);
-                                if (resultItems1.TryGetValue(key, out foundItems))
+                                if (resultItems1.TryGetValue(key1, out foundItems))
                                 {
                                     parserItem = foundItems[0];
                                     break;
@@ -318,9 +319,9 @@ namespace Talmerex.VisualExpert.ParserManagerV2.Resolvers
                         // taking SqlServerParserGlobalData is the one called.
                         parserItem = CreateVirtualItemForNonDefaults(item.Key, Data, requiredType);
                         var lastData = CurrentData.GetItemsByType(parserItem.Type);
-                        // Dictionary.Add throws if the key is already present; the catch below
-                        // then ends the whole loop, leaving the remaining declarations unresolved.
-                        lastData.Add(key, new List<VESqlServerItem> { parserItem });
+                        // An entry already registered under the key is kept as it is.
+                        if (!lastData.ContainsKey(key))
+                            lastData.Add(key, new List<VESqlServerItem> { parserItem });
                     }
                     foreach (VESqlServerItem child in item.Value)
                     {
@@ -551,7 +552,8 @@ namespace Talmerex.VisualExpert.ParserManagerV2.Resolvers
                     newLink = VESqlServerLink.Clone(item);
                 newLink.Destination = firstTargetItem;
                 newLink.TypeOfLink = GetLinkType(item.Source, item.Destination);
-                firstTargetItem.Links.Add(newLink);
+                lock (CollectionLocker)
+                    firstTargetItem.Links.Add(newLink);
             }
 
             // A null target list means a single virtual item, with no further targets to receive
@@ -567,7 +569,8 @@ namespace Talmerex.VisualExpert.ParserManagerV2.Resolvers
                     var clonedLink = VESqlServerLink.Clone(link);
                     clonedLink.Destination = foundItem;
                     clonedLink.TypeOfLink = GetLinkType(clonedLink.Source, clonedLink.Destination);
-                    foundItem.Links.Add(clonedLink);
+                    lock (CollectionLocker)
+                        foundItem.Links.Add(clonedLink);
                 }
             }
         }
@@ -581,7 +584,8 @@ namespace Talmerex.VisualExpert.ParserManagerV2.Resolvers
                     newLink = VETSqlServerLink.Clone(item);
                 newLink.Destination = firstTargetItem;
                 newLink.TypeOfLink = GetLinkType(item.Source, item.Destination);
-                firstTargetItem.Links.Add(newLink);
+                lock (CollectionLocker)
+                    firstTargetItem.Links.Add(newLink);
             }
 
             if (targetItems == null) return;
@@ -595,7 +599,8 @@ namespace Talmerex.VisualExpert.ParserManagerV2.Resolvers
                     var clonedLink = VETSqlServerLink.Clone(link);
                     clonedLink.Destination = foundItem;
                     clonedLink.TypeOfLink = GetLinkType(clonedLink.Source, clonedLink.Destination);
-                    foundItem.Links.Add(clonedLink);
+                    lock (CollectionLocker)
+                        foundItem.Links.Add(clonedLink);
                 }
             }
         }
