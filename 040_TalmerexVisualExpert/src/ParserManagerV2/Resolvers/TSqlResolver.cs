@@ -720,9 +720,10 @@ namespace Talmerex.VisualExpert.ParserManagerV2.Resolvers
 
                     VEParserItemBase item = createdItem;
                     // If the database already has a child with this id, AddToParent replaces item
-                    // with the existing child, but createdItem keeps the new object and receives
+                    // with the existing child, and createdItem takes that child so it receives
                     // the declaration below.
                     AddToParent(Data.GlobalDatabase, ref item);
+                    createdItem = item as VESqlServerItem;
                 }
 
                 VEParserItemBase currentItem1 = currentItem;
@@ -1268,7 +1269,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2.Resolvers
             AddToGlobalDeclaration(ref item);
 
             // Remove brackets from the name, if it has this kind of caracters
-            RemoveBracketsFromTheName(item);
+            RemoveBracketsFromTheName(resultItem);
 
             return resultItem;
         }
