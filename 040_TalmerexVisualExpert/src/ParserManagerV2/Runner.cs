@@ -351,8 +351,9 @@ namespace Talmerex.VisualExpert.ParserManagerV2
 
         protected void OnSourceCodeBasedTaskCompleted(object sender, SourceCodeBasedTaskCompletedEventArgs e)
         {
-            if (SourceCodeBasedTaskCompletedEvent != null)
-                SourceCodeBasedTaskCompletedEvent(sender, e);
+            var handler = SourceCodeBasedTaskCompletedEvent;
+            if (handler != null)
+                handler(sender, e);
         }
 
         protected void OnLiteralBasedAllTasksCompleted(object sender, LiteralBasedTaskCompletedEventArgs e)
@@ -363,8 +364,9 @@ namespace Talmerex.VisualExpert.ParserManagerV2
 
         protected void OnLiteralBasedTaskCompleted(object sender, LiteralBasedTaskCompletedEventArgs e)
         {
-            if (LiteralBasedTaskCompletedEvent != null)
-                LiteralBasedTaskCompletedEvent(sender, e);
+            var handler = LiteralBasedTaskCompletedEvent;
+            if (handler != null)
+                handler(sender, e);
         }
 
         protected void OnBatchCompleted(object sender, EventArgs e)
