@@ -566,12 +566,18 @@ namespace Talmerex.VisualExpert.ParserManagerV2
         /// <param name="parentItem"></param>
         private void GenerateHierarchyIds(Dictionary<string, VEParserItemBase> items, VEParserItemBase parentItem)
         {
-            // The root's Children.Add throws if an item with the same ParserId is already
-            // attached, for example when this runs twice over the same map.
+            // An item with the same ParserId already attached to the root is replaced, for
+            // example when this runs twice over the same map. The same object keeps its hierarchy
+            // id; any other item takes the next index, never one this loop has already given.
+            int next = 0;
             foreach (var item in items.Values)
             {
-                item.CreateHierarchyId(parentItem);
-                parentItem.Children.Add(item.ParserId, item);
+                if (!parentItem.Children.TryGetValue(item.ParserId, out VEParserItemBase attached) || attached != item)
+                {
+                    next = Math.Max(parentItem.Children.Count, next);
+                    item.CreateHierarchyId(parentItem.HierarchyId, next++);
+                }
+                parentItem.Children[item.ParserId] = item;
                 item.CreateAllChildrenHierarchy();
             }
         }
