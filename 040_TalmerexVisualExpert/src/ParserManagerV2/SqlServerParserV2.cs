@@ -127,6 +127,9 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                     this.results[t.ID] = this.Parse(t.Data, setup);
                     IVEProgressReporterHelper.SetIncrease(setup.ProgressReporter.Secondary);
                 }
+                catch (OperationCanceledException) {
+                    throw;
+                }
                 catch (Exception ex) {
                     string cat = "Error in Parsing SqlServer SourceCode.";
                     string msg = ex.Message;
@@ -149,6 +152,9 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                 try {
                     this.results[t.ID] = this.Parse(t.Data, setup);
                     IVEProgressReporterHelper.SetIncrease(setup.ProgressReporter.Secondary);
+                }
+                catch (OperationCanceledException) {
+                    throw;
                 }
                 catch (Exception ex) {
                     string cat = "Error in Parsing SqlServer SourceCode.";
@@ -467,6 +473,9 @@ namespace Talmerex.VisualExpert.ParserManagerV2
 
 
                 return tsqlData;
+			}
+			catch (OperationCanceledException) {
+				throw;
 			}
 			catch (Exception ex) {
 				string cat = "Error in Parsing Sql Server Code.";
