@@ -90,10 +90,12 @@ namespace Talmerex.VisualExpert.ParserManagerV2
             else
             {
                 Name = token.Stop.Text;
-                // The passed scope is changed in place, so ColumnPartsAll, which is the same
-                // object, also shrinks to the last token.
-                token.Start = token.Stop;
-                this.ColumnParts = token;
+                // ColumnParts gets its own scope holding only the last token, so
+                // ColumnPartsAll keeps the full range.
+                ParserRuleReturnScope<IToken> columnPart = new ParserRuleReturnScope<IToken>();
+                columnPart.Start = token.Stop;
+                columnPart.Stop = token.Stop;
+                this.ColumnParts = columnPart;
             }
 
 
