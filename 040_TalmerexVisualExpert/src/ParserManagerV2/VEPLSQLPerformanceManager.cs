@@ -181,7 +181,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
             {
                 var filePath = VEFileSystemHelper.GetTempFolder();
 
-                string file1Path = @"C:\ProgramData\Talmerex\VisualExpert\Temp\Pef1.txt";
+                string file1Path = Path.Combine(filePath, "Pef1.txt");
                 using (StreamWriter writer = new StreamWriter(new FileStream(file1Path, FileMode.Create, FileAccess.Write, FileShare.ReadWrite)))
                 {
                     perfDataRow.ForEach(item =>
@@ -225,7 +225,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
             }
             catch (Exception exception)
             {
-
+                VETraceHelper.WriteException(exception);
             }
         }
 

@@ -294,7 +294,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
         {
             try
             {
-                using (StreamWriter outputWriter = new StreamWriter(new FileStream(@"C:\ProgramData\Talmerex\VisualExpert\Temp\Pef2.txt", FileMode.Create, FileAccess.Write, FileShare.ReadWrite)))
+                using (StreamWriter outputWriter = new StreamWriter(new FileStream(Path.Combine(VEFileSystemHelper.GetTempFolder(), "Pef2.txt"), FileMode.Create, FileAccess.Write, FileShare.ReadWrite)))
                 {
                     foreach ( var record in itemsQueue)
                     {
