@@ -445,7 +445,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                                             TotalExecutionTime = 0,
                                             TotalInstance = 0
                                         },
-                                        Item = destinationItem
+                                        Item = item
                                     };
                                 }
                                 current = MergeSource(current, destinationPerformanceItem);
@@ -647,7 +647,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                         return null;
 
                     int totalInstances = 0;
-                    if (!Int32.TryParse(avgXmlAttribute.Value, out totalInstances))
+                    if (!Int32.TryParse(totalXmlAttribute.Value, out totalInstances))
                         return null;
                     stats.Data.TotalInstance = totalInstances;
 
@@ -656,9 +656,9 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                     double totalInstanceDouble = 0;
                     // The invariant culture is used so that a decimal point parses the same way
                     // under every system locale.
-                    if (!Double.TryParse(totalXmlAttribute.Value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out totalInstanceDouble))
+                    if (!Double.TryParse(avgXmlAttribute.Value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out totalInstanceDouble))
                         return null;
-                    stats.Data.TotalExecutionTime = totalInstanceDouble;
+                    stats.Data.TotalExecutionTime = totalInstanceDouble * totalInstances;
                     return stats;
                 }
 
