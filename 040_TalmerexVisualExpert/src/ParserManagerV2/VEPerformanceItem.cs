@@ -26,7 +26,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
 
             // The instance count is set to the smaller nonzero count: 0 and 5 give 5, and 8 and 5
             // give 5.
-            if (this.Data.TotalInstance == 0 || source.TotalInstance < this.Data.TotalInstance)
+            if (this.Data.TotalInstance == 0 || (source.TotalInstance != 0 && source.TotalInstance < this.Data.TotalInstance))
                 this.Data.TotalInstance = source.TotalInstance;
 
             // Averages 1.2 and 0.3 with 5 instances give a total of 7.5.
