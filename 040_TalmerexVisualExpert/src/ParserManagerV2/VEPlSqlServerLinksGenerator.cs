@@ -386,7 +386,10 @@ namespace Talmerex.VisualExpert.ParserManagerV2 {
                     List<PlSqlTableLinkData> tableSources = new List<PlSqlTableLinkData>(currentTableSources);
                     tableSources.AddRange(parentTableSources);
 
-                    if (tableSources.Count > 0) includedLinks.Add(ProcessSinglePartColum(link, tableSources));
+                    if (tableSources.Count > 0) {
+                        VEPlSqlServerColumnLink colLink = ProcessSinglePartColum(link, tableSources);
+                        if (colLink != null) includedLinks.Add(colLink);
+                    }
                 }
             }
 
