@@ -255,20 +255,22 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                             int rowSeprator = line.IndexOf(ROWSEPARATOR);
                             if (rowSeprator > -1)
                             {
-                                if (rowSeprator > 0)
+                                while (rowSeprator > -1)
                                 {
-                                    sb.Append(line.Substring(0, rowSeprator));
+                                    if (rowSeprator > 0)
+                                    {
+                                        sb.Append(line.Substring(0, rowSeprator));
+                                    }
+                                    if (sb.Length > 0)
+                                    {
+                                        VEPBPerformanceSource pbPerfSource = GetPBPerformanceSourceFromRow(sb.ToString(), colSeparatorArr);
+                                        if (pbPerfSource is not null) pbPerformanceData.Sources.Add(pbPerfSource);
+                                    }
+                                    sb = new StringBuilder();
+                                    line = line.Substring(rowSeprator + ROWSEPARATOR.Length);
+                                    rowSeprator = line.IndexOf(ROWSEPARATOR);
                                 }
-                                if (sb.Length > 0)
-                                {
-                                    VEPBPerformanceSource pbPerfSource = GetPBPerformanceSourceFromRow(sb.ToString(), colSeparatorArr);
-                                    if (pbPerfSource is not null) pbPerformanceData.Sources.Add(pbPerfSource);
-                                }
-                                sb = new StringBuilder();
-                                if (rowSeprator + ROWSEPARATOR.Length < line.Length)
-                                {
-                                    sb.Append(line.Substring(rowSeprator + ROWSEPARATOR.Length));
-                                }
+                                sb.Append(line);
                             }
                             else
                             {

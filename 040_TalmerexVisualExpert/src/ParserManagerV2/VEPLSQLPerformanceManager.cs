@@ -255,23 +255,25 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                             var index = line.IndexOf(ROWSEPARATOR);
                             if (index > -1)
                             {
-                                if (index > 0)
+                                while (index > -1)
                                 {
-                                    // The segment before the separator is appended without a line
-                                    // break.
-                                    record.Append(line.Substring(0, index));
-                                }
+                                    if (index > 0)
+                                    {
+                                        // The segment before the separator is appended without a
+                                        // line break.
+                                        record.Append(line.Substring(0, index));
+                                    }
 
-                                if (record.Length > 0)
-                                {
-                                    var source = GetPLSQLPerformanceSourceFromRow(record.ToString(), strColumnSeperator);
-                                    if (source != null) data.Sources.Add(source);
+                                    if (record.Length > 0)
+                                    {
+                                        var source = GetPLSQLPerformanceSourceFromRow(record.ToString(), strColumnSeperator);
+                                        if (source != null) data.Sources.Add(source);
+                                    }
+                                    record = new StringBuilder();
+                                    line = line.Substring(index + ROWSEPARATOR.Length);
+                                    index = line.IndexOf(ROWSEPARATOR);
                                 }
-                                record = new StringBuilder();
-                                if ((index + ROWSEPARATOR.Length) < line.Length)
-                                {
-                                    record.Append(line.Substring(index + ROWSEPARATOR.Length));
-                                }
+                                record.Append(line);
                             }
                             else
                             {

@@ -164,21 +164,26 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                             int nextDataPosition = line.IndexOf(ROWSEPARATOR);
                             if (nextDataPosition > -1)
                             {
-                                if (nextDataPosition > 0)
+                                while (nextDataPosition > -1)
                                 {
-                                    currentRow.Append(line.Substring(0, nextDataPosition));
-                                }
+                                    if (nextDataPosition > 0)
+                                    {
+                                        currentRow.Append(line.Substring(0, nextDataPosition));
+                                    }
 
-                                if (currentRow.Length > 0)
-                                {
-                                    VETSQLPerformanceSource source = GetTSQLPerformanceSourceFromRow(currentRow.ToString(), columnSeprator);
-                                    if (source != null)
-                                        performanceData.Sources.Add(source);
+                                    if (currentRow.Length > 0)
+                                    {
+                                        VETSQLPerformanceSource source = GetTSQLPerformanceSourceFromRow(currentRow.ToString(), columnSeprator);
+                                        if (source != null)
+                                            performanceData.Sources.Add(source);
+                                    }
+                                    currentRow = new StringBuilder();
+                                    line = line.Substring(nextDataPosition + ROWSEPARATOR.Length);
+                                    nextDataPosition = line.IndexOf(ROWSEPARATOR);
                                 }
-                                currentRow = new StringBuilder();
-                                if (nextDataPosition + ROWSEPARATOR.Length < line.Length)
+                                if (line.Length > 0)
                                 {
-                                    currentRow.Append(line.Substring(nextDataPosition + ROWSEPARATOR.Length));
+                                    currentRow.Append(line);
                                 }
                                 continue;
                             }
@@ -315,13 +320,16 @@ namespace Talmerex.VisualExpert.ParserManagerV2
         
         
         /// <summary>
-        /// Normalises a statement for hashing. It drops every space, line break, tab, semicolon and
-        /// double quote, then strips comments. For example, "select a from t;" with upper-casing
+        /// Normalises a statement for hashing. It strips comments, then drops every space, line
+        /// break, tab, semicolon and double quote. For example, "select a from t;" with upper-casing
         /// becomes "SELECTAFROMT". Both sides of a match must go through this same step, or their
         /// hashes differ.
         /// </summary>
         public static string PrepareTSSqlString(string sqlString)
         {
+            // Comments are removed while line breaks are still present, so a line comment ends at
+            // its own line.
+            sqlString = RemoveSQLComments(sqlString);
 
             StringBuilder builder = new StringBuilder(sqlString.Length);
             for (int i = 0; i < sqlString.Length; i++)
@@ -335,9 +343,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                 builder.Append(sqlString[i]);
             }
 
-            // Comments are removed only after whitespace and line breaks are gone, so the pattern
-            // sees a single line.
-            return RemoveSQLComments(builder.ToString());
+            return builder.ToString();
         }
         
         private static readonly char[] QuotedChars = { '\'', '"' };
