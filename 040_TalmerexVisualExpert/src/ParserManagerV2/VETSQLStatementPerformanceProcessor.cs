@@ -69,7 +69,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
             setup.ProgressReporter.Secondary.Title = "Recording performance data ...";
             // The step total is added to the existing total, so earlier secondary progress is
             // kept.
-            setup.ProgressReporter.Secondary.TotalStep += totalItems;
+            setup.ProgressReporter.Secondary.TotalStep += totalItems + fileIdItemGroup.Count;
 
             foreach (KeyValuePair<int, VEDMLStatementGroup> group in fileIdItemGroup)
             {
