@@ -272,10 +272,13 @@ namespace Talmerex.VisualExpert.ParserV2.DataRecorder
         {
             SetReportTitle("Recording PowerBuilder Items", Resolver.Data.Components.Count);
 
-            // Unlike the attribute, comment and link passes, this loop does not skip components
-            // already flagged IsRecorded.
+            // Like the attribute, comment and link passes, this loop skips components already
+            // flagged IsRecorded.
             foreach (VEPowerBuilderObjectItem component in Resolver.Data.Components.Values)
             {
+                if (component.IsRecorded)
+                    continue;
+
                 // A component without StorageInfo, or whose storage holds no items, is skipped and
                 // does not advance the progress bar.
                 if (component.StorageInfo == null || !component.StorageInfo.HasItems)
@@ -526,12 +529,12 @@ namespace Talmerex.VisualExpert.ParserV2.DataRecorder
             foreach (string file in files)
             {
                 PowerBuilderStorageDataContainer dataContainer = Resolver.ReadRulesData(file);
-                // A file that cannot be read stops the whole loop, so any rule files after it are
-                // not recorded.
+                // A file that cannot be read is skipped, and any rule files after it are still
+                // recorded.
                 if (dataContainer == null)
                 {
                     ReportProgress();
-                    return;
+                    continue;
                 }
 
                 // For each file, its links are recorded before its items.
