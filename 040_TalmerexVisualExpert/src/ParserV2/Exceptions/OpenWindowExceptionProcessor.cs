@@ -69,11 +69,11 @@ namespace Talmerex.VisualExpert.ParserV2.Exceptions
                 // Finds the parameter's position among the called item's children; -1 means the
                 // rule names a parameter the called item lacks.
                 int parameterIndex = exceptionLink.Link.Destination.Children.Values.ToList().GetLinkByNameOrPosition(parameterName);
-                if (parameterIndex == -1)
+                if (parameterIndex == -1 || parameterIndex >= exceptionLink.Link.Parameters.Count)
                     continue;
 
-                // Assumes the call passes at least as many arguments as that position; fewer
-                // arguments throw here.
+                // The call passes at least as many arguments as that position; positions beyond
+                // the passed arguments are skipped above.
                 VEPowerBuilderLink targetLink = exceptionLink.Link.Parameters[parameterIndex];
 
                 VEParserItemBase windowReference = GetWindowReference(exceptionLink, targetLink);
