@@ -71,11 +71,11 @@ namespace Talmerex.VisualExpert.ParserV2.Exceptions
                 // Finds the parameter's position among the called item's children; -1 means the
                 // called item has no such parameter.
                 int parameterIndex = exceptionLink.Link.Destination.Children.Values.ToList().GetLinkByNameOrPosition(parameterName);
-                if (parameterIndex == -1)
+                if (parameterIndex == -1 || parameterIndex >= exceptionLink.Link.Parameters.Count)
                     continue;
                 
-                // Assumes the call passes at least as many arguments as that position; fewer
-                // arguments throw here.
+                // The call must pass an argument at that position; with fewer arguments the
+                // parameter is skipped above.
                 VEPowerBuilderLink targetLink = exceptionLink.Link.Parameters[parameterIndex];
 
                 VEParserItemBase dataWindowReference = GetDataWindowReference(exceptionLink, targetLink);
