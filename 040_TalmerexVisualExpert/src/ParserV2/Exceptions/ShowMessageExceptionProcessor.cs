@@ -81,9 +81,9 @@ namespace Talmerex.VisualExpert.ParserV2.Exceptions
         // Each parameter is a name or a one-based position, resolved against the destination's
         // children in their value order; the index is then used on the call's own parameter list.
         int linkIndex = exceptionLink.Link.Destination.Children.Values.ToList().GetLinkByNameOrPosition(parameter);
-        if (linkIndex == -1)
+        if (linkIndex == -1 || linkIndex >= exceptionLink.Link.Parameters.Count)
         {
-          // Parameters that match no child are skipped and do not consume a number.
+          // Parameters that match no child, or no argument of the call, are skipped and do not consume a number.
           continue;
         }
 
