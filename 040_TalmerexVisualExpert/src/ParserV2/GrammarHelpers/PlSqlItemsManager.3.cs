@@ -418,7 +418,7 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers
         }
 
         /// <summary>
-        /// When the whole token range is wrapped in brackets, returns a new range with the leading
+        /// When the whole token range is wrapped in brackets, returns a new range with the wrapping
         /// "(" tokens trimmed and the same number trimmed from the end; any other range is returned
         /// unchanged.
         /// </summary>
@@ -441,7 +441,10 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers
                     }
                 }
 
-                // The number of trailing tokens dropped equals the number of leading "(" tokens.
+                bracketCount = allTokens.WrappingBracketCount(bracketCount);
+
+                // The number of trailing tokens dropped equals the number of leading "(" tokens
+                // that wrap the whole range.
                 // For example, the tokens "( ( a ) )" give bracketCount 2, so Start and Stop both
                 // become allTokens[2], the "a".
                 columnToken.Start = allTokens[bracketCount];
@@ -597,15 +600,11 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers
             {
                 foreach (VEParserItemBase overloadItem in item.Overloads)
                 {
-                    foreach (VEParserItemBase globalOverloadItem in globalItem.Overloads)
-                    {
-                        List<VESqlServerItem> parameterItems = GetItemParamaters(overloadItem);
-                        VESqlServerItem i = item as VESqlServerItem;
-                        VEParserItemBase tmp = globalOverloadItem;
-                        var p = GetParentFromGlobalDeclaration(i.ParserId);
-                        AddOrMergeOverloadItem(ref tmp, ref i, ref p, parameterItems, false);
-                        
-                    }
+                    List<VESqlServerItem> parameterItems = GetItemParamaters(overloadItem);
+                    VESqlServerItem i = overloadItem as VESqlServerItem;
+                    VEParserItemBase tmp = globalItem;
+                    var p = GetParentFromGlobalDeclaration(i.ParserId);
+                    AddOrMergeOverloadItem(ref tmp, ref i, ref p, parameterItems, false);
                 }
             }
         }

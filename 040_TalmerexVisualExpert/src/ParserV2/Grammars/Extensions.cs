@@ -103,5 +103,28 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
             }
             return false;
         }
+
+        /// <summary>
+        /// Of the <paramref name="leadingCount"/> leading "(" tokens, the number that wrap the whole
+        /// list: "( ( a ) )" gives 2, "( a ) + ( b )" gives 0 and "( ( a ) + ( b ) )" gives 1.
+        /// </summary>
+        public static int WrappingBracketCount(this List<IToken> tokens, int leadingCount)
+        {
+            int trailingCount = 0;
+            for (int i = tokens.Count - 1; i >= 0 && tokens[i].Text.equals(")"); i--)
+                trailingCount++;
+            int wrapCount = Math.Min(leadingCount, trailingCount);
+            int depth = 0;
+            int minDepth = 0;
+            for (int i = wrapCount; i <= tokens.Count - 1 - wrapCount; i++)
+            {
+                if (tokens[i].Text.equals("("))
+                    depth++;
+                else if (tokens[i].Text.equals(")"))
+                    depth--;
+                minDepth = Math.Min(minDepth, depth);
+            }
+            return wrapCount + minDepth;
+        }
     }
 }

@@ -608,8 +608,9 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars {
 	   		return new SQLColumn(colName);
 	   	}
 		/// <summary>
-		/// When the rule starts with "(" and ends with ")", the number of leading "(" tokens is
-		/// counted, and the same number of tokens is cut from each end of the gathered list. For
+		/// When the rule starts with "(" and ends with ")", the number of leading "(" tokens that
+		/// wrap the whole rule is counted, and the same number of tokens is cut from each end of the
+		/// gathered list; "(a) + (b)" is not wrapped and is kept whole. For
 		/// example, ( ( a ) ) gives parCount 2, Start at index 2 and Stop at index 5-3=2, so both
 		/// are a. Any other rule is returned as it is.
 		/// </summary>
@@ -623,6 +624,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars {
 	   				if (tok.Text.equals("(")) parCount++;
 	   				else break;
 	   			}
+	   			parCount = tokenList.WrappingBracketCount(parCount);
 	   			ret.Start = tokenList[parCount];
 	   			ret.Stop = tokenList[tokenList.Count - (parCount+1)]; 
 	   			return ret;
