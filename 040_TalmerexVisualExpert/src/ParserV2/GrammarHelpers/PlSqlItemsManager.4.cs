@@ -118,7 +118,7 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers {
                     partialValues = new List<VESqlServerItem>();
                     this.MyApplication.GroupedIntermediateUnresolvedDeclarations.Add(item.ParentId, partialValues);
                 }
-                partialValues.Add(item);
+                if (!partialValues.Contains(item)) partialValues.Add(item);
             } else {
                 this.AddToParent(ref item, this.MyApplication.Server, null);
             }
