@@ -42,7 +42,8 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers
                         // FirstOrDefault yields null when no column id ends with the constraint
                         // id; AddConstraintToItem then skips the constraint.
                         columnItem = columns.Where(x => x.ParserId.EndsWith(constraintRawParserID)).FirstOrDefault();
-                        CreateForeignKeyColumnsAssociationLinks(columnItem, constraint);
+                        if (columnItem != null)
+                            CreateForeignKeyColumnsAssociationLinks(columnItem, constraint);
                     }
 
                     AddConstraintToItem(constraint, columnItem);
@@ -354,7 +355,7 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers
             item.StartIndex = statement.Start.StartIndex;
             item.EndIndex = statement.Stop.StopIndex;
             item.LineNumber = statement.Start.Line;
-            item.CharPositionInLine = statement.Stop.CharPositionInLine;
+            item.CharPositionInLine = statement.Start.CharPositionInLine;
             item.SourceCodeExtractedId = this.SourceCodeId;
             VEParserItemBase parent;
             if(parentItem!=null) parent= parentItem;
