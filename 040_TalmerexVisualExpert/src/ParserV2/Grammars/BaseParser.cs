@@ -208,9 +208,11 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 				if (index == null)
 					return 0;
 
-				// Unlike the LastRealToken branch, this returns the token's line without
-				// subtracting one.
-				return index.Line;
+				// As in the LastRealToken branch, the token's 1-based line is made 0-based.
+				int previousLineNumber = index.Line - 1;
+				if (previousLineNumber < 0)
+					return 0;
+				return previousLineNumber;
 			}
 			catch
 			{
