@@ -794,6 +794,7 @@ public class CSharpCommentsLexer : BaseLexer
                 mHEX_DIGIT(); if (state.failed) return ;
                 mHEX_DIGIT(); if (state.failed) return ;
                 mHEX_DIGIT(); if (state.failed) return ;
+                mHEX_DIGIT(); if (state.failed) return ;
                 break;
         }
     }
