@@ -44,6 +44,7 @@ public class CSharpCommentsParser : BaseParser {
 
 	public CSharpCommentsParser(ITokenStream input, RecognizerSharedState state)
 		: base(input, state) {
+		Comments = new List<VECSharpItem>();
 		
 	}
 
