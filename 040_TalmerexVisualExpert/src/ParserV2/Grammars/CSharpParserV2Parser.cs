@@ -552,7 +552,8 @@ public class CSharpParserV2Parser : BaseParser
 				((IToken)namespaceName214.Stop));
 
 			objNamespace.ParserId = MyApplication.ApplicationName + "|" + objNamespace.Name;
-			MyApplication.Declarations.Add(objNamespace.ParserId, objNamespace);
+			if (!MyApplication.Declarations.ContainsKey(objNamespace.ParserId))
+				MyApplication.Declarations.Add(objNamespace.ParserId, objNamespace);
 				
 			namespaces_stack.Peek().NamespaceID = objNamespace.ParserId;
 				
@@ -561,7 +562,7 @@ public class CSharpParserV2Parser : BaseParser
 				((IToken)namespaceName214.Start),
 				((IToken)namespaceName214.Stop)));
 			objNamespace.StartIndex = ((IToken)namespaceName214.Start).StartIndex;
-			objNamespace.EndIndex = ((IToken)namespaceName214.Start).StopIndex;
+			objNamespace.EndIndex = ((IToken)namespaceName214.Stop).StopIndex;
 			objNamespace.LineNumber = ((IToken)namespaceName214.Start).Line;
 			objNamespace.CharPositionInLine = ((IToken)namespaceName214.Start).CharPositionInLine;
 			objNamespace.SourceCodeExtractedId = this.SourceCodeId;
@@ -991,6 +992,7 @@ public class CSharpParserV2Parser : BaseParser
 		{
 			LeaveRule("method", 7);
 			method_stack.Pop();
+			classDef_stack.Peek().InClass = true;
 		}
 		return retval;
 
@@ -1320,9 +1322,11 @@ public class CSharpParserV2Parser : BaseParser
 			else
 			{
 				variable.ParserId = method_stack.Peek().MethodID + "|" + variable.Name;
+				if (!MyApplication.Declarations[method_stack.Peek().MethodID].Children.ContainsKey(variable.ParserId))
 				MyApplication.Declarations[method_stack.Peek().MethodID].Children.Add(variable.ParserId,variable);					
 			}
-			MyApplication.Declarations.Add(variable.ParserId, variable);
+			if (!MyApplication.Declarations.ContainsKey(variable.ParserId))
+				MyApplication.Declarations.Add(variable.ParserId, variable);
 			variable.SetAttribute(VEAttributeType.VEItemType, VEItemType.Variable.ToString());
 			variable.SetAttribute(VEAttributeType.ParentParserId,variable.ParserId);
 			variable.SetAttribute(VEAttributeType.ShortName, ID48 != null ? ID48.Text : null);
