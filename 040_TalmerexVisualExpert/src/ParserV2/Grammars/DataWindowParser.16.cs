@@ -300,7 +300,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 
 			if (this.MainApplication.Component.Children.ContainsKey(attribute.ParserId))
 			{
-				var item = attribute as VEPowerBuilderItem;
+				var item = this.MainApplication.Component.Children[attribute.ParserId] as VEPowerBuilderItem;
 				item.DuplicateItems++;
 				attribute.ParserId += item.DuplicateItems;
 			}
@@ -470,9 +470,9 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 				parentValue.DuplicateItems++;
 
 				string name_id = item.Name + "#" + parentValue.DuplicateItems;
-				// The fallback id is built from the component id, not the parent id. It is added
-				// to the parent's children but is then no longer prefixed by the parent.
-				item.ParserId = GenerateID(this.MainApplication.Component.ParserId, name_id);
+				// The fallback id is built from the parent id, so it stays prefixed by the parent
+				// like the first id.
+				item.ParserId = GenerateID(parent.ParserId, name_id);
 			}
 			
 			parent.Children.Add(item.ParserId, item);
