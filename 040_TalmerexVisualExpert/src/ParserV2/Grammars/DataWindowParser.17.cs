@@ -261,7 +261,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars {
 		/// Only the procedure name, without leading whitespace and without the part from '(' on, is
 		/// searched for. The rebuilt argument list need not appear literally in the source. Start
 		/// is then moved back over the leading whitespace. For example, "  exec p(a)" found with
-		/// "exec p" at 20 gives a start of 18 and an end of 20 + 11 - 1 = 30.
+		/// "exec p" at 20 gives a start of 18 and an end of 18 + 11 - 1 = 28.
 		/// </summary>
 		private void UpdateLinkPositionForExecuteProcedure(VEParserLinkBase target, string linktext, int lookupStartIndex) {
 			int startingSpaceLength = GetStartingSpaceCharLength(linktext);
@@ -271,7 +271,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars {
 			int index = Source.Source.IndexOf(lookupText, lookupStartIndex);
 			if (-1 == index) return;
             target.StartIndex = index - startingSpaceLength;
-            target.EndIndex = index + linktext.Length - 1;
+            target.EndIndex = target.StartIndex + linktext.Length - 1;
 		}
 
 		private string GetExecuteProcedurePart(string linktext) {
