@@ -1033,6 +1033,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars {
                                 case 6:
 
                                     Talmerex.VisualExpert.ParserManagerV2.ExpressionDetails start_with_exp_return3 = start_with_exp();
+                                    if (state.failed) { return res; }
 
                                     if (state.backtracking == 0) {
                                         res.ColumnLinks.Add(start_with_exp_return3);

@@ -971,6 +971,7 @@ public partial class GenericSQLParser : BaseParser {
 					case 7:
 						{
 						ExpressionDetails start_with_exp11 = start_with_exp();
+						if (state.failed) return parsedSql;
 
 						if (state.backtracking == 0) {
 							parsedSql.ColumnLinks.Add(start_with_exp11);
