@@ -363,6 +363,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars {
 
 							}
 							finally { DebugExitSubRule(68); }
+							idKEY_ALL23 = null; validIdKeyWordsForScriptVariable24 = null;
 							switch (alt68)
 							{
 							case 1:
@@ -395,9 +396,8 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars {
 
 							if (state.backtracking == 0)
 							{
-								// After a first iteration that took a different branch, both
-								// sub-results may be non-null here, because these variables are
-								// reused across loop iterations without being reset.
+								// Both sub-results are reset before each pass's choice, so only
+								// the one whose branch ran on this pass is set here.
 								tmpResult = GetExpressionDetails(idKEY_ALL23, validIdKeyWordsForScriptVariable24);
 								// Unlike the first part, the previous link is passed in. For
 								// a.b.c, b receives a's link and c receives b's link, giving three

@@ -262,6 +262,8 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
                                     }
                                     throw new NoViableAltException("", 27, 0, this.input);
                             }
+                            valididKeyWordsForScriptVariableReturn2 = null;
+                            idkeyAllReturn2 = null;
                             switch (alt)
                             {
                                 case 1:
@@ -480,6 +482,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
                     this.Match(this.input, 28, GenericSQLParser.Follow._COMMA_in_scriptVariableExpressionList1001);
                     if (this.state.failed)
                         return retval;
+                    token2 = null;
                     int alt3 = 2;
                     switch (this.input.LA(1))
                     {
