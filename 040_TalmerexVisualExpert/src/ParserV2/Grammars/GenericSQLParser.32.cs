@@ -64,10 +64,10 @@ public partial class GenericSQLParser : BaseParser
 			            {
 			                int LA508_5 = input.LA(4);
 
-			                // Four identifiers in a row select alternative 6 without checking
-			                // their text; national_key and the later key rules then accept or
-			                // reject the words themselves.
-			                if ((LA508_5==TOUTID))
+			                // Four identifiers in a row select alternative 6 when the first reads
+			                // national and the third reads large; national_key and the later key
+			                // rules then accept or reject the words themselves.
+			                if ((LA508_5==TOUTID) && Extensions.equalsIgnoreCase(Extensions.getText(input.LT(1)),("national")) && Extensions.equalsIgnoreCase(Extensions.getText(input.LT(3)),("large")))
 			                {
 			                    alt508 = 6;
 			                }
