@@ -706,7 +706,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
             // one combined column link built from the whole chain.
             if (lastLink != null && !isScriptVariable)
                 retLink = lastLink;
-            else
+            else if (lastLink != null)
             {
                 retLink = CreatePBParameterLink(lastLink);
             }
