@@ -251,7 +251,7 @@ public partial class GenericSQLParser : BaseParser
     			squared_alias_name46 = squared_alias_name();
     			if ( state.backtracking == 0 )
     			{
-    			   if (exprDetAlias != null) exprDetAlias.SetAlias(squared_alias_name46,null,null, input); 
+    			   if (exprDetAlias != null) exprDetAlias.SetAlias(null,squared_alias_name46,null, input); 
     			}
 
     		}
