@@ -504,6 +504,13 @@ public partial class GenericSQLParser : BaseParser
     	    						retval.AddRange(from_CLAUSE_Part268);
     	    					}
     	    					// SQLParser\\Antlr\\GenericSQL\\GenericSQL.g:3387:4: ( with_option_clause ( pivot_clause | unpivot_clause )? | pivot_clause | unpivot_clause )?
+    	    					if ((input.LA(1) == WITH) && (input.LA(2) == LPAREN) && (EvaluatePredicate(synpred27_GenericSQL_fragment)))
+    	    					{
+    	    						PushFollow(Follow._with_option_clause_in_from_CLAUSE3493);
+    	    						with_option_clause();
+    	    						PopFollow();
+    	    						if (state.failed) return retval;
+    	    					}
     	    					int alt64 = 3;
     	    					try 
     	    					{
@@ -511,9 +518,9 @@ public partial class GenericSQLParser : BaseParser
     	    						try 
     	    						{
     	    						    DebugEnterDecision(64, decisionCanBacktrack[64]);
-    	    						    // After a comma-separated source only PIVOT or UNPIVOT is
-    	    						    // tested; no WITH option is parsed at this position. alt64
-    	    						    // stays 3 when neither keyword follows.
+    	    						    // After a comma-separated source and its optional WITH option,
+    	    						    // PIVOT or UNPIVOT is tested. alt64 stays 3 when neither
+    	    						    // keyword follows.
     	    						    int LA64_0 = input.LA(1);
     	    						    
     	    						    if ((LA64_0 == PIVOT))
