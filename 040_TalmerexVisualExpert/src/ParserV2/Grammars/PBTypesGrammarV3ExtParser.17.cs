@@ -269,7 +269,7 @@ public partial class PBTypesGrammarV3ExtParser : BaseParser
                             return;
                         }
                         NoViableAltException nvae =
-                            new NoViableAltException("", 278, COMMIT, input);
+                            new NoViableAltException("", 278, 20, input);
 
                         throw nvae;
                     }
