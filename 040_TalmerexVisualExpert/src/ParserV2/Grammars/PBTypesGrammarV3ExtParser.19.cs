@@ -1336,6 +1336,7 @@ public partial class PBTypesGrammarV3ExtParser : BaseParser
 							case 1 :
 								{
 								Match(input,COMMA,Follow._COMMA_in_lvalue_sub7455); if (state.failed) return ;
+								nextArrayDecl = null; nextArrayInitialValue = null; nextInitialValue = null;
 								PushFollow(Follow._variableDeclarationName_in_lvalue_sub7468);
 								nextDeclarationName = variableDeclarationName();
 								PopFollow();
@@ -1408,9 +1409,9 @@ public partial class PBTypesGrammarV3ExtParser : BaseParser
 									// Every later name takes declarationDatatype from the head of
 									// the statement. A continuation name has no type of its own.
 									variableObject = CreateVariable(nextDeclarationName, declarationDatatype, StatementContainer, null);
-									// The next* scopes are declared once outside the loop and not
-									// reset between commas. A later name without an initialiser
-									// can therefore still see a scope set for an earlier name.
+									// The next* scopes are declared once outside the loop and
+									// reset after each comma, so a later name sees only its own
+									// array declaration and initial value.
 									ParserRuleReturnScope<IToken> nextDeclaredValue = nextArrayInitialValue ?? nextInitialValue;
 									CreateAttributes(variableObject, declarationDatatype, ref nextArrayDecl, ref nextDeclaredValue);
 									SetVariableDisplayIcon(variableObject,false);
