@@ -241,9 +241,9 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars {
             int n = Source.Source.IndexOf(modifiedLinktext, lookupStartIndex);
             if (-1 == n) return;
             // StartIndex is moved back by the leading-space count so the link still covers the
-            // original text, and EndIndex spans the full original length from the match.
+            // original text, and EndIndex spans the full original length from that start.
             target.StartIndex = n - startingSpaceCharLength;
-            target.EndIndex = n + linktext.Length - 1;
+            target.EndIndex = target.StartIndex + linktext.Length - 1;
         }
 
         public void SetRPCFunctionAttribute(VEParserItemBase item) {
