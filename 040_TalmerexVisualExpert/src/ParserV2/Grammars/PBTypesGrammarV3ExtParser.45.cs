@@ -276,10 +276,9 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 
 		private VEDependantLink GetDummyLinkForSystemType(string systemTypeName, bool isEnum)
 		{
-			// This overload reads Declarations[ScopeType] directly, with no empty-scope or
-			// missing-key fallback, so a null ScopeType or one that is not declared throws when
-			// there is no statement container.
-			VEParserItemBase parentItem = this.StatementContainer == null ? MainApplication.Declarations[ScopeType] : this.StatementContainer;
+			// This overload uses GetContainer, so a null ScopeType or one that is not declared
+			// falls back to the application component when there is no statement container.
+			VEParserItemBase parentItem = GetContainer();
 			VEDependantLink link = VEDependantLink.New(this.SourceCodeId, parentItem, systemTypeName);
 
 			link.TypeOfLink = VELinkType.PBDummyLink;
