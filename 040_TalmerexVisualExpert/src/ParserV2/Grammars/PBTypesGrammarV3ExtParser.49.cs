@@ -941,8 +941,8 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 
         private void SkipAllSemiOrDelim()
         {
-            // Only one SEMI or NEWLINE token is ever consumed here, because the loop returns after
-            // the first pass.
+            // SEMI and NEWLINE tokens are consumed until some other token or the end of input
+            // appears.
             while (true)
             {
                 IToken currentToken = input.LT(1);
@@ -950,6 +950,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
                 if (currentToken.Type == SEMI || currentToken.Type == NEWLINE)
                 {
                     input.Consume();
+                    continue;
                 }
                 return;
             }
