@@ -463,10 +463,15 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars {
 	            	{
 	            	    alt7 = 2;
 	            	}
+	            	else
+	            	{
+	            	    if (state.backtracking > 0) { state.failed = true; return ; }
+	            	    NoViableAltException nvae = new NoViableAltException("", 7, 0, input);
+	            	    throw nvae;
+	            	}
 	            	} finally { DebugExitDecision(7); }
-	            	// alt7 stays 3 on any other token, so neither branch runs and nothing is
-	            	// consumed; the next token is left for the caller's member loop or its END
-	            	// TYPE match.
+	            	// Any other token raises NoViableAltException above, which is reported and
+	            	// recovered below; while backtracking the rule fails instead.
 	            	switch (alt7) 
 	            	{
 	            	    case 1:
