@@ -1009,7 +1009,7 @@ namespace  Talmerex.VisualExpert.ParserV2.Grammars
 	            	PopFollow();
 	            	if (state.failed) return ;
 	            	// ParserV3\\ParserV2\\PBTypesGrammarV3ExPT.g:1086:44: ( SEMI | delim )
-	            	int alt84 = 3;
+	            	int alt84 = 2;
 	            	try
 	            	{
 	            	    int LA84_0 = input.LA(1);
