@@ -684,9 +684,15 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
             catch (RecognitionException e)
             {
                 // A syntax error anywhere in the statement is reported and recovered here. The
-                // rule then returns without running the finishing action above.
+                // rule then returns without running the finishing action above, but the scopes
+                // opened by this rule are still closed.
                 ReportError(e);
                 Recover(input, e);
+                if ( (state.backtracking==0) )
+                {
+                   CloseLinkScope(plsqlTriggerItem);
+                   if (plsqlTriggerItem != null) CloseScope(isTriggerDefinitionUnique);
+                }
             }
             finally
             {
