@@ -525,7 +525,7 @@ namespace  Talmerex.VisualExpert.ParserV2.Grammars
 
 		    	        	int LA12_0 = input.LA(1);
 
-		    	        	if ( (LA12_0 == PLSQL_NON_RESERVED_MODEL || LA12_0 == Preprocessor_ERROR_KEYWORD) )
+		    	        	if ( (LA12_0 == PLSQL_NON_RESERVED_MODEL || LA12_0 == Preprocessor_ERROR_KEYWORD) && ((input.LA(2) >= L && input.LA(2) <= MODEL_KEYWORD) || ((input.LA(2) == HEX_STRING_LIT || input.LA(2) == INTRODUCER) && (input.LA(3) >= L && input.LA(3) <= MODEL_KEYWORD))) )
 		    	        	{
 		    	        	    alt12 = 1;
 		    	        	}
@@ -535,8 +535,8 @@ namespace  Talmerex.VisualExpert.ParserV2.Grammars
 		    	        	    case 1 :
 		    	        	        {
 		    	        	        // The exponent marker may be followed by an optional sign and
-		    	        	        // then an optional digit run. Because the digits are optional,
-		    	        	        // "1E" alone still ends here as an exponent literal.
+		    	        	        // then a digit run. This branch is taken only when digits follow,
+		    	        	        // so in "1E" alone the marker starts the next token.
 		    	        	        mE();
 		    	        	        	int alt10 = 2;
 
@@ -588,7 +588,7 @@ namespace  Talmerex.VisualExpert.ParserV2.Grammars
 
 		    	        	int LA16_0 = input.LA(1);
 
-		    	        	if ( (LA16_0 == PLSQL_NON_RESERVED_MODEL || LA16_0 == Preprocessor_ERROR_KEYWORD) )
+		    	        	if ( (LA16_0 == PLSQL_NON_RESERVED_MODEL || LA16_0 == Preprocessor_ERROR_KEYWORD) && ((input.LA(2) >= L && input.LA(2) <= MODEL_KEYWORD) || ((input.LA(2) == HEX_STRING_LIT || input.LA(2) == INTRODUCER) && (input.LA(3) >= L && input.LA(3) <= MODEL_KEYWORD))) )
 		    	        	{
 		    	        	    alt16 = 1;
 		    	        	}
