@@ -431,8 +431,10 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
             // buffer; pollLast takes that token back so it can be examined here and re-emitted
             // with the right channel.
             IToken token = base.NextToken();
-
-            token = this.tokenBuffer.pollLast();
+            if (token == null)
+            {
+                token = this.tokenBuffer.pollLast();
+            }
 
 
             // Everything between IF and THEN is the condition expression; all of it is hidden. A
