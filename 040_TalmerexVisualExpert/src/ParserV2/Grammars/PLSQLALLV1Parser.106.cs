@@ -944,6 +944,11 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
     	{
 			ReportError(re);
 			Recover(input,re);
+			if (state.backtracking == 0)
+			{
+				CloseLinkScope(item);
+				CloseScope(openCurrentScope);
+			}
 		}
 		
 		finally 
