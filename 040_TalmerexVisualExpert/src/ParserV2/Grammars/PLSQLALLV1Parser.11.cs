@@ -452,9 +452,9 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 
         			        		// When the token after the keyword is a string, an identifier,
         			        		// NULL or one of two further listed types, branch 2 is chosen
-        			        		// without checking the keyword text, since only TIME is
-        			        		// followed by a constant.
-        			        		if ((LA393_1 == 16 || LA393_1 == 18 || LA393_1 == NATIONAL_CHAR_STRING_LIT || LA393_1 == REGULAR_ID || LA393_1 == 150 || LA393_1 == 152 || LA393_1 == SQL92_RESERVED_NULL))
+        			        		// if the keyword text is TIME, since only TIME is followed by
+        			        		// a constant.
+        			        		if ((LA393_1 == 16 || LA393_1 == 18 || LA393_1 == NATIONAL_CHAR_STRING_LIT || LA393_1 == REGULAR_ID || LA393_1 == 150 || LA393_1 == 152 || LA393_1 == SQL92_RESERVED_NULL) && Extensions.equalsIgnoreCase(Extensions.getText(input.LT(1)), "time"))
         			        		{
         			        			alt393 = 2;
         			        		}
