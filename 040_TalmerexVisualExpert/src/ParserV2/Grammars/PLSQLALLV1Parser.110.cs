@@ -926,9 +926,12 @@ SetItemIndex(item, start, end); CreateItemHash(item, start, end);CloseLinkScope(
 		}
 		catch (RecognitionException re) {
 			// Outside backtracking, a recognition error is reported and the parser resynchronizes;
-			// the closing actions above are then skipped for this declaration.
+			// the item position and hash are then skipped, but the open scopes are still closed.
 			ReportError(re);
 			Recover(input,re);
+			if (state.backtracking == 0) {
+				CloseDMLStatementLinkScope(item); CloseScope(newScope);
+			}
 		}
 		finally 
     	{
