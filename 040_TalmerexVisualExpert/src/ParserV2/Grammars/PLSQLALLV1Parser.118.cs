@@ -507,6 +507,7 @@ public partial class PLSQLALLV1Parser : BaseParser
     	{
     		ReportError(re);
     		Recover(input,re);
+    		if (state.backtracking == 0) { CloseDMLStatementLinkScope(cursorItem); CloseScope(cursorItem); }
     	}
         finally 
     	{
