@@ -554,6 +554,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
         private void if_statement()
         {
             EnterRule("if_statement", 680);
+            condition_return ifCondition = null;
             try
             {
                 PushFollow(Follow._if_key_in_if_statement33415);
@@ -561,11 +562,15 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
                 PopFollow();
                 if (state.failed) return;
 
-                // The condition's return value is not stored in this rule.
+                // The condition's return value is kept so that its expression links are created.
                 PushFollow(Follow._condition_in_if_statement33428);
-                condition();
+                ifCondition = condition();
                 PopFollow();
                 if (state.failed) return;
+                if (state.backtracking == 0)
+                {
+                    CreateLinksForExpression(ifCondition != null ? ifCondition.expLinks : null);
+                }
 
                 PushFollow(Follow._then_key_in_if_statement33437);
                 then_key();
