@@ -788,7 +788,10 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 							}
 							if (state.backtracking == 0)
 							{
-								AddColumnLinksToExpression(ref result.columnExpLinks, nextColumnNameReturn);
+								PlSqlExpressionDetails nextColumnLinks = new PlSqlExpressionDetails();
+								AddColumnLinksToExpression(ref nextColumnLinks, nextColumnNameReturn);
+								IsColumnSQLReservedWord(ref nextColumnLinks);
+								MergePlSqlExpressionDetails(ref result.columnExpLinks, nextColumnLinks);
 								SetLinkLocationType(result.columnExpLinks, VELinkLocationType.SQL_Update_Set);
 							}
 						}
