@@ -1372,7 +1372,7 @@ using Talmerex.VisualExpert.ParserV2;
 					int alt540 = 3;
 					int LA540_0 = input.LA(1);
 
-					if ( (LA540_0 == REGULAR_ID && (input.LT(1).getText().equalsIgnoreCase("year") || input.LT(1).getText().equalsIgnoreCase("day"))) )
+					if ( (LA540_0 == REGULAR_ID && (input.LT(1).getText().equalsIgnoreCase("year") || input.LT(1).getText().equalsIgnoreCase("day") || input.LT(1).getText().equalsIgnoreCase("at"))) )
 					{
 					    // The second token decides the structure: another identifier leads to the
 					    // deeper AT checks, while EOF, a parenthesis or TO after YEAR or DAY means
@@ -1383,7 +1383,7 @@ using Talmerex.VisualExpert.ParserV2;
 					    {
 					        int LA540_2 = input.LA(3);
 
-					        if ( (LA540_2 == EOF && (EvaluatePredicate(synpred328_PLSQLALLV1_fragment) && EvaluatePredicate(synpred328_PLSQLALLV1_fragment) && input.LT(1).getText().equalsIgnoreCase("at"))) )
+					        if ( ((EvaluatePredicate(synpred328_PLSQLALLV1_fragment) && EvaluatePredicate(synpred328_PLSQLALLV1_fragment) && input.LT(1).getText().equalsIgnoreCase("at"))) )
 					        {
 					            alt540 = 1;
 					        }
