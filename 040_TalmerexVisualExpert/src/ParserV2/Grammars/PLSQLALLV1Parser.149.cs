@@ -275,6 +275,10 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 			        	        	        }
 			        	        	        break;
 			        	        	}
+			        	        	if ( state.backtracking == 0 )
+			        	        	{
+			        	        	  SetExpressionTypeLinkToBoolean(retval.expLinks);
+			        	        	}
 
 			        	        }
 			        	        break;
