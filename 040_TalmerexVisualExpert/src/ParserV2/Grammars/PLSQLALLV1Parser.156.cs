@@ -606,7 +606,7 @@ namespace  Talmerex.VisualExpert.ParserV2.Grammars
                     	        // reading at and time, compared in lower case, and a third
                     	        // identifier after them, so AT TIME ZONE takes the first three
                     	        // positions.
-                    	        if ( (LA388_1 == REGULAR_ID && input.LT(1).Text.ToLower() == "at" && input.LT(2).Text.ToLower() == "time") )
+                    	        if ( (LA388_1 == REGULAR_ID && input.LT(1).Text.ToLowerInvariant() == "at" && input.LT(2).Text.ToLowerInvariant() == "time") )
                     	        {
                     	            int LA388_3 = input.LA(3);
                     	            if ( (LA388_3 == REGULAR_ID) )
