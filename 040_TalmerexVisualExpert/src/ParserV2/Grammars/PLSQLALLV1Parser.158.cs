@@ -4447,12 +4447,15 @@ namespace  Talmerex.VisualExpert.ParserV2.Grammars
                                             PopFollow();
                                             if (state.failed) return retval;
                                             DebugLocation(4477, 4);
-                                            Match(input, COMMA, Follow._COMMA_in_standard_function55005); if (state.failed) return retval;
-                                            DebugLocation(4479, 5);
-                                            PushFollow(Follow._xml_table_column_in_standard_function55007);
-                                            xml_table_column();
-                                            PopFollow();
-                                            if (state.failed) return retval;
+                                            while (input.LA(1) == COMMA)
+                                            {
+                                                Match(input, COMMA, Follow._COMMA_in_standard_function55005); if (state.failed) return retval;
+                                                DebugLocation(4479, 5);
+                                                PushFollow(Follow._xml_table_column_in_standard_function55007);
+                                                xml_table_column();
+                                                PopFollow();
+                                                if (state.failed) return retval;
+                                            }
 
                                         }
                                         break;
@@ -4802,7 +4805,7 @@ namespace  Talmerex.VisualExpert.ParserV2.Grammars
                         // Runs last, after any branch-specific type setting such as string,
                         // boolean, the argument's type or a target type. This is the final step
                         // that sets the expression's result type for the call.
-                        SetExpressionTypeLinkForStandardFunction(retval.expLinks, linkForStandardFunction);
+                        SetExpressionTypeLinkForStandardFunction(retval.expLinks, expressionTypeReferenceLink);
                     }
                 }
                 catch (RecognitionException re) 
