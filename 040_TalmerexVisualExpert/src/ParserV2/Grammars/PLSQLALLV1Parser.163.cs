@@ -466,6 +466,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 
 		    	// A new list is made on each call, so two columns never share a constraints list.
 		    	List<VESqlServerItem> rgConstraints = new List<VESqlServerItem>();
+		    	bool scopeOpened = false;
 		    	
 		   
 		    try 
@@ -483,6 +484,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 			    		   // Everything parsed until CloseScopeID, including type and path
 			    		   // expressions, runs inside this scope.
 			    		   OpenScopeID(asName == null ? null : input.ToString(asName.Start,asName.Stop));
+			    		   scopeOpened = true;
 			    	}
 			    	// alt995 chooses the column body. Token type 163 selects for_key followed by
 			    	// ordinality_key. A REGULAR_ID whose text is path in any case selects a PATH
@@ -678,6 +680,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 					if ( state.backtracking == 0 )
 					{
 					   CloseScopeID();
+					   scopeOpened = false;
 					}
 					if ( state.backtracking == 0 ) 
 					{
@@ -697,6 +700,10 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 			}
 		    finally 
 		    {
+				if (scopeOpened)
+				{
+				   CloseScopeID();
+				}
 				LeaveRule("xml_table_column", 901);
 
 			}
