@@ -28,7 +28,8 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
         /// char, character or nchar followed by 'varying'; 'national char varying' or 'national
         /// character varying'; binary, char, character or nchar followed by 'large object'; and
         /// 'national character large object'. The choice needs up to four tokens of lookahead.
-        /// Texts are compared only for the first word, so the word count does most of the work.
+        /// Texts are compared for the first word (and the third for the four-word form), so the word
+        /// count does most of the work.
         /// </summary>
         [GrammarRule("ansi_datatypes")]
         private void ansi_datatypes()
@@ -63,11 +64,11 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
                             {
                                 int LA2139_6 = input.LA(4);
 
-                                // Four word tokens in a row select the four-word 'national
-                                // character large object' form. The decision tests only token
-                                // types here and leaves the words themselves to the keyword calls
-                                // in case 6.
-                                if ((LA2139_6 == REGULAR_ID))
+                                // Four word tokens in a row, starting with 'national' and with
+                                // 'large' as the third word, select the four-word 'national
+                                // character large object' form. The remaining words are left to
+                                // the keyword calls in case 6.
+                                if ((LA2139_6 == REGULAR_ID) && (input.LT(1).getText().equalsIgnoreCase("national")) && (input.LT(3).getText().equalsIgnoreCase("large")))
                                 {
                                     alt2139 = 6;
                                 }
@@ -542,8 +543,8 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
                     case 6 :
                         // AnsiSQL.g:3452:5: national_key character_key large_key object_key
                         {
-                            // The four words are consumed in a fixed order, because only token
-                            // types chose this alternative.
+                            // The four words are consumed in a fixed order, because only the
+                            // first and third words were checked when choosing this alternative.
                             PushFollow(Follow._national_key_in_ansi_datatypes62003);
                             national_key();
                             PopFollow();
