@@ -354,7 +354,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 						{
 							int LA4660_1 = input.LA(2);
 
-							if ((LA4660_1 == REGULAR_ID))
+							if ((LA4660_1 == REGULAR_ID) && ((input.LT(1).getText().equalsIgnoreCase("extended"))))
 							{
 								alt4660 = 3;
 							}
