@@ -143,11 +143,10 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 		    	    	                throw nvae;
 		    	    	            }
 		    	    	        }
-		    	    	        else if (LA2193_2 == TokenTypes.EndOfFile && Extensions.equalsIgnoreCase(Extensions.getText(input.LT(1)), "tablespace"))
+		    	    	        else if (Extensions.equalsIgnoreCase(Extensions.getText(input.LT(1)), "tablespace"))
 		    	    	        {
-		    	    	            // Plain TABLESPACE is chosen only when the token after it is
-		    	    	            // end of file. With any other second token, such as a
-		    	    	            // REGULAR_ID name, control reaches the error branch below.
+		    	    	            // Plain TABLESPACE is chosen whatever token follows it, such
+		    	    	            // as a REGULAR_ID name or end of file.
 		    	    	            alt2193 = 3;
 		    	    	        }
 		    	    	        else 
