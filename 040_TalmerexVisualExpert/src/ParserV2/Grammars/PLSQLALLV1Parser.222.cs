@@ -334,11 +334,13 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
                         tab.PlSqlExpressionDetail = localTableSources.PlSqlExpressionDetail;
                     }
 
-                    tableSources = tab;
+                    tableSources.Table.AddRange(tab.Table);
+                    tableSources.PlSqlExpressionDetail = tab.PlSqlExpressionDetail;
                 }
                 else
                 {
-                    tableSources = localTableSources;
+                    tableSources.Table.AddRange(localTableSources.Table);
+                    tableSources.PlSqlExpressionDetail = localTableSources.PlSqlExpressionDetail;
                 }
             }
             IsTableSourceCreated = true;
