@@ -668,7 +668,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
                 
                 ResolveBuiltInFunction(NextLink);
             }
-            if(indicesCount>0)
+            if(NextLink != null && indicesCount>0)
             {
                 LinkInfo info  = new LinkInfo();
                 info.IndicesInfo = new Indices();
