@@ -141,7 +141,8 @@ namespace  Talmerex.VisualExpert.ParserV2.Grammars
         /// <summary>
         /// The inner statement goes into the Statements list of a new detail, and that detail is
         /// appended to the outer statement's ColumnLinks; this is how every nested statement below
-        /// is attached. Only the outer value's Statement is changed, not the value itself.
+        /// but the INTO targets is attached. Only the outer value's Statement is changed, not the
+        /// value itself.
         /// </summary>
         private void AddPlSqlStatementAsColumnLinkExpression(
             ref PlSqlStatementLinksReturnValue plsqlStatement,
@@ -154,7 +155,7 @@ namespace  Talmerex.VisualExpert.ParserV2.Grammars
 
         /// <summary>
         /// Builds the same wrapper as the column variant: the inner statement goes into a new
-        /// detail that is appended to the outer statement's ColumnLinks.
+        /// detail that is appended to the outer statement's TableLinks.
         /// </summary>
         private void AddPlSqlStatementAsTableLinkExpression(
             ref PlSqlStatementLinksReturnValue plsqlStatement,
@@ -162,7 +163,7 @@ namespace  Talmerex.VisualExpert.ParserV2.Grammars
         {
             PlSqlExpressionDetails subqueryLink = new PlSqlExpressionDetails();
             subqueryLink.Statements.Add(tableLinksPlSqlStatement.Statement);
-            plsqlStatement.Statement.ColumnLinks.Add(subqueryLink);
+            plsqlStatement.Statement.TableLinks.Add(subqueryLink);
         }
 
         #endregion
