@@ -271,7 +271,7 @@ public partial class PLSQLALLV1Parser : BaseParser
     
     private PlSqlExpressionDetails GetOracleObjectLink(ParserRuleReturnScope<IToken> objectKey)
     {
-        VEPlSqlServerLink link = GetVARCHAR2Link(objectKey, true);
+        VEPlSqlServerLink link = GetOracleObjectLink(objectKey, true);
         return GetDummyExpressionDetailsForSystemType(link);
     }
 
@@ -717,8 +717,8 @@ public partial class PLSQLALLV1Parser : BaseParser
             
             while (link.Next != null)
             {
-                link.Source = sourceItem;
                 link = link.Next;
+                link.Source = sourceItem;
             }
         }
     }
