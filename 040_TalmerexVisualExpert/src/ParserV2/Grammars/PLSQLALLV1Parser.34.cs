@@ -507,12 +507,28 @@ public partial class PLSQLALLV1Parser : BaseParser {
     	            	            // SALT or NO starts the encryption part.
     	            	            alt83 = 3;
     	            	        }
+    	            	        else 
+    	            	        {
+    	            	            if ( state.backtracking > 0 ) {state.failed = true; return ;}
+    	            	            NoViableAltException nvae_d83s1 =
+    	            	                new NoViableAltException("", 83, 1, input);
+
+    	            	            throw nvae_d83s1;
+    	            	        }
     	            	    }
     	            	    else if ( (LA83_0 == 16 || LA83_0 == 18 || LA83_0 == 59 || LA83_0 == 72 || LA83_0 == PLSQL_RESERVED_IDENTIFIED) )
     	            	    {
     	            	        // Token types 16, 18, 59, 72 or IDENTIFIED also lead straight into
     	            	        // the encryption part, without any text test.
     	            	        alt83 = 3;
+    	            	    }
+    	            	    else 
+    	            	    {
+    	            	        if ( state.backtracking > 0 ) {state.failed = true; return ;}
+    	            	        NoViableAltException nvae_d83s0 =
+    	            	            new NoViableAltException("", 83, 0, input);
+
+    	            	        throw nvae_d83s0;
     	            	    }
     	            	} finally {DebugExitDecision(83);}
     	            	switch (alt83) 
