@@ -211,7 +211,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 							else
 							{
 								string text = Extensions.getText(this.input.LT(1));
-								flag = (!Extensions.equalsIgnoreCase(text, "parallel") && !Extensions.equalsIgnoreCase(text, "pctused") && !Extensions.equalsIgnoreCase(text, "keep") && !Extensions.equalsIgnoreCase(text, "id") && !Extensions.equalsIgnoreCase(text, "initrans") && !Extensions.equalsIgnoreCase(text, "pctthreshold") && !Extensions.equalsIgnoreCase(text, "freepools") && !Extensions.equalsIgnoreCase(text, "pctfree") && !Extensions.equalsIgnoreCase(text, "maxtrans")) | Extensions.equalsIgnoreCase(text, "pctversion");
+								flag = !(!Extensions.equalsIgnoreCase(text, "parallel") && !Extensions.equalsIgnoreCase(text, "pctused") && !Extensions.equalsIgnoreCase(text, "keep") && !Extensions.equalsIgnoreCase(text, "id") && !Extensions.equalsIgnoreCase(text, "initrans") && !Extensions.equalsIgnoreCase(text, "pctthreshold") && !Extensions.equalsIgnoreCase(text, "freepools") && !Extensions.equalsIgnoreCase(text, "pctfree") && !Extensions.equalsIgnoreCase(text, "maxtrans")) || Extensions.equalsIgnoreCase(text, "pctversion");
 							}
 							if (flag)
 							{
