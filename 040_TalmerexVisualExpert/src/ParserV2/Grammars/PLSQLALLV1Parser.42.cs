@@ -958,6 +958,10 @@ using Talmerex.VisualExpert.ParserV2.Model;
 				// above is skipped.
 				ReportError(re);
 				Recover(input,re);
+				if ( (state.backtracking==0) && theCdName != null )
+				{
+				  CloseScopeID();
+				}
 			}
 			finally 
 			{
