@@ -392,14 +392,14 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars {
 				while (true) 
 				{
 					// The loop calls enable_disable_clause while the first token's text is enable
-					// or disable, and stops at the first token that is neither, which may be on
-					// the first pass.
+					// or disable and the next two are not ROW MOVEMENT, and stops otherwise, which
+					// may be on the first pass.
 					int alt157=2;
 					switch (input.LA(1)) 
 					{
 					case REGULAR_ID:
 						{
-						if ((Extensions.equalsIgnoreCase(Extensions.getText(input.LT(1)),"enable")) || Extensions.equalsIgnoreCase(Extensions.getText(input.LT(1)),"disable"))
+						if (((Extensions.equalsIgnoreCase(Extensions.getText(input.LT(1)),"enable")) || Extensions.equalsIgnoreCase(Extensions.getText(input.LT(1)),"disable")) && !(Extensions.equalsIgnoreCase(Extensions.getText(input.LT(2)),"row") && Extensions.equalsIgnoreCase(Extensions.getText(input.LT(3)),"movement")))
 						{
 							alt157 = 1;
 						}
