@@ -655,6 +655,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 		{
 			ReportError(re);
 			Recover(input,re);
+			CloseScope(openedScope);
 		}
 		finally 
 		{
