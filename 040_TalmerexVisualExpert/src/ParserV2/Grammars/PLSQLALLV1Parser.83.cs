@@ -144,7 +144,7 @@ public partial class PLSQLALLV1Parser : BaseParser
 		    			if ((LA981_0 == REGULAR_ID))
 		    			{
 		    				int LA981_1 = input.LA(2);
-		    				if ((!(input.LT(1).getText().equalsIgnoreCase("opaque")
+		    				if (((input.LT(1).getText().equalsIgnoreCase("opaque")
 		    				      || input.LT(1).getText().equalsIgnoreCase("monitoring")
 		    				      || input.LT(1).getText().equalsIgnoreCase("sort")
 		    				      || input.LT(1).getText().equalsIgnoreCase("id")
