@@ -209,7 +209,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
                                         return;
                                     }
                                     NoViableAltException nvae =
-                                            new NoViableAltException("", 1113, 0, input);
+                                            new NoViableAltException("", 1111, 0, input);
 
                                     throw nvae;
                                 }
