@@ -967,9 +967,15 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 		    {
 		    	// The error is reported and the input resynchronised by Recover, then the rule
 		    	// returns normally. Because the final bookkeeping block is inside the try, it is
-		    	// skipped after an error, and so is CloseLinkScope.
+		    	// skipped after an error, so the scopes opened so far are closed here.
 		    	ReportError(re);
 		    	Recover(input,re);
+		    	if (state.backtracking == 0)
+		    	{
+		    	    CloseDMLStatementLinkScope(subprogramItem);
+		    	    if (created)
+		    	        CloseScope(declareNode);
+		    	}
 		    }
 		    finally
 		    {
