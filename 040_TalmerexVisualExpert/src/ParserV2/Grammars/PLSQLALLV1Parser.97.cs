@@ -1050,7 +1050,7 @@ public partial class PLSQLALLV1Parser : BaseParser {
     	    							DebugEnterDecision(1132, false);
     	    							int LA1132_0 = ((Antlr.Runtime.IIntStream)input).LA(1);
 
-    	    							if ((LA1132_0 == REGULAR_ID))
+    	    							if ((LA1132_0 == REGULAR_ID) && (Extensions.equalsIgnoreCase(Extensions.getText(input.LT(1)), "reuse")))
     	    							{
     	    								alt1132 = 1;
     	    							}
