@@ -56,11 +56,11 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars {
                 	// Decides whether a data type follows the column name. alt1 starts at 2,
                 	// meaning no type, and becomes 1 only when the next token is one that can
                 	// begin a type and the synpred603 predicate, a speculative parse of type_spec,
-                	// succeeds.
+                	// succeeds. ADD is a reserved word and begins no type.
                 	try
                 	{
                 		int LA1_0 = input.LA(1);
-                		if ((LA1_0==NonQuotedIdentifier))
+                		if ((LA1_0==NonQuotedIdentifier) && !(Extensions.equalsIgnoreCase(Extensions.getText(input.LT(1)), "ADD")))
                 		{
                 			int LA1_3 = input.LA(2);
                 			// EvaluatePredicate runs the predicate fragment with backtracking
@@ -246,14 +246,33 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars {
                 			else if ((LA3_1==NonQuotedIdentifier))
                 			{
                 				// An identifier or ROWGUIDCOL as the second token selects group 1
-                				// outright.
+                				// unless ADD or DROP parses first: then MASKED selects group 3 and
+                				// any other property group 2.
                 				int LA3_3 = input.LA(3);
-                				alt3=1;
+                				if ((Extensions.equalsIgnoreCase(Extensions.getText(input.LT(2)), "masked")) && (EvaluatePredicate(synpred606_TransactSQL_fragment)))
+                				{
+                					alt3=3;
+                				}
+                				else if ((EvaluatePredicate(synpred605_TransactSQL_fragment)))
+                				{
+                					alt3=2;
+                				}
+                				else
+                				{
+                					alt3=1;
+                				}
                 			}
                 			else if ((LA3_1==ROWGUIDCOL))
                 			{
                 				int LA3_3 = input.LA(3);
-                				alt3=1;
+                				if ((EvaluatePredicate(synpred605_TransactSQL_fragment)))
+                				{
+                					alt3=2;
+                				}
+                				else
+                				{
+                					alt3=1;
+                				}
                 			}
                 			else if ((LA3_1==ELSE) && (Extensions.equalsIgnoreCase(Extensions.getText(input.LT(1)), "sparse")))
                 			{
