@@ -248,9 +248,9 @@ public partial class TransactSQLParser : BaseParser
                         PopFollow();
                         if (state.failed) return;
                         // bulk_options itself matches the leading comma, so a comma is only
-                        // checked here, not consumed. Since bulk_options is called at most once,
-                        // one extra option can follow the format file string.
-                        if (input.LA(1) == COMMA)
+                        // checked here, not consumed. Since bulk_options is called once per comma,
+                        // any number of options can follow the format file string.
+                        while (input.LA(1) == COMMA)
                         {
                             PushFollow(Follow._bulk_options_in_openRowsetFunction33163);
                             bulk_options();
