@@ -309,7 +309,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
                     break;
             }
 
-            // ( ( COMMA )? file_or_filegroup_restore COMMA file_or_filegroup_restore )?
+            // ( ( COMMA )? file_or_filegroup_restore ( COMMA file_or_filegroup_restore )? )?
             int alt371 = 2;
             int LA371_0 = input.LA(1);
             if (LA371_0 == COMMA)
@@ -343,13 +343,16 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
                         PopFollow();
 
                         if (state.failed) return ;
-                        Match(input,COMMA,Follow._COMMA_in_restore_database_clause2511); if (state.failed) return ;
-                        PushFollow(Follow._file_or_filegroup_restore_in_restore_database_clause2513);
-                        file_or_filegroup_restore();
+                        if (input.LA(1) == COMMA)
+                        {
+                            Match(input,COMMA,Follow._COMMA_in_restore_database_clause2511); if (state.failed) return ;
+                            PushFollow(Follow._file_or_filegroup_restore_in_restore_database_clause2513);
+                            file_or_filegroup_restore();
 
-                        PopFollow();
+                            PopFollow();
 
-                        if (state.failed) return ;
+                            if (state.failed) return ;
+                        }
                     }
                     break;
             }
