@@ -405,15 +405,15 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
                 foreach (var element in stroeProcedures)
                 {
                     VEParserAttributeBase value = element.Attributes.Where(x => x.AttributeType == VEAttributeType.TS_DATA_TYPE).FirstOrDefault();
-                    // The last parameter takes the else branch and reads value.Value; before the
-                    // last one, a parameter whose data type attribute is null also goes there.
+                    // The last parameter takes the else branch and reads value.Value when present;
+                    // before the last one, a parameter whose data type attribute is null also goes there.
                     if (value != null && nbparameter != counter)
                         {
                         description += element.Name + " " + value.Value + ", ";
                         }
                         else
                         {
-                        description += element.Name + " " + value.Value;
+                        description += element.Name + (value != null ? " " + value.Value : string.Empty);
                         }
                     counter++;
                 }
