@@ -78,7 +78,8 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 					{
 						// Detach the following link's back reference first, so the link chain no
 						// longer points at the removed entry.
-						link.Next.Previous = null;
+						if (link.Next != null)
+							link.Next.Previous = null;
 						columnLink.Links.Remove(link);
 					}
 				}
@@ -116,9 +117,8 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 				List<IToken> tokenList = new List<IToken>();
 				int i = 0;
 				AddTokensRange(tokenList, token.Start, token.Stop);
-				// Counts only the leading "(" tokens. The same number is then removed from the end
-				// of the list, on the assumption that the closing parentheses balance the opening
-				// ones.
+				// Counts the leading "(" tokens, then keeps those that wrap the whole list; the same
+				// number is removed from the end, so (a) + (b) is kept whole.
 				foreach (IToken tok in tokenList)
 				{
 					if (tok.Text.Equals("("))
@@ -130,6 +130,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 						break;
 					}
 				}
+				i = tokenList.WrappingBracketCount(i);
 				result.Start =  tokenList[i];
 				// The end index mirrors the count of leading parentheses, so one "(" drops the
 				// last token and two drop the last two.
