@@ -372,5 +372,22 @@ namespace Talmerex.VisualExpert.CodeRules.Tests
 
             Assert.Empty(Findings(AnalysePowerBuilder("n_cst_calc", PBTypeReader.e_PbType_USEROBJECT, clean, "VEPBRULE70"), "VEPBRULE70"));
         }
+
+        [Fact]
+        public void PlSqlContradictoryConditionsAreFoundOnceAndOnlyWhenNoValueFits()
+        {
+            const string source =
+                "CREATE OR REPLACE PROCEDURE p_limits(n OUT NUMBER) IS\n" +
+                "BEGIN\n" +
+                "  SELECT COUNT(*) INTO n FROM customers WHERE credit_limit = 1800 AND credit_limit = 1100;\n" +
+                "  SELECT COUNT(*) INTO n FROM customers WHERE credit_limit < 2000 AND credit_limit = 1100;\n" +
+                "  SELECT COUNT(*) INTO n FROM customers WHERE credit_limit > 1000 AND credit_limit > 500;\n" +
+                "  SELECT COUNT(*) INTO n FROM customers WHERE region = 'N' AND credit_limit > 0.5 AND credit_limit < 99999.99;\n" +
+                "  SELECT COUNT(*) INTO n FROM customers WHERE region = 'N' AND credit_limit > 2000 AND credit_limit < 500;\n" +
+                "END;\n/\n";
+
+            // only the first and the last WHERE clauses leave no value, each reported once
+            Assert.Equal(new[] { 3, 7 }, Findings(AnalysePlSql(source, "VEPLSQLRULE52"), "VEPLSQLRULE52").Select(f => f.LineNumber));
+        }
     }
 }
