@@ -389,5 +389,31 @@ namespace Talmerex.VisualExpert.CodeRules.Tests
             // only the first and the last WHERE clauses leave no value, each reported once
             Assert.Equal(new[] { 3, 7 }, Findings(AnalysePlSql(source, "VEPLSQLRULE52"), "VEPLSQLRULE52").Select(f => f.LineNumber));
         }
+
+        [Fact]
+        public void PlSqlCursorLoopLeftByExitWhenIsNotALoopOfOneIteration()
+        {
+            const string source =
+                "CREATE OR REPLACE PROCEDURE p_list IS\n" +
+                "  CURSOR c_emp IS SELECT id FROM emp;\n" +
+                "  v_id NUMBER;\n" +
+                "BEGIN\n" +
+                "  OPEN c_emp;\n" +
+                "  LOOP\n" +
+                "    FETCH c_emp INTO v_id;\n" +
+                "    EXIT WHEN c_emp%NOTFOUND;\n" +
+                "    dbms_output.put_line(v_id);\n" +
+                "  END LOOP;\n" +
+                "  LOOP\n" +
+                "    FETCH c_emp INTO v_id;\n" +
+                "    EXIT;\n" +
+                "  END LOOP;\n" +
+                "  CLOSE c_emp;\n" +
+                "END;\n/\n";
+
+            // only the loop left by a bare EXIT runs at most once
+            VEDBLink finding = Assert.Single(Findings(AnalysePlSql(source, "VEPLSQLRULE62"), "VEPLSQLRULE62"));
+            Assert.Equal(11, finding.LineNumber);
+        }
     }
 }
