@@ -415,5 +415,24 @@ namespace Talmerex.VisualExpert.CodeRules.Tests
             VEDBLink finding = Assert.Single(Findings(AnalysePlSql(source, "VEPLSQLRULE62"), "VEPLSQLRULE62"));
             Assert.Equal(11, finding.LineNumber);
         }
+
+        [Fact]
+        public void PlSqlAssignmentReadInANestedBlockIsNotADeadStore()
+        {
+            const string source =
+                "CREATE OR REPLACE PROCEDURE p_total IS\n" +
+                "  v_sum NUMBER;\n" +
+                "BEGIN\n" +
+                "  v_sum := 10;\n" +
+                "  BEGIN\n" +
+                "    INSERT INTO totals VALUES (v_sum);\n" +
+                "  END;\n" +
+                "  v_sum := 20;\n" +
+                "END;\n/\n";
+
+            // the first value is read in the inner block; only the second is never read
+            VEDBLink finding = Assert.Single(Findings(AnalysePlSql(source, "VEPLSQLRULE91"), "VEPLSQLRULE91"));
+            Assert.Equal(8, finding.LineNumber);
+        }
     }
 }
