@@ -434,5 +434,32 @@ namespace Talmerex.VisualExpert.CodeRules.Tests
             VEDBLink finding = Assert.Single(Findings(AnalysePlSql(source, "VEPLSQLRULE91"), "VEPLSQLRULE91"));
             Assert.Equal(8, finding.LineNumber);
         }
+
+        [Fact]
+        public void PlSqlIfThenExitIsFoundOnlyOnTheLoopItLeaves()
+        {
+            const string source =
+                "CREATE OR REPLACE PROCEDURE p_scan(p IN NUMBER) IS\n" +
+                "BEGIN\n" +
+                "  FOR i IN 1..3 LOOP\n" +
+                "    FOR j IN 1..3 LOOP\n" +
+                "      IF j > p THEN\n" +
+                "        EXIT;\n" +
+                "      END IF;\n" +
+                "    END LOOP;\n" +
+                "    IF i > p THEN\n" +
+                "      FOR k IN 1..3 LOOP\n" +
+                "        IF k > p THEN\n" +
+                "          EXIT;\n" +
+                "        END IF;\n" +
+                "      END LOOP;\n" +
+                "    END IF;\n" +
+                "  END LOOP;\n" +
+                "END;\n/\n";
+
+            // the two inner loops, not the outer one, whose IF holds no EXIT of its own
+            List<int> found = Findings(AnalysePlSql(source, "VEPLSQLRULE82"), "VEPLSQLRULE82").Select(f => f.LineNumber).OrderBy(l => l).ToList();
+            Assert.Equal(new List<int> { 4, 10 }, found);
+        }
     }
 }
