@@ -461,5 +461,23 @@ namespace Talmerex.VisualExpert.CodeRules.Tests
             List<int> found = Findings(AnalysePlSql(source, "VEPLSQLRULE82"), "VEPLSQLRULE82").Select(f => f.LineNumber).OrderBy(l => l).ToList();
             Assert.Equal(new List<int> { 4, 10 }, found);
         }
+
+        [Fact]
+        public void TSqlContradictoryWhereConditionsAreFoundByTheirBounds()
+        {
+            const string script =
+                "CREATE PROCEDURE dbo.p_prices AS\n" +
+                "BEGIN\n" +
+                "  SELECT id FROM dbo.Product WHERE price > 5 AND price < 5\n" +
+                "  SELECT id FROM dbo.Product WHERE price >= 1 AND price <= 10 AND qty = 3\n" +
+                "  SELECT id FROM dbo.Product WHERE price > 50 AND price = 200\n" +
+                "END\n" +
+                "GO\n";
+
+            // equal strict bounds leave no value; a range on one column beside a test on another
+            // is fine; an equality beside a bound is reported as the rule's own example says
+            List<int> found = Findings(AnalyseTSql(script, "VETSQLRULE15"), "VETSQLRULE15").Select(f => f.LineNumber).OrderBy(l => l).ToList();
+            Assert.Equal(new List<int> { 3, 5 }, found);
+        }
     }
 }
