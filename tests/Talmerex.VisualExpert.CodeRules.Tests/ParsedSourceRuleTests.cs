@@ -479,5 +479,40 @@ namespace Talmerex.VisualExpert.CodeRules.Tests
             List<int> found = Findings(AnalyseTSql(script, "VETSQLRULE15"), "VETSQLRULE15").Select(f => f.LineNumber).OrderBy(l => l).ToList();
             Assert.Equal(new List<int> { 3, 5 }, found);
         }
+
+        [Fact]
+        public void TSqlIfStatementsSideBySideInABranchAreNeitherOneChainNorNested()
+        {
+            const string script =
+                "CREATE PROCEDURE dbo.p_restock @qty INT AS\n" +
+                "BEGIN\n" +
+                "  IF @qty > 10\n" +
+                "  BEGIN\n" +
+                "    IF @qty > 50 PRINT 'large order'\n" +
+                "    IF @qty > 50 SET @qty = 50\n" +
+                "  END\n" +
+                "  ELSE\n" +
+                "  BEGIN\n" +
+                "    IF @qty > 5 PRINT 'small order'\n" +
+                "    IF @qty > 5 SET @qty = 5\n" +
+                "  END\n" +
+                "  IF @qty > 0\n" +
+                "  BEGIN\n" +
+                "    IF @qty < 100 PRINT 'in range'\n" +
+                "  END\n" +
+                "  ELSE IF @qty > 0\n" +
+                "    PRINT 'never'\n" +
+                "END\n" +
+                "GO\n";
+
+            AnalysisSupport support = AnalyseTSql(script, "VETSQLRULE18", "VETSQLRULE43", "VETSQLRULE61");
+
+            // the same condition twice in one IF/ELSE IF chain, not in IF statements of a branch body
+            Assert.Equal(new List<int> { 13, 17 }, Findings(support, "VETSQLRULE18").Select(f => f.LineNumber).OrderBy(l => l).ToList());
+            // an IF whose body is one inner IF can be merged with it, not one whose body holds more
+            Assert.Equal(13, Assert.Single(Findings(support, "VETSQLRULE43")).LineNumber);
+            // IF statements side by side are one level deep, not one level each
+            Assert.Empty(Findings(support, "VETSQLRULE61"));
+        }
     }
 }
