@@ -514,5 +514,22 @@ namespace Talmerex.VisualExpert.CodeRules.Tests
             // IF statements side by side are one level deep, not one level each
             Assert.Empty(Findings(support, "VETSQLRULE61"));
         }
+
+        [Fact]
+        public void TSqlEmptyStatementsAreFoundOnTheirLinesWithLineFeedEndings()
+        {
+            const string script =
+                "CREATE PROCEDURE dbo.p_empty AS\n" +
+                "BEGIN\n" +
+                "  SELECT 1;;\n" +
+                "  SELECT 2\n" +
+                "  SELECT 3;;;\n" +
+                "END\n" +
+                "GO\n";
+
+            // two empty statements after SELECT 3, both on its line
+            List<int> found = Findings(AnalyseTSql(script, "VETSQLRULE55"), "VETSQLRULE55").Select(f => f.LineNumber).OrderBy(l => l).ToList();
+            Assert.Equal(new List<int> { 3, 5, 5 }, found);
+        }
     }
 }
