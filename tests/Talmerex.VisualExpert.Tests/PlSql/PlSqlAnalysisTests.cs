@@ -395,5 +395,18 @@ namespace Talmerex.VisualExpert.Tests.PlSql
             foreach (string function in new[] { "SUBSTR", "ROUND", "TRUNC", "TO_CHAR" })
                 Assert.Equal(2, plsqlTypes["system_functions"].SystemAttributes[function].Links.Count);
         }
+
+        // A select item that starts and ends with a bracket without being wrapped whole, like two
+        // bracketed operands joined by an operator, names the view column after the whole item.
+        [Fact]
+        public void AViewColumnOfBracketedOperandsIsNamedAfterTheWholeItem()
+        {
+            List<string> items = Analyse("CREATE OR REPLACE VIEW v_sum AS SELECT (a) + (b), ((c)) FROM t_src;\n/\n", out Provider provider);
+
+            Assert.Empty(provider.Warnings);
+            Assert.Contains("PL_Column (A) + (B)", items);
+            Assert.Contains("PL_Column C", items);
+            Assert.DoesNotContain("PL_Column B", items);
+        }
     }
 }
