@@ -283,5 +283,24 @@ namespace Talmerex.VisualExpert.Tests.PowerBuilder
             Assert.Contains((VELinkType.PBFunction, "PBBuiltInType!powerobject#F_TriggerEvent"), fromChild);
             Assert.DoesNotContain(fromChild, l => l.destination.Contains("VirtualItems"));
         }
+
+        // In a local declaration list each name has only its own initial value.
+        [Fact]
+        public void ANameInADeclarationListDoesNotTakeTheInitialValueOfTheNameBefore()
+        {
+            const string text =
+                "$PBExportHeader$n_vals.sru\n" +
+                "forward\nglobal type n_vals from nonvisualobject\nend type\nend forward\n\n" +
+                "global type n_vals from nonvisualobject\nend type\nglobal n_vals n_vals\n\n" +
+                "forward prototypes\npublic subroutine of_run ()\nend prototypes\n\n" +
+                "public subroutine of_run ();integer li_a, li_b = 5, li_c\nli_c = li_a + li_b\nend subroutine\n";
+
+            RecordingProvider provider = Analyse(("n_vals", PBTypeReader.e_PbType_USEROBJECT, text));
+
+            string InitialValue(string parserId) => provider.Attributes.FirstOrDefault(a => a.HierarchyId == Item(provider, parserId).HierarchyId
+                && a.AttributeType == VEAttributeType.PB_InitialValue)?.Value;
+            Assert.Equal("5", InitialValue("APP|n_vals|of_run|li_b"));
+            Assert.Null(InitialValue("APP|n_vals|of_run|li_c"));
+        }
     }
 }
