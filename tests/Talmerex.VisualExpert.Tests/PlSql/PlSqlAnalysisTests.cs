@@ -408,5 +408,18 @@ namespace Talmerex.VisualExpert.Tests.PlSql
             Assert.Contains("PL_Column C", items);
             Assert.DoesNotContain("PL_Column B", items);
         }
+
+        // AT TIME ZONE and AT LOCAL after a function call belong to its expression: each query parses and reads its table.
+        [Fact]
+        public void AtTimeZoneAndAtLocalAfterAFunctionCallParse()
+        {
+            List<string> items = Analyse(
+                "CREATE OR REPLACE PROCEDURE show_times(p_zone IN VARCHAR2) IS\n  v_ts TIMESTAMP;\nBEGIN\n" +
+                "  SELECT NVL(created, SYSTIMESTAMP) AT TIME ZONE p_zone INTO v_ts FROM events WHERE id = 1;\n" +
+                "  SELECT NVL(created, SYSTIMESTAMP) AT LOCAL INTO v_ts FROM events WHERE id = 2;\nEND;\n/\n", out Provider provider);
+
+            Assert.Empty(provider.Warnings);
+            Assert.Equal(2, items.Count(i => i == "link PL_TableOrView_Reference SELECT -> EVENTS"));
+        }
     }
 }
