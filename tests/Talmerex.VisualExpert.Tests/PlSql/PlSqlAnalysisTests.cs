@@ -421,5 +421,17 @@ namespace Talmerex.VisualExpert.Tests.PlSql
             Assert.Empty(provider.Warnings);
             Assert.Equal(2, items.Count(i => i == "link PL_TableOrView_Reference SELECT -> EVENTS"));
         }
+
+        // A SHARING clause followed by AUTHID is read as that clause: the object type and its attributes are kept.
+        [Fact]
+        public void ASharingClauseBeforeAuthidKeepsTheObjectType()
+        {
+            List<string> items = Analyse(
+                "CREATE OR REPLACE TYPE point_t SHARING = METADATA AUTHID DEFINER AS OBJECT (x NUMBER, y NUMBER);\n/\n", out Provider provider);
+
+            Assert.Empty(provider.Warnings);
+            Assert.Contains("PlSqlType POINT_T", items);
+            Assert.Contains("PL_Column Y", items);
+        }
     }
 }
