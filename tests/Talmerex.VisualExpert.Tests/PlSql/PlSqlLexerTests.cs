@@ -84,5 +84,11 @@ namespace Talmerex.VisualExpert.Tests.PlSql
         {
             Assert.Equal("ID := INT ;", Kinds("$IF DBMS_DB_VERSION.VER_LE_10 $THEN x := 1; $ELSE y := 2; $END"));
         }
+
+        [Fact]
+        public void AnExponentLetterWithoutDigitsStartsTheNextToken()
+        {
+            Assert.Equal("CASE WHEN ID = INT THEN INT ELSE .5 END", Kinds("CASE WHEN a = 1 THEN 1ELSE .5END"));
+        }
     }
 }
