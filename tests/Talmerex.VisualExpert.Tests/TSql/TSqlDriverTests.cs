@@ -237,6 +237,21 @@ namespace Talmerex.VisualExpert.Tests.TSql
             Assert.Contains("Stock", fromProc);
             Assert.Contains("usp_notify", fromProc);
         }
+
+        // ALTER COLUMN ... ADD of a column property (ROWGUIDCOL, SPARSE, MASKED) changes the column: ADD is
+        // no data type and the property no procedure called.
+        [Fact]
+        public void AnAlterColumnAddingAPropertyNamesNoTypeAndNoProcedure()
+        {
+            SqlDriverTestSupport support = Run(
+                "CREATE TABLE dbo.Member (member_id uniqueidentifier, email varchar(80), nickname varchar(20))\nGO\n" +
+                "ALTER TABLE dbo.Member ALTER COLUMN member_id ADD ROWGUIDCOL\nGO\n" +
+                "ALTER TABLE dbo.Member ALTER COLUMN nickname ADD SPARSE\nGO\n" +
+                "ALTER TABLE dbo.Member ALTER COLUMN email ADD MASKED WITH (FUNCTION = 'email()')\nGO\n");
+
+            Assert.DoesNotContain(support.Log, l => l.StartsWith("Parser Error", StringComparison.Ordinal));
+            Assert.DoesNotContain(support.Items, i => i.Name == "ADD" || i.Name == "ROWGUIDCOL" || i.Name == "SPARSE" || i.Name == "MASKED");
+        }
     }
 }
 
