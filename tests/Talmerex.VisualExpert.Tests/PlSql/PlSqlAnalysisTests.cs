@@ -433,5 +433,19 @@ namespace Talmerex.VisualExpert.Tests.PlSql
             Assert.Contains("PlSqlType POINT_T", items);
             Assert.Contains("PL_Column Y", items);
         }
+
+        // The column a RETURNING clause reads is a column of the table the INSERT fills.
+        [Fact]
+        public void AReturningClauseReadsAColumnOfTheInsertedTable()
+        {
+            TSql.SqlDriverTestSupport support = Resolve(
+                "CREATE OR REPLACE PROCEDURE log_visit(p_guest IN NUMBER) IS\n  v_id NUMBER;\nBEGIN\n" +
+                "  INSERT INTO visit_log (guest_id, note) VALUES (p_guest, 'in') RETURNING visit_id INTO v_id;\nEND;\n/\n");
+
+            VEDBItem visitId = support.Items.Single(i => string.Equals(i.Name, "VISIT_ID", StringComparison.OrdinalIgnoreCase));
+            Assert.Equal(VEItemType.Column, visitId.Type);
+            Assert.EndsWith("|VISIT_LOG|VISIT_ID", visitId.ParserId, StringComparison.Ordinal);
+            Assert.Contains(support.Links, l => l.LinkLocationType == VELinkLocationType.SQL_Returning && l.DestinationItemId == visitId.HierarchyId);
+        }
     }
 }
