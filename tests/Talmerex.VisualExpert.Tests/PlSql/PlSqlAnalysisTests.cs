@@ -447,5 +447,15 @@ namespace Talmerex.VisualExpert.Tests.PlSql
             Assert.EndsWith("|VISIT_LOG|VISIT_ID", visitId.ParserId, StringComparison.Ordinal);
             Assert.Contains(support.Links, l => l.LinkLocationType == VELinkLocationType.SQL_Returning && l.DestinationItemId == visitId.HierarchyId);
         }
+
+        // DEALLOCATE UNUSED KEEP and a size is parsed, and the statement after it is analysed.
+        [Fact]
+        public void ADeallocateUnusedKeepSizeParsesAndTheNextStatementIsKept()
+        {
+            List<string> items = Analyse("ALTER TABLE invoices DEALLOCATE UNUSED KEEP 64K;\nDELETE FROM invoice_tmp;\n", out Provider provider);
+
+            Assert.Empty(provider.Warnings);
+            Assert.Contains("link PL_TableOrView_Reference DELETE -> INVOICE_TMP", items);
+        }
     }
 }
