@@ -457,5 +457,19 @@ namespace Talmerex.VisualExpert.Tests.PlSql
             Assert.Empty(provider.Warnings);
             Assert.Contains("link PL_TableOrView_Reference DELETE -> INVOICE_TMP", items);
         }
+
+        // A function of a package body that lacks its RETURN clause is reported, and the links the package
+        // made before it (the type of a package variable) are still recorded from the package.
+        [Fact]
+        public void AFunctionWithoutItsReturnClauseKeepsThePackagesEarlierLinks()
+        {
+            TSql.SqlDriverTestSupport support = Resolve(
+                "CREATE OR REPLACE PACKAGE BODY fare_pkg AS\n  g_base NUMBER := 10;\n" +
+                "  FUNCTION fare IS BEGIN RETURN g_base; END fare;\nEND fare_pkg;\n/\n");
+
+            Assert.Contains(support.Log, l => l.StartsWith("Parser Error", StringComparison.Ordinal));
+            VEDBItem package = support.Items.Single(i => string.Equals(i.Name, "FARE_PKG", StringComparison.OrdinalIgnoreCase));
+            Assert.Contains(support.Links, l => l.TypeOfLink == VELinkType.PL_Type_Reference && l.Name == "NUMBER" && l.SourceItemId == package.HierarchyId);
+        }
     }
 }
