@@ -73,5 +73,30 @@ namespace Talmerex.VisualExpert.Tests
             string packaging = provider.Items.First(i => i.ParserId != null && i.ParserId.EndsWith("|AnalysedScale|Packaging")).HierarchyId;
             Assert.Contains(provider.Links, l => l.SourceItemId == weightOf && l.DestinationItemId == packaging && l.TypeOfLink == VELinkType.CS_Method_Reference);
         }
+
+        // A module without an assembly manifest (what csc -target:module builds) among the analysed
+        // files is passed over; the assembly beside it is still analysed.
+        [Fact]
+        public void AModuleWithoutAManifestDoesNotStopTheOtherAssemblies()
+        {
+            var provider = new RecordingProvider();
+            var root = new VECSharpItem { Name = "App", ParserId = "App", HierarchyId = "/1/" };
+            var virtualRoot = new VECSharpItem { Name = "Virtual Items", ParserId = "App|VirtualItems", HierarchyId = "/1/0/" };
+            var csharp = new CSharpSetup { ApplicationRootBase = root, VirtualItemRootNode = virtualRoot };
+            var setup = new AnalyzeSetup(root, new List<VELanguage> { VELanguage.CSharp }, default, csharp, null, null, null, new CommonSetup(), null, new Progress());
+            string folder = Directory.CreateTempSubdirectory().FullName;
+            string modulePath = Path.Combine(folder, "Extra.netmodule");
+            Mono.Cecil.ModuleDefinition.CreateModule("Extra.netmodule", Mono.Cecil.ModuleKind.NetModule).Write(modulePath);
+            string assemblyPath = Path.Combine(folder, Path.GetFileName(typeof(AnalysedCalculator).Assembly.Location));
+            File.Copy(typeof(AnalysedCalculator).Assembly.Location, assemblyPath);
+            var locations = new List<VESourceCodeParserLocation>();
+            foreach (string path in new[] { modulePath, assemblyPath })
+                locations.Add(new VESourceCodeParserLocation(VELanguage.CSharp, locations.Count + 1, default,
+                    new Dictionary<VEAttributeType, object> { [VEAttributeType.PhysicalFullPath] = path }));
+
+            new CSharpParser(provider, setup).Run(locations, setup);
+
+            Assert.True(provider.Items.Any(i => i.Name == "AnalysedCalculator"), string.Join("\n", provider.Log));
+        }
     }
 }
