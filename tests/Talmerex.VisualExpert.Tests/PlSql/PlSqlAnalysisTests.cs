@@ -471,5 +471,22 @@ namespace Talmerex.VisualExpert.Tests.PlSql
             VEDBItem package = support.Items.Single(i => string.Equals(i.Name, "FARE_PKG", StringComparison.OrdinalIgnoreCase));
             Assert.Contains(support.Links, l => l.TypeOfLink == VELinkType.PL_Type_Reference && l.Name == "NUMBER" && l.SourceItemId == package.HierarchyId);
         }
+
+        // A call that two overloads accept is not given to the first-declared one because that one
+        // has a defaulted second parameter: fmt('x') is no call of fmt(NUMBER, NUMBER DEFAULT 0).
+        [Fact]
+        public void ACallIsNotGivenToAnOverloadByItsPlaceInThePackage()
+        {
+            TSql.SqlDriverTestSupport support = Resolve(
+                "CREATE OR REPLACE PACKAGE BODY fmt_pkg AS\n" +
+                "  FUNCTION fmt(p NUMBER, q NUMBER DEFAULT 0) RETURN VARCHAR2 IS BEGIN RETURN 'n'; END fmt;\n" +
+                "  FUNCTION fmt(p VARCHAR2) RETURN VARCHAR2 IS BEGIN RETURN 'v'; END fmt;\n" +
+                "  PROCEDURE use_it IS v VARCHAR2(10); BEGIN v := fmt('x'); END use_it;\n" +
+                "END fmt_pkg;\n/\n");
+
+            VEDBItem useIt = support.Items.Single(i => string.Equals(i.Name, "USE_IT", StringComparison.OrdinalIgnoreCase));
+            VEDBItem numberFmt = support.Items.Single(i => i.Type == VEItemType.PL_Function && i.LineNumber == 2);
+            Assert.DoesNotContain(support.Links, l => l.SourceItemId.StartsWith(useIt.HierarchyId, StringComparison.Ordinal) && l.DestinationItemId == numberFmt.HierarchyId);
+        }
     }
 }
