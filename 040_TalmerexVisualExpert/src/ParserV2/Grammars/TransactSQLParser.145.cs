@@ -318,7 +318,7 @@ public partial class TransactSQLParser
     /// </summary>
     public void SkipUntilRPAREN()
     {
-        // Only RPAREN ends the scan. The parenthesis is not consumed, so the caller's rule can
+        // RPAREN or the end of input ends the scan. The parenthesis is not consumed, so the caller's rule can
         // match it.
         try
         {
@@ -327,6 +327,7 @@ public partial class TransactSQLParser
                 var token = input.LA(1);
                 switch (token)
                 {
+                    case TokenTypes.EndOfFile:
                     case RPAREN:
                         return;
                     default:
