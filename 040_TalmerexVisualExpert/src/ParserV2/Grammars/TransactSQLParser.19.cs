@@ -703,6 +703,10 @@ namespace	Talmerex.VisualExpert.ParserV2.Grammars
 				// having run.
 				ReportError(e);
 				Recover(input,e);
+				if ((state.backtracking == 0) && (exec_key149 != null || execute_key150 != null))
+				{
+					CloseExecuteItemScope(executeToken);
+				}
 			}
 			finally
 			{

@@ -749,6 +749,10 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
                 // exception.
                 ReportError(re);
                 this.Recover(input, re);
+                if ((state.backtracking == 0) && (exec_key1 != null || execute_key2 != null))
+                {
+                    CloseExecuteItemScope(executeItemOpened);
+                }
             }
             finally
             {
