@@ -60,7 +60,7 @@ public partial class TransactSQLParser : BaseParser
 						{
 							alt269 = 1;
 						}
-						else if ( (Extensions.equalsIgnoreCase(Extensions.getText(input.LT(1)), "RESULT")) )
+						else if ( (Extensions.equalsIgnoreCase(Extensions.getText(input.LT(1)), "RESULT")) && !Extensions.equalsIgnoreCase(Extensions.getText(input.LT(3)), "NONE") )
 						{
 							alt269 = 2;
 						}
