@@ -72,9 +72,9 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 				List<VETSqlServerLink> links = columnLink.Links.ToList();
 				foreach (var link in links)
 				{
-					// The name match ignores case through ToLower, so "INSERTED" and "Deleted" are
+					// The name match ignores case through ToLowerInvariant, so "INSERTED" and "Deleted" are
 					// removed as well.
-					if (link.Name.ToLower() == "inserted" || link.Name.ToLower() == "deleted")
+					if (link.Name.ToLowerInvariant() == "inserted" || link.Name.ToLowerInvariant() == "deleted")
 					{
 						// Detach the following link's back reference first, so the link chain no
 						// longer points at the removed entry.

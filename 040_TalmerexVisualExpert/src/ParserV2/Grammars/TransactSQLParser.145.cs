@@ -704,11 +704,11 @@ public partial class TransactSQLParser
         bool skipCheck = true;
         alternative = 1;
         if (
-            input.LT(1).Text.ToLower() == "begin"
-            || input.LT(1).Text.ToLower() == "close"
-            || input.LT(1).Text.ToLower() == "deallocate"
-            || input.LT(1).Text.ToLower() == "waitfor"
-            || input.LT(1).Text.ToLower() == "grant"
+            input.LT(1).Text.ToLowerInvariant() == "begin"
+            || input.LT(1).Text.ToLowerInvariant() == "close"
+            || input.LT(1).Text.ToLowerInvariant() == "deallocate"
+            || input.LT(1).Text.ToLowerInvariant() == "waitfor"
+            || input.LT(1).Text.ToLowerInvariant() == "grant"
         )
         {
             skipCheck = false;
@@ -743,13 +743,13 @@ public partial class TransactSQLParser
         bool skipCheck = true;
         alternative = 1;
         if (
-            input.LT(1).Text.ToLower() == "begin"
-            || input.LT(1).Text.ToLower() == "close"
-            || input.LT(1).Text.ToLower() == "end"
-            || input.LT(1).Text.ToLower() == "deallocate"
-            || input.LT(1).Text.ToLower() == "grant"
-            || input.LT(1).Text.ToLower() == "waitfor"
-            || input.LT(1).Text.ToLower() == "grant"
+            input.LT(1).Text.ToLowerInvariant() == "begin"
+            || input.LT(1).Text.ToLowerInvariant() == "close"
+            || input.LT(1).Text.ToLowerInvariant() == "end"
+            || input.LT(1).Text.ToLowerInvariant() == "deallocate"
+            || input.LT(1).Text.ToLowerInvariant() == "grant"
+            || input.LT(1).Text.ToLowerInvariant() == "waitfor"
+            || input.LT(1).Text.ToLowerInvariant() == "grant"
         )
         {
             skipCheck = false;
@@ -785,12 +785,12 @@ public partial class TransactSQLParser
         bool skipCheck = true;
         alternative = 1;
         if (
-            input.LT(1).Text.ToLower() == "begin"
-            || input.LT(1).Text.ToLower() == "close"
-            || input.LT(1).Text.ToLower() == "end"
-            || input.LT(1).Text.ToLower() == "deallocate"
-            || input.LT(1).Text.ToLower() == "pivot"
-            || input.LT(1).Text.ToLower() == "unpivot"
+            input.LT(1).Text.ToLowerInvariant() == "begin"
+            || input.LT(1).Text.ToLowerInvariant() == "close"
+            || input.LT(1).Text.ToLowerInvariant() == "end"
+            || input.LT(1).Text.ToLowerInvariant() == "deallocate"
+            || input.LT(1).Text.ToLowerInvariant() == "pivot"
+            || input.LT(1).Text.ToLowerInvariant() == "unpivot"
         )
         {
             skipCheck = false;
@@ -826,11 +826,11 @@ public partial class TransactSQLParser
         bool skipCheck = true;
         alternative = 1;
         if (
-            input.LT(1).Text.ToLower() == "begin"
-            || input.LT(1).Text.ToLower() == "close"
-            || input.LT(1).Text.ToLower() == "deallocate"
-            || input.LT(1).Text.ToLower() == "grant"
-            || input.LT(1).Text.ToLower() == "waitfor"
+            input.LT(1).Text.ToLowerInvariant() == "begin"
+            || input.LT(1).Text.ToLowerInvariant() == "close"
+            || input.LT(1).Text.ToLowerInvariant() == "deallocate"
+            || input.LT(1).Text.ToLowerInvariant() == "grant"
+            || input.LT(1).Text.ToLowerInvariant() == "waitfor"
         )
         {
             skipCheck = false;

@@ -1151,27 +1151,27 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
                     // Words that begin the next statement are recognised by text, lower-cased so
                     // keyword case does not matter. For "RETURN END" the text "END" becomes "end",
                     // alt364 is -1, and END is left for the enclosing block.
-                    if ( (input.LT(1).Text.ToLower() == "begin") )
+                    if ( (input.LT(1).Text.ToLowerInvariant() == "begin") )
                     {
                         alt364 = -1;
                     }
-                    else if ( (input.LT(1).Text.ToLower() == "close") )
+                    else if ( (input.LT(1).Text.ToLowerInvariant() == "close") )
                     {
                         alt364 = -1;
                     }
-                    else if ( (input.LT(1).Text.ToLower() == "end") )
+                    else if ( (input.LT(1).Text.ToLowerInvariant() == "end") )
                     {
                         alt364 = -1;
                     }
-                    else if ( (input.LT(1).Text.ToLower() == "deallocate") )
+                    else if ( (input.LT(1).Text.ToLowerInvariant() == "deallocate") )
                     {
                         alt364 = -1;
                     }
-                    else if ( (input.LT(1).Text.ToLower() == "pivot") )
+                    else if ( (input.LT(1).Text.ToLowerInvariant() == "pivot") )
                     {
                         alt364 = -1;
                     }
-                    else if ( (input.LT(1).Text.ToLower() == "exec") )
+                    else if ( (input.LT(1).Text.ToLowerInvariant() == "exec") )
                     {
                         alt364 = -1;
                     }

@@ -260,7 +260,7 @@ namespace  Talmerex.VisualExpert.ParserV2.Grammars
             IToken cteWithToken2 = null;
             VEParserItemBase cteWithParserItem = null;
             
-            if ( ( state.backtracking == 0 ) && ( (input.LT(1)).Text.ToLower() == "with"))
+            if ( ( state.backtracking == 0 ) && ( (input.LT(1)).Text.ToLowerInvariant() == "with"))
             {
              	cteWithToken2 = input.LT(1); 
              	cteWithParserItem = CreateCTEStatementItem(VEItemType.TS_Temporary_Table, VEItemType.TS_Alias_Table);
