@@ -1026,7 +1026,15 @@ namespace  Talmerex.VisualExpert.ParserV2.Grammars
 			    	                break;
 			    	        }
 
-			    	        if (startsStatements)
+			    	        if ((LA381_0 == NonQuotedIdentifier) && (Extensions.equalsIgnoreCase(input.LT(1).getText(),"BREAK")))
+			    	        {
+			    	            alt381 = 3;
+			    	        }
+			    	        else if ((LA381_0 == NonQuotedIdentifier) && (Extensions.equalsIgnoreCase(input.LT(1).getText(),"CONTINUE")))
+			    	        {
+			    	            alt381 = 4;
+			    	        }
+			    	        else if (startsStatements)
 			    	        {
 			    	            alt381 = 2;
 			    	        }
