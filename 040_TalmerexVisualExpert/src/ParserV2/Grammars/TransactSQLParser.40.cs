@@ -261,7 +261,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 								break;
 							}
 						}
-						// WITH options are taken only if LA(1) is 285, LA(2) is 182, and LA(3) is
+						// WITH options are taken only if LA(1) is 285, LA(2) is 181, and LA(3) is
 						// either one of a fixed set of token types or end of input (-1). The other
 						// accepted case is LA(3) being 161 with LA(4) being 161 or 235. In every
 						// other case withAlt stays 2, and the following tokens are left for the
@@ -273,7 +273,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 							if (withLookahead1 == 285)
 							{
 								int withLookahead2 = ((IIntStream)this.input).LA(2);
-								if (withLookahead2 == 182)
+								if (withLookahead2 == 181)
 								{
 									int withLookahead3 = ((IIntStream)this.input).LA(3);
 									int optionToken = withLookahead3;
