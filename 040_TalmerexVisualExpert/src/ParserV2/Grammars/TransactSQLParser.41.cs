@@ -31,7 +31,7 @@ public partial class TransactSQLParser : BaseParser
 	/// syntactic predicate accepts them. Then it requires one unit_statement. A second loop then
 	/// takes an optional GO (with an optional Integer) and an optional unit_statement on each pass
 	/// until EOF, adding to UnitStatement outside backtracking. That loop also counts passes whose
-	/// lookahead token is on the same line as the previous pass's; once the count reaches
+	/// lookahead token is at the same stream position as the previous pass's; once the count reaches
 	/// F_IO_BUSY, it reports an error and calls ConsumeUntilGo.
 	/// </summary>
 	[GrammarRule("parseSQL")]
@@ -1039,11 +1039,10 @@ public partial class TransactSQLParser : BaseParser
 				try
 				{
 					bool hadGo11073 = false;
-					// __count counts passes whose lookahead token is on the same line as the
-					// previous pass's. Consuming tokens does not reset it, so several statements
-					// written on one line also raise it.
+					// __count counts passes whose lookahead token is at the same stream position
+					// as the previous pass's, that is, passes that consumed nothing.
 					int __count11073 = 0;
-					int prevLine11073 = 0;
+					int prevLine11073 = -1;
 					// Batch loop: each pass takes an optional GO with an optional Integer, then an
 					// optional unit_statement. The loop leaves only at EOF.
 					while (true)
@@ -1086,15 +1085,15 @@ public partial class TransactSQLParser : BaseParser
 							alt384 = 2;
 						}
 
-						// Progress is judged by line, not by token position. The lookahead's line
+						// Progress is judged by token position. The lookahead's position
 						// is compared with the previous pass's before anything in this pass is
 						// consumed.
-						if (input.LT(1).Line == prevLine11073)
+						if (input.Index == prevLine11073)
 						{
 							__count11073++;
 						}
-						// This pass's starting line is stored for the comparison on the next pass.
-						prevLine11073 = input.LT(1).Line;
+						// This pass's starting position is stored for the comparison on the next pass.
+						prevLine11073 = input.Index;
 						} finally { DebugExitDecision(384); }
 						// Case 1 consumes GO and an optional Integer. alt384 value 2 has no case
 						// and falls through to the statement check.
@@ -1346,7 +1345,7 @@ public partial class TransactSQLParser : BaseParser
 							DebugLocation(390, 27);
 							PushFollow(Follow._unit_statement_in_parseSQL11107);
 							// A pass with neither a GO nor a statement consumes nothing, so the
-							// next pass starts on the same line and raises __count toward
+							// next pass starts at the same position and raises __count toward
 							// F_IO_BUSY.
 							unit_statement();
 							PopFollow();
