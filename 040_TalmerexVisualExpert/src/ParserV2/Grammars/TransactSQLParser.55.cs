@@ -424,7 +424,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
                                     // key branch; the FOREIGN KEY branch passes true. Otherwise
                                     // they are recorded in the two accumulators.
                                     VEParserItemBase parentScope = GetCurrentScope();
-                                    String fPackReceived = parentScope.Attributes.First(x => x.AttributeType == VEAttributeType.F_PACK_RECEIVED).Value;
+                                    String fPackReceived = parentScope?.Attributes.FirstOrDefault(x => x.AttributeType == VEAttributeType.F_PACK_RECEIVED)?.Value;
 
                                     if (parentScope != null && fPackReceived != null &&
                                         fPackReceived == VEItemType.TS_Column.ToString())
@@ -914,7 +914,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
                                 // ProcessAlterColumnLinks gets true, which tells the foreign key
                                 // columns apart from key columns on that path.
                                 VEParserItemBase parentScope = GetCurrentScope();
-                                String fPackReceived = parentScope.Attributes.First(x => x.AttributeType == VEAttributeType.F_PACK_RECEIVED).Value;
+                                String fPackReceived = parentScope?.Attributes.FirstOrDefault(x => x.AttributeType == VEAttributeType.F_PACK_RECEIVED)?.Value;
 
                                 if (parentScope != null && fPackReceived != null &&
                                     fPackReceived == VEItemType.TS_Column.ToString())
