@@ -414,9 +414,9 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 					{
 						int LA127_1 = input.LA(2);
 
-						// NO is picked whenever the next token is also a NonQuotedIdentifier; the
-						// words themselves are then checked by no_key and minvalue_key below.
-						if (((LA127_1==NonQuotedIdentifier) && (Extensions.equalsIgnoreCase((Extensions.getText(input.LT(1))), "no"))))
+						// NO is picked only when the next token is the identifier MINVALUE; the
+						// words are then matched by no_key and minvalue_key below.
+						if (((LA127_1==NonQuotedIdentifier) && (Extensions.equalsIgnoreCase((Extensions.getText(input.LT(1))), "no")) && (Extensions.equalsIgnoreCase((Extensions.getText(input.LT(2))), "minvalue"))))
 							{
 								alt127 = 2;
 							}
@@ -537,9 +537,9 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 					{
 						int LA130_1 = input.LA(2);
 
-						// NO followed by another identifier picks NO MAXVALUE, just as for NO
+						// NO followed by the identifier MAXVALUE picks NO MAXVALUE, just as for NO
 						// MINVALUE.
-						if (((LA130_1==NonQuotedIdentifier) && (Extensions.equalsIgnoreCase((Extensions.getText(input.LT(1))), "no"))))
+						if (((LA130_1==NonQuotedIdentifier) && (Extensions.equalsIgnoreCase((Extensions.getText(input.LT(1))), "no")) && (Extensions.equalsIgnoreCase((Extensions.getText(input.LT(2))), "maxvalue"))))
 							{
 								alt130 = 2;
 							}
@@ -655,7 +655,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 
 						// "NO CYCLE" is tested first, because "no" is also in the outer list and
 						// would otherwise reach the CYCLE branch.
-						if (((LA131_1==NonQuotedIdentifier) && (Extensions.equalsIgnoreCase((Extensions.getText(input.LT(1))), "no"))))
+						if (((LA131_1==NonQuotedIdentifier) && (Extensions.equalsIgnoreCase((Extensions.getText(input.LT(1))), "no")) && (Extensions.equalsIgnoreCase((Extensions.getText(input.LT(2))), "cycle"))))
 						{
 							alt131 = 2;
 						}
