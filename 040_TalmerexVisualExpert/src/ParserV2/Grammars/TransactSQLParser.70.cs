@@ -291,7 +291,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars {
 					}
 					else if ((LA888_1 == LPAREN))
 					{
-						alt888 = 1;
+						alt888 = 2;
 					}
 					else 
 					{
@@ -368,8 +368,8 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars {
 		}
 
 		/// <summary>
-		/// Parses a grouping set item; the lookahead below decides which sub-rule handles it, and
-		/// every token it accepts selects simple_group_by_item.
+		/// Parses a grouping set item; the lookahead below decides which sub-rule handles it:
+		/// simple_group_by_item, rollup_spec or cube_spec.
 		/// </summary>
 		[GrammarRule("grouping_set_item")]
 		private void grouping_set_item() 
@@ -383,18 +383,18 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars {
 					int LA889_1 = input.LA(1);
 					
 					// This first test already includes LPAREN; ROLLUP and token type 46 are
-					// checked afterwards, and all three tests lead to the same alternative.
+					// checked afterwards and select rollup_spec and cube_spec respectively.
 					if ((LA889_1==12||LA889_1==15||LA889_1==18||LA889_1==20||LA889_1==28||LA889_1==34||LA889_1==38||LA889_1==41||LA889_1==43||(LA889_1 >= CURRENT_TIMESTAMP && LA889_1 <= CURRENT_USER)||LA889_1==51||LA889_1==68||(LA889_1 >= EXISTS && LA889_1 <= EXPLICIT)||(LA889_1 >= FAST && LA889_1 <= FASTFIRSTROW)||LA889_1==FORCE||(LA889_1 >= F_CONNECTIONS && LA889_1 <= F_VERSION)||LA889_1==125||LA889_1==130||LA889_1==133||(LA889_1 >= IDENTITY && LA889_1 <= IDENTITYCOL)||LA889_1==146||LA889_1==148||(LA889_1 >= KEEP && LA889_1 <= KEEPFIXED)||(LA889_1 >= LCURLY && LA889_1 <= LEFT)||LA889_1==LOOP||LA889_1==LPAREN||(LA889_1 >= MATCHED && LA889_1 <= MINUS)||LA889_1==172||LA889_1==174||LA889_1==178||(LA889_1 >= NULL && LA889_1 <= NonQuotedIdentifier)||LA889_1==194||LA889_1==196||LA889_1==200||LA889_1==206||LA889_1==209||LA889_1==213||LA889_1==215||(LA889_1 >= REFERENCES && LA889_1 <= REPEATABLEREAD)||(LA889_1 >= RIGHT && LA889_1 <= ROBUST)||(LA889_1 >= 228 && LA889_1 <= ROWLOCK)||LA889_1==Real||(LA889_1 >= SERIALIZABLE && LA889_1 <= SESSION_USER)||LA889_1==SOURCE||LA889_1==SYSTEM_USER||(LA889_1 >= TABLOCK && LA889_1 <= TARGET)||(LA889_1 >= TIES && LA889_1 <= TILDE)||LA889_1==268||LA889_1==270||LA889_1==272||LA889_1==274||(LA889_1 >= VIEW && LA889_1 <= Variable)||(LA889_1 >= XLOCK && LA889_1 <= XMLDATA)))
 					{
 						alt889 = 1;
 					}
 					else if ((LA889_1 == ROLLUP))
 					{
-						alt889 = 1;
+						alt889 = 2;
 					}
 					else if ((LA889_1 == 46))
 					{
-						alt889 = 1;
+						alt889 = 3;
 					}
 					else 
 					{
