@@ -643,6 +643,13 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
                                 alt526 = 3;
                             }
                         }
+                        if (alt526 == 4)
+                        {
+                            if (state.backtracking > 0) {state.failed = true; return;}
+                            NoViableAltException nvae = new NoViableAltException("", 526, 0, input);
+
+                            throw nvae;
+                        }
                     }
                     finally
                     {
