@@ -50,7 +50,6 @@ public partial class TransactSQLParser : BaseParser
 				if (state.failed) return ;
 
 				// BNF/TransactSQL.g:5028:9: ( COMMA wait_at_low_priority_option )*
-				loop57:
 				do
 				{
 					// A value of 2 means leave the loop, and only a COMMA as the next token
@@ -92,6 +91,8 @@ public partial class TransactSQLParser : BaseParser
 						goto loop57;
 					}
 				} while (true);
+				loop57:
+					;
 
 
 			}
@@ -731,7 +732,6 @@ public partial class TransactSQLParser : BaseParser
 				if (state.failed) return ;
 
 				// BNF/TransactSQL.g:987:5: ( COMMA backup_device )*
-				loop11:
 				do
 				{
 					// Every COMMA after a device starts another device. Here the comma is
@@ -766,6 +766,8 @@ public partial class TransactSQLParser : BaseParser
 						goto loop11;
 					}
 				} while (true);
+				loop11:
+					;
 
 
 				// BNF/TransactSQL.g:988:5: ( with_key general_with_options ( ( COMMA )? general_with_options )* )?
@@ -836,7 +838,6 @@ public partial class TransactSQLParser : BaseParser
 						if (state.failed) return ;
 
 						// BNF/TransactSQL.g:989:5: ( ( COMMA )? general_with_options )*
-						loop13:
 						do
 						{
 							// Another option is read when the next token is COMMA, or a
@@ -916,6 +917,8 @@ public partial class TransactSQLParser : BaseParser
 								goto loop13;
 							}
 						} while (true);
+						loop13:
+							;
 
 
 					}
