@@ -174,11 +174,11 @@ public partial class TransactSQLParser : BaseParser
             	        // For (content Coll) the first token is an identifier whose text is
             	        // content, so alt1294 becomes 2 and content_key consumes it before
             	        // table_name reads Coll.
-            	        if ( ( input.LT(1).getText().equalsIgnoreCase("document") ) )
+            	        if ( (LA1294_1 != RPAREN) && ( input.LT(1).getText().equalsIgnoreCase("document") ) )
             	        {
             	            alt1294 = 1;
             	        }
-            	        else if ( ( input.LT(1).getText().equalsIgnoreCase("content") ) )
+            	        else if ( (LA1294_1 != RPAREN) && ( input.LT(1).getText().equalsIgnoreCase("content") ) )
             	        {
             	            alt1294 = 2;
             	        }
