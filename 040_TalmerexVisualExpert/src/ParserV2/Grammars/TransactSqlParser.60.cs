@@ -273,7 +273,7 @@ public partial class TransactSQLParser : BaseParser
             	        // quietly instead of throwing.
             	        if ( state.backtracking > 0 ) {state.failed = true; return ;}
             	        NoViableAltException nvae_d722s0 =
-            	            new NoViableAltException("", 721, 0, input);
+            	            new NoViableAltException("", 722, 0, input);
 
             	        throw nvae_d722s0;
             	    }
