@@ -100,7 +100,7 @@ public partial class transactSqlServerParser : BaseParser
 			 	if (state.failed) return;
 			 	DebugLocation(1243, 45);
 			 	// transactSqlServer.g:1243:45: ( PERCENT | ROWS )
-			 	int alt50 = 2;
+			 	int alt50 = 1;
 			 	try { DebugEnterSubRule(50);
 			 	try { DebugEnterDecision(50, decisionCanBacktrack[50]);
 			 	int LA50_1 = input.LA(1);
