@@ -352,11 +352,9 @@ public partial class transactSqlServerParser : BaseParser
                             // Every '.' in FullName becomes '|', keeping the id in the same '|'
                             // form as the server, database and schema ids built above.
                             tableLink.LinkID = MyApplication.Application.ParserId + "|" + table.Name.FullName.Replace(".", "|");
-                            // The table and column links take their source from
-                            // column_definition_stack rather than from columnId used for the
-                            // server, database and schema links, so that scope must be on the
-                            // stack and its ColumnID registered in Declarations.
-                            tableLink.Source = (VEParserItemBase)MyApplication.Declarations[column_definition_stack.Peek().ColumnID];
+                            // The table and column links take their source from columnId, as
+                            // the server, database and schema links do.
+                            tableLink.Source = (VEParserItemBase)MyApplication.Declarations[columnId];
                             tableLink.StartIndex = (referencedTable != null ? referencedTable.Stop : null).StartIndex;
                             tableLink.EndIndex = (referencedTable != null ? referencedTable.Stop : null).StopIndex;
                             tableLink.LineNumber = (referencedTable != null ? referencedTable.Stop : null).Line;
@@ -374,7 +372,7 @@ public partial class transactSqlServerParser : BaseParser
                                 // "App|Srv|Db|dbo|Orders" and "Id" give
                                 // "App|Srv|Db|dbo|Orders|Id".
                                 fieldLink.LinkID = tableLink.LinkID + "|" + fieldLink.Name;
-                                fieldLink.Source = (VEParserItemBase)MyApplication.Declarations[column_definition_stack.Peek().ColumnID];
+                                fieldLink.Source = (VEParserItemBase)MyApplication.Declarations[columnId];
                                 fieldLink.IsField = true;
                                 fieldLink.StartIndex = (refColumn != null ? refColumn.Stop : null).StartIndex;
                                 fieldLink.EndIndex = (refColumn != null ? refColumn.Stop : null).StopIndex;
