@@ -290,15 +290,36 @@ public partial class transactSqlServerParser : BaseParser
                 }
                 }
                 break;
-            // For token type 61 only two tokens are examined. XML is grouped with the ordinary
-            // types here, so this name form never reaches the column-set alternative.
+            // For token type 61 the name is a single token. XML is split on the token after it,
+            // as in the branches above.
             case 61:
                 {
                 int LA4_4 = input.LA(2);
 
-                if ( ((LA4_4 >= BIGINT && LA4_4 <= BIT)||LA4_4 == CHAR||(LA4_4 >= DATE && LA4_4 <= DECIMAL)||LA4_4 == FLOAT||(LA4_4 >= GEOGRAPHY && LA4_4 <= GEOMETRY)||LA4_4 == HIERARCHYID||LA4_4 == IMAGE||LA4_4 == INT||LA4_4 == MONEY||LA4_4 == NCHAR||LA4_4 == NTEXT||(LA4_4 >= NUMERIC && LA4_4 <= NVARCHAR)||LA4_4 == REAL||(LA4_4 >= SMALLDATETIME && LA4_4 <= SMALLMONEY)||LA4_4 == SQL_VARIANT||LA4_4 == TEXT||(LA4_4 >= TIME && LA4_4 <= TINYINT)||LA4_4 == UNIQUEIDENTIFIER||(LA4_4 >= VARBINARY && LA4_4 <= VARCHAR)||LA4_4 == XML) )
+                if ( ((LA4_4 >= BIGINT && LA4_4 <= BIT)||LA4_4 == CHAR||(LA4_4 >= DATE && LA4_4 <= DECIMAL)||LA4_4 == FLOAT||(LA4_4 >= GEOGRAPHY && LA4_4 <= GEOMETRY)||LA4_4 == HIERARCHYID||LA4_4 == IMAGE||LA4_4 == INT||LA4_4 == MONEY||LA4_4 == NCHAR||LA4_4 == NTEXT||(LA4_4 >= NUMERIC && LA4_4 <= NVARCHAR)||LA4_4 == REAL||(LA4_4 >= SMALLDATETIME && LA4_4 <= SMALLMONEY)||LA4_4 == SQL_VARIANT||LA4_4 == TEXT||(LA4_4 >= TIME && LA4_4 <= TINYINT)||LA4_4 == UNIQUEIDENTIFIER||(LA4_4 >= VARBINARY && LA4_4 <= VARCHAR)) )
                 {
                     alt4 = 1;
+                }
+                else if ( (LA4_4 == XML) )
+                {
+                    int LA4_19 = input.LA(3);
+
+                    if ( (LA4_19 == T__285) )
+                    {
+                        alt4 = 3;
+                    }
+                    else if ( (LA4_19 == CHECK||LA4_19 == COLLATE||LA4_19 == CONSTRAINT||LA4_19 == Comma||LA4_19 == DEFAULT||LA4_19 == FILESTREAM||LA4_19 == FOREIGN||LA4_19 == IDENTITY||LA4_19 == Left_Paren||LA4_19 == NOT||LA4_19 == NULL||LA4_19 == PRIMARY||LA4_19 == REFERENCES||LA4_19 == ROWGUIDCOL||LA4_19 == Right_Paren||LA4_19 == SPARSE||LA4_19 == UNIQUE) )
+                    {
+                        alt4 = 1;
+                    }
+                    else 
+                    {
+                        if (state.backtracking > 0) {state.failed = true; return value;}
+                        NoViableAltException nvae_d4s19 =
+                            new NoViableAltException("", 94, 7, input);
+
+                        throw nvae_d4s19;
+                    }
                 }
                 else if ( (LA4_4 == AS) )
                 {
