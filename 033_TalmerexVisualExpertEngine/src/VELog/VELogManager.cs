@@ -154,9 +154,8 @@ namespace Talmerex.VisualExpert.Engine.VELog
             VELogEncryptedFolder = Path.Combine(VELogStorageFolder, @"Encrypted");
             VELogDecryptedFolder = Path.Combine(VELogStorageFolder, @"Decrypted");
             VELogUnzipperFolder = Path.Combine(VELogStorageFolder, @"Unzipper");
-            // Imported source goes to a fixed folder stamped to the minute. Because the stamp uses
-            // "hh", morning and evening runs at the same clock time share a name.
-            VELogSourceFolder = Path.Combine(@"C:\temp\sc", DateTime.Now.ToString("dd_MM_yyyy_hh_mm"));
+            // Imported source goes to a fixed folder stamped to the minute.
+            VELogSourceFolder = Path.Combine(@"C:\temp\sc", DateTime.Now.ToString("dd_MM_yyyy_HH_mm"));
         }
 
         private void ValidateArguments(VELogArgument veLogArgument, IVEProgress progress)
@@ -1232,7 +1231,7 @@ namespace Talmerex.VisualExpert.Engine.VELog
                 var builder = new Microsoft.Data.SqlClient.SqlConnectionStringBuilder(VEDBConfig.MasterDatabaseCS);
                 // The database name has minute resolution. Two imports within the same minute
                 // therefore produce the same catalog name.
-                string projectNewName = @"VELog_Project_" + DateTime.Now.ToString("dd_MM_yyyy_hh_mm");
+                string projectNewName = @"VELog_Project_" + DateTime.Now.ToString("dd_MM_yyyy_HH_mm");
                 builder.InitialCatalog = projectNewName;
 
                 VEEngine veEngine = new VEEngine(VEDBConfig.MasterDatabaseCS);

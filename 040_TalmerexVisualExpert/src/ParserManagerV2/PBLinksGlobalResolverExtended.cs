@@ -704,9 +704,8 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                 }
 
                 // Each analysis gets its own directory, named from the local time down to
-                // microseconds. For example, 24-03-05-02-07-09-123456. The "hh" format is a
-                // 12-hour clock.
-                var currentAnalysisId = DateTime.Now.ToString("yy-MM-dd-hh-mm-ss-ffffff");
+                // microseconds on a 24-hour clock. For example, 24-03-05-14-07-09-123456.
+                var currentAnalysisId = DateTime.Now.ToString("yy-MM-dd-HH-mm-ss-ffffff");
                 var crossAppAnalyzeDataPath = GetCurrentAnalyzeDataDirectory(currentAnalysisId);
 
                 AnalyzeInfo.CommonInfo.CrossAppAnalysisData.PowerBuilderAnalysisResult = crossAppAnalyzeDataPath;

@@ -31,9 +31,9 @@ namespace Talmerex.VisualExpert.ParserV2.Helpers
 
         public static string GetTimeStampInfo()
         {
-            // The "hh" format is a 12-hour clock with no AM/PM marker, so stamps taken twelve
-            // hours apart can collide.
-            return DateTime.Now.ToString("yy-MM-dd-hh-mm-ss-fff");
+            // The "HH" format is a 24-hour clock, so stamps taken twelve hours apart stay
+            // distinct.
+            return DateTime.Now.ToString("yy-MM-dd-HH-mm-ss-fff");
         }
 
         public static string UpdateTimeStampInfo(string directory, string timeStamp)

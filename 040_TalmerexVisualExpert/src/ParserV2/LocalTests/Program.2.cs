@@ -73,9 +73,8 @@ namespace Talmerex.VisualExpert.ParserV2.LocalTests
             // default nothing touches the disk.
             if (!WriteLiterals) return;
 
-            // "hh" is a 12-hour clock, so a morning stamp and an evening stamp can match. The
-            // "ffff" part keeps folders made within the same second apart.
-            string timeStampString = DateTime.Now.ToString("yyMMdd-hhmmssffff");
+            // The "ffff" part keeps folders made within the same second apart.
+            string timeStampString = DateTime.Now.ToString("yyMMdd-HHmmssffff");
             string literalsFolder;
             
             // When CurrentLiteralsFolder is set (ParseOneProject sets it to the project's folder
@@ -266,8 +265,8 @@ namespace Talmerex.VisualExpert.ParserV2.LocalTests
                     projectResultDirectory = Path.Combine(projectResultDirectory, projectName);
                     CreateDirectoryIfNotExists(projectResultDirectory);
                     // The timestamp uses six fractional digits, which keeps repeated runs of one
-                    // project in separate folders. "hh" is still a 12-hour clock.
-                    projectResultDirectory = Path.Combine(projectResultDirectory, DateTime.Now.ToString("yy-MM-dd-hh-mm-ss-ffffff"));
+                    // project in separate folders.
+                    projectResultDirectory = Path.Combine(projectResultDirectory, DateTime.Now.ToString("yy-MM-dd-HH-mm-ss-ffffff"));
                     Directory.Move(tempDONEDirectory, projectResultDirectory);
                 }
             }
@@ -310,7 +309,7 @@ namespace Talmerex.VisualExpert.ParserV2.LocalTests
             CurrentLiteralsFolder = new DirectoryInfo(projectName).Name;
             
             CreateDirectoryIfNotExists(outputDir);
-            var timestamp = DateTime.Now.ToString("yy-MM-dd-hh-mm-ss-ffffff");
+            var timestamp = DateTime.Now.ToString("yy-MM-dd-HH-mm-ss-ffffff");
             var projectOutputDir = Path.GetFileNameWithoutExtension(projectName);
             var projectResultDirectory = Path.Combine(Path.Combine(outputDir, projectOutputDir), timestamp);
             var fileName = Path.Combine(projectResultDirectory, "output.txt");
@@ -749,8 +748,8 @@ namespace Talmerex.VisualExpert.ParserV2.LocalTests
             if (!Directory.Exists(projectResultDirectory))
                 Directory.CreateDirectory(projectResultDirectory);
 
-            ItemsDirectory = Path.Combine(ItemsDirectory, projectName + @"\" + DateTime.Now.ToString("yy-MM-dd-hh-mm-ss-fff"));
-            DBItemsDirectory = Path.Combine(DBItemsDirectory, projectName + @"\" + DateTime.Now.ToString("yy-MM-dd-hh-mm-ss-fff"));
+            ItemsDirectory = Path.Combine(ItemsDirectory, projectName + @"\" + DateTime.Now.ToString("yy-MM-dd-HH-mm-ss-fff"));
+            DBItemsDirectory = Path.Combine(DBItemsDirectory, projectName + @"\" + DateTime.Now.ToString("yy-MM-dd-HH-mm-ss-fff"));
 
             CreateDirectoryIfNotExists(ItemsDirectory);
             CreateDirectoryIfNotExists(DBItemsDirectory);
@@ -977,7 +976,7 @@ namespace Talmerex.VisualExpert.ParserV2.LocalTests
         private static void RunSerializationTest(string file, int itemsPerLevel, int levels, int links)
         {
             var test = new HierarchyTest(itemsPerLevel, levels, links);
-            file = file + DateTime.Now.ToString("hh-mm-ss-fff");
+            file = file + DateTime.Now.ToString("HH-mm-ss-fff");
             ItemSerializer.Setup();
             Stopwatch watcher = Stopwatch.StartNew();
             for (int i = 0; i < 1000; i++)

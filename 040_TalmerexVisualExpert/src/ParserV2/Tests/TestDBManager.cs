@@ -670,9 +670,8 @@ namespace Talmerex.VisualExpert.ParserV2.Tests
             if (Directory.Exists(directory))
             {
 
-                // The timestamp is appended with no separator and uses a 12-hour clock ("hh"), so
-                // morning and evening runs differ only in the rest of the stamp.
-                string targetDirectory = directory + DateTime.Now.ToString("yy-MM-dd-hh-mm-ss-ffff");
+                // The timestamp is appended with no separator.
+                string targetDirectory = directory + DateTime.Now.ToString("yy-MM-dd-HH-mm-ss-ffff");
                 if (!Directory.Exists(targetDirectory))
                     Directory.CreateDirectory(targetDirectory);
                 OutputFile = Path.Combine(targetDirectory, Path.GetFileName(OutputFile));

@@ -1057,8 +1057,8 @@ namespace Talmerex.VisualExpert.ParserV2.LocalTests.Tests
 
             // DateTime.Now is read separately for the two paths, so the Items and DB folder stamps
             // can differ by a few milliseconds.
-            string itemsPath = System.IO.Path.Combine(ItemsDirectory, (projectName) + "\\" + DateTime.Now.ToString("yy-MM-dd-hh-mm-ss-fff"));
-            string DBItemsPath = System.IO.Path.Combine(DBItemsDirectory, (projectName) + "\\" + DateTime.Now.ToString("yy-MM-dd-hh-mm-ss-fff"));
+            string itemsPath = System.IO.Path.Combine(ItemsDirectory, (projectName) + "\\" + DateTime.Now.ToString("yy-MM-dd-HH-mm-ss-fff"));
+            string DBItemsPath = System.IO.Path.Combine(DBItemsDirectory, (projectName) + "\\" + DateTime.Now.ToString("yy-MM-dd-HH-mm-ss-fff"));
 
             Talmerex.VisualExpert.ParserV2.Program.CreateDirectoryIfNotExists(itemsPath);
             Talmerex.VisualExpert.ParserV2.Program.CreateDirectoryIfNotExists(DBItemsPath);

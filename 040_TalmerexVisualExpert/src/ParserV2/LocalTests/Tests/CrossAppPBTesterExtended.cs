@@ -747,9 +747,9 @@ namespace Talmerex.VisualExpert.ParserV2.LocalTests.Tests
             // The per-run Items and DB folders are named after the project followed by a timestamp
             // subfolder.
             var itemsRootDirectory = Path.Combine(ItemsDirectory, $"{projectName}\\" +
-                                      $"{DateTime.Now.ToString("yy-MM-dd-hh-mm-ss-fff")}");
+                                      $"{DateTime.Now.ToString("yy-MM-dd-HH-mm-ss-fff")}");
             var dbRootDirectory = Path.Combine(DBItemsDirectory, $"{projectName}\\" +
-                                      $"{DateTime.Now.ToString("yy-MM-dd-hh-mm-ss-fff")}");
+                                      $"{DateTime.Now.ToString("yy-MM-dd-HH-mm-ss-fff")}");
             Program.CreateDirectoryIfNotExists(itemsRootDirectory);
             Program.CreateDirectoryIfNotExists(dbRootDirectory);
         }
