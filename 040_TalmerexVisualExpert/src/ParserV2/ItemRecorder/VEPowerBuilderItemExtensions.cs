@@ -361,6 +361,8 @@ namespace Talmerex.VisualExpert.ParserV2.ItemRecorder
         /// </summary>
         public static void TrimGlobalFunction(this VEPowerBuilderObjectItem functionItem)
         {
+            if (functionItem == null)
+                return;
             Dictionary<string, VEParserItemBase> newChildren = new Dictionary<string, VEParserItemBase>();
             foreach (var child in functionItem.Children)
             {
