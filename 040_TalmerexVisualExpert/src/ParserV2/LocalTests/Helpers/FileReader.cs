@@ -15,10 +15,10 @@ namespace Talmerex.VisualExpert.ParserV2.LocalTests.Helpers
                     return reader.ReadToEnd();
                 }
             }
-            catch { }
+            catch { throw; }
 
-            // Any failure, such as a missing file or no access, gives an empty string with no sign
-            // of what went wrong.
+            // Any failure, such as a missing file or no access, is passed on to the caller so the
+            // cause stays visible.
             return string.Empty;
         }
 
