@@ -41,6 +41,7 @@ namespace Talmerex.VisualExpert.ParserV2.LocalTests.Helpers.PBLibReader
                 Directory.CreateDirectory(outPath);
 
             long totalEntry = iPbsr.TotalEntry();
+            bool allWritten = true;
             for (int i = 0; i < totalEntry; i++)
             {
 
@@ -58,9 +59,10 @@ namespace Talmerex.VisualExpert.ParserV2.LocalTests.Helpers.PBLibReader
                 // output folder is skipped.
                 if (!IsWithinFolder(outPath, filePath))
                     continue;
-                FileWriter.WriteToFile(filePath,iPbsr.GetSource(entry, PBType));
+                if (!FileWriter.WriteToFile(filePath,iPbsr.GetSource(entry, PBType)))
+                    allWritten = false;
             }
-            return true;
+            return allWritten;
         }
 
         private static bool IsWithinFolder(string folder, string path)
