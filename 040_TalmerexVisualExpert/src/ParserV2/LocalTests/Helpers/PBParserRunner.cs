@@ -138,9 +138,8 @@ namespace Talmerex.VisualExpert.ParserV2.LocalTests.Helpers
                 // Otherwise the error is printed and null is returned.
                 if (this.LogToFile)
                     throw ex;
-                // Because the first argument has no format placeholder, ex.Message is not printed;
-                // only the source id appears.
-                System.Console.WriteLine("Error in :" + sourceCodeId, ex.Message);
+                // The source id and the exception message are both printed.
+                System.Console.WriteLine("Error in :" + sourceCodeId + " {0}", ex.Message);
             }
             return null;
         }
@@ -209,7 +208,7 @@ namespace Talmerex.VisualExpert.ParserV2.LocalTests.Helpers
             {
                 if (this.LogToFile)
                     throw ex;
-                System.Console.WriteLine("Error in :" + sourceCodeId, ex.Message);
+                System.Console.WriteLine("Error in :" + sourceCodeId + " {0}", ex.Message);
             }
             return null;
         }
