@@ -51,9 +51,9 @@ namespace Talmerex.VisualExpert.ParserV2.LocalTests.Helpers
                 // New items are built from the template's names and ids, so each run works on its
                 // own tree instead of the template's items.
                 VESqlServerItem app = new VESqlServerItem { Name = Data.GlobalApplication.Name, ParserId = Data.GlobalApplication.ParserId };
-                // The server's ParentId is set to its own ParserId, while the database and schema
+                // The server's ParentId is set to the application's ParserId, while the database and schema
                 // copy the template's ParentId.
-                VESqlServerItem serv = new VESqlServerItem { Name = Data.GlobalServer.Name, ParserId = Data.GlobalServer.ParserId, ParentId = Data.GlobalServer.ParserId };
+                VESqlServerItem serv = new VESqlServerItem { Name = Data.GlobalServer.Name, ParserId = Data.GlobalServer.ParserId, ParentId = app.ParserId };
                 VESqlServerItem db = new VESqlServerItem { Name = Data.GlobalDatabase.Name, ParserId = Data.GlobalDatabase.ParserId, ParentId = Data.GlobalDatabase.ParentId };
                 VESqlServerItem sch = new VESqlServerItem { Name = Data.GlobalSchema.Name, ParserId = Data.GlobalSchema.ParserId, ParentId = Data.GlobalSchema.ParentId };
                 
