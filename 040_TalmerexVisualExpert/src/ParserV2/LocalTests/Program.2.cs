@@ -1703,14 +1703,15 @@ namespace Talmerex.VisualExpert.ParserV2.LocalTests
 
         /// <summary>
         /// Returns -1 (no limit) when there are no arguments or the first one is not a number.
-        /// TryParse also sets 0 on failure, so a non-numeric value gives 0, not -1.
+        /// TryParse sets 0 on failure, so -1 is put back in that case.
         /// </summary>
         private static int GetNoOfFilesToProcess(string[] args)
         {
             int no = -1;
             if (args != null && args.Length != 0)
             {
-                int.TryParse(args[0], out no);
+                if (!int.TryParse(args[0], out no))
+                    no = -1;
             }
 
             return no;
@@ -1876,7 +1877,7 @@ namespace Talmerex.VisualExpert.ParserV2.LocalTests
             OracleSetup oracleInfo = null;
             var commonInfo = ParserAnalyzeTester.GetCommonInfo();
             var batchSize = 0;
-            var taskmanagerType = TaskManagers.Sequential;
+            var taskmanagerType = TaskManagers.Parallel;
 
             var db = engine.DB as TestDBManager;
             ISourceCodeProvider sourceCodeProvider = new TestSourceCodeProvider(db);
@@ -1915,7 +1916,7 @@ namespace Talmerex.VisualExpert.ParserV2.LocalTests
             OracleSetup oracleInfo = null;
             var commonInfo = ParserAnalyzeTester.GetCommonInfo();
             var batchSize = 0;
-            var taskmanagerType = TaskManagers.Sequential;
+            var taskmanagerType = TaskManagers.Parallel;
 
             var db = engine.DB as TestDBManager;
             ISourceCodeProvider sourceCodeProvider = new TestSourceCodeProvider(db);
