@@ -1264,6 +1264,8 @@ namespace Talmerex.VisualExpert.ParserV2.LocalTests
 
         private void ParsePowerBuilderComponents(string[] directories, string outputDir)
         {
+            string itemsBaseDirectory = ItemsDirectory;
+            string dbItemsBaseDirectory = DBItemsDirectory;
             foreach (var directory in directories)
             {
                 var projectName = Path.GetFileNameWithoutExtension(directory);
@@ -1272,10 +1274,10 @@ namespace Talmerex.VisualExpert.ParserV2.LocalTests
                 if (!Directory.Exists(projectResultDirectory))
                     Directory.CreateDirectory(projectResultDirectory);
 
-                // These paths build on the previous iteration's values, so each project nests
-                // under the one before it.
-                ItemsDirectory = Path.Combine(ItemsDirectory, projectName + @"\" + DateTime.Now.ToString("yy-MM-dd-hh-mm-ss-fff"));
-                DBItemsDirectory = Path.Combine(DBItemsDirectory, projectName + @"\" + DateTime.Now.ToString("yy-MM-dd-hh-mm-ss-fff"));
+                // These paths are built on the values held when the loop started, so each project
+                // gets its own folder under them.
+                ItemsDirectory = Path.Combine(itemsBaseDirectory, projectName + @"\" + DateTime.Now.ToString("yy-MM-dd-HH-mm-ss-fff"));
+                DBItemsDirectory = Path.Combine(dbItemsBaseDirectory, projectName + @"\" + DateTime.Now.ToString("yy-MM-dd-HH-mm-ss-fff"));
                 
                 CreateDirectoryIfNotExists(ItemsDirectory);
                 CreateDirectoryIfNotExists(DBItemsDirectory);

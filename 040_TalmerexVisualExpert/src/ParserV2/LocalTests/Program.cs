@@ -42,16 +42,17 @@ namespace Talmerex.VisualExpert.ParserV2.LocalTests
         public List<AnalyzeSetup> Run(List<string> directories, bool isParallel)
         {
             var analyzeSetups = new List<AnalyzeSetup>();
+            string itemsBaseDirectory = ItemsDirectory;
+            string dbItemsBaseDirectory = DBItemsDirectory;
             foreach (var inputDirectory in directories)
             {
                 string projectName = Path.GetFileNameWithoutExtension(inputDirectory);
 
-                // These paths are built on their previous values, so with several directories each
-                // project's folder nests inside the previous project's folder. Program's copies
-                // are updated too. "hh" is a 12-hour clock, so morning and evening runs can
-                // produce the same name apart from the milliseconds.
-                ItemsDirectory = Program.ItemsDirectory = Path.Combine(ItemsDirectory, $"{projectName}\\{DateTime.Now.ToString("yy-MM-dd-hh-mm-ss-fff")}");
-                DBItemsDirectory = Program.DBItemsDirectory = Path.Combine(DBItemsDirectory, $"{projectName}\\{DateTime.Now.ToString("yy-MM-dd-hh-mm-ss-fff")}");
+                // These paths are built on the values held when Run started, so each project gets
+                // its own folder under them. Program's copies
+                // are updated too.
+                ItemsDirectory = Program.ItemsDirectory = Path.Combine(itemsBaseDirectory, $"{projectName}\\{DateTime.Now.ToString("yy-MM-dd-HH-mm-ss-fff")}");
+                DBItemsDirectory = Program.DBItemsDirectory = Path.Combine(dbItemsBaseDirectory, $"{projectName}\\{DateTime.Now.ToString("yy-MM-dd-HH-mm-ss-fff")}");
 
                 CreateDirectoryIfNotExists(ItemsDirectory);
                 CreateDirectoryIfNotExists(DBItemsDirectory);
