@@ -741,9 +741,7 @@ namespace Talmerex.VisualExpert.ParserV2.LocalTests.Tests
 
             var sb = new StringBuilder();
             dbm.sourceCodes.ForEach(s => sb.AppendLine(s.ComponentName));
-            // "hh" is the 12-hour clock, so morning and evening runs can share an hour value; the
-            // milliseconds keep names apart.
-            var filePath = System.IO.Path.Combine(Program.CommonDataStorage, projectName + "-filelist" + DateTime.Now.ToString("yy-MM-dd-hh-mm-ss-fff") + ".txt");
+            var filePath = System.IO.Path.Combine(Program.CommonDataStorage, System.IO.Path.GetFileName(projectName) + "-filelist" + DateTime.Now.ToString("yy-MM-dd-HH-mm-ss-fff") + ".txt");
             System.IO.File.WriteAllText(filePath, sb.ToString());
         }
         #endregion
@@ -879,8 +877,30 @@ namespace Talmerex.VisualExpert.ParserV2.LocalTests.Tests
             engine = EngineSetupStep1(project1, GetAnalyzeId(), outputDirectory, sourceCodeOffsetId);
             TestProgressReporter progressReport = new TestProgressReporter();
             progressReport.StopWatcher();
+            analyzeSetupInfo.SourceCodeProvider = new TestSourceCodeProvider(engine.DB as TestDBManager);
 
             CommonSetup(project1, outputDirectory, out string projectName);
+
+            // PowerBuilder system types are placed once, by the first PowerBuilder project of the
+            // shared setup.
+            if (projectLanguage == VELanguage.POWERBUILDER && analyzeSetupInfo.PowerBuilderInfo.SystemTypes == null)
+            {
+                VEParserItemBase rootnNodeSystemTypes = new VEPowerBuilderObjectItem()
+                {
+                    Type = VEItemType.BASE_ROOT,
+                    Name = "PowerBuilder System Objects",
+                    SourceCodeExtractedId = -1,
+                    ParserId = "PBL_BUILTIN_TYPE"
+                };
+
+                VEParserItemBaseExt.AddNode(analyzeSetupInfo.AnalyzeRootBase, rootnNodeSystemTypes);
+                Record(rootnNodeSystemTypes, engine, 1);
+                Dictionary<string, VEPowerBuilderSystemType> pbSystemTypes = (Dictionary<string, VEPowerBuilderSystemType>)engine.Parser.GetRootBuiltInType(VELanguage.POWERBUILDER, new Version(11, 5));
+
+                analyzeSetupInfo.PowerBuilderInfo.SystemTypesRootNode = rootnNodeSystemTypes;
+                analyzeSetupInfo.PowerBuilderInfo.SystemTypes = pbSystemTypes;
+                pbSystemTypes["powerobject"].GenerateSystemTypeHierarchyId(rootnNodeSystemTypes.HierarchyId, 0);
+            }
 
             AnalyzeSetupStep2(engine, analyzeSetupInfo, analyzeSetupInfo.AnalyzeRootBase, projectName, projectLanguage);
 
