@@ -801,7 +801,7 @@ namespace Talmerex.VisualExpert.ParserV2.LocalTests.Tests
             {
                 Name = "DLL Items",
                 ParserId = "DLLItems",
-                Type = VEItemType.PBL_DLL_TYPE
+                Type = VEItemType.PBL_DLL_ROOT_TYPE
             };
             rootNodeAnalyse.AddNode(dllSourceCodesObjectBase);
             Record(dllSourceCodesObjectBase, engine);
