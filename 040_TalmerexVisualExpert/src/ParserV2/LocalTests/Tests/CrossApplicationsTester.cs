@@ -157,9 +157,9 @@ namespace Talmerex.VisualExpert.ParserV2.LocalTests.Tests
 
         private void Analyze(AnalyzeProjectData first)
         {
-            // The output directory is reset for every project, which overrides the value RunSingle
-            // assigned.
-            OutputDirectory = @"E:\Temp\PB-Lab\Analysis\CrossApps\Output\";
+            // The output directory falls back to the cross-app folder only when none is set, so
+            // the value RunSingle assigned is kept.
+            OutputDirectory = OutputDirectory ?? @"E:\Temp\PB-Lab\Analysis\CrossApps\Output\";
             CommonSetup(first.ProjectPath, OutputDirectory, out var projectName);
             TestEngine engine = EngineSetupStep1(first.ProjectPath, GetAnalyzeId(), OutputDirectory, GetSourceCodeOffsetId());
             // BaseSetup is shared by all projects. Only its source-code provider and
