@@ -27,9 +27,8 @@ namespace Talmerex.VisualExpert.ParserV2.PLSQL.Extensions
 
         public static void ResetItemSourceLinks(this VEParserItemBase item)
         {
-            // Every link source is cast to VESqlServerItem without a check, so a link whose source
-            // is null or of another type throws here.
-            item.Links.ForEach(l => (l.Source as VESqlServerItem).SourceLinks.Clear());
+            // Links whose source is null or of another type than VESqlServerItem are skipped.
+            item.Links.ForEach(l => (l.Source as VESqlServerItem)?.SourceLinks.Clear());
         }
 
         /// <summary>
@@ -45,9 +44,8 @@ namespace Talmerex.VisualExpert.ParserV2.PLSQL.Extensions
         {
             foreach (VEParserItemBase child in item.Children.Values)
             {
-                // Children are cast with as, so a child of another type reaches the recursive call
-                // as null.
-                ClearSourceItemsNested(child as VESqlServerItem);
+                // Children of another type than VESqlServerItem are skipped.
+                (child as VESqlServerItem)?.ClearSourceItemsNested();
             }
         }
 
