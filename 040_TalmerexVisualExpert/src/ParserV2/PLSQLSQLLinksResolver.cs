@@ -164,9 +164,9 @@ namespace Talmerex.VisualExpert.ParserV2
             {
                 if (previousLink == null)
                 {
-                    ResolveIndependantLink(currentLink);
+                    if (!currentLink.IsResolved) ResolveIndependantLink(currentLink);
                 }
-                else ResolveDependantLinkForAncestors(currentLink, previousLink);
+                else if (!currentLink.IsResolved) ResolveDependantLinkForAncestors(currentLink, previousLink);
 
                 previousLink = currentLink;
             }
@@ -254,10 +254,13 @@ namespace Talmerex.VisualExpert.ParserV2
                         return;
                     }
 
-                    // Otherwise the general dependant resolution is tried. Its result is then
-                    // re-checked by the member lookup below, and that lookup can resolve the link
-                    // again.
+                    // Otherwise the general dependant resolution is tried. Once it binds the link,
+                    // the member lookup below is skipped.
                     ResolveDependantLink(link, prevLink);
+                    if (link.IsResolved)
+                    {
+                        return;
+                    }
                 }
 
                 // Members declared only in a package body are not children of the package spec, so
@@ -473,7 +476,8 @@ namespace Talmerex.VisualExpert.ParserV2
                         continue;
 
                     ResolveColumn(link);
-                    IVEProgressReporterHelper.SetIncrease(Setup.ProgressReporter.Secondary);
+                    if (link.IsResolved || link.Link.IsResolved)
+                        IVEProgressReporterHelper.SetIncrease(Setup.ProgressReporter.Secondary);
                 }
                 
                 foreach (var link in item.Value)
@@ -486,7 +490,8 @@ namespace Talmerex.VisualExpert.ParserV2
                         continue;
 
                     ResolveColumn(link);
-                    IVEProgressReporterHelper.SetIncrease(Setup.ProgressReporter.Secondary);
+                    if (link.IsResolved || link.Link.IsResolved)
+                        IVEProgressReporterHelper.SetIncrease(Setup.ProgressReporter.Secondary);
                 }
             }
         }
@@ -1141,7 +1146,8 @@ namespace Talmerex.VisualExpert.ParserV2
                             ResolveUnQualifiedLink(link);
                             break;
                     }                  
-                    IVEProgressReporterHelper.SetIncrease(Setup.ProgressReporter.Secondary);
+                    if (link.IsResolved)
+                        IVEProgressReporterHelper.SetIncrease(Setup.ProgressReporter.Secondary);
                 }
             }
         }
