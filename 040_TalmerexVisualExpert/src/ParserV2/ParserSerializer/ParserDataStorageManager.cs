@@ -250,8 +250,8 @@ namespace Talmerex.VisualExpert.ParserV2.ParserSerializer
         }
 
         /// <summary>
-        /// Unlike its siblings, HasComments is set even after a failed write. In that case it is
-        /// set to true, because isDataEmpty stays false.
+        /// Like its siblings, HasComments is set only when the write succeeds. On a failed write
+        /// the flag keeps its earlier value.
         /// </summary>
         private void StoreComments(PowerBuilderParserGlobalData result, int index, ref List<string> messages)
         {
@@ -266,7 +266,10 @@ namespace Talmerex.VisualExpert.ParserV2.ParserSerializer
             {
                 messages.Add(message);
             }
-            result.GlobalComponent.StorageInfo.HasComments = !isDataEmpty;
+            else
+            {
+                result.GlobalComponent.StorageInfo.HasComments = !isDataEmpty;
+            }
         }
 
         /// <summary>
@@ -339,7 +342,7 @@ namespace Talmerex.VisualExpert.ParserV2.ParserSerializer
         }
 
         /// <summary>
-        /// Each call writes a new file named after the current time down to fractions of a second.
+        /// Each call writes a new file named after the current time plus a unique suffix.
         /// The data is therefore spread over many files, and GetSystemTypesLinksFiles lists them
         /// all for reading back.
         /// </summary>
@@ -354,7 +357,7 @@ namespace Talmerex.VisualExpert.ParserV2.ParserSerializer
             dataContainer.FromObjectsToId();
 
             //Write Item.
-            string fileName = DateTime.Now.ToString("yy-MM-dd-hh-mm-ss-fffff");
+            string fileName = DateTime.Now.ToString("yy-MM-dd-hh-mm-ss-fffff") + "-" + Guid.NewGuid().ToString("N");
             string file = GetFileNameByType(PowerBuilderStorageDataType.SystemTypesLinks, fileName);
 
             bool success = ParserItemSerializer.WriteItem(file, dataContainer);
@@ -368,8 +371,8 @@ namespace Talmerex.VisualExpert.ParserV2.ParserSerializer
 
         /// <summary>
         /// Returns null on success and a one-entry list on failure. When the items write fails, the
-        /// method returns before the attributes are written, and isEmptyAttributes keeps the value
-        /// CreateNew gave it.
+        /// method returns before the attributes are written, and isEmptyAttributes is set to
+        /// true.
         /// </summary>
         private List<string> StoreItemAndAttributesData(PowerBuilderParserGlobalData result, int index, ref bool isDataEmpty, ref bool isEmptyAttributes)
         {
@@ -394,6 +397,7 @@ namespace Talmerex.VisualExpert.ParserV2.ParserSerializer
                 if (!success)
                 {
                     isDataEmpty = true;
+                    isEmptyAttributes = true;
                     error.Add(string.Format("Failed to write {0} for file : {1}", PowerBuilderStorageDataType.Items, result.GlobalComponent.SourceCodeExtractedId));
                     return error;
                 }
