@@ -83,11 +83,12 @@ namespace Talmerex.VisualExpert.ParserV2.ParserSerializer
             GlobalUnresolvedAncestors.FromObjectsToIds();
             GlobalUnresolvedComponentAncestors.FromObjectsToIds();
             GlobalDependantReferences.FromObjectsToIds();
+            GlobalExceptionReferences.FromObjectsToIds();
         }
 
         /// <summary>
-        /// Items are rebuilt first because every later collection is resolved against them. Unlike
-        /// FromObjectsToId, this also rebuilds GlobalExceptionReferences.
+        /// Items are rebuilt first because every later collection is resolved against them. Like
+        /// FromObjectsToId, this also covers GlobalExceptionReferences.
         /// </summary>
         public void FromIdToObjects(Dictionary<string, VEPowerBuilderObjectItem> types, Dictionary<string, VEPowerBuilderSystemType> systemTypes, AnalyzeSetup setup
             , bool addLinksToSourceDestinationLinksList = false)
@@ -127,6 +128,7 @@ namespace Talmerex.VisualExpert.ParserV2.ParserSerializer
             GlobalUnresolvedAncestors.ReplaceComponentNameInParserId(oldComponentName, newComponentName);
             GlobalUnresolvedComponentAncestors.ReplaceComponentNameInParserId(oldComponentName, newComponentName);
             GlobalDependantReferences.ReplaceComponentNameInParserId(oldComponentName, newComponentName);
+            GlobalExceptionReferences.ReplaceComponentNameInParserId(oldComponentName, newComponentName);
             // Code-rules data is renamed only for Links and Items, the same way as this
             // container's Items, so its ids keep matching the renamed component.
             if (codeRulesLinksContainer != null)

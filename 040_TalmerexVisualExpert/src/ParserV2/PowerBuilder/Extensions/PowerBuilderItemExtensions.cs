@@ -82,6 +82,15 @@ namespace Talmerex.VisualExpert.ParserV2.PowerBuilder.Extensions
                 }
             }
         }
+        public static void FromObjectsToIds(this Dictionary<string, List<VEExceptionLink>> links)
+        {
+            if (links == null) return;
+
+            foreach (List<VEExceptionLink> ls in links.Values)
+            {
+                ls.ForEach(l => FromObjectToIdDependantLink(l.Link));
+            }
+        }
 
         #endregion
 
@@ -1209,6 +1218,15 @@ namespace Talmerex.VisualExpert.ParserV2.PowerBuilder.Extensions
                 {
                     l.ReplaceDependantLinkItemsId(oldName, newName);
                 }
+            }
+        }
+        public static void ReplaceComponentNameInParserId(this Dictionary<string, List<VEExceptionLink>> exceptionReferences, string oldName, string newName)
+        {
+            if (exceptionReferences == null) return;
+
+            foreach (List<VEExceptionLink> ls in exceptionReferences.Values)
+            {
+                ls.ForEach(l => l.Link.ReplaceDependantLinkItemsId(oldName, newName));
             }
         }
 
