@@ -622,6 +622,8 @@ namespace Talmerex.VisualExpert.ParserV2
             if (vEItem == null)
                 return null;
 
+            List<VESqlServerItem> nodeVisited = new List<VESqlServerItem>();
+
             while (!vEItem.IsNullOrVirtual())
             {
                 VEParserItemBase foundItem;
@@ -633,6 +635,11 @@ namespace Talmerex.VisualExpert.ParserV2
 
                 // Go to ancestors
                 vEItem = vEItem.Ancestor;
+                if (nodeVisited.Contains(vEItem))
+                {
+                    break;
+                }
+                nodeVisited.Add(vEItem);
             }
 
             return null;
