@@ -40,7 +40,7 @@ namespace Talmerex.VisualExpert.ParserV2.PowerBuilder.Extensions
 
             if (attr == null) return ConvertToDisplayIcon(parserItem.Type);
 
-            return ConvertToDisplayIcon((VEItemType)Enum.Parse(typeof(VEAttributeType), attr.Value));
+            return ConvertToDisplayIcon((VEItemType)Enum.Parse(typeof(VEItemType), attr.Value));
         }
 
         private static VEDisplayIconType ConvertToDisplayIcon(VEItemType type)
