@@ -1107,6 +1107,11 @@ namespace Talmerex.VisualExpert.ParserV2.PowerBuilder.Extensions
         }
         public static void GetReferencedItemsRecursively(this VEPowerBuilderItem component, ref Dictionary<string, VEPowerBuilderObjectItem> allitems)
         {
+            GetReferencedItemsRecursivelyCore(component, ref allitems, new HashSet<VEPowerBuilderItem>());
+        }
+        private static void GetReferencedItemsRecursivelyCore(VEPowerBuilderItem component, ref Dictionary<string, VEPowerBuilderObjectItem> allitems, HashSet<VEPowerBuilderItem> visited)
+        {
+            if (!visited.Add(component)) return;
             component.AddToDictionary(ref allitems);
             component.Ancestor.AddToDictionary(ref allitems);
             component.Container.AddToDictionary(ref allitems);
@@ -1114,18 +1119,18 @@ namespace Talmerex.VisualExpert.ParserV2.PowerBuilder.Extensions
             component.DynamicDataWindow.AddToDictionary(ref allitems);
             foreach (VEParserLinkBase item in component.Links)
             {
-                item.Source.GetReferencedItemsRecursively(ref allitems);
+                if (item.Source != null) GetReferencedItemsRecursivelyCore(item.Source as VEPowerBuilderItem, ref allitems, visited);
             }
             if (component.Overloads != null)
             {
                 foreach (VEParserItemBase v in component.Overloads)
                 {
-                    v.GetReferencedItemsRecursively(ref allitems);
+                    if (v != null) GetReferencedItemsRecursivelyCore(v as VEPowerBuilderItem, ref allitems, visited);
                 }
             }
             foreach (VEParserItemBase v in component.Children.Values)
             {
-                v.GetReferencedItemsRecursively(ref allitems);
+                if (v != null) GetReferencedItemsRecursivelyCore(v as VEPowerBuilderItem, ref allitems, visited);
             }
         }
         /// <summary>
@@ -1359,7 +1364,7 @@ namespace Talmerex.VisualExpert.ParserV2.PowerBuilder.Extensions
         /// </summary>
         public static string ReplaceMatchingString(this string value, string oldName, string newName)
         {
-            if (value.StartsWith(newName)) return value;
+            if (value.StartsWith(newName) && !(oldName.StartsWith(newName) && value.StartsWith(oldName))) return value;
             return value.Replace(oldName, newName);
         }
 
