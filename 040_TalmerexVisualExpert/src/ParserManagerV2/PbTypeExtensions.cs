@@ -84,11 +84,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
         // Internal PB functions
 
         public const string DataWindow_DataObject_ParserId = "PBBuiltInType!datawindow#A_dataobject";
-        /// <summary>
-        /// This value is identical to DataWindow_DataObject_ParserId, so a datastore dataobject
-        /// resolves to the datawindow id.
-        /// </summary>
-        public const string DataStore_DataObject_ParserId = "PBBuiltInType!datawindow#A_dataobject";
+        public const string DataStore_DataObject_ParserId = "PBBuiltInType!datastore#A_dataobject";
 
         /// <summary>
         /// These ids are lower case because IsDataWindowRowsFunction lowers the parser id before

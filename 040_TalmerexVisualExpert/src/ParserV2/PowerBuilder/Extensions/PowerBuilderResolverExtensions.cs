@@ -704,7 +704,7 @@ namespace Talmerex.VisualExpert.ParserV2.PowerBuilder.Extensions
             if (isDependantLink) ancestor = item.Ancestor;
             else ancestor = item.Parent;
             if (item is VEPowerBuilderSystemType)// Inside Built In DataWindow like "A_dataobject" variable
-                return item.ParserId.Equals("PBBuiltInType!datawindow#A_dataobject", StringComparison.OrdinalIgnoreCase) || item.ParserId.Equals("PBBuiltInType!datawindow#A_dataobject", StringComparison.OrdinalIgnoreCase);
+                return item.ParserId.Equals("PBBuiltInType!datawindow#A_dataobject", StringComparison.OrdinalIgnoreCase) || item.ParserId.Equals("PBBuiltInType!datastore#A_dataobject", StringComparison.OrdinalIgnoreCase);
 
             return ancestor.IsDerivable("datawindow") || ancestor.IsDerivable("datastore");
         }
