@@ -14,6 +14,7 @@ namespace Talmerex.VisualExpert.ParserV2.Recorder
         private TSqlParserGlobalData Data;
         private IVEProvider engine;
         private AnalyzeSetup analyzeInfo;
+        private bool keepLinks;
 
         public TSQLDataRecorder(TSqlParserGlobalData data, IVEProvider engine, AnalyzeSetup analyzeInfo)
         {
@@ -30,6 +31,7 @@ namespace Talmerex.VisualExpert.ParserV2.Recorder
             AddAllItemsTo(ref allItems);
 
             RecordItems(allItems);
+            keepLinks = persistAttributes;
             RecordLinks(allItems);
 
             if (persistAttributes) RecordAndPersistAttributes(allItems);
@@ -69,7 +71,7 @@ namespace Talmerex.VisualExpert.ParserV2.Recorder
                     dbLinks.Add(dbLink);
                 }
 
-                if (!analyzeInfo.IsEnabledGlobalCodeRules)
+                if (!analyzeInfo.IsEnabledGlobalCodeRules && !keepLinks)
                 {
                     item.Links = new List<VEParserLinkBase>();
                 }
