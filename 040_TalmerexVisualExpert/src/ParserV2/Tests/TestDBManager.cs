@@ -115,7 +115,7 @@ namespace Talmerex.VisualExpert.ParserV2.Tests
                 // Unlike the multi-folder overload, a missing folder is an error here.
                 if (!Directory.Exists(inputDirectory))
                     throw new ArgumentException("inputDirectory");
-                var allFilters = "*.veperf|*.cs|*.sql|*.srd|*.srw|*.sra|*.srf|*.srm|*.srs|*.sru|*.fun|*.sql|*.ot|*.pkb|*.pkg|*.pks|*.pro|*.spb|*.sps|*.tst|*.txt|*.plsql|*.pck|*.prc|*.bdy|*.trg|*.fnc|*.fp|*.fpp|*.sf|*.sp|*.spp|*.ttb|*.vw|*.exe|*.dll";
+                var allFilters = "*.veperf|*.cs|*.sql|*.srd|*.srw|*.sra|*.srf|*.srm|*.srq|*.srs|*.sru|*.srp|*.srj|*.fun|*.sql|*.ot|*.pkb|*.pkg|*.pks|*.pro|*.spb|*.sps|*.tst|*.txt|*.plsql|*.pck|*.prc|*.bdy|*.trg|*.fnc|*.fp|*.fpp|*.sf|*.sp|*.spp|*.ttb|*.vw|*.exe|*.dll";
                 // The raw list names *.sql twice. Without dedup, every .sql file would be scanned
                 // and added twice.
                 allFilters = GetUniqueFilters(allFilters);
