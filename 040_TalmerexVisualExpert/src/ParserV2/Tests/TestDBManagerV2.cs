@@ -323,9 +323,9 @@ public class TestDBManagerV2 : IVEDBManagerV2
 
     void RecordLinksToSource(List<VEParserLinkBase> tempBuffer)
     {
-        // Fire-and-forget: the task is not awaited, so its exception is never observed here and
-        // the write may still be running when the caller goes on.
-        Task.Factory.StartNew(() => { WriteToFile(Program.ItemsDirectory, tempBuffer); });
+        // Written synchronously, so an exception reaches the caller before the buffer is replaced
+        // and the write has finished when the caller goes on.
+        WriteToFile(Program.ItemsDirectory, tempBuffer);
     }
 
     void RecordDBLinksToSource(List<VEDBLink> tempBuffer)
