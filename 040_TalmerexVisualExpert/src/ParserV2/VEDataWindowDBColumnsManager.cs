@@ -163,8 +163,8 @@ namespace Talmerex.VisualExpert.ParserV2
         {
             // Link to server
             String path = columnIdParts[0];
-            // Database resolution runs even when the server is unknown, but with the database part
-            // unprefixed.
+            // Database resolution runs even when the server is unknown, with the database part
+            // prefixed by the server part.
             if (analyzeServerData.Servers.TryGetValue(path, out List<VESqlServerItem> items))
             {
                 GenerateLinks(link, items, VELinkType.PBDWDBServer);
@@ -173,6 +173,7 @@ namespace Talmerex.VisualExpert.ParserV2
             // Skip returns a new array, so later rewrites of the first element do not touch the
             // caller's array.
             String[] databaseNameParts = columnIdParts.Skip(1).ToArray();
+            databaseNameParts[0] = path + PIPE + databaseNameParts[0];
             ResolveDatabases(databaseNameParts, link, analyzeServerData);
         }
 
@@ -426,9 +427,8 @@ namespace Talmerex.VisualExpert.ParserV2
 
                 // New schema name
                 string t = schema.Key + PIPE + column.Text;
-                // The first part is rewritten per schema, and ResolveTables prefixes the second
-                // part with it on a match, so after a hit the second part no longer holds the bare
-                // column name for later schemas.
+                // The first part is rewritten per schema; ResolveTables prefixes a copy of the
+                // second part, so it keeps the bare column name for later schemas.
                 columnIdParts[0].Text = t;
 
                 // Compute all tables
@@ -446,14 +446,12 @@ namespace Talmerex.VisualExpert.ParserV2
             {
                 GenerateLinks(link, column.StartIndex, items, VELinkType.PBDWDBServer);
 
-                // Skip/ToList copies the list but not the ColumnInfo objects, so rewriting Text
-                // below changes the caller's elements too.
                 var databaseNameParts = columnIdParts.Skip(1).ToList();
 
                 string localPath = databaseNameParts[0].Text;
                 string fullPath = column.Text + PIPE + localPath;
 
-                databaseNameParts[0].Text = fullPath;
+                databaseNameParts[0] = new ColumnInfo(databaseNameParts[0].StartIndex, fullPath);
                 ResolveDatabases(databaseNameParts, link , analyzeServerData);
             }
 
@@ -472,7 +470,7 @@ namespace Talmerex.VisualExpert.ParserV2
 
                 string localPath    = databaseNameParts[0].Text;
                 string fullPath     = column.Text + PIPE + localPath;
-                databaseNameParts[0].Text = fullPath;
+                databaseNameParts[0] = new ColumnInfo(databaseNameParts[0].StartIndex, fullPath);
 
                 ResolveSchemas(databaseNameParts, link, analyzeServerData);
 
@@ -494,7 +492,7 @@ namespace Talmerex.VisualExpert.ParserV2
 
                 string localPath = databaseNameParts[0].Text;
                 string fullPath = column.Text + PIPE + localPath;
-                databaseNameParts[0].Text = fullPath;
+                databaseNameParts[0] = new ColumnInfo(databaseNameParts[0].StartIndex, fullPath);
 
                 ResolveTables(databaseNameParts, link, analyzeServerData);
                 return true;
@@ -510,16 +508,16 @@ namespace Talmerex.VisualExpert.ParserV2
             if (analyzeServerData.Tables.TryGetValue(path, out List<VESqlServerItem> items))
             {
                 GenerateLinks(link, startIndex, items, VELinkType.PBDWDBTable);
-                ColumnInfo column = columnIdParts[1];
+                ColumnInfo column = columnIdParts[1].Clone();
                 string columnName = column.Text;
                 if (columnName == null)
                     return true;
 
                 // The column key is the table key plus the column name, e.g. "SRV|DB|dbo|T1" and
-                // "C1" give "SRV|DB|dbo|T1|C1"; this overwrites the stored part text.
-                columnIdParts[1].Text = path + PIPE + columnName;
+                // "C1" give "SRV|DB|dbo|T1|C1"; this is set on a copy of the stored part.
+                column.Text = path + PIPE + columnName;
           
-                ResolveColumns(columnIdParts[1], link, analyzeServerData);
+                ResolveColumns(column, link, analyzeServerData);
 
                 return true;
 
@@ -588,7 +586,7 @@ namespace Talmerex.VisualExpert.ParserV2
             {
                 string name = tableAndColumn[i].Trim();
 
-                // Searches from the previous part's position so repeated names (e.g. "a.a") get
+                // Searches from the end of the previous part so repeated names (e.g. "a.a") get
                 // increasing offsets; a miss yields -1, which is stored as 0. Example: "dbo.T1.C1"
                 // gives offsets 0, 4 and 7.
                 iPosition = query.IndexOf(name, iPosition);
@@ -599,6 +597,7 @@ namespace Talmerex.VisualExpert.ParserV2
                                   );
 
                 packages.Add(columnInfo);
+                iPosition = iPosition == -1 ? 0 : iPosition + name.Length;
             }
 
 
