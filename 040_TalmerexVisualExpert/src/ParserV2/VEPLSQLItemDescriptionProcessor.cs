@@ -250,7 +250,7 @@ namespace Talmerex.VisualExpert.ParserV2
             // This step runs only when the item had a non-empty description before the switch.
             if (description != null)
             {
-                if (string.IsNullOrEmpty(item.Description))
+                if (!string.IsNullOrEmpty(item.Description) && item.Description != description)
                     item.Description = item.Description + ", " + description;
                 else
                     item.Description = description;
