@@ -67,6 +67,8 @@ namespace Talmerex.VisualExpert.RulesV2
                             // '=' keeps only the text between the first and second '='.
                             string[] split = s.Split("=".ToArray());
                             string key = split[0].Trim();
+                            if (string.IsNullOrEmpty(key))
+                                continue;
                             if (split.Count() > 1)
                             {
                                 // A type listed twice keeps its first line, so a later line cannot
