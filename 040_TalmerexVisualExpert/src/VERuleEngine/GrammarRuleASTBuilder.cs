@@ -33,7 +33,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// </summary>
         private void FindRuleInfo(string contents, SearchRule searchRule, RuleSet rule, List<SearchResult> searchResult)
         {
-            if (String.Equals(searchRule.RuleToMatch, rule.RuleName, StringComparison.OrdinalIgnoreCase))
+            if (String.Equals(searchRule.RuleToMatch, rule.RuleName, StringComparison.OrdinalIgnoreCase) && rule.EndToken != null)
             {
                 RuleToken endToken = rule.EndToken;
                 // Rules never closed by Pop have no end token and are skipped, but their children
