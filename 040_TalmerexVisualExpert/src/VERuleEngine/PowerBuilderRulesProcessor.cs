@@ -49,10 +49,9 @@ namespace Talmerex.VisualExpert.VERuleEngine
                 
                 // Global variables are merged into the component's items so rules can resolve them
                 // like locals. Existing entries with the same ParserId are kept.
-                if (globalVariables != null && globalVariables.Count > 0)
+                if (globalVariables != null && globalVariables.Count > 0 && componentData.CurrentComponent != null)
                 {
-                    // This dereferences CurrentComponent before the null check further down, so a
-                    // null component throws here whenever globals exist.
+                    // Globals are merged only when a current component was resolved.
                     if (componentData.CurrentComponent.Items == null)
                     {
                         componentData.CurrentComponent.Items = new VEDictionaryInCaseSensitive<VEPowerBuilderObjectItem>();
