@@ -24,12 +24,15 @@ namespace Talmerex.VisualExpert.VERuleEngine
                 if (x.Key != null) result.Add(x.Key, x.ToList());
             }
             
-            // If an unresolved id equals a resolved id from the first pass, Add throws, because
-            // the key already exists.
+            // If an unresolved id equals a resolved id from the first pass, its links are appended
+            // to the existing group.
             group = data.Links.Where(l => l.Destination == null).GroupBy(l => l.DestinationHierarchyId);
             foreach (IGrouping<string, VEParserLinkBase> x in group)
             {
-                if (x.Key != null)  result.Add(x.Key, x.ToList());
+                if (x.Key == null) continue;
+                List<VEParserLinkBase> existing;
+                if (result.TryGetValue(x.Key, out existing)) existing.AddRange(x);
+                else result.Add(x.Key, x.ToList());
             }
 
             return result;
