@@ -58,6 +58,8 @@ namespace Talmerex.VisualExpert.VERuleEngine
 
                     if (nodeId + 1 <= total)
                         l = new LevelRange() { StartLevel = nodeId + 1 };
+                    else
+                        l = new LevelRange() { StartLevel = nodeId, EndLevel = nodeId };
 
 
                 }
