@@ -64,7 +64,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
     public static class VEASTSerializationHelper
     {
         /// <summary>
-        /// Returns false on any error and leaves no trace of it.
+        /// Lets any error reach the caller with its cause.
         /// </summary>
         public static bool ProtoSerialize<T>(T obj, string filePath)
         {
@@ -78,13 +78,13 @@ namespace Talmerex.VisualExpert.VERuleEngine
             }
             catch (Exception ex)
             {
-                return false;
+                throw;
             }
             return true;
         }
 
         /// <summary>
-        /// Returns default(T), null for classes, on any error, and callers do not check for it.
+        /// Lets any error reach the caller with its cause.
         /// </summary>
         public static T ProtoDeserialize<T>(string filePath, FileMode mode = FileMode.Open, FileAccess access = FileAccess.Read, FileShare share = FileShare.Read)
         {
@@ -102,7 +102,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
             }
             catch (Exception ex)
             {
-                return objectOut;
+                throw;
             }
         }
     }
