@@ -620,7 +620,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
                 // A new finder for each file. FillIfEmpty loads that file's items only when the
                 // first match needs them.
                 VEPLSQLCodeRuleContainerFinder codeRuleContainerFinder = new VEPLSQLCodeRuleContainerFinder();
-                var itemsByReferenceRule = failResult.Value.GroupBy(r => r.ReferencedRule).ToDictionary(x => x.Key, x => x.ToList());
+                var itemsByReferenceRule = failResult.Value.GroupBy(r => r.ReferencedRule).Select(x => new { Key = x.Key, Value = x.ToList() }).ToList();
                 List<VESqlServerItem> items;
                 bool isNotEmptyItem = itemsBySourceCodeExtracteds.TryGetValue(failResult.Key, out items);
                 VEParserItemBase item = null;
@@ -688,7 +688,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
 
                 VEParserItemBase item = null;
                 VETSQLCodeRuleContainerFinder codeRuleContainerFinder = new VETSQLCodeRuleContainerFinder();
-                var itemsByReferenceRule = failResult.Value.GroupBy(r => r.ReferencedRule).ToDictionary(x => x.Key, x => x.ToList());
+                var itemsByReferenceRule = failResult.Value.GroupBy(r => r.ReferencedRule).Select(x => new { Key = x.Key, Value = x.ToList() }).ToList();
 
                 foreach (var item2 in itemsByReferenceRule)
                 {
