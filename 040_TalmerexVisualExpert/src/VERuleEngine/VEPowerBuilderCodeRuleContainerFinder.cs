@@ -96,7 +96,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
                 // Only declarations from this source item are kept, so other files' items cannot
                 // be picked as containers.
                 var globalDeclarationsList = globalDeclarations
-                    .Where(r => r.Value.SourceCodeExtractedId == sourceCodeExractedId)
+                    .Where(r => r.Value != null && r.Value.SourceCodeExtractedId == sourceCodeExractedId)
                     .ToList();
 
                 foreach (var decl in globalDeclarationsList)
