@@ -120,8 +120,8 @@ namespace Talmerex.VisualExpert.VERuleEngine
             }
             else
             {
-                // Change loadedComponent value as TimeStamp
-                loadedComponent.TimeStamp = DateTime.Now.TimeOfDay;
+                // Change the cached entry's TimeStamp
+                ComponentList[component].UpdateTimeStamp();
             }
         }
 
