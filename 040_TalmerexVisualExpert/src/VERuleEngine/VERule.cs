@@ -634,7 +634,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
                 <section id=""tags""><i class=""fa fa-tags""></i>&nbsp;{8}</section>
               </div>
               <!--Content End--> 
-            </div>", this.Name, this.Category, ruleCategoryIcon, this.ImpactLevel, ruleImpactLevelIcon, strDescriptionInfo, strNonCompliantCodes, strCompliantCodes, this.VERuleID, strBenefitsInfo);
+            </div>", this.Name, this.Category, ruleCategoryIcon, this.ImpactLevel, ruleImpactLevelIcon, strDescriptionInfo, strNonCompliantCodes, strCompliantCodes, tagHtml, strBenefitsInfo);
 
                 return htmlDocument;
             }
