@@ -162,7 +162,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
                     else
                     {
                         // Append if not already present
-                        if (!sourceAttr.Value.Contains(value))
+                        if (!sourceAttr.Value.Split(',').Contains(value))
                             sourceAttr.Value = sourceAttr.Value + "," + value;
                     }
                 }
@@ -170,7 +170,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
             }
             catch
             {
-                // Any failure, such as a null existing Value reaching Contains, yields false
+                // Any failure, such as a null existing Value reaching Split, yields false
                 // instead of propagating.
                 return false;
             }
