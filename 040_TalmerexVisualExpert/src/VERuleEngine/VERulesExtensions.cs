@@ -111,11 +111,12 @@ namespace Talmerex.VisualExpert.VERuleEngine
             //will be done from Highest node(DataWindow) to the lowest node, which means that the parents
             //are already reassigned.
             int maxLevelId = -1;
-            // The counter is not reset per owner, so ids keep rising across owners; for example,
-            // if the first owner's children end at 2 and it gets two new items, they become 3 and
-            // 4, and the next owner's new items start no lower than 5.
+            // The counter is reset per owner, so each owner's new ids follow its own children; for
+            // example, if an owner's children end at 2 and it gets two new items, they become 3 and
+            // 4.
             foreach (KeyValuePair<VEPowerBuilderObjectItem, List<VEPowerBuilderObjectItem>> itemInfo in itemsCreatedByRuleByOwner)
             {
+                maxLevelId = -1;
                 foreach (VEParserItemBase itemChild in itemInfo.Key.Children.Values)
                 {
                     // Ids that cannot be read give -1 and so never raise the maximum.
