@@ -129,8 +129,8 @@ namespace Talmerex.VisualExpert.VERuleEngine
 
         /// <summary>
         /// Moves recorded matches into resultsBySourceCodeExtracted. When both the syntax rule and
-        /// the unsupported rule apply, failResultCount holds only the second call's count, because
-        /// each call resets it. Recorded errors are kept until CleanupSyntaxErrors runs.
+        /// the unsupported rule apply, failResultCount holds the sum of both counts.
+        /// Recorded errors are kept until CleanupSyntaxErrors runs.
         /// </summary>
         public static void ProcessSyntaxErrors(VELanguage language, Dictionary<int, List<SearchMatch>> resultsBySourceCodeExtracted, out int failResultCount)
         {
@@ -149,7 +149,9 @@ namespace Talmerex.VisualExpert.VERuleEngine
 
             if (!string.IsNullOrEmpty(unsupportedSyntaxerrorCodeRuleId))
             {
-                ProcessSyntaxErrorsInternal(unsupportedSyntaxerrorCodeRuleId, language, resultsBySourceCodeExtracted, out failResultCount);
+                int unsupportedFailResultCount;
+                ProcessSyntaxErrorsInternal(unsupportedSyntaxerrorCodeRuleId, language, resultsBySourceCodeExtracted, out unsupportedFailResultCount);
+                failResultCount += unsupportedFailResultCount;
             }
         }
 
@@ -234,14 +236,14 @@ namespace Talmerex.VisualExpert.VERuleEngine
                             else
                             {
                                 // Falls back to the current component when no container holds the
-                                // match. If there is no current component either, it returns and
-                                // drops the remaining matches.
+                                // match. If there is no current component either, it skips this
+                                // match and goes on with the next one.
                                 var source = pbData.ComponentData.ContainerFinder.FindItem(match);
                                 if (source == null)
                                 {
                                     source = pbData.ComponentData.CurrentComponentItem;
                                     if (source == null)
-                                        return;
+                                        continue;
                                 }
 
                                 // Link name example: source "w_main" with rule "VEPBRULE73" gives
