@@ -162,7 +162,7 @@ namespace Talmerex.VisualExpert.VEBackgroundWorker.Model
                     }
                     else
                     {
-                        return "Starting in" + CountdownAction.ToString();
+                        return "Starting in " + CountdownAction.ToString();
                     }
                 }
             }
