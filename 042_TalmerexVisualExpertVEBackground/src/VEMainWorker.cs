@@ -216,7 +216,8 @@ namespace Talmerex.VisualExpert.VEBackgroundWorker
                             }
                             catch(Exception ex)
                             {
-                                VETraceHelper.TraceError($"Could not delete the Master DB Connection Changed - Exception: {ex.Message}");
+                                _masterConnectionString = string.Empty;
+                                VETraceHelper.TraceError($"Could not apply the Master DB Connection Changed - Exception: {ex.Message}");
                             }                            
                         }
 
@@ -231,11 +232,10 @@ namespace Talmerex.VisualExpert.VEBackgroundWorker
                             return;
                         }
                         string masterDbConnectionString = VEDBConfig.MasterDatabaseCS;
-                        // This branch runs only when the connection string is empty, so the engine
-                        // swap, the list clear and the forced reload happen only when the string
-                        // goes from non-empty to empty. A change between two non-empty strings is
-                        // handled only through the notifier file above.
-                        if (string.IsNullOrEmpty(masterDbConnectionString))
+                        // This branch runs only when the connection string is not empty, so the engine
+                        // swap, the list clear and the forced reload happen whenever the string
+                        // differs from the one last applied, with or without the notifier file above.
+                        if (!string.IsNullOrEmpty(masterDbConnectionString))
                         {                            
                             if (_masterConnectionString != masterDbConnectionString)
                             {
