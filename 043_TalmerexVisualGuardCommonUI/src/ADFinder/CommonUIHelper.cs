@@ -257,15 +257,15 @@ namespace Talmerex.VisualGuard.Common.UI.ADFinder
                         }                          
                     }
 
-                    UserNames.Append(UserName);
-
-                    // A ";" and a line break follow every entry except the one at the last index
-                    // of the list.
-                    if (i != lstADUser.Count - 1)
+                    // A ";" and a line break go between entries, so none follows the last
+                    // appended entry.
+                    if (UserNames.Length > 0)
                     {
                         UserNames.Append(";");
                         UserNames.AppendLine();
                     }
+
+                    UserNames.Append(UserName);
                 }
             }
             return UserNames.ToString();
