@@ -28,6 +28,7 @@ namespace Talmerex.VisualGuard.Common.UI.ADFinder
         /// </summary>
         private void InitializeComponent()
         {
+            this.components = new System.ComponentModel.Container();
             var resources = new System.ComponentModel.ComponentResourceManager(typeof(frmAddWindowUser));
             this.btnAdvanced = new System.Windows.Forms.Button();
             this.btnLocations = new System.Windows.Forms.Button();
@@ -40,7 +41,7 @@ namespace Talmerex.VisualGuard.Common.UI.ADFinder
             this.btnCheckNames = new System.Windows.Forms.Button();
             this.btnOk = new System.Windows.Forms.Button();
             this.btnCancel = new System.Windows.Forms.Button();
-            this.imglst = new System.Windows.Forms.ImageList();
+            this.imglst = new System.Windows.Forms.ImageList(this.components);
             this.txtSearchObjectNames = new System.Windows.Forms.TextBox();
             this.SuspendLayout();
             // 
