@@ -2,6 +2,7 @@ namespace Talmerex.VisualGuard.Common.UI.ADFinder
 {
     using System;
     using System.Collections.Generic;
+    using System.Text.RegularExpressions;
     using System.Windows.Forms;
 
     using Talmerex.VisualGuard.Security;
@@ -615,7 +616,7 @@ namespace Talmerex.VisualGuard.Common.UI.ADFinder
             {
                 // For the local machine, the machine name and every backslash are removed, so
                 // "PC1\alice" becomes "alice".
-                str = str.Replace(Environment.MachineName, "");
+                str = Regex.Replace(str, Regex.Escape(Environment.MachineName), "", RegexOptions.IgnoreCase);
                 str = str.Replace("\\", "");
                 strUserNameAfterExtraction = str;
             }
