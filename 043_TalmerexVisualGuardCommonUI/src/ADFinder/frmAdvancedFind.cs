@@ -98,9 +98,10 @@ namespace Talmerex.VisualGuard.Common.UI.ADFinder
                 frmLocation frmBrowseForLocation = new frmLocation(ADHelper, _repository);
                 if (frmBrowseForLocation.ShowDialog() == DialogResult.OK)
                 {
-                    // The chosen location is held by ADHelper; only its display name is refreshed
-                    // here.
+                    // The chosen location is held by ADHelper; its display name and the search
+                    // controls are refreshed here.
                     FillLocationControls();
+                    EnableDisableTabControlForLocalUser();
                 }
                 frmBrowseForLocation.Close();
                 frmBrowseForLocation.Dispose();
