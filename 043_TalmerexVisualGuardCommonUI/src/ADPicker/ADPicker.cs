@@ -502,8 +502,11 @@ namespace Talmerex.VisualGuard.Common.UI.ADPicker
                 unsafe {
                     // Initialize runs inside the fixed block, so m_Scope stays pinned while the
                     // picker reads the scope pointer in m_Options.
-                    fixed (dsopScopeInitInfo* p = &m_Scope) { m_Options.aDsScopeInfos = p; }
-                    m_Picker.Initialize(ref m_Options);
+                    fixed (dsopScopeInitInfo* p = &m_Scope)
+                    {
+                        m_Options.aDsScopeInfos = p;
+                        m_Picker.Initialize(ref m_Options);
+                    }
                     // Cleared only after Initialize returns; if it throws, the flag stays set and
                     // the next call tries again.
                     m_MustInit = false;
