@@ -23,11 +23,11 @@ namespace Talmerex.VisualGuard.Tools.VGServer.Snapin.Utils
             var rn = new Random();
 
             string c = string.Empty;
-            // Three characters, each a digit from 0 to 8, because Next(9) excludes 9. For example
-            // draws 3, 0 and 7 give "307".
+            // Three characters, each a digit from 0 to 9. For example draws 3, 0 and 7 give
+            // "307".
             for (int i = 0; i < 3; i++)
             {
-                c += rn.Next(9);
+                c += rn.Next(10);
             }
 
             // The user must type this code back to enable Confirm.

@@ -92,7 +92,7 @@ namespace Talmerex.VisualGuard.Common.UI.Nodes
             {
                 // Each draw adds exactly one digit character, which keeps the code at three
                 // characters.
-                this.code += random.Next(9).ToString();
+                this.code += random.Next(10).ToString();
             }
 
             //
