@@ -246,6 +246,7 @@ namespace Talmerex.VisualGuard.Common.UI.Nodes
             // affects both.
             this._PropertyNames = options._PropertyNames;
             this._ComparisonType = options._ComparisonType;
+            this._StartWith = options._StartWith;
         }
 
         /// <summary>
