@@ -143,6 +143,11 @@ namespace Talmerex.VisualGuard.Common.UI.Nodes
         /// </summary>
         private void linkedNode_Removed(object sender, NodeChangedEventArgs e)
         {
+            if (IsDisposed)
+            {
+                return;
+            }
+
             OnRemoved(new NodeChangedEventArgs(e.Action, this, Parent, e.SaveData));
             RemoveNode(e.SaveData);
         }
@@ -397,6 +402,17 @@ namespace Talmerex.VisualGuard.Common.UI.Nodes
         {
             if (disposing)
             {
+                if (linkedNode != null)
+                {
+                    linkedNode.Renamed -= linkedNode_Renamed;
+                    linkedNode.Removed -= linkedNode_Removed;
+                    linkedNode.Changed -= linkedNode_Changed;
+                    linkedNode.Disposed -= linkedNode_Disposed;
+                }
+                if (reverseLink != null)
+                {
+                    reverseLink.Removed -= reverseLink_Removed;
+                }
                 linkedNode = null;
                 reverseLink = null;
                 image = null;
