@@ -94,25 +94,25 @@ namespace Talmerex.VisualGuard.Common.UI.Nodes
                 {
                     if ((subIconsToAdd & SubIcons.ShortCut) == SubIcons.ShortCut)
                     {
-                        g.DrawIcon(new Icon(_shortCutIcon, _shortCutIcon.Size), 0, 9);
+                        using (Icon icon = new Icon(_shortCutIcon, _shortCutIcon.Size)) g.DrawIcon(icon, 0, 9);
                     }
 
                     if ((subIconsToAdd & SubIcons.New) == SubIcons.New)
                     {
-                        g.DrawIcon(new Icon(_newIcon, _newIcon.Size), 0, 0);
+                        using (Icon icon = new Icon(_newIcon, _newIcon.Size)) g.DrawIcon(icon, 0, 0);
                     }
 
                     if ((subIconsToAdd & SubIcons.Error) == SubIcons.Error)
                     {
-                        g.DrawIcon(new Icon(_errorIcon, _errorIcon.Size), 7, 7);
+                        using (Icon icon = new Icon(_errorIcon, _errorIcon.Size)) g.DrawIcon(icon, 7, 7);
                     }
                     else if ((subIconsToAdd & SubIcons.Warning) == SubIcons.Warning)
                     {
-                        g.DrawIcon(new Icon(_warningIcon, _warningIcon.Size), 7, 7);
+                        using (Icon icon = new Icon(_warningIcon, _warningIcon.Size)) g.DrawIcon(icon, 7, 7);
                     }
                     else if ((subIconsToAdd & SubIcons.BuiltIn) == SubIcons.BuiltIn)
                     {
-                        g.DrawIcon(new Icon(_builtInIcon, _builtInIcon.Size), 9, 9);
+                        using (Icon icon = new Icon(_builtInIcon, _builtInIcon.Size)) g.DrawIcon(icon, 9, 9);
                     }
 
                     // Graying runs last so every overlay already drawn is grayed too.
@@ -176,7 +176,8 @@ namespace Talmerex.VisualGuard.Common.UI.Nodes
 
             if (!imageLookup.TryGetValue(resourceName, out img))
             {
-                Bitmap bmp = new Icon(nodeType, resourceName).ToBitmap();
+                Bitmap bmp;
+                using (Icon icon = new Icon(nodeType, resourceName)) bmp = icon.ToBitmap();
                 img = new NamedImage(resourceName, resourceName, bmp);
             }
 
