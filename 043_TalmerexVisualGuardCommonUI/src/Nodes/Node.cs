@@ -666,6 +666,10 @@ namespace Talmerex.VisualGuard.Common.UI.Nodes
 					// when the static AllowsDuplicatedName is set.
 					if (Parent.Nodes.ContainsInternalName(hash))
                     {
+                        if (!throwOnError)
+                        {
+                            return false;
+                        }
                         throw new ArgumentException(SR.ExceptionNodeNameAlreadyExists(newName));
                     }
 				}			
@@ -2089,13 +2093,13 @@ namespace Talmerex.VisualGuard.Common.UI.Nodes
 			do
 			{
 				// Suffixes start at (1). The first one not present among the children's internal
-				// names is appended to the name as passed in.
+				// names is appended to the base name.
 				nodeCount ++;
 				suffix = "(" + nodeCount.ToString((IFormatProvider) CultureInfo.CurrentUICulture.NumberFormat) + ")";
-				newName = controlName + suffix;
+				newName = internalPrefix + baseDefaultName + suffix;
 			} while (Nodes.ContainsInternalName(newName));
 			
-			return defaultNewName + suffix;
+			return baseDefaultName + suffix;
 		}
 		
 		/// <summary>
@@ -3388,7 +3392,7 @@ namespace Talmerex.VisualGuard.Common.UI.Nodes
 
       bool ISite.DesignMode
       {
-          get { return DesignMode; }
+          get { return false; }
       }
 
       string ISite.Name
