@@ -97,7 +97,7 @@ namespace Talmerex.VisualGuard.Common.UI.Nodes
                         if (reference.IsAlive)
                         {
                             VGTreeNode item = (VGTreeNode)reference.Target;
-                            if (!item.IsDisposed)
+                            if (item != null && !item.IsDisposed)
                             {
                                 // Entries are re-keyed from each tree node's current node id.
                                 items.Add(item.Node.InternalId, new WeakReference(item));
