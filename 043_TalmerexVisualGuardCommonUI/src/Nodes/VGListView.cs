@@ -225,6 +225,7 @@ namespace Talmerex.VisualGuard.Common.UI.Nodes
 
         private void CalculateContextMenu(Node node)
         {
+            ContextMenuStrip oldMenu = this.ContextMenuStrip;
             if (node != null && this.displayContextMenu && !node.IsDisposed)
             {
                 var itemMenus = node.GetMenuItems(this.LabelEdit, true);
@@ -245,6 +246,10 @@ namespace Talmerex.VisualGuard.Common.UI.Nodes
             else
             {
                 this.ContextMenuStrip = null;
+            }
+            if (oldMenu != null && oldMenu != this.ContextMenuStrip)
+            {
+                oldMenu.Dispose();
             }
         }
 
@@ -481,7 +486,7 @@ namespace Talmerex.VisualGuard.Common.UI.Nodes
                 {
                     return infoA.Node.InternalName.CompareTo(infoB.Node.InternalName);
                 }
-                return -1;
+                return string.Compare(infoA.Node.InternalName, infoB.Node.InternalName);
             }
 
             #endregion
