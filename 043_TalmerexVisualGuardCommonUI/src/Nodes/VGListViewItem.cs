@@ -72,9 +72,14 @@ namespace Talmerex.VisualGuard.Common.UI.Nodes
         
         public override object Clone()
         {
-            VGListViewItem item = (VGListViewItem)base.Clone();
-            // The clone shares the node but registers no node handlers of its own.
+            VGListViewItem item = (VGListViewItem)Activator.CreateInstance(GetType(), this.node);
+            // The clone shares the node and registers node handlers of its own.
             item.node = this.node;
+            item.Tag = this.Tag;
+            item.Checked = this.Checked;
+            item.ForeColor = this.ForeColor;
+            item.BackColor = this.BackColor;
+            item.Font = this.Font;
             return item;
         }
 

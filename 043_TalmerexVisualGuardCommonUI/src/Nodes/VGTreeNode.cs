@@ -111,7 +111,7 @@ namespace Talmerex.VisualGuard.Common.UI.Nodes
 
         #region Construction
 
-        private VGTreeNode()
+        public VGTreeNode()
         {
         }
 
