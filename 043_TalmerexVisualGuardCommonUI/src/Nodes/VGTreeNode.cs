@@ -578,7 +578,7 @@ namespace Talmerex.VisualGuard.Common.UI.Nodes
                 // Suppression is true if this node, its tree view or any ancestor suppresses it,
                 // if there is no tree view, or if the node is disposed. Otherwise it follows the
                 // node itself.
-                if (!doNotRefreshUI && TreeView != null && (tv == null || !tv.DoNotRefreshUI) && (Parent == null || !((VGTreeNode)Parent).DoNotRefreshUI) && !node.IsDisposed)
+                if (!doNotRefreshUI && TreeView != null && (tv == null || !tv.DoNotRefreshUI) && (Parent == null || !((VGTreeNode)Parent).DoNotRefreshUI) && node != null && !node.IsDisposed)
                 {
                     return node.DoNotRefreshUI;
                 }
