@@ -465,6 +465,7 @@ namespace Talmerex.VisualGuard.Common.UI.Nodes
             {
                 this.previousTargetNode.BackColor = this.previousTargetNodeBackColor;
                 this.previousTargetNode.ForeColor = this.previousTargetNodeForeColor;
+                this.previousTargetNode = null;
             }
         }
 
@@ -474,6 +475,7 @@ namespace Talmerex.VisualGuard.Common.UI.Nodes
             {
                 this.previousTargetNode.BackColor = this.previousTargetNodeBackColor;
                 this.previousTargetNode.ForeColor = this.previousTargetNodeForeColor;
+                this.previousTargetNode = null;
             }
 
             System.Drawing.Point pos = this.PointToClient(new System.Drawing.Point(e.X, e.Y));
@@ -569,7 +571,7 @@ namespace Talmerex.VisualGuard.Common.UI.Nodes
                         return 1;
                 }
                 else if (y == null || y.IsDisposed)
-                    return 1;
+                    return -1;
 
                 return string.Compare(x.Node.InternalName, y.Node.InternalName);
             }
@@ -585,7 +587,8 @@ namespace Talmerex.VisualGuard.Common.UI.Nodes
                 return;
             }
 
-            this.SelectedNode = (e.Node as VGTreeNode).Node;
+            VGTreeNode uiNode = e.Node as VGTreeNode;
+            this.SelectedNode = uiNode == null ? null : uiNode.Node;
         }
 
         public void RefreshContextMenu(Node node)
