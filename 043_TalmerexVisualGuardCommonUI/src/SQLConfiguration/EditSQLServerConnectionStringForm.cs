@@ -199,6 +199,7 @@ namespace Talmerex.VisualGuard.Common.UI.SQLConfiguration
 					ShowInTaskbar = false,
 				};
 				dialog.ShowDialog(this);
+				dialog.Dispose();
 			}
 			finally
 			{
