@@ -188,6 +188,7 @@ namespace Talmerex.VisualGuard.Common.UI.TreeNodes
                     {
                         _expandAllItem.Click -= ExpandAllItem_Click;
                         _collapseAllItem.Click -= CollapseAllItem_Click;
+                        _expandAllItem.Owner?.Dispose();
                     }
 
                     _disposed = true;
