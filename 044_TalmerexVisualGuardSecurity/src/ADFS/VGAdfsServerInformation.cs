@@ -240,10 +240,9 @@ namespace Talmerex.VisualGuard.Security.ADFS
       byte[] IVRay = new byte[16];
       Array.Copy(privateCertificate, 20, IVRay, 0, 16);
 #pragma warning disable CS0618 // Type or member is obsolete
-      ICryptoTransform encryptor = null;
-      RijndaelManaged decryptCsp = new RijndaelManaged();
+      using RijndaelManaged decryptCsp = new RijndaelManaged();
       decryptCsp.Mode = CipherMode.CBC;
-      encryptor = decryptCsp.CreateDecryptor(keyRay, IVRay);
+      using ICryptoTransform encryptor = decryptCsp.CreateDecryptor(keyRay, IVRay);
 #pragma warning restore CS0618 // Type or member is obsolete
       using (MemoryStream stream = new MemoryStream())
       {
@@ -266,11 +265,11 @@ namespace Talmerex.VisualGuard.Security.ADFS
       byte[] IVRay = new byte[16];
       Array.Copy(privateCertificate, 20, IVRay, 0, 16);
 
-      AesCryptoServiceProvider aesProvider = new AesCryptoServiceProvider();
+      using (AesCryptoServiceProvider aesProvider = new AesCryptoServiceProvider())
+      {
       aesProvider.Mode = CipherMode.CBC;
 
-      ICryptoTransform encryptor = aesProvider.CreateEncryptor(keyRay, IVRay);
-
+      using (ICryptoTransform encryptor = aesProvider.CreateEncryptor(keyRay, IVRay))
       using (MemoryStream stream = new MemoryStream())
       {
         using (CryptoStream cryptoStream = new CryptoStream(stream, encryptor, CryptoStreamMode.Write))
@@ -280,6 +279,7 @@ namespace Talmerex.VisualGuard.Security.ADFS
         }
         byte[] encrypted = stream.ToArray();
         return encrypted;
+      }
       }
     }
 
@@ -291,10 +291,10 @@ namespace Talmerex.VisualGuard.Security.ADFS
       byte[] IVRay = new byte[16];
       Array.Copy(privateCertificate, 20, IVRay, 0, 16);
 
-      AesCryptoServiceProvider csp = new AesCryptoServiceProvider();
+      using (AesCryptoServiceProvider csp = new AesCryptoServiceProvider())
+      {
       csp.Mode = CipherMode.CBC;
-      ICryptoTransform encryptor = csp.CreateDecryptor(keyRay, IVRay);
-
+      using (ICryptoTransform encryptor = csp.CreateDecryptor(keyRay, IVRay))
       using (MemoryStream stream = new MemoryStream())
       {
         using (CryptoStream cryptoStream = new CryptoStream(stream, encryptor, CryptoStreamMode.Write))
@@ -305,6 +305,7 @@ namespace Talmerex.VisualGuard.Security.ADFS
         }
         string pass = System.Text.Encoding.UTF8.GetString(stream.ToArray());
         return pass;
+      }
       }
     }
     #endregion
