@@ -33,8 +33,8 @@ namespace Talmerex.VisualGuard.Security.Action
     public override void Execute(object target, VGRuntimePermission permission, object[] eventArgs, Type targetType)
     {
       VGArgumentValidation.CheckForNullReference(target, "target");
-      // Compiled lazily on first run; this check is outside the lock, so two threads may both
-      // compile and one instance replaces the other.
+      // Compiled lazily on first run; CompileScript re-checks under the lock, so only one
+      // instance is created and published.
       if (script == null)
         CompileScript();
       script.Execute(target, permission, eventArgs);
@@ -44,6 +44,8 @@ namespace Talmerex.VisualGuard.Security.Action
     {
       lock (this)
       {
+        if (script != null)
+          return;
         // The type name is prefixed with the dynamic namespace, matching how the script source is
         // expected to declare its class.
         string typename = GetFullTypeNameFromArgs(GrantedAction.Args);
@@ -78,19 +80,23 @@ namespace Talmerex.VisualGuard.Security.Action
         Assembly assembly = res.CompiledAssembly;
 
         // Compilation is valid, processes the argument
-        script = null;
+        VGDynamicScript created = null;
 
         try
         {
-          // CreateInstance returns null for an unknown type name, which makes the following
-          // Execute throw NullReferenceException; a type of the wrong kind fails the cast and is
-          // wrapped here.
-          script = (VGDynamicScript)assembly.CreateInstance(typename);
+          // CreateInstance returns null for an unknown type name, which is reported below;
+          // a type of the wrong kind fails the cast and is wrapped here.
+          created = (VGDynamicScript)assembly.CreateInstance(typename);
         }
         catch (Exception ex)
         {
           throw VGTrace.TraceExceptionIf(VGTrace.TraceVerbose, new ArgumentException(SR.RuntimeInvalidArgument(VGExecuteScriptAction.TypeNameKey), ex));
         }
+        if (created == null)
+        {
+          throw VGTrace.TraceExceptionIf(VGTrace.TraceVerbose, new ArgumentException(SR.RuntimeInvalidArgument(VGExecuteScriptAction.TypeNameKey)));
+        }
+        script = created;
       }
     }
 
@@ -259,9 +265,8 @@ namespace Talmerex.VisualGuard.Security.Action
       if (script == null)
         return SR.InvalidArgument;
 
-      // Normalizes line breaks for display; sources that already contain "\r\n" end up with
-      // "\r\r\n".
-      return script.Source.Replace("\n", "\r\n");
+      // Normalizes line breaks for display.
+      return script.Source.Replace("\r\n", "\n").Replace("\n", "\r\n");
     }
 
 
