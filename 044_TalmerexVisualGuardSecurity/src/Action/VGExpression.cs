@@ -358,9 +358,11 @@ namespace Talmerex.VisualGuard.Security.Action
 
         if (att == null)
         {
-          // Unknown names are copied back unchanged with their braces, so they remain literal text
+          // Unknown names are copied back with doubled braces, so they remain literal text
           // in the output.
-          sb.Append(expression.Substring(startArg - 1, endArg - startArg + 2));
+          sb.Append("{{");
+          sb.Append(expression.Substring(startArg, endArg - startArg));
+          sb.Append("}}");
         }
         else
         {
