@@ -133,10 +133,10 @@ namespace Talmerex.VisualGuard.Security.Action
 
 			try
 			{
-				// Properties that can hold a string (string, object) receive the raw value; every
-				// other type goes through its TypeDescriptor converter, so an int property bound
-				// to "42" becomes 42.
-				if (prop.PropertyInfo.PropertyType.IsAssignableFrom(typeof(string)))
+				// Properties that can hold a string (string, object), or values already of the
+				// property's type, receive the raw value; every other case goes through its
+				// TypeDescriptor converter, so an int property bound to "42" becomes 42.
+				if (prop.PropertyInfo.PropertyType.IsAssignableFrom(typeof(string)) || prop.PropertyInfo.PropertyType.IsInstanceOfType(value))
 				{
 					prop.SetValue(field, value);
 				}
