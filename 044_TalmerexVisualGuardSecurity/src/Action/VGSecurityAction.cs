@@ -315,9 +315,9 @@ namespace Talmerex.VisualGuard.Security.Action
 			// Upper-casing with the invariant culture keeps the prefix tests below independent of
 			// the current culture.
 			string name = assName.Name.ToUpper(CultureInfo.InvariantCulture);
-			// IndexOf must be greater than zero here, so this test matches only when the text
-			// appears after the first character, not at the start of the name.
-			if (name.IndexOf("APPDOMAINASSEMBLYLOADER") > 0) {
+			// This test matches when the text appears anywhere in the name, including at the
+			// start of the name.
+			if (name.IndexOf("APPDOMAINASSEMBLYLOADER") >= 0) {
 				return AssemblyBrowsable.No;
 			} else if (name.StartsWith("NETSTANDARD")) {
 				return AssemblyBrowsable.No;
@@ -329,7 +329,7 @@ namespace Talmerex.VisualGuard.Security.Action
 				return AssemblyBrowsable.No;
 			} else if (assName.Name == typeof(VGSecurityAction).Assembly.GetName().Name) {
 				return AssemblyBrowsable.No;
-			} else if (assName.Name.ToUpper().StartsWith("TALMEREX.VISUALGUARD.SECURITY")) {
+			} else if (name.StartsWith("TALMEREX.VISUALGUARD.SECURITY")) {
 				return AssemblyBrowsable.No;
 			} else if (!IsVisiblePublicKeyToken(assName)) {
 				return AssemblyBrowsable.No;
