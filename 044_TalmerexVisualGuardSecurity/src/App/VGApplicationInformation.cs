@@ -445,8 +445,8 @@ namespace Talmerex.VisualGuard.Security.App
 
         /// <summary>
         /// Makes a shallow copy: role ids, version, strong-name keys and the timestamp objects are
-        /// shared with the source. Profile attributes are not copied, so the clone starts with an
-        /// empty attribute list.
+        /// shared with the source. The clone gets its own attribute list holding the same profile
+        /// attributes.
         /// </summary>
         public object Clone()
         {
@@ -471,6 +471,7 @@ namespace Talmerex.VisualGuard.Security.App
             vgAi.groupSelectionMode = groupSelectionMode;
             vgAi.groupSelectionForm_DisplayMode = groupSelectionForm_DisplayMode;
             vgAi.frameworkType = frameworkType;
+            vgAi.Attributes = new List<VGApplicationProfileAttributeInformation>(lstAttributes);
 
             return vgAi;
         }
