@@ -175,8 +175,8 @@ namespace Talmerex.VisualGuard.Security.AssemblySystem.ApplicationProcessor.NetC
                 }
 
                 var assemblyName = new AssemblyName(args.Name);
-                // The path is built with a backslash, so this probe assumes Windows-style paths.
-                string finalPath = $"{this.Domain.BaseDirectory}\\{assemblyName.Name}.dll";
+                // The path is built with the platform's directory separator.
+                string finalPath = Path.Combine(this.Domain.BaseDirectory, $"{assemblyName.Name}.dll");
 
                 if (File.Exists(finalPath))
                 { 
@@ -501,7 +501,7 @@ namespace Talmerex.VisualGuard.Security.AssemblySystem.ApplicationProcessor.NetC
                 {
                     actionTransferMemberAccess = VGActionTransferMemberAccess.Private;
                 }
-                else if (fieldInfo.IsFamilyAndAssembly)
+                else if (fieldInfo.IsFamilyOrAssembly)
                 {
                     actionTransferMemberAccess = VGActionTransferMemberAccess.InternalProtected;
                 }
@@ -568,10 +568,9 @@ namespace Talmerex.VisualGuard.Security.AssemblySystem.ApplicationProcessor.NetC
                 }
 
                 VGActionTransferMemberAccess actionTransferMemberAccess = VGActionTransferMemberAccess.Public;
-                // The parameterless GetSetMethod returns only a public setter. A null therefore
-                // means either read-only or non-public set, both reported as None, so the
-                // non-public branches below never match.
-                var ponctualMethod = propertyInfo.GetSetMethod();
+                // GetSetMethod(true) returns public and non-public setters. A null therefore
+                // means the property is read-only, reported as None.
+                var ponctualMethod = propertyInfo.GetSetMethod(true);
                 if (ponctualMethod == null)
                 {
                     actionTransferMemberAccess = VGActionTransferMemberAccess.None;
@@ -584,7 +583,7 @@ namespace Talmerex.VisualGuard.Security.AssemblySystem.ApplicationProcessor.NetC
                 {
                     actionTransferMemberAccess = VGActionTransferMemberAccess.Public;
                 }
-                else if (ponctualMethod.IsFamilyAndAssembly)
+                else if (ponctualMethod.IsFamilyOrAssembly)
                 {
                     actionTransferMemberAccess = VGActionTransferMemberAccess.InternalProtected;
                 }
