@@ -19,8 +19,8 @@ namespace Talmerex.VisualGuard.Security.Authentication
         private const byte Version = 1;
 
         /// <summary>
-        /// A shared System.Random is not thread safe; concurrent CreateHash calls can corrupt its
-        /// state. It picks only the iteration count, while the salt comes from a cryptographic
+        /// A shared System.Random is not thread safe, so every use of it takes a lock on it.
+        /// It picks only the iteration count, while the salt comes from a cryptographic
         /// generator.
         /// </summary>
         private static readonly Random _random = new Random();
@@ -147,7 +147,11 @@ namespace Talmerex.VisualGuard.Security.Authentication
         {
             // Randomly pick one from enum values
             VGPBKDF2HashIteration[] values = (VGPBKDF2HashIteration[])Enum.GetValues(typeof(VGPBKDF2HashIteration));
-            int index = _random.Next(values.Length);
+            int index;
+            lock (_random)
+            {
+                index = _random.Next(values.Length);
+            }
             // Assumes every enum value fits in a byte, as it is stored in one header byte.
             return (byte)values[index];
         }
