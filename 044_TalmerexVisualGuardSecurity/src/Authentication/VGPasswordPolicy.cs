@@ -127,13 +127,18 @@ namespace Talmerex.VisualGuard.Security.Authentication
             // A null pattern skips the regex check; an empty pattern is still compiled and tested.
             if (passwordPolicyData.PasswordValidation != null)
             {
-                // The compiled regex is built lazily and outside the lock, so two threads may both
-                // build one; either result matches the same pattern.
-                if (validationRule == null)
-                    validationRule = new Regex(passwordPolicyData.PasswordValidation, RegexOptions.Compiled);
+                // The compiled regex is built lazily under the lock, from the pattern current at
+                // that time, so a reload cannot leave a rule for an old pattern cached.
+                Regex rule;
+                lock (this)
+                {
+                    if (validationRule == null && passwordPolicyData.PasswordValidation != null)
+                        validationRule = new Regex(passwordPolicyData.PasswordValidation, RegexOptions.Compiled);
+                    rule = validationRule;
+                }
 
                 // Verifies it passes the password validation rules.
-                if (!validationRule.IsMatch(plaintextPassword))
+                if (rule != null && !rule.IsMatch(plaintextPassword))
                 {
                     // A regex miss reports the same complexity flag as too few special characters,
                     // so callers cannot tell the two apart.
