@@ -91,7 +91,7 @@ namespace Talmerex.VisualGuard.Security.Common.Crypto
 			}
 			else if (this.Algorithm == VGCryptoAlgorithm.TripleDES)
 			{
-				return "AES "+ this.KeySize.ToString() + " Bits";
+				return "TripleDES "+ this.KeySize.ToString() + " Bits";
 
 			}
 			else if (this.Algorithm == VGCryptoAlgorithm.AES)
