@@ -122,18 +122,22 @@ namespace Talmerex.VisualGuard.Security.Common.Crypto
             }
             internal static string DecryptBasicString(byte[] data)
             {
-                VGICrypto cryptoProvider = GetNewCrypto();
-                byte[] decryptedArray = cryptoProvider.Decrypt(data);
+                using (VGICrypto cryptoProvider = GetNewCrypto())
+                {
+                    byte[] decryptedArray = cryptoProvider.Decrypt(data);
 
-                return _encoding.GetString(decryptedArray);
+                    return _encoding.GetString(decryptedArray);
+                }
             }
 
             internal static byte[] EncryptBasicString(string text)
             {
                 byte[] data = _encoding.GetBytes(text);
 
-                VGICrypto cryptoProvider = GetNewCrypto();
-                return cryptoProvider.Encrypt(data);
+                using (VGICrypto cryptoProvider = GetNewCrypto())
+                {
+                    return cryptoProvider.Encrypt(data);
+                }
             }
 
             internal static byte[] Encrypt(byte[] data, VGICryptoProvider vgCrypto)
