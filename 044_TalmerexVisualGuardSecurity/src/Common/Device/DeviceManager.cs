@@ -21,19 +21,31 @@ namespace Talmerex.VisualGuard.Security.Common.Device
                 List<NetworkInterface> networkInterfaces = new List<NetworkInterface>(NetworkInterface.GetAllNetworkInterfaces());
 
                 NetworkInterface currentInterface = null;
+                string currentAddress = null;
 
                 foreach (NetworkInterface networkInterface in networkInterfaces)
                 {
-                    if (networkInterface.OperationalStatus == OperationalStatus.Up)
+                    if (networkInterface.OperationalStatus == OperationalStatus.Up
+                        && networkInterface.NetworkInterfaceType != NetworkInterfaceType.Loopback
+                        && networkInterface.NetworkInterfaceType != NetworkInterfaceType.Tunnel)
                     {
-                        currentInterface = networkInterface;
-                        break;
+                        foreach (UnicastIPAddressInformation unicast in networkInterface.GetIPProperties().UnicastAddresses)
+                        {
+                            if (!unicast.Address.IsIPv6LinkLocal && !unicast.Address.ToString().StartsWith("169.254."))
+                            {
+                                currentInterface = networkInterface;
+                                currentAddress = unicast.Address.ToString();
+                                break;
+                            }
+                        }
+                        if (currentInterface != null)
+                            break;
                     }
                 }
 
                 if (currentInterface != null)
                 {
-                    deviceInfo.IPAddress = currentInterface.GetIPProperties().UnicastAddresses[0].Address.ToString();
+                    deviceInfo.IPAddress = currentAddress;
                     deviceInfo.MACAddress = currentInterface.GetPhysicalAddress().ToString();
                 }
 
