@@ -21,7 +21,7 @@ namespace Talmerex.VisualGuard.Security.Common
             if (source == null) throw new ArgumentNullException("source");
             if (progress == null) throw new ArgumentNullException("progress");
             int count = 0;
-            int? totalCount = 0;
+            int? totalCount = null;
 
             var start = DateTime.Now;
 
@@ -49,7 +49,7 @@ namespace Talmerex.VisualGuard.Security.Common
                     var elapsed = DateTime.Now - start;
                     double avgSeconds = elapsed.TotalSeconds / count;
 
-                    int remaining = total - count;
+                    int remaining = total < 0 ? 0 : total - count;
                     var remainingTime = TimeSpan.FromSeconds(avgSeconds * remaining);
 
                     progress.Title = progressCallback(count, total, elapsed, remainingTime);
