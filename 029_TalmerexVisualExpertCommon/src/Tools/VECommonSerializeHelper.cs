@@ -209,7 +209,8 @@ namespace Talmerex.VisualExpert.Common.Tools
             using (MemoryStream memoryStream = new MemoryStream(data))
             {
                 // The bitmap is copied so that it does not depend on the stream once it is closed.
-                return new Bitmap(Image.FromStream(memoryStream));
+                using (Image image = Image.FromStream(memoryStream))
+                    return new Bitmap(image);
             }
         }
 

@@ -44,8 +44,10 @@ namespace Talmerex.VisualGuard.Security.Common.PlatformPlugIns
             {
                 // The decoded image is copied into a new Bitmap before the stream closes, because
                 // an image from FromStream needs its stream kept open.
-                var img = Image.FromStream(stream);
-                image = new Bitmap(img);
+                using (var img = Image.FromStream(stream))
+                {
+                    image = new Bitmap(img);
+                }
             }
 
             return image;
