@@ -22,7 +22,7 @@ namespace Talmerex.VisualGuard.Security.Common
                 SecurityIdentifier worldSid = new SecurityIdentifier(WellKnownSidType.WorldSid, null);
                 FileSecurity fileSecurity = fileInfo.GetAccessControl();
                 CanonicalizeDacl(fileSecurity);
-                fileSecurity.AddAccessRule(new FileSystemAccessRule(worldSid, FileSystemRights.FullControl, AccessControlType.Allow));
+                fileSecurity.AddAccessRule(new FileSystemAccessRule(worldSid, FileSystemRights.Read, AccessControlType.Allow));
                 fileInfo.SetAccessControl(fileSecurity);
             }
             catch (Exception e)
@@ -43,7 +43,7 @@ namespace Talmerex.VisualGuard.Security.Common
                 SecurityIdentifier worldSid = new SecurityIdentifier(WellKnownSidType.WorldSid, null);
                 DirectorySecurity dirSecurity = dirInfo.GetAccessControl();
                 CanonicalizeDacl(dirSecurity);
-                dirSecurity.AddAccessRule(new FileSystemAccessRule(worldSid, FileSystemRights.FullControl, AccessControlType.Allow));
+                dirSecurity.AddAccessRule(new FileSystemAccessRule(worldSid, FileSystemRights.ReadAndExecute, AccessControlType.Allow));
                 dirInfo.SetAccessControl(dirSecurity);
             }
             catch (Exception e)
