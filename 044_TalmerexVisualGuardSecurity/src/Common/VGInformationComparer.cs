@@ -64,9 +64,8 @@ namespace Talmerex.VisualGuard.Security.Common {
 				else compare = CompareByTimeStampDesc;
 				return;
 			case "RepositoryId":
-				// RepositoryId sets an ordinal comparison here, but the RepositoryId methods pass
-				// only ignoreCase to string.Compare, which compares by current culture, so this
-				// value has no effect on them.
+				// RepositoryId sets an ordinal comparison here, which the RepositoryId methods pass
+				// to string.Compare.
 				stringComparison = ignoreCase ? System.StringComparison.OrdinalIgnoreCase : StringComparison.Ordinal;
 				if (sortDirection == ListSortDirection.Ascending) compare = CompareByRepositoryIdAsc;
 				else compare = CompareByRepositoryIdDesc;
@@ -130,13 +129,12 @@ namespace Talmerex.VisualGuard.Security.Common {
 		}
 
 		private int CompareByRepositoryIdAsc(VGIInformation x, VGIInformation y) {
-			// The bool overload compares by current culture, unlike the ordinal stringComparison
-			// set for this field.
-			return string.Compare(x.RepositoryId, y.RepositoryId, ignoreCase);
+			// Uses the ordinal stringComparison set for this field.
+			return string.Compare(x.RepositoryId, y.RepositoryId, stringComparison);
 		}
 
 		private int CompareByRepositoryIdDesc(VGIInformation x, VGIInformation y) {
-			return string.Compare(y.RepositoryId, x.RepositoryId, ignoreCase);
+			return string.Compare(y.RepositoryId, x.RepositoryId, stringComparison);
 		}
 
 		public int Compare(VGIInformation x, VGIInformation y) {
