@@ -112,8 +112,8 @@ namespace Talmerex.VisualGuard.Security.Common
 		/// <returns>The <see cref="VGIInformation"/>.</returns>
 		public VGIInformation Get(Guid id, bool useCacheDuration)
 		{
-			// useCacheDuration is not passed on: true is always used.
-			return Get(id.ToString(), true);
+			// useCacheDuration is passed on to the string overload.
+			return Get(id.ToString(), useCacheDuration);
 		}
 
 		/// <summary>
@@ -159,7 +159,7 @@ namespace Talmerex.VisualGuard.Security.Common
 			{
 				// A cache hit is checked against the database, which may report the item deleted
 				// or changed since it was cached.
-				switch (IsItemChanged(information))
+				switch (IsItemChanged(information, useCacheDuration))
 				{
 					case VGInformationChangeAction.Deleted:
 						_cachedItems.Remove(id);
@@ -308,9 +308,9 @@ namespace Talmerex.VisualGuard.Security.Common
 			{
 				itemDb = GetFromDB(item.Id.ToString());
 			}
-			catch (Exception)
+			catch (VGItemNotFoundException)
 			{
-				// Any failure to read, not only not-found, is reported as Deleted.
+				// Only a not-found read is reported as Deleted; other failures propagate.
 				return VGInformationChangeAction.Deleted;
 			}
 
@@ -421,6 +421,7 @@ namespace Talmerex.VisualGuard.Security.Common
 		/// </summary>
 		public virtual void Dispose() {
 			// Only the cache reference is released; the connection is left to its owner.
+			_disposed = true;
 			_cachedItems = null;
 		}
 	}
