@@ -93,7 +93,7 @@ namespace Talmerex.VisualGuard.Security.Common
                         }
                     }
 
-                    if (1000 < TotalStep)
+                    if (1000 < TotalStep || DisplayRemainingTime)
                         return string.Format("{0} ( {1} / {2} ) {3}", Title, CurrentStep, TotalStep, lRemainingTime);
                 }
                 catch (Exception e)
@@ -118,14 +118,18 @@ namespace Talmerex.VisualGuard.Security.Common
                 TimeSpan elapsed = _stopwatch.Elapsed;
 
                 //ETA lissée : (délai par pas entre les 2 derniers appels, moyenné exponentiellement - poids 20% sur l'instant présent)
-                if (_lastStep > 0) //(le temps de départ fausse le premier résultat)
+                int currentStep = CurrentStep;
+                if (_lastStep > 0 && currentStep > _lastStep) //(le temps de départ fausse le premier résultat)
                 {
-                    double instantSeconds = (elapsed - _lastElapsed).TotalSeconds;
+                    double instantSeconds = (elapsed - _lastElapsed).TotalSeconds / (currentStep - _lastStep);
                     if (_smoothedStepSeconds == 0) _smoothedStepSeconds = instantSeconds; //(valeur initiale)
                     else _smoothedStepSeconds = _smoothedStepSeconds * 0.8 + instantSeconds * 0.2;
                 }
-                _lastStep = CurrentStep;
-                _lastElapsed = elapsed;
+                if (currentStep != _lastStep)
+                {
+                    _lastStep = currentStep;
+                    _lastElapsed = elapsed;
+                }
 
                 int remainingSteps = TotalStep - CurrentStep;
 
@@ -188,6 +192,9 @@ namespace Talmerex.VisualGuard.Security.Common
         public void Reset()
         {
             _stopwatch.Reset();
+            _lastStep = 0;
+            _lastElapsed = TimeSpan.Zero;
+            _smoothedStepSeconds = 0;
 
             CurrentStep = 0;
             TotalStep = 0;
