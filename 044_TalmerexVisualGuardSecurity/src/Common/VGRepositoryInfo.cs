@@ -566,7 +566,7 @@ namespace Talmerex.VisualGuard.Security.Common
 		/// </summary>
 		public void CheckVersion()
 		{
-			if (repositoryVersion < this.MinimumSupportedRuntimeVersion)
+			if (VGProductInformation.Version < this.MinimumSupportedRuntimeVersion)
 				throw VGTrace.TraceExceptionIf(VGTrace.TraceWarning, new VGRepositoryVersionNotSupportedException(SR.ExceptionVersionNotSupportedByRepository (this.minimumSupportedVersion.ToString())));
 		}
 
@@ -810,6 +810,7 @@ namespace Talmerex.VisualGuard.Security.Common
 			result.useUpdateMethod = this.useUpdateMethod;
 			result.migrationCode = this.migrationCode;
 			result.tokenDuration = this.tokenDuration;
+			result.cacheDuration = this.cacheDuration;
 			result.GroupDisplayInfo = this.GroupDisplayInfo;
 			result.IsAllowedMultiUserProfile = this.isAllowedMultiUserProfile;
 			result.workFlowData = this.WorkFlowData;
