@@ -213,12 +213,12 @@ namespace Talmerex.VisualGuard.Security.Common
             IdentifierAuthority identifierAuthority =
                 (IdentifierAuthority)(
                   (long)(
-                          ((int)(binaryForm[offset + 2]) << 8) +
-                          ((int)(binaryForm[offset + 3])) +
-                          ((int)(binaryForm[offset + 4]) << 24) +
-                          ((int)(binaryForm[offset + 5]) << 16) +
-                          ((int)(binaryForm[offset + 6]) << 8) +
-                          (int)(binaryForm[offset + 7])
+                          ((long)(binaryForm[offset + 2]) << 40) +
+                          ((long)(binaryForm[offset + 3]) << 32) +
+                          ((long)(binaryForm[offset + 4]) << 24) +
+                          ((long)(binaryForm[offset + 5]) << 16) +
+                          ((long)(binaryForm[offset + 6]) << 8) +
+                          (long)(binaryForm[offset + 7])
                         )
                 );
 
@@ -348,7 +348,10 @@ namespace Talmerex.VisualGuard.Security.Common
 
 		public static VGSecurityIdentifier GetCurrent()
 		{
-			return new VGWindowsIdentity(WindowsIdentity.GetCurrent()).SecurityIdentifier;
+			using (WindowsIdentity identity = WindowsIdentity.GetCurrent())
+			{
+				return new VGWindowsIdentity(identity).SecurityIdentifier;
+			}
 		}
 
 		/// <summary>
