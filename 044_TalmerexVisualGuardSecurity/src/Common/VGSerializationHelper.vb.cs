@@ -266,8 +266,7 @@ namespace Talmerex.VisualGuard.Security.Common
 						{
 							if (File.Exists(filePath))
 							{
-								File.Delete(filePath);
-								VGTrace.WriteVerbose("Deleted actual migration file " + filePath + ".", ClassName, "GetMigrationFilePath");
+								VGTrace.WriteVerbose("Actual migration file " + filePath + " is kept.", ClassName, "GetMigrationFilePath");
 							}
 						}
 						catch (Exception exception)
