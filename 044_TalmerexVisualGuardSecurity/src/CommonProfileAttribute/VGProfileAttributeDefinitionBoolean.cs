@@ -45,7 +45,9 @@ namespace Talmerex.VisualGuard.Security.CommonProfileAttribute
 
 	  try
 	  {
-		value = Parse(value);
+		bool b;
+		if (!bool.TryParse(Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture), out b))
+		  throw new FormatException();
 		return true;
 	  }
 	  catch
