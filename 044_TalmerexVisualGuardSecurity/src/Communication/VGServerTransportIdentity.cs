@@ -41,8 +41,10 @@ namespace Talmerex.VisualGuard.Security.Communication
             {
                 this.userId = VGDatabaseHelper.ConvertNameToId(identity.Name);
             }
-
-            this.userId = identity.Name.ToLower(CultureInfo.InvariantCulture);
+            else
+            {
+                this.userId = identity.Name.ToLower(CultureInfo.InvariantCulture);
+            }
         }
 
         public VGServerTransportIdentity(WindowsIdentity identity)
