@@ -76,7 +76,7 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.Cache
 
                 // With a 30-second duration, a statistic read at 10:00:00 is reported as needing a
                 // refresh after 10:00:30.
-                return _lastStatsUpdate + _duration < DateTime.Now;
+                return _duration != TimeSpan.MaxValue && _lastStatsUpdate + _duration < DateTime.Now;
             }
 
         }
@@ -321,7 +321,7 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.Cache
 
             // Auto cleanup runs at most once per duration and only when at least 500 entries are
             // held; a small cache just restarts the timer.
-            if (DateTime.Now < _lastAutoCleanup + _duration)
+            if (_duration == TimeSpan.MaxValue || DateTime.Now < _lastAutoCleanup + _duration)
             {
                 VGTrace.WriteVerbose("AutoCleanUp() type: " + typeof(T).FullName + "\t Return because the time is not come",
                 ClassName, "AutoCleanUp");
