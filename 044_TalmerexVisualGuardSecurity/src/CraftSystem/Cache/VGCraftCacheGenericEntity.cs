@@ -71,7 +71,7 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.cache
 
                 // With a 30 second duration, a statistic set at 10:00:00 is stale from just after
                 // 10:00:30.
-                return _lastStatsUpdate + this._duration < DateTime.Now;
+                return DateTime.Now - _lastStatsUpdate > this._duration;
             }
         }
 
@@ -307,7 +307,7 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.cache
 
             // Sweeps are spaced at least one Duration apart. The time is checked again under LOCK,
             // so only one caller starts the task.
-            if (DateTime.Now < _lastAutoCleanup + this._duration)
+            if (DateTime.Now - _lastAutoCleanup < this._duration)
             {
                 VGTrace.WriteVerbose("VGCraftCacheGenericEntity->AutoCleanUp() type: {0}\t Return because the time is not come", typeof(T).FullName);
                 return;
@@ -329,7 +329,7 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.cache
             }
             lock (LOCK)
             {
-                if (DateTime.Now < _lastAutoCleanup + this._duration)
+                if (DateTime.Now - _lastAutoCleanup < this._duration)
                 {
                     return;
                 }
@@ -354,14 +354,13 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.cache
                 {
                     return;
                 }
-                // An entry stamped with DateTime.MaxValue would overflow when Duration is added;
-                // the catch below then ends the sweep for all remaining keys.
+                // An entry stamped with DateTime.MaxValue has a negative age, so it is always kept.
                 foreach (String strKey in new List<String>(this._cacheList.Keys))
                 {
                     VGCachedObj<T> cachedObj;
                     if (this._cacheList.TryGetValue(strKey, out cachedObj))
                     {
-                        if (DateTime.Now < cachedObj.CachedTime + duration)
+                        if (DateTime.Now - cachedObj.CachedTime < duration)
                         {
                             continue;
                         }
