@@ -957,9 +957,13 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.cache
 
         public VGModuleInformation UpdateModule(VGModuleInformation module, Boolean isModuleDataNeeded)
         {
-            // The argument is cached under its current name before the storage update runs.
-            this.Cache.ModuleInformation.Set(module, module.Name);
+            // The stored result is cached under its name after the storage update runs; any entry
+            // cached for the same Id under another name is removed first.
             VGModuleInformation updatedModule= _connection.UpdateModule(module, isModuleDataNeeded);
+            VGModuleInformation cachedModule = this.Cache.ModuleInformation.GetEntityById(module.Id);
+            if (cachedModule != null)
+                this.Cache.ModuleInformation.Remove(cachedModule.Name);
+            this.Cache.ModuleInformation.Set(updatedModule, updatedModule.Name);
             
             return updatedModule;
         }
@@ -1026,7 +1030,7 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.cache
             VGProfileAttributeInformation createdProfileAttribute= _connection.CreateProfileAttribute(profileAttribute);
             // The created attribute is cached under its Id as assigned by storage.
             Cache.ProfileAttributes.Set(createdProfileAttribute, createdProfileAttribute.Id);         
-            return profileAttribute;
+            return createdProfileAttribute;
         }
 
         public VGProfileAttributeInformation UpdateProfileAttribute(VGProfileAttributeInformation profileAttribute)
@@ -1038,13 +1042,14 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.cache
 
         public VGProfileAttributeInformation GetProfileAttributById(Guid profileAttributeId)
         {
-            // On a miss the attribute is loaded and cached under res.Id. A null result would throw
-            // at res.Id, unlike the group and identity lookups, which test for null first.
+            // On a miss the attribute is loaded and cached under res.Id. A null result is not
+            // cached, as in the group and identity lookups, which test for null first.
             VGProfileAttributeInformation res = Cache.ProfileAttributes.Get(profileAttributeId);
             if (res == null)
             {
                 res = _connection.GetProfileAttributById(profileAttributeId);
-                Cache.ProfileAttributes.Set(res, res.Id);
+                if (res != null)
+                    Cache.ProfileAttributes.Set(res, res.Id);
             }
             return res;      
         }
