@@ -1368,8 +1368,9 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.Cache
         public VGModuleInformation UpdateModule(VGModuleInformation module,
             Boolean isModuleDataNeeded)
         {
-            Cache.ModuleInformation.Set(module, module.Name) ;
-            return _connection.UpdateModule(module ,isModuleDataNeeded);
+            VGModuleInformation result = _connection.UpdateModule(module ,isModuleDataNeeded);
+            Cache.ModuleInformation.Set(result, result.Name) ;
+            return result;
         }
 
         public VGModuleInformation GetModuleById(Guid moduleId , 
@@ -1436,7 +1437,7 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.Cache
         {
             var resultant = _connection.CreateProfileAttribute(profileAttribute);
             Cache.ProfileAttributes.Set(resultant, resultant.Id);
-            return  profileAttribute ;
+            return  resultant ;
         }
 
         public VGProfileAttributeInformation UpdateProfileAttribute(VGProfileAttributeInformation profileAttribute)
@@ -1454,7 +1455,7 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.Cache
             if (result == null)
             {
                 result = _connection.GetProfileAttributById(profileAttributeId);
-                Cache.ProfileAttributes.Set(result, result.Id);
+                if (result != null) Cache.ProfileAttributes.Set(result, result.Id);
             }
             return result;
 
