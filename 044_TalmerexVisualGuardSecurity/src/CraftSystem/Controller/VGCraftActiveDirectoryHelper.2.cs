@@ -99,7 +99,8 @@ public class VGCraftActiveDirectoryHelper
                     // identity, compared case-insensitively.
                     if ("IIS APPPOOL".ToLower() != Environment.UserDomainName.ToLower())
                     {
-                        foreach (System.DirectoryServices.ActiveDirectory.Domain item2 in Forest.GetCurrentForest().Domains)
+                        using Forest currentForest = Forest.GetCurrentForest();
+                        foreach (System.DirectoryServices.ActiveDirectory.Domain item2 in currentForest.Domains)
                         {
                             // Forest domains are tagged with LOCAL_FOREST rather than a stored id,
                             // so later searches open them straight from their path.
@@ -254,7 +255,7 @@ public class VGCraftActiveDirectoryHelper
         }
         else
         {
-            Forest currentForest = Forest.GetCurrentForest();
+            using Forest currentForest = Forest.GetCurrentForest();
             DirEntry = currentForest.RootDomain.GetDirectoryEntry();
         }
         List<VGActiveDirectoryEntity> lst_Entities = new List<VGActiveDirectoryEntity>();
@@ -403,7 +404,7 @@ public class VGCraftActiveDirectoryHelper
             #endregion
 
             #region LDAP
-            DirectorySearcher objSearcher = new DirectorySearcher(DirEntry);
+            using DirectorySearcher objSearcher = new DirectorySearcher(DirEntry);
             string strFilter = GetSearchFilterString(selectedSearchFilter, strTextToSearch);
             if (!string.IsNullOrEmpty(strFilter))
             {
@@ -417,7 +418,7 @@ public class VGCraftActiveDirectoryHelper
                 // A page size asks the server for results in pages, so searches are not cut off at
                 // the server's size limit; it does not touch the caller's paging.
                 objSearcher.PageSize = 1000;
-                SearchResultCollection objResults = objSearcher.FindAll();
+                using SearchResultCollection objResults = objSearcher.FindAll();
                 // TotalRecords counts all matches, not just the returned page.
                 iTotalRecords = objResults.Count;
                 int iCount = 0;
