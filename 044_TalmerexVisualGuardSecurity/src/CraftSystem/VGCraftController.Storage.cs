@@ -24,7 +24,7 @@ namespace Talmerex.VisualGuard.Security.CraftSystem
         public VGActiveDirectoryForest GetCurrentForest()
         {
             Administration.CheckReadDomain();
-            System.DirectoryServices.ActiveDirectory.Forest forest = System.DirectoryServices.ActiveDirectory.Forest.GetCurrentForest();
+            using System.DirectoryServices.ActiveDirectory.Forest forest = System.DirectoryServices.ActiveDirectory.Forest.GetCurrentForest();
             return new VGActiveDirectoryForest { Name = forest.Name };
         }
 

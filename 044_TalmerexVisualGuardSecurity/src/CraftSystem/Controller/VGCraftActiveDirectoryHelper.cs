@@ -255,7 +255,9 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.Controller
                                             // name.
                                             var vgDomain = GetVGDomain(_domainKey, activeDirectoryDomain);
                                             VGTrace.WriteVerbose("Adding domain " + _domainKey + " in cache", ClassName, "LoadDomains");
-                                            _domainsCache.Add(_domainKey, vgDomain);
+                                            var updatedCache = new Dictionary<string, VGDomainInformation>(_domainsCache);
+                                            updatedCache.Add(_domainKey, vgDomain);
+                                            _domainsCache = updatedCache;
                                         }
                                     }
                                 }
@@ -555,21 +557,23 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.Controller
                             VGTrace.WriteVerbose($"Current Forest Domain not found in cache. Getting Current Forest", ClassName, "FindActiveDirectoryDomains");
 
                             var curentForest = System.DirectoryServices.ActiveDirectory.Forest.GetCurrentForest();
-
-                            if (curentForest == null)
+                            using (curentForest)
                             {
-                                throw new VGInvalidOperationException("Current Forest not found is NULL");
-                            }
-                            VGTrace.WriteVerbose("CurrentForest found with name : " + curentForest.Name + ".", ClassName, "FindActiveDirectoryDomains");
-                            var activeDirectoryContext = new VGActiveDirectoryContext();
-                            var forestDomains = activeDirectoryContext.GetForestDomains(curentForest);
-                            if (forestDomains != null && 0 < forestDomains.Count)
-                            {
-                                VGTrace.WriteVerbose($"Current Forest: {curentForest.Name} has {forestDomains.Count} domains", ClassName, "FindActiveDirectoryDomains");
-                                foreach (var ad in forestDomains)
+                                if (curentForest == null)
                                 {
-                                    _controller.Cache.ActiveDomain.Set(ad, ad.DomainId);
-                                    activeDomains.Add(ad);
+                                    throw new VGInvalidOperationException("Current Forest not found is NULL");
+                                }
+                                VGTrace.WriteVerbose("CurrentForest found with name : " + curentForest.Name + ".", ClassName, "FindActiveDirectoryDomains");
+                                var activeDirectoryContext = new VGActiveDirectoryContext();
+                                var forestDomains = activeDirectoryContext.GetForestDomains(curentForest);
+                                if (forestDomains != null && 0 < forestDomains.Count)
+                                {
+                                    VGTrace.WriteVerbose($"Current Forest: {curentForest.Name} has {forestDomains.Count} domains", ClassName, "FindActiveDirectoryDomains");
+                                    foreach (var ad in forestDomains)
+                                    {
+                                        _controller.Cache.ActiveDomain.Set(ad, ad.DomainId);
+                                        activeDomains.Add(ad);
+                                    }
                                 }
                             }
                         }
@@ -639,7 +643,7 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.Controller
         {
             VGCraftFinderParams<VGActiveDirectoryEntryFinder> param = new VGCraftFinderParams<VGActiveDirectoryEntryFinder>(VGActiveDirectoryEntryFinder.Default);
             param.Set(VGCraftFinderSubParams.GetActiveDirectoryILocation(location));
-            param.Set(VGCraftFinderSubParams.GetActiveDirectoryFilter(VGActiveDirectorySearch.SearchFilter.SearchUser_Exact));
+            param.Set(VGCraftFinderSubParams.GetActiveDirectoryFilter(searchFilter));
             param.Set(VGCraftFinderSubParams.GetPageIndex(pageIndex));
             param.Set(VGCraftFinderSubParams.GetPageSize(pageSize));
             param.Set(VGCraftFinderSubParams.GetEntityName(searchPattern));

@@ -290,7 +290,7 @@ namespace Talmerex.VisualGuard.Security.Domain.ActiveDirectory
             {
                 // With no location given, the search runs from the current forest's root domain,
                 // using the process identity.
-                var forest = Forest.GetCurrentForest();
+                using var forest = Forest.GetCurrentForest();
                 var forestRootDomain = forest.RootDomain;
                 searchDomain = ((ActiveDirectoryPartition)forestRootDomain).GetDirectoryEntry();
             }
