@@ -140,9 +140,8 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.controller
 
             foreach (VGIPermissionSetInformation set in permissionSet.Values)
             {
-                // The test reads PermissionSets while the loop walks GrantedPermissionSets, so a
-                // set whose PermissionSets is empty keeps its GrantedPermissionSets unchanged.
-                if (set.PermissionSets.Length != 0)
+                // Granted permission sets are remapped onto their copies in the new version.
+                if (set.GrantedPermissionSets.Length != 0)
                 {
                     System.Collections.Generic.List<VGPermissionSet> sets = new System.Collections.Generic.List<VGPermissionSet>(set.GrantedPermissionSets.Length);
 
