@@ -1360,11 +1360,11 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.controller
             Dictionary<string, VGAuditHierarchyItem> resultItems = new Dictionary<string, VGAuditHierarchyItem>();
 
             VGPermissionSet ps = this._controller.Connection.GetPermissionSet(permissionSetId);            
-            Membership.VGPermissionSet rootPS = new Membership.VGPermissionSet(ps);
             if (ps == null)
             {
                 throw new VGInvalidActionException("Could not find permissionSet with this id->" + permissionSetId);
             }
+            Membership.VGPermissionSet rootPS = new Membership.VGPermissionSet(ps);
 
             //Create root item
             string permissionSetId2 = rootPS.Id.ToString();
@@ -1708,13 +1708,13 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.controller
                     if (!lstPermissionSetsCache.ContainsKey(psId))
                     {
                         VGPermissionSet tempPS = Controller.Connection.GetPermissionSet(psId);
-                        if (!lstPermissionSetsCache.ContainsKey(psId))
+                        if (tempPS != null && !lstPermissionSetsCache.ContainsKey(tempPS.Id))
                         {
                             lstPermissionSetsCache.Add(tempPS.Id, tempPS);
                         }
                     }
                 }
-                ps = lstPermissionSetsCache[psId];
+                lstPermissionSetsCache.TryGetValue(psId, out ps);
             }
             else
             {
@@ -1731,7 +1731,10 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.controller
                     catch (Exception)
                     { }
                 }
-                ps = lstPermissionSetsCache[psId];
+                else
+                {
+                    ps = lstPermissionSetsCache[psId];
+                }
             }
 
             return ps;
