@@ -1519,7 +1519,7 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.Controller
 				{
 					VGPermissionSetInfo psInfo = null;
 
-					// A permission-set lookup that throws is swallowed, leaving psInfo null so
+					// A permission-set lookup that throws is traced, leaving psInfo null so
 					// that set is skipped.
 					if (!lstPermissionSets.ContainsKey(psId))
 					{
@@ -1528,8 +1528,10 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.Controller
 							psInfo = Controller.Connection.GetPermissionSet(psId);
 							lstPermissionSets.Add(psInfo.Id, psInfo);
 						}
-						catch
+						catch (Exception exc)
 						{
+							VGTrace.TraceException(exc);
+							psInfo = null;
 						}
 					}
 					else
@@ -1583,12 +1585,12 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.Controller
 			Dictionary<string, VGAuditHierarchyItem> resultItems = new Dictionary<string, VGAuditHierarchyItem>();
 
 			VGPermissionSetInfo permissionSet = _controller.Connection.GetPermissionSet(permissionSetId);
-			VGPermissionSet ps = new VGPermissionSet(permissionSet);
-
 			if (permissionSet == null)
 			{
 				throw new VGInvalidActionException("Could not find permissionSet with this id->" + permissionSetId);
 			}
+
+			VGPermissionSet ps = new VGPermissionSet(permissionSet);
 
 			string psId = ps.Id.ToString();
 			string psName = ps.Name;
@@ -1997,14 +1999,14 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.Controller
 					if (!lstPermissionSetsCache.ContainsKey(psId))
 					{
 						VGPermissionSetInfo newPermSet = this.Controller.Connection.GetPermissionSet(psId);
-						if (!lstPermissionSetsCache.ContainsKey(psId))
+						if (newPermSet != null && !lstPermissionSetsCache.ContainsKey(newPermSet.Id))
 						{
 							lstPermissionSetsCache.Add(newPermSet.Id, newPermSet);
 						}
 					}
 				}
 
-				permSetInfos = lstPermissionSetsCache[psId];
+				lstPermissionSetsCache.TryGetValue(psId, out permSetInfos);
 			}
 			else
 			{
@@ -2015,8 +2017,9 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.Controller
 						permSetInfos = Controller.Connection.GetPermissionSet(psId);
 						lstPermissionSetsCache.Add(permSetInfos.Id, permSetInfos);
 					}
-					catch (Exception)
+					catch (Exception exc)
 					{
+						VGTrace.TraceException(exc);
 					}
 				}
 
