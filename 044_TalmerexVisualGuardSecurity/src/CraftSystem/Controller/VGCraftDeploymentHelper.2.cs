@@ -62,11 +62,19 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.controller
             // can be returned inside the request rather than as a path.
             string deploymentFile = Path.GetTempFileName();
 
-            deploymentExecutor.CreateDeploymentFile(deploymentFile, actionsList, options);
+            byte[] fileData;
+            try
+            {
+                deploymentExecutor.CreateDeploymentFile(deploymentFile, actionsList, options);
 
-            // The whole package is loaded into memory, so its size is bounded by what a byte array
-            // can hold.
-            byte[] fileData = File.ReadAllBytes(deploymentFile);
+                // The whole package is loaded into memory, so its size is bounded by what a byte array
+                // can hold.
+                fileData = File.ReadAllBytes(deploymentFile);
+            }
+            finally
+            {
+                File.Delete(deploymentFile);
+            }
             // Success is set only after the file was written and read back. Any exception above
             // leaves the status untouched.
             action.Status = VGCraftDeployActionStatus.Success;
@@ -89,7 +97,7 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.controller
             byte[] datafile = (byte[])action.ParamsEntry.Get<byte[]>(VGCraftFinderParamType.DeploymentFileData);
             string tmpFile = Path.GetTempFileName();
             File.WriteAllBytes(tmpFile, datafile);
-            // The path is traced so the written package can be located after a run.
+            // The path is traced; the file is deleted once the actions have run.
             VGTrace.WriteInfo("The deploy file is installed in " + tmpFile);
 
 
@@ -110,7 +118,14 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.controller
             // The repository changes here. The order below matters: cached data is dropped first,
             // then the repository is flagged for refresh, then the runtime API is reset, so
             // nothing keeps serving settings from before the deployment.
-            deploymentExecutor.ExecuteActions(tmpFile, Controller);
+            try
+            {
+                deploymentExecutor.ExecuteActions(tmpFile, Controller);
+            }
+            finally
+            {
+                File.Delete(tmpFile);
+            }
             Controller.Cache.CleanUpAllCache();
             this.Controller.Cache.NeedToUpdateRepository = true;
             // Called with true after every apply, whatever the package contained.
