@@ -91,6 +91,7 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.Controller
 
             // Create a specific filename
             string filename = Path.GetTempFileName();
+            string originalTempFile = filename;
 
             try
             {
@@ -187,6 +188,16 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.Controller
                 VGTrace.TraceException(ex);
                 throw;
             }
+            finally
+            {
+                try { File.Delete(filename); }
+                catch { }
+                if (originalTempFile != filename)
+                {
+                    try { File.Delete(originalTempFile); }
+                    catch { }
+                }
+            }
             VGTrace.WriteVerbose("CreateDeployFile Returning", this.ClassName, "CreateDeployFile");
             return action;
         }
@@ -233,7 +244,15 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.Controller
             VGDeploymentExecutor deploymentExecutor = new VGDeploymentExecutor(this.Controller, reportProgress);
             // The caches are cleared only after the actions have been applied, so the next read
             // reloads the repository state that the package changed.
-            deploymentExecutor.ExecuteActions(filename, this.Controller);
+            try
+            {
+                deploymentExecutor.ExecuteActions(filename, this.Controller);
+            }
+            finally
+            {
+                try { File.Delete(filename); }
+                catch { }
+            }
             // clean up the cache.
             this.Controller.Cache.CleanUpAllCache();
             // Need to update the permission cache
