@@ -36,6 +36,7 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.controller
         internal void ResetSmtpInfo()
         {
             Controller.Cache.SMTPData = null;
+            _smtpClient = null;
         }
         
         public void SendEmail(VGEmail email)
