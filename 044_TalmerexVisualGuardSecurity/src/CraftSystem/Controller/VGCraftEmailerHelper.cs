@@ -20,6 +20,7 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.Controller
         internal void ResetSmtpInfo()
         {
             this.Controller.Cache.SMTPData = null;
+            _smtpClient = null;
         }
 
         public void SendEmail(VGEmail email)
@@ -58,8 +59,8 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.Controller
 
         internal SmtpClient GetSmtpClient()
         {
-            // The client is built once from the first SMTP settings read. Clearing SMTPData
-            // through ResetSmtpInfo does not rebuild a client that already exists.
+            // The client is built once from the first SMTP settings read. ResetSmtpInfo clears
+            // it so that the next call rebuilds it from fresh settings.
             if (_smtpClient == null)
             {
                 var info = GetSmtpInfo();
