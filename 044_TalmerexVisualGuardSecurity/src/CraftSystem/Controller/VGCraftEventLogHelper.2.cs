@@ -112,8 +112,8 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.controller
             }
             _controller.Administration.CheckEditEventLogCategory();
 
-            List<VGEventId> allEventIds = GetAllOriginalPredefinedEventIds();
-            VGEventId vgEventId = allEventIds.Find(eventTmp => eventTmp.EventId == eventId.EventId);
+            List<VGEventId> originalEventIds = GetAllOriginalPredefinedEventIds();
+            VGEventId vgEventId = originalEventIds.Find(eventTmp => eventTmp.EventId == eventId.EventId);
             if (vgEventId == null)
             {
                 throw new InvalidOperationException("<Internal error> No found in original list ");
@@ -121,6 +121,8 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.controller
             // The default description is copied onto the caller's object, so the caller sees the
             // reset value.
             eventId.Description = vgEventId.Description;
+            List<VGEventId> allEventIds = GetAllEventIds();
+            allEventIds.Find(eventTmp => eventTmp.EventId == eventId.EventId).Description = vgEventId.Description;
 
             VGIRepositoryInformation repositoryInformation = Controller.Connection.GetRepositoryInformation();
             repositoryInformation.CustomEventDescriptions = CreateCustomEventString(allEventIds);
@@ -131,14 +133,14 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.controller
 
         private VGICraftCustomAction<VGCraftCustomEventLog> AddCustomVGEventId(VGICraftCustomAction<VGCraftCustomEventLog> customAction)
         {
-            // Only values above 9999 are rejected here; lower values pass.
+            // Values outside 1-9999 are rejected here.
             int eventId = customAction.ParamsEntry.Get<Int32>(VGCraftFinderParamType.EvenId);
             string eventDesc = customAction.ParamsEntry.Get<String>(VGCraftFinderParamType.Description);
             // Trimming comes before the empty check, so a description of only spaces is rejected.
             eventDesc = eventDesc.Trim();
             VGArgumentValidation.CheckForEmptyString(eventDesc, "description");
 
-            if (eventId > 9999)
+            if (eventId < 1 || eventId > 9999)
             {
                 throw new Exception("EventId need to respect the range 1-9999");
             }
@@ -264,7 +266,8 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.controller
             for (int i = 0; i < eventValues.Length; i++)
             {
                 // Add throws if two enum members share a value.
-                defaultValuesOfPredefinedEventId.Add(eventValues[i], eventNames[i]);
+                String defaultName = SR.Keys.GetString(eventNames[i] + "EventName");
+                defaultValuesOfPredefinedEventId.Add(eventValues[i], defaultName ?? eventNames[i]);
             }
             StringBuilder customEvents = new StringBuilder();
             // Entries are kept if they are custom, if their id is not in the enum, or if their
@@ -273,6 +276,10 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.controller
             {
                 // Padding to five digits with the invariant culture makes each id fixed-width, so
                 // the parser can cut at position 5. For example, 7 becomes "00007".
+                if (eventId.Description.IndexOf('|') >= 0)
+                {
+                    throw new InvalidOperationException("The description can not contain the character '|'");
+                }
                 customEvents.Append(eventId.EventId.ToString("00000", CultureInfo.InvariantCulture.NumberFormat));
                 customEvents.Append(eventId.Description);
                 customEvents.Append('|');
@@ -296,7 +303,8 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.controller
 
             for (int i = 0; i < eventValues.Length; i++)
             {
-                listEventIds.Add(new VGEventId(eventValues[i], eventNames[i], true));
+                String stringValue = SR.Keys.GetString(eventNames[i] + "EventName");
+                listEventIds.Add(new VGEventId(eventValues[i], stringValue ?? eventNames[i], true));
             }
             return listEventIds;
         }
