@@ -131,8 +131,8 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.Controller
 
             _controller.Administration.CheckEditEventLogCategory();
 
-            // The originals are the bare enum names. The stored string is rebuilt from the
-            // predefined list alone.
+            // The originals are the bare enum names. The stored string is rebuilt from all
+            // events, with only this entry reset.
             List<VGEventId> allPredefinedEvents = GetAllOriginalPredefinedEventIds();
             VGEventId eventFound = allPredefinedEvents.Find(eventTmp => eventTmp.EventId == eventId.EventId);
 
@@ -143,9 +143,12 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.Controller
             // action.
             eventId.Description = eventFound.Description;
 
+            List<VGEventId> allEvent = GetAllEventIds();
+            allEvent.Find(eventTmp => eventTmp.EventId == eventId.EventId).Description = eventFound.Description;
+
             VGIRepositoryInformation repositoryInfo = this.Controller.Connection.GetRepositoryInformation();
 
-            repositoryInfo.CustomEventDescriptions = CreateCustomEventString(allPredefinedEvents);
+            repositoryInfo.CustomEventDescriptions = CreateCustomEventString(allEvent);
 
             VGIRepositoryInformation repositoryCreated = this.Controller.Connection.UpdateRepository(repositoryInfo);
             this.Controller.Cache.Repository = repositoryCreated;
@@ -161,7 +164,7 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.Controller
             VGArgumentValidation.CheckForEmptyString(description, "description");
 
             // Check the id 
-            if (eventId > 9999)
+            if (eventId < 1 || eventId > 9999)
             {
                 throw new System.Exception("EventId need to respect the range 1-9999");
             }
@@ -323,12 +326,12 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.Controller
 
             List<VGEventId> listOfCustomEventId = allCustomEvent.FindAll(eventId =>
                 {
-                    // A predefined entry is left out only when its description equals the enum
-                    // name exactly. A description taken from the resource text differs from that
-                    // name and is therefore stored.
+                    // A predefined entry is left out when its description equals the enum
+                    // name or the resource text for that name.
                     if (eventId.IsPredefined && defaultValuesOfPredefinedEventId.ContainsKey(eventId.EventId))
                     {
-                        return (!eventId.Description.Equals(defaultValuesOfPredefinedEventId[eventId.EventId]));
+                        string defaultName = defaultValuesOfPredefinedEventId[eventId.EventId];
+                        return (!eventId.Description.Equals(defaultName) && !eventId.Description.Equals(SR.Keys.GetString(defaultName + "EventName")));
                     }
                     return true;
                 }
@@ -338,6 +341,8 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.Controller
             {
                 // The five-digit field matches the parser in GetAllEventIds. The upper limit of
                 // 9999 in AddCustomVGEventId keeps new ids within that field.
+                if (eventId.Description.IndexOf('|') >= 0)
+                    throw new ArgumentException("The description can not contain the character '|'");
                 strBuilderCustomEventString.Append(eventId.EventId.ToString("00000", CultureInfo.InvariantCulture.NumberFormat));
                 strBuilderCustomEventString.Append(eventId.Description);
                 strBuilderCustomEventString.Append('|');
