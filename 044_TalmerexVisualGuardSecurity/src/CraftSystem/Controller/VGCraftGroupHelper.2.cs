@@ -662,7 +662,7 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.controller
 					// Check the any condition where default value is supported and the old attribute has been not value
 					if (groupProfileAttribute.ProfileAttributeDefinition.IsDefaultValueSupported && groupAttributeValues.Value == null)
 					{
-						groupAttributeValues.Value = groupProfileAttribute.ProfileAttributeDefinition.GetDefaultValue();
+						groupAttributeValues.Value = VGCommonHelper.Get_InvariantStringValue(groupProfileAttribute.DataTypeEnum, groupProfileAttribute.ProfileAttributeDefinition.GetDefaultValue());
 						groupAttributeValues.LastModification = now;
 						isFlag = true;
 					}
@@ -743,6 +743,8 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.controller
 					// The plain name is set first, so it stays the friendly name when the steps
 					// below fail.
 					group.FriendlyName = group.Name;
+					try
+					{
 					if (displayInfo.GroupFriendlyType != VGGroupFriendlyType.Name)
 					{
 						VGArgumentValidation.CheckForNullReference(group, "groupInformation");
@@ -780,8 +782,8 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.controller
 								if (Guid.Empty == displayInfo.GroupAttributeId)
 								{
 									// These exceptions are caught below and only traced, so the
-									// affected group keeps its plain name and any later groups in
-									// the list are left unprocessed.
+									// affected group keeps its plain name and later groups in
+									// the list are still processed.
 									throw new VGInvalidOperationException("Group Attribute ID is Empty Guid. So Display Name is default group name.");
 								}
 								VGCommonProfileValue profileValue = group.ProfileValueCollection.Find(X => X.ProfileAttributeId == displayInfo.GroupAttributeId);
@@ -793,6 +795,11 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.controller
 								break;
 						}
 						group.FriendlyName = displayName;
+					}
+					}
+					catch (Exception ex)
+					{
+						VGTrace.TraceException(ex);
 					}
 				}
 			}
