@@ -825,7 +825,7 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.Controller
                     // never changed back to the default.
                     if (groupProfileAttribute.ProfileAttributeDefinition.IsDefaultValueSupported && commonProfileValue.Value == null)
                     {
-                        commonProfileValue.Value = groupProfileAttribute.ProfileAttributeDefinition.GetDefaultValue();
+                        commonProfileValue.Value = VGCommonHelper.Get_InvariantStringValue(groupProfileAttribute.DataTypeEnum, groupProfileAttribute.ProfileAttributeDefinition.GetDefaultValue());
                         commonProfileValue.LastModification = now;
                         isFlag = true;
                     }
@@ -966,10 +966,10 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.Controller
                                 // Get the group attribute id in VGRepositoryInformation.
                                 if (Guid.Empty == groupDisplayInfo.GroupAttributeId)
                                 {
-                                    // This and the next exception end the loop. They are caught
-                                    // below, so the current group keeps its plain name and later
-                                    // groups keep whatever FriendlyName they had before.
-                                    throw new VGInvalidOperationException("Group Attribute ID is Empty Guid. So Display Name is default group name.");
+                                    // Traced only: the group keeps its plain name and the loop
+                                    // goes on with the next group.
+                                    VGTrace.TraceException(new VGInvalidOperationException("Group Attribute ID is Empty Guid. So Display Name is default group name."));
+                                    break;
                                 }
 
                                 // We take the group profil value of the group.
@@ -977,7 +977,8 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.Controller
 
                                 if (groupProfileValue == null)
                                 {
-                                    throw new VGInvalidOperationException(string.Format("No profile attribute found with id {0}.", groupDisplayInfo.GroupAttributeId));
+                                    VGTrace.TraceException(new VGInvalidOperationException(string.Format("No profile attribute found with id {0}.", groupDisplayInfo.GroupAttributeId)));
+                                    break;
                                 }
 
                                 //We store the value of the group profil value
