@@ -281,7 +281,7 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.Controller
         }
         else
         {
-          policy.IsGraceLoginApplication = true;
+          policy.IsGraceLoginApplication = false;
           policy.GraceLogin = repositoryPolicyInfo.GraceLogin;
         }
 
@@ -774,8 +774,7 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.Controller
         {
           using (VGQRCode qrCode = new VGQRCode(qrCodeData))
           {
-            Bitmap qrCodeImage = qrCode.GetGraphic(20);
-
+            using (Bitmap qrCodeImage = qrCode.GetGraphic(20))
             using (MemoryStream ms = new MemoryStream())
             {
               qrCodeImage.Save(ms, ImageFormat.Png);
@@ -1064,9 +1063,10 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.Controller
             {
               throw new VGInvalidOperationException("Invalid email address");
             }
+
+            transportTargetId = transportTargetId.Trim();
             // With unique emails required, a clash is reported as a DuplicateEmail status instead
-            // of a general failure. The check runs on the untrimmed address, and trimming happens
-            // only after it passes.
+            // of a general failure. The check runs on the trimmed address.
             if (this._controller.Repository.PasswordPolicy.RequiresUniqueEmail)
             {
               try
@@ -1080,8 +1080,6 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.Controller
                 action.ParamsReturn.Set(VGCraftFinderSubParams.GetVGMFAEnrollmentResponse(duplicateEmail));
                 return action;
               }
-
-              transportTargetId = transportTargetId.Trim();
             }
 
             // Windows-backed users get an extra duplicate check through the Windows identity
@@ -1263,7 +1261,9 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.Controller
       this.VadidateMFAPolicy(policy);
 
       // The old policy is read before saving so the audit message can list what changed.
-      VGIMFAPolicyInformation oldPolicy = this._controller.Connection.GetMFAPolicy(policy.Id);
+      // A policy not stored yet is compared against a default application policy.
+      VGIMFAPolicyInformation oldPolicy = this._controller.Connection.GetMFAPolicy(policy.Id)
+          ?? new VGMFAPolicyApplicationInformation(policy.Id);
 
       // The permission check comes before the write.
       this._controller.Administration.CheckUpdateMFAPolicy(policy.Id);
