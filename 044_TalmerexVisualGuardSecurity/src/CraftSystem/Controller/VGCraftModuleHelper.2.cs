@@ -297,6 +297,8 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.controller
             // The package bytes are written to a temp file because the module manager reads
             // modules from a file path.
             string tempFileName = Path.GetTempFileName();
+            try
+            {
             File.WriteAllBytes(tempFileName, dataModuleInput);
 
             VGModuleInfo newModuleInformation;
@@ -323,6 +325,8 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.controller
             try
             {
                VGModuleInformation vgModuleInformation =  Connection.GetModuleById(newModuleInformation.Id, false);
+               if (vgModuleInformation != null)
+                   throw new VGModuleException(VGModuleErrorStatus.CreationFailedAsModuleIdAlreadyExists, string.Format("Module with the ID '{0}' already exists", newModuleInformation.Id.ToString()), null);
             }
             catch (VGItemNotFoundException)
             {
@@ -369,6 +373,11 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.controller
 				// VGModuleException with the CreationFailedUnKnownError status.
 				throw new VGModuleException(VGModuleErrorStatus.CreationFailedUnKnownError, exception.Message, exception);
 			}
+            }
+            finally
+            {
+                File.Delete(tempFileName);
+            }
 		}
 
 
@@ -381,6 +390,8 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.controller
         internal VGModuleInformation UpdateModule(VGModuleInformation oldModule, byte[] dataModuleInput)
 		{
             string tempFileName = Path.GetTempFileName();
+            try
+            {
             File.WriteAllBytes(tempFileName, dataModuleInput);
             
             List<FileInfo> lstFileInfos = VGModuleManager.GetModuleFiles(tempFileName);
@@ -479,6 +490,11 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.controller
 
                 
             return vgModuleInformationReturned;
+            }
+            finally
+            {
+                File.Delete(tempFileName);
+            }
 		}
 
 

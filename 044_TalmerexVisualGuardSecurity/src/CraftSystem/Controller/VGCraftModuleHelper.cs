@@ -375,10 +375,14 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.Controller
             //check if a module with the same id already exist
             try
             {
-                // Only the name is checked for duplicates; a matching id is looked up but the
-                // result is not used to reject the import, and a missing id is expected and
+                // A module with the same id rejects the import; a missing id is expected and
                 // swallowed.
                 previousMod = this.Connection.GetModuleById(moduleInfo.Id,false);
+                if (previousMod != null)
+                {
+                    File.Delete(tmpFile);
+                    throw new VGModuleException(VGModuleErrorStatus.CreationFailedAsModuleIdAlreadyExists, String.Format("Module with the ID '{0}' already exists", moduleInfo.Id.ToString()), null);
+                }
             }
             catch (VGItemNotFoundException)
             {
