@@ -571,6 +571,7 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.controller
 
                                 // need to create moduleProfile attribute mapped info
                                 Controller.ProfileMappingHelper.CreateModuleProfileMappedAttribute(profileAttribute, module);
+                                alreadyMappedProfileInformations = GetAllModuleProfileMappedAttributes(identityModule.Name);
                                 
                             }
                         }

@@ -169,8 +169,10 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.Controller
 				identityModuleMetadata = this.GetModuleByName(moduleName, false);
 			}
 
-			// A module that is not found leaves this null and throws here; a module with no
+			// A module that is not found throws; a module with no
 			// mappings yields an empty list.
+			if (identityModuleMetadata == null)
+				throw new InvalidOperationException(String.Format("Could not find module {0}", moduleName));
 			if (identityModuleMetadata.ModuleMappedProfileAttributes != null)
 			{
 				modAttributes = identityModuleMetadata.ModuleMappedProfileAttributes;
@@ -297,7 +299,9 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.Controller
         {
             String nameModule = moduleParams.Get<String>(VGCraftFinderParamType.NameEntity);
             VGModuleInformation mod = this.GetModuleByName(nameModule, true);
-            // The list always holds one entry, which is null when no module has that name.
+            // The list is empty when no module has that name.
+            if (mod == null)
+                return new VGCraftList<VGModuleInformation>();
             return new VGCraftList<VGModuleInformation>() {mod};
         }
 
@@ -352,6 +356,8 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.Controller
             // The uploaded package is written to a temporary file because the module manager reads
             // modules from files; the same file is read back as the stored module data.
             string tmpFile = Path.GetTempFileName();
+            try
+            {
             File.WriteAllBytes(tmpFile, dataModuleInput);
             List<FileInfo> Files = VGModuleManager.GetModuleFiles(tmpFile);
             FileInfo executableFile;
@@ -424,6 +430,11 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.Controller
                 
                 throw new VGModuleException(VGModuleErrorStatus.CreationFailedUnKnownError, ex.Message,ex);
             }
+            }
+            finally
+            {
+                File.Delete(tmpFile);
+            }
         }
 
 
@@ -439,6 +450,8 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.Controller
         {
             //loading module data in a file
             string tmpFile = Path.GetTempFileName();
+            try
+            {
             File.WriteAllBytes(tmpFile, dataModuleInput);
             List<FileInfo> Files = VGModuleManager.GetModuleFiles(tmpFile);
             VGModuleInfo newModInfo;
@@ -509,6 +522,11 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.Controller
 
             Runtime.ModuleManager.LoadAndAddModule(result);
             return result;
+            }
+            finally
+            {
+                File.Delete(tmpFile);
+            }
         }
 
 
@@ -587,14 +605,13 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.Controller
 							{
 								// A profile attribute already present in the module's mapping list
 								// is skipped, so existing mappings are never duplicated or
-								// overwritten. The list is read once before the loop, so mappings
-								// created here are not seen by later iterations; several module
-								// attributes of the same type and data type can each get a mapping
-								// for the same profile attribute.
+								// overwritten. The list is read again from the repository after
+								// each mapping is created, so later iterations see it.
 								VGModuleMappedProfileInformation modMapProfAtt = moduleMappedProfileAttributes.Find(x => x.VGProfileAttributeId == profileAttribute.Id);
 								if (modMapProfAtt != null)
 									continue;
                                 this.Controller.ProfileMappingHelper.CreateModuleProfileMappedAttribute(profileAttribute, moduleAttribute);
+                                moduleMappedProfileAttributes = this.GetAllModuleProfileMappedAttributes(module.Name, false);
 							}
 						}
 					}
