@@ -225,15 +225,23 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.controller
                 dpStartTime = dpStartTime.Add(timeDiffSpan);
                 // A negative offset can push an early hour below midnight. It is wrapped to the
                 // previous evening, e.g. 01:00:00 with a -3h offset gives -02:00:00, which becomes
-                // 22:00:00. Only negative results are wrapped here.
+                // 22:00:00. A result of 24 hours or more is likewise wrapped back into the day.
                 if (dpStartTime.TotalHours < 0)
                 {
                     dpStartTime = dpStartTime.Add(new TimeSpan(24, 0, 0));
+                }
+                else if (dpStartTime.TotalHours >= 24)
+                {
+                    dpStartTime = dpStartTime.Subtract(new TimeSpan(24, 0, 0));
                 }
                 dpEndTime = dpEndTime.Add(timeDiffSpan);
                 if (dpEndTime.TotalHours < 0)
                 {
                     dpEndTime = dpEndTime.Add(new TimeSpan(24, 0, 0));
+                }
+                else if (dpEndTime.TotalHours >= 24)
+                {
+                    dpEndTime = dpEndTime.Subtract(new TimeSpan(24, 0, 0));
                 }
                 eventLogArgs.SetStartTimespan(dpStartTime);
                 eventLogArgs.SetEndTimespan(dpEndTime);
@@ -773,7 +781,7 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.controller
 
                 result.Add(dataPoint);
                 lStartBlock = lStartBlock.AddMonths(1);
-                lEndBlock = lEndBlock.AddMonths(1);
+                lEndBlock = lStartBlock.AddMonths(1).AddSeconds(-1);
             }
 
             return result;
