@@ -713,7 +713,7 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.controller
             DateTime lEndBlock = lStartBlock.AddMinutes(59).AddSeconds(59);
             while (lStartBlock < endTime)
             {
-                var _watch = monitoringLogs.FindAll(x => x.TimeStamp >= lStartBlock && x.TimeStamp <= lEndBlock);
+                var _watch = monitoringLogs.FindAll(x => x.TimeStamp >= lStartBlock && x.TimeStamp < lStartBlock.AddHours(1));
                 var dataPoint = this.CreateHistoricalGraphDataPoint(lStartBlock, lEndBlock, eventIdGraphSeries, _watch.Count);
 
                 result.Add(dataPoint);
@@ -742,7 +742,7 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.controller
             DateTime lEndBlock = lStartBlock.AddHours(23).AddMinutes(59).AddSeconds(59);
             while (lStartBlock < endTime)
             {
-                var _watch = monitoringLogs.FindAll(x => x.TimeStamp >= lStartBlock && x.TimeStamp <= lEndBlock);
+                var _watch = monitoringLogs.FindAll(x => x.TimeStamp >= lStartBlock && x.TimeStamp < lStartBlock.AddDays(1));
 
                 var dataPoint = this.CreateHistoricalGraphDataPoint(lStartBlock, lEndBlock, eventIdGraphSeries, _watch.Count);
 
@@ -775,7 +775,7 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.controller
 
             while (lStartBlock < endTime)
             {
-                var _watch = monitoringLogs.FindAll(x => x.TimeStamp >= lStartBlock && x.TimeStamp <= lEndBlock);
+                var _watch = monitoringLogs.FindAll(x => x.TimeStamp >= lStartBlock && x.TimeStamp < lStartBlock.AddMonths(1));
 
                 var dataPoint = this.CreateHistoricalGraphDataPoint(lStartBlock, lEndBlock, eventIdGraphSeries, _watch.Count);
 
@@ -857,7 +857,7 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.controller
                     TimeSpan _newEndBlock = _newStartBlock.Add(new TimeSpan(0, 59, 59));
 
                     var _watch = monitoringLogs.FindAll
-                        (x => x.TimeStamp.TimeOfDay >= _newStartBlock && x.TimeStamp.TimeOfDay <= _newEndBlock);
+                        (x => x.TimeStamp.TimeOfDay >= _newStartBlock && x.TimeStamp.TimeOfDay < _newStartBlock.Add(new TimeSpan(1, 0, 0)));
 
                     VGGraphDataPoint.VGGraphDataPointDetail<TimeSpan, long> dataPoint = new VGGraphDataPoint.VGGraphDataPointDetail<TimeSpan, long>(_newStartBlock, _watch.Count);
 

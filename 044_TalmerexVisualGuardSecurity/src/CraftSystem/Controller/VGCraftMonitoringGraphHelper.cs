@@ -259,14 +259,19 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.Controller
 
                 // The offset can push a time of day below midnight, and 24 hours is then added so
                 // it wraps to the previous evening. For example, 02:00 with an offset of -05:30
-                // gives -03:30, which becomes 20:30. Only negative results are wrapped.
+                // gives -03:30, which becomes 20:30. Results of 24 hours or more wrap back the
+                // same way.
                 startTimeSpan = startTimeSpan.Add(timeDiffInterval);
                 if (startTimeSpan.TotalHours < 0)
                     startTimeSpan = startTimeSpan.Add(new TimeSpan(24, 0, 0));
+                else if (startTimeSpan.TotalHours >= 24)
+                    startTimeSpan = startTimeSpan.Subtract(new TimeSpan(24, 0, 0));
 
                 endTimeSpan = endTimeSpan.Add(timeDiffInterval);
                 if (endTimeSpan.TotalHours < 0)
                     endTimeSpan = endTimeSpan.Add(new TimeSpan(24, 0, 0));
+                else if (endTimeSpan.TotalHours >= 24)
+                    endTimeSpan = endTimeSpan.Subtract(new TimeSpan(24, 0, 0));
 
                 // Attendance points filter by time of day only; the date range comes from the
                 // request dates set above.
@@ -772,7 +777,7 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.Controller
             {
                 // The full entry list is scanned for every block, so the work grows with the
                 // number of blocks times the number of entries.
-                List<VGMonitoringEntry> lstWithinBlock = monitoringLogs.FindAll(x => x.TimeStamp >= startBlock && x.TimeStamp <= endBlock);
+                List<VGMonitoringEntry> lstWithinBlock = monitoringLogs.FindAll(x => x.TimeStamp >= startBlock && x.TimeStamp < startBlock.AddHours(1));
                 VGGraphDataPointDetail<DateTime, long> dataPoint = CreateHistoricalGraphDataPoint(startBlock, endBlock, eventIdGraphSeries, lstWithinBlock.Count);
                 dataPoints.Add(dataPoint);
                 startBlock = startBlock.AddHours(1);
@@ -802,7 +807,7 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.Controller
 
             while (startBlock < endTime)
             {
-                List<VGMonitoringEntry> lstWithinBlock = monitoringLogs.FindAll(x => x.TimeStamp >= startBlock && x.TimeStamp <= endBlock);
+                List<VGMonitoringEntry> lstWithinBlock = monitoringLogs.FindAll(x => x.TimeStamp >= startBlock && x.TimeStamp < startBlock.AddDays(1));
                 VGGraphDataPointDetail<DateTime, long> dataPoint = CreateHistoricalGraphDataPoint(startBlock, endBlock, eventIdGraphSeries, lstWithinBlock.Count);
                 dataPoints.Add(dataPoint);
                 startBlock = startBlock.AddDays(1);
@@ -834,7 +839,7 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.Controller
 
             while (startBlock < endTime)
             {
-                List<VGMonitoringEntry> lstWithinBlock = monitoringLogs.FindAll(x => x.TimeStamp >= startBlock && x.TimeStamp <= endBlock);
+                List<VGMonitoringEntry> lstWithinBlock = monitoringLogs.FindAll(x => x.TimeStamp >= startBlock && x.TimeStamp < startBlock.AddMonths(1));
                 VGGraphDataPointDetail<DateTime, long> dataPoint = CreateHistoricalGraphDataPoint(startBlock, endBlock, eventIdGraphSeries, lstWithinBlock.Count);
                 dataPoints.Add(dataPoint);
                 startBlock = startBlock.AddMonths(1);
@@ -919,7 +924,7 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.Controller
                     // Each hour block runs from hh:00:00 to hh:59:59 inclusive, and the stored
                     // span bounds are these unshifted client times.
                     TimeSpan _newEndBlock = _newStartBlock.Add(new TimeSpan(0, 59, 59));
-                    List<VGMonitoringEntry> _lstNewWithinBlock = lstMonitoringEntries.FindAll(x => x.TimeStamp.TimeOfDay >= _newStartBlock && x.TimeStamp.TimeOfDay <= _newEndBlock);
+                    List<VGMonitoringEntry> _lstNewWithinBlock = lstMonitoringEntries.FindAll(x => x.TimeStamp.TimeOfDay >= _newStartBlock && x.TimeStamp.TimeOfDay < _newStartBlock.Add(new TimeSpan(1, 0, 0)));
 
                     VGGraphDataPointDetail<TimeSpan, long> _newPoint = new VGGraphDataPointDetail<TimeSpan, long>(_newStartBlock, _lstNewWithinBlock.Count);                    
                     VGAttendanceGraphDataPointInformation _newPtInfo = new VGAttendanceGraphDataPointInformation();
