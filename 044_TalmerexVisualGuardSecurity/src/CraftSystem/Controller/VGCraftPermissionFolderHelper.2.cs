@@ -32,13 +32,16 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.controller
 		}
 
 		/// <summary>
-		/// Only the folders on the requested page are searched, so descendants that fall on another
-		/// page are left out.
+		/// All folders are searched, and the requested page is taken from the folders of the
+		/// application.
 		/// </summary>
 		internal VGCraftList<VGFolderInformation> GetAllFolderByAppId(Guid appId, int pageIndex, int pageSize)
 		{
-			List<VGFolderInformation> allFolder = _controller.Connection.GetAllFolder(pageIndex, pageSize);
-			return new VGCraftList<VGFolderInformation>(GetAllChildren(allFolder, appId));
+			List<VGFolderInformation> allFolder = _controller.Connection.GetAllFolder(0, int.MaxValue);
+			List<VGFolderInformation> allChildren = GetAllChildren(allFolder, appId);
+			int first = (int)Math.Min((long)pageIndex * pageSize, allChildren.Count);
+			int count = (int)Math.Min((long)pageSize, allChildren.Count - first);
+			return new VGCraftList<VGFolderInformation>(allChildren.GetRange(first, count));
 		}
 
 		/// <summary>

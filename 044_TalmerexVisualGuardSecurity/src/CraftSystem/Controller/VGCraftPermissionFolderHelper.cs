@@ -35,15 +35,17 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.Controller
         }
 
         /// <summary>
-        /// Only the requested page of folders is searched, so descendants that fall outside that
-        /// page are not returned.
+        /// All folders are searched, and the requested page is taken from the folders of the
+        /// application.
         /// </summary>
         internal VGCraftList<VGFolderInformation> GetAllFolderByAppId(Guid appId, int pageIndex, int pageSize)
         {
-            VGCraftList<VGFolderInformation> allFolder = _controller.Connection.GetAllFolder(pageIndex, pageSize);
+            VGCraftList<VGFolderInformation> allFolder = _controller.Connection.GetAllFolder(0, int.MaxValue);
 
             List<VGFolderInformation> AllChildren = GetAllChildren(allFolder, appId);
-            return new VGCraftList<VGFolderInformation>(AllChildren);
+            int first = (int)Math.Min((long)pageIndex * pageSize, AllChildren.Count);
+            int count = (int)Math.Min((long)pageSize, AllChildren.Count - first);
+            return new VGCraftList<VGFolderInformation>(AllChildren.GetRange(first, count));
         }
 
         /// <summary>
