@@ -123,8 +123,8 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.controller
 					log = log + "Attribut removed :" + attr.Name + Environment.NewLine;
 				}
 			}
-			// New extensions are collected in extensionMessage, which never reaches the audit
-			// entry; only renames are logged.
+			// New extensions are collected in extensionMessage and appended to the log after
+			// the renames.
 			string extensionMessage = string.Empty;
 			List<VGIPermissionExtensionInformation> ancienExts = savedPerm.Extensions;
 			List<VGIPermissionExtensionInformation> newExts = perm.Extensions;
@@ -147,6 +147,7 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.controller
 					extensionMessage += String.Format("New Extension Added: {0}{1}", newPermExt.Name, Environment.NewLine);
 				}
 			}
+			log = log + extensionMessage;
 
 
 			// Update de la fullname de la permission.
