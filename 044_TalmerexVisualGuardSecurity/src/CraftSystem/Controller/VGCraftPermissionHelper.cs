@@ -149,9 +149,8 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.Controller
                 }
                 else
                 {
-                    // New extensions are written to traceExtension, which is not included in the
-                    // log entry. Only renamed extensions reach LogTrace.
-                    traceExtension += string.Format("New Extension Added: {0}{1}", newPermExt.Name, Environment.NewLine);
+                    // New extensions are written to LogTrace along with renamed extensions.
+                    LogTrace += string.Format("New Extension Added: {0}{1}", newPermExt.Name, Environment.NewLine);
                 }
             }
 
