@@ -36,9 +36,8 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.controller
             }
 
             VGCraftList<VGPermissionSet> returnList = new VGCraftList<VGPermissionSet>();
-            // The pattern is compiled before the filter flag is checked, so an invalid pattern
-            // throws even when filtering is off.
-            Regex regSearcher = new Regex(permSetRegex, RegexOptions.IgnoreCase);
+            // The pattern is compiled only when filtering is on.
+            Regex regSearcher = hasFilterName ? new Regex(permSetRegex, RegexOptions.IgnoreCase) : null;
             if (!hasFilterName)
             {
                 // Without a filter, paging is left to the repository; with a filter, everything is
@@ -239,11 +238,11 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.controller
                         
             }
 
-            // Candidates are the stored sets that contain any of the sets being saved, plus the
-            // saved sets themselves; the dictionary below keeps the first copy per Id, so a stored
-            // set that was also passed in keeps its stored instance, not the caller's edited one.
-            List<VGPermissionSet> relativePermSetToResearch = dbPermSets.FindAll(X => X.ContainsPermissionSet(permSets, true));
-            relativePermSetToResearch.AddRange(permSets);
+            // Candidates are the saved sets themselves, plus the stored sets that contain any of
+            // them; the dictionary below keeps the first copy per Id, so a stored set that was
+            // also passed in keeps the caller's edited instance, not its stored one.
+            List<VGPermissionSet> relativePermSetToResearch = new List<VGPermissionSet>(permSets);
+            relativePermSetToResearch.AddRange(dbPermSets.FindAll(X => X.ContainsPermissionSet(permSets, true)));
 
             IDictionary<Guid, VGPermissionSet> RelativePermSetToResearchConform = new Dictionary<Guid, VGPermissionSet>();
 
