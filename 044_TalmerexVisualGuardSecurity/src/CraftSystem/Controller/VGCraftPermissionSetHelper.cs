@@ -39,9 +39,8 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.Controller
             else
             {
                 var returnedArray = new VGCraftList<VGPermissionSet>();
-                // The pattern is compiled even when no filter is requested, so an invalid or null
-                // pattern throws in both cases.
-                var permSetRegexInstance = new Regex(permSetRegex, RegexOptions.IgnoreCase);
+                // The pattern is compiled only when a filter is requested.
+                var permSetRegexInstance = hasFilterName ? new Regex(permSetRegex, RegexOptions.IgnoreCase) : null;
 
                 if (!hasFilterName)
                 {
@@ -275,10 +274,10 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.Controller
                 return X.ContainsPermissionSet(permSets, true);
             });
 
-            // The edited sets are appended after the stored ones. Because only the first
+            // The edited sets are placed before the stored ones. Because only the first
             // occurrence of an id is kept below, a set that is also found as a container keeps its
-            // stored copy instead of the edited one.
-            listLinked.AddRange(permSets);
+            // edited copy instead of the stored one.
+            listLinked.InsertRange(0, permSets);
 
             // remove dupplicate
             var dicTmp = new Dictionary<Guid, VGPermissionSet>();
