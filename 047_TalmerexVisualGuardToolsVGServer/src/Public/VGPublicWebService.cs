@@ -2452,10 +2452,15 @@ namespace Talmerex.VisualGuard.Tools.VGServer.Public
                     List<VGIPermissionSet> tmpGroups = new List<VGIPermissionSet>(tmpPermSet.Values);
                     tmpGroups.ForEach((VGIPermissionSet groupTmp) => permSetsStack.Push(groupTmp));
 
+                    HashSet<Guid> visitedPermSetIds = new HashSet<Guid>();
                     while (permSetsStack.Count > 0)
                     {
 
                         VGIPermissionSet pset2 = permSetsStack.Pop();
+                        if (!visitedPermSetIds.Add(pset2.Id))
+                        {
+                            continue;
+                        }
                         if (!tmpPermSet.ContainsKey(pset2.Id))
                         {
                             tmpPermSet.Add(pset2.Id, pset2);

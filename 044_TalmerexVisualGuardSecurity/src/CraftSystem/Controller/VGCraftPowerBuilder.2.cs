@@ -313,9 +313,14 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.Controller
             {
                 permSetsStack.Push(groupTmp);
             });
+            HashSet<Guid> visitedPermSetIds = new HashSet<Guid>();
             while (permSetsStack.Count > 0)
             {
                 VGIPermissionSet permSetTmp = permSetsStack.Pop();
+                if (!visitedPermSetIds.Add(permSetTmp.Id))
+                {
+                    continue;
+                }
                 // Sets pushed as children may be new. Those already present keep the instance
                 // first stored for that Id.
                 if (!bag.ContainsKey(permSetTmp.Id))

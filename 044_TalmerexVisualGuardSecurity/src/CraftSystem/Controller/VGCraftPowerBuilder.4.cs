@@ -295,16 +295,20 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.controller
             {
                 permSetsStack.Push(groupTmp);
             });
+            HashSet<Guid> visitedPermSetIds = new HashSet<Guid>();
             while (permSetsStack.Count > 0)
             {
                 VGIPermissionSet currentSet = permSetsStack.Pop();
+                if (!visitedPermSetIds.Add(currentSet.Id))
+                {
+                    continue;
+                }
                 if (!permissionSetsById.ContainsKey(currentSet.Id))
                 {
                     permissionSetsById.Add(currentSet.Id, currentSet);
                 }
-                // Children are pushed even when their set was already seen, so a set reached by
-                // two paths has its subtree walked twice; only the dictionary check keeps the
-                // output free of duplicates.
+                // A set already walked is skipped above, so a set reached by two paths, or by a
+                // cycle, has its subtree walked once.
                 List<VGIPermissionSet> childPermissionSets = new List<VGIPermissionSet>(currentSet.PermissionSets);
                 childPermissionSets.ForEach(delegate(VGIPermissionSet permSetTmp)
                 {

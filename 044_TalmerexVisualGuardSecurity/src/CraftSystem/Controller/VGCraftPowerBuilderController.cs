@@ -370,9 +370,14 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.Controller
             {
                 permSetsStack.Push(groupTmp);
             });
+            HashSet<Guid> visitedPermSetIds = new HashSet<Guid>();
             while (permSetsStack.Count > 0)
             {
                 VGIPermissionSet current = permSetsStack.Pop();
+                if (!visitedPermSetIds.Add(current.Id))
+                {
+                    continue;
+                }
                 if (!permittedPermissionSetDictionnary.ContainsKey(current.Id))
                 {
                     permittedPermissionSetDictionnary.Add(current.Id, current);
