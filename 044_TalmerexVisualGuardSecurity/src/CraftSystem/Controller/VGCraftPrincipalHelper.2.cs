@@ -50,9 +50,11 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.Controller
 
             try
             {
-                HttpClient client = new HttpClient();
+                using (HttpClient client = new HttpClient())
+                {
                 if (!url.EndsWith("/")) { url = url + "/"; }
-                var request = new HttpRequestMessage(HttpMethod.Post, $"{url}connect/token");
+                using (var request = new HttpRequestMessage(HttpMethod.Post, $"{url}connect/token"))
+                {
                 var content = new List<KeyValuePair<string, string>>();
                 content.Add(new KeyValuePair<string, string>("client_id", GetVGConsoleClientId()));
                 content.Add(new KeyValuePair<string, string>("client_secret", GetVGConsoleSecret()));
@@ -66,7 +68,8 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.Controller
                 content.Add(new KeyValuePair<string, string>(VGIdentityServerConstants.VGApplicationId, appID.ToString()));
                 var requestContent = new FormUrlEncodedContent(content);
                 request.Content = requestContent;
-                var response = client.SendAsync(request).Result;
+                using (var response = client.SendAsync(request).Result)
+                {
                 // A non-success status throws here and is turned into an ErrorList entry by the
                 // catch, so the body is only parsed for successful responses.
                 response.EnsureSuccessStatusCode();
@@ -83,6 +86,9 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.Controller
                 accesst.RefreshToken = _refreshtoken;
                 accesst.ExpiresIn = _expiresin;
                 return accesst;
+                }
+                }
+                }
             }
             catch (Exception ex)
             {
@@ -251,6 +257,7 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.Controller
             VGProfileValueCollection ChangedProfileValues = new VGProfileValueCollection(vGProfileValueCollection.FindAll(x => x.IsChanged));
 
             VGIPrincipalInformation user = Controller.Connection.GetPrincipal(userId);
+            if (user == null) throw new VGInvalidOperationException("Don't the user Id: " + userId);
 
             VGIIdentityModule identityModule = Controller.IdentityModuleManager.FindModuleByName(user.IdentityModuleName);
 

@@ -1049,6 +1049,7 @@ return (x.VGInternalInformationType == VGAttribute_InformationType.EmailAddress)
             }
 
            VGIPrincipalInformation principal = Controller.Connection.GetPrincipal(userId);
+           if (principal == null) throw new VGInvalidOperationException("Don't the user Id: " + userId);
 
             VGIIdentityModule module = Controller.IdentityModuleManager.FindModuleByName(principal.IdentityModuleName);
             bool hasChanged = false;
