@@ -155,7 +155,7 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.Controller
 
                 if (!secureInfo.AuthorizationSelectionInformation.ContainsKey(targetApplication.Id))
                 {
-                    secureInfo.AuthorizationSelectionInformation = new Dictionary<Guid, VGAuthorizationSelectionInformation>();
+                    secureInfo.AuthorizationSelectionInformation = new Dictionary<Guid, VGAuthorizationSelectionInformation>(secureInfo.AuthorizationSelectionInformation);
                     secureInfo.AuthorizationSelectionInformation.Add(targetApplication.Id, new VGAuthorizationSelectionInformation());
                 }
                 secureInfo.AuthorizationSelectionInformation[targetApplication.Id].RoleSelectionMode = targetApplication.RoleSelectionMode;
@@ -299,7 +299,7 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.Controller
 
                     if (!secureInfo.AuthorizationSelectionInformation.ContainsKey(targetApplication.Id))
                     {
-                        secureInfo.AuthorizationSelectionInformation = new Dictionary<Guid, VGAuthorizationSelectionInformation>();
+                        secureInfo.AuthorizationSelectionInformation = new Dictionary<Guid, VGAuthorizationSelectionInformation>(secureInfo.AuthorizationSelectionInformation);
                         secureInfo.AuthorizationSelectionInformation.Add(targetApplication.Id, new VGAuthorizationSelectionInformation());
                     }
                     secureInfo.AuthorizationSelectionInformation[targetApplication.Id].GroupSelectionMode = targetApplication.GroupSelectionMode;
@@ -362,7 +362,7 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.Controller
                             return VGAuthorizationStatus.GroupSelectionInvalid | VGAuthorizationStatus.InProgress;
                         }
 
-                        if (1 < targetContextualGroups.Count)
+                        if (1 < targetContextualGroupsFinal.Count)
                         {
                             return VGAuthorizationStatus.GroupSelectionInvalid | VGAuthorizationStatus.InProgress;
                         }
