@@ -225,9 +225,9 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.Controller
                             // The comparison is ordinal and case-sensitive, so a value that
                             // differs only in case still counts as a change. Convert.ToString
                             // returns an empty string for a null stored value, so a null turns
-                            // into clearing the claim. A null current claim value throws here and
-                            // ends up in the catch block.
-                            if (!currentMobileNumber.Equals(mobileNumber))
+                            // into clearing the claim. A null current claim value counts as a
+                            // change.
+                            if (!string.Equals(currentMobileNumber, mobileNumber))
                             {
                                 // The mobile number and email setters take the controller's
                                 // current time. Name, title and comment setters do not take a
@@ -334,7 +334,7 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.Controller
                         {
                             string comment = Convert.ToString(vgProfileValueCollection[vgCommentItem.Id].PropertyValue);
                             string currentComment = claimsToSave.GetComment();
-                            if (!currentComment.Equals(comment))
+                            if (!string.Equals(currentComment, comment))
                             {
                                 claimsToSave.SetComment(comment);
                                 needToUpdatePrincipal = true;
@@ -399,7 +399,7 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.Controller
                 }
 
                 // If we could not parse the value, we should move on 
-                if (!attr.ParseValue(item.PropertyValue))
+                if (!attr.ParseValue(propertyToSave))
                 {
                     VGTrace.WriteInfo("Could not save profile value for the attribute '" + attr.PropertyName + "' due to unmatch data type.", ClassName, "MoveModuleAttributeValuesToUserProfileValues");
                     continue;
@@ -410,7 +410,7 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.Controller
                 {
                     // Any exception thrown by the validation expression counts as a failed
                     // validation, and the attribute is skipped.
-                    attr.ValidateExpression(item.PropertyValue);
+                    attr.ValidateExpression(propertyToSave);
                 }
                 catch (Exception)
                 {
