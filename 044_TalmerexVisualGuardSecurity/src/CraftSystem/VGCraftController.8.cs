@@ -721,7 +721,7 @@ namespace Talmerex.VisualGuard.Security.CraftSystem
                         }
                      }
                   }
-                  catch (Exception error)
+                  catch (InvalidOperationException error)
                   {
                      VGTrace.TraceException(error);
                      status = VGMembershipCreateStatus.DuplicateEmail;

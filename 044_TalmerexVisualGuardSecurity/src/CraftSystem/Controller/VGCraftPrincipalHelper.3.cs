@@ -108,8 +108,10 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.Controller
                 throw new InvalidOperationException("The module do not support " + typeof(VGIIdentityModuleAnswerAndQuestion).Name + " option");
             }
 
+            VGPasswordModificationStatus status = ((VGIIdentityModuleAnswerAndQuestion)targetModule).ChangePasswordByAnswer(credential, answer, newPassword);
+
             // if the user is from VG Module then we need to find the user from custom identity module to save the new password
-            if (credential is VGNamePasswordCredential)
+            if (credential is VGNamePasswordCredential && (status & VGPasswordModificationStatus.Success) == VGPasswordModificationStatus.Success)
             {
                 string vgUserName = ((VGNamePasswordCredential)credential).Name.ToLowerInvariant();
 
@@ -120,7 +122,6 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.Controller
                 SavePasswordInUser(vgUserName, newPassword, targetModule);
             }
 
-            VGPasswordModificationStatus status = ((VGIIdentityModuleAnswerAndQuestion)targetModule).ChangePasswordByAnswer(credential, answer, newPassword);
             customActionUser.ParamsReturn.Set(VGCraftFinderSubParams.GetVGPasswordModificationStatus(status));
 
             return customActionUser;

@@ -245,7 +245,7 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.Controller
                 }
 
                 //COMMON FOR MIX MODE
-                if (1 >= targetGrantedRolesFinal.Count)
+                if (0 == targetGrantedRolesFinal.Count)
                 {
                     return VGAuthorizationStatus.RoleSelectionInvalid | VGAuthorizationStatus.InProgress;
                 }
@@ -399,7 +399,7 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.Controller
                         if (0 == sourceSelectedGroupsId.Count) return VGAuthorizationStatus.GroupSelectionInvalid | VGAuthorizationStatus.InProgress;
                     }
 
-                    if (1 >= targetContextualGroupsFinal.Count)
+                    if (0 == targetContextualGroupsFinal.Count)
                     {
                         return VGAuthorizationStatus.GroupSelectionInvalid | VGAuthorizationStatus.InProgress;
                     }

@@ -288,7 +288,7 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.controller
                             }
                         }
                     }
-                    catch (Exception ex)
+                    catch (InvalidOperationException ex)
                     {
                         VGTrace.TraceException(ex);
                         VGMembershipCreateStatus status = VGMembershipCreateStatus.DuplicateEmail;
@@ -560,7 +560,7 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.controller
                 if (this.Controller.IdentityModuleManager.FindModuleByName(principalToDuplicate.Principal.IdentityModuleName) is VGIIdentityModuleUserEmail
                     && this.Controller.Runtime.RequiresUniqueEmail)
                 {
-                    if (!principalToDuplicate.Principal.Claims.IsSupportedEmail())
+                    if (!newPrincipal.Principal.Claims.IsSupportedEmail())
                     {
                         throw new InvalidOperationException("The user information doesn't contains the email");
                     }
@@ -1265,7 +1265,9 @@ return (x.VGInternalInformationType == VGAttribute_InformationType.EmailAddress)
             {
                 throw new InvalidOperationException("The module do not support VGIIdentityModuleAnswerAndQuestion option");
             }
-            if ( cred is VGNamePasswordCredential)
+            VGPasswordModificationStatus status = ((VGIIdentityModuleAnswerAndQuestion)module).ChangePasswordByAnswer(cred, passwordAnswer, newPassword);
+
+            if ( cred is VGNamePasswordCredential && (status & VGPasswordModificationStatus.Success) == VGPasswordModificationStatus.Success)
             {
                 string userId = ((VGNamePasswordCredential)cred).Name.ToLowerInvariant();
                 if (!module.IsInternalModule)
@@ -1275,8 +1277,6 @@ return (x.VGInternalInformationType == VGAttribute_InformationType.EmailAddress)
 
                 this.SavePasswordInUser(userId, newPassword, module);
             }
-
-            VGPasswordModificationStatus status = ((VGIIdentityModuleAnswerAndQuestion)module).ChangePasswordByAnswer(cred, passwordAnswer, newPassword);
             
             customActionUser.ParamsReturn.Set(VGCraftFinderSubParams.GetVGPasswordModificationStatus(status));
             
@@ -1805,7 +1805,6 @@ return (x.VGInternalInformationType == VGAttribute_InformationType.EmailAddress)
                 });
                 if(!secureInfo.AuthorizationSelectionInformation.ContainsKey(targetApplication.Id))
                 {
-                    secureInfo.AuthorizationSelectionInformation = new Dictionary<Guid, VGAuthorizationSelectionInformation>();
                     secureInfo.AuthorizationSelectionInformation.Add(targetApplication.Id, new VGAuthorizationSelectionInformation());
                 }
                 secureInfo.AuthorizationSelectionInformation[targetApplication.Id].RoleSelectionMode = targetApplication.RoleSelectionMode;
@@ -1900,7 +1899,7 @@ return (x.VGInternalInformationType == VGAttribute_InformationType.EmailAddress)
                     }
                 }
 
-                if (targetUserActiveRoles.Count <= 1)
+                if (targetUserActiveRoles.Count == 0)
                 {
                     return _roleSelectionInvalid;
                 }
@@ -1929,7 +1928,6 @@ return (x.VGInternalInformationType == VGAttribute_InformationType.EmailAddress)
 
                     if (!secureInfo.AuthorizationSelectionInformation.ContainsKey(targetApplication.Id))
                     {
-                        secureInfo.AuthorizationSelectionInformation = new Dictionary<Guid, VGAuthorizationSelectionInformation>();
                         secureInfo.AuthorizationSelectionInformation.Add(targetApplication.Id, new VGAuthorizationSelectionInformation());
                     }
 
@@ -1981,7 +1979,7 @@ return (x.VGInternalInformationType == VGAttribute_InformationType.EmailAddress)
                         {
                             return VGAuthorizationStatus.GroupSelectionInvalid | VGAuthorizationStatus.InProgress;
                         }
-                        if (1 < targetContextualGroups.Count)
+                        if (1 < targetUserActiveAssignedGroups.Count)
                         {
                             return VGAuthorizationStatus.GroupSelectionInvalid | VGAuthorizationStatus.InProgress;
                         }
@@ -2028,7 +2026,7 @@ return (x.VGInternalInformationType == VGAttribute_InformationType.EmailAddress)
                         }
                     }
 
-                    if (targetUserActiveAssignedGroups.Count <= 1)
+                    if (targetUserActiveAssignedGroups.Count == 0)
                     {
                         return VGAuthorizationStatus.GroupSelectionInvalid | VGAuthorizationStatus.InProgress;
                     }

@@ -165,11 +165,11 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.Controller
                 vgModule = IdentityModuleManager.FindModuleByName(principalToDuplicate.Principal.IdentityModuleName);
 
                 // The email uniqueness check runs only when the source user's module handles email
-                // and the runtime requires unique emails. The source must carry an email claim,
-                // but the address checked is the one on the new principal.
+                // and the runtime requires unique emails. The new principal must carry an email
+                // claim, and its address is the one checked.
                 if ((vgModule is VGIIdentityModuleUserEmail) && this.Controller.Runtime.RequiresUniqueEmail)
                 {
-                    if (!principalToDuplicate.Principal.Claims.IsSupportedEmail())
+                    if (!newPrincipal.Principal.Claims.IsSupportedEmail())
                     {
                         throw new InvalidOperationException("The user information doesn't contains the email");
                     }

@@ -553,14 +553,14 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.Controller
                                 using (var transactionTask = this.Controller.Connection.GetTransaction(linkTask))
                                 {
 
-                                    // Every exception from the check, not only a real duplicate,
-                                    // is reported as DuplicateEmail.
+                                    // A failed check is reported as DuplicateEmail; any other
+                                    // failure is thrown.
                                     this.Controller.PrincipalHelper.CheckUniqueEmail(this.Controller.Connection, principalInformation, emailClaim);
                                     transactionTask.Commit();
                                 }
                             }
                         }
-                        catch (Exception ex)
+                        catch (InvalidOperationException ex)
                         {
                             VGTrace.TraceException(ex);
                             VGMembershipCreateStatus status = VGMembershipCreateStatus.DuplicateEmail;
