@@ -340,7 +340,7 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.Controller
             }
 
             // Profile values are written only when at least one descriptive claim changed.
-            if (0 < identityBeforeModifyClaims.Count)
+            if (0 < identityBeforeModifyClaims.Count && craftPrincipal.ProfileValues != null)
             {
                 MoveClaimsToUserProfileValues(module, craftPrincipal.Principal, identityBeforeModifyClaims, craftPrincipal.ProfileValues);
             }
@@ -639,7 +639,7 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.Controller
                 throw new VGInvalidOperationException("Could not found user id in parameter.");
 
             string requestKey = querryString.Get("Key");
-            if (string.IsNullOrWhiteSpace(userId))
+            if (string.IsNullOrWhiteSpace(requestKey))
                 throw new VGInvalidOperationException("Could not found key in parameter.");
 
             VGIPrincipalInformation principal = null;

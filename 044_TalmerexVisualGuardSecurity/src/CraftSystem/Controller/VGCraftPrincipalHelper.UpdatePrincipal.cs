@@ -257,7 +257,7 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.controller
                 }
             }
 
-            if (0 < updatingClaims.Count)
+            if (0 < updatingClaims.Count && craftPrincipal.ProfileValues != null)
             {
                 //This is for claims to profile value...
                 MoveClaimsToUserProfileValues(identityModule, craftPrincipal.Principal, updatingClaims, craftPrincipal.ProfileValues);
@@ -538,7 +538,7 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.controller
 
 
             string key = myCollection.Get("Key");
-            if (string.IsNullOrWhiteSpace(userId))
+            if (string.IsNullOrWhiteSpace(key))
             {
                 throw new VGInvalidOperationException("Could not found key in parameter.");
             }
@@ -1437,7 +1437,7 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.controller
                         }
 
 
-                        if (!attributeInformation.ParseValue(modSync.ModuleProfileAttribute.PropertyValue))
+                        if (!attributeInformation.ParseValue(newValue))
                         {
                             VGTrace.WriteInfo(string.Format("Could not save profile value for the attribute '{0}' due to unmatch data type.", attributeInformation.PropertyName));
                             continue;
@@ -1446,7 +1446,7 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.controller
 
                         try
                         {
-                            attributeInformation.ValidateExpression(modSync.ModuleProfileAttribute.PropertyValue);
+                            attributeInformation.ValidateExpression(newValue);
                         }
                         catch (Exception)
                         {
