@@ -306,7 +306,7 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.controller
             // attribute.
             lstRoles = UpdateProfileValues(lstRoles, null, isCheckCanReadRoleRequired);
 
-            return lstRoles[0];
+            return lstRoles.Count > 0 ? lstRoles[0] : null;
         }
         internal List<VGIRoleInformation> UpdateProfileValues(List<VGIRoleInformation> lstRoles, List<VGRoleProfileAttributeInformation> lstRoleAttributes, bool isCheckCanReadRoleRequired)
         {
