@@ -380,7 +380,7 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.controller
                     }
                     // The value is compared with object Equals and its content is never written to
                     // the log, so only the fact of the change is recorded.
-                    if (!newVar.Value.Equals(matchedVariable.Value))
+                    if (!object.Equals(newVar.Value, matchedVariable.Value))
                     {
                         updates.AppendLine("Variable value updated");
                         updated = true;

@@ -409,7 +409,7 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.Controller
 
                     // The value change is logged without the values themselves, unlike the
                     // description, which is logged with both old and new text.
-                    if (!(newVar.Value.Equals(oldVariable.Value)))
+                    if (!object.Equals(newVar.Value, oldVariable.Value))
                     {
                         log.AppendLine(@"Variable value updated");
                         isUpdated = true;
