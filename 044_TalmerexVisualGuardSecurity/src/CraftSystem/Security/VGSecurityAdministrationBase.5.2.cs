@@ -137,13 +137,12 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.security
         }
 
         /// <summary>
-        /// Only application read access is checked here. The CanReadPermission right is checked by
-        /// CanReadPermission, not by this method, so the two can give different answers for the
-        /// same permission.
+        /// This runs the same checks as CanReadPermission, the CanReadPermission right and then
+        /// application read access, so the two give the same answer for the same permission.
         /// </summary>
         public void CheckReadPermission(VGIPermissionInformation permission)
         {
-            Exception ex = _CheckReadApplication(permission.Application);
+            Exception ex = _CheckReadPermission(permission);
             if (ex != null)
                 throw ex;
         }

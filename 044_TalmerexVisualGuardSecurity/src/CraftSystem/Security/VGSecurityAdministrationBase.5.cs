@@ -555,12 +555,12 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.Security
             return CheckHasPermission(PermissionIdCanCreatePermission, "CanCreatePermission");
         }
         /// <summary>
-        /// This checks only application read access and not the read right, unlike
-        /// CanReadPermission with a permission argument.
+        /// This runs the same checks as CanReadPermission, the CanReadPermission right and then
+        /// application read access.
         /// </summary>
         public void CheckReadPermission(VGIPermissionInformation permission)
         {
-            Exception ex = _CheckReadApplication(permission.Application);
+            Exception ex = _CheckReadPermission(permission);
             if (ex != null)
             {
                 throw ex;
