@@ -1203,17 +1203,12 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.Security
         }
 
         /// <summary>
-        /// Each step returns null on success, so the first test that passes grants access. The
-        /// permission is checked only when both earlier tests fail.
+        /// Read access to users grants access. The permission is checked only when that read test
+        /// fails.
         /// </summary>
         private Exception _CheckReadProfileAttribute()
         {
-            Exception exception = _CheckAllowUserProfile();
-            if (exception == null)
-            {
-                return null;
-            }
-            exception = _CheckReadUser();
+            Exception exception = _CheckReadUser();
             if (exception == null)
             {
                 return null;
