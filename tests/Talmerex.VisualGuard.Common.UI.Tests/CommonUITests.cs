@@ -77,4 +77,15 @@ public class CommonUITests
         Assert.Equal(new[] { "Accounts" }, afterDelete);
         Assert.Single(root.Nodes);
     }
+
+    [Fact]
+    public void A_list_item_clone_keeps_its_node()
+    {
+        var node = new ItemNode("Roles");
+
+        var clone = (VGListViewItem)new VGListViewItem(node).Clone();
+
+        Assert.Same(node, clone.Node);
+        Assert.Equal("Roles", clone.Text);
+    }
 }
