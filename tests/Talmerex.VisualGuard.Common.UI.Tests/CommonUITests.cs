@@ -88,4 +88,15 @@ public class CommonUITests
         Assert.Same(node, clone.Node);
         Assert.Equal("Roles", clone.Text);
     }
+
+    [Fact]
+    public void A_tree_node_clone_keeps_its_node()
+    {
+        var node = new ItemNode("Roles");
+
+        var clone = (VGTreeNode)new VGTreeNode(node).Clone();
+
+        Assert.Same(node, clone.Node);
+        Assert.Equal("Roles", clone.Text);
+    }
 }
