@@ -99,4 +99,16 @@ public class CommonUITests
         Assert.Same(node, clone.Node);
         Assert.Equal("Roles", clone.Text);
     }
+
+    [Fact]
+    public void A_starts_with_search_finds_the_child_whose_name_starts_with_the_text()
+    {
+        var root = new ItemNode("Repository");
+        root.AddNode(new ItemNode("Roles"), false);
+        root.AddNode(new ItemNode("Sales"), false);
+
+        Node? found = root.FindNext("s", new FindOptions { StartWith = true, InSubNodes = true });
+
+        Assert.Equal("Sales", found?.Name);
+    }
 }
