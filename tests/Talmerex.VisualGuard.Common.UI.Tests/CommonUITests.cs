@@ -111,4 +111,14 @@ public class CommonUITests
 
         Assert.Equal("Sales", found?.Name);
     }
+
+    [Fact]
+    public void A_new_name_from_a_numbered_name_takes_the_next_free_number()
+    {
+        var root = new ItemNode("Repository");
+        root.AddNode(new ItemNode("Role"), false);
+        root.AddNode(new ItemNode("Role(1)"), false);
+
+        Assert.Equal("Role(2)", root.GetNewName("Role(1)", root.InternalPrefix));
+    }
 }
