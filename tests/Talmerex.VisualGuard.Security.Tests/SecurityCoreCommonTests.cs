@@ -1,0 +1,21 @@
+using Talmerex.VisualGuard.Security.Common;
+using Xunit;
+
+namespace Talmerex.VisualGuard.Security.Tests;
+
+/// <summary>
+/// Common classes of the security core (044) outside its CraftSystem: repository information,
+/// application information, expressions and profile attribute definitions.
+/// </summary>
+public class SecurityCoreCommonTests
+{
+    [Fact]
+    public void A_repository_that_needs_a_newer_runtime_is_refused()
+    {
+        var info = new VGRepositoryInfo("Repo", null, VGAuthenticationMode.VisualGuard);
+        info.RepositoryVersion = new Version(2099, 1);
+        info.MinimumSupportedRuntimeVersion = new Version(2099, 1);
+
+        Assert.Throws<VGRepositoryVersionNotSupportedException>(() => info.CheckVersion());
+    }
+}
