@@ -1,3 +1,4 @@
+using Talmerex.VisualGuard.Security.App;
 using Talmerex.VisualGuard.Security.Common;
 using Xunit;
 
@@ -17,5 +18,16 @@ public class SecurityCoreCommonTests
         info.MinimumSupportedRuntimeVersion = new Version(2099, 1);
 
         Assert.Throws<VGRepositoryVersionNotSupportedException>(() => info.CheckVersion());
+    }
+
+    [Fact]
+    public void A_new_application_version_keeps_the_profile_attributes()
+    {
+        var app = new VGApplicationInformation("Sales", VGApplicationType.WinForm, Guid.NewGuid());
+        app.Attributes.Add(new VGApplicationProfileAttributeInformation { Name = "Theme", Value = "Dark" });
+
+        VGApplicationInformation next = app.CreateNewVersion(Guid.NewGuid());
+
+        Assert.Equal("Theme", Assert.Single(next.Attributes).Name);
     }
 }
