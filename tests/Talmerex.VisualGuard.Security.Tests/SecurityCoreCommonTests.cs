@@ -1,5 +1,8 @@
+using Talmerex.VisualGuard.Security.Action;
 using Talmerex.VisualGuard.Security.App;
 using Talmerex.VisualGuard.Security.Common;
+using Talmerex.VisualGuard.Security.Permission;
+using Talmerex.VisualGuard.Security.Scripting.Expressions.Reflection.Dynamic;
 using Xunit;
 
 namespace Talmerex.VisualGuard.Security.Tests;
@@ -29,5 +32,15 @@ public class SecurityCoreCommonTests
         VGApplicationInformation next = app.CreateNewVersion(Guid.NewGuid());
 
         Assert.Equal("Theme", Assert.Single(next.Attributes).Name);
+    }
+
+    [Fact]
+    public void An_expression_naming_an_unknown_argument_evaluates_to_its_literal_text()
+    {
+        var permission = new VGGrantedPermission(new Permission.VGPermission("Orders", "", "Orders", Guid.NewGuid(), new VGIPermissionAttribute[0], new VGIGrantedAction[0], false), false);
+
+        VGExpression expression = VGExpression.ConvertDisplayExpressionToExpression("Hello {Guest}", permission);
+
+        Assert.Equal("Hello {Guest}", expression.EvaluateExpression(null, (SafeProperty)null, permission));
     }
 }
