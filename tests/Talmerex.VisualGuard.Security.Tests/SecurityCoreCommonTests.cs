@@ -1,6 +1,7 @@
 using Talmerex.VisualGuard.Security.Action;
 using Talmerex.VisualGuard.Security.App;
 using Talmerex.VisualGuard.Security.Common;
+using Talmerex.VisualGuard.Security.CommonProfileAttribute;
 using Talmerex.VisualGuard.Security.Permission;
 using Talmerex.VisualGuard.Security.Scripting.Expressions.Reflection.Dynamic;
 using Xunit;
@@ -42,5 +43,14 @@ public class SecurityCoreCommonTests
         VGExpression expression = VGExpression.ConvertDisplayExpressionToExpression("Hello {Guest}", permission);
 
         Assert.Equal("Hello {Guest}", expression.EvaluateExpression(null, (SafeProperty)null, permission));
+    }
+
+    [Fact]
+    public void A_boolean_profile_attribute_refuses_text_that_is_not_a_boolean()
+    {
+        var definition = new VGProfileAttributeDefinitionBoolean();
+
+        Assert.False(definition.ValidateAttributeValue("maybe", out Exception error));
+        Assert.NotNull(error);
     }
 }
