@@ -1,0 +1,20 @@
+using Talmerex.VisualGuard.Security.CraftSystem.Cache;
+using Talmerex.VisualGuard.Security.CraftSystem.Controller;
+using Talmerex.VisualGuard.Security.Logging;
+using Talmerex.VisualGuard.Security.Repository;
+using Xunit;
+
+namespace Talmerex.VisualGuard.Security.Tests;
+
+/// <summary>Caches and event-log descriptions of the craft system.</summary>
+public class CraftSystem6Tests
+{
+    [Fact]
+    public void A_cache_that_never_expires_never_asks_for_a_new_statistic()
+    {
+        var cache = new VGCraftCacheGenericEntity<string>(VGEntityStorage.Module, TimeSpan.MaxValue);
+        cache.Statistic = new VGTableStatistic(1, DateTime.Now, DateTime.Now);
+
+        Assert.False(cache.NeedToUpdateStatistic);
+    }
+}
