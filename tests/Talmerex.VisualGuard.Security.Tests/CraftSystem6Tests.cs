@@ -17,4 +17,18 @@ public class CraftSystem6Tests
 
         Assert.False(cache.NeedToUpdateStatistic);
     }
+
+    [Fact]
+    public void Saved_event_descriptions_leave_out_predefined_events_shown_with_their_default_text()
+    {
+        // GetAllEventIds shows a predefined event with its resource text; a custom event is kept.
+        string name = VGPredefinedMessageId.InvalidLogonAttempt.ToString();
+        var events = new List<VGEventId>
+        {
+            new VGEventId((int)VGPredefinedMessageId.InvalidLogonAttempt, SR.Keys.GetString(name + "EventName"), true),
+            new VGEventId(5000, "Backup done", false),
+        };
+
+        Assert.Equal("05000Backup done", VGCraftEventLogHelper.CreateCustomEventString(events));
+    }
 }
