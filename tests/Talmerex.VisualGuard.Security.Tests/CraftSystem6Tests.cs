@@ -1,3 +1,5 @@
+using Talmerex.VisualGuard.Security.App;
+using Talmerex.VisualGuard.Security.CraftSystem;
 using Talmerex.VisualGuard.Security.CraftSystem.Cache;
 using Talmerex.VisualGuard.Security.CraftSystem.Controller;
 using Talmerex.VisualGuard.Security.Logging;
@@ -30,5 +32,31 @@ public class CraftSystem6Tests
         };
 
         Assert.Equal("05000Backup done", VGCraftEventLogHelper.CreateCustomEventString(events));
+    }
+
+    [Fact]
+    public void Mail_goes_out_through_the_smtp_settings_saved_last()
+    {
+        using FileRepository repository = FileRepository.Create();
+        using VGSecurityRuntime runtime = repository.Open(VGApplicationInformation.VisualGuardConsoleId);
+        VGCraftController controller = (VGCraftController)runtime.CraftSystem;
+        SaveSmtp(controller, "mail-old.invalid");
+        Assert.Equal("mail-old.invalid", controller.EmailHelper.GetSmtpClient().Host);
+
+        // What UpdateSmtpData does once its checks have passed.
+        controller.EmailHelper.ResetSmtpInfo();
+        SaveSmtp(controller, "mail-new.invalid");
+        controller.Cache.SMTPData = null;
+
+        Assert.Equal("mail-new.invalid", controller.EmailHelper.GetSmtpClient().Host);
+    }
+
+    private static void SaveSmtp(VGCraftController controller, string host)
+    {
+        using VGICraftConnectionLink link = controller.Connection.GetConnection();
+        link.Open();
+        using VGRepositoryTransaction transaction = controller.Connection.GetTransaction(link);
+        controller.Connection.UpdateSmtpData(new VGSmtpDataInformation { Host = host, Port = 25 });
+        transaction.Commit();
     }
 }
