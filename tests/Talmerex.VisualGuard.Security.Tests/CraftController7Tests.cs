@@ -36,4 +36,25 @@ public class CraftController7Tests
 
         Assert.Empty(runtime.CraftSystem.FindModules(byName));
     }
+
+    [Fact]
+    public void A_page_of_an_application_s_permission_folders_holds_its_folders_whatever_other_applications_hold()
+    {
+        using FileRepository repository = FileRepository.Create();
+        var orders = repository.StoreApplication("Orders");
+        var billing = repository.StoreApplication("Billing");
+        InTransaction(repository, c =>
+        {
+            for (int i = 0; i < 8; i++)
+                c.CreatePermissionFolder(new VGFolderInformation("Billing " + i, billing.Id) { Parent = billing.Id });
+            c.CreatePermissionFolder(new VGFolderInformation("Sales", orders.Id) { Parent = orders.Id });
+            c.CreatePermissionFolder(new VGFolderInformation("Returns", orders.Id) { Parent = orders.Id });
+        });
+
+        using VGSecurityRuntime console = repository.Open(VGApplicationInformation.VisualGuardConsoleId);
+        Assert.Equal(VGAuthenticationStatus.Success, console.Authenticate(FileRepository.AdminName, FileRepository.AdminPassword).Status);
+
+        var page = console.CraftSystem.GetAllFolderByAppId(orders.Id, 0, 2);
+        Assert.Equal(new[] { "Returns", "Sales" }, page.Select(f => f.Name).OrderBy(n => n));
+    }
 }
