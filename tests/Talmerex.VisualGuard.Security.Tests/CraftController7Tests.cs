@@ -57,4 +57,26 @@ public class CraftController7Tests
         var page = console.CraftSystem.GetAllFolderByAppId(orders.Id, 0, 2);
         Assert.Equal(new[] { "Returns", "Sales" }, page.Select(f => f.Name).OrderBy(n => n));
     }
+
+    [Fact]
+    public void A_console_user_who_reads_all_applications_but_lacks_the_read_permission_right_cannot_read_a_permission()
+    {
+        using FileRepository repository = FileRepository.Create();
+        var orders = repository.StoreApplication("Orders");
+        var approve = repository.StorePermission(orders, "Approve");
+        VGApplicationInformation consoleApplication = null!;
+        VGPermission readAllApplications = null!;
+        InTransaction(repository, c =>
+        {
+            consoleApplication = (VGApplicationInformation)c.GetApplication(VGApplicationInformation.VisualGuardConsoleId);
+            readAllApplications = (VGPermission)c.GetPermission(VGSecurityAdministrationBase.PermissionIdCanReadAllApplications);
+        });
+        var readers = repository.StorePermissionSet(consoleApplication, "Application readers", readAllApplications);
+        repository.StoreUser("reader", "Secret#123", null, repository.StoreRole(consoleApplication, "Application reader", readers));
+
+        using VGSecurityRuntime console = repository.Open(VGApplicationInformation.VisualGuardConsoleId);
+        Assert.Equal(VGAuthenticationStatus.Success, console.Authenticate("reader", "Secret#123").Status);
+
+        Assert.Throws<VGAdministrationException>(() => console.CraftSystem.GetPermissionById(approve.Id));
+    }
 }
