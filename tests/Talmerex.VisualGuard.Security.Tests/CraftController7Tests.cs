@@ -79,4 +79,32 @@ public class CraftController7Tests
 
         Assert.Throws<VGAdministrationException>(() => console.CraftSystem.GetPermissionById(approve.Id));
     }
+
+    [Fact]
+    public void Saving_a_permission_set_together_with_a_set_it_contains_keeps_the_edit_of_the_container()
+    {
+        using FileRepository repository = FileRepository.Create();
+        var orders = repository.StoreApplication("Orders");
+        var clerks = repository.StorePermissionSet(orders, "Clerks");
+        var managers = new VGPermissionSet("Managers", orders.Id, "", false);
+        managers.GrantedPermissionSets = new VGIPermissionSetInformation[] { clerks };
+        InTransaction(repository, c => c.CreatePermissionSet(managers));
+
+        using VGSecurityRuntime console = repository.Open(VGApplicationInformation.VisualGuardConsoleId);
+        VGCraftController controller = (VGCraftController)console.CraftSystem;
+        VGPermissionSet editedManagers = controller.Connection.GetPermissionSet(managers.Id);
+        VGPermissionSet editedClerks = controller.Connection.GetPermissionSet(clerks.Id);
+        editedManagers.Description = "Approve orders";
+        editedClerks.Description = "Enter orders";
+        using (VGICraftConnectionLink link = controller.Connection.GetConnection())
+        {
+            link.Open();
+            using VGRepositoryTransaction transaction = controller.Connection.GetTransaction(link);
+            controller.PermSetHelper.InternalUpdate(new List<VGPermissionSet> { editedManagers, editedClerks });
+            transaction.Commit();
+        }
+
+        Assert.Equal("Approve orders", controller.Connection.GetPermissionSet(managers.Id).Description);
+        Assert.Equal("Enter orders", controller.Connection.GetPermissionSet(clerks.Id).Description);
+    }
 }
