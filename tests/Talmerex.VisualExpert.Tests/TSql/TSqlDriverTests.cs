@@ -252,6 +252,19 @@ namespace Talmerex.VisualExpert.Tests.TSql
             Assert.DoesNotContain(support.Log, l => l.StartsWith("Parser Error", StringComparison.Ordinal));
             Assert.DoesNotContain(support.Items, i => i.Name == "ADD" || i.Name == "ROWGUIDCOL" || i.Name == "SPARSE" || i.Name == "MASKED");
         }
+
+        // A BULK INSERT whose WITH option list is cut off at the end of the file: skipping to the closing
+        // parenthesis stops at the end of input, so the analysis ends instead of looping there.
+        [Fact]
+        public void AnUnclosedBulkInsertOptionListAtTheEndOfTheFileEndsTheAnalysis()
+        {
+            SqlDriverTestSupport support = null;
+            Task run = Task.Run(() => support = Run(
+                "CREATE TABLE dbo.Shipment (ship_id int)\nGO\nBULK INSERT dbo.Shipment FROM 'ship.csv' WITH (FIELDTERMINATOR = ','"));
+
+            Assert.True(run.Wait(TimeSpan.FromMinutes(2)));
+            Assert.Contains(support.Items, i => i.Type == VEItemType.TS_Table && i.Name == "Shipment");
+        }
     }
 }
 
