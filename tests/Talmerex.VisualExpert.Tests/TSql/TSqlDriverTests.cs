@@ -265,6 +265,20 @@ namespace Talmerex.VisualExpert.Tests.TSql
             Assert.True(run.Wait(TimeSpan.FromMinutes(2)));
             Assert.Contains(support.Items, i => i.Type == VEItemType.TS_Table && i.Name == "Shipment");
         }
+
+        // RESTORE FILELISTONLY with a single device: the device loop ends at the first token that is no
+        // comma, and the procedure after the batch is analysed.
+        [Fact]
+        public void ARestoreFileListOnlyBatchIsFollowedByTheNextObject()
+        {
+            SqlDriverTestSupport support = null;
+            Task run = Task.Run(() => support = Run(
+                "RESTORE FILELISTONLY FROM DISK = 'sales.bak'\nGO\n" +
+                "CREATE PROCEDURE dbo.usp_after_restore AS\nBEGIN\n  PRINT 'done'\nEND\nGO\n"));
+
+            Assert.True(run.Wait(TimeSpan.FromMinutes(2)));
+            Assert.Contains("usp_after_restore", support.Items.Select(i => i.Name));
+        }
     }
 }
 
