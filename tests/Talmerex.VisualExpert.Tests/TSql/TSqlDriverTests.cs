@@ -279,6 +279,20 @@ namespace Talmerex.VisualExpert.Tests.TSql
             Assert.True(run.Wait(TimeSpan.FromMinutes(2)));
             Assert.Contains("usp_after_restore", support.Items.Select(i => i.Name));
         }
+
+        // A table-level PRIMARY KEY constraint: the enclosing scope has no key-column marker, so the key
+        // columns are recorded and the file's other objects are kept.
+        [Fact]
+        public void ATableLevelPrimaryKeyKeepsTheObjectsOfTheFile()
+        {
+            SqlDriverTestSupport support = Run(
+                "CREATE TABLE dbo.OrderLine (order_id int, line_no int, CONSTRAINT pk_order_line PRIMARY KEY (order_id, line_no))\nGO\n" +
+                "CREATE PROCEDURE dbo.usp_lines AS\nBEGIN\n  SELECT line_no FROM dbo.OrderLine\nEND\nGO\n");
+
+            Assert.DoesNotContain(support.Log, l => l.StartsWith("Error in Parsing Sql Server Code", StringComparison.Ordinal));
+            Assert.Contains(support.Items, i => i.Type == VEItemType.TS_Table && i.Name == "OrderLine");
+            Assert.Contains("OrderLine", LinksFrom(support, "usp_lines"));
+        }
     }
 }
 
