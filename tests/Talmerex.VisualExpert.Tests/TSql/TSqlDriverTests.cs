@@ -293,6 +293,19 @@ namespace Talmerex.VisualExpert.Tests.TSql
             Assert.Contains(support.Items, i => i.Type == VEItemType.TS_Table && i.Name == "OrderLine");
             Assert.Contains("OrderLine", LinksFrom(support, "usp_lines"));
         }
+
+        // NO MAXVALUE and NO CYCLE in CREATE SEQUENCE: the NO of each clause is taken only with its own
+        // keyword, so the statement parses without an error.
+        [Fact]
+        public void ASequenceWithNoMaxValueAndNoCycleParsesWithoutError()
+        {
+            SqlDriverTestSupport support = Run(
+                "CREATE SEQUENCE dbo.seq_invoice START WITH 1 INCREMENT BY 1 NO MAXVALUE NO CYCLE\nGO\n" +
+                "CREATE PROCEDURE dbo.usp_next_invoice AS\nBEGIN\n  PRINT 'next'\nEND\nGO\n");
+
+            Assert.DoesNotContain(support.Log, l => l.StartsWith("Parser Error", StringComparison.Ordinal));
+            Assert.Contains("usp_next_invoice", support.Items.Select(i => i.Name));
+        }
     }
 }
 
