@@ -302,5 +302,22 @@ namespace Talmerex.VisualExpert.Tests.PowerBuilder
             Assert.Equal("5", InitialValue("APP|n_vals|of_run|li_b"));
             Assert.Null(InitialValue("APP|n_vals|of_run|li_c"));
         }
+
+        // A DataWindow column named like its table ("note.note") links the column at the offset
+        // of its own part, not at the table's.
+        [Fact]
+        public void ADataWindowColumnNamedLikeItsTableLinksAtItsOwnOffset()
+        {
+            var column = new VESqlServerItem { Name = "note", ParserId = "srv|db|dbo|note|note" };
+            var data = new SqlServerParserGlobalData("app", "APP", "srv", "db", "dbo", VELanguage.SqlServer);
+            data.InitializeDataStructures();
+            data.Schemas["srv|db|dbo"] = new List<VESqlServerItem> { new VESqlServerItem { Name = "dbo", ParserId = "srv|db|dbo" } };
+            data.Tables["srv|db|dbo|note"] = new List<VESqlServerItem> { new VESqlServerItem { Name = "note", ParserId = "srv|db|dbo|note" } };
+            data.Columns["srv|db|dbo|note|note"] = new List<VESqlServerItem> { column };
+
+            new VEDataWindowDBColumnsManager().ProcessLinks(new List<VELink> { new VELink { Name = "note.note", StartIndex = 10, EndIndex = 18, TypeOfLink = VELinkType.PBDWDBColumn } }, data);
+
+            Assert.Equal(15, Assert.Single(column.Links).StartIndex);
+        }
     }
 }
