@@ -319,5 +319,13 @@ namespace Talmerex.VisualExpert.Tests.PowerBuilder
 
             Assert.Equal(15, Assert.Single(column.Links).StartIndex);
         }
+
+        // A stored component id renamed to a shorter name that begins it ("APP|w_main2" to
+        // "APP|w_main") is renamed in the ids under it.
+        [Fact]
+        public void AnIdIsRenamedToANameThatBeginsTheOldOne()
+        {
+            Assert.Equal("APP|w_main|of_run", Talmerex.VisualExpert.ParserV2.PowerBuilder.Extensions.PowerBuilderItemExtensions.ReplaceMatchingString("APP|w_main2|of_run", "APP|w_main2", "APP|w_main"));
+        }
     }
 }
