@@ -327,5 +327,18 @@ namespace Talmerex.VisualExpert.Tests.PowerBuilder
         {
             Assert.Equal("APP|w_main|of_run", Talmerex.VisualExpert.ParserV2.PowerBuilder.Extensions.PowerBuilderItemExtensions.ReplaceMatchingString("APP|w_main2|of_run", "APP|w_main2", "APP|w_main"));
         }
+
+        // Trimming the global functions keeps going past an overload that is not an object item.
+        [Fact]
+        public void TrimmingGlobalFunctionsPassesAnOverloadThatIsNotAnObjectItem()
+        {
+            var function = new VEPowerBuilderObjectItem { Name = "f_total", ParserId = "APP|f_total" };
+            function.Children.Add("APP|f_total|li_sum", new VEPowerBuilderObjectItem { Name = "li_sum", ParserId = "APP|f_total|li_sum", Type = VEItemType.ObjectVariable });
+            function.Overloads = new List<VEParserItemBase> { new VEPowerBuilderItem { Name = "f_total", ParserId = "APP|f_total#2" } };
+
+            new Dictionary<string, VEPowerBuilderObjectItem> { { function.ParserId, function } }.TrimGlobalFunctions();
+
+            Assert.Empty(function.Children);
+        }
     }
 }
