@@ -363,7 +363,7 @@ namespace Talmerex.VisualExpert.RulesV2
                 var isArray = objNode.Attribute("IsArray").GetValue();
 
                 if (string.IsNullOrEmpty(childType))
-                    throw new InvalidDataException("Member Type not found for : " + childType);
+                    throw new InvalidDataException("Member Type not found for : " + Name);
 
                 var objVESystemType = new VETSQLSystemType();
                 objVESystemType.Name = Name;
