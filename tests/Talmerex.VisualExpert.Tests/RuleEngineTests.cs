@@ -1,0 +1,33 @@
+using Talmerex.VisualExpert.Common.Model;
+using Talmerex.VisualExpert.ParserV2.Model;
+using Talmerex.VisualExpert.ParserV2.ParserSerializer;
+using Talmerex.VisualExpert.VERuleEngine;
+using Xunit;
+
+namespace Talmerex.VisualExpert.Tests
+{
+    /// <summary>
+    /// The code-rule engine's own pieces (040 VERuleEngine): the rule tree a parser records, its
+    /// storage and the link index the PowerBuilder global rules read.
+    /// </summary>
+    public class RuleEngineTests
+    {
+        /// <summary>
+        /// A rule the parser left open (no Pop) holds a closed rule of the same name: the search
+        /// skips the open one and still finds the text in the closed one inside it.
+        /// </summary>
+        [Fact]
+        public void FindRule_SearchesTheRulesInsideARuleLeftOpen()
+        {
+            var ast = new GrammarRuleASTBuilder();
+            ast.Push("block", new RuleToken(0, 4, 1, 0));
+            ast.Push("block", new RuleToken(6, 6, 1, 6));
+            ast.Pop(new RuleToken(12, 12, 1, 12));
+
+            List<SearchResult> results = ast.FindRule("begin x := 1; end", new SearchRule("assign", "block", ":=", VEMatchType.Text, false));
+
+            Assert.Single(results);
+            Assert.Equal(2, results[0].Matches[0].StartIndex);
+        }
+    }
+}
