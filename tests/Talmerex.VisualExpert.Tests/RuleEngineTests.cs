@@ -29,5 +29,27 @@ namespace Talmerex.VisualExpert.Tests
             Assert.Single(results);
             Assert.Equal(2, results[0].Matches[0].StartIndex);
         }
+
+        /// <summary>
+        /// A component's links to one item, some resolved (Destination set) and some still by
+        /// hierarchy id only, are indexed together under that item's id.
+        /// </summary>
+        [Fact]
+        public void Fill_IndexesResolvedAndUnresolvedLinksToOneItemTogether()
+        {
+            var window = new VEPowerBuilderObjectItem { Name = "w_main", ParserId = "W_MAIN", HierarchyId = "/1/1/2/" };
+            var data = new PowerBuilderStorageDataContainer
+            {
+                Links = new List<VEParserLinkBase>
+                {
+                    new VEPowerBuilderLink { Destination = window },
+                    new VEPowerBuilderLink { DestinationHierarchyId = "/1/1/2/" },
+                },
+            };
+
+            Dictionary<string, List<VEParserLinkBase>> index = data.Fill();
+
+            Assert.Equal(data.Links, index["/1/1/2/"]);
+        }
     }
 }
