@@ -51,5 +51,28 @@ namespace Talmerex.VisualExpert.Tests
 
             Assert.Equal(data.Links, index["/1/1/2/"]);
         }
+
+        /// <summary>
+        /// A rule tree of one level with more rules than one file holds is stored in several files
+        /// and reads back with each rule once.
+        /// </summary>
+        [Fact]
+        public void SplitRuleTreeOfOneLevel_ReadsBackEachRuleOnce()
+        {
+            var ast = new GrammarRuleASTBuilder { SourceCodeExtractedId = 7 };
+            int count = VECodeRulesRecorder.TotalNodesPerFileLimit + 1;
+            for (int i = 0; i < count; i++)
+            {
+                ast.Push("statement", new RuleToken(i, i, 1, i));
+                ast.Pop(new RuleToken(i, i, 1, i));
+            }
+            string directory = Path.Combine(Path.GetTempPath(), "rule-ast-tests", Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(directory);
+
+            Assert.True(new VEASTStorageManager(ast, directory).WriteToMultipleFiles());
+            GrammarRuleASTBuilder read = new VEASTStorageManager(Path.Combine(directory, "7-m")).ReadFromMultipleFiles();
+
+            Assert.Equal(count, read.Root.Children.Count);
+        }
     }
 }
