@@ -331,8 +331,8 @@ namespace Talmerex.VisualGuard.Security.CraftSystem
         }
 
         /// <summary>
-        /// Offline, the server clock is estimated from local UTC plus the saved offset. That offset
-        /// is stored as local minus server, so it is added here; with the sign as saved, a server
+        /// Offline, the server clock is estimated from local UTC minus the saved offset. That offset
+        /// is stored as local minus server, so it is subtracted here; with the sign as saved, a server
         /// running 5 seconds ahead gives an offset of -5 s. Whether GetTimeDiff applies its own
         /// sign cannot be seen here, so check both methods together before changing either.
         /// </summary>
@@ -340,7 +340,7 @@ namespace Talmerex.VisualGuard.Security.CraftSystem
         {
             if (IsOfflineMode)
             {
-                return DateTime.UtcNow + _offlineHelper.GetTimeDiff();
+                return DateTime.UtcNow - _offlineHelper.GetTimeDiff();
             }
 
             DateTime res = base.GetNow();
