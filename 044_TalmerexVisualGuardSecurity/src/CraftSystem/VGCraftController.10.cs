@@ -323,6 +323,8 @@ namespace Talmerex.VisualGuard.Security.CraftSystem
 					
 					// Role and group membership are checked here in memory, so paging must be
 					// applied to findUserList afterwards rather than relied on from the store.
+					args.SetParam(VGPrincipalParametersType.PageIndex, 0);
+					args.SetParam(VGPrincipalParametersType.PageSize, int.MaxValue);
 					VGCraftList<VGIPrincipalInformation> principals = _connection.FindPrincipals(args);
 					List<VGIPrincipalInformation> findUserList = new List<VGIPrincipalInformation>();
 					foreach (VGIPrincipalInformation pri in principals)
@@ -352,7 +354,7 @@ namespace Talmerex.VisualGuard.Security.CraftSystem
 
 					// Example: 23 matches, pageIndex 1, pageSize 10 gives index 10 and pagecount
 					// 10. pageIndex 2 gives index 20 and pagecount 3.
-					int index = pageIndex * pageSize;
+					int index = Math.Min(pageIndex * pageSize, findUserList.Count);
 					int pagecount = (findUserList.Count - index) < pageSize ?
 										(findUserList.Count - index) : pageSize;
 					List<VGIPrincipalInformation> princpalInformation = findUserList.GetRange(index,
@@ -424,6 +426,8 @@ namespace Talmerex.VisualGuard.Security.CraftSystem
 					}
 					#endregion loads all groups directly or indiractly linked to roles from results
 
+					args.SetParam(VGPrincipalParametersType.PageIndex, 0);
+					args.SetParam(VGPrincipalParametersType.PageSize, int.MaxValue);
 					VGCraftList<VGIPrincipalInformation> principals2 = _connection.FindPrincipals(args);
 					List<VGIPrincipalInformation> findUserList2 = new List<VGIPrincipalInformation>();
 					foreach (VGIPrincipalInformation pri in principals2)
@@ -452,7 +456,7 @@ namespace Talmerex.VisualGuard.Security.CraftSystem
 						}
 					}
 
-					int index2 = pageIndex * pageSize;
+					int index2 = Math.Min(pageIndex * pageSize, findUserList2.Count);
 					int pagecount2 = (findUserList2.Count - index2) < pageSize ?
 										(findUserList2.Count - index2) : pageSize;
 					List<VGIPrincipalInformation> princpalInformation2 = findUserList2.GetRange(index2,
@@ -527,6 +531,8 @@ namespace Talmerex.VisualGuard.Security.CraftSystem
 						if (param.HasParam(VGCraftFinderParamType.NameEntity))
 						{
 							args.SetParam(VGPrincipalParametersType.UserName, nameEntity);
+							args.SetParam(VGPrincipalParametersType.PageIndex, 0);
+							args.SetParam(VGPrincipalParametersType.PageSize, int.MaxValue);
 							tmp = _connection.FindPrincipals(args);
 
 							#region MemberShip filtering
@@ -556,7 +562,7 @@ namespace Talmerex.VisualGuard.Security.CraftSystem
 
 							// This is the same paging as the other local filters. TotalRecords
 							// below is the membership-filtered count.
-							int index3 = pageIndex * pageSize;
+							int index3 = Math.Min(pageIndex * pageSize, members.Count);
 							int pagecount3 = (members.Count - index3) < pageSize ?
 												(members.Count - index3) : pageSize;
 							List<VGIPrincipalInformation> specialRoleInformation = members.GetRange(index3,
@@ -695,7 +701,7 @@ namespace Talmerex.VisualGuard.Security.CraftSystem
 					// Example: 25 inactive users, pageIndex 2, pageSize 10 gives index 20 and
 					// pagecount 5. With no paging given, index is 0 and the whole list is
 					// returned.
-					int index4 = pageIndex * pageSize;
+					int index4 = Math.Min(pageIndex * pageSize, inactiveUsers.Count);
 					int pagecount4 = (inactiveUsers.Count - index4) < pageSize ?
 										(inactiveUsers.Count - index4) : pageSize;
 					List<VGIPrincipalInformation> inactiveUserInformationList = inactiveUsers.GetRange(index4,
