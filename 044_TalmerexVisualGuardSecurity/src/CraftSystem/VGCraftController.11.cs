@@ -993,9 +993,9 @@ namespace Talmerex.VisualGuard.Security.CraftSystem
                     // Log the action.
                     var logEntry = VGLogEntry.GetLogEntryForProfileMappingCreation(vgProfile.Id.ToString(),
                                                                                    vgProfile.Name,
-                                                                                   moduleProfileAttribute.Id.ToString(),
+                                                                                   moduleProfileAttribute.ModuleId.ToString(),
                                                                                    moduleProfileAttribute.ModuleName,
-                                                                                   moduleMappedProfileInfo.Id.ToString(),
+                                                                                   moduleProfileAttribute.Id.ToString(),
                                                                                    moduleProfileAttribute.PropertyName);
                     this.WriteLogCore(logEntry);
 
