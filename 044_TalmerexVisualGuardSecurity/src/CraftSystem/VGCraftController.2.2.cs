@@ -288,11 +288,11 @@ namespace Talmerex.VisualGuard.Security.CraftSystem
                 perm = (VGPermission)permission;
             }
 
-            // Names longer than 250 characters are cut to 250. The cut is applied to permission,
-            // so for folder permissions it happens after conversion and does not reach perm.
-            if (permission.Name.Length > 250)
+            // Names longer than 250 characters are cut to 250. The cut is applied to perm,
+            // so for folder permissions it reaches the converted object that is stored.
+            if (perm.Name.Length > 250)
             {
-                permission.Name = permission.Name.Substring(0, 250);
+                perm.Name = perm.Name.Substring(0, 250);
             }
 
             using (VGICraftConnectionLink link = this.Connection.GetConnection())
