@@ -39,10 +39,10 @@ namespace Talmerex.VisualGuard.Security.CraftSystem
                 identity = new GenericIdentity(principalName);
             }
 
-            if (app.AnonymousRole == null)
+            if (app == null || app.AnonymousRole == null)
             {
                 string extraInformation = VGLogEntry.GetTokenInformationForLog(authorizationRequest);
-                logEntry = VGLogEntry.GetLogEntryForInvalidLogonAttempt(identity.Name, principalName, app.Name, VGAuthenticationStatus.UserNotAuthorized, extraInformation);
+                logEntry = VGLogEntry.GetLogEntryForInvalidLogonAttempt(identity.Name, principalName, appName, VGAuthenticationStatus.UserNotAuthorized, extraInformation);
                 logEntry.SetApplicationId(appId);
                 WriteLogCore(logEntry, false);
                 return new VGCraftAuthorizationTransfer(null, VGAuthorizationStatus.Failure, app);
@@ -123,7 +123,7 @@ namespace Talmerex.VisualGuard.Security.CraftSystem
             List<VGGrantedGroup> grantedGroupsFinal = new List<VGGrantedGroup>();
             List<VGContextualGroup> groupsFinal = new List<VGContextualGroup>();
 
-            if (roles.Count == 0)
+            if (groles.Length == 0 || (status & VGAuthorizationStatus.Failure) == VGAuthorizationStatus.Failure)
             {
                 string extraInformation = VGLogEntry.GetTokenInformationForLog(authorizationRequest);
                 logEntry = VGLogEntry.GetLogEntryForSuccessfullLogonAttempt(identity.Name, principalName, appName, VGAuthenticationStatus.UserNotAuthorized, extraInformation);
@@ -273,6 +273,7 @@ namespace Talmerex.VisualGuard.Security.CraftSystem
                     }
                 case VGCraftCustomTokenGet.User:
                     {
+                        Administration.CheckReadAllTokens();
                         string userId = customAction.ParamsEntry.Get<string>(VGCraftFinderParamType.UserId);
                         result = Connection.GetAllVGTokensByUser(userId);
                         break;
@@ -280,6 +281,7 @@ namespace Talmerex.VisualGuard.Security.CraftSystem
                 case VGCraftCustomTokenGet.Application:
                     {
                         Guid appId = customAction.ParamsEntry.Get<Guid>(VGCraftFinderParamType.ApplicationId);
+                        Administration.CheckReadToken(appId);
                         result = Connection.GetAllVGTokensByApplication(appId);
                         break;
                     }
