@@ -334,7 +334,7 @@ namespace Talmerex.VisualGuard.Security.CraftSystem
                     VGIPermissionInformation permission = Connection.GetPermission(permissionId);
                     // Both the role and the permission must exist before the administration check
                     // and the application match are evaluated.
-                    if (roleSource2 == null)
+                    if (role3 == null)
                     {
                         throw new VGInvalidOperationException("role does not exist");
                     }
@@ -416,7 +416,7 @@ namespace Talmerex.VisualGuard.Security.CraftSystem
 
                     VGIRoleInformation role4 = Connection.GetRole(roleSource3.Id);
                     VGIPermissionInformation permission1 = Connection.GetPermission(permissionId1);
-                    if (roleSource3 == null)
+                    if (role4 == null)
                     {
                         throw new VGInvalidOperationException("role does not exist");
                     }
