@@ -431,11 +431,11 @@ namespace Talmerex.VisualGuard.Security.CraftSystem
         }
 
         /// <summary>
-        /// Unlike GetRecentDomains, this performs no read-domain permission check.
+        /// Like GetRecentDomains, this performs the read-domain permission check.
         /// </summary>
         public VGCraftList<VGDomainInformation> GetAllDomains(Int32 pageIndex, Int32 pageSize)
         {
-
+            this.Administration.CheckReadDomain();
 
             return this.Connection.GetAllDomains(pageIndex, pageSize);
         }

@@ -491,7 +491,7 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.Controller
             try
             {
                 // Reads all domains in one page of int.MaxValue size.
-                VGCraftList<VGDomainInformation> allDomains = _controller.GetAllDomains(0, int.MaxValue);
+                VGCraftList<VGDomainInformation> allDomains = _controller.Connection.GetAllDomains(0, int.MaxValue);
 
                 if (allDomains != null && 0 < allDomains.Count)
                 {                    
