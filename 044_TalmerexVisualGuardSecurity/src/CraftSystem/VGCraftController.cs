@@ -276,12 +276,13 @@ namespace Talmerex.VisualGuard.Security.CraftSystem {
 						link.Open();
 						//Get principal
 						try {
-							// If the lookup throws, principal stays null and MFA evaluation is
-							// skipped. The response then keeps the status the module returned.
+							// If the lookup throws, the exception is traced and rethrown, and the
+							// outer catch turns the response into Failure.
 							principal = this.Connection.GetPrincipal(result.UserId);
 						}
 						catch (Exception ex) {
 							VGTrace.TraceException(new VGInvalidOperationException(String.Format("Principal not found for RequestId : {0} and UserId : {1}", authRequest.RequestId, result.UserId), ex));
+							throw;
 						}
 
 						// MFA rule evaluation replaces result. The new status decides whether a
