@@ -160,7 +160,7 @@ namespace Talmerex.VisualGuard.Security.CraftSystem
                 appIdManagement.Add(appId, b);
             }
 
-            VGCraftList<VGFolderInformation> allFolder = this._connection.GetAllFolder(pageIndex, pageSize);
+            VGCraftList<VGFolderInformation> allFolder = this._connection.GetAllFolder(0, int.MaxValue);
 
             List<VGFolderInformation> allFolderWithoutPaging = new List<VGFolderInformation>(allFolder);
 
@@ -176,7 +176,7 @@ namespace Talmerex.VisualGuard.Security.CraftSystem
                 }
             }
             
-            return new VGCraftList<VGFolderInformation>(allFolderCanRead);
+            return new VGCraftList<VGFolderInformation>(allFolderCanRead).GetByPageIndexAndSize(pageIndex, pageSize);
         }
 
         private Guid GetAppForFolder(List<VGFolderInformation> allFolder, List<Guid> appsId, VGFolderInformation folder)
@@ -296,6 +296,7 @@ namespace Talmerex.VisualGuard.Security.CraftSystem
                         permSetToCreate.IsBuiltIn = false;
                         permSetToCreate.Id = Guid.NewGuid();
                         permSetToCreate.TimeStamp = DateTime.MinValue;
+                        app = permSetToCreate.Application;
                     }
                     break;
                 default:
@@ -488,7 +489,7 @@ namespace Talmerex.VisualGuard.Security.CraftSystem
                         {
 
                             List<VGPermissionSet> allPermSetPaging =
-                              this.Connection.GetAllPermissionSet(pageIndex, int.MaxValue);
+                              this.Connection.GetAllPermissionSet(0, int.MaxValue);
 
                             //Filter by user
                             foreach (VGPermissionSet permSet in allPermSetPaging)
@@ -505,6 +506,7 @@ namespace Talmerex.VisualGuard.Security.CraftSystem
                                 tmpResult.Sort(
                                     delegate(VGPermissionSet r1, VGPermissionSet r2)
                                     { return r1.TimeStamp.CompareTo(r2.TimeStamp) * -1; });
+                                tmpResult = tmpResult.GetByPageIndexAndSize(pageIndex, pageSize);
                                 //Remove more than pageSize
                                 if (tmpResult.Count > pageSize)
                                 {
