@@ -85,15 +85,18 @@ namespace Talmerex.VisualGuard.Security.CraftSystem
         {
             get
             {
-                if (NumberOfCalls > 0)
+                lock (LOCK)
                 {
-                    // Integer tick division truncates: 10 ticks over 3 calls gives 3 ticks.
-                    return new TimeSpan(Convert.ToInt64(this.TotalTime.Ticks / this.NumberOfCalls));
-                }
-                else
-                {
-                    // With no calls recorded, zero is returned rather than dividing by zero.
-                    return new TimeSpan();
+                    if (NumberOfCalls > 0)
+                    {
+                        // Integer tick division truncates: 10 ticks over 3 calls gives 3 ticks.
+                        return new TimeSpan(Convert.ToInt64(this.TotalTime.Ticks / this.NumberOfCalls));
+                    }
+                    else
+                    {
+                        // With no calls recorded, zero is returned rather than dividing by zero.
+                        return new TimeSpan();
+                    }
                 }
             }
         }
