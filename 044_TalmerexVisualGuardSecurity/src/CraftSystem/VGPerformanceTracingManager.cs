@@ -11,7 +11,7 @@ namespace Talmerex.VisualGuard.Security.CraftSystem
     internal sealed class VGPerformanceTracingManager
     {
         /// <summary>
-        /// The lock is taken only when adding a key; lookups, enumeration and Clear run without it.
+        /// The lock is taken for adding, lookups when recording, enumeration and Clear; ContainsMethod runs without it.
         /// </summary>
         private volatile Dictionary<String, VGPerformanceTracingItemInformation> _lstPerformanceTracingItemInformation = new Dictionary<String, VGPerformanceTracingItemInformation>();
         Object LOCK = new Object();
@@ -42,28 +42,22 @@ namespace Talmerex.VisualGuard.Security.CraftSystem
         {
             VGPerformanceTracingItemInformation internalPerformanceTracingItemInformation = null;
 
-            // The check is made without the lock, followed by a second check under the lock when
-            // the key is absent.
-            if (this._lstPerformanceTracingItemInformation.ContainsKey(methodName))
+            // The check and the add are made under the lock, so no read runs during a write and
+            // two threads cannot add the same method at once (Dictionary.Add throws on a duplicate key).
+            lock (this.LOCK)
             {
-                internalPerformanceTracingItemInformation = this._lstPerformanceTracingItemInformation[methodName];
-            }
-            else
-            {
-                lock (this.LOCK)
+                if (this._lstPerformanceTracingItemInformation.ContainsKey(methodName))
                 {
-                    // The second check stops two threads from adding the same method at once,
-                    // since Dictionary.Add throws on a duplicate key.
-                    if (this._lstPerformanceTracingItemInformation.ContainsKey(methodName) == false)
-                    {
-                        internalPerformanceTracingItemInformation = new VGPerformanceTracingItemInformation(methodName);
-                        this._lstPerformanceTracingItemInformation.Add(methodName, internalPerformanceTracingItemInformation);
-                    }
+                    internalPerformanceTracingItemInformation = this._lstPerformanceTracingItemInformation[methodName];
+                }
+                else
+                {
+                    internalPerformanceTracingItemInformation = new VGPerformanceTracingItemInformation(methodName);
+                    this._lstPerformanceTracingItemInformation.Add(methodName, internalPerformanceTracingItemInformation);
                 }
             }
 
-            // If another thread added the method between the two checks, the item stays null and
-            // this call's timing is not recorded.
+            // The item is found or added under the lock, so it is set before recording.
             if (internalPerformanceTracingItemInformation != null)
             {
                 internalPerformanceTracingItemInformation.AddTimeTakenForOperation(elapsedTimeForOperation);
@@ -78,7 +72,10 @@ namespace Talmerex.VisualGuard.Security.CraftSystem
         {
             // A new list is returned, so callers can keep it while the dictionary changes; the
             // items themselves are shared.
-            return new List<VGPerformanceTracingItemInformation>(this._lstPerformanceTracingItemInformation.Values);
+            lock (this.LOCK)
+            {
+                return new List<VGPerformanceTracingItemInformation>(this._lstPerformanceTracingItemInformation.Values);
+            }
         }
 
         /// <summary>
@@ -86,7 +83,10 @@ namespace Talmerex.VisualGuard.Security.CraftSystem
         /// </summary>
         internal void Clear()
         {
-            this._lstPerformanceTracingItemInformation.Clear();
+            lock (this.LOCK)
+            {
+                this._lstPerformanceTracingItemInformation.Clear();
+            }
         }
     }
 }
