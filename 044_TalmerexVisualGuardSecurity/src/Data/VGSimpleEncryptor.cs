@@ -347,38 +347,40 @@ namespace Talmerex.VisualGuard.Security.Data
             // Generate decryptor from the existing key bytes and initialization 
             // vector. Key size will be defined based on the number of the key 
             // bytes.
-            ICryptoTransform decryptor = symmetricKey.CreateDecryptor(
+            using (symmetricKey)
+            using (ICryptoTransform decryptor = symmetricKey.CreateDecryptor(
                 keyBytes,
-                initVectorBytes);
+                initVectorBytes))
 
             // Define memory stream which will be used to hold encrypted data.
-            MemoryStream memoryStream = new MemoryStream(cipherTextBytes);
+            using (MemoryStream memoryStream = new MemoryStream(cipherTextBytes))
 
             // Define cryptographic stream (always use Read mode for decryption).
-            CryptoStream cryptoStream = new CryptoStream(memoryStream,
+            using (CryptoStream cryptoStream = new CryptoStream(memoryStream,
                 decryptor,
-                CryptoStreamMode.Read);
-
-            // Since at this point we don't know what the size of decrypted data
-            // will be, allocate the buffer long enough to hold ciphertext;
-            // plaintext is never longer than ciphertext.
-            byte[] plainTextBytes = new byte[cipherTextBytes.Length];
-
-            // Start decrypting.
-            decryptedByteCount = 0;
-            int readCount;
-            while (decryptedByteCount < plainTextBytes.Length
-                   && (readCount = cryptoStream.Read(plainTextBytes, decryptedByteCount, plainTextBytes.Length - decryptedByteCount)) > 0)
+                CryptoStreamMode.Read))
             {
-                decryptedByteCount += readCount;
+                // Since at this point we don't know what the size of decrypted data
+                // will be, allocate the buffer long enough to hold ciphertext;
+                // plaintext is never longer than ciphertext.
+                byte[] plainTextBytes = new byte[cipherTextBytes.Length];
+
+                // Start decrypting.
+                decryptedByteCount = 0;
+                int readCount;
+                while (decryptedByteCount < plainTextBytes.Length
+                       && (readCount = cryptoStream.Read(plainTextBytes, decryptedByteCount, plainTextBytes.Length - decryptedByteCount)) > 0)
+                {
+                    decryptedByteCount += readCount;
+                }
+
+                // Close both streams.
+                memoryStream.Close();
+                cryptoStream.Close();
+
+                // Return decrypted bytes.
+                return plainTextBytes;
             }
-
-            // Close both streams.
-            memoryStream.Close();
-            cryptoStream.Close();
-
-            // Return decrypted bytes.
-            return plainTextBytes;
         }
 
         internal static string DecryptByte_V2(
