@@ -146,12 +146,15 @@ namespace Talmerex.VisualGuard.Security.Database.Generic.EntityManager
                     // -------------------
                     // First step
                     // -------------------
-                    command.CommandType = CommandType.Text;
-                    // First step: the update SQL is run as a reader and its first column is taken
-                    // as the stored timestamp, so a stale copy is caught before anything is
+                    using (U check = this.Connection.CreateCommand())
+                    {
+                    check.CommandType = CommandType.Text;
+                    // First step: the select-by-id SQL is run as a reader and its fourth column is
+                    // taken as the stored timestamp, so a stale copy is caught before anything is
                     // written.
-                    command.CommandText = this.GetSqlUpdate();
-                    using (DbDataReader read = command.ExecuteReader())
+                    check.Parameters.Add(this.CreateInputParam("Id", ParamType.NVARCHAR, 50, adfsServer.Id.ToString()));
+                    check.CommandText = this.GetSqlSelectById();
+                    using (DbDataReader read = check.ExecuteReader())
                     {
                         // No row means the id is unknown to the store.
                         if (!read.HasRows)
@@ -166,7 +169,7 @@ namespace Talmerex.VisualGuard.Security.Database.Generic.EntityManager
                         else
                         {
                             read.Read();
-                            DateTime lastModification = read.GetDateTime(0);
+                            DateTime lastModification = read.GetDateTime(3);
                             // Any difference from the timestamp this object was loaded with means
                             // another writer changed the row, so the caller must reload.
                             if (lastModification != adfsServer.LastModification)
@@ -174,6 +177,7 @@ namespace Talmerex.VisualGuard.Security.Database.Generic.EntityManager
                                 throw VGTrace.TraceException(new VGConcurrencyException("Reload data"));
                             }
                         }
+                    }
                     }
 
                     // The new timestamp replaces the old one in the LastModification parameter for
@@ -186,7 +190,7 @@ namespace Talmerex.VisualGuard.Security.Database.Generic.EntityManager
                     // Second step
                     // -------------------
                     command.CommandType = CommandType.Text;
-                    // Second step: the same SQL runs again as a non-query. Zero affected rows is
+                    // Second step: the update SQL runs as a non-query. Zero affected rows is
                     // reported as a concurrency failure with the server id.
                     command.CommandText = this.GetSqlUpdate();
                     if (command.ExecuteNonQuery() <= 0)
