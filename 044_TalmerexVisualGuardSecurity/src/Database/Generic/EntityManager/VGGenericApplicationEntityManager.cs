@@ -43,9 +43,9 @@ namespace Talmerex.VisualGuard.Security.Database.Generic.EntityManager
             cmd.Parameters.Add(outParTimeStamp);
 
 
-            // This return-value parameter is typed as a date, while the update command types its
-            // return value as an integer.
-            P outParRetval = CreateOutputParam("ReturnValue", ParamType.DATETIME);
+            // This return-value parameter is typed as an integer, like the update command's
+            // return value.
+            P outParRetval = CreateOutputParam("ReturnValue", ParamType.Int);
             outParRetval.Direction = ParameterDirection.ReturnValue;
             cmd.Parameters.Add(outParRetval);
         }
