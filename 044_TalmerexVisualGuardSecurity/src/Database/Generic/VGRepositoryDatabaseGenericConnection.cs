@@ -91,7 +91,7 @@ namespace Talmerex.VisualGuard.Security.Database.Generic
 			using (MemoryStream memStream = new MemoryStream())
 			{
 				VGSerializationHelper.Serialize(memStream, info, null);
-				data = memStream.GetBuffer();
+				data = memStream.ToArray();
 			}
 
 			return data;
