@@ -811,7 +811,14 @@ namespace Talmerex.VisualGuard.Security.Database
                 builder.Append('=');
                 if (value != null && value.Length > 0)
                 {
-                    builder.Append((string)entry.Value);
+                    if (value.IndexOfAny(new char[] { ';', '"', '\'' }) >= 0 || value.Trim().Length != value.Length)
+                    {
+                        builder.Append('"').Append(value.Replace("\"", "\"\"")).Append('"');
+                    }
+                    else
+                    {
+                        builder.Append(value);
+                    }
                 }
                 builder.Append(';');
             }
