@@ -139,9 +139,9 @@ namespace Talmerex.VisualGuard.Security.Deployment.Actions
                         if (!claim.IsMFAEnabled)
                         {
                             if (IsEmailValidatedOnTarget || IsMobileNumberValidatedOnTarget || hasEnabledOTPAuthenticator)
-                                sourcePrincipal.SetIsMFASettingsEnabled(true);
+                                targetPrincipal.SetIsMFASettingsEnabled(true);
                             else 
-                                sourcePrincipal.SetIsMFASettingsEnabled(false);
+                                targetPrincipal.SetIsMFASettingsEnabled(false);
                         }
                     }
                 }
