@@ -663,14 +663,14 @@ namespace Talmerex.VisualGuard.Security.Deployment.Actions
 
                 List<VGPermissionSet> psOrderedByDepencies = VGPermissionSet.OrderByDepencies(sourcePermSetList, VGPermissionSet.OrderByDepenciesType.RemoveMissingDepencies);
 
-                int countPs = sourcePermList.Count;
+                int countPs = psOrderedByDepencies.Count;
                 int curPs = 0;
                 Dictionary<Guid, VGPermissionSet> createdPermSets = new Dictionary<Guid, VGPermissionSet>();
 
-                // The permission sets are processed in the order the source list returns them.
+                // The permission sets are processed in dependency order, child sets before their parents.
                 // Sub-permission-sets are resolved from sets already written in this loop when
                 // possible, otherwise from the source list.
-                foreach (var permSet in sourcePermSetList)
+                foreach (var permSet in psOrderedByDepencies)
                 {
                     VGTrace.WriteVerbose(String.Format("Deploy '{0}' permission ({1} / {2})", permSet.Name, ++curPs, countPs), "VGDeploymentManager", ClassName);
 
@@ -905,7 +905,7 @@ namespace Talmerex.VisualGuard.Security.Deployment.Actions
                             }
                             else
                             {
-                                permsRoleSource[permInRole.Id] = permInRole;
+                                permsRoleSource[permInRole.Permission.Id] = permInRole;
                             }
                         }
 
@@ -1475,9 +1475,7 @@ namespace Talmerex.VisualGuard.Security.Deployment.Actions
                     foreach (var itemP in principals)
                     {
                         VGIPrincipalInformation targetPrincipal = itemP;
-                        // targetPrincipal is assigned from itemP just above, so its timestamp
-                        // equals itemP's.
-                        if (targetPrincipal == null || targetPrincipal.TimeStamp > itemP.TimeStamp)
+                        if (targetPrincipal != null)
                         {
                             List<VGRoleId> roles = new List<VGRoleId>(itemP.Roles.Length);
                             foreach (var roleId in itemP.Roles)
