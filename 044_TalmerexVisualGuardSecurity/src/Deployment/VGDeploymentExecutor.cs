@@ -121,13 +121,13 @@ namespace Talmerex.VisualGuard.Security.Deployment
 			try
 			{
 				VGTrace.WriteVerbose("Started saving file at " + filename);
-				// A save failure is traced and swallowed, so the method still returns normally and
-				// logs completion even when no file was written.
+				// A save failure is traced and rethrown, so the caller knows no file was written.
 				configurationFile.Save();
 			}
 			catch (Exception vgException)
 			{
 				VGTrace.TraceException(vgException);
+				throw;
 			}
 
 			_progressReporter.Secondary.SetIncrease();
@@ -226,11 +226,15 @@ namespace Talmerex.VisualGuard.Security.Deployment
 
 							try
 							{
-								// A failed read of the target's repository information is ignored
-								// and skips the runtime version reconciliation entirely.
+								// A failed read of the target's repository information is traced
+								// and stops the import.
 								repositoryInformationTarget = connectionTarget.GetRepositoryInformation();
 							}
-							catch { }
+							catch (Exception vgException)
+							{
+								VGTrace.TraceException(vgException);
+								throw;
+							}
 
 							VGIRepositoryInformation repositoryInformationSource = connectionSource.GetRepositoryInformation();
 
