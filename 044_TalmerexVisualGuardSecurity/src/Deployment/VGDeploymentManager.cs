@@ -147,7 +147,7 @@ namespace Talmerex.VisualGuard.Security.Deployment
                 status = CraftSystem.Common.VGCraftDeployActionStatus.Success;
             }
 
-            if (status == CraftSystem.Common.VGCraftDeployActionStatus.Success)
+            if (status == CraftSystem.Common.VGCraftDeployActionStatus.Success && RuntimeTarget != null)
             {
                 VGCraftFinderParams<VGCraftFinderParamType> craftFinderParams = new VGCraftFinderParams<VGCraftFinderParamType>(VGCraftFinderParamType.Custom);
                 craftFinderParams.Set(VGCraftFinderSubParams.GetDeployFile(_fileData));
