@@ -8,7 +8,7 @@ namespace Talmerex.VisualGuard.Security.Domain.ActiveDirectory
 	{
 		None = 0x00,
 
-		UserNotFound = 0x52E,
+		UserNotFound = 0x525,
 		PasswordExpired = 0x532,
 		UserAccountDisabled = 0x533,
 		MustChangePasswordAtNextLogon = 0x773,
