@@ -184,7 +184,10 @@ namespace Talmerex.VisualGuard.Security.Domain.ActiveDirectory
 
       if (entry != null)
       {
-        LoadChildren(entry, domain);
+        using (entry)
+        {
+          LoadChildren(entry, domain);
+        }
       }
     }
 
@@ -200,6 +203,7 @@ namespace Talmerex.VisualGuard.Security.Domain.ActiveDirectory
 
         if (!IsContainer(childEntry))
         {
+          childEntry.Dispose();
           continue;
         }
 
