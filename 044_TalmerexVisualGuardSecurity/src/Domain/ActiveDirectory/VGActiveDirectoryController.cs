@@ -57,7 +57,8 @@ namespace Talmerex.VisualGuard.Security.Domain.ActiveDirectory
             // Throws InvalidOperationException when no way of reaching the domain works.
             VGActiveDirectoryDomain adDomain = GetActiveDirectoryDomain(out EntryDomain);
 
-            DirectorySearcher activeDirectorySearcher = new DirectorySearcher(EntryDomain);
+            using (DirectorySearcher activeDirectorySearcher = new DirectorySearcher(EntryDomain))
+            {
 
             string strField = GetSearchFilterString(selectedSearchFilter, textToSearch);
 
@@ -77,7 +78,8 @@ namespace Talmerex.VisualGuard.Security.Domain.ActiveDirectory
 
                 // FindAll reads the whole result set. PageSize 1000 only controls how results come
                 // back from the server; the requested page is cut out on the client.
-                SearchResultCollection results = activeDirectorySearcher.FindAll();
+                using (SearchResultCollection results = activeDirectorySearcher.FindAll())
+                {
                 // resultTotal is the count of every match, not of the page, so callers can work
                 // out the number of pages.
                 resultTotal = results.Count;
@@ -119,6 +121,8 @@ namespace Talmerex.VisualGuard.Security.Domain.ActiveDirectory
                             list.Add(userDetail);
                     }
                 }
+                }
+            }
             }
             return list;
         }
@@ -482,7 +486,8 @@ namespace Talmerex.VisualGuard.Security.Domain.ActiveDirectory
                 {
                     #region LDAP Implementation
 
-                    DirectorySearcher activeDirectorySearcher = new DirectorySearcher(searchDomain);
+                    using (DirectorySearcher activeDirectorySearcher = new DirectorySearcher(searchDomain))
+                    {
                     // The sort is set before the filter, and only some sort columns reach the
                     // server. The others leave the order chosen by the directory.
                     SortLDAPQuery(activeDirectorySearcher, requestedSortBy, requestedSortType);
@@ -499,7 +504,8 @@ namespace Talmerex.VisualGuard.Security.Domain.ActiveDirectory
                         activeDirectorySearcher.PropertiesToLoad.Add("mobile");
                         activeDirectorySearcher.PageSize = 1000;
 
-                        SearchResultCollection results = activeDirectorySearcher.FindAll();
+                        using (SearchResultCollection results = activeDirectorySearcher.FindAll())
+                        {
                         resultTotal = results.Count;
 
                         int i = 0;
@@ -531,6 +537,8 @@ namespace Talmerex.VisualGuard.Security.Domain.ActiveDirectory
                                     entities.Add(userDetail);
                             }
                         }
+                        }
+                    }
                     }
                     #endregion
                 }
@@ -698,7 +706,8 @@ namespace Talmerex.VisualGuard.Security.Domain.ActiveDirectory
                             // entry's path. Binding uses the configured service account, not the
                             // user who is signing in.
                             path = domainEntry.Path + "/" + memberPath;
-                            DirectoryEntry dir = new DirectoryEntry(path, this._vgDomain.UserName, this._vgDomain.Password, domainEntry.AuthenticationType);
+                            using (DirectoryEntry dir = new DirectoryEntry(path, this._vgDomain.UserName, this._vgDomain.Password, domainEntry.AuthenticationType))
+                            {
                             // Groups that cannot be read or have no objectSid are skipped, so the
                             // identity can end up with fewer groups than memberOf lists.
                             if (!dir.Properties.Contains("objectSid"))
@@ -710,6 +719,7 @@ namespace Talmerex.VisualGuard.Security.Domain.ActiveDirectory
                             Byte[] sid = (Byte[])dir.Properties["objectSid"].Value;
                             VGSecurityIdentifier securityIdentifier = new VGSecurityIdentifier(sid);
                             listSidOfMemberGroup.Add(securityIdentifier.ToString());
+                            }
                         }
                         catch (Exception e)
                         {
@@ -718,6 +728,7 @@ namespace Talmerex.VisualGuard.Security.Domain.ActiveDirectory
                         }
                     }
 
+                    domainEntry.Dispose();
                     VGSecurityIdentifier userSecurityIdentifier = new VGSecurityIdentifier(user.Sid);
                     VGWindowsInternalCredential credential = new VGWindowsInternalCredential(user.Name, userSecurityIdentifier.ToString(), listSidOfMemberGroup);
                     VGWindowsIdentity ident = new VGWindowsIdentity(credential);
