@@ -233,36 +233,36 @@ namespace Talmerex.VisualGuard.Security.Domain.ActiveDirectory
             {
                 // Add SID revision.
                 strSid.Append(sidBytes[0].ToString());
-                // Next six bytes are SID authority value.
+                // Bytes 2 to 7 are the SID authority value.
                 int iValue;
                 int i;
-                if (sidBytes[6] != 0 || sidBytes[5] != 0)
+                if (sidBytes[2] != 0 || sidBytes[3] != 0)
                 {
                     string strAuth = String.Format
-                        ("0x{0:2x}{1:2x}{2:2x}{3:2x}{4:2x}{5:2x}",
-                        (Int16)sidBytes[1],
+                        ("0x{0:x2}{1:x2}{2:x2}{3:x2}{4:x2}{5:x2}",
                         (Int16)sidBytes[2],
                         (Int16)sidBytes[3],
                         (Int16)sidBytes[4],
                         (Int16)sidBytes[5],
-                        (Int16)sidBytes[6]);
+                        (Int16)sidBytes[6],
+                        (Int16)sidBytes[7]);
                     strSid.Append("-");
                     strSid.Append(strAuth);
                 }
                 else
                 {
-                    // The authority is built from bytes 1 to 4 with byte 1 lowest.
+                    // The authority is built from bytes 4 to 7 with byte 7 lowest.
                     Int64 iVal =
-                        (Int32)(sidBytes[1]) +
-                        (Int32)(sidBytes[2] << 8) +
-                        (Int32)(sidBytes[3] << 16) +
-                        (Int32)(sidBytes[4] << 24);
+                        (Int64)(sidBytes[7]) +
+                        (Int64)(sidBytes[6] << 8) +
+                        (Int64)(sidBytes[5] << 16) +
+                        ((Int64)sidBytes[4] << 24);
                     strSid.Append("-");
                     strSid.Append(iVal.ToString());
                 }
 
                 // Get sub authority count...
-                iValue = Convert.ToInt32(sidBytes[7]);
+                iValue = Convert.ToInt32(sidBytes[1]);
                 int iSubCount = 0;
                 iSubCount = Convert.ToInt32(iValue);
                 int idxAuth = 0;
