@@ -19,6 +19,7 @@ namespace Talmerex.VisualGuard.Security.Domain.ActiveDirectory
         internal VGActiveDirectoryLocation(Guid locationId, Guid domainId, string type, string path, string name)
             : base(locationId, domainId, type, path, name)
         {
+            _fullName = path;
         }
 
         internal VGActiveDirectoryLocation(Guid domainId, string type, string path, string name)
