@@ -164,6 +164,7 @@ namespace Talmerex.VisualGuard.Security.Domain.ActiveDirectory
             _loginName = _username = entraUser.UserPrincipalName;
             SetName(_loginName);
             _domainName = domain.Name;
+            _domainId = domain.Id;
             _displayName = entraUser.Name;
             this.FirstName = entraUser.FirstName;
             this.LastName = entraUser.LastName;
@@ -191,6 +192,7 @@ namespace Talmerex.VisualGuard.Security.Domain.ActiveDirectory
         {
             _loginName = GetPropertyValue(entry, "sAMAccountName");
             _domainName = domainName;
+            _domainId = domainId;
             _displayName = GetPropertyValue(entry, "displayName");
             _emailAddress = GetPropertyValue(entry, "mail");
             _description = GetPropertyValue(entry, "description");
