@@ -189,9 +189,12 @@ namespace Talmerex.VisualGuard.Security.Domain.Entra
                     client.BaseAddress = new Uri(graphUri);
                     SetBearerToken(client);
                     Exception outEx = null;
-                    // The Graph error in outEx is not checked here. A failed request leaves
-                    // cltCreds empty, and nothing is updated.
+                    // A Graph error in outEx is thrown to the caller, and nothing is updated.
                     var cltCreds = GetList<VGEntraClientCredentialWrapper>(client, $"applications?$filter=appId eq '{entraInfo.ClientId}'&$select=passwordCredentials", out outEx);
+                    if (outEx != null)
+                    {
+                        throw outEx;
+                    }
                     if (cltCreds != null && 0 < cltCreds.Count)
                     {
                         foreach (var cltCred in cltCreds[0].PasswordCredentials)
@@ -346,9 +349,12 @@ namespace Talmerex.VisualGuard.Security.Domain.Entra
 
                     if (groupId != null && groupId.Value != Guid.Empty)
                     {
-                        // With a parent group Id, the whole subtree is loaded only under the first
-                        // returned group, and the list is returned flat without building roots.
-                        LoadChildGroups(client, allGroups[0], new HashSet<Guid>());
+                        // With a parent group Id, the whole subtree is loaded under each returned
+                        // group, and the list is returned flat without building roots.
+                        foreach (var childGroup in allGroups)
+                        {
+                            LoadChildGroups(client, childGroup, new HashSet<Guid>());
+                        }
                         return allGroups;
                     }
                     return BuildGroupHierarchy(client, allGroups);
@@ -588,13 +594,13 @@ namespace Talmerex.VisualGuard.Security.Domain.Entra
             try
             {
                 // If the email already belongs to a different user, the update is refused before
-                // any PATCH is sent. The UPN comparison is case-sensitive.
+                // any PATCH is sent. The UPN comparison ignores case.
                 if (!string.IsNullOrWhiteSpace(principalInformation.Email))
                 {
                     var emailUser = GetUserByEmailAddress(principalInformation.Email);
                     if (emailUser != null)
                     {
-                        if (!emailUser.UserPrincipalName.Equals(principalInformation.Name))
+                        if (!emailUser.UserPrincipalName.Equals(principalInformation.Name, StringComparison.OrdinalIgnoreCase))
                         {
                             VGEntraException exception = new VGEntraException("Duplicate email address found: " + principalInformation.Email);
                             exception.StatusCode = VGEntraAuthenticationCode.DuplicateEmailAddress;
@@ -833,6 +839,12 @@ namespace Talmerex.VisualGuard.Security.Domain.Entra
                             // No exclusions are passed here, so this may pick a secret that was
                             // rejected by the client credential flow earlier.
                             var clientCredInfo = entraInformation.GetActiveClientCredential(null);
+                            if (clientCredInfo == null)
+                            {
+                                VGEntraException credException = new VGEntraException(SR.NoValidClientCredentialAvailable);
+                                credException.StatusCode = VGEntraAuthenticationCode.None;
+                                throw credException;
+                            }
                             param.Add(new KeyValuePair<string, string>("client_secret", VGDatabaseHelper.DecryptValue(clientCredInfo.ClientSecret)));
                         }
                     }
