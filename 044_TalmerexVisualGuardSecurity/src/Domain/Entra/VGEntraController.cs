@@ -113,7 +113,8 @@ namespace Talmerex.VisualGuard.Security.Domain.Entra
                 }
 
                 // If Open returned null, directoryDomain is still null here.
-                directoryDomain.DomainType = this._vgDomain.DomainType;
+                if (directoryDomain != null)
+                    directoryDomain.DomainType = this._vgDomain.DomainType;
 
                 return directoryDomain;
             }
@@ -442,6 +443,7 @@ namespace Talmerex.VisualGuard.Security.Domain.Entra
                 return;
 
             this._entraConnection.UpdateUser(principalInformation, _propertyValues);
+            _propertyValues.Clear();
         }
 
         /// <summary>
@@ -473,7 +475,7 @@ namespace Talmerex.VisualGuard.Security.Domain.Entra
                     break;
                 case VGDomainUserProperties.DISPLAYNAME:
                     // Dictionary.Add throws if the same property is set twice before the
-                    // dictionary is replaced.
+                    // pending edits are saved or replaced.
                     this._propertyValues.Add("displayName", value);
                     break;
                 case VGDomainUserProperties.EMAILADDRESS:
