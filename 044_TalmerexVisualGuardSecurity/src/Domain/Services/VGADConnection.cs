@@ -206,6 +206,10 @@ namespace Talmerex.VisualGuard.Security.Domain.Services
                 VGTrace.TraceException(ex);
                 throw;
             }
+            finally
+            {
+                ldapConnection.Dispose();
+            }
 
             // Get the server's dnsHostName
             _serverProperties.dnsHostName = (string)distRoot.Entries[0].Attributes["dnsHostName"][0];
@@ -562,7 +566,14 @@ namespace Talmerex.VisualGuard.Security.Domain.Services
             username = username.Trim();
 
             DirectoryEntry root = GetDirectoryEntry();
-            DirectoryEntry container = root.Children.Find("CN=Users", "Container");
+            DirectoryEntry container = null;
+            try
+            {
+                container = root.Children.Find("CN=Users", "Container");
+            }
+            catch (System.Runtime.InteropServices.COMException)
+            {
+            }
             if (container == null)
             {
                 container = root;
@@ -680,7 +691,7 @@ namespace Talmerex.VisualGuard.Security.Domain.Services
             if (value)
             {
                 userEntry.Properties["userAccountControl"].Value = val | 0x0010;
-                userEntry.Properties["LockOutTime"].Value = DateTime.UtcNow.Ticks;
+                userEntry.Properties["LockOutTime"].Value = DateTime.UtcNow.ToFileTimeUtc();
             }
             else
             {
