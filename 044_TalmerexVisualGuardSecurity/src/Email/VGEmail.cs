@@ -126,7 +126,7 @@ namespace Talmerex.VisualGuard.Security.Email
         internal string GetMessage()
         {
             // A null or empty body is likewise replaced by fixed text.
-            if (string.IsNullOrEmpty(Message)) { return "Undefine subject"; }
+            if (string.IsNullOrEmpty(Message)) { return "Undefine message"; }
             return Message;
         }
 
