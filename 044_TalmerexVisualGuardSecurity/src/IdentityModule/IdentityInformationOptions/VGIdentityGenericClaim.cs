@@ -15,7 +15,7 @@ namespace Talmerex.VisualGuard.Security.IdentityModule.IdentityInformationOption
         internal VGIdentityGenericClaim(string name)
             : base(false, name)
         {
-            ToBeSavedInPrincipal = true;
+            ToBeSavedInPrincipal = false;
         }
 
         /// <summary>
