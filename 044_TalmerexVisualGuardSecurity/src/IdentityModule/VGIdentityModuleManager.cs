@@ -1569,10 +1569,8 @@ namespace Talmerex.VisualGuard.Security.IdentityModule
                         {
                             string password = userInfo.GetNewPassword();
 
-                            userInfo.SetClaim(new VGIdentityPasswordStorageClaim()
-                                {
-                                    Password = password
-                                });
+                            userInfo.SetClaim(new VGIdentityPasswordStorageClaim());
+                            userInfo.SavePassword(password);
 
                         }
                     } 

@@ -629,7 +629,8 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.Controller
             {
                 if (!claims.ContainsKey("VG_PasswordStorage"))
                 {
-                    claims.SetClaim(new IdentityModule.IdentityInformationOptions.VGIdentityPasswordStorageClaim { Password = newPassword });
+                    claims.SetClaim(new IdentityModule.IdentityInformationOptions.VGIdentityPasswordStorageClaim());
+                    claims.SavePassword(newPassword);
                     isModifyUser = true;
                 }
                 else

@@ -2247,7 +2247,8 @@ return (x.VGInternalInformationType == VGAttribute_InformationType.EmailAddress)
             {
                 if (!claims.ContainsKey("VG_PasswordStorage"))
                 {
-                    claims.SetClaim(new VGIdentityPasswordStorageClaim() { Password = newPassword });
+                    claims.SetClaim(new VGIdentityPasswordStorageClaim());
+                    claims.SavePassword(newPassword);
                     isModified = true;
                 }
                 else if (!claims.GetPasswordStorage().Equals(newPassword, StringComparison.InvariantCulture))

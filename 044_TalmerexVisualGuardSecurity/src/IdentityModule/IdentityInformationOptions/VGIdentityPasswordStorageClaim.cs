@@ -17,7 +17,7 @@ namespace Talmerex.VisualGuard.Security.IdentityModule.IdentityInformationOption
 
         internal VGIdentityPasswordStorageClaim() : base(true, Id)
         {
-            ToBeSavedInPrincipal = true;
+            ToBeSavedInPrincipal = false;
         }
 
         /// <summary>
