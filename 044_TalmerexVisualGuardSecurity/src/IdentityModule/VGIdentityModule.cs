@@ -118,7 +118,7 @@ namespace Talmerex.VisualGuard.Security.IdentityModule
 
   
         internal VGIdentityModule(Guid id, string moduleName, bool isVGModule, VGAuthenticationMode mode)
-            : this(id, moduleName, isVGModule, false, VGAuthenticationMode.Custom)
+            : this(id, moduleName, isVGModule, false, mode)
         {
         }
         
