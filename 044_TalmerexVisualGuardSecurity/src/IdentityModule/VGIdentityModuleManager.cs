@@ -1252,7 +1252,7 @@ namespace Talmerex.VisualGuard.Security.IdentityModule
 
                     // The newPassword result overwrites status. A password that fails validation
                     // becomes Success plus PasswordDoesNotPassValidation. With no password, status
-                    // becomes plain Success, even if PasswordExpired was set just above.
+                    // becomes plain Success, unless PasswordExpired was set just above.
                     if (!String.IsNullOrEmpty(newPassword))
                     {
                         if (!CheckPassword(newPassword, true, utccnow))
@@ -1261,7 +1261,7 @@ namespace Talmerex.VisualGuard.Security.IdentityModule
                             status |= VGAuthenticationStatus.PasswordDoesNotPassValidation;
                         }
                     }
-                    else
+                    else if ((status & VGAuthenticationStatus.PasswordExpired) != VGAuthenticationStatus.PasswordExpired)
                     {
                         status = VGAuthenticationStatus.Success;
                     }
@@ -1276,8 +1276,8 @@ namespace Talmerex.VisualGuard.Security.IdentityModule
                             if (infoResponse.IsSupportedGraceLogin())
                             {
                                 lGraceLogin = infoResponse.GetGraceLogin();
-                                lGraceLogin++;
-                              }
+                            }
+                            lGraceLogin++;
 
                             VGIdentityGraceLoginClaim claimValue = new VGIdentityGraceLoginClaim();
                             infoPrincipal.SetClaim(claimValue);
@@ -1588,7 +1588,7 @@ namespace Talmerex.VisualGuard.Security.IdentityModule
 
                             if (userInfo.IsSupportedEmail())
                             {
-                                emailAddress = userInfo.GetEmail();
+                                emailAddress = userInfo.GetEmail() ?? string.Empty;
                                 // An empty email is allowed when the module does not require one.
                                 // When unique email is also required, an empty email is then
                                 // rejected as InvalidEmail.
