@@ -142,11 +142,10 @@ namespace Talmerex.VisualGuard.Security.IdentityModule.VGModule.MFAIdentity
         /// <returns></returns>
         public bool IsSameCredential(VGICredential credential)
         {
-            // Only VGMFACredential instances can match, so another VGMFAOTPCredential always
-            // returns false.
-            if (!(credential is VGMFACredential))
+            // Only VGMFAOTPCredential instances can match.
+            if (!(credential is VGMFAOTPCredential))
                 return false;
-            VGMFACredential ccredential = credential as VGMFACredential;
+            VGMFAOTPCredential ccredential = credential as VGMFAOTPCredential;
             return (this.SecureCode == ccredential.SecureCode && this.Action == ccredential.Action);
         }
     }
