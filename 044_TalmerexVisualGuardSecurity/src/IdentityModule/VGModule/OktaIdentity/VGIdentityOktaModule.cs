@@ -53,6 +53,12 @@ namespace Talmerex.VisualGuard.Security.IdentityModule.VGModule.OktaIdentity
         private VGIModuleConfigurationObject _moduleConfiguration;
 
         /// <summary>
+        /// Handler shared by all clients so their connections are pooled and reused; it keeps no
+        /// cookies, so nothing passes from one user's request to another's.
+        /// </summary>
+        private static readonly HttpClientHandler SharedHttpHandler = new HttpClientHandler() { UseCookies = false };
+
+        /// <summary>
         /// Initializes a new instance of the <see cref="VGIdentityOktaModule"/> class.
         /// </summary>
         public VGIdentityOktaModule() : base(VGIdentityOktaModule.VGOktaModuleId, VGOktaModuleName, true, true, VGAuthenticationMode.OKTA)
@@ -264,7 +270,7 @@ namespace Talmerex.VisualGuard.Security.IdentityModule.VGModule.OktaIdentity
             {
                 // .Result blocks the caller until the HTTP call finishes; any failure reaches the
                 // catch as an AggregateException.
-                oktaAuthnResponse = SendAuthenticateRequest(credential).Result;
+                oktaAuthnResponse = Task.Run(() => SendAuthenticateRequest(credential)).Result;
                 if (oktaAuthnResponse.OktaStatus == VGOktaStatus.SUCCESS)
                 {
                     identity = new VGOktaIdentity(credential.Username, true, false);
@@ -304,7 +310,7 @@ namespace Talmerex.VisualGuard.Security.IdentityModule.VGModule.OktaIdentity
             {
                 // A new client is built on every call, so each request picks up the current domain
                 // name from the configuration.
-                HttpClient httpClient = new HttpClient();
+                HttpClient httpClient = new HttpClient(SharedHttpHandler, false);
                 VGIModuleConfigurationObject config = this.GetModuleConfigurationObject();
                 VGOktaConfigurationInformation oktaConfiguration = config as VGOktaConfigurationInformation;
                 // new Uri throws if DomainName is null or not an absolute URI. Relative paths such
