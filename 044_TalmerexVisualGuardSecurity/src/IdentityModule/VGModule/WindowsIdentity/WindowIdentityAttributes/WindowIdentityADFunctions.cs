@@ -45,14 +45,17 @@ namespace Talmerex.VisualGuard.Security.IdentityModule.VGModule.WindowsIdentity.
                                 domain = f.RootDomain;
                                 if (!IsDomainAvailable(domain))
                                 {
-                                    // This value is overwritten right after by domain.Name, so the
-                                    // root domain name is returned even when it is unreachable.
+                                    // The root domain is unreachable, so the machine name is
+                                    // returned instead of the domain name.
                                     domainNameFQDN = Environment.MachineName;
                                 }
                             }
                         }
 
-                        domainNameFQDN = domain.Name;
+                        if (string.IsNullOrEmpty(domainNameFQDN))
+                        {
+                            domainNameFQDN = domain.Name;
+                        }
 
                     }
                     catch (ActiveDirectoryServerDownException e)
@@ -80,12 +83,14 @@ namespace Talmerex.VisualGuard.Security.IdentityModule.VGModule.WindowsIdentity.
         /// </summary>
         private static bool IsDomainAvailable(System.DirectoryServices.ActiveDirectory.Domain objDomain)
         {
+            DirectoryEntry entryToCheck = null;
+            DirectorySearcher searcher = null;
             try
             {
                 string domainPath = objDomain.Name;
                 domainPath = @"LDAP://" + domainPath;
-                DirectoryEntry entryToCheck = new DirectoryEntry(domainPath);
-                DirectorySearcher searcher = new DirectorySearcher(entryToCheck);
+                entryToCheck = new DirectoryEntry(domainPath);
+                searcher = new DirectorySearcher(entryToCheck);
                 // Matches users or groups whose account name, display name or name starts with
                 // "a"; the content is unimportant because only whether the query succeeds is
                 // checked.
@@ -98,7 +103,7 @@ namespace Talmerex.VisualGuard.Security.IdentityModule.VGModule.WindowsIdentity.
                 searcher.ServerTimeLimit = new TimeSpan(0, 0, 2);
                 searcher.ServerPageTimeLimit = new TimeSpan(0, 0, 2);
                 searcher.SizeLimit = 2;
-                searcher.FindAll();
+                searcher.FindAll().Dispose();
                 searcher.Dispose();
                 searcher = null;
                 entryToCheck.Close();
@@ -106,6 +111,8 @@ namespace Talmerex.VisualGuard.Security.IdentityModule.VGModule.WindowsIdentity.
             }
             catch
             {
+                if (searcher != null) searcher.Dispose();
+                if (entryToCheck != null) entryToCheck.Close();
                 return false;
             }
         }
@@ -116,6 +123,8 @@ namespace Talmerex.VisualGuard.Security.IdentityModule.VGModule.WindowsIdentity.
         /// </summary>
         internal static VGDirectoryEntry GetEntry(string username, string domainPath, VGADSynchroPreference defaultAdSynchro)
         {
+            DirectoryEntry rootEntry = null;
+            DirectorySearcher deSearchStrategy = null;
             try
             {
                 string strDomain = string.Empty;
@@ -151,7 +160,8 @@ namespace Talmerex.VisualGuard.Security.IdentityModule.VGModule.WindowsIdentity.
                 }
 
                 DirectoryEntry adEntry = new DirectoryEntry(strDomain);
-                DirectorySearcher deSearchStrategy = new DirectorySearcher(adEntry);
+                rootEntry = adEntry;
+                deSearchStrategy = new DirectorySearcher(adEntry);
 
                 //Process to remove domain portion of the username
                 string strQuery = string.Empty;
@@ -205,13 +215,17 @@ namespace Talmerex.VisualGuard.Security.IdentityModule.VGModule.WindowsIdentity.
                     // that is caught and turned into a null return.
                     SearchResult result = deSearchStrategy.FindOne();
                     adEntry = result.GetDirectoryEntry();
+                    rootEntry.Dispose();
                 }
 
+                deSearchStrategy.Dispose();
                 return new VGDirectoryEntry(adEntry, defaultAdSynchro);
             }
             catch (Exception exc)
             {
                 VGTrace.TraceException(exc);
+                if (deSearchStrategy != null) deSearchStrategy.Dispose();
+                if (rootEntry != null) rootEntry.Dispose();
                 return null;
             }
 
