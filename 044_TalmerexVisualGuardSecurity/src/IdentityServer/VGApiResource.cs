@@ -35,12 +35,20 @@ namespace Talmerex.VisualGuard.Security.IdentityServer
         public VGApiResource(string name, string displayName, IEnumerable<string> claimTypes, string description)
             : base(name, displayName, description)
         {
+            _claimTypes = claimTypes;
         }
 
         internal VGApiResource(SerializationInfo info, StreamingContext context) :
             base(info, context)
         {
             _claimTypes = _serializationValues.GetValue<IEnumerable<string>>("claimTypes");
+        }
+
+        void ISerializable.GetObjectData(SerializationInfo info, StreamingContext context)
+        {
+            GetObjectData(info, context);
+            // The base only collects the values; they reach info here.
+            _serializationValues.LoadSerializationInfo(info);
         }
 
         internal void GetObjectData(SerializationInfo info, StreamingContext context)
