@@ -10,6 +10,7 @@ namespace Talmerex.VisualGuard.Security.IdentityServer
     /// A bag of typed parameters keyed by VGIdentityAppClientFinder. Values are stored as object in
     /// a Hashtable and cast back on read.
     /// </summary>
+    [Serializable]
     public sealed class VGIdentityAppClientArgs : ISerializable
     {
         [NonSerialized]
