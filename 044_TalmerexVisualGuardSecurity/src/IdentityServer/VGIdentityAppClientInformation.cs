@@ -47,7 +47,8 @@ namespace Talmerex.VisualGuard.Security.IdentityServer
 
         /// <summary>
         /// Keys guarded by ContainsKey are optional, so older stored data that lacks them keeps the
-        /// field defaults (false, the enum's zero value, or null).
+        /// field defaults (false, the enum's zero value, or null), except allowed grant types, which
+        /// become empty.
         /// </summary>
         private VGIdentityAppClientInformation(SerializationInfo info, StreamingContext context)
         {
@@ -74,9 +75,13 @@ namespace Talmerex.VisualGuard.Security.IdentityServer
             _secrets = _serializationValues.GetValue<VGSecret[]>("secrets");
             if(_serializationValues.ContainsKey("allowedGrantTypes"))
             {
-                // When absent, AllowedGrantTypes stays null. GetObjectData would then fail when it
-                // copies this collection.
+                // When absent, AllowedGrantTypes is set to an empty collection so GetObjectData can
+                // copy it.
                 _allowedGrantTypes = _serializationValues.GetValue<String[]>("allowedGrantTypes");
+            }
+            else
+            {
+                _allowedGrantTypes = new String[0];
             }
 
             _redirectURIs = _serializationValues.GetValue<String[]>("redirectURIs");
