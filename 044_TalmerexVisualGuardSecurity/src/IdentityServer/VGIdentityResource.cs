@@ -30,6 +30,13 @@ namespace Talmerex.VisualGuard.Security.IdentityServer
         public VGIdentityResource(string name, string displayName, string description)
             : base(name, displayName, description) { }
 
+        void ISerializable.GetObjectData(SerializationInfo info, StreamingContext context)
+        {
+            GetObjectData(info, context);
+            // The base only collects the values; they reach info here.
+            _serializationValues.LoadSerializationInfo(info);
+        }
+
         internal void GetObjectData(SerializationInfo info, StreamingContext context)
         {
             base.GetObjectData(info, context);
