@@ -183,15 +183,15 @@ namespace Talmerex.VisualGuard.Security.IdentityServer
             }
             else if (url.StartsWith("grpc2:", true, CultureInfo.InvariantCulture))
             {
-                url = url.Replace("grpc2", "https");
+                url = "https" + url.Substring("grpc2".Length);
             }
             else if (url.StartsWith("grpc:", true, CultureInfo.InvariantCulture))
             {
-                url = url.Replace("grpc", "https");
+                url = "https" + url.Substring("grpc".Length);
             }
             else if(url.StartsWith("grpcweb:", true, CultureInfo.InvariantCulture))
             {
-                url = url.Replace("grpcweb", "https");
+                url = "https" + url.Substring("grpcweb".Length);
             }
             else
             {
