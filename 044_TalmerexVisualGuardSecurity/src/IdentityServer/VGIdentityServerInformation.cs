@@ -209,7 +209,7 @@ namespace Talmerex.VisualGuard.Security.IdentityServer
             else
             {
                 _signingCertificate = new X509Certificate2(_signingCertificateBytes, _signingCertificatePassword,
-                    X509KeyStorageFlags.PersistKeySet | X509KeyStorageFlags.Exportable | X509KeyStorageFlags.MachineKeySet);
+                    X509KeyStorageFlags.Exportable | X509KeyStorageFlags.MachineKeySet);
             }
 
 
@@ -344,7 +344,7 @@ namespace Talmerex.VisualGuard.Security.IdentityServer
                 bool valid = certificate.Verify();
                 if (valid)
                 {
-                    if (certificate.NotAfter < DateTime.UtcNow)
+                    if (certificate.NotAfter.ToUniversalTime() < DateTime.UtcNow)
                     {
                         VGTrace.WriteError("Certificate is expired", ClassName, nameof(VerifySigningCertificate));
                         return false;
