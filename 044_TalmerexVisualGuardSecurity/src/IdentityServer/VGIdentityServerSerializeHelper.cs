@@ -119,7 +119,7 @@ namespace Talmerex.VisualGuard.Security.IdentityServer
 				stopwatch.Stop();
 				VGTrace.WriteVerbose("Time taken for deserializing bytes to object:" + stopwatch.Elapsed, ClassName, nameof(Deserialize));
 
-				if (isDecryptionRequired)
+				if (isDecryptionRequired || obj is VGExtendedSerializeObject)
 				{
 					stopwatch.Reset();
 					stopwatch.Start();
@@ -129,6 +129,7 @@ namespace Talmerex.VisualGuard.Security.IdentityServer
 						VGCryptoCapsule capsule = (VGCryptoCapsule)obj;
 						capsule.Decrypt(runtime.Cache.CryptoManager);
 						obj = capsule.Value;
+					}
 
 						if (obj is VGExtendedSerializeObject)
 						{
@@ -155,7 +156,6 @@ namespace Talmerex.VisualGuard.Security.IdentityServer
 							}
 							
 						}
-					}
 					if (obj is Exception)
 					{
 						Exception exception = (Exception)obj;
