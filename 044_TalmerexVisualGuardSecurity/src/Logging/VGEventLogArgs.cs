@@ -56,8 +56,8 @@ namespace Talmerex.VisualGuard.Security.Logging
         /// </summary>
         private int _pageSize = int.MaxValue;
         /// <summary>
-        /// These two flags, together with sort order and sort by, are not written by GetObjectData,
-        /// so they return to their defaults after a round trip.
+        /// These two flags, together with sort order and sort by, keep their defaults when missing
+        /// from serialized data.
         /// </summary>
         private bool _isFindLogsWithDataNotNull = false;
         private bool _isDataRequired = false;
@@ -353,6 +353,22 @@ namespace Talmerex.VisualGuard.Security.Logging
             {
                 _endTimespan = _serializationValues.GetValue<TimeSpan>("endTimespan");
             }
+            if (_serializationValues.ContainsKey("sortOrder"))
+            {
+                _sortOrder = _serializationValues.GetValue<VGSortOrderType>("sortOrder");
+            }
+            if (_serializationValues.ContainsKey("sortBy"))
+            {
+                _sortBy = _serializationValues.GetValue<VGEventLogSortByColumnType>("sortBy");
+            }
+            if (_serializationValues.ContainsKey("isFindLogsWithDataNotNull"))
+            {
+                _isFindLogsWithDataNotNull = _serializationValues.GetValue<bool>("isFindLogsWithDataNotNull");
+            }
+            if (_serializationValues.ContainsKey("isDataRequired"))
+            {
+                _isDataRequired = _serializationValues.GetValue<bool>("isDataRequired");
+            }
         }
 
         [SecurityPermission(SecurityAction.Demand, SerializationFormatter = true)]
@@ -372,6 +388,10 @@ namespace Talmerex.VisualGuard.Security.Logging
             _serializationValues.SetValue<int>("severity", _severity);
             _serializationValues.SetValue<TimeSpan>("endTimespan", _endTimespan);
             _serializationValues.SetValue<TimeSpan>("startTimespan", _startTimespan);
+            _serializationValues.SetValue<VGSortOrderType>("sortOrder", _sortOrder);
+            _serializationValues.SetValue<VGEventLogSortByColumnType>("sortBy", _sortBy);
+            _serializationValues.SetValue<bool>("isFindLogsWithDataNotNull", _isFindLogsWithDataNotNull);
+            _serializationValues.SetValue<bool>("isDataRequired", _isDataRequired);
 
             // Copies the collected values into info; it must come after all the SetValue calls.
             _serializationValues.LoadSerializationInfo(info);
