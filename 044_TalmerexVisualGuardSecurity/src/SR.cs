@@ -57,6 +57,8 @@ namespace Talmerex.VisualGuard.Security
         internal static string ExceptionResetPasswordWithoutAnswerNotSupported { get { return Keys.GetString("ExceptionResetPasswordWithoutAnswerNotSupported"); } }
         internal static string ExceptionTokenZero { get { return Keys.GetString("ExceptionTokenZero"); } }
         internal static string ExceptionUserNotUpdatable { get { return Keys.GetString("ExceptionUserNotUpdatable"); } }
+        internal static string IdentityAppClientCreationLogMessage { get { return Keys.GetString("IdentityAppClientCreationLogMessage"); } }
+        internal static string IdentityAppClientCreationLogTitle { get { return Keys.GetString("IdentityAppClientCreationLogTitle"); } }
         internal static string IdentityAppClientDeletionLogMessage { get { return Keys.GetString("IdentityAppClientDeletionLogMessage"); } }
         internal static string IdentityAppClientDeletionLogTitle { get { return Keys.GetString("IdentityAppClientDeletionLogTitle"); } }
         internal static string IdentityAppClientUpdationLogMessage { get { return Keys.GetString("IdentityAppClientUpdationLogMessage"); } }

@@ -1904,12 +1904,11 @@ namespace Talmerex.VisualGuard.Security.Logging
             properties.Add("desc", clientInformation.Description);
             properties.Add("platform", clientInformation.PlatformType.ToString());
 
-            // App client creation uses the identity server creation title and message resources,
-            // while delete and update use their own app client resources.
+            // App client creation, like delete and update, uses its own app client resources.
             VGLogEntry vgLogEntry = new VGLogEntry(
                 VGPredefinedMessageId.VGIdentityAppClientCreation,
-                SR.IdentityServerCreationLogTitle,
-                SR.IdentityServerCreationLogMessage,
+                SR.IdentityAppClientCreationLogTitle,
+                SR.IdentityAppClientCreationLogMessage,
                 TraceEventType.Information,
                 properties);
 
