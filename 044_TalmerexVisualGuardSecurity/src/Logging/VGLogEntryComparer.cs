@@ -176,9 +176,9 @@ namespace Talmerex.VisualGuard.Security.Logging
         /// <param name="y">right object to compare</param>
         public int Compare(object x, object y)
         {
-            // The non-generic path casts the arguments directly. It skips the null and
+            // The non-generic path casts the arguments and uses the null and
             // same-reference handling done by the generic Compare.
-            return compare((VGLogEntry)x, (VGLogEntry)y);
+            return Compare((VGLogEntry)x, (VGLogEntry)y);
         }
         #endregion
 
@@ -206,9 +206,8 @@ namespace Talmerex.VisualGuard.Security.Logging
 
         private int CompareByUserIdAsc(VGLogEntry x, VGLogEntry y)
         {
-            // This ascending user-id comparison always ignores case, whatever the ignoreCase
-            // argument was.
-            return String.Compare(x.UserId, y.UserId, StringComparison.CurrentCultureIgnoreCase);
+            // This ascending user-id comparison honours the ignoreCase argument.
+            return String.Compare(x.UserId, y.UserId, ignoreCase);
         }
 
         private int CompareByUserIdDesc(VGLogEntry x, VGLogEntry y)
