@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Diagnostics;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Web;
 using Talmerex.VisualGuard.Security.App;
 using Talmerex.VisualGuard.Security.Common;
@@ -121,12 +122,12 @@ namespace Talmerex.VisualGuard.Security.MFA
                 List<VGMFAAvailable> returnValue = new List<VGMFAAvailable>();
                 List<VGMFATransportMode> needEnrollTransportModes = new List<VGMFATransportMode>();
                 Guid requestId = mfaContext.RequestId;
-                // This is declared outside the loop and never reset, so a preference that matches
-                // no known transport mode adds the previous entry a second time.
+                // This is declared outside the loop and reset at the start of each preference.
                 VGMFAAvailable available = null;
                 // We return availables information based on policy priority and user information.
                 foreach (MFAPriority mfaPriority in mfaContext.PolicyGlobal.Preference)
                 {
+                    available = null;
                     // These checks use HasFlag, so a preference combining several modes can reach
                     // more than one block; a later block overwrites the entry built by an earlier
                     // one.
@@ -543,17 +544,17 @@ namespace Talmerex.VisualGuard.Security.MFA
                 url = System.Text.RegularExpressions.Regex.Replace(url, "(<|%3C)(%|%25)requestId(%|%25)(>|%3E)", "<%requestId%>", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
                 if (!url.ToLower().EndsWith("/"))
                 {
-                    url = url.ToLower() + "/";
+                    url = url + "/";
                 }
                 string mfaOTPRequestIdPlaceHolder = "<%requestId%>".ToLower();
-                if (!url.Contains(mfaOTPRequestIdPlaceHolder))
+                if (url.IndexOf(mfaOTPRequestIdPlaceHolder, StringComparison.OrdinalIgnoreCase) < 0)
                 {
                     url = $"{url}mfa/enroll/{mfaOTPRequestIdPlaceHolder}";
                 }
 
                 if (url.ToLower().Contains(mfaOTPRequestIdPlaceHolder))
                 {
-                    url = url.ToLower().Replace(mfaOTPRequestIdPlaceHolder, requestId);
+                    url = Regex.Replace(url, Regex.Escape(mfaOTPRequestIdPlaceHolder), requestId, RegexOptions.IgnoreCase);
                 }
                 return url;
             }
