@@ -173,16 +173,17 @@ namespace Talmerex.VisualGuard.Security.Membership
 						bool isAdded = false;
 						foreach( VGGrantedRole sameRole in lstSameRoles )
 						{
+							isAdded = false;
 							//check shared role permissions and permission sets
 							if( sameRole.Permissions.Count != roleInfo.Permissions.Count )
 							{
 								isAdded = true;
-								break;
+								continue;
 							}
 							if( sameRole.PermissionSets.Count != roleInfo.PermissionSets.Count )
 							{
 								isAdded = true;
-								break;
+								continue;
 							}
 							foreach( VGIGrantedPermission perm in sameRole.Permissions )
 							{
@@ -195,7 +196,7 @@ namespace Talmerex.VisualGuard.Security.Membership
 							}
 							if( isAdded )
 							{
-								break;
+								continue;
 							}
 							foreach( VGIPermissionSet permSet in sameRole.PermissionSets )
 							{
@@ -208,8 +209,9 @@ namespace Talmerex.VisualGuard.Security.Membership
 							}
 							if( isAdded )
 							{
-								break;
+								continue;
 							}
+							break;
 						}
 						if( isAdded )
 							resultRoles.Add( roleInfo );
