@@ -97,13 +97,13 @@ namespace Talmerex.VisualGuard.Security.Membership {
         /// <exception cref="VGSecurityValidationException">An argument is not in a valid state.</exception>
         public bool CreateDeployFileForApplication(string filename, VGApplication application, VGApplicationOverwriteOptions option, VGApplicationDeploymentMode mode, VGDeploymentOptions deployOption, out Exception exception) {
             // Null checks come before the privilege check, because that check reads
-            // application.Id.
+            // application.ApplicationId.
             VGArgumentValidation.CheckForNullReference(application, "application");
             VGArgumentValidation.CheckForNullReference(deployOption, "deployOption");
-            // The privilege check uses application.Id, while the action below is built from
-            // application.ApplicationId. DeployApplication passes ApplicationId to this same
+            // The privilege check uses application.ApplicationId, as does the action built below.
+            // DeployApplication passes ApplicationId to this same
             // check.
-            __runtime.Administration.AdministrationInternal.CheckDeployApplication(application.Id);
+            __runtime.Administration.AdministrationInternal.CheckDeployApplication(application.ApplicationId);
             try {
                 List<VGIDeploymentAction> lstActions = new List<VGIDeploymentAction>();
                 // The third argument is always true in both application paths of this class.
