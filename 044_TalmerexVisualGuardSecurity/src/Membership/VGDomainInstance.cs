@@ -378,7 +378,7 @@ namespace Talmerex.VisualGuard.Security.Membership
         public List<VGActiveDirectoryEntity> FindActiveDirectoryEntries(VGIActiveDirectoryLocation location, VGActiveDirectorySearch.SearchFilter filter, string searchName, int pageIndex, int pageSize, out int totalRecords)
         {
             // Sorted by last modification date, newest first.
-            return FindActiveDirectoryEntries(location, filter, searchName, 0, Int32.MaxValue, VGPrincipalSortByColumnType.LastModificationDate, VGSortOrderType.Descending, out totalRecords);
+            return FindActiveDirectoryEntries(location, filter, searchName, pageIndex, pageSize, VGPrincipalSortByColumnType.LastModificationDate, VGSortOrderType.Descending, out totalRecords);
         }
 
         /// <include file="../../xmldoc/VGDomainInstance.xml" path="doc/FindActiveDirectoryEntries2/*[not(self::example)]" />
