@@ -853,10 +853,13 @@ namespace Talmerex.VisualGuard.Security.Membership
         /// </summary>
         public VGMembershipUser GetUserAffected(VGEventLog logEntry)
         {
+            if (logEntry.LogData == null || !logEntry.LogData.Variables.ContainsKey(VGEventLogVariableName.UserAffected.ToString().ToLower()))
+                return null;
             VGIEventLogVariable userLog = logEntry.LogData.GetVariable(VGEventLogVariableName.UserAffected);
 
-            // The variable is cast directly to VGEventLogVariable, so the entry must carry a
-            // UserAffected variable of that type.
+            // An entry without a UserAffected variable of type VGEventLogVariable gives null.
+            if (!(userLog is VGEventLogVariable))
+                return null;
             string userId = ((VGEventLogVariable)userLog).Value;
             if (string.IsNullOrEmpty(userId))
                 return null;
