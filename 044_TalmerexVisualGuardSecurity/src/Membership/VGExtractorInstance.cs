@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Security;
 using System.Text.RegularExpressions;
 using Talmerex.MelviBex.Security.Membership;
 using Talmerex.VisualGuard.Security;
@@ -9,8 +10,8 @@ namespace Talmerex.VisualGuard.Security.Membership
 {
     /// <summary>
     /// Walks the runtime's current repository and writes it as one nested XML document, one element
-    /// per application, role, permission set, permission, group and user. Attribute values are
-    /// inserted as they are, without escaping.
+    /// per application, role, permission set, permission, group and user. Names and profile values
+    /// are escaped for XML; other attribute values are inserted as they are.
     /// </summary>
     [Serializable]
     internal class VGExtractorInstance
@@ -157,7 +158,7 @@ namespace Talmerex.VisualGuard.Security.Membership
 
             // Trim removes the trailing space that _attributes leaves when there are no extra
             // attributes. Without it the tag would read <Node ... >.
-            return String.Format(_startNode, nodeName, String.Format(_attributes,id.ToString(),name, lastModification, otherAttributes)).Trim();
+            return String.Format(_startNode, nodeName, String.Format(_attributes,id.ToString(),SecurityElement.Escape(name), lastModification, otherAttributes)).Trim();
         }
 
         #endregion
@@ -587,7 +588,7 @@ namespace Talmerex.VisualGuard.Security.Membership
         }
 
         /// <summary>
-        /// Return string.empty if value is null or the value converted as string.
+        /// Return string.empty if value is null or the value converted as an XML-escaped string.
         /// </summary>
         /// <param name="value"></param>
         /// <returns></returns>
@@ -595,7 +596,7 @@ namespace Talmerex.VisualGuard.Security.Membership
         {
             // A null value becomes an empty string, so a Value attribute is always written.
             if (value == null) return string.Empty;
-            else return value.ToString();
+            else return SecurityElement.Escape(value.ToString());
         }
 
         #endregion
