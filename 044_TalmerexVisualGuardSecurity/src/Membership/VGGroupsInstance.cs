@@ -184,9 +184,12 @@ namespace Talmerex.VisualGuard.Security.Membership
 		/// <returns>The requested group if found, NULL otherwise.</returns>
 		public VGGroup GetGroup(Guid groupId)
 		{
-			// Whatever the repository returns, including a missing group, is passed straight to
-			// the VGGroup constructor.
+			// A missing group gives null; anything else is passed to the VGGroup constructor.
 			VGGroupInformation groupInfo = __runtime.CraftSystem.GetGroup(groupId);
+			if (groupInfo == null)
+			{
+				return null;
+			}
 			return new VGGroup(groupInfo);
 		}
 
@@ -696,9 +699,8 @@ namespace Talmerex.VisualGuard.Security.Membership
             {
                 VGGroup group = GetGroup(groupId);
                 // This calls the non-throwing overload, which already returns false on a failed
-                // delete; that return value is not used here.
-                DeleteGroup(group);
-                return true;
+                // delete; that return value is passed on.
+                return DeleteGroup(group);
             }
             catch (Exception e)
             {
