@@ -562,7 +562,7 @@ namespace Talmerex.VisualGuard.Security.Membership
 
             // Returns null when the property is absent. Lookup uses the comparer of the dictionary
             // returned by the server.
-            if(enrollmentProperties.ContainsKey(propertyName))
+            if(enrollmentProperties != null && propertyName != null && enrollmentProperties.ContainsKey(propertyName))
             {
                 return enrollmentProperties[propertyName];
             }
@@ -882,6 +882,7 @@ namespace Talmerex.VisualGuard.Security.Membership
                 // The result is always 200x200, whatever size the server image has. The
                 // intermediate bitmap is not returned.
                 Bitmap resizedImage = new Bitmap(bm, 200, 200); // set your picture size
+                bm.Dispose();
 
                 return resizedImage;
             }
