@@ -789,7 +789,7 @@ namespace Talmerex.VisualGuard.Security.Membership
         /// <para><c>username</c> Was already approved.</para>
         /// </exception>
         /// <exception cref="VGNotSupportedException">Unknown AuthenticationMode</exception>
-        public bool ApproveUser(string username)
+        public static bool ApproveUser(string username)
         {
             return VGSecurityManager.Runtime.Membership.ApproveUser(username);
         }
@@ -808,7 +808,7 @@ namespace Talmerex.VisualGuard.Security.Membership
         /// <para><c>username</c> Was already disapproved.</para>
         /// </exception>
         /// <exception cref="VGNotSupportedException">Unknown AuthenticationMode</exception>
-        public bool DisapproveUser(string username)
+        public static bool DisapproveUser(string username)
         {
             return VGSecurityManager.Runtime.Membership.DisapproveUser(username);
         }
