@@ -187,7 +187,7 @@ public sealed partial class VGMembershipInstance
             // The reverse translation is best effort: a failure is only traced, and username keeps
             // the value of the NTAccount passed in.
             NTAccount acc = (NTAccount)sid.Translate(typeof(NTAccount));
-            username = account.Value;
+            username = acc.Value;
         }
         catch (Exception exc)
         {
@@ -587,7 +587,7 @@ public sealed partial class VGMembershipInstance
         VGArgumentValidation.CheckForLength(repositoryId, 256, "userId", false, false);
 
         VGMembershipUser member = this.GetUserById(repositoryId);
-        return DeleteUser(member);
+        return DeleteUser(member, forAllApplications);
     }
 
     [Obsolete("Use DeleteUser(VGMembershipUser user)")]
