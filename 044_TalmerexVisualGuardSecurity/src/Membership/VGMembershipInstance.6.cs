@@ -100,11 +100,11 @@ namespace Talmerex.VisualGuard.Security.Membership
 
             if (!newPassword.Equals(passwordConfirmation))
             {
-                // This mismatch status has no Failure bit, unlike the mismatch results of the
-                // ChangePassword overloads. Callers that test for the Failure flag will not see
-                // this result as a failure.
+                // This mismatch status carries the Failure bit, like the mismatch results of the
+                // ChangePassword overloads.
                 return new VGPasswordModificationState(
-                    VGPasswordModificationStatus.PasswordConfirmationDoesNotMatch);
+                    VGPasswordModificationStatus.Failure
+                    | VGPasswordModificationStatus.PasswordConfirmationDoesNotMatch);
             }
 
             VGCraftFinderParams<VGCraftFinderParamType> paramsCustomCredential = new VGCraftFinderParams<VGCraftFinderParamType>(VGCraftFinderParamType.Custom);
@@ -721,8 +721,8 @@ namespace Talmerex.VisualGuard.Security.Membership
 
             // Up to 10 generated passwords are tried. The loop stops at the first one whose change
             // status lacks the NewPasswordDoesNotPassValidation flag, whatever other flags it
-            // carries, so a wrong answer also ends the loop and still returns the generated
-            // password. After 10 validation failures the method returns null and status keeps the
+            // carries, so a wrong answer also ends the loop, and a status without the Success flag
+            // returns null. After 10 validation failures the method returns null and status keeps the
             // last result.
             for (int i = 0; i < 10; i++)
             {
@@ -743,14 +743,18 @@ namespace Talmerex.VisualGuard.Security.Membership
                     }
 
                     status = VGPasswordModificationStatus.Failure | VGPasswordModificationStatus.NewPasswordDoesNotPassValidation;
+                    continue;
                 }
 
-                // The status set by a cancelled validation above is always overwritten here,
-                // because the change is attempted whether or not the validating handler cancelled
-                // it.
+                // The change is attempted only when the validating handler did not cancel it.
                 status = ChangePasswordByAnswer(user, passwordAnswer, newPassword, newPassword).Status;
                 if ((status & VGPasswordModificationStatus.NewPasswordDoesNotPassValidation) != VGPasswordModificationStatus.NewPasswordDoesNotPassValidation)
                 {
+                    if ((status & VGPasswordModificationStatus.Success) != VGPasswordModificationStatus.Success)
+                    {
+                        return null;
+                    }
+
                     return newPassword;
                 }
             }
