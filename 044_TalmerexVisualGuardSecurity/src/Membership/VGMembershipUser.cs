@@ -1073,7 +1073,7 @@ namespace Talmerex.VisualGuard.Security.Membership
 
 					for (int i = 0; i < roles.Length; i++)
 					{
-						if (each.AppId != roles[i].AppId)
+						if (each.AppId != __runtime.ApplicationId)
 						{
 							return true;
 						}
