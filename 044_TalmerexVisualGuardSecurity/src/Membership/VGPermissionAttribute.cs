@@ -54,7 +54,7 @@ namespace Talmerex.VisualGuard.Security.Membership
             // default used when none is given, for example 0 for Int32 and false for Boolean.
             var listValidTypes = new Dictionary<Type, object>();
             listValidTypes.Add(typeof(System.Int32), 0);
-            listValidTypes.Add(typeof(System.Decimal), 0);
+            listValidTypes.Add(typeof(System.Decimal), 0m);
             listValidTypes.Add(typeof(System.String), null);
             listValidTypes.Add(typeof(System.Boolean), false);
 
