@@ -388,8 +388,7 @@ namespace Talmerex.VisualGuard.Security.Membership
         {
             List<VGPermissionFolder> folders = new List<VGPermissionFolder>();
             var folderList = new VGCraftList<VGFolderInformation>();
-            // If loading fails, the exception is traced and an empty list is returned instead of
-            // being thrown to the caller.
+            // On failure, the exception is traced and then passed on to the caller.
             try
             {
                 folderList = __runtime.CraftSystem.GetAllFolder(0, Int32.MaxValue);
@@ -397,6 +396,7 @@ namespace Talmerex.VisualGuard.Security.Membership
             catch (Exception ex)
             {
                 VGTrace.TraceException(ex);
+                throw;
             }
 
 
@@ -419,8 +419,7 @@ namespace Talmerex.VisualGuard.Security.Membership
         {
             var folderList = new VGCraftList<VGFolderInformation>();
             List<VGPermissionFolder> folders = new List<VGPermissionFolder>();
-            // On failure, the exception is traced and the caller gets an empty list; an error
-            // cannot be told apart from an application that has no folders.
+            // On failure, the exception is traced and then passed on to the caller.
             try
             {
                 folderList = __runtime.CraftSystem.GetAllFolderByAppId(app, pageIndex, pageSize);
@@ -428,6 +427,7 @@ namespace Talmerex.VisualGuard.Security.Membership
             catch (Exception ex)
             {
                 VGTrace.TraceException(ex);
+                throw;
             }
 
 
@@ -513,9 +513,9 @@ namespace Talmerex.VisualGuard.Security.Membership
 
             Dictionary<Type, object> DefaultValueType = new Dictionary<Type, object>();
             DefaultValueType.Add(typeof(int), 0);
-            // The literal 0 is boxed as an int, so a null default for a decimal attribute becomes
-            // a boxed int, not a decimal.
-            DefaultValueType.Add(typeof(decimal), 0);
+            // The literal 0m is boxed as a decimal, so a null default for a decimal attribute
+            // stays a decimal.
+            DefaultValueType.Add(typeof(decimal), 0m);
             DefaultValueType.Add(typeof(string), string.Empty);
             DefaultValueType.Add(typeof(bool), false);
 
