@@ -174,7 +174,7 @@ namespace Talmerex.VisualGuard.Security.Membership
 			// The new list goes into the working copy first, because UpdatePermissionSet sends
 			// BeforeUpdate to the craft system. If the two lines are swapped, the added permission
 			// is never persisted.
-			permissionSet.BeforeUpdate.Permissions = permSetPermission.ToArray();
+			permissionSet.BeforeUpdate.GrantedPermissions = permSetPermission.ToArray();
 			UpdatePermissionSet(permissionSet);
 			return permissionSet;
 		}
