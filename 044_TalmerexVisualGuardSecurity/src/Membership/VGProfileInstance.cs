@@ -538,12 +538,13 @@ namespace Talmerex.VisualGuard.Security.Membership
             }
             else if (dataType == VGProfileDataType.String)
             {
-                // String attributes with a max length of 0 get 50. In this branch defaultValue is
-                // never stored.
+                // String attributes with a max length of 0 get 50. The default value is stored as
+                // given.
                 if (info.MaxLength == 0)
                 {
                     info.MaxLength = 50;
                 }
+                info.DefaultValue = defaultValue;
             }
             else
             {
@@ -1033,13 +1034,22 @@ namespace Talmerex.VisualGuard.Security.Membership
         {
             System.Exception ex = null;
 
-            // Validation runs on a Bitmap copy of the source image, and that copy is never
-            // disposed here.
+            // Validation runs on a Bitmap copy of the source image, and that copy is disposed
+            // once validation ends.
             Image _bitmap = new Bitmap(imgOriginal);
+            bool _isValid;
+            try
+            {
+                _isValid = VGCommonHelper.ValidateImageForProfileValue(_bitmap, out ex);
+            }
+            finally
+            {
+                _bitmap.Dispose();
+            }
 
             // A failed validation rethrows the exception produced by the helper, so no thumbnail
             // is built for an image the profile rules reject.
-            if (!VGCommonHelper.ValidateImageForProfileValue(_bitmap, out ex))
+            if (!_isValid)
             {
                 throw ex;
             }
