@@ -123,11 +123,11 @@ namespace Talmerex.VisualGuard.Security.Membership
                 case SortColumn.PermissionSetName:
                     if (sortDirection == ListSortDirection.Ascending)
                     {
-                        this.compare = new DelegateCompare(CompareByPermissionSetIdAsc);
+                        this.compare = new DelegateCompare(this.CompareByPermissionSetNameAsc);
                     }
                     else
                     {
-                        this.compare = new DelegateCompare(CompareByPermissionSetIdDesc);
+                        this.compare = new DelegateCompare(this.CompareByPermissionSetNameDesc);
                     }
                     break;
                 default:
