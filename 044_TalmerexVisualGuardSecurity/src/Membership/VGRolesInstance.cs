@@ -1085,9 +1085,9 @@ namespace Talmerex.VisualGuard.Security.Membership
 
         public VGMembershipUserCollection GetUsersInRole(VGRole role, int pageIndex, int pageSize, out int totalRecords)
         {
-           // This overload forwards page 0 with int.MaxValue rows and sorts by last modification
+           // This overload forwards the requested page and sorts by last modification
            // date, newest first.
-           return this.GetUsersInRole(role, 0, int.MaxValue, VGPrincipalSortByColumnType.LastModificationDate, VGSortOrderType.Descending, out totalRecords);
+           return this.GetUsersInRole(role, pageIndex, pageSize, VGPrincipalSortByColumnType.LastModificationDate, VGSortOrderType.Descending, out totalRecords);
         }
 
         public VGMembershipUserCollection GetUsersInRole(VGRole role, int pageIndex, int pageSize, VGPrincipalSortByColumnType sortby, VGSortOrderType sortOrder, out int totalRecords)
@@ -2527,9 +2527,9 @@ namespace Talmerex.VisualGuard.Security.Membership
         {
             VGArgumentValidation.CheckForNullReference(application, "application");
 
-            // The finder is built without the application, so the application argument is only
-            // checked for null.
+            // The finder is restricted to the given application.
             VGCraftFinderParams<VGRoleFinder> param = new VGCraftFinderParams<VGRoleFinder>(VGRoleFinder.SpecialRoleByApplication);
+            param.Set(VGCraftFinderSubParams.GetApplicationId(application.Id));
             VGCraftList<VGIRoleInformation> rolesInfo = __runtime.CraftSystem.FindRoles(param);
 
             VGRoleCollection roles = new VGRoleCollection();
@@ -3380,8 +3380,9 @@ namespace Talmerex.VisualGuard.Security.Membership
             }
 
             VGCraftList<VGIRoleInformation> rolesInfo = __runtime.CraftSystem.FindRoles(param);
-            // totalRecords is the number of roles in the list that comes back.
-            totalRecords = rolesInfo.Count;
+            // totalRecords comes from the finder's TotalRecords, not from the number of roles
+            // returned.
+            totalRecords = rolesInfo.TotalRecords;
 
             VGRoleCollection roles = new VGRoleCollection();
 
