@@ -51,15 +51,18 @@ namespace Talmerex.VisualGuard.Security.Membership
       List<VGModuleBase> runtimeMCustModules = __runtime.ModuleManager.GetAllCustomModulesType( VGModuleType.Runtime );
       List<VGRuntimeModule> runtimeModules = runtimeMCustModules.ConvertAll( X => ( VGRuntimeModule )X );
 
-      // One try covers the whole ForEach, so an exception from one module is traced and skips
-      // initialising every module after it in the list.
-      try
+      // Each module runs in its own try, so an exception from one module is traced and the
+      // modules after it in the list are still initialised.
+      foreach( VGRuntimeModule module in runtimeModules )
       {
-        runtimeModules.ForEach( X => X.InitializeRuntimeModule() );
-      }
-      catch( Exception e )
-      {
-        VGTrace.TraceException( e );
+        try
+        {
+          module.InitializeRuntimeModule();
+        }
+        catch( Exception e )
+        {
+          VGTrace.TraceException( e );
+        }
       }
 
 
@@ -88,14 +91,14 @@ namespace Talmerex.VisualGuard.Security.Membership
     }
 
     /// <summary>
-    /// Reads the cached map without a null check, so it needs a prior Initialiaze call that stored
-    /// at least one module.
+    /// Reads the map cached by a prior Initialiaze call; with no map stored an empty list is
+    /// returned.
     /// </summary>
     internal List<T> GetModules<T>() where T : VGIRuntimeModuleFeature
     {
 
       Type type = typeof( T );
-      if( __runtime.Cache.VGRuntimeModules.ContainsKey( type ) )
+      if( __runtime.Cache.VGRuntimeModules != null && __runtime.Cache.VGRuntimeModules.ContainsKey( type ) )
       {
         // The cast through object lets a stored VGRuntimeModule convert to the feature interface
         // T.
