@@ -30,7 +30,7 @@ namespace Talmerex.VisualGuard.Security.Membership
       if (string.IsNullOrEmpty(idUser))
       {
         // Callers see this as "no user for this token", not as a fault of the runtime itself.
-        throw new ExecutionEngineException(string.Format("Not found a user for this token ({0})", token));
+        throw new KeyNotFoundException(string.Format("Not found a user for this token ({0})", token));
       }
       return _runtime.Membership.GetUserById( idUser );
     }
