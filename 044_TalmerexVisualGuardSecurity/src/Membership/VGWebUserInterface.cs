@@ -133,13 +133,11 @@ namespace Talmerex.VisualGuard.Security.Membership
         if( _userInterfaceBeforeSaving.LogoImage == null )
           return null;
 
-        using( MemoryStream stream = new MemoryStream( _userInterfaceBeforeSaving.LogoImage ) )
-        {
-          // The stream is disposed on return while the Image may still need it; GDI+ expects the
-          // stream to stay open for the life of the image.
-          Image image = Image.FromStream( stream );
-          return image;
-        }
+        MemoryStream stream = new MemoryStream( _userInterfaceBeforeSaving.LogoImage );
+        // The stream is not disposed here; GDI+ expects the
+        // stream to stay open for the life of the image.
+        Image image = Image.FromStream( stream );
+        return image;
       }
       set
       {
