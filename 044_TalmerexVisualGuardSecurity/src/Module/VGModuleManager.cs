@@ -107,8 +107,7 @@ namespace Talmerex.VisualGuard.Security.Module
             List<VGModuleBase> modules;
 
             // A cache with any entry is used as the full module list, otherwise the repository is
-            // queried. Every entry is cast to an identity module, so a cached module of another
-            // kind throws.
+            // queried. Only identity modules among the entries are considered.
             if (this.Cache.Module != null && 0 < this.Cache.Module.Count)
             {
                 modules = this.Cache.Module.GetAll();
@@ -118,7 +117,7 @@ namespace Talmerex.VisualGuard.Security.Module
                 modules = this.GetAllModulesType(VGModuleType.Identity);
             }
 
-            foreach (VGIdentityModule module in modules)
+            foreach (VGIdentityModule module in modules.OfType<VGIdentityModule>())
             {
                 if (module.IsSupportedIdentity(identity))
                 {
@@ -174,9 +173,9 @@ namespace Talmerex.VisualGuard.Security.Module
             {
                 case VGModuleFileType.Assembly:
                     string tempFileName = Path.GetTempFileName();
-                    // The zip path comes from the temp file name with every "tmp" turned into
+                    // The zip path comes from the temp file name with its extension changed to
                     // "zip"; any stale file of that name is removed before creating the archive.
-                    string tempZipPath = tempFileName.Replace("tmp", "zip");
+                    string tempZipPath = Path.ChangeExtension(tempFileName, ".zip");
 
                     if (File.Exists(tempZipPath))
                     {
@@ -190,7 +189,10 @@ namespace Talmerex.VisualGuard.Security.Module
                         zipFileHelper.AddFile(VGZipFileManager.Compression.Store, filePath, Path.GetFileName(filePath), String.Empty);
                     }
 
-                    return File.ReadAllBytes(tempZipPath);
+                    byte[] zipBytes = File.ReadAllBytes(tempZipPath);
+                    File.Delete(tempZipPath);
+                    File.Delete(tempFileName);
+                    return zipBytes;
                 case VGModuleFileType.Zip:
                     return File.ReadAllBytes(filePath);
                 case VGModuleFileType.Gzip:
@@ -346,8 +348,9 @@ namespace Talmerex.VisualGuard.Security.Module
             switch (fileType)
             {
                 case VGModuleFileType.Assembly:
-                    // An assembly or gzip input yields an empty list, so TryGetVGModuleFile then
-                    // reports that no module was found.
+                    // An assembly input yields itself as the only file; a gzip input yields an
+                    // empty list, so TryGetVGModuleFile then reports that no module was found.
+                    extractedFiles.Add(new FileInfo(filePath));
                     break;
                 case VGModuleFileType.Gzip:
                     break;
@@ -358,7 +361,7 @@ namespace Talmerex.VisualGuard.Security.Module
                     string virtualGardCacheFilesCreationPath = Path.Combine(virtualGardPath, "ModuleCreations");
                     string path = Path.Combine(virtualGardCacheFilesCreationPath, moduleName);
 
-                    using (VGZipFileManager zip = VGZipFileManager.Open(filePath, FileAccess.ReadWrite))
+                    using (VGZipFileManager zip = VGZipFileManager.Open(filePath, FileAccess.Read))
                     {
                         // The previous extraction for the same package name is removed, so old
                         // files never mix with new ones.
@@ -377,17 +380,19 @@ namespace Talmerex.VisualGuard.Security.Module
                             // The check runs after slashes are turned into backslashes, so both
                             // separator styles in entry names are resolved before the folder test.
                             EnsureInsideFolder(path, filePathDestination);
-                            // An entry ending in a separator is a folder. A folder that already
-                            // exists falls through and is opened as a file, which throws; only a
-                            // new folder is created and skipped.
+                            // An entry ending in a separator is a folder; it is created if needed
+                            // and skipped.
                             if (filePathDestination.EndsWith("\\"))
                             {
                                 if (Directory.Exists(filePathDestination) == false)
                                 {
                                     Directory.CreateDirectory(filePathDestination);
-                                    continue;
                                 }
+
+                                continue;
                             }
+
+                            Directory.CreateDirectory(Path.GetDirectoryName(filePathDestination));
 
                             // OpenOrCreate does not truncate; this relies on the folder having
                             // been deleted and recreated above, so every file is new.
@@ -598,10 +603,14 @@ namespace Talmerex.VisualGuard.Security.Module
                             foreach (VGIdentityModule identityModule1 in lstPlatfformIdentityModule)
                             {
                                 // Platform plug-in modules already cached under their name are
-                                // skipped, so they are not added twice.
+                                // taken from the cache, so one instance stays in use.
                                 if (Cache.Module.KeyExist(identityModule1.ModuleName) == false)
                                 {
                                     lstIdentityModules.Add(identityModule1);
+                                }
+                                else
+                                {
+                                    lstIdentityModules.Add(Cache.Module[identityModule1.ModuleName] as VGIdentityModule ?? identityModule1);
                                 }
                             }
                         }
@@ -728,10 +737,14 @@ namespace Talmerex.VisualGuard.Security.Module
                         {
                             var moduleInformation = Cache.ModuleInformation[moduleNameToLoad];
                             // Cached information of another version is ignored and the module is
-                            // not loaded on this pass.
+                            // loaded from the repository instead.
                             if (moduleInformation.ModuleInfo.Version == moduleInfo.Version)
                             {
                                 this.LoadAndAddModule(moduleInformation);
+                            }
+                            else
+                            {
+                                this.LoadAndAddModuleByModuleId(moduleInfo.Id);
                             }
                         }
                         else
