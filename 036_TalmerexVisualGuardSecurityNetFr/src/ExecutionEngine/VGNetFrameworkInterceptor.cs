@@ -25,15 +25,15 @@ namespace Talmerex.VisualGuard.Security.NetFramework.ExecutionEngine
     {
         private static int count = 0;
         private string name;
-        private static Regex regex = new Regex("VGI/?(.*)", RegexOptions.Compiled | RegexOptions.CultureInvariant);
+        private static Regex regex = new Regex("^VGI/?(.*)", RegexOptions.Compiled | RegexOptions.CultureInvariant);
         private static InterceptorSink interceptor = new InterceptorSink();
 
         public InterceptorChannel()
         {
-            Interlocked.Increment(ref count);
+            int number = Interlocked.Increment(ref count);
             // Each instance gets a distinct name, for example "VGI1", because channel names must
             // be unique when the channel is registered.
-            this.name = "VGI" + count;
+            this.name = "VGI" + number;
         }
 
         public string ChannelName
@@ -69,7 +69,7 @@ namespace Talmerex.VisualGuard.Security.NetFramework.ExecutionEngine
         }
 
         /// <summary>
-        /// This returns "VGI" for any URL that contains "VGI". The object URI is whatever follows
+        /// This returns "VGI" for any URL that starts with "VGI". The object URI is whatever follows
         /// the optional slash, and is null when nothing follows it.
         /// </summary>
         public string Parse(String url, out String objectURI)

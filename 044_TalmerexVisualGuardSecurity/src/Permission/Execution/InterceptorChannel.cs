@@ -17,7 +17,7 @@
 
 		private string name;
 		private static  int count = 0;
-		private static readonly Regex regex = new Regex("VGI/?(.*)", RegexOptions.Compiled | RegexOptions.CultureInvariant);
+		private static readonly Regex regex = new Regex("^VGI/?(.*)", RegexOptions.Compiled | RegexOptions.CultureInvariant);
 		private static InterceptorSink interceptor = new InterceptorSink();
 
 		#endregion
@@ -26,11 +26,10 @@
 
 		public InterceptorChannel()
 		{
-			// Each instance gets a distinct name, for example "VGI1", "VGI2". The increment and
-			// the read that follows are separate steps, so two constructors running at once can
-			// produce the same name.
-			Interlocked.Increment(ref count);
-			this.name = "VGI" + count.ToString();
+			// Each instance gets a distinct name, for example "VGI1", "VGI2". The value returned
+			// by the increment is used, so two constructors running at once get different names.
+			int number = Interlocked.Increment(ref count);
+			this.name = "VGI" + number.ToString();
 		}
 
 		#endregion
@@ -83,7 +82,7 @@
 
 		public string Parse(string url, out string objectURI)
 		{
-			// The pattern is unanchored, so "VGI" anywhere in the URL matches. For "VGI/Obj.rem"
+			// The pattern is anchored, so only URLs starting with "VGI" match. For "VGI/Obj.rem"
 			// the object URI is "Obj.rem".
 			Match match = regex.Match(url);
 			string result;
