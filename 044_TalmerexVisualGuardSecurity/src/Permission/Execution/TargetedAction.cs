@@ -171,13 +171,17 @@ namespace Talmerex.VisualGuard.Security.Permission.Execution
 
 		private void AddEventHandler(EventInfo info, object source)
 		{
-			// The check and Add here are not under lockObj, so two threads may both miss; the
-			// second Add throws on the duplicate key.
-			Type eventHandlerType = (Type)eventHandlers[info.EventHandlerType];
-			if (eventHandlerType == null)
+			// The check and Add here are done under lockObj, so each delegate type is emitted
+			// and added once.
+			Type eventHandlerType;
+			lock (lockObj)
 			{
-				eventHandlerType = VGEventHandlerTypeEmitter.GetEventHandlerType(info);
-				eventHandlers.Add(info.EventHandlerType, eventHandlerType);
+				eventHandlerType = (Type)eventHandlers[info.EventHandlerType];
+				if (eventHandlerType == null)
+				{
+					eventHandlerType = VGEventHandlerTypeEmitter.GetEventHandlerType(info);
+					eventHandlers.Add(info.EventHandlerType, eventHandlerType);
+				}
 			}
 			ConstructorInfo constructor = eventHandlerType.GetConstructor(new Type[] { typeof(EventInfo) });
 			// Each call replaces eventHandler, so only the most recent adapter stays referenced by
