@@ -87,7 +87,7 @@ namespace Talmerex.VisualGuard.Security.Permission.Execution
                         foreach (VGIGrantedPermission grantedPermission in this.principal._GetAllPermissions().Values)
                         {
                             grantedPermission.PrepareActions();
-                            foreach (VGGrantedAction action in grantedPermission.Actions)
+                            foreach (VGGrantedAction action in new List<VGIGrantedAction>(grantedPermission.Actions).FindAll(actionTmp => actionTmp is VGGrantedAction))
                             {
                                 Type targetRuntimeType = null;
                                 try
@@ -553,11 +553,15 @@ namespace Talmerex.VisualGuard.Security.Permission.Execution
                 // Emitted handler types are cached per delegate type in a static table shared by
                 // all engines. The emitted type must offer a constructor taking EventInfo, a
                 // CustomEventHandler method and a CommonEvent event.
-                Type type = (Type)eventHandlers[info.EventHandlerType];
-                if (type == null)
+                Type type;
+                lock (lockObj)
                 {
-                    type = VGEventHandlerTypeEmitter.GetEventHandlerType(info);
-                    eventHandlers.Add(info.EventHandlerType, type);
+                    type = (Type)eventHandlers[info.EventHandlerType];
+                    if (type == null)
+                    {
+                        type = VGEventHandlerTypeEmitter.GetEventHandlerType(info);
+                        eventHandlers.Add(info.EventHandlerType, type);
+                    }
                 }
 
                 ConstructorInfo constructor = type.GetConstructor(new Type[] { typeof(EventInfo) });
