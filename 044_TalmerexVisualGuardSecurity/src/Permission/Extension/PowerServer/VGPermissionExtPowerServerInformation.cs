@@ -36,9 +36,9 @@ namespace Talmerex.VisualGuard.Security.Permission.Extension.PowerServer
 			// Verify that we use one instance of each data window
 			if (_crudMatrix != null && _crudMatrix.Count > 1)
 			{
-				// Grouping is case-sensitive, while SetComponentCRUD matches names
-				// case-insensitively; names differing only by case pass here.
-				var diffCount = _crudMatrix.GroupBy(i => i.ComponentName).Count();
+				// Grouping is case-insensitive, as SetComponentCRUD matches names
+				// case-insensitively.
+				var diffCount = _crudMatrix.GroupBy(i => i.ComponentName, StringComparer.OrdinalIgnoreCase).Count();
 				if (diffCount != _crudMatrix.Count)
 				{
 					// Example: three entries named "a", "b", "a" give two groups against a count
