@@ -229,8 +229,8 @@ namespace Talmerex.VisualGuard.Security.Permission
                     {
                         return null;
                     }
-                    // The assembly part is stripped. For a generic name, everything before the
-                    // last "]" is kept, so "List`1[[X, A]], mscorlib" becomes "List`1[[X, A]".
+                    // The assembly part is stripped. For a generic name, everything up to and including the
+                    // last "]" is kept, so "List`1[[X, A]], mscorlib" becomes "List`1[[X, A]]".
                     // Otherwise the text before the first comma is kept.
                     var indexOfComa = targetTypeName.IndexOf(',');
                     if (indexOfComa > 0)
@@ -238,7 +238,7 @@ namespace Talmerex.VisualGuard.Security.Permission
                         var indexLastSquareCloseBracket = targetTypeName.LastIndexOf(']');
                         if (indexLastSquareCloseBracket > 0)
                         {
-                            fullTypeName = targetTypeName.Substring(0, indexLastSquareCloseBracket);
+                            fullTypeName = targetTypeName.Substring(0, indexLastSquareCloseBracket + 1);
                         }
                         else
                         {
