@@ -38,23 +38,35 @@ namespace Talmerex.VisualGuard.Security.Permission
                 _id = Guid.NewGuid();
             }
 
-            // If one read fails, that property and every property after it stay null. The
-            // properties read before it keep their values.
+            // Each property is read on its own. A missing or unreadable value leaves only that
+            // property null; the other properties keep their values.
+            ActionType = ReadString("ActionType");
+            DisplayName = ReadString("DisplayName");
+            Description = ReadString("Description");
+            CallingObj = ReadString("CallingObj");
+            CallingEvent = ReadString("CallingEvent");
+            Target = ReadString("Target");
+            EventToExecute = ReadString("EventToExecute");
+            Action = ReadString("Action");
+            ActionParam = ReadString("ActionParam");
+            ActionCondition = ReadString("ActionCondition");
+            Tag = ReadString("Tag");
+        }
+
+        private string ReadString(string key)
+        {
+            if (!_serializationValues.ContainsKey(key))
+            {
+                return null;
+            }
             try
             {
-                ActionType = _serializationValues.GetValue<string>("ActionType");
-                DisplayName = _serializationValues.GetValue<string>("DisplayName");
-                Description = _serializationValues.GetValue<string>("Description");
-                CallingObj = _serializationValues.GetValue<string>("CallingObj");
-                CallingEvent = _serializationValues.GetValue<string>("CallingEvent");
-                Target = _serializationValues.GetValue<string>("Target");
-                EventToExecute = _serializationValues.GetValue<string>("EventToExecute");
-                Action = _serializationValues.GetValue<string>("Action");
-                ActionParam = _serializationValues.GetValue<string>("ActionParam");
-                ActionCondition = _serializationValues.GetValue<string>("ActionCondition");
-                Tag = _serializationValues.GetValue<string>("Tag");
+                return _serializationValues.GetValue<string>(key);
             }
-            catch { }
+            catch (Exception)
+            {
+                return null;
+            }
         }
 
         [System.Security.SecurityCritical] // auto-generated
