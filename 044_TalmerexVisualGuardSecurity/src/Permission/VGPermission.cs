@@ -372,7 +372,7 @@ namespace Talmerex.VisualGuard.Security.Permission
                 // set also becomes originalId.
                 id = value;
                 repositoryId = id.ToString();
-                if (originalId == Guid.Empty) { originalId = value; }
+                if (originalId == Guid.Empty) { originalId = value; idOrOriginalId = value; }
             }
         }
 
@@ -505,12 +505,12 @@ namespace Talmerex.VisualGuard.Security.Permission
             }
 
             // Creates and copy the extensions array.
-            VGPermissionExtensionInformation[] tmp_extensions = new VGPermissionExtensionInformation[_permissionExtensionsSerialization.Length];
-            for (cot = 0; cot < _permissionExtensionsSerialization.Length; cot++)
+            VGPermissionExtensionInformation[] tmp_extensions = new VGPermissionExtensionInformation[_permissionExtensions.Count];
+            for (cot = 0; cot < _permissionExtensions.Count; cot++)
             {
                 // Each extension must be a VGPermissionExtensionInformation, or the cast throws
                 // InvalidCastException.
-                tmp_extensions[cot] = (VGPermissionExtensionInformation)_permissionExtensionsSerialization[cot].Clone();
+                tmp_extensions[cot] = (VGPermissionExtensionInformation)_permissionExtensions[cot].Clone();
             }
 
             VGPermission newP = new VGPermission(name, description, fullName, appId, tmp_attributes, new VGGrantedAction[0], false);
@@ -565,10 +565,10 @@ namespace Talmerex.VisualGuard.Security.Permission
             }
 
             // Creates and copy the extensions array.
-            VGPermissionExtensionInformation[] tmp_extensions = new VGPermissionExtensionInformation[_permissionExtensionsSerialization.Length];
-            for (cot = 0; cot < _permissionExtensionsSerialization.Length; cot++)
+            VGPermissionExtensionInformation[] tmp_extensions = new VGPermissionExtensionInformation[_permissionExtensions.Count];
+            for (cot = 0; cot < _permissionExtensions.Count; cot++)
             {
-                tmp_extensions[cot] = (VGPermissionExtensionInformation)_permissionExtensionsSerialization[cot].Clone();
+                tmp_extensions[cot] = (VGPermissionExtensionInformation)_permissionExtensions[cot].Clone();
             }
 
             VGPermission newP = new VGPermission(Name, Description, FullName, Application, tmp_attributes, tmp_actions, IsBuiltIn);
