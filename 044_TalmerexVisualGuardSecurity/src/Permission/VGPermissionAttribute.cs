@@ -190,6 +190,7 @@ namespace Talmerex.VisualGuard.Security.Permission
             // The id is kept so the copy identifies the same attribute. The value object itself is
             // shared, not copied.
             pa.id = id;
+            pa.defaultValue = defaultValue;
             return pa;
         }
 
@@ -233,9 +234,9 @@ namespace Talmerex.VisualGuard.Security.Permission
                 try
                 {
                     string readTypeFullname = versioning.GetValue<string>("typeV2");
-                    // Type.GetType returns null for a name it cannot resolve, and type is then
-                    // null.
-                    this.type = Type.GetType(readTypeFullname);
+                    // The name is also looked up in the loaded assemblies; if it cannot be
+                    // resolved, type is null.
+                    this.type = ResolveType(readTypeFullname);
                 }
                 catch (Exception e)
                 {
@@ -256,6 +257,18 @@ namespace Talmerex.VisualGuard.Security.Permission
         public Guid Id
         {
             get { return id; }
+        }
+
+        private static Type ResolveType(string typeName)
+        {
+            Type t = Type.GetType(typeName);
+            if (t != null) return t;
+            foreach (System.Reflection.Assembly asm in AppDomain.CurrentDomain.GetAssemblies())
+            {
+                t = asm.GetType(typeName);
+                if (t != null) return t;
+            }
+            return null;
         }
 
     }
