@@ -217,14 +217,14 @@ namespace Talmerex.VisualGuard.Security.Repository.Configuration
 
                     object instance;
                     // When the instance exposes a custom type descriptor, the real owner of the
-                    // property is taken from it; otherwise the value itself is used as the owner.
+                    // property is taken from it; otherwise the instance itself is used as the owner.
                     if (context.Instance is ICustomTypeDescriptor)
                     {
                         instance = ((ICustomTypeDescriptor)context.Instance).GetPropertyOwner(context.PropertyDescriptor);
                     }
                     else
                     {
-                        instance = value;
+                        instance = context.Instance;
                     }
 
                     // This cast throws unless the owner is a VGRepositoryData or null.
