@@ -71,10 +71,9 @@ namespace Talmerex.VisualGuard.Security.Repository
                         // Remove all the entries that are aged for more than 15 hours
                         DateTime expired = DateTime.Now.AddHours(-15);
 
-                        // Take runs before Where, so the first MAXCOUNT dictionary entries are
-                        // checked and expired ones dropped; with MAXCOUNT 10 and 3 of those 10
-                        // older than 15 hours, 7 remain even if later entries are newer.
-                        var list = _identityServerList.Values.Take(MAXCOUNT).Where(x=>x.LastModification >= expired).ToList();
+                        // Where runs before Take, so expired entries are dropped first and then
+                        // up to MAXCOUNT of the most recent remaining entries are kept.
+                        var list = _identityServerList.Values.Where(x=>x.LastModification >= expired).OrderByDescending(x => x.LastModification).Take(MAXCOUNT).ToList();
                         _serverArray = list.ToArray();
                     }
                     catch(Exception ex)
