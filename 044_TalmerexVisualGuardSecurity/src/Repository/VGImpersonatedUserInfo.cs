@@ -14,6 +14,7 @@ namespace Talmerex.VisualGuard.Security.Repository
     /// VGImpersonatedUserInfo
     /// Store informations about impersonated principal.
     /// </summary>
+    [Serializable]
     public class VGImpersonatedUserInfo : ISerializable, ICloneable
     {
         /// <summary>
