@@ -286,7 +286,8 @@ namespace Talmerex.VisualGuard.Security.Repository
 
                 // The match is by Id rather than by reference, so only the newly activated key
                 // keeps Activated. Every other communication key, including the previous working
-                // key, becomes Deactivate. The _currentComKey field is not changed here.
+                // key, becomes Deactivate. The _currentComKey field is set to the activated key.
+                _currentComKey = commKey;
                 List<VGICryptoKeyInformation> keyToDeactivate = _keys.FindAll(x => x.Type == VGCryptoKeyType.Communication && x.Id != commKey.Id);
 
                 foreach (VGICryptoKeyInformation keyInformation in keyToDeactivate)
@@ -301,7 +302,8 @@ namespace Talmerex.VisualGuard.Security.Repository
                 toActivateKeys.Remove(storageKey);
 
                 // As above for storage: every other storage key is set to Deactivate, and
-                // _currentDataKey is not changed here.
+                // _currentDataKey is set to the activated key.
+                _currentDataKey = storageKey;
                 List<VGICryptoKeyInformation> keyToDeactivate = _keys.FindAll(x => x.Type == VGCryptoKeyType.Storage && x.Id != storageKey.Id);
 
                 foreach (VGICryptoKeyInformation keyInformation in keyToDeactivate)
@@ -442,13 +444,20 @@ namespace Talmerex.VisualGuard.Security.Repository
         internal void ChangeCryptoProvidersForFIPSCompliance()
         {
             // Matches are collected first and removed afterwards, because removing from _keys
-            // while enumerating it would throw. The working key fields are not cleared here, so a
-            // removed key can still be returned by GetCommunication or GetStorage.
+            // while enumerating it would throw. When a working key is removed, the working keys
+            // are chosen again from the remaining keys.
             List<VGICryptoKeyInformation> keysNotFipsCompliant = _keys.FindAll(x => !x.IsFIPSSupported);
 
             foreach (VGICryptoKeyInformation key in keysNotFipsCompliant)
             {
                 _keys.Remove(key);
+            }
+
+            if (keysNotFipsCompliant.Contains(_currentComKey) || keysNotFipsCompliant.Contains(_currentDataKey))
+            {
+                _currentComKey = null;
+                _currentDataKey = null;
+                Load();
             }
         }
 
