@@ -145,7 +145,8 @@ namespace Talmerex.VisualGuard.Security.Repository
                 Byte[] abyt = System.Text.Encoding.Default.GetBytes(uniqueIdRawString);
                 // A SHA-256 hash is 32 bytes, so the block below always runs; a Guid needs exactly
                 // 16 bytes.
-                byte[] ByteArr = HashProvider.ComputeHash(abyt);
+                byte[] ByteArr;
+                lock (HashProvider) ByteArr = HashProvider.ComputeHash(abyt);
 
                 System.Guid ID = new System.Guid();
                 // The 16 bytes are the first 15 hash bytes plus the last hash byte, so changing
@@ -247,7 +248,7 @@ namespace Talmerex.VisualGuard.Security.Repository
         #region PrivateMembers
         /// <summary>
         /// One shared hash instance serves every object; HashAlgorithm instances are not
-        /// thread-safe, so concurrent calls to SetUniqueIdentifier share this state.
+        /// thread-safe, so SetUniqueIdentifier locks it while hashing.
         /// </summary>
         static System.Security.Cryptography.HashAlgorithm HashProvider = new SHA256CryptoServiceProvider();
 
