@@ -30,10 +30,10 @@ namespace Talmerex.VisualGuard.Security.Repository
                     {
                         DateTime serverTimeStamp = connection.GetNow();
                         currentTime = DateTime.UtcNow;
-                        // The offset is local minus server time, yet it is added to local time
-                        // below; for a server 10 s ahead, local 12:00:00 gives an offset of -10 s
-                        // and a result of 11:59:50.
-                        lastOffset = new TimeSpan(currentTime.Ticks - serverTimeStamp.Ticks);
+                        // The offset is server minus local time and it is added to local time
+                        // below; for a server 10 s ahead, local 12:00:00 gives an offset of +10 s
+                        // and a result of 12:00:10.
+                        lastOffset = new TimeSpan(serverTimeStamp.Ticks - currentTime.Ticks);
                         nextLoadForNow = currentTime.AddMinutes(2);
                         return DateTime.UtcNow.Add(lastOffset);
                     }
