@@ -151,9 +151,8 @@ namespace Talmerex.VisualGuard.Security.Role
         {
             var principalInformation = (VGDatabasePrincipalInformation)this.Clone();
             principalInformation.id = Guid.NewGuid();
-            // Unlike the constructors, which store utcNow as given, the duplicate's creation date
-            // is converted to local time.
-            principalInformation.creationDate = utcNow.ToLocalTime();
+            // Like the constructors, the duplicate's creation date stores utcNow as given.
+            principalInformation.creationDate = utcNow;
             // Resetting the timestamp to MinValue marks the copy as never stored.
             principalInformation.timeStamp = DateTime.MinValue;
             return principalInformation;
