@@ -152,6 +152,10 @@ namespace Talmerex.VisualGuard.Security.Role
                 {
                     this.newRepositoryId = repositoryId;
                 }
+                else
+                {
+                    this.newRepositoryId = null;
+                }
             }
         }
 
@@ -215,10 +219,10 @@ namespace Talmerex.VisualGuard.Security.Role
         }
 
         /// <summary>
-        /// This auto-property is separate from the contactNumber field, which is what gets
+        /// This property is backed by the contactNumber field, which is what gets
         /// serialized.
         /// </summary>
-        public string ContactNumber { get; set; }
+        public string ContactNumber { get { return this.contactNumber; } set { this.contactNumber = value; } }
 
         public string Email
         {
@@ -316,6 +320,7 @@ namespace Talmerex.VisualGuard.Security.Role
                     builtIn = this.builtIn,
                     Roles = (VGRoleId[])this.Roles.Clone(),
                     Email = this.Email,
+                    contactNumber = this.contactNumber,
                     creationDate = this.creationDate,
                     timeStamp = this.timeStamp,
                     repositoryId = this.repositoryId,
@@ -341,9 +346,9 @@ namespace Talmerex.VisualGuard.Security.Role
         {
             VGMFAPrincipalInformation result = (VGMFAPrincipalInformation)Clone();
             result.id = Guid.NewGuid();
-            // Unlike the UTC value taken by the constructors, the creation date here is converted
-            // to local time.
-            result.creationDate = utcNow.ToLocalTime();
+            // As in the constructors, the creation date here is kept as the UTC value
+            // passed in.
+            result.creationDate = utcNow;
             // Resetting to MinValue makes the duplicate behave as unstamped, so a later rename
             // applies its key at once.
             result.timeStamp = DateTime.MinValue;

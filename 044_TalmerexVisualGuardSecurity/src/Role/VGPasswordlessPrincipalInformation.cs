@@ -78,7 +78,7 @@ namespace Talmerex.VisualGuard.Security.Role
         /// Gets or sets the contact number.
         /// </summary>
         /// <value>The contact number.</value>
-        public string ContactNumber { get; set; }
+        public string ContactNumber { get { return contactNumber; } set { contactNumber = value; } }
 
         /// <summary>
         /// Gets or sets the email address.
@@ -288,6 +288,7 @@ namespace Talmerex.VisualGuard.Security.Role
             // Because the claim set is replaced with a clone a few lines later, these email, lock
             // and approval assignments are overwritten by the copied claims.
             clone.SetEmailAddress(this.Email, this.timeStamp);
+            clone.contactNumber = contactNumber;
             clone.creationDate = creationDate;
             clone.timeStamp = timeStamp;
             clone.repositoryId = repositoryId;
@@ -304,9 +305,8 @@ namespace Talmerex.VisualGuard.Security.Role
         {
             var prinipalInformation = (VGPasswordlessPrincipalInformation)this.Clone();
             prinipalInformation.id = Guid.NewGuid();
-            // The duplicate's creation date is converted to local time, while the constructor
-            // stores utcNow unchanged.
-            prinipalInformation.creationDate = utcNow.ToLocalTime();
+            // Like the constructor, the duplicate's creation date stores utcNow unchanged.
+            prinipalInformation.creationDate = utcNow;
             prinipalInformation.timeStamp = DateTime.MinValue;
             // The copy is treated as a new, unstored user, so no rename carries over.
             prinipalInformation.newRepositoryId = null;
