@@ -1193,7 +1193,8 @@ namespace Talmerex.VisualGuard.Security.Role
             {
                 lock (this)
                 {
-                    permissions = new Dictionary<Guid, VGIGrantedPermission>();
+                    if (permissions != null)
+                        return;
 
                     Dictionary<Guid, VGIGrantedPermission> permissionsTmp = new Dictionary<Guid, VGIGrantedPermission>();
 
@@ -1235,6 +1236,7 @@ namespace Talmerex.VisualGuard.Security.Role
                     {
                         VGTrace.WriteInfo("Error occured while executing external RuntimeModule for overriding permissions.", ClassName, "LoadPermissions");
                         VGTrace.TraceException(ex);
+                        this.permissions = new Dictionary<Guid, VGIGrantedPermission>();
                         return; // if Override Runtime Modules get error, override loading rest of permission as well.
                     }
                     if (!(tempPermForOverriding.Count == overridedPerm.Count))
