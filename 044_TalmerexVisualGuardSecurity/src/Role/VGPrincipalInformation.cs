@@ -150,6 +150,10 @@ namespace Talmerex.VisualGuard.Security.Role
           {
             this.newRepositoryId = newRepositoryId;
           }
+          else
+          {
+            this.newRepositoryId = null;
+          }
         }
       }
     }
@@ -202,9 +206,8 @@ namespace Talmerex.VisualGuard.Security.Role
       // renames apply directly, and any pending rename is dropped.
       VGPrincipalInformation v = (VGPrincipalInformation)Clone();
       v.id = Guid.NewGuid();
-      // Unlike the constructors, which store utcNow as passed in, this stores the value converted
-      // to local time.
-      v.creationDate = utcNow.ToLocalTime();
+      // Like the constructors, this stores utcNow as passed in.
+      v.creationDate = utcNow;
       v.timeStamp = DateTime.MinValue;
       v.newRepositoryId = null;
       return v;
