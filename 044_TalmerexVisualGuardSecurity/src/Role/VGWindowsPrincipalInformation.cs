@@ -280,9 +280,8 @@ namespace Talmerex.VisualGuard.Security.Role
         {
             VGWindowsPrincipalInformation windowsPrincipalInformation = (VGWindowsPrincipalInformation)this.Clone();
             windowsPrincipalInformation.id = Guid.NewGuid();
-            // creationDate is stored here as local time, while the constructors store the value as
-            // given.
-            windowsPrincipalInformation.creationDate = utcNow.ToLocalTime();
+            // creationDate is stored as given, as the constructors store it.
+            windowsPrincipalInformation.creationDate = utcNow;
             windowsPrincipalInformation.timeStamp = DateTime.MinValue;
 
             return windowsPrincipalInformation;
