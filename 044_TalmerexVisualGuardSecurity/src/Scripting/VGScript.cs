@@ -49,7 +49,7 @@ namespace Talmerex.VisualGuard.Security.Scripting
 			}
 			set
 			{
-				Common.VGArgumentValidation.CheckForNullReference(source, "Source");
+				Common.VGArgumentValidation.CheckForNullReference(value, "Source");
 				source = value;
 			}
 		}
