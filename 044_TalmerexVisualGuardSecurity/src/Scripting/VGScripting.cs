@@ -59,13 +59,16 @@ namespace Talmerex.VisualGuard.Security.Scripting
                     {
                         // Enumerates a copy because entries are removed from the live table inside
                         // the loop.
-                        Hashtable hashtable = new Hashtable (scriptsCompiledByBatch);
-                        foreach (DictionaryEntry oneToDelete in hashtable)
+                        lock (scriptsCompiledByBatch.SyncRoot)
                         {
-                            if (compilerResults == (CompilerResults)oneToDelete.Value)
+                            Hashtable hashtable = new Hashtable (scriptsCompiledByBatch);
+                            foreach (DictionaryEntry oneToDelete in hashtable)
                             {
-                                VGSecuredScripting.ScriptsToCompile.Add (oneToDelete.Key);
-                                scriptsCompiledByBatch.Remove (oneToDelete.Key);
+                                if (compilerResults == (CompilerResults)oneToDelete.Value)
+                                {
+                                    VGSecuredScripting.ScriptsToCompile.Add (oneToDelete.Key);
+                                    scriptsCompiledByBatch.Remove (oneToDelete.Key);
+                                }
                             }
                         }
                         // This can throw VGCompilationErrorException if the requeued batch now
