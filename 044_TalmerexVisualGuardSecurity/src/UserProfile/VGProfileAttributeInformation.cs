@@ -312,9 +312,11 @@ namespace Talmerex.VisualGuard.Security.UserProfile
                             // not by image format. Quality is set to the maximum of 100.
                             System.Drawing.Imaging.ImageCodecInfo[] info = System.Drawing.Imaging.ImageCodecInfo.GetImageEncoders();
 
-                            System.Drawing.Imaging.EncoderParameters parameters = new System.Drawing.Imaging.EncoderParameters(1);
-                            parameters.Param[0] = new System.Drawing.Imaging.EncoderParameter(System.Drawing.Imaging.Encoder.Quality, 100L);
-                            img.Save(memStream, info[1], parameters);
+                            using (System.Drawing.Imaging.EncoderParameters parameters = new System.Drawing.Imaging.EncoderParameters(1))
+                            {
+                                parameters.Param[0] = new System.Drawing.Imaging.EncoderParameter(System.Drawing.Imaging.Encoder.Quality, 100L);
+                                img.Save(memStream, info[1], parameters);
+                            }
 
                             byte[] receivedBytes = memStream.ToArray();
 
