@@ -481,6 +481,11 @@ namespace Talmerex.VisualGuard.Security.UserProfile
 
             }
 
+            if (this.PropertyDataType == VGProfileDataType.BinaryData)
+            {
+                return EqualsByteArray(this.propertyValueImageBytes, profile.propertyValueImageBytes);
+            }
+
             // Compare PropertyValue
             if (!String.Equals(Convert.ToString(this.PropertyValue), Convert.ToString(profile.PropertyValue), StringComparison.InvariantCultureIgnoreCase))
             {
