@@ -138,14 +138,13 @@ namespace Talmerex.VisualGuard.Security.UserProfile
         /// </summary>
         internal VGProfileValue GetValue(Guid groupId, String propertyAttributeName)
         {
-            // Only an empty group id is replaced; Contains below also substitutes the selected
-            // group, even for an explicit id.
+            // Only an empty group id is replaced; Contains below applies the same rule.
             if (ContextualGroupSeleted.Count == 1 && groupId == Guid.Empty)
             {
                 groupId = ContextualGroupSeleted[0];
             }
-            // The Find may still miss: Contains looks at the selected group while the Find uses
-            // the group id passed in, so the result can be null instead of an exception.
+            // Contains and the Find look at the same group id, so the Find matches whenever
+            // Contains passes.
             if (this.Contains(groupId, propertyAttributeName))
             {
                 if (_profileValues.Count > 0)
@@ -259,9 +258,9 @@ namespace Talmerex.VisualGuard.Security.UserProfile
             // one, only an exact group match counts.
             if (ContextualGroupSeleted.Count > 0)
             {
-                if (ContextualGroupSeleted.Count == 1)
+                if (ContextualGroupSeleted.Count == 1 && groupid == Guid.Empty)
                 {
-                    // With one selected group, the groupid argument is ignored in favour of that
+                    // With one selected group, an empty groupid argument is replaced by that
                     // group.
                     groupid = ContextualGroupSeleted[0];
                 }
@@ -303,7 +302,7 @@ namespace Talmerex.VisualGuard.Security.UserProfile
             // Same rules as the name overload, matched by attribute id.
             if (ContextualGroupSeleted.Count > 0)
             {
-                if (ContextualGroupSeleted.Count == 1)
+                if (ContextualGroupSeleted.Count == 1 && groupid == Guid.Empty)
                 {
                     groupid = ContextualGroupSeleted[0];
                 }
