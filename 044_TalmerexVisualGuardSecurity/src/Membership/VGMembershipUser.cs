@@ -1266,10 +1266,11 @@ namespace Talmerex.VisualGuard.Security.Membership
         {
             object val = GetValue(group, propertyName);
 
-            // This group overload has no null branch, so a null value throws InvalidCastException
-            // here.
+            // As in the other overloads, a null value becomes default(T).
             if (val is T)
                 return (T)val;
+            if (val == null)
+                return default(T);
 
             throw new InvalidCastException();
         }
@@ -1277,10 +1278,11 @@ namespace Talmerex.VisualGuard.Security.Membership
         public T GetValue<T>(VGGroup group, Guid propertyId)
         {
             object val = GetValue(group, propertyId);
-            // This group overload has no null branch, so a null value throws InvalidCastException
-            // here.
+            // As in the other overloads, a null value becomes default(T).
             if (val is T)
                 return (T)val;
+            if (val == null)
+                return default(T);
             throw new InvalidCastException();
         }
 

@@ -529,6 +529,9 @@ namespace Talmerex.VisualGuard.Security.UserProfile
             if (value is T)
                 return (T)value;
 
+            if (value == null)
+                return default(T);
+
             throw new InvalidCastException();
         }
 
@@ -544,6 +547,9 @@ namespace Talmerex.VisualGuard.Security.UserProfile
             var value = GetValue(group, propertyId);
             if (value is T)
                 return (T)value;
+
+            if (value == null)
+                return default(T);
 
             throw new InvalidCastException();
         }
