@@ -24,7 +24,7 @@ namespace Talmerex.VisualGuard.Security.VGDistributedTransientData
         private DateTime? _expiration;
         private DateTime _lastModification;
         private Byte[] _storageData;
-        String newRepositoryId = String.Empty;
+        String newRepositoryId = null;
         [NonSerialized]
         internal VGSerializationVersionning _serializationValues = new VGSerializationVersionning();
 
@@ -225,6 +225,8 @@ namespace Talmerex.VisualGuard.Security.VGDistributedTransientData
             catch (Exception ex)
             {
                 VGTrace.TraceException(ex);
+                _storageData = null;
+                throw;
             }
         }
 
