@@ -89,6 +89,14 @@ namespace Talmerex.VisualGuard.Security
         }
 
         /// <summary>
+        /// Returns a hash code that depends only on the event Id number.
+        /// </summary>
+        public override int GetHashCode()
+        {
+            return _eventId.GetHashCode();
+        }
+
+        /// <summary>
         /// Converts the current object into its string representation.
         /// </summary>
         /// <returns>A string containing the event Id number followed by the event description.</returns>
